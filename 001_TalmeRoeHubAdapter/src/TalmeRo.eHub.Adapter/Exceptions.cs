@@ -1,0 +1,9 @@
+using System;
+
+namespace TalmeRo.eHub.Adapter
+{
+    public class AccessDeniedException : Exception
+    {
+        public AccessDeniedException() { }
+    }
+}

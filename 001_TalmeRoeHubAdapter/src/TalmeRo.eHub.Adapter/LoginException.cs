@@ -1,0 +1,10 @@
+using System;
+
+namespace TalmeRo.eHub.Adapter
+{
+    public class LoginException : Exception
+    {
+        public LoginException()
+        { }
+    }
+}

@@ -1,0 +1,32 @@
+using System;
+
+namespace Brimelor.Shared.Layout
+{
+	public enum LayoutDataType
+	{
+		Unknown,
+		String,
+		Integer,
+		Boolean,
+		Decimal,
+		DateTime,
+		Date,
+		Array
+	}
+
+	public enum LayoutResultType
+	{
+		Unknown,
+		TableMissing,
+		ColumnDuplicated,
+		ColumnNotFound,
+		UnexpectedError,
+		RowIgnored,
+		RowError,
+		ValueAmbiguous,
+		ValueMissing,
+		ValueInvalid,
+		ValueError,
+        CustomError
+	}
+}

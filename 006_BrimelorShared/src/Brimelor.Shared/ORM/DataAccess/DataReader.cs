@@ -1,0 +1,4 @@
+namespace Brimelor.Shared.ORM.DataAccess
+{
+    public delegate bool ObjectReaderDelegate<T>(T item);
+}

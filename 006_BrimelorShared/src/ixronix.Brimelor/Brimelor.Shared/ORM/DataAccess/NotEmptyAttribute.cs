@@ -1,0 +1,7 @@
+using System;
+
+namespace Brimelor.Shared.ORM.DataAccess
+{
+    [AttributeUsage(AttributeTargets.Property, AllowMultiple = false)]
+    public class NotEmptyAttribute : Attribute { }
+}

@@ -1,0 +1,36 @@
+using System;
+using System.Reflection;
+
+namespace SupplyTrack.Attrs
+{
+    public enum ModuleEnum
+    {
+        Unknown = 0,
+        PurchaseOrder = 1,
+        SalesOrder = 2
+    }
+
+    public enum UnitTestDevelopmentStatusEnum
+    {
+        CodedAndDone,
+        CodedButNotDone,
+        CodedButSpecialSetting                
+    }
+
+
+    /// <summary>
+    /// This attribute permits to name interface-oriented forms.
+    /// </summary>
+    [AttributeUsage(AttributeTargets.Class, AllowMultiple = true)]
+    public class FormAttribute : Attribute
+    {
+        public readonly ModuleEnum Module;
+        public readonly string Name;
+
+        public FormAttribute(ModuleEnum module, string name)
+        {
+            Module = module;
+            Name = name;
+        }
+    }
+}

@@ -1,0 +1,86 @@
+namespace SupplyTrack.Enums
+{
+    public enum DischargeOnlineType
+    {
+        Indistinc = 0,
+        Temporal = 1,
+        Definitive = 2,
+    }
+
+    public enum DischargeScenarioPreset
+    {
+        None = 0,
+        TemporaryImports = 1
+    }
+
+    public enum AttachmentTypeKey
+    {
+        Unknown = 0,
+        CfdiXml = 1,
+        CfdiPdf = 2
+    }
+
+    public enum LocationType
+    {
+        //LocationType: FOR (Fowarder), COM (Commissioner), WDC (Warehouse)
+        FOR,
+        COM,
+        WDC,
+        CBW,
+        MIX,
+        TCL,
+        CLI,
+        SUP,
+        CUS
+    }
+
+    public enum MapDrawingType
+    {
+        NONE, POINT, ICON, LINE, CURVE, ROUTE
+    }    
+
+    public enum EnumErrorMessage
+    {
+        INCORRECTO,
+        CORRECTO,
+    }
+
+    public enum EnumSqlErrors
+    {
+        Unknow = -9999,
+        TimeOutExpired = -2,
+    }
+
+    public enum EnumPedimentoStatus
+    {
+        NOTAUTHORIZED,
+        AUTHORIZED,
+        CREATED,
+        INCUSTOMSYSTEM,
+        CLOSED,
+        VALIDATED,
+        LOGERRORS,
+        DELETED
+
+    }
+
+
+    public enum EnumRemesaClosedEstatus
+    {
+        OK = 0,
+        LogErrors = 1,
+        RemesaPendingToSendToCBS = 2,
+        NotAvailableRemesaDetails = 3,
+        ErrorWhileSendingStatutsToCBS = 4
+    }
+
+
+    public enum EnumStatusCOVE
+    {
+        NoRequested=-1,
+        Requested_Waiting=1,
+        With_eDocument=2,
+        With_Error=3,
+        NewRequestCOVE=5
+    }
+}

@@ -1,0 +1,14 @@
+namespace XMLHTTP {
+    public enum Estado {
+        
+        NoInicializado,
+        
+        Cargando,
+        
+        Cargado,
+        
+        Interactivo,
+        
+        Completado,
+    }
+}

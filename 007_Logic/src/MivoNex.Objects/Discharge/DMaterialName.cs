@@ -1,0 +1,7 @@
+namespace SupplyTrack.Objects.Discharge
+{
+    public class DMaterialName
+    {
+        public string MaterialName;
+    }
+}

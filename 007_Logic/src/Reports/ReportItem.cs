@@ -1,0 +1,51 @@
+namespace SupplyTrack.Tools {
+	using System.Collections.Generic;
+    using System.Data;
+
+    public enum AlignStyle {
+        None = 0,
+        Start = 1,
+        Center = 2,
+        End = 3,
+    }
+
+    public enum FormatStyle {
+        None = 0,
+        Date = 1,
+        Currency = 2,
+    }
+
+    public interface IReportItem {
+        System.Data.DataSet GenerateDataSource();
+
+        System.Collections.Generic.IDictionary<string, object> GenerateParameters();
+
+        string ReportVirtualPath { get; }
+
+        string ReportTitle { get; }
+    }
+
+    public enum ReportFormat {
+        PDF = 0,
+        XLS = 1,
+        XLSX = 2,
+        DOC = 3,
+        DOCX = 4,
+        Text = 5,
+        Screen = 6,
+    }
+
+    public enum ReportModule {
+        Unknown = -1,
+        AccountsPayable = 1,
+        General = 2,
+        ImpoTraffic = 3,
+        OIFTraffic = 4,
+        OIFPurchasing = 5,
+        OIFPlanning = 6,
+        ShippingPurchasing = 7,
+        ImpoPurchasing = 8,
+        ShippingTraffic = 9,
+        Finances = 10,
+    }
+}

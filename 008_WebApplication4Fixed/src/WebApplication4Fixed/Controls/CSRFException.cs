@@ -1,0 +1,9 @@
+using System;
+
+namespace DrameTec
+{
+    public class CSRFException : Exception
+    {
+        public CSRFException() : base() { }
+    }
+}

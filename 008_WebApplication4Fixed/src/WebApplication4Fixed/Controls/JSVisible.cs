@@ -1,0 +1,11 @@
+using System;
+
+namespace DrameTec
+{
+    public class JSVisible : System.Attribute
+    {
+        public JSVisible()
+        {
+        }
+    }
+}

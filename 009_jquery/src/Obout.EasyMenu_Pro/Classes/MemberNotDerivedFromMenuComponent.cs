@@ -1,0 +1,11 @@
+using System;
+
+namespace DrameTec.EasyMenu_Pro
+{
+	public class MemberNotDerivedFromMenuComponent:Exception
+	{
+		public MemberNotDerivedFromMenuComponent()
+		{
+		}	
+	}
+}

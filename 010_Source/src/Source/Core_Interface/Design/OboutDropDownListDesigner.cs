@@ -1,0 +1,22 @@
+using System.Web.UI.Design;
+using System.Web.UI.Design.WebControls;
+using System.Web.UI.WebControls;
+
+
+using System.Web.UI;
+using System.ComponentModel.Design;
+
+namespace Obout.Interface.Design
+{
+	/// <summary>
+	/// Place here any custom designer that you want to create for the OboutDropDownList
+	/// </summary>
+    [SupportsPreviewControl(true)]
+    public sealed class OboutDropDownListDesigner : DataBoundControlDesigner
+    {
+        public override string GetDesignTimeHtml(DesignerRegionCollection designerRegions)
+        {
+            return base.GetDesignTimeHtml(designerRegions);
+        }
+    }
+}

@@ -1,0 +1,11 @@
+namespace SupplyTrack.Objects
+{
+    public class CatRouteType : Catalog
+    {
+        #region Properties.        
+        #endregion
+
+        #region Access methods.
+        #endregion
+    }
+}

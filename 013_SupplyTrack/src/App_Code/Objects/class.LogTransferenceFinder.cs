@@ -1,0 +1,11 @@
+using System;
+
+namespace SupplyTrack.Objects
+{
+    public class LogTransferenceFinder
+    {
+        public String Transference;
+        public String Company;
+        public LogTransferenceFinder() { }
+    }
+}

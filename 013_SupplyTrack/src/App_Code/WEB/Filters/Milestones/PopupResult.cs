@@ -1,0 +1,12 @@
+using System.Collections.Generic;
+
+namespace SupplyTrack.Servicios.Milestones
+{
+    public class PopupResult : PopupFilters
+    {
+        public string DocumentNumber;
+
+        public List<MilestoneItem> Milestones = new List<MilestoneItem>();
+        public List<MilestoneSupplier> Suppliers = new List<MilestoneSupplier>();
+    }
+}

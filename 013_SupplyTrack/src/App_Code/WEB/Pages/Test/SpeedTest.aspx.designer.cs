@@ -1,0 +1,7 @@
+namespace SupplyTrack.Test
+{
+    public partial class SpeedTest
+    {
+        protected global::System.Web.UI.HtmlControls.HtmlForm form1;
+    }
+}

@@ -1,0 +1,7 @@
+namespace SupplyTrack.WEB.UserControls
+{
+    public partial class StatusValueBar
+    {
+        protected global::Dundas.Gauges.WebControl.GaugeContainer Container;
+    }
+}

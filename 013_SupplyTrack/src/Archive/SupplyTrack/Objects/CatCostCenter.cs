@@ -1,0 +1,7 @@
+namespace SupplyTrack.Objects
+{
+    public class CatCostCenter : Catalog
+    {
+        public CatCostCenter() { }
+    }
+}

@@ -1,0 +1,12 @@
+using SupplyTrack.Objects;
+using SupplyTrack.DAL;
+using BrimelorD.Logic;
+using System.ServiceModel;
+
+namespace SupplyTrack.BLL
+{
+	public class GeneralContentBLL : GenericBLL<GeneralContent, GeneralContentDAL, string, GeneralContentFinder>
+	{
+		public GeneralContentBLL(LoginInfo li) : base(li) { }
+	}	
+}

@@ -1,0 +1,11 @@
+using System.Web;
+using SupplyTrack.Objects;
+
+namespace SupplyTrack.Objects
+{
+    public class CuotasFinder
+    {
+        public CuotasFinder()
+        {}
+    }
+}

@@ -1,0 +1,10 @@
+using System.Web;
+
+namespace SupplyTrack.Objects
+{
+    public class OperationsAnalysisFinder : OperationsAnalysis
+    {
+        public OperationsAnalysisFinder()
+        { }
+}
+}

@@ -1,0 +1,9 @@
+namespace SupplyTrack.WEB.Forms
+{
+    public partial class Pop_SearchCarrier3
+    {
+        protected global::System.Web.UI.HtmlControls.HtmlGenericControl lblTitulo;
+        protected global::System.Web.UI.WebControls.Label lblMessages;
+        protected global::Obout.Grid.Grid grdCarrier3;
+    }
+}

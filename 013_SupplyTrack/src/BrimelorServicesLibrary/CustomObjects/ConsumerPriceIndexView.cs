@@ -1,0 +1,16 @@
+namespace SupplyTrack.Objects
+{
+    public class ConsumerPriceIndexView : ConsumerPriceIndex
+    {
+        private string icg;
+
+        public string CountryName
+        {
+            get { return icg; }
+            set { icg = value; }
+        }
+
+
+
+    }
+}

@@ -1,0 +1,19 @@
+using IBatisNet.DataMapper;
+using System.Web;
+using SupplyTrack.Objects;
+using SupplyTrack.Tool;
+using SupplyTrack.BLL;
+namespace SupplyTrack.DAL {
+	public class MaterialDescriptionLngDAL : GenericDAL<MaterialDescriptionLng, int, MaterialDescriptionLngFinder> {
+		public MaterialDescriptionLngDAL() {
+			selectString = "SelectMaterialDescriptionLng";
+			selectObjectString = "SelectObjectMaterialDescriptionLng";
+			insertString = "InsertMaterialDescriptionLng";
+			updateString = "UpdateMaterialDescriptionLng";
+		}
+		public void insertPart(MaterialDescriptionLng Part) {
+			if(mapper == null) mapper = Mapper.Instance();
+			mapper.Insert("IMDescriptionLng", Part);
+		}
+	}
+}

@@ -1,0 +1,48 @@
+using SupplyTrack.TypeFactory;
+
+namespace SupplyTrack.Objects
+{
+    public class CostCenterXWarehouse
+    {
+
+        #region Properties
+
+        public int IdCostCenterXWarehouse
+        {
+            get { return idCostCenterXWarehouse; }
+            set { idCostCenterXWarehouse = value; }
+        }
+
+        public int IdCostCenter
+        {
+            get { return idCostCenter; }
+            set { idCostCenter = value; }
+        }
+
+        public int IdWarehouse
+        {
+            get
+            {
+                return idWarehouse;
+            } set
+            {
+                idWarehouse = value;
+            }
+
+        }
+
+        #endregion
+
+        protected int idCostCenterXWarehouse = -1;
+        protected int idWarehouse = -1;
+        protected int idCostCenter = -1;
+
+        #region Constructor
+
+        public CostCenterXWarehouse() { }
+
+        #endregion
+
+
+    }
+}

@@ -1,0 +1,12 @@
+using System;
+
+namespace SupplyTrack.Objects
+{
+    [Serializable]
+    public class MaterialFamily : MaterialDescription
+    {
+        public MaterialFamily()
+        {
+        }
+    }
+}

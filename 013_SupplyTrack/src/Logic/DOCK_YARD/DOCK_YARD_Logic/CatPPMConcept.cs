@@ -1,0 +1,14 @@
+namespace SupplyTrack.Objects
+{
+    /// <summary>
+    ///     Entidad de CatPPMConcept
+    /// </summary>
+    public class CatPPMConcept:Catalog
+    {
+        public CatPPMConcept():base()
+        {
+            
+        }
+
+    }
+}

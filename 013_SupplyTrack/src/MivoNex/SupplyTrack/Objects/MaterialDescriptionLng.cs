@@ -1,0 +1,27 @@
+namespace SupplyTrack.Objects
+{
+	using System;
+
+	[Serializable]
+	public class MaterialDescriptionLng : MaterialDescription
+	{
+		#region Atributos GET / SET
+		public string Culture
+		{
+			set { this.culture = value; }
+			get { return culture; }
+		}
+		#endregion
+
+		#region Atributos
+		protected string culture					= string.Empty;
+		#endregion
+
+		#region Constructor
+		public MaterialDescriptionLng()
+		{
+			
+		}
+		#endregion
+	}
+}

@@ -1,0 +1,8 @@
+namespace SupplyTrack.Objects
+{
+    public class DocumentImage
+    {
+        public DocumentImage()
+        { }
+    }
+}

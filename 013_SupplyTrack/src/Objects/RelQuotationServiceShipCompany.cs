@@ -1,0 +1,15 @@
+using System;
+using SupplyTrack.DAL;
+using SupplyTrack.Misc;
+
+namespace SupplyTrack.Objects
+{
+    [Serializable]
+    public class RelQuotationServiceShipCompany
+    {
+        [KeyProperty]
+        public int IdRelQuotationShipCompany { get; set; }
+        public int IdQuotationService { get; set; }
+        public int IdShipCompany { get; set; }
+    }
+}

@@ -1,0 +1,22 @@
+namespace SupplyTrack.Objects
+{
+    #region Headers
+    #endregion
+
+    public class DefaultPaymentType : Generic
+    {
+
+
+        #region Declarations
+
+        public int IdCompany { get; set; }
+
+        public int IdCustomsForm { get; set; }
+
+        public int IdCompanyCustomsFormConsumptionType { get; set; }
+
+        public string CompanyCustomsFormConsumptionCode { get; set; }
+
+        #endregion
+    }
+}

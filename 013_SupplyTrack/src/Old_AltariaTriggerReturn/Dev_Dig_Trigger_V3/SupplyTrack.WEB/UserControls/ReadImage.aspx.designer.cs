@@ -1,0 +1,7 @@
+namespace SupplyTrack.WEB.UserControls
+{
+    public partial class ReadImage
+    {
+        protected global::System.Web.UI.HtmlControls.HtmlForm form1;
+    }
+}

@@ -1,0 +1,16 @@
+using SupplyTrack.Objects;
+using SupplyTrack.Exceptions;
+using SupplyTrack.Finders;
+
+namespace SupplyTrack.DAL
+{
+    public class HistoricCustomBrokerDAL : GenericDAL<HistoricCustomBroker, int, HistoricCustomBroker>
+    {
+        #region Constructor
+        public HistoricCustomBrokerDAL()
+        {
+            insertString = "InsertHistoricCustomBroker";
+        }
+        #endregion
+    }
+}

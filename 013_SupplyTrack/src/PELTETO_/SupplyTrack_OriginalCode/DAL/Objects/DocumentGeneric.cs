@@ -1,0 +1,9 @@
+namespace SupplyTrack.Objects
+{
+    public class DocumentGeneric
+    {
+        public DocumentGeneric()
+        {
+        }
+    }
+}

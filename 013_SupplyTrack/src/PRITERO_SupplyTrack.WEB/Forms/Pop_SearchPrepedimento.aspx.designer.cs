@@ -1,0 +1,13 @@
+namespace SupplyTrack.WEB.Forms
+{
+    public partial class Pop_SearchPrepedimento
+    {
+        protected global::System.Web.UI.HtmlControls.HtmlGenericControl lblTitulo;
+
+        protected global::System.Web.UI.WebControls.Label lblMessages;
+
+        protected global::Obout.Grid.Grid grdPedimento;
+
+        protected global::Obout.Grid.GridTemplate DateTemplate;
+    }
+}

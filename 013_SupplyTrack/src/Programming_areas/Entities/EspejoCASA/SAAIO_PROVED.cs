@@ -1,0 +1,4 @@
+namespace SupplyTrack.Objects.EspejoCASA {
+    public class SAAIO_PROVED {
+    }
+}

@@ -1,0 +1,158 @@
+using System;
+using System.ComponentModel;
+using CrystalDecisions.Shared;
+using CrystalDecisions.ReportSource;
+using CrystalDecisions.CrystalReports.Engine;
+using System.Drawing;
+
+namespace SupplyTrack.Reportes
+{
+    public class WebServiceLogs : ReportClass
+    {
+        public WebServiceLogs() { }
+
+        public override string ResourceName
+        {
+            get { return "WebServiceLogs.rpt"; }
+            set { }
+        }
+
+        public override bool NewGenerator
+        {
+            get { return true; }
+            set { }
+        }
+
+        public override string FullResourceName
+        {
+            get { return "SupplyTrack.Reportes.WebServiceLogs.rpt"; }
+            set { }
+        }
+
+        [Browsable(false)]
+        [DesignerSerializationVisibility(DesignerSerializationVisibility.Hidden)]
+        public CrystalDecisions.CrystalReports.Engine.Section Section1
+        {
+            get { return ReportDefinition.Sections[0]; }
+        }
+
+        [Browsable(false)]
+        [DesignerSerializationVisibility(DesignerSerializationVisibility.Hidden)]
+        public CrystalDecisions.CrystalReports.Engine.Section Section2
+        {
+            get { return ReportDefinition.Sections[1]; }
+        }
+
+        [Browsable(false)]
+        [DesignerSerializationVisibility(DesignerSerializationVisibility.Hidden)]
+        public CrystalDecisions.CrystalReports.Engine.Section Section3
+        {
+            get { return ReportDefinition.Sections[2]; }
+        }
+
+        [Browsable(false)]
+        [DesignerSerializationVisibility(DesignerSerializationVisibility.Hidden)]
+        public CrystalDecisions.CrystalReports.Engine.Section Section4
+        {
+            get { return ReportDefinition.Sections[3]; }
+        }
+
+        [Browsable(false)]
+        [DesignerSerializationVisibility(DesignerSerializationVisibility.Hidden)]
+        public CrystalDecisions.CrystalReports.Engine.Section Section5
+        {
+            get { return ReportDefinition.Sections[4]; }
+        }
+
+        [Browsable(false)]
+        [DesignerSerializationVisibility(DesignerSerializationVisibility.Hidden)]
+        public CrystalDecisions.Shared.IParameterField Parameter_TransferenceDateTime
+        {
+            get{return DataDefinition.ParameterFields[0];}
+        }
+
+        [Browsable(false)]
+        [DesignerSerializationVisibility(DesignerSerializationVisibility.Hidden)]
+        public CrystalDecisions.Shared.IParameterField Parameter_LogText
+        {
+            get{return DataDefinition.ParameterFields[1];}
+        }
+
+        [Browsable(false)]
+        [DesignerSerializationVisibility(DesignerSerializationVisibility.Hidden)]
+        public CrystalDecisions.Shared.IParameterField Parameter_WebService
+        {
+            get{return DataDefinition.ParameterFields[2];}
+        }
+
+        [Browsable(false)]
+        [DesignerSerializationVisibility(DesignerSerializationVisibility.Hidden)]
+        public CrystalDecisions.Shared.IParameterField Parameter_TitleWebService
+        {
+            get{return DataDefinition.ParameterFields[3];}
+        }
+
+        [Browsable(false)]
+        [DesignerSerializationVisibility(DesignerSerializationVisibility.Hidden)]
+        public CrystalDecisions.Shared.IParameterField Parameter_DocNumber
+        {
+            get{return DataDefinition.ParameterFields[4];}
+        }
+
+        [Browsable(false)]
+        [DesignerSerializationVisibility(DesignerSerializationVisibility.Hidden)]
+        public CrystalDecisions.Shared.IParameterField Parameter_IdLogDetail
+        {
+            get{return DataDefinition.ParameterFields[5];}
+        }
+
+        [Browsable(false)]
+        [DesignerSerializationVisibility(DesignerSerializationVisibility.Hidden)]
+        public CrystalDecisions.Shared.IParameterField Parameter_ReportFormat
+        {
+            get{return DataDefinition.ParameterFields[6];}
+        }
+    }
+
+    [ToolboxBitmap(typeof(CrystalDecisions.Shared.ExportOptions), "report.bmp")]
+    public class CachedWebServiceLogs : Component, ICachedReport
+    {
+        public CachedWebServiceLogs() { }
+
+        [Browsable(false)]
+        [DesignerSerializationVisibility(DesignerSerializationVisibility.Hidden)]
+        public virtual bool IsCacheable
+        {
+            get { return true; }
+            set { }
+        }
+        
+        [Browsable(false)]
+        [DesignerSerializationVisibility(DesignerSerializationVisibility.Hidden)]
+        public virtual bool ShareDBLogonInfo
+        {
+            get { return false; }
+            set { }
+        }
+
+        [Browsable(false)]
+        [DesignerSerializationVisibility(DesignerSerializationVisibility.Hidden)]
+        public virtual TimeSpan CacheTimeOut
+        {
+            get{return CachedReportConstants.DEFAULT_TIMEOUT;}
+            set { }
+        }
+
+        public virtual ReportDocument CreateReport()
+        {
+            WebServiceLogs rpt = new WebServiceLogs() { Site = Site };
+            return rpt;
+        }
+
+        public virtual string GetCustomizedCacheKey(RequestContext request)
+        {
+            string key = null;
+            return key;
+        }
+    }
+}

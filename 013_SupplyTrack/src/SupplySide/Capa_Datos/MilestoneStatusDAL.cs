@@ -1,0 +1,36 @@
+using System.Data.SqlClient;
+using IBatisNet.DataMapper;
+using SupplyTrack.Objects;
+using SupplyTrack.WEB.Forms;
+using System.Collections.Generic;
+using SupplyTrack.Exceptions.DataBaseException.DALException.DALSelectException;
+using SupplyTrack.Exceptions;
+
+namespace SupplyTrack.DAL
+{
+    public class MilestoneStatusDAL : GenericDAL<MilestoneStatus, string, MilestoneStatus>
+    {
+        public MilestoneStatusDAL()
+        {
+            selectAsCatalogue = "SelectAutoCompleteOrderStatus";
+        }
+
+        public MilestoneStatus SelectMilestoneStatus(MilestoneStatus param)
+        {
+            if (mapper == null) mapper = Mapper.Instance();
+            return mapper.QueryForObject<MilestoneStatus>("SelectMilestoneStatus", param);
+        }
+
+        public DataCatalog SelectMilestoneStatusFull(MilestoneStatus param)
+        {
+            if (mapper == null) mapper = Mapper.Instance();
+            return mapper.QueryForObject<DataCatalog>("SelectMilestoneStatusFull", param);
+        }
+
+        public IList<MilestoneStatus> SelectOrderStatusWId(MilestoneStatus param)
+        {
+            if (mapper == null) mapper = Mapper.Instance();
+            return mapper.QueryForList<MilestoneStatus>("SelectOrderStatusWId", param);
+        }
+    }
+}

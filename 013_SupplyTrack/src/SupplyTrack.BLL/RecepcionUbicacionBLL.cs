@@ -1,0 +1,19 @@
+using SupplyTrack.DAL;
+using SupplyTrack.Objects;
+using SupplyTrack.IBLL;
+using SupplyTrack.Exceptions;
+
+namespace SupplyTrack.BLL
+{
+    /// <summary>
+    /// RecepcionUbicacion BLL
+    /// </summary>
+    public class RecepcionUbicacionBLL : GenericBLL<RecepcionUbicacion, RecepcionUbicacionDAL, int, RecepcionUbicacionFinder>
+    {
+        #region *** Constructors ***
+        public RecepcionUbicacionBLL(LoginInfo info) : base(info)
+        {
+        }
+        #endregion       
+    }
+}

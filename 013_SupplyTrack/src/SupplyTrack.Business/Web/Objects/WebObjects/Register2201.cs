@@ -1,0 +1,14 @@
+namespace SupplyTrack.Objects
+{
+	public class Register2201
+	{
+		string rfc;
+
+		public string RFC
+		{
+			get { return rfc; }
+			set { rfc = value; }
+		}
+
+	}
+}

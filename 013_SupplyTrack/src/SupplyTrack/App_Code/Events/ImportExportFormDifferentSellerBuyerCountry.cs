@@ -1,0 +1,43 @@
+using SupplyTrack.BLL;
+using SupplyTrack.Objects;
+using SupplyTrack.Tools;
+
+namespace SupplyTrack.Events
+{
+    /// <summary>
+    /// Pedimento Detail in which the operation Buyer and Seller countries are different
+    /// </summary>
+    public class ImportExportFormDifferentSellerBuyerCountry : BusinessEventRuntime
+    {
+        #region Atributes
+        public int? IdPedimento;
+        #endregion
+		
+        #region Methods
+        public override DocumentIdentifier GetDocumentIdentifier()
+        {
+            if (IdPedimento.HasValue)
+            {
+                return new DocumentIdentifier
+                   {
+                       IdPedimento = IdPedimento.Value
+                   };
+            }
+            return null;
+        }
+        public override void FillReplacements(ReplacementValues replacements, System.Collections.Generic.IList<Replacement> required)
+        {
+            #region Variables
+            var loginInfo = GetLoginInfo();
+            var importExportBLL = new PedimentoBLL(loginInfo);
+            var importExport = importExportBLL.Select(IdPedimento.Value);
+            #endregion
+			
+            #region Code
+            replacements.Set("#DocumentNumber#", importExport.NumeroPedimento);
+            replacements.Set("#DocumentURL#", Urls.Brimelor_ViewImportExportForm(importExport.IdPrepedimento, importExport.IdEntidadOperacion));
+            #endregion
+        }
+        #endregion
+    }
+}

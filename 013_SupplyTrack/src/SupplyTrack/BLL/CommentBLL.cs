@@ -1,0 +1,14 @@
+using System;
+using Objects = SupplyTrack.Objects;
+using DAL = SupplyTrack.DAL;
+using SupplyTrack.Tools.GenericLog;
+
+namespace SupplyTrack.BLL
+{
+    public class CommentBLL : GenericBLL<Objects.Comment, DAL.CommentDAL, Int32, Objects.CommentFinder>
+    {
+        public CommentBLL(Objects.LoginInfo loginInfo)
+            : base(loginInfo)
+        { }
+    }
+}

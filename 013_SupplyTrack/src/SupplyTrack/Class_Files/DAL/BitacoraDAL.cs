@@ -1,0 +1,19 @@
+using DataAccessDotNet;
+using IBatisNet.DataMapper;
+using SupplyTrack.Objects;
+
+
+namespace SupplyTrack.DAL
+{
+    public class BitacoraDAL : GenericDAL<Bitacora, int, BitacoraFinder>
+    {
+        #region Constructors
+
+        public BitacoraDAL() : base()
+        {
+
+        }
+
+        #endregion
+    }
+}

@@ -1,0 +1,14 @@
+using SupplyTrack.Objects;
+using IBatisNet.DataMapper;
+
+namespace SupplyTrack.DAL
+{  
+    public class ServiceWindowDAL : GenericDAL<ServiceWindow, int, ServiceWindowFinder> 
+    {
+        public ServiceWindowDAL() : base()
+        {
+            selectString = "SelectServiceWindow";
+            insertString = "InsertServiceWindow";
+        }
+    }
+}

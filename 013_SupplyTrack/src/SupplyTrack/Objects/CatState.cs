@@ -1,0 +1,6 @@
+namespace SupplyTrack.Objects
+{
+    public class CatState : Catalog
+    {
+    }
+}

@@ -1,0 +1,23 @@
+namespace SupplyTrack.Objects
+{
+    public class MilestoneFinder : Milestone
+    {
+        protected int? idCompany;
+
+        public MilestoneFinder ()
+        {
+        }
+
+        public int? IdCompany
+        {
+            get
+            {
+                return this.idCompany;
+            }
+            set
+            {
+                this.idCompany = value;
+            }
+        }
+    }
+}

@@ -1,0 +1,9 @@
+namespace SupplyTrack.Objects {
+    
+    
+    /// <summary>
+    /// Finder object for the OrdenCompra object.
+    /// </summary>
+    public class OrdenCompraFinder : OrdenFinder {
+    }
+}

@@ -1,0 +1,37 @@
+using System;
+using System.Resources;
+using System.Reflection;
+
+namespace SupplyTrack.WEB.Forms
+{
+    public class Pag_YMSReceptionMenu : SupplyTrackPage
+    {
+        protected System.Resources.ResourceManager LocRM;
+        protected System.Web.UI.WebControls.Label lblTitulo;
+        protected System.Web.UI.WebControls.Button ButtonNuevo;
+        protected System.Web.UI.WebControls.Button ButtonConsultar;
+
+        protected void Page_Load(object sender, EventArgs e)
+        {
+            System.Threading.Thread.CurrentThread.CurrentCulture = System.Globalization.CultureInfo.CreateSpecificCulture(Session["culture"] as string);
+            System.Threading.Thread.CurrentThread.CurrentUICulture = new System.Globalization.CultureInfo(Session["culture"] as string);
+            LocRM = new System.Resources.ResourceManager(System.Configuration.ConfigurationSettings.AppSettings["AppStrings"], Assembly.GetExecutingAssembly());
+            this.Page.Title = LocRM.GetString("YMSRecepcion");
+
+            if (!IsPostBack)
+            {
+                lblTitulo.Text = LocRM.GetString("YMSRecepcion");
+            }
+        }
+
+        protected void ButtonNuevo_Click(object sender, EventArgs e)
+        {
+            Response.Redirect("Pag_YMSReceptionPending.aspx");
+        }
+
+        protected void ButtonConsultar_Click(object sender, EventArgs e)
+        {
+            Response.Redirect("Pag_SearchYMSReception.aspx");
+        }
+    }
+}

@@ -1,0 +1,7 @@
+namespace SupplyTrack.WEB.Forms
+{
+    public partial class SelectRelease
+    {
+        protected global::System.Web.UI.HtmlControls.HtmlForm form1;
+    }
+}

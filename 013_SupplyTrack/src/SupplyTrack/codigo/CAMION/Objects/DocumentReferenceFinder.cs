@@ -1,0 +1,25 @@
+namespace SupplyTrack.Objects
+{
+    using System;
+    using SupplyTrack.Tools;
+    using SupplyTrack.BusinessLogic;
+    using SupplyTrack.Constants;
+    using SupplyTrack.BusinessLogic.Logic;
+
+    /// <summary>
+    /// Datos para búsquedas de referencias de documento
+    /// </summary>
+    [Serializable]
+    public class DocumentReferenceFinder : DocumentReference
+    {
+        #region Constructor
+
+        /// <summary>
+        /// Constructor
+        /// </summary>
+        public DocumentReferenceFinder():base()
+        {
+        }
+        #endregion
+    }
+}

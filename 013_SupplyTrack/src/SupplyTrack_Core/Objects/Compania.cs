@@ -1,0 +1,10 @@
+using System;
+
+namespace SupplyTrack.Objects
+{
+	[Serializable]
+	public class Compania : Entidad
+	{
+        public Compania() {}
+    }
+}

@@ -1,0 +1,7 @@
+namespace SupplyTrack.WEB.Forms
+{
+    public partial class Pop_ShowVideo
+    {
+        protected global::System.Web.UI.HtmlControls.HtmlForm FormVideos;
+    }
+}

@@ -1,0 +1,23 @@
+namespace SupplyTrack.WEB.UserControls
+{
+    public partial class SupplyTrackSearchOrder
+    {
+        protected global::System.Web.UI.HtmlControls.HtmlTable tblGeneral;
+        protected global::System.Web.UI.HtmlControls.HtmlTableCell tdLabel1;
+        protected global::System.Web.UI.WebControls.Label ReferenceNumberLabel;
+        protected global::System.Web.UI.HtmlControls.HtmlTableCell tdValue1;
+        protected global::System.Web.UI.WebControls.TextBox txtReferenceNumber;
+        protected global::System.Web.UI.WebControls.Button ValidateButton;
+        protected global::System.Web.UI.HtmlControls.HtmlInputButton SearchButton;
+        protected global::System.Web.UI.HtmlControls.HtmlTableRow trIncoterm;
+        protected global::System.Web.UI.HtmlControls.HtmlTableCell tdLabel2;
+        protected global::System.Web.UI.HtmlControls.HtmlTableCell tdValue2;
+        protected global::System.Web.UI.WebControls.Label lblIncoterm;
+        protected global::System.Web.UI.HtmlControls.HtmlTableRow tr1;
+        protected global::System.Web.UI.HtmlControls.HtmlTableCell td1;
+        protected global::System.Web.UI.WebControls.Label lblError;
+        protected global::System.Web.UI.HtmlControls.HtmlTableCell td2;
+        protected global::System.Web.UI.WebControls.TextBox hdnObjectId;
+        protected global::System.Web.UI.WebControls.Button ClearButton;
+    }
+}

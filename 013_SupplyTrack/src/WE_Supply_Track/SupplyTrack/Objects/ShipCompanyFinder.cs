@@ -1,0 +1,7 @@
+namespace SupplyTrack.Objects
+{
+	public class ShipCompanyFinder
+	{
+		public int IdCountry { get; set; }
+	}
+}

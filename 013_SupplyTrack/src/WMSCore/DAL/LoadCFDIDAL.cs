@@ -1,0 +1,14 @@
+using System.Data.SqlClient;
+using Brimelor.Shared;
+using BrimelorD.Logic;
+using SupplyTrack.Objects;
+
+namespace SupplyTrack.DAL {
+    public class LoadCFDIDAL : GenericDAL<LoadCFDI, int, LoadCFDI>{
+
+        public LoadCFDIDAL()
+        {
+            insertString = "InsertCFDI";
+        }
+    }
+}

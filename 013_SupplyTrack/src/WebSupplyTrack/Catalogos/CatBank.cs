@@ -1,0 +1,13 @@
+using SupplyTrack;
+using SupplyTrack.Exceptions;
+using SupplyTrack.Objects;
+namespace SupplyTrack.Objects
+{
+    public class CatBank : Catalog
+    {
+
+    }
+
+
+ 
+}

@@ -1,0 +1,26 @@
+using SupplyTrack.Objects;
+using System.Data.SqlClient;
+using Brimelor.Shared.ErrorLog;
+using Microsoft.ApplicationBlocks.Data;
+using Brimelor.Shared.Auxiliares;
+
+namespace SupplyTrack.DAL
+{
+    public class HistoricalCostDAL : GenericDAL<HistoricalCost, int, SupplyTrack.Objects.HistoricalCostFinder>
+    {
+        public HistoricalCostDAL()
+        {
+            selectString = "SelectHistoricalCost";
+            selectObjectString = "SelectObjectHistoricalCost";
+            insertString = "InsertHistoricalCost";
+            updateString = "UpdateObjectHistoricalCost";
+        }
+
+        public void UpdateAllFinalDates(HistoricalCost obj)
+        {
+            if (mapper == null) mapper = IBatisNet.DataMapper.Mapper.Instance();
+            mapper.Update("UpdateAllFinalDates", obj);
+            SupplyTrack.BLL.LogActionBLL.InsertLogAction(SupplyTrack.BLL.BLLAction.Update, typeof(HistoricalCost), obj);
+        }
+    }
+}

@@ -1,0 +1,11 @@
+namespace SupplyTrack.DAL
+{
+    public class CatPaymentTermDAL : GenericDAL<SupplyTrack.Objects.Catalogo, int, SupplyTrack.Objects.CatalogoFinder>
+	{
+        public CatPaymentTermDAL()
+        {
+            selectString = "SelectCatalogoAll";
+            insertString = "InsertObjectCatalogo";
+        }
+  }
+}

@@ -1,0 +1,88 @@
+using System;
+using System.Xml;
+using System.Collections;
+using Altova.Xml;
+
+namespace XmlV2Class
+{
+namespace Transaction
+{
+public class DocumentTypeType : Altova.Xml.TypeBase
+{
+	public enum EnumValues {
+		ePQU,
+		eLPO,
+		ePOR,
+		ePRE,
+		eMMI,
+		ePIN,
+		eTDO,
+		eCRE,
+		eYRE,
+		eWRE,
+		eLBI,
+		eGALDARIO,
+		eCOR,
+		eSOR,
+		eSEI,
+		eSER,
+		
+		Invalid = -1
+	};
+
+	public static Altova.Xml.Meta.ComplexType StaticInfo {
+		get {
+			return new Altova.Xml.Meta.ComplexType(Transaction_TypeInfo.binder.Types[Transaction_TypeInfo._altova_ti_altova_DocumentTypeType]);
+		}
+	}
+
+	public DocumentTypeType(XmlNode init) : base(init)
+	{
+		instantiateMembers();
+	}
+
+	private void instantiateMembers()
+	{
+	}
+
+	public EnumValues EnumerationValue {
+		get {
+			Altova.TypeInfo.MemberInfo altova_m = Transaction_TypeInfo.binder.Members[Transaction_TypeInfo._altova_mi_altova_DocumentTypeType_altova_unnamed];
+			return (EnumValues)Altova.Xml.TypeBase.GetEnumerationIndex(altova_m, XmlTreeOperations.CastToString(this.Node, altova_m), 1, 16);
+		}
+		set {
+			Altova.TypeInfo.MemberInfo altova_m = Transaction_TypeInfo.binder.Members[Transaction_TypeInfo._altova_mi_altova_DocumentTypeType_altova_unnamed];
+			if ((int)value >= 0 && (int)value < 16)
+				XmlTreeOperations.SetValue(Node, altova_m, altova_m.DataType.facets[(int)value+1].stringValue);
+			else throw new IndexOutOfRangeException(); 
+		}
+	}
+	public string Value {
+		get {
+			Altova.TypeInfo.MemberInfo altova_m = Transaction_TypeInfo.binder.Members[Transaction_TypeInfo._altova_mi_altova_DocumentTypeType_altova_unnamed];
+			return XmlTreeOperations.CastToString(this.Node, altova_m);
+		}
+		set {
+			Altova.TypeInfo.MemberInfo altova_m = Transaction_TypeInfo.binder.Members[Transaction_TypeInfo._altova_mi_altova_DocumentTypeType_altova_unnamed];
+			XmlTreeOperations.SetValue(Node, altova_m, value);
+		}
+	}
+
+	public void SetXsiType()
+	{
+		XmlTreeOperations.SetAttribute(Node, "xsi:type", "http://www.w3.org/2001/XMLSchema-instance",
+			new System.Xml.XmlQualifiedName("DocumentType", ""));
+	}
+	internal class Enumerator : Altova.Xml.EnumeratorBase
+	{
+		public Enumerator(IEnumerator inner) : base(inner){}
+		
+		public override object Current
+		{
+			get { return new DocumentTypeType((XmlNode)InnerCurrent); }
+		}
+	}
+}
+
+} // Transaction
+} // XmlV2Class

@@ -1,0 +1,74 @@
+using System;
+using System.Xml;
+using System.Collections;
+using Altova.Xml;
+
+namespace XmlV2Class
+{
+namespace Transaction
+{
+public class OperationTypeType : Altova.Xml.TypeBase
+{
+	public enum EnumValues {
+		eI,
+		eE,
+		
+		Invalid = -1
+	};
+
+	public static Altova.Xml.Meta.ComplexType StaticInfo {
+		get {
+			return new Altova.Xml.Meta.ComplexType(Transaction_TypeInfo.binder.Types[Transaction_TypeInfo._altova_ti_altova_OperationTypeType]);
+		}
+	}
+
+	public OperationTypeType(XmlNode init) : base(init)
+	{
+		instantiateMembers();
+	}
+
+	private void instantiateMembers()
+	{
+	}
+
+	public EnumValues EnumerationValue {
+		get {
+			Altova.TypeInfo.MemberInfo altova_m = Transaction_TypeInfo.binder.Members[Transaction_TypeInfo._altova_mi_altova_OperationTypeType_altova_unnamed];
+			return (EnumValues)Altova.Xml.TypeBase.GetEnumerationIndex(altova_m, XmlTreeOperations.CastToString(this.Node, altova_m), 0, 2);
+		}
+		set {
+			Altova.TypeInfo.MemberInfo altova_m = Transaction_TypeInfo.binder.Members[Transaction_TypeInfo._altova_mi_altova_OperationTypeType_altova_unnamed];
+			if ((int)value >= 0 && (int)value < 2)
+				XmlTreeOperations.SetValue(Node, altova_m, altova_m.DataType.facets[(int)value].stringValue);
+			else throw new IndexOutOfRangeException(); 
+		}
+	}
+	public string Value {
+		get {
+			Altova.TypeInfo.MemberInfo altova_m = Transaction_TypeInfo.binder.Members[Transaction_TypeInfo._altova_mi_altova_OperationTypeType_altova_unnamed];
+			return XmlTreeOperations.CastToString(this.Node, altova_m);
+		}
+		set {
+			Altova.TypeInfo.MemberInfo altova_m = Transaction_TypeInfo.binder.Members[Transaction_TypeInfo._altova_mi_altova_OperationTypeType_altova_unnamed];
+			XmlTreeOperations.SetValue(Node, altova_m, value);
+		}
+	}
+
+	public void SetXsiType()
+	{
+		XmlTreeOperations.SetAttribute(Node, "xsi:type", "http://www.w3.org/2001/XMLSchema-instance",
+			new System.Xml.XmlQualifiedName("OperationType", ""));
+	}
+	internal class Enumerator : Altova.Xml.EnumeratorBase
+	{
+		public Enumerator(IEnumerator inner) : base(inner){}
+		
+		public override object Current
+		{
+			get { return new OperationTypeType((XmlNode)InnerCurrent); }
+		}
+	}
+}
+
+} // Transaction
+} // XmlV2Class

@@ -1,0 +1,64 @@
+using System.Collections;
+using System.Xml;
+using System.Xml.Schema;
+using Altova;
+using Altova.Types;
+using Altova.Xml;
+using Altova.Xml.XSLT;
+using Altova.XQuery;
+
+namespace XmlV2Class.MaterialStructureActual
+{
+	public class ActiveType : Altova.Xml.TypeBase
+	{
+		public  static Altova.Xml.Meta.ComplexType StaticInfo
+		{
+			get
+			{
+				return new Altova.Xml.Meta.ComplexType(MaterialStructureActual_TypeInfo.binder.Types[MaterialStructureActual_TypeInfo._altova_ti_altova_ActiveType]);
+			}
+		}
+		
+		
+		public ActiveType(System.Xml.XmlNode init) : base(init)
+		{
+			instantiateMembers();
+		}
+		
+		
+		private void instantiateMembers()
+		{
+		}
+		
+		
+		public bool Value 
+		{
+			get
+			{
+		        Altova.TypeInfo.MemberInfo thisMember = MaterialStructureActual_TypeInfo.binder.Members[MaterialStructureActual_TypeInfo._altova_mi_altova_ActiveType_altova_unnamed];
+				return Altova.Xml.XmlTreeOperations.CastToBool(Node, thisMember);
+			}
+			set
+			{
+		        Altova.TypeInfo.MemberInfo thisMember = MaterialStructureActual_TypeInfo.binder.Members[MaterialStructureActual_TypeInfo._altova_mi_altova_ActiveType_altova_unnamed];
+                Altova.Xml.XmlTreeOperations.SetValue(Node, thisMember, value);
+			}
+		}
+		
+		
+		internal new class Enumerator : Altova.Xml.EnumeratorBase
+		{
+            public Enumerator(IEnumerator inner) : base(inner)
+			{
+			}
+			
+			public override object Current 
+			{
+				get 
+				{
+                    return new ActiveType((XmlNode)InnerCurrent);
+				}
+			}
+		}
+	}
+}

@@ -1,0 +1,29 @@
+using Altova.Xml;
+using Altova.Xml.Meta;
+
+namespace XmlV2Class.Container_Type
+{
+	public class ItemType : Altova.Xml.TypeBase
+	{
+		public new static Altova.Xml.Meta.SimpleType StaticInfo
+		{
+			get { return new SimpleType(Container_Type_TypeInfo.binder.Types[Container_Type_TypeInfo._altova_ti_altova_ItemType]); }
+		}
+		
+		public ItemType(System.Xml.XmlNode init) : base(init)
+		{
+			instantiateMembers();
+		}
+
+		private void instantiateMembers()
+		{
+		}
+		
+		public enum EnumValues 
+		{ 
+			eP,
+			eM,
+			Invalid = -1
+		}
+	}
+}

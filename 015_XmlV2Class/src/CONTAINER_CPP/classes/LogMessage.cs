@@ -1,0 +1,31 @@
+using Altova.Xml;
+using Altova.Xml.Meta;
+
+namespace XmlV2Class.Container_Type
+{
+	public class LogMessage : Altova.Xml.TypeBase
+	{
+		public new static Altova.Xml.Meta.SimpleType StaticInfo
+		{
+			get { return new SimpleType(Container_Type_TypeInfo.binder.Types[Container_Type_TypeInfo._altova_ti_altova_LogMessage]); }
+		}
+		
+		public LogMessage(System.Xml.XmlNode init) : base(init)
+		{
+			instantiateMembers();
+		}
+
+		private void instantiateMembers()
+		{
+		}
+		
+		public enum EnumValues 
+		{ 
+			eERROR,
+			eOK,
+			eUSER_PASSWORD_NOT_AUTHORIZED,
+			eXML_NOT_VALID,
+			Invalid = -1
+		}
+	}
+}

@@ -1,0 +1,29 @@
+using System.Xml;
+using System.Xml.Schema;
+using Altova.Xml;
+using Altova.Types;
+
+namespace XmlV2Class.Purchase_Order
+{
+	// XmlSchemaSimpleType
+	public class CUMQuantityType2 : Altova.Xml.TypeBase
+	{
+		public static new Altova.Xml.Meta.SimpleType StaticInfo
+		{
+			get
+			{
+				return new Altova.Xml.Meta.SimpleType(XmlV2Class.Purchase_Order.Purchase_Order_TypeInfo.binder.Types[XmlV2Class.Purchase_Order.Purchase_Order_TypeInfo._altova_ti_altova_CUMQuantityType2]);
+			}
+		}
+	
+		public CUMQuantityType2(XmlNode init) : base(init)
+		{
+			instantiateMembers();
+		}
+	
+		private void instantiateMembers()
+		{
+		}
+	
+	} // CUMQuantityType2
+} // XmlV2Class.Purchase_Order

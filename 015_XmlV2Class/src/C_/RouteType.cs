@@ -1,0 +1,31 @@
+using System.Xml;
+using Altova;
+using Altova.Xml;
+using Altova.Types;
+using Altova.TypeInfo;
+
+using RT = Altova.Xml.ReflectionTools;
+
+namespace XmlV2Class.WMS_Reception
+{
+public class RouteType : TypeBase
+{
+	public static Meta.SimpleType StaticInfo
+	{
+		get { return new Meta.SimpleType( WMS_Reception_TypeInfo.binder.Types[WMS_Reception_TypeInfo._altova_ti_altova_RouteType] ); }
+	}
+
+	public RouteType( XmlNode init )
+		: base( init )
+	{
+		instantiateMembers();
+	}
+
+	private void instantiateMembers()
+	{
+	}
+
+	public enum EnumValues { eDTD, eDTPO, eDTPD, ePTP, ePOTD, ePDTD, Invalid = -1 };
+
+}
+}

@@ -1,0 +1,18 @@
+namespace XmlV2Class.CertificateOfOriginDetail
+{
+public class ToleranceType2 : Altova.Xml.TypeBase {
+	
+		public static new Altova.Xml.Meta.SimpleType StaticInfo {
+		get {
+				return new Altova.Xml.Meta.SimpleType((Altova.Xml.MetaType)CertificateOfOriginDetail_TypeInfo.binder.Types[(int)CertificateOfOriginDetail_TypeInfo._altova_ti_altova_ToleranceType2]);
+			}
+		}
+	
+	public ToleranceType2 (System.Xml.XmlNode init) : base(init) {
+		instantiateMembers();
+	}
+
+	private void instantiateMembers() {
+	}
+}
+} // namespace XmlV2Class.CertificateOfOriginDetail

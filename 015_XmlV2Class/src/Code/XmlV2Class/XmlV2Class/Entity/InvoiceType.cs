@@ -1,0 +1,71 @@
+using Altova.Xml;
+using System.Xml;
+using System.Xml.Schema;
+using Altova.Types;
+using System.Xml.XPath;
+using System.Xml.Xsl;
+using Altova.Xml.Meta;
+
+namespace XmlV2Class.Entity
+{
+	public class InvoiceType : Altova.Xml.TypeBase
+	{
+		public static Altova.Xml.Meta.SimpleType StaticInfo
+		{
+			get { return new Altova.Xml.Meta.SimpleType(Entity_TypeInfo.binder.Types[Entity_TypeInfo._altova_ti_altova_InvoiceType]); }
+		}
+
+//      Constructor with XmlNode parameter. The XmlNode indicates
+//      where the data is are to be stored in the DOM tree.
+//      The XmlNode is provided by the parent element,
+//      which means that the parent element will create the correct
+//      type of node.
+
+		public InvoiceType(System.Xml.XmlNode init): base(init)
+		{
+            instantiateMembers();			
+							
+
+		}
+
+		private void instantiateMembers()
+		{
+			
+
+		}
+
+//      The following are type-safe enumerations, 
+//      which can be accessed by qualifying them 
+//      with the complextype name, e.g., Element_c1.EnumValues.abcd  
+
+		public enum EnumValues
+		{
+			
+			
+			eINVOICE, // INVOICE
+			
+			
+			eSCM_INVOICE, // SCM_INVOICE
+			
+			
+			eDEBIT_MEMO, // DEBIT_MEMO
+			
+			
+			eCREDIT_MEMO, // CREDIT_MEMO
+			
+			
+			ePROFORMA, // PROFORMA
+			
+			
+			ePARTIAL_DELIVERY, // PARTIAL_DELIVERY
+			
+			
+			eVIRTUAL_TRANSFERENCE, // VIRTUAL_TRANSFERENCE
+			
+			
+			eREWORK, // REWORK
+			
+			Invalid = -1
+		}
+	}
+}

@@ -1,0 +1,14 @@
+using Altova.Types;
+using Altova.TypeInfo;
+
+namespace XmlV2Class.PartUnitMeasureConversion {
+	public partial class PartUnitMeasureConversion_TypeInfo {
+		public class InfoBinder : Altova.TypeInfo.InfoBinderInterface {
+			public Altova.TypeInfo.NamespaceInfo[] Namespaces { get { return namespaces; } }
+			public Altova.TypeInfo.TypeInfo[] Types { get { return types; } }
+			public Altova.TypeInfo.MemberInfo[] Members { get { return members; } }
+			public InfoBinder() {
+			}
+		}
+	}
+}

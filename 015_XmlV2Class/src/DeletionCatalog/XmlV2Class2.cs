@@ -1,0 +1,54 @@
+using System.Xml;
+using System.Xml.Schema;
+using System.Xml.Serialization;
+
+
+#pragma warning disable 1591
+
+namespace XmlV2Class.Transport_Document
+{
+	public class InvoiceAuthorizationStatus : Altova.Xml.TypeBase
+	{
+
+		/// <summary>
+		/// A static accessor to the corresponding XML Schema type. Can be used for accessing Meta-Information, e.g. in XPath expressions.
+		/// </summary>
+		public static new Altova.Xml.Meta.SimpleType StaticInfo
+		{
+			get
+			{
+				return new Altova.Xml.Meta.SimpleType ( Transport_Document_TypeInfo.binder.Types [ Transport_Document_TypeInfo._altova_ti_altova_InvoiceAuthorizationStatus ] );
+			}
+		}
+		
+	
+		
+
+
+
+		public InvoiceAuthorizationStatus (XmlNode init) : base (init)
+		{
+			instantiateMembers();
+		}
+
+		private void instantiateMembers()
+		{
+
+		}
+
+		
+		#region EnumValues enumeration
+		public enum EnumValues
+		{
+			eAUTHORIZED, //@"AUTHORIZED"
+			eREJECTED, //@"REJECTED"
+			ePENDING, //@"PENDING"
+			Invalid = -1
+		}
+		#endregion
+
+	}
+
+}
+
+#pragma warning restore 1591

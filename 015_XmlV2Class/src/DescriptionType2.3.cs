@@ -1,0 +1,33 @@
+using System;
+using System.Xml;
+using Altova.Xml;
+using Altova.Types;
+using Altova.Xml.XPath;
+using Altova.Xml.Xsl;
+
+namespace XmlV2Class.Purchase_Invoice
+{
+	///<summary>Represents the &lt;DescriptionType2&gt; element</summary>
+	public class DescriptionType2 : Altova.Xml.TypeBase
+	{
+		///<summary>StaticInfo returns static type information</summary>
+		public static new Altova.Xml.Meta.SimpleType StaticInfo
+		{
+			get { return new Altova.Xml.Meta.SimpleType(Purchase_Invoice_TypeInfo.binder.Types[Purchase_Invoice_TypeInfo._altova_ti_altova_DescriptionType2]); }
+		}
+
+		#region Constructors
+
+		///<summary>Wraps a node in a "Type" object</summary>
+		public DescriptionType2(System.Xml.XmlNode init) : base(init)
+		{
+			instantiateMembers();
+		}
+
+		#endregion // Constructors
+
+		private void instantiateMembers()
+		{
+		}
+	}
+}

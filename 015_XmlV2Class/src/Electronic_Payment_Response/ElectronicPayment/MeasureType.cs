@@ -1,0 +1,21 @@
+using System.Xml;
+using Altova.Xml;
+using Altova.Types;
+
+namespace XmlV2Class.ElectronicPayment
+{
+	public class MeasureType : Altova.Xml.TypeBase
+	{
+		public static new Altova.Xml.Meta.SimpleType StaticInfo { get { return new Altova.Xml.Meta.SimpleType(ElectronicPayment_TypeInfo.binder.Types[ElectronicPayment_TypeInfo._altova_ti_altova_MeasureType]); } }
+
+		
+		public MeasureType(System.Xml.XmlNode init) : base(init)
+		{
+			instantiateMembers();
+		}
+		void instantiateMembers()
+		{
+		}
+		public enum EnumValues { eDISTANCE = 0, eWEIGHT = 1, eVOLUME = 2, eOTHERS = 3, eLENGTH = 4, eTIME = 5, eCAPACITY = 6, eSURFACE = 7, eFULL_EQUIPMENT = 8, eCHARTER = 9, Invalid = -1 }
+	}
+}

@@ -1,0 +1,33 @@
+using Altova.TypeInfo;
+using Altova.Xml;
+using Altova.Xml.Meta;
+
+namespace XmlV2Class
+{
+	namespace Entity
+	{
+		public class AddressType2 : TypeBase
+		{
+			public static global::Altova.Xml.Meta.SimpleType StaticInfo
+			{
+				get {
+					return new global::Altova.Xml.Meta.SimpleType(Entity.Entity_TypeInfo.binder.Types[Entity.Entity_TypeInfo._altova_ti_altova_AddressType2]);
+				}
+			}
+		
+			#region Constructors and Factories
+		
+			public AddressType2(System.Xml.XmlNode init) : base(init)
+			{
+				instantiateMembers();
+			}
+		
+			#endregion
+		
+			private void instantiateMembers()
+			{
+			}
+			
+		}
+	}
+}

@@ -1,0 +1,6 @@
+namespace XmlV2Class.Location
+{
+    public partial class Location_TypeInfo
+    {
+    }
+}

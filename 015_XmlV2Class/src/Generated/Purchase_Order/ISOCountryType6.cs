@@ -1,0 +1,31 @@
+namespace XmlV2Class.Purchase_Order {
+using System.Xml;
+using Altova.Types;
+using Altova.Xml;
+
+/// <summary>
+/// A class representing the ISOCountryType type.
+/// </summary>
+public class ISOCountryType6 : TypeBase {
+
+	/// <summary>
+	/// Used by Altova Authentic for basic type analysis.
+	/// </summary>
+	public static new Altova.Xml.Meta.SimpleType StaticInfo
+	{
+		get
+		{
+			return new Altova.Xml.Meta.SimpleType(Purchase_Order_TypeInfo.binder.Types[Purchase_Order_TypeInfo._altova_ti_altova_ISOCountryType6]);
+		}
+	}
+
+	public ISOCountryType6(System.Xml.XmlNode init) : base(init) {
+		instantiateMembers();
+	}
+
+ 	private void instantiateMembers() {
+	}
+
+
+}
+}

@@ -1,0 +1,51 @@
+using System.Xml;
+using Altova.Types;
+
+namespace XmlV2Class.Attached_Documents
+{
+	public class ChargeType : Altova.Xml.TypeBase
+	{
+		public enum EnumValues
+		{
+			eAIR = 0,
+			eBLK = 1,
+			eBBK = 2,
+			eLSE2 = 3,
+			eULD = 4,
+			eLQD = 5,
+			eMAI = 6,
+			eOBC = 7,
+			eUNA = 8,
+			eOTH = 9,
+			eCHA = 10,
+			eFTL = 11,
+			eLTL = 12,
+			eFER = 13,
+			eCON = 14,
+			eCOM = 15,
+			eFCL = 16,
+			eLCL = 17,
+			eCLR = 18,
+			eFCR = 19,
+			Invalid = -1,
+		};
+
+
+		public ChargeType (XmlNode init) : base(init)
+		{
+			
+			InstantiateMembers ();
+		}
+
+		public static Altova.Xml.Meta.SimpleType StaticInfo
+		{
+			 get { return new Altova.Xml.Meta.SimpleType(Attached_Documents_TypeInfo.binder.Types[Attached_Documents_TypeInfo._altova_ti_altova_ChargeType]); }
+		}
+	
+		void InstantiateMembers()
+		{
+		}
+
+	}
+
+}

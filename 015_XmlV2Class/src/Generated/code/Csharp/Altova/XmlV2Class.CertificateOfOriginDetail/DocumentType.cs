@@ -1,0 +1,47 @@
+using System.Xml;
+using Altova.Types;
+
+namespace XmlV2Class.Attached_Documents
+{
+	public class DocumentType : Altova.Xml.TypeBase
+	{
+		public enum EnumValues
+		{
+			ePQU = 0,
+			eLPO = 1,
+			ePOR = 2,
+			ePRE = 3,
+			eMMI = 4,
+			ePIN = 5,
+			eTDO = 6,
+			eCRE = 7,
+			eYRE = 8,
+			eWRE = 9,
+			eLBI = 10,
+			eGALDARIO = 11,
+			eCOR = 12,
+			eSOR = 13,
+			eSEI = 14,
+			eSER = 15,
+			Invalid = -1,
+		};
+
+
+		public DocumentType (XmlNode init) : base(init)
+		{
+			
+			InstantiateMembers ();
+		}
+	
+		public static Altova.Xml.Meta.SimpleType StaticInfo
+		{
+			 get { return new Altova.Xml.Meta.SimpleType(Attached_Documents_TypeInfo.binder.Types[Attached_Documents_TypeInfo._altova_ti_altova_DocumentType]); }
+		}
+	
+		void InstantiateMembers()
+		{
+		}
+
+	}
+
+}

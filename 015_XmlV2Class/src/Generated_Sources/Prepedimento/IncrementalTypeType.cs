@@ -1,0 +1,36 @@
+namespace XmlV2Class.Prepedimento {
+using System.Xml;
+using Altova;
+using Altova.Types;
+using Altova.Xml;
+using Altova.XmlSupport;
+using Altova.Xsd;
+using Altova.Xsd.Xsi;
+	
+public class IncrementalTypeType : Altova.Xml.TypeBase
+{
+	// reference to static type info for the schema type in the TypeInfoProvider
+	public enum EnumValues
+	{ 
+		eF, 
+		eE, 
+		eS, 
+		eO, 
+		Invalid = -1
+	}
+
+	public static new Altova.Xml.Meta.SimpleType StaticInfo { get { return new Altova.Xml.Meta.SimpleType(Prepedimento_TypeInfo.binder.Types[(int)Prepedimento_TypeInfo._altova_ti_altova_IncrementalTypeType]); }}
+
+
+	// constructors
+	public IncrementalTypeType(System.Xml.XmlNode init) : base(init)
+	{
+		instantiateMembers();
+	}
+
+
+	private void instantiateMembers()
+	{
+	}
+}; // IncrementalTypeType
+}; // XmlV2Class.Prepedimento

@@ -1,0 +1,26 @@
+namespace XmlV2Class.GoodsTransferProof
+{
+	using System.Xml;
+	using Altova.Xml;
+
+	public class ZIPCodeType2 : Altova.Xml.TypeBase
+	{
+		public static new Altova.Xml.Meta.SimpleType StaticInfo
+		{
+			get
+			{
+				return new Altova.Xml.Meta.SimpleType( GoodsTransferProof_TypeInfo.binder.Types[GoodsTransferProof_TypeInfo._altova_ti_altova_ZIPCodeType2] );
+			}
+		}
+		public ZIPCodeType2 (XmlNode init)
+			: base(init)
+		{
+			instantiateMembers();
+		}
+
+		private void instantiateMembers()
+		{
+		}
+
+	}
+}

@@ -1,0 +1,27 @@
+using System.Xml;
+using System.CodeDom.Compiler;
+using Altova.Types;
+using Altova.Xml;
+
+
+namespace XmlV2Class.GoodsTransferProof
+{
+	public class DescriptionType2 : Altova.Xml.TypeBase
+	{
+		public static Altova.Xml.Meta.SimpleType StaticInfo
+		{
+			get {
+				return new Altova.Xml.Meta.SimpleType(GoodsTransferProof_TypeInfo.binder.Types[GoodsTransferProof_TypeInfo._altova_ti_altova_DescriptionType2]);
+			}
+		}
+
+		public DescriptionType2(XmlNode init) : base(init)
+		{
+			this.instantiateMembers();
+		}
+
+		private void instantiateMembers()
+		{
+		}
+	}
+}

@@ -1,0 +1,53 @@
+using System.Collections;
+using System.Xml;
+using System.CodeDom.Compiler;
+using Altova.Types;
+using Altova.Xml;
+
+
+namespace XmlV2Class.GoodsTransferProof
+{
+	public class ZIPCodeType3 : Altova.Xml.TypeBase
+	{
+		public static Altova.Xml.Meta.ComplexType StaticInfo
+		{
+			get {
+				return new Altova.Xml.Meta.ComplexType(GoodsTransferProof_TypeInfo.binder.Types[GoodsTransferProof_TypeInfo._altova_ti_altova_ZIPCodeType3]);
+			}
+		}
+
+		public ZIPCodeType3(XmlNode init) : base(init)
+		{
+			this.instantiateMembers();
+		}
+
+		private void instantiateMembers()
+		{
+		}
+				
+		public string Value
+		{
+			get {
+				Altova.TypeInfo.MemberInfo _altova_mi_altova_ZIPCodeType3_altova_unnamed = GoodsTransferProof_TypeInfo.binder.Members[GoodsTransferProof_TypeInfo._altova_mi_altova_ZIPCodeType3_altova_unnamed];
+				return XmlTreeOperations.CastToString(Node, _altova_mi_altova_ZIPCodeType3_altova_unnamed);
+			}
+			set {
+				Altova.TypeInfo.MemberInfo _altova_mi_altova_ZIPCodeType3_altova_unnamed = GoodsTransferProof_TypeInfo.binder.Members[GoodsTransferProof_TypeInfo._altova_mi_altova_ZIPCodeType3_altova_unnamed];
+				XmlTreeOperations.SetValue(Node, _altova_mi_altova_ZIPCodeType3_altova_unnamed, value);
+			}
+		}
+				internal class Enumerator : EnumeratorBase
+		{
+			public Enumerator(IEnumerator inner) : base(inner)
+			{
+			}
+
+			public override object Current
+			{
+				get {
+					return new ZIPCodeType3((XmlNode)InnerCurrent);
+				}
+			}
+		}
+	}
+}

@@ -1,0 +1,30 @@
+using System.Xml;
+
+using Altova.Xml;
+using Altova.Types;
+using Altova.TypeInfo;
+using Altova.Xml.Meta;
+using Altova.Serialization.SchemaWrapper;
+
+namespace XmlV2Class.Location
+{
+	public class ISOStateType2 : Altova.Xml.TypeBase
+	{
+		public static Altova.Xml.Meta.SimpleType StaticInfo
+		{
+			get { 
+				return new Altova.Xml.Meta.SimpleType(Location_TypeInfo.binder.Types[Location_TypeInfo._altova_ti_altova_ISOStateType2]); 
+			}
+		}
+	
+		public ISOStateType2(System.Xml.XmlNode init) : base(init) 
+		{
+			instantiateMembers();
+		}
+		
+		private void instantiateMembers()
+		{
+		}
+		
+	}
+}

@@ -1,0 +1,28 @@
+namespace XmlV2Class
+{
+namespace Logistic_Invoice_Item
+{
+using System.Xml;
+using Altova.Xml;
+
+// A type representing simpleType "UnitPriceType"
+public class UnitPriceType4 : Altova.Xml.TypeBase
+{
+	public static Altova.Xml.Meta.SimpleType StaticInfo { get { return new Altova.Xml.Meta.SimpleType(Logistic_Invoice_Item_TypeInfo.binder.Types[Logistic_Invoice_Item_TypeInfo._altova_ti_altova_UnitPriceType4]); } }
+
+
+
+	public UnitPriceType4(XmlNode init) : base(init)
+	{
+		instantiateMembers();
+	}
+
+	void instantiateMembers()
+	{
+		// Instantiate members
+	}
+
+}; // UnitPriceType4
+
+} // namespace Logistic_Invoice_Item
+} // namespace XmlV2Class

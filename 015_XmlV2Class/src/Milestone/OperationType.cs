@@ -1,0 +1,39 @@
+using System.Xml;
+
+namespace XmlV2Class.Milestone
+{
+	public class OperationType : Altova.Xml.TypeBase
+	{
+		#region enum type EnumValues
+		public enum EnumValues
+		{
+			eI,	// I
+			eE,	// E
+			eVN,	// VN
+			eCN,	// CN
+			eCU,	// CU
+			Invalid	= -1
+		};
+		#endregion	// enum type EnumValues
+
+		public static Altova.Xml.Meta.SimpleType StaticInfo
+		{
+			get
+			{
+				return new Altova.Xml.Meta.SimpleType(Milestone_TypeInfo.binder.Types[Milestone_TypeInfo._altova_ti_altova_OperationType]);
+			}
+		}
+
+		#region Constructor
+		public OperationType(System.Xml.XmlNode init) : base(init)
+		{
+			instantiateMembers();
+		}
+		#endregion Constructor
+
+		void instantiateMembers() 
+
+		{
+		}
+	} // end class XmlV2Class.Milestone.OperationType
+}

@@ -1,0 +1,26 @@
+using System.Xml;
+using Altova.Types;
+namespace XmlV2Class.Model_by_Customer
+{
+	public class OrderClassification : Altova.Xml.TypeBase
+	{
+		public static Altova.Xml.Meta.SimpleType StaticInfo { get { return new Altova.Xml.Meta.SimpleType(Model_by_Customer_TypeInfo.binder.Types[Model_by_Customer_TypeInfo._altova_ti_altova_OrderClassification]); } }
+
+		public enum EnumValues
+		{
+			eM, //M
+			eS, //S
+			Invalid = -1
+		}
+
+		public OrderClassification(System.Xml.XmlNode init) : base(init)
+		{
+		
+			instantiateMembers();
+		}
+
+		private void instantiateMembers()
+		{
+		}
+	}
+}

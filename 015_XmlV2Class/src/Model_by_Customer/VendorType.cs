@@ -1,0 +1,41 @@
+using Altova.Xml;
+using Altova.Xml.Meta;
+
+namespace XmlV2Class.Model_by_Customer
+{
+	public class VendorType : Altova.Xml.TypeBase
+	{
+
+		public static Altova.Xml.Meta.SimpleType StaticInfo
+		{
+			get
+			{
+				return new Altova.Xml.Meta.SimpleType(Model_by_Customer_TypeInfo.binder.Types[Model_by_Customer_TypeInfo._altova_ti_altova_VendorType]);
+			}
+		}
+
+		public VendorType(System.Xml.XmlNode init) : base(init)
+		{
+			instantiateMembers();
+		}
+
+		private void instantiateMembers()
+		{
+
+		}
+
+		/// <summary>
+		/// This enumeration holds all the possible values of this type's enumeration facet.
+		/// </summary>
+		public enum EnumValues
+		{
+			eNational = 0,
+			eInternational = 1,
+
+			/// <summary>
+			/// An undefined EnumValues facet value
+			/// </summary>
+			Invalid = -1
+		}
+	}
+}

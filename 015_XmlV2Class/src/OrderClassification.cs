@@ -1,0 +1,33 @@
+using System.Xml;
+using Altova.Types;
+using Altova.Xml;
+
+
+
+namespace XmlV2Class.Service
+{
+	///<summary>Info for type OrderClassification.</summary>
+	public class OrderClassification : Altova.Xml.TypeBase
+	{
+		public static Altova.Xml.Meta.SimpleType StaticInfo
+		{
+			get {return new Altova.Xml.Meta.SimpleType(Service_TypeInfo.binder.Types[Service_TypeInfo._altova_ti_altova_OrderClassification]);}
+		}
+		
+		public enum EnumValues
+		{
+			eM,
+			eS,
+			Invalid = -1,
+		}
+		
+		public OrderClassification(System.Xml.XmlNode init) : base(init)
+		{
+			instantiateMembers();
+		}
+
+		private void instantiateMembers()
+		{
+		}
+	}
+}

@@ -1,0 +1,29 @@
+using Altova.Xml; using Altova.Types;
+
+namespace XmlV2Class
+{
+	namespace Inbox
+	{
+		public class OrderType : TypeBase
+		{
+			public enum EnumValues { eOpen, eClosed, Invalid = -1 };
+
+			public static Altova.Xml.Meta.SimpleType StaticInfo
+			{
+				get { return new Altova.Xml.Meta.SimpleType(Inbox_TypeInfo.binder.Types[Inbox_TypeInfo._altova_ti_altova_OrderType]); }
+			}
+
+			#region Constructors
+
+			public OrderType(System.Xml.XmlNode init) : base(init)
+			{
+				instantiateMembers();
+			}
+			#endregion
+
+			private void instantiateMembers() {
+			}
+
+		}
+	}
+}

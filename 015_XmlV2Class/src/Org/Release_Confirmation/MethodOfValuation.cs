@@ -1,0 +1,31 @@
+using System;
+using System.Xml;
+
+namespace XmlV2Class.Release_Confirmation
+{
+#region Simple Type MethodOfValuation
+ public class MethodOfValuation : Altova.Xml.TypeBase {
+    public static new Altova.Xml.Meta.SimpleType StaticInfo {
+      get {
+        return new Altova.Xml.Meta.SimpleType(Release_Confirmation.Release_Confirmation_TypeInfo.binder.Types[Release_Confirmation.Release_Confirmation_TypeInfo._altova_ti_altova_MethodOfValuation]);
+      }
+    }
+
+    public MethodOfValuation (XmlNode init) : base(init) { instantiateMembers(); }
+
+    private void instantiateMembers() {
+    }
+
+  public enum EnumValues {
+    eTVS,
+    eCV,
+    eTV,
+    eTVI,
+    eUPVS,
+    eRV,
+    eLR,
+    Invalid = -1
+  }
+  }
+#endregion // Simple Type MethodOfValuation
+}

@@ -1,0 +1,34 @@
+using System;
+using System.Xml;
+
+namespace XmlV2Class.Release_Confirmation
+{
+#region Simple Type RegimenType
+ public class RegimenType : Altova.Xml.TypeBase {
+    public static new Altova.Xml.Meta.SimpleType StaticInfo {
+      get {
+        return new Altova.Xml.Meta.SimpleType(Release_Confirmation.Release_Confirmation_TypeInfo.binder.Types[Release_Confirmation.Release_Confirmation_TypeInfo._altova_ti_altova_RegimenType]);
+      }
+    }
+
+    public RegimenType (XmlNode init) : base(init) { instantiateMembers(); }
+
+    private void instantiateMembers() {
+    }
+
+  public enum EnumValues {
+    eIMD,
+    eEXD,
+    eITR,
+    eITE,
+    eETR,
+    eETE,
+    eDFI,
+    eRFE,
+    eTRA,
+    eRFS,
+    Invalid = -1
+  }
+  }
+#endregion // Simple Type RegimenType
+}

@@ -1,0 +1,29 @@
+using Altova.Xml; using Altova.Types;
+
+namespace XmlV2Class
+{
+	namespace Inbox
+	{
+		public class PackageUseType : TypeBase
+		{
+			public enum EnumValues { eRESUABLE, eDISPOSABLE, Invalid = -1 };
+
+			public static Altova.Xml.Meta.SimpleType StaticInfo
+			{
+				get { return new Altova.Xml.Meta.SimpleType(Inbox_TypeInfo.binder.Types[Inbox_TypeInfo._altova_ti_altova_PackageUseType]); }
+			}
+
+			#region Constructors
+
+			public PackageUseType(System.Xml.XmlNode init) : base(init)
+			{
+				instantiateMembers();
+			}
+			#endregion
+
+			private void instantiateMembers() {
+			}
+
+		}
+	}
+}

@@ -1,0 +1,55 @@
+namespace XmlV2Class.Bank
+{
+	using Altova.Types;
+	using System.Xml;
+	using System.Xml.Schema;
+	
+	
+	// PaymentMethodType
+	/// <summary>
+	/// Declaration type with schema type code string
+	/// </summary>
+	public class PaymentMethodType : Altova.Xml.TypeBase
+	{		
+		// static meta info accessor
+		public static Altova.Xml.Meta.SimpleType StaticInfo
+		{
+			get { return new Altova.Xml.Meta.SimpleType( Bank_TypeInfo.binder.Types[Bank_TypeInfo._altova_ti_altova_PaymentMethodType]); }
+		}
+
+
+		// constructor / destructor
+		public PaymentMethodType(System.Xml.XmlNode init) : base(init)
+		{
+			instantiateMembers();
+		}
+
+		void instantiateMembers()
+		{
+		}
+		
+		public enum EnumValues
+		{
+			e0 = 0,
+			e2 = 1,
+			e4 = 2,
+			e5 = 3,
+			e6 = 4,
+			e7 = 5,
+			e8 = 6,
+			e9 = 7,
+			e10 = 8,
+			e11 = 9,
+			e12 = 10,
+			e13 = 11,
+			e14 = 12,
+			e15 = 13,
+			e16 = 14,
+			e18 = 15,
+			e19 = 16,
+			e20 = 17,
+			Invalid = -1
+		};
+		
+	} // class PaymentMethodType
+} // XmlV2Class.Bank

@@ -1,0 +1,40 @@
+using Altova.Xml;
+
+namespace XmlV2Class
+{
+	namespace Pre_Packing_List
+	{
+		/// <summary>
+		/// Represents the XML Schema simple type 'RelationType'.
+		/// </summary>
+		public class RelationType : TypeBase
+		{
+			/// <summary>
+			/// Returns type meta information that describes the XML Schema simpleType that this property refers to.
+			/// </summary>
+			public static Altova.Xml.Meta.SimpleType StaticInfo
+			{
+				get
+				{
+					return new Altova.Xml.Meta.SimpleType(Pre_Packing_List_TypeInfo.binder.Types[Pre_Packing_List_TypeInfo._altova_ti_altova_RelationType]);
+				}
+			}
+
+			public RelationType(System.Xml.XmlNode init) : base(init)
+			{
+				instantiateMembers();
+			}
+
+			private void instantiateMembers()
+			{
+			}
+
+			public enum EnumValues
+			{
+				eCLIENT = 0,
+				eSUPPLIER = 1,
+				Invalid = -1,
+			}
+		}
+	}
+}

@@ -1,0 +1,30 @@
+using Altova.Xml;
+
+namespace XmlV2Class.Purchase_Invoice_Service_Item
+{
+	public class InvoiceStatus : Altova.Xml.TypeBase
+	{
+		public new static Altova.Xml.Meta.SimpleType StaticInfo
+		{
+			get { return new Altova.Xml.Meta.SimpleType(Purchase_Invoice_Service_Item_TypeInfo.binder.Types[Purchase_Invoice_Service_Item_TypeInfo._altova_ti_altova_InvoiceStatus]); }
+		}
+
+		public InvoiceStatus(System.Xml.XmlNode init) : base(init)
+		{
+			instantiateMembers();
+		}
+
+		private void instantiateMembers()
+		{
+		}
+
+		public enum EnumValues
+		{
+			eACTIVE,
+			eCLOSED,
+			eCANCELED,
+
+			Invalid = -1
+		};
+	} // InvoiceStatus
+} // Purchase_Invoice_Service_Item

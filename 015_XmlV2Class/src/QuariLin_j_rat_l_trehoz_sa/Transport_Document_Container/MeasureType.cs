@@ -1,0 +1,33 @@
+namespace XmlV2Class.Transport_Document_Container
+{
+	/// <summary>
+	/// Type of the measurement    measure_unit_qualifier UN/ECE rec. 20: Example "WEI"   Added: "DST", "TME", "CAP", "SUR", "FEQ", "CHA"
+	/// </summary>
+	public class MeasureType : Altova.Xml.TypeBase
+	{
+		public static new Altova.Xml.Meta.SimpleType StaticInfo
+		{
+			get { return new Altova.Xml.Meta.SimpleType(Transport_Document_Container_TypeInfo.binder.Types[Transport_Document_Container_TypeInfo._altova_ti_altova_MeasureType]); }
+		}
+
+		public MeasureType(System.Xml.XmlNode init) : base(init){ instantiateMembers(); }
+		private void instantiateMembers()
+		{
+		}
+
+		public enum EnumValues {
+			eDISTANCE = 0,
+			eWEIGHT = 1,
+			eVOLUME = 2,
+			eOTHERS = 3,
+			eLENGTH = 4,
+			eTIME = 5,
+			eCAPACITY = 6,
+			eSURFACE = 7,
+			eFULL_EQUIPMENT = 8,
+			eCHARTER = 9,
+			Invalid = -1,
+		}
+
+	}
+}

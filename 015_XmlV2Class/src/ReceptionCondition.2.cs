@@ -1,0 +1,29 @@
+using Altova.Xml; using Altova.Types;
+
+namespace XmlV2Class
+{
+	namespace Inbox
+	{
+		public class ReceptionCondition : TypeBase
+		{
+			public enum EnumValues { eGOOD, eBAD, Invalid = -1 };
+
+			public static Altova.Xml.Meta.SimpleType StaticInfo
+			{
+				get { return new Altova.Xml.Meta.SimpleType(Inbox_TypeInfo.binder.Types[Inbox_TypeInfo._altova_ti_altova_ReceptionCondition]); }
+			}
+
+			#region Constructors
+
+			public ReceptionCondition(System.Xml.XmlNode init) : base(init)
+			{
+				instantiateMembers();
+			}
+			#endregion
+
+			private void instantiateMembers() {
+			}
+
+		}
+	}
+}

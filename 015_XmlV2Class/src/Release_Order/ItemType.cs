@@ -1,0 +1,39 @@
+using System.Xml;
+using gl=Altova.Xml;
+using System.Numerics;
+using xl=Altova.Types;
+
+namespace XmlV2Class.Release_Order
+{
+	public class ItemType : Altova.Xml.TypeBase
+	{
+		new public static gl::Meta.SimpleType StaticInfo
+		{
+			get {
+				return new gl::Meta.SimpleType(Release_Order_TypeInfo.binder.Types[Release_Order_TypeInfo._altova_ti_altova_ItemType]);
+			}
+		}
+	
+		public ItemType(XmlNode init) : base(init)
+		{
+			instantiateMembers();
+		}
+		
+
+		private void instantiateMembers()
+		{
+		}
+	
+
+
+		/// <summary>Enumeration type to use for the enumeration tabSuggest64601168</summary>
+		public enum EnumValues
+		{
+			eP,
+			eM,
+			
+			Invalid = -1
+		}
+	
+	} // ItemTypeType
+} // Release_Order namespace

@@ -1,0 +1,156 @@
+namespace XmlV2Class.Package {
+using System;
+using System.Collections;
+using System.Xml;
+using System.Xml.Schema;
+using Altova.Xml;
+using Altova.Types;
+
+// complexType altova:MeasureUnit
+public class MeasureUnit : Altova.Xml.TypeBase {
+	public MemberAttribute_Name Name;
+	public MemberAttribute_ISOCode ISOCode;
+	public MemberAttribute_Type2 Type2;
+	
+	public static Altova.Xml.Meta.ComplexType StaticInfo {
+		get {
+			return new Altova.Xml.Meta.ComplexType(Package_TypeInfo.binder.Types[Package_TypeInfo._altova_ti_altova_MeasureUnit]);
+		}
+	}
+	
+	public MeasureUnit(XmlNode init) : base(init) {
+		instantiateMembers();
+	}
+	private void instantiateMembers() {
+		Name = new MemberAttribute_Name(this, Package_TypeInfo.binder.Members[Package_TypeInfo._altova_mi_altova_MeasureUnit_altova_Name]);
+		ISOCode = new MemberAttribute_ISOCode(this, Package_TypeInfo.binder.Members[Package_TypeInfo._altova_mi_altova_MeasureUnit_altova_ISOCode]);
+		Type2 = new MemberAttribute_Type2(this, Package_TypeInfo.binder.Members[Package_TypeInfo._altova_mi_altova_MeasureUnit_altova_Type2]);
+	}
+	
+	/*
+	* Sets the xsi:type attribute of the element to the default value 
+	*/
+	public void SetXsiType()
+	{
+		XmlTreeOperations.SetAttribute(Node, "xsi:type", "http://www.w3.org/2001/XMLSchema-instance", new XmlQualifiedName("MeasureUnit", ""));
+	}
+	
+	internal class Enumerator : EnumeratorBase {
+		public Enumerator(IEnumerator inner) : base(inner) {}
+		public override object Current {
+			get {
+				return new MeasureUnit((XmlNode) InnerCurrent);
+			}
+		}
+	}
+	
+	public class MemberAttribute_Name
+	{
+		private Altova.Xml.TypeBase owner;
+		private Altova.TypeInfo.MemberInfo info;
+		public MemberAttribute_Name(Altova.Xml.TypeBase owner, Altova.TypeInfo.MemberInfo info)
+		{
+			this.owner = owner;
+			this.info = info;
+		}
+		
+		public string Value {
+			get {
+				return Altova.Xml.XmlTreeOperations.CastToString(XmlTreeOperations.FindAttribute(owner.Node, info), info);
+				}
+			set {
+				XmlTreeOperations.SetValue(owner.Node, info, value);
+				}
+		}
+		public bool Exists()
+		{ return (owner.GetAttribute(info) != null); }
+		public void Remove()
+		{ owner.RemoveAttribute(info); }
+		
+		public Altova.Xml.Meta.Attribute Info 
+		{
+			get 
+			{
+				return new Altova.Xml.Meta.Attribute(info);
+			}
+		}
+	}
+	public class MemberAttribute_ISOCode
+	{
+		private Altova.Xml.TypeBase owner;
+		private Altova.TypeInfo.MemberInfo info;
+		public MemberAttribute_ISOCode(Altova.Xml.TypeBase owner, Altova.TypeInfo.MemberInfo info)
+		{
+			this.owner = owner;
+			this.info = info;
+		}
+		
+		public string Value {
+			get {
+				return Altova.Xml.XmlTreeOperations.CastToString(XmlTreeOperations.FindAttribute(owner.Node, info), info);
+				}
+			set {
+				XmlTreeOperations.SetValue(owner.Node, info, value);
+				}
+		}
+		public bool Exists()
+		{ return (owner.GetAttribute(info) != null); }
+		public void Remove()
+		{ owner.RemoveAttribute(info); }
+		
+		public Altova.Xml.Meta.Attribute Info 
+		{
+			get 
+			{
+				return new Altova.Xml.Meta.Attribute(info);
+			}
+		}
+	}
+	public class MemberAttribute_Type2
+	{
+		private Altova.Xml.TypeBase owner;
+		private Altova.TypeInfo.MemberInfo info;
+		public MemberAttribute_Type2(Altova.Xml.TypeBase owner, Altova.TypeInfo.MemberInfo info)
+		{
+			this.owner = owner;
+			this.info = info;
+		}
+		
+		public string Value {
+			get {
+				return Altova.Xml.XmlTreeOperations.CastToString(XmlTreeOperations.FindAttribute(owner.Node, info), info);
+				}
+			set {
+				XmlTreeOperations.SetValue(owner.Node, info, value);
+				}
+		}
+		public bool Exists()
+		{ return (owner.GetAttribute(info) != null); }
+		public void Remove()
+		{ owner.RemoveAttribute(info); }
+		
+		public Altova.Xml.Meta.Attribute Info 
+		{
+			get 
+			{
+				return new Altova.Xml.Meta.Attribute(info);
+			}
+		}
+		
+		public MeasureType.EnumValues EnumerationValue {
+			get {
+				return (MeasureType.EnumValues)GetEnumerationIndex( info, XmlTreeOperations.CastToString(XmlTreeOperations.FindAttribute(owner.Node, info), info), 0, 10);
+				}
+			set {
+				if ((int)value >= 0 && (int)value <= 9) {
+					XmlTreeOperations.SetValue(owner.Node, info, info.DataType.facets[(int)value].stringValue);
+				}
+				else
+					throw new IndexOutOfRangeException();
+				}
+		}
+	}
+}
+
+
+}

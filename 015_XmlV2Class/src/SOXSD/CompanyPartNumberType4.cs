@@ -1,0 +1,25 @@
+namespace XmlV2Class.Sales_Order
+{
+	public class CompanyPartNumberType4 : Altova.Xml.TypeBase
+	{
+		#region StaticInfo read-only property
+		public static Altova.Xml.Meta.SimpleType StaticInfo {
+			get {
+				return new Altova.Xml.Meta.SimpleType (Sales_Order_TypeInfo.binder.Types[Sales_Order_TypeInfo._altova_ti_altova_CompanyPartNumberType4]);
+			}
+		}
+		#endregion
+		
+		public CompanyPartNumberType4(System.Xml.XmlNode init) : base(init) {
+					
+			instantiateMembers();
+					
+		}
+		
+		private void instantiateMembers()
+		{
+		}
+		
+	} // CompanyPartNumberType4
+
+} // namespace XmlV2Class.Sales_Order

@@ -1,0 +1,31 @@
+using System.Xml;
+using System.Xml.Schema;
+using System.Xml.Serialization;
+using System.Xml.XPath;
+using Altova.Xml;
+
+namespace XmlV2Class.Sales_Order
+{
+	#region ServiceClassification
+
+	public class ServiceClassification : Altova.Xml.TypeBase
+	{
+		static public Altova.Xml.Meta.SimpleType StaticInfo { get { return new Altova.Xml.Meta.SimpleType(Sales_Order_TypeInfo.binder.Types[Sales_Order_TypeInfo._altova_ti_altova_ServiceClassification]); } }
+
+
+		public ServiceClassification(System.Xml.XmlNode init) : base(init) { instantiateMembers();}
+
+		private void instantiateMembers()
+		{
+		}
+
+		public enum EnumValues
+		{
+	eTAXES,
+			eFEES,
+			eOTHER,
+			Invalid = -1
+		}
+	}
+	#endregion // ServiceClassification
+}

@@ -1,0 +1,33 @@
+using System.Xml;
+using System.Xml.Schema;
+using Altova.Xml;
+using Altova.Types;
+
+namespace XmlV2Class.ShippingNotice
+{
+	public class CompanyKind : Altova.Xml.TypeBase
+	{
+		public new enum EnumValues
+		{
+			ePRODUCER,
+			eSERVICES,
+			eTRADER,
+			eTRADER_PRODUCER,
+			Invalid = -1,
+		}
+
+		public new static Altova.Xml.Meta.SimpleType StaticInfo
+		{
+			get { return new Altova.Xml.Meta.SimpleType(ShippingNotice_TypeInfo.binder.Types[ShippingNotice_TypeInfo._altova_ti_altova_CompanyKind]); }
+		}
+
+		public CompanyKind(System.Xml.XmlNode init) : base(init)
+		{
+			instantiateMembers();
+		}
+	
+		private void instantiateMembers()
+		{
+		}
+	}
+}

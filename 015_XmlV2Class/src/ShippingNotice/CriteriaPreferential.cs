@@ -1,0 +1,36 @@
+using System.Xml;
+using System.Xml.Schema;
+using Altova.Xml;
+using Altova.Types;
+
+namespace XmlV2Class.ShippingNotice
+{
+	public class CriteriaPreferential : Altova.Xml.TypeBase
+	{
+		public new enum EnumValues
+		{
+			eA,
+			eB,
+			eC,
+			eD,
+			eE,
+			eF,
+			eG,
+			Invalid = -1,
+		}
+
+		public new static Altova.Xml.Meta.SimpleType StaticInfo
+		{
+			get { return new Altova.Xml.Meta.SimpleType(ShippingNotice_TypeInfo.binder.Types[ShippingNotice_TypeInfo._altova_ti_altova_CriteriaPreferential]); }
+		}
+
+		public CriteriaPreferential(System.Xml.XmlNode init) : base(init)
+		{
+			instantiateMembers();
+		}
+	
+		private void instantiateMembers()
+		{
+		}
+	}
+}

@@ -1,0 +1,25 @@
+using System.Xml;
+using Altova.Types;
+using Altova.Xml;
+
+namespace XmlV2Class.ShippingNotice
+{
+	/// <summary>
+	/// Represents the CustomerNumber element
+	/// </summary>
+	public class CustomerNumberType2 : Altova.Xml.TypeBase
+	{
+		new public static Altova.Xml.Meta.SimpleType StaticInfo {
+			get { return new Altova.Xml.Meta.SimpleType(ShippingNotice_TypeInfo.binder.Types[ShippingNotice_TypeInfo._altova_ti_altova_CustomerNumberType2]); }
+		}
+
+		public CustomerNumberType2(XmlNode init) : base(init)
+		{
+			instantiateMembers();
+		}
+
+		private void instantiateMembers()
+		{
+		}
+	}
+}

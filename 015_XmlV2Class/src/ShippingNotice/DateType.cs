@@ -1,0 +1,52 @@
+using System;
+using System.Xml;
+using System.Collections;
+using Altova.Types;
+using Altova.TypeInfo;
+using Altova.Xml;
+
+namespace XmlV2Class.ShippingNotice
+{
+	///<summary>Represents the DateType</summary>
+	public class DateType : Altova.Xml.TypeBase
+	{
+		new public static Altova.Xml.Meta.ComplexType StaticInfo {
+			get { return new Altova.Xml.Meta.ComplexType(ShippingNotice_TypeInfo.binder.Types[ShippingNotice_TypeInfo._altova_ti_altova_DateType]); }
+		}
+
+		public DateType(XmlNode init) : base(init)
+		{
+			instantiateMembers();
+		}
+
+		private void instantiateMembers()
+		{
+		}
+
+
+		/// <summary> Gets or sets DateTime value</summary>
+		public Altova.Types.DateTime Value {
+			get {
+				MemberInfo mi = ShippingNotice_TypeInfo.binder.Members[ShippingNotice_TypeInfo._altova_mi_altova_DateType_altova_unnamed];
+				return XmlTreeOperations.CastToDateTime(Node, mi);
+			}
+			set {
+				MemberInfo mi = ShippingNotice_TypeInfo.binder.Members[ShippingNotice_TypeInfo._altova_mi_altova_DateType_altova_unnamed];
+				XmlTreeOperations.SetValue(Node, mi, value);
+			}
+		}
+
+		internal class Enumerator : EnumeratorBase
+		{
+			public Enumerator(IEnumerator inner) : base(inner)
+			{
+			}
+
+			public override object Current {
+				get {
+					return new DateType((XmlNode) InnerCurrent);
+				}
+			}
+		}
+	}
+}

@@ -1,0 +1,25 @@
+using System.Xml;
+using Altova.Types;
+using Altova.Xml;
+
+namespace XmlV2Class.ShippingNotice
+{
+	/// <summary>
+	/// Represents the Project element
+	/// </summary>
+	public class ProjectType2 : Altova.Xml.TypeBase
+	{
+		new public static Altova.Xml.Meta.SimpleType StaticInfo {
+			get { return new Altova.Xml.Meta.SimpleType(ShippingNotice_TypeInfo.binder.Types[ShippingNotice_TypeInfo._altova_ti_altova_ProjectType2]); }
+		}
+
+		public ProjectType2(XmlNode init) : base(init)
+		{
+			instantiateMembers();
+		}
+
+		private void instantiateMembers()
+		{
+		}
+	}
+}

@@ -1,0 +1,27 @@
+namespace XmlV2Class {
+	namespace Transaction {
+		/// <summary>
+		///  LogMessage type.
+		/// </summary>
+		public class LogMessage : Altova.Xml.TypeBase {
+			public static Altova.Xml.Meta.SimpleType StaticInfo {
+				get { return new Altova.Xml.Meta.SimpleType (Transaction_TypeInfo.binder.Types[Transaction_TypeInfo._altova_ti_altova_LogMessage]); }
+			}
+
+			public LogMessage (System.Xml.XmlNode init): base (init) {
+								instantiateMembers ();
+			}
+						private void instantiateMembers () {
+							}
+
+
+			public enum EnumValues {
+				eERROR = 0, 
+				eOK = 1, 
+				eUSER_PASSWORD_NOT_AUTHORIZED = 2, 
+				eXML_NOT_VALID = 3, 
+				Invalid = -1,
+			}
+		}
+	}
+}

@@ -1,0 +1,4 @@
+namespace XmlV2Class.Transport_Document {
+  public partial class Transport_Document_TypeInfo {
+  }
+}

@@ -1,0 +1,57 @@
+using Altova.Xml;
+using Altova.TypeInfo;
+using System.Collections;
+using System.Xml;
+
+namespace XmlV2Class.GoodsTransferProof
+{
+	public class UnitPriceType5 : Altova.Xml.TypeBase
+	{
+		public static Altova.Xml.Meta.ComplexType StaticInfo 
+		{
+			get
+			{
+				return new Altova.Xml.Meta.ComplexType(GoodsTransferProof_TypeInfo.binder.Types[GoodsTransferProof_TypeInfo._altova_ti_altova_UnitPriceType5]);
+			}
+		}
+		
+		public UnitPriceType5(XmlNode init) : base(init)
+		{
+			instantiateMembers();
+		}
+		
+		private void instantiateMembers() 
+		{
+		}
+		
+		public System.Decimal Value 
+		{
+			get
+			{
+				MemberInfo mi = GoodsTransferProof_TypeInfo.binder.Members[GoodsTransferProof_TypeInfo._altova_mi_altova_UnitPriceType5_altova_unnamed];
+				return XmlTreeOperations.CastToDecimal(Node, mi);
+			}
+			set
+			{
+				MemberInfo mi = GoodsTransferProof_TypeInfo.binder.Members[GoodsTransferProof_TypeInfo._altova_mi_altova_UnitPriceType5_altova_unnamed];
+				XmlTreeOperations.SetValue(Node, mi, value);
+			}
+		}
+	
+		internal new class Enumerator : EnumeratorBase
+		{
+			public Enumerator(IEnumerator inner) : base(inner)
+			{
+			}
+		
+			public override object Current
+			{
+				get
+				{
+					return new UnitPriceType5((XmlNode)InnerCurrent);
+				}
+			}
+		}
+	}
+
+}

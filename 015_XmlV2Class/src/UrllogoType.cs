@@ -1,0 +1,84 @@
+using System.Collections;
+using System.Xml;
+using Altova.Xml;
+using Altova.Types;
+using XmlV2Class.Pre_Packing_List_Item;
+
+namespace XmlV2Class
+{
+	namespace Pre_Packing_List_Item
+	{
+		public class UrllogoType : Altova.Xml.TypeBase
+		{
+			public static Altova.Xml.Meta.ComplexType StaticInfo
+			{
+				get
+				{
+					return new Altova.Xml.Meta.ComplexType( Pre_Packing_List_Item_TypeInfo.binder.Types[Pre_Packing_List_Item_TypeInfo._altova_ti_altova_UrllogoType ] );
+				}
+			}
+			
+			// Constructor
+			public UrllogoType( System.Xml.XmlNode init ) : base( init )
+			{
+				instantiateMembers() ; 
+			}
+			
+			private void instantiateMembers()
+			{
+			}
+			
+			// Value property
+			public string Value
+			{
+				get
+				{
+					Altova.TypeInfo.MemberInfo target = Pre_Packing_List_Item_TypeInfo.binder.Members[Pre_Packing_List_Item_TypeInfo._altova_mi_altova_UrllogoType_altova_unnamed];
+					return XmlTreeOperations.CastToString( Node, target );
+				}
+				set
+				{
+					Altova.TypeInfo.MemberInfo target = Pre_Packing_List_Item_TypeInfo.binder.Members[Pre_Packing_List_Item_TypeInfo._altova_mi_altova_UrllogoType_altova_unnamed];
+					XmlTreeOperations.SetValue( Node, target, value) ;
+				}
+			}
+
+			#region collection class member UrllogoType
+
+			internal class Enumerator : EnumeratorBase
+			{
+				public Enumerator( IEnumerator inner ) : base( inner ) {}
+				public override object Current
+				{
+					get
+					{
+						return new UrllogoType( (XmlNode)InnerCurrent );
+					}
+				}
+			}
+
+			#endregion
+		}
+		public class UrllogoType2 : Altova.Xml.TypeBase
+		{
+			public static Altova.Xml.Meta.SimpleType StaticInfo
+			{
+				get
+				{
+					return new Altova.Xml.Meta.SimpleType( Pre_Packing_List_Item_TypeInfo.binder.Types[Pre_Packing_List_Item_TypeInfo._altova_ti_altova_UrllogoType2 ] );
+				}
+			}
+			
+			// Constructor
+			public UrllogoType2( System.Xml.XmlNode init ) : base( init )
+			{
+				instantiateMembers() ; 
+			}
+			
+			private void instantiateMembers()
+			{
+			}
+
+		}
+	}
+}

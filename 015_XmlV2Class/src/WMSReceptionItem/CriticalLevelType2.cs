@@ -1,0 +1,22 @@
+namespace XmlV2Class.WMS_Reception_Item
+{
+	/// <summary>
+	/// Wrapper class for schema local simple type 'CriticalLevelType'.
+	/// </summary>
+	public class CriticalLevelType2 : Altova.Xml.TypeBase
+	{
+		public static Altova.Xml.Meta.SimpleType StaticInfo { get { return new Altova.Xml.Meta.SimpleType (WMS_Reception_Item_TypeInfo.binder.Types[WMS_Reception_Item_TypeInfo._altova_ti_altova_CriticalLevelType2]); } }
+
+		public CriticalLevelType2(System.Xml.XmlNode init) : base(init)
+		{
+			instantiateMembers();
+		}
+		
+		/// <summary>
+		/// initialize optional members
+		/// </summary>
+		private void instantiateMembers()
+		{
+		}
+	}
+}

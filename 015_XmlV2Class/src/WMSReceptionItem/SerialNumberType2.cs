@@ -1,0 +1,22 @@
+namespace XmlV2Class.WMS_Reception_Item
+{
+	/// <summary>
+	/// Wrapper class for schema local simple type 'SerialNumberType'. This type is derived by restriction from xs:string.
+	/// </summary>
+	public class SerialNumberType2 : Altova.Xml.TypeBase
+	{
+		public static Altova.Xml.Meta.SimpleType StaticInfo { get { return new Altova.Xml.Meta.SimpleType (WMS_Reception_Item_TypeInfo.binder.Types[WMS_Reception_Item_TypeInfo._altova_ti_altova_SerialNumberType2]); } }
+
+		public SerialNumberType2(System.Xml.XmlNode init) : base(init)
+		{
+			instantiateMembers();
+		}
+		
+		/// <summary>
+		/// initialize optional members
+		/// </summary>
+		private void instantiateMembers()
+		{
+		}
+	}
+}

@@ -1,0 +1,57 @@
+namespace XmlV2Class.WMS_Reception {
+	public class Description : Altova.Xml.TypeBase {
+		new public static Altova.Xml.Meta.ComplexType StaticInfo { get { return new Altova.Xml.Meta.ComplexType(WMS_Reception_TypeInfo.binder.Types[WMS_Reception_TypeInfo._altova_ti_altova_Description]); } }
+		public Description(System.Xml.XmlNode init) : base(init){	instantiateMembers();}
+		public MemberAttribute_DisplayDescription DisplayDescription;
+		public MemberAttribute_Culture Culture;
+		private void instantiateMembers() {
+			DisplayDescription = new MemberAttribute_DisplayDescription(this, WMS_Reception_TypeInfo.binder.Members[WMS_Reception_TypeInfo._altova_mi_altova_Description_altova_DisplayDescription]);
+			Culture = new MemberAttribute_Culture(this, WMS_Reception_TypeInfo.binder.Members[WMS_Reception_TypeInfo._altova_mi_altova_Description_altova_Culture]);
+		}
+		public void SetXsiType() {
+			Altova.Xml.XmlTreeOperations.SetAttribute(Node, "xsi:type", "http://www.w3.org/2001/XMLSchema-instance", new System.Xml.XmlQualifiedName("Description", ""));
+		}
+		#region Enumerator stuff
+		new internal class Enumerator : Altova.Xml.TypeBase.EnumeratorBase {
+			override public object Current { get { return new Description((System.Xml.XmlNode)InnerCurrent); } }
+			public Enumerator(System.Collections.IEnumerator inner) : base(inner) { }
+		}
+		#endregion
+		#region Member classes
+		#region MemberAttribute_DisplayDescription
+		public class MemberAttribute_DisplayDescription {
+			private Altova.Xml.TypeBase owner;
+			private Altova.TypeInfo.MemberInfo info;
+			public MemberAttribute_DisplayDescription(Altova.Xml.TypeBase owner, Altova.TypeInfo.MemberInfo info) {
+				this.owner = owner;
+				this.info = info;
+			}
+			public string Value {
+				get { return Altova.Xml.XmlTreeOperations.CastToString(Altova.Xml.XmlTreeOperations.FindAttribute(owner.Node, info), info); }
+				set { Altova.Xml.XmlTreeOperations.SetValue(owner.Node, info, value); }
+			}
+			public bool Exists() { return owner.GetAttribute(info) != null; }
+			public void Remove() { owner.RemoveAttribute(info); }
+			public Altova.Xml.Meta.Attribute Info { get { return new Altova.Xml.Meta.Attribute(info); } }
+		}
+		#endregion
+		#region MemberAttribute_Culture
+		public class MemberAttribute_Culture {
+			private Altova.Xml.TypeBase owner;
+			private Altova.TypeInfo.MemberInfo info;
+			public MemberAttribute_Culture(Altova.Xml.TypeBase owner, Altova.TypeInfo.MemberInfo info) {
+				this.owner = owner;
+				this.info = info;
+			}
+			public string Value {
+				get { return Altova.Xml.XmlTreeOperations.CastToString(Altova.Xml.XmlTreeOperations.FindAttribute(owner.Node, info), info); }
+				set { Altova.Xml.XmlTreeOperations.SetValue(owner.Node, info, value); }
+			}
+			public bool Exists() { return owner.GetAttribute(info) != null; }
+			public void Remove() { owner.RemoveAttribute(info); }
+			public Altova.Xml.Meta.Attribute Info { get { return new Altova.Xml.Meta.Attribute(info); } }
+		}
+		#endregion
+		#endregion
+	}
+}

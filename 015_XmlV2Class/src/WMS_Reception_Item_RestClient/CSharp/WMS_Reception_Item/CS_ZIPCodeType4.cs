@@ -1,0 +1,27 @@
+using System.Xml;
+using Altova;
+using Altova.Xml;
+using Altova.Zip;
+using Altova.Net;
+
+namespace XmlV2Class.WMS_Reception_Item
+{
+	public class ZIPCodeType4 : Altova.Xml.TypeBase
+	{
+		#region Static Members
+		static public Altova.Xml.Meta.SimpleType StaticInfo
+		{
+			get {return new Altova.Xml.Meta.SimpleType(WMS_Reception_Item_TypeInfo.binder.Types[WMS_Reception_Item_TypeInfo._altova_ti_altova_ZIPCodeType4]);}
+		}
+		#endregion
+		#region Construction
+		public ZIPCodeType4(System.Xml.XmlNode init) : base(init)
+		{
+			instantiateMembers();
+		}
+		private void instantiateMembers()
+		{
+		}
+		#endregion // Construction
+	}
+}

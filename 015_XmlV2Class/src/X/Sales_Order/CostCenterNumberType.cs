@@ -1,0 +1,52 @@
+using System.Collections;
+using Altova.Xml;
+
+namespace XmlV2Class.Sales_Order
+{
+	/// <summary>
+	/// Represents type "CostCenterNumberType", derived from xs:string.
+	/// </summary>
+	public class CostCenterNumberType : Altova.Xml.TypeBase
+	{
+		public static new Altova.Xml.Meta.ComplexType StaticInfo
+		{
+			get
+			{
+				return new Altova.Xml.Meta.ComplexType(Sales_Order_TypeInfo.binder.Types[Sales_Order_TypeInfo._altova_ti_altova_CostCenterNumberType]);
+			}
+		}
+
+		public CostCenterNumberType(System.Xml.XmlNode init) : base(init) 
+		{
+			instantiateMembers();
+		}
+		
+		private void instantiateMembers()
+		{
+		}
+		public string Value
+		{
+			get
+			{
+				Altova.TypeInfo.MemberInfo mi = Sales_Order_TypeInfo.binder.Members[Sales_Order_TypeInfo._altova_mi_altova_CostCenterNumberType_altova_unnamed];
+				return XmlTreeOperations.CastToString(Node, mi);
+			}
+			set
+			{
+				Altova.TypeInfo.MemberInfo mi = Sales_Order_TypeInfo.binder.Members[Sales_Order_TypeInfo._altova_mi_altova_CostCenterNumberType_altova_unnamed];
+				XmlTreeOperations.SetValue(Node, mi, value);
+			}
+		}
+
+
+
+		internal class Enumerator : EnumeratorBase
+		{
+			public Enumerator(System.Collections.IEnumerator inner) : base(inner) {}
+			public override object Current
+			{
+				get	{ return new CostCenterNumberType((System.Xml.XmlNode) InnerCurrent); }
+			}
+		}	
+	}
+}

@@ -1,0 +1,27 @@
+using Altova.Xml;
+
+namespace XmlV2Class.Sales_Order
+{
+	/// <summary>
+	/// Represents type "PUMQuantityType2".
+	/// </summary>
+	public class PUMQuantityType2 : Altova.Xml.TypeBase
+	{
+		public static new Altova.Xml.Meta.SimpleType StaticInfo
+		{
+			get
+			{
+				return new Altova.Xml.Meta.SimpleType(Sales_Order_TypeInfo.binder.Types[Sales_Order_TypeInfo._altova_ti_altova_PUMQuantityType2]);
+			}
+		}
+
+		public PUMQuantityType2(System.Xml.XmlNode init) : base(init) 
+		{
+			instantiateMembers();
+		}
+		
+		private void instantiateMembers()
+		{
+		}	
+	}
+}

@@ -1,0 +1,266 @@
+namespace XmlV2Class.Model_by_Customer
+{
+	
+	///<summary>Generated from named complex type Payment_Term.</summary>
+	public class Payment_Term : Altova.Xml.TypeBase
+	{
+		#region Attributes
+
+		///<summary>Represents the Name attribute.</summary>
+		public Payment_Term.MemberAttribute_Name Name;
+		
+		///<summary>Represents the Days attribute.</summary>
+		public Payment_Term.MemberAttribute_Days Days;
+		
+		///<summary>Represents the Active attribute.</summary>
+		public Payment_Term.MemberAttribute_Active Active;
+		
+		#endregion //Attributes
+
+		#region Child Elements
+
+		///<summary>Represents the Description2 element.</summary>
+		public Payment_Term.MemberElement_Description2 Description2;
+
+		#endregion //Child Elements
+
+
+		new public static Altova.Xml.Meta.ComplexType StaticInfo
+		{
+			get { return new Altova.Xml.Meta.ComplexType(Model_by_Customer_TypeInfo.binder.Types[Model_by_Customer_TypeInfo._altova_ti_altova_Payment_Term]); }
+		}
+
+		public Payment_Term(System.Xml.XmlNode init) : base(init) 
+		{ 	instantiateMembers(); }
+
+		private void instantiateMembers()
+		{
+			this.Name = new Payment_Term.MemberAttribute_Name(this, Model_by_Customer_TypeInfo.binder.Members[Model_by_Customer_TypeInfo._altova_mi_altova_Payment_Term_altova_Name]);
+			this.Days = new Payment_Term.MemberAttribute_Days(this, Model_by_Customer_TypeInfo.binder.Members[Model_by_Customer_TypeInfo._altova_mi_altova_Payment_Term_altova_Days]);
+			this.Active = new Payment_Term.MemberAttribute_Active(this, Model_by_Customer_TypeInfo.binder.Members[Model_by_Customer_TypeInfo._altova_mi_altova_Payment_Term_altova_Active]);
+			this.Description2 = new Payment_Term.MemberElement_Description2(this, Model_by_Customer_TypeInfo.binder.Members[Model_by_Customer_TypeInfo._altova_mi_altova_Payment_Term_altova_Description2]);
+		}
+
+		///<summary>Sets the value of the xsi:type attribute to the type identifier of this type derived from type Payment_Term.</summary>
+		public void SetXsiType()
+		{
+			Altova.Xml.XmlTreeOperations.SetAttribute(this.Node, "xsi:type", "http://www.w3.org/2001/XMLSchema-instance", new System.Xml.XmlQualifiedName("Payment_Term", ""));
+		}
+		
+		#region Enumerator implementation
+
+		internal class Enumerator : EnumeratorBase
+		{
+			public Enumerator(System.Collections.IEnumerator inner) : base(inner) { }
+			public override object Current
+			{
+				get
+				{
+					return new Payment_Term(((System.Xml.XmlNode)(InnerCurrent)));
+				}
+			}
+		}
+		#endregion //Enumerator implementation
+
+		public class MemberAttribute_Name
+		{
+			private Altova.Xml.TypeBase owner;
+			private Altova.TypeInfo.MemberInfo info;
+
+			public MemberAttribute_Name(Altova.Xml.TypeBase owner, Altova.TypeInfo.MemberInfo info)
+			{
+				this.owner = owner;
+				this.info = info;
+			}
+
+			public string Value
+			{
+				set
+				{
+					Altova.Xml.XmlTreeOperations.SetValue(owner.Node, info, value);
+				}
+				get
+				{
+					return Altova.Xml.XmlTreeOperations.CastToString(Altova.Xml.XmlTreeOperations.FindAttribute(owner.Node, info), info);
+				}
+			}
+
+			public bool Exists()
+			{
+				return (owner.GetAttribute(info) != null);
+			}
+
+			public void Remove()
+			{
+				owner.RemoveAttribute(info);
+			}
+
+			public Altova.Xml.Meta.Attribute Info
+			{
+				get { return new Altova.Xml.Meta.Attribute(info); }
+			}
+		}
+
+		public class MemberAttribute_Days
+		{
+			private Altova.Xml.TypeBase owner;
+			private Altova.TypeInfo.MemberInfo info;
+
+			public MemberAttribute_Days(Altova.Xml.TypeBase owner, Altova.TypeInfo.MemberInfo info)
+			{
+				this.owner = owner;
+				this.info = info;
+			}
+
+			public decimal Value
+			{
+				set
+				{
+					Altova.Xml.XmlTreeOperations.SetValue(owner.Node, info, value);
+				}
+				get
+				{
+					return Altova.Xml.XmlTreeOperations.CastToDecimal(Altova.Xml.XmlTreeOperations.FindAttribute(owner.Node, info), info);
+				}
+			}
+
+			public bool Exists()
+			{
+				return (owner.GetAttribute(info) != null);
+			}
+
+			public void Remove()
+			{
+				owner.RemoveAttribute(info);
+			}
+
+			public Altova.Xml.Meta.Attribute Info
+			{
+				get { return new Altova.Xml.Meta.Attribute(info); }
+			}
+		}
+
+		public class MemberAttribute_Active
+		{
+			private Altova.Xml.TypeBase owner;
+			private Altova.TypeInfo.MemberInfo info;
+
+			public MemberAttribute_Active(Altova.Xml.TypeBase owner, Altova.TypeInfo.MemberInfo info)
+			{
+				this.owner = owner;
+				this.info = info;
+			}
+
+			public bool Value
+			{
+				set
+				{
+					Altova.Xml.XmlTreeOperations.SetValue(owner.Node, info, value);
+				}
+				get
+				{
+					return Altova.Xml.XmlTreeOperations.CastToBool(Altova.Xml.XmlTreeOperations.FindAttribute(owner.Node, info), info);
+				}
+			}
+
+			public bool Exists()
+			{
+				return (owner.GetAttribute(info) != null);
+			}
+
+			public void Remove()
+			{
+				owner.RemoveAttribute(info);
+			}
+
+			public Altova.Xml.Meta.Attribute Info
+			{
+				get { return new Altova.Xml.Meta.Attribute(info); }
+			}
+		}
+
+		/// <summary>
+		/// Represents the existing Description2 elements	/// </summary>
+		public class MemberElement_Description2 : System.Collections.IEnumerable
+		{
+			private Altova.Xml.TypeBase owner;
+			private Altova.TypeInfo.MemberInfo info;
+
+			public MemberElement_Description2(Altova.Xml.TypeBase owner, Altova.TypeInfo.MemberInfo info)
+			{
+				this.owner = owner;
+				this.info = info;
+			}
+
+			public Description this[int i]
+			{
+				get { return this.At(i); }
+			}
+			public Description At(int index)
+			{
+				return new Description(owner.GetElementAt(info, index));
+			}
+		
+			public Description First
+			{
+				get
+				{
+					{
+						return new Description(owner.GetElementFirst(info));
+					}
+				}
+			}
+
+			public Description Last
+			{
+				get
+				{
+					{
+						return new Description(owner.GetElementLast(info));
+					}
+				}
+			}
+
+			public Description Append()
+			{
+				return new Description(owner.CreateElement(info));
+			}
+
+			public bool Exists
+			{
+				get
+				{
+					return (Count > 0);
+				}
+			}
+
+			public int Count
+			{
+				get
+				{
+					return owner.CountElement(info);
+				}
+			}
+
+			public void Remove()
+			{
+				owner.RemoveElement(info);
+			}
+			public void RemoveAt(int index)
+			{
+				owner.RemoveElementAt(info, index);
+			}
+
+			public System.Collections.IEnumerator GetEnumerator()
+			{
+				return new Description.Enumerator(Altova.Xml.XmlTreeOperations.GetElements(owner.Node, info).GetEnumerator());
+			}
+
+			public Altova.Xml.Meta.Element Info
+			{
+				get { return new Altova.Xml.Meta.Element(info); }
+			}
+		}	
+	}
+
+}

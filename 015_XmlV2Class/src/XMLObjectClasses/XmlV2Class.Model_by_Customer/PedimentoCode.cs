@@ -1,0 +1,28 @@
+namespace XmlV2Class.Model_by_Customer
+{
+	
+	///<summary>Generated from named simple type PedimentoCode.</summary>
+	public class PedimentoCode : Altova.Xml.TypeBase
+	{
+		
+		new public static Altova.Xml.Meta.SimpleType StaticInfo
+		{
+			get { return new Altova.Xml.Meta.SimpleType(Model_by_Customer_TypeInfo.binder.Types[Model_by_Customer_TypeInfo._altova_ti_altova_PedimentoCode]); }
+		}
+
+		public PedimentoCode(System.Xml.XmlNode init) : base(init) 
+		{ 	instantiateMembers(); }
+
+		private void instantiateMembers()
+		{
+		}
+
+		public enum EnumValues
+		{
+			eA1 = 0, 
+			Invalid = -1,
+		};
+
+	}
+
+}

@@ -1,0 +1,45 @@
+using System.Xml;
+
+using Altova.Xml;
+
+namespace XmlV2Class.OperationDataStatus
+{
+	#region PackageUseType
+    public class PackageUseType : Altova.Xml.TypeBase
+    {
+		#region Public enum
+		public enum EnumValues
+		{
+			eREUSABLE,
+			eDISPOSABLE,
+			Invalid = -1,
+		};
+		#endregion // Public enum
+
+		#region  StaticInfo
+		public static new Altova.Xml.Meta.SimpleType StaticInfo
+		{
+			get
+			{
+				return new Altova.Xml.Meta.SimpleType(OperationDataStatus_TypeInfo.binder.Types[OperationDataStatus_TypeInfo._altova_ti_altova_PackageUseType]);
+			}
+		}
+		#endregion // StaticInfo
+
+		#region Constructor
+        public PackageUseType( XmlNode init ) : base(init) 
+		{
+			instantiateMembers();
+		}
+		#endregion // Constructor
+
+		#region Members
+		private void instantiateMembers()
+		{
+		}
+		#endregion // Members
+
+	}
+	#endregion // PackageUseType
+
+} // namespace XmlV2Class.OperationDataStatus

@@ -1,0 +1,37 @@
+using Altova.Xml;
+
+namespace XmlV2Class.CertificateOfOriginHeader
+{
+	public class PaymentType : Altova.Xml.TypeBase
+	{
+		public static Altova.Xml.Meta.SimpleType StaticInfo
+		{
+			get 
+			{
+				return new Altova.Xml.Meta.SimpleType(CertificateOfOriginHeader_TypeInfo.binder.Types[CertificateOfOriginHeader_TypeInfo._altova_ti_altova_PaymentType]);
+			}
+		}
+		public PaymentType(System.Xml.XmlNode init) 
+			: base(init)
+		{
+			
+			
+			instantiateMembers();
+		}
+		
+		private void instantiateMembers()
+		{
+			
+		}
+
+		public enum EnumValues
+		{
+			
+			eP = 0,
+			
+			eC = 1,
+			
+			Invalid = -1
+		}
+	}
+}

@@ -1,0 +1,41 @@
+using Altova.Xml;
+
+namespace XmlV2Class.CertificateOfOriginHeader
+{
+	public class UpdateType : Altova.Xml.TypeBase
+	{
+		public static Altova.Xml.Meta.SimpleType StaticInfo
+		{
+			get 
+			{
+				return new Altova.Xml.Meta.SimpleType(CertificateOfOriginHeader_TypeInfo.binder.Types[CertificateOfOriginHeader_TypeInfo._altova_ti_altova_UpdateType]);
+			}
+		}
+		public UpdateType(System.Xml.XmlNode init) 
+			: base(init)
+		{
+			
+			
+			instantiateMembers();
+		}
+		
+		private void instantiateMembers()
+		{
+			
+		}
+
+		public enum EnumValues
+		{
+			
+			eEXCEPTION = 0,
+			
+			eTRANSACTION = 1,
+			
+			eCOWORKERS = 2,
+			
+			eBUSINESS_NETWORK = 3,
+			
+			Invalid = -1
+		}
+	}
+}

@@ -1,0 +1,41 @@
+using Altova.Xml;
+
+namespace XmlV2Class.CertificateOfOriginHeader
+{
+	public class UsageType : Altova.Xml.TypeBase
+	{
+		public static Altova.Xml.Meta.SimpleType StaticInfo
+		{
+			get 
+			{
+				return new Altova.Xml.Meta.SimpleType(CertificateOfOriginHeader_TypeInfo.binder.Types[CertificateOfOriginHeader_TypeInfo._altova_ti_altova_UsageType]);
+			}
+		}
+		public UsageType(System.Xml.XmlNode init) 
+			: base(init)
+		{
+			
+			
+			instantiateMembers();
+		}
+		
+		private void instantiateMembers()
+		{
+			
+		}
+
+		public enum EnumValues
+		{
+			
+			eDISTANCE = 0,
+			
+			eWEIGHT = 1,
+			
+			eFULL_EQUIPMENT = 2,
+			
+			eCHARTER = 3,
+			
+			Invalid = -1
+		}
+	}
+}

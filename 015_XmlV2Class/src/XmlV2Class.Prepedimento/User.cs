@@ -1,0 +1,154 @@
+namespace XmlV2Class.Prepedimento
+{
+  public class User : Altova.Xml.TypeBase
+  {
+    public User.MemberAttribute_FirstName FirstName;
+    public User.MemberAttribute_LastName LastName;
+    public User.MemberAttribute_eMail eMail;
+    
+    // Returns a Altova.Xml.Meta.ComplexType object that holds compiled-in information about this type
+    public static Altova.Xml.Meta.ComplexType StaticInfo {
+      get {
+        return new Altova.Xml.Meta.ComplexType(Prepedimento_TypeInfo.binder.Types[Prepedimento_TypeInfo._altova_ti_altova_User]);
+      }
+    }
+    
+    public User(System.Xml.XmlNode init) : base(init)
+    {
+      instantiateMembers();
+    }
+    
+    private void instantiateMembers()
+    {
+      FirstName = new User.MemberAttribute_FirstName(this, Prepedimento_TypeInfo.binder.Members[Prepedimento_TypeInfo._altova_mi_altova_User_altova_FirstName]);
+      LastName = new User.MemberAttribute_LastName(this, Prepedimento_TypeInfo.binder.Members[Prepedimento_TypeInfo._altova_mi_altova_User_altova_LastName]);
+      eMail = new User.MemberAttribute_eMail(this, Prepedimento_TypeInfo.binder.Members[Prepedimento_TypeInfo._altova_mi_altova_User_altova_eMail]);
+    }
+
+    public void SetXsiType() {
+      Altova.Xml.XmlTreeOperations.SetAttribute(Node, "xsi:type", "http://www.w3.org/2001/XMLSchema-instance", new System.Xml.XmlQualifiedName("User", ""));
+    }
+    
+    internal class Enumerator : EnumeratorBase
+    {
+      public Enumerator(System.Collections.IEnumerator inner) : base(inner) { }
+      public override object Current {
+        get {
+          return new User((System.Xml.XmlNode)InnerCurrent);
+        }
+      }
+    }
+    
+    public class MemberAttribute_FirstName
+    {
+      private Altova.Xml.TypeBase owner;    // In C#, we cannot reserve a field called "parent"
+      private Altova.TypeInfo.MemberInfo info;
+      
+      public MemberAttribute_FirstName(Altova.Xml.TypeBase owner, Altova.TypeInfo.MemberInfo info)
+      {
+        this.owner = owner;
+        this.info = info;
+      }
+      
+      public string Value {
+        get {
+          return Altova.Xml.XmlTreeOperations.CastToString(Altova.Xml.XmlTreeOperations.FindAttribute(owner.Node, info), info);
+        }
+        set {
+          Altova.Xml.XmlTreeOperations.SetValue(owner.Node, info, value);
+        }
+      }
+      
+      public bool Exists()
+      {
+        return owner.GetAttribute(info) != null;
+      }
+      
+      public void Remove()
+      {
+        owner.RemoveAttribute(info);
+      }
+      
+      public Altova.Xml.Meta.Attribute Info {
+        get {
+          return new Altova.Xml.Meta.Attribute(info);
+        }
+      }
+    }
+    
+    public class MemberAttribute_LastName
+    {
+      private Altova.Xml.TypeBase owner;    // In C#, we cannot reserve a field called "parent"
+      private Altova.TypeInfo.MemberInfo info;
+      
+      public MemberAttribute_LastName(Altova.Xml.TypeBase owner, Altova.TypeInfo.MemberInfo info)
+      {
+        this.owner = owner;
+        this.info = info;
+      }
+      
+      public string Value {
+        get {
+          return Altova.Xml.XmlTreeOperations.CastToString(Altova.Xml.XmlTreeOperations.FindAttribute(owner.Node, info), info);
+        }
+        set {
+          Altova.Xml.XmlTreeOperations.SetValue(owner.Node, info, value);
+        }
+      }
+      
+      public bool Exists()
+      {
+        return owner.GetAttribute(info) != null;
+      }
+      
+      public void Remove()
+      {
+        owner.RemoveAttribute(info);
+      }
+      
+      public Altova.Xml.Meta.Attribute Info {
+        get {
+          return new Altova.Xml.Meta.Attribute(info);
+        }
+      }
+    }
+    
+    public class MemberAttribute_eMail
+    {
+      private Altova.Xml.TypeBase owner;    // In C#, we cannot reserve a field called "parent"
+      private Altova.TypeInfo.MemberInfo info;
+      
+      public MemberAttribute_eMail(Altova.Xml.TypeBase owner, Altova.TypeInfo.MemberInfo info)
+      {
+        this.owner = owner;
+        this.info = info;
+      }
+      
+      public string Value {
+        get {
+          return Altova.Xml.XmlTreeOperations.CastToString(Altova.Xml.XmlTreeOperations.FindAttribute(owner.Node, info), info);
+        }
+        set {
+          Altova.Xml.XmlTreeOperations.SetValue(owner.Node, info, value);
+        }
+      }
+      
+      public bool Exists()
+      {
+        return owner.GetAttribute(info) != null;
+      }
+      
+      public void Remove()
+      {
+        owner.RemoveAttribute(info);
+      }
+      
+      public Altova.Xml.Meta.Attribute Info {
+        get {
+          return new Altova.Xml.Meta.Attribute(info);
+        }
+      }
+    }
+    
+  }
+}

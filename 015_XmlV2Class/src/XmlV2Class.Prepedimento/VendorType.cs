@@ -1,0 +1,31 @@
+namespace XmlV2Class.Prepedimento
+{
+  public class VendorType : Altova.Xml.TypeBase
+  {
+    
+    // Returns a Altova.Xml.Meta.SimpleType object that holds compiled-in information about this type
+    public static Altova.Xml.Meta.SimpleType StaticInfo {
+      get {
+        return new Altova.Xml.Meta.SimpleType(Prepedimento_TypeInfo.binder.Types[Prepedimento_TypeInfo._altova_ti_altova_VendorType]);
+      }
+    }
+    
+    public VendorType(System.Xml.XmlNode init) :base(init)
+    {
+      instantiateMembers();
+    }
+    
+    private void instantiateMembers()
+    {
+    }
+
+    // Enumeration values for enumerated type
+    public enum EnumValues
+    {
+      eNational,  // restriction/enumeration "National"
+      eInternational,  // restriction/enumeration "International"
+      Invalid = -1
+    }
+    
+  }
+}

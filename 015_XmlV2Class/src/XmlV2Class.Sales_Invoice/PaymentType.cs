@@ -1,0 +1,37 @@
+namespace XmlV2Class.Sales_Invoice
+{
+	using System;
+
+	///<summary>Represents a type declared in the schema. (Schema Type binding class.)</summary>
+	public class PaymentType : Altova.Xml.TypeBase
+	{
+		///<summary>This method is deprecated. Use the TypeInfo property instead.</summary>
+		public static Altova.Xml.Meta.SimpleType StaticInfo
+		{
+			get
+			{
+				return new Altova.Xml.Meta.SimpleType(Sales_Invoice_TypeInfo.binder.Types[Sales_Invoice_TypeInfo._altova_ti_altova_PaymentType]);
+			}
+		}
+
+
+		///<summary>Used to initialize a type. Creates a binding type instance on top of given Xml node.</summary>
+		public PaymentType(System.Xml.XmlNode init) : base(init)
+		{
+			instantiateMembers();
+		}
+
+		private void instantiateMembers()
+		{
+		}
+
+
+		public enum EnumValues
+		{
+			eP = 0,
+			eC = 1,
+			Invalid = -1
+		}
+
+	}
+}

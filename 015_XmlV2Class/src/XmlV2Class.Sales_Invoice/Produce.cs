@@ -1,0 +1,39 @@
+namespace XmlV2Class.Sales_Invoice
+{
+	using System;
+
+	///<summary>Represents a type declared in the schema. (Schema Type binding class.)</summary>
+	public class Produce : Altova.Xml.TypeBase
+	{
+		///<summary>This method is deprecated. Use the TypeInfo property instead.</summary>
+		public static Altova.Xml.Meta.SimpleType StaticInfo
+		{
+			get
+			{
+				return new Altova.Xml.Meta.SimpleType(Sales_Invoice_TypeInfo.binder.Types[Sales_Invoice_TypeInfo._altova_ti_altova_Produce]);
+			}
+		}
+
+
+		///<summary>Used to initialize a type. Creates a binding type instance on top of given Xml node.</summary>
+		public Produce(System.Xml.XmlNode init) : base(init)
+		{
+			instantiateMembers();
+		}
+
+		private void instantiateMembers()
+		{
+		}
+
+
+		public enum EnumValues
+		{
+			eNO_1_ = 0,
+			eNO_2_ = 1,
+			eNO_3_ = 2,
+			eYES = 3,
+			Invalid = -1
+		}
+
+	}
+}

@@ -1,0 +1,60 @@
+using System;
+using Altova.Xml;
+
+namespace XmlV2Class.Consumptions_Work_Order
+{
+	#region XML Schema type wrapper class NotificationType
+
+	/// <summary>
+	/// This class is used to represent the type "NotificationType".
+	/// </summary>
+	///
+	public class NotificationType : Altova.Xml.TypeBase
+	{
+		#region Static structure information for the XML Object Model
+
+		/// <summary>
+		/// Contains introspection information for this XML Object Model.
+		/// </summary>
+		///
+		public static new Altova.Xml.Meta.SimpleType StaticInfo {
+			get {
+				return new Altova.Xml.Meta.SimpleType(Consumptions_Work_Order_TypeInfo.binder.Types[Consumptions_Work_Order_TypeInfo._altova_ti_altova_NotificationType]);
+			}
+		}
+
+		#endregion Static structure information for the XML Object Model
+
+		#region Constructor
+
+		/// <summary>
+		/// Constructor that initializes the underlying XmlNode object.
+		/// </summary>
+		/// <param name="init">The value to initialize the underlying XmlNode.</param>
+		///
+		public NotificationType(System.Xml.XmlNode init) : base(init)
+		{
+			instantiateMembers();
+		}
+
+		/// <summary>
+		/// Initializes members of this class.
+		/// </summary>
+		///
+		private void instantiateMembers()
+		{
+		}
+
+		#endregion Constructor
+
+		public enum EnumValues {
+			eEXCEPTION = 0,
+			eTRANSACTION = 1,
+			eINVITATION = 2,
+			eMESSAGE = 3,
+			Invalid = -1,
+		}
+	} // end of NotificationType class
+
+	#endregion XML Schema type wrapper class NotificationType
+} // end of XmlV2Class.Consumptions_Work_Order namespace

@@ -1,0 +1,28 @@
+namespace XmlV2Class.GoodsTransferProof {
+	public class Produce : Altova.Xml.TypeBase {
+		public static Altova.Xml.Meta.SimpleType StaticInfo {
+			get {
+				return new Altova.Xml.Meta.SimpleType(GoodsTransferProof_TypeInfo.binder.Types[GoodsTransferProof_TypeInfo._altova_ti_altova_Produce]);
+			}
+		}
+
+		public Produce(System.Xml.XmlNode init) : base(init) {
+			instantiateMembers();
+		}
+
+		private void instantiateMembers() {
+		}
+
+		public enum EnumValues {
+			eNO_1_ = 0,
+
+			eNO_2_ = 1,
+
+			eNO_3_ = 2,
+
+			eYES = 3,
+
+			Invalid = -1
+		}
+	}
+}

@@ -1,0 +1,59 @@
+using Altova;
+using Altova.Xml;
+using Altova.Types;
+
+namespace XmlV2Class.InventoryAdjustment
+{
+	public class CompanyNumberType2 : Altova.Xml.TypeBase
+	{
+		public static Altova.Xml.Meta.ComplexType StaticInfo
+		{
+			get
+			{
+				return new Altova.Xml.Meta.ComplexType(
+					InventoryAdjustment_TypeInfo.binder.Types[
+					InventoryAdjustment_TypeInfo._altova_ti_altova_CompanyNumberType2]);
+			}
+		}
+		public CompanyNumberType2(System.Xml.XmlNode init) : base(init)
+		{
+			instantiateMembers();
+		}
+		
+		private void instantiateMembers()
+		{
+		}
+		
+		public string Value
+		{
+			get
+			{
+				Altova.TypeInfo.MemberInfo _mi = InventoryAdjustment_TypeInfo.binder.Members[
+					InventoryAdjustment_TypeInfo._altova_mi_altova_CompanyNumberType2_altova_unnamed];
+				return Altova.Xml.XmlTreeOperations.CastToString(						
+					Node, _mi);
+			}
+			set
+			{
+				Altova.TypeInfo.MemberInfo _mi = InventoryAdjustment_TypeInfo.binder.Members[
+					InventoryAdjustment_TypeInfo._altova_mi_altova_CompanyNumberType2_altova_unnamed];
+				Altova.Xml.XmlTreeOperations.SetValue(Node, _mi, value);
+			}
+		}
+		
+		/// <summary>
+		/// Represents the collection of CompanyNumberType2 and derived elements.
+		/// </summary>
+			internal class Enumerator : EnumeratorBase
+			{
+				public Enumerator(System.Collections.IEnumerator inner) : base(inner) {}
+				public override object Current
+				{
+					get
+					{
+						return new CompanyNumberType2((System.Xml.XmlNode)InnerCurrent);
+					}
+				}
+			}
+	}
+}

@@ -1,0 +1,59 @@
+using Altova;
+using Altova.Xml;
+using Altova.Types;
+
+namespace XmlV2Class.InventoryAdjustment
+{
+	public class SupplierNumberType : Altova.Xml.TypeBase
+	{
+		public static Altova.Xml.Meta.ComplexType StaticInfo
+		{
+			get
+			{
+				return new Altova.Xml.Meta.ComplexType(
+					InventoryAdjustment_TypeInfo.binder.Types[
+					InventoryAdjustment_TypeInfo._altova_ti_altova_SupplierNumberType]);
+			}
+		}
+		public SupplierNumberType(System.Xml.XmlNode init) : base(init)
+		{
+			instantiateMembers();
+		}
+		
+		private void instantiateMembers()
+		{
+		}
+		
+		public string Value
+		{
+			get
+			{
+				Altova.TypeInfo.MemberInfo _mi = InventoryAdjustment_TypeInfo.binder.Members[
+					InventoryAdjustment_TypeInfo._altova_mi_altova_SupplierNumberType_altova_unnamed];
+				return Altova.Xml.XmlTreeOperations.CastToString(						
+					Node, _mi);
+			}
+			set
+			{
+				Altova.TypeInfo.MemberInfo _mi = InventoryAdjustment_TypeInfo.binder.Members[
+					InventoryAdjustment_TypeInfo._altova_mi_altova_SupplierNumberType_altova_unnamed];
+				Altova.Xml.XmlTreeOperations.SetValue(Node, _mi, value);
+			}
+		}
+		
+		/// <summary>
+		/// Represents the collection of SupplierNumberType and derived elements.
+		/// </summary>
+			internal class Enumerator : EnumeratorBase
+			{
+				public Enumerator(System.Collections.IEnumerator inner) : base(inner) {}
+				public override object Current
+				{
+					get
+					{
+						return new SupplierNumberType((System.Xml.XmlNode)InnerCurrent);
+					}
+				}
+			}
+	}
+}

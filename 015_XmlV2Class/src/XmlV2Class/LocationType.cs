@@ -1,0 +1,39 @@
+using Altova.Xml;
+
+namespace XmlV2Class.Logistic_Route
+{
+	public class LocationType : Altova.Xml.TypeBase
+	{
+		public enum EnumValues
+		{
+			eFOR,
+			eCOM,
+			eWDC,
+			eCBW,
+			eMIX,
+			eTCL,
+			eCLI,
+			eSUP,
+			eCUS,
+			Invalid = -1
+		}
+
+		public static new Altova.Xml.Meta.SimpleType StaticInfo
+		{
+			get
+			{
+				return new Altova.Xml.Meta.SimpleType(Logistic_Route_TypeInfo.binder.Types[Logistic_Route_TypeInfo._altova_ti_altova_LocationType]);
+			}
+		}
+
+		public LocationType(System.Xml.XmlNode init) : base(init)
+		{
+			instantiateMembers();
+		}
+
+		private void instantiateMembers()
+		{
+		}
+
+	}
+}

@@ -1,0 +1,17 @@
+using Altova.Types;
+
+namespace XmlV2Class.MaterialStructureActualGrouped
+{
+	public class REVType : Altova.Xml.TypeBase
+	{
+
+		public static new Altova.Xml.Meta.SimpleType StaticInfo { get { return new Altova.Xml.Meta.SimpleType(MaterialStructureActualGrouped_TypeInfo.binder.Types[MaterialStructureActualGrouped_TypeInfo._altova_ti_altova_REVType]); } }
+		public REVType(System.Xml.XmlNode init) : base(init)
+		{
+			instantiateMembers();
+		}
+		private void instantiateMembers()
+		{
+		}
+	}
+}

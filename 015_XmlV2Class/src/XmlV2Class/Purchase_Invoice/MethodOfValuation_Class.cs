@@ -1,0 +1,29 @@
+using Altova.Xml;
+using Meta = Altova.Xml.Meta;
+
+namespace XmlV2Class.Purchase_Invoice
+{
+	public class MethodOfValuation : Altova.Xml.TypeBase
+	{
+		public enum EnumValues {
+			eTVS,
+			eCV,
+			eTV,
+			eTVI,
+			eUPVS,
+			eRV,
+			eLR,
+			Invalid = -1
+		}
+
+		public static Meta.SimpleType StaticInfo {
+			get { return new Meta.SimpleType(Purchase_Invoice_TypeInfo.binder.Types[Purchase_Invoice_TypeInfo._altova_ti_altova_MethodOfValuation]); }
+		}
+
+		public MethodOfValuation (System.Xml.XmlNode init) : base (init) { instantiateMembers(); }
+
+		private void instantiateMembers ()
+		{
+		}
+	}
+}

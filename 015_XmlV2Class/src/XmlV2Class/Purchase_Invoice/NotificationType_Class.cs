@@ -1,0 +1,26 @@
+using Altova.Xml;
+using Meta = Altova.Xml.Meta;
+
+namespace XmlV2Class.Purchase_Invoice
+{
+	public class NotificationType : Altova.Xml.TypeBase
+	{
+		public enum EnumValues {
+			eEXCEPTION,
+			eTRANSACTION,
+			eINVITATION,
+			eMESSAGE,
+			Invalid = -1
+		}
+
+		public static Meta.SimpleType StaticInfo {
+			get { return new Meta.SimpleType(Purchase_Invoice_TypeInfo.binder.Types[Purchase_Invoice_TypeInfo._altova_ti_altova_NotificationType]); }
+		}
+
+		public NotificationType (System.Xml.XmlNode init) : base (init) { instantiateMembers(); }
+
+		private void instantiateMembers ()
+		{
+		}
+	}
+}

@@ -1,0 +1,24 @@
+using Altova.Xml;
+using Meta = Altova.Xml.Meta;
+
+namespace XmlV2Class.Purchase_Invoice
+{
+	public class OwnType : Altova.Xml.TypeBase
+	{
+		public enum EnumValues {
+			eOWN,
+			eTHIRD_PARTIES,
+			Invalid = -1
+		}
+
+		public static Meta.SimpleType StaticInfo {
+			get { return new Meta.SimpleType(Purchase_Invoice_TypeInfo.binder.Types[Purchase_Invoice_TypeInfo._altova_ti_altova_OwnType]); }
+		}
+
+		public OwnType (System.Xml.XmlNode init) : base (init) { instantiateMembers(); }
+
+		private void instantiateMembers ()
+		{
+		}
+	}
+}

@@ -1,0 +1,34 @@
+using System.Xml;
+
+namespace XmlV2Class.Purchase_Invoice_Material_Item
+{
+	public class MinimumType : Altova.Xml.TypeBase
+	{
+		new public static Altova.Xml.Meta.SimpleType StaticInfo
+		{
+			get
+			{
+				return new Altova.Xml.Meta.SimpleType(Purchase_Invoice_Material_Item_TypeInfo.binder.Types[Purchase_Invoice_Material_Item_TypeInfo._altova_ti_altova_MinimumType]);
+			}
+		}
+	
+		public MinimumType(XmlNode init) : base (init) { instantiateMembers(); }
+	
+		private void instantiateMembers()
+		{
+		}	
+	
+	
+
+		public enum EnumValues
+		{
+		
+			eUM,
+
+			eCOST,
+
+			Invalid = -1
+		}
+
+	}
+}

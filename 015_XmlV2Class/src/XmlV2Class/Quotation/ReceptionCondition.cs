@@ -1,0 +1,37 @@
+using System.Xml;
+using Altova.Xml.Meta;
+using Altova.Xml;
+
+namespace XmlV2Class.Quotation
+{
+	public class ReceptionCondition : Altova.Xml.TypeBase
+	{
+		public static Altova.Xml.Meta.SimpleType StaticInfo
+		{
+			get {
+				return new Altova.Xml.Meta.SimpleType(Quotation_TypeInfo.binder.Types[Quotation_TypeInfo._altova_ti_altova_ReceptionCondition]);
+			}
+		}
+
+		public ReceptionCondition(System.Xml.XmlNode init) : base(init)
+		{
+			// instantiate members 
+			instantiateMembers();
+		}
+
+ 		private void instantiateMembers()
+		{
+		}
+
+
+		public enum EnumValues
+		{
+			eGOOD = 0,	// GOOD
+
+			eBAD = 1,	// BAD
+
+			Invalid = -1
+		};
+	}
+
+}

@@ -1,0 +1,83 @@
+namespace XmlV2Class.Sales_Invoice_Material_Item
+{
+	using System;
+	using System.Collections;
+	using System.Xml;
+	using Altova.Xml;
+	
+	public class OrderClassificationType : Altova.Xml.TypeBase
+	{
+		public static Altova.Xml.Meta.ComplexType StaticInfo
+		{
+			get
+			{
+				return new Altova.Xml.Meta.ComplexType(Sales_Invoice_Material_Item_TypeInfo.binder.Types[Sales_Invoice_Material_Item_TypeInfo._altova_ti_altova_OrderClassificationType]);
+			}
+		}
+	
+		public OrderClassificationType(System.Xml.XmlNode init) : base(init)
+		{
+			instantiateMembers();
+		}
+		
+		private void instantiateMembers()
+		{
+		}
+		
+		public OrderClassificationType.EnumValues EnumerationValue
+		{
+			get
+			{
+				Altova.TypeInfo.MemberInfo mi = Sales_Invoice_Material_Item_TypeInfo.binder.Members[Sales_Invoice_Material_Item_TypeInfo._altova_mi_altova_OrderClassificationType_altova_unnamed];
+				return (OrderClassificationType.EnumValues)Altova.Xml.TypeBase.GetEnumerationIndex(mi, XmlTreeOperations.CastToString(Node, mi), 0, 2);
+			}
+			set
+			{
+				Altova.TypeInfo.MemberInfo mi = Sales_Invoice_Material_Item_TypeInfo.binder.Members[Sales_Invoice_Material_Item_TypeInfo._altova_mi_altova_OrderClassificationType_altova_unnamed];
+				if (value >= 0 && (int)value < 2) XmlTreeOperations.SetValue(Node, mi, mi.DataType.facets[(int)value].stringValue); else throw new System.IndexOutOfRangeException();
+			}
+		}
+		
+		public enum EnumValues
+		{
+			eM = 0,
+			eS = 1,
+			Invalid = -1,
+		}
+		
+		public string Value
+		{
+			get
+			{
+				Altova.TypeInfo.MemberInfo mi = Sales_Invoice_Material_Item_TypeInfo.binder.Members[Sales_Invoice_Material_Item_TypeInfo._altova_mi_altova_OrderClassificationType_altova_unnamed];
+				return XmlTreeOperations.CastToString(Node, mi);
+			}
+			set
+			{
+				Altova.TypeInfo.MemberInfo mi = Sales_Invoice_Material_Item_TypeInfo.binder.Members[Sales_Invoice_Material_Item_TypeInfo._altova_mi_altova_OrderClassificationType_altova_unnamed];
+				XmlTreeOperations.SetValue(Node, mi, value);
+			}
+		}
+	
+		public void SetXsiType()
+		{
+			XmlTreeOperations.SetAttribute(Node, "xsi:type", "http://www.w3.org/2001/XMLSchema-instance", new System.Xml.XmlQualifiedName("OrderClassification", ""));
+		}
+
+
+		internal class Enumerator : EnumeratorBase
+		{
+			public Enumerator(System.Collections.IEnumerator inner) : base(inner)
+			{
+			}
+
+			public override System.Object Current
+			{
+				get
+				{
+					return new OrderClassificationType((System.Xml.XmlNode)InnerCurrent);
+				}
+			}
+		}
+	}
+}

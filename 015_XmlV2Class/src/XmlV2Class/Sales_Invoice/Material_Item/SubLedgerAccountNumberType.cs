@@ -1,0 +1,57 @@
+namespace XmlV2Class.Sales_Invoice_Material_Item
+{
+	using System;
+	using System.Collections;
+	using System.Xml;
+	using Altova.Xml;
+	
+	public class SubLedgerAccountNumberType : Altova.Xml.TypeBase
+	{
+		public static Altova.Xml.Meta.ComplexType StaticInfo
+		{
+			get
+			{
+				return new Altova.Xml.Meta.ComplexType(Sales_Invoice_Material_Item_TypeInfo.binder.Types[Sales_Invoice_Material_Item_TypeInfo._altova_ti_altova_SubLedgerAccountNumberType]);
+			}
+		}
+	
+		public SubLedgerAccountNumberType(System.Xml.XmlNode init) : base(init)
+		{
+			instantiateMembers();
+		}
+		
+		private void instantiateMembers()
+		{
+		}
+		
+		public string Value
+		{
+			get
+			{
+				Altova.TypeInfo.MemberInfo mi = Sales_Invoice_Material_Item_TypeInfo.binder.Members[Sales_Invoice_Material_Item_TypeInfo._altova_mi_altova_SubLedgerAccountNumberType_altova_unnamed];
+				return XmlTreeOperations.CastToString(Node, mi);
+			}
+			set
+			{
+				Altova.TypeInfo.MemberInfo mi = Sales_Invoice_Material_Item_TypeInfo.binder.Members[Sales_Invoice_Material_Item_TypeInfo._altova_mi_altova_SubLedgerAccountNumberType_altova_unnamed];
+				XmlTreeOperations.SetValue(Node, mi, value);
+			}
+		}
+	
+	
+		internal class Enumerator : EnumeratorBase
+		{
+			public Enumerator(System.Collections.IEnumerator inner) : base(inner)
+			{
+			}
+
+			public override System.Object Current
+			{
+				get
+				{
+					return new SubLedgerAccountNumberType((System.Xml.XmlNode)InnerCurrent);
+				}
+			}
+		}
+	}
+}

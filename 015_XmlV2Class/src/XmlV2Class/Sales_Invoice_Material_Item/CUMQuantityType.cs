@@ -1,0 +1,70 @@
+using Altova.Types;
+using Altova.Xml;
+
+namespace XmlV2Class.Sales_Invoice_Material_Item
+{
+	/// <summary>
+	/// Element type for "CUMQuantity".
+	/// The following schema fragment specifies the expected content contained within this class.
+	///
+	/// &lt;xs:element name="CUMQuantity" type="element_named_CUMQuantity_OfType_ComplexType_within_Root_Element_4654" maxOccurs="unbounded"&gt;
+	///   &lt;xs:annotation&gt;
+	///     &lt;xs:documentation&gt;Quantity in CUM (combined unit of measure)
+	/// </summary>
+	public class CUMQuantityType : TypeBase
+	{
+		public static Altova.Xml.Meta.ComplexType StaticInfo
+		{
+			get
+			{
+				return new Altova.Xml.Meta.ComplexType(Sales_Invoice_Material_Item_TypeInfo.binder.Types[Sales_Invoice_Material_Item_TypeInfo._altova_ti_altova_CUMQuantityType]);
+			}
+		}
+
+		#region Constructors and open/save methods
+		public CUMQuantityType(System.Xml.XmlNode init) : base(init)
+		{
+			instantiateMembers();
+		}
+
+		private void instantiateMembers()
+		{
+		}
+		#endregion Constructors and open/save methods
+
+		#region Element accessor methods
+
+		#region methods for member: _CUMQuantity
+		/// <summary>
+		/// Gets or sets the 'CUMQuantity' element.
+		/// </summary>
+		public decimal Value
+		{
+			get
+			{
+				Altova.TypeInfo.MemberInfo mi = Sales_Invoice_Material_Item_TypeInfo.binder.Members[Sales_Invoice_Material_Item_TypeInfo._altova_mi_altova_CUMQuantityType_altova_unnamed];
+				return XmlTreeOperations.CastToDecimal(Node, mi);
+			}
+			set
+			{
+				Altova.TypeInfo.MemberInfo mi = Sales_Invoice_Material_Item_TypeInfo.binder.Members[Sales_Invoice_Material_Item_TypeInfo._altova_mi_altova_CUMQuantityType_altova_unnamed];
+				XmlTreeOperations.SetValue(Node, mi, value);
+			}
+		}
+		#endregion
+
+		#endregion Element accessor methods
+
+		#region Enumerator type
+		internal new class Enumerator : EnumeratorBase, System.Collections.IEnumerator
+		{
+			public Enumerator(System.Collections.IEnumerator inner) : base(inner)
+			{
+			}
+
+			public override object Current { get { return new CUMQuantityType((System.Xml.XmlNode)InnerCurrent); } }
+		}
+		#endregion Enumerator type
+	}
+	// end of root element "CUMQuantity"
+} // end of namespace XmlV2Class.Sales_Invoice_Material_Item

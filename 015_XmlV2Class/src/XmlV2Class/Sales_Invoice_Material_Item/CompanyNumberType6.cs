@@ -1,0 +1,35 @@
+using Altova.Types;
+using Altova.Xml;
+
+namespace XmlV2Class.Sales_Invoice_Material_Item
+{
+	/// <summary>
+	/// Global simple type.
+	/// The following schema fragment specifies the expected content contained within this class.
+	///
+	/// &lt;xs:simpleType name="element_named_CompanyNumber_OfType_ComplexType_within_Root_Element_4654"&gt;
+	///   &lt;xs:restriction base="xs:string"/&gt;&lt;!-- derived from &lt;xs:string&gt;--&gt;
+	/// </summary>
+	public class CompanyNumberType6 : TypeBase
+	{
+		public static Altova.Xml.Meta.SimpleType StaticInfo
+		{
+			get
+			{
+				return new Altova.Xml.Meta.SimpleType(Sales_Invoice_Material_Item_TypeInfo.binder.Types[Sales_Invoice_Material_Item_TypeInfo._altova_ti_altova_CompanyNumberType6]);
+			}
+		}
+
+		#region Constructors and open/save methods
+		public CompanyNumberType6(System.Xml.XmlNode init) : base(init)
+		{
+			instantiateMembers();
+		}
+
+		private void instantiateMembers()
+		{
+		}
+		#endregion Constructors and open/save methods
+	}
+	// end of simple type "element_named_CompanyNumber_OfType_ComplexType_within_Root_Element_4654"
+} // end of namespace XmlV2Class.Sales_Invoice_Material_Item

@@ -1,0 +1,113 @@
+using System;
+using Altova.Types;
+using Altova.Xml;
+
+namespace XmlV2Class.Sales_Invoice_Material_Item
+{
+	/// <summary>
+	/// Element type for "LogMessage".
+	/// The following schema fragment specifies the expected content contained within this class.
+	///
+	/// &lt;xs:element name="LogMessage" type="LogMessage" maxOccurs="unbounded"&gt;
+	///   &lt;xs:annotation&gt;
+	///     &lt;xs:documentation&gt;Log message element
+	/// </summary>
+	public class LogMessageType : TypeBase
+	{
+		public static Altova.Xml.Meta.ComplexType StaticInfo
+		{
+			get
+			{
+				return new Altova.Xml.Meta.ComplexType(Sales_Invoice_Material_Item_TypeInfo.binder.Types[Sales_Invoice_Material_Item_TypeInfo._altova_ti_altova_LogMessageType]);
+			}
+		}
+
+		#region Constructors and open/save methods
+		public LogMessageType(System.Xml.XmlNode init) : base(init)
+		{
+			instantiateMembers();
+		}
+
+		private void instantiateMembers()
+		{
+		}
+		#endregion Constructors and open/save methods
+
+		#region Element accessor methods
+
+		#region methods for member: _LogMessage
+		public enum EnumValues
+		{
+			eERROR,
+			eOK,
+			eUSER_PASSWORD_NOT_AUTHORIZED,
+			eXML_NOT_VALID,
+			Invalid =-1
+		}
+		/// <summary>
+		/// Gets or sets the 'LogMessage' facet value.
+		/// List of enum facets:
+		///    eERROR
+		///    eOK
+		///    eUSER_PASSWORD_NOT_AUTHORIZED
+		///    eXML_NOT_VALID
+		/// </summary>
+		public LogMessageType.EnumValues EnumerationValue
+		{
+			get
+			{
+				Altova.TypeInfo.MemberInfo mi = Sales_Invoice_Material_Item_TypeInfo.binder.Members[Sales_Invoice_Material_Item_TypeInfo._altova_mi_altova_LogMessageType_altova_unnamed];
+				return (LogMessageType.EnumValues)GetEnumerationIndex(mi, XmlTreeOperations.CastToString(Node, mi), 0, 4); 
+			}
+			set
+			{
+				Altova.TypeInfo.MemberInfo mi = Sales_Invoice_Material_Item_TypeInfo.binder.Members[Sales_Invoice_Material_Item_TypeInfo._altova_mi_altova_LogMessageType_altova_unnamed];
+				if((int)value >= 0 && (int)value < 4)
+					XmlTreeOperations.SetValue(Node, mi, mi.DataType.facets[(int)value].stringValue);
+				else throw new IndexOutOfRangeException();
+			}
+		}
+
+		/// <summary>
+		/// Gets or sets the 'LogMessage' element.
+		/// </summary>
+		public string Value
+		{
+			get
+			{
+				Altova.TypeInfo.MemberInfo mi = Sales_Invoice_Material_Item_TypeInfo.binder.Members[Sales_Invoice_Material_Item_TypeInfo._altova_mi_altova_LogMessageType_altova_unnamed];
+				return XmlTreeOperations.CastToString(Node, mi);
+			}
+			set
+			{
+				Altova.TypeInfo.MemberInfo mi = Sales_Invoice_Material_Item_TypeInfo.binder.Members[Sales_Invoice_Material_Item_TypeInfo._altova_mi_altova_LogMessageType_altova_unnamed];
+				XmlTreeOperations.SetValue(Node, mi, value);
+			}
+		}
+		#endregion
+
+		#endregion Element accessor methods
+
+
+		/// <summary>
+		/// Set xsi:type for this element.
+		/// The xsi:type attribute instance is created in this instance. It must be specified because, in a parent context, there may be more than one choice for this element.
+		/// </summary>
+		public void SetXsiType()
+		{
+			XmlTreeOperations.SetAttribute(Node, "xsi:type", "http://www.w3.org/2001/XMLSchema-instance", new System.Xml.XmlQualifiedName("LogMessage", ""));
+		}
+
+		#region Enumerator type
+		internal new class Enumerator : EnumeratorBase, System.Collections.IEnumerator
+		{
+			public Enumerator(System.Collections.IEnumerator inner) : base(inner)
+			{
+			}
+
+			public override object Current { get { return new LogMessageType((System.Xml.XmlNode)InnerCurrent); } }
+		}
+		#endregion Enumerator type
+	}
+	// end of root element "LogMessage"
+} // end of namespace XmlV2Class.Sales_Invoice_Material_Item

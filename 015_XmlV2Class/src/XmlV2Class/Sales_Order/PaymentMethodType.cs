@@ -1,0 +1,51 @@
+using System.Xml;
+using Altova.Types;
+using Altova.Xml;
+
+namespace XmlV2Class.Sales_Order
+{
+	public class PaymentMethodType : Altova.Xml.TypeBase
+	{
+		public enum EnumValues
+		{
+			e0 = 0,
+			e2 = 1,
+			e4 = 2,
+			e5 = 3,
+			e6 = 4,
+			e7 = 5,
+			e8 = 6,
+			e9 = 7,
+			e10 = 8,
+			e11 = 9,
+			e12 = 10,
+			e13 = 11,
+			e14 = 12,
+			e15 = 13,
+			e16 = 14,
+			e18 = 15,
+			e19 = 16,
+			e20 = 17,
+			Invalid = -1
+		};
+
+		public static new Altova.Xml.Meta.SimpleType StaticInfo 
+		{
+			get  
+			{ 
+				return new Altova.Xml.Meta.SimpleType(Sales_Order_TypeInfo.binder.Types[Sales_Order_TypeInfo._altova_ti_altova_PaymentMethodType]); 
+			}
+		}
+
+
+
+		public PaymentMethodType(System.Xml.XmlNode init) : base(init) 
+		{                           
+			instantiateMembers();
+		}
+
+		void instantiateMembers()
+		{   
+		}
+	};
+}

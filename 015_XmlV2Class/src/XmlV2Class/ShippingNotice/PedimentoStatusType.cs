@@ -1,0 +1,41 @@
+using System.Xml;
+using Altova.Types;
+using Altova.TypeInfo;
+using Altova.Xml;
+
+namespace XmlV2Class.ShippingNotice
+{
+	// XML Schema complexType/element PedimentoStatusType
+	public class PedimentoStatusType : Altova.Xml.TypeBase
+	{
+		#region Static interface
+		
+		public static Altova.Xml.Meta.SimpleType StaticInfo
+		{
+			get
+			{
+				return new Altova.Xml.Meta.SimpleType( ShippingNotice_TypeInfo.binder.Types[ ShippingNotice_TypeInfo._altova_ti_altova_PedimentoStatusType ] );
+			}
+		}
+		
+		#endregion
+
+		
+		public PedimentoStatusType (System.Xml.XmlNode init) : base(init)
+		{
+			instantiateMembers();
+		}
+		
+		private void instantiateMembers()
+		{
+		}
+		
+		// XML Schema enumeration facets values and Java/.NET style enumeration properties
+		public enum EnumValues
+		{
+			e1,
+			e0,
+			Invalid = -1
+		}
+	}
+}

@@ -1,0 +1,45 @@
+using System.Xml;
+using Altova.Types;
+using Altova.TypeInfo;
+using Altova.Xml;
+
+namespace XmlV2Class.ShippingNotice
+{
+	// XML Schema complexType/element ServiceType
+	public class ServiceType : Altova.Xml.TypeBase
+	{
+		#region Static interface
+		
+		public static Altova.Xml.Meta.SimpleType StaticInfo
+		{
+			get
+			{
+				return new Altova.Xml.Meta.SimpleType( ShippingNotice_TypeInfo.binder.Types[ ShippingNotice_TypeInfo._altova_ti_altova_ServiceType ] );
+			}
+		}
+		
+		#endregion
+
+		
+		public ServiceType (System.Xml.XmlNode init) : base(init)
+		{
+			instantiateMembers();
+		}
+		
+		private void instantiateMembers()
+		{
+		}
+		
+		// XML Schema enumeration facets values and Java/.NET style enumeration properties
+		public enum EnumValues
+		{
+			eTRANSPORT,
+			eCUSTOMS,
+			eSTORAGE,
+			eINSURANCE,
+			eFINANCIAL,
+			eOTHER,
+			Invalid = -1
+		}
+	}
+}

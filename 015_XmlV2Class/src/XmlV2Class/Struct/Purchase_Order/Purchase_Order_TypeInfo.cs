@@ -1,0 +1,20 @@
+using System.Xml.Serialization;
+using XmlV2Class.Interface;
+using XmlV2Class.common;
+using System.Xml.Schema;
+
+
+
+
+namespace XmlV2Class.Purchase_Order
+{
+    public partial class Purchase_Order_TypeInfo
+    {
+        public Purchase_Order_TypeInfo()
+        {
+        }
+
+
+
+    }
+}

@@ -1,0 +1,41 @@
+namespace XmlV2Class.Purchase_Order
+{
+	public class TypeOfMaterial : Altova.Xml.TypeBase
+	{
+		new public static Altova.Xml.Meta.SimpleType StaticInfo
+		{
+			get
+			{
+				return new Altova.Xml.Meta.SimpleType(Purchase_Order_TypeInfo.binder.Types[Purchase_Order_TypeInfo._altova_ti_altova_TypeOfMaterial]);
+			}
+		}
+	
+	
+	
+		public TypeOfMaterial(System.Xml.XmlNode init) : 
+				base(init)
+		{
+			instantiateMembers();
+		}
+	
+	
+		private void instantiateMembers()
+		{
+		}
+		
+	
+	
+		public enum EnumValues
+		{
+			eFERT,
+			eHALB,
+			eZERS,
+			eZFHM,
+			eZHIB,
+			eZROH,
+			Invalid = -1
+		}
+		
+	
+	}
+}

@@ -1,0 +1,37 @@
+namespace XmlV2Class.Purchase_Order
+{
+	public class VendorType : Altova.Xml.TypeBase
+	{
+		new public static Altova.Xml.Meta.SimpleType StaticInfo
+		{
+			get
+			{
+				return new Altova.Xml.Meta.SimpleType(Purchase_Order_TypeInfo.binder.Types[Purchase_Order_TypeInfo._altova_ti_altova_VendorType]);
+			}
+		}
+	
+	
+	
+		public VendorType(System.Xml.XmlNode init) : 
+				base(init)
+		{
+			instantiateMembers();
+		}
+	
+	
+		private void instantiateMembers()
+		{
+		}
+		
+	
+	
+		public enum EnumValues
+		{
+			eNational,
+			eInternational,
+			Invalid = -1
+		}
+		
+	
+	}
+}

@@ -1,0 +1,40 @@
+using System.Xml;
+using System.Xml.Schema;
+using Altova.Types;
+using Altova;
+using Altova.Xml;
+
+namespace XmlV2Class.BillOfMaterialsActual
+{
+	public class MethodOfValuation : Altova.Xml.TypeBase
+	{
+		public enum EnumValues // enumeration values
+		{
+			eTVS, // "TVS"
+			eCV, // "CV"
+			eTV, // "TV"
+			eTVI, // "TVI"
+			eUPVS, // "UPVS"
+			eRV, // "RV"
+			eLR, // "LR"
+			Invalid = -1
+		}
+	
+		public static new Altova.Xml.Meta.SimpleType StaticInfo
+		{
+			get
+			{
+				return new	Altova.Xml.Meta.SimpleType(BillOfMaterialsActual_TypeInfo.binder.Types[BillOfMaterialsActual_TypeInfo._altova_ti_altova_MethodOfValuation]);
+			}
+		}
+	
+		public MethodOfValuation(XmlNode init) : base(init)
+		{
+			instantiateMembers();
+		}
+	
+		private void instantiateMembers()
+		{
+		}
+	}
+}

@@ -1,0 +1,37 @@
+using System.Xml;
+using System.Xml.Schema;
+using Altova.Types;
+using Altova;
+using Altova.Xml;
+
+namespace XmlV2Class.BillOfMaterialsActual
+{
+	public class NotificationType : Altova.Xml.TypeBase
+	{
+		public enum EnumValues // enumeration values
+		{
+			eEXCEPTION, // "EXCEPTION"
+			eTRANSACTION, // "TRANSACTION"
+			eINVITATION, // "INVITATION"
+			eMESSAGE, // "MESSAGE"
+			Invalid = -1
+		}
+	
+		public static new Altova.Xml.Meta.SimpleType StaticInfo
+		{
+			get
+			{
+				return new	Altova.Xml.Meta.SimpleType(BillOfMaterialsActual_TypeInfo.binder.Types[BillOfMaterialsActual_TypeInfo._altova_ti_altova_NotificationType]);
+			}
+		}
+	
+		public NotificationType(XmlNode init) : base(init)
+		{
+			instantiateMembers();
+		}
+	
+		private void instantiateMembers()
+		{
+		}
+	}
+}

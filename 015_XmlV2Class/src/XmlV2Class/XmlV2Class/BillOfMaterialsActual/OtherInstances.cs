@@ -1,0 +1,38 @@
+using System.Xml;
+using System.Xml.Schema;
+using Altova.Types;
+using Altova;
+using Altova.Xml;
+
+namespace XmlV2Class.BillOfMaterialsActual
+{
+	public class OtherInstances : Altova.Xml.TypeBase
+	{
+		public enum EnumValues // enumeration values
+		{
+			eACU, // "ACU"
+			eDMI, // "DMI"
+			eFGM, // "FGM"
+			eIM, // "IM"
+			eN_A, // "N/A"
+			Invalid = -1
+		}
+	
+		public static new Altova.Xml.Meta.SimpleType StaticInfo
+		{
+			get
+			{
+				return new	Altova.Xml.Meta.SimpleType(BillOfMaterialsActual_TypeInfo.binder.Types[BillOfMaterialsActual_TypeInfo._altova_ti_altova_OtherInstances]);
+			}
+		}
+	
+		public OtherInstances(XmlNode init) : base(init)
+		{
+			instantiateMembers();
+		}
+	
+		private void instantiateMembers()
+		{
+		}
+	}
+}

@@ -1,0 +1,36 @@
+using System.Xml;
+using System.Xml.Schema;
+using Altova.Types;
+using Altova;
+using Altova.Xml;
+
+namespace XmlV2Class.BillOfMaterialsActual
+{
+	public class ReleaseOrderType : Altova.Xml.TypeBase
+	{
+		public enum EnumValues // enumeration values
+		{
+			ePURCHASE, // "PURCHASE"
+			eSALES, // "SALES"
+			eRESHIPMENT, // "RESHIPMENT"
+			Invalid = -1
+		}
+	
+		public static new Altova.Xml.Meta.SimpleType StaticInfo
+		{
+			get
+			{
+				return new	Altova.Xml.Meta.SimpleType(BillOfMaterialsActual_TypeInfo.binder.Types[BillOfMaterialsActual_TypeInfo._altova_ti_altova_ReleaseOrderType]);
+			}
+		}
+	
+		public ReleaseOrderType(XmlNode init) : base(init)
+		{
+			instantiateMembers();
+		}
+	
+		private void instantiateMembers()
+		{
+		}
+	}
+}

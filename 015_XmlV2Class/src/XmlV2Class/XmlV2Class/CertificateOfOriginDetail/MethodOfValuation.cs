@@ -1,0 +1,30 @@
+using System.Xml;
+
+namespace XmlV2Class.CertificateOfOriginDetail
+{
+	public class MethodOfValuation : Altova.Xml.TypeBase
+	{
+		public static Altova.Xml.Meta.SimpleType StaticInfo { get { return new Altova.Xml.Meta.SimpleType(CertificateOfOriginDetail_TypeInfo.binder.Types[CertificateOfOriginDetail_TypeInfo._altova_ti_altova_MethodOfValuation]); } }
+
+		public MethodOfValuation(XmlNode init) : base(init)
+		{
+			instantiateMembers();
+		}
+
+		private void instantiateMembers()
+		{
+		}
+
+		public enum EnumValues
+		{
+			eTVS = 0,
+			eCV = 1,
+			eTV = 2,
+			eTVI = 3,
+			eUPVS = 4,
+			eRV = 5,
+			eLR = 6,
+			Invalid = -1,
+		}
+	}
+}

@@ -1,0 +1,25 @@
+using System.Xml;
+
+namespace XmlV2Class.CertificateOfOriginDetail
+{
+	public class PackageUseType : Altova.Xml.TypeBase
+	{
+		public static Altova.Xml.Meta.SimpleType StaticInfo { get { return new Altova.Xml.Meta.SimpleType(CertificateOfOriginDetail_TypeInfo.binder.Types[CertificateOfOriginDetail_TypeInfo._altova_ti_altova_PackageUseType]); } }
+
+		public PackageUseType(XmlNode init) : base(init)
+		{
+			instantiateMembers();
+		}
+
+		private void instantiateMembers()
+		{
+		}
+
+		public enum EnumValues
+		{
+			eREUSABLE = 0,
+			eDISPOSABLE = 1,
+			Invalid = -1,
+		}
+	}
+}

@@ -1,0 +1,54 @@
+using System;
+using System.Xml;
+using Altova.Types;
+
+namespace XmlV2Class.GoodsTransferProof
+{
+	public class CriteriaPreferential : Altova.Xml.TypeBase
+    {
+    	/// <summary>
+    	/// Metadata type for the schema which contained this class.
+    	/// </summary>
+    	public static new Altova.Xml.Meta.SimpleType StaticInfo
+    	{
+    		get
+    		{
+				return new Altova.Xml.Meta.SimpleType(GoodsTransferProof_TypeInfo.binder.Types[GoodsTransferProof_TypeInfo._altova_ti_altova_CriteriaPreferential]);
+    		}
+    	}
+    	
+    	#region Constructors and Destructors
+    	
+    	public CriteriaPreferential(XmlNode init) : base(init) { instantiateMembers(); }
+    	
+    	private void instantiateMembers()
+    	{
+    	}
+    	
+    	#endregion // Constructors and Destructors
+    	
+    	
+    	#region Shortcut Accessors
+    	
+        #endregion // Shortcut Accessors
+
+		#region Enum Types
+		/// <summary>
+		/// Enumerated values for CriteriaPreferential.
+		/// </summary>
+		public enum EnumValues
+		{
+			eA,
+			eB,
+			eC,
+			eD,
+			eE,
+			eF,
+			eG,
+			
+			/// <summary>Invalid value, used indicate an invalid state.</summary>
+			Invalid = -1
+		}
+		#endregion // Enum Types
+    }
+}

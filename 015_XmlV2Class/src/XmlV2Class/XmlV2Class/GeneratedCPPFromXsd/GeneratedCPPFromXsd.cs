@@ -1,0 +1,702 @@
+using System;
+using System.Collections;
+using System.Xml;
+using System.Xml.Serialization;
+
+namespace XmlV2Class.Purchase_Order_Item
+{
+public class OrderTypeType : Altova.Xml.TypeBase
+{
+						public static Altova.Xml.Meta.ComplexType StaticInfo {
+						    get {
+							return new Altova.Xml.Meta.ComplexType(Purchase_Order_Item_TypeInfo.binder.Types[Purchase_Order_Item_TypeInfo._altova_ti_altova_OrderTypeType]);
+						}
+					}
+
+
+	public OrderTypeType(System.Xml.XmlNode init) : base(init)
+	{	instantiateMembers();
+	}
+
+	private void instantiateMembers() {
+	}
+
+					
+			public enum EnumValues {
+				eOPEN,
+				eCLOSED,
+				Invalid = -1
+			};
+
+		public EnumValues EnumerationValue {
+			get {
+				Altova.TypeInfo.MemberInfo _minfo = Purchase_Order_Item_TypeInfo.binder.Members[Purchase_Order_Item_TypeInfo._altova_mi_altova_OrderTypeType_altova_unnamed];
+				return (EnumValues)GetEnumerationIndex(_minfo, Altova.Xml.XmlTreeOperations.CastToString(Node, _minfo), 0, 2);
+			}
+			set {
+				Altova.TypeInfo.MemberInfo _minfo = Purchase_Order_Item_TypeInfo.binder.Members[Purchase_Order_Item_TypeInfo._altova_mi_altova_OrderTypeType_altova_unnamed];
+				if ((int)value >= 0 && (int)value < 2)
+					Altova.Xml.XmlTreeOperations.SetValue(Node, _minfo, _minfo.DataType.facets[(int)value].stringValue);
+				else
+					throw new IndexOutOfRangeException();
+			}
+		}
+	public string Value {
+		get {
+			Altova.TypeInfo.MemberInfo _minfo = Purchase_Order_Item_TypeInfo.binder.Members[Purchase_Order_Item_TypeInfo._altova_mi_altova_OrderTypeType_altova_unnamed];
+			return Altova.Xml.XmlTreeOperations.CastToString(Node, _minfo);
+		}	
+		set {
+			Altova.TypeInfo.MemberInfo _minfo = Purchase_Order_Item_TypeInfo.binder.Members[Purchase_Order_Item_TypeInfo._altova_mi_altova_OrderTypeType_altova_unnamed];
+			Altova.Xml.XmlTreeOperations.SetValue(Node, _minfo, value);
+		}
+	}
+
+					public void SetXsiType()
+					{
+					Altova.Xml.XmlTreeOperations.SetAttribute(Node, "xsi:type", "http://www.w3.org/2001/XMLSchema-instance", new System.Xml.XmlQualifiedName("OrderType", ""));
+						}
+
+						internal class Enumerator : EnumeratorBase
+						{
+							
+							public Enumerator(IEnumerator inner) : base(inner)
+							{
+							}
+							
+							public override object Current { 
+								get {
+									return new OrderTypeType((System.Xml.XmlNode) InnerCurrent);
+								}
+							}
+						
+					}
+
+}
+public class OrderClassificationType : Altova.Xml.TypeBase
+{
+						public static Altova.Xml.Meta.ComplexType StaticInfo {
+						    get {
+							return new Altova.Xml.Meta.ComplexType(Purchase_Order_Item_TypeInfo.binder.Types[Purchase_Order_Item_TypeInfo._altova_ti_altova_OrderClassificationType]);
+						}
+					}
+
+
+	public OrderClassificationType(System.Xml.XmlNode init) : base(init)
+	{	instantiateMembers();
+	}
+
+	private void instantiateMembers() {
+	}
+
+					
+			public enum EnumValues {
+				eM,
+				eS,
+				Invalid = -1
+			};
+
+		public EnumValues EnumerationValue {
+			get {
+				Altova.TypeInfo.MemberInfo _minfo = Purchase_Order_Item_TypeInfo.binder.Members[Purchase_Order_Item_TypeInfo._altova_mi_altova_OrderClassificationType_altova_unnamed];
+				return (EnumValues)GetEnumerationIndex(_minfo, Altova.Xml.XmlTreeOperations.CastToString(Node, _minfo), 0, 2);
+			}
+			set {
+				Altova.TypeInfo.MemberInfo _minfo = Purchase_Order_Item_TypeInfo.binder.Members[Purchase_Order_Item_TypeInfo._altova_mi_altova_OrderClassificationType_altova_unnamed];
+				if ((int)value >= 0 && (int)value < 2)
+					Altova.Xml.XmlTreeOperations.SetValue(Node, _minfo, _minfo.DataType.facets[(int)value].stringValue);
+				else
+					throw new IndexOutOfRangeException();
+			}
+		}
+	public string Value {
+		get {
+			Altova.TypeInfo.MemberInfo _minfo = Purchase_Order_Item_TypeInfo.binder.Members[Purchase_Order_Item_TypeInfo._altova_mi_altova_OrderClassificationType_altova_unnamed];
+			return Altova.Xml.XmlTreeOperations.CastToString(Node, _minfo);
+		}	
+		set {
+			Altova.TypeInfo.MemberInfo _minfo = Purchase_Order_Item_TypeInfo.binder.Members[Purchase_Order_Item_TypeInfo._altova_mi_altova_OrderClassificationType_altova_unnamed];
+			Altova.Xml.XmlTreeOperations.SetValue(Node, _minfo, value);
+		}
+	}
+
+					public void SetXsiType()
+					{
+					Altova.Xml.XmlTreeOperations.SetAttribute(Node, "xsi:type", "http://www.w3.org/2001/XMLSchema-instance", new System.Xml.XmlQualifiedName("OrderClassification", ""));
+						}
+
+						internal class Enumerator : EnumeratorBase
+						{
+							
+							public Enumerator(IEnumerator inner) : base(inner)
+							{
+							}
+							
+							public override object Current { 
+								get {
+									return new OrderClassificationType((System.Xml.XmlNode) InnerCurrent);
+								}
+							}
+						
+					}
+
+}
+public class CostCenterNumberType : Altova.Xml.TypeBase
+{
+						public static Altova.Xml.Meta.ComplexType StaticInfo {
+						    get {
+							return new Altova.Xml.Meta.ComplexType(Purchase_Order_Item_TypeInfo.binder.Types[Purchase_Order_Item_TypeInfo._altova_ti_altova_CostCenterNumberType]);
+						}
+					}
+
+
+	public CostCenterNumberType(System.Xml.XmlNode init) : base(init)
+	{	instantiateMembers();
+	}
+
+	private void instantiateMembers() {
+	}
+
+					
+	public string Value {
+		get {
+			Altova.TypeInfo.MemberInfo _minfo = Purchase_Order_Item_TypeInfo.binder.Members[Purchase_Order_Item_TypeInfo._altova_mi_altova_CostCenterNumberType_altova_unnamed];
+			return Altova.Xml.XmlTreeOperations.CastToString(Node, _minfo);
+		}	
+		set {
+			Altova.TypeInfo.MemberInfo _minfo = Purchase_Order_Item_TypeInfo.binder.Members[Purchase_Order_Item_TypeInfo._altova_mi_altova_CostCenterNumberType_altova_unnamed];
+			Altova.Xml.XmlTreeOperations.SetValue(Node, _minfo, value);
+		}
+	}
+
+
+						internal class Enumerator : EnumeratorBase
+						{
+							
+							public Enumerator(IEnumerator inner) : base(inner)
+							{
+							}
+							
+							public override object Current { 
+								get {
+									return new CostCenterNumberType((System.Xml.XmlNode) InnerCurrent);
+								}
+							}
+						
+					}
+
+}
+public class CostCenterNumberType2 : Altova.Xml.TypeBase
+{
+						public static Altova.Xml.Meta.SimpleType StaticInfo {
+						    get {
+							return new Altova.Xml.Meta.SimpleType(Purchase_Order_Item_TypeInfo.binder.Types[Purchase_Order_Item_TypeInfo._altova_ti_altova_CostCenterNumberType2]);
+						}
+					}
+
+
+	public CostCenterNumberType2(System.Xml.XmlNode init) : base(init)
+	{	instantiateMembers();
+	}
+
+	private void instantiateMembers() {
+	}
+
+}
+public class LedgerAccountNumberType : Altova.Xml.TypeBase
+{
+						public static Altova.Xml.Meta.ComplexType StaticInfo {
+						    get {
+							return new Altova.Xml.Meta.ComplexType(Purchase_Order_Item_TypeInfo.binder.Types[Purchase_Order_Item_TypeInfo._altova_ti_altova_LedgerAccountNumberType]);
+						}
+					}
+
+
+	public LedgerAccountNumberType(System.Xml.XmlNode init) : base(init)
+	{	instantiateMembers();
+	}
+
+	private void instantiateMembers() {
+	}
+
+					
+	public string Value {
+		get {
+			Altova.TypeInfo.MemberInfo _minfo = Purchase_Order_Item_TypeInfo.binder.Members[Purchase_Order_Item_TypeInfo._altova_mi_altova_LedgerAccountNumberType_altova_unnamed];
+			return Altova.Xml.XmlTreeOperations.CastToString(Node, _minfo);
+		}	
+		set {
+			Altova.TypeInfo.MemberInfo _minfo = Purchase_Order_Item_TypeInfo.binder.Members[Purchase_Order_Item_TypeInfo._altova_mi_altova_LedgerAccountNumberType_altova_unnamed];
+			Altova.Xml.XmlTreeOperations.SetValue(Node, _minfo, value);
+		}
+	}
+
+
+						internal class Enumerator : EnumeratorBase
+						{
+							
+							public Enumerator(IEnumerator inner) : base(inner)
+							{
+							}
+							
+							public override object Current { 
+								get {
+									return new LedgerAccountNumberType((System.Xml.XmlNode) InnerCurrent);
+								}
+							}
+						
+					}
+
+}
+public class LedgerAccountNumberType2 : Altova.Xml.TypeBase
+{
+						public static Altova.Xml.Meta.SimpleType StaticInfo {
+						    get {
+							return new Altova.Xml.Meta.SimpleType(Purchase_Order_Item_TypeInfo.binder.Types[Purchase_Order_Item_TypeInfo._altova_ti_altova_LedgerAccountNumberType2]);
+						}
+					}
+
+
+	public LedgerAccountNumberType2(System.Xml.XmlNode init) : base(init)
+	{	instantiateMembers();
+	}
+
+	private void instantiateMembers() {
+	}
+
+}
+public class SubLedgerAccountNumberType : Altova.Xml.TypeBase
+{
+						public static Altova.Xml.Meta.ComplexType StaticInfo {
+						    get {
+							return new Altova.Xml.Meta.ComplexType(Purchase_Order_Item_TypeInfo.binder.Types[Purchase_Order_Item_TypeInfo._altova_ti_altova_SubLedgerAccountNumberType]);
+						}
+					}
+
+
+	public SubLedgerAccountNumberType(System.Xml.XmlNode init) : base(init)
+	{	instantiateMembers();
+	}
+
+	private void instantiateMembers() {
+	}
+
+					
+	public string Value {
+		get {
+			Altova.TypeInfo.MemberInfo _minfo = Purchase_Order_Item_TypeInfo.binder.Members[Purchase_Order_Item_TypeInfo._altova_mi_altova_SubLedgerAccountNumberType_altova_unnamed];
+			return Altova.Xml.XmlTreeOperations.CastToString(Node, _minfo);
+		}	
+		set {
+			Altova.TypeInfo.MemberInfo _minfo = Purchase_Order_Item_TypeInfo.binder.Members[Purchase_Order_Item_TypeInfo._altova_mi_altova_SubLedgerAccountNumberType_altova_unnamed];
+			Altova.Xml.XmlTreeOperations.SetValue(Node, _minfo, value);
+		}
+	}
+
+
+						internal class Enumerator : EnumeratorBase
+						{
+							
+							public Enumerator(IEnumerator inner) : base(inner)
+							{
+							}
+							
+							public override object Current { 
+								get {
+									return new SubLedgerAccountNumberType((System.Xml.XmlNode) InnerCurrent);
+								}
+							}
+						
+					}
+
+}
+public class SubLedgerAccountNumberType2 : Altova.Xml.TypeBase
+{
+						public static Altova.Xml.Meta.SimpleType StaticInfo {
+						    get {
+							return new Altova.Xml.Meta.SimpleType(Purchase_Order_Item_TypeInfo.binder.Types[Purchase_Order_Item_TypeInfo._altova_ti_altova_SubLedgerAccountNumberType2]);
+						}
+					}
+
+
+	public SubLedgerAccountNumberType2(System.Xml.XmlNode init) : base(init)
+	{	instantiateMembers();
+	}
+
+	private void instantiateMembers() {
+	}
+
+}
+public class WarehouseNumberType : Altova.Xml.TypeBase
+{
+						public static Altova.Xml.Meta.ComplexType StaticInfo {
+						    get {
+							return new Altova.Xml.Meta.ComplexType(Purchase_Order_Item_TypeInfo.binder.Types[Purchase_Order_Item_TypeInfo._altova_ti_altova_WarehouseNumberType]);
+						}
+					}
+
+
+	public WarehouseNumberType(System.Xml.XmlNode init) : base(init)
+	{	instantiateMembers();
+	}
+
+	private void instantiateMembers() {
+	}
+
+					
+	public string Value {
+		get {
+			Altova.TypeInfo.MemberInfo _minfo = Purchase_Order_Item_TypeInfo.binder.Members[Purchase_Order_Item_TypeInfo._altova_mi_altova_WarehouseNumberType_altova_unnamed];
+			return Altova.Xml.XmlTreeOperations.CastToString(Node, _minfo);
+		}	
+		set {
+			Altova.TypeInfo.MemberInfo _minfo = Purchase_Order_Item_TypeInfo.binder.Members[Purchase_Order_Item_TypeInfo._altova_mi_altova_WarehouseNumberType_altova_unnamed];
+			Altova.Xml.XmlTreeOperations.SetValue(Node, _minfo, value);
+		}
+	}
+
+
+						internal class Enumerator : EnumeratorBase
+						{
+							
+							public Enumerator(IEnumerator inner) : base(inner)
+							{
+							}
+							
+							public override object Current { 
+								get {
+									return new WarehouseNumberType((System.Xml.XmlNode) InnerCurrent);
+								}
+							}
+						
+					}
+
+}
+public class WarehouseNumberType2 : Altova.Xml.TypeBase
+{
+						public static Altova.Xml.Meta.SimpleType StaticInfo {
+						    get {
+							return new Altova.Xml.Meta.SimpleType(Purchase_Order_Item_TypeInfo.binder.Types[Purchase_Order_Item_TypeInfo._altova_ti_altova_WarehouseNumberType2]);
+						}
+					}
+
+
+	public WarehouseNumberType2(System.Xml.XmlNode init) : base(init)
+	{	instantiateMembers();
+	}
+
+	private void instantiateMembers() {
+	}
+
+}
+public class CompanyNumberType3 : Altova.Xml.TypeBase
+{
+						public static Altova.Xml.Meta.ComplexType StaticInfo {
+						    get {
+							return new Altova.Xml.Meta.ComplexType(Purchase_Order_Item_TypeInfo.binder.Types[Purchase_Order_Item_TypeInfo._altova_ti_altova_CompanyNumberType3]);
+						}
+					}
+
+
+	public CompanyNumberType3(System.Xml.XmlNode init) : base(init)
+	{	instantiateMembers();
+	}
+
+	private void instantiateMembers() {
+	}
+
+					
+	public string Value {
+		get {
+			Altova.TypeInfo.MemberInfo _minfo = Purchase_Order_Item_TypeInfo.binder.Members[Purchase_Order_Item_TypeInfo._altova_mi_altova_CompanyNumberType3_altova_unnamed];
+			return Altova.Xml.XmlTreeOperations.CastToString(Node, _minfo);
+		}	
+		set {
+			Altova.TypeInfo.MemberInfo _minfo = Purchase_Order_Item_TypeInfo.binder.Members[Purchase_Order_Item_TypeInfo._altova_mi_altova_CompanyNumberType3_altova_unnamed];
+			Altova.Xml.XmlTreeOperations.SetValue(Node, _minfo, value);
+		}
+	}
+
+
+						internal class Enumerator : EnumeratorBase
+						{
+							
+							public Enumerator(IEnumerator inner) : base(inner)
+							{
+							}
+							
+							public override object Current { 
+								get {
+									return new CompanyNumberType3((System.Xml.XmlNode) InnerCurrent);
+								}
+							}
+						
+					}
+
+}
+public class CompanyNumberType4 : Altova.Xml.TypeBase
+{
+						public static Altova.Xml.Meta.SimpleType StaticInfo {
+						    get {
+							return new Altova.Xml.Meta.SimpleType(Purchase_Order_Item_TypeInfo.binder.Types[Purchase_Order_Item_TypeInfo._altova_ti_altova_CompanyNumberType4]);
+						}
+					}
+
+
+	public CompanyNumberType4(System.Xml.XmlNode init) : base(init)
+	{	instantiateMembers();
+	}
+
+	private void instantiateMembers() {
+	}
+
+}
+public class OrderNumberType : Altova.Xml.TypeBase
+{
+						public static Altova.Xml.Meta.ComplexType StaticInfo {
+						    get {
+							return new Altova.Xml.Meta.ComplexType(Purchase_Order_Item_TypeInfo.binder.Types[Purchase_Order_Item_TypeInfo._altova_ti_altova_OrderNumberType]);
+						}
+					}
+
+
+	public OrderNumberType(System.Xml.XmlNode init) : base(init)
+	{	instantiateMembers();
+	}
+
+	private void instantiateMembers() {
+	}
+
+					
+	public string Value {
+		get {
+			Altova.TypeInfo.MemberInfo _minfo = Purchase_Order_Item_TypeInfo.binder.Members[Purchase_Order_Item_TypeInfo._altova_mi_altova_OrderNumberType_altova_unnamed];
+			return Altova.Xml.XmlTreeOperations.CastToString(Node, _minfo);
+		}	
+		set {
+			Altova.TypeInfo.MemberInfo _minfo = Purchase_Order_Item_TypeInfo.binder.Members[Purchase_Order_Item_TypeInfo._altova_mi_altova_OrderNumberType_altova_unnamed];
+			Altova.Xml.XmlTreeOperations.SetValue(Node, _minfo, value);
+		}
+	}
+
+
+						internal class Enumerator : EnumeratorBase
+						{
+							
+							public Enumerator(IEnumerator inner) : base(inner)
+							{
+							}
+							
+							public override object Current { 
+								get {
+									return new OrderNumberType((System.Xml.XmlNode) InnerCurrent);
+								}
+							}
+						
+					}
+
+}
+public class OrderNumberType2 : Altova.Xml.TypeBase
+{
+						public static Altova.Xml.Meta.SimpleType StaticInfo {
+						    get {
+							return new Altova.Xml.Meta.SimpleType(Purchase_Order_Item_TypeInfo.binder.Types[Purchase_Order_Item_TypeInfo._altova_ti_altova_OrderNumberType2]);
+						}
+					}
+
+
+	public OrderNumberType2(System.Xml.XmlNode init) : base(init)
+	{	instantiateMembers();
+	}
+
+	private void instantiateMembers() {
+	}
+
+}
+public class UnitPriceType3 : Altova.Xml.TypeBase
+{
+						public static Altova.Xml.Meta.ComplexType StaticInfo {
+						    get {
+							return new Altova.Xml.Meta.ComplexType(Purchase_Order_Item_TypeInfo.binder.Types[Purchase_Order_Item_TypeInfo._altova_ti_altova_UnitPriceType3]);
+						}
+					}
+
+
+	public UnitPriceType3(System.Xml.XmlNode init) : base(init)
+	{	instantiateMembers();
+	}
+
+	private void instantiateMembers() {
+	}
+
+					
+	public decimal Value {
+		get {
+			Altova.TypeInfo.MemberInfo _minfo = Purchase_Order_Item_TypeInfo.binder.Members[Purchase_Order_Item_TypeInfo._altova_mi_altova_UnitPriceType3_altova_unnamed];
+			return Altova.Xml.XmlTreeOperations.CastToDecimal(Node, _minfo);
+		}	
+		set {
+			Altova.TypeInfo.MemberInfo _minfo = Purchase_Order_Item_TypeInfo.binder.Members[Purchase_Order_Item_TypeInfo._altova_mi_altova_UnitPriceType3_altova_unnamed];
+			Altova.Xml.XmlTreeOperations.SetValue(Node, _minfo, value);
+		}
+	}
+
+
+						internal class Enumerator : EnumeratorBase
+						{
+							
+							public Enumerator(IEnumerator inner) : base(inner)
+							{
+							}
+							
+							public override object Current { 
+								get {
+									return new UnitPriceType3((System.Xml.XmlNode) InnerCurrent);
+								}
+							}
+						
+					}
+
+}
+public class UnitPriceType4 : Altova.Xml.TypeBase
+{
+						public static Altova.Xml.Meta.SimpleType StaticInfo {
+						    get {
+							return new Altova.Xml.Meta.SimpleType(Purchase_Order_Item_TypeInfo.binder.Types[Purchase_Order_Item_TypeInfo._altova_ti_altova_UnitPriceType4]);
+						}
+					}
+
+
+	public UnitPriceType4(System.Xml.XmlNode init) : base(init)
+	{	instantiateMembers();
+	}
+
+	private void instantiateMembers() {
+	}
+
+}
+public class PUMQuantityType : Altova.Xml.TypeBase
+{
+						public static Altova.Xml.Meta.ComplexType StaticInfo {
+						    get {
+							return new Altova.Xml.Meta.ComplexType(Purchase_Order_Item_TypeInfo.binder.Types[Purchase_Order_Item_TypeInfo._altova_ti_altova_PUMQuantityType]);
+						}
+					}
+
+
+	public PUMQuantityType(System.Xml.XmlNode init) : base(init)
+	{	instantiateMembers();
+	}
+
+	private void instantiateMembers() {
+	}
+
+					
+	public decimal Value {
+		get {
+			Altova.TypeInfo.MemberInfo _minfo = Purchase_Order_Item_TypeInfo.binder.Members[Purchase_Order_Item_TypeInfo._altova_mi_altova_PUMQuantityType_altova_unnamed];
+			return Altova.Xml.XmlTreeOperations.CastToDecimal(Node, _minfo);
+		}	
+		set {
+			Altova.TypeInfo.MemberInfo _minfo = Purchase_Order_Item_TypeInfo.binder.Members[Purchase_Order_Item_TypeInfo._altova_mi_altova_PUMQuantityType_altova_unnamed];
+			Altova.Xml.XmlTreeOperations.SetValue(Node, _minfo, value);
+		}
+	}
+
+
+						internal class Enumerator : EnumeratorBase
+						{
+							
+							public Enumerator(IEnumerator inner) : base(inner)
+							{
+							}
+							
+							public override object Current { 
+								get {
+									return new PUMQuantityType((System.Xml.XmlNode) InnerCurrent);
+								}
+							}
+						
+					}
+
+}
+public class PUMQuantityType2 : Altova.Xml.TypeBase
+{
+						public static Altova.Xml.Meta.SimpleType StaticInfo {
+						    get {
+							return new Altova.Xml.Meta.SimpleType(Purchase_Order_Item_TypeInfo.binder.Types[Purchase_Order_Item_TypeInfo._altova_ti_altova_PUMQuantityType2]);
+						}
+					}
+
+
+	public PUMQuantityType2(System.Xml.XmlNode init) : base(init)
+	{	instantiateMembers();
+	}
+
+	private void instantiateMembers() {
+	}
+
+}
+public class CUMQuantityType : Altova.Xml.TypeBase
+{
+						public static Altova.Xml.Meta.ComplexType StaticInfo {
+						    get {
+							return new Altova.Xml.Meta.ComplexType(Purchase_Order_Item_TypeInfo.binder.Types[Purchase_Order_Item_TypeInfo._altova_ti_altova_CUMQuantityType]);
+						}
+					}
+
+
+	public CUMQuantityType(System.Xml.XmlNode init) : base(init)
+	{	instantiateMembers();
+	}
+
+	private void instantiateMembers() {
+	}
+
+					
+	public decimal Value {
+		get {
+			Altova.TypeInfo.MemberInfo _minfo = Purchase_Order_Item_TypeInfo.binder.Members[Purchase_Order_Item_TypeInfo._altova_mi_altova_CUMQuantityType_altova_unnamed];
+			return Altova.Xml.XmlTreeOperations.CastToDecimal(Node, _minfo);
+		}	
+		set {
+			Altova.TypeInfo.MemberInfo _minfo = Purchase_Order_Item_TypeInfo.binder.Members[Purchase_Order_Item_TypeInfo._altova_mi_altova_CUMQuantityType_altova_unnamed];
+			Altova.Xml.XmlTreeOperations.SetValue(Node, _minfo, value);
+		}
+	}
+
+
+						internal class Enumerator : EnumeratorBase
+						{
+							
+							public Enumerator(IEnumerator inner) : base(inner)
+							{
+							}
+							
+							public override object Current { 
+								get {
+									return new CUMQuantityType((System.Xml.XmlNode) InnerCurrent);
+								}
+							}
+						
+					}
+
+}
+public class CUMQuantityType2 : Altova.Xml.TypeBase
+{
+						public static Altova.Xml.Meta.SimpleType StaticInfo {
+						    get {
+							return new Altova.Xml.Meta.SimpleType(Purchase_Order_Item_TypeInfo.binder.Types[Purchase_Order_Item_TypeInfo._altova_ti_altova_CUMQuantityType2]);
+						}
+					}
+
+
+	public CUMQuantityType2(System.Xml.XmlNode init) : base(init)
+	{	instantiateMembers();
+	}
+
+	private void instantiateMembers() {
+	}
+
+}
+}

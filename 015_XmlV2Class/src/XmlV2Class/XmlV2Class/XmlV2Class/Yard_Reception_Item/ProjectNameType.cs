@@ -1,0 +1,47 @@
+namespace XmlV2Class.Yard_Reception_Item {
+	public class ProjectNameType : Altova.Xml.TypeBase {
+		#region Static StaticInfo property
+		public static Altova.Xml.Meta.ComplexType StaticInfo {
+			get {
+				return new Altova.Xml.Meta.ComplexType(Yard_Reception_Item_TypeInfo.binder.Types[Yard_Reception_Item_TypeInfo._altova_ti_altova_ProjectNameType]);
+			}
+		}
+		#endregion Static StaticInfo property
+		
+		
+		public ProjectNameType(System.Xml.XmlNode init)
+			: base(init)
+		{
+			instantiateMembers();
+		}
+
+		#region Member instatiation
+		private void instantiateMembers() {
+		}
+		#endregion Member instatiation
+	
+
+		#region Get/Set methods
+		public string Value {
+			get {
+				Altova.TypeInfo.MemberInfo memberInfo = Yard_Reception_Item_TypeInfo.binder.Members[Yard_Reception_Item_TypeInfo._altova_mi_altova_ProjectNameType_altova_unnamed];
+				return Altova.Xml.XmlTreeOperations.CastToString(Node, memberInfo);
+			}
+			set {
+				Altova.TypeInfo.MemberInfo memberInfo = Yard_Reception_Item_TypeInfo.binder.Members[Yard_Reception_Item_TypeInfo._altova_mi_altova_ProjectNameType_altova_unnamed];
+				Altova.Xml.XmlTreeOperations.SetValue(Node, memberInfo, value);
+			}
+		}
+		#endregion Get/Set methods
+
+
+		internal class Enumerator : EnumeratorBase {
+			public Enumerator(System.Collections.IEnumerator inner) : base(inner) {}
+			public override object Current {
+				get {
+					return new ProjectNameType((System.Xml.XmlNode)InnerCurrent);
+				}
+			}
+		}
+	}
+}

@@ -1,0 +1,25 @@
+namespace XmlV2Class.Yard_Reception_Item {
+	public class ProjectNameType2 : Altova.Xml.TypeBase {
+		#region Static StaticInfo property
+		public static Altova.Xml.Meta.SimpleType StaticInfo {
+			get {
+				return new Altova.Xml.Meta.SimpleType(Yard_Reception_Item_TypeInfo.binder.Types[Yard_Reception_Item_TypeInfo._altova_ti_altova_ProjectNameType2]);
+			}
+		}
+		#endregion Static StaticInfo property
+		
+		
+		public ProjectNameType2(System.Xml.XmlNode init)
+			: base(init)
+		{
+			instantiateMembers();
+		}
+
+		#region Member instatiation
+		private void instantiateMembers() {
+		}
+		#endregion Member instatiation
+	
+
+	}
+}

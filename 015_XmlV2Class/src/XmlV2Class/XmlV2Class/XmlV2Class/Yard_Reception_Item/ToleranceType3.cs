@@ -1,0 +1,47 @@
+namespace XmlV2Class.Yard_Reception_Item {
+	public class ToleranceType3 : Altova.Xml.TypeBase {
+		#region Static StaticInfo property
+		public static Altova.Xml.Meta.ComplexType StaticInfo {
+			get {
+				return new Altova.Xml.Meta.ComplexType(Yard_Reception_Item_TypeInfo.binder.Types[Yard_Reception_Item_TypeInfo._altova_ti_altova_ToleranceType3]);
+			}
+		}
+		#endregion Static StaticInfo property
+		
+		
+		public ToleranceType3(System.Xml.XmlNode init)
+			: base(init)
+		{
+			instantiateMembers();
+		}
+
+		#region Member instatiation
+		private void instantiateMembers() {
+		}
+		#endregion Member instatiation
+	
+
+		#region Get/Set methods
+		public decimal Value {
+			get {
+				Altova.TypeInfo.MemberInfo memberInfo = Yard_Reception_Item_TypeInfo.binder.Members[Yard_Reception_Item_TypeInfo._altova_mi_altova_ToleranceType3_altova_unnamed];
+				return Altova.Xml.XmlTreeOperations.CastToDecimal(Node, memberInfo);
+			}
+			set {
+				Altova.TypeInfo.MemberInfo memberInfo = Yard_Reception_Item_TypeInfo.binder.Members[Yard_Reception_Item_TypeInfo._altova_mi_altova_ToleranceType3_altova_unnamed];
+				Altova.Xml.XmlTreeOperations.SetValue(Node, memberInfo, value);
+			}
+		}
+		#endregion Get/Set methods
+
+
+		internal class Enumerator : EnumeratorBase {
+			public Enumerator(System.Collections.IEnumerator inner) : base(inner) {}
+			public override object Current {
+				get {
+					return new ToleranceType3((System.Xml.XmlNode)InnerCurrent);
+				}
+			}
+		}
+	}
+}

@@ -1,0 +1,31 @@
+using System.Xml;
+
+namespace XmlV2Class.MaterialStructureActual
+{
+	public class TradeOperationType : Altova.Xml.TypeBase
+	{
+		public static Altova.Xml.Meta.SimpleType StaticInfo
+		{
+			get
+			{
+				return new Altova.Xml.Meta.SimpleType(MaterialStructureActual_TypeInfo.binder.Types[MaterialStructureActual_TypeInfo._altova_ti_altova_TradeOperationType]);
+			}
+		}
+
+		public TradeOperationType(System.Xml.XmlNode init) : base(init)
+		{
+			instantiateMembers();
+		}
+
+		private void instantiateMembers()
+		{
+		}
+
+		public enum EnumValues
+		{
+			  eImp = 0
+			, eExp = 1
+			, Invalid = -1
+		}
+	}
+}

@@ -1,0 +1,33 @@
+using System.Xml;
+
+namespace XmlV2Class.MaterialStructureActual
+{
+	public class UsageType : Altova.Xml.TypeBase
+	{
+		public static Altova.Xml.Meta.SimpleType StaticInfo
+		{
+			get
+			{
+				return new Altova.Xml.Meta.SimpleType(MaterialStructureActual_TypeInfo.binder.Types[MaterialStructureActual_TypeInfo._altova_ti_altova_UsageType]);
+			}
+		}
+
+		public UsageType(System.Xml.XmlNode init) : base(init)
+		{
+			instantiateMembers();
+		}
+
+		private void instantiateMembers()
+		{
+		}
+
+		public enum EnumValues
+		{
+			  eDISTANCE = 0
+			, eWEIGHT = 1
+			, eFULL_EQUIPMENT = 2
+			, eCHARTER = 3
+			, Invalid = -1
+		}
+	}
+}

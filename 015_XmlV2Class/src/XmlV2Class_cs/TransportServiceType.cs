@@ -1,0 +1,36 @@
+using System.Xml;
+
+namespace XmlV2Class.Yard_Reception_InOut
+{
+	public class TransportServiceType : Altova.Xml.TypeBase
+	{
+		public enum EnumValues : int
+		{
+			eCOA,
+			eCOB,
+			eREG,
+			eNOR,
+			eIAT,
+			eFLA,
+			eNOR2,
+			eIMP,
+			Invalid = -1,
+		}
+
+        public static Altova.Xml.Meta.SimpleType StaticInfo
+        {
+            get
+            {
+                return new Altova.Xml.Meta.SimpleType(Yard_Reception_InOut_TypeInfo.binder.Types[Yard_Reception_InOut_TypeInfo._altova_ti_altova_TransportServiceType]);
+            }
+        }
+		public TransportServiceType(XmlNode init) : base(init)
+		{
+			instantiateMembers();
+		}
+
+		private void instantiateMembers()
+		{
+		}
+	}
+}

@@ -1,0 +1,34 @@
+using System.Xml;
+
+namespace XmlV2Class.Yard_Reception_InOut
+{
+	public class TypeOfMaterial : Altova.Xml.TypeBase
+	{
+		public enum EnumValues : int
+		{
+			eFERT,
+			eHALB,
+			eZERS,
+			eZFHM,
+			eZHIB,
+			eZROH,
+			Invalid = -1,
+		}
+
+        public static Altova.Xml.Meta.SimpleType StaticInfo
+        {
+            get
+            {
+                return new Altova.Xml.Meta.SimpleType(Yard_Reception_InOut_TypeInfo.binder.Types[Yard_Reception_InOut_TypeInfo._altova_ti_altova_TypeOfMaterial]);
+            }
+        }
+		public TypeOfMaterial(XmlNode init) : base(init)
+		{
+			instantiateMembers();
+		}
+
+		private void instantiateMembers()
+		{
+		}
+	}
+}

@@ -1,0 +1,32 @@
+using System.Xml;
+
+namespace XmlV2Class.Yard_Reception_InOut
+{
+	public class UsageType : Altova.Xml.TypeBase
+	{
+		public enum EnumValues : int
+		{
+			eDISTANCE,
+			eWEIGHT,
+			eFULL_EQUIPMENT,
+			eCHARTER,
+			Invalid = -1,
+		}
+
+        public static Altova.Xml.Meta.SimpleType StaticInfo
+        {
+            get
+            {
+                return new Altova.Xml.Meta.SimpleType(Yard_Reception_InOut_TypeInfo.binder.Types[Yard_Reception_InOut_TypeInfo._altova_ti_altova_UsageType]);
+            }
+        }
+		public UsageType(XmlNode init) : base(init)
+		{
+			instantiateMembers();
+		}
+
+		private void instantiateMembers()
+		{
+		}
+	}
+}

@@ -1,0 +1,30 @@
+using System.Xml;
+
+namespace XmlV2Class.Yard_Reception_InOut
+{
+	public class VendorType : Altova.Xml.TypeBase
+	{
+		public enum EnumValues : int
+		{
+			eNational,
+			eInternational,
+			Invalid = -1,
+		}
+
+        public static Altova.Xml.Meta.SimpleType StaticInfo
+        {
+            get
+            {
+                return new Altova.Xml.Meta.SimpleType(Yard_Reception_InOut_TypeInfo.binder.Types[Yard_Reception_InOut_TypeInfo._altova_ti_altova_VendorType]);
+            }
+        }
+		public VendorType(XmlNode init) : base(init)
+		{
+			instantiateMembers();
+		}
+
+		private void instantiateMembers()
+		{
+		}
+	}
+}

@@ -1,0 +1,717 @@
+using System;
+using System.Collections;
+using System.Collections.Generic;
+using System.Xml;
+using System.Xml.Schema;
+using Altova.Types;
+using Altova.Xml;
+
+namespace XmlV2Class
+{
+	namespace Purchase_Order_Item
+	{
+
+				// A type representing complexType "ItemType".
+				public class ItemTypeType : Altova.Xml.TypeBase  {					
+					public static Altova.Xml.Meta.ComplexType StaticInfo
+					{
+						get { return new Altova.Xml.Meta.ComplexType(Purchase_Order_Item_TypeInfo.binder.Types[Purchase_Order_Item_TypeInfo._altova_ti_altova_ItemTypeType]); }
+					}
+					public ItemTypeType(System.Xml.XmlNode init) : base(init)
+					{
+						instantiateMembers();
+					}
+					private void instantiateMembers()
+					{
+
+					}
+																				public EnumValues EnumerationValue
+					{
+						get { return (EnumValues)GetEnumerationIndex(Purchase_Order_Item_TypeInfo.binder.Members[Purchase_Order_Item_TypeInfo._altova_mi_altova_ItemTypeType_altova_unnamed], XmlTreeOperations.CastToString(Node, Purchase_Order_Item_TypeInfo.binder.Members[Purchase_Order_Item_TypeInfo._altova_mi_altova_ItemTypeType_altova_unnamed]), 0, 2 ); }
+						set { if ((int)value >= 0 && (int)value < 2)
+							XmlTreeOperations.SetValue(Node, Purchase_Order_Item_TypeInfo.binder.Members[Purchase_Order_Item_TypeInfo._altova_mi_altova_ItemTypeType_altova_unnamed], Purchase_Order_Item_TypeInfo.binder.Members[Purchase_Order_Item_TypeInfo._altova_mi_altova_ItemTypeType_altova_unnamed].DataType.facets[(int)value].stringValue);
+							else throw new System.IndexOutOfRangeException();
+						}                                                      
+					}
+
+					public enum EnumValues {
+						eP = 0,
+						eM = 1,
+						Invalid = -1,
+					}
+					public string Value
+					{
+						get { return XmlTreeOperations.CastToString(Node, Purchase_Order_Item_TypeInfo.binder.Members[Purchase_Order_Item_TypeInfo._altova_mi_altova_ItemTypeType_altova_unnamed]); }
+						set { XmlTreeOperations.SetValue(Node, Purchase_Order_Item_TypeInfo.binder.Members[Purchase_Order_Item_TypeInfo._altova_mi_altova_ItemTypeType_altova_unnamed], value); }
+					}
+					public void SetXsiType() {
+						XmlTreeOperations.SetAttribute(Node, "xsi:type", "http://www.w3.org/2001/XMLSchema-instance", new System.Xml.XmlQualifiedName("ItemType", ""));
+					}
+					internal class Enumerator : EnumeratorBase
+					{
+						public Enumerator(System.Collections.IEnumerator inner) : base(inner)
+						{
+							// Nothing to do here
+						}
+						public override object Current
+						{
+							get { return new ItemTypeType((System.Xml.XmlNode) InnerCurrent); }
+						}
+					}
+				}
+				public class ISOCountryType5 : Altova.Xml.TypeBase  {					
+					public static Altova.Xml.Meta.ComplexType StaticInfo
+					{
+						get { return new Altova.Xml.Meta.ComplexType(Purchase_Order_Item_TypeInfo.binder.Types[Purchase_Order_Item_TypeInfo._altova_ti_altova_ISOCountryType5]); }
+					}
+					public ISOCountryType5(System.Xml.XmlNode init) : base(init)
+					{
+						instantiateMembers();
+					}
+					private void instantiateMembers()
+					{
+
+					}
+					public string Value
+					{
+						get { return XmlTreeOperations.CastToString(Node, Purchase_Order_Item_TypeInfo.binder.Members[Purchase_Order_Item_TypeInfo._altova_mi_altova_ISOCountryType5_altova_unnamed]); }
+						set { XmlTreeOperations.SetValue(Node, Purchase_Order_Item_TypeInfo.binder.Members[Purchase_Order_Item_TypeInfo._altova_mi_altova_ISOCountryType5_altova_unnamed], value); }
+					}
+					internal class Enumerator : EnumeratorBase
+					{
+						public Enumerator(System.Collections.IEnumerator inner) : base(inner)
+						{
+							// Nothing to do here
+						}
+						public override object Current
+						{
+							get { return new ISOCountryType5((System.Xml.XmlNode) InnerCurrent); }
+						}
+					}
+				}
+
+				public class ISOCountryType6 : Altova.Xml.TypeBase  {					
+					public static Altova.Xml.Meta.SimpleType StaticInfo
+					{
+						get { return new Altova.Xml.Meta.SimpleType(Purchase_Order_Item_TypeInfo.binder.Types[Purchase_Order_Item_TypeInfo._altova_ti_altova_ISOCountryType6]); }
+					}
+					public ISOCountryType6(System.Xml.XmlNode init) : base(init)
+					{
+						instantiateMembers();
+					}
+					private void instantiateMembers()
+					{
+
+					}
+				}
+				public class HTSPlantType : Altova.Xml.TypeBase  {					
+					public static Altova.Xml.Meta.ComplexType StaticInfo
+					{
+						get { return new Altova.Xml.Meta.ComplexType(Purchase_Order_Item_TypeInfo.binder.Types[Purchase_Order_Item_TypeInfo._altova_ti_altova_HTSPlantType]); }
+					}
+					public HTSPlantType(System.Xml.XmlNode init) : base(init)
+					{
+						instantiateMembers();
+					}
+					private void instantiateMembers()
+					{
+
+					}
+					public string Value
+					{
+						get { return XmlTreeOperations.CastToString(Node, Purchase_Order_Item_TypeInfo.binder.Members[Purchase_Order_Item_TypeInfo._altova_mi_altova_HTSPlantType_altova_unnamed]); }
+						set { XmlTreeOperations.SetValue(Node, Purchase_Order_Item_TypeInfo.binder.Members[Purchase_Order_Item_TypeInfo._altova_mi_altova_HTSPlantType_altova_unnamed], value); }
+					}
+					internal class Enumerator : EnumeratorBase
+					{
+						public Enumerator(System.Collections.IEnumerator inner) : base(inner)
+						{
+							// Nothing to do here
+						}
+						public override object Current
+						{
+							get { return new HTSPlantType((System.Xml.XmlNode) InnerCurrent); }
+						}
+					}
+				}
+				public class HTSPlantType2 : Altova.Xml.TypeBase  {					
+					public static Altova.Xml.Meta.SimpleType StaticInfo
+					{
+						get { return new Altova.Xml.Meta.SimpleType(Purchase_Order_Item_TypeInfo.binder.Types[Purchase_Order_Item_TypeInfo._altova_ti_altova_HTSPlantType2]); }
+					}
+					public HTSPlantType2(System.Xml.XmlNode init) : base(init)
+					{
+						instantiateMembers();
+					}
+					private void instantiateMembers()
+					{
+
+					}
+				}
+				public class TypeOfMaterialType : Altova.Xml.TypeBase  {					
+					public static Altova.Xml.Meta.ComplexType StaticInfo
+					{
+						get { return new Altova.Xml.Meta.ComplexType(Purchase_Order_Item_TypeInfo.binder.Types[Purchase_Order_Item_TypeInfo._altova_ti_altova_TypeOfMaterialType]); }
+					}
+					public TypeOfMaterialType(System.Xml.XmlNode init) : base(init)
+					{
+						instantiateMembers();
+					}
+					private void instantiateMembers()
+					{
+
+					}
+																				public EnumValues EnumerationValue
+					{
+						get { return (EnumValues)GetEnumerationIndex(Purchase_Order_Item_TypeInfo.binder.Members[Purchase_Order_Item_TypeInfo._altova_mi_altova_TypeOfMaterialType_altova_unnamed], XmlTreeOperations.CastToString(Node, Purchase_Order_Item_TypeInfo.binder.Members[Purchase_Order_Item_TypeInfo._altova_mi_altova_TypeOfMaterialType_altova_unnamed]), 0, 6 ); }
+						set { if ((int)value >= 0 && (int)value < 6)
+							XmlTreeOperations.SetValue(Node, Purchase_Order_Item_TypeInfo.binder.Members[Purchase_Order_Item_TypeInfo._altova_mi_altova_TypeOfMaterialType_altova_unnamed], Purchase_Order_Item_TypeInfo.binder.Members[Purchase_Order_Item_TypeInfo._altova_mi_altova_TypeOfMaterialType_altova_unnamed].DataType.facets[(int)value].stringValue);
+							else throw new System.IndexOutOfRangeException();
+						}                                                      
+					}
+
+					public enum EnumValues {
+						eFERT = 0,
+						eHALB = 1,
+						eZERS = 2,
+						eZFHM = 3,
+						eZHIB = 4,
+						eZROH = 5,
+						Invalid = -1,
+					}
+					public string Value
+					{
+						get { return XmlTreeOperations.CastToString(Node, Purchase_Order_Item_TypeInfo.binder.Members[Purchase_Order_Item_TypeInfo._altova_mi_altova_TypeOfMaterialType_altova_unnamed]); }
+						set { XmlTreeOperations.SetValue(Node, Purchase_Order_Item_TypeInfo.binder.Members[Purchase_Order_Item_TypeInfo._altova_mi_altova_TypeOfMaterialType_altova_unnamed], value); }
+					}
+					public void SetXsiType() {
+						XmlTreeOperations.SetAttribute(Node, "xsi:type", "http://www.w3.org/2001/XMLSchema-instance", new System.Xml.XmlQualifiedName("TypeOfMaterial", ""));
+					}
+					internal class Enumerator : EnumeratorBase
+					{
+						public Enumerator(System.Collections.IEnumerator inner) : base(inner)
+						{
+							// Nothing to do here
+						}
+						public override object Current
+						{
+							get { return new TypeOfMaterialType((System.Xml.XmlNode) InnerCurrent); }
+						}
+					}
+				}
+				public class SerialNumberType : Altova.Xml.TypeBase  {					
+					public static Altova.Xml.Meta.ComplexType StaticInfo
+					{
+						get { return new Altova.Xml.Meta.ComplexType(Purchase_Order_Item_TypeInfo.binder.Types[Purchase_Order_Item_TypeInfo._altova_ti_altova_SerialNumberType]); }
+					}
+					public SerialNumberType(System.Xml.XmlNode init) : base(init)
+					{
+						instantiateMembers();
+					}
+					private void instantiateMembers()
+					{
+
+					}
+					public string Value
+					{
+						get { return XmlTreeOperations.CastToString(Node, Purchase_Order_Item_TypeInfo.binder.Members[Purchase_Order_Item_TypeInfo._altova_mi_altova_SerialNumberType_altova_unnamed]); }
+						set { XmlTreeOperations.SetValue(Node, Purchase_Order_Item_TypeInfo.binder.Members[Purchase_Order_Item_TypeInfo._altova_mi_altova_SerialNumberType_altova_unnamed], value); }
+					}
+					internal class Enumerator : EnumeratorBase
+					{
+						public Enumerator(System.Collections.IEnumerator inner) : base(inner)
+						{
+							// Nothing to do here
+						}
+						public override object Current
+						{
+							get { return new SerialNumberType((System.Xml.XmlNode) InnerCurrent); }
+						}
+					}
+				}
+
+				public class SerialNumberType2 : Altova.Xml.TypeBase  {					
+					public static Altova.Xml.Meta.SimpleType StaticInfo
+					{
+						get { return new Altova.Xml.Meta.SimpleType(Purchase_Order_Item_TypeInfo.binder.Types[Purchase_Order_Item_TypeInfo._altova_ti_altova_SerialNumberType2]); }
+					}
+					public SerialNumberType2(System.Xml.XmlNode init) : base(init)
+					{
+						instantiateMembers();
+					}
+					private void instantiateMembers()
+					{
+
+					}
+				}
+				public class ProjectNameType : Altova.Xml.TypeBase  {					
+					public static Altova.Xml.Meta.ComplexType StaticInfo
+					{
+						get { return new Altova.Xml.Meta.ComplexType(Purchase_Order_Item_TypeInfo.binder.Types[Purchase_Order_Item_TypeInfo._altova_ti_altova_ProjectNameType]); }
+					}
+					public ProjectNameType(System.Xml.XmlNode init) : base(init)
+					{
+						instantiateMembers();
+					}
+					private void instantiateMembers()
+					{
+
+					}
+					public string Value
+					{
+						get { return XmlTreeOperations.CastToString(Node, Purchase_Order_Item_TypeInfo.binder.Members[Purchase_Order_Item_TypeInfo._altova_mi_altova_ProjectNameType_altova_unnamed]); }
+						set { XmlTreeOperations.SetValue(Node, Purchase_Order_Item_TypeInfo.binder.Members[Purchase_Order_Item_TypeInfo._altova_mi_altova_ProjectNameType_altova_unnamed], value); }
+					}
+					internal class Enumerator : EnumeratorBase
+					{
+						public Enumerator(System.Collections.IEnumerator inner) : base(inner)
+						{
+							// Nothing to do here
+						}
+						public override object Current
+						{
+							get { return new ProjectNameType((System.Xml.XmlNode) InnerCurrent); }
+						}
+					}
+				}
+
+				public class ProjectNameType2 : Altova.Xml.TypeBase  {					
+					public static Altova.Xml.Meta.SimpleType StaticInfo
+					{
+						get { return new Altova.Xml.Meta.SimpleType(Purchase_Order_Item_TypeInfo.binder.Types[Purchase_Order_Item_TypeInfo._altova_ti_altova_ProjectNameType2]); }
+					}
+					public ProjectNameType2(System.Xml.XmlNode init) : base(init)
+					{
+						instantiateMembers();
+					}
+					private void instantiateMembers()
+					{
+
+					}
+				}
+				public class GroupNameType : Altova.Xml.TypeBase  {					
+					public static Altova.Xml.Meta.ComplexType StaticInfo
+					{
+						get { return new Altova.Xml.Meta.ComplexType(Purchase_Order_Item_TypeInfo.binder.Types[Purchase_Order_Item_TypeInfo._altova_ti_altova_GroupNameType]); }
+					}
+					public GroupNameType(System.Xml.XmlNode init) : base(init)
+					{
+						instantiateMembers();
+					}
+					private void instantiateMembers()
+					{
+
+					}
+					public string Value
+					{
+						get { return XmlTreeOperations.CastToString(Node, Purchase_Order_Item_TypeInfo.binder.Members[Purchase_Order_Item_TypeInfo._altova_mi_altova_GroupNameType_altova_unnamed]); }
+						set { XmlTreeOperations.SetValue(Node, Purchase_Order_Item_TypeInfo.binder.Members[Purchase_Order_Item_TypeInfo._altova_mi_altova_GroupNameType_altova_unnamed], value); }
+					}
+					internal class Enumerator : EnumeratorBase
+					{
+						public Enumerator(System.Collections.IEnumerator inner) : base(inner)
+						{
+							// Nothing to do here
+						}
+						public override object Current
+						{
+							get { return new GroupNameType((System.Xml.XmlNode) InnerCurrent); }
+						}
+					}
+				}
+
+				public class GroupNameType2 : Altova.Xml.TypeBase  {					
+					public static Altova.Xml.Meta.SimpleType StaticInfo
+					{
+						get { return new Altova.Xml.Meta.SimpleType(Purchase_Order_Item_TypeInfo.binder.Types[Purchase_Order_Item_TypeInfo._altova_ti_altova_GroupNameType2]); }
+					}
+					public GroupNameType2(System.Xml.XmlNode init) : base(init)
+					{
+						instantiateMembers();
+					}
+					private void instantiateMembers()
+					{
+
+					}
+				}
+				public class FamilyNameType : Altova.Xml.TypeBase  {					
+					public static Altova.Xml.Meta.ComplexType StaticInfo
+					{
+						get { return new Altova.Xml.Meta.ComplexType(Purchase_Order_Item_TypeInfo.binder.Types[Purchase_Order_Item_TypeInfo._altova_ti_altova_FamilyNameType]); }
+					}
+					public FamilyNameType(System.Xml.XmlNode init) : base(init)
+					{
+						instantiateMembers();
+					}
+					private void instantiateMembers()
+					{
+
+					}
+					public string Value
+					{
+						get { return XmlTreeOperations.CastToString(Node, Purchase_Order_Item_TypeInfo.binder.Members[Purchase_Order_Item_TypeInfo._altova_mi_altova_FamilyNameType_altova_unnamed]); }
+						set { XmlTreeOperations.SetValue(Node, Purchase_Order_Item_TypeInfo.binder.Members[Purchase_Order_Item_TypeInfo._altova_mi_altova_FamilyNameType_altova_unnamed], value); }
+					}
+					internal class Enumerator : EnumeratorBase
+					{
+						public Enumerator(System.Collections.IEnumerator inner) : base(inner)
+						{
+							// Nothing to do here
+						}
+						public override object Current
+						{
+							get { return new FamilyNameType((System.Xml.XmlNode) InnerCurrent); }
+						}
+					}
+				}
+
+				public class FamilyNameType2 : Altova.Xml.TypeBase  {					
+					public static Altova.Xml.Meta.SimpleType StaticInfo
+					{
+						get { return new Altova.Xml.Meta.SimpleType(Purchase_Order_Item_TypeInfo.binder.Types[Purchase_Order_Item_TypeInfo._altova_ti_altova_FamilyNameType2]); }
+					}
+					public FamilyNameType2(System.Xml.XmlNode init) : base(init)
+					{
+						instantiateMembers();
+					}
+					private void instantiateMembers()
+					{
+
+					}
+				}
+				public class CriticalLevelType : Altova.Xml.TypeBase  {					
+					public static Altova.Xml.Meta.ComplexType StaticInfo
+					{
+						get { return new Altova.Xml.Meta.ComplexType(Purchase_Order_Item_TypeInfo.binder.Types[Purchase_Order_Item_TypeInfo._altova_ti_altova_CriticalLevelType]); }
+					}
+					public CriticalLevelType(System.Xml.XmlNode init) : base(init)
+					{
+						instantiateMembers();
+					}
+					private void instantiateMembers()
+					{
+
+					}
+					public string Value
+					{
+						get { return XmlTreeOperations.CastToString(Node, Purchase_Order_Item_TypeInfo.binder.Members[Purchase_Order_Item_TypeInfo._altova_mi_altova_CriticalLevelType_altova_unnamed]); }
+						set { XmlTreeOperations.SetValue(Node, Purchase_Order_Item_TypeInfo.binder.Members[Purchase_Order_Item_TypeInfo._altova_mi_altova_CriticalLevelType_altova_unnamed], value); }
+					}
+					internal class Enumerator : EnumeratorBase
+					{
+						public Enumerator(System.Collections.IEnumerator inner) : base(inner)
+						{
+							// Nothing to do here
+						}
+						public override object Current
+						{
+							get { return new CriticalLevelType((System.Xml.XmlNode) InnerCurrent); }
+						}
+					}
+				}
+
+				public class CriticalLevelType2 : Altova.Xml.TypeBase  {					
+					public static Altova.Xml.Meta.SimpleType StaticInfo
+					{
+						get { return new Altova.Xml.Meta.SimpleType(Purchase_Order_Item_TypeInfo.binder.Types[Purchase_Order_Item_TypeInfo._altova_ti_altova_CriticalLevelType2]); }
+					}
+					public CriticalLevelType2(System.Xml.XmlNode init) : base(init)
+					{
+						instantiateMembers();
+					}
+					private void instantiateMembers()
+					{
+
+					}
+				}
+				public class ToleranceType3 : Altova.Xml.TypeBase  {					
+					public static Altova.Xml.Meta.ComplexType StaticInfo
+					{
+						get { return new Altova.Xml.Meta.ComplexType(Purchase_Order_Item_TypeInfo.binder.Types[Purchase_Order_Item_TypeInfo._altova_ti_altova_ToleranceType3]); }
+					}
+					public ToleranceType3(System.Xml.XmlNode init) : base(init)
+					{
+						instantiateMembers();
+					}
+					private void instantiateMembers()
+					{
+
+					}
+					public decimal Value
+					{
+						get { return XmlTreeOperations.CastToDecimal(Node, Purchase_Order_Item_TypeInfo.binder.Members[Purchase_Order_Item_TypeInfo._altova_mi_altova_ToleranceType3_altova_unnamed]); }
+						set { XmlTreeOperations.SetValue(Node, Purchase_Order_Item_TypeInfo.binder.Members[Purchase_Order_Item_TypeInfo._altova_mi_altova_ToleranceType3_altova_unnamed], value); }
+					}
+					internal class Enumerator : EnumeratorBase
+					{
+						public Enumerator(System.Collections.IEnumerator inner) : base(inner)
+						{
+							// Nothing to do here
+						}
+						public override object Current
+						{
+							get { return new ToleranceType3((System.Xml.XmlNode) InnerCurrent); }
+						}
+					}
+				}
+
+				public class ToleranceType4 : Altova.Xml.TypeBase  {					
+					public static Altova.Xml.Meta.SimpleType StaticInfo
+					{
+						get { return new Altova.Xml.Meta.SimpleType(Purchase_Order_Item_TypeInfo.binder.Types[Purchase_Order_Item_TypeInfo._altova_ti_altova_ToleranceType4]); }
+					}
+					public ToleranceType4(System.Xml.XmlNode init) : base(init)
+					{
+						instantiateMembers();
+					}
+					private void instantiateMembers()
+					{
+
+					}
+				}
+				public class IncotermType : Altova.Xml.TypeBase  {					
+					public static Altova.Xml.Meta.ComplexType StaticInfo
+					{
+						get { return new Altova.Xml.Meta.ComplexType(Purchase_Order_Item_TypeInfo.binder.Types[Purchase_Order_Item_TypeInfo._altova_ti_altova_IncotermType]); }
+					}
+					public IncotermType(System.Xml.XmlNode init) : base(init)
+					{
+						instantiateMembers();
+					}
+					private void instantiateMembers()
+					{
+
+					}
+																				public EnumValues EnumerationValue
+					{
+						get { return (EnumValues)GetEnumerationIndex(Purchase_Order_Item_TypeInfo.binder.Members[Purchase_Order_Item_TypeInfo._altova_mi_altova_IncotermType_altova_unnamed], XmlTreeOperations.CastToString(Node, Purchase_Order_Item_TypeInfo.binder.Members[Purchase_Order_Item_TypeInfo._altova_mi_altova_IncotermType_altova_unnamed]), 0, 19 ); }
+						set { if ((int)value >= 0 && (int)value < 19)
+							XmlTreeOperations.SetValue(Node, Purchase_Order_Item_TypeInfo.binder.Members[Purchase_Order_Item_TypeInfo._altova_mi_altova_IncotermType_altova_unnamed], Purchase_Order_Item_TypeInfo.binder.Members[Purchase_Order_Item_TypeInfo._altova_mi_altova_IncotermType_altova_unnamed].DataType.facets[(int)value].stringValue);
+							else throw new System.IndexOutOfRangeException();
+						}                                                      
+					}
+
+					public enum EnumValues {
+						eCFR = 0,
+						eCIF = 1,
+						eCIP = 2,
+						eCOL = 3,
+						eCPT = 4,
+						eDAF = 5,
+						eDAP = 6,
+						eDAT = 7,
+						eDDP = 8,
+						eDDU = 9,
+						eDEQ = 10,
+						eDES = 11,
+						eEXW = 12,
+						eFAS = 13,
+						eFCA = 14,
+						eFOB = 15,
+						eN_A = 16,
+						ePPA = 17,
+						ePPD = 18,
+						Invalid = -1,
+					}
+					public string Value
+					{
+						get { return XmlTreeOperations.CastToString(Node, Purchase_Order_Item_TypeInfo.binder.Members[Purchase_Order_Item_TypeInfo._altova_mi_altova_IncotermType_altova_unnamed]); }
+						set { XmlTreeOperations.SetValue(Node, Purchase_Order_Item_TypeInfo.binder.Members[Purchase_Order_Item_TypeInfo._altova_mi_altova_IncotermType_altova_unnamed], value); }
+					}
+					public void SetXsiType() {
+						XmlTreeOperations.SetAttribute(Node, "xsi:type", "http://www.w3.org/2001/XMLSchema-instance", new System.Xml.XmlQualifiedName("Incoterm", ""));
+					}
+					internal class Enumerator : EnumeratorBase
+					{
+						public Enumerator(System.Collections.IEnumerator inner) : base(inner)
+						{
+							// Nothing to do here
+						}
+						public override object Current
+						{
+							get { return new IncotermType((System.Xml.XmlNode) InnerCurrent); }
+						}
+					}
+				}
+				public class CommentsType : Altova.Xml.TypeBase  {					
+					public static Altova.Xml.Meta.ComplexType StaticInfo
+					{
+						get { return new Altova.Xml.Meta.ComplexType(Purchase_Order_Item_TypeInfo.binder.Types[Purchase_Order_Item_TypeInfo._altova_ti_altova_CommentsType]); }
+					}
+					public CommentsType(System.Xml.XmlNode init) : base(init)
+					{
+						instantiateMembers();
+					}
+					private void instantiateMembers()
+					{
+
+					}
+					public string Value
+					{
+						get { return XmlTreeOperations.CastToString(Node, Purchase_Order_Item_TypeInfo.binder.Members[Purchase_Order_Item_TypeInfo._altova_mi_altova_CommentsType_altova_unnamed]); }
+						set { XmlTreeOperations.SetValue(Node, Purchase_Order_Item_TypeInfo.binder.Members[Purchase_Order_Item_TypeInfo._altova_mi_altova_CommentsType_altova_unnamed], value); }
+					}
+					internal class Enumerator : EnumeratorBase
+					{
+						public Enumerator(System.Collections.IEnumerator inner) : base(inner)
+						{
+							// Nothing to do here
+						}
+						public override object Current
+						{
+							get { return new CommentsType((System.Xml.XmlNode) InnerCurrent); }
+						}
+					}
+				}
+
+				public class CommentsType2 : Altova.Xml.TypeBase  {					
+					public static Altova.Xml.Meta.SimpleType StaticInfo
+					{
+						get { return new Altova.Xml.Meta.SimpleType(Purchase_Order_Item_TypeInfo.binder.Types[Purchase_Order_Item_TypeInfo._altova_ti_altova_CommentsType2]); }
+					}
+					public CommentsType2(System.Xml.XmlNode init) : base(init)
+					{
+						instantiateMembers();
+					}
+					private void instantiateMembers()
+					{
+
+					}
+				}
+				public class RequisitionNumberType : Altova.Xml.TypeBase  {					
+					public static Altova.Xml.Meta.ComplexType StaticInfo
+					{
+						get { return new Altova.Xml.Meta.ComplexType(Purchase_Order_Item_TypeInfo.binder.Types[Purchase_Order_Item_TypeInfo._altova_ti_altova_RequisitionNumberType]); }
+					}
+					public RequisitionNumberType(System.Xml.XmlNode init) : base(init)
+					{
+						instantiateMembers();
+					}
+					private void instantiateMembers()
+					{
+
+					}
+					public string Value
+					{
+						get { return XmlTreeOperations.CastToString(Node, Purchase_Order_Item_TypeInfo.binder.Members[Purchase_Order_Item_TypeInfo._altova_mi_altova_RequisitionNumberType_altova_unnamed]); }
+						set { XmlTreeOperations.SetValue(Node, Purchase_Order_Item_TypeInfo.binder.Members[Purchase_Order_Item_TypeInfo._altova_mi_altova_RequisitionNumberType_altova_unnamed], value); }
+					}
+					internal class Enumerator : EnumeratorBase
+					{
+						public Enumerator(System.Collections.IEnumerator inner) : base(inner)
+						{
+							// Nothing to do here
+						}
+						public override object Current
+						{
+							get { return new RequisitionNumberType((System.Xml.XmlNode) InnerCurrent); }
+						}
+					}
+				}
+
+				public class RequisitionNumberType2 : Altova.Xml.TypeBase  {					
+					public static Altova.Xml.Meta.SimpleType StaticInfo
+					{
+						get { return new Altova.Xml.Meta.SimpleType(Purchase_Order_Item_TypeInfo.binder.Types[Purchase_Order_Item_TypeInfo._altova_ti_altova_RequisitionNumberType2]); }
+					}
+					public RequisitionNumberType2(System.Xml.XmlNode init) : base(init)
+					{
+						instantiateMembers();
+					}
+					private void instantiateMembers()
+					{
+
+					}
+				}
+				public class AreaType : Altova.Xml.TypeBase  {					
+					public static Altova.Xml.Meta.ComplexType StaticInfo
+					{
+						get { return new Altova.Xml.Meta.ComplexType(Purchase_Order_Item_TypeInfo.binder.Types[Purchase_Order_Item_TypeInfo._altova_ti_altova_AreaType]); }
+					}
+					public AreaType(System.Xml.XmlNode init) : base(init)
+					{
+						instantiateMembers();
+					}
+					private void instantiateMembers()
+					{
+
+					}
+					public string Value
+					{
+						get { return XmlTreeOperations.CastToString(Node, Purchase_Order_Item_TypeInfo.binder.Members[Purchase_Order_Item_TypeInfo._altova_mi_altova_AreaType_altova_unnamed]); }
+						set { XmlTreeOperations.SetValue(Node, Purchase_Order_Item_TypeInfo.binder.Members[Purchase_Order_Item_TypeInfo._altova_mi_altova_AreaType_altova_unnamed], value); }
+					}
+					internal class Enumerator : EnumeratorBase
+					{
+						public Enumerator(System.Collections.IEnumerator inner) : base(inner)
+						{
+							// Nothing to do here
+						}
+						public override object Current
+						{
+							get { return new AreaType((System.Xml.XmlNode) InnerCurrent); }
+						}
+					}
+				}
+
+				public class AreaType2 : Altova.Xml.TypeBase  {					
+					public static Altova.Xml.Meta.SimpleType StaticInfo
+					{
+						get { return new Altova.Xml.Meta.SimpleType(Purchase_Order_Item_TypeInfo.binder.Types[Purchase_Order_Item_TypeInfo._altova_ti_altova_AreaType2]); }
+					}
+					public AreaType2(System.Xml.XmlNode init) : base(init)
+					{
+						instantiateMembers();
+					}
+					private void instantiateMembers()
+					{
+
+					}
+				}
+				public class SpotBuyCauseType : Altova.Xml.TypeBase  {					
+					public static Altova.Xml.Meta.ComplexType StaticInfo
+					{
+						get { return new Altova.Xml.Meta.ComplexType(Purchase_Order_Item_TypeInfo.binder.Types[Purchase_Order_Item_TypeInfo._altova_ti_altova_SpotBuyCauseType]); }
+					}
+					public SpotBuyCauseType(System.Xml.XmlNode init) : base(init)
+					{
+						instantiateMembers();
+					}
+					private void instantiateMembers()
+					{
+
+					}
+					public string Value
+					{
+						get { return XmlTreeOperations.CastToString(Node, Purchase_Order_Item_TypeInfo.binder.Members[Purchase_Order_Item_TypeInfo._altova_mi_altova_SpotBuyCauseType_altova_unnamed]); }
+						set { XmlTreeOperations.SetValue(Node, Purchase_Order_Item_TypeInfo.binder.Members[Purchase_Order_Item_TypeInfo._altova_mi_altova_SpotBuyCauseType_altova_unnamed], value); }
+					}
+					internal class Enumerator : EnumeratorBase
+					{
+						public Enumerator(System.Collections.IEnumerator inner) : base(inner)
+						{
+							// Nothing to do here
+						}
+						public override object Current
+						{
+							get { return new SpotBuyCauseType((System.Xml.XmlNode) InnerCurrent); }
+						}
+					}
+				}
+
+				public class SpotBuyCauseType2 : Altova.Xml.TypeBase  {					
+					public static Altova.Xml.Meta.SimpleType StaticInfo
+					{
+						get { return new Altova.Xml.Meta.SimpleType(Purchase_Order_Item_TypeInfo.binder.Types[Purchase_Order_Item_TypeInfo._altova_ti_altova_SpotBuyCauseType2]); }
+					}
+					public SpotBuyCauseType2(System.Xml.XmlNode init) : base(init)
+					{
+						instantiateMembers();
+					}
+					private void instantiateMembers()
+					{
+
+					}
+				}
+	}
+}

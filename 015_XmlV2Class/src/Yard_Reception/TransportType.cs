@@ -1,0 +1,31 @@
+using System.Xml;
+using Altova.Types;
+using Altova.Xml;
+using Altova;
+
+namespace XmlV2Class.Yard_Reception {
+	public class TransportType : Altova.Xml.TypeBase {
+		public TransportType (System.Xml.XmlNode init) : base(init) { instantiateMembers(); }
+		private void instantiateMembers() {
+		}
+		public static Altova.Xml.Meta.SimpleType StaticInfo {
+			get { return new Altova.Xml.Meta.SimpleType(Yard_Reception_TypeInfo.binder.Types[Yard_Reception_TypeInfo._altova_ti_altova_TransportType]); }
+		}
+		public enum EnumValues {
+			eAIR = 0,
+			eSEA = 1,
+			eTRUCK = 2,
+			eRAILROADER = 3,
+			eRAILROADER_OF_DOUBLE_RAMMER = 4,
+			eOTHERS = 5,
+			eMAIL = 6,
+			eMULTIMODAL = 7,
+			eWAGON__RAILROADER = 8,
+			ePIPE = 9,
+			eCABLES = 10,
+			ePIPELINES = 11,
+			eUNDECLARED = 12,
+			Invalid = -1
+		}
+	}
+}

@@ -1,0 +1,40 @@
+namespace XmlV2Class.Packing_List_Item
+{
+	public class TransportType : Altova.Xml.TypeBase
+	{
+		public static new Altova.Xml.Meta.SimpleType StaticInfo
+		{
+			get
+			{
+				return new Altova.Xml.Meta.SimpleType(Packing_List_Item_TypeInfo.binder.Types[Packing_List_Item_TypeInfo._altova_ti_altova_TransportType]);
+			}
+		}
+
+		public TransportType(System.Xml.XmlNode init) : base(init)
+		{
+			instantiateMembers();
+		}
+
+		void instantiateMembers()
+		{
+		}
+
+		public new enum EnumValues
+		{
+			eAIR = 0,
+			eSEA = 1,
+			eTRUCK = 2,
+			eRAILROADER = 3,
+			eRAILROADER_DBLR = 4,
+			eOTHERS = 5,
+			eMAIL = 6,
+			eMULTIMODAL = 7,
+			eWAGON_RAILROADER = 8,
+			ePIPE = 9,
+			eCABLES = 10,
+			ePIPELINES = 11,
+			eUNDECLARED = 12,
+			Invalid = -1
+		}
+	}
+}

@@ -1,0 +1,27 @@
+namespace XmlV2Class.Yard_Reception_Item
+{
+	/// <summary>PaymentType</summary>
+	public class PaymentType : Altova.Xml.TypeBase
+	{
+		public static Altova.Xml.Meta.SimpleType StaticInfo { get { return new Altova.Xml.Meta.SimpleType (Yard_Reception_Item_TypeInfo.binder.Types [Yard_Reception_Item_TypeInfo._altova_ti_altova_PaymentType]); } }
+
+		public PaymentType(System.Xml.XmlNode init) : base(init)
+		{
+			instantiateMembers();
+		}
+
+
+		private void instantiateMembers() {
+		}
+
+
+		public enum EnumValues
+		{
+			eP = 0,
+			eC = 1,
+			Invalid = -1
+		}
+
+	}
+
+}

@@ -1,0 +1,33 @@
+namespace XmlV2Class.Bank
+{
+	/// <summary>
+	/// <para>Der XML-Schema-Simpletyp 'ISOStateType' hat folgende Eigenschaften :</para>
+	/// <para>- Facetten			: pattern minLength maxLength </para>
+	/// <para>- Inhalt ist einfaxhe Zeichenfolge</para>
+	/// <para>Der Basistypknoten ist : xsd.simpleType:xsd:string</para>
+	/// <para>Anmerkung :</para>
+	/// <para>Der tatsächliche Wert wird zur Laufzeit verarbeitet.</para>
+	///	<para>----- Attribut ISOStateType, benutzt von:</para>
+	///	<para>----- Attribut BankType</para>
+	/// </summary>
+	public class ISOStateType : Altova.Xml.TypeBase
+	{
+		/// <summary>Statische Instanz vom Typ SimpleType, die Datenzugriff auf den Schematyp ermöglicht.</summary>
+		public static new Altova.Xml.Meta.SimpleType StaticInfo
+		{
+			get
+			{
+				return new Altova.Xml.Meta.SimpleType(Bank_TypeInfo.binder.Types[Bank_TypeInfo._altova_ti_altova_ISOStateType]);
+			}
+		}
+		
+		public ISOStateType(System.Xml.XmlNode init) : base(init)
+		{
+			instantiateMembers();
+		}
+		
+		private void instantiateMembers()
+		{
+		}
+	}
+}

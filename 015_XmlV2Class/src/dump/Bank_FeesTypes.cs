@@ -1,0 +1,49 @@
+namespace XmlV2Class.Bank
+{
+
+/// <summary>The enumeration is the type for the PredefinedValues for all attributes that are used for &lt;xs:simpleType&gt; types during schema validation. Not for public use.</summary>
+public class FeesTypes : Altova.Xml.TypeBase
+{
+  public new static Altova.Xml.Meta.SimpleType StaticInfo
+  {
+    get
+    {
+      return new Altova.Xml.Meta.SimpleType(Bank_TypeInfo.binder.Types[Bank_TypeInfo._altova_ti_altova_FeesTypes]);
+    }
+  }
+
+  // FeesTypes implementation for <xs:simpleType ... name='FeesTypes' base='xs:string' ...
+  public FeesTypes(System.Xml.XmlNode init) : base(init) { instantiateMembers(); }
+
+  // Internals
+  private void instantiateMembers()
+  {
+  }
+  public enum EnumValues
+  {
+    e1 = 0,
+    e2 = 1,
+    e3 = 2,
+    e4 = 3,
+    e5 = 4,
+    e6 = 5,
+    e7 = 6,
+    e9 = 7,
+    e11 = 8,
+    e12 = 9,
+    e13 = 10,
+    e14 = 11,
+    e15 = 12,
+    e16 = 13,
+    e17 = 14,
+    e18 = 15,
+    e19 = 16,
+    e20 = 17,
+    e21 = 18,
+    e50 = 19,
+    Invalid = -1
+  }
+  // End of FeesTypes implementation for <xs:simpleType ... name='FeesTypes' base='xs:string' ... End of FeesTypes implementation.
+}
+// End of FeesTypes with name FeesTypes
+}

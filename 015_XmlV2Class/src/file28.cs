@@ -1,0 +1,29 @@
+using System;
+using System.Xml;
+using Altova.Xml;
+namespace XmlV2Class.ExchangeRate
+{
+	/// <summary>
+	/// A Type class representing the ExchangeRate.Relation_Type simple type.
+	/// </summary>
+	public class RelationType : Altova.Xml.TypeBase
+	{
+		public new static Altova.Xml.Meta.SimpleType StaticInfo
+		{
+			get
+			{
+				return new Altova.Xml.Meta.SimpleType(ExchangeRate_TypeInfo.binder.Types[ExchangeRate_TypeInfo._altova_ti_altova_RelationType]);
+			}
+		}
+		public RelationType(System.Xml.XmlNode init) : base(init) { instantiateMembers(); }
+		private void instantiateMembers() { }
+			#region Enumeration constants
+		public enum EnumValues {
+			eCLIENT,
+			eSUPPLIER,
+
+			Invalid = -1 };
+			#endregion // Enumeration constants
+
+	} // RelationType
+}

@@ -1,0 +1,33 @@
+using System;
+using System.Xml;
+using Altova.Xml;
+namespace XmlV2Class.ExchangeRate
+{
+	/// <summary>
+	/// A Type class representing the ExchangeRate.Route_Type simple type.
+	/// </summary>
+	public class RouteType : Altova.Xml.TypeBase
+	{
+		public new static Altova.Xml.Meta.SimpleType StaticInfo
+		{
+			get
+			{
+				return new Altova.Xml.Meta.SimpleType(ExchangeRate_TypeInfo.binder.Types[ExchangeRate_TypeInfo._altova_ti_altova_RouteType]);
+			}
+		}
+		public RouteType(System.Xml.XmlNode init) : base(init) { instantiateMembers(); }
+		private void instantiateMembers() { }
+			#region Enumeration constants
+		public enum EnumValues {
+			eDTD,
+			eDTPO,
+			eDTPD,
+			ePTP,
+			ePOTD,
+			ePDTD,
+
+			Invalid = -1 };
+			#endregion // Enumeration constants
+
+	} // RouteType
+}

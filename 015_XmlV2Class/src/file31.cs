@@ -1,0 +1,30 @@
+using System;
+using System.Xml;
+using Altova.Xml;
+namespace XmlV2Class.ExchangeRate
+{
+	/// <summary>
+	/// A Type class representing the ExchangeRate.Service_Classification simple type.
+	/// </summary>
+	public class ServiceClassification : Altova.Xml.TypeBase
+	{
+		public new static Altova.Xml.Meta.SimpleType StaticInfo
+		{
+			get
+			{
+				return new Altova.Xml.Meta.SimpleType(ExchangeRate_TypeInfo.binder.Types[ExchangeRate_TypeInfo._altova_ti_altova_ServiceClassification]);
+			}
+		}
+		public ServiceClassification(System.Xml.XmlNode init) : base(init) { instantiateMembers(); }
+		private void instantiateMembers() { }
+			#region Enumeration constants
+		public enum EnumValues {
+			eTAXES,
+			eFEES,
+			eOTHER,
+
+			Invalid = -1 };
+			#endregion // Enumeration constants
+
+	} // ServiceClassification
+}

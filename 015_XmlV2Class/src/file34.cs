@@ -1,0 +1,35 @@
+using System;
+using System.Xml;
+using Altova.Xml;
+namespace XmlV2Class.ExchangeRate
+{
+	/// <summary>
+	/// A Type class representing the ExchangeRate.Transport_Service_Type simple type.
+	/// </summary>
+	public class TransportServiceType : Altova.Xml.TypeBase
+	{
+		public new static Altova.Xml.Meta.SimpleType StaticInfo
+		{
+			get
+			{
+				return new Altova.Xml.Meta.SimpleType(ExchangeRate_TypeInfo.binder.Types[ExchangeRate_TypeInfo._altova_ti_altova_TransportServiceType]);
+			}
+		}
+		public TransportServiceType(System.Xml.XmlNode init) : base(init) { instantiateMembers(); }
+		private void instantiateMembers() { }
+			#region Enumeration constants
+		public enum EnumValues {
+			eCOA,
+			eCOB,
+			eREG,
+			eNOR,
+			eIAT,
+			eFLA,
+			eNOR2,
+			eIMP,
+
+			Invalid = -1 };
+			#endregion // Enumeration constants
+
+	} // TransportServiceType
+}

@@ -1,0 +1,33 @@
+using System;
+using System.Xml;
+using Altova.Xml;
+namespace XmlV2Class.ExchangeRate
+{
+	/// <summary>
+	/// A Type class representing the ExchangeRate.Type_of_Material simple type.
+	/// </summary>
+	public class TypeOfMaterial : Altova.Xml.TypeBase
+	{
+		public new static Altova.Xml.Meta.SimpleType StaticInfo
+		{
+			get
+			{
+				return new Altova.Xml.Meta.SimpleType(ExchangeRate_TypeInfo.binder.Types[ExchangeRate_TypeInfo._altova_ti_altova_TypeOfMaterial]);
+			}
+		}
+		public TypeOfMaterial(System.Xml.XmlNode init) : base(init) { instantiateMembers(); }
+		private void instantiateMembers() { }
+			#region Enumeration constants
+		public enum EnumValues {
+			eFERT,
+			eHALB,
+			eZERS,
+			eZFHM,
+			eZHIB,
+			eZROH,
+
+			Invalid = -1 };
+			#endregion // Enumeration constants
+
+	} // TypeOfMaterial
+}

@@ -1,0 +1,31 @@
+using System;
+using System.Xml;
+using Altova.Xml;
+namespace XmlV2Class.ExchangeRate
+{
+	/// <summary>
+	/// A Type class representing the ExchangeRate.Usage_Type simple type.
+	/// </summary>
+	public class UsageType : Altova.Xml.TypeBase
+	{
+		public new static Altova.Xml.Meta.SimpleType StaticInfo
+		{
+			get
+			{
+				return new Altova.Xml.Meta.SimpleType(ExchangeRate_TypeInfo.binder.Types[ExchangeRate_TypeInfo._altova_ti_altova_UsageType]);
+			}
+		}
+		public UsageType(System.Xml.XmlNode init) : base(init) { instantiateMembers(); }
+		private void instantiateMembers() { }
+			#region Enumeration constants
+		public enum EnumValues {
+			eDISTANCE,
+			eWEIGHT,
+			eFULL_EQUIPMENT,
+			eCHARTER,
+
+			Invalid = -1 };
+			#endregion // Enumeration constants
+
+	} // UsageType
+}

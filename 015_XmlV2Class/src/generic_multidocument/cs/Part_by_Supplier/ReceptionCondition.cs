@@ -1,0 +1,40 @@
+using System.Xml;
+using System.Xml.Schema;
+using System.Xml.XPath;
+
+namespace XmlV2Class.Part_by_Supplier
+{
+	/// <summary>
+    /// Wrapper class for the simple type ReceptionCondition.
+    /// </summary>
+	public class ReceptionCondition: Altova.Xml.TypeBase
+	{
+		#region Meta
+        public static new Altova.Xml.Meta.SimpleType/*ie string, ...*/ StaticInfo
+        {
+            get
+            {
+                return new Altova.Xml.Meta.SimpleType(XmlV2Class.Part_by_Supplier.Part_by_Supplier_TypeInfo.binder.Types[XmlV2Class.Part_by_Supplier.Part_by_Supplier_TypeInfo._altova_ti_altova_ReceptionCondition]);
+            }
+        }
+		#endregion
+
+		public ReceptionCondition(System.Xml.XmlNode init) : base(init) {instantiateMembers();}
+		private void instantiateMembers()
+		{
+		}
+
+
+		#region User types
+
+		#region Enumeration ReceptionCondition.EnumValues
+		public enum EnumValues
+		{
+			eGOOD,
+			eBAD,
+			Invalid = -1
+		}
+		#endregion
+		#endregion
+	}
+}

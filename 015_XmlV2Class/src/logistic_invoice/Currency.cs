@@ -1,0 +1,121 @@
+using Altova.Types;
+using System;
+using System.Collections;
+using System.Collections.Generic;
+using System.Xml;
+using System.Xml.Serialization;
+using System.Xml.Schema;
+using System.ComponentModel;
+
+namespace XmlV2Class.Logistic_Invoice_Item
+{
+	/// <summary>
+	/// Altova type Currency
+	/// </summary>	
+	public class Currency : Altova.Xml.TypeBase
+	{
+		public Currency.MemberAttribute_Name Name;
+
+		public Currency.MemberAttribute_ISOCodeCountry ISOCodeCountry;
+
+		public Currency.MemberAttribute_ISOCode ISOCode;
+
+		public Currency.MemberAttribute_Active Active;
+
+		public Currency.MemberElement_Description2 Description2;
+
+		public static Altova.Xml.Meta.ComplexType StaticInfo
+		{
+			get { return new Altova.Xml.Meta.ComplexType(Logistic_Invoice_Item_TypeInfo.binder.Types[Logistic_Invoice_Item_TypeInfo._altova_ti_altova_Currency]); }
+		}
+
+		public Currency(System.Xml.XmlNode init) : base(init) { instantiateMembers(); }
+		
+
+		private void instantiateMembers()
+		{
+			Name = new MemberAttribute_Name(this, Logistic_Invoice_Item_TypeInfo.binder.Members[Logistic_Invoice_Item_TypeInfo._altova_mi_altova_Currency_altova_Name]);
+			ISOCodeCountry = new MemberAttribute_ISOCodeCountry(this, Logistic_Invoice_Item_TypeInfo.binder.Members[Logistic_Invoice_Item_TypeInfo._altova_mi_altova_Currency_altova_ISOCodeCountry]);
+			ISOCode = new MemberAttribute_ISOCode(this, Logistic_Invoice_Item_TypeInfo.binder.Members[Logistic_Invoice_Item_TypeInfo._altova_mi_altova_Currency_altova_ISOCode]);
+			Active = new MemberAttribute_Active(this, Logistic_Invoice_Item_TypeInfo.binder.Members[Logistic_Invoice_Item_TypeInfo._altova_mi_altova_Currency_altova_Active]);
+			Description2 = new MemberElement_Description2(this, Logistic_Invoice_Item_TypeInfo.binder.Members[Logistic_Invoice_Item_TypeInfo._altova_mi_altova_Currency_altova_Description2]);
+		}
+
+		new public void SetXsiType()
+		{
+			Altova.Xml.XmlTreeOperations.SetAttribute(Node, "xsi:type", "http://www.w3.org/2001/XMLSchema-instance", new System.Xml.XmlQualifiedName("Currency", ""));
+		}
+
+		internal class Enumerator : EnumeratorBase
+		{
+			public Enumerator(IEnumerator inner) : base(inner) { }
+			public override object Current
+			{
+				get { return new Currency((System.Xml.XmlNode)InnerCurrent); }
+			}
+		}
+
+		public class MemberAttribute_Name
+		{
+			private Altova.Xml.TypeBase owner;
+			private Altova.TypeInfo.MemberInfo info;
+			public MemberAttribute_Name(Altova.Xml.TypeBase owner, Altova.TypeInfo.MemberInfo info) { this.owner = owner; this.info = info; }
+			public string Value { get { return Altova.Xml.XmlTreeOperations.CastToString(Altova.Xml.XmlTreeOperations.FindAttribute(owner.Node, info), info); } set { Altova.Xml.XmlTreeOperations.SetValue(owner.Node, info, value); } }
+			public bool Exists() { return owner.GetAttribute(info) != null; }
+			public void Remove() { owner.RemoveAttribute(info); }
+			public Altova.Xml.Meta.Attribute Info { get { return new Altova.Xml.Meta.Attribute(info); } }
+		}
+
+		public class MemberAttribute_ISOCodeCountry
+		{
+			private Altova.Xml.TypeBase owner;
+			private Altova.TypeInfo.MemberInfo info;
+			public MemberAttribute_ISOCodeCountry(Altova.Xml.TypeBase owner, Altova.TypeInfo.MemberInfo info) { this.owner = owner; this.info = info; }
+			public string Value { get { return Altova.Xml.XmlTreeOperations.CastToString(Altova.Xml.XmlTreeOperations.FindAttribute(owner.Node, info), info); } set { Altova.Xml.XmlTreeOperations.SetValue(owner.Node, info, value); } }
+			public bool Exists() { return owner.GetAttribute(info) != null; }
+			public void Remove() { owner.RemoveAttribute(info); }
+			public Altova.Xml.Meta.Attribute Info { get { return new Altova.Xml.Meta.Attribute(info); } }
+		}
+
+		public class MemberAttribute_ISOCode
+		{
+			private Altova.Xml.TypeBase owner;
+			private Altova.TypeInfo.MemberInfo info;
+			public MemberAttribute_ISOCode(Altova.Xml.TypeBase owner, Altova.TypeInfo.MemberInfo info) { this.owner = owner; this.info = info; }
+			public string Value { get { return Altova.Xml.XmlTreeOperations.CastToString(Altova.Xml.XmlTreeOperations.FindAttribute(owner.Node, info), info); } set { Altova.Xml.XmlTreeOperations.SetValue(owner.Node, info, value); } }
+			public bool Exists() { return owner.GetAttribute(info) != null; }
+			public void Remove() { owner.RemoveAttribute(info); }
+			public Altova.Xml.Meta.Attribute Info { get { return new Altova.Xml.Meta.Attribute(info); } }
+		}
+
+		public class MemberAttribute_Active
+		{
+			private Altova.Xml.TypeBase owner;
+			private Altova.TypeInfo.MemberInfo info;
+			public MemberAttribute_Active(Altova.Xml.TypeBase owner, Altova.TypeInfo.MemberInfo info) { this.owner = owner; this.info = info; }
+			public bool Value { get { return Altova.Xml.XmlTreeOperations.CastToBool(Altova.Xml.XmlTreeOperations.FindAttribute(owner.Node, info), info); } set { Altova.Xml.XmlTreeOperations.SetValue(owner.Node, info, value); } }
+			public bool Exists() { return owner.GetAttribute(info) != null; }
+			public void Remove() { owner.RemoveAttribute(info); }
+			public Altova.Xml.Meta.Attribute Info { get { return new Altova.Xml.Meta.Attribute(info); } }
+		}
+
+		public class MemberElement_Description2 : IEnumerable
+		{
+			private Altova.Xml.TypeBase owner;
+			private Altova.TypeInfo.MemberInfo info;
+			public MemberElement_Description2(Altova.Xml.TypeBase owner, Altova.TypeInfo.MemberInfo info) { this.owner = owner; this.info = info; }
+			public Description this[int i] { get { return At(i); } }
+			public Description At(int index) { return new Description(owner.GetElementAt(info, index)); }
+			public Description First { get { return new Description(owner.GetElementFirst(info)); } }
+			public Description Last { get { return new Description(owner.GetElementLast(info)); } }
+			public Description Append() { return new Description(owner.CreateElement(info)); }
+			public bool Exists { get { return Count > 0; } }
+			public int Count { get { return owner.CountElement(info); } }
+			public void Remove() { owner.RemoveElement(info); }
+			public void RemoveAt(int index) { owner.RemoveElementAt(info, index); }
+			public IEnumerator GetEnumerator() { return new Description.Enumerator(Altova.Xml.XmlTreeOperations.GetElements(owner.Node, info).GetEnumerator()); }
+			public Altova.Xml.Meta.Element Info { get { return new Altova.Xml.Meta.Element(info); } }
+		}
+
+	} // end of XmlV2Class.Logistic_Invoice_Item.Currency
+} // end of XmlV2Class.Logistic_Invoice_Item

@@ -1,0 +1,61 @@
+using System.Xml;
+using System.Collections.Generic;
+using Altova;
+using Altova.Types;
+using Altova.Xml;
+
+namespace XmlV2Class.Logistic_Invoice
+{
+	public class SupplierPartNumberType : Altova.Xml.TypeBase
+	{
+		public SupplierPartNumberType(System.Xml.XmlNode init) : base(init)
+		{
+			
+			instantiateMembers();
+		}
+
+		private void instantiateMembers()
+		{
+		}
+
+		public static new Altova.Xml.Meta.ComplexType StaticInfo
+		{
+			get
+			{
+				return new Altova.Xml.Meta.ComplexType(Logistic_Invoice_TypeInfo.binder.Types[Logistic_Invoice_TypeInfo._altova_ti_altova_SupplierPartNumberType]);
+			}
+		}
+
+		public string Value
+		{
+			get
+			{
+				Altova.TypeInfo.MemberInfo memInfo = Logistic_Invoice_TypeInfo.binder.Members[Logistic_Invoice_TypeInfo._altova_mi_altova_SupplierPartNumberType_altova_unnamed];
+			
+				return XmlTreeOperations.CastToString( Node, memInfo );
+			}
+			
+			set
+			{
+				Altova.TypeInfo.MemberInfo memInfo = Logistic_Invoice_TypeInfo.binder.Members[Logistic_Invoice_TypeInfo._altova_mi_altova_SupplierPartNumberType_altova_unnamed];
+				XmlTreeOperations.SetValue( Node, memInfo, value );			
+			}
+			
+		}
+
+		internal new class Enumerator : EnumeratorBase
+		{
+			public Enumerator(System.Collections.IEnumerator inner) : base(inner)
+			{
+			}
+
+			public override object Current
+			{
+				get
+				{
+					return new SupplierPartNumberType((System.Xml.XmlNode)InnerCurrent);
+				}
+			}
+		}
+	}
+}

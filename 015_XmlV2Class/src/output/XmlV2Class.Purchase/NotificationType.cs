@@ -1,0 +1,44 @@
+#pragma warning disable 1591
+
+namespace XmlV2Class.Purchase_Order
+{
+	/// <summary>
+	/// A class representing the &lt;NotificationType&gt; simple type.
+	/// </summary>
+	public class NotificationType : Altova.Xml.TypeBase {
+		#region Simple Type accessor "EnumValues"
+		public enum EnumValues : int
+		{
+			eEXCEPTION,  // EXCEPTION
+			eTRANSACTION,  // TRANSACTION
+			eINVITATION,  // INVITATION
+			eMESSAGE,  // MESSAGE
+			Invalid = -1
+		}
+		#endregion
+
+		#region Simple type constructors
+		public static new Altova.Xml.Meta.SimpleType StaticInfo {
+			get {
+				return new Altova.Xml.Meta.SimpleType(Purchase_Order_TypeInfo.binder.Types[Purchase_Order_TypeInfo._altova_ti_altova_NotificationType]);
+			}
+		}
+		
+		// Initializing Constructor
+		public NotificationType(System.Xml.XmlNode init) : base (init) 
+		{
+			instantiateMembers();
+		}
+		#endregion
+
+		#region element instantiation functions
+		private void instantiateMembers() {
+		}
+		#endregion
+
+		#region GetSchemaVersion
+		#endregion
+	} // end of XmlV2Class.Purchase_Order.NotificationType
+}; // namespace 
+
+#pragma warning restore 1591

@@ -1,0 +1,19 @@
+using System.Xml;
+using Altova.Types;
+
+namespace XmlV2Class.Package
+{
+	public class UrlType2 : Altova.Xml.TypeBase
+	{
+		public static Altova.Xml.Meta.SimpleType StaticInfo { get { return new Altova.Xml.Meta.SimpleType( Package_TypeInfo.binder.Types[Package_TypeInfo._altova_ti_altova_UrlType2] ); } }
+		
+		public UrlType2( System.Xml.XmlNode init ) : base( init )
+		{
+			instantiateMembers();
+		}
+		
+		private void instantiateMembers()
+		{
+		}
+	}
+}

@@ -1,0 +1,39 @@
+using Altova.Xml;
+using Altova;
+
+namespace XmlV2Class.Logistic_Invoice
+{
+	public class EventType : TypeBase
+	{
+
+		#region Instantiate Types
+
+		public static Altova.Xml.Meta.SimpleType StaticInfo
+		{
+			get
+			{
+				return new Altova.Xml.Meta.SimpleType(Logistic_Invoice_TypeInfo.binder.Types[Logistic_Invoice_TypeInfo._altova_ti_altova_EventType]);
+			}
+		}
+
+		public EventType(System.Xml.XmlNode init) : base(init) 
+		{ 
+			instantiateMembers();
+		}
+
+		private void instantiateMembers()
+		{
+
+		}
+
+		public enum EnumValues
+		{
+			eDaily, 
+			eWeekly, 
+			eMonthly, 
+		
+			Invalid = -1,
+		}
+#endregion
+	}
+}

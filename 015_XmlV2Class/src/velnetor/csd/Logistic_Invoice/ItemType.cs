@@ -1,0 +1,38 @@
+using Altova.Xml;
+using Altova;
+
+namespace XmlV2Class.Logistic_Invoice
+{
+	public class ItemType : TypeBase
+	{
+
+		#region Instantiate Types
+
+		public static Altova.Xml.Meta.SimpleType StaticInfo
+		{
+			get
+			{
+				return new Altova.Xml.Meta.SimpleType(Logistic_Invoice_TypeInfo.binder.Types[Logistic_Invoice_TypeInfo._altova_ti_altova_ItemType]);
+			}
+		}
+
+		public ItemType(System.Xml.XmlNode init) : base(init) 
+		{ 
+			instantiateMembers();
+		}
+
+		private void instantiateMembers()
+		{
+
+		}
+
+		public enum EnumValues
+		{
+			eP, 
+			eM, 
+		
+			Invalid = -1,
+		}
+#endregion
+	}
+}
