@@ -257,7 +257,7 @@ namespace DrameTec
             if (update_canceled)
             {
                 ScriptResponse scriptResponse = page.GetNewScriptResponse(false);
-                scriptResponse.WriteResponse("", "");
+                scriptResponse.WriteResponse(new object[] { "", "" });
                 scriptResponse.WriteScript("ob_post_updatePanel(response.content,\"" + this.update_in + "\",false,false,req_id)");
                 return;
             }
