@@ -1,5 +1,6 @@
 #!/usr/bin/env bash
 # Starts MariaDB by hand on its own data folder, on 127.0.0.1, and creates the supplytrack database and user.
+# sql_mode MSSQL: MariaDB stands in for SQL Server, so it reads [bracketed] names and "quoted" identifiers as SQL Server does.
 # Usage: scripts/start-mariadb.sh [DATA_DIR] [PORT]; stop it with: kill $(cat DATA_DIR/pid)
 set -euo pipefail
 D=$(readlink -f "${1:-/tmp/supplytrack-mariadb}")
@@ -11,7 +12,7 @@ if [ ! -d "$D/mysql" ]; then
   mkdir -p "$D"
   mariadb-install-db --user=root --datadir="$D" >"$D/install.log" 2>&1
 fi
-mariadbd --user=root --datadir="$D" --socket="$D/sock" --port="$P" --bind-address=127.0.0.1 \
+mariadbd --user=root --datadir="$D" --socket="$D/sock" --port="$P" --bind-address=127.0.0.1 --sql-mode=MSSQL,NO_ENGINE_SUBSTITUTION \
   --pid-file="$D/pid" --log-error="$D/error.log" >/dev/null 2>&1 &
 for i in $(seq 1 60); do
   mariadb --socket="$D/sock" -e 'select 1' >/dev/null 2>&1 && break
