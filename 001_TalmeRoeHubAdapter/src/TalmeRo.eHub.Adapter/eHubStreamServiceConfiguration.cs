@@ -3,7 +3,7 @@ using TalmeRo.eHub.Common;
 
 namespace TalmeRo.eHub.Adapter
 {
-    public class eHubStreamedServiceConfiguration : ServiceConfiguration
+    public class eHubStreamedServiceConfiguration : TalmeRo.eHub.Common.ServiceConfiguration
     {
         private string serverAddress;
         public eHubStreamedServiceConfiguration(string serverAddress)
