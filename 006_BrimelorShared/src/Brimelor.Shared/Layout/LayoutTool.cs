@@ -11,7 +11,8 @@ namespace Brimelor.Shared.Layout
 		Decimal,
 		DateTime,
 		Date,
-		Array
+		Array,
+		Null
 	}
 
 	public enum LayoutResultType
@@ -27,6 +28,13 @@ namespace Brimelor.Shared.Layout
 		ValueMissing,
 		ValueInvalid,
 		ValueError,
-        CustomError
+        CustomError,
+		// names 013 uses
+		ValidationFaild,
+		ConvertFailed,
+		RowSkiped,
+		RowFailed,
+		TableNotFound,
+		ValueFailed
 	}
 }

@@ -1,6 +1,7 @@
 using System;
 using System.Text;
 using System.Globalization;
+using Brimelor.Shared.UI;
 
 namespace Brimelor.Shared.Tools
 {

@@ -40,7 +40,7 @@ namespace Brimelor.Shared.ORM.DataAccess
 
         public static String ComputeDecimalDataType(Decimal value)
         {
-            String s = value.ToString("#.#");
+            String s = value.ToString("0.############################");
 
             String separator = NumberFormatInfo.CurrentInfo.CurrencyDecimalSeparator;
             int separatorPos = s.IndexOf(separator);
