@@ -11,7 +11,7 @@ namespace Obout.Interface.Design
 	/// <summary>
 	/// Place here any custom designer that you want to create for the OboutImageButton
 	/// </summary>
-	public sealed class OboutImageButtonDesigner : System.Web.UI.Design.WebControls.ImageButtonDesigner
+	public sealed class OboutImageButtonDesigner : ImageButtonDesigner
 	{
         public override string GetDesignTimeHtml(DesignerRegionCollection designerRegions)
         {
