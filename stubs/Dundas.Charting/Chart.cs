@@ -1,0 +1,180 @@
+// Dundas.Charting.WebControl: a plain stand-in for Dundas Chart for ASP.NET, written from what SupplyTrack (013)
+// calls. It keeps the series, points, areas and legends it is given; the chart image renderer is not rebuilt
+// (the control renders an empty placeholder).
+using System;
+using System.Collections.Generic;
+using System.Drawing;
+using TableCell = System.Web.UI.WebControls.TableCell;
+
+namespace Dundas.Charting.WebControl
+{
+    public enum SeriesChartType { Column, Point, Bar, Pie }
+    public enum ChartColorPalette { None, Pastel }
+    public enum LabelOutsidePlotAreaStyle { No, Yes }
+
+    public class NamedList<T> : List<T> where T : NamedElement, new()
+    {
+        public T this[string name] => Find(e => e.Name == name);
+        public T Add(string name) { var e = new T { Name = name }; Add(e); return e; }
+    }
+
+    public class NamedElement { public string Name { get; set; } }
+
+    public class DataPoint
+    {
+        private readonly Dictionary<string, string> attributes = new Dictionary<string, string>();
+        public DataPoint() { }
+        public DataPoint(double x, double y) { XValue = x; YValues = new[] { y }; }
+        public DataPoint(double x, string yValues) { XValue = x; YValues = Array.ConvertAll(yValues.Split(','), v => double.Parse(v, System.Globalization.CultureInfo.InvariantCulture)); }
+        public string this[string name] { get => attributes.TryGetValue(name, out string v) ? v : null; set => attributes[name] = value; }
+        public double XValue { get; set; }
+        public double[] YValues { get; set; } = new double[1];
+        public string Label { get; set; }
+        public string AxisLabel { get; set; }
+        public string ToolTip { get; set; }
+        public string Href { get; set; }
+        public string LegendText { get; set; }
+        public string LegendHref { get; set; }
+        public bool Empty { get; set; }
+        public int BorderWidth { get; set; }
+        public Font Font { get; set; }
+        public DataPoint Clone() { var c = (DataPoint)MemberwiseClone(); foreach (var a in attributes) c.attributes[a.Key] = a.Value; return c; }
+    }
+
+    public class DataPointCollection : List<DataPoint>
+    {
+        /// <summary>Adds a point per record: x from xField, y from yFields, tooltip/label from "ToolTip=Field {format}".</summary>
+        public void DataBind(System.Collections.IEnumerable source, string xField, string yFields, string otherFields)
+        {
+            if (source is System.Data.IDataReader reader)
+            {
+                var table = new System.Data.DataTable(); table.Load(reader); source = table.DefaultView;
+            }
+            foreach (object item in source)
+            {
+                object x = System.Web.UI.DataBinder.Eval(item, xField);
+                var point = new DataPoint { XValue = x is DateTime d ? d.ToOADate() : x is string || x is DBNull ? Count + 1 : Convert.ToDouble(x), AxisLabel = x as string };
+                point.YValues = Array.ConvertAll(yFields.Split(','), f => Convert.ToDouble(System.Web.UI.DataBinder.Eval(item, f.Trim())));
+                Add(point);
+                int i = Count - 1;
+                if (string.IsNullOrEmpty(otherFields)) continue;
+                foreach (string pair in otherFields.Split(','))
+                {
+                    string[] kv = pair.Split(new[] { '=' }, 2);
+                    string[] field = kv[1].Trim().Split(new[] { ' ' }, 2);
+                    string text = System.Web.UI.DataBinder.Eval(item, field[0], field.Length > 1 ? "{0:" + field[1].Trim('{', '}') + "}" : "{0}");
+                    if (kv[0].Trim() == "ToolTip") this[i].ToolTip = text; else this[i][kv[0].Trim()] = text;
+                }
+            }
+        }
+    }
+
+    public class SmartLabelsStyle { public bool Enabled { get; set; } public LabelOutsidePlotAreaStyle AllowOutsidePlotArea { get; set; } }
+
+    public class Series : NamedElement
+    {
+        private readonly DataPoint attributes = new DataPoint();
+        public string this[string name] { get => attributes[name]; set => attributes[name] = value; }
+        public void SetAttribute(string name, string value) => attributes[name] = value;
+        public DataPointCollection Points { get; } = new DataPointCollection();
+        public DataPoint EmptyPointStyle { get; } = new DataPoint();
+        public SmartLabelsStyle SmartLabels { get; } = new SmartLabelsStyle();
+        public SeriesChartType Type { get; set; }
+        public ChartColorPalette Palette { get; set; }
+        public string ChartArea { get; set; }
+        public string Legend { get; set; }
+        public string Label { get; set; }
+        public string ToolTip { get; set; }
+        public string CustomAttributes { get; set; }
+        public Color Color { get; set; }
+        public Color BorderColor { get; set; }
+        public bool ShowInLegend { get; set; } = true;
+        public bool ShowLabelAsValue { get; set; }
+    }
+
+    [Flags] public enum GridTick { None = 0, TickMark = 1, GridLine = 2, All = 3 }
+
+    public class StripLine
+    {
+        public double IntervalOffset { get; set; }
+        public double StripWidth { get; set; }
+        public string ToolTip { get; set; }
+        public int BorderWidth { get; set; }
+        public Color BorderColor { get; set; }
+        public Color BackColor { get; set; }
+    }
+
+    public class CustomLabel
+    {
+        public double From { get; set; }
+        public double To { get; set; }
+        public string Text { get; set; }
+        public Color TextColor { get; set; }
+        public int RowIndex { get; set; }
+        public GridTick GridTick { get; set; }
+    }
+
+    public class AxisGrid { public double Interval { get; set; } }
+    public class AxisScaleView { public double MinSize { get; set; } public bool IsZoomed { get; set; } }
+
+    public class Axis
+    {
+        public string Title { get; set; }
+        public double Maximum { get; set; } = double.NaN;
+        public double Minimum { get; set; } = double.NaN;
+        public AxisGrid MajorGrid { get; } = new AxisGrid();
+        public AxisScaleView View { get; } = new AxisScaleView();
+        public List<StripLine> StripLines { get; } = new List<StripLine>();
+        public List<CustomLabel> CustomLabels { get; } = new List<CustomLabel>();
+    }
+
+    public class ChartArea3DStyle { public bool Enable3D { get; set; } public int XAngle { get; set; } }
+
+    public class ChartArea : NamedElement
+    {
+        public Axis AxisX { get; } = new Axis();
+        public Axis AxisY { get; } = new Axis();
+        public Axis AxisY2 { get; } = new Axis();
+        public ChartArea3DStyle Area3DStyle { get; } = new ChartArea3DStyle();
+        /// <summary>Recalculates the axes' scale: the renderer is not rebuilt, so nothing to do.</summary>
+        public void ReCalc() { }
+    }
+
+    public class ChartArea3D : ChartArea { }
+    public class Title : NamedElement { public string Text { get; set; } }
+    public class LegendItem
+    {
+        public string Name { get; set; }
+        public bool Enabled { get; set; } = true;
+        public int SeriesPointIndex { get; set; }
+        public List<TableCell> Cells { get; } = new List<TableCell>();
+    }
+    public class Legend : NamedElement
+    {
+        public bool Enabled { get; set; } = true;
+        public List<LegendItem> CustomItems { get; } = new List<LegendItem>();
+    }
+
+    public class CustomizeLegendEventArgs : EventArgs
+    {
+        public string LegendName { get; set; }
+        public List<LegendItem> LegendItems { get; } = new List<LegendItem>();
+    }
+    public class ChartPaintEventArgs : EventArgs { }
+
+    public class Chart : System.Web.UI.WebControls.WebControl
+    {
+        public NamedList<Series> Series { get; } = new NamedList<Series>();
+        public NamedList<ChartArea> ChartAreas { get; } = new NamedList<ChartArea>();
+        public NamedList<Legend> Legends { get; } = new NamedList<Legend>();
+        public NamedList<Title> Titles { get; } = new NamedList<Title>();
+        public event Action<Chart, CustomizeLegendEventArgs> CustomizeLegend;
+        public event EventHandler<ChartPaintEventArgs> PrePaint;
+    }
+}
+
+namespace Dundas.Charting.WebControl.Design { internal class NamespaceMarker { } }
+namespace Dundas.Charting.WebControl.PropertyGridInternal { internal class NamespaceMarker { } }
+namespace Dundas.Charting.WebControl.Utilities { internal class NamespaceMarker { } }
+namespace Dundas.BubbleChart.WebControl { internal class NamespaceMarker { } }
+namespace DundasWebChart.WebControl { internal class NamespaceMarker { } }

@@ -1,0 +1,251 @@
+// Obout.Grid: a working replacement of the Obout Grid, written from what SupplyTrack (013) calls.
+// It binds to a data source (filtered by FilterExpression), builds a row per record of the current page (templates
+// instantiated in their cells), raises RowDataBound, renders an HTML table, and reads back the record posted in its
+// hidden field ("update|insert|delete|select|page" + '|' + url-encoded fields) to raise the matching server event.
+using System;
+using System.Collections;
+using System.Collections.Generic;
+using System.Collections.Specialized;
+using System.ComponentModel;
+using System.Data;
+using System.Web;
+using System.Web.UI;
+using System.Web.UI.WebControls;
+
+namespace Obout.Grid
+{
+    public enum GridRowType { DataRow, AlternatingDataRow, FooterRow, Footer, InsertRow }
+
+    public enum DataFilterMode { Auto }
+
+    public class GridRecordEventArgs : EventArgs
+    {
+        public GridRecordEventArgs() : this(new Hashtable()) { }
+        public GridRecordEventArgs(Hashtable record) { Record = record; RecordsCollection = new ArrayList { record }; }
+        public Hashtable Record { get; private set; }
+        public ArrayList RecordsCollection { get; private set; }
+    }
+
+    public class GridRowEventArgs : EventArgs
+    {
+        public GridRowEventArgs(GridRow row) { Row = row; }
+        public GridRow Row { get; private set; }
+    }
+
+    public delegate void GridRecordEventHandler(object sender, GridRecordEventArgs e);
+    public delegate void GridRowEventHandler(object sender, GridRowEventArgs e);
+
+    public class GridTemplateSettings { public string TemplateId { get; set; } }
+
+    public class Column : DataControlField
+    {
+        public Column() { TemplateSettings = new GridTemplateSettings(); }
+        public string DataField { get; set; }
+        public string DataFormatString { get; set; }
+        public string Width { get; set; }
+        public int Index { get; internal set; }
+        [PersistenceMode(PersistenceMode.InnerProperty)]
+        public GridTemplateSettings TemplateSettings { get; set; }
+        protected override DataControlField CreateField() => new Column();
+    }
+
+    public class GridColumn : Column { }
+
+    public class ColumnCollection : List<Column>
+    {
+        public Column GetColumnByDataField(string dataField) => Find(c => c.DataField == dataField);
+        public int GetColumnIndexByDataField(string dataField) => FindIndex(c => c.DataField == dataField);
+        public Column this[string name] => Find(c => c.DataField == name || c.HeaderText == name);
+    }
+
+    /// <summary>The template a column names by TemplateId; its content is instantiated in each data cell.</summary>
+    [ParseChildren(true), PersistChildren(false)]
+    public class GridTemplate : Control
+    {
+        [PersistenceMode(PersistenceMode.InnerProperty), TemplateContainer(typeof(GridTemplateContainer))]
+        public ITemplate Template { get; set; }
+    }
+
+    public class GridTemplateContainer : Control, INamingContainer, IDataItemContainer
+    {
+        public GridTemplateContainer(object dataItem, string value, int index) { DataItem = dataItem; Value = value; DataItemIndex = index; }
+        public object DataItem { get; private set; }
+        public string Value { get; private set; }
+        public int DataItemIndex { get; private set; }
+        public int DisplayIndex => DataItemIndex;
+    }
+
+    public class GridDataControlFieldCell : TableCell
+    {
+        public GridDataControlFieldCell(Column column) { Column = column; }
+        public Column Column { get; private set; }
+    }
+
+    public class GridRow : TableRow
+    {
+        public GridRow(int rowIndex, GridRowType rowType, object dataItem) { RowIndex = rowIndex; RowType = rowType; DataItem = dataItem; }
+        public int RowIndex { get; private set; }
+        public GridRowType RowType { get; private set; }
+        public object DataItem { get; private set; }
+        internal Hashtable Values { get; } = new Hashtable();
+        /// <summary>The row's record: data field -> bound value.</summary>
+        public Hashtable ToHashtable() => (Hashtable)Values.Clone();
+    }
+
+    public class GridRowCollection : List<GridRow> { }
+
+    public class GridClientSideEvents { public string OnClientSelect { get; set; } }
+
+    [ParseChildren(true), PersistChildren(false)]
+    public class Grid : WebControl, INamingContainer, IPostBackDataHandler
+    {
+        private string postedCommand;
+        private Hashtable postedRecord;
+
+        public Grid() : base(HtmlTextWriterTag.Table)
+        {
+            Columns = new ColumnCollection();
+            Templates = new List<GridTemplate>();
+            Rows = new GridRowCollection();
+            ClientSideEvents = new GridClientSideEvents();
+            PageSize = 10;
+        }
+
+        [PersistenceMode(PersistenceMode.InnerProperty)]
+        public ColumnCollection Columns { get; private set; }
+        [PersistenceMode(PersistenceMode.InnerProperty)]
+        public List<GridTemplate> Templates { get; private set; }
+        [PersistenceMode(PersistenceMode.InnerProperty)]
+        public GridClientSideEvents ClientSideEvents { get; private set; }
+        public GridRowCollection Rows { get; private set; }
+        public ArrayList SelectedRecords { get; set; }
+        public object DataSource { get; set; }
+        public string FilterExpression { get; set; }
+        public bool AutoGenerateColumns { get; set; }
+        public bool AllowAddingRecords { get; set; }
+        public bool AllowRecordSelection { get; set; }
+        public bool AutoPostBackOnSelect { get; set; }
+        public bool KeepSelectedRecords { get; set; }
+        public bool ShowFooter { get; set; }
+        public int PageSize { get; set; }
+        public int CurrentPageIndex { get; set; }
+        public string Language { get; set; }
+        public string FolderStyle { get; set; }
+        public string FolderLocalization { get; set; }
+
+        public event GridRecordEventHandler UpdateCommand, InsertCommand, DeleteCommand, Select;
+        public event GridRowEventHandler RowDataBound;
+
+        public void ClearPreviousDataSource() { DataSource = null; Rows.Clear(); Controls.Clear(); }
+
+        public override void DataBind()
+        {
+            OnDataBinding(EventArgs.Empty);
+            Rows.Clear();
+            Controls.Clear();
+            IEnumerable items = Resolve(DataSource);
+            if (items == null) return;
+            int i = 0, skip = PageSize > 0 ? CurrentPageIndex * PageSize : 0;
+            foreach (object item in items)
+            {
+                if (skip-- > 0) continue;
+                if (PageSize > 0 && i == PageSize) break;
+                var row = new GridRow(i, i % 2 == 0 ? GridRowType.DataRow : GridRowType.AlternatingDataRow, item);
+                for (int c = 0; c < Columns.Count; c++)
+                {
+                    Column col = Columns[c];
+                    col.Index = c;
+                    var cell = new GridDataControlFieldCell(col);
+                    object raw = string.IsNullOrEmpty(col.DataField) ? null : DataBinder.Eval(item, col.DataField);
+                    if (raw != null) row.Values[col.DataField] = raw;
+                    string value = raw == null ? "" : string.Format(string.IsNullOrEmpty(col.DataFormatString) ? "{0}" : col.DataFormatString, raw);
+                    GridTemplate tpl = Templates.Find(t => t.ID == col.TemplateSettings.TemplateId);
+                    if (tpl?.Template != null)
+                    {
+                        var container = new GridTemplateContainer(item, value, i);
+                        tpl.Template.InstantiateIn(container);
+                        cell.Controls.Add(container);
+                    }
+                    else cell.Text = HttpUtility.HtmlEncode(value);
+                    row.Cells.Add(cell);
+                }
+                Controls.Add(row);
+                Rows.Add(row);
+                row.DataBind();
+                RowDataBound?.Invoke(this, new GridRowEventArgs(row));
+                i++;
+            }
+            ChildControlsCreated = true;
+        }
+
+        private IEnumerable Resolve(object source)
+        {
+            if (source is DataSet ds) source = ds.Tables.Count > 0 ? ds.Tables[0] : null;
+            if (source is DataTable dt) source = dt.DefaultView;
+            if (source is DataView dv && !string.IsNullOrEmpty(FilterExpression)) source = new DataView(dv.Table, FilterExpression, dv.Sort, DataViewRowState.CurrentRows);
+            if (source is IListSource ls) source = ls.GetList();
+            return source as IEnumerable;
+        }
+
+        protected override void RenderContents(HtmlTextWriter writer)
+        {
+            writer.RenderBeginTag(HtmlTextWriterTag.Tr);
+            foreach (Column col in Columns)
+            {
+                if (!col.Visible) continue;
+                writer.RenderBeginTag(HtmlTextWriterTag.Th);
+                writer.WriteEncodedText(col.HeaderText ?? col.DataField ?? "");
+                writer.RenderEndTag();
+            }
+            writer.RenderEndTag();
+            foreach (GridRow row in Rows)
+            {
+                writer.RenderBeginTag(HtmlTextWriterTag.Tr);
+                foreach (GridDataControlFieldCell cell in row.Cells)
+                    if (cell.Column.Visible) cell.RenderControl(writer);
+                writer.RenderEndTag();
+            }
+        }
+
+        protected override void Render(HtmlTextWriter writer)
+        {
+            base.Render(writer);
+            writer.AddAttribute(HtmlTextWriterAttribute.Type, "hidden");
+            writer.AddAttribute(HtmlTextWriterAttribute.Name, UniqueID);
+            writer.RenderBeginTag(HtmlTextWriterTag.Input);
+            writer.RenderEndTag();
+        }
+
+        public bool LoadPostData(string postDataKey, NameValueCollection postCollection)
+        {
+            string posted = postCollection[postDataKey];
+            int bar = posted == null ? -1 : posted.IndexOf('|');
+            if (bar < 0) return false;
+            postedCommand = posted.Substring(0, bar).ToLowerInvariant();
+            postedRecord = new Hashtable();
+            NameValueCollection fields = HttpUtility.ParseQueryString(posted.Substring(bar + 1));
+            foreach (string key in fields) if (key != null) postedRecord[key] = fields[key];
+            if (postedCommand == "page") CurrentPageIndex = int.Parse(postedRecord["CurrentPageIndex"] as string ?? "0");
+            if (postedCommand == "select")
+            {
+                if (SelectedRecords == null || !KeepSelectedRecords) SelectedRecords = new ArrayList();
+                SelectedRecords.Add(postedRecord);
+            }
+            return true;
+        }
+
+        public void UpdateRow(GridRecordEventArgs e) => UpdateCommand?.Invoke(this, e);
+
+        public void RaisePostDataChangedEvent()
+        {
+            var args = new GridRecordEventArgs(postedRecord);
+            switch (postedCommand)
+            {
+                case "update": UpdateRow(args); break;
+                case "insert": InsertCommand?.Invoke(this, args); break;
+                case "delete": DeleteCommand?.Invoke(this, args); break;
+                case "select": Select?.Invoke(this, args); break;
+            }
+        }
+    }
+}
