@@ -29,7 +29,7 @@ namespace SupplyTrack.Tests.Controls
 
             page.ProcessRequest(new HttpContext(new HttpRequest("page.aspx", "http://localhost/page.aspx", ""), new HttpResponse(html)));
 
-            Assert.Contains("[ [ [5, 0],[0, 120],[0, 0]],[[0, 0],[0, 0],[7, 0]] ] ]", html.ToString());
+            Assert.Contains("[ [ [5, 0],[0, 120],[0, 0]],[[0, 0],[0, 0],[7, 0]] ] ,", html.ToString());
         }
     }
 }

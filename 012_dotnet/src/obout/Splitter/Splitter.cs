@@ -712,7 +712,7 @@ public string CSSResizeBar
              details.CSSPanelFooter  = _CSSRightPanelFooter;
              RightPanel.CSSDetails = details;
 
-             string _ScrollParam  = "[ [ ["+_1HeaderScrollX+", "+_1HeaderScrollY+"],["+_1ContentScrollX+", "+_1ContentScrollY+"],["+_1FooterScrollX+", "+_1FooterScrollY+"]],[["+_2HeaderScrollX+", "+_2HeaderScrollY+"],["+_2ContentScrollX+", "+_2ContentScrollY+"],["+_2FooterScrollX+", "+_2FooterScrollY+"]] ] ] ";
+             string _ScrollParam  = "[ [ ["+_1HeaderScrollX+", "+_1HeaderScrollY+"],["+_1ContentScrollX+", "+_1ContentScrollY+"],["+_1FooterScrollX+", "+_1FooterScrollY+"]],[["+_2HeaderScrollX+", "+_2HeaderScrollY+"],["+_2ContentScrollX+", "+_2ContentScrollY+"],["+_2FooterScrollX+", "+_2FooterScrollY+"]] ] ";
 
              string _TooltipParam = " [ ['" + CollapseLeftTooltip + "', '" + CollapseRightTooltip + "'],['" + ExpandLeftTooltip + "', '" + ExpandRightTooltip + "'] ] ";
 
