@@ -12,4 +12,7 @@ cp -f DrameTec.dll DrameTec.*.dll DropDownListEx.dll Obout.Interface.dll WebCont
   Microsoft.Extensions.*.dll Microsoft.Bcl.AsyncInterfaces.dll System.Buffers.dll System.Diagnostics.DiagnosticSource.dll \
   System.Memory.dll System.Numerics.Vectors.dll System.Runtime.CompilerServices.Unsafe.dll System.Threading.Tasks.Extensions.dll \
   "$bin/"
+# The scheduler's frame page, at <StyleFolder>Templates/Main.aspx (its StyleFolder is empty on the example page).
+mkdir -p "$root/examples/controls/Templates"
+cp -f "$root/011_DrameTecCallaLix/Added/Templates/Main.aspx" "$root/examples/controls/Templates/"
 echo "examples/controls/bin filled from $out"

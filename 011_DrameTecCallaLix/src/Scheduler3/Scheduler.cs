@@ -599,8 +599,8 @@ namespace DrameTec.Scheduler
                     rets[i] = new Event((string)dv.Table.Rows[i]["Subject"],
                                             (DateTime)dv.Table.Rows[i]["StartTime"],
                                                 (DateTime)dv.Table.Rows[i]["EndTime"],
-                                                    (string)dv.Table.Rows[i]["Place"],
-                                                        (string)dv.Table.Rows[i]["Description"],
+                                                    dv.Table.Rows[i]["Place"] as string,
+                                                        dv.Table.Rows[i]["Description"] as string,
                                                             (int)dv.Table.Rows[i]["CategoryID"]);
                     rets[i].Commit(this, (int)dv.Table.Rows[i]["ID"], settings.UserID);
                 }
@@ -653,8 +653,8 @@ namespace DrameTec.Scheduler
                 ret = new Event((string)dv.Table.Rows[0]["Subject"],
                                         (DateTime)dv.Table.Rows[0]["StartTime"],
                                             (DateTime)dv.Table.Rows[0]["EndTime"],
-                                                (string)dv.Table.Rows[0]["Place"],
-                                                    (string)dv.Table.Rows[0]["Description"],
+                                                dv.Table.Rows[0]["Place"] as string,
+                                                    dv.Table.Rows[0]["Description"] as string,
                                                         (int)dv.Table.Rows[0]["CategoryID"]);
                 ret.Commit(this, (int)dv.Table.Rows[0]["ID"], settings.UserID);
             }
