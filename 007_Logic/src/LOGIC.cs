@@ -4,7 +4,7 @@ using System.ComponentModel;
 using System.Diagnostics;
 using System.Xml.Serialization;
 
-namespace ValvaTor.Objects.WSV2.CASASystem
+namespace SupplyTrack.Objects.WSV2.CASASystem
 {
     [Serializable]
     [GeneratedCode("xsd", "2.0.50727.3038")]

@@ -1,7 +1,7 @@
 namespace XmlV2Class.FlexField {
 	using Altova.TypeInfo;
 	
-	public class FlexField_TypeInfo {
+	public partial class FlexField_TypeInfo {
 		public static readonly int _altova_ni = 0;
 		public static readonly int _altova_ni_xs = 1;
 		public static readonly int _altova_tif = 0;

@@ -3,7 +3,7 @@ namespace XmlV2Class.Service
 using Altova.TypeInfo;
 using Altova.Xml;
 
-public class Service_TypeInfo
+public partial class Service_TypeInfo
 {
 	public class InfoBinder : InfoBinderInterface
 	{

@@ -1077,7 +1077,7 @@ namespace MELTEMEX.SupplyTrack.Clases
                             {
                                 if (!equipoRow["Volumen"].ToString().Equals(string.Empty))
                                 {
-                                    volumen = equipoRow["Volumen"].ToString().Split(Convert.ToChar("X"), 3);
+                                    volumen = equipoRow["Volumen"].ToString().Split(new char[] { Convert.ToChar("X") }, 3);
                                     if (volumen[0] != string.Empty)
                                     {
                                         alto = float.Parse(volumen[0]);

@@ -33,6 +33,7 @@ namespace SupplyTrack.Tools {
         DOCX = 4,
         Text = 5,
         Screen = 6,
+        Excel, Pdf, Word, PNG, HTML, EXCEL, Image, WORD, Csv, XML, PantallaReporte, EXCELOPENXML, ExcelOpenXML, WordOpenXml, WORDOPENXML, Html, ExcelOpenXml, IMAGE, WordOpenXML, VideoAndPdf, ScreenFORMAT, PlainText, CSW, CSV, pdf, XML_SINGLE_FILE, Web, VectorWithVariables, Table, ScreenReport, ReportScreen, Png, NativeXSLFO, JSON, Html32, Export, ExcelOOXML, CrystalViewer, pdfFORMAT, Xlsx, Xls, WordOOXML, Word97, WORDOpenXML, TablePointAscii, TIFF, Preview, PDFPORT, ExcelTabular, ExcelPOI, Excel97, EXCELDATAONLY, DataEmbedded,
     }
 
     public enum ReportModule {
@@ -47,5 +48,6 @@ namespace SupplyTrack.Tools {
         ImpoPurchasing = 8,
         ShippingTraffic = 9,
         Finances = 10,
+        AVC, Accounting, Admin, Administrator, Aduana, Almacen, Bookings, Business, Compras, Custom, DODA, Export, Financials, Impo, Inventarios, Inventories, InventoryReports, Logistics, Main, ManifestacionValorDetalle, Operaciones, Portfolio, Prepedimento, PruebaManifestacionValorCOVE, PruebaTrafico, Receivings, Reception, Revalidacion, WebServices,
     }
 }

@@ -3,7 +3,7 @@ using Altova.Xml;
 
 namespace XmlV2Class.GenericLayout
 {
-    public class GenericLayout_TypeInfo
+    public partial class GenericLayout_TypeInfo
     {
 		public static readonly int _altova_ni = 0;
 		public static readonly int _altova_ni_xs = 1;

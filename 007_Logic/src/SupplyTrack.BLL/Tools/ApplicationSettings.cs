@@ -6,7 +6,7 @@ namespace SupplyTrack.Tools {
     using SupplyTrack.BLL;
     using SupplyTrack.Objects;
 
-    public static class ApplicationSettings {
+    public static partial class ApplicationSettings {
         public static string PublicKeyEncrypt { get { return web_config("PublicKeyEncrypt", string.Empty); } }
         public static string SiteAddress { get { return web_config("DirSitio", string.Empty); } }
         public static string ConnectionString { get { return Mapper.Instance().DataSource.ConnectionString; } }

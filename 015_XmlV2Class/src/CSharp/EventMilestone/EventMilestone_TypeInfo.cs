@@ -10,7 +10,7 @@ namespace XmlV2Class
 		///<summary>
 		///Information belonging to each item of EventMilestone.xsd's schema for TypeInfo
 		///</summary>
-		public class EventMilestone_TypeInfo
+		public partial class EventMilestone_TypeInfo
 		{
 
 			///<summary>

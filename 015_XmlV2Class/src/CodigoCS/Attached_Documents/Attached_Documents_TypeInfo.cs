@@ -3,7 +3,7 @@ using Altova.TypeInfo;
 using Altova.Xml;
 
 namespace XmlV2Class.Attached_Documents {
-	public class Attached_Documents_TypeInfo {
+	public partial class Attached_Documents_TypeInfo {
 		// Library indices
 		public static readonly int _altova_ni =  0;
 		public static readonly int _altova_ni_xs =  1;

@@ -4,7 +4,7 @@ namespace XmlV2Class.Inbox {
 	using Altova.Types;
 	using Altova.TypeInfo;
 	
-	public class Inbox_TypeInfo {
+	public partial class Inbox_TypeInfo {
 		/* Namespace index constants */
 		public static readonly int _altova_ni = 0; // {}
 		public static readonly int _altova_ni_xs = 1; // {http://www.w3.org/2001/XMLSchema}xs

@@ -164,6 +164,7 @@ namespace SupplyTrack.Objects.WSV2.TrafficSystemWS {
         
         /// <remarks/>
         SUPPLIER_CARRIER,
+        Aduana, Afilado, Cliente, Company, CrossDock, HojaRuta, LogisticsSupplier, Maquiladora, PIELocal, PIV, Planta, Proveedor, Transportista,
     }
     
     /// <remarks/>

@@ -16,7 +16,7 @@ using System.Data;
 
 namespace MELTEMEX.SupplyTrack.Clases
 {
-    public class clsImpresionDocumentos
+    public partial class clsImpresionDocumentos
     {
         public clsImpresionDocumentos()
         {
@@ -164,7 +164,8 @@ namespace MELTEMEX.SupplyTrack.Clases
                 PdfReader reader1 = new PdfReader(archivos[i]);
                 int n = reader1.NumberOfPages;
                 iTextSharp.text.Document document = new Document(reader1.GetPageSizeWithRotation(1));
-                PdfWriter writer = PdfWriter.GetInstance(document, new System.IO.FileStream(archivoTemporal, System.IO.FileMode.Create));
+                System.IO.FileStream output = new System.IO.FileStream(archivoTemporal, System.IO.FileMode.Create);
+                PdfWriter writer = PdfWriter.GetInstance(document, output);
                 document.Open();
                 PdfContentByte cb = writer.DirectContent;
                 PdfImportedPage page;
@@ -196,6 +197,7 @@ namespace MELTEMEX.SupplyTrack.Clases
                     }
                 }
                 document.Close();
+                output.Close();
 
 
                 System.IO.FileStream fs = new System.IO.FileStream(archivoTemporal, System.IO.FileMode.Open);

@@ -1,4 +1,3 @@
-using Altova = global::Altova;
 using System.Xml;
 using System.Xml.XPath;
 using System.Xml.Xsl;

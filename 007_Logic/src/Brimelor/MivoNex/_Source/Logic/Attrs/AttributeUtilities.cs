@@ -14,7 +14,8 @@ namespace SupplyTrack.Attrs
     {
         CodedAndDone,
         CodedButNotDone,
-        CodedButSpecialSetting                
+        CodedButSpecialSetting,
+        Completed, Completed_Tested, Implemented, IsTested_Failed, NotCreated, NotStarted, Partial, Ready, TODO, Test_Has_Problems, Test_Ok, Tested,
     }
 
 

@@ -8,6 +8,7 @@ namespace SupplyTrack.BLL
         Apply,
         Delete,
         Insert,
-        Update
+        Update,
+        Erased, INSERT, Modify, Physicall_Delete, Registered, UPDATE, insert, update,
     }
 }

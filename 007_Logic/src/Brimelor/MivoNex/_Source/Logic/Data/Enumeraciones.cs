@@ -60,8 +60,8 @@ namespace SupplyTrack.Enums
         CLOSED,
         VALIDATED,
         LOGERRORS,
-        DELETED
-
+        DELETED,
+        Authorized, Closed, Created, Delete, Error, FinishedInvoicing, InCustomSystem, InProcess, LogError, NA, OK, Rejected, Valid,
     }
 
 

@@ -1,0 +1,26 @@
+// Altova runtime replacement (written from its callers): Altova.Types.DateTime, the xs:dateTime value of the
+// generated accessors (built from a System.DateTime or parsed from its ISO 8601 text, e.g. ToString("s")).
+using System.Globalization;
+using System.Xml;
+
+namespace Altova.Types
+{
+	public class DateTime
+	{
+		System.DateTime value;
+
+		public DateTime(System.DateTime value) { this.value = value; }
+
+		public System.DateTime Value { get { return value; } set { this.value = value; } }
+
+		public static DateTime Parse(string s)
+		{
+			return new DateTime(XmlConvert.ToDateTime(s.Trim(), XmlDateTimeSerializationMode.RoundtripKind));
+		}
+
+		public override string ToString()
+		{
+			return value.ToString(value.Kind == System.DateTimeKind.Unspecified ? "yyyy-MM-ddTHH:mm:ss.FFFFFFF" : "o", CultureInfo.InvariantCulture).TrimEnd('.');
+		}
+	}
+}
