@@ -38,6 +38,7 @@ namespace Altova.TypeInfo
 		{
 			int.TryParse(stringValue, out intValue);
 		}
+		public FacetInfo(FacetCheck check, string facetName, string stringValue, long intValue) : this(check, facetName, stringValue, (int)intValue) { }
 		public FacetInfo(FacetCheck check, string facetName, string stringValue, int intValue)
 		{ this.check = check; this.facetName = facetName; this.stringValue = stringValue; this.intValue = intValue; }
 	}
@@ -93,6 +94,14 @@ namespace Altova.TypeInfo
 	{
 		public ComplexTypeInfo(InfoBinderInterface binder, int ns, string localName, int baseType, int memberFirst, int memberEnd,
 			FacetInfo[] facets, WhitespaceType whitespace) : base(binder, ns, localName, baseType, memberFirst, memberEnd, facets, whitespace) { }
+	}
+
+	// A simple type's entry as some generated files cast the binder's TypeInfo.
+	public class SimpleTypeInfo
+	{
+		public readonly TypeInfo Info;
+		SimpleTypeInfo(TypeInfo info) { Info = info; }
+		public static explicit operator SimpleTypeInfo(TypeInfo info) { return new SimpleTypeInfo(info); }
 	}
 
 	public class MemberInfo

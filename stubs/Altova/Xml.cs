@@ -239,6 +239,7 @@ namespace Altova.Xml.Meta
 		public SimpleType(Altova.TypeInfo.TypeInfo info) { Info = info; }
 		public SimpleType(SimpleType other) : this(other.Info) { }
 		public SimpleType(MetaType type) : this(type.Info) { }
+		public SimpleType(SimpleTypeInfo info) : this(info.Info) { }
 		public static explicit operator SimpleType(Altova.TypeInfo.TypeInfo info) { return new SimpleType(info); }
 		public string LocalName { get { return Info.LocalName; } }
 	}

@@ -1,6 +1,7 @@
 using System.Xml;
 using Altova;
 using Altova.Xml;
+using Meta = Altova.Xml.Meta;
 using Altova.Types;
 using Altova.TypeInfo;
 

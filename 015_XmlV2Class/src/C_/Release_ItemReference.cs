@@ -2,6 +2,7 @@ using System;
 using System.Xml;
 using Altova;
 using Altova.Xml;
+using Meta = Altova.Xml.Meta;
 using Altova.Types;
 using Altova.TypeInfo;
 

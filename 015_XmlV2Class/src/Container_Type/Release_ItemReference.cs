@@ -1,6 +1,7 @@
 using System;
 using Altova;
 using Altova.Xml;
+using Meta = Altova.Xml.Meta;
 
 namespace XmlV2Class.Container_Type
 {

@@ -1,4 +1,5 @@
 using Altova.Xml;
+using Meta = Altova.Xml.Meta;
 using System;
 using System.Xml;
 using System.Xml.Schema;

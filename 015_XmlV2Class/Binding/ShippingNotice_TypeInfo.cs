@@ -1,0 +1,10 @@
+// Index fields the generated classes of this schema use, and the binder that numbers them from their names
+// (Altova.TypeInfo.NameBinder): the schema tables of this class were not generated.
+namespace XmlV2Class.ShippingNotice
+{
+	public partial class ShippingNotice_TypeInfo
+	{
+		public static readonly int _altova_mi_altova_TypeEntity_altova_unnamed;
+		static ShippingNotice_TypeInfo() { binder = Altova.TypeInfo.NameBinder.Bind(typeof(ShippingNotice_TypeInfo)); }
+	}
+}
