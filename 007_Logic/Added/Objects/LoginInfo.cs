@@ -49,13 +49,14 @@ namespace SupplyTrack.Objects
 
         /// <summary>
         /// Checks the login and its password hash against the active user and returns its LoginInfo for the company,
-        /// with the ids of the objects the user may access as rights.
+        /// with the ids of the objects the user may access as rights; null when they don't match. The sign-in pages call
+        /// it before their own password check (validarPassword), which gives their message for wrong credentials.
         /// </summary>
         public static LoginInfo Authenticate(string login, string passwordHash, int idCompany, int idEntity)
         {
             User user = SelectUser(login);
             if (user == null || !user.Active || string.IsNullOrEmpty(passwordHash) || !string.Equals(user.PaswordHash, passwordHash, StringComparison.OrdinalIgnoreCase))
-                throw new SupplyTrackValidationException(SupplyTrack.Properties.Resources.AuthenticationError);
+                return null;
 
             LoginInfo li = new LoginInfo();
             li.Login = user.Login;
@@ -78,7 +79,10 @@ namespace SupplyTrack.Objects
                 ? PasswordTool.CreatePasswordHash(authentication.Password ?? string.Empty, user.Salt)
                 : authentication.Password;
             int idCompany = authentication.IdCompanySite > 0 ? authentication.IdCompanySite : authentication.IdEntityLogin;
-            return Authenticate(authentication.Login, hash, idCompany, authentication.IdEntityLogin);
+            LoginInfo li = Authenticate(authentication.Login, hash, idCompany, authentication.IdEntityLogin);
+            if (li == null)
+                throw new SupplyTrackValidationException(SupplyTrack.Properties.Resources.AuthenticationError);
+            return li;
         }
 
         private static User SelectUser(string login)

@@ -33,6 +33,12 @@ namespace SupplyTrack.Objects
         public string Salt { get; set; }
         public DateTime? PasswordDate { get; set; }
         public bool Active { get; set; } = true;
+
+        /// <summary>The ids of the objects (pages and rights) the user may access, as LoginInfo.Rights holds them.</summary>
+        public string[] GetRights()
+        {
+            return LoginInfo.accesosUsuario(Login).Split(new[] { ',' }, StringSplitOptions.RemoveEmptyEntries);
+        }
     }
 
     /// <summary>Parameters of the procedure that applies (inserts or updates) a user.</summary>
@@ -69,6 +75,12 @@ namespace SupplyTrack.Objects
         public static int Insert(Exception exception, string customMessage)
         {
             return new ErrorLogBLL(LoginInfo.CurrentLoginInfo).InsertErrorLog(exception, customMessage);
+        }
+
+        /// <summary>Records a message (an event of the application, a tick's report) for the current user.</summary>
+        public static int Insert(string message)
+        {
+            return new ErrorLogBLL(LoginInfo.CurrentLoginInfo).InsertLog(message);
         }
     }
 

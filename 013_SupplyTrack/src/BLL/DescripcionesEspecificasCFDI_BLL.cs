@@ -1,9 +1,7 @@
 using System.Collections.Generic;
 using SupplyTrack.DAL;
 using SupplyTrack.Objects;
-using Objects;
 using iTextSharp.text.xml.simpleparser;
-using BrimelorD.Logic;
 using InventoryEngine.Shared;
 
 namespace SupplyTrack.BLL

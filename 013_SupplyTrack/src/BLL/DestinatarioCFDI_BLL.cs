@@ -1,8 +1,6 @@
 using SupplyTrack.DAL;
 using SupplyTrack.Objects;
-using Objects;
 using iTextSharp.text.xml.simpleparser;
-using BrimelorD.Logic;
 using InventoryEngine.Shared;
 
 namespace SupplyTrack.BLL

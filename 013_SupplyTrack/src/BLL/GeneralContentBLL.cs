@@ -1,6 +1,5 @@
 using SupplyTrack.Objects;
 using SupplyTrack.DAL;
-using BrimelorD.Logic;
 using System.ServiceModel;
 
 namespace SupplyTrack.BLL

@@ -1,7 +1,6 @@
 using System.Collections.Generic;
 using SupplyTrack.Objects;
 using SupplyTrack.DAL;
-using SupplyTrack.Util;
 using Brimelor.Shared;
 
 namespace SupplyTrack.BLL

@@ -2,8 +2,6 @@ using System;
 
 using SupplyTrack.Objects;
 using SupplyTrack.Exceptions;
-using SupplyTrack.Resources;
-using Brimelor.Logic;
 
 namespace SupplyTrack.DAL
 {

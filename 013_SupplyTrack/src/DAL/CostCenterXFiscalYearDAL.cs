@@ -1,5 +1,4 @@
 using System.Collections.Generic;
-using Brimelor.MS.DataAccess;
 using IBatisNet.DataMapper;
 using SupplyTrack.Objects;
 using IBatisNet.DataMapper.Configuration;

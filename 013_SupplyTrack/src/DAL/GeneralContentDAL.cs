@@ -2,7 +2,6 @@ using System;
 using IBatisNet.DataMapper;
 using System.Web;
 using SupplyTrack.Objects;
-using SupplyTrack.Tool;
 using SupplyTrack.BLL;
 
 

@@ -2,7 +2,6 @@ using System;
 using System.Collections.Generic;
 using IBatisNet.DataMapper;
 using IBatisNet.DataMapper.Configuration;
-using BrimelorD.Dataprovider;
 using SupplyTrack.Objects;
 
 namespace SupplyTrack.DAL

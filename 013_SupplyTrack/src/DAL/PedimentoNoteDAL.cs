@@ -2,7 +2,6 @@ using SupplyTrack.Objects;
 using IBatisNet.DataMapper;
 using IBatisNet.Common.Exceptions;
 using SupplyTrack.Exceptions;
-using BRIRIVO.Objects.Utils;
 using System.Security.Authentication;
 
 namespace SupplyTrack.DAL

@@ -2,7 +2,6 @@ using SupplyTrack.Objects;
 using System.Data.SqlClient;
 using SupplyTrack.Tools;
 using SupplyTrack.Exceptions;
-using SupplyTrack.DAL.Utility;
 using IBatisNet.DataMapper;
 
 namespace SupplyTrack.DAL

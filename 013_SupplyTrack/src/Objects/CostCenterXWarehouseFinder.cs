@@ -1,5 +1,4 @@
 using SupplyTrack.DAL;
-using SupplyTrack.Misc;
 
 
 namespace SupplyTrack.Objects

@@ -1,6 +1,5 @@
 using System;
 using SupplyTrack.DAL;
-using SupplyTrack.Misc;
 
 namespace SupplyTrack.Objects
 {

@@ -1,6 +1,4 @@
 using System;
-using Brimelor.Data;
-using SupplyTrack.Core;
 using System.Transactions;
 using System.Web.UI.WebControls;
 

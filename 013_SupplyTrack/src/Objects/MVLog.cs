@@ -1,5 +1,4 @@
 using System;
-using Brimelor.Pattern.BLL;
 
 namespace SupplyTrack.Objects {
  public class MVLog : Generic {

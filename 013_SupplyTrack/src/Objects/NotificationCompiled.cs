@@ -1,7 +1,6 @@
 using System;
 using System.Collections.Generic;
 using System.Linq;
-using BrimelorD.Logic.Templates;
 
 namespace SupplyTrack.Objects
 {

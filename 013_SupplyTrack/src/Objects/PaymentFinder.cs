@@ -1,6 +1,5 @@
 using System;
 using SupplyTrack.Exceptions;
-using BrimelorD.Logic;
 
 namespace SupplyTrack.Objects
 {

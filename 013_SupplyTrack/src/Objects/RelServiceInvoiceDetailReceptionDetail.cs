@@ -1,5 +1,4 @@
 using System.Data.SqlClient;
-using SupplyTrack.Objects.Properties;
 
 namespace SupplyTrack.Objects
 {

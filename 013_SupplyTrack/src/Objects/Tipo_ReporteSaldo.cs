@@ -1,4 +1,3 @@
-using Brimelor.Pattern.BLL;
 
 namespace SupplyTrack.Objects
 {

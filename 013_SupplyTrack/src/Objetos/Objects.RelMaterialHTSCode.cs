@@ -1,7 +1,6 @@
 namespace SupplyTrack.Objects
 {
     using System;
-    using SupplyTrack.Comun;
 
     public class RelMaterialHTSCode : Generic
     {

@@ -1,6 +1,5 @@
 namespace SupplyTrack.Objects
 {
-    using SupplyTrack.Comun;
     using SupplyTrack.Exceptions;
 
     public class TolerancePrice

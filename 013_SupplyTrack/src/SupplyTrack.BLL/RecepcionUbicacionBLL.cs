@@ -1,6 +1,5 @@
 using SupplyTrack.DAL;
 using SupplyTrack.Objects;
-using SupplyTrack.IBLL;
 using SupplyTrack.Exceptions;
 
 namespace SupplyTrack.BLL

@@ -1,5 +1,4 @@
 using System.Collections.Generic;
-using SupplyTrack.Objects.Struct;
 using SupplyTrack.DAL;
 using SupplyTrack.Objects;
 

@@ -1,6 +1,4 @@
 using System;
-using SupplyTrack.Conexion.DataMapper;
-using SupplyTrack.Interfaces;
 namespace SupplyTrack.Objects
 {
     [Serializable]

@@ -1,4 +1,3 @@
-using SupplyTrack.Attributes;
 
 namespace SupplyTrack.Objects
 {

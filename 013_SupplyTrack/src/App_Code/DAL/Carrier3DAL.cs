@@ -1,5 +1,4 @@
 using System.Collections.Generic;
-using BrimelorD.Logic;
 using SupplyTrack.Objects;
 using System.Collections;
 

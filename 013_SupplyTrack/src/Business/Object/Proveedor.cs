@@ -1,5 +1,4 @@
 using System;
-using SupplyTrack.Objects.Abstract;
 
 namespace SupplyTrack.Objects
 {

@@ -1,7 +1,6 @@
 using System.Collections.Generic;
 using IBatisNet.DataMapper;
 using SupplyTrack.Objects;
-using SupplyTrack.Validators;
 using SupplyTrack.Exceptions;
 using System.Data.SqlClient;
 using Microsoft.ApplicationBlocks.Data;

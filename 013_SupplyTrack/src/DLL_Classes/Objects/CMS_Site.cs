@@ -1,4 +1,3 @@
-using SupplyTrack.TypeFactory;
 
 namespace SupplyTrack.Objects
 {

@@ -1,5 +1,4 @@
 using Brimelor.Shared;
-using LORRETOR.Library.QBP.CoreBusinessPattern;
 
 namespace SupplyTrack.Objects
 {

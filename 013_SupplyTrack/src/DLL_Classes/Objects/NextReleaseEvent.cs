@@ -1,5 +1,4 @@
 using System;
-using LORRETOR.Library.QBP.CoreBusinessPattern;
 
 namespace SupplyTrack.Objects
 {

@@ -1,10 +1,7 @@
 using System;
 using System.Data;
 
-using Belvitix.Logic;
-using Belvitix.Objects;
 
-using Brimelor.MacroSecure.Objects;
 using System.Collections.Generic;
 using System.Web.UI.WebControls;
 using Obout.Grid;

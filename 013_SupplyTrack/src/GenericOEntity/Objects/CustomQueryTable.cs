@@ -1,4 +1,3 @@
-using Brimelor.Shared.Interfaces;
 using Brimelor.Shared;
 
 namespace SupplyTrack.Objects

@@ -1,6 +1,5 @@
 using System;
 using System.Data.SqlClient;
-using MELTEMEX.Cinco;
 using SupplyTrack.Tools;
 using System.Data.SqlTypes;
 namespace SupplyTrack.Objects

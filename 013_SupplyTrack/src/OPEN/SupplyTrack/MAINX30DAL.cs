@@ -2,7 +2,6 @@ using System;
 using System.Collections.Generic; 
 using System.Collections;
 using SupplyTrack.Objects; 
-using Brimelor.Exceptions;
 using IBatisNet.DataMapper;
 
 

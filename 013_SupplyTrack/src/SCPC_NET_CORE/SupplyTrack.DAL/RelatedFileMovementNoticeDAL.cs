@@ -1,6 +1,5 @@
 using SupplyTrack.Objects;
 using IBatisNet.DataMapper;
-using SupplyTrack.Objects.Utils;
 
 namespace SupplyTrack.DAL
 {

@@ -1,6 +1,5 @@
 namespace SupplyTrack.Objects
 {
-    using SupplyTrack.Comun;
 
     public class SAPMeasurementUnit : Generic
     {

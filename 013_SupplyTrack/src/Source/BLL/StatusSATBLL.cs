@@ -1,5 +1,4 @@
 using SupplyTrack.Objects;
-using SupplyTrack.Objects.Language;
 using SupplyTrack.DAL;
 
 namespace SupplyTrack.BLL

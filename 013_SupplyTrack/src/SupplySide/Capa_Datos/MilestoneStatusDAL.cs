@@ -1,9 +1,7 @@
 using System.Data.SqlClient;
 using IBatisNet.DataMapper;
 using SupplyTrack.Objects;
-using SupplyTrack.WEB.Forms;
 using System.Collections.Generic;
-using SupplyTrack.Exceptions.DataBaseException.DALException.DALSelectException;
 using SupplyTrack.Exceptions;
 
 namespace SupplyTrack.DAL

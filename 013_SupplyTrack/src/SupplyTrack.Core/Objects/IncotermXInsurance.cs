@@ -1,6 +1,5 @@
 using System;
 
-using BrimelorD.Logic;
 
 namespace SupplyTrack.Objects {
 	[Serializable]

@@ -1,4 +1,3 @@
-using BrimelorD.Logic;
 
 namespace SupplyTrack.Objects {
 	[SupplyTrackTable("ST_PartXPlanner")]

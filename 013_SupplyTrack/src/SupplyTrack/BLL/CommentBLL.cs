@@ -1,7 +1,6 @@
 using System;
 using Objects = SupplyTrack.Objects;
 using DAL = SupplyTrack.DAL;
-using SupplyTrack.Tools.GenericLog;
 
 namespace SupplyTrack.BLL
 {

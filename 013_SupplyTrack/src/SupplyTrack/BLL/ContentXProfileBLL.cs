@@ -1,7 +1,6 @@
 using System.Web;
 using System.Net.Mail;
 using SupplyTrack.Objects;
-using SupplyTrack.Translator;
 using SupplyTrack.Exceptions;
 using SupplyTrack.DAL;
 

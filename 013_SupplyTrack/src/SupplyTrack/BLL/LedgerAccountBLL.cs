@@ -5,10 +5,8 @@ using System.Collections.Generic;
 using System.Web;
 using System.Net.Mail;
 using SupplyTrack.Objects;
-using SupplyTrack.Translator;
 using SupplyTrack.Exceptions;
 using SupplyTrack.DAL;
-using SupplyTrack.Utils;
 
 namespace SupplyTrack.BLL
 {

@@ -2,7 +2,6 @@ using IBatisNet.DataMapper;
 using SupplyTrack.DAL;
 using SupplyTrack.Exceptions;
 using SupplyTrack.Objects;
-using SupplyTrack.Translator;
 using System;
 using System.Collections;
 using System.Collections.Generic;

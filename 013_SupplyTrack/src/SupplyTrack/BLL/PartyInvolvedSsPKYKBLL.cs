@@ -1,7 +1,6 @@
 using System;
 using System.Collections.Generic;
 using SupplyTrack.Objects;
-using SupplyTrack.Translator;
 using SupplyTrack.DAL;
 
 namespace SupplyTrack.BLL

@@ -1,9 +1,7 @@
 using System.Collections.Generic;
 using SupplyTrack.Objects;
 using SupplyTrack.DAL;
-using SupplyTrack.Framework;
 using SupplyTrack.Exceptions;
-using Resources;
 
 namespace SupplyTrack.BLL
 {

@@ -5,7 +5,6 @@ using IBatisNet.DataAccess;
 using System.Transactions;
 using SupplyTrack.DAL;
 using SupplyTrack.Objects;
-using SupplyTrack.Utils;
 using System.Web;
 
 namespace SupplyTrack.BLL

@@ -1,6 +1,4 @@
-using Brimelor.DAL;
 using SupplyTrack.Objects;
-using InventoryEngine.DAL.Authentication;
 using IBatisNet.DataMapper;
 
 namespace SupplyTrack.DAL

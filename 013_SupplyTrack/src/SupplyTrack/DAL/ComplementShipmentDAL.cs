@@ -1,4 +1,3 @@
-using Brimelor.DAL;
 using SupplyTrack.Objects;
 using IBatisNet.DataMapper;
 

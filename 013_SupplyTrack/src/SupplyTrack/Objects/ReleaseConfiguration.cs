@@ -1,5 +1,4 @@
 using System;
-using SupplyTrack.Objects.Properties;
 using System.Data.SqlClient;
 
 namespace SupplyTrack.Objects

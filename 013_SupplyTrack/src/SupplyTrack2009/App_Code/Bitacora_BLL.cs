@@ -1,4 +1,3 @@
-using Brimelor.DataDAL;
 using System.Data.SqlClient;
 using SupplyTrack.BLL;
 

@@ -4,7 +4,6 @@ using SupplyTrack.Objects;
 using SupplyTrack.DAL;
 using System.Web.Security;
 using System.Web;
-using SupplyTrack.Utilities;
 using SupplyTrack.Exceptions;
 using System.Net.Mail;
 

@@ -1,7 +1,6 @@
 using SupplyTrack.Objects;
 using SupplyTrack.DAL;
 using SupplyTrack.Exceptions;
-using Resources;
 using System.Collections;
 using System.Collections.Generic;
 

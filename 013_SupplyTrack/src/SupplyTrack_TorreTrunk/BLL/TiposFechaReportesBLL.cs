@@ -2,7 +2,6 @@ using System.Data;
 using SupplyTrack.Objects;
 using SupplyTrack.DAL;
 using SupplyTrack.Exceptions;
-using Resources;
 using System.Collections;
 using System.Collections.Generic;
 

@@ -12,12 +12,10 @@ using System.Data.SqlClient;
 
 using SupplyTrack.Attrs;
 
-using Brimelor.Shared.Tracking;
 using System.Xml.Schema;
 using System.Xml.XPath;
 
 
-using SupplyTrack.Utils;
 using System.Web.Script.Serialization;
 using Microsoft.ApplicationBlocks.Data;
 using System.Data.OleDb;

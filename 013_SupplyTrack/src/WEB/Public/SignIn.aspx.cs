@@ -13,7 +13,6 @@ using Microsoft.ApplicationBlocks.Data;
 using System.Data.SqlClient;
 using MELTEMEX.SupplyTrack.Clases;
 using System.Data;
-using MELTEMEX.SupplyTrack.Tools;
 using System.Configuration;
 using SupplyTrack.Tools;
 using System.Security.Principal;
@@ -302,7 +301,7 @@ namespace SupplyTrack.WEB.Public
                                                 new SqlParameter("@login", user)                                                
                                             };
 
-                SqlDataReader dr = SqlHelper.ExecuteReader(con, CommandType.StoredProcedure, "GT_CheckPassword", parametros);
+                DataTableReader dr = SqlHelper.ExecuteDataset(ApplicationSettings.ConnectionString, CommandType.StoredProcedure, "GT_CheckPassword", parametros).CreateDataReader();
 
                 dr.Read();
 

@@ -1,6 +1,5 @@
 using System.Data.SqlClient;
 using Brimelor.Shared;
-using BrimelorD.Logic;
 using SupplyTrack.Objects;
 
 namespace SupplyTrack.DAL {

@@ -1,5 +1,4 @@
 using System;
-using BrimelorD.Logic;
 
 namespace SupplyTrack.Objects
 {

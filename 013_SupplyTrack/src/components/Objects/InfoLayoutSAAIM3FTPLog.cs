@@ -1,7 +1,6 @@
 namespace SupplyTrack.Objects
 {
     using System;
-    using BrimelorD.Logic;
 
     public class InfoLayoutSAAIM3FTPLog : Generic
     {

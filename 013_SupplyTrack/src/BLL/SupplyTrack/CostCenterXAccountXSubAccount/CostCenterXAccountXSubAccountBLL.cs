@@ -1,7 +1,6 @@
 using SupplyTrack.DAL;
 using SupplyTrack.Exceptions;
 using SupplyTrack.Objects;
-using Brimelor.Logic;
 
 namespace SupplyTrack.BLL
 {

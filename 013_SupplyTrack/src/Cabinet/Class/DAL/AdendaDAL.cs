@@ -1,5 +1,4 @@
 using System.Collections.Generic;
-using Brimelor.DataAccess;
 
 namespace SupplyTrack.DAL
 {

@@ -1,7 +1,6 @@
 namespace SupplyTrack.Objects
 {
     using System;
-    using SupplyTrack.BusinessLogic;
 
     /// <summary>
     /// Representa el objeto de glosaWeb

@@ -1,8 +1,6 @@
 namespace SupplyTrack.Objects
 {
     using System;
-    using SupplyTrack.BusinessLogic;
-    using SupplyTrack.BusinessLogic.Logic;
 
     /// <summary>
     /// Pago

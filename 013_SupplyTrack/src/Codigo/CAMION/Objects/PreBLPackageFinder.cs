@@ -1,6 +1,5 @@
 namespace SupplyTrack.Objects
 {
-    using SupplyTrack.Constants;
 
     /// <summary>
     /// Datos para búsquedas de Bultos

@@ -6,10 +6,8 @@ namespace SupplyTrack.DAL
 
     using IBatisNet.Common;
     using IBatisNet.DataMapper;
-    using global::Brimelor.Logic;
     using global::Brimelor.Shared;
 
-    using SupplyTrack.Core.Integradores.Lince.Factura;
     using SupplyTrack.Objects;
 
     /// <summary>

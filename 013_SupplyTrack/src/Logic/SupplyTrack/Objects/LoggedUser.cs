@@ -1,5 +1,4 @@
 using System.Web;
-using Brimelor.CoreFramework.Logging;
 namespace SupplyTrack.Objects
 {
     [GenerateLogAction(false)]

@@ -1,6 +1,5 @@
 using System;
 using System.Web;
-using Brimelor.CoreFramework.Logging;
 using SupplyTrack.DAL;
 
 namespace SupplyTrack.Objects

@@ -1,5 +1,4 @@
 using System.Web;
-using Brimelor.CoreFramework.Logging;
 using SupplyTrack.DAL;
 
 namespace SupplyTrack.Objects

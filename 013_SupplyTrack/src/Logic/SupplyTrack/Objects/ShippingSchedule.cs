@@ -1,7 +1,6 @@
 using System;
 using System.Collections.Generic;
 using System.Web;
-using Brimelor.CoreFramework.Logging;
 using SupplyTrack.DAL;
 using System.Collections;
 

@@ -2,7 +2,6 @@ using System.Collections.Generic;
 using IBatisNet.DataMapper;
 using System.Data.SqlClient;
 using SupplyTrack.Objects;
-using SupplyTrack.Logic;
 
 namespace SupplyTrack.DAL
 {

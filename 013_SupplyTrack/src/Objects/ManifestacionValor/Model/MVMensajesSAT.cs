@@ -1,10 +1,5 @@
 using System;
-using SupplyTrack.Custom;
 using SupplyTrack.Objects;
-using SupplyTrack.Objects.CustomFinders;
-using SupplyTrack.Objects.Inventory;
-using SupplyTrack.Objects.Maquila;
-using Time.Objects;
 
 namespace SupplyTrack.Objects
 {

@@ -1,5 +1,4 @@
 using IBatisNet.DataMapper;
-using BrimelorD.Logic.Framework.DataAccess.IBatisNetDataHandler;
 using SupplyTrack.Objects;
 using SupplyTrack.Exceptions;
 

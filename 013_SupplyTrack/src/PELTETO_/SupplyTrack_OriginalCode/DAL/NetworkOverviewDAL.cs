@@ -1,8 +1,6 @@
 using System.Collections.Generic;
-using BrimelorD.Transactions;
 using SupplyTrack.Objects;
 using SupplyTrack.Exceptions;
-using SupplyTrack.Finders;
 using IBatisNet.Common.Utilities;
 using System.Transactions;
 

@@ -1,7 +1,6 @@
 using System.Collections.Generic;
 using SupplyTrack.Objects;
 using SupplyTrack.Exceptions;
-using SupplyTrack.Finders;
 
 namespace SupplyTrack.DAL
 {

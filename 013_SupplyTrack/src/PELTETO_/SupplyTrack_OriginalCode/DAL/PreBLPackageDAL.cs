@@ -1,6 +1,5 @@
 using SupplyTrack.Objects;
 using SupplyTrack.Exceptions;
-using SupplyTrack.Finders;
 
 namespace SupplyTrack.DAL
 {

@@ -3,7 +3,6 @@ using SupplyTrack.Objects;
 using IBatisNet.DataMapper;
 using IBatisNet.Common.Pagination;
 using SupplyTrack.Exceptions;
-using SupplyTrack.Logic;
 
 namespace SupplyTrack.DAL
 {

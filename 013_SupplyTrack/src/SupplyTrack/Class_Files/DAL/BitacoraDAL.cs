@@ -1,4 +1,3 @@
-using DataAccessDotNet;
 using IBatisNet.DataMapper;
 using SupplyTrack.Objects;
 

@@ -4,7 +4,6 @@ namespace SupplyTrack.WEB.UserControls
     using SupplyTrack.BLL;
     using SupplyTrack.Objects;
     using System.Web.UI.WebControls;
-    using SupplyTrack.Resources;
     using System.Resources;
     using SupplyTrack.Tools;
 

@@ -1,8 +1,6 @@
 using SupplyTrack.Objects;
 using System.Data.SqlClient;
-using Brimelor.Shared.ErrorLog;
 using Microsoft.ApplicationBlocks.Data;
-using Brimelor.Shared.Auxiliares;
 
 namespace SupplyTrack.DAL
 {

@@ -1,7 +1,4 @@
 using System;
-using Brimelor.ObjectsContainer;
-using Brimelor.ObjectsContainer.Collections;
-using Brimelor.ObjectsContainer.Mapping;
 using Brimelor.Shared;
 
 namespace SupplyTrack.Objects

@@ -1,30 +1,17 @@
 using System;
-using BrimelorD.Core.PublicException;
 using IBatisNet.DataMapper;
-using BrimelorD.Core.Util;
-using BrimelorD.Core.Data;
 using System.Web.Configuration;
-using SupplyTrack.Objects.Shared;
-using SupplyTrack.Resources;
 using System.Data.SqlClient;
 using XmlV2Class;
-using BrimelorD.Service.PublicException;
-using SupplyTrack.Service.ConectionService;
-using SupplyTrack.Service.ConectionService.SecondaryStatusCodeDataSetTableAdapters;
 using System.Net.Mail;
-using BrimelorD.Core.Security;
 using iTextSharp.text;
 using iTextSharp.text.pdf;
-using FenbeRen.XmlDBMemory;
 using System.Security;
 using Microsoft.ApplicationBlocks.Data;
 using ZXing;
 using System.Drawing.Text;
-using BrimelorD.Logic.Cp.CpService;
-using BrimelorD.Logic.Cp;
 using System.Drawing.Imaging;
 using SupplyTrack.WEB.UserControls;
-using SupplyTrack.Objects.SMSAPIWS;
 
 
 namespace SupplyTrack.Objects

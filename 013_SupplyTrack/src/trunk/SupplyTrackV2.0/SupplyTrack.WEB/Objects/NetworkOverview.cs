@@ -1,15 +1,11 @@
 using SupplyTrack.BLL;
 using SupplyTrack.DAL;
-using SupplyTrack.WEB.Forms;
 using System.Data.SqlClient;
 using SupplyTrack.Objects;
 using SupplyTrack.Exceptions;
-using SupplyTrack.Log;
 using System.Web.Services;
 using SupplyTrack.WEB;
 using System.Drawing.Imaging;
-using SupplyTrack.WSLayer;
-using SupplyTrack.Objects.GPS;
 
 namespace SupplyTrack.Objects {
     public class NetworkOverview {

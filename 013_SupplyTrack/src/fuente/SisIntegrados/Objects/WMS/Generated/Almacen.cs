@@ -1,5 +1,4 @@
 using System.Xml.Serialization;
-using Brimelor.InventoryEngine.Shared.Enums;
 
 namespace SupplyTrack.Objects
 {

@@ -1,0 +1,154 @@
+// Written for the build: the scheduled tasks' logic (no first-commit file holds it). Tick, called by /Servicios/Tick.ashx
+// every 30 s (Global's AutoTick) and by TickAPI, runs each active task that is due and not busy; Execute runs one task
+// by its TaskCode. Callers: Tick.ashx, TickAPI, Pag_TaskExecute, Pag_TaskSearch/Edit, ConsumptionOrderBatchCases.
+using System;
+using System.Collections.Generic;
+using System.Diagnostics;
+using Brimelor.Shared.Tools;
+using SupplyTrack.DAL;
+using SupplyTrack.Objects;
+
+namespace SupplyTrack.BLL
+{
+    public class TaskBLL : GenericBLL<Task, TaskDAL, Int32, TaskFinder>
+    {
+        public TaskBLL(LoginInfo info) : base(info) { }
+
+        /// <summary>The user the tasks run for (TickAPI sets it from its request).</summary>
+        public string Login { get { return login; } set { login = value; } }
+
+        private TaskDAL Dal { get { return new TaskDAL() { Map = mapper }; } }
+
+        public IList<TaskLog> SelectTaskLogs(int idTask, DateTime? startDate, DateTime? endDate)
+        {
+            return Dal.SelectTaskLogs(idTask, startDate, endDate);
+        }
+
+        /// <summary>Runs every active task that is due: returns what each run gave.</summary>
+        public ResultMessages Tick()
+        {
+            ResultMessages result = new ResultMessages();
+            DateTime now = DateTime.UtcNow;
+            TaskDAL dal = Dal;
+            TickLog tickLog = new TickLog() { TickDateUTC = now, Message = "Tick" };
+            tickLog.IdTickLog = dal.InsertTickLog(tickLog);
+
+            int ran = 0;
+            foreach (Task task in dal.Select(new TaskFinder() { Active = true }))
+            {
+                if (!IsDue(task, now))
+                    continue;
+                ResultMessages taskResult = Run(task);
+                result.AddMessage("Task " + task.IdTask + " (" + task.TaskCode + "): " + (taskResult.HasErrors ? "error" : "done"));
+                result.Add(taskResult);
+                ran++;
+            }
+
+            tickLog.Message = "Tick: " + ran + " task(s) run";
+            dal.UpdateTickLog(tickLog);
+            return result;
+        }
+
+        /// <summary>Due: its next run time has come, within its hours (UTC), and it isn't running (or ran past its limit).</summary>
+        private static bool IsDue(Task task, DateTime now)
+        {
+            if (task.NextExecutionDateUTC == null || task.NextExecutionDateUTC > now)
+                return false;
+            if (task.BusyStartDateUTC != null
+                && (task.MaxBusyMinutes == null || task.BusyStartDateUTC.Value.AddMinutes((double)task.MaxBusyMinutes.Value) > now))
+                return false;
+            if (task.MaxErrors != null && task.MaxErrors > 0 && task.CountErrors >= task.MaxErrors)
+                return false;
+            if (!string.IsNullOrWhiteSpace(task.HoursRangeUTC))
+            {
+                // "from-to" in hours, e.g. "6-22"; a range that passes midnight ("22-6") is allowed
+                string[] hours = task.HoursRangeUTC.Split('-');
+                int from = int.Parse(hours[0].Trim()), to = int.Parse(hours[1].Trim());
+                bool inside = from <= to ? now.Hour >= from && now.Hour < to : now.Hour >= from || now.Hour < to;
+                if (!inside)
+                    return false;
+            }
+            return true;
+        }
+
+        /// <summary>Takes the task, runs it, logs the run and schedules the next one.</summary>
+        private ResultMessages Run(Task task)
+        {
+            TaskDAL dal = Dal;
+            DateTime start = DateTime.UtcNow;
+            task.BusyStartDateUTC = start;
+            task.LastTickDateUTC = start;
+            task.StatusText = "Running";
+            task.StatusSemaphore = "YELLOW";
+            dal.UpdateTaskStart(task);
+
+            TaskLog log = new TaskLog() { IdTask = task.IdTask, ExecutionDateUTC = start };
+            log.IdTaskLog = dal.InsertTaskLog(log);
+
+            Stopwatch watch = Stopwatch.StartNew();
+            ResultMessages result = Execute(task);
+            watch.Stop();
+
+            DateTime end = DateTime.UtcNow;
+            bool failed = result.HasErrors;
+            task.BusyStartDateUTC = null;
+            task.LastExecutionDateUTC = end;
+            task.CountErrors = failed ? task.CountErrors + 1 : 0;
+            task.NextExecutionDateUTC = failed && task.RecoverySeconds > 0 ? end.AddSeconds(task.RecoverySeconds) : NextDate(task, end);
+            task.LastExecutionMessage = result.ToString();
+            task.LastExecutionError = failed ? result.ToSimpleList(Environment.NewLine, ResultType.Error) : null;
+            task.StatusText = failed ? "Error" : "Done";
+            task.StatusSemaphore = failed ? "RED" : "GREEN";
+            decimal seconds = (decimal)watch.Elapsed.TotalSeconds;
+            task.SecondsPerBusyAvg = task.SecondsPerBusyAvg == null ? seconds : (task.SecondsPerBusyAvg + seconds) / 2;
+            dal.UpdateTaskFinish(task);
+
+            log.EndDateUTC = end;
+            log.ResultMessage = task.LastExecutionMessage;
+            log.Error = failed;
+            dal.UpdateTaskLog(log);
+            return result;
+        }
+
+        /// <summary>The next run: the last one plus AdditionAmount of AdditionUnit (MONTH, DAY, HOUR, MIN, SEC).</summary>
+        private static DateTime NextDate(Task task, DateTime from)
+        {
+            int amount = task.AdditionAmount > 0 ? task.AdditionAmount : 1;
+            switch ((task.AdditionUnit ?? "MIN").Trim().ToUpperInvariant())
+            {
+                case "MONTH": return from.AddMonths(amount);
+                case "DAY": return from.AddDays(amount);
+                case "HOUR": return from.AddHours(amount);
+                case "SEC": return from.AddSeconds(amount);
+                default: return from.AddMinutes(amount);
+            }
+        }
+
+        /// <summary>
+        /// Runs one task by its TaskCode. Heartbeat: tells that the scheduler runs. An unknown code is an error of the run
+        /// (the task's errors count until MaxErrors).
+        /// </summary>
+        public ResultMessages Execute(Task task)
+        {
+            ResultMessages result = new ResultMessages();
+            try
+            {
+                switch (task.TaskCode)
+                {
+                    case "Heartbeat":
+                        result.AddMessage("Heartbeat " + DateTime.UtcNow.ToString("yyyy-MM-dd HH:mm:ss") + " UTC");
+                        break;
+                    default:
+                        result.AddError("Unknown task code '" + task.TaskCode + "'");
+                        break;
+                }
+            }
+            catch (Exception ex)
+            {
+                result.AddException(ex);
+                ErrorLog.Insert(ex);
+            }
+            return result;
+        }
+    }
+}

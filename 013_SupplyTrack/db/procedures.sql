@@ -1,0 +1,68 @@
+-- SupplyTrack on MariaDB: the stored procedures that the start path calls through SqlHelper
+-- (MELTEMEX.SupplyTrack.Clases.clsAcceso and the sign-in page), with the parameter names the callers pass
+-- (without the @). Inside a procedure a parameter hides a column of the same name: columns are always qualified.
+-- Re-runnable: each procedure is replaced.
+DELIMITER //
+
+-- SignIn.validarPassword: the stored password hash of an active user
+CREATE OR REPLACE PROCEDURE GT_CheckPassword(IN login VARCHAR(50))
+BEGIN
+  SELECT u.PasswordHash FROM GT_USERS u WHERE u.Login = login AND u.Active = 1;
+END //
+
+-- clsAcceso.LogueaUsuario: records the user's session as signed in
+CREATE OR REPLACE PROCEDURE GT_AplicaUsuarioLogeado(IN Login VARCHAR(50), IN Ip VARCHAR(50), IN IdSession VARCHAR(100))
+BEGIN
+  REPLACE INTO GT_USUARIOSLOGUEADOS (Login, IdSession, Ip, Fecha) VALUES (Login, IdSession, Ip, NOW());
+END //
+
+-- clsAcceso.DeslogueaUsuario: removes the user's session
+CREATE OR REPLACE PROCEDURE GT_EliminaUsuarioDeLogueo(IN Login VARCHAR(50), IN IdSession VARCHAR(100))
+BEGIN
+  DELETE FROM GT_USUARIOSLOGUEADOS WHERE GT_USUARIOSLOGUEADOS.Login = Login
+    AND (IdSession IS NULL OR GT_USUARIOSLOGUEADOS.IdSession = IdSession);
+END //
+
+-- clsAcceso.ConsultaEntidadesXUsuario: the user's entities in the company (the company or its children)
+CREATE OR REPLACE PROCEDURE GT_ConsultarEntidadesXUsuario(IN login VARCHAR(50), IN IdCompania INT)
+BEGIN
+  SELECT e.IdEntidad, e.NumeroEntidad, e.Tipo, e.RazonSocial, e.NombreCorto
+  FROM GT_USUARIOSXENTIDADES ue JOIN GT_ENTIDADES e ON e.IdEntidad = ue.IdEntidad
+  WHERE ue.Login = login AND e.Activo = 1 AND (e.IdEntidad = IdCompania OR e.IdEntidadP = IdCompania);
+END //
+
+-- clsAcceso.ConsultaAccesoUsuario (LoginInfo rights): ids of the objects the user may access,
+-- through the user's groups or granted to the user
+CREATE OR REPLACE PROCEDURE gt_sp_Select_UserAccess(IN login VARCHAR(50))
+BEGIN
+  SELECT og.IdObject FROM GT_USERSXGROUPS ug JOIN GT_OBJECTSXGROUPS og ON og.IdGroup = ug.IdGroup
+    JOIN GT_USERS u ON u.Login = ug.Login
+  WHERE ug.Login = login AND u.Active = 1
+  UNION
+  SELECT ou.IdObject FROM GT_OBJECTSXUSERS ou JOIN GT_USERS u ON u.Login = ou.Login
+  WHERE ou.Login = login AND u.Active = 1
+  ORDER BY 1;
+END //
+
+-- clsAcceso.ConsultarDatosUsuario (SignIn, Bienvenida): the user, the profile (group) in the culture,
+-- the user's entity in the company and that entity's contact
+CREATE OR REPLACE PROCEDURE ST_ObtenerDatosUsuario(IN login VARCHAR(50), IN idCompania INT, IN culture VARCHAR(10))
+BEGIN
+  SELECT e.IdEntidad, e.Tipo, e.NumeroEntidad, e.RazonSocial, COALESCE(e.NombreCorto, '') AS NombreCorto, e.RFC,
+         e.Dir1, e.Dir2, e.Telefono1, COALESCE(e.pgWeb1, '') AS pgWeb1, COALESCE(e.URLLogo, '') AS URLLogo,
+         u.Login AS LOGIN, u.UserName, COALESCE(u.FechaPassword, NOW()) AS FechaPassword,
+         g.IdGroup, CASE WHEN culture LIKE 'es%' THEN g.Nombre ELSE g.Name END AS Perfil,
+         c.UserName AS Contacto, c.Login AS LoginContacto, c.Email AS email, c.Telefono AS TelefonoContacto,
+         CASE WHEN culture LIKE 'es%' THEN cg.Nombre ELSE cg.Name END AS PerfilContacto
+  FROM GT_USERS u
+    JOIN GT_USUARIOSXENTIDADES ue ON ue.Login = u.Login
+    JOIN GT_ENTIDADES e ON e.IdEntidad = ue.IdEntidad AND (e.IdEntidad = idCompania OR e.IdEntidadP = idCompania)
+    LEFT JOIN GT_GROUPS g ON g.IdGroup = (SELECT MIN(x.IdGroup) FROM GT_USERSXGROUPS x WHERE x.Login = u.Login)
+    LEFT JOIN GT_USERS c ON c.Login = e.Contacto
+    LEFT JOIN GT_GROUPS cg ON cg.IdGroup = (SELECT MIN(y.IdGroup) FROM GT_USERSXGROUPS y WHERE y.Login = c.Login)
+  WHERE u.Login = login
+  ORDER BY CASE WHEN e.IdEntidad = idCompania THEN 0 ELSE 1 END
+  LIMIT 1;
+END //
+
+DELIMITER ;

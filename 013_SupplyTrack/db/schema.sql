@@ -1,0 +1,192 @@
+-- SupplyTrack on MariaDB (sql_mode=MSSQL, standing in for SQL Server): the tables that the start path uses
+-- (sign-in, access rights, welcome page, menu, action and error logs, scheduled tasks), in their plainest form.
+-- Re-runnable: every table is created only when missing.
+
+-- Companies, customers, suppliers... (Tipo 'C' = company)
+CREATE TABLE IF NOT EXISTS GT_ENTIDADES (
+  IdEntidad INT NOT NULL AUTO_INCREMENT PRIMARY KEY,
+  IdEntidadP INT NULL,
+  NumeroEntidad VARCHAR(20) NOT NULL,
+  Tipo CHAR(1) NOT NULL,
+  RazonSocial VARCHAR(200) NOT NULL,
+  NombreCorto VARCHAR(50) NULL,
+  RFC VARCHAR(20) NULL,
+  Dir1 VARCHAR(200) NULL,
+  Dir2 VARCHAR(200) NULL,
+  Telefono1 VARCHAR(30) NULL,
+  pgWeb1 VARCHAR(200) NULL,
+  URLLogo VARCHAR(200) NULL,
+  Contacto VARCHAR(50) NULL,           -- login of the company's contact user
+  Activo TINYINT(1) NOT NULL DEFAULT 1
+);
+
+CREATE TABLE IF NOT EXISTS GT_USERS (
+  Login VARCHAR(50) NOT NULL PRIMARY KEY,
+  UserName VARCHAR(100) NOT NULL,
+  Email VARCHAR(100) NULL,
+  Telefono VARCHAR(30) NULL,
+  IdiomaNotificacion VARCHAR(5) NULL,
+  NumeroEmpleado VARCHAR(20) NULL,
+  PasswordHash VARCHAR(100) NULL,
+  Salt VARCHAR(50) NULL,
+  FechaPassword DATETIME NULL,
+  Active TINYINT(1) NOT NULL DEFAULT 1
+);
+
+-- Groups (profiles), the objects (pages and rights) and who may access them
+CREATE TABLE IF NOT EXISTS GT_GROUPS (
+  IdGroup INT NOT NULL AUTO_INCREMENT PRIMARY KEY,
+  Nombre VARCHAR(50) NOT NULL,
+  Descripcion VARCHAR(200) NULL,
+  Name VARCHAR(50) NOT NULL,
+  Description VARCHAR(200) NULL,
+  Code VARCHAR(20) NULL
+);
+
+CREATE TABLE IF NOT EXISTS GT_USERSXGROUPS (
+  Login VARCHAR(50) NOT NULL,
+  IdGroup INT NOT NULL,
+  PRIMARY KEY (Login, IdGroup)
+);
+
+CREATE TABLE IF NOT EXISTS GT_OBJECTS (
+  IdObject INT NOT NULL PRIMARY KEY,
+  IdObjectP INT NULL,
+  Type CHAR(1) NOT NULL DEFAULT 'P',   -- P page, R right
+  Nombre VARCHAR(100) NOT NULL,
+  Name VARCHAR(100) NOT NULL,
+  Url VARCHAR(200) NULL
+);
+
+CREATE TABLE IF NOT EXISTS GT_OBJECTSXGROUPS (
+  IdGroup INT NOT NULL,
+  IdObject INT NOT NULL,
+  PRIMARY KEY (IdGroup, IdObject)
+);
+
+CREATE TABLE IF NOT EXISTS GT_OBJECTSXUSERS (
+  Login VARCHAR(50) NOT NULL,
+  IdObject INT NOT NULL,
+  PRIMARY KEY (Login, IdObject)
+);
+
+CREATE TABLE IF NOT EXISTS GT_USUARIOSXENTIDADES (
+  Login VARCHAR(50) NOT NULL,
+  IdEntidad INT NOT NULL,
+  PRIMARY KEY (Login, IdEntidad)
+);
+
+-- Signed-in users (one row per session)
+CREATE TABLE IF NOT EXISTS GT_USUARIOSLOGUEADOS (
+  Login VARCHAR(50) NOT NULL,
+  IdSession VARCHAR(100) NOT NULL,
+  Ip VARCHAR(50) NULL,
+  Fecha DATETIME NOT NULL,
+  PRIMARY KEY (Login, IdSession)
+);
+
+CREATE TABLE IF NOT EXISTS AccessLog (
+  IdAccessLog INT NOT NULL AUTO_INCREMENT PRIMARY KEY,
+  [User] VARCHAR(50) NOT NULL,
+  [Date] DATETIME NOT NULL,
+  IP VARCHAR(50) NULL,
+  IdCompany INT NULL
+);
+
+CREATE TABLE IF NOT EXISTS AppSettings (
+  IdAppSettings INT NOT NULL AUTO_INCREMENT PRIMARY KEY,
+  [Key] VARCHAR(100) NOT NULL UNIQUE,
+  Value VARCHAR(1000) NULL,
+  Description VARCHAR(500) NULL,
+  Type VARCHAR(50) NULL,
+  Category VARCHAR(100) NULL,
+  Active TINYINT(1) NOT NULL DEFAULT 1
+);
+
+CREATE TABLE IF NOT EXISTS ConfigurationDashboard (
+  Login VARCHAR(50) NOT NULL PRIMARY KEY,
+  Vista VARCHAR(100) NULL,
+  Menu VARCHAR(100) NULL
+);
+
+CREATE TABLE IF NOT EXISTS GeneralContent (
+  IdContent INT NOT NULL,
+  Culture VARCHAR(10) NOT NULL,
+  Title VARCHAR(200) NULL,
+  Content TEXT NULL,
+  IsPrivate TINYINT(1) NOT NULL DEFAULT 0,
+  PRIMARY KEY (IdContent, Culture)
+);
+
+CREATE TABLE IF NOT EXISTS WebForms (
+  IdWebForm INT NOT NULL AUTO_INCREMENT PRIMARY KEY,
+  WebFormName VARCHAR(200) NOT NULL UNIQUE
+);
+
+CREATE TABLE IF NOT EXISTS LogAction (
+  IdLogAction INT NOT NULL AUTO_INCREMENT PRIMARY KEY,
+  Login VARCHAR(50) NULL,
+  Id_action INT NOT NULL,
+  Action_date DATETIME NOT NULL,
+  Ip VARCHAR(50) NULL,
+  Id_form INT NULL,
+  Description VARCHAR(2000) NULL,
+  IdDocument INT NULL
+);
+
+CREATE TABLE IF NOT EXISTS ErrorLog (
+  IdErrorLog INT NOT NULL AUTO_INCREMENT PRIMARY KEY,
+  [Date] DATETIME NOT NULL,
+  Login VARCHAR(50) NULL,
+  Message TEXT NULL,
+  TargetSite VARCHAR(500) NULL,
+  StackTrace TEXT NULL,
+  URL VARCHAR(1000) NULL
+);
+
+-- Scheduled tasks that the tick (/Servicios/Tick.ashx) runs, and their logs
+CREATE TABLE IF NOT EXISTS Tasks (
+  IdTask INT NOT NULL AUTO_INCREMENT PRIMARY KEY,
+  TaskCode VARCHAR(100) NOT NULL,
+  TaskData VARCHAR(2000) NULL,
+  Active TINYINT(1) NOT NULL DEFAULT 1,
+  NextExecutionDateUTC DATETIME NULL,
+  LastExecutionDateUTC DATETIME NULL,
+  LastTickDateUTC DATETIME NULL,
+  BusyStartDateUTC DATETIME NULL,
+  MaxBusyMinutes DECIMAL(10,2) NULL,
+  MaxErrors INT NULL,
+  CountErrors INT NOT NULL DEFAULT 0,
+  AdditionAmount INT NOT NULL DEFAULT 1,
+  AdditionUnit VARCHAR(10) NOT NULL DEFAULT 'MIN',   -- MONTH, DAY, HOUR, MIN, SEC
+  HoursRangeUTC VARCHAR(50) NULL,
+  RecoverySeconds INT NOT NULL DEFAULT 0,
+  StatusText VARCHAR(500) NULL,
+  StatusSemaphore VARCHAR(20) NULL,
+  LastExecutionError TEXT NULL,
+  LastExecutionMessage TEXT NULL,
+  SecondsPerBusyAvg DECIMAL(18,3) NULL,
+  SecondsPerTickAvg DECIMAL(18,3) NULL
+);
+
+CREATE TABLE IF NOT EXISTS TickLog (
+  IdTickLog INT NOT NULL AUTO_INCREMENT PRIMARY KEY,
+  TickDateUTC DATETIME NOT NULL,
+  Message TEXT NULL
+);
+
+CREATE TABLE IF NOT EXISTS TaskLog (
+  IdTaskLog INT NOT NULL AUTO_INCREMENT PRIMARY KEY,
+  IdTask INT NOT NULL,
+  ExecutionDateUTC DATETIME NOT NULL,
+  EndDateUTC DATETIME NULL,
+  ResultMessage TEXT NULL,
+  Error TINYINT(1) NULL
+);
+
+-- Files of the mass-loading processes (Application_Start resets those left in progress)
+CREATE TABLE IF NOT EXISTS ProcessingFiles (
+  IdProcessingFile INT NOT NULL AUTO_INCREMENT PRIMARY KEY,
+  ProcessStatusType VARCHAR(50) NULL,
+  LastModificationDateUTC DATETIME NULL
+);

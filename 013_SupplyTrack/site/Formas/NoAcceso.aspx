@@ -1,0 +1,1 @@
+noacceso.aspx

@@ -1,0 +1,57 @@
+#!/usr/bin/env bash
+# Starts the SupplyTrack web application (part 013) on 127.0.0.1: builds the solution, starts MariaDB
+# (scripts/start-mariadb.sh) and loads 013_SupplyTrack/db/*.sql into the database supplytrack, fills the site's bin/
+# from 013's build output, starts the host (scripts/start-host.sh: nginx + Mono's fastcgi-mono-server4) on the site
+# folder 013_SupplyTrack/site, and prints the address and the seeded user.
+# Usage: scripts/start.sh [PORT]   (PORT defaults to 8080; MariaDB runs on 127.0.0.1:3307, data in /tmp/supplytrack-mariadb)
+# Stop it with: scripts/stop.sh
+set -euo pipefail
+root=$(cd "$(dirname "$0")/.." && pwd)
+PORT=${1:-8080}
+DB_DIR=/tmp/supplytrack-mariadb
+DB_PORT=3307
+site="$root/013_SupplyTrack/site"
+cd "$root"
+
+echo "== Building SupplyTrack.sln"
+dotnet build SupplyTrack.sln -nologo -v:q -clp:ErrorsOnly
+
+echo "== Starting MariaDB and loading the schema, procedures and seed data"
+scripts/start-mariadb.sh "$DB_DIR" "$DB_PORT"
+for f in schema procedures seed; do
+  mariadb --socket="$DB_DIR/sock" supplytrack <"013_SupplyTrack/db/$f.sql"
+done
+
+echo "== Filling $site/bin from 013's build output"
+mkdir -p "$site/bin"
+cp -f 013_SupplyTrack/bin/Debug/*.dll "$site/bin/"
+cp -f 013_SupplyTrack/bin/Debug/*.pdb "$site/bin/" 2>/dev/null || true
+# satellite assemblies (the pages' English strings: bin/en/SupplyTrack.resources.dll)
+for d in 013_SupplyTrack/bin/Debug/*/; do [ -f "$d/SupplyTrack.resources.dll" ] && cp -rf "$d" "$site/bin/"; done
+
+# The site's own address (the tick's URL, the portal's sign-in redirect) for this port, over Web.config's values.
+cat >"$site/start.config" <<XML
+<?xml version="1.0" encoding="utf-8"?>
+<!-- Written by scripts/start.sh for port $PORT. -->
+<appSettings>
+  <add key="DirSitio" value="http://127.0.0.1:$PORT" />
+  <add key="BRIMELORSite" value="http://127.0.0.1:$PORT" />
+</appSettings>
+XML
+mkdir -p /tmp/supplytrack-site/temp /tmp/supplytrack-site/imports /tmp/supplytrack-site/log
+
+echo "== Starting the host"
+export SUPPLYTRACK_DB="${SUPPLYTRACK_DB:-Server=127.0.0.1;Port=$DB_PORT;Database=supplytrack;User Id=supplytrack;Password=supplytrack;}"
+scripts/start-host.sh "$site" "$PORT"
+
+hash=C063C70BEB61708E9C54129EC4ED0762BDCA34B9
+cat <<TXT
+
+SupplyTrack is running: http://127.0.0.1:$PORT/WEB/Public/SignIn.aspx
+  company:  ST001 / SupplyTrack Demo, S.A. de C.V.
+  login:    admin
+  password: $hash
+            (the sign-in page takes the user's password hash, as the portal hands it over)
+  or sign in at once: http://127.0.0.1:$PORT/WEB/Public/SignIn.aspx?company=1&login=admin&hash=$hash&auto=true
+Stop it with: scripts/stop.sh
+TXT
