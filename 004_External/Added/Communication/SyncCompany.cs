@@ -7,6 +7,7 @@ namespace InventoryEngine.Shared.Communication.Synchronization
     /// A company as synchronized to the engine's clients; DischargeMode tells how its inventory is discharged
     /// ('C' by company, 'R' by RFC, see EngineDischargeModeType).
     /// </summary>
+    [Serializable]
     public class SyncCompany : SyncObject
     {
         public long ObjectVersion { get; set; }

@@ -29,6 +29,14 @@ namespace InventoryEngine.Shared.Communication
         /// <summary>
         /// Notify to the server that the user don't needs anymore to use the Admin window.
         /// </summary>
-        SyncWindowClose = 5
+        SyncWindowClose = 5,
+        /// <summary>
+        /// Reconciliation results sent back through a synchronization window.
+        /// </summary>
+        Reconciliation = 6,
+        /// <summary>
+        /// Sends the companies of the master files to the client.
+        /// </summary>
+        SendMasterFileSynchronizationCompany = 7
     }
 }
