@@ -1,11 +1,67 @@
 // Namespaces that 013 imports (using directives) but from which no caller takes a type: each needs one type to exist
-// in this assembly for the import to resolve.
-namespace Brimelor.Shared.Objects
-{
-	internal static class NamespaceHolder { }
-}
-
-namespace Brimelor.Shared.UI.WebControls
-{
-	internal static class NamespaceHolder { }
-}
+// in this assembly for the import to resolve. A holder makes its enclosing namespaces exist too
+// (Brimelor.Shared.SAT.GLOSA also gives Brimelor.Shared.SAT).
+namespace Brimelor.Shared.Objects { internal static class NamespaceHolder { } }
+namespace Brimelor.Shared.UI.WebControls { internal static class NamespaceHolder { } }
+namespace Brimelor.Shared.Auxiliares { internal static class NamespaceHolder { } }
+namespace Brimelor.Shared.Base.Server { internal static class NamespaceHolder { } }
+namespace Brimelor.Shared.Common { internal static class NamespaceHolder { } }
+namespace Brimelor.Shared.Configuration { internal static class NamespaceHolder { } }
+namespace Brimelor.Shared.Constants { internal static class NamespaceHolder { } }
+namespace Brimelor.Shared.Contents.Misc.Document.Container { internal static class NamespaceHolder { } }
+namespace Brimelor.Shared.Context { internal static class NamespaceHolder { } }
+namespace Brimelor.Shared.Contracts { internal static class NamespaceHolder { } }
+namespace Brimelor.Shared.Converters { internal static class NamespaceHolder { } }
+namespace Brimelor.Shared.DTO { internal static class NamespaceHolder { } }
+namespace Brimelor.Shared.Data.Facade { internal static class NamespaceHolder { } }
+namespace Brimelor.Shared.Data.Filter { internal static class NamespaceHolder { } }
+namespace Brimelor.Shared.Data.SqlClient { internal static class NamespaceHolder { } }
+namespace Brimelor.Shared.DataAccesLayer { internal static class NamespaceHolder { } }
+namespace Brimelor.Shared.DataAccess { internal static class NamespaceHolder { } }
+namespace Brimelor.Shared.Documentation.BLL { internal static class NamespaceHolder { } }
+namespace Brimelor.Shared.Documentation.Objects { internal static class NamespaceHolder { } }
+namespace Brimelor.Shared.Domains { internal static class NamespaceHolder { } }
+namespace Brimelor.Shared.Dto.Integrator { internal static class NamespaceHolder { } }
+namespace Brimelor.Shared.Email.Base { internal static class NamespaceHolder { } }
+namespace Brimelor.Shared.Email.Entity { internal static class NamespaceHolder { } }
+namespace Brimelor.Shared.Email.Operation { internal static class NamespaceHolder { } }
+namespace Brimelor.Shared.ErrorLog { internal static class NamespaceHolder { } }
+namespace Brimelor.Shared.ExportExcel { internal static class NamespaceHolder { } }
+namespace Brimelor.Shared.Facturacion.Objects { internal static class NamespaceHolder { } }
+namespace Brimelor.Shared.FilesExportImport { internal static class NamespaceHolder { } }
+namespace Brimelor.Shared.Filters { internal static class NamespaceHolder { } }
+namespace Brimelor.Shared.FlexibleFields.Objects { internal static class NamespaceHolder { } }
+namespace Brimelor.Shared.Helpers { internal static class NamespaceHolder { } }
+namespace Brimelor.Shared.Interface { internal static class NamespaceHolder { } }
+namespace Brimelor.Shared.Interfaces { internal static class NamespaceHolder { } }
+namespace Brimelor.Shared.Log { internal static class NamespaceHolder { } }
+namespace Brimelor.Shared.Loggin { internal static class NamespaceHolder { } }
+namespace Brimelor.Shared.Logging { internal static class NamespaceHolder { } }
+namespace Brimelor.Shared.Logic { internal static class NamespaceHolder { } }
+namespace Brimelor.Shared.Messages.ECU { internal static class NamespaceHolder { } }
+namespace Brimelor.Shared.Messages.Facades.TalmeRo2010 { internal static class NamespaceHolder { } }
+namespace Brimelor.Shared.Models { internal static class NamespaceHolder { } }
+namespace Brimelor.Shared.Notification.Log { internal static class NamespaceHolder { } }
+namespace Brimelor.Shared.Notifications { internal static class NamespaceHolder { } }
+namespace Brimelor.Shared.ORM.Context { internal static class NamespaceHolder { } }
+namespace Brimelor.Shared.ORM.Exceptions { internal static class NamespaceHolder { } }
+namespace Brimelor.Shared.ORM.IBatisNet.Common.Pagination { internal static class NamespaceHolder { } }
+namespace Brimelor.Shared.ORM.Objects.Exceptions { internal static class NamespaceHolder { } }
+namespace Brimelor.Shared.ORMapping { internal static class NamespaceHolder { } }
+namespace Brimelor.Shared.SAT.Adunet.Entradas { internal static class NamespaceHolder { } }
+namespace Brimelor.Shared.SAT.CMHS { internal static class NamespaceHolder { } }
+namespace Brimelor.Shared.SAT.GLOSA { internal static class NamespaceHolder { } }
+namespace Brimelor.Shared.SAT.XMLResponse { internal static class NamespaceHolder { } }
+namespace Brimelor.Shared.SATService { internal static class NamespaceHolder { } }
+namespace Brimelor.Shared.SL.Objects { internal static class NamespaceHolder { } }
+namespace Brimelor.Shared.Sat.Adunet { internal static class NamespaceHolder { } }
+namespace Brimelor.Shared.Security { internal static class NamespaceHolder { } }
+namespace Brimelor.Shared.Service { internal static class NamespaceHolder { } }
+namespace Brimelor.Shared.TaxHelpers { internal static class NamespaceHolder { } }
+namespace Brimelor.Shared.Tools.XmlUtils { internal static class NamespaceHolder { } }
+namespace Brimelor.Shared.Util { internal static class NamespaceHolder { } }
+namespace Brimelor.Shared.Utilities { internal static class NamespaceHolder { } }
+namespace Brimelor.Shared.Utils { internal static class NamespaceHolder { } }
+namespace Brimelor.Shared.ViewModels { internal static class NamespaceHolder { } }
+namespace Brimelor.Shared.Xml.Objects { internal static class NamespaceHolder { } }
+namespace Brimelor.Shared.XmlHelpers { internal static class NamespaceHolder { } }

@@ -430,7 +430,8 @@ namespace Brimelor.Shared.Enums
         YardManagementSystemReception = 397,
         YardVehicleExit = 398,
         YmSReceptionDetail = 399,
-        prePedimento = 400
+        prePedimento = 400,
+        ImpoExpoForm = 401
     }
 
     public enum OperationType : int
