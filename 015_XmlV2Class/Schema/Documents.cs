@@ -1,12 +1,12 @@
 // Document classes of the XmlV2 schemas that 013 loads, creates and saves and the generated files lack: load, create,
 // save and schema location come from Altova.Xml.DocumentBase; the root element is the document's member, as in the
-// generated document classes (see Purchase_Order.cs). Their root types have no members callers use yet.
+// generated document classes (see Purchase_Order.cs). The members 013 uses on their root types are in Used013.cs.
 using System.Xml;
 using Altova.Xml;
 
 namespace XmlV2Class.Location
 {
-	public class LocationsType : TypeBase<LocationsType> { public LocationsType(XmlNode init) : base(init) { } }
+	public partial class LocationsType : TypeBase<LocationsType> { public LocationsType(XmlNode init) : base(init) { } }
 	public class Location3 : DocumentBase
 	{
 		public MemberElement<LocationsType> Locations;
@@ -28,7 +28,7 @@ namespace XmlV2Class.Sales_Order
 		public static Sales_Order2 CreateDocument() { return CreateDocument("UTF-8"); }
 		public static Sales_Order2 CreateDocument(string encoding) { return new Sales_Order2(NewDocument(encoding)); }
 	}
-	public class SalesOrdersType : TypeBase<SalesOrdersType> { public SalesOrdersType(XmlNode init) : base(init) { } }
+	public partial class SalesOrdersType : TypeBase<SalesOrdersType> { public SalesOrdersType(XmlNode init) : base(init) { } }
 }
 namespace XmlV2Class.Transaction
 {
@@ -41,7 +41,7 @@ namespace XmlV2Class.Transaction
 		public static Transaction3 CreateDocument() { return CreateDocument("UTF-8"); }
 		public static Transaction3 CreateDocument(string encoding) { return new Transaction3(NewDocument(encoding)); }
 	}
-	public class TransactionsType : TypeBase<TransactionsType> { public TransactionsType(XmlNode init) : base(init) { } }
+	public partial class TransactionsType : TypeBase<TransactionsType> { public TransactionsType(XmlNode init) : base(init) { } }
 }
 namespace XmlV2Class.InventoryAdjustment
 {
@@ -54,11 +54,11 @@ namespace XmlV2Class.InventoryAdjustment
 		public static InventoryAdjustment2 CreateDocument() { return CreateDocument("UTF-8"); }
 		public static InventoryAdjustment2 CreateDocument(string encoding) { return new InventoryAdjustment2(NewDocument(encoding)); }
 	}
-	public class Inventory_AdjustmentsType : TypeBase<Inventory_AdjustmentsType> { public Inventory_AdjustmentsType(XmlNode init) : base(init) { } }
+	public partial class Inventory_AdjustmentsType : TypeBase<Inventory_AdjustmentsType> { public Inventory_AdjustmentsType(XmlNode init) : base(init) { } }
 }
 namespace XmlV2Class.Prepedimento
 {
-	public class Prepedimento2 : DocumentBase
+	public partial class Prepedimento2 : DocumentBase
 	{
 		public MemberElement<PedimentosType> Pedimentos;
 		public Prepedimento2(XmlNode init) : base(init) { Pedimentos = new MemberElement<PedimentosType>(this, XmlV2Class.Prepedimento.Prepedimento_TypeInfo.binder.Members[XmlV2Class.Prepedimento.Prepedimento_TypeInfo._altova_mi_altova_Prepedimento2_altova_Pedimentos], n => new PedimentosType(n)); }
@@ -67,5 +67,5 @@ namespace XmlV2Class.Prepedimento
 		public static Prepedimento2 CreateDocument() { return CreateDocument("UTF-8"); }
 		public static Prepedimento2 CreateDocument(string encoding) { return new Prepedimento2(NewDocument(encoding)); }
 	}
-	public class PedimentosType : TypeBase<PedimentosType> { public PedimentosType(XmlNode init) : base(init) { } }
+	public partial class PedimentosType : TypeBase<PedimentosType> { public PedimentosType(XmlNode init) : base(init) { } }
 }

@@ -18,7 +18,7 @@ namespace XmlV2Class.Entity
 		}
 	}
 
-	public class CompanyType : TypeBase<CompanyType>
+	public partial class CompanyType : TypeBase<CompanyType>
 	{
 		public MemberAttribute<string> CompanyNumber;
 		public MemberElement<Log> Log2;

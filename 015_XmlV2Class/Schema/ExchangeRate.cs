@@ -1,13 +1,13 @@
 // Classes of the ExchangeRate schema that 013 uses and the generated files lack, written after the generated classes
 // beside them with only the members the callers use (see Purchase_Order.cs). ExchangeRate_TypeInfo carries the tables.
-// (report-instructions.cs has a generated xs.decimalType too, but is left out; see the project file.)
+// Its xs.decimalType is the generated one in report-instructions.cs.
 using System.Xml;
 using Altova.Xml;
 using T = XmlV2Class.ExchangeRate.ExchangeRate_TypeInfo;
 
 namespace XmlV2Class.ExchangeRate
 {
-	public class ExchangeRate2 : TypeBase<ExchangeRate2>
+	public partial class ExchangeRate2 : ExchangeRateType
 	{
 		public MemberAttribute<string> CompanyNumber;
 		public MemberAttribute<Altova.Types.DateTime> StartDate, EndtDate;
@@ -26,12 +26,3 @@ namespace XmlV2Class.ExchangeRate
 	}
 }
 
-namespace XmlV2Class.ExchangeRate.xs
-{
-	public class decimalType : TypeBase<decimalType>
-	{
-		public decimalType(XmlNode init) : base(init) { }
-		public decimal Value { get { return XmlTreeOperations.CastToDecimal(Node, M); } set { XmlTreeOperations.SetValue(Node, M, value); } }
-		static Altova.TypeInfo.MemberInfo M { get { return T.binder.Members[T._altova_mi_xs_altova_decimalType_altova_unnamed]; } }
-	}
-}

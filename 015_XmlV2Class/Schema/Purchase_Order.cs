@@ -116,7 +116,7 @@ namespace XmlV2Class.Purchase_Order
 		}
 	}
 
-	public class Entity : TypeBase<Entity>
+	public partial class Entity : TypeBase<Entity>
 	{
 		public MemberAttribute<string> CompanyNumber;
 		public MemberElement<CorporateNumberType> CorporateNumber;
@@ -156,7 +156,7 @@ namespace XmlV2Class.Purchase_Order
 		}
 	}
 
-	public class Location : TypeBase<Location>
+	public partial class Location : TypeBase<Location>
 	{
 		public MemberAttribute<string> LocationNumber;
 		public MemberElement<xs.stringType> Description2, Address, ISOCountry, ISOState, ISOCity, ZIPCode, Type2;
@@ -194,7 +194,7 @@ namespace XmlV2Class.Purchase_Order
 		public Currency(XmlNode init) : base(init) { ISOCode = new MemberAttribute<string>(this, T.binder.Members[T._altova_mi_altova_Currency_altova_ISOCode]); }
 	}
 
-	public class Description : TypeBase<Description>
+	public partial class Description : TypeBase<Description>
 	{
 		public MemberAttribute<string> DisplayDescription, Culture;
 		public Description(XmlNode init) : base(init) { instantiateMembers(); }
@@ -205,7 +205,7 @@ namespace XmlV2Class.Purchase_Order
 		}
 	}
 
-	public class Payment_Term : TypeBase<Payment_Term>
+	public partial class Payment_Term : TypeBase<Payment_Term>
 	{
 		public MemberAttribute<string> Name;
 		public MemberAttribute<decimal> Days;
@@ -308,7 +308,7 @@ namespace XmlV2Class.Purchase_Order
 		}
 	}
 
-	public class PartBySupplier : TypeBase<PartBySupplier>
+	public partial class PartBySupplier : TypeBase<PartBySupplier>
 	{
 		public MemberElement<SupplierNumberType> SupplierNumber;
 		public MemberElement<SupplierPartNumberType> SupplierPartNumber;
@@ -375,7 +375,7 @@ namespace XmlV2Class.Purchase_Order
 		}
 	}
 
-	public class ContainerType : TypeBase<ContainerType>
+	public partial class ContainerType : TypeBase<ContainerType>
 	{
 		public MemberElement<xs.stringType> Name;
 		public MemberElement<Dimension> Dimension2;
@@ -392,7 +392,7 @@ namespace XmlV2Class.Purchase_Order
 		}
 	}
 
-	public class Release_Item : TypeBase<Release_Item>
+	public partial class Release_Item : TypeBase<Release_Item>
 	{
 		public MemberElement<xs.decimalType> Quantity;
 		public MemberElement<xs.stringType> Type2;

@@ -3,6 +3,7 @@ namespace XmlV2Class.ExchangeRate.xs
 	using System;
 	using Altova.Types;
 	using Altova.Xml;
+	using Altova.TypeInfo;
 	using System.Collections;
 	using System.Xml;
 	using System.Xml.XPath;

@@ -38,30 +38,8 @@ namespace Altova.Xml
 		public MemberAttribute(TypeBase owner, MemberInfo info) { this.owner = owner; this.info = info; }
 		public T Value
 		{
-			get
-			{
-				XmlNode a = XmlTreeOperations.FindAttribute(owner.Node, info);
-				object v;
-				if (typeof(T) == typeof(string)) v = XmlTreeOperations.CastToString(a, info);
-				else if (typeof(T) == typeof(decimal)) v = XmlTreeOperations.CastToDecimal(a, info);
-				else if (typeof(T) == typeof(int)) v = XmlTreeOperations.CastToInt(a, info);
-				else if (typeof(T) == typeof(long)) v = XmlTreeOperations.CastToInt64(a, info);
-				else if (typeof(T) == typeof(bool)) v = XmlTreeOperations.CastToBool(a, info);
-				else if (typeof(T) == typeof(double)) v = XmlTreeOperations.CastToDouble(a, info);
-				else v = XmlTreeOperations.CastToDateTime(a, info);
-				return (T)v;
-			}
-			set
-			{
-				object v = value;
-				if (v is string) XmlTreeOperations.SetValue(owner.Node, info, (string)v);
-				else if (v is decimal) XmlTreeOperations.SetValue(owner.Node, info, (decimal)v);
-				else if (v is int) XmlTreeOperations.SetValue(owner.Node, info, (int)v);
-				else if (v is long) XmlTreeOperations.SetValue(owner.Node, info, (long)v);
-				else if (v is bool) XmlTreeOperations.SetValue(owner.Node, info, (bool)v);
-				else if (v is double) XmlTreeOperations.SetValue(owner.Node, info, (double)v);
-				else XmlTreeOperations.SetValue(owner.Node, info, (Altova.Types.DateTime)v);
-			}
+			get { return ValueCast<T>.Read(XmlTreeOperations.FindAttribute(owner.Node, info), info); }
+			set { ValueCast<T>.Write(owner.Node, info, value); }
 		}
 		public bool Exists() { return owner.GetAttribute(info) != null; }
 		public void Remove() { owner.RemoveAttribute(info); }
@@ -71,6 +49,49 @@ namespace Altova.Xml
 
 namespace Altova.Xml
 {
+	// Reads and writes a value as T (string, decimal, int, long, bool, double, Altova.Types.DateTime) through the casts.
+	static class ValueCast<T>
+	{
+		public static T Read(XmlNode a, MemberInfo info)
+		{
+			object v;
+			if (typeof(T) == typeof(string)) v = XmlTreeOperations.CastToString(a, info);
+			else if (typeof(T) == typeof(decimal)) v = XmlTreeOperations.CastToDecimal(a, info);
+			else if (typeof(T) == typeof(int)) v = XmlTreeOperations.CastToInt(a, info);
+			else if (typeof(T) == typeof(long)) v = XmlTreeOperations.CastToInt64(a, info);
+			else if (typeof(T) == typeof(bool)) v = XmlTreeOperations.CastToBool(a, info);
+			else if (typeof(T) == typeof(double)) v = XmlTreeOperations.CastToDouble(a, info);
+			else v = XmlTreeOperations.CastToDateTime(a, info);
+			return (T)v;
+		}
+		public static void Write(XmlNode node, MemberInfo info, T value)
+		{
+			object v = value;
+			if (v is string) XmlTreeOperations.SetValue(node, info, (string)v);
+			else if (v is decimal) XmlTreeOperations.SetValue(node, info, (decimal)v);
+			else if (v is int) XmlTreeOperations.SetValue(node, info, (int)v);
+			else if (v is long) XmlTreeOperations.SetValue(node, info, (long)v);
+			else if (v is bool) XmlTreeOperations.SetValue(node, info, (bool)v);
+			else if (v is double) XmlTreeOperations.SetValue(node, info, (double)v);
+			else XmlTreeOperations.SetValue(node, info, (Altova.Types.DateTime)v);
+		}
+	}
+
+	// An element of simple content (an xs built-in type) read and written as T, for the hand-written schema classes.
+	public class SimpleElement<T> : TypeBase<SimpleElement<T>>
+	{
+		public SimpleElement(XmlNode init) : base(init) { }
+		public T Value { get { return ValueCast<T>.Read(Node, Named.Text); } set { ValueCast<T>.Write(Node, Named.Text, value); } }
+	}
+
+	// Members of a schema whose *_TypeInfo carries generated tables without them: looked up by their XML name.
+	public static class Named
+	{
+		public static readonly MemberInfo Text = new MemberInfo(null, "", "", -1, -1, MemberFlags.IsAttribute, 0, -1);
+		public static MemberInfo Element(string localName) { return new MemberInfo(null, "", localName, -1, -1, MemberFlags.None, 0, -1); }
+		public static MemberInfo Attribute(string localName) { return new MemberInfo(null, "", localName, -1, -1, MemberFlags.IsAttribute, 0, -1); }
+	}
+
 	// The save and schema-location operations of a document class (its node is the XmlDocument).
 	public class DocumentBase : TypeBase
 	{

@@ -2,7 +2,6 @@
 // Each needs one (internal) type to exist; nothing else of them is called.
 namespace Altova.Xsd { internal static class NamespacePlaceholder { } }
 namespace Altova.Xsd.Xsi { internal static class NamespacePlaceholder { } }
-namespace Altova.Xml.XPath { internal static class NamespacePlaceholder { } }
 namespace Altova.Zip { internal static class NamespacePlaceholder { } }
 namespace Altova.Net { internal static class NamespacePlaceholder { } }
 namespace Altova.Schema { internal static class NamespacePlaceholder { } }
@@ -29,3 +28,7 @@ namespace Altova.CodeLibrary { internal static class NamespacePlaceholder { } }
 namespace Altova.CodeLibrary.Xml { internal static class NamespacePlaceholder { } }
 namespace Altova.CodeLibrary.Types { internal static class NamespacePlaceholder { } }
 namespace Altova.CanonBase { internal static class NamespacePlaceholder { } }
+
+// The exceptions that generated files alias with 'using' (__AltovaException, __AltovaXPathException).
+namespace Altova { public class Exception : System.Exception { public Exception(string message) : base(message) { } } }
+namespace Altova.Xml.XPath { public class XPathException : Altova.Exception { public XPathException(string message) : base(message) { } } }

@@ -138,8 +138,8 @@ namespace Altova.TypeInfo
 
 	// Builds the tables of a *_TypeInfo class from its generated index fields where the class carries no tables:
 	// _altova_ti_[xs_]altova_TYPE numbers a type, _altova_mi_[xs_]altova_TYPE_altova_MEMBER a member of TYPE.
-	// A member is an attribute where TYPE's class has a MemberAttribute_MEMBER accessor (or a MemberAttribute<T> field); "unnamed" is the text content;
-	// a trailing number that only tells a member from a type (or the schema, or Type/Default) of the same name is dropped
+	// A member is an attribute where TYPE's class has a MemberAttribute_MEMBER accessor (or a MemberAttribute<T> field or property); "unnamed" is the text content;
+	// a trailing number that only tells a member from a type (a class of the schema's namespace, the schema, or Type/Default/Value) of the same name is dropped
 	// from the XML name;
 	// the enumeration of a simple type comes from its class's EnumValues.
 	public class NameBinder : InfoBinderInterface
@@ -156,10 +156,12 @@ namespace Altova.TypeInfo
 			var fields = typeInfoClass.GetFields(BindingFlags.Public | BindingFlags.Static);
 			var types = new List<TypeInfo>();
 			var typeIndex = new Dictionary<string, int>();
-			// names a member takes a number after: the schema's types and namespace, and Type and Default
-			var typeNames = new HashSet<string>(StringComparer.OrdinalIgnoreCase) { "Type", "Default", typeInfoClass.Namespace.Substring(typeInfoClass.Namespace.LastIndexOf('.') + 1) };
+			// names a member takes a number after: the schema's types and namespace, and Type, Default and Value
+			var typeNames = new HashSet<string>(StringComparer.OrdinalIgnoreCase) { "Type", "Default", "Value", typeInfoClass.Namespace.Substring(typeInfoClass.Namespace.LastIndexOf('.') + 1) };
 			string clrNs = typeInfoClass.Namespace;
 			Assembly asm = typeInfoClass.Assembly;
+			// the schema's types are also the classes of its namespace
+			foreach (Type t in asm.GetTypes()) if (t.Namespace == clrNs && !t.IsNested) typeNames.Add(t.Name);
 			b.Namespaces = new[] { new NamespaceInfo(b, "", "", 0, 0), new NamespaceInfo(b, "http://www.w3.org/2001/XMLSchema", "xs", 0, 0) };
 			foreach (var f in fields)
 			{
@@ -185,7 +187,8 @@ namespace Altova.TypeInfo
 				Type ownerClass = asm.GetType(clrNs + (xs ? ".xs." : ".") + owner);
 				FieldInfo member = ownerClass == null ? null : ownerClass.GetField(gen);
 				bool attr = ownerClass != null && (ownerClass.GetNestedType("MemberAttribute_" + gen) != null
-					|| member != null && member.FieldType.Name.StartsWith("MemberAttribute"));
+					|| member != null && member.FieldType.Name.StartsWith("MemberAttribute")
+					|| ownerClass.GetProperty(gen) != null && ownerClass.GetProperty(gen).PropertyType.Name.StartsWith("MemberAttribute"));
 				string local = gen == "unnamed" ? "" : XmlName(gen, typeNames);
 				var mi = new MemberInfo(b, "", local, ownerIndex, -1, attr || local.Length == 0 ? MemberFlags.IsAttribute : MemberFlags.None, 0, -1);
 				Type en = gen == "unnamed" && ownerClass != null ? ownerClass.GetNestedType("EnumValues") : null;

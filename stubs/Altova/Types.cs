@@ -18,6 +18,8 @@ namespace Altova.Types
 			return new DateTime(XmlConvert.ToDateTime(s.Trim(), XmlDateTimeSerializationMode.RoundtripKind));
 		}
 
+		public static explicit operator System.DateTime(DateTime d) { return d.value; }
+
 		public override string ToString()
 		{
 			return value.ToString(value.Kind == System.DateTimeKind.Unspecified ? "yyyy-MM-ddTHH:mm:ss.FFFFFFF" : "o", CultureInfo.InvariantCulture).TrimEnd('.');

@@ -136,6 +136,7 @@ namespace Altova.Xml
 			XmlAttribute a = info.IsAttribute ? FindAttribute(node, info) : null;
 			return a == null ? null : a.Value;
 		}
+		public static string CastToString(object node, MemberInfo info) { return CastToString(node as XmlNode, info); }
 		static string Collapsed(XmlNode node, MemberInfo info)
 		{
 			string s = CastToString(node, info);

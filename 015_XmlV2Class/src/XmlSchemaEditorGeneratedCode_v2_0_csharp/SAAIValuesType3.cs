@@ -6,7 +6,7 @@ using Altova.TypeInfo;
 
 namespace XmlV2Class.SAAI
 {
-	public class SAAIValuesType3  :  SAAIValuesType 
+	public partial class SAAIValuesType3  :  SAAIValuesType 
 	{
 		public SAAIValuesType3.MemberAttribute_Type2 Type2;
 

@@ -7,7 +7,7 @@ using Altova.Types;
 
 namespace XmlV2Class.ElectronicPayment
 {
-	public class ElectronicPaymentResponse : Altova.Xml.TypeBase
+	public partial class ElectronicPaymentResponse : Altova.Xml.TypeBase
 	{
 		public MemberAttribute_RegisterType RegisterType;
 		public MemberAttribute_Customs Customs;

@@ -8,7 +8,7 @@ namespace XmlV2Class.Prepedimento
     /// <summary>
     /// An XML structure modeling a material line item of a purchase invoice
     /// </summary>
-    public class PurchaseInvoiceMaterialItem : Altova.Xml.TypeBase
+    public class PurchaseInvoiceMaterialItem : PurchaseInvoiceItemType
     {
         #region Constructor
         #region System.Xml constructor

@@ -4,7 +4,7 @@ using Altova.Xml;
 namespace XmlV2Class.Prepedimento
 {
 
-	public class SalesInvoiceMaterialItem : Altova.Xml.TypeBase
+	public class SalesInvoiceMaterialItem : SalesInvoiceItemType
 	{
 		public SalesInvoiceMaterialItem(System.Xml.XmlNode init) : base(init)
 		{

@@ -499,7 +499,7 @@ namespace XmlV2Class.Logistic_Invoice
 			get
 			{
 				Altova.TypeInfo.MemberInfo m = Logistic_Invoice_TypeInfo.binder.Members[Logistic_Invoice_TypeInfo._altova_mi_altova_PackageUseTypeType_altova_unnamed];
-				return (EnumValues) TypeBase.GetEnumerationIndex(m, Altova.Xml.XmlTreeOperations.CastToString(this.Node, m), 1, 2);
+				return (EnumValues) Altova.Xml.TypeBase.GetEnumerationIndex(m, Altova.Xml.XmlTreeOperations.CastToString(this.Node, m), 1, 2);
 			}
 			set
 			{

@@ -1,0 +1,2715 @@
+// Schema classes, members and document classes of the XmlV2 schemas that 013 uses and the other files of this part lack,
+// written after the generated classes beside them with only the members 013 uses: element members are
+// Altova.Xml.MemberElement<T> (SimpleElement<V> for simple content), attributes MemberAttribute<V>; each is numbered by
+// its schema's *_TypeInfo binder (see Binding/Used013_TypeInfo.cs) or, where that class carries generated tables, found by name.
+using System.Xml;
+using Altova.Xml;
+
+namespace XmlV2Class.Attached_Documents
+{
+	partial class AttachedDocumentsType
+	{
+		public MemberElement<AttachedDocument> AttachedDocument2 { get { return new MemberElement<AttachedDocument>(this, Named.Element("AttachedDocument2"), n => new AttachedDocument(n)); } }
+	}
+	public partial class AttachedDocument : TypeBase<AttachedDocument>
+	{
+		public AttachedDocument(XmlNode init) : base(init) { }
+		public MemberElement<CompanyType> Company { get { return new MemberElement<CompanyType>(this, Named.Element("Company"), n => new CompanyType(n)); } }
+		public MemberElement<SimpleElement<string>> Description { get { return new MemberElement<SimpleElement<string>>(this, Named.Element("Description"), n => new SimpleElement<string>(n)); } }
+		public MemberElement<SimpleElement<string>> DocumentFile { get { return new MemberElement<SimpleElement<string>>(this, Named.Element("DocumentFile"), n => new SimpleElement<string>(n)); } }
+		public MemberElement<SimpleElement<string>> DocumentFileExt { get { return new MemberElement<SimpleElement<string>>(this, Named.Element("DocumentFileExt"), n => new SimpleElement<string>(n)); } }
+		public MemberElement<SimpleElement<string>> DocumentNumber { get { return new MemberElement<SimpleElement<string>>(this, Named.Element("DocumentNumber"), n => new SimpleElement<string>(n)); } }
+		public MemberElement<SimpleElement<string>> DocumentType2 { get { return new MemberElement<SimpleElement<string>>(this, Named.Element("DocumentType"), n => new SimpleElement<string>(n)); } }
+		public MemberAttribute<string> FileName { get { return new MemberAttribute<string>(this, Named.Attribute("FileName")); } }
+		public MemberElement<Log> Log2 { get { return new MemberElement<Log>(this, Named.Element("Log2"), n => new Log(n)); } }
+	}
+	public partial class CompanyType : TypeBase<CompanyType>
+	{
+		public CompanyType(XmlNode init) : base(init) { }
+		public MemberAttribute<string> CompanyNumber { get { return new MemberAttribute<string>(this, Named.Attribute("CompanyNumber")); } }
+	}
+	public partial class Log : TypeBase<Log>
+	{
+		public Log(XmlNode init) : base(init) { }
+		public MemberElement<SimpleElement<string>> LogText { get { return new MemberElement<SimpleElement<string>>(this, Named.Element("LogText"), n => new SimpleElement<string>(n)); } }
+	}
+	public partial class AttachedDocumentLog1 : TypeBase<AttachedDocumentLog1>
+	{
+		public AttachedDocumentLog1(XmlNode init) : base(init) { }
+		public MemberElement<SimpleElement<string>> LogText { get { return new MemberElement<SimpleElement<string>>(this, Named.Element("LogText"), n => new SimpleElement<string>(n)); } }
+	}
+	public partial class DocumentTypeType : TypeBase<DocumentTypeType>
+	{
+		public DocumentTypeType(XmlNode init) : base(init) { }
+		public string Value { get { return new SimpleElement<string>(Node).Value; } set { new SimpleElement<string>(Node).Value = value; } }
+	}
+}
+namespace XmlV2Class.BillOfMaterials
+{
+	using T = global::XmlV2Class.BillOfMaterials.BillOfMaterials_TypeInfo;
+	partial class Log
+	{
+		public MemberElement<SimpleElement<string>> LogText { get { return new MemberElement<SimpleElement<string>>(this, T.binder.Members[T._altova_mi_altova_Log_altova_LogText], n => new SimpleElement<string>(n)); } }
+	}
+	public class BillOfMaterials2 : DocumentBase
+	{
+		public BillOfMaterials2(XmlNode init) : base(init) { }
+		public MemberElement<BOMType> BOM { get { return new MemberElement<BOMType>(this, T.binder.Members[T._altova_mi_altova_BillOfMaterials2_altova_BOM], n => new BOMType(n)); } }
+		public static BillOfMaterials2 LoadFromFile(string filename) { return new BillOfMaterials2(XmlTreeOperations.LoadDocument(filename)); }
+		public static BillOfMaterials2 LoadFromString(string xmlstring) { return new BillOfMaterials2(XmlTreeOperations.LoadXml(xmlstring)); }
+		public static BillOfMaterials2 CreateDocument() { return CreateDocument("UTF-8"); }
+		public static BillOfMaterials2 CreateDocument(string encoding) { return new BillOfMaterials2(NewDocument(encoding)); }
+	}
+	public partial class BOMType : TypeBase<BOMType>
+	{
+		public BOMType(XmlNode init) : base(init) { }
+		public MemberElement<BomProcess> BomProcess { get { return new MemberElement<BomProcess>(this, T.binder.Members[T._altova_mi_altova_BOMType_altova_BomProcess], n => new BomProcess(n)); } }
+		public MemberElement<Log> Log2 { get { return new MemberElement<Log>(this, T.binder.Members[T._altova_mi_altova_BOMType_altova_Log2], n => new Log(n)); } }
+	}
+	public partial class BomProcess : TypeBase<BomProcess>
+	{
+		public BomProcess(XmlNode init) : base(init) { }
+	}
+}
+namespace XmlV2Class.CertificateOfOriginHeader
+{
+	using T = global::XmlV2Class.CertificateOfOriginHeader.CertificateOfOriginHeader_TypeInfo;
+	partial class CertificateOfOriginDetailsType2
+	{
+		public MemberElement<CertificateOfOriginDetail> CertificateOriginDetail { get { return new MemberElement<CertificateOfOriginDetail>(this, T.binder.Members[T._altova_mi_altova_CertificateOfOriginDetailsType2_altova_CertificateOriginDetail], n => new CertificateOfOriginDetail(n)); } }
+	}
+	public partial class CertificateOfOriginDetail : TypeBase<CertificateOfOriginDetail>
+	{
+		public CertificateOfOriginDetail(XmlNode init) : base(init) { }
+		public MemberElement<SimpleElement<string>> CostMethod2 { get { return new MemberElement<SimpleElement<string>>(this, T.binder.Members[T._altova_mi_altova_CertificateOfOriginDetail_altova_CostMethod2], n => new SimpleElement<string>(n)); } }
+		public MemberElement<SimpleElement<string>> CriteriaPreferentialTreatment { get { return new MemberElement<SimpleElement<string>>(this, T.binder.Members[T._altova_mi_altova_CertificateOfOriginDetail_altova_CriteriaPreferentialTreatment], n => new SimpleElement<string>(n)); } }
+		public MemberElement<SimpleElement<Altova.Types.DateTime>> EndDate { get { return new MemberElement<SimpleElement<Altova.Types.DateTime>>(this, T.binder.Members[T._altova_mi_altova_CertificateOfOriginDetail_altova_EndDate], n => new SimpleElement<Altova.Types.DateTime>(n)); } }
+		public MemberElement<SimpleElement<string>> OriginCountry { get { return new MemberElement<SimpleElement<string>>(this, T.binder.Members[T._altova_mi_altova_CertificateOfOriginDetail_altova_OriginCountry], n => new SimpleElement<string>(n)); } }
+		public MemberElement<SimpleElement<string>> OtherInstances2 { get { return new MemberElement<SimpleElement<string>>(this, T.binder.Members[T._altova_mi_altova_CertificateOfOriginDetail_altova_OtherInstances2], n => new SimpleElement<string>(n)); } }
+		public MemberElement<SimpleElement<string>> Producer { get { return new MemberElement<SimpleElement<string>>(this, T.binder.Members[T._altova_mi_altova_CertificateOfOriginDetail_altova_Producer], n => new SimpleElement<string>(n)); } }
+		public MemberElement<SimpleElement<Altova.Types.DateTime>> StartDate { get { return new MemberElement<SimpleElement<Altova.Types.DateTime>>(this, T.binder.Members[T._altova_mi_altova_CertificateOfOriginDetail_altova_StartDate], n => new SimpleElement<Altova.Types.DateTime>(n)); } }
+	}
+	partial class ImportersType
+	{
+		public MemberElement<Entity> Importer { get { return new MemberElement<Entity>(this, T.binder.Members[T._altova_mi_altova_ImportersType_altova_Importer], n => new Entity(n)); } }
+	}
+	public partial class Entity : TypeBase<Entity>
+	{
+		public Entity(XmlNode init) : base(init) { }
+		public MemberElement<SimpleElement<string>> Active { get { return new MemberElement<SimpleElement<string>>(this, T.binder.Members[T._altova_mi_altova_Entity_altova_Active], n => new SimpleElement<string>(n)); } }
+		public MemberElement<SimpleElement<string>> Address { get { return new MemberElement<SimpleElement<string>>(this, T.binder.Members[T._altova_mi_altova_Entity_altova_Address], n => new SimpleElement<string>(n)); } }
+		public MemberElement<SimpleElement<string>> BusinessOrderType { get { return new MemberElement<SimpleElement<string>>(this, T.binder.Members[T._altova_mi_altova_Entity_altova_BusinessOrderType], n => new SimpleElement<string>(n)); } }
+		public MemberAttribute<string> CompanyNumber { get { return new MemberAttribute<string>(this, T.binder.Members[T._altova_mi_altova_Entity_altova_CompanyNumber]); } }
+		public MemberElement<SimpleElement<string>> ContactName { get { return new MemberElement<SimpleElement<string>>(this, T.binder.Members[T._altova_mi_altova_Entity_altova_ContactName], n => new SimpleElement<string>(n)); } }
+		public MemberElement<SimpleElement<string>> CorporateNumber { get { return new MemberElement<SimpleElement<string>>(this, T.binder.Members[T._altova_mi_altova_Entity_altova_CorporateNumber], n => new SimpleElement<string>(n)); } }
+		public MemberElement<SimpleElement<string>> Fax { get { return new MemberElement<SimpleElement<string>>(this, T.binder.Members[T._altova_mi_altova_Entity_altova_Fax], n => new SimpleElement<string>(n)); } }
+		public MemberElement<SimpleElement<string>> ISOCity { get { return new MemberElement<SimpleElement<string>>(this, T.binder.Members[T._altova_mi_altova_Entity_altova_ISOCity], n => new SimpleElement<string>(n)); } }
+		public MemberElement<SimpleElement<string>> ISOCountry { get { return new MemberElement<SimpleElement<string>>(this, T.binder.Members[T._altova_mi_altova_Entity_altova_ISOCountry], n => new SimpleElement<string>(n)); } }
+		public MemberElement<SimpleElement<string>> ISOState { get { return new MemberElement<SimpleElement<string>>(this, T.binder.Members[T._altova_mi_altova_Entity_altova_ISOState], n => new SimpleElement<string>(n)); } }
+		public MemberElement<SimpleElement<string>> PhoneNumber1 { get { return new MemberElement<SimpleElement<string>>(this, T.binder.Members[T._altova_mi_altova_Entity_altova_PhoneNumber1], n => new SimpleElement<string>(n)); } }
+		public MemberElement<SimpleElement<string>> PhoneNumber2 { get { return new MemberElement<SimpleElement<string>>(this, T.binder.Members[T._altova_mi_altova_Entity_altova_PhoneNumber2], n => new SimpleElement<string>(n)); } }
+		public MemberElement<SimpleElement<string>> ShortName { get { return new MemberElement<SimpleElement<string>>(this, T.binder.Members[T._altova_mi_altova_Entity_altova_ShortName], n => new SimpleElement<string>(n)); } }
+		public MemberElement<SimpleElement<string>> Taxid { get { return new MemberElement<SimpleElement<string>>(this, T.binder.Members[T._altova_mi_altova_Entity_altova_Taxid], n => new SimpleElement<string>(n)); } }
+		public MemberElement<SimpleElement<string>> Type2 { get { return new MemberElement<SimpleElement<string>>(this, T.binder.Members[T._altova_mi_altova_Entity_altova_Type2], n => new SimpleElement<string>(n)); } }
+		public MemberElement<SimpleElement<string>> Url { get { return new MemberElement<SimpleElement<string>>(this, T.binder.Members[T._altova_mi_altova_Entity_altova_Url], n => new SimpleElement<string>(n)); } }
+		public MemberElement<SimpleElement<string>> Urllogo { get { return new MemberElement<SimpleElement<string>>(this, T.binder.Members[T._altova_mi_altova_Entity_altova_Urllogo], n => new SimpleElement<string>(n)); } }
+		public MemberElement<SimpleElement<string>> ZIPCode { get { return new MemberElement<SimpleElement<string>>(this, T.binder.Members[T._altova_mi_altova_Entity_altova_ZIPCode], n => new SimpleElement<string>(n)); } }
+		public MemberElement<SimpleElement<string>> eMail { get { return new MemberElement<SimpleElement<string>>(this, T.binder.Members[T._altova_mi_altova_Entity_altova_eMail], n => new SimpleElement<string>(n)); } }
+	}
+	partial class ProducersType
+	{
+		public MemberElement<Entity> Producer { get { return new MemberElement<Entity>(this, T.binder.Members[T._altova_mi_altova_ProducersType_altova_Producer], n => new Entity(n)); } }
+	}
+}
+namespace XmlV2Class.Currency
+{
+	using T = global::XmlV2Class.Currency.Currency_TypeInfo;
+	partial class CurrenciesType
+	{
+		public MemberElement<Currency2> Currency4 { get { return new MemberElement<Currency2>(this, T.binder.Members[T._altova_mi_altova_CurrenciesType_altova_Currency4], n => new Currency2(n)); } }
+	}
+	public partial class Currency2 : TypeBase<Currency2>
+	{
+		public Currency2(XmlNode init) : base(init) { }
+		public MemberElement<Active> Active { get { return new MemberElement<Active>(this, T.binder.Members[T._altova_mi_altova_Currency2_altova_Active], n => new Active(n)); } }
+		public MemberElement<Description> Description2 { get { return new MemberElement<Description>(this, T.binder.Members[T._altova_mi_altova_Currency2_altova_Description2], n => new Description(n)); } }
+		public MemberAttribute<string> ISOCode { get { return new MemberAttribute<string>(this, T.binder.Members[T._altova_mi_altova_Currency2_altova_ISOCode]); } }
+		public MemberAttribute<string> ISOCodeCountry { get { return new MemberAttribute<string>(this, T.binder.Members[T._altova_mi_altova_Currency2_altova_ISOCodeCountry]); } }
+		public MemberAttribute<string> Name { get { return new MemberAttribute<string>(this, T.binder.Members[T._altova_mi_altova_Currency2_altova_Name]); } }
+	}
+	public partial class Description : TypeBase<Description>
+	{
+		public Description(XmlNode init) : base(init) { }
+		public MemberAttribute<string> Culture { get { return new MemberAttribute<string>(this, T.binder.Members[T._altova_mi_altova_Description_altova_Culture]); } }
+		public MemberAttribute<string> DisplayDescription { get { return new MemberAttribute<string>(this, T.binder.Members[T._altova_mi_altova_Description_altova_DisplayDescription]); } }
+	}
+	public partial class Active : TypeBase<Active>
+	{
+		public Active(XmlNode init) : base(init) { }
+	}
+}
+namespace XmlV2Class.ElectronicPayment
+{
+	using T = global::XmlV2Class.ElectronicPayment.ElectronicPayment_TypeInfo;
+	partial class ElectronicPaymentsResponseType
+	{
+		public MemberElement<ElectronicPaymentResponse> ElectronicPaymentResponse2 { get { return new MemberElement<ElectronicPaymentResponse>(this, T.binder.Members[T._altova_mi_altova_ElectronicPaymentsResponseType_altova_ElectronicPaymentResponse2], n => new ElectronicPaymentResponse(n)); } }
+	}
+	partial class ElectronicPaymentResponse
+	{
+		public MemberElement<BankType> Bank { get { return new MemberElement<BankType>(this, T.binder.Members[T._altova_mi_altova_ElectronicPaymentResponse_altova_Bank], n => new BankType(n)); } }
+	}
+	partial class BankType
+	{
+		public MemberAttribute<string> Name { get { return new MemberAttribute<string>(this, T.binder.Members[T._altova_mi_altova_BankType_altova_Name]); } }
+	}
+}
+namespace XmlV2Class.Entity
+{
+	using T = global::XmlV2Class.Entity.Entity_TypeInfo;
+	partial class CompanyType
+	{
+		public MemberElement<Entity2> Entity4 { get { return new MemberElement<Entity2>(this, T.binder.Members[T._altova_mi_altova_CompanyType_altova_Entity4], n => new Entity2(n)); } }
+	}
+	public partial class Entity2 : TypeBase<Entity2>
+	{
+		public Entity2(XmlNode init) : base(init) { }
+		public MemberElement<SimpleElement<string>> Active { get { return new MemberElement<SimpleElement<string>>(this, T.binder.Members[T._altova_mi_altova_Entity2_altova_Active], n => new SimpleElement<string>(n)); } }
+		public MemberElement<SimpleElement<string>> Address2 { get { return new MemberElement<SimpleElement<string>>(this, T.binder.Members[T._altova_mi_altova_Entity2_altova_Address2], n => new SimpleElement<string>(n)); } }
+		public MemberElement<SimpleElement<string>> BusinessOrderType { get { return new MemberElement<SimpleElement<string>>(this, T.binder.Members[T._altova_mi_altova_Entity2_altova_BusinessOrderType], n => new SimpleElement<string>(n)); } }
+		public MemberElement<SimpleElement<string>> CompanyName { get { return new MemberElement<SimpleElement<string>>(this, T.binder.Members[T._altova_mi_altova_Entity2_altova_CompanyName], n => new SimpleElement<string>(n)); } }
+		public MemberAttribute<string> CompanyNumber { get { return new MemberAttribute<string>(this, T.binder.Members[T._altova_mi_altova_Entity2_altova_CompanyNumber]); } }
+		public MemberElement<SimpleElement<string>> CorporateNumber { get { return new MemberElement<SimpleElement<string>>(this, T.binder.Members[T._altova_mi_altova_Entity2_altova_CorporateNumber], n => new SimpleElement<string>(n)); } }
+		public MemberElement<EntityAddress> EntityAddress { get { return new MemberElement<EntityAddress>(this, T.binder.Members[T._altova_mi_altova_Entity2_altova_EntityAddress], n => new EntityAddress(n)); } }
+		public MemberElement<SimpleElement<string>> Fax { get { return new MemberElement<SimpleElement<string>>(this, T.binder.Members[T._altova_mi_altova_Entity2_altova_Fax], n => new SimpleElement<string>(n)); } }
+		public MemberElement<SimpleElement<string>> ISOCity { get { return new MemberElement<SimpleElement<string>>(this, T.binder.Members[T._altova_mi_altova_Entity2_altova_ISOCity], n => new SimpleElement<string>(n)); } }
+		public MemberElement<SimpleElement<string>> ISOCountry { get { return new MemberElement<SimpleElement<string>>(this, T.binder.Members[T._altova_mi_altova_Entity2_altova_ISOCountry], n => new SimpleElement<string>(n)); } }
+		public MemberElement<SimpleElement<string>> ISOState { get { return new MemberElement<SimpleElement<string>>(this, T.binder.Members[T._altova_mi_altova_Entity2_altova_ISOState], n => new SimpleElement<string>(n)); } }
+		public MemberElement<Location> Location2 { get { return new MemberElement<Location>(this, T.binder.Members[T._altova_mi_altova_Entity2_altova_Location2], n => new Location(n)); } }
+		public MemberElement<SimpleElement<string>> PhoneNumber1 { get { return new MemberElement<SimpleElement<string>>(this, T.binder.Members[T._altova_mi_altova_Entity2_altova_PhoneNumber1], n => new SimpleElement<string>(n)); } }
+		public MemberElement<SimpleElement<string>> PhoneNumber2 { get { return new MemberElement<SimpleElement<string>>(this, T.binder.Members[T._altova_mi_altova_Entity2_altova_PhoneNumber2], n => new SimpleElement<string>(n)); } }
+		public MemberElement<SimpleElement<string>> ShortName { get { return new MemberElement<SimpleElement<string>>(this, T.binder.Members[T._altova_mi_altova_Entity2_altova_ShortName], n => new SimpleElement<string>(n)); } }
+		public MemberElement<SimpleElement<string>> Taxid { get { return new MemberElement<SimpleElement<string>>(this, T.binder.Members[T._altova_mi_altova_Entity2_altova_Taxid], n => new SimpleElement<string>(n)); } }
+		public MemberElement<SimpleElement<string>> Type2 { get { return new MemberElement<SimpleElement<string>>(this, T.binder.Members[T._altova_mi_altova_Entity2_altova_Type2], n => new SimpleElement<string>(n)); } }
+		public MemberElement<SimpleElement<string>> Url { get { return new MemberElement<SimpleElement<string>>(this, T.binder.Members[T._altova_mi_altova_Entity2_altova_Url], n => new SimpleElement<string>(n)); } }
+		public MemberElement<SimpleElement<string>> Urllogo { get { return new MemberElement<SimpleElement<string>>(this, T.binder.Members[T._altova_mi_altova_Entity2_altova_Urllogo], n => new SimpleElement<string>(n)); } }
+		public MemberElement<SimpleElement<string>> ZIPCode { get { return new MemberElement<SimpleElement<string>>(this, T.binder.Members[T._altova_mi_altova_Entity2_altova_ZIPCode], n => new SimpleElement<string>(n)); } }
+	}
+	public partial class EntityAddress : TypeBase<EntityAddress>
+	{
+		public EntityAddress(XmlNode init) : base(init) { }
+		public MemberAttribute<string> Ext_No { get { return new MemberAttribute<string>(this, T.binder.Members[T._altova_mi_altova_EntityAddress_altova_Ext_No]); } }
+		public MemberAttribute<string> Int_No { get { return new MemberAttribute<string>(this, T.binder.Members[T._altova_mi_altova_EntityAddress_altova_Int_No]); } }
+		public MemberElement<Neighborhood> Neighborhood { get { return new MemberElement<Neighborhood>(this, T.binder.Members[T._altova_mi_altova_EntityAddress_altova_Neighborhood], n => new Neighborhood(n)); } }
+		public MemberAttribute<string> Street { get { return new MemberAttribute<string>(this, T.binder.Members[T._altova_mi_altova_EntityAddress_altova_Street]); } }
+	}
+	public partial class Neighborhood : TypeBase<Neighborhood>
+	{
+		public Neighborhood(XmlNode init) : base(init) { }
+	}
+}
+namespace XmlV2Class.ExchangeRate
+{
+	partial class ExchangeRatesType
+	{
+		public MemberElement<ExchangeRate2> ExchangeRate4 { get { return new MemberElement<ExchangeRate2>(this, Named.Element("ExchangeRate"), n => new ExchangeRate2(n)); } }
+	}
+	partial class ExchangeRate2
+	{
+		public MemberElement<LogType> Log2 { get { return new MemberElement<LogType>(this, Named.Element("Log2"), n => new LogType(n)); } }
+	}
+	public partial class Log : LogType
+	{
+		public Log(XmlNode init) : base(init) { }
+		public MemberElement<SimpleElement<string>> LogText { get { return new MemberElement<SimpleElement<string>>(this, Named.Element("LogText"), n => new SimpleElement<string>(n)); } }
+	}
+	public partial class LogType : TypeBase<LogType>
+	{
+		public LogType(XmlNode init) : base(init) { }
+		public MemberElement<SimpleElement<string>> LogText { get { return new MemberElement<SimpleElement<string>>(this, Named.Element("LogText"), n => new SimpleElement<string>(n)); } }
+	}
+	public partial class DestCurrency : TypeBase<DestCurrency>
+	{
+		public DestCurrency(XmlNode init) : base(init) { }
+		public MemberAttribute<string> Active { get { return new MemberAttribute<string>(this, Named.Attribute("Active")); } }
+		public MemberElement<Description> Description2 { get { return new MemberElement<Description>(this, Named.Element("Description"), n => new Description(n)); } }
+		public MemberAttribute<string> ISOCode { get { return new MemberAttribute<string>(this, Named.Attribute("ISOCode")); } }
+		public MemberAttribute<string> ISOCodeCountry { get { return new MemberAttribute<string>(this, Named.Attribute("ISOCodeCountry")); } }
+		public MemberAttribute<string> Name { get { return new MemberAttribute<string>(this, Named.Attribute("Name")); } }
+	}
+	public partial class OriginCurrency : TypeBase<OriginCurrency>
+	{
+		public OriginCurrency(XmlNode init) : base(init) { }
+		public MemberAttribute<string> Active { get { return new MemberAttribute<string>(this, Named.Attribute("Active")); } }
+		public MemberElement<Description> Description2 { get { return new MemberElement<Description>(this, Named.Element("Description"), n => new Description(n)); } }
+		public MemberAttribute<string> ISOCode { get { return new MemberAttribute<string>(this, Named.Attribute("ISOCode")); } }
+		public MemberAttribute<string> ISOCodeCountry { get { return new MemberAttribute<string>(this, Named.Attribute("ISOCodeCountry")); } }
+		public MemberAttribute<string> Name { get { return new MemberAttribute<string>(this, Named.Attribute("Name")); } }
+	}
+	public partial class ExchangeRateType : TypeBase<ExchangeRateType>
+	{
+		public ExchangeRateType(XmlNode init) : base(init) { }
+		public MemberAttribute<bool> CompanyNumber { get { return new MemberAttribute<bool>(this, Named.Attribute("CompanyNumber")); } }
+		public MemberElement<DestCurrency> DestCurrency { get { return new MemberElement<DestCurrency>(this, Named.Element("DestCurrency"), n => new DestCurrency(n)); } }
+		public MemberAttribute<string> EndtDate { get { return new MemberAttribute<string>(this, Named.Attribute("EndtDate")); } }
+		public MemberElement<LogType> Log2 { get { return new MemberElement<LogType>(this, Named.Element("Log2"), n => new LogType(n)); } }
+		public MemberElement<OriginCurrency> OriginCurrency { get { return new MemberElement<OriginCurrency>(this, Named.Element("OriginCurrency"), n => new OriginCurrency(n)); } }
+		public MemberElement<SimpleElement<string>> Rate { get { return new MemberElement<SimpleElement<string>>(this, Named.Element("Rate"), n => new SimpleElement<string>(n)); } }
+		public MemberAttribute<string> StartDate { get { return new MemberAttribute<string>(this, Named.Attribute("StartDate")); } }
+	}
+}
+namespace XmlV2Class.GoodsTransferProof
+{
+	using T = global::XmlV2Class.GoodsTransferProof.GoodsTransferProof_TypeInfo;
+	partial class Entity
+	{
+		public MemberElement<SimpleElement<string>> Active { get { return new MemberElement<SimpleElement<string>>(this, T.binder.Members[T._altova_mi_altova_Entity_altova_Active], n => new SimpleElement<string>(n)); } }
+		public MemberElement<SimpleElement<string>> Address2 { get { return new MemberElement<SimpleElement<string>>(this, T.binder.Members[T._altova_mi_altova_Entity_altova_Address2], n => new SimpleElement<string>(n)); } }
+		public MemberElement<SimpleElement<string>> BusinessOrderType { get { return new MemberElement<SimpleElement<string>>(this, T.binder.Members[T._altova_mi_altova_Entity_altova_BusinessOrderType], n => new SimpleElement<string>(n)); } }
+		public MemberElement<SimpleElement<string>> CompanyName { get { return new MemberElement<SimpleElement<string>>(this, T.binder.Members[T._altova_mi_altova_Entity_altova_CompanyName], n => new SimpleElement<string>(n)); } }
+		public MemberAttribute<string> CompanyNumber { get { return new MemberAttribute<string>(this, T.binder.Members[T._altova_mi_altova_Entity_altova_CompanyNumber]); } }
+		public MemberElement<SimpleElement<string>> ContactName { get { return new MemberElement<SimpleElement<string>>(this, T.binder.Members[T._altova_mi_altova_Entity_altova_ContactName], n => new SimpleElement<string>(n)); } }
+		public MemberElement<SimpleElement<string>> CorporateNumber { get { return new MemberElement<SimpleElement<string>>(this, T.binder.Members[T._altova_mi_altova_Entity_altova_CorporateNumber], n => new SimpleElement<string>(n)); } }
+		public MemberElement<Address> EntityAddress { get { return new MemberElement<Address>(this, T.binder.Members[T._altova_mi_altova_Entity_altova_EntityAddress], n => new Address(n)); } }
+		public MemberElement<SimpleElement<string>> Fax { get { return new MemberElement<SimpleElement<string>>(this, T.binder.Members[T._altova_mi_altova_Entity_altova_Fax], n => new SimpleElement<string>(n)); } }
+		public MemberElement<SimpleElement<string>> ISOCity { get { return new MemberElement<SimpleElement<string>>(this, T.binder.Members[T._altova_mi_altova_Entity_altova_ISOCity], n => new SimpleElement<string>(n)); } }
+		public MemberElement<SimpleElement<string>> ISOCountry { get { return new MemberElement<SimpleElement<string>>(this, T.binder.Members[T._altova_mi_altova_Entity_altova_ISOCountry], n => new SimpleElement<string>(n)); } }
+		public MemberElement<SimpleElement<string>> ISOState { get { return new MemberElement<SimpleElement<string>>(this, T.binder.Members[T._altova_mi_altova_Entity_altova_ISOState], n => new SimpleElement<string>(n)); } }
+		public MemberElement<SimpleElement<string>> PhoneNumber1 { get { return new MemberElement<SimpleElement<string>>(this, T.binder.Members[T._altova_mi_altova_Entity_altova_PhoneNumber1], n => new SimpleElement<string>(n)); } }
+		public MemberElement<SimpleElement<string>> PhoneNumber2 { get { return new MemberElement<SimpleElement<string>>(this, T.binder.Members[T._altova_mi_altova_Entity_altova_PhoneNumber2], n => new SimpleElement<string>(n)); } }
+		public MemberElement<SimpleElement<string>> ShortName { get { return new MemberElement<SimpleElement<string>>(this, T.binder.Members[T._altova_mi_altova_Entity_altova_ShortName], n => new SimpleElement<string>(n)); } }
+		public MemberElement<SimpleElement<string>> Taxid { get { return new MemberElement<SimpleElement<string>>(this, T.binder.Members[T._altova_mi_altova_Entity_altova_Taxid], n => new SimpleElement<string>(n)); } }
+		public MemberElement<SimpleElement<string>> Type2 { get { return new MemberElement<SimpleElement<string>>(this, T.binder.Members[T._altova_mi_altova_Entity_altova_Type2], n => new SimpleElement<string>(n)); } }
+		public MemberElement<SimpleElement<string>> Url { get { return new MemberElement<SimpleElement<string>>(this, T.binder.Members[T._altova_mi_altova_Entity_altova_Url], n => new SimpleElement<string>(n)); } }
+		public MemberElement<SimpleElement<string>> Urllogo { get { return new MemberElement<SimpleElement<string>>(this, T.binder.Members[T._altova_mi_altova_Entity_altova_Urllogo], n => new SimpleElement<string>(n)); } }
+		public MemberElement<SimpleElement<string>> ZIPCode { get { return new MemberElement<SimpleElement<string>>(this, T.binder.Members[T._altova_mi_altova_Entity_altova_ZIPCode], n => new SimpleElement<string>(n)); } }
+		public MemberElement<SimpleElement<string>> eMail { get { return new MemberElement<SimpleElement<string>>(this, T.binder.Members[T._altova_mi_altova_Entity_altova_eMail], n => new SimpleElement<string>(n)); } }
+	}
+	public partial class Address : TypeBase<Address>
+	{
+		public Address(XmlNode init) : base(init) { }
+		public MemberAttribute<string> Ext_No { get { return new MemberAttribute<string>(this, T.binder.Members[T._altova_mi_altova_Address_altova_Ext_No]); } }
+		public MemberAttribute<string> Int_No { get { return new MemberAttribute<string>(this, T.binder.Members[T._altova_mi_altova_Address_altova_Int_No]); } }
+		public MemberAttribute<string> Neighborhood { get { return new MemberAttribute<string>(this, T.binder.Members[T._altova_mi_altova_Address_altova_Neighborhood]); } }
+		public MemberAttribute<string> Street { get { return new MemberAttribute<string>(this, T.binder.Members[T._altova_mi_altova_Address_altova_Street]); } }
+	}
+	partial class PartModel
+	{
+		public MemberElement<SimpleElement<string>> Active { get { return new MemberElement<SimpleElement<string>>(this, T.binder.Members[T._altova_mi_altova_PartModel_altova_Active], n => new SimpleElement<string>(n)); } }
+		public MemberElement<MeasureUnit> CUM { get { return new MemberElement<MeasureUnit>(this, T.binder.Members[T._altova_mi_altova_PartModel_altova_CUM], n => new MeasureUnit(n)); } }
+		public MemberElement<SimpleElement<string>> Commodity { get { return new MemberElement<SimpleElement<string>>(this, T.binder.Members[T._altova_mi_altova_PartModel_altova_Commodity], n => new SimpleElement<string>(n)); } }
+		public MemberElement<SimpleElement<string>> CompanyPartNumber { get { return new MemberElement<SimpleElement<string>>(this, T.binder.Members[T._altova_mi_altova_PartModel_altova_CompanyPartNumber], n => new SimpleElement<string>(n)); } }
+		public MemberElement<SimpleElement<string>> CriticalLevel { get { return new MemberElement<SimpleElement<string>>(this, T.binder.Members[T._altova_mi_altova_PartModel_altova_CriticalLevel], n => new SimpleElement<string>(n)); } }
+		public MemberElement<SimpleElement<string>> ECCN { get { return new MemberElement<SimpleElement<string>>(this, T.binder.Members[T._altova_mi_altova_PartModel_altova_ECCN], n => new SimpleElement<string>(n)); } }
+		public MemberElement<SimpleElement<string>> EqualToModel { get { return new MemberElement<SimpleElement<string>>(this, T.binder.Members[T._altova_mi_altova_PartModel_altova_EqualToModel], n => new SimpleElement<string>(n)); } }
+		public MemberElement<SimpleElement<string>> FamilyName { get { return new MemberElement<SimpleElement<string>>(this, T.binder.Members[T._altova_mi_altova_PartModel_altova_FamilyName], n => new SimpleElement<string>(n)); } }
+		public MemberElement<SimpleElement<string>> GroupName { get { return new MemberElement<SimpleElement<string>>(this, T.binder.Members[T._altova_mi_altova_PartModel_altova_GroupName], n => new SimpleElement<string>(n)); } }
+		public MemberElement<SimpleElement<string>> LineStopper { get { return new MemberElement<SimpleElement<string>>(this, T.binder.Members[T._altova_mi_altova_PartModel_altova_LineStopper], n => new SimpleElement<string>(n)); } }
+		public MemberElement<MeasureUnit> PUM { get { return new MemberElement<MeasureUnit>(this, T.binder.Members[T._altova_mi_altova_PartModel_altova_PUM], n => new MeasureUnit(n)); } }
+		public MemberElement<SimpleElement<string>> ProjectName { get { return new MemberElement<SimpleElement<string>>(this, T.binder.Members[T._altova_mi_altova_PartModel_altova_ProjectName], n => new SimpleElement<string>(n)); } }
+		public MemberElement<SimpleElement<string>> Sensitive { get { return new MemberElement<SimpleElement<string>>(this, T.binder.Members[T._altova_mi_altova_PartModel_altova_Sensitive], n => new SimpleElement<string>(n)); } }
+		public MemberElement<SimpleElement<string>> SerialNumber { get { return new MemberElement<SimpleElement<string>>(this, T.binder.Members[T._altova_mi_altova_PartModel_altova_SerialNumber], n => new SimpleElement<string>(n)); } }
+		public MemberElement<SimpleElement<string>> SerialNumberMandatory { get { return new MemberElement<SimpleElement<string>>(this, T.binder.Members[T._altova_mi_altova_PartModel_altova_SerialNumberMandatory], n => new SimpleElement<string>(n)); } }
+		public MemberElement<SimpleElement<decimal>> Tolerance { get { return new MemberElement<SimpleElement<decimal>>(this, T.binder.Members[T._altova_mi_altova_PartModel_altova_Tolerance], n => new SimpleElement<decimal>(n)); } }
+		public MemberElement<SimpleElement<string>> TypeOfMaterial2 { get { return new MemberElement<SimpleElement<string>>(this, T.binder.Members[T._altova_mi_altova_PartModel_altova_TypeOfMaterial2], n => new SimpleElement<string>(n)); } }
+		public MemberElement<SimpleElement<string>> Vehicle { get { return new MemberElement<SimpleElement<string>>(this, T.binder.Members[T._altova_mi_altova_PartModel_altova_Vehicle], n => new SimpleElement<string>(n)); } }
+	}
+}
+namespace XmlV2Class.InventoryAdjustment
+{
+	using T = global::XmlV2Class.InventoryAdjustment.InventoryAdjustment_TypeInfo;
+	partial class Inventory_AdjustmentsType
+	{
+		public MemberElement<Inventory_Adjustment> Inventory_Adjustment2 { get { return new MemberElement<Inventory_Adjustment>(this, T.binder.Members[T._altova_mi_altova_Inventory_AdjustmentsType_altova_Inventory_Adjustment2], n => new Inventory_Adjustment(n)); } }
+	}
+	partial class PartNumberType
+	{
+		public string Value { get { return new SimpleElement<string>(Node).Value; } set { new SimpleElement<string>(Node).Value = value; } }
+	}
+}
+namespace XmlV2Class.Location
+{
+	using T = global::XmlV2Class.Location.Location_TypeInfo;
+	partial class Location2
+	{
+		public MemberElement<SimpleElement<string>> Active { get { return new MemberElement<SimpleElement<string>>(this, T.binder.Members[T._altova_mi_altova_Location2_altova_Active], n => new SimpleElement<string>(n)); } }
+		public MemberElement<SimpleElement<string>> Address2 { get { return new MemberElement<SimpleElement<string>>(this, T.binder.Members[T._altova_mi_altova_Location2_altova_Address2], n => new SimpleElement<string>(n)); } }
+		public MemberElement<SimpleElement<string>> Default2 { get { return new MemberElement<SimpleElement<string>>(this, T.binder.Members[T._altova_mi_altova_Location2_altova_Default2], n => new SimpleElement<string>(n)); } }
+		public MemberElement<SimpleElement<string>> Description { get { return new MemberElement<SimpleElement<string>>(this, T.binder.Members[T._altova_mi_altova_Location2_altova_Description], n => new SimpleElement<string>(n)); } }
+		public MemberElement<SimpleElement<string>> ISOCity { get { return new MemberElement<SimpleElement<string>>(this, T.binder.Members[T._altova_mi_altova_Location2_altova_ISOCity], n => new SimpleElement<string>(n)); } }
+		public MemberElement<SimpleElement<string>> ISOCountry { get { return new MemberElement<SimpleElement<string>>(this, T.binder.Members[T._altova_mi_altova_Location2_altova_ISOCountry], n => new SimpleElement<string>(n)); } }
+		public MemberElement<SimpleElement<string>> ISOState { get { return new MemberElement<SimpleElement<string>>(this, T.binder.Members[T._altova_mi_altova_Location2_altova_ISOState], n => new SimpleElement<string>(n)); } }
+		public MemberElement<LocationAddress> LocationAddress { get { return new MemberElement<LocationAddress>(this, T.binder.Members[T._altova_mi_altova_Location2_altova_LocationAddress], n => new LocationAddress(n)); } }
+		public MemberAttribute<string> LocationNumber { get { return new MemberAttribute<string>(this, T.binder.Members[T._altova_mi_altova_Location2_altova_LocationNumber]); } }
+		public MemberElement<SimpleElement<string>> Type2 { get { return new MemberElement<SimpleElement<string>>(this, T.binder.Members[T._altova_mi_altova_Location2_altova_Type2], n => new SimpleElement<string>(n)); } }
+		public MemberElement<SimpleElement<string>> ZIPCode { get { return new MemberElement<SimpleElement<string>>(this, T.binder.Members[T._altova_mi_altova_Location2_altova_ZIPCode], n => new SimpleElement<string>(n)); } }
+	}
+	public partial class LocationAddress : TypeBase<LocationAddress>
+	{
+		public LocationAddress(XmlNode init) : base(init) { }
+		public MemberAttribute<string> Ext_No { get { return new MemberAttribute<string>(this, T.binder.Members[T._altova_mi_altova_LocationAddress_altova_Ext_No]); } }
+		public MemberAttribute<string> Int_No { get { return new MemberAttribute<string>(this, T.binder.Members[T._altova_mi_altova_LocationAddress_altova_Int_No]); } }
+		public MemberElement<NeighborhoodType> Neighborhood { get { return new MemberElement<NeighborhoodType>(this, T.binder.Members[T._altova_mi_altova_LocationAddress_altova_Neighborhood], n => new NeighborhoodType(n)); } }
+		public MemberElement<StreetType> Street { get { return new MemberElement<StreetType>(this, T.binder.Members[T._altova_mi_altova_LocationAddress_altova_Street], n => new StreetType(n)); } }
+	}
+	partial class LocationsType
+	{
+		public MemberElement<CompanyType2> Company { get { return new MemberElement<CompanyType2>(this, T.binder.Members[T._altova_mi_altova_LocationsType_altova_Company], n => new CompanyType2(n)); } }
+	}
+	public partial class LogTextType : TypeBase<LogTextType>
+	{
+		public LogTextType(XmlNode init) : base(init) { }
+		public string Value { get { return new SimpleElement<string>(Node).Value; } set { new SimpleElement<string>(Node).Value = value; } }
+	}
+	partial class Log
+	{
+		public MemberElement<LogTextType> LogText { get { return new MemberElement<LogTextType>(this, T.binder.Members[T._altova_mi_altova_Log_altova_LogText], n => new LogTextType(n)); } }
+	}
+}
+namespace XmlV2Class.LogResult
+{
+	partial class Log
+	{
+		public MemberElement<SimpleElement<string>> LogText { get { return new MemberElement<SimpleElement<string>>(this, Named.Element("LogText"), n => new SimpleElement<string>(n)); } }
+	}
+}
+namespace XmlV2Class.Logistic_Invoice
+{
+	using T = global::XmlV2Class.Logistic_Invoice.Logistic_Invoice_TypeInfo;
+	partial class Bank
+	{
+		public MemberElement<Description> Description2 { get { return new MemberElement<Description>(this, T.binder.Members[T._altova_mi_altova_Bank_altova_Description2], n => new Description(n)); } }
+		public MemberElement<Description> Name { get { return new MemberElement<Description>(this, T.binder.Members[T._altova_mi_altova_Bank_altova_Name], n => new Description(n)); } }
+	}
+	partial class CompanyLocation
+	{
+		public MemberElement<Entity> Company { get { return new MemberElement<Entity>(this, T.binder.Members[T._altova_mi_altova_CompanyLocation_altova_Company], n => new Entity(n)); } }
+		public MemberElement<LocationType2> Location2 { get { return new MemberElement<LocationType2>(this, T.binder.Members[T._altova_mi_altova_CompanyLocation_altova_Location2], n => new LocationType2(n)); } }
+	}
+	partial class Entity
+	{
+		public MemberAttribute<string> CompanyNumber { get { return new MemberAttribute<string>(this, T.binder.Members[T._altova_mi_altova_Entity_altova_CompanyNumber]); } }
+		public MemberElement<LocationType2> Location2 { get { return new MemberElement<LocationType2>(this, T.binder.Members[T._altova_mi_altova_Entity_altova_Location2], n => new LocationType2(n)); } }
+		public MemberElement<SimpleElement<string>> Type2 { get { return new MemberElement<SimpleElement<string>>(this, T.binder.Members[T._altova_mi_altova_Entity_altova_Type2], n => new SimpleElement<string>(n)); } }
+	}
+	public partial class LocationType2 : TypeBase<LocationType2>
+	{
+		public LocationType2(XmlNode init) : base(init) { }
+		public MemberElement<SimpleElement<string>> Description2 { get { return new MemberElement<SimpleElement<string>>(this, T.binder.Members[T._altova_mi_altova_LocationType2_altova_Description2], n => new SimpleElement<string>(n)); } }
+		public MemberAttribute<string> LocationNumber { get { return new MemberAttribute<string>(this, T.binder.Members[T._altova_mi_altova_LocationType2_altova_LocationNumber]); } }
+	}
+	partial class Contract
+	{
+		public MemberElement<User> Buyer { get { return new MemberElement<User>(this, T.binder.Members[T._altova_mi_altova_Contract_altova_Buyer], n => new User(n)); } }
+		public MemberAttribute<string> ContractNumber { get { return new MemberAttribute<string>(this, T.binder.Members[T._altova_mi_altova_Contract_altova_ContractNumber]); } }
+		public MemberElement<Currency> Currency2 { get { return new MemberElement<Currency>(this, T.binder.Members[T._altova_mi_altova_Contract_altova_Currency2], n => new Currency(n)); } }
+		public MemberAttribute<string> EndDate { get { return new MemberAttribute<string>(this, T.binder.Members[T._altova_mi_altova_Contract_altova_EndDate]); } }
+		public MemberElement<SimpleElement<string>> Incoterm2 { get { return new MemberElement<SimpleElement<string>>(this, T.binder.Members[T._altova_mi_altova_Contract_altova_Incoterm2], n => new SimpleElement<string>(n)); } }
+		public MemberElement<PaymentTerm> PaymentTerm { get { return new MemberElement<PaymentTerm>(this, T.binder.Members[T._altova_mi_altova_Contract_altova_PaymentTerm], n => new PaymentTerm(n)); } }
+		public MemberAttribute<string> StartDate { get { return new MemberAttribute<string>(this, T.binder.Members[T._altova_mi_altova_Contract_altova_StartDate]); } }
+	}
+	partial class User
+	{
+		public MemberAttribute<string> FirstName { get { return new MemberAttribute<string>(this, T.binder.Members[T._altova_mi_altova_User_altova_FirstName]); } }
+		public MemberAttribute<string> LastName { get { return new MemberAttribute<string>(this, T.binder.Members[T._altova_mi_altova_User_altova_LastName]); } }
+		public MemberAttribute<bool> eMail { get { return new MemberAttribute<bool>(this, T.binder.Members[T._altova_mi_altova_User_altova_eMail]); } }
+	}
+	public partial class PaymentTerm : TypeBase<PaymentTerm>
+	{
+		public PaymentTerm(XmlNode init) : base(init) { }
+		public MemberElement<ActiveType> Active { get { return new MemberElement<ActiveType>(this, T.binder.Members[T._altova_mi_altova_PaymentTerm_altova_Active], n => new ActiveType(n)); } }
+		public MemberElement<Days> Days { get { return new MemberElement<Days>(this, T.binder.Members[T._altova_mi_altova_PaymentTerm_altova_Days], n => new Days(n)); } }
+		public MemberAttribute<string> Name { get { return new MemberAttribute<string>(this, T.binder.Members[T._altova_mi_altova_PaymentTerm_altova_Name]); } }
+	}
+	partial class ItemsType
+	{
+		public MemberElement<ItemType2> Item { get { return new MemberElement<ItemType2>(this, T.binder.Members[T._altova_mi_altova_ItemsType_altova_Item], n => new ItemType2(n)); } }
+		public MemberElement<Log> Log2 { get { return new MemberElement<Log>(this, T.binder.Members[T._altova_mi_altova_ItemsType_altova_Log2], n => new Log(n)); } }
+	}
+	public partial class ItemType2 : TypeBase<ItemType2>
+	{
+		public ItemType2(XmlNode init) : base(init) { }
+		public MemberElement<SimpleElement<string>> Comments { get { return new MemberElement<SimpleElement<string>>(this, T.binder.Members[T._altova_mi_altova_ItemType2_altova_Comments], n => new SimpleElement<string>(n)); } }
+		public MemberElement<Contract> Contract2 { get { return new MemberElement<Contract>(this, T.binder.Members[T._altova_mi_altova_ItemType2_altova_Contract2], n => new Contract(n)); } }
+		public MemberElement<ItemType2> Item { get { return new MemberElement<ItemType2>(this, T.binder.Members[T._altova_mi_altova_ItemType2_altova_Item], n => new ItemType2(n)); } }
+		public MemberElement<LogisticOrderItem> LogisticOrderItem { get { return new MemberElement<LogisticOrderItem>(this, T.binder.Members[T._altova_mi_altova_ItemType2_altova_LogisticOrderItem], n => new LogisticOrderItem(n)); } }
+		public MemberElement<SimpleElement<string>> Quantity { get { return new MemberElement<SimpleElement<string>>(this, T.binder.Members[T._altova_mi_altova_ItemType2_altova_Quantity], n => new SimpleElement<string>(n)); } }
+		public MemberElement<RelatedDocument> RelatedDocument { get { return new MemberElement<RelatedDocument>(this, T.binder.Members[T._altova_mi_altova_ItemType2_altova_RelatedDocument], n => new RelatedDocument(n)); } }
+		public MemberElement<ServiceType2> Service2 { get { return new MemberElement<ServiceType2>(this, T.binder.Members[T._altova_mi_altova_ItemType2_altova_Service2], n => new ServiceType2(n)); } }
+		public MemberElement<ServiceBySupplier> ServiceBySupplier2 { get { return new MemberElement<ServiceBySupplier>(this, T.binder.Members[T._altova_mi_altova_ItemType2_altova_ServiceBySupplier2], n => new ServiceBySupplier(n)); } }
+		public MemberAttribute<string> Taxes { get { return new MemberAttribute<string>(this, T.binder.Members[T._altova_mi_altova_ItemType2_altova_Taxes]); } }
+		public MemberElement<SimpleElement<string>> UnitaryPrice { get { return new MemberElement<SimpleElement<string>>(this, T.binder.Members[T._altova_mi_altova_ItemType2_altova_UnitaryPrice], n => new SimpleElement<string>(n)); } }
+	}
+	partial class Log
+	{
+		public MemberElement<SimpleElement<string>> LogText { get { return new MemberElement<SimpleElement<string>>(this, T.binder.Members[T._altova_mi_altova_Log_altova_LogText], n => new SimpleElement<string>(n)); } }
+	}
+	public partial class LogisticOrderItem : TypeBase<LogisticOrderItem>
+	{
+		public LogisticOrderItem(XmlNode init) : base(init) { }
+		public MemberElement<Log> Log2 { get { return new MemberElement<Log>(this, T.binder.Members[T._altova_mi_altova_LogisticOrderItem_altova_Log2], n => new Log(n)); } }
+		public MemberAttribute<bool> OrderNumber { get { return new MemberAttribute<bool>(this, T.binder.Members[T._altova_mi_altova_LogisticOrderItem_altova_OrderNumber]); } }
+		public MemberElement<ServiceItem> ServiceItem { get { return new MemberElement<ServiceItem>(this, T.binder.Members[T._altova_mi_altova_LogisticOrderItem_altova_ServiceItem], n => new ServiceItem(n)); } }
+	}
+	public partial class RelatedDocument : TypeBase<RelatedDocument>
+	{
+		public RelatedDocument(XmlNode init) : base(init) { }
+		public MemberElement<PurcharseInvoice> PurcharseInvoice { get { return new MemberElement<PurcharseInvoice>(this, T.binder.Members[T._altova_mi_altova_RelatedDocument_altova_PurcharseInvoice], n => new PurcharseInvoice(n)); } }
+		public MemberElement<TransportDocumentType> TransportDocument2 { get { return new MemberElement<TransportDocumentType>(this, T.binder.Members[T._altova_mi_altova_RelatedDocument_altova_TransportDocument2], n => new TransportDocumentType(n)); } }
+	}
+	public partial class ServiceType2 : TypeBase<ServiceType2>
+	{
+		public ServiceType2(XmlNode init) : base(init) { }
+	}
+	public partial class ServiceBySupplier : TypeBase<ServiceBySupplier>
+	{
+		public ServiceBySupplier(XmlNode init) : base(init) { }
+		public MemberElement<Description> Description2 { get { return new MemberElement<Description>(this, T.binder.Members[T._altova_mi_altova_ServiceBySupplier_altova_Description2], n => new Description(n)); } }
+		public MemberElement<SimpleElement<string>> Number { get { return new MemberElement<SimpleElement<string>>(this, T.binder.Members[T._altova_mi_altova_ServiceBySupplier_altova_Number], n => new SimpleElement<string>(n)); } }
+		public MemberElement<Seller> Seller { get { return new MemberElement<Seller>(this, T.binder.Members[T._altova_mi_altova_ServiceBySupplier_altova_Seller], n => new Seller(n)); } }
+	}
+	public partial class Days : TypeBase<Days>
+	{
+		public Days(XmlNode init) : base(init) { }
+	}
+	public partial class Seller : TypeBase<Seller>
+	{
+		public Seller(XmlNode init) : base(init) { }
+		public MemberAttribute<string> FirstName { get { return new MemberAttribute<string>(this, T.binder.Members[T._altova_mi_altova_Seller_altova_FirstName]); } }
+		public MemberAttribute<string> LastName { get { return new MemberAttribute<string>(this, T.binder.Members[T._altova_mi_altova_Seller_altova_LastName]); } }
+		public MemberAttribute<bool> eMail { get { return new MemberAttribute<bool>(this, T.binder.Members[T._altova_mi_altova_Seller_altova_eMail]); } }
+	}
+	public partial class ServiceItem : TypeBase<ServiceItem>
+	{
+		public ServiceItem(XmlNode init) : base(init) { }
+		public MemberElement<ItemType> Item { get { return new MemberElement<ItemType>(this, T.binder.Members[T._altova_mi_altova_ServiceItem_altova_Item], n => new ItemType(n)); } }
+		public MemberElement<SimpleElement<bool>> Quantity { get { return new MemberElement<SimpleElement<bool>>(this, T.binder.Members[T._altova_mi_altova_ServiceItem_altova_Quantity], n => new SimpleElement<bool>(n)); } }
+		public MemberElement<SimpleElement<bool>> UnitaryPrice { get { return new MemberElement<SimpleElement<bool>>(this, T.binder.Members[T._altova_mi_altova_ServiceItem_altova_UnitaryPrice], n => new SimpleElement<bool>(n)); } }
+	}
+	public partial class PurcharseInvoice : TypeBase<PurcharseInvoice>
+	{
+		public PurcharseInvoice(XmlNode init) : base(init) { }
+		public MemberElement<Entity> Company { get { return new MemberElement<Entity>(this, T.binder.Members[T._altova_mi_altova_PurcharseInvoice_altova_Company], n => new Entity(n)); } }
+		public MemberAttribute<string> InvoiceNumber { get { return new MemberAttribute<string>(this, T.binder.Members[T._altova_mi_altova_PurcharseInvoice_altova_InvoiceNumber]); } }
+		public MemberAttribute<string> Serie { get { return new MemberAttribute<string>(this, T.binder.Members[T._altova_mi_altova_PurcharseInvoice_altova_Serie]); } }
+		public MemberElement<CompanyLocation> SupplierLocation { get { return new MemberElement<CompanyLocation>(this, T.binder.Members[T._altova_mi_altova_PurcharseInvoice_altova_SupplierLocation], n => new CompanyLocation(n)); } }
+		public MemberAttribute<string> Temporary { get { return new MemberAttribute<string>(this, T.binder.Members[T._altova_mi_altova_PurcharseInvoice_altova_Temporary]); } }
+	}
+	public partial class TransportDocumentType : TypeBase<TransportDocumentType>
+	{
+		public TransportDocumentType(XmlNode init) : base(init) { }
+		public MemberAttribute<string> WayBillNumber { get { return new MemberAttribute<string>(this, T.binder.Members[T._altova_mi_altova_TransportDocumentType_altova_WayBillNumber]); } }
+	}
+}
+namespace XmlV2Class.Logistic_Route
+{
+	using T = global::XmlV2Class.Logistic_Route.Logistic_Route_TypeInfo;
+	partial class LogisticRoutesType
+	{
+		public MemberElement<CompanyType3> Company { get { return new MemberElement<CompanyType3>(this, T.binder.Members[T._altova_mi_altova_LogisticRoutesType_altova_Company], n => new CompanyType3(n)); } }
+	}
+	public partial class CompanyType3 : TypeBase<CompanyType3>
+	{
+		public CompanyType3(XmlNode init) : base(init) { }
+		public MemberAttribute<string> CompanyNumber { get { return new MemberAttribute<string>(this, T.binder.Members[T._altova_mi_altova_CompanyType3_altova_CompanyNumber]); } }
+		public MemberElement<LogisticRoute> LogisticRoute2 { get { return new MemberElement<LogisticRoute>(this, T.binder.Members[T._altova_mi_altova_CompanyType3_altova_LogisticRoute2], n => new LogisticRoute(n)); } }
+	}
+	public partial class LogisticRoute : TypeBase<LogisticRoute>
+	{
+		public LogisticRoute(XmlNode init) : base(init) { }
+		public MemberElement<Destination> Destination { get { return new MemberElement<Destination>(this, T.binder.Members[T._altova_mi_altova_LogisticRoute_altova_Destination], n => new Destination(n)); } }
+		public MemberElement<Distance> Distance { get { return new MemberElement<Distance>(this, T.binder.Members[T._altova_mi_altova_LogisticRoute_altova_Distance], n => new Distance(n)); } }
+		public MemberAttribute<string> Number { get { return new MemberAttribute<string>(this, T.binder.Members[T._altova_mi_altova_LogisticRoute_altova_Number]); } }
+		public MemberElement<Origin> Origin { get { return new MemberElement<Origin>(this, T.binder.Members[T._altova_mi_altova_LogisticRoute_altova_Origin], n => new Origin(n)); } }
+		public MemberElement<TransitTime> TransitTime { get { return new MemberElement<TransitTime>(this, T.binder.Members[T._altova_mi_altova_LogisticRoute_altova_TransitTime], n => new TransitTime(n)); } }
+		public MemberAttribute<string> TransportType2 { get { return new MemberAttribute<string>(this, T.binder.Members[T._altova_mi_altova_LogisticRoute_altova_TransportType2]); } }
+		public MemberElement<LocationVia> Via { get { return new MemberElement<LocationVia>(this, T.binder.Members[T._altova_mi_altova_LogisticRoute_altova_Via], n => new LocationVia(n)); } }
+	}
+	public partial class LocationVia : TypeBase<LocationVia>
+	{
+		public LocationVia(XmlNode init) : base(init) { }
+		public MemberElement<Distance> Distance { get { return new MemberElement<Distance>(this, T.binder.Members[T._altova_mi_altova_LocationVia_altova_Distance], n => new Distance(n)); } }
+		public MemberElement<Port> Port { get { return new MemberElement<Port>(this, T.binder.Members[T._altova_mi_altova_LocationVia_altova_Port], n => new Port(n)); } }
+		public MemberAttribute<string> SequentialNumber { get { return new MemberAttribute<string>(this, T.binder.Members[T._altova_mi_altova_LocationVia_altova_SequentialNumber]); } }
+	}
+	public partial class Distance : TypeBase<Distance>
+	{
+		public Distance(XmlNode init) : base(init) { }
+		public MemberElement<MeasureUnit> MeasureUnit2 { get { return new MemberElement<MeasureUnit>(this, T.binder.Members[T._altova_mi_altova_Distance_altova_MeasureUnit2], n => new MeasureUnit(n)); } }
+		public MemberAttribute<string> Quantity { get { return new MemberAttribute<string>(this, T.binder.Members[T._altova_mi_altova_Distance_altova_Quantity]); } }
+	}
+	public partial class Port : TypeBase<Port>
+	{
+		public Port(XmlNode init) : base(init) { }
+		public MemberAttribute<string> LOCODE { get { return new MemberAttribute<string>(this, T.binder.Members[T._altova_mi_altova_Port_altova_LOCODE]); } }
+		public MemberElement<Name> Name { get { return new MemberElement<Name>(this, T.binder.Members[T._altova_mi_altova_Port_altova_Name], n => new Name(n)); } }
+		public MemberElement<ZIPCodeType> ZIPCode { get { return new MemberElement<ZIPCodeType>(this, T.binder.Members[T._altova_mi_altova_Port_altova_ZIPCode], n => new ZIPCodeType(n)); } }
+	}
+	public partial class Destination : TypeBase<Destination>
+	{
+		public Destination(XmlNode init) : base(init) { }
+		public MemberAttribute<string> LOCODE { get { return new MemberAttribute<string>(this, T.binder.Members[T._altova_mi_altova_Destination_altova_LOCODE]); } }
+		public MemberAttribute<string> Name { get { return new MemberAttribute<string>(this, T.binder.Members[T._altova_mi_altova_Destination_altova_Name]); } }
+		public MemberAttribute<string> ZIPCode { get { return new MemberAttribute<string>(this, T.binder.Members[T._altova_mi_altova_Destination_altova_ZIPCode]); } }
+	}
+	public partial class Origin : TypeBase<Origin>
+	{
+		public Origin(XmlNode init) : base(init) { }
+		public MemberAttribute<string> LOCODE { get { return new MemberAttribute<string>(this, T.binder.Members[T._altova_mi_altova_Origin_altova_LOCODE]); } }
+		public MemberAttribute<string> Name { get { return new MemberAttribute<string>(this, T.binder.Members[T._altova_mi_altova_Origin_altova_Name]); } }
+		public MemberAttribute<string> ZIPCode { get { return new MemberAttribute<string>(this, T.binder.Members[T._altova_mi_altova_Origin_altova_ZIPCode]); } }
+	}
+	public partial class TransitTime : TypeBase<TransitTime>
+	{
+		public TransitTime(XmlNode init) : base(init) { }
+		public MemberElement<MeasureUnit> MeasureUnit2 { get { return new MemberElement<MeasureUnit>(this, T.binder.Members[T._altova_mi_altova_TransitTime_altova_MeasureUnit2], n => new MeasureUnit(n)); } }
+		public MemberAttribute<string> Quantity { get { return new MemberAttribute<string>(this, T.binder.Members[T._altova_mi_altova_TransitTime_altova_Quantity]); } }
+	}
+	public partial class Name : TypeBase<Name>
+	{
+		public Name(XmlNode init) : base(init) { }
+	}
+}
+namespace XmlV2Class.MaterialVariances
+{
+	partial class Log
+	{
+		public MemberElement<SimpleElement<string>> LogText { get { return new MemberElement<SimpleElement<string>>(this, Named.Element("LogText"), n => new SimpleElement<string>(n)); } }
+	}
+	partial class MaterialVariancesType
+	{
+		public MemberElement<Log> Log2 { get { return new MemberElement<Log>(this, Named.Element("Log"), n => new Log(n)); } }
+		public MemberElement<VarianceType> Variance { get { return new MemberElement<VarianceType>(this, Named.Element("Variance"), n => new VarianceType(n)); } }
+	}
+	partial class MeasureUnit
+	{
+		public MemberAttribute<string> Name { get { return new MemberAttribute<string>(this, Named.Attribute("Name")); } }
+	}
+}
+namespace XmlV2Class.Package
+{
+	using T = global::XmlV2Class.Package.Package_TypeInfo;
+	partial class PackageSettingsType
+	{
+		public MemberElement<CompanyType3> Company { get { return new MemberElement<CompanyType3>(this, T.binder.Members[T._altova_mi_altova_PackageSettingsType_altova_Company], n => new CompanyType3(n)); } }
+	}
+	public partial class CompanyType3 : TypeBase<CompanyType3>
+	{
+		public CompanyType3(XmlNode init) : base(init) { }
+		public MemberAttribute<string> CompanyNumber { get { return new MemberAttribute<string>(this, T.binder.Members[T._altova_mi_altova_CompanyType3_altova_CompanyNumber]); } }
+		public MemberElement<Package2> Packages { get { return new MemberElement<Package2>(this, T.binder.Members[T._altova_mi_altova_CompanyType3_altova_Packages], n => new Package2(n)); } }
+	}
+	public partial class Package2 : TypeBase<Package2>
+	{
+		public Package2(XmlNode init) : base(init) { }
+		public MemberElement<ActiveType> Active { get { return new MemberElement<ActiveType>(this, T.binder.Members[T._altova_mi_altova_Package2_altova_Active], n => new ActiveType(n)); } }
+		public MemberElement<MeasureUnit> CUM { get { return new MemberElement<MeasureUnit>(this, T.binder.Members[T._altova_mi_altova_Package2_altova_CUM], n => new MeasureUnit(n)); } }
+		public MemberElement<CapacityType> Capacity { get { return new MemberElement<CapacityType>(this, T.binder.Members[T._altova_mi_altova_Package2_altova_Capacity], n => new CapacityType(n)); } }
+		public MemberElement<Dimension> Dimension2 { get { return new MemberElement<Dimension>(this, T.binder.Members[T._altova_mi_altova_Package2_altova_Dimension2], n => new Dimension(n)); } }
+		public MemberElement<SimpleElement<string>> EndDate { get { return new MemberElement<SimpleElement<string>>(this, T.binder.Members[T._altova_mi_altova_Package2_altova_EndDate], n => new SimpleElement<string>(n)); } }
+		public MemberElement<SimpleElement<string>> InitialDate { get { return new MemberElement<SimpleElement<string>>(this, T.binder.Members[T._altova_mi_altova_Package2_altova_InitialDate], n => new SimpleElement<string>(n)); } }
+		public MemberElement<SimpleElement<string>> Level { get { return new MemberElement<SimpleElement<string>>(this, T.binder.Members[T._altova_mi_altova_Package2_altova_Level], n => new SimpleElement<string>(n)); } }
+		public MemberElement<PartModel> PartModel2 { get { return new MemberElement<PartModel>(this, T.binder.Members[T._altova_mi_altova_Package2_altova_PartModel2], n => new PartModel(n)); } }
+		public MemberElement<SimpleElement<string>> SKU { get { return new MemberElement<SimpleElement<string>>(this, T.binder.Members[T._altova_mi_altova_Package2_altova_SKU], n => new SimpleElement<string>(n)); } }
+		public MemberElement<SimpleElement<int>> SettingNumber { get { return new MemberElement<SimpleElement<int>>(this, T.binder.Members[T._altova_mi_altova_Package2_altova_SettingNumber], n => new SimpleElement<int>(n)); } }
+		public MemberElement<SupplierCustomer> SupplierCustomer { get { return new MemberElement<SupplierCustomer>(this, T.binder.Members[T._altova_mi_altova_Package2_altova_SupplierCustomer], n => new SupplierCustomer(n)); } }
+		public MemberElement<Type> Type2 { get { return new MemberElement<Type>(this, T.binder.Members[T._altova_mi_altova_Package2_altova_Type2], n => new Type(n)); } }
+		public MemberElement<SimpleElement<string>> UseType { get { return new MemberElement<SimpleElement<string>>(this, T.binder.Members[T._altova_mi_altova_Package2_altova_UseType], n => new SimpleElement<string>(n)); } }
+		public MemberElement<Weight> Weight { get { return new MemberElement<Weight>(this, T.binder.Members[T._altova_mi_altova_Package2_altova_Weight], n => new Weight(n)); } }
+	}
+	public partial class Dimension : TypeBase<Dimension>
+	{
+		public Dimension(XmlNode init) : base(init) { }
+		public MemberElement<Height> Height { get { return new MemberElement<Height>(this, T.binder.Members[T._altova_mi_altova_Dimension_altova_Height], n => new Height(n)); } }
+		public MemberElement<Length> Length { get { return new MemberElement<Length>(this, T.binder.Members[T._altova_mi_altova_Dimension_altova_Length], n => new Length(n)); } }
+		public MemberElement<Width> Width { get { return new MemberElement<Width>(this, T.binder.Members[T._altova_mi_altova_Dimension_altova_Width], n => new Width(n)); } }
+	}
+	partial class PartModel
+	{
+		public MemberElement<SimpleElement<string>> CompanyPartNumber { get { return new MemberElement<SimpleElement<string>>(this, T.binder.Members[T._altova_mi_altova_PartModel_altova_CompanyPartNumber], n => new SimpleElement<string>(n)); } }
+	}
+	public partial class SupplierCustomer : TypeBase<SupplierCustomer>
+	{
+		public SupplierCustomer(XmlNode init) : base(init) { }
+		public MemberAttribute<string> CompanyNumber { get { return new MemberAttribute<string>(this, T.binder.Members[T._altova_mi_altova_SupplierCustomer_altova_CompanyNumber]); } }
+	}
+	public partial class Type : TypeBase<Type>
+	{
+		public Type(XmlNode init) : base(init) { }
+		public MemberElement<ActiveType> Active { get { return new MemberElement<ActiveType>(this, T.binder.Members[T._altova_mi_altova_Type_altova_Active], n => new ActiveType(n)); } }
+		public MemberElement<CodeType> Code { get { return new MemberElement<CodeType>(this, T.binder.Members[T._altova_mi_altova_Type_altova_Code], n => new CodeType(n)); } }
+		public MemberElement<Name> Name { get { return new MemberElement<Name>(this, T.binder.Members[T._altova_mi_altova_Type_altova_Name], n => new Name(n)); } }
+	}
+	public partial class Weight : TypeBase<Weight>
+	{
+		public Weight(XmlNode init) : base(init) { }
+		public MemberAttribute<string> Quantity { get { return new MemberAttribute<string>(this, T.binder.Members[T._altova_mi_altova_Weight_altova_Quantity]); } }
+	}
+	public partial class Height : TypeBase<Height>
+	{
+		public Height(XmlNode init) : base(init) { }
+		public MemberAttribute<string> Quantity { get { return new MemberAttribute<string>(this, T.binder.Members[T._altova_mi_altova_Height_altova_Quantity]); } }
+	}
+	public partial class Length : TypeBase<Length>
+	{
+		public Length(XmlNode init) : base(init) { }
+		public MemberAttribute<string> Quantity { get { return new MemberAttribute<string>(this, T.binder.Members[T._altova_mi_altova_Length_altova_Quantity]); } }
+	}
+	public partial class Width : TypeBase<Width>
+	{
+		public Width(XmlNode init) : base(init) { }
+		public MemberAttribute<string> Quantity { get { return new MemberAttribute<string>(this, T.binder.Members[T._altova_mi_altova_Width_altova_Quantity]); } }
+	}
+	public partial class Name : TypeBase<Name>
+	{
+		public Name(XmlNode init) : base(init) { }
+		public MemberElement<Culture> Culture { get { return new MemberElement<Culture>(this, T.binder.Members[T._altova_mi_altova_Name_altova_Culture], n => new Culture(n)); } }
+		public MemberAttribute<string> DisplayDescription { get { return new MemberAttribute<string>(this, T.binder.Members[T._altova_mi_altova_Name_altova_DisplayDescription]); } }
+	}
+	public partial class Culture : TypeBase<Culture>
+	{
+		public Culture(XmlNode init) : base(init) { }
+	}
+}
+namespace XmlV2Class.Pre_Packing_List
+{
+	using T = global::XmlV2Class.Pre_Packing_List.Pre_Packing_List_TypeInfo;
+	partial class Release_Item
+	{
+		public MemberElement<SimpleElement<string>> Accumulated { get { return new MemberElement<SimpleElement<string>>(this, T.binder.Members[T._altova_mi_altova_Release_Item_altova_Accumulated], n => new SimpleElement<string>(n)); } }
+		public MemberElement<SimpleElement<string>> Date { get { return new MemberElement<SimpleElement<string>>(this, T.binder.Members[T._altova_mi_altova_Release_Item_altova_Date], n => new SimpleElement<string>(n)); } }
+		public MemberElement<SimpleElement<string>> Quantity { get { return new MemberElement<SimpleElement<string>>(this, T.binder.Members[T._altova_mi_altova_Release_Item_altova_Quantity], n => new SimpleElement<string>(n)); } }
+	}
+	public partial class PrePackingListsType : TypeBase<PrePackingListsType>
+	{
+		public PrePackingListsType(XmlNode init) : base(init) { }
+		public MemberElement<PrePackingList> PrePackingList2 { get { return new MemberElement<PrePackingList>(this, T.binder.Members[T._altova_mi_altova_PrePackingListsType_altova_PrePackingList2], n => new PrePackingList(n)); } }
+	}
+	public partial class PrePackingList : TypeBase<PrePackingList>
+	{
+		public PrePackingList(XmlNode init) : base(init) { }
+		public MemberElement<Closed> Closed { get { return new MemberElement<Closed>(this, T.binder.Members[T._altova_mi_altova_PrePackingList_altova_Closed], n => new Closed(n)); } }
+		public MemberElement<CompanyType> Company { get { return new MemberElement<CompanyType>(this, T.binder.Members[T._altova_mi_altova_PrePackingList_altova_Company], n => new CompanyType(n)); } }
+		public MemberAttribute<Altova.Types.DateTime> CreatedDate { get { return new MemberAttribute<Altova.Types.DateTime>(this, T.binder.Members[T._altova_mi_altova_PrePackingList_altova_CreatedDate]); } }
+		public MemberElement<Items> Items { get { return new MemberElement<Items>(this, T.binder.Members[T._altova_mi_altova_PrePackingList_altova_Items], n => new Items(n)); } }
+		public MemberAttribute<string> Number { get { return new MemberAttribute<string>(this, T.binder.Members[T._altova_mi_altova_PrePackingList_altova_Number]); } }
+	}
+	public partial class PrePackingListItem : TypeBase<PrePackingListItem>
+	{
+		public PrePackingListItem(XmlNode init) : base(init) { }
+		public MemberAttribute<string> PUMQuantity { get { return new MemberAttribute<string>(this, T.binder.Members[T._altova_mi_altova_PrePackingListItem_altova_PUMQuantity]); } }
+		public MemberElement<PurchaseInvoiceItemType> PurchaseInvoiceItem { get { return new MemberElement<PurchaseInvoiceItemType>(this, T.binder.Members[T._altova_mi_altova_PrePackingListItem_altova_PurchaseInvoiceItem], n => new PurchaseInvoiceItemType(n)); } }
+		public MemberElement<PurchaseOrderItemType> PurchaseOrderItem { get { return new MemberElement<PurchaseOrderItemType>(this, T.binder.Members[T._altova_mi_altova_PrePackingListItem_altova_PurchaseOrderItem], n => new PurchaseOrderItemType(n)); } }
+		public MemberElement<Release_ItemReference> ReleaseOrderItem { get { return new MemberElement<Release_ItemReference>(this, T.binder.Members[T._altova_mi_altova_PrePackingListItem_altova_ReleaseOrderItem], n => new Release_ItemReference(n)); } }
+		public MemberAttribute<string> UnpackagedQuantity { get { return new MemberAttribute<string>(this, T.binder.Members[T._altova_mi_altova_PrePackingListItem_altova_UnpackagedQuantity]); } }
+	}
+	public partial class Purchase_Order_Item_Reference : TypeBase<Purchase_Order_Item_Reference>
+	{
+		public Purchase_Order_Item_Reference(XmlNode init) : base(init) { }
+		public MemberElement<Purcharse_Order_Item> Purcharse_Order_Item { get { return new MemberElement<Purcharse_Order_Item>(this, T.binder.Members[T._altova_mi_altova_Purchase_Order_Item_Reference_altova_Purcharse_Order_Item], n => new Purcharse_Order_Item(n)); } }
+	}
+	public partial class PurchaseInvoiceMaterialItemReference : TypeBase<PurchaseInvoiceMaterialItemReference>
+	{
+		public PurchaseInvoiceMaterialItemReference(XmlNode init) : base(init) { }
+		public MemberElement<PurchaseInvoiceMaterialItem> PurchaseInvoiceMaterialItem2 { get { return new MemberElement<PurchaseInvoiceMaterialItem>(this, T.binder.Members[T._altova_mi_altova_PurchaseInvoiceMaterialItemReference_altova_PurchaseInvoiceMaterialItem2], n => new PurchaseInvoiceMaterialItem(n)); } }
+	}
+	public partial class Closed : TypeBase<Closed>
+	{
+		public Closed(XmlNode init) : base(init) { }
+	}
+	public partial class CompanyType : TypeBase<CompanyType>
+	{
+		public CompanyType(XmlNode init) : base(init) { }
+		public MemberAttribute<string> CompanyNumber { get { return new MemberAttribute<string>(this, T.binder.Members[T._altova_mi_altova_CompanyType_altova_CompanyNumber]); } }
+	}
+	public partial class Items : TypeBase<Items>
+	{
+		public Items(XmlNode init) : base(init) { }
+		public MemberElement<PrePackingListItem> Item { get { return new MemberElement<PrePackingListItem>(this, T.binder.Members[T._altova_mi_altova_Items_altova_Item], n => new PrePackingListItem(n)); } }
+	}
+	public partial class PurchaseInvoiceItemType : TypeBase<PurchaseInvoiceItemType>
+	{
+		public PurchaseInvoiceItemType(XmlNode init) : base(init) { }
+	}
+	public partial class PurchaseOrderItemType : TypeBase<PurchaseOrderItemType>
+	{
+		public PurchaseOrderItemType(XmlNode init) : base(init) { }
+	}
+	public partial class PurchaseInvoiceMaterialItem : TypeBase<PurchaseInvoiceMaterialItem>
+	{
+		public PurchaseInvoiceMaterialItem(XmlNode init) : base(init) { }
+		public MemberAttribute<string> Amount { get { return new MemberAttribute<string>(this, T.binder.Members[T._altova_mi_altova_PurchaseInvoiceMaterialItem_altova_Amount]); } }
+		public MemberElement<MeasureUnit> CUM { get { return new MemberElement<MeasureUnit>(this, T.binder.Members[T._altova_mi_altova_PurchaseInvoiceMaterialItem_altova_CUM], n => new MeasureUnit(n)); } }
+		public MemberAttribute<string> CUMQuantity { get { return new MemberAttribute<string>(this, T.binder.Members[T._altova_mi_altova_PurchaseInvoiceMaterialItem_altova_CUMQuantity]); } }
+		public MemberAttribute<string> InvoiceNumber { get { return new MemberAttribute<string>(this, T.binder.Members[T._altova_mi_altova_PurchaseInvoiceMaterialItem_altova_InvoiceNumber]); } }
+		public MemberElement<Item> Item { get { return new MemberElement<Item>(this, T.binder.Members[T._altova_mi_altova_PurchaseInvoiceMaterialItem_altova_Item], n => new Item(n)); } }
+		public MemberElement<MeasureUnit> PUM { get { return new MemberElement<MeasureUnit>(this, T.binder.Members[T._altova_mi_altova_PurchaseInvoiceMaterialItem_altova_PUM], n => new MeasureUnit(n)); } }
+		public MemberAttribute<string> PUMQuantity { get { return new MemberAttribute<string>(this, T.binder.Members[T._altova_mi_altova_PurchaseInvoiceMaterialItem_altova_PUMQuantity]); } }
+		public MemberElement<PartModel> PartModel2 { get { return new MemberElement<PartModel>(this, T.binder.Members[T._altova_mi_altova_PurchaseInvoiceMaterialItem_altova_PartModel2], n => new PartModel(n)); } }
+		public MemberElement<Total> Total { get { return new MemberElement<Total>(this, T.binder.Members[T._altova_mi_altova_PurchaseInvoiceMaterialItem_altova_Total], n => new Total(n)); } }
+		public MemberAttribute<string> UnitaryPrice { get { return new MemberAttribute<string>(this, T.binder.Members[T._altova_mi_altova_PurchaseInvoiceMaterialItem_altova_UnitaryPrice]); } }
+	}
+	public partial class Purcharse_Order_Item : TypeBase<Purcharse_Order_Item>
+	{
+		public Purcharse_Order_Item(XmlNode init) : base(init) { }
+		public MemberElement<MeasureUnit> CUM { get { return new MemberElement<MeasureUnit>(this, T.binder.Members[T._altova_mi_altova_Purcharse_Order_Item_altova_CUM], n => new MeasureUnit(n)); } }
+		public MemberElement<SimpleElement<string>> CUMQuantity { get { return new MemberElement<SimpleElement<string>>(this, T.binder.Members[T._altova_mi_altova_Purcharse_Order_Item_altova_CUMQuantity], n => new SimpleElement<string>(n)); } }
+		public MemberElement<SimpleElement<string>> CompanyNumber { get { return new MemberElement<SimpleElement<string>>(this, T.binder.Members[T._altova_mi_altova_Purcharse_Order_Item_altova_CompanyNumber], n => new SimpleElement<string>(n)); } }
+		public MemberElement<SimpleElement<Altova.Types.DateTime>> DeliveryDate { get { return new MemberElement<SimpleElement<Altova.Types.DateTime>>(this, T.binder.Members[T._altova_mi_altova_Purcharse_Order_Item_altova_DeliveryDate], n => new SimpleElement<Altova.Types.DateTime>(n)); } }
+		public MemberElement<Item> Item { get { return new MemberElement<Item>(this, T.binder.Members[T._altova_mi_altova_Purcharse_Order_Item_altova_Item], n => new Item(n)); } }
+		public MemberElement<SimpleElement<string>> OrderNumber { get { return new MemberElement<SimpleElement<string>>(this, T.binder.Members[T._altova_mi_altova_Purcharse_Order_Item_altova_OrderNumber], n => new SimpleElement<string>(n)); } }
+		public MemberElement<MeasureUnit> PUM { get { return new MemberElement<MeasureUnit>(this, T.binder.Members[T._altova_mi_altova_Purcharse_Order_Item_altova_PUM], n => new MeasureUnit(n)); } }
+		public MemberElement<SimpleElement<string>> PUMQuantity { get { return new MemberElement<SimpleElement<string>>(this, T.binder.Members[T._altova_mi_altova_Purcharse_Order_Item_altova_PUMQuantity], n => new SimpleElement<string>(n)); } }
+		public MemberElement<PartModel> PartModel2 { get { return new MemberElement<PartModel>(this, T.binder.Members[T._altova_mi_altova_Purcharse_Order_Item_altova_PartModel2], n => new PartModel(n)); } }
+		public MemberElement<SimpleElement<string>> SupplierNumber { get { return new MemberElement<SimpleElement<string>>(this, T.binder.Members[T._altova_mi_altova_Purcharse_Order_Item_altova_SupplierNumber], n => new SimpleElement<string>(n)); } }
+		public MemberElement<SimpleElement<string>> UnitPrice { get { return new MemberElement<SimpleElement<string>>(this, T.binder.Members[T._altova_mi_altova_Purcharse_Order_Item_altova_UnitPrice], n => new SimpleElement<string>(n)); } }
+	}
+	public partial class Item : TypeBase<Item>
+	{
+		public Item(XmlNode init) : base(init) { }
+	}
+	partial class PartModel
+	{
+		public MemberElement<SimpleElement<string>> CompanyPartNumber { get { return new MemberElement<SimpleElement<string>>(this, T.binder.Members[T._altova_mi_altova_PartModel_altova_CompanyPartNumber], n => new SimpleElement<string>(n)); } }
+	}
+	public partial class Total : TypeBase<Total>
+	{
+		public Total(XmlNode init) : base(init) { }
+	}
+}
+namespace XmlV2Class.Prepedimento
+{
+	using T = global::XmlV2Class.Prepedimento.Prepedimento_TypeInfo;
+	partial class BankType
+	{
+		public MemberAttribute<string> KeyIdentifier { get { return new MemberAttribute<string>(this, T.binder.Members[T._altova_mi_altova_BankType_altova_KeyIdentifier]); } }
+		public MemberAttribute<string> Name { get { return new MemberAttribute<string>(this, T.binder.Members[T._altova_mi_altova_BankType_altova_Name]); } }
+		public MemberAttribute<string> ShortName { get { return new MemberAttribute<string>(this, T.binder.Members[T._altova_mi_altova_BankType_altova_ShortName]); } }
+	}
+	partial class CertificateOfOriginDetail
+	{
+		public MemberElement<PartModel> PartModel2 { get { return new MemberElement<PartModel>(this, T.binder.Members[T._altova_mi_altova_CertificateOfOriginDetail_altova_PartModel2], n => new PartModel(n)); } }
+	}
+	partial class CompanyLocation
+	{
+		public MemberElement<Entity> Company { get { return new MemberElement<Entity>(this, T.binder.Members[T._altova_mi_altova_CompanyLocation_altova_Company], n => new Entity(n)); } }
+		public MemberElement<Location> Location2 { get { return new MemberElement<Location>(this, T.binder.Members[T._altova_mi_altova_CompanyLocation_altova_Location2], n => new Location(n)); } }
+	}
+	partial class Entity
+	{
+		public MemberElement<SimpleElement<string>> Active { get { return new MemberElement<SimpleElement<string>>(this, T.binder.Members[T._altova_mi_altova_Entity_altova_Active], n => new SimpleElement<string>(n)); } }
+		public MemberElement<SimpleElement<string>> Address2 { get { return new MemberElement<SimpleElement<string>>(this, T.binder.Members[T._altova_mi_altova_Entity_altova_Address2], n => new SimpleElement<string>(n)); } }
+		public MemberElement<SimpleElement<string>> BusinessOrderType { get { return new MemberElement<SimpleElement<string>>(this, T.binder.Members[T._altova_mi_altova_Entity_altova_BusinessOrderType], n => new SimpleElement<string>(n)); } }
+		public MemberElement<SimpleElement<string>> CompanyName { get { return new MemberElement<SimpleElement<string>>(this, T.binder.Members[T._altova_mi_altova_Entity_altova_CompanyName], n => new SimpleElement<string>(n)); } }
+		public MemberAttribute<string> CompanyNumber { get { return new MemberAttribute<string>(this, T.binder.Members[T._altova_mi_altova_Entity_altova_CompanyNumber]); } }
+		public MemberElement<SimpleElement<string>> ContactName { get { return new MemberElement<SimpleElement<string>>(this, T.binder.Members[T._altova_mi_altova_Entity_altova_ContactName], n => new SimpleElement<string>(n)); } }
+		public MemberElement<SimpleElement<string>> CorporateNumber { get { return new MemberElement<SimpleElement<string>>(this, T.binder.Members[T._altova_mi_altova_Entity_altova_CorporateNumber], n => new SimpleElement<string>(n)); } }
+		public MemberElement<Address> EntityAddress { get { return new MemberElement<Address>(this, T.binder.Members[T._altova_mi_altova_Entity_altova_EntityAddress], n => new Address(n)); } }
+		public MemberElement<SimpleElement<string>> Fax { get { return new MemberElement<SimpleElement<string>>(this, T.binder.Members[T._altova_mi_altova_Entity_altova_Fax], n => new SimpleElement<string>(n)); } }
+		public MemberElement<SimpleElement<string>> ISOCity { get { return new MemberElement<SimpleElement<string>>(this, T.binder.Members[T._altova_mi_altova_Entity_altova_ISOCity], n => new SimpleElement<string>(n)); } }
+		public MemberElement<SimpleElement<string>> ISOCountry { get { return new MemberElement<SimpleElement<string>>(this, T.binder.Members[T._altova_mi_altova_Entity_altova_ISOCountry], n => new SimpleElement<string>(n)); } }
+		public MemberElement<SimpleElement<string>> ISOState { get { return new MemberElement<SimpleElement<string>>(this, T.binder.Members[T._altova_mi_altova_Entity_altova_ISOState], n => new SimpleElement<string>(n)); } }
+		public MemberElement<SimpleElement<string>> PhoneNumber1 { get { return new MemberElement<SimpleElement<string>>(this, T.binder.Members[T._altova_mi_altova_Entity_altova_PhoneNumber1], n => new SimpleElement<string>(n)); } }
+		public MemberElement<SimpleElement<string>> PhoneNumber2 { get { return new MemberElement<SimpleElement<string>>(this, T.binder.Members[T._altova_mi_altova_Entity_altova_PhoneNumber2], n => new SimpleElement<string>(n)); } }
+		public MemberAttribute<string> RelatedEntity { get { return new MemberAttribute<string>(this, T.binder.Members[T._altova_mi_altova_Entity_altova_RelatedEntity]); } }
+		public MemberElement<SimpleElement<string>> ShortName { get { return new MemberElement<SimpleElement<string>>(this, T.binder.Members[T._altova_mi_altova_Entity_altova_ShortName], n => new SimpleElement<string>(n)); } }
+		public MemberElement<SimpleElement<string>> Taxid { get { return new MemberElement<SimpleElement<string>>(this, T.binder.Members[T._altova_mi_altova_Entity_altova_Taxid], n => new SimpleElement<string>(n)); } }
+		public MemberElement<SimpleElement<string>> Type2 { get { return new MemberElement<SimpleElement<string>>(this, T.binder.Members[T._altova_mi_altova_Entity_altova_Type2], n => new SimpleElement<string>(n)); } }
+		public MemberElement<SimpleElement<string>> Url { get { return new MemberElement<SimpleElement<string>>(this, T.binder.Members[T._altova_mi_altova_Entity_altova_Url], n => new SimpleElement<string>(n)); } }
+		public MemberElement<SimpleElement<string>> Urllogo { get { return new MemberElement<SimpleElement<string>>(this, T.binder.Members[T._altova_mi_altova_Entity_altova_Urllogo], n => new SimpleElement<string>(n)); } }
+		public MemberElement<SimpleElement<string>> ZIPCode { get { return new MemberElement<SimpleElement<string>>(this, T.binder.Members[T._altova_mi_altova_Entity_altova_ZIPCode], n => new SimpleElement<string>(n)); } }
+		public MemberElement<SimpleElement<string>> eMail { get { return new MemberElement<SimpleElement<string>>(this, T.binder.Members[T._altova_mi_altova_Entity_altova_eMail], n => new SimpleElement<string>(n)); } }
+	}
+	partial class Location
+	{
+		public MemberElement<SimpleElement<string>> Active { get { return new MemberElement<SimpleElement<string>>(this, T.binder.Members[T._altova_mi_altova_Location_altova_Active], n => new SimpleElement<string>(n)); } }
+		public MemberElement<SimpleElement<string>> Address2 { get { return new MemberElement<SimpleElement<string>>(this, T.binder.Members[T._altova_mi_altova_Location_altova_Address2], n => new SimpleElement<string>(n)); } }
+		public MemberElement<SimpleElement<bool>> Default2 { get { return new MemberElement<SimpleElement<bool>>(this, T.binder.Members[T._altova_mi_altova_Location_altova_Default2], n => new SimpleElement<bool>(n)); } }
+		public MemberElement<SimpleElement<string>> Description2 { get { return new MemberElement<SimpleElement<string>>(this, T.binder.Members[T._altova_mi_altova_Location_altova_Description2], n => new SimpleElement<string>(n)); } }
+		public MemberElement<SimpleElement<string>> ISOCity { get { return new MemberElement<SimpleElement<string>>(this, T.binder.Members[T._altova_mi_altova_Location_altova_ISOCity], n => new SimpleElement<string>(n)); } }
+		public MemberElement<SimpleElement<string>> ISOCountry { get { return new MemberElement<SimpleElement<string>>(this, T.binder.Members[T._altova_mi_altova_Location_altova_ISOCountry], n => new SimpleElement<string>(n)); } }
+		public MemberElement<SimpleElement<string>> ISOState { get { return new MemberElement<SimpleElement<string>>(this, T.binder.Members[T._altova_mi_altova_Location_altova_ISOState], n => new SimpleElement<string>(n)); } }
+		public MemberElement<Address> LocationAddress { get { return new MemberElement<Address>(this, T.binder.Members[T._altova_mi_altova_Location_altova_LocationAddress], n => new Address(n)); } }
+		public MemberAttribute<string> LocationNumber { get { return new MemberAttribute<string>(this, T.binder.Members[T._altova_mi_altova_Location_altova_LocationNumber]); } }
+		public MemberElement<SimpleElement<string>> Type2 { get { return new MemberElement<SimpleElement<string>>(this, T.binder.Members[T._altova_mi_altova_Location_altova_Type2], n => new SimpleElement<string>(n)); } }
+		public MemberElement<SimpleElement<string>> ZIPCode { get { return new MemberElement<SimpleElement<string>>(this, T.binder.Members[T._altova_mi_altova_Location_altova_ZIPCode], n => new SimpleElement<string>(n)); } }
+	}
+	partial class ContributionsType2
+	{
+		public MemberElement<Contribution> Contribution2 { get { return new MemberElement<Contribution>(this, T.binder.Members[T._altova_mi_altova_ContributionsType2_altova_Contribution2], n => new Contribution(n)); } }
+	}
+	public partial class Address : TypeBase<Address>
+	{
+		public Address(XmlNode init) : base(init) { }
+		public MemberAttribute<string> Ext_No { get { return new MemberAttribute<string>(this, T.binder.Members[T._altova_mi_altova_Address_altova_Ext_No]); } }
+		public MemberAttribute<string> Int_No { get { return new MemberAttribute<string>(this, T.binder.Members[T._altova_mi_altova_Address_altova_Int_No]); } }
+		public MemberAttribute<string> Neighborhood { get { return new MemberAttribute<string>(this, T.binder.Members[T._altova_mi_altova_Address_altova_Neighborhood]); } }
+		public MemberAttribute<string> Street { get { return new MemberAttribute<string>(this, T.binder.Members[T._altova_mi_altova_Address_altova_Street]); } }
+	}
+	partial class FeesType
+	{
+		public MemberElement<Fee> Fee2 { get { return new MemberElement<Fee>(this, T.binder.Members[T._altova_mi_altova_FeesType_altova_Fee2], n => new Fee(n)); } }
+	}
+	partial class IdentifiersType2
+	{
+		public MemberElement<Identifier> Identifier2 { get { return new MemberElement<Identifier>(this, T.binder.Members[T._altova_mi_altova_IdentifiersType2_altova_Identifier2], n => new Identifier(n)); } }
+	}
+	public partial class Identifier : TypeBase<Identifier>
+	{
+		public Identifier(XmlNode init) : base(init) { }
+		public MemberAttribute<string> Commplement1 { get { return new MemberAttribute<string>(this, T.binder.Members[T._altova_mi_altova_Identifier_altova_Commplement1]); } }
+		public MemberAttribute<string> Commplement2 { get { return new MemberAttribute<string>(this, T.binder.Members[T._altova_mi_altova_Identifier_altova_Commplement2]); } }
+		public MemberAttribute<string> Identifier2 { get { return new MemberAttribute<string>(this, T.binder.Members[T._altova_mi_altova_Identifier_altova_Identifier2]); } }
+	}
+	partial class IdentifiersType3
+	{
+		public MemberElement<Identifier> Identifier2 { get { return new MemberElement<Identifier>(this, T.binder.Members[T._altova_mi_altova_IdentifiersType3_altova_Identifier2], n => new Identifier(n)); } }
+	}
+	partial class Log
+	{
+		public MemberElement<SimpleElement<string>> LogText { get { return new MemberElement<SimpleElement<string>>(this, T.binder.Members[T._altova_mi_altova_Log_altova_LogText], n => new SimpleElement<string>(n)); } }
+	}
+	partial class MaterialItemsType3
+	{
+		public MemberElement<SalesInvoiceMaterialItem> MaterialItem { get { return new MemberElement<SalesInvoiceMaterialItem>(this, T.binder.Members[T._altova_mi_altova_MaterialItemsType3_altova_MaterialItem], n => new SalesInvoiceMaterialItem(n)); } }
+	}
+	partial class MeasureUnit
+	{
+		public MemberAttribute<string> CustomCode { get { return new MemberAttribute<string>(this, T.binder.Members[T._altova_mi_altova_MeasureUnit_altova_CustomCode]); } }
+		public MemberAttribute<string> Name { get { return new MemberAttribute<string>(this, T.binder.Members[T._altova_mi_altova_MeasureUnit_altova_Name]); } }
+		public MemberAttribute<string> Type2 { get { return new MemberAttribute<string>(this, T.binder.Members[T._altova_mi_altova_MeasureUnit_altova_Type2]); } }
+	}
+	partial class ModelByCustomer
+	{
+		public MemberElement<SimpleElement<string>> CompanyModelNumber { get { return new MemberElement<SimpleElement<string>>(this, T.binder.Members[T._altova_mi_altova_ModelByCustomer_altova_CompanyModelNumber], n => new SimpleElement<string>(n)); } }
+		public MemberElement<SimpleElement<string>> CompanyNumber { get { return new MemberElement<SimpleElement<string>>(this, T.binder.Members[T._altova_mi_altova_ModelByCustomer_altova_CompanyNumber], n => new SimpleElement<string>(n)); } }
+		public MemberElement<Currency> Currency2 { get { return new MemberElement<Currency>(this, T.binder.Members[T._altova_mi_altova_ModelByCustomer_altova_Currency2], n => new Currency(n)); } }
+		public MemberElement<SimpleElement<string>> CustomerModelNumber { get { return new MemberElement<SimpleElement<string>>(this, T.binder.Members[T._altova_mi_altova_ModelByCustomer_altova_CustomerModelNumber], n => new SimpleElement<string>(n)); } }
+		public MemberElement<SimpleElement<string>> CustomerNumber { get { return new MemberElement<SimpleElement<string>>(this, T.binder.Members[T._altova_mi_altova_ModelByCustomer_altova_CustomerNumber], n => new SimpleElement<string>(n)); } }
+		public MemberElement<User> CustomerServiceUserName { get { return new MemberElement<User>(this, T.binder.Members[T._altova_mi_altova_ModelByCustomer_altova_CustomerServiceUserName], n => new User(n)); } }
+		public MemberElement<SimpleElement<string>> Description2 { get { return new MemberElement<SimpleElement<string>>(this, T.binder.Members[T._altova_mi_altova_ModelByCustomer_altova_Description2], n => new SimpleElement<string>(n)); } }
+		public MemberElement<SimpleElement<string>> ISOCountry { get { return new MemberElement<SimpleElement<string>>(this, T.binder.Members[T._altova_mi_altova_ModelByCustomer_altova_ISOCountry], n => new SimpleElement<string>(n)); } }
+		public MemberElement<SimpleElement<string>> MethodOfValuation2 { get { return new MemberElement<SimpleElement<string>>(this, T.binder.Members[T._altova_mi_altova_ModelByCustomer_altova_MethodOfValuation2], n => new SimpleElement<string>(n)); } }
+		public MemberElement<User> SellerUserName { get { return new MemberElement<User>(this, T.binder.Members[T._altova_mi_altova_ModelByCustomer_altova_SellerUserName], n => new User(n)); } }
+		public MemberElement<SimpleElement<string>> Type2 { get { return new MemberElement<SimpleElement<string>>(this, T.binder.Members[T._altova_mi_altova_ModelByCustomer_altova_Type2], n => new SimpleElement<string>(n)); } }
+		public MemberElement<SimpleElement<string>> UnitPrice { get { return new MemberElement<SimpleElement<string>>(this, T.binder.Members[T._altova_mi_altova_ModelByCustomer_altova_UnitPrice], n => new SimpleElement<string>(n)); } }
+	}
+	partial class NotesType2
+	{
+		public MemberElement<NoteType3> Note { get { return new MemberElement<NoteType3>(this, T.binder.Members[T._altova_mi_altova_NotesType2_altova_Note], n => new NoteType3(n)); } }
+	}
+	partial class PartBySupplier
+	{
+		public MemberElement<User> BuyerUserName { get { return new MemberElement<User>(this, T.binder.Members[T._altova_mi_altova_PartBySupplier_altova_BuyerUserName], n => new User(n)); } }
+		public MemberElement<SimpleElement<string>> CompanyNumber { get { return new MemberElement<SimpleElement<string>>(this, T.binder.Members[T._altova_mi_altova_PartBySupplier_altova_CompanyNumber], n => new SimpleElement<string>(n)); } }
+		public MemberElement<SimpleElement<string>> CompanyPartNumber { get { return new MemberElement<SimpleElement<string>>(this, T.binder.Members[T._altova_mi_altova_PartBySupplier_altova_CompanyPartNumber], n => new SimpleElement<string>(n)); } }
+		public MemberElement<Currency> Currency2 { get { return new MemberElement<Currency>(this, T.binder.Members[T._altova_mi_altova_PartBySupplier_altova_Currency2], n => new Currency(n)); } }
+		public MemberElement<SimpleElement<string>> Description2 { get { return new MemberElement<SimpleElement<string>>(this, T.binder.Members[T._altova_mi_altova_PartBySupplier_altova_Description2], n => new SimpleElement<string>(n)); } }
+		public MemberElement<SimpleElement<string>> ISOCountry { get { return new MemberElement<SimpleElement<string>>(this, T.binder.Members[T._altova_mi_altova_PartBySupplier_altova_ISOCountry], n => new SimpleElement<string>(n)); } }
+		public MemberElement<SimpleElement<string>> MethodOfValuation2 { get { return new MemberElement<SimpleElement<string>>(this, T.binder.Members[T._altova_mi_altova_PartBySupplier_altova_MethodOfValuation2], n => new SimpleElement<string>(n)); } }
+		public MemberElement<User> PlannerUserName { get { return new MemberElement<User>(this, T.binder.Members[T._altova_mi_altova_PartBySupplier_altova_PlannerUserName], n => new User(n)); } }
+		public MemberElement<SimpleElement<string>> SupplierNumber { get { return new MemberElement<SimpleElement<string>>(this, T.binder.Members[T._altova_mi_altova_PartBySupplier_altova_SupplierNumber], n => new SimpleElement<string>(n)); } }
+		public MemberElement<SimpleElement<string>> SupplierPartNumber { get { return new MemberElement<SimpleElement<string>>(this, T.binder.Members[T._altova_mi_altova_PartBySupplier_altova_SupplierPartNumber], n => new SimpleElement<string>(n)); } }
+		public MemberElement<SimpleElement<string>> Type2 { get { return new MemberElement<SimpleElement<string>>(this, T.binder.Members[T._altova_mi_altova_PartBySupplier_altova_Type2], n => new SimpleElement<string>(n)); } }
+		public MemberElement<SimpleElement<string>> UnitPrice { get { return new MemberElement<SimpleElement<string>>(this, T.binder.Members[T._altova_mi_altova_PartBySupplier_altova_UnitPrice], n => new SimpleElement<string>(n)); } }
+	}
+	partial class PedimentosType
+	{
+		public MemberElement<Pedimento> Pedimento2 { get { return new MemberElement<Pedimento>(this, T.binder.Members[T._altova_mi_altova_PedimentosType_altova_Pedimento2], n => new Pedimento(n)); } }
+	}
+	public partial class Pedimento : TypeBase<Pedimento>
+	{
+		public Pedimento(XmlNode init) : base(init) { }
+		public MemberAttribute<string> ActorSign { get { return new MemberAttribute<string>(this, T.binder.Members[T._altova_mi_altova_Pedimento_altova_ActorSign]); } }
+		public MemberAttribute<string> AdvancedElectronicSign { get { return new MemberAttribute<string>(this, T.binder.Members[T._altova_mi_altova_Pedimento_altova_AdvancedElectronicSign]); } }
+		public MemberElement<BankPayment> BankPayment2 { get { return new MemberElement<BankPayment>(this, T.binder.Members[T._altova_mi_altova_Pedimento_altova_BankPayment2], n => new BankPayment(n)); } }
+		public MemberAttribute<string> CertificateSerieNumber { get { return new MemberAttribute<string>(this, T.binder.Members[T._altova_mi_altova_Pedimento_altova_CertificateSerieNumber]); } }
+		public MemberAttribute<string> Code { get { return new MemberAttribute<string>(this, T.binder.Members[T._altova_mi_altova_Pedimento_altova_Code]); } }
+		public MemberAttribute<string> CodeTransport_Arrival { get { return new MemberAttribute<string>(this, T.binder.Members[T._altova_mi_altova_Pedimento_altova_CodeTransport_Arrival]); } }
+		public MemberAttribute<string> CodeTransport_In { get { return new MemberAttribute<string>(this, T.binder.Members[T._altova_mi_altova_Pedimento_altova_CodeTransport_In]); } }
+		public MemberAttribute<string> CodeTransport_Out { get { return new MemberAttribute<string>(this, T.binder.Members[T._altova_mi_altova_Pedimento_altova_CodeTransport_Out]); } }
+		public MemberAttribute<string> ComercialTotalValueForeign { get { return new MemberAttribute<string>(this, T.binder.Members[T._altova_mi_altova_Pedimento_altova_ComercialTotalValueForeign]); } }
+		public MemberAttribute<string> Consolidated { get { return new MemberAttribute<string>(this, T.binder.Members[T._altova_mi_altova_Pedimento_altova_Consolidated]); } }
+		public MemberElement<ContributionsType> Contributions { get { return new MemberElement<ContributionsType>(this, T.binder.Members[T._altova_mi_altova_Pedimento_altova_Contributions], n => new ContributionsType(n)); } }
+		public MemberAttribute<string> CurrencyFactor { get { return new MemberAttribute<string>(this, T.binder.Members[T._altova_mi_altova_Pedimento_altova_CurrencyFactor]); } }
+		public MemberElement<Entity> CustomBrokerCompany { get { return new MemberElement<Entity>(this, T.binder.Members[T._altova_mi_altova_Pedimento_altova_CustomBrokerCompany], n => new Entity(n)); } }
+		public MemberAttribute<decimal> CustomsCode { get { return new MemberAttribute<decimal>(this, T.binder.Members[T._altova_mi_altova_Pedimento_altova_CustomsCode]); } }
+		public MemberAttribute<string> CustomsTotalValue { get { return new MemberAttribute<string>(this, T.binder.Members[T._altova_mi_altova_Pedimento_altova_CustomsTotalValue]); } }
+		public MemberAttribute<string> ElectronicAcknowledge { get { return new MemberAttribute<string>(this, T.binder.Members[T._altova_mi_altova_Pedimento_altova_ElectronicAcknowledge]); } }
+		public MemberElement<ElectronicPaymentType> ElectronicPayment { get { return new MemberElement<ElectronicPaymentType>(this, T.binder.Members[T._altova_mi_altova_Pedimento_altova_ElectronicPayment], n => new ElectronicPaymentType(n)); } }
+		public MemberAttribute<Altova.Types.DateTime> EntryDate { get { return new MemberAttribute<Altova.Types.DateTime>(this, T.binder.Members[T._altova_mi_altova_Pedimento_altova_EntryDate]); } }
+		public MemberAttribute<string> ExchangeRate { get { return new MemberAttribute<string>(this, T.binder.Members[T._altova_mi_altova_Pedimento_altova_ExchangeRate]); } }
+		public MemberAttribute<Altova.Types.DateTime> ExpiryDate { get { return new MemberAttribute<Altova.Types.DateTime>(this, T.binder.Members[T._altova_mi_altova_Pedimento_altova_ExpiryDate]); } }
+		public MemberAttribute<Altova.Types.DateTime> ExtractionDate { get { return new MemberAttribute<Altova.Types.DateTime>(this, T.binder.Members[T._altova_mi_altova_Pedimento_altova_ExtractionDate]); } }
+		public MemberElement<AttachedDocument> File { get { return new MemberElement<AttachedDocument>(this, T.binder.Members[T._altova_mi_altova_Pedimento_altova_File], n => new AttachedDocument(n)); } }
+		public MemberAttribute<decimal> Freight { get { return new MemberAttribute<decimal>(this, T.binder.Members[T._altova_mi_altova_Pedimento_altova_Freight]); } }
+		public MemberAttribute<string> GoodsDestination2 { get { return new MemberAttribute<string>(this, T.binder.Members[T._altova_mi_altova_Pedimento_altova_GoodsDestination2]); } }
+		public MemberAttribute<decimal> GrossWeight { get { return new MemberAttribute<decimal>(this, T.binder.Members[T._altova_mi_altova_Pedimento_altova_GrossWeight]); } }
+		public MemberElement<IdentifiersType> Identifiers { get { return new MemberElement<IdentifiersType>(this, T.binder.Members[T._altova_mi_altova_Pedimento_altova_Identifiers], n => new IdentifiersType(n)); } }
+		public MemberElement<Entity> ImpoExpoCompany { get { return new MemberElement<Entity>(this, T.binder.Members[T._altova_mi_altova_Pedimento_altova_ImpoExpoCompany], n => new Entity(n)); } }
+		public MemberAttribute<string> Incremental2 { get { return new MemberAttribute<string>(this, T.binder.Members[T._altova_mi_altova_Pedimento_altova_Incremental2]); } }
+		public MemberElement<Incremental> Incrementals { get { return new MemberElement<Incremental>(this, T.binder.Members[T._altova_mi_altova_Pedimento_altova_Incrementals], n => new Incremental(n)); } }
+		public MemberAttribute<decimal> Insurance { get { return new MemberAttribute<decimal>(this, T.binder.Members[T._altova_mi_altova_Pedimento_altova_Insurance]); } }
+		public MemberElement<InvoicesType2> Invoices { get { return new MemberElement<InvoicesType2>(this, T.binder.Members[T._altova_mi_altova_Pedimento_altova_Invoices], n => new InvoicesType2(n)); } }
+		public MemberElement<ItemsType> Items { get { return new MemberElement<ItemsType>(this, T.binder.Members[T._altova_mi_altova_Pedimento_altova_Items], n => new ItemsType(n)); } }
+		public MemberElement<Log> Log2 { get { return new MemberElement<Log>(this, T.binder.Members[T._altova_mi_altova_Pedimento_altova_Log2], n => new Log(n)); } }
+		public MemberElement<NotesType> Notes { get { return new MemberElement<NotesType>(this, T.binder.Members[T._altova_mi_altova_Pedimento_altova_Notes], n => new NotesType(n)); } }
+		public MemberAttribute<decimal> Number { get { return new MemberAttribute<decimal>(this, T.binder.Members[T._altova_mi_altova_Pedimento_altova_Number]); } }
+		public MemberAttribute<decimal> OperationType2 { get { return new MemberAttribute<decimal>(this, T.binder.Members[T._altova_mi_altova_Pedimento_altova_OperationType2]); } }
+		public MemberAttribute<decimal> OtherIncremental { get { return new MemberAttribute<decimal>(this, T.binder.Members[T._altova_mi_altova_Pedimento_altova_OtherIncremental]); } }
+		public MemberAttribute<string> PackagesQty { get { return new MemberAttribute<string>(this, T.binder.Members[T._altova_mi_altova_Pedimento_altova_PackagesQty]); } }
+		public MemberAttribute<decimal> Packaging { get { return new MemberAttribute<decimal>(this, T.binder.Members[T._altova_mi_altova_Pedimento_altova_Packaging]); } }
+		public MemberAttribute<decimal> Patent { get { return new MemberAttribute<decimal>(this, T.binder.Members[T._altova_mi_altova_Pedimento_altova_Patent]); } }
+		public MemberAttribute<Altova.Types.DateTime> PaymentDate { get { return new MemberAttribute<Altova.Types.DateTime>(this, T.binder.Members[T._altova_mi_altova_Pedimento_altova_PaymentDate]); } }
+		public MemberElement<Pedimento> PreviousPedimento { get { return new MemberElement<Pedimento>(this, T.binder.Members[T._altova_mi_altova_Pedimento_altova_PreviousPedimento], n => new Pedimento(n)); } }
+		public MemberAttribute<string> ReasonRectification { get { return new MemberAttribute<string>(this, T.binder.Members[T._altova_mi_altova_Pedimento_altova_ReasonRectification]); } }
+		public MemberAttribute<string> Rectification { get { return new MemberAttribute<string>(this, T.binder.Members[T._altova_mi_altova_Pedimento_altova_Rectification]); } }
+		public MemberAttribute<string> Reference { get { return new MemberAttribute<string>(this, T.binder.Members[T._altova_mi_altova_Pedimento_altova_Reference]); } }
+		public MemberAttribute<string> Regimen { get { return new MemberAttribute<string>(this, T.binder.Members[T._altova_mi_altova_Pedimento_altova_Regimen]); } }
+		public MemberElement<SAAI> SAAI { get { return new MemberElement<SAAI>(this, T.binder.Members[T._altova_mi_altova_Pedimento_altova_SAAI], n => new SAAI(n)); } }
+		public MemberAttribute<string> Section { get { return new MemberAttribute<string>(this, T.binder.Members[T._altova_mi_altova_Pedimento_altova_Section]); } }
+		public MemberAttribute<string> TotalValue { get { return new MemberAttribute<string>(this, T.binder.Members[T._altova_mi_altova_Pedimento_altova_TotalValue]); } }
+		public MemberAttribute<string> TotalValueForeign { get { return new MemberAttribute<string>(this, T.binder.Members[T._altova_mi_altova_Pedimento_altova_TotalValueForeign]); } }
+		public MemberElement<TrackingNumbersType> TrackingNumbers { get { return new MemberElement<TrackingNumbersType>(this, T.binder.Members[T._altova_mi_altova_Pedimento_altova_TrackingNumbers], n => new TrackingNumbersType(n)); } }
+	}
+	partial class Prepedimento2
+	{
+		public MemberElement<PedimentosRemesasType> PedimentosRemesas { get { return new MemberElement<PedimentosRemesasType>(this, T.binder.Members[T._altova_mi_altova_Prepedimento2_altova_PedimentosRemesas], n => new PedimentosRemesasType(n)); } }
+		public MemberElement<PedimentosStatusType> PedimentosStatus { get { return new MemberElement<PedimentosStatusType>(this, T.binder.Members[T._altova_mi_altova_Prepedimento2_altova_PedimentosStatus], n => new PedimentosStatusType(n)); } }
+	}
+	public partial class PedimentosRemesasType : TypeBase<PedimentosRemesasType>
+	{
+		public PedimentosRemesasType(XmlNode init) : base(init) { }
+		public MemberElement<PedimentoRemesa> PedimentoRemesas { get { return new MemberElement<PedimentoRemesa>(this, T.binder.Members[T._altova_mi_altova_PedimentosRemesasType_altova_PedimentoRemesas], n => new PedimentoRemesa(n)); } }
+	}
+	public partial class PedimentosStatusType : TypeBase<PedimentosStatusType>
+	{
+		public PedimentosStatusType(XmlNode init) : base(init) { }
+		public MemberElement<PedimentoStatusType2> PedimentoStatus2 { get { return new MemberElement<PedimentoStatusType2>(this, T.binder.Members[T._altova_mi_altova_PedimentosStatusType_altova_PedimentoStatus2], n => new PedimentoStatusType2(n)); } }
+	}
+	partial class PurchaseInvoice
+	{
+		public MemberAttribute<string> ApprovalNumber { get { return new MemberAttribute<string>(this, T.binder.Members[T._altova_mi_altova_PurchaseInvoice_altova_ApprovalNumber]); } }
+		public MemberAttribute<string> ApprovalYear { get { return new MemberAttribute<string>(this, T.binder.Members[T._altova_mi_altova_PurchaseInvoice_altova_ApprovalYear]); } }
+		public MemberAttribute<Altova.Types.DateTime> AuthorizedDate { get { return new MemberAttribute<Altova.Types.DateTime>(this, T.binder.Members[T._altova_mi_altova_PurchaseInvoice_altova_AuthorizedDate]); } }
+		public MemberAttribute<string> AuthorizedStatus { get { return new MemberAttribute<string>(this, T.binder.Members[T._altova_mi_altova_PurchaseInvoice_altova_AuthorizedStatus]); } }
+		public MemberElement<User> Buyer { get { return new MemberElement<User>(this, T.binder.Members[T._altova_mi_altova_PurchaseInvoice_altova_Buyer], n => new User(n)); } }
+		public MemberElement<Entity> Carrier { get { return new MemberElement<Entity>(this, T.binder.Members[T._altova_mi_altova_PurchaseInvoice_altova_Carrier], n => new Entity(n)); } }
+		public MemberElement<Entity> Company { get { return new MemberElement<Entity>(this, T.binder.Members[T._altova_mi_altova_PurchaseInvoice_altova_Company], n => new Entity(n)); } }
+		public MemberAttribute<string> ControlNumber { get { return new MemberAttribute<string>(this, T.binder.Members[T._altova_mi_altova_PurchaseInvoice_altova_ControlNumber]); } }
+		public MemberElement<Currency> Currency2 { get { return new MemberElement<Currency>(this, T.binder.Members[T._altova_mi_altova_PurchaseInvoice_altova_Currency2], n => new Currency(n)); } }
+		public MemberAttribute<string> CurrencyConversion { get { return new MemberAttribute<string>(this, T.binder.Members[T._altova_mi_altova_PurchaseInvoice_altova_CurrencyConversion]); } }
+		public MemberElement<CompanyLocation> CustomerLocation { get { return new MemberElement<CompanyLocation>(this, T.binder.Members[T._altova_mi_altova_PurchaseInvoice_altova_CustomerLocation], n => new CompanyLocation(n)); } }
+		public MemberElement<CompanyLocation> DestinationLocation { get { return new MemberElement<CompanyLocation>(this, T.binder.Members[T._altova_mi_altova_PurchaseInvoice_altova_DestinationLocation], n => new CompanyLocation(n)); } }
+		public MemberAttribute<Altova.Types.DateTime> EstimatePaymentDate { get { return new MemberAttribute<Altova.Types.DateTime>(this, T.binder.Members[T._altova_mi_altova_PurchaseInvoice_altova_EstimatePaymentDate]); } }
+		public MemberAttribute<string> ExchangeRate { get { return new MemberAttribute<string>(this, T.binder.Members[T._altova_mi_altova_PurchaseInvoice_altova_ExchangeRate]); } }
+		public MemberElement<SimpleElement<string>> Incoterm2 { get { return new MemberElement<SimpleElement<string>>(this, T.binder.Members[T._altova_mi_altova_PurchaseInvoice_altova_Incoterm2], n => new SimpleElement<string>(n)); } }
+		public MemberAttribute<Altova.Types.DateTime> InvoiceDate { get { return new MemberAttribute<Altova.Types.DateTime>(this, T.binder.Members[T._altova_mi_altova_PurchaseInvoice_altova_InvoiceDate]); } }
+		public MemberAttribute<string> InvoiceNumber { get { return new MemberAttribute<string>(this, T.binder.Members[T._altova_mi_altova_PurchaseInvoice_altova_InvoiceNumber]); } }
+		public MemberAttribute<string> InvoiceStatus2 { get { return new MemberAttribute<string>(this, T.binder.Members[T._altova_mi_altova_PurchaseInvoice_altova_InvoiceStatus2]); } }
+		public MemberAttribute<string> InvoiceType3 { get { return new MemberAttribute<string>(this, T.binder.Members[T._altova_mi_altova_PurchaseInvoice_altova_InvoiceType3]); } }
+		public MemberElement<MaterialItemsType> MaterialItems { get { return new MemberElement<MaterialItemsType>(this, T.binder.Members[T._altova_mi_altova_PurchaseInvoice_altova_MaterialItems], n => new MaterialItemsType(n)); } }
+		public MemberAttribute<Altova.Types.DateTime> PaymentDate { get { return new MemberAttribute<Altova.Types.DateTime>(this, T.binder.Members[T._altova_mi_altova_PurchaseInvoice_altova_PaymentDate]); } }
+		public MemberAttribute<string> Retentions { get { return new MemberAttribute<string>(this, T.binder.Members[T._altova_mi_altova_PurchaseInvoice_altova_Retentions]); } }
+		public MemberAttribute<string> Serie { get { return new MemberAttribute<string>(this, T.binder.Members[T._altova_mi_altova_PurchaseInvoice_altova_Serie]); } }
+		public MemberAttribute<string> Subtotal { get { return new MemberAttribute<string>(this, T.binder.Members[T._altova_mi_altova_PurchaseInvoice_altova_Subtotal]); } }
+		public MemberElement<CompanyLocation> SupplierLocation { get { return new MemberElement<CompanyLocation>(this, T.binder.Members[T._altova_mi_altova_PurchaseInvoice_altova_SupplierLocation], n => new CompanyLocation(n)); } }
+		public MemberAttribute<string> Taxes { get { return new MemberAttribute<string>(this, T.binder.Members[T._altova_mi_altova_PurchaseInvoice_altova_Taxes]); } }
+		public MemberAttribute<string> Temporary { get { return new MemberAttribute<string>(this, T.binder.Members[T._altova_mi_altova_PurchaseInvoice_altova_Temporary]); } }
+		public MemberAttribute<string> Total { get { return new MemberAttribute<string>(this, T.binder.Members[T._altova_mi_altova_PurchaseInvoice_altova_Total]); } }
+		public MemberAttribute<string> eDocument { get { return new MemberAttribute<string>(this, T.binder.Members[T._altova_mi_altova_PurchaseInvoice_altova_eDocument]); } }
+	}
+	public partial class MaterialItemsType : TypeBase<MaterialItemsType>
+	{
+		public MaterialItemsType(XmlNode init) : base(init) { }
+		public MemberElement<SalesInvoiceMaterialItem> MaterialItem { get { return new MemberElement<SalesInvoiceMaterialItem>(this, T.binder.Members[T._altova_mi_altova_MaterialItemsType_altova_MaterialItem], n => new SalesInvoiceMaterialItem(n)); } }
+	}
+	partial class PurchaseInvoiceItemType
+	{
+		public MemberElement<MeasureUnit> CUM { get { return new MemberElement<MeasureUnit>(this, T.binder.Members[T._altova_mi_altova_PurchaseInvoiceItemType_altova_CUM], n => new MeasureUnit(n)); } }
+		public MemberAttribute<string> CUMQuantity { get { return new MemberAttribute<string>(this, T.binder.Members[T._altova_mi_altova_PurchaseInvoiceItemType_altova_CUMQuantity]); } }
+		public MemberAttribute<string> InvoiceNumber { get { return new MemberAttribute<string>(this, T.binder.Members[T._altova_mi_altova_PurchaseInvoiceItemType_altova_InvoiceNumber]); } }
+		public MemberAttribute<int> Item { get { return new MemberAttribute<int>(this, T.binder.Members[T._altova_mi_altova_PurchaseInvoiceItemType_altova_Item]); } }
+		public MemberElement<MeasureUnit> PUM { get { return new MemberElement<MeasureUnit>(this, T.binder.Members[T._altova_mi_altova_PurchaseInvoiceItemType_altova_PUM], n => new MeasureUnit(n)); } }
+		public MemberAttribute<string> PUMQuantity { get { return new MemberAttribute<string>(this, T.binder.Members[T._altova_mi_altova_PurchaseInvoiceItemType_altova_PUMQuantity]); } }
+		public MemberElement<PartModel> PartModel2 { get { return new MemberElement<PartModel>(this, T.binder.Members[T._altova_mi_altova_PurchaseInvoiceItemType_altova_PartModel2], n => new PartModel(n)); } }
+		public MemberElement<PedimentoInvoiceDetail> PurchaseInvoiceItemDetail { get { return new MemberElement<PedimentoInvoiceDetail>(this, T.binder.Members[T._altova_mi_altova_PurchaseInvoiceItemType_altova_PurchaseInvoiceItemDetail], n => new PedimentoInvoiceDetail(n)); } }
+		public MemberAttribute<string> UnitaryPrice { get { return new MemberAttribute<string>(this, T.binder.Members[T._altova_mi_altova_PurchaseInvoiceItemType_altova_UnitaryPrice]); } }
+	}
+	public partial class PedimentoInvoiceDetail : TypeBase<PedimentoInvoiceDetail>
+	{
+		public PedimentoInvoiceDetail(XmlNode init) : base(init) { }
+		public MemberElement<CertificateOfOriginDetailReference> CertificateOfOriginDetail2 { get { return new MemberElement<CertificateOfOriginDetailReference>(this, T.binder.Members[T._altova_mi_altova_PedimentoInvoiceDetail_altova_CertificateOfOriginDetail2], n => new CertificateOfOriginDetailReference(n)); } }
+		public MemberAttribute<string> CurrencyFactor { get { return new MemberAttribute<string>(this, T.binder.Members[T._altova_mi_altova_PedimentoInvoiceDetail_altova_CurrencyFactor]); } }
+	}
+	partial class PurchaseInvoiceItemType2
+	{
+		public MemberAttribute<string> Amount { get { return new MemberAttribute<string>(this, T.binder.Members[T._altova_mi_altova_PurchaseInvoiceItemType2_altova_Amount]); } }
+		public MemberElement<MeasureUnit> CUM { get { return new MemberElement<MeasureUnit>(this, T.binder.Members[T._altova_mi_altova_PurchaseInvoiceItemType2_altova_CUM], n => new MeasureUnit(n)); } }
+		public MemberAttribute<string> CUMQuantity { get { return new MemberAttribute<string>(this, T.binder.Members[T._altova_mi_altova_PurchaseInvoiceItemType2_altova_CUMQuantity]); } }
+		public MemberAttribute<string> InvoiceNumber { get { return new MemberAttribute<string>(this, T.binder.Members[T._altova_mi_altova_PurchaseInvoiceItemType2_altova_InvoiceNumber]); } }
+		public MemberAttribute<string> Item { get { return new MemberAttribute<string>(this, T.binder.Members[T._altova_mi_altova_PurchaseInvoiceItemType2_altova_Item]); } }
+		public MemberElement<MeasureUnit> PUM { get { return new MemberElement<MeasureUnit>(this, T.binder.Members[T._altova_mi_altova_PurchaseInvoiceItemType2_altova_PUM], n => new MeasureUnit(n)); } }
+		public MemberAttribute<string> PUMQuantity { get { return new MemberAttribute<string>(this, T.binder.Members[T._altova_mi_altova_PurchaseInvoiceItemType2_altova_PUMQuantity]); } }
+		public MemberElement<PartBySupplier> PartBySupplier2 { get { return new MemberElement<PartBySupplier>(this, T.binder.Members[T._altova_mi_altova_PurchaseInvoiceItemType2_altova_PartBySupplier2], n => new PartBySupplier(n)); } }
+		public MemberElement<PartModel> PartModel2 { get { return new MemberElement<PartModel>(this, T.binder.Members[T._altova_mi_altova_PurchaseInvoiceItemType2_altova_PartModel2], n => new PartModel(n)); } }
+		public MemberElement<PedimentoInvoiceDetail> PurchaseInvoiceItemDetail { get { return new MemberElement<PedimentoInvoiceDetail>(this, T.binder.Members[T._altova_mi_altova_PurchaseInvoiceItemType2_altova_PurchaseInvoiceItemDetail], n => new PedimentoInvoiceDetail(n)); } }
+		public MemberAttribute<string> Total { get { return new MemberAttribute<string>(this, T.binder.Members[T._altova_mi_altova_PurchaseInvoiceItemType2_altova_Total]); } }
+		public MemberAttribute<string> UnitaryPrice { get { return new MemberAttribute<string>(this, T.binder.Members[T._altova_mi_altova_PurchaseInvoiceItemType2_altova_UnitaryPrice]); } }
+	}
+	partial class Purchase_Order_Item
+	{
+		public MemberElement<SimpleElement<string>> Blocked { get { return new MemberElement<SimpleElement<string>>(this, T.binder.Members[T._altova_mi_altova_Purchase_Order_Item_altova_Blocked], n => new SimpleElement<string>(n)); } }
+		public MemberElement<MeasureUnit> CUM { get { return new MemberElement<MeasureUnit>(this, T.binder.Members[T._altova_mi_altova_Purchase_Order_Item_altova_CUM], n => new MeasureUnit(n)); } }
+		public MemberElement<SimpleElement<string>> CUMQuantity { get { return new MemberElement<SimpleElement<string>>(this, T.binder.Members[T._altova_mi_altova_Purchase_Order_Item_altova_CUMQuantity], n => new SimpleElement<string>(n)); } }
+		public MemberElement<SimpleElement<string>> CompanyNumber { get { return new MemberElement<SimpleElement<string>>(this, T.binder.Members[T._altova_mi_altova_Purchase_Order_Item_altova_CompanyNumber], n => new SimpleElement<string>(n)); } }
+		public MemberElement<SimpleElement<Altova.Types.DateTime>> DeliveryDate { get { return new MemberElement<SimpleElement<Altova.Types.DateTime>>(this, T.binder.Members[T._altova_mi_altova_Purchase_Order_Item_altova_DeliveryDate], n => new SimpleElement<Altova.Types.DateTime>(n)); } }
+		public MemberAttribute<string> Item { get { return new MemberAttribute<string>(this, T.binder.Members[T._altova_mi_altova_Purchase_Order_Item_altova_Item]); } }
+		public MemberElement<SimpleElement<string>> OrderNumber { get { return new MemberElement<SimpleElement<string>>(this, T.binder.Members[T._altova_mi_altova_Purchase_Order_Item_altova_OrderNumber], n => new SimpleElement<string>(n)); } }
+		public MemberElement<MeasureUnit> PUM { get { return new MemberElement<MeasureUnit>(this, T.binder.Members[T._altova_mi_altova_Purchase_Order_Item_altova_PUM], n => new MeasureUnit(n)); } }
+		public MemberElement<SimpleElement<string>> PUMQuantity { get { return new MemberElement<SimpleElement<string>>(this, T.binder.Members[T._altova_mi_altova_Purchase_Order_Item_altova_PUMQuantity], n => new SimpleElement<string>(n)); } }
+		public MemberElement<PartModel> PartModel2 { get { return new MemberElement<PartModel>(this, T.binder.Members[T._altova_mi_altova_Purchase_Order_Item_altova_PartModel2], n => new PartModel(n)); } }
+		public MemberElement<SimpleElement<string>> SupplierNumber { get { return new MemberElement<SimpleElement<string>>(this, T.binder.Members[T._altova_mi_altova_Purchase_Order_Item_altova_SupplierNumber], n => new SimpleElement<string>(n)); } }
+		public MemberElement<SimpleElement<string>> UnitPrice { get { return new MemberElement<SimpleElement<string>>(this, T.binder.Members[T._altova_mi_altova_Purchase_Order_Item_altova_UnitPrice], n => new SimpleElement<string>(n)); } }
+	}
+	partial class RemesasType
+	{
+		public MemberElement<Remesa> Remesa2 { get { return new MemberElement<Remesa>(this, T.binder.Members[T._altova_mi_altova_RemesasType_altova_Remesa2], n => new Remesa(n)); } }
+	}
+	public partial class Remesa : TypeBase<Remesa>
+	{
+		public Remesa(XmlNode init) : base(init) { }
+		public MemberElement<InvoicesType2> Invoices { get { return new MemberElement<InvoicesType2>(this, T.binder.Members[T._altova_mi_altova_Remesa_altova_Invoices], n => new InvoicesType2(n)); } }
+		public MemberAttribute<string> Number { get { return new MemberAttribute<string>(this, T.binder.Members[T._altova_mi_altova_Remesa_altova_Number]); } }
+		public MemberAttribute<string> Seal { get { return new MemberAttribute<string>(this, T.binder.Members[T._altova_mi_altova_Remesa_altova_Seal]); } }
+		public MemberAttribute<string> Vehicle { get { return new MemberAttribute<string>(this, T.binder.Members[T._altova_mi_altova_Remesa_altova_Vehicle]); } }
+		public MemberAttribute<string> VehicleNumber { get { return new MemberAttribute<string>(this, T.binder.Members[T._altova_mi_altova_Remesa_altova_VehicleNumber]); } }
+	}
+	partial class SalesInvoiceItemType
+	{
+		public MemberElement<MeasureUnit> CUM { get { return new MemberElement<MeasureUnit>(this, T.binder.Members[T._altova_mi_altova_SalesInvoiceItemType_altova_CUM], n => new MeasureUnit(n)); } }
+		public MemberAttribute<string> CUMQuantity { get { return new MemberAttribute<string>(this, T.binder.Members[T._altova_mi_altova_SalesInvoiceItemType_altova_CUMQuantity]); } }
+		public MemberAttribute<string> InvoiceNumber { get { return new MemberAttribute<string>(this, T.binder.Members[T._altova_mi_altova_SalesInvoiceItemType_altova_InvoiceNumber]); } }
+		public MemberAttribute<int> Item { get { return new MemberAttribute<int>(this, T.binder.Members[T._altova_mi_altova_SalesInvoiceItemType_altova_Item]); } }
+		public MemberElement<MeasureUnit> PUM { get { return new MemberElement<MeasureUnit>(this, T.binder.Members[T._altova_mi_altova_SalesInvoiceItemType_altova_PUM], n => new MeasureUnit(n)); } }
+		public MemberAttribute<string> PUMQuantity { get { return new MemberAttribute<string>(this, T.binder.Members[T._altova_mi_altova_SalesInvoiceItemType_altova_PUMQuantity]); } }
+		public MemberElement<PartModel> PartModel2 { get { return new MemberElement<PartModel>(this, T.binder.Members[T._altova_mi_altova_SalesInvoiceItemType_altova_PartModel2], n => new PartModel(n)); } }
+		public MemberElement<PedimentoInvoiceDetail> SalesInvoiceItemDetail { get { return new MemberElement<PedimentoInvoiceDetail>(this, T.binder.Members[T._altova_mi_altova_SalesInvoiceItemType_altova_SalesInvoiceItemDetail], n => new PedimentoInvoiceDetail(n)); } }
+		public MemberAttribute<string> UnitaryPrice { get { return new MemberAttribute<string>(this, T.binder.Members[T._altova_mi_altova_SalesInvoiceItemType_altova_UnitaryPrice]); } }
+	}
+	partial class SalesInvoiceItemType2
+	{
+		public MemberAttribute<string> Amount { get { return new MemberAttribute<string>(this, T.binder.Members[T._altova_mi_altova_SalesInvoiceItemType2_altova_Amount]); } }
+		public MemberElement<MeasureUnit> CUM { get { return new MemberElement<MeasureUnit>(this, T.binder.Members[T._altova_mi_altova_SalesInvoiceItemType2_altova_CUM], n => new MeasureUnit(n)); } }
+		public MemberAttribute<string> CUMQuantity { get { return new MemberAttribute<string>(this, T.binder.Members[T._altova_mi_altova_SalesInvoiceItemType2_altova_CUMQuantity]); } }
+		public MemberAttribute<string> InvoiceNumber { get { return new MemberAttribute<string>(this, T.binder.Members[T._altova_mi_altova_SalesInvoiceItemType2_altova_InvoiceNumber]); } }
+		public MemberAttribute<string> Item { get { return new MemberAttribute<string>(this, T.binder.Members[T._altova_mi_altova_SalesInvoiceItemType2_altova_Item]); } }
+		public MemberElement<ModelByCustomer> ModelByCustomer2 { get { return new MemberElement<ModelByCustomer>(this, T.binder.Members[T._altova_mi_altova_SalesInvoiceItemType2_altova_ModelByCustomer2], n => new ModelByCustomer(n)); } }
+		public MemberElement<MeasureUnit> PUM { get { return new MemberElement<MeasureUnit>(this, T.binder.Members[T._altova_mi_altova_SalesInvoiceItemType2_altova_PUM], n => new MeasureUnit(n)); } }
+		public MemberAttribute<string> PUMQuantity { get { return new MemberAttribute<string>(this, T.binder.Members[T._altova_mi_altova_SalesInvoiceItemType2_altova_PUMQuantity]); } }
+		public MemberElement<PartModel> PartModel2 { get { return new MemberElement<PartModel>(this, T.binder.Members[T._altova_mi_altova_SalesInvoiceItemType2_altova_PartModel2], n => new PartModel(n)); } }
+		public MemberElement<PedimentoInvoiceDetail> SalesInvoiceItemDetail { get { return new MemberElement<PedimentoInvoiceDetail>(this, T.binder.Members[T._altova_mi_altova_SalesInvoiceItemType2_altova_SalesInvoiceItemDetail], n => new PedimentoInvoiceDetail(n)); } }
+		public MemberAttribute<string> Total { get { return new MemberAttribute<string>(this, T.binder.Members[T._altova_mi_altova_SalesInvoiceItemType2_altova_Total]); } }
+		public MemberAttribute<string> UnitaryPrice { get { return new MemberAttribute<string>(this, T.binder.Members[T._altova_mi_altova_SalesInvoiceItemType2_altova_UnitaryPrice]); } }
+	}
+	partial class Sales_Order_Item
+	{
+		public MemberElement<SimpleElement<string>> Blocked { get { return new MemberElement<SimpleElement<string>>(this, T.binder.Members[T._altova_mi_altova_Sales_Order_Item_altova_Blocked], n => new SimpleElement<string>(n)); } }
+		public MemberElement<MeasureUnit> CUM { get { return new MemberElement<MeasureUnit>(this, T.binder.Members[T._altova_mi_altova_Sales_Order_Item_altova_CUM], n => new MeasureUnit(n)); } }
+		public MemberElement<SimpleElement<string>> CUMQuantity { get { return new MemberElement<SimpleElement<string>>(this, T.binder.Members[T._altova_mi_altova_Sales_Order_Item_altova_CUMQuantity], n => new SimpleElement<string>(n)); } }
+		public MemberElement<SimpleElement<string>> CompanyNumber { get { return new MemberElement<SimpleElement<string>>(this, T.binder.Members[T._altova_mi_altova_Sales_Order_Item_altova_CompanyNumber], n => new SimpleElement<string>(n)); } }
+		public MemberElement<SimpleElement<string>> CustomerNumber { get { return new MemberElement<SimpleElement<string>>(this, T.binder.Members[T._altova_mi_altova_Sales_Order_Item_altova_CustomerNumber], n => new SimpleElement<string>(n)); } }
+		public MemberElement<SimpleElement<Altova.Types.DateTime>> DeliveryDate { get { return new MemberElement<SimpleElement<Altova.Types.DateTime>>(this, T.binder.Members[T._altova_mi_altova_Sales_Order_Item_altova_DeliveryDate], n => new SimpleElement<Altova.Types.DateTime>(n)); } }
+		public MemberAttribute<string> Item { get { return new MemberAttribute<string>(this, T.binder.Members[T._altova_mi_altova_Sales_Order_Item_altova_Item]); } }
+		public MemberElement<SimpleElement<string>> OrderNumber { get { return new MemberElement<SimpleElement<string>>(this, T.binder.Members[T._altova_mi_altova_Sales_Order_Item_altova_OrderNumber], n => new SimpleElement<string>(n)); } }
+		public MemberElement<MeasureUnit> PUM { get { return new MemberElement<MeasureUnit>(this, T.binder.Members[T._altova_mi_altova_Sales_Order_Item_altova_PUM], n => new MeasureUnit(n)); } }
+		public MemberElement<SimpleElement<string>> PUMQuantity { get { return new MemberElement<SimpleElement<string>>(this, T.binder.Members[T._altova_mi_altova_Sales_Order_Item_altova_PUMQuantity], n => new SimpleElement<string>(n)); } }
+		public MemberElement<PartModel> PartModel2 { get { return new MemberElement<PartModel>(this, T.binder.Members[T._altova_mi_altova_Sales_Order_Item_altova_PartModel2], n => new PartModel(n)); } }
+		public MemberElement<SimpleElement<string>> UnitPrice { get { return new MemberElement<SimpleElement<string>>(this, T.binder.Members[T._altova_mi_altova_Sales_Order_Item_altova_UnitPrice], n => new SimpleElement<string>(n)); } }
+	}
+	partial class Service
+	{
+		public MemberElement<xs.booleanType> Active { get { return new MemberElement<xs.booleanType>(this, T.binder.Members[T._altova_mi_altova_Service_altova_Active], n => new xs.booleanType(n)); } }
+		public MemberElement<ServiceClassificationType> Classification { get { return new MemberElement<ServiceClassificationType>(this, T.binder.Members[T._altova_mi_altova_Service_altova_Classification], n => new ServiceClassificationType(n)); } }
+		public MemberElement<Description> Description2 { get { return new MemberElement<Description>(this, T.binder.Members[T._altova_mi_altova_Service_altova_Description2], n => new Description(n)); } }
+		public MemberElement<xs.stringType> Name { get { return new MemberElement<xs.stringType>(this, T.binder.Members[T._altova_mi_altova_Service_altova_Name], n => new xs.stringType(n)); } }
+		public MemberElement<xs.stringType> Number { get { return new MemberElement<xs.stringType>(this, T.binder.Members[T._altova_mi_altova_Service_altova_Number], n => new xs.stringType(n)); } }
+		public MemberElement<ServiceTypeType> Type2 { get { return new MemberElement<ServiceTypeType>(this, T.binder.Members[T._altova_mi_altova_Service_altova_Type2], n => new ServiceTypeType(n)); } }
+	}
+	public partial class BankPayment : TypeBase<BankPayment>
+	{
+		public BankPayment(XmlNode init) : base(init) { }
+		public MemberAttribute<string> AccountNumber { get { return new MemberAttribute<string>(this, T.binder.Members[T._altova_mi_altova_BankPayment_altova_AccountNumber]); } }
+		public MemberAttribute<decimal> Amount { get { return new MemberAttribute<decimal>(this, T.binder.Members[T._altova_mi_altova_BankPayment_altova_Amount]); } }
+		public MemberElement<BankType> Bank { get { return new MemberElement<BankType>(this, T.binder.Members[T._altova_mi_altova_BankPayment_altova_Bank], n => new BankType(n)); } }
+		public MemberAttribute<decimal> CashAmount { get { return new MemberAttribute<decimal>(this, T.binder.Members[T._altova_mi_altova_BankPayment_altova_CashAmount]); } }
+		public MemberAttribute<int> CashBank { get { return new MemberAttribute<int>(this, T.binder.Members[T._altova_mi_altova_BankPayment_altova_CashBank]); } }
+		public MemberAttribute<string> ElectronicTransactionNumber { get { return new MemberAttribute<string>(this, T.binder.Members[T._altova_mi_altova_BankPayment_altova_ElectronicTransactionNumber]); } }
+		public MemberAttribute<Altova.Types.DateTime> PaymentDate { get { return new MemberAttribute<Altova.Types.DateTime>(this, T.binder.Members[T._altova_mi_altova_BankPayment_altova_PaymentDate]); } }
+		public MemberAttribute<string> Shift { get { return new MemberAttribute<string>(this, T.binder.Members[T._altova_mi_altova_BankPayment_altova_Shift]); } }
+		public MemberAttribute<string> TransactionNumber { get { return new MemberAttribute<string>(this, T.binder.Members[T._altova_mi_altova_BankPayment_altova_TransactionNumber]); } }
+	}
+	public partial class ContributionsType : TypeBase<ContributionsType>
+	{
+		public ContributionsType(XmlNode init) : base(init) { }
+		public MemberElement<Contribution> Contribution2 { get { return new MemberElement<Contribution>(this, T.binder.Members[T._altova_mi_altova_ContributionsType_altova_Contribution2], n => new Contribution(n)); } }
+	}
+	public partial class ElectronicPaymentType : TypeBase<ElectronicPaymentType>
+	{
+		public ElectronicPaymentType(XmlNode init) : base(init) { }
+	}
+	public partial class IdentifiersType : TypeBase<IdentifiersType>
+	{
+		public IdentifiersType(XmlNode init) : base(init) { }
+		public MemberElement<Identifier> Identifier2 { get { return new MemberElement<Identifier>(this, T.binder.Members[T._altova_mi_altova_IdentifiersType_altova_Identifier2], n => new Identifier(n)); } }
+	}
+	public partial class Incremental : TypeBase<Incremental>
+	{
+		public Incremental(XmlNode init) : base(init) { }
+		public MemberElement<IncrementalType> Incremental2 { get { return new MemberElement<IncrementalType>(this, T.binder.Members[T._altova_mi_altova_Incremental_altova_Incremental2], n => new IncrementalType(n)); } }
+	}
+	public partial class InvoicesType2 : TypeBase<InvoicesType2>
+	{
+		public InvoicesType2(XmlNode init) : base(init) { }
+		public MemberElement<InvoiceRemesaType> InvoiceRemesa { get { return new MemberElement<InvoiceRemesaType>(this, T.binder.Members[T._altova_mi_altova_InvoicesType2_altova_InvoiceRemesa], n => new InvoiceRemesaType(n)); } }
+	}
+	public partial class ItemsType : TypeBase<ItemsType>
+	{
+		public ItemsType(XmlNode init) : base(init) { }
+		public MemberElement<PedimentoItem> Item { get { return new MemberElement<PedimentoItem>(this, T.binder.Members[T._altova_mi_altova_ItemsType_altova_Item], n => new PedimentoItem(n)); } }
+	}
+	public partial class NotesType : TypeBase<NotesType>
+	{
+		public NotesType(XmlNode init) : base(init) { }
+		public MemberElement<NoteType> Note { get { return new MemberElement<NoteType>(this, T.binder.Members[T._altova_mi_altova_NotesType_altova_Note], n => new NoteType(n)); } }
+	}
+	public partial class SAAI : TypeBase<SAAI>
+	{
+		public SAAI(XmlNode init) : base(init) { }
+	}
+	public partial class TrackingNumbersType : TypeBase<TrackingNumbersType>
+	{
+		public TrackingNumbersType(XmlNode init) : base(init) { }
+		public MemberElement<TrackingNumber> TrackingNumber2 { get { return new MemberElement<TrackingNumber>(this, T.binder.Members[T._altova_mi_altova_TrackingNumbersType_altova_TrackingNumber2], n => new TrackingNumber(n)); } }
+	}
+	public partial class InvoiceRemesaType : TypeBase<InvoiceRemesaType>
+	{
+		public InvoiceRemesaType(XmlNode init) : base(init) { }
+		public MemberElement<Currency> Currency2 { get { return new MemberElement<Currency>(this, T.binder.Members[T._altova_mi_altova_InvoiceRemesaType_altova_Currency2], n => new Currency(n)); } }
+		public MemberElement<InvoiceType2> Invoice { get { return new MemberElement<InvoiceType2>(this, T.binder.Members[T._altova_mi_altova_InvoiceRemesaType_altova_Invoice], n => new InvoiceType2(n)); } }
+	}
+	public partial class InvoicesType : TypeBase<InvoicesType>
+	{
+		public InvoicesType(XmlNode init) : base(init) { }
+		public MemberElement<PurchaseInvoice> PurchaseInvoice2 { get { return new MemberElement<PurchaseInvoice>(this, T.binder.Members[T._altova_mi_altova_InvoicesType_altova_PurchaseInvoice2], n => new PurchaseInvoice(n)); } }
+		public MemberElement<SalesInvoice> SalesInvoice2 { get { return new MemberElement<SalesInvoice>(this, T.binder.Members[T._altova_mi_altova_InvoicesType_altova_SalesInvoice2], n => new SalesInvoice(n)); } }
+	}
+	public partial class PedimentoStatusType2 : TypeBase<PedimentoStatusType2>
+	{
+		public PedimentoStatusType2(XmlNode init) : base(init) { }
+		public MemberAttribute<string> Code { get { return new MemberAttribute<string>(this, T.binder.Members[T._altova_mi_altova_PedimentoStatusType2_altova_Code]); } }
+		public MemberAttribute<string> CodeTransport_Arrival { get { return new MemberAttribute<string>(this, T.binder.Members[T._altova_mi_altova_PedimentoStatusType2_altova_CodeTransport_Arrival]); } }
+		public MemberAttribute<string> CompanyNumber { get { return new MemberAttribute<string>(this, T.binder.Members[T._altova_mi_altova_PedimentoStatusType2_altova_CompanyNumber]); } }
+		public MemberAttribute<bool> Consolidated { get { return new MemberAttribute<bool>(this, T.binder.Members[T._altova_mi_altova_PedimentoStatusType2_altova_Consolidated]); } }
+		public MemberAttribute<string> CustomsCode { get { return new MemberAttribute<string>(this, T.binder.Members[T._altova_mi_altova_PedimentoStatusType2_altova_CustomsCode]); } }
+		public MemberElement<Identifier> Identifiers { get { return new MemberElement<Identifier>(this, T.binder.Members[T._altova_mi_altova_PedimentoStatusType2_altova_Identifiers], n => new Identifier(n)); } }
+		public MemberElement<xs.anyType> Log2 { get { return new MemberElement<xs.anyType>(this, T.binder.Members[T._altova_mi_altova_PedimentoStatusType2_altova_Log2], n => new xs.anyType(n)); } }
+		public MemberAttribute<string> Number { get { return new MemberAttribute<string>(this, T.binder.Members[T._altova_mi_altova_PedimentoStatusType2_altova_Number]); } }
+		public MemberAttribute<string> OperationType2 { get { return new MemberAttribute<string>(this, T.binder.Members[T._altova_mi_altova_PedimentoStatusType2_altova_OperationType2]); } }
+		public MemberAttribute<string> Patent { get { return new MemberAttribute<string>(this, T.binder.Members[T._altova_mi_altova_PedimentoStatusType2_altova_Patent]); } }
+		public MemberAttribute<string> Reference { get { return new MemberAttribute<string>(this, T.binder.Members[T._altova_mi_altova_PedimentoStatusType2_altova_Reference]); } }
+		public MemberAttribute<string> Regimen { get { return new MemberAttribute<string>(this, T.binder.Members[T._altova_mi_altova_PedimentoStatusType2_altova_Regimen]); } }
+		public MemberAttribute<string> Section { get { return new MemberAttribute<string>(this, T.binder.Members[T._altova_mi_altova_PedimentoStatusType2_altova_Section]); } }
+		public MemberAttribute<int> Status { get { return new MemberAttribute<int>(this, T.binder.Members[T._altova_mi_altova_PedimentoStatusType2_altova_Status]); } }
+	}
+	public partial class TrackingNumber : TypeBase<TrackingNumber>
+	{
+		public TrackingNumber(XmlNode init) : base(init) { }
+		public MemberAttribute<string> Identifier2 { get { return new MemberAttribute<string>(this, T.binder.Members[T._altova_mi_altova_TrackingNumber_altova_Identifier2]); } }
+		public MemberAttribute<string> Number { get { return new MemberAttribute<string>(this, T.binder.Members[T._altova_mi_altova_TrackingNumber_altova_Number]); } }
+	}
+}
+namespace XmlV2Class.Purchase_Order
+{
+	using T = global::XmlV2Class.Purchase_Order.Purchase_Order_TypeInfo;
+	partial class ContainerType
+	{
+		public MemberElement<SimpleElement<string>> Code { get { return new MemberElement<SimpleElement<string>>(this, T.binder.Members[T._altova_mi_altova_ContainerType_altova_Code], n => new SimpleElement<string>(n)); } }
+		public MemberElement<Description> Description2 { get { return new MemberElement<Description>(this, T.binder.Members[T._altova_mi_altova_ContainerType_altova_Description2], n => new Description(n)); } }
+	}
+	partial class Entity
+	{
+		public MemberElement<SimpleElement<string>> ISOCity { get { return new MemberElement<SimpleElement<string>>(this, T.binder.Members[T._altova_mi_altova_Entity_altova_ISOCity], n => new SimpleElement<string>(n)); } }
+		public MemberElement<SimpleElement<string>> ISOCountry { get { return new MemberElement<SimpleElement<string>>(this, T.binder.Members[T._altova_mi_altova_Entity_altova_ISOCountry], n => new SimpleElement<string>(n)); } }
+		public MemberElement<SimpleElement<string>> ISOState { get { return new MemberElement<SimpleElement<string>>(this, T.binder.Members[T._altova_mi_altova_Entity_altova_ISOState], n => new SimpleElement<string>(n)); } }
+	}
+	partial class Location
+	{
+		public MemberElement<SimpleElement<string>> Default2 { get { return new MemberElement<SimpleElement<string>>(this, T.binder.Members[T._altova_mi_altova_Location_altova_Default2], n => new SimpleElement<string>(n)); } }
+	}
+	partial class PartBySupplier
+	{
+		public MemberElement<SimpleElement<string>> AssignedPercentage { get { return new MemberElement<SimpleElement<string>>(this, T.binder.Members[T._altova_mi_altova_PartBySupplier_altova_AssignedPercentage], n => new SimpleElement<string>(n)); } }
+		public MemberAttribute<string> CompanyNumber { get { return new MemberAttribute<string>(this, T.binder.Members[T._altova_mi_altova_PartBySupplier_altova_CompanyNumber]); } }
+		public MemberElement<SimpleElement<string>> CompanyPartNumber { get { return new MemberElement<SimpleElement<string>>(this, T.binder.Members[T._altova_mi_altova_PartBySupplier_altova_CompanyPartNumber], n => new SimpleElement<string>(n)); } }
+		public MemberElement<SimpleElement<string>> DedicatedTime { get { return new MemberElement<SimpleElement<string>>(this, T.binder.Members[T._altova_mi_altova_PartBySupplier_altova_DedicatedTime], n => new SimpleElement<string>(n)); } }
+		public MemberElement<DefaultCarrier> DefaultCarrier { get { return new MemberElement<DefaultCarrier>(this, T.binder.Members[T._altova_mi_altova_PartBySupplier_altova_DefaultCarrier], n => new DefaultCarrier(n)); } }
+		public MemberElement<SimpleElement<string>> DefaultCarrierExpiration { get { return new MemberElement<SimpleElement<string>>(this, T.binder.Members[T._altova_mi_altova_PartBySupplier_altova_DefaultCarrierExpiration], n => new SimpleElement<string>(n)); } }
+		public MemberElement<SimpleElement<string>> DefaultCustomBrokerExpiration { get { return new MemberElement<SimpleElement<string>>(this, T.binder.Members[T._altova_mi_altova_PartBySupplier_altova_DefaultCustomBrokerExpiration], n => new SimpleElement<string>(n)); } }
+		public MemberElement<SimpleElement<string>> Description2 { get { return new MemberElement<SimpleElement<string>>(this, T.binder.Members[T._altova_mi_altova_PartBySupplier_altova_Description2], n => new SimpleElement<string>(n)); } }
+	}
+	public partial class DefaultCarrier : TypeBase<DefaultCarrier>
+	{
+		public DefaultCarrier(XmlNode init) : base(init) { }
+		public MemberAttribute<string> CompanyNumber { get { return new MemberAttribute<string>(this, T.binder.Members[T._altova_mi_altova_DefaultCarrier_altova_CompanyNumber]); } }
+	}
+	partial class Payment_Term
+	{
+		public MemberElement<Active> Active { get { return new MemberElement<Active>(this, T.binder.Members[T._altova_mi_altova_Payment_Term_altova_Active], n => new Active(n)); } }
+	}
+	public partial class Active : TypeBase<Active>
+	{
+		public Active(XmlNode init) : base(init) { }
+	}
+	partial class Release_Item
+	{
+		public MemberElement<SimpleElement<string>> Accumulated { get { return new MemberElement<SimpleElement<string>>(this, T.binder.Members[T._altova_mi_altova_Release_Item_altova_Accumulated], n => new SimpleElement<string>(n)); } }
+	}
+}
+namespace XmlV2Class.Quotation
+{
+	using T = global::XmlV2Class.Quotation.Quotation_TypeInfo;
+	partial class Log
+	{
+		public MemberElement<SimpleElement<bool>> LogText { get { return new MemberElement<SimpleElement<bool>>(this, T.binder.Members[T._altova_mi_altova_Log_altova_LogText], n => new SimpleElement<bool>(n)); } }
+	}
+	public class Quotation2 : DocumentBase
+	{
+		public Quotation2(XmlNode init) : base(init) { }
+		public MemberElement<QuotationsType> Quotations { get { return new MemberElement<QuotationsType>(this, T.binder.Members[T._altova_mi_altova_Quotation2_altova_Quotations], n => new QuotationsType(n)); } }
+		public static Quotation2 LoadFromFile(string filename) { return new Quotation2(XmlTreeOperations.LoadDocument(filename)); }
+		public static Quotation2 LoadFromString(string xmlstring) { return new Quotation2(XmlTreeOperations.LoadXml(xmlstring)); }
+		public static Quotation2 CreateDocument() { return CreateDocument("UTF-8"); }
+		public static Quotation2 CreateDocument(string encoding) { return new Quotation2(NewDocument(encoding)); }
+	}
+	public partial class QuotationsType : TypeBase<QuotationsType>
+	{
+		public QuotationsType(XmlNode init) : base(init) { }
+		public MemberElement<Log> Log2 { get { return new MemberElement<Log>(this, T.binder.Members[T._altova_mi_altova_QuotationsType_altova_Log2], n => new Log(n)); } }
+		public MemberElement<QuotationHeader> Quotation3 { get { return new MemberElement<QuotationHeader>(this, T.binder.Members[T._altova_mi_altova_QuotationsType_altova_Quotation3], n => new QuotationHeader(n)); } }
+	}
+	public partial class QuotationHeader : TypeBase<QuotationHeader>
+	{
+		public QuotationHeader(XmlNode init) : base(init) { }
+		public MemberElement<User> Buyer { get { return new MemberElement<User>(this, T.binder.Members[T._altova_mi_altova_QuotationHeader_altova_Buyer], n => new User(n)); } }
+		public MemberElement<CompanyType> Company { get { return new MemberElement<CompanyType>(this, T.binder.Members[T._altova_mi_altova_QuotationHeader_altova_Company], n => new CompanyType(n)); } }
+		public MemberElement<Currency> Currency2 { get { return new MemberElement<Currency>(this, T.binder.Members[T._altova_mi_altova_QuotationHeader_altova_Currency2], n => new Currency(n)); } }
+		public MemberElement<CustomerLocation> CustomerLocation { get { return new MemberElement<CustomerLocation>(this, T.binder.Members[T._altova_mi_altova_QuotationHeader_altova_CustomerLocation], n => new CustomerLocation(n)); } }
+		public MemberElement<SimpleElement<string>> Date { get { return new MemberElement<SimpleElement<string>>(this, T.binder.Members[T._altova_mi_altova_QuotationHeader_altova_Date], n => new SimpleElement<string>(n)); } }
+		public MemberElement<SimpleElement<string>> DateEnd { get { return new MemberElement<SimpleElement<string>>(this, T.binder.Members[T._altova_mi_altova_QuotationHeader_altova_DateEnd], n => new SimpleElement<string>(n)); } }
+		public MemberElement<SimpleElement<string>> DateStart { get { return new MemberElement<SimpleElement<string>>(this, T.binder.Members[T._altova_mi_altova_QuotationHeader_altova_DateStart], n => new SimpleElement<string>(n)); } }
+		public MemberElement<AttachedDocument> File { get { return new MemberElement<AttachedDocument>(this, T.binder.Members[T._altova_mi_altova_QuotationHeader_altova_File], n => new AttachedDocument(n)); } }
+		public MemberElement<Items> Items { get { return new MemberElement<Items>(this, T.binder.Members[T._altova_mi_altova_QuotationHeader_altova_Items], n => new Items(n)); } }
+		public MemberElement<SimpleElement<string>> Notes { get { return new MemberElement<SimpleElement<string>>(this, T.binder.Members[T._altova_mi_altova_QuotationHeader_altova_Notes], n => new SimpleElement<string>(n)); } }
+		public MemberAttribute<string> QuoteNumber { get { return new MemberAttribute<string>(this, T.binder.Members[T._altova_mi_altova_QuotationHeader_altova_QuoteNumber]); } }
+		public MemberElement<SupplierLocationType> SupplierLocation { get { return new MemberElement<SupplierLocationType>(this, T.binder.Members[T._altova_mi_altova_QuotationHeader_altova_SupplierLocation], n => new SupplierLocationType(n)); } }
+		public MemberElement<SimpleElement<string>> SupplierQuoteNumber { get { return new MemberElement<SimpleElement<string>>(this, T.binder.Members[T._altova_mi_altova_QuotationHeader_altova_SupplierQuoteNumber], n => new SimpleElement<string>(n)); } }
+	}
+	public partial class AttachedDocument : TypeBase<AttachedDocument>
+	{
+		public AttachedDocument(XmlNode init) : base(init) { }
+	}
+	public partial class ItemsType : TypeBase<ItemsType>
+	{
+		public ItemsType(XmlNode init) : base(init) { }
+		public MemberElement<QuotationItem> Item { get { return new MemberElement<QuotationItem>(this, T.binder.Members[T._altova_mi_altova_ItemsType_altova_Item], n => new QuotationItem(n)); } }
+		public MemberElement<Log> Log2 { get { return new MemberElement<Log>(this, T.binder.Members[T._altova_mi_altova_ItemsType_altova_Log2], n => new Log(n)); } }
+	}
+	public partial class QuotationItem : TypeBase<QuotationItem>
+	{
+		public QuotationItem(XmlNode init) : base(init) { }
+		public MemberElement<ContainerType> Container { get { return new MemberElement<ContainerType>(this, T.binder.Members[T._altova_mi_altova_QuotationItem_altova_Container], n => new ContainerType(n)); } }
+		public MemberElement<SimpleElement<string>> Cost { get { return new MemberElement<SimpleElement<string>>(this, T.binder.Members[T._altova_mi_altova_QuotationItem_altova_Cost], n => new SimpleElement<string>(n)); } }
+		public MemberElement<SimpleElement<string>> CostType2 { get { return new MemberElement<SimpleElement<string>>(this, T.binder.Members[T._altova_mi_altova_QuotationItem_altova_CostType2], n => new SimpleElement<string>(n)); } }
+		public MemberElement<Destination> Destination { get { return new MemberElement<Destination>(this, T.binder.Members[T._altova_mi_altova_QuotationItem_altova_Destination], n => new Destination(n)); } }
+		public MemberElement<Item> Item { get { return new MemberElement<Item>(this, T.binder.Members[T._altova_mi_altova_QuotationItem_altova_Item], n => new Item(n)); } }
+		public MemberElement<SimpleElement<string>> Line_Navy { get { return new MemberElement<SimpleElement<string>>(this, T.binder.Members[T._altova_mi_altova_QuotationItem_altova_Line_Navy], n => new SimpleElement<string>(n)); } }
+		public MemberElement<LogisticRoute> LogisticRoute2 { get { return new MemberElement<LogisticRoute>(this, T.binder.Members[T._altova_mi_altova_QuotationItem_altova_LogisticRoute2], n => new LogisticRoute(n)); } }
+		public MemberElement<SimpleElement<string>> Minimum { get { return new MemberElement<SimpleElement<string>>(this, T.binder.Members[T._altova_mi_altova_QuotationItem_altova_Minimum], n => new SimpleElement<string>(n)); } }
+		public MemberElement<SimpleElement<string>> MinimumType2 { get { return new MemberElement<SimpleElement<string>>(this, T.binder.Members[T._altova_mi_altova_QuotationItem_altova_MinimumType2], n => new SimpleElement<string>(n)); } }
+		public MemberElement<SimpleElement<string>> NumberLibrary { get { return new MemberElement<SimpleElement<string>>(this, T.binder.Members[T._altova_mi_altova_QuotationItem_altova_NumberLibrary], n => new SimpleElement<string>(n)); } }
+		public MemberElement<Origin> Origin { get { return new MemberElement<Origin>(this, T.binder.Members[T._altova_mi_altova_QuotationItem_altova_Origin], n => new Origin(n)); } }
+		public MemberElement<SimpleElement<string>> Premium { get { return new MemberElement<SimpleElement<string>>(this, T.binder.Members[T._altova_mi_altova_QuotationItem_altova_Premium], n => new SimpleElement<string>(n)); } }
+		public MemberElement<SimpleElement<string>> RangeFinal { get { return new MemberElement<SimpleElement<string>>(this, T.binder.Members[T._altova_mi_altova_QuotationItem_altova_RangeFinal], n => new SimpleElement<string>(n)); } }
+		public MemberElement<SimpleElement<string>> RangeIni { get { return new MemberElement<SimpleElement<string>>(this, T.binder.Members[T._altova_mi_altova_QuotationItem_altova_RangeIni], n => new SimpleElement<string>(n)); } }
+		public MemberElement<ServiceType> Service2 { get { return new MemberElement<ServiceType>(this, T.binder.Members[T._altova_mi_altova_QuotationItem_altova_Service2], n => new ServiceType(n)); } }
+		public MemberElement<TransitTimeType3> TransitTime { get { return new MemberElement<TransitTimeType3>(this, T.binder.Members[T._altova_mi_altova_QuotationItem_altova_TransitTime], n => new TransitTimeType3(n)); } }
+		public MemberElement<SimpleElement<string>> TransportType2 { get { return new MemberElement<SimpleElement<string>>(this, T.binder.Members[T._altova_mi_altova_QuotationItem_altova_TransportType2], n => new SimpleElement<string>(n)); } }
+		public MemberElement<SimpleElement<string>> TypeCharge { get { return new MemberElement<SimpleElement<string>>(this, T.binder.Members[T._altova_mi_altova_QuotationItem_altova_TypeCharge], n => new SimpleElement<string>(n)); } }
+		public MemberElement<SimpleElement<string>> TypeRoute { get { return new MemberElement<SimpleElement<string>>(this, T.binder.Members[T._altova_mi_altova_QuotationItem_altova_TypeRoute], n => new SimpleElement<string>(n)); } }
+		public MemberElement<UnitOfMeasure> UnitOfMeasure { get { return new MemberElement<UnitOfMeasure>(this, T.binder.Members[T._altova_mi_altova_QuotationItem_altova_UnitOfMeasure], n => new UnitOfMeasure(n)); } }
+		public MemberElement<UnitOfMeasureforMinimum> UnitOfMeasureforMinimum { get { return new MemberElement<UnitOfMeasureforMinimum>(this, T.binder.Members[T._altova_mi_altova_QuotationItem_altova_UnitOfMeasureforMinimum], n => new UnitOfMeasureforMinimum(n)); } }
+		public MemberElement<UnitOfMeasureforRange> UnitOfMeasureforRange { get { return new MemberElement<UnitOfMeasureforRange>(this, T.binder.Members[T._altova_mi_altova_QuotationItem_altova_UnitOfMeasureforRange], n => new UnitOfMeasureforRange(n)); } }
+		public MemberElement<SimpleElement<string>> UsageType2 { get { return new MemberElement<SimpleElement<string>>(this, T.binder.Members[T._altova_mi_altova_QuotationItem_altova_UsageType2], n => new SimpleElement<string>(n)); } }
+	}
+	public partial class CompanyType : TypeBase<CompanyType>
+	{
+		public CompanyType(XmlNode init) : base(init) { }
+		public MemberAttribute<string> CompanyNumber { get { return new MemberAttribute<string>(this, T.binder.Members[T._altova_mi_altova_CompanyType_altova_CompanyNumber]); } }
+		public MemberElement<SimpleElement<string>> Type2 { get { return new MemberElement<SimpleElement<string>>(this, T.binder.Members[T._altova_mi_altova_CompanyType_altova_Type2], n => new SimpleElement<string>(n)); } }
+	}
+	public partial class Currency : TypeBase<Currency>
+	{
+		public Currency(XmlNode init) : base(init) { }
+	}
+	public partial class CustomerLocation : TypeBase<CustomerLocation>
+	{
+		public CustomerLocation(XmlNode init) : base(init) { }
+		public MemberElement<CompanyType> Company { get { return new MemberElement<CompanyType>(this, T.binder.Members[T._altova_mi_altova_CustomerLocation_altova_Company], n => new CompanyType(n)); } }
+		public MemberElement<Location> Location2 { get { return new MemberElement<Location>(this, T.binder.Members[T._altova_mi_altova_CustomerLocation_altova_Location2], n => new Location(n)); } }
+	}
+	public partial class Items : TypeBase<Items>
+	{
+		public Items(XmlNode init) : base(init) { }
+	}
+	public partial class SupplierLocationType : TypeBase<SupplierLocationType>
+	{
+		public SupplierLocationType(XmlNode init) : base(init) { }
+		public MemberElement<CompanyType> Company { get { return new MemberElement<CompanyType>(this, T.binder.Members[T._altova_mi_altova_SupplierLocationType_altova_Company], n => new CompanyType(n)); } }
+		public MemberElement<Location> Location2 { get { return new MemberElement<Location>(this, T.binder.Members[T._altova_mi_altova_SupplierLocationType_altova_Location2], n => new Location(n)); } }
+	}
+	public partial class ContainerType : TypeBase<ContainerType>
+	{
+		public ContainerType(XmlNode init) : base(init) { }
+	}
+	public partial class Destination : TypeBase<Destination>
+	{
+		public Destination(XmlNode init) : base(init) { }
+		public MemberAttribute<string> LOCODE { get { return new MemberAttribute<string>(this, T.binder.Members[T._altova_mi_altova_Destination_altova_LOCODE]); } }
+		public MemberElement<Name> Name { get { return new MemberElement<Name>(this, T.binder.Members[T._altova_mi_altova_Destination_altova_Name], n => new Name(n)); } }
+	}
+	public partial class Item : TypeBase<Item>
+	{
+		public Item(XmlNode init) : base(init) { }
+	}
+	public partial class LogisticRoute : TypeBase<LogisticRoute>
+	{
+		public LogisticRoute(XmlNode init) : base(init) { }
+	}
+	public partial class Origin : TypeBase<Origin>
+	{
+		public Origin(XmlNode init) : base(init) { }
+		public MemberAttribute<string> LOCODE { get { return new MemberAttribute<string>(this, T.binder.Members[T._altova_mi_altova_Origin_altova_LOCODE]); } }
+		public MemberElement<Name> Name { get { return new MemberElement<Name>(this, T.binder.Members[T._altova_mi_altova_Origin_altova_Name], n => new Name(n)); } }
+	}
+	public partial class TransitTimeType3 : TypeBase<TransitTimeType3>
+	{
+		public TransitTimeType3(XmlNode init) : base(init) { }
+		public MemberElement<MeasureUnit> MeasureUnit2 { get { return new MemberElement<MeasureUnit>(this, T.binder.Members[T._altova_mi_altova_TransitTimeType3_altova_MeasureUnit2], n => new MeasureUnit(n)); } }
+		public MemberAttribute<string> Quantity { get { return new MemberAttribute<string>(this, T.binder.Members[T._altova_mi_altova_TransitTimeType3_altova_Quantity]); } }
+	}
+	public partial class UnitOfMeasure : TypeBase<UnitOfMeasure>
+	{
+		public UnitOfMeasure(XmlNode init) : base(init) { }
+		public MemberElement<Name> Name { get { return new MemberElement<Name>(this, T.binder.Members[T._altova_mi_altova_UnitOfMeasure_altova_Name], n => new Name(n)); } }
+	}
+	public partial class UnitOfMeasureforMinimum : TypeBase<UnitOfMeasureforMinimum>
+	{
+		public UnitOfMeasureforMinimum(XmlNode init) : base(init) { }
+		public MemberElement<Name> Name { get { return new MemberElement<Name>(this, T.binder.Members[T._altova_mi_altova_UnitOfMeasureforMinimum_altova_Name], n => new Name(n)); } }
+	}
+	public partial class UnitOfMeasureforRange : TypeBase<UnitOfMeasureforRange>
+	{
+		public UnitOfMeasureforRange(XmlNode init) : base(init) { }
+		public MemberElement<Name> Name { get { return new MemberElement<Name>(this, T.binder.Members[T._altova_mi_altova_UnitOfMeasureforRange_altova_Name], n => new Name(n)); } }
+	}
+	public partial class Name : TypeBase<Name>
+	{
+		public Name(XmlNode init) : base(init) { }
+	}
+}
+namespace XmlV2Class.Release_Confirmation
+{
+	using T = global::XmlV2Class.Release_Confirmation.Release_Confirmation_TypeInfo;
+	partial class EventReleaseConfirmationsType
+	{
+		public MemberElement<EventConfirmation> EventReleaseConfirmation { get { return new MemberElement<EventConfirmation>(this, T.binder.Members[T._altova_mi_altova_EventReleaseConfirmationsType_altova_EventReleaseConfirmation], n => new EventConfirmation(n)); } }
+	}
+	public partial class EventConfirmation : TypeBase<EventConfirmation>
+	{
+		public EventConfirmation(XmlNode init) : base(init) { }
+		public MemberElement<Release_ItemReference> ReleaseEvent { get { return new MemberElement<Release_ItemReference>(this, T.binder.Members[T._altova_mi_altova_EventConfirmation_altova_ReleaseEvent], n => new Release_ItemReference(n)); } }
+		public MemberElement<FinalAuthorization> FinalAuthorization { get { return new MemberElement<FinalAuthorization>(this, T.binder.Members[T._altova_mi_altova_EventConfirmation_altova_FinalAuthorization], n => new FinalAuthorization(n)); } }
+		public MemberElement<Confirmation> FinalConfirmation { get { return new MemberElement<Confirmation>(this, T.binder.Members[T._altova_mi_altova_EventConfirmation_altova_FinalConfirmation], n => new Confirmation(n)); } }
+		public MemberElement<FirstAuthorization> FirstAuthorization { get { return new MemberElement<FirstAuthorization>(this, T.binder.Members[T._altova_mi_altova_EventConfirmation_altova_FirstAuthorization], n => new FirstAuthorization(n)); } }
+		public MemberElement<FirstConfirmation> FirstConfirmation { get { return new MemberElement<FirstConfirmation>(this, T.binder.Members[T._altova_mi_altova_EventConfirmation_altova_FirstConfirmation], n => new FirstConfirmation(n)); } }
+	}
+	public partial class Release_ItemReference : TypeBase<Release_ItemReference>
+	{
+		public Release_ItemReference(XmlNode init) : base(init) { }
+		public MemberAttribute<string> Item { get { return new MemberAttribute<string>(this, T.binder.Members[T._altova_mi_altova_Release_ItemReference_altova_Item]); } }
+		public MemberAttribute<string> OrderNumber { get { return new MemberAttribute<string>(this, T.binder.Members[T._altova_mi_altova_Release_ItemReference_altova_OrderNumber]); } }
+		public MemberAttribute<string> ReleaseNumber { get { return new MemberAttribute<string>(this, T.binder.Members[T._altova_mi_altova_Release_ItemReference_altova_ReleaseNumber]); } }
+		public MemberElement<Release_Item> Release_Item2 { get { return new MemberElement<Release_Item>(this, T.binder.Members[T._altova_mi_altova_Release_ItemReference_altova_Release_Item2], n => new Release_Item(n)); } }
+		public MemberAttribute<string> CompanyNumber { get { return new MemberAttribute<string>(this, T.binder.Members[T._altova_mi_altova_Release_ItemReference_altova_CompanyNumber]); } }
+	}
+	public partial class Release_Item : TypeBase<Release_Item>
+	{
+		public Release_Item(XmlNode init) : base(init) { }
+		public MemberElement<SimpleElement<decimal>> Accumulated { get { return new MemberElement<SimpleElement<decimal>>(this, T.binder.Members[T._altova_mi_altova_Release_Item_altova_Accumulated], n => new SimpleElement<decimal>(n)); } }
+		public MemberElement<SimpleElement<Altova.Types.DateTime>> Date { get { return new MemberElement<SimpleElement<Altova.Types.DateTime>>(this, T.binder.Members[T._altova_mi_altova_Release_Item_altova_Date], n => new SimpleElement<Altova.Types.DateTime>(n)); } }
+		public MemberElement<SimpleElement<string>> Quantity { get { return new MemberElement<SimpleElement<string>>(this, T.binder.Members[T._altova_mi_altova_Release_Item_altova_Quantity], n => new SimpleElement<string>(n)); } }
+		public MemberElement<SimpleElement<string>> Type2 { get { return new MemberElement<SimpleElement<string>>(this, T.binder.Members[T._altova_mi_altova_Release_Item_altova_Type2], n => new SimpleElement<string>(n)); } }
+	}
+	public partial class Confirmation : TypeBase<Confirmation>
+	{
+		public Confirmation(XmlNode init) : base(init) { }
+		public MemberElement<SimpleElement<Altova.Types.DateTime>> ConfirmationDate { get { return new MemberElement<SimpleElement<Altova.Types.DateTime>>(this, T.binder.Members[T._altova_mi_altova_Confirmation_altova_ConfirmationDate], n => new SimpleElement<Altova.Types.DateTime>(n)); } }
+		public MemberElement<SimpleElement<string>> ConfirmationQuantity { get { return new MemberElement<SimpleElement<string>>(this, T.binder.Members[T._altova_mi_altova_Confirmation_altova_ConfirmationQuantity], n => new SimpleElement<string>(n)); } }
+		public MemberElement<User> UserConfirmation { get { return new MemberElement<User>(this, T.binder.Members[T._altova_mi_altova_Confirmation_altova_UserConfirmation], n => new User(n)); } }
+	}
+	public partial class User : TypeBase<User>
+	{
+		public User(XmlNode init) : base(init) { }
+		public MemberAttribute<string> FirstName { get { return new MemberAttribute<string>(this, T.binder.Members[T._altova_mi_altova_User_altova_FirstName]); } }
+		public MemberAttribute<string> LastName { get { return new MemberAttribute<string>(this, T.binder.Members[T._altova_mi_altova_User_altova_LastName]); } }
+		public MemberAttribute<string> eMail { get { return new MemberAttribute<string>(this, T.binder.Members[T._altova_mi_altova_User_altova_eMail]); } }
+	}
+	public partial class FinalAuthorization : TypeBase<FinalAuthorization>
+	{
+		public FinalAuthorization(XmlNode init) : base(init) { }
+		public MemberElement<SimpleElement<Altova.Types.DateTime>> AuthorizationDate { get { return new MemberElement<SimpleElement<Altova.Types.DateTime>>(this, T.binder.Members[T._altova_mi_altova_FinalAuthorization_altova_AuthorizationDate], n => new SimpleElement<Altova.Types.DateTime>(n)); } }
+		public MemberElement<UserAuthorization> UserAuthorization { get { return new MemberElement<UserAuthorization>(this, T.binder.Members[T._altova_mi_altova_FinalAuthorization_altova_UserAuthorization], n => new UserAuthorization(n)); } }
+	}
+	public partial class FirstAuthorization : TypeBase<FirstAuthorization>
+	{
+		public FirstAuthorization(XmlNode init) : base(init) { }
+		public MemberElement<SimpleElement<Altova.Types.DateTime>> AuthorizationDate { get { return new MemberElement<SimpleElement<Altova.Types.DateTime>>(this, T.binder.Members[T._altova_mi_altova_FirstAuthorization_altova_AuthorizationDate], n => new SimpleElement<Altova.Types.DateTime>(n)); } }
+		public MemberElement<UserAuthorization> UserAuthorization { get { return new MemberElement<UserAuthorization>(this, T.binder.Members[T._altova_mi_altova_FirstAuthorization_altova_UserAuthorization], n => new UserAuthorization(n)); } }
+	}
+	public partial class FirstConfirmation : TypeBase<FirstConfirmation>
+	{
+		public FirstConfirmation(XmlNode init) : base(init) { }
+		public MemberElement<SimpleElement<Altova.Types.DateTime>> ConfirmationDate { get { return new MemberElement<SimpleElement<Altova.Types.DateTime>>(this, T.binder.Members[T._altova_mi_altova_FirstConfirmation_altova_ConfirmationDate], n => new SimpleElement<Altova.Types.DateTime>(n)); } }
+		public MemberElement<SimpleElement<string>> ConfirmationQuantity { get { return new MemberElement<SimpleElement<string>>(this, T.binder.Members[T._altova_mi_altova_FirstConfirmation_altova_ConfirmationQuantity], n => new SimpleElement<string>(n)); } }
+		public MemberElement<User> UserConfirmation { get { return new MemberElement<User>(this, T.binder.Members[T._altova_mi_altova_FirstConfirmation_altova_UserConfirmation], n => new User(n)); } }
+	}
+	public partial class UserAuthorization : TypeBase<UserAuthorization>
+	{
+		public UserAuthorization(XmlNode init) : base(init) { }
+		public MemberAttribute<string> eMail { get { return new MemberAttribute<string>(this, T.binder.Members[T._altova_mi_altova_UserAuthorization_altova_eMail]); } }
+	}
+	public class Release_Confirmation2 : DocumentBase
+	{
+		public Release_Confirmation2(XmlNode init) : base(init) { }
+		public MemberElement<EventReleaseConfirmationsType> EventReleaseConfirmations { get { return new MemberElement<EventReleaseConfirmationsType>(this, T.binder.Members[T._altova_mi_altova_Release_Confirmation2_altova_EventReleaseConfirmations], n => new EventReleaseConfirmationsType(n)); } }
+		public static Release_Confirmation2 LoadFromFile(string filename) { return new Release_Confirmation2(XmlTreeOperations.LoadDocument(filename)); }
+		public static Release_Confirmation2 LoadFromString(string xmlstring) { return new Release_Confirmation2(XmlTreeOperations.LoadXml(xmlstring)); }
+		public static Release_Confirmation2 CreateDocument() { return CreateDocument("UTF-8"); }
+		public static Release_Confirmation2 CreateDocument(string encoding) { return new Release_Confirmation2(NewDocument(encoding)); }
+	}
+}
+namespace XmlV2Class.Release_Order
+{
+	using T = global::XmlV2Class.Release_Order.Release_Order_TypeInfo;
+	partial class Location
+	{
+		public MemberElement<SimpleElement<string>> Active { get { return new MemberElement<SimpleElement<string>>(this, T.binder.Members[T._altova_mi_altova_Location_altova_Active], n => new SimpleElement<string>(n)); } }
+		public MemberElement<SimpleElement<string>> Address { get { return new MemberElement<SimpleElement<string>>(this, T.binder.Members[T._altova_mi_altova_Location_altova_Address], n => new SimpleElement<string>(n)); } }
+		public MemberElement<SimpleElement<string>> Default2 { get { return new MemberElement<SimpleElement<string>>(this, T.binder.Members[T._altova_mi_altova_Location_altova_Default2], n => new SimpleElement<string>(n)); } }
+		public MemberElement<SimpleElement<string>> Description2 { get { return new MemberElement<SimpleElement<string>>(this, T.binder.Members[T._altova_mi_altova_Location_altova_Description2], n => new SimpleElement<string>(n)); } }
+		public MemberElement<SimpleElement<string>> ISOCity { get { return new MemberElement<SimpleElement<string>>(this, T.binder.Members[T._altova_mi_altova_Location_altova_ISOCity], n => new SimpleElement<string>(n)); } }
+		public MemberElement<SimpleElement<string>> ISOCountry { get { return new MemberElement<SimpleElement<string>>(this, T.binder.Members[T._altova_mi_altova_Location_altova_ISOCountry], n => new SimpleElement<string>(n)); } }
+		public MemberElement<SimpleElement<string>> ISOState { get { return new MemberElement<SimpleElement<string>>(this, T.binder.Members[T._altova_mi_altova_Location_altova_ISOState], n => new SimpleElement<string>(n)); } }
+		public MemberAttribute<string> LocationNumber { get { return new MemberAttribute<string>(this, T.binder.Members[T._altova_mi_altova_Location_altova_LocationNumber]); } }
+		public MemberElement<SimpleElement<string>> Type2 { get { return new MemberElement<SimpleElement<string>>(this, T.binder.Members[T._altova_mi_altova_Location_altova_Type2], n => new SimpleElement<string>(n)); } }
+		public MemberElement<SimpleElement<string>> ZIPCode { get { return new MemberElement<SimpleElement<string>>(this, T.binder.Members[T._altova_mi_altova_Location_altova_ZIPCode], n => new SimpleElement<string>(n)); } }
+	}
+	partial class Log
+	{
+		public MemberElement<SimpleElement<string>> LogText { get { return new MemberElement<SimpleElement<string>>(this, T.binder.Members[T._altova_mi_altova_Log_altova_LogText], n => new SimpleElement<string>(n)); } }
+	}
+	partial class Release_Order
+	{
+		public MemberElement<LoadFromString> LoadFromString { get { return new MemberElement<LoadFromString>(this, T.binder.Members[T._altova_mi_altova_Release_Order_altova_LoadFromString], n => new LoadFromString(n)); } }
+		public MemberElement<ReleaseOrders> ReleaseOrders { get { return new MemberElement<ReleaseOrders>(this, T.binder.Members[T._altova_mi_altova_Release_Order_altova_ReleaseOrders], n => new ReleaseOrders(n)); } }
+	}
+	public partial class LoadFromString : TypeBase<LoadFromString>
+	{
+		public LoadFromString(XmlNode init) : base(init) { }
+	}
+	public partial class ReleaseOrders : TypeBase<ReleaseOrders>
+	{
+		public ReleaseOrders(XmlNode init) : base(init) { }
+	}
+	public partial class ReleaseOrderHeader : TypeBase<ReleaseOrderHeader>
+	{
+		public ReleaseOrderHeader(XmlNode init) : base(init) { }
+		public MemberElement<SimpleElement<string>> Accumulated { get { return new MemberElement<SimpleElement<string>>(this, T.binder.Members[T._altova_mi_altova_ReleaseOrderHeader_altova_Accumulated], n => new SimpleElement<string>(n)); } }
+		public MemberElement<CompanyType> Company { get { return new MemberElement<CompanyType>(this, T.binder.Members[T._altova_mi_altova_ReleaseOrderHeader_altova_Company], n => new CompanyType(n)); } }
+		public MemberElement<CustomerLocation> CustomerLocation { get { return new MemberElement<CustomerLocation>(this, T.binder.Members[T._altova_mi_altova_ReleaseOrderHeader_altova_CustomerLocation], n => new CustomerLocation(n)); } }
+		public MemberElement<SimpleElement<string>> Date { get { return new MemberElement<SimpleElement<string>>(this, T.binder.Members[T._altova_mi_altova_ReleaseOrderHeader_altova_Date], n => new SimpleElement<string>(n)); } }
+		public MemberElement<DestinationLocation> DestinationLocation { get { return new MemberElement<DestinationLocation>(this, T.binder.Members[T._altova_mi_altova_ReleaseOrderHeader_altova_DestinationLocation], n => new DestinationLocation(n)); } }
+		public MemberElement<Events> Events { get { return new MemberElement<Events>(this, T.binder.Members[T._altova_mi_altova_ReleaseOrderHeader_altova_Events], n => new Events(n)); } }
+		public MemberElement<SimpleElement<Altova.Types.DateTime>> MaximumDateSchedule { get { return new MemberElement<SimpleElement<Altova.Types.DateTime>>(this, T.binder.Members[T._altova_mi_altova_ReleaseOrderHeader_altova_MaximumDateSchedule], n => new SimpleElement<Altova.Types.DateTime>(n)); } }
+		public MemberElement<Purchase_Order_Item_Reference> OrderItem { get { return new MemberElement<Purchase_Order_Item_Reference>(this, T.binder.Members[T._altova_mi_altova_ReleaseOrderHeader_altova_OrderItem], n => new Purchase_Order_Item_Reference(n)); } }
+		public MemberElement<OriginLocation> OriginLocation { get { return new MemberElement<OriginLocation>(this, T.binder.Members[T._altova_mi_altova_ReleaseOrderHeader_altova_OriginLocation], n => new OriginLocation(n)); } }
+		public MemberElement<SimpleElement<string>> PreviousReleaseNumber { get { return new MemberElement<SimpleElement<string>>(this, T.binder.Members[T._altova_mi_altova_ReleaseOrderHeader_altova_PreviousReleaseNumber], n => new SimpleElement<string>(n)); } }
+		public MemberAttribute<string> ReleaseNumber { get { return new MemberAttribute<string>(this, T.binder.Members[T._altova_mi_altova_ReleaseOrderHeader_altova_ReleaseNumber]); } }
+		public MemberElement<SupplierLocationType> SupplierLocation { get { return new MemberElement<SupplierLocationType>(this, T.binder.Members[T._altova_mi_altova_ReleaseOrderHeader_altova_SupplierLocation], n => new SupplierLocationType(n)); } }
+		public MemberElement<SimpleElement<string>> Type2 { get { return new MemberElement<SimpleElement<string>>(this, T.binder.Members[T._altova_mi_altova_ReleaseOrderHeader_altova_Type2], n => new SimpleElement<string>(n)); } }
+	}
+	public partial class Purchase_Order_Item_Reference : TypeBase<Purchase_Order_Item_Reference>
+	{
+		public Purchase_Order_Item_Reference(XmlNode init) : base(init) { }
+		public MemberElement<Log> Log2 { get { return new MemberElement<Log>(this, T.binder.Members[T._altova_mi_altova_Purchase_Order_Item_Reference_altova_Log2], n => new Log(n)); } }
+		public MemberElement<Purchase_Order_Item> Purcharse_Order_Item { get { return new MemberElement<Purchase_Order_Item>(this, T.binder.Members[T._altova_mi_altova_Purchase_Order_Item_Reference_altova_Purcharse_Order_Item], n => new Purchase_Order_Item(n)); } }
+		public MemberAttribute<string> OrderNumber { get { return new MemberAttribute<string>(this, T.binder.Members[T._altova_mi_altova_Purchase_Order_Item_Reference_altova_OrderNumber]); } }
+	}
+	public partial class Purchase_Order_Item : TypeBase<Purchase_Order_Item>
+	{
+		public Purchase_Order_Item(XmlNode init) : base(init) { }
+		public MemberElement<SimpleElement<string>> Blocked { get { return new MemberElement<SimpleElement<string>>(this, T.binder.Members[T._altova_mi_altova_Purchase_Order_Item_altova_Blocked], n => new SimpleElement<string>(n)); } }
+		public MemberElement<MeasureUnit> CUM { get { return new MemberElement<MeasureUnit>(this, T.binder.Members[T._altova_mi_altova_Purchase_Order_Item_altova_CUM], n => new MeasureUnit(n)); } }
+		public MemberElement<SimpleElement<string>> CUMQuantity { get { return new MemberElement<SimpleElement<string>>(this, T.binder.Members[T._altova_mi_altova_Purchase_Order_Item_altova_CUMQuantity], n => new SimpleElement<string>(n)); } }
+		public MemberElement<SimpleElement<string>> Comments { get { return new MemberElement<SimpleElement<string>>(this, T.binder.Members[T._altova_mi_altova_Purchase_Order_Item_altova_Comments], n => new SimpleElement<string>(n)); } }
+		public MemberElement<SimpleElement<string>> CompanyNumber { get { return new MemberElement<SimpleElement<string>>(this, T.binder.Members[T._altova_mi_altova_Purchase_Order_Item_altova_CompanyNumber], n => new SimpleElement<string>(n)); } }
+		public MemberElement<SimpleElement<string>> DeliveryDate { get { return new MemberElement<SimpleElement<string>>(this, T.binder.Members[T._altova_mi_altova_Purchase_Order_Item_altova_DeliveryDate], n => new SimpleElement<string>(n)); } }
+		public MemberElement<ItemType> Item { get { return new MemberElement<ItemType>(this, T.binder.Members[T._altova_mi_altova_Purchase_Order_Item_altova_Item], n => new ItemType(n)); } }
+		public MemberElement<SimpleElement<string>> OrderNumber { get { return new MemberElement<SimpleElement<string>>(this, T.binder.Members[T._altova_mi_altova_Purchase_Order_Item_altova_OrderNumber], n => new SimpleElement<string>(n)); } }
+		public MemberElement<MeasureUnit> PUM { get { return new MemberElement<MeasureUnit>(this, T.binder.Members[T._altova_mi_altova_Purchase_Order_Item_altova_PUM], n => new MeasureUnit(n)); } }
+		public MemberElement<SimpleElement<string>> PUMQuantity { get { return new MemberElement<SimpleElement<string>>(this, T.binder.Members[T._altova_mi_altova_Purchase_Order_Item_altova_PUMQuantity], n => new SimpleElement<string>(n)); } }
+		public MemberElement<PartModel> PartModel2 { get { return new MemberElement<PartModel>(this, T.binder.Members[T._altova_mi_altova_Purchase_Order_Item_altova_PartModel2], n => new PartModel(n)); } }
+		public MemberElement<SimpleElement<string>> SupplierNumber { get { return new MemberElement<SimpleElement<string>>(this, T.binder.Members[T._altova_mi_altova_Purchase_Order_Item_altova_SupplierNumber], n => new SimpleElement<string>(n)); } }
+		public MemberElement<SimpleElement<string>> UnitPrice { get { return new MemberElement<SimpleElement<string>>(this, T.binder.Members[T._altova_mi_altova_Purchase_Order_Item_altova_UnitPrice], n => new SimpleElement<string>(n)); } }
+	}
+	public partial class Entity : TypeBase<Entity>
+	{
+		public Entity(XmlNode init) : base(init) { }
+		public MemberElement<SimpleElement<string>> Active { get { return new MemberElement<SimpleElement<string>>(this, T.binder.Members[T._altova_mi_altova_Entity_altova_Active], n => new SimpleElement<string>(n)); } }
+		public MemberElement<SimpleElement<string>> Address { get { return new MemberElement<SimpleElement<string>>(this, T.binder.Members[T._altova_mi_altova_Entity_altova_Address], n => new SimpleElement<string>(n)); } }
+		public MemberElement<SimpleElement<string>> BusinessOrderType { get { return new MemberElement<SimpleElement<string>>(this, T.binder.Members[T._altova_mi_altova_Entity_altova_BusinessOrderType], n => new SimpleElement<string>(n)); } }
+		public MemberElement<SimpleElement<string>> CompanyName { get { return new MemberElement<SimpleElement<string>>(this, T.binder.Members[T._altova_mi_altova_Entity_altova_CompanyName], n => new SimpleElement<string>(n)); } }
+		public MemberAttribute<string> CompanyNumber { get { return new MemberAttribute<string>(this, T.binder.Members[T._altova_mi_altova_Entity_altova_CompanyNumber]); } }
+		public MemberElement<SimpleElement<string>> CorporateNumber { get { return new MemberElement<SimpleElement<string>>(this, T.binder.Members[T._altova_mi_altova_Entity_altova_CorporateNumber], n => new SimpleElement<string>(n)); } }
+		public MemberElement<SimpleElement<string>> Fax { get { return new MemberElement<SimpleElement<string>>(this, T.binder.Members[T._altova_mi_altova_Entity_altova_Fax], n => new SimpleElement<string>(n)); } }
+		public MemberElement<SimpleElement<string>> ISOCity { get { return new MemberElement<SimpleElement<string>>(this, T.binder.Members[T._altova_mi_altova_Entity_altova_ISOCity], n => new SimpleElement<string>(n)); } }
+		public MemberElement<SimpleElement<string>> ISOCountry { get { return new MemberElement<SimpleElement<string>>(this, T.binder.Members[T._altova_mi_altova_Entity_altova_ISOCountry], n => new SimpleElement<string>(n)); } }
+		public MemberElement<SimpleElement<string>> ISOState { get { return new MemberElement<SimpleElement<string>>(this, T.binder.Members[T._altova_mi_altova_Entity_altova_ISOState], n => new SimpleElement<string>(n)); } }
+		public MemberElement<SimpleElement<string>> PhoneNumber1 { get { return new MemberElement<SimpleElement<string>>(this, T.binder.Members[T._altova_mi_altova_Entity_altova_PhoneNumber1], n => new SimpleElement<string>(n)); } }
+		public MemberElement<SimpleElement<string>> PhoneNumber2 { get { return new MemberElement<SimpleElement<string>>(this, T.binder.Members[T._altova_mi_altova_Entity_altova_PhoneNumber2], n => new SimpleElement<string>(n)); } }
+		public MemberElement<SimpleElement<string>> ShortName { get { return new MemberElement<SimpleElement<string>>(this, T.binder.Members[T._altova_mi_altova_Entity_altova_ShortName], n => new SimpleElement<string>(n)); } }
+		public MemberElement<SimpleElement<string>> Taxid { get { return new MemberElement<SimpleElement<string>>(this, T.binder.Members[T._altova_mi_altova_Entity_altova_Taxid], n => new SimpleElement<string>(n)); } }
+		public MemberElement<SimpleElement<string>> Type2 { get { return new MemberElement<SimpleElement<string>>(this, T.binder.Members[T._altova_mi_altova_Entity_altova_Type2], n => new SimpleElement<string>(n)); } }
+		public MemberElement<SimpleElement<string>> Url { get { return new MemberElement<SimpleElement<string>>(this, T.binder.Members[T._altova_mi_altova_Entity_altova_Url], n => new SimpleElement<string>(n)); } }
+		public MemberElement<SimpleElement<string>> Urllogo { get { return new MemberElement<SimpleElement<string>>(this, T.binder.Members[T._altova_mi_altova_Entity_altova_Urllogo], n => new SimpleElement<string>(n)); } }
+		public MemberElement<SimpleElement<string>> ZIPCode { get { return new MemberElement<SimpleElement<string>>(this, T.binder.Members[T._altova_mi_altova_Entity_altova_ZIPCode], n => new SimpleElement<string>(n)); } }
+	}
+	partial class PartModel
+	{
+		public MemberElement<SimpleElement<string>> CompanyPartNumber { get { return new MemberElement<SimpleElement<string>>(this, T.binder.Members[T._altova_mi_altova_PartModel_altova_CompanyPartNumber], n => new SimpleElement<string>(n)); } }
+		public MemberElement<Description> Description2 { get { return new MemberElement<Description>(this, T.binder.Members[T._altova_mi_altova_PartModel_altova_Description2], n => new Description(n)); } }
+	}
+	public partial class CompanyType : TypeBase<CompanyType>
+	{
+		public CompanyType(XmlNode init) : base(init) { }
+		public MemberAttribute<string> CompanyNumber { get { return new MemberAttribute<string>(this, T.binder.Members[T._altova_mi_altova_CompanyType_altova_CompanyNumber]); } }
+		public MemberElement<SimpleElement<string>> Type2 { get { return new MemberElement<SimpleElement<string>>(this, T.binder.Members[T._altova_mi_altova_CompanyType_altova_Type2], n => new SimpleElement<string>(n)); } }
+	}
+	public partial class CustomerLocation : TypeBase<CustomerLocation>
+	{
+		public CustomerLocation(XmlNode init) : base(init) { }
+		public MemberElement<CompanyType> Company { get { return new MemberElement<CompanyType>(this, T.binder.Members[T._altova_mi_altova_CustomerLocation_altova_Company], n => new CompanyType(n)); } }
+		public MemberElement<Location> Location2 { get { return new MemberElement<Location>(this, T.binder.Members[T._altova_mi_altova_CustomerLocation_altova_Location2], n => new Location(n)); } }
+	}
+	public partial class DestinationLocation : TypeBase<DestinationLocation>
+	{
+		public DestinationLocation(XmlNode init) : base(init) { }
+		public MemberElement<CompanyType> Company { get { return new MemberElement<CompanyType>(this, T.binder.Members[T._altova_mi_altova_DestinationLocation_altova_Company], n => new CompanyType(n)); } }
+		public MemberElement<Location> Location2 { get { return new MemberElement<Location>(this, T.binder.Members[T._altova_mi_altova_DestinationLocation_altova_Location2], n => new Location(n)); } }
+	}
+	public partial class Events : TypeBase<Events>
+	{
+		public Events(XmlNode init) : base(init) { }
+		public MemberElement<Log> Log2 { get { return new MemberElement<Log>(this, T.binder.Members[T._altova_mi_altova_Events_altova_Log2], n => new Log(n)); } }
+	}
+	public partial class OriginLocation : TypeBase<OriginLocation>
+	{
+		public OriginLocation(XmlNode init) : base(init) { }
+		public MemberElement<CompanyType> Company { get { return new MemberElement<CompanyType>(this, T.binder.Members[T._altova_mi_altova_OriginLocation_altova_Company], n => new CompanyType(n)); } }
+		public MemberElement<Location> Location2 { get { return new MemberElement<Location>(this, T.binder.Members[T._altova_mi_altova_OriginLocation_altova_Location2], n => new Location(n)); } }
+	}
+	public partial class SupplierLocationType : TypeBase<SupplierLocationType>
+	{
+		public SupplierLocationType(XmlNode init) : base(init) { }
+		public MemberElement<CompanyType> Company { get { return new MemberElement<CompanyType>(this, T.binder.Members[T._altova_mi_altova_SupplierLocationType_altova_Company], n => new CompanyType(n)); } }
+		public MemberElement<Location> Location2 { get { return new MemberElement<Location>(this, T.binder.Members[T._altova_mi_altova_SupplierLocationType_altova_Location2], n => new Location(n)); } }
+	}
+}
+namespace XmlV2Class.SAAI
+{
+	using T = global::XmlV2Class.SAAI.SAAI_TypeInfo;
+	partial class SAAIValuesType3
+	{
+		public MemberElement<SAAIValue> SAAIValue2 { get { return new MemberElement<SAAIValue>(this, T.binder.Members[T._altova_mi_altova_SAAIValuesType3_altova_SAAIValue2], n => new SAAIValue(n)); } }
+	}
+	public partial class SAAIValue : TypeBase<SAAIValue>
+	{
+		public SAAIValue(XmlNode init) : base(init) { }
+		public MemberAttribute<int> FieldNumber { get { return new MemberAttribute<int>(this, T.binder.Members[T._altova_mi_altova_SAAIValue_altova_FieldNumber]); } }
+		public MemberAttribute<string> Value2 { get { return new MemberAttribute<string>(this, T.binder.Members[T._altova_mi_altova_SAAIValue_altova_Value2]); } }
+	}
+	public class SAAI2 : DocumentBase
+	{
+		public SAAI2(XmlNode init) : base(init) { }
+		public MemberElement<SAAIValuesType> SAAIValues { get { return new MemberElement<SAAIValuesType>(this, T.binder.Members[T._altova_mi_altova_SAAI2_altova_SAAIValues], n => new SAAIValuesType(n)); } }
+		public static SAAI2 LoadFromFile(string filename) { return new SAAI2(XmlTreeOperations.LoadDocument(filename)); }
+		public static SAAI2 LoadFromString(string xmlstring) { return new SAAI2(XmlTreeOperations.LoadXml(xmlstring)); }
+		public static SAAI2 CreateDocument() { return CreateDocument("UTF-8"); }
+		public static SAAI2 CreateDocument(string encoding) { return new SAAI2(NewDocument(encoding)); }
+	}
+}
+namespace XmlV2Class.Sales_Invoice
+{
+	using T = global::XmlV2Class.Sales_Invoice.Sales_Invoice_TypeInfo;
+	partial class Entity
+	{
+		public MemberElement<SimpleElement<string>> Active { get { return new MemberElement<SimpleElement<string>>(this, T.binder.Members[T._altova_mi_altova_Entity_altova_Active], n => new SimpleElement<string>(n)); } }
+		public MemberElement<SimpleElement<string>> Address2 { get { return new MemberElement<SimpleElement<string>>(this, T.binder.Members[T._altova_mi_altova_Entity_altova_Address2], n => new SimpleElement<string>(n)); } }
+		public MemberElement<SimpleElement<string>> BusinessOrderType { get { return new MemberElement<SimpleElement<string>>(this, T.binder.Members[T._altova_mi_altova_Entity_altova_BusinessOrderType], n => new SimpleElement<string>(n)); } }
+		public MemberElement<SimpleElement<string>> CompanyName { get { return new MemberElement<SimpleElement<string>>(this, T.binder.Members[T._altova_mi_altova_Entity_altova_CompanyName], n => new SimpleElement<string>(n)); } }
+		public MemberAttribute<string> CompanyNumber { get { return new MemberAttribute<string>(this, T.binder.Members[T._altova_mi_altova_Entity_altova_CompanyNumber]); } }
+		public MemberElement<SimpleElement<string>> ContactName { get { return new MemberElement<SimpleElement<string>>(this, T.binder.Members[T._altova_mi_altova_Entity_altova_ContactName], n => new SimpleElement<string>(n)); } }
+		public MemberElement<SimpleElement<string>> CorporateNumber { get { return new MemberElement<SimpleElement<string>>(this, T.binder.Members[T._altova_mi_altova_Entity_altova_CorporateNumber], n => new SimpleElement<string>(n)); } }
+		public MemberElement<SimpleElement<string>> Fax { get { return new MemberElement<SimpleElement<string>>(this, T.binder.Members[T._altova_mi_altova_Entity_altova_Fax], n => new SimpleElement<string>(n)); } }
+		public MemberElement<SimpleElement<string>> ISOCity { get { return new MemberElement<SimpleElement<string>>(this, T.binder.Members[T._altova_mi_altova_Entity_altova_ISOCity], n => new SimpleElement<string>(n)); } }
+		public MemberElement<SimpleElement<string>> ISOCountry { get { return new MemberElement<SimpleElement<string>>(this, T.binder.Members[T._altova_mi_altova_Entity_altova_ISOCountry], n => new SimpleElement<string>(n)); } }
+		public MemberElement<SimpleElement<string>> ISOState { get { return new MemberElement<SimpleElement<string>>(this, T.binder.Members[T._altova_mi_altova_Entity_altova_ISOState], n => new SimpleElement<string>(n)); } }
+		public MemberElement<SimpleElement<string>> PhoneNumber1 { get { return new MemberElement<SimpleElement<string>>(this, T.binder.Members[T._altova_mi_altova_Entity_altova_PhoneNumber1], n => new SimpleElement<string>(n)); } }
+		public MemberElement<SimpleElement<string>> PhoneNumber2 { get { return new MemberElement<SimpleElement<string>>(this, T.binder.Members[T._altova_mi_altova_Entity_altova_PhoneNumber2], n => new SimpleElement<string>(n)); } }
+		public MemberElement<SimpleElement<string>> ShortName { get { return new MemberElement<SimpleElement<string>>(this, T.binder.Members[T._altova_mi_altova_Entity_altova_ShortName], n => new SimpleElement<string>(n)); } }
+		public MemberElement<SimpleElement<string>> Taxid { get { return new MemberElement<SimpleElement<string>>(this, T.binder.Members[T._altova_mi_altova_Entity_altova_Taxid], n => new SimpleElement<string>(n)); } }
+		public MemberElement<SimpleElement<string>> Type2 { get { return new MemberElement<SimpleElement<string>>(this, T.binder.Members[T._altova_mi_altova_Entity_altova_Type2], n => new SimpleElement<string>(n)); } }
+		public MemberElement<SimpleElement<string>> Url { get { return new MemberElement<SimpleElement<string>>(this, T.binder.Members[T._altova_mi_altova_Entity_altova_Url], n => new SimpleElement<string>(n)); } }
+		public MemberElement<SimpleElement<string>> Urllogo { get { return new MemberElement<SimpleElement<string>>(this, T.binder.Members[T._altova_mi_altova_Entity_altova_Urllogo], n => new SimpleElement<string>(n)); } }
+		public MemberElement<SimpleElement<string>> ZIPCode { get { return new MemberElement<SimpleElement<string>>(this, T.binder.Members[T._altova_mi_altova_Entity_altova_ZIPCode], n => new SimpleElement<string>(n)); } }
+		public MemberElement<SimpleElement<string>> eMail { get { return new MemberElement<SimpleElement<string>>(this, T.binder.Members[T._altova_mi_altova_Entity_altova_eMail], n => new SimpleElement<string>(n)); } }
+	}
+}
+namespace XmlV2Class.Sales_Order
+{
+	using T = global::XmlV2Class.Sales_Order.Sales_Order_TypeInfo;
+	partial class Log
+	{
+		public MemberElement<SimpleElement<string>> LogText { get { return new MemberElement<SimpleElement<string>>(this, T.binder.Members[T._altova_mi_altova_Log_altova_LogText], n => new SimpleElement<string>(n)); } }
+	}
+	partial class SalesOrdersType
+	{
+		public MemberElement<Log> Log2 { get { return new MemberElement<Log>(this, T.binder.Members[T._altova_mi_altova_SalesOrdersType_altova_Log2], n => new Log(n)); } }
+		public MemberElement<SalesOrderHeader> SalesOrder { get { return new MemberElement<SalesOrderHeader>(this, T.binder.Members[T._altova_mi_altova_SalesOrdersType_altova_SalesOrder], n => new SalesOrderHeader(n)); } }
+	}
+	public partial class SalesOrderHeader : TypeBase<SalesOrderHeader>
+	{
+		public SalesOrderHeader(XmlNode init) : base(init) { }
+		public MemberElement<SimpleElement<string>> Active { get { return new MemberElement<SimpleElement<string>>(this, T.binder.Members[T._altova_mi_altova_SalesOrderHeader_altova_Active], n => new SimpleElement<string>(n)); } }
+		public MemberElement<AreaType> Area { get { return new MemberElement<AreaType>(this, T.binder.Members[T._altova_mi_altova_SalesOrderHeader_altova_Area], n => new AreaType(n)); } }
+		public MemberElement<SimpleElement<string>> Classification { get { return new MemberElement<SimpleElement<string>>(this, T.binder.Members[T._altova_mi_altova_SalesOrderHeader_altova_Classification], n => new SimpleElement<string>(n)); } }
+		public MemberElement<SimpleElement<string>> Comments { get { return new MemberElement<SimpleElement<string>>(this, T.binder.Members[T._altova_mi_altova_SalesOrderHeader_altova_Comments], n => new SimpleElement<string>(n)); } }
+		public MemberElement<CompanyType> Company { get { return new MemberElement<CompanyType>(this, T.binder.Members[T._altova_mi_altova_SalesOrderHeader_altova_Company], n => new CompanyType(n)); } }
+		public MemberElement<SimpleElement<Altova.Types.DateTime>> CreationDate { get { return new MemberElement<SimpleElement<Altova.Types.DateTime>>(this, T.binder.Members[T._altova_mi_altova_SalesOrderHeader_altova_CreationDate], n => new SimpleElement<Altova.Types.DateTime>(n)); } }
+		public MemberElement<Currency> Currency2 { get { return new MemberElement<Currency>(this, T.binder.Members[T._altova_mi_altova_SalesOrderHeader_altova_Currency2], n => new Currency(n)); } }
+		public MemberElement<CustomerLocation> CustomerLocation { get { return new MemberElement<CustomerLocation>(this, T.binder.Members[T._altova_mi_altova_SalesOrderHeader_altova_CustomerLocation], n => new CustomerLocation(n)); } }
+		public MemberElement<SimpleElement<Altova.Types.DateTime>> DeliveryDate { get { return new MemberElement<SimpleElement<Altova.Types.DateTime>>(this, T.binder.Members[T._altova_mi_altova_SalesOrderHeader_altova_DeliveryDate], n => new SimpleElement<Altova.Types.DateTime>(n)); } }
+		public MemberElement<DestinationLocation> DestinationLocation { get { return new MemberElement<DestinationLocation>(this, T.binder.Members[T._altova_mi_altova_SalesOrderHeader_altova_DestinationLocation], n => new DestinationLocation(n)); } }
+		public MemberElement<SimpleElement<Altova.Types.DateTime>> EndDate { get { return new MemberElement<SimpleElement<Altova.Types.DateTime>>(this, T.binder.Members[T._altova_mi_altova_SalesOrderHeader_altova_EndDate], n => new SimpleElement<Altova.Types.DateTime>(n)); } }
+		public MemberElement<AttachedDocument> File { get { return new MemberElement<AttachedDocument>(this, T.binder.Members[T._altova_mi_altova_SalesOrderHeader_altova_File], n => new AttachedDocument(n)); } }
+		public MemberAttribute<string> FlexField1 { get { return new MemberAttribute<string>(this, T.binder.Members[T._altova_mi_altova_SalesOrderHeader_altova_FlexField1]); } }
+		public MemberElement<SimpleElement<string>> Incoterm2 { get { return new MemberElement<SimpleElement<string>>(this, T.binder.Members[T._altova_mi_altova_SalesOrderHeader_altova_Incoterm2], n => new SimpleElement<string>(n)); } }
+		public MemberElement<SimpleElement<Altova.Types.DateTime>> InitialDate { get { return new MemberElement<SimpleElement<Altova.Types.DateTime>>(this, T.binder.Members[T._altova_mi_altova_SalesOrderHeader_altova_InitialDate], n => new SimpleElement<Altova.Types.DateTime>(n)); } }
+		public MemberElement<MaterialItemsType2> MaterialItems { get { return new MemberElement<MaterialItemsType2>(this, T.binder.Members[T._altova_mi_altova_SalesOrderHeader_altova_MaterialItems], n => new MaterialItemsType2(n)); } }
+		public MemberAttribute<string> OrderNumber { get { return new MemberAttribute<string>(this, T.binder.Members[T._altova_mi_altova_SalesOrderHeader_altova_OrderNumber]); } }
+		public MemberElement<PaymentTerm> PaymentTerm { get { return new MemberElement<PaymentTerm>(this, T.binder.Members[T._altova_mi_altova_SalesOrderHeader_altova_PaymentTerm], n => new PaymentTerm(n)); } }
+		public MemberElement<PetitionerCode> PetitionerCode { get { return new MemberElement<PetitionerCode>(this, T.binder.Members[T._altova_mi_altova_SalesOrderHeader_altova_PetitionerCode], n => new PetitionerCode(n)); } }
+		public MemberElement<SimpleElement<Altova.Types.DateTime>> PrintingDate { get { return new MemberElement<SimpleElement<Altova.Types.DateTime>>(this, T.binder.Members[T._altova_mi_altova_SalesOrderHeader_altova_PrintingDate], n => new SimpleElement<Altova.Types.DateTime>(n)); } }
+		public MemberElement<SimpleElement<string>> RequisitionNumber { get { return new MemberElement<SimpleElement<string>>(this, T.binder.Members[T._altova_mi_altova_SalesOrderHeader_altova_RequisitionNumber], n => new SimpleElement<string>(n)); } }
+		public MemberElement<SimpleElement<Altova.Types.DateTime>> RevisionDate { get { return new MemberElement<SimpleElement<Altova.Types.DateTime>>(this, T.binder.Members[T._altova_mi_altova_SalesOrderHeader_altova_RevisionDate], n => new SimpleElement<Altova.Types.DateTime>(n)); } }
+		public MemberElement<Seller> Seller { get { return new MemberElement<Seller>(this, T.binder.Members[T._altova_mi_altova_SalesOrderHeader_altova_Seller], n => new Seller(n)); } }
+		public MemberElement<ServiceItemsType2> ServiceItems { get { return new MemberElement<ServiceItemsType2>(this, T.binder.Members[T._altova_mi_altova_SalesOrderHeader_altova_ServiceItems], n => new ServiceItemsType2(n)); } }
+		public MemberElement<SupplierLocationType> SupplierLocation { get { return new MemberElement<SupplierLocationType>(this, T.binder.Members[T._altova_mi_altova_SalesOrderHeader_altova_SupplierLocation], n => new SupplierLocationType(n)); } }
+		public MemberElement<SimpleElement<string>> Type2 { get { return new MemberElement<SimpleElement<string>>(this, T.binder.Members[T._altova_mi_altova_SalesOrderHeader_altova_Type2], n => new SimpleElement<string>(n)); } }
+		public MemberElement<UserNameAuthorization> UserNameAuthorization { get { return new MemberElement<UserNameAuthorization>(this, T.binder.Members[T._altova_mi_altova_SalesOrderHeader_altova_UserNameAuthorization], n => new UserNameAuthorization(n)); } }
+	}
+	public partial class AttachedDocument : TypeBase<AttachedDocument>
+	{
+		public AttachedDocument(XmlNode init) : base(init) { }
+	}
+	public partial class MaterialItemsType2 : TypeBase<MaterialItemsType2>
+	{
+		public MaterialItemsType2(XmlNode init) : base(init) { }
+		public MemberElement<Sales_Order_Item> MaterialItem { get { return new MemberElement<Sales_Order_Item>(this, T.binder.Members[T._altova_mi_altova_MaterialItemsType2_altova_MaterialItem], n => new Sales_Order_Item(n)); } }
+	}
+	public partial class Sales_Order_Item : TypeBase<Sales_Order_Item>
+	{
+		public Sales_Order_Item(XmlNode init) : base(init) { }
+		public MemberElement<SimpleElement<string>> Blocked { get { return new MemberElement<SimpleElement<string>>(this, T.binder.Members[T._altova_mi_altova_Sales_Order_Item_altova_Blocked], n => new SimpleElement<string>(n)); } }
+		public MemberElement<MeasureUnit> CUM { get { return new MemberElement<MeasureUnit>(this, T.binder.Members[T._altova_mi_altova_Sales_Order_Item_altova_CUM], n => new MeasureUnit(n)); } }
+		public MemberElement<SimpleElement<string>> CUMQuantity { get { return new MemberElement<SimpleElement<string>>(this, T.binder.Members[T._altova_mi_altova_Sales_Order_Item_altova_CUMQuantity], n => new SimpleElement<string>(n)); } }
+		public MemberElement<CommentsType> Comments { get { return new MemberElement<CommentsType>(this, T.binder.Members[T._altova_mi_altova_Sales_Order_Item_altova_Comments], n => new CommentsType(n)); } }
+		public MemberElement<SimpleElement<string>> CompanyNumber { get { return new MemberElement<SimpleElement<string>>(this, T.binder.Members[T._altova_mi_altova_Sales_Order_Item_altova_CompanyNumber], n => new SimpleElement<string>(n)); } }
+		public MemberElement<SimpleElement<string>> CustomerNumber { get { return new MemberElement<SimpleElement<string>>(this, T.binder.Members[T._altova_mi_altova_Sales_Order_Item_altova_CustomerNumber], n => new SimpleElement<string>(n)); } }
+		public MemberElement<SimpleElement<string>> DeliveryDate { get { return new MemberElement<SimpleElement<string>>(this, T.binder.Members[T._altova_mi_altova_Sales_Order_Item_altova_DeliveryDate], n => new SimpleElement<string>(n)); } }
+		public MemberAttribute<string> Item { get { return new MemberAttribute<string>(this, T.binder.Members[T._altova_mi_altova_Sales_Order_Item_altova_Item]); } }
+		public MemberElement<ModelByCustomer> ModelByCustomer2 { get { return new MemberElement<ModelByCustomer>(this, T.binder.Members[T._altova_mi_altova_Sales_Order_Item_altova_ModelByCustomer2], n => new ModelByCustomer(n)); } }
+		public MemberElement<SimpleElement<string>> OrderNumber { get { return new MemberElement<SimpleElement<string>>(this, T.binder.Members[T._altova_mi_altova_Sales_Order_Item_altova_OrderNumber], n => new SimpleElement<string>(n)); } }
+		public MemberElement<MeasureUnit> PUM { get { return new MemberElement<MeasureUnit>(this, T.binder.Members[T._altova_mi_altova_Sales_Order_Item_altova_PUM], n => new MeasureUnit(n)); } }
+		public MemberElement<SimpleElement<string>> PUMQuantity { get { return new MemberElement<SimpleElement<string>>(this, T.binder.Members[T._altova_mi_altova_Sales_Order_Item_altova_PUMQuantity], n => new SimpleElement<string>(n)); } }
+		public MemberElement<PartModel> PartModel2 { get { return new MemberElement<PartModel>(this, T.binder.Members[T._altova_mi_altova_Sales_Order_Item_altova_PartModel2], n => new PartModel(n)); } }
+		public MemberElement<SimpleElement<string>> UnitPrice { get { return new MemberElement<SimpleElement<string>>(this, T.binder.Members[T._altova_mi_altova_Sales_Order_Item_altova_UnitPrice], n => new SimpleElement<string>(n)); } }
+	}
+	public partial class ServiceItemsType2 : TypeBase<ServiceItemsType2>
+	{
+		public ServiceItemsType2(XmlNode init) : base(init) { }
+		public MemberElement<Service_Item> ServiceItem { get { return new MemberElement<Service_Item>(this, T.binder.Members[T._altova_mi_altova_ServiceItemsType2_altova_ServiceItem], n => new Service_Item(n)); } }
+	}
+	public partial class Service_Item : TypeBase<Service_Item>
+	{
+		public Service_Item(XmlNode init) : base(init) { }
+		public MemberElement<CommentsType> Comments { get { return new MemberElement<CommentsType>(this, T.binder.Members[T._altova_mi_altova_Service_Item_altova_Comments], n => new CommentsType(n)); } }
+		public MemberAttribute<int> Item { get { return new MemberAttribute<int>(this, T.binder.Members[T._altova_mi_altova_Service_Item_altova_Item]); } }
+		public MemberElement<ServiceType2> Service2 { get { return new MemberElement<ServiceType2>(this, T.binder.Members[T._altova_mi_altova_Service_Item_altova_Service2], n => new ServiceType2(n)); } }
+		public MemberElement<SimpleElement<string>> UnitaryPrice { get { return new MemberElement<SimpleElement<string>>(this, T.binder.Members[T._altova_mi_altova_Service_Item_altova_UnitaryPrice], n => new SimpleElement<string>(n)); } }
+	}
+	public partial class ModelByCustomer : TypeBase<ModelByCustomer>
+	{
+		public ModelByCustomer(XmlNode init) : base(init) { }
+		public MemberElement<MeasureUnit> CUM { get { return new MemberElement<MeasureUnit>(this, T.binder.Members[T._altova_mi_altova_ModelByCustomer_altova_CUM], n => new MeasureUnit(n)); } }
+		public MemberElement<SimpleElement<string>> CompanyModelNumber { get { return new MemberElement<SimpleElement<string>>(this, T.binder.Members[T._altova_mi_altova_ModelByCustomer_altova_CompanyModelNumber], n => new SimpleElement<string>(n)); } }
+		public MemberAttribute<string> CompanyNumber { get { return new MemberAttribute<string>(this, T.binder.Members[T._altova_mi_altova_ModelByCustomer_altova_CompanyNumber]); } }
+		public MemberElement<SimpleElement<string>> CustomerModelNumber { get { return new MemberElement<SimpleElement<string>>(this, T.binder.Members[T._altova_mi_altova_ModelByCustomer_altova_CustomerModelNumber], n => new SimpleElement<string>(n)); } }
+		public MemberElement<SimpleElement<string>> CustomerNumber { get { return new MemberElement<SimpleElement<string>>(this, T.binder.Members[T._altova_mi_altova_ModelByCustomer_altova_CustomerNumber], n => new SimpleElement<string>(n)); } }
+		public MemberElement<CustomerServiceUserName> CustomerServiceUserName { get { return new MemberElement<CustomerServiceUserName>(this, T.binder.Members[T._altova_mi_altova_ModelByCustomer_altova_CustomerServiceUserName], n => new CustomerServiceUserName(n)); } }
+		public MemberElement<SimpleElement<string>> DedicatedTime { get { return new MemberElement<SimpleElement<string>>(this, T.binder.Members[T._altova_mi_altova_ModelByCustomer_altova_DedicatedTime], n => new SimpleElement<string>(n)); } }
+		public MemberElement<DefaultCarrier> DefaultCarrier { get { return new MemberElement<DefaultCarrier>(this, T.binder.Members[T._altova_mi_altova_ModelByCustomer_altova_DefaultCarrier], n => new DefaultCarrier(n)); } }
+		public MemberElement<SimpleElement<string>> DefaultCarrierExpiration { get { return new MemberElement<SimpleElement<string>>(this, T.binder.Members[T._altova_mi_altova_ModelByCustomer_altova_DefaultCarrierExpiration], n => new SimpleElement<string>(n)); } }
+		public MemberElement<SimpleElement<string>> DefaultCustomBrokerExpiration { get { return new MemberElement<SimpleElement<string>>(this, T.binder.Members[T._altova_mi_altova_ModelByCustomer_altova_DefaultCustomBrokerExpiration], n => new SimpleElement<string>(n)); } }
+		public MemberElement<SimpleElement<string>> Description2 { get { return new MemberElement<SimpleElement<string>>(this, T.binder.Members[T._altova_mi_altova_ModelByCustomer_altova_Description2], n => new SimpleElement<string>(n)); } }
+		public MemberElement<Dimension> Dimension2 { get { return new MemberElement<Dimension>(this, T.binder.Members[T._altova_mi_altova_ModelByCustomer_altova_Dimension2], n => new Dimension(n)); } }
+		public MemberElement<ContainerType> EquipmentType { get { return new MemberElement<ContainerType>(this, T.binder.Members[T._altova_mi_altova_ModelByCustomer_altova_EquipmentType], n => new ContainerType(n)); } }
+		public MemberElement<SimpleElement<string>> ExtraCustomerData { get { return new MemberElement<SimpleElement<string>>(this, T.binder.Members[T._altova_mi_altova_ModelByCustomer_altova_ExtraCustomerData], n => new SimpleElement<string>(n)); } }
+		public MemberElement<SimpleElement<string>> HandlingTime { get { return new MemberElement<SimpleElement<string>>(this, T.binder.Members[T._altova_mi_altova_ModelByCustomer_altova_HandlingTime], n => new SimpleElement<string>(n)); } }
+		public MemberElement<SimpleElement<string>> ISOCountry { get { return new MemberElement<SimpleElement<string>>(this, T.binder.Members[T._altova_mi_altova_ModelByCustomer_altova_ISOCountry], n => new SimpleElement<string>(n)); } }
+		public MemberElement<SimpleElement<string>> MethodOfValuation2 { get { return new MemberElement<SimpleElement<string>>(this, T.binder.Members[T._altova_mi_altova_ModelByCustomer_altova_MethodOfValuation2], n => new SimpleElement<string>(n)); } }
+		public MemberElement<SimpleElement<string>> Rev { get { return new MemberElement<SimpleElement<string>>(this, T.binder.Members[T._altova_mi_altova_ModelByCustomer_altova_Rev], n => new SimpleElement<string>(n)); } }
+		public MemberElement<SimpleElement<string>> SOLMERENCode { get { return new MemberElement<SimpleElement<string>>(this, T.binder.Members[T._altova_mi_altova_ModelByCustomer_altova_SOLMERENCode], n => new SimpleElement<string>(n)); } }
+		public MemberElement<SellerUserName> SellerUserName { get { return new MemberElement<SellerUserName>(this, T.binder.Members[T._altova_mi_altova_ModelByCustomer_altova_SellerUserName], n => new SellerUserName(n)); } }
+		public MemberElement<SimpleElement<string>> ShipingAdvice { get { return new MemberElement<SimpleElement<string>>(this, T.binder.Members[T._altova_mi_altova_ModelByCustomer_altova_ShipingAdvice], n => new SimpleElement<string>(n)); } }
+		public MemberElement<SimpleElement<string>> Status { get { return new MemberElement<SimpleElement<string>>(this, T.binder.Members[T._altova_mi_altova_ModelByCustomer_altova_Status], n => new SimpleElement<string>(n)); } }
+		public MemberElement<SimpleElement<string>> Tolerance { get { return new MemberElement<SimpleElement<string>>(this, T.binder.Members[T._altova_mi_altova_ModelByCustomer_altova_Tolerance], n => new SimpleElement<string>(n)); } }
+		public MemberElement<SimpleElement<string>> TransitTime { get { return new MemberElement<SimpleElement<string>>(this, T.binder.Members[T._altova_mi_altova_ModelByCustomer_altova_TransitTime], n => new SimpleElement<string>(n)); } }
+		public MemberElement<SimpleElement<string>> TransportType2 { get { return new MemberElement<SimpleElement<string>>(this, T.binder.Members[T._altova_mi_altova_ModelByCustomer_altova_TransportType2], n => new SimpleElement<string>(n)); } }
+		public MemberElement<Weight> Weight { get { return new MemberElement<Weight>(this, T.binder.Members[T._altova_mi_altova_ModelByCustomer_altova_Weight], n => new Weight(n)); } }
+	}
+	public partial class ContainerType : TypeBase<ContainerType>
+	{
+		public ContainerType(XmlNode init) : base(init) { }
+		public MemberElement<SimpleElement<string>> Code { get { return new MemberElement<SimpleElement<string>>(this, T.binder.Members[T._altova_mi_altova_ContainerType_altova_Code], n => new SimpleElement<string>(n)); } }
+		public MemberElement<Description> Description2 { get { return new MemberElement<Description>(this, T.binder.Members[T._altova_mi_altova_ContainerType_altova_Description2], n => new Description(n)); } }
+		public MemberElement<Diameter> Diameter { get { return new MemberElement<Diameter>(this, T.binder.Members[T._altova_mi_altova_ContainerType_altova_Diameter], n => new Diameter(n)); } }
+		public MemberElement<Dimension> Dimension2 { get { return new MemberElement<Dimension>(this, T.binder.Members[T._altova_mi_altova_ContainerType_altova_Dimension2], n => new Dimension(n)); } }
+		public MemberElement<MAXWeight> MAXWeight { get { return new MemberElement<MAXWeight>(this, T.binder.Members[T._altova_mi_altova_ContainerType_altova_MAXWeight], n => new MAXWeight(n)); } }
+		public MemberElement<SimpleElement<string>> Name { get { return new MemberElement<SimpleElement<string>>(this, T.binder.Members[T._altova_mi_altova_ContainerType_altova_Name], n => new SimpleElement<string>(n)); } }
+		public MemberElement<TareWeight> TareWeight { get { return new MemberElement<TareWeight>(this, T.binder.Members[T._altova_mi_altova_ContainerType_altova_TareWeight], n => new TareWeight(n)); } }
+		public MemberElement<Volumen> Volumen { get { return new MemberElement<Volumen>(this, T.binder.Members[T._altova_mi_altova_ContainerType_altova_Volumen], n => new Volumen(n)); } }
+	}
+	public partial class Measure : TypeBase<Measure>
+	{
+		public Measure(XmlNode init) : base(init) { }
+		public MemberElement<MeasureUnit> MeasureUnit2 { get { return new MemberElement<MeasureUnit>(this, T.binder.Members[T._altova_mi_altova_Measure_altova_MeasureUnit2], n => new MeasureUnit(n)); } }
+		public MemberAttribute<string> Quantity { get { return new MemberAttribute<string>(this, T.binder.Members[T._altova_mi_altova_Measure_altova_Quantity]); } }
+	}
+	partial class Description
+	{
+		public MemberElement<Culture> Culture { get { return new MemberElement<Culture>(this, T.binder.Members[T._altova_mi_altova_Description_altova_Culture], n => new Culture(n)); } }
+		public MemberAttribute<string> DisplayDescription { get { return new MemberAttribute<string>(this, T.binder.Members[T._altova_mi_altova_Description_altova_DisplayDescription]); } }
+	}
+	public partial class Diameter : TypeBase<Diameter>
+	{
+		public Diameter(XmlNode init) : base(init) { }
+		public MemberElement<MeasureUnit> MeasureUnit2 { get { return new MemberElement<MeasureUnit>(this, T.binder.Members[T._altova_mi_altova_Diameter_altova_MeasureUnit2], n => new MeasureUnit(n)); } }
+		public MemberAttribute<string> Quantity { get { return new MemberAttribute<string>(this, T.binder.Members[T._altova_mi_altova_Diameter_altova_Quantity]); } }
+	}
+	public partial class Dimension : TypeBase<Dimension>
+	{
+		public Dimension(XmlNode init) : base(init) { }
+		public MemberElement<Measure> Height { get { return new MemberElement<Measure>(this, T.binder.Members[T._altova_mi_altova_Dimension_altova_Height], n => new Measure(n)); } }
+		public MemberElement<Measure> Length { get { return new MemberElement<Measure>(this, T.binder.Members[T._altova_mi_altova_Dimension_altova_Length], n => new Measure(n)); } }
+		public MemberElement<Measure> Width { get { return new MemberElement<Measure>(this, T.binder.Members[T._altova_mi_altova_Dimension_altova_Width], n => new Measure(n)); } }
+	}
+	public partial class MAXWeight : TypeBase<MAXWeight>
+	{
+		public MAXWeight(XmlNode init) : base(init) { }
+		public MemberElement<MeasureUnit> MeasureUnit2 { get { return new MemberElement<MeasureUnit>(this, T.binder.Members[T._altova_mi_altova_MAXWeight_altova_MeasureUnit2], n => new MeasureUnit(n)); } }
+		public MemberAttribute<string> Quantity { get { return new MemberAttribute<string>(this, T.binder.Members[T._altova_mi_altova_MAXWeight_altova_Quantity]); } }
+	}
+	public partial class TareWeight : TypeBase<TareWeight>
+	{
+		public TareWeight(XmlNode init) : base(init) { }
+		public MemberElement<MeasureUnit> MeasureUnit2 { get { return new MemberElement<MeasureUnit>(this, T.binder.Members[T._altova_mi_altova_TareWeight_altova_MeasureUnit2], n => new MeasureUnit(n)); } }
+		public MemberAttribute<string> Quantity { get { return new MemberAttribute<string>(this, T.binder.Members[T._altova_mi_altova_TareWeight_altova_Quantity]); } }
+	}
+	public partial class Volumen : TypeBase<Volumen>
+	{
+		public Volumen(XmlNode init) : base(init) { }
+		public MemberElement<MeasureUnit> MeasureUnit2 { get { return new MemberElement<MeasureUnit>(this, T.binder.Members[T._altova_mi_altova_Volumen_altova_MeasureUnit2], n => new MeasureUnit(n)); } }
+		public MemberAttribute<string> Quantity { get { return new MemberAttribute<string>(this, T.binder.Members[T._altova_mi_altova_Volumen_altova_Quantity]); } }
+	}
+	public partial class CustomerServiceUserName : TypeBase<CustomerServiceUserName>
+	{
+		public CustomerServiceUserName(XmlNode init) : base(init) { }
+		public MemberAttribute<string> FirstName { get { return new MemberAttribute<string>(this, T.binder.Members[T._altova_mi_altova_CustomerServiceUserName_altova_FirstName]); } }
+		public MemberAttribute<string> LastName { get { return new MemberAttribute<string>(this, T.binder.Members[T._altova_mi_altova_CustomerServiceUserName_altova_LastName]); } }
+		public MemberAttribute<bool> eMail { get { return new MemberAttribute<bool>(this, T.binder.Members[T._altova_mi_altova_CustomerServiceUserName_altova_eMail]); } }
+	}
+	public partial class DefaultCarrier : TypeBase<DefaultCarrier>
+	{
+		public DefaultCarrier(XmlNode init) : base(init) { }
+		public MemberAttribute<string> CompanyNumber { get { return new MemberAttribute<string>(this, T.binder.Members[T._altova_mi_altova_DefaultCarrier_altova_CompanyNumber]); } }
+	}
+	public partial class SellerUserName : TypeBase<SellerUserName>
+	{
+		public SellerUserName(XmlNode init) : base(init) { }
+		public MemberAttribute<string> FirstName { get { return new MemberAttribute<string>(this, T.binder.Members[T._altova_mi_altova_SellerUserName_altova_FirstName]); } }
+		public MemberAttribute<string> LastName { get { return new MemberAttribute<string>(this, T.binder.Members[T._altova_mi_altova_SellerUserName_altova_LastName]); } }
+		public MemberAttribute<bool> eMail { get { return new MemberAttribute<bool>(this, T.binder.Members[T._altova_mi_altova_SellerUserName_altova_eMail]); } }
+	}
+	public partial class Weight : TypeBase<Weight>
+	{
+		public Weight(XmlNode init) : base(init) { }
+		public MemberElement<MeasureUnit> MeasureUnit2 { get { return new MemberElement<MeasureUnit>(this, T.binder.Members[T._altova_mi_altova_Weight_altova_MeasureUnit2], n => new MeasureUnit(n)); } }
+		public MemberAttribute<string> Quantity { get { return new MemberAttribute<string>(this, T.binder.Members[T._altova_mi_altova_Weight_altova_Quantity]); } }
+	}
+	public partial class CompanyType : TypeBase<CompanyType>
+	{
+		public CompanyType(XmlNode init) : base(init) { }
+		public MemberAttribute<string> CompanyNumber { get { return new MemberAttribute<string>(this, T.binder.Members[T._altova_mi_altova_CompanyType_altova_CompanyNumber]); } }
+		public MemberElement<Location> Location2 { get { return new MemberElement<Location>(this, T.binder.Members[T._altova_mi_altova_CompanyType_altova_Location2], n => new Location(n)); } }
+		public MemberElement<SimpleElement<string>> Type2 { get { return new MemberElement<SimpleElement<string>>(this, T.binder.Members[T._altova_mi_altova_CompanyType_altova_Type2], n => new SimpleElement<string>(n)); } }
+	}
+	public partial class Currency : TypeBase<Currency>
+	{
+		public Currency(XmlNode init) : base(init) { }
+		public MemberAttribute<string> ISOCode { get { return new MemberAttribute<string>(this, T.binder.Members[T._altova_mi_altova_Currency_altova_ISOCode]); } }
+	}
+	public partial class CustomerLocation : TypeBase<CustomerLocation>
+	{
+		public CustomerLocation(XmlNode init) : base(init) { }
+		public MemberElement<CompanyType> Company { get { return new MemberElement<CompanyType>(this, T.binder.Members[T._altova_mi_altova_CustomerLocation_altova_Company], n => new CompanyType(n)); } }
+		public MemberElement<Location> Location2 { get { return new MemberElement<Location>(this, T.binder.Members[T._altova_mi_altova_CustomerLocation_altova_Location2], n => new Location(n)); } }
+	}
+	public partial class DestinationLocation : TypeBase<DestinationLocation>
+	{
+		public DestinationLocation(XmlNode init) : base(init) { }
+		public MemberElement<CompanyType> Company { get { return new MemberElement<CompanyType>(this, T.binder.Members[T._altova_mi_altova_DestinationLocation_altova_Company], n => new CompanyType(n)); } }
+		public MemberElement<Location> Location2 { get { return new MemberElement<Location>(this, T.binder.Members[T._altova_mi_altova_DestinationLocation_altova_Location2], n => new Location(n)); } }
+	}
+	public partial class PaymentTerm : TypeBase<PaymentTerm>
+	{
+		public PaymentTerm(XmlNode init) : base(init) { }
+		public MemberAttribute<int> Days { get { return new MemberAttribute<int>(this, T.binder.Members[T._altova_mi_altova_PaymentTerm_altova_Days]); } }
+		public MemberElement<Description> Description2 { get { return new MemberElement<Description>(this, T.binder.Members[T._altova_mi_altova_PaymentTerm_altova_Description2], n => new Description(n)); } }
+		public MemberElement<SimpleElement<string>> Name { get { return new MemberElement<SimpleElement<string>>(this, T.binder.Members[T._altova_mi_altova_PaymentTerm_altova_Name], n => new SimpleElement<string>(n)); } }
+	}
+	public partial class PetitionerCode : TypeBase<PetitionerCode>
+	{
+		public PetitionerCode(XmlNode init) : base(init) { }
+		public MemberAttribute<string> FirstName { get { return new MemberAttribute<string>(this, T.binder.Members[T._altova_mi_altova_PetitionerCode_altova_FirstName]); } }
+		public MemberAttribute<string> LastName { get { return new MemberAttribute<string>(this, T.binder.Members[T._altova_mi_altova_PetitionerCode_altova_LastName]); } }
+		public MemberAttribute<bool> eMail { get { return new MemberAttribute<bool>(this, T.binder.Members[T._altova_mi_altova_PetitionerCode_altova_eMail]); } }
+	}
+	public partial class Seller : TypeBase<Seller>
+	{
+		public Seller(XmlNode init) : base(init) { }
+		public MemberAttribute<string> FirstName { get { return new MemberAttribute<string>(this, T.binder.Members[T._altova_mi_altova_Seller_altova_FirstName]); } }
+		public MemberAttribute<string> LastName { get { return new MemberAttribute<string>(this, T.binder.Members[T._altova_mi_altova_Seller_altova_LastName]); } }
+		public MemberAttribute<bool> eMail { get { return new MemberAttribute<bool>(this, T.binder.Members[T._altova_mi_altova_Seller_altova_eMail]); } }
+	}
+	public partial class SupplierLocationType : TypeBase<SupplierLocationType>
+	{
+		public SupplierLocationType(XmlNode init) : base(init) { }
+		public MemberElement<CompanyType> Company { get { return new MemberElement<CompanyType>(this, T.binder.Members[T._altova_mi_altova_SupplierLocationType_altova_Company], n => new CompanyType(n)); } }
+		public MemberElement<Location> Location2 { get { return new MemberElement<Location>(this, T.binder.Members[T._altova_mi_altova_SupplierLocationType_altova_Location2], n => new Location(n)); } }
+	}
+	public partial class UserNameAuthorization : TypeBase<UserNameAuthorization>
+	{
+		public UserNameAuthorization(XmlNode init) : base(init) { }
+		public MemberAttribute<string> FirstName { get { return new MemberAttribute<string>(this, T.binder.Members[T._altova_mi_altova_UserNameAuthorization_altova_FirstName]); } }
+		public MemberAttribute<string> LastName { get { return new MemberAttribute<string>(this, T.binder.Members[T._altova_mi_altova_UserNameAuthorization_altova_LastName]); } }
+		public MemberAttribute<string> eMail { get { return new MemberAttribute<string>(this, T.binder.Members[T._altova_mi_altova_UserNameAuthorization_altova_eMail]); } }
+	}
+	public partial class PartModel : TypeBase<PartModel>
+	{
+		public PartModel(XmlNode init) : base(init) { }
+		public MemberElement<SimpleElement<string>> CompanyPartNumber { get { return new MemberElement<SimpleElement<string>>(this, T.binder.Members[T._altova_mi_altova_PartModel_altova_CompanyPartNumber], n => new SimpleElement<string>(n)); } }
+		public MemberElement<Description> Description2 { get { return new MemberElement<Description>(this, T.binder.Members[T._altova_mi_altova_PartModel_altova_Description2], n => new Description(n)); } }
+		public MemberElement<SimpleElement<string>> Type2 { get { return new MemberElement<SimpleElement<string>>(this, T.binder.Members[T._altova_mi_altova_PartModel_altova_Type2], n => new SimpleElement<string>(n)); } }
+	}
+	public partial class ServiceType2 : TypeBase<ServiceType2>
+	{
+		public ServiceType2(XmlNode init) : base(init) { }
+		public MemberElement<SimpleElement<string>> Number { get { return new MemberElement<SimpleElement<string>>(this, T.binder.Members[T._altova_mi_altova_ServiceType2_altova_Number], n => new SimpleElement<string>(n)); } }
+	}
+	public partial class Location : TypeBase<Location>
+	{
+		public Location(XmlNode init) : base(init) { }
+		public MemberAttribute<string> LocationNumber { get { return new MemberAttribute<string>(this, T.binder.Members[T._altova_mi_altova_Location_altova_LocationNumber]); } }
+	}
+	public partial class Culture : TypeBase<Culture>
+	{
+		public Culture(XmlNode init) : base(init) { }
+	}
+	public partial class PartBySupplier : TypeBase<PartBySupplier>
+	{
+		public PartBySupplier(XmlNode init) : base(init) { }
+	}
+}
+namespace XmlV2Class.Service
+{
+	partial class ServicesType
+	{
+		public MemberElement<CompanyType> Company { get { return new MemberElement<CompanyType>(this, Named.Element("Company"), n => new CompanyType(n)); } }
+	}
+	public partial class CompanyType : TypeBase<CompanyType>
+	{
+		public CompanyType(XmlNode init) : base(init) { }
+		public MemberAttribute<string> CompanyNumber { get { return new MemberAttribute<string>(this, Named.Attribute("CompanyNumber")); } }
+		public MemberElement<Service2> Service3 { get { return new MemberElement<Service2>(this, Named.Element("Service"), n => new Service2(n)); } }
+	}
+	public partial class Service : TypeBase<Service>
+	{
+		public Service(XmlNode init) : base(init) { }
+		public MemberElement<SimpleElement<string>> Active { get { return new MemberElement<SimpleElement<string>>(this, Named.Element("Active"), n => new SimpleElement<string>(n)); } }
+		public MemberElement<SimpleElement<string>> Classification { get { return new MemberElement<SimpleElement<string>>(this, Named.Element("Classification"), n => new SimpleElement<string>(n)); } }
+		public MemberElement<Description> Description2 { get { return new MemberElement<Description>(this, Named.Element("Description"), n => new Description(n)); } }
+		public MemberElement<SimpleElement<string>> Name { get { return new MemberElement<SimpleElement<string>>(this, Named.Element("Name"), n => new SimpleElement<string>(n)); } }
+		public MemberElement<SimpleElement<string>> Number { get { return new MemberElement<SimpleElement<string>>(this, Named.Element("Number"), n => new SimpleElement<string>(n)); } }
+		public MemberElement<SimpleElement<string>> Type2 { get { return new MemberElement<SimpleElement<string>>(this, Named.Element("Type"), n => new SimpleElement<string>(n)); } }
+	}
+}
+namespace XmlV2Class.ShippingNotice
+{
+	using T = global::XmlV2Class.ShippingNotice.ShippingNotice_TypeInfo;
+	partial class Log
+	{
+		public MemberElement<SimpleElement<string>> LogText { get { return new MemberElement<SimpleElement<string>>(this, T.binder.Members[T._altova_mi_altova_Log_altova_LogText], n => new SimpleElement<string>(n)); } }
+	}
+	public class ShippingNotice3 : DocumentBase
+	{
+		public ShippingNotice3(XmlNode init) : base(init) { }
+		public MemberElement<ShippingNoticesType> ShippingNotices { get { return new MemberElement<ShippingNoticesType>(this, T.binder.Members[T._altova_mi_altova_ShippingNotice3_altova_ShippingNotices], n => new ShippingNoticesType(n)); } }
+		public static ShippingNotice3 LoadFromFile(string filename) { return new ShippingNotice3(XmlTreeOperations.LoadDocument(filename)); }
+		public static ShippingNotice3 LoadFromString(string xmlstring) { return new ShippingNotice3(XmlTreeOperations.LoadXml(xmlstring)); }
+		public static ShippingNotice3 CreateDocument() { return CreateDocument("UTF-8"); }
+		public static ShippingNotice3 CreateDocument(string encoding) { return new ShippingNotice3(NewDocument(encoding)); }
+	}
+	public partial class ShippingNoticesType : TypeBase<ShippingNoticesType>
+	{
+		public ShippingNoticesType(XmlNode init) : base(init) { }
+		public MemberElement<Log> Log2 { get { return new MemberElement<Log>(this, T.binder.Members[T._altova_mi_altova_ShippingNoticesType_altova_Log2], n => new Log(n)); } }
+		public MemberElement<ShippingNoticeType> ShippingNotice4 { get { return new MemberElement<ShippingNoticeType>(this, T.binder.Members[T._altova_mi_altova_ShippingNoticesType_altova_ShippingNotice4], n => new ShippingNoticeType(n)); } }
+	}
+	public class ShippingNotice2 : DocumentBase
+	{
+		public ShippingNotice2(XmlNode init) : base(init) { }
+		public MemberAttribute<string> Closed { get { return new MemberAttribute<string>(this, T.binder.Members[T._altova_mi_altova_ShippingNotice2_altova_Closed]); } }
+		public MemberAttribute<string> CompanyNumber { get { return new MemberAttribute<string>(this, T.binder.Members[T._altova_mi_altova_ShippingNotice2_altova_CompanyNumber]); } }
+		public MemberAttribute<string> Confirmed { get { return new MemberAttribute<string>(this, T.binder.Members[T._altova_mi_altova_ShippingNotice2_altova_Confirmed]); } }
+		public MemberElement<SimpleElement<bool>> Date { get { return new MemberElement<SimpleElement<bool>>(this, T.binder.Members[T._altova_mi_altova_ShippingNotice2_altova_Date], n => new SimpleElement<bool>(n)); } }
+		public MemberElement<DestinationLocation> DestinationLocation { get { return new MemberElement<DestinationLocation>(this, T.binder.Members[T._altova_mi_altova_ShippingNotice2_altova_DestinationLocation], n => new DestinationLocation(n)); } }
+		public MemberElement<ShippingNoticeDetail> Details { get { return new MemberElement<ShippingNoticeDetail>(this, T.binder.Members[T._altova_mi_altova_ShippingNotice2_altova_Details], n => new ShippingNoticeDetail(n)); } }
+		public MemberElement<SimpleElement<string>> DriverName { get { return new MemberElement<SimpleElement<string>>(this, T.binder.Members[T._altova_mi_altova_ShippingNotice2_altova_DriverName], n => new SimpleElement<string>(n)); } }
+		public MemberElement<SimpleElement<string>> EntryNumber { get { return new MemberElement<SimpleElement<string>>(this, T.binder.Members[T._altova_mi_altova_ShippingNotice2_altova_EntryNumber], n => new SimpleElement<string>(n)); } }
+		public MemberAttribute<string> Folio { get { return new MemberAttribute<string>(this, T.binder.Members[T._altova_mi_altova_ShippingNotice2_altova_Folio]); } }
+		public MemberElement<SimpleElement<string>> SealNumber { get { return new MemberElement<SimpleElement<string>>(this, T.binder.Members[T._altova_mi_altova_ShippingNotice2_altova_SealNumber], n => new SimpleElement<string>(n)); } }
+		public MemberElement<SimpleElement<string>> TrailerNumber { get { return new MemberElement<SimpleElement<string>>(this, T.binder.Members[T._altova_mi_altova_ShippingNotice2_altova_TrailerNumber], n => new SimpleElement<string>(n)); } }
+		public static ShippingNotice2 LoadFromFile(string filename) { return new ShippingNotice2(XmlTreeOperations.LoadDocument(filename)); }
+		public static ShippingNotice2 LoadFromString(string xmlstring) { return new ShippingNotice2(XmlTreeOperations.LoadXml(xmlstring)); }
+		public static ShippingNotice2 CreateDocument() { return CreateDocument("UTF-8"); }
+		public static ShippingNotice2 CreateDocument(string encoding) { return new ShippingNotice2(NewDocument(encoding)); }
+	}
+	public partial class ShippingNoticeDetail : TypeBase<ShippingNoticeDetail>
+	{
+		public ShippingNoticeDetail(XmlNode init) : base(init) { }
+		public MemberElement<SimpleElement<string>> CarriersShippingInstructions { get { return new MemberElement<SimpleElement<string>>(this, T.binder.Members[T._altova_mi_altova_ShippingNoticeDetail_altova_CarriersShippingInstructions], n => new SimpleElement<string>(n)); } }
+		public MemberElement<SimpleElement<string>> CustomerNumber { get { return new MemberElement<SimpleElement<string>>(this, T.binder.Members[T._altova_mi_altova_ShippingNoticeDetail_altova_CustomerNumber], n => new SimpleElement<string>(n)); } }
+		public MemberElement<SimpleElement<string>> CustomerPurchaseOrderNumber { get { return new MemberElement<SimpleElement<string>>(this, T.binder.Members[T._altova_mi_altova_ShippingNoticeDetail_altova_CustomerPurchaseOrderNumber], n => new SimpleElement<string>(n)); } }
+		public MemberElement<SimpleElement<bool>> DeliveryTime { get { return new MemberElement<SimpleElement<bool>>(this, T.binder.Members[T._altova_mi_altova_ShippingNoticeDetail_altova_DeliveryTime], n => new SimpleElement<bool>(n)); } }
+		public MemberElement<SimpleElement<string>> LineNumber { get { return new MemberElement<SimpleElement<string>>(this, T.binder.Members[T._altova_mi_altova_ShippingNoticeDetail_altova_LineNumber], n => new SimpleElement<string>(n)); } }
+		public MemberElement<SimpleElement<string>> PackingListNumber { get { return new MemberElement<SimpleElement<string>>(this, T.binder.Members[T._altova_mi_altova_ShippingNoticeDetail_altova_PackingListNumber], n => new SimpleElement<string>(n)); } }
+		public MemberElement<SimpleElement<string>> Project { get { return new MemberElement<SimpleElement<string>>(this, T.binder.Members[T._altova_mi_altova_ShippingNoticeDetail_altova_Project], n => new SimpleElement<string>(n)); } }
+		public MemberElement<SimpleElement<string>> QuantityBoxesPerSKID { get { return new MemberElement<SimpleElement<string>>(this, T.binder.Members[T._altova_mi_altova_ShippingNoticeDetail_altova_QuantityBoxesPerSKID], n => new SimpleElement<string>(n)); } }
+		public MemberElement<SimpleElement<string>> QuantityOfBundles { get { return new MemberElement<SimpleElement<string>>(this, T.binder.Members[T._altova_mi_altova_ShippingNoticeDetail_altova_QuantityOfBundles], n => new SimpleElement<string>(n)); } }
+		public MemberElement<SimpleElement<string>> QuantityPiecesPerBox { get { return new MemberElement<SimpleElement<string>>(this, T.binder.Members[T._altova_mi_altova_ShippingNoticeDetail_altova_QuantityPiecesPerBox], n => new SimpleElement<string>(n)); } }
+		public MemberElement<SimpleElement<string>> QuantityShipped { get { return new MemberElement<SimpleElement<string>>(this, T.binder.Members[T._altova_mi_altova_ShippingNoticeDetail_altova_QuantityShipped], n => new SimpleElement<string>(n)); } }
+		public MemberElement<SimpleElement<string>> SKID { get { return new MemberElement<SimpleElement<string>>(this, T.binder.Members[T._altova_mi_altova_ShippingNoticeDetail_altova_SKID], n => new SimpleElement<string>(n)); } }
+		public MemberElement<SimpleElement<string>> SKIDNumber { get { return new MemberElement<SimpleElement<string>>(this, T.binder.Members[T._altova_mi_altova_ShippingNoticeDetail_altova_SKIDNumber], n => new SimpleElement<string>(n)); } }
+		public MemberElement<SimpleElement<string>> SalesOrderNumber { get { return new MemberElement<SimpleElement<string>>(this, T.binder.Members[T._altova_mi_altova_ShippingNoticeDetail_altova_SalesOrderNumber], n => new SimpleElement<string>(n)); } }
+		public MemberElement<SimpleElement<string>> TotalWeight { get { return new MemberElement<SimpleElement<string>>(this, T.binder.Members[T._altova_mi_altova_ShippingNoticeDetail_altova_TotalWeight], n => new SimpleElement<string>(n)); } }
+		public MemberElement<SimpleElement<string>> TrackingNumber { get { return new MemberElement<SimpleElement<string>>(this, T.binder.Members[T._altova_mi_altova_ShippingNoticeDetail_altova_TrackingNumber], n => new SimpleElement<string>(n)); } }
+		public MemberElement<UnitOfMeasure> UnitOfMeasure { get { return new MemberElement<UnitOfMeasure>(this, T.binder.Members[T._altova_mi_altova_ShippingNoticeDetail_altova_UnitOfMeasure], n => new UnitOfMeasure(n)); } }
+		public MemberElement<SimpleElement<string>> WeightPerBox { get { return new MemberElement<SimpleElement<string>>(this, T.binder.Members[T._altova_mi_altova_ShippingNoticeDetail_altova_WeightPerBox], n => new SimpleElement<string>(n)); } }
+	}
+	public partial class DestinationLocation : TypeBase<DestinationLocation>
+	{
+		public DestinationLocation(XmlNode init) : base(init) { }
+		public MemberElement<CompanyType> Company { get { return new MemberElement<CompanyType>(this, T.binder.Members[T._altova_mi_altova_DestinationLocation_altova_Company], n => new CompanyType(n)); } }
+		public MemberElement<Location> Location2 { get { return new MemberElement<Location>(this, T.binder.Members[T._altova_mi_altova_DestinationLocation_altova_Location2], n => new Location(n)); } }
+	}
+	public partial class UnitOfMeasure : TypeBase<UnitOfMeasure>
+	{
+		public UnitOfMeasure(XmlNode init) : base(init) { }
+		public MemberAttribute<string> Name { get { return new MemberAttribute<string>(this, T.binder.Members[T._altova_mi_altova_UnitOfMeasure_altova_Name]); } }
+		public MemberAttribute<string> Type2 { get { return new MemberAttribute<string>(this, T.binder.Members[T._altova_mi_altova_UnitOfMeasure_altova_Type2]); } }
+	}
+	public partial class ShippingNoticeType : TypeBase<ShippingNoticeType>
+	{
+		public ShippingNoticeType(XmlNode init) : base(init) { }
+	}
+	public partial class CompanyType : TypeBase<CompanyType>
+	{
+		public CompanyType(XmlNode init) : base(init) { }
+		public MemberAttribute<string> CompanyNumber { get { return new MemberAttribute<string>(this, T.binder.Members[T._altova_mi_altova_CompanyType_altova_CompanyNumber]); } }
+		public MemberElement<SimpleElement<string>> Type2 { get { return new MemberElement<SimpleElement<string>>(this, T.binder.Members[T._altova_mi_altova_CompanyType_altova_Type2], n => new SimpleElement<string>(n)); } }
+	}
+	partial class Location
+	{
+		public MemberAttribute<string> LocationNumber { get { return new MemberAttribute<string>(this, T.binder.Members[T._altova_mi_altova_Location_altova_LocationNumber]); } }
+	}
+}
+namespace XmlV2Class.Transaction
+{
+	using T = global::XmlV2Class.Transaction.Transaction_TypeInfo;
+	partial class Company
+	{
+		public MemberElement<SimpleElement<string>> CompanyNumber { get { return new MemberElement<SimpleElement<string>>(this, T.binder.Members[T._altova_mi_altova_Company_altova_CompanyNumber], n => new SimpleElement<string>(n)); } }
+		public MemberElement<SimpleElement<string>> TAXID { get { return new MemberElement<SimpleElement<string>>(this, T.binder.Members[T._altova_mi_altova_Company_altova_TAXID], n => new SimpleElement<string>(n)); } }
+		public MemberElement<SimpleElement<string>> SupplierNumber { get { return new MemberElement<SimpleElement<string>>(this, T.binder.Members[T._altova_mi_altova_Company_altova_SupplierNumber], n => new SimpleElement<string>(n)); } }
+	}
+	partial class TransactionsType
+	{
+		public MemberElement<Companies> Companies { get { return new MemberElement<Companies>(this, T.binder.Members[T._altova_mi_altova_TransactionsType_altova_Companies], n => new Companies(n)); } }
+		public MemberElement<Transaction2> Transaction4 { get { return new MemberElement<Transaction2>(this, T.binder.Members[T._altova_mi_altova_TransactionsType_altova_Transaction4], n => new Transaction2(n)); } }
+	}
+	public partial class Companies : TypeBase<Companies>
+	{
+		public Companies(XmlNode init) : base(init) { }
+		public MemberElement<CompanyType2> Company2 { get { return new MemberElement<CompanyType2>(this, T.binder.Members[T._altova_mi_altova_Companies_altova_Company2], n => new CompanyType2(n)); } }
+	}
+	public partial class Transaction2 : TypeBase<Transaction2>
+	{
+		public Transaction2(XmlNode init) : base(init) { }
+		public MemberElement<Company> Company2 { get { return new MemberElement<Company>(this, T.binder.Members[T._altova_mi_altova_Transaction2_altova_Company2], n => new Company(n)); } }
+		public MemberElement<EventMilestoneType> EventMilestone2 { get { return new MemberElement<EventMilestoneType>(this, T.binder.Members[T._altova_mi_altova_Transaction2_altova_EventMilestone2], n => new EventMilestoneType(n)); } }
+		public MemberElement<SimpleElement<string>> GUIDItem { get { return new MemberElement<SimpleElement<string>>(this, T.binder.Members[T._altova_mi_altova_Transaction2_altova_GUIDItem], n => new SimpleElement<string>(n)); } }
+		public MemberElement<SimpleElement<string>> MilestoneCode { get { return new MemberElement<SimpleElement<string>>(this, T.binder.Members[T._altova_mi_altova_Transaction2_altova_MilestoneCode], n => new SimpleElement<string>(n)); } }
+		public MemberElement<PurchaseInvoiceType> PurchaseInvoice2 { get { return new MemberElement<PurchaseInvoiceType>(this, T.binder.Members[T._altova_mi_altova_Transaction2_altova_PurchaseInvoice2], n => new PurchaseInvoiceType(n)); } }
+		public MemberElement<PurchaseOrderType> PurchaseOrder2 { get { return new MemberElement<PurchaseOrderType>(this, T.binder.Members[T._altova_mi_altova_Transaction2_altova_PurchaseOrder2], n => new PurchaseOrderType(n)); } }
+		public MemberElement<ReleaseOrderType2> ReleaseOrder2 { get { return new MemberElement<ReleaseOrderType2>(this, T.binder.Members[T._altova_mi_altova_Transaction2_altova_ReleaseOrder2], n => new ReleaseOrderType2(n)); } }
+		public MemberElement<SimpleElement<string>> Status { get { return new MemberElement<SimpleElement<string>>(this, T.binder.Members[T._altova_mi_altova_Transaction2_altova_Status], n => new SimpleElement<string>(n)); } }
+		public MemberElement<TransportDocumentType> TransportDocument2 { get { return new MemberElement<TransportDocumentType>(this, T.binder.Members[T._altova_mi_altova_Transaction2_altova_TransportDocument2], n => new TransportDocumentType(n)); } }
+	}
+	public partial class PurchaseInvoiceType : TypeBase<PurchaseInvoiceType>
+	{
+		public PurchaseInvoiceType(XmlNode init) : base(init) { }
+		public MemberElement<SimpleElement<string>> Active { get { return new MemberElement<SimpleElement<string>>(this, T.binder.Members[T._altova_mi_altova_PurchaseInvoiceType_altova_Active], n => new SimpleElement<string>(n)); } }
+		public MemberElement<SimpleElement<string>> Authorized { get { return new MemberElement<SimpleElement<string>>(this, T.binder.Members[T._altova_mi_altova_PurchaseInvoiceType_altova_Authorized], n => new SimpleElement<string>(n)); } }
+		public MemberElement<SimpleElement<string>> Buyer { get { return new MemberElement<SimpleElement<string>>(this, T.binder.Members[T._altova_mi_altova_PurchaseInvoiceType_altova_Buyer], n => new SimpleElement<string>(n)); } }
+		public MemberElement<SimpleElement<string>> CustomerLocationName { get { return new MemberElement<SimpleElement<string>>(this, T.binder.Members[T._altova_mi_altova_PurchaseInvoiceType_altova_CustomerLocationName], n => new SimpleElement<string>(n)); } }
+		public MemberElement<SimpleElement<string>> CustomerLocationNumber { get { return new MemberElement<SimpleElement<string>>(this, T.binder.Members[T._altova_mi_altova_PurchaseInvoiceType_altova_CustomerLocationNumber], n => new SimpleElement<string>(n)); } }
+		public MemberElement<SimpleElement<string>> INCOTERM2 { get { return new MemberElement<SimpleElement<string>>(this, T.binder.Members[T._altova_mi_altova_PurchaseInvoiceType_altova_INCOTERM2], n => new SimpleElement<string>(n)); } }
+		public MemberElement<SimpleElement<string>> InvoiceDateEnd { get { return new MemberElement<SimpleElement<string>>(this, T.binder.Members[T._altova_mi_altova_PurchaseInvoiceType_altova_InvoiceDateEnd], n => new SimpleElement<string>(n)); } }
+		public MemberElement<SimpleElement<string>> InvoiceDateIni { get { return new MemberElement<SimpleElement<string>>(this, T.binder.Members[T._altova_mi_altova_PurchaseInvoiceType_altova_InvoiceDateIni], n => new SimpleElement<string>(n)); } }
+		public MemberElement<SimpleElement<string>> PaymentTerm { get { return new MemberElement<SimpleElement<string>>(this, T.binder.Members[T._altova_mi_altova_PurchaseInvoiceType_altova_PaymentTerm], n => new SimpleElement<string>(n)); } }
+		public MemberElement<PurchaseInvoiceItemType> PurchaseInvoiceItem2 { get { return new MemberElement<PurchaseInvoiceItemType>(this, T.binder.Members[T._altova_mi_altova_PurchaseInvoiceType_altova_PurchaseInvoiceItem2], n => new PurchaseInvoiceItemType(n)); } }
+		public MemberElement<SimpleElement<string>> PurchaseInvoiceNumber { get { return new MemberElement<SimpleElement<string>>(this, T.binder.Members[T._altova_mi_altova_PurchaseInvoiceType_altova_PurchaseInvoiceNumber], n => new SimpleElement<string>(n)); } }
+		public MemberElement<SimpleElement<string>> SerieNumber { get { return new MemberElement<SimpleElement<string>>(this, T.binder.Members[T._altova_mi_altova_PurchaseInvoiceType_altova_SerieNumber], n => new SimpleElement<string>(n)); } }
+		public MemberElement<SimpleElement<string>> SupplierName { get { return new MemberElement<SimpleElement<string>>(this, T.binder.Members[T._altova_mi_altova_PurchaseInvoiceType_altova_SupplierName], n => new SimpleElement<string>(n)); } }
+		public MemberElement<SimpleElement<string>> SupplierNumber { get { return new MemberElement<SimpleElement<string>>(this, T.binder.Members[T._altova_mi_altova_PurchaseInvoiceType_altova_SupplierNumber], n => new SimpleElement<string>(n)); } }
+	}
+	public partial class PurchaseInvoiceItemType : TypeBase<PurchaseInvoiceItemType>
+	{
+		public PurchaseInvoiceItemType(XmlNode init) : base(init) { }
+		public MemberElement<SimpleElement<string>> PartDescription { get { return new MemberElement<SimpleElement<string>>(this, T.binder.Members[T._altova_mi_altova_PurchaseInvoiceItemType_altova_PartDescription], n => new SimpleElement<string>(n)); } }
+		public MemberElement<SimpleElement<string>> PartNumber { get { return new MemberElement<SimpleElement<string>>(this, T.binder.Members[T._altova_mi_altova_PurchaseInvoiceItemType_altova_PartNumber], n => new SimpleElement<string>(n)); } }
+		public MemberElement<SimpleElement<string>> SupplierPartNumber { get { return new MemberElement<SimpleElement<string>>(this, T.binder.Members[T._altova_mi_altova_PurchaseInvoiceItemType_altova_SupplierPartNumber], n => new SimpleElement<string>(n)); } }
+	}
+	public partial class PurchaseOrderType : TypeBase<PurchaseOrderType>
+	{
+		public PurchaseOrderType(XmlNode init) : base(init) { }
+		public MemberElement<SimpleElement<string>> Buyer { get { return new MemberElement<SimpleElement<string>>(this, T.binder.Members[T._altova_mi_altova_PurchaseOrderType_altova_Buyer], n => new SimpleElement<string>(n)); } }
+		public MemberElement<SimpleElement<string>> INCOTERM2 { get { return new MemberElement<SimpleElement<string>>(this, T.binder.Members[T._altova_mi_altova_PurchaseOrderType_altova_INCOTERM2], n => new SimpleElement<string>(n)); } }
+		public MemberElement<SimpleElement<Altova.Types.DateTime>> OrderDateEnd { get { return new MemberElement<SimpleElement<Altova.Types.DateTime>>(this, T.binder.Members[T._altova_mi_altova_PurchaseOrderType_altova_OrderDateEnd], n => new SimpleElement<Altova.Types.DateTime>(n)); } }
+		public MemberElement<SimpleElement<Altova.Types.DateTime>> OrderDateIni { get { return new MemberElement<SimpleElement<Altova.Types.DateTime>>(this, T.binder.Members[T._altova_mi_altova_PurchaseOrderType_altova_OrderDateIni], n => new SimpleElement<Altova.Types.DateTime>(n)); } }
+		public MemberElement<SimpleElement<string>> PaymentTerm { get { return new MemberElement<SimpleElement<string>>(this, T.binder.Members[T._altova_mi_altova_PurchaseOrderType_altova_PaymentTerm], n => new SimpleElement<string>(n)); } }
+		public MemberElement<PurchaseOrderDetail> PurchaseOrderDetail { get { return new MemberElement<PurchaseOrderDetail>(this, T.binder.Members[T._altova_mi_altova_PurchaseOrderType_altova_PurchaseOrderDetail], n => new PurchaseOrderDetail(n)); } }
+		public MemberElement<SimpleElement<string>> PurchaseOrderNumber { get { return new MemberElement<SimpleElement<string>>(this, T.binder.Members[T._altova_mi_altova_PurchaseOrderType_altova_PurchaseOrderNumber], n => new SimpleElement<string>(n)); } }
+		public MemberElement<SimpleElement<string>> SupplierName { get { return new MemberElement<SimpleElement<string>>(this, T.binder.Members[T._altova_mi_altova_PurchaseOrderType_altova_SupplierName], n => new SimpleElement<string>(n)); } }
+		public MemberElement<SimpleElement<string>> SupplierNumber { get { return new MemberElement<SimpleElement<string>>(this, T.binder.Members[T._altova_mi_altova_PurchaseOrderType_altova_SupplierNumber], n => new SimpleElement<string>(n)); } }
+	}
+	public partial class PurchaseOrderDetail : TypeBase<PurchaseOrderDetail>
+	{
+		public PurchaseOrderDetail(XmlNode init) : base(init) { }
+		public MemberElement<SimpleElement<string>> PartDescription { get { return new MemberElement<SimpleElement<string>>(this, T.binder.Members[T._altova_mi_altova_PurchaseOrderDetail_altova_PartDescription], n => new SimpleElement<string>(n)); } }
+		public MemberElement<SimpleElement<string>> PartNumber { get { return new MemberElement<SimpleElement<string>>(this, T.binder.Members[T._altova_mi_altova_PurchaseOrderDetail_altova_PartNumber], n => new SimpleElement<string>(n)); } }
+		public MemberElement<SimpleElement<string>> SupplierPartNumber { get { return new MemberElement<SimpleElement<string>>(this, T.binder.Members[T._altova_mi_altova_PurchaseOrderDetail_altova_SupplierPartNumber], n => new SimpleElement<string>(n)); } }
+	}
+	public partial class ReleaseOrderType2 : TypeBase<ReleaseOrderType2>
+	{
+		public ReleaseOrderType2(XmlNode init) : base(init) { }
+		public MemberElement<SimpleElement<string>> CustomerLocationName { get { return new MemberElement<SimpleElement<string>>(this, T.binder.Members[T._altova_mi_altova_ReleaseOrderType2_altova_CustomerLocationName], n => new SimpleElement<string>(n)); } }
+		public MemberElement<SimpleElement<string>> CustomerLocationNumber { get { return new MemberElement<SimpleElement<string>>(this, T.binder.Members[T._altova_mi_altova_ReleaseOrderType2_altova_CustomerLocationNumber], n => new SimpleElement<string>(n)); } }
+		public MemberElement<SimpleElement<string>> CustomerNumber { get { return new MemberElement<SimpleElement<string>>(this, T.binder.Members[T._altova_mi_altova_ReleaseOrderType2_altova_CustomerNumber], n => new SimpleElement<string>(n)); } }
+		public MemberElement<SimpleElement<string>> DateEnd { get { return new MemberElement<SimpleElement<string>>(this, T.binder.Members[T._altova_mi_altova_ReleaseOrderType2_altova_DateEnd], n => new SimpleElement<string>(n)); } }
+		public MemberElement<SimpleElement<string>> DateIni { get { return new MemberElement<SimpleElement<string>>(this, T.binder.Members[T._altova_mi_altova_ReleaseOrderType2_altova_DateIni], n => new SimpleElement<string>(n)); } }
+		public MemberElement<SimpleElement<string>> ERPTransmisionNumber { get { return new MemberElement<SimpleElement<string>>(this, T.binder.Members[T._altova_mi_altova_ReleaseOrderType2_altova_ERPTransmisionNumber], n => new SimpleElement<string>(n)); } }
+		public MemberElement<SimpleElement<string>> PartDescription { get { return new MemberElement<SimpleElement<string>>(this, T.binder.Members[T._altova_mi_altova_ReleaseOrderType2_altova_PartDescription], n => new SimpleElement<string>(n)); } }
+		public MemberElement<SimpleElement<string>> PartNumber { get { return new MemberElement<SimpleElement<string>>(this, T.binder.Members[T._altova_mi_altova_ReleaseOrderType2_altova_PartNumber], n => new SimpleElement<string>(n)); } }
+		public MemberElement<SimpleElement<string>> ReleaseNumber { get { return new MemberElement<SimpleElement<string>>(this, T.binder.Members[T._altova_mi_altova_ReleaseOrderType2_altova_ReleaseNumber], n => new SimpleElement<string>(n)); } }
+		public MemberElement<ReleaseOrderEventType> ReleaseOrderEvent2 { get { return new MemberElement<ReleaseOrderEventType>(this, T.binder.Members[T._altova_mi_altova_ReleaseOrderType2_altova_ReleaseOrderEvent2], n => new ReleaseOrderEventType(n)); } }
+		public MemberElement<SimpleElement<string>> SupplierName { get { return new MemberElement<SimpleElement<string>>(this, T.binder.Members[T._altova_mi_altova_ReleaseOrderType2_altova_SupplierName], n => new SimpleElement<string>(n)); } }
+		public MemberElement<SimpleElement<string>> SupplierNumber { get { return new MemberElement<SimpleElement<string>>(this, T.binder.Members[T._altova_mi_altova_ReleaseOrderType2_altova_SupplierNumber], n => new SimpleElement<string>(n)); } }
+		public MemberElement<SimpleElement<string>> SupplierPartNumber { get { return new MemberElement<SimpleElement<string>>(this, T.binder.Members[T._altova_mi_altova_ReleaseOrderType2_altova_SupplierPartNumber], n => new SimpleElement<string>(n)); } }
+	}
+	public partial class ReleaseOrderEventType : TypeBase<ReleaseOrderEventType>
+	{
+		public ReleaseOrderEventType(XmlNode init) : base(init) { }
+		public MemberElement<SimpleElement<string>> EventDateEnd { get { return new MemberElement<SimpleElement<string>>(this, T.binder.Members[T._altova_mi_altova_ReleaseOrderEventType_altova_EventDateEnd], n => new SimpleElement<string>(n)); } }
+		public MemberElement<SimpleElement<string>> EventDateIni { get { return new MemberElement<SimpleElement<string>>(this, T.binder.Members[T._altova_mi_altova_ReleaseOrderEventType_altova_EventDateIni], n => new SimpleElement<string>(n)); } }
+		public MemberElement<SimpleElement<string>> OrderAuthorization { get { return new MemberElement<SimpleElement<string>>(this, T.binder.Members[T._altova_mi_altova_ReleaseOrderEventType_altova_OrderAuthorization], n => new SimpleElement<string>(n)); } }
+		public MemberElement<SimpleElement<string>> OrderConfirmation { get { return new MemberElement<SimpleElement<string>>(this, T.binder.Members[T._altova_mi_altova_ReleaseOrderEventType_altova_OrderConfirmation], n => new SimpleElement<string>(n)); } }
+		public MemberElement<SimpleElement<string>> ShipmentAuthorization { get { return new MemberElement<SimpleElement<string>>(this, T.binder.Members[T._altova_mi_altova_ReleaseOrderEventType_altova_ShipmentAuthorization], n => new SimpleElement<string>(n)); } }
+		public MemberElement<SimpleElement<string>> ShipmentConfirmation { get { return new MemberElement<SimpleElement<string>>(this, T.binder.Members[T._altova_mi_altova_ReleaseOrderEventType_altova_ShipmentConfirmation], n => new SimpleElement<string>(n)); } }
+	}
+	public partial class TransportDocumentType : TypeBase<TransportDocumentType>
+	{
+		public TransportDocumentType(XmlNode init) : base(init) { }
+		public MemberElement<SimpleElement<string>> BLHouse { get { return new MemberElement<SimpleElement<string>>(this, T.binder.Members[T._altova_mi_altova_TransportDocumentType_altova_BLHouse], n => new SimpleElement<string>(n)); } }
+		public MemberElement<SimpleElement<string>> BLMaster { get { return new MemberElement<SimpleElement<string>>(this, T.binder.Members[T._altova_mi_altova_TransportDocumentType_altova_BLMaster], n => new SimpleElement<string>(n)); } }
+		public MemberElement<SimpleElement<string>> CarrierName { get { return new MemberElement<SimpleElement<string>>(this, T.binder.Members[T._altova_mi_altova_TransportDocumentType_altova_CarrierName], n => new SimpleElement<string>(n)); } }
+		public MemberElement<SimpleElement<string>> CarrierNumber { get { return new MemberElement<SimpleElement<string>>(this, T.binder.Members[T._altova_mi_altova_TransportDocumentType_altova_CarrierNumber], n => new SimpleElement<string>(n)); } }
+		public MemberElement<SimpleElement<string>> CityDestination { get { return new MemberElement<SimpleElement<string>>(this, T.binder.Members[T._altova_mi_altova_TransportDocumentType_altova_CityDestination], n => new SimpleElement<string>(n)); } }
+		public MemberElement<SimpleElement<string>> CityOrigin { get { return new MemberElement<SimpleElement<string>>(this, T.binder.Members[T._altova_mi_altova_TransportDocumentType_altova_CityOrigin], n => new SimpleElement<string>(n)); } }
+		public MemberElement<SimpleElement<string>> ContainerType { get { return new MemberElement<SimpleElement<string>>(this, T.binder.Members[T._altova_mi_altova_TransportDocumentType_altova_ContainerType], n => new SimpleElement<string>(n)); } }
+		public MemberElement<SimpleElement<string>> CountryDestination { get { return new MemberElement<SimpleElement<string>>(this, T.binder.Members[T._altova_mi_altova_TransportDocumentType_altova_CountryDestination], n => new SimpleElement<string>(n)); } }
+		public MemberElement<SimpleElement<string>> CountryOrigin { get { return new MemberElement<SimpleElement<string>>(this, T.binder.Members[T._altova_mi_altova_TransportDocumentType_altova_CountryOrigin], n => new SimpleElement<string>(n)); } }
+		public MemberElement<SimpleElement<string>> DestinationLocationNumber { get { return new MemberElement<SimpleElement<string>>(this, T.binder.Members[T._altova_mi_altova_TransportDocumentType_altova_DestinationLocationNumber], n => new SimpleElement<string>(n)); } }
+		public MemberElement<SimpleElement<string>> DestinationNumber { get { return new MemberElement<SimpleElement<string>>(this, T.binder.Members[T._altova_mi_altova_TransportDocumentType_altova_DestinationNumber], n => new SimpleElement<string>(n)); } }
+		public MemberElement<SimpleElement<string>> LOCODEDestination { get { return new MemberElement<SimpleElement<string>>(this, T.binder.Members[T._altova_mi_altova_TransportDocumentType_altova_LOCODEDestination], n => new SimpleElement<string>(n)); } }
+		public MemberElement<SimpleElement<string>> LOCODEOrigin { get { return new MemberElement<SimpleElement<string>>(this, T.binder.Members[T._altova_mi_altova_TransportDocumentType_altova_LOCODEOrigin], n => new SimpleElement<string>(n)); } }
+		public MemberElement<SimpleElement<string>> ShipperName { get { return new MemberElement<SimpleElement<string>>(this, T.binder.Members[T._altova_mi_altova_TransportDocumentType_altova_ShipperName], n => new SimpleElement<string>(n)); } }
+		public MemberElement<SimpleElement<string>> ShipperNumber { get { return new MemberElement<SimpleElement<string>>(this, T.binder.Members[T._altova_mi_altova_TransportDocumentType_altova_ShipperNumber], n => new SimpleElement<string>(n)); } }
+		public MemberElement<SimpleElement<string>> TypeOfTransport { get { return new MemberElement<SimpleElement<string>>(this, T.binder.Members[T._altova_mi_altova_TransportDocumentType_altova_TypeOfTransport], n => new SimpleElement<string>(n)); } }
+		public MemberElement<SimpleElement<string>> TypeOperation { get { return new MemberElement<SimpleElement<string>>(this, T.binder.Members[T._altova_mi_altova_TransportDocumentType_altova_TypeOperation], n => new SimpleElement<string>(n)); } }
+	}
+	public partial class EventMilestoneType : TypeBase<EventMilestoneType>
+	{
+		public EventMilestoneType(XmlNode init) : base(init) { }
+	}
+}
+namespace XmlV2Class.Transport_Document
+{
+	using T = global::XmlV2Class.Transport_Document.Transport_Document_TypeInfo;
+	partial class Log
+	{
+		public MemberElement<SimpleElement<string>> LogText { get { return new MemberElement<SimpleElement<string>>(this, T.binder.Members[T._altova_mi_altova_Log_altova_LogText], n => new SimpleElement<string>(n)); } }
+	}
+	partial class Release_Item
+	{
+		public MemberElement<SimpleElement<string>> Accumulated { get { return new MemberElement<SimpleElement<string>>(this, T.binder.Members[T._altova_mi_altova_Release_Item_altova_Accumulated], n => new SimpleElement<string>(n)); } }
+		public MemberElement<SimpleElement<string>> Date { get { return new MemberElement<SimpleElement<string>>(this, T.binder.Members[T._altova_mi_altova_Release_Item_altova_Date], n => new SimpleElement<string>(n)); } }
+		public MemberElement<SimpleElement<string>> Quantity { get { return new MemberElement<SimpleElement<string>>(this, T.binder.Members[T._altova_mi_altova_Release_Item_altova_Quantity], n => new SimpleElement<string>(n)); } }
+	}
+	public partial class TransportDocument : TypeBase<TransportDocument>
+	{
+		public TransportDocument(XmlNode init) : base(init) { }
+		public MemberElement<SimpleElement<string>> BLMaster { get { return new MemberElement<SimpleElement<string>>(this, T.binder.Members[T._altova_mi_altova_TransportDocument_altova_BLMaster], n => new SimpleElement<string>(n)); } }
+		public MemberElement<CompanyType> Company { get { return new MemberElement<CompanyType>(this, T.binder.Members[T._altova_mi_altova_TransportDocument_altova_Company], n => new CompanyType(n)); } }
+		public MemberElement<Currency> Currency2 { get { return new MemberElement<Currency>(this, T.binder.Members[T._altova_mi_altova_TransportDocument_altova_Currency2], n => new Currency(n)); } }
+		public MemberElement<SimpleElement<Altova.Types.DateTime>> DepartureDate { get { return new MemberElement<SimpleElement<Altova.Types.DateTime>>(this, T.binder.Members[T._altova_mi_altova_TransportDocument_altova_DepartureDate], n => new SimpleElement<Altova.Types.DateTime>(n)); } }
+		public MemberElement<Equipments> Equipments { get { return new MemberElement<Equipments>(this, T.binder.Members[T._altova_mi_altova_TransportDocument_altova_Equipments], n => new Equipments(n)); } }
+		public MemberElement<SimpleElement<string>> EstimatedPickupDate { get { return new MemberElement<SimpleElement<string>>(this, T.binder.Members[T._altova_mi_altova_TransportDocument_altova_EstimatedPickupDate], n => new SimpleElement<string>(n)); } }
+		public MemberElement<SimpleElement<string>> EstimatedTimeArrival { get { return new MemberElement<SimpleElement<string>>(this, T.binder.Members[T._altova_mi_altova_TransportDocument_altova_EstimatedTimeArrival], n => new SimpleElement<string>(n)); } }
+		public MemberElement<File> File { get { return new MemberElement<File>(this, T.binder.Members[T._altova_mi_altova_TransportDocument_altova_File], n => new File(n)); } }
+		public MemberElement<FinalDestination> FinalDestination { get { return new MemberElement<FinalDestination>(this, T.binder.Members[T._altova_mi_altova_TransportDocument_altova_FinalDestination], n => new FinalDestination(n)); } }
+		public MemberElement<LogisticRoute> LogisticRoute2 { get { return new MemberElement<LogisticRoute>(this, T.binder.Members[T._altova_mi_altova_TransportDocument_altova_LogisticRoute2], n => new LogisticRoute(n)); } }
+		public MemberElement<SimpleElement<string>> OperationType2 { get { return new MemberElement<SimpleElement<string>>(this, T.binder.Members[T._altova_mi_altova_TransportDocument_altova_OperationType2], n => new SimpleElement<string>(n)); } }
+		public MemberElement<Origin> Origin { get { return new MemberElement<Origin>(this, T.binder.Members[T._altova_mi_altova_TransportDocument_altova_Origin], n => new Origin(n)); } }
+		public MemberElement<SimpleElement<string>> RealTimeArrival { get { return new MemberElement<SimpleElement<string>>(this, T.binder.Members[T._altova_mi_altova_TransportDocument_altova_RealTimeArrival], n => new SimpleElement<string>(n)); } }
+		public MemberElement<Receiver> Receiver { get { return new MemberElement<Receiver>(this, T.binder.Members[T._altova_mi_altova_TransportDocument_altova_Receiver], n => new Receiver(n)); } }
+		public MemberElement<ServicesQuoted> ServicesQuoted { get { return new MemberElement<ServicesQuoted>(this, T.binder.Members[T._altova_mi_altova_TransportDocument_altova_ServicesQuoted], n => new ServicesQuoted(n)); } }
+		public MemberElement<SimpleElement<string>> ShipmentData { get { return new MemberElement<SimpleElement<string>>(this, T.binder.Members[T._altova_mi_altova_TransportDocument_altova_ShipmentData], n => new SimpleElement<string>(n)); } }
+		public MemberElement<SimpleElement<string>> TransportReference { get { return new MemberElement<SimpleElement<string>>(this, T.binder.Members[T._altova_mi_altova_TransportDocument_altova_TransportReference], n => new SimpleElement<string>(n)); } }
+		public MemberElement<TransportSupplier> TransportSupplier { get { return new MemberElement<TransportSupplier>(this, T.binder.Members[T._altova_mi_altova_TransportDocument_altova_TransportSupplier], n => new TransportSupplier(n)); } }
+		public MemberElement<SimpleElement<string>> TransportType2 { get { return new MemberElement<SimpleElement<string>>(this, T.binder.Members[T._altova_mi_altova_TransportDocument_altova_TransportType2], n => new SimpleElement<string>(n)); } }
+		public MemberAttribute<string> WayBillNumber { get { return new MemberAttribute<string>(this, T.binder.Members[T._altova_mi_altova_TransportDocument_altova_WayBillNumber]); } }
+	}
+	public partial class Purchase_Order_Item_Reference : TypeBase<Purchase_Order_Item_Reference>
+	{
+		public Purchase_Order_Item_Reference(XmlNode init) : base(init) { }
+		public MemberAttribute<string> OrderNumber { get { return new MemberAttribute<string>(this, T.binder.Members[T._altova_mi_altova_Purchase_Order_Item_Reference_altova_OrderNumber]); } }
+		public MemberElement<Purcharse_Order_Item> Purcharse_Order_Item { get { return new MemberElement<Purcharse_Order_Item>(this, T.binder.Members[T._altova_mi_altova_Purchase_Order_Item_Reference_altova_Purcharse_Order_Item], n => new Purcharse_Order_Item(n)); } }
+	}
+	public partial class PurchaseInvoiceMaterialItemReference : TypeBase<PurchaseInvoiceMaterialItemReference>
+	{
+		public PurchaseInvoiceMaterialItemReference(XmlNode init) : base(init) { }
+		public MemberElement<PurchaseInvoiceMaterialItem> PurchaseInvoiceMaterialItem2 { get { return new MemberElement<PurchaseInvoiceMaterialItem>(this, T.binder.Members[T._altova_mi_altova_PurchaseInvoiceMaterialItemReference_altova_PurchaseInvoiceMaterialItem2], n => new PurchaseInvoiceMaterialItem(n)); } }
+	}
+	public class Transport_Document2 : DocumentBase
+	{
+		public Transport_Document2(XmlNode init) : base(init) { }
+		public static Transport_Document2 LoadFromFile(string filename) { return new Transport_Document2(XmlTreeOperations.LoadDocument(filename)); }
+		public static Transport_Document2 LoadFromString(string xmlstring) { return new Transport_Document2(XmlTreeOperations.LoadXml(xmlstring)); }
+		public static Transport_Document2 CreateDocument() { return CreateDocument("UTF-8"); }
+		public static Transport_Document2 CreateDocument(string encoding) { return new Transport_Document2(NewDocument(encoding)); }
+	}
+	public partial class Purcharse_Order_Item : TypeBase<Purcharse_Order_Item>
+	{
+		public Purcharse_Order_Item(XmlNode init) : base(init) { }
+		public MemberElement<SimpleElement<string>> CUMQuantity { get { return new MemberElement<SimpleElement<string>>(this, T.binder.Members[T._altova_mi_altova_Purcharse_Order_Item_altova_CUMQuantity], n => new SimpleElement<string>(n)); } }
+		public MemberElement<SimpleElement<string>> CompanyNumber { get { return new MemberElement<SimpleElement<string>>(this, T.binder.Members[T._altova_mi_altova_Purcharse_Order_Item_altova_CompanyNumber], n => new SimpleElement<string>(n)); } }
+		public MemberElement<ItemType> Item { get { return new MemberElement<ItemType>(this, T.binder.Members[T._altova_mi_altova_Purcharse_Order_Item_altova_Item], n => new ItemType(n)); } }
+		public MemberElement<SimpleElement<string>> OrderNumber { get { return new MemberElement<SimpleElement<string>>(this, T.binder.Members[T._altova_mi_altova_Purcharse_Order_Item_altova_OrderNumber], n => new SimpleElement<string>(n)); } }
+		public MemberElement<SimpleElement<string>> PUMQuantity { get { return new MemberElement<SimpleElement<string>>(this, T.binder.Members[T._altova_mi_altova_Purcharse_Order_Item_altova_PUMQuantity], n => new SimpleElement<string>(n)); } }
+		public MemberElement<PartModel> PartModel2 { get { return new MemberElement<PartModel>(this, T.binder.Members[T._altova_mi_altova_Purcharse_Order_Item_altova_PartModel2], n => new PartModel(n)); } }
+		public MemberElement<SimpleElement<string>> SupplierNumber { get { return new MemberElement<SimpleElement<string>>(this, T.binder.Members[T._altova_mi_altova_Purcharse_Order_Item_altova_SupplierNumber], n => new SimpleElement<string>(n)); } }
+	}
+	public partial class CompanyType : TypeBase<CompanyType>
+	{
+		public CompanyType(XmlNode init) : base(init) { }
+		public MemberAttribute<string> CompanyNumber { get { return new MemberAttribute<string>(this, T.binder.Members[T._altova_mi_altova_CompanyType_altova_CompanyNumber]); } }
+	}
+	public partial class Currency : TypeBase<Currency>
+	{
+		public Currency(XmlNode init) : base(init) { }
+	}
+	public partial class Equipments : TypeBase<Equipments>
+	{
+		public Equipments(XmlNode init) : base(init) { }
+		public MemberElement<EquipmentType> Equipment { get { return new MemberElement<EquipmentType>(this, T.binder.Members[T._altova_mi_altova_Equipments_altova_Equipment], n => new EquipmentType(n)); } }
+	}
+	public partial class File : TypeBase<File>
+	{
+		public File(XmlNode init) : base(init) { }
+	}
+	public partial class FinalDestination : TypeBase<FinalDestination>
+	{
+		public FinalDestination(XmlNode init) : base(init) { }
+		public MemberElement<CompanyType> Company { get { return new MemberElement<CompanyType>(this, T.binder.Members[T._altova_mi_altova_FinalDestination_altova_Company], n => new CompanyType(n)); } }
+		public MemberElement<Location> Location2 { get { return new MemberElement<Location>(this, T.binder.Members[T._altova_mi_altova_FinalDestination_altova_Location2], n => new Location(n)); } }
+	}
+	public partial class LogisticRoute : TypeBase<LogisticRoute>
+	{
+		public LogisticRoute(XmlNode init) : base(init) { }
+	}
+	public partial class Origin : TypeBase<Origin>
+	{
+		public Origin(XmlNode init) : base(init) { }
+		public MemberElement<CompanyType> Company { get { return new MemberElement<CompanyType>(this, T.binder.Members[T._altova_mi_altova_Origin_altova_Company], n => new CompanyType(n)); } }
+		public MemberElement<Location> Location2 { get { return new MemberElement<Location>(this, T.binder.Members[T._altova_mi_altova_Origin_altova_Location2], n => new Location(n)); } }
+	}
+	public partial class Receiver : TypeBase<Receiver>
+	{
+		public Receiver(XmlNode init) : base(init) { }
+	}
+	public partial class ServicesQuoted : TypeBase<ServicesQuoted>
+	{
+		public ServicesQuoted(XmlNode init) : base(init) { }
+	}
+	public partial class TransportSupplier : TypeBase<TransportSupplier>
+	{
+		public TransportSupplier(XmlNode init) : base(init) { }
+		public MemberAttribute<string> CompanyNumber { get { return new MemberAttribute<string>(this, T.binder.Members[T._altova_mi_altova_TransportSupplier_altova_CompanyNumber]); } }
+	}
+	public partial class EquipmentType : TypeBase<EquipmentType>
+	{
+		public EquipmentType(XmlNode init) : base(init) { }
+	}
+	public partial class PartModel : TypeBase<PartModel>
+	{
+		public PartModel(XmlNode init) : base(init) { }
+		public MemberElement<SimpleElement<string>> CompanyPartNumber { get { return new MemberElement<SimpleElement<string>>(this, T.binder.Members[T._altova_mi_altova_PartModel_altova_CompanyPartNumber], n => new SimpleElement<string>(n)); } }
+		public MemberElement<SimpleElement<string>> Type2 { get { return new MemberElement<SimpleElement<string>>(this, T.binder.Members[T._altova_mi_altova_PartModel_altova_Type2], n => new SimpleElement<string>(n)); } }
+	}
+	public partial class Total : TypeBase<Total>
+	{
+		public Total(XmlNode init) : base(init) { }
+	}
+}
+namespace XmlV2Class.WMS_Reception
+{
+	using T = global::XmlV2Class.WMS_Reception.WMS_Reception_TypeInfo;
+	partial class CompanyLocation
+	{
+		public MemberElement<Location> Location2 { get { return new MemberElement<Location>(this, T.binder.Members[T._altova_mi_altova_CompanyLocation_altova_Location2], n => new Location(n)); } }
+	}
+	partial class Location
+	{
+		public MemberElement<SimpleElement<string>> Description2 { get { return new MemberElement<SimpleElement<string>>(this, T.binder.Members[T._altova_mi_altova_Location_altova_Description2], n => new SimpleElement<string>(n)); } }
+		public MemberAttribute<string> LocationNumber { get { return new MemberAttribute<string>(this, T.binder.Members[T._altova_mi_altova_Location_altova_LocationNumber]); } }
+		public MemberElement<Entity> Company { get { return new MemberElement<Entity>(this, T.binder.Members[T._altova_mi_altova_Location_altova_Company], n => new Entity(n)); } }
+		public MemberElement<Location> Location2 { get { return new MemberElement<Location>(this, T.binder.Members[T._altova_mi_altova_Location_altova_Location2], n => new Location(n)); } }
+	}
+	partial class Entity
+	{
+		public MemberAttribute<string> CompanyNumber { get { return new MemberAttribute<string>(this, T.binder.Members[T._altova_mi_altova_Entity_altova_CompanyNumber]); } }
+		public MemberElement<SimpleElement<string>> Type2 { get { return new MemberElement<SimpleElement<string>>(this, T.binder.Members[T._altova_mi_altova_Entity_altova_Type2], n => new SimpleElement<string>(n)); } }
+	}
+	partial class PartModel
+	{
+		public MemberElement<SimpleElement<string>> CompanyPartNumber { get { return new MemberElement<SimpleElement<string>>(this, T.binder.Members[T._altova_mi_altova_PartModel_altova_CompanyPartNumber], n => new SimpleElement<string>(n)); } }
+		public MemberElement<SimpleElement<string>> Type2 { get { return new MemberElement<SimpleElement<string>>(this, T.binder.Members[T._altova_mi_altova_PartModel_altova_Type2], n => new SimpleElement<string>(n)); } }
+	}
+	partial class Release_Item
+	{
+		public MemberElement<SimpleElement<string>> Date { get { return new MemberElement<SimpleElement<string>>(this, T.binder.Members[T._altova_mi_altova_Release_Item_altova_Date], n => new SimpleElement<string>(n)); } }
+		public MemberElement<SimpleElement<string>> Quantity { get { return new MemberElement<SimpleElement<string>>(this, T.binder.Members[T._altova_mi_altova_Release_Item_altova_Quantity], n => new SimpleElement<string>(n)); } }
+	}
+	public partial class PurchaseInvoiceMaterialItemReference : TypeBase<PurchaseInvoiceMaterialItemReference>
+	{
+		public PurchaseInvoiceMaterialItemReference(XmlNode init) : base(init) { }
+		public MemberElement<PurchaseInvoiceMaterialItem> PurchaseInvoiceMaterialItem2 { get { return new MemberElement<PurchaseInvoiceMaterialItem>(this, T.binder.Members[T._altova_mi_altova_PurchaseInvoiceMaterialItemReference_altova_PurchaseInvoiceMaterialItem2], n => new PurchaseInvoiceMaterialItem(n)); } }
+	}
+	public partial class PurchaseInvoiceMaterialItem : TypeBase<PurchaseInvoiceMaterialItem>
+	{
+		public PurchaseInvoiceMaterialItem(XmlNode init) : base(init) { }
+		public MemberElement<MeasureUnit> CUM { get { return new MemberElement<MeasureUnit>(this, T.binder.Members[T._altova_mi_altova_PurchaseInvoiceMaterialItem_altova_CUM], n => new MeasureUnit(n)); } }
+		public MemberAttribute<string> CUMQuantity { get { return new MemberAttribute<string>(this, T.binder.Members[T._altova_mi_altova_PurchaseInvoiceMaterialItem_altova_CUMQuantity]); } }
+		public MemberAttribute<string> InvoiceNumber { get { return new MemberAttribute<string>(this, T.binder.Members[T._altova_mi_altova_PurchaseInvoiceMaterialItem_altova_InvoiceNumber]); } }
+		public MemberElement<ItemType> Item { get { return new MemberElement<ItemType>(this, T.binder.Members[T._altova_mi_altova_PurchaseInvoiceMaterialItem_altova_Item], n => new ItemType(n)); } }
+		public MemberElement<MeasureUnit> PUM { get { return new MemberElement<MeasureUnit>(this, T.binder.Members[T._altova_mi_altova_PurchaseInvoiceMaterialItem_altova_PUM], n => new MeasureUnit(n)); } }
+		public MemberAttribute<string> PUMQuantity { get { return new MemberAttribute<string>(this, T.binder.Members[T._altova_mi_altova_PurchaseInvoiceMaterialItem_altova_PUMQuantity]); } }
+		public MemberElement<PartModel> PartModel2 { get { return new MemberElement<PartModel>(this, T.binder.Members[T._altova_mi_altova_PurchaseInvoiceMaterialItem_altova_PartModel2], n => new PartModel(n)); } }
+		public MemberElement<Taxes> Taxes { get { return new MemberElement<Taxes>(this, T.binder.Members[T._altova_mi_altova_PurchaseInvoiceMaterialItem_altova_Taxes], n => new Taxes(n)); } }
+		public MemberAttribute<string> UnitaryPrice { get { return new MemberAttribute<string>(this, T.binder.Members[T._altova_mi_altova_PurchaseInvoiceMaterialItem_altova_UnitaryPrice]); } }
+	}
+	public class WMS_Reception2 : DocumentBase
+	{
+		public WMS_Reception2(XmlNode init) : base(init) { }
+		public MemberElement<WMSReceptionsType> WMSReceptions { get { return new MemberElement<WMSReceptionsType>(this, T.binder.Members[T._altova_mi_altova_WMS_Reception2_altova_WMSReceptions], n => new WMSReceptionsType(n)); } }
+		public static WMS_Reception2 LoadFromFile(string filename) { return new WMS_Reception2(XmlTreeOperations.LoadDocument(filename)); }
+		public static WMS_Reception2 LoadFromString(string xmlstring) { return new WMS_Reception2(XmlTreeOperations.LoadXml(xmlstring)); }
+		public static WMS_Reception2 CreateDocument() { return CreateDocument("UTF-8"); }
+		public static WMS_Reception2 CreateDocument(string encoding) { return new WMS_Reception2(NewDocument(encoding)); }
+	}
+	public partial class WMSReceptionsType : TypeBase<WMSReceptionsType>
+	{
+		public WMSReceptionsType(XmlNode init) : base(init) { }
+		public MemberElement<WMSReceptionHeader> WMSReception { get { return new MemberElement<WMSReceptionHeader>(this, T.binder.Members[T._altova_mi_altova_WMSReceptionsType_altova_WMSReception], n => new WMSReceptionHeader(n)); } }
+	}
+	public partial class WMSReceptionHeader : TypeBase<WMSReceptionHeader>
+	{
+		public WMSReceptionHeader(XmlNode init) : base(init) { }
+		public MemberElement<Entity> Company { get { return new MemberElement<Entity>(this, T.binder.Members[T._altova_mi_altova_WMSReceptionHeader_altova_Company], n => new Entity(n)); } }
+		public MemberAttribute<Altova.Types.DateTime> Date { get { return new MemberAttribute<Altova.Types.DateTime>(this, T.binder.Members[T._altova_mi_altova_WMSReceptionHeader_altova_Date]); } }
+		public MemberElement<ItemsType3> Items { get { return new MemberElement<ItemsType3>(this, T.binder.Members[T._altova_mi_altova_WMSReceptionHeader_altova_Items], n => new ItemsType3(n)); } }
+		public MemberElement<CompanyLocation> ReceptionLocation { get { return new MemberElement<CompanyLocation>(this, T.binder.Members[T._altova_mi_altova_WMSReceptionHeader_altova_ReceptionLocation], n => new CompanyLocation(n)); } }
+	}
+	public partial class ItemsType3 : TypeBase<ItemsType3>
+	{
+		public ItemsType3(XmlNode init) : base(init) { }
+		public MemberElement<WMSReceptionItem> Item { get { return new MemberElement<WMSReceptionItem>(this, T.binder.Members[T._altova_mi_altova_ItemsType3_altova_Item], n => new WMSReceptionItem(n)); } }
+	}
+	public partial class WMSReceptionItem : TypeBase<WMSReceptionItem>
+	{
+		public WMSReceptionItem(XmlNode init) : base(init) { }
+		public MemberElement<PackingListItem> PackingListItem2 { get { return new MemberElement<PackingListItem>(this, T.binder.Members[T._altova_mi_altova_WMSReceptionItem_altova_PackingListItem2], n => new PackingListItem(n)); } }
+	}
+	public partial class PackingListItemReference : TypeBase<PackingListItemReference>
+	{
+		public PackingListItemReference(XmlNode init) : base(init) { }
+		public MemberElement<PurchaseInvoiceMaterialItemReference> InvoiceItem { get { return new MemberElement<PurchaseInvoiceMaterialItemReference>(this, T.binder.Members[T._altova_mi_altova_PackingListItemReference_altova_InvoiceItem], n => new PurchaseInvoiceMaterialItemReference(n)); } }
+		public MemberElement<Purchase_Order_Item_Reference> OrderItem { get { return new MemberElement<Purchase_Order_Item_Reference>(this, T.binder.Members[T._altova_mi_altova_PackingListItemReference_altova_OrderItem], n => new Purchase_Order_Item_Reference(n)); } }
+		public MemberElement<Release_ItemReference> ReleaseItem { get { return new MemberElement<Release_ItemReference>(this, T.binder.Members[T._altova_mi_altova_PackingListItemReference_altova_ReleaseItem], n => new Release_ItemReference(n)); } }
+		public MemberElement<PackingListItem> PackingListItem2 { get { return new MemberElement<PackingListItem>(this, T.binder.Members[T._altova_mi_altova_PackingListItemReference_altova_PackingListItem2], n => new PackingListItem(n)); } }
+	}
+	public partial class Purchase_Order_Item_Reference : TypeBase<Purchase_Order_Item_Reference>
+	{
+		public Purchase_Order_Item_Reference(XmlNode init) : base(init) { }
+		public MemberAttribute<string> OrderNumber { get { return new MemberAttribute<string>(this, T.binder.Members[T._altova_mi_altova_Purchase_Order_Item_Reference_altova_OrderNumber]); } }
+		public MemberElement<Purchase_Order_Item> Purcharse_Order_Item { get { return new MemberElement<Purchase_Order_Item>(this, T.binder.Members[T._altova_mi_altova_Purchase_Order_Item_Reference_altova_Purcharse_Order_Item], n => new Purchase_Order_Item(n)); } }
+	}
+	public partial class Purchase_Order_Item : TypeBase<Purchase_Order_Item>
+	{
+		public Purchase_Order_Item(XmlNode init) : base(init) { }
+		public MemberElement<SimpleElement<string>> CompanyNumber { get { return new MemberElement<SimpleElement<string>>(this, T.binder.Members[T._altova_mi_altova_Purchase_Order_Item_altova_CompanyNumber], n => new SimpleElement<string>(n)); } }
+		public MemberElement<ItemType> Item { get { return new MemberElement<ItemType>(this, T.binder.Members[T._altova_mi_altova_Purchase_Order_Item_altova_Item], n => new ItemType(n)); } }
+		public MemberElement<SimpleElement<string>> SupplierNumber { get { return new MemberElement<SimpleElement<string>>(this, T.binder.Members[T._altova_mi_altova_Purchase_Order_Item_altova_SupplierNumber], n => new SimpleElement<string>(n)); } }
+	}
+	public partial class StatusWMS : TypeBase<StatusWMS>
+	{
+		public StatusWMS(XmlNode init) : base(init) { }
+		public MemberAttribute<string> Code { get { return new MemberAttribute<string>(this, T.binder.Members[T._altova_mi_altova_StatusWMS_altova_Code]); } }
+		public MemberElement<Description> Description2 { get { return new MemberElement<Description>(this, T.binder.Members[T._altova_mi_altova_StatusWMS_altova_Description2], n => new Description(n)); } }
+		public MemberElement<Name> Name { get { return new MemberElement<Name>(this, T.binder.Members[T._altova_mi_altova_StatusWMS_altova_Name], n => new Name(n)); } }
+	}
+	public partial class StoreHouse : TypeBase<StoreHouse>
+	{
+		public StoreHouse(XmlNode init) : base(init) { }
+		public MemberAttribute<bool> IsStoreHouseDefault { get { return new MemberAttribute<bool>(this, T.binder.Members[T._altova_mi_altova_StoreHouse_altova_IsStoreHouseDefault]); } }
+		public MemberElement<Location> Location2 { get { return new MemberElement<Location>(this, T.binder.Members[T._altova_mi_altova_StoreHouse_altova_Location2], n => new Location(n)); } }
+		public MemberAttribute<string> StoreHouseName { get { return new MemberAttribute<string>(this, T.binder.Members[T._altova_mi_altova_StoreHouse_altova_StoreHouseName]); } }
+		public MemberElement<StatusWMS> Type2 { get { return new MemberElement<StatusWMS>(this, T.binder.Members[T._altova_mi_altova_StoreHouse_altova_Type2], n => new StatusWMS(n)); } }
+	}
+	public partial class PackingListItem : TypeBase<PackingListItem>
+	{
+		public PackingListItem(XmlNode init) : base(init) { }
+		public MemberElement<PurchaseInvoiceMaterialItemReference> InvoiceItem { get { return new MemberElement<PurchaseInvoiceMaterialItemReference>(this, T.binder.Members[T._altova_mi_altova_PackingListItem_altova_InvoiceItem], n => new PurchaseInvoiceMaterialItemReference(n)); } }
+		public MemberElement<Purchase_Order_Item_Reference> OrderItem { get { return new MemberElement<Purchase_Order_Item_Reference>(this, T.binder.Members[T._altova_mi_altova_PackingListItem_altova_OrderItem], n => new Purchase_Order_Item_Reference(n)); } }
+		public MemberElement<Release_ItemReference> ReleaseItem { get { return new MemberElement<Release_ItemReference>(this, T.binder.Members[T._altova_mi_altova_PackingListItem_altova_ReleaseItem], n => new Release_ItemReference(n)); } }
+	}
+	public partial class Taxes : TypeBase<Taxes>
+	{
+		public Taxes(XmlNode init) : base(init) { }
+	}
+	public partial class Name : TypeBase<Name>
+	{
+		public Name(XmlNode init) : base(init) { }
+		public MemberAttribute<string> Culture { get { return new MemberAttribute<string>(this, T.binder.Members[T._altova_mi_altova_Name_altova_Culture]); } }
+		public MemberAttribute<string> DisplayDescription { get { return new MemberAttribute<string>(this, T.binder.Members[T._altova_mi_altova_Name_altova_DisplayDescription]); } }
+	}
+}
+namespace XmlV2Class.WMS_Reception_Item
+{
+	using T = global::XmlV2Class.WMS_Reception_Item.WMS_Reception_Item_TypeInfo;
+	partial class Log
+	{
+		public MemberElement<SimpleElement<string>> LogText { get { return new MemberElement<SimpleElement<string>>(this, T.binder.Members[T._altova_mi_altova_Log_altova_LogText], n => new SimpleElement<string>(n)); } }
+	}
+	public partial class WMSReceptionItem : TypeBase<WMSReceptionItem>
+	{
+		public WMSReceptionItem(XmlNode init) : base(init) { }
+		public MemberElement<PackingListItemType> PackingListItem2 { get { return new MemberElement<PackingListItemType>(this, T.binder.Members[T._altova_mi_altova_WMSReceptionItem_altova_PackingListItem2], n => new PackingListItemType(n)); } }
+		public MemberElement<QuantityCUM> QuantityCUM { get { return new MemberElement<QuantityCUM>(this, T.binder.Members[T._altova_mi_altova_WMSReceptionItem_altova_QuantityCUM], n => new QuantityCUM(n)); } }
+		public MemberElement<StoreHouseType> StoreHouse2 { get { return new MemberElement<StoreHouseType>(this, T.binder.Members[T._altova_mi_altova_WMSReceptionItem_altova_StoreHouse2], n => new StoreHouseType(n)); } }
+		public MemberElement<WithoutInspection> WithoutInspection { get { return new MemberElement<WithoutInspection>(this, T.binder.Members[T._altova_mi_altova_WMSReceptionItem_altova_WithoutInspection], n => new WithoutInspection(n)); } }
+		public MemberElement<WithoutPackage> WithoutPackage { get { return new MemberElement<WithoutPackage>(this, T.binder.Members[T._altova_mi_altova_WMSReceptionItem_altova_WithoutPackage], n => new WithoutPackage(n)); } }
+		public MemberElement<YMSLocationType> YMSLocation { get { return new MemberElement<YMSLocationType>(this, T.binder.Members[T._altova_mi_altova_WMSReceptionItem_altova_YMSLocation], n => new YMSLocationType(n)); } }
+	}
+	public partial class Purchase_Order_Item_Reference : TypeBase<Purchase_Order_Item_Reference>
+	{
+		public Purchase_Order_Item_Reference(XmlNode init) : base(init) { }
+		public MemberElement<Purcharse_Order_Item> Purcharse_Order_Item { get { return new MemberElement<Purcharse_Order_Item>(this, T.binder.Members[T._altova_mi_altova_Purchase_Order_Item_Reference_altova_Purcharse_Order_Item], n => new Purcharse_Order_Item(n)); } }
+	}
+	public partial class Purcharse_Order_Item : TypeBase<Purcharse_Order_Item>
+	{
+		public Purcharse_Order_Item(XmlNode init) : base(init) { }
+		public MemberAttribute<int> Item { get { return new MemberAttribute<int>(this, T.binder.Members[T._altova_mi_altova_Purcharse_Order_Item_altova_Item]); } }
+		public MemberElement<SimpleElement<string>> OrderNumber { get { return new MemberElement<SimpleElement<string>>(this, T.binder.Members[T._altova_mi_altova_Purcharse_Order_Item_altova_OrderNumber], n => new SimpleElement<string>(n)); } }
+	}
+	public partial class PackingListItemType : TypeBase<PackingListItemType>
+	{
+		public PackingListItemType(XmlNode init) : base(init) { }
+		public MemberElement<PackingListItemType> PackingListItem2 { get { return new MemberElement<PackingListItemType>(this, T.binder.Members[T._altova_mi_altova_PackingListItemType_altova_PackingListItem2], n => new PackingListItemType(n)); } }
+		public MemberElement<InvoiceItem> InvoiceItem { get { return new MemberElement<InvoiceItem>(this, T.binder.Members[T._altova_mi_altova_PackingListItemType_altova_InvoiceItem], n => new InvoiceItem(n)); } }
+		public MemberElement<Purchase_Order_Item_Reference> OrderItem { get { return new MemberElement<Purchase_Order_Item_Reference>(this, T.binder.Members[T._altova_mi_altova_PackingListItemType_altova_OrderItem], n => new Purchase_Order_Item_Reference(n)); } }
+		public MemberAttribute<int> Quantity { get { return new MemberAttribute<int>(this, T.binder.Members[T._altova_mi_altova_PackingListItemType_altova_Quantity]); } }
+		public MemberElement<Release_ItemReference> ReleaseItem { get { return new MemberElement<Release_ItemReference>(this, T.binder.Members[T._altova_mi_altova_PackingListItemType_altova_ReleaseItem], n => new Release_ItemReference(n)); } }
+	}
+	public partial class QuantityCUM : TypeBase<QuantityCUM>
+	{
+		public QuantityCUM(XmlNode init) : base(init) { }
+	}
+	public partial class StoreHouseType : TypeBase<StoreHouseType>
+	{
+		public StoreHouseType(XmlNode init) : base(init) { }
+		public MemberAttribute<string> StoreHouseName { get { return new MemberAttribute<string>(this, T.binder.Members[T._altova_mi_altova_StoreHouseType_altova_StoreHouseName]); } }
+	}
+	public partial class WithoutInspection : TypeBase<WithoutInspection>
+	{
+		public WithoutInspection(XmlNode init) : base(init) { }
+	}
+	public partial class WithoutPackage : TypeBase<WithoutPackage>
+	{
+		public WithoutPackage(XmlNode init) : base(init) { }
+	}
+	public partial class YMSLocationType : TypeBase<YMSLocationType>
+	{
+		public YMSLocationType(XmlNode init) : base(init) { }
+	}
+	public partial class InvoiceItem : TypeBase<InvoiceItem>
+	{
+		public InvoiceItem(XmlNode init) : base(init) { }
+		public MemberElement<PurchaseInvoiceMaterialItem> PurchaseInvoiceMaterialItem2 { get { return new MemberElement<PurchaseInvoiceMaterialItem>(this, T.binder.Members[T._altova_mi_altova_InvoiceItem_altova_PurchaseInvoiceMaterialItem2], n => new PurchaseInvoiceMaterialItem(n)); } }
+	}
+	public partial class MeasureUnit : TypeBase<MeasureUnit>
+	{
+		public MeasureUnit(XmlNode init) : base(init) { }
+	}
+}
+namespace XmlV2Class.Inbox
+{
+	public class Inbox : DocumentBase
+	{
+		public Inbox(XmlNode init) : base(init) { }
+		public MemberElement<InboxType> Inbox2 { get { return new MemberElement<InboxType>(this, Named.Element("Inbox"), n => new InboxType(n)); } }
+		public static Inbox LoadFromFile(string filename) { return new Inbox(XmlTreeOperations.LoadDocument(filename)); }
+		public static Inbox LoadFromString(string xmlstring) { return new Inbox(XmlTreeOperations.LoadXml(xmlstring)); }
+		public static Inbox CreateDocument() { return CreateDocument("UTF-8"); }
+		public static Inbox CreateDocument(string encoding) { return new Inbox(NewDocument(encoding)); }
+	}
+	public partial class InboxType : TypeBase<InboxType>
+	{
+		public InboxType(XmlNode init) : base(init) { }
+		public MemberElement<SimpleElement<bool>> Message { get { return new MemberElement<SimpleElement<bool>>(this, Named.Element("Message"), n => new SimpleElement<bool>(n)); } }
+		public MemberElement<User> Receiver { get { return new MemberElement<User>(this, Named.Element("Receiver"), n => new User(n)); } }
+		public MemberElement<SimpleElement<bool>> Subject { get { return new MemberElement<SimpleElement<bool>>(this, Named.Element("Subject"), n => new SimpleElement<bool>(n)); } }
+		public MemberElement<User> User2 { get { return new MemberElement<User>(this, Named.Element("User2"), n => new User(n)); } }
+	}
+	public partial class User : TypeBase<User>
+	{
+		public User(XmlNode init) : base(init) { }
+		public MemberAttribute<string> eMail { get { return new MemberAttribute<string>(this, Named.Attribute("eMail")); } }
+	}
+}
+namespace XmlV2Class.PartUnitMeasureConversion
+{
+	using T = global::XmlV2Class.PartUnitMeasureConversion.PartUnitMeasureConversion_TypeInfo;
+	public class PartUnitMeasureConversion2 : DocumentBase
+	{
+		public PartUnitMeasureConversion2(XmlNode init) : base(init) { }
+		public MemberElement<PartConversionsType> PartConversions { get { return new MemberElement<PartConversionsType>(this, T.binder.Members[T._altova_mi_altova_PartUnitMeasureConversion2_altova_PartConversions], n => new PartConversionsType(n)); } }
+		public static PartUnitMeasureConversion2 LoadFromFile(string filename) { return new PartUnitMeasureConversion2(XmlTreeOperations.LoadDocument(filename)); }
+		public static PartUnitMeasureConversion2 LoadFromString(string xmlstring) { return new PartUnitMeasureConversion2(XmlTreeOperations.LoadXml(xmlstring)); }
+		public static PartUnitMeasureConversion2 CreateDocument() { return CreateDocument("UTF-8"); }
+		public static PartUnitMeasureConversion2 CreateDocument(string encoding) { return new PartUnitMeasureConversion2(NewDocument(encoding)); }
+	}
+	public partial class PartConversionsType : TypeBase<PartConversionsType>
+	{
+		public PartConversionsType(XmlNode init) : base(init) { }
+		public MemberElement<PartConversion> PartConversion2 { get { return new MemberElement<PartConversion>(this, T.binder.Members[T._altova_mi_altova_PartConversionsType_altova_PartConversion2], n => new PartConversion(n)); } }
+	}
+	public partial class PartConversion : TypeBase<PartConversion>
+	{
+		public PartConversion(XmlNode init) : base(init) { }
+		public MemberAttribute<string> Active { get { return new MemberAttribute<string>(this, T.binder.Members[T._altova_mi_altova_PartConversion_altova_Active]); } }
+		public MemberAttribute<string> CompanyNumber { get { return new MemberAttribute<string>(this, T.binder.Members[T._altova_mi_altova_PartConversion_altova_CompanyNumber]); } }
+		public MemberElement<SimpleElement<string>> CompanyPartNumber { get { return new MemberElement<SimpleElement<string>>(this, T.binder.Members[T._altova_mi_altova_PartConversion_altova_CompanyPartNumber], n => new SimpleElement<string>(n)); } }
+		public MemberElement<SimpleElement<decimal>> ConversionFactor { get { return new MemberElement<SimpleElement<decimal>>(this, T.binder.Members[T._altova_mi_altova_PartConversion_altova_ConversionFactor], n => new SimpleElement<decimal>(n)); } }
+		public MemberElement<SimpleElement<string>> SupplierNumber { get { return new MemberElement<SimpleElement<string>>(this, T.binder.Members[T._altova_mi_altova_PartConversion_altova_SupplierNumber], n => new SimpleElement<string>(n)); } }
+		public MemberElement<UnitMesaureConversion> UnitMesaureConversion { get { return new MemberElement<UnitMesaureConversion>(this, T.binder.Members[T._altova_mi_altova_PartConversion_altova_UnitMesaureConversion], n => new UnitMesaureConversion(n)); } }
+		public MemberElement<UnitMesaurePart> UnitMesaurePart { get { return new MemberElement<UnitMesaurePart>(this, T.binder.Members[T._altova_mi_altova_PartConversion_altova_UnitMesaurePart], n => new UnitMesaurePart(n)); } }
+	}
+	public partial class UnitMesaureConversion : TypeBase<UnitMesaureConversion>
+	{
+		public UnitMesaureConversion(XmlNode init) : base(init) { }
+		public MemberAttribute<string> Name { get { return new MemberAttribute<string>(this, T.binder.Members[T._altova_mi_altova_UnitMesaureConversion_altova_Name]); } }
+		public MemberAttribute<string> Type2 { get { return new MemberAttribute<string>(this, T.binder.Members[T._altova_mi_altova_UnitMesaureConversion_altova_Type2]); } }
+	}
+	public partial class UnitMesaurePart : TypeBase<UnitMesaurePart>
+	{
+		public UnitMesaurePart(XmlNode init) : base(init) { }
+		public MemberAttribute<string> Name { get { return new MemberAttribute<string>(this, T.binder.Members[T._altova_mi_altova_UnitMesaurePart_altova_Name]); } }
+		public MemberAttribute<string> Type2 { get { return new MemberAttribute<string>(this, T.binder.Members[T._altova_mi_altova_UnitMesaurePart_altova_Type2]); } }
+	}
+}
+namespace XmlV2Class.Yard_Reception
+{
+	using T = global::XmlV2Class.Yard_Reception.Yard_Reception_TypeInfo;
+	public partial class YardLocation : TypeBase<YardLocation>
+	{
+		public YardLocation(XmlNode init) : base(init) { }
+		public MemberAttribute<string> CanReceive { get { return new MemberAttribute<string>(this, T.binder.Members[T._altova_mi_altova_YardLocation_altova_CanReceive]); } }
+		public MemberElement<Code> Code { get { return new MemberElement<Code>(this, T.binder.Members[T._altova_mi_altova_YardLocation_altova_Code], n => new Code(n)); } }
+		public MemberElement<SimpleElement<string>> Description2 { get { return new MemberElement<SimpleElement<string>>(this, T.binder.Members[T._altova_mi_altova_YardLocation_altova_Description2], n => new SimpleElement<string>(n)); } }
+		public MemberElement<ERPCode> ERPCode { get { return new MemberElement<ERPCode>(this, T.binder.Members[T._altova_mi_altova_YardLocation_altova_ERPCode], n => new ERPCode(n)); } }
+		public MemberElement<Location> Location2 { get { return new MemberElement<Location>(this, T.binder.Members[T._altova_mi_altova_YardLocation_altova_Location2], n => new Location(n)); } }
+		public MemberElement<ParentYardLocation> ParentYardLocation { get { return new MemberElement<ParentYardLocation>(this, T.binder.Members[T._altova_mi_altova_YardLocation_altova_ParentYardLocation], n => new ParentYardLocation(n)); } }
+	}
+	public partial class Code : TypeBase<Code>
+	{
+		public Code(XmlNode init) : base(init) { }
+	}
+	public partial class ERPCode : TypeBase<ERPCode>
+	{
+		public ERPCode(XmlNode init) : base(init) { }
+	}
+	partial class Location
+	{
+		public MemberElement<Entity> Company { get { return new MemberElement<Entity>(this, T.binder.Members[T._altova_mi_altova_Location_altova_Company], n => new Entity(n)); } }
+		public MemberElement<Location> Location2 { get { return new MemberElement<Location>(this, T.binder.Members[T._altova_mi_altova_Location_altova_Location2], n => new Location(n)); } }
+		public MemberAttribute<string> LocationNumber { get { return new MemberAttribute<string>(this, T.binder.Members[T._altova_mi_altova_Location_altova_LocationNumber]); } }
+	}
+	public partial class ParentYardLocation : TypeBase<ParentYardLocation>
+	{
+		public ParentYardLocation(XmlNode init) : base(init) { }
+		public MemberElement<Location> Location2 { get { return new MemberElement<Location>(this, T.binder.Members[T._altova_mi_altova_ParentYardLocation_altova_Location2], n => new Location(n)); } }
+	}
+	partial class Entity
+	{
+		public MemberAttribute<string> CompanyNumber { get { return new MemberAttribute<string>(this, T.binder.Members[T._altova_mi_altova_Entity_altova_CompanyNumber]); } }
+		public MemberElement<SimpleElement<string>> Type2 { get { return new MemberElement<SimpleElement<string>>(this, T.binder.Members[T._altova_mi_altova_Entity_altova_Type2], n => new SimpleElement<string>(n)); } }
+	}
+}
+namespace XmlV2Class.GenericLayout
+{
+	public class GenericLayout2 : DocumentBase
+	{
+		public GenericLayout2(XmlNode init) : base(init) { }
+		public static GenericLayout2 LoadFromFile(string filename) { return new GenericLayout2(XmlTreeOperations.LoadDocument(filename)); }
+		public static GenericLayout2 LoadFromString(string xmlstring) { return new GenericLayout2(XmlTreeOperations.LoadXml(xmlstring)); }
+		public static GenericLayout2 CreateDocument() { return CreateDocument("UTF-8"); }
+		public static GenericLayout2 CreateDocument(string encoding) { return new GenericLayout2(NewDocument(encoding)); }
+	}
+}
+namespace XmlV2Class.OperationDataStatus
+{
+	using T = global::XmlV2Class.OperationDataStatus.OperationDataStatus_TypeInfo;
+	public class OperationDataStatus2 : DocumentBase
+	{
+		public OperationDataStatus2(XmlNode init) : base(init) { }
+		public MemberElement<OperationDataList> OperationDataList { get { return new MemberElement<OperationDataList>(this, T.binder.Members[T._altova_mi_altova_OperationDataStatus2_altova_OperationDataList], n => new OperationDataList(n)); } }
+		public static OperationDataStatus2 LoadFromFile(string filename) { return new OperationDataStatus2(XmlTreeOperations.LoadDocument(filename)); }
+		public static OperationDataStatus2 LoadFromString(string xmlstring) { return new OperationDataStatus2(XmlTreeOperations.LoadXml(xmlstring)); }
+		public static OperationDataStatus2 CreateDocument() { return CreateDocument("UTF-8"); }
+		public static OperationDataStatus2 CreateDocument(string encoding) { return new OperationDataStatus2(NewDocument(encoding)); }
+	}
+	public partial class OperationDataList : TypeBase<OperationDataList>
+	{
+		public OperationDataList(XmlNode init) : base(init) { }
+	}
+}
+namespace XmlV2Class.MaterialStructureActual
+{
+	using T = global::XmlV2Class.MaterialStructureActual.MaterialStructureActual_TypeInfo;
+	public class MaterialStructureActual2 : DocumentBase
+	{
+		public MaterialStructureActual2(XmlNode init) : base(init) { }
+		public MemberElement<BOM_Actual> BOM_Actual { get { return new MemberElement<BOM_Actual>(this, T.binder.Members[T._altova_mi_altova_MaterialStructureActual2_altova_BOM_Actual], n => new BOM_Actual(n)); } }
+		public static MaterialStructureActual2 LoadFromFile(string filename) { return new MaterialStructureActual2(XmlTreeOperations.LoadDocument(filename)); }
+		public static MaterialStructureActual2 LoadFromString(string xmlstring) { return new MaterialStructureActual2(XmlTreeOperations.LoadXml(xmlstring)); }
+		public static MaterialStructureActual2 CreateDocument() { return CreateDocument("UTF-8"); }
+		public static MaterialStructureActual2 CreateDocument(string encoding) { return new MaterialStructureActual2(NewDocument(encoding)); }
+	}
+	public partial class BOM_Actual : TypeBase<BOM_Actual>
+	{
+		public BOM_Actual(XmlNode init) : base(init) { }
+	}
+}
+namespace XmlV2Class.Prepedimento.xs
+{
+	partial class anyType
+	{
+		public string Value { get { return new SimpleElement<string>(Node).Value; } set { new SimpleElement<string>(Node).Value = value; } }
+	}
+	public partial class booleanType : TypeBase<booleanType>
+	{
+		public booleanType(XmlNode init) : base(init) { }
+		public string Value { get { return new SimpleElement<string>(Node).Value; } set { new SimpleElement<string>(Node).Value = value; } }
+	}
+}
+namespace XmlV2Class.WMS_Reception.xs
+{
+	public partial class anyType : TypeBase<anyType>
+	{
+		public anyType(XmlNode init) : base(init) { }
+	}
+}
