@@ -152,6 +152,7 @@ namespace SupplyTrack.Objects
         public int IdPackingList { get; set; }
         public int IdDestinationLocation { get; set; }
         public int IdCargoRelease { get; set; }
+        public int IdPartModel { get; set; }
         public int IdWWithdrawal { get; set; }
         public bool PendingForWMS { get; set; }
     }

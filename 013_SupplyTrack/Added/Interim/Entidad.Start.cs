@@ -1,8 +1,8 @@
-// Interim: the members of EntidadBLL and EntidadDAL that the sign-in page and CompaniaBLL call, copied from
-// src/SupplyTrack.BLL/EntidadBLL.cs and src/DB/DAL/EntidadDAL.cs. Those files can't compile yet: EntidadBLL takes
-// 015's XmlV2Class.Release_Order.Entity/Log/Location and XmlV2Class.Entity.Entity2 (015 lacks them) and, with
-// EntidadDAL, the 013 objects DataMassLoading_Entities, ClavesXEntidad, AlternativeAddress(+Finder), PatentXEntity,
-// WSTransferParam, ResultObjects, ReleaseOrderHeader, Objects.WSV2.Entity. Delete this file when they come in.
+// Interim: the members of EntidadBLL that the sign-in page and CompaniaBLL call, copied from
+// src/SupplyTrack.BLL/EntidadBLL.cs (src/DB/DAL/EntidadDAL.cs is in the build). That file can't compile yet: it still
+// needs UbicacionBLL/Ubicacion, CatalogoBLL, WebServiceClass/WebServiceType, AddressBLL, NumberPattern(BLL),
+// PatentXEntityDAL, and 015's XmlV2Class.GoodsTransferProof.User clashes with SupplyTrack.Objects.User there.
+// Delete this file when it comes in.
 using System;
 using System.Collections.Generic;
 using IBatisNet.DataMapper;
@@ -58,37 +58,3 @@ namespace SupplyTrack.BLL
     }
 }
 
-namespace SupplyTrack.DAL
-{
-    public class EntidadDAL : GenericDAL<Entidad, Int32, EntidadFinder>
-    {
-        public virtual IList<Entidad> SelectAllEntitiesByType(EntidadFinder param)
-        {
-            if (mapper == null)
-                mapper = Mapper.Instance();
-
-            return mapper.QueryForList<Entidad>("SelectAllEntitiesByType", param);
-        }
-
-        public virtual IList<Entidad> SelectChildEntity(EntidadFinder param)
-        {
-            if (mapper == null)
-                mapper = Mapper.Instance();
-            return mapper.QueryForList<Entidad>("SelectChildEntity", param);
-        }
-
-        public IList<Entidad> SelectEntityByUniqueKey(string entityNumber, int? idParentEntity)
-        {
-            EntidadFinder param = new EntidadFinder();
-            param.IdEntidadP = idParentEntity ?? -1;
-            param.NumeroEntidad = entityNumber;
-            if (param.IdEntidadP == 0)
-            {
-                param.IdEntidadP = -1;
-            }
-            if (mapper == null)
-                mapper = Mapper.Instance();
-            return mapper.QueryForList<Entidad>("SelectEntityByUniqueKey", param);
-        }
-    }
-}

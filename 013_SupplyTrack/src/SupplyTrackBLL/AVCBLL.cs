@@ -4,7 +4,7 @@ using SupplyTrack.Objects;
 using SupplyTrack.DAL;
 namespace SupplyTrack.BLL
 {
-    public class AVCBLL : GenericBLL<AVC, AVCDAL,int,AVC>
+    public partial class AVCBLL : GenericBLL<AVC, AVCDAL,int,AVC>
     {
         public AVCBLL(LoginInfo li)
             : base(li)

@@ -20,7 +20,7 @@ namespace SupplyTrack.BLL
     /// <summary>
     /// Business Logic Layer class for representing SATPedimento entity
     /// </summary>
-    public class SATPedimentoBLL : GenericBLL<BE.SATPedimento, DAL.SATPedimentoDAL, int, BE.SATPedimentoFinder>
+    public partial class SATPedimentoBLL : GenericBLL<BE.SATPedimento, DAL.SATPedimentoDAL, int, BE.SATPedimentoFinder>
     {
         #region Methods
 

@@ -15,7 +15,7 @@ using System.Globalization;
 
 namespace SupplyTrack.BLL
 {
-    public class AVCBLL : GenericBLL<AVC, AVCDAL, int, AVC>
+    public partial class AVCBLL : GenericBLL<AVC, AVCDAL, int, AVC>
     {
         public ObjectResponseAPI GetAVCAPI(int idAVC)
         {

@@ -15,7 +15,7 @@ using SupplyTrack.Events;
 
 namespace SupplyTrack.BLL
 {
-    public class PedimentoBLL : GenericBLL<Pedimento, PedimentoDAL, Int32, PedimentoFinder>
+    public partial class PedimentoBLL : GenericBLL<Pedimento, PedimentoDAL, Int32, PedimentoFinder>
     {
         /// <summary>
         /// This method is part of the Business Events. It sends the corresponding events of the business requirements once the Import Export From has been closed.

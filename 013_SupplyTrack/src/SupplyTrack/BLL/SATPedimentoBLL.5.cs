@@ -27,7 +27,7 @@ using Microsoft.Web.GeneratedImage;
 
 namespace SupplyTrack.BLL
 {
-    public class SATPedimentoBLL : GenericBLL<SATPedimento, SATPedimentoDAL, int, SATPedimentoFinder>
+    public partial class SATPedimentoBLL : GenericBLL<SATPedimento, SATPedimentoDAL, int, SATPedimentoFinder>
     {
         /// <summary>
         /// Procesamiento del archivo 555 de GLOSA

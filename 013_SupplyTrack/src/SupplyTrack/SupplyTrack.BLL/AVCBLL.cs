@@ -11,7 +11,7 @@ using RestSharp;
 
 namespace SupplyTrack.BLL
 {
-    public class AVCBLL : GenericBLL<AVC, AVCDAL, int, AVC>
+    public partial class AVCBLL : GenericBLL<AVC, AVCDAL, int, AVC>
     {
         public ObjectResponseAPI SendUpdateAVCAPI(int idAVC)
         {

@@ -48,7 +48,7 @@ namespace SupplyTrack.BLL
     /// <summary>
     /// Summary description for SATPedimentoBLL.    
     /// </summary>
-    public class SATPedimentoBLL : GenericBLL<SupplyTrack.Objects.SATPedimento, SupplyTrack.DAL.SATPedimentoDAL, Int32, SupplyTrack.Objects.SATPedimentoFinder>
+    public partial class SATPedimentoBLL : GenericBLL<SupplyTrack.Objects.SATPedimento, SupplyTrack.DAL.SATPedimentoDAL, Int32, SupplyTrack.Objects.SATPedimentoFinder>
     {
         //NUEVO PROCESO DE PROCESAMIENTO DE ARCHIVOS PARA GLOSA
 

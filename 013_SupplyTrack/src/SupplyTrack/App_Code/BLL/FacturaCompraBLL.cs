@@ -10,7 +10,7 @@ namespace SupplyTrack.BLL
 
     #region FacturaCompraBLL
 
-    public class FacturaCompraBLL : GenericBLL<FacturaCompra, FacturaCompraDAL, int, FacturaFinder>
+    public partial class FacturaCompraBLL : GenericBLL<FacturaCompra, FacturaCompraDAL, int, FacturaFinder>
     {
         protected System.Resources.ResourceManager LocRM;
         

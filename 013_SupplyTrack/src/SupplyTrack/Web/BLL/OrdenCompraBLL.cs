@@ -23,7 +23,7 @@ using Brimelor.Shared.Enums;
 
 namespace SupplyTrack.BLL
 {
-    public class OrdenCompraBLL : GenericBLL<OrdenCompra, OrdenCompraDAL, int, OrdenFinder>
+    public partial class OrdenCompraBLL : GenericBLL<OrdenCompra, OrdenCompraDAL, int, OrdenFinder>
     {
 
         #region Properties

@@ -5,7 +5,7 @@ using SupplyTrack.DAL;
 
 namespace SupplyTrack.BLL
 {
-    public class SATPedimentoBLL : GenericBLL<SupplyTrack.Objects.SATPedimento, SATPedimentoDAL, int, SupplyTrack.Objects.SATPedimentoFinder>
+    public partial class SATPedimentoBLL : GenericBLL<SupplyTrack.Objects.SATPedimento, SATPedimentoDAL, int, SupplyTrack.Objects.SATPedimentoFinder>
     {
         public void ProcessingFile554(int idfile, System.IO.StreamReader reader, string identity, Dictionary<string, int> SATPedimentoMap, Dictionary<string, int> SATPedimentoPartidaMap)
         {

@@ -1,0 +1,30 @@
+// Written for the build: the base of the catalog objects (Cat*, ParteModelo, ...) and the translation of a catalog
+// entry into a culture, as GenericCatalogBLL/GenericCatalogDAL use them. No first-commit file holds them.
+using System;
+
+namespace SupplyTrack.Objects
+{
+    /// <summary>
+    /// A catalog entry: its id (int, or the culture code for CatLanguage), name and description in a culture.
+    /// </summary>
+    [Serializable]
+    public class Catalog
+    {
+        public object IdCatalog { get; set; }
+        public string Name { get; set; } = string.Empty;
+        public string Description { get; set; } = string.Empty;
+        public string Culture { get; set; } = string.Empty;
+    }
+
+    /// <summary>
+    /// The name and description of a catalog entry in one culture.
+    /// </summary>
+    [Serializable]
+    public class Translation
+    {
+        public object IdCatalog { get; set; }
+        public string Culture { get; set; }
+        public string Name { get; set; }
+        public string Description { get; set; }
+    }
+}

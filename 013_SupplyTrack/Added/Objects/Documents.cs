@@ -1,0 +1,262 @@
+// Written for the build: documents of 013 that no first-commit file holds (locations, transport documents, invoice
+// and packing-list lines), with the members their callers, DALs and maps use (plain classes, as the other Objects).
+using System;
+
+namespace SupplyTrack.Objects
+{
+    /// <summary>
+    /// A location (plant, warehouse, dock...) of an entity (GT_UBICACIONES).
+    /// </summary>
+    [Serializable]
+    public class Ubicacion
+    {
+        public int IdEntidad { get; set; } = -1;
+        [KeyProperty] public int IdUbicacion { get; set; } = -1;
+        public int IdPais { get; set; } = -1;
+        public string NumeroUbicacion { get; set; }
+        public int IdCiudad { get; set; } = -1;
+        public string Domicilio { get; set; }
+        public string Descripcion { get; set; }
+        public string LstStatusWMS { get; set; }
+        public bool Activo { get; set; }
+        public string Ciudad { get; set; }
+        public int IdEstado { get; set; } = -1;
+        public bool YMS { get; set; }
+        public bool AutoReleaseFinalConfirmation { get; set; }
+        public string Estado { get; set; }
+        public string CP { get; set; }
+        public bool WMS { get; set; }
+        public int IdTipoUbicacion { get; set; } = -1;
+        public bool Nacional { get; set; }
+        public string TipoEntidad { get; set; }
+        public bool IsRecintoFiscal { get; set; }
+        public string Street { get; set; }
+        public bool Inspection { get; set; }
+        public int? IdAduana { get; set; }
+        public bool CanReceive { get; set; }
+        public string TipoUbicacion { get; set; }
+        public bool Bank { get; set; }
+        public int IdUbicacionOBRILIO { get; set; } = -1;
+        public string NumeroEntidad { get; set; }
+        public string TimeLimit { get; set; }
+        public bool Pagados { get; set; }
+        public string EntityTypeShort { get; set; }
+        public string RazonSocial { get; set; }
+        public string CustomCode { get; set; }
+        public string CiudadEstadoPais { get; set; }
+        public string ExtNumber { get; set; }
+        public string IntNumber { get; set; }
+        public string Neighborhood { get; set; }
+        public string Pais { get; set; }
+        public int IdTimeZone { get; set; } = -1;
+        public string RFC { get; set; }
+        public string Autorizacion { get; set; }
+    }
+
+    /// <summary>
+    /// A transport document (bill of lading, air waybill, guide) and its carrier, route and dates.
+    /// </summary>
+    [Serializable]
+    public class DocumentoTransporte
+    {
+        [KeyProperty] public int IdDocumentoTransporte { get; set; } = -1;
+        public string Guia1 { get; set; }
+        public int IdCompania { get; set; } = -1;
+        public string LstPackingList { get; set; }
+        public int IdTipoTransporte { get; set; } = -1;
+        public int IdTransportista { get; set; } = -1;
+        public int IdBLMaster { get; set; } = -1;
+        public string LstCargoExtra { get; set; }
+        public DateTime FechaSalida { get; set; }
+        public DateTime FechaETA { get; set; }
+        public int TipoOperacion { get; set; }
+        public DateTime DateCreated { get; set; }
+        public string CreatedBy { get; set; }
+        public int IdRutaLogistica { get; set; } = -1;
+        public bool Closed { get; set; }
+        public int IdUbicacionFinal { get; set; } = -1;
+        public int IdEntidadFinal { get; set; } = -1;
+        public int IdMoneda { get; set; } = -1;
+        public int? IdCarrier3 { get; set; }
+        public DateTime? LastTransference { get; set; }
+        public int IdRecepcionDetalle { get; set; } = -1;
+        public DateTime FechaRTA { get; set; }
+        public string Guia2 { get; set; }
+        public string Guia3 { get; set; }
+        public string LstRelReceiversBL { get; set; }
+        public int TotalCollect { get; set; }
+        public int TotalPrepaid { get; set; }
+        public string NameShip { get; set; }
+        public DateTime EstimatedPickupDate { get; set; }
+        public string LstFacturaCompra { get; set; }
+        public string LstOrdenCompra { get; set; }
+        public string LstFacturaVenta { get; set; }
+        public string LstOrdenVenta { get; set; }
+        public string LstRelease { get; set; }
+        public string LstShipper { get; set; }
+        public int IdCargoExtraRelatedToSCM { get; set; } = -1;
+        public int IdTransportistaNew { get; set; } = -1;
+        public string DatosEmbarque { get; set; }
+        public string LstRelShippersBL { get; set; }
+        public string StrBLMaster { get; set; }
+        public string Actor { get; set; }
+        public string Transaction { get; set; }
+        public int IdShip { get; set; } = -1;
+        public int IdUbicacion { get; set; } = -1;
+        public string FullDescription { get; set; }
+        public int Iddetallefactura { get; set; } = -1;
+        public int IdCargoRelease { get; set; } = -1;
+        public string TipoTransporte { get; set; }
+        public string EquipmentPackingList { get; set; }
+        public string CargoTypePackingList { get; set; }
+        public string CreateNewPackingList { get; set; }
+        public string BLMasterNumber { get; set; }
+        public string StrListIdBLMaster { get; set; }
+    }
+
+    /// <summary>
+    /// A line of an invoice: part, quantities, prices and the order line it comes from.
+    /// </summary>
+    [Serializable]
+    public class FacturaDetalle
+    {
+        public int IdDetalleFactura { get; set; } = -1;
+        public int IdFactura { get; set; } = -1;
+        public int IdParte { get; set; } = -1;
+        public decimal CantidadUMC { get; set; }
+        public int IdUMC { get; set; } = -1;
+        public int Item { get; set; }
+        public int IdUMT { get; set; } = -1;
+        public int IdFraccion { get; set; } = -1;
+        public decimal CantidadUMP { get; set; }
+        public decimal PrecioUnitario { get; set; }
+        public int IdUMP { get; set; } = -1;
+        public decimal Total { get; set; }
+        public string UMC { get; set; }
+        public string ReferenceNumber { get; set; }
+        public string UMP { get; set; }
+        public decimal TotalWeight { get; set; }
+        public string Descripcion { get; set; }
+        public decimal Importe { get; set; }
+        public string NetWeight { get; set; }
+        public int Impuesto { get; set; }
+        public string Bulks { get; set; }
+        public int IdPackageType { get; set; } = -1;
+        public string ReleaseReference { get; set; }
+        public string AcronymStatusInvoiceDetailERP { get; set; }
+        public int IdRemesa { get; set; } = -1;
+        public string NumeroFactura { get; set; }
+        public decimal ValorAgregadoUnitario { get; set; }
+        public int IdCountryOfOrigin { get; set; } = -1;
+        public int IdPartesXOrdenCompra { get; set; } = -1;
+        public string TipoUMC { get; set; }
+        public string TipoUMP { get; set; }
+        public string DescripcionEN { get; set; }
+        public string CurrentQuantity { get; set; }
+        public string Brand { get; set; }
+        public string Model { get; set; }
+        public string SubModel { get; set; }
+        public string Sello { get; set; }
+        public string NumeroRelacionFacturas { get; set; }
+        public bool SendUMTtoCOVE { get; set; }
+        public string ReCantidaUMC { get; set; }
+        public int IdRemesaDetail { get; set; } = -1;
+        public string ReleaseNumber { get; set; }
+        public DateTime ReleaseDate { get; set; }
+        public string PIN { get; set; }
+        public string NumeroDeTitulo { get; set; }
+        public string PackagePercentWeight { get; set; }
+        public string BlockCTM { get; set; }
+        public string Accesorios { get; set; }
+        public string NumerosSerieDML { get; set; }
+        public int IdPartialShipment { get; set; } = -1;
+        public int IdPartialShipmentDetail { get; set; } = -1;
+        public int IdReleaseDetail { get; set; } = -1;
+        public int IdMaxMinEvent { get; set; } = -1;
+        public string Subdivided { get; set; }
+        public int IdStatusInvoiceDetailERP { get; set; } = -1;
+        public string Culture { get; set; }
+        public decimal CantidadUMT { get; set; }
+        public string NumeroParteCompania { get; set; }
+        public string DescParteIngles { get; set; }
+        public string PUM { get; set; }
+        public string CUM { get; set; }
+        public string RestanteUMC { get; set; }
+        public string FactorConversion { get; set; }
+        public string Adenda { get; set; }
+        public int IdProveedor { get; set; } = -1;
+        public string ItemRange { get; set; }
+        public string ShipmentNumber { get; set; }
+        public int RemesaNumber { get; set; }
+        public string UMT { get; set; }
+        public string Actor { get; set; }
+        public string StatusERPDescription { get; set; }
+        public string RequestCOVE { get; set; }
+        public DateTime DateRequestCOVE { get; set; }
+        public string UserRequestCOVE { get; set; }
+        public decimal Cantidad { get; set; }
+        public string CoveReqQty { get; set; }
+    }
+
+    /// <summary>
+    /// A line of a packing list: part, package, quantities and weights.
+    /// </summary>
+    [Serializable]
+    public class PackingListDetail
+    {
+        public int IdOrderDetail { get; set; } = -1;
+        public int IdInvoiceDetail { get; set; } = -1;
+        [KeyProperty] public int IdPackingListDetail { get; set; } = -1;
+        public int IdPackingList { get; set; } = -1;
+        public int IdPart { get; set; } = -1;
+        public string QtyCUM { get; set; }
+        public bool Recibida { get; set; }
+        public int QtyWhitoutPackage { get; set; }
+        public string Quantity { get; set; }
+        public int IdMaxMinEvent { get; set; } = -1;
+        public decimal TotalValue { get; set; }
+        public DateTime? DateRTA { get; set; }
+        public int IdReleaseDetail { get; set; } = -1;
+        public int GrossWeight { get; set; }
+        public int? CountryOfOrigin { get; set; }
+        public int IdLocation { get; set; } = -1;
+        public int IdPackageType { get; set; } = -1;
+        public bool InEquipment { get; set; }
+        public int IdYMSLocation { get; set; } = -1;
+        public int PackagesQuantity { get; set; }
+        public string PackagePercentWeight { get; set; }
+        public int IdMeasureUnit { get; set; } = -1;
+        public int IdCUM { get; set; } = -1;
+        public int IdOriginLocation { get; set; } = -1;
+        public int IdCargoRelease { get; set; } = -1;
+        public int IdStatusWMS { get; set; } = -1;
+        public string TrackingNumber { get; set; }
+        public string ControlNumber { get; set; }
+        public bool YMSRecepcion { get; set; }
+        public int IdPackingListDetailO { get; set; } = -1;
+        public int CantidadXEmpaque { get; set; }
+        public int NetWeight { get; set; }
+        public int IdModel { get; set; } = -1;
+        public int IdDetalleFactura { get; set; } = -1;
+        public string UnitWeight { get; set; }
+        public string Height { get; set; }
+        public string Width { get; set; }
+        public string CrossDocking { get; set; }
+        public int CantCruzadaUMP { get; set; }
+        public int IdDestinationLocation { get; set; } = -1;
+        public int IdSupplier { get; set; } = -1;
+        public string PackedQuantity { get; set; }
+        public int IdDocumentoTransporte { get; set; } = -1;
+        public string StrListIdException { get; set; }
+        public string Culture { get; set; }
+        public string LstStatusWMS { get; set; }
+        public string LstStorehouses { get; set; }
+        public int IdLocationUnpack { get; set; } = -1;
+        public int IdTransportDocument { get; set; } = -1;
+        public string OrderNumber { get; set; }
+        public string NWWithoutPackage { get; set; }
+        public string Volume { get; set; }
+        public int IdInvoice { get; set; } = -1;
+    }
+
+}
