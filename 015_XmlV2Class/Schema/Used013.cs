@@ -1499,15 +1499,6 @@ namespace XmlV2Class.Release_Confirmation
 		public UserAuthorization(XmlNode init) : base(init) { }
 		public MemberAttribute<string> eMail { get { return new MemberAttribute<string>(this, T.binder.Members[T._altova_mi_altova_UserAuthorization_altova_eMail]); } }
 	}
-	public class Release_Confirmation2 : DocumentBase
-	{
-		public Release_Confirmation2(XmlNode init) : base(init) { }
-		public MemberElement<EventReleaseConfirmationsType> EventReleaseConfirmations { get { return new MemberElement<EventReleaseConfirmationsType>(this, T.binder.Members[T._altova_mi_altova_Release_Confirmation2_altova_EventReleaseConfirmations], n => new EventReleaseConfirmationsType(n)); } }
-		public static Release_Confirmation2 LoadFromFile(string filename) { return new Release_Confirmation2(XmlTreeOperations.LoadDocument(filename)); }
-		public static Release_Confirmation2 LoadFromString(string xmlstring) { return new Release_Confirmation2(XmlTreeOperations.LoadXml(xmlstring)); }
-		public static Release_Confirmation2 CreateDocument() { return CreateDocument("UTF-8"); }
-		public static Release_Confirmation2 CreateDocument(string encoding) { return new Release_Confirmation2(NewDocument(encoding)); }
-	}
 }
 namespace XmlV2Class.Release_Order
 {
@@ -2282,9 +2273,8 @@ namespace XmlV2Class.Transport_Document
 		public MemberElement<PartModel> PartModel2 { get { return new MemberElement<PartModel>(this, T.binder.Members[T._altova_mi_altova_Purcharse_Order_Item_altova_PartModel2], n => new PartModel(n)); } }
 		public MemberElement<SimpleElement<string>> SupplierNumber { get { return new MemberElement<SimpleElement<string>>(this, T.binder.Members[T._altova_mi_altova_Purcharse_Order_Item_altova_SupplierNumber], n => new SimpleElement<string>(n)); } }
 	}
-	public partial class CompanyType : TypeBase<CompanyType>
+	partial class CompanyType
 	{
-		public CompanyType(XmlNode init) : base(init) { }
 		public MemberAttribute<string> CompanyNumber { get { return new MemberAttribute<string>(this, T.binder.Members[T._altova_mi_altova_CompanyType_altova_CompanyNumber]); } }
 	}
 	public partial class Currency : TypeBase<Currency>
@@ -2333,9 +2323,8 @@ namespace XmlV2Class.Transport_Document
 	{
 		public EquipmentType(XmlNode init) : base(init) { }
 	}
-	public partial class PartModel : TypeBase<PartModel>
+	partial class PartModel
 	{
-		public PartModel(XmlNode init) : base(init) { }
 		public MemberElement<SimpleElement<string>> CompanyPartNumber { get { return new MemberElement<SimpleElement<string>>(this, T.binder.Members[T._altova_mi_altova_PartModel_altova_CompanyPartNumber], n => new SimpleElement<string>(n)); } }
 		public MemberElement<SimpleElement<string>> Type2 { get { return new MemberElement<SimpleElement<string>>(this, T.binder.Members[T._altova_mi_altova_PartModel_altova_Type2], n => new SimpleElement<string>(n)); } }
 	}
@@ -2539,10 +2528,6 @@ namespace XmlV2Class.WMS_Reception_Item
 	{
 		public InvoiceItem(XmlNode init) : base(init) { }
 		public MemberElement<PurchaseInvoiceMaterialItem> PurchaseInvoiceMaterialItem2 { get { return new MemberElement<PurchaseInvoiceMaterialItem>(this, T.binder.Members[T._altova_mi_altova_InvoiceItem_altova_PurchaseInvoiceMaterialItem2], n => new PurchaseInvoiceMaterialItem(n)); } }
-	}
-	public partial class MeasureUnit : TypeBase<MeasureUnit>
-	{
-		public MeasureUnit(XmlNode init) : base(init) { }
 	}
 }
 namespace XmlV2Class.Inbox

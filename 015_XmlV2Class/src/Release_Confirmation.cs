@@ -17,7 +17,7 @@ namespace XmlV2Class.Release_Confirmation
 		{
 			get
 			{
-				Altova.TypeInfo.ComplexType ret = Release_Confirmation_TypeInfo.binder.Types[Release_Confirmation_TypeInfo._altova_ti_altova_Release_Confirmation2];
+				Altova.TypeInfo.TypeInfo ret = Release_Confirmation_TypeInfo.binder.Types[Release_Confirmation_TypeInfo._altova_ti_altova_Release_Confirmation2];
 				return new Altova.Xml.Meta.ComplexType(ret);
 			}
 		}
@@ -316,7 +316,7 @@ namespace XmlV2Class.Release_Confirmation
 		{
 			get
 			{
-				Altova.TypeInfo.ComplexType ret = Release_Confirmation_TypeInfo.binder.Types[Release_Confirmation_TypeInfo._altova_ti_altova_LogTextType];
+				Altova.TypeInfo.TypeInfo ret = Release_Confirmation_TypeInfo.binder.Types[Release_Confirmation_TypeInfo._altova_ti_altova_LogTextType];
 				return new Altova.Xml.Meta.ComplexType(ret);
 			}
 		}
@@ -372,7 +372,7 @@ namespace XmlV2Class.Release_Confirmation
 		{
 			get
 			{
-				Altova.TypeInfo.SimpleType ret = Release_Confirmation_TypeInfo.binder.Types[Release_Confirmation_TypeInfo._altova_ti_altova_LogTextType2];
+				Altova.TypeInfo.TypeInfo ret = Release_Confirmation_TypeInfo.binder.Types[Release_Confirmation_TypeInfo._altova_ti_altova_LogTextType2];
 				return new Altova.Xml.Meta.SimpleType(ret);
 			}
 		}
@@ -400,7 +400,7 @@ namespace XmlV2Class.Release_Confirmation
 		{
 			get
 			{
-				Altova.TypeInfo.ComplexType ret = Release_Confirmation_TypeInfo.binder.Types[Release_Confirmation_TypeInfo._altova_ti_altova_EventTypeType];
+				Altova.TypeInfo.TypeInfo ret = Release_Confirmation_TypeInfo.binder.Types[Release_Confirmation_TypeInfo._altova_ti_altova_EventTypeType];
 				return new Altova.Xml.Meta.ComplexType(ret);
 			}
 		}
@@ -485,7 +485,7 @@ namespace XmlV2Class.Release_Confirmation
 		{
 			get
 			{
-				Altova.TypeInfo.ComplexType ret = Release_Confirmation_TypeInfo.binder.Types[Release_Confirmation_TypeInfo._altova_ti_altova_LogMessageType];
+				Altova.TypeInfo.TypeInfo ret = Release_Confirmation_TypeInfo.binder.Types[Release_Confirmation_TypeInfo._altova_ti_altova_LogMessageType];
 				return new Altova.Xml.Meta.ComplexType(ret);
 			}
 		}

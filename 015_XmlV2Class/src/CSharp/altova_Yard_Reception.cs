@@ -7,7 +7,6 @@ using Altova.Xml;
 using Altova.Types;
 using Altova.Xml.Meta;
 
-using XmlV2Class.Yard_Reception.Types;
 namespace XmlV2Class.Yard_Reception
 {
 

@@ -1,5 +1,5 @@
 namespace XmlV2Class.Transport_Document {
-	public class PartModel : Altova.Xml.TIElementBase {
+	public partial class PartModel : Altova.Xml.TypeBase<PartModel> {
 		public static new Altova.Xml.Meta.ComplexType StaticInfo {
 			get {
 				return new Altova.Xml.Meta.ComplexType(Transport_Document_TypeInfo.binder.Types[Transport_Document_TypeInfo._altova_ti_altova_PartModel]);

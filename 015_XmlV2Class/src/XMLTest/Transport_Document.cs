@@ -22,7 +22,7 @@ namespace XmlV2Class.Transport_Document {
 		}
 	}
 
-	public class CompanyType : Transport_Document.CompanyType5 {
+	public partial class CompanyType : Transport_Document.CompanyType5 {
 		public static new Altova.Xml.Meta.ComplexType StaticInfo {
 			get {
 				return new Altova.Xml.Meta.ComplexType(Transport_Document_TypeInfo.binder.Types[Transport_Document_TypeInfo._altova_ti_altova_CompanyType]);

@@ -53,7 +53,7 @@ namespace XmlV2Class.Transport_Document_Container
 			{
 				get
                 {
-                    Altova.TypeInfo.ComplexTypeInfo t = Transport_Document_Container_TypeInfo.binder.Types[Transport_Document_Container_TypeInfo._altova_ti_altova_PurchaseInvoice];
+                    Altova.TypeInfo.ComplexTypeInfo t = (Altova.TypeInfo.ComplexTypeInfo)Transport_Document_Container_TypeInfo.binder.Types[Transport_Document_Container_TypeInfo._altova_ti_altova_PurchaseInvoice];
                     return new Altova.Xml.Meta.ComplexType(t);
                 }
 			}

@@ -5,6 +5,8 @@ using System.Reflection;
 using System.Collections.Generic;
 using Altova.Xml;
 using Altova.Types;
+using Meta = Altova.Xml.Meta;
+using TypeInfo = Altova.TypeInfo;
 
 using Altova;
 

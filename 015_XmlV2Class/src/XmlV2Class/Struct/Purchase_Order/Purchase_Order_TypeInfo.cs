@@ -1,6 +1,4 @@
 using System.Xml.Serialization;
-using XmlV2Class.Interface;
-using XmlV2Class.common;
 using System.Xml.Schema;
 
 
