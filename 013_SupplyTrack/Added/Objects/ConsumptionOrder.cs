@@ -7,7 +7,7 @@ using System.Collections.Generic;
 namespace SupplyTrack.Objects
 {
     [Serializable]
-    public class ConsumptionOrder
+    public partial class ConsumptionOrder
     {
         [KeyProperty] public int IdConsumptionOrder { get; set; } = -1;
         public int IdCompany { get; set; } = -1;
@@ -33,7 +33,7 @@ namespace SupplyTrack.Objects
     }
 
     [Serializable]
-    public class ConsumptionOrderFinder
+    public partial class ConsumptionOrderFinder
     {
         public int IdCompany { get; set; } = -1;
         public string WorkOrderNumber { get; set; } = string.Empty;

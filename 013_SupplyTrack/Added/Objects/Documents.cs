@@ -57,7 +57,7 @@ namespace SupplyTrack.Objects
     /// A transport document (bill of lading, air waybill, guide) and its carrier, route and dates.
     /// </summary>
     [Serializable]
-    public class DocumentoTransporte
+    public partial class DocumentoTransporte
     {
         [KeyProperty] public int IdDocumentoTransporte { get; set; } = -1;
         public string Guia1 { get; set; }
@@ -118,7 +118,7 @@ namespace SupplyTrack.Objects
     /// A line of an invoice: part, quantities, prices and the order line it comes from.
     /// </summary>
     [Serializable]
-    public class FacturaDetalle
+    public partial class FacturaDetalle
     {
         public int IdDetalleFactura { get; set; } = -1;
         public int IdFactura { get; set; } = -1;
@@ -202,7 +202,7 @@ namespace SupplyTrack.Objects
     /// A line of a packing list: part, package, quantities and weights.
     /// </summary>
     [Serializable]
-    public class PackingListDetail
+    public partial class PackingListDetail
     {
         public int IdOrderDetail { get; set; } = -1;
         public int IdInvoiceDetail { get; set; } = -1;

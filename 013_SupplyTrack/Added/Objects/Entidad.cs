@@ -5,7 +5,7 @@ using System;
 namespace SupplyTrack.Objects
 {
     [Serializable]
-    public class Entidad
+    public partial class Entidad
     {
         [KeyProperty] public int IdEntidad { get; set; }
         public int IdEntidadP { get; set; }

@@ -524,7 +524,7 @@ namespace SupplyTrack.Objects
     }
 
     [Serializable]
-    public class ReleaseDetailFinder
+    public partial class ReleaseDetailFinder
     {
         public int IdRelease { get; set; } = -1;
         public bool Firm { get; set; }

@@ -67,7 +67,7 @@ namespace SupplyTrack.Objects
     /// An entry of the general catalog (GT_CATALOGOS) of a domain, with its free text fields.
     /// </summary>
     [Serializable]
-    public class Catalogo
+    public partial class Catalogo
     {
         public int IdDominio { get; set; } = -1;
         public string Name { get; set; }
@@ -93,7 +93,7 @@ namespace SupplyTrack.Objects
     /// A line of a service quotation: route, service, transport, ranges, costs and times.
     /// </summary>
     [Serializable]
-    public class ServiceQuoteDetail
+    public partial class ServiceQuoteDetail
     {
         public int IdQuote { get; set; } = -1;
         public int IdQuoteDetail { get; set; } = -1;

@@ -5,7 +5,7 @@ using System;
 namespace SupplyTrack.Objects
 {
     [Serializable]
-    public class Release
+    public partial class Release
     {
         public System.Collections.Generic.IList<ReleaseDetail> LstFirmDetails { get; set; }
         [KeyProperty] public int IdRelease { get; set; } = -1;
@@ -56,7 +56,7 @@ namespace SupplyTrack.Objects
     }
 
     [Serializable]
-    public class ReleaseDetail
+    public partial class ReleaseDetail
     {
         public System.Collections.Generic.IList<ReleaseDetail> LstConfirmedDetails { get; set; }
         public DateTime Date { get; set; }

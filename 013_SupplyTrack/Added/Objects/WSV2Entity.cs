@@ -8,7 +8,7 @@ namespace SupplyTrack.Objects.WSV2
     /// A company, customer, supplier, carrier... as the XmlV2 Entity document carries it.
     /// </summary>
     [Serializable]
-    public class Entity
+    public partial class Entity
     {
         public string CompanyNumber { get; set; }
         public string CorporateNumber { get; set; }

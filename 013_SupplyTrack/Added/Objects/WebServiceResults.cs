@@ -9,7 +9,7 @@ namespace SupplyTrack.Objects
     /// The result of loading one XML node: the id of the record written (-1 when none) and the document answered.
     /// </summary>
     [Serializable]
-    public class ResultObjects
+    public partial class ResultObjects
     {
         public int IdObject { get; set; } = -1;
         public XmlDocument XMLDoc { get; set; }
@@ -19,7 +19,7 @@ namespace SupplyTrack.Objects
     /// Carried through a web-service load: whether a node failed and why.
     /// </summary>
     [Serializable]
-    public class WSTransferParam
+    public partial class WSTransferParam
     {
         public bool ErrorFlag { get; set; }
         public string ErrorString { get; set; }

@@ -5,7 +5,7 @@ using System.Collections.Generic;
 namespace SupplyTrack.Objects
 {
     [Serializable]
-    public class Factura : IFlexField
+    public partial class Factura : IFlexField
     {
 
         #region Members

@@ -6,7 +6,7 @@ namespace SupplyTrack.Objects
     /// Summary description for Factura.
     /// </summary>
     [Serializable]
-    public class FacturaCompra : Factura, IFlexField
+    public partial class FacturaCompra : Factura, IFlexField
     {
         protected int idCompanySubsidiary = Int32.MinValue;
         protected int idLocationSubsidiary = Int32.MinValue;

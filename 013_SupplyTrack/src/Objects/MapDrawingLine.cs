@@ -2,7 +2,7 @@ using System;
 
 namespace SupplyTrack.Objects
 {
-    public class MapDrawingLine : MapDrawing
+    public partial class MapDrawingLine : MapDrawing
     {
         #region getters & setters
 

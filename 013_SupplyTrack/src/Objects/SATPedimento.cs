@@ -5,7 +5,7 @@ namespace SupplyTrack.Objects
 {
     #region Class Definition
 
-    public class SATPedimento
+    public partial class SATPedimento
     {
         #region Constructors
         public SATPedimento()

@@ -8,7 +8,7 @@ namespace SupplyTrack.Objects
 {
     [Serializable]
     [SupplyTrackTable("GT_Partes")]
-    public class ParteModelo : Catalog
+    public partial class ParteModelo : Catalog
     {
         #region Attributes
         protected bool numerosSerieObligatorio;

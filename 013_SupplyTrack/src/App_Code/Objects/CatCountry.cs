@@ -1,6 +1,6 @@
 namespace SupplyTrack.Objects
 {
-    public class CatCountry : Catalog
+    public partial class CatCountry : Catalog
     {
         #region Constructor
         public CatCountry()

@@ -10,7 +10,7 @@ namespace SupplyTrack.Objects
     /// <summary>
     /// Summary description for MapDrawingIcon.
     /// </summary>
-    public class MapDrawingIcon : MapDrawing
+    public partial class MapDrawingIcon : MapDrawing
     {
         private string imageURL;
         private string linkURL;

@@ -1,6 +1,6 @@
 namespace SupplyTrack.Objects
 {
-    public class Address
+    public partial class Address
     {
         private int idAddress;
 

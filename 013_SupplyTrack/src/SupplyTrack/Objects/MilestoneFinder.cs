@@ -1,6 +1,6 @@
 namespace SupplyTrack.Objects
 {
-    public class MilestoneFinder : Milestone
+    public partial class MilestoneFinder : Milestone
     {
         protected int? idCompany;
 

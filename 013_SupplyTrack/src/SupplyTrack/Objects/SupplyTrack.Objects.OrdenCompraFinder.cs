@@ -4,6 +4,6 @@ namespace SupplyTrack.Objects {
     /// <summary>
     /// Finder object for the OrdenCompra object.
     /// </summary>
-    public class OrdenCompraFinder : OrdenFinder {
+    public partial class OrdenCompraFinder : OrdenFinder {
     }
 }

@@ -3,7 +3,7 @@ using SupplyTrack.Exceptions;
 using SupplyTrack.Objects;
 namespace SupplyTrack.Objects
 {
-    public class CatBank : Catalog
+    public partial class CatBank : Catalog
     {
 
     }

@@ -1,6 +1,6 @@
 namespace SupplyTrack.Objects
 {
-    public class TransferProofView : TransferProof
+    public partial class TransferProofView : TransferProof
     {
         public string EditURL
         {

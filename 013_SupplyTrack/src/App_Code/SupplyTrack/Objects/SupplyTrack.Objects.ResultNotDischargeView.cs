@@ -1,6 +1,6 @@
 namespace SupplyTrack.Objects
 {
-    public class ResultNotDischargeView : ResultNotDischarge
+    public partial class ResultNotDischargeView : ResultNotDischarge
     {
         private string _CustomsFormPatent;
         public string CustomsFormPatent

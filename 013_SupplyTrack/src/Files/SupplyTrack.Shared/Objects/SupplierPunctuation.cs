@@ -7,7 +7,7 @@ using SupplyTrack.Objects;
 
 namespace SupplyTrack.Objects
 {
-    public class SupplierPunctuation
+    public partial class SupplierPunctuation
     {
         #region Methods
         public static void PunctuateWithInvoice(int idInvoice)

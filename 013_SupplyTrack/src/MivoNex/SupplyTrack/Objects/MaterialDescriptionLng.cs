@@ -3,7 +3,7 @@ namespace SupplyTrack.Objects
 	using System;
 
 	[Serializable]
-	public class MaterialDescriptionLng : MaterialDescription
+	public partial class MaterialDescriptionLng : MaterialDescription
 	{
 		#region Atributos GET / SET
 		public string Culture

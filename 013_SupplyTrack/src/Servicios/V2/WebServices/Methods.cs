@@ -24,7 +24,7 @@ using System.Reflection;
 
 namespace SupplyTrack.Objects
 {
-	public class WebServiceClass
+	public partial class WebServiceClass
 	{
 		protected Int32 idWebService = -1;
 		protected String webServiceName = String.Empty;

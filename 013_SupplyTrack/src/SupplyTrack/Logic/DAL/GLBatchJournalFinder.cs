@@ -5,7 +5,7 @@ using System.Data.SqlClient;
 
 namespace SupplyTrack.Objects
 {
-    public class GLBatchJournalFinder : GLBatchJournal
+    public partial class GLBatchJournalFinder : GLBatchJournal
     {
         public GLBatchJournalFinder()
             : base()

@@ -3,7 +3,7 @@ namespace SupplyTrack.Objects
 	/// <summary>
 	/// Description: Finder para filtrar la informacion de configuracion de hitos
 	/// </summary>
-	public class MilestoneConfigFinder : MilestoneConfig
+	public partial class MilestoneConfigFinder : MilestoneConfig
 	{
         protected string culture = "en-US";
 		public override string Culture { 

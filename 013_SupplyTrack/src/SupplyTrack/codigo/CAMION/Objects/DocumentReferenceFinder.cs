@@ -10,7 +10,7 @@ namespace SupplyTrack.Objects
     /// Datos para búsquedas de referencias de documento
     /// </summary>
     [Serializable]
-    public class DocumentReferenceFinder : DocumentReference
+    public partial class DocumentReferenceFinder : DocumentReference
     {
         #region Constructor
 

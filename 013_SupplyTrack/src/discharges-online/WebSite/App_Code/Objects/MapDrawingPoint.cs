@@ -1,7 +1,7 @@
 using System;
 
 namespace SupplyTrack.Objects {
-    public class MapDrawingPoint : MapDrawing {
+    public partial class MapDrawingPoint : MapDrawing {
 
         private string strokeColor;
         public string StrokeColor {

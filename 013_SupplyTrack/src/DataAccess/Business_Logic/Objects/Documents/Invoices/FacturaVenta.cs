@@ -7,7 +7,7 @@ namespace SupplyTrack.Objects
   /// Factura de Venta / Salida
   /// </summary>
   [Serializable()]
-  public class FacturaVenta : Factura, IFlexField
+  public partial class FacturaVenta : Factura, IFlexField
   {
     #region "Campos"
 

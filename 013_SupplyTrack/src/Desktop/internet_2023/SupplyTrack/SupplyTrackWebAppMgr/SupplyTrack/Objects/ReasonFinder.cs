@@ -3,7 +3,7 @@ using System;
 namespace SupplyTrack.Objects
 {
     [Serializable]
-	public class ReasonFinder : Reason
+	public partial class ReasonFinder : Reason
 	{
 		public ReasonFinder() : base()
 		{

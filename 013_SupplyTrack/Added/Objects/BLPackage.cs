@@ -1,0 +1,45 @@
+// Written for the build: no first-commit file holds BLPackage; its members are the ones its callers use.
+using System;
+using System.Collections.Generic;
+
+namespace SupplyTrack.Objects
+{
+    [Serializable]
+    public class BLPackage
+    {
+        public int BulkQuantity { get; set; }
+        public int BulkQuantityWMS { get; set; }
+        public decimal GrossWeight { get; set; }
+        public int IdBLPackage { get; set; } = -1;
+        public int IdBLPackageO { get; set; } = -1;
+        public int IdCargoRelease { get; set; } = -1;
+        public int IdDestinationLocation { get; set; } = -1;
+        public string Identifier { get; set; }
+        public int IdFinalLocation { get; set; } = -1;
+        public int IdInvoiceDetail { get; set; } = -1;
+        public int IdPackageIdentifier { get; set; } = -1;
+        public int IdPackageSetting { get; set; } = -1;
+        public int IdPackageType { get; set; } = -1;
+        public int IdPackingList { get; set; } = -1;
+        public int IdPackingListDetail { get; set; } = -1;
+        public int IdReception { get; set; } = -1;
+        public int IdStatusWMS { get; set; } = -1;
+        public int IdStorehouse { get; set; } = -1;
+        public int IdWMSLocation { get; set; } = -1;
+        public int IdYMSLocation { get; set; } = -1;
+        public bool? InEquipment { get; set; }
+        public string Level { get; set; }
+        public bool LORMETOComplete { get; set; }
+        public List<SupplyTrack.Objects.PackageContent> LstPackageContent { get; set; }
+        public IList<SupplyTrack.Objects.PackageIdentifier> LstPackageIdentifier { get; set; }
+        public List<object> LstWMSLocation { get; set; }
+        public decimal NetWeight { get; set; }
+        public string PackageQuantity { get; set; }
+        public int QtyCUM { get; set; }
+        public int Quantity { get; set; }
+        public string SerialNumber { get; set; }
+        public decimal SUMGrossWeightXQuantity { get; set; }
+        public decimal SUMNetWeightXQuantity { get; set; }
+        public string SUMQuantity { get; set; }
+    }
+}

@@ -1,0 +1,18 @@
+// Written for the build: no first-commit file holds BLSurcharges; its members are the ones its callers use.
+using System;
+using System.Collections.Generic;
+
+namespace SupplyTrack.Objects
+{
+    [Serializable]
+    public class BLSurcharges
+    {
+        public decimal Amount { get; set; }
+        public object IdAnnex { get; set; }
+        public int IdBLSurcharge { get; set; } = -1;
+        public int IdCurrency { get; set; } = -1;
+        public object IdService { get; set; }
+        public int Total { get; set; }
+        public string Type { get; set; }
+    }
+}

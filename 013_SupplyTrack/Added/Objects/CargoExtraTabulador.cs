@@ -1,0 +1,20 @@
+// Written for the build: no first-commit file holds CargoExtraTabulador; its members are the ones its callers use.
+using System;
+using System.Collections.Generic;
+
+namespace SupplyTrack.Objects
+{
+    [Serializable]
+    public class CargoExtraTabulador
+    {
+        public decimal Costo { get; set; }
+        public int Id { get; set; } = -1;
+        public int IdAnexo { get; set; } = -1;
+        public int IdPais { get; set; } = -1;
+        public int IdServicio { get; set; } = -1;
+        public int IdTabulador { get; set; } = -1;
+        public string LstIdsNotToDelete { get; set; }
+        public string Tipo { get; set; }
+        public decimal Total { get; set; }
+    }
+}

@@ -1,0 +1,46 @@
+// Written for the build: no first-commit file holds CargoRelease; its members are the ones its callers use.
+using System;
+using System.Collections.Generic;
+
+namespace SupplyTrack.Objects
+{
+    [Serializable]
+    public class CargoRelease
+    {
+        public string Bundles { get; set; }
+        public DateTime? Date { get; set; }
+        public string DocumentStatus { get; set; }
+        public string Driver { get; set; }
+        public string DriverLicense { get; set; }
+        public string EntryNumber { get; set; }
+        public int IdCargoRelease { get; set; } = -1;
+        public int IdCompany { get; set; } = -1;
+        public int IdCurrency { get; set; } = -1;
+        public int? IdCustomer { get; set; }
+        public int IdEquipment { get; set; } = -1;
+        public int IdInvoice { get; set; } = -1;
+        public int IdLocation { get; set; } = -1;
+        public int IdLogisticRoute { get; set; } = -1;
+        public int IdTransportSupplier { get; set; } = -1;
+        public int IdTransportType { get; set; } = -1;
+        public string ITN { get; set; }
+        public bool ITNAutoAssigned { get; set; }
+        public string Login { get; set; }
+        public List<SupplyTrack.Objects.CargoReleaseDetailGroup> LstCargoReleaseDetailGroup { get; set; }
+        public List<SupplyTrack.Objects.Ubicacion> LstDestinationLocation { get; set; }
+        public string Number { get; set; }
+        public string NumeroFactura { get; set; }
+        public string PackingList { get; set; }
+        public string PRONumber { get; set; }
+        public string Remarks { get; set; }
+        public bool ReShipped { get; set; }
+        public bool SentToExternal { get; set; }
+        public DateTime SentToExternalDate { get; set; }
+        public string Status { get; set; }
+        public string TipoOperacion { get; set; }
+        public string TrackingNumber { get; set; }
+        public string TruckNumber { get; set; }
+        public string UserNameCR { get; set; }
+        public decimal? Weight { get; set; }
+    }
+}

@@ -1,0 +1,14 @@
+// Written for the build: no first-commit file holds CargoReleaseDetailGroup; its members are the ones its callers use.
+using System;
+using System.Collections.Generic;
+
+namespace SupplyTrack.Objects
+{
+    [Serializable]
+    public class CargoReleaseDetailGroup
+    {
+        public int IdDestinationLocation { get; set; } = -1;
+        public int IdPackinglist { get; set; } = -1;
+        public IList<SupplyTrack.Objects.CargoReleaseDetails> LstCargoReleaseDetails { get; set; }
+    }
+}

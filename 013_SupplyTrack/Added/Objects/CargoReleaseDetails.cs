@@ -1,0 +1,39 @@
+// Written for the build: no first-commit file holds CargoReleaseDetails; its members are the ones its callers use.
+using System;
+using System.Collections.Generic;
+
+namespace SupplyTrack.Objects
+{
+    [Serializable]
+    public class CargoReleaseDetails
+    {
+        public string Description { get; set; }
+        public string EquipmentNumber { get; set; }
+        public int IdCargoRelease { get; set; } = -1;
+        public int IdCargoReleaseDetail { get; set; } = -1;
+        public int IdCUM { get; set; } = -1;
+        public int IdCustomer { get; set; } = -1;
+        public int IdDestinationLocation { get; set; } = -1;
+        public int IdInvoiceDetail { get; set; } = -1;
+        public int IdMaxMinEvent { get; set; } = -1;
+        public int IdModel { get; set; } = -1;
+        public int IdPackingList { get; set; } = -1;
+        public int IdPackingListDetail { get; set; } = -1;
+        public int IdPart { get; set; } = -1;
+        public int IdReceptionDetail { get; set; } = -1;
+        public int IdReleaseDetail { get; set; } = -1;
+        public int IdStatusWMS { get; set; } = -1;
+        public int IdSupplier { get; set; } = -1;
+        public int Item { get; set; }
+        public List<SupplyTrack.Objects.BLPackage> LstBLPackage { get; set; }
+        public IList<SupplyTrack.Objects.ReceptionDetail> LstReceptionDetail { get; set; }
+        public int MissingQuantity { get; set; }
+        public string PartNumber { get; set; }
+        public string PaymentType { get; set; }
+        public int PendingQuantity { get; set; }
+        public string Remarks { get; set; }
+        public decimal RequiredQuantity { get; set; }
+        public decimal ShippedQuantity { get; set; }
+        public string Status { get; set; }
+    }
+}

@@ -1,0 +1,15 @@
+// Written for the build: no first-commit file holds CarrierOrderClosed; its members are the ones its callers use.
+using System;
+using System.Collections.Generic;
+
+namespace SupplyTrack.Objects
+{
+    [Serializable]
+    public class CarrierOrderClosed
+    {
+        public string Culture { get; set; }
+        public int IdCarrier { get; set; } = -1;
+        public int IdCompany { get; set; } = -1;
+        public int IdInvoice { get; set; } = -1;
+    }
+}

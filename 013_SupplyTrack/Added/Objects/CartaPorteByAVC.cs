@@ -1,0 +1,12 @@
+// Written for the build: no first-commit file holds CartaPorteByAVC; its members are the ones its callers use.
+using System;
+using System.Collections.Generic;
+
+namespace SupplyTrack.Objects
+{
+    [Serializable]
+    public class CartaPorteByAVC
+    {
+        public string Folio { get; set; }
+    }
+}

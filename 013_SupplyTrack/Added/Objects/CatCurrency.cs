@@ -1,0 +1,19 @@
+// Written for the build: no first-commit file holds CatCurrency; its members are the ones its callers use.
+using System;
+using System.Collections.Generic;
+
+namespace SupplyTrack.Objects
+{
+    [Serializable]
+    public class CatCurrency
+    {
+        public bool Active { get; set; }
+        public string CodigoISO2 { get; set; }
+        public string CodigoISO3 { get; set; }
+        public string Culture { get; set; }
+        public string Description { get; set; }
+        public decimal Factor { get; set; }
+        public int IdCatalog { get; set; } = -1;
+        public string Name { get; set; }
+    }
+}

@@ -1,0 +1,13 @@
+// Written for the build: no first-commit file holds CatMeasureUnit; its members are the ones its callers use.
+using System;
+using System.Collections.Generic;
+
+namespace SupplyTrack.Objects
+{
+    [Serializable]
+    public class CatMeasureUnit
+    {
+        public int IdCatalog { get; set; } = -1;
+        public string Type { get; set; }
+    }
+}

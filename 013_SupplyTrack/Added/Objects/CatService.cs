@@ -1,0 +1,18 @@
+// Written for the build: no first-commit file holds CatService; its members are the ones its callers use.
+using System;
+using System.Collections.Generic;
+
+namespace SupplyTrack.Objects
+{
+    [Serializable]
+    public class CatService
+    {
+        public string AnnexType { get; set; }
+        public string Description { get; set; }
+        public IList<SupplyTrack.Objects.CatDocument> Documents { get; set; }
+        public int IdAnnex { get; set; } = -1;
+        public int IdCatalog { get; set; } = -1;
+        public string Name { get; set; }
+        public string ServiceNumber { get; set; }
+    }
+}

@@ -1,0 +1,14 @@
+// Written for the build: no first-commit file holds ClavePedimento; its members are the ones its callers use.
+using System;
+using System.Collections.Generic;
+
+namespace SupplyTrack.Objects
+{
+    [Serializable]
+    public class ClavePedimento
+    {
+        public int IdClave { get; set; } = -1;
+        public string TipoOperacion { get; set; }
+        public bool Virtual { get; set; }
+    }
+}

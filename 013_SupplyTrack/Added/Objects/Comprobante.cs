@@ -1,0 +1,25 @@
+// Written for the build: no first-commit file holds Comprobante; its members are the ones its callers use.
+using System;
+using System.Collections.Generic;
+
+namespace SupplyTrack.Objects
+{
+    [Serializable]
+    public class Comprobante
+    {
+        public string correoElectronico { get; set; }
+        public SupplyTrack.Objects.Destinatario destinatario { get; set; }
+        public string eDocument { get; set; }
+        public SupplyTrack.Objects.Emisor emisor { get; set; }
+        public SupplyTrack.Objects.FacturaCove factura { get; set; }
+        public DateTime fechaExpedicion { get; set; }
+        public SupplyTrack.Objects.FirmaElectronica firmaElectronica { get; set; }
+        public SupplyTrack.Objects.Mercancia[] mercancias { get; set; }
+        public string numeroFacturaOriginal { get; set; }
+        public string observaciones { get; set; }
+        public string[] patenteAduanal { get; set; }
+        public string[] rfcConsulta { get; set; }
+        public string tipoFigura { get; set; }
+        public string tipoOperacion { get; set; }
+    }
+}

@@ -1,0 +1,16 @@
+// Written for the build: no first-commit file holds ConsecutiveNumberXMovementNotice; its members are the ones its callers use.
+using System;
+using System.Collections.Generic;
+
+namespace SupplyTrack.Objects
+{
+    [Serializable]
+    public class ConsecutiveNumberXMovementNotice
+    {
+        public int ConsecutiveNumber { get; set; }
+        public string ConsecutiveNumberEnding { get; set; }
+        public string ConsecutiveNumberStarting { get; set; }
+        public int JulianoDay { get; set; }
+        public int PatentNumber { get; set; }
+    }
+}

@@ -1,0 +1,19 @@
+// Written for the build: no first-commit file holds DataMassLoading_ComentariosXPartida; its members are the ones its callers use.
+using System;
+using System.Collections.Generic;
+
+namespace SupplyTrack.Objects
+{
+    [Serializable]
+    public class DataMassLoading_ComentariosXPartida
+    {
+        public string Aduana { get; set; }
+        public string Comentario { get; set; }
+        public int IdProcessingFile { get; set; } = -1;
+        public bool IsValid { get; set; }
+        public string Item { get; set; }
+        public string LogMessage { get; set; }
+        public string NumeroPedimento { get; set; }
+        public string Patente { get; set; }
+    }
+}

@@ -1,0 +1,23 @@
+// Written for the build: no first-commit file holds DataMassLoading_MaterialSubstitute; its members are the ones its callers use.
+using System;
+using System.Collections.Generic;
+
+namespace SupplyTrack.Objects
+{
+    [Serializable]
+    public class DataMassLoading_MaterialSubstitute
+    {
+        public string EndDate { get; set; }
+        public bool IsValid { get; set; }
+        public string LogMessage { get; set; }
+        public string MaterialNumber { get; set; }
+        public string MaterialSubstituteNumber { get; set; }
+        public string MaterialSubstituteType { get; set; }
+        public string ModelNumber { get; set; }
+        public string Priority { get; set; }
+        public string RequiredQty { get; set; }
+        public string ScrapQty { get; set; }
+        public string StartDate { get; set; }
+        public string WasteQty { get; set; }
+    }
+}

@@ -1,0 +1,43 @@
+// Written for the build: no first-commit file holds DataMassLoading_MaterialsSupplierCutomer; its members are the ones its callers use.
+using System;
+using System.Collections.Generic;
+
+namespace SupplyTrack.Objects
+{
+    [Serializable]
+    public class DataMassLoading_MaterialsSupplierCutomer
+    {
+        public string Buyer { get; set; }
+        public string Carrier { get; set; }
+        public string Company { get; set; }
+        public string CUM { get; set; }
+        public string CustomBroker { get; set; }
+        public DateTime CustomBrokerExpiration { get; set; }
+        public string DedicatedTime { get; set; }
+        public string EntityType { get; set; }
+        public string Equipment { get; set; }
+        public DateTime ExpirationCarrier { get; set; }
+        public int Factor { get; set; }
+        public string GrossWeight { get; set; }
+        public string HandlingTime { get; set; }
+        public string High { get; set; }
+        public int IdProcessingFile { get; set; } = -1;
+        public bool IsValid { get; set; }
+        public string Length { get; set; }
+        public string LogMessage { get; set; }
+        public string MaterialNumber { get; set; }
+        public string MethodValuation { get; set; }
+        public string NetWeight { get; set; }
+        public string OriginCountry { get; set; }
+        public string Percentage { get; set; }
+        public string Planner { get; set; }
+        public string REV { get; set; }
+        public string SOLMEREN { get; set; }
+        public string Status { get; set; }
+        public string SupplierCustomer { get; set; }
+        public string SupplierCustomerMaterialNumber { get; set; }
+        public string TransitTime { get; set; }
+        public string TransportType { get; set; }
+        public string Width { get; set; }
+    }
+}

@@ -1,0 +1,18 @@
+// Written for the build: no first-commit file holds DataMassLoading_PartsGroup; its members are the ones its callers use.
+using System;
+using System.Collections.Generic;
+
+namespace SupplyTrack.Objects
+{
+    [Serializable]
+    public class DataMassLoading_PartsGroup
+    {
+        public int? IdMaterialGroup { get; set; }
+        public int? IdParte { get; set; }
+        public int IdProcessingFile { get; set; } = -1;
+        public bool IsValid { get; set; }
+        public string LogMessage { get; set; }
+        public string MaterialNumber { get; set; }
+        public string Name { get; set; }
+    }
+}

@@ -1,0 +1,24 @@
+// Written for the build: no first-commit file holds DataMassLoading_TransferProofDetail; its members are the ones its callers use.
+using System;
+using System.Collections.Generic;
+
+namespace SupplyTrack.Objects
+{
+    [Serializable]
+    public class DataMassLoading_TransferProofDetail
+    {
+        public string AduanaSeccion { get; set; }
+        public string Destination { get; set; }
+        public string Document { get; set; }
+        public string FechaPedimento { get; set; }
+        public string Folio { get; set; }
+        public int IdProcessingFile { get; set; } = -1;
+        public bool IsValid { get; set; }
+        public string Item { get; set; }
+        public string LogMessage { get; set; }
+        public string ModelNumber { get; set; }
+        public string Patente { get; set; }
+        public string Pedimento { get; set; }
+        public string Quantity { get; set; }
+    }
+}

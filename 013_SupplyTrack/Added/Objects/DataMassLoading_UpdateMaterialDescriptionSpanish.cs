@@ -1,0 +1,16 @@
+// Written for the build: no first-commit file holds DataMassLoading_UpdateMaterialDescriptionSpanish; its members are the ones its callers use.
+using System;
+using System.Collections.Generic;
+
+namespace SupplyTrack.Objects
+{
+    [Serializable]
+    public class DataMassLoading_UpdateMaterialDescriptionSpanish
+    {
+        public bool IsValid { get; set; }
+        public string LogMessage { get; set; }
+        public string MaterialNumber { get; set; }
+        public char MaterialType { get; set; }
+        public string SpanishDescription { get; set; }
+    }
+}

@@ -1,0 +1,17 @@
+// Written for the build: no first-commit file holds Destinatario; its members are the ones its callers use.
+using System;
+using System.Collections.Generic;
+
+namespace SupplyTrack.Objects
+{
+    [Serializable]
+    public class Destinatario
+    {
+        public string apellidoMaterno { get; set; }
+        public string apellidoPaterno { get; set; }
+        public SupplyTrack.Objects.Domicilio domicilio { get; set; }
+        public string identificacion { get; set; }
+        public string nombre { get; set; }
+        public int tipoIdentificador { get; set; }
+    }
+}

@@ -1,0 +1,21 @@
+// Written for the build: no first-commit file holds DetailOrderLite; its members are the ones its callers use.
+using System;
+using System.Collections.Generic;
+
+namespace SupplyTrack.Objects
+{
+    [Serializable]
+    public class DetailOrderLite
+    {
+        public int CantidadPendiente { get; set; }
+        public int CantidadPorFacturar { get; set; }
+        public DateTime FechaEntrega { get; set; }
+        public int IdDetaileOrderLite { get; set; } = -1;
+        public int IdParte { get; set; } = -1;
+        public int IdProveedor { get; set; } = -1;
+        public string Neto { get; set; }
+        public decimal Peso { get; set; }
+        public decimal PrecioUnitario { get; set; }
+        public string Tipo { get; set; }
+    }
+}

@@ -1,0 +1,20 @@
+// Written for the build: the members of DocumentoTransporte that its callers use and its first-commit file lacks.
+using System;
+using System.Collections.Generic;
+
+namespace SupplyTrack.Objects
+{
+    public partial class DocumentoTransporte
+    {
+        public decimal Cost { get; set; }
+        public string CountryIso { get; set; }
+        public int IdEmbarcador { get; set; } = -1;
+        public int IdReceptor { get; set; } = -1;
+        public int IdYMSReception { get; set; } = -1;
+        public string ProveedorTransporte { get; set; }
+        public decimal ShipmentQty { get; set; }
+        public string StateIso { get; set; }
+        public string UbicacionEmbarcador { get; set; }
+        public string UbicacionReceptor { get; set; }
+    }
+}

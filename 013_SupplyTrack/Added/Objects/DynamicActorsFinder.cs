@@ -1,0 +1,16 @@
+// Written for the build: no first-commit file holds DynamicActorsFinder; its members are the ones its callers use.
+using System;
+using System.Collections.Generic;
+
+namespace SupplyTrack.Objects
+{
+    [Serializable]
+    public class DynamicActorsFinder
+    {
+        public string Culture { get; set; }
+        public string DisplayName { get; set; }
+        public int IdDocumentType { get; set; } = -1;
+        public int IdDynamicActor { get; set; } = -1;
+        public bool IsDynamicRecipient { get; set; }
+    }
+}

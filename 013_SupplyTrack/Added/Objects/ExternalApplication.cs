@@ -1,0 +1,13 @@
+// Written for the build: no first-commit file holds ExternalApplication; its members are the ones its callers use.
+using System;
+using System.Collections.Generic;
+
+namespace SupplyTrack.Objects
+{
+    [Serializable]
+    public class ExternalApplication
+    {
+        public int IdExternalApplication { get; set; } = -1;
+        public string SymmetricKey { get; set; }
+    }
+}

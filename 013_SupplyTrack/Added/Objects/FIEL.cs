@@ -1,0 +1,24 @@
+// Written for the build: no first-commit file holds FIEL; its members are the ones its callers use.
+using System;
+using System.Collections.Generic;
+
+namespace SupplyTrack.Objects
+{
+    [Serializable]
+    public class FIEL
+    {
+        public string ANAMPassword { get; set; }
+        public string ANAMUser { get; set; }
+        public byte[] CertificateFile { get; set; }
+        public string CIECPassword { get; set; }
+        public string CIECUser { get; set; }
+        public byte[] KeyFile { get; set; }
+        public string KeyFileName { get; set; }
+        public string Name { get; set; }
+        public string Password { get; set; }
+        public string PasswordWS { get; set; }
+        public string RFC { get; set; }
+        public string TipoFiguraExpo { get; set; }
+        public string TipoFiguraImpo { get; set; }
+    }
+}

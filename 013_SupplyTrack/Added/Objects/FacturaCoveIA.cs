@@ -1,0 +1,16 @@
+// Written for the build: no first-commit file holds FacturaCoveIA; its members are the ones its callers use.
+using System;
+using System.Collections.Generic;
+
+namespace SupplyTrack.Objects
+{
+    [Serializable]
+    public class FacturaCoveIA
+    {
+        public int certificadoOrigen { get; set; }
+        public SupplyTrack.Objects.Mercancia[] Mercancias { get; set; }
+        public string numeroExportadorAutorizado { get; set; }
+        public string NumeroFactura { get; set; }
+        public int subdivision { get; set; }
+    }
+}

@@ -1,0 +1,34 @@
+// Written for the build: no first-commit file holds FacturaOrdenServicio; its members are the ones its callers use.
+using System;
+using System.Collections.Generic;
+
+namespace SupplyTrack.Objects
+{
+    [Serializable]
+    public class FacturaOrdenServicio
+    {
+        public int Amount { get; set; }
+        public decimal CantidadUMC { get; set; }
+        public string Culture { get; set; }
+        public decimal CurrencyConversion { get; set; }
+        public decimal ExchangeRate { get; set; }
+        public int IdAnexo { get; set; } = -1;
+        public int IdContract { get; set; } = -1;
+        public int IdCurrency { get; set; } = -1;
+        public int IdInvoice { get; set; } = -1;
+        public int IdInvoiceDetail { get; set; } = -1;
+        public int IdInvoiceDetailService { get; set; } = -1;
+        public int IdOrder { get; set; } = -1;
+        public int IdOrderDetail { get; set; } = -1;
+        public int IdPart { get; set; } = -1;
+        public int IdService { get; set; } = -1;
+        public int IdTax { get; set; } = -1;
+        public int Item { get; set; }
+        public string Observaciones { get; set; }
+        public string PendingQuantity { get; set; }
+        public int Quantity { get; set; }
+        public decimal Tax { get; set; }
+        public int Total { get; set; }
+        public decimal TotalServCurrency { get; set; }
+    }
+}

@@ -1,0 +1,22 @@
+// Written for the build: no first-commit file holds FraccionAutorizada; its members are the ones its callers use.
+using System;
+using System.Collections.Generic;
+
+namespace SupplyTrack.Objects
+{
+    [Serializable]
+    public class FraccionAutorizada
+    {
+        public decimal Cantidad { get; set; }
+        public decimal CantidadNotificacion { get; set; }
+        public string CUM { get; set; }
+        public DateTime? FechaFin { get; set; }
+        public DateTime? FechaInicio { get; set; }
+        public DateTime? FechaNotificacion { get; set; }
+        public string HTSCode { get; set; }
+        public int? IdFraccionAutorizada { get; set; }
+        public string NumeroAutorizacion { get; set; }
+        public decimal ValorDolaresFactura { get; set; }
+        public decimal ValorDolaresNotificacion { get; set; }
+    }
+}

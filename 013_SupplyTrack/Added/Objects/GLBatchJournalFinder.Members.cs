@@ -1,0 +1,15 @@
+// Written for the build: the members of GLBatchJournalFinder that its callers use and its first-commit file lacks.
+using System;
+using System.Collections.Generic;
+
+namespace SupplyTrack.Objects
+{
+    public partial class GLBatchJournalFinder
+    {
+        public int IdRow { get; set; } = -1;
+        public DateTime ReportDateEnd { get; set; }
+        public DateTime ReportDateStart { get; set; }
+        public string ReportSource { get; set; }
+        public string ReportUser { get; set; }
+    }
+}

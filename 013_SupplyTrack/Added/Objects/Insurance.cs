@@ -1,0 +1,26 @@
+// Written for the build: no first-commit file holds Insurance; its members are the ones its callers use.
+using System;
+using System.Collections.Generic;
+
+namespace SupplyTrack.Objects
+{
+    [Serializable]
+    public class Insurance
+    {
+        public DateTime? EndValidityDate { get; set; }
+        public int IdCompany { get; set; } = -1;
+        public int IdCurrency { get; set; } = -1;
+        public int IdInsurance { get; set; } = -1;
+        public int IdInsuranceSupplier { get; set; } = -1;
+        public int IdServiceInvoice { get; set; } = -1;
+        public bool IncludeServices { get; set; }
+        public string InsuranceType { get; set; }
+        public List<SupplyTrack.Objects.IncotermXInsurance> LstIncoterm { get; set; }
+        public string MaterialsInvoiceNationality { get; set; }
+        public string MaterialsInvoiceType { get; set; }
+        public decimal Minimum { get; set; }
+        public int Percentage { get; set; }
+        public decimal Quantity { get; set; }
+        public DateTime? StartValidityDate { get; set; }
+    }
+}

@@ -1,0 +1,14 @@
+// Written for the build: no first-commit file holds InsuranceXBillLading; its members are the ones its callers use.
+using System;
+using System.Collections.Generic;
+
+namespace SupplyTrack.Objects
+{
+    [Serializable]
+    public class InsuranceXBillLading
+    {
+        public int IdDocumentoTransporte { get; set; } = -1;
+        public int IdInsurance { get; set; } = -1;
+        public string InsuranceType { get; set; }
+    }
+}

@@ -1,0 +1,13 @@
+// Written for the build: no first-commit file holds InvoiceObjectType; its members are the ones its callers use.
+using System;
+using System.Collections.Generic;
+
+namespace SupplyTrack.Objects
+{
+    public enum InvoiceObjectType
+    {
+        Purchases,
+        Sales,
+        Unknown
+    }
+}

@@ -1,0 +1,13 @@
+// Written for the build: no first-commit file holds InvoiceXShipmentTrafico; its members are the ones its callers use.
+using System;
+using System.Collections.Generic;
+
+namespace SupplyTrack.Objects
+{
+    [Serializable]
+    public class InvoiceXShipmentTrafico
+    {
+        public int IdInvoice { get; set; } = -1;
+        public int IdShipmentTrafico { get; set; } = -1;
+    }
+}

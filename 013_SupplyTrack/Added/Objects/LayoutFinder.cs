@@ -1,0 +1,14 @@
+// Written for the build: no first-commit file holds LayoutFinder; its members are the ones its callers use.
+using System;
+using System.Collections.Generic;
+
+namespace SupplyTrack.Objects
+{
+    [Serializable]
+    public class LayoutFinder
+    {
+        public DateTime DateEnd { get; set; }
+        public DateTime DateStart { get; set; }
+        public int IdLayoutLoad { get; set; } = -1;
+    }
+}

@@ -1,0 +1,15 @@
+// Written for the build: no first-commit file holds LicenseLevel; its members are the ones its callers use.
+using System;
+using System.Collections.Generic;
+
+namespace SupplyTrack.Objects
+{
+    public enum LicenseLevel
+    {
+        Advanced,
+        Basic,
+        Elite,
+        None,
+        Premier
+    }
+}

@@ -1,0 +1,25 @@
+// Written for the build: no first-commit file holds MilestoneConfig; its members are the ones its callers use.
+using System;
+using System.Collections.Generic;
+
+namespace SupplyTrack.Objects
+{
+    [Serializable]
+    public class MilestoneConfig
+    {
+        public bool Active { get; set; }
+        public string Code { get; set; }
+        public int Consecutive { get; set; }
+        public string Culture { get; set; }
+        public string Description { get; set; }
+        public string Enabled { get; set; }
+        public bool Exception { get; set; }
+        public int IdBusinessEvent { get; set; } = -1;
+        public int IdCompany { get; set; } = -1;
+        public int IdDocumentType { get; set; } = -1;
+        public int? IdMilestoneConfig { get; set; }
+        public int IdMilestoneConfigCustom { get; set; } = -1;
+        public int? IdSupplierCustomer { get; set; }
+        public bool Inbound { get; set; }
+    }
+}

@@ -1,0 +1,14 @@
+// Written for the build: the members of MilestoneFinder that its callers use and its first-commit file lacks.
+using System;
+using System.Collections.Generic;
+
+namespace SupplyTrack.Objects
+{
+    public partial class MilestoneFinder
+    {
+        public string DocumentNumber { get; set; }
+        public int IdDocumentReference { get; set; } = -1;
+        public int IdMilestoneConfig { get; set; } = -1;
+        public int IdSupplierCustomerTarget { get; set; } = -1;
+    }
+}

@@ -1,0 +1,16 @@
+// Written for the build: no first-commit file holds OrderLiteWS; its members are the ones its callers use.
+using System;
+using System.Collections.Generic;
+
+namespace SupplyTrack.Objects
+{
+    [Serializable]
+    public class OrderLiteWS
+    {
+        public bool Compra { get; set; }
+        public string Culture { get; set; }
+        public int IdCompania { get; set; } = -1;
+        public int IdProveedor { get; set; } = -1;
+        public string Value { get; set; }
+    }
+}

@@ -1,0 +1,14 @@
+// Written for the build: no first-commit file holds PedimentoImpo; its members are the ones its callers use.
+using System;
+using System.Collections.Generic;
+
+namespace SupplyTrack.Objects
+{
+    [Serializable]
+    public class PedimentoImpo
+    {
+        public int IdPedimentoContributionRelatedToSCM { get; set; } = -1;
+        public int IdPrepedimento { get; set; } = -1;
+        public string NumeroPedimento { get; set; }
+    }
+}

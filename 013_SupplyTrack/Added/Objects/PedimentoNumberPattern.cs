@@ -1,0 +1,21 @@
+// Written for the build: no first-commit file holds PedimentoNumberPattern; its members are the ones its callers use.
+using System;
+using System.Collections.Generic;
+
+namespace SupplyTrack.Objects
+{
+    [Serializable]
+    public class PedimentoNumberPattern
+    {
+        public bool Active { get; set; }
+        public SupplyTrack.Objects.EntityObjectType EntityType { get; set; }
+        public string GenerateNumber(long p0) { throw new NotImplementedException(); }
+        public int? IdCustoms { get; set; }
+        public int IdPatente { get; set; } = -1;
+        public string InitialValue { get; set; }
+        public long? ParseNumber(object p0) { throw new NotImplementedException(); }
+        public string PatternType { get; set; }
+        public SupplyTrack.Objects.PedimentoObjectType PedimentoObjectType { get; set; }
+        public bool UseDML { get; set; }
+    }
+}

@@ -1,0 +1,17 @@
+// Written for the build: no first-commit file holds Port; its members are the ones its callers use.
+using System;
+using System.Collections.Generic;
+
+namespace SupplyTrack.Objects
+{
+    [Serializable]
+    public class Port
+    {
+        public string City { get; set; }
+        public string Country { get; set; }
+        public int IdPort { get; set; } = -1;
+        public string LOCODE { get; set; }
+        public string Name { get; set; }
+        public string State { get; set; }
+    }
+}

@@ -1,0 +1,27 @@
+// Written for the build: no first-commit file holds PurchaseInvoiceMaterialItemTrafficSystem; its members are the ones its callers use.
+using System;
+using System.Collections.Generic;
+
+namespace SupplyTrack.Objects
+{
+    [Serializable]
+    public class PurchaseInvoiceMaterialItemTrafficSystem
+    {
+        public decimal AddedValue { get; set; }
+        public string AdjustmentFactor { get; set; }
+        public decimal Amount { get; set; }
+        public SupplyTrack.Objects.MeasureUnit CUM { get; set; }
+        public decimal CUMQuantity { get; set; }
+        public string Description { get; set; }
+        public string eDocument { get; set; }
+        public string InvoiceNumber { get; set; }
+        public string Item { get; set; }
+        public string OrderNumber { get; set; }
+        public SupplyTrack.Objects.PartModelTrafficSystem PartModel { get; set; }
+        public SupplyTrack.Objects.MeasureUnit PUM { get; set; }
+        public decimal PUMQuantity { get; set; }
+        public int Taxes { get; set; }
+        public decimal Total { get; set; }
+        public decimal UnitaryPrice { get; set; }
+    }
+}

@@ -1,0 +1,31 @@
+// Written for the build: no first-commit file holds Reception; its members are the ones its callers use.
+using System;
+using System.Collections.Generic;
+
+namespace SupplyTrack.Objects
+{
+    [Serializable]
+    public class Reception
+    {
+        public string CompanyNumber { get; set; }
+        public DateTime CurrentTime { get; set; }
+        public string CustomsBroker { get; set; }
+        public DateTime? Date { get; set; }
+        public string ERPControl { get; set; }
+        public int IdCompany { get; set; } = -1;
+        public int IdInvoice { get; set; } = -1;
+        public int IdLocation { get; set; } = -1;
+        public int IdReception { get; set; } = -1;
+        public string ImportExportFormNumber { get; set; }
+        public string Login { get; set; }
+        public List<SupplyTrack.Objects.BLPackage> LstBLPackage { get; set; }
+        public List<SupplyTrack.Objects.DocumentoTransporte> LstDocumentoTransporte { get; set; }
+        public List<SupplyTrack.Objects.PackingListDetail> LstPackingListDetail { get; set; }
+        public List<SupplyTrack.Objects.ReceptionDetail> LstReceptionDetails { get; set; }
+        public string Number { get; set; }
+        public DateTime PaymentDate { get; set; }
+        public string Remarks { get; set; }
+        public bool ReOpen { get; set; }
+        public string StatusValue { get; set; }
+    }
+}

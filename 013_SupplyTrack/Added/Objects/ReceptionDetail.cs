@@ -1,0 +1,51 @@
+// Written for the build: no first-commit file holds ReceptionDetail; its members are the ones its callers use.
+using System;
+using System.Collections.Generic;
+
+namespace SupplyTrack.Objects
+{
+    [Serializable]
+    public class ReceptionDetail
+    {
+        public string Actor { get; set; }
+        public int Difference { get; set; }
+        public string ETA { get; set; }
+        public int IdCargoReleaseDetail { get; set; } = -1;
+        public int IdInvoice { get; set; } = -1;
+        public int IdInvoiceDetail { get; set; } = -1;
+        public int IdMaxMinEvent { get; set; } = -1;
+        public int IdOrder { get; set; } = -1;
+        public int IdPackageType { get; set; } = -1;
+        public int IdPackingListDetail { get; set; } = -1;
+        public int IdPart { get; set; } = -1;
+        public int IdReception { get; set; } = -1;
+        public int IdReceptionDetail { get; set; } = -1;
+        public int IdRelease { get; set; } = -1;
+        public int IdStatusWMS { get; set; } = -1;
+        public int IdStorageWMS { get; set; } = -1;
+        public int IdStorehouse { get; set; } = -1;
+        public int IdSupplier { get; set; } = -1;
+        public int IdWMSLocation { get; set; } = -1;
+        public int IdYMSLocation { get; set; } = -1;
+        public bool Inspection { get; set; }
+        public string InvoiceNumber { get; set; }
+        public string JustifiedQuantity { get; set; }
+        public bool LORMETOComplete { get; set; }
+        public IList<SupplyTrack.Objects.LORMETO> LstLORMETO { get; set; }
+        public IList<SupplyTrack.Objects.Pedimento> LstPedimento { get; set; }
+        public IList<SupplyTrack.Objects.RelPackageIdentifierSerialNumber> LstRPISerialNumber { get; set; }
+        public int NumberOfPackages { get; set; }
+        public string OrderNumber { get; set; }
+        public decimal PackedQuantity { get; set; }
+        public string PartModelNumber { get; set; }
+        public int QtyImpoExpo { get; set; }
+        public decimal QuantityCUM { get; set; }
+        public decimal QuantityWithoutStorage { get; set; }
+        public string ReceivedQuantity { get; set; }
+        public string Rejection { get; set; }
+        public string ReleaseNumber { get; set; }
+        public string TrackingNumber { get; set; }
+        public bool WithoutInspection { get; set; }
+        public bool WithoutPackage { get; set; }
+    }
+}

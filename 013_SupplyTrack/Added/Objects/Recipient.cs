@@ -1,0 +1,17 @@
+// Written for the build: no first-commit file holds Recipient; its members are the ones its callers use.
+using System;
+using System.Collections.Generic;
+
+namespace SupplyTrack.Objects
+{
+    [Serializable]
+    public class Recipient
+    {
+        public string DescriptionRecipient { get; set; }
+        public string DisplayText { get; set; }
+        public static string EnumRecipient { get; set; }
+        public string Identifier { get; set; }
+        public string ImageTypeRecipient { get; set; }
+        public string TypeRecipient { get; set; }
+    }
+}

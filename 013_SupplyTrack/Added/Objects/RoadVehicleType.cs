@@ -1,0 +1,11 @@
+// Written for the build: no first-commit file holds RoadVehicleType; its members are the ones its callers use.
+using System;
+using System.Collections.Generic;
+
+namespace SupplyTrack.Objects
+{
+    [Serializable]
+    public class RoadVehicleType
+    {
+    }
+}

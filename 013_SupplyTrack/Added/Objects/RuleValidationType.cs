@@ -1,0 +1,12 @@
+// Written for the build: no first-commit file holds RuleValidationType; its members are the ones its callers use.
+using System;
+using System.Collections.Generic;
+
+namespace SupplyTrack.Objects
+{
+    public enum RuleValidationType
+    {
+        ImportExportFormDocumentation,
+        Unknown
+    }
+}

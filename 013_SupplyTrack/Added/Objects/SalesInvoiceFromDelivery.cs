@@ -1,0 +1,12 @@
+// Written for the build: no first-commit file holds SalesInvoiceFromDelivery; its members are the ones its callers use.
+using System;
+using System.Collections.Generic;
+
+namespace SupplyTrack.Objects
+{
+    [Serializable]
+    public class SalesInvoiceFromDelivery
+    {
+        public int IdSalesInvoice { get; set; } = -1;
+    }
+}

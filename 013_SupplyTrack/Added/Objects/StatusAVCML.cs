@@ -1,0 +1,13 @@
+// Written for the build: no first-commit file holds StatusAVCML; its members are the ones its callers use.
+using System;
+using System.Collections.Generic;
+
+namespace SupplyTrack.Objects
+{
+    [Serializable]
+    public class StatusAVCML
+    {
+        public string Code { get; set; }
+        public int IdStatusAVCML { get; set; } = -1;
+    }
+}

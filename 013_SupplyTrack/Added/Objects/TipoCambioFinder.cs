@@ -1,0 +1,17 @@
+// Written for the build: no first-commit file holds TipoCambioFinder; its members are the ones its callers use.
+using System;
+using System.Collections.Generic;
+
+namespace SupplyTrack.Objects
+{
+    [Serializable]
+    public class TipoCambioFinder
+    {
+        public DateTime FechaBusqueda { get; set; }
+        public DateTime FechaFinal { get; set; }
+        public DateTime FechaInicial { get; set; }
+        public int IdCompania { get; set; } = -1;
+        public int IdMonedaDestino { get; set; } = -1;
+        public int IdMonedaOrigen { get; set; } = -1;
+    }
+}

@@ -1,0 +1,13 @@
+// Written for the build: no first-commit file holds Transaction; its members are the ones its callers use.
+using System;
+using System.Collections.Generic;
+
+namespace SupplyTrack.Objects
+{
+    [Serializable]
+    public class Transaction
+    {
+        public int IdTransaction { get; set; } = -1;
+        public DateTime ModifiedDate { get; set; }
+    }
+}

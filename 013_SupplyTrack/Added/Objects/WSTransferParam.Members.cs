@@ -1,0 +1,12 @@
+// Written for the build: the members of WSTransferParam that its callers use and its first-commit file lacks.
+using System;
+using System.Collections.Generic;
+
+namespace SupplyTrack.Objects
+{
+    public partial class WSTransferParam
+    {
+        public void ErrorFlagFalse() { throw new NotImplementedException(); }
+        public void ErrorFlagTrue() { throw new NotImplementedException(); }
+    }
+}

@@ -1,0 +1,11 @@
+// Written for the build: no first-commit file holds SAAIO_PA2REF; its members are the ones its callers use.
+using System;
+using System.Collections.Generic;
+
+namespace SupplyTrack.Objects.WSV2.CASASystem
+{
+    [Serializable]
+    public class SAAIO_PA2REF
+    {
+    }
+}

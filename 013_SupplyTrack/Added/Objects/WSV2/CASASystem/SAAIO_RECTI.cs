@@ -1,0 +1,12 @@
+// Written for the build: no first-commit file holds SAAIO_RECTI; its members are the ones its callers use.
+using System;
+using System.Collections.Generic;
+
+namespace SupplyTrack.Objects.WSV2.CASASystem
+{
+    [Serializable]
+    public class SAAIO_RECTI
+    {
+        public SupplyTrack.Objects.WSV2.CASASystem.SAAIO_RECTIRenglon[] renglon { get; set; }
+    }
+}

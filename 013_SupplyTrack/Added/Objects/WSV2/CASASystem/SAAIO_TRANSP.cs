@@ -1,0 +1,12 @@
+// Written for the build: no first-commit file holds SAAIO_TRANSP; its members are the ones its callers use.
+using System;
+using System.Collections.Generic;
+
+namespace SupplyTrack.Objects.WSV2.CASASystem
+{
+    [Serializable]
+    public class SAAIO_TRANSP
+    {
+        public SupplyTrack.Objects.WSV2.CASASystem.SAAIO_TRANSPRenglon[] renglon { get; set; }
+    }
+}

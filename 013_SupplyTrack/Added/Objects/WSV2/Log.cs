@@ -1,0 +1,12 @@
+// Written for the build: no first-commit file holds Log; its members are the ones its callers use.
+using System;
+using System.Collections.Generic;
+
+namespace SupplyTrack.Objects.WSV2
+{
+    [Serializable]
+    public class Log
+    {
+        public string[] LogText { get; set; }
+    }
+}

@@ -1,0 +1,39 @@
+// Written for the build: no first-commit file holds PurchaseInvoiceTrafficSystem; its members are the ones its callers use.
+using System;
+using System.Collections.Generic;
+
+namespace SupplyTrack.Objects.WSV2.TrafficSystemWS
+{
+    [Serializable]
+    public class PurchaseInvoiceTrafficSystem
+    {
+        public string AuthorizedDate { get; set; }
+        public string AuthorizedStatus { get; set; }
+        public string Buyer { get; set; }
+        public decimal CommercialValue { get; set; }
+        public string Currency { get; set; }
+        public decimal CurrencyConversion { get; set; }
+        public decimal Deductible { get; set; }
+        public string eDocument { get; set; }
+        public string EstimatePaymentDate { get; set; }
+        public decimal ExchangeRate { get; set; }
+        public decimal Freight { get; set; }
+        public string Incoterm { get; set; }
+        public decimal Incremental { get; set; }
+        public decimal Insurance { get; set; }
+        public string InvoiceDate { get; set; }
+        public string InvoiceNumber { get; set; }
+        public string InvoiceStatus { get; set; }
+        public string InvoiceType { get; set; }
+        public SupplyTrack.Objects.PurchaseInvoiceTrafficSystemMaterialItems MaterialItems { get; set; }
+        public decimal Packaging { get; set; }
+        public string PaymentDate { get; set; }
+        public decimal Retentions { get; set; }
+        public string Serie { get; set; }
+        public decimal Subtotal { get; set; }
+        public SupplyTrack.Objects.CompanyLocationTrafficSystem SupplieCompany { get; set; }
+        public decimal Taxes { get; set; }
+        public bool Temporary { get; set; }
+        public decimal Total { get; set; }
+    }
+}

@@ -1,0 +1,16 @@
+// Written for the build: no first-commit file holds WMSReceptionItem; its members are the ones its callers use.
+using System;
+using System.Collections.Generic;
+
+namespace SupplyTrack.Objects.WSV2
+{
+    [Serializable]
+    public class WMSReceptionItem
+    {
+        public SupplyTrack.Objects.PackingListItemReference PackingListItem { get; set; }
+        public decimal QuantityCUM { get; set; }
+        public SupplyTrack.Objects.StoreHouse StoreHouse { get; set; }
+        public string WithoutInspection { get; set; }
+        public string WithoutPackage { get; set; }
+    }
+}

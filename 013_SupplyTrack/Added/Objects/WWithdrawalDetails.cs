@@ -1,0 +1,29 @@
+// Written for the build: no first-commit file holds WWithdrawalDetails; its members are the ones its callers use.
+using System;
+using System.Collections.Generic;
+
+namespace SupplyTrack.Objects
+{
+    [Serializable]
+    public class WWithdrawalDetails
+    {
+        public string Description { get; set; }
+        public int IdCUM { get; set; } = -1;
+        public int IdCustomer { get; set; } = -1;
+        public int IdModel { get; set; } = -1;
+        public int IdPackingList { get; set; } = -1;
+        public int IdPart { get; set; } = -1;
+        public int IdStatusWMS { get; set; } = -1;
+        public int IdSupplier { get; set; } = -1;
+        public int IdWWithdrawal { get; set; } = -1;
+        public int IdWWithdrawalDetail { get; set; } = -1;
+        public int Item { get; set; }
+        public List<SupplyTrack.Objects.BLPackage> LstBLPackage { get; set; }
+        public List<SupplyTrack.Objects.ReceptionDetail> LstReceptionDetail { get; set; }
+        public int MissingQuantity { get; set; }
+        public int PendingQuantity { get; set; }
+        public string Remarks { get; set; }
+        public decimal RequiredQuantity { get; set; }
+        public decimal ShippedQuantity { get; set; }
+    }
+}

@@ -1,0 +1,14 @@
+// Written for the build: no first-commit file holds WebServiceExternalParameter; its members are the ones its callers use.
+using System;
+using System.Collections.Generic;
+
+namespace SupplyTrack.Objects
+{
+    [Serializable]
+    public class WebServiceExternalParameter
+    {
+        public int IdWebServiceExternal { get; set; } = -1;
+        public string Name { get; set; }
+        public string Value { get; set; }
+    }
+}

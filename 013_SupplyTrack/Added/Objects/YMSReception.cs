@@ -1,0 +1,25 @@
+// Written for the build: no first-commit file holds YMSReception; its members are the ones its callers use.
+using System;
+using System.Collections.Generic;
+
+namespace SupplyTrack.Objects
+{
+    [Serializable]
+    public class YMSReception
+    {
+        public bool Condition { get; set; }
+        public DateTime? Date { get; set; }
+        public List<SupplyTrack.Objects.YMSReceptionDetail> Details { get; set; }
+        public string DriverName { get; set; }
+        public int IdCatGuardHouse { get; set; } = -1;
+        public int? IdCompany { get; set; }
+        public int IdLocation { get; set; } = -1;
+        public int IdYMSReception { get; set; } = -1;
+        public string Login { get; set; }
+        public List<SupplyTrack.Objects.DocumentoTransporte> LstDocumentoTransporte { get; set; }
+        public decimal ReceivedQty { get; set; }
+        public string Remarks { get; set; }
+        public string SendTo { get; set; }
+        public string VehiclePlates { get; set; }
+    }
+}

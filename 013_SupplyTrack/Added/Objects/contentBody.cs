@@ -1,0 +1,15 @@
+// Written for the build: no first-commit file holds contentBody; its members are the ones its callers use.
+using System;
+using System.Collections.Generic;
+
+namespace SupplyTrack.Objects
+{
+    [Serializable]
+    public class contentBody
+    {
+        public SupplyTrack.Objects.SolicitarConsultarRespuestaCoveServicio solicitarConsultarRespuestaCoveServicio { get; set; }
+        public SupplyTrack.Objects.SolicitarRecibirCoveServicio solicitarRecibirCoveServicio { get; set; }
+        public SupplyTrack.Objects.SolicitarRecibirRelacionFacturasIAServicio solicitarRecibirRelacionFacturasIAServicio { get; set; }
+        public SupplyTrack.Objects.SolicitarRecibirRelacionFacturasNoIAServicio solicitarRecibirRelacionFacturasNoIAServicio { get; set; }
+    }
+}
