@@ -116,6 +116,27 @@ namespace SupplyTrack.Tests.Barcode
         }
 
         [Fact]
+        public void Onecode_gives_the_four_state_bars_of_tracking_and_routing_code()
+        {
+            var bc = new BarCode { SymbologyType = SymbologyType.Onecode, CodeText = "01234567094987654321" + "01234567891", X = 2, Y = 60, DisplayCodeText = false };
+            Bitmap bmp = Image(bc.drawBarcodeAsBytes());
+            var tops = new List<int>(); var bottoms = new List<int>();
+            bool inBar = false;
+            for (int x = 0; x < bmp.Width; x++)
+            {
+                int top = bmp.Height, bottom = -1;
+                for (int y = 0; y < bmp.Height; y++) { Color c = bmp.GetPixel(x, y); if (c.R < 100 && c.G < 100 && c.B < 100) { top = System.Math.Min(top, y); bottom = y; } }
+                if (bottom >= 0 && !inBar) { tops.Add(top); bottoms.Add(bottom); }
+                inBar = bottom >= 0;
+            }
+            int high = System.Linq.Enumerable.Min(tops), low = System.Linq.Enumerable.Max(bottoms);
+            string bars = "";
+            for (int k = 0; k < tops.Count; k++) bars += tops[k] == high ? (bottoms[k] == low ? 'F' : 'A') : (bottoms[k] == low ? 'D' : 'T');
+            // the example of the USPS Intelligent Mail specification
+            Assert.Equal("AADTFFDFTDADTAADAATFDTDDAAADDTDTTDAFADADDDTFFFDDTTTADFAAADFTDAADA", bars);
+        }
+
+        [Fact]
         public void GraphicsUnit_change_converts_the_dimensions()
         {
             var bc = new BarCode { Y = 72, Resolution = 72 };

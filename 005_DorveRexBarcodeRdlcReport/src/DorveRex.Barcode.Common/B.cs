@@ -348,8 +348,7 @@ namespace DorveRex.Barcode.Common
                         return Ean(Left(digits, 11), 11, type - 40, new UPCAWriter());
                     case 43: case 44: case 45:
                         return Ean(Left(digits.Length == 6 ? "0" + digits : digits, 7), 7, type - 43, new UPCEWriter());
-                    case 36:
-                        throw new BarcodeException("Onecode (USPS Intelligent Mail) is not encoded by this edition");
+                    case 36: return Onecode(digits);
                     default:
                         return ZX(new Code128Writer(), d, new Code128EncodingOptions { GS1Format = fnc1 == 1 });
                 }
@@ -510,6 +509,74 @@ namespace DorveRex.Barcode.Common
                 }
             }
             Add(list, false, 1); Add(list, true, 1);
+            return list;
+        }
+
+        // USPS Intelligent Mail: for each of the 65 bars, the character (A..J = 0..9) * 13 + bit that gives its descender / ascender
+        private static readonly byte[] ImbDesc = { 93, 23, 129, 70, 113, 1, 31, 56, 81, 48, 76, 109, 127, 92, 45, 3, 82, 14, 101, 52, 80, 115, 125, 32, 66, 25, 94, 73, 58, 43, 108, 102, 78, 6, 27, 74, 63, 122, 42, 7, 16, 88, 111, 37, 8, 54, 75, 120, 83, 99, 65, 29, 90, 50, 112, 69, 18, 118, 107, 91, 59, 12, 35, 86, 49 };
+        private static readonly byte[] ImbAsc = { 55, 0, 34, 89, 40, 77, 21, 128, 114, 97, 17, 38, 2, 85, 61, 110, 33, 126, 67, 47, 4, 13, 51, 98, 62, 87, 104, 124, 36, 5, 72, 22, 123, 60, 41, 116, 79, 95, 15, 26, 53, 44, 121, 71, 103, 105, 39, 9, 30, 20, 57, 10, 119, 19, 100, 11, 28, 64, 84, 46, 96, 24, 117, 68, 106 };
+        private static int[] imb5, imb2;
+
+        /// <summary>The N-of-13 character table: pairs of a value and its bit reverse from the start, palindromes from the end.</summary>
+        private static int[] Nof13(int n, int length)
+        {
+            int[] table = new int[length];
+            int lower = 0, upper = length - 1;
+            for (int c = 0; c < 8192; c++)
+            {
+                int bits = 0, rev = 0;
+                for (int k = 0; k < 13; k++) { bits += (c >> k) & 1; rev |= ((c >> k) & 1) << (12 - k); }
+                if (bits != n || rev < c) continue;
+                if (rev == c) table[upper--] = c;
+                else { table[lower++] = c; table[lower++] = rev; }
+            }
+            return table;
+        }
+
+        /// <summary>USPS Intelligent Mail (Onecode): 20 digit tracking code and a 0, 5, 9 or 11 digit routing code in 65 four-state bars.</summary>
+        private List<BarElement> Onecode(string digits)
+        {
+            int routeLength = digits.Length - 20;
+            if (routeLength != 0 && routeLength != 5 && routeLength != 9 && routeLength != 11 || digits[1] > '4')
+                throw new BarcodeException(BarcodeException.ERR_MSG_INVALID_DATA_MESSAGE);
+            text = digits;
+            System.Numerics.BigInteger v = 0;
+            if (routeLength > 0) v = System.Numerics.BigInteger.Parse(digits.Substring(20)) + (routeLength == 5 ? 1 : routeLength == 9 ? 100001 : 1000100001);
+            v = (v * 10 + (digits[0] - '0')) * 5 + (digits[1] - '0');
+            for (int k = 2; k < 20; k++) v = v * 10 + (digits[k] - '0');
+            byte[] le = v.ToByteArray(), bytes = new byte[13];
+            for (int k = 0; k < le.Length && k < 13; k++) bytes[12 - k] = le[k];
+            // CRC-11 frame check sequence over the 102 bits (the first byte's two high bits left out)
+            int fcs = 0x7FF;
+            for (int k = 0; k < 13; k++)
+            {
+                int data = bytes[k] << (k == 0 ? 5 : 3);
+                for (int b = k == 0 ? 2 : 0; b < 8; b++, data <<= 1)
+                    fcs = (((fcs ^ data) & 0x400) != 0 ? (fcs << 1) ^ 0xF35 : fcs << 1) & 0x7FF;
+            }
+            int[] cw = new int[10];
+            cw[9] = (int)(v % 636); v /= 636;
+            for (int k = 8; k > 0; k--) { cw[k] = (int)(v % 1365); v /= 1365; }
+            cw[0] = (int)v; cw[9] *= 2;
+            if ((fcs & 0x400) != 0) cw[0] += 659;
+            if (imb5 == null) { imb2 = Nof13(2, 78); imb5 = Nof13(5, 1287); }
+            int[] ch = new int[10];
+            for (int k = 0; k < 10; k++)
+            {
+                ch[k] = cw[k] < 1287 ? imb5[cw[k]] : imb2[cw[k] - 1287];
+                if ((fcs & (1 << k)) != 0) ch[k] ^= 0x1FFF;
+            }
+            List<BarElement> list = new List<BarElement>();
+            for (int k = 0; k < 65; k++)
+            {
+                if (k > 0) Add(list, false, 1);
+                Add(list, true, 1);
+                bool down = (ch[ImbDesc[k] / 13] >> (ImbDesc[k] % 13) & 1) != 0, up = (ch[ImbAsc[k] / 13] >> (ImbAsc[k] % 13) & 1) != 0;
+                BarElement e = list[list.Count - 1];
+                if (up && !down) e.setAscender(2f / 3);
+                else if (down && !up) e.setDescender(2f / 3);
+                else if (!up) e.setTracker(1f / 3);
+            }
             return list;
         }
 

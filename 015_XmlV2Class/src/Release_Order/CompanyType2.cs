@@ -2,16 +2,16 @@ namespace XmlV2Class.Release_Order
 {
 	public class CompanyType2 : Altova.Xml.TypeBase
 	{
-		public Release_Order.CompanyType2.MemberAttribute_ParentCompanyNumber ParentCompanyNumber;
-		public Release_Order.CompanyType2.MemberAttribute_CompanyNumber CompanyNumber;
-		public Release_Order.CompanyType2.MemberElement_Location2 Location2;
-		public Release_Order.CompanyType2.MemberElement_Log2 Log2;
+		public global::XmlV2Class.Release_Order.CompanyType2.MemberAttribute_ParentCompanyNumber ParentCompanyNumber;
+		public global::XmlV2Class.Release_Order.CompanyType2.MemberAttribute_CompanyNumber CompanyNumber;
+		public global::XmlV2Class.Release_Order.CompanyType2.MemberElement_Location2 Location2;
+		public global::XmlV2Class.Release_Order.CompanyType2.MemberElement_Log2 Log2;
 
 		public static new Altova.Xml.Meta.ComplexType StaticInfo
 		{
 			get
 			{
-				return new Altova.Xml.Meta.ComplexType(Release_Order.Release_Order_TypeInfo.binder.Types[Release_Order.Release_Order_TypeInfo._altova_ti_altova_CompanyType2]);
+				return new Altova.Xml.Meta.ComplexType(global::XmlV2Class.Release_Order.Release_Order_TypeInfo.binder.Types[global::XmlV2Class.Release_Order.Release_Order_TypeInfo._altova_ti_altova_CompanyType2]);
 			}
 		}
 
@@ -29,10 +29,10 @@ namespace XmlV2Class.Release_Order
 
 		private void instantiateMembers()
 		{
-			this.ParentCompanyNumber = new Release_Order.CompanyType2.MemberAttribute_ParentCompanyNumber(this, Release_Order.Release_Order_TypeInfo.binder.Members[Release_Order.Release_Order_TypeInfo._altova_mi_altova_CompanyType2_altova_ParentCompanyNumber]);
-			this.CompanyNumber = new Release_Order.CompanyType2.MemberAttribute_CompanyNumber(this, Release_Order.Release_Order_TypeInfo.binder.Members[Release_Order.Release_Order_TypeInfo._altova_mi_altova_CompanyType2_altova_CompanyNumber]);
-			this.Location2 = new Release_Order.CompanyType2.MemberElement_Location2(this, Release_Order.Release_Order_TypeInfo.binder.Members[Release_Order.Release_Order_TypeInfo._altova_mi_altova_CompanyType2_altova_Location2]);
-			this.Log2 = new Release_Order.CompanyType2.MemberElement_Log2(this, Release_Order.Release_Order_TypeInfo.binder.Members[Release_Order.Release_Order_TypeInfo._altova_mi_altova_CompanyType2_altova_Log2]);
+			this.ParentCompanyNumber = new global::XmlV2Class.Release_Order.CompanyType2.MemberAttribute_ParentCompanyNumber(this, global::XmlV2Class.Release_Order.Release_Order_TypeInfo.binder.Members[global::XmlV2Class.Release_Order.Release_Order_TypeInfo._altova_mi_altova_CompanyType2_altova_ParentCompanyNumber]);
+			this.CompanyNumber = new global::XmlV2Class.Release_Order.CompanyType2.MemberAttribute_CompanyNumber(this, global::XmlV2Class.Release_Order.Release_Order_TypeInfo.binder.Members[global::XmlV2Class.Release_Order.Release_Order_TypeInfo._altova_mi_altova_CompanyType2_altova_CompanyNumber]);
+			this.Location2 = new global::XmlV2Class.Release_Order.CompanyType2.MemberElement_Location2(this, global::XmlV2Class.Release_Order.Release_Order_TypeInfo.binder.Members[global::XmlV2Class.Release_Order.Release_Order_TypeInfo._altova_mi_altova_CompanyType2_altova_Location2]);
+			this.Log2 = new global::XmlV2Class.Release_Order.CompanyType2.MemberElement_Log2(this, global::XmlV2Class.Release_Order.Release_Order_TypeInfo.binder.Members[global::XmlV2Class.Release_Order.Release_Order_TypeInfo._altova_mi_altova_CompanyType2_altova_Log2]);
 		} // End instantiateMembers
 
 		internal new class Enumerator : Altova.Xml.TypeBase.EnumeratorBase
@@ -45,7 +45,7 @@ namespace XmlV2Class.Release_Order
 			{
 				get
 				{
-					return new Release_Order.CompanyType2((System.Xml.XmlNode) this.InnerCurrent);
+					return new global::XmlV2Class.Release_Order.CompanyType2((System.Xml.XmlNode) this.InnerCurrent);
 				}
 			} // End Current
 		} // End Enumerator
@@ -156,7 +156,7 @@ namespace XmlV2Class.Release_Order
 				this.info = info;
 			} // End constructor
 
-			public Release_Order.Location this[int i]
+			public global::XmlV2Class.Release_Order.Location this[int i]
 			{
 				get
 				{
@@ -165,37 +165,37 @@ namespace XmlV2Class.Release_Order
 			} // End indexer
 
 			// At() returns the node at position 'index'
-			public Release_Order.Location At(int index)
+			public global::XmlV2Class.Release_Order.Location At(int index)
 			{
 				// GetElementAt() returns the select element at the given index
-				return new Release_Order.Location(this.owner.GetElementAt(this.info, index));
+				return new global::XmlV2Class.Release_Order.Location(this.owner.GetElementAt(this.info, index));
 			} // End At
 
 			// First() returns the first element
-			public Release_Order.Location First
+			public global::XmlV2Class.Release_Order.Location First
 			{
 				get
 				{
 					// GetElementFirst() returns the first element of the select type
-					return new Release_Order.Location(this.owner.GetElementFirst(this.info));
+					return new global::XmlV2Class.Release_Order.Location(this.owner.GetElementFirst(this.info));
 				} // End get
 			} // End First
 
 			// Last() returns the last element
-			public Release_Order.Location Last
+			public global::XmlV2Class.Release_Order.Location Last
 			{
 				get
 				{
 					// GetElementLast() returns the last element of the select type
-					return new Release_Order.Location(this.owner.GetElementLast(this.info));
+					return new global::XmlV2Class.Release_Order.Location(this.owner.GetElementLast(this.info));
 				} // End get
 			} // End Last
 
 			// Append a new element and return it
-			public Release_Order.Location Append()
+			public global::XmlV2Class.Release_Order.Location Append()
 			{
 				// CreateElement() returns a wrapped XmlNode, ready for assignment
-				return new Release_Order.Location(this.owner.CreateElement(this.info));
+				return new global::XmlV2Class.Release_Order.Location(this.owner.CreateElement(this.info));
 			} // End Append
 			public bool Exists
 			{
@@ -227,7 +227,7 @@ namespace XmlV2Class.Release_Order
 			// Allow a "foreach" over the elements in this group
 			public System.Collections.IEnumerator GetEnumerator()
 			{
-				return new Release_Order.Location.Enumerator(Altova.Xml.XmlTreeOperations.GetElements(this.owner.Node, this.info).GetEnumerator());
+				return new global::XmlV2Class.Release_Order.Location.Enumerator(Altova.Xml.XmlTreeOperations.GetElements(this.owner.Node, this.info).GetEnumerator());
 			} // End GetEnumerator
 			public Altova.Xml.Meta.Element Info
 			{
@@ -250,7 +250,7 @@ namespace XmlV2Class.Release_Order
 				this.info = info;
 			} // End constructor
 
-			public Release_Order.Log this[int i]
+			public global::XmlV2Class.Release_Order.Log this[int i]
 			{
 				get
 				{
@@ -259,37 +259,37 @@ namespace XmlV2Class.Release_Order
 			} // End indexer
 
 			// At() returns the node at position 'index'
-			public Release_Order.Log At(int index)
+			public global::XmlV2Class.Release_Order.Log At(int index)
 			{
 				// GetElementAt() returns the select element at the given index
-				return new Release_Order.Log(this.owner.GetElementAt(this.info, index));
+				return new global::XmlV2Class.Release_Order.Log(this.owner.GetElementAt(this.info, index));
 			} // End At
 
 			// First() returns the first element
-			public Release_Order.Log First
+			public global::XmlV2Class.Release_Order.Log First
 			{
 				get
 				{
 					// GetElementFirst() returns the first element of the select type
-					return new Release_Order.Log(this.owner.GetElementFirst(this.info));
+					return new global::XmlV2Class.Release_Order.Log(this.owner.GetElementFirst(this.info));
 				} // End get
 			} // End First
 
 			// Last() returns the last element
-			public Release_Order.Log Last
+			public global::XmlV2Class.Release_Order.Log Last
 			{
 				get
 				{
 					// GetElementLast() returns the last element of the select type
-					return new Release_Order.Log(this.owner.GetElementLast(this.info));
+					return new global::XmlV2Class.Release_Order.Log(this.owner.GetElementLast(this.info));
 				} // End get
 			} // End Last
 
 			// Append a new element and return it
-			public Release_Order.Log Append()
+			public global::XmlV2Class.Release_Order.Log Append()
 			{
 				// CreateElement() returns a wrapped XmlNode, ready for assignment
-				return new Release_Order.Log(this.owner.CreateElement(this.info));
+				return new global::XmlV2Class.Release_Order.Log(this.owner.CreateElement(this.info));
 			} // End Append
 			public bool Exists
 			{
@@ -321,7 +321,7 @@ namespace XmlV2Class.Release_Order
 			// Allow a "foreach" over the elements in this group
 			public System.Collections.IEnumerator GetEnumerator()
 			{
-				return new Release_Order.Log.Enumerator(Altova.Xml.XmlTreeOperations.GetElements(this.owner.Node, this.info).GetEnumerator());
+				return new global::XmlV2Class.Release_Order.Log.Enumerator(Altova.Xml.XmlTreeOperations.GetElements(this.owner.Node, this.info).GetEnumerator());
 			} // End GetEnumerator
 			public Altova.Xml.Meta.Element Info
 			{
