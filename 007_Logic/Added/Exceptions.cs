@@ -31,8 +31,11 @@ namespace SupplyTrack.Exceptions
         public SupplyTrackUnhandledException(Exception inner, string connection, string login, string url)
             : base(inner == null ? null : inner.Message, inner)
         {
-            InsertErrorLog(inner, connection, login, url);
+            IdError = InsertErrorLog(inner, connection, login, url);
         }
+
+        /// <summary>The id of the ErrorLog record (0 when not recorded).</summary>
+        public int IdError { get; set; }
 
         /// <summary>Records the exception in the ErrorLog; returns its id, 0 when it could not be recorded.</summary>
         public static int InsertErrorLog(Exception exception, string connection, string login, string url)

@@ -6,7 +6,6 @@ using SupplyTrack.DAL;
 using IBatisNet.DataMapper;
 using SupplyTrack.Exceptions;
 using System.Data;
-using SupplyTrack.Constants;
 using System.Xml;
 using MELTEMEX.SupplyTrack.Clases;
 using SupplyTrack.Tools;

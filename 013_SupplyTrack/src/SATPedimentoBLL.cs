@@ -3,7 +3,7 @@ using System.Collections.Generic;
 using SupplyTrack.Objects;
 using System.IO;
 using System.Transactions;
-using SupplyTrack.BLL.CustomException;
+// using SupplyTrack.BLL.CustomException; // namespace declared nowhere
 using System.Web;
 using Brimelor.Shared;
 using Microsoft.SqlServer.Dts.Runtime;

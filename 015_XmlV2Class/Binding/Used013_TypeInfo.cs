@@ -64,12 +64,12 @@ namespace XmlV2Class.Logistic_Invoice
 		public static readonly int _altova_mi_altova_RelatedDocument_altova_TransportDocument2, _altova_mi_altova_Seller_altova_FirstName;
 		public static readonly int _altova_mi_altova_Seller_altova_LastName, _altova_mi_altova_Seller_altova_eMail;
 		public static readonly int _altova_mi_altova_ServiceItem_altova_Item, _altova_mi_altova_ServiceItem_altova_Quantity;
-		public static readonly int _altova_mi_altova_ServiceItem_altova_UnitaryPrice;
-		public static readonly int _altova_mi_altova_TransportDocumentType_altova_WayBillNumber, _altova_ti_altova_Days;
-		public static readonly int _altova_ti_altova_ItemType2, _altova_ti_altova_LocationType2, _altova_ti_altova_LogisticOrderItem;
-		public static readonly int _altova_ti_altova_PaymentTerm, _altova_ti_altova_PurcharseInvoice, _altova_ti_altova_RelatedDocument;
-		public static readonly int _altova_ti_altova_Seller, _altova_ti_altova_ServiceItem, _altova_ti_altova_ServiceType2;
-		public static readonly int _altova_ti_altova_TransportDocumentType;
+		public static readonly int _altova_mi_altova_ServiceItem_altova_UnitaryPrice, _altova_mi_altova_TransportDocumentType_altova_WayBillNumber;
+		public static readonly int _altova_ti_altova_ItemType2, _altova_ti_altova_LocationType2;
+		public static readonly int _altova_ti_altova_LogisticOrderItem, _altova_ti_altova_PaymentTerm;
+		public static readonly int _altova_ti_altova_PurcharseInvoice, _altova_ti_altova_RelatedDocument;
+		public static readonly int _altova_ti_altova_Seller, _altova_ti_altova_ServiceItem;
+		public static readonly int _altova_ti_altova_ServiceType2, _altova_ti_altova_TransportDocumentType;
 	}
 }
 namespace XmlV2Class.Prepedimento
@@ -263,8 +263,7 @@ namespace XmlV2Class.Purchase_Order
 {
 	public partial class Purchase_Order_TypeInfo
 	{
-		public static readonly int _altova_mi_altova_DefaultCarrier_altova_CompanyNumber, _altova_ti_altova_Active;
-		public static readonly int _altova_ti_altova_DefaultCarrier;
+		public static readonly int _altova_mi_altova_DefaultCarrier_altova_CompanyNumber, _altova_ti_altova_DefaultCarrier;
 	}
 }
 namespace XmlV2Class.Release_Order
@@ -291,109 +290,30 @@ namespace XmlV2Class.Release_Order
 		public static readonly int _altova_mi_altova_Location_altova_ZIPCode, _altova_mi_altova_Log_altova_LogText;
 		public static readonly int _altova_mi_altova_OriginLocation_altova_Company, _altova_mi_altova_OriginLocation_altova_Location2;
 		public static readonly int _altova_mi_altova_PartModel_altova_CompanyPartNumber, _altova_mi_altova_PartModel_altova_Description2;
-		public static readonly int _altova_mi_altova_Purchase_Order_Item_Reference_altova_Log2;
-		public static readonly int _altova_mi_altova_Purchase_Order_Item_Reference_altova_OrderNumber;
-		public static readonly int _altova_mi_altova_Purchase_Order_Item_Reference_altova_Purcharse_Order_Item;
-		public static readonly int _altova_mi_altova_Purchase_Order_Item_altova_Blocked, _altova_mi_altova_Purchase_Order_Item_altova_CUM;
-		public static readonly int _altova_mi_altova_Purchase_Order_Item_altova_CUMQuantity;
-		public static readonly int _altova_mi_altova_Purchase_Order_Item_altova_Comments;
-		public static readonly int _altova_mi_altova_Purchase_Order_Item_altova_CompanyNumber;
+		public static readonly int _altova_mi_altova_Purchase_Order_Item_Reference_altova_Log2, _altova_mi_altova_Purchase_Order_Item_Reference_altova_OrderNumber;
+		public static readonly int _altova_mi_altova_Purchase_Order_Item_Reference_altova_Purcharse_Order_Item, _altova_mi_altova_Purchase_Order_Item_altova_Blocked;
+		public static readonly int _altova_mi_altova_Purchase_Order_Item_altova_CUM, _altova_mi_altova_Purchase_Order_Item_altova_CUMQuantity;
+		public static readonly int _altova_mi_altova_Purchase_Order_Item_altova_Comments, _altova_mi_altova_Purchase_Order_Item_altova_CompanyNumber;
 		public static readonly int _altova_mi_altova_Purchase_Order_Item_altova_DeliveryDate, _altova_mi_altova_Purchase_Order_Item_altova_Item;
 		public static readonly int _altova_mi_altova_Purchase_Order_Item_altova_OrderNumber, _altova_mi_altova_Purchase_Order_Item_altova_PUM;
-		public static readonly int _altova_mi_altova_Purchase_Order_Item_altova_PUMQuantity;
-		public static readonly int _altova_mi_altova_Purchase_Order_Item_altova_PartModel2;
-		public static readonly int _altova_mi_altova_Purchase_Order_Item_altova_SupplierNumber;
-		public static readonly int _altova_mi_altova_Purchase_Order_Item_altova_UnitPrice;
+		public static readonly int _altova_mi_altova_Purchase_Order_Item_altova_PUMQuantity, _altova_mi_altova_Purchase_Order_Item_altova_PartModel2;
+		public static readonly int _altova_mi_altova_Purchase_Order_Item_altova_SupplierNumber, _altova_mi_altova_Purchase_Order_Item_altova_UnitPrice;
 		public static readonly int _altova_mi_altova_ReleaseOrderHeader_altova_Accumulated, _altova_mi_altova_ReleaseOrderHeader_altova_Company;
 		public static readonly int _altova_mi_altova_ReleaseOrderHeader_altova_CustomerLocation, _altova_mi_altova_ReleaseOrderHeader_altova_Date;
-		public static readonly int _altova_mi_altova_ReleaseOrderHeader_altova_DestinationLocation;
-		public static readonly int _altova_mi_altova_ReleaseOrderHeader_altova_Events;
-		public static readonly int _altova_mi_altova_ReleaseOrderHeader_altova_MaximumDateSchedule;
-		public static readonly int _altova_mi_altova_ReleaseOrderHeader_altova_OrderItem;
-		public static readonly int _altova_mi_altova_ReleaseOrderHeader_altova_OriginLocation;
-		public static readonly int _altova_mi_altova_ReleaseOrderHeader_altova_PreviousReleaseNumber;
-		public static readonly int _altova_mi_altova_ReleaseOrderHeader_altova_ReleaseNumber;
-		public static readonly int _altova_mi_altova_ReleaseOrderHeader_altova_SupplierLocation;
-		public static readonly int _altova_mi_altova_ReleaseOrderHeader_altova_Type2, _altova_mi_altova_Release_Order_altova_LoadFromString;
-		public static readonly int _altova_mi_altova_Release_Order_altova_ReleaseOrders, _altova_mi_altova_SupplierLocationType_altova_Company;
-		public static readonly int _altova_mi_altova_SupplierLocationType_altova_Location2, _altova_ti_altova_CompanyType;
-		public static readonly int _altova_ti_altova_CustomerLocation, _altova_ti_altova_DestinationLocation, _altova_ti_altova_Entity;
-		public static readonly int _altova_ti_altova_Events, _altova_ti_altova_LoadFromString, _altova_ti_altova_OriginLocation;
-		public static readonly int _altova_ti_altova_Purchase_Order_Item, _altova_ti_altova_Purchase_Order_Item_Reference;
-		public static readonly int _altova_ti_altova_ReleaseOrderHeader, _altova_ti_altova_ReleaseOrders, _altova_ti_altova_SupplierLocationType;
+		public static readonly int _altova_mi_altova_ReleaseOrderHeader_altova_DestinationLocation, _altova_mi_altova_ReleaseOrderHeader_altova_Events;
+		public static readonly int _altova_mi_altova_ReleaseOrderHeader_altova_MaximumDateSchedule, _altova_mi_altova_ReleaseOrderHeader_altova_OrderItem;
+		public static readonly int _altova_mi_altova_ReleaseOrderHeader_altova_OriginLocation, _altova_mi_altova_ReleaseOrderHeader_altova_PreviousReleaseNumber;
+		public static readonly int _altova_mi_altova_ReleaseOrderHeader_altova_ReleaseNumber, _altova_mi_altova_ReleaseOrderHeader_altova_SupplierLocation;
+		public static readonly int _altova_mi_altova_ReleaseOrderHeader_altova_Type2, _altova_mi_altova_ReleaseOrdersType_altova_Log2;
+		public static readonly int _altova_mi_altova_ReleaseOrdersType_altova_ReleaseOrder, _altova_mi_altova_Release_Order_altova_ReleaseOrders;
+		public static readonly int _altova_mi_altova_SupplierLocationType_altova_Company, _altova_mi_altova_SupplierLocationType_altova_Location2;
 	}
 }
 namespace XmlV2Class.Transaction
 {
 	public partial class Transaction_TypeInfo
 	{
-		public static readonly int _altova_mi_altova_Companies_altova_Company2, _altova_mi_altova_Company_altova_SupplierNumber;
-		public static readonly int _altova_mi_altova_PurchaseInvoiceItemType_altova_PartDescription;
-		public static readonly int _altova_mi_altova_PurchaseInvoiceItemType_altova_PartNumber;
-		public static readonly int _altova_mi_altova_PurchaseInvoiceItemType_altova_SupplierPartNumber;
-		public static readonly int _altova_mi_altova_PurchaseInvoiceType_altova_Active, _altova_mi_altova_PurchaseInvoiceType_altova_Authorized;
-		public static readonly int _altova_mi_altova_PurchaseInvoiceType_altova_Buyer;
-		public static readonly int _altova_mi_altova_PurchaseInvoiceType_altova_CustomerLocationName;
-		public static readonly int _altova_mi_altova_PurchaseInvoiceType_altova_CustomerLocationNumber;
-		public static readonly int _altova_mi_altova_PurchaseInvoiceType_altova_INCOTERM2;
-		public static readonly int _altova_mi_altova_PurchaseInvoiceType_altova_InvoiceDateEnd;
-		public static readonly int _altova_mi_altova_PurchaseInvoiceType_altova_InvoiceDateIni;
-		public static readonly int _altova_mi_altova_PurchaseInvoiceType_altova_PaymentTerm;
-		public static readonly int _altova_mi_altova_PurchaseInvoiceType_altova_PurchaseInvoiceItem2;
-		public static readonly int _altova_mi_altova_PurchaseInvoiceType_altova_PurchaseInvoiceNumber;
-		public static readonly int _altova_mi_altova_PurchaseInvoiceType_altova_SerieNumber;
-		public static readonly int _altova_mi_altova_PurchaseInvoiceType_altova_SupplierName;
-		public static readonly int _altova_mi_altova_PurchaseInvoiceType_altova_SupplierNumber;
-		public static readonly int _altova_mi_altova_PurchaseOrderDetail_altova_PartDescription;
-		public static readonly int _altova_mi_altova_PurchaseOrderDetail_altova_PartNumber;
-		public static readonly int _altova_mi_altova_PurchaseOrderDetail_altova_SupplierPartNumber;
-		public static readonly int _altova_mi_altova_PurchaseOrderType_altova_Buyer, _altova_mi_altova_PurchaseOrderType_altova_INCOTERM2;
-		public static readonly int _altova_mi_altova_PurchaseOrderType_altova_OrderDateEnd;
-		public static readonly int _altova_mi_altova_PurchaseOrderType_altova_OrderDateIni;
-		public static readonly int _altova_mi_altova_PurchaseOrderType_altova_PaymentTerm;
-		public static readonly int _altova_mi_altova_PurchaseOrderType_altova_PurchaseOrderDetail;
-		public static readonly int _altova_mi_altova_PurchaseOrderType_altova_PurchaseOrderNumber;
-		public static readonly int _altova_mi_altova_PurchaseOrderType_altova_SupplierName;
-		public static readonly int _altova_mi_altova_PurchaseOrderType_altova_SupplierNumber;
-		public static readonly int _altova_mi_altova_ReleaseOrderEventType_altova_EventDateEnd;
-		public static readonly int _altova_mi_altova_ReleaseOrderEventType_altova_EventDateIni;
-		public static readonly int _altova_mi_altova_ReleaseOrderEventType_altova_OrderAuthorization;
-		public static readonly int _altova_mi_altova_ReleaseOrderEventType_altova_OrderConfirmation;
-		public static readonly int _altova_mi_altova_ReleaseOrderEventType_altova_ShipmentAuthorization;
-		public static readonly int _altova_mi_altova_ReleaseOrderEventType_altova_ShipmentConfirmation;
-		public static readonly int _altova_mi_altova_ReleaseOrderType2_altova_CustomerLocationName;
-		public static readonly int _altova_mi_altova_ReleaseOrderType2_altova_CustomerLocationNumber;
-		public static readonly int _altova_mi_altova_ReleaseOrderType2_altova_CustomerNumber, _altova_mi_altova_ReleaseOrderType2_altova_DateEnd;
-		public static readonly int _altova_mi_altova_ReleaseOrderType2_altova_DateIni;
-		public static readonly int _altova_mi_altova_ReleaseOrderType2_altova_ERPTransmisionNumber;
-		public static readonly int _altova_mi_altova_ReleaseOrderType2_altova_PartDescription;
-		public static readonly int _altova_mi_altova_ReleaseOrderType2_altova_PartNumber;
-		public static readonly int _altova_mi_altova_ReleaseOrderType2_altova_ReleaseNumber;
-		public static readonly int _altova_mi_altova_ReleaseOrderType2_altova_ReleaseOrderEvent2;
-		public static readonly int _altova_mi_altova_ReleaseOrderType2_altova_SupplierName;
-		public static readonly int _altova_mi_altova_ReleaseOrderType2_altova_SupplierNumber;
-		public static readonly int _altova_mi_altova_ReleaseOrderType2_altova_SupplierPartNumber;
-		public static readonly int _altova_mi_altova_TransportDocumentType_altova_BLHouse;
-		public static readonly int _altova_mi_altova_TransportDocumentType_altova_BLMaster;
-		public static readonly int _altova_mi_altova_TransportDocumentType_altova_CarrierName;
-		public static readonly int _altova_mi_altova_TransportDocumentType_altova_CarrierNumber;
-		public static readonly int _altova_mi_altova_TransportDocumentType_altova_CityDestination;
-		public static readonly int _altova_mi_altova_TransportDocumentType_altova_CityOrigin;
-		public static readonly int _altova_mi_altova_TransportDocumentType_altova_ContainerType;
-		public static readonly int _altova_mi_altova_TransportDocumentType_altova_CountryDestination;
-		public static readonly int _altova_mi_altova_TransportDocumentType_altova_CountryOrigin;
-		public static readonly int _altova_mi_altova_TransportDocumentType_altova_DestinationLocationNumber;
-		public static readonly int _altova_mi_altova_TransportDocumentType_altova_DestinationNumber;
-		public static readonly int _altova_mi_altova_TransportDocumentType_altova_LOCODEDestination;
-		public static readonly int _altova_mi_altova_TransportDocumentType_altova_LOCODEOrigin;
-		public static readonly int _altova_mi_altova_TransportDocumentType_altova_ShipperName;
-		public static readonly int _altova_mi_altova_TransportDocumentType_altova_ShipperNumber;
-		public static readonly int _altova_mi_altova_TransportDocumentType_altova_TypeOfTransport;
-		public static readonly int _altova_mi_altova_TransportDocumentType_altova_TypeOperation, _altova_ti_altova_Companies;
-		public static readonly int _altova_ti_altova_EventMilestoneType, _altova_ti_altova_PurchaseInvoiceItemType;
-		public static readonly int _altova_ti_altova_PurchaseInvoiceType, _altova_ti_altova_PurchaseOrderDetail;
-		public static readonly int _altova_ti_altova_PurchaseOrderType, _altova_ti_altova_ReleaseOrderEventType;
-		public static readonly int _altova_ti_altova_ReleaseOrderType2, _altova_ti_altova_TransportDocumentType;
+		public static readonly int _altova_mi_altova_Company_altova_SupplierNumber;
 	}
 }
 namespace XmlV2Class.WMS_Reception
@@ -402,9 +322,8 @@ namespace XmlV2Class.WMS_Reception
 	{
 		public static readonly int _altova_mi_altova_Location_altova_Company, _altova_mi_altova_Location_altova_Location2;
 		public static readonly int _altova_mi_altova_Name_altova_Culture, _altova_mi_altova_Name_altova_DisplayDescription;
-		public static readonly int _altova_mi_altova_PackingListItemReference_altova_InvoiceItem;
-		public static readonly int _altova_mi_altova_PackingListItemReference_altova_OrderItem;
-		public static readonly int _altova_mi_altova_PackingListItemReference_altova_ReleaseItem, _altova_ti_altova_Name, _altova_ti_altova_Taxes;
+		public static readonly int _altova_mi_altova_PackingListItemReference_altova_InvoiceItem, _altova_mi_altova_PackingListItemReference_altova_OrderItem;
+		public static readonly int _altova_mi_altova_PackingListItemReference_altova_ReleaseItem, _altova_ti_altova_Name;
 	}
 }
 namespace XmlV2Class.Entity
@@ -413,7 +332,7 @@ namespace XmlV2Class.Entity
 	{
 		public static readonly int _altova_mi_altova_EntityAddress_altova_Ext_No, _altova_mi_altova_EntityAddress_altova_Int_No;
 		public static readonly int _altova_mi_altova_EntityAddress_altova_Neighborhood, _altova_mi_altova_EntityAddress_altova_Street;
-		public static readonly int _altova_ti_altova_EntityAddress, _altova_ti_altova_Neighborhood;
+		public static readonly int _altova_ti_altova_EntityAddress;
 	}
 }
 namespace XmlV2Class.InventoryAdjustment
@@ -421,13 +340,6 @@ namespace XmlV2Class.InventoryAdjustment
 	public partial class InventoryAdjustment_TypeInfo
 	{
 		public static readonly int _altova_mi_altova_PartNumberType_altova_Value;
-	}
-}
-namespace XmlV2Class.BillOfMaterials
-{
-	public partial class BillOfMaterials_TypeInfo
-	{
-		public static readonly int _altova_ti_altova_BomProcess;
 	}
 }
 namespace XmlV2Class.Logistic_Route
@@ -440,22 +352,9 @@ namespace XmlV2Class.Logistic_Route
 		public static readonly int _altova_mi_altova_Origin_altova_Name, _altova_mi_altova_Origin_altova_ZIPCode;
 		public static readonly int _altova_mi_altova_Port_altova_LOCODE, _altova_mi_altova_Port_altova_Name;
 		public static readonly int _altova_mi_altova_Port_altova_ZIPCode, _altova_mi_altova_TransitTime_altova_MeasureUnit2;
-		public static readonly int _altova_mi_altova_TransitTime_altova_Quantity, _altova_ti_altova_Destination, _altova_ti_altova_Distance;
-		public static readonly int _altova_ti_altova_Name, _altova_ti_altova_Origin, _altova_ti_altova_Port, _altova_ti_altova_TransitTime;
-	}
-}
-namespace XmlV2Class.MaterialStructureActual
-{
-	public partial class MaterialStructureActual_TypeInfo
-	{
-		public static readonly int _altova_ti_altova_BOM_Actual;
-	}
-}
-namespace XmlV2Class.OperationDataStatus
-{
-	public partial class OperationDataStatus_TypeInfo
-	{
-		public static readonly int _altova_ti_altova_OperationDataList;
+		public static readonly int _altova_mi_altova_TransitTime_altova_Quantity, _altova_ti_altova_Destination;
+		public static readonly int _altova_ti_altova_Distance, _altova_ti_altova_Origin;
+		public static readonly int _altova_ti_altova_Port, _altova_ti_altova_TransitTime;
 	}
 }
 namespace XmlV2Class.Package
@@ -466,9 +365,11 @@ namespace XmlV2Class.Package
 		public static readonly int _altova_mi_altova_Name_altova_Culture, _altova_mi_altova_Name_altova_DisplayDescription;
 		public static readonly int _altova_mi_altova_SupplierCustomer_altova_CompanyNumber, _altova_mi_altova_Type_altova_Active;
 		public static readonly int _altova_mi_altova_Type_altova_Code, _altova_mi_altova_Type_altova_Name;
-		public static readonly int _altova_mi_altova_Weight_altova_Quantity, _altova_mi_altova_Width_altova_Quantity, _altova_ti_altova_Culture;
-		public static readonly int _altova_ti_altova_Height, _altova_ti_altova_Length, _altova_ti_altova_Name, _altova_ti_altova_SupplierCustomer;
-		public static readonly int _altova_ti_altova_Type, _altova_ti_altova_Weight, _altova_ti_altova_Width;
+		public static readonly int _altova_mi_altova_Weight_altova_Quantity, _altova_mi_altova_Width_altova_Quantity;
+		public static readonly int _altova_ti_altova_Height, _altova_ti_altova_Length;
+		public static readonly int _altova_ti_altova_Name, _altova_ti_altova_SupplierCustomer;
+		public static readonly int _altova_ti_altova_Type, _altova_ti_altova_Weight;
+		public static readonly int _altova_ti_altova_Width;
 	}
 }
 namespace XmlV2Class.PartUnitMeasureConversion
@@ -485,16 +386,11 @@ namespace XmlV2Class.Pre_Packing_List
 	public partial class Pre_Packing_List_TypeInfo
 	{
 		public static readonly int _altova_mi_altova_Items_altova_Item, _altova_mi_altova_Purcharse_Order_Item_altova_CUM;
-		public static readonly int _altova_mi_altova_Purcharse_Order_Item_altova_CUMQuantity;
-		public static readonly int _altova_mi_altova_Purcharse_Order_Item_altova_CompanyNumber;
+		public static readonly int _altova_mi_altova_Purcharse_Order_Item_altova_CUMQuantity, _altova_mi_altova_Purcharse_Order_Item_altova_CompanyNumber;
 		public static readonly int _altova_mi_altova_Purcharse_Order_Item_altova_DeliveryDate, _altova_mi_altova_Purcharse_Order_Item_altova_Item;
 		public static readonly int _altova_mi_altova_Purcharse_Order_Item_altova_OrderNumber, _altova_mi_altova_Purcharse_Order_Item_altova_PUM;
-		public static readonly int _altova_mi_altova_Purcharse_Order_Item_altova_PUMQuantity;
-		public static readonly int _altova_mi_altova_Purcharse_Order_Item_altova_PartModel2;
-		public static readonly int _altova_mi_altova_Purcharse_Order_Item_altova_SupplierNumber;
-		public static readonly int _altova_mi_altova_Purcharse_Order_Item_altova_UnitPrice, _altova_ti_altova_Closed, _altova_ti_altova_Item;
-		public static readonly int _altova_ti_altova_Items, _altova_ti_altova_Purcharse_Order_Item, _altova_ti_altova_PurchaseInvoiceItemType;
-		public static readonly int _altova_ti_altova_PurchaseOrderItemType, _altova_ti_altova_Total;
+		public static readonly int _altova_mi_altova_Purcharse_Order_Item_altova_PUMQuantity, _altova_mi_altova_Purcharse_Order_Item_altova_PartModel2;
+		public static readonly int _altova_mi_altova_Purcharse_Order_Item_altova_SupplierNumber, _altova_mi_altova_Purcharse_Order_Item_altova_UnitPrice;
 	}
 }
 namespace XmlV2Class.Quotation
@@ -505,14 +401,13 @@ namespace XmlV2Class.Quotation
 		public static readonly int _altova_mi_altova_CustomerLocation_altova_Location2, _altova_mi_altova_Destination_altova_LOCODE;
 		public static readonly int _altova_mi_altova_Destination_altova_Name, _altova_mi_altova_Origin_altova_LOCODE;
 		public static readonly int _altova_mi_altova_Origin_altova_Name, _altova_mi_altova_SupplierLocationType_altova_Company;
-		public static readonly int _altova_mi_altova_SupplierLocationType_altova_Location2;
-		public static readonly int _altova_mi_altova_TransitTimeType3_altova_MeasureUnit2, _altova_mi_altova_TransitTimeType3_altova_Quantity;
-		public static readonly int _altova_mi_altova_UnitOfMeasure_altova_Name, _altova_mi_altova_UnitOfMeasureforMinimum_altova_Name;
-		public static readonly int _altova_mi_altova_UnitOfMeasureforRange_altova_Name, _altova_ti_altova_CustomerLocation;
-		public static readonly int _altova_ti_altova_Destination, _altova_ti_altova_Item, _altova_ti_altova_Items, _altova_ti_altova_Name;
-		public static readonly int _altova_ti_altova_Origin, _altova_ti_altova_SupplierLocationType, _altova_ti_altova_TransitTimeType3;
-		public static readonly int _altova_ti_altova_UnitOfMeasure, _altova_ti_altova_UnitOfMeasureforMinimum;
-		public static readonly int _altova_ti_altova_UnitOfMeasureforRange;
+		public static readonly int _altova_mi_altova_SupplierLocationType_altova_Location2, _altova_mi_altova_TransitTimeType3_altova_MeasureUnit2;
+		public static readonly int _altova_mi_altova_TransitTimeType3_altova_Quantity, _altova_mi_altova_UnitOfMeasure_altova_Name;
+		public static readonly int _altova_mi_altova_UnitOfMeasureforMinimum_altova_Name, _altova_mi_altova_UnitOfMeasureforRange_altova_Name;
+		public static readonly int _altova_ti_altova_CustomerLocation, _altova_ti_altova_Destination;
+		public static readonly int _altova_ti_altova_Origin, _altova_ti_altova_SupplierLocationType;
+		public static readonly int _altova_ti_altova_TransitTimeType3, _altova_ti_altova_UnitOfMeasure;
+		public static readonly int _altova_ti_altova_UnitOfMeasureforMinimum, _altova_ti_altova_UnitOfMeasureforRange;
 	}
 }
 namespace XmlV2Class.Release_Confirmation
@@ -536,8 +431,7 @@ namespace XmlV2Class.Sales_Order
 	{
 		public static readonly int _altova_mi_altova_CompanyType_altova_Location2, _altova_mi_altova_CompanyType_altova_Type2;
 		public static readonly int _altova_mi_altova_CustomerLocation_altova_Company, _altova_mi_altova_CustomerLocation_altova_Location2;
-		public static readonly int _altova_mi_altova_CustomerServiceUserName_altova_FirstName;
-		public static readonly int _altova_mi_altova_CustomerServiceUserName_altova_LastName;
+		public static readonly int _altova_mi_altova_CustomerServiceUserName_altova_FirstName, _altova_mi_altova_CustomerServiceUserName_altova_LastName;
 		public static readonly int _altova_mi_altova_CustomerServiceUserName_altova_eMail, _altova_mi_altova_DefaultCarrier_altova_CompanyNumber;
 		public static readonly int _altova_mi_altova_DestinationLocation_altova_Company, _altova_mi_altova_DestinationLocation_altova_Location2;
 		public static readonly int _altova_mi_altova_Diameter_altova_MeasureUnit2, _altova_mi_altova_Diameter_altova_Quantity;
@@ -554,11 +448,13 @@ namespace XmlV2Class.Sales_Order
 		public static readonly int _altova_mi_altova_UserNameAuthorization_altova_LastName, _altova_mi_altova_UserNameAuthorization_altova_eMail;
 		public static readonly int _altova_mi_altova_Volumen_altova_MeasureUnit2, _altova_mi_altova_Volumen_altova_Quantity;
 		public static readonly int _altova_mi_altova_Weight_altova_MeasureUnit2, _altova_mi_altova_Weight_altova_Quantity;
-		public static readonly int _altova_ti_altova_Culture, _altova_ti_altova_CustomerLocation, _altova_ti_altova_CustomerServiceUserName;
-		public static readonly int _altova_ti_altova_DefaultCarrier, _altova_ti_altova_DestinationLocation, _altova_ti_altova_Diameter;
-		public static readonly int _altova_ti_altova_MAXWeight, _altova_ti_altova_PaymentTerm, _altova_ti_altova_PetitionerCode;
-		public static readonly int _altova_ti_altova_Seller, _altova_ti_altova_SellerUserName, _altova_ti_altova_ServiceType2;
-		public static readonly int _altova_ti_altova_SupplierLocationType, _altova_ti_altova_TareWeight, _altova_ti_altova_UserNameAuthorization;
+		public static readonly int _altova_ti_altova_CustomerLocation, _altova_ti_altova_CustomerServiceUserName;
+		public static readonly int _altova_ti_altova_DefaultCarrier, _altova_ti_altova_DestinationLocation;
+		public static readonly int _altova_ti_altova_Diameter, _altova_ti_altova_MAXWeight;
+		public static readonly int _altova_ti_altova_PaymentTerm, _altova_ti_altova_PetitionerCode;
+		public static readonly int _altova_ti_altova_Seller, _altova_ti_altova_SellerUserName;
+		public static readonly int _altova_ti_altova_ServiceType2, _altova_ti_altova_SupplierLocationType;
+		public static readonly int _altova_ti_altova_TareWeight, _altova_ti_altova_UserNameAuthorization;
 		public static readonly int _altova_ti_altova_Volumen, _altova_ti_altova_Weight;
 	}
 }
@@ -569,7 +465,7 @@ namespace XmlV2Class.ShippingNotice
 		public static readonly int _altova_mi_altova_CompanyType_altova_Type2, _altova_mi_altova_DestinationLocation_altova_Company;
 		public static readonly int _altova_mi_altova_DestinationLocation_altova_Location2, _altova_mi_altova_UnitOfMeasure_altova_Name;
 		public static readonly int _altova_mi_altova_UnitOfMeasure_altova_Type2, _altova_ti_altova_DestinationLocation;
-		public static readonly int _altova_ti_altova_ShippingNoticeType, _altova_ti_altova_UnitOfMeasure;
+		public static readonly int _altova_ti_altova_UnitOfMeasure;
 	}
 }
 namespace XmlV2Class.Transport_Document
@@ -579,32 +475,27 @@ namespace XmlV2Class.Transport_Document
 		public static readonly int _altova_mi_altova_Equipments_altova_Equipment, _altova_mi_altova_FinalDestination_altova_Company;
 		public static readonly int _altova_mi_altova_FinalDestination_altova_Location2, _altova_mi_altova_Origin_altova_Company;
 		public static readonly int _altova_mi_altova_Origin_altova_Location2, _altova_mi_altova_Purcharse_Order_Item_altova_CUMQuantity;
-		public static readonly int _altova_mi_altova_Purcharse_Order_Item_altova_CompanyNumber;
-		public static readonly int _altova_mi_altova_Purcharse_Order_Item_altova_Item, _altova_mi_altova_Purcharse_Order_Item_altova_OrderNumber;
-		public static readonly int _altova_mi_altova_Purcharse_Order_Item_altova_PUMQuantity;
-		public static readonly int _altova_mi_altova_Purcharse_Order_Item_altova_PartModel2;
-		public static readonly int _altova_mi_altova_Purcharse_Order_Item_altova_SupplierNumber;
+		public static readonly int _altova_mi_altova_Purcharse_Order_Item_altova_CompanyNumber, _altova_mi_altova_Purcharse_Order_Item_altova_Item;
+		public static readonly int _altova_mi_altova_Purcharse_Order_Item_altova_OrderNumber, _altova_mi_altova_Purcharse_Order_Item_altova_PUMQuantity;
+		public static readonly int _altova_mi_altova_Purcharse_Order_Item_altova_PartModel2, _altova_mi_altova_Purcharse_Order_Item_altova_SupplierNumber;
 		public static readonly int _altova_mi_altova_TransportSupplier_altova_CompanyNumber, _altova_ti_altova_EquipmentType;
-		public static readonly int _altova_ti_altova_Equipments, _altova_ti_altova_File, _altova_ti_altova_FinalDestination;
-		public static readonly int _altova_ti_altova_Origin, _altova_ti_altova_Purcharse_Order_Item, _altova_ti_altova_Receiver;
-		public static readonly int _altova_ti_altova_ServicesQuoted, _altova_ti_altova_Total, _altova_ti_altova_TransportSupplier;
+		public static readonly int _altova_ti_altova_Equipments, _altova_ti_altova_File;
+		public static readonly int _altova_ti_altova_FinalDestination, _altova_ti_altova_Origin;
+		public static readonly int _altova_ti_altova_Purcharse_Order_Item, _altova_ti_altova_Receiver;
+		public static readonly int _altova_ti_altova_ServicesQuoted, _altova_ti_altova_TransportSupplier;
 	}
 }
 namespace XmlV2Class.WMS_Reception_Item
 {
 	public partial class WMS_Reception_Item_TypeInfo
 	{
-		public static readonly int _altova_mi_altova_InvoiceItem_altova_PurchaseInvoiceMaterialItem2;
-		public static readonly int _altova_mi_altova_PackingListItemType_altova_InvoiceItem;
-		public static readonly int _altova_mi_altova_PackingListItemType_altova_OrderItem;
-		public static readonly int _altova_mi_altova_PackingListItemType_altova_PackingListItem2;
-		public static readonly int _altova_mi_altova_PackingListItemType_altova_Quantity;
-		public static readonly int _altova_mi_altova_PackingListItemType_altova_ReleaseItem, _altova_mi_altova_Purcharse_Order_Item_altova_Item;
-		public static readonly int _altova_mi_altova_Purcharse_Order_Item_altova_OrderNumber;
+		public static readonly int _altova_mi_altova_InvoiceItem_altova_PurchaseInvoiceMaterialItem2, _altova_mi_altova_PackingListItemType_altova_InvoiceItem;
+		public static readonly int _altova_mi_altova_PackingListItemType_altova_OrderItem, _altova_mi_altova_PackingListItemType_altova_PackingListItem2;
+		public static readonly int _altova_mi_altova_PackingListItemType_altova_Quantity, _altova_mi_altova_PackingListItemType_altova_ReleaseItem;
+		public static readonly int _altova_mi_altova_Purcharse_Order_Item_altova_Item, _altova_mi_altova_Purcharse_Order_Item_altova_OrderNumber;
 		public static readonly int _altova_mi_altova_StoreHouseType_altova_StoreHouseName, _altova_ti_altova_InvoiceItem;
-		public static readonly int _altova_ti_altova_PackingListItemType, _altova_ti_altova_Purcharse_Order_Item, _altova_ti_altova_QuantityCUM;
-		public static readonly int _altova_ti_altova_StoreHouseType, _altova_ti_altova_WithoutInspection, _altova_ti_altova_WithoutPackage;
-		public static readonly int _altova_ti_altova_YMSLocationType;
+		public static readonly int _altova_ti_altova_PackingListItemType, _altova_ti_altova_Purcharse_Order_Item;
+		public static readonly int _altova_ti_altova_StoreHouseType, _altova_ti_altova_YMSLocationType;
 	}
 }
 namespace XmlV2Class.Yard_Reception
@@ -612,14 +503,6 @@ namespace XmlV2Class.Yard_Reception
 	public partial class Yard_Reception_TypeInfo
 	{
 		public static readonly int _altova_mi_altova_Location_altova_Company, _altova_mi_altova_Location_altova_Location2;
-		public static readonly int _altova_mi_altova_ParentYardLocation_altova_Location2, _altova_ti_altova_Code, _altova_ti_altova_ERPCode;
-		public static readonly int _altova_ti_altova_ParentYardLocation;
-	}
-}
-namespace XmlV2Class.Currency
-{
-	public partial class Currency_TypeInfo
-	{
-		public static readonly int _altova_ti_altova_Active;
+		public static readonly int _altova_mi_altova_ParentYardLocation_altova_Location2, _altova_ti_altova_ParentYardLocation;
 	}
 }

@@ -9,29 +9,30 @@ namespace XmlV2Class.Attached_Documents
 {
 	partial class AttachedDocumentsType
 	{
-		public MemberElement<AttachedDocument> AttachedDocument2 { get { return new MemberElement<AttachedDocument>(this, Named.Element("AttachedDocument2"), n => new AttachedDocument(n)); } }
+		public class MemberElement_AttachedDocument2 : MemberElement<AttachedDocument> { public MemberElement_AttachedDocument2(TypeBase owner, Altova.TypeInfo.MemberInfo info) : base(owner, info, n => new AttachedDocument(n)) { } }
+		public MemberElement_AttachedDocument2 AttachedDocument2 { get { return new MemberElement_AttachedDocument2(this, Named.Element("AttachedDocument")); } }
 	}
 	public partial class AttachedDocument : TypeBase<AttachedDocument>
 	{
 		public AttachedDocument(XmlNode init) : base(init) { }
 		public MemberElement<CompanyType> Company { get { return new MemberElement<CompanyType>(this, Named.Element("Company"), n => new CompanyType(n)); } }
-		public MemberElement<SimpleElement<string>> Description { get { return new MemberElement<SimpleElement<string>>(this, Named.Element("Description"), n => new SimpleElement<string>(n)); } }
-		public MemberElement<SimpleElement<string>> DocumentFile { get { return new MemberElement<SimpleElement<string>>(this, Named.Element("DocumentFile"), n => new SimpleElement<string>(n)); } }
-		public MemberElement<SimpleElement<string>> DocumentFileExt { get { return new MemberElement<SimpleElement<string>>(this, Named.Element("DocumentFileExt"), n => new SimpleElement<string>(n)); } }
-		public MemberElement<SimpleElement<string>> DocumentNumber { get { return new MemberElement<SimpleElement<string>>(this, Named.Element("DocumentNumber"), n => new SimpleElement<string>(n)); } }
-		public MemberElement<SimpleElement<string>> DocumentType2 { get { return new MemberElement<SimpleElement<string>>(this, Named.Element("DocumentType"), n => new SimpleElement<string>(n)); } }
+		public MemberElement<xs.stringType> Description { get { return new MemberElement<xs.stringType>(this, Named.Element("Description"), n => new xs.stringType(n)); } }
+		public MemberElement<xs.base64BinaryType> DocumentFile { get { return new MemberElement<xs.base64BinaryType>(this, Named.Element("DocumentFile"), n => new xs.base64BinaryType(n)); } }
+		public MemberElement<xs.stringType> DocumentFileExt { get { return new MemberElement<xs.stringType>(this, Named.Element("DocumentFileExt"), n => new xs.stringType(n)); } }
+		public MemberElement<xs.stringType> DocumentNumber { get { return new MemberElement<xs.stringType>(this, Named.Element("DocumentNumber"), n => new xs.stringType(n)); } }
+		public MemberElement<DocumentTypeType> DocumentType2 { get { return new MemberElement<DocumentTypeType>(this, Named.Element("DocumentType"), n => new DocumentTypeType(n)); } }
 		public MemberAttribute<string> FileName { get { return new MemberAttribute<string>(this, Named.Attribute("FileName")); } }
-		public MemberElement<Log> Log2 { get { return new MemberElement<Log>(this, Named.Element("Log2"), n => new Log(n)); } }
+		public MemberElement<Log> Log2 { get { return new MemberElement<Log>(this, Named.Element("Log"), n => new Log(n)); } }
 	}
 	public partial class CompanyType : TypeBase<CompanyType>
 	{
 		public CompanyType(XmlNode init) : base(init) { }
 		public MemberAttribute<string> CompanyNumber { get { return new MemberAttribute<string>(this, Named.Attribute("CompanyNumber")); } }
 	}
-	public partial class Log : TypeBase<Log>
+	// the log of an attached document, which callers also name by its type AttachedDocumentLog1
+	public partial class Log : AttachedDocumentLog1
 	{
 		public Log(XmlNode init) : base(init) { }
-		public MemberElement<SimpleElement<string>> LogText { get { return new MemberElement<SimpleElement<string>>(this, Named.Element("LogText"), n => new SimpleElement<string>(n)); } }
 	}
 	public partial class AttachedDocumentLog1 : TypeBase<AttachedDocumentLog1>
 	{
@@ -43,6 +44,11 @@ namespace XmlV2Class.Attached_Documents
 		public DocumentTypeType(XmlNode init) : base(init) { }
 		public string Value { get { return new SimpleElement<string>(Node).Value; } set { new SimpleElement<string>(Node).Value = value; } }
 	}
+}
+namespace XmlV2Class.Attached_Documents.xs
+{
+	public class stringType : SimpleElement<string> { public stringType(XmlNode init) : base(init) { } }
+	public class base64BinaryType : SimpleElement<byte[]> { public base64BinaryType(XmlNode init) : base(init) { } }
 }
 namespace XmlV2Class.BillOfMaterials
 {
@@ -63,12 +69,13 @@ namespace XmlV2Class.BillOfMaterials
 	public partial class BOMType : TypeBase<BOMType>
 	{
 		public BOMType(XmlNode init) : base(init) { }
-		public MemberElement<BomProcess> BomProcess { get { return new MemberElement<BomProcess>(this, T.binder.Members[T._altova_mi_altova_BOMType_altova_BomProcess], n => new BomProcess(n)); } }
+		public MemberElement<BomProcessType> BomProcess { get { return new MemberElement<BomProcessType>(this, T.binder.Members[T._altova_mi_altova_BOMType_altova_BomProcess], n => new BomProcessType(n)); } }
 		public MemberElement<Log> Log2 { get { return new MemberElement<Log>(this, T.binder.Members[T._altova_mi_altova_BOMType_altova_Log2], n => new Log(n)); } }
 	}
-	public partial class BomProcess : TypeBase<BomProcess>
+	public partial class BomProcessType : TypeBase<BomProcessType>
 	{
-		public BomProcess(XmlNode init) : base(init) { }
+		public BomProcessType(XmlNode init) : base(init) { }
+		public MemberElement<MaterialStructureType> MaterialStructure { get { return new MemberElement<MaterialStructureType>(this, T.binder.Members[T._altova_mi_altova_BomProcessType_altova_MaterialStructure], n => new MaterialStructureType(n)); } }
 	}
 }
 namespace XmlV2Class.CertificateOfOriginHeader
@@ -131,7 +138,7 @@ namespace XmlV2Class.Currency
 	public partial class Currency2 : TypeBase<Currency2>
 	{
 		public Currency2(XmlNode init) : base(init) { }
-		public MemberElement<Active> Active { get { return new MemberElement<Active>(this, T.binder.Members[T._altova_mi_altova_Currency2_altova_Active], n => new Active(n)); } }
+		public MemberAttribute<bool> Active { get { return new MemberAttribute<bool>(this, T.binder.Members[T._altova_mi_altova_Currency2_altova_Active]); } }
 		public MemberElement<Description> Description2 { get { return new MemberElement<Description>(this, T.binder.Members[T._altova_mi_altova_Currency2_altova_Description2], n => new Description(n)); } }
 		public MemberAttribute<string> ISOCode { get { return new MemberAttribute<string>(this, T.binder.Members[T._altova_mi_altova_Currency2_altova_ISOCode]); } }
 		public MemberAttribute<string> ISOCodeCountry { get { return new MemberAttribute<string>(this, T.binder.Members[T._altova_mi_altova_Currency2_altova_ISOCodeCountry]); } }
@@ -143,9 +150,31 @@ namespace XmlV2Class.Currency
 		public MemberAttribute<string> Culture { get { return new MemberAttribute<string>(this, T.binder.Members[T._altova_mi_altova_Description_altova_Culture]); } }
 		public MemberAttribute<string> DisplayDescription { get { return new MemberAttribute<string>(this, T.binder.Members[T._altova_mi_altova_Description_altova_DisplayDescription]); } }
 	}
-	public partial class Active : TypeBase<Active>
+}
+namespace XmlV2Class.DocumentFieldEnable
+{
+	using T = global::XmlV2Class.DocumentFieldEnable.DocumentFieldEnable_TypeInfo;
+	public class DocumentFieldEnable2 : DocumentBase
 	{
-		public Active(XmlNode init) : base(init) { }
+		public DocumentFieldEnable2(XmlNode init) : base(init) { }
+		public MemberElement<DocumentRouleEnabledType> DocumentRouleEnabled { get { return new MemberElement<DocumentRouleEnabledType>(this, T.binder.Members[T._altova_mi_altova_DocumentFieldEnable2_altova_DocumentRouleEnabled], n => new DocumentRouleEnabledType(n)); } }
+		public static DocumentFieldEnable2 LoadFromFile(string filename) { return new DocumentFieldEnable2(XmlTreeOperations.LoadDocument(filename)); }
+	}
+	public partial class DocumentRouleEnabledType : TypeBase<DocumentRouleEnabledType>
+	{
+		public DocumentRouleEnabledType(XmlNode init) : base(init) { }
+		public MemberElement<DocumentType2> Document { get { return new MemberElement<DocumentType2>(this, T.binder.Members[T._altova_mi_altova_DocumentRouleEnabledType_altova_Document], n => new DocumentType2(n)); } }
+	}
+	public partial class DocumentType2 : TypeBase<DocumentType2>
+	{
+		public DocumentType2(XmlNode init) : base(init) { }
+		public MemberAttribute<string> Type2 { get { return new MemberAttribute<string>(this, T.binder.Members[T._altova_mi_altova_DocumentType2_altova_Type2]); } }
+		public MemberElement<FieldsEnableRoulesType> FieldsEnableRoules { get { return new MemberElement<FieldsEnableRoulesType>(this, T.binder.Members[T._altova_mi_altova_DocumentType2_altova_FieldsEnableRoules], n => new FieldsEnableRoulesType(n)); } }
+	}
+	public partial class FieldsEnableRoulesType : TypeBase<FieldsEnableRoulesType>
+	{
+		public FieldsEnableRoulesType(XmlNode init) : base(init) { }
+		public MemberElement<FieldEnableRouleType> Field { get { return new MemberElement<FieldEnableRouleType>(this, T.binder.Members[T._altova_mi_altova_FieldsEnableRoulesType_altova_Field], n => new FieldEnableRouleType(n)); } }
 	}
 }
 namespace XmlV2Class.ElectronicPayment
@@ -174,7 +203,7 @@ namespace XmlV2Class.Entity
 	public partial class Entity2 : TypeBase<Entity2>
 	{
 		public Entity2(XmlNode init) : base(init) { }
-		public MemberElement<SimpleElement<string>> Active { get { return new MemberElement<SimpleElement<string>>(this, T.binder.Members[T._altova_mi_altova_Entity2_altova_Active], n => new SimpleElement<string>(n)); } }
+		public MemberElement<SimpleElement<bool>> Active { get { return new MemberElement<SimpleElement<bool>>(this, T.binder.Members[T._altova_mi_altova_Entity2_altova_Active], n => new SimpleElement<bool>(n)); } }
 		public MemberElement<SimpleElement<string>> Address2 { get { return new MemberElement<SimpleElement<string>>(this, T.binder.Members[T._altova_mi_altova_Entity2_altova_Address2], n => new SimpleElement<string>(n)); } }
 		public MemberElement<SimpleElement<string>> BusinessOrderType { get { return new MemberElement<SimpleElement<string>>(this, T.binder.Members[T._altova_mi_altova_Entity2_altova_BusinessOrderType], n => new SimpleElement<string>(n)); } }
 		public MemberElement<SimpleElement<string>> CompanyName { get { return new MemberElement<SimpleElement<string>>(this, T.binder.Members[T._altova_mi_altova_Entity2_altova_CompanyName], n => new SimpleElement<string>(n)); } }
@@ -200,23 +229,20 @@ namespace XmlV2Class.Entity
 		public EntityAddress(XmlNode init) : base(init) { }
 		public MemberAttribute<string> Ext_No { get { return new MemberAttribute<string>(this, T.binder.Members[T._altova_mi_altova_EntityAddress_altova_Ext_No]); } }
 		public MemberAttribute<string> Int_No { get { return new MemberAttribute<string>(this, T.binder.Members[T._altova_mi_altova_EntityAddress_altova_Int_No]); } }
-		public MemberElement<Neighborhood> Neighborhood { get { return new MemberElement<Neighborhood>(this, T.binder.Members[T._altova_mi_altova_EntityAddress_altova_Neighborhood], n => new Neighborhood(n)); } }
+		public MemberAttribute<string> Neighborhood { get { return new MemberAttribute<string>(this, T.binder.Members[T._altova_mi_altova_EntityAddress_altova_Neighborhood]); } }
 		public MemberAttribute<string> Street { get { return new MemberAttribute<string>(this, T.binder.Members[T._altova_mi_altova_EntityAddress_altova_Street]); } }
-	}
-	public partial class Neighborhood : TypeBase<Neighborhood>
-	{
-		public Neighborhood(XmlNode init) : base(init) { }
 	}
 }
 namespace XmlV2Class.ExchangeRate
 {
 	partial class ExchangeRatesType
 	{
-		public MemberElement<ExchangeRate2> ExchangeRate4 { get { return new MemberElement<ExchangeRate2>(this, Named.Element("ExchangeRate"), n => new ExchangeRate2(n)); } }
+		public class MemberElement_ExchangeRate4 : MemberElement<ExchangeRate2> { public MemberElement_ExchangeRate4(TypeBase owner, Altova.TypeInfo.MemberInfo info) : base(owner, info, n => new ExchangeRate2(n)) { } }
+		public MemberElement_ExchangeRate4 ExchangeRate4 { get { return new MemberElement_ExchangeRate4(this, Named.Element("ExchangeRate")); } }
 	}
 	partial class ExchangeRate2
 	{
-		public MemberElement<LogType> Log2 { get { return new MemberElement<LogType>(this, Named.Element("Log2"), n => new LogType(n)); } }
+		public MemberElement<LogType> Log2 { get { return new MemberElement<LogType>(this, Named.Element("Log"), n => new LogType(n)); } }
 	}
 	public partial class Log : LogType
 	{
@@ -231,7 +257,7 @@ namespace XmlV2Class.ExchangeRate
 	public partial class DestCurrency : TypeBase<DestCurrency>
 	{
 		public DestCurrency(XmlNode init) : base(init) { }
-		public MemberAttribute<string> Active { get { return new MemberAttribute<string>(this, Named.Attribute("Active")); } }
+		public MemberAttribute<bool> Active { get { return new MemberAttribute<bool>(this, Named.Attribute("Active")); } }
 		public MemberElement<Description> Description2 { get { return new MemberElement<Description>(this, Named.Element("Description"), n => new Description(n)); } }
 		public MemberAttribute<string> ISOCode { get { return new MemberAttribute<string>(this, Named.Attribute("ISOCode")); } }
 		public MemberAttribute<string> ISOCodeCountry { get { return new MemberAttribute<string>(this, Named.Attribute("ISOCodeCountry")); } }
@@ -240,7 +266,7 @@ namespace XmlV2Class.ExchangeRate
 	public partial class OriginCurrency : TypeBase<OriginCurrency>
 	{
 		public OriginCurrency(XmlNode init) : base(init) { }
-		public MemberAttribute<string> Active { get { return new MemberAttribute<string>(this, Named.Attribute("Active")); } }
+		public MemberAttribute<bool> Active { get { return new MemberAttribute<bool>(this, Named.Attribute("Active")); } }
 		public MemberElement<Description> Description2 { get { return new MemberElement<Description>(this, Named.Element("Description"), n => new Description(n)); } }
 		public MemberAttribute<string> ISOCode { get { return new MemberAttribute<string>(this, Named.Attribute("ISOCode")); } }
 		public MemberAttribute<string> ISOCodeCountry { get { return new MemberAttribute<string>(this, Named.Attribute("ISOCodeCountry")); } }
@@ -249,13 +275,13 @@ namespace XmlV2Class.ExchangeRate
 	public partial class ExchangeRateType : TypeBase<ExchangeRateType>
 	{
 		public ExchangeRateType(XmlNode init) : base(init) { }
-		public MemberAttribute<bool> CompanyNumber { get { return new MemberAttribute<bool>(this, Named.Attribute("CompanyNumber")); } }
+		public MemberAttribute<string> CompanyNumber { get { return new MemberAttribute<string>(this, Named.Attribute("CompanyNumber")); } }
 		public MemberElement<DestCurrency> DestCurrency { get { return new MemberElement<DestCurrency>(this, Named.Element("DestCurrency"), n => new DestCurrency(n)); } }
-		public MemberAttribute<string> EndtDate { get { return new MemberAttribute<string>(this, Named.Attribute("EndtDate")); } }
-		public MemberElement<LogType> Log2 { get { return new MemberElement<LogType>(this, Named.Element("Log2"), n => new LogType(n)); } }
+		public MemberAttribute<Altova.Types.DateTime> EndtDate { get { return new MemberAttribute<Altova.Types.DateTime>(this, Named.Attribute("EndtDate")); } }
+		public MemberElement<LogType> Log2 { get { return new MemberElement<LogType>(this, Named.Element("Log"), n => new LogType(n)); } }
 		public MemberElement<OriginCurrency> OriginCurrency { get { return new MemberElement<OriginCurrency>(this, Named.Element("OriginCurrency"), n => new OriginCurrency(n)); } }
-		public MemberElement<SimpleElement<string>> Rate { get { return new MemberElement<SimpleElement<string>>(this, Named.Element("Rate"), n => new SimpleElement<string>(n)); } }
-		public MemberAttribute<string> StartDate { get { return new MemberAttribute<string>(this, Named.Attribute("StartDate")); } }
+		public MemberElement<SimpleElement<decimal>> Rate { get { return new MemberElement<SimpleElement<decimal>>(this, Named.Element("Rate"), n => new SimpleElement<decimal>(n)); } }
+		public MemberAttribute<Altova.Types.DateTime> StartDate { get { return new MemberAttribute<Altova.Types.DateTime>(this, Named.Attribute("StartDate")); } }
 	}
 }
 namespace XmlV2Class.GoodsTransferProof
@@ -332,7 +358,7 @@ namespace XmlV2Class.Location
 	using T = global::XmlV2Class.Location.Location_TypeInfo;
 	partial class Location2
 	{
-		public MemberElement<SimpleElement<string>> Active { get { return new MemberElement<SimpleElement<string>>(this, T.binder.Members[T._altova_mi_altova_Location2_altova_Active], n => new SimpleElement<string>(n)); } }
+		public MemberElement<SimpleElement<bool>> Active { get { return new MemberElement<SimpleElement<bool>>(this, T.binder.Members[T._altova_mi_altova_Location2_altova_Active], n => new SimpleElement<bool>(n)); } }
 		public MemberElement<SimpleElement<string>> Address2 { get { return new MemberElement<SimpleElement<string>>(this, T.binder.Members[T._altova_mi_altova_Location2_altova_Address2], n => new SimpleElement<string>(n)); } }
 		public MemberElement<SimpleElement<string>> Default2 { get { return new MemberElement<SimpleElement<string>>(this, T.binder.Members[T._altova_mi_altova_Location2_altova_Default2], n => new SimpleElement<string>(n)); } }
 		public MemberElement<SimpleElement<string>> Description { get { return new MemberElement<SimpleElement<string>>(this, T.binder.Members[T._altova_mi_altova_Location2_altova_Description], n => new SimpleElement<string>(n)); } }
@@ -349,8 +375,8 @@ namespace XmlV2Class.Location
 		public LocationAddress(XmlNode init) : base(init) { }
 		public MemberAttribute<string> Ext_No { get { return new MemberAttribute<string>(this, T.binder.Members[T._altova_mi_altova_LocationAddress_altova_Ext_No]); } }
 		public MemberAttribute<string> Int_No { get { return new MemberAttribute<string>(this, T.binder.Members[T._altova_mi_altova_LocationAddress_altova_Int_No]); } }
-		public MemberElement<NeighborhoodType> Neighborhood { get { return new MemberElement<NeighborhoodType>(this, T.binder.Members[T._altova_mi_altova_LocationAddress_altova_Neighborhood], n => new NeighborhoodType(n)); } }
-		public MemberElement<StreetType> Street { get { return new MemberElement<StreetType>(this, T.binder.Members[T._altova_mi_altova_LocationAddress_altova_Street], n => new StreetType(n)); } }
+		public MemberAttribute<string> Neighborhood { get { return new MemberAttribute<string>(this, T.binder.Members[T._altova_mi_altova_LocationAddress_altova_Neighborhood]); } }
+		public MemberAttribute<string> Street { get { return new MemberAttribute<string>(this, T.binder.Members[T._altova_mi_altova_LocationAddress_altova_Street]); } }
 	}
 	partial class LocationsType
 	{
@@ -412,13 +438,13 @@ namespace XmlV2Class.Logistic_Invoice
 	{
 		public MemberAttribute<string> FirstName { get { return new MemberAttribute<string>(this, T.binder.Members[T._altova_mi_altova_User_altova_FirstName]); } }
 		public MemberAttribute<string> LastName { get { return new MemberAttribute<string>(this, T.binder.Members[T._altova_mi_altova_User_altova_LastName]); } }
-		public MemberAttribute<bool> eMail { get { return new MemberAttribute<bool>(this, T.binder.Members[T._altova_mi_altova_User_altova_eMail]); } }
+		public MemberAttribute<string> eMail { get { return new MemberAttribute<string>(this, T.binder.Members[T._altova_mi_altova_User_altova_eMail]); } }
 	}
 	public partial class PaymentTerm : TypeBase<PaymentTerm>
 	{
 		public PaymentTerm(XmlNode init) : base(init) { }
-		public MemberElement<ActiveType> Active { get { return new MemberElement<ActiveType>(this, T.binder.Members[T._altova_mi_altova_PaymentTerm_altova_Active], n => new ActiveType(n)); } }
-		public MemberElement<Days> Days { get { return new MemberElement<Days>(this, T.binder.Members[T._altova_mi_altova_PaymentTerm_altova_Days], n => new Days(n)); } }
+		public MemberAttribute<bool> Active { get { return new MemberAttribute<bool>(this, T.binder.Members[T._altova_mi_altova_PaymentTerm_altova_Active]); } }
+		public MemberAttribute<int> Days { get { return new MemberAttribute<int>(this, T.binder.Members[T._altova_mi_altova_PaymentTerm_altova_Days]); } }
 		public MemberAttribute<string> Name { get { return new MemberAttribute<string>(this, T.binder.Members[T._altova_mi_altova_PaymentTerm_altova_Name]); } }
 	}
 	partial class ItemsType
@@ -431,14 +457,14 @@ namespace XmlV2Class.Logistic_Invoice
 		public ItemType2(XmlNode init) : base(init) { }
 		public MemberElement<SimpleElement<string>> Comments { get { return new MemberElement<SimpleElement<string>>(this, T.binder.Members[T._altova_mi_altova_ItemType2_altova_Comments], n => new SimpleElement<string>(n)); } }
 		public MemberElement<Contract> Contract2 { get { return new MemberElement<Contract>(this, T.binder.Members[T._altova_mi_altova_ItemType2_altova_Contract2], n => new Contract(n)); } }
-		public MemberElement<ItemType2> Item { get { return new MemberElement<ItemType2>(this, T.binder.Members[T._altova_mi_altova_ItemType2_altova_Item], n => new ItemType2(n)); } }
+		public MemberAttribute<decimal> Item { get { return new MemberAttribute<decimal>(this, T.binder.Members[T._altova_mi_altova_ItemType2_altova_Item]); } }
 		public MemberElement<LogisticOrderItem> LogisticOrderItem { get { return new MemberElement<LogisticOrderItem>(this, T.binder.Members[T._altova_mi_altova_ItemType2_altova_LogisticOrderItem], n => new LogisticOrderItem(n)); } }
-		public MemberElement<SimpleElement<string>> Quantity { get { return new MemberElement<SimpleElement<string>>(this, T.binder.Members[T._altova_mi_altova_ItemType2_altova_Quantity], n => new SimpleElement<string>(n)); } }
+		public MemberElement<SimpleElement<int>> Quantity { get { return new MemberElement<SimpleElement<int>>(this, T.binder.Members[T._altova_mi_altova_ItemType2_altova_Quantity], n => new SimpleElement<int>(n)); } }
 		public MemberElement<RelatedDocument> RelatedDocument { get { return new MemberElement<RelatedDocument>(this, T.binder.Members[T._altova_mi_altova_ItemType2_altova_RelatedDocument], n => new RelatedDocument(n)); } }
 		public MemberElement<ServiceType2> Service2 { get { return new MemberElement<ServiceType2>(this, T.binder.Members[T._altova_mi_altova_ItemType2_altova_Service2], n => new ServiceType2(n)); } }
 		public MemberElement<ServiceBySupplier> ServiceBySupplier2 { get { return new MemberElement<ServiceBySupplier>(this, T.binder.Members[T._altova_mi_altova_ItemType2_altova_ServiceBySupplier2], n => new ServiceBySupplier(n)); } }
-		public MemberAttribute<string> Taxes { get { return new MemberAttribute<string>(this, T.binder.Members[T._altova_mi_altova_ItemType2_altova_Taxes]); } }
-		public MemberElement<SimpleElement<string>> UnitaryPrice { get { return new MemberElement<SimpleElement<string>>(this, T.binder.Members[T._altova_mi_altova_ItemType2_altova_UnitaryPrice], n => new SimpleElement<string>(n)); } }
+		public MemberAttribute<decimal> Taxes { get { return new MemberAttribute<decimal>(this, T.binder.Members[T._altova_mi_altova_ItemType2_altova_Taxes]); } }
+		public MemberElement<SimpleElement<int>> UnitaryPrice { get { return new MemberElement<SimpleElement<int>>(this, T.binder.Members[T._altova_mi_altova_ItemType2_altova_UnitaryPrice], n => new SimpleElement<int>(n)); } }
 	}
 	partial class Log
 	{
@@ -468,21 +494,17 @@ namespace XmlV2Class.Logistic_Invoice
 		public MemberElement<SimpleElement<string>> Number { get { return new MemberElement<SimpleElement<string>>(this, T.binder.Members[T._altova_mi_altova_ServiceBySupplier_altova_Number], n => new SimpleElement<string>(n)); } }
 		public MemberElement<Seller> Seller { get { return new MemberElement<Seller>(this, T.binder.Members[T._altova_mi_altova_ServiceBySupplier_altova_Seller], n => new Seller(n)); } }
 	}
-	public partial class Days : TypeBase<Days>
-	{
-		public Days(XmlNode init) : base(init) { }
-	}
 	public partial class Seller : TypeBase<Seller>
 	{
 		public Seller(XmlNode init) : base(init) { }
 		public MemberAttribute<string> FirstName { get { return new MemberAttribute<string>(this, T.binder.Members[T._altova_mi_altova_Seller_altova_FirstName]); } }
 		public MemberAttribute<string> LastName { get { return new MemberAttribute<string>(this, T.binder.Members[T._altova_mi_altova_Seller_altova_LastName]); } }
-		public MemberAttribute<bool> eMail { get { return new MemberAttribute<bool>(this, T.binder.Members[T._altova_mi_altova_Seller_altova_eMail]); } }
+		public MemberAttribute<string> eMail { get { return new MemberAttribute<string>(this, T.binder.Members[T._altova_mi_altova_Seller_altova_eMail]); } }
 	}
 	public partial class ServiceItem : TypeBase<ServiceItem>
 	{
 		public ServiceItem(XmlNode init) : base(init) { }
-		public MemberElement<ItemType> Item { get { return new MemberElement<ItemType>(this, T.binder.Members[T._altova_mi_altova_ServiceItem_altova_Item], n => new ItemType(n)); } }
+		public MemberAttribute<string> Item { get { return new MemberAttribute<string>(this, T.binder.Members[T._altova_mi_altova_ServiceItem_altova_Item]); } }
 		public MemberElement<SimpleElement<bool>> Quantity { get { return new MemberElement<SimpleElement<bool>>(this, T.binder.Members[T._altova_mi_altova_ServiceItem_altova_Quantity], n => new SimpleElement<bool>(n)); } }
 		public MemberElement<SimpleElement<bool>> UnitaryPrice { get { return new MemberElement<SimpleElement<bool>>(this, T.binder.Members[T._altova_mi_altova_ServiceItem_altova_UnitaryPrice], n => new SimpleElement<bool>(n)); } }
 	}
@@ -542,8 +564,8 @@ namespace XmlV2Class.Logistic_Route
 	{
 		public Port(XmlNode init) : base(init) { }
 		public MemberAttribute<string> LOCODE { get { return new MemberAttribute<string>(this, T.binder.Members[T._altova_mi_altova_Port_altova_LOCODE]); } }
-		public MemberElement<Name> Name { get { return new MemberElement<Name>(this, T.binder.Members[T._altova_mi_altova_Port_altova_Name], n => new Name(n)); } }
-		public MemberElement<ZIPCodeType> ZIPCode { get { return new MemberElement<ZIPCodeType>(this, T.binder.Members[T._altova_mi_altova_Port_altova_ZIPCode], n => new ZIPCodeType(n)); } }
+		public MemberAttribute<string> Name { get { return new MemberAttribute<string>(this, T.binder.Members[T._altova_mi_altova_Port_altova_Name]); } }
+		public MemberAttribute<string> ZIPCode { get { return new MemberAttribute<string>(this, T.binder.Members[T._altova_mi_altova_Port_altova_ZIPCode]); } }
 	}
 	public partial class Destination : TypeBase<Destination>
 	{
@@ -564,10 +586,6 @@ namespace XmlV2Class.Logistic_Route
 		public TransitTime(XmlNode init) : base(init) { }
 		public MemberElement<MeasureUnit> MeasureUnit2 { get { return new MemberElement<MeasureUnit>(this, T.binder.Members[T._altova_mi_altova_TransitTime_altova_MeasureUnit2], n => new MeasureUnit(n)); } }
 		public MemberAttribute<string> Quantity { get { return new MemberAttribute<string>(this, T.binder.Members[T._altova_mi_altova_TransitTime_altova_Quantity]); } }
-	}
-	public partial class Name : TypeBase<Name>
-	{
-		public Name(XmlNode init) : base(init) { }
 	}
 }
 namespace XmlV2Class.MaterialVariances
@@ -606,8 +624,8 @@ namespace XmlV2Class.Package
 		public MemberElement<MeasureUnit> CUM { get { return new MemberElement<MeasureUnit>(this, T.binder.Members[T._altova_mi_altova_Package2_altova_CUM], n => new MeasureUnit(n)); } }
 		public MemberElement<CapacityType> Capacity { get { return new MemberElement<CapacityType>(this, T.binder.Members[T._altova_mi_altova_Package2_altova_Capacity], n => new CapacityType(n)); } }
 		public MemberElement<Dimension> Dimension2 { get { return new MemberElement<Dimension>(this, T.binder.Members[T._altova_mi_altova_Package2_altova_Dimension2], n => new Dimension(n)); } }
-		public MemberElement<SimpleElement<string>> EndDate { get { return new MemberElement<SimpleElement<string>>(this, T.binder.Members[T._altova_mi_altova_Package2_altova_EndDate], n => new SimpleElement<string>(n)); } }
-		public MemberElement<SimpleElement<string>> InitialDate { get { return new MemberElement<SimpleElement<string>>(this, T.binder.Members[T._altova_mi_altova_Package2_altova_InitialDate], n => new SimpleElement<string>(n)); } }
+		public MemberElement<SimpleElement<Altova.Types.DateTime>> EndDate { get { return new MemberElement<SimpleElement<Altova.Types.DateTime>>(this, T.binder.Members[T._altova_mi_altova_Package2_altova_EndDate], n => new SimpleElement<Altova.Types.DateTime>(n)); } }
+		public MemberElement<SimpleElement<Altova.Types.DateTime>> InitialDate { get { return new MemberElement<SimpleElement<Altova.Types.DateTime>>(this, T.binder.Members[T._altova_mi_altova_Package2_altova_InitialDate], n => new SimpleElement<Altova.Types.DateTime>(n)); } }
 		public MemberElement<SimpleElement<string>> Level { get { return new MemberElement<SimpleElement<string>>(this, T.binder.Members[T._altova_mi_altova_Package2_altova_Level], n => new SimpleElement<string>(n)); } }
 		public MemberElement<PartModel> PartModel2 { get { return new MemberElement<PartModel>(this, T.binder.Members[T._altova_mi_altova_Package2_altova_PartModel2], n => new PartModel(n)); } }
 		public MemberElement<SimpleElement<string>> SKU { get { return new MemberElement<SimpleElement<string>>(this, T.binder.Members[T._altova_mi_altova_Package2_altova_SKU], n => new SimpleElement<string>(n)); } }
@@ -636,39 +654,35 @@ namespace XmlV2Class.Package
 	public partial class Type : TypeBase<Type>
 	{
 		public Type(XmlNode init) : base(init) { }
-		public MemberElement<ActiveType> Active { get { return new MemberElement<ActiveType>(this, T.binder.Members[T._altova_mi_altova_Type_altova_Active], n => new ActiveType(n)); } }
-		public MemberElement<CodeType> Code { get { return new MemberElement<CodeType>(this, T.binder.Members[T._altova_mi_altova_Type_altova_Code], n => new CodeType(n)); } }
+		public MemberAttribute<bool> Active { get { return new MemberAttribute<bool>(this, T.binder.Members[T._altova_mi_altova_Type_altova_Active]); } }
+		public MemberAttribute<string> Code { get { return new MemberAttribute<string>(this, T.binder.Members[T._altova_mi_altova_Type_altova_Code]); } }
 		public MemberElement<Name> Name { get { return new MemberElement<Name>(this, T.binder.Members[T._altova_mi_altova_Type_altova_Name], n => new Name(n)); } }
 	}
 	public partial class Weight : TypeBase<Weight>
 	{
 		public Weight(XmlNode init) : base(init) { }
-		public MemberAttribute<string> Quantity { get { return new MemberAttribute<string>(this, T.binder.Members[T._altova_mi_altova_Weight_altova_Quantity]); } }
+		public MemberAttribute<decimal> Quantity { get { return new MemberAttribute<decimal>(this, T.binder.Members[T._altova_mi_altova_Weight_altova_Quantity]); } }
 	}
 	public partial class Height : TypeBase<Height>
 	{
 		public Height(XmlNode init) : base(init) { }
-		public MemberAttribute<string> Quantity { get { return new MemberAttribute<string>(this, T.binder.Members[T._altova_mi_altova_Height_altova_Quantity]); } }
+		public MemberAttribute<decimal> Quantity { get { return new MemberAttribute<decimal>(this, T.binder.Members[T._altova_mi_altova_Height_altova_Quantity]); } }
 	}
 	public partial class Length : TypeBase<Length>
 	{
 		public Length(XmlNode init) : base(init) { }
-		public MemberAttribute<string> Quantity { get { return new MemberAttribute<string>(this, T.binder.Members[T._altova_mi_altova_Length_altova_Quantity]); } }
+		public MemberAttribute<decimal> Quantity { get { return new MemberAttribute<decimal>(this, T.binder.Members[T._altova_mi_altova_Length_altova_Quantity]); } }
 	}
 	public partial class Width : TypeBase<Width>
 	{
 		public Width(XmlNode init) : base(init) { }
-		public MemberAttribute<string> Quantity { get { return new MemberAttribute<string>(this, T.binder.Members[T._altova_mi_altova_Width_altova_Quantity]); } }
+		public MemberAttribute<decimal> Quantity { get { return new MemberAttribute<decimal>(this, T.binder.Members[T._altova_mi_altova_Width_altova_Quantity]); } }
 	}
 	public partial class Name : TypeBase<Name>
 	{
 		public Name(XmlNode init) : base(init) { }
-		public MemberElement<Culture> Culture { get { return new MemberElement<Culture>(this, T.binder.Members[T._altova_mi_altova_Name_altova_Culture], n => new Culture(n)); } }
+		public MemberAttribute<string> Culture { get { return new MemberAttribute<string>(this, T.binder.Members[T._altova_mi_altova_Name_altova_Culture]); } }
 		public MemberAttribute<string> DisplayDescription { get { return new MemberAttribute<string>(this, T.binder.Members[T._altova_mi_altova_Name_altova_DisplayDescription]); } }
-	}
-	public partial class Culture : TypeBase<Culture>
-	{
-		public Culture(XmlNode init) : base(init) { }
 	}
 }
 namespace XmlV2Class.Pre_Packing_List
@@ -676,9 +690,9 @@ namespace XmlV2Class.Pre_Packing_List
 	using T = global::XmlV2Class.Pre_Packing_List.Pre_Packing_List_TypeInfo;
 	partial class Release_Item
 	{
-		public MemberElement<SimpleElement<string>> Accumulated { get { return new MemberElement<SimpleElement<string>>(this, T.binder.Members[T._altova_mi_altova_Release_Item_altova_Accumulated], n => new SimpleElement<string>(n)); } }
-		public MemberElement<SimpleElement<string>> Date { get { return new MemberElement<SimpleElement<string>>(this, T.binder.Members[T._altova_mi_altova_Release_Item_altova_Date], n => new SimpleElement<string>(n)); } }
-		public MemberElement<SimpleElement<string>> Quantity { get { return new MemberElement<SimpleElement<string>>(this, T.binder.Members[T._altova_mi_altova_Release_Item_altova_Quantity], n => new SimpleElement<string>(n)); } }
+		public MemberElement<SimpleElement<decimal>> Accumulated { get { return new MemberElement<SimpleElement<decimal>>(this, T.binder.Members[T._altova_mi_altova_Release_Item_altova_Accumulated], n => new SimpleElement<decimal>(n)); } }
+		public MemberElement<SimpleElement<Altova.Types.DateTime>> Date { get { return new MemberElement<SimpleElement<Altova.Types.DateTime>>(this, T.binder.Members[T._altova_mi_altova_Release_Item_altova_Date], n => new SimpleElement<Altova.Types.DateTime>(n)); } }
+		public MemberElement<SimpleElement<decimal>> Quantity { get { return new MemberElement<SimpleElement<decimal>>(this, T.binder.Members[T._altova_mi_altova_Release_Item_altova_Quantity], n => new SimpleElement<decimal>(n)); } }
 	}
 	public partial class PrePackingListsType : TypeBase<PrePackingListsType>
 	{
@@ -688,7 +702,7 @@ namespace XmlV2Class.Pre_Packing_List
 	public partial class PrePackingList : TypeBase<PrePackingList>
 	{
 		public PrePackingList(XmlNode init) : base(init) { }
-		public MemberElement<Closed> Closed { get { return new MemberElement<Closed>(this, T.binder.Members[T._altova_mi_altova_PrePackingList_altova_Closed], n => new Closed(n)); } }
+		public MemberAttribute<bool> Closed { get { return new MemberAttribute<bool>(this, T.binder.Members[T._altova_mi_altova_PrePackingList_altova_Closed]); } }
 		public MemberElement<CompanyType> Company { get { return new MemberElement<CompanyType>(this, T.binder.Members[T._altova_mi_altova_PrePackingList_altova_Company], n => new CompanyType(n)); } }
 		public MemberAttribute<Altova.Types.DateTime> CreatedDate { get { return new MemberAttribute<Altova.Types.DateTime>(this, T.binder.Members[T._altova_mi_altova_PrePackingList_altova_CreatedDate]); } }
 		public MemberElement<Items> Items { get { return new MemberElement<Items>(this, T.binder.Members[T._altova_mi_altova_PrePackingList_altova_Items], n => new Items(n)); } }
@@ -698,10 +712,10 @@ namespace XmlV2Class.Pre_Packing_List
 	{
 		public PrePackingListItem(XmlNode init) : base(init) { }
 		public MemberAttribute<string> PUMQuantity { get { return new MemberAttribute<string>(this, T.binder.Members[T._altova_mi_altova_PrePackingListItem_altova_PUMQuantity]); } }
-		public MemberElement<PurchaseInvoiceItemType> PurchaseInvoiceItem { get { return new MemberElement<PurchaseInvoiceItemType>(this, T.binder.Members[T._altova_mi_altova_PrePackingListItem_altova_PurchaseInvoiceItem], n => new PurchaseInvoiceItemType(n)); } }
-		public MemberElement<PurchaseOrderItemType> PurchaseOrderItem { get { return new MemberElement<PurchaseOrderItemType>(this, T.binder.Members[T._altova_mi_altova_PrePackingListItem_altova_PurchaseOrderItem], n => new PurchaseOrderItemType(n)); } }
+		public MemberElement<PurchaseInvoiceMaterialItemReference> PurchaseInvoiceItem { get { return new MemberElement<PurchaseInvoiceMaterialItemReference>(this, T.binder.Members[T._altova_mi_altova_PrePackingListItem_altova_PurchaseInvoiceItem], n => new PurchaseInvoiceMaterialItemReference(n)); } }
+		public MemberElement<Purchase_Order_Item_Reference> PurchaseOrderItem { get { return new MemberElement<Purchase_Order_Item_Reference>(this, T.binder.Members[T._altova_mi_altova_PrePackingListItem_altova_PurchaseOrderItem], n => new Purchase_Order_Item_Reference(n)); } }
 		public MemberElement<Release_ItemReference> ReleaseOrderItem { get { return new MemberElement<Release_ItemReference>(this, T.binder.Members[T._altova_mi_altova_PrePackingListItem_altova_ReleaseOrderItem], n => new Release_ItemReference(n)); } }
-		public MemberAttribute<string> UnpackagedQuantity { get { return new MemberAttribute<string>(this, T.binder.Members[T._altova_mi_altova_PrePackingListItem_altova_UnpackagedQuantity]); } }
+		public MemberAttribute<decimal> UnpackagedQuantity { get { return new MemberAttribute<decimal>(this, T.binder.Members[T._altova_mi_altova_PrePackingListItem_altova_UnpackagedQuantity]); } }
 	}
 	public partial class Purchase_Order_Item_Reference : TypeBase<Purchase_Order_Item_Reference>
 	{
@@ -712,10 +726,6 @@ namespace XmlV2Class.Pre_Packing_List
 	{
 		public PurchaseInvoiceMaterialItemReference(XmlNode init) : base(init) { }
 		public MemberElement<PurchaseInvoiceMaterialItem> PurchaseInvoiceMaterialItem2 { get { return new MemberElement<PurchaseInvoiceMaterialItem>(this, T.binder.Members[T._altova_mi_altova_PurchaseInvoiceMaterialItemReference_altova_PurchaseInvoiceMaterialItem2], n => new PurchaseInvoiceMaterialItem(n)); } }
-	}
-	public partial class Closed : TypeBase<Closed>
-	{
-		public Closed(XmlNode init) : base(init) { }
 	}
 	public partial class CompanyType : TypeBase<CompanyType>
 	{
@@ -731,50 +741,38 @@ namespace XmlV2Class.Pre_Packing_List
 	{
 		public PurchaseInvoiceItemType(XmlNode init) : base(init) { }
 	}
-	public partial class PurchaseOrderItemType : TypeBase<PurchaseOrderItemType>
-	{
-		public PurchaseOrderItemType(XmlNode init) : base(init) { }
-	}
 	public partial class PurchaseInvoiceMaterialItem : TypeBase<PurchaseInvoiceMaterialItem>
 	{
 		public PurchaseInvoiceMaterialItem(XmlNode init) : base(init) { }
-		public MemberAttribute<string> Amount { get { return new MemberAttribute<string>(this, T.binder.Members[T._altova_mi_altova_PurchaseInvoiceMaterialItem_altova_Amount]); } }
+		public MemberAttribute<decimal> Amount { get { return new MemberAttribute<decimal>(this, T.binder.Members[T._altova_mi_altova_PurchaseInvoiceMaterialItem_altova_Amount]); } }
 		public MemberElement<MeasureUnit> CUM { get { return new MemberElement<MeasureUnit>(this, T.binder.Members[T._altova_mi_altova_PurchaseInvoiceMaterialItem_altova_CUM], n => new MeasureUnit(n)); } }
-		public MemberAttribute<string> CUMQuantity { get { return new MemberAttribute<string>(this, T.binder.Members[T._altova_mi_altova_PurchaseInvoiceMaterialItem_altova_CUMQuantity]); } }
+		public MemberAttribute<decimal> CUMQuantity { get { return new MemberAttribute<decimal>(this, T.binder.Members[T._altova_mi_altova_PurchaseInvoiceMaterialItem_altova_CUMQuantity]); } }
 		public MemberAttribute<string> InvoiceNumber { get { return new MemberAttribute<string>(this, T.binder.Members[T._altova_mi_altova_PurchaseInvoiceMaterialItem_altova_InvoiceNumber]); } }
-		public MemberElement<Item> Item { get { return new MemberElement<Item>(this, T.binder.Members[T._altova_mi_altova_PurchaseInvoiceMaterialItem_altova_Item], n => new Item(n)); } }
+		public MemberAttribute<string> Item { get { return new MemberAttribute<string>(this, T.binder.Members[T._altova_mi_altova_PurchaseInvoiceMaterialItem_altova_Item]); } }
 		public MemberElement<MeasureUnit> PUM { get { return new MemberElement<MeasureUnit>(this, T.binder.Members[T._altova_mi_altova_PurchaseInvoiceMaterialItem_altova_PUM], n => new MeasureUnit(n)); } }
-		public MemberAttribute<string> PUMQuantity { get { return new MemberAttribute<string>(this, T.binder.Members[T._altova_mi_altova_PurchaseInvoiceMaterialItem_altova_PUMQuantity]); } }
+		public MemberAttribute<decimal> PUMQuantity { get { return new MemberAttribute<decimal>(this, T.binder.Members[T._altova_mi_altova_PurchaseInvoiceMaterialItem_altova_PUMQuantity]); } }
 		public MemberElement<PartModel> PartModel2 { get { return new MemberElement<PartModel>(this, T.binder.Members[T._altova_mi_altova_PurchaseInvoiceMaterialItem_altova_PartModel2], n => new PartModel(n)); } }
-		public MemberElement<Total> Total { get { return new MemberElement<Total>(this, T.binder.Members[T._altova_mi_altova_PurchaseInvoiceMaterialItem_altova_Total], n => new Total(n)); } }
-		public MemberAttribute<string> UnitaryPrice { get { return new MemberAttribute<string>(this, T.binder.Members[T._altova_mi_altova_PurchaseInvoiceMaterialItem_altova_UnitaryPrice]); } }
+		public MemberAttribute<decimal> Total { get { return new MemberAttribute<decimal>(this, T.binder.Members[T._altova_mi_altova_PurchaseInvoiceMaterialItem_altova_Total]); } }
+		public MemberAttribute<decimal> UnitaryPrice { get { return new MemberAttribute<decimal>(this, T.binder.Members[T._altova_mi_altova_PurchaseInvoiceMaterialItem_altova_UnitaryPrice]); } }
 	}
 	public partial class Purcharse_Order_Item : TypeBase<Purcharse_Order_Item>
 	{
 		public Purcharse_Order_Item(XmlNode init) : base(init) { }
 		public MemberElement<MeasureUnit> CUM { get { return new MemberElement<MeasureUnit>(this, T.binder.Members[T._altova_mi_altova_Purcharse_Order_Item_altova_CUM], n => new MeasureUnit(n)); } }
-		public MemberElement<SimpleElement<string>> CUMQuantity { get { return new MemberElement<SimpleElement<string>>(this, T.binder.Members[T._altova_mi_altova_Purcharse_Order_Item_altova_CUMQuantity], n => new SimpleElement<string>(n)); } }
+		public MemberElement<SimpleElement<decimal>> CUMQuantity { get { return new MemberElement<SimpleElement<decimal>>(this, T.binder.Members[T._altova_mi_altova_Purcharse_Order_Item_altova_CUMQuantity], n => new SimpleElement<decimal>(n)); } }
 		public MemberElement<SimpleElement<string>> CompanyNumber { get { return new MemberElement<SimpleElement<string>>(this, T.binder.Members[T._altova_mi_altova_Purcharse_Order_Item_altova_CompanyNumber], n => new SimpleElement<string>(n)); } }
 		public MemberElement<SimpleElement<Altova.Types.DateTime>> DeliveryDate { get { return new MemberElement<SimpleElement<Altova.Types.DateTime>>(this, T.binder.Members[T._altova_mi_altova_Purcharse_Order_Item_altova_DeliveryDate], n => new SimpleElement<Altova.Types.DateTime>(n)); } }
-		public MemberElement<Item> Item { get { return new MemberElement<Item>(this, T.binder.Members[T._altova_mi_altova_Purcharse_Order_Item_altova_Item], n => new Item(n)); } }
+		public MemberAttribute<string> Item { get { return new MemberAttribute<string>(this, T.binder.Members[T._altova_mi_altova_Purcharse_Order_Item_altova_Item]); } }
 		public MemberElement<SimpleElement<string>> OrderNumber { get { return new MemberElement<SimpleElement<string>>(this, T.binder.Members[T._altova_mi_altova_Purcharse_Order_Item_altova_OrderNumber], n => new SimpleElement<string>(n)); } }
 		public MemberElement<MeasureUnit> PUM { get { return new MemberElement<MeasureUnit>(this, T.binder.Members[T._altova_mi_altova_Purcharse_Order_Item_altova_PUM], n => new MeasureUnit(n)); } }
-		public MemberElement<SimpleElement<string>> PUMQuantity { get { return new MemberElement<SimpleElement<string>>(this, T.binder.Members[T._altova_mi_altova_Purcharse_Order_Item_altova_PUMQuantity], n => new SimpleElement<string>(n)); } }
+		public MemberElement<SimpleElement<decimal>> PUMQuantity { get { return new MemberElement<SimpleElement<decimal>>(this, T.binder.Members[T._altova_mi_altova_Purcharse_Order_Item_altova_PUMQuantity], n => new SimpleElement<decimal>(n)); } }
 		public MemberElement<PartModel> PartModel2 { get { return new MemberElement<PartModel>(this, T.binder.Members[T._altova_mi_altova_Purcharse_Order_Item_altova_PartModel2], n => new PartModel(n)); } }
 		public MemberElement<SimpleElement<string>> SupplierNumber { get { return new MemberElement<SimpleElement<string>>(this, T.binder.Members[T._altova_mi_altova_Purcharse_Order_Item_altova_SupplierNumber], n => new SimpleElement<string>(n)); } }
-		public MemberElement<SimpleElement<string>> UnitPrice { get { return new MemberElement<SimpleElement<string>>(this, T.binder.Members[T._altova_mi_altova_Purcharse_Order_Item_altova_UnitPrice], n => new SimpleElement<string>(n)); } }
-	}
-	public partial class Item : TypeBase<Item>
-	{
-		public Item(XmlNode init) : base(init) { }
+		public MemberElement<SimpleElement<decimal>> UnitPrice { get { return new MemberElement<SimpleElement<decimal>>(this, T.binder.Members[T._altova_mi_altova_Purcharse_Order_Item_altova_UnitPrice], n => new SimpleElement<decimal>(n)); } }
 	}
 	partial class PartModel
 	{
 		public MemberElement<SimpleElement<string>> CompanyPartNumber { get { return new MemberElement<SimpleElement<string>>(this, T.binder.Members[T._altova_mi_altova_PartModel_altova_CompanyPartNumber], n => new SimpleElement<string>(n)); } }
-	}
-	public partial class Total : TypeBase<Total>
-	{
-		public Total(XmlNode init) : base(init) { }
 	}
 }
 namespace XmlV2Class.Prepedimento
@@ -929,12 +927,12 @@ namespace XmlV2Class.Prepedimento
 		public MemberAttribute<string> CodeTransport_In { get { return new MemberAttribute<string>(this, T.binder.Members[T._altova_mi_altova_Pedimento_altova_CodeTransport_In]); } }
 		public MemberAttribute<string> CodeTransport_Out { get { return new MemberAttribute<string>(this, T.binder.Members[T._altova_mi_altova_Pedimento_altova_CodeTransport_Out]); } }
 		public MemberAttribute<string> ComercialTotalValueForeign { get { return new MemberAttribute<string>(this, T.binder.Members[T._altova_mi_altova_Pedimento_altova_ComercialTotalValueForeign]); } }
-		public MemberAttribute<string> Consolidated { get { return new MemberAttribute<string>(this, T.binder.Members[T._altova_mi_altova_Pedimento_altova_Consolidated]); } }
+		public MemberAttribute<bool> Consolidated { get { return new MemberAttribute<bool>(this, T.binder.Members[T._altova_mi_altova_Pedimento_altova_Consolidated]); } }
 		public MemberElement<ContributionsType> Contributions { get { return new MemberElement<ContributionsType>(this, T.binder.Members[T._altova_mi_altova_Pedimento_altova_Contributions], n => new ContributionsType(n)); } }
-		public MemberAttribute<string> CurrencyFactor { get { return new MemberAttribute<string>(this, T.binder.Members[T._altova_mi_altova_Pedimento_altova_CurrencyFactor]); } }
+		public MemberAttribute<decimal> CurrencyFactor { get { return new MemberAttribute<decimal>(this, T.binder.Members[T._altova_mi_altova_Pedimento_altova_CurrencyFactor]); } }
 		public MemberElement<Entity> CustomBrokerCompany { get { return new MemberElement<Entity>(this, T.binder.Members[T._altova_mi_altova_Pedimento_altova_CustomBrokerCompany], n => new Entity(n)); } }
-		public MemberAttribute<decimal> CustomsCode { get { return new MemberAttribute<decimal>(this, T.binder.Members[T._altova_mi_altova_Pedimento_altova_CustomsCode]); } }
-		public MemberAttribute<string> CustomsTotalValue { get { return new MemberAttribute<string>(this, T.binder.Members[T._altova_mi_altova_Pedimento_altova_CustomsTotalValue]); } }
+		public MemberAttribute<string> CustomsCode { get { return new MemberAttribute<string>(this, T.binder.Members[T._altova_mi_altova_Pedimento_altova_CustomsCode]); } }
+		public MemberAttribute<decimal> CustomsTotalValue { get { return new MemberAttribute<decimal>(this, T.binder.Members[T._altova_mi_altova_Pedimento_altova_CustomsTotalValue]); } }
 		public MemberAttribute<string> ElectronicAcknowledge { get { return new MemberAttribute<string>(this, T.binder.Members[T._altova_mi_altova_Pedimento_altova_ElectronicAcknowledge]); } }
 		public MemberElement<ElectronicPaymentType> ElectronicPayment { get { return new MemberElement<ElectronicPaymentType>(this, T.binder.Members[T._altova_mi_altova_Pedimento_altova_ElectronicPayment], n => new ElectronicPaymentType(n)); } }
 		public MemberAttribute<Altova.Types.DateTime> EntryDate { get { return new MemberAttribute<Altova.Types.DateTime>(this, T.binder.Members[T._altova_mi_altova_Pedimento_altova_EntryDate]); } }
@@ -950,26 +948,26 @@ namespace XmlV2Class.Prepedimento
 		public MemberAttribute<string> Incremental2 { get { return new MemberAttribute<string>(this, T.binder.Members[T._altova_mi_altova_Pedimento_altova_Incremental2]); } }
 		public MemberElement<Incremental> Incrementals { get { return new MemberElement<Incremental>(this, T.binder.Members[T._altova_mi_altova_Pedimento_altova_Incrementals], n => new Incremental(n)); } }
 		public MemberAttribute<decimal> Insurance { get { return new MemberAttribute<decimal>(this, T.binder.Members[T._altova_mi_altova_Pedimento_altova_Insurance]); } }
-		public MemberElement<InvoicesType2> Invoices { get { return new MemberElement<InvoicesType2>(this, T.binder.Members[T._altova_mi_altova_Pedimento_altova_Invoices], n => new InvoicesType2(n)); } }
+		public MemberElement<InvoicesType> Invoices { get { return new MemberElement<InvoicesType>(this, T.binder.Members[T._altova_mi_altova_Pedimento_altova_Invoices], n => new InvoicesType(n)); } }
 		public MemberElement<ItemsType> Items { get { return new MemberElement<ItemsType>(this, T.binder.Members[T._altova_mi_altova_Pedimento_altova_Items], n => new ItemsType(n)); } }
 		public MemberElement<Log> Log2 { get { return new MemberElement<Log>(this, T.binder.Members[T._altova_mi_altova_Pedimento_altova_Log2], n => new Log(n)); } }
 		public MemberElement<NotesType> Notes { get { return new MemberElement<NotesType>(this, T.binder.Members[T._altova_mi_altova_Pedimento_altova_Notes], n => new NotesType(n)); } }
-		public MemberAttribute<decimal> Number { get { return new MemberAttribute<decimal>(this, T.binder.Members[T._altova_mi_altova_Pedimento_altova_Number]); } }
+		public MemberAttribute<string> Number { get { return new MemberAttribute<string>(this, T.binder.Members[T._altova_mi_altova_Pedimento_altova_Number]); } }
 		public MemberAttribute<decimal> OperationType2 { get { return new MemberAttribute<decimal>(this, T.binder.Members[T._altova_mi_altova_Pedimento_altova_OperationType2]); } }
 		public MemberAttribute<decimal> OtherIncremental { get { return new MemberAttribute<decimal>(this, T.binder.Members[T._altova_mi_altova_Pedimento_altova_OtherIncremental]); } }
 		public MemberAttribute<string> PackagesQty { get { return new MemberAttribute<string>(this, T.binder.Members[T._altova_mi_altova_Pedimento_altova_PackagesQty]); } }
 		public MemberAttribute<decimal> Packaging { get { return new MemberAttribute<decimal>(this, T.binder.Members[T._altova_mi_altova_Pedimento_altova_Packaging]); } }
-		public MemberAttribute<decimal> Patent { get { return new MemberAttribute<decimal>(this, T.binder.Members[T._altova_mi_altova_Pedimento_altova_Patent]); } }
+		public MemberAttribute<string> Patent { get { return new MemberAttribute<string>(this, T.binder.Members[T._altova_mi_altova_Pedimento_altova_Patent]); } }
 		public MemberAttribute<Altova.Types.DateTime> PaymentDate { get { return new MemberAttribute<Altova.Types.DateTime>(this, T.binder.Members[T._altova_mi_altova_Pedimento_altova_PaymentDate]); } }
 		public MemberElement<Pedimento> PreviousPedimento { get { return new MemberElement<Pedimento>(this, T.binder.Members[T._altova_mi_altova_Pedimento_altova_PreviousPedimento], n => new Pedimento(n)); } }
 		public MemberAttribute<string> ReasonRectification { get { return new MemberAttribute<string>(this, T.binder.Members[T._altova_mi_altova_Pedimento_altova_ReasonRectification]); } }
-		public MemberAttribute<string> Rectification { get { return new MemberAttribute<string>(this, T.binder.Members[T._altova_mi_altova_Pedimento_altova_Rectification]); } }
+		public MemberAttribute<bool> Rectification { get { return new MemberAttribute<bool>(this, T.binder.Members[T._altova_mi_altova_Pedimento_altova_Rectification]); } }
 		public MemberAttribute<string> Reference { get { return new MemberAttribute<string>(this, T.binder.Members[T._altova_mi_altova_Pedimento_altova_Reference]); } }
 		public MemberAttribute<string> Regimen { get { return new MemberAttribute<string>(this, T.binder.Members[T._altova_mi_altova_Pedimento_altova_Regimen]); } }
 		public MemberElement<SAAI> SAAI { get { return new MemberElement<SAAI>(this, T.binder.Members[T._altova_mi_altova_Pedimento_altova_SAAI], n => new SAAI(n)); } }
 		public MemberAttribute<string> Section { get { return new MemberAttribute<string>(this, T.binder.Members[T._altova_mi_altova_Pedimento_altova_Section]); } }
 		public MemberAttribute<string> TotalValue { get { return new MemberAttribute<string>(this, T.binder.Members[T._altova_mi_altova_Pedimento_altova_TotalValue]); } }
-		public MemberAttribute<string> TotalValueForeign { get { return new MemberAttribute<string>(this, T.binder.Members[T._altova_mi_altova_Pedimento_altova_TotalValueForeign]); } }
+		public MemberAttribute<decimal> TotalValueForeign { get { return new MemberAttribute<decimal>(this, T.binder.Members[T._altova_mi_altova_Pedimento_altova_TotalValueForeign]); } }
 		public MemberElement<TrackingNumbersType> TrackingNumbers { get { return new MemberElement<TrackingNumbersType>(this, T.binder.Members[T._altova_mi_altova_Pedimento_altova_TrackingNumbers], n => new TrackingNumbersType(n)); } }
 	}
 	partial class Prepedimento2
@@ -1022,19 +1020,19 @@ namespace XmlV2Class.Prepedimento
 	public partial class MaterialItemsType : TypeBase<MaterialItemsType>
 	{
 		public MaterialItemsType(XmlNode init) : base(init) { }
-		public MemberElement<SalesInvoiceMaterialItem> MaterialItem { get { return new MemberElement<SalesInvoiceMaterialItem>(this, T.binder.Members[T._altova_mi_altova_MaterialItemsType_altova_MaterialItem], n => new SalesInvoiceMaterialItem(n)); } }
+		public MemberElement<PurchaseInvoiceMaterialItem> MaterialItem { get { return new MemberElement<PurchaseInvoiceMaterialItem>(this, T.binder.Members[T._altova_mi_altova_MaterialItemsType_altova_MaterialItem], n => new PurchaseInvoiceMaterialItem(n)); } }
 	}
 	partial class PurchaseInvoiceItemType
 	{
 		public MemberElement<MeasureUnit> CUM { get { return new MemberElement<MeasureUnit>(this, T.binder.Members[T._altova_mi_altova_PurchaseInvoiceItemType_altova_CUM], n => new MeasureUnit(n)); } }
 		public MemberAttribute<string> CUMQuantity { get { return new MemberAttribute<string>(this, T.binder.Members[T._altova_mi_altova_PurchaseInvoiceItemType_altova_CUMQuantity]); } }
 		public MemberAttribute<string> InvoiceNumber { get { return new MemberAttribute<string>(this, T.binder.Members[T._altova_mi_altova_PurchaseInvoiceItemType_altova_InvoiceNumber]); } }
-		public MemberAttribute<int> Item { get { return new MemberAttribute<int>(this, T.binder.Members[T._altova_mi_altova_PurchaseInvoiceItemType_altova_Item]); } }
+		public MemberAttribute<string> Item { get { return new MemberAttribute<string>(this, T.binder.Members[T._altova_mi_altova_PurchaseInvoiceItemType_altova_Item]); } }
 		public MemberElement<MeasureUnit> PUM { get { return new MemberElement<MeasureUnit>(this, T.binder.Members[T._altova_mi_altova_PurchaseInvoiceItemType_altova_PUM], n => new MeasureUnit(n)); } }
 		public MemberAttribute<string> PUMQuantity { get { return new MemberAttribute<string>(this, T.binder.Members[T._altova_mi_altova_PurchaseInvoiceItemType_altova_PUMQuantity]); } }
 		public MemberElement<PartModel> PartModel2 { get { return new MemberElement<PartModel>(this, T.binder.Members[T._altova_mi_altova_PurchaseInvoiceItemType_altova_PartModel2], n => new PartModel(n)); } }
 		public MemberElement<PedimentoInvoiceDetail> PurchaseInvoiceItemDetail { get { return new MemberElement<PedimentoInvoiceDetail>(this, T.binder.Members[T._altova_mi_altova_PurchaseInvoiceItemType_altova_PurchaseInvoiceItemDetail], n => new PedimentoInvoiceDetail(n)); } }
-		public MemberAttribute<string> UnitaryPrice { get { return new MemberAttribute<string>(this, T.binder.Members[T._altova_mi_altova_PurchaseInvoiceItemType_altova_UnitaryPrice]); } }
+		public MemberAttribute<decimal> UnitaryPrice { get { return new MemberAttribute<decimal>(this, T.binder.Members[T._altova_mi_altova_PurchaseInvoiceItemType_altova_UnitaryPrice]); } }
 	}
 	public partial class PedimentoInvoiceDetail : TypeBase<PedimentoInvoiceDetail>
 	{
@@ -1090,12 +1088,12 @@ namespace XmlV2Class.Prepedimento
 		public MemberElement<MeasureUnit> CUM { get { return new MemberElement<MeasureUnit>(this, T.binder.Members[T._altova_mi_altova_SalesInvoiceItemType_altova_CUM], n => new MeasureUnit(n)); } }
 		public MemberAttribute<string> CUMQuantity { get { return new MemberAttribute<string>(this, T.binder.Members[T._altova_mi_altova_SalesInvoiceItemType_altova_CUMQuantity]); } }
 		public MemberAttribute<string> InvoiceNumber { get { return new MemberAttribute<string>(this, T.binder.Members[T._altova_mi_altova_SalesInvoiceItemType_altova_InvoiceNumber]); } }
-		public MemberAttribute<int> Item { get { return new MemberAttribute<int>(this, T.binder.Members[T._altova_mi_altova_SalesInvoiceItemType_altova_Item]); } }
+		public MemberAttribute<string> Item { get { return new MemberAttribute<string>(this, T.binder.Members[T._altova_mi_altova_SalesInvoiceItemType_altova_Item]); } }
 		public MemberElement<MeasureUnit> PUM { get { return new MemberElement<MeasureUnit>(this, T.binder.Members[T._altova_mi_altova_SalesInvoiceItemType_altova_PUM], n => new MeasureUnit(n)); } }
 		public MemberAttribute<string> PUMQuantity { get { return new MemberAttribute<string>(this, T.binder.Members[T._altova_mi_altova_SalesInvoiceItemType_altova_PUMQuantity]); } }
 		public MemberElement<PartModel> PartModel2 { get { return new MemberElement<PartModel>(this, T.binder.Members[T._altova_mi_altova_SalesInvoiceItemType_altova_PartModel2], n => new PartModel(n)); } }
 		public MemberElement<PedimentoInvoiceDetail> SalesInvoiceItemDetail { get { return new MemberElement<PedimentoInvoiceDetail>(this, T.binder.Members[T._altova_mi_altova_SalesInvoiceItemType_altova_SalesInvoiceItemDetail], n => new PedimentoInvoiceDetail(n)); } }
-		public MemberAttribute<string> UnitaryPrice { get { return new MemberAttribute<string>(this, T.binder.Members[T._altova_mi_altova_SalesInvoiceItemType_altova_UnitaryPrice]); } }
+		public MemberAttribute<decimal> UnitaryPrice { get { return new MemberAttribute<decimal>(this, T.binder.Members[T._altova_mi_altova_SalesInvoiceItemType_altova_UnitaryPrice]); } }
 	}
 	partial class SalesInvoiceItemType2
 	{
@@ -1143,7 +1141,7 @@ namespace XmlV2Class.Prepedimento
 		public MemberAttribute<decimal> Amount { get { return new MemberAttribute<decimal>(this, T.binder.Members[T._altova_mi_altova_BankPayment_altova_Amount]); } }
 		public MemberElement<BankType> Bank { get { return new MemberElement<BankType>(this, T.binder.Members[T._altova_mi_altova_BankPayment_altova_Bank], n => new BankType(n)); } }
 		public MemberAttribute<decimal> CashAmount { get { return new MemberAttribute<decimal>(this, T.binder.Members[T._altova_mi_altova_BankPayment_altova_CashAmount]); } }
-		public MemberAttribute<int> CashBank { get { return new MemberAttribute<int>(this, T.binder.Members[T._altova_mi_altova_BankPayment_altova_CashBank]); } }
+		public MemberAttribute<string> CashBank { get { return new MemberAttribute<string>(this, T.binder.Members[T._altova_mi_altova_BankPayment_altova_CashBank]); } }
 		public MemberAttribute<string> ElectronicTransactionNumber { get { return new MemberAttribute<string>(this, T.binder.Members[T._altova_mi_altova_BankPayment_altova_ElectronicTransactionNumber]); } }
 		public MemberAttribute<Altova.Types.DateTime> PaymentDate { get { return new MemberAttribute<Altova.Types.DateTime>(this, T.binder.Members[T._altova_mi_altova_BankPayment_altova_PaymentDate]); } }
 		public MemberAttribute<string> Shift { get { return new MemberAttribute<string>(this, T.binder.Members[T._altova_mi_altova_BankPayment_altova_Shift]); } }
@@ -1250,12 +1248,12 @@ namespace XmlV2Class.Purchase_Order
 	partial class PartBySupplier
 	{
 		public MemberElement<SimpleElement<string>> AssignedPercentage { get { return new MemberElement<SimpleElement<string>>(this, T.binder.Members[T._altova_mi_altova_PartBySupplier_altova_AssignedPercentage], n => new SimpleElement<string>(n)); } }
-		public MemberAttribute<string> CompanyNumber { get { return new MemberAttribute<string>(this, T.binder.Members[T._altova_mi_altova_PartBySupplier_altova_CompanyNumber]); } }
+		public MemberElement<SimpleElement<string>> CompanyNumber { get { return new MemberElement<SimpleElement<string>>(this, T.binder.Members[T._altova_mi_altova_PartBySupplier_altova_CompanyNumber], n => new SimpleElement<string>(n)); } }
 		public MemberElement<SimpleElement<string>> CompanyPartNumber { get { return new MemberElement<SimpleElement<string>>(this, T.binder.Members[T._altova_mi_altova_PartBySupplier_altova_CompanyPartNumber], n => new SimpleElement<string>(n)); } }
-		public MemberElement<SimpleElement<string>> DedicatedTime { get { return new MemberElement<SimpleElement<string>>(this, T.binder.Members[T._altova_mi_altova_PartBySupplier_altova_DedicatedTime], n => new SimpleElement<string>(n)); } }
+		public MemberElement<SimpleElement<decimal>> DedicatedTime { get { return new MemberElement<SimpleElement<decimal>>(this, T.binder.Members[T._altova_mi_altova_PartBySupplier_altova_DedicatedTime], n => new SimpleElement<decimal>(n)); } }
 		public MemberElement<DefaultCarrier> DefaultCarrier { get { return new MemberElement<DefaultCarrier>(this, T.binder.Members[T._altova_mi_altova_PartBySupplier_altova_DefaultCarrier], n => new DefaultCarrier(n)); } }
-		public MemberElement<SimpleElement<string>> DefaultCarrierExpiration { get { return new MemberElement<SimpleElement<string>>(this, T.binder.Members[T._altova_mi_altova_PartBySupplier_altova_DefaultCarrierExpiration], n => new SimpleElement<string>(n)); } }
-		public MemberElement<SimpleElement<string>> DefaultCustomBrokerExpiration { get { return new MemberElement<SimpleElement<string>>(this, T.binder.Members[T._altova_mi_altova_PartBySupplier_altova_DefaultCustomBrokerExpiration], n => new SimpleElement<string>(n)); } }
+		public MemberElement<SimpleElement<Altova.Types.DateTime>> DefaultCarrierExpiration { get { return new MemberElement<SimpleElement<Altova.Types.DateTime>>(this, T.binder.Members[T._altova_mi_altova_PartBySupplier_altova_DefaultCarrierExpiration], n => new SimpleElement<Altova.Types.DateTime>(n)); } }
+		public MemberElement<SimpleElement<Altova.Types.DateTime>> DefaultCustomBrokerExpiration { get { return new MemberElement<SimpleElement<Altova.Types.DateTime>>(this, T.binder.Members[T._altova_mi_altova_PartBySupplier_altova_DefaultCustomBrokerExpiration], n => new SimpleElement<Altova.Types.DateTime>(n)); } }
 		public MemberElement<SimpleElement<string>> Description2 { get { return new MemberElement<SimpleElement<string>>(this, T.binder.Members[T._altova_mi_altova_PartBySupplier_altova_Description2], n => new SimpleElement<string>(n)); } }
 	}
 	public partial class DefaultCarrier : TypeBase<DefaultCarrier>
@@ -1265,15 +1263,11 @@ namespace XmlV2Class.Purchase_Order
 	}
 	partial class Payment_Term
 	{
-		public MemberElement<Active> Active { get { return new MemberElement<Active>(this, T.binder.Members[T._altova_mi_altova_Payment_Term_altova_Active], n => new Active(n)); } }
-	}
-	public partial class Active : TypeBase<Active>
-	{
-		public Active(XmlNode init) : base(init) { }
+		public MemberAttribute<bool> Active { get { return new MemberAttribute<bool>(this, T.binder.Members[T._altova_mi_altova_Payment_Term_altova_Active]); } }
 	}
 	partial class Release_Item
 	{
-		public MemberElement<SimpleElement<string>> Accumulated { get { return new MemberElement<SimpleElement<string>>(this, T.binder.Members[T._altova_mi_altova_Release_Item_altova_Accumulated], n => new SimpleElement<string>(n)); } }
+		public MemberElement<SimpleElement<decimal>> Accumulated { get { return new MemberElement<SimpleElement<decimal>>(this, T.binder.Members[T._altova_mi_altova_Release_Item_altova_Accumulated], n => new SimpleElement<decimal>(n)); } }
 	}
 }
 namespace XmlV2Class.Quotation
@@ -1305,11 +1299,11 @@ namespace XmlV2Class.Quotation
 		public MemberElement<CompanyType> Company { get { return new MemberElement<CompanyType>(this, T.binder.Members[T._altova_mi_altova_QuotationHeader_altova_Company], n => new CompanyType(n)); } }
 		public MemberElement<Currency> Currency2 { get { return new MemberElement<Currency>(this, T.binder.Members[T._altova_mi_altova_QuotationHeader_altova_Currency2], n => new Currency(n)); } }
 		public MemberElement<CustomerLocation> CustomerLocation { get { return new MemberElement<CustomerLocation>(this, T.binder.Members[T._altova_mi_altova_QuotationHeader_altova_CustomerLocation], n => new CustomerLocation(n)); } }
-		public MemberElement<SimpleElement<string>> Date { get { return new MemberElement<SimpleElement<string>>(this, T.binder.Members[T._altova_mi_altova_QuotationHeader_altova_Date], n => new SimpleElement<string>(n)); } }
-		public MemberElement<SimpleElement<string>> DateEnd { get { return new MemberElement<SimpleElement<string>>(this, T.binder.Members[T._altova_mi_altova_QuotationHeader_altova_DateEnd], n => new SimpleElement<string>(n)); } }
-		public MemberElement<SimpleElement<string>> DateStart { get { return new MemberElement<SimpleElement<string>>(this, T.binder.Members[T._altova_mi_altova_QuotationHeader_altova_DateStart], n => new SimpleElement<string>(n)); } }
+		public MemberElement<SimpleElement<Altova.Types.DateTime>> Date { get { return new MemberElement<SimpleElement<Altova.Types.DateTime>>(this, T.binder.Members[T._altova_mi_altova_QuotationHeader_altova_Date], n => new SimpleElement<Altova.Types.DateTime>(n)); } }
+		public MemberElement<SimpleElement<Altova.Types.DateTime>> DateEnd { get { return new MemberElement<SimpleElement<Altova.Types.DateTime>>(this, T.binder.Members[T._altova_mi_altova_QuotationHeader_altova_DateEnd], n => new SimpleElement<Altova.Types.DateTime>(n)); } }
+		public MemberElement<SimpleElement<Altova.Types.DateTime>> DateStart { get { return new MemberElement<SimpleElement<Altova.Types.DateTime>>(this, T.binder.Members[T._altova_mi_altova_QuotationHeader_altova_DateStart], n => new SimpleElement<Altova.Types.DateTime>(n)); } }
 		public MemberElement<AttachedDocument> File { get { return new MemberElement<AttachedDocument>(this, T.binder.Members[T._altova_mi_altova_QuotationHeader_altova_File], n => new AttachedDocument(n)); } }
-		public MemberElement<Items> Items { get { return new MemberElement<Items>(this, T.binder.Members[T._altova_mi_altova_QuotationHeader_altova_Items], n => new Items(n)); } }
+		public MemberElement<ItemsType> Items { get { return new MemberElement<ItemsType>(this, T.binder.Members[T._altova_mi_altova_QuotationHeader_altova_Items], n => new ItemsType(n)); } }
 		public MemberElement<SimpleElement<string>> Notes { get { return new MemberElement<SimpleElement<string>>(this, T.binder.Members[T._altova_mi_altova_QuotationHeader_altova_Notes], n => new SimpleElement<string>(n)); } }
 		public MemberAttribute<string> QuoteNumber { get { return new MemberAttribute<string>(this, T.binder.Members[T._altova_mi_altova_QuotationHeader_altova_QuoteNumber]); } }
 		public MemberElement<SupplierLocationType> SupplierLocation { get { return new MemberElement<SupplierLocationType>(this, T.binder.Members[T._altova_mi_altova_QuotationHeader_altova_SupplierLocation], n => new SupplierLocationType(n)); } }
@@ -1329,19 +1323,19 @@ namespace XmlV2Class.Quotation
 	{
 		public QuotationItem(XmlNode init) : base(init) { }
 		public MemberElement<ContainerType> Container { get { return new MemberElement<ContainerType>(this, T.binder.Members[T._altova_mi_altova_QuotationItem_altova_Container], n => new ContainerType(n)); } }
-		public MemberElement<SimpleElement<string>> Cost { get { return new MemberElement<SimpleElement<string>>(this, T.binder.Members[T._altova_mi_altova_QuotationItem_altova_Cost], n => new SimpleElement<string>(n)); } }
+		public MemberElement<SimpleElement<decimal>> Cost { get { return new MemberElement<SimpleElement<decimal>>(this, T.binder.Members[T._altova_mi_altova_QuotationItem_altova_Cost], n => new SimpleElement<decimal>(n)); } }
 		public MemberElement<SimpleElement<string>> CostType2 { get { return new MemberElement<SimpleElement<string>>(this, T.binder.Members[T._altova_mi_altova_QuotationItem_altova_CostType2], n => new SimpleElement<string>(n)); } }
 		public MemberElement<Destination> Destination { get { return new MemberElement<Destination>(this, T.binder.Members[T._altova_mi_altova_QuotationItem_altova_Destination], n => new Destination(n)); } }
-		public MemberElement<Item> Item { get { return new MemberElement<Item>(this, T.binder.Members[T._altova_mi_altova_QuotationItem_altova_Item], n => new Item(n)); } }
+		public MemberAttribute<string> Item { get { return new MemberAttribute<string>(this, T.binder.Members[T._altova_mi_altova_QuotationItem_altova_Item]); } }
 		public MemberElement<SimpleElement<string>> Line_Navy { get { return new MemberElement<SimpleElement<string>>(this, T.binder.Members[T._altova_mi_altova_QuotationItem_altova_Line_Navy], n => new SimpleElement<string>(n)); } }
 		public MemberElement<LogisticRoute> LogisticRoute2 { get { return new MemberElement<LogisticRoute>(this, T.binder.Members[T._altova_mi_altova_QuotationItem_altova_LogisticRoute2], n => new LogisticRoute(n)); } }
-		public MemberElement<SimpleElement<string>> Minimum { get { return new MemberElement<SimpleElement<string>>(this, T.binder.Members[T._altova_mi_altova_QuotationItem_altova_Minimum], n => new SimpleElement<string>(n)); } }
+		public MemberElement<SimpleElement<decimal>> Minimum { get { return new MemberElement<SimpleElement<decimal>>(this, T.binder.Members[T._altova_mi_altova_QuotationItem_altova_Minimum], n => new SimpleElement<decimal>(n)); } }
 		public MemberElement<SimpleElement<string>> MinimumType2 { get { return new MemberElement<SimpleElement<string>>(this, T.binder.Members[T._altova_mi_altova_QuotationItem_altova_MinimumType2], n => new SimpleElement<string>(n)); } }
 		public MemberElement<SimpleElement<string>> NumberLibrary { get { return new MemberElement<SimpleElement<string>>(this, T.binder.Members[T._altova_mi_altova_QuotationItem_altova_NumberLibrary], n => new SimpleElement<string>(n)); } }
 		public MemberElement<Origin> Origin { get { return new MemberElement<Origin>(this, T.binder.Members[T._altova_mi_altova_QuotationItem_altova_Origin], n => new Origin(n)); } }
-		public MemberElement<SimpleElement<string>> Premium { get { return new MemberElement<SimpleElement<string>>(this, T.binder.Members[T._altova_mi_altova_QuotationItem_altova_Premium], n => new SimpleElement<string>(n)); } }
-		public MemberElement<SimpleElement<string>> RangeFinal { get { return new MemberElement<SimpleElement<string>>(this, T.binder.Members[T._altova_mi_altova_QuotationItem_altova_RangeFinal], n => new SimpleElement<string>(n)); } }
-		public MemberElement<SimpleElement<string>> RangeIni { get { return new MemberElement<SimpleElement<string>>(this, T.binder.Members[T._altova_mi_altova_QuotationItem_altova_RangeIni], n => new SimpleElement<string>(n)); } }
+		public MemberElement<SimpleElement<bool>> Premium { get { return new MemberElement<SimpleElement<bool>>(this, T.binder.Members[T._altova_mi_altova_QuotationItem_altova_Premium], n => new SimpleElement<bool>(n)); } }
+		public MemberElement<SimpleElement<decimal>> RangeFinal { get { return new MemberElement<SimpleElement<decimal>>(this, T.binder.Members[T._altova_mi_altova_QuotationItem_altova_RangeFinal], n => new SimpleElement<decimal>(n)); } }
+		public MemberElement<SimpleElement<decimal>> RangeIni { get { return new MemberElement<SimpleElement<decimal>>(this, T.binder.Members[T._altova_mi_altova_QuotationItem_altova_RangeIni], n => new SimpleElement<decimal>(n)); } }
 		public MemberElement<ServiceType> Service2 { get { return new MemberElement<ServiceType>(this, T.binder.Members[T._altova_mi_altova_QuotationItem_altova_Service2], n => new ServiceType(n)); } }
 		public MemberElement<TransitTimeType3> TransitTime { get { return new MemberElement<TransitTimeType3>(this, T.binder.Members[T._altova_mi_altova_QuotationItem_altova_TransitTime], n => new TransitTimeType3(n)); } }
 		public MemberElement<SimpleElement<string>> TransportType2 { get { return new MemberElement<SimpleElement<string>>(this, T.binder.Members[T._altova_mi_altova_QuotationItem_altova_TransportType2], n => new SimpleElement<string>(n)); } }
@@ -1368,10 +1362,6 @@ namespace XmlV2Class.Quotation
 		public MemberElement<CompanyType> Company { get { return new MemberElement<CompanyType>(this, T.binder.Members[T._altova_mi_altova_CustomerLocation_altova_Company], n => new CompanyType(n)); } }
 		public MemberElement<Location> Location2 { get { return new MemberElement<Location>(this, T.binder.Members[T._altova_mi_altova_CustomerLocation_altova_Location2], n => new Location(n)); } }
 	}
-	public partial class Items : TypeBase<Items>
-	{
-		public Items(XmlNode init) : base(init) { }
-	}
 	public partial class SupplierLocationType : TypeBase<SupplierLocationType>
 	{
 		public SupplierLocationType(XmlNode init) : base(init) { }
@@ -1386,11 +1376,7 @@ namespace XmlV2Class.Quotation
 	{
 		public Destination(XmlNode init) : base(init) { }
 		public MemberAttribute<string> LOCODE { get { return new MemberAttribute<string>(this, T.binder.Members[T._altova_mi_altova_Destination_altova_LOCODE]); } }
-		public MemberElement<Name> Name { get { return new MemberElement<Name>(this, T.binder.Members[T._altova_mi_altova_Destination_altova_Name], n => new Name(n)); } }
-	}
-	public partial class Item : TypeBase<Item>
-	{
-		public Item(XmlNode init) : base(init) { }
+		public MemberAttribute<string> Name { get { return new MemberAttribute<string>(this, T.binder.Members[T._altova_mi_altova_Destination_altova_Name]); } }
 	}
 	public partial class LogisticRoute : TypeBase<LogisticRoute>
 	{
@@ -1400,32 +1386,28 @@ namespace XmlV2Class.Quotation
 	{
 		public Origin(XmlNode init) : base(init) { }
 		public MemberAttribute<string> LOCODE { get { return new MemberAttribute<string>(this, T.binder.Members[T._altova_mi_altova_Origin_altova_LOCODE]); } }
-		public MemberElement<Name> Name { get { return new MemberElement<Name>(this, T.binder.Members[T._altova_mi_altova_Origin_altova_Name], n => new Name(n)); } }
+		public MemberAttribute<string> Name { get { return new MemberAttribute<string>(this, T.binder.Members[T._altova_mi_altova_Origin_altova_Name]); } }
 	}
 	public partial class TransitTimeType3 : TypeBase<TransitTimeType3>
 	{
 		public TransitTimeType3(XmlNode init) : base(init) { }
 		public MemberElement<MeasureUnit> MeasureUnit2 { get { return new MemberElement<MeasureUnit>(this, T.binder.Members[T._altova_mi_altova_TransitTimeType3_altova_MeasureUnit2], n => new MeasureUnit(n)); } }
-		public MemberAttribute<string> Quantity { get { return new MemberAttribute<string>(this, T.binder.Members[T._altova_mi_altova_TransitTimeType3_altova_Quantity]); } }
+		public MemberAttribute<decimal> Quantity { get { return new MemberAttribute<decimal>(this, T.binder.Members[T._altova_mi_altova_TransitTimeType3_altova_Quantity]); } }
 	}
 	public partial class UnitOfMeasure : TypeBase<UnitOfMeasure>
 	{
 		public UnitOfMeasure(XmlNode init) : base(init) { }
-		public MemberElement<Name> Name { get { return new MemberElement<Name>(this, T.binder.Members[T._altova_mi_altova_UnitOfMeasure_altova_Name], n => new Name(n)); } }
+		public MemberAttribute<string> Name { get { return new MemberAttribute<string>(this, T.binder.Members[T._altova_mi_altova_UnitOfMeasure_altova_Name]); } }
 	}
 	public partial class UnitOfMeasureforMinimum : TypeBase<UnitOfMeasureforMinimum>
 	{
 		public UnitOfMeasureforMinimum(XmlNode init) : base(init) { }
-		public MemberElement<Name> Name { get { return new MemberElement<Name>(this, T.binder.Members[T._altova_mi_altova_UnitOfMeasureforMinimum_altova_Name], n => new Name(n)); } }
+		public MemberAttribute<string> Name { get { return new MemberAttribute<string>(this, T.binder.Members[T._altova_mi_altova_UnitOfMeasureforMinimum_altova_Name]); } }
 	}
 	public partial class UnitOfMeasureforRange : TypeBase<UnitOfMeasureforRange>
 	{
 		public UnitOfMeasureforRange(XmlNode init) : base(init) { }
-		public MemberElement<Name> Name { get { return new MemberElement<Name>(this, T.binder.Members[T._altova_mi_altova_UnitOfMeasureforRange_altova_Name], n => new Name(n)); } }
-	}
-	public partial class Name : TypeBase<Name>
-	{
-		public Name(XmlNode init) : base(init) { }
+		public MemberAttribute<string> Name { get { return new MemberAttribute<string>(this, T.binder.Members[T._altova_mi_altova_UnitOfMeasureforRange_altova_Name]); } }
 	}
 }
 namespace XmlV2Class.Release_Confirmation
@@ -1458,14 +1440,14 @@ namespace XmlV2Class.Release_Confirmation
 		public Release_Item(XmlNode init) : base(init) { }
 		public MemberElement<SimpleElement<decimal>> Accumulated { get { return new MemberElement<SimpleElement<decimal>>(this, T.binder.Members[T._altova_mi_altova_Release_Item_altova_Accumulated], n => new SimpleElement<decimal>(n)); } }
 		public MemberElement<SimpleElement<Altova.Types.DateTime>> Date { get { return new MemberElement<SimpleElement<Altova.Types.DateTime>>(this, T.binder.Members[T._altova_mi_altova_Release_Item_altova_Date], n => new SimpleElement<Altova.Types.DateTime>(n)); } }
-		public MemberElement<SimpleElement<string>> Quantity { get { return new MemberElement<SimpleElement<string>>(this, T.binder.Members[T._altova_mi_altova_Release_Item_altova_Quantity], n => new SimpleElement<string>(n)); } }
+		public MemberElement<SimpleElement<decimal>> Quantity { get { return new MemberElement<SimpleElement<decimal>>(this, T.binder.Members[T._altova_mi_altova_Release_Item_altova_Quantity], n => new SimpleElement<decimal>(n)); } }
 		public MemberElement<SimpleElement<string>> Type2 { get { return new MemberElement<SimpleElement<string>>(this, T.binder.Members[T._altova_mi_altova_Release_Item_altova_Type2], n => new SimpleElement<string>(n)); } }
 	}
 	public partial class Confirmation : TypeBase<Confirmation>
 	{
 		public Confirmation(XmlNode init) : base(init) { }
 		public MemberElement<SimpleElement<Altova.Types.DateTime>> ConfirmationDate { get { return new MemberElement<SimpleElement<Altova.Types.DateTime>>(this, T.binder.Members[T._altova_mi_altova_Confirmation_altova_ConfirmationDate], n => new SimpleElement<Altova.Types.DateTime>(n)); } }
-		public MemberElement<SimpleElement<string>> ConfirmationQuantity { get { return new MemberElement<SimpleElement<string>>(this, T.binder.Members[T._altova_mi_altova_Confirmation_altova_ConfirmationQuantity], n => new SimpleElement<string>(n)); } }
+		public MemberElement<SimpleElement<decimal>> ConfirmationQuantity { get { return new MemberElement<SimpleElement<decimal>>(this, T.binder.Members[T._altova_mi_altova_Confirmation_altova_ConfirmationQuantity], n => new SimpleElement<decimal>(n)); } }
 		public MemberElement<User> UserConfirmation { get { return new MemberElement<User>(this, T.binder.Members[T._altova_mi_altova_Confirmation_altova_UserConfirmation], n => new User(n)); } }
 	}
 	public partial class User : TypeBase<User>
@@ -1491,7 +1473,7 @@ namespace XmlV2Class.Release_Confirmation
 	{
 		public FirstConfirmation(XmlNode init) : base(init) { }
 		public MemberElement<SimpleElement<Altova.Types.DateTime>> ConfirmationDate { get { return new MemberElement<SimpleElement<Altova.Types.DateTime>>(this, T.binder.Members[T._altova_mi_altova_FirstConfirmation_altova_ConfirmationDate], n => new SimpleElement<Altova.Types.DateTime>(n)); } }
-		public MemberElement<SimpleElement<string>> ConfirmationQuantity { get { return new MemberElement<SimpleElement<string>>(this, T.binder.Members[T._altova_mi_altova_FirstConfirmation_altova_ConfirmationQuantity], n => new SimpleElement<string>(n)); } }
+		public MemberElement<SimpleElement<decimal>> ConfirmationQuantity { get { return new MemberElement<SimpleElement<decimal>>(this, T.binder.Members[T._altova_mi_altova_FirstConfirmation_altova_ConfirmationQuantity], n => new SimpleElement<decimal>(n)); } }
 		public MemberElement<User> UserConfirmation { get { return new MemberElement<User>(this, T.binder.Members[T._altova_mi_altova_FirstConfirmation_altova_UserConfirmation], n => new User(n)); } }
 	}
 	public partial class UserAuthorization : TypeBase<UserAuthorization>
@@ -1505,7 +1487,7 @@ namespace XmlV2Class.Release_Order
 	using T = global::XmlV2Class.Release_Order.Release_Order_TypeInfo;
 	partial class Location
 	{
-		public MemberElement<SimpleElement<string>> Active { get { return new MemberElement<SimpleElement<string>>(this, T.binder.Members[T._altova_mi_altova_Location_altova_Active], n => new SimpleElement<string>(n)); } }
+		public MemberElement<SimpleElement<bool>> Active { get { return new MemberElement<SimpleElement<bool>>(this, T.binder.Members[T._altova_mi_altova_Location_altova_Active], n => new SimpleElement<bool>(n)); } }
 		public MemberElement<SimpleElement<string>> Address { get { return new MemberElement<SimpleElement<string>>(this, T.binder.Members[T._altova_mi_altova_Location_altova_Address], n => new SimpleElement<string>(n)); } }
 		public MemberElement<SimpleElement<string>> Default2 { get { return new MemberElement<SimpleElement<string>>(this, T.binder.Members[T._altova_mi_altova_Location_altova_Default2], n => new SimpleElement<string>(n)); } }
 		public MemberElement<SimpleElement<string>> Description2 { get { return new MemberElement<SimpleElement<string>>(this, T.binder.Members[T._altova_mi_altova_Location_altova_Description2], n => new SimpleElement<string>(n)); } }
@@ -1522,24 +1504,22 @@ namespace XmlV2Class.Release_Order
 	}
 	partial class Release_Order
 	{
-		public MemberElement<LoadFromString> LoadFromString { get { return new MemberElement<LoadFromString>(this, T.binder.Members[T._altova_mi_altova_Release_Order_altova_LoadFromString], n => new LoadFromString(n)); } }
-		public MemberElement<ReleaseOrders> ReleaseOrders { get { return new MemberElement<ReleaseOrders>(this, T.binder.Members[T._altova_mi_altova_Release_Order_altova_ReleaseOrders], n => new ReleaseOrders(n)); } }
+		public MemberElement<ReleaseOrdersType> ReleaseOrders { get { return new MemberElement<ReleaseOrdersType>(this, T.binder.Members[T._altova_mi_altova_Release_Order_altova_ReleaseOrders], n => new ReleaseOrdersType(n)); } }
+		public static Release_Order LoadFromString(string xmlstring) { return new Release_Order(XmlTreeOperations.LoadXml(xmlstring)); }
 	}
-	public partial class LoadFromString : TypeBase<LoadFromString>
+	public partial class ReleaseOrdersType : TypeBase<ReleaseOrdersType>
 	{
-		public LoadFromString(XmlNode init) : base(init) { }
-	}
-	public partial class ReleaseOrders : TypeBase<ReleaseOrders>
-	{
-		public ReleaseOrders(XmlNode init) : base(init) { }
+		public ReleaseOrdersType(XmlNode init) : base(init) { }
+		public MemberElement<Log> Log2 { get { return new MemberElement<Log>(this, T.binder.Members[T._altova_mi_altova_ReleaseOrdersType_altova_Log2], n => new Log(n)); } }
+		public MemberElement<ReleaseOrderHeader> ReleaseOrder { get { return new MemberElement<ReleaseOrderHeader>(this, T.binder.Members[T._altova_mi_altova_ReleaseOrdersType_altova_ReleaseOrder], n => new ReleaseOrderHeader(n)); } }
 	}
 	public partial class ReleaseOrderHeader : TypeBase<ReleaseOrderHeader>
 	{
 		public ReleaseOrderHeader(XmlNode init) : base(init) { }
-		public MemberElement<SimpleElement<string>> Accumulated { get { return new MemberElement<SimpleElement<string>>(this, T.binder.Members[T._altova_mi_altova_ReleaseOrderHeader_altova_Accumulated], n => new SimpleElement<string>(n)); } }
+		public MemberElement<SimpleElement<decimal>> Accumulated { get { return new MemberElement<SimpleElement<decimal>>(this, T.binder.Members[T._altova_mi_altova_ReleaseOrderHeader_altova_Accumulated], n => new SimpleElement<decimal>(n)); } }
 		public MemberElement<CompanyType> Company { get { return new MemberElement<CompanyType>(this, T.binder.Members[T._altova_mi_altova_ReleaseOrderHeader_altova_Company], n => new CompanyType(n)); } }
 		public MemberElement<CustomerLocation> CustomerLocation { get { return new MemberElement<CustomerLocation>(this, T.binder.Members[T._altova_mi_altova_ReleaseOrderHeader_altova_CustomerLocation], n => new CustomerLocation(n)); } }
-		public MemberElement<SimpleElement<string>> Date { get { return new MemberElement<SimpleElement<string>>(this, T.binder.Members[T._altova_mi_altova_ReleaseOrderHeader_altova_Date], n => new SimpleElement<string>(n)); } }
+		public MemberElement<SimpleElement<Altova.Types.DateTime>> Date { get { return new MemberElement<SimpleElement<Altova.Types.DateTime>>(this, T.binder.Members[T._altova_mi_altova_ReleaseOrderHeader_altova_Date], n => new SimpleElement<Altova.Types.DateTime>(n)); } }
 		public MemberElement<DestinationLocation> DestinationLocation { get { return new MemberElement<DestinationLocation>(this, T.binder.Members[T._altova_mi_altova_ReleaseOrderHeader_altova_DestinationLocation], n => new DestinationLocation(n)); } }
 		public MemberElement<Events> Events { get { return new MemberElement<Events>(this, T.binder.Members[T._altova_mi_altova_ReleaseOrderHeader_altova_Events], n => new Events(n)); } }
 		public MemberElement<SimpleElement<Altova.Types.DateTime>> MaximumDateSchedule { get { return new MemberElement<SimpleElement<Altova.Types.DateTime>>(this, T.binder.Members[T._altova_mi_altova_ReleaseOrderHeader_altova_MaximumDateSchedule], n => new SimpleElement<Altova.Types.DateTime>(n)); } }
@@ -1560,13 +1540,13 @@ namespace XmlV2Class.Release_Order
 	public partial class Purchase_Order_Item : TypeBase<Purchase_Order_Item>
 	{
 		public Purchase_Order_Item(XmlNode init) : base(init) { }
-		public MemberElement<SimpleElement<string>> Blocked { get { return new MemberElement<SimpleElement<string>>(this, T.binder.Members[T._altova_mi_altova_Purchase_Order_Item_altova_Blocked], n => new SimpleElement<string>(n)); } }
+		public MemberElement<SimpleElement<bool>> Blocked { get { return new MemberElement<SimpleElement<bool>>(this, T.binder.Members[T._altova_mi_altova_Purchase_Order_Item_altova_Blocked], n => new SimpleElement<bool>(n)); } }
 		public MemberElement<MeasureUnit> CUM { get { return new MemberElement<MeasureUnit>(this, T.binder.Members[T._altova_mi_altova_Purchase_Order_Item_altova_CUM], n => new MeasureUnit(n)); } }
 		public MemberElement<SimpleElement<string>> CUMQuantity { get { return new MemberElement<SimpleElement<string>>(this, T.binder.Members[T._altova_mi_altova_Purchase_Order_Item_altova_CUMQuantity], n => new SimpleElement<string>(n)); } }
 		public MemberElement<SimpleElement<string>> Comments { get { return new MemberElement<SimpleElement<string>>(this, T.binder.Members[T._altova_mi_altova_Purchase_Order_Item_altova_Comments], n => new SimpleElement<string>(n)); } }
 		public MemberElement<SimpleElement<string>> CompanyNumber { get { return new MemberElement<SimpleElement<string>>(this, T.binder.Members[T._altova_mi_altova_Purchase_Order_Item_altova_CompanyNumber], n => new SimpleElement<string>(n)); } }
 		public MemberElement<SimpleElement<string>> DeliveryDate { get { return new MemberElement<SimpleElement<string>>(this, T.binder.Members[T._altova_mi_altova_Purchase_Order_Item_altova_DeliveryDate], n => new SimpleElement<string>(n)); } }
-		public MemberElement<ItemType> Item { get { return new MemberElement<ItemType>(this, T.binder.Members[T._altova_mi_altova_Purchase_Order_Item_altova_Item], n => new ItemType(n)); } }
+		public MemberAttribute<string> Item { get { return new MemberAttribute<string>(this, T.binder.Members[T._altova_mi_altova_Purchase_Order_Item_altova_Item]); } }
 		public MemberElement<SimpleElement<string>> OrderNumber { get { return new MemberElement<SimpleElement<string>>(this, T.binder.Members[T._altova_mi_altova_Purchase_Order_Item_altova_OrderNumber], n => new SimpleElement<string>(n)); } }
 		public MemberElement<MeasureUnit> PUM { get { return new MemberElement<MeasureUnit>(this, T.binder.Members[T._altova_mi_altova_Purchase_Order_Item_altova_PUM], n => new MeasureUnit(n)); } }
 		public MemberElement<SimpleElement<string>> PUMQuantity { get { return new MemberElement<SimpleElement<string>>(this, T.binder.Members[T._altova_mi_altova_Purchase_Order_Item_altova_PUMQuantity], n => new SimpleElement<string>(n)); } }
@@ -1577,7 +1557,7 @@ namespace XmlV2Class.Release_Order
 	public partial class Entity : TypeBase<Entity>
 	{
 		public Entity(XmlNode init) : base(init) { }
-		public MemberElement<SimpleElement<string>> Active { get { return new MemberElement<SimpleElement<string>>(this, T.binder.Members[T._altova_mi_altova_Entity_altova_Active], n => new SimpleElement<string>(n)); } }
+		public MemberElement<SimpleElement<bool>> Active { get { return new MemberElement<SimpleElement<bool>>(this, T.binder.Members[T._altova_mi_altova_Entity_altova_Active], n => new SimpleElement<bool>(n)); } }
 		public MemberElement<SimpleElement<string>> Address { get { return new MemberElement<SimpleElement<string>>(this, T.binder.Members[T._altova_mi_altova_Entity_altova_Address], n => new SimpleElement<string>(n)); } }
 		public MemberElement<SimpleElement<string>> BusinessOrderType { get { return new MemberElement<SimpleElement<string>>(this, T.binder.Members[T._altova_mi_altova_Entity_altova_BusinessOrderType], n => new SimpleElement<string>(n)); } }
 		public MemberElement<SimpleElement<string>> CompanyName { get { return new MemberElement<SimpleElement<string>>(this, T.binder.Members[T._altova_mi_altova_Entity_altova_CompanyName], n => new SimpleElement<string>(n)); } }
@@ -1702,7 +1682,7 @@ namespace XmlV2Class.Sales_Order
 	public partial class SalesOrderHeader : TypeBase<SalesOrderHeader>
 	{
 		public SalesOrderHeader(XmlNode init) : base(init) { }
-		public MemberElement<SimpleElement<string>> Active { get { return new MemberElement<SimpleElement<string>>(this, T.binder.Members[T._altova_mi_altova_SalesOrderHeader_altova_Active], n => new SimpleElement<string>(n)); } }
+		public MemberElement<SimpleElement<bool>> Active { get { return new MemberElement<SimpleElement<bool>>(this, T.binder.Members[T._altova_mi_altova_SalesOrderHeader_altova_Active], n => new SimpleElement<bool>(n)); } }
 		public MemberElement<AreaType> Area { get { return new MemberElement<AreaType>(this, T.binder.Members[T._altova_mi_altova_SalesOrderHeader_altova_Area], n => new AreaType(n)); } }
 		public MemberElement<SimpleElement<string>> Classification { get { return new MemberElement<SimpleElement<string>>(this, T.binder.Members[T._altova_mi_altova_SalesOrderHeader_altova_Classification], n => new SimpleElement<string>(n)); } }
 		public MemberElement<SimpleElement<string>> Comments { get { return new MemberElement<SimpleElement<string>>(this, T.binder.Members[T._altova_mi_altova_SalesOrderHeader_altova_Comments], n => new SimpleElement<string>(n)); } }
@@ -1742,7 +1722,7 @@ namespace XmlV2Class.Sales_Order
 	public partial class Sales_Order_Item : TypeBase<Sales_Order_Item>
 	{
 		public Sales_Order_Item(XmlNode init) : base(init) { }
-		public MemberElement<SimpleElement<string>> Blocked { get { return new MemberElement<SimpleElement<string>>(this, T.binder.Members[T._altova_mi_altova_Sales_Order_Item_altova_Blocked], n => new SimpleElement<string>(n)); } }
+		public MemberElement<SimpleElement<bool>> Blocked { get { return new MemberElement<SimpleElement<bool>>(this, T.binder.Members[T._altova_mi_altova_Sales_Order_Item_altova_Blocked], n => new SimpleElement<bool>(n)); } }
 		public MemberElement<MeasureUnit> CUM { get { return new MemberElement<MeasureUnit>(this, T.binder.Members[T._altova_mi_altova_Sales_Order_Item_altova_CUM], n => new MeasureUnit(n)); } }
 		public MemberElement<SimpleElement<string>> CUMQuantity { get { return new MemberElement<SimpleElement<string>>(this, T.binder.Members[T._altova_mi_altova_Sales_Order_Item_altova_CUMQuantity], n => new SimpleElement<string>(n)); } }
 		public MemberElement<CommentsType> Comments { get { return new MemberElement<CommentsType>(this, T.binder.Members[T._altova_mi_altova_Sales_Order_Item_altova_Comments], n => new CommentsType(n)); } }
@@ -1775,19 +1755,19 @@ namespace XmlV2Class.Sales_Order
 		public ModelByCustomer(XmlNode init) : base(init) { }
 		public MemberElement<MeasureUnit> CUM { get { return new MemberElement<MeasureUnit>(this, T.binder.Members[T._altova_mi_altova_ModelByCustomer_altova_CUM], n => new MeasureUnit(n)); } }
 		public MemberElement<SimpleElement<string>> CompanyModelNumber { get { return new MemberElement<SimpleElement<string>>(this, T.binder.Members[T._altova_mi_altova_ModelByCustomer_altova_CompanyModelNumber], n => new SimpleElement<string>(n)); } }
-		public MemberAttribute<string> CompanyNumber { get { return new MemberAttribute<string>(this, T.binder.Members[T._altova_mi_altova_ModelByCustomer_altova_CompanyNumber]); } }
+		public MemberElement<SimpleElement<string>> CompanyNumber { get { return new MemberElement<SimpleElement<string>>(this, T.binder.Members[T._altova_mi_altova_ModelByCustomer_altova_CompanyNumber], n => new SimpleElement<string>(n)); } }
 		public MemberElement<SimpleElement<string>> CustomerModelNumber { get { return new MemberElement<SimpleElement<string>>(this, T.binder.Members[T._altova_mi_altova_ModelByCustomer_altova_CustomerModelNumber], n => new SimpleElement<string>(n)); } }
 		public MemberElement<SimpleElement<string>> CustomerNumber { get { return new MemberElement<SimpleElement<string>>(this, T.binder.Members[T._altova_mi_altova_ModelByCustomer_altova_CustomerNumber], n => new SimpleElement<string>(n)); } }
 		public MemberElement<CustomerServiceUserName> CustomerServiceUserName { get { return new MemberElement<CustomerServiceUserName>(this, T.binder.Members[T._altova_mi_altova_ModelByCustomer_altova_CustomerServiceUserName], n => new CustomerServiceUserName(n)); } }
-		public MemberElement<SimpleElement<string>> DedicatedTime { get { return new MemberElement<SimpleElement<string>>(this, T.binder.Members[T._altova_mi_altova_ModelByCustomer_altova_DedicatedTime], n => new SimpleElement<string>(n)); } }
+		public MemberElement<SimpleElement<decimal>> DedicatedTime { get { return new MemberElement<SimpleElement<decimal>>(this, T.binder.Members[T._altova_mi_altova_ModelByCustomer_altova_DedicatedTime], n => new SimpleElement<decimal>(n)); } }
 		public MemberElement<DefaultCarrier> DefaultCarrier { get { return new MemberElement<DefaultCarrier>(this, T.binder.Members[T._altova_mi_altova_ModelByCustomer_altova_DefaultCarrier], n => new DefaultCarrier(n)); } }
-		public MemberElement<SimpleElement<string>> DefaultCarrierExpiration { get { return new MemberElement<SimpleElement<string>>(this, T.binder.Members[T._altova_mi_altova_ModelByCustomer_altova_DefaultCarrierExpiration], n => new SimpleElement<string>(n)); } }
-		public MemberElement<SimpleElement<string>> DefaultCustomBrokerExpiration { get { return new MemberElement<SimpleElement<string>>(this, T.binder.Members[T._altova_mi_altova_ModelByCustomer_altova_DefaultCustomBrokerExpiration], n => new SimpleElement<string>(n)); } }
+		public MemberElement<SimpleElement<Altova.Types.DateTime>> DefaultCarrierExpiration { get { return new MemberElement<SimpleElement<Altova.Types.DateTime>>(this, T.binder.Members[T._altova_mi_altova_ModelByCustomer_altova_DefaultCarrierExpiration], n => new SimpleElement<Altova.Types.DateTime>(n)); } }
+		public MemberElement<SimpleElement<Altova.Types.DateTime>> DefaultCustomBrokerExpiration { get { return new MemberElement<SimpleElement<Altova.Types.DateTime>>(this, T.binder.Members[T._altova_mi_altova_ModelByCustomer_altova_DefaultCustomBrokerExpiration], n => new SimpleElement<Altova.Types.DateTime>(n)); } }
 		public MemberElement<SimpleElement<string>> Description2 { get { return new MemberElement<SimpleElement<string>>(this, T.binder.Members[T._altova_mi_altova_ModelByCustomer_altova_Description2], n => new SimpleElement<string>(n)); } }
 		public MemberElement<Dimension> Dimension2 { get { return new MemberElement<Dimension>(this, T.binder.Members[T._altova_mi_altova_ModelByCustomer_altova_Dimension2], n => new Dimension(n)); } }
 		public MemberElement<ContainerType> EquipmentType { get { return new MemberElement<ContainerType>(this, T.binder.Members[T._altova_mi_altova_ModelByCustomer_altova_EquipmentType], n => new ContainerType(n)); } }
 		public MemberElement<SimpleElement<string>> ExtraCustomerData { get { return new MemberElement<SimpleElement<string>>(this, T.binder.Members[T._altova_mi_altova_ModelByCustomer_altova_ExtraCustomerData], n => new SimpleElement<string>(n)); } }
-		public MemberElement<SimpleElement<string>> HandlingTime { get { return new MemberElement<SimpleElement<string>>(this, T.binder.Members[T._altova_mi_altova_ModelByCustomer_altova_HandlingTime], n => new SimpleElement<string>(n)); } }
+		public MemberElement<SimpleElement<decimal>> HandlingTime { get { return new MemberElement<SimpleElement<decimal>>(this, T.binder.Members[T._altova_mi_altova_ModelByCustomer_altova_HandlingTime], n => new SimpleElement<decimal>(n)); } }
 		public MemberElement<SimpleElement<string>> ISOCountry { get { return new MemberElement<SimpleElement<string>>(this, T.binder.Members[T._altova_mi_altova_ModelByCustomer_altova_ISOCountry], n => new SimpleElement<string>(n)); } }
 		public MemberElement<SimpleElement<string>> MethodOfValuation2 { get { return new MemberElement<SimpleElement<string>>(this, T.binder.Members[T._altova_mi_altova_ModelByCustomer_altova_MethodOfValuation2], n => new SimpleElement<string>(n)); } }
 		public MemberElement<SimpleElement<string>> Rev { get { return new MemberElement<SimpleElement<string>>(this, T.binder.Members[T._altova_mi_altova_ModelByCustomer_altova_Rev], n => new SimpleElement<string>(n)); } }
@@ -1795,8 +1775,8 @@ namespace XmlV2Class.Sales_Order
 		public MemberElement<SellerUserName> SellerUserName { get { return new MemberElement<SellerUserName>(this, T.binder.Members[T._altova_mi_altova_ModelByCustomer_altova_SellerUserName], n => new SellerUserName(n)); } }
 		public MemberElement<SimpleElement<string>> ShipingAdvice { get { return new MemberElement<SimpleElement<string>>(this, T.binder.Members[T._altova_mi_altova_ModelByCustomer_altova_ShipingAdvice], n => new SimpleElement<string>(n)); } }
 		public MemberElement<SimpleElement<string>> Status { get { return new MemberElement<SimpleElement<string>>(this, T.binder.Members[T._altova_mi_altova_ModelByCustomer_altova_Status], n => new SimpleElement<string>(n)); } }
-		public MemberElement<SimpleElement<string>> Tolerance { get { return new MemberElement<SimpleElement<string>>(this, T.binder.Members[T._altova_mi_altova_ModelByCustomer_altova_Tolerance], n => new SimpleElement<string>(n)); } }
-		public MemberElement<SimpleElement<string>> TransitTime { get { return new MemberElement<SimpleElement<string>>(this, T.binder.Members[T._altova_mi_altova_ModelByCustomer_altova_TransitTime], n => new SimpleElement<string>(n)); } }
+		public MemberElement<SimpleElement<decimal>> Tolerance { get { return new MemberElement<SimpleElement<decimal>>(this, T.binder.Members[T._altova_mi_altova_ModelByCustomer_altova_Tolerance], n => new SimpleElement<decimal>(n)); } }
+		public MemberElement<SimpleElement<decimal>> TransitTime { get { return new MemberElement<SimpleElement<decimal>>(this, T.binder.Members[T._altova_mi_altova_ModelByCustomer_altova_TransitTime], n => new SimpleElement<decimal>(n)); } }
 		public MemberElement<SimpleElement<string>> TransportType2 { get { return new MemberElement<SimpleElement<string>>(this, T.binder.Members[T._altova_mi_altova_ModelByCustomer_altova_TransportType2], n => new SimpleElement<string>(n)); } }
 		public MemberElement<Weight> Weight { get { return new MemberElement<Weight>(this, T.binder.Members[T._altova_mi_altova_ModelByCustomer_altova_Weight], n => new Weight(n)); } }
 	}
@@ -1816,18 +1796,18 @@ namespace XmlV2Class.Sales_Order
 	{
 		public Measure(XmlNode init) : base(init) { }
 		public MemberElement<MeasureUnit> MeasureUnit2 { get { return new MemberElement<MeasureUnit>(this, T.binder.Members[T._altova_mi_altova_Measure_altova_MeasureUnit2], n => new MeasureUnit(n)); } }
-		public MemberAttribute<string> Quantity { get { return new MemberAttribute<string>(this, T.binder.Members[T._altova_mi_altova_Measure_altova_Quantity]); } }
+		public MemberAttribute<decimal> Quantity { get { return new MemberAttribute<decimal>(this, T.binder.Members[T._altova_mi_altova_Measure_altova_Quantity]); } }
 	}
 	partial class Description
 	{
-		public MemberElement<Culture> Culture { get { return new MemberElement<Culture>(this, T.binder.Members[T._altova_mi_altova_Description_altova_Culture], n => new Culture(n)); } }
+		public MemberAttribute<string> Culture { get { return new MemberAttribute<string>(this, T.binder.Members[T._altova_mi_altova_Description_altova_Culture]); } }
 		public MemberAttribute<string> DisplayDescription { get { return new MemberAttribute<string>(this, T.binder.Members[T._altova_mi_altova_Description_altova_DisplayDescription]); } }
 	}
 	public partial class Diameter : TypeBase<Diameter>
 	{
 		public Diameter(XmlNode init) : base(init) { }
 		public MemberElement<MeasureUnit> MeasureUnit2 { get { return new MemberElement<MeasureUnit>(this, T.binder.Members[T._altova_mi_altova_Diameter_altova_MeasureUnit2], n => new MeasureUnit(n)); } }
-		public MemberAttribute<string> Quantity { get { return new MemberAttribute<string>(this, T.binder.Members[T._altova_mi_altova_Diameter_altova_Quantity]); } }
+		public MemberAttribute<decimal> Quantity { get { return new MemberAttribute<decimal>(this, T.binder.Members[T._altova_mi_altova_Diameter_altova_Quantity]); } }
 	}
 	public partial class Dimension : TypeBase<Dimension>
 	{
@@ -1840,26 +1820,26 @@ namespace XmlV2Class.Sales_Order
 	{
 		public MAXWeight(XmlNode init) : base(init) { }
 		public MemberElement<MeasureUnit> MeasureUnit2 { get { return new MemberElement<MeasureUnit>(this, T.binder.Members[T._altova_mi_altova_MAXWeight_altova_MeasureUnit2], n => new MeasureUnit(n)); } }
-		public MemberAttribute<string> Quantity { get { return new MemberAttribute<string>(this, T.binder.Members[T._altova_mi_altova_MAXWeight_altova_Quantity]); } }
+		public MemberAttribute<decimal> Quantity { get { return new MemberAttribute<decimal>(this, T.binder.Members[T._altova_mi_altova_MAXWeight_altova_Quantity]); } }
 	}
 	public partial class TareWeight : TypeBase<TareWeight>
 	{
 		public TareWeight(XmlNode init) : base(init) { }
 		public MemberElement<MeasureUnit> MeasureUnit2 { get { return new MemberElement<MeasureUnit>(this, T.binder.Members[T._altova_mi_altova_TareWeight_altova_MeasureUnit2], n => new MeasureUnit(n)); } }
-		public MemberAttribute<string> Quantity { get { return new MemberAttribute<string>(this, T.binder.Members[T._altova_mi_altova_TareWeight_altova_Quantity]); } }
+		public MemberAttribute<decimal> Quantity { get { return new MemberAttribute<decimal>(this, T.binder.Members[T._altova_mi_altova_TareWeight_altova_Quantity]); } }
 	}
 	public partial class Volumen : TypeBase<Volumen>
 	{
 		public Volumen(XmlNode init) : base(init) { }
 		public MemberElement<MeasureUnit> MeasureUnit2 { get { return new MemberElement<MeasureUnit>(this, T.binder.Members[T._altova_mi_altova_Volumen_altova_MeasureUnit2], n => new MeasureUnit(n)); } }
-		public MemberAttribute<string> Quantity { get { return new MemberAttribute<string>(this, T.binder.Members[T._altova_mi_altova_Volumen_altova_Quantity]); } }
+		public MemberAttribute<decimal> Quantity { get { return new MemberAttribute<decimal>(this, T.binder.Members[T._altova_mi_altova_Volumen_altova_Quantity]); } }
 	}
 	public partial class CustomerServiceUserName : TypeBase<CustomerServiceUserName>
 	{
 		public CustomerServiceUserName(XmlNode init) : base(init) { }
 		public MemberAttribute<string> FirstName { get { return new MemberAttribute<string>(this, T.binder.Members[T._altova_mi_altova_CustomerServiceUserName_altova_FirstName]); } }
 		public MemberAttribute<string> LastName { get { return new MemberAttribute<string>(this, T.binder.Members[T._altova_mi_altova_CustomerServiceUserName_altova_LastName]); } }
-		public MemberAttribute<bool> eMail { get { return new MemberAttribute<bool>(this, T.binder.Members[T._altova_mi_altova_CustomerServiceUserName_altova_eMail]); } }
+		public MemberAttribute<string> eMail { get { return new MemberAttribute<string>(this, T.binder.Members[T._altova_mi_altova_CustomerServiceUserName_altova_eMail]); } }
 	}
 	public partial class DefaultCarrier : TypeBase<DefaultCarrier>
 	{
@@ -1871,7 +1851,7 @@ namespace XmlV2Class.Sales_Order
 		public SellerUserName(XmlNode init) : base(init) { }
 		public MemberAttribute<string> FirstName { get { return new MemberAttribute<string>(this, T.binder.Members[T._altova_mi_altova_SellerUserName_altova_FirstName]); } }
 		public MemberAttribute<string> LastName { get { return new MemberAttribute<string>(this, T.binder.Members[T._altova_mi_altova_SellerUserName_altova_LastName]); } }
-		public MemberAttribute<bool> eMail { get { return new MemberAttribute<bool>(this, T.binder.Members[T._altova_mi_altova_SellerUserName_altova_eMail]); } }
+		public MemberAttribute<string> eMail { get { return new MemberAttribute<string>(this, T.binder.Members[T._altova_mi_altova_SellerUserName_altova_eMail]); } }
 	}
 	public partial class Weight : TypeBase<Weight>
 	{
@@ -1908,21 +1888,21 @@ namespace XmlV2Class.Sales_Order
 		public PaymentTerm(XmlNode init) : base(init) { }
 		public MemberAttribute<int> Days { get { return new MemberAttribute<int>(this, T.binder.Members[T._altova_mi_altova_PaymentTerm_altova_Days]); } }
 		public MemberElement<Description> Description2 { get { return new MemberElement<Description>(this, T.binder.Members[T._altova_mi_altova_PaymentTerm_altova_Description2], n => new Description(n)); } }
-		public MemberElement<SimpleElement<string>> Name { get { return new MemberElement<SimpleElement<string>>(this, T.binder.Members[T._altova_mi_altova_PaymentTerm_altova_Name], n => new SimpleElement<string>(n)); } }
+		public MemberAttribute<string> Name { get { return new MemberAttribute<string>(this, T.binder.Members[T._altova_mi_altova_PaymentTerm_altova_Name]); } }
 	}
 	public partial class PetitionerCode : TypeBase<PetitionerCode>
 	{
 		public PetitionerCode(XmlNode init) : base(init) { }
 		public MemberAttribute<string> FirstName { get { return new MemberAttribute<string>(this, T.binder.Members[T._altova_mi_altova_PetitionerCode_altova_FirstName]); } }
 		public MemberAttribute<string> LastName { get { return new MemberAttribute<string>(this, T.binder.Members[T._altova_mi_altova_PetitionerCode_altova_LastName]); } }
-		public MemberAttribute<bool> eMail { get { return new MemberAttribute<bool>(this, T.binder.Members[T._altova_mi_altova_PetitionerCode_altova_eMail]); } }
+		public MemberAttribute<string> eMail { get { return new MemberAttribute<string>(this, T.binder.Members[T._altova_mi_altova_PetitionerCode_altova_eMail]); } }
 	}
 	public partial class Seller : TypeBase<Seller>
 	{
 		public Seller(XmlNode init) : base(init) { }
 		public MemberAttribute<string> FirstName { get { return new MemberAttribute<string>(this, T.binder.Members[T._altova_mi_altova_Seller_altova_FirstName]); } }
 		public MemberAttribute<string> LastName { get { return new MemberAttribute<string>(this, T.binder.Members[T._altova_mi_altova_Seller_altova_LastName]); } }
-		public MemberAttribute<bool> eMail { get { return new MemberAttribute<bool>(this, T.binder.Members[T._altova_mi_altova_Seller_altova_eMail]); } }
+		public MemberAttribute<string> eMail { get { return new MemberAttribute<string>(this, T.binder.Members[T._altova_mi_altova_Seller_altova_eMail]); } }
 	}
 	public partial class SupplierLocationType : TypeBase<SupplierLocationType>
 	{
@@ -1953,10 +1933,6 @@ namespace XmlV2Class.Sales_Order
 	{
 		public Location(XmlNode init) : base(init) { }
 		public MemberAttribute<string> LocationNumber { get { return new MemberAttribute<string>(this, T.binder.Members[T._altova_mi_altova_Location_altova_LocationNumber]); } }
-	}
-	public partial class Culture : TypeBase<Culture>
-	{
-		public Culture(XmlNode init) : base(init) { }
 	}
 	public partial class PartBySupplier : TypeBase<PartBySupplier>
 	{
@@ -2006,15 +1982,16 @@ namespace XmlV2Class.ShippingNotice
 	{
 		public ShippingNoticesType(XmlNode init) : base(init) { }
 		public MemberElement<Log> Log2 { get { return new MemberElement<Log>(this, T.binder.Members[T._altova_mi_altova_ShippingNoticesType_altova_Log2], n => new Log(n)); } }
-		public MemberElement<ShippingNoticeType> ShippingNotice4 { get { return new MemberElement<ShippingNoticeType>(this, T.binder.Members[T._altova_mi_altova_ShippingNoticesType_altova_ShippingNotice4], n => new ShippingNoticeType(n)); } }
+		public class MemberElement_ShippingNotice4 : MemberElement<ShippingNotice2> { public MemberElement_ShippingNotice4(TypeBase owner, Altova.TypeInfo.MemberInfo info) : base(owner, info, n => new ShippingNotice2(n)) { } }
+		public MemberElement_ShippingNotice4 ShippingNotice4 { get { return new MemberElement_ShippingNotice4(this, T.binder.Members[T._altova_mi_altova_ShippingNoticesType_altova_ShippingNotice4]); } }
 	}
 	public class ShippingNotice2 : DocumentBase
 	{
 		public ShippingNotice2(XmlNode init) : base(init) { }
-		public MemberAttribute<string> Closed { get { return new MemberAttribute<string>(this, T.binder.Members[T._altova_mi_altova_ShippingNotice2_altova_Closed]); } }
+		public MemberAttribute<bool> Closed { get { return new MemberAttribute<bool>(this, T.binder.Members[T._altova_mi_altova_ShippingNotice2_altova_Closed]); } }
 		public MemberAttribute<string> CompanyNumber { get { return new MemberAttribute<string>(this, T.binder.Members[T._altova_mi_altova_ShippingNotice2_altova_CompanyNumber]); } }
 		public MemberAttribute<string> Confirmed { get { return new MemberAttribute<string>(this, T.binder.Members[T._altova_mi_altova_ShippingNotice2_altova_Confirmed]); } }
-		public MemberElement<SimpleElement<bool>> Date { get { return new MemberElement<SimpleElement<bool>>(this, T.binder.Members[T._altova_mi_altova_ShippingNotice2_altova_Date], n => new SimpleElement<bool>(n)); } }
+		public MemberElement<SimpleElement<Altova.Types.DateTime>> Date { get { return new MemberElement<SimpleElement<Altova.Types.DateTime>>(this, T.binder.Members[T._altova_mi_altova_ShippingNotice2_altova_Date], n => new SimpleElement<Altova.Types.DateTime>(n)); } }
 		public MemberElement<DestinationLocation> DestinationLocation { get { return new MemberElement<DestinationLocation>(this, T.binder.Members[T._altova_mi_altova_ShippingNotice2_altova_DestinationLocation], n => new DestinationLocation(n)); } }
 		public MemberElement<ShippingNoticeDetail> Details { get { return new MemberElement<ShippingNoticeDetail>(this, T.binder.Members[T._altova_mi_altova_ShippingNotice2_altova_Details], n => new ShippingNoticeDetail(n)); } }
 		public MemberElement<SimpleElement<string>> DriverName { get { return new MemberElement<SimpleElement<string>>(this, T.binder.Members[T._altova_mi_altova_ShippingNotice2_altova_DriverName], n => new SimpleElement<string>(n)); } }
@@ -2033,21 +2010,21 @@ namespace XmlV2Class.ShippingNotice
 		public MemberElement<SimpleElement<string>> CarriersShippingInstructions { get { return new MemberElement<SimpleElement<string>>(this, T.binder.Members[T._altova_mi_altova_ShippingNoticeDetail_altova_CarriersShippingInstructions], n => new SimpleElement<string>(n)); } }
 		public MemberElement<SimpleElement<string>> CustomerNumber { get { return new MemberElement<SimpleElement<string>>(this, T.binder.Members[T._altova_mi_altova_ShippingNoticeDetail_altova_CustomerNumber], n => new SimpleElement<string>(n)); } }
 		public MemberElement<SimpleElement<string>> CustomerPurchaseOrderNumber { get { return new MemberElement<SimpleElement<string>>(this, T.binder.Members[T._altova_mi_altova_ShippingNoticeDetail_altova_CustomerPurchaseOrderNumber], n => new SimpleElement<string>(n)); } }
-		public MemberElement<SimpleElement<bool>> DeliveryTime { get { return new MemberElement<SimpleElement<bool>>(this, T.binder.Members[T._altova_mi_altova_ShippingNoticeDetail_altova_DeliveryTime], n => new SimpleElement<bool>(n)); } }
-		public MemberElement<SimpleElement<string>> LineNumber { get { return new MemberElement<SimpleElement<string>>(this, T.binder.Members[T._altova_mi_altova_ShippingNoticeDetail_altova_LineNumber], n => new SimpleElement<string>(n)); } }
+		public MemberElement<SimpleElement<Altova.Types.DateTime>> DeliveryTime { get { return new MemberElement<SimpleElement<Altova.Types.DateTime>>(this, T.binder.Members[T._altova_mi_altova_ShippingNoticeDetail_altova_DeliveryTime], n => new SimpleElement<Altova.Types.DateTime>(n)); } }
+		public MemberElement<SimpleElement<int>> LineNumber { get { return new MemberElement<SimpleElement<int>>(this, T.binder.Members[T._altova_mi_altova_ShippingNoticeDetail_altova_LineNumber], n => new SimpleElement<int>(n)); } }
 		public MemberElement<SimpleElement<string>> PackingListNumber { get { return new MemberElement<SimpleElement<string>>(this, T.binder.Members[T._altova_mi_altova_ShippingNoticeDetail_altova_PackingListNumber], n => new SimpleElement<string>(n)); } }
 		public MemberElement<SimpleElement<string>> Project { get { return new MemberElement<SimpleElement<string>>(this, T.binder.Members[T._altova_mi_altova_ShippingNoticeDetail_altova_Project], n => new SimpleElement<string>(n)); } }
-		public MemberElement<SimpleElement<string>> QuantityBoxesPerSKID { get { return new MemberElement<SimpleElement<string>>(this, T.binder.Members[T._altova_mi_altova_ShippingNoticeDetail_altova_QuantityBoxesPerSKID], n => new SimpleElement<string>(n)); } }
-		public MemberElement<SimpleElement<string>> QuantityOfBundles { get { return new MemberElement<SimpleElement<string>>(this, T.binder.Members[T._altova_mi_altova_ShippingNoticeDetail_altova_QuantityOfBundles], n => new SimpleElement<string>(n)); } }
-		public MemberElement<SimpleElement<string>> QuantityPiecesPerBox { get { return new MemberElement<SimpleElement<string>>(this, T.binder.Members[T._altova_mi_altova_ShippingNoticeDetail_altova_QuantityPiecesPerBox], n => new SimpleElement<string>(n)); } }
-		public MemberElement<SimpleElement<string>> QuantityShipped { get { return new MemberElement<SimpleElement<string>>(this, T.binder.Members[T._altova_mi_altova_ShippingNoticeDetail_altova_QuantityShipped], n => new SimpleElement<string>(n)); } }
-		public MemberElement<SimpleElement<string>> SKID { get { return new MemberElement<SimpleElement<string>>(this, T.binder.Members[T._altova_mi_altova_ShippingNoticeDetail_altova_SKID], n => new SimpleElement<string>(n)); } }
+		public MemberElement<SimpleElement<decimal>> QuantityBoxesPerSKID { get { return new MemberElement<SimpleElement<decimal>>(this, T.binder.Members[T._altova_mi_altova_ShippingNoticeDetail_altova_QuantityBoxesPerSKID], n => new SimpleElement<decimal>(n)); } }
+		public MemberElement<SimpleElement<decimal>> QuantityOfBundles { get { return new MemberElement<SimpleElement<decimal>>(this, T.binder.Members[T._altova_mi_altova_ShippingNoticeDetail_altova_QuantityOfBundles], n => new SimpleElement<decimal>(n)); } }
+		public MemberElement<SimpleElement<decimal>> QuantityPiecesPerBox { get { return new MemberElement<SimpleElement<decimal>>(this, T.binder.Members[T._altova_mi_altova_ShippingNoticeDetail_altova_QuantityPiecesPerBox], n => new SimpleElement<decimal>(n)); } }
+		public MemberElement<SimpleElement<decimal>> QuantityShipped { get { return new MemberElement<SimpleElement<decimal>>(this, T.binder.Members[T._altova_mi_altova_ShippingNoticeDetail_altova_QuantityShipped], n => new SimpleElement<decimal>(n)); } }
+		public MemberElement<SimpleElement<bool>> SKID { get { return new MemberElement<SimpleElement<bool>>(this, T.binder.Members[T._altova_mi_altova_ShippingNoticeDetail_altova_SKID], n => new SimpleElement<bool>(n)); } }
 		public MemberElement<SimpleElement<string>> SKIDNumber { get { return new MemberElement<SimpleElement<string>>(this, T.binder.Members[T._altova_mi_altova_ShippingNoticeDetail_altova_SKIDNumber], n => new SimpleElement<string>(n)); } }
 		public MemberElement<SimpleElement<string>> SalesOrderNumber { get { return new MemberElement<SimpleElement<string>>(this, T.binder.Members[T._altova_mi_altova_ShippingNoticeDetail_altova_SalesOrderNumber], n => new SimpleElement<string>(n)); } }
-		public MemberElement<SimpleElement<string>> TotalWeight { get { return new MemberElement<SimpleElement<string>>(this, T.binder.Members[T._altova_mi_altova_ShippingNoticeDetail_altova_TotalWeight], n => new SimpleElement<string>(n)); } }
+		public MemberElement<SimpleElement<decimal>> TotalWeight { get { return new MemberElement<SimpleElement<decimal>>(this, T.binder.Members[T._altova_mi_altova_ShippingNoticeDetail_altova_TotalWeight], n => new SimpleElement<decimal>(n)); } }
 		public MemberElement<SimpleElement<string>> TrackingNumber { get { return new MemberElement<SimpleElement<string>>(this, T.binder.Members[T._altova_mi_altova_ShippingNoticeDetail_altova_TrackingNumber], n => new SimpleElement<string>(n)); } }
 		public MemberElement<UnitOfMeasure> UnitOfMeasure { get { return new MemberElement<UnitOfMeasure>(this, T.binder.Members[T._altova_mi_altova_ShippingNoticeDetail_altova_UnitOfMeasure], n => new UnitOfMeasure(n)); } }
-		public MemberElement<SimpleElement<string>> WeightPerBox { get { return new MemberElement<SimpleElement<string>>(this, T.binder.Members[T._altova_mi_altova_ShippingNoticeDetail_altova_WeightPerBox], n => new SimpleElement<string>(n)); } }
+		public MemberElement<SimpleElement<decimal>> WeightPerBox { get { return new MemberElement<SimpleElement<decimal>>(this, T.binder.Members[T._altova_mi_altova_ShippingNoticeDetail_altova_WeightPerBox], n => new SimpleElement<decimal>(n)); } }
 	}
 	public partial class DestinationLocation : TypeBase<DestinationLocation>
 	{
@@ -2060,10 +2037,6 @@ namespace XmlV2Class.ShippingNotice
 		public UnitOfMeasure(XmlNode init) : base(init) { }
 		public MemberAttribute<string> Name { get { return new MemberAttribute<string>(this, T.binder.Members[T._altova_mi_altova_UnitOfMeasure_altova_Name]); } }
 		public MemberAttribute<string> Type2 { get { return new MemberAttribute<string>(this, T.binder.Members[T._altova_mi_altova_UnitOfMeasure_altova_Type2]); } }
-	}
-	public partial class ShippingNoticeType : TypeBase<ShippingNoticeType>
-	{
-		public ShippingNoticeType(XmlNode init) : base(init) { }
 	}
 	public partial class CompanyType : TypeBase<CompanyType>
 	{
@@ -2087,123 +2060,127 @@ namespace XmlV2Class.Transaction
 	}
 	partial class TransactionsType
 	{
-		public MemberElement<Companies> Companies { get { return new MemberElement<Companies>(this, T.binder.Members[T._altova_mi_altova_TransactionsType_altova_Companies], n => new Companies(n)); } }
-		public MemberElement<Transaction2> Transaction4 { get { return new MemberElement<Transaction2>(this, T.binder.Members[T._altova_mi_altova_TransactionsType_altova_Transaction4], n => new Transaction2(n)); } }
+		public MemberElement<CompaniesType> Companies { get { return new MemberElement<CompaniesType>(this, T.binder.Members[T._altova_mi_altova_TransactionsType_altova_Companies], n => new CompaniesType(n)); } }
+		public class MemberElement_Transaction4 : MemberElement<Transaction2> { public MemberElement_Transaction4(TypeBase owner, Altova.TypeInfo.MemberInfo info) : base(owner, info, n => new Transaction2(n)) { } }
+		public MemberElement_Transaction4 Transaction4 { get { return new MemberElement_Transaction4(this, T.binder.Members[T._altova_mi_altova_TransactionsType_altova_Transaction4]); } }
 	}
-	public partial class Companies : TypeBase<Companies>
+	public partial class CompaniesType : TypeBase<CompaniesType>
 	{
-		public Companies(XmlNode init) : base(init) { }
-		public MemberElement<CompanyType2> Company2 { get { return new MemberElement<CompanyType2>(this, T.binder.Members[T._altova_mi_altova_Companies_altova_Company2], n => new CompanyType2(n)); } }
+		public CompaniesType(XmlNode init) : base(init) { }
+		public MemberElement<Company> Company2 { get { return new MemberElement<Company>(this, T.binder.Members[T._altova_mi_altova_CompaniesType_altova_Company2], n => new Company(n)); } }
 	}
 	public partial class Transaction2 : TypeBase<Transaction2>
 	{
 		public Transaction2(XmlNode init) : base(init) { }
 		public MemberElement<Company> Company2 { get { return new MemberElement<Company>(this, T.binder.Members[T._altova_mi_altova_Transaction2_altova_Company2], n => new Company(n)); } }
-		public MemberElement<EventMilestoneType> EventMilestone2 { get { return new MemberElement<EventMilestoneType>(this, T.binder.Members[T._altova_mi_altova_Transaction2_altova_EventMilestone2], n => new EventMilestoneType(n)); } }
+		public MemberElement<EventMilestone> EventMilestone2 { get { return new MemberElement<EventMilestone>(this, T.binder.Members[T._altova_mi_altova_Transaction2_altova_EventMilestone2], n => new EventMilestone(n)); } }
 		public MemberElement<SimpleElement<string>> GUIDItem { get { return new MemberElement<SimpleElement<string>>(this, T.binder.Members[T._altova_mi_altova_Transaction2_altova_GUIDItem], n => new SimpleElement<string>(n)); } }
 		public MemberElement<SimpleElement<string>> MilestoneCode { get { return new MemberElement<SimpleElement<string>>(this, T.binder.Members[T._altova_mi_altova_Transaction2_altova_MilestoneCode], n => new SimpleElement<string>(n)); } }
-		public MemberElement<PurchaseInvoiceType> PurchaseInvoice2 { get { return new MemberElement<PurchaseInvoiceType>(this, T.binder.Members[T._altova_mi_altova_Transaction2_altova_PurchaseInvoice2], n => new PurchaseInvoiceType(n)); } }
-		public MemberElement<PurchaseOrderType> PurchaseOrder2 { get { return new MemberElement<PurchaseOrderType>(this, T.binder.Members[T._altova_mi_altova_Transaction2_altova_PurchaseOrder2], n => new PurchaseOrderType(n)); } }
-		public MemberElement<ReleaseOrderType2> ReleaseOrder2 { get { return new MemberElement<ReleaseOrderType2>(this, T.binder.Members[T._altova_mi_altova_Transaction2_altova_ReleaseOrder2], n => new ReleaseOrderType2(n)); } }
+		public MemberElement<PurchaseInvoice> PurchaseInvoice2 { get { return new MemberElement<PurchaseInvoice>(this, T.binder.Members[T._altova_mi_altova_Transaction2_altova_PurchaseInvoice2], n => new PurchaseInvoice(n)); } }
+		public MemberElement<PurchaseOrder> PurchaseOrder2 { get { return new MemberElement<PurchaseOrder>(this, T.binder.Members[T._altova_mi_altova_Transaction2_altova_PurchaseOrder2], n => new PurchaseOrder(n)); } }
+		public MemberElement<ReleaseOrder> ReleaseOrder2 { get { return new MemberElement<ReleaseOrder>(this, T.binder.Members[T._altova_mi_altova_Transaction2_altova_ReleaseOrder2], n => new ReleaseOrder(n)); } }
 		public MemberElement<SimpleElement<string>> Status { get { return new MemberElement<SimpleElement<string>>(this, T.binder.Members[T._altova_mi_altova_Transaction2_altova_Status], n => new SimpleElement<string>(n)); } }
-		public MemberElement<TransportDocumentType> TransportDocument2 { get { return new MemberElement<TransportDocumentType>(this, T.binder.Members[T._altova_mi_altova_Transaction2_altova_TransportDocument2], n => new TransportDocumentType(n)); } }
+		public MemberElement<TransportDocument> TransportDocument2 { get { return new MemberElement<TransportDocument>(this, T.binder.Members[T._altova_mi_altova_Transaction2_altova_TransportDocument2], n => new TransportDocument(n)); } }
 	}
-	public partial class PurchaseInvoiceType : TypeBase<PurchaseInvoiceType>
+	public partial class PurchaseInvoice : TypeBase<PurchaseInvoice>
 	{
-		public PurchaseInvoiceType(XmlNode init) : base(init) { }
-		public MemberElement<SimpleElement<string>> Active { get { return new MemberElement<SimpleElement<string>>(this, T.binder.Members[T._altova_mi_altova_PurchaseInvoiceType_altova_Active], n => new SimpleElement<string>(n)); } }
-		public MemberElement<SimpleElement<string>> Authorized { get { return new MemberElement<SimpleElement<string>>(this, T.binder.Members[T._altova_mi_altova_PurchaseInvoiceType_altova_Authorized], n => new SimpleElement<string>(n)); } }
-		public MemberElement<SimpleElement<string>> Buyer { get { return new MemberElement<SimpleElement<string>>(this, T.binder.Members[T._altova_mi_altova_PurchaseInvoiceType_altova_Buyer], n => new SimpleElement<string>(n)); } }
-		public MemberElement<SimpleElement<string>> CustomerLocationName { get { return new MemberElement<SimpleElement<string>>(this, T.binder.Members[T._altova_mi_altova_PurchaseInvoiceType_altova_CustomerLocationName], n => new SimpleElement<string>(n)); } }
-		public MemberElement<SimpleElement<string>> CustomerLocationNumber { get { return new MemberElement<SimpleElement<string>>(this, T.binder.Members[T._altova_mi_altova_PurchaseInvoiceType_altova_CustomerLocationNumber], n => new SimpleElement<string>(n)); } }
-		public MemberElement<SimpleElement<string>> INCOTERM2 { get { return new MemberElement<SimpleElement<string>>(this, T.binder.Members[T._altova_mi_altova_PurchaseInvoiceType_altova_INCOTERM2], n => new SimpleElement<string>(n)); } }
-		public MemberElement<SimpleElement<string>> InvoiceDateEnd { get { return new MemberElement<SimpleElement<string>>(this, T.binder.Members[T._altova_mi_altova_PurchaseInvoiceType_altova_InvoiceDateEnd], n => new SimpleElement<string>(n)); } }
-		public MemberElement<SimpleElement<string>> InvoiceDateIni { get { return new MemberElement<SimpleElement<string>>(this, T.binder.Members[T._altova_mi_altova_PurchaseInvoiceType_altova_InvoiceDateIni], n => new SimpleElement<string>(n)); } }
-		public MemberElement<SimpleElement<string>> PaymentTerm { get { return new MemberElement<SimpleElement<string>>(this, T.binder.Members[T._altova_mi_altova_PurchaseInvoiceType_altova_PaymentTerm], n => new SimpleElement<string>(n)); } }
-		public MemberElement<PurchaseInvoiceItemType> PurchaseInvoiceItem2 { get { return new MemberElement<PurchaseInvoiceItemType>(this, T.binder.Members[T._altova_mi_altova_PurchaseInvoiceType_altova_PurchaseInvoiceItem2], n => new PurchaseInvoiceItemType(n)); } }
-		public MemberElement<SimpleElement<string>> PurchaseInvoiceNumber { get { return new MemberElement<SimpleElement<string>>(this, T.binder.Members[T._altova_mi_altova_PurchaseInvoiceType_altova_PurchaseInvoiceNumber], n => new SimpleElement<string>(n)); } }
-		public MemberElement<SimpleElement<string>> SerieNumber { get { return new MemberElement<SimpleElement<string>>(this, T.binder.Members[T._altova_mi_altova_PurchaseInvoiceType_altova_SerieNumber], n => new SimpleElement<string>(n)); } }
-		public MemberElement<SimpleElement<string>> SupplierName { get { return new MemberElement<SimpleElement<string>>(this, T.binder.Members[T._altova_mi_altova_PurchaseInvoiceType_altova_SupplierName], n => new SimpleElement<string>(n)); } }
-		public MemberElement<SimpleElement<string>> SupplierNumber { get { return new MemberElement<SimpleElement<string>>(this, T.binder.Members[T._altova_mi_altova_PurchaseInvoiceType_altova_SupplierNumber], n => new SimpleElement<string>(n)); } }
+		public PurchaseInvoice(XmlNode init) : base(init) { }
+		public MemberElement<SimpleElement<bool>> Active { get { return new MemberElement<SimpleElement<bool>>(this, T.binder.Members[T._altova_mi_altova_PurchaseInvoice_altova_Active], n => new SimpleElement<bool>(n)); } }
+		public MemberElement<SimpleElement<bool>> Authorized { get { return new MemberElement<SimpleElement<bool>>(this, T.binder.Members[T._altova_mi_altova_PurchaseInvoice_altova_Authorized], n => new SimpleElement<bool>(n)); } }
+		public MemberElement<SimpleElement<string>> Buyer { get { return new MemberElement<SimpleElement<string>>(this, T.binder.Members[T._altova_mi_altova_PurchaseInvoice_altova_Buyer], n => new SimpleElement<string>(n)); } }
+		public MemberElement<SimpleElement<string>> CustomerLocationName { get { return new MemberElement<SimpleElement<string>>(this, T.binder.Members[T._altova_mi_altova_PurchaseInvoice_altova_CustomerLocationName], n => new SimpleElement<string>(n)); } }
+		public MemberElement<SimpleElement<string>> CustomerLocationNumber { get { return new MemberElement<SimpleElement<string>>(this, T.binder.Members[T._altova_mi_altova_PurchaseInvoice_altova_CustomerLocationNumber], n => new SimpleElement<string>(n)); } }
+		public MemberElement<SimpleElement<string>> INCOTERM2 { get { return new MemberElement<SimpleElement<string>>(this, T.binder.Members[T._altova_mi_altova_PurchaseInvoice_altova_INCOTERM2], n => new SimpleElement<string>(n)); } }
+		public MemberElement<SimpleElement<Altova.Types.DateTime>> InvoiceDateEnd { get { return new MemberElement<SimpleElement<Altova.Types.DateTime>>(this, T.binder.Members[T._altova_mi_altova_PurchaseInvoice_altova_InvoiceDateEnd], n => new SimpleElement<Altova.Types.DateTime>(n)); } }
+		public MemberElement<SimpleElement<Altova.Types.DateTime>> InvoiceDateIni { get { return new MemberElement<SimpleElement<Altova.Types.DateTime>>(this, T.binder.Members[T._altova_mi_altova_PurchaseInvoice_altova_InvoiceDateIni], n => new SimpleElement<Altova.Types.DateTime>(n)); } }
+		public MemberElement<SimpleElement<string>> PaymentTerm { get { return new MemberElement<SimpleElement<string>>(this, T.binder.Members[T._altova_mi_altova_PurchaseInvoice_altova_PaymentTerm], n => new SimpleElement<string>(n)); } }
+		public MemberElement<PurchaseInvoiceItem> PurchaseInvoiceItem2 { get { return new MemberElement<PurchaseInvoiceItem>(this, T.binder.Members[T._altova_mi_altova_PurchaseInvoice_altova_PurchaseInvoiceItem2], n => new PurchaseInvoiceItem(n)); } }
+		public MemberElement<SimpleElement<string>> PurchaseInvoiceNumber { get { return new MemberElement<SimpleElement<string>>(this, T.binder.Members[T._altova_mi_altova_PurchaseInvoice_altova_PurchaseInvoiceNumber], n => new SimpleElement<string>(n)); } }
+		public MemberElement<SimpleElement<string>> SerieNumber { get { return new MemberElement<SimpleElement<string>>(this, T.binder.Members[T._altova_mi_altova_PurchaseInvoice_altova_SerieNumber], n => new SimpleElement<string>(n)); } }
+		public MemberElement<SimpleElement<string>> SupplierName { get { return new MemberElement<SimpleElement<string>>(this, T.binder.Members[T._altova_mi_altova_PurchaseInvoice_altova_SupplierName], n => new SimpleElement<string>(n)); } }
+		public MemberElement<SimpleElement<string>> SupplierNumber { get { return new MemberElement<SimpleElement<string>>(this, T.binder.Members[T._altova_mi_altova_PurchaseInvoice_altova_SupplierNumber], n => new SimpleElement<string>(n)); } }
 	}
-	public partial class PurchaseInvoiceItemType : TypeBase<PurchaseInvoiceItemType>
+	public partial class PurchaseInvoiceItem : TypeBase<PurchaseInvoiceItem>
 	{
-		public PurchaseInvoiceItemType(XmlNode init) : base(init) { }
-		public MemberElement<SimpleElement<string>> PartDescription { get { return new MemberElement<SimpleElement<string>>(this, T.binder.Members[T._altova_mi_altova_PurchaseInvoiceItemType_altova_PartDescription], n => new SimpleElement<string>(n)); } }
-		public MemberElement<SimpleElement<string>> PartNumber { get { return new MemberElement<SimpleElement<string>>(this, T.binder.Members[T._altova_mi_altova_PurchaseInvoiceItemType_altova_PartNumber], n => new SimpleElement<string>(n)); } }
-		public MemberElement<SimpleElement<string>> SupplierPartNumber { get { return new MemberElement<SimpleElement<string>>(this, T.binder.Members[T._altova_mi_altova_PurchaseInvoiceItemType_altova_SupplierPartNumber], n => new SimpleElement<string>(n)); } }
+		public PurchaseInvoiceItem(XmlNode init) : base(init) { }
+		public MemberElement<SimpleElement<string>> PartDescription { get { return new MemberElement<SimpleElement<string>>(this, T.binder.Members[T._altova_mi_altova_PurchaseInvoiceItem_altova_PartDescription], n => new SimpleElement<string>(n)); } }
+		public MemberElement<SimpleElement<string>> PartNumber { get { return new MemberElement<SimpleElement<string>>(this, T.binder.Members[T._altova_mi_altova_PurchaseInvoiceItem_altova_PartNumber], n => new SimpleElement<string>(n)); } }
+		public MemberElement<SimpleElement<string>> SupplierPartNumber { get { return new MemberElement<SimpleElement<string>>(this, T.binder.Members[T._altova_mi_altova_PurchaseInvoiceItem_altova_SupplierPartNumber], n => new SimpleElement<string>(n)); } }
 	}
-	public partial class PurchaseOrderType : TypeBase<PurchaseOrderType>
+	public partial class PurchaseOrder : TypeBase<PurchaseOrder>
 	{
-		public PurchaseOrderType(XmlNode init) : base(init) { }
-		public MemberElement<SimpleElement<string>> Buyer { get { return new MemberElement<SimpleElement<string>>(this, T.binder.Members[T._altova_mi_altova_PurchaseOrderType_altova_Buyer], n => new SimpleElement<string>(n)); } }
-		public MemberElement<SimpleElement<string>> INCOTERM2 { get { return new MemberElement<SimpleElement<string>>(this, T.binder.Members[T._altova_mi_altova_PurchaseOrderType_altova_INCOTERM2], n => new SimpleElement<string>(n)); } }
-		public MemberElement<SimpleElement<Altova.Types.DateTime>> OrderDateEnd { get { return new MemberElement<SimpleElement<Altova.Types.DateTime>>(this, T.binder.Members[T._altova_mi_altova_PurchaseOrderType_altova_OrderDateEnd], n => new SimpleElement<Altova.Types.DateTime>(n)); } }
-		public MemberElement<SimpleElement<Altova.Types.DateTime>> OrderDateIni { get { return new MemberElement<SimpleElement<Altova.Types.DateTime>>(this, T.binder.Members[T._altova_mi_altova_PurchaseOrderType_altova_OrderDateIni], n => new SimpleElement<Altova.Types.DateTime>(n)); } }
-		public MemberElement<SimpleElement<string>> PaymentTerm { get { return new MemberElement<SimpleElement<string>>(this, T.binder.Members[T._altova_mi_altova_PurchaseOrderType_altova_PaymentTerm], n => new SimpleElement<string>(n)); } }
-		public MemberElement<PurchaseOrderDetail> PurchaseOrderDetail { get { return new MemberElement<PurchaseOrderDetail>(this, T.binder.Members[T._altova_mi_altova_PurchaseOrderType_altova_PurchaseOrderDetail], n => new PurchaseOrderDetail(n)); } }
-		public MemberElement<SimpleElement<string>> PurchaseOrderNumber { get { return new MemberElement<SimpleElement<string>>(this, T.binder.Members[T._altova_mi_altova_PurchaseOrderType_altova_PurchaseOrderNumber], n => new SimpleElement<string>(n)); } }
-		public MemberElement<SimpleElement<string>> SupplierName { get { return new MemberElement<SimpleElement<string>>(this, T.binder.Members[T._altova_mi_altova_PurchaseOrderType_altova_SupplierName], n => new SimpleElement<string>(n)); } }
-		public MemberElement<SimpleElement<string>> SupplierNumber { get { return new MemberElement<SimpleElement<string>>(this, T.binder.Members[T._altova_mi_altova_PurchaseOrderType_altova_SupplierNumber], n => new SimpleElement<string>(n)); } }
+		public PurchaseOrder(XmlNode init) : base(init) { }
+		public MemberElement<SimpleElement<string>> Buyer { get { return new MemberElement<SimpleElement<string>>(this, T.binder.Members[T._altova_mi_altova_PurchaseOrder_altova_Buyer], n => new SimpleElement<string>(n)); } }
+		public MemberElement<SimpleElement<string>> INCOTERM2 { get { return new MemberElement<SimpleElement<string>>(this, T.binder.Members[T._altova_mi_altova_PurchaseOrder_altova_INCOTERM2], n => new SimpleElement<string>(n)); } }
+		public MemberElement<SimpleElement<Altova.Types.DateTime>> OrderDateEnd { get { return new MemberElement<SimpleElement<Altova.Types.DateTime>>(this, T.binder.Members[T._altova_mi_altova_PurchaseOrder_altova_OrderDateEnd], n => new SimpleElement<Altova.Types.DateTime>(n)); } }
+		public MemberElement<SimpleElement<Altova.Types.DateTime>> OrderDateIni { get { return new MemberElement<SimpleElement<Altova.Types.DateTime>>(this, T.binder.Members[T._altova_mi_altova_PurchaseOrder_altova_OrderDateIni], n => new SimpleElement<Altova.Types.DateTime>(n)); } }
+		public MemberElement<SimpleElement<string>> PaymentTerm { get { return new MemberElement<SimpleElement<string>>(this, T.binder.Members[T._altova_mi_altova_PurchaseOrder_altova_PaymentTerm], n => new SimpleElement<string>(n)); } }
+		public MemberElement<PurchaseOrderItem> PurchaseOrderDetail { get { return new MemberElement<PurchaseOrderItem>(this, T.binder.Members[T._altova_mi_altova_PurchaseOrder_altova_PurchaseOrderDetail], n => new PurchaseOrderItem(n)); } }
+		public MemberElement<SimpleElement<string>> PurchaseOrderNumber { get { return new MemberElement<SimpleElement<string>>(this, T.binder.Members[T._altova_mi_altova_PurchaseOrder_altova_PurchaseOrderNumber], n => new SimpleElement<string>(n)); } }
+		public MemberElement<SimpleElement<string>> SupplierName { get { return new MemberElement<SimpleElement<string>>(this, T.binder.Members[T._altova_mi_altova_PurchaseOrder_altova_SupplierName], n => new SimpleElement<string>(n)); } }
+		public MemberElement<SimpleElement<string>> SupplierNumber { get { return new MemberElement<SimpleElement<string>>(this, T.binder.Members[T._altova_mi_altova_PurchaseOrder_altova_SupplierNumber], n => new SimpleElement<string>(n)); } }
 	}
-	public partial class PurchaseOrderDetail : TypeBase<PurchaseOrderDetail>
+	public partial class PurchaseOrderItem : TypeBase<PurchaseOrderItem>
 	{
-		public PurchaseOrderDetail(XmlNode init) : base(init) { }
-		public MemberElement<SimpleElement<string>> PartDescription { get { return new MemberElement<SimpleElement<string>>(this, T.binder.Members[T._altova_mi_altova_PurchaseOrderDetail_altova_PartDescription], n => new SimpleElement<string>(n)); } }
-		public MemberElement<SimpleElement<string>> PartNumber { get { return new MemberElement<SimpleElement<string>>(this, T.binder.Members[T._altova_mi_altova_PurchaseOrderDetail_altova_PartNumber], n => new SimpleElement<string>(n)); } }
-		public MemberElement<SimpleElement<string>> SupplierPartNumber { get { return new MemberElement<SimpleElement<string>>(this, T.binder.Members[T._altova_mi_altova_PurchaseOrderDetail_altova_SupplierPartNumber], n => new SimpleElement<string>(n)); } }
+		public PurchaseOrderItem(XmlNode init) : base(init) { }
+		public MemberElement<SimpleElement<string>> PartDescription { get { return new MemberElement<SimpleElement<string>>(this, T.binder.Members[T._altova_mi_altova_PurchaseOrderItem_altova_PartDescription], n => new SimpleElement<string>(n)); } }
+		public MemberElement<SimpleElement<string>> PartNumber { get { return new MemberElement<SimpleElement<string>>(this, T.binder.Members[T._altova_mi_altova_PurchaseOrderItem_altova_PartNumber], n => new SimpleElement<string>(n)); } }
+		public MemberElement<SimpleElement<string>> SupplierPartNumber { get { return new MemberElement<SimpleElement<string>>(this, T.binder.Members[T._altova_mi_altova_PurchaseOrderItem_altova_SupplierPartNumber], n => new SimpleElement<string>(n)); } }
 	}
-	public partial class ReleaseOrderType2 : TypeBase<ReleaseOrderType2>
+	public partial class ReleaseOrder : TypeBase<ReleaseOrder>
 	{
-		public ReleaseOrderType2(XmlNode init) : base(init) { }
-		public MemberElement<SimpleElement<string>> CustomerLocationName { get { return new MemberElement<SimpleElement<string>>(this, T.binder.Members[T._altova_mi_altova_ReleaseOrderType2_altova_CustomerLocationName], n => new SimpleElement<string>(n)); } }
-		public MemberElement<SimpleElement<string>> CustomerLocationNumber { get { return new MemberElement<SimpleElement<string>>(this, T.binder.Members[T._altova_mi_altova_ReleaseOrderType2_altova_CustomerLocationNumber], n => new SimpleElement<string>(n)); } }
-		public MemberElement<SimpleElement<string>> CustomerNumber { get { return new MemberElement<SimpleElement<string>>(this, T.binder.Members[T._altova_mi_altova_ReleaseOrderType2_altova_CustomerNumber], n => new SimpleElement<string>(n)); } }
-		public MemberElement<SimpleElement<string>> DateEnd { get { return new MemberElement<SimpleElement<string>>(this, T.binder.Members[T._altova_mi_altova_ReleaseOrderType2_altova_DateEnd], n => new SimpleElement<string>(n)); } }
-		public MemberElement<SimpleElement<string>> DateIni { get { return new MemberElement<SimpleElement<string>>(this, T.binder.Members[T._altova_mi_altova_ReleaseOrderType2_altova_DateIni], n => new SimpleElement<string>(n)); } }
-		public MemberElement<SimpleElement<string>> ERPTransmisionNumber { get { return new MemberElement<SimpleElement<string>>(this, T.binder.Members[T._altova_mi_altova_ReleaseOrderType2_altova_ERPTransmisionNumber], n => new SimpleElement<string>(n)); } }
-		public MemberElement<SimpleElement<string>> PartDescription { get { return new MemberElement<SimpleElement<string>>(this, T.binder.Members[T._altova_mi_altova_ReleaseOrderType2_altova_PartDescription], n => new SimpleElement<string>(n)); } }
-		public MemberElement<SimpleElement<string>> PartNumber { get { return new MemberElement<SimpleElement<string>>(this, T.binder.Members[T._altova_mi_altova_ReleaseOrderType2_altova_PartNumber], n => new SimpleElement<string>(n)); } }
-		public MemberElement<SimpleElement<string>> ReleaseNumber { get { return new MemberElement<SimpleElement<string>>(this, T.binder.Members[T._altova_mi_altova_ReleaseOrderType2_altova_ReleaseNumber], n => new SimpleElement<string>(n)); } }
-		public MemberElement<ReleaseOrderEventType> ReleaseOrderEvent2 { get { return new MemberElement<ReleaseOrderEventType>(this, T.binder.Members[T._altova_mi_altova_ReleaseOrderType2_altova_ReleaseOrderEvent2], n => new ReleaseOrderEventType(n)); } }
-		public MemberElement<SimpleElement<string>> SupplierName { get { return new MemberElement<SimpleElement<string>>(this, T.binder.Members[T._altova_mi_altova_ReleaseOrderType2_altova_SupplierName], n => new SimpleElement<string>(n)); } }
-		public MemberElement<SimpleElement<string>> SupplierNumber { get { return new MemberElement<SimpleElement<string>>(this, T.binder.Members[T._altova_mi_altova_ReleaseOrderType2_altova_SupplierNumber], n => new SimpleElement<string>(n)); } }
-		public MemberElement<SimpleElement<string>> SupplierPartNumber { get { return new MemberElement<SimpleElement<string>>(this, T.binder.Members[T._altova_mi_altova_ReleaseOrderType2_altova_SupplierPartNumber], n => new SimpleElement<string>(n)); } }
+		public ReleaseOrder(XmlNode init) : base(init) { }
+		public MemberElement<SimpleElement<string>> CustomerLocationName { get { return new MemberElement<SimpleElement<string>>(this, T.binder.Members[T._altova_mi_altova_ReleaseOrder_altova_CustomerLocationName], n => new SimpleElement<string>(n)); } }
+		public MemberElement<SimpleElement<string>> CustomerLocationNumber { get { return new MemberElement<SimpleElement<string>>(this, T.binder.Members[T._altova_mi_altova_ReleaseOrder_altova_CustomerLocationNumber], n => new SimpleElement<string>(n)); } }
+		public MemberElement<SimpleElement<string>> CustomerNumber { get { return new MemberElement<SimpleElement<string>>(this, T.binder.Members[T._altova_mi_altova_ReleaseOrder_altova_CustomerNumber], n => new SimpleElement<string>(n)); } }
+		public MemberElement<SimpleElement<Altova.Types.DateTime>> DateEnd { get { return new MemberElement<SimpleElement<Altova.Types.DateTime>>(this, T.binder.Members[T._altova_mi_altova_ReleaseOrder_altova_DateEnd], n => new SimpleElement<Altova.Types.DateTime>(n)); } }
+		public MemberElement<SimpleElement<Altova.Types.DateTime>> DateIni { get { return new MemberElement<SimpleElement<Altova.Types.DateTime>>(this, T.binder.Members[T._altova_mi_altova_ReleaseOrder_altova_DateIni], n => new SimpleElement<Altova.Types.DateTime>(n)); } }
+		public MemberElement<SimpleElement<string>> ERPTransmisionNumber { get { return new MemberElement<SimpleElement<string>>(this, T.binder.Members[T._altova_mi_altova_ReleaseOrder_altova_ERPTransmisionNumber], n => new SimpleElement<string>(n)); } }
+		public MemberElement<SimpleElement<string>> PartDescription { get { return new MemberElement<SimpleElement<string>>(this, T.binder.Members[T._altova_mi_altova_ReleaseOrder_altova_PartDescription], n => new SimpleElement<string>(n)); } }
+		public MemberElement<SimpleElement<string>> PartNumber { get { return new MemberElement<SimpleElement<string>>(this, T.binder.Members[T._altova_mi_altova_ReleaseOrder_altova_PartNumber], n => new SimpleElement<string>(n)); } }
+		public MemberElement<SimpleElement<string>> ReleaseNumber { get { return new MemberElement<SimpleElement<string>>(this, T.binder.Members[T._altova_mi_altova_ReleaseOrder_altova_ReleaseNumber], n => new SimpleElement<string>(n)); } }
+		public MemberElement<ReleaseOrderEvent> ReleaseOrderEvent2 { get { return new MemberElement<ReleaseOrderEvent>(this, T.binder.Members[T._altova_mi_altova_ReleaseOrder_altova_ReleaseOrderEvent2], n => new ReleaseOrderEvent(n)); } }
+		public MemberElement<SimpleElement<string>> SupplierName { get { return new MemberElement<SimpleElement<string>>(this, T.binder.Members[T._altova_mi_altova_ReleaseOrder_altova_SupplierName], n => new SimpleElement<string>(n)); } }
+		public MemberElement<SimpleElement<string>> SupplierNumber { get { return new MemberElement<SimpleElement<string>>(this, T.binder.Members[T._altova_mi_altova_ReleaseOrder_altova_SupplierNumber], n => new SimpleElement<string>(n)); } }
+		public MemberElement<SimpleElement<string>> SupplierPartNumber { get { return new MemberElement<SimpleElement<string>>(this, T.binder.Members[T._altova_mi_altova_ReleaseOrder_altova_SupplierPartNumber], n => new SimpleElement<string>(n)); } }
 	}
-	public partial class ReleaseOrderEventType : TypeBase<ReleaseOrderEventType>
+	public partial class ReleaseOrderEvent : TypeBase<ReleaseOrderEvent>
 	{
-		public ReleaseOrderEventType(XmlNode init) : base(init) { }
-		public MemberElement<SimpleElement<string>> EventDateEnd { get { return new MemberElement<SimpleElement<string>>(this, T.binder.Members[T._altova_mi_altova_ReleaseOrderEventType_altova_EventDateEnd], n => new SimpleElement<string>(n)); } }
-		public MemberElement<SimpleElement<string>> EventDateIni { get { return new MemberElement<SimpleElement<string>>(this, T.binder.Members[T._altova_mi_altova_ReleaseOrderEventType_altova_EventDateIni], n => new SimpleElement<string>(n)); } }
-		public MemberElement<SimpleElement<string>> OrderAuthorization { get { return new MemberElement<SimpleElement<string>>(this, T.binder.Members[T._altova_mi_altova_ReleaseOrderEventType_altova_OrderAuthorization], n => new SimpleElement<string>(n)); } }
-		public MemberElement<SimpleElement<string>> OrderConfirmation { get { return new MemberElement<SimpleElement<string>>(this, T.binder.Members[T._altova_mi_altova_ReleaseOrderEventType_altova_OrderConfirmation], n => new SimpleElement<string>(n)); } }
-		public MemberElement<SimpleElement<string>> ShipmentAuthorization { get { return new MemberElement<SimpleElement<string>>(this, T.binder.Members[T._altova_mi_altova_ReleaseOrderEventType_altova_ShipmentAuthorization], n => new SimpleElement<string>(n)); } }
-		public MemberElement<SimpleElement<string>> ShipmentConfirmation { get { return new MemberElement<SimpleElement<string>>(this, T.binder.Members[T._altova_mi_altova_ReleaseOrderEventType_altova_ShipmentConfirmation], n => new SimpleElement<string>(n)); } }
+		public ReleaseOrderEvent(XmlNode init) : base(init) { }
+		public MemberElement<SimpleElement<Altova.Types.DateTime>> EventDateEnd { get { return new MemberElement<SimpleElement<Altova.Types.DateTime>>(this, T.binder.Members[T._altova_mi_altova_ReleaseOrderEvent_altova_EventDateEnd], n => new SimpleElement<Altova.Types.DateTime>(n)); } }
+		public MemberElement<SimpleElement<Altova.Types.DateTime>> EventDateIni { get { return new MemberElement<SimpleElement<Altova.Types.DateTime>>(this, T.binder.Members[T._altova_mi_altova_ReleaseOrderEvent_altova_EventDateIni], n => new SimpleElement<Altova.Types.DateTime>(n)); } }
+		public MemberElement<SimpleElement<bool>> OrderAuthorization { get { return new MemberElement<SimpleElement<bool>>(this, T.binder.Members[T._altova_mi_altova_ReleaseOrderEvent_altova_OrderAuthorization], n => new SimpleElement<bool>(n)); } }
+		public MemberElement<SimpleElement<bool>> OrderConfirmation { get { return new MemberElement<SimpleElement<bool>>(this, T.binder.Members[T._altova_mi_altova_ReleaseOrderEvent_altova_OrderConfirmation], n => new SimpleElement<bool>(n)); } }
+		public MemberElement<SimpleElement<bool>> ShipmentAuthorization { get { return new MemberElement<SimpleElement<bool>>(this, T.binder.Members[T._altova_mi_altova_ReleaseOrderEvent_altova_ShipmentAuthorization], n => new SimpleElement<bool>(n)); } }
+		public MemberElement<SimpleElement<bool>> ShipmentConfirmation { get { return new MemberElement<SimpleElement<bool>>(this, T.binder.Members[T._altova_mi_altova_ReleaseOrderEvent_altova_ShipmentConfirmation], n => new SimpleElement<bool>(n)); } }
 	}
-	public partial class TransportDocumentType : TypeBase<TransportDocumentType>
+	public partial class TransportDocument : TypeBase<TransportDocument>
 	{
-		public TransportDocumentType(XmlNode init) : base(init) { }
-		public MemberElement<SimpleElement<string>> BLHouse { get { return new MemberElement<SimpleElement<string>>(this, T.binder.Members[T._altova_mi_altova_TransportDocumentType_altova_BLHouse], n => new SimpleElement<string>(n)); } }
-		public MemberElement<SimpleElement<string>> BLMaster { get { return new MemberElement<SimpleElement<string>>(this, T.binder.Members[T._altova_mi_altova_TransportDocumentType_altova_BLMaster], n => new SimpleElement<string>(n)); } }
-		public MemberElement<SimpleElement<string>> CarrierName { get { return new MemberElement<SimpleElement<string>>(this, T.binder.Members[T._altova_mi_altova_TransportDocumentType_altova_CarrierName], n => new SimpleElement<string>(n)); } }
-		public MemberElement<SimpleElement<string>> CarrierNumber { get { return new MemberElement<SimpleElement<string>>(this, T.binder.Members[T._altova_mi_altova_TransportDocumentType_altova_CarrierNumber], n => new SimpleElement<string>(n)); } }
-		public MemberElement<SimpleElement<string>> CityDestination { get { return new MemberElement<SimpleElement<string>>(this, T.binder.Members[T._altova_mi_altova_TransportDocumentType_altova_CityDestination], n => new SimpleElement<string>(n)); } }
-		public MemberElement<SimpleElement<string>> CityOrigin { get { return new MemberElement<SimpleElement<string>>(this, T.binder.Members[T._altova_mi_altova_TransportDocumentType_altova_CityOrigin], n => new SimpleElement<string>(n)); } }
-		public MemberElement<SimpleElement<string>> ContainerType { get { return new MemberElement<SimpleElement<string>>(this, T.binder.Members[T._altova_mi_altova_TransportDocumentType_altova_ContainerType], n => new SimpleElement<string>(n)); } }
-		public MemberElement<SimpleElement<string>> CountryDestination { get { return new MemberElement<SimpleElement<string>>(this, T.binder.Members[T._altova_mi_altova_TransportDocumentType_altova_CountryDestination], n => new SimpleElement<string>(n)); } }
-		public MemberElement<SimpleElement<string>> CountryOrigin { get { return new MemberElement<SimpleElement<string>>(this, T.binder.Members[T._altova_mi_altova_TransportDocumentType_altova_CountryOrigin], n => new SimpleElement<string>(n)); } }
-		public MemberElement<SimpleElement<string>> DestinationLocationNumber { get { return new MemberElement<SimpleElement<string>>(this, T.binder.Members[T._altova_mi_altova_TransportDocumentType_altova_DestinationLocationNumber], n => new SimpleElement<string>(n)); } }
-		public MemberElement<SimpleElement<string>> DestinationNumber { get { return new MemberElement<SimpleElement<string>>(this, T.binder.Members[T._altova_mi_altova_TransportDocumentType_altova_DestinationNumber], n => new SimpleElement<string>(n)); } }
-		public MemberElement<SimpleElement<string>> LOCODEDestination { get { return new MemberElement<SimpleElement<string>>(this, T.binder.Members[T._altova_mi_altova_TransportDocumentType_altova_LOCODEDestination], n => new SimpleElement<string>(n)); } }
-		public MemberElement<SimpleElement<string>> LOCODEOrigin { get { return new MemberElement<SimpleElement<string>>(this, T.binder.Members[T._altova_mi_altova_TransportDocumentType_altova_LOCODEOrigin], n => new SimpleElement<string>(n)); } }
-		public MemberElement<SimpleElement<string>> ShipperName { get { return new MemberElement<SimpleElement<string>>(this, T.binder.Members[T._altova_mi_altova_TransportDocumentType_altova_ShipperName], n => new SimpleElement<string>(n)); } }
-		public MemberElement<SimpleElement<string>> ShipperNumber { get { return new MemberElement<SimpleElement<string>>(this, T.binder.Members[T._altova_mi_altova_TransportDocumentType_altova_ShipperNumber], n => new SimpleElement<string>(n)); } }
-		public MemberElement<SimpleElement<string>> TypeOfTransport { get { return new MemberElement<SimpleElement<string>>(this, T.binder.Members[T._altova_mi_altova_TransportDocumentType_altova_TypeOfTransport], n => new SimpleElement<string>(n)); } }
-		public MemberElement<SimpleElement<string>> TypeOperation { get { return new MemberElement<SimpleElement<string>>(this, T.binder.Members[T._altova_mi_altova_TransportDocumentType_altova_TypeOperation], n => new SimpleElement<string>(n)); } }
+		public TransportDocument(XmlNode init) : base(init) { }
+		public MemberElement<SimpleElement<string>> BLHouse { get { return new MemberElement<SimpleElement<string>>(this, T.binder.Members[T._altova_mi_altova_TransportDocument_altova_BLHouse], n => new SimpleElement<string>(n)); } }
+		public MemberElement<SimpleElement<string>> BLMaster { get { return new MemberElement<SimpleElement<string>>(this, T.binder.Members[T._altova_mi_altova_TransportDocument_altova_BLMaster], n => new SimpleElement<string>(n)); } }
+		public MemberElement<SimpleElement<string>> CarrierName { get { return new MemberElement<SimpleElement<string>>(this, T.binder.Members[T._altova_mi_altova_TransportDocument_altova_CarrierName], n => new SimpleElement<string>(n)); } }
+		public MemberElement<SimpleElement<string>> CarrierNumber { get { return new MemberElement<SimpleElement<string>>(this, T.binder.Members[T._altova_mi_altova_TransportDocument_altova_CarrierNumber], n => new SimpleElement<string>(n)); } }
+		public MemberElement<SimpleElement<string>> CityDestination { get { return new MemberElement<SimpleElement<string>>(this, T.binder.Members[T._altova_mi_altova_TransportDocument_altova_CityDestination], n => new SimpleElement<string>(n)); } }
+		public MemberElement<SimpleElement<string>> CityOrigin { get { return new MemberElement<SimpleElement<string>>(this, T.binder.Members[T._altova_mi_altova_TransportDocument_altova_CityOrigin], n => new SimpleElement<string>(n)); } }
+		public MemberElement<SimpleElement<string>> ContainerType { get { return new MemberElement<SimpleElement<string>>(this, T.binder.Members[T._altova_mi_altova_TransportDocument_altova_ContainerType], n => new SimpleElement<string>(n)); } }
+		public MemberElement<SimpleElement<string>> CountryDestination { get { return new MemberElement<SimpleElement<string>>(this, T.binder.Members[T._altova_mi_altova_TransportDocument_altova_CountryDestination], n => new SimpleElement<string>(n)); } }
+		public MemberElement<SimpleElement<string>> CountryOrigin { get { return new MemberElement<SimpleElement<string>>(this, T.binder.Members[T._altova_mi_altova_TransportDocument_altova_CountryOrigin], n => new SimpleElement<string>(n)); } }
+		public MemberElement<SimpleElement<string>> DestinationLocationNumber { get { return new MemberElement<SimpleElement<string>>(this, T.binder.Members[T._altova_mi_altova_TransportDocument_altova_DestinationLocationNumber], n => new SimpleElement<string>(n)); } }
+		public MemberElement<SimpleElement<string>> DestinationNumber { get { return new MemberElement<SimpleElement<string>>(this, T.binder.Members[T._altova_mi_altova_TransportDocument_altova_DestinationNumber], n => new SimpleElement<string>(n)); } }
+		public MemberElement<SimpleElement<string>> LOCODEDestination { get { return new MemberElement<SimpleElement<string>>(this, T.binder.Members[T._altova_mi_altova_TransportDocument_altova_LOCODEDestination], n => new SimpleElement<string>(n)); } }
+		public MemberElement<SimpleElement<string>> LOCODEOrigin { get { return new MemberElement<SimpleElement<string>>(this, T.binder.Members[T._altova_mi_altova_TransportDocument_altova_LOCODEOrigin], n => new SimpleElement<string>(n)); } }
+		public MemberElement<SimpleElement<string>> ShipperName { get { return new MemberElement<SimpleElement<string>>(this, T.binder.Members[T._altova_mi_altova_TransportDocument_altova_ShipperName], n => new SimpleElement<string>(n)); } }
+		public MemberElement<SimpleElement<string>> ShipperNumber { get { return new MemberElement<SimpleElement<string>>(this, T.binder.Members[T._altova_mi_altova_TransportDocument_altova_ShipperNumber], n => new SimpleElement<string>(n)); } }
+		public class MemberElement_TypeOfTransport : MemberElement<TransportTypeType> { public MemberElement_TypeOfTransport(TypeBase owner, Altova.TypeInfo.MemberInfo info) : base(owner, info, n => new TransportTypeType(n)) { } }
+		public MemberElement_TypeOfTransport TypeOfTransport { get { return new MemberElement_TypeOfTransport(this, T.binder.Members[T._altova_mi_altova_TransportDocument_altova_TypeOfTransport]); } }
+		public MemberElement<SimpleElement<string>> TypeOperation { get { return new MemberElement<SimpleElement<string>>(this, T.binder.Members[T._altova_mi_altova_TransportDocument_altova_TypeOperation], n => new SimpleElement<string>(n)); } }
 	}
-	public partial class EventMilestoneType : TypeBase<EventMilestoneType>
+	public partial class EventMilestone : TypeBase<EventMilestone>
 	{
-		public EventMilestoneType(XmlNode init) : base(init) { }
+		public EventMilestone(XmlNode init) : base(init) { }
+		public MemberAttribute<decimal> AdvancedPercentage { get { return new MemberAttribute<decimal>(this, T.binder.Members[T._altova_mi_altova_EventMilestone_altova_AdvancedPercentage]); } }
+		public MemberElement<DocumentType2> Document { get { return new MemberElement<DocumentType2>(this, T.binder.Members[T._altova_mi_altova_EventMilestone_altova_Document], n => new DocumentType2(n)); } }
 	}
 }
 namespace XmlV2Class.Transport_Document
@@ -2215,9 +2192,9 @@ namespace XmlV2Class.Transport_Document
 	}
 	partial class Release_Item
 	{
-		public MemberElement<SimpleElement<string>> Accumulated { get { return new MemberElement<SimpleElement<string>>(this, T.binder.Members[T._altova_mi_altova_Release_Item_altova_Accumulated], n => new SimpleElement<string>(n)); } }
-		public MemberElement<SimpleElement<string>> Date { get { return new MemberElement<SimpleElement<string>>(this, T.binder.Members[T._altova_mi_altova_Release_Item_altova_Date], n => new SimpleElement<string>(n)); } }
-		public MemberElement<SimpleElement<string>> Quantity { get { return new MemberElement<SimpleElement<string>>(this, T.binder.Members[T._altova_mi_altova_Release_Item_altova_Quantity], n => new SimpleElement<string>(n)); } }
+		public MemberElement<SimpleElement<decimal>> Accumulated { get { return new MemberElement<SimpleElement<decimal>>(this, T.binder.Members[T._altova_mi_altova_Release_Item_altova_Accumulated], n => new SimpleElement<decimal>(n)); } }
+		public MemberElement<SimpleElement<Altova.Types.DateTime>> Date { get { return new MemberElement<SimpleElement<Altova.Types.DateTime>>(this, T.binder.Members[T._altova_mi_altova_Release_Item_altova_Date], n => new SimpleElement<Altova.Types.DateTime>(n)); } }
+		public MemberElement<SimpleElement<decimal>> Quantity { get { return new MemberElement<SimpleElement<decimal>>(this, T.binder.Members[T._altova_mi_altova_Release_Item_altova_Quantity], n => new SimpleElement<decimal>(n)); } }
 	}
 	public partial class TransportDocument : TypeBase<TransportDocument>
 	{
@@ -2227,14 +2204,14 @@ namespace XmlV2Class.Transport_Document
 		public MemberElement<Currency> Currency2 { get { return new MemberElement<Currency>(this, T.binder.Members[T._altova_mi_altova_TransportDocument_altova_Currency2], n => new Currency(n)); } }
 		public MemberElement<SimpleElement<Altova.Types.DateTime>> DepartureDate { get { return new MemberElement<SimpleElement<Altova.Types.DateTime>>(this, T.binder.Members[T._altova_mi_altova_TransportDocument_altova_DepartureDate], n => new SimpleElement<Altova.Types.DateTime>(n)); } }
 		public MemberElement<Equipments> Equipments { get { return new MemberElement<Equipments>(this, T.binder.Members[T._altova_mi_altova_TransportDocument_altova_Equipments], n => new Equipments(n)); } }
-		public MemberElement<SimpleElement<string>> EstimatedPickupDate { get { return new MemberElement<SimpleElement<string>>(this, T.binder.Members[T._altova_mi_altova_TransportDocument_altova_EstimatedPickupDate], n => new SimpleElement<string>(n)); } }
-		public MemberElement<SimpleElement<string>> EstimatedTimeArrival { get { return new MemberElement<SimpleElement<string>>(this, T.binder.Members[T._altova_mi_altova_TransportDocument_altova_EstimatedTimeArrival], n => new SimpleElement<string>(n)); } }
+		public MemberElement<SimpleElement<Altova.Types.DateTime>> EstimatedPickupDate { get { return new MemberElement<SimpleElement<Altova.Types.DateTime>>(this, T.binder.Members[T._altova_mi_altova_TransportDocument_altova_EstimatedPickupDate], n => new SimpleElement<Altova.Types.DateTime>(n)); } }
+		public MemberElement<SimpleElement<Altova.Types.DateTime>> EstimatedTimeArrival { get { return new MemberElement<SimpleElement<Altova.Types.DateTime>>(this, T.binder.Members[T._altova_mi_altova_TransportDocument_altova_EstimatedTimeArrival], n => new SimpleElement<Altova.Types.DateTime>(n)); } }
 		public MemberElement<File> File { get { return new MemberElement<File>(this, T.binder.Members[T._altova_mi_altova_TransportDocument_altova_File], n => new File(n)); } }
 		public MemberElement<FinalDestination> FinalDestination { get { return new MemberElement<FinalDestination>(this, T.binder.Members[T._altova_mi_altova_TransportDocument_altova_FinalDestination], n => new FinalDestination(n)); } }
 		public MemberElement<LogisticRoute> LogisticRoute2 { get { return new MemberElement<LogisticRoute>(this, T.binder.Members[T._altova_mi_altova_TransportDocument_altova_LogisticRoute2], n => new LogisticRoute(n)); } }
 		public MemberElement<SimpleElement<string>> OperationType2 { get { return new MemberElement<SimpleElement<string>>(this, T.binder.Members[T._altova_mi_altova_TransportDocument_altova_OperationType2], n => new SimpleElement<string>(n)); } }
 		public MemberElement<Origin> Origin { get { return new MemberElement<Origin>(this, T.binder.Members[T._altova_mi_altova_TransportDocument_altova_Origin], n => new Origin(n)); } }
-		public MemberElement<SimpleElement<string>> RealTimeArrival { get { return new MemberElement<SimpleElement<string>>(this, T.binder.Members[T._altova_mi_altova_TransportDocument_altova_RealTimeArrival], n => new SimpleElement<string>(n)); } }
+		public MemberElement<SimpleElement<Altova.Types.DateTime>> RealTimeArrival { get { return new MemberElement<SimpleElement<Altova.Types.DateTime>>(this, T.binder.Members[T._altova_mi_altova_TransportDocument_altova_RealTimeArrival], n => new SimpleElement<Altova.Types.DateTime>(n)); } }
 		public MemberElement<Receiver> Receiver { get { return new MemberElement<Receiver>(this, T.binder.Members[T._altova_mi_altova_TransportDocument_altova_Receiver], n => new Receiver(n)); } }
 		public MemberElement<ServicesQuoted> ServicesQuoted { get { return new MemberElement<ServicesQuoted>(this, T.binder.Members[T._altova_mi_altova_TransportDocument_altova_ServicesQuoted], n => new ServicesQuoted(n)); } }
 		public MemberElement<SimpleElement<string>> ShipmentData { get { return new MemberElement<SimpleElement<string>>(this, T.binder.Members[T._altova_mi_altova_TransportDocument_altova_ShipmentData], n => new SimpleElement<string>(n)); } }
@@ -2265,11 +2242,11 @@ namespace XmlV2Class.Transport_Document
 	public partial class Purcharse_Order_Item : TypeBase<Purcharse_Order_Item>
 	{
 		public Purcharse_Order_Item(XmlNode init) : base(init) { }
-		public MemberElement<SimpleElement<string>> CUMQuantity { get { return new MemberElement<SimpleElement<string>>(this, T.binder.Members[T._altova_mi_altova_Purcharse_Order_Item_altova_CUMQuantity], n => new SimpleElement<string>(n)); } }
+		public MemberElement<SimpleElement<decimal>> CUMQuantity { get { return new MemberElement<SimpleElement<decimal>>(this, T.binder.Members[T._altova_mi_altova_Purcharse_Order_Item_altova_CUMQuantity], n => new SimpleElement<decimal>(n)); } }
 		public MemberElement<SimpleElement<string>> CompanyNumber { get { return new MemberElement<SimpleElement<string>>(this, T.binder.Members[T._altova_mi_altova_Purcharse_Order_Item_altova_CompanyNumber], n => new SimpleElement<string>(n)); } }
-		public MemberElement<ItemType> Item { get { return new MemberElement<ItemType>(this, T.binder.Members[T._altova_mi_altova_Purcharse_Order_Item_altova_Item], n => new ItemType(n)); } }
+		public MemberAttribute<string> Item { get { return new MemberAttribute<string>(this, T.binder.Members[T._altova_mi_altova_Purcharse_Order_Item_altova_Item]); } }
 		public MemberElement<SimpleElement<string>> OrderNumber { get { return new MemberElement<SimpleElement<string>>(this, T.binder.Members[T._altova_mi_altova_Purcharse_Order_Item_altova_OrderNumber], n => new SimpleElement<string>(n)); } }
-		public MemberElement<SimpleElement<string>> PUMQuantity { get { return new MemberElement<SimpleElement<string>>(this, T.binder.Members[T._altova_mi_altova_Purcharse_Order_Item_altova_PUMQuantity], n => new SimpleElement<string>(n)); } }
+		public MemberElement<SimpleElement<decimal>> PUMQuantity { get { return new MemberElement<SimpleElement<decimal>>(this, T.binder.Members[T._altova_mi_altova_Purcharse_Order_Item_altova_PUMQuantity], n => new SimpleElement<decimal>(n)); } }
 		public MemberElement<PartModel> PartModel2 { get { return new MemberElement<PartModel>(this, T.binder.Members[T._altova_mi_altova_Purcharse_Order_Item_altova_PartModel2], n => new PartModel(n)); } }
 		public MemberElement<SimpleElement<string>> SupplierNumber { get { return new MemberElement<SimpleElement<string>>(this, T.binder.Members[T._altova_mi_altova_Purcharse_Order_Item_altova_SupplierNumber], n => new SimpleElement<string>(n)); } }
 	}
@@ -2328,10 +2305,6 @@ namespace XmlV2Class.Transport_Document
 		public MemberElement<SimpleElement<string>> CompanyPartNumber { get { return new MemberElement<SimpleElement<string>>(this, T.binder.Members[T._altova_mi_altova_PartModel_altova_CompanyPartNumber], n => new SimpleElement<string>(n)); } }
 		public MemberElement<SimpleElement<string>> Type2 { get { return new MemberElement<SimpleElement<string>>(this, T.binder.Members[T._altova_mi_altova_PartModel_altova_Type2], n => new SimpleElement<string>(n)); } }
 	}
-	public partial class Total : TypeBase<Total>
-	{
-		public Total(XmlNode init) : base(init) { }
-	}
 }
 namespace XmlV2Class.WMS_Reception
 {
@@ -2371,14 +2344,14 @@ namespace XmlV2Class.WMS_Reception
 	{
 		public PurchaseInvoiceMaterialItem(XmlNode init) : base(init) { }
 		public MemberElement<MeasureUnit> CUM { get { return new MemberElement<MeasureUnit>(this, T.binder.Members[T._altova_mi_altova_PurchaseInvoiceMaterialItem_altova_CUM], n => new MeasureUnit(n)); } }
-		public MemberAttribute<string> CUMQuantity { get { return new MemberAttribute<string>(this, T.binder.Members[T._altova_mi_altova_PurchaseInvoiceMaterialItem_altova_CUMQuantity]); } }
+		public MemberAttribute<decimal> CUMQuantity { get { return new MemberAttribute<decimal>(this, T.binder.Members[T._altova_mi_altova_PurchaseInvoiceMaterialItem_altova_CUMQuantity]); } }
 		public MemberAttribute<string> InvoiceNumber { get { return new MemberAttribute<string>(this, T.binder.Members[T._altova_mi_altova_PurchaseInvoiceMaterialItem_altova_InvoiceNumber]); } }
-		public MemberElement<ItemType> Item { get { return new MemberElement<ItemType>(this, T.binder.Members[T._altova_mi_altova_PurchaseInvoiceMaterialItem_altova_Item], n => new ItemType(n)); } }
+		public MemberAttribute<string> Item { get { return new MemberAttribute<string>(this, T.binder.Members[T._altova_mi_altova_PurchaseInvoiceMaterialItem_altova_Item]); } }
 		public MemberElement<MeasureUnit> PUM { get { return new MemberElement<MeasureUnit>(this, T.binder.Members[T._altova_mi_altova_PurchaseInvoiceMaterialItem_altova_PUM], n => new MeasureUnit(n)); } }
-		public MemberAttribute<string> PUMQuantity { get { return new MemberAttribute<string>(this, T.binder.Members[T._altova_mi_altova_PurchaseInvoiceMaterialItem_altova_PUMQuantity]); } }
+		public MemberAttribute<decimal> PUMQuantity { get { return new MemberAttribute<decimal>(this, T.binder.Members[T._altova_mi_altova_PurchaseInvoiceMaterialItem_altova_PUMQuantity]); } }
 		public MemberElement<PartModel> PartModel2 { get { return new MemberElement<PartModel>(this, T.binder.Members[T._altova_mi_altova_PurchaseInvoiceMaterialItem_altova_PartModel2], n => new PartModel(n)); } }
-		public MemberElement<Taxes> Taxes { get { return new MemberElement<Taxes>(this, T.binder.Members[T._altova_mi_altova_PurchaseInvoiceMaterialItem_altova_Taxes], n => new Taxes(n)); } }
-		public MemberAttribute<string> UnitaryPrice { get { return new MemberAttribute<string>(this, T.binder.Members[T._altova_mi_altova_PurchaseInvoiceMaterialItem_altova_UnitaryPrice]); } }
+		public MemberAttribute<decimal> Taxes { get { return new MemberAttribute<decimal>(this, T.binder.Members[T._altova_mi_altova_PurchaseInvoiceMaterialItem_altova_Taxes]); } }
+		public MemberAttribute<decimal> UnitaryPrice { get { return new MemberAttribute<decimal>(this, T.binder.Members[T._altova_mi_altova_PurchaseInvoiceMaterialItem_altova_UnitaryPrice]); } }
 	}
 	public class WMS_Reception2 : DocumentBase
 	{
@@ -2410,7 +2383,7 @@ namespace XmlV2Class.WMS_Reception
 	public partial class WMSReceptionItem : TypeBase<WMSReceptionItem>
 	{
 		public WMSReceptionItem(XmlNode init) : base(init) { }
-		public MemberElement<PackingListItem> PackingListItem2 { get { return new MemberElement<PackingListItem>(this, T.binder.Members[T._altova_mi_altova_WMSReceptionItem_altova_PackingListItem2], n => new PackingListItem(n)); } }
+		public MemberElement<PackingListItemReference> PackingListItem2 { get { return new MemberElement<PackingListItemReference>(this, T.binder.Members[T._altova_mi_altova_WMSReceptionItem_altova_PackingListItem2], n => new PackingListItemReference(n)); } }
 	}
 	public partial class PackingListItemReference : TypeBase<PackingListItemReference>
 	{
@@ -2430,7 +2403,7 @@ namespace XmlV2Class.WMS_Reception
 	{
 		public Purchase_Order_Item(XmlNode init) : base(init) { }
 		public MemberElement<SimpleElement<string>> CompanyNumber { get { return new MemberElement<SimpleElement<string>>(this, T.binder.Members[T._altova_mi_altova_Purchase_Order_Item_altova_CompanyNumber], n => new SimpleElement<string>(n)); } }
-		public MemberElement<ItemType> Item { get { return new MemberElement<ItemType>(this, T.binder.Members[T._altova_mi_altova_Purchase_Order_Item_altova_Item], n => new ItemType(n)); } }
+		public MemberAttribute<string> Item { get { return new MemberAttribute<string>(this, T.binder.Members[T._altova_mi_altova_Purchase_Order_Item_altova_Item]); } }
 		public MemberElement<SimpleElement<string>> SupplierNumber { get { return new MemberElement<SimpleElement<string>>(this, T.binder.Members[T._altova_mi_altova_Purchase_Order_Item_altova_SupplierNumber], n => new SimpleElement<string>(n)); } }
 	}
 	public partial class StatusWMS : TypeBase<StatusWMS>
@@ -2455,10 +2428,6 @@ namespace XmlV2Class.WMS_Reception
 		public MemberElement<Purchase_Order_Item_Reference> OrderItem { get { return new MemberElement<Purchase_Order_Item_Reference>(this, T.binder.Members[T._altova_mi_altova_PackingListItem_altova_OrderItem], n => new Purchase_Order_Item_Reference(n)); } }
 		public MemberElement<Release_ItemReference> ReleaseItem { get { return new MemberElement<Release_ItemReference>(this, T.binder.Members[T._altova_mi_altova_PackingListItem_altova_ReleaseItem], n => new Release_ItemReference(n)); } }
 	}
-	public partial class Taxes : TypeBase<Taxes>
-	{
-		public Taxes(XmlNode init) : base(init) { }
-	}
 	public partial class Name : TypeBase<Name>
 	{
 		public Name(XmlNode init) : base(init) { }
@@ -2477,10 +2446,10 @@ namespace XmlV2Class.WMS_Reception_Item
 	{
 		public WMSReceptionItem(XmlNode init) : base(init) { }
 		public MemberElement<PackingListItemType> PackingListItem2 { get { return new MemberElement<PackingListItemType>(this, T.binder.Members[T._altova_mi_altova_WMSReceptionItem_altova_PackingListItem2], n => new PackingListItemType(n)); } }
-		public MemberElement<QuantityCUM> QuantityCUM { get { return new MemberElement<QuantityCUM>(this, T.binder.Members[T._altova_mi_altova_WMSReceptionItem_altova_QuantityCUM], n => new QuantityCUM(n)); } }
+		public MemberAttribute<decimal> QuantityCUM { get { return new MemberAttribute<decimal>(this, T.binder.Members[T._altova_mi_altova_WMSReceptionItem_altova_QuantityCUM]); } }
 		public MemberElement<StoreHouseType> StoreHouse2 { get { return new MemberElement<StoreHouseType>(this, T.binder.Members[T._altova_mi_altova_WMSReceptionItem_altova_StoreHouse2], n => new StoreHouseType(n)); } }
-		public MemberElement<WithoutInspection> WithoutInspection { get { return new MemberElement<WithoutInspection>(this, T.binder.Members[T._altova_mi_altova_WMSReceptionItem_altova_WithoutInspection], n => new WithoutInspection(n)); } }
-		public MemberElement<WithoutPackage> WithoutPackage { get { return new MemberElement<WithoutPackage>(this, T.binder.Members[T._altova_mi_altova_WMSReceptionItem_altova_WithoutPackage], n => new WithoutPackage(n)); } }
+		public MemberAttribute<bool> WithoutInspection { get { return new MemberAttribute<bool>(this, T.binder.Members[T._altova_mi_altova_WMSReceptionItem_altova_WithoutInspection]); } }
+		public MemberAttribute<bool> WithoutPackage { get { return new MemberAttribute<bool>(this, T.binder.Members[T._altova_mi_altova_WMSReceptionItem_altova_WithoutPackage]); } }
 		public MemberElement<YMSLocationType> YMSLocation { get { return new MemberElement<YMSLocationType>(this, T.binder.Members[T._altova_mi_altova_WMSReceptionItem_altova_YMSLocation], n => new YMSLocationType(n)); } }
 	}
 	public partial class Purchase_Order_Item_Reference : TypeBase<Purchase_Order_Item_Reference>
@@ -2491,7 +2460,7 @@ namespace XmlV2Class.WMS_Reception_Item
 	public partial class Purcharse_Order_Item : TypeBase<Purcharse_Order_Item>
 	{
 		public Purcharse_Order_Item(XmlNode init) : base(init) { }
-		public MemberAttribute<int> Item { get { return new MemberAttribute<int>(this, T.binder.Members[T._altova_mi_altova_Purcharse_Order_Item_altova_Item]); } }
+		public MemberAttribute<string> Item { get { return new MemberAttribute<string>(this, T.binder.Members[T._altova_mi_altova_Purcharse_Order_Item_altova_Item]); } }
 		public MemberElement<SimpleElement<string>> OrderNumber { get { return new MemberElement<SimpleElement<string>>(this, T.binder.Members[T._altova_mi_altova_Purcharse_Order_Item_altova_OrderNumber], n => new SimpleElement<string>(n)); } }
 	}
 	public partial class PackingListItemType : TypeBase<PackingListItemType>
@@ -2503,22 +2472,10 @@ namespace XmlV2Class.WMS_Reception_Item
 		public MemberAttribute<int> Quantity { get { return new MemberAttribute<int>(this, T.binder.Members[T._altova_mi_altova_PackingListItemType_altova_Quantity]); } }
 		public MemberElement<Release_ItemReference> ReleaseItem { get { return new MemberElement<Release_ItemReference>(this, T.binder.Members[T._altova_mi_altova_PackingListItemType_altova_ReleaseItem], n => new Release_ItemReference(n)); } }
 	}
-	public partial class QuantityCUM : TypeBase<QuantityCUM>
-	{
-		public QuantityCUM(XmlNode init) : base(init) { }
-	}
 	public partial class StoreHouseType : TypeBase<StoreHouseType>
 	{
 		public StoreHouseType(XmlNode init) : base(init) { }
 		public MemberAttribute<string> StoreHouseName { get { return new MemberAttribute<string>(this, T.binder.Members[T._altova_mi_altova_StoreHouseType_altova_StoreHouseName]); } }
-	}
-	public partial class WithoutInspection : TypeBase<WithoutInspection>
-	{
-		public WithoutInspection(XmlNode init) : base(init) { }
-	}
-	public partial class WithoutPackage : TypeBase<WithoutPackage>
-	{
-		public WithoutPackage(XmlNode init) : base(init) { }
 	}
 	public partial class YMSLocationType : TypeBase<YMSLocationType>
 	{
@@ -2544,10 +2501,10 @@ namespace XmlV2Class.Inbox
 	public partial class InboxType : TypeBase<InboxType>
 	{
 		public InboxType(XmlNode init) : base(init) { }
-		public MemberElement<SimpleElement<bool>> Message { get { return new MemberElement<SimpleElement<bool>>(this, Named.Element("Message"), n => new SimpleElement<bool>(n)); } }
+		public MemberElement<SimpleElement<string>> Message { get { return new MemberElement<SimpleElement<string>>(this, Named.Element("Message"), n => new SimpleElement<string>(n)); } }
 		public MemberElement<User> Receiver { get { return new MemberElement<User>(this, Named.Element("Receiver"), n => new User(n)); } }
-		public MemberElement<SimpleElement<bool>> Subject { get { return new MemberElement<SimpleElement<bool>>(this, Named.Element("Subject"), n => new SimpleElement<bool>(n)); } }
-		public MemberElement<User> User2 { get { return new MemberElement<User>(this, Named.Element("User2"), n => new User(n)); } }
+		public MemberElement<SimpleElement<string>> Subject { get { return new MemberElement<SimpleElement<string>>(this, Named.Element("Subject"), n => new SimpleElement<string>(n)); } }
+		public MemberElement<User> User2 { get { return new MemberElement<User>(this, Named.Element("User"), n => new User(n)); } }
 	}
 	public partial class User : TypeBase<User>
 	{
@@ -2575,7 +2532,7 @@ namespace XmlV2Class.PartUnitMeasureConversion
 	public partial class PartConversion : TypeBase<PartConversion>
 	{
 		public PartConversion(XmlNode init) : base(init) { }
-		public MemberAttribute<string> Active { get { return new MemberAttribute<string>(this, T.binder.Members[T._altova_mi_altova_PartConversion_altova_Active]); } }
+		public MemberAttribute<bool> Active { get { return new MemberAttribute<bool>(this, T.binder.Members[T._altova_mi_altova_PartConversion_altova_Active]); } }
 		public MemberAttribute<string> CompanyNumber { get { return new MemberAttribute<string>(this, T.binder.Members[T._altova_mi_altova_PartConversion_altova_CompanyNumber]); } }
 		public MemberElement<SimpleElement<string>> CompanyPartNumber { get { return new MemberElement<SimpleElement<string>>(this, T.binder.Members[T._altova_mi_altova_PartConversion_altova_CompanyPartNumber], n => new SimpleElement<string>(n)); } }
 		public MemberElement<SimpleElement<decimal>> ConversionFactor { get { return new MemberElement<SimpleElement<decimal>>(this, T.binder.Members[T._altova_mi_altova_PartConversion_altova_ConversionFactor], n => new SimpleElement<decimal>(n)); } }
@@ -2603,19 +2560,11 @@ namespace XmlV2Class.Yard_Reception
 	{
 		public YardLocation(XmlNode init) : base(init) { }
 		public MemberAttribute<string> CanReceive { get { return new MemberAttribute<string>(this, T.binder.Members[T._altova_mi_altova_YardLocation_altova_CanReceive]); } }
-		public MemberElement<Code> Code { get { return new MemberElement<Code>(this, T.binder.Members[T._altova_mi_altova_YardLocation_altova_Code], n => new Code(n)); } }
+		public MemberAttribute<string> Code { get { return new MemberAttribute<string>(this, T.binder.Members[T._altova_mi_altova_YardLocation_altova_Code]); } }
 		public MemberElement<SimpleElement<string>> Description2 { get { return new MemberElement<SimpleElement<string>>(this, T.binder.Members[T._altova_mi_altova_YardLocation_altova_Description2], n => new SimpleElement<string>(n)); } }
-		public MemberElement<ERPCode> ERPCode { get { return new MemberElement<ERPCode>(this, T.binder.Members[T._altova_mi_altova_YardLocation_altova_ERPCode], n => new ERPCode(n)); } }
+		public MemberAttribute<string> ERPCode { get { return new MemberAttribute<string>(this, T.binder.Members[T._altova_mi_altova_YardLocation_altova_ERPCode]); } }
 		public MemberElement<Location> Location2 { get { return new MemberElement<Location>(this, T.binder.Members[T._altova_mi_altova_YardLocation_altova_Location2], n => new Location(n)); } }
 		public MemberElement<ParentYardLocation> ParentYardLocation { get { return new MemberElement<ParentYardLocation>(this, T.binder.Members[T._altova_mi_altova_YardLocation_altova_ParentYardLocation], n => new ParentYardLocation(n)); } }
-	}
-	public partial class Code : TypeBase<Code>
-	{
-		public Code(XmlNode init) : base(init) { }
-	}
-	public partial class ERPCode : TypeBase<ERPCode>
-	{
-		public ERPCode(XmlNode init) : base(init) { }
 	}
 	partial class Location
 	{
@@ -2651,15 +2600,38 @@ namespace XmlV2Class.OperationDataStatus
 	public class OperationDataStatus2 : DocumentBase
 	{
 		public OperationDataStatus2(XmlNode init) : base(init) { }
-		public MemberElement<OperationDataList> OperationDataList { get { return new MemberElement<OperationDataList>(this, T.binder.Members[T._altova_mi_altova_OperationDataStatus2_altova_OperationDataList], n => new OperationDataList(n)); } }
+		public MemberElement<OperationDataListType> OperationDataList { get { return new MemberElement<OperationDataListType>(this, T.binder.Members[T._altova_mi_altova_OperationDataStatus2_altova_OperationDataList], n => new OperationDataListType(n)); } }
 		public static OperationDataStatus2 LoadFromFile(string filename) { return new OperationDataStatus2(XmlTreeOperations.LoadDocument(filename)); }
 		public static OperationDataStatus2 LoadFromString(string xmlstring) { return new OperationDataStatus2(XmlTreeOperations.LoadXml(xmlstring)); }
 		public static OperationDataStatus2 CreateDocument() { return CreateDocument("UTF-8"); }
 		public static OperationDataStatus2 CreateDocument(string encoding) { return new OperationDataStatus2(NewDocument(encoding)); }
 	}
-	public partial class OperationDataList : TypeBase<OperationDataList>
+	public partial class OperationDataListType : TypeBase<OperationDataListType>
 	{
-		public OperationDataList(XmlNode init) : base(init) { }
+		public OperationDataListType(XmlNode init) : base(init) { }
+		public MemberElement<Log> Log2 { get { return new MemberElement<Log>(this, T.binder.Members[T._altova_mi_altova_OperationDataListType_altova_Log2], n => new Log(n)); } }
+		public class MemberElement_OperationDataElement : MemberElement<OperationData> { public MemberElement_OperationDataElement(TypeBase owner, Altova.TypeInfo.MemberInfo info) : base(owner, info, n => new OperationData(n)) { } }
+		public MemberElement_OperationDataElement OperationDataElement { get { return new MemberElement_OperationDataElement(this, T.binder.Members[T._altova_mi_altova_OperationDataListType_altova_OperationDataElement]); } }
+	}
+	public partial class OperationData : TypeBase<OperationData>
+	{
+		public OperationData(XmlNode init) : base(init) { }
+		public MemberElement<SimpleElement<bool>> Blocked { get { return new MemberElement<SimpleElement<bool>>(this, T.binder.Members[T._altova_mi_altova_OperationData_altova_Blocked], n => new SimpleElement<bool>(n)); } }
+		public MemberElement<SimpleElement<string>> CompanyName { get { return new MemberElement<SimpleElement<string>>(this, T.binder.Members[T._altova_mi_altova_OperationData_altova_CompanyName], n => new SimpleElement<string>(n)); } }
+		public MemberElement<SimpleElement<string>> DocumentNumber { get { return new MemberElement<SimpleElement<string>>(this, T.binder.Members[T._altova_mi_altova_OperationData_altova_DocumentNumber], n => new SimpleElement<string>(n)); } }
+		public MemberElement<SimpleElement<string>> DocumentType2 { get { return new MemberElement<SimpleElement<string>>(this, T.binder.Members[T._altova_mi_altova_OperationData_altova_DocumentType2], n => new SimpleElement<string>(n)); } }
+		public MemberElement<OperationDetail> OperationDetail2 { get { return new MemberElement<OperationDetail>(this, T.binder.Members[T._altova_mi_altova_OperationData_altova_OperationDetail2], n => new OperationDetail(n)); } }
+	}
+	public partial class OperationDetail : TypeBase<OperationDetail>
+	{
+		public OperationDetail(XmlNode init) : base(init) { }
+		public MemberElement<SimpleElement<Altova.Types.DateTime>> EventDate { get { return new MemberElement<SimpleElement<Altova.Types.DateTime>>(this, T.binder.Members[T._altova_mi_altova_OperationDetail_altova_EventDate], n => new SimpleElement<Altova.Types.DateTime>(n)); } }
+		public MemberElement<SimpleElement<string>> PartNumber { get { return new MemberElement<SimpleElement<string>>(this, T.binder.Members[T._altova_mi_altova_OperationDetail_altova_PartNumber], n => new SimpleElement<string>(n)); } }
+	}
+	public partial class Log : TypeBase<Log>
+	{
+		public Log(XmlNode init) : base(init) { }
+		public MemberElement<SimpleElement<string>> LogText { get { return new MemberElement<SimpleElement<string>>(this, T.binder.Members[T._altova_mi_altova_Log_altova_LogText], n => new SimpleElement<string>(n)); } }
 	}
 }
 namespace XmlV2Class.MaterialStructureActual
@@ -2668,15 +2640,34 @@ namespace XmlV2Class.MaterialStructureActual
 	public class MaterialStructureActual2 : DocumentBase
 	{
 		public MaterialStructureActual2(XmlNode init) : base(init) { }
-		public MemberElement<BOM_Actual> BOM_Actual { get { return new MemberElement<BOM_Actual>(this, T.binder.Members[T._altova_mi_altova_MaterialStructureActual2_altova_BOM_Actual], n => new BOM_Actual(n)); } }
+		public MemberElement<BOM_ActualType> BOM_Actual { get { return new MemberElement<BOM_ActualType>(this, T.binder.Members[T._altova_mi_altova_MaterialStructureActual2_altova_BOM_Actual], n => new BOM_ActualType(n)); } }
 		public static MaterialStructureActual2 LoadFromFile(string filename) { return new MaterialStructureActual2(XmlTreeOperations.LoadDocument(filename)); }
 		public static MaterialStructureActual2 LoadFromString(string xmlstring) { return new MaterialStructureActual2(XmlTreeOperations.LoadXml(xmlstring)); }
 		public static MaterialStructureActual2 CreateDocument() { return CreateDocument("UTF-8"); }
 		public static MaterialStructureActual2 CreateDocument(string encoding) { return new MaterialStructureActual2(NewDocument(encoding)); }
 	}
-	public partial class BOM_Actual : TypeBase<BOM_Actual>
+	public partial class BOM_ActualType : TypeBase<BOM_ActualType>
 	{
-		public BOM_Actual(XmlNode init) : base(init) { }
+		public BOM_ActualType(XmlNode init) : base(init) { }
+		public MemberElement<Material_StructureActualType> Material_StructureActual2 { get { return new MemberElement<Material_StructureActualType>(this, T.binder.Members[T._altova_mi_altova_BOM_ActualType_altova_Material_StructureActual2], n => new Material_StructureActualType(n)); } }
+	}
+	public partial class Material_StructureActualType : TypeBase<Material_StructureActualType>
+	{
+		public Material_StructureActualType(XmlNode init) : base(init) { }
+		public MemberAttribute<string> CompanyNumber { get { return new MemberAttribute<string>(this, T.binder.Members[T._altova_mi_altova_Material_StructureActualType_altova_CompanyNumber]); } }
+		public MemberAttribute<string> FlexField1 { get { return new MemberAttribute<string>(this, T.binder.Members[T._altova_mi_altova_Material_StructureActualType_altova_FlexField1]); } }
+		public MemberAttribute<string> Identifier { get { return new MemberAttribute<string>(this, T.binder.Members[T._altova_mi_altova_Material_StructureActualType_altova_Identifier]); } }
+		public MemberAttribute<string> ModelNumber { get { return new MemberAttribute<string>(this, T.binder.Members[T._altova_mi_altova_Material_StructureActualType_altova_ModelNumber]); } }
+		public MemberAttribute<string> PartNumber { get { return new MemberAttribute<string>(this, T.binder.Members[T._altova_mi_altova_Material_StructureActualType_altova_PartNumber]); } }
+		public MemberAttribute<string> REV { get { return new MemberAttribute<string>(this, T.binder.Members[T._altova_mi_altova_Material_StructureActualType_altova_REV]); } }
+		public MemberAttribute<string> SalesOrderNumber { get { return new MemberAttribute<string>(this, T.binder.Members[T._altova_mi_altova_Material_StructureActualType_altova_SalesOrderNumber]); } }
+		public MemberAttribute<decimal> Item { get { return new MemberAttribute<decimal>(this, T.binder.Members[T._altova_mi_altova_Material_StructureActualType_altova_Item]); } }
+		public MemberAttribute<decimal> RequiredQuantity { get { return new MemberAttribute<decimal>(this, T.binder.Members[T._altova_mi_altova_Material_StructureActualType_altova_RequiredQuantity]); } }
+		public MemberAttribute<decimal> Scrap { get { return new MemberAttribute<decimal>(this, T.binder.Members[T._altova_mi_altova_Material_StructureActualType_altova_Scrap]); } }
+		public MemberAttribute<bool> Subassembly { get { return new MemberAttribute<bool>(this, T.binder.Members[T._altova_mi_altova_Material_StructureActualType_altova_Subassembly]); } }
+		public MemberAttribute<Altova.Types.DateTime> DateStart { get { return new MemberAttribute<Altova.Types.DateTime>(this, T.binder.Members[T._altova_mi_altova_Material_StructureActualType_altova_DateStart]); } }
+		public MemberAttribute<Altova.Types.DateTime> DateEnd { get { return new MemberAttribute<Altova.Types.DateTime>(this, T.binder.Members[T._altova_mi_altova_Material_StructureActualType_altova_DateEnd]); } }
+		public MemberElement<MeasureUnit> UOM { get { return new MemberElement<MeasureUnit>(this, T.binder.Members[T._altova_mi_altova_Material_StructureActualType_altova_UOM], n => new MeasureUnit(n)); } }
 	}
 }
 namespace XmlV2Class.Prepedimento.xs

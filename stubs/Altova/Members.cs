@@ -49,7 +49,7 @@ namespace Altova.Xml
 
 namespace Altova.Xml
 {
-	// Reads and writes a value as T (string, decimal, int, long, bool, double, Altova.Types.DateTime) through the casts.
+	// Reads and writes a value as T (string, decimal, int, long, bool, double, byte[] as base64, Altova.Types.DateTime) through the casts.
 	static class ValueCast<T>
 	{
 		public static T Read(XmlNode a, MemberInfo info)
@@ -61,6 +61,7 @@ namespace Altova.Xml
 			else if (typeof(T) == typeof(long)) v = XmlTreeOperations.CastToInt64(a, info);
 			else if (typeof(T) == typeof(bool)) v = XmlTreeOperations.CastToBool(a, info);
 			else if (typeof(T) == typeof(double)) v = XmlTreeOperations.CastToDouble(a, info);
+			else if (typeof(T) == typeof(byte[])) v = XmlTreeOperations.CastToBinary(a, info);
 			else v = XmlTreeOperations.CastToDateTime(a, info);
 			return (T)v;
 		}
@@ -73,6 +74,7 @@ namespace Altova.Xml
 			else if (v is long) XmlTreeOperations.SetValue(node, info, (long)v);
 			else if (v is bool) XmlTreeOperations.SetValue(node, info, (bool)v);
 			else if (v is double) XmlTreeOperations.SetValue(node, info, (double)v);
+			else if (v is byte[]) XmlTreeOperations.SetValue(node, info, (byte[])v);
 			else XmlTreeOperations.SetValue(node, info, (Altova.Types.DateTime)v);
 		}
 	}

@@ -9,7 +9,16 @@ namespace Altova.Types
 	{
 		System.DateTime value;
 
+		public DateTime() { }
 		public DateTime(System.DateTime value) { this.value = value; }
+
+		// The value as a System.DateTime: with correctTimezone a value that carries a zone is given in this machine's
+		// local time, otherwise (or without a zone) its clock time is returned as written.
+		public System.DateTime GetDateTime(bool correctTimezone)
+		{
+			if (value.Kind == System.DateTimeKind.Unspecified) return value;
+			return correctTimezone ? value.ToLocalTime() : System.DateTime.SpecifyKind(value, System.DateTimeKind.Unspecified);
+		}
 
 		public System.DateTime Value { get { return value; } set { this.value = value; } }
 

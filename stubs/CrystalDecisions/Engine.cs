@@ -27,6 +27,7 @@ namespace CrystalDecisions.CrystalReports.Engine
             ParameterFields = new ParameterFields();
             DataDefinition = new DataDefinition { ParameterFields = ParameterFields };
             ReportDefinition = new ReportDefinition();
+            ReportOptions = new ReportOptions();
         }
 
         public virtual string ResourceName { get; set; }
@@ -38,6 +39,7 @@ namespace CrystalDecisions.CrystalReports.Engine
         public ParameterFields ParameterFields { get; private set; }
         public DataDefinition DataDefinition { get; private set; }
         public ReportDefinition ReportDefinition { get; private set; }
+        public ReportOptions ReportOptions { get; private set; }
 
         /// <summary>Keeps the report's file name (the stand-in does not read the file).</summary>
         public virtual void Load(string filename)
@@ -73,6 +75,13 @@ namespace CrystalDecisions.CrystalReports.Engine
         public virtual void SetParameterValue(string name, object val)
         {
             ParameterFields.Set(name, val);
+        }
+
+        /// <summary>By position: the report's index-th parameter (named by its position when the report has not named it).</summary>
+        public virtual void SetParameterValue(int index, object val)
+        {
+            if (index < ParameterFields.Count) ParameterFields[index].Value = val;
+            else ParameterFields.Set(index.ToString(CultureInfo.InvariantCulture), val);
         }
 
         public virtual void SetParameterValue(string name, object val, string subreport)
@@ -155,6 +164,11 @@ namespace CrystalDecisions.CrystalReports.Engine
     public class DataSourceException : Exception
     {
         public DataSourceException(string message) : base(message) { }
+    }
+
+    public class ReportOptions
+    {
+        public bool EnableSavePreviewPicture { get; set; }
     }
 
     public class PrintOptions

@@ -43,6 +43,24 @@ namespace Dundas.Charting.WebControl
 
     public class DataPointCollection : List<DataPoint>
     {
+        /// <summary>A point per x value: text x values become axis labels, each y collection gives one of the y values
+        /// (collections handed in one object array count as the y collections).</summary>
+        public void DataBindXY(System.Collections.IEnumerable xValues, params System.Collections.IEnumerable[] yValues)
+        {
+            if (yValues.Length == 1 && yValues[0] is object[] outer && Array.TrueForAll(outer, o => o is System.Collections.IEnumerable && !(o is string)))
+                yValues = Array.ConvertAll(outer, o => (System.Collections.IEnumerable)o);
+            var ys = Array.ConvertAll(yValues, y => new List<object>(System.Linq.Enumerable.Cast<object>(y)));
+            int i = 0;
+            foreach (object x in xValues)
+            {
+                var point = new DataPoint { XValue = x is string || x == null ? Count + 1 : Convert.ToDouble(x), AxisLabel = x as string };
+                int k = i;
+                point.YValues = Array.ConvertAll(ys, y => k < y.Count ? Convert.ToDouble(y[k]) : 0);
+                Add(point);
+                i++;
+            }
+        }
+
         /// <summary>Adds a point per record: x from xField, y from yFields, tooltip/label from "ToolTip=Field {format}".</summary>
         public void DataBind(System.Collections.IEnumerable source, string xField, string yFields, string otherFields)
         {

@@ -62,8 +62,30 @@ namespace Obout.Grid
     [ParseChildren(true), PersistChildren(false)]
     public class GridTemplate : Control
     {
+        private GridTemplateContainer container;
+
         [PersistenceMode(PersistenceMode.InnerProperty), TemplateContainer(typeof(GridTemplateContainer))]
         public ITemplate Template { get; set; }
+
+        /// <summary>The template instantiated once outside the rows (the edit form's controls).</summary>
+        public GridTemplateContainer Container
+        {
+            get
+            {
+                if (container == null)
+                {
+                    container = new GridTemplateContainer(null, null, -1);
+                    if (Template != null) Template.InstantiateIn(container);
+                    Controls.Add(container);
+                }
+                return container;
+            }
+        }
+    }
+
+    public class GridTemplateCollection : List<GridTemplate>
+    {
+        public GridTemplate GetById(string id) => Find(t => t.ID == id);
     }
 
     public class GridTemplateContainer : Control, INamingContainer, IDataItemContainer
@@ -105,7 +127,7 @@ namespace Obout.Grid
         public Grid() : base(HtmlTextWriterTag.Table)
         {
             Columns = new ColumnCollection();
-            Templates = new List<GridTemplate>();
+            Templates = new GridTemplateCollection();
             Rows = new GridRowCollection();
             ClientSideEvents = new GridClientSideEvents();
             PageSize = 10;
@@ -114,7 +136,7 @@ namespace Obout.Grid
         [PersistenceMode(PersistenceMode.InnerProperty)]
         public ColumnCollection Columns { get; private set; }
         [PersistenceMode(PersistenceMode.InnerProperty)]
-        public List<GridTemplate> Templates { get; private set; }
+        public GridTemplateCollection Templates { get; private set; }
         [PersistenceMode(PersistenceMode.InnerProperty)]
         public GridClientSideEvents ClientSideEvents { get; private set; }
         public GridRowCollection Rows { get; private set; }

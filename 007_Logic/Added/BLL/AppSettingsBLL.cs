@@ -61,6 +61,13 @@ namespace SupplyTrack.BLL
             return value != null && bool.TryParse(value.Trim(), out result) ? result : (bool?)null;
         }
 
+        public int GetValueInt(string key)
+        {
+            int result;
+            string value = GetValueString(key);
+            return value != null && int.TryParse(value.Trim(), out result) ? result : 0;
+        }
+
         public bool GetValueBool(string key)
         {
             return GetValueBoolNull(key) ?? false;

@@ -22,6 +22,9 @@ namespace SupplyTrack.Objects
         public string Name { get; set; }
         public string FirstName { get; set; }
         public string LastName { get; set; }
+        public string RSUser { get; set; }
+        public string RSTypo { get; set; }
+        public string UserGroup { get; set; }
         public string UserName { get; set; }
         public string Email { get; set; }
         public string Telefono { get; set; }
@@ -131,6 +134,9 @@ namespace SupplyTrack.Objects
     public class EntidadFinder
     {
         public int IdEntidad { get; set; }
+        public bool WMSReception { get; set; }
+        public bool YMSPendingForWMS { get; set; }
+        public int? Transaction { get; set; }
         public int IdEntidadP { get; set; }
         public int IdCompania { get; set; }
         public string NumeroEntidad { get; set; }

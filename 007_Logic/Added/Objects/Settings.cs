@@ -141,7 +141,10 @@ namespace SupplyTrack.Objects
         public bool GenerarFormatoVirtualVenta { get; set; }
         public bool GenerarFormatoMXVenta { get; set; }
         public char IdTipoFacturaA24 { get; set; }
-        public string InvoiceDMLLiteIdIncoterm { get; set; }
+        public int? InvoiceDMLLiteIdIncoterm { get; set; }
+        public char InvoiceDMLLiteType { get; set; }
+        public char InvoiceDMLLiteStatus { get; set; }
+        public char InvoiceDMLLiteStatusIndicador { get; set; }
         public bool GenerarNuevaManifestacionValor { get; set; }
         public bool GenerarDODAPDF { get; set; }
         public bool ValidateLinkInvoicesWithPartidas { get; set; }

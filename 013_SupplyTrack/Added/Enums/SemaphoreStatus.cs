@@ -17,6 +17,7 @@ namespace SupplyTrack.Enums
         SATO,
         Valid,
         White,
-        Yellow
+        Yellow,
+        None
     }
 }

@@ -32,5 +32,8 @@ namespace SupplyTrack.Objects
         public string TAG { get; set; }
         public string TipoOperacion { get; set; }
         public string ValidacionAgencia { get; set; }
+        public string CartaPorte { get; set; }
+        public string Description { get; set; }
+        public string NumeroPedimento { get; set; }
     }
 }

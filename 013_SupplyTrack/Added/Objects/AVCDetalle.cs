@@ -19,5 +19,6 @@ namespace SupplyTrack.Objects
         public string Patente { get; set; }
         public int Plazo { get; set; }
         public string RFC { get; set; }
+        public int IdPedimento { get; set; }
     }
 }

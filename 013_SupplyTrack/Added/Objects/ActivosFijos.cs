@@ -10,5 +10,6 @@ namespace SupplyTrack.Objects
         public string Culture { get; set; }
         public int IdCompania { get; set; } = -1;
         public string Value { get; set; }
+        public int? IdFactura { get; set; }
     }
 }

@@ -10,5 +10,15 @@ namespace SupplyTrack.Objects
         public int IdAffidavitOrigin { get; set; } = -1;
         public int? IdCompany { get; set; }
         public string Reference { get; set; }
+        public bool Active { get; set; }
+        public DateTime? CreationDate { get; set; }
+        public DateTime? EndDate { get; set; }
+        public int? IdAffidavitValid { get; set; }
+        public int IdOriginEntity { get; set; }
+        public string LoginSignature { get; set; }
+        public string Notes { get; set; }
+        public DateTime? SignDate { get; set; }
+        public DateTime? StartDate { get; set; }
+        public bool Validity { get; set; }
     }
 }

@@ -30,5 +30,11 @@ namespace SupplyTrack.Objects
         public int? StatusDigitalization { get; set; }
         public string TipoDigitalizacionVUCEM { get; set; }
         public string UserDigitalization { get; set; }
+        public DateTime? DigitalizationDate { get; set; }
+        public string DocumentNumber { get; set; }
+        public string FileType { get; set; }
+        public bool HasDigitalization { get; set; }
+        public string NumeroDocumento { get; set; }
+        public DateTime? eDocumentDate { get; set; }
     }
 }

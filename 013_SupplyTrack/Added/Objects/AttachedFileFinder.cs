@@ -15,5 +15,9 @@ namespace SupplyTrack.Objects
         public int IdAttachmentType { get; set; } = -1;
         public int IdDocumentType { get; set; } = -1;
         public int idImportExportForm { get; set; }
+        public string Contenedor { get; set; }
+        public DateTime FechaFactura { get; set; }
+        public int? IdFactura { get; set; }
+        public bool YMSDetail { get; set; }
     }
 }

@@ -15,5 +15,6 @@ namespace SupplyTrack.Objects
         public string TypeKey_String { get; set; }
         public string ValidationMessage { get; set; }
         public string ValidationRegex { get; set; }
+        public string DisplayName { get; set; }
     }
 }

@@ -17,5 +17,7 @@ namespace SupplyTrack.Objects
         public bool IsSAAIM3 { get; set; }
         public string Key { get; set; }
         public bool Mandatory { get; set; }
+        public string DisplayName { get; set; }
+        public int IdCompany { get; set; }
     }
 }

@@ -14,5 +14,8 @@ namespace SupplyTrack.Objects
         public int IdCompany { get; set; } = -1;
         public int IdDocumentReference { get; set; } = -1;
         public int IdDocumentType { get; set; } = -1;
+        public System.DateTime ModifiedDate { get; set; }
+        public string ModifiedUser { get; set; }
+        public string ReceivedBy { get; set; }
     }
 }

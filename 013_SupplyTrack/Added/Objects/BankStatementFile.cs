@@ -12,5 +12,16 @@ namespace SupplyTrack.Objects
         public int IdAccount { get; set; } = -1;
         public int IdCompany { get; set; } = -1;
         public string Login { get; set; }
+        public int BalanceDay { get; set; }
+        public string AccountName { get; set; }
+        public string Banco { get; set; }
+        public int IdCuenta { get; set; }
+        public string MinimumBalance { get; set; }
+        public string Moneda { get; set; }
+        public string NumeroCuenta { get; set; }
+        public string RazonSocial { get; set; }
+        public string Sucursal { get; set; }
+        public DateTime? UploadDate { get; set; }
+        public string User { get; set; }
     }
 }

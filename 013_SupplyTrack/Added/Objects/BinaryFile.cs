@@ -13,5 +13,6 @@ namespace SupplyTrack.Objects
         public int FileLength { get; set; }
         public string FileName { get; set; }
         public string FileType { get; set; }
+        public string FileURL { get; set; }
     }
 }

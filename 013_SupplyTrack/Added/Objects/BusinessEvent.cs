@@ -12,6 +12,11 @@ namespace SupplyTrack.Objects
         public int IdBusinessEvent { get; set; } = -1;
         public int IdDocumentType { get; set; } = -1;
         public int IdMilestoneConfig { get; set; } = -1;
-        public string Manual { get; set; }
+        public bool Manual { get; set; }
+        // general event codes looked up by GetBusinessEventbyCode (no caller names one yet)
+        public enum EventGeneralCode { }
+        public string Description { get; set; }
+        public string EventClass { get; set; }
+        public string Name { get; set; }
     }
 }

@@ -15,5 +15,7 @@ namespace SupplyTrack.Objects
         public string EventCode { get; set; }
         public bool HasPattern { get; set; }
         public int IdBusinessEvent { get; set; } = -1;
+        public int IdMilestoneConfig { get; set; }
+        public bool IsSelectable { get; set; }
     }
 }

@@ -7,7 +7,7 @@ namespace SupplyTrack.Objects
     [Serializable]
     public class CargoExtra
     {
-        public object Clone() { throw new NotImplementedException(); }
+        public object Clone() { return MemberwiseClone(); }
         public string Culture { get; set; }
         public string EquipmentNumber { get; set; }
         public decimal EstimatedTotal { get; set; }
@@ -31,5 +31,7 @@ namespace SupplyTrack.Objects
         public string Tipo { get; set; }
         public string TipoPago { get; set; }
         public decimal Total { get; set; }
+        public int Difference { get; set; }
+        public int Item { get; set; }
     }
 }

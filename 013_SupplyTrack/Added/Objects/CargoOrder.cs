@@ -15,5 +15,36 @@ namespace SupplyTrack.Objects
         public string IDsCompania { get; set; }
         public string OperationType { get; set; }
         public string Value { get; set; }
+        public decimal AmountFreight { get; set; }
+        public string BillTo { get; set; }
+        public string Carrier { get; set; }
+        public DateTime? CreationDate { get; set; }
+        public int DFCiudad { get; set; }
+        public string DFCodigoPostal { get; set; }
+        public string DFDireccion { get; set; }
+        public int DFEstado { get; set; }
+        public int DFPais { get; set; }
+        public string DFRazonSocial { get; set; }
+        public string DFTaxId { get; set; }
+        public string DeliverInstructions { get; set; }
+        public string DeliverTo { get; set; }
+        public DateTime? ETA { get; set; }
+        public string EquipmentNumber { get; set; }
+        public string GuideNumber { get; set; }
+        public int IdBoxType { get; set; }
+        public int IdCargoType { get; set; }
+        public int IdCurrency { get; set; }
+        public int? IdDestinoFinal { get; set; }
+        public int? IdEquipment { get; set; }
+        public int? IdFreightPaidTo { get; set; }
+        public int IdFreightType { get; set; }
+        public int IdShipmentTransportType { get; set; }
+        public string Operator { get; set; }
+        public DateTime OutDate { get; set; }
+        public string PlatesVehicle { get; set; }
+        public string Status { get; set; }
+        public bool Transbordo { get; set; }
+        public string Transfer { get; set; }
+        public bool Transhipment { get; set; }
     }
 }

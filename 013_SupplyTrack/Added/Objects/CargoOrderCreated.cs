@@ -7,5 +7,6 @@ namespace SupplyTrack.Objects
     [Serializable]
     public class CargoOrderCreated
     {
+        public int idCargoOrder { get; set; }
     }
 }

@@ -8,10 +8,13 @@ namespace SupplyTrack.Objects
     public class CargoOrderNumberPattern
     {
         public bool Active { get; set; }
-        public string GenerateNumber(long p0) { throw new NotImplementedException(); }
+        public string GenerateNumber(long number) { return NumberPatternRule.Generate(Prefix, SequenceLength, number); }
         public int IdOfficeLocation { get; set; } = -1;
         public long InitialValue { get; set; }
         public char OperationType { get; set; }
-        public long? ParseNumber(object p0) { throw new NotImplementedException(); }
+        public long? ParseNumber(object number) { return NumberPatternRule.Parse(Prefix, number); }
+        public string Prefix { get; set; }
+        public int? SequenceLength { get; set; }
+        public int? IdCargoOrderNumberPattern { get; set; }
     }
 }

@@ -5,7 +5,7 @@ using System.Collections.Generic;
 namespace SupplyTrack.Objects
 {
     [Serializable]
-    public class CargoRelease
+    public class CargoRelease : Generic
     {
         public string Bundles { get; set; }
         public DateTime? Date { get; set; }
@@ -42,5 +42,10 @@ namespace SupplyTrack.Objects
         public string TruckNumber { get; set; }
         public string UserNameCR { get; set; }
         public decimal? Weight { get; set; }
+        public string IdentificadorTransporte { get; set; }
+        public string Location { get; set; }
+        public int? IdPackageType { get; set; }
+        public bool LstIdInvoiceDetails { get; set; }
+        public int? UnitOfMeasure { get; set; }
     }
 }

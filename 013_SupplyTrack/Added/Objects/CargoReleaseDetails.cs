@@ -35,5 +35,26 @@ namespace SupplyTrack.Objects
         public decimal RequiredQuantity { get; set; }
         public decimal ShippedQuantity { get; set; }
         public string Status { get; set; }
+        public int ConfirmedQty { get; set; }
+        public string CUM { get; set; }
+        public System.DateTime DateAuthorized { get; set; }
+        public System.DateTime? ExpirationCarrierDate { get; set; }
+        public int IdBLPackage { get; set; }
+        public int? IdCarrier { get; set; }
+        public int IdCarrierDefault { get; set; }
+        public int IdPackType { get; set; }
+        public int IdPackTypeConfirmed { get; set; }
+        public int IdPickupConfirmation { get; set; }
+        public int IdPickupRequest { get; set; }
+        public int PackQty { get; set; }
+        public string PackTypeConfirmed { get; set; }
+        public string PartModelDescription { get; set; }
+        public string PartModelNumber { get; set; }
+        public System.DateTime PickConfirmationDate { get; set; }
+        public string SupplierCustomer { get; set; }
+        public string SupplierCustomerNumber { get; set; }
+        public bool ToConfirm { get; set; }
+        public string Authorized { get; set; }
+        public bool HasMaxMinConfig { get; set; }
     }
 }

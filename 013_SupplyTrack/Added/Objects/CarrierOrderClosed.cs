@@ -11,5 +11,13 @@ namespace SupplyTrack.Objects
         public int IdCarrier { get; set; } = -1;
         public int IdCompany { get; set; } = -1;
         public int IdInvoice { get; set; } = -1;
+        public System.DateTime ExpirationCarrier { get; set; }
+        public int IdInvoiceDetail { get; set; }
+        public int IdTransportDocument { get; set; }
+        public string TransportDocument { get; set; }
+        public DateTime? DeliveryDate { get; set; }
+        public int IdDestination { get; set; }
+        public int IdOrder { get; set; }
+        public int IdSupplier { get; set; }
     }
 }

@@ -7,5 +7,11 @@ namespace SupplyTrack.Objects
     [Serializable]
     public class CarrierPerformanceFinder
     {
+        public int IdCompany { get; set; }
+        public int IdLocation { get; set; }
+        public int IdOperationType { get; set; }
+        public int IdTransportSupplier { get; set; }
+        public string Type { get; set; }
+        public int Year { get; set; }
     }
 }

@@ -8,5 +8,9 @@ namespace SupplyTrack.Objects
     public class CartaPorteByDODA
     {
         public string Folio { get; set; }
+        public bool Active { get; set; }
+        public DateTime? CreationDate { get; set; }
+        public int IdDoda { get; set; }
+        public DateTime? ModifiedDate { get; set; }
     }
 }

@@ -5,7 +5,7 @@ using System.Collections.Generic;
 namespace SupplyTrack.Objects
 {
     [Serializable]
-    public class CatCurrency
+    public class CatCurrency : Generic
     {
         public bool Active { get; set; }
         public string CodigoISO2 { get; set; }
@@ -15,5 +15,6 @@ namespace SupplyTrack.Objects
         public decimal Factor { get; set; }
         public int IdCatalog { get; set; } = -1;
         public string Name { get; set; }
+        public string CodigoISONum { get; set; }
     }
 }

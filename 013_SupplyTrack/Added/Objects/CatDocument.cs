@@ -5,8 +5,9 @@ using System.Collections.Generic;
 namespace SupplyTrack.Objects
 {
     [Serializable]
-    public class CatDocument
+    public class CatDocument : Generic
     {
         public string URL { get; set; }
+        public int IdCatalog { get; set; }
     }
 }

@@ -5,8 +5,9 @@ using System.Collections.Generic;
 namespace SupplyTrack.Objects
 {
     [Serializable]
-    public class CatEquipmentType
+    public class CatEquipmentType : Generic
     {
         public string Description { get; set; }
+        public int IdCatalog { get; set; }
     }
 }

@@ -5,8 +5,10 @@ using System.Collections.Generic;
 namespace SupplyTrack.Objects
 {
     [Serializable]
-    public class CatGuardHouse
+    public class CatGuardHouse : Generic
     {
         public int IdCatalog { get; set; } = -1;
+        public string Description { get; set; }
+        public int IdLocation { get; set; }
     }
 }

@@ -8,5 +8,6 @@ namespace SupplyTrack.Objects
     public class CatInvoiceERPType
     {
         public int IdInvoiceType { get; set; } = -1;
+        public string Description { get; set; }
     }
 }

@@ -5,7 +5,7 @@ using System.Collections.Generic;
 namespace SupplyTrack.Objects
 {
     [Serializable]
-    public class CatInvoiceType
+    public class CatInvoiceType : Generic
     {
         public string Code { get; set; }
     }

@@ -5,7 +5,7 @@ using System.Collections.Generic;
 namespace SupplyTrack.Objects
 {
     [Serializable]
-    public class CatMaterialType
+    public class CatMaterialType : Generic
     {
         public int IdCatalog { get; set; } = -1;
     }

@@ -5,7 +5,7 @@ using System.Collections.Generic;
 namespace SupplyTrack.Objects
 {
     [Serializable]
-    public class CatMeasureUnit
+    public class CatMeasureUnit : Generic
     {
         public int IdCatalog { get; set; } = -1;
         public string Type { get; set; }

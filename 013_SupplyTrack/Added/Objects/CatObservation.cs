@@ -5,8 +5,10 @@ using System.Collections.Generic;
 namespace SupplyTrack.Objects
 {
     [Serializable]
-    public class CatObservation
+    public class CatObservation : Generic
     {
         public string Description { get; set; }
+        public int IdCatalog { get; set; } = -1;
+        public string Name { get; set; }
     }
 }

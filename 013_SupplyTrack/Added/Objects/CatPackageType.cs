@@ -5,8 +5,9 @@ using System.Collections.Generic;
 namespace SupplyTrack.Objects
 {
     [Serializable]
-    public class CatPackageType
+    public class CatPackageType : Generic
     {
         public int IdCatalog { get; set; } = -1;
+        public string Name { get; set; }
     }
 }

@@ -5,7 +5,7 @@ using System.Collections.Generic;
 namespace SupplyTrack.Objects
 {
     [Serializable]
-    public class CatPaymentPeriod
+    public class CatPaymentPeriod : Generic
     {
         public bool Active { get; set; }
         public string Culture { get; set; }

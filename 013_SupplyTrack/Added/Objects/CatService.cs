@@ -5,7 +5,7 @@ using System.Collections.Generic;
 namespace SupplyTrack.Objects
 {
     [Serializable]
-    public class CatService
+    public class CatService : Generic
     {
         public string AnnexType { get; set; }
         public string Description { get; set; }
@@ -14,5 +14,10 @@ namespace SupplyTrack.Objects
         public int IdCatalog { get; set; } = -1;
         public string Name { get; set; }
         public string ServiceNumber { get; set; }
+        public bool Active { get; set; }
+        public int Classification { get; set; }
+        public string Culture { get; set; }
+        public int IdCompany { get; set; }
+        public int IdTransportMode { get; set; }
     }
 }

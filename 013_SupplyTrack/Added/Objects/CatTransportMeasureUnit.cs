@@ -5,7 +5,7 @@ using System.Collections.Generic;
 namespace SupplyTrack.Objects
 {
     [Serializable]
-    public class CatTransportMeasureUnit
+    public class CatTransportMeasureUnit : Generic
     {
     }
 }

@@ -5,7 +5,7 @@ using System.Collections.Generic;
 namespace SupplyTrack.Objects
 {
     [Serializable]
-    public class CatUseType
+    public class CatUseType : Generic
     {
         public int IdCatalog { get; set; } = -1;
     }

@@ -8,11 +8,13 @@ namespace SupplyTrack.Objects
     /// A catalog entry: its id (int, or the culture code for CatLanguage), name and description in a culture.
     /// </summary>
     [Serializable]
-    public class Catalog
+    public class Catalog : Generic
     {
         public object IdCatalog { get; set; }
-        public string Name { get; set; } = string.Empty;
-        public string Description { get; set; } = string.Empty;
+        protected string name = string.Empty;
+        protected string description = string.Empty;
+        public virtual string Name { get { return name; } set { name = value; } }
+        public virtual string Description { get { return description; } set { description = value; } }
         public string Culture { get; set; } = string.Empty;
     }
 

@@ -7,5 +7,6 @@ namespace SupplyTrack.Objects
     [Serializable]
     public class CatalogoErrorPECE
     {
+        public string ErrorDescription { get; set; }
     }
 }

@@ -16,5 +16,7 @@ namespace SupplyTrack.Objects
         public int IdDocumentType { get; set; } = -1;
         public bool IsDefault { get; set; }
         public string Name { get; set; }
+        public string IdModule { get; set; }
+        public bool? Activo { get; set; }
     }
 }

@@ -10,5 +10,7 @@ namespace SupplyTrack.Objects
         public string Culture { get; set; }
         public string IdActor { get; set; }
         public int IdCauseFactor { get; set; } = -1;
+        public string Description { get; set; }
+        public string IdModule { get; set; }
     }
 }

@@ -10,5 +10,6 @@ namespace SupplyTrack.Objects
         public int IdClave { get; set; } = -1;
         public string TipoOperacion { get; set; }
         public bool Virtual { get; set; }
+        public bool ActivoFilter { get; set; }
     }
 }

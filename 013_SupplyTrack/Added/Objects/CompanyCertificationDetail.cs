@@ -7,5 +7,8 @@ namespace SupplyTrack.Objects
     [Serializable]
     public class CompanyCertificationDetail
     {
+        public int IdClave { get; set; }
+        public int IdCompanyCertification { get; set; }
+        public string Temporality { get; set; }
     }
 }

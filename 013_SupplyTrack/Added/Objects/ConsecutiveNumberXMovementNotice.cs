@@ -12,5 +12,7 @@ namespace SupplyTrack.Objects
         public string ConsecutiveNumberStarting { get; set; }
         public int JulianoDay { get; set; }
         public int PatentNumber { get; set; }
+        public int IdConsecutiveNumberXMovementNotice { get; set; }
+        public int IdPatente { get; set; }
     }
 }

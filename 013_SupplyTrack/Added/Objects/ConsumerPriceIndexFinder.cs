@@ -7,5 +7,12 @@ namespace SupplyTrack.Objects
     [Serializable]
     public class ConsumerPriceIndexFinder
     {
+        public string Culture { get; set; }
+        public string Extension { get; set; }
+        public int IdCountry { get; set; }
+        public int Month { get; set; }
+        public string Surcharge { get; set; }
+        public decimal Value { get; set; }
+        public int Year { get; set; }
     }
 }

@@ -30,6 +30,9 @@ namespace SupplyTrack.Objects
         public char Origin { get; set; }
         public int IdProcessingFile { get; set; } = -1;
         public IList<ConsumptionOrderDetail> lstPartsOriginal { get; set; }
+        public DateTime? DateEnd { get; set; }
+        public DateTime? DateInit { get; set; }
+        public string IdShippingNotice { get; set; }
     }
 
     [Serializable]
@@ -66,5 +69,7 @@ namespace SupplyTrack.Objects
         public string Date { get; set; }
         public bool IsValid { get; set; }
         public string LogMessage { get; set; }
+        public bool CanDeleted { get; set; }
+        public string Status { get; set; }
     }
 }

@@ -14,5 +14,7 @@ namespace SupplyTrack.Objects
         public int IdEntidad { get; set; } = -1;
         public int IdPartesXOrdenCompra { get; set; } = -1;
         public string Numero { get; set; }
+        public System.DateTime Fecha { get; set; }
+        public int IdContrato { get; set; }
     }
 }

@@ -8,8 +8,25 @@ namespace SupplyTrack.Objects
     public class ConversionesUnidadesMedida
     {
         public bool Activo { get; set; }
-        public bool CanConvert(int p0, int p1) { throw new NotImplementedException(); }
-        public object Convert(int p0, int p1, object p2) { throw new NotImplementedException(); }
+        /// <summary>True when this conversion (or its inverse) goes from one unit to the other, or both are the same unit.</summary>
+        public bool CanConvert(int idUnitFrom, int idUnitTo)
+        {
+            if (idUnitFrom == idUnitTo)
+                return true;
+            if (!Factor.HasValue || Factor.Value == 0)
+                return false;
+            return (IdUnidadOrigen == idUnitFrom && IdUnidadDestino == idUnitTo) || (IdUnidadOrigen == idUnitTo && IdUnidadDestino == idUnitFrom);
+        }
+
+        /// <summary>The quantity in the target unit: times Factor going origin to destination, divided by it the other way.</summary>
+        public decimal Convert(int idUnitFrom, int idUnitTo, decimal quantity)
+        {
+            if (idUnitFrom == idUnitTo)
+                return quantity;
+            if (!CanConvert(idUnitFrom, idUnitTo))
+                throw new InvalidOperationException("No conversion from unit " + idUnitFrom + " to unit " + idUnitTo);
+            return IdUnidadOrigen == idUnitFrom ? quantity * Factor.Value : quantity / Factor.Value;
+        }
         public decimal? Factor { get; set; }
         public int? IdConversion { get; set; }
         public int IdParte { get; set; } = -1;
@@ -18,5 +35,7 @@ namespace SupplyTrack.Objects
         public int IdUnidadDestino { get; set; } = -1;
         public int IdUnidadOrigen { get; set; } = -1;
         public bool Modificable { get; set; }
+        public int? IdCustomsBroker { get; set; }
+        public bool? IsDefault { get; set; }
     }
 }

@@ -15,5 +15,8 @@ namespace SupplyTrack.Objects
         public int IdTargetUnit { get; set; } = -1;
         public string UMC { get; set; }
         public string UMP { get; set; }
+        public string Cultura { get; set; }
+        public string Login { get; set; }
+        public bool Active { get; set; }
     }
 }

@@ -8,5 +8,11 @@ namespace SupplyTrack.Objects
     public class Corporate
     {
         public int IdCorporate { get; set; } = -1;
+        public bool Active { get; set; }
+        public string CorporateName { get; set; }
+        public string CorporateNumber { get; set; }
+        public DateTime? CreatedDate { get; set; }
+        public DateTime? ModifiedDate { get; set; }
+        public string ModifiedUser { get; set; }
     }
 }

@@ -7,5 +7,10 @@ namespace SupplyTrack.Objects
     [Serializable]
     public class CorporateCompany
     {
+        public DateTime? CreationDate { get; set; }
+        public int IdCompany { get; set; } = -1;
+        public int IdCorporate { get; set; } = -1;
+        public DateTime? ModifiedDate { get; set; }
+        public string ModifiedUser { get; set; }
     }
 }

@@ -9,5 +9,8 @@ namespace SupplyTrack.Objects
     {
         public string CompanyNumber { get; set; }
         public string RazonSocial { get; set; }
+        public int Active { get; set; }
+        public string CorporateName { get; set; }
+        public string CorporateNumber { get; set; }
     }
 }

@@ -13,5 +13,8 @@ namespace SupplyTrack.Objects
         public int IdServicio { get; set; } = -1;
         public int IdTabulador { get; set; } = -1;
         public string LstIdsNotToDelete { get; set; }
+        public decimal De { get; set; }
+        public decimal Distancia { get; set; }
+        public decimal Hasta { get; set; }
     }
 }

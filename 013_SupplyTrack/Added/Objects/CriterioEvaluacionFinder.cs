@@ -7,5 +7,6 @@ namespace SupplyTrack.Objects
     [Serializable]
     public class CriterioEvaluacionFinder
     {
+        public string Culture { get; set; }
     }
 }

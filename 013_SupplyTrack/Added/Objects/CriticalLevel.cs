@@ -9,5 +9,6 @@ namespace SupplyTrack.Objects
     {
         public string Code { get; set; }
         public int IdCriticalLevel { get; set; } = -1;
+        public string Culture { get; set; }
     }
 }

@@ -8,5 +8,6 @@ namespace SupplyTrack.Objects
     public class CustomCode
     {
         public int IdCatalogo { get; set; } = -1;
+        public int IdCodigo { get; set; }
     }
 }

@@ -12,5 +12,13 @@ namespace SupplyTrack.Objects
         public string tableAlias { get; set; }
         public string tableName { get; set; }
         public string UpdatedData { get; set; }
+        public string CreatedBy { get; set; }
+        public string Description { get; set; }
+        public string DisplayName { get; set; }
+        public int IdCustomQuery { get; set; }
+        public string LoginCreatedBy { get; set; }
+        public string ModifiedBy { get; set; }
+        public string indexTable { get; set; }
+        public string table { get; set; }
     }
 }

@@ -11,5 +11,8 @@ namespace SupplyTrack.Objects
         public string CreatedBy { get; set; }
         public int IdCustomerInventory { get; set; } = -1;
         public string Number { get; set; }
+        public int IdCompany { get; set; }
+        public int IdCustomer { get; set; }
+        public DateTime? IssueDate { get; set; }
     }
 }

@@ -8,5 +8,9 @@ namespace SupplyTrack.Objects
     public class CustomerInventoryDetail
     {
         public int Quantity { get; set; }
+        public int IdCustomerInventory { get; set; }
+        public int IdModel { get; set; }
+        public int IdUnit { get; set; }
+        public int ObjectGuid { get; set; }
     }
 }

@@ -7,5 +7,7 @@ namespace SupplyTrack.Objects
     [Serializable]
     public class CustomerInventorySettling
     {
+        public int IdCustomerInventorySettling { get; set; } = -1;
+        public double SettledQuantity { get; set; }
     }
 }

@@ -27,5 +27,8 @@ namespace SupplyTrack.Objects
         public bool Subassembly { get; set; }
         public string TypeUOM { get; set; }
         public string UOM { get; set; }
+        public bool CanDeleted { get; set; }
+        public int LineNumber { get; set; }
+        public string Status { get; set; }
     }
 }

@@ -33,5 +33,7 @@ namespace SupplyTrack.Objects
         public string ScrapQty { get; set; }
         public string StartDate { get; set; }
         public string UOM { get; set; }
+        public bool CanDeleted { get; set; }
+        public string Status { get; set; }
     }
 }

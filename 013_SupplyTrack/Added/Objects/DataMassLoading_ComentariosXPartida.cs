@@ -15,5 +15,11 @@ namespace SupplyTrack.Objects
         public string LogMessage { get; set; }
         public string NumeroPedimento { get; set; }
         public string Patente { get; set; }
+        public bool CanDeleted { get; set; }
+        public string FillAll { get; set; }
+        public int Internalid { get; set; }
+        public string LimitFillAll { get; set; }
+        public string StartFillAll { get; set; }
+        public string Status { get; set; }
     }
 }

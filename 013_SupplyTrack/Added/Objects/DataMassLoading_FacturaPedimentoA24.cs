@@ -36,5 +36,12 @@ namespace SupplyTrack.Objects
         public string UMC { get; set; }
         public string UMP { get; set; }
         public string UMT { get; set; }
+        public bool CanDeleted { get; set; }
+        public string ClavePedimento { get; set; }
+        public string FillAll { get; set; }
+        public int Internalid { get; set; }
+        public string LimitFillAll { get; set; }
+        public string StartFillAll { get; set; }
+        public string Status { get; set; }
     }
 }

@@ -7,5 +7,14 @@ namespace SupplyTrack.Objects
     [Serializable]
     public class DataMassLoading_IdentificadoresXFraccion
     {
+        public bool CanDeleted { get; set; }
+        public string ClaveIdentificador { get; set; }
+        public string ClavePedimento { get; set; }
+        public string Fraccion { get; set; }
+        public int IdProcessingFile { get; set; }
+        public bool IsValid { get; set; }
+        public string LogMessage { get; set; }
+        public string Status { get; set; }
+        public string TipoOperacion { get; set; }
     }
 }

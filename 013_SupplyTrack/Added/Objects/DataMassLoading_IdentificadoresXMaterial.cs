@@ -21,5 +21,7 @@ namespace SupplyTrack.Objects
         public string NumeroMaterial { get; set; }
         public string TipoMaterial { get; set; }
         public string TipoOperacion { get; set; }
+        public bool CanDeleted { get; set; }
+        public string Status { get; set; }
     }
 }

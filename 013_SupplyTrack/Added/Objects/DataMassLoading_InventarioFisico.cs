@@ -22,5 +22,7 @@ namespace SupplyTrack.Objects
         public string StorageLocation { get; set; }
         public string UnitOfMeasurement { get; set; }
         public string Year { get; set; }
+        public bool CanDeleted { get; set; }
+        public string Status { get; set; }
     }
 }

@@ -7,5 +7,10 @@ namespace SupplyTrack.Objects
     [Serializable]
     public class DataMassLoading_InventoryAdjustments
     {
+        public bool CanDeleted { get; set; }
+        public bool IsValid { get; set; }
+        public string LogMessage { get; set; }
+        public int MaterialNumber { get; set; }
+        public string Status { get; set; }
     }
 }

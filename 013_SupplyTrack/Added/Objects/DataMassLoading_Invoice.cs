@@ -118,5 +118,7 @@ namespace SupplyTrack.Objects
         public string UUID { get; set; }
         public string ValorDolar { get; set; }
         public string ValorServicios { get; set; }
+        public bool CanDeleted { get; set; }
+        public string Status { get; set; }
     }
 }

@@ -53,5 +53,7 @@ namespace SupplyTrack.Objects
         public string UMT { get; set; }
         public decimal? ValorAgregado { get; set; }
         public string ValorAgregadoUnitario { get; set; }
+        public bool CanDeleted { get; set; }
+        public string Status { get; set; }
     }
 }

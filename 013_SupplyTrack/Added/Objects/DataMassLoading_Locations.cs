@@ -33,5 +33,11 @@ namespace SupplyTrack.Objects
         public string TipoUbicacion { get; set; }
         public string WMS { get; set; }
         public string YMS { get; set; }
+        public bool CanDeleted { get; set; }
+        public string FillAll { get; set; }
+        public int Internalid { get; set; }
+        public string LimitFillAll { get; set; }
+        public string StartFillAll { get; set; }
+        public string Status { get; set; }
     }
 }

@@ -25,5 +25,7 @@ namespace SupplyTrack.Objects
         public string USHTS { get; set; }
         public string Weight { get; set; }
         public string Width { get; set; }
+        public bool CanDeleted { get; set; }
+        public string Status { get; set; }
     }
 }

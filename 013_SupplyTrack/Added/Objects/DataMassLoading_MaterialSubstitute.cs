@@ -19,5 +19,7 @@ namespace SupplyTrack.Objects
         public string ScrapQty { get; set; }
         public string StartDate { get; set; }
         public string WasteQty { get; set; }
+        public bool CanDeleted { get; set; }
+        public string Status { get; set; }
     }
 }

@@ -13,5 +13,7 @@ namespace SupplyTrack.Objects
         public string LogMessage { get; set; }
         public string MaterialNumber { get; set; }
         public string TargetQuantity { get; set; }
+        public bool CanDeleted { get; set; }
+        public string Status { get; set; }
     }
 }

@@ -17,5 +17,7 @@ namespace SupplyTrack.Objects
         public int? UOM { get; set; }
         public string VarianceQuantity { get; set; }
         public string WorkOrder { get; set; }
+        public bool CanDeleted { get; set; }
+        public string Status { get; set; }
     }
 }

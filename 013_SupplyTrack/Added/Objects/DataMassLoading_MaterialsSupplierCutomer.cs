@@ -39,5 +39,6 @@ namespace SupplyTrack.Objects
         public string TransitTime { get; set; }
         public string TransportType { get; set; }
         public string Width { get; set; }
+        public bool CanDeleted { get; set; }
     }
 }

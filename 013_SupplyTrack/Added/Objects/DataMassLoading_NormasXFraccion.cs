@@ -19,5 +19,7 @@ namespace SupplyTrack.Objects
         public string LogMessage { get; set; }
         public string NumeroPermiso { get; set; }
         public string TipoOperacion { get; set; }
+        public bool CanDeleted { get; set; }
+        public string Status { get; set; }
     }
 }

@@ -35,5 +35,11 @@ namespace SupplyTrack.Objects
         public string UbicacionCompania { get; set; }
         public string UbicacionEmbarque { get; set; }
         public string UbicacionProveedorCliente { get; set; }
+        public bool CanDeleted { get; set; }
+        public string Company { get; set; }
+        public string InternalRequestOriginPlant { get; set; }
+        public int MaterialNumber { get; set; }
+        public string OrderType { get; set; }
+        public int ShipperEntityNumber { get; set; }
     }
 }

@@ -28,5 +28,6 @@ namespace SupplyTrack.Objects
         public string UbicacionProveedorCliente { get; set; }
         public string UMC { get; set; }
         public string UMP { get; set; }
+        public bool CanDeleted { get; set; }
     }
 }

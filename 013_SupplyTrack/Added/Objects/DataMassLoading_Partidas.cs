@@ -52,5 +52,11 @@ namespace SupplyTrack.Objects
         public string ValorComercial { get; set; }
         public string ValorUSDExpo_ValorAduanaImpo { get; set; }
         public string Vinculacion { get; set; }
+        public bool CanDeleted { get; set; }
+        public string FillAll { get; set; }
+        public int Internalid { get; set; }
+        public string LimitFillAll { get; set; }
+        public string StartFillAll { get; set; }
+        public string Status { get; set; }
     }
 }

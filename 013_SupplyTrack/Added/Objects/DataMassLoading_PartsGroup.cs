@@ -14,5 +14,7 @@ namespace SupplyTrack.Objects
         public string LogMessage { get; set; }
         public string MaterialNumber { get; set; }
         public string Name { get; set; }
+        public bool CanDeleted { get; set; }
+        public string Status { get; set; }
     }
 }

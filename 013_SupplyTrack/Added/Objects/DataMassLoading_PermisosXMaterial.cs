@@ -19,5 +19,7 @@ namespace SupplyTrack.Objects
         public string NumeroPermiso { get; set; }
         public char Tipo { get; set; }
         public string ValorComercialDolares { get; set; }
+        public bool CanDeleted { get; set; }
+        public string Status { get; set; }
     }
 }

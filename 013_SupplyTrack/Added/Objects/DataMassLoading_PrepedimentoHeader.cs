@@ -51,5 +51,11 @@ namespace SupplyTrack.Objects
         public string ValorAduana { get; set; }
         public string ValorComercial { get; set; }
         public string ValorDolares { get; set; }
+        public bool CanDeleted { get; set; }
+        public string FillAll { get; set; }
+        public int Internalid { get; set; }
+        public string LimitFillAll { get; set; }
+        public string StartFillAll { get; set; }
+        public string Status { get; set; }
     }
 }

@@ -33,5 +33,7 @@ namespace SupplyTrack.Objects
         public string UMT { get; set; }
         public bool UpdateRelationship { get; set; }
         public int ValuationMethod { get; set; }
+        public bool CanDeleted { get; set; }
+        public string Status { get; set; }
     }
 }

@@ -23,5 +23,10 @@ namespace SupplyTrack.Objects
         public string UOM { get; set; }
         public string UOMBase { get; set; }
         public string WasteQuantity { get; set; }
+        public bool CanDeleted { get; set; }
+        public string Company { get; set; }
+        public string MaterialNumberType { get; set; }
+        public int PartNumber { get; set; }
+        public string Status { get; set; }
     }
 }

@@ -20,5 +20,11 @@ namespace SupplyTrack.Objects
         public string Patente { get; set; }
         public string Pedimento { get; set; }
         public string Quantity { get; set; }
+        public bool CanDeleted { get; set; }
+        public string FillAll { get; set; }
+        public int Internalid { get; set; }
+        public string LimitFillAll { get; set; }
+        public string StartFillAll { get; set; }
+        public string Status { get; set; }
     }
 }

@@ -18,5 +18,11 @@ namespace SupplyTrack.Objects
         public string OrderNumber { get; set; }
         public string Quantity { get; set; }
         public string ReferenceNumber { get; set; }
+        public bool CanDeleted { get; set; }
+        public string FillAll { get; set; }
+        public int Internalid { get; set; }
+        public string LimitFillAll { get; set; }
+        public string StartFillAll { get; set; }
+        public string Status { get; set; }
     }
 }

@@ -17,5 +17,11 @@ namespace SupplyTrack.Objects
         public string OriginUnit { get; set; }
         public string PartNumber { get; set; }
         public string SupplierNumber { get; set; }
+        public bool CanDeleted { get; set; }
+        public string FillAll { get; set; }
+        public int Internalid { get; set; }
+        public string LimitFillAll { get; set; }
+        public string StartFillAll { get; set; }
+        public string Status { get; set; }
     }
 }

@@ -19,5 +19,11 @@ namespace SupplyTrack.Objects
         public string UMCodeSpanish { get; set; }
         public string UMType { get; set; }
         public string USCustomsCode { get; set; }
+        public bool CanDeleted { get; set; }
+        public string FillAll { get; set; }
+        public int Internalid { get; set; }
+        public string LimitFillAll { get; set; }
+        public string StartFillAll { get; set; }
+        public string Status { get; set; }
     }
 }

@@ -12,5 +12,7 @@ namespace SupplyTrack.Objects
         public string MaterialNumber { get; set; }
         public char MaterialType { get; set; }
         public string SpanishDescription { get; set; }
+        public bool CanDeleted { get; set; }
+        public string Status { get; set; }
     }
 }

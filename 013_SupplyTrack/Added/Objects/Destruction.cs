@@ -13,5 +13,7 @@ namespace SupplyTrack.Objects
         public int IdCompany { get; set; } = -1;
         public int IdDestruction { get; set; } = -1;
         public string User { get; set; }
+        public System.DateTime EndDate { get; set; }
+        public System.DateTime StartDate { get; set; }
     }
 }

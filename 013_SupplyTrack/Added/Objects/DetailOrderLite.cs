@@ -17,5 +17,12 @@ namespace SupplyTrack.Objects
         public decimal Peso { get; set; }
         public decimal PrecioUnitario { get; set; }
         public string Tipo { get; set; }
+        public decimal CantidadOrdenada { get; set; }
+        public string Descripcion { get; set; }
+        public bool Hazmat { get; set; }
+        public int Item { get; set; }
+        public string NumeroOrden { get; set; }
+        public string NumeroParteCompania { get; set; }
+        public string UMC { get; set; }
     }
 }

@@ -7,5 +7,7 @@ namespace SupplyTrack.Objects
     [Serializable]
     public class DischargePeriodModel
     {
+        public bool Active { get; set; }
+        public string Code { get; set; }
     }
 }

@@ -8,7 +8,13 @@ namespace SupplyTrack.Objects
     public class DischargeScenario
     {
         public int IdCompany { get; set; } = -1;
-        public object preset(SupplyTrack.Enums.DischargeScenarioPreset p0) { throw new NotImplementedException(); }
+        /// <summary>The PresetCode a scenario row holds for a preset: the preset's name; null for None.</summary>
+        public string preset(SupplyTrack.Enums.DischargeScenarioPreset preset)
+        {
+            return preset == SupplyTrack.Enums.DischargeScenarioPreset.None ? null : preset.ToString();
+        }
         public string PresetCode { get; set; }
+        public int? IdScenario { get; set; }
+        public string Name { get; set; }
     }
 }

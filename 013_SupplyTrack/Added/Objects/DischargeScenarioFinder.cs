@@ -8,5 +8,7 @@ namespace SupplyTrack.Objects
     public class DischargeScenarioFinder
     {
         public int IdCompany { get; set; } = -1;
+        public bool Active { get; set; }
+        public string Name { get; set; }
     }
 }

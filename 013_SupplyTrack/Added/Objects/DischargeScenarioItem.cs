@@ -7,5 +7,7 @@ namespace SupplyTrack.Objects
     [Serializable]
     public class DischargeScenarioItem
     {
+        public int IdCode { get; set; }
+        public int IdScenario { get; set; }
     }
 }

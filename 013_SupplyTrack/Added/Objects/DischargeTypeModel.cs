@@ -7,5 +7,7 @@ namespace SupplyTrack.Objects
     [Serializable]
     public class DischargeTypeModel
     {
+        public bool Active { get; set; }
+        public string Code { get; set; }
     }
 }

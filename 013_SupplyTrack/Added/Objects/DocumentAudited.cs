@@ -11,5 +11,8 @@ namespace SupplyTrack.Objects
         public string DocumentName { get; set; }
         public int IdAttachmentType { get; set; } = -1;
         public int IdDocumentType { get; set; } = -1;
+        public int IdAuditXDocumentType { get; set; }
+        public System.DateTime ModifiedDate { get; set; }
+        public string ModifiedUser { get; set; }
     }
 }

@@ -13,6 +13,8 @@ namespace SupplyTrack.Objects
         Release,
         ReleaseEvent,
         TransportDocument,
-        WMSReception
+        WMSReception,
+        PurchaseOrder,
+        PurchaseOrderService
     }
 }

@@ -16,5 +16,6 @@ namespace SupplyTrack.Objects
         public string StateIso { get; set; }
         public string UbicacionEmbarcador { get; set; }
         public string UbicacionReceptor { get; set; }
+        public string Img { get; set; }
     }
 }

@@ -8,7 +8,7 @@ namespace SupplyTrack.Objects
     /// A location (plant, warehouse, dock...) of an entity (GT_UBICACIONES).
     /// </summary>
     [Serializable]
-    public class Ubicacion
+    public class Ubicacion : Generic
     {
         public int IdEntidad { get; set; } = -1;
         [KeyProperty] public int IdUbicacion { get; set; } = -1;
@@ -51,13 +51,15 @@ namespace SupplyTrack.Objects
         public int IdTimeZone { get; set; } = -1;
         public string RFC { get; set; }
         public string Autorizacion { get; set; }
+        public int ID { get; set; }
+        public string NombreCorto { get; set; }
     }
 
     /// <summary>
     /// A transport document (bill of lading, air waybill, guide) and its carrier, route and dates.
     /// </summary>
     [Serializable]
-    public partial class DocumentoTransporte
+    public partial class DocumentoTransporte : Generic
     {
         [KeyProperty] public int IdDocumentoTransporte { get; set; } = -1;
         public string Guia1 { get; set; }
@@ -100,7 +102,7 @@ namespace SupplyTrack.Objects
         public string LstRelShippersBL { get; set; }
         public string StrBLMaster { get; set; }
         public string Actor { get; set; }
-        public string Transaction { get; set; }
+        public int? Transaction { get; set; }
         public int IdShip { get; set; } = -1;
         public int IdUbicacion { get; set; } = -1;
         public string FullDescription { get; set; }
@@ -165,7 +167,7 @@ namespace SupplyTrack.Objects
         public DateTime ReleaseDate { get; set; }
         public string PIN { get; set; }
         public string NumeroDeTitulo { get; set; }
-        public string PackagePercentWeight { get; set; }
+        public double PackagePercentWeight { get; set; }
         public string BlockCTM { get; set; }
         public string Accesorios { get; set; }
         public string NumerosSerieDML { get; set; }
@@ -257,6 +259,10 @@ namespace SupplyTrack.Objects
         public string NWWithoutPackage { get; set; }
         public string Volume { get; set; }
         public int IdInvoice { get; set; } = -1;
+        public string StrCause { get; set; }
+        public string StrCauseFactor { get; set; }
+        public string StrExObservations { get; set; }
+        public string StrInvDetailDescription { get; set; }
     }
 
 }

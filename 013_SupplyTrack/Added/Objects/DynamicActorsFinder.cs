@@ -12,5 +12,8 @@ namespace SupplyTrack.Objects
         public int IdDocumentType { get; set; } = -1;
         public int IdDynamicActor { get; set; } = -1;
         public bool IsDynamicRecipient { get; set; }
+        public int IdDocument { get; set; } = -1;
+        public int? IdSupplierCustomer { get; set; }
+        public int IdMilestoneConfig { get; set; } = -1;
     }
 }

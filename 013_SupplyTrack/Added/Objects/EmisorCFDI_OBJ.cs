@@ -7,5 +7,7 @@ namespace SupplyTrack.Objects
     [Serializable]
     public class EmisorCFDI_OBJ
     {
+        public int IdComercioExterior { get; set; }
+        public int identidad { get; set; }
     }
 }

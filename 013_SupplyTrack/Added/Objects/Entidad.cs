@@ -5,7 +5,7 @@ using System;
 namespace SupplyTrack.Objects
 {
     [Serializable]
-    public partial class Entidad
+    public partial class Entidad : Generic
     {
         [KeyProperty] public int IdEntidad { get; set; }
         public int IdEntidadP { get; set; }
@@ -68,7 +68,7 @@ namespace SupplyTrack.Objects
         public int Nivel { get; set; }
         public string DischargeMode { get; set; }
         public string NumeroGafeteUnico { get; set; }
-        public int IdDefaultInvoiceType { get; set; }
+        public int IdDefaultInvoiceType { get; set; } = -1;
         public string PgWeb2 { get; set; }
         public string Curp { get; set; }
         public string RepresentanteLegal { get; set; }
@@ -76,5 +76,6 @@ namespace SupplyTrack.Objects
         public string NEEC { get; set; }
         public int IdDischargeScenario { get; set; }
         public int CTPAT { get; set; }
+        public string FullDescription { get; set; }
     }
 }

@@ -50,6 +50,12 @@ namespace SupplyTrack.Objects
         public string IsDummy { get; set; }
         public bool? IsValid { get; set; }
         public string LogMessage { get; set; }
+        public bool CanDeleted { get; set; }
+        public string FillAll { get; set; }
+        public int Internalid { get; set; }
+        public string LimitFillAll { get; set; }
+        public string StartFillAll { get; set; }
+        public string Status { get; set; }
     }
 
     /// <summary>

@@ -7,5 +7,6 @@ namespace SupplyTrack.Objects
     [Serializable]
     public class EntryType
     {
+        public string Culture { get; set; }
     }
 }

@@ -24,5 +24,7 @@ namespace SupplyTrack.Objects
         public decimal VolumeCapacity { get; set; }
         public decimal? WeightCapacity { get; set; }
         public decimal Width { get; set; }
+        public string UnitVolume { get; set; }
+        public string UnitWeight { get; set; }
     }
 }

@@ -7,5 +7,11 @@ namespace SupplyTrack.Objects
     [Serializable]
     public class EspejoCASALog
     {
+        public bool Active { get; set; }
+        public string CreatedBy { get; set; }
+        public DateTime? CreationDate { get; set; }
+        public int IdCompania { get; set; }
+        public DateTime? ModifiedDate { get; set; }
+        public string Pedimentos { get; set; }
     }
 }

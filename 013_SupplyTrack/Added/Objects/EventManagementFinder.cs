@@ -27,5 +27,8 @@ namespace SupplyTrack.Objects
         public string LstPedimento { get; set; }
         public string LstReception { get; set; }
         public bool Order { get; set; }
+        public DateTime? EndDate { get; set; }
+        public int IdPartModel { get; set; }
+        public DateTime? InitialDate { get; set; }
     }
 }

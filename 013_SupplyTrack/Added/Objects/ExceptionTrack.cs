@@ -35,5 +35,11 @@ namespace SupplyTrack.Objects
         public string Observaciones { get; set; }
         public string Status { get; set; }
         public string TipoDocumento { get; set; }
+        public int IdExceptionDispute { get; set; } = -1;
+        public string Actor { get; set; }
+        public string Description { get; set; }
+        public string DisputeReason { get; set; }
+        public int? IdWMSReception { get; set; }
+        public string ReviewComment { get; set; }
     }
 }

@@ -9,5 +9,10 @@ namespace SupplyTrack.Objects
     {
         public int IdExternalApplication { get; set; } = -1;
         public string SymmetricKey { get; set; }
+        public bool Active { get; set; }
+        public string ApplicationID { get; set; }
+        public string ApplicationName { get; set; }
+        public DateTime? EndDateUTC { get; set; }
+        public DateTime? StartDateUTC { get; set; }
     }
 }

@@ -8,5 +8,12 @@ namespace SupplyTrack.Objects
     public class ExternalUser
     {
         public string IdUser { get; set; }
+        public string AccessCode { get; set; }
+        public bool Active { get; set; }
+        public DateTime? EndDateUTC { get; set; }
+        public int? IdExternalApplication { get; set; }
+        public int IdExternalUser { get; set; }
+        public DateTime? StartDateUTC { get; set; }
+        public string UserName { get; set; }
     }
 }

@@ -20,5 +20,13 @@ namespace SupplyTrack.Objects
         public string RFC { get; set; }
         public string TipoFiguraExpo { get; set; }
         public string TipoFiguraImpo { get; set; }
+        public bool Active { get; set; }
+        public string CertificateFileName { get; set; }
+        public string Code { get; set; }
+        public System.DateTime DateModified { get; set; }
+        public int IdCompany { get; set; }
+        public int IdFIEL { get; set; }
+        public bool IndustriaAutomotriz { get; set; }
+        public string LoginModified { get; set; }
     }
 }

@@ -7,5 +7,9 @@ namespace SupplyTrack.Objects
     [Serializable]
     public class FIELXUserRFCConsult
     {
+        public int IdFIELXUser { get; set; }
+        public int IdMVTipoFigura { get; set; }
+        public string Nombre { get; set; }
+        public string RFC { get; set; }
     }
 }

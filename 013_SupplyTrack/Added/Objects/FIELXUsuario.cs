@@ -13,5 +13,11 @@ namespace SupplyTrack.Objects
         public string PasswordFiel { get; set; }
         public string PasswordWS { get; set; }
         public string RFC { get; set; }
+        public bool Active { get; set; }
+        public string CertificateFileName { get; set; }
+        public int IdCompany { get; set; }
+        public int IdFIELXUser { get; set; }
+        public string Name { get; set; }
+        public string UserLogin { get; set; }
     }
 }

@@ -4,7 +4,7 @@ using System.Collections.Generic;
 
 namespace SupplyTrack.Objects
 {
-    public partial class Factura
+    public partial class Factura : Generic
     {
         public bool Activo { get; set; }
         public string Adenda { get; set; }
@@ -165,5 +165,13 @@ namespace SupplyTrack.Objects
         public decimal ValorMateriales { get; set; }
         public decimal ValorSeguros { get; set; }
         public decimal ValorServicios { get; set; }
+        public int IdPrepedimento { get; set; }
+        public int IdShippingNotice { get; set; }
+        public string PartialShipmentNumber { get; set; }
+        public string ShipmentNumber { get; set; }
+        public string Type { get; set; }
+        public string DocumentosTransporte { get; set; }
+        public int IdFacturaOriginal { get; set; }
+        public string Movimientos { get; set; }
     }
 }

@@ -153,5 +153,10 @@ namespace SupplyTrack.Objects
         public decimal ValorMateriales { get; set; }
         public decimal ValorSeguros { get; set; }
         public int ValorServicios { get; set; }
+        public string DCliente { get; set; }
+        public string DProveedor { get; set; }
+        public string DocumentosTransporte { get; set; }
+        public int IdInvoiceERPType { get; set; }
+        public int IdInvoiceTemplate { get; set; }
     }
 }

@@ -63,5 +63,13 @@ namespace SupplyTrack.Objects
         public decimal TotalImpuesto { get; set; }
         public decimal TotalWeight { get; set; }
         public decimal ValorAgregadoUnitario { get; set; }
+        public string accesorios { get; set; }
+        public string Culture { get; set; }
+        public string Fraccion { get; set; }
+        public int idItemCategory { get; set; }
+        public string NumeroParteCompania { get; set; }
+        public string UMC { get; set; }
+        public string UMP { get; set; }
+        public bool Vehiculo { get; set; }
     }
 }

@@ -65,5 +65,6 @@ namespace SupplyTrack.Objects
         public decimal TotalServiceCurrency { get; set; }
         public bool TransportDocumentsEnabled { get; set; }
         public string UnitaryPrice { get; set; }
+        public string Culture { get; set; }
     }
 }

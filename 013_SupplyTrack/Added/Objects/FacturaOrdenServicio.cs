@@ -30,5 +30,11 @@ namespace SupplyTrack.Objects
         public decimal Tax { get; set; }
         public int Total { get; set; }
         public decimal TotalServCurrency { get; set; }
+        public System.DateTime Date { get; set; }
+        public string Description { get; set; }
+        public int IdSupplier { get; set; }
+        public string NumeroParteCompania { get; set; }
+        public string OrderNumber { get; set; }
+        public decimal PrecioUnitario { get; set; }
     }
 }

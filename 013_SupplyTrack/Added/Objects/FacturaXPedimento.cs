@@ -13,5 +13,12 @@ namespace SupplyTrack.Objects
         public int? IdFacturaXPrepedimento { get; set; }
         public int IdRegimen { get; set; } = -1;
         public int IdTransportista { get; set; } = -1;
+        public string AAduanal { get; set; }
+        public string IdentificadorTransporte { get; set; }
+        public int IdPatente { get; set; }
+        public int IdPrepedimento { get; set; }
+        public string NumeroPedimento { get; set; }
+        public int Remesa { get; set; }
+        public string Seals { get; set; }
     }
 }

@@ -9,5 +9,6 @@ namespace SupplyTrack.Objects
     {
         public int IdFactura { get; set; } = -1;
         public int IdPrepedimento { get; set; } = -1;
+        public string Login { get; set; }
     }
 }

@@ -7,5 +7,7 @@ namespace SupplyTrack.Objects
     [Serializable]
     public class FinderRelacionDocumentos
     {
+        public string Culture { get; set; }
+        public int IdPrepedimento { get; set; }
     }
 }

@@ -16,7 +16,7 @@ namespace SupplyTrack.Objects
         public bool SCM { get; set; }
         public char Tipo { get; set; }
         public int IdDocumentoTransporte { get; set; } = -1;
-        public bool Compra { get; set; }
+        public bool? Compra { get; set; }
         public string Serie { get; set; } = string.Empty;
         public bool ConDetalleServicio { get; set; }
         public string Login { get; set; } = string.Empty;
@@ -74,7 +74,7 @@ namespace SupplyTrack.Objects
         public int IdFiscalInvoice { get; set; } = -1;
         public string IDsCompania { get; set; } = string.Empty;
         public string RequestCOVE { get; set; } = string.Empty;
-        public string Transaction { get; set; } = string.Empty;
+        public int? Transaction { get; set; }
         public int IdUbicacionCompania { get; set; } = -1;
         public string CorporativeNumber { get; set; } = string.Empty;
         public int IdUbicacion { get; set; } = -1;
@@ -103,6 +103,8 @@ namespace SupplyTrack.Objects
         public string Condition { get; set; } = string.Empty;
         public string FinalDestinationNational { get; set; } = string.Empty;
         public string FinalDestinationForeign { get; set; } = string.Empty;
+        public string LstIdIncoterm { get; set; }
+        public string Purchase { get; set; }
     }
 
     [Serializable]
@@ -158,7 +160,7 @@ namespace SupplyTrack.Objects
         public string NumeroParteProveedor { get; set; } = string.Empty;
         public int IdAnexo { get; set; } = -1;
         public string NumeroModeloCliente { get; set; } = string.Empty;
-        public string Transaction { get; set; } = string.Empty;
+        public int? Transaction { get; set; }
         public int IdAffidavitOrigin { get; set; } = -1;
         public int IdWMSLocation { get; set; } = -1;
         public string DescParte { get; set; } = string.Empty;
@@ -323,7 +325,7 @@ namespace SupplyTrack.Objects
         public bool ForCrossDocking { get; set; }
         public bool WMSReception { get; set; }
         public bool ReShipped { get; set; }
-        public string Transaction { get; set; } = string.Empty;
+        public int? Transaction { get; set; }
         public bool InTransit { get; set; }
         public bool AllowTemporaryInvoices { get; set; }
         public bool IncludePackingListIds { get; set; }

@@ -18,5 +18,11 @@ namespace SupplyTrack.Objects
         public string NumeroAutorizacion { get; set; }
         public decimal ValorDolaresFactura { get; set; }
         public decimal ValorDolaresNotificacion { get; set; }
+        public bool? Activo { get; set; }
+        public string Descripcion { get; set; }
+        public int IdCompania { get; set; }
+        public int IdCountry { get; set; }
+        public int IdFraccion { get; set; }
+        public int IdUMC { get; set; }
     }
 }

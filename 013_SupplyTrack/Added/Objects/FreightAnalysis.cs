@@ -7,5 +7,6 @@ namespace SupplyTrack.Objects
     [Serializable]
     public class FreightAnalysis
     {
+        public string Type { get; set; }
     }
 }

@@ -11,5 +11,8 @@ namespace SupplyTrack.Objects
         public string FileName { get; set; }
         public int IdFile { get; set; } = -1;
         public DateTime? StartDate { get; set; }
+        public System.DateTime LoadDate { get; set; }
+        public string Login { get; set; }
+        public string RFCContribuyente { get; set; }
     }
 }

@@ -8,5 +8,10 @@ namespace SupplyTrack.Objects
     public class GlosaFile
     {
         public int IdCompany { get; set; } = -1;
+        public int Different { get; set; }
+        public string FileName { get; set; }
+        public int IdFile { get; set; }
+        public int NotFound { get; set; }
+        public System.DateTime TransferDate { get; set; }
     }
 }

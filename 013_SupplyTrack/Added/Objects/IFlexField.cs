@@ -1,11 +1,9 @@
-// Written for the build: no first-commit file holds IFlexField; its members are the ones its callers use.
-using System;
-using System.Collections.Generic;
-
+// Written for the build: no first-commit file holds IFlexField. Factura, FacturaCompra, FacturaVenta and OrdenVenta list it
+// after their base class and FlexFieldExtender.DisplayNameResource extends it: a marker interface of the documents whose
+// captions the FlexField file can rename.
 namespace SupplyTrack.Objects
 {
-    [Serializable]
-    public class IFlexField
+    public interface IFlexField
     {
     }
 }

@@ -16,5 +16,6 @@ namespace SupplyTrack.Objects
         public int IdPartida { get; set; } = -1;
         public int IdPrepedimento { get; set; } = -1;
         public char Origen { get; set; }
+        public string Descripcion { get; set; }
     }
 }

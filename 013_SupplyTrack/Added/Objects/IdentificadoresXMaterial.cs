@@ -18,5 +18,7 @@ namespace SupplyTrack.Objects
         public int IdProcessingFile { get; set; } = -1;
         public char Origin { get; set; }
         public string TipoOperacion { get; set; }
+        public string Descripcion { get; set; }
+        public string Identificador { get; set; }
     }
 }

@@ -7,5 +7,6 @@ namespace SupplyTrack.Objects
     [Serializable]
     public class Impact
     {
+        public string Culture { get; set; }
     }
 }

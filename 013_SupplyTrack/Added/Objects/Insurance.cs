@@ -5,7 +5,7 @@ using System.Collections.Generic;
 namespace SupplyTrack.Objects
 {
     [Serializable]
-    public class Insurance
+    public class Insurance : Generic
     {
         public DateTime? EndValidityDate { get; set; }
         public int IdCompany { get; set; } = -1;
@@ -22,5 +22,8 @@ namespace SupplyTrack.Objects
         public int Percentage { get; set; }
         public decimal Quantity { get; set; }
         public DateTime? StartValidityDate { get; set; }
+        public string Description { get; set; }
+        public string InsuranceNumber { get; set; }
+        public string SupplierName { get; set; }
     }
 }

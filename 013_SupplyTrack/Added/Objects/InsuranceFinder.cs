@@ -16,5 +16,7 @@ namespace SupplyTrack.Objects
         public string MaterialsInvoiceNationality { get; set; }
         public string MaterialsInvoiceType { get; set; }
         public DateTime? StartValidityDate { get; set; }
+        public int IdInsurance { get; set; }
+        public string InsuranceNumber { get; set; }
     }
 }

@@ -12,5 +12,7 @@ namespace SupplyTrack.Objects
         public string InvoiceNumber { get; set; }
         public string Serie { get; set; }
         public string Supplier { get; set; }
+        public string IdIdioma { get; set; }
+        public int IdInvoiceCFD { get; set; }
     }
 }

@@ -27,5 +27,7 @@ namespace SupplyTrack.Objects
         public string UMC { get; set; }
         public string Unidad { get; set; }
         public decimal UnitValue { get; set; }
+        public int IdInvoiceDetail { get; set; }
+        public string Part { get; set; }
     }
 }

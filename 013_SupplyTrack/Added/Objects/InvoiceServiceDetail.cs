@@ -28,5 +28,10 @@ namespace SupplyTrack.Objects
         public decimal TotalServiceCurrency { get; set; }
         public List<SupplyTrack.Objects.TPSInvoice> TPSInvoices { get; set; }
         public decimal UnitaryPrice { get; set; }
+        public string Buyer { get; set; }
+        public decimal CurrencyConversion { get; set; }
+        public decimal ExchangeRate { get; set; }
+        public int IdContract { get; set; }
+        public bool Own { get; set; }
     }
 }

@@ -7,5 +7,12 @@ namespace SupplyTrack.Objects
     [Serializable]
     public class InvoiceSubdivisionTrafico
     {
+        public DateTime? CreationDate { get; set; }
+        public int IdInvoiceDetail { get; set; }
+        public int IdInvoiceMerchandiseTrafico { get; set; }
+        public int IdPortEntryDetail { get; set; }
+        public DateTime? ModifiedDate { get; set; }
+        public string ModifiedUser { get; set; }
+        public decimal QuantityRequired { get; set; }
     }
 }

@@ -9,5 +9,9 @@ namespace SupplyTrack.Objects
     {
         public int IdInvoice { get; set; } = -1;
         public int IdShipmentTrafico { get; set; } = -1;
+        public DateTime? CreationDate { get; set; }
+        public int IdInvoiceXShipmentTrafico { get; set; }
+        public DateTime? ModifiedDate { get; set; }
+        public string ModifiedUser { get; set; }
     }
 }

@@ -9,5 +9,6 @@ namespace SupplyTrack.Objects
     {
         public int IdItemCategory { get; set; } = -1;
         public string Name { get; set; }
+        public string Culture { get; set; }
     }
 }

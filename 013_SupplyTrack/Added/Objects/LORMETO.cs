@@ -17,5 +17,6 @@ namespace SupplyTrack.Objects
         public int IdRelReceptionPackageContent { get; set; } = -1;
         public int IdSerialNumber { get; set; } = -1;
         public decimal Quantity { get; set; }
+        public string Remarks { get; set; }
     }
 }

@@ -10,5 +10,8 @@ namespace SupplyTrack.Objects
         public DateTime DateEnd { get; set; }
         public DateTime DateStart { get; set; }
         public int IdLayoutLoad { get; set; } = -1;
+        public string Description { get; set; }
+        public string Culture { get; set; }
+        public int IdLayout { get; set; }
     }
 }

@@ -1,11 +1,11 @@
-// Written for the build: no first-commit file holds LayoutLoadedDetailType; its members are the ones its callers use.
-using System;
-using System.Collections.Generic;
-
+// Written for the build: no first-commit file holds LayoutLoadedDetailType. LayoutLoadDetail.DetailType reads and writes
+// it through Transform.ToEnum/EnumToString over DetailTypeCode, whose codes the loads set: an error in one field of a
+// layout row, or in the whole row (register).
 namespace SupplyTrack.Objects
 {
-    [Serializable]
-    public class LayoutLoadedDetailType
+    public enum LayoutLoadedDetailType
     {
+        ErrorField,
+        ErrorRegister
     }
 }

@@ -7,7 +7,11 @@ namespace SupplyTrack.Objects
     [Serializable]
     public class Licence
     {
-        public static object GetLevelString(SupplyTrack.Objects.LicenseLevel p0) { throw new NotImplementedException(); }
+        /// <summary>The Level code a licence row holds for a level (BASIC, ADVANCED, PREMIER, ELITE); null for None.</summary>
+        public static string GetLevelString(SupplyTrack.Objects.LicenseLevel level)
+        {
+            return level == LicenseLevel.None ? null : level.ToString().ToUpperInvariant();
+        }
         public string Level { get; set; }
         public string ServiceNumber { get; set; }
     }

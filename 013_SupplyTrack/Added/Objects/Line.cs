@@ -10,5 +10,6 @@ namespace SupplyTrack.Objects
         public string Description { get; set; }
         public int IdLine { get; set; } = -1;
         public string Number { get; set; }
+        public int IdCompany { get; set; }
     }
 }

@@ -10,5 +10,6 @@ namespace SupplyTrack.Objects
         public int IdCompany { get; set; } = -1;
         public int IdLine { get; set; } = -1;
         public string Number { get; set; }
+        public string Description { get; set; }
     }
 }

@@ -13,5 +13,10 @@ namespace SupplyTrack.Objects
         public int IdPartida { get; set; } = -1;
         public int IdPrepedimento { get; set; } = -1;
         public string Sec { get; set; }
+        public string DescripcionPartida { get; set; }
+        public string FraccionPartida { get; set; }
+        public string InvoiceNumber { get; set; }
+        public int Item { get; set; }
+        public string NumeroPedimento { get; set; }
     }
 }

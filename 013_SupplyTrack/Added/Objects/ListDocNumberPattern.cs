@@ -8,12 +8,15 @@ namespace SupplyTrack.Objects
     public class ListDocNumberPattern
     {
         public string CAAT { get; set; }
-        public string GenerateNumber(long p0) { throw new NotImplementedException(); }
+        public string GenerateNumber(long number) { return NumberPatternRule.Generate(Prefix, SequenceLength, number); }
         public int IdAduana { get; set; } = -1;
         public int IdPatente { get; set; } = -1;
         public long InitialValue { get; set; }
-        public long? ParseNumber(object p0) { throw new NotImplementedException(); }
+        public long? ParseNumber(object number) { return NumberPatternRule.Parse(Prefix, number); }
+        public int? SequenceLength { get; set; }
         public string Prefix { get; set; }
         public int StartNumber { get; set; }
+        public bool Active { get; set; }
+        public int IdListDocNumberPattern { get; set; }
     }
 }

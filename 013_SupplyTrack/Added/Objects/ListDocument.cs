@@ -8,5 +8,20 @@ namespace SupplyTrack.Objects
     public class ListDocument
     {
         public string Folio { get; set; }
+        public string Clearance { get; set; }
+        public int? IdAduana { get; set; }
+        public int? IdCarrier { get; set; }
+        public int IdListDocument { get; set; }
+        public int IdPatente { get; set; }
+        public string NumeroPedimento { get; set; }
+        public char OperationType { get; set; }
+        public System.DateTime? ReleaseDate { get; set; }
+        public string CAAT { get; set; }
+        public string Carrier { get; set; }
+        public int IdCompany { get; set; }
+        public int? IdContainer { get; set; }
+        public int IdPrepedimento { get; set; }
+        public string Login { get; set; }
+        public DateTime? ModifiedDate { get; set; }
     }
 }

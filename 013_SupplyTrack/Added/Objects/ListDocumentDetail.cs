@@ -7,5 +7,9 @@ namespace SupplyTrack.Objects
     [Serializable]
     public class ListDocumentDetail
     {
+        public int IdListDocument { get; set; }
+        public int IdPrepedimento { get; set; }
+        public int? IdContainer { get; set; }
+        public int? IdFactura { get; set; }
     }
 }

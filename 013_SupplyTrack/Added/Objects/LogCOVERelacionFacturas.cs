@@ -7,5 +7,8 @@ namespace SupplyTrack.Objects
     [Serializable]
     public class LogCOVERelacionFacturas
     {
+        public string Comments { get; set; }
+        public DateTime? DateLog { get; set; }
+        public string Login { get; set; }
     }
 }

@@ -8,5 +8,7 @@ namespace SupplyTrack.Objects
     public class MVMetodoValoracion
     {
         public string Clave { get; set; }
+        public string Descripcion { get; set; }
+        public int IdMVMetodoValoracion { get; set; }
     }
 }

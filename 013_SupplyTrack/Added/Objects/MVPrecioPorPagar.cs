@@ -14,5 +14,6 @@ namespace SupplyTrack.Objects
         public string SituacionNoFechaPago { get; set; }
         public decimal TipoCambio { get; set; }
         public decimal? Total { get; set; }
+        public int IdMVInformacionCove { get; set; }
     }
 }

@@ -27,5 +27,7 @@ namespace SupplyTrack.Objects
         public DateTime StartDate { get; set; }
         public string Tipo { get; set; }
         public decimal WasteQty { get; set; }
+        public string NumeroParteCompania { get; set; }
+        public decimal TotalQty { get; set; }
     }
 }

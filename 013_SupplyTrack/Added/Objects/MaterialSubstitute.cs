@@ -16,5 +16,7 @@ namespace SupplyTrack.Objects
         public decimal RequiredQty { get; set; }
         public decimal ScrapQty { get; set; }
         public int WasteQty { get; set; }
+        public string Description { get; set; }
+        public decimal TotalQty { get; set; }
     }
 }

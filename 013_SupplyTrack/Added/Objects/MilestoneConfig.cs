@@ -10,7 +10,7 @@ namespace SupplyTrack.Objects
         public bool Active { get; set; }
         public string Code { get; set; }
         public int Consecutive { get; set; }
-        public string Culture { get; set; }
+        public virtual string Culture { get; set; }
         public string Description { get; set; }
         public string Enabled { get; set; }
         public bool Exception { get; set; }
@@ -21,5 +21,16 @@ namespace SupplyTrack.Objects
         public int IdMilestoneConfigCustom { get; set; } = -1;
         public int? IdSupplierCustomer { get; set; }
         public bool Inbound { get; set; }
+        public bool CustomizedDescription { get; set; }
+        public bool CustomizedEnable { get; set; }
+        public bool CustomizedNotifications { get; set; }
+        public bool CustomizedResponsible { get; set; }
+        public string DocumentType { get; set; }
+        public int IdMilestoneStatus { get; set; }
+        public bool? IsBase { get; set; }
+        public System.DateTime ModifiedDate { get; set; }
+        public int? ReminderIntervalHours { get; set; }
+        /// <summary>Kind of location a document's city is taken from (DocumentReferenceBLL/DAL.GetCityByDocument).</summary>
+        public enum LocationTypeEnum { C }
     }
 }

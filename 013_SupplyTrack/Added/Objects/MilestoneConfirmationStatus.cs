@@ -9,6 +9,8 @@ namespace SupplyTrack.Objects
         Confirmate,
         Pending,
         Rejected,
-        TimeConfirmed
+        TimeConfirmed,
+        Approved,
+        None
     }
 }

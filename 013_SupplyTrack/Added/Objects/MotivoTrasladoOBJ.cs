@@ -7,5 +7,6 @@ namespace SupplyTrack.Objects
     [Serializable]
     public class MotivoTrasladoOBJ
     {
+        public string Cultura { get; set; }
     }
 }

@@ -56,5 +56,8 @@ namespace SupplyTrack.Objects
         public string TipoTraslado { get; set; }
         public string UbicacionDestino { get; set; }
         public string UbicacionOrigen { get; set; }
+        public bool chk { get; set; }
+        public System.DateTime MovementDate { get; set; }
+        public string value_ddl { get; set; }
     }
 }

@@ -13,5 +13,6 @@ namespace SupplyTrack.Objects
         public int IdMovementNoticeLng { get; set; } = -1;
         public string Sequence { get; set; }
         public string Type { get; set; }
+        public string Description { get; set; }
     }
 }

@@ -8,9 +8,11 @@ namespace SupplyTrack.Objects
     public class MovementNoticeNumberPattern
     {
         public bool Active { get; set; }
-        public string GenerateNumber(long p0) { throw new NotImplementedException(); }
+        public string GenerateNumber(long number) { return NumberPatternRule.Generate(Prefix.ToString(), SequenceLength, number); }
         public int IdCompany { get; set; } = -1;
         public int InitialValue { get; set; }
         public int Prefix { get; set; }
+        public int SequenceLength { get; set; }
+        public int IdMovementNoticeNumberPattern { get; set; }
     }
 }

@@ -22,5 +22,11 @@ namespace SupplyTrack.Objects
         public string OperationNumber { get; set; }
         public string Patente { get; set; }
         public string strSearch { get; set; }
+        public string CreatedBy { get; set; }
+        public System.DateTime FechaPagoP { get; set; }
+        public System.DateTime ModifiedDateML { get; set; }
+        public int OperationType { get; set; }
+        public decimal TipoCambioP { get; set; }
+        public decimal? ValorAduanaP { get; set; }
     }
 }

@@ -19,5 +19,6 @@ namespace SupplyTrack.Objects
         public string NumeroPermiso { get; set; }
         public char Origin { get; set; }
         public string TipoOperacion { get; set; }
+        public int IdPrepedimento { get; set; }
     }
 }

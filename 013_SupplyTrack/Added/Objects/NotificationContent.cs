@@ -14,5 +14,6 @@ namespace SupplyTrack.Objects
         public bool? IsDefault { get; set; }
         public DateTime ModifiedDate { get; set; }
         public string Subject { get; set; }
+        public int IdNotificationContent { get; set; }
     }
 }

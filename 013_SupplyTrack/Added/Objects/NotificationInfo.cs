@@ -7,9 +7,33 @@ namespace SupplyTrack.Objects
     [Serializable]
     public class NotificationInfo
     {
-        public void AddRecipientEmail(string p0) { throw new NotImplementedException(); }
+        public NotificationInfo() { }
+
+        public NotificationInfo(string login, int idEntity, string site, int idCompany)
+        {
+            Login = login;
+            IdEntity = idEntity;
+            Site = site;
+            IdCompany = idCompany;
+        }
+
+        public string Login { get; set; }
+        public int IdEntity { get; set; } = -1;
+        public string Site { get; set; }
+        public int IdCompany { get; set; } = -1;
+
+        /// <summary>Adds one address to the recipients (RecipientEmailsText, separated by ';'), once.</summary>
+        public void AddRecipientEmail(string email)
+        {
+            if (string.IsNullOrEmpty(email))
+                return;
+            if (string.IsNullOrEmpty(RecipientEmailsText))
+                RecipientEmailsText = email;
+            else if (Array.IndexOf(RecipientEmailsText.Split(';'), email) < 0)
+                RecipientEmailsText += ";" + email;
+        }
         public string Body { get; set; }
-        public Brimelor.Shared.Enums.DocumentGeneralType DocumentType { get; set; }
+        public object DocumentType { get; set; }
         public string EndDateWindowService { get; set; }
         public string GUID { get; set; }
         public bool HideEmail { get; set; }
@@ -21,7 +45,11 @@ namespace SupplyTrack.Objects
         public string NotificationBodyEs { get; set; }
         public NotificationInfoType NotificationType { get; set; }
         public string RecipientEmailsText { get; set; }
-        public void Send() { throw new NotImplementedException(); }
+        /// <summary>Puts the notification in the recipients' inbox through the notification service.</summary>
+        public void Send()
+        {
+            MELTEMEX.SupplyTrack.Clases.clsNotificaciones.SendInboxCN(Login, IdCompany, Site, Subject, Body, RecipientEmailsText, 'M', null, false, URLSiteMLD);
+        }
         public string SendEmail { get; set; }
         public string SenderEmail { get; set; }
         public string SendInbox { get; set; }

@@ -21,5 +21,6 @@ namespace SupplyTrack.Objects
         public string SenderTypeCode { get; set; }
         public string SendInbox { get; set; }
         public string SendUpdate { get; set; }
+        public int? IdNotificationTemplateFather { get; set; }
     }
 }

@@ -9,7 +9,7 @@ namespace SupplyTrack.Objects
     {
         public bool Active { get; set; }
         public int IdNotificationTemplate { get; set; } = -1;
-        public int IdNotificationTemplateFather { get; set; } = -1;
+        public int? IdNotificationTemplateFather { get; set; }
         public DateTime ModifiedDate { get; set; }
         public string TemplateCode { get; set; }
     }

@@ -8,10 +8,11 @@ namespace SupplyTrack.Objects
     public class NumberPattern
     {
         public bool Automatic { get; set; }
-        public string GenerateNumber(long p0) { throw new NotImplementedException(); }
-        public string InvoiceType { get; set; }
+        public string GenerateNumber(long number) { return NumberPatternRule.Generate(Prefix, NumberLength, number); }
+        public SupplyTrack.Objects.InvoiceObjectType InvoiceType { get; set; }
         public int NumberLength { get; set; }
-        public long? ParseNumber(object p0) { throw new NotImplementedException(); }
-        public string StartNumber { get; set; }
+        public long? ParseNumber(object number) { return NumberPatternRule.Parse(Prefix, number); }
+        public string Prefix { get; set; }
+        public long? StartNumber { get; set; }
     }
 }

@@ -61,13 +61,23 @@ namespace SupplyTrack.Objects
         public string LoginContacto { get; set; }
         public bool IsDummy { get; set; }
         public string CAAT { get; set; }
+        public string Ciudad { get; set; }
+        public string CP { get; set; }
+        public string Dir1 { get; set; }
+        public string Estado { get; set; }
+        public string NumeroEntidad { get; set; }
+        public string Pais { get; set; }
+        public int IdCiudad { get; set; }
+        public int IdEstado { get; set; }
+        public int IdPais { get; set; }
+        public string RFC { get; set; }
     }
 
     /// <summary>
     /// An entry of the general catalog (GT_CATALOGOS) of a domain, with its free text fields.
     /// </summary>
     [Serializable]
-    public partial class Catalogo
+    public partial class Catalogo : Generic
     {
         public int IdDominio { get; set; } = -1;
         public string Name { get; set; }

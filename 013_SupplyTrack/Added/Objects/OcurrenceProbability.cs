@@ -7,5 +7,6 @@ namespace SupplyTrack.Objects
     [Serializable]
     public class OcurrenceProbability
     {
+        public string Culture { get; set; }
     }
 }

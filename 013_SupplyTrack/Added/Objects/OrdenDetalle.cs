@@ -5,7 +5,7 @@ using System.Collections.Generic;
 namespace SupplyTrack.Objects
 {
     [Serializable]
-    public class OrdenDetalle
+    public class OrdenDetalle : Generic
     {
         public string AvailableQty { get; set; }
         public bool Bloqueado { get; set; }
@@ -47,5 +47,9 @@ namespace SupplyTrack.Objects
         public string UMCType { get; set; }
         public string UMP { get; set; }
         public string UMPType { get; set; }
+        public decimal Cantidad { get; set; }
+        public int IdMaterialClass { get; set; }
+        public int IdProveedor { get; set; }
+        public string TipoEntidadOrden { get; set; }
     }
 }

@@ -7,5 +7,12 @@ namespace SupplyTrack.Objects
     [Serializable]
     public class OrderXInvoiceXTrafico
     {
+        public DateTime? CreationDate { get; set; }
+        public int IdInvoiceXShipmentTrafico { get; set; }
+        public int IdOrder { get; set; }
+        public DateTime? ModifiedDate { get; set; }
+        public string ModifiedUser { get; set; }
+        public DateTime? OrderDate { get; set; }
+        public string OrderNumber { get; set; }
     }
 }

@@ -13,5 +13,8 @@ namespace SupplyTrack.Objects
         public string Locode { get; set; }
         public string Longitude { get; set; }
         public string Name { get; set; }
+        public string Country { get; set; }
+        public string Nombre { get; set; }
+        public string Pais { get; set; }
     }
 }

@@ -42,5 +42,7 @@ namespace SupplyTrack.Objects
         public decimal ReceivedQuantity { get; set; }
         public string Rejection { get; set; }
         public int Total { get; set; }
+        public string PartModelDescription { get; set; }
+        public string PartModelNumber { get; set; }
     }
 }

@@ -8,5 +8,11 @@ namespace SupplyTrack.Objects
     public class PackageIssue
     {
         public int IdPackageIssue { get; set; } = -1;
+        public string Comment { get; set; }
+        public System.DateTime Date { get; set; }
+        public int IdInvoice { get; set; }
+        public int IdInvoiceDetail { get; set; }
+        public string Login { get; set; }
+        public char Type { get; set; }
     }
 }

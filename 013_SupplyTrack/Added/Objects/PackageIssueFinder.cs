@@ -7,5 +7,6 @@ namespace SupplyTrack.Objects
     [Serializable]
     public class PackageIssueFinder
     {
+        public int IdInvoice { get; set; }
     }
 }

@@ -40,5 +40,13 @@ namespace SupplyTrack.Objects
         public decimal Total { get; set; }
         public int UnitWeight { get; set; }
         public decimal Width { get; set; }
+        public bool Authorized { get; set; }
+        public string CUM { get; set; }
+        public bool Inches { get; set; }
+        public string Motivo { get; set; }
+        public string PackageType { get; set; }
+        public bool Pounds { get; set; }
+        public bool SerialNumber { get; set; }
+        public string UMPackage { get; set; }
     }
 }

@@ -21,5 +21,6 @@ namespace SupplyTrack.Objects
         public bool LowerThan { get; set; }
         public bool MaxLevel { get; set; }
         public int NumberSetting { get; set; }
+        public int IdPackageSetting { get; set; }
     }
 }

@@ -38,5 +38,6 @@ namespace SupplyTrack.Objects
         public string ReleaseNumber { get; set; }
         public decimal TotalQuantity { get; set; }
         public string Volume { get; set; }
+        public int IdRelease { get; set; }
     }
 }

@@ -13,5 +13,6 @@ namespace SupplyTrack.Objects
         public int IdCountry { get; set; } = -1;
         public int IdHTSCode { get; set; } = -1;
         public int IdParte { get; set; } = -1;
+        public string HTSDescription { get; set; }
     }
 }

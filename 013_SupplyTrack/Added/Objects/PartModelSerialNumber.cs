@@ -13,5 +13,6 @@ namespace SupplyTrack.Objects
         public int IdTransportDocument { get; set; } = -1;
         public string Sent { get; set; }
         public string SerialNumber { get; set; }
+        public string TagNumber { get; set; }
     }
 }

@@ -13,8 +13,8 @@ namespace SupplyTrack.Objects
         public string CompanyPartNumber { get; set; }
         public string CriticalLevel { get; set; }
         public SupplyTrack.Objects.MeasureUnit CUM { get; set; }
-        public SupplyTrack.Objects.Description[] Descripcion { get; set; }
-        public SupplyTrack.Objects.Description[] Description { get; set; }
+        public SupplyTrack.Objects.WSV2.TrafficSystemWS.Description[] Descripcion { get; set; }
+        public SupplyTrack.Objects.WSV2.TrafficSystemWS.Description[] Description { get; set; }
         public SupplyTrack.Objects.Dimension Dimension { get; set; }
         public string ECCN { get; set; }
         public bool EqualToModel { get; set; }

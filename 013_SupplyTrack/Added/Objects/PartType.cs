@@ -7,5 +7,6 @@ namespace SupplyTrack.Objects
     [Serializable]
     public class PartType
     {
+        public string Culture { get; set; }
     }
 }

@@ -5,7 +5,7 @@ using System.Collections.Generic;
 namespace SupplyTrack.Objects
 {
     [Serializable]
-    public class Parte
+    public class Parte : Generic
     {
         public string DescParte { get; set; }
         public string DescParteIngles { get; set; }
@@ -29,5 +29,19 @@ namespace SupplyTrack.Objects
         public string ServiceNumber { get; set; }
         public string UMP { get; set; }
         public string Width { get; set; }
+        public string Descripcion { get; set; }
+        public string Fraccion { get; set; }
+        public int IdCatalog { get; set; }
+        public int IdCompania { get; set; }
+        public int IdUMT { get; set; }
+        public bool IsMiscelaneousMaterial { get; set; }
+        public decimal NetWeight { get; set; }
+        public string NumeroParteProveedor { get; set; }
+        public char Tipo { get; set; }
+        public string UMC { get; set; }
+        public bool Vehiculo { get; set; }
+        public string TipoP { get; set; }
+        public string HTSPlant { get; set; }
+        public string HTSDescription { get; set; }
     }
 }

@@ -8,6 +8,5 @@ namespace SupplyTrack.Objects
     {
         public string Active { get; set; }
         public string Descripcion { get; set; }
-        public string name { get; set; }
     }
 }

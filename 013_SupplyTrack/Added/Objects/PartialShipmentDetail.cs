@@ -29,5 +29,13 @@ namespace SupplyTrack.Objects
         public string UMT { get; set; }
         public string UMT2 { get; set; }
         public decimal Value { get; set; }
+        public bool Active { get; set; }
+        public int IdDetallePrepedimento { get; set; }
+        public int IdPartialShipmentDetail { get; set; }
+        public int IdPrepedimento { get; set; }
+        public int IdRemesa { get; set; }
+        public int IdRemesaDetail { get; set; }
+        public int IdUMT2 { get; set; }
+        public string NumeroPedimento { get; set; }
     }
 }

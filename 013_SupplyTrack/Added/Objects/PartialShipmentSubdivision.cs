@@ -7,5 +7,10 @@ namespace SupplyTrack.Objects
     [Serializable]
     public class PartialShipmentSubdivision
     {
+        public System.DateTime FechaCreacion { get; set; }
+        public int? IdDetallePrepedimento { get; set; }
+        public int IdPartialShipment { get; set; }
+        public int? IdRemesa { get; set; }
+        public char Origen { get; set; }
     }
 }

@@ -8,6 +8,13 @@ namespace SupplyTrack.Objects
     public class PartsInfo
     {
         public int? IdDefaultRoute { get; set; }
-        public bool IsMatch(SupplyTrack.Objects.ParteModelo p0) { throw new NotImplementedException(); }
+        public string PartNumber { get; set; }
+
+        /// <summary>True when the part carries this info's part number (company part number, trimmed, case ignored).</summary>
+        public bool IsMatch(SupplyTrack.Objects.ParteModelo part)
+        {
+            return part != null && !string.IsNullOrEmpty(PartNumber) && part.NumeroParteCompania != null
+                && string.Equals(PartNumber.Trim(), part.NumeroParteCompania.Trim(), StringComparison.OrdinalIgnoreCase);
+        }
     }
 }

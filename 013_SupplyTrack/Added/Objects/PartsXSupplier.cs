@@ -68,5 +68,12 @@ namespace SupplyTrack.Objects
         public string UnitPrice { get; set; }
         public float Weight { get; set; }
         public float Width { get; set; }
+        public string Condition { get; set; }
+        public int IdCatalogoCOP { get; set; }
+        public int IdRegion { get; set; }
+        public decimal MeasurementFactor { get; set; }
+        public bool RequiereAutorizacion { get; set; }
+        public string Seller { get; set; }
+        public decimal TotalLeadTime { get; set; }
     }
 }

@@ -19,5 +19,12 @@ namespace SupplyTrack.Objects
         public string SupplierNumber { get; set; }
         public string SupplierPartNumber { get; set; }
         public int? Transaction { get; set; }
+        public string Condition { get; set; }
+        public int IdParteProveedor { get; set; }
+        public int IdRegion { get; set; }
+        public int IdCatalogoCOP { get; set; }
+        public int IdOrderDetail { get; set; }
+        public int IdTratado { get; set; }
+        public string Idioma { get; set; }
     }
 }

@@ -6,7 +6,7 @@ using System;
 namespace SupplyTrack.Objects
 {
     [Serializable]
-    public class PatentXEntity
+    public class PatentXEntity : Generic
     {
         [KeyProperty] public int IdPatent { get; set; } = -1;
         public int IdEntity { get; set; } = -1;
@@ -21,6 +21,7 @@ namespace SupplyTrack.Objects
         public string TypeDescription { get; set; }
         public string CountryName { get; set; }
         public bool Active { get; set; }
+        public string CompanyName { get; set; }
     }
 
     [Serializable]

@@ -5,7 +5,7 @@ using System.Collections.Generic;
 namespace SupplyTrack.Objects
 {
     [Serializable]
-    public class Pedimento
+    public class Pedimento : Generic
     {
         public string activo { get; set; }
         public bool Activo { get; set; }
@@ -168,5 +168,20 @@ namespace SupplyTrack.Objects
         public decimal ValorAduana { get; set; }
         public string ValorComercial { get; set; }
         public decimal ValorUSD { get; set; }
+        public string ClavePedimentoRectificado { get; set; }
+        public bool? Closed { get; set; }
+        public System.DateTime FechaModulacion { get; set; }
+        public string IdCompanies { get; set; }
+        public int IdCuentaBancaria { get; set; }
+        public int IdRFCFacturacionXAduana { get; set; }
+        public decimal ValorSeguros { get; set; }
+        public string FacturasPedimento { get; set; }
+        public int IdGLOSAFile { get; set; }
+        public string NumPedimentoCompleto { get; set; }
+        public string NumeroPedimentoR1 { get; set; }
+        public string FolioDestruction { get; set; }
+        public string TransferProofNumber { get; set; }
+        public string Fraccion { get; set; }
+        public string Identificador { get; set; }
     }
 }

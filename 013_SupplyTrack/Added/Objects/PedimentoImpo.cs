@@ -10,5 +10,6 @@ namespace SupplyTrack.Objects
         public int IdPedimentoContributionRelatedToSCM { get; set; } = -1;
         public int IdPrepedimento { get; set; } = -1;
         public string NumeroPedimento { get; set; }
+        public decimal PagoTotal { get; set; }
     }
 }

@@ -15,5 +15,19 @@ namespace SupplyTrack.Objects
         public bool IncludeNotes { get; set; }
         public bool IncludePermissions { get; set; }
         public float TipoCambio { get; set; }
+        public string Code { get; set; }
+        public string Culture { get; set; }
+        public string DefaultUM { get; set; }
+        public bool DropItems { get; set; }
+        public string Factura { get; set; }
+        public System.DateTime FechaPago { get; set; }
+        public int IdEntidadOperacion { get; set; }
+        public int? IdFactura { get; set; }
+        public int IdPartialShipment { get; set; }
+        public int IdTrafico { get; set; }
+        public int IdUbicacion { get; set; }
+        public bool MultiLocation { get; set; }
+        public string TipoOperacion { get; set; }
+        public string Trafico { get; set; }
     }
 }

@@ -11,5 +11,6 @@ namespace SupplyTrack.Objects
         public string Code { get; set; }
         public int IdCompany { get; set; } = -1;
         public int IdPetitioner { get; set; } = -1;
+        public string Name { get; set; }
     }
 }

@@ -5,7 +5,7 @@ using System.Collections.Generic;
 namespace SupplyTrack.Objects
 {
     [Serializable]
-    public class Port
+    public class Port : Generic
     {
         public string City { get; set; }
         public string Country { get; set; }
@@ -13,5 +13,6 @@ namespace SupplyTrack.Objects
         public string LOCODE { get; set; }
         public string Name { get; set; }
         public string State { get; set; }
+        public int IdCity { get; set; }
     }
 }

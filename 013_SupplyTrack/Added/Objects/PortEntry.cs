@@ -18,5 +18,6 @@ namespace SupplyTrack.Objects
         public string MaterialQtyDiscr { get; set; }
         public string Number { get; set; }
         public string Reference { get; set; }
+        public System.DateTime ModifiedDate { get; set; }
     }
 }

@@ -12,5 +12,22 @@ namespace SupplyTrack.Objects
         public int IdPortEntry { get; set; } = -1;
         public int IdPortEntryDetail { get; set; } = -1;
         public int Item { get; set; }
+        public string Brand { get; set; }
+        public decimal? GrossWeightKg { get; set; }
+        public decimal? GrossWeightLb { get; set; }
+        public int IdPackingType { get; set; }
+        public int idPortEntryDetail { get; set; }
+        public int IdStoreLocation { get; set; }
+        public int Quantity { get; set; }
+        public DateTime? CreationDate { get; set; }
+        public bool DamagedMaterial { get; set; }
+        public bool Divided { get; set; }
+        public bool HazMat { get; set; }
+        public int? IdInvoiceMerchandiseTrafico { get; set; }
+        public int? IdShipmentEquipment { get; set; }
+        public DateTime? ModifiedDate { get; set; }
+        public string OriginalItem { get; set; }
+        public int? ShipmentsNumber { get; set; }
+        public bool? Transfer { get; set; }
     }
 }

@@ -10,5 +10,6 @@ namespace SupplyTrack.Objects
         public string Culture { get; set; }
         public int IdPort { get; set; } = -1;
         public string Name { get; set; }
+        public bool Active { get; set; }
     }
 }

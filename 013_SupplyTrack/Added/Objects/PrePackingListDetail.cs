@@ -14,5 +14,6 @@ namespace SupplyTrack.Objects
         public int IdPrePackingList { get; set; } = -1;
         public int IdPrePackingListDetail { get; set; } = -1;
         public int IdReleaseDetail { get; set; } = -1;
+        public decimal Quantity { get; set; }
     }
 }

@@ -7,5 +7,7 @@ namespace SupplyTrack.Objects
     [Serializable]
     public class ProcessParent
     {
+        public string Culture { get; set; }
+        public string ProcessParentDescription { get; set; }
     }
 }

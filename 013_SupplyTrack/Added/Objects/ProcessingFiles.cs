@@ -26,5 +26,9 @@ namespace SupplyTrack.Objects
         public DateTime UploadDateUTC { get; set; }
         public DateTime LastModificationDateUTC { get; set; }
         public DateTime? LastStatusChangedUTC { get; set; }
+        public string ProcessStatusDescription { get; set; }
+        public bool CanAppendData { get; set; }
+        public string Company { get; set; }
+        public string Culture { get; set; }
     }
 }

@@ -9,5 +9,6 @@ namespace SupplyTrack.Objects
     {
         public int IdProcurementType { get; set; } = -1;
         public string Procurementtype { get; set; }
+        public string Culture { get; set; }
     }
 }

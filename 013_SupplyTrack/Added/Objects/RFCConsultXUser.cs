@@ -7,5 +7,11 @@ namespace SupplyTrack.Objects
     [Serializable]
     public class RFCConsultXUser
     {
+        public bool Active { get; set; }
+        public int IdCompania { get; set; }
+        public int IdRFCConsultXUser { get; set; }
+        public string Name { get; set; }
+        public string RFC { get; set; }
+        public string UserLogin { get; set; }
     }
 }

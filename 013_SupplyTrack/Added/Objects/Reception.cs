@@ -5,7 +5,7 @@ using System.Collections.Generic;
 namespace SupplyTrack.Objects
 {
     [Serializable]
-    public class Reception
+    public class Reception : Generic
     {
         public string CompanyNumber { get; set; }
         public DateTime CurrentTime { get; set; }
@@ -27,5 +27,12 @@ namespace SupplyTrack.Objects
         public string Remarks { get; set; }
         public bool ReOpen { get; set; }
         public string StatusValue { get; set; }
+        public decimal ExchangeRate { get; set; }
+        public int IdForum { get; set; }
+        public int IdReceptionReverse { get; set; }
+        public string LocationNumber { get; set; }
+        public string Status { get; set; }
+        public System.DateTime SystemDate { get; set; }
+        public char TipoOperacion { get; set; }
     }
 }

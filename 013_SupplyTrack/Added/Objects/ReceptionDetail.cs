@@ -9,7 +9,7 @@ namespace SupplyTrack.Objects
     {
         public string Actor { get; set; }
         public int Difference { get; set; }
-        public string ETA { get; set; }
+        public DateTime? ETA { get; set; }
         public int IdCargoReleaseDetail { get; set; } = -1;
         public int IdInvoice { get; set; } = -1;
         public int IdInvoiceDetail { get; set; } = -1;
@@ -47,5 +47,19 @@ namespace SupplyTrack.Objects
         public string TrackingNumber { get; set; }
         public bool WithoutInspection { get; set; }
         public bool WithoutPackage { get; set; }
+        public bool Added { get; set; }
+        public bool Critical { get; set; }
+        public int IdDocumentoTransporte { get; set; }
+        public int IdException { get; set; }
+        public int? IdParte { get; set; }
+        public int IdRejection { get; set; }
+        public bool IsPriceEqual { get; set; }
+        public bool IsUMCQuantityEqual { get; set; }
+        public int ItemNumber { get; set; }
+        public string PackageTypeName { get; set; }
+        public string StorehouseName { get; set; }
+        public string SupplierCustomer { get; set; }
+        public string PartModelDescription { get; set; }
+        public decimal ShippedQuantity { get; set; }
     }
 }

@@ -8,5 +8,8 @@ namespace SupplyTrack.Objects
     public class RecintoFiscalizado
     {
         public string Clave { get; set; }
+        public string ClaveRecinto { get; set; }
+        public int? IdAduana { get; set; }
+        public int IdRecintoFiscalizado { get; set; }
     }
 }

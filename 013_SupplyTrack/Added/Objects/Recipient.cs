@@ -9,7 +9,7 @@ namespace SupplyTrack.Objects
     {
         public string DescriptionRecipient { get; set; }
         public string DisplayText { get; set; }
-        public static string EnumRecipient { get; set; }
+        public enum EnumRecipient { Mail, Login, DL, DU }
         public string Identifier { get; set; }
         public string ImageTypeRecipient { get; set; }
         public string TypeRecipient { get; set; }

@@ -9,5 +9,6 @@ namespace SupplyTrack.Objects
     {
         public IList<SupplyTrack.Objects.CountryRegion> Countries { get; set; }
         public int IdRegion { get; set; } = -1;
+        public string Culture { get; set; }
     }
 }

@@ -17,5 +17,6 @@ namespace SupplyTrack.Objects
         public string RazonSocial { get; set; }
         public string RFC { get; set; }
         public decimal TotalBultos { get; set; }
+        public int IdPrepedimento { get; set; }
     }
 }

@@ -9,5 +9,7 @@ namespace SupplyTrack.Objects
     {
         public int IdRelMaxMinConfigLocation { get; set; } = -1;
         public string Login { get; set; }
+        public string Email { get; set; }
+        public string Name { get; set; }
     }
 }

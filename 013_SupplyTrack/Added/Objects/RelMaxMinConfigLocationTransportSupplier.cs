@@ -9,5 +9,7 @@ namespace SupplyTrack.Objects
     {
         public int IdRelMaxMinConfigLocation { get; set; } = -1;
         public int IdTransportSupplier { get; set; } = -1;
+        public string Name { get; set; }
+        public string Number { get; set; }
     }
 }

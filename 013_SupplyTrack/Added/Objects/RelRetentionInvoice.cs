@@ -12,5 +12,6 @@ namespace SupplyTrack.Objects
         public int IdRelRetentionInvoice { get; set; } = -1;
         public int IdRetention { get; set; } = -1;
         public int IdRetentionType { get; set; } = -1;
+        public string RetentionName { get; set; }
     }
 }

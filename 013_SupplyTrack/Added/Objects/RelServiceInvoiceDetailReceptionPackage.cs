@@ -11,5 +11,6 @@ namespace SupplyTrack.Objects
         public int IdReception { get; set; } = -1;
         public int IdRelReceptionPackageContent { get; set; } = -1;
         public int IdServiceInvoiceDetail { get; set; } = -1;
+        public int PackagesAmount { get; set; }
     }
 }

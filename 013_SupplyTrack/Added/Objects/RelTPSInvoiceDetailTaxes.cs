@@ -10,5 +10,7 @@ namespace SupplyTrack.Objects
         public int IdRelTPSInvoiceDetailTax { get; set; } = -1;
         public int IdTax { get; set; } = -1;
         public decimal Importe { get; set; }
+        public bool? Activo { get; set; }
+        public int IdTPSInvoiceDetail { get; set; }
     }
 }

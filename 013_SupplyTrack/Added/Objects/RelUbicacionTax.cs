@@ -9,5 +9,6 @@ namespace SupplyTrack.Objects
     {
         public bool? Default { get; set; }
         public int IdUbicacion { get; set; } = -1;
+        public int IdTax { get; set; }
     }
 }

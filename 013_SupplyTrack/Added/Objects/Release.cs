@@ -5,7 +5,7 @@ using System;
 namespace SupplyTrack.Objects
 {
     [Serializable]
-    public partial class Release
+    public partial class Release : Generic
     {
         public System.Collections.Generic.IList<ReleaseDetail> LstFirmDetails { get; set; }
         [KeyProperty] public int IdRelease { get; set; } = -1;
@@ -53,17 +53,18 @@ namespace SupplyTrack.Objects
         public int IdNextRelease { get; set; } = -1;
         public int IdReleaseDetail { get; set; } = -1;
         public bool Confirmed { get; set; }
+        public int PreviousReleaseNumber { get; set; }
     }
 
     [Serializable]
     public partial class ReleaseDetail
     {
         public System.Collections.Generic.IList<ReleaseDetail> LstConfirmedDetails { get; set; }
-        public DateTime Date { get; set; }
+        public DateTime? Date { get; set; }
         public decimal Quantity { get; set; }
         public string Status { get; set; }
         [KeyProperty] public int IdReleaseDetail { get; set; } = -1;
-        public DateTime ConfirmedDate { get; set; }
+        public DateTime? ConfirmedDate { get; set; }
         public int IdRelease { get; set; } = -1;
         public DateTime? FinalAuthorizationDate { get; set; }
         public decimal ConfirmedQuantity { get; set; }
@@ -88,6 +89,7 @@ namespace SupplyTrack.Objects
         public string Item { get; set; }
         public int IdCarrier { get; set; } = -1;
         public string ReleaseNumber { get; set; }
+        public string availableReleaseQty { get; set; }
     }
 
 }

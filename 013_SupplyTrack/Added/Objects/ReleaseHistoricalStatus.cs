@@ -11,5 +11,6 @@ namespace SupplyTrack.Objects
         public string Login { get; set; }
         public string Remarks { get; set; }
         public string Status { get; set; }
+        public DateTime? Date { get; set; }
     }
 }

@@ -18,5 +18,26 @@ namespace SupplyTrack.Objects
         public string Seals { get; set; }
         public bool SentCustomBroker { get; set; }
         public string VehicleNumber { get; set; }
+        public bool AgregarComentarioFactura { get; set; }
+        public string BrandsNumbersBulks { get; set; }
+        public int Bundles { get; set; }
+        public string Comments { get; set; }
+        public System.DateTime DateCreation { get; set; }
+        public System.DateTime DateSentCustomBroker { get; set; }
+        public System.DateTime FechaModificacion { get; set; }
+        public System.DateTime FechaModulacion { get; set; }
+        public string IdentificadorTransporte { get; set; }
+        public string LoginModificacion { get; set; }
+        public string LoginModulacion { get; set; }
+        public decimal? PesoBruto { get; set; }
+        public string UserCreated { get; set; }
+        public string Vehicle { get; set; }
+        public string CAAT { get; set; }
+        public int IdContainerType { get; set; }
+        public int IdPartialShipment { get; set; }
+        public int IdSelectInvoice { get; set; }
+        public string NumeroFactura { get; set; }
+        public string NumeroPedimento { get; set; }
+        public string OrgCont { get; set; }
     }
 }

@@ -11,5 +11,7 @@ namespace SupplyTrack.Objects
         public string HTMLCode { get; set; }
         public string Placeholder { get; set; }
         public string PresetValue { get; set; }
+        public string Description { get; set; }
+        public bool? Exception { get; set; }
     }
 }

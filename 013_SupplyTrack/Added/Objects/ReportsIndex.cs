@@ -7,5 +7,9 @@ namespace SupplyTrack.Objects
     [Serializable]
     public class ReportsIndex
     {
+        public string Culture { get; set; }
+        public string Name { get; set; }
+        public int IdCompany { get; set; } = -1;
+        public string Description { get; set; }
     }
 }

@@ -34,5 +34,6 @@ namespace SupplyTrack.Objects
         public double TotalQty { get; set; }
         public string Type { get; set; }
         public decimal WasteQty { get; set; }
+        public string NumeroParteCompania { get; set; }
     }
 }

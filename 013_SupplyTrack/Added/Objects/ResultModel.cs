@@ -7,8 +7,11 @@ namespace SupplyTrack.Objects
     [Serializable]
     public class ResultModel
     {
-        public void AddError(string p0) { throw new NotImplementedException(); }
-        public void AddResult(string p0) { throw new NotImplementedException(); }
+        public List<string> Errors { get; } = new List<string>();
+        public List<string> Results { get; } = new List<string>();
+        /// <summary>Keeps the error; a result with errors is no success.</summary>
+        public void AddError(string error) { Errors.Add(error); Success = false; }
+        public void AddResult(string result) { Results.Add(result); }
         public bool Success { get; set; }
     }
 }

@@ -24,5 +24,7 @@ namespace SupplyTrack.Objects
         public decimal ScrapQty { get; set; }
         public string Type { get; set; }
         public decimal WasteQty { get; set; }
+        public int IdCustomsFormDetail { get; set; }
+        public string NumeroParteCompania { get; set; }
     }
 }

@@ -12,5 +12,8 @@ namespace SupplyTrack.Objects
         public int IdInvoiceDetail { get; set; } = -1;
         public DateTime? ModifiedDate { get; set; }
         public bool Rollbacked { get; set; }
+        public string IdCompany { get; set; }
+        public int IdDestruction { get; set; }
+        public string Type { get; set; }
     }
 }

@@ -7,5 +7,8 @@ namespace SupplyTrack.Objects
     [Serializable]
     public class ResultReport
     {
+        public int IdResultReport { get; set; } = -1;
+        public string ReportName { get; set; }
+        public DateTime? ReportDate { get; set; }
     }
 }

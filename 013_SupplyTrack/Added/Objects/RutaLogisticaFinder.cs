@@ -24,5 +24,7 @@ namespace SupplyTrack.Objects
         public bool ShortestRoute { get; set; }
         public string TransitTime { get; set; }
         public bool WithOriginDestinationDescription { get; set; }
+        public string DestinationCity { get; set; }
+        public string OriginCity { get; set; }
     }
 }

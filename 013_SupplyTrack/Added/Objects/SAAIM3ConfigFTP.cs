@@ -17,5 +17,6 @@ namespace SupplyTrack.Objects
         public bool SendLog { get; set; }
         public string URLServerFTP { get; set; }
         public string UserFTP { get; set; }
+        public int IdSAAIM3ConfigFTP { get; set; }
     }
 }

@@ -7,5 +7,8 @@ namespace SupplyTrack.Objects
     [Serializable]
     public class SCMProcess
     {
+        public string Actor { get; set; }
+        public string Culture { get; set; }
+        public int IDSCMProcess { get; set; }
     }
 }

@@ -13,5 +13,6 @@ namespace SupplyTrack.Objects
         public int IdDocumentType { get; set; } = -1;
         public IList<SupplyTrack.Objects.Factura> LstInvoice { get; set; }
         public IList<SupplyTrack.Objects.Orden> LstOrden { get; set; }
+        public int IdPrepedimento { get; set; }
     }
 }

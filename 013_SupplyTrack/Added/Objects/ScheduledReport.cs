@@ -9,5 +9,9 @@ namespace SupplyTrack.Objects
     {
         public string DataSourceStoredProcedure { get; set; }
         public string ReportName { get; set; }
+        public string Culture { get; set; }
+        public int IdReport { get; set; } = -1;
+        public int IdModule { get; set; } = -1;
+        public string ReportDescription { get; set; }
     }
 }

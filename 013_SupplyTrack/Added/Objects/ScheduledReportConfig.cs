@@ -20,5 +20,10 @@ namespace SupplyTrack.Objects
         public DateTime LastExecutionUTC { get; set; }
         public DateTime NextExecutionUTC { get; set; }
         public IList<SupplyTrack.Objects.ScheduledReportConfigParameters> ScheduledReportConfigParameters { get; set; }
+        public DateTime? StartDateUTC { get; set; }
+        public DateTime? EndDateUTC { get; set; }
+        public int IdReportFrecuency { get; set; } = -1;
+        public bool Active { get; set; }
+        public IList<SupplyTrack.Objects.ReportReceiver> ReportReceivers { get; set; }
     }
 }

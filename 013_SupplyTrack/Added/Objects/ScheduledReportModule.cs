@@ -7,5 +7,7 @@ namespace SupplyTrack.Objects
     [Serializable]
     public class ScheduledReportModule
     {
+        public string Culture { get; set; }
+        public int IdModule { get; set; } = -1;
     }
 }

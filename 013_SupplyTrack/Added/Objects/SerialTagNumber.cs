@@ -9,5 +9,14 @@ namespace SupplyTrack.Objects
     {
         public int IdDetalleFactura { get; set; } = -1;
         public string SerialNumber { get; set; }
+        public string Comments { get; set; }
+        public string DatabaseBinaryFileName { get; set; }
+        public string FileGUID { get; set; }
+        public int? IdFactura { get; set; }
+        public int IdSerialNumber { get; set; }
+        public int IdTagNumberXSerialNumber { get; set; }
+        public string ImagenURL { get; set; }
+        public string Location { get; set; }
+        public string TagNumber { get; set; }
     }
 }

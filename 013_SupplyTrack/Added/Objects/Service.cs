@@ -11,7 +11,6 @@ namespace SupplyTrack.Objects
         public int Clasificacion { get; set; }
         public string Culture { get; set; }
         public string Description { get; set; }
-        public string[] GetValidaIntegracion(string p0) { throw new NotImplementedException(); }
         public int IdAnexo { get; set; } = -1;
         public int IdCompania { get; set; } = -1;
         public int IdParte { get; set; } = -1;
@@ -19,5 +18,6 @@ namespace SupplyTrack.Objects
         public string Nombre { get; set; }
         public string NumeroServicio { get; set; }
         public string TipoAnexo { get; set; }
+        public int IdTipoTransporte { get; set; }
     }
 }

@@ -7,5 +7,12 @@ namespace SupplyTrack.Objects
     [Serializable]
     public class ServiceQuoteDetailCostVariance
     {
+        public decimal Cost { get; set; }
+        public System.DateTime? DateEnd { get; set; }
+        public System.DateTime? DateStart { get; set; }
+        public int IdQuoteDetail { get; set; }
+        public int IdServiceQuoteDetailCostVariance { get; set; }
+        public int IdTemp { get; set; }
+        public bool ValidCostToUpdate { get; set; }
     }
 }

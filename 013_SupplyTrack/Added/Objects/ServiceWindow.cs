@@ -10,5 +10,6 @@ namespace SupplyTrack.Objects
         public string AdditionalEMails { get; set; }
         public DateTime? EndDate { get; set; }
         public DateTime? StartDate { get; set; }
+        public int IdCompany { get; set; }
     }
 }

@@ -5,7 +5,10 @@ using System.Collections.Generic;
 namespace SupplyTrack.Objects
 {
     [Serializable]
-    public class Ship
+    public class Ship : Generic
     {
+        public int IdCarrier3 { get; set; }
+        public int IdShip { get; set; }
+        public string ShipName { get; set; }
     }
 }

@@ -10,6 +10,13 @@ namespace SupplyTrack.Objects
         public string EquipmentNumber { get; set; }
         public int? IdBoxType { get; set; }
         public int? IdCargoType { get; set; }
-        public object IdEquipmentType { get; set; }
+        public int? IdEquipmentType { get; set; }
+        public DateTime? CreationDate { get; set; }
+        public int IdShipmentEquipment { get; set; }
+        public int IdShipmentTrafico { get; set; }
+        public int? IdShipmentTraficoEquipment { get; set; }
+        public int? IdShipmentTraficoPEPO { get; set; }
+        public int? IdShipmentTraficoPOPD { get; set; }
+        public DateTime? ModifiedDate { get; set; }
     }
 }

@@ -8,5 +8,7 @@ namespace SupplyTrack.Objects
     public class ShipmentOfTrafico
     {
         public string ShipmentOf { get; set; }
+        public bool Active { get; set; }
+        public int? IdShipmentOfTrafico { get; set; }
     }
 }

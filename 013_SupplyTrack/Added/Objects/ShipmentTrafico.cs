@@ -24,5 +24,6 @@ namespace SupplyTrack.Objects
         public string strSearch { get; set; }
         public string TrackingNumber { get; set; }
         public string UserUrgent { get; set; }
+        public System.DateTime ModifiedDate { get; set; }
     }
 }

@@ -10,5 +10,7 @@ namespace SupplyTrack.Objects
         public int IdShipmentTraficoEquipment { get; set; } = -1;
         public DateTime ModifiedDate { get; set; }
         public bool Transbordo { get; set; }
+        public System.DateTime CreationDate { get; set; }
+        public int IdShipmentTrafico { get; set; }
     }
 }

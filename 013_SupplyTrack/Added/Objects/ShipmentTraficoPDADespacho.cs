@@ -7,10 +7,16 @@ namespace SupplyTrack.Objects
     [Serializable]
     public class ShipmentTraficoPDADespacho
     {
-        public string ApplicationDateAdvance { get; set; }
-        public string ApplicationDatePrevio { get; set; }
+        public DateTime? ApplicationDateAdvance { get; set; }
+        public DateTime? ApplicationDatePrevio { get; set; }
         public DateTime? BLDate { get; set; }
         public DateTime? PrevioDate { get; set; }
         public DateTime? WarehouseDate { get; set; }
+        public DateTime? DeconsolidationDate { get; set; }
+        public int? DispatchAppointment { get; set; }
+        public int? FileGLOSA { get; set; }
+        public int IdShipmentTrafico { get; set; }
+        public int IdShipmentTraficoPDADespacho { get; set; }
+        public int? TransportRequirement { get; set; }
     }
 }

@@ -9,7 +9,7 @@ namespace SupplyTrack.Objects
     {
         public DateTime? DateArrivalPort { get; set; }
         public DateTime? DepartureDate { get; set; }
-        public string ETA { get; set; }
+        public DateTime? ETA { get; set; }
         public int? IdDestinationPort { get; set; }
         public int IdShipmentTrafico { get; set; } = -1;
         public int IdShipmentTraficoPOPD { get; set; } = -1;
@@ -18,5 +18,8 @@ namespace SupplyTrack.Objects
         public string Linea2 { get; set; }
         public DateTime ModifiedDate { get; set; }
         public bool Transhipment { get; set; }
+        public DateTime? CreationDate { get; set; }
+        public DateTime? ETAPreAlert { get; set; }
+        public bool Transbordo { get; set; }
     }
 }

@@ -7,5 +7,7 @@ namespace SupplyTrack.Objects
     [Serializable]
     public class ShipmentTypeLocation
     {
+        public int IdLocation { get; set; }
+        public int IdShipmentType { get; set; }
     }
 }

@@ -7,5 +7,7 @@ namespace SupplyTrack.Objects
     [Serializable]
     public class Shipper
     {
+        public int IdShipper { get; set; }
+        public string Number { get; set; }
     }
 }

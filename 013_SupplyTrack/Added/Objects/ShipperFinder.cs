@@ -8,5 +8,8 @@ namespace SupplyTrack.Objects
     public class ShipperFinder
     {
         public int IdTransportDocument { get; set; } = -1;
+        public int IdLocation { get; set; }
+        public int IdShipper { get; set; }
+        public string Number { get; set; }
     }
 }

@@ -7,5 +7,9 @@ namespace SupplyTrack.Objects
     [Serializable]
     public class SsPKYKProcessFinder
     {
+        public string Culture { get; set; }
+        public int IDCase { get; set; }
+        public int IDCaseProcess { get; set; }
+        public int IDException { get; set; }
     }
 }

@@ -7,5 +7,8 @@ namespace SupplyTrack.Objects
     [Serializable]
     public class SsPKYKSolutionFinder
     {
+        public string Culture { get; set; }
+        public int IDCaseProcess { get; set; }
+        public int IDCaseProcessSolution { get; set; }
     }
 }

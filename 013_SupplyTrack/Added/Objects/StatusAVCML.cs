@@ -9,5 +9,6 @@ namespace SupplyTrack.Objects
     {
         public string Code { get; set; }
         public int IdStatusAVCML { get; set; } = -1;
+        public string Description { get; set; }
     }
 }

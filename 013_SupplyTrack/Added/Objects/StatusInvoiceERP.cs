@@ -9,5 +9,6 @@ namespace SupplyTrack.Objects
     {
         public string Culture { get; set; }
         public int IdStatusInvoicesERP { get; set; } = -1;
+        public string Description { get; set; }
     }
 }

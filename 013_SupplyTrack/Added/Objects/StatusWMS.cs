@@ -8,9 +8,9 @@ namespace SupplyTrack.Objects
     public class StatusWMS
     {
         public string Code { get; set; }
-        public SupplyTrack.Objects.Description[] Description { get; set; }
+        public SupplyTrack.Objects.WSV2.Description[] Description { get; set; }
         public int IdStatusWMS { get; set; } = -1;
-        public SupplyTrack.Objects.Description[] Name { get; set; }
+        public SupplyTrack.Objects.WSV2.Description[] Name { get; set; }
         public string StatusWMSDescription { get; set; }
     }
 }

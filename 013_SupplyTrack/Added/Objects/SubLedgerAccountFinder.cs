@@ -9,5 +9,7 @@ namespace SupplyTrack.Objects
     {
         public int IdCompany { get; set; } = -1;
         public string Number { get; set; }
+        public int IdCostCenter { get; set; }
+        public int IdLedgerAccount { get; set; }
     }
 }

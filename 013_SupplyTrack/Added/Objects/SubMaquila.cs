@@ -9,5 +9,7 @@ namespace SupplyTrack.Objects
     {
         public int IdReceptionDetail { get; set; } = -1;
         public int IdSubMaquilaMovement { get; set; } = -1;
+        public int IdSupplier { get; set; }
+        public string ProcessDescription { get; set; }
     }
 }

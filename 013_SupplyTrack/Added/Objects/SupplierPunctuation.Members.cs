@@ -1,11 +1,17 @@
 // Written for the build: the members of SupplierPunctuation that its callers use and its first-commit file lacks.
-using System;
-using System.Collections.Generic;
-
+// AddPunctuation looks the cause up by the name of its CauseName (Enum.GetName): the causes the automatic punctuations raise.
 namespace SupplyTrack.Objects
 {
     public partial class SupplierPunctuation
     {
-        public static string CauseName { get; set; }
+        public enum CauseName
+        {
+            EarlyDelivery,
+            LateDelivery,
+            Overshipment,
+            PickUpConfirmation,
+            PriceDifference,
+            Undershipment
+        }
     }
 }

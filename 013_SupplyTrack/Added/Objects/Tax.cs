@@ -15,5 +15,6 @@ namespace SupplyTrack.Objects
         public decimal Rate { get; set; }
         public bool TaxOverTax { get; set; }
         public bool Template { get; set; }
+        public bool Rounding { get; set; }
     }
 }

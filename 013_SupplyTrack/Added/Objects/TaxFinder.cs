@@ -15,5 +15,6 @@ namespace SupplyTrack.Objects
         public int IdLocationSupplier { get; set; } = -1;
         public int IdTax { get; set; } = -1;
         public decimal Rate { get; set; }
+        public string Name { get; set; }
     }
 }

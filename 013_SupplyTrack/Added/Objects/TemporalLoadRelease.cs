@@ -8,5 +8,7 @@ namespace SupplyTrack.Objects
     public class TemporalLoadRelease
     {
         public string Culture { get; set; }
+        public int IdLoad { get; set; }
+        public int ReleaseNumber { get; set; }
     }
 }

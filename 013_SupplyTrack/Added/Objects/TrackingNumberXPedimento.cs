@@ -7,5 +7,9 @@ namespace SupplyTrack.Objects
     [Serializable]
     public class TrackingNumberXPedimento
     {
+        public int IdPrepedimento { get; set; }
+        public int IdTrackingNumberXPedimento { get; set; }
+        public string TrackingNumber { get; set; }
+        public char TrackingType { get; set; }
     }
 }

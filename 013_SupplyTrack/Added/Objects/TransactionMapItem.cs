@@ -7,11 +7,12 @@ namespace SupplyTrack.Objects
     [Serializable]
     public class TransactionMapItem
     {
-        public void AddDrawing(SupplyTrack.Objects.MapDrawingLine p0) { throw new NotImplementedException(); }
-        public void AddWarning(object p0) { throw new NotImplementedException(); }
+        public List<MapDrawing> Drawings { get; set; }
+        public void AddDrawing(SupplyTrack.Objects.MapDrawing drawing) { (Drawings ?? (Drawings = new List<MapDrawing>())).Add(drawing); }
+        public void AddWarning(string detail) { (warningdetails ?? (warningdetails = new List<string>())).Add(detail); }
         public string Category { get; set; }
         public int Count { get; set; }
-        public List<object> warningdetails { get; set; }
+        public List<string> warningdetails { get; set; }
         public string WarningMessage { get; set; }
     }
 }

@@ -17,6 +17,11 @@ namespace SupplyTrack.Objects
         public string Number { get; set; }
         public DateTime PeriodEndDate { get; set; }
         public DateTime PeriodStartDate { get; set; }
-        public void SetPeriod(int p0, int p1) { throw new NotImplementedException(); }
+        /// <summary>The period is the whole month: from its first day to its last.</summary>
+        public void SetPeriod(int year, int month)
+        {
+            PeriodStartDate = new DateTime(year, month, 1);
+            PeriodEndDate = PeriodStartDate.AddMonths(1).AddDays(-1);
+        }
     }
 }

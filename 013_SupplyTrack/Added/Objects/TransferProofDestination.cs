@@ -8,5 +8,7 @@ namespace SupplyTrack.Objects
     public class TransferProofDestination
     {
         public int IdTransferProofDestination { get; set; } = -1;
+        public bool AppliesDocument { get; set; }
+        public bool AppliesPedimento { get; set; }
     }
 }

@@ -7,5 +7,7 @@ namespace SupplyTrack.Objects
     [Serializable]
     public class TransferProofSettlingView
     {
+        public int IdCompany { get; set; }
+        public string InvoiceURL { get; set; }
     }
 }

@@ -7,5 +7,7 @@ namespace SupplyTrack.Objects
     [Serializable]
     public class TransportLocationAnalysisAccumulated
     {
+        public List<TransportAccumulated> LstFreightExpenses { get; set; }
+        public List<TransportAccumulated> LstFreightExpensesByCarrier { get; set; }
     }
 }

@@ -7,5 +7,12 @@ namespace SupplyTrack.Objects
     [Serializable]
     public class TransportType
     {
+        public string Culture { get; set; }
+        public string Code { get; set; }
+        public int CodeUSA { get; set; }
+        public int IdTransportType { get; set; } = -1;
+        public bool? IsAir { get; set; }
+        public bool Active { get; set; }
+        public int IdCatalogo { get; set; } = -1;
     }
 }

@@ -7,5 +7,6 @@ namespace SupplyTrack.Objects
     [Serializable]
     public class Treaty
     {
+        public int IdPais { get; set; }
     }
 }

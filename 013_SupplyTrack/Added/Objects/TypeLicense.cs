@@ -7,5 +7,6 @@ namespace SupplyTrack.Objects
     [Serializable]
     public class TypeLicense
     {
+        public string strDescription_ { get; set; }
     }
 }

@@ -12,5 +12,7 @@ namespace SupplyTrack.Objects
         public int IdCompany { get; set; } = -1;
         public object IdiomaNotificacion { get; set; }
         public object Login { get; set; }
+        public int IdEntidad { get; set; }
+        public string Tipo { get; set; }
     }
 }

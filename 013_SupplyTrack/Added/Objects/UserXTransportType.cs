@@ -7,5 +7,7 @@ namespace SupplyTrack.Objects
     [Serializable]
     public class UserXTransportType
     {
+        public int IdTransportType { get; set; }
+        public string Login { get; set; }
     }
 }

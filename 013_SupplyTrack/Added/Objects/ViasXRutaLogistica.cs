@@ -12,5 +12,8 @@ namespace SupplyTrack.Objects
         public int IdPuerto { get; set; } = -1;
         public int IdRutaLogistica { get; set; } = -1;
         public string OrdenNumber { get; set; }
+        public string City { get; set; }
+        public string Country { get; set; }
+        public string State { get; set; }
     }
 }

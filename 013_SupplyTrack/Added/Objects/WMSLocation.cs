@@ -17,5 +17,8 @@ namespace SupplyTrack.Objects
         public IList<SupplyTrack.Objects.Modelo> Models { get; set; }
         public string Parts { get; set; }
         public string STCode { get; set; }
+        public string ERPCode { get; set; }
+        public bool Predeterminado { get; set; }
+        public string WMSLocationPCode { get; set; }
     }
 }

@@ -15,5 +15,21 @@ namespace SupplyTrack.Objects
         public int IdRejection { get; set; } = -1;
         public decimal Quantity { get; set; }
         public string Status { get; set; }
+        public System.DateTime Date { get; set; }
+        public int IdAccount { get; set; }
+        public int IdCompany { get; set; }
+        public int IdCostCenter { get; set; }
+        public int IdOrder { get; set; }
+        public int IdPart { get; set; }
+        public int IdSubAccount { get; set; }
+        public int Line { get; set; }
+        public int Local { get; set; }
+        public int Location { get; set; }
+        public string Login { get; set; }
+        public int Observations { get; set; }
+        public string Order { get; set; }
+        public bool Plant { get; set; }
+        public bool Returned { get; set; }
+        public char Type { get; set; }
     }
 }

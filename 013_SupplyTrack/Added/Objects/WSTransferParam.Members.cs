@@ -6,7 +6,7 @@ namespace SupplyTrack.Objects
 {
     public partial class WSTransferParam
     {
-        public void ErrorFlagFalse() { throw new NotImplementedException(); }
-        public void ErrorFlagTrue() { throw new NotImplementedException(); }
+        public void ErrorFlagFalse() { ErrorFlag = false; }
+        public void ErrorFlagTrue() { ErrorFlag = true; }
     }
 }

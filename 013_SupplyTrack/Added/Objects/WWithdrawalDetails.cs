@@ -25,5 +25,10 @@ namespace SupplyTrack.Objects
         public string Remarks { get; set; }
         public decimal RequiredQuantity { get; set; }
         public decimal ShippedQuantity { get; set; }
+        public string CUM { get; set; }
+        public string PartModelDescription { get; set; }
+        public string PartModelNumber { get; set; }
+        public string SupplierCustomer { get; set; }
+        public string SupplierCustomerNumber { get; set; }
     }
 }

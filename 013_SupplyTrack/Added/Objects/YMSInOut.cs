@@ -15,5 +15,7 @@ namespace SupplyTrack.Objects
         public int IdYMSReception { get; set; } = -1;
         public bool Loaded { get; set; }
         public bool Out { get; set; }
+        public DateTime? DateOut { get; set; }
+        public int? IdEquipment { get; set; }
     }
 }

@@ -15,5 +15,7 @@ namespace SupplyTrack.Objects
         public int IdYMSLocation { get; set; } = -1;
         public int IdYMSLocationP { get; set; } = -1;
         public string STCode { get; set; }
+        public bool WithGoods { get; set; }
+        public string YMSLocationPCode { get; set; }
     }
 }

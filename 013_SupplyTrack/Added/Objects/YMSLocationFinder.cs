@@ -12,5 +12,7 @@ namespace SupplyTrack.Objects
         public int IdLocation { get; set; } = -1;
         public int IdYMSLocationP { get; set; } = -1;
         public string STCode { get; set; }
+        public bool WithGoods { get; set; }
+        public int IdYMSLocation { get; set; }
     }
 }

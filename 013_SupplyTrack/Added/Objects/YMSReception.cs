@@ -5,7 +5,7 @@ using System.Collections.Generic;
 namespace SupplyTrack.Objects
 {
     [Serializable]
-    public class YMSReception
+    public class YMSReception : Generic
     {
         public bool Condition { get; set; }
         public DateTime? Date { get; set; }
@@ -21,5 +21,10 @@ namespace SupplyTrack.Objects
         public string Remarks { get; set; }
         public string SendTo { get; set; }
         public string VehiclePlates { get; set; }
+        public string BLNumber { get; set; }
+        public string Closed { get; set; }
+        public string Receiver { get; set; }
+        public bool ReceptionWithPackingList { get; set; }
+        public string WMSReceived { get; set; }
     }
 }

@@ -17,5 +17,7 @@ namespace SupplyTrack.Objects
         public int IdYMSReceptionDetail { get; set; } = -1;
         public bool IncludePackingListIds { get; set; }
         public string PackingListIds { get; set; }
+        public int IdPackingList { get; set; }
+        public bool OnlyPackingLists { get; set; }
     }
 }

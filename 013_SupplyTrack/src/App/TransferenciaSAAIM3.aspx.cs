@@ -1732,7 +1732,7 @@ namespace SupplyTrack.Formas
                                             strRfcEntidadDespacho = arrRegistro[10];
 
                                             float fltTipoCambioDia = 0;
-                                            TipoCambio tipoCambio = new TipoCambio();
+                                            SupplyTrack.Objects.TipoCambio tipoCambio = new SupplyTrack.Objects.TipoCambio();
                                             TipoCambioBLL tipoCambioBLL = new TipoCambioBLL(getLoginInfo());
                                             int intIdClaveDocumento = -1;
                                             int intIdAduana = -1;

@@ -7,6 +7,7 @@ using SupplyTrack.DAL;
 using SupplyTrack.Tools;
 using SupplyTrack.Exceptions;
 using SupplyTrack.Events;
+using BusinessEventRuntime = SupplyTrack.Events.BusinessEventRuntime;
 
 namespace SupplyTrack.BLL
 {
@@ -90,7 +91,7 @@ namespace SupplyTrack.BLL
                 if (idCompany != null && inbound != null)
                 {
                     bool? active = true;
-                    IList<MilestoneConfig> milestonesConfig = milestoneConfigBLL.SelectMilestoneConfigActive(idBusinessEvent: idBusinessEvent, idCompany: idCompany.Value, inbound: inbound.Value, listSupplierCustomer: validateListSupplierCustomer, culture: li.Culture, active: active);
+                    IList<MilestoneConfig> milestonesConfig = milestoneConfigBLL.SelectMilestoneConfigActive(idBusinessEvent: idBusinessEvent, idCompany: idCompany.Value, inbound: inbound.Value, idSupplierCustomer: validateListSupplierCustomer, culture: li.Culture, enable: active);
 
                     Milestone milestone;
                     foreach (MilestoneConfig milestoneConfig in milestonesConfig)

@@ -2,7 +2,7 @@ using InventoryEngine.Shared;
 using BrimelorD.Logic;
 using SupplyTrack.DAL;
 using SupplyTrack.Objects;
-using Objects;
+// using Objects; // namespace declared nowhere
 
 namespace SupplyTrack.BLL
 {

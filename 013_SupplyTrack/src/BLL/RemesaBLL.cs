@@ -489,7 +489,7 @@ namespace SupplyTrack.BLL
 						string XSDPath = silUsuarioAcep.XsdPath;
 						List<string> errors = new List<string>();
 
-						if (!XMLUtilities.ValidateXML(HttpContext.Current.Server.MapPath(XSDPath), _xmlDocument, ref errors))
+						if (!XMLUtilities.ValidateXML(HttpContext.Current.Server.MapPath(XSDPath), _xmlDocument, out errors))
 						{
 							string ErrorMsg = objWebServiceExternalBLL.GenerateMessageFromListErrors(errors, Resources.LogMessages.CauseInformationNotBeTranferred, Resources.LogMessages.InvalidXML);
 							XmlNode xnHasError = _xmlDocument.SelectSingleNode(silUsuarioAcep.RootElement);

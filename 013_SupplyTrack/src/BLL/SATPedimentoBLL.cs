@@ -299,7 +299,7 @@ namespace SupplyTrack.BLL
                     if (!new SettingsBLL(li).SelectColumnValueFromSettinsByColumnNameBool("SATAuditUseAlternativeAddress").BoolResult)
                     {
                         Entidad entity = new EntidadBLL(LoginInfo.CurrentLoginInfo).Select(LoginInfo.CurrentLoginInfo.IdCompany);
-                        if ((item.RfcContribuyente.HumanEquals(entity.RFC) && item.IdCompany == null) || item.IdCompany == entity.IdEntidad)
+                        if ((StringHelper.HumanEquals(item.RfcContribuyente, entity.RFC) && item.IdCompany == null) || item.IdCompany == entity.IdEntidad)
                         {
                             friendlyPairList.Add(item, ATSsatPedimento, Enums.SemaphoreStatus.Yellow);
                         }

@@ -8,7 +8,7 @@ using System.Web;
 using System.Configuration;
 using System.Data;
 
-using achuser = SupplyTrack.Objects.ACGAchUser;
+// using achuser = SupplyTrack.Objects.ACGAchUser; // unused; type declared nowhere
 using ACGAch;
 
 using SupplyTrack.Objects;
@@ -36,13 +36,13 @@ using System.Data.SqlTypes;
 using SupplyTrack.Objects.ExceptionTransaction;
 using SupplyTrack.BLL.ExceptionTransactions;
 using SupplyTrack.Data;
-using SupplyTrack.BLL.Events.SupplierJIT;
+// using SupplyTrack.BLL.Events.SupplierJIT; // namespace declared nowhere
 using SupplyTrack.Objects.TMS;
 using System.Data.SqlClient;
 using OfficeOpenXml;
 using System.Collections.Concurrent;
 using SupplyTrack.Objects.Transfer;
-using SupplyTrack.BLL.Serialize;
+// using SupplyTrack.BLL.Serialize; // namespace declared nowhere
 using SupplyTrack.BLL.Reports;
 using Microsoft.Reporting.WebForms;
 using SupplyTrack.BLL.Utils.Mail;

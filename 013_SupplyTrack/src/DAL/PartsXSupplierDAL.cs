@@ -4,7 +4,7 @@ using System.Collections.Generic;
 using IBatisNet.DataMapper;
 using System.Web;
 using SupplyTrack.Objects;
-using SupplyTrack.Tool;
+// using SupplyTrack.Tool; // namespace declared nowhere
 using SupplyTrack.BLL;
 using System.Web.UI.WebControls;
 

@@ -9,7 +9,6 @@ using MELTEMEX.SupplyTrack.Clases;
 using SupplyTrack.BLL;
 using SupplyTrack.DAL;
 using SupplyTrack.Enums;
-using SupplyTrack.Log;
 using SupplyTrack.Objects;
 using SupplyTrack.Resources;
 using SupplyTrack.Tools;

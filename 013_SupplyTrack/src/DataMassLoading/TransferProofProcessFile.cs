@@ -13,7 +13,6 @@ using SupplyTrack.Enums;
 using SupplyTrack.Objects;
 using SupplyTrack.Exceptions;
 using SupplyTrack.Tools;
-using SupplyTrack.Translation;
 
 using Resources;
 

@@ -13,21 +13,15 @@ using Dundas.BubbleChart.WebControl;
 using Dundas.Charting.WebControl;
 using MELTEMEX.SupplyTrack.Clases;
 using BrimelorD.Logic.Tools;
-using coaArribos;
-using entidades;
 using SupplyTrack.BLL;
 using SupplyTrack.Exceptions;
 using SupplyTrack.Objects;
 using AjaxControlToolkit;
 using SupplyTrack.ManadeCoreServices;
-using obout_ASPTreeView_2_NET;
 
-using DataSetPedimentosTableAdapters;
 using SupplyTrack.BDwarehouse;
 using System.ServiceModel;
-using obout_Grid_NET;
 
-using Microsoft.Samples.ReportingServices.ReportExecution2005;
 
 
 using SupplyTrack.DAL;

@@ -15,7 +15,6 @@ using SupplyTrack.WEB.Reports;
 using SupplyTrack.Utils;
 using SupplyTrack.WEB.Utils;
 using SupplyTrack.WEB.Objects;
-using SupplyTrack.Constants;
 using Obout.Grid;
 
 

@@ -1,6 +1,5 @@
 using System;
 using System.Collections.Generic;
-using SupplyTrack.Constants.en_US;
 using SupplyTrack.BLL;
 using SupplyTrack.Objects;
 using System.Drawing;

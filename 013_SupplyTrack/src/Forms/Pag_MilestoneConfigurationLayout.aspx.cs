@@ -22,7 +22,7 @@ using SupplyTrack.Layout;
 
 namespace SupplyTrack.WEB.Forms
 {
-    public partial class Pag_MilestoneConfigurationLayout : SupplyTrack.WEB.Forms.SupplyTrackPage
+    public partial class Pag_MilestoneConfigurationLayout : SupplyTrack.SupplyTrackPage
     {
         #region Const
 

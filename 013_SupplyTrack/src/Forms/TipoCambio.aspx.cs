@@ -12,6 +12,7 @@ using System.Text;
 using SupplyTrack.Tools;
 using SupplyTrack.BLL;
 using SupplyTrack.Exceptions;
+using SupplyTrack.Objects;
 using MELTEMEX.SupplyTrack.Clases;
 
 namespace SupplyTrack.Formas

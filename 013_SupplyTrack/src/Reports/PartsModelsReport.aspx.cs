@@ -18,7 +18,6 @@ using SupplyTrack.Objects;
 using SupplyTrack.BLL;
 using SupplyTrack.Controls;
 using MELTEMEX.SupplyTrack.Clases;
-using SupplyTrack.ReportGenerator;
 
 namespace SupplyTrack.WEB.Reports
 {

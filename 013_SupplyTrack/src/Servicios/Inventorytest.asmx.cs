@@ -10,7 +10,7 @@ using SupplyTrack.Objects;
 
 namespace SupplyTrack.Servicios
 {
-    public class InventoryEngineSynchronization : TunnelingServer
+    public partial class InventoryEngineSynchronization : TunnelingServer
     {
 
         protected override ServiceProcess create_process(string serviceName, System.Collections.Specialized.NameValueCollection parameters)

@@ -20,6 +20,7 @@ using XmlV2Class.Sales_Invoice;
 
 using BrimelorD.Logic.Access;
 using SupplyTrack.Tools;
+using User = SupplyTrack.Objects.User;
 
 namespace SupplyTrack.BLL
 {

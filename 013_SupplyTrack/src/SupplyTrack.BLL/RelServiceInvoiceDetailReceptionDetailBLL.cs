@@ -2,9 +2,9 @@ using System;
 using SupplyTrack.DAL;
 using SupplyTrack.Exceptions;
 using SupplyTrack.Objects;
-using SupplyTrack.Log.BL;
-using SupplyTrack.Log.Bussines;
-using SupplyTrack.Log.Objects.DTO;
+// using SupplyTrack.Log.BL; // namespace declared nowhere
+// using SupplyTrack.Log.Bussines; // namespace declared nowhere
+// using SupplyTrack.Log.Objects.DTO; // namespace declared nowhere
 using MELTEMEX.SupplyTrack.Clases;
 
 namespace SupplyTrack.BLL

@@ -155,7 +155,7 @@ namespace SupplyTrack.Formas
         {
             try
             {
-                TipoCambio exchangeRate = new TipoCambio();
+                SupplyTrack.Objects.TipoCambio exchangeRate = new SupplyTrack.Objects.TipoCambio();
                 TipoCambioBLL objTipoCambioBLL = new TipoCambioBLL(SupplyTrackPage.getLoginInfo());
                 if (String.IsNullOrEmpty(IdPrepedimento))
                 {

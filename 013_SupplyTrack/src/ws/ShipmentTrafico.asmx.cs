@@ -11,7 +11,7 @@ using SupplyTrack.BLL;
 using SupplyTrack.Events;
 using SupplyTrack.Objects;
 using SupplyTrack.Tools;
-using SupplyTrack.WSConsultMessagesForBELVIREL;
+using SupplyTrack.WSConsultMessagesForMLD;
 
 namespace SupplyTrack.Servicios
 {
@@ -833,7 +833,7 @@ namespace SupplyTrack.Servicios
                 objShipment.UserUrgent = UserUrgent;
                 objShipment.IdShipmentTrafico = id;
                 bllShipment.ActualizarTraficoUrgente(objShipment);
-                using (ConsultMessagesForBELVIRELSoapClient WSMessages =
+                using (ConsultMessagesForMLDSoapClient WSMessages =
                 WebServiceTool.SendMessage())
                 {
 

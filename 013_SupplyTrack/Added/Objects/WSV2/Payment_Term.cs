@@ -9,7 +9,7 @@ namespace SupplyTrack.Objects.WSV2
     {
         public bool Active { get; set; }
         public string Days { get; set; }
-        public SupplyTrack.Objects.Description Description { get; set; }
+        public SupplyTrack.Objects.WSV2.Description Description { get; set; }
         public SupplyTrack.Objects.WSV2.Log Log { get; set; }
         public string Name { get; set; }
     }

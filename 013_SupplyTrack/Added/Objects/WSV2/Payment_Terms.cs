@@ -7,5 +7,6 @@ namespace SupplyTrack.Objects.WSV2
     [Serializable]
     public class Payment_Terms
     {
+        public Payment_Term[] Payment_Term { get; set; }
     }
 }

@@ -12,7 +12,6 @@ using System.Collections.Generic;
 using SupplyTrack.Objects;
 using SupplyTrack.BLL;
 using SupplyTrack.Exceptions;
-using SupplyTrack.Constants;
 
 namespace SupplyTrack.Formas
 {

@@ -13,7 +13,6 @@ using System.Collections.Generic;
 using SupplyTrack.Objects;
 using SupplyTrack.BLL;
 using SupplyTrack.Exceptions;
-using SupplyTrack.Constants;
 using SupplyTrack.WEB.Scripts;
 using System.Web.Services;
 

@@ -15,7 +15,6 @@ using System.Web.UI.WebControls.WebParts;
 using SupplyTrack.Objects;
 using SupplyTrack.BLL;
 using SupplyTrack.Exceptions;
-using SupplyTrack.Constants;
 using SupplyTrack.WEB.Scripts;
 using SupplyTrack.WEB.UserControls;
 using System.ServiceModel;

@@ -9,7 +9,6 @@ using System.Collections.Generic;
 using SupplyTrack.Objects;
 using SupplyTrack.BLL;
 using SupplyTrack.Exceptions;
-using SupplyTrack.Constants;
 
 namespace SupplyTrack.WEB.Forms {
     public partial class Pop_ViewInvoicedReceptionDetails : SupplyTrackPage {

@@ -129,7 +129,7 @@ namespace SupplyTrack.BLL
 
         public void StatusTransaction(string IdTransaccion, out string[] arrResponse)
         {
-            Service objService = new Service();
+            NADGlobal.Service objService = new NADGlobal.Service();
             arrResponse = objService.GetValidaIntegracion(IdTransaccion);
         }
 

@@ -5,6 +5,7 @@ using Brimelor.Shared.Tools;
 using SupplyTrack.DAL;
 using SupplyTrack.Objects;
 using SupplyTrack.Logic;
+using SupplyTrack.BLL;
 using SupplyTrack.Objects.SearchResult;
 using SupplyTrack.Objects.SearchFilter;
 using SupplyTrack.Resources;

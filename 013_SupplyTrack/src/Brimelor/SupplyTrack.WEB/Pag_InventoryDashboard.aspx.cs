@@ -5,7 +5,6 @@ using System.Web;
 using System.Web.UI;
 using System.Web.UI.WebControls;
 using System.Web.UI.HtmlControls;
-using SupplyTrack.Constants;
 using SupplyTrack.Exceptions;
 using SupplyTrack.Objects;
 using SupplyTrack.BLL;

@@ -158,8 +158,8 @@ namespace SupplyTrack.WEB.Forms
             byte[] bufferOut = new byte[msOut.Length];
             msOut.Read(bufferOut, 0, bufferOut.Length);
             byte[] lengthBuffer = new byte[bufferOut.Length + 4];
-            Buffer.BlockCopy(bufferOut, 0, lengthBuffer, 4, bufferOut.Length);
-            Buffer.BlockCopy(BitConverter.GetBytes(bufferIn.Length), 0, lengthBuffer, 0, 4);
+            System.Buffer.BlockCopy(bufferOut, 0, lengthBuffer, 4, bufferOut.Length);
+            System.Buffer.BlockCopy(BitConverter.GetBytes(bufferIn.Length), 0, lengthBuffer, 0, 4);
             xml= Convert.ToBase64String(lengthBuffer);
             xml = xml.Replace("/", "-");
             xml = xml.Replace("+", "_");

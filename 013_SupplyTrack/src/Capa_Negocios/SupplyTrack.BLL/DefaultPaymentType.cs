@@ -21,7 +21,7 @@ using System.Linq; using System;
     /// <summary>
     /// Clase DefaultPaymentType corresponde a la capa de negocios (BLL) de la tabla SYNC_DefaultPaymentType
     /// </summary>
-    public class DefaultPaymentTypeBLL : SupplyTrack.BLL.GenericBLL<DefaultPaymentType, DefaultPaymentTypeDAL, System.Int32, DefaultPaymentType>
+    public class DefaultPaymentTypeBLL : global::SupplyTrack.BLL.GenericBLL<DefaultPaymentType, DefaultPaymentTypeDAL, System.Int32, DefaultPaymentType>
     {
         #region Constructor
 

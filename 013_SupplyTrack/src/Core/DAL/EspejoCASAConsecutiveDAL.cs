@@ -3,7 +3,7 @@ using SupplyTrack.Objects;
 using System.Data.SqlClient;
 using Microsoft.ApplicationBlocks.Data;
 using SupplyTrack.Tools;
-using SupplyTrack.Constants;
+//using SupplyTrack.Constants; (declared by no file; a namespace of that name would hide the Constants class)
 using SupplyTrack.Exceptions;
 using SupplyTrack.Enums;
 using SupplyTrack.Resources;

@@ -9,6 +9,7 @@ using System.Collections;
 using SupplyTrack.Objects;
 using System.Xml.XPath;
 using XmlV2Class.Transport_Document;
+using TransportDocument = XmlV2Class.Transport_Document.TransportDocument;
 using eHub.Common;
 using eHub.Entities;
 using IBatisNet.DataMapper;

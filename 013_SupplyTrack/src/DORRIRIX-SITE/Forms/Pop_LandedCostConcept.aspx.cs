@@ -252,7 +252,7 @@ namespace SupplyTrack.WEB.Forms
             }
             catch (SupplyTrackValidationException exception)
             {
-                this.lblErrors.Text = SupplyTrackPage.getSupplyTrackErrorMessage(exception.Message);
+                this.lblErrors.Text = getSupplyTrackErrorMessage(exception.Message);
             }
         }
 

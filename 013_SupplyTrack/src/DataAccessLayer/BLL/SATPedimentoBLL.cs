@@ -5,7 +5,7 @@ using SupplyTrack.Enums;
 using SupplyTrack.Tools;
 using SupplyTrack.DAO;
 using SupplyTrack.Shared.Extensions;
-using SupplyTrack.Shared.DundasChart;
+// using SupplyTrack.Shared.DundasChart; // namespace declared nowhere
 
 namespace SupplyTrack.BLL
 {

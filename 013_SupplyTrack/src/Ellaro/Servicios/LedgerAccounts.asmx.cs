@@ -105,7 +105,7 @@ namespace SupplyTrack.Servicios
 
                                 thereIsAnErrorInCurrentNode = false;
                                 XNode objectNode = s;
-                                XmlNode oXmlDoc = objectNode.ToXmlDocument();
+                                XmlNode oXmlDoc = XMLUtilities.ToXmlDocument(objectNode);
                                 //BEGIN COMPANY VALIDATION
                                 companyNumber = s.Element("CompanyNumber").Value;
                                 idReturned = WebServiceValidation.ValidCompany(companyNumber);
@@ -240,7 +240,7 @@ namespace SupplyTrack.Servicios
             elemRoot.Add(elemLogMessages);
             xmlDocRes.Add(elemRoot);
 
-            xmlDocResp = xmlDocRes.ToXmlDocument();
+            xmlDocResp = XMLUtilities.ToXmlDocument(xmlDocRes);
             var dec = xmlDocResp.CreateXmlDeclaration("1.0", "UTF-8", null);
             xmlDocResp.PrependChild(dec);
 
@@ -336,7 +336,7 @@ namespace SupplyTrack.Servicios
 
                                 thereIsAnErrorInCurrentNode = false;
                                 XNode objectNode = elem;
-                                XmlNode oXmlDoc = objectNode.ToXmlDocument();
+                                XmlNode oXmlDoc = XMLUtilities.ToXmlDocument(objectNode);
 
                                 string lCompany = elem.Element("CompanyNumber").Value;
                                 idReturned = WebServiceValidation.ValidCompany(lCompany);
@@ -414,7 +414,7 @@ namespace SupplyTrack.Servicios
                                 thereIsAnErrorInCurrentNode = false;
                                 thereIsAnErrorInTheLead = false;
                                 XNode objectNode = elem;
-                                XmlNode oXmlDoc = objectNode.ToXmlDocument();
+                                XmlNode oXmlDoc = XMLUtilities.ToXmlDocument(objectNode);
 
                                 string lCompany = elem.Element("CompanyNumber").Value;
                                 idReturned = WebServiceValidation.ValidCompany(lCompany);
@@ -593,7 +593,7 @@ namespace SupplyTrack.Servicios
             elemRoot.Add(elemLogMessages);
             xmlDocRes.Add(elemRoot);
 
-            xmlDocResp = xmlDocRes.ToXmlDocument();
+            xmlDocResp = XMLUtilities.ToXmlDocument(xmlDocRes);
             var dec = xmlDocResp.CreateXmlDeclaration("1.0", "UTF-8", null);
             xmlDocResp.PrependChild(dec);
 

@@ -15,7 +15,7 @@ using SupplyTrack.BLL;
 using SupplyTrack.Exceptions;
 
 namespace SupplyTrack.Formas {
-    public partial class Impuestos : SupplyTrack.Utilerias.SupplyTrackPage {
+    public partial class Impuestos : SupplyTrack.SupplyTrackPage {
 
         public TaxFinder CurrentTaxFinder {
             get {return (TaxFinder)(ViewState["CurrentTaxFinder"] ?? (ViewState["CurrentTaxFinder"] = new TaxFinder()));}

@@ -8,7 +8,6 @@ using SupplyTrack.Objects;
 using SupplyTrack.BLL;
 using SupplyTrack.Tools;
 using SupplyTrack.Exceptions;
-using SupplyTrack.Log;
 using SupplyTrack.WEB.Forms;
 using System.Text.RegularExpressions;
 

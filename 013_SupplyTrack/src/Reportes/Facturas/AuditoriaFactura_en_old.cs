@@ -5,6 +5,7 @@ using System.Runtime.Serialization;
 using CrystalDecisions.CrystalReports.Engine;
 using CrystalDecisions.ReportSource;
 using CrystalDecisions.Shared;
+using ExportOptions = CrystalDecisions.Shared.ExportOptions;
 
 namespace SupplyTrack.Reportes.Facturas
 {

@@ -845,7 +845,7 @@ namespace SupplyTrack.BLL
                     if (_useWS)
                     {
                         WSConsultTariffaccess.WSConsultTariffaccess _ws = new WSConsultTariffaccess.WSConsultTariffaccess();
-                        _ws.WebServiceCredentialsValue = new WebServiceCredentials();
+                        _ws.WebServiceCredentialsValue = new WSConsultTariffaccess.WebServiceCredentials();
                         _ws.WebServiceCredentialsValue.Username = _appbll.SelectAppSettingsByKey("UserWSConsultTariffaccess").Value;
                         _ws.WebServiceCredentialsValue.Password = _appbll.SelectAppSettingsByKey("PassWSConsultTariffaccess").Value;
                         

@@ -6,7 +6,7 @@ using System.Collections.Generic;
 
 namespace SupplyTrack.Events
 {
-    public class EquipmentAdded : SupplyTrack.Objects.BusinessEventRuntime
+    public class EquipmentAdded : BusinessEventRuntime
     {
         public int? IdShipmentTrafico;
         public int idShipmentTraficoEquipment;

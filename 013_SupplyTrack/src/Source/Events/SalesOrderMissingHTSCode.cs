@@ -5,7 +5,7 @@ using System.Collections.Generic;
 
 namespace SupplyTrack.Events
 {
-    public class SalesOrderMissingHTSCode : SupplyTrack.Objects.BusinessEventRuntime
+    public class SalesOrderMissingHTSCode : BusinessEventRuntime
     {
         public int? IdSalesOrder;
         public Objects.ExceptionTrack exceptionTrack;

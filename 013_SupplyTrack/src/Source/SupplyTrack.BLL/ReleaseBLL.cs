@@ -81,7 +81,7 @@ namespace SupplyTrack.BLL
         public void UpdateReleaseFinalConfirm(Release param)
         {
             new ReleaseDAL() { Map = this.mapper }.UpdateReleaseFinalConfirm(param);
-            this.UpdateStatus(param.IdRelease, "O", String.Empty);
+            this.UpdateStatus(param.IdRelease, "O", String.Empty, null, null);
         }
 
         public void UpdateReleaseCancel(Release param)

@@ -12,7 +12,7 @@ using Generic = SupplyTrack.Objects.Generic;
 using System.Security.Cryptography.X509Certificates;
 using System.Text;
 using MELTEMEX.SupplyTrack.Clases;
-using Objects;
+// using Objects; // namespace declared nowhere
 using System.Xml;
 
 namespace SupplyTrack.BLL
@@ -1379,7 +1379,7 @@ namespace SupplyTrack.BLL
                                 {
                                     List<string> listErrors = new List<string>();
 
-                                    if (!XMLUtilities.ValidateXML(HttpContext.Current.Server.MapPath(WebServiceExternal.XsdPath), WebServiceExternal.XmlData, ref listErrors))
+                                    if (!XMLUtilities.ValidateXML(HttpContext.Current.Server.MapPath(WebServiceExternal.XsdPath), WebServiceExternal.XmlData, out listErrors))
                                     {
                                         String errorMessageValidation = objWebServiceExternalBLL.GenerateMessageFromListErrors(listErrors, Resources.LogMessages.CauseInformationNotBeTranferred, Resources.LogMessages.InvalidXML);
                                         InsertSingleError(IdNManifestacionValor, WebServiceExternal.IdWebServiceExternal, errorMessageValidation);
@@ -1448,7 +1448,7 @@ namespace SupplyTrack.BLL
                             //validate ws
                             List<string> listErrors = new List<string>();
 
-                            if (!XMLUtilities.ValidateXML(HttpContext.Current.Server.MapPath(WebServiceExternal.XsdPath), WebServiceExternal.XmlData, ref listErrors))
+                            if (!XMLUtilities.ValidateXML(HttpContext.Current.Server.MapPath(WebServiceExternal.XsdPath), WebServiceExternal.XmlData, out listErrors))
                             {
                                 String errorMessageValidation = objWebServiceExternalBLL.GenerateMessageFromListErrors(listErrors, Resources.LogMessages.CauseInformationNotBeTranferred, Resources.LogMessages.InvalidXML);
 
@@ -1530,7 +1530,7 @@ namespace SupplyTrack.BLL
                                 //validate ws
                                 List<string> listErrors = new List<string>();
 
-                                if (!XMLUtilities.ValidateXML(HttpContext.Current.Server.MapPath(WebServiceExternal.XsdPath), WebServiceExternal.XmlData, ref listErrors))
+                                if (!XMLUtilities.ValidateXML(HttpContext.Current.Server.MapPath(WebServiceExternal.XsdPath), WebServiceExternal.XmlData, out listErrors))
                                 {
                                     String errorMessageValidation = objWebServiceExternalBLL.GenerateMessageFromListErrors(listErrors, Resources.LogMessages.CauseInformationNotBeTranferred, Resources.LogMessages.InvalidXML);
 

@@ -17,7 +17,7 @@ namespace SupplyTrack.WEB.Forms
     /// <summary>
     /// Modify/Delete/Authorize/Reject a Max/Min Event
     /// </summary>
-    public class Pag_MaxMinConfirmation : SupplyTrack.WEB.Forms.SupplyTrackPage
+    public class Pag_MaxMinConfirmation : SupplyTrack.SupplyTrackPage
     {
         #region Events
         protected void Page_Load(object sender, System.EventArgs e)

@@ -111,7 +111,7 @@ namespace SupplyTrack.WEB.Forms
 
             if (factura != null)
             {
-                CatalogoBLL Catalogobll = new CatalogoBLL(base.getLoginInfo());
+                CatalogoBLL Catalogobll = new CatalogoBLL(getLoginInfo());
 
                 Catalogo Country = new Catalogo();
                 Catalogo State = new Catalogo();
@@ -163,14 +163,14 @@ namespace SupplyTrack.WEB.Forms
 
 
 
-                TransportistaBLL transportistaBLL = new TransportistaBLL(base.getLoginInfo());
+                TransportistaBLL transportistaBLL = new TransportistaBLL(getLoginInfo());
                 EntidadFinder ef = new EntidadFinder();
                 ef.NumeroEntidad = txtCarrierLocation.Text.Trim();
                 ef.IdCompania = int.Parse(Session["IdCompania"].ToString());
 
                 if (Request.QueryString["IdPedMultilocation"] != null)
                 {
-                    FacturaBLL bll = new FacturaBLL(base.getLoginInfo());
+                    FacturaBLL bll = new FacturaBLL(getLoginInfo());
                     ef.IdCompania = bll.GetMultiLocationEntityIdCompany(int.Parse(Request.QueryString["IdPedMultilocation"]), IdInvoice);
                 }
 
@@ -216,7 +216,7 @@ namespace SupplyTrack.WEB.Forms
         {
             if (factura != null)
             {
-                CatalogoBLL Catalogobll = new CatalogoBLL(base.getLoginInfo());
+                CatalogoBLL Catalogobll = new CatalogoBLL(getLoginInfo());
 
                 Catalogo Country = new Catalogo();
                 Catalogo State = new Catalogo();
@@ -283,7 +283,7 @@ namespace SupplyTrack.WEB.Forms
                 hdnCustomerId.Value = customer.IdEntidad.ToString();
                 hdnCustomerLocationNumber.Value = txtCustomerLocation.Text;
 
-                if (entidad.EmitsCTM && new SecurityBLL(base.getLoginInfo()).IsInRole("1529"))
+                if (entidad.EmitsCTM && new SecurityBLL(getLoginInfo()).IsInRole("1529"))
                 {
                     grdPurchaseInvoiceItems.Columns[(int)grdPurchaseInvoiceItemsColumns.BlockPTG].Visible = true;
                     grdPurchaseInvoiceItems.Columns[(int)grdPurchaseInvoiceItemsColumns.BodyChkSelect].Visible = true;
@@ -339,8 +339,8 @@ namespace SupplyTrack.WEB.Forms
 
         public void AttachFiles(DocumentGeneralType doc, Int32 idDoc, string fileType, byte[] fileData, string fileName)
         {
-            AttachedFileBLL attachedFileBLL = new AttachedFileBLL(base.getLoginInfo());
-            AttachmentTypeBLL attachmentTypeBLL = new AttachmentTypeBLL(base.getLoginInfo());
+            AttachedFileBLL attachedFileBLL = new AttachedFileBLL(getLoginInfo());
+            AttachmentTypeBLL attachmentTypeBLL = new AttachmentTypeBLL(getLoginInfo());
             AttachmentTypeFinder atf = new AttachmentTypeFinder();
             atf.Key = fileType;
             AttachmentType att = attachmentTypeBLL.SelectAttachmentTypeByKey(atf);
@@ -362,7 +362,7 @@ namespace SupplyTrack.WEB.Forms
         {
             if (IdCompanyShipper > 0)
             {
-                EntidadBLL bll = new EntidadBLL(base.getLoginInfo());
+                EntidadBLL bll = new EntidadBLL(getLoginInfo());
                 EntidadFinder finder = new EntidadFinder() { IdEntidad = IdCompanyShipper };
                 IList<Entidad> ent = bll.SelectByIdUbicacion(finder);
                 if (ent.Count > 0)
@@ -418,7 +418,7 @@ namespace SupplyTrack.WEB.Forms
         {
             if (IdDeliverTo > 0)
             {
-                EntidadBLL bll = new EntidadBLL(base.getLoginInfo());
+                EntidadBLL bll = new EntidadBLL(getLoginInfo());
                 EntidadFinder finder = new EntidadFinder() { IdEntidad = IdDeliverTo };
                 IList<Entidad> ent = bll.SelectByIdUbicacion(finder);
                 if (ent.Count > 0)
@@ -472,7 +472,7 @@ namespace SupplyTrack.WEB.Forms
         {
             if (factura != null)
             {
-                CatalogoBLL Catalogobll = new CatalogoBLL(base.getLoginInfo());
+                CatalogoBLL Catalogobll = new CatalogoBLL(getLoginInfo());
 
                 Catalogo Country = new Catalogo();
                 Catalogo State = new Catalogo();
@@ -548,7 +548,7 @@ namespace SupplyTrack.WEB.Forms
 
                 if (customer.IdPais > 0)
                 {
-                    FacturaBLL dbf = new FacturaBLL(base.getLoginInfo());
+                    FacturaBLL dbf = new FacturaBLL(getLoginInfo());
                     bool isValidFormat = dbf.ValidNumberInvoice(customer.IdPais);
                     this.revInvoiceNumber.Enabled = isValidFormat;
                 }
@@ -607,7 +607,7 @@ namespace SupplyTrack.WEB.Forms
                 //Obtener la moneda seleccionada en el control 
                 int idCurrency = int.Parse(cmbCurrency.SelectedValue);
 
-                LoginInfo LI = base.getLoginInfo();
+                LoginInfo LI = getLoginInfo();
                 CatCurrencyBLL catCurrencyBLL = new CatCurrencyBLL(LI);
                 CatCurrency catCurrency = new CatCurrency();
 

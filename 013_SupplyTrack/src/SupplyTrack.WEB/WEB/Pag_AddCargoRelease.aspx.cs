@@ -499,7 +499,7 @@ namespace SupplyTrack.WEB
         {
             try
             {
-                LoginInfo liSession = SupplyTrack.Tools.SupplyTrackPage.getLoginInfo();
+                LoginInfo liSession = SupplyTrack.SupplyTrackPage.getLoginInfo();
 
                 CatTransportModeBLL catTransportModeBLL = new CatTransportModeBLL(liSession);
                 CatalogFinder catFilter = new CatalogFinder();
@@ -548,7 +548,7 @@ namespace SupplyTrack.WEB
         {
             try
             {
-                LoginInfo liSession = SupplyTrack.Tools.SupplyTrackPage.getLoginInfo();
+                LoginInfo liSession = SupplyTrack.SupplyTrackPage.getLoginInfo();
 
                 CatTransportModeBLL catTransportModeBLL = new CatTransportModeBLL(liSession);
                 CatalogFinder catFilter = new CatalogFinder();

@@ -42,9 +42,9 @@ namespace SupplyTrack.Servicios
                     idLog = Objects.WebServiceClass.InserLogWebService(objLI, System.Web.HttpContext.Current.Request.Path, xmlDoc.DocumentElement.Name);
 
                     Objects.WebServiceClass objSW = GetWsName(xmlDoc);
-                    nameWS = objSW.Name;
+                    nameWS = objSW.Name.ToString();
 
-                    docNumber = Objects.WebServiceClass.GetDocumentNumber(nameWS, xmlDoc);
+                    docNumber = Objects.WebServiceClass.GetDocumentNumber(objSW.Name, xmlDoc);
 
                     Objects.WebServiceClass.RegisterLogReceivedInformation(objLI, idLog, xmlDoc.OuterXml, nameWS.ToString(), docNumber);
 
@@ -82,7 +82,7 @@ namespace SupplyTrack.Servicios
                                new System.Threading.Thread(() =>
                                {
                                    HttpContext.Current = ctx;
-                                   inventoryReportBLL.ExplodeInventory(year, month, idCompany, "W");
+                                   inventoryReportBLL.ExplodeInventory(year, month, idCompany, "W", null);
                                });
                                 thread.Start();
                             }
@@ -141,7 +141,7 @@ namespace SupplyTrack.Servicios
 
             if (objSW.Xsd != string.Empty)
             {
-                return SupplyTrack.MELTEMEX.SupplyTrack.Clases.XMLUtilities.ValidateXML(Server.MapPath(objSW.Xsd), xmlDoc, "");
+                return global::MELTEMEX.SupplyTrack.Clases.XMLUtilities.ValidateXML(Server.MapPath(objSW.Xsd), xmlDoc, "");
             }
             return "";
 

@@ -262,7 +262,7 @@ namespace SupplyTrack.BLL
                 try
                 {
                    IList<DataCatalog> list = dal.SelectAsCatalog(objParam);
-                    IEnumerable<DataCatalog> query = list.Where(p => p.Text.Contains(ValueText));
+                    IEnumerable<DataCatalog> query = list.Where(p => p.text.Contains(ValueText));
                     try
                     {
                         return query.Take(NumResults).ToList();
@@ -287,7 +287,7 @@ namespace SupplyTrack.BLL
                 try
                 {
                     IList<DataCatalog> list = dal.SelectAsCatalog(objParam);
-                    IEnumerable<DataCatalog> query = list.Where(p => p.Text.Contains(ValueText));
+                    IEnumerable<DataCatalog> query = list.Where(p => p.text.Contains(ValueText));
                     try
                     {
                         return query.Take(NumResults).ToList();

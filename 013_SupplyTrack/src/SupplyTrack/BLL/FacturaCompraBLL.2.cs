@@ -7,7 +7,6 @@ using System.Linq;
 using SupplyTrack.DAL;
 using SupplyTrack.Exceptions;
 using SupplyTrack.Objects;
-using SupplyTrack.Log;
 using System.IO.Compression;
 using TorbeLia.FTPSManager.Classes;
 using System.Web;
@@ -19,7 +18,7 @@ using hrdw = SupplyTrack.DTO.HumanResources.DepartmentManager;
 using SupplyTrack.DTO.Picking;
 using System.Net.Mail;
 using SupplyTrack.DTO.Receive.Release;
-using SupplyTrack.DAL.BLL;
+//using SupplyTrack.DAL.BLL; (declared by no file; a namespace of that name would hide SupplyTrack.BLL from all DAL code)
 using IBatisNet.Common;
 using SupplyTrack.DTO.Receive;
 

@@ -2,7 +2,7 @@ using System;
 using SupplyTrack.Objects;
 using SupplyTrack.DAL;
 using IBatisNet.DataMapper;
-using SupplyTrack.Shared.Log;
+// using SupplyTrack.Shared.Log; // namespace declared nowhere
 
 namespace SupplyTrack.BLL
 {

@@ -4,7 +4,7 @@ using System.Linq;
 using SupplyTrack.Objects;
 using SupplyTrack.DAL;
 using System.IO;
-using SupplyTrack.Web.Resources;
+// using SupplyTrack.Web.Resources; // namespace declared nowhere
 using IBatisNet.DataMapper.Exceptions;
 using Brimelor.Shared;
 

@@ -21,7 +21,7 @@ using InventoryEngine.Shared.Data;
 using System.Transactions;
 using Brimelor.Shared;
 using XmlV2Class;
-using SupplyTrack.BLL.GLOSA;
+// using SupplyTrack.BLL.GLOSA; // namespace declared nowhere
 using SupplyTrack.SharepointWCF2;
 using Microsoft.Web.GeneratedImage;
 

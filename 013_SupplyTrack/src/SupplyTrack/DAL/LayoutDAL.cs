@@ -5,6 +5,7 @@ using IBatisNet.DataMapper;
 
 namespace SupplyTrack.DAL
 {
+    using Layout = SupplyTrack.Objects.Layout;
     public class LayoutDAL : GenericDAL<Layout, int, LayoutFinder>
     {
         public LayoutDAL()

@@ -1,7 +1,7 @@
 using System.Collections.Generic;
 using System.Web;
 using SupplyTrack.Objects;
-using SupplyTrack.Global;
+//using SupplyTrack.Global; (SupplyTrack.Global is the application class, not a namespace; nothing is taken from it)
 using IBatisNet.DataMapper;
 
 namespace SupplyTrack.DAL

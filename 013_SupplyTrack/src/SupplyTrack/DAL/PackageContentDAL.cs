@@ -1,7 +1,7 @@
 using System.Collections.Generic;
 using SupplyTrack.Objects;
-using NP = SupplyTrack.Objects.NotificationProvider;
-using NT = SupplyTrack.Objects.NotificationType;
+// using NP = SupplyTrack.Objects.NotificationProvider; // unused; type declared nowhere
+// using NT = SupplyTrack.Objects.NotificationType; // unused; type declared nowhere
 using SupplyTrack.BLL;
 namespace SupplyTrack.DAL
 {

@@ -1,7 +1,7 @@
 using System.Collections.Generic;
 using SupplyTrack.Objects;
 using IBatisNet.DataMapper;
-using SupplyTrack.Objects.Catalogos;
+// using SupplyTrack.Objects.Catalogos; // namespace declared nowhere
 using SupplyTrack.Exceptions;
 using SupplyTrack.BLL;
 

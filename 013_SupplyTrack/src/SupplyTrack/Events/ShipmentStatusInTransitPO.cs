@@ -6,7 +6,7 @@ using System.Data.SqlClient;
 using Microsoft.ApplicationBlocks.Data;
 using System.Data;
 using System;
-using SupplyTrack.Security;
+// using SupplyTrack.Security;
 using System.Globalization;
 using System.Web;
 namespace SupplyTrack.Events

@@ -8,7 +8,7 @@ namespace SupplyTrack.Events
     using Microsoft.ApplicationBlocks.Data;
     using File = System.IO.File;
     using SupplyTrack.BLL;
-    using SupplyTrack.Busqueda;
+    // using SupplyTrack.Busqueda;
     using SupplyTrack.DAL;
     using SupplyTrack.Events;
     using SupplyTrack.Objects;

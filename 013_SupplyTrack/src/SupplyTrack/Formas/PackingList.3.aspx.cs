@@ -19,7 +19,7 @@ using SupplyTrack.Data.Objects;
 
 namespace SupplyTrack.Formas
 {
-    public partial class PackingList : SupplyTrack.Formas.SupplyTrackPage
+    public partial class PackingList : SupplyTrack.SupplyTrackPage
     {
         protected void grdCargosExtra_UpdateCommand(object source, DataGridCommandEventArgs e)
         {

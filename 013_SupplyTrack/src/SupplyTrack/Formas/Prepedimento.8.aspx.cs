@@ -51,7 +51,7 @@ using Microsoft.Web.GeneratedImageNamespace;
 
 #pragma warning disable 1591
 
-public partial class Prepedimento : SupplyTrack.Tools.SupplyTrackPage
+public partial class Prepedimento : SupplyTrack.SupplyTrackPage
 {
     #region Methods
     /// <summary>

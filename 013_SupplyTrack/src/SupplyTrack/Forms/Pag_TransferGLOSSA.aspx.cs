@@ -92,7 +92,7 @@ namespace SupplyTrack.WEB.Forms
 
         protected void btnPrintReport_Click(object sender, EventArgs e)
         {
-            Reportes ReportesClass = new Reportes();
+            SupplyTrack.Formas.Reportes ReportesClass = new SupplyTrack.Formas.Reportes();
             DateTime fechaIni = dteInitialDate.SelectedDate;
             DateTime fechaFin = dteFinalDate.SelectedDate;
             string lang = "Es";

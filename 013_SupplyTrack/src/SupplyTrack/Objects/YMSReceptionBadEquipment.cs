@@ -2,9 +2,9 @@ using System;
 using System.Collections.Generic;
 using Objects = SupplyTrack.Objects;
 using BLL = SupplyTrack.BLL;
-using SupplyTrack.Enum;
+// using SupplyTrack.Enum;
 using SupplyTrack.Exceptions;
-using SupplyTrack.Constants;
+// using SupplyTrack.Constants;
 using SupplyTrack.Tools;
 
 namespace SupplyTrack.Events

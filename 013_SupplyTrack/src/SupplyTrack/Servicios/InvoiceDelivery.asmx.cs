@@ -8,7 +8,6 @@ using System.Linq;
 using System.Web;
 using System.Web.Services;
 using System.Xml.Linq;
-using SupplyTrack.Entities;
 using SupplyTrack.BLL.Factories;
 using SupplyTrack.BLL;
 using System.Security.Cryptography;

@@ -28,7 +28,7 @@ namespace SupplyTrack.Servicios
     [WebServiceBinding(ConformsTo = WsiProfiles.BasicProfile1_1)]
     [System.ComponentModel.ToolboxItem(false)]
     [SoapDocumentService(System.Web.Services.Description.SoapBindingUse.Literal, SoapParameterStyle.Bare, RoutingStyle = SoapServiceRoutingStyle.SoapAction)]
-    public class ReleaseHeaderDetail : WebService
+    public class ReleaseHeaderDetail : System.Web.Services.WebService
     {
         private int idLogWebService = new Int32();
         private XDocument OriginalXMLDoc;

@@ -170,7 +170,7 @@ namespace SupplyTrack.Servicios
             string that_language = "es-MX";
             if (System.Web.HttpContext.Current.Session["culture"].ToString().Contains("en")) that_language = "en-US";
             CultureInfo DynamicCulture = CultureInfo.CreateSpecificCulture(that_language);
-            ShipmentTrafico TraficoGet = new ShipmentTraficoBLL(log).SelectShipmentByID(id);
+            Objects.ShipmentTrafico TraficoGet = new ShipmentTraficoBLL(log).SelectShipmentByID(id);
             ShipmentTraficoPOPD NumeroPO = new ShipmentTraficoPOPDBLL(log).SelectShipmentTraficoPOPDByIdShipmentTrafico(id);
             List<EncabezadoTarjeta> resultado = new List<EncabezadoTarjeta>();
             EncabezadoTarjeta e = new EncabezadoTarjeta();
@@ -389,7 +389,7 @@ namespace SupplyTrack.Servicios
         {
             LoginInfo log = LoginInfo.CurrentLoginInfo;
             int id = Convert.ToInt32(idShipmentTrafico);
-            ShipmentTrafico Trafico = new ShipmentTraficoBLL(log).SelectShipmentByID(id);
+            Objects.ShipmentTrafico Trafico = new ShipmentTraficoBLL(log).SelectShipmentByID(id);
 
             if (Trafico != null)
             {
@@ -419,7 +419,7 @@ namespace SupplyTrack.Servicios
             List<IconosTarjeta> IconosResult = new List<IconosTarjeta>();
             IconosTarjeta i1 = new IconosTarjeta();
             int id = Convert.ToInt32(idShipmentTrafico);
-            ShipmentTrafico TraficoGet = new ShipmentTraficoBLL(log).SelectShipmentByID(id);
+            Objects.ShipmentTrafico TraficoGet = new ShipmentTraficoBLL(log).SelectShipmentByID(id);
 
             List<string> l = new ShipmentTraficoBLL(log).StatusIconsTrafico(TraficoGet.IdShipmentTrafico, TraficoGet.Status);
 

@@ -39,7 +39,7 @@ namespace SupplyTrack.Servicios
             if (LogUser != null)
             {
                 TransactionStatusBLL _transactionStatusBLL = new TransactionStatusBLL(LogUser);
-                TransactionStatus transactionStatusObj = new TransactionStatus();
+                Objects.TransactionStatus transactionStatusObj = new Objects.TransactionStatus();
                 EventMilestoneTransaction eventMilestone = new TransactionLocateAPI.EventMilestoneTransaction();
                 EntidadBLL bllEntity = new EntidadBLL(LogUser);
                 EntidadFinder findEntity = new EntidadFinder();

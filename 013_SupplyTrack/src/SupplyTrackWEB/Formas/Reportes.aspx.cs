@@ -9,7 +9,6 @@ using System.Data.SqlClient;
 using BrimelorD.Logic;
 using System.Globalization;
 using System.Threading;
-using SupplyTrack.Global;
 using Brimelor.Shared.ViewModels;
 
 namespace SupplyTrack.Formas

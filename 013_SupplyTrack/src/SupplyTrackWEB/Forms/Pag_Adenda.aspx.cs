@@ -26,6 +26,7 @@ using SupplyTrack.WEB.Sections;
 using Newtonsoft.Json;
 using System.Web.Script.Serialization;
 using Newtonsoft.Json.Linq;
+using WebService = SupplyTrack.Tools.WebService;
 
 #endregion
 

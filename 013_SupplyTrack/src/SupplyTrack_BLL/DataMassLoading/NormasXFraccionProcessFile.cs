@@ -5,7 +5,6 @@ using SupplyTrack.Objects;
 using SupplyTrack.BLL;
 using SupplyTrack.DAL;
 using SupplyTrack.Tools;
-using SupplyTrack.BLL.Traffic;
 
 namespace SupplyTrack.DataMassLoading
 {

@@ -14,7 +14,6 @@ using System.Data.SqlTypes;
 using System.Xml;
 using MELTEMEX.SupplyTrack.Clases;
 using SupplyTrack.Attrs;
-using SupplyTrack.Constants;
 using SupplyTrack.DAL;
 using SupplyTrack.Enums;
 using SupplyTrack.Events;
@@ -256,7 +255,7 @@ namespace SupplyTrack.BLL
                         //Llenamos los mensajes
                         List<string> lstMessageError = new List<string>();
                         //Validamos Peticion
-                        if (!XMLUtilities.ValidateXML(HttpContext.Current.Server.MapPath(strXsdPath), objXMLDocRequest, ref lstMessageError))
+                        if (!XMLUtilities.ValidateXML(HttpContext.Current.Server.MapPath(strXsdPath), objXMLDocRequest, out lstMessageError))
                         {
                             string strMessageError = objWSEBLL.GenerateMessageFromListErrors(lstMessageError, Resources.LogMessages.CauseInformationNotBeTranferred, Resources.LogMessages.InvalidXML);
                             XmlNode xmlNode = objXMLDocRequest.SelectSingleNode(objWSE.RootElement);

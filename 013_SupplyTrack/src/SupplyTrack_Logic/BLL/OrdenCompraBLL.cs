@@ -19,21 +19,21 @@ namespace SupplyTrack.BLL
             System.Collections.Generic.IList<Objects.Cause> objLstCauses = new System.Collections.Generic.List<Objects.Cause>() { };
             System.Collections.Generic.IList<Objects.OrdenDetalle> objListaDetalle;
             System.Collections.Generic.IList<Objects.FacturaDetalle> objListaDetalleFac;
-            BLL.OrdenCompraBLL objOrderBLL = new BLL.OrdenCompraBLL(this.objLoginInfo);
-            BLL.CatCurrencyBLL objCurrencyBLL = new BLL.CatCurrencyBLL(this.objLoginInfo);
-            BLL.CatalogoBLL objCatalogoBLL = new BLL.CatalogoBLL(this.objLoginInfo);
-            BLL.CauseBLL objCauseBLL = new BLL.CauseBLL(this.objLoginInfo);
-            BLL.CostCenterXAccountXSubAccountBLL objcostCenterXaccountXsubAccountBLL = new BLL.CostCenterXAccountXSubAccountBLL(this.objLoginInfo);
-            BLL.CostCenterBLL objcostCenterBLL = new BLL.CostCenterBLL(this.objLoginInfo);
-            BLL.OrdenDetalleBLL objOrdenDetalleBLL = new BLL.OrdenDetalleBLL(this.objLoginInfo);
-            BLL.FacturaDetalleBLL objfacturaDetalleBLL = new BLL.FacturaDetalleBLL(this.objLoginInfo);
-            BLL.EntidadBLL objEntidadBLL = new BLL.EntidadBLL(this.objLoginInfo);
-            BLL.UbicacionBLL objUbicacionBLL = new BLL.UbicacionBLL(this.objLoginInfo);
-            BLL.CompaniaBLL objCompanyBLL = new BLL.CompaniaBLL(this.objLoginInfo);
-            BLL.CatalogoBLL objCatalogoBLL2 = new BLL.CatalogoBLL(this.objLoginInfo);
-            BLL.ServiceQuoteBLL objservicequoteBLL = new BLL.ServiceQuoteBLL(this.objLoginInfo);
-            BLL.CauseBLL objCauseBLL1 = new BLL.CauseBLL(this.objLoginInfo);
-            BLL.UserBLL objUserBLL = new BLL.UserBLL(this.objLoginInfo);
+            BLL.OrdenCompraBLL objOrderBLL = new BLL.OrdenCompraBLL(objLoginInfo);
+            BLL.CatCurrencyBLL objCurrencyBLL = new BLL.CatCurrencyBLL(objLoginInfo);
+            BLL.CatalogoBLL objCatalogoBLL = new BLL.CatalogoBLL(objLoginInfo);
+            BLL.CauseBLL objCauseBLL = new BLL.CauseBLL(objLoginInfo);
+            BLL.CostCenterXAccountXSubAccountBLL objcostCenterXaccountXsubAccountBLL = new BLL.CostCenterXAccountXSubAccountBLL(objLoginInfo);
+            BLL.CostCenterBLL objcostCenterBLL = new BLL.CostCenterBLL(objLoginInfo);
+            BLL.OrdenDetalleBLL objOrdenDetalleBLL = new BLL.OrdenDetalleBLL(objLoginInfo);
+            BLL.FacturaDetalleBLL objfacturaDetalleBLL = new BLL.FacturaDetalleBLL(objLoginInfo);
+            BLL.EntidadBLL objEntidadBLL = new BLL.EntidadBLL(objLoginInfo);
+            BLL.UbicacionBLL objUbicacionBLL = new BLL.UbicacionBLL(objLoginInfo);
+            BLL.CompaniaBLL objCompanyBLL = new BLL.CompaniaBLL(objLoginInfo);
+            BLL.CatalogoBLL objCatalogoBLL2 = new BLL.CatalogoBLL(objLoginInfo);
+            BLL.ServiceQuoteBLL objservicequoteBLL = new BLL.ServiceQuoteBLL(objLoginInfo);
+            BLL.CauseBLL objCauseBLL1 = new BLL.CauseBLL(objLoginInfo);
+            BLL.UserBLL objUserBLL = new BLL.UserBLL(objLoginInfo);
             BLL.CatPaymentPeriodBLL objcatPaymentPeriodBLL = new BLL.CatPaymentPeriodBLL(objLoginInfo);
             BLL.AppSettingsBLL objAppSettingsBLL = new BLL.AppSettingsBLL(objLoginInfo);
             DAL.CatalogoDAL objCatalogoDAL = new DAL.CatalogoDAL();
@@ -56,9 +56,9 @@ namespace SupplyTrack.BLL
             int intIdEntidadP = -1;
             string strEmailDefault = string.Empty;
             Objects.Settings ObjSettings = new Objects.Settings();
-            BLL.SettingsBLL ObjSettingsBLL = new SettingsBLL(this.objLoginInfo);
+            BLL.SettingsBLL ObjSettingsBLL = new SettingsBLL(objLoginInfo);
 
-            ObjSettings = ObjSettingsBLL.SelectCompany(this.objLoginInfo.IdCompany);
+            ObjSettings = ObjSettingsBLL.SelectCompany(objLoginInfo.IdCompany);
             if (ObjSettings != null && !string.IsNullOrEmpty(ObjSettings.DefaultEmail))
                 strEmailDefault = ObjSettings.DefaultEmail;
 
@@ -98,19 +98,19 @@ namespace SupplyTrack.BLL
                             {
                                 xmlLog.LogText.Append().Value = Resources.LogMessages.CompanyInvalid;
                                 if (idLogWebService > 0)
-                                    SupplyTrack.Objects.WebServiceClass.RegisterLog(this.objLoginInfo, idLogWebService, xmlPurchaseOrden.Node, Resources.LogMessages.CompanyInvalid, SupplyTrack.Objects.WebServiceClass.GetDocumentNumber(SupplyTrack.Objects.WebServiceType.PurchaseOrders, xmlPurchaseOrden.Node));
+                                    SupplyTrack.Objects.WebServiceClass.RegisterLog(objLoginInfo, idLogWebService, xmlPurchaseOrden.Node, Resources.LogMessages.CompanyInvalid, SupplyTrack.Objects.WebServiceClass.GetDocumentNumber(SupplyTrack.Objects.WebServiceType.PurchaseOrders, xmlPurchaseOrden.Node));
                                 IsBandera = true;
                                 objWSTransferParam.ErrorFlag = true;
                             }
                             else
                             {
-                                objResponseEntity = objEntidadBLL.LoadXMLNodo(xmlPurchaseOrden.Company.First.Node, this.objLoginInfo, idLogWebService, string.Empty, objWSTransferParam);
+                                objResponseEntity = objEntidadBLL.LoadXMLNodo(xmlPurchaseOrden.Company.First.Node, objLoginInfo, idLogWebService, string.Empty, objWSTransferParam);
                                 if ((objResponseEntity != null && objResponseEntity.IdObject != -1))
                                 {
                                     objOrderProcess.IdCompania = objResponseEntity.IdObject;
                                     intLocationUpdatedBy = objResponseEntity.IdObject;
                                     if (xmlPurchaseOrden.Company.First.Location2.Exists)
-                                        objResponseEntity = objservicequoteBLL.LoadNodeXMLUicacion(xmlPurchaseOrden.Company.First.Location2.First.Node, xmlPurchaseOrden.Company.First.Node, xmlPurchaseOrden.Company.First.CompanyNumber.Value, this.objLoginInfo, idLogWebService);
+                                        objResponseEntity = objservicequoteBLL.LoadNodeXMLUicacion(xmlPurchaseOrden.Company.First.Location2.First.Node, xmlPurchaseOrden.Company.First.Node, xmlPurchaseOrden.Company.First.CompanyNumber.Value, objLoginInfo, idLogWebService);
                                     if ((objResponseEntity == null || objResponseEntity.IdObject == -1))
                                         blnLocationFound = true;
                                 }
@@ -125,7 +125,7 @@ namespace SupplyTrack.BLL
                                     strValue = "Company: " + xmlentities[0].InnerText;
                                     xmlLog.LogText.Append().Value = strValue;
                                     if (idLogWebService > 0)
-                                        SupplyTrack.Objects.WebServiceClass.RegisterLog(this.objLoginInfo, idLogWebService, xmlPurchaseOrden.Node, strValue, SupplyTrack.Objects.WebServiceClass.GetDocumentNumber(SupplyTrack.Objects.WebServiceType.PurchaseOrders, xmlPurchaseOrden.Node));
+                                        SupplyTrack.Objects.WebServiceClass.RegisterLog(objLoginInfo, idLogWebService, xmlPurchaseOrden.Node, strValue, SupplyTrack.Objects.WebServiceClass.GetDocumentNumber(SupplyTrack.Objects.WebServiceType.PurchaseOrders, xmlPurchaseOrden.Node));
                                 }
                             }
                         }
@@ -133,7 +133,7 @@ namespace SupplyTrack.BLL
                         {
                             objOrderProcess.IdCompania = intCompania;
                             if (xmlPurchaseOrden.Company.First.Location2.Exists)
-                                objResponseEntity = objservicequoteBLL.LoadNodeXMLUicacion(xmlPurchaseOrden.Company.First.Location2.First.Node, xmlPurchaseOrden.Company.First.Node, xmlPurchaseOrden.Company.First.CompanyNumber.Value, this.objLoginInfo, idLogWebService);
+                                objResponseEntity = objservicequoteBLL.LoadNodeXMLUicacion(xmlPurchaseOrden.Company.First.Location2.First.Node, xmlPurchaseOrden.Company.First.Node, xmlPurchaseOrden.Company.First.CompanyNumber.Value, objLoginInfo, idLogWebService);
                             if ((objResponseEntity == null))
                                 blnLocationFound = true;
                         }
@@ -150,14 +150,14 @@ namespace SupplyTrack.BLL
                                 cTipo = objEntidadBLL.Definedtype(strValue);
                                 if (cTipo == '2' || cTipo == 'P')
                                 {
-                                    objResponseEntity = objEntidadBLL.LoadXMLNodo(xmlPurchaseOrden.SupplierLocation.First.Company.First.Node, this.objLoginInfo, idLogWebService, strXMLCompanyNumber, objWSTransferParam);
+                                    objResponseEntity = objEntidadBLL.LoadXMLNodo(xmlPurchaseOrden.SupplierLocation.First.Company.First.Node, objLoginInfo, idLogWebService, strXMLCompanyNumber, objWSTransferParam);
                                     if ((objResponseEntity != null && objResponseEntity.IdObject != -1))
                                     {
                                         objOrderProcess.IdProveedor = objResponseEntity.IdObject;
                                         intIDCompania = objResponseEntity.IdObject;
 
                                         if (xmlPurchaseOrden.SupplierLocation.First.Company.First.Location2.Exists)
-                                            objResponseEntity = objservicequoteBLL.LoadNodeXMLUicacion(xmlPurchaseOrden.SupplierLocation.First.Company.First.Location2.First.Node, xmlPurchaseOrden.SupplierLocation.First.Company.First.Node, xmlPurchaseOrden.Company.First.CompanyNumber.Value, this.objLoginInfo, idLogWebService);
+                                            objResponseEntity = objservicequoteBLL.LoadNodeXMLUicacion(xmlPurchaseOrden.SupplierLocation.First.Company.First.Location2.First.Node, xmlPurchaseOrden.SupplierLocation.First.Company.First.Node, xmlPurchaseOrden.Company.First.CompanyNumber.Value, objLoginInfo, idLogWebService);
                                         if ((objResponseEntity == null))
                                             blnLocationFound = true;
                                     }
@@ -172,14 +172,14 @@ namespace SupplyTrack.BLL
                                         strValue = "Supplier Company " + xmlentities[0].InnerText;
                                         xmlLog.LogText.Append().Value = strValue;
                                         if (idLogWebService > 0)
-                                            SupplyTrack.Objects.WebServiceClass.RegisterLog(this.objLoginInfo, idLogWebService, xmlPurchaseOrden.Node, strValue, SupplyTrack.Objects.WebServiceClass.GetDocumentNumber(SupplyTrack.Objects.WebServiceType.PurchaseOrders, xmlPurchaseOrden.Node));
+                                            SupplyTrack.Objects.WebServiceClass.RegisterLog(objLoginInfo, idLogWebService, xmlPurchaseOrden.Node, strValue, SupplyTrack.Objects.WebServiceClass.GetDocumentNumber(SupplyTrack.Objects.WebServiceType.PurchaseOrders, xmlPurchaseOrden.Node));
                                     }
                                 }
                                 else
                                 {
                                     xmlLog.LogText.Append().Value = Resources.LogMessages.SupplierInvalid;
                                     if (idLogWebService > 0)
-                                        SupplyTrack.Objects.WebServiceClass.RegisterLog(this.objLoginInfo, idLogWebService, xmlPurchaseOrden.Node, Resources.LogMessages.SupplierInvalid, SupplyTrack.Objects.WebServiceClass.GetDocumentNumber(SupplyTrack.Objects.WebServiceType.PurchaseOrders, xmlPurchaseOrden.Node));
+                                        SupplyTrack.Objects.WebServiceClass.RegisterLog(objLoginInfo, idLogWebService, xmlPurchaseOrden.Node, Resources.LogMessages.SupplierInvalid, SupplyTrack.Objects.WebServiceClass.GetDocumentNumber(SupplyTrack.Objects.WebServiceType.PurchaseOrders, xmlPurchaseOrden.Node));
                                     IsBandera = true;
                                     objWSTransferParam.ErrorFlag = true;
                                 }
@@ -189,19 +189,19 @@ namespace SupplyTrack.BLL
                                 intLinea = objEntidadBLL.ValidateCompany(strIDCompany, xmlPurchaseOrden.Company.First.CompanyNumber.Value);
                                 if (intLinea == -1)
                                 {
-                                    objResponseEntity = objEntidadBLL.LoadXMLNodo(xmlPurchaseOrden.SupplierLocation.First.Company.First.Node, this.objLoginInfo, idLogWebService, strXMLCompanyNumber, objWSTransferParam);
+                                    objResponseEntity = objEntidadBLL.LoadXMLNodo(xmlPurchaseOrden.SupplierLocation.First.Company.First.Node, objLoginInfo, idLogWebService, strXMLCompanyNumber, objWSTransferParam);
                                     if (objResponseEntity != null && objResponseEntity.IdObject != -1)
                                     {
                                         objOrderProcess.IdProveedor = objResponseEntity.IdObject;
                                         if (xmlPurchaseOrden.SupplierLocation.First.Company.First.Location2.Exists)
-                                            objResponseEntity = objservicequoteBLL.LoadNodeXMLUicacion(xmlPurchaseOrden.SupplierLocation.First.Company.First.Location2.First.Node, xmlPurchaseOrden.SupplierLocation.First.Company.First.Node, xmlPurchaseOrden.Company.First.CompanyNumber.Value, this.objLoginInfo, idLogWebService);
+                                            objResponseEntity = objservicequoteBLL.LoadNodeXMLUicacion(xmlPurchaseOrden.SupplierLocation.First.Company.First.Location2.First.Node, xmlPurchaseOrden.SupplierLocation.First.Company.First.Node, xmlPurchaseOrden.Company.First.CompanyNumber.Value, objLoginInfo, idLogWebService);
                                     }
                                 }
                                 else
                                     objOrderProcess.IdProveedor = intLinea;
 
                                 if (xmlPurchaseOrden.SupplierLocation.First.Company.First.Location2.Exists)
-                                    objResponseEntity = objservicequoteBLL.LoadNodeXMLUicacion(xmlPurchaseOrden.SupplierLocation.First.Company.First.Location2.First.Node, xmlPurchaseOrden.SupplierLocation.First.Company.First.Node, xmlPurchaseOrden.Company.First.CompanyNumber.Value, this.objLoginInfo, idLogWebService);
+                                    objResponseEntity = objservicequoteBLL.LoadNodeXMLUicacion(xmlPurchaseOrden.SupplierLocation.First.Company.First.Location2.First.Node, xmlPurchaseOrden.SupplierLocation.First.Company.First.Node, xmlPurchaseOrden.Company.First.CompanyNumber.Value, objLoginInfo, idLogWebService);
                                 if ((objResponseEntity == null))
                                     blnLocationFound = true;
                             }
@@ -220,7 +220,7 @@ namespace SupplyTrack.BLL
                                     else
                                     {
                                         if (idLogWebService > 0)
-                                            SupplyTrack.Objects.WebServiceClass.RegisterLog(this.objLoginInfo, idLogWebService, xmlPurchaseOrden.Node, "Error: Location", SupplyTrack.Objects.WebServiceClass.GetDocumentNumber(SupplyTrack.Objects.WebServiceType.PurchaseOrders, xmlPurchaseOrden.Node));
+                                            SupplyTrack.Objects.WebServiceClass.RegisterLog(objLoginInfo, idLogWebService, xmlPurchaseOrden.Node, "Error: Location", SupplyTrack.Objects.WebServiceClass.GetDocumentNumber(SupplyTrack.Objects.WebServiceType.PurchaseOrders, xmlPurchaseOrden.Node));
                                     }
                                 }
                                 else
@@ -249,7 +249,7 @@ namespace SupplyTrack.BLL
                                     xmlLog.LogText.Append().Value = Resources.LogMessages.InvalidOrderNumber;
                                     objWSTransferParam.ErrorFlag = true;
                                     if (idLogWebService > 0)
-                                        SupplyTrack.Objects.WebServiceClass.RegisterLog(this.objLoginInfo, idLogWebService, xmlPurchaseOrden.Node, Resources.LogMessages.InvalidOrderNumber, SupplyTrack.Objects.WebServiceClass.GetDocumentNumber(SupplyTrack.Objects.WebServiceType.PurchaseOrders, xmlPurchaseOrden.Node));
+                                        SupplyTrack.Objects.WebServiceClass.RegisterLog(objLoginInfo, idLogWebService, xmlPurchaseOrden.Node, Resources.LogMessages.InvalidOrderNumber, SupplyTrack.Objects.WebServiceClass.GetDocumentNumber(SupplyTrack.Objects.WebServiceType.PurchaseOrders, xmlPurchaseOrden.Node));
                                 }
                                 #endregion
 
@@ -272,7 +272,7 @@ namespace SupplyTrack.BLL
                                                 IsBanderaOrden = true;
                                                 objWSTransferParam.ErrorFlag = true;
                                                 if (idLogWebService > 0)
-                                                    SupplyTrack.Objects.WebServiceClass.RegisterLog(this.objLoginInfo, idLogWebService, xmlPurchaseOrden.Node, Resources.LogMessages.WS_BuyerUserName, SupplyTrack.Objects.WebServiceClass.GetDocumentNumber(SupplyTrack.Objects.WebServiceType.PurchaseOrders, xmlPurchaseOrden.Node));
+                                                    SupplyTrack.Objects.WebServiceClass.RegisterLog(objLoginInfo, idLogWebService, xmlPurchaseOrden.Node, Resources.LogMessages.WS_BuyerUserName, SupplyTrack.Objects.WebServiceClass.GetDocumentNumber(SupplyTrack.Objects.WebServiceType.PurchaseOrders, xmlPurchaseOrden.Node));
                                             }
                                         }
                                         else
@@ -290,7 +290,7 @@ namespace SupplyTrack.BLL
                                                 IsBanderaOrden = true;
                                                 objWSTransferParam.ErrorFlag = true;
                                                 if (idLogWebService > 0)
-                                                    SupplyTrack.Objects.WebServiceClass.RegisterLog(this.objLoginInfo, idLogWebService, xmlPurchaseOrden.Node, Resources.LogMessages.WS_BuyerNotEmpty, SupplyTrack.Objects.WebServiceClass.GetDocumentNumber(SupplyTrack.Objects.WebServiceType.PurchaseOrders, xmlPurchaseOrden.Node));
+                                                    SupplyTrack.Objects.WebServiceClass.RegisterLog(objLoginInfo, idLogWebService, xmlPurchaseOrden.Node, Resources.LogMessages.WS_BuyerNotEmpty, SupplyTrack.Objects.WebServiceClass.GetDocumentNumber(SupplyTrack.Objects.WebServiceType.PurchaseOrders, xmlPurchaseOrden.Node));
                                             }
                                         }
                                     }
@@ -313,7 +313,7 @@ namespace SupplyTrack.BLL
                                                     IsBanderaOrden = true;
                                                     objWSTransferParam.ErrorFlag = true;
                                                     if (idLogWebService > 0)
-                                                        SupplyTrack.Objects.WebServiceClass.RegisterLog(this.objLoginInfo, idLogWebService, xmlPurchaseOrden.Node, Resources.LogMessages.WS_BuyerUserName, SupplyTrack.Objects.WebServiceClass.GetDocumentNumber(SupplyTrack.Objects.WebServiceType.PurchaseOrders, xmlPurchaseOrden.Node));
+                                                        SupplyTrack.Objects.WebServiceClass.RegisterLog(objLoginInfo, idLogWebService, xmlPurchaseOrden.Node, Resources.LogMessages.WS_BuyerUserName, SupplyTrack.Objects.WebServiceClass.GetDocumentNumber(SupplyTrack.Objects.WebServiceType.PurchaseOrders, xmlPurchaseOrden.Node));
                                                 }
                                             }
                                             else //se coloca el valor de la configuración
@@ -331,7 +331,7 @@ namespace SupplyTrack.BLL
                                                     IsBanderaOrden = true;
                                                     objWSTransferParam.ErrorFlag = true;
                                                     if (idLogWebService > 0)
-                                                        SupplyTrack.Objects.WebServiceClass.RegisterLog(this.objLoginInfo, idLogWebService, xmlPurchaseOrden.Node, Resources.LogMessages.WS_BuyerNotEmpty, SupplyTrack.Objects.WebServiceClass.GetDocumentNumber(SupplyTrack.Objects.WebServiceType.PurchaseOrders, xmlPurchaseOrden.Node));
+                                                        SupplyTrack.Objects.WebServiceClass.RegisterLog(objLoginInfo, idLogWebService, xmlPurchaseOrden.Node, Resources.LogMessages.WS_BuyerNotEmpty, SupplyTrack.Objects.WebServiceClass.GetDocumentNumber(SupplyTrack.Objects.WebServiceType.PurchaseOrders, xmlPurchaseOrden.Node));
                                                 }
                                             }
                                         }
@@ -378,7 +378,7 @@ namespace SupplyTrack.BLL
                                         System.Collections.Generic.IList<Objects.CatCurrency> objlistaMonedas = objCurrencyBLL.Select(objCatFinder);
                                         if (objlistaMonedas.Count == 0)
                                         {
-                                            BLL.CatCurrencyBLL ObjCurrencyBLL = new BLL.CatCurrencyBLL(this.objLoginInfo);
+                                            BLL.CatCurrencyBLL ObjCurrencyBLL = new BLL.CatCurrencyBLL(objLoginInfo);
                                             intLinea = ObjCurrencyBLL.LoadNodoXML(xmlPurchaseOrden.Currency2.First.Node, idLogWebService, objWSTransferParam);
                                             objOrderProcess.IdMoneda = intLinea;
                                         }
@@ -473,19 +473,19 @@ namespace SupplyTrack.BLL
                                                 {
                                                     xmlLog.LogText.Append().Value = Resources.LogMessages.CustomerInvalid;
                                                     if (idLogWebService > 0)
-                                                        SupplyTrack.Objects.WebServiceClass.RegisterLog(this.objLoginInfo, idLogWebService, xmlPurchaseOrden.Node, Resources.LogMessages.CustomerInvalid, SupplyTrack.Objects.WebServiceClass.GetDocumentNumber(SupplyTrack.Objects.WebServiceType.PurchaseOrders, xmlPurchaseOrden.Node));
+                                                        SupplyTrack.Objects.WebServiceClass.RegisterLog(objLoginInfo, idLogWebService, xmlPurchaseOrden.Node, Resources.LogMessages.CustomerInvalid, SupplyTrack.Objects.WebServiceClass.GetDocumentNumber(SupplyTrack.Objects.WebServiceType.PurchaseOrders, xmlPurchaseOrden.Node));
                                                     IsBandera = true;
                                                     objWSTransferParam.ErrorFlag = true;
                                                 }
                                                 else
                                                 {
 
-                                                    objResponseEntity = objEntidadBLL.LoadXMLNodo(xmlPurchaseOrden.CustomerLocation.First.Company.First.Node, this.objLoginInfo, idLogWebService, xmlPurchaseOrden.Company.First.CompanyNumber.Value, objWSTransferParam);
+                                                    objResponseEntity = objEntidadBLL.LoadXMLNodo(xmlPurchaseOrden.CustomerLocation.First.Company.First.Node, objLoginInfo, idLogWebService, xmlPurchaseOrden.Company.First.CompanyNumber.Value, objWSTransferParam);
                                                     if ((objResponseEntity != null && objResponseEntity.IdObject != -1))
                                                     {
                                                         intIDCompania = objResponseEntity.IdObject;
                                                         if (xmlPurchaseOrden.CustomerLocation.First.Company.First.Location2.Exists)
-                                                            objResponseEntity = objservicequoteBLL.LoadNodeXMLUicacion(xmlPurchaseOrden.CustomerLocation.First.Company.First.Location2.First.Node, xmlPurchaseOrden.CustomerLocation.First.Company.First.Node, xmlPurchaseOrden.Company.First.CompanyNumber.Value, this.objLoginInfo, idLogWebService);
+                                                            objResponseEntity = objservicequoteBLL.LoadNodeXMLUicacion(xmlPurchaseOrden.CustomerLocation.First.Company.First.Location2.First.Node, xmlPurchaseOrden.CustomerLocation.First.Company.First.Node, xmlPurchaseOrden.Company.First.CompanyNumber.Value, objLoginInfo, idLogWebService);
                                                     }
                                                     else
                                                     {
@@ -498,14 +498,14 @@ namespace SupplyTrack.BLL
                                                         strValue = "Customer Company" + xmlentities[0].InnerText;
                                                         xmlLog.LogText.Append().Value = strValue;
                                                         if (idLogWebService > 0)
-                                                            SupplyTrack.Objects.WebServiceClass.RegisterLog(this.objLoginInfo, idLogWebService, xmlPurchaseOrden.Node, strValue, SupplyTrack.Objects.WebServiceClass.GetDocumentNumber(SupplyTrack.Objects.WebServiceType.PurchaseOrders, xmlPurchaseOrden.Node));
+                                                            SupplyTrack.Objects.WebServiceClass.RegisterLog(objLoginInfo, idLogWebService, xmlPurchaseOrden.Node, strValue, SupplyTrack.Objects.WebServiceClass.GetDocumentNumber(SupplyTrack.Objects.WebServiceType.PurchaseOrders, xmlPurchaseOrden.Node));
                                                     }
                                                 }
                                             }
                                             else
                                             {
                                                 if (xmlPurchaseOrden.CustomerLocation.First.Company.First.Location2.Exists)
-                                                    objResponseEntity = objservicequoteBLL.LoadNodeXMLUicacion(xmlPurchaseOrden.CustomerLocation.First.Company.First.Location2.First.Node, xmlPurchaseOrden.CustomerLocation.First.Company.First.Node, xmlPurchaseOrden.Company.First.CompanyNumber.Value, this.objLoginInfo, idLogWebService);
+                                                    objResponseEntity = objservicequoteBLL.LoadNodeXMLUicacion(xmlPurchaseOrden.CustomerLocation.First.Company.First.Location2.First.Node, xmlPurchaseOrden.CustomerLocation.First.Company.First.Node, xmlPurchaseOrden.Company.First.CompanyNumber.Value, objLoginInfo, idLogWebService);
                                                 if ((objResponseEntity == null))
                                                     blnLocationFound = true;
                                             }
@@ -523,7 +523,7 @@ namespace SupplyTrack.BLL
                                                     else
                                                     {
                                                         if (idLogWebService > 0)
-                                                            SupplyTrack.Objects.WebServiceClass.RegisterLog(this.objLoginInfo, idLogWebService, xmlPurchaseOrden.Node, "Invalid Customer Location", SupplyTrack.Objects.WebServiceClass.GetDocumentNumber(SupplyTrack.Objects.WebServiceType.PurchaseOrders, xmlPurchaseOrden.Node));
+                                                            SupplyTrack.Objects.WebServiceClass.RegisterLog(objLoginInfo, idLogWebService, xmlPurchaseOrden.Node, "Invalid Customer Location", SupplyTrack.Objects.WebServiceClass.GetDocumentNumber(SupplyTrack.Objects.WebServiceType.PurchaseOrders, xmlPurchaseOrden.Node));
                                                     }
                                                 }
                                                 else
@@ -553,24 +553,24 @@ namespace SupplyTrack.BLL
                                                     {
                                                         xmlLog.LogText.Append().Value = Resources.LogMessages.DestinationInvalid;
                                                         if (idLogWebService > 0)
-                                                            SupplyTrack.Objects.WebServiceClass.RegisterLog(this.objLoginInfo, idLogWebService, xmlPurchaseOrden.Node, Resources.LogMessages.DestinationInvalid, SupplyTrack.Objects.WebServiceClass.GetDocumentNumber(SupplyTrack.Objects.WebServiceType.PurchaseOrders, xmlPurchaseOrden.Node));
+                                                            SupplyTrack.Objects.WebServiceClass.RegisterLog(objLoginInfo, idLogWebService, xmlPurchaseOrden.Node, Resources.LogMessages.DestinationInvalid, SupplyTrack.Objects.WebServiceClass.GetDocumentNumber(SupplyTrack.Objects.WebServiceType.PurchaseOrders, xmlPurchaseOrden.Node));
                                                         IsBandera = true;
                                                         objWSTransferParam.ErrorFlag = true;
                                                     }
                                                     else
                                                     {
 
-                                                        objResponseEntity = objEntidadBLL.LoadXMLNodo(xmlPurchaseOrden.DestinationLocation.First.Company.First.Node, this.objLoginInfo, idLogWebService, strXMLCompanyNumber, objWSTransferParam);
+                                                        objResponseEntity = objEntidadBLL.LoadXMLNodo(xmlPurchaseOrden.DestinationLocation.First.Company.First.Node, objLoginInfo, idLogWebService, strXMLCompanyNumber, objWSTransferParam);
                                                         if ((objResponseEntity != null && objResponseEntity.IdObject != -1))
                                                         {
                                                             intIDCompania = objResponseEntity.IdObject;
                                                             if (xmlPurchaseOrden.DestinationLocation.First.Company.First.Location2.Exists)
-                                                                objResponseEntity = objservicequoteBLL.LoadNodeXMLUicacion(xmlPurchaseOrden.DestinationLocation.First.Company.First.Location2.First.Node, xmlPurchaseOrden.DestinationLocation.First.Company.First.Node, xmlPurchaseOrden.Company.First.CompanyNumber.Value, this.objLoginInfo, idLogWebService);
+                                                                objResponseEntity = objservicequoteBLL.LoadNodeXMLUicacion(xmlPurchaseOrden.DestinationLocation.First.Company.First.Location2.First.Node, xmlPurchaseOrden.DestinationLocation.First.Company.First.Node, xmlPurchaseOrden.Company.First.CompanyNumber.Value, objLoginInfo, idLogWebService);
                                                             if ((objResponseEntity == null))
                                                             {
                                                                 blnLocationFound = true;
                                                                 if (idLogWebService > 0)
-                                                                    SupplyTrack.Objects.WebServiceClass.RegisterLog(this.objLoginInfo, idLogWebService, xmlPurchaseOrden.Node, Resources.LogMessages.DestinationInvalid, SupplyTrack.Objects.WebServiceClass.GetDocumentNumber(SupplyTrack.Objects.WebServiceType.PurchaseOrders, xmlPurchaseOrden.Node));
+                                                                    SupplyTrack.Objects.WebServiceClass.RegisterLog(objLoginInfo, idLogWebService, xmlPurchaseOrden.Node, Resources.LogMessages.DestinationInvalid, SupplyTrack.Objects.WebServiceClass.GetDocumentNumber(SupplyTrack.Objects.WebServiceType.PurchaseOrders, xmlPurchaseOrden.Node));
                                                             }
                                                         }
                                                         else
@@ -597,14 +597,14 @@ namespace SupplyTrack.BLL
                                                             xmlLog.LogText.Append().Value = Resources.LogMessages.InvalidDestination;
                                                             objWSTransferParam.ErrorFlag = true;
                                                             if (idLogWebService > 0)
-                                                                SupplyTrack.Objects.WebServiceClass.RegisterLog(this.objLoginInfo, idLogWebService, xmlPurchaseOrden.Node, Resources.LogMessages.InvalidDestination, SupplyTrack.Objects.WebServiceClass.GetDocumentNumber(SupplyTrack.Objects.WebServiceType.PurchaseOrders, xmlPurchaseOrden.Node));
+                                                                SupplyTrack.Objects.WebServiceClass.RegisterLog(objLoginInfo, idLogWebService, xmlPurchaseOrden.Node, Resources.LogMessages.InvalidDestination, SupplyTrack.Objects.WebServiceClass.GetDocumentNumber(SupplyTrack.Objects.WebServiceType.PurchaseOrders, xmlPurchaseOrden.Node));
                                                         }
                                                     }
                                                     if (xmlPurchaseOrden.DestinationLocation.First.Company.First.Location2.Exists)
-                                                        objResponseEntity = objservicequoteBLL.LoadNodeXMLUicacion(xmlPurchaseOrden.DestinationLocation.First.Company.First.Location2.First.Node, xmlPurchaseOrden.DestinationLocation.First.Company.First.Node, xmlPurchaseOrden.Company.First.CompanyNumber.Value, this.objLoginInfo, idLogWebService);
+                                                        objResponseEntity = objservicequoteBLL.LoadNodeXMLUicacion(xmlPurchaseOrden.DestinationLocation.First.Company.First.Location2.First.Node, xmlPurchaseOrden.DestinationLocation.First.Company.First.Node, xmlPurchaseOrden.Company.First.CompanyNumber.Value, objLoginInfo, idLogWebService);
                                                     if ((objResponseEntity == null))
                                                         blnLocationFound = true;
-                                                    objResponseEntity = objservicequoteBLL.LoadNodeXMLUicacion(xmlPurchaseOrden.DestinationLocation.First.Location2.First.Node, xmlPurchaseOrden.DestinationLocation.First.Company.First.Node, xmlPurchaseOrden.Company.First.CompanyNumber.Value, this.objLoginInfo, idLogWebService);
+                                                    objResponseEntity = objservicequoteBLL.LoadNodeXMLUicacion(xmlPurchaseOrden.DestinationLocation.First.Location2.First.Node, xmlPurchaseOrden.DestinationLocation.First.Company.First.Node, xmlPurchaseOrden.Company.First.CompanyNumber.Value, objLoginInfo, idLogWebService);
                                                     if ((objResponseEntity == null))
                                                         blnLocationFound = true;
                                                 }
@@ -640,7 +640,7 @@ namespace SupplyTrack.BLL
                                                         xmlLog.LogText.Append().Value = Resources.LogMessages.InvalidIncoterm;
                                                         objWSTransferParam.ErrorFlag = true;
                                                         if (idLogWebService > 0)
-                                                            SupplyTrack.Objects.WebServiceClass.RegisterLog(this.objLoginInfo, idLogWebService, xmlPurchaseOrden.Node, Resources.LogMessages.InvalidIncoterm, SupplyTrack.Objects.WebServiceClass.GetDocumentNumber(SupplyTrack.Objects.WebServiceType.PurchaseOrders, xmlPurchaseOrden.Node));
+                                                            SupplyTrack.Objects.WebServiceClass.RegisterLog(objLoginInfo, idLogWebService, xmlPurchaseOrden.Node, Resources.LogMessages.InvalidIncoterm, SupplyTrack.Objects.WebServiceClass.GetDocumentNumber(SupplyTrack.Objects.WebServiceType.PurchaseOrders, xmlPurchaseOrden.Node));
                                                     }
                                                     else
                                                     {
@@ -662,7 +662,7 @@ namespace SupplyTrack.BLL
                                                                 IsBanderaOrden = true;
                                                                 objWSTransferParam.ErrorFlag = true;
                                                                 if (idLogWebService > 0)
-                                                                    SupplyTrack.Objects.WebServiceClass.RegisterLog(this.objLoginInfo, idLogWebService, xmlPurchaseOrden.Node, Resources.LogMessages.WS_UserNameEmailAuthorization, SupplyTrack.Objects.WebServiceClass.GetDocumentNumber(SupplyTrack.Objects.WebServiceType.PurchaseOrders, xmlPurchaseOrden.Node));
+                                                                    SupplyTrack.Objects.WebServiceClass.RegisterLog(objLoginInfo, idLogWebService, xmlPurchaseOrden.Node, Resources.LogMessages.WS_UserNameEmailAuthorization, SupplyTrack.Objects.WebServiceClass.GetDocumentNumber(SupplyTrack.Objects.WebServiceType.PurchaseOrders, xmlPurchaseOrden.Node));
                                                             }
                                                             else
                                                             {
@@ -686,7 +686,7 @@ namespace SupplyTrack.BLL
                                                                 IsBanderaOrden = true;
                                                                 objWSTransferParam.ErrorFlag = true;
                                                                 if (idLogWebService > 0)
-                                                                    SupplyTrack.Objects.WebServiceClass.RegisterLog(this.objLoginInfo, idLogWebService, xmlPurchaseOrden.Node, Resources.LogMessages.WS_UserNameEmailAuthorization, SupplyTrack.Objects.WebServiceClass.GetDocumentNumber(SupplyTrack.Objects.WebServiceType.PurchaseOrders, xmlPurchaseOrden.Node));
+                                                                    SupplyTrack.Objects.WebServiceClass.RegisterLog(objLoginInfo, idLogWebService, xmlPurchaseOrden.Node, Resources.LogMessages.WS_UserNameEmailAuthorization, SupplyTrack.Objects.WebServiceClass.GetDocumentNumber(SupplyTrack.Objects.WebServiceType.PurchaseOrders, xmlPurchaseOrden.Node));
                                                             }
                                                             else
                                                             {
@@ -749,7 +749,7 @@ namespace SupplyTrack.BLL
                                                                 {
                                                                     Objects.Cause objCause = new Objects.Cause();
                                                                     objCause.Description = objOrderProcess.SpotBuyCause;
-                                                                    objCause.Culture = this.objLoginInfo.Culture;
+                                                                    objCause.Culture = objLoginInfo.Culture;
                                                                     objOrderProcess.IdCauseSpotBuy = objCauseBLL1.Insert(objCause);
                                                                     objCause.IdCause = objOrderProcess.IdCauseSpotBuy;
                                                                     objCauseBLL1.InsertLng(objCause);
@@ -781,7 +781,7 @@ namespace SupplyTrack.BLL
                                                                         IsBanderaOrden = true;
                                                                         objWSTransferParam.ErrorFlag = true;
                                                                         if (idLogWebService > 0)
-                                                                            SupplyTrack.Objects.WebServiceClass.RegisterLog(this.objLoginInfo, idLogWebService, xmlPurchaseOrden.Node, Resources.LogMessages.WS_UserNameEmailPetitioner, SupplyTrack.Objects.WebServiceClass.GetDocumentNumber(SupplyTrack.Objects.WebServiceType.PurchaseOrders, xmlPurchaseOrden.Node));
+                                                                            SupplyTrack.Objects.WebServiceClass.RegisterLog(objLoginInfo, idLogWebService, xmlPurchaseOrden.Node, Resources.LogMessages.WS_UserNameEmailPetitioner, SupplyTrack.Objects.WebServiceClass.GetDocumentNumber(SupplyTrack.Objects.WebServiceType.PurchaseOrders, xmlPurchaseOrden.Node));
                                                                     }
                                                                     else
                                                                     {
@@ -805,7 +805,7 @@ namespace SupplyTrack.BLL
                                                                         IsBanderaOrden = true;
                                                                         objWSTransferParam.ErrorFlag = true;
                                                                         if (idLogWebService > 0)
-                                                                            SupplyTrack.Objects.WebServiceClass.RegisterLog(this.objLoginInfo, idLogWebService, xmlPurchaseOrden.Node, Resources.LogMessages.WS_UserNameEmailPetitioner, SupplyTrack.Objects.WebServiceClass.GetDocumentNumber(SupplyTrack.Objects.WebServiceType.PurchaseOrders, xmlPurchaseOrden.Node));
+                                                                            SupplyTrack.Objects.WebServiceClass.RegisterLog(objLoginInfo, idLogWebService, xmlPurchaseOrden.Node, Resources.LogMessages.WS_UserNameEmailPetitioner, SupplyTrack.Objects.WebServiceClass.GetDocumentNumber(SupplyTrack.Objects.WebServiceType.PurchaseOrders, xmlPurchaseOrden.Node));
                                                                     }
                                                                     else
                                                                     {
@@ -839,7 +839,7 @@ namespace SupplyTrack.BLL
                                                                         intLinea = SupplyTrack.Objects.WebServiceValidation.ValidCostCenter(objOrderProcess.IdCompania, strCostCenter);
                                                                         if (intLinea == -1)
                                                                         {
-                                                                            if (!(new SettingsBLL(this.objLoginInfo).SelectColumnValueFromSettinsByColumnNameBool("UsingCostCenterWS").BoolResult))
+                                                                            if (!(new SettingsBLL(objLoginInfo).SelectColumnValueFromSettinsByColumnNameBool("UsingCostCenterWS").BoolResult))
                                                                             {
                                                                                 Objects.CostCenter objCentroCosto = new Objects.CostCenter();
                                                                                 objCentroCosto.IdCompany = objOrderProcess.IdCompania;
@@ -853,7 +853,7 @@ namespace SupplyTrack.BLL
                                                                                 xmlLog.LogText.Append().Value = Resources.LogMessages.InvalidCostCenter + ": " + strCostCenter;
                                                                                 objWSTransferParam.ErrorFlag = true;
                                                                                 if (idLogWebService > 0)
-                                                                                    SupplyTrack.Objects.WebServiceClass.RegisterLog(this.objLoginInfo, idLogWebService, xmlPurchaseOrden.Node, Resources.LogMessages.InvalidCostCenter + ": " + strCostCenter, SupplyTrack.Objects.WebServiceClass.GetDocumentNumber(SupplyTrack.Objects.WebServiceType.PurchaseOrders, xmlPurchaseOrden.Node));
+                                                                                    SupplyTrack.Objects.WebServiceClass.RegisterLog(objLoginInfo, idLogWebService, xmlPurchaseOrden.Node, Resources.LogMessages.InvalidCostCenter + ": " + strCostCenter, SupplyTrack.Objects.WebServiceClass.GetDocumentNumber(SupplyTrack.Objects.WebServiceType.PurchaseOrders, xmlPurchaseOrden.Node));
                                                                             }
 
                                                                         }
@@ -877,7 +877,7 @@ namespace SupplyTrack.BLL
                                                                             if (intLinea == -1)
                                                                             {
                                                                                 Objects.LedgerAccount objObjLedgerAccount = new Objects.LedgerAccount();
-                                                                                BLL.LedgerAccountBLL objECA = new BLL.LedgerAccountBLL(this.objLoginInfo);
+                                                                                BLL.LedgerAccountBLL objECA = new BLL.LedgerAccountBLL(objLoginInfo);
                                                                                 objObjLedgerAccount.IdCompany = objOrderProcess.IdCompania;
                                                                                 objObjLedgerAccount.Number = strLedgerAccount;
                                                                                 objObjLedgerAccount.Active = true;
@@ -903,7 +903,7 @@ namespace SupplyTrack.BLL
                                                                                 if (intLinea == -1)
                                                                                 {
                                                                                     Objects.SubLedgerAccount objSubLedgerAccount = new Objects.SubLedgerAccount();
-                                                                                    BLL.SubLedgerAccountBLL objESCA = new BLL.SubLedgerAccountBLL(this.objLoginInfo);
+                                                                                    BLL.SubLedgerAccountBLL objESCA = new BLL.SubLedgerAccountBLL(objLoginInfo);
                                                                                     objSubLedgerAccount.IdCompany = objOrderProcess.IdCompania;
                                                                                     objSubLedgerAccount.Number = strSubLedgerAccount;
                                                                                     objSubLedgerAccount.Active = true;
@@ -915,7 +915,7 @@ namespace SupplyTrack.BLL
                                                                                 }
                                                                                 if (!IsBanderaOrden)
                                                                                 {
-                                                                                    if (!(new SettingsBLL(this.objLoginInfo).SelectColumnValueFromSettinsByColumnNameBool("UsingCostCenterWS").BoolResult))
+                                                                                    if (!(new SettingsBLL(objLoginInfo).SelectColumnValueFromSettinsByColumnNameBool("UsingCostCenterWS").BoolResult))
                                                                                     {
                                                                                         intLinea = SupplyTrack.Objects.WebServiceValidation.ValidCostCenterXAccountXSubAccount(objOrderProcess.IdLedgerAccount, objOrderProcess.IdSubLedgerAccount, objOrderProcess.IdCostCenter);
                                                                                         if (intLinea == -1)
@@ -957,8 +957,8 @@ namespace SupplyTrack.BLL
                             blExistsOrder = true;
                             foreach (XmlV2Class.Purchase_Order.AttachedDocument xmlArchivo in xmlPurchaseOrden.File)
                             {
-                                AttachedFileBLL objArchivosAdjuntosBLL = new AttachedFileBLL(this.objLoginInfo);
-                                objArchivosAdjuntosBLL.loadAttachedDocument(xmlArchivo.Node, this.objLoginInfo, idLogWebService, objWSTransferParam);
+                                AttachedFileBLL objArchivosAdjuntosBLL = new AttachedFileBLL(objLoginInfo);
+                                objArchivosAdjuntosBLL.loadAttachedDocument(xmlArchivo.Node, objLoginInfo, idLogWebService, objWSTransferParam);
                             }
                         }
                         else
@@ -967,11 +967,11 @@ namespace SupplyTrack.BLL
                             objOrderBLL.UpdatePurchaseOrder(objOrderProcess);
                             intIDOC = objOrderProcess.IdOrden;
                             if (idLogWebService > 0)
-                                SupplyTrack.Objects.WebServiceClass.RegisterLog(this.objLoginInfo, idLogWebService, xmlPurchaseOrden.Node, Resources.LogMessages.RegisterUpdate, SupplyTrack.Objects.WebServiceClass.GetDocumentNumber(SupplyTrack.Objects.WebServiceType.PurchaseOrders, xmlPurchaseOrden.Node));
+                                SupplyTrack.Objects.WebServiceClass.RegisterLog(objLoginInfo, idLogWebService, xmlPurchaseOrden.Node, Resources.LogMessages.RegisterUpdate, SupplyTrack.Objects.WebServiceClass.GetDocumentNumber(SupplyTrack.Objects.WebServiceType.PurchaseOrders, xmlPurchaseOrden.Node));
                             foreach (XmlV2Class.Purchase_Order.AttachedDocument xmlArchivo in xmlPurchaseOrden.File)
                             {
-                                AttachedFileBLL objArchivosAdjuntosBLL = new AttachedFileBLL(this.objLoginInfo);
-                                objArchivosAdjuntosBLL.loadAttachedDocument(xmlArchivo.Node, this.objLoginInfo, idLogWebService, objWSTransferParam);
+                                AttachedFileBLL objArchivosAdjuntosBLL = new AttachedFileBLL(objLoginInfo);
+                                objArchivosAdjuntosBLL.loadAttachedDocument(xmlArchivo.Node, objLoginInfo, idLogWebService, objWSTransferParam);
                             }
                             #endregion
                         }
@@ -1002,7 +1002,7 @@ namespace SupplyTrack.BLL
                                             xmlLog.LogText.Append().Value = Resources.LogMessages.InvalidCompany;
                                             objWSTransferParam.ErrorFlag = true;
                                             if (idLogWebService > 0)
-                                                SupplyTrack.Objects.WebServiceClass.RegisterLog(this.objLoginInfo, idLogWebService, xmlIten.Node, Resources.LogMessages.InvalidCompany, SupplyTrack.Objects.WebServiceClass.GetDocumentNumber(SupplyTrack.Objects.WebServiceType.PurchaseOrders, xmlPurchaseOrden.Node));
+                                                SupplyTrack.Objects.WebServiceClass.RegisterLog(objLoginInfo, idLogWebService, xmlIten.Node, Resources.LogMessages.InvalidCompany, SupplyTrack.Objects.WebServiceClass.GetDocumentNumber(SupplyTrack.Objects.WebServiceType.PurchaseOrders, xmlPurchaseOrden.Node));
                                         }
                                         else
                                         {
@@ -1023,7 +1023,7 @@ namespace SupplyTrack.BLL
                                                 xmlLog.LogText.Append().Value = Resources.LogMessages.InvalidSupplier;
                                                 objWSTransferParam.ErrorFlag = true;
                                                 if (idLogWebService > 0)
-                                                    SupplyTrack.Objects.WebServiceClass.RegisterLog(this.objLoginInfo, idLogWebService, xmlIten.Node, Resources.LogMessages.InvalidSupplier, SupplyTrack.Objects.WebServiceClass.GetDocumentNumber(SupplyTrack.Objects.WebServiceType.PurchaseOrders, xmlPurchaseOrden.Node));
+                                                    SupplyTrack.Objects.WebServiceClass.RegisterLog(objLoginInfo, idLogWebService, xmlIten.Node, Resources.LogMessages.InvalidSupplier, SupplyTrack.Objects.WebServiceClass.GetDocumentNumber(SupplyTrack.Objects.WebServiceType.PurchaseOrders, xmlPurchaseOrden.Node));
                                             }
                                             else
                                             {
@@ -1037,7 +1037,7 @@ namespace SupplyTrack.BLL
                                                     objWSTransferParam.ErrorFlag = true;
                                                     xmlLog.LogText.Append().Value = Resources.LogMessages.OrderNumberNotFound;
                                                     if (idLogWebService > 0)
-                                                        SupplyTrack.Objects.WebServiceClass.RegisterLog(this.objLoginInfo, idLogWebService, xmlIten.Node, Resources.LogMessages.OrderNumberNotFound, SupplyTrack.Objects.WebServiceClass.GetDocumentNumber(SupplyTrack.Objects.WebServiceType.PurchaseOrders, xmlPurchaseOrden.Node));
+                                                        SupplyTrack.Objects.WebServiceClass.RegisterLog(objLoginInfo, idLogWebService, xmlIten.Node, Resources.LogMessages.OrderNumberNotFound, SupplyTrack.Objects.WebServiceClass.GetDocumentNumber(SupplyTrack.Objects.WebServiceType.PurchaseOrders, xmlPurchaseOrden.Node));
                                                 }
                                                 else
                                                 {
@@ -1052,7 +1052,7 @@ namespace SupplyTrack.BLL
                                                             objWSTransferParam.ErrorFlag = true;
                                                             xmlLog.LogText.Append().Value = Resources.LogMessages.DetailNotAdded + " : " + Resources.LogMessages.OrderInctive;
                                                             if (idLogWebService > 0)
-                                                                SupplyTrack.Objects.WebServiceClass.RegisterLog(this.objLoginInfo, idLogWebService, xmlIten.Node, Resources.LogMessages.DetailNotAdded + " : " + Resources.LogMessages.OrderInctive, SupplyTrack.Objects.WebServiceClass.GetDocumentNumber(SupplyTrack.Objects.WebServiceType.PurchaseOrders, xmlPurchaseOrden.Node));
+                                                                SupplyTrack.Objects.WebServiceClass.RegisterLog(objLoginInfo, idLogWebService, xmlIten.Node, Resources.LogMessages.DetailNotAdded + " : " + Resources.LogMessages.OrderInctive, SupplyTrack.Objects.WebServiceClass.GetDocumentNumber(SupplyTrack.Objects.WebServiceType.PurchaseOrders, xmlPurchaseOrden.Node));
                                                         }
                                                     }
                                                     else
@@ -1107,8 +1107,8 @@ namespace SupplyTrack.BLL
                                                                 eltPart.AppendChild(eltchild);
                                                             }
                                                             eltCompany.AppendChild(eltPart);
-                                                            BLL.ParteModeloBLL objParteModeloBLL = new ParteModeloBLL(this.objLoginInfo);
-                                                            Objects.ResultObjects objResponsePartModel = objParteModeloBLL.LoadXML(xmlDoc, this.objLoginInfo, idLogWebService, objWSTransferParam);
+                                                            BLL.ParteModeloBLL objParteModeloBLL = new ParteModeloBLL(objLoginInfo);
+                                                            Objects.ResultObjects objResponsePartModel = objParteModeloBLL.LoadXML(xmlDoc, objLoginInfo, idLogWebService, objWSTransferParam);
                                                             System.Xml.XmlDocument xmlDocUpdated = objResponsePartModel.XMLDoc;
                                                             if (objWSTransferParam.ErrorFlag)
                                                             {
@@ -1120,7 +1120,7 @@ namespace SupplyTrack.BLL
                                                                         {
                                                                             xmlLog.LogText.Append().Value = xmlNode.InnerText;
                                                                             if (idLogWebService > 0)
-                                                                                SupplyTrack.Objects.WebServiceClass.RegisterLog(this.objLoginInfo, idLogWebService, xmlPurchaseOrden.Node, xmlNode.InnerText, SupplyTrack.Objects.WebServiceClass.GetDocumentNumber(SupplyTrack.Objects.WebServiceType.PurchaseOrders, xmlPurchaseOrden.Node));
+                                                                                SupplyTrack.Objects.WebServiceClass.RegisterLog(objLoginInfo, idLogWebService, xmlPurchaseOrden.Node, xmlNode.InnerText, SupplyTrack.Objects.WebServiceClass.GetDocumentNumber(SupplyTrack.Objects.WebServiceType.PurchaseOrders, xmlPurchaseOrden.Node));
                                                                             IsBanderaOrden = true;
                                                                             objWSTransferParam.ErrorFlag = true;
                                                                         }
@@ -1170,7 +1170,7 @@ namespace SupplyTrack.BLL
                                                             xmlLog.LogText.Append().Value = Resources.LogMessages.UnitPriceRequired;
                                                             objWSTransferParam.ErrorFlag = true;
                                                             if (idLogWebService > 0)
-                                                                SupplyTrack.Objects.WebServiceClass.RegisterLog(this.objLoginInfo, idLogWebService, xmlIten.Node, Resources.LogMessages.UnitPriceRequired, SupplyTrack.Objects.WebServiceClass.GetDocumentNumber(SupplyTrack.Objects.WebServiceType.PurchaseOrders, xmlPurchaseOrden.Node));
+                                                                SupplyTrack.Objects.WebServiceClass.RegisterLog(objLoginInfo, idLogWebService, xmlIten.Node, Resources.LogMessages.UnitPriceRequired, SupplyTrack.Objects.WebServiceClass.GetDocumentNumber(SupplyTrack.Objects.WebServiceType.PurchaseOrders, xmlPurchaseOrden.Node));
                                                         }
                                                         else
                                                         {
@@ -1195,7 +1195,7 @@ namespace SupplyTrack.BLL
                                                             xmlLog.LogText.Append().Value = Resources.LogMessages.UnitPriceRequired;
                                                             objWSTransferParam.ErrorFlag = true;
                                                             if (idLogWebService > 0)
-                                                                SupplyTrack.Objects.WebServiceClass.RegisterLog(this.objLoginInfo, idLogWebService, xmlIten.Node, Resources.LogMessages.UnitPriceRequired, SupplyTrack.Objects.WebServiceClass.GetDocumentNumber(SupplyTrack.Objects.WebServiceType.PurchaseOrders, xmlPurchaseOrden.Node));
+                                                                SupplyTrack.Objects.WebServiceClass.RegisterLog(objLoginInfo, idLogWebService, xmlIten.Node, Resources.LogMessages.UnitPriceRequired, SupplyTrack.Objects.WebServiceClass.GetDocumentNumber(SupplyTrack.Objects.WebServiceType.PurchaseOrders, xmlPurchaseOrden.Node));
                                                         }
                                                         else
                                                         {
@@ -1208,7 +1208,7 @@ namespace SupplyTrack.BLL
                                                             xmlLog.LogText.Append().Value = Resources.LogMessages.CUMQuantityRequired;
                                                             objWSTransferParam.ErrorFlag = true;
                                                             if (idLogWebService > 0)
-                                                                SupplyTrack.Objects.WebServiceClass.RegisterLog(this.objLoginInfo, idLogWebService, xmlIten.Node, Resources.LogMessages.CUMQuantityRequired, SupplyTrack.Objects.WebServiceClass.GetDocumentNumber(SupplyTrack.Objects.WebServiceType.PurchaseOrders, xmlPurchaseOrden.Node));
+                                                                SupplyTrack.Objects.WebServiceClass.RegisterLog(objLoginInfo, idLogWebService, xmlIten.Node, Resources.LogMessages.CUMQuantityRequired, SupplyTrack.Objects.WebServiceClass.GetDocumentNumber(SupplyTrack.Objects.WebServiceType.PurchaseOrders, xmlPurchaseOrden.Node));
                                                         }
                                                         else
                                                         {
@@ -1245,7 +1245,7 @@ namespace SupplyTrack.BLL
                                                                     xmlLog.LogText.Append().Value = Resources.LogMessages.DifferentPart;
                                                                     objWSTransferParam.ErrorFlag = true;
                                                                     if (idLogWebService > 0)
-                                                                        SupplyTrack.Objects.WebServiceClass.RegisterLog(this.objLoginInfo, idLogWebService, xmlIten.Node, Resources.LogMessages.DifferentPart, SupplyTrack.Objects.WebServiceClass.GetDocumentNumber(SupplyTrack.Objects.WebServiceType.PurchaseOrders, xmlPurchaseOrden.Node));
+                                                                        SupplyTrack.Objects.WebServiceClass.RegisterLog(objLoginInfo, idLogWebService, xmlIten.Node, Resources.LogMessages.DifferentPart, SupplyTrack.Objects.WebServiceClass.GetDocumentNumber(SupplyTrack.Objects.WebServiceType.PurchaseOrders, xmlPurchaseOrden.Node));
                                                                 }
                                                                 if (objOrderDetail.IdUMP != ObjFacturaDetalle.IdUMP)
                                                                 {
@@ -1253,7 +1253,7 @@ namespace SupplyTrack.BLL
                                                                     xmlLog.LogText.Append().Value = Resources.LogMessages.DifferentPUM;
                                                                     objWSTransferParam.ErrorFlag = true;
                                                                     if (idLogWebService > 0)
-                                                                        SupplyTrack.Objects.WebServiceClass.RegisterLog(this.objLoginInfo, idLogWebService, xmlIten.Node, Resources.LogMessages.DifferentPUM, SupplyTrack.Objects.WebServiceClass.GetDocumentNumber(SupplyTrack.Objects.WebServiceType.PurchaseOrders, xmlPurchaseOrden.Node));
+                                                                        SupplyTrack.Objects.WebServiceClass.RegisterLog(objLoginInfo, idLogWebService, xmlIten.Node, Resources.LogMessages.DifferentPUM, SupplyTrack.Objects.WebServiceClass.GetDocumentNumber(SupplyTrack.Objects.WebServiceType.PurchaseOrders, xmlPurchaseOrden.Node));
                                                                 }
                                                                 if (objOrderDetail.IdUMC != ObjFacturaDetalle.IdUMC)
                                                                 {
@@ -1261,7 +1261,7 @@ namespace SupplyTrack.BLL
                                                                     xmlLog.LogText.Append().Value = Resources.LogMessages.DifferentCUM;
                                                                     objWSTransferParam.ErrorFlag = true;
                                                                     if (idLogWebService > 0)
-                                                                        SupplyTrack.Objects.WebServiceClass.RegisterLog(this.objLoginInfo, idLogWebService, xmlIten.Node, Resources.LogMessages.DifferentCUM, SupplyTrack.Objects.WebServiceClass.GetDocumentNumber(SupplyTrack.Objects.WebServiceType.PurchaseOrders, xmlPurchaseOrden.Node));
+                                                                        SupplyTrack.Objects.WebServiceClass.RegisterLog(objLoginInfo, idLogWebService, xmlIten.Node, Resources.LogMessages.DifferentCUM, SupplyTrack.Objects.WebServiceClass.GetDocumentNumber(SupplyTrack.Objects.WebServiceType.PurchaseOrders, xmlPurchaseOrden.Node));
                                                                 }
                                                                 if (objOrderDetail.CantidadUMP < ObjFacturaDetalle.CantidadUMP)
                                                                 {
@@ -1269,7 +1269,7 @@ namespace SupplyTrack.BLL
                                                                     xmlLog.LogText.Append().Value = Resources.LogMessages.PUMQuantityLower;
                                                                     objWSTransferParam.ErrorFlag = true;
                                                                     if (idLogWebService > 0)
-                                                                        SupplyTrack.Objects.WebServiceClass.RegisterLog(this.objLoginInfo, idLogWebService, xmlIten.Node, Resources.LogMessages.PUMQuantityLower, SupplyTrack.Objects.WebServiceClass.GetDocumentNumber(SupplyTrack.Objects.WebServiceType.PurchaseOrders, xmlPurchaseOrden.Node));
+                                                                        SupplyTrack.Objects.WebServiceClass.RegisterLog(objLoginInfo, idLogWebService, xmlIten.Node, Resources.LogMessages.PUMQuantityLower, SupplyTrack.Objects.WebServiceClass.GetDocumentNumber(SupplyTrack.Objects.WebServiceType.PurchaseOrders, xmlPurchaseOrden.Node));
                                                                 }
                                                             }
                                                             #endregion
@@ -1296,12 +1296,12 @@ namespace SupplyTrack.BLL
                                                     objResponse.Band = bandCustum;
                                                 }
                                             }
-                                            if (new SettingsBLL(this.objLoginInfo).SelectColumnValueFromSettinsByColumnNameBool("ClosedOrderAsSpotBuy").BoolResult)
+                                            if (new SettingsBLL(objLoginInfo).SelectColumnValueFromSettinsByColumnNameBool("ClosedOrderAsSpotBuy").BoolResult)
                                             {
                                                 if (objOrderBLL.IsSpotBuy(objOrderDetail))
                                                 {
                                                     if (idLogWebService > 0)
-                                                        SupplyTrack.Objects.WebServiceClass.RegisterLog(this.objLoginInfo, idLogWebService, xmlIten.Node, Resources.LogMessages.OrderAsSpotBuy, SupplyTrack.Objects.WebServiceClass.GetDocumentNumber(SupplyTrack.Objects.WebServiceType.PurchaseOrders, xmlPurchaseOrden.Node));
+                                                        SupplyTrack.Objects.WebServiceClass.RegisterLog(objLoginInfo, idLogWebService, xmlIten.Node, Resources.LogMessages.OrderAsSpotBuy, SupplyTrack.Objects.WebServiceClass.GetDocumentNumber(SupplyTrack.Objects.WebServiceType.PurchaseOrders, xmlPurchaseOrden.Node));
                                                 }
                                             }
                                             #endregion
@@ -1326,7 +1326,7 @@ namespace SupplyTrack.BLL
                                                 }
                                             }
                                             if (idLogWebService > 0)
-                                                SupplyTrack.Objects.WebServiceClass.RegisterLog(this.objLoginInfo, idLogWebService, xmlIten.Node, Resources.LogMessages.RegisterUpdate, SupplyTrack.Objects.WebServiceClass.GetDocumentNumber(SupplyTrack.Objects.WebServiceType.PurchaseOrders, xmlPurchaseOrden.Node));
+                                                SupplyTrack.Objects.WebServiceClass.RegisterLog(objLoginInfo, idLogWebService, xmlIten.Node, Resources.LogMessages.RegisterUpdate, SupplyTrack.Objects.WebServiceClass.GetDocumentNumber(SupplyTrack.Objects.WebServiceType.PurchaseOrders, xmlPurchaseOrden.Node));
                                             #endregion
                                         }
                                     }
@@ -1362,7 +1362,7 @@ namespace SupplyTrack.BLL
                                             blnResult = false;
                                         }
 
-                                        ServiceBLL ObjServiceBLL = new ServiceBLL(this.objLoginInfo);
+                                        ServiceBLL ObjServiceBLL = new ServiceBLL(objLoginInfo);
                                         Objects.Service objService = new Objects.Service();
                                         System.Collections.Generic.IList<Objects.Service> objListaService = new System.Collections.Generic.List<Objects.Service>();
                                         objService.NumeroServicio = xmlIten.Service2.First.Number.First.Value;
@@ -1378,7 +1378,7 @@ namespace SupplyTrack.BLL
                                             xmlLog.LogText.Append().Value = Resources.LogMessages.InvalidNumberService;
                                             objWSTransferParam.ErrorFlag = true;
                                             if (idLogWebService > 0)
-                                                SupplyTrack.Objects.WebServiceClass.RegisterLog(this.objLoginInfo, idLogWebService, xmlIten.Node, Resources.LogMessages.InvalidNumberService, SupplyTrack.Objects.WebServiceClass.GetDocumentNumber(SupplyTrack.Objects.WebServiceType.PurchaseOrders, xmlPurchaseOrden.Node));
+                                                SupplyTrack.Objects.WebServiceClass.RegisterLog(objLoginInfo, idLogWebService, xmlIten.Node, Resources.LogMessages.InvalidNumberService, SupplyTrack.Objects.WebServiceClass.GetDocumentNumber(SupplyTrack.Objects.WebServiceType.PurchaseOrders, xmlPurchaseOrden.Node));
                                         }
 
                                         #region ---UNIT PRICE---
@@ -1390,7 +1390,7 @@ namespace SupplyTrack.BLL
                                             xmlLog.LogText.Append().Value = Resources.LogMessages.UnitPriceRequired;
                                             objWSTransferParam.ErrorFlag = true;
                                             if (idLogWebService > 0)
-                                                SupplyTrack.Objects.WebServiceClass.RegisterLog(this.objLoginInfo, idLogWebService, xmlIten.Node, Resources.LogMessages.UnitPriceRequired, SupplyTrack.Objects.WebServiceClass.GetDocumentNumber(SupplyTrack.Objects.WebServiceType.PurchaseOrders, xmlPurchaseOrden.Node));
+                                                SupplyTrack.Objects.WebServiceClass.RegisterLog(objLoginInfo, idLogWebService, xmlIten.Node, Resources.LogMessages.UnitPriceRequired, SupplyTrack.Objects.WebServiceClass.GetDocumentNumber(SupplyTrack.Objects.WebServiceType.PurchaseOrders, xmlPurchaseOrden.Node));
                                         }
                                         else
                                         {
@@ -1407,12 +1407,12 @@ namespace SupplyTrack.BLL
                                         else if (blnResult)
                                         {
                                             objOrdenDetalleBLL.InsertOrderDetail(objOrderDetail);
-                                            if (new SettingsBLL(this.objLoginInfo).SelectColumnValueFromSettinsByColumnNameBool("ClosedOrderAsSpotBuy").BoolResult)
+                                            if (new SettingsBLL(objLoginInfo).SelectColumnValueFromSettinsByColumnNameBool("ClosedOrderAsSpotBuy").BoolResult)
                                             {
                                                 if (objOrderBLL.IsSpotBuy(objOrderDetail))
                                                 {
                                                     if (idLogWebService > 0)
-                                                        SupplyTrack.Objects.WebServiceClass.RegisterLog(this.objLoginInfo, idLogWebService, xmlIten.Node, Resources.LogMessages.OrderAsSpotBuy, SupplyTrack.Objects.WebServiceClass.GetDocumentNumber(SupplyTrack.Objects.WebServiceType.PurchaseOrders, xmlPurchaseOrden.Node));
+                                                        SupplyTrack.Objects.WebServiceClass.RegisterLog(objLoginInfo, idLogWebService, xmlIten.Node, Resources.LogMessages.OrderAsSpotBuy, SupplyTrack.Objects.WebServiceClass.GetDocumentNumber(SupplyTrack.Objects.WebServiceType.PurchaseOrders, xmlPurchaseOrden.Node));
                                                 }
                                             }
                                         }
@@ -1425,7 +1425,7 @@ namespace SupplyTrack.BLL
                                             }
                                             objOrdenDetalleBLL.UpdateOrderDetailService(objOrderDetail);
                                             if (idLogWebService > 0)
-                                                SupplyTrack.Objects.WebServiceClass.RegisterLog(this.objLoginInfo, idLogWebService, xmlIten.Node, Resources.LogMessages.RegisterUpdate, SupplyTrack.Objects.WebServiceClass.GetDocumentNumber(SupplyTrack.Objects.WebServiceType.PurchaseOrders, xmlPurchaseOrden.Node));
+                                                SupplyTrack.Objects.WebServiceClass.RegisterLog(objLoginInfo, idLogWebService, xmlIten.Node, Resources.LogMessages.RegisterUpdate, SupplyTrack.Objects.WebServiceClass.GetDocumentNumber(SupplyTrack.Objects.WebServiceType.PurchaseOrders, xmlPurchaseOrden.Node));
 
                                         }
                                     }
@@ -1453,7 +1453,7 @@ namespace SupplyTrack.BLL
                         #region ---EVENTOS---
                         if (blExistsOrder == true)
                         {
-                            if (new SettingsBLL(this.objLoginInfo).SelectColumnValueFromSettinsByColumnNameBool("PORequiredPOSent").BoolResult)
+                            if (new SettingsBLL(objLoginInfo).SelectColumnValueFromSettinsByColumnNameBool("PORequiredPOSent").BoolResult)
                             {
                                 using (Events.PurchaseOrderCreatedWebService objEvents = new Events.PurchaseOrderCreatedWebService())
                                 {
@@ -1473,7 +1473,7 @@ namespace SupplyTrack.BLL
                             finder.IdOrden = intIDOC;
                             finder.SoloDetalles = true;
                             finder.Compra = true;//compra = true, venta = false
-                            BLL.OrdenDetalleBLL objODBLL = new BLL.OrdenDetalleBLL(this.objLoginInfo);
+                            BLL.OrdenDetalleBLL objODBLL = new BLL.OrdenDetalleBLL(objLoginInfo);
                             if (objODBLL.Select(finder).Count > 0)
                             {
                                 GetLicenses(intIDOC, -1, SupplyTrack.Tools.ApplicationSettings.LicenseWebService);
@@ -1485,9 +1485,9 @@ namespace SupplyTrack.BLL
                 catch (System.Exception e)
                 {
                     SupplyTrack.Exceptions.SupplyTrackUnhandledException stUnhandledOWSexception = new SupplyTrack.Exceptions.SupplyTrackUnhandledException(e.Message + "\n" + Resources.LogMessages.WSInternalErrorLoading + Resources.LogMessages.WS_UnhandledExceptionPurchaseOrders.Replace("#orderNumber#", xmlPurchaseOrden.OrderNumber.Value), e);
-                    ErrorLogBLL.InsertErrorLog(stUnhandledOWSexception, this.objLoginInfo);
+                    ErrorLogBLL.InsertErrorLog(stUnhandledOWSexception, objLoginInfo);
                     if (idLogWebService > 0)
-                        SupplyTrack.Objects.WebServiceClass.RegisterLog(this.objLoginInfo, idLogWebService, xmlPurchaseOrden.Node, stUnhandledOWSexception.Message, SupplyTrack.Objects.WebServiceClass.GetDocumentNumber(SupplyTrack.Objects.WebServiceType.PurchaseOrders, xmlPurchaseOrden.Node));
+                        SupplyTrack.Objects.WebServiceClass.RegisterLog(objLoginInfo, idLogWebService, xmlPurchaseOrden.Node, stUnhandledOWSexception.Message, SupplyTrack.Objects.WebServiceClass.GetDocumentNumber(SupplyTrack.Objects.WebServiceType.PurchaseOrders, xmlPurchaseOrden.Node));
 
                     throw stUnhandledOWSexception;
                 }

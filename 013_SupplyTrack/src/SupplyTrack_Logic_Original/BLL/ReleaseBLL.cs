@@ -17,6 +17,7 @@ namespace SupplyTrack.BLL
 
     public partial class ReleaseBLL : GenericBLL<Release, ReleaseDAL, int, ReleaseFinder>
     {
+#if false // XSL, XSLEvent, Report and TemporalFileName stand also in src/PellaTor.WMSLogistics/BLL/ReleaseBLL.cs (built there)
         protected string XSL
         {
             get { return MELTEMEX.SupplyTrack.Clases.clsImpresionDocumentos.GetRecibootroXSLPath(); }
@@ -36,6 +37,7 @@ namespace SupplyTrack.BLL
         {
             get { return MELTEMEX.SupplyTrack.Clases.clsImpresionDocumentos.GetTemporalPath() + "ReciboOtro"; }
         }
+#endif
 
         private void Accept(ReleaseDetail confirmedReleaseDetail, DateTime? date)
         {

@@ -14,6 +14,7 @@ using Brimelor.Shared.Enums;
 using System.Threading;
 using System.Globalization;
 using System.Configuration;
+using Settings = SupplyTrack.Objects.Settings;
 
 namespace SupplyTrack.BLL
 {

@@ -86,12 +86,12 @@ namespace SupplyTrack.BLL
                         AttachmentTypeBLL objAttachmentTypeBLL = new AttachmentTypeBLL(li);
                         FacturaBLL objFacturaBLL = new FacturaBLL(li);
 
-                        Enums.DocumentGeneralType DocumnetType;
+                        Brimelor.Shared.Enums.DocumentGeneralType DocumnetType;
 
                         Factura objFactura = new Factura();
                         objFactura = objFacturaBLL.Select(objAcuseCOVE.IdFactura);
 
-                        DocumnetType = objFactura != null ? (objFactura.Compra == true ? Enums.DocumentGeneralType.Invoice : Enums.DocumentGeneralType.InvoiceSales) : Enums.DocumentGeneralType.Undefined;
+                        DocumnetType = objFactura != null ? (objFactura.Compra == true ? Brimelor.Shared.Enums.DocumentGeneralType.Invoice : Brimelor.Shared.Enums.DocumentGeneralType.InvoiceSales) : Brimelor.Shared.Enums.DocumentGeneralType.Undefined;
 
                         byte[] archivo = bytesAcuseCOVE;
                         AttachmentType objAttachmentType = objAttachmentTypeBLL.SelectAttachmentTypeByKey(new AttachmentTypeFinder() { Key = "COVE Acknowledgment" });

@@ -588,7 +588,7 @@ namespace SupplyTrack.WEB.Forms
         {
             try
             {
-                ReleaseBLL releaseBLL = new ReleaseBLL(this.getLoginInfo());
+                ReleaseBLL releaseBLL = new ReleaseBLL(getLoginInfo());
                 bool eventsForDelete = releaseBLL.HasEventsForFinalCancelation(this.IdRelease);
 
                 if (eventsForDelete)

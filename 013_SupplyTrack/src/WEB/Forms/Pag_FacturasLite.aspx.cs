@@ -22,6 +22,7 @@ using SupplyTrack.Resources;
 using IntegrationLayer.Elementos;
 using SupplyTrack.WEB.Scripts;
 using SupplyTrack.DAL;
+using WebService = SupplyTrack.Tools.WebService;
 
 namespace SupplyTrack.WEB.Forms
 {

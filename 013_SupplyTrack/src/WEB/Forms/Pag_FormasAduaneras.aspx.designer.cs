@@ -1,7 +1,7 @@
 namespace SupplyTrack.Formas {
     
     
-    public partial class FormasAduaneras : SupplyTrack.Forms.SupplyTrackPage {
+    public partial class FormasAduaneras : SupplyTrack.SupplyTrackPage {
         
         /// <summary>
         /// Control ScriptManager1.

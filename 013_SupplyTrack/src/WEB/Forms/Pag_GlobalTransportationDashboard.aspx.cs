@@ -12,7 +12,6 @@ using System.Web.UI.WebControls;
 using System.Web.UI.WebControls.WebParts;
 using System.Xml.Linq;
 using SupplyTrack.Objects;
-using SupplyTrack.Constants;
 using SupplyTrack.Forms;
 using SupplyTrack.BLL;
 using SupplyTrack.WEB.Forms.Constants;

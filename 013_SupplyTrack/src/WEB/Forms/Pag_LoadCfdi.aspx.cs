@@ -64,7 +64,7 @@ namespace SupplyTrack.WEB.Forms
                 int validate = 2;
 
                 LoginInfo loginInfo = getLoginInfo();
-                PurchaseInvoice invoiceService = new PurchaseInvoice();
+                SupplyTrack.Servicios.PurchaseInvoice invoiceService = new SupplyTrack.Servicios.PurchaseInvoice();
 
                 XmlDocument documento = new XmlDocument();
                 if (streamXML != null)

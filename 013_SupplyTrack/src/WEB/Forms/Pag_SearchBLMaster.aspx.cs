@@ -72,7 +72,7 @@ namespace SupplyTrack.WEB.Forms
 
             try
             {
-                e.ObjectInstance = new SupplyTrack.BLL.CatTransportModeBLL(SupplyTrack.WEB.Forms.SupplyTrackPage.getLoginInfo());
+                e.ObjectInstance = new SupplyTrack.BLL.CatTransportModeBLL(SupplyTrack.SupplyTrackPage.getLoginInfo());
             }
             catch (SupplyTrack.Exceptions.SupplyTrackValidationException ex)
             {
@@ -251,7 +251,7 @@ namespace SupplyTrack.WEB.Forms
 
             try
             {
-                SupplyTrack.BLL.BLMasterBLL blMasterBLL = new SupplyTrack.BLL.BLMasterBLL(SupplyTrack.WEB.Forms.SupplyTrackPage.getLoginInfo());
+                SupplyTrack.BLL.BLMasterBLL blMasterBLL = new SupplyTrack.BLL.BLMasterBLL(SupplyTrack.SupplyTrackPage.getLoginInfo());
 
                 SupplyTrack.Objects.BLMasterFinder blMasterFinder = new SupplyTrack.Objects.BLMasterFinder();
                 blMasterFinder.Culture = Session["culture"].ToString();

@@ -47,7 +47,7 @@ namespace SupplyTrack.WEB.Forms
 
             }
 
-            ((DropDownListEx)grdPaymentTerms.Templates.GetById("EditPeriodTemplate").Container.FindControl("cmbPeriods")).Fill(CatPaymentPeriodCollection, "Name", "IdCatalog", "", LocRM.GetString("NoHayRegistros"));
+            ((WebControlsEx.DropDownListEx)grdPaymentTerms.Templates.GetById("EditPeriodTemplate").Container.FindControl("cmbPeriods")).Fill(CatPaymentPeriodCollection, "Name", "IdCatalog", "", LocRM.GetString("NoHayRegistros"));
 
 
             CatPaymentConditionBLL paymenttermbll = new CatPaymentConditionBLL(logininfo);

@@ -83,7 +83,7 @@ namespace SupplyTrack.WEB.Forms {
                     FreightAnalysisBLL freightAnalysisBll = new FreightAnalysisBLL( getLoginInfo() );
                     FreightAnalysisFinder freightAnalysisFilter = new FreightAnalysisFinder();
                     freightAnalysisFilter.IdInvoice = this.IdInvoice;
-                    freightAnalysisFilter.Culture = this.getLoginInfo().Culture;
+                    freightAnalysisFilter.Culture = getLoginInfo().Culture;
                     IList<FreightAnalysis> freightAnalysisLines = freightAnalysisBll.Select( freightAnalysisFilter );
                     this.grdFreightAnalysis.DataSource = freightAnalysisLines;
                     this.grdFreightAnalysis.DataBind();

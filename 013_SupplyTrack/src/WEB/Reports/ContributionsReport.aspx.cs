@@ -12,7 +12,6 @@ using SupplyTrack.Tools;
 using SupplyTrack.Objects.Others;
 using SupplyTrack.Objects;
 using SupplyTrack.BLL;
-using SupplyTrack.WEB.Tools;
 using System.Data.SqlClient;
 using Dundas.Charting.WebControl;
 

@@ -10,7 +10,6 @@ using System.Web.UI.WebControls.WebParts;
 using System.Web.UI.HtmlControls;
 
 using SupplyTrack.Tools;
-using SupplyTrack.Sections;
 using SupplyTrack.WEB.Controls;
 using SupplyTrack.WEB.Sections;
 using SupplyTrack.WEB.UserControls;

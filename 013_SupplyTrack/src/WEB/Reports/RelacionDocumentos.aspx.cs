@@ -16,7 +16,6 @@ using System.Data.SqlClient;
 using SupplyTrack.Tools;
 using System.Xml.Serialization;
 using SupplyTrack.Tools.AduanetFacturas;
-using SupplyTrack.Configuration;
 
 namespace SupplyTrack.WEB.Reports
 {

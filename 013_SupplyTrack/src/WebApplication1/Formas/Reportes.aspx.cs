@@ -14,19 +14,16 @@ using System.Web.UI.WebControls.WebParts;
 using System.Xml.Linq;
 using SupplyTrack.Objects;
 using SupplyTrack.BLL;
-using SupplyTrack.Constants;
 using SupplyTrack.DAL;
 using SupplyTrack.Exceptions;
 using SupplyTrack.WEB.UserControls;
 using SupplyTrack.Tools;
-using SupplyTrack.Administracion.Clases;
 using MELTEMEX.SupplyTrack.Clases;
 using CrystalDecisions.CrystalReports.Engine;
 using CrystalDecisions.Shared;
 using SupplyTrack;
 using System.IO;
 using System.Security.Cryptography;
-using SupplyTrack.WEB.ServiceReference;
 
 
 namespace SupplyTrack.Formas

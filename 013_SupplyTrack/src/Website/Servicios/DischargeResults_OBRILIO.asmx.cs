@@ -8,7 +8,6 @@ using System.ComponentModel;
 using SupplyTrack.Tools;
 using SupplyTrack.BLL;
 using SupplyTrack.Objects;
-using SupplyTrack.Objects.Exceptions;
 
 namespace SupplyTrack.Servicios
 {

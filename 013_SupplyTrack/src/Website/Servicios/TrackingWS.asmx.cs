@@ -8,7 +8,6 @@ using System.Xml.Linq;
 using SupplyTrack.BLL;
 using SupplyTrack.Objects;
 using SupplyTrack.Tools;
-using SupplyTrack.Objects.Exceptions;
 
 namespace SupplyTrack.Servicios
 {

@@ -17,7 +17,6 @@ using MELTEMEX.SupplyTrack.Clases;
 using SupplyTrack.BLL;
 using SupplyTrack.DAL;
 using SupplyTrack.Exceptions;
-using SupplyTrack.Constants;
 using SupplyTrack.Objects;
 using SupplyTrack.Tools;
 

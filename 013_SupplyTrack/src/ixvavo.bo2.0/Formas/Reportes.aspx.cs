@@ -19,8 +19,6 @@ using System.Globalization;
 using System.Threading;
 using SupplyTrack.BLL.BorderSummary;
 using SupplyTrack.DAL.ReadyTax;
-using BO2_0.Classes.Reportes.ReportesPropertys;
-using obout_ASPTreeView_2_NET;
 namespace SupplyTrack.Formas
 {
     public partial class Reportes : SupplyTrackPage

@@ -10,7 +10,7 @@ using System.Web.Security;
 
 namespace SupplyTrack.WEB.Forms
 {
-    public partial class Pag_CompanySettings : SupplyTrack.WEB.SupplyTrackPage
+    public partial class Pag_CompanySettings : SupplyTrack.SupplyTrackPage
     {
         protected void btnApplyA24_Click(object sender, EventArgs e)
         {

@@ -18,7 +18,6 @@ namespace SupplyTrack.Formas
     using SupplyTrack.Utilerias;
     using SupplyTrack.BLL;
     using SupplyTrack.DAL;
-    using SupplyTrack.Log;
     using SupplyTrack.Exceptions;
     using SupplyTrack.Objects;
     using SupplyTrack.Tools;

@@ -16,7 +16,7 @@ namespace SupplyTrack.WEB.Forms
     /// <summary>
     /// That's the Shipping Schedule pop-up
     /// </summary>
-    public partial class Pop_AddShippingShedule : SupplyTrack.WEB.SupplyTrackPage
+    public partial class Pop_AddShippingShedule : SupplyTrack.SupplyTrackPage
     {
         #region Events
 

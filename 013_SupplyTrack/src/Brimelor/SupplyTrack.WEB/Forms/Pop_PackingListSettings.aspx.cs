@@ -622,7 +622,7 @@ namespace SupplyTrack.WEB.Forms
             {
                 SupplyTrack.Objects.LoginInfo login = SupplyTrackPage.getLoginInfo();
 
-                DropDownListEx ddlPack = e.Row.FindControl("ddlPack") as DropDownListEx;
+                WebControlsEx.DropDownListEx ddlPack = e.Row.FindControl("ddlPack") as WebControlsEx.DropDownListEx;
                 ddlPack.Fill((e.Row.DataItem as Objects.PackingListDetail).PackageSettings, "FullDescription", "IdPackageSetting", LocRM.GetString("AllItemsCmb"), LocRM.GetString("NoHayRegistros"));
                 ddlPack.SelectedIndex = ddlPack.Items.Count - 1;
 

@@ -12,7 +12,7 @@ namespace SupplyTrack.WEB.Forms {
     /// </code>
     [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
     [global::System.CodeDom.Compiler.GeneratedCodeAttribute("ASP.NET Designer Generator", "1.0.0.0")]
-    public partial class Pop_PackingListSettings : SupplyTrack.WEB.Forms.SupplyTrackPage {
+    public partial class Pop_PackingListSettings : SupplyTrack.SupplyTrackPage {
         /// <summary>
         /// ScriptManager1 control.
         /// <para>Control automáticamente generado.</para>

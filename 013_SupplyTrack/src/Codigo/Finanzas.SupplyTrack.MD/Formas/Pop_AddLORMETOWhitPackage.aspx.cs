@@ -37,7 +37,7 @@ namespace SupplyTrack.WEB.Forms
         protected Label lblDescription;
         protected Label lblDescriptionData;
         protected Label lblReason;
-        protected DropDownListEx cmbReason;
+        protected WebControlsEx.DropDownListEx cmbReason;
         protected RequiredFieldValidator rfvReason;
         protected Label lblAmountShipped;
         protected Label lblAmountShippedData;

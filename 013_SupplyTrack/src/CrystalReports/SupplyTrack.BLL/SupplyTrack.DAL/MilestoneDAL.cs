@@ -161,14 +161,14 @@ namespace SupplyTrack.DAL
             return mapper.QueryForList<SupplyTrack.Objects.Milestone>("SelectMilestonesByCompanyAndSupplier", Param);
         }
 
-        public IList<global::MilestoneItem> SelectUpdateMilestoneItems(global::PopupFilters filters)
+        public IList<global::MilestoneItem> SelectUpdateMilestoneItems(SupplyTrack.Objects.PopupFilters filters)
         {
             if (mapper == null)
                 mapper = Mapper.Instance();
             return mapper.QueryForList<global::MilestoneItem>("SelectUpdateMilestoneItems", filters);
         }
 
-        public IList<global::MilestoneSupplier> SelectSuppliersByResponsibleAndCompany(global::PopupFilters filters)
+        public IList<global::MilestoneSupplier> SelectSuppliersByResponsibleAndCompany(SupplyTrack.Objects.PopupFilters filters)
         {
             if (mapper == null)
                 mapper = Mapper.Instance();

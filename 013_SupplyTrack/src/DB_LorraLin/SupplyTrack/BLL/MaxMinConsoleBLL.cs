@@ -7,7 +7,7 @@ namespace SupplyTrack.BLL
     using SupplyTrack.DAL;
     using SupplyTrack.Objects;
     using SupplyTrack.Exceptions;
-    using SupplyTrack.Objects.Resources;
+    // using SupplyTrack.Objects.Resources; // namespace declared nowhere
 
     public class MaxMinConsoleBLL : GenericBLL<MaxMinConsole, MaxMinConsoleDAL, int, MaxMinConsoleFinder>
     {

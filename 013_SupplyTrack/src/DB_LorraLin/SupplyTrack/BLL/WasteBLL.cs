@@ -7,7 +7,7 @@ namespace SupplyTrack.BLL
     using SupplyTrack.DAL;
     using SupplyTrack.Objects;
     using System.Web;
-    using SupplyTrack.Objects.Resources;
+    // using SupplyTrack.Objects.Resources; // namespace declared nowhere
     using SupplyTrack.Exceptions;
 
 

@@ -17,7 +17,6 @@ using Microsoft.ApplicationBlocks.Data;
 using obout_Grid_NET;
 using System.Data.Sql;
 using System.Data.SqlClient;
-using SupplyTrack.Log;
 using Resources;
 using SupplyTrack.BLL;
 using SupplyTrack.DAL;

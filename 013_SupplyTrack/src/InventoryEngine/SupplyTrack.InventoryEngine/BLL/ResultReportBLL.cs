@@ -2,7 +2,7 @@ using BrimelorD.Logic.Common;
 using BrimelorD.Logic.BLL;
 using Brimelor.Shared.ORMapping;
 using SupplyTrack.Objects;
-using SupplyTrack.InventoryEngine.Objects;
+// using SupplyTrack.InventoryEngine.Objects; // namespace declared nowhere
 using SupplyTrack.InventoryEngine.DAL;
 
 namespace SupplyTrack.InventoryEngine.BLL

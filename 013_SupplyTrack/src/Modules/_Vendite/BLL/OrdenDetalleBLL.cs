@@ -10,7 +10,6 @@ using SupplyTrack.Events;
 using IBatisNet.DataMapper.Exceptions;
 using SupplyTrack.Clases;
 using SupplyTrack.Resources;
-using SupplyTrack.Configuration;
 using MELTEMEX.SupplyTrack.Clases;
 
 namespace SupplyTrack.BLL

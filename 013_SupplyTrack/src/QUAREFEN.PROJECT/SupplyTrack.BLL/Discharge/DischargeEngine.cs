@@ -5,6 +5,7 @@ using System.Web;
 
 using SupplyTrack.Objects;
 using SupplyTrack.Objects.Discharge;
+using SupplyTrack.Enums;
 using SupplyTrack.Events;
 using Microsoft.ApplicationBlocks.Data;
 using System.Data.SqlClient;

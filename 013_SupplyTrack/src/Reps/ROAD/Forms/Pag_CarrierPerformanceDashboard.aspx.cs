@@ -337,14 +337,14 @@ namespace SupplyTrack.WEB.Forms
 
             CarrierPerformanceFinder cpFinder = new CarrierPerformanceFinder();
 
-            cpFinder.IdCompany = this.getLoginInfo().IdCompany;
+            cpFinder.IdCompany = getLoginInfo().IdCompany;
             cpFinder.IdTransportSupplier = int.Parse(this.ddlTransportSupplier.SelectedValue);
             cpFinder.Year = int.Parse(this.ddlYear.SelectedValue);
             cpFinder.Type = OperationType;
             cpFinder.IdLocation = int.Parse(this.ddlLocation.SelectedValue);
             cpFinder.IdOperationType = this.IdSelectedLoadType;
 
-            IList<CarrierPerformance> carrierPerformances = new CarrierPerformanceBLL(this.getLoginInfo()).Select(cpFinder);
+            IList<CarrierPerformance> carrierPerformances = new CarrierPerformanceBLL(getLoginInfo()).Select(cpFinder);
 
             this.grdFreightAnalysis.DataSource = carrierPerformances;
             this.grdFreightAnalysis.DataBind();

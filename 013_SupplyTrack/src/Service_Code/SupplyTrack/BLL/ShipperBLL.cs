@@ -1,7 +1,7 @@
 using SupplyTrack.DAL;
 using Generic = SupplyTrack.Objects.Generic;
 using System.Web;
-using SupplyTrack.DataMapper;
+// using SupplyTrack.DataMapper; // namespace declared nowhere
 
 using SupplyTrack.Exceptions;
 

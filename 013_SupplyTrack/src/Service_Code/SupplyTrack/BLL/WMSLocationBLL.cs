@@ -4,7 +4,7 @@ using SupplyTrack.DAL;
 using SupplyTrack.Objects;
 using Generic = SupplyTrack.Objects.Generic;
 using System.Web;
-using SupplyTrack.DataMapper;
+// using SupplyTrack.DataMapper; // namespace declared nowhere
 
 using SupplyTrack.Exceptions;
 

@@ -174,7 +174,7 @@ namespace SupplyTrack.DAL
 
             int IdMaterialStructureActual = (int)Map.Insert("InsertMaterialStructureActualDataMassLoadingByInvoice", obj);
 
-            BLL.LogActionBLL.InsertLogAction(BLL.BLLAction.insert, type: typeof(MaterialStructureActual), id: IdMaterialStructureActual);
+            BLL.LogActionBLL.InsertLogAction(BLL.BLLAction.insert, typeof(MaterialStructureActual), IdMaterialStructureActual);
 
             return IdMaterialStructureActual;
         }

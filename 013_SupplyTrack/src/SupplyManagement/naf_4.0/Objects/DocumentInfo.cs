@@ -3,7 +3,7 @@ using System.Collections.Generic;
 using System.Linq;
 using Brimelor.Shared.Enums;
 using DTO;
-using MilestoneConfig;
+using LocationTypeEnum = SupplyTrack.Objects.MilestoneConfig.LocationTypeEnum;
 
 
 namespace SupplyTrack.Objects

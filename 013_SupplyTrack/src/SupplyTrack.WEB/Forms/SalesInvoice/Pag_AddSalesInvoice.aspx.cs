@@ -338,13 +338,13 @@ namespace SupplyTrack.WEB.Forms
                 this.trPaymentDate.Visible = false;
             }
 
-            var service = new SecurityBLL(this.getLoginInfo());
+            var service = new SecurityBLL(getLoginInfo());
             if (service.IsInRole("1332") && invoice.IndicadorEstado == "F" && !invoice.Discharged)
                 btnDischargeManual.Visible = false;
             else
                 btnDischargeManual.Visible = false;
 
-            if (service.IsInRole("1477") && new SettingsBLL(this.getLoginInfo()).SelectColumnValueFromSettinsByColumnNameBool("EnableRemesa").BoolResult)
+            if (service.IsInRole("1477") && new SettingsBLL(getLoginInfo()).SelectColumnValueFromSettinsByColumnNameBool("EnableRemesa").BoolResult)
             {
                 trLinkInvoiceToPedimentoConsolidated.Visible = true;
             }
@@ -354,7 +354,7 @@ namespace SupplyTrack.WEB.Forms
             }
 
 
-            var pedimento = new PedimentoBLL(this.getLoginInfo());
+            var pedimento = new PedimentoBLL(getLoginInfo());
             Pedimento consolidated = pedimento.GetPedimentoConsolidatedByInvoice(invoice.IdFactura);
             if (consolidated != null)
             {
@@ -556,7 +556,7 @@ namespace SupplyTrack.WEB.Forms
         {
             if (idInvoiceERPType > 0)
             {
-                var loginInfo = this.getLoginInfo();
+                var loginInfo = getLoginInfo();
                 var service = new CatInvoiceERPTypeBLL(loginInfo);
                 var finder = new CatInvoiceERPTypeFinder()
                 {

@@ -297,7 +297,7 @@ namespace SupplyTrack.WEB.Forms
 
         private void FillDdlClavePedimento()
         {
-            SupplyTrack.BLL.ContribucionesXClavePedimentoBLL _ContribucionesXClavePedimentoBLL = new ContribucionesXClavePedimentoBLL(SupplyTrack.WEB.SupplyTrackPage.getLoginInfo());
+            SupplyTrack.BLL.ContribucionesXClavePedimentoBLL _ContribucionesXClavePedimentoBLL = new ContribucionesXClavePedimentoBLL(SupplyTrack.SupplyTrackPage.getLoginInfo());
             ddlClavePedimento.DataSource = _ContribucionesXClavePedimentoBLL.GetClavesPedimento();
             ddlClavePedimento.DataValueField = "ID";
             ddlClavePedimento.DataTextField = "Value";

@@ -4,7 +4,6 @@ using System.Data;
 using System.Web;
 using System.Web.UI;
 using System.Web.UI.WebControls;
-using MELTEMEX.Cove.Pedimentos;
 using SupplyTrack.Objects;
 using SupplyTrack.Tools;
 using SupplyTrack.Tools.XML_CFDI;

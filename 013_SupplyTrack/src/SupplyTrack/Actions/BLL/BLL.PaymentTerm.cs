@@ -5,6 +5,7 @@ using SupplyTrack.Objects;
 using System.Xml;
 using SupplyTrack.BLL;
 using SupplyTrack.Exceptions;
+using WSV2 = SupplyTrack.Objects.WSV2;
 namespace SupplyTrack.BLL
 {
     public class PaymentTermBLL : CatalogoBLL

@@ -8,7 +8,7 @@ using System.Globalization;
 using System.Security.Cryptography;
 using MELTEMEX.SupplyTrack.Clases;
 using Microsoft.ApplicationBlocks.Data;
-using SupplyTrack.Constants;
+//using SupplyTrack.Constants; (declared by no file; a namespace of that name would hide the Constants class)
 using SupplyTrack.Objects;
 using SupplyTrack.DAL;
 using Excel = Microsoft.Office.Interop.Excel;

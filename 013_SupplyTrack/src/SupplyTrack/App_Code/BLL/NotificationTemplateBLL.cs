@@ -9,6 +9,7 @@ using SupplyTrack.Crosscutting;
 using SupplyTrack.Tools;
 using SupplyTrack.WEB.Forms;
 using SupplyTrack.Events;
+using BusinessEventRuntime = SupplyTrack.Events.BusinessEventRuntime;
 
 namespace SupplyTrack.BLL
 {

@@ -3,7 +3,6 @@ using System.Web;
 using System.Collections;
 using System.Collections.Generic;
 using BrimelorD.Logic.Exceptions;
-using TalmeRo.eHub.Common.Contract;
 using SupplyTrack.BLL.interfaces;
 using SupplyTrack.DAL;
 using SupplyTrack.Resources;

@@ -31,7 +31,7 @@ namespace SupplyTrack.Events
             if ( idActiveBE.HasValue ) {
                 int idBusinessEvent = idActiveBE.Value;
                 bll.TriggerMilestones( this, idBusinessEvent );
-                bll.TriggerNotifications( this, idBusinessEvent );
+                bll.TriggerNotifications( this, idBusinessEvent, null );
             }
         }
 

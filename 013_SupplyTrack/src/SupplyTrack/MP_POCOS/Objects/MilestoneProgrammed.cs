@@ -58,7 +58,7 @@ namespace SupplyTrack.Objects
 					currentLogin);
 				SupplyTrack.BLL.MilestoneBLL milestoneBLL = new SupplyTrack.BLL.MilestoneBLL(
 						currentLogin);				
-				DocumentIdentifier documentReference = documentReferenceBLL.GetReference(this.idDocumentReference);
+				DocumentReference documentReference = documentReferenceBLL.GetReference(this.idDocumentReference);
 				DocumentInfo documentInfo = new DocumentInfo(documentReference.DocumentType,documentReference.IdDocument.Value);
 				DateTime? delivery = milestoneBLL.GetDeliveryDate(documentInfo.IdDocument, documentInfo.DocumentType);
 				if(delivery.HasValue)

@@ -134,7 +134,7 @@ namespace SupplyTrack.WEB.Forms
 
         private void updateBtnException()
         {
-            LoginInfo objSecurityInfo = this.getLoginInfo();
+            LoginInfo objSecurityInfo = getLoginInfo();
             ExceptionTrackBLL objExceptionBLL = new ExceptionTrackBLL(objSecurityInfo);
             FacturaCompraBLL objFactCompraBLL = new FacturaCompraBLL(objSecurityInfo);
             string innerClassName = string.Empty;

@@ -17,7 +17,6 @@ using Obout.Ajax.UI.TreeView;
 using System.Threading;
 using SupplyTrack.BLL;
 using SupplyTrack.Objects;
-using SupplyTrack.Log;
 using SupplyTrack.Exceptions;
 using SupplyTrack.WEB.AppCode;
 using System.ServiceModel;

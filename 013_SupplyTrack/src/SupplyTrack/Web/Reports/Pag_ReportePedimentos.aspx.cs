@@ -8,7 +8,6 @@ using System.Web.UI;
 using System.Web.UI.HtmlControls;
 using System.Web.UI.WebControls;
 using System.Web.UI.WebControls.WebParts;
-using SupplyTrack.Base.Content.Application.Repository;
 using SupplyTrack.BLL;
 using SupplyTrack.Controls;
 using SupplyTrack.Objects;

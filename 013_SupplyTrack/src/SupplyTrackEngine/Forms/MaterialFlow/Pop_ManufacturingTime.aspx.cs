@@ -13,7 +13,7 @@ using SupplyTrack.BLL;
 
 namespace SupplyTrack.WEB.Forms
 {
-    public partial class Pop_ManufacturingTime : SupplyTrack.WEB.SupplyTrackPage
+    public partial class Pop_ManufacturingTime : SupplyTrack.SupplyTrackPage
     {
         #region Events
 

@@ -17,7 +17,6 @@ using SupplyTrack.Objects;
 using SupplyTrack.FileFormats.TextWriters;
 
 using CrystalDecisions.Shared;
-using SupplyTrack.Constants;
 
 namespace SupplyTrack.WEB.Reports
 {

@@ -9,7 +9,7 @@ using SupplyTrack.Exceptions;
 
 namespace SupplyTrack.Formas
 {
-	public class ConsultaBitacoraTransferencias : MELTEMEX.Web.SupplyTrackPage
+	public class ConsultaBitacoraTransferencias : SupplyTrack.SupplyTrackPage
 	{
 		#region Controles de web form
 		

@@ -15,7 +15,7 @@ using SupplyTrack.Objects;
 
 namespace SupplyTrack.Formas
 {
-	public class ConciliacionBancaria : MELTEMEX.Web.SupplyTrackPage
+	public class ConciliacionBancaria : SupplyTrack.SupplyTrackPage
 	{
 		#region Variables y Controles de web form
 		

@@ -13,7 +13,6 @@ using SupplyTrack.Exceptions;
 using SupplyTrack.Parameters;
 using Brimelor.Shared.Enums;
 using SupplyTrack.WEB.Reports;
-using SupplyTrack.Configuration;
 using Brimelor.Middleware.Contracts.Module;
 using Brimelor.Middleware.Enums;
 using Brimelor.Middleware.Services;

@@ -1,6 +1,5 @@
 using SupplyTrack.Exceptions;
 using SupplyTrack.Objects;
-using SupplyTrack.Log;
 
 
 namespace SupplyTrack.Servicios.Milestones

@@ -9,6 +9,7 @@ using System.ServiceModel.Channels;
 using SupplyTrack.BLL;
 using SupplyTrack.Objects;
 using SupplyTrack.Tools;
+using ServiceConfiguration = TalmeRo.eHub.Common.ServiceConfiguration;
 
 namespace SupplyTrack.Servicios.Classes
 {

@@ -89,7 +89,7 @@ namespace SupplyTrack.Objects
             }
             catch(Exception e)
             {
-                SupplyTrack.ErrorLog.Insert(e);
+                ErrorLog.Insert(e);
                 cl = CultureInfo.CurrentCulture;
             }
             return Replace(templateText, cl);

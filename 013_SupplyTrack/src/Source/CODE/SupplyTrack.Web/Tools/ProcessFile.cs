@@ -289,7 +289,7 @@ namespace SupplyTrack.Tools
 
         #region Methods to be overriden
         public abstract void Run();
-        public abstract AbstractProcessFile GetObjectoFromRow();
+        public virtual AbstractProcessFile GetObjectoFromRow() { throw new NotSupportedException(); }
         #endregion
 
     }

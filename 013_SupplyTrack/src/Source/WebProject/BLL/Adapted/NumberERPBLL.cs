@@ -1,5 +1,6 @@
 using System;
 using SupplyTrack.Objects;
+using SupplyTrack.Exceptions;
 using Brimelor.Shared;
 using Brimelor.Exceptions;
 using Brimelor.Data;

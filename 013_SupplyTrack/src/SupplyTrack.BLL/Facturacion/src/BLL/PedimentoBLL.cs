@@ -406,7 +406,7 @@ namespace SupplyTrack.BLL
                             }
 
                         }
-                        if (false == XMLUtilities.ValidateXML(System.Web.HttpContext.Current.Server.MapPath(strXsdMsg), xmlDocumentStatusPatente, ref errors))
+                        if (false == XMLUtilities.ValidateXML(System.Web.HttpContext.Current.Server.MapPath(strXsdMsg), xmlDocumentStatusPatente, out errors))
                         {
                             string strErrorMessage = wsBLL.GenerateMessageFromListErrors(errors, Resources.LogMessages.CauseInformationNotBeTranferred, Resources.LogMessages.InvalidXML);
                             WebServiceClass.AddLogResult(xmlDocumentStatusPatente, xmlRoot, strErrorMessage);
@@ -453,7 +453,7 @@ namespace SupplyTrack.BLL
                         //Validate XML
                         string strXsdMsg = ws.XsdPath;
                         List<string> errors = new List<string>();
-                        if (false == XMLUtilities.ValidateXML(System.Web.HttpContext.Current.Server.MapPath(strXsdMsg), ro.XMLDoc, ref errors))
+                        if (false == XMLUtilities.ValidateXML(System.Web.HttpContext.Current.Server.MapPath(strXsdMsg), ro.XMLDoc, out errors))
                         {
                             string strErrorMessage = wsBLL.GenerateMessageFromListErrors(errors, Resources.LogMessages.CauseInformationNotBeTranferred, Resources.LogMessages.InvalidXML);
                             XmlNode xmlRoot = ro.XMLDoc.SelectSingleNode(ws.RootElement);
@@ -492,7 +492,7 @@ namespace SupplyTrack.BLL
                     {
                         string strXsdMsg = ws.XsdPath;
                         List<string> errors = new List<string>();
-                        if (false == XMLUtilities.ValidateXML(System.Web.HttpContext.Current.Server.MapPath(strXsdMsg), p_xmlDoc, ref errors))
+                        if (false == XMLUtilities.ValidateXML(System.Web.HttpContext.Current.Server.MapPath(strXsdMsg), p_xmlDoc, out errors))
                         {
                             string strErrorMessage = wsBLL.GenerateMessageFromListErrors(errors, Resources.LogMessages.CauseInformationNotBeTranferred, Resources.LogMessages.InvalidXML);
                             XmlNode xmlRoot = p_xmlDoc.SelectSingleNode(ws.RootElement);

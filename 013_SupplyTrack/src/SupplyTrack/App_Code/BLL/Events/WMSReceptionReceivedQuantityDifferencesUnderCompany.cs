@@ -1,7 +1,7 @@
 using System.Collections.Generic;
 using System.Linq;
 using SupplyTrack.Objects;
-using SupplyTrack.Service;
+// using SupplyTrack.Service;
 using SupplyTrack.Tools;
 using SupplyTrack.Exceptions;
 

@@ -3,7 +3,6 @@ namespace SupplyTrack.Objects
     using System;
     using SupplyTrack.Tools;
     using SupplyTrack.BusinessLogic;
-    using SupplyTrack.Constants;
     using SupplyTrack.BusinessLogic.Logic;
 
     /// <summary>

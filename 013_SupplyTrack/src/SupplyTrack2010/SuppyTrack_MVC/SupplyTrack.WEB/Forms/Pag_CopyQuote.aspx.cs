@@ -56,7 +56,7 @@ namespace SupplyTrack.WEB.Forms
         #region("Page Methods")
         protected void Page_Load(object sender, EventArgs e)
         {
-            LoginInfo LI = SupplyTrack.Forms.SupplyTrackPage.getLoginInfo();
+            LoginInfo LI = SupplyTrack.SupplyTrackPage.getLoginInfo();
 
             EntidadFinder eFinder = new EntidadFinder { NumeroEntidad = Convert.ToString(Session["NumeroEntidad"]) };
             ProveedorBLL bllProv = new ProveedorBLL(LI);
@@ -115,7 +115,7 @@ namespace SupplyTrack.WEB.Forms
         #region LoadData
         protected void loadCopyQuote(int idQuote)
         {
-            SupplyTrack.Objects.LoginInfo LI = SupplyTrack.Forms.SupplyTrackPage.getLoginInfo();
+            SupplyTrack.Objects.LoginInfo LI = SupplyTrack.SupplyTrackPage.getLoginInfo();
             IList<ServiceQuote> quote = new List<ServiceQuote>();
             EntidadFinder finder = new EntidadFinder();
 
@@ -204,7 +204,7 @@ namespace SupplyTrack.WEB.Forms
         }
         protected void loadQuote(int IdQuote)
         {
-            SupplyTrack.Objects.LoginInfo LI = SupplyTrack.Forms.SupplyTrackPage.getLoginInfo();
+            SupplyTrack.Objects.LoginInfo LI = SupplyTrack.SupplyTrackPage.getLoginInfo();
             IList<ServiceQuote> quote = new List<ServiceQuote>();
             EntidadFinder finder = new EntidadFinder();
 
@@ -363,7 +363,7 @@ namespace SupplyTrack.WEB.Forms
         protected void loadLabels(int idDetail)
         {
             int cont = 0;
-            SupplyTrack.Objects.LoginInfo LI = SupplyTrack.Forms.SupplyTrackPage.getLoginInfo();
+            SupplyTrack.Objects.LoginInfo LI = SupplyTrack.SupplyTrackPage.getLoginInfo();
             Catalogo cat = new Catalogo();
             ServiceQuote quote = new ServiceQuote();
             ServiceQuoteDetail qdet = new ServiceQuoteDetail();
@@ -716,7 +716,7 @@ namespace SupplyTrack.WEB.Forms
             DropDownList ddlMeasuramentUnit3 = new DropDownList();
             try
             {
-                SupplyTrack.Objects.LoginInfo LI = SupplyTrack.Forms.SupplyTrackPage.getLoginInfo();
+                SupplyTrack.Objects.LoginInfo LI = SupplyTrack.SupplyTrackPage.getLoginInfo();
                 int cont = 10;
                 //Catalogos.
                 SupplyTrack.Objects.Catalogo cat = new Catalogo();
@@ -877,7 +877,7 @@ namespace SupplyTrack.WEB.Forms
         /// </summary>
         protected void btnApply_Click()
         {
-            SupplyTrack.Objects.LoginInfo LI = SupplyTrack.Forms.SupplyTrackPage.getLoginInfo();
+            SupplyTrack.Objects.LoginInfo LI = SupplyTrack.SupplyTrackPage.getLoginInfo();
             ServiceQuote quote = new ServiceQuote();
             ServiceQuoteBLL serviceQuoteBll = new ServiceQuoteBLL(LI);
             ServiceQuoteDetail serviceQuoteDetailOri = new ServiceQuoteDetail();
@@ -988,7 +988,7 @@ namespace SupplyTrack.WEB.Forms
         /// </summary>
         protected void grdQuote_CancelingEdit(object sender, GridViewCancelEditEventArgs e)
         {
-            SupplyTrack.Objects.LoginInfo LI = SupplyTrack.Forms.SupplyTrackPage.getLoginInfo();
+            SupplyTrack.Objects.LoginInfo LI = SupplyTrack.SupplyTrackPage.getLoginInfo();
             SupplyTrack.Objects.ServiceQuoteFinder finder = new SupplyTrack.Objects.ServiceQuoteFinder();
             finder.QuoteNumber = txtNumber.Text;
             SupplyTrack.BLL.ServiceQuoteBLL bll = new SupplyTrack.BLL.ServiceQuoteBLL(LI);
@@ -1063,7 +1063,7 @@ namespace SupplyTrack.WEB.Forms
                 int idDestination = -1;
                 decimal totalCost = 0;
                 decimal premiumCost = 0;
-                SupplyTrack.Objects.LoginInfo LI = SupplyTrack.Forms.SupplyTrackPage.getLoginInfo();
+                SupplyTrack.Objects.LoginInfo LI = SupplyTrack.SupplyTrackPage.getLoginInfo();
                 SupplyTrack.Objects.ServiceQuoteDetail x_ServiceDetail = new ServiceQuoteDetail();
                 SupplyTrack.Objects.ServiceQuoteFinder finder = new SupplyTrack.Objects.ServiceQuoteFinder();
                 SupplyTrack.BLL.ServiceQuoteBLL a2Bll = new SupplyTrack.BLL.ServiceQuoteBLL(LI);
@@ -1310,7 +1310,7 @@ namespace SupplyTrack.WEB.Forms
             int cont = 0;
             try
             {
-                SupplyTrack.Objects.LoginInfo LI = SupplyTrack.Forms.SupplyTrackPage.getLoginInfo();
+                SupplyTrack.Objects.LoginInfo LI = SupplyTrack.SupplyTrackPage.getLoginInfo();
                 SupplyTrack.Objects.ServiceQuoteFinder finder = new SupplyTrack.Objects.ServiceQuoteFinder();
                 finder.QuoteNumber = txtNumber.Text;
                 SupplyTrack.BLL.ServiceQuoteBLL bll = new SupplyTrack.BLL.ServiceQuoteBLL(LI);
@@ -1796,7 +1796,7 @@ namespace SupplyTrack.WEB.Forms
         /// </summary>
         protected void btnCancelAdd_Click(object sender, EventArgs e)
         {
-            SupplyTrack.Objects.LoginInfo LI = SupplyTrack.Forms.SupplyTrackPage.getLoginInfo();
+            SupplyTrack.Objects.LoginInfo LI = SupplyTrack.SupplyTrackPage.getLoginInfo();
             SupplyTrack.Objects.ServiceQuoteFinder finder = new SupplyTrack.Objects.ServiceQuoteFinder();
             finder.QuoteNumber = txtNumber.Text;
             SupplyTrack.BLL.ServiceQuoteBLL bll = new SupplyTrack.BLL.ServiceQuoteBLL(LI);
@@ -1830,7 +1830,7 @@ namespace SupplyTrack.WEB.Forms
         /// </summary>
         protected void addNewDetail()
         {
-            SupplyTrack.Objects.LoginInfo LI = SupplyTrack.Forms.SupplyTrackPage.getLoginInfo();
+            SupplyTrack.Objects.LoginInfo LI = SupplyTrack.SupplyTrackPage.getLoginInfo();
             Label lblId = new Label();
             DropDownList ddlQuote = new DropDownList();
             DropDownList ddlService = new DropDownList();
@@ -2274,7 +2274,7 @@ namespace SupplyTrack.WEB.Forms
         #region btnDelete
         protected void btnDelete_Click(object sender, EventArgs e)
         {
-            SupplyTrack.Objects.LoginInfo LI = SupplyTrack.Forms.SupplyTrackPage.getLoginInfo();
+            SupplyTrack.Objects.LoginInfo LI = SupplyTrack.SupplyTrackPage.getLoginInfo();
             SupplyTrack.Objects.ServiceQuoteFinder finder = new SupplyTrack.Objects.ServiceQuoteFinder();
             finder.QuoteNumber = txtNumber.Text;
             SupplyTrack.BLL.ServiceQuoteBLL bll = new SupplyTrack.BLL.ServiceQuoteBLL(LI);
@@ -2319,9 +2319,9 @@ namespace SupplyTrack.WEB.Forms
         protected void btnClose_Click(object sender, EventArgs e)
         {
             int row = Convert.ToInt32(((Label)grdQuote.Rows[0].FindControl("lblId")).Text);
-            SupplyTrack.BLL.ServiceQuoteBLL bll = new SupplyTrack.BLL.ServiceQuoteBLL((SupplyTrack.Forms.SupplyTrackPage.getLoginInfo()));
+            SupplyTrack.BLL.ServiceQuoteBLL bll = new SupplyTrack.BLL.ServiceQuoteBLL((SupplyTrack.SupplyTrackPage.getLoginInfo()));
             SupplyTrack.Objects.ServiceQuote finder = new SupplyTrack.Objects.ServiceQuote();
-            SupplyTrack.BLL.ServiceQuoteDetailBLL qBll = new SupplyTrack.BLL.ServiceQuoteDetailBLL(SupplyTrack.Forms.SupplyTrackPage.getLoginInfo());
+            SupplyTrack.BLL.ServiceQuoteDetailBLL qBll = new SupplyTrack.BLL.ServiceQuoteDetailBLL(SupplyTrack.SupplyTrackPage.getLoginInfo());
             SupplyTrack.Objects.ServiceQuoteDetail finded = qBll.SelectServiceIdQuoteByDetail(row);
             int id = finded.IdQuote;
             finder.IdQuote = finded.IdQuote;

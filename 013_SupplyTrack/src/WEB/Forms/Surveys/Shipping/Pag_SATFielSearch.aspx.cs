@@ -9,7 +9,6 @@ using System.Web.UI;
 using System.Web.UI.HtmlControls;
 using System.Web.UI.WebControls;
 using System.Web.UI.WebControls.WebParts;
-using SupplyTrack.Constants;
 using SupplyTrack.WEB.Forms;
 using Obout.Grid;
 using System.Web.Configuration;

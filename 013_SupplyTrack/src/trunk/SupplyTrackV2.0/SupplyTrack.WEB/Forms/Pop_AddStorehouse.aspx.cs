@@ -4,7 +4,6 @@ using System.Collections.Generic;
 using System.Collections.Generic;
 using System.Linq;
 using SupplyTrack.Exceptions;
-using SupplyTrack.Log;
 using SupplyTrack.Objects;
 using System.Resources;
 using SupplyTrack.Objects.Others;

@@ -14,7 +14,6 @@ using SupplyTrack.DAL;
 using System.Collections;
 using System.Collections.Generic;
 using Obout.Grid;
-using SupplyTrack.Log;
 using SupplyTrack.WEB.Scripts;
 using System.Resources;
 using System.Threading;

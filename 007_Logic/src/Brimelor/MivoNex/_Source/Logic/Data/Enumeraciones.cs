@@ -43,6 +43,7 @@ namespace SupplyTrack.Enums
     {
         INCORRECTO,
         CORRECTO,
+        None, FatalError, EsperarSAT, Complete,
     }
 
     public enum EnumSqlErrors

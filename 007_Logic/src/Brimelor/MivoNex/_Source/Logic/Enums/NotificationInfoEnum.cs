@@ -24,5 +24,6 @@ public enum NotificationInfoType
     /// <summary>
     /// Las notificaciones de tipo NotificationReport, son Mensajes enviados en un correo y con un reporte adjunto
     /// </summary>
-    NotificationReport
+    NotificationReport,
+    Action
 }

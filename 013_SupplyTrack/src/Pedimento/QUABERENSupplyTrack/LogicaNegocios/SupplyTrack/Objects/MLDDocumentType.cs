@@ -2,7 +2,7 @@ using System;
 
 namespace SupplyTrack.Objects
 {
-	public class MLDDocumentType : Logic.Generic
+	public class MLDDocumentType : Generic
 	{
 		#region Private Members
 		private int idDocumentType;

@@ -7,6 +7,7 @@ namespace SupplyTrack.Reportes
     using CrystalDecisions.CrystalReports.Engine;
     using CrystalDecisions.ReportSource;
     using CrystalDecisions.Shared;
+    using ExportOptions = CrystalDecisions.Shared.ExportOptions;
     
     
     // Cached Report object of the ReportDocument

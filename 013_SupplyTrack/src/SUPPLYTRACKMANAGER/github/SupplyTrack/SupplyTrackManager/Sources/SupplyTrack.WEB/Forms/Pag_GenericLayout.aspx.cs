@@ -240,9 +240,9 @@ namespace SupplyTrack.WEB.Forms
             }
             catch (SupplyTrackUnhandledException ex)
             {
-                ErrorLogBLL.InsertErrorLog(ex, this.getLoginInfo());
+                ErrorLogBLL.InsertErrorLog(ex, getLoginInfo());
                 lblMessage.Visible = true;
-                lblMessage.Text = Resources.LogMessages.Error + ": " + ErrorLogBLL.InsertErrorLog(ex, this.getLoginInfo()) + " " + ex.Message;
+                lblMessage.Text = Resources.LogMessages.Error + ": " + ErrorLogBLL.InsertErrorLog(ex, getLoginInfo()) + " " + ex.Message;
             }
         }
 

@@ -1,0 +1,52 @@
+// Written for the build: the date picker user control (DateTimePicker.ascx) that pages and reports declare; no
+// first-commit file holds it. It keeps the chosen date in a text box of its own, written and read in the user's culture.
+using System;
+using System.Globalization;
+using System.Web.UI.WebControls;
+
+namespace SupplyTrack.WEB.UserControls
+{
+    public class DateTimePicker : System.Web.UI.UserControl
+    {
+        private readonly TextBox txtDate = new TextBox();
+
+        protected override void CreateChildControls()
+        {
+            txtDate.ID = "txtDate";
+            Controls.Add(txtDate);
+        }
+
+        /// <summary>The chosen date, null when the box is empty or holds no date.</summary>
+        public DateTime? SelectedValue
+        {
+            get
+            {
+                EnsureChildControls();
+                DateTime date;
+                return DateTime.TryParse(txtDate.Text, CultureInfo.CurrentCulture, DateTimeStyles.None, out date) ? date : (DateTime?)null;
+            }
+            set
+            {
+                EnsureChildControls();
+                txtDate.Text = value.HasValue ? value.Value.ToString(value.Value.TimeOfDay == TimeSpan.Zero ? "d" : "g", CultureInfo.CurrentCulture) : string.Empty;
+            }
+        }
+
+        public DateTime? Value
+        {
+            get { return SelectedValue; }
+            set { SelectedValue = value; }
+        }
+
+        public bool Enabled
+        {
+            get { EnsureChildControls(); return txtDate.Enabled; }
+            set { EnsureChildControls(); txtDate.Enabled = value; }
+        }
+
+        public void Clear()
+        {
+            SelectedValue = null;
+        }
+    }
+}

@@ -1,0 +1,105 @@
+// Written for the build: the report frame user control (<uc:AbstractReport ID="AbstractReport1">) that the report pages
+// (SupplyTrack.Controls.ReportPage) place around their fields; no first-commit file holds it. Callers use SelectedFormat,
+// ErrorMessage, Fields and the btnClear button; it lists the page's formats and asks the page to print or clear, as its
+// sibling AlternativeAbstractReport does.
+using System;
+using System.Web.UI;
+using System.Web.UI.WebControls;
+using SupplyTrack.Controls;
+using SupplyTrack.Tools;
+
+namespace SupplyTrack.WEB.Controls
+{
+    public partial class AbstractReport : UserControl
+    {
+        protected global::System.Web.UI.WebControls.Label lblReportStatic;
+        protected global::System.Web.UI.WebControls.Button btnClear;
+        protected global::System.Web.UI.WebControls.DropDownList ddlFormat;
+        protected global::System.Web.UI.WebControls.PlaceHolder phFields;
+        protected global::System.Web.UI.WebControls.Button btnGenerate;
+        protected global::System.Web.UI.WebControls.Label lblError;
+
+        private ReportPage reportPage;
+
+        [PersistenceMode(PersistenceMode.InnerProperty)]
+        public PlaceHolder Fields { get { return phFields; } }
+
+        public ReportFormat SelectedFormat
+        {
+            get
+            {
+                ReportFormat format;
+                if (Enum.TryParse<ReportFormat>(ddlFormat.SelectedValue, out format)) return format;
+                throw new Exception("Please select a report format.");
+            }
+            set { ddlFormat.SelectedValue = value.ToString(); }
+        }
+
+        public string ErrorMessage
+        {
+            get { return lblError.Text; }
+            set { lblError.Text = value ?? string.Empty; }
+        }
+
+        protected override void OnInit(System.EventArgs e)
+        {
+            base.OnInit(e);
+            reportPage = Page as ReportPage;
+            if (reportPage == null)
+                throw new Exception(string.Format("The type '{0}' needs to extends the class '{1}'", Page.GetType(), typeof(ReportPage)));
+
+            ReportFormat[] formats = reportPage.Information.AvailableFormats;
+            ReportFormat defaultFormat = reportPage.Information.DefaultFormat;
+            AddFormat("PDF", ReportFormat.PDF, defaultFormat, formats);
+            AddFormat("Excel 2007-2010", ReportFormat.XLSX, defaultFormat, formats);
+            AddFormat("Excel", ReportFormat.XLS, defaultFormat, formats);
+            AddFormat("Word 2007-2010", ReportFormat.DOCX, defaultFormat, formats);
+            AddFormat("Word", ReportFormat.DOC, defaultFormat, formats);
+            AddFormat(Resources.SupplyTrack.Text, ReportFormat.Text, defaultFormat, formats);
+            AddFormat(Resources.SupplyTrack.Screen, ReportFormat.Screen, defaultFormat, formats);
+
+            string title = reportPage.Information.ReportTitle;
+            lblReportStatic.Text = (string.IsNullOrEmpty(title) ? null : Resources.SupplyTrack.ResourceManager.GetString(title)) ?? title;
+            btnGenerate.Text = Resources.SupplyTrack.GenerarReporte;
+            btnClear.CssClass = Resources.SupplyTrack.ButtonClearFieldsClass;
+
+            string error = Request.QueryString["error"];
+            if (error != null) lblError.Text = System.Web.HttpUtility.HtmlEncode(error);
+        }
+
+        // a format the page does not list stays in the list disabled
+        private void AddFormat(string label, ReportFormat format, ReportFormat defaultFormat, ReportFormat[] availableFormats)
+        {
+            ListItem item = new ListItem(label, format.ToString());
+            item.Selected = format == defaultFormat;
+            item.Enabled = availableFormats == null || Array.IndexOf(availableFormats, format) >= 0;
+            ddlFormat.Items.Add(item);
+        }
+
+        protected void btnClear_Click(object sender, System.EventArgs e)
+        {
+            try
+            {
+                reportPage.ClearFields();
+                lblError.Text = string.Empty;
+            }
+            catch (Exception ex)
+            {
+                lblError.Text = ex.Message ?? ex.ToString();
+            }
+        }
+
+        protected void btnGenerate_Click(object sender, System.EventArgs e)
+        {
+            try
+            {
+                reportPage.PrintReport(SelectedFormat);
+                lblError.Text = string.Empty;
+            }
+            catch (Exception ex)
+            {
+                lblError.Text = ex.Message ?? ex.ToString();
+            }
+        }
+    }
+}

@@ -1,0 +1,79 @@
+// Written for the build: MELTEMEX.SupplyTrack.Clases.clsObtenDS, the data helper the reports and BLLs call (no
+// first-commit file holds it). Stored procedures and functions run through System.Data.SqlClient on the connection
+// string given (SQL Server, as the other SqlConnection code of the project); XML files read into DataSets; lists fill
+// drop-downs.
+using System;
+using System.Data;
+using System.Data.SqlClient;
+using System.Web.UI.HtmlControls;
+using System.Web.UI.WebControls;
+
+namespace MELTEMEX.SupplyTrack.Clases
+{
+    public class clsObtenDS
+    {
+        /// <summary>The stored procedure's command with its parameters read from the database (@RETURN_VALUE first).</summary>
+        public IDbCommand Comando(string storedProcedure, string connectionString)
+        {
+            SqlCommand command = new SqlCommand(storedProcedure, new SqlConnection(connectionString)) { CommandType = CommandType.StoredProcedure };
+            command.Connection.Open();
+            try { SqlCommandBuilder.DeriveParameters(command); }
+            finally { command.Connection.Close(); }
+            return command;
+        }
+
+        /// <summary>Runs the stored procedure with the values in the order of its parameters and returns its result sets.</summary>
+        public DataSet LeerSPEnDataSet(string storedProcedure, string connectionString, object[] values)
+        {
+            SqlCommand command = (SqlCommand)Comando(storedProcedure, connectionString);
+            int v = 0;
+            foreach (SqlParameter parameter in command.Parameters)
+                if (parameter.Direction != ParameterDirection.ReturnValue)
+                    parameter.Value = values != null && v < values.Length && values[v] != null ? values[v++] : (object)DBNull.Value;
+            DataSet ds = new DataSet();
+            using (command.Connection)
+                new SqlDataAdapter(command).Fill(ds);
+            return ds;
+        }
+
+        /// <summary>The value of the scalar function called with the three values.</summary>
+        public object executeScalarFunction(string function, string connectionString, int value1, int value2, int value3)
+        {
+            using (SqlConnection connection = new SqlConnection(connectionString))
+            using (SqlCommand command = new SqlCommand("SELECT dbo." + function + "(@p1, @p2, @p3)", connection))
+            {
+                command.Parameters.AddWithValue("@p1", value1);
+                command.Parameters.AddWithValue("@p2", value2);
+                command.Parameters.AddWithValue("@p3", value3);
+                connection.Open();
+                return command.ExecuteScalar();
+            }
+        }
+
+        public DataSet LeerXMLEnDataSet(string path)
+        {
+            DataSet ds = new DataSet();
+            ds.ReadXml(path);
+            return ds;
+        }
+
+        /// <summary>Binds the list to the drop-down; with addEmpty an empty first item (value -1) comes before the rows.</summary>
+        public void LlenaDropDown(DropDownList list, object source, string valueField, string textField, bool addEmpty)
+        {
+            list.DataSource = source;
+            list.DataValueField = valueField;
+            list.DataTextField = textField;
+            list.DataBind();
+            if (addEmpty) list.Items.Insert(0, new ListItem(string.Empty, "-1"));
+        }
+
+        public void LlenaDropDown(HtmlSelect list, object source, string valueField, string textField, bool addEmpty)
+        {
+            list.DataSource = source;
+            list.DataValueField = valueField;
+            list.DataTextField = textField;
+            list.DataBind();
+            if (addEmpty) list.Items.Insert(0, new ListItem(string.Empty, "-1"));
+        }
+    }
+}
