@@ -103,7 +103,7 @@ namespace XmlV2Class.CertificateOfOriginHeader
 	public partial class Entity : TypeBase<Entity>
 	{
 		public Entity(XmlNode init) : base(init) { }
-		public MemberElement<SimpleElement<string>> Active { get { return new MemberElement<SimpleElement<string>>(this, T.binder.Members[T._altova_mi_altova_Entity_altova_Active], n => new SimpleElement<string>(n)); } }
+		public MemberElement<SimpleElement<bool>> Active { get { return new MemberElement<SimpleElement<bool>>(this, T.binder.Members[T._altova_mi_altova_Entity_altova_Active], n => new SimpleElement<bool>(n)); } }
 		public MemberElement<SimpleElement<string>> Address { get { return new MemberElement<SimpleElement<string>>(this, T.binder.Members[T._altova_mi_altova_Entity_altova_Address], n => new SimpleElement<string>(n)); } }
 		public MemberElement<SimpleElement<string>> BusinessOrderType { get { return new MemberElement<SimpleElement<string>>(this, T.binder.Members[T._altova_mi_altova_Entity_altova_BusinessOrderType], n => new SimpleElement<string>(n)); } }
 		public MemberAttribute<string> CompanyNumber { get { return new MemberAttribute<string>(this, T.binder.Members[T._altova_mi_altova_Entity_altova_CompanyNumber]); } }
@@ -289,7 +289,7 @@ namespace XmlV2Class.GoodsTransferProof
 	using T = global::XmlV2Class.GoodsTransferProof.GoodsTransferProof_TypeInfo;
 	partial class Entity
 	{
-		public MemberElement<SimpleElement<string>> Active { get { return new MemberElement<SimpleElement<string>>(this, T.binder.Members[T._altova_mi_altova_Entity_altova_Active], n => new SimpleElement<string>(n)); } }
+		public MemberElement<SimpleElement<bool>> Active { get { return new MemberElement<SimpleElement<bool>>(this, T.binder.Members[T._altova_mi_altova_Entity_altova_Active], n => new SimpleElement<bool>(n)); } }
 		public MemberElement<SimpleElement<string>> Address2 { get { return new MemberElement<SimpleElement<string>>(this, T.binder.Members[T._altova_mi_altova_Entity_altova_Address2], n => new SimpleElement<string>(n)); } }
 		public MemberElement<SimpleElement<string>> BusinessOrderType { get { return new MemberElement<SimpleElement<string>>(this, T.binder.Members[T._altova_mi_altova_Entity_altova_BusinessOrderType], n => new SimpleElement<string>(n)); } }
 		public MemberElement<SimpleElement<string>> CompanyName { get { return new MemberElement<SimpleElement<string>>(this, T.binder.Members[T._altova_mi_altova_Entity_altova_CompanyName], n => new SimpleElement<string>(n)); } }
@@ -795,7 +795,7 @@ namespace XmlV2Class.Prepedimento
 	}
 	partial class Entity
 	{
-		public MemberElement<SimpleElement<string>> Active { get { return new MemberElement<SimpleElement<string>>(this, T.binder.Members[T._altova_mi_altova_Entity_altova_Active], n => new SimpleElement<string>(n)); } }
+		public MemberElement<SimpleElement<bool>> Active { get { return new MemberElement<SimpleElement<bool>>(this, T.binder.Members[T._altova_mi_altova_Entity_altova_Active], n => new SimpleElement<bool>(n)); } }
 		public MemberElement<SimpleElement<string>> Address2 { get { return new MemberElement<SimpleElement<string>>(this, T.binder.Members[T._altova_mi_altova_Entity_altova_Address2], n => new SimpleElement<string>(n)); } }
 		public MemberElement<SimpleElement<string>> BusinessOrderType { get { return new MemberElement<SimpleElement<string>>(this, T.binder.Members[T._altova_mi_altova_Entity_altova_BusinessOrderType], n => new SimpleElement<string>(n)); } }
 		public MemberElement<SimpleElement<string>> CompanyName { get { return new MemberElement<SimpleElement<string>>(this, T.binder.Members[T._altova_mi_altova_Entity_altova_CompanyName], n => new SimpleElement<string>(n)); } }
@@ -809,7 +809,7 @@ namespace XmlV2Class.Prepedimento
 		public MemberElement<SimpleElement<string>> ISOState { get { return new MemberElement<SimpleElement<string>>(this, T.binder.Members[T._altova_mi_altova_Entity_altova_ISOState], n => new SimpleElement<string>(n)); } }
 		public MemberElement<SimpleElement<string>> PhoneNumber1 { get { return new MemberElement<SimpleElement<string>>(this, T.binder.Members[T._altova_mi_altova_Entity_altova_PhoneNumber1], n => new SimpleElement<string>(n)); } }
 		public MemberElement<SimpleElement<string>> PhoneNumber2 { get { return new MemberElement<SimpleElement<string>>(this, T.binder.Members[T._altova_mi_altova_Entity_altova_PhoneNumber2], n => new SimpleElement<string>(n)); } }
-		public MemberAttribute<string> RelatedEntity { get { return new MemberAttribute<string>(this, T.binder.Members[T._altova_mi_altova_Entity_altova_RelatedEntity]); } }
+		public MemberAttribute<int> RelatedEntity { get { return new MemberAttribute<int>(this, T.binder.Members[T._altova_mi_altova_Entity_altova_RelatedEntity]); } }
 		public MemberElement<SimpleElement<string>> ShortName { get { return new MemberElement<SimpleElement<string>>(this, T.binder.Members[T._altova_mi_altova_Entity_altova_ShortName], n => new SimpleElement<string>(n)); } }
 		public MemberElement<SimpleElement<string>> Taxid { get { return new MemberElement<SimpleElement<string>>(this, T.binder.Members[T._altova_mi_altova_Entity_altova_Taxid], n => new SimpleElement<string>(n)); } }
 		public MemberElement<SimpleElement<string>> Type2 { get { return new MemberElement<SimpleElement<string>>(this, T.binder.Members[T._altova_mi_altova_Entity_altova_Type2], n => new SimpleElement<string>(n)); } }
@@ -873,7 +873,7 @@ namespace XmlV2Class.Prepedimento
 	}
 	partial class MeasureUnit
 	{
-		public MemberAttribute<string> CustomCode { get { return new MemberAttribute<string>(this, T.binder.Members[T._altova_mi_altova_MeasureUnit_altova_CustomCode]); } }
+		public MemberAttribute<int> CustomCode { get { return new MemberAttribute<int>(this, T.binder.Members[T._altova_mi_altova_MeasureUnit_altova_CustomCode]); } }
 		public MemberAttribute<string> Name { get { return new MemberAttribute<string>(this, T.binder.Members[T._altova_mi_altova_MeasureUnit_altova_Name]); } }
 		public MemberAttribute<string> Type2 { get { return new MemberAttribute<string>(this, T.binder.Members[T._altova_mi_altova_MeasureUnit_altova_Type2]); } }
 	}
@@ -1057,18 +1057,18 @@ namespace XmlV2Class.Prepedimento
 	}
 	partial class Purchase_Order_Item
 	{
-		public MemberElement<SimpleElement<string>> Blocked { get { return new MemberElement<SimpleElement<string>>(this, T.binder.Members[T._altova_mi_altova_Purchase_Order_Item_altova_Blocked], n => new SimpleElement<string>(n)); } }
+		public MemberElement<SimpleElement<bool>> Blocked { get { return new MemberElement<SimpleElement<bool>>(this, T.binder.Members[T._altova_mi_altova_Purchase_Order_Item_altova_Blocked], n => new SimpleElement<bool>(n)); } }
 		public MemberElement<MeasureUnit> CUM { get { return new MemberElement<MeasureUnit>(this, T.binder.Members[T._altova_mi_altova_Purchase_Order_Item_altova_CUM], n => new MeasureUnit(n)); } }
-		public MemberElement<SimpleElement<string>> CUMQuantity { get { return new MemberElement<SimpleElement<string>>(this, T.binder.Members[T._altova_mi_altova_Purchase_Order_Item_altova_CUMQuantity], n => new SimpleElement<string>(n)); } }
+		public MemberElement<SimpleElement<decimal>> CUMQuantity { get { return new MemberElement<SimpleElement<decimal>>(this, T.binder.Members[T._altova_mi_altova_Purchase_Order_Item_altova_CUMQuantity], n => new SimpleElement<decimal>(n)); } }
 		public MemberElement<SimpleElement<string>> CompanyNumber { get { return new MemberElement<SimpleElement<string>>(this, T.binder.Members[T._altova_mi_altova_Purchase_Order_Item_altova_CompanyNumber], n => new SimpleElement<string>(n)); } }
 		public MemberElement<SimpleElement<Altova.Types.DateTime>> DeliveryDate { get { return new MemberElement<SimpleElement<Altova.Types.DateTime>>(this, T.binder.Members[T._altova_mi_altova_Purchase_Order_Item_altova_DeliveryDate], n => new SimpleElement<Altova.Types.DateTime>(n)); } }
 		public MemberAttribute<string> Item { get { return new MemberAttribute<string>(this, T.binder.Members[T._altova_mi_altova_Purchase_Order_Item_altova_Item]); } }
 		public MemberElement<SimpleElement<string>> OrderNumber { get { return new MemberElement<SimpleElement<string>>(this, T.binder.Members[T._altova_mi_altova_Purchase_Order_Item_altova_OrderNumber], n => new SimpleElement<string>(n)); } }
 		public MemberElement<MeasureUnit> PUM { get { return new MemberElement<MeasureUnit>(this, T.binder.Members[T._altova_mi_altova_Purchase_Order_Item_altova_PUM], n => new MeasureUnit(n)); } }
-		public MemberElement<SimpleElement<string>> PUMQuantity { get { return new MemberElement<SimpleElement<string>>(this, T.binder.Members[T._altova_mi_altova_Purchase_Order_Item_altova_PUMQuantity], n => new SimpleElement<string>(n)); } }
+		public MemberElement<SimpleElement<decimal>> PUMQuantity { get { return new MemberElement<SimpleElement<decimal>>(this, T.binder.Members[T._altova_mi_altova_Purchase_Order_Item_altova_PUMQuantity], n => new SimpleElement<decimal>(n)); } }
 		public MemberElement<PartModel> PartModel2 { get { return new MemberElement<PartModel>(this, T.binder.Members[T._altova_mi_altova_Purchase_Order_Item_altova_PartModel2], n => new PartModel(n)); } }
 		public MemberElement<SimpleElement<string>> SupplierNumber { get { return new MemberElement<SimpleElement<string>>(this, T.binder.Members[T._altova_mi_altova_Purchase_Order_Item_altova_SupplierNumber], n => new SimpleElement<string>(n)); } }
-		public MemberElement<SimpleElement<string>> UnitPrice { get { return new MemberElement<SimpleElement<string>>(this, T.binder.Members[T._altova_mi_altova_Purchase_Order_Item_altova_UnitPrice], n => new SimpleElement<string>(n)); } }
+		public MemberElement<SimpleElement<decimal>> UnitPrice { get { return new MemberElement<SimpleElement<decimal>>(this, T.binder.Members[T._altova_mi_altova_Purchase_Order_Item_altova_UnitPrice], n => new SimpleElement<decimal>(n)); } }
 	}
 	partial class RemesasType
 	{
@@ -1112,18 +1112,18 @@ namespace XmlV2Class.Prepedimento
 	}
 	partial class Sales_Order_Item
 	{
-		public MemberElement<SimpleElement<string>> Blocked { get { return new MemberElement<SimpleElement<string>>(this, T.binder.Members[T._altova_mi_altova_Sales_Order_Item_altova_Blocked], n => new SimpleElement<string>(n)); } }
+		public MemberElement<SimpleElement<bool>> Blocked { get { return new MemberElement<SimpleElement<bool>>(this, T.binder.Members[T._altova_mi_altova_Sales_Order_Item_altova_Blocked], n => new SimpleElement<bool>(n)); } }
 		public MemberElement<MeasureUnit> CUM { get { return new MemberElement<MeasureUnit>(this, T.binder.Members[T._altova_mi_altova_Sales_Order_Item_altova_CUM], n => new MeasureUnit(n)); } }
-		public MemberElement<SimpleElement<string>> CUMQuantity { get { return new MemberElement<SimpleElement<string>>(this, T.binder.Members[T._altova_mi_altova_Sales_Order_Item_altova_CUMQuantity], n => new SimpleElement<string>(n)); } }
+		public MemberElement<SimpleElement<decimal>> CUMQuantity { get { return new MemberElement<SimpleElement<decimal>>(this, T.binder.Members[T._altova_mi_altova_Sales_Order_Item_altova_CUMQuantity], n => new SimpleElement<decimal>(n)); } }
 		public MemberElement<SimpleElement<string>> CompanyNumber { get { return new MemberElement<SimpleElement<string>>(this, T.binder.Members[T._altova_mi_altova_Sales_Order_Item_altova_CompanyNumber], n => new SimpleElement<string>(n)); } }
 		public MemberElement<SimpleElement<string>> CustomerNumber { get { return new MemberElement<SimpleElement<string>>(this, T.binder.Members[T._altova_mi_altova_Sales_Order_Item_altova_CustomerNumber], n => new SimpleElement<string>(n)); } }
 		public MemberElement<SimpleElement<Altova.Types.DateTime>> DeliveryDate { get { return new MemberElement<SimpleElement<Altova.Types.DateTime>>(this, T.binder.Members[T._altova_mi_altova_Sales_Order_Item_altova_DeliveryDate], n => new SimpleElement<Altova.Types.DateTime>(n)); } }
 		public MemberAttribute<string> Item { get { return new MemberAttribute<string>(this, T.binder.Members[T._altova_mi_altova_Sales_Order_Item_altova_Item]); } }
 		public MemberElement<SimpleElement<string>> OrderNumber { get { return new MemberElement<SimpleElement<string>>(this, T.binder.Members[T._altova_mi_altova_Sales_Order_Item_altova_OrderNumber], n => new SimpleElement<string>(n)); } }
 		public MemberElement<MeasureUnit> PUM { get { return new MemberElement<MeasureUnit>(this, T.binder.Members[T._altova_mi_altova_Sales_Order_Item_altova_PUM], n => new MeasureUnit(n)); } }
-		public MemberElement<SimpleElement<string>> PUMQuantity { get { return new MemberElement<SimpleElement<string>>(this, T.binder.Members[T._altova_mi_altova_Sales_Order_Item_altova_PUMQuantity], n => new SimpleElement<string>(n)); } }
+		public MemberElement<SimpleElement<decimal>> PUMQuantity { get { return new MemberElement<SimpleElement<decimal>>(this, T.binder.Members[T._altova_mi_altova_Sales_Order_Item_altova_PUMQuantity], n => new SimpleElement<decimal>(n)); } }
 		public MemberElement<PartModel> PartModel2 { get { return new MemberElement<PartModel>(this, T.binder.Members[T._altova_mi_altova_Sales_Order_Item_altova_PartModel2], n => new PartModel(n)); } }
-		public MemberElement<SimpleElement<string>> UnitPrice { get { return new MemberElement<SimpleElement<string>>(this, T.binder.Members[T._altova_mi_altova_Sales_Order_Item_altova_UnitPrice], n => new SimpleElement<string>(n)); } }
+		public MemberElement<SimpleElement<decimal>> UnitPrice { get { return new MemberElement<SimpleElement<decimal>>(this, T.binder.Members[T._altova_mi_altova_Sales_Order_Item_altova_UnitPrice], n => new SimpleElement<decimal>(n)); } }
 	}
 	partial class Service
 	{
@@ -1645,7 +1645,7 @@ namespace XmlV2Class.Sales_Invoice
 	using T = global::XmlV2Class.Sales_Invoice.Sales_Invoice_TypeInfo;
 	partial class Entity
 	{
-		public MemberElement<SimpleElement<string>> Active { get { return new MemberElement<SimpleElement<string>>(this, T.binder.Members[T._altova_mi_altova_Entity_altova_Active], n => new SimpleElement<string>(n)); } }
+		public MemberElement<SimpleElement<bool>> Active { get { return new MemberElement<SimpleElement<bool>>(this, T.binder.Members[T._altova_mi_altova_Entity_altova_Active], n => new SimpleElement<bool>(n)); } }
 		public MemberElement<SimpleElement<string>> Address2 { get { return new MemberElement<SimpleElement<string>>(this, T.binder.Members[T._altova_mi_altova_Entity_altova_Address2], n => new SimpleElement<string>(n)); } }
 		public MemberElement<SimpleElement<string>> BusinessOrderType { get { return new MemberElement<SimpleElement<string>>(this, T.binder.Members[T._altova_mi_altova_Entity_altova_BusinessOrderType], n => new SimpleElement<string>(n)); } }
 		public MemberElement<SimpleElement<string>> CompanyName { get { return new MemberElement<SimpleElement<string>>(this, T.binder.Members[T._altova_mi_altova_Entity_altova_CompanyName], n => new SimpleElement<string>(n)); } }

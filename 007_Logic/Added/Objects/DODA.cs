@@ -90,7 +90,7 @@ namespace SupplyTrack.Objects
         public int? TimeOut { get; set; }
         public bool AlwaysMultipartFormData { get; set; }
         public string DocType { get; set; }
-        public string IdDocumentReference { get; set; }
+        public int IdDocumentReference { get; set; }
         public string Data { get; set; }
     }
 

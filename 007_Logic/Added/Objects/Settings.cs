@@ -131,8 +131,8 @@ namespace SupplyTrack.Objects
         public int ConsigneeIdEntidad_Exp { get; set; }
         public string PersonInChargeIMP { get; set; }
         public string PersonInChargeEXP { get; set; }
-        public string PrecisionNetWeight { get; set; }
-        public string ToleranceNetWeight { get; set; }
+        public int PrecisionNetWeight { get; set; }
+        public decimal ToleranceNetWeight { get; set; }
         public bool SetOriginalDestination { get; set; }
         public bool USMEXSalesInvoiceDefault { get; set; }
         public bool FullSalesInvoiceFormatDefault { get; set; }
@@ -142,6 +142,8 @@ namespace SupplyTrack.Objects
         public bool GenerarFormatoMXVenta { get; set; }
         public char IdTipoFacturaA24 { get; set; }
         public int? InvoiceDMLLiteIdIncoterm { get; set; }
+        public bool AgregarIdentificadorCR { get; set; }
+        public string Decrementables { get; set; }
         public char InvoiceDMLLiteType { get; set; }
         public char InvoiceDMLLiteStatus { get; set; }
         public char InvoiceDMLLiteStatusIndicador { get; set; }

@@ -37,6 +37,16 @@ namespace SupplyTrack.BLL
             new ConsumptionOrderDAL() { Map = mapper }.InsertDischargeConsumption(obj);
         }
 
+        public DataMassLoading_ConsumptionsOrder SelectDataMassLoadingUnprocessedRecord(DataMassLoading_ConsumptionsOrder obj)
+        {
+            return new ConsumptionOrderDAL() { Map = mapper }.SelectDataMassLoadingUnprocessedRecord(obj);
+        }
+
+        public void UpdateDataMassLoading(DataMassLoading_ConsumptionsOrder obj)
+        {
+            new ConsumptionOrderDAL() { Map = mapper }.UpdateDataMassLoading(obj);
+        }
+
         public IList<DataMassLoading_ConsumptionsOrder> SelectDataMassLoadingByIdProcessFile(DataMassLoading_ConsumptionsOrder obj)
         {
             return new ConsumptionOrderDAL() { Map = mapper }.SelectDataMassLoadingByIdProcessFile(obj);

@@ -10,8 +10,8 @@ namespace SupplyTrack.Objects
         public bool Consolidated { get; set; }
         public string DatosAdicionales { get; set; }
         public string FastID { get; set; }
-        public DateTime FechaEmision { get; set; }
-        public DateTime FechaVigencia { get; set; }
+        public DateTime? FechaEmision { get; set; }
+        public DateTime? FechaVigencia { get; set; }
         public int IdAduana { get; set; } = -1;
         public int IdAVC { get; set; } = -1;
         public int? IdCompañia { get; set; }

@@ -11,8 +11,8 @@ namespace SupplyTrack.Objects
         public string Code { get; set; }
         public DateTime CreationDate { get; set; }
         public bool Error { get; set; }
-        public DateTime FechaEmision { get; set; }
-        public DateTime FechaVigencia { get; set; }
+        public DateTime? FechaEmision { get; set; }
+        public DateTime? FechaVigencia { get; set; }
         public int IdAVC { get; set; } = -1;
         public int IdExternalAPI { get; set; } = -1;
         public string Message { get; set; }

@@ -8,7 +8,7 @@ namespace SupplyTrack.Objects
     public class ClavePedimento
     {
         public int IdClave { get; set; } = -1;
-        public string TipoOperacion { get; set; }
+        public char TipoOperacion { get; set; }
         public bool Virtual { get; set; }
         public bool ActivoFilter { get; set; }
     }

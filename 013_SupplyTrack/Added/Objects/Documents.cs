@@ -140,7 +140,7 @@ namespace SupplyTrack.Objects
         public decimal TotalWeight { get; set; }
         public string Descripcion { get; set; }
         public decimal Importe { get; set; }
-        public string NetWeight { get; set; }
+        public decimal NetWeight { get; set; }
         public int Impuesto { get; set; }
         public string Bulks { get; set; }
         public int IdPackageType { get; set; } = -1;
@@ -187,7 +187,7 @@ namespace SupplyTrack.Objects
         public string FactorConversion { get; set; }
         public string Adenda { get; set; }
         public int IdProveedor { get; set; } = -1;
-        public string ItemRange { get; set; }
+        public int ItemRange { get; set; }
         public string ShipmentNumber { get; set; }
         public int RemesaNumber { get; set; }
         public string UMT { get; set; }
@@ -226,7 +226,7 @@ namespace SupplyTrack.Objects
         public bool InEquipment { get; set; }
         public int IdYMSLocation { get; set; } = -1;
         public int PackagesQuantity { get; set; }
-        public string PackagePercentWeight { get; set; }
+        public double? PackagePercentWeight { get; set; }
         public int IdMeasureUnit { get; set; } = -1;
         public int IdCUM { get; set; } = -1;
         public int IdOriginLocation { get; set; } = -1;
@@ -236,7 +236,7 @@ namespace SupplyTrack.Objects
         public string ControlNumber { get; set; }
         public bool YMSRecepcion { get; set; }
         public int IdPackingListDetailO { get; set; } = -1;
-        public int CantidadXEmpaque { get; set; }
+        public int? CantidadXEmpaque { get; set; }
         public int NetWeight { get; set; }
         public int IdModel { get; set; } = -1;
         public int IdDetalleFactura { get; set; } = -1;

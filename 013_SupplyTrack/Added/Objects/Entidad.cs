@@ -47,7 +47,7 @@ namespace SupplyTrack.Objects
         public int Vinculo { get; set; }
         public decimal ToleranciaCantidad { get; set; }
         public int IdTimeZone { get; set; }
-        public string EntityType { get; set; }
+        public EntityObjectType EntityType { get; set; }
         public string Neighborhood { get; set; }
         public int IdCurrency { get; set; }
         public string Type { get; set; }

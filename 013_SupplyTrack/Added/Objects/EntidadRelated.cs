@@ -91,6 +91,15 @@ namespace SupplyTrack.Objects
             return Choose(list, rfc, name, cp, street, a => a.IdEntidad);
         }
 
+        /// <summary>As above; when the data leaves more than one entity, the given company wins if it has that RFC.</summary>
+        public static int? ChooseEntityID(IList<AlternativeAddress> list, string rfc, string name, string cp, string street, int? idCompany)
+        {
+            int? id = ChooseEntityID(list, rfc, name, cp, street);
+            if (id == null && idCompany.HasValue && list != null && list.Any(a => a.IdEntidad == idCompany && StringHelper.HumanEquals(a.RFC, rfc)))
+                return idCompany;
+            return id;
+        }
+
         /// <summary>The location the data stands for, or null when no single one matches.</summary>
         public static int? ChooseLocationID(IList<AlternativeAddress> list, string rfc, string name, string cp, string street)
         {

@@ -61,7 +61,7 @@ namespace SupplyTrack.Objects
         public bool Discharged { get; set; }
         public string EDocument { get; set; }
         public string Elaboro { get; set; }
-        public string Embalajes { get; set; }
+        public decimal Embalajes { get; set; }
         public string EmisorCiudad { get; set; }
         public string EmisorCodigoPostal { get; set; }
         public string EmisorDireccion { get; set; }
@@ -83,7 +83,7 @@ namespace SupplyTrack.Objects
         public DateTime FechaLiberacion { get; set; }
         public string FinalDestinationType { get; set; }
         public string FleteOtros { get; set; }
-        public string Fletes { get; set; }
+        public decimal Fletes { get; set; }
         public bool FungeCertificadoOrigen { get; set; }
         public bool Hazmat { get; set; }
         public int IdBanco { get; set; } = -1;
@@ -123,7 +123,7 @@ namespace SupplyTrack.Objects
         public string NumeroRelacionFacturas { get; set; }
         public string NumeroUbicacionClienteProveedor { get; set; }
         public string Observaciones { get; set; }
-        public string OtrosIncrementables { get; set; }
+        public decimal OtrosIncrementables { get; set; }
         public string RebillingType { get; set; }
         public string ReceptorCiudad { get; set; }
         public string ReceptorCodigoPostal { get; set; }
@@ -141,7 +141,7 @@ namespace SupplyTrack.Objects
         public bool ReOpen { get; set; }
         public int RequestCOVE { get; set; }
         public decimal Retenciones { get; set; }
-        public string Seguros { get; set; }
+        public decimal Seguros { get; set; }
         public string Sello { get; set; }
         public bool SentCity { get; set; }
         public bool SentCity2 { get; set; }

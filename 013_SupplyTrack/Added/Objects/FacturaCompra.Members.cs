@@ -56,7 +56,7 @@ namespace SupplyTrack.Objects
         public bool Discharged { get; set; }
         public string EDocument { get; set; }
         public string Elaboro { get; set; }
-        public string Embalajes { get; set; }
+        public decimal Embalajes { get; set; }
         public string EmisorCiudad { get; set; }
         public string EmisorCodigoPostal { get; set; }
         public string EmisorDireccion { get; set; }
@@ -79,7 +79,7 @@ namespace SupplyTrack.Objects
         public DateTime FechaLiberacion { get; set; }
         public string FinalDestinationType { get; set; }
         public string FleteOtros { get; set; }
-        public string Fletes { get; set; }
+        public decimal Fletes { get; set; }
         public bool Hazmat { get; set; }
         public int IdBanco { get; set; } = -1;
         public int IdCliente { get; set; } = -1;
@@ -99,12 +99,12 @@ namespace SupplyTrack.Objects
         public int IdUbicacionCompania { get; set; } = -1;
         public int IdUbicacionProveedor { get; set; } = -1;
         public decimal Impuestos { get; set; }
-        public string ImpuestoSobreImpuesto { get; set; }
+        public decimal ImpuestoSobreImpuesto { get; set; }
         public string IndicadorEstado { get; set; }
         public int LinkedDocsDetail { get; set; }
         public int LinkedDocsHeader { get; set; }
         public string Login { get; set; }
-        public List<object> LstRetentions { get; set; }
+        public IList<RelRetentionInvoice> LstRetentions { get; set; }
         public char ModoCreacion { get; set; }
         public string Motivo { get; set; }
         public string MotivoTraslado { get; set; }
@@ -116,7 +116,7 @@ namespace SupplyTrack.Objects
         public string NumeroFactura { get; set; }
         public string NumeroRelacionFacturas { get; set; }
         public string Observaciones { get; set; }
-        public string OtrosIncrementables { get; set; }
+        public decimal OtrosIncrementables { get; set; }
         public string RebillingType { get; set; }
         public string ReceptorCiudad { get; set; }
         public string ReceptorCodigoPostal { get; set; }
@@ -134,7 +134,7 @@ namespace SupplyTrack.Objects
         public string RefServicioAlmacen { get; set; }
         public int RequestCOVE { get; set; }
         public decimal Retenciones { get; set; }
-        public string Seguros { get; set; }
+        public decimal Seguros { get; set; }
         public string Sello { get; set; }
         public string Serie { get; set; }
         public char Status { get; set; }
@@ -146,13 +146,13 @@ namespace SupplyTrack.Objects
         public decimal Total { get; set; }
         public decimal TotalGrossWeight { get; set; }
         public decimal TotalNetWeight { get; set; }
-        public string TypeMiscelaneous { get; set; }
+        public bool? TypeMiscelaneous { get; set; }
         public string UserRequestCOVE { get; set; }
         public string UUID { get; set; }
         public decimal ValorDolar { get; set; }
         public decimal ValorMateriales { get; set; }
         public decimal ValorSeguros { get; set; }
-        public int ValorServicios { get; set; }
+        public decimal ValorServicios { get; set; }
         public string DCliente { get; set; }
         public string DProveedor { get; set; }
         public string DocumentosTransporte { get; set; }

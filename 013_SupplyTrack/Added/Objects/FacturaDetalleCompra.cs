@@ -41,7 +41,7 @@ namespace SupplyTrack.Objects
         public decimal Importe { get; set; }
         public decimal Impuesto { get; set; }
         public IList<SupplyTrack.Objects.Tax> Impuestos { get; set; }
-        public string ImpuestoSobreImpuesto { get; set; }
+        public decimal ImpuestoSobreImpuesto { get; set; }
         public int Item { get; set; }
         public string Model { get; set; }
         public decimal NetWeight { get; set; }
@@ -49,7 +49,7 @@ namespace SupplyTrack.Objects
         public string NumeroRelacionFacturas { get; set; }
         public IList<SupplyTrack.Objects.PartModelSerialNumber> NumerosSerie { get; set; }
         public string NumerosSerieDML { get; set; }
-        public string PackagePercentWeight { get; set; }
+        public double PackagePercentWeight { get; set; }
         public string PIN { get; set; }
         public decimal PrecioUnitario { get; set; }
         public string ReferenceNumber { get; set; }

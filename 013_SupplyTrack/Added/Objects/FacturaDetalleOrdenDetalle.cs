@@ -8,7 +8,7 @@ namespace SupplyTrack.Objects
     public class FacturaDetalleOrdenDetalle
     {
         public decimal Cantidad { get; set; }
-        public int CantidadEmbarcadaUMP { get; set; }
+        public decimal CantidadEmbarcadaUMP { get; set; }
         public DateTime FechaAplicacion { get; set; }
         public int IdDetalleFactura { get; set; } = -1;
         public int IdMaxMinEvent { get; set; } = -1;

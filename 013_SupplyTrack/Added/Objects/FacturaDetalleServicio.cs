@@ -38,7 +38,7 @@ namespace SupplyTrack.Objects
         public decimal Importe { get; set; }
         public decimal Impuesto { get; set; }
         public IList<SupplyTrack.Objects.Tax> Impuestos { get; set; }
-        public string ImpuestoSobreImpuesto { get; set; }
+        public decimal ImpuestoSobreImpuesto { get; set; }
         public int Item { get; set; }
         public string KeyProperty { get; set; }
         public IList<SupplyTrack.Objects.Insurance> LstInsurace { get; set; }
@@ -64,7 +64,7 @@ namespace SupplyTrack.Objects
         public decimal TotalImpuesto { get; set; }
         public decimal TotalServiceCurrency { get; set; }
         public bool TransportDocumentsEnabled { get; set; }
-        public string UnitaryPrice { get; set; }
+        public decimal UnitaryPrice { get; set; }
         public string Culture { get; set; }
     }
 }

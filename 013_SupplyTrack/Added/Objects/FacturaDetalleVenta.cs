@@ -38,7 +38,7 @@ namespace SupplyTrack.Objects
         public string ImportPedimento { get; set; }
         public decimal Impuesto { get; set; }
         public IList<SupplyTrack.Objects.Tax> Impuestos { get; set; }
-        public string ImpuestoSobreImpuesto { get; set; }
+        public decimal ImpuestoSobreImpuesto { get; set; }
         public string InboundControlNumber { get; set; }
         public int Item { get; set; }
         public DateTime LastDateSendByImportPedimento { get; set; }
@@ -49,9 +49,9 @@ namespace SupplyTrack.Objects
         public string NumeroRelacionFacturas { get; set; }
         public IList<SupplyTrack.Objects.PartModelSerialNumber> NumerosSerie { get; set; }
         public string NumerosSerieDML { get; set; }
-        public float PackagePercentWeight { get; set; }
+        public double PackagePercentWeight { get; set; }
         public string PIN { get; set; }
-        public string PrecioUnitario { get; set; }
+        public decimal PrecioUnitario { get; set; }
         public decimal? Rate { get; set; }
         public string ReferenceNumber { get; set; }
         public DateTime ReleaseDate { get; set; }

@@ -8,7 +8,7 @@ namespace SupplyTrack.Objects
     {
         public bool Activo { get; set; }
         public string Adenda { get; set; }
-        public string Anticipos { get; set; }
+        public decimal Anticipos { get; set; }
         public string ApprovalNumber { get; set; }
         public bool AuthorizedAuto { get; set; }
         public string AutorizadoPor { get; set; }
@@ -54,11 +54,11 @@ namespace SupplyTrack.Objects
         public string DeliverToStreet { get; set; }
         public string DeliverToTaxId { get; set; }
         public string DeliveryNumber { get; set; }
-        public List<object> DetallesServicios { get; set; }
+        public IList<FacturaDetalleServicio> DetallesServicios { get; set; }
         public bool Discharged { get; set; }
         public string EDocument { get; set; }
         public string Elaboro { get; set; }
-        public string Embalajes { get; set; }
+        public decimal Embalajes { get; set; }
         public string EmisorCiudad { get; set; }
         public string EmisorCodigoPostal { get; set; }
         public string EmisorDireccion { get; set; }
@@ -71,7 +71,7 @@ namespace SupplyTrack.Objects
         public string EmisorNeighborhood { get; set; }
         public string EmisorRazonSocial { get; set; }
         public string EmisorStreet { get; set; }
-        public int EmisorTaxId { get; set; }
+        public string EmisorTaxId { get; set; }
         public int EstatusEmbarque { get; set; }
         public bool ExtraCharges { get; set; }
         public decimal FactorMoneda { get; set; }
@@ -80,7 +80,7 @@ namespace SupplyTrack.Objects
         public DateTime FechaFactura { get; set; }
         public DateTime FechaLiberacion { get; set; }
         public string FinalDestinationType { get; set; }
-        public string Fletes { get; set; }
+        public decimal Fletes { get; set; }
         public int IdBanco { get; set; } = -1;
         public int IdCliente { get; set; } = -1;
         public int IdCompanyShipper { get; set; } = -1;
@@ -97,12 +97,12 @@ namespace SupplyTrack.Objects
         public int IdUbicacionCompania { get; set; } = -1;
         public int IdUbicacionProveedor { get; set; } = -1;
         public decimal Impuestos { get; set; }
-        public string ImpuestoSobreImpuesto { get; set; }
+        public decimal ImpuestoSobreImpuesto { get; set; }
         public string IndicadorEstado { get; set; }
         public int LinkedDocsDetail { get; set; }
         public int LinkedDocsHeader { get; set; }
         public string Login { get; set; }
-        public List<object> LstRetentions { get; set; }
+        public IList<RelRetentionInvoice> LstRetentions { get; set; }
         public char ModoCreacion { get; set; }
         public string Motivo { get; set; }
         public string MotivoTraslado { get; set; }
@@ -114,7 +114,7 @@ namespace SupplyTrack.Objects
         public string NumeroFactura { get; set; }
         public string NumeroRelacionFacturas { get; set; }
         public string Observaciones { get; set; }
-        public string OtrosIncrementables { get; set; }
+        public decimal OtrosIncrementables { get; set; }
         public string RebillingType { get; set; }
         public string ReceptorCiudad { get; set; }
         public string ReceptorCodigoPostal { get; set; }
@@ -132,7 +132,7 @@ namespace SupplyTrack.Objects
         public string RefServicioAlmacen { get; set; }
         public string RequestCOVE { get; set; }
         public decimal Retenciones { get; set; }
-        public string Seguros { get; set; }
+        public decimal Seguros { get; set; }
         public string Sello { get; set; }
         public string Serie { get; set; }
         public char Status { get; set; }
@@ -144,12 +144,12 @@ namespace SupplyTrack.Objects
         public decimal Total { get; set; }
         public decimal TotalGrossWeight { get; set; }
         public decimal TotalNetWeight { get; set; }
-        public string TypeMiscelaneous { get; set; }
+        public bool? TypeMiscelaneous { get; set; }
         public string UUID { get; set; }
         public decimal ValorDolar { get; set; }
         public decimal ValorMateriales { get; set; }
         public decimal ValorSeguros { get; set; }
-        public int ValorServicios { get; set; }
+        public decimal ValorServicios { get; set; }
         public string DCliente { get; set; }
         public string DProveedor { get; set; }
         public int IdInvoiceERPType { get; set; }

@@ -40,7 +40,7 @@ namespace SupplyTrack.Objects
         public bool LastInvoice { get; set; }
         public int IdYMSReception { get; set; } = -1;
         public int IdIncoterm { get; set; } = -1;
-        public string Temporary { get; set; } = string.Empty;
+        public bool Temporary { get; set; }
         public int IdCondicionPago { get; set; } = -1;
         public string ModoCreacion { get; set; } = string.Empty;
         public string NumeroSerie { get; set; } = string.Empty;
@@ -119,7 +119,7 @@ namespace SupplyTrack.Objects
         public bool NoRelDetalleorden { get; set; }
         public int IdPedimento { get; set; } = -1;
         public int IdCompania { get; set; } = -1;
-        public string UnitPrice { get; set; } = string.Empty;
+        public decimal UnitPrice { get; set; }
         public string NumeroFactura { get; set; } = string.Empty;
         public string SupplierCustomerNumber { get; set; } = string.Empty;
         public string eDocumentDetail { get; set; } = string.Empty;
@@ -248,8 +248,8 @@ namespace SupplyTrack.Objects
         public DateTime FechaPagoF { get; set; }
         public DateTime FechaCreacionF { get; set; }
         public string Value { get; set; } = string.Empty;
-        public string PedimentoType { get; set; } = string.Empty;
-        public int IdPatentes { get; set; } = -1;
+        public int PedimentoType { get; set; } = -1;
+        public string IdPatentes { get; set; } = string.Empty;
         public int IdClavePedimento { get; set; } = -1;
         public int IdRegimen { get; set; } = -1;
         public string ValidationType { get; set; } = string.Empty;
@@ -269,7 +269,7 @@ namespace SupplyTrack.Objects
         public int IdProveedor { get; set; } = -1;
         public bool Activo { get; set; }
         public int IdDocumentoTransporte { get; set; } = -1;
-        public string SinFacturar { get; set; } = string.Empty;
+        public bool SinFacturar { get; set; }
         public int IdOrden { get; set; } = -1;
         public int IdPackageContent { get; set; } = -1;
         public bool PendingForWMS { get; set; }
@@ -442,16 +442,16 @@ namespace SupplyTrack.Objects
         public string Type { get; set; } = string.Empty;
         public string IdCompany { get; set; } = string.Empty;
         public int IdDestruction { get; set; } = -1;
-        public string OperationType { get; set; } = string.Empty;
+        public int OperationType { get; set; } = -1;
         public int IdImportExportForm { get; set; } = -1;
         public int IdInputCustomsForm { get; set; } = -1;
-        public int IdInputCustomsFormDetail { get; set; } = -1;
+        public int? IdInputCustomsFormDetail { get; set; }
         public int IdOutputCustomsForm { get; set; } = -1;
-        public int IdOutputCustomsFormDetail { get; set; } = -1;
-        public int IdPartida { get; set; } = -1;
+        public int? IdOutputCustomsFormDetail { get; set; }
+        public int? IdPartida { get; set; }
         public bool Rollbacked { get; set; }
-        public int IdRemesa { get; set; } = -1;
-        public int IdRemesaDetail { get; set; } = -1;
+        public int? IdRemesa { get; set; }
+        public int? IdRemesaDetail { get; set; }
         public int IdCompaniaOBRILIO { get; set; } = -1;
         public DateTime ModifiedDate { get; set; }
         public string IDInvoiceOut { get; set; } = string.Empty;

@@ -8,10 +8,10 @@ namespace SupplyTrack.Objects
     public class GLOSAFilesLoadedItem
     {
         public string FileName { get; set; }
-        public int FileRegisters { get; set; }
+        public int? FileRegisters { get; set; }
         public int IdFile { get; set; } = -1;
         public int IdFileItem { get; set; } = -1;
-        public int ProcessedRegisters { get; set; }
+        public int? ProcessedRegisters { get; set; }
         public DateTime UploadDate { get; set; }
     }
 }

@@ -13,7 +13,7 @@ namespace SupplyTrack.Objects
         public string Identificador { get; set; }
         public int IdIdentificador { get; set; } = -1;
         public int IdIdentificadoresXPedimento { get; set; } = -1;
-        public int IdPartida { get; set; } = -1;
+        public int? IdPartida { get; set; }
         public int IdPrepedimento { get; set; } = -1;
         public char Origen { get; set; }
         public string Descripcion { get; set; }

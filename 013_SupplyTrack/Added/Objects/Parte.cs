@@ -14,7 +14,7 @@ namespace SupplyTrack.Objects
         public string FullDescription { get; set; }
         public string Height { get; set; }
         public int IdAnexo { get; set; } = -1;
-        public int? IdFraccion { get; set; }
+        public int IdFraccion { get; set; }
         public int IdGroup { get; set; } = -1;
         public int IdPais { get; set; } = -1;
         public int IdParte { get; set; } = -1;

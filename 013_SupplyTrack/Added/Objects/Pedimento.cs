@@ -166,7 +166,7 @@ namespace SupplyTrack.Objects
         public string UbicacionPedimentoTipoUbicacion { get; set; }
         public string UseElectronicPayment { get; set; }
         public decimal ValorAduana { get; set; }
-        public string ValorComercial { get; set; }
+        public decimal ValorComercial { get; set; }
         public decimal ValorUSD { get; set; }
         public string ClavePedimentoRectificado { get; set; }
         public bool? Closed { get; set; }

@@ -70,15 +70,15 @@ namespace SupplyTrack.Objects
         public decimal ConfirmedQuantity { get; set; }
         public DateTime? FinalConfirmedDate { get; set; }
         public decimal FinalConfirmedQuantity { get; set; }
-        public DateTime FinalConfirmationDate { get; set; }
+        public DateTime? FinalConfirmationDate { get; set; }
         public bool Firm { get; set; }
         public bool Selected { get; set; }
-        public int ReceivedQuantity { get; set; }
+        public decimal ReceivedQuantity { get; set; }
         public decimal Accumulated { get; set; }
         public decimal Variation { get; set; }
         public DateTime DockCloseTime { get; set; }
         public DateTime ConfirmationDate { get; set; }
-        public DateTime AuthorizationDate { get; set; }
+        public DateTime? AuthorizationDate { get; set; }
         public int IdReleaseDetailP { get; set; } = -1;
         public string FinalConfirmedBy { get; set; }
         public string FinalAuthorizedBy { get; set; }

@@ -20,7 +20,7 @@ namespace SupplyTrack.BLL
             Objects.AVCAPI.PostAVC jsonAVC = new Objects.AVCAPI.PostAVC();
             jsonAVC = LoadObjectPostAVC(idAVC);
 
-            ExternalAPIBLL bll = new ExternalAPIBLL(CurrentUser);
+            ExternalAPIBLL bll = new ExternalAPIBLL(li);
             int? dataCall = bll.GetAPIId("POSTAVC");
 
             Objects.ExternalAPI data = bll.Select(dataCall.Value);
@@ -34,7 +34,7 @@ namespace SupplyTrack.BLL
                             );
             }
 
-            DocumentReferenceBLL documentbll = new DocumentReferenceBLL(CurrentUser);
+            DocumentReferenceBLL documentbll = new DocumentReferenceBLL(li);
             Objects.DocumentIdentifier dto = new Objects.DocumentIdentifier();
             dto.IdAVC = idAVC;
             Objects.DocumentReference documentTree = documentbll.EnsureReference(dto);
@@ -59,7 +59,7 @@ namespace SupplyTrack.BLL
 
                                     //Guarda en StatusANAMAVC
                                     Objects.AVCStatusANAM objStatusAVC = new Objects.AVCStatusANAM();
-                                    StatusANAMAVCBLL bllStatusAVC = new StatusANAMAVCBLL(CurrentUser);
+                                    StatusANAMAVCBLL bllStatusAVC = new StatusANAMAVCBLL(li);
                                     int code = Convert.ToInt32(result.StatusCode);
                                     objStatusAVC.IdAVC = idAVC;
                                     objStatusAVC.Active = true;
@@ -72,7 +72,7 @@ namespace SupplyTrack.BLL
                                     int idStatusAVC = bllStatusAVC.InsertStatusANAMAVC(objStatusAVC);
 
                                     //Guarda en MessageAVC
-                                    MessageAVCBLL bllMessageAVC = new MessageAVCBLL(CurrentUser);
+                                    MessageAVCBLL bllMessageAVC = new MessageAVCBLL(li);
                                     SupplyTrack.Objects.AVCMessage objMessage = new Objects.AVCMessage();
                                     objMessage.Active = true;
                                     objMessage.IdAVC = idAVC;
@@ -92,7 +92,7 @@ namespace SupplyTrack.BLL
                                     int ididMessage = bllMessageAVC.InsertMessageAVC(objMessage);
 
                                     //Actualiza AVC.IdLastStatusAVCML por SENTD
-                                    StatusAVCMLBLL bllStatusAVCML = new StatusAVCMLBLL(CurrentUser);
+                                    StatusAVCMLBLL bllStatusAVCML = new StatusAVCMLBLL(li);
                                     string SENTD = "SENTD";
                                     int idLastStatusAVCML = bllStatusAVCML.SelectStatusAVCMLByCode(SENTD).IdStatusAVCML;
                                     DateTime fecha = DateTime.Now;

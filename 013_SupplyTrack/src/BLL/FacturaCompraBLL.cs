@@ -7,7 +7,7 @@ using System.Xml;
 using System.Linq;
 using Brimelor.DataAccessLayer;
 using SupplyTrack.DAL;
-using SupplyTrack.DAL.DataContext;
+//using SupplyTrack.DAL.DataContext; (declared by no file)
 using SupplyTrack.Exceptions;
 using SupplyTrack.Objects;
 using SupplyTrack.Tools;

@@ -8,7 +8,7 @@ using SupplyTrack.Objects;
 using SupplyTrack.Tools;
 using BrimelorD.Logic.Purchases;
 using BrimelorD.Logic.Reporting;
-using SupplyTrack.BLL.Inventory;
+//using SupplyTrack.BLL.Inventory; (declared by no file)
 using SupplyTrack.BLL.Controlling.Inventory;
 using SupplyTrack.InventoryEngine;
 using SupplyTrack.Objects.Balance;
@@ -16,7 +16,7 @@ using SupplyTrack.Objects.DataSeparatedStructure;
 using SupplyTrack.BLL.Logistics;
 using SupplyTrack.InventoryEngine.Scenario;
 using SupplyTrack.InventoryEngine.FOC;
-using SupplyTrack.InventoryEngine.Discharge;
+//using SupplyTrack.InventoryEngine.Discharge; (declared by no file)
 using SupplyTrack.Objects.Generics;
 using System.Collections;
 using SupplyTrack.Objects.Sequence;
@@ -28,7 +28,7 @@ using SupplyTrack.Objects.Bancos;
 using Brimelor.Shared.Dto.Integrator;
 using System.Web.UI;
 using SupplyTrack.Objects.Dto;
-using SupplyTrack.InventoryEngine.Balance;
+//using SupplyTrack.InventoryEngine.Balance; (declared by no file)
 
 namespace SupplyTrack.BLL
 {

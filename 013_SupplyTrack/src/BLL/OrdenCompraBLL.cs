@@ -8,7 +8,9 @@ using SupplyTrack.Exceptions;
 using SupplyTrack.Objects;
 using SupplyTrack.Objects.WSV2;
 using SupplyTrack.Tools;
+#if false // SupplyTrack.Objects.Tracking is a class, not a namespace; this file uses nothing from it
 using SupplyTrack.Objects.Tracking;
+#endif
 using Brimelor.Shared.Enums;
 using XmlV2Class.Purchase_Order;
 using XmlV2Class.Order_Ack;

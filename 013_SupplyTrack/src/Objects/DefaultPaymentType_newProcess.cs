@@ -2,7 +2,7 @@ using System.Web;
 
 namespace SupplyTrack.Objects
 {
-    public class DefaultPaymentType
+    public partial class DefaultPaymentType
     {
         private int _idDefaultPaymentType;
         private int _idClave;

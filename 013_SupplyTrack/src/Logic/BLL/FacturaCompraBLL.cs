@@ -5,21 +5,21 @@ using System.Data;
 using System.Configuration;
 using SupplyTrack.Utilities;
 using System.Data.SqlClient;
-using SupplyTrack.Pages.Compras;
+//using SupplyTrack.Pages.Compras; (declared by no file)
 using SupplyTrack.Exceptions;
 using Brimelor.D.BLL.Centralizacion2.MayorizacionBLL;
-using DAL2Cntl;
+//using DAL2Cntl; (declared by no file)
 using Brimelor.D.Contracts.EntityObjects.SIGCMModels;
 using Brimelor.D.BLL.DataAccess;
 using Brimelor.D.Contracts.EntityObjects.UtilitiesModels;
 using Brimelor.D.Contracts.EntityObjects.EntityModels;
 using System.Data.SqlTypes;
 using SupplyTrack.DAL;
-using SupplyTrack.BLL.Inventario;
-using SupplyTrack.DAL.Inventario;
-using SupplyTrack.Objects.ComunObjects;
-using SupplyTrack.DAL.WebServices.Customs;
-using SupplyTrack.DAL.ADO.Customs;
+//using SupplyTrack.BLL.Inventario; (declared by no file)
+//using SupplyTrack.DAL.Inventario; (declared by no file)
+//using SupplyTrack.Objects.ComunObjects; (declared by no file)
+//using SupplyTrack.DAL.WebServices.Customs; (declared by no file)
+//using SupplyTrack.DAL.ADO.Customs; (declared by no file)
 using System.Linq;
 
 namespace SupplyTrack.BLL

@@ -9,7 +9,7 @@ using SupplyTrack.Objects;
 using System.Resources;
 using System.Xml.XPath;
 using SupplyTrack.Support;
-using SupplyTrack.Xml;
+//using SupplyTrack.Xml; (declared by no file)
 using BrimelorD.Logic;
 using SupplyTrack.Mailing;
 using System.Web;

@@ -3,7 +3,7 @@ using System.Linq;
 using SupplyTrack.DAL;
 using SupplyTrack.Objects;
 using SupplyTrack.Exceptions;
-using SupplyTrack.IO;
+//using SupplyTrack.IO; (declared by no file)
 using System;
 
 namespace SupplyTrack.BLL

@@ -12,6 +12,7 @@ using System.Net.Security;
 using Ionic.Zip;
 using RestSharp;
 using System.Globalization;
+using AVCAPI = SupplyTrack.Objects.AVCAPI;
 
 namespace SupplyTrack.BLL
 {

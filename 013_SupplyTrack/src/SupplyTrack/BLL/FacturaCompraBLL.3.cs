@@ -5,7 +5,7 @@ using SupplyTrack.DAL;
 using SupplyTrack.Exceptions;
 using SupplyTrack.Objects;
 using SupplyTrack.Utilities;
-using SupplyTrack.Utilities.Security;
+//using SupplyTrack.Utilities.Security; (declared by no file)
 
 namespace SupplyTrack.BLL
 {

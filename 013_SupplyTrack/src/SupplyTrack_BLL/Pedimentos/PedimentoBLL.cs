@@ -22,6 +22,7 @@ using SupplyTrack.Objects;
 using SupplyTrack.Tools;
 using XmlV2Class;
 using XmlV2Class.ElectronicPayment;
+using ElectronicPaymentResponse = XmlV2Class.ElectronicPayment.ElectronicPaymentResponse;
 
 namespace SupplyTrack.BLL
 {	

@@ -34,8 +34,10 @@ using Brimelor.ReportingService.Inventory;
 using Brimelor.ReportingService.Inventory.Entities;
 using Brimelor.ReportingService.Inventory.Wrappers;
 using System.Xml.Serialization;
+#if false // namespaces no part or package provides; nothing in this file uses them
 using WebService.Mensajeria.Vehiculo;
 using IXTETRO.Entities;
+#endif
 using Newtonsoft.Json;
 using System.Security.AccessControl;
 
@@ -58,7 +60,7 @@ namespace SupplyTrack.BLL
         /// <param name="idfile"></param>
         public void ProcessingFile552(int idfile, StreamReader reader, string identity, Dictionary<string, int> SATPedimentoMap, Dictionary<string, int> SATPedimentoPartidaMap)
         {
-            GLOSAFilesLoadedBLL file = new GLOSAFilesLoadedBLL(this.im);
+            GLOSAFilesLoadedBLL file = new GLOSAFilesLoadedBLL(this.li);
             GLOSAFilesLoadedItem fileitem = new GLOSAFilesLoadedItem();
             fileitem = file.InsertFileItem(idfile, identity);
 
@@ -282,7 +284,7 @@ namespace SupplyTrack.BLL
         /// <param name="idfile"></param>
         public void ProcessingFile553(int idfile, StreamReader reader, string identity, Dictionary<string, int> SATPedimentoMap, Dictionary<string, int> SATPedimentoPartidaMap)
         {
-            GLOSAFilesLoadedBLL file = new GLOSAFilesLoadedBLL(this.im);
+            GLOSAFilesLoadedBLL file = new GLOSAFilesLoadedBLL(this.li);
             GLOSAFilesLoadedItem fileitem = new GLOSAFilesLoadedItem();
             fileitem = file.InsertFileItem(idfile, identity);
 

@@ -4,7 +4,10 @@ namespace SupplyTrack.BLL
 	using System.Collections.Generic;
 	using SupplyTrack.Objects;
 	using SupplyTrack.DAL;
+#if false // namespace no part provides; nothing in this file uses it
 	using SupplyTrack.Common.Log;
+#endif
+	using VUCEM = SupplyTrack.Objects.VUCEM;
 	using SupplyTrack.Logwrapper;
 	using System.Web;
 	using System.Resources;

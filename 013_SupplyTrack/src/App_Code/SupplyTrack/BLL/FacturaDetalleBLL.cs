@@ -15,6 +15,8 @@ using SupplyTrack.Tools;
 using System.Data;
 using System.Data.SqlClient;
 using XmlV2Class.Prepedimento;
+using MeasureUnit = XmlV2Class.Prepedimento.MeasureUnit;
+using PedimentoItem = XmlV2Class.Prepedimento.PedimentoItem;
 using Brimelor.Shared.Enums;
 
 namespace SupplyTrack.BLL

@@ -33,7 +33,7 @@ namespace SupplyTrack.BLL
         /// <param name="SATPedimentoPartidaMap"></param>
         public void ProcessingFile558(int idfile, StreamReader reader, string identity, Dictionary<string, int> SATPedimentoMap, Dictionary<string, int> SATPedimentoPartidaMap)
         {
-            GLOSAFilesLoadedBLL bllGlosaFile = new GLOSAFilesLoadedBLL(Ctx);
+            GLOSAFilesLoadedBLL bllGlosaFile = new GLOSAFilesLoadedBLL(li);
             GLOSAFilesLoadedItem fileItem = new GLOSAFilesLoadedItem();
             fileItem = bllGlosaFile.InsertFileItem(idfile, identity);
             try
@@ -249,7 +249,7 @@ namespace SupplyTrack.BLL
         /// <param name="SATPedimentoMap"></param>
         public void ProcessingFile701(int idfile, StreamReader reader, string identity, Dictionary<string, int> SATPedimentoMap)
         {
-            GLOSAFilesLoadedBLL bllGlosaFile = new GLOSAFilesLoadedBLL(Ctx);
+            GLOSAFilesLoadedBLL bllGlosaFile = new GLOSAFilesLoadedBLL(li);
             GLOSAFilesLoadedItem fileItem = new GLOSAFilesLoadedItem();
             fileItem = bllGlosaFile.InsertFileItem(idfile, identity);
             try

@@ -12,8 +12,8 @@ using System.Web;
 using System.Collections;
 using System.Data;
 using System.Xml.Serialization;
-using TalmeRo.eHub.Common.Helpers;
-using TalmeRo.eHub.Common.CustomisationExtensions;
+//using TalmeRo.eHub.Common.Helpers; (declared by no file)
+//using TalmeRo.eHub.Common.CustomisationExtensions; (declared by no file)
 using TalmeRo.eHub.Adapter;
 using Brimelor.Shared.Interface;
 using SupplyTrack.ZenvaNix;

@@ -3,7 +3,7 @@ namespace SupplyTrack.Objects
     #region Headers
     #endregion
 
-    public class DefaultPaymentType : Generic
+    public partial class DefaultPaymentType : Generic
     {
 
 

@@ -7,7 +7,7 @@ using BrimelorD.Logic;
 using SupplyTrack.Exceptions;
 using System.Transactions;
 using Brimelor.Shared;
-using WidgetToControl.Web.ToolKit;
+//using WidgetToControl.Web.ToolKit; (declared by no file or reference)
 namespace SupplyTrack.BLL
 {
     /// <summary>

@@ -7,14 +7,14 @@ using SupplyTrack.BLL;
 using SupplyTrack.Objects;
 using SupplyTrack.DAL;
 using SupplyTrack.Exceptions;
-using SupplyTrack.BLL.Persepolis;
-using SupplyTrack.Purchases;
-using SupplyTrack.Shipping;
-using SupplyTrack.XML;
-using SupplyTrack.XMLv2;
+//using SupplyTrack.BLL.Persepolis; (declared by no file)
+//using SupplyTrack.Purchases; (declared by no file)
+//using SupplyTrack.Shipping; (declared by no file)
+//using SupplyTrack.XML; (declared by no file)
+//using SupplyTrack.XMLv2; (declared by no file)
 using System.Web;
 
-using NotifLoggerControl;
+//using NotifLoggerControl; (declared by no file)
 
 using InventoryEngine.Shared;
 

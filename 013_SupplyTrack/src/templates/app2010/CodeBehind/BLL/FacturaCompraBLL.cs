@@ -5,9 +5,9 @@ using System.Text;
 using SupplyTrack.Objects;
 using SupplyTrack.Objects.Common;
 using SupplyTrack.DAL;
-using SupplyTrack.Objects.Logic;
+//using SupplyTrack.Objects.Logic; (declared by no file)
 using SupplyTrack.Exceptions;
-using SupplyTrack.Objects.security;
+//using SupplyTrack.Objects.security; (declared by no file)
 using System.Xml;
 using System.Globalization;
 using System.Configuration;

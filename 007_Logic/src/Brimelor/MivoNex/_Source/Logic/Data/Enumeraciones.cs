@@ -72,7 +72,8 @@ namespace SupplyTrack.Enums
         LogErrors = 1,
         RemesaPendingToSendToCBS = 2,
         NotAvailableRemesaDetails = 3,
-        ErrorWhileSendingStatutsToCBS = 4
+        ErrorWhileSendingStatutsToCBS = 4,
+        FailedBecauseRemesasPending, UnexpectedError, FailedBecauseNecessaryDetailsForRemesaNotFound
     }
 
 
