@@ -5,7 +5,7 @@ using SupplyTrack.Objects;
 
 namespace SupplyTrack.DAL
 {
-    public class WorkScheduleHolidayDAL : GenericDAL<WorkScheduleHoliday, int, WorkScheduleHoliday>
+    public class WorkScheduleHolidayDAL : GenericDAL<WorkScheduleHoliday, int, WorkScheduleFinder>
     {
         public WorkScheduleHolidayDAL()
         {

@@ -17,7 +17,7 @@ namespace SupplyTrack.Objects
         public int IdCiudad { get; set; } = -1;
         public string Domicilio { get; set; }
         public string Descripcion { get; set; }
-        public string LstStatusWMS { get; set; }
+        public System.Collections.Generic.IList<StatusWMS> LstStatusWMS { get; set; }
         public bool Activo { get; set; }
         public string Ciudad { get; set; }
         public int IdEstado { get; set; } = -1;
@@ -251,7 +251,7 @@ namespace SupplyTrack.Objects
         public int IdDocumentoTransporte { get; set; } = -1;
         public string StrListIdException { get; set; }
         public string Culture { get; set; }
-        public string LstStatusWMS { get; set; }
+        public System.Collections.Generic.IList<StatusWMS> LstStatusWMS { get; set; }
         public string LstStorehouses { get; set; }
         public int IdLocationUnpack { get; set; } = -1;
         public int IdTransportDocument { get; set; } = -1;

@@ -495,7 +495,7 @@ namespace SupplyTrack.Objects
     {
         public int IdOrden { get; set; } = -1;
         public int Item { get; set; } = -1;
-        public bool Compra { get; set; }
+        public bool? Compra { get; set; }
         public int IdCompania { get; set; } = -1;
         public bool SoloDetalles { get; set; }
         public int IdPartesXOrdenCompra { get; set; } = -1;
@@ -505,7 +505,7 @@ namespace SupplyTrack.Objects
         public int IdProveedor { get; set; } = -1;
         public int IdPartModel { get; set; } = -1;
         public string NumeroPartePlanta { get; set; } = string.Empty;
-        public bool Service { get; set; }
+        public bool? Service { get; set; }
         public int IdReleaseOriginLocation { get; set; } = -1;
         public int IdReleaseDestinationLocation { get; set; } = -1;
         public char Type { get; set; }
@@ -514,7 +514,7 @@ namespace SupplyTrack.Objects
         public string NumeroParteProveedor { get; set; } = string.Empty;
         public int IdTipoMaterial { get; set; } = -1;
         public int IdDestinationLocation { get; set; } = -1;
-        public int IdProgramManager { get; set; } = -1;
+        public string IdProgramManager { get; set; }
         public string ReleaseNumber { get; set; } = string.Empty;
         public bool Open { get; set; }
         public bool RelatedToRelease { get; set; }

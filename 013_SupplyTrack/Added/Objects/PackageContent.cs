@@ -36,7 +36,7 @@ namespace SupplyTrack.Objects
         public IList<SupplyTrack.Objects.Orden> LstOrder { get; set; }
         public IList<SupplyTrack.Objects.Pedimento> LstPedimento { get; set; }
         public IList<SupplyTrack.Objects.Release> LstRelease { get; set; }
-        public string LstStatusWMS { get; set; }
+        public System.Collections.Generic.IList<StatusWMS> LstStatusWMS { get; set; }
         public IList<SupplyTrack.Objects.Storehouse> LstStorehouses { get; set; }
         public decimal QtyCUM { get; set; }
         public decimal ReceivedQuantity { get; set; }

@@ -27,12 +27,12 @@ namespace SupplyTrack.Objects
         public DateTime? DateAccepted { get; set; }
         public bool Closed { get; set; }
         public string AcceptedBy { get; set; }
-        public DateTime DateAcceptedFinal { get; set; }
+        public DateTime? DateAcceptedFinal { get; set; }
         public int IdSupplier { get; set; } = -1;
-        public string DateMax { get; set; }
+        public DateTime? DateMax { get; set; }
         public System.Collections.Generic.IList<ReleaseDetail> LstPreviuosFirmDetails { get; set; }
         public System.Collections.Generic.IList<ReleaseDetail> LstPreviousForeCastDetails { get; set; }
-        public DateTime DateAuthorizedFinal { get; set; }
+        public DateTime? DateAuthorizedFinal { get; set; }
         public DateTime DateCreated { get; set; }
         public string CreationMode { get; set; }
         public string FinalAuthorizedBy { get; set; }
@@ -41,7 +41,7 @@ namespace SupplyTrack.Objects
         public string OrderNumber { get; set; }
         public string FinalAcceptedBy { get; set; }
         public decimal OrderQuantity { get; set; }
-        public DateTime DateAuthorized { get; set; }
+        public DateTime? DateAuthorized { get; set; }
         public int IdCarrier { get; set; } = -1;
         public string Actor { get; set; }
         public string AuthorizedBy { get; set; }
@@ -49,7 +49,7 @@ namespace SupplyTrack.Objects
         public string ERPTransferNumber { get; set; }
         public int IdIncoterm { get; set; } = -1;
         public string PartModelNumber { get; set; }
-        public string LastTransference { get; set; }
+        public DateTime? LastTransference { get; set; }
         public int IdNextRelease { get; set; } = -1;
         public int IdReleaseDetail { get; set; } = -1;
         public bool Confirmed { get; set; }
@@ -76,8 +76,8 @@ namespace SupplyTrack.Objects
         public decimal ReceivedQuantity { get; set; }
         public decimal Accumulated { get; set; }
         public decimal Variation { get; set; }
-        public DateTime DockCloseTime { get; set; }
-        public DateTime ConfirmationDate { get; set; }
+        public DateTime? DockCloseTime { get; set; }
+        public DateTime? ConfirmationDate { get; set; }
         public DateTime? AuthorizationDate { get; set; }
         public int IdReleaseDetailP { get; set; } = -1;
         public string FinalConfirmedBy { get; set; }

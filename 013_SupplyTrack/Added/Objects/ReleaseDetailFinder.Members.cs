@@ -6,6 +6,6 @@ namespace SupplyTrack.Objects
 {
     public partial class ReleaseDetailFinder
     {
-        public DateTime dateFilter { get; set; }
+        public DateTime? dateFilter { get; set; }
     }
 }

@@ -12,5 +12,6 @@ namespace SupplyTrack.Objects
         public int IdStatusWMS { get; set; } = -1;
         public SupplyTrack.Objects.WSV2.Description[] Name { get; set; }
         public string StatusWMSDescription { get; set; }
+        public string Type { get; set; }
     }
 }

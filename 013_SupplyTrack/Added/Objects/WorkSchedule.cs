@@ -17,7 +17,7 @@ namespace SupplyTrack.Objects
         public bool Thursday { get; set; }
         public bool Tuesday { get; set; }
         public bool Wednesday { get; set; }
-        public List<SupplyTrack.Objects.WorkScheduleHoliday> WorkScheduleHolidays { get; set; }
+        public IList<SupplyTrack.Objects.WorkScheduleHoliday> WorkScheduleHolidays { get; set; }
         public int Year { get; set; }
     }
 }

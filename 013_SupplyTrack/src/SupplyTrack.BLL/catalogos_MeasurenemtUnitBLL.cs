@@ -172,7 +172,7 @@ namespace SupplyTrack.BLL
             int idCustomCode = 0;
             if (int.TryParse(code, out idCustomCode))
             {
-                toReturn.CustomCode = idCustomCode;
+                toReturn.CustomCode = idCustomCode.ToString();
             }
 
             return toReturn;

@@ -13,7 +13,7 @@ namespace SupplyTrack.Objects.WSV2
         public string ISOCity { get; set; }
         public string ISOCountry { get; set; }
         public string ISOState { get; set; }
-        public string[] Items { get; set; }
+        public object[] Items { get; set; }
         public string LocationNumber { get; set; }
         public string Type { get; set; }
         public string ZIPCode { get; set; }

@@ -7,17 +7,17 @@ namespace SupplyTrack.Objects.WSV2
     [Serializable]
     public class Purchase_Order_Item
     {
-        public string Blocked { get; set; }
+        public bool Blocked { get; set; }
         public string CompanyNumber { get; set; }
         public SupplyTrack.Objects.MeasureUnit CUM { get; set; }
-        public string CUMQuantity { get; set; }
+        public decimal CUMQuantity { get; set; }
         public DateTime DeliveryDate { get; set; }
         public string Item { get; set; }
         public string OrderNumber { get; set; }
         public string PartModel { get; set; }
         public SupplyTrack.Objects.MeasureUnit PUM { get; set; }
-        public string PUMQuantity { get; set; }
+        public decimal PUMQuantity { get; set; }
         public string SupplierNumber { get; set; }
-        public string UnitPrice { get; set; }
+        public decimal UnitPrice { get; set; }
     }
 }

@@ -10,6 +10,7 @@ using SupplyTrack.BLL;
 using System.Xml;
 
 using Altova.Types;
+using DateTime = System.DateTime;
 using XmlV2Class.Release_Order;
 using System.Collections;
 using SupplyTrack.Exceptions;

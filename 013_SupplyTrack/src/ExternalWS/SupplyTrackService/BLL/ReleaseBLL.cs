@@ -17,6 +17,7 @@ using System.Xml.Linq;
 using System.Xml;
 using XmlV2Class.Release_Confirmation;
 using SupplyTrack.Objects;
+using User = SupplyTrack.Objects.User;
 using SupplyTrack.Exceptions;
 #endregion
 
