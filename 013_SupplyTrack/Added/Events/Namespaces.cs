@@ -12,6 +12,5 @@ namespace SupplyTrack.Objects.Events { internal static class EventsNamespaceHold
 namespace SupplyTrack.Objects.Miscelaneous { internal static class EventsNamespaceHolder { } }
 namespace SupplyTrack.Objects.SearchFilter { internal static class EventsNamespaceHolder { } }
 namespace SupplyTrack.Objects.SearchResult { internal static class EventsNamespaceHolder { } }
-namespace SupplyTrack.Shared.Communication { internal static class EventsNamespaceHolder { } }
 namespace SupplyTrack.Shared.Objects { internal static class EventsNamespaceHolder { } }
 namespace SupplyTrack.Web.UserControls { internal static class EventsNamespaceHolder { } }

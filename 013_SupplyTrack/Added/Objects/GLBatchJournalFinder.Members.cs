@@ -6,10 +6,7 @@ namespace SupplyTrack.Objects
 {
     public partial class GLBatchJournalFinder
     {
-        public int IdRow { get; set; } = -1;
         public DateTime ReportDateEnd { get; set; }
         public DateTime ReportDateStart { get; set; }
-        public string ReportSource { get; set; }
-        public string ReportUser { get; set; }
     }
 }

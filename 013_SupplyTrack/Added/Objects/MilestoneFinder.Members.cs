@@ -6,9 +6,6 @@ namespace SupplyTrack.Objects
 {
     public partial class MilestoneFinder
     {
-        public string DocumentNumber { get; set; }
-        public int IdDocumentReference { get; set; } = -1;
-        public int IdMilestoneConfig { get; set; } = -1;
         public int IdSupplierCustomerTarget { get; set; } = -1;
     }
 }

@@ -6,8 +6,6 @@ namespace SupplyTrack.Objects
 {
     public partial class ResultNotDischargeView
     {
-        public int IdRow { get; set; } = -1;
-        public string Reason { get; set; }
         public string RequiredQty { get; set; }
         public string ScrapQty { get; set; }
         public string WasteQty { get; set; }

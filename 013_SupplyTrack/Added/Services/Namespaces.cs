@@ -32,5 +32,4 @@ namespace SupplyTrack.Objects.Interfaces { internal static class ServicesNamespa
 namespace SupplyTrack.Objects.Reporting { internal static class ServicesNamespaceHolder { } }
 namespace SupplyTrack.Objects.Requerimientos { internal static class ServicesNamespaceHolder { } }
 namespace SupplyTrack.Objects.Utilerias { internal static class ServicesNamespaceHolder { } }
-namespace SupplyTrack.Validators { internal static class ServicesNamespaceHolder { } }
 namespace SupplyTrack.Web.Clases { internal static class ServicesNamespaceHolder { } }
