@@ -17,6 +17,7 @@ namespace SupplyTrack.Exceptions
     /// <summary>A rule of the business was not met: the message (or its resource key) is shown to the user.</summary>
     public class SupplyTrackValidationException : SupplyTrackException
     {
+        public SupplyTrackValidationException() { }
         public SupplyTrackValidationException(string message) : base(message) { }
         public SupplyTrackValidationException(string message, Exception inner) : base(message, inner) { }
         public SupplyTrackValidationException(Exception inner) : base(inner == null ? null : inner.Message, inner) { }

@@ -11,7 +11,7 @@ using SupplyTrack.Objects;
 
 namespace SupplyTrack
 {
-    public class SupplyTrackPage : System.Web.UI.Page
+    public partial class SupplyTrackPage : System.Web.UI.Page
     {
         /// <summary>Name of the request field that carries a postback's argument (Request.Params[postEventArgumentID]).</summary>
         protected string postEventArgumentID { get { return "__EVENTARGUMENT"; } }

@@ -1,5 +1,6 @@
 -- SupplyTrack on MariaDB (sql_mode=MSSQL, standing in for SQL Server): the tables that the start path uses
--- (sign-in, access rights, welcome page, menu, action and error logs, scheduled tasks), in their plainest form.
+-- (sign-in, access rights, welcome page, menu, action and error logs, scheduled tasks) and the BLL rules of
+-- tests/013_BLL (discharge scenarios, pedimentos, service invoices, release configurations), in their plainest form.
 -- Re-runnable: every table is created only when missing.
 
 -- Companies, customers, suppliers... (Tipo 'C' = company)
@@ -189,4 +190,112 @@ CREATE TABLE IF NOT EXISTS ProcessingFiles (
   IdProcessingFile INT NOT NULL AUTO_INCREMENT PRIMARY KEY,
   ProcessStatusType VARCHAR(50) NULL,
   LastModificationDateUTC DATETIME NULL
+);
+
+-- Discharge scenarios of a company (DischargeScenarioDAL); PresetCode names the DischargeScenarioPreset a scenario
+-- stands for (NULL: none)
+CREATE TABLE IF NOT EXISTS DischargeScenario (
+  IdScenario INT NOT NULL AUTO_INCREMENT PRIMARY KEY,
+  IdCompany INT NOT NULL,
+  Name VARCHAR(100) NOT NULL,
+  PresetCode VARCHAR(50) NULL,
+  Active TINYINT(1) NOT NULL DEFAULT 1
+);
+
+-- Pedimentos as the SAT holds them (GLOSA files and other sources, SATPedimentoDAL): every version of a pedimento
+-- (patente, numero, aduana) is a row; the newest is the one last modified
+CREATE TABLE IF NOT EXISTS SAT_Pedimento (
+  IdSATPedimento INT NOT NULL AUTO_INCREMENT PRIMARY KEY,
+  PatenteAduanal VARCHAR(4) NOT NULL,
+  NumeroPedimento VARCHAR(7) NOT NULL,
+  AduanaDespacho VARCHAR(3) NOT NULL,
+  ClaveDocumento VARCHAR(3) NULL,
+  ClaveTipoOperacion VARCHAR(1) NULL,
+  RfcContribuyente VARCHAR(13) NULL,
+  DataSource CHAR(1) NOT NULL DEFAULT 'G',
+  IdCompany INT NULL,
+  IdGLOSAFilesLoaded INT NULL,
+  FechaPago DATETIME NULL,
+  Impuestos DECIMAL(18,2) NULL,
+  ModifiedDate DATETIME NOT NULL DEFAULT CURRENT_TIMESTAMP
+);
+
+-- Services a service invoice charges (CatServiceDAL)
+CREATE TABLE IF NOT EXISTS CatService (
+  IdService INT NOT NULL AUTO_INCREMENT PRIMARY KEY,
+  IdCompany INT NULL,
+  IdAnnex INT NULL,
+  ServiceNumber VARCHAR(20) NULL,
+  Name VARCHAR(100) NOT NULL,
+  Description VARCHAR(200) NULL,
+  Active TINYINT(1) NOT NULL DEFAULT 1
+);
+
+-- Invoices (FacturaDAL): the currency the invoice is in
+CREATE TABLE IF NOT EXISTS Factura (
+  IdFactura INT NOT NULL AUTO_INCREMENT PRIMARY KEY,
+  NumeroFactura VARCHAR(50) NULL,
+  IdCompania INT NULL,
+  IdMoneda INT NOT NULL,
+  Estatus INT NOT NULL DEFAULT 0
+);
+
+-- Exchange rates from one currency to another (TipoCambioDAL)
+CREATE TABLE IF NOT EXISTS TipoCambio (
+  IdTipoCambio INT NOT NULL AUTO_INCREMENT PRIMARY KEY,
+  IdCompania INT NULL,
+  IdMonedaOrigen INT NOT NULL,
+  IdMonedaDestino INT NOT NULL,
+  TipoDeCambio DECIMAL(18,6) NOT NULL,
+  FechaInicial DATETIME NULL,
+  FechaFinal DATETIME NULL
+);
+
+-- The service lines of an invoice (InvoiceServiceDetailDAL): amounts in the invoice's currency, Item numbered by tens
+CREATE TABLE IF NOT EXISTS InvoiceServiceDetail (
+  IdInvoiceServiceDetail INT NOT NULL AUTO_INCREMENT PRIMARY KEY,
+  IdInvoice INT NOT NULL,
+  Item INT NOT NULL,
+  IdService INT NOT NULL,
+  IdAnnex INT NOT NULL,
+  IdCurrency INT NULL,
+  Quantity DECIMAL(18,4) NOT NULL,
+  UnitaryPrice DECIMAL(18,4) NOT NULL,
+  Amount DECIMAL(18,4) NOT NULL,
+  Tax DECIMAL(18,4) NOT NULL DEFAULT 0,
+  Total DECIMAL(18,4) NOT NULL,
+  TotalServiceCurrency DECIMAL(18,4) NOT NULL,
+  ExchangeRate DECIMAL(18,6) NULL,
+  CurrencyConversion DECIMAL(18,6) NULL,
+  Comments VARCHAR(500) NULL,
+  Domestic TINYINT(1) NOT NULL DEFAULT 0,
+  Own TINYINT(1) NOT NULL DEFAULT 0,
+  IdContract INT NULL,
+  Buyer VARCHAR(50) NULL
+);
+
+-- Release (delivery) configurations (ReleaseConfigurationDAL): how many events, how much per event, between which
+-- locations, for which part, from InitialDate to FinalDate (NULL: open); a location or part not given is -1
+CREATE TABLE IF NOT EXISTS EC_CONFIGURACION_ENTREGA (
+  IdReleaseConfiguration INT NOT NULL AUTO_INCREMENT PRIMARY KEY,
+  IdCompany INT NOT NULL,
+  IdSupplierLocation INT NOT NULL DEFAULT -1,
+  IdCustomerLocation INT NOT NULL DEFAULT -1,
+  IdOriginLocation INT NOT NULL DEFAULT -1,
+  IdDestinationLocation INT NOT NULL DEFAULT -1,
+  IdPartModel INT NOT NULL DEFAULT -1,
+  IdPackageSetting INT NOT NULL DEFAULT -1,
+  InitialDate DATETIME NULL,
+  FinalDate DATETIME NULL,
+  NumberFirmEvents INT NOT NULL DEFAULT 0,
+  NumberForecastEvents INT NULL,
+  MaxTimeBetweenEvents DECIMAL(18,4) NOT NULL DEFAULT 0,
+  UMTime VARCHAR(1) NULL,
+  Prefix VARCHAR(20) NULL,
+  AutomaticGenerationEvents TINYINT(1) NOT NULL DEFAULT 0,
+  QuantityPerEvent DECIMAL(18,4) NOT NULL DEFAULT 0,
+  Type VARCHAR(1) NULL,
+  GenerateNewRelease TINYINT(1) NOT NULL DEFAULT 0,
+  GenerateNumberConsecutives TINYINT(1) NOT NULL DEFAULT 0,
+  Active TINYINT(1) NOT NULL DEFAULT 1
 );

@@ -69,3 +69,60 @@ namespace XmlV2Class.Prepedimento
 	}
 	public partial class PedimentosType : TypeBase<PedimentosType> { public PedimentosType(XmlNode init) : base(init) { } }
 }
+namespace XmlV2Class.Part_by_Supplier
+{
+	// the document of the Part-by-Supplier schema, whose root type its TypeInfo names Part_by_Supplier (members Containers,
+	// Currencies, Entities, Locations, PackageSettings, PartsModels, Payment_Terms, PurchaseOrders, Result, Services);
+	// 013 only loads it (PartsXSupplierBLL.LoadXML) and reads the nodes through XmlDocument.
+	public class Part_by_Supplier : DocumentBase
+	{
+		public Part_by_Supplier(XmlNode init) : base(init) { }
+		public static Part_by_Supplier LoadFromFile(string filename) { return new Part_by_Supplier(XmlTreeOperations.LoadDocument(filename)); }
+		public static Part_by_Supplier LoadFromString(string xmlstring) { return new Part_by_Supplier(XmlTreeOperations.LoadXml(xmlstring)); }
+		public static Part_by_Supplier CreateDocument() { return CreateDocument("UTF-8"); }
+		public static Part_by_Supplier CreateDocument(string encoding) { return new Part_by_Supplier(NewDocument(encoding)); }
+		// the generated classes of this schema (XmlV2ClassClasses.cs) name the type info Part_by_Supplier.Part_by_Supplier_TypeInfo,
+		// which inside this namespace now resolves through this class: it is the schema's Part_by_Supplier_TypeInfo.
+		public class Part_by_Supplier_TypeInfo : global::XmlV2Class.Part_by_Supplier.Part_by_Supplier_TypeInfo { }
+	}
+}
+namespace XmlV2Class.Pre_Packing_List
+{
+	// the document of the Pre-Packing-List schema, whose root type its TypeInfo names Pre_Packing_List; 013 loads it and
+	// reads its PrePackingLists (PrePackingListBLL).
+	public class Pre_Packing_List : DocumentBase
+	{
+		public MemberElement<PrePackingListsType> PrePackingLists;
+		public Pre_Packing_List(XmlNode init) : base(init) { PrePackingLists = new MemberElement<PrePackingListsType>(this, global::XmlV2Class.Pre_Packing_List.Pre_Packing_List_TypeInfo.binder.Members[global::XmlV2Class.Pre_Packing_List.Pre_Packing_List_TypeInfo._altova_mi_altova_Pre_Packing_List_altova_PrePackingLists], n => new PrePackingListsType(n)); }
+		public static Pre_Packing_List LoadFromFile(string filename) { return new Pre_Packing_List(XmlTreeOperations.LoadDocument(filename)); }
+		public static Pre_Packing_List LoadFromString(string xmlstring) { return new Pre_Packing_List(XmlTreeOperations.LoadXml(xmlstring)); }
+		public static Pre_Packing_List CreateDocument() { return CreateDocument("UTF-8"); }
+		public static Pre_Packing_List CreateDocument(string encoding) { return new Pre_Packing_List(NewDocument(encoding)); }
+		// the generated classes of this schema name the type info Pre_Packing_List.Pre_Packing_List_TypeInfo, which inside
+		// this namespace now resolves through this class: it is the schema's Pre_Packing_List_TypeInfo.
+		public class Pre_Packing_List_TypeInfo : global::XmlV2Class.Pre_Packing_List.Pre_Packing_List_TypeInfo { }
+	}
+}
+namespace XmlV2Class.Logistic_Invoice
+{
+	// the document of the Logistic-Invoice schema, whose root type its TypeInfo names Logistic_Invoice; 013 loads it and
+	// reads its LogisticInvoices (FacturaCompraBLL).
+	public class Logistic_Invoice : DocumentBase
+	{
+		public MemberElement<LogisticInvoicesType> LogisticInvoices;
+		public Logistic_Invoice(XmlNode init) : base(init) { LogisticInvoices = new MemberElement<LogisticInvoicesType>(this, global::XmlV2Class.Logistic_Invoice.Logistic_Invoice_TypeInfo.binder.Members[global::XmlV2Class.Logistic_Invoice.Logistic_Invoice_TypeInfo._altova_mi_altova_Logistic_Invoice_altova_LogisticInvoices], n => new LogisticInvoicesType(n)); }
+		public static Logistic_Invoice LoadFromFile(string filename) { return new Logistic_Invoice(XmlTreeOperations.LoadDocument(filename)); }
+		public static Logistic_Invoice LoadFromString(string xmlstring) { return new Logistic_Invoice(XmlTreeOperations.LoadXml(xmlstring)); }
+		public static Logistic_Invoice CreateDocument() { return CreateDocument("UTF-8"); }
+		public static Logistic_Invoice CreateDocument(string encoding) { return new Logistic_Invoice(NewDocument(encoding)); }
+		// the generated classes of this schema name the type info Logistic_Invoice.Logistic_Invoice_TypeInfo, which inside
+		// this namespace now resolves through this class: it is the schema's Logistic_Invoice_TypeInfo.
+		public class Logistic_Invoice_TypeInfo : global::XmlV2Class.Logistic_Invoice.Logistic_Invoice_TypeInfo { }
+	}
+	public partial class LogisticInvoicesType : TypeBase<LogisticInvoicesType>
+	{
+		public LogisticInvoicesType(XmlNode init) : base(init) { }
+		public MemberElement<LogisticInvoiceHeader> LogisticInvoice { get { return new MemberElement<LogisticInvoiceHeader>(this, global::XmlV2Class.Logistic_Invoice.Logistic_Invoice_TypeInfo.binder.Members[global::XmlV2Class.Logistic_Invoice.Logistic_Invoice_TypeInfo._altova_mi_altova_LogisticInvoicesType_altova_LogisticInvoice], n => new LogisticInvoiceHeader(n)); } }
+		public MemberElement<Log> Log2 { get { return new MemberElement<Log>(this, global::XmlV2Class.Logistic_Invoice.Logistic_Invoice_TypeInfo.binder.Members[global::XmlV2Class.Logistic_Invoice.Logistic_Invoice_TypeInfo._altova_mi_altova_LogisticInvoicesType_altova_Log2], n => new Log(n)); } }
+	}
+}

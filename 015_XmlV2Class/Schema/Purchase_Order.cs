@@ -314,7 +314,8 @@ namespace XmlV2Class.Purchase_Order
 		public MemberElement<SupplierPartNumberType> SupplierPartNumber;
 		public MemberElement<MeasureUnit> CUM;
 		public MemberElement<MethodOfValuationType> MethodOfValuation2;
-		public MemberElement<xs.stringType> ISOCountry, ShipingAdvice, TransportType2;
+		public MemberElement<xs.stringType> ISOCountry, TransportType2;
+		public MemberElement<SimpleElement<int>> ShipingAdvice; // days of notice before shipping (PartsXSupplier.DaysNotification)
 		public MemberElement<Dimension> Dimension2;
 		public MemberElement<Measure> Weight;
 		public MemberElement<User> BuyerUserName, PlannerUserName;
@@ -334,7 +335,7 @@ namespace XmlV2Class.Purchase_Order
 			CUM = new MemberElement<MeasureUnit>(this, T.binder.Members[T._altova_mi_altova_PartBySupplier_altova_CUM], n => new MeasureUnit(n));
 			MethodOfValuation2 = new MemberElement<MethodOfValuationType>(this, T.binder.Members[T._altova_mi_altova_PartBySupplier_altova_MethodOfValuation2], n => new MethodOfValuationType(n));
 			ISOCountry = new MemberElement<xs.stringType>(this, T.binder.Members[T._altova_mi_altova_PartBySupplier_altova_ISOCountry], n => new xs.stringType(n));
-			ShipingAdvice = new MemberElement<xs.stringType>(this, T.binder.Members[T._altova_mi_altova_PartBySupplier_altova_ShipingAdvice], n => new xs.stringType(n));
+			ShipingAdvice = new MemberElement<SimpleElement<int>>(this, T.binder.Members[T._altova_mi_altova_PartBySupplier_altova_ShipingAdvice], n => new SimpleElement<int>(n));
 			TransportType2 = new MemberElement<xs.stringType>(this, T.binder.Members[T._altova_mi_altova_PartBySupplier_altova_TransportType2], n => new xs.stringType(n));
 			Dimension2 = new MemberElement<Dimension>(this, T.binder.Members[T._altova_mi_altova_PartBySupplier_altova_Dimension2], n => new Dimension(n));
 			Weight = new MemberElement<Measure>(this, T.binder.Members[T._altova_mi_altova_PartBySupplier_altova_Weight], n => new Measure(n));

@@ -360,7 +360,7 @@ namespace XmlV2Class.Location
 	{
 		public MemberElement<SimpleElement<bool>> Active { get { return new MemberElement<SimpleElement<bool>>(this, T.binder.Members[T._altova_mi_altova_Location2_altova_Active], n => new SimpleElement<bool>(n)); } }
 		public MemberElement<SimpleElement<string>> Address2 { get { return new MemberElement<SimpleElement<string>>(this, T.binder.Members[T._altova_mi_altova_Location2_altova_Address2], n => new SimpleElement<string>(n)); } }
-		public MemberElement<SimpleElement<string>> Default2 { get { return new MemberElement<SimpleElement<string>>(this, T.binder.Members[T._altova_mi_altova_Location2_altova_Default2], n => new SimpleElement<string>(n)); } }
+		public MemberElement<SimpleElement<bool>> Default2 { get { return new MemberElement<SimpleElement<bool>>(this, T.binder.Members[T._altova_mi_altova_Location2_altova_Default2], n => new SimpleElement<bool>(n)); } }
 		public MemberElement<SimpleElement<string>> Description { get { return new MemberElement<SimpleElement<string>>(this, T.binder.Members[T._altova_mi_altova_Location2_altova_Description], n => new SimpleElement<string>(n)); } }
 		public MemberElement<SimpleElement<string>> ISOCity { get { return new MemberElement<SimpleElement<string>>(this, T.binder.Members[T._altova_mi_altova_Location2_altova_ISOCity], n => new SimpleElement<string>(n)); } }
 		public MemberElement<SimpleElement<string>> ISOCountry { get { return new MemberElement<SimpleElement<string>>(this, T.binder.Members[T._altova_mi_altova_Location2_altova_ISOCountry], n => new SimpleElement<string>(n)); } }
@@ -711,7 +711,7 @@ namespace XmlV2Class.Pre_Packing_List
 	public partial class PrePackingListItem : TypeBase<PrePackingListItem>
 	{
 		public PrePackingListItem(XmlNode init) : base(init) { }
-		public MemberAttribute<string> PUMQuantity { get { return new MemberAttribute<string>(this, T.binder.Members[T._altova_mi_altova_PrePackingListItem_altova_PUMQuantity]); } }
+		public MemberAttribute<decimal> PUMQuantity { get { return new MemberAttribute<decimal>(this, T.binder.Members[T._altova_mi_altova_PrePackingListItem_altova_PUMQuantity]); } }
 		public MemberElement<PurchaseInvoiceMaterialItemReference> PurchaseInvoiceItem { get { return new MemberElement<PurchaseInvoiceMaterialItemReference>(this, T.binder.Members[T._altova_mi_altova_PrePackingListItem_altova_PurchaseInvoiceItem], n => new PurchaseInvoiceMaterialItemReference(n)); } }
 		public MemberElement<Purchase_Order_Item_Reference> PurchaseOrderItem { get { return new MemberElement<Purchase_Order_Item_Reference>(this, T.binder.Members[T._altova_mi_altova_PrePackingListItem_altova_PurchaseOrderItem], n => new Purchase_Order_Item_Reference(n)); } }
 		public MemberElement<Release_ItemReference> ReleaseOrderItem { get { return new MemberElement<Release_ItemReference>(this, T.binder.Members[T._altova_mi_altova_PrePackingListItem_altova_ReleaseOrderItem], n => new Release_ItemReference(n)); } }
@@ -820,7 +820,7 @@ namespace XmlV2Class.Prepedimento
 	}
 	partial class Location
 	{
-		public MemberElement<SimpleElement<string>> Active { get { return new MemberElement<SimpleElement<string>>(this, T.binder.Members[T._altova_mi_altova_Location_altova_Active], n => new SimpleElement<string>(n)); } }
+		public MemberElement<SimpleElement<bool>> Active { get { return new MemberElement<SimpleElement<bool>>(this, T.binder.Members[T._altova_mi_altova_Location_altova_Active], n => new SimpleElement<bool>(n)); } }
 		public MemberElement<SimpleElement<string>> Address2 { get { return new MemberElement<SimpleElement<string>>(this, T.binder.Members[T._altova_mi_altova_Location_altova_Address2], n => new SimpleElement<string>(n)); } }
 		public MemberElement<SimpleElement<bool>> Default2 { get { return new MemberElement<SimpleElement<bool>>(this, T.binder.Members[T._altova_mi_altova_Location_altova_Default2], n => new SimpleElement<bool>(n)); } }
 		public MemberElement<SimpleElement<string>> Description2 { get { return new MemberElement<SimpleElement<string>>(this, T.binder.Members[T._altova_mi_altova_Location_altova_Description2], n => new SimpleElement<string>(n)); } }
@@ -1243,7 +1243,7 @@ namespace XmlV2Class.Purchase_Order
 	}
 	partial class Location
 	{
-		public MemberElement<SimpleElement<string>> Default2 { get { return new MemberElement<SimpleElement<string>>(this, T.binder.Members[T._altova_mi_altova_Location_altova_Default2], n => new SimpleElement<string>(n)); } }
+		public MemberElement<SimpleElement<bool>> Default2 { get { return new MemberElement<SimpleElement<bool>>(this, T.binder.Members[T._altova_mi_altova_Location_altova_Default2], n => new SimpleElement<bool>(n)); } }
 	}
 	partial class PartBySupplier
 	{
@@ -1489,7 +1489,7 @@ namespace XmlV2Class.Release_Order
 	{
 		public MemberElement<SimpleElement<bool>> Active { get { return new MemberElement<SimpleElement<bool>>(this, T.binder.Members[T._altova_mi_altova_Location_altova_Active], n => new SimpleElement<bool>(n)); } }
 		public MemberElement<SimpleElement<string>> Address { get { return new MemberElement<SimpleElement<string>>(this, T.binder.Members[T._altova_mi_altova_Location_altova_Address], n => new SimpleElement<string>(n)); } }
-		public MemberElement<SimpleElement<string>> Default2 { get { return new MemberElement<SimpleElement<string>>(this, T.binder.Members[T._altova_mi_altova_Location_altova_Default2], n => new SimpleElement<string>(n)); } }
+		public MemberElement<SimpleElement<bool>> Default2 { get { return new MemberElement<SimpleElement<bool>>(this, T.binder.Members[T._altova_mi_altova_Location_altova_Default2], n => new SimpleElement<bool>(n)); } }
 		public MemberElement<SimpleElement<string>> Description2 { get { return new MemberElement<SimpleElement<string>>(this, T.binder.Members[T._altova_mi_altova_Location_altova_Description2], n => new SimpleElement<string>(n)); } }
 		public MemberElement<SimpleElement<string>> ISOCity { get { return new MemberElement<SimpleElement<string>>(this, T.binder.Members[T._altova_mi_altova_Location_altova_ISOCity], n => new SimpleElement<string>(n)); } }
 		public MemberElement<SimpleElement<string>> ISOCountry { get { return new MemberElement<SimpleElement<string>>(this, T.binder.Members[T._altova_mi_altova_Location_altova_ISOCountry], n => new SimpleElement<string>(n)); } }
@@ -1773,7 +1773,7 @@ namespace XmlV2Class.Sales_Order
 		public MemberElement<SimpleElement<string>> Rev { get { return new MemberElement<SimpleElement<string>>(this, T.binder.Members[T._altova_mi_altova_ModelByCustomer_altova_Rev], n => new SimpleElement<string>(n)); } }
 		public MemberElement<SimpleElement<string>> SOLMERENCode { get { return new MemberElement<SimpleElement<string>>(this, T.binder.Members[T._altova_mi_altova_ModelByCustomer_altova_SOLMERENCode], n => new SimpleElement<string>(n)); } }
 		public MemberElement<SellerUserName> SellerUserName { get { return new MemberElement<SellerUserName>(this, T.binder.Members[T._altova_mi_altova_ModelByCustomer_altova_SellerUserName], n => new SellerUserName(n)); } }
-		public MemberElement<SimpleElement<string>> ShipingAdvice { get { return new MemberElement<SimpleElement<string>>(this, T.binder.Members[T._altova_mi_altova_ModelByCustomer_altova_ShipingAdvice], n => new SimpleElement<string>(n)); } }
+		public MemberElement<SimpleElement<int>> ShipingAdvice { get { return new MemberElement<SimpleElement<int>>(this, T.binder.Members[T._altova_mi_altova_ModelByCustomer_altova_ShipingAdvice], n => new SimpleElement<int>(n)); } }
 		public MemberElement<SimpleElement<string>> Status { get { return new MemberElement<SimpleElement<string>>(this, T.binder.Members[T._altova_mi_altova_ModelByCustomer_altova_Status], n => new SimpleElement<string>(n)); } }
 		public MemberElement<SimpleElement<decimal>> Tolerance { get { return new MemberElement<SimpleElement<decimal>>(this, T.binder.Members[T._altova_mi_altova_ModelByCustomer_altova_Tolerance], n => new SimpleElement<decimal>(n)); } }
 		public MemberElement<SimpleElement<decimal>> TransitTime { get { return new MemberElement<SimpleElement<decimal>>(this, T.binder.Members[T._altova_mi_altova_ModelByCustomer_altova_TransitTime], n => new SimpleElement<decimal>(n)); } }

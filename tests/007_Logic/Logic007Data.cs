@@ -2,6 +2,7 @@ using System;
 using System.Collections.Specialized;
 using System.Configuration;
 using System.IO;
+using System.Linq;
 using System.Reflection;
 using System.Runtime.CompilerServices;
 using System.Text.RegularExpressions;
@@ -41,14 +42,13 @@ namespace SupplyTrack.Tests.Logic
                 Directory.CreateDirectory(Path.Combine(root, "logic007"));
                 File.Copy(Path.Combine(SourceFolder(), "Logic007.xml"), Path.Combine(root, "logic007", "Logic007.xml"), true);
                 string config = Path.Combine(root, "SqlMap.config");
-                const string entry = "<sqlMap resource=\"logic007/Logic007.xml\" />";
-                if (!File.Exists(config))
-                    File.WriteAllText(config, "<?xml version=\"1.0\" encoding=\"utf-8\"?>\n<sqlMapConfig xmlns=\"http://ibatis.apache.org/dataMapper\">\n"
-                        + "  <properties><property key=\"SUPPLYTRACK_DB\" value=\"" + ConnectionString + "\" /></properties>\n"
-                        + "  <database><provider name=\"MySqlConnector\" /><dataSource name=\"SupplyTrack\" connectionString=\"${SUPPLYTRACK_DB}\" /></database>\n"
-                        + "  <sqlMaps>\n    " + entry + "\n  </sqlMaps>\n</sqlMapConfig>\n");
-                else if (!File.ReadAllText(config).Contains("logic007/Logic007.xml"))
-                    File.WriteAllText(config, Regex.Replace(File.ReadAllText(config), "</sqlMaps>", "  " + entry + "\n  </sqlMaps>"));
+                // written whole before the first Mapper.Instance() of the run: the 007 map and the site's maps the 013 BLL tests use
+                string entries = string.Concat(new[] { "logic007/Logic007.xml" }.Concat(BLL.BllData.Maps.Select(m => "../../../013_SupplyTrack/site/Maps/" + m + ".xml"))
+                    .Select(e => "    <sqlMap resource=\"" + e + "\" />\n"));
+                File.WriteAllText(config, "<?xml version=\"1.0\" encoding=\"utf-8\"?>\n<sqlMapConfig xmlns=\"http://ibatis.apache.org/dataMapper\">\n"
+                    + "  <properties><property key=\"SUPPLYTRACK_DB\" value=\"" + ConnectionString + "\" /></properties>\n"
+                    + "  <database><provider name=\"MySqlConnector\" /><dataSource name=\"SupplyTrack\" connectionString=\"${SUPPLYTRACK_DB}\" /></database>\n"
+                    + "  <sqlMaps>\n" + entries + "  </sqlMaps>\n</sqlMapConfig>\n");
                 Mapper.Configure(null);
                 ready = true;
             }

@@ -7,6 +7,9 @@ namespace SupplyTrack.Objects
     [Serializable]
     public class Settings
     {
+        public Settings() { }
+        /// <summary>The settings of a company (callers build it with the company's id).</summary>
+        public Settings(int idCompany) { IdCompany = idCompany; }
         [KeyProperty] public int IdCompany { get; set; }
         public string DefaultEmail { get; set; }
         public bool AllowAddNotAuthorizedInvoices { get; set; }
@@ -382,10 +385,19 @@ namespace SupplyTrack.Objects
         public decimal FactorMonedaA24 { get; set; }
         public int FormaPagoA24 { get; set; }
         public string EmailBuyerSellerA24 { get; set; }
-        public string IndicadorEstadoA24 { get; set; }
+        public char IndicadorEstadoA24 { get; set; }
         public char EstadoFacturaA24 { get; set; }
-        public string PuertoEntradaSalida { get; set; }
-        public bool UpdateRelationshipA24 { get; set; }
+        public int PuertoEntradaSalida { get; set; }
+        public bool? UpdateRelationshipA24 { get; set; }
+        public bool GenerarRelacionDocumentos { get; set; }
+        public bool ConsultarComplementosIdentificadorPO { get; set; }
+        public bool CalculoValoresIncrementables { get; set; }
+        public string SELVIRIXMasterInterfaceCulture { get; set; }
+        public bool IsUsingSELVIRIXPartMasterInterface { get; set; }
+        public int? LastCargoOrderScan { get; set; }
+        public int? TimeRefreshCOM { get; set; }
+        public int IdPurchaseOrderMiscelaneous { get; set; }
+        public int IdSalesOrderMiscelaneous { get; set; }
 
         /// <summary>Name of the settings column a query reads.</summary>
         public string COLUMNA { get; set; }

@@ -1,5 +1,5 @@
 // Written for the build: business logic of BinaryFile over BinaryFileDAL, with the members its callers use. A file is
-// kept by its GUID, its content in FileData as Base64; UploadFile stores one and returns its GUID, the Download methods
+// kept by its GUID, its content in FileData (bytes); UploadFile stores one and returns its GUID, the Download methods
 // read it back by GUID into a MemoryStream.
 using System;
 using System.IO;
@@ -23,7 +23,7 @@ namespace SupplyTrack.BLL
                 FileName = fileName,
                 FileType = fileType,
                 FileLength = data.Length,
-                FileData = Convert.ToBase64String(data)
+                FileData = data
             });
             return guid;
         }
@@ -55,7 +55,7 @@ namespace SupplyTrack.BLL
             binaryFile = SelectBinaryFileByGUID(binaryFile);
             content = binaryFile == null || binaryFile.FileData == null
                 ? new MemoryStream()
-                : new MemoryStream(Convert.FromBase64String(binaryFile.FileData));
+                : new MemoryStream(binaryFile.FileData);
         }
 
         public void DownloadData(ref BinaryFile binaryFile, ref MemoryStream content)

@@ -13,7 +13,7 @@ using SupplyTrack.Objects;
 
 namespace SupplyTrack.BLL
 {
-    public class ConsumptionOrderBLL : GenericBLL<ConsumptionOrder, ConsumptionOrderDAL, int, ConsumptionOrderFinder>
+    public partial class ConsumptionOrderBLL : GenericBLL<ConsumptionOrder, ConsumptionOrderDAL, int, ConsumptionOrderFinder>
     {
         public ConsumptionOrderBLL(LoginInfo li) : base(li) { }
 

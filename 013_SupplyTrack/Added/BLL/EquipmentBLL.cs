@@ -6,7 +6,7 @@ using SupplyTrack.Objects;
 
 namespace SupplyTrack.BLL
 {
-    public class EquipmentBLL : GenericBLL<Equipment, EquipmentDAL, int, EquipmentFinder>
+    public partial class EquipmentBLL : GenericBLL<Equipment, EquipmentDAL, int, EquipmentFinder>
     {
         public EquipmentBLL(LoginInfo li) : base(li) { }
 

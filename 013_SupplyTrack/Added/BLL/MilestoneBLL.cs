@@ -12,7 +12,7 @@ using SupplyTrack.Tools;
 
 namespace SupplyTrack.BLL
 {
-    public class MilestoneBLL : GenericBLL<Milestone, MilestoneDAL, int, MilestoneFinder>
+    public partial class MilestoneBLL : GenericBLL<Milestone, MilestoneDAL, int, MilestoneFinder>
     {
         public MilestoneBLL(LoginInfo li) : base(li) { }
 

@@ -13,7 +13,7 @@ using SupplyTrack.Tools;
 
 namespace SupplyTrack.BLL
 {
-    public class ParteModeloBLL : GenericBLL<ParteModelo, ParteModeloDAL, int, ParteModeloFinder>
+    public partial class ParteModeloBLL : GenericBLL<ParteModelo, ParteModeloDAL, int, ParteModeloFinder>
     {
         public ParteModeloBLL(LoginInfo li) : base(li) { }
 
@@ -21,7 +21,7 @@ namespace SupplyTrack.BLL
 
         /// <summary>The part or model of the company by its number (ParteModeloDAL's statement, read as a ParteModelo as
         /// its callers use it).</summary>
-        public ParteModelo SelectParteByIdCompany(ParteModelo obj) { return Dal.Map.QueryForObject<ParteModelo>("SelectParteByIdCompany", obj); }
+        public Parte SelectParteByIdCompany(ParteModelo obj) { return Dal.Map.QueryForObject<Parte>("SelectParteByIdCompany", obj); }
 
         public ParteModelo SelectParteById(ParteModelo param) { return Dal.SelectParteById(param); }
 

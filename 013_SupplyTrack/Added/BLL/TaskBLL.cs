@@ -10,7 +10,7 @@ using SupplyTrack.Objects;
 
 namespace SupplyTrack.BLL
 {
-    public class TaskBLL : GenericBLL<Task, TaskDAL, Int32, TaskFinder>
+    public partial class TaskBLL : GenericBLL<Task, TaskDAL, Int32, TaskFinder>
     {
         public TaskBLL(LoginInfo info) : base(info) { }
 

@@ -73,3 +73,14 @@ namespace TorbeLia.FTPSManager.Classes { internal static class BllANamespaceHold
 // Target of the alias `using hrdw = SupplyTrack.DTO.HumanResources.DepartmentManager;` in
 // src/SupplyTrack/BLL/FacturaCompraBLL.2.cs; the file calls nothing through the alias, so the class holds nothing.
 namespace SupplyTrack.DTO.HumanResources { internal static class DepartmentManager { } }
+namespace SupplyTrack.Objects.ANAMLog { internal static class BllANamespaceHolder { } }
+namespace SupplyTrack.Objects.OrderDetail { internal static class BllANamespaceHolder { } }
+namespace SupplyTrack.DataServices { internal static class BllANamespaceHolder { } }
+namespace SupplyTrack.Objects.AVCAPI.PostPedRetificacion { internal static class BllANamespaceHolder { } }
+namespace SupplyTrack.Objects.AVCAPI.PostCFDI { internal static class BllANamespaceHolder { } }
+namespace SupplyTrack.Objects.AVCAPI.PutCFDI { internal static class BllANamespaceHolder { } }
+namespace SupplyTrack.Objects.AVCAPI.GetPedimento { internal static class BllANamespaceHolder { } }
+namespace SupplyTrack.Objects.AVCAPI.GetNotificaciones { internal static class BllANamespaceHolder { } }
+namespace SupplyTrack.Report { internal static class BllANamespaceHolder { } }
+namespace SupplyTrack.BLL.Globals { internal static class BllANamespaceHolder { } }
+namespace SupplyTrack.Tools.AppSettings { internal static class BllANamespaceHolder { } }

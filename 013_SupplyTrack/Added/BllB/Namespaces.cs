@@ -96,3 +96,10 @@ namespace SupplyTrack.Validations { internal static class BllBNamespaceHolder { 
 namespace SupplyTrack.Web.Infraestructure.DataAccessLayer.SupplementalColumnCode { internal static class BllBNamespaceHolder { } }
 namespace TalmeRo.eHub.Adapter.MicrologixProcessing { internal static class BllBNamespaceHolder { } }
 namespace TrackingWebReference { internal static class BllBNamespaceHolder { } }
+namespace TalmeRo.eHub.Exchange { internal static class BllBNamespaceHolder { } }
+namespace InventoryEngine.Shared.Communication.CommonData { internal static class BllBNamespaceHolder { } }
+namespace InventoryEngine.Shared.Communication.Maquiladora { internal static class BllBNamespaceHolder { } }
+namespace InventoryEngine.Shared.Communication.MasterFileSync { internal static class BllBNamespaceHolder { } }
+namespace InventoryEngine.Shared.Ports { internal static class BllBNamespaceHolder { } }
+namespace InventoryEngine.Shared.Communication.Reporting { internal static class BllBNamespaceHolder { } }
+namespace InventoryEngine.Shared.Communication.Inventory { internal static class BllBNamespaceHolder { } }

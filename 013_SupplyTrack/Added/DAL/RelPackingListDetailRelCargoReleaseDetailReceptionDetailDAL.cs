@@ -5,7 +5,7 @@ using SupplyTrack.Objects;
 
 namespace SupplyTrack.DAL
 {
-    public class RelPackingListDetailRelCargoReleaseDetailReceptionDetailDAL : GenericDAL<RelPackingListDetailRelCargoReleaseDetailReceptionDetail, int, RelPackingListDetailRelCargoReleaseDetailReceptionDetail>
+    public class RelPackingListDetailRelCargoReleaseDetailReceptionDetailDAL : GenericDAL<RelPackingListDetailRelCargoReleaseDetailReceptionDetail, int, RelFinder>
     {
         public RelPackingListDetailRelCargoReleaseDetailReceptionDetailDAL()
         {

@@ -6,7 +6,7 @@ using SupplyTrack.Objects.WSV2.TrafficSystemWS;
 
 namespace SupplyTrack.DAL
 {
-    public class TrafficDAL : GenericDAL<Traffic, int, Traffic>
+    public partial class TrafficDAL : GenericDAL<Traffic, int, Traffic>
     {
         public TrafficDAL()
         {

@@ -14,3 +14,4 @@ namespace SupplyTrack.Objects.SearchFilter { internal static class EventsNamespa
 namespace SupplyTrack.Objects.SearchResult { internal static class EventsNamespaceHolder { } }
 namespace SupplyTrack.Shared.Objects { internal static class EventsNamespaceHolder { } }
 namespace SupplyTrack.Web.UserControls { internal static class EventsNamespaceHolder { } }
+namespace MbUtils.Enum { internal static class EventsNamespaceHolder { } }

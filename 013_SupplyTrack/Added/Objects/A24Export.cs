@@ -8,7 +8,7 @@ namespace SupplyTrack.Objects
     public class A24Export
     {
         public string Culture { get; set; }
-        public DateTime EndDate { get; set; }
+        public DateTime? EndDate { get; set; }
         public bool ExportingCTMDetail { get; set; }
         public bool ExportingCTMHeader { get; set; }
         public bool ExportingGALDARIOHeader { get; set; }
@@ -18,6 +18,6 @@ namespace SupplyTrack.Objects
         public bool ExportingPartidas { get; set; }
         public bool ExportingPedimentoDetail { get; set; }
         public int IdCompany { get; set; } = -1;
-        public DateTime StartDate { get; set; }
+        public DateTime? StartDate { get; set; }
     }
 }

@@ -17,7 +17,7 @@ namespace SupplyTrack.Objects
         public int? IdCompañia { get; set; }
         public int IdLastMessage { get; set; } = -1;
         public int IdLastStatusANAMAVC { get; set; } = -1;
-        public int IdLastStatusAVCML { get; set; } = -1;
+        public int? IdLastStatusAVCML { get; set; }
         public int IdModalidadCruce { get; set; } = -1;
         public int IdPatente { get; set; } = -1;
         public int IdPatente2 { get; set; } = -1;

@@ -14,7 +14,7 @@ namespace SupplyTrack.Objects
         public string Type { get; set; }
         public string TypeKey_String { get; set; }
         public string ValidationMessage { get; set; }
-        public string ValidationRegex { get; set; }
+        public System.Text.RegularExpressions.Regex ValidationRegex { get; set; }
         public string DisplayName { get; set; }
     }
 }

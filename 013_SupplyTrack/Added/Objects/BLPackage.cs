@@ -27,14 +27,14 @@ namespace SupplyTrack.Objects
         public int IdStorehouse { get; set; } = -1;
         public int IdWMSLocation { get; set; } = -1;
         public int IdYMSLocation { get; set; } = -1;
-        public bool? InEquipment { get; set; }
-        public string Level { get; set; }
+        public bool InEquipment { get; set; }
+        public int Level { get; set; }
         public bool LORMETOComplete { get; set; }
-        public List<SupplyTrack.Objects.PackageContent> LstPackageContent { get; set; }
+        public IList<SupplyTrack.Objects.PackageContent> LstPackageContent { get; set; }
         public IList<SupplyTrack.Objects.PackageIdentifier> LstPackageIdentifier { get; set; }
-        public List<object> LstWMSLocation { get; set; }
+        public List<SupplyTrack.Objects.WMSLocation> LstWMSLocation { get; set; }
         public decimal NetWeight { get; set; }
-        public string PackageQuantity { get; set; }
+        public int PackageQuantity { get; set; }
         public int QtyCUM { get; set; }
         public int Quantity { get; set; }
         public string SerialNumber { get; set; }

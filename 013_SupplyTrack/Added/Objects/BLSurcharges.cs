@@ -8,10 +8,10 @@ namespace SupplyTrack.Objects
     public class BLSurcharges
     {
         public decimal Amount { get; set; }
-        public object IdAnnex { get; set; }
+        public int IdAnnex { get; set; } = -1;
         public int IdBLSurcharge { get; set; } = -1;
         public int IdCurrency { get; set; } = -1;
-        public object IdService { get; set; }
+        public int IdService { get; set; } = -1;
         public int Total { get; set; }
         public string Type { get; set; }
     }

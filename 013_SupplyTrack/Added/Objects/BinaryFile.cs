@@ -8,7 +8,7 @@ namespace SupplyTrack.Objects
     public class BinaryFile
     {
         public string DatabaseName { get; set; }
-        public string FileData { get; set; }
+        public byte[] FileData { get; set; }
         public string FileGUID { get; set; }
         public int FileLength { get; set; }
         public string FileName { get; set; }

@@ -8,7 +8,7 @@ namespace SupplyTrack.Objects
     public class BusinessRule
     {
         public string BusinesRule { get; set; }
-        public List<SupplyTrack.Objects.BusinessRuleVariables> BusinessRuleVariables { get; set; }
+        public IList<SupplyTrack.Objects.BusinessRuleVariables> BusinessRuleVariables { get; set; }
         public int IdBusinessRule { get; set; } = -1;
         public string RuleErrorMessage { get; set; }
     }

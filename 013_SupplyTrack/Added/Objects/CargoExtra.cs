@@ -25,7 +25,7 @@ namespace SupplyTrack.Objects
         public int IdTypeCost { get; set; } = -1;
         public decimal Monto { get; set; }
         public decimal MontoOriginal { get; set; }
-        public string OriginalQuantity { get; set; }
+        public decimal OriginalQuantity { get; set; }
         public decimal Quantity { get; set; }
         public string ServiceType { get; set; }
         public string Tipo { get; set; }

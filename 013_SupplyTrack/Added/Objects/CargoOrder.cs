@@ -13,7 +13,7 @@ namespace SupplyTrack.Objects
         public int? IdCompany { get; set; }
         public int IdOfficeLocation { get; set; } = -1;
         public string IDsCompania { get; set; }
-        public string OperationType { get; set; }
+        public char OperationType { get; set; }
         public string Value { get; set; }
         public decimal AmountFreight { get; set; }
         public string BillTo { get; set; }

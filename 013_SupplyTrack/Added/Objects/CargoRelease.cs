@@ -7,7 +7,7 @@ namespace SupplyTrack.Objects
     [Serializable]
     public class CargoRelease : Generic
     {
-        public string Bundles { get; set; }
+        public int? Bundles { get; set; }
         public DateTime? Date { get; set; }
         public string DocumentStatus { get; set; }
         public string Driver { get; set; }
@@ -26,8 +26,8 @@ namespace SupplyTrack.Objects
         public string ITN { get; set; }
         public bool ITNAutoAssigned { get; set; }
         public string Login { get; set; }
-        public List<SupplyTrack.Objects.CargoReleaseDetailGroup> LstCargoReleaseDetailGroup { get; set; }
-        public List<SupplyTrack.Objects.Ubicacion> LstDestinationLocation { get; set; }
+        public IList<SupplyTrack.Objects.CargoReleaseDetailGroup> LstCargoReleaseDetailGroup { get; set; }
+        public IList<SupplyTrack.Objects.Ubicacion> LstDestinationLocation { get; set; }
         public string Number { get; set; }
         public string NumeroFactura { get; set; }
         public string PackingList { get; set; }

@@ -25,12 +25,12 @@ namespace SupplyTrack.Objects
         public int IdStatusWMS { get; set; } = -1;
         public int IdSupplier { get; set; } = -1;
         public int Item { get; set; }
-        public List<SupplyTrack.Objects.BLPackage> LstBLPackage { get; set; }
+        public IList<SupplyTrack.Objects.BLPackage> LstBLPackage { get; set; }
         public IList<SupplyTrack.Objects.ReceptionDetail> LstReceptionDetail { get; set; }
-        public int MissingQuantity { get; set; }
+        public decimal MissingQuantity { get; set; }
         public string PartNumber { get; set; }
         public string PaymentType { get; set; }
-        public int PendingQuantity { get; set; }
+        public decimal PendingQuantity { get; set; }
         public string Remarks { get; set; }
         public decimal RequiredQuantity { get; set; }
         public decimal ShippedQuantity { get; set; }

@@ -8,7 +8,7 @@ namespace SupplyTrack.Objects
     public class CarrierOrderClosed
     {
         public string Culture { get; set; }
-        public int IdCarrier { get; set; } = -1;
+        public int? IdCarrier { get; set; }
         public int IdCompany { get; set; } = -1;
         public int IdInvoice { get; set; } = -1;
         public System.DateTime ExpirationCarrier { get; set; }

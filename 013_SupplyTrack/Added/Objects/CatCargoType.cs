@@ -5,7 +5,7 @@ using System.Collections.Generic;
 namespace SupplyTrack.Objects
 {
     [Serializable]
-    public class CatCargoType : Generic
+    public class CatCargoType : Catalog
     {
     }
 }

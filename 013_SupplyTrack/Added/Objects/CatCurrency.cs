@@ -5,16 +5,12 @@ using System.Collections.Generic;
 namespace SupplyTrack.Objects
 {
     [Serializable]
-    public class CatCurrency : Generic
+    public class CatCurrency : Catalog
     {
         public bool Active { get; set; }
         public string CodigoISO2 { get; set; }
         public string CodigoISO3 { get; set; }
-        public string Culture { get; set; }
-        public string Description { get; set; }
         public decimal Factor { get; set; }
-        public int IdCatalog { get; set; } = -1;
-        public string Name { get; set; }
         public string CodigoISONum { get; set; }
     }
 }

@@ -5,9 +5,8 @@ using System.Collections.Generic;
 namespace SupplyTrack.Objects
 {
     [Serializable]
-    public class CatDocument : Generic
+    public class CatDocument : Catalog
     {
         public string URL { get; set; }
-        public int IdCatalog { get; set; }
     }
 }

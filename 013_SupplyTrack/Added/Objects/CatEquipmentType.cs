@@ -5,9 +5,7 @@ using System.Collections.Generic;
 namespace SupplyTrack.Objects
 {
     [Serializable]
-    public class CatEquipmentType : Generic
+    public class CatEquipmentType : Catalog
     {
-        public string Description { get; set; }
-        public int IdCatalog { get; set; }
     }
 }

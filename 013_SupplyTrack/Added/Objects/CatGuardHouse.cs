@@ -5,10 +5,8 @@ using System.Collections.Generic;
 namespace SupplyTrack.Objects
 {
     [Serializable]
-    public class CatGuardHouse : Generic
+    public class CatGuardHouse : Catalog
     {
-        public int IdCatalog { get; set; } = -1;
-        public string Description { get; set; }
         public int IdLocation { get; set; }
     }
 }

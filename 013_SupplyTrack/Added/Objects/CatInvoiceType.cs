@@ -5,7 +5,7 @@ using System.Collections.Generic;
 namespace SupplyTrack.Objects
 {
     [Serializable]
-    public class CatInvoiceType : Generic
+    public class CatInvoiceType : Catalog
     {
         public string Code { get; set; }
     }

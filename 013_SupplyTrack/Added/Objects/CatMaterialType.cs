@@ -5,8 +5,7 @@ using System.Collections.Generic;
 namespace SupplyTrack.Objects
 {
     [Serializable]
-    public class CatMaterialType : Generic
+    public class CatMaterialType : Catalog
     {
-        public int IdCatalog { get; set; } = -1;
     }
 }

@@ -5,9 +5,8 @@ using System.Collections.Generic;
 namespace SupplyTrack.Objects
 {
     [Serializable]
-    public class CatMeasureUnit : Generic
+    public class CatMeasureUnit : Catalog
     {
-        public int IdCatalog { get; set; } = -1;
         public string Type { get; set; }
     }
 }

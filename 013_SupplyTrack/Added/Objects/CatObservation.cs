@@ -5,10 +5,7 @@ using System.Collections.Generic;
 namespace SupplyTrack.Objects
 {
     [Serializable]
-    public class CatObservation : Generic
+    public class CatObservation : Catalog
     {
-        public string Description { get; set; }
-        public int IdCatalog { get; set; } = -1;
-        public string Name { get; set; }
     }
 }

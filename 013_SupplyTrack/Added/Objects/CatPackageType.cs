@@ -5,9 +5,7 @@ using System.Collections.Generic;
 namespace SupplyTrack.Objects
 {
     [Serializable]
-    public class CatPackageType : Generic
+    public class CatPackageType : Catalog
     {
-        public int IdCatalog { get; set; } = -1;
-        public string Name { get; set; }
     }
 }

@@ -5,11 +5,9 @@ using System.Collections.Generic;
 namespace SupplyTrack.Objects
 {
     [Serializable]
-    public class CatPaymentPeriod : Generic
+    public class CatPaymentPeriod : Catalog
     {
         public bool Active { get; set; }
-        public string Culture { get; set; }
         public int DaysQuantity { get; set; }
-        public int IdCatalog { get; set; } = -1;
     }
 }

@@ -5,18 +5,14 @@ using System.Collections.Generic;
 namespace SupplyTrack.Objects
 {
     [Serializable]
-    public class CatService : Generic
+    public class CatService : Catalog
     {
         public string AnnexType { get; set; }
-        public string Description { get; set; }
         public IList<SupplyTrack.Objects.CatDocument> Documents { get; set; }
         public int IdAnnex { get; set; } = -1;
-        public int IdCatalog { get; set; } = -1;
-        public string Name { get; set; }
         public string ServiceNumber { get; set; }
         public bool Active { get; set; }
         public int Classification { get; set; }
-        public string Culture { get; set; }
         public int IdCompany { get; set; }
         public int IdTransportMode { get; set; }
     }

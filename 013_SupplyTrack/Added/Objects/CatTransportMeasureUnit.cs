@@ -5,7 +5,7 @@ using System.Collections.Generic;
 namespace SupplyTrack.Objects
 {
     [Serializable]
-    public class CatTransportMeasureUnit : Generic
+    public class CatTransportMeasureUnit : Catalog
     {
     }
 }

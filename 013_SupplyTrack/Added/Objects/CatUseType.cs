@@ -5,8 +5,7 @@ using System.Collections.Generic;
 namespace SupplyTrack.Objects
 {
     [Serializable]
-    public class CatUseType : Generic
+    public class CatUseType : Catalog
     {
-        public int IdCatalog { get; set; } = -1;
     }
 }

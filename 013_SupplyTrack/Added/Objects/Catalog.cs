@@ -16,6 +16,7 @@ namespace SupplyTrack.Objects
         public virtual string Name { get { return name; } set { name = value; } }
         public virtual string Description { get { return description; } set { description = value; } }
         public string Culture { get; set; } = string.Empty;
+        public bool Active { get; set; }
     }
 
     /// <summary>

@@ -17,6 +17,6 @@ namespace SupplyTrack.Objects
         public bool IsDefault { get; set; }
         public string Name { get; set; }
         public string IdModule { get; set; }
-        public bool? Activo { get; set; }
+        public bool Activo { get; set; }
     }
 }

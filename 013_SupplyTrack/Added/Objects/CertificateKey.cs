@@ -5,7 +5,7 @@ using System.Collections.Generic;
 namespace SupplyTrack.Objects
 {
     [Serializable]
-    public class CertificateKey
+    public partial class CertificateKey
     {
         public string CertificadoBase64 { get; set; }
         public string Serie { get; set; }

@@ -5,7 +5,7 @@ using System.Collections.Generic;
 namespace SupplyTrack.Objects
 {
     [Serializable]
-    public class ClavePedimento
+    public partial class ClavePedimento
     {
         public int IdClave { get; set; } = -1;
         public char TipoOperacion { get; set; }

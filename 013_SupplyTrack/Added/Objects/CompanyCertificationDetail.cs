@@ -9,6 +9,6 @@ namespace SupplyTrack.Objects
     {
         public int IdClave { get; set; }
         public int IdCompanyCertification { get; set; }
-        public string Temporality { get; set; }
+        public int Temporality { get; set; }
     }
 }

@@ -18,7 +18,7 @@ namespace SupplyTrack.Objects
         public string observaciones { get; set; }
         public string[] patenteAduanal { get; set; }
         public string[] rfcConsulta { get; set; }
-        public string tipoFigura { get; set; }
+        public int tipoFigura { get; set; }
         public string tipoOperacion { get; set; }
     }
 }

@@ -8,8 +8,8 @@ namespace SupplyTrack.Objects
     public class ConsecutiveNumberXMovementNotice
     {
         public int ConsecutiveNumber { get; set; }
-        public string ConsecutiveNumberEnding { get; set; }
-        public string ConsecutiveNumberStarting { get; set; }
+        public int? ConsecutiveNumberEnding { get; set; }
+        public int? ConsecutiveNumberStarting { get; set; }
         public int JulianoDay { get; set; }
         public int PatentNumber { get; set; }
         public int IdConsecutiveNumberXMovementNotice { get; set; }

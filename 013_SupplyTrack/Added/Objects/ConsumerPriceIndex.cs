@@ -10,9 +10,9 @@ namespace SupplyTrack.Objects
         public int IdConsumerPriceIndex { get; set; } = -1;
         public int Month { get; set; }
         public int Year { get; set; }
-        public string Extension { get; set; }
+        public decimal? Extension { get; set; }
         public int IdCountry { get; set; }
-        public string Surcharge { get; set; }
+        public decimal Surcharge { get; set; }
         public decimal Value { get; set; }
     }
 }

@@ -8,11 +8,11 @@ namespace SupplyTrack.Objects
     public class ConsumerPriceIndexFinder
     {
         public string Culture { get; set; }
-        public string Extension { get; set; }
+        public decimal? Extension { get; set; }
         public int IdCountry { get; set; }
-        public int Month { get; set; }
-        public string Surcharge { get; set; }
-        public decimal Value { get; set; }
-        public int Year { get; set; }
+        public int? Month { get; set; }
+        public decimal? Surcharge { get; set; }
+        public decimal? Value { get; set; }
+        public int? Year { get; set; }
     }
 }

@@ -27,12 +27,12 @@ namespace SupplyTrack.Objects
         public decimal Variance { get; set; }
         public DateTime Date { get; set; }
         /// <summary>Where the order came from ('D': a mass-loading file).</summary>
-        public char Origin { get; set; }
+        public char? Origin { get; set; }
         public int IdProcessingFile { get; set; } = -1;
         public IList<ConsumptionOrderDetail> lstPartsOriginal { get; set; }
         public DateTime? DateEnd { get; set; }
         public DateTime? DateInit { get; set; }
-        public string IdShippingNotice { get; set; }
+        public int? IdShippingNotice { get; set; }
     }
 
     [Serializable]

@@ -29,11 +29,11 @@ namespace SupplyTrack.Objects
         }
         public decimal? Factor { get; set; }
         public int? IdConversion { get; set; }
-        public int IdParte { get; set; } = -1;
-        public int IdParteProveedor { get; set; } = -1;
+        public int? IdParte { get; set; } = -1;
+        public int? IdParteProveedor { get; set; } = -1;
         public int IdProcessingFile { get; set; } = -1;
-        public int IdUnidadDestino { get; set; } = -1;
-        public int IdUnidadOrigen { get; set; } = -1;
+        public int? IdUnidadDestino { get; set; } = -1;
+        public int? IdUnidadOrigen { get; set; } = -1;
         public bool Modificable { get; set; }
         public int? IdCustomsBroker { get; set; }
         public bool? IsDefault { get; set; }

@@ -9,7 +9,7 @@ namespace SupplyTrack.Objects
     {
         public int IdCompania { get; set; } = -1;
         public int IdCustomsBroker { get; set; } = -1;
-        public int IdPart { get; set; } = -1;
+        public int? IdPart { get; set; }
         public int IdParteProveedor { get; set; } = -1;
         public int IdSourceUnit { get; set; } = -1;
         public int IdTargetUnit { get; set; } = -1;

@@ -7,10 +7,11 @@ namespace SupplyTrack.Objects
     [Serializable]
     public class CustomerInventoryDetail
     {
-        public int Quantity { get; set; }
+        public double Quantity { get; set; }
         public int IdCustomerInventory { get; set; }
         public int IdModel { get; set; }
         public int IdUnit { get; set; }
-        public int ObjectGuid { get; set; }
+        public Guid ObjectGuid { get; set; }
+        public int IdCustomerInventoryDetail { get; set; } = -1;
     }
 }

@@ -7,13 +7,13 @@ namespace SupplyTrack.Objects
     [Serializable]
     public class CustomerInventoryView
     {
-        public bool? Closed { get; set; }
+        public bool Closed { get; set; }
         public string CustomerName { get; set; }
         public int CustomerNumber { get; set; }
         public int IdCustomer { get; set; }
-        public int? IdCustomerInventory { get; set; }
-        public DateTime? IssueDateText { get; set; }
-        public int Number { get; set; }
-        public int ObjectGuid { get; set; }
+        public int IdCustomerInventory { get; set; } = -1;
+        public string IssueDateText { get; set; }
+        public string Number { get; set; }
+        public Guid ObjectGuid { get; set; }
     }
 }

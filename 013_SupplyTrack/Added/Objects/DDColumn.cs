@@ -8,7 +8,7 @@ namespace SupplyTrack.Objects
     public class DDColumn
     {
         public bool CanUpdate { get; set; }
-        public string DataType { get; set; }
+        public DDColumnType DataType { get; set; }
         public object DisplayName { get; set; }
         public int IdDDColumn { get; set; } = -1;
         public int IdDDTable { get; set; } = -1;

@@ -15,14 +15,14 @@ namespace SupplyTrack.Objects
         public int? IdSalesOrderDetail { get; set; }
         public int? IdUOM { get; set; }
         public bool IsValid { get; set; }
-        public string Item { get; set; }
+        public int? Item { get; set; }
         public string LogMessage { get; set; }
         public string ModelNumber { get; set; }
         public string PartNumber { get; set; }
         public int RequiredQuantity { get; set; }
         public string REV { get; set; }
         public string SalesOrderNumber { get; set; }
-        public string Scrap { get; set; }
+        public decimal Scrap { get; set; }
         public string StartDate { get; set; }
         public bool Subassembly { get; set; }
         public string TypeUOM { get; set; }

@@ -24,13 +24,13 @@ namespace SupplyTrack.Objects
         public string LogMessage { get; set; }
         public string ModelNumber { get; set; }
         public string PartNumber { get; set; }
-        public string RequiredQty { get; set; }
+        public decimal RequiredQty { get; set; }
         public string RevisionDate { get; set; }
         public string SalesInvoiceItem { get; set; }
         public string SalesInvoiceNumber { get; set; }
         public string SalesOrderItem { get; set; }
         public string SalesOrderNumber { get; set; }
-        public string ScrapQty { get; set; }
+        public decimal ScrapQty { get; set; }
         public string StartDate { get; set; }
         public string UOM { get; set; }
         public bool CanDeleted { get; set; }

@@ -5,7 +5,7 @@ using System.Collections.Generic;
 namespace SupplyTrack.Objects
 {
     [Serializable]
-    public class DataMassLoading_IdentificadoresXFraccion
+    public partial class DataMassLoading_IdentificadoresXFraccion
     {
         public bool CanDeleted { get; set; }
         public string ClaveIdentificador { get; set; }

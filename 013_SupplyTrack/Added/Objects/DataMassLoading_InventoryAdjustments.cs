@@ -5,12 +5,12 @@ using System.Collections.Generic;
 namespace SupplyTrack.Objects
 {
     [Serializable]
-    public class DataMassLoading_InventoryAdjustments
+    public partial class DataMassLoading_InventoryAdjustments
     {
         public bool CanDeleted { get; set; }
         public bool IsValid { get; set; }
         public string LogMessage { get; set; }
-        public int MaterialNumber { get; set; }
+        public string MaterialNumber { get; set; }
         public string Status { get; set; }
     }
 }

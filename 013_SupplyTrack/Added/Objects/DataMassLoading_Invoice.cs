@@ -14,7 +14,7 @@ namespace SupplyTrack.Objects
         public string BuyerSeller { get; set; }
         public string CarrierCodigoPostal { get; set; }
         public string CarrierRazonSocial { get; set; }
-        public int CarrierTaxId { get; set; }
+        public string CarrierTaxId { get; set; }
         public string Cliente { get; set; }
         public string CompanyShipper { get; set; }
         public string CompanyShipperCiudad { get; set; }
@@ -100,13 +100,13 @@ namespace SupplyTrack.Objects
         public string Serie { get; set; }
         public string StatusCOVE { get; set; }
         public string Subdivided { get; set; }
-        public string Subtotal { get; set; }
+        public decimal? Subtotal { get; set; }
         public string Temporary { get; set; }
         public string TemporaryNumber { get; set; }
-        public string TipoCambio { get; set; }
+        public decimal? TipoCambio { get; set; }
         public char TipoFactura { get; set; }
         public string TipoMaterial { get; set; }
-        public string TipoOpeacion { get; set; }
+        public int TipoOpeacion { get; set; }
         public decimal? Total { get; set; }
         public string TotalGrossWeight { get; set; }
         public string TotalNetWeight { get; set; }

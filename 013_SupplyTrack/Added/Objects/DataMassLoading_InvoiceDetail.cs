@@ -25,7 +25,7 @@ namespace SupplyTrack.Objects
         public int Impuestos { get; set; }
         public bool IsValid { get; set; }
         public int Item { get; set; }
-        public string ItemOrden { get; set; }
+        public int? ItemOrden { get; set; }
         public string LogMessage { get; set; }
         public string Model { get; set; }
         public string NetWeight { get; set; }

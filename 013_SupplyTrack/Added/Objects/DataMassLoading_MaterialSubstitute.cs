@@ -14,11 +14,11 @@ namespace SupplyTrack.Objects
         public string MaterialSubstituteNumber { get; set; }
         public string MaterialSubstituteType { get; set; }
         public string ModelNumber { get; set; }
-        public string Priority { get; set; }
-        public string RequiredQty { get; set; }
-        public string ScrapQty { get; set; }
+        public int Priority { get; set; }
+        public decimal RequiredQty { get; set; }
+        public decimal ScrapQty { get; set; }
         public string StartDate { get; set; }
-        public string WasteQty { get; set; }
+        public decimal WasteQty { get; set; }
         public bool CanDeleted { get; set; }
         public string Status { get; set; }
     }

@@ -15,7 +15,7 @@ namespace SupplyTrack.Objects
         public string PartNumber { get; set; }
         public string UnitOfMeasurement { get; set; }
         public int? UOM { get; set; }
-        public string VarianceQuantity { get; set; }
+        public decimal? VarianceQuantity { get; set; }
         public string WorkOrder { get; set; }
         public bool CanDeleted { get; set; }
         public string Status { get; set; }

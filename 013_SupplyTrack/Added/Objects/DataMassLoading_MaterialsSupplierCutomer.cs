@@ -13,21 +13,21 @@ namespace SupplyTrack.Objects
         public string CUM { get; set; }
         public string CustomBroker { get; set; }
         public DateTime CustomBrokerExpiration { get; set; }
-        public string DedicatedTime { get; set; }
+        public decimal DedicatedTime { get; set; }
         public string EntityType { get; set; }
         public string Equipment { get; set; }
         public DateTime ExpirationCarrier { get; set; }
         public int Factor { get; set; }
-        public string GrossWeight { get; set; }
-        public string HandlingTime { get; set; }
-        public string High { get; set; }
+        public decimal GrossWeight { get; set; }
+        public decimal HandlingTime { get; set; }
+        public decimal High { get; set; }
         public int IdProcessingFile { get; set; } = -1;
         public bool IsValid { get; set; }
-        public string Length { get; set; }
+        public decimal Length { get; set; }
         public string LogMessage { get; set; }
         public string MaterialNumber { get; set; }
         public string MethodValuation { get; set; }
-        public string NetWeight { get; set; }
+        public decimal NetWeight { get; set; }
         public string OriginCountry { get; set; }
         public string Percentage { get; set; }
         public string Planner { get; set; }
@@ -36,9 +36,9 @@ namespace SupplyTrack.Objects
         public string Status { get; set; }
         public string SupplierCustomer { get; set; }
         public string SupplierCustomerMaterialNumber { get; set; }
-        public string TransitTime { get; set; }
+        public decimal TransitTime { get; set; }
         public string TransportType { get; set; }
-        public string Width { get; set; }
+        public decimal Width { get; set; }
         public bool CanDeleted { get; set; }
     }
 }

@@ -18,18 +18,18 @@ namespace SupplyTrack.Objects
         public string FormaPago { get; set; }
         public string FormaPagoSugerida { get; set; }
         public string Fraccion { get; set; }
-        public int IdCatalogoFormaPago { get; set; } = -1;
-        public int IdCatalogoFormaPagoSugerida { get; set; } = -1;
-        public int IdCatalogoMetVal { get; set; } = -1;
-        public int IdCatalogoPaisOD { get; set; } = -1;
-        public int IdCatalogoPaisVC { get; set; } = -1;
-        public int IdCatalogoUMC { get; set; } = -1;
-        public int IdCatalogoUMT { get; set; } = -1;
+        public int? IdCatalogoFormaPago { get; set; }
+        public int? IdCatalogoFormaPagoSugerida { get; set; }
+        public int? IdCatalogoMetVal { get; set; }
+        public int? IdCatalogoPaisOD { get; set; }
+        public int? IdCatalogoPaisVC { get; set; }
+        public int? IdCatalogoUMC { get; set; }
+        public int? IdCatalogoUMT { get; set; }
         public int IdCompany { get; set; } = -1;
-        public int IdCuotaContribucion { get; set; } = -1;
+        public int? IdCuotaContribucion { get; set; }
         public string Identificador { get; set; }
-        public int IdFraccion { get; set; } = -1;
-        public int IdIdentificador { get; set; } = -1;
+        public int? IdFraccion { get; set; }
+        public int? IdIdentificador { get; set; }
         public int IdPrepedimento { get; set; } = -1;
         public int IdProcessingFile { get; set; } = -1;
         public string Importe { get; set; }

@@ -7,13 +7,13 @@ namespace SupplyTrack.Objects
     [Serializable]
     public class DetailOrderLite
     {
-        public int CantidadPendiente { get; set; }
-        public int CantidadPorFacturar { get; set; }
+        public decimal CantidadPendiente { get; set; }
+        public decimal CantidadPorFacturar { get; set; }
         public DateTime FechaEntrega { get; set; }
         public int IdDetaileOrderLite { get; set; } = -1;
         public int IdParte { get; set; } = -1;
         public int IdProveedor { get; set; } = -1;
-        public string Neto { get; set; }
+        public decimal Neto { get; set; }
         public decimal Peso { get; set; }
         public decimal PrecioUnitario { get; set; }
         public string Tipo { get; set; }

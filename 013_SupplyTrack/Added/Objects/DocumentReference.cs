@@ -5,11 +5,8 @@ using System.Collections.Generic;
 namespace SupplyTrack.Objects
 {
     [Serializable]
-    public class DocumentReference
+    public class DocumentReference : DocumentIdentifier
     {
-        public SupplyTrack.Objects.DocumentInfo DocumentInfo { get; set; }
-        public Brimelor.Shared.Enums.DocumentGeneralType DocumentType { get; set; }
-        public int? IdDocument { get; set; }
         public int IdDocumentReference { get; set; } = -1;
     }
 }

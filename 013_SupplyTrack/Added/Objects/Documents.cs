@@ -36,9 +36,9 @@ namespace SupplyTrack.Objects
         public bool CanReceive { get; set; }
         public string TipoUbicacion { get; set; }
         public bool Bank { get; set; }
-        public int IdUbicacionOBRILIO { get; set; } = -1;
+        public string IdUbicacionOBRILIO { get; set; }
         public string NumeroEntidad { get; set; }
-        public string TimeLimit { get; set; }
+        public DateTime TimeLimit { get; set; }
         public bool Pagados { get; set; }
         public string EntityTypeShort { get; set; }
         public string RazonSocial { get; set; }
@@ -64,15 +64,15 @@ namespace SupplyTrack.Objects
         [KeyProperty] public int IdDocumentoTransporte { get; set; } = -1;
         public string Guia1 { get; set; }
         public int IdCompania { get; set; } = -1;
-        public string LstPackingList { get; set; }
+        public System.Collections.Generic.IList<PackingList> LstPackingList { get; set; }
         public int IdTipoTransporte { get; set; } = -1;
         public int IdTransportista { get; set; } = -1;
         public int IdBLMaster { get; set; } = -1;
-        public string LstCargoExtra { get; set; }
-        public DateTime FechaSalida { get; set; }
-        public DateTime FechaETA { get; set; }
+        public System.Collections.Generic.IList<CargoExtra> LstCargoExtra { get; set; }
+        public DateTime? FechaSalida { get; set; }
+        public DateTime? FechaETA { get; set; }
         public int TipoOperacion { get; set; }
-        public DateTime DateCreated { get; set; }
+        public DateTime? DateCreated { get; set; }
         public string CreatedBy { get; set; }
         public int IdRutaLogistica { get; set; } = -1;
         public bool Closed { get; set; }
@@ -82,24 +82,24 @@ namespace SupplyTrack.Objects
         public int? IdCarrier3 { get; set; }
         public DateTime? LastTransference { get; set; }
         public int IdRecepcionDetalle { get; set; } = -1;
-        public DateTime FechaRTA { get; set; }
+        public DateTime? FechaRTA { get; set; }
         public string Guia2 { get; set; }
         public string Guia3 { get; set; }
-        public string LstRelReceiversBL { get; set; }
-        public int TotalCollect { get; set; }
-        public int TotalPrepaid { get; set; }
+        public System.Collections.Generic.IList<RelReceiversBL> LstRelReceiversBL { get; set; }
+        public decimal TotalCollect { get; set; }
+        public decimal TotalPrepaid { get; set; }
         public string NameShip { get; set; }
         public DateTime EstimatedPickupDate { get; set; }
-        public string LstFacturaCompra { get; set; }
-        public string LstOrdenCompra { get; set; }
-        public string LstFacturaVenta { get; set; }
-        public string LstOrdenVenta { get; set; }
-        public string LstRelease { get; set; }
-        public string LstShipper { get; set; }
+        public System.Collections.Generic.IList<FacturaCompra> LstFacturaCompra { get; set; }
+        public System.Collections.Generic.IList<OrdenCompra> LstOrdenCompra { get; set; }
+        public System.Collections.Generic.IList<FacturaVenta> LstFacturaVenta { get; set; }
+        public System.Collections.Generic.IList<OrdenVenta> LstOrdenVenta { get; set; }
+        public System.Collections.Generic.IList<Release> LstRelease { get; set; }
+        public System.Collections.Generic.IList<Shipper> LstShipper { get; set; }
         public int IdCargoExtraRelatedToSCM { get; set; } = -1;
         public int IdTransportistaNew { get; set; } = -1;
         public string DatosEmbarque { get; set; }
-        public string LstRelShippersBL { get; set; }
+        public System.Collections.Generic.IList<RelShippersBL> LstRelShippersBL { get; set; }
         public string StrBLMaster { get; set; }
         public string Actor { get; set; }
         public int? Transaction { get; set; }
@@ -111,7 +111,7 @@ namespace SupplyTrack.Objects
         public string TipoTransporte { get; set; }
         public string EquipmentPackingList { get; set; }
         public string CargoTypePackingList { get; set; }
-        public string CreateNewPackingList { get; set; }
+        public bool CreateNewPackingList { get; set; }
         public string BLMasterNumber { get; set; }
         public string StrListIdBLMaster { get; set; }
     }
@@ -128,7 +128,7 @@ namespace SupplyTrack.Objects
         public decimal CantidadUMC { get; set; }
         public int IdUMC { get; set; } = -1;
         public int Item { get; set; }
-        public int IdUMT { get; set; } = -1;
+        public int? IdUMT { get; set; }
         public int IdFraccion { get; set; } = -1;
         public decimal CantidadUMP { get; set; }
         public decimal PrecioUnitario { get; set; }
@@ -141,41 +141,41 @@ namespace SupplyTrack.Objects
         public string Descripcion { get; set; }
         public decimal Importe { get; set; }
         public decimal NetWeight { get; set; }
-        public int Impuesto { get; set; }
-        public string Bulks { get; set; }
-        public int IdPackageType { get; set; } = -1;
+        public decimal Impuesto { get; set; }
+        public int Bulks { get; set; }
+        public int? IdPackageType { get; set; }
         public string ReleaseReference { get; set; }
         public string AcronymStatusInvoiceDetailERP { get; set; }
         public int IdRemesa { get; set; } = -1;
         public string NumeroFactura { get; set; }
         public decimal ValorAgregadoUnitario { get; set; }
-        public int IdCountryOfOrigin { get; set; } = -1;
+        public int? IdCountryOfOrigin { get; set; } = -1;
         public int IdPartesXOrdenCompra { get; set; } = -1;
         public string TipoUMC { get; set; }
         public string TipoUMP { get; set; }
         public string DescripcionEN { get; set; }
-        public string CurrentQuantity { get; set; }
+        public decimal CurrentQuantity { get; set; }
         public string Brand { get; set; }
         public string Model { get; set; }
         public string SubModel { get; set; }
         public string Sello { get; set; }
         public string NumeroRelacionFacturas { get; set; }
         public bool SendUMTtoCOVE { get; set; }
-        public string ReCantidaUMC { get; set; }
+        public decimal ReCantidaUMC { get; set; }
         public int IdRemesaDetail { get; set; } = -1;
         public string ReleaseNumber { get; set; }
-        public DateTime ReleaseDate { get; set; }
+        public DateTime? ReleaseDate { get; set; }
         public string PIN { get; set; }
         public string NumeroDeTitulo { get; set; }
         public double PackagePercentWeight { get; set; }
-        public string BlockCTM { get; set; }
+        public bool BlockCTM { get; set; }
         public string Accesorios { get; set; }
         public string NumerosSerieDML { get; set; }
         public int IdPartialShipment { get; set; } = -1;
         public int IdPartialShipmentDetail { get; set; } = -1;
         public int IdReleaseDetail { get; set; } = -1;
         public int IdMaxMinEvent { get; set; } = -1;
-        public string Subdivided { get; set; }
+        public bool Subdivided { get; set; }
         public int IdStatusInvoiceDetailERP { get; set; } = -1;
         public string Culture { get; set; }
         public decimal CantidadUMT { get; set; }
@@ -183,7 +183,7 @@ namespace SupplyTrack.Objects
         public string DescParteIngles { get; set; }
         public string PUM { get; set; }
         public string CUM { get; set; }
-        public string RestanteUMC { get; set; }
+        public decimal RestanteUMC { get; set; }
         public string FactorConversion { get; set; }
         public string Adenda { get; set; }
         public int IdProveedor { get; set; } = -1;
@@ -193,7 +193,7 @@ namespace SupplyTrack.Objects
         public string UMT { get; set; }
         public string Actor { get; set; }
         public string StatusERPDescription { get; set; }
-        public string RequestCOVE { get; set; }
+        public int RequestCOVE { get; set; }
         public DateTime DateRequestCOVE { get; set; }
         public string UserRequestCOVE { get; set; }
         public decimal Cantidad { get; set; }
@@ -211,15 +211,15 @@ namespace SupplyTrack.Objects
         [KeyProperty] public int IdPackingListDetail { get; set; } = -1;
         public int IdPackingList { get; set; } = -1;
         public int IdPart { get; set; } = -1;
-        public string QtyCUM { get; set; }
+        public decimal QtyCUM { get; set; }
         public bool Recibida { get; set; }
-        public int QtyWhitoutPackage { get; set; }
-        public string Quantity { get; set; }
+        public decimal QtyWhitoutPackage { get; set; }
+        public double Quantity { get; set; }
         public int IdMaxMinEvent { get; set; } = -1;
         public decimal TotalValue { get; set; }
         public DateTime? DateRTA { get; set; }
         public int IdReleaseDetail { get; set; } = -1;
-        public int GrossWeight { get; set; }
+        public double GrossWeight { get; set; }
         public int? CountryOfOrigin { get; set; }
         public int IdLocation { get; set; } = -1;
         public int IdPackageType { get; set; } = -1;
@@ -237,13 +237,13 @@ namespace SupplyTrack.Objects
         public bool YMSRecepcion { get; set; }
         public int IdPackingListDetailO { get; set; } = -1;
         public int? CantidadXEmpaque { get; set; }
-        public int NetWeight { get; set; }
+        public double NetWeight { get; set; }
         public int IdModel { get; set; } = -1;
         public int IdDetalleFactura { get; set; } = -1;
-        public string UnitWeight { get; set; }
-        public string Height { get; set; }
-        public string Width { get; set; }
-        public string CrossDocking { get; set; }
+        public decimal UnitWeight { get; set; }
+        public decimal Height { get; set; }
+        public decimal Width { get; set; }
+        public bool CrossDocking { get; set; }
         public int CantCruzadaUMP { get; set; }
         public int IdDestinationLocation { get; set; } = -1;
         public int IdSupplier { get; set; } = -1;
@@ -256,8 +256,8 @@ namespace SupplyTrack.Objects
         public int IdLocationUnpack { get; set; } = -1;
         public int IdTransportDocument { get; set; } = -1;
         public string OrderNumber { get; set; }
-        public string NWWithoutPackage { get; set; }
-        public string Volume { get; set; }
+        public decimal NWWithoutPackage { get; set; }
+        public decimal Volume { get; set; }
         public int IdInvoice { get; set; } = -1;
         public string StrCause { get; set; }
         public string StrCauseFactor { get; set; }

@@ -9,12 +9,12 @@ namespace SupplyTrack.Objects
     {
         public string IncoTerms { get; set; }
         public static string Otros { get; set; }
-        public static string Pais { get; set; }
+        public const int Pais = 1; // countries (IdDominio = 1 //Pais)
         public static string SupplyTrackDomains { get; set; }
-        public static string Tipo_de_Empaque { get; set; }
-        public static string TipoEntidadTransporte { get; set; }
+        public const int Tipo_de_Empaque = 27; // package types (ddlTipoEmpaque of PortEntryDetail)
+        public const int TipoEntidadTransporte = 3; // transport types (IdDominio = 3 with the TransportType setting, DocumentoTransporteBLL; ddlTransportType of ReporteVolumetricoFilter)
         public string Um { get; set; }
-        public static string Unidad_de_Medida { get; set; }
+        public const int Unidad_de_Medida = 15; // units of measure
         public static string WMSSTATUSREC { get; set; }
     }
 }

@@ -7,7 +7,10 @@ namespace SupplyTrack.Objects
     [Serializable]
     public class Enumeradores
     {
-        public static string EnumDominioCatalogo { get; set; }
-        public string Unidad { get; set; }
+        /// <summary>Catalog domains (Catalogo.IdDominio): 15 is the units of measure (the data-mass loaders filter UMs with IdDominio = 15).</summary>
+        public enum EnumDominioCatalogo
+        {
+            Unidad = 15
+        }
     }
 }

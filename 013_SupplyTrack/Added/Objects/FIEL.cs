@@ -18,8 +18,8 @@ namespace SupplyTrack.Objects
         public string Password { get; set; }
         public string PasswordWS { get; set; }
         public string RFC { get; set; }
-        public string TipoFiguraExpo { get; set; }
-        public string TipoFiguraImpo { get; set; }
+        public int TipoFiguraExpo { get; set; }
+        public int TipoFiguraImpo { get; set; }
         public bool Active { get; set; }
         public string CertificateFileName { get; set; }
         public string Code { get; set; }

@@ -13,15 +13,15 @@ namespace SupplyTrack.Objects
         public decimal ApprovalYear { get; set; }
         public bool AuthorizedAuto { get; set; }
         public string AutorizadoPor { get; set; }
-        public string CarrierCiudad { get; set; }
+        public int? CarrierCiudad { get; set; }
         public string CarrierCiudadNombre { get; set; }
         public string CarrierCodigoPostal { get; set; }
         public string CarrierDireccion { get; set; }
-        public string CarrierEstado { get; set; }
+        public int? CarrierEstado { get; set; }
         public string CarrierEstadoNombre { get; set; }
-        public string CarrierPais { get; set; }
+        public int? CarrierPais { get; set; }
         public string CarrierRazonSocial { get; set; }
-        public int CarrierTaxId { get; set; }
+        public string CarrierTaxId { get; set; }
         public string CompanyShipperCiudad { get; set; }
         public string CompanyShipperCodigoPostal { get; set; }
         public string CompanyShipperEstado { get; set; }
@@ -47,8 +47,8 @@ namespace SupplyTrack.Objects
         public string DeliverToCodigoPostal { get; set; }
         public string DeliverToEstado { get; set; }
         public string DeliverToExtNumber { get; set; }
-        public int DeliverToIdCiudad { get; set; }
-        public int DeliverToIdEstado { get; set; }
+        public int? DeliverToIdCiudad { get; set; }
+        public int? DeliverToIdEstado { get; set; }
         public int DeliverToIdPais { get; set; }
         public string DeliverToIntNumber { get; set; }
         public string DeliverToNeighborhood { get; set; }
@@ -82,7 +82,7 @@ namespace SupplyTrack.Objects
         public DateTime? FechaFactura { get; set; }
         public DateTime FechaLiberacion { get; set; }
         public string FinalDestinationType { get; set; }
-        public string FleteOtros { get; set; }
+        public decimal FleteOtros { get; set; }
         public decimal Fletes { get; set; }
         public bool FungeCertificadoOrigen { get; set; }
         public bool Hazmat { get; set; }
@@ -91,7 +91,7 @@ namespace SupplyTrack.Objects
         public int IdCompanyShipper { get; set; } = -1;
         public int IdContrato { get; set; } = -1;
         public int IdCrossDock { get; set; } = -1;
-        public int IdDeliverTo { get; set; } = -1;
+        public int? IdDeliverTo { get; set; }
         public int IdEntidadDestino { get; set; } = -1;
         public int IdInsurance { get; set; } = -1;
         public int IdProveedor { get; set; } = -1;
@@ -138,7 +138,7 @@ namespace SupplyTrack.Objects
         public string ReceptorRazonSocial { get; set; }
         public string ReceptorStreet { get; set; }
         public string ReceptorTaxId { get; set; }
-        public bool ReOpen { get; set; }
+        public bool? ReOpen { get; set; }
         public int RequestCOVE { get; set; }
         public decimal Retenciones { get; set; }
         public decimal Seguros { get; set; }
@@ -158,7 +158,7 @@ namespace SupplyTrack.Objects
         public decimal Total { get; set; }
         public decimal TotalGrossWeight { get; set; }
         public decimal TotalNetWeight { get; set; }
-        public bool TypeMiscelaneous { get; set; }
+        public bool? TypeMiscelaneous { get; set; }
         public string UserRequestCOVE { get; set; }
         public string UUID { get; set; }
         public decimal ValorDolar { get; set; }
@@ -171,7 +171,7 @@ namespace SupplyTrack.Objects
         public string ShipmentNumber { get; set; }
         public string Type { get; set; }
         public string DocumentosTransporte { get; set; }
-        public int IdFacturaOriginal { get; set; }
+        public int? IdFacturaOriginal { get; set; }
         public string Movimientos { get; set; }
     }
 }

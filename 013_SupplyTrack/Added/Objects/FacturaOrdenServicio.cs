@@ -7,7 +7,7 @@ namespace SupplyTrack.Objects
     [Serializable]
     public class FacturaOrdenServicio
     {
-        public int Amount { get; set; }
+        public decimal Amount { get; set; }
         public decimal CantidadUMC { get; set; }
         public string Culture { get; set; }
         public decimal CurrencyConversion { get; set; }
@@ -25,10 +25,10 @@ namespace SupplyTrack.Objects
         public int IdTax { get; set; } = -1;
         public int Item { get; set; }
         public string Observaciones { get; set; }
-        public string PendingQuantity { get; set; }
-        public int Quantity { get; set; }
+        public decimal PendingQuantity { get; set; }
+        public decimal Quantity { get; set; }
         public decimal Tax { get; set; }
-        public int Total { get; set; }
+        public decimal Total { get; set; }
         public decimal TotalServCurrency { get; set; }
         public System.DateTime Date { get; set; }
         public string Description { get; set; }

@@ -42,7 +42,7 @@ namespace SupplyTrack.Objects
         public int IdIncoterm { get; set; } = -1;
         public bool Temporary { get; set; }
         public int IdCondicionPago { get; set; } = -1;
-        public string ModoCreacion { get; set; } = string.Empty;
+        public char ModoCreacion { get; set; } = ' ';
         public string NumeroSerie { get; set; } = string.Empty;
         public string NumeroParteCompania { get; set; } = string.Empty;
         public string NumeroParteProveedor { get; set; } = string.Empty;
@@ -68,7 +68,7 @@ namespace SupplyTrack.Objects
         public bool NoRelacionados { get; set; }
         public string NumeroRelacionFacturas { get; set; } = string.Empty;
         public bool TransitType { get; set; }
-        public string ExtraCharges { get; set; } = string.Empty;
+        public bool ExtraCharges { get; set; }
         public int IdTipoMaterial { get; set; } = -1;
         public string NumeroClienteProveedor { get; set; } = string.Empty;
         public int IdFiscalInvoice { get; set; } = -1;
@@ -101,10 +101,10 @@ namespace SupplyTrack.Objects
         public string RfcSupplier { get; set; } = string.Empty;
         public string AcronymStatusInvoiceERP { get; set; } = string.Empty;
         public string Condition { get; set; } = string.Empty;
-        public string FinalDestinationNational { get; set; } = string.Empty;
-        public string FinalDestinationForeign { get; set; } = string.Empty;
+        public bool? FinalDestinationNational { get; set; }
+        public bool? FinalDestinationForeign { get; set; }
         public string LstIdIncoterm { get; set; }
-        public string Purchase { get; set; }
+        public bool Purchase { get; set; }
     }
 
     [Serializable]
@@ -123,12 +123,12 @@ namespace SupplyTrack.Objects
         public string NumeroFactura { get; set; } = string.Empty;
         public string SupplierCustomerNumber { get; set; } = string.Empty;
         public string eDocumentDetail { get; set; } = string.Empty;
-        public string Compra { get; set; } = string.Empty;
+        public bool Compra { get; set; }
         public int IdRemesa { get; set; } = -1;
         public char Status { get; set; }
         public char IndicadorEstado { get; set; }
-        public string Contingencia { get; set; } = string.Empty;
-        public string SearchDetails { get; set; } = string.Empty;
+        public bool Contingencia { get; set; }
+        public bool SearchDetails { get; set; }
         public string InboundControlNumber { get; set; } = string.Empty;
         public string NumeroParteCompania { get; set; } = string.Empty;
         public bool IsNotInvoiced { get; set; }
@@ -229,7 +229,7 @@ namespace SupplyTrack.Objects
         public string Seccion { get; set; } = string.Empty;
         public bool Cerrado { get; set; }
         public bool Validated { get; set; }
-        public DateTime FechaPago { get; set; }
+        public DateTime? FechaPago { get; set; }
         public int IdEntidadUbicacionMercancia { get; set; } = -1;
         public string Referencia { get; set; } = string.Empty;
         public string Estatus { get; set; } = string.Empty;
@@ -237,8 +237,8 @@ namespace SupplyTrack.Objects
         public int IdPackingList { get; set; } = -1;
         public int IdReceptionDetail { get; set; } = -1;
         public int IdRelReceptionPackageContent { get; set; } = -1;
-        public DateTime FechaEntradaInicial { get; set; }
-        public DateTime FechaCreacionI { get; set; }
+        public DateTime? FechaEntradaInicial { get; set; }
+        public DateTime? FechaCreacionI { get; set; }
         public int IdTransportista { get; set; } = -1;
         public int IdCarrier { get; set; } = -1;
         public string EntidadOperacionRFC { get; set; } = string.Empty;
@@ -278,7 +278,7 @@ namespace SupplyTrack.Objects
         public int IdParte { get; set; } = -1;
         public bool YMSPendingForWMS { get; set; }
         public bool WithDetails { get; set; }
-        public string ShippedStatus { get; set; } = string.Empty;
+        public System.Collections.Generic.List<int> ShippedStatus { get; set; }
         public int IdCargoRelease { get; set; } = -1;
         public bool ExactNumber { get; set; }
         public bool WMSReception { get; set; }
@@ -302,7 +302,7 @@ namespace SupplyTrack.Objects
         public int IdReleaseCustomerLocation { get; set; } = -1;
         public int IdReleaseOriginLocation { get; set; } = -1;
         public int IdReleaseDestinationLocation { get; set; } = -1;
-        public string ReleaseType { get; set; } = string.Empty;
+        public char ReleaseType { get; set; }
     }
 
     [Serializable]
@@ -319,7 +319,7 @@ namespace SupplyTrack.Objects
         public int IdQuotation { get; set; } = -1;
         public int IdBL { get; set; } = -1;
         public bool YMSPendingForWMS { get; set; }
-        public int IdShippers { get; set; } = -1;
+        public string IdShippers { get; set; } = string.Empty;
         public int IdCompany { get; set; } = -1;
         public bool NotEqualIdPL { get; set; }
         public bool ForCrossDocking { get; set; }
@@ -364,7 +364,7 @@ namespace SupplyTrack.Objects
         public int IdReleaseDetail { get; set; } = -1;
         public int IdTransportDocument { get; set; } = -1;
         public bool StorageWMS { get; set; }
-        public string IncludeDetailsWithoutTransportDocument { get; set; } = string.Empty;
+        public bool IncludeDetailsWithoutTransportDocument { get; set; }
         public string YMSPendingForWMS { get; set; } = string.Empty;
         public int IdCargoRelease { get; set; } = -1;
         public int IdPurchaseInvoice { get; set; } = -1;
@@ -376,7 +376,7 @@ namespace SupplyTrack.Objects
         public bool GroupByWMSLocation { get; set; }
         public int IdWMSLocation { get; set; } = -1;
         public string TrackingNumber { get; set; } = string.Empty;
-        public string PackedQuantity { get; set; } = string.Empty;
+        public decimal? PackedQuantity { get; set; }
         public int IdYMSLocation { get; set; } = -1;
         public string EquipmentNumber { get; set; } = string.Empty;
         public int IdSaleInvoice { get; set; } = -1;
@@ -387,7 +387,7 @@ namespace SupplyTrack.Objects
         public int IdWMSReception { get; set; } = -1;
         public int IdPackingListDetailO { get; set; } = -1;
         public int IdOriginLocation { get; set; } = -1;
-        public string CrossDocking { get; set; } = string.Empty;
+        public bool CrossDocking { get; set; }
         public string LstIdPackingList { get; set; } = string.Empty;
         public string LstIdPackingListDetail { get; set; } = string.Empty;
     }
@@ -397,10 +397,11 @@ namespace SupplyTrack.Objects
     {
         public int IdMaterial { get; set; } = -1;
         public int IdCompany { get; set; } = -1;
-        public string Type { get; set; } = string.Empty;
+        public char Type { get; set; }
         public string Name { get; set; } = string.Empty;
         public bool Active { get; set; }
         public bool IsPartType { get; set; }
+        public string Culture { get; set; } = string.Empty;
     }
 
     [Serializable]
@@ -411,7 +412,7 @@ namespace SupplyTrack.Objects
     }
 
     [Serializable]
-    public class InventoryFinder
+    public partial class InventoryFinder
     {
         public int IdLocation { get; set; } = -1;
         public int IdPart { get; set; } = -1;
@@ -452,9 +453,9 @@ namespace SupplyTrack.Objects
         public bool Rollbacked { get; set; }
         public int? IdRemesa { get; set; }
         public int? IdRemesaDetail { get; set; }
-        public int IdCompaniaOBRILIO { get; set; } = -1;
-        public DateTime ModifiedDate { get; set; }
-        public string IDInvoiceOut { get; set; } = string.Empty;
+        public string IdCompaniaOBRILIO { get; set; }
+        public DateTime? ModifiedDate { get; set; }
+        public int IDInvoiceOut { get; set; } = -1;
     }
 
     [Serializable]
@@ -522,7 +523,7 @@ namespace SupplyTrack.Objects
         public bool WithPendingQuantity { get; set; }
         public int IdReleaseSupplierLocation { get; set; } = -1;
         public int IdReleaseCustomerLocation { get; set; } = -1;
-        public string ReleaseType { get; set; } = string.Empty;
+        public char ReleaseType { get; set; }
     }
 
     [Serializable]
@@ -536,15 +537,15 @@ namespace SupplyTrack.Objects
         public int IdCompany { get; set; } = -1;
         public string ReleaseNumber { get; set; } = string.Empty;
         public DateTime InvoiceDate { get; set; }
-        public string Date { get; set; } = string.Empty;
+        public DateTime? Date { get; set; }
         public bool ComparativeChart { get; set; }
         public int IdException { get; set; } = -1;
         public char Type { get; set; }
         public int IdDestinationLocation { get; set; } = -1;
         public DateTime DateFilter { get; set; }
         public int IdOriginLocation { get; set; } = -1;
-        public string From { get; set; } = string.Empty;
-        public string To { get; set; } = string.Empty;
+        public DateTime? From { get; set; }
+        public DateTime? To { get; set; }
         public string Culture { get; set; } = string.Empty;
         public int IdSupplier { get; set; } = -1;
         public string PartNumber { get; set; } = string.Empty;

@@ -12,7 +12,7 @@ namespace SupplyTrack.Objects
         public int? IdOperationData { get; set; }
         public DateTime LockDate { get; set; }
         public string ModelNumber { get; set; }
-        public string PUM { get; set; }
+        public decimal PUM { get; set; }
         public decimal Qty { get; set; }
         public string Requirement { get; set; }
         public bool StatusOperationData { get; set; }

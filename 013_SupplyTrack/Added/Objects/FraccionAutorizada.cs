@@ -8,7 +8,7 @@ namespace SupplyTrack.Objects
     public class FraccionAutorizada
     {
         public decimal Cantidad { get; set; }
-        public decimal CantidadNotificacion { get; set; }
+        public decimal? CantidadNotificacion { get; set; }
         public string CUM { get; set; }
         public DateTime? FechaFin { get; set; }
         public DateTime? FechaInicio { get; set; }
@@ -17,8 +17,8 @@ namespace SupplyTrack.Objects
         public int? IdFraccionAutorizada { get; set; }
         public string NumeroAutorizacion { get; set; }
         public decimal ValorDolaresFactura { get; set; }
-        public decimal ValorDolaresNotificacion { get; set; }
-        public bool? Activo { get; set; }
+        public decimal? ValorDolaresNotificacion { get; set; }
+        public bool Activo { get; set; }
         public string Descripcion { get; set; }
         public int IdCompania { get; set; }
         public int IdCountry { get; set; }

@@ -11,7 +11,7 @@ namespace SupplyTrack.Objects
         public string Complemento2 { get; set; }
         public string Complemento3 { get; set; }
         public string Culture { get; set; }
-        public int IdClavePedimento { get; set; } = -1;
+        public int? IdClavePedimento { get; set; } = -1;
         public int IdIdentificador { get; set; } = -1;
         public int IdIdentificadorXMaterial { get; set; } = -1;
         public int IdParte { get; set; } = -1;

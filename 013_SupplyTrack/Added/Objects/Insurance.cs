@@ -19,7 +19,7 @@ namespace SupplyTrack.Objects
         public string MaterialsInvoiceNationality { get; set; }
         public string MaterialsInvoiceType { get; set; }
         public decimal Minimum { get; set; }
-        public int Percentage { get; set; }
+        public decimal Percentage { get; set; }
         public decimal Quantity { get; set; }
         public DateTime? StartValidityDate { get; set; }
         public string Description { get; set; }

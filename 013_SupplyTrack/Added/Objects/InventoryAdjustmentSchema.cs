@@ -8,14 +8,14 @@ namespace SupplyTrack.Objects
     public class InventoryAdjustmentSchema
     {
         public string AdjustmentType { get; set; }
-        public string AUM { get; set; }
+        public MeasureUnitSchema AUM { get; set; }
         public string Class { get; set; }
         public string CompanyNumber { get; set; }
-        public string Conversion { get; set; }
+        public MeasureUnitConversionSchema Conversion { get; set; }
         public string Explanation { get; set; }
         public DateTime ModifiedDate { get; set; }
         public string PartNumber { get; set; }
-        public string PUM { get; set; }
+        public MeasureUnitSchema PUM { get; set; }
         public decimal Quantity { get; set; }
         public string Reference { get; set; }
     }

@@ -20,7 +20,7 @@ namespace SupplyTrack.Objects
         public int IdServiceInPedimento { get; set; } = -1;
         public int Item { get; set; }
         public List<SupplyTrack.Objects.FacturaCompra> PurchaseInvoices { get; set; }
-        public int Quantity { get; set; }
+        public decimal Quantity { get; set; }
         public List<SupplyTrack.Objects.Reception> Receptions { get; set; }
         public decimal Tax { get; set; }
         public IList<SupplyTrack.Objects.Tax> Taxes { get; set; }

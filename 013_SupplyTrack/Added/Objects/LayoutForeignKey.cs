@@ -8,7 +8,7 @@ namespace SupplyTrack.Objects
     public class LayoutForeignKey
     {
         public int IdLayoutForeignKey { get; set; } = -1;
-        public List<SupplyTrack.Objects.LayoutForeignKeyVariables> LayoutForeignKeyVariables { get; set; }
+        public IList<SupplyTrack.Objects.LayoutForeignKeyVariables> LayoutForeignKeyVariables { get; set; }
         public string SQLForeignKey { get; set; }
     }
 }

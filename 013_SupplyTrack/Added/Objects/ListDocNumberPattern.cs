@@ -9,7 +9,7 @@ namespace SupplyTrack.Objects
     {
         public string CAAT { get; set; }
         public string GenerateNumber(long number) { return NumberPatternRule.Generate(Prefix, SequenceLength, number); }
-        public int IdAduana { get; set; } = -1;
+        public int? IdAduana { get; set; }
         public int IdPatente { get; set; } = -1;
         public long InitialValue { get; set; }
         public long? ParseNumber(object number) { return NumberPatternRule.Parse(Prefix, number); }

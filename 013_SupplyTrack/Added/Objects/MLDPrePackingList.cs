@@ -5,12 +5,12 @@ using System.Collections.Generic;
 namespace SupplyTrack.Objects
 {
     [Serializable]
-    public class MLDPrePackingList
+    public class MLDPrePackingList : Generic
     {
         public bool Closed { get; set; }
         public DateTime CreationDate { get; set; }
         public int IdCompany { get; set; } = -1;
-        public int IdPrePackingList { get; set; } = -1;
+        [KeyProperty] public int IdPrePackingList { get; set; } = -1;
         public DateTime LastTransference { get; set; }
         public string PrePackingListNumber { get; set; }
     }

@@ -6,8 +6,8 @@ namespace SupplyTrack.Objects
 {
     public partial class MapDrawingLine
     {
-        public string Latitude { get; set; }
-        public string Longitude { get; set; }
+        public double Latitude { get; set; }
+        public double Longitude { get; set; }
         public string Type { get; set; }
     }
 }

@@ -5,7 +5,7 @@ using System.Collections.Generic;
 namespace SupplyTrack.Objects
 {
     [Serializable]
-    public class MaterialStructureActual
+    public class MaterialStructureActual : IFlexField
     {
         public string AttempCountConsumption { get; set; }
         public bool Consumption { get; set; }

@@ -7,17 +7,17 @@ namespace SupplyTrack.Objects
     [Serializable]
     public class MaterialStructureReport
     {
-        public DateTime EndDate { get; set; }
+        public string EndDate { get; set; }
         public int Level { get; set; }
         public string ModelDescription { get; set; }
         public string ModelNumber { get; set; }
         public string PartDescription { get; set; }
         public string PartNumber { get; set; }
-        public decimal? RequiredQty { get; set; }
-        public int ScrapQty { get; set; }
-        public DateTime StartDate { get; set; }
-        public int TotalQty { get; set; }
+        public decimal RequiredQty { get; set; }
+        public decimal ScrapQty { get; set; }
+        public string StartDate { get; set; }
+        public decimal TotalQty { get; set; }
         public string UnifOfMeasure { get; set; }
-        public int WasteQty { get; set; }
+        public decimal WasteQty { get; set; }
     }
 }

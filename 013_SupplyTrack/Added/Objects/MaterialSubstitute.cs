@@ -15,7 +15,7 @@ namespace SupplyTrack.Objects
         public int Priority { get; set; }
         public decimal RequiredQty { get; set; }
         public decimal ScrapQty { get; set; }
-        public int WasteQty { get; set; }
+        public decimal WasteQty { get; set; }
         public string Description { get; set; }
         public decimal TotalQty { get; set; }
     }

@@ -12,15 +12,15 @@ namespace SupplyTrack.Objects
         public int Consecutive { get; set; }
         public virtual string Culture { get; set; }
         public string Description { get; set; }
-        public string Enabled { get; set; }
-        public bool Exception { get; set; }
+        public bool? Enabled { get; set; }
+        public bool? Exception { get; set; }
         public int IdBusinessEvent { get; set; } = -1;
         public int IdCompany { get; set; } = -1;
         public int IdDocumentType { get; set; } = -1;
         public int? IdMilestoneConfig { get; set; }
-        public int IdMilestoneConfigCustom { get; set; } = -1;
+        public int? IdMilestoneConfigCustom { get; set; }
         public int? IdSupplierCustomer { get; set; }
-        public bool Inbound { get; set; }
+        public bool? Inbound { get; set; }
         public bool CustomizedDescription { get; set; }
         public bool CustomizedEnable { get; set; }
         public bool CustomizedNotifications { get; set; }

@@ -7,7 +7,7 @@ namespace SupplyTrack.Objects
     [Serializable]
     public class MilestoneConfigCustom
     {
-        public bool Active { get; set; }
+        public bool? Active { get; set; }
         public string Description { get; set; }
         public int IdMilestoneConfigCustom { get; set; } = -1;
         public int IdMilsetoneConfig { get; set; } = -1;

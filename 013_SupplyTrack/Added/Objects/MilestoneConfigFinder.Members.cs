@@ -7,7 +7,5 @@ namespace SupplyTrack.Objects
     public partial class MilestoneConfigFinder
     {
         public bool Confirmable { get; set; }
-        public bool? Enabled { get; set; }
-        public int IdMilestoneConfig { get; set; } = -1;
     }
 }

@@ -10,7 +10,7 @@ namespace SupplyTrack.Objects
         public string Complemento1 { get; set; }
         public string Complemento2 { get; set; }
         public string Complemento3 { get; set; }
-        public int IdClavePedimento { get; set; } = -1;
+        public int? IdClavePedimento { get; set; }
         public int IdFraccion { get; set; } = -1;
         public int IdIdentificador { get; set; } = -1;
         public int IdNormaXFraccion { get; set; } = -1;

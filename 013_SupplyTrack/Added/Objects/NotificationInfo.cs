@@ -34,7 +34,7 @@ namespace SupplyTrack.Objects
         }
         public string Body { get; set; }
         public object DocumentType { get; set; }
-        public string EndDateWindowService { get; set; }
+        public DateTime? EndDateWindowService { get; set; }
         public string GUID { get; set; }
         public bool HideEmail { get; set; }
         public int? IdDocument { get; set; }
@@ -55,7 +55,7 @@ namespace SupplyTrack.Objects
         public string SendInbox { get; set; }
         public string SendUpdate { get; set; }
         public bool SixSigmaPokaYoke { get; set; }
-        public string StartDateWindowService { get; set; }
+        public DateTime? StartDateWindowService { get; set; }
         public string Subject { get; set; }
         public string URLImage { get; set; }
         public string URLSiteMLD { get; set; }

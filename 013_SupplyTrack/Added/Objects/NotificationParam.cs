@@ -5,7 +5,7 @@ using System.Collections.Generic;
 namespace SupplyTrack.Objects
 {
     [Serializable]
-    public class NotificationParam
+    public partial class NotificationParam
     {
         public string Action { get; set; }
         public int IdCompany { get; set; } = -1;

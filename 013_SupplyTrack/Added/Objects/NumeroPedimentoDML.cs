@@ -7,7 +7,7 @@ namespace SupplyTrack.Objects
     [Serializable]
     public class NumeroPedimentoDML
     {
-        public int IdCustoms { get; set; } = -1;
+        public int? IdCustoms { get; set; }
         public int IdPatente { get; set; } = -1;
         public string NumeroPedimento { get; set; }
         public bool Used { get; set; }

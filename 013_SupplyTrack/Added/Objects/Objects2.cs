@@ -30,7 +30,7 @@ namespace SupplyTrack.Objects
     [Serializable]
     public class MaterialDescription
     {
-        public string Type { get; set; }
+        public char Type { get; set; }
         public string Name { get; set; }
         public int IdCompany { get; set; } = -1;
         public bool IsPartType { get; set; }
@@ -38,6 +38,7 @@ namespace SupplyTrack.Objects
         public bool Active { get; set; }
         public int IdMaterial { get; set; } = -1;
         public int IdProcessingFile { get; set; } = -1;
+        public string Description { get; set; }
     }
 
     /// <summary>
@@ -183,7 +184,7 @@ namespace SupplyTrack.Objects
         public string TelephoneClientSupplier { get; set; }
         public bool CanDeleted { get; set; }
         public DateTime InvoiceDate { get; set; }
-        public string TotalInvoice { get; set; }
+        public decimal TotalInvoice { get; set; }
     }
 
     /// <summary>

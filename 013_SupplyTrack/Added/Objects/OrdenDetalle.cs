@@ -7,7 +7,7 @@ namespace SupplyTrack.Objects
     [Serializable]
     public class OrdenDetalle : Generic
     {
-        public string AvailableQty { get; set; }
+        public decimal AvailableQty { get; set; }
         public bool Bloqueado { get; set; }
         public decimal CantidadOrden { get; set; }
         public decimal CantidadPorFacturarUMC { get; set; }
@@ -39,7 +39,7 @@ namespace SupplyTrack.Objects
         public DateTime OrderDate { get; set; }
         public string OrderType { get; set; }
         public decimal PrecioUnitario { get; set; }
-        public int QuantityRest { get; set; }
+        public decimal QuantityRest { get; set; }
         public string ReleaseNumber { get; set; }
         public decimal ReleaseQuantity { get; set; }
         public string SupplierNumber { get; set; }

@@ -12,7 +12,7 @@ namespace SupplyTrack.Objects
         public int IdOrder { get; set; }
         public DateTime? ModifiedDate { get; set; }
         public string ModifiedUser { get; set; }
-        public DateTime? OrderDate { get; set; }
+        public string OrderDate { get; set; }
         public string OrderNumber { get; set; }
     }
 }

@@ -9,7 +9,7 @@ namespace SupplyTrack.Objects
     {
         public bool Critical { get; set; }
         public string Description { get; set; }
-        public int Diference { get; set; }
+        public decimal Diference { get; set; }
         public int IdBLPackage { get; set; } = -1;
         public int IdCUM { get; set; } = -1;
         public int IdCustomer { get; set; } = -1;
@@ -27,7 +27,7 @@ namespace SupplyTrack.Objects
         public int IdStorehouse { get; set; } = -1;
         public int IdSupplier { get; set; } = -1;
         public bool Inspection { get; set; }
-        public string JustifiedQuantity { get; set; }
+        public decimal JustifiedQuantity { get; set; }
         public int Level1Quantity { get; set; }
         public int Level2Quantity { get; set; }
         public int Level3Quantity { get; set; }

@@ -38,7 +38,7 @@ namespace SupplyTrack.Objects
         public int StartsIn { get; set; }
         public decimal TerrestrialWeight { get; set; }
         public decimal Total { get; set; }
-        public int UnitWeight { get; set; }
+        public decimal UnitWeight { get; set; }
         public decimal Width { get; set; }
         public bool Authorized { get; set; }
         public string CUM { get; set; }

@@ -13,12 +13,12 @@ namespace SupplyTrack.Objects
         public int IdContainer { get; set; } = -1;
         public int IdCountry { get; set; } = -1;
         public int IdEntryNumber { get; set; } = -1;
-        public int? IdPartialShipment { get; set; }
+        public int IdPartialShipment { get; set; } = -1;
         public int IdPrepedimento { get; set; } = -1;
         public int? IdTransportista { get; set; }
         public string ITN { get; set; }
         public string PlateNumber { get; set; }
-        public int? ShipmentNumber { get; set; }
+        public long? ShipmentNumber { get; set; }
         public string AduanaDespacho { get; set; }
         public long? Bultos { get; set; }
         public string ClavePedimento { get; set; }

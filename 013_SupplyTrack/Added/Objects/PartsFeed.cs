@@ -7,7 +7,7 @@ namespace SupplyTrack.Objects
     [Serializable]
     public class PartsFeed
     {
-        public DateTime EndDateUTC { get; set; }
+        public DateTime? EndDateUTC { get; set; }
         public string FileName { get; set; }
         public int FileRecords { get; set; }
         public DateTime StartDateUTC { get; set; }

@@ -17,11 +17,11 @@ namespace SupplyTrack.Objects
         public int Cost { get; set; }
         public string CUM { get; set; }
         public string Currency { get; set; }
-        public string CustomBrokerExpiration { get; set; }
-        public string DaysNotification { get; set; }
+        public DateTime? CustomBrokerExpiration { get; set; }
+        public int DaysNotification { get; set; }
         public decimal DedicatedTime { get; set; }
         public string Description { get; set; }
-        public string ExpirationCarrier { get; set; }
+        public DateTime? ExpirationCarrier { get; set; }
         public float Factor { get; set; }
         public decimal HandlingTime { get; set; }
         public float Height { get; set; }
@@ -33,7 +33,7 @@ namespace SupplyTrack.Objects
         public int? IdCurrency { get; set; }
         public int IdCustomBroker { get; set; } = -1;
         public int IdEquipment { get; set; } = -1;
-        public int IdMethodOfValuation { get; set; } = -1;
+        public int? IdMethodOfValuation { get; set; }
         public int IdParte { get; set; } = -1;
         public int IdParteProveedor { get; set; } = -1;
         public string IdPlanner { get; set; }
@@ -62,7 +62,7 @@ namespace SupplyTrack.Objects
         public string Tipo { get; set; }
         public char TipoEntidad { get; set; }
         public decimal Tolerance { get; set; }
-        public string ToleranceMaxMin { get; set; }
+        public decimal ToleranceMaxMin { get; set; }
         public decimal TransitTime { get; set; }
         public int TransportType { get; set; }
         public string UnitPrice { get; set; }

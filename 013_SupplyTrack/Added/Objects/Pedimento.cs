@@ -104,15 +104,15 @@ namespace SupplyTrack.Objects
         public int IdTransporteSalida { get; set; } = -1;
         public int IdUbicacion { get; set; } = -1;
         public int IdUbicacionPedimento { get; set; } = -1;
-        public decimal ImportePagoPECE { get; set; }
-        public string Incrementables { get; set; }
+        public decimal? ImportePagoPECE { get; set; }
+        public decimal Incrementables { get; set; }
         public string LineaCaptura { get; set; }
         public string LoginModulacion { get; set; }
         public string MarcasBultos { get; set; }
         public bool Modulado { get; set; }
         public string MotiveAuthorize { get; set; }
         public string MotivoRectificacion { get; set; }
-        public string Multiubicacion { get; set; }
+        public bool Multiubicacion { get; set; }
         public string NoCertificado { get; set; }
         public string NumeroCompleto { get; set; }
         public string NumeroPedimento { get; set; }
@@ -132,9 +132,9 @@ namespace SupplyTrack.Objects
         public bool Rectificado { get; set; }
         public string Referencia { get; set; }
         public string Regimen { get; set; }
-        public bool ReOpen { get; set; }
+        public bool? ReOpen { get; set; }
         public int Seguros { get; set; }
-        public int StatusCBS { get; set; }
+        public int? StatusCBS { get; set; }
         public decimal TipoCambio { get; set; }
         public int TipoOperacion { get; set; }
         public string TrackingNumber { get; set; }
@@ -175,7 +175,7 @@ namespace SupplyTrack.Objects
         public int IdCuentaBancaria { get; set; }
         public int IdRFCFacturacionXAduana { get; set; }
         public decimal ValorSeguros { get; set; }
-        public string FacturasPedimento { get; set; }
+        public IList<FacturaCompra> FacturasPedimento { get; set; }
         public int IdGLOSAFile { get; set; }
         public string NumPedimentoCompleto { get; set; }
         public string NumeroPedimentoR1 { get; set; }

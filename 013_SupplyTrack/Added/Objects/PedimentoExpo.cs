@@ -5,11 +5,11 @@ using System.Collections.Generic;
 namespace SupplyTrack.Objects
 {
     [Serializable]
-    public class PedimentoExpo
+    // A pedimento of export: the pages take it as a Pedimento (ConsultarPrepedimentos assigns the first of the
+    // list to its Pedimento), so it is one, with the contribution related to SCM (IdPrepedimento, NumeroPedimento and
+    // PagoTotal come from Pedimento; Pop_ServiceDetailPedimento reads PagoTotal with a cast to decimal).
+    public class PedimentoExpo : Pedimento
     {
         public int IdPedimentoContributionRelatedToSCM { get; set; } = -1;
-        public int IdPrepedimento { get; set; } = -1;
-        public string NumeroPedimento { get; set; }
-        public decimal PagoTotal { get; set; }
     }
 }

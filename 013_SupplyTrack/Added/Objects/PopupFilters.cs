@@ -12,7 +12,7 @@ namespace SupplyTrack.Objects
         public int? IdSupplier { get; set; }
         public int? IdTransportDocument { get; set; }
         public string LoginUser { get; set; }
-        public string Mode { get; set; }
+        public PopupFilterMode Mode { get; set; }
         public string NotDelivered { get; set; }
     }
 }

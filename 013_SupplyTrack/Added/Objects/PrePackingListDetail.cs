@@ -8,7 +8,7 @@ namespace SupplyTrack.Objects
     public class PrePackingListDetail
     {
         public decimal CantidadsinEmpaque { get; set; }
-        public string CantidadUMP { get; set; }
+        public decimal CantidadUMP { get; set; }
         public int IdDetalleOrden { get; set; } = -1;
         public int IdInvoiceDetail { get; set; } = -1;
         public int IdPrePackingList { get; set; } = -1;

@@ -8,7 +8,7 @@ namespace SupplyTrack.Objects
     public class Reception : Generic
     {
         public string CompanyNumber { get; set; }
-        public DateTime CurrentTime { get; set; }
+        public DateTime? CurrentTime { get; set; }
         public string CustomsBroker { get; set; }
         public DateTime? Date { get; set; }
         public string ERPControl { get; set; }
@@ -18,14 +18,14 @@ namespace SupplyTrack.Objects
         public int IdReception { get; set; } = -1;
         public string ImportExportFormNumber { get; set; }
         public string Login { get; set; }
-        public List<SupplyTrack.Objects.BLPackage> LstBLPackage { get; set; }
-        public List<SupplyTrack.Objects.DocumentoTransporte> LstDocumentoTransporte { get; set; }
+        public IList<SupplyTrack.Objects.BLPackage> LstBLPackage { get; set; }
+        public IList<SupplyTrack.Objects.DocumentoTransporte> LstDocumentoTransporte { get; set; }
         public List<SupplyTrack.Objects.PackingListDetail> LstPackingListDetail { get; set; }
-        public List<SupplyTrack.Objects.ReceptionDetail> LstReceptionDetails { get; set; }
+        public IList<SupplyTrack.Objects.ReceptionDetail> LstReceptionDetails { get; set; }
         public string Number { get; set; }
-        public DateTime PaymentDate { get; set; }
+        public DateTime? PaymentDate { get; set; }
         public string Remarks { get; set; }
-        public bool ReOpen { get; set; }
+        public bool? ReOpen { get; set; }
         public string StatusValue { get; set; }
         public decimal ExchangeRate { get; set; }
         public int IdForum { get; set; }

@@ -8,7 +8,7 @@ namespace SupplyTrack.Objects
     public class ReceptionDetail
     {
         public string Actor { get; set; }
-        public int Difference { get; set; }
+        public decimal Difference { get; set; }
         public DateTime? ETA { get; set; }
         public int IdCargoReleaseDetail { get; set; } = -1;
         public int IdInvoice { get; set; } = -1;
@@ -29,7 +29,7 @@ namespace SupplyTrack.Objects
         public int IdYMSLocation { get; set; } = -1;
         public bool Inspection { get; set; }
         public string InvoiceNumber { get; set; }
-        public string JustifiedQuantity { get; set; }
+        public decimal JustifiedQuantity { get; set; }
         public bool LORMETOComplete { get; set; }
         public IList<SupplyTrack.Objects.LORMETO> LstLORMETO { get; set; }
         public IList<SupplyTrack.Objects.Pedimento> LstPedimento { get; set; }
@@ -41,7 +41,7 @@ namespace SupplyTrack.Objects
         public int QtyImpoExpo { get; set; }
         public decimal QuantityCUM { get; set; }
         public decimal QuantityWithoutStorage { get; set; }
-        public string ReceivedQuantity { get; set; }
+        public decimal ReceivedQuantity { get; set; }
         public string Rejection { get; set; }
         public string ReleaseNumber { get; set; }
         public string TrackingNumber { get; set; }

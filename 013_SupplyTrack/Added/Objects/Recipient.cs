@@ -12,6 +12,6 @@ namespace SupplyTrack.Objects
         public enum EnumRecipient { Mail, Login, DL, DU }
         public string Identifier { get; set; }
         public string ImageTypeRecipient { get; set; }
-        public string TypeRecipient { get; set; }
+        public EnumRecipient TypeRecipient { get; set; }
     }
 }

@@ -17,7 +17,7 @@ namespace SupplyTrack.Objects
         public decimal FinalAccumulated { get; set; }
         public char Type { get; set; }
         public int IdDestinationLocation { get; set; } = -1;
-        public DateTime Date { get; set; }
+        public DateTime? Date { get; set; }
         public int IdSupplierLocation { get; set; } = -1;
         public int IdPreviousRelease { get; set; } = -1;
         public int IdCustomerLocation { get; set; } = -1;
@@ -25,7 +25,7 @@ namespace SupplyTrack.Objects
         public int IdOriginLocation { get; set; } = -1;
         public string CreatedBy { get; set; }
         public DateTime? DateAccepted { get; set; }
-        public bool Closed { get; set; }
+        public bool? Closed { get; set; }
         public string AcceptedBy { get; set; }
         public DateTime? DateAcceptedFinal { get; set; }
         public int IdSupplier { get; set; } = -1;
@@ -33,7 +33,7 @@ namespace SupplyTrack.Objects
         public System.Collections.Generic.IList<ReleaseDetail> LstPreviuosFirmDetails { get; set; }
         public System.Collections.Generic.IList<ReleaseDetail> LstPreviousForeCastDetails { get; set; }
         public DateTime? DateAuthorizedFinal { get; set; }
-        public DateTime DateCreated { get; set; }
+        public DateTime? DateCreated { get; set; }
         public string CreationMode { get; set; }
         public string FinalAuthorizedBy { get; set; }
         public int IdReleaseConfiguration { get; set; } = -1;
@@ -42,7 +42,7 @@ namespace SupplyTrack.Objects
         public string FinalAcceptedBy { get; set; }
         public decimal OrderQuantity { get; set; }
         public DateTime? DateAuthorized { get; set; }
-        public int IdCarrier { get; set; } = -1;
+        public int? IdCarrier { get; set; } = -1;
         public string Actor { get; set; }
         public string AuthorizedBy { get; set; }
         public DateTime ERPTransferDate { get; set; }
@@ -53,7 +53,7 @@ namespace SupplyTrack.Objects
         public int IdNextRelease { get; set; } = -1;
         public int IdReleaseDetail { get; set; } = -1;
         public bool Confirmed { get; set; }
-        public int PreviousReleaseNumber { get; set; }
+        public string PreviousReleaseNumber { get; set; }
     }
 
     [Serializable]
@@ -83,7 +83,7 @@ namespace SupplyTrack.Objects
         public string FinalConfirmedBy { get; set; }
         public string FinalAuthorizedBy { get; set; }
         public DateTime SelectedDate { get; set; }
-        public string InsertedBy { get; set; }
+        public int InsertedBy { get; set; }
         public int IdEvent { get; set; } = -1;
         public DateTime CancelationDate { get; set; }
         public string Item { get; set; }

@@ -12,6 +12,6 @@ namespace SupplyTrack.Objects
         public string Placeholder { get; set; }
         public string PresetValue { get; set; }
         public string Description { get; set; }
-        public bool? Exception { get; set; }
+        public bool Exception { get; set; }
     }
 }

@@ -26,9 +26,9 @@ namespace SupplyTrack.Objects
         public string OutputInvoiceNumber { get; set; }
         public string OutputInvoicePartNumber { get; set; }
         public string PreviousQuantity { get; set; }
-        public string RequiredQty { get; set; }
+        public decimal RequiredQty { get; set; }
         public string RollbackedValue { get; set; }
-        public string ScrapQty { get; set; }
-        public string WasteQty { get; set; }
+        public decimal ScrapQty { get; set; }
+        public decimal WasteQty { get; set; }
     }
 }

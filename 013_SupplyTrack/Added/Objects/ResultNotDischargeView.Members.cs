@@ -6,8 +6,8 @@ namespace SupplyTrack.Objects
 {
     public partial class ResultNotDischargeView
     {
-        public string RequiredQty { get; set; }
-        public string ScrapQty { get; set; }
-        public string WasteQty { get; set; }
+        public decimal RequiredQty { get; set; }
+        public decimal ScrapQty { get; set; }
+        public decimal WasteQty { get; set; }
     }
 }

@@ -9,6 +9,6 @@ namespace SupplyTrack.Objects
     {
         public int IdResultReport { get; set; } = -1;
         public string ReportName { get; set; }
-        public DateTime? ReportDate { get; set; }
+        public DateTime ReportDate { get; set; }
     }
 }

@@ -2,10 +2,10 @@
 using System;
 using System.Collections.Generic;
 
-namespace SupplyTrack.Objects
+namespace SupplyTrack.Objects.EspejoCASA
 {
     [Serializable]
-    public class SAAIO_FACTUR
+    public partial class SAAIO_FACTUR
     {
     }
 }

@@ -9,7 +9,7 @@ namespace SupplyTrack.Objects
     {
         public string BlNumber { get; set; }
         public string CarrierNumber { get; set; }
-        public string ExtraCharges { get; set; }
+        public bool? ExtraCharges { get; set; }
         public DateTime? FinalDateBL { get; set; }
         public int? IdCarrier { get; set; }
         public int IdCompany { get; set; }

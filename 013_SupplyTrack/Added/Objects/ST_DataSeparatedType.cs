@@ -8,7 +8,7 @@ namespace SupplyTrack.Objects
     public class ST_DataSeparatedType
     {
         public int Index { get; set; }
-        public string Size { get; set; }
+        public int Size { get; set; }
         public string SQLTypeValue { get; set; }
         public string Type { get; set; }
     }

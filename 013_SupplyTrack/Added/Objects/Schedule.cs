@@ -8,12 +8,12 @@ namespace SupplyTrack.Objects
     public class Schedule
     {
         public int EachValue { get; set; }
-        public string ExecutionHour { get; set; }
-        public string ExecutionMinute { get; set; }
+        public int ExecutionHour { get; set; }
+        public int ExecutionMinute { get; set; }
         public string ExecutionTimeZoneUTC { get; set; }
         public string FrecuencyValues { get; set; }
         public int IdFrecuencyType { get; set; } = -1;
-        public int? IdSchedule { get; set; }
+        public int IdSchedule { get; set; } = -1;
         public DateTime LastExecutionUTC { get; set; }
         public DateTime NextExecutionUTC { get; set; }
         public bool Active { get; set; }

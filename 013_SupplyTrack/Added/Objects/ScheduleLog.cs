@@ -7,7 +7,7 @@ namespace SupplyTrack.Objects
     [Serializable]
     public class ScheduleLog
     {
-        public DateTime EndExecutionDate { get; set; }
+        public DateTime? EndExecutionDate { get; set; }
         public string ExecutionResult { get; set; }
         public int IdSchedule { get; set; } = -1;
         public int IdScheduleLog { get; set; } = -1;

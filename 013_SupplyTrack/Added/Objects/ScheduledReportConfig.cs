@@ -9,8 +9,8 @@ namespace SupplyTrack.Objects
     {
         public string AttachmentType { get; set; }
         public int EachValue { get; set; }
-        public string ExecutionHour { get; set; }
-        public string ExecutionMinute { get; set; }
+        public int ExecutionHour { get; set; }
+        public int ExecutionMinute { get; set; }
         public string ExecutionTimeZoneUTC { get; set; }
         public string FrecuencyValues { get; set; }
         public int IdReport { get; set; } = -1;

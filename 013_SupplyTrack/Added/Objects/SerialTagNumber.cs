@@ -12,7 +12,7 @@ namespace SupplyTrack.Objects
         public string Comments { get; set; }
         public string DatabaseBinaryFileName { get; set; }
         public string FileGUID { get; set; }
-        public int? IdFactura { get; set; }
+        public int IdFactura { get; set; }
         public int IdSerialNumber { get; set; }
         public int IdTagNumberXSerialNumber { get; set; }
         public string ImagenURL { get; set; }

@@ -7,7 +7,7 @@ namespace SupplyTrack.Objects
     [Serializable]
     public class Service
     {
-        public string Activo { get; set; }
+        public bool Activo { get; set; }
         public int Clasificacion { get; set; }
         public string Culture { get; set; }
         public string Description { get; set; }

@@ -8,15 +8,15 @@ namespace SupplyTrack.Objects
     public class ServiceRateFinder
     {
         public string Culture { get; set; }
-        public DateTime CurrentDate { get; set; }
+        public DateTime? CurrentDate { get; set; }
         public string CurrentServiceRate { get; set; }
-        public DateTime EndDate { get; set; }
+        public DateTime? EndDate { get; set; }
         public bool ExistingPeriod { get; set; }
         public int IdCountry { get; set; } = -1;
         public int IdEquipment { get; set; } = -1;
         public int IdService { get; set; } = -1;
         public int IdServiceRate { get; set; } = -1;
-        public DateTime InitialDate { get; set; }
+        public DateTime? InitialDate { get; set; }
         public string Type { get; set; }
     }
 }

@@ -13,10 +13,12 @@ namespace SupplyTrack.Objects
         public DateTime? PrevioDate { get; set; }
         public DateTime? WarehouseDate { get; set; }
         public DateTime? DeconsolidationDate { get; set; }
-        public int? DispatchAppointment { get; set; }
-        public int? FileGLOSA { get; set; }
+        public DateTime? DispatchAppointment { get; set; }
+        public DateTime? FileGLOSA { get; set; }
         public int IdShipmentTrafico { get; set; }
         public int IdShipmentTraficoPDADespacho { get; set; }
-        public int? TransportRequirement { get; set; }
+        public DateTime? TransportRequirement { get; set; }
+        public DateTime CreationDate { get; set; }
+        public DateTime ModifiedDate { get; set; }
     }
 }

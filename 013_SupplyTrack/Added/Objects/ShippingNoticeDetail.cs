@@ -16,7 +16,7 @@ namespace SupplyTrack.Objects
         public int IdCustomer { get; set; } = -1;
         public int IdInvoiceDetail { get; set; } = -1;
         public int IdModel { get; set; } = -1;
-        public int IdPackingListDetail { get; set; } = -1;
+        public int? IdPackingListDetail { get; set; }
         public int IdParte { get; set; } = -1;
         public int IdSalesOrder { get; set; } = -1;
         public int IdSalesOrderDetail { get; set; } = -1;
@@ -32,18 +32,18 @@ namespace SupplyTrack.Objects
         public string Project { get; set; }
         public decimal? QuantityBoxesPerSKID { get; set; }
         public decimal? QuantityOfBundles { get; set; }
-        public decimal QuantityPiecesPerBox { get; set; }
+        public decimal? QuantityPiecesPerBox { get; set; }
         public decimal QuantityRequest { get; set; }
         public decimal? QuantityShipped { get; set; }
         public string SalesOrderNumber { get; set; }
         public bool? SKID { get; set; }
-        public decimal SKIDHeight { get; set; }
-        public decimal SKIDLength { get; set; }
+        public decimal? SKIDHeight { get; set; }
+        public decimal? SKIDLength { get; set; }
         public string SKIDNumber { get; set; }
-        public decimal SKIDWidth { get; set; }
+        public decimal? SKIDWidth { get; set; }
         public decimal? TotalWeight { get; set; }
         public string TrackingNumber { get; set; }
         public bool Valid { get; set; }
-        public decimal WeightPerBox { get; set; }
+        public decimal? WeightPerBox { get; set; }
     }
 }

@@ -40,7 +40,7 @@ namespace SupplyTrack.Objects
         public int IdCompany { get; set; }
         public byte[] Image { get; set; }
         public string ImageExt { get; set; }
-        public bool? Authotized { get; set; }
+        public bool Authotized { get; set; }
         public DateTime? AuthorizedDate { get; set; }
         public DateTime? ChangeDate { get; set; }
     }

@@ -5,12 +5,12 @@ using System.Collections.Generic;
 namespace SupplyTrack.Objects
 {
     [Serializable]
-    public class SuggestedEquipment
+    public partial class SuggestedEquipment
     {
-        public string AvailableVolume { get; set; }
-        public string AvailableWeight { get; set; }
+        public decimal AvailableVolume { get; set; }
+        public decimal AvailableWeight { get; set; }
         public int Quantity { get; set; }
-        public string WastedVolume { get; set; }
-        public string WastedWeight { get; set; }
+        public decimal WastedVolume { get; set; }
+        public decimal WastedWeight { get; set; }
     }
 }

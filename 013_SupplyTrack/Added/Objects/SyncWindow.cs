@@ -5,7 +5,7 @@ using System.Collections.Generic;
 namespace SupplyTrack.Objects
 {
     [Serializable]
-    public class SyncWindow
+    public partial class SyncWindow
     {
         public bool Active { get; set; }
         public int IdSyncWindow { get; set; } = -1;

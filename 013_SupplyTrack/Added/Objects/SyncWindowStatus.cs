@@ -7,6 +7,7 @@ namespace SupplyTrack.Objects
     public enum SyncWindowStatus
     {
         Applied,
-        Pending
+        Pending,
+        Canceled
     }
 }

@@ -8,9 +8,9 @@ namespace SupplyTrack.Objects
     public class Tax
     {
         public bool Active { get; set; }
-        public DateTime FinalEffectiveDate { get; set; }
+        public DateTime? FinalEffectiveDate { get; set; }
         public int IdTax { get; set; } = -1;
-        public DateTime InitialEffectiveDate { get; set; }
+        public DateTime? InitialEffectiveDate { get; set; }
         public string Name { get; set; }
         public decimal Rate { get; set; }
         public bool TaxOverTax { get; set; }

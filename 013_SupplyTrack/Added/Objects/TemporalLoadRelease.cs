@@ -9,6 +9,6 @@ namespace SupplyTrack.Objects
     {
         public string Culture { get; set; }
         public int IdLoad { get; set; }
-        public int ReleaseNumber { get; set; }
+        public string ReleaseNumber { get; set; }
     }
 }

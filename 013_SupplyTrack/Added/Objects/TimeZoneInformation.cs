@@ -49,5 +49,10 @@ namespace SupplyTrack.Objects
         {
             return TimeZoneInfo.ConvertTimeFromUtc(DateTime.SpecifyKind(utc, DateTimeKind.Unspecified), zone);
         }
+
+        public DateTime ToUniversalTime(DateTime local)
+        {
+            return TimeZoneInfo.ConvertTimeToUtc(DateTime.SpecifyKind(local, DateTimeKind.Unspecified), zone);
+        }
     }
 }

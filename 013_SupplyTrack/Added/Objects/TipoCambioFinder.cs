@@ -7,9 +7,9 @@ namespace SupplyTrack.Objects
     [Serializable]
     public class TipoCambioFinder
     {
-        public DateTime FechaBusqueda { get; set; }
-        public DateTime FechaFinal { get; set; }
-        public DateTime FechaInicial { get; set; }
+        public DateTime? FechaBusqueda { get; set; }
+        public DateTime? FechaFinal { get; set; }
+        public DateTime? FechaInicial { get; set; }
         public int IdCompania { get; set; } = -1;
         public int IdMonedaDestino { get; set; } = -1;
         public int IdMonedaOrigen { get; set; } = -1;

@@ -5,7 +5,7 @@ using System.Collections.Generic;
 namespace SupplyTrack.Objects
 {
     [Serializable]
-    public class Transaction
+    public partial class Transaction
     {
         public int IdTransaction { get; set; } = -1;
         public DateTime ModifiedDate { get; set; }

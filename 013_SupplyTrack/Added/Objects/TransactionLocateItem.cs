@@ -9,7 +9,7 @@ namespace SupplyTrack.Objects
     {
         public int Consecutive { get; set; }
         public DateTime CreationDate { get; set; }
-        public DateTime Date { get; set; }
+        public string Date { get; set; }
         public int IdCompany { get; set; } = -1;
         public int IdDocumentoTransporte { get; set; } = -1;
         public int IdFactura { get; set; } = -1;

@@ -10,8 +10,8 @@ namespace SupplyTrack.Objects
         public string City { get; set; }
         public string Country { get; set; }
         public bool Exception { get; set; }
-        public string Latitude { get; set; }
-        public string Longitude { get; set; }
+        public double? Latitude { get; set; }
+        public double? Longitude { get; set; }
         public string State { get; set; }
         public string Status { get; set; }
         public string TransportType { get; set; }

@@ -7,8 +7,8 @@ namespace SupplyTrack.Objects
     [Serializable]
     public class TransactionStatus
     {
-        public string ActiveInvoice { get; set; }
-        public string AuthorizedInvoice { get; set; }
+        public bool? ActiveInvoice { get; set; }
+        public bool? AuthorizedInvoice { get; set; }
         public string BLHouse { get; set; }
         public string BLMaster { get; set; }
         public string BuyerInvoice { get; set; }
@@ -39,7 +39,7 @@ namespace SupplyTrack.Objects
         public string ERPTransmisionNumber { get; set; }
         public DateTime EventDateEnd { get; set; }
         public DateTime EventDateIni { get; set; }
-        public string Exception { get; set; }
+        public bool Exception { get; set; }
         public string GeoLocationLatitude { get; set; }
         public string GeoLocationLongitude { get; set; }
         public string GUIDItem { get; set; }
@@ -62,8 +62,8 @@ namespace SupplyTrack.Objects
         public string Login { get; set; }
         public string MilestoneCode { get; set; }
         public string Number { get; set; }
-        public string OrderAuthorization { get; set; }
-        public string OrderConfirmation { get; set; }
+        public bool? OrderAuthorization { get; set; }
+        public bool? OrderConfirmation { get; set; }
         public DateTime OrderDateEnd { get; set; }
         public DateTime OrderDateIni { get; set; }
         public string PartDescription { get; set; }
@@ -75,8 +75,8 @@ namespace SupplyTrack.Objects
         public DateTime? ReleaseDate { get; set; }
         public string ReleaseNumber { get; set; }
         public string SerieNumber { get; set; }
-        public string ShipmentAuthorization { get; set; }
-        public string ShipmentConfirmation { get; set; }
+        public bool? ShipmentAuthorization { get; set; }
+        public bool? ShipmentConfirmation { get; set; }
         public string ShipperName { get; set; }
         public string ShipperNumber { get; set; }
         public string State { get; set; }

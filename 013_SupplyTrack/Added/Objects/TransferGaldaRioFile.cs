@@ -7,7 +7,7 @@ namespace SupplyTrack.Objects
     [Serializable]
     public class TransferGaldaRioFile
     {
-        public bool Enviado { get; set; }
+        public bool? Enviado { get; set; }
         public DateTime Fecha { get; set; }
         public int IdEnvio { get; set; } = -1;
         public int IdPrepedimento { get; set; } = -1;

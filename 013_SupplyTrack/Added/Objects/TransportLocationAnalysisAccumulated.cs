@@ -5,7 +5,7 @@ using System.Collections.Generic;
 namespace SupplyTrack.Objects
 {
     [Serializable]
-    public class TransportLocationAnalysisAccumulated
+    public partial class TransportLocationAnalysisAccumulated
     {
         public List<TransportAccumulated> LstFreightExpenses { get; set; }
         public List<TransportAccumulated> LstFreightExpensesByCarrier { get; set; }

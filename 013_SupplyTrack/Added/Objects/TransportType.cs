@@ -14,5 +14,7 @@ namespace SupplyTrack.Objects
         public bool? IsAir { get; set; }
         public bool Active { get; set; }
         public int IdCatalogo { get; set; } = -1;
+        /// <summary>The code of the transport type in the XML documents (a WSV2.TransportType name).</summary>
+        public string codexml { get; set; }
     }
 }

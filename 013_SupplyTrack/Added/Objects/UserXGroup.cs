@@ -10,7 +10,7 @@ namespace SupplyTrack.Objects
         public string Email { get; set; }
         public string GroupCode { get; set; }
         public int IdCompany { get; set; } = -1;
-        public object IdiomaNotificacion { get; set; }
+        public string IdiomaNotificacion { get; set; }
         public object Login { get; set; }
         public int IdEntidad { get; set; }
         public string Tipo { get; set; }

@@ -10,7 +10,7 @@ namespace SupplyTrack.Objects
         public int IdStatusPedimento { get; set; } = -1;
         public int IdVucemRequest { get; set; } = -1;
         public int IdVucemTransference { get; set; } = -1;
-        public DateTime LastTransferenceUTC { get; set; }
+        public DateTime? LastTransferenceUTC { get; set; }
         public string Message { get; set; }
         public bool Successful { get; set; }
     }

@@ -15,7 +15,7 @@ namespace SupplyTrack.Objects
         public int IdWMSLocation { get; set; } = -1;
         public int IdWMSLocationP { get; set; } = -1;
         public IList<SupplyTrack.Objects.Modelo> Models { get; set; }
-        public string Parts { get; set; }
+        public IList<SupplyTrack.Objects.Parte> Parts { get; set; }
         public string STCode { get; set; }
         public string ERPCode { get; set; }
         public bool Predeterminado { get; set; }

@@ -12,7 +12,7 @@ namespace SupplyTrack.Objects
         public List<object> CustomsBroker { get; set; }
         public DateTime? Date { get; set; }
         public List<XmlV2Class.WMS_Reception.AttachedDocument> File { get; set; }
-        public List<object> ImportExportNumber { get; set; }
+        public string ImportExportNumber { get; set; }
         public SupplyTrack.Objects.WMSReceptionHeaderItems Items { get; set; }
         public DateTime? PaymentDate { get; set; }
         public SupplyTrack.Objects.CompanyLocation ReceptionLocation { get; set; }

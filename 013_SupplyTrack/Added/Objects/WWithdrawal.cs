@@ -12,7 +12,7 @@ namespace SupplyTrack.Objects
         public int IdLocation { get; set; } = -1;
         public int IdWWithdrawal { get; set; } = -1;
         public string Login { get; set; }
-        public List<SupplyTrack.Objects.WWithdrawalDetailGroup> LstWWithdrawalDetailGroup { get; set; }
+        public IList<SupplyTrack.Objects.WWithdrawalDetailGroup> LstWWithdrawalDetailGroup { get; set; }
         public string Number { get; set; }
         public string Status { get; set; }
         public string StatusValue { get; set; }

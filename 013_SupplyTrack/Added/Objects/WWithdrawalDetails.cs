@@ -18,10 +18,10 @@ namespace SupplyTrack.Objects
         public int IdWWithdrawal { get; set; } = -1;
         public int IdWWithdrawalDetail { get; set; } = -1;
         public int Item { get; set; }
-        public List<SupplyTrack.Objects.BLPackage> LstBLPackage { get; set; }
-        public List<SupplyTrack.Objects.ReceptionDetail> LstReceptionDetail { get; set; }
-        public int MissingQuantity { get; set; }
-        public int PendingQuantity { get; set; }
+        public IList<SupplyTrack.Objects.BLPackage> LstBLPackage { get; set; }
+        public IList<SupplyTrack.Objects.ReceptionDetail> LstReceptionDetail { get; set; }
+        public decimal MissingQuantity { get; set; }
+        public decimal PendingQuantity { get; set; }
         public string Remarks { get; set; }
         public decimal RequiredQuantity { get; set; }
         public decimal ShippedQuantity { get; set; }

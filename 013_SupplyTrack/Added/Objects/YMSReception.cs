@@ -9,14 +9,14 @@ namespace SupplyTrack.Objects
     {
         public bool Condition { get; set; }
         public DateTime? Date { get; set; }
-        public List<SupplyTrack.Objects.YMSReceptionDetail> Details { get; set; }
+        public IList<SupplyTrack.Objects.YMSReceptionDetail> Details { get; set; }
         public string DriverName { get; set; }
         public int IdCatGuardHouse { get; set; } = -1;
         public int? IdCompany { get; set; }
         public int IdLocation { get; set; } = -1;
         public int IdYMSReception { get; set; } = -1;
         public string Login { get; set; }
-        public List<SupplyTrack.Objects.DocumentoTransporte> LstDocumentoTransporte { get; set; }
+        public IList<SupplyTrack.Objects.DocumentoTransporte> LstDocumentoTransporte { get; set; }
         public decimal ReceivedQty { get; set; }
         public string Remarks { get; set; }
         public string SendTo { get; set; }

@@ -8,6 +8,6 @@ namespace SupplyTrack.Objects
     public class consultaDigitalizarDocumentoServiceRequest
     {
         public string numeroOperacion { get; set; }
-        public string peticionBase { get; set; }
+        public SupplyTrack.Objects.VUCEM.peticionBase peticionBase { get; set; } = new SupplyTrack.Objects.VUCEM.peticionBase();
     }
 }

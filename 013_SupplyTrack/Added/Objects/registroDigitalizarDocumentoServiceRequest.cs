@@ -8,7 +8,7 @@ namespace SupplyTrack.Objects
     public class registroDigitalizarDocumentoServiceRequest
     {
         public string correoElectronico { get; set; }
-        public string documento { get; set; }
-        public string peticionBase { get; set; }
+        public documento documento { get; set; } = new documento();
+        public SupplyTrack.Objects.VUCEM.peticionBase peticionBase { get; set; } = new SupplyTrack.Objects.VUCEM.peticionBase();
     }
 }

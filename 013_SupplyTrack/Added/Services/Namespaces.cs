@@ -33,3 +33,8 @@ namespace SupplyTrack.Objects.Reporting { internal static class ServicesNamespac
 namespace SupplyTrack.Objects.Requerimientos { internal static class ServicesNamespaceHolder { } }
 namespace SupplyTrack.Objects.Utilerias { internal static class ServicesNamespaceHolder { } }
 namespace SupplyTrack.Web.Clases { internal static class ServicesNamespaceHolder { } }
+namespace mDataLayer { internal static class ServicesNamespaceHolder { } }
+namespace MLD.DataTransfer { internal static class ServicesNamespaceHolder { } }
+namespace MLD.Tools { internal static class ServicesNamespaceHolder { } }
+namespace MLD.Public { internal static class ServicesNamespaceHolder { } }
+namespace MLD.BLL.Services.QueryPocedures { internal static class ServicesNamespaceHolder { } }

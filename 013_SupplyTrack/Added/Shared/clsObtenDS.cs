@@ -10,7 +10,7 @@ using System.Web.UI.WebControls;
 
 namespace MELTEMEX.SupplyTrack.Clases
 {
-    public class clsObtenDS
+    public partial class clsObtenDS
     {
         /// <summary>The stored procedure's command with its parameters read from the database (@RETURN_VALUE first).</summary>
         public IDbCommand Comando(string storedProcedure, string connectionString)

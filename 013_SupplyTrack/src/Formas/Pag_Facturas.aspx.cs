@@ -63,13 +63,13 @@ namespace SupplyTrack.Formas
                             url = "~/web/forms/Pag_AddPurchaseInvoice.aspx";
                             break;
                         case "S":
-                            if (!popUp)
+                            if (!PopUp)
                                 url = "~/web/forms/Pag_AddPurchaseInvoice.aspx?SCM=1";
                             else
                                 url = "~/web/forms/Pag_AddPurchaseInvoice.aspx";
                             break;
                         case "SXC":
-                            if (!popUp)
+                            if (!PopUp)
                                 url = "~/web/forms/Pag_AddPurchaseInvoice.aspx?SCM=2";
                             else
                                 url = "~/web/forms/Pag_AddPurchaseInvoice.aspx";

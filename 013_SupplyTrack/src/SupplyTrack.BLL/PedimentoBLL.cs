@@ -210,7 +210,7 @@ namespace SupplyTrack.BLL
 
             string subject = Resources.SupplyTrack.ImpoExpoIncompleteDocumentation;
 
-            clsNotificaciones.EnviarNotificacionCritico(ConfigurationSettings.AppSettings["MailFrom"], recipient, subject, xmlDoc, System.Web.HttpContext.Current.Server.MapPath("~/Recursos/Plantillas/IncompleteDocumentationExceptionNotification.xslt"), language, ConfigurationSettings.AppSettings["SMTPServer"], false, null, li.Culture, li.Login, li.IdCompany, ConfigurationSettings.AppSettings["DirSitio"], ref subject, ref exception, idException, guid);
+            clsNotificaciones.EnviarNotificacionCritico(ConfigurationSettings.AppSettings["MailFrom"], recipient, subject, xmlDoc, System.Web.HttpContext.Current.Server.MapPath("~/Recursos/Plantillas/IncompleteDocumentationExceptionNotification.xslt"), language, ConfigurationSettings.AppSettings["SMTPServer"], false, null, li.Culture, li.Login, li.IdCompany, ConfigurationSettings.AppSettings["DirSitio"], ref subject, ref exception, idException, false);
 
         }
         #endregion

@@ -83,8 +83,8 @@ namespace SupplyTrack.WEB.Forms
             ProcessingFilesFinder processingFilesFinder = new ProcessingFilesFinder();
                        
             DataCollection(processingFilesFinder); 
-            ProcessingFilesBLL block = new ProcessingFilesBLL(base.getLoginInfo());
-            processingFilesFinder.Culture = base.getLoginInfo().Culture;
+            ProcessingFilesBLL block = new ProcessingFilesBLL(getLoginInfo());
+            processingFilesFinder.Culture = getLoginInfo().Culture;
             IList<ProcessingFiles> list = block.SelectProcessingFiles(processingFilesFinder).OrderByDescending(a => a.LastModificationDateUTC).ToList();
             lblrecords.Text = Convert.ToString(list.Count)+"record(s) found";
             lblrecords.Visible = true;
@@ -113,7 +113,7 @@ namespace SupplyTrack.WEB.Forms
         /// </summary>
         private void DataProcessType()
         {
-            ProcessTypeBLL processTypeBLL = new ProcessTypeBLL(base.getLoginInfo());
+            ProcessTypeBLL processTypeBLL = new ProcessTypeBLL(getLoginInfo());
            ddlProcessType.DataSource = processTypeBLL.SelectProcessTypeLng(new ProcessParent
                                                 {Culture = getLoginInfo().Culture}).OrderBy(c => c.ProcessParentDescription);
             ddlProcessType.DataBind();

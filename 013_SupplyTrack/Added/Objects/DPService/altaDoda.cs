@@ -5,7 +5,7 @@ using System.Collections.Generic;
 namespace SupplyTrack.Objects.DPService
 {
     [Serializable]
-    public class altaDoda
+    public partial class altaDoda
     {
     }
 }

@@ -5,7 +5,7 @@ using System.Collections.Generic;
 namespace SupplyTrack.Objects.DPService
 {
     [Serializable]
-    public class eliminarDoda
+    public partial class eliminarDoda
     {
     }
 }

@@ -5,7 +5,7 @@ using System.Collections.Generic;
 namespace SupplyTrack.Objects.DPService
 {
     [Serializable]
-    public class rangosFechasConsultaGeneral
+    public partial class rangosFechasConsultaGeneral
     {
     }
 }

@@ -7,11 +7,11 @@ namespace SupplyTrack.Objects.WSV2
     [Serializable]
     public class CrossDock
     {
-        public string Bundles { get; set; }
+        public int Bundles { get; set; }
         public SupplyTrack.Objects.WSV2.Entity Company { get; set; }
         public SupplyTrack.Objects.WSV2.CrossDockItem[] CrossDockItem { get; set; }
         public SupplyTrack.Objects.WSV2.Entity Customer { get; set; }
-        public DateTime Date { get; set; }
+        public string Date { get; set; }
         public string Driver { get; set; }
         public string DriverLicense { get; set; }
         public string EntryNumber { get; set; }
@@ -22,7 +22,7 @@ namespace SupplyTrack.Objects.WSV2
         public string PackingList { get; set; }
         public string PRONumber { get; set; }
         public string Remarks { get; set; }
-        public string ReShipped { get; set; }
+        public bool ReShipped { get; set; }
         public string Status { get; set; }
         public string TipoOperacion { get; set; }
         public string TrackingNumber { get; set; }

@@ -9,15 +9,15 @@ namespace SupplyTrack.Objects.WSV2
     {
         public string Description { get; set; }
         public string EquipmentNumber { get; set; }
-        public string Item { get; set; }
+        public int Item { get; set; }
         public SupplyTrack.Objects.WSV2.Location Location { get; set; }
-        public string MissingQuantity { get; set; }
+        public decimal MissingQuantity { get; set; }
         public string PartModel { get; set; }
         public string PaymentType { get; set; }
-        public string PendingQuantity { get; set; }
+        public decimal PendingQuantity { get; set; }
         public string Remarks { get; set; }
-        public string RequiredQuantity { get; set; }
-        public string ShippedQuantity { get; set; }
+        public decimal RequiredQuantity { get; set; }
+        public decimal ShippedQuantity { get; set; }
         public string Status { get; set; }
         public SupplyTrack.Objects.WSV2.Entity Supplier { get; set; }
         public SupplyTrack.Objects.WSV2.WMSReceptionItem[] WMSReceptionItem { get; set; }

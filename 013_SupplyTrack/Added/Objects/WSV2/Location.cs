@@ -15,7 +15,7 @@ namespace SupplyTrack.Objects.WSV2
         public string ISOState { get; set; }
         public object[] Items { get; set; }
         public string LocationNumber { get; set; }
-        public string Type { get; set; }
+        public LocationType Type { get; set; }
         public string ZIPCode { get; set; }
     }
 }

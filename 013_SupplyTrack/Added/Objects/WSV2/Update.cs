@@ -11,6 +11,6 @@ namespace SupplyTrack.Objects.WSV2
         public string DocumentNumber { get; set; }
         public string DocumentType { get; set; }
         public string Message { get; set; }
-        public List<object> Receiver { get; set; }
+        public List<User> Receiver { get; set; }
     }
 }

@@ -10,7 +10,7 @@ namespace SupplyTrack.Objects.WSV2
         public SupplyTrack.Objects.PackingListItemReference PackingListItem { get; set; }
         public decimal QuantityCUM { get; set; }
         public SupplyTrack.Objects.StoreHouse StoreHouse { get; set; }
-        public string WithoutInspection { get; set; }
-        public string WithoutPackage { get; set; }
+        public bool WithoutInspection { get; set; }
+        public bool WithoutPackage { get; set; }
     }
 }

@@ -5,7 +5,7 @@ using System.Collections.Generic;
 namespace SupplyTrack.Objects.WSV2
 {
     [Serializable]
-    public class datosDodaConsultaEstatusDatosGenerales
+    public partial class datosDodaConsultaEstatusDatosGenerales
     {
     }
 }

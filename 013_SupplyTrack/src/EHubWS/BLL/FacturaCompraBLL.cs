@@ -235,7 +235,7 @@ namespace SupplyTrack.BLL
             Causa causa = new Causa();
             Causa result1 = new Causa();
 
-            causa.Name = CauseName.PriceDifference.ToString();
+            causa.Name = SupplierPunctuation.CauseName.PriceDifference.ToString();
 
             result1 = causaBLL.SelectCausaByName(causa);
             //Insertando en la tabla de excepciones

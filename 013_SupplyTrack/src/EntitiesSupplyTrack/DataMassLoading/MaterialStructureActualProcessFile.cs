@@ -220,7 +220,7 @@ namespace SupplyTrack.DataMassLoading
                             {
                                 try
                                 {
-                                    convertion = convB.ValidateConversion(idUomRelationship, parte.IdUMP, parte.IdParte);
+                                    convertion = convB.ValidateConversion(idUomRelationship, parte.IdUMP, parte.IdParte, null);
                                     objDataMassLoading.IdUOM = idUomRelationship;
                                 }
                                 catch (SupplyTrackValidationException ex)

@@ -134,7 +134,7 @@ namespace SupplyTrack.BLL
                         newItem = insvcm.Item;
 
                     if (item == insvcm.Item && idInvoiceServiceDetail != insvcm.IdInvoiceServiceDetail)
-                        exist = 0;
+                        exist = 1;
 
                     if (idInvoiceServiceDetail == insvcm.IdInvoiceServiceDetail)
                         exist = 2;

@@ -3604,7 +3604,7 @@ namespace SupplyTrack.BLL
 					}
 					else
 					{
-						if (objCargoReleaseDetail.IdStatusWMS != lstCatStatusWMS[0].IdCatalog)
+						if (objCargoReleaseDetail.IdStatusWMS != (int)lstCatStatusWMS[0].IdCatalog)
 						{
 							continue;
 						}

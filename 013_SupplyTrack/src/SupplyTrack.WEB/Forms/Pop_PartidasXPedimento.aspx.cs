@@ -851,7 +851,7 @@ namespace SupplyTrack.WEB.Forms
 
                         Pedimento _objPedimentoNew = (new PedimentoBLL(getLoginInfo())).SelectHeaderValues(IdPrepedimento);
 
-                        LogActionBLL objLogActionBLL = new LogActionBLL(this.getLoginInfo());
+                        LogActionBLL objLogActionBLL = new LogActionBLL(getLoginInfo());
                         string ParamExtra = "Valores en encabezado modificados por editar partidas VC: " + _objPedimentoOld.ValorComercial + "->" + _objPedimentoNew.ValorComercial +
                                                                                                 " VA: " + _objPedimentoOld.ValorAduana + "->" + _objPedimentoNew.ValorAduana +
                                                                                                 " VUSD: " + _objPedimentoOld.ValorUSD + "->" + _objPedimentoNew.ValorUSD;
@@ -902,7 +902,7 @@ namespace SupplyTrack.WEB.Forms
             lblIdPartida = (Label)(e.Item.FindControl("lblIdPartida") as Label);
             int iIdPartida = int.Parse(lblIdPartida.Text);
             PartidaXPedimentoBLL objPartidaBLL = new PartidaXPedimentoBLL(getLoginInfo());
-            PedimentoBLL objPedimentoBLL = new PedimentoBLL(this.getLoginInfo());
+            PedimentoBLL objPedimentoBLL = new PedimentoBLL(getLoginInfo());
             if (!objPedimentoBLL.RelatedToDischarge(IdPrepedimento, null, iIdPartida))
             {
 
@@ -913,7 +913,7 @@ namespace SupplyTrack.WEB.Forms
 
                 Pedimento _objPedimentoNew = (new PedimentoBLL(getLoginInfo())).SelectHeaderValues(IdPrepedimento);
 
-                LogActionBLL objLogActionBLL = new LogActionBLL(this.getLoginInfo());
+                LogActionBLL objLogActionBLL = new LogActionBLL(getLoginInfo());
                 string ParamExtra = "Valores en encabezado modificados por eliminar partidas VC: " + _objPedimentoOld.ValorComercial + "->" + _objPedimentoNew.ValorComercial +
                                                                                       " VA: " + _objPedimentoOld.ValorAduana + "->" + _objPedimentoNew.ValorAduana +
                                                                                        " VUSD: " + _objPedimentoOld.ValorUSD + "->" + _objPedimentoNew.ValorUSD;

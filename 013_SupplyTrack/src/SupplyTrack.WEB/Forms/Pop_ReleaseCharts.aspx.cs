@@ -211,7 +211,7 @@ namespace SupplyTrack.WEB.Forms
 
         private void loadComparativeChart(int idRelease)
         {
-            var loginInfo = this.getLoginInfo();
+            var loginInfo = getLoginInfo();
             var releaseDetailBll = new ReleaseDetailBLL(loginInfo);
 
             var finder = new ReleaseDetailFinder

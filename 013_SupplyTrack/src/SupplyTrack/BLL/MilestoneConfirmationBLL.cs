@@ -298,7 +298,7 @@ namespace SupplyTrack.BLL
             OrdenCompraBLL bll = new OrdenCompraBLL(li);
             OrdenCompraDAL dal = new OrdenCompraDAL();
             OrdenCompra purchaseOrder = new OrdenCompra();
-            bll.FinalAuthorizeReleaseEvents(objPurchaseOrder, false);
+            bll.FinalAuthorizeReleaseEvents(objPurchaseOrder, false, null);
             purchaseOrder = dal.Select(objPurchaseOrder.IdOrden);
             bll.GenerateInvoice(purchaseOrder);
 

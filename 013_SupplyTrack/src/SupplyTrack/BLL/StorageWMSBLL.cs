@@ -667,7 +667,7 @@ namespace SupplyTrack.BLL
 
                         List<StorageWMS> lstStorageWMSChild = new List<StorageWMS>();
                         storageWMSFinder.IdStorageWMS = storageWMS.IdStorageWMS;
-                        lstStorageWMSChild = storageWMSDAL.SelectStorageWMSXStorageWMSP(storageWMSFinder);
+                        lstStorageWMSChild = (List<StorageWMS>)storageWMSDAL.SelectStorageWMSXStorageWMSP(storageWMSFinder);
                         if (lstStorageWMSChild.Count > 0)
                         {
                             StorageWMS storageWMSCancel = new StorageWMS();
@@ -719,7 +719,7 @@ namespace SupplyTrack.BLL
 
                         List<StorageWMS> lstStorageWMSChild = new List<StorageWMS>();
                         storageWMSFinder.IdStorageWMS = storageWMS.IdStorageWMS;
-                        lstStorageWMSChild = storageWMSDAL.SelectStorageWMSXStorageWMSP(storageWMSFinder);
+                        lstStorageWMSChild = (List<StorageWMS>)storageWMSDAL.SelectStorageWMSXStorageWMSP(storageWMSFinder);
                         if (lstStorageWMSChild.Count > 0)
                         {
                             StorageWMS storageWMSCancel = new StorageWMS();

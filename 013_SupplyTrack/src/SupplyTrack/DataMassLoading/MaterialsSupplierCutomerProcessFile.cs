@@ -8,7 +8,7 @@ using SupplyTrack.Objects;
 using SupplyTrack.Tools;
 using SupplyTrack.Enums;
 using SupplyTrack.BLL;
-using SupplyTrack.Global;
+using static SupplyTrack.Global;
 
 namespace SupplyTrack.DataMassLoading
 {
@@ -141,7 +141,7 @@ namespace SupplyTrack.DataMassLoading
                         if (units.Count == 0)
                             messageError.Add(Resources.LogMessages.InvalidUnit + " " + Resources.SupplyTrack.CUM + " : " + parteProveedor.CUM);
                         else
-                            parteProveedor.IdUMC = units[0].IdCatalog;
+                            parteProveedor.IdUMC = (int)units[0].IdCatalog;
 
                         ParteBLL pBLL = new ParteBLL(loginInfo);
                         Parte parte = new Parte();

@@ -417,7 +417,7 @@ namespace SupplyTrack.BLL
                                                                         this.li.Culture,
                                                                         this.login,
                                                                         this.li.IdCompany,
-                                                                        System.Configuration.ConfigurationSettings.AppSettings["DirSitio"]
+                                                                        System.Configuration.ConfigurationSettings.AppSettings["DirSitio"], null, false
                     );
                 }
                 else

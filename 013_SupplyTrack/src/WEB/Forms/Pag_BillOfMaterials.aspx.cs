@@ -171,7 +171,7 @@ namespace SupplyTrack.WEB.Forms
                 }
 
                 LoadTreeView(IdMaterialStructure);
-                btnAddSubstitutes.Attributes.Add("onclick", "openSubstitutes('" + Urls.AddSubstitutes("IdMS=" + IdMaterialStructure) + "')");
+                btnAddSubstitutes.Attributes.Add("onclick", "openSubstitutes('" + Urls.AddSubstitutes(new string[] { "IdMS=" + IdMaterialStructure }) + "')");
             }
 
             if (!new SecurityBLL((LoginInfo)Session["objLoginInfo"]).IsInRole(((int)Roles.Apply).ToString()))
@@ -278,7 +278,7 @@ namespace SupplyTrack.WEB.Forms
                 
                 btndelete.OnClientClick = "javascript:Respuesta = confirm('" + Resources.SupplyTrack.DeleteMaterial + "');if(!Respuesta) return false;";
                 btndelete.CommandArgument = hdfIdMaterialSubstitute.Value;     
-                btnedit.Attributes.Add("onclick", "openSubstitutes('" + Urls.AddSubstitutes("IdSub=" + hdfIdMaterialSubstitute.Value) + "')");
+                btnedit.Attributes.Add("onclick", "openSubstitutes('" + Urls.AddSubstitutes(new string[] { "IdSub=" + hdfIdMaterialSubstitute.Value }) + "')");
             }
         }
 
@@ -446,7 +446,7 @@ namespace SupplyTrack.WEB.Forms
             }
 
             btnDelete.OnClientClick = "javascript:Respuesta = confirm('" + Resources.SupplyTrack.DeleteMaterial + "');if(!Respuesta) return false;";
-            btnAddSubstitutes.Attributes.Add("onclick", "openSubstitutes('" + Urls.AddSubstitutes("IdMS=" + idMS) + "')");
+            btnAddSubstitutes.Attributes.Add("onclick", "openSubstitutes('" + Urls.AddSubstitutes(new string[] { "IdMS=" + idMS }) + "')");
             LoadTreeView(IdMaterialStructuralAux);
             DisabledControls(false);
         }

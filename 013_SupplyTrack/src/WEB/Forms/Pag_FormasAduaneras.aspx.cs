@@ -10,7 +10,6 @@ using System.Web.UI.WebControls;
 using System.Web.UI.HtmlControls;
 using SupplyTrack.Exceptions;
 using MELTEMEX.SupplyTrack.Clases;
-using SupplyTrack.Engine;
 using SupplyTrack.Tools;
 using SupplyTrack.Forms;
 using SupplyTrack.BLL;

@@ -209,7 +209,7 @@ namespace SupplyTrack.WEB.Forms
                 }
 
                 Obout.Grid.Grid oboutGrid = (Obout.Grid.Grid)grdPurchaseInvoice;
-                SupplyTrack.Objects.Others.FillObjects.FillOboutGrid<FacturaCompra>(oboutGrid, coleccion, Session["culture"].ToString());
+                SupplyTrack.Objects.Others.FillObjects.FillOboutGrid(oboutGrid, coleccion, Session["culture"].ToString());
             }
             catch (SupplyTrackValidationException ex)
             {

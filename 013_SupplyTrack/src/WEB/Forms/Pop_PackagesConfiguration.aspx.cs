@@ -72,7 +72,7 @@ namespace SupplyTrack.WEB.Forms
                 if (SetSecuritySettings())
                 {
                     SetColumnNames();
-                    if (ParamIdInvoice.Value.HasValue && ParamFixDiff.TryValue())
+                    if (ParamIdInvoice.Value.HasValue && ParamFixDiff.TryValue(false))
                     {
                         loadGrdMerchandise();
                         loadPrePackages();
@@ -210,7 +210,7 @@ namespace SupplyTrack.WEB.Forms
                         {
                             objDetailPackage.IdPackage = Brimelor.Shared.Tools.Transform.ToInt32(((DropDownList)row.FindControl("ddlPackage")).SelectedValue, -1);
                             objDetailPackage.Quantity = Decimal.Parse((row.FindControl("txtAdjust") as TextBox).Text);
-                            if (ParamIdInvoice.Value.HasValue && ParamFixDiff.TryValue())
+                            if (ParamIdInvoice.Value.HasValue && ParamFixDiff.TryValue(false))
                             {
 
                             }
@@ -249,7 +249,7 @@ namespace SupplyTrack.WEB.Forms
 
                     var preBLL = new PrePackingListBLL(loginInfo);
 
-                    if (ParamIdInvoice.Value.HasValue && ParamFixDiff.TryValue())
+                    if (ParamIdInvoice.Value.HasValue && ParamFixDiff.TryValue(false))
                     {
                         preBLL.GenerateNewInvoicePrePackingList(ParamIdInvoice.Value.Value, ListDetailPackage);
                         Response.Redirect(SupplyTrack.Tools.Urls.PrePackingList_Configuration(ParamIdInvoice.Value));
@@ -691,7 +691,7 @@ namespace SupplyTrack.WEB.Forms
 
             lstprepackages = new List<PackagesConfiguration>();
 
-            if (ParamIdInvoice.Value.HasValue && ParamFixDiff.TryValue())
+            if (ParamIdInvoice.Value.HasValue && ParamFixDiff.TryValue(false))
             {
 
             }
@@ -817,7 +817,7 @@ namespace SupplyTrack.WEB.Forms
                 IList<PackagesConfiguration> lstexplMerchandiseRD = null;
                 var preconfiguration = new PackagesConfiguration();
 
-                if (ParamIdInvoice.Value.HasValue && ParamFixDiff.TryValue())
+                if (ParamIdInvoice.Value.HasValue && ParamFixDiff.TryValue(false))
                 {
                     var buffered = new PackagesConfigurationBLL(getLoginInfo());
                     lstMerchandise = buffered.BufferedTransformFromInvoice(ParamIdInvoice.Value.Value);

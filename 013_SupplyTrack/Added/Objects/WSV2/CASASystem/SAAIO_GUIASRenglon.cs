@@ -9,7 +9,7 @@ namespace SupplyTrack.Objects.WSV2.CASASystem
     {
         public string CONS_GUIA { get; set; }
         public string GUIA { get; set; }
-        public int IDE_MH { get; set; } = -1;
+        public string IDE_MH { get; set; }
         public string NUM_REFE { get; set; }
     }
 }

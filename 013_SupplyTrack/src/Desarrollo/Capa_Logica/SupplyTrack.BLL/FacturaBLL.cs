@@ -3,7 +3,7 @@ using System.Collections.Generic;
 using System.Linq;
 using SupplyTrack.Objects;
 using SupplyTrack.Exceptions;
-using GenericDAO.DAL;
+//using GenericDAO.DAL; (declared by no file)
 using SupplyTrack.DAL;
 
 namespace SupplyTrack.BLL

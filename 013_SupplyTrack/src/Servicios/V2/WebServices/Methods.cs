@@ -1278,7 +1278,7 @@ namespace SupplyTrack.Objects
 			{
 
 				case 'M':
-					BuildDataForNotifPost.Importance = WSNotificationsEngine.ImportanceEnum.Normal;
+					BuildDataForNotifPost.Importance = WSNotificationsEngine.ImportanceEnum.Medium;
 					break;
 
 				case 'U':

@@ -178,27 +178,27 @@ namespace SupplyTrack.WEB.Controls
             string reportFormat = ReportTool.ReportFormatToPreparedReportFormat(format);
 
 
-            InventoryEngine.Shared.Reports.ReconciliationResultsPositive rep = null;
+            global::InventoryEngine.Shared.Reports.ReconciliationResultsPositive rep = null;
 
             if (reportFormat == "Excel")
             {
-                rep = new InventoryEngine.Shared.Reports.ReconciliationResultsPositive("ReconciliationResultsPositive_ReportExcel.rdlc");
+                rep = new global::InventoryEngine.Shared.Reports.ReconciliationResultsPositive("ReconciliationResultsPositive_ReportExcel.rdlc");
             }
             else if (reportFormat != "Excel" && rdbTransferProof.Checked)
             {
-                rep = new InventoryEngine.Shared.Reports.ReconciliationResultsPositive("ReconciliationResultSPositive_ReportCTM.rdlc");
+                rep = new global::InventoryEngine.Shared.Reports.ReconciliationResultsPositive("ReconciliationResultSPositive_ReportCTM.rdlc");
             }
             else if (reportFormat != "Excel" && rdbDomesticSales.Checked)
             {
-                rep = new InventoryEngine.Shared.Reports.ReconciliationResultsPositive("ReconciliationResultSPositive_ReportSales.rdlc");
+                rep = new global::InventoryEngine.Shared.Reports.ReconciliationResultsPositive("ReconciliationResultSPositive_ReportSales.rdlc");
             }
             else if (reportFormat != "Excel" && rdbDestruction.Checked)
             {
-                rep = new InventoryEngine.Shared.Reports.ReconciliationResultsPositive("ReconciliationResultSPositive_ReportDestruction.rdlc");
+                rep = new global::InventoryEngine.Shared.Reports.ReconciliationResultsPositive("ReconciliationResultSPositive_ReportDestruction.rdlc");
             }
             else
             {
-                rep = new InventoryEngine.Shared.Reports.ReconciliationResultsPositive();
+                rep = new global::InventoryEngine.Shared.Reports.ReconciliationResultsPositive();
             }
             string RFC_K63;
             string RazonSoial_J15;

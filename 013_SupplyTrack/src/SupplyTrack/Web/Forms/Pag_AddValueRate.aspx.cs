@@ -2,6 +2,7 @@ using System;
 using System.Collections.Generic;
 using System.Web;
 using System.Data;
+using System.Web.UI.WebControls;
 
 using SupplyTrack;
 using SupplyTrack.Common;

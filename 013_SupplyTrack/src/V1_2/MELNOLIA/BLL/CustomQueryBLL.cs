@@ -138,7 +138,7 @@ namespace SupplyTrack.BLL
             try
             {
                 int errors = 0;
-                res = gSQL.Validate(cr, 0, 0, out errors);
+                res = gSQL.Validate(cr, 0, 0, ref errors);
             }
             catch (SupplyTrackValidationException e)
             {

@@ -1,4 +1,5 @@
 using System.Collections.Generic;
+using SupplyTrack.Objects;
 
 namespace SupplyTrack.Servicios.Milestones
 {

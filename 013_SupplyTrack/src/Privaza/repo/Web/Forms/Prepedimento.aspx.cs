@@ -347,7 +347,7 @@ namespace SupplyTrack.Formas
 
         private void ConfiguratePedimentoForVirtualOperation(int IdPrepedimento)
         {
-            LoginInfo objLoginInfo = this.getLoginInfo();
+            LoginInfo objLoginInfo = getLoginInfo();
             Pedimento pedimento = new Pedimento();
             PedimentoBLL objPedimentoBLL = new PedimentoBLL(objLoginInfo);
             IList<ClavePedimento> objClavePedimentoList = new List<ClavePedimento>();

@@ -512,7 +512,7 @@ namespace SupplyTrack.BLL
             asunto = asunto.Insert(0, settings != null ? settings.PreSubjectText + " " : string.Empty);
 
             string log = base.EnviarNotificacionCritico(remitente, destinatario, asunto, docTemp, plantilla, idiomaNotificacion, ConfigurationSettings.AppSettings["SMTPServer"], 
-                                                        confirmacionLectura, AdjuntarArchivo, li.Culture, li.Login, li.IdCompany, ConfigurationSettings.AppSettings["DirSitio"]);
+                                                        confirmacionLectura, AdjuntarArchivo, li.Culture, li.Login, li.IdCompany, ConfigurationSettings.AppSettings["DirSitio"], null, false);
 
             return log;
         }
