@@ -323,22 +323,104 @@ namespace XmlV2Class.GoodsTransferProof
 	{
 		public MemberElement<SimpleElement<string>> Active { get { return new MemberElement<SimpleElement<string>>(this, T.binder.Members[T._altova_mi_altova_PartModel_altova_Active], n => new SimpleElement<string>(n)); } }
 		public MemberElement<MeasureUnit> CUM { get { return new MemberElement<MeasureUnit>(this, T.binder.Members[T._altova_mi_altova_PartModel_altova_CUM], n => new MeasureUnit(n)); } }
-		public MemberElement<SimpleElement<string>> Commodity { get { return new MemberElement<SimpleElement<string>>(this, T.binder.Members[T._altova_mi_altova_PartModel_altova_Commodity], n => new SimpleElement<string>(n)); } }
+		public MemberElement<SimpleElement<bool>> Commodity { get { return new MemberElement<SimpleElement<bool>>(this, T.binder.Members[T._altova_mi_altova_PartModel_altova_Commodity], n => new SimpleElement<bool>(n)); } }
 		public MemberElement<SimpleElement<string>> CompanyPartNumber { get { return new MemberElement<SimpleElement<string>>(this, T.binder.Members[T._altova_mi_altova_PartModel_altova_CompanyPartNumber], n => new SimpleElement<string>(n)); } }
 		public MemberElement<SimpleElement<string>> CriticalLevel { get { return new MemberElement<SimpleElement<string>>(this, T.binder.Members[T._altova_mi_altova_PartModel_altova_CriticalLevel], n => new SimpleElement<string>(n)); } }
 		public MemberElement<SimpleElement<string>> ECCN { get { return new MemberElement<SimpleElement<string>>(this, T.binder.Members[T._altova_mi_altova_PartModel_altova_ECCN], n => new SimpleElement<string>(n)); } }
-		public MemberElement<SimpleElement<string>> EqualToModel { get { return new MemberElement<SimpleElement<string>>(this, T.binder.Members[T._altova_mi_altova_PartModel_altova_EqualToModel], n => new SimpleElement<string>(n)); } }
+		public MemberElement<SimpleElement<bool>> EqualToModel { get { return new MemberElement<SimpleElement<bool>>(this, T.binder.Members[T._altova_mi_altova_PartModel_altova_EqualToModel], n => new SimpleElement<bool>(n)); } }
 		public MemberElement<SimpleElement<string>> FamilyName { get { return new MemberElement<SimpleElement<string>>(this, T.binder.Members[T._altova_mi_altova_PartModel_altova_FamilyName], n => new SimpleElement<string>(n)); } }
 		public MemberElement<SimpleElement<string>> GroupName { get { return new MemberElement<SimpleElement<string>>(this, T.binder.Members[T._altova_mi_altova_PartModel_altova_GroupName], n => new SimpleElement<string>(n)); } }
-		public MemberElement<SimpleElement<string>> LineStopper { get { return new MemberElement<SimpleElement<string>>(this, T.binder.Members[T._altova_mi_altova_PartModel_altova_LineStopper], n => new SimpleElement<string>(n)); } }
+		public MemberElement<SimpleElement<bool>> LineStopper { get { return new MemberElement<SimpleElement<bool>>(this, T.binder.Members[T._altova_mi_altova_PartModel_altova_LineStopper], n => new SimpleElement<bool>(n)); } }
 		public MemberElement<MeasureUnit> PUM { get { return new MemberElement<MeasureUnit>(this, T.binder.Members[T._altova_mi_altova_PartModel_altova_PUM], n => new MeasureUnit(n)); } }
 		public MemberElement<SimpleElement<string>> ProjectName { get { return new MemberElement<SimpleElement<string>>(this, T.binder.Members[T._altova_mi_altova_PartModel_altova_ProjectName], n => new SimpleElement<string>(n)); } }
-		public MemberElement<SimpleElement<string>> Sensitive { get { return new MemberElement<SimpleElement<string>>(this, T.binder.Members[T._altova_mi_altova_PartModel_altova_Sensitive], n => new SimpleElement<string>(n)); } }
+		public MemberElement<SimpleElement<bool>> Sensitive { get { return new MemberElement<SimpleElement<bool>>(this, T.binder.Members[T._altova_mi_altova_PartModel_altova_Sensitive], n => new SimpleElement<bool>(n)); } }
 		public MemberElement<SimpleElement<string>> SerialNumber { get { return new MemberElement<SimpleElement<string>>(this, T.binder.Members[T._altova_mi_altova_PartModel_altova_SerialNumber], n => new SimpleElement<string>(n)); } }
-		public MemberElement<SimpleElement<string>> SerialNumberMandatory { get { return new MemberElement<SimpleElement<string>>(this, T.binder.Members[T._altova_mi_altova_PartModel_altova_SerialNumberMandatory], n => new SimpleElement<string>(n)); } }
+		public MemberElement<SimpleElement<bool>> SerialNumberMandatory { get { return new MemberElement<SimpleElement<bool>>(this, T.binder.Members[T._altova_mi_altova_PartModel_altova_SerialNumberMandatory], n => new SimpleElement<bool>(n)); } }
 		public MemberElement<SimpleElement<decimal>> Tolerance { get { return new MemberElement<SimpleElement<decimal>>(this, T.binder.Members[T._altova_mi_altova_PartModel_altova_Tolerance], n => new SimpleElement<decimal>(n)); } }
 		public MemberElement<SimpleElement<string>> TypeOfMaterial2 { get { return new MemberElement<SimpleElement<string>>(this, T.binder.Members[T._altova_mi_altova_PartModel_altova_TypeOfMaterial2], n => new SimpleElement<string>(n)); } }
-		public MemberElement<SimpleElement<string>> Vehicle { get { return new MemberElement<SimpleElement<string>>(this, T.binder.Members[T._altova_mi_altova_PartModel_altova_Vehicle], n => new SimpleElement<string>(n)); } }
+		public MemberElement<SimpleElement<bool>> Vehicle { get { return new MemberElement<SimpleElement<bool>>(this, T.binder.Members[T._altova_mi_altova_PartModel_altova_Vehicle], n => new SimpleElement<bool>(n)); } }
+	}
+}
+namespace XmlV2Class.GoodsTransferProof
+{
+	// The GoodsTransferProof document that TransferProofBLL.GetXML writes: the proofs of transfer of goods, their items and
+	// the settlings of each item against sales invoice items.
+	using T = global::XmlV2Class.GoodsTransferProof.GoodsTransferProof_TypeInfo;
+	public class GoodsTransferProof3 : DocumentBase
+	{
+		public GoodsTransferProof3(XmlNode init) : base(init) { }
+		public MemberElement<GoodsTransferProofsType> GoodsTransferProofs { get { return new MemberElement<GoodsTransferProofsType>(this, T.binder.Members[T._altova_mi_altova_GoodsTransferProof3_altova_GoodsTransferProofs], n => new GoodsTransferProofsType(n)); } }
+		public static GoodsTransferProof3 LoadFromFile(string filename) { return new GoodsTransferProof3(XmlTreeOperations.LoadDocument(filename)); }
+		public static GoodsTransferProof3 LoadFromString(string xmlstring) { return new GoodsTransferProof3(XmlTreeOperations.LoadXml(xmlstring)); }
+		public static GoodsTransferProof3 CreateDocument() { return CreateDocument("UTF-8"); }
+		public static GoodsTransferProof3 CreateDocument(string encoding) { return new GoodsTransferProof3(NewDocument(encoding)); }
+	}
+	public partial class GoodsTransferProofsType : TypeBase<GoodsTransferProofsType>
+	{
+		public GoodsTransferProofsType(XmlNode init) : base(init) { }
+		public MemberElement<GoodsTransferProof2> GoodsTransferProof4 { get { return new MemberElement<GoodsTransferProof2>(this, T.binder.Members[T._altova_mi_altova_GoodsTransferProofsType_altova_GoodsTransferProof4], n => new GoodsTransferProof2(n)); } }
+	}
+	public partial class GoodsTransferProof2 : TypeBase<GoodsTransferProof2>
+	{
+		public GoodsTransferProof2(XmlNode init) : base(init) { }
+		public MemberAttribute<string> Number { get { return new MemberAttribute<string>(this, T.binder.Members[T._altova_mi_altova_GoodsTransferProof2_altova_Number]); } }
+		public MemberElement<Entity> Customer { get { return new MemberElement<Entity>(this, T.binder.Members[T._altova_mi_altova_GoodsTransferProof2_altova_Customer], n => new Entity(n)); } }
+		public MemberElement<Entity> Company { get { return new MemberElement<Entity>(this, T.binder.Members[T._altova_mi_altova_GoodsTransferProof2_altova_Company], n => new Entity(n)); } }
+		public MemberElement<SimpleElement<string>> AdministrationCode { get { return new MemberElement<SimpleElement<string>>(this, T.binder.Members[T._altova_mi_altova_GoodsTransferProof2_altova_AdministrationCode], n => new SimpleElement<string>(n)); } }
+		public MemberElement<SimpleElement<Altova.Types.DateTime>> IssueDate { get { return new MemberElement<SimpleElement<Altova.Types.DateTime>>(this, T.binder.Members[T._altova_mi_altova_GoodsTransferProof2_altova_IssueDate], n => new SimpleElement<Altova.Types.DateTime>(n)); } }
+		public MemberElement<SimpleElement<Altova.Types.DateTime>> PeriodStartDate { get { return new MemberElement<SimpleElement<Altova.Types.DateTime>>(this, T.binder.Members[T._altova_mi_altova_GoodsTransferProof2_altova_PeriodStartDate], n => new SimpleElement<Altova.Types.DateTime>(n)); } }
+		public MemberElement<SimpleElement<Altova.Types.DateTime>> PeriodEndDate { get { return new MemberElement<SimpleElement<Altova.Types.DateTime>>(this, T.binder.Members[T._altova_mi_altova_GoodsTransferProof2_altova_PeriodEndDate], n => new SimpleElement<Altova.Types.DateTime>(n)); } }
+		public MemberElement<SimpleElement<string>> Comments { get { return new MemberElement<SimpleElement<string>>(this, T.binder.Members[T._altova_mi_altova_GoodsTransferProof2_altova_Comments], n => new SimpleElement<string>(n)); } }
+		public MemberElement<SimpleElement<bool>> IsComplementary { get { return new MemberElement<SimpleElement<bool>>(this, T.binder.Members[T._altova_mi_altova_GoodsTransferProof2_altova_IsComplementary], n => new SimpleElement<bool>(n)); } }
+		public MemberElement<SimpleElement<bool>> Active { get { return new MemberElement<SimpleElement<bool>>(this, T.binder.Members[T._altova_mi_altova_GoodsTransferProof2_altova_Active], n => new SimpleElement<bool>(n)); } }
+		public MemberElement<ItemsType> Items { get { return new MemberElement<ItemsType>(this, T.binder.Members[T._altova_mi_altova_GoodsTransferProof2_altova_Items], n => new ItemsType(n)); } }
+	}
+	public partial class ItemsType : TypeBase<ItemsType>
+	{
+		public ItemsType(XmlNode init) : base(init) { }
+		public MemberElement<GoodsTransferProofItem> Item { get { return new MemberElement<GoodsTransferProofItem>(this, T.binder.Members[T._altova_mi_altova_ItemsType_altova_Item], n => new GoodsTransferProofItem(n)); } }
+	}
+	public partial class GoodsTransferProofItem : TypeBase<GoodsTransferProofItem>
+	{
+		public GoodsTransferProofItem(XmlNode init) : base(init) { }
+		public MemberElement<SimpleElement<string>> DestinationCode { get { return new MemberElement<SimpleElement<string>>(this, T.binder.Members[T._altova_mi_altova_GoodsTransferProofItem_altova_DestinationCode], n => new SimpleElement<string>(n)); } }
+		public MemberElement<SimpleElement<decimal>> Quantity { get { return new MemberElement<SimpleElement<decimal>>(this, T.binder.Members[T._altova_mi_altova_GoodsTransferProofItem_altova_Quantity], n => new SimpleElement<decimal>(n)); } }
+		public MemberElement<PartModel> Model { get { return new MemberElement<PartModel>(this, T.binder.Members[T._altova_mi_altova_GoodsTransferProofItem_altova_Model], n => new PartModel(n)); } }
+		public MemberElement<SettlingsType> Settlings { get { return new MemberElement<SettlingsType>(this, T.binder.Members[T._altova_mi_altova_GoodsTransferProofItem_altova_Settlings], n => new SettlingsType(n)); } }
+	}
+	public partial class SettlingsType : TypeBase<SettlingsType>
+	{
+		public SettlingsType(XmlNode init) : base(init) { }
+		public MemberElement<GoodsTransferProofSettling> Settling { get { return new MemberElement<GoodsTransferProofSettling>(this, T.binder.Members[T._altova_mi_altova_SettlingsType_altova_Settling], n => new GoodsTransferProofSettling(n)); } }
+	}
+	public partial class GoodsTransferProofSettling : TypeBase<GoodsTransferProofSettling>
+	{
+		public GoodsTransferProofSettling(XmlNode init) : base(init) { }
+		public MemberAttribute<decimal> SettledQuantity { get { return new MemberAttribute<decimal>(this, T.binder.Members[T._altova_mi_altova_GoodsTransferProofSettling_altova_SettledQuantity]); } }
+		public MemberElement<SalesInvoiceMaterialItemReference> InvoiceItem { get { return new MemberElement<SalesInvoiceMaterialItemReference>(this, T.binder.Members[T._altova_mi_altova_GoodsTransferProofSettling_altova_InvoiceItem], n => new SalesInvoiceMaterialItemReference(n)); } }
+	}
+	public partial class SalesInvoiceMaterialItemReference : TypeBase<SalesInvoiceMaterialItemReference>
+	{
+		public SalesInvoiceMaterialItemReference(XmlNode init) : base(init) { }
+		public MemberAttribute<string> SalesrInvoiceMaterialNumber { get { return new MemberAttribute<string>(this, T.binder.Members[T._altova_mi_altova_SalesInvoiceMaterialItemReference_altova_SalesrInvoiceMaterialNumber]); } }
+		public MemberElement<SalesInvoiceMaterialItem> SalesInvoiceMaterialItem2 { get { return new MemberElement<SalesInvoiceMaterialItem>(this, T.binder.Members[T._altova_mi_altova_SalesInvoiceMaterialItemReference_altova_SalesInvoiceMaterialItem2], n => new SalesInvoiceMaterialItem(n)); } }
+	}
+	public partial class SalesInvoiceMaterialItem : TypeBase<SalesInvoiceMaterialItem>
+	{
+		public SalesInvoiceMaterialItem(XmlNode init) : base(init) { }
+		public MemberAttribute<string> Item { get { return new MemberAttribute<string>(this, T.binder.Members[T._altova_mi_altova_SalesInvoiceMaterialItem_altova_Item]); } }
+		public MemberAttribute<string> InvoiceNumber { get { return new MemberAttribute<string>(this, T.binder.Members[T._altova_mi_altova_SalesInvoiceMaterialItem_altova_InvoiceNumber]); } }
+		public MemberAttribute<string> Description2 { get { return new MemberAttribute<string>(this, T.binder.Members[T._altova_mi_altova_SalesInvoiceMaterialItem_altova_Description2]); } }
+		public MemberAttribute<decimal> PUMQuantity { get { return new MemberAttribute<decimal>(this, T.binder.Members[T._altova_mi_altova_SalesInvoiceMaterialItem_altova_PUMQuantity]); } }
+		public MemberAttribute<decimal> CUMQuantity { get { return new MemberAttribute<decimal>(this, T.binder.Members[T._altova_mi_altova_SalesInvoiceMaterialItem_altova_CUMQuantity]); } }
+		public MemberAttribute<decimal> UnitaryPrice { get { return new MemberAttribute<decimal>(this, T.binder.Members[T._altova_mi_altova_SalesInvoiceMaterialItem_altova_UnitaryPrice]); } }
+		public MemberAttribute<decimal> Amount { get { return new MemberAttribute<decimal>(this, T.binder.Members[T._altova_mi_altova_SalesInvoiceMaterialItem_altova_Amount]); } }
+		public MemberAttribute<decimal> Taxes { get { return new MemberAttribute<decimal>(this, T.binder.Members[T._altova_mi_altova_SalesInvoiceMaterialItem_altova_Taxes]); } }
+		public MemberAttribute<decimal> Total { get { return new MemberAttribute<decimal>(this, T.binder.Members[T._altova_mi_altova_SalesInvoiceMaterialItem_altova_Total]); } }
+		public MemberAttribute<string> ReleaseReference { get { return new MemberAttribute<string>(this, T.binder.Members[T._altova_mi_altova_SalesInvoiceMaterialItem_altova_ReleaseReference]); } }
+		public MemberElement<MeasureUnit> PUM { get { return new MemberElement<MeasureUnit>(this, T.binder.Members[T._altova_mi_altova_SalesInvoiceMaterialItem_altova_PUM], n => new MeasureUnit(n)); } }
+		public MemberElement<MeasureUnit> CUM { get { return new MemberElement<MeasureUnit>(this, T.binder.Members[T._altova_mi_altova_SalesInvoiceMaterialItem_altova_CUM], n => new MeasureUnit(n)); } }
+		public MemberElement<PartModel> PartModel2 { get { return new MemberElement<PartModel>(this, T.binder.Members[T._altova_mi_altova_SalesInvoiceMaterialItem_altova_PartModel2], n => new PartModel(n)); } }
 	}
 }
 namespace XmlV2Class.InventoryAdjustment
@@ -474,7 +556,7 @@ namespace XmlV2Class.Logistic_Invoice
 	{
 		public LogisticOrderItem(XmlNode init) : base(init) { }
 		public MemberElement<Log> Log2 { get { return new MemberElement<Log>(this, T.binder.Members[T._altova_mi_altova_LogisticOrderItem_altova_Log2], n => new Log(n)); } }
-		public MemberAttribute<bool> OrderNumber { get { return new MemberAttribute<bool>(this, T.binder.Members[T._altova_mi_altova_LogisticOrderItem_altova_OrderNumber]); } }
+		public MemberAttribute<string> OrderNumber { get { return new MemberAttribute<string>(this, T.binder.Members[T._altova_mi_altova_LogisticOrderItem_altova_OrderNumber]); } }
 		public MemberElement<ServiceItem> ServiceItem { get { return new MemberElement<ServiceItem>(this, T.binder.Members[T._altova_mi_altova_LogisticOrderItem_altova_ServiceItem], n => new ServiceItem(n)); } }
 	}
 	public partial class RelatedDocument : TypeBase<RelatedDocument>
@@ -505,7 +587,7 @@ namespace XmlV2Class.Logistic_Invoice
 	{
 		public ServiceItem(XmlNode init) : base(init) { }
 		public MemberAttribute<string> Item { get { return new MemberAttribute<string>(this, T.binder.Members[T._altova_mi_altova_ServiceItem_altova_Item]); } }
-		public MemberElement<SimpleElement<bool>> Quantity { get { return new MemberElement<SimpleElement<bool>>(this, T.binder.Members[T._altova_mi_altova_ServiceItem_altova_Quantity], n => new SimpleElement<bool>(n)); } }
+		public MemberElement<SimpleElement<decimal>> Quantity { get { return new MemberElement<SimpleElement<decimal>>(this, T.binder.Members[T._altova_mi_altova_ServiceItem_altova_Quantity], n => new SimpleElement<decimal>(n)); } }
 		public MemberElement<SimpleElement<bool>> UnitaryPrice { get { return new MemberElement<SimpleElement<bool>>(this, T.binder.Members[T._altova_mi_altova_ServiceItem_altova_UnitaryPrice], n => new SimpleElement<bool>(n)); } }
 	}
 	public partial class PurcharseInvoice : TypeBase<PurcharseInvoice>
@@ -515,7 +597,7 @@ namespace XmlV2Class.Logistic_Invoice
 		public MemberAttribute<string> InvoiceNumber { get { return new MemberAttribute<string>(this, T.binder.Members[T._altova_mi_altova_PurcharseInvoice_altova_InvoiceNumber]); } }
 		public MemberAttribute<string> Serie { get { return new MemberAttribute<string>(this, T.binder.Members[T._altova_mi_altova_PurcharseInvoice_altova_Serie]); } }
 		public MemberElement<CompanyLocation> SupplierLocation { get { return new MemberElement<CompanyLocation>(this, T.binder.Members[T._altova_mi_altova_PurcharseInvoice_altova_SupplierLocation], n => new CompanyLocation(n)); } }
-		public MemberAttribute<string> Temporary { get { return new MemberAttribute<string>(this, T.binder.Members[T._altova_mi_altova_PurcharseInvoice_altova_Temporary]); } }
+		public MemberAttribute<bool> Temporary { get { return new MemberAttribute<bool>(this, T.binder.Members[T._altova_mi_altova_PurcharseInvoice_altova_Temporary]); } }
 	}
 	public partial class TransportDocumentType : TypeBase<TransportDocumentType>
 	{
@@ -918,15 +1000,15 @@ namespace XmlV2Class.Prepedimento
 	public partial class Pedimento : TypeBase<Pedimento>
 	{
 		public Pedimento(XmlNode init) : base(init) { }
-		public MemberAttribute<string> ActorSign { get { return new MemberAttribute<string>(this, T.binder.Members[T._altova_mi_altova_Pedimento_altova_ActorSign]); } }
+		public MemberAttribute<int> ActorSign { get { return new MemberAttribute<int>(this, T.binder.Members[T._altova_mi_altova_Pedimento_altova_ActorSign]); } }
 		public MemberAttribute<string> AdvancedElectronicSign { get { return new MemberAttribute<string>(this, T.binder.Members[T._altova_mi_altova_Pedimento_altova_AdvancedElectronicSign]); } }
 		public MemberElement<BankPayment> BankPayment2 { get { return new MemberElement<BankPayment>(this, T.binder.Members[T._altova_mi_altova_Pedimento_altova_BankPayment2], n => new BankPayment(n)); } }
 		public MemberAttribute<string> CertificateSerieNumber { get { return new MemberAttribute<string>(this, T.binder.Members[T._altova_mi_altova_Pedimento_altova_CertificateSerieNumber]); } }
 		public MemberAttribute<string> Code { get { return new MemberAttribute<string>(this, T.binder.Members[T._altova_mi_altova_Pedimento_altova_Code]); } }
-		public MemberAttribute<string> CodeTransport_Arrival { get { return new MemberAttribute<string>(this, T.binder.Members[T._altova_mi_altova_Pedimento_altova_CodeTransport_Arrival]); } }
-		public MemberAttribute<string> CodeTransport_In { get { return new MemberAttribute<string>(this, T.binder.Members[T._altova_mi_altova_Pedimento_altova_CodeTransport_In]); } }
-		public MemberAttribute<string> CodeTransport_Out { get { return new MemberAttribute<string>(this, T.binder.Members[T._altova_mi_altova_Pedimento_altova_CodeTransport_Out]); } }
-		public MemberAttribute<string> ComercialTotalValueForeign { get { return new MemberAttribute<string>(this, T.binder.Members[T._altova_mi_altova_Pedimento_altova_ComercialTotalValueForeign]); } }
+		public MemberAttribute<decimal> CodeTransport_Arrival { get { return new MemberAttribute<decimal>(this, T.binder.Members[T._altova_mi_altova_Pedimento_altova_CodeTransport_Arrival]); } }
+		public MemberAttribute<decimal> CodeTransport_In { get { return new MemberAttribute<decimal>(this, T.binder.Members[T._altova_mi_altova_Pedimento_altova_CodeTransport_In]); } }
+		public MemberAttribute<decimal> CodeTransport_Out { get { return new MemberAttribute<decimal>(this, T.binder.Members[T._altova_mi_altova_Pedimento_altova_CodeTransport_Out]); } }
+		public MemberAttribute<decimal> ComercialTotalValueForeign { get { return new MemberAttribute<decimal>(this, T.binder.Members[T._altova_mi_altova_Pedimento_altova_ComercialTotalValueForeign]); } }
 		public MemberAttribute<bool> Consolidated { get { return new MemberAttribute<bool>(this, T.binder.Members[T._altova_mi_altova_Pedimento_altova_Consolidated]); } }
 		public MemberElement<ContributionsType> Contributions { get { return new MemberElement<ContributionsType>(this, T.binder.Members[T._altova_mi_altova_Pedimento_altova_Contributions], n => new ContributionsType(n)); } }
 		public MemberAttribute<decimal> CurrencyFactor { get { return new MemberAttribute<decimal>(this, T.binder.Members[T._altova_mi_altova_Pedimento_altova_CurrencyFactor]); } }
@@ -934,9 +1016,9 @@ namespace XmlV2Class.Prepedimento
 		public MemberAttribute<string> CustomsCode { get { return new MemberAttribute<string>(this, T.binder.Members[T._altova_mi_altova_Pedimento_altova_CustomsCode]); } }
 		public MemberAttribute<decimal> CustomsTotalValue { get { return new MemberAttribute<decimal>(this, T.binder.Members[T._altova_mi_altova_Pedimento_altova_CustomsTotalValue]); } }
 		public MemberAttribute<string> ElectronicAcknowledge { get { return new MemberAttribute<string>(this, T.binder.Members[T._altova_mi_altova_Pedimento_altova_ElectronicAcknowledge]); } }
-		public MemberElement<ElectronicPaymentType> ElectronicPayment { get { return new MemberElement<ElectronicPaymentType>(this, T.binder.Members[T._altova_mi_altova_Pedimento_altova_ElectronicPayment], n => new ElectronicPaymentType(n)); } }
+		public MemberElement<ElectronicPaymentResponse> ElectronicPayment { get { return new MemberElement<ElectronicPaymentResponse>(this, T.binder.Members[T._altova_mi_altova_Pedimento_altova_ElectronicPayment], n => new ElectronicPaymentResponse(n)); } }
 		public MemberAttribute<Altova.Types.DateTime> EntryDate { get { return new MemberAttribute<Altova.Types.DateTime>(this, T.binder.Members[T._altova_mi_altova_Pedimento_altova_EntryDate]); } }
-		public MemberAttribute<string> ExchangeRate { get { return new MemberAttribute<string>(this, T.binder.Members[T._altova_mi_altova_Pedimento_altova_ExchangeRate]); } }
+		public MemberAttribute<decimal> ExchangeRate { get { return new MemberAttribute<decimal>(this, T.binder.Members[T._altova_mi_altova_Pedimento_altova_ExchangeRate]); } }
 		public MemberAttribute<Altova.Types.DateTime> ExpiryDate { get { return new MemberAttribute<Altova.Types.DateTime>(this, T.binder.Members[T._altova_mi_altova_Pedimento_altova_ExpiryDate]); } }
 		public MemberAttribute<Altova.Types.DateTime> ExtractionDate { get { return new MemberAttribute<Altova.Types.DateTime>(this, T.binder.Members[T._altova_mi_altova_Pedimento_altova_ExtractionDate]); } }
 		public MemberElement<AttachedDocument> File { get { return new MemberElement<AttachedDocument>(this, T.binder.Members[T._altova_mi_altova_Pedimento_altova_File], n => new AttachedDocument(n)); } }
@@ -945,7 +1027,7 @@ namespace XmlV2Class.Prepedimento
 		public MemberAttribute<decimal> GrossWeight { get { return new MemberAttribute<decimal>(this, T.binder.Members[T._altova_mi_altova_Pedimento_altova_GrossWeight]); } }
 		public MemberElement<IdentifiersType> Identifiers { get { return new MemberElement<IdentifiersType>(this, T.binder.Members[T._altova_mi_altova_Pedimento_altova_Identifiers], n => new IdentifiersType(n)); } }
 		public MemberElement<Entity> ImpoExpoCompany { get { return new MemberElement<Entity>(this, T.binder.Members[T._altova_mi_altova_Pedimento_altova_ImpoExpoCompany], n => new Entity(n)); } }
-		public MemberAttribute<string> Incremental2 { get { return new MemberAttribute<string>(this, T.binder.Members[T._altova_mi_altova_Pedimento_altova_Incremental2]); } }
+		public MemberAttribute<decimal> Incremental2 { get { return new MemberAttribute<decimal>(this, T.binder.Members[T._altova_mi_altova_Pedimento_altova_Incremental2]); } }
 		public MemberElement<Incremental> Incrementals { get { return new MemberElement<Incremental>(this, T.binder.Members[T._altova_mi_altova_Pedimento_altova_Incrementals], n => new Incremental(n)); } }
 		public MemberAttribute<decimal> Insurance { get { return new MemberAttribute<decimal>(this, T.binder.Members[T._altova_mi_altova_Pedimento_altova_Insurance]); } }
 		public MemberElement<InvoicesType> Invoices { get { return new MemberElement<InvoicesType>(this, T.binder.Members[T._altova_mi_altova_Pedimento_altova_Invoices], n => new InvoicesType(n)); } }
@@ -955,7 +1037,7 @@ namespace XmlV2Class.Prepedimento
 		public MemberAttribute<string> Number { get { return new MemberAttribute<string>(this, T.binder.Members[T._altova_mi_altova_Pedimento_altova_Number]); } }
 		public MemberAttribute<decimal> OperationType2 { get { return new MemberAttribute<decimal>(this, T.binder.Members[T._altova_mi_altova_Pedimento_altova_OperationType2]); } }
 		public MemberAttribute<decimal> OtherIncremental { get { return new MemberAttribute<decimal>(this, T.binder.Members[T._altova_mi_altova_Pedimento_altova_OtherIncremental]); } }
-		public MemberAttribute<string> PackagesQty { get { return new MemberAttribute<string>(this, T.binder.Members[T._altova_mi_altova_Pedimento_altova_PackagesQty]); } }
+		public MemberAttribute<int> PackagesQty { get { return new MemberAttribute<int>(this, T.binder.Members[T._altova_mi_altova_Pedimento_altova_PackagesQty]); } }
 		public MemberAttribute<decimal> Packaging { get { return new MemberAttribute<decimal>(this, T.binder.Members[T._altova_mi_altova_Pedimento_altova_Packaging]); } }
 		public MemberAttribute<string> Patent { get { return new MemberAttribute<string>(this, T.binder.Members[T._altova_mi_altova_Pedimento_altova_Patent]); } }
 		public MemberAttribute<Altova.Types.DateTime> PaymentDate { get { return new MemberAttribute<Altova.Types.DateTime>(this, T.binder.Members[T._altova_mi_altova_Pedimento_altova_PaymentDate]); } }
@@ -966,7 +1048,7 @@ namespace XmlV2Class.Prepedimento
 		public MemberAttribute<string> Regimen { get { return new MemberAttribute<string>(this, T.binder.Members[T._altova_mi_altova_Pedimento_altova_Regimen]); } }
 		public MemberElement<SAAI> SAAI { get { return new MemberElement<SAAI>(this, T.binder.Members[T._altova_mi_altova_Pedimento_altova_SAAI], n => new SAAI(n)); } }
 		public MemberAttribute<string> Section { get { return new MemberAttribute<string>(this, T.binder.Members[T._altova_mi_altova_Pedimento_altova_Section]); } }
-		public MemberAttribute<string> TotalValue { get { return new MemberAttribute<string>(this, T.binder.Members[T._altova_mi_altova_Pedimento_altova_TotalValue]); } }
+		public MemberAttribute<decimal> TotalValue { get { return new MemberAttribute<decimal>(this, T.binder.Members[T._altova_mi_altova_Pedimento_altova_TotalValue]); } }
 		public MemberAttribute<decimal> TotalValueForeign { get { return new MemberAttribute<decimal>(this, T.binder.Members[T._altova_mi_altova_Pedimento_altova_TotalValueForeign]); } }
 		public MemberElement<TrackingNumbersType> TrackingNumbers { get { return new MemberElement<TrackingNumbersType>(this, T.binder.Members[T._altova_mi_altova_Pedimento_altova_TrackingNumbers], n => new TrackingNumbersType(n)); } }
 	}
@@ -1078,7 +1160,7 @@ namespace XmlV2Class.Prepedimento
 	{
 		public Remesa(XmlNode init) : base(init) { }
 		public MemberElement<InvoicesType2> Invoices { get { return new MemberElement<InvoicesType2>(this, T.binder.Members[T._altova_mi_altova_Remesa_altova_Invoices], n => new InvoicesType2(n)); } }
-		public MemberAttribute<string> Number { get { return new MemberAttribute<string>(this, T.binder.Members[T._altova_mi_altova_Remesa_altova_Number]); } }
+		public MemberAttribute<int> Number { get { return new MemberAttribute<int>(this, T.binder.Members[T._altova_mi_altova_Remesa_altova_Number]); } }
 		public MemberAttribute<string> Seal { get { return new MemberAttribute<string>(this, T.binder.Members[T._altova_mi_altova_Remesa_altova_Seal]); } }
 		public MemberAttribute<string> Vehicle { get { return new MemberAttribute<string>(this, T.binder.Members[T._altova_mi_altova_Remesa_altova_Vehicle]); } }
 		public MemberAttribute<string> VehicleNumber { get { return new MemberAttribute<string>(this, T.binder.Members[T._altova_mi_altova_Remesa_altova_VehicleNumber]); } }
@@ -1152,9 +1234,21 @@ namespace XmlV2Class.Prepedimento
 		public ContributionsType(XmlNode init) : base(init) { }
 		public MemberElement<Contribution> Contribution2 { get { return new MemberElement<Contribution>(this, T.binder.Members[T._altova_mi_altova_ContributionsType_altova_Contribution2], n => new Contribution(n)); } }
 	}
-	public partial class ElectronicPaymentType : TypeBase<ElectronicPaymentType>
+	// the electronic payment of a pedimento (record 30 of the SAAI file), as PedimentoBLL writes it
+	public partial class ElectronicPaymentResponse : TypeBase<ElectronicPaymentResponse>
 	{
-		public ElectronicPaymentType(XmlNode init) : base(init) { }
+		public ElectronicPaymentResponse(XmlNode init) : base(init) { }
+		public MemberAttribute<string> RegisterType { get { return new MemberAttribute<string>(this, T.binder.Members[T._altova_mi_altova_ElectronicPaymentResponse_altova_RegisterType]); } }
+		public MemberAttribute<decimal> Customs { get { return new MemberAttribute<decimal>(this, T.binder.Members[T._altova_mi_altova_ElectronicPaymentResponse_altova_Customs]); } }
+		public MemberAttribute<decimal> Patente { get { return new MemberAttribute<decimal>(this, T.binder.Members[T._altova_mi_altova_ElectronicPaymentResponse_altova_Patente]); } }
+		public MemberAttribute<decimal> DocumentNumber { get { return new MemberAttribute<decimal>(this, T.binder.Members[T._altova_mi_altova_ElectronicPaymentResponse_altova_DocumentNumber]); } }
+		public MemberAttribute<string> TAXID { get { return new MemberAttribute<string>(this, T.binder.Members[T._altova_mi_altova_ElectronicPaymentResponse_altova_TAXID]); } }
+		public MemberAttribute<decimal> Origin { get { return new MemberAttribute<decimal>(this, T.binder.Members[T._altova_mi_altova_ElectronicPaymentResponse_altova_Origin]); } }
+		public MemberAttribute<string> BankTransaction { get { return new MemberAttribute<string>(this, T.binder.Members[T._altova_mi_altova_ElectronicPaymentResponse_altova_BankTransaction]); } }
+		public MemberAttribute<string> ElectronicSign { get { return new MemberAttribute<string>(this, T.binder.Members[T._altova_mi_altova_ElectronicPaymentResponse_altova_ElectronicSign]); } }
+		public MemberAttribute<Altova.Types.DateTime> PaymentDate { get { return new MemberAttribute<Altova.Types.DateTime>(this, T.binder.Members[T._altova_mi_altova_ElectronicPaymentResponse_altova_PaymentDate]); } }
+		public MemberAttribute<string> PaymentHour { get { return new MemberAttribute<string>(this, T.binder.Members[T._altova_mi_altova_ElectronicPaymentResponse_altova_PaymentHour]); } }
+		public MemberAttribute<string> Shift { get { return new MemberAttribute<string>(this, T.binder.Members[T._altova_mi_altova_ElectronicPaymentResponse_altova_Shift]); } }
 	}
 	public partial class IdentifiersType : TypeBase<IdentifiersType>
 	{
@@ -1206,14 +1300,14 @@ namespace XmlV2Class.Prepedimento
 	{
 		public PedimentoStatusType2(XmlNode init) : base(init) { }
 		public MemberAttribute<string> Code { get { return new MemberAttribute<string>(this, T.binder.Members[T._altova_mi_altova_PedimentoStatusType2_altova_Code]); } }
-		public MemberAttribute<string> CodeTransport_Arrival { get { return new MemberAttribute<string>(this, T.binder.Members[T._altova_mi_altova_PedimentoStatusType2_altova_CodeTransport_Arrival]); } }
+		public MemberAttribute<decimal> CodeTransport_Arrival { get { return new MemberAttribute<decimal>(this, T.binder.Members[T._altova_mi_altova_PedimentoStatusType2_altova_CodeTransport_Arrival]); } }
 		public MemberAttribute<string> CompanyNumber { get { return new MemberAttribute<string>(this, T.binder.Members[T._altova_mi_altova_PedimentoStatusType2_altova_CompanyNumber]); } }
 		public MemberAttribute<bool> Consolidated { get { return new MemberAttribute<bool>(this, T.binder.Members[T._altova_mi_altova_PedimentoStatusType2_altova_Consolidated]); } }
 		public MemberAttribute<string> CustomsCode { get { return new MemberAttribute<string>(this, T.binder.Members[T._altova_mi_altova_PedimentoStatusType2_altova_CustomsCode]); } }
 		public MemberElement<Identifier> Identifiers { get { return new MemberElement<Identifier>(this, T.binder.Members[T._altova_mi_altova_PedimentoStatusType2_altova_Identifiers], n => new Identifier(n)); } }
 		public MemberElement<xs.anyType> Log2 { get { return new MemberElement<xs.anyType>(this, T.binder.Members[T._altova_mi_altova_PedimentoStatusType2_altova_Log2], n => new xs.anyType(n)); } }
 		public MemberAttribute<string> Number { get { return new MemberAttribute<string>(this, T.binder.Members[T._altova_mi_altova_PedimentoStatusType2_altova_Number]); } }
-		public MemberAttribute<string> OperationType2 { get { return new MemberAttribute<string>(this, T.binder.Members[T._altova_mi_altova_PedimentoStatusType2_altova_OperationType2]); } }
+		public MemberAttribute<decimal> OperationType2 { get { return new MemberAttribute<decimal>(this, T.binder.Members[T._altova_mi_altova_PedimentoStatusType2_altova_OperationType2]); } }
 		public MemberAttribute<string> Patent { get { return new MemberAttribute<string>(this, T.binder.Members[T._altova_mi_altova_PedimentoStatusType2_altova_Patent]); } }
 		public MemberAttribute<string> Reference { get { return new MemberAttribute<string>(this, T.binder.Members[T._altova_mi_altova_PedimentoStatusType2_altova_Reference]); } }
 		public MemberAttribute<string> Regimen { get { return new MemberAttribute<string>(this, T.binder.Members[T._altova_mi_altova_PedimentoStatusType2_altova_Regimen]); } }
@@ -1275,7 +1369,7 @@ namespace XmlV2Class.Quotation
 	using T = global::XmlV2Class.Quotation.Quotation_TypeInfo;
 	partial class Log
 	{
-		public MemberElement<SimpleElement<bool>> LogText { get { return new MemberElement<SimpleElement<bool>>(this, T.binder.Members[T._altova_mi_altova_Log_altova_LogText], n => new SimpleElement<bool>(n)); } }
+		public MemberElement<SimpleElement<string>> LogText { get { return new MemberElement<SimpleElement<string>>(this, T.binder.Members[T._altova_mi_altova_Log_altova_LogText], n => new SimpleElement<string>(n)); } }
 	}
 	public class Quotation2 : DocumentBase
 	{
@@ -1724,7 +1818,7 @@ namespace XmlV2Class.Sales_Order
 		public Sales_Order_Item(XmlNode init) : base(init) { }
 		public MemberElement<SimpleElement<bool>> Blocked { get { return new MemberElement<SimpleElement<bool>>(this, T.binder.Members[T._altova_mi_altova_Sales_Order_Item_altova_Blocked], n => new SimpleElement<bool>(n)); } }
 		public MemberElement<MeasureUnit> CUM { get { return new MemberElement<MeasureUnit>(this, T.binder.Members[T._altova_mi_altova_Sales_Order_Item_altova_CUM], n => new MeasureUnit(n)); } }
-		public MemberElement<SimpleElement<string>> CUMQuantity { get { return new MemberElement<SimpleElement<string>>(this, T.binder.Members[T._altova_mi_altova_Sales_Order_Item_altova_CUMQuantity], n => new SimpleElement<string>(n)); } }
+		public MemberElement<SimpleElement<decimal>> CUMQuantity { get { return new MemberElement<SimpleElement<decimal>>(this, T.binder.Members[T._altova_mi_altova_Sales_Order_Item_altova_CUMQuantity], n => new SimpleElement<decimal>(n)); } }
 		public MemberElement<CommentsType> Comments { get { return new MemberElement<CommentsType>(this, T.binder.Members[T._altova_mi_altova_Sales_Order_Item_altova_Comments], n => new CommentsType(n)); } }
 		public MemberElement<SimpleElement<string>> CompanyNumber { get { return new MemberElement<SimpleElement<string>>(this, T.binder.Members[T._altova_mi_altova_Sales_Order_Item_altova_CompanyNumber], n => new SimpleElement<string>(n)); } }
 		public MemberElement<SimpleElement<string>> CustomerNumber { get { return new MemberElement<SimpleElement<string>>(this, T.binder.Members[T._altova_mi_altova_Sales_Order_Item_altova_CustomerNumber], n => new SimpleElement<string>(n)); } }
@@ -1954,7 +2048,7 @@ namespace XmlV2Class.Service
 	public partial class Service : TypeBase<Service>
 	{
 		public Service(XmlNode init) : base(init) { }
-		public MemberElement<SimpleElement<string>> Active { get { return new MemberElement<SimpleElement<string>>(this, Named.Element("Active"), n => new SimpleElement<string>(n)); } }
+		public MemberElement<SimpleElement<bool>> Active { get { return new MemberElement<SimpleElement<bool>>(this, Named.Element("Active"), n => new SimpleElement<bool>(n)); } }
 		public MemberElement<SimpleElement<string>> Classification { get { return new MemberElement<SimpleElement<string>>(this, Named.Element("Classification"), n => new SimpleElement<string>(n)); } }
 		public MemberElement<Description> Description2 { get { return new MemberElement<Description>(this, Named.Element("Description"), n => new Description(n)); } }
 		public MemberElement<SimpleElement<string>> Name { get { return new MemberElement<SimpleElement<string>>(this, Named.Element("Name"), n => new SimpleElement<string>(n)); } }
@@ -2679,7 +2773,7 @@ namespace XmlV2Class.Prepedimento.xs
 	public partial class booleanType : TypeBase<booleanType>
 	{
 		public booleanType(XmlNode init) : base(init) { }
-		public string Value { get { return new SimpleElement<string>(Node).Value; } set { new SimpleElement<string>(Node).Value = value; } }
+		public bool Value { get { return new SimpleElement<bool>(Node).Value; } set { new SimpleElement<bool>(Node).Value = value; } }
 	}
 }
 namespace XmlV2Class.WMS_Reception.xs

@@ -49,8 +49,11 @@ namespace IBatisNet.DataMapper
         ISqlMapSession OpenConnection();
         void CloseConnection();
         ISqlMapSession BeginTransaction();
+        ISqlMapSession BeginTransaction(bool openConnection);
         void CommitTransaction();
+        void CommitTransaction(bool closeConnection);
         void RollBackTransaction();
+        void RollBackTransaction(bool closeConnection);
         IMappedStatement GetMappedStatement(string id);
         IList<T> QueryForList<T>(string statementName, object parameterObject);
         IList<T> QueryForList<T>(string statementName, object parameterObject, int skipResults, int maxResults);
@@ -72,8 +75,11 @@ namespace IBatisNet.DataMapper
         void OpenConnection();
         void CloseConnection();
         void BeginTransaction();
+        void BeginTransaction(bool openConnection);
         void CommitTransaction();
+        void CommitTransaction(bool closeConnection);
         void RollBackTransaction();
+        void RollBackTransaction(bool closeConnection);
     }
 
     public class SqlMapper : ISqlMapper
@@ -146,6 +152,39 @@ namespace IBatisNet.DataMapper
                 throw new DataMapperException("SqlMap could not invoke RollBackTransaction(). No Transaction was started. Call BeginTransaction() first.");
             try { session.RollBackTransaction(); }
             finally { session.CloseConnection(); }
+        }
+
+        /// <summary>openConnection true: as BeginTransaction(). false: begins the transaction on the connection the thread
+        /// opened before with OpenConnection().</summary>
+        public ISqlMapSession BeginTransaction(bool openConnection)
+        {
+            if (openConnection)
+                return BeginTransaction();
+            var session = sessionStore.LocalSession;
+            if (session == null)
+                throw new DataMapperException("SqlMap could not invoke BeginTransaction(). A session must be Open. Call OpenConnection() first.");
+            session.BeginTransaction(false);
+            return session;
+        }
+
+        /// <summary>Commits the thread's transaction; closeConnection false keeps its connection open (CloseConnection() ends it).</summary>
+        public void CommitTransaction(bool closeConnection)
+        {
+            var session = sessionStore.LocalSession;
+            if (session == null)
+                throw new DataMapperException("SqlMap could not invoke CommitTransaction(). No Transaction was started. Call BeginTransaction() first.");
+            try { session.CommitTransaction(); }
+            finally { if (closeConnection) session.CloseConnection(); }
+        }
+
+        /// <summary>Rolls back the thread's transaction; closeConnection false keeps its connection open (CloseConnection() ends it).</summary>
+        public void RollBackTransaction(bool closeConnection)
+        {
+            var session = sessionStore.LocalSession;
+            if (session == null)
+                throw new DataMapperException("SqlMap could not invoke RollBackTransaction(). No Transaction was started. Call BeginTransaction() first.");
+            try { session.RollBackTransaction(); }
+            finally { if (closeConnection) session.CloseConnection(); }
         }
 
         public IMappedStatement GetMappedStatement(string id)
@@ -281,16 +320,38 @@ namespace IBatisNet.DataMapper
             transaction = connection.BeginTransaction();
         }
 
+        /// <summary>openConnection false: the connection must be open already (OpenConnection()).</summary>
+        public void BeginTransaction(bool openConnection)
+        {
+            if (openConnection)
+                OpenConnection();
+            else if (connection == null)
+                throw new DataMapperException("SqlMapSession could not invoke BeginTransaction(false). No connection is open. Call OpenConnection() first.");
+            transaction = connection.BeginTransaction();
+        }
+
         public void CommitTransaction()
         {
             transaction.Commit();
             transaction = null;
         }
 
+        public void CommitTransaction(bool closeConnection)
+        {
+            try { CommitTransaction(); }
+            finally { if (closeConnection) CloseConnection(); }
+        }
+
         public void RollBackTransaction()
         {
             transaction.Rollback();
             transaction = null;
+        }
+
+        public void RollBackTransaction(bool closeConnection)
+        {
+            try { RollBackTransaction(); }
+            finally { if (closeConnection) CloseConnection(); }
         }
 
         public void Dispose()

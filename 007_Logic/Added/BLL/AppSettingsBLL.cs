@@ -48,6 +48,22 @@ namespace SupplyTrack.BLL
             dal.DeleteAppSettings(idAppSettings);
         }
 
+        /// <summary>The name of the client's database (AppSettingsDAL.GetDatabaseName).</summary>
+        public string GetDatabaseName()
+        {
+            AppSettingsDAL dal = new AppSettingsDAL();
+            dal.Map = mapper;
+            return dal.GetDatabaseName();
+        }
+
+        /// <summary>The categories the settings are grouped in.</summary>
+        public IList<string> SelectAllCategories()
+        {
+            AppSettingsDAL dal = new AppSettingsDAL();
+            dal.Map = mapper;
+            return dal.SelectAllCategories();
+        }
+
         public string GetValueString(string key)
         {
             AppSettings settings = SelectAppSettingsByKey(key);

@@ -9,5 +9,11 @@ namespace SupplyTrack.DAL
         {
             selectString = "SelectWebForm";
         }
+
+        /// <summary>The application's pages (the FormName filter of the user actions report).</summary>
+        public System.Collections.Generic.IList<WebForm> SelectAllWebForms(WebForm arg)
+        {
+            return Map.QueryForList<WebForm>("SelectAllWebForms", arg);
+        }
     }
 }

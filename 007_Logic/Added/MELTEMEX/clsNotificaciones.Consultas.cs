@@ -53,6 +53,10 @@ namespace MELTEMEX.SupplyTrack.Clases
         {
             return Consultar(cNet, "GT_ConsultarDatosNotificacionOrdenes", P("@id", id), P("@login", login), P("@culture", culture));
         }
+        public static DataSet ConsultarDatosNotificacionDocumentoTransporte(string cNet, int id, string login, string culture)
+        {
+            return Consultar(cNet, "GT_ConsultarDatosNotificacionDocumentoTransporte", P("@id", id), P("@login", login), P("@culture", culture));
+        }
         public static DataSet ConsultarDatosNotificacionPackingList(string cNet, int id, string login, string culture)
         {
             return Consultar(cNet, "GT_ConsultarDatosNotificacionPackingList", P("@id", id), P("@login", login), P("@culture", culture));

@@ -13,6 +13,9 @@ namespace SupplyTrack.Objects
         public string Type { get; set; }
         public string Category { get; set; }
         public bool Active { get; set; } = true;
+        /// <summary>When the setting was last changed (UTC), and that date as yyyy-MM-dd for the grid of Pag_AppSettings.</summary>
+        public DateTime ModifiedDateUTC { get; set; }
+        public string ModifiedDateShort { get; set; }
     }
 
     [Serializable]

@@ -75,6 +75,10 @@ namespace SupplyTrack.Objects
         [KeyProperty] public int IdDODAHistoryDetail { get; set; }
         public int IdDODAHistory { get; set; }
         public int IdDODADetail { get; set; }
+        /// <summary>The pedimento (document) of the detail and its amounts in dollars, difference and cash (GetImporteDolares*).</summary>
+        public string Documento { get; set; }
+        public decimal ImporteDifDolares { get; set; }
+        public decimal ImporteEfectivoDolares { get; set; }
     }
 
     /// <summary>An outside API the application calls (address, credentials and how to send).</summary>

@@ -171,6 +171,8 @@ namespace SupplyTrack.Objects
         public string Value { get; set; }
         public string sID { get; set; }
         public int? idFilter { get; set; }
+        /// <summary>The named filter values of a query sent as JSON (e.g. IdPatente, IdAduanaDespacho, IdCompany).</summary>
+        public Dictionary<string, object> KeysValues { get; set; }
     }
 
     public class PedimentoType
@@ -216,6 +218,9 @@ namespace SupplyTrack.Objects
         public int IdAgenteAduanal { get; set; }
         public bool IsDefault { get; set; }
         public string Culture { get; set; }
+        /// <summary>The bank account of the pre-pedimento and its bank (rows of SelectCuentaBancariaByIdPedimento).</summary>
+        public int IdCuenta { get; set; }
+        public string Banco { get; set; }
     }
 
     /// <summary>A scheduled task that the tick runs (its schedule, limits and last run).</summary>

@@ -23,7 +23,7 @@ namespace SupplyTrack.Objects
         public DateTime? NextCutoffDay { get; set; }
         public int IdCurrency { get; set; }
         public int IdSupplierLocationDefault { get; set; }
-        public string ExchangeRateCurrency { get; set; }
+        public int ExchangeRateCurrency { get; set; }
         public bool CalculateWeightBulks { get; set; }
         public bool AllowZeroUnitaryPrice { get; set; }
         public string IntervalDefaultAssets { get; set; }
@@ -117,7 +117,7 @@ namespace SupplyTrack.Objects
         public string EMailsXMLDefaultRBS { get; set; }
         public int IdDocumentaryAudit { get; set; }
         public bool DocumentAudit { get; set; }
-        public bool GenerateConsumption { get; set; }
+        public bool? GenerateConsumption { get; set; }
         public int IdDefaultPortEntryCodeImp { get; set; }
         public int IdDefaultPortEntryCodeExp { get; set; }
         public int IdDefaultPortArrivalCodeImp { get; set; }

@@ -100,6 +100,18 @@ namespace SupplyTrack.WSConsultMessagesForMLD
         [DataMember] public int MessageID;
         [DataMember] public string Text;
         [DataMember] public string SenderEmail;
+        /// <summary>The answers to the message, and the entries of its floating menu and of its options (MessageParent control).</summary>
+        [DataMember] public MessageMLD[] ChildsMLD;
+        [DataMember] public MenuMLDItem[] MenuMLD;
+        [DataMember] public MenuMLDItem[] OptionsMLD;
+    }
+
+    /// <summary>An entry of a message's menu: its text and the script it runs.</summary>
+    [DataContract(Namespace = "http://tempuri.org/")]
+    public class MenuMLDItem
+    {
+        [DataMember] public string Text;
+        [DataMember] public string Action;
     }
 
     public partial class ConsultMessagesForMLDSoapClient

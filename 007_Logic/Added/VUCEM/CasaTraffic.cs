@@ -81,8 +81,10 @@ namespace SupplyTrack.Objects
         [XmlText] public string Value;
     }
 
-    [Serializable] public class ErrorDeCampo : ErrorDeValidacion { }
+    /// <summary>An error in a field: Campo is the number of the field.</summary>
+    [Serializable] public class ErrorDeCampo : ErrorDeValidacion { [XmlAttribute] public int Campo; }
     [Serializable] public class ErrorDeCatalogo : ErrorDeValidacion { }
     [Serializable] public class ErrorDeLinea : ErrorDeValidacion { }
-    [Serializable] public class ErrorLegal : ErrorDeValidacion { }
+    /// <summary>A legal error: NodeRegistro is the number of the record (registro) it points at.</summary>
+    [Serializable] public class ErrorLegal : ErrorDeValidacion { [XmlAttribute] public int NodeRegistro; }
 }

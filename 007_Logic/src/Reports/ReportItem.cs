@@ -7,12 +7,17 @@ namespace SupplyTrack.Tools {
         Start = 1,
         Center = 2,
         End = 3,
+        Left = Start,
+        Right = End,
     }
 
     public enum FormatStyle {
         None = 0,
         Date = 1,
         Currency = 2,
+        Text = 3,
+        DecimalUsa = 4,
+        DateUsa = 5,
     }
 
     public interface IReportItem {

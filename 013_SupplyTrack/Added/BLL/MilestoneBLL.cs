@@ -71,7 +71,7 @@ namespace SupplyTrack.BLL
                 IdDocumentReference = reference.IdDocumentReference,
                 MilestoneCode = config.Code,
                 Description = config.Description,
-                Exception = config.Exception,
+                Exception = config.Exception == true,
                 ExecutionDate = executionDate ?? DateTime.Now,
                 IdConfirmation = idConfirmation,
                 IdSupplierCustomerTarget = idSupplierCustomer > 0 ? idSupplierCustomer : null,
@@ -79,7 +79,7 @@ namespace SupplyTrack.BLL
                 Manual = manual,
                 PendingSynchronization = true
             };
-            if (config.Exception && exception != null)
+            if (config.Exception == true && exception != null)
             {
                 if (exception.IdException <= 0)
                 {

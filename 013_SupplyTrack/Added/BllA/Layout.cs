@@ -11,6 +11,8 @@ namespace SupplyTrack.Objects
     {
         public int IdLayout { get; set; } = -1;
         public string Description { get; set; }
+        /// <summary>Virtual path of the layout's workbook template (Pag_GenericLayout downloads it with Server.MapPath).</summary>
+        public string PathFileLayout { get; set; }
         public IList<LayoutDetail> LayoutDetails { get; set; } = new List<LayoutDetail>();
     }
 }

@@ -84,3 +84,10 @@ namespace SupplyTrack.Objects.AVCAPI.GetNotificaciones { internal static class B
 namespace SupplyTrack.Report { internal static class BllANamespaceHolder { } }
 namespace SupplyTrack.BLL.Globals { internal static class BllANamespaceHolder { } }
 namespace SupplyTrack.Tools.AppSettings { internal static class BllANamespaceHolder { } }
+// imported by ShippingNoticeBLL (SupplyTrack.Resources.* hold no class of these names; SupplyTrack.Objects.DAO neither)
+namespace SupplyTrack.Resources.Log { internal static class BllANamespaceHolder { } }
+namespace SupplyTrack.Resources.Warning { internal static class BllANamespaceHolder { } }
+namespace SupplyTrack.Resources.Legend { internal static class BllANamespaceHolder { } }
+namespace SupplyTrack.Resources.SQL { internal static class BllANamespaceHolder { } }
+namespace SupplyTrack.Resources.Logic { internal static class BllANamespaceHolder { } }
+namespace SupplyTrack.Objects.DAO { internal static class BllANamespaceHolder { } }

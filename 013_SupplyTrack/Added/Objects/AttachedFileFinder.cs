@@ -12,7 +12,7 @@ namespace SupplyTrack.Objects
         public int DocumentID { get; set; }
         public Brimelor.Shared.Enums.DocumentGeneralType DocumentType { get; set; }
         public string documentType_String { get; set; }
-        public int IdAttachmentType { get; set; } = -1;
+        public int? IdAttachmentType { get; set; } = -1;
         public int IdDocumentType { get; set; } = -1;
         public int idImportExportForm { get; set; }
         public string Contenedor { get; set; }

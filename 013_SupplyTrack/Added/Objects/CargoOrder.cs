@@ -19,6 +19,10 @@ namespace SupplyTrack.Objects
         public string BillTo { get; set; }
         public string Carrier { get; set; }
         public DateTime? CreationDate { get; set; }
+        /// <summary>The date the cargo was received and the date the carrier took it out (ShipmentTraficoPDADF sets them;
+        /// CargoOrderBLL.UpdateReceiptDateCarrierOutDate saves them).</summary>
+        public DateTime? ReceiptDate { get; set; }
+        public DateTime? CarrierOutDate { get; set; }
         public int DFCiudad { get; set; }
         public string DFCodigoPostal { get; set; }
         public string DFDireccion { get; set; }

@@ -45,7 +45,7 @@ namespace SupplyTrack.Objects
         public string IdentificadorTransporte { get; set; }
         public string Location { get; set; }
         public int? IdPackageType { get; set; }
-        public bool LstIdInvoiceDetails { get; set; }
+        public string LstIdInvoiceDetails { get; set; }
         public int? UnitOfMeasure { get; set; }
     }
 }

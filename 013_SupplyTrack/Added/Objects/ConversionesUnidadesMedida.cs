@@ -7,7 +7,7 @@ namespace SupplyTrack.Objects
     [Serializable]
     public class ConversionesUnidadesMedida
     {
-        public bool Activo { get; set; }
+        public bool? Activo { get; set; }
         /// <summary>True when this conversion (or its inverse) goes from one unit to the other, or both are the same unit.</summary>
         public bool CanConvert(int idUnitFrom, int idUnitTo)
         {
@@ -36,6 +36,6 @@ namespace SupplyTrack.Objects
         public int? IdUnidadOrigen { get; set; } = -1;
         public bool Modificable { get; set; }
         public int? IdCustomsBroker { get; set; }
-        public bool? IsDefault { get; set; }
+        public bool IsDefault { get; set; }
     }
 }

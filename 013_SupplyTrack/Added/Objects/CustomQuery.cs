@@ -18,7 +18,7 @@ namespace SupplyTrack.Objects
         public int IdCustomQuery { get; set; }
         public string LoginCreatedBy { get; set; }
         public string ModifiedBy { get; set; }
-        public string indexTable { get; set; }
-        public string table { get; set; }
+        public int indexTable { get; set; }
+        public System.Data.DataTable table { get; set; }
     }
 }

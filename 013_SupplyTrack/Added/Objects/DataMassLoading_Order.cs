@@ -38,8 +38,8 @@ namespace SupplyTrack.Objects
         public bool CanDeleted { get; set; }
         public string Company { get; set; }
         public string InternalRequestOriginPlant { get; set; }
-        public int MaterialNumber { get; set; }
+        public string MaterialNumber { get; set; }
         public string OrderType { get; set; }
-        public int ShipperEntityNumber { get; set; }
+        public string ShipperEntityNumber { get; set; }
     }
 }

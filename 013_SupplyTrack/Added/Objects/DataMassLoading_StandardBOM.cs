@@ -26,7 +26,7 @@ namespace SupplyTrack.Objects
         public bool CanDeleted { get; set; }
         public string Company { get; set; }
         public string MaterialNumberType { get; set; }
-        public int PartNumber { get; set; }
+        public string PartNumber { get; set; }
         public string Status { get; set; }
     }
 }

@@ -252,7 +252,7 @@ namespace SupplyTrack.Objects
         public string StrListIdException { get; set; }
         public string Culture { get; set; }
         public System.Collections.Generic.IList<StatusWMS> LstStatusWMS { get; set; }
-        public string LstStorehouses { get; set; }
+        public System.Collections.Generic.IList<Storehouse> LstStorehouses { get; set; }
         public int IdLocationUnpack { get; set; } = -1;
         public int IdTransportDocument { get; set; } = -1;
         public string OrderNumber { get; set; }

@@ -48,7 +48,7 @@ namespace SupplyTrack.Objects
         public string Activo { get; set; }
         public string Productor { get; set; }
         public string IsDummy { get; set; }
-        public bool? IsValid { get; set; }
+        public bool IsValid { get; set; }
         public string LogMessage { get; set; }
         public bool CanDeleted { get; set; }
         public string FillAll { get; set; }

@@ -26,9 +26,9 @@ namespace SupplyTrack.Objects
         public string CompanyShipperCodigoPostal { get; set; }
         public string CompanyShipperEstado { get; set; }
         public string CompanyShipperExtNumber { get; set; }
-        public int CompanyShipperIdCiudad { get; set; }
-        public int CompanyShipperIdEstado { get; set; }
-        public int CompanyShipperIdPais { get; set; }
+        public int? CompanyShipperIdCiudad { get; set; }
+        public int? CompanyShipperIdEstado { get; set; }
+        public int? CompanyShipperIdPais { get; set; }
         public string CompanyShipperIntNumber { get; set; }
         public string CompanyShipperNeighborhood { get; set; }
         public string CompanyShipperRazonSocial { get; set; }
@@ -49,7 +49,7 @@ namespace SupplyTrack.Objects
         public string DeliverToExtNumber { get; set; }
         public int? DeliverToIdCiudad { get; set; }
         public int? DeliverToIdEstado { get; set; }
-        public int DeliverToIdPais { get; set; }
+        public int? DeliverToIdPais { get; set; }
         public string DeliverToIntNumber { get; set; }
         public string DeliverToNeighborhood { get; set; }
         public string DeliverToRazonSocial { get; set; }

@@ -10,7 +10,7 @@ namespace SupplyTrack.Objects
         public int IdAduana { get; set; } = -1;
         public int IdEntidadesXPatente { get; set; } = -1;
         public int IdFactura { get; set; } = -1;
-        public int? IdFacturaXPrepedimento { get; set; }
+        public int IdFacturaXPrepedimento { get; set; } = -1;
         public int IdRegimen { get; set; } = -1;
         public int IdTransportista { get; set; } = -1;
         public string AAduanal { get; set; }

@@ -8,12 +8,11 @@ namespace SupplyTrack.Objects
     /// Search fields of the catalogs (GenericCatalogDAL and the catalog DALs): id, culture, company, type and the filters of each catalog.
     /// </summary>
     [Serializable]
-    public class CatalogFinder
+    public class CatalogFinder : Finder
     {
         public string Culture { get; set; } = string.Empty;
         public object IdCatalog { get; set; }
         public int IdCompany { get; set; } = -1;
-        public string Type { get; set; } = string.Empty;
         public int IdCompania { get; set; } = -1;
         public string Nombre { get; set; } = string.Empty;
         public string Name { get; set; } = string.Empty;

@@ -289,8 +289,8 @@ namespace SupplyTrack.Objects
         public bool Service { get; set; }
         public bool Open { get; set; }
         public int IdTipoMaterial { get; set; } = -1;
-        public DateTime StartDate { get; set; }
-        public DateTime EndDate { get; set; }
+        public DateTime? StartDate { get; set; }
+        public DateTime? EndDate { get; set; }
         public int IdWWithdrawal { get; set; } = -1;
         public int IdPedimento { get; set; } = -1;
         public string TemporaryNumber { get; set; } = string.Empty;
@@ -365,7 +365,7 @@ namespace SupplyTrack.Objects
         public int IdTransportDocument { get; set; } = -1;
         public bool StorageWMS { get; set; }
         public bool IncludeDetailsWithoutTransportDocument { get; set; }
-        public string YMSPendingForWMS { get; set; } = string.Empty;
+        public bool YMSPendingForWMS { get; set; }
         public int IdCargoRelease { get; set; } = -1;
         public int IdPurchaseInvoice { get; set; } = -1;
         public int IdPurchaseOrder { get; set; } = -1;

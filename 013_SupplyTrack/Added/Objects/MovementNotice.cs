@@ -9,7 +9,7 @@ namespace SupplyTrack.Objects
     {
         public string Acknowledgement { get; set; }
         public string ControlNumber { get; set; }
-        public DateTime CreationDate { get; set; }
+        public DateTime? CreationDate { get; set; }
         public string CURP { get; set; }
         public string DestinationLocationCP { get; set; }
         public string DestinationLocationDomicilio { get; set; }

@@ -50,10 +50,10 @@ namespace SupplyTrack.Objects
         {
             MELTEMEX.SupplyTrack.Clases.clsNotificaciones.SendInboxCN(Login, IdCompany, Site, Subject, Body, RecipientEmailsText, 'M', null, false, URLSiteMLD);
         }
-        public string SendEmail { get; set; }
+        public bool SendEmail { get; set; }
         public string SenderEmail { get; set; }
-        public string SendInbox { get; set; }
-        public string SendUpdate { get; set; }
+        public bool SendInbox { get; set; }
+        public bool SendUpdate { get; set; }
         public bool SixSigmaPokaYoke { get; set; }
         public DateTime? StartDateWindowService { get; set; }
         public string Subject { get; set; }

@@ -16,11 +16,11 @@ namespace SupplyTrack.Objects
         public int? IdMilestoneConfigCustom { get; set; }
         public int IdNotificationRecipient { get; set; } = -1;
         public int IdNotificationTemplate { get; set; } = -1;
-        public string SendEmail { get; set; }
+        public bool SendEmail { get; set; }
         public string SenderType { get; set; }
         public string SenderTypeCode { get; set; }
-        public string SendInbox { get; set; }
-        public string SendUpdate { get; set; }
+        public bool SendInbox { get; set; }
+        public bool SendUpdate { get; set; }
         public int? IdNotificationTemplateFather { get; set; }
     }
 }

@@ -9,9 +9,9 @@ namespace SupplyTrack.Objects
     {
         public string ControlNumber { get; set; }
         public string CountryOfOrigin { get; set; }
-        public string CrossDocking { get; set; }
+        public bool CrossDocking { get; set; }
         public SupplyTrack.Objects.MeasureUnit CUM { get; set; }
-        public string CUMQuantity { get; set; }
+        public decimal CUMQuantity { get; set; }
         public SupplyTrack.Objects.CompanyLocation Destination { get; set; }
         public bool InEquipment { get; set; }
         public SupplyTrack.Objects.WSV2.PurchaseInvoiceMaterialItemReference InvoiceItem { get; set; }
@@ -25,6 +25,6 @@ namespace SupplyTrack.Objects
         public DateTime RTA { get; set; }
         public decimal Total { get; set; }
         public string TrackingNumber { get; set; }
-        public int UnpackagedQuantity { get; set; }
+        public decimal UnpackagedQuantity { get; set; }
     }
 }

@@ -26,7 +26,7 @@ namespace SupplyTrack.Objects
         public int? IdInvoiceMerchandiseTrafico { get; set; }
         public int? IdShipmentEquipment { get; set; }
         public DateTime? ModifiedDate { get; set; }
-        public string OriginalItem { get; set; }
+        public int OriginalItem { get; set; }
         public int? ShipmentsNumber { get; set; }
         public bool? Transfer { get; set; }
     }

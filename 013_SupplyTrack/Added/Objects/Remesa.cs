@@ -23,7 +23,7 @@ namespace SupplyTrack.Objects
         public int Bundles { get; set; }
         public string Comments { get; set; }
         public System.DateTime DateCreation { get; set; }
-        public System.DateTime DateSentCustomBroker { get; set; }
+        public System.DateTime? DateSentCustomBroker { get; set; }
         public System.DateTime FechaModificacion { get; set; }
         public System.DateTime FechaModulacion { get; set; }
         public string IdentificadorTransporte { get; set; }

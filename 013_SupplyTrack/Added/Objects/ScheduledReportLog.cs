@@ -7,7 +7,7 @@ namespace SupplyTrack.Objects
     [Serializable]
     public class ScheduledReportLog
     {
-        public DateTime EndExecutionDateUTC { get; set; }
+        public DateTime? EndExecutionDateUTC { get; set; }
         public string ExecutionResult { get; set; }
         public int IdScheduledReportConfig { get; set; } = -1;
         public int IdScheduledReportLog { get; set; } = -1;

@@ -21,8 +21,8 @@ namespace SupplyTrack.Objects
         public DateTime? ReceiptDate { get; set; }
         public string ReceivedBy { get; set; }
         public string SpecialInstructions { get; set; }
-        public string Bulks { get; set; }
+        public int Bulks { get; set; }
         public int IdShipmentTraficoPDADF { get; set; }
-        public decimal? QuantityBundlesScanned { get; set; }
+        public int? QuantityBundlesScanned { get; set; }
     }
 }

@@ -7,7 +7,7 @@ namespace SupplyTrack.Objects
     [Serializable]
     public class TipoCambio
     {
-        public bool Current { get; set; }
+        public bool? Current { get; set; }
         public DateTime? FechaFinal { get; set; }
         public DateTime? FechaInicial { get; set; }
         public int IdCompania { get; set; } = -1;

@@ -9,7 +9,7 @@ namespace SupplyTrack.Objects
     {
         public string ExactNumber { get; set; }
         public int IdCompany { get; set; } = -1;
-        public int IdLogTransferenceAfter { get; set; } = -1;
+        public int? IdLogTransferenceAfter { get; set; }
         public int IdTransferProof { get; set; } = -1;
         public int IdTransferProofDetail { get; set; } = -1;
         public string IdUbicacionOBRILIO { get; set; }

@@ -8,6 +8,6 @@ namespace SupplyTrack.Objects
     public class TransferProofSettled
     {
         public int IdInvoiceDetail { get; set; } = -1;
-        public string SettledQuantity { get; set; }
+        public decimal SettledQuantity { get; set; }
     }
 }

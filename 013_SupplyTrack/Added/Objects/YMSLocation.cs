@@ -7,7 +7,7 @@ namespace SupplyTrack.Objects
     [Serializable]
     public class YMSLocation
     {
-        public string CanRecive { get; set; }
+        public bool CanRecive { get; set; }
         public string Code { get; set; }
         public string Description { get; set; }
         public string ERPCode { get; set; }

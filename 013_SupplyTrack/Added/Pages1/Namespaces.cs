@@ -1,7 +1,7 @@
 // Written for the build: namespaces that pages, user controls and master pages of 013 (list pages1) import with a using
 // directive but that no project file declares. An import needs one type in the namespace for it to resolve; each holder
 // below gives its namespace (and the enclosing ones); a name a file takes from such a namespace still fails at its use.
-// Only names that no 013 code uses as a simple name or qualifier are declared, so no holder hides a type.
+// A holder is declared only where no 013 code resolves that name to a type (members are found before namespaces), so no holder hides a type.
 namespace CaseExInfo { internal static class Pages1NamespaceHolder { } }
 namespace ControlesUsuario { internal static class Pages1NamespaceHolder { } }
 namespace DataAccessLayer { internal static class Pages1NamespaceHolder { } }
@@ -84,3 +84,10 @@ namespace SupplyTrack.WEB.Classes.Pedimentos.ManifestacionValor { internal stati
 namespace SupplyTrackWebServices.CatalogExport { internal static class Pages1NamespaceHolder { } }
 namespace edtFTPnetExt { internal static class Pages1NamespaceHolder { } }
 namespace TalmeRo.eHub.Common.Interface { internal static class Pages1NamespaceHolder { } }
+namespace SupplyTrack.Webservice.Client.PurchaseInvoiceWD { internal static class Pages1NamespaceHolder { } }
+namespace SupplyTrack.Webservice.Client.InvoiceWD { internal static class Pages1NamespaceHolder { } }
+namespace com.google.zxing.web { internal static class Pages1NamespaceHolder { } }
+namespace zxing { internal static class Pages1NamespaceHolder { } }
+namespace TalmeRo.eHub.Adapter.SW { internal static class Pages1NamespaceHolder { } }
+namespace SupplyTrack.WEB.Others { internal static class Pages1NamespaceHolder { } }
+namespace obout.ComboBox { internal static class Pages1NamespaceHolder { } }

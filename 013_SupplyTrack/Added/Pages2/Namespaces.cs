@@ -90,3 +90,10 @@ namespace iTextSharp.text.pdf.parser { internal static class Pages2NamespaceHold
 namespace SupplyTrack.Logic.Objects { internal static class Pages2NamespaceHolder { } }
 namespace SupplyTrack.Objects.Login { internal static class Pages2NamespaceHolder { } }
 namespace Supplytrack.ExcelClass { internal static class Pages2NamespaceHolder { } }
+namespace EVRAVIK.Logic { internal static class Pages2NamespaceHolder { } }
+namespace SupplyTrack.WEB.Scripts.Options { internal static class Pages2NamespaceHolder { } }
+namespace MELTEMEX.SupplyTrack.Controller { internal static class Pages2NamespaceHolder { } }
+namespace SupplyTrack.Model { internal static class Pages2NamespaceHolder { } }
+namespace MELTEMEX.SupplyTrack.Engine.ResourceFiles { internal static class Pages2NamespaceHolder { } }
+namespace MELTEMEX.SupplyTrack.Tools { internal static class Pages2NamespaceHolder { } }
+namespace MELTEMEX.SupplyTrack.Model.ServiceModels { internal static class Pages2NamespaceHolder { } }

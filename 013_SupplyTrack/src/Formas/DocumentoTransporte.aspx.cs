@@ -7,16 +7,13 @@ using System.Web.UI;
 using System.Web.UI.WebControls;
 using System.Web.UI.WebControls.WebParts;
 using System.Web.UI.HtmlControls;
-using SupplyTrack.WEB.Clases;
 using SupplyTrack.Tools;
-using SupplyTrack.Data.Errors;
 using ControlesUsuario;
 using SupplyTrack.Objects;
 using SupplyTrack.WEB.Services;
 using DrameTec.Calendar2;
 using SupplyTrack.LibreriaSupplyTrack;
 using SupplyTrack.BLL;
-using SupplyTrack.Objects.Classes;
 using SupplyTrack.Partes;
 using System.Web.Services;
 

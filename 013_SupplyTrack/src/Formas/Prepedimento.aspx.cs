@@ -543,7 +543,7 @@ namespace SupplyTrack.Formas
             var bllPartidaXPedimento = new PartidaXPedimentoBLL(getLoginInfo());
             var bllPedimento = new PedimentoBLL(getLoginInfo());
 
-            if (!bllPedimento.RelatedToDischarge(idPrepedimento: IdPrepedimento, idEmbarque: null, idPartida: idPartida, idPrepArch: null, idPrepDet: null))
+            if (!bllPedimento.RelatedToDischarge(IdPrepedimento, null, idPartida, null, null))
             {
                 bllPartidaXPedimento.DeletePartidasXPedimentosById(idPartida);
             }

@@ -12,7 +12,6 @@ using SupplyTrack.Tools;
 using MELTEMEX.SupplyTrack.Clases;
 using System.Data;
 using System.Xml.Serialization;
-using SupplyTrack.BLL.Tools;
 using SiiUtilities;
 using WebControlsEx;
 using BrimelorD.Logic;

@@ -59,7 +59,7 @@ namespace SupplyTrack.WEB.Forms
                 var gridSource = new DataSet("GLBatchJournal");
                 gridSource.Tables.Add(vGrid.ToDataTable("GLBatchJournal"));
                 Session["ImporteGLBJ"] = gridSource;
-                Response.Redirect(Urls.PrintDoc("Tipo=GLBJ","Format=Excel"),false);
+                Response.Redirect(Urls.PrintDoc(new string[] { "Tipo=GLBJ", "Format=Excel" }),false);
                 this.form.HeaderError = null;
             }
             catch (Exception ex)

@@ -213,7 +213,7 @@ namespace SupplyTrack.WEB.Forms
             {
                 string fullNumber = txtNumber.Text;
                 string shortNumber = fullNumber.Split(' ').First();
-                resultDischargeFinder.IdImportExportForm = txtNumber.valueID;
+                resultDischargeFinder.IdImportExportForm = Convert.ToInt32(txtNumber.valueID);
                 resultDischargeFinder.Type = rdbOperationType.SelectedValue;
                 resultDischargeFinder.IdCompany = Convert.ToString(LoginInfo.CurrentLoginInfo.IdCompany);
 

@@ -431,7 +431,8 @@ namespace Brimelor.Shared.Enums
         YardVehicleExit = 398,
         YmSReceptionDetail = 399,
         prePedimento = 400,
-        ImpoExpoForm = 401
+        ImpoExpoForm = 401,
+        InvoiceSales = 402
     }
 
     public enum OperationType : int

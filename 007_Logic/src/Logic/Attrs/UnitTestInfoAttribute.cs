@@ -3,7 +3,7 @@ using System;
 namespace SupplyTrack.Attrs
 {
     [AttributeUsage(AttributeTargets.Method, AllowMultiple = true, Inherited = false)]
-    public class UnitTestInfoAttribute : Attribute
+    public partial class UnitTestInfoAttribute : Attribute
     {
         #region Atributes
 

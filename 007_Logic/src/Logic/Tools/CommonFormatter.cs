@@ -6,7 +6,7 @@ namespace SupplyTrack.Tools
     using System.Text;
     using Brimelor.Shared.Tools;
 
-    public static class CommonFormatter
+    public static partial class CommonFormatter
     {
         public static string Text(string value)
         {
@@ -56,6 +56,10 @@ namespace SupplyTrack.Tools
                     return Date(value, fallback);
                 case FormatStyle.Currency:
                     return Currency(value, fallback);
+                case FormatStyle.DecimalUsa:
+                    return DecimalUsa(value, fallback);
+                case FormatStyle.DateUsa:
+                    return DateUsa(value, fallback);
                 case FormatStyle.None:
                 default:
                     return value != null ? value.ToString() : fallback;

@@ -17,7 +17,7 @@ namespace SupplyTrack.Objects.WSV2
         public string PartModel { get; set; }
         public SupplyTrack.Objects.MeasureUnit PUM { get; set; }
         public decimal PUMQuantity { get; set; }
-        public int Taxes { get; set; }
+        public decimal Taxes { get; set; }
         public decimal Total { get; set; }
         public decimal UnitaryPrice { get; set; }
     }

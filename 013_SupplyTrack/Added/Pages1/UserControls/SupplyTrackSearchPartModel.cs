@@ -26,6 +26,7 @@ namespace SupplyTrack.WEB.UserControls
         protected Label lblSupplierCustomer;
         protected TextBox hdnObjectId;
         protected Button ClearButton;
+        protected Label lblError;
 
         public SupplyTrackSearchPartModel()
         {
@@ -40,6 +41,34 @@ namespace SupplyTrack.WEB.UserControls
         {
             get { return (SupplyTrackSearchPartModelType)(this.ViewState["Type"] ?? SupplyTrackSearchPartModelType.All); }
             set { this.ViewState["Type"] = value; }
+        }
+
+        /// <summary>
+        /// Supplier whose parts are searched (-1: any); it goes to the finder and the pop-up as IdProveedor.
+        /// </summary>
+        [DefaultValue(-1)]
+        public int IdSupplier
+        {
+            get { return (int)(this.ViewState["IdSupplier"] ?? -1); }
+            set
+            {
+                this.ViewState["IdSupplier"] = value;
+                if (value > 0) this.FilterParameters["IdProveedor"] = value;
+                else this.FilterParameters.Remove("IdProveedor");
+            }
+        }
+
+        /// <summary>
+        /// The message of the last failed validation (empty when it succeeded).
+        /// </summary>
+        public string getError()
+        {
+            return this.lblError != null ? this.lblError.Text : string.Empty;
+        }
+
+        private void SetError(string message)
+        {
+            if (this.lblError != null) this.lblError.Text = message;
         }
 
         protected override void LoadChildControlsAttributes()
@@ -73,20 +102,29 @@ namespace SupplyTrack.WEB.UserControls
 
         private ParteModelo FindPartModel(ParteModeloFinder finder, LoginInfo loginInfo)
         {
-            finder.Culture = loginInfo.Culture;
-            finder.IdCompania = loginInfo.IdCompany;
-            char type = this.GetTypeChar();
-            if (type != '\0') finder.Tipo = type;
-            finder.WithCustomerSupplier = finder.IdProveedor > 0 || finder.IdCliente > 0;
+            this.SetError(string.Empty);
+            try
+            {
+                finder.Culture = loginInfo.Culture;
+                finder.IdCompania = loginInfo.IdCompany;
+                char type = this.GetTypeChar();
+                if (type != '\0') finder.Tipo = type;
+                finder.WithCustomerSupplier = finder.IdProveedor > 0 || finder.IdCliente > 0;
 
-            IList<ParteModelo> collection = new ParteModeloBLL(loginInfo).Select(finder);
+                IList<ParteModelo> collection = new ParteModeloBLL(loginInfo).Select(finder);
 
-            if (collection != null && collection.Count == 1)
-                return collection[0];
-            if (collection != null && collection.Count > 1)
-                throw new SupplyTrackValidationException("Several parts/models with the same number were found.");
+                if (collection != null && collection.Count == 1)
+                    return collection[0];
+                if (collection != null && collection.Count > 1)
+                    throw new SupplyTrackValidationException("Several parts/models with the same number were found.");
 
-            return null;
+                return null;
+            }
+            catch (Exception ex)
+            {
+                this.SetError(ex.Message);
+                throw;
+            }
         }
 
         public override void Fill(ParteModelo partModel)
@@ -107,6 +145,7 @@ namespace SupplyTrack.WEB.UserControls
 
         protected override void ClearData()
         {
+            this.SetError(string.Empty);
             this.lblDescription.Text = string.Empty;
             this.lblSupplierCustomer.Text = string.Empty;
         }

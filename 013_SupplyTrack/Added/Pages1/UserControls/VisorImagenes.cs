@@ -54,6 +54,25 @@ namespace SupplyTrack.WEB.UserControls
             set { ViewState["ImageHeight"] = value; }
         }
 
+        /// <summary>
+        /// Height in pixels of the gallery box (0: as high as its images).
+        /// </summary>
+        public int Height
+        {
+            get { return (int)(ViewState["Height"] ?? 0); }
+            set { ViewState["Height"] = value; }
+        }
+
+        /// <summary>
+        /// Sets the height of the images ("altura"), as the pages keep it in a hidden field.
+        /// </summary>
+        public void SetAltura(string altura)
+        {
+            int height;
+            if (int.TryParse(altura, out height) && height > 0)
+                ImageHeight = height;
+        }
+
         public string GalleryCssClass
         {
             get { return (string)(ViewState["GalleryCssClass"] ?? string.Empty); }
@@ -83,6 +102,7 @@ namespace SupplyTrack.WEB.UserControls
             HtmlGenericControl gallery = GetGallery();
             gallery.Controls.Clear();
             gallery.Attributes["class"] = GalleryCssClass;
+            if (Height > 0) gallery.Style["height"] = Height + "px";
             if (lblTitle != null) lblTitle.Text = Title;
 
             if (!Enabled || IdDocument <= 0 || string.IsNullOrEmpty(DocumentType))

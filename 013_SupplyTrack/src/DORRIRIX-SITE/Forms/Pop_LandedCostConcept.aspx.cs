@@ -2,7 +2,6 @@ namespace SupplyTrack.WEB.Forms
 {
     using AjaxControlToolkit;
     using SupplyTrack.BLL;
-    using SupplyTrack.Context;
     using SupplyTrack.Exceptions;
     using SupplyTrack.Objects;
     using System;

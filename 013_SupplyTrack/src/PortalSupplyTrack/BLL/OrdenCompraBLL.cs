@@ -9,6 +9,7 @@
         using SupplyTrack.Enums;
         using SupplyTrack.Objects;
         using XmlV2Class.Purchase_Order;
+        using DateTime = System.DateTime;
 
     #endregion
 

@@ -552,7 +552,7 @@ namespace SupplyTrack.WEB.Forms
                 if (btnExceptionDetail != null)
                 {
                     bool isCritical = false;
-                    bool isERPDetailException = (new FacturaDetalleBLL(getLoginInfo())).hasException(idDet, out isCritical);
+                    bool isERPDetailException = (new FacturaDetalleBLL(getLoginInfo())).hasException(idDet, out isCritical, COMPRA ? Brimelor.Shared.Enums.DocumentGeneralType.FacturaLiteCompra : Brimelor.Shared.Enums.DocumentGeneralType.FacturaLiteVenta);
 
                     if (isCritical)
                     {

@@ -903,7 +903,7 @@ namespace SupplyTrack.WEB.Forms
             int iIdPartida = int.Parse(lblIdPartida.Text);
             PartidaXPedimentoBLL objPartidaBLL = new PartidaXPedimentoBLL(getLoginInfo());
             PedimentoBLL objPedimentoBLL = new PedimentoBLL(getLoginInfo());
-            if (!objPedimentoBLL.RelatedToDischarge(IdPrepedimento, null, iIdPartida))
+            if (!objPedimentoBLL.RelatedToDischarge(IdPrepedimento, null, iIdPartida, null, null))
             {
 
                 //**********************LOG*****************************

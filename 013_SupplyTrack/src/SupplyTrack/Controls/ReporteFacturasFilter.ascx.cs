@@ -554,7 +554,7 @@ namespace SupplyTrack.WEB.Controls
             }
 
             string Codigo = null;
-            DataTable dtsClavesPedimentos = MELTEMEX.SupplyTrack.Clases.clsPrepedimento.ConsultarClavesPedimentoXEntidad(ApplicationSettings.ConnectionString, getLoginInfo().IdCompany, Codigo).Tables[0];
+            DataTable dtsClavesPedimentos = MELTEMEX.SupplyTrack.Clases.clsPrepedimento.ConsultarClavesPedimentoXEntidad(ApplicationSettings.ConnectionString, getLoginInfo().IdCompany, Codigo, null).Tables[0];
             ddlClavePedimento.DataTextField = "Clave";
             ddlClavePedimento.DataValueField = "IdClave";
             ddlClavePedimento.DataSource = dtsClavesPedimentos;

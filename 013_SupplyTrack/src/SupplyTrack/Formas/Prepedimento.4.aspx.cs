@@ -566,7 +566,7 @@ namespace SupplyTrack.Formas
                 
                 // Validation to verify if pedimento is not related to Discharge
                 PedimentoBLL bllPedimento = new PedimentoBLL(getLoginInfo());
-                if (bllPedimento.RelatedToDischarge(idPrepedimento))
+                if (bllPedimento.RelatedToDischarge(idPrepedimento, null, null, null, null))
                 {
                     ScriptManager.RegisterStartupScript(this, this.GetType(), "PedimentoRelatedToDischarge", "alert('" + Resources.SupplyTrack.PedimentoRelatedToDischarge + "');", true);
                     return;

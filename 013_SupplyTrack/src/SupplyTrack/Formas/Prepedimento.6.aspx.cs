@@ -952,7 +952,7 @@ namespace SupplyTrack.Formas
                         }
                         finally
                         {
-                            if (impExpoCreated != null) impExpoCreated.Dispose();
+                            if (impExpoCreated != null) ((IDisposable)impExpoCreated).Dispose();
                         }
 
                         #region createPedimentoFromSAT

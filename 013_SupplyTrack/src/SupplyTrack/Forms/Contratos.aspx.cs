@@ -17,7 +17,6 @@ namespace SupplyTrack.Forms
     using System.Collections;
     using System.Collections.Generic;
     using SupplyTrack.Objects;
-    using SupplyTrack.WEB.Tools;
     using SupplyTrack.Tools;
 
 

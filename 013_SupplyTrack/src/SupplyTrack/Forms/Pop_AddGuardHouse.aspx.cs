@@ -15,7 +15,6 @@ using SupplyTrack;
 using SupplyTrack.Objects;
 using SupplyTrack.BLL;
 using SupplyTrack.WEB;
-using SupplyTrack.WEB.Objects;
 using SupplyTrack.Exceptions;
 #endregion
 

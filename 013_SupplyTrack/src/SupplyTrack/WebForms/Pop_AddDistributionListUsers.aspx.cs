@@ -3,7 +3,6 @@ using System.Web.UI;
 using System.Web.UI.WebControls;
 using SupplyTrack.Objects;
 using SupplyTrack.BLL;
-using SupplyTrack.BLL.Exceptions;
 using System.Collections.Generic;
 using System.Collections;
 using Resources;

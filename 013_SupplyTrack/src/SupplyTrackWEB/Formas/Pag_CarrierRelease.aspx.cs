@@ -771,7 +771,7 @@ namespace SupplyTrack.WEB.Forms
 
             //nombre del pdf para guardarse en la carpeta prevista del app.config para los reportes            
             LoginInfo login = SupplyTrackPage.getLoginInfo();
-            Reportes rptTransportDocument = new Reportes();
+            Formas.Reportes rptTransportDocument = new Formas.Reportes();
             string reportFile =
                 ConfigurationSettings.AppSettings["ReportPath"]
                         + "Reportes_CarrierAndTrafficNotificatio" + myDateTime + ".pdf";
@@ -823,7 +823,7 @@ namespace SupplyTrack.WEB.Forms
 
             //nombre del pdf para guardarse en la carpeta prevista del app.config para los reportes            
             LoginInfo login = SupplyTrackPage.getLoginInfo();
-            Reportes rptTransportDocument = new Reportes();
+            Formas.Reportes rptTransportDocument = new Formas.Reportes();
             string reportFile =
                 ConfigurationSettings.AppSettings["ReportPath"]
                         + "Reportes_CarrierAndTrafficNotification" + myDateTime + ".pdf";
@@ -868,7 +868,7 @@ namespace SupplyTrack.WEB.Forms
             string parameters;
             string myDateTime = DateTime.Now.Year.ToString() + DateTime.Now.Month.ToString()
                                 + DateTime.Now.Day.ToString();
-            Reportes rptInv = new Reportes();
+            Formas.Reportes rptInv = new Formas.Reportes();
             string reportFile =
             ConfigurationSettings.AppSettings["ReportPath"] +
             "Reportes_CarrierAndTrafficNotificatio" + myDateTime + ".pdf";
@@ -897,7 +897,7 @@ namespace SupplyTrack.WEB.Forms
             string parameters;
             string myDateTime = DateTime.Now.Year.ToString() + DateTime.Now.Month.ToString()
                                 + DateTime.Now.Day.ToString();
-            Reportes rptInv = new Reportes();
+            Formas.Reportes rptInv = new Formas.Reportes();
             string reportFile =
             ConfigurationSettings.AppSettings["ReportPath"] +
             "Reportes_CarrierAndTrafficNotificatio" + myDateTime + ".pdf";
@@ -928,7 +928,7 @@ namespace SupplyTrack.WEB.Forms
 
             UserXGroupNotificationBLL transitBLL = new UserXGroupNotificationBLL();
             LoginInfo login = SupplyTrackPage.getLoginInfo();
-            Reportes rptTransportDocument = new Reportes();
+            Formas.Reportes rptTransportDocument = new Formas.Reportes();
             string reportFile =
             ConfigurationSettings.AppSettings["ReportPath"] +
             "Reportes_CarrierAndTrafficNotificatio" + myDateTime + ".pdf";
@@ -1552,7 +1552,7 @@ namespace SupplyTrack.WEB.Forms
                     }
                     //BL Number
                     DocumentoTransporteBLL bLBLL = new DocumentoTransporteBLL(login);
-                    DocumentoTransporte bLNumb = new DocumentoTransporte();
+                    Objects.DocumentoTransporte bLNumb = new Objects.DocumentoTransporte();
                     DocumentoTransporteFinder bllFin = new DocumentoTransporteFinder();
                     bllFin.IdCargoReleaseDetail = idCargoReleaseDetail;
                     bLNumb = bLBLL.SelectDocumentoTransporteXCargoRelease(bllFin);
@@ -1855,7 +1855,7 @@ namespace SupplyTrack.WEB.Forms
 
             //nombre del pdf para guardarse en la carpeta prevista del app.config para los reportes            
             LoginInfo login = SupplyTrackPage.getLoginInfo();
-            Reportes rptTransportDocument = new Reportes();
+            Formas.Reportes rptTransportDocument = new Formas.Reportes();
             string reportFile =
                 ConfigurationSettings.AppSettings["ReportPath"]
                         + "Reportes_CarrierAndTrafficNotification" + myDateTime + ".pdf";
@@ -1895,7 +1895,7 @@ namespace SupplyTrack.WEB.Forms
             string parameters;
             string myDateTime = DateTime.Now.Year.ToString() + DateTime.Now.Month.ToString()
                                 + DateTime.Now.Day.ToString();
-            Reportes rptInv = new Reportes();
+            Formas.Reportes rptInv = new Formas.Reportes();
             string reportFile =
             ConfigurationSettings.AppSettings["ReportPath"] +
             "Reportes_CarrierAndTrafficNotificatio" + myDateTime + ".pdf";
@@ -1925,7 +1925,7 @@ namespace SupplyTrack.WEB.Forms
 
             UserXGroupNotificationBLL transitBLL = new UserXGroupNotificationBLL();
             LoginInfo login = SupplyTrackPage.getLoginInfo();
-            Reportes rptTransportDocument = new Reportes();
+            Formas.Reportes rptTransportDocument = new Formas.Reportes();
             string reportFile =
             ConfigurationSettings.AppSettings["ReportPath"] +
             "Reportes_CarrierAndTrafficNotificatio" + myDateTime + ".pdf";

@@ -24,6 +24,7 @@ namespace SupplyTrack.WEB.Forms
 {
     public partial class Pag_AddPurchaseInvoice : SupplyTrackPage
     {
+#if false // declared by the designer fragment src/WEB/Forms/Pag_AddPurchaseInvoice.aspx.cs and by src/Forms/Pag_AddPurchaseInvoice.aspx.cs
         static int outLimit=0;
         protected System.Resources.ResourceManager LocRM;
         protected System.Web.UI.WebControls.HiddenField hdnBoolSCM;
@@ -79,6 +80,7 @@ namespace SupplyTrack.WEB.Forms
         }
 
         protected InvoiceStatusIndicator StatusIndicator { get; set; }
+#endif
 
         public bool isAutorized { get; set; }
 

@@ -9,11 +9,9 @@ using SupplyTrack.Exceptions;
 using SupplyTrack.Objects;
 using SupplyTrack.BLL;
 using SupplyTrack.Tools;
-using SupplyTrack.WEB.Properties;
 using SupplyTrack.DAL;
 using InventoryEngine.Shared;
 using SupplyTrack.Objects.Fms;
-using InventoryEngine.Shared.ArticleManagement;
 using System.Net.Mail;
 
 namespace SupplyTrack.WEB.Forms

@@ -16,7 +16,6 @@ using SupplyTrack.Objects;
 using SupplyTrack.WEB.UserControls;
 using SupplyTrack.BLL;
 using SupplyTrack.Exceptions;
-using SupplyTrack.BLL.Errors;
 using System.Collections.Generic;
 using System.Web;
 
@@ -663,7 +662,7 @@ namespace SupplyTrack.WEB.Forms
             }
         }
 
-        protected void sbBL_Validated(object sender, SupplyTrackSearchControlEventArgs<DocumentoTransporte> e)
+        protected void sbBL_Validated(object sender, SupplyTrackSearchControlEventArgs<Objects.DocumentoTransporte> e)
         {
             try
             {
@@ -1287,7 +1286,7 @@ namespace SupplyTrack.WEB.Forms
                         System.IO.File.Delete(myReportFileName);
                     }
 
-                    Reportes reportes = new Reportes();
+                    Formas.Reportes reportes = new Formas.Reportes();
                     string Destination = "tipo=0&Reporte=48&cParam1=" + IdCompanyReport + "&cParam2=" + culture + "&cP3=&cP4=" + ConfigurationSettings.AppSettings["CarrierTrafficNotificationDays"] + "&cP5=" + ReleaseDetail + "&cP6=&rP7=" + ConfigurationSettings.AppSettings["DirSitio"];
 
                     reportes.LoadReport(Destination, true, string.Empty);
@@ -1319,7 +1318,7 @@ namespace SupplyTrack.WEB.Forms
                         System.IO.File.Delete(myReportFileName);
                     }
 
-                    Reportes reportes = new Reportes();
+                    Formas.Reportes reportes = new Formas.Reportes();
                     string Destination = "tipo=0&Reporte=48&cParam1=" + IdCompanyReport + "&cParam2=" + culture + "&cP3=&cP4=" + ConfigurationSettings.AppSettings["CarrierTrafficNotificationDays"] + "&cP5=&cP6=" + CargoReleaseDetail + "&rP7=" + ConfigurationSettings.AppSettings["DirSitio"];
 
                     reportes.LoadReport(Destination, true, string.Empty);

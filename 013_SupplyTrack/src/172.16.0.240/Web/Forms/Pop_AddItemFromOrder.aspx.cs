@@ -17,7 +17,6 @@ using SupplyTrack.Objects.Others;
 using DrameTec.Calendar2;
 using System.Resources;
 using System.Threading;
-using SupplyTrack.Tools.Format;
 
 namespace SupplyTrack.WEB.Forms
 {
@@ -30,7 +29,7 @@ namespace SupplyTrack.WEB.Forms
         {
             get
             {
-                string URL = new WebService().URLWS(WService.OrdenCompraLite);
+                string URL = new SupplyTrack.Tools.WebService().URLWS(WService.OrdenCompraLite);
                 return URL;
             }
 

@@ -1,5 +1,4 @@
 using SupplyTrack.Objects;
-using SupplyTrack.WEB.Tools;
 using SupplyTrack.BLL;
 using Microsoft.ApplicationBlocks.Data;
 using SupplyTrack.Services.ELP;

@@ -80,7 +80,7 @@ namespace SupplyTrack.WEB.Forms
                 layoutFinder.Description = "Import-Export Form";
 
                 PedimentoBLL framBLL = new PedimentoBLL(getLoginInfo());
-                IList<Layout> layouts = new List<Layout>();
+                IList<Objects.Layout> layouts = new List<Objects.Layout>();
                 layouts = layList.Select(layoutFinder);
 
 

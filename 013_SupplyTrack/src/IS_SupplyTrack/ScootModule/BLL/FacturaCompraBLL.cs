@@ -14,6 +14,8 @@ using SupplyTrack.Events;
 
 using XmlV2Class.Logistic_Invoice;
 using Log = XmlV2Class.Logistic_Invoice.Log;
+using Payment_Term = SupplyTrack.Objects.WSV2.Payment_Term;
+using Description = SupplyTrack.Objects.WSV2.Description;
 
 
 namespace SupplyTrack.BLL

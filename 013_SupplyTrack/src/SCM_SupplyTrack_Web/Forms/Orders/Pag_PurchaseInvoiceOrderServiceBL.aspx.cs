@@ -19,8 +19,6 @@ namespace SupplyTrack.WEB.Forms
     using Objects;
     using SupplyTrack.BLL;
     using SupplyTrack.Exceptions;
-    using SupplyTrack.Messages;
-    using SupplyTrack.Shared.Enums;
     using SupplyTrack.WEB.Scripts;
     using WebControlsEx;
     #endregion

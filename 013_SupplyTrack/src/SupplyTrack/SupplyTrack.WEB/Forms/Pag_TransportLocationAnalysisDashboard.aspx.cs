@@ -18,7 +18,6 @@ using System.Globalization;
 using Dundas.Charting.WebControl.Utilities;
 using Dundas.Charting.WebControl.Design;
 using Dundas.Charting.WebControl.PropertyGridInternal;
-using SupplyTrack.WEB.Resources;
 
 namespace SupplyTrack.WEB.Forms
 {

@@ -87,7 +87,7 @@ namespace SupplyTrack.WEB.Forms
                     doc.Load(str);
 
                     SupplyTrack.Objects.LogCfdiUpdate objLogUpdate = new LogCfdiUpdate();
-                    objLogUpdate = Classes.ProcessCFDI.GetUUID(doc);
+                    objLogUpdate = SupplyTrack.Classes.ProcessCFDI.GetUUID(doc);
 
                     // If the information can be extracted from the XML DOC...
                     if (objLogUpdate != null)

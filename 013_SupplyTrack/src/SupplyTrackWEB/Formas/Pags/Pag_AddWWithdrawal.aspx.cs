@@ -88,7 +88,7 @@ namespace SupplyTrack.WEB
         protected RegularExpressionValidator revWWithdrawalNumber;
         protected SupplyTrack.WEB.UserControls.SupplyTrackTimeZoneControl stTimeZoneControl;
         protected Label lblCostCenter;
-        protected DropDownListEx ddlCostCenter;
+        protected WebControlsEx.DropDownListEx ddlCostCenter;
         protected Button btnValidateCostCenter;
         protected System.Web.UI.HtmlControls.HtmlInputButton btnSearchCostCenter;
         protected Label lblCreatedBy;

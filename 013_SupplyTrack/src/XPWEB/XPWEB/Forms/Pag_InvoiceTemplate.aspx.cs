@@ -36,7 +36,7 @@ namespace SupplyTrack.WEB.Forms
         {
             get
             {
-                string URL = new WebService().URLWS(WService.CustomerSupplierBehalfTo);
+                string URL = new Tools.WebService().URLWS(WService.CustomerSupplierBehalfTo);
                 return URL;
             }
         }
@@ -45,7 +45,7 @@ namespace SupplyTrack.WEB.Forms
         {
             get
             {
-                string URL = new WebService().URLWS(WService.CustomerSupplierDeliverTo);
+                string URL = new Tools.WebService().URLWS(WService.CustomerSupplierDeliverTo);
                 return URL;
             }
         }

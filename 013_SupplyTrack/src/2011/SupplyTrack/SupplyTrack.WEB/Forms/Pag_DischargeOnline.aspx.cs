@@ -7,7 +7,6 @@
     using System.Web.UI.HtmlControls;
     using System.Web.UI.WebControls;
     using SupplyTrack.Objects;
-    using SupplyTrack.Objects.SyncWindow;
     using SupplyTrack.WEB.UserControls;
     using SupplyTrack.InventoryEngine;
     using SupplyTrack.Objects.Discharge;

@@ -18,6 +18,8 @@ using System.Data.SqlClient;
 using SupplyTrack.BLL.Globals;
 using SupplyTrack.Objects.Base;
 using SupplyTrack.Events;
+using DateTime = System.DateTime;
+using User = SupplyTrack.Objects.User;
 
 namespace SupplyTrack.BLL
 {
@@ -74,7 +76,7 @@ namespace SupplyTrack.BLL
             {
                 //Agregamos el mensaje de error al log
                 string strLogMessage = Resources.LogMessages.InvalidUnit + " " + Resources.SupplyTrack.CUM + " : " + CUM;
-                base.AddWebServiceLog(MaterialItem.Node, xmlLog, IdLogWebService, strLogMessage, WebServiceClass.GetDocumentNumber(WebServiceType.PurchaseOrders, PurchaseOrder.Node));
+                AddWebServiceLog(MaterialItem.Node, xmlLog, IdLogWebService, strLogMessage, WebServiceClass.GetDocumentNumber(WebServiceType.PurchaseOrders, PurchaseOrder.Node));
             }
             else
             {

@@ -38,6 +38,7 @@ namespace SupplyTrack.Formas
 {
     public partial class Prepedimento : SupplyTrackPage
     {
+#if false // declared by the designer fragment (src/ELRIRA_WebSite/Formas/Prepedimento.aspx.cs) and src/SupplyTrack/Formas/Prepedimento.aspx.cs
         #region Forms
 
         protected global::System.Web.UI.WebControls.CustomValidator custError;
@@ -93,6 +94,7 @@ namespace SupplyTrack.Formas
             }
         }
         #endregion
+#endif
 
         #region Third Pane Functions
 

@@ -10,7 +10,6 @@ using SupplyTrack.Exceptions;
 using SupplyTrack.Objects;
 using SupplyTrack.Objects.Others;
 using SupplyTrack.Tools;
-using SupplyTrack.WEB.Tools;
 using SupplyTrack.Events;
 using System.Web.UI;
 using Newtonsoft.Json;

@@ -8,7 +8,6 @@ using System.Web.Services;
 using SupplyTrack.Objects;
 using SupplyTrack.Exceptions;
 using SupplyTrack.BLL;
-using SupplyTrack.Objects.Resources;
 using SupplyTrack.Objects.Others;
 using Obout.Grid;
 using Brimelor.Shared;

@@ -20,7 +20,6 @@ using SupplyTrack.Objects;
 using SupplyTrack.Tools;
 using SupplyTrack.Exceptions;
 using System.Resources;
-using SupplyTrack.Enum;
 using System.Reflection;
 using System.Threading;
 using System.Globalization;

@@ -7,7 +7,6 @@ using SupplyTrack.BLL;
 using SupplyTrack.Exceptions;
 using SupplyTrack.Objects.Constants;
 using SupplyTrack.WEB.UserControls.interfaces;
-using SupplyTrack.WEB.Tools;
 
 using Brimelor.Shared.Exceptions;
 using SupplyTrack.Reports.Stored.Internal;

@@ -10,7 +10,8 @@ namespace SupplyTrack.Enums
     public enum DischargeScenarioPreset
     {
         None = 0,
-        TemporaryImports = 1
+        TemporaryImports = 1,
+        Present = 2
     }
 
     public enum AttachmentTypeKey
@@ -36,7 +37,8 @@ namespace SupplyTrack.Enums
 
     public enum MapDrawingType
     {
-        NONE, POINT, ICON, LINE, CURVE, ROUTE
+        NONE, POINT, ICON, LINE, CURVE, ROUTE,
+        AERIAL, MARITIME, IMAGE
     }    
 
     public enum EnumErrorMessage

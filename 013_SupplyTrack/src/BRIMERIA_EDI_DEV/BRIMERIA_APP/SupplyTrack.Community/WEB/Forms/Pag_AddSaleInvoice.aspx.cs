@@ -18,7 +18,6 @@ using DrameTec.Window;
 using SupplyTrack;
 using SupplyTrack.WEB.Utilities;
 using SupplyTrack.Exceptions;
-using DrameTec.Grid;
 using ServiceErrors;
 using System.Web.UI.WebControls.WebParts;
 using System.Linq;
@@ -34,8 +33,6 @@ using SupplyTrack.BLL.ReportCore;
 using SupplyTrack.BLL.ReportCore.MapperCore;
 using SupplyTrack.Objects.InvoiceCofigurationCore;
 using DrameTec;
-using SupplyTrack.Web.Forms.eDocument;
-using SupplyTrack.eDocument;
 using Label = System.Web.UI.WebControls.Label;
 using Page = System.Web.UI.Page;
 

@@ -8,7 +8,6 @@ using System.Web.UI.WebControls;
 using SupplyTrack.Exceptions;
 using SupplyTrack.Tools;
 using SupplyTrack.BLL;
-using SupplyTrack.WEB.Tools;
 using SupplyTrack.Objects;
 using WebGUI.Tools;
 using System.Resources;

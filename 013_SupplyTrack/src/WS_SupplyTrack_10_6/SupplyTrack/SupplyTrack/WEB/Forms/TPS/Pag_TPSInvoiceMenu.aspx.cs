@@ -6,7 +6,6 @@ using System.Web.UI;
 using System.Web.UI.HtmlControls;
 using System.Web.UI.WebControls;
 using SupplyTrack.WEB.Security;
-using SupplyTrack.WEB.Resources;
 using SupplyTrack.WEB.Scripts;
 using System.Resources;
 
