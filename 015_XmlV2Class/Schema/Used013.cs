@@ -708,7 +708,7 @@ namespace XmlV2Class.Package
 		public MemberElement<Dimension> Dimension2 { get { return new MemberElement<Dimension>(this, T.binder.Members[T._altova_mi_altova_Package2_altova_Dimension2], n => new Dimension(n)); } }
 		public MemberElement<SimpleElement<Altova.Types.DateTime>> EndDate { get { return new MemberElement<SimpleElement<Altova.Types.DateTime>>(this, T.binder.Members[T._altova_mi_altova_Package2_altova_EndDate], n => new SimpleElement<Altova.Types.DateTime>(n)); } }
 		public MemberElement<SimpleElement<Altova.Types.DateTime>> InitialDate { get { return new MemberElement<SimpleElement<Altova.Types.DateTime>>(this, T.binder.Members[T._altova_mi_altova_Package2_altova_InitialDate], n => new SimpleElement<Altova.Types.DateTime>(n)); } }
-		public MemberElement<SimpleElement<string>> Level { get { return new MemberElement<SimpleElement<string>>(this, T.binder.Members[T._altova_mi_altova_Package2_altova_Level], n => new SimpleElement<string>(n)); } }
+		public MemberElement<SimpleElement<int>> Level { get { return new MemberElement<SimpleElement<int>>(this, T.binder.Members[T._altova_mi_altova_Package2_altova_Level], n => new SimpleElement<int>(n)); } }
 		public MemberElement<PartModel> PartModel2 { get { return new MemberElement<PartModel>(this, T.binder.Members[T._altova_mi_altova_Package2_altova_PartModel2], n => new PartModel(n)); } }
 		public MemberElement<SimpleElement<string>> SKU { get { return new MemberElement<SimpleElement<string>>(this, T.binder.Members[T._altova_mi_altova_Package2_altova_SKU], n => new SimpleElement<string>(n)); } }
 		public MemberElement<SimpleElement<int>> SettingNumber { get { return new MemberElement<SimpleElement<int>>(this, T.binder.Members[T._altova_mi_altova_Package2_altova_SettingNumber], n => new SimpleElement<int>(n)); } }
@@ -1070,7 +1070,7 @@ namespace XmlV2Class.Prepedimento
 	partial class PurchaseInvoice
 	{
 		public MemberAttribute<string> ApprovalNumber { get { return new MemberAttribute<string>(this, T.binder.Members[T._altova_mi_altova_PurchaseInvoice_altova_ApprovalNumber]); } }
-		public MemberAttribute<string> ApprovalYear { get { return new MemberAttribute<string>(this, T.binder.Members[T._altova_mi_altova_PurchaseInvoice_altova_ApprovalYear]); } }
+		public MemberAttribute<decimal> ApprovalYear { get { return new MemberAttribute<decimal>(this, T.binder.Members[T._altova_mi_altova_PurchaseInvoice_altova_ApprovalYear]); } }
 		public MemberAttribute<Altova.Types.DateTime> AuthorizedDate { get { return new MemberAttribute<Altova.Types.DateTime>(this, T.binder.Members[T._altova_mi_altova_PurchaseInvoice_altova_AuthorizedDate]); } }
 		public MemberAttribute<string> AuthorizedStatus { get { return new MemberAttribute<string>(this, T.binder.Members[T._altova_mi_altova_PurchaseInvoice_altova_AuthorizedStatus]); } }
 		public MemberElement<User> Buyer { get { return new MemberElement<User>(this, T.binder.Members[T._altova_mi_altova_PurchaseInvoice_altova_Buyer], n => new User(n)); } }
@@ -1078,11 +1078,11 @@ namespace XmlV2Class.Prepedimento
 		public MemberElement<Entity> Company { get { return new MemberElement<Entity>(this, T.binder.Members[T._altova_mi_altova_PurchaseInvoice_altova_Company], n => new Entity(n)); } }
 		public MemberAttribute<string> ControlNumber { get { return new MemberAttribute<string>(this, T.binder.Members[T._altova_mi_altova_PurchaseInvoice_altova_ControlNumber]); } }
 		public MemberElement<Currency> Currency2 { get { return new MemberElement<Currency>(this, T.binder.Members[T._altova_mi_altova_PurchaseInvoice_altova_Currency2], n => new Currency(n)); } }
-		public MemberAttribute<string> CurrencyConversion { get { return new MemberAttribute<string>(this, T.binder.Members[T._altova_mi_altova_PurchaseInvoice_altova_CurrencyConversion]); } }
+		public MemberAttribute<decimal> CurrencyConversion { get { return new MemberAttribute<decimal>(this, T.binder.Members[T._altova_mi_altova_PurchaseInvoice_altova_CurrencyConversion]); } }
 		public MemberElement<CompanyLocation> CustomerLocation { get { return new MemberElement<CompanyLocation>(this, T.binder.Members[T._altova_mi_altova_PurchaseInvoice_altova_CustomerLocation], n => new CompanyLocation(n)); } }
 		public MemberElement<CompanyLocation> DestinationLocation { get { return new MemberElement<CompanyLocation>(this, T.binder.Members[T._altova_mi_altova_PurchaseInvoice_altova_DestinationLocation], n => new CompanyLocation(n)); } }
 		public MemberAttribute<Altova.Types.DateTime> EstimatePaymentDate { get { return new MemberAttribute<Altova.Types.DateTime>(this, T.binder.Members[T._altova_mi_altova_PurchaseInvoice_altova_EstimatePaymentDate]); } }
-		public MemberAttribute<string> ExchangeRate { get { return new MemberAttribute<string>(this, T.binder.Members[T._altova_mi_altova_PurchaseInvoice_altova_ExchangeRate]); } }
+		public MemberAttribute<decimal> ExchangeRate { get { return new MemberAttribute<decimal>(this, T.binder.Members[T._altova_mi_altova_PurchaseInvoice_altova_ExchangeRate]); } }
 		public MemberElement<SimpleElement<string>> Incoterm2 { get { return new MemberElement<SimpleElement<string>>(this, T.binder.Members[T._altova_mi_altova_PurchaseInvoice_altova_Incoterm2], n => new SimpleElement<string>(n)); } }
 		public MemberAttribute<Altova.Types.DateTime> InvoiceDate { get { return new MemberAttribute<Altova.Types.DateTime>(this, T.binder.Members[T._altova_mi_altova_PurchaseInvoice_altova_InvoiceDate]); } }
 		public MemberAttribute<string> InvoiceNumber { get { return new MemberAttribute<string>(this, T.binder.Members[T._altova_mi_altova_PurchaseInvoice_altova_InvoiceNumber]); } }
@@ -1090,13 +1090,13 @@ namespace XmlV2Class.Prepedimento
 		public MemberAttribute<string> InvoiceType3 { get { return new MemberAttribute<string>(this, T.binder.Members[T._altova_mi_altova_PurchaseInvoice_altova_InvoiceType3]); } }
 		public MemberElement<MaterialItemsType> MaterialItems { get { return new MemberElement<MaterialItemsType>(this, T.binder.Members[T._altova_mi_altova_PurchaseInvoice_altova_MaterialItems], n => new MaterialItemsType(n)); } }
 		public MemberAttribute<Altova.Types.DateTime> PaymentDate { get { return new MemberAttribute<Altova.Types.DateTime>(this, T.binder.Members[T._altova_mi_altova_PurchaseInvoice_altova_PaymentDate]); } }
-		public MemberAttribute<string> Retentions { get { return new MemberAttribute<string>(this, T.binder.Members[T._altova_mi_altova_PurchaseInvoice_altova_Retentions]); } }
+		public MemberAttribute<decimal> Retentions { get { return new MemberAttribute<decimal>(this, T.binder.Members[T._altova_mi_altova_PurchaseInvoice_altova_Retentions]); } }
 		public MemberAttribute<string> Serie { get { return new MemberAttribute<string>(this, T.binder.Members[T._altova_mi_altova_PurchaseInvoice_altova_Serie]); } }
-		public MemberAttribute<string> Subtotal { get { return new MemberAttribute<string>(this, T.binder.Members[T._altova_mi_altova_PurchaseInvoice_altova_Subtotal]); } }
+		public MemberAttribute<decimal> Subtotal { get { return new MemberAttribute<decimal>(this, T.binder.Members[T._altova_mi_altova_PurchaseInvoice_altova_Subtotal]); } }
 		public MemberElement<CompanyLocation> SupplierLocation { get { return new MemberElement<CompanyLocation>(this, T.binder.Members[T._altova_mi_altova_PurchaseInvoice_altova_SupplierLocation], n => new CompanyLocation(n)); } }
-		public MemberAttribute<string> Taxes { get { return new MemberAttribute<string>(this, T.binder.Members[T._altova_mi_altova_PurchaseInvoice_altova_Taxes]); } }
-		public MemberAttribute<string> Temporary { get { return new MemberAttribute<string>(this, T.binder.Members[T._altova_mi_altova_PurchaseInvoice_altova_Temporary]); } }
-		public MemberAttribute<string> Total { get { return new MemberAttribute<string>(this, T.binder.Members[T._altova_mi_altova_PurchaseInvoice_altova_Total]); } }
+		public MemberAttribute<decimal> Taxes { get { return new MemberAttribute<decimal>(this, T.binder.Members[T._altova_mi_altova_PurchaseInvoice_altova_Taxes]); } }
+		public MemberAttribute<bool> Temporary { get { return new MemberAttribute<bool>(this, T.binder.Members[T._altova_mi_altova_PurchaseInvoice_altova_Temporary]); } }
+		public MemberAttribute<decimal> Total { get { return new MemberAttribute<decimal>(this, T.binder.Members[T._altova_mi_altova_PurchaseInvoice_altova_Total]); } }
 		public MemberAttribute<string> eDocument { get { return new MemberAttribute<string>(this, T.binder.Members[T._altova_mi_altova_PurchaseInvoice_altova_eDocument]); } }
 	}
 	public partial class MaterialItemsType : TypeBase<MaterialItemsType>
@@ -1120,22 +1120,22 @@ namespace XmlV2Class.Prepedimento
 	{
 		public PedimentoInvoiceDetail(XmlNode init) : base(init) { }
 		public MemberElement<CertificateOfOriginDetailReference> CertificateOfOriginDetail2 { get { return new MemberElement<CertificateOfOriginDetailReference>(this, T.binder.Members[T._altova_mi_altova_PedimentoInvoiceDetail_altova_CertificateOfOriginDetail2], n => new CertificateOfOriginDetailReference(n)); } }
-		public MemberAttribute<string> CurrencyFactor { get { return new MemberAttribute<string>(this, T.binder.Members[T._altova_mi_altova_PedimentoInvoiceDetail_altova_CurrencyFactor]); } }
+		public MemberAttribute<decimal> CurrencyFactor { get { return new MemberAttribute<decimal>(this, T.binder.Members[T._altova_mi_altova_PedimentoInvoiceDetail_altova_CurrencyFactor]); } }
 	}
 	partial class PurchaseInvoiceItemType2
 	{
-		public MemberAttribute<string> Amount { get { return new MemberAttribute<string>(this, T.binder.Members[T._altova_mi_altova_PurchaseInvoiceItemType2_altova_Amount]); } }
+		public MemberAttribute<decimal> Amount { get { return new MemberAttribute<decimal>(this, T.binder.Members[T._altova_mi_altova_PurchaseInvoiceItemType2_altova_Amount]); } }
 		public MemberElement<MeasureUnit> CUM { get { return new MemberElement<MeasureUnit>(this, T.binder.Members[T._altova_mi_altova_PurchaseInvoiceItemType2_altova_CUM], n => new MeasureUnit(n)); } }
-		public MemberAttribute<string> CUMQuantity { get { return new MemberAttribute<string>(this, T.binder.Members[T._altova_mi_altova_PurchaseInvoiceItemType2_altova_CUMQuantity]); } }
+		public MemberAttribute<decimal> CUMQuantity { get { return new MemberAttribute<decimal>(this, T.binder.Members[T._altova_mi_altova_PurchaseInvoiceItemType2_altova_CUMQuantity]); } }
 		public MemberAttribute<string> InvoiceNumber { get { return new MemberAttribute<string>(this, T.binder.Members[T._altova_mi_altova_PurchaseInvoiceItemType2_altova_InvoiceNumber]); } }
 		public MemberAttribute<string> Item { get { return new MemberAttribute<string>(this, T.binder.Members[T._altova_mi_altova_PurchaseInvoiceItemType2_altova_Item]); } }
 		public MemberElement<MeasureUnit> PUM { get { return new MemberElement<MeasureUnit>(this, T.binder.Members[T._altova_mi_altova_PurchaseInvoiceItemType2_altova_PUM], n => new MeasureUnit(n)); } }
-		public MemberAttribute<string> PUMQuantity { get { return new MemberAttribute<string>(this, T.binder.Members[T._altova_mi_altova_PurchaseInvoiceItemType2_altova_PUMQuantity]); } }
+		public MemberAttribute<decimal> PUMQuantity { get { return new MemberAttribute<decimal>(this, T.binder.Members[T._altova_mi_altova_PurchaseInvoiceItemType2_altova_PUMQuantity]); } }
 		public MemberElement<PartBySupplier> PartBySupplier2 { get { return new MemberElement<PartBySupplier>(this, T.binder.Members[T._altova_mi_altova_PurchaseInvoiceItemType2_altova_PartBySupplier2], n => new PartBySupplier(n)); } }
 		public MemberElement<PartModel> PartModel2 { get { return new MemberElement<PartModel>(this, T.binder.Members[T._altova_mi_altova_PurchaseInvoiceItemType2_altova_PartModel2], n => new PartModel(n)); } }
 		public MemberElement<PedimentoInvoiceDetail> PurchaseInvoiceItemDetail { get { return new MemberElement<PedimentoInvoiceDetail>(this, T.binder.Members[T._altova_mi_altova_PurchaseInvoiceItemType2_altova_PurchaseInvoiceItemDetail], n => new PedimentoInvoiceDetail(n)); } }
-		public MemberAttribute<string> Total { get { return new MemberAttribute<string>(this, T.binder.Members[T._altova_mi_altova_PurchaseInvoiceItemType2_altova_Total]); } }
-		public MemberAttribute<string> UnitaryPrice { get { return new MemberAttribute<string>(this, T.binder.Members[T._altova_mi_altova_PurchaseInvoiceItemType2_altova_UnitaryPrice]); } }
+		public MemberAttribute<decimal> Total { get { return new MemberAttribute<decimal>(this, T.binder.Members[T._altova_mi_altova_PurchaseInvoiceItemType2_altova_Total]); } }
+		public MemberAttribute<decimal> UnitaryPrice { get { return new MemberAttribute<decimal>(this, T.binder.Members[T._altova_mi_altova_PurchaseInvoiceItemType2_altova_UnitaryPrice]); } }
 	}
 	partial class Purchase_Order_Item
 	{
@@ -1179,18 +1179,18 @@ namespace XmlV2Class.Prepedimento
 	}
 	partial class SalesInvoiceItemType2
 	{
-		public MemberAttribute<string> Amount { get { return new MemberAttribute<string>(this, T.binder.Members[T._altova_mi_altova_SalesInvoiceItemType2_altova_Amount]); } }
+		public MemberAttribute<decimal> Amount { get { return new MemberAttribute<decimal>(this, T.binder.Members[T._altova_mi_altova_SalesInvoiceItemType2_altova_Amount]); } }
 		public MemberElement<MeasureUnit> CUM { get { return new MemberElement<MeasureUnit>(this, T.binder.Members[T._altova_mi_altova_SalesInvoiceItemType2_altova_CUM], n => new MeasureUnit(n)); } }
-		public MemberAttribute<string> CUMQuantity { get { return new MemberAttribute<string>(this, T.binder.Members[T._altova_mi_altova_SalesInvoiceItemType2_altova_CUMQuantity]); } }
+		public MemberAttribute<decimal> CUMQuantity { get { return new MemberAttribute<decimal>(this, T.binder.Members[T._altova_mi_altova_SalesInvoiceItemType2_altova_CUMQuantity]); } }
 		public MemberAttribute<string> InvoiceNumber { get { return new MemberAttribute<string>(this, T.binder.Members[T._altova_mi_altova_SalesInvoiceItemType2_altova_InvoiceNumber]); } }
 		public MemberAttribute<string> Item { get { return new MemberAttribute<string>(this, T.binder.Members[T._altova_mi_altova_SalesInvoiceItemType2_altova_Item]); } }
 		public MemberElement<ModelByCustomer> ModelByCustomer2 { get { return new MemberElement<ModelByCustomer>(this, T.binder.Members[T._altova_mi_altova_SalesInvoiceItemType2_altova_ModelByCustomer2], n => new ModelByCustomer(n)); } }
 		public MemberElement<MeasureUnit> PUM { get { return new MemberElement<MeasureUnit>(this, T.binder.Members[T._altova_mi_altova_SalesInvoiceItemType2_altova_PUM], n => new MeasureUnit(n)); } }
-		public MemberAttribute<string> PUMQuantity { get { return new MemberAttribute<string>(this, T.binder.Members[T._altova_mi_altova_SalesInvoiceItemType2_altova_PUMQuantity]); } }
+		public MemberAttribute<decimal> PUMQuantity { get { return new MemberAttribute<decimal>(this, T.binder.Members[T._altova_mi_altova_SalesInvoiceItemType2_altova_PUMQuantity]); } }
 		public MemberElement<PartModel> PartModel2 { get { return new MemberElement<PartModel>(this, T.binder.Members[T._altova_mi_altova_SalesInvoiceItemType2_altova_PartModel2], n => new PartModel(n)); } }
 		public MemberElement<PedimentoInvoiceDetail> SalesInvoiceItemDetail { get { return new MemberElement<PedimentoInvoiceDetail>(this, T.binder.Members[T._altova_mi_altova_SalesInvoiceItemType2_altova_SalesInvoiceItemDetail], n => new PedimentoInvoiceDetail(n)); } }
-		public MemberAttribute<string> Total { get { return new MemberAttribute<string>(this, T.binder.Members[T._altova_mi_altova_SalesInvoiceItemType2_altova_Total]); } }
-		public MemberAttribute<string> UnitaryPrice { get { return new MemberAttribute<string>(this, T.binder.Members[T._altova_mi_altova_SalesInvoiceItemType2_altova_UnitaryPrice]); } }
+		public MemberAttribute<decimal> Total { get { return new MemberAttribute<decimal>(this, T.binder.Members[T._altova_mi_altova_SalesInvoiceItemType2_altova_Total]); } }
+		public MemberAttribute<decimal> UnitaryPrice { get { return new MemberAttribute<decimal>(this, T.binder.Members[T._altova_mi_altova_SalesInvoiceItemType2_altova_UnitaryPrice]); } }
 	}
 	partial class Sales_Order_Item
 	{
@@ -1727,7 +1727,14 @@ namespace XmlV2Class.SAAI
 	public class SAAI2 : DocumentBase
 	{
 		public SAAI2(XmlNode init) : base(init) { }
-		public MemberElement<SAAIValuesType> SAAIValues { get { return new MemberElement<SAAIValuesType>(this, T.binder.Members[T._altova_mi_altova_SAAI2_altova_SAAIValues], n => new SAAIValuesType(n)); } }
+		// the root SAAIValues elements (of the schema's local type SAAIValuesType2: pedimento number, patent, customs, ...),
+		// enumerated typed as PedimentoBLL reads them (foreach (var data in saai2.SAAIValues))
+		public class MemberElement_SAAIValues : MemberElement<SAAIValuesType2>
+		{
+			public MemberElement_SAAIValues(TypeBase owner, Altova.TypeInfo.MemberInfo info) : base(owner, info, n => new SAAIValuesType2(n)) { }
+			public new System.Collections.Generic.IEnumerator<SAAIValuesType2> GetEnumerator() { foreach (SAAIValuesType2 v in (System.Collections.IEnumerable)this) yield return v; }
+		}
+		public MemberElement_SAAIValues SAAIValues { get { return new MemberElement_SAAIValues(this, T.binder.Members[T._altova_mi_altova_SAAI2_altova_SAAIValues]); } }
 		public static SAAI2 LoadFromFile(string filename) { return new SAAI2(XmlTreeOperations.LoadDocument(filename)); }
 		public static SAAI2 LoadFromString(string xmlstring) { return new SAAI2(XmlTreeOperations.LoadXml(xmlstring)); }
 		public static SAAI2 CreateDocument() { return CreateDocument("UTF-8"); }
@@ -2328,6 +2335,7 @@ namespace XmlV2Class.Transport_Document
 	public class Transport_Document2 : DocumentBase
 	{
 		public Transport_Document2(XmlNode init) : base(init) { }
+		public MemberElement<TransportDocumentsType> TransportDocuments { get { return new MemberElement<TransportDocumentsType>(this, Named.Element("TransportDocuments"), n => new TransportDocumentsType(n)); } }
 		public static Transport_Document2 LoadFromFile(string filename) { return new Transport_Document2(XmlTreeOperations.LoadDocument(filename)); }
 		public static Transport_Document2 LoadFromString(string xmlstring) { return new Transport_Document2(XmlTreeOperations.LoadXml(xmlstring)); }
 		public static Transport_Document2 CreateDocument() { return CreateDocument("UTF-8"); }
@@ -2357,7 +2365,7 @@ namespace XmlV2Class.Transport_Document
 		public Equipments(XmlNode init) : base(init) { }
 		public MemberElement<EquipmentType> Equipment { get { return new MemberElement<EquipmentType>(this, T.binder.Members[T._altova_mi_altova_Equipments_altova_Equipment], n => new EquipmentType(n)); } }
 	}
-	public partial class File : TypeBase<File>
+	public partial class File : AttachedDocument
 	{
 		public File(XmlNode init) : base(init) { }
 	}
@@ -2377,11 +2385,11 @@ namespace XmlV2Class.Transport_Document
 		public MemberElement<CompanyType> Company { get { return new MemberElement<CompanyType>(this, T.binder.Members[T._altova_mi_altova_Origin_altova_Company], n => new CompanyType(n)); } }
 		public MemberElement<Location> Location2 { get { return new MemberElement<Location>(this, T.binder.Members[T._altova_mi_altova_Origin_altova_Location2], n => new Location(n)); } }
 	}
-	public partial class Receiver : TypeBase<Receiver>
+	public partial class Receiver : CompanyLocation
 	{
 		public Receiver(XmlNode init) : base(init) { }
 	}
-	public partial class ServicesQuoted : TypeBase<ServicesQuoted>
+	public partial class ServicesQuoted : ServicesQuotedType
 	{
 		public ServicesQuoted(XmlNode init) : base(init) { }
 	}
@@ -2390,7 +2398,7 @@ namespace XmlV2Class.Transport_Document
 		public TransportSupplier(XmlNode init) : base(init) { }
 		public MemberAttribute<string> CompanyNumber { get { return new MemberAttribute<string>(this, T.binder.Members[T._altova_mi_altova_TransportSupplier_altova_CompanyNumber]); } }
 	}
-	public partial class EquipmentType : TypeBase<EquipmentType>
+	public partial class EquipmentType : TransportDocumentContainer
 	{
 		public EquipmentType(XmlNode init) : base(init) { }
 	}
@@ -2781,5 +2789,63 @@ namespace XmlV2Class.WMS_Reception.xs
 	public partial class anyType : TypeBase<anyType>
 	{
 		public anyType(XmlNode init) : base(init) { }
+	}
+}
+namespace XmlV2Class.WMS_Reception_Item
+{
+	// the document of the WMS-Reception-Item schema: 013 loads it when the web service receives WMS receptions
+	// (ReceptionBLL.LoadXML) and reads their headers, locations and items; members found by their XML name.
+	public class WMS_Reception_Item : DocumentBase
+	{
+		public MemberElement<WMSReceptionsType> WMSReceptions;
+		public WMS_Reception_Item(XmlNode init) : base(init) { WMSReceptions = new MemberElement<WMSReceptionsType>(this, Named.Element("WMSReceptions"), n => new WMSReceptionsType(n)); }
+		public static WMS_Reception_Item LoadFromFile(string filename) { return new WMS_Reception_Item(XmlTreeOperations.LoadDocument(filename)); }
+		public static WMS_Reception_Item LoadFromString(string xmlstring) { return new WMS_Reception_Item(XmlTreeOperations.LoadXml(xmlstring)); }
+		public static WMS_Reception_Item CreateDocument() { return CreateDocument("UTF-8"); }
+		public static WMS_Reception_Item CreateDocument(string encoding) { return new WMS_Reception_Item(NewDocument(encoding)); }
+		// the generated classes of this schema name the type info WMS_Reception_Item.WMS_Reception_Item_TypeInfo, which inside
+		// this namespace now resolves through this class: it is the schema's WMS_Reception_Item_TypeInfo.
+		public class WMS_Reception_Item_TypeInfo : global::XmlV2Class.WMS_Reception_Item.WMS_Reception_Item_TypeInfo { }
+	}
+	public partial class WMSReceptionsType : TypeBase<WMSReceptionsType>
+	{
+		public WMSReceptionsType(XmlNode init) : base(init) { }
+		public MemberElement<Log> Log2 { get { return new MemberElement<Log>(this, Named.Element("Log"), n => new Log(n)); } }
+		public MemberElement<WMSReceptionHeader> WMSReception { get { return new MemberElement<WMSReceptionHeader>(this, Named.Element("WMSReception"), n => new WMSReceptionHeader(n)); } }
+	}
+	// a reception: its number, dates and customs data, the company and location receiving, its items and attached files
+	public partial class WMSReceptionHeader : TypeBase<WMSReceptionHeader>
+	{
+		public WMSReceptionHeader(XmlNode init) : base(init) { }
+		public MemberAttribute<string> WMSReceptionNumber { get { return new MemberAttribute<string>(this, Named.Attribute("WMSReceptionNumber")); } }
+		public MemberAttribute<Altova.Types.DateTime> Date { get { return new MemberAttribute<Altova.Types.DateTime>(this, Named.Attribute("Date")); } }
+		public MemberAttribute<string> CustomsBroker { get { return new MemberAttribute<string>(this, Named.Attribute("CustomsBroker")); } }
+		public MemberAttribute<string> ImportExportNumber { get { return new MemberAttribute<string>(this, Named.Attribute("ImportExportNumber")); } }
+		public MemberAttribute<Altova.Types.DateTime> PaymentDate { get { return new MemberAttribute<Altova.Types.DateTime>(this, Named.Attribute("PaymentDate")); } }
+		public MemberAttribute<string> Comments { get { return new MemberAttribute<string>(this, Named.Attribute("Comments")); } }
+		public MemberElement<Entity> Company { get { return new MemberElement<Entity>(this, Named.Element("Company"), n => new Entity(n)); } }
+		public MemberElement<CompanyLocation> ReceptionLocation { get { return new MemberElement<CompanyLocation>(this, Named.Element("ReceptionLocation"), n => new CompanyLocation(n)); } }
+		public MemberElement<WMSReceptionItemsType> Items { get { return new MemberElement<WMSReceptionItemsType>(this, Named.Element("Items"), n => new WMSReceptionItemsType(n)); } }
+		public MemberElement<global::XmlV2Class.WMS_Reception.AttachedDocument> File { get { return new MemberElement<global::XmlV2Class.WMS_Reception.AttachedDocument>(this, Named.Element("File"), n => new global::XmlV2Class.WMS_Reception.AttachedDocument(n)); } }
+	}
+	public partial class WMSReceptionItemsType : TypeBase<WMSReceptionItemsType>
+	{
+		public WMSReceptionItemsType(XmlNode init) : base(init) { }
+		public MemberElement<WMSReceptionItem> Item { get { return new MemberElement<WMSReceptionItem>(this, Named.Element("Item"), n => new WMSReceptionItem(n)); } }
+	}
+	partial class Entity
+	{
+		public MemberAttribute<string> CompanyNumber { get { return new MemberAttribute<string>(this, Named.Attribute("CompanyNumber")); } }
+		public MemberElement<SimpleElement<string>> Type2 { get { return new MemberElement<SimpleElement<string>>(this, Named.Element("Type"), n => new SimpleElement<string>(n)); } }
+	}
+	partial class CompanyLocation
+	{
+		public MemberElement<Entity> Company { get { return new MemberElement<Entity>(this, Named.Element("Company"), n => new Entity(n)); } }
+		public MemberElement<Location> Location2 { get { return new MemberElement<Location>(this, Named.Element("Location"), n => new Location(n)); } }
+	}
+	partial class Location
+	{
+		public MemberAttribute<string> LocationNumber { get { return new MemberAttribute<string>(this, Named.Attribute("LocationNumber")); } }
+		public MemberElement<SimpleElement<string>> Description2 { get { return new MemberElement<SimpleElement<string>>(this, Named.Element("Description"), n => new SimpleElement<string>(n)); } }
 	}
 }

@@ -27,6 +27,19 @@ namespace Dundas.Charting.WebControl
         public DataPoint(double x, double y) { XValue = x; YValues = new[] { y }; }
         public DataPoint(double x, string yValues) { XValue = x; YValues = Array.ConvertAll(yValues.Split(','), v => double.Parse(v, System.Globalization.CultureInfo.InvariantCulture)); }
         public string this[string name] { get => attributes.TryGetValue(name, out string v) ? v : null; set => attributes[name] = value; }
+        /// <summary>The custom attributes as "name=value, name=value" text; setting it adds or replaces the attributes named.</summary>
+        public string CustomAttributes
+        {
+            get => string.Join(", ", System.Linq.Enumerable.Select(attributes, a => a.Key + "=" + a.Value));
+            set
+            {
+                foreach (string pair in (value ?? "").Split(','))
+                {
+                    int eq = pair.IndexOf('=');
+                    if (eq > 0) attributes[pair.Substring(0, eq).Trim()] = pair.Substring(eq + 1).Trim();
+                }
+            }
+        }
         public double XValue { get; set; }
         public double[] YValues { get; set; } = new double[1];
         public string Label { get; set; }
@@ -148,8 +161,13 @@ namespace Dundas.Charting.WebControl
 
     public class ChartArea3DStyle { public bool Enable3D { get; set; } public int XAngle { get; set; } }
 
+    /// <summary>The cursor of a chart area's axis: whether the user may move it (and select a range).</summary>
+    public class Cursor { public bool UserEnabled { get; set; } public bool UserSelection { get; set; } }
+
     public class ChartArea : NamedElement
     {
+        public Cursor CursorX { get; } = new Cursor();
+        public Cursor CursorY { get; } = new Cursor();
         public Axis AxisX { get; } = new Axis();
         public Axis AxisY { get; } = new Axis();
         public Axis AxisY2 { get; } = new Axis();
@@ -186,6 +204,8 @@ namespace Dundas.Charting.WebControl
         public NamedList<ChartArea> ChartAreas { get; } = new NamedList<ChartArea>();
         public NamedList<Legend> Legends { get; } = new NamedList<Legend>();
         public NamedList<Title> Titles { get; } = new NamedList<Title>();
+        /// <summary>Whether the image may be zoomed and scrolled in the browser (no effect: the image is not rendered).</summary>
+        public bool AJAXZoomEnabled { get; set; }
         public event Action<Chart, CustomizeLegendEventArgs> CustomizeLegend;
         public event EventHandler<ChartPaintEventArgs> PrePaint;
     }
@@ -196,3 +216,6 @@ namespace Dundas.Charting.WebControl.PropertyGridInternal { internal class Names
 namespace Dundas.Charting.WebControl.Utilities { internal class NamespaceMarker { } }
 namespace Dundas.BubbleChart.WebControl { internal class NamespaceMarker { } }
 namespace DundasWebChart.WebControl { internal class NamespaceMarker { } }
+// Namespaces of the other web chart and gauge controls that pages import without using their types.
+namespace WebChart { internal class NamespaceMarker { } }
+namespace WebGauge { internal class NamespaceMarker { } }

@@ -45,3 +45,7 @@ namespace Obout.Ajax.UI.HTMLEditor.ToolbarButton
 {
     public class MethodButton : System.Web.UI.WebControls.Button { }
 }
+
+// Namespaces of the older obout assemblies (obout_*_NET) that pages import without using their types.
+namespace obout_ComboBox_NET { internal class NamespaceMarker { } }
+namespace obout_Ajax_UI.HTMLEditor { internal class NamespaceMarker { } }

@@ -88,10 +88,17 @@ namespace Obout.Grid
         public GridTemplate GetById(string id) => Find(t => t.ID == id);
     }
 
-    public class GridTemplateContainer : Control, INamingContainer, IDataItemContainer
+    /// <summary>The container of a template cell, seen by the template's controls (NamingContainer): the row's record by field.</summary>
+    public class TemplateContainer : Control, INamingContainer
+    {
+        public Hashtable DataItem { get; internal set; } = new Hashtable();
+    }
+
+    public class GridTemplateContainer : TemplateContainer, IDataItemContainer
     {
         public GridTemplateContainer(object dataItem, string value, int index) { DataItem = dataItem; Value = value; DataItemIndex = index; }
-        public object DataItem { get; private set; }
+        internal GridTemplateContainer(object dataItem, string value, int index, Hashtable record) : this(dataItem, value, index) { base.DataItem = record; }
+        public new object DataItem { get; private set; }
         public string Value { get; private set; }
         public int DataItemIndex { get; private set; }
         public int DisplayIndex => DataItemIndex;
@@ -115,6 +122,9 @@ namespace Obout.Grid
     }
 
     public class GridRowCollection : List<GridRow> { }
+
+    /// <summary>A grid nested in a master grid's row (master-detail); it behaves as a Grid.</summary>
+    public class DetailGrid : Grid { }
 
     public class GridClientSideEvents { public string OnClientSelect { get; set; } }
 
@@ -184,7 +194,7 @@ namespace Obout.Grid
                     GridTemplate tpl = Templates.Find(t => t.ID == col.TemplateSettings.TemplateId);
                     if (tpl?.Template != null)
                     {
-                        var container = new GridTemplateContainer(item, value, i);
+                        var container = new GridTemplateContainer(item, value, i, row.Values);
                         tpl.Template.InstantiateIn(container);
                         cell.Controls.Add(container);
                     }

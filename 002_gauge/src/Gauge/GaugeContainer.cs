@@ -53,6 +53,10 @@ namespace Dundas.Gauges.WebControl
 
         public InputValueCollection Values { get { return ch.Values; } }
 
+        public GaugeLabelCollection Labels { get { return ch.Labels; } }
+
+        public StateIndicatorCollection StateIndicators { get { return ch.StateIndicators; } }
+
         /// <summary>Saves, loads and resets the gauges (templates).</summary>
         [Browsable(false), DesignerSerializationVisibility(DesignerSerializationVisibility.Hidden)]
         public GaugeSerializer Serializer { get { return serializer; } }

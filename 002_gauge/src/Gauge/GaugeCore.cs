@@ -17,6 +17,8 @@ namespace Dundas.Gauges.WebControl
         private readonly LinearGaugeCollection linearGauges = new LinearGaugeCollection();
         private readonly NumericIndicatorCollection numericIndicators = new NumericIndicatorCollection();
         private readonly InputValueCollection values = new InputValueCollection();
+        private readonly GaugeLabelCollection labels = new GaugeLabelCollection();
+        private readonly StateIndicatorCollection stateIndicators = new StateIndicatorCollection();
         private DesignElement selected;
         private bool noSelection;
 
@@ -39,6 +41,10 @@ namespace Dundas.Gauges.WebControl
         public NumericIndicatorCollection NumericIndicators { get { return numericIndicators; } }
 
         public InputValueCollection Values { get { return values; } }
+
+        public GaugeLabelCollection Labels { get { return labels; } }
+
+        public StateIndicatorCollection StateIndicators { get { return stateIndicators; } }
 
         /// <summary>Selected design element.</summary>
         internal DesignElement a() { return selected; }
@@ -103,6 +109,8 @@ namespace Dundas.Gauges.WebControl
                 else DrawIndicator(g, (NumericIndicator)e, r);
                 if (e == selected && !noSelection) using (Pen p = new Pen(Color.Blue) { DashStyle = DashStyle.Dash }) g.DrawRectangle(p, r.X, r.Y, r.Width, r.Height);
             }
+            DrawStateIndicators(g);
+            DrawLabels(g);
             of = false;
         }
 
@@ -121,6 +129,7 @@ namespace Dundas.Gauges.WebControl
             PointF c = new PointF(dial.X + d / 2, dial.Y + d / 2);
             foreach (Pointer p in gauge.Pointers)
             {
+                if (!p.Visible) continue;
                 double angle = (gauge.StartAngle + gauge.SweepAngle * gauge.Fraction(ValueOf(p))) * Math.PI / 180;
                 PointF tip = new PointF(c.X + (float)Math.Cos(angle) * d * 0.4f, c.Y + (float)Math.Sin(angle) * d * 0.4f);
                 using (Pen pen = new Pen(p.FillColor, 3)) g.DrawLine(pen, c, tip);
@@ -140,9 +149,39 @@ namespace Dundas.Gauges.WebControl
             }
             foreach (Pointer p in gauge.Pointers)
             {
+                if (!p.Visible) continue;
                 float h = bar.Height * gauge.Fraction(ValueOf(p));
                 p.Bounds = new RectangleF(bar.X, bar.Bottom - h, bar.Width, h);
                 using (Brush b = new SolidBrush(p.FillColor)) g.FillRectangle(b, p.Bounds);
+            }
+        }
+
+        /// <summary>Labels at their Location, in percent of the image.</summary>
+        private void DrawLabels(Graphics g)
+        {
+            using (Font f = new Font(FontFamily.GenericSansSerif, 8))
+            {
+                foreach (GaugeLabel label in labels)
+                {
+                    if (!label.Visible || label.Text.Length == 0) continue;
+                    label.Bounds = new RectangleF(Width * label.Location.X / 100, Height * label.Location.Y / 100,
+                        Width * label.Size.Width / 100, Height * label.Size.Height / 100);
+                    g.DrawString(label.Text, f, Brushes.Black, label.Bounds);
+                }
+            }
+        }
+
+        /// <summary>State indicators as lamps along the right edge, in the colour of their current state.</summary>
+        private void DrawStateIndicators(Graphics g)
+        {
+            float d = Math.Min(Width, Height) / 8f, y = 4;
+            foreach (StateIndicator indicator in stateIndicators)
+            {
+                State state = indicator.Current();
+                indicator.Bounds = new RectangleF(Width - d - 4, y, d, d);
+                using (Brush b = new SolidBrush(state != null ? state.FillColor : Color.Gray)) g.FillEllipse(b, indicator.Bounds);
+                using (Pen pen = new Pen(state != null ? state.BorderColor : Color.Black)) g.DrawEllipse(pen, indicator.Bounds);
+                y += d + 4;
             }
         }
 

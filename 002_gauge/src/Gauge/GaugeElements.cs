@@ -58,6 +58,24 @@ namespace Dundas.Gauges.WebControl
     public class LinearGaugeCollection : ElementCollection<LinearGauge> { }
     public class NumericIndicatorCollection : ElementCollection<NumericIndicator> { }
     public class InputValueCollection : ElementCollection<InputValue> { }
+    public class LinearScaleCollection : ElementCollection<LinearScale> { }
+    public class GaugeLabelCollection : ElementCollection<GaugeLabel> { }
+    public class StateIndicatorCollection : ElementCollection<StateIndicator> { }
+    public class StateCollection : ElementCollection<State> { }
+
+    /// <summary>Position of an element, in percent of its parent (0..100).</summary>
+    public class GaugeLocation
+    {
+        public float X { get; set; }
+        public float Y { get; set; }
+    }
+
+    /// <summary>Size of an element, in percent of its parent (0..100).</summary>
+    public class GaugeSize
+    {
+        public float Width { get; set; } = 100;
+        public float Height { get; set; } = 100;
+    }
 
     /// <summary>A needle or marker showing a value on its gauge's scale.</summary>
     public class Pointer : DesignElement
@@ -71,6 +89,118 @@ namespace Dundas.Gauges.WebControl
 
         [DefaultValue(typeof(Color), "OrangeRed")]
         public Color FillColor { get; set; } = Color.OrangeRed;
+
+        /// <summary>Second colour of the fill; Empty fills with FillColor alone.</summary>
+        [DefaultValue(typeof(Color), "")]
+        public Color FillGradientEndColor { get; set; } = Color.Empty;
+
+        [DefaultValue(true)]
+        public bool Visible { get; set; } = true;
+
+        [DefaultValue("")]
+        public string ToolTip { get; set; } = "";
+    }
+
+    /// <summary>A pointer of a linear gauge: the same pointer, seen through the names the linear gauge gives it.</summary>
+    public class LinearPointer
+    {
+        private readonly Pointer pointer;
+
+        public LinearPointer(Pointer pointer)
+        {
+            this.pointer = pointer ?? new Pointer();
+        }
+
+        public static implicit operator LinearPointer(Pointer pointer)
+        {
+            return pointer == null ? null : new LinearPointer(pointer);
+        }
+
+        public string Name { get { return pointer.Name; } set { pointer.Name = value; } }
+        public double Value { get { return pointer.Value; } set { pointer.Value = value; } }
+        public Color FillColor { get { return pointer.FillColor; } set { pointer.FillColor = value; } }
+        public Color FillGradientEndColor { get { return pointer.FillGradientEndColor; } set { pointer.FillGradientEndColor = value; } }
+        public bool Visible { get { return pointer.Visible; } set { pointer.Visible = value; } }
+        public string ToolTip { get { return pointer.ToolTip; } set { pointer.ToolTip = value; } }
+    }
+
+    /// <summary>The scale of a linear gauge: its range, margins (percent of the gauge) and the colours of its bar.</summary>
+    public class LinearScale : DesignElement
+    {
+        [DefaultValue(0.0)]
+        public double Minimum { get; set; }
+
+        [DefaultValue(100.0)]
+        public double Maximum { get; set; } = 100;
+
+        [DefaultValue(10f)]
+        public float StartMargin { get; set; } = 10;
+
+        [DefaultValue(10f)]
+        public float EndMargin { get; set; } = 10;
+
+        [DefaultValue(typeof(Color), "Gainsboro")]
+        public Color FillColor { get; set; } = Color.Gainsboro;
+
+        [DefaultValue(typeof(Color), "")]
+        public Color FillGradientEndColor { get; set; } = Color.Empty;
+    }
+
+    /// <summary>A text of the container, at Location (percent of the container).</summary>
+    public class GaugeLabel : DesignElement
+    {
+        private readonly GaugeLocation location = new GaugeLocation();
+        private readonly GaugeSize size = new GaugeSize { Width = 20, Height = 10 };
+
+        [DefaultValue("")]
+        public string Text { get; set; } = "";
+
+        [DefaultValue(true)]
+        public bool Visible { get; set; } = true;
+
+        public GaugeLocation Location { get { return location; } }
+
+        public GaugeSize Size { get { return size; } }
+    }
+
+    /// <summary>A value range of a state indicator and the colours it shows in.</summary>
+    public class State : DesignElement
+    {
+        [DefaultValue(0.0)]
+        public double StartValue { get; set; }
+
+        [DefaultValue(0.0)]
+        public double EndValue { get; set; }
+
+        [DefaultValue(typeof(Color), "Lime")]
+        public Color FillColor { get; set; } = Color.Lime;
+
+        [DefaultValue(typeof(Color), "")]
+        public Color FillGradientEndColor { get; set; } = Color.Empty;
+
+        [DefaultValue(typeof(Color), "Black")]
+        public Color BorderColor { get; set; } = Color.Black;
+    }
+
+    /// <summary>A lamp showing the state whose range holds Value.</summary>
+    public class StateIndicator : DesignElement
+    {
+        private readonly StateCollection states = new StateCollection();
+
+        [DefaultValue(0.0)]
+        public double Value { get; set; }
+
+        [DefaultValue("")]
+        public string ToolTip { get; set; } = "";
+
+        public StateCollection States { get { return states; } }
+
+        /// <summary>The first state whose range holds Value, or null.</summary>
+        internal State Current()
+        {
+            foreach (State s in states) if (Value >= s.StartValue && Value <= s.EndValue) return s;
+            return null;
+        }
     }
 
     /// <summary>A coloured band of the scale between two values.</summary>
@@ -131,6 +261,13 @@ namespace Dundas.Gauges.WebControl
     /// <summary>Bar gauge: the scale runs from bottom to top.</summary>
     public class LinearGauge : GaugeBase
     {
+        private readonly LinearScaleCollection scales = new LinearScaleCollection();
+        private readonly GaugeSize size = new GaugeSize();
+
+        public LinearScaleCollection Scales { get { return scales; } }
+
+        /// <summary>Size of the gauge, in percent of the container.</summary>
+        public GaugeSize Size { get { return size; } }
     }
 
     /// <summary>Digital read-out of a value.</summary>

@@ -14,7 +14,7 @@ namespace SupplyTrack.Objects
         public string IntegrationNumber { get; set; }
         public string TransactionNumber { get; set; }
         public string ManualTransactionNumber { get; set; }
-        public int? IdRFCFirma { get; set; }
+        public int IdRFCFirma { get; set; }
         public string TransporteID { get; set; }
         public string CAAT { get; set; }
         public string FastID { get; set; }
@@ -28,9 +28,9 @@ namespace SupplyTrack.Objects
         public int? IdStatusML { get; set; }
         public int? IdStatusSAT { get; set; }
         public int? IdLastErrorMessageSAT { get; set; }
-        public int? IdPatent { get; set; }
-        public int? IdCustoms { get; set; }
-        public int? IdSection { get; set; }
+        public int IdPatent { get; set; }
+        public int IdCustoms { get; set; }
+        public int IdSection { get; set; }
         public int? IdCarrier { get; set; }
         public int? IdTransportType { get; set; }
         public int? IdAduana { get; set; }
@@ -40,7 +40,7 @@ namespace SupplyTrack.Objects
         public string UserDeletedIN { get; set; }
         public DateTime? FechaEmision { get; set; }
         public DateTime? FechaModulacion { get; set; }
-        public DateTime? CreatedDateML { get; set; }
+        public DateTime CreatedDateML { get; set; }
         public DateTime? ModifiedDateML { get; set; }
         public DateTime? ReceptionDateSAT { get; set; }
         public DateTime? ModifiedDateSAT { get; set; }

@@ -216,7 +216,7 @@ namespace SupplyTrack.Objects
         public int IdPrepedimento { get; set; }
         public int IdPatente { get; set; }
         public int IdAgenteAduanal { get; set; }
-        public bool IsDefault { get; set; }
+        public bool? IsDefault { get; set; }
         public string Culture { get; set; }
         /// <summary>The bank account of the pre-pedimento and its bank (rows of SelectCuentaBancariaByIdPedimento).</summary>
         public int IdCuenta { get; set; }

@@ -69,7 +69,7 @@ namespace SupplyTrack.Objects
         public int? IdMethodOfValuationDefault { get; set; }
         public int IdIntervalContributionsReport { get; set; }
         public int IdIntervalOriginalContributionsreport { get; set; }
-        public bool AttachmentFileInvoice { get; set; }
+        public string AttachmentFileInvoice { get; set; }
         public string Action { get; set; }
         public string ExporterNameShipment { get; set; }
         public string Module { get; set; }
@@ -93,7 +93,7 @@ namespace SupplyTrack.Objects
         public bool GenerarAvisosConsolidado { get; set; }
         public bool GenerarHojaCalculo { get; set; }
         public bool GenerarManifestacionValor { get; set; }
-        public decimal PackagePercentWeight { get; set; }
+        public double PackagePercentWeight { get; set; }
         public decimal AuditTolerance { get; set; }
         public bool SkipDefaultHTSPlant { get; set; }
         public bool MerchandiseInOrder { get; set; }
@@ -116,7 +116,7 @@ namespace SupplyTrack.Objects
         public string EMailXMLBodyDefaultRBS { get; set; }
         public string EMailsXMLDefaultRBS { get; set; }
         public int IdDocumentaryAudit { get; set; }
-        public bool DocumentAudit { get; set; }
+        public string DocumentAudit { get; set; }
         public bool? GenerateConsumption { get; set; }
         public int IdDefaultPortEntryCodeImp { get; set; }
         public int IdDefaultPortEntryCodeExp { get; set; }
@@ -169,17 +169,17 @@ namespace SupplyTrack.Objects
         public bool AttachCOVEAcknowledgment { get; set; }
         public bool DeleteCOVEAcknowledgment { get; set; }
         public bool AttachCOVEInfo { get; set; }
-        public int DestinationOrigin { get; set; }
+        public int? DestinationOrigin { get; set; }
         public int BrimelorAuditTolerance { get; set; }
-        public string MaxContainersNumber { get; set; }
-        public string MaxSealsNumber { get; set; }
+        public int MaxContainersNumber { get; set; }
+        public int MaxSealsNumber { get; set; }
         public string WSAgenciaAduanal { get; set; }
         public string FTP_URL_UploadRecordKeeping { get; set; }
         public string FTPUserRecordKeeping { get; set; }
         public string FTPPasswordRecordKeeping { get; set; }
         public int FTPUserRecordKeepingProtocol { get; set; }
         public bool AutomaticallyLinkCreatedParts { get; set; }
-        public string MaxAttemptCountGenerateConsumption { get; set; }
+        public int MaxAttemptCountGenerateConsumption { get; set; }
         public bool VarianceGeneratesConsumption { get; set; }
         public string DefDocsNotPOE { get; set; }
         public bool ShowMessageOrderReport { get; set; }
@@ -241,9 +241,9 @@ namespace SupplyTrack.Objects
         public bool CreateWSSalesInvoiceOpen { get; set; }
         public bool UpdateSaleInvoiceItem { get; set; }
         public bool ShowDialogFolios { get; set; }
-        public string UbicacionDefaultCrossDock { get; set; }
-        public bool CrossDockCustomer { get; set; }
-        public string EventCancellationTime { get; set; }
+        public int UbicacionDefaultCrossDock { get; set; }
+        public int CrossDockCustomer { get; set; }
+        public int? EventCancellationTime { get; set; }
         public bool ValidationPICustomBrokerLocation { get; set; }
         public bool ShowDialogtoUpdateHTSCodePurchase { get; set; }
         public bool CreateAutoPurchaseInvoiceClosed { get; set; }
@@ -277,13 +277,13 @@ namespace SupplyTrack.Objects
         public bool GroupPedimentoItems { get; set; }
         public bool IncludePartDescriptionToGroup { get; set; }
         public bool LoadDefaultLocationImportExportForm { get; set; }
-        public string ComentarioIdentificadoresXPedimento { get; set; }
+        public int ComentarioIdentificadoresXPedimento { get; set; }
         public bool ActivateTheGroupButton { get; set; }
         public bool IsPECEactive { get; set; }
         public string AANotPaymentFile { get; set; }
         public bool AttachDigitalAcknowledgment { get; set; }
         public int CustomFormCurrency { get; set; }
-        public decimal CustomFormCurrencyFactor { get; set; }
+        public double CustomFormCurrencyFactor { get; set; }
         public bool ChangeOriginCountry { get; set; }
         public bool ChangeValorationMethod { get; set; }
         public bool ShowPaymentRequisition { get; set; }
@@ -309,7 +309,7 @@ namespace SupplyTrack.Objects
         public string Token_OPTIMA { get; set; }
         public string EntityCarriers { get; set; }
         public string MultiLocationPrefix { get; set; }
-        public string MaxPedimentoRefLenght { get; set; }
+        public int MaxPedimentoRefLenght { get; set; }
         public string CustomBrokerWebService { get; set; }
         public string CustomBrokerWebServiceRemesa { get; set; }
         public string CustomBrokerWebServiceStatusPedimento { get; set; }
@@ -328,7 +328,7 @@ namespace SupplyTrack.Objects
         public string FTPUpdateHTSDirectory { get; set; }
         public string NumeroParteNoCodificada { get; set; }
         public string HTSWebServiceCountry { get; set; }
-        public bool FTPUpdateHTSDPort { get; set; }
+        public int? FTPUpdateHTSDPort { get; set; }
         public bool BOMAcceptModels { get; set; }
         public string DefaultModelScrap { get; set; }
         public bool GenerateConsumptionForRawMaterial { get; set; }
@@ -350,7 +350,7 @@ namespace SupplyTrack.Objects
         public string WeightMeasureUnitsTons { get; set; }
         public bool AutomaticEventTriggerEnabled { get; set; }
         public int IdEntityAutomaticEventTrigger { get; set; }
-        public bool UserAutomaticEventTrigger { get; set; }
+        public string UserAutomaticEventTrigger { get; set; }
         public bool PORequiredPOSent { get; set; }
         public bool AcceptRepeatInCurrentBom { get; set; }
         public bool ConsiderProcurementType { get; set; }
@@ -362,9 +362,9 @@ namespace SupplyTrack.Objects
         public string FTPCertificateOfOriginPass { get; set; }
         public int FTPCertificateOfOriginProtocol { get; set; }
         public string FTPCertificateOfOriginDirectory { get; set; }
-        public string FTPCertificateOfOriginPort { get; set; }
-        public string LongitudItemOrden { get; set; }
-        public string IncrementoItemOrden { get; set; }
+        public int? FTPCertificateOfOriginPort { get; set; }
+        public int LongitudItemOrden { get; set; }
+        public int IncrementoItemOrden { get; set; }
         public bool EditOrder { get; set; }
         public bool ClosedOrderAsSpotBuy { get; set; }
         public bool UsingCostCenterWS { get; set; }

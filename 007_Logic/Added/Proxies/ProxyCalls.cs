@@ -106,6 +106,17 @@ namespace SupplyTrack.WSConsultMessagesForMLD
         [DataMember] public MenuMLDItem[] OptionsMLD;
     }
 
+    /// <summary>An answer to a message (MessageChildren control): its id, text, sender and the entries of its menu and options.</summary>
+    [DataContract(Namespace = "http://tempuri.org/")]
+    public class ChildMsg
+    {
+        [DataMember] public int MessageID;
+        [DataMember] public string Text;
+        [DataMember] public string SenderEmail;
+        [DataMember] public MenuMLDItem[] MenuMLDChild;
+        [DataMember] public MenuMLDItem[] OptionsMLDChild;
+    }
+
     /// <summary>An entry of a message's menu: its text and the script it runs.</summary>
     [DataContract(Namespace = "http://tempuri.org/")]
     public class MenuMLDItem

@@ -77,7 +77,7 @@ namespace SupplyTrack.Objects
         [XmlAttribute] public int NoErrCin;
         [XmlAttribute] public string NoDePedimento;
         [XmlAttribute] public int NoDeLinea;
-        [XmlAttribute] public int NoDeCampo;
+        [XmlAttribute] public string NoDeCampo;
         [XmlText] public string Value;
     }
 

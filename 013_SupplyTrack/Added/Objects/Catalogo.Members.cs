@@ -6,6 +6,13 @@ namespace SupplyTrack.Objects
 {
     public partial class Catalogo
     {
-        public static string Dominios { get; set; }
+        // domains (IdDominio) PackageSettingsBLL names: 15 units of measure, 67 unit-of-measure types (the domain
+        // searched before SelectCatalogTypeMeasureUnit), 60 package use types (Catalogos.aspx?IdDominio=60 "OpenWindowUse").
+        public enum Dominios
+        {
+            UnidadesCapacidad = 15,
+            TipoUnidadesCapacidad = 67,
+            UsoEmpaque = 60
+        }
     }
 }

@@ -184,7 +184,7 @@ namespace SupplyTrack.Objects
         public string PUM { get; set; }
         public string CUM { get; set; }
         public decimal RestanteUMC { get; set; }
-        public string FactorConversion { get; set; }
+        public decimal FactorConversion { get; set; }
         public string Adenda { get; set; }
         public int IdProveedor { get; set; } = -1;
         public int ItemRange { get; set; }

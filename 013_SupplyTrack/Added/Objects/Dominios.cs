@@ -7,13 +7,12 @@ namespace SupplyTrack.Objects
     [Serializable]
     public class Dominios
     {
-        public string IncoTerms { get; set; }
-        public static string Otros { get; set; }
+        // nested domain groups OrdenCompraBLL (src/SupplyTrackCSharp2010) names: incoterms 8 (//Incoterm), units of measure 15
+        public enum Otros { IncoTerms = 8 }
         public const int Pais = 1; // countries (IdDominio = 1 //Pais)
-        public static string SupplyTrackDomains { get; set; }
+        public enum SupplyTrackDomains { Um = 15 }
         public const int Tipo_de_Empaque = 27; // package types (ddlTipoEmpaque of PortEntryDetail)
         public const int TipoEntidadTransporte = 3; // transport types (IdDominio = 3 with the TransportType setting, DocumentoTransporteBLL; ddlTransportType of ReporteVolumetricoFilter)
-        public string Um { get; set; }
         public const int Unidad_de_Medida = 15; // units of measure
         public static string WMSSTATUSREC { get; set; }
     }

@@ -28,7 +28,7 @@ namespace SupplyTrack.Objects
         public SupplyTrack.Objects.MaterialStructureActual PreviousMaterialStructureActual { get; set; }
         public decimal RequiredQty { get; set; }
         public string REV { get; set; }
-        public string SalesOrderItem { get; set; }
+        public int SalesOrderItem { get; set; }
         public string SalesOrderNumber { get; set; }
         public decimal Scrap { get; set; }
         public DateTime? StartDate { get; set; }

@@ -10,7 +10,7 @@ namespace SupplyTrack.Objects
         public bool Active { get; set; }
         public decimal AirWeight { get; set; }
         public decimal Capacity { get; set; }
-        public DateTime EndDate { get; set; }
+        public DateTime? EndDate { get; set; }
         public decimal GrossWeight { get; set; }
         public decimal Height { get; set; }
         public int IdCustomer { get; set; } = -1;

@@ -7,7 +7,7 @@ namespace SupplyTrack.Objects
     [Serializable]
     public class YMSLocationFinder
     {
-        public string CanReceive { get; set; }
+        public bool? CanReceive { get; set; }
         public string ERPCode { get; set; }
         public int IdLocation { get; set; } = -1;
         public int IdYMSLocationP { get; set; } = -1;

@@ -12,7 +12,7 @@ using System.Reflection;
 
 namespace SupplyTrack.BLL
 {
-    public class LogActionBLL : GenericBLL<LogAction, LogActionDAL, int, LogActionFinder>
+    public partial class LogActionBLL : GenericBLL<LogAction, LogActionDAL, int, LogActionFinder>
     {
         public LogActionBLL(LoginInfo info) : base(info) { }
 

@@ -10,6 +10,7 @@ using SupplyTrack.Objects;
 using System.Xml.XPath;
 using XmlV2Class.Transport_Document;
 using TransportDocument = XmlV2Class.Transport_Document.TransportDocument;
+using TransportDocumentContainer = XmlV2Class.Transport_Document.TransportDocumentContainer;
 using eHub.Common;
 using eHub.Entities;
 using IBatisNet.DataMapper;

@@ -14,6 +14,7 @@ using Brimelor.Shared;
 using System.ServiceModel;
 using Brimelor.Shared.Contracts;
 using XmlV2Class;
+using Transport_Document = XmlV2Class.Transport_Document;
 using SupplyTrack.Exceptions;
 using SupplyTrack.Resources;
 using System.Xml.Xsl;

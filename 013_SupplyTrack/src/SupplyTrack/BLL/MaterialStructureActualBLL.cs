@@ -586,7 +586,7 @@ namespace SupplyTrack.BLL
                 newMaterialStructure.DateEnd.Value = Altova.Types.DateTime.Parse(objMaterialStructureActual.EndDate.Value.ToString("s"));
             }
 
-            MeasureUnit temp = newMaterialStructure.UOM.Append();
+            XmlV2Class.MaterialStructureActual.MeasureUnit temp = newMaterialStructure.UOM.Append();
             temp.Name.Value = objMaterialStructureActual.UOMName;
             temp.Type2.Value = objMaterialStructureActual.UOMType;
 

@@ -34,6 +34,10 @@ namespace SupplyTrack.WSNotificationsEngine {
         /// <remarks/>
         [System.Runtime.Serialization.EnumMemberAttribute()]
         Low,
+    
+        /// <remarks>Medium priority: sent as Normal.</remarks>
+        Medium = Normal,
+        medium = Normal,
     }
     
     /// <remarks/>
@@ -56,5 +60,9 @@ namespace SupplyTrack.WSNotificationsEngine {
         /// <remarks/>
         [System.Runtime.Serialization.EnumMemberAttribute()]
         Low,
+    
+        /// <remarks>Normal importance: sent as Medium.</remarks>
+        Normal = Medium,
+        normal = Medium,
     }
 }

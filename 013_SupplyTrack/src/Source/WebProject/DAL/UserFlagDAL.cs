@@ -4,6 +4,7 @@ using SupplyTrack.Objects;
 
 namespace SupplyTrack.DAL
 {
+    using UserFlag = SupplyTrack.Objects.UserFlag;
     public class UserFlagDAL : GenericDAL<UserFlag, int, UserFlagFinder>
     {
         public UserFlagDAL()

@@ -8,6 +8,9 @@ using SupplyTrack.Exceptions;
 using SupplyTrack.Objects;
 using System.Linq;
 using XmlV2Class.WMS_Reception_Item;
+using WMSReceptionsType = XmlV2Class.WMS_Reception_Item.WMSReceptionsType;
+using WMSReceptionHeader = XmlV2Class.WMS_Reception_Item.WMSReceptionHeader;
+using Purchase_Order_Item_Reference = XmlV2Class.WMS_Reception_Item.Purchase_Order_Item_Reference;
 
 namespace SupplyTrack.BLL
 {

@@ -7,7 +7,9 @@ namespace SupplyTrack.Attrs
     {
         Unknown = 0,
         PurchaseOrder = 1,
-        SalesOrder = 2
+        SalesOrder = 2,
+        ComprasMenu = PurchaseOrder,
+        VentasMenu = SalesOrder,
     }
 
     public enum UnitTestDevelopmentStatusEnum

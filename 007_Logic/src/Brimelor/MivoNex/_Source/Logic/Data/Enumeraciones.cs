@@ -52,6 +52,8 @@ namespace SupplyTrack.Enums
     {
         Unknow = -9999,
         TimeOutExpired = -2,
+        SqlServerTimeout = TimeOutExpired,
+        Timeout = TimeOutExpired,
     }
 
     public enum EnumPedimentoStatus
@@ -75,7 +77,11 @@ namespace SupplyTrack.Enums
         RemesaPendingToSendToCBS = 2,
         NotAvailableRemesaDetails = 3,
         ErrorWhileSendingStatutsToCBS = 4,
-        FailedBecauseRemesasPending, UnexpectedError, FailedBecauseNecessaryDetailsForRemesaNotFound
+        FailedBecauseRemesasPending, UnexpectedError, FailedBecauseNecessaryDetailsForRemesaNotFound,
+        ConfirmApertura,
+        SinDetalles = FailedBecauseNecessaryDetailsForRemesaNotFound,
+        SinEnviar = FailedBecauseRemesasPending,
+        Cerrado = OK,
     }
 
 
