@@ -1278,7 +1278,7 @@ namespace SupplyTrack.Objects
 			{
 
 				case 'M':
-					BuildDataForNotifPost.Importance = WSNotificationsEngine.ImportanceEnum.Medium;
+					BuildDataForNotifPost.Importance = WSNotificationsEngine.ImportanceEnum.Normal;
 					break;
 
 				case 'U':
