@@ -1107,11 +1107,11 @@ namespace XmlV2Class.Prepedimento
 	partial class PurchaseInvoiceItemType
 	{
 		public MemberElement<MeasureUnit> CUM { get { return new MemberElement<MeasureUnit>(this, T.binder.Members[T._altova_mi_altova_PurchaseInvoiceItemType_altova_CUM], n => new MeasureUnit(n)); } }
-		public MemberAttribute<string> CUMQuantity { get { return new MemberAttribute<string>(this, T.binder.Members[T._altova_mi_altova_PurchaseInvoiceItemType_altova_CUMQuantity]); } }
+		public MemberAttribute<decimal> CUMQuantity { get { return new MemberAttribute<decimal>(this, T.binder.Members[T._altova_mi_altova_PurchaseInvoiceItemType_altova_CUMQuantity]); } }
 		public MemberAttribute<string> InvoiceNumber { get { return new MemberAttribute<string>(this, T.binder.Members[T._altova_mi_altova_PurchaseInvoiceItemType_altova_InvoiceNumber]); } }
 		public MemberAttribute<string> Item { get { return new MemberAttribute<string>(this, T.binder.Members[T._altova_mi_altova_PurchaseInvoiceItemType_altova_Item]); } }
 		public MemberElement<MeasureUnit> PUM { get { return new MemberElement<MeasureUnit>(this, T.binder.Members[T._altova_mi_altova_PurchaseInvoiceItemType_altova_PUM], n => new MeasureUnit(n)); } }
-		public MemberAttribute<string> PUMQuantity { get { return new MemberAttribute<string>(this, T.binder.Members[T._altova_mi_altova_PurchaseInvoiceItemType_altova_PUMQuantity]); } }
+		public MemberAttribute<decimal> PUMQuantity { get { return new MemberAttribute<decimal>(this, T.binder.Members[T._altova_mi_altova_PurchaseInvoiceItemType_altova_PUMQuantity]); } }
 		public MemberElement<PartModel> PartModel2 { get { return new MemberElement<PartModel>(this, T.binder.Members[T._altova_mi_altova_PurchaseInvoiceItemType_altova_PartModel2], n => new PartModel(n)); } }
 		public MemberElement<PedimentoInvoiceDetail> PurchaseInvoiceItemDetail { get { return new MemberElement<PedimentoInvoiceDetail>(this, T.binder.Members[T._altova_mi_altova_PurchaseInvoiceItemType_altova_PurchaseInvoiceItemDetail], n => new PedimentoInvoiceDetail(n)); } }
 		public MemberAttribute<decimal> UnitaryPrice { get { return new MemberAttribute<decimal>(this, T.binder.Members[T._altova_mi_altova_PurchaseInvoiceItemType_altova_UnitaryPrice]); } }
@@ -1168,11 +1168,11 @@ namespace XmlV2Class.Prepedimento
 	partial class SalesInvoiceItemType
 	{
 		public MemberElement<MeasureUnit> CUM { get { return new MemberElement<MeasureUnit>(this, T.binder.Members[T._altova_mi_altova_SalesInvoiceItemType_altova_CUM], n => new MeasureUnit(n)); } }
-		public MemberAttribute<string> CUMQuantity { get { return new MemberAttribute<string>(this, T.binder.Members[T._altova_mi_altova_SalesInvoiceItemType_altova_CUMQuantity]); } }
+		public MemberAttribute<decimal> CUMQuantity { get { return new MemberAttribute<decimal>(this, T.binder.Members[T._altova_mi_altova_SalesInvoiceItemType_altova_CUMQuantity]); } }
 		public MemberAttribute<string> InvoiceNumber { get { return new MemberAttribute<string>(this, T.binder.Members[T._altova_mi_altova_SalesInvoiceItemType_altova_InvoiceNumber]); } }
 		public MemberAttribute<string> Item { get { return new MemberAttribute<string>(this, T.binder.Members[T._altova_mi_altova_SalesInvoiceItemType_altova_Item]); } }
 		public MemberElement<MeasureUnit> PUM { get { return new MemberElement<MeasureUnit>(this, T.binder.Members[T._altova_mi_altova_SalesInvoiceItemType_altova_PUM], n => new MeasureUnit(n)); } }
-		public MemberAttribute<string> PUMQuantity { get { return new MemberAttribute<string>(this, T.binder.Members[T._altova_mi_altova_SalesInvoiceItemType_altova_PUMQuantity]); } }
+		public MemberAttribute<decimal> PUMQuantity { get { return new MemberAttribute<decimal>(this, T.binder.Members[T._altova_mi_altova_SalesInvoiceItemType_altova_PUMQuantity]); } }
 		public MemberElement<PartModel> PartModel2 { get { return new MemberElement<PartModel>(this, T.binder.Members[T._altova_mi_altova_SalesInvoiceItemType_altova_PartModel2], n => new PartModel(n)); } }
 		public MemberElement<PedimentoInvoiceDetail> SalesInvoiceItemDetail { get { return new MemberElement<PedimentoInvoiceDetail>(this, T.binder.Members[T._altova_mi_altova_SalesInvoiceItemType_altova_SalesInvoiceItemDetail], n => new PedimentoInvoiceDetail(n)); } }
 		public MemberAttribute<decimal> UnitaryPrice { get { return new MemberAttribute<decimal>(this, T.binder.Members[T._altova_mi_altova_SalesInvoiceItemType_altova_UnitaryPrice]); } }
@@ -1341,7 +1341,7 @@ namespace XmlV2Class.Purchase_Order
 	}
 	partial class PartBySupplier
 	{
-		public MemberElement<SimpleElement<string>> AssignedPercentage { get { return new MemberElement<SimpleElement<string>>(this, T.binder.Members[T._altova_mi_altova_PartBySupplier_altova_AssignedPercentage], n => new SimpleElement<string>(n)); } }
+		public MemberElement<SimpleElement<decimal>> AssignedPercentage { get { return new MemberElement<SimpleElement<decimal>>(this, T.binder.Members[T._altova_mi_altova_PartBySupplier_altova_AssignedPercentage], n => new SimpleElement<decimal>(n)); } }
 		public MemberElement<SimpleElement<string>> CompanyNumber { get { return new MemberElement<SimpleElement<string>>(this, T.binder.Members[T._altova_mi_altova_PartBySupplier_altova_CompanyNumber], n => new SimpleElement<string>(n)); } }
 		public MemberElement<SimpleElement<string>> CompanyPartNumber { get { return new MemberElement<SimpleElement<string>>(this, T.binder.Members[T._altova_mi_altova_PartBySupplier_altova_CompanyPartNumber], n => new SimpleElement<string>(n)); } }
 		public MemberElement<SimpleElement<decimal>> DedicatedTime { get { return new MemberElement<SimpleElement<decimal>>(this, T.binder.Members[T._altova_mi_altova_PartBySupplier_altova_DedicatedTime], n => new SimpleElement<decimal>(n)); } }
@@ -1615,7 +1615,7 @@ namespace XmlV2Class.Release_Order
 		public MemberElement<CustomerLocation> CustomerLocation { get { return new MemberElement<CustomerLocation>(this, T.binder.Members[T._altova_mi_altova_ReleaseOrderHeader_altova_CustomerLocation], n => new CustomerLocation(n)); } }
 		public MemberElement<SimpleElement<Altova.Types.DateTime>> Date { get { return new MemberElement<SimpleElement<Altova.Types.DateTime>>(this, T.binder.Members[T._altova_mi_altova_ReleaseOrderHeader_altova_Date], n => new SimpleElement<Altova.Types.DateTime>(n)); } }
 		public MemberElement<DestinationLocation> DestinationLocation { get { return new MemberElement<DestinationLocation>(this, T.binder.Members[T._altova_mi_altova_ReleaseOrderHeader_altova_DestinationLocation], n => new DestinationLocation(n)); } }
-		public MemberElement<Events> Events { get { return new MemberElement<Events>(this, T.binder.Members[T._altova_mi_altova_ReleaseOrderHeader_altova_Events], n => new Events(n)); } }
+		public MemberElement<EventsType> Events { get { return new MemberElement<EventsType>(this, T.binder.Members[T._altova_mi_altova_ReleaseOrderHeader_altova_Events], n => new EventsType(n)); } }
 		public MemberElement<SimpleElement<Altova.Types.DateTime>> MaximumDateSchedule { get { return new MemberElement<SimpleElement<Altova.Types.DateTime>>(this, T.binder.Members[T._altova_mi_altova_ReleaseOrderHeader_altova_MaximumDateSchedule], n => new SimpleElement<Altova.Types.DateTime>(n)); } }
 		public MemberElement<Purchase_Order_Item_Reference> OrderItem { get { return new MemberElement<Purchase_Order_Item_Reference>(this, T.binder.Members[T._altova_mi_altova_ReleaseOrderHeader_altova_OrderItem], n => new Purchase_Order_Item_Reference(n)); } }
 		public MemberElement<OriginLocation> OriginLocation { get { return new MemberElement<OriginLocation>(this, T.binder.Members[T._altova_mi_altova_ReleaseOrderHeader_altova_OriginLocation], n => new OriginLocation(n)); } }
@@ -1692,6 +1692,12 @@ namespace XmlV2Class.Release_Order
 		public DestinationLocation(XmlNode init) : base(init) { }
 		public MemberElement<CompanyType> Company { get { return new MemberElement<CompanyType>(this, T.binder.Members[T._altova_mi_altova_DestinationLocation_altova_Company], n => new CompanyType(n)); } }
 		public MemberElement<Location> Location2 { get { return new MemberElement<Location>(this, T.binder.Members[T._altova_mi_altova_DestinationLocation_altova_Location2], n => new Location(n)); } }
+	}
+	public partial class EventsType : TypeBase<EventsType>
+	{
+		public EventsType(XmlNode init) : base(init) { }
+		public MemberElement<XmlV2Class.Purchase_Order.Release_Item> Event2 { get { return new MemberElement<XmlV2Class.Purchase_Order.Release_Item>(this, T.binder.Members[T._altova_mi_altova_EventsType_altova_Event2], n => new XmlV2Class.Purchase_Order.Release_Item(n)); } }
+		public MemberElement<Log> Log2 { get { return new MemberElement<Log>(this, T.binder.Members[T._altova_mi_altova_EventsType_altova_Log2], n => new Log(n)); } }
 	}
 	public partial class Events : TypeBase<Events>
 	{
@@ -2050,7 +2056,7 @@ namespace XmlV2Class.Service
 	{
 		public CompanyType(XmlNode init) : base(init) { }
 		public MemberAttribute<string> CompanyNumber { get { return new MemberAttribute<string>(this, Named.Attribute("CompanyNumber")); } }
-		public MemberElement<Service2> Service3 { get { return new MemberElement<Service2>(this, Named.Element("Service"), n => new Service2(n)); } }
+		public MemberElement<Service> Service3 { get { return new MemberElement<Service>(this, Named.Element("Service"), n => new Service(n)); } }
 	}
 	public partial class Service : TypeBase<Service>
 	{
@@ -2661,7 +2667,7 @@ namespace XmlV2Class.Yard_Reception
 	public partial class YardLocation : TypeBase<YardLocation>
 	{
 		public YardLocation(XmlNode init) : base(init) { }
-		public MemberAttribute<string> CanReceive { get { return new MemberAttribute<string>(this, T.binder.Members[T._altova_mi_altova_YardLocation_altova_CanReceive]); } }
+		public MemberAttribute<bool> CanReceive { get { return new MemberAttribute<bool>(this, T.binder.Members[T._altova_mi_altova_YardLocation_altova_CanReceive]); } }
 		public MemberAttribute<string> Code { get { return new MemberAttribute<string>(this, T.binder.Members[T._altova_mi_altova_YardLocation_altova_Code]); } }
 		public MemberElement<SimpleElement<string>> Description2 { get { return new MemberElement<SimpleElement<string>>(this, T.binder.Members[T._altova_mi_altova_YardLocation_altova_Description2], n => new SimpleElement<string>(n)); } }
 		public MemberAttribute<string> ERPCode { get { return new MemberAttribute<string>(this, T.binder.Members[T._altova_mi_altova_YardLocation_altova_ERPCode]); } }
@@ -2687,7 +2693,7 @@ namespace XmlV2Class.Yard_Reception
 }
 namespace XmlV2Class.GenericLayout
 {
-	public class GenericLayout2 : DocumentBase
+	public partial class GenericLayout2 : DocumentBase
 	{
 		public GenericLayout2(XmlNode init) : base(init) { }
 		public static GenericLayout2 LoadFromFile(string filename) { return new GenericLayout2(XmlTreeOperations.LoadDocument(filename)); }

@@ -2,13 +2,14 @@
 // classes of 015 written by hand (the generated ones carry a nested MemberElement_X / MemberAttribute_X class per member).
 using System;
 using System.Collections;
+using System.Collections.Generic;
 using System.Xml;
 using Altova.TypeInfo;
 
 namespace Altova.Xml
 {
-	// The element children that one member names, each wrapped as T.
-	public class MemberElement<T> : IEnumerable where T : TypeBase
+	// The element children that one member names, each wrapped as T (enumerated typed: foreach (var x in member) gets T).
+	public class MemberElement<T> : IEnumerable<T> where T : TypeBase
 	{
 		readonly TypeBase owner;
 		readonly MemberInfo info;
@@ -23,10 +24,11 @@ namespace Altova.Xml
 		public int Count { get { return owner.CountElement(info); } }
 		public void Remove() { owner.RemoveElement(info); }
 		public void RemoveAt(int index) { owner.RemoveElementAt(info, index); }
-		public IEnumerator GetEnumerator()
+		public IEnumerator<T> GetEnumerator()
 		{
 			foreach (XmlNode n in XmlTreeOperations.GetElements(owner.Node, info)) yield return wrap(n);
 		}
+		IEnumerator IEnumerable.GetEnumerator() { return GetEnumerator(); }
 		public Meta.Element Info { get { return new Meta.Element(info); } }
 	}
 

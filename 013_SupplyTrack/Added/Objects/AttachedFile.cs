@@ -33,7 +33,7 @@ namespace SupplyTrack.Objects
         public DateTime? DigitalizationDate { get; set; }
         public string DocumentNumber { get; set; }
         public string FileType { get; set; }
-        public bool HasDigitalization { get; set; }
+        public int HasDigitalization { get; set; }
         public string NumeroDocumento { get; set; }
         public DateTime? eDocumentDate { get; set; }
     }

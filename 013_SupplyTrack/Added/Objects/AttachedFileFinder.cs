@@ -9,7 +9,7 @@ namespace SupplyTrack.Objects
     {
         public string Culture { get; set; }
         public string DatabaseBinaryFileName { get; set; }
-        public int DocumentID { get; set; }
+        public int? DocumentID { get; set; }
         public Brimelor.Shared.Enums.DocumentGeneralType DocumentType { get; set; }
         public string documentType_String { get; set; }
         public int? IdAttachmentType { get; set; } = -1;

@@ -16,7 +16,7 @@ namespace SupplyTrack.Objects
         public string AccountName { get; set; }
         public string Banco { get; set; }
         public int IdCuenta { get; set; }
-        public string MinimumBalance { get; set; }
+        public decimal MinimumBalance { get; set; }
         public string Moneda { get; set; }
         public string NumeroCuenta { get; set; }
         public string RazonSocial { get; set; }

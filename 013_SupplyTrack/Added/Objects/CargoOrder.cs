@@ -16,7 +16,7 @@ namespace SupplyTrack.Objects
         public char OperationType { get; set; }
         public string Value { get; set; }
         public decimal AmountFreight { get; set; }
-        public string BillTo { get; set; }
+        public char BillTo { get; set; }
         public string Carrier { get; set; }
         public DateTime? CreationDate { get; set; }
         /// <summary>The date the cargo was received and the date the carrier took it out (ShipmentTraficoPDADF sets them;
@@ -31,7 +31,7 @@ namespace SupplyTrack.Objects
         public string DFRazonSocial { get; set; }
         public string DFTaxId { get; set; }
         public string DeliverInstructions { get; set; }
-        public string DeliverTo { get; set; }
+        public char DeliverTo { get; set; }
         public DateTime? ETA { get; set; }
         public string EquipmentNumber { get; set; }
         public string GuideNumber { get; set; }
@@ -46,7 +46,7 @@ namespace SupplyTrack.Objects
         public string Operator { get; set; }
         public DateTime OutDate { get; set; }
         public string PlatesVehicle { get; set; }
-        public string Status { get; set; }
+        public char Status { get; set; }
         public bool Transbordo { get; set; }
         public string Transfer { get; set; }
         public bool Transhipment { get; set; }

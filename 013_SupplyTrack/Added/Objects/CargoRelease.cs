@@ -30,18 +30,18 @@ namespace SupplyTrack.Objects
         public IList<SupplyTrack.Objects.Ubicacion> LstDestinationLocation { get; set; }
         public string Number { get; set; }
         public string NumeroFactura { get; set; }
-        public string PackingList { get; set; }
+        public bool PackingList { get; set; }
         public string PRONumber { get; set; }
         public string Remarks { get; set; }
         public bool ReShipped { get; set; }
         public bool SentToExternal { get; set; }
-        public DateTime SentToExternalDate { get; set; }
+        public DateTime? SentToExternalDate { get; set; }
         public string Status { get; set; }
-        public string TipoOperacion { get; set; }
+        public char TipoOperacion { get; set; }
         public string TrackingNumber { get; set; }
         public string TruckNumber { get; set; }
         public string UserNameCR { get; set; }
-        public decimal? Weight { get; set; }
+        public double? Weight { get; set; }
         public string IdentificadorTransporte { get; set; }
         public string Location { get; set; }
         public int? IdPackageType { get; set; }

@@ -34,7 +34,7 @@ namespace SupplyTrack.Objects
         public string Remarks { get; set; }
         public decimal RequiredQuantity { get; set; }
         public decimal ShippedQuantity { get; set; }
-        public string Status { get; set; }
+        public char Status { get; set; }
         public int ConfirmedQty { get; set; }
         public string CUM { get; set; }
         public System.DateTime DateAuthorized { get; set; }

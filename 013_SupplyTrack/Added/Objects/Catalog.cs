@@ -8,7 +8,7 @@ namespace SupplyTrack.Objects
     /// A catalog entry: its id (int, or the culture code for CatLanguage), name and description in a culture.
     /// </summary>
     [Serializable]
-    public class Catalog : Generic
+    public partial class Catalog : Generic
     {
         public object IdCatalog { get; set; }
         protected string name = string.Empty;

@@ -8,7 +8,7 @@ namespace SupplyTrack.Objects
     public class ConversionesUnidadesMedidaFinder
     {
         public int IdCompania { get; set; } = -1;
-        public int IdCustomsBroker { get; set; } = -1;
+        public int? IdCustomsBroker { get; set; } = -1;
         public int? IdPart { get; set; }
         public int IdParteProveedor { get; set; } = -1;
         public int IdSourceUnit { get; set; } = -1;

@@ -8,8 +8,8 @@ namespace SupplyTrack.Objects
     public class CorporateCompany
     {
         public DateTime? CreationDate { get; set; }
-        public int IdCompany { get; set; } = -1;
-        public int IdCorporate { get; set; } = -1;
+        public string IdCompany { get; set; }
+        public string IdCorporate { get; set; }
         public DateTime? ModifiedDate { get; set; }
         public string ModifiedUser { get; set; }
     }

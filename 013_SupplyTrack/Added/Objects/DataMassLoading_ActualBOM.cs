@@ -5,7 +5,7 @@ using System.Collections.Generic;
 namespace SupplyTrack.Objects
 {
     [Serializable]
-    public class DataMassLoading_ActualBOM
+    public partial class DataMassLoading_ActualBOM
     {
         public string FlexField { get; set; }
         public int? IdModel { get; set; }

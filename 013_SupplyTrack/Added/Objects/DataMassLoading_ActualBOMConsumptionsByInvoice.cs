@@ -5,7 +5,7 @@ using System.Collections.Generic;
 namespace SupplyTrack.Objects
 {
     [Serializable]
-    public class DataMassLoading_ActualBOMConsumptionsByInvoice
+    public partial class DataMassLoading_ActualBOMConsumptionsByInvoice
     {
         public string CompanyNumber { get; set; }
         public string EndDate { get; set; }

@@ -5,7 +5,7 @@ using System.Collections.Generic;
 namespace SupplyTrack.Objects
 {
     [Serializable]
-    public class DataMassLoading_ComentariosXPartida
+    public partial class DataMassLoading_ComentariosXPartida
     {
         public string Aduana { get; set; }
         public string Comentario { get; set; }
@@ -16,10 +16,10 @@ namespace SupplyTrack.Objects
         public string NumeroPedimento { get; set; }
         public string Patente { get; set; }
         public bool CanDeleted { get; set; }
-        public string FillAll { get; set; }
+        public int FillAll { get; set; }
         public int Internalid { get; set; }
-        public string LimitFillAll { get; set; }
-        public string StartFillAll { get; set; }
+        public int LimitFillAll { get; set; }
+        public int StartFillAll { get; set; }
         public string Status { get; set; }
     }
 }

@@ -5,7 +5,7 @@ using System.Collections.Generic;
 namespace SupplyTrack.Objects
 {
     [Serializable]
-    public class DataMassLoading_FacturaPedimentoA24
+    public partial class DataMassLoading_FacturaPedimentoA24
     {
         public string Aduana { get; set; }
         public decimal CantidadUMT { get; set; }
@@ -15,7 +15,7 @@ namespace SupplyTrack.Objects
         public string CodigoPaisOrigen { get; set; }
         public string Descripcion { get; set; }
         public decimal FactorMoneda { get; set; }
-        public DateTime? FechaFactura { get; set; }
+        public DateTime FechaFactura { get; set; }
         public string Fraccion { get; set; }
         public int IdDataMassLoadingFacturaPedimentoA24 { get; set; } = -1;
         public string Identificador { get; set; }
@@ -38,10 +38,10 @@ namespace SupplyTrack.Objects
         public string UMT { get; set; }
         public bool CanDeleted { get; set; }
         public string ClavePedimento { get; set; }
-        public string FillAll { get; set; }
+        public int FillAll { get; set; }
         public int Internalid { get; set; }
-        public string LimitFillAll { get; set; }
-        public string StartFillAll { get; set; }
+        public int LimitFillAll { get; set; }
+        public int StartFillAll { get; set; }
         public string Status { get; set; }
     }
 }

@@ -5,7 +5,7 @@ using System.Collections.Generic;
 namespace SupplyTrack.Objects
 {
     [Serializable]
-    public class DataMassLoading_IdentificadoresXMaterial
+    public partial class DataMassLoading_IdentificadoresXMaterial
     {
         public string ClaveIdentificador { get; set; }
         public string ClavePedimento { get; set; }

@@ -5,7 +5,7 @@ using System.Collections.Generic;
 namespace SupplyTrack.Objects
 {
     [Serializable]
-    public class DataMassLoading_InfoLayoutSAAIM3FTP
+    public partial class DataMassLoading_InfoLayoutSAAIM3FTP
     {
         public string Acarreos { get; set; }
         public string Aduana { get; set; }
@@ -26,10 +26,10 @@ namespace SupplyTrack.Objects
         public string ProveedorCentralizado { get; set; }
         public string Total { get; set; }
         public bool CanDeleted { get; set; }
-        public string FillAll { get; set; }
+        public int FillAll { get; set; }
         public int Internalid { get; set; }
-        public string LimitFillAll { get; set; }
-        public string StartFillAll { get; set; }
+        public int LimitFillAll { get; set; }
+        public int StartFillAll { get; set; }
         public string Status { get; set; }
     }
 }

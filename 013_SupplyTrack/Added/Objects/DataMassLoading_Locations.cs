@@ -5,7 +5,7 @@ using System.Collections.Generic;
 namespace SupplyTrack.Objects
 {
     [Serializable]
-    public class DataMassLoading_Locations
+    public partial class DataMassLoading_Locations
     {
         public string Activo { get; set; }
         public string Aduana { get; set; }
@@ -34,10 +34,10 @@ namespace SupplyTrack.Objects
         public string WMS { get; set; }
         public string YMS { get; set; }
         public bool CanDeleted { get; set; }
-        public string FillAll { get; set; }
+        public int FillAll { get; set; }
         public int Internalid { get; set; }
-        public string LimitFillAll { get; set; }
-        public string StartFillAll { get; set; }
+        public int LimitFillAll { get; set; }
+        public int StartFillAll { get; set; }
         public string Status { get; set; }
     }
 }

@@ -5,7 +5,7 @@ using System.Collections.Generic;
 namespace SupplyTrack.Objects
 {
     [Serializable]
-    public class DataMassLoading_MaterialGroup
+    public partial class DataMassLoading_MaterialGroup
     {
         public string Culture { get; set; }
         public string Description { get; set; }

@@ -5,7 +5,7 @@ using System.Collections.Generic;
 namespace SupplyTrack.Objects
 {
     [Serializable]
-    public class DataMassLoading_MaterialTargetQuantities
+    public partial class DataMassLoading_MaterialTargetQuantities
     {
         public int IdParte { get; set; } = -1;
         public int IdProcessingFile { get; set; } = -1;

@@ -29,7 +29,7 @@ namespace SupplyTrack.Objects
         public string MethodValuation { get; set; }
         public decimal NetWeight { get; set; }
         public string OriginCountry { get; set; }
-        public string Percentage { get; set; }
+        public decimal Percentage { get; set; }
         public string Planner { get; set; }
         public string REV { get; set; }
         public string SOLMEREN { get; set; }

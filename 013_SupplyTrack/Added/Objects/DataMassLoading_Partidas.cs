@@ -5,7 +5,7 @@ using System.Collections.Generic;
 namespace SupplyTrack.Objects
 {
     [Serializable]
-    public class DataMassLoading_Partidas
+    public partial class DataMassLoading_Partidas
     {
         public string AduanaSeccion { get; set; }
         public string CantidadUMC { get; set; }
@@ -53,10 +53,10 @@ namespace SupplyTrack.Objects
         public string ValorUSDExpo_ValorAduanaImpo { get; set; }
         public string Vinculacion { get; set; }
         public bool CanDeleted { get; set; }
-        public string FillAll { get; set; }
+        public int FillAll { get; set; }
         public int Internalid { get; set; }
-        public string LimitFillAll { get; set; }
-        public string StartFillAll { get; set; }
+        public int LimitFillAll { get; set; }
+        public int StartFillAll { get; set; }
         public string Status { get; set; }
     }
 }

@@ -5,7 +5,7 @@ using System.Collections.Generic;
 namespace SupplyTrack.Objects
 {
     [Serializable]
-    public class DataMassLoading_PartsByProductionLine
+    public partial class DataMassLoading_PartsByProductionLine
     {
         public int? IdLine { get; set; }
         public int? IdParte { get; set; }

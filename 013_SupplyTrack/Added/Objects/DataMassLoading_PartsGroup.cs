@@ -5,7 +5,7 @@ using System.Collections.Generic;
 namespace SupplyTrack.Objects
 {
     [Serializable]
-    public class DataMassLoading_PartsGroup
+    public partial class DataMassLoading_PartsGroup
     {
         public int? IdMaterialGroup { get; set; }
         public int? IdParte { get; set; }

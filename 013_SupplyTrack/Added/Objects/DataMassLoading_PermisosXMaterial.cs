@@ -5,7 +5,7 @@ using System.Collections.Generic;
 namespace SupplyTrack.Objects
 {
     [Serializable]
-    public class DataMassLoading_PermisosXMaterial
+    public partial class DataMassLoading_PermisosXMaterial
     {
         public string CantidadUMTUMC { get; set; }
         public string ClavePermiso { get; set; }

@@ -5,7 +5,7 @@ using System.Collections.Generic;
 namespace SupplyTrack.Objects
 {
     [Serializable]
-    public class DataMassLoading_PrepedimentoHeader
+    public partial class DataMassLoading_PrepedimentoHeader
     {
         public string AduanaSeccion { get; set; }
         public string AduanaSeccionOriginal { get; set; }
@@ -52,10 +52,10 @@ namespace SupplyTrack.Objects
         public string ValorComercial { get; set; }
         public string ValorDolares { get; set; }
         public bool CanDeleted { get; set; }
-        public string FillAll { get; set; }
+        public int FillAll { get; set; }
         public int Internalid { get; set; }
-        public string LimitFillAll { get; set; }
-        public string StartFillAll { get; set; }
+        public int LimitFillAll { get; set; }
+        public int StartFillAll { get; set; }
         public string Status { get; set; }
     }
 }

@@ -5,7 +5,7 @@ using System.Collections.Generic;
 namespace SupplyTrack.Objects
 {
     [Serializable]
-    public class DataMassLoading_TransferProof
+    public partial class DataMassLoading_TransferProof
     {
         public string ADACE { get; set; }
         public string CustomerNumber { get; set; }
@@ -18,10 +18,10 @@ namespace SupplyTrack.Objects
         public string PeriodMonth { get; set; }
         public string PeriodYear { get; set; }
         public bool CanDeleted { get; set; }
-        public string FillAll { get; set; }
+        public int FillAll { get; set; }
         public int Internalid { get; set; }
-        public string LimitFillAll { get; set; }
-        public string StartFillAll { get; set; }
+        public int LimitFillAll { get; set; }
+        public int StartFillAll { get; set; }
         public string Status { get; set; }
     }
 }

@@ -5,7 +5,7 @@ using System.Collections.Generic;
 namespace SupplyTrack.Objects
 {
     [Serializable]
-    public class DataMassLoading_TransferProofSettling
+    public partial class DataMassLoading_TransferProofSettling
     {
         public string Automatic { get; set; }
         public string Folio { get; set; }
@@ -19,10 +19,10 @@ namespace SupplyTrack.Objects
         public string Quantity { get; set; }
         public string ReferenceNumber { get; set; }
         public bool CanDeleted { get; set; }
-        public string FillAll { get; set; }
+        public int FillAll { get; set; }
         public int Internalid { get; set; }
-        public string LimitFillAll { get; set; }
-        public string StartFillAll { get; set; }
+        public int LimitFillAll { get; set; }
+        public int StartFillAll { get; set; }
         public string Status { get; set; }
     }
 }

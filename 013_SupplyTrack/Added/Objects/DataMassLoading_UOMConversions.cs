@@ -5,7 +5,7 @@ using System.Collections.Generic;
 namespace SupplyTrack.Objects
 {
     [Serializable]
-    public class DataMassLoading_UOMConversions
+    public partial class DataMassLoading_UOMConversions
     {
         public string CustomerNumber { get; set; }
         public string DestinationUnit { get; set; }
@@ -18,10 +18,10 @@ namespace SupplyTrack.Objects
         public string PartNumber { get; set; }
         public string SupplierNumber { get; set; }
         public bool CanDeleted { get; set; }
-        public string FillAll { get; set; }
+        public int FillAll { get; set; }
         public int Internalid { get; set; }
-        public string LimitFillAll { get; set; }
-        public string StartFillAll { get; set; }
+        public int LimitFillAll { get; set; }
+        public int StartFillAll { get; set; }
         public string Status { get; set; }
     }
 }

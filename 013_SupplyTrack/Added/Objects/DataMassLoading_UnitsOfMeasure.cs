@@ -5,7 +5,7 @@ using System.Collections.Generic;
 namespace SupplyTrack.Objects
 {
     [Serializable]
-    public class DataMassLoading_UnitsOfMeasure
+    public partial class DataMassLoading_UnitsOfMeasure
     {
         public string COVECode { get; set; }
         public string DescriptionEnglish { get; set; }
@@ -20,10 +20,10 @@ namespace SupplyTrack.Objects
         public string UMType { get; set; }
         public string USCustomsCode { get; set; }
         public bool CanDeleted { get; set; }
-        public string FillAll { get; set; }
+        public int FillAll { get; set; }
         public int Internalid { get; set; }
-        public string LimitFillAll { get; set; }
-        public string StartFillAll { get; set; }
+        public int LimitFillAll { get; set; }
+        public int StartFillAll { get; set; }
         public string Status { get; set; }
     }
 }

@@ -14,6 +14,6 @@ namespace SupplyTrack.Objects
         public const int Tipo_de_Empaque = 27; // package types (ddlTipoEmpaque of PortEntryDetail)
         public const int TipoEntidadTransporte = 3; // transport types (IdDominio = 3 with the TransportType setting, DocumentoTransporteBLL; ddlTransportType of ReporteVolumetricoFilter)
         public const int Unidad_de_Medida = 15; // units of measure
-        public static string WMSSTATUSREC { get; set; }
+        public const int WMSSTATUSREC = 68; // WMS reception statuses (chosen: no file gives the id)
     }
 }

@@ -68,7 +68,7 @@ namespace SupplyTrack.Objects
         public int Nivel { get; set; }
         public string DischargeMode { get; set; }
         public string NumeroGafeteUnico { get; set; }
-        public int IdDefaultInvoiceType { get; set; } = -1;
+        public int? IdDefaultInvoiceType { get; set; } = -1;
         public string PgWeb2 { get; set; }
         public string Curp { get; set; }
         public string RepresentanteLegal { get; set; }

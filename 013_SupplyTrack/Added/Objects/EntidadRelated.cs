@@ -11,7 +11,7 @@ namespace SupplyTrack.Objects
     /// A row of the mass loading of entities: the uploaded columns as text, checked and copied into an Entidad.
     /// </summary>
     [Serializable]
-    public class DataMassLoading_Entities
+    public partial class DataMassLoading_Entities
     {
         public int IdDataMassLoading_Entities { get; set; }
         public int IdProcessingFile { get; set; }
@@ -51,10 +51,10 @@ namespace SupplyTrack.Objects
         public bool IsValid { get; set; }
         public string LogMessage { get; set; }
         public bool CanDeleted { get; set; }
-        public string FillAll { get; set; }
+        public int FillAll { get; set; }
         public int Internalid { get; set; }
-        public string LimitFillAll { get; set; }
-        public string StartFillAll { get; set; }
+        public int LimitFillAll { get; set; }
+        public int StartFillAll { get; set; }
         public string Status { get; set; }
     }
 

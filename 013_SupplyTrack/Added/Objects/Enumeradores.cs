@@ -5,7 +5,7 @@ using System.Collections.Generic;
 namespace SupplyTrack.Objects
 {
     [Serializable]
-    public class Enumeradores
+    public partial class Enumeradores
     {
         /// <summary>Catalog domains (Catalogo.IdDominio): 15 is the units of measure (the data-mass loaders filter UMs with IdDominio = 15).</summary>
         public enum EnumDominioCatalogo

@@ -8,9 +8,9 @@ namespace SupplyTrack.Objects
     public class FacturaDetalleCompra : FacturaDetalle
     {
         public IList<SupplyTrack.Objects.OrdenDetalle> DetallesOrdenes { get; set; }
-        public int IdCommentBlock { get; set; } = -1;
+        public int? IdCommentBlock { get; set; } = -1;
         public int IdDetalleOrden { get; set; } = -1;
-        public int IdItemCategory { get; set; } = -1;
+        public int? IdItemCategory { get; set; } = -1;
         public int IdProcessingFile { get; set; } = -1;
         public IList<SupplyTrack.Objects.Tax> Impuestos { get; set; }
         public decimal ImpuestoSobreImpuesto { get; set; }
@@ -18,7 +18,7 @@ namespace SupplyTrack.Objects
         public decimal TotalImpuesto { get; set; }
         public string accesorios { get; set; }
         public string Fraccion { get; set; }
-        public int idItemCategory { get; set; }
+        public int? idItemCategory { get; set; }
         public bool Vehiculo { get; set; }
     }
 }

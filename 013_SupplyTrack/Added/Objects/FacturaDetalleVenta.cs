@@ -11,7 +11,7 @@ namespace SupplyTrack.Objects
         public int IdDetalleOrden { get; set; } = -1;
         public int? IdImportDetallePrepedimento { get; set; }
         public int? IdImportPrepedimento { get; set; }
-        public int IdItemCategory { get; set; } = -1;
+        public int? IdItemCategory { get; set; } = -1;
         public int IdProcessingFile { get; set; } = -1;
         public string ImportPedimento { get; set; }
         public IList<SupplyTrack.Objects.Tax> Impuestos { get; set; }

@@ -46,7 +46,7 @@ namespace SupplyTrack.Objects
         public string EmisorPais { get; set; }
         public string EmisorRazonSocial { get; set; }
         public string EmisorStreet { get; set; }
-        public int EmisorTaxId { get; set; }
+        public string EmisorTaxId { get; set; }
         public string EmisorTipoUbicacion { get; set; }
         public decimal FactorMoneda { get; set; }
         public DateTime FechaFactura { get; set; }
@@ -86,7 +86,7 @@ namespace SupplyTrack.Objects
         public string ReceptorPais { get; set; }
         public string ReceptorRazonSocial { get; set; }
         public string ReceptorStreet { get; set; }
-        public int ReceptorTaxId { get; set; }
+        public string ReceptorTaxId { get; set; }
         public string ReceptorTipoUbicacion { get; set; }
         public string RefServicioAlmacen { get; set; }
         public decimal Retenciones { get; set; }
@@ -95,8 +95,8 @@ namespace SupplyTrack.Objects
         public bool SentCity2 { get; set; }
         public bool SentState { get; set; }
         public bool SentState2 { get; set; }
-        public string Status { get; set; }
-        public string Tipo { get; set; }
+        public char Status { get; set; }
+        public char Tipo { get; set; }
         public decimal TipoCambio { get; set; }
         public decimal TotalGrossWeight { get; set; }
         public decimal TotalNetWeight { get; set; }

@@ -9,5 +9,6 @@ namespace SupplyTrack.Objects
     {
         public string Culture { get; set; }
         public int IdPrepedimento { get; set; }
+        public int IdContainer { get; set; }
     }
 }

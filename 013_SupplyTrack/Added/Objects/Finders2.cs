@@ -16,7 +16,7 @@ namespace SupplyTrack.Objects
         public bool SCM { get; set; }
         public char Tipo { get; set; }
         public int IdDocumentoTransporte { get; set; } = -1;
-        public bool? Compra { get; set; }
+        public bool Compra { get; set; }
         public string Serie { get; set; } = string.Empty;
         public bool ConDetalleServicio { get; set; }
         public string Login { get; set; } = string.Empty;
@@ -133,7 +133,7 @@ namespace SupplyTrack.Objects
         public string NumeroParteCompania { get; set; } = string.Empty;
         public bool IsNotInvoiced { get; set; }
         public string ImportPedimento { get; set; } = string.Empty;
-        public int IdImportPrepedimento { get; set; } = -1;
+        public int? IdImportPrepedimento { get; set; } = -1;
         public int IdCargoReleaseDetail { get; set; } = -1;
         public int IdPartida { get; set; } = -1;
     }
@@ -252,10 +252,10 @@ namespace SupplyTrack.Objects
         public string IdPatentes { get; set; } = string.Empty;
         public int IdClavePedimento { get; set; } = -1;
         public int IdRegimen { get; set; } = -1;
-        public string ValidationType { get; set; } = string.Empty;
+        public int ValidationType { get; set; } = -1;
         public int IdCuentaBancaria { get; set; } = -1;
-        public string NoRelacionadosFull { get; set; } = string.Empty;
-        public string AvailableToRelateToSCM { get; set; } = string.Empty;
+        public bool NoRelacionadosFull { get; set; }
+        public bool? AvailableToRelateToSCM { get; set; }
         public int IdSCMInvoiceException { get; set; } = -1;
         public int IdFactura { get; set; } = -1;
     }

@@ -7,7 +7,7 @@ namespace SupplyTrack.Objects
     [Serializable]
     public class InventoryReport
     {
-        public int Amount { get; set; }
+        public decimal Amount { get; set; }
         public object Consignment { get; set; }
         public string Currency { get; set; }
         public object Description { get; set; }
@@ -26,7 +26,7 @@ namespace SupplyTrack.Objects
         public object MaterialType { get; set; }
         public int Month { get; set; }
         public object NumeroParteCompania { get; set; }
-        public object Quantity { get; set; }
+        public decimal Quantity { get; set; }
         public object StorageLocation { get; set; }
         public object UnitOfMeasurement { get; set; }
         public int Year { get; set; }

@@ -19,7 +19,7 @@ namespace SupplyTrack.Objects
         public int IdServiceInDocument { get; set; } = -1;
         public int IdServiceInPedimento { get; set; } = -1;
         public int Item { get; set; }
-        public List<SupplyTrack.Objects.FacturaCompra> PurchaseInvoices { get; set; }
+        public IList<SupplyTrack.Objects.FacturaCompra> PurchaseInvoices { get; set; }
         public decimal Quantity { get; set; }
         public List<SupplyTrack.Objects.Reception> Receptions { get; set; }
         public decimal Tax { get; set; }

@@ -19,6 +19,9 @@ namespace SupplyTrack.Objects
         public int OrderField { get; set; }
         public string SQLType { get; set; }
         public string SQLTypeFK { get; set; }
+        /// <summary>The sheet of the workbook and the table the field is loaded from and into (LayoutBLL groups the fields by them).</summary>
+        public string SheetName { get; set; }
+        public string Table { get; set; }
         public bool ValidateUniqueSerieValue { get; set; }
     }
 }

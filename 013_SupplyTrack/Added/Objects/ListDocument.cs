@@ -9,7 +9,7 @@ namespace SupplyTrack.Objects
     {
         public string Folio { get; set; }
         public string Clearance { get; set; }
-        public int? IdAduana { get; set; }
+        public int IdAduana { get; set; }
         public int? IdCarrier { get; set; }
         public int IdListDocument { get; set; }
         public int IdPatente { get; set; }
@@ -19,7 +19,7 @@ namespace SupplyTrack.Objects
         public string CAAT { get; set; }
         public string Carrier { get; set; }
         public int IdCompany { get; set; }
-        public int? IdContainer { get; set; }
+        public int IdContainer { get; set; }
         public int IdPrepedimento { get; set; }
         public string Login { get; set; }
         public DateTime? ModifiedDate { get; set; }

@@ -7,7 +7,7 @@ namespace SupplyTrack.Objects
     [Serializable]
     public class MilestoneConfig
     {
-        public bool Active { get; set; }
+        public bool? Active { get; set; }
         public string Code { get; set; }
         public int Consecutive { get; set; }
         public virtual string Culture { get; set; }

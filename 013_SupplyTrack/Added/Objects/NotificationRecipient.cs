@@ -8,8 +8,8 @@ namespace SupplyTrack.Objects
     public class NotificationRecipient
     {
         public bool Active { get; set; }
-        public int IdBusinessEvent { get; set; } = -1;
-        public int IdCause { get; set; } = -1;
+        public int? IdBusinessEvent { get; set; }
+        public int? IdCause { get; set; }
         public int IdCauseFactor { get; set; } = -1;
         public int IdDistributionList { get; set; } = -1;
         public int? IdMilestoneConfig { get; set; }

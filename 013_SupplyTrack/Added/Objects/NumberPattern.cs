@@ -5,7 +5,7 @@ using System.Collections.Generic;
 namespace SupplyTrack.Objects
 {
     [Serializable]
-    public class NumberPattern
+    public partial class NumberPattern
     {
         public bool Automatic { get; set; }
         public string GenerateNumber(long number) { return NumberPatternRule.Generate(Prefix, NumberLength, number); }

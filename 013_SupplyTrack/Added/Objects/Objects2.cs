@@ -155,7 +155,7 @@ namespace SupplyTrack.Objects
     /// A row of the mass loading of invoices by import/export form: the uploaded columns, checked.
     /// </summary>
     [Serializable]
-    public class DataMassLoading_InvoiceXImportExportForm
+    public partial class DataMassLoading_InvoiceXImportExportForm
     {
         public bool IsValid { get; set; }
         public string LogMessage { get; set; }
@@ -167,7 +167,7 @@ namespace SupplyTrack.Objects
         public int StartFillAll { get; set; }
         public string Currency { get; set; }
         public string EmailClientSupplier { get; set; }
-        public string Internalid { get; set; }
+        public int Internalid { get; set; }
         public string Status { get; set; }
         public string ImportExportForm { get; set; }
         public string Patent { get; set; }

@@ -30,13 +30,13 @@ namespace SupplyTrack.Objects
         public IList<SupplyTrack.Objects.MaxMinEvent> LstMaxMinEvent { get; set; }
         public IList<SupplyTrack.Objects.ReleaseDetail> LstReleaseDetail { get; set; }
         public bool MaxMinEvent { get; set; }
-        public DateTime ModificationDate { get; set; }
+        public DateTime? ModificationDate { get; set; }
         public string NewCUM { get; set; }
         public string NewPUM { get; set; }
         public string NumeroOrden { get; set; }
         public string NumeroParte { get; set; }
         public string NumeroParteXProveedor { get; set; }
-        public DateTime OrderDate { get; set; }
+        public DateTime? OrderDate { get; set; }
         public string OrderType { get; set; }
         public decimal PrecioUnitario { get; set; }
         public decimal QuantityRest { get; set; }

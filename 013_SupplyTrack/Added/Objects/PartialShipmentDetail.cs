@@ -7,9 +7,9 @@ namespace SupplyTrack.Objects
     [Serializable]
     public class PartialShipmentDetail
     {
-        public int CantidadUMC { get; set; }
-        public decimal CantidadUMT { get; set; }
-        public int CantidadUMT2 { get; set; }
+        public double CantidadUMC { get; set; }
+        public double CantidadUMT { get; set; }
+        public double CantidadUMT2 { get; set; }
         public string CUM { get; set; }
         public string Descripcion { get; set; }
         public string ECCN { get; set; }
@@ -18,7 +18,7 @@ namespace SupplyTrack.Objects
         public string HTSDescription { get; set; }
         public int IdDetalleFactura { get; set; } = -1;
         public int IdPartialShipment { get; set; } = -1;
-        public string Item { get; set; }
+        public int Item { get; set; }
         public string LicenseCode { get; set; }
         public string LicenseNumber { get; set; }
         public int LicenseValue { get; set; }

@@ -14,7 +14,7 @@ namespace SupplyTrack.Objects
         public DateTime CertificateStartDate { get; set; }
         public string CompanyNumber { get; set; }
         public string CompanyPartNumber { get; set; }
-        public int Cost { get; set; }
+        public decimal Cost { get; set; }
         public string CUM { get; set; }
         public string Currency { get; set; }
         public DateTime? CustomBrokerExpiration { get; set; }
@@ -52,7 +52,7 @@ namespace SupplyTrack.Objects
         public float PesoBruto { get; set; }
         public string PlannerLogin { get; set; }
         public string PlannerUserName { get; set; }
-        public string Porcentaje { get; set; }
+        public decimal Porcentaje { get; set; }
         public string Rev { get; set; }
         public string SOLMERENCode { get; set; }
         public string Status { get; set; }

@@ -164,7 +164,7 @@ namespace SupplyTrack.Objects
         public int UbicacionPedimentoIdPais { get; set; }
         public string UbicacionPedimentoNumeroUbicacion { get; set; }
         public string UbicacionPedimentoTipoUbicacion { get; set; }
-        public string UseElectronicPayment { get; set; }
+        public bool UseElectronicPayment { get; set; }
         public decimal ValorAduana { get; set; }
         public decimal ValorComercial { get; set; }
         public decimal ValorUSD { get; set; }

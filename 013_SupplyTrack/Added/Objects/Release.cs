@@ -82,11 +82,11 @@ namespace SupplyTrack.Objects
         public int IdReleaseDetailP { get; set; } = -1;
         public string FinalConfirmedBy { get; set; }
         public string FinalAuthorizedBy { get; set; }
-        public DateTime SelectedDate { get; set; }
+        public DateTime? SelectedDate { get; set; }
         public int InsertedBy { get; set; }
         public int IdEvent { get; set; } = -1;
-        public DateTime CancelationDate { get; set; }
-        public string Item { get; set; }
+        public DateTime? CancelationDate { get; set; }
+        public int Item { get; set; }
         public int IdCarrier { get; set; } = -1;
         public string ReleaseNumber { get; set; }
         public string availableReleaseQty { get; set; }

@@ -25,7 +25,7 @@ namespace SupplyTrack.Objects
         public int IdUnitOfMeasure { get; set; } = -1;
         public DateTime LastModification { get; set; }
         public int LineNumber { get; set; }
-        public DateTime OrderDate { get; set; }
+        public DateTime? OrderDate { get; set; }
         public string OrderDateS { get; set; }
         public double? PackagePercentWeight { get; set; }
         public string PackingListNumber { get; set; }

@@ -8,5 +8,11 @@ namespace SupplyTrack.Objects
     public class StringResult
     {
         public bool BoolResult { get; set; }
+
+        /// <summary>The result of a settings column read (SettingsBLL.SelectColumnValueFromSettinsByColumnNameBool).</summary>
+        public static implicit operator StringResult(Settings settings)
+        {
+            return settings == null ? null : new StringResult { BoolResult = settings.BoolResult };
+        }
     }
 }

@@ -9,7 +9,7 @@ namespace SupplyTrack.Objects
     {
         public string DocumentType { get; set; }
         public SupplyTrack.Objects.UserFlagKey FlagKey { get; set; }
-        public int IdDocument { get; set; } = -1;
+        public string IdDocument { get; set; }
         public string User { get; set; }
         public bool Value { get; set; }
     }

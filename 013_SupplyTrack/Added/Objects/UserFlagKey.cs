@@ -1,11 +1,13 @@
-// Written for the build: no first-commit file holds UserFlagKey; its members are the ones its callers use.
+// Written for the build: no first-commit file holds UserFlagKey; the flags a user can set (UserFlagBLL GetValue/SetValue,
+// stored in UserFlag.FlagKey): WarningItemNotLinkedReleaseEvent is the "item not linked to a release" warning of
+// Out_AddPurchaseInvoiceDetails.
 using System;
-using System.Collections.Generic;
 
 namespace SupplyTrack.Objects
 {
     [Serializable]
-    public class UserFlagKey
+    public enum UserFlagKey
     {
+        WarningItemNotLinkedReleaseEvent
     }
 }

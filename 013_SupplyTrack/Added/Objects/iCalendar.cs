@@ -20,7 +20,7 @@ namespace SupplyTrack.Objects
             {
                 DateTime date = detail.FinalConfirmedDate ?? detail.ConfirmedDate ?? detail.Date ?? DateTime.Today;
                 string summary = string.Format(CultureInfo.InvariantCulture, spanish ? "Entrega {0} {1}: {2} pzas." : "Delivery {0} {1}: {2} pcs.",
-                    detail.ReleaseNumber, detail.PartNumber ?? detail.Item, detail.ConfirmedQuantity != 0 ? detail.ConfirmedQuantity : detail.Quantity);
+                    detail.ReleaseNumber, detail.PartNumber ?? detail.Item.ToString(), detail.ConfirmedQuantity != 0 ? detail.ConfirmedQuantity : detail.Quantity);
                 events.Append("BEGIN:VEVENT\r\n")
                       .Append("UID:release-detail-").Append(detail.IdReleaseDetail).Append("@supplytrack\r\n")
                       .Append("DTSTAMP:").Append(DateTime.UtcNow.ToString("yyyyMMdd'T'HHmmss'Z'", CultureInfo.InvariantCulture)).Append("\r\n")

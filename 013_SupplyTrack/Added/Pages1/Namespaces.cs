@@ -44,7 +44,6 @@ namespace SupplyTrack.Objects.Util { internal static class Pages1NamespaceHolder
 namespace SupplyTrack.Processes { internal static class Pages1NamespaceHolder { } }
 namespace SupplyTrack.Reporting { internal static class Pages1NamespaceHolder { } }
 namespace SupplyTrack.Tools.SecurityManager { internal static class Pages1NamespaceHolder { } }
-namespace SupplyTrack.UserFlag { internal static class Pages1NamespaceHolder { } }
 namespace SupplyTrack.Utilerias { internal static class Pages1NamespaceHolder { } }
 namespace SupplyTrack.Utils.Export { internal static class Pages1NamespaceHolder { } }
 namespace SupplyTrack.Utils.FileExport { internal static class Pages1NamespaceHolder { } }

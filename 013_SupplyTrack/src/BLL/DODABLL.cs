@@ -381,7 +381,7 @@ namespace SupplyTrack.BLL
 
                                 if (objPartialShipment != null)
                                 {
-                                    md.dodas[0].doda[0].pedimentos[i].numeroRemesa = objPartialShipment.ShipmentNumber;
+                                    md.dodas[0].doda[0].pedimentos[i].numeroRemesa = objPartialShipment.ShipmentNumber.ToString();
                                     md.dodas[0].doda[0].pedimentos[i].dtaNiu = objDetalle.DTANIU;
                                     md.dodas[0].doda[0].pedimentos[i].importeDifDolares = "0.0";
                                     md.dodas[0].doda[0].pedimentos[i].importeEfectivoDolares = "0.0";
@@ -542,7 +542,7 @@ namespace SupplyTrack.BLL
                                 if (objPartialShipment != null)
                                 {
 
-                                    ad.dodas.doda[0].pedimentos[i].numeroRemesa = objPartialShipment.ShipmentNumber;
+                                    ad.dodas.doda[0].pedimentos[i].numeroRemesa = objPartialShipment.ShipmentNumber.ToString();
                                     ad.dodas.doda[0].pedimentos[i].dtaNiu = objDetalle.DTANIU;
                                     ad.dodas.doda[0].pedimentos[i].importeDifDolares = "0.0";
                                     ad.dodas.doda[0].pedimentos[i].importeEfectivoDolares = "0.0";
@@ -1190,7 +1190,7 @@ namespace SupplyTrack.BLL
             }
 
             List<string> listErrors = new List<string>();
-            if (!XMLUtilities.ValidateXML(System.Web.HttpContext.Current.Server.MapPath(objWSExternal.XsdPath), objWSExternal.XmlData, ref listErrors))
+            if (!XMLUtilities.ValidateXML(System.Web.HttpContext.Current.Server.MapPath(objWSExternal.XsdPath), objWSExternal.XmlData, out listErrors))
             {
                 string validation = webServiceExternalBLL.GenerateMessageFromListErrors(listErrors, Resources.LogMessages.CauseInformationNotBeTranferred, Resources.LogMessages.InvalidXML);
                 throw new SupplyTrackValidationException(validation);
@@ -1309,7 +1309,7 @@ namespace SupplyTrack.BLL
             }
 
             List<string> listErrors = new List<string>();
-            if (!XMLUtilities.ValidateXML(System.Web.HttpContext.Current.Server.MapPath(objWSExternal.XsdPath), objWSExternal.XmlData, ref listErrors))
+            if (!XMLUtilities.ValidateXML(System.Web.HttpContext.Current.Server.MapPath(objWSExternal.XsdPath), objWSExternal.XmlData, out listErrors))
             {
                 string validation = webServiceExternalBLL.GenerateMessageFromListErrors(listErrors, Resources.LogMessages.CauseInformationNotBeTranferred, Resources.LogMessages.InvalidXML);
                 throw new SupplyTrackValidationException(validation);
@@ -1431,7 +1431,7 @@ namespace SupplyTrack.BLL
             }
 
             List<string> listErrors = new List<string>();
-            if (!XMLUtilities.ValidateXML(System.Web.HttpContext.Current.Server.MapPath(objWSExternal.XsdPath), objWSExternal.XmlData, ref listErrors))
+            if (!XMLUtilities.ValidateXML(System.Web.HttpContext.Current.Server.MapPath(objWSExternal.XsdPath), objWSExternal.XmlData, out listErrors))
             {
                 string validation = webServiceExternalBLL.GenerateMessageFromListErrors(listErrors, Resources.LogMessages.CauseInformationNotBeTranferred, Resources.LogMessages.InvalidXML);
                 throw new SupplyTrackValidationException(validation);
@@ -2104,7 +2104,7 @@ namespace SupplyTrack.BLL
             }
 
             List<string> listErrors = new List<string>();
-            if (!XMLUtilities.ValidateXML(System.Web.HttpContext.Current.Server.MapPath(objWSExternal.XsdPath), objWSExternal.XmlData, ref listErrors))
+            if (!XMLUtilities.ValidateXML(System.Web.HttpContext.Current.Server.MapPath(objWSExternal.XsdPath), objWSExternal.XmlData, out listErrors))
             {
                 string validation = webServiceExternalBLL.GenerateMessageFromListErrors(listErrors, Resources.LogMessages.CauseInformationNotBeTranferred, Resources.LogMessages.InvalidXML);
                 throw new SupplyTrackValidationException(validation);
@@ -2536,7 +2536,7 @@ namespace SupplyTrack.BLL
 
                                 if (objPartialShipment != null)
                                 {
-                                    md.doda.pedimentos[i].numeroRemesa = objPartialShipment.ShipmentNumber;
+                                    md.doda.pedimentos[i].numeroRemesa = objPartialShipment.ShipmentNumber.ToString();
                                     md.doda.pedimentos[i].dtaNiu = objDetalle.DTANIU;
                                     md.doda.pedimentos[i].importeDifDolares = "0.0";
                                     md.doda.pedimentos[i].importeEfectivoDolares = "0.0";
@@ -2712,7 +2712,7 @@ namespace SupplyTrack.BLL
                                 if (objPartialShipment != null)
                                 {
 
-                                    ad.doda.pedimentos[i].numeroRemesa = objPartialShipment.ShipmentNumber;
+                                    ad.doda.pedimentos[i].numeroRemesa = objPartialShipment.ShipmentNumber.ToString();
                                     ad.doda.pedimentos[i].dtaNiu = objDetalle.DTANIU;
                                     ad.doda.pedimentos[i].importeDifDolares = "0.0";
                                     ad.doda.pedimentos[i].importeEfectivoDolares = "0.0";

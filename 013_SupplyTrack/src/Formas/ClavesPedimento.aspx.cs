@@ -16,6 +16,7 @@ using System.Reflection;
 using System.Resources;
 using MELTEMEX.SupplyTrack.Clases;
 using SupplyTrack.BLL;
+using SupplyTrack.Objects;
 using System.Data;
 #endregion
 

@@ -994,7 +994,7 @@ namespace SupplyTrack.Forms
 
                     string strMensaje = string.Empty;
 
-                    string mensaje = MELTEMEX.SupplyTrack.Clases.clsNotificaciones.EnviarNotificacion(ConfigurationSettings.AppSettings["MailFrom"], From, ConfiguracionBuzon, XMLDoc, Server.MapPath("../Recursos/Plantillas/NotificacionCreacionUsuario.xslt"), loginInfo.Culture, ConfigurationSettings.AppSettings["SMTPServer"], false, loginInfo.Culture, loginInfo.Login, loginInfo.IdCompany.ToString(), ConfigurationSettings.AppSettings["DirSitio"], ref strMensaje, ref strMensaje, false);
+                    string mensaje = MELTEMEX.SupplyTrack.Clases.clsNotificaciones.EnviarNotificacion(ConfigurationSettings.AppSettings["MailFrom"], From, ConfiguracionBuzon, XMLDoc, Server.MapPath("../Recursos/Plantillas/NotificacionCreacionUsuario.xslt"), loginInfo.Culture, ConfigurationSettings.AppSettings["SMTPServer"], false, loginInfo.Culture, loginInfo.Login, loginInfo.IdCompany, ConfigurationSettings.AppSettings["DirSitio"], false, ref strMensaje, ref strMensaje);
                     DataTable dtUsuarios = new DataTable();
                     dtUsuarios.Columns.Add("Login");
                     dtUsuarios.Columns.Add("Email");

@@ -22,7 +22,9 @@ using SupplyTrack.Objects;
 using SupplyTrack.Objects.Others;
 using SupplyTrack.Exceptions;
 using SupplyTrack.Tools;
+#if false // namespace no part provides; nothing in this file uses it
 using SupplyTrack.UserFlag;
+#endif
 using MELTEMEX.SupplyTrack.Clases;
 
 namespace SupplyTrack.WEB.Forms

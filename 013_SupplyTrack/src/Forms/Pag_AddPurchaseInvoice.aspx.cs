@@ -14,7 +14,9 @@ using SupplyTrack.WEB.Scripts;
 using SupplyTrack.WEB.Reports;
 using SupplyTrack.Utils;
 using SupplyTrack.WEB.Utils;
+#if false // namespaces no part or package provides; nothing in this file uses them
 using SupplyTrack.WEB.Objects;
+#endif
 using Obout.Grid;
 
 

@@ -191,7 +191,7 @@ namespace SupplyTrack.WEB.Forms
 
                 if (authorize)
                 {
-                    releaseBLL.Authorize(release, remarks);
+                    releaseBLL.Authorize(release, remarks, null);
                 }
                 else
                 {
@@ -301,7 +301,7 @@ namespace SupplyTrack.WEB.Forms
 
                     if (authorize)
                     {
-                        releaseBLL.AuthorizeFinal(release, remarks);
+                        releaseBLL.AuthorizeFinal(release, remarks, null);
                     }
                     else
                     {
@@ -474,7 +474,7 @@ namespace SupplyTrack.WEB.Forms
             {
                 decimal? prevAccumulated = null;
 
-                List<ReleaseDetail> invalidDates = releaseBLL.Accept(release, prevAccumulated, validateDates);
+                List<ReleaseDetail> invalidDates = releaseBLL.Accept(release, prevAccumulated, validateDates, null);
 
                 if (invalidDates.Count > 0)
                 {

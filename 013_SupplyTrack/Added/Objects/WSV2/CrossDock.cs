@@ -19,7 +19,7 @@ namespace SupplyTrack.Objects.WSV2
         public SupplyTrack.Objects.WSV2.Location Location { get; set; }
         public string Number { get; set; }
         public SupplyTrack.Objects.WSV2.PackageType PackageType { get; set; }
-        public string PackingList { get; set; }
+        public bool PackingList { get; set; }
         public string PRONumber { get; set; }
         public string Remarks { get; set; }
         public bool ReShipped { get; set; }

@@ -1716,7 +1716,7 @@ namespace SupplyTrack.BLL
             List<string> errors = new List<string>();
             WebServiceExternalBLL wsbll = new WebServiceExternalBLL(me);
             //CTRAC_CLIENT
-            if (!XMLUtilities.ValidateXML(System.Web.HttpContext.Current.Server.MapPath("~/Servicios/V2/XSD/CASASystem/CTRAC_CLIENT.XSD"), xmlDocCTRAC_CLIENT, ref errors))
+            if (!XMLUtilities.ValidateXML(System.Web.HttpContext.Current.Server.MapPath("~/Servicios/V2/XSD/CASASystem/CTRAC_CLIENT.XSD"), xmlDocCTRAC_CLIENT, out errors))
             {
                 string strErrorsTexts = wsbll.GenerateMessageFromListErrors(errors, "", "");
                 throw new Exceptions.SupplyTrackValidationException(Resources.SupplyTrack.XMLGenerationError + " CTRAC_CLIENT: " + strErrorsTexts);
@@ -1724,7 +1724,7 @@ namespace SupplyTrack.BLL
             lstXmlDoc.Add(xmlDocCTRAC_CLIENT);
             arrXmlDoc[1] = xmlDocCTRAC_CLIENT;
             //CTRAC_DESTIN
-            if (!XMLUtilities.ValidateXML(System.Web.HttpContext.Current.Server.MapPath("~/Servicios/V2/XSD/CASASystem/CTRAC_DESTIN.XSD"), xmlDocCTRAC_DESTIN, ref errors))
+            if (!XMLUtilities.ValidateXML(System.Web.HttpContext.Current.Server.MapPath("~/Servicios/V2/XSD/CASASystem/CTRAC_DESTIN.XSD"), xmlDocCTRAC_DESTIN, out errors))
             {
                 string strErrorsTexts = wsbll.GenerateMessageFromListErrors(errors, "", "");
                 throw new Exceptions.SupplyTrackValidationException(Resources.SupplyTrack.XMLGenerationError + " CTRAC_DESTIN: " + strErrorsTexts);
@@ -1732,7 +1732,7 @@ namespace SupplyTrack.BLL
             lstXmlDoc.Add(xmlDocCTRAC_DESTIN);
             arrXmlDoc[2] = xmlDocCTRAC_DESTIN;
             //CTRAC_PROVED
-            if (!XMLUtilities.ValidateXML(System.Web.HttpContext.Current.Server.MapPath("~/Servicios/V2/XSD/CASASystem/CTRAC_PROVED.XSD"), xmlDocCTRAC_PROVED, ref errors))
+            if (!XMLUtilities.ValidateXML(System.Web.HttpContext.Current.Server.MapPath("~/Servicios/V2/XSD/CASASystem/CTRAC_PROVED.XSD"), xmlDocCTRAC_PROVED, out errors))
             {
                 string strErrorsTexts = wsbll.GenerateMessageFromListErrors(errors, "", "");
                 throw new Exceptions.SupplyTrackValidationException(Resources.SupplyTrack.XMLGenerationError + " CTRAC_PROVED: " + strErrorsTexts);
@@ -1740,7 +1740,7 @@ namespace SupplyTrack.BLL
             lstXmlDoc.Add(xmlDocCTRAC_PROVED);
             arrXmlDoc[3] = xmlDocCTRAC_PROVED;
             //CTRAC_TRANSP
-            if (!XMLUtilities.ValidateXML(System.Web.HttpContext.Current.Server.MapPath("~/Servicios/V2/XSD/CASASystem/CTRAC_TRANSP.XSD"), xmlDocCTRAC_TRANSP, ref errors))
+            if (!XMLUtilities.ValidateXML(System.Web.HttpContext.Current.Server.MapPath("~/Servicios/V2/XSD/CASASystem/CTRAC_TRANSP.XSD"), xmlDocCTRAC_TRANSP, out errors))
             {
                 string strErrorsTexts = wsbll.GenerateMessageFromListErrors(errors, "", "");
                 throw new Exceptions.SupplyTrackValidationException(Resources.SupplyTrack.XMLGenerationError + " CTRAC_TRANSP: " + strErrorsTexts);
@@ -1748,7 +1748,7 @@ namespace SupplyTrack.BLL
             lstXmlDoc.Add(xmlDocCTRAC_TRANSP);
             arrXmlDoc[4] = xmlDocCTRAC_TRANSP;
             //CTRAO_EMBAR2
-            if (!XMLUtilities.ValidateXML(System.Web.HttpContext.Current.Server.MapPath("~/Servicios/V2/XSD/CASASystem/CTRAO_EMBAR2.XSD"), xmlDocCTRAO_EMBAR2, ref errors))
+            if (!XMLUtilities.ValidateXML(System.Web.HttpContext.Current.Server.MapPath("~/Servicios/V2/XSD/CASASystem/CTRAO_EMBAR2.XSD"), xmlDocCTRAO_EMBAR2, out errors))
             {
                 string strErrorsTexts = wsbll.GenerateMessageFromListErrors(errors, "", "");
                 throw new Exceptions.SupplyTrackValidationException(Resources.SupplyTrack.XMLGenerationError + " CTRAO_EMBAR2: " + strErrorsTexts);
@@ -1756,7 +1756,7 @@ namespace SupplyTrack.BLL
             lstXmlDoc.Add(xmlDocCTRAO_EMBAR2);
             arrXmlDoc[5] = xmlDocCTRAO_EMBAR2;
             //CTRAO_FACGUI
-            if (!XMLUtilities.ValidateXML(System.Web.HttpContext.Current.Server.MapPath("~/Servicios/V2/XSD/CASASystem/CTRAO_FACGUI.XSD"), xmlDocCTRAO_FACGUI, ref errors))
+            if (!XMLUtilities.ValidateXML(System.Web.HttpContext.Current.Server.MapPath("~/Servicios/V2/XSD/CASASystem/CTRAO_FACGUI.XSD"), xmlDocCTRAO_FACGUI, out errors))
             {
                 string strErrorsTexts = wsbll.GenerateMessageFromListErrors(errors, "", "");
                 throw new Exceptions.SupplyTrackValidationException(Resources.SupplyTrack.XMLGenerationError + " CTRAO_FACGUI: " + strErrorsTexts);
@@ -1764,7 +1764,7 @@ namespace SupplyTrack.BLL
             lstXmlDoc.Add(xmlDocCTRAO_FACGUI);
             arrXmlDoc[6] = xmlDocCTRAO_FACGUI;
             //CTRAO_LISREM
-            if (!XMLUtilities.ValidateXML(System.Web.HttpContext.Current.Server.MapPath("~/Servicios/V2/XSD/CASASystem/CTRAO_LISREM.XSD"), xmlDocCTRAO_LISREM, ref errors))
+            if (!XMLUtilities.ValidateXML(System.Web.HttpContext.Current.Server.MapPath("~/Servicios/V2/XSD/CASASystem/CTRAO_LISREM.XSD"), xmlDocCTRAO_LISREM, out errors))
             {
                 string strErrorsTexts = wsbll.GenerateMessageFromListErrors(errors, "", "");
                 throw new Exceptions.SupplyTrackValidationException(Resources.SupplyTrack.XMLGenerationError + " CTRAO_LISREM: " + strErrorsTexts);
@@ -1772,7 +1772,7 @@ namespace SupplyTrack.BLL
             lstXmlDoc.Add(xmlDocCTRAO_LISREM);
             arrXmlDoc[7] = xmlDocCTRAO_LISREM;
             //SAAIC_REPRES
-            if (!XMLUtilities.ValidateXML(System.Web.HttpContext.Current.Server.MapPath("~/Servicios/V2/XSD/CASASystem/SAAIC_REPRES.XSD"), xmlDocSAAIC_REPRES, ref errors))
+            if (!XMLUtilities.ValidateXML(System.Web.HttpContext.Current.Server.MapPath("~/Servicios/V2/XSD/CASASystem/SAAIC_REPRES.XSD"), xmlDocSAAIC_REPRES, out errors))
             {
                 string strErrorsTexts = wsbll.GenerateMessageFromListErrors(errors, "", "");
                 throw new Exceptions.SupplyTrackValidationException(Resources.SupplyTrack.XMLGenerationError + " SAAIC_REPRES: " + strErrorsTexts);
@@ -1780,7 +1780,7 @@ namespace SupplyTrack.BLL
             lstXmlDoc.Add(xmlDocSAAIC_REPRES);
             arrXmlDoc[8] = xmlDocSAAIC_REPRES;
             //SAAIO_CANDOS
-            if (!XMLUtilities.ValidateXML(System.Web.HttpContext.Current.Server.MapPath("~/Servicios/V2/XSD/CASASystem/SAAIO_CANDOS.XSD"), xmlDocSAAIO_CANDOS, ref errors))
+            if (!XMLUtilities.ValidateXML(System.Web.HttpContext.Current.Server.MapPath("~/Servicios/V2/XSD/CASASystem/SAAIO_CANDOS.XSD"), xmlDocSAAIO_CANDOS, out errors))
             {
                 string strErrorsTexts = wsbll.GenerateMessageFromListErrors(errors, "", "");
                 throw new Exceptions.SupplyTrackValidationException(Resources.SupplyTrack.XMLGenerationError + " SAAIO_CANDOS: " + strErrorsTexts);
@@ -1788,7 +1788,7 @@ namespace SupplyTrack.BLL
             lstXmlDoc.Add(xmlDocSAAIO_CANDOS);
             arrXmlDoc[9] = xmlDocSAAIO_CANDOS;
             //SAAIO_CONTEN
-            if (!XMLUtilities.ValidateXML(System.Web.HttpContext.Current.Server.MapPath("~/Servicios/V2/XSD/CASASystem/SAAIO_CONTEN.XSD"), xmlDocSAAIO_CONTEN, ref errors))
+            if (!XMLUtilities.ValidateXML(System.Web.HttpContext.Current.Server.MapPath("~/Servicios/V2/XSD/CASASystem/SAAIO_CONTEN.XSD"), xmlDocSAAIO_CONTEN, out errors))
             {
                 string strErrorsTexts = wsbll.GenerateMessageFromListErrors(errors, "", "");
                 throw new Exceptions.SupplyTrackValidationException(Resources.SupplyTrack.XMLGenerationError + " SAAIO_CONTEN: " + strErrorsTexts);
@@ -1796,7 +1796,7 @@ namespace SupplyTrack.BLL
             lstXmlDoc.Add(xmlDocSAAIO_CONTEN);
             arrXmlDoc[10] = xmlDocSAAIO_CONTEN;
             //SAAIO_CONTFRA
-            if (!XMLUtilities.ValidateXML(System.Web.HttpContext.Current.Server.MapPath("~/Servicios/V2/XSD/CASASystem/SAAIO_CONTFRA.XSD"), xmlDocSAAIO_CONTFRA, ref errors))
+            if (!XMLUtilities.ValidateXML(System.Web.HttpContext.Current.Server.MapPath("~/Servicios/V2/XSD/CASASystem/SAAIO_CONTFRA.XSD"), xmlDocSAAIO_CONTFRA, out errors))
             {
                 string strErrorsTexts = wsbll.GenerateMessageFromListErrors(errors, "", "");
                 throw new Exceptions.SupplyTrackValidationException(Resources.SupplyTrack.XMLGenerationError + " SAAIO_CONTFRA: " + strErrorsTexts);
@@ -1804,7 +1804,7 @@ namespace SupplyTrack.BLL
             lstXmlDoc.Add(xmlDocSAAIO_CONTFRA);
             arrXmlDoc[11] = xmlDocSAAIO_CONTFRA;
             //SAAIO_CONTPED
-            if (!XMLUtilities.ValidateXML(System.Web.HttpContext.Current.Server.MapPath("~/Servicios/V2/XSD/CASASystem/SAAIO_CONTPED.XSD"), xmlDocSAAIO_CONTPED, ref errors))
+            if (!XMLUtilities.ValidateXML(System.Web.HttpContext.Current.Server.MapPath("~/Servicios/V2/XSD/CASASystem/SAAIO_CONTPED.XSD"), xmlDocSAAIO_CONTPED, out errors))
             {
                 string strErrorsTexts = wsbll.GenerateMessageFromListErrors(errors, "", "");
                 throw new Exceptions.SupplyTrackValidationException(Resources.SupplyTrack.XMLGenerationError + " SAAIO_CONTPED: " + strErrorsTexts);
@@ -1812,7 +1812,7 @@ namespace SupplyTrack.BLL
             lstXmlDoc.Add(xmlDocSAAIO_CONTPED);
             arrXmlDoc[12] = xmlDocSAAIO_CONTPED;
             //SAAIO_DESCAR
-            if (!XMLUtilities.ValidateXML(System.Web.HttpContext.Current.Server.MapPath("~/Servicios/V2/XSD/CASASystem/SAAIO_DESCAR.XSD"), xmlDocSAAIO_DESCAR, ref errors))
+            if (!XMLUtilities.ValidateXML(System.Web.HttpContext.Current.Server.MapPath("~/Servicios/V2/XSD/CASASystem/SAAIO_DESCAR.XSD"), xmlDocSAAIO_DESCAR, out errors))
             {
                 string strErrorsTexts = wsbll.GenerateMessageFromListErrors(errors, "", "");
                 throw new Exceptions.SupplyTrackValidationException(Resources.SupplyTrack.XMLGenerationError + " SAAIO_DESCAR: " + strErrorsTexts);
@@ -1820,7 +1820,7 @@ namespace SupplyTrack.BLL
             lstXmlDoc.Add(xmlDocSAAIO_DESCAR);
             arrXmlDoc[13] = xmlDocSAAIO_DESCAR;
             //SAAIO_FACTUR
-            if (!XMLUtilities.ValidateXML(System.Web.HttpContext.Current.Server.MapPath("~/Servicios/V2/XSD/CASASystem/SAAIO_FACTUR.XSD"), xmlDocSAAIO_FACTUR, ref errors))
+            if (!XMLUtilities.ValidateXML(System.Web.HttpContext.Current.Server.MapPath("~/Servicios/V2/XSD/CASASystem/SAAIO_FACTUR.XSD"), xmlDocSAAIO_FACTUR, out errors))
             {
                 string strErrorsTexts = wsbll.GenerateMessageFromListErrors(errors, "", "");
                 throw new Exceptions.SupplyTrackValidationException(Resources.SupplyTrack.XMLGenerationError + " SAAIO_FACTUR: " + strErrorsTexts);
@@ -1828,7 +1828,7 @@ namespace SupplyTrack.BLL
             lstXmlDoc.Add(xmlDocSAAIO_FACTUR);
             arrXmlDoc[14] = xmlDocSAAIO_FACTUR;
             //SAAIO_FRACCI
-            if (!XMLUtilities.ValidateXML(System.Web.HttpContext.Current.Server.MapPath("~/Servicios/V2/XSD/CASASystem/SAAIO_FRACCI.XSD"), xmlDocSAAIO_FRACCI, ref errors))
+            if (!XMLUtilities.ValidateXML(System.Web.HttpContext.Current.Server.MapPath("~/Servicios/V2/XSD/CASASystem/SAAIO_FRACCI.XSD"), xmlDocSAAIO_FRACCI, out errors))
             {
                 string strErrorsTexts = wsbll.GenerateMessageFromListErrors(errors, "", "");
                 throw new Exceptions.SupplyTrackValidationException(Resources.SupplyTrack.XMLGenerationError + " SAAIO_FRACCI: " + strErrorsTexts);
@@ -1836,7 +1836,7 @@ namespace SupplyTrack.BLL
             lstXmlDoc.Add(xmlDocSAAIO_FRACCI);
             arrXmlDoc[15] = xmlDocSAAIO_FRACCI;
             //SAAIO_GUIAS
-            if (!XMLUtilities.ValidateXML(System.Web.HttpContext.Current.Server.MapPath("~/Servicios/V2/XSD/CASASystem/SAAIO_GUIAS.XSD"), xmlDocSAAIO_GUIAS, ref errors))
+            if (!XMLUtilities.ValidateXML(System.Web.HttpContext.Current.Server.MapPath("~/Servicios/V2/XSD/CASASystem/SAAIO_GUIAS.XSD"), xmlDocSAAIO_GUIAS, out errors))
             {
                 string strErrorsTexts = wsbll.GenerateMessageFromListErrors(errors, "", "");
                 throw new Exceptions.SupplyTrackValidationException(Resources.SupplyTrack.XMLGenerationError + " SAAIO_GUIAS: " + strErrorsTexts);
@@ -1844,7 +1844,7 @@ namespace SupplyTrack.BLL
             lstXmlDoc.Add(xmlDocSAAIO_GUIAS);
             arrXmlDoc[16] = xmlDocSAAIO_GUIAS;
             //SAAIO_IDEFRA
-            if (!XMLUtilities.ValidateXML(System.Web.HttpContext.Current.Server.MapPath("~/Servicios/V2/XSD/CASASystem/SAAIO_IDEFRA.XSD"), xmlDocSAAIO_IDEFRA, ref errors))
+            if (!XMLUtilities.ValidateXML(System.Web.HttpContext.Current.Server.MapPath("~/Servicios/V2/XSD/CASASystem/SAAIO_IDEFRA.XSD"), xmlDocSAAIO_IDEFRA, out errors))
             {
                 string strErrorsTexts = wsbll.GenerateMessageFromListErrors(errors, "", "");
                 throw new Exceptions.SupplyTrackValidationException(Resources.SupplyTrack.XMLGenerationError + " SAAIO_IDEFRA: " + strErrorsTexts);
@@ -1852,7 +1852,7 @@ namespace SupplyTrack.BLL
             lstXmlDoc.Add(xmlDocSAAIO_IDEFRA);
             arrXmlDoc[17] = xmlDocSAAIO_IDEFRA;
             //SAAIO_IDEPED
-            if (!XMLUtilities.ValidateXML(System.Web.HttpContext.Current.Server.MapPath("~/Servicios/V2/XSD/CASASystem/SAAIO_IDEPED.XSD"), xmlDocSAAIO_IDEPED, ref errors))
+            if (!XMLUtilities.ValidateXML(System.Web.HttpContext.Current.Server.MapPath("~/Servicios/V2/XSD/CASASystem/SAAIO_IDEPED.XSD"), xmlDocSAAIO_IDEPED, out errors))
             {
                 string strErrorsTexts = wsbll.GenerateMessageFromListErrors(errors, "", "");
                 throw new Exceptions.SupplyTrackValidationException(Resources.SupplyTrack.XMLGenerationError + " SAAIO_IDEPED: " + strErrorsTexts);
@@ -1860,7 +1860,7 @@ namespace SupplyTrack.BLL
             lstXmlDoc.Add(xmlDocSAAIO_IDEPED);
             arrXmlDoc[18] = xmlDocSAAIO_IDEPED;
             //SAAIO_INCREM
-            if (!XMLUtilities.ValidateXML(System.Web.HttpContext.Current.Server.MapPath("~/Servicios/V2/XSD/CASASystem/SAAIO_INCREM.XSD"), xmlDocSAAIO_INCREM, ref errors))
+            if (!XMLUtilities.ValidateXML(System.Web.HttpContext.Current.Server.MapPath("~/Servicios/V2/XSD/CASASystem/SAAIO_INCREM.XSD"), xmlDocSAAIO_INCREM, out errors))
             {
                 string strErrorsTexts = wsbll.GenerateMessageFromListErrors(errors, "", "");
                 throw new Exceptions.SupplyTrackValidationException(Resources.SupplyTrack.XMLGenerationError + " SAAIO_INCREM: " + strErrorsTexts);
@@ -1868,7 +1868,7 @@ namespace SupplyTrack.BLL
             lstXmlDoc.Add(xmlDocSAAIO_INCREM);
             arrXmlDoc[19] = xmlDocSAAIO_INCREM;
             //SAAIO_PEDIME
-            if (!XMLUtilities.ValidateXML(System.Web.HttpContext.Current.Server.MapPath("~/Servicios/V2/XSD/CASASystem/SAAIO_PEDIME.XSD"), xmlDocSAAIO_PEDIME, ref errors))
+            if (!XMLUtilities.ValidateXML(System.Web.HttpContext.Current.Server.MapPath("~/Servicios/V2/XSD/CASASystem/SAAIO_PEDIME.XSD"), xmlDocSAAIO_PEDIME, out errors))
             {
                 string strErrorsTexts = wsbll.GenerateMessageFromListErrors(errors, "", "");
                 throw new Exceptions.SupplyTrackValidationException(Resources.SupplyTrack.XMLGenerationError + " SAAIO_PEDIME: " + strErrorsTexts);
@@ -1876,7 +1876,7 @@ namespace SupplyTrack.BLL
             lstXmlDoc.Add(xmlDocSAAIO_PEDIME);
             arrXmlDoc[20] = xmlDocSAAIO_PEDIME;
             //SAAIO_PERMIS
-            if (!XMLUtilities.ValidateXML(System.Web.HttpContext.Current.Server.MapPath("~/Servicios/V2/XSD/CASASystem/SAAIO_PERMIS.XSD"), xmlDocSAAIO_PERMIS, ref errors))
+            if (!XMLUtilities.ValidateXML(System.Web.HttpContext.Current.Server.MapPath("~/Servicios/V2/XSD/CASASystem/SAAIO_PERMIS.XSD"), xmlDocSAAIO_PERMIS, out errors))
             {
                 string strErrorsTexts = wsbll.GenerateMessageFromListErrors(errors, "", "");
                 throw new Exceptions.SupplyTrackValidationException(Resources.SupplyTrack.XMLGenerationError + " SAAIO_PERMIS: " + strErrorsTexts);
@@ -1884,7 +1884,7 @@ namespace SupplyTrack.BLL
             lstXmlDoc.Add(xmlDocSAAIO_PERMIS);
             arrXmlDoc[21] = xmlDocSAAIO_PERMIS;
             //SAAIO_PERPAR
-            if (!XMLUtilities.ValidateXML(System.Web.HttpContext.Current.Server.MapPath("~/Servicios/V2/XSD/CASASystem/SAAIO_PERPAR.XSD"), xmlDocSAAIO_PERPAR, ref errors))
+            if (!XMLUtilities.ValidateXML(System.Web.HttpContext.Current.Server.MapPath("~/Servicios/V2/XSD/CASASystem/SAAIO_PERPAR.XSD"), xmlDocSAAIO_PERPAR, out errors))
             {
                 string strErrorsTexts = wsbll.GenerateMessageFromListErrors(errors, "", "");
                 throw new Exceptions.SupplyTrackValidationException(Resources.SupplyTrack.XMLGenerationError + " SAAIO_PERPAR: " + strErrorsTexts);
@@ -1892,7 +1892,7 @@ namespace SupplyTrack.BLL
             lstXmlDoc.Add(xmlDocSAAIO_PERPAR);
             arrXmlDoc[22] = xmlDocSAAIO_PERPAR;
             //SAAIO_FACPAR
-            if (!XMLUtilities.ValidateXML(System.Web.HttpContext.Current.Server.MapPath("~/Servicios/V2/XSD/CASASystem/SAAIO_FACPAR.XSD"), xmlDocSAAIO_FACPAR, ref errors))
+            if (!XMLUtilities.ValidateXML(System.Web.HttpContext.Current.Server.MapPath("~/Servicios/V2/XSD/CASASystem/SAAIO_FACPAR.XSD"), xmlDocSAAIO_FACPAR, out errors))
             {
                 string strErrorsTexts = wsbll.GenerateMessageFromListErrors(errors, "", "");
                 throw new Exceptions.SupplyTrackValidationException(Resources.SupplyTrack.XMLGenerationError + " SAAIO_FACPAR: " + strErrorsTexts);
@@ -1900,7 +1900,7 @@ namespace SupplyTrack.BLL
             lstXmlDoc.Add(xmlDocSAAIO_FACPAR);
             arrXmlDoc[23] = xmlDocSAAIO_FACPAR;
             //SAAIO_PREVAL
-            if (!XMLUtilities.ValidateXML(System.Web.HttpContext.Current.Server.MapPath("~/Servicios/V2/XSD/CASASystem/SAAIO_PREVAL.XSD"), xmlDocSAAIO_PREVAL, ref errors))
+            if (!XMLUtilities.ValidateXML(System.Web.HttpContext.Current.Server.MapPath("~/Servicios/V2/XSD/CASASystem/SAAIO_PREVAL.XSD"), xmlDocSAAIO_PREVAL, out errors))
             {
                 string strErrorsTexts = wsbll.GenerateMessageFromListErrors(errors, "", "");
                 throw new Exceptions.SupplyTrackValidationException(Resources.SupplyTrack.XMLGenerationError + " SAAIO_PREVAL: " + strErrorsTexts);
@@ -1908,7 +1908,7 @@ namespace SupplyTrack.BLL
             lstXmlDoc.Add(xmlDocSAAIO_PREVAL);
             arrXmlDoc[24] = xmlDocSAAIO_PREVAL;
             //SAAIO_TRANSP
-            if (!XMLUtilities.ValidateXML(System.Web.HttpContext.Current.Server.MapPath("~/Servicios/V2/XSD/CASASystem/SAAIO_TRANSP.XSD"), xmlDocSAAIO_TRANSP, ref errors))
+            if (!XMLUtilities.ValidateXML(System.Web.HttpContext.Current.Server.MapPath("~/Servicios/V2/XSD/CASASystem/SAAIO_TRANSP.XSD"), xmlDocSAAIO_TRANSP, out errors))
             {
                 string strErrorsTexts = wsbll.GenerateMessageFromListErrors(errors, "", "");
                 throw new Exceptions.SupplyTrackValidationException(Resources.SupplyTrack.XMLGenerationError + " SAAIO_TRANSP: " + strErrorsTexts);
@@ -1916,7 +1916,7 @@ namespace SupplyTrack.BLL
             lstXmlDoc.Add(xmlDocSAAIO_TRANSP);
             arrXmlDoc[25] = xmlDocSAAIO_TRANSP;
             //SAAIO_COVE
-            if (!XMLUtilities.ValidateXML(System.Web.HttpContext.Current.Server.MapPath("~/Servicios/V2/XSD/CASASystem/SAAIO_COVE.XSD"), xmlDocSAAIO_COVE, ref errors))
+            if (!XMLUtilities.ValidateXML(System.Web.HttpContext.Current.Server.MapPath("~/Servicios/V2/XSD/CASASystem/SAAIO_COVE.XSD"), xmlDocSAAIO_COVE, out errors))
             {
                 string strErrorsTexts = wsbll.GenerateMessageFromListErrors(errors, "", "");
                 throw new Exceptions.SupplyTrackValidationException(Resources.SupplyTrack.XMLGenerationError + " SAAIO_COVE: " + strErrorsTexts);
@@ -1924,7 +1924,7 @@ namespace SupplyTrack.BLL
             lstXmlDoc.Add(xmlDocSAAIO_COVE);
             arrXmlDoc[26] = xmlDocSAAIO_COVE;
             //SAAIO_COVESER
-            if (!XMLUtilities.ValidateXML(System.Web.HttpContext.Current.Server.MapPath("~/Servicios/V2/XSD/CASASystem/SAAIO_COVESER.XSD"), xmlDocSAAIO_COVESER, ref errors))
+            if (!XMLUtilities.ValidateXML(System.Web.HttpContext.Current.Server.MapPath("~/Servicios/V2/XSD/CASASystem/SAAIO_COVESER.XSD"), xmlDocSAAIO_COVESER, out errors))
             {
                 string strErrorsTexts = wsbll.GenerateMessageFromListErrors(errors, "", "");
                 throw new Exceptions.SupplyTrackValidationException(Resources.SupplyTrack.XMLGenerationError + " SAAIO_COVESER: " + strErrorsTexts);
@@ -1932,7 +1932,7 @@ namespace SupplyTrack.BLL
             lstXmlDoc.Add(xmlDocSAAIO_COVESER);
             arrXmlDoc[27] = xmlDocSAAIO_COVESER;
             //SAAIO_IDEPAR
-            if (!XMLUtilities.ValidateXML(System.Web.HttpContext.Current.Server.MapPath("~/Servicios/V2/XSD/CASASystem/SAAIO_IDEPAR.XSD"), xmlDocSAAIO_IDEPAR, ref errors))
+            if (!XMLUtilities.ValidateXML(System.Web.HttpContext.Current.Server.MapPath("~/Servicios/V2/XSD/CASASystem/SAAIO_IDEPAR.XSD"), xmlDocSAAIO_IDEPAR, out errors))
             {
                 string strErrorsTexts = wsbll.GenerateMessageFromListErrors(errors, "", "");
                 throw new Exceptions.SupplyTrackValidationException(Resources.SupplyTrack.XMLGenerationError + " SAAIO_IDEPAR: " + strErrorsTexts);
@@ -1940,35 +1940,35 @@ namespace SupplyTrack.BLL
             lstXmlDoc.Add(xmlDocSAAIO_IDEPAR);
             arrXmlDoc[28] = xmlDocSAAIO_IDEPAR;
             //SAAIO_PEDIME2
-            if (!XMLUtilities.ValidateXML(System.Web.HttpContext.Current.Server.MapPath("~/Servicios/V2/XSD/CASASystem/SAAIO_PEDIME2.XSD"), xmlDocSAAIO_PEDIME2, ref errors))
+            if (!XMLUtilities.ValidateXML(System.Web.HttpContext.Current.Server.MapPath("~/Servicios/V2/XSD/CASASystem/SAAIO_PEDIME2.XSD"), xmlDocSAAIO_PEDIME2, out errors))
             {
                 string strErrorsTexts = wsbll.GenerateMessageFromListErrors(errors, "", "");
                 throw new Exceptions.SupplyTrackValidationException(Resources.SupplyTrack.XMLGenerationError + " SAAIO_PEDIME2: " + strErrorsTexts);
             }
             arrXmlDoc[64] = xmlDocSAAIO_PEDIME2;
             //SAAIO_FEA
-            if (!XMLUtilities.ValidateXML(System.Web.HttpContext.Current.Server.MapPath("~/Servicios/V2/XSD/CASASystem/SAAIO_FEA.XSD"), xmlDocSAAIO_FEA, ref errors))
+            if (!XMLUtilities.ValidateXML(System.Web.HttpContext.Current.Server.MapPath("~/Servicios/V2/XSD/CASASystem/SAAIO_FEA.XSD"), xmlDocSAAIO_FEA, out errors))
             {
                 string strErrorsTexts = wsbll.GenerateMessageFromListErrors(errors, "", "");
                 throw new Exceptions.SupplyTrackValidationException(Resources.SupplyTrack.XMLGenerationError + " SAAIO_FEA: " + strErrorsTexts);
             }
             arrXmlDoc[55] = xmlDocSAAIO_FEA;
             //SAAIO_DESTIN
-            if (!XMLUtilities.ValidateXML(System.Web.HttpContext.Current.Server.MapPath("~/Servicios/V2/XSD/CASASystem/SAAIO_DESTIN.XSD"), xmlDocSAAIO_DESTIN, ref errors))
+            if (!XMLUtilities.ValidateXML(System.Web.HttpContext.Current.Server.MapPath("~/Servicios/V2/XSD/CASASystem/SAAIO_DESTIN.XSD"), xmlDocSAAIO_DESTIN, out errors))
             {
                 string strErrorsTexts = wsbll.GenerateMessageFromListErrors(errors, "", "");
                 throw new Exceptions.SupplyTrackValidationException(Resources.SupplyTrack.XMLGenerationError + " SAAIO_DESTIN: " + strErrorsTexts);
             }
             arrXmlDoc[47] = xmlDocSAAIO_DESTIN;
             //SAAIO_CONTREC
-            if (!XMLUtilities.ValidateXML(System.Web.HttpContext.Current.Server.MapPath("~/Servicios/V2/XSD/CASASystem/SAAIO_CONTREC.XSD"), xmlDocSAAIO_CONTREC, ref errors))
+            if (!XMLUtilities.ValidateXML(System.Web.HttpContext.Current.Server.MapPath("~/Servicios/V2/XSD/CASASystem/SAAIO_CONTREC.XSD"), xmlDocSAAIO_CONTREC, out errors))
             {
                 string strErrorsTexts = wsbll.GenerateMessageFromListErrors(errors, "", "");
                 throw new Exceptions.SupplyTrackValidationException(Resources.SupplyTrack.XMLGenerationError + " SAAIO_CONTREC: " + strErrorsTexts);
             }
             arrXmlDoc[42] = xmlDocSAAIO_CONTREC;
             //SAAIO_RECTI
-            if (!XMLUtilities.ValidateXML(System.Web.HttpContext.Current.Server.MapPath("~/Servicios/V2/XSD/CASASystem/SAAIO_RECTI.XSD"), xmlDocSAAIO_RECTI, ref errors))
+            if (!XMLUtilities.ValidateXML(System.Web.HttpContext.Current.Server.MapPath("~/Servicios/V2/XSD/CASASystem/SAAIO_RECTI.XSD"), xmlDocSAAIO_RECTI, out errors))
             {
                 string strErrorsTexts = wsbll.GenerateMessageFromListErrors(errors, "", "");
                 throw new Exceptions.SupplyTrackValidationException(Resources.SupplyTrack.XMLGenerationError + " SAAIO_RECTI: " + strErrorsTexts);

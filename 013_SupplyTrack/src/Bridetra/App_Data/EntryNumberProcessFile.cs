@@ -27,8 +27,8 @@ namespace SupplyTrack.Objects
                 pfs.IdProcessingFile = IdProcess;
                 pfs.ProcessType = "EntryNumbers";
                 pfs = processingFilesBLL.SelectProcessingFilesDetail(pfs);
-                Enums.ProcessStatusType estatus = Enums.ProcessStatusTool.GetEnum(pfs.ProcessStatusType);
-                if (estatus == Enums.ProcessStatusType.Stopped || estatus == Enums.ProcessStatusType.Failed)
+                SupplyTrack.Enums.ProcessStatusType estatus = SupplyTrack.Enums.ProcessStatusTool.GetEnum(pfs.ProcessStatusType);
+                if (estatus == SupplyTrack.Enums.ProcessStatusType.Stopped || estatus == SupplyTrack.Enums.ProcessStatusType.Failed)
                 {
                     break;
                 }
@@ -71,7 +71,7 @@ namespace SupplyTrack.Objects
             obj = entryNumberBLL.SelectUnprocessRecordEntryNumberDataMassLoading(new DataMassLoading_EntryNumbers() { IdProcessingFile = IdProcess });
             if (obj == null)
             {
-                pfs.ProcessStatusSTR = Enums.ProcessStatusTool.GetCode(Enums.ProcessStatusType.Completed);
+                pfs.ProcessStatusSTR = SupplyTrack.Enums.ProcessStatusTool.GetCode(SupplyTrack.Enums.ProcessStatusType.Completed);
                 pfs.LastModificationDateUTC = DateTime.UtcNow;
                 pfs.LastStatusChangedUTC = DateTime.UtcNow;
                 processingFilesDAL.UpdateStatusProcess(pfs);

@@ -16,7 +16,6 @@ using CrystalDecisions.CrystalReports.Engine;
 using SupplyTrack.Exceptions;
 using SupplyTrack.Objects.CustomAttribute;
 using SupplyTrack.Db.IBatisMapper.Finder;
-using SupplyTrack.WEB.Controls.Reportes.ReportsDS;
 using System.Drawing.Printing;
 using System.Drawing;
 

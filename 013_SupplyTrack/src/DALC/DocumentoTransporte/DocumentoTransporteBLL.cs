@@ -309,7 +309,7 @@ namespace SupplyTrack.BLL
                     freef = listOrders.Find(current => current.Contains(Item.OrderItem.First.OrderNumber.Value));
                     if (freef == null)
                     {
-                        entidad = entidadBLL.SelectEntityByUniqueKey(Item.OrderItem.First.Purcharse_Order_Item.First.CompanyNumber.First.Value, null);
+                        entidad = entidadBLL.SelectEntityByUniqueKey(Item.OrderItem.First.Purcharse_Order_Item.First.CompanyNumber.First.Value, (int?)null);
                         if (entidad != null && entidad.IdEntidad != -1)
                         {
                             entityIds.Add(entidad.IdEntidad);

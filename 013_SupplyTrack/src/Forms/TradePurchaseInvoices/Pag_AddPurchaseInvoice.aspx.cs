@@ -15,8 +15,10 @@ using SupplyTrack.Criterial;
 using System.Web.UI.WebControls;
 using TalmeRo.eHub.Common;
 using System.Drawing;
+#if false // namespaces no part or package provides; nothing in this file uses them
 using SupplyTrack.WEB.Objects;
 using SupplyTrack.WEB.Shared;
+#endif
 
 namespace SupplyTrack.WEB.Forms
 {

@@ -115,7 +115,7 @@ namespace SupplyTrack.WEB.Forms
             {
                 System.Collections.Generic.IList<Pedimento> lstPedimento = facade.Select(findObject);
                 grdPedimento.FilterExpression = FilterExpression;
-                Others.FillObjects.FillOboutGrid(grdPedimento, lstPedimento, getLoginInfo().Culture);
+                SupplyTrack.Objects.Others.FillObjects.FillOboutGrid(grdPedimento, lstPedimento, getLoginInfo().Culture);
             }
             catch (SupplyTrackValidationException ex)
             {

@@ -20,15 +20,21 @@ using SupplyTrack.Objects;
 using SupplyTrack.BLL;
 using SupplyTrack.Exceptions;
 using SupplyTrack.Tools;
+#if false // namespaces no part or package provides; nothing in this file uses them
 using SupplyTrack.Objects.TalmeRo;
 using SupplyTrack.WS.Service;
+#endif
 using Brimelor.Shared;
+#if false
 using TalmeRo.eHubAdapterFactory;
+#endif
 using TalmeRo.eHub.Adapter;
 using Brimelor.Logic.TalmeRo_eHub;
+#if false
 using Mac.eConexion.Clientes;
 using Mac.eConexion.ClaseNIPs;
 using Mac.eConexion.ClaseWS;
+#endif
 using Brimelor.Logic.Odette;
 using System.Collections.Generic;
 using SupplyTrack.Objects.Odette;

@@ -19,14 +19,18 @@ using SupplyTrack.Objects;
 using SupplyTrack.BLL;
 using Brimelor.Shared;
 using SupplyTrack.Objects.Others;
+#if false // namespaces no part or package provides; nothing in this file uses them
 using WebControlsEx.GridViewExtension;
+#endif
 using Microsoft.Reporting.WebForms;
 using SupplyTrack.Classes.Integrations;
 using SupplyTrack.DAL;
 using System.Text;
 using SupplyTrack.Exceptions;
 using Brimelor.BL.Reports.Reports;
+#if false
 using SupplyTrack.Classes.Reports;
+#endif
 using SupplyTrack.Classes.Butlers;
 
 namespace SupplyTrack.WEB.Forms

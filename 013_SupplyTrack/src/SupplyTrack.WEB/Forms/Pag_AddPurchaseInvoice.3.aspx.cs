@@ -18,27 +18,35 @@ using SupplyTrack.Exceptions;
 using SupplyTrack.Objects;
 using SupplyTrack.WEB.Helpers;
 using Brimelor.Shared.Enums;
+#if false // aliases of types no part provides; nothing in this file uses them
 using StatusLog = SupplyTrack.Objects.StatusLog;
+#endif
 using Generic = SupplyTrack.Objects.Generic;
+#if false
 using OptionalParam = SupplyTrack.Objects.OptionalParam;
+#endif
 using Settings = SupplyTrack.Objects.Settings;
+#if false
 using SettingsManager = SupplyTrack.Objects.SettingsManager;
+#endif
 using System.Drawing;
 
 namespace SupplyTrack.WEB.Forms
 {
     public partial class Pag_AddPurchaseInvoice : SupplyTrackPage
     {
-        private enum InvoiceStatusIndicator
+        protected enum InvoiceStatusIndicator
         {
             Open = 2,
             Closed = 1,
+            Canceled = 3,
         }
 
-        private enum InvoiceAuthorizationStatus
+        protected enum InvoiceAuthorizationStatus
         {
             Rejected = 0,
-            Authorized = 1
+            Authorized = 1,
+            NotSet = 2
         }
 
         protected void btnAuthorize_Click(object sender, EventArgs e)

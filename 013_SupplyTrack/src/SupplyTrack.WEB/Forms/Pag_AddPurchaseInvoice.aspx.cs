@@ -18,7 +18,9 @@ using SupplyTrack.BLL;
 using SupplyTrack.Tools;
 using System.Resources;
 using System.Reflection;
+#if false // namespaces no part or package provides; nothing in this file uses them
 using EDOCS.eDOCSAdapter;
+#endif
 using SupplyTrack.DAL;
 using System.Linq;
 using SupplyTrack.Exceptions;

@@ -6,7 +6,9 @@ using System.IO;
 using System.Linq;
 using System.Xml.Linq;
 using MELTEMEX.SupplyTrack.Clases;
+#if false // namespaces no part or package provides; nothing in this file uses them
 using MELTEMEX.SupplyTrack.SQL;
+#endif
 using MELTEMEX.SupplyTrack.WebServices;
 using Microsoft.ApplicationBlocks.Data;
 using Obout.Grid;

@@ -910,7 +910,7 @@ namespace SupplyTrack.WEB.Forms
                             DataMassLoading_ConsumptionsByScrap fDefinition = new DataMassLoading_ConsumptionsByScrap();
                             fDefinition.IdProcessingFile = stcProgressBar.IdProcessingFile;
                             ConsumptionsByScrapBLL blDefinitionCatalog = new ConsumptionsByScrapBLL(getLoginInfo());
-                            List<DataMassLoading_ConsumptionsByScrap> lstDefinition = new List<DataMassLoading_ConsumptionsByScrap>();
+                            IList<DataMassLoading_ConsumptionsByScrap> lstDefinition = new List<DataMassLoading_ConsumptionsByScrap>();
                             lstDefinition = blDefinitionCatalog.SelectDMLConsumptionsByScrapByIdProcessingFile(fDefinition);
                             String search = txbSearch.Text;
 
@@ -948,7 +948,7 @@ namespace SupplyTrack.WEB.Forms
                             DataMassLoading_UnitsOfMeasure filter = new DataMassLoading_UnitsOfMeasure();
                             filter.IdProcessingFile = stcProgressBar.IdProcessingFile;
                             UnitMeasureBLL bl = new UnitMeasureBLL(getLoginInfo());
-                            List<DataMassLoading_UnitsOfMeasure> lstObjects = new List<DataMassLoading_UnitsOfMeasure>();
+                            IList<DataMassLoading_UnitsOfMeasure> lstObjects = new List<DataMassLoading_UnitsOfMeasure>();
                             lstObjects = bl.SelectDMLUnitsOfMeasureByIdProcessingFile(filter);
                             String search = txbSearch.Text;
 
@@ -986,7 +986,7 @@ namespace SupplyTrack.WEB.Forms
                             DataMassLoading_UOMConversions filter = new DataMassLoading_UOMConversions();
                             filter.IdProcessingFile = stcProgressBar.IdProcessingFile;
                             ConversionesUnidadesMedidaBLL bl = new ConversionesUnidadesMedidaBLL(getLoginInfo());
-                            List<DataMassLoading_UOMConversions> lstObjects = new List<DataMassLoading_UOMConversions>();
+                            IList<DataMassLoading_UOMConversions> lstObjects = new List<DataMassLoading_UOMConversions>();
                             lstObjects = bl.SelectDataMassLoadingUOMConversionsByIdProcessingFile(filter);
                             String search = txbSearch.Text;
 
@@ -1024,7 +1024,7 @@ namespace SupplyTrack.WEB.Forms
                             DataMassLoading_PrepedimentoHeader filter = new DataMassLoading_PrepedimentoHeader();
                             filter.IdProcessingFile = stcProgressBar.IdProcessingFile;
                             PedimentoBLL bl = new PedimentoBLL(getLoginInfo());
-                            List<DataMassLoading_PrepedimentoHeader> lstObjects = new List<DataMassLoading_PrepedimentoHeader>();
+                            IList<DataMassLoading_PrepedimentoHeader> lstObjects = new List<DataMassLoading_PrepedimentoHeader>();
                             lstObjects = bl.SelectDMLPrepedimentoHeaderByIdProcessingFile(filter);
                             String search = txbSearch.Text;
 
@@ -1062,7 +1062,7 @@ namespace SupplyTrack.WEB.Forms
                             DataMassLoading_TransferProof filter = new DataMassLoading_TransferProof();
                             filter.IdProcessingFile = stcProgressBar.IdProcessingFile;
                             TransferProofBLL bl = new TransferProofBLL(getLoginInfo());
-                            List<DataMassLoading_TransferProof> lstObjects = new List<DataMassLoading_TransferProof>();
+                            IList<DataMassLoading_TransferProof> lstObjects = new List<DataMassLoading_TransferProof>();
                             lstObjects = bl.SelectDataMassLoadingTransferProofByIdProcessingFile(filter);
                             String search = txbSearch.Text;
 
@@ -1100,7 +1100,7 @@ namespace SupplyTrack.WEB.Forms
                             DataMassLoading_TransferProofDetail filter = new DataMassLoading_TransferProofDetail();
                             filter.IdProcessingFile = stcProgressBar.IdProcessingFile;
                             TransferProofBLL bl = new TransferProofBLL(getLoginInfo());
-                            List<DataMassLoading_TransferProofDetail> lstObjects = new List<DataMassLoading_TransferProofDetail>();
+                            IList<DataMassLoading_TransferProofDetail> lstObjects = new List<DataMassLoading_TransferProofDetail>();
                             lstObjects = bl.SelectDataMassLoadingTransferProofDetailByIdProcessingFile(filter);
                             String search = txbSearch.Text;
 
@@ -1138,7 +1138,7 @@ namespace SupplyTrack.WEB.Forms
                             DataMassLoading_Partidas filter = new DataMassLoading_Partidas();
                             filter.IdProcessingFile = stcProgressBar.IdProcessingFile;
                             DataMassLoading_PartidasBLL bl = new DataMassLoading_PartidasBLL(LoginInfo.CurrentLoginInfo);
-                            List<DataMassLoading_Partidas> lstObjects = new List<DataMassLoading_Partidas>();
+                            IList<DataMassLoading_Partidas> lstObjects = new List<DataMassLoading_Partidas>();
                             lstObjects = bl.SelectDMLPartidasByIdProcessingFile(filter.IdProcessingFile);
                             String search = txbSearch.Text;
 
@@ -1254,7 +1254,7 @@ namespace SupplyTrack.WEB.Forms
                             DataMassLoading_TransferProofSettling filter = new DataMassLoading_TransferProofSettling();
                             filter.IdProcessingFile = stcProgressBar.IdProcessingFile;
                             TransferProofBLL bl = new TransferProofBLL(getLoginInfo());
-                            List<DataMassLoading_TransferProofSettling> lstObjects = new List<DataMassLoading_TransferProofSettling>();
+                            IList<DataMassLoading_TransferProofSettling> lstObjects = new List<DataMassLoading_TransferProofSettling>();
                             lstObjects = bl.SelectDataMassLoadingTransferProofSettlingByIdProcessingFile(filter);
                             String search = txbSearch.Text;
 
@@ -1292,7 +1292,7 @@ namespace SupplyTrack.WEB.Forms
                             DataMassLoading_ComentariosXPartida filter = new DataMassLoading_ComentariosXPartida();
                             filter.IdProcessingFile = stcProgressBar.IdProcessingFile;
                             PedimentoDetailNoteBLL bl = new PedimentoDetailNoteBLL(getLoginInfo());
-                            List<DataMassLoading_ComentariosXPartida> lstObjects = new List<DataMassLoading_ComentariosXPartida>();
+                            IList<DataMassLoading_ComentariosXPartida> lstObjects = new List<DataMassLoading_ComentariosXPartida>();
                             lstObjects = bl.SelectDataMassLoadingComentariosXPartidaByIdProcessingFile(filter);
                             String search = txbSearch.Text;
 
@@ -1331,7 +1331,7 @@ namespace SupplyTrack.WEB.Forms
                             DataMassLoading_InfoLayoutSAAIM3FTP filter = new DataMassLoading_InfoLayoutSAAIM3FTP();
                             filter.IdProcessingFile = stcProgressBar.IdProcessingFile;
                             InfoLayoutSAAIM3FTPBLL bl = new InfoLayoutSAAIM3FTPBLL(getLoginInfo());
-                            List<DataMassLoading_InfoLayoutSAAIM3FTP> lstObjects = new List<DataMassLoading_InfoLayoutSAAIM3FTP>();
+                            IList<DataMassLoading_InfoLayoutSAAIM3FTP> lstObjects = new List<DataMassLoading_InfoLayoutSAAIM3FTP>();
                             lstObjects = bl.SelectDataMassLoadingInfoLayoutSAAIM3FTPByIdProcessingFile(filter);
                             String search = txbSearch.Text;
 
@@ -1368,7 +1368,7 @@ namespace SupplyTrack.WEB.Forms
                         if (stcProgressBar.IdProcessingFile > 0)
                         {
                             InvoiceXImportExportFormBLL bl = new InvoiceXImportExportFormBLL(getLoginInfo());
-                            List<DataMassLoading_InvoiceXImportExportForm> lstObjects = new List<DataMassLoading_InvoiceXImportExportForm>();
+                            IList<DataMassLoading_InvoiceXImportExportForm> lstObjects = new List<DataMassLoading_InvoiceXImportExportForm>();
                             lstObjects = bl.SelectDataMassLoadingInvoiceXImportExportFormByIdProcessingFile(stcProgressBar.IdProcessingFile);
                             String search = txbSearch.Text;
 
@@ -1407,7 +1407,7 @@ namespace SupplyTrack.WEB.Forms
                             DataMassLoading_FacturaPedimentoA24 filter = new DataMassLoading_FacturaPedimentoA24();
                             filter.IdProcessingFile = stcProgressBar.IdProcessingFile;
                             FacturaBLL bl = new FacturaBLL(getLoginInfo());
-                            List<DataMassLoading_FacturaPedimentoA24> lstObjects = new List<DataMassLoading_FacturaPedimentoA24>();
+                            IList<DataMassLoading_FacturaPedimentoA24> lstObjects = new List<DataMassLoading_FacturaPedimentoA24>();
                             lstObjects = bl.SelectDMLFacturaPedimentoA24ByIdProcessingFile(filter);
 
                             String search = txbSearch.Text;
@@ -1446,7 +1446,7 @@ namespace SupplyTrack.WEB.Forms
                             DataMassLoading_NumeroPedimento filter = new DataMassLoading_NumeroPedimento();
                             filter.IdProcessingFile = stcProgressBar.IdProcessingFile;
                             DataMassLoading_NumeroPedimentoBLL bl = new DataMassLoading_NumeroPedimentoBLL(getLoginInfo());
-                            List<DataMassLoading_NumeroPedimento> lstObjects = new List<DataMassLoading_NumeroPedimento>();
+                            IList<DataMassLoading_NumeroPedimento> lstObjects = new List<DataMassLoading_NumeroPedimento>();
                             lstObjects = bl.SelectDMLNumeroPedimentoByIdProcessingFile(stcProgressBar.IdProcessingFile);
                             String search = txbSearch.Text;
 
@@ -1485,7 +1485,7 @@ namespace SupplyTrack.WEB.Forms
                             DataMassLoading_IdentificadoresXFraccion filter = new DataMassLoading_IdentificadoresXFraccion();
                             filter.IdProcessingFile = stcProgressBar.IdProcessingFile;
                             DataMassLoading_IdentificadoresXFraccionBLL bl = new DataMassLoading_IdentificadoresXFraccionBLL(getLoginInfo());
-                            List<DataMassLoading_IdentificadoresXFraccion> lstObjects = new List<DataMassLoading_IdentificadoresXFraccion>();
+                            IList<DataMassLoading_IdentificadoresXFraccion> lstObjects = new List<DataMassLoading_IdentificadoresXFraccion>();
                             lstObjects = bl.SelectDMLIdentificadoresXFraccionByIdProcessingFile(stcProgressBar.IdProcessingFile);
                             String search = txbSearch.Text;
 
@@ -1524,7 +1524,7 @@ namespace SupplyTrack.WEB.Forms
                             DataMassLoading_NormasXFraccion filter = new DataMassLoading_NormasXFraccion();
                             filter.IdProcessingFile = stcProgressBar.IdProcessingFile;
                             DataMassLoading_NormasXFraccionBLL bl = new DataMassLoading_NormasXFraccionBLL(getLoginInfo());
-                            List<DataMassLoading_NormasXFraccion> lstObjects = new List<DataMassLoading_NormasXFraccion>();
+                            IList<DataMassLoading_NormasXFraccion> lstObjects = new List<DataMassLoading_NormasXFraccion>();
                             lstObjects = bl.SelectDMLNormasXFraccionByIdProcessingFile(stcProgressBar.IdProcessingFile);
                             String search = txbSearch.Text;
 
@@ -1563,7 +1563,7 @@ namespace SupplyTrack.WEB.Forms
                             DataMassLoading_FraccionesxMateriales filter = new DataMassLoading_FraccionesxMateriales();
                             filter.IdProcessingFile = stcProgressBar.IdProcessingFile;
                             DataMassLoading_FraccionesxMaterialesBLL bl = new DataMassLoading_FraccionesxMaterialesBLL(getLoginInfo());
-                            List<DataMassLoading_FraccionesxMateriales> lstObjects = new List<DataMassLoading_FraccionesxMateriales>();
+                            IList<DataMassLoading_FraccionesxMateriales> lstObjects = new List<DataMassLoading_FraccionesxMateriales>();
                             lstObjects = bl.SelectDMLFraccionesxMaterialesByIdProcessingFile(stcProgressBar.IdProcessingFile);
                             String search = txbSearch.Text;
 

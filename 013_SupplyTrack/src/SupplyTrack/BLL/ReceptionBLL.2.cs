@@ -243,7 +243,7 @@ namespace SupplyTrack.BLL
                         packingListDetail.QtyWhitoutPackage = packingListDetail.QtyCUM = receptionDetail.QuantityCUM;
                         FacturaDetalle facturaDetalle = facturaDetalleBLL.Select(packingListDetail.IdInvoiceDetail);
                         packingListDetail.TotalValue = packingListDetail.QtyCUM * facturaDetalle.PrecioUnitario;
-                        packingListDetail.GrossWeight = packingListDetail.UnitWeight * (Double)packingListDetail.QtyCUM;
+                        packingListDetail.GrossWeight = (Double)packingListDetail.UnitWeight * (Double)packingListDetail.QtyCUM;
                         if (packingListDetail.PackagePercentWeight != null)
                         {
                             packingListDetail.NetWeight = packingListDetail.GrossWeight - ((packingListDetail.GrossWeight * (Double)packingListDetail.PackagePercentWeight) / 100);

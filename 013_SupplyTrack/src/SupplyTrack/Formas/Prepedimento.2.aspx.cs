@@ -217,13 +217,13 @@ namespace SupplyTrack.Formas
 
                 txtNumero.Text = dtDatos.Rows[0]["NumeroPedimento"].ToString();
 
-                if (dtDatos.Rows[0]["IdClavePedimento"].ToString().Trim() != "") Others.FillObjects.BuscarEnCombo(cmbClavesPedimentos, dtDatos.Rows[0]["IdClavePedimento"].ToString());
+                if (dtDatos.Rows[0]["IdClavePedimento"].ToString().Trim() != "") SupplyTrack.Objects.Others.FillObjects.BuscarEnCombo(cmbClavesPedimentos, dtDatos.Rows[0]["IdClavePedimento"].ToString());
                 if (Request.QueryString["IdPedimentoRectificar"] != null && Request.QueryString["IdPedimentoRectificar"] != string.Empty && cmbClavesPedimentos.Items.Count > 1)
                 {
                     cmbClavesPedimentos.SelectedIndex = 1;
                 }
                 ConsultarRegimenes();
-                if (dtDatos.Rows[0]["IdRegimen"].ToString().Trim() != "") Others.FillObjects.BuscarEnCombo(cmbRegimenes, dtDatos.Rows[0]["IdRegimen"].ToString());
+                if (dtDatos.Rows[0]["IdRegimen"].ToString().Trim() != "") SupplyTrack.Objects.Others.FillObjects.BuscarEnCombo(cmbRegimenes, dtDatos.Rows[0]["IdRegimen"].ToString());
 
                 if (Request.QueryString["IdPrepedimento"] == null)
                     ConsultarPatentes();
@@ -235,7 +235,7 @@ namespace SupplyTrack.Formas
                 //seleccion de patente al consultar
                 if (dtDatos.Rows[0]["IdPatente"].ToString().Trim() != "")
                 {
-                    Others.FillObjects.BuscarEnCombo(cmbPatentes, dtDatos.Rows[0]["IdPatente"].ToString().Trim());
+                    SupplyTrack.Objects.Others.FillObjects.BuscarEnCombo(cmbPatentes, dtDatos.Rows[0]["IdPatente"].ToString().Trim());
                     if (EnableRemesa && Consolidado)
                     {
                         bool? isPatenteAuth = PedimentoBLL.IsPatenteAutorizada(int.Parse(dtDatos.Rows[0]["IdPatente"].ToString()));
@@ -260,11 +260,11 @@ namespace SupplyTrack.Formas
                 }
 
                 ConsultarAduanas();
-                if (dtDatos.Rows[0]["IdAduanaDespacho"].ToString().Trim() != "") Others.FillObjects.BuscarEnCombo(cmbAduanas, dtDatos.Rows[0]["IdAduanaDespacho"].ToString());
+                if (dtDatos.Rows[0]["IdAduanaDespacho"].ToString().Trim() != "") SupplyTrack.Objects.Others.FillObjects.BuscarEnCombo(cmbAduanas, dtDatos.Rows[0]["IdAduanaDespacho"].ToString());
 
                 ConsultarRecintosFiscalizados();
 
-                if (dtDatos.Rows[0]["IdRecintoFiscalizado"].ToString().Trim() != "") Others.FillObjects.BuscarEnCombo(ddlRecintoFiscalizado, dtDatos.Rows[0]["IdRecintoFiscalizado"].ToString());
+                if (dtDatos.Rows[0]["IdRecintoFiscalizado"].ToString().Trim() != "") SupplyTrack.Objects.Others.FillObjects.BuscarEnCombo(ddlRecintoFiscalizado, dtDatos.Rows[0]["IdRecintoFiscalizado"].ToString());
 
                 if (dtDatos.Rows[0]["IdUbicacionPedimento"].ToString().Trim() != "")
                 {
@@ -281,7 +281,7 @@ namespace SupplyTrack.Formas
                             btnImporExpor.Disabled = true;
                         }
                     }
-                    Others.FillObjects.BuscarEnCombo(cmbUbicacionPedimento, dtDatos.Rows[0]["IdUbicacionPedimento"].ToString());
+                    SupplyTrack.Objects.Others.FillObjects.BuscarEnCombo(cmbUbicacionPedimento, dtDatos.Rows[0]["IdUbicacionPedimento"].ToString());
                     llenalstUbicacionPedimento(true);
 
                 }

@@ -13,7 +13,7 @@ using SupplyTrack.InventoryEngine;
 using SupplyTrack.Objects;
 using System.Data.SqlClient;
 using SupplyTrack.Exceptions;
-using SupplyTrack.Objects.SyncWindow;
+using Express = SupplyTrack.Objects.SyncWindow.Express;
 using SupplyTrack.DAL;
 using System.IO;
 

@@ -15,6 +15,7 @@ namespace SupplyTrack.BLL
     using SupplyTrack.Exceptions;
     using Brimelor.Shared;
     using XmlV2Class;
+    using GenericLayout = XmlV2Class.GenericLayout;
     using System.Net.Mail;
     using Brimelor.Shared.Tools;
     using System.Configuration;

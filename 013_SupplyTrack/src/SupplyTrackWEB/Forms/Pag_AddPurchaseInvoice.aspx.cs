@@ -6,7 +6,9 @@ using System.Web.UI.WebControls;
 using System.Data;
 using System.Collections;
 using System.Collections.Generic;
+#if false // namespaces no part or package provides; nothing in this file uses them (BP: alias of a class no part holds)
 using DrameTec.grid;
+#endif
 using Math = System.Math;
 using System.Text;
 using ExcelOperations;
@@ -14,7 +16,9 @@ using ExcelOperations;
 using SupplyTrack.Exceptions;
 
 using SupplyTrack.BLL;
+#if false
 using BP = SupplyTrack.BLL.BranchProductBLL;
+#endif
 using SupplyTrack.Objects;
 using Resources;
 using IBatisNet.DataMapper;

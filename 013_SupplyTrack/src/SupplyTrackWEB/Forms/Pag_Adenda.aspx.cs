@@ -299,7 +299,7 @@ namespace SupplyTrack.WEB.Forms
             Label lblIdDetalleFactura = (Label)grdMercancia.Rows[e.NewEditIndex].FindControl("lblGrdIdDetalleFactura");
 
             //Unidad de Medida
-            CatalogosBLL catalogoBLL = new CatalogosBLL(li);
+            CatalogoBLL catalogoBLL = new CatalogoBLL(li);
             DataView dvCatalogos = MELTEMEX.SupplyTrack.Clases.clsCatalogos.ConsultaCatalogo(ApplicationSettings.ConnectionString, int.MinValue, (int)Constantes.CatalogName.UnidadMedida, true, li.Culture).Tables[0].DefaultView;
             dvCatalogos.Sort = "Nombre asc ";
             ddlUM.DataSource = dvCatalogos;

@@ -531,7 +531,7 @@ namespace SupplyTrack.WEB.Controls
             ShipmentTraficoPOPDBLL objSTPOPD = new ShipmentTraficoPOPDBLL(LoginInf);
             objSE = objBLL.SelectShipmentEquipmentByIdShipmentEquipment(IdSE);
             objSE.IdShipmentTrafico = IdShipmentTrafico;
-            ShipmentTraficoPOPD objPOPD = objSTPOPD.SelectShipmentTraficoPOPDByIdShipmentTrafico(IdShipmentTrafico);
+            SupplyTrack.Objects.ShipmentTraficoPOPD objPOPD = objSTPOPD.SelectShipmentTraficoPOPDByIdShipmentTrafico(IdShipmentTrafico);
 
             if (objPOPD != null && !objSTPOPD.SelectTransbordo(IdShipmentTrafico))
             {
@@ -606,10 +606,10 @@ namespace SupplyTrack.WEB.Controls
                 ShipmentEquipmentBLL equipmentBLL = new ShipmentEquipmentBLL(LoginInf);
                 ShipmentEquipment shipmentEquipment = LlenaShipmentEquipment();
                 ShipmentTraficoPOPDBLL tpopdBLL = new ShipmentTraficoPOPDBLL(LoginInf);
-                ShipmentTraficoPOPD tpopd = tpopdBLL.SelectShipmentTraficoPOPDByIdShipmentTrafico(this.IdShipmentTrafico);
+                SupplyTrack.Objects.ShipmentTraficoPOPD tpopd = tpopdBLL.SelectShipmentTraficoPOPDByIdShipmentTrafico(this.IdShipmentTrafico);
 
                 ShipmentTraficoEquipmentBLL tEquipmentBLL = new ShipmentTraficoEquipmentBLL(LoginInf);
-                ShipmentTraficoEquipment tEquipment = new ShipmentTraficoEquipment();
+                SupplyTrack.Objects.ShipmentTraficoEquipment tEquipment = new SupplyTrack.Objects.ShipmentTraficoEquipment();
 
                 int IdEquipmentNumber = 0;
 
@@ -775,7 +775,7 @@ namespace SupplyTrack.WEB.Controls
             {
                 try
                 {
-                    ShipmentTraficoEquipment tEquipment = new ShipmentTraficoEquipmentBLL(LoginInf).SelectShipmentTraficoEquipmentByIdShipmentTrafico(IdShipmentTrafico);
+                    SupplyTrack.Objects.ShipmentTraficoEquipment tEquipment = new ShipmentTraficoEquipmentBLL(LoginInf).SelectShipmentTraficoEquipmentByIdShipmentTrafico(IdShipmentTrafico);
 
                     if (!tEquipment.Transbordo)
                     {

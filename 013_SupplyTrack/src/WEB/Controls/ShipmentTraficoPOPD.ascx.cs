@@ -105,7 +105,7 @@ namespace SupplyTrack.WEB.Controls
 
                 ShipmentTraficoPEPOBLL ShipmentTraficoPOPDBLL = new ShipmentTraficoPEPOBLL(_LoginInfo);
 
-                ShipmentTraficoPEPO objShipmentTraficoPEPO = new ShipmentTraficoPEPO();
+                SupplyTrack.Objects.ShipmentTraficoPEPO objShipmentTraficoPEPO = new SupplyTrack.Objects.ShipmentTraficoPEPO();
 
                 tdTransbordo.Attributes.Remove("style");
                 tdTransbordo2.Attributes.Remove("style");
@@ -234,7 +234,7 @@ namespace SupplyTrack.WEB.Controls
                             this.EliminarEquipos(Temp.IdShipmentTraficoPOPD);
                             btnApplyEquipmentPOPD.Enabled = false;
                             ShowHiddenEquipment(false);
-                            ShipmentTraficoPEPO _ShipmentTraficoPEPO = _ShipmentTraficoPEPOBLL.SelectShipmentTraficoPEPOByIdShipmentTrafico(this.IdShipmentTrafico);
+                            SupplyTrack.Objects.ShipmentTraficoPEPO _ShipmentTraficoPEPO = _ShipmentTraficoPEPOBLL.SelectShipmentTraficoPEPOByIdShipmentTrafico(this.IdShipmentTrafico);
 
                             if (_ShipmentTraficoPEPO != null)
                             {
@@ -249,7 +249,7 @@ namespace SupplyTrack.WEB.Controls
                                     _ShipmentEquipment.ModifiedDate = DateTime.Now;
                                     _ShipmentEquipmentBLL.Insert(_ShipmentEquipment);
 
-                                    ShipmentTraficoEquipment _ShipmentTraficoEquipment = new ShipmentTraficoEquipmentBLL(_LoginInfo).SelectShipmentTraficoEquipmentByIdShipmentTrafico(this.IdShipmentTrafico);
+                                    SupplyTrack.Objects.ShipmentTraficoEquipment _ShipmentTraficoEquipment = new ShipmentTraficoEquipmentBLL(_LoginInfo).SelectShipmentTraficoEquipmentByIdShipmentTrafico(this.IdShipmentTrafico);
 
                                     if (_ShipmentTraficoEquipment.Transbordo == false)
                                     {
@@ -294,7 +294,7 @@ namespace SupplyTrack.WEB.Controls
                         }
                         else
                         {
-                            ShipmentTraficoPEPO _ShipmentTraficoPEPO = _ShipmentTraficoPEPOBLL.SelectShipmentTraficoPEPOByIdShipmentTrafico(this.IdShipmentTrafico);
+                            SupplyTrack.Objects.ShipmentTraficoPEPO _ShipmentTraficoPEPO = _ShipmentTraficoPEPOBLL.SelectShipmentTraficoPEPOByIdShipmentTrafico(this.IdShipmentTrafico);
 
                             if (_ShipmentTraficoPEPO != null)
                             {
@@ -340,7 +340,7 @@ namespace SupplyTrack.WEB.Controls
                     }
                     else
                     {
-                        ShipmentTraficoPEPO _ShipmentTraficoPEPO = _ShipmentTraficoPEPOBLL.SelectShipmentTraficoPEPOByIdShipmentTrafico(this.IdShipmentTrafico);
+                        SupplyTrack.Objects.ShipmentTraficoPEPO _ShipmentTraficoPEPO = _ShipmentTraficoPEPOBLL.SelectShipmentTraficoPEPOByIdShipmentTrafico(this.IdShipmentTrafico);
 
                         if (_ShipmentTraficoPEPO != null)
                         {
@@ -355,7 +355,7 @@ namespace SupplyTrack.WEB.Controls
                                 _ShipmentEquipment.ModifiedDate = DateTime.Now;
                                 _ShipmentEquipmentBLL.Insert(_ShipmentEquipment);
 
-                                ShipmentTraficoEquipment _ShipmentTraficoEquipment = new ShipmentTraficoEquipmentBLL(_LoginInfo).SelectShipmentTraficoEquipmentByIdShipmentTrafico(this.IdShipmentTrafico);
+                                SupplyTrack.Objects.ShipmentTraficoEquipment _ShipmentTraficoEquipment = new ShipmentTraficoEquipmentBLL(_LoginInfo).SelectShipmentTraficoEquipmentByIdShipmentTrafico(this.IdShipmentTrafico);
 
                                 if (_ShipmentTraficoEquipment.Transbordo == false)
                                 {
@@ -452,7 +452,7 @@ namespace SupplyTrack.WEB.Controls
             IList<int> _IdshipmentEquipmentList = new List<int>();
             _IdshipmentEquipmentList = _ShipmentEquipmentBLL.SelectIdsShipmentEquipmentByShipmentTraficoPOPD(idSTPOPD);
 
-            ShipmentTraficoEquipment _ShipmentTraficoEquipment;
+            SupplyTrack.Objects.ShipmentTraficoEquipment _ShipmentTraficoEquipment;
             foreach (int item in _IdshipmentEquipmentList)
             {
                 try
@@ -550,7 +550,7 @@ namespace SupplyTrack.WEB.Controls
             ShipmentTraficoPEPOBLL _ShipmentTraficoPEPO = new ShipmentTraficoPEPOBLL(_LoginInfo);
 
             SupplyTrack.Objects.ShipmentTraficoPOPD _ShipmentTraficoPOPD = new SupplyTrack.Objects.ShipmentTraficoPOPD();
-            ShipmentTraficoPEPO _ShipmentTraficoPEPOD = new ShipmentTraficoPEPO();
+            SupplyTrack.Objects.ShipmentTraficoPEPO _ShipmentTraficoPEPOD = new SupplyTrack.Objects.ShipmentTraficoPEPO();
 
 
             if (IdShipmentTrafico > 0 && _ShipmentTraficoPOPDBLL.ExistsShipmentTraficoPOPDByIdShipmentTrafico(IdShipmentTrafico))
@@ -770,7 +770,7 @@ namespace SupplyTrack.WEB.Controls
                 ShipmentEquipmentBLL _ShipmentEquipmentBLL = new ShipmentEquipmentBLL(_LoginInfo);
                 ShipmentEquipment _ShipmentEquipment = this.LlenaShipmentEquipment();
                 ShipmentTraficoEquipmentBLL _ShipmentTraficoEquipment = new ShipmentTraficoEquipmentBLL(_LoginInfo);
-                ShipmentTraficoEquipment ste = new ShipmentTraficoEquipment();
+                SupplyTrack.Objects.ShipmentTraficoEquipment ste = new SupplyTrack.Objects.ShipmentTraficoEquipment();
 
                 ste = _ShipmentTraficoEquipment.SelectShipmentTraficoEquipmentByIdShipmentTrafico(IdShipmentTrafico);
 
@@ -1005,7 +1005,7 @@ namespace SupplyTrack.WEB.Controls
 
             ShipmentTraficoPEPOBLL _ShipmentTraficoPEPOBLL = new ShipmentTraficoPEPOBLL(_LoginInfo);
             ShipmentEquipmentBLL _ShipmentEquipmentBLL = new ShipmentEquipmentBLL(_LoginInfo);
-            ShipmentTraficoPEPO objShipmentTraficoPEPO = _ShipmentTraficoPEPOBLL.SelectShipmentTraficoPEPOByIdShipmentTrafico(this.IdShipmentTrafico);
+            SupplyTrack.Objects.ShipmentTraficoPEPO objShipmentTraficoPEPO = _ShipmentTraficoPEPOBLL.SelectShipmentTraficoPEPOByIdShipmentTrafico(this.IdShipmentTrafico);
 
             if (objShipmentTraficoPEPO != null)
             {

@@ -2,10 +2,14 @@ using System;
 using System.Web.UI;
 using System.Web.UI.WebControls;
 using SupplyTrack.Tools;
+#if false // namespaces no part or package provides; nothing in this file uses them
 using SupplyTrack.Web.Controls;
+#endif
 using SupplyTrack.Exceptions;
 using SupplyTrack.Objects;
+#if false
 using SupplyTrack.Web.Tools;
+#endif
 using SupplyTrack.BLL;
 using System.Collections.Generic;
 using System.Data;

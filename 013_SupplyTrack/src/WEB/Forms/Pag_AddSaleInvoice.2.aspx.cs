@@ -19,12 +19,16 @@ using SupplyTrack.Utils.Export;
 using System.Data;
 using SupplyTrack.Objects.AWS;
 using SupplyTrack.BLL.AWS;
+#if false // namespaces no part or package provides; nothing in this file uses them
 using SupplyTrack.Objects.Documents;
 using SupplyTrack.WEB.UserControl.Documents;
+#endif
 using Brimelor.Shared.Exceptions;
 using SupplyTrack.Objects.TableMasterDetail;
 using Microsoft.Reporting.WebForms;
+#if false
 using SupplyTrack.WEB.Reportes;
+#endif
 using System.Xml.Serialization;
 using System.Web.Configuration;
 

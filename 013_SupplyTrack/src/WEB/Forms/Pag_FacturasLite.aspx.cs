@@ -19,7 +19,9 @@ using SupplyTrack.Objects.Others;
 using SupplyTrack.WEB.UserControls;
 using SupplyTrack.Exceptions;
 using SupplyTrack.Resources;
+#if false // namespaces no part or package provides; nothing in this file uses them
 using IntegrationLayer.Elementos;
+#endif
 using SupplyTrack.WEB.Scripts;
 using SupplyTrack.DAL;
 using WebService = SupplyTrack.Tools.WebService;

@@ -218,9 +218,9 @@ namespace SupplyTrack.Formas
 
 
                 //ST-659 Enumerar Remesas Automaticamente
-                if (settingsBLL.SelectEnumerateRemesasAutomatically(this.getLoginInfo().IdCompany))
+                if (settingsBLL.SelectEnumerateRemesasAutomatically(getLoginInfo().IdCompany))
                 {
-                    RemesaBLL objRemesas = new RemesaBLL(this.getLoginInfo());
+                    RemesaBLL objRemesas = new RemesaBLL(getLoginInfo());
                     //Obtiene el ultimo id del grid para poner el ultimo item en el ultimo registro
                     TextBox txtRemesaNumber = (TextBox)grdRemesas.Items[grdRemesas.Items.Count - 1].FindControl("txtRemesaNumber");
                     int lastConsecutivo = objRemesas.SelectRemesaNumber(id);
@@ -259,7 +259,7 @@ namespace SupplyTrack.Formas
         #region btnSTCBRemesas_Click
         protected void btnSTCBRemesas_Click(object sender, EventArgs e)
         {
-            LoginInfo lInfo = this.getLoginInfo();
+            LoginInfo lInfo = getLoginInfo();
             PedimentoBLL pBLL = new PedimentoBLL(lInfo);
             RemesaBLL remBLL = new RemesaBLL(lInfo);
             Remesa rem = null;
@@ -547,7 +547,7 @@ namespace SupplyTrack.Formas
         /// </summary>
         private void FillNumber()
         {
-            PedimentoBLL pBLL = new PedimentoBLL(this.getLoginInfo());
+            PedimentoBLL pBLL = new PedimentoBLL(getLoginInfo());
             txtNumero.Text = pBLL.GetPedimentoNumber(int.Parse(cmbPatentes.SelectedValue.ToString()), int.Parse(cmbAduanas.SelectedValue.ToString()));
         }
         #endregion
@@ -565,7 +565,7 @@ namespace SupplyTrack.Formas
                 int designationCountryId = int.MinValue;
                 int.TryParse(this.txtIdPrepedimento.Value, out id);
                 EnumRemesaClosedEstatus estatus = EnumRemesaClosedEstatus.SinDetalles;
-                SecurityBLL securityBLL = new SecurityBLL(this.getLoginInfo());
+                SecurityBLL securityBLL = new SecurityBLL(getLoginInfo());
 
                 if (grdRemesasDetail.Items.Count > 0)
                 {
@@ -645,7 +645,7 @@ namespace SupplyTrack.Formas
                 Pedimento pedimento = objPedimentoBLL.Select(id);
                 if ((pedimento != null) && pedimento.Consolidated && pedimento.CreatedBy == "U")
                 {
-                    IdentificadoresXPedimentoBLL iXpBLL = new IdentificadoresXPedimentoBLL(this.getLoginInfo());
+                    IdentificadoresXPedimentoBLL iXpBLL = new IdentificadoresXPedimentoBLL(getLoginInfo());
 
                     IdentificadoresPedimento iXp = new IdentificadoresPedimento();
                     IdentificadoresPedimento iXpWhere = new IdentificadoresPedimento();
@@ -673,7 +673,7 @@ namespace SupplyTrack.Formas
                     iXp = new IdentificadoresPedimento();
                     idIdentificatorPC = iXpBLL.SelectIdentificadoresXIdentificador("RC").IdIdentificador;
 
-                    RemesaBLL remBLL = new RemesaBLL(this.getLoginInfo());
+                    RemesaBLL remBLL = new RemesaBLL(getLoginInfo());
 
                     IList<Remesa> remList = remBLL.SelectRemesasXIdPrepedimento(pedimento.IdPrepedimento);
 
@@ -732,7 +732,7 @@ namespace SupplyTrack.Formas
         #region EstatusBotonesFormularioRemesas
         private void EstatusBotonesFormularioRemesas()
         {
-            LoginInfo lInfo = this.getLoginInfo();
+            LoginInfo lInfo = getLoginInfo();
             int id = -1;
             int.TryParse(this.txtIdPrepedimento.Value, out id);
             Pedimento pedimento = objPedimentoBLL.Select(id);
@@ -746,7 +746,7 @@ namespace SupplyTrack.Formas
             IList<Remesa> remList = remBLL.Select(remFinder);
 
 
-            SecurityBLL securityBLL = new SecurityBLL(this.getLoginInfo());
+            SecurityBLL securityBLL = new SecurityBLL(getLoginInfo());
 
             //Al menos una partida de la patente debe estar autorizada para poder hacer el envio de Remesas
             bool? patenteAutorizada = objPedimentoBLL.IsPatenteAutorizada(int.Parse(String.IsNullOrEmpty(cmbPatentes.SelectedValue) ? "-1" : cmbPatentes.SelectedValue));
@@ -905,7 +905,7 @@ namespace SupplyTrack.Formas
         {
             int id = -1;
             if (!int.TryParse(this.txtIdPrepedimento.Value, out id)) return;
-            LoginInfo lInfo = this.getLoginInfo();
+            LoginInfo lInfo = getLoginInfo();
             PedimentoBLL pBLL = new PedimentoBLL(lInfo);
             DetallePedimentoBLL detPedBLL = new DetallePedimentoBLL(lInfo);
 

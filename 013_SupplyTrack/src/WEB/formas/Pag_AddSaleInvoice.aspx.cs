@@ -13,9 +13,13 @@ using SupplyTrack.Validators;
 using SupplyTrack.ObjectQueries.OrderQueries.RepairUnitQueries;
 using System.Web.UI;
 using System.Web.UI.WebControls;
+#if false // namespaces no part or package provides; nothing in this file uses them
 using SupplyTrack.WEB.Utility;
+#endif
 using System.Web.UI.HtmlControls;
+#if false
 using SupplyTrack.WEB.Utility.Constants;
+#endif
 using SupplyTrack.Controller;
 using SupplyTrack.Exceptions;
 using System.Drawing;
@@ -28,9 +32,11 @@ using SupplyTrack.Security;
 using SupplyTrack.Controller.Inventories;
 using SupplyTrack.ExternalServices.ExpInvoice;
 using SupplyTrack.ExternalServices.FacturaTransporte;
+#if false
 using SupplyTrack.ExternalServices.Facturas;
 using SupplyTrack.WEB.Utility.ItemTemplates.Navigation;
 using SupplyTrack.Single.FacturaTransporte;
+#endif
 
 namespace SupplyTrack.WEB.Forms
 {

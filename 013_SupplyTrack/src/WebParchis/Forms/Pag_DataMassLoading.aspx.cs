@@ -13,7 +13,6 @@ using SupplyTrack.BLL;
 using SupplyTrack.Tools;
 using SupplyTrack.Objects;
 using Brimelor.Shared;
-using Pedimento = SupplyTrack.BLL.Pedimento;
 using System.Xml.Serialization;
 using obout_Grid_NET;
 using System.Data.SqlTypes;

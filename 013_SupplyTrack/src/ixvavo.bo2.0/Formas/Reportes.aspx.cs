@@ -12,7 +12,6 @@ using SupplyTrack.DAL.Sphm;
 using SupplyTrack.DataModels;
 using SupplyTrack.BLL.Sphm;
 using SupplyTrack.Exceptions;
-using SupplyTrack.WEB.Services;
 using System.Reflection;
 using System.Resources;
 using System.Globalization;

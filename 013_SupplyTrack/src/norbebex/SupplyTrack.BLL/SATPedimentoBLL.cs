@@ -27,7 +27,7 @@ namespace SupplyTrack.BLL
 
 			
 			if( objVUCEMPedimento.ImportadorExportador.Fechas == null)
-				objSATPedimento.FechaPago = null;
+				objSATPedimento.FechaPago = DateTime.MinValue;
 			else
 			{
 				foreach (VUCEM.fechas row in objVUCEMPedimento.ImportadorExportador.Fechas)

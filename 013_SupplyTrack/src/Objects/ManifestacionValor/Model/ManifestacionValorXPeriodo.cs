@@ -2,7 +2,7 @@ using System;
 using SupplyTrack.Custom;
 using SupplyTrack.Objects;
 using SupplyTrack.Objects.CustomFinders;
-using SupplyTrack.Objects.Inventory;
+using static SupplyTrack.Objects.Inventory;
 using SupplyTrack.Objects.Maquila;
 using Time.Objects;
 

@@ -32,8 +32,10 @@ using Resources;
 using SupplyTrack.BLL;
 using SupplyTrack.Integrations;
 using SupplyTrack.WEB.UserControls;
+#if false // namespaces no part or package provides; nothing in this file uses them
 using WarehouseMgmt.BLL;
 using WarehouseMgmt.Objects;
+#endif
 using SupplyTrack.WEB.DTOs;
 using Ionic.Zip;
 

@@ -268,7 +268,7 @@ namespace SupplyTrack.WEB.Forms
                     slCustomer.Type = (ReleaseType == 'P' ? SupplyTrackLocationType.Company : 
                         (ReleaseType == 'S' ? SupplyTrackLocationType.Customer : SupplyTrackLocationType.All));
                     soiOrderItem.Type = soOrder.Type  = (ReleaseType == 'P' ? SupplyTrackOrderType.Purchase : 
-                        (ReleaseType == 'S' ? SupplyTrackOrderType.Sales : SupplyTrackOrderType.All));
+                        (ReleaseType == 'S' ? SupplyTrackOrderType.Sale : SupplyTrackOrderType.All));
                     
                     setFilterParameters();
 

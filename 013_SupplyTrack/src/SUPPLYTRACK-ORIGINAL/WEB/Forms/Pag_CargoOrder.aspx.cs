@@ -2729,6 +2729,7 @@ namespace SupplyTrack.WEB.Forms
         }
     }
 
+#if false // declared by src/Codigo_Fuente_Jaguar_Modificado/WEB/Forms/DestinoFinal.cs
     [Serializable]
     public class DestinoFinal
     {
@@ -2744,4 +2745,5 @@ namespace SupplyTrack.WEB.Forms
         public string IdPais { get; set; }
         public string PaisDestino { get; set; }
     }
+#endif
 }

@@ -15,7 +15,9 @@ using System.Web.Services;
 using System.Web.UI;
 using System.Web.UI.WebControls;
 using SupplyTrack.Exceptions;
+#if false // namespaces no part or package provides; nothing in this file uses them
 using SupplyTrack.Application.Service;
+#endif
 using static SupplyTrack.Objects.Others.FillObjects;
 using SupplyTrack.Objects.Others;
 using System.ServiceModel;

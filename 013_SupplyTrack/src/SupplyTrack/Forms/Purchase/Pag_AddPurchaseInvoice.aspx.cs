@@ -16,7 +16,9 @@ using SupplyTrack.Exceptions;
 using Microsoft.Practices.ObjectBuilder;
 using Brimelor.Shared;
 using Resources;
+#if false // alias of a type no part or package provides; nothing in this file uses it
 using dyn = System.Linq.Dynamic.DynamicQueryable;
+#endif
 
 namespace SupplyTrack.WEB.Forms
 {

@@ -257,7 +257,7 @@ namespace SupplyTrack.WEB.Forms
                         }
                         else
                         {
-                            int number = ContainerBLL.Update(Container);
+                            ContainerBLL.Update(Container);
                             IdContainer = Container.IdContainer;
                         }
                         int index = Container.RegisterContainer;
@@ -643,7 +643,7 @@ namespace SupplyTrack.WEB.Forms
                             itemTmp.container = txtContainer.Text.Trim();
                             itemTmp.Nombre = ddl.SelectedItem.ToString();
 
-                            int number = containerBLL.UpdateContainerPartial(itemTmp);
+                            containerBLL.UpdateContainerPartial(itemTmp);
                         }
 
                     }

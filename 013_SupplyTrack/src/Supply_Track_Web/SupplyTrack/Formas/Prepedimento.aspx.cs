@@ -433,7 +433,7 @@ namespace SupplyTrack.Formas
 
         private void SelectExchangeRateAutomaticallyInPedimentos(string fecha)
         {
-            TipoCambio objTipoCambio = new TipoCambio();
+            SupplyTrack.Objects.TipoCambio objTipoCambio = new SupplyTrack.Objects.TipoCambio();
             TipoCambioBLL objTipoCambioBLL = new TipoCambioBLL(getLoginInfo());
             DateTime dt;
             if (DateTime.TryParse(fecha, out dt))

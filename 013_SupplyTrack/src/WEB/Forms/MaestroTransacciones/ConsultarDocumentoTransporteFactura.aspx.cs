@@ -19,15 +19,15 @@ namespace SupplyTrack.Formas
 
         protected ResourceManager LocRM;
 
-        protected IList<DocumentoTransporte> lstBLs
+        protected IList<SupplyTrack.Objects.DocumentoTransporte> lstBLs
         {
             get
             {
-                return ((IList<DocumentoTransporte>)this.ViewState["lstBLs"]) ?? new List<DocumentoTransporte>();
+                return ((IList<SupplyTrack.Objects.DocumentoTransporte>)this.ViewState["lstBLs"]) ?? new List<SupplyTrack.Objects.DocumentoTransporte>();
             }
             set
             {
-                this.ViewState["lstBLs"] = value ?? new List<DocumentoTransporte>();
+                this.ViewState["lstBLs"] = value ?? new List<SupplyTrack.Objects.DocumentoTransporte>();
             }
         }
 
@@ -126,7 +126,7 @@ namespace SupplyTrack.Formas
                     this.ViewState.Add("Orden", string.Empty);
                     this.ViewState.Add("dsDocumentos", null);
 
-                    lstBLs = new List<DocumentoTransporte>();
+                    lstBLs = new List<SupplyTrack.Objects.DocumentoTransporte>();
                     grdSelectedBLs.DataSource = lstBLs;
                     grdSelectedBLs.DataBind();
                 }
@@ -937,7 +937,7 @@ namespace SupplyTrack.Formas
             try
             {
                 int SelectedId = int.Parse(((System.Web.UI.WebControls.Label)grdSelectedBLs.Rows[e.RowIndex].FindControl("lblIdBL")).Text);
-                foreach(DocumentoTransporte obj in lstBLs)
+                foreach(SupplyTrack.Objects.DocumentoTransporte obj in lstBLs)
                     if( obj.IdDocumentoTransporte == SelectedId)
                     {
                         lstBLs.Remove(obj);
@@ -969,11 +969,11 @@ namespace SupplyTrack.Formas
                     DocumentoTransporteFinder finder = new DocumentoTransporteFinder();
                     finder.IdDocumentoTransporte = idDocumentoTransporte;
 
-                    DocumentoTransporte newDT = new SupplyTrack.BLL.DocumentoTransporteBLL(loginfo).Select(finder)[0];
+                    SupplyTrack.Objects.DocumentoTransporte newDT = new SupplyTrack.BLL.DocumentoTransporteBLL(loginfo).Select(finder)[0];
 
                     if (lstBLs.Count > 0)
                     {
-                        foreach (DocumentoTransporte obj in lstBLs)
+                        foreach (SupplyTrack.Objects.DocumentoTransporte obj in lstBLs)
                             if (obj.IdDocumentoTransporte == newDT.IdDocumentoTransporte)
                                 return;
                     }
@@ -1002,7 +1002,7 @@ namespace SupplyTrack.Formas
                 {
                     string ids = string.Empty;
 
-                    foreach (DocumentoTransporte obj in lstBLs)
+                    foreach (SupplyTrack.Objects.DocumentoTransporte obj in lstBLs)
                         if (!ids.Contains(obj.IdDocumentoTransporte.ToString()))
                             ids += obj.IdDocumentoTransporte.ToString() + ",";
 

@@ -940,7 +940,7 @@ namespace SupplyTrack.WEB.Forms
 
                                     {
 
-                                        int result2 = pickblL.Update(pick);
+                                        pickblL.Update(pick);
 
                                     }
 
@@ -1032,7 +1032,7 @@ namespace SupplyTrack.WEB.Forms
 
                             {
 
-                                int result2 = pickblL.Update(pick);
+                                pickblL.Update(pick);
 
                             }
 
@@ -1092,7 +1092,7 @@ namespace SupplyTrack.WEB.Forms
 
                         {
 
-                            int result2 = pickblL.Update(pick);
+                            pickblL.Update(pick);
 
                         }
 
@@ -1172,7 +1172,7 @@ namespace SupplyTrack.WEB.Forms
 
                         {
 
-                            int result2 = pickblL.Update(pick);
+                            pickblL.Update(pick);
 
                         }
 
@@ -1601,7 +1601,7 @@ namespace SupplyTrack.WEB.Forms
 
                                 {
 
-                                    int result2 = pickblL.Update(pick);
+                                    pickblL.Update(pick);
 
                                 }
 
@@ -1695,7 +1695,7 @@ namespace SupplyTrack.WEB.Forms
 
                         {
 
-                            int result2 = pickblL.Update(pick);
+                            pickblL.Update(pick);
 
                         }
 
@@ -1781,7 +1781,7 @@ namespace SupplyTrack.WEB.Forms
 
                         {
 
-                            int result2 = pickblL.Update(pick);
+                            pickblL.Update(pick);
 
                         }
 
@@ -2151,7 +2151,7 @@ namespace SupplyTrack.WEB.Forms
 
                             {
 
-                                int result2 = pickblL.Update(pick);
+                                pickblL.Update(pick);
 
                             }
 
@@ -2241,7 +2241,7 @@ namespace SupplyTrack.WEB.Forms
 
                         {
 
-                            int result2 = pickblL.Update(pick);
+                            pickblL.Update(pick);
 
                         }
 
@@ -2321,7 +2321,7 @@ namespace SupplyTrack.WEB.Forms
 
                         {
 
-                            int result2 = pickblL.Update(pick);
+                            pickblL.Update(pick);
 
                         }
 

@@ -252,7 +252,7 @@ namespace SupplyTrack.WEB.Forms
                         var ddlUMT = (DropDownList)grdMerchandise.Rows[x].FindControl("ddlUMT");
                         objPartialShipmentDetail.IdUMT2 = Convert.ToInt32(ddlUMT.SelectedValue);
 
-                        var iResultado = bllDET.UpdatePartialShipmentDetailUMT2(objPartialShipmentDetail);
+                        bllDET.UpdatePartialShipmentDetailUMT2(objPartialShipmentDetail);
                     }
                 }
             }

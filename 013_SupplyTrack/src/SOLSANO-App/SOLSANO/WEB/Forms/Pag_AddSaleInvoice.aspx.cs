@@ -18,13 +18,17 @@ using SupplyTrack.Utils.FileExport;
 using Obout.Grid;
 using Obout.Ajax.UI.TreeView;
 using Brimelor.Datamapper.BLL;
+#if false // namespaces no part or package provides; nothing in this file uses them
 using ConText.BusinessObjects.BusinessObjects;
 using ConText.BusinessObjects.String;
 using ConText.BusinessObjects.DataTypes;
 using ConText.BusinessObjects;
 using ConText.BusinessObjects.Search;
+#endif
 using SupplyTrack.Objects.VGM;
+#if false
 using TalmeRo.eHub.Common.Helpers;
+#endif
 
 namespace SupplyTrack.WEB.Forms
 {

@@ -1,6 +1,8 @@
+#if false // namespaces no part or package provides; nothing in this file uses them
 using Antlr.Runtime;
 using APBD.Objects.Objects;
 using Inventory.BLL;
+#endif
 using BrimelorD.Common.Base;
 using BrimelorD.Logic.InventoryEngine;
 using BrimelorD.ODataClient;
@@ -8,8 +10,10 @@ using Microsoft.ApplicationBlocks.Data;
 using Newtonsoft.Json;
 using Newtonsoft.Json.Linq;
 using Newtonsoft.Json.Schema;
+#if false
 using ObjectModel.Core.Search;
 using ObjectModel.ModelInvoice;
+#endif
 using OfficeOpenXml;
 using SupplyTrack.BLL;
 using SupplyTrack.Objects;
@@ -17,8 +21,10 @@ using SupplyTrack.Objects.ComplementoPago;
 using SupplyTrack.Objects.InventoryEngineReference_BIN;
 using SupplyTrack.Objects.InventoryEngineReference_GS1;
 using SupplyTrack.Objects.InventoryEngineReference_MAPA;
+#if false
 using SupplyTrack.Objects.Logic;
 using SupplyTrack.Objects.Logic.Exceptions;
+#endif
 using SupplyTrack.Objects.Util;
 using SupplyTrack.Shared;
 using System;

@@ -6,29 +6,39 @@ using System.Web.UI.WebControls;
 using System.Web.UI.WebControls.WebParts;
 using System.Web.UI.HtmlControls;
 
+#if false // namespaces no part or package provides; nothing in this file uses them
 using SupplyTrack.Service.Shared.Security;
+#endif
 using SupplyTrack.Objects;
 using SupplyTrack.Objects.Maquila.WarehouseInvoice;
+#if false
 using SupplyTrack.Service.Maquila.WarehouseInvoice;
+#endif
 using SupplyTrack.Objects.Maquila.WarehouseInvoice.ExportNAFTA;
 using SupplyTrack.Resources;
 using SupplyTrack.WEB.UserControls;
 using BrimelorD.Core.PublicException;
 using System.Collections.Generic;
+#if false
 using SupplyTrack.Service.Maquila.ADV;
 using SupplyTrack.Service.Maquila.ADVFilter;
+#endif
 using BrimelorD.Core.Util;
 using SupplyTrack.Objects.Maquila.ADVFilter;
 using SupplyTrack.Objects.Maquila.ADV;
 using SupplyTrack.WEB.Util;
+#if false
 using SupplyTrack.Service.Shared;
+#endif
 using BrimelorD.Core.Paging;
 using SupplyTrack.Objects.Shared;
 using System.Data.SqlClient;
 using System.Web.Services;
 using SupplyTrack.Objects.HES.ExpressNavWs;
 using Microsoft.ApplicationBlocks.Data;
+#if false
 using SupplyTrack.Service.Security;
+#endif
 using System.ServiceModel;
 using SupplyTrack.Logic.HES;
 using SupplyTrack.Logic.OldIbatisNet;
