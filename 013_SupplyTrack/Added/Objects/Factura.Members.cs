@@ -80,7 +80,7 @@ namespace SupplyTrack.Objects
         public DateTime? FechaAutorizacion { get; set; }
         public DateTime? FechaEstimadaPago { get; set; }
         public DateTime? FechaFactura { get; set; }
-        public DateTime FechaLiberacion { get; set; }
+        public DateTime? FechaLiberacion { get; set; }
         public string FinalDestinationType { get; set; }
         public decimal FleteOtros { get; set; }
         public decimal Fletes { get; set; }

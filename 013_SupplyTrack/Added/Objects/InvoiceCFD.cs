@@ -12,7 +12,7 @@ namespace SupplyTrack.Objects
         public string Company { get; set; }
         public string Country { get; set; }
         public string Currency { get; set; }
-        public DateTime Date { get; set; }
+        public DateTime? Date { get; set; }
         public DateTime DateTransfer { get; set; }
         public int IdInvoice { get; set; } = -1;
         public int IdInvoiceCFD { get; set; } = -1;

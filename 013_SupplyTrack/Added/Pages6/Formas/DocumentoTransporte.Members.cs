@@ -12,6 +12,10 @@
 //   fields of the instruction letter; the data card of the carrier/entity with its parent carrier).
 // - CalcularFechaETA: the arrival by route (RTA) the page shows: shipment date plus the route's longest transit time in
 //   hours, worked out by clsDocumentoTransporte.CalcularFecha as the packing-list page does.
+// - updateInstructionLetterButton: once the BL is saved (it has an id) the instruction-letter button opens the letter of
+//   that BL, as VisualizarCamposIE sets it.
+// - btnSiguienteDG_Click, btnNuevo_Click, btnConsultar_Click (wired by InitializeComponent): as Pag_PackingList, the copy
+//   of this page, has them (general data checked, then the next section; new/query go to ConsultarDocumentoTransporte).
 using System;
 using System.Collections.Generic;
 using System.Data;
@@ -151,6 +155,57 @@ namespace SupplyTrack.Formas
             string FechaSalida = tzShipmentDate.CompanyDateTime.ToString("yyyyMMdd HH:mm");
             DateTime FechaLlegada = Convert.ToDateTime(clsDocumentoTransporte.CalcularFecha(ApplicationSettings.ConnectionString, "H", Intervalo, FechaSalida, 0).Tables[0].Rows[0]["Fecha"].ToString());
             txtFechaRTA.Value = FechaLlegada.ToString(Resources.SupplyTrack.DateTimeFormat);
+        }
+
+        private void updateInstructionLetterButton()
+        {
+            if (btnCartaInstrucciones.Visible && txtIdDocumento.Value.Trim() != string.Empty && txtIdDocumento.Value.Trim() != "-1")
+                btnCartaInstrucciones.Attributes["onclick"] = "window.open('ImpresionDocumentos.aspx?Tipo=IE&Id=" + txtIdDocumento.Value.Trim() + "','DocumentoTransporte','location=no,menubar=no,status=no,toolbar=no,scrollbars=yes,resizable=yes');";
+        }
+
+        private void btnNuevo_Click(object sender, EventArgs e)
+        {
+            Response.Redirect("ConsultarDocumentoTransporte.aspx?Opcion=Nuevo", true);
+        }
+
+        private void btnConsultar_Click(object sender, EventArgs e)
+        {
+            Response.Redirect("ConsultarDocumentoTransporte.aspx?Opcion=Consultar", true);
+        }
+
+        private void btnSiguienteDG_Click(object sender, EventArgs e)
+        {
+            try
+            {
+                if (grdEmbarcadores.Items.Count < 1)
+                {
+                    custError.ErrorMessage = LocRM.GetString("IndicaUbicacionOrigen");
+                    custError.IsValid = false;
+                    return;
+                }
+                if (grdReceptores.Items.Count < 1)
+                {
+                    custError.ErrorMessage = LocRM.GetString("IndicaUbicacionDestino");
+                    custError.IsValid = false;
+                    return;
+                }
+                if (tzShipmentDate.CompanyDateTime == DateTime.MinValue)
+                {
+                    custError.ErrorMessage = LocRM.GetString("FechaSalidaReq");
+                    custError.IsValid = false;
+                    return;
+                }
+
+                txtDesplegarDG.Value = "0";
+                EncabezadoDI.Visible = true;
+                txtDesplegarDI.Value = "1";
+                btnSiguienteDG.Visible = false;
+            }
+            catch (SupplyTrack.Exceptions.SupplyTrackValidationException se)
+            {
+                custError.ErrorMessage = getSupplyTrackErrorMessage(se.Message);
+                custError.IsValid = false;
+            }
         }
     }
 }

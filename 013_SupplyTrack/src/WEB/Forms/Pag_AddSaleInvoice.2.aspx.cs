@@ -19,7 +19,7 @@ using SupplyTrack.Utils.Export;
 using System.Data;
 using SupplyTrack.Objects.AWS;
 using SupplyTrack.BLL.AWS;
-#if false // namespaces no part or package provides; nothing in this file uses them
+#if false // SupplyTrack.Objects.Documents is a class, not a namespace; the other two no part provides; nothing in this file uses them
 using SupplyTrack.Objects.Documents;
 using SupplyTrack.WEB.UserControl.Documents;
 #endif
