@@ -1,6 +1,7 @@
 -- SupplyTrack on MariaDB (sql_mode=MSSQL, standing in for SQL Server): the tables that the start path uses
 -- (sign-in, access rights, welcome page, menu, action and error logs, scheduled tasks) and the BLL rules of
--- tests/013_BLL (discharge scenarios, pedimentos, service invoices, release configurations), in their plainest form.
+-- tests/013_BLL (discharge scenarios, pedimentos, service invoices, release configurations) and the documents the web
+-- services take in (WSTransfer), in their plainest form.
 -- Re-runnable: every table is created only when missing.
 
 -- Companies, customers, suppliers... (Tipo 'C' = company)
@@ -297,5 +298,57 @@ CREATE TABLE IF NOT EXISTS EC_CONFIGURACION_ENTREGA (
   Type VARCHAR(1) NULL,
   GenerateNewRelease TINYINT(1) NOT NULL DEFAULT 0,
   GenerateNumberConsecutives TINYINT(1) NOT NULL DEFAULT 0,
+  Active TINYINT(1) NOT NULL DEFAULT 1
+);
+
+-- The web services: each registered address (Url) and each document type WSTransfer.DataTransfer takes (Name, with
+-- its XSD and XSLT under the site), the calls (LogWebService) and what each call received and did (LogWebServiceDetail)
+CREATE TABLE IF NOT EXISTS ST_WebService (
+  IdWebService INT NOT NULL AUTO_INCREMENT PRIMARY KEY,
+  WebServiceName VARCHAR(100) NULL,
+  Name VARCHAR(50) NULL,
+  Url VARCHAR(300) NULL,
+  Xsd VARCHAR(200) NULL,
+  Xslt VARCHAR(200) NULL,
+  DisplayName VARCHAR(100) NULL,
+  Active TINYINT(1) NOT NULL DEFAULT 1
+);
+
+CREATE TABLE IF NOT EXISTS LogWebService (
+  Id_Log INT NOT NULL AUTO_INCREMENT PRIMARY KEY,
+  IdWebService INT NOT NULL,
+  Login VARCHAR(50) NULL,
+  IP VARCHAR(50) NULL,
+  Path VARCHAR(300) NOT NULL,
+  Description VARCHAR(100) NULL,
+  DateExecution DATETIME NOT NULL,
+  Notified TINYINT(1) NOT NULL DEFAULT 0
+);
+
+CREATE TABLE IF NOT EXISTS LogWebServiceDetail (
+  Id_LogDetail INT NOT NULL AUTO_INCREMENT PRIMARY KEY,
+  Id_Log INT NOT NULL,
+  Date DATETIME NOT NULL,
+  LogError TEXT NULL,
+  Element LONGTEXT NULL,
+  DocReference VARCHAR(100) NULL,
+  DocNumber VARCHAR(100) NULL
+);
+
+-- A company's settings
+CREATE TABLE IF NOT EXISTS Settings (
+  IdCompany INT NOT NULL PRIMARY KEY,
+  PreSubjectText VARCHAR(100) NULL,
+  SendNotificacionWSSuccesful TINYINT(1) NOT NULL DEFAULT 0
+);
+
+-- Currencies
+CREATE TABLE IF NOT EXISTS CatCurrency (
+  IdCatalog INT NOT NULL AUTO_INCREMENT PRIMARY KEY,
+  CodigoISO2 VARCHAR(3) NULL,
+  CodigoISO3 VARCHAR(3) NOT NULL,
+  Name VARCHAR(100) NULL,
+  Description VARCHAR(200) NULL,
+  Culture VARCHAR(5) NULL,
   Active TINYINT(1) NOT NULL DEFAULT 1
 );

@@ -7,6 +7,7 @@ namespace SupplyTrack.Objects
     [Serializable]
     public class LogWebService
     {
+        public int Id_Log { get; set; } // the key LogWebServiceBLL selects and updates a call by (WebServiceClass.FinishExecution)
         public DateTime DateExecution { get; set; }
         public string Description { get; set; }
         public int IdWebService { get; set; } = -1;
