@@ -65,4 +65,37 @@ BEGIN
   LIMIT 1;
 END //
 
+-- The mass-loading upload (Pag_DataMassLoading)
+-- Upload (Pag_DataMassLoading, SqlHelper.ExecuteDataset): a new processing file (IdProcessingFile 0) or one to append
+-- to, with the detail of the uploaded file; returns the processing file's id
+CREATE OR REPLACE PROCEDURE ST_InsertDataMassLoading_ProcessingFiles(IN TotalRecords INT, IN IdTableByProcessType INT,
+  IN ProcessStatusType VARCHAR(50), IN IdCompany INT, IN UploaderUser VARCHAR(50), IN ProcessingFile LONGBLOB,
+  IN ProcessingFileLengthKB DECIMAL(18,2), IN Culture VARCHAR(10), IN IdProcessingFile INT, IN IdProcessParent INT)
+BEGIN
+  DECLARE id INT DEFAULT IdProcessingFile;
+  IF id IS NULL OR id = 0 THEN
+    INSERT INTO ProcessingFiles (ProcessStatusType, IdCompany, IdTableByProcessType, IdProcessParent, UploaderUser,
+      ProcessingFile, ProcessingFileLengthKB, TotalRecords, ProcessedRecords, Hits, Culture, UploadDateUTC,
+      LastModificationDateUTC)
+    VALUES (ProcessStatusType, IdCompany, IdTableByProcessType, IdProcessParent, UploaderUser, ProcessingFile,
+      ProcessingFileLengthKB, 0, 0, 0, Culture, UTC_TIMESTAMP(), UTC_TIMESTAMP());
+    SET id = LAST_INSERT_ID();
+  END IF;
+  INSERT INTO ProcessingFilesDetails (IdProcessingFile, IdTableByProcessType, ProcessStatusType, ProcessingFile,
+    ProcessingFileLengthKB, TotalRecords)
+  VALUES (id, IdTableByProcessType, ProcessStatusType, ProcessingFile, ProcessingFileLengthKB, TotalRecords);
+  UPDATE ProcessingFiles SET ProcessingFiles.TotalRecords = ProcessingFiles.TotalRecords + TotalRecords,
+    ProcessingFiles.LastModificationDateUTC = UTC_TIMESTAMP()
+  WHERE ProcessingFiles.IdProcessingFile = id;
+  SELECT id AS IdProcessingFile;
+END //
+
+-- Upload (Bulk.BulkInsert): one staging row of the PartsByProductionLine file
+CREATE OR REPLACE PROCEDURE ST_DataMassLoading_PartsByProductionLine(IN LineNumber VARCHAR(50),
+  IN MaterialNumber VARCHAR(50), IN IdProcessingFile INT)
+BEGIN
+  INSERT INTO DataMassLoading_PartsByProductionLine (IdProcessingFile, LineNumber, MaterialNumber)
+  VALUES (IdProcessingFile, LineNumber, MaterialNumber);
+END //
+
 DELIMITER ;

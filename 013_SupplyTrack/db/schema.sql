@@ -190,6 +190,18 @@ CREATE TABLE IF NOT EXISTS TaskLog (
 CREATE TABLE IF NOT EXISTS ProcessingFiles (
   IdProcessingFile INT NOT NULL AUTO_INCREMENT PRIMARY KEY,
   ProcessStatusType VARCHAR(50) NULL,
+  IdCompany INT NULL,
+  IdTableByProcessType INT NULL,
+  IdProcessParent INT NULL,
+  UploaderUser VARCHAR(50) NULL,
+  ProcessingFile LONGBLOB NULL,
+  ProcessingFileLengthKB DECIMAL(18,2) NULL,
+  TotalRecords INT NOT NULL DEFAULT 0,
+  ProcessedRecords INT NOT NULL DEFAULT 0,
+  Hits INT NOT NULL DEFAULT 0,
+  Culture VARCHAR(10) NULL,
+  UploadDateUTC DATETIME NULL,
+  LastStatusChangedUTC DATETIME NULL,
   LastModificationDateUTC DATETIME NULL
 );
 
@@ -351,4 +363,200 @@ CREATE TABLE IF NOT EXISTS CatCurrency (
   Description VARCHAR(200) NULL,
   Culture VARCHAR(5) NULL,
   Active TINYINT(1) NOT NULL DEFAULT 1
+);
+
+-- The mass-loading processes: what a processing file holds, and the tables of the PartsByProductionLine process
+-- The process types a file can hold (Pag_DataMassLoading's grid: IdTableByProcessType, ProcessType)
+CREATE TABLE IF NOT EXISTS TablesByProcessType (
+  IdTableByProcessType INT NOT NULL AUTO_INCREMENT PRIMARY KEY,
+  IdProcessParent INT NULL,
+  ProcessType VARCHAR(50) NOT NULL,
+  LayoutFile VARCHAR(200) NULL
+);
+
+-- One uploaded file of a process type inside a processing file
+CREATE TABLE IF NOT EXISTS ProcessingFilesDetails (
+  IdProcessingFilesDetails INT NOT NULL AUTO_INCREMENT PRIMARY KEY,
+  IdProcessingFile INT NOT NULL,
+  IdTableByProcessType INT NOT NULL,
+  ProcessStatusType VARCHAR(50) NULL,
+  ProcessingFile LONGBLOB NULL,
+  ProcessingFileLengthKB DECIMAL(18,2) NULL,
+  TotalRecords INT NOT NULL DEFAULT 0,
+  ProcessedRecords INT NOT NULL DEFAULT 0,
+  Hits INT NOT NULL DEFAULT 0
+);
+
+-- Materials (parts and models) of a company
+CREATE TABLE IF NOT EXISTS Parte (
+  IdParte INT NOT NULL AUTO_INCREMENT PRIMARY KEY,
+  IdCompania INT NOT NULL,
+  NumeroParteCompania VARCHAR(50) NOT NULL,
+  Tipo CHAR(1) NOT NULL DEFAULT 'P',
+  DescParte VARCHAR(250) NULL,
+  Activo TINYINT(1) NOT NULL DEFAULT 1
+);
+
+-- Production lines of a company
+CREATE TABLE IF NOT EXISTS Line (
+  IdLine INT NOT NULL AUTO_INCREMENT PRIMARY KEY,
+  IdCompany INT NOT NULL,
+  Number VARCHAR(50) NOT NULL,
+  Description VARCHAR(200) NULL
+);
+
+-- Parts made on each production line
+CREATE TABLE IF NOT EXISTS PartsByProductionLines (
+  IdPartByProductionLine INT NOT NULL AUTO_INCREMENT PRIMARY KEY,
+  IdLine INT NOT NULL,
+  IdParte INT NOT NULL,
+  IdProcessingFile INT NULL
+);
+
+-- Staging rows of the PartsByProductionLine file: IsValid NULL until the process has taken the row
+CREATE TABLE IF NOT EXISTS DataMassLoading_PartsByProductionLine (
+  IdDataMassLoading_PartsByProductionLine INT NOT NULL AUTO_INCREMENT PRIMARY KEY,
+  IdProcessingFile INT NOT NULL,
+  LineNumber VARCHAR(50) NULL,
+  MaterialNumber VARCHAR(50) NULL,
+  IdLine INT NULL,
+  IdParte INT NULL,
+  IsValid TINYINT(1) NULL,
+  LogMessage TEXT NULL
+);
+
+-- Business events and their notifications
+CREATE TABLE IF NOT EXISTS ST_BusinessEvent (
+  IdBusinessEvent INT NOT NULL AUTO_INCREMENT PRIMARY KEY,
+  ClassName VARCHAR(200) NOT NULL,      -- full name of the BusinessEventRuntime subclass
+  Description VARCHAR(200) NULL,
+  Active TINYINT(1) NOT NULL DEFAULT 1
+);
+CREATE TABLE IF NOT EXISTS ST_BusinessEventReplacement (
+  IdBusinessEventReplacement INT NOT NULL AUTO_INCREMENT PRIMARY KEY,
+  IdBusinessEvent INT NOT NULL,
+  Placeholder VARCHAR(100) NOT NULL,    -- e.g. #DocumentNumber#
+  DefaultValue VARCHAR(500) NULL,
+  PresetValue VARCHAR(500) NULL,
+  HTMLCode VARCHAR(1000) NULL,
+  Description VARCHAR(200) NULL,
+  Exception TINYINT(1) NOT NULL DEFAULT 0
+);
+CREATE TABLE IF NOT EXISTS ST_DistributionList (
+  IdDistributionList INT NOT NULL AUTO_INCREMENT PRIMARY KEY,
+  IdCompany INT NULL,
+  Name VARCHAR(100) NULL,
+  Active TINYINT(1) NOT NULL DEFAULT 1
+);
+CREATE TABLE IF NOT EXISTS ST_DistributionItem (
+  IdDistributionItem INT NOT NULL AUTO_INCREMENT PRIMARY KEY,
+  IdDistributionList INT NOT NULL,
+  RecipientType VARCHAR(20) NULL,
+  RecipientLogin VARCHAR(50) NULL,
+  RecipientMail VARCHAR(100) NULL,
+  RecipientDistributionList INT NOT NULL DEFAULT -1,
+  RecipientDynamicUser INT NOT NULL DEFAULT -1,
+  Active TINYINT(1) NOT NULL DEFAULT 1
+);
+CREATE TABLE IF NOT EXISTS ST_NotificationRecipient (
+  IdNotificationRecipient INT NOT NULL AUTO_INCREMENT PRIMARY KEY,
+  IdNotificationTemplate INT NOT NULL,
+  IdDistributionList INT NOT NULL,
+  IdBusinessEvent INT NULL,
+  IdMilestoneConfig INT NULL,
+  IdMilestoneConfigCustom INT NULL,
+  IdCause INT NULL,
+  IdCauseFactor INT NOT NULL DEFAULT -1,
+  SenderType VARCHAR(20) NULL,          -- 'System': sent by the system, the sender's e-mail hidden
+  SendEmail TINYINT(1) NOT NULL DEFAULT 1,
+  SendInbox TINYINT(1) NOT NULL DEFAULT 1,
+  SendUpdate TINYINT(1) NOT NULL DEFAULT 0,
+  Active TINYINT(1) NOT NULL DEFAULT 1
+);
+CREATE TABLE IF NOT EXISTS ST_NotificationContent (
+  IdNotificationContent INT NOT NULL AUTO_INCREMENT PRIMARY KEY,
+  IdNotificationTemplate INT NOT NULL,
+  Culture VARCHAR(10) NOT NULL,
+  Subject VARCHAR(500) NULL,
+  Body TEXT NULL,
+  IsDefault TINYINT(1) NULL,
+  Active TINYINT(1) NOT NULL DEFAULT 1,
+  ModifiedDate DATETIME NULL
+);
+CREATE TABLE IF NOT EXISTS ST_NotificationBellActionText (
+  IdNotificationBellActionText INT NOT NULL AUTO_INCREMENT PRIMARY KEY,
+  IdBusinessEvent INT NOT NULL,
+  Texto VARCHAR(500) NULL,
+  Text VARCHAR(500) NULL
+);
+CREATE TABLE IF NOT EXISTS ST_MilestoneConfirmation (
+  IdMilestoneConfirmation INT NOT NULL AUTO_INCREMENT PRIMARY KEY,
+  IdMilestoneConfig INT NULL,
+  IdDocumentReference INT NOT NULL
+);
+CREATE TABLE IF NOT EXISTS ST_DocumentReference (
+  IdDocumentReference INT NOT NULL AUTO_INCREMENT PRIMARY KEY,
+  IdPurchaseOrder INT NULL,
+  IdPurchaseInvoice INT NULL,
+  IdReleaseDetail INT NULL,
+  IdTransportDocument INT NULL,
+  IdWMS INT NULL,
+  IdYMS INT NULL,
+  IdAffidavit INT NULL,
+  IdAffidavitDetail INT NULL,
+  IdCustomForm INT NULL,
+  IdCustomFormDetail INT NULL,
+  IdOriginCertificate INT NULL,
+  IdOriginCertificateDetail INT NULL,
+  IdCargoRelease INT NULL,
+  IdCargoReleaseDetail INT NULL,
+  IdDepositWithdrawal INT NULL,
+  IdPedimento INT NULL,
+  IdPedimentoItem INT NULL,
+  IdPedimentoDetail INT NULL,
+  IdIncrementable INT NULL,
+  IdServiceInvoice INT NULL,
+  IdServiceInvoiceDetail INT NULL,
+  IdLogisticInvoice INT NULL,
+  IdLogistInvoiceDetail INT NULL,
+  IdServicePurchaseOrder INT NULL,
+  IdServicePurchaseOrderDetail INT NULL,
+  IdMaxMIn INT NULL,
+  IdPurchaseInvoiceDetail INT NULL,
+  IdPart INT NULL,
+  IdPurchaseOrderDetail INT NULL,
+  IdQuote INT NULL,
+  IdQuoteDetail INT NULL,
+  IdPurchaseRelease INT NULL,
+  IdSalesInvoice INT NULL,
+  IdSalesInvoiceDetail INT NULL,
+  IdSalesRelease INT NULL,
+  IdSalesReleaseDetail INT NULL,
+  IdSalesOrder INT NULL,
+  IdSalesOrderDetail INT NULL,
+  IdTransportDocumentEquipment INT NULL,
+  IdTransportDocumentPacking INT NULL,
+  IdConsumption INT NULL,
+  IdConsumptionDetail INT NULL,
+  IdWMSReceptionDetail INT NULL,
+  IdYmSReceptionDetail INT NULL,
+  IdShippingNotice INT NULL,
+  IdUnitMeasure INT NULL,
+  IdCurrency INT NULL,
+  IdTransferProof INT NULL,
+  IdMilestoneConfirmation INT NULL,
+  IdPickupConfirmation INT NULL,
+  IdPickupRequest INT NULL,
+  IdPrePackingList INT NULL,
+  IdMovementNotice INT NULL,
+  IdMovementNoticeLocation INT NULL,
+  IdPartialShipment INT NULL,
+  IdListDocument INT NULL,
+  IdDODA INT NULL,
+  IdRemesa INT NULL,
+  IdTagNumberXSerialNumberActivosFijos INT NULL,
+  IdPortEntry INT NULL,
+  IdCargoOrder INT NULL,
+  IdShipmentTrafico INT NULL,
+  IdAVC INT NULL
 );

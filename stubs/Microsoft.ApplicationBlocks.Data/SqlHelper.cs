@@ -72,6 +72,9 @@ namespace Microsoft.ApplicationBlocks.Data
                 connection.Open();
                 string text = Regex.Replace(commandText, @"\[?\bdbo\]?\.", "", RegexOptions.IgnoreCase);
                 if (commandType == CommandType.StoredProcedure) text = text.Replace("[", "").Replace("]", "").Trim();
+                // SQL Server's "SELECT TOP n ..." of one statement, as MariaDB writes it: "SELECT ... LIMIT n"
+                Match top = commandType == CommandType.Text ? Regex.Match(text, @"^\s*SELECT\s+TOP\s*\(?\s*(\d+)\s*\)?\s+(.*?)\s*;?\s*$", RegexOptions.IgnoreCase | RegexOptions.Singleline) : Match.Empty;
+                if (top.Success) text = "SELECT " + top.Groups[2].Value + " LIMIT " + top.Groups[1].Value;
                 using (var command = new MySqlCommand(text, connection) { CommandType = commandType })
                 {
                     foreach (var p in commandParameters ?? new SqlParameter[0])

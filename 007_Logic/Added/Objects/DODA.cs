@@ -88,12 +88,12 @@ namespace SupplyTrack.Objects
         [KeyProperty] public int IdExternalAPI { get; set; }
         public string Name { get; set; }
         public string URL { get; set; }
-        public string HTTPMethod { get; set; }
+        public int HTTPMethod { get; set; } // RestSharp.Method
         public string Username { get; set; }
         public string Password { get; set; }
-        public int? TimeOut { get; set; }
+        public int TimeOut { get; set; }
         public bool AlwaysMultipartFormData { get; set; }
-        public string DocType { get; set; }
+        public Brimelor.Shared.Enums.DocumentGeneralType DocType { get; set; }
         public int IdDocumentReference { get; set; }
         public string Data { get; set; }
     }
@@ -105,7 +105,7 @@ namespace SupplyTrack.Objects
         public int IdExternalAPI { get; set; }
         public string Name { get; set; }
         public string Value { get; set; }
-        public string ParameterType { get; set; }
+        public int? ParameterType { get; set; } // RestSharp.ParameterType
     }
 
     [Serializable]
@@ -124,7 +124,7 @@ namespace SupplyTrack.Objects
         public string ContentTypeResponse { get; set; }
         public int? HttpStatusCodeResponse { get; set; }
         public string HttpStatusCodeResponseDes { get; set; }
-        public string ResponseStatus { get; set; }
+        public int? ResponseStatus { get; set; } // RestSharp.ResponseStatus
         public string ErrorMessage { get; set; }
     }
 }

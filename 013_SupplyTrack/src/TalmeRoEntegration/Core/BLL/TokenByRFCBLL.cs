@@ -140,7 +140,7 @@ namespace SupplyTrack.BLL
                                 objectResponseAPI.Message = "Token Solicitado para RFC: " + objFIEL.RFC;
                             }
                             break;
-                        case System.Net.HttpStatusCode.UnprocessableEntity:
+                        case (System.Net.HttpStatusCode)422:
                             if (response.ContentType == "application/json")
                             {
 

@@ -1,0 +1,1 @@
+<%@ WebHandler Language="C#" Class="SupplyTrack.Servicios.InventoryEngineSynchronization" %>
