@@ -2,7 +2,8 @@
 # Starts the SupplyTrack web application (part 013) on 127.0.0.1: builds the solution, starts MariaDB
 # (scripts/start-mariadb.sh) and loads 013_SupplyTrack/db/*.sql into the database supplytrack, fills the site's bin/
 # from 013's build output, starts the host (scripts/start-host.sh: nginx + Mono's fastcgi-mono-server4) on the site
-# folder 013_SupplyTrack/site, and prints the address and the seeded user.
+# folder 013_SupplyTrack/site with the stand-ins of VUCEM, ANAM and the tariff services (stubs/) beside it, and prints
+# the address and the seeded user.
 # Usage: scripts/start.sh [PORT]   (PORT defaults to 8080; MariaDB runs on 127.0.0.1:3307, data in /tmp/supplytrack-mariadb)
 # Stop it with: scripts/stop.sh
 set -euo pipefail
@@ -29,13 +30,29 @@ cp -f 013_SupplyTrack/bin/Debug/*.pdb "$site/bin/" 2>/dev/null || true
 # satellite assemblies (the pages' English strings: bin/en/SupplyTrack.resources.dll)
 for d in 013_SupplyTrack/bin/Debug/*/; do [ -f "$d/SupplyTrack.resources.dll" ] && cp -rf "$d" "$site/bin/"; done
 
-# The site's own address (the tick's URL, the portal's sign-in redirect) for this port, over Web.config's values.
+echo "== Starting the stand-ins of the outside services on 127.0.0.1 (VUCEM :$((PORT + 1)), ANAM :$((PORT + 2)), tariffs :$((PORT + 3)))"
+services=/tmp/supplytrack-services
+mkdir -p "$services"
+"$root/scripts/stop-services.sh"
+i=1
+for s in VucemServer AnamServer TariffServer; do
+  nohup mono "stubs/$s/bin/Debug/$s.exe" --port $((PORT + i)) >"$services/$s.log" 2>&1 &
+  echo $! >"$services/$s.pid"
+  i=$((i + 1))
+done
+
+# The site's own address (the tick's URL, the portal's sign-in redirect) and those of the stand-ins, for this port,
+# over Web.config's values.
 cat >"$site/start.config" <<XML
 <?xml version="1.0" encoding="utf-8"?>
 <!-- Written by scripts/start.sh for port $PORT. -->
 <appSettings>
   <add key="DirSitio" value="http://127.0.0.1:$PORT" />
   <add key="BRIMELORSite" value="http://127.0.0.1:$PORT" />
+  <add key="SupplyTrack_VU_ListarPedimentos_ListarPedimentosService" value="http://127.0.0.1:$((PORT + 1))/VUCEM/ListarPedimentosService" />
+  <add key="SupplyTrack_VU_ConsultarPedimentoCompleto_ConsultarPedimentoCompletoService" value="http://127.0.0.1:$((PORT + 1))/VUCEM/ConsultarPedimentoCompletoService" />
+  <add key="SupplyTrack_VU_ConsultarPartida_ConsultarPartidaService" value="http://127.0.0.1:$((PORT + 1))/VUCEM/ConsultarPartidaService" />
+  <add key="HTSWebService" value="http://127.0.0.1:$((PORT + 3))/HTSWebService" />
 </appSettings>
 XML
 mkdir -p /tmp/supplytrack-site/temp /tmp/supplytrack-site/imports /tmp/supplytrack-site/log

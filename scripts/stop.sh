@@ -1,9 +1,11 @@
 #!/usr/bin/env bash
-# Stops what scripts/start.sh started: the host (scripts/stop-host.sh) and MariaDB, each by its pid.
+# Stops what scripts/start.sh started: the host (scripts/stop-host.sh), the stand-ins of the outside services
+# (scripts/stop-services.sh) and MariaDB, each by its pid.
 # Usage: scripts/stop.sh
 root=$(cd "$(dirname "$0")/.." && pwd)
 DB_DIR=/tmp/supplytrack-mariadb
 "$root/scripts/stop-host.sh"
+"$root/scripts/stop-services.sh"
 if [ -f "$DB_DIR/pid" ]; then
   pid=$(cat "$DB_DIR/pid")
   # only the MariaDB server of this data folder (a stale pid may belong to another process now)

@@ -33,7 +33,8 @@ namespace SupplyTrack.Tests.Services
             BllData.EnsureMaps("BusinessEvent", "User", "Entidad", "Logs");
             int n = BllData.UniqueNumber();
             string login = "event" + n;
-            int company = BllData.Insert("INSERT INTO GT_ENTIDADES (NumeroEntidad, Tipo, RazonSocial) VALUES ('EV" + n + "', 'C', 'Eventos " + n + "')");
+            int company = n; // an id of its own: the seeded company keeps its id 1
+            BllData.Execute("INSERT INTO GT_ENTIDADES (IdEntidad, NumeroEntidad, Tipo, RazonSocial) VALUES (" + n + ", 'EV" + n + "', 'C', 'Eventos " + n + "')");
             BllData.Execute("INSERT INTO GT_USERS (Login, UserName, Email) VALUES ('" + login + "', 'Usuario " + n + "', '" + login + "@example.com')");
             BllData.Execute("INSERT INTO GT_USUARIOSXENTIDADES (Login, IdEntidad) VALUES ('" + login + "', " + company + ")");
 

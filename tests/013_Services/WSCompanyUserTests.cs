@@ -14,7 +14,8 @@ namespace SupplyTrack.Tests.Services
         {
             BllData.EnsureMaps("Entidad");
             int n = BllData.UniqueNumber();
-            int id = BllData.Insert("INSERT INTO GT_ENTIDADES (NumeroEntidad, Tipo, RazonSocial) VALUES ('GC" + n + "', 'C', 'Cliente " + n + "')");
+            int id = n; // an id of its own: the seeded company keeps its id 1
+            BllData.Execute("INSERT INTO GT_ENTIDADES (IdEntidad, NumeroEntidad, Tipo, RazonSocial) VALUES (" + n + ", 'GC" + n + "', 'C', 'Cliente " + n + "')");
             var request = new XmlDocument();
             request.LoadXml("<Root><Element><EntidadF><EntidadID>" + id + "</EntidadID><EntidadID>" + (id + 1000000) + "</EntidadID></EntidadF></Element></Root>");
 

@@ -23,7 +23,8 @@ namespace SupplyTrack.Tests.Services
         {
             BllData.EnsureMaps("WebServices", "CatCurrency", "Settings", "User", "Entidad");
             int n = BllData.UniqueNumber();
-            int company = BllData.Insert("INSERT INTO GT_ENTIDADES (NumeroEntidad, Tipo, RazonSocial) VALUES ('WS" + n + "', 'C', 'Partner " + n + "')");
+            int company = n; // an id of its own: the seeded company keeps its id 1
+            BllData.Execute("INSERT INTO GT_ENTIDADES (IdEntidad, NumeroEntidad, Tipo, RazonSocial) VALUES (" + n + ", 'WS" + n + "', 'C', 'Partner " + n + "')");
             string login = "ws" + n;
             BllData.Execute("INSERT INTO GT_USERS (Login, UserName, PasswordHash) VALUES ('" + login + "', 'Web service', 'secret');"
                 + "INSERT INTO GT_USUARIOSXENTIDADES (Login, IdEntidad) VALUES ('" + login + "', " + company + ");"

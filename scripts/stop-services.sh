@@ -1,0 +1,11 @@
+#!/usr/bin/env bash
+# Stops the stand-ins of the outside services (VUCEM, ANAM, tariffs) that scripts/start.sh started, by pid.
+# Usage: scripts/stop-services.sh
+services=/tmp/supplytrack-services
+for s in VucemServer AnamServer TariffServer; do
+  [ -f "$services/$s.pid" ] || continue
+  pid=$(cat "$services/$s.pid")
+  # only the stand-in itself (a stale pid may belong to another process now)
+  grep -qF "$s.exe" "/proc/$pid/cmdline" 2>/dev/null && kill "$pid" 2>/dev/null
+  rm -f "$services/$s.pid"
+done
