@@ -25,6 +25,7 @@ namespace SupplyTrack.Tests.Services
     /// (clsNotificaciones.SendInboxCN: WebService/CN_SendNotificationInbox.asmx), which this test stands in for on 127.0.0.1.
     /// Tables: Maps/BusinessEvent.xml (ST_*), User.xml, Entidad.xml, Logs.xml; the settings through the mapper's SelectAppSettingsByKey.
     /// </summary>
+    [Collection("Logic007 appSettings")] // sets process-wide appSettings that other tests of the collection set too
     public class EventNotificationTests
     {
         [Fact]

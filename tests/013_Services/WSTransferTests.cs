@@ -14,6 +14,7 @@ namespace SupplyTrack.Tests.Services
     /// login, the call logged against the service's registered address, the document type (the root element) looked up
     /// with its XSD/XSLT, the document loaded by its BLL (here CatCurrencyBLL for a Currencies document) and the result.
     /// </summary>
+    [Collection("Logic007 appSettings")] // sets process-wide appSettings that other tests of the collection set too
     public class WSTransferTests
     {
         private const string Site = "http://127.0.0.1/SupplyTrack";
