@@ -351,7 +351,8 @@ CREATE TABLE IF NOT EXISTS LogWebServiceDetail (
 CREATE TABLE IF NOT EXISTS Settings (
   IdCompany INT NOT NULL PRIMARY KEY,
   PreSubjectText VARCHAR(100) NULL,
-  SendNotificacionWSSuccesful TINYINT(1) NOT NULL DEFAULT 0
+  SendNotificacionWSSuccesful TINYINT(1) NOT NULL DEFAULT 0,
+  AllowInsertEmptyRelease TINYINT(1) NOT NULL DEFAULT 0
 );
 
 -- Currencies
@@ -559,4 +560,40 @@ CREATE TABLE IF NOT EXISTS ST_DocumentReference (
   IdCargoOrder INT NULL,
   IdShipmentTrafico INT NULL,
   IdAVC INT NULL
+);
+
+-- Releases against order lines
+-- Purchase/sales order lines (OrdenDetalle, OrdenDetalleDAL): the part and the ordered quantity (CantidadUMC, in the
+-- customer's unit) a release may not exceed
+CREATE TABLE IF NOT EXISTS ST_PartesXOrdenCompra (
+  IdPartesXOrdenCompra INT NOT NULL AUTO_INCREMENT PRIMARY KEY,
+  IdOrden INT NOT NULL,
+  Item INT NOT NULL DEFAULT 0,
+  IdParte INT NOT NULL,
+  CantidadUMC DECIMAL(18,4) NOT NULL DEFAULT 0
+);
+
+-- Releases (Release, ReleaseDAL): a schedule of quantities against an order line, between four locations; OrderQuantity
+-- is the order line's quantity when the release was taken in (Type 'P' purchase, 'S' sales)
+CREATE TABLE IF NOT EXISTS ST_Release (
+  IdRelease INT NOT NULL AUTO_INCREMENT PRIMARY KEY,
+  IdCompany INT NOT NULL,
+  Number VARCHAR(50) NOT NULL,
+  IdOrderDetail INT NOT NULL,
+  IdSupplierLocation INT NOT NULL,
+  IdCustomerLocation INT NOT NULL,
+  IdOriginLocation INT NOT NULL,
+  IdDestinationLocation INT NOT NULL,
+  IdPreviousRelease INT NOT NULL DEFAULT -1,
+  IdReleaseConfiguration INT NOT NULL DEFAULT -1,
+  Date DATETIME NOT NULL,
+  DateMax DATETIME NULL,
+  Type VARCHAR(1) NOT NULL,
+  Status VARCHAR(2) NULL,
+  CreationMode VARCHAR(1) NULL,
+  Closed TINYINT(1) NULL,
+  Accumulated DECIMAL(18,4) NOT NULL DEFAULT 0,
+  OrderQuantity DECIMAL(18,4) NOT NULL DEFAULT 0,
+  CreatedBy VARCHAR(50) NULL,
+  DateCreated DATETIME NOT NULL DEFAULT CURRENT_TIMESTAMP
 );
