@@ -22,6 +22,9 @@ scripts/start-mariadb.sh "$DB_DIR" "$DB_PORT"
 for f in schema procedures seed; do
   mariadb --socket="$DB_DIR/sock" supplytrack <"013_SupplyTrack/db/$f.sql"
 done
+# the outside services' rows, pointed at the stand-ins started below (VUCEM on PORT+1, ANAM on PORT+2)
+sed -e "s/__VUCEM_PORT__/$((PORT + 1))/g" -e "s/__ANAM_PORT__/$((PORT + 2))/g" 013_SupplyTrack/db/seed-external.sql \
+  | mariadb --socket="$DB_DIR/sock" supplytrack
 
 echo "== Filling $site/bin from 013's build output"
 mkdir -p "$site/bin"

@@ -597,3 +597,111 @@ CREATE TABLE IF NOT EXISTS ST_Release (
   CreatedBy VARCHAR(50) NULL,
   DateCreated DATETIME NOT NULL DEFAULT CURRENT_TIMESTAMP
 );
+
+-- The outside services' addresses and call logs (ExternalAPIBLL: ANAM; WebServiceExternalBLL: VUCEM)
+-- ANAM (AVC REST API): one row a call, found by Name (ExternalAPIBLL.GetAPIId); HTTPMethod is RestSharp.Method
+-- (0 GET, 1 POST, 2 PUT, 3 DELETE); TimeOut in ms (0 = RestSharp's default).
+CREATE TABLE IF NOT EXISTS ExternalAPI (
+  IdExternalAPI INT NOT NULL AUTO_INCREMENT PRIMARY KEY,
+  Name VARCHAR(100) NOT NULL UNIQUE,
+  URL VARCHAR(500) NULL,
+  HTTPMethod INT NOT NULL DEFAULT 0,
+  Username VARCHAR(100) NULL,
+  Password VARCHAR(100) NULL,
+  TimeOut INT NOT NULL DEFAULT 0,
+  AlwaysMultipartFormData TINYINT(1) NOT NULL DEFAULT 0
+);
+
+-- Form fields (ParameterType NULL; Value "#username"/"#password" filled by ExternalAPIParameterBLL) or the body
+-- (ParameterType 4 = RestSharp.ParameterType.RequestBody: Name is the content type, the body is ExternalAPI.Data).
+CREATE TABLE IF NOT EXISTS ExternalAPIParameter (
+  IdExternalAPIParameter INT NOT NULL AUTO_INCREMENT PRIMARY KEY,
+  IdExternalAPI INT NOT NULL,
+  Name VARCHAR(100) NOT NULL,
+  Value VARCHAR(500) NULL,
+  ParameterType INT NULL
+);
+
+-- Headers (Value "#token": Prefix + the TokenByRFC.Authorization of the AVC's RFC, ExternalAPIHeaderBLL).
+CREATE TABLE IF NOT EXISTS ExternalAPIHeader (
+  IdExternalAPIHeader INT NOT NULL AUTO_INCREMENT PRIMARY KEY,
+  IdExternalAPI INT NOT NULL,
+  Name VARCHAR(100) NOT NULL,
+  Prefix VARCHAR(50) NULL,
+  Value VARCHAR(500) NULL
+);
+
+-- {N} of the URL (ExternalAPIURLParameterBLL.ReplaceValueURL: the AVC number).
+CREATE TABLE IF NOT EXISTS ExternalAPIURLParameter (
+  IdExternalAPIURLParameter INT NOT NULL AUTO_INCREMENT PRIMARY KEY,
+  IdExternalAPI INT NOT NULL,
+  ParameterNumber INT NOT NULL,
+  ParameterName VARCHAR(100) NULL,
+  ParameterValue VARCHAR(500) NULL
+);
+
+-- One row a call of ExternalAPIBLL.CallAPI (inserted before, updated after).
+CREATE TABLE IF NOT EXISTS ExternalAPILog (
+  IdExternalAPILog INT NOT NULL AUTO_INCREMENT PRIMARY KEY,
+  IdExternalAPI INT NOT NULL,
+  URL VARCHAR(500) NULL,
+  DateSent DATETIME NULL,
+  HeadersSent TEXT NULL,
+  ParametersSent TEXT NULL,
+  DataSent LONGTEXT NULL,
+  DateResponse DATETIME NULL,
+  DataResponse LONGTEXT NULL,
+  ContentTypeResponse VARCHAR(200) NULL,
+  HttpStatusCodeResponse INT NULL,
+  HttpStatusCodeResponseDes VARCHAR(200) NULL,
+  ResponseStatus INT NULL,
+  ErrorMessage TEXT NULL
+);
+
+-- VUCEM (SOAP): one row a service, found by Name.
+CREATE TABLE IF NOT EXISTS WebServiceExternal (
+  IdWebServiceExternal INT NOT NULL AUTO_INCREMENT PRIMARY KEY,
+  Name VARCHAR(100) NOT NULL UNIQUE,
+  URL VARCHAR(500) NULL,
+  SoapAction VARCHAR(500) NULL,
+  URLError VARCHAR(500) NULL,
+  ElementError VARCHAR(100) NULL,
+  CallForResponse TINYINT(1) NOT NULL DEFAULT 0,
+  URLGetResponse VARCHAR(500) NULL,
+  RootElement VARCHAR(100) NULL,
+  ElementDataName VARCHAR(100) NULL,
+  XsdPath VARCHAR(500) NULL,
+  XsltPath VARCHAR(500) NULL,
+  XsltDataPath VARCHAR(500) NULL
+);
+
+-- Read with every WebServiceExternal row (WebServiceExternalDAL.Select).
+CREATE TABLE IF NOT EXISTS WebServiceExternalParameter (
+  IdWebServiceExternalParameter INT NOT NULL AUTO_INCREMENT PRIMARY KEY,
+  IdWebServiceExternal INT NOT NULL,
+  Name VARCHAR(100) NOT NULL,
+  Value VARCHAR(500) NULL
+);
+
+-- Read by WebServiceExternalBLL.CallWebService ({N} of URLError / URLGetResponse).
+CREATE TABLE IF NOT EXISTS WebServiceExternalURLParameter (
+  IdWebServiceExternalURLParameter INT NOT NULL AUTO_INCREMENT PRIMARY KEY,
+  IdWebServiceExternal INT NOT NULL,
+  ParameterNumber INT NOT NULL,
+  ParameterName VARCHAR(100) NULL
+);
+
+-- One row a call of WebServiceExternalBLL.CallWebService / SATDocumentoVUCEM / PedimentoBLL.
+CREATE TABLE IF NOT EXISTS WebServiceExternalLog (
+  IdWebServiceExternalLog INT NOT NULL AUTO_INCREMENT PRIMARY KEY,
+  IdWebServiceExternal INT NOT NULL,
+  XMLSent LONGTEXT NULL,
+  XMLResponse LONGTEXT NULL,
+  XMLError LONGTEXT NULL,
+  XMLCallResponse LONGTEXT NULL,
+  DateSent DATETIME NULL,
+  DateResponse DATETIME NULL,
+  DateError DATETIME NULL,
+  DateCallResponse DATETIME NULL,
+  GUID VARCHAR(100) NULL
+);

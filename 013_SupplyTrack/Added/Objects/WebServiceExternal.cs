@@ -12,7 +12,7 @@ namespace SupplyTrack.Objects
         public string ElementError { get; set; }
         public int IdWebServiceExternal { get; set; } = -1;
         public string Name { get; set; }
-        public IList<SupplyTrack.Objects.WebServiceExternalParameter> Parameters { get; set; }
+        public IList<SupplyTrack.Objects.WebServiceExternalParameter> Parameters { get; set; } = new List<SupplyTrack.Objects.WebServiceExternalParameter>(); // getGUID reads them when a row has none
         public string RootElement { get; set; }
         public string SoapAction { get; set; }
         public string URL { get; set; }

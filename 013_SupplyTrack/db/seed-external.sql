@@ -1,0 +1,71 @@
+-- SupplyTrack on MariaDB: the outside services' rows pointing at the stand-ins (stubs/VucemServer, stubs/AnamServer).
+-- __VUCEM_PORT__ / __ANAM_PORT__ are replaced by scripts/start.sh (PORT+1 / PORT+2). Re-runnable: rows are added when
+-- missing; the addresses are set again (the port may change from one start to the next).
+
+-- The DB settings the code reads to name the rows. ExternalAPIBLL.GetAPIId(name) and NManifestacionValorBLL.GetWSId(name)
+-- need a setting whose Key is the row's name; ApplicationSettings.RecibirCoveService, ConsultarRespuestaCoveService,
+-- WSSENTMV, WSSTATUSMV and WSACUSEMV give the row's name as Value (Value = Key: one row serves both look-ups).
+INSERT INTO AppSettings ([Key], Value, Description, Type, Category, Active) VALUES
+  ('GETTOKENAVC', 'GETTOKENAVC', 'ExternalAPI row: ANAM token', 'string', 'ExternalAPI', 1),
+  ('POSTAVC', 'POSTAVC', 'ExternalAPI row: ANAM register AVC', 'string', 'ExternalAPI', 1),
+  ('UPDATEAVC', 'UPDATEAVC', 'ExternalAPI row: ANAM update AVC', 'string', 'ExternalAPI', 1),
+  ('DELETEAVC', 'DELETEAVC', 'ExternalAPI row: ANAM delete AVC', 'string', 'ExternalAPI', 1),
+  ('GETAVC', 'GETAVC', 'ExternalAPI row: ANAM AVC status', 'string', 'ExternalAPI', 1),
+  ('POSTPEDAVC', 'POSTPEDAVC', 'ExternalAPI row: ANAM add pedimentos to an AVC', 'string', 'ExternalAPI', 1),
+  ('DELPEDAVC', 'DELPEDAVC', 'ExternalAPI row: ANAM remove pedimentos from an AVC', 'string', 'ExternalAPI', 1),
+  ('RecibirCoveService', 'RecibirCoveService', 'WebServiceExternal row: VUCEM COVE reception', 'string', 'WebServiceExternal', 1),
+  ('ConsultarRespuestaCoveService', 'ConsultarRespuestaCoveService', 'WebServiceExternal row: VUCEM COVE answer', 'string', 'WebServiceExternal', 1),
+  ('WSSENTMV', 'WSSENTMV', 'WebServiceExternal row: VUCEM manifestación de valor (registro)', 'string', 'WebServiceExternal', 1),
+  ('WSSTATUSMV', 'WSSTATUSMV', 'WebServiceExternal row: VUCEM manifestación de valor (estatus)', 'string', 'WebServiceExternal', 1),
+  ('WSACUSEMV', 'WSACUSEMV', 'WebServiceExternal row: VUCEM manifestación de valor (acuse)', 'string', 'WebServiceExternal', 1)
+ON DUPLICATE KEY UPDATE Active = 1;
+
+-- ANAM (AvcServer's paths). HTTPMethod: 0 GET, 1 POST, 2 PUT, 3 DELETE. AlwaysMultipartFormData = 1 where the caller
+-- sets no ExternalAPI.Data (token, GETAVC): CallURL only sends those with it and some request parameter.
+INSERT INTO ExternalAPI (Name, URL, HTTPMethod, AlwaysMultipartFormData) VALUES
+  ('GETTOKENAVC', 'http://127.0.0.1:__ANAM_PORT__/token', 1, 1),
+  ('POSTAVC', 'http://127.0.0.1:__ANAM_PORT__/avc', 1, 0),
+  ('UPDATEAVC', 'http://127.0.0.1:__ANAM_PORT__/avc/{0}', 2, 0),
+  ('DELETEAVC', 'http://127.0.0.1:__ANAM_PORT__/avc', 3, 0),
+  ('GETAVC', 'http://127.0.0.1:__ANAM_PORT__/avc/{0}', 0, 1),
+  ('POSTPEDAVC', 'http://127.0.0.1:__ANAM_PORT__/avc/pedimentos', 1, 0),
+  ('DELPEDAVC', 'http://127.0.0.1:__ANAM_PORT__/avc/pedimentos', 3, 0)
+ON DUPLICATE KEY UPDATE URL = VALUES(URL), HTTPMethod = VALUES(HTTPMethod), AlwaysMultipartFormData = VALUES(AlwaysMultipartFormData);
+
+-- The token's form fields, from the FIEL's ANAMUser / ANAMPassword (ExternalAPIParameterBLL.GetDynamicParameterValue).
+INSERT INTO ExternalAPIParameter (IdExternalAPI, Name, Value, ParameterType)
+SELECT a.IdExternalAPI, f.Name, f.Value, NULL FROM ExternalAPI a
+  JOIN (SELECT 'username' AS Name, '#username' AS Value UNION ALL SELECT 'password', '#password') f
+WHERE a.Name = 'GETTOKENAVC'
+  AND NOT EXISTS (SELECT 1 FROM ExternalAPIParameter p WHERE p.IdExternalAPI = a.IdExternalAPI AND p.Name = f.Name);
+
+-- The JSON body (ExternalAPI.Data) of the calls that send one: RequestBody (4), named by its content type.
+INSERT INTO ExternalAPIParameter (IdExternalAPI, Name, Value, ParameterType)
+SELECT a.IdExternalAPI, 'application/json', NULL, 4 FROM ExternalAPI a
+WHERE a.Name IN ('POSTAVC', 'UPDATEAVC', 'DELETEAVC', 'POSTPEDAVC', 'DELPEDAVC')
+  AND NOT EXISTS (SELECT 1 FROM ExternalAPIParameter p WHERE p.IdExternalAPI = a.IdExternalAPI AND p.ParameterType = 4);
+
+-- Authorization: Bearer <the token stored for the AVC's RFC> on every /avc call (ExternalAPIHeaderBLL).
+INSERT INTO ExternalAPIHeader (IdExternalAPI, Name, Prefix, Value)
+SELECT a.IdExternalAPI, 'Authorization', 'Bearer ', '#token' FROM ExternalAPI a
+WHERE a.Name IN ('POSTAVC', 'UPDATEAVC', 'DELETEAVC', 'GETAVC', 'POSTPEDAVC', 'DELPEDAVC')
+  AND NOT EXISTS (SELECT 1 FROM ExternalAPIHeader h WHERE h.IdExternalAPI = a.IdExternalAPI AND h.Name = 'Authorization');
+
+-- {0} of the URL: the AVC's number (ExternalAPIURLParameterBLL.ReplaceValueURL).
+INSERT INTO ExternalAPIURLParameter (IdExternalAPI, ParameterNumber, ParameterName)
+SELECT a.IdExternalAPI, 0, 'numero_avc' FROM ExternalAPI a
+WHERE a.Name IN ('UPDATEAVC', 'GETAVC')
+  AND NOT EXISTS (SELECT 1 FROM ExternalAPIURLParameter u WHERE u.IdExternalAPI = a.IdExternalAPI AND u.ParameterNumber = 0);
+
+-- VUCEM (VucemServer's paths; it dispatches by path and body element, so no SoapAction is set).
+INSERT INTO WebServiceExternal (Name, URL) VALUES
+  ('ConsultarPedimentoCompletoService', 'http://127.0.0.1:__VUCEM_PORT__/VUCEM/ConsultarPedimentoCompletoService'),
+  ('ConsultarEstadoPedimentosService', 'http://127.0.0.1:__VUCEM_PORT__/VUCEM/ConsultarEstadoPedimentosService'),
+  ('registroDigitalizarDocumento', 'http://127.0.0.1:__VUCEM_PORT__/VUCEM/DigitalizarDocumentoService'),
+  ('consultaDigitalizarDocumento', 'http://127.0.0.1:__VUCEM_PORT__/VUCEM/DigitalizarDocumentoService'),
+  ('RecibirCoveService', 'http://127.0.0.1:__VUCEM_PORT__/VUCEM/RecibirCoveService'),
+  ('ConsultarRespuestaCoveService', 'http://127.0.0.1:__VUCEM_PORT__/VUCEM/ConsultarRespuestaCoveService'),
+  ('WSSENTMV', 'http://127.0.0.1:__VUCEM_PORT__/VUCEM/IngresoManifestacionService'),
+  ('WSSTATUSMV', 'http://127.0.0.1:__VUCEM_PORT__/VUCEM/ConsultaManifestacionService'),
+  ('WSACUSEMV', 'http://127.0.0.1:__VUCEM_PORT__/VUCEM/ConsultaManifestacionService')
+ON DUPLICATE KEY UPDATE URL = VALUES(URL);
