@@ -98,4 +98,43 @@ BEGIN
   VALUES (IdProcessingFile, LineNumber, MaterialNumber);
 END //
 
+-- The pedimento contributions (PedimentoBLL.CalcularContribuciones, clsPrepedimento, clsActionLog)
+-- PedimentoBLL.CalcularContribuciones: the factor de actualización of the month the pedimento is paid, -1 when none is known
+CREATE OR REPLACE PROCEDURE GT_ConsultarFactorActualizacion(IN idPrepedimento INT)
+BEGIN
+  SELECT COALESCE((SELECT f.Factor FROM GT_FactorActualizacion f JOIN GT_Prepedimento p
+                   ON f.Anio = YEAR(p.FechaPago) AND f.Mes = MONTH(p.FechaPago)
+                   WHERE p.IdPrepedimento = idPrepedimento), -1) AS Factor;
+END //
+
+-- clsPrepedimento.InsertarTasaXPedimentoSAAIM3: a rate of the pedimento (header when idPartida is NULL)
+CREATE OR REPLACE PROCEDURE GT_InsertarTasaXPedimentoSAAIM3(IN idPrepedimento INT, IN idPartida INT, IN idCuota INT,
+  IN tipoTasa VARCHAR(10), IN tasa DECIMAL(18,4), IN idPaisOperacion INT, IN tipoOperacion INT, IN actDetalles TINYINT,
+  IN idTasasXPedimento INT, IN formaPago VARCHAR(10))
+BEGIN
+  INSERT INTO GT_TasasXPedimentoSAAIM3 (IdPrepedimento, IdPartida, IdCuota, TipoTasa, Tasa, FormaPago)
+  VALUES (idPrepedimento, idPartida, idCuota, tipoTasa, tasa, formaPago);
+END //
+
+-- clsPrepedimento.InsertarContribucionXPedimentoSAAIM3: a contribution of the pedimento (header when idPartida is NULL)
+CREATE OR REPLACE PROCEDURE GT_InsertarContribucionXPedimentoSAAIM3(IN idPrepedimento INT, IN idPartida INT, IN idCuota INT,
+  IN formaPago VARCHAR(10), IN importe DECIMAL(18,2), IN idPaisOperacion INT, IN tipoTasa VARCHAR(10), IN tasa DECIMAL(18,4),
+  IN idTasasXPedimento INT)
+BEGIN
+  INSERT INTO GT_ContribucionesXPedimentoSAAIM3 (IdPrepedimento, IdPartida, IdCuota, IdFormaPago, Importe, TipoTasa, Tasa)
+  VALUES (idPrepedimento, idPartida, idCuota, formaPago, importe, tipoTasa, tasa);
+END //
+
+-- PedimentoBLL.CalcularContribuciones: who computed the pedimento's contributions and when
+CREATE OR REPLACE PROCEDURE GT_InsertarBitacoraCalculoContribuciones(IN idPrepedimento INT, IN idLogin VARCHAR(50))
+BEGIN
+  INSERT INTO GT_BitacoraCalculoContribuciones (IdPrepedimento, Login, Fecha) VALUES (idPrepedimento, idLogin, NOW());
+END //
+
+-- clsActionLog.Insert
+CREATE OR REPLACE PROCEDURE gt_sp_Insert_ActionLog(IN login VARCHAR(50), IN idAction INT, IN description VARCHAR(500), IN idDocument INT)
+BEGIN
+  INSERT INTO GT_ActionLog (Login, IdAction, Description, IdDocument, Fecha) VALUES (login, idAction, description, idDocument, NOW());
+END //
+
 DELIMITER ;

@@ -705,3 +705,109 @@ CREATE TABLE IF NOT EXISTS WebServiceExternalLog (
   DateCallResponse DATETIME NULL,
   GUID VARCHAR(100) NULL
 );
+
+-- A pedimento and what its contributions are computed from and written to (PedimentoBLL.CalcularContribuciones)
+CREATE TABLE IF NOT EXISTS GT_ClavesPedimento (
+  IdClave INT AUTO_INCREMENT PRIMARY KEY,
+  Clave VARCHAR(3) NOT NULL
+);
+-- a pedimento's header; IdPrepedimentoRectificado: the pedimento this one rectifies
+CREATE TABLE IF NOT EXISTS GT_Prepedimento (
+  IdPrepedimento INT AUTO_INCREMENT PRIMARY KEY,
+  IdCompany INT NOT NULL,
+  TipoOperacion INT NOT NULL,
+  IdClavePedimento INT NOT NULL,
+  IdPrepedimentoRectificado INT NULL,
+  Rectificacion TINYINT(1) NOT NULL DEFAULT 0,
+  Consolidated TINYINT(1) NOT NULL DEFAULT 0,
+  FechaPresentacion DATETIME NOT NULL,
+  FechaPago DATETIME NOT NULL,
+  FechaOriginal DATETIME NULL
+);
+-- the contributions (taxes and fees) a company pays on a clave de pedimento
+CREATE TABLE IF NOT EXISTS GT_Cuotas (
+  IdCuota INT AUTO_INCREMENT PRIMARY KEY,
+  Clave VARCHAR(20) NOT NULL,
+  TipoAplicacion CHAR(1) NULL
+);
+CREATE TABLE IF NOT EXISTS GT_ContribucionesXClavePedimento (
+  IdContribucionesXClavePedimento INT AUTO_INCREMENT PRIMARY KEY,
+  IdClavePedimento INT NOT NULL,
+  IdContribucion INT NOT NULL,
+  IdCompany INT NOT NULL
+);
+CREATE TABLE IF NOT EXISTS GT_PartidasXPedimentoSAAIM3 (
+  IdPartida INT AUTO_INCREMENT PRIMARY KEY,
+  IdPrepedimento INT NOT NULL,
+  NumeroPartida INT NOT NULL,
+  IdFraccion INT NULL,
+  IdFormaPago INT NULL,
+  ValorAduana DECIMAL(18,2) NOT NULL DEFAULT 0,
+  Tasa DECIMAL(18,4) NOT NULL DEFAULT 0
+);
+CREATE TABLE IF NOT EXISTS GT_IdentificadoresXPedimento (
+  IdIdentificadoresXPedimento INT AUTO_INCREMENT PRIMARY KEY,
+  IdPrepedimento INT NOT NULL,
+  IdPartida INT NULL,
+  Identificador VARCHAR(3) NOT NULL,
+  Complemento1 VARCHAR(50) NULL
+);
+CREATE TABLE IF NOT EXISTS GT_ContenedoresXPedimento (
+  IdContenedorXPedimento INT AUTO_INCREMENT PRIMARY KEY,
+  IdPrepedimento INT NOT NULL,
+  NumeroContenedor VARCHAR(20) NULL
+);
+-- the partial shipments (partes II) of a consolidated or partial pedimento
+CREATE TABLE IF NOT EXISTS GT_PartialShipment (
+  IdPartialShipment INT AUTO_INCREMENT PRIMARY KEY,
+  IdPrepedimento INT NOT NULL
+);
+-- a company's default forma de pago per contribution (NULL: the application's)
+CREATE TABLE IF NOT EXISTS GT_DefaultPaymentType (
+  IdDefaultPaymentType INT AUTO_INCREMENT PRIMARY KEY,
+  IdCompany INT NOT NULL,
+  DTA INT NULL,
+  IVA INT NULL,
+  IGIIGE INT NULL
+);
+-- the factor de actualización of a month (INPC), applied when payment is more than 30 days after presentation
+CREATE TABLE IF NOT EXISTS GT_FactorActualizacion (
+  Anio INT NOT NULL,
+  Mes INT NOT NULL,
+  Factor DECIMAL(18,4) NOT NULL,
+  PRIMARY KEY (Anio, Mes)
+);
+-- header (IdPartida NULL) and item rates and contributions computed for a pedimento
+CREATE TABLE IF NOT EXISTS GT_TasasXPedimentoSAAIM3 (
+  IdTasasXPedimentoSAAIM3 INT AUTO_INCREMENT PRIMARY KEY,
+  IdPrepedimento INT NOT NULL,
+  IdPartida INT NULL,
+  IdCuota INT NOT NULL,
+  TipoTasa VARCHAR(10) NULL,
+  Tasa DECIMAL(18,4) NULL,
+  FormaPago VARCHAR(10) NULL
+);
+CREATE TABLE IF NOT EXISTS GT_ContribucionesXPedimentoSAAIM3 (
+  IdContribucionesXPedimento INT AUTO_INCREMENT PRIMARY KEY,
+  IdPrepedimento INT NOT NULL,
+  IdPartida INT NULL,
+  IdCuota INT NOT NULL,
+  IdFormaPago INT NULL,
+  Importe DECIMAL(18,2) NOT NULL,
+  TipoTasa VARCHAR(10) NULL,
+  Tasa DECIMAL(18,4) NULL
+);
+CREATE TABLE IF NOT EXISTS GT_BitacoraCalculoContribuciones (
+  IdBitacora INT AUTO_INCREMENT PRIMARY KEY,
+  IdPrepedimento INT NOT NULL,
+  Login VARCHAR(50) NULL,
+  Fecha DATETIME NOT NULL
+);
+CREATE TABLE IF NOT EXISTS GT_ActionLog (
+  IdActionLog INT AUTO_INCREMENT PRIMARY KEY,
+  Login VARCHAR(50) NULL,
+  IdAction INT NOT NULL,
+  Description VARCHAR(500) NULL,
+  IdDocument INT NULL,
+  Fecha DATETIME NOT NULL
+);

@@ -33,9 +33,9 @@ namespace SupplyTrack.Tests.BLL
         /// <summary>The site's maps these tests use, listed in the application's SqlMap.config before its mapper is first built
         /// (Logic007Data.EnsureMapper).</summary>
         public static readonly string[] Maps = { "SATPedimento", "DischargeScenario", "ReleaseConfiguration", "CatService", "Factura", "TipoCambio", "InvoiceServiceDetail",
-            "WebServices", "CatCurrency", "Settings", "User", "Entidad", "ProcessingFiles", "Logs", "DataMassLoading", "BusinessEvent", "Release" };
+            "WebServices", "CatCurrency", "Settings", "User", "Entidad", "ProcessingFiles", "Logs", "DataMassLoading", "BusinessEvent", "Release", "PedimentoContribuciones" };
 
-        /// <summary>Creates the tables; the maps (by name) must be registered in the site's SqlMap.config and in Maps.</summary>
+        /// <summary>Creates the tables and the stored procedures; the maps (by name) must be registered in the site's SqlMap.config and in Maps.</summary>
         public static void EnsureMaps(params string[] maps)
         {
             Logic007Data.EnsureMapper(); // the application's SqlMap.config, with Maps
@@ -44,6 +44,12 @@ namespace SupplyTrack.Tests.BLL
                 if (!schema)
                 {
                     Execute(File.ReadAllText(Path.Combine(Root, "013_SupplyTrack/db/schema.sql")));
+                    // db/procedures.sql is written for the mariadb client (DELIMITER //): each block is one statement
+                    foreach (string block in File.ReadAllText(Path.Combine(Root, "013_SupplyTrack/db/procedures.sql")).Split(new[] { "//" }, StringSplitOptions.None))
+                    {
+                        string sql = string.Join("\n", Array.FindAll(block.Split('\n'), l => !l.TrimStart().StartsWith("DELIMITER")));
+                        if (sql.Contains("CREATE")) Execute(sql);
+                    }
                     schema = true;
                 }
                 string site = File.ReadAllText(Path.Combine(Root, "013_SupplyTrack/site/SqlMap.config"));

@@ -30,22 +30,9 @@ namespace SupplyTrack.Tests.Services
         {
             Tuple.Create("LineNumber", "VARCHAR"), Tuple.Create("MaterialNumber", "VARCHAR")
         };
-        static bool procedures;
-
         public MassLoadingTests()
         {
-            BllData.EnsureMaps("ProcessingFiles", "Logs", "DataMassLoading");
-            lock (typeof(MassLoadingTests))
-            {
-                if (procedures) return;
-                // db/procedures.sql is written for the mariadb client (DELIMITER //): each block is one statement
-                foreach (string block in File.ReadAllText(Path.Combine(BllData.Root, "013_SupplyTrack/db/procedures.sql")).Split(new[] { "//" }, StringSplitOptions.None))
-                {
-                    string sql = string.Join("\n", Array.FindAll(block.Split('\n'), l => !l.TrimStart().StartsWith("DELIMITER")));
-                    if (sql.Contains("CREATE")) BllData.Execute(sql);
-                }
-                procedures = true;
-            }
+            BllData.EnsureMaps("ProcessingFiles", "Logs", "DataMassLoading"); // with db/procedures.sql
         }
 
         // Pag_DataMassLoading's saveFile (src/SupplyTrack_Temp_WebSite/WEB/Forms), which is not built: the processing file and its rows
