@@ -170,8 +170,14 @@ namespace MELTEMEX.SupplyTrack.Clases
             if (destinatarios != null)
                 foreach (DataRow row in destinatarios.Rows)
                     lista.Append(lista.Length > 0 ? "," : string.Empty).Append(Convert.ToString(row[0]));
+            AplicarBitacoraNotificaciones(cNet, modulo, idDocumento, login, remitente, asunto, resultado, lista.ToString());
+        }
+
+        /// <summary>The same, the recipients given as one list of addresses.</summary>
+        public static void AplicarBitacoraNotificaciones(string cNet, string modulo, object idDocumento, string login, string remitente, string asunto, string resultado, string destinatarios)
+        {
             SqlHelper.ExecuteNonQuery(cNet, CommandType.StoredProcedure, "GT_AplicarBitacoraNotificaciones", P("@modulo", modulo), P("@idDocumento", Convert.ToString(idDocumento)),
-                P("@login", login), P("@remitente", remitente), P("@asunto", asunto), P("@resultado", resultado), P("@destinatarios", lista.ToString()));
+                P("@login", login), P("@remitente", remitente), P("@asunto", asunto), P("@resultado", resultado), P("@destinatarios", destinatarios));
         }
 
         public static void AplicarBitacoraNotificaciones(string cNet, string modulo, object idDocumento, string login, string remitente, string asunto, string resultado, DataRow[] destinatarios)
@@ -212,6 +218,12 @@ namespace MELTEMEX.SupplyTrack.Clases
                     return element;
             }
             return doc.DocumentElement;
+        }
+
+        /// <summary>Puts a notification in its recipients' inbox (NotificationInfo.Send).</summary>
+        public static void SendInboxCN(global::SupplyTrack.Objects.NotificationInfo notification)
+        {
+            notification.Send();
         }
 
         /// <summary>Puts a message in the users' inbox of the company's site, through the CN_SendNotificationInbox service.</summary>
