@@ -401,7 +401,7 @@ namespace SupplyTrack.Reportes.Autocomplete
             int id;
             if (int.TryParse(idSaleOrder, out id) && id > 0)
             {
-                List<ObjectWS> listaOrdenWS = ocBLL.SelectSalesOrderDetailWS(idSaleOrder, null, item);
+                IList<ObjectWS> listaOrdenWS = ocBLL.SelectSalesOrderDetailWS(idSaleOrder, null, item);
                 return listaOrdenWS.Take(8).ToList();
             }
             else
@@ -413,13 +413,13 @@ namespace SupplyTrack.Reportes.Autocomplete
                 IList<OrdenCompra> oc = ocBLLOC.SelectOrdenCompraByCompany(ocFinder);
                 if (oc.Count > 0)
                 {
-                    List<ObjectWS> listaOrdenWS = ocBLL.SelectSalesOrderDetailWS(oc.First().IdOrden.ToString(), null, item);
+                    IList<ObjectWS> listaOrdenWS = ocBLL.SelectSalesOrderDetailWS(oc.First().IdOrden.ToString(), null, item);
 
                     return listaOrdenWS.Take(8).ToList();
                 }
                 else
                 {
-                    List<ObjectWS> listaOrdenWS = ocBLL.SelectSalesOrderDetailWS(idSaleOrder, null, item);
+                    IList<ObjectWS> listaOrdenWS = ocBLL.SelectSalesOrderDetailWS(idSaleOrder, null, item);
                     return listaOrdenWS.Take(8).ToList();
                 }
             }
@@ -507,8 +507,8 @@ namespace SupplyTrack.Reportes.Autocomplete
             int id;
             if (int.TryParse(idSaleOrder, out id) && id > 0)
             {
-                List<ObjectWS> listaOrdenWS = ocBLL.SelectSalesOrderDetailWS(idSaleOrder, null, item);
-                return listaOrdenWS;
+                IList<ObjectWS> listaOrdenWS = ocBLL.SelectSalesOrderDetailWS(idSaleOrder, null, item);
+                return listaOrdenWS.ToList();
             }
             else
             {
@@ -520,13 +520,13 @@ namespace SupplyTrack.Reportes.Autocomplete
                 IList<OrdenCompra> oc = ocBLLOC.SelectOrdenCompraByCompany(ocFinder);
                 if (oc.Count > 0 && ovBLL.isNotShipped(oc.First().IdOrden))
                 {
-                    List<ObjectWS> listaOrdenWS = ocBLL.SelectSalesOrderDetailWS(oc.First().IdOrden.ToString(), null, item);
-                    return listaOrdenWS;
+                    IList<ObjectWS> listaOrdenWS = ocBLL.SelectSalesOrderDetailWS(oc.First().IdOrden.ToString(), null, item);
+                    return listaOrdenWS.ToList();
                 }
                 else
                 {
-                    List<ObjectWS> listaOrdenWS = ocBLL.SelectSalesOrderDetailWS(idSaleOrder, null, item);
-                    return listaOrdenWS;
+                    IList<ObjectWS> listaOrdenWS = ocBLL.SelectSalesOrderDetailWS(idSaleOrder, null, item);
+                    return listaOrdenWS.ToList();
                 }
             }
         }
@@ -667,13 +667,13 @@ namespace SupplyTrack.Reportes.Autocomplete
         /// <param name="TipoOperacion">tipo de canal</param>
         /// <returns>lista de objetos Pedimento</returns>
         [WebMethod(EnableSession = true)]
-        public IList<Pedimento> GetListPedimentos(string IDsCompanias, string value, string TipoOperacion)
+        public IList<SupplyTrack.Objects.Pedimento> GetListPedimentos(string IDsCompanias, string value, string TipoOperacion)
         {
             string userWS = ConfigurationSettings.AppSettings["WebServiceCN_User"];
             string passwordWS = ConfigurationSettings.AppSettings["WebServiceCN_Password"];
             LoginInfo li = WebServiceClass.GetLoginInfo(userWS, passwordWS);
             PedimentoBLL pedimentoBLL = new PedimentoBLL(li);
-            IList<Pedimento> listaOrdenWS =pedimentoBLL.GetListPedimentos(IDsCompanias, value, TipoOperacion);
+            IList<SupplyTrack.Objects.Pedimento> listaOrdenWS =pedimentoBLL.GetListPedimentos(IDsCompanias, value, TipoOperacion);
             return listaOrdenWS;
         }
 
@@ -684,7 +684,7 @@ namespace SupplyTrack.Reportes.Autocomplete
         /// <param name="value">valor</param>
         /// <returns>lista de objetos Pedimento</returns>
         [WebMethod(EnableSession = true)]
-        public IList<Pedimento> GetListPedimentos(string IDsCompanias, string value)
+        public IList<SupplyTrack.Objects.Pedimento> GetListPedimentos(string IDsCompanias, string value)
         {
           
             return  GetListPedimentos(IDsCompanias, value, "-1");

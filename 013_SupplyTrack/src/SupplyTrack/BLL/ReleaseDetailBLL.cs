@@ -17,7 +17,7 @@ using SupplyTrack.Events;
 namespace SupplyTrack.BLL
 {
 
-    public class ReleaseDetailBLL : GenericBLL<ReleaseDetail, ReleaseDetailDAL, int, ReleaseDetailFinder>
+    public partial class ReleaseDetailBLL : GenericBLL<ReleaseDetail, ReleaseDetailDAL, int, ReleaseDetailFinder>
     {
         public ReleaseDetailBLL(LoginInfo info) : base(info)
         {

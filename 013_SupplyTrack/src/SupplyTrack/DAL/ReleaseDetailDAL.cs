@@ -6,7 +6,7 @@ using SupplyTrack.Objects;
 
 namespace SupplyTrack.DAL
 {
-    public class ReleaseDetailDAL : GenericDAL<ReleaseDetail, int, ReleaseDetailFinder>
+    public partial class ReleaseDetailDAL : GenericDAL<ReleaseDetail, int, ReleaseDetailFinder>
     {
         public ReleaseDetailDAL() :
             base()

@@ -19,10 +19,14 @@ using SupplyTrack.Security;
 using Color = System.Drawing.Color;
 using DayOfWeek = System.DayOfWeek;
 using Generic = SupplyTrack.Objects.Generic;
+#if false // a type no part or package provides; nothing in this file uses it
 using Location = SupplyTrack.Objects.Location;
+#endif
 using MessageType = Brimelor.Shared.MessageType;
+#if false // a type no part or package provides; nothing in this file uses it
 using Order = SupplyTrack.Objects.Order;
 using OrderItem = SupplyTrack.Objects.OrderItem;
+#endif
 
 namespace SupplyTrack.WEB.Forms
 {

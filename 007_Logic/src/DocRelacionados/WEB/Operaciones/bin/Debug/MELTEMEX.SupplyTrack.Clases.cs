@@ -19,7 +19,7 @@ namespace MELTEMEX.SupplyTrack.Clases
 	/// <summary>
 	/// Contiene métodos para consultar y aplicar catalogos
 	/// </summary>
-	public class clsCatalogos
+	public partial class clsCatalogos
 	{
 		#region Constructores
 		public clsCatalogos()
