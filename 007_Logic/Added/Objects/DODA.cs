@@ -13,7 +13,7 @@ namespace SupplyTrack.Objects
         public string IdCompanies { get; set; }
         public string IntegrationNumber { get; set; }
         public string TransactionNumber { get; set; }
-        public string ManualTransactionNumber { get; set; }
+        public bool ManualTransactionNumber { get; set; }
         public int IdRFCFirma { get; set; }
         public string TransporteID { get; set; }
         public string CAAT { get; set; }
@@ -25,7 +25,7 @@ namespace SupplyTrack.Objects
         public bool Sent { get; set; }
         public bool Active { get; set; } = true;
         public bool Modified { get; set; }
-        public int? IdStatusML { get; set; }
+        public int IdStatusML { get; set; }
         public int? IdStatusSAT { get; set; }
         public int? IdLastErrorMessageSAT { get; set; }
         public int IdPatent { get; set; }

@@ -238,12 +238,12 @@ namespace SupplyTrack.Objects
         public decimal? MaxBusyMinutes { get; set; }
         public int? MaxErrors { get; set; }
         public int CountErrors { get; set; }
-        public int AdditionAmount { get; set; }
+        public decimal? AdditionAmount { get; set; }
         public string AdditionUnit { get; set; }
         public string HoursRangeUTC { get; set; }
         public int RecoverySeconds { get; set; }
         public string StatusText { get; set; }
-        public string StatusSemaphore { get; set; }
+        public char StatusSemaphore { get; set; }
         public string LastExecutionError { get; set; }
         public string LastExecutionMessage { get; set; }
         public decimal? SecondsPerBusyAvg { get; set; }

@@ -79,7 +79,7 @@ namespace SupplyTrack.BLL
             task.BusyStartDateUTC = start;
             task.LastTickDateUTC = start;
             task.StatusText = "Running";
-            task.StatusSemaphore = "YELLOW";
+            task.StatusSemaphore = 'Y';
             dal.UpdateTaskStart(task);
 
             TaskLog log = new TaskLog() { IdTask = task.IdTask, ExecutionDateUTC = start };
@@ -98,7 +98,7 @@ namespace SupplyTrack.BLL
             task.LastExecutionMessage = result.ToString();
             task.LastExecutionError = failed ? result.ToSimpleList(Environment.NewLine, ResultType.Error) : null;
             task.StatusText = failed ? "Error" : "Done";
-            task.StatusSemaphore = failed ? "RED" : "GREEN";
+            task.StatusSemaphore = failed ? 'R' : 'G';
             decimal seconds = (decimal)watch.Elapsed.TotalSeconds;
             task.SecondsPerBusyAvg = task.SecondsPerBusyAvg == null ? seconds : (task.SecondsPerBusyAvg + seconds) / 2;
             dal.UpdateTaskFinish(task);
@@ -113,14 +113,14 @@ namespace SupplyTrack.BLL
         /// <summary>The next run: the last one plus AdditionAmount of AdditionUnit (MONTH, DAY, HOUR, MIN, SEC).</summary>
         private static DateTime NextDate(Task task, DateTime from)
         {
-            int amount = task.AdditionAmount > 0 ? task.AdditionAmount : 1;
+            decimal amount = task.AdditionAmount > 0 ? task.AdditionAmount.Value : 1;
             switch ((task.AdditionUnit ?? "MIN").Trim().ToUpperInvariant())
             {
-                case "MONTH": return from.AddMonths(amount);
-                case "DAY": return from.AddDays(amount);
-                case "HOUR": return from.AddHours(amount);
-                case "SEC": return from.AddSeconds(amount);
-                default: return from.AddMinutes(amount);
+                case "MONTH": return from.AddMonths((int)amount);
+                case "DAY": return from.AddDays((double)amount);
+                case "HOUR": return from.AddHours((double)amount);
+                case "SEC": return from.AddSeconds((double)amount);
+                default: return from.AddMinutes((double)amount);
             }
         }
 

@@ -10,7 +10,7 @@ namespace SupplyTrack.Objects
         public bool Active { get; set; }
         public string EventCode { get; set; }
         public int IdBusinessEvent { get; set; } = -1;
-        public int IdDocumentType { get; set; } = -1;
+        public int? IdDocumentType { get; set; } = -1;
         public int IdMilestoneConfig { get; set; } = -1;
         public bool Manual { get; set; }
         // general event codes looked up by GetBusinessEventbyCode (no caller names one yet)

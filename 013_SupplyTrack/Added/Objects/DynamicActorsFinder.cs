@@ -9,7 +9,7 @@ namespace SupplyTrack.Objects
     {
         public string Culture { get; set; }
         public string DisplayName { get; set; }
-        public int IdDocumentType { get; set; } = -1;
+        public int? IdDocumentType { get; set; } = -1;
         public int IdDynamicActor { get; set; } = -1;
         public bool IsDynamicRecipient { get; set; }
         public int IdDocument { get; set; } = -1;

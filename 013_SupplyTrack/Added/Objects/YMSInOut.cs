@@ -13,8 +13,8 @@ namespace SupplyTrack.Objects
         public int IdRoadVehicleType { get; set; } = -1;
         public int IdYMSInOut { get; set; } = -1;
         public int IdYMSReception { get; set; } = -1;
-        public bool Loaded { get; set; }
-        public bool Out { get; set; }
+        public bool? Loaded { get; set; }
+        public bool? Out { get; set; }
         public DateTime? DateOut { get; set; }
         public int? IdEquipment { get; set; }
     }

@@ -22,9 +22,9 @@ namespace SupplyTrack.Objects
         public string SendTo { get; set; }
         public string VehiclePlates { get; set; }
         public string BLNumber { get; set; }
-        public string Closed { get; set; }
+        public bool Closed { get; set; }
         public string Receiver { get; set; }
         public bool ReceptionWithPackingList { get; set; }
-        public string WMSReceived { get; set; }
+        public bool WMSReceived { get; set; }
     }
 }

@@ -2,7 +2,9 @@ namespace SupplyTrack.WEB.Forms
 {
     #region using Directives
 
+#if false // a namespace no part or package provides; nothing in this file uses it
     using Configuration;
+#endif
     using Exceptions;
     using Objects;
     using System;
@@ -14,12 +16,16 @@ namespace SupplyTrack.WEB.Forms
     using System.Web.UI;
     using System.Web.UI.HtmlControls;
     using Tools;
+#if false // a namespace no part or package provides; nothing in this file uses it
     using WEB.Tools;
+#endif
     using Resources;
     using BLL;
     using MELTEMEX.SupplyTrack.Clases;
     using System.Data.SqlClient;
+#if false // a namespace no part or package provides; nothing in this file uses it
     using SupplyTrack.Tools.Validators;
+#endif
     using SupplyTrack;
     using SupplyTrack.Events;
     #endregion
@@ -107,7 +113,7 @@ namespace SupplyTrack.WEB.Forms
         {
             get
             {
-                string s = new SupplyTrack.Tools.WebService().URLWS(SupplyTrack.Tools.WService.ShipmentWPE);
+                string s = new global::SupplyTrack.Tools.WebService().URLWS(global::SupplyTrack.Tools.WService.ShipmentWPE);
                 return s;
             }
         }
@@ -553,7 +559,7 @@ namespace SupplyTrack.WEB.Forms
         {
             EntidadFinder myEntidadFinder = new EntidadFinder();
             myEntidadFinder.IdEntidad = LoginInfo.CurrentLoginInfo.IdCompany;
-            SupplyTrack.BLL.FacturasLiteBLL myFacturasLiteBLL = new SupplyTrack.BLL.FacturasLiteBLL();
+            global::SupplyTrack.BLL.FacturasLiteBLL myFacturasLiteBLL = new global::SupplyTrack.BLL.FacturasLiteBLL();
             Ubicacion myUbicacion = myFacturasLiteBLL.SelectDefaultLocation(myEntidadFinder);
             if (myUbicacion != null)
             {

@@ -703,7 +703,7 @@ namespace SupplyTrack.WEB.Forms
                 FacturaDetalle detail = new FacturaDetalle();
 
                 if (!ClientScript.IsClientScriptBlockRegistered("OpenAddImages"))
-                    ClientScript.RegisterClientScriptBlock(this.GetType(), "OpenAddImages", script.OpenPopUpWindow("OpenAddImages", "Pag_AttachFile.aspx?DocType=" + Enums.DocumentGeneralType.SalesInvoice + "&Id=" + hdnInvoiceId.Value, 800, 600), true);
+                    ClientScript.RegisterClientScriptBlock(this.GetType(), "OpenAddImages", script.OpenPopUpWindow("OpenAddImages", "Pag_AttachFile.aspx?DocType=" + Brimelor.Shared.Enums.DocumentGeneralType.SalesInvoice + "&Id=" + hdnInvoiceId.Value, 800, 600), true);
 
 
                 #region Fracciones

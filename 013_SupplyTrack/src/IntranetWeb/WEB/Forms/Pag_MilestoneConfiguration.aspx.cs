@@ -14,7 +14,9 @@ using System.Collections;
 using System.ServiceModel;
 using Microsoft.ApplicationBlocks.Data;
 using System.Data.SqlClient;
+#if false // a namespace no part or package provides; nothing in this file uses it
 using SupplyTrack.WEB.Resources;
+#endif
 
 namespace SupplyTrack.WEB.Forms
 {

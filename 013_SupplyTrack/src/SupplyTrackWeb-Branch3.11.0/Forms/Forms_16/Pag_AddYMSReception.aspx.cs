@@ -537,7 +537,7 @@ namespace SupplyTrack.WEB.Forms
                         var detail = new YMSReceptionDetail();
                         var item = (YMSReceptionDetail)gRow.DataItem;
 
-                        detail.IdYMSLocation = int.Parse(((DropDownListEx)gRow.FindControl("ddlYMSLocation")).SelectedValue);
+                        detail.IdYMSLocation = int.Parse(((WebControlsEx.DropDownListEx)gRow.FindControl("ddlYMSLocation")).SelectedValue);
                         if (detail.IdYMSLocation > 0)
                         {
                             detail.IdPackingList = int.Parse((gRow.FindControl("lblIdPackingList") as Label).Text);
@@ -860,7 +860,7 @@ namespace SupplyTrack.WEB.Forms
                         ((HtmlTableRow)e.Row.FindControl("trLblSerialNumber")).Visible = false;
                         ((HtmlTableRow)e.Row.FindControl("trLblYMSLocation")).Visible = false;
 
-                        var ddlYMSLocation = (DropDownListEx)e.Row.FindControl("ddlYMSLocation");
+                        var ddlYMSLocation = (WebControlsEx.DropDownListEx)e.Row.FindControl("ddlYMSLocation");
 
                         var ymsLocationBLL = new YMSLocationBLL(getLoginInfo());
                         var ymsLocationFinder = new YMSLocationFinder();

@@ -10,7 +10,9 @@ using System.Web.Services;
 using SupplyTrack.Exceptions;
 using System.Web.UI.HtmlControls;
 using MELTEMEX.SupplyTrack;
+#if false // a namespace no part or package provides; nothing in this file uses it
 using dpMessageBox;
+#endif
 using Microsoft.ApplicationBlocks.Data;
 using System.Data.SqlClient;
 
