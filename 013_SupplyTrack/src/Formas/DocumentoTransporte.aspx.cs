@@ -10,7 +10,9 @@ using System.Web.UI.HtmlControls;
 using SupplyTrack.Tools;
 using ControlesUsuario;
 using SupplyTrack.Objects;
+#if false // a namespace no built file provides; nothing in this file uses it
 using SupplyTrack.WEB.Services;
+#endif
 using DrameTec.Calendar2;
 using SupplyTrack.LibreriaSupplyTrack;
 using SupplyTrack.BLL;

@@ -17,9 +17,13 @@ using SupplyTrack.Objects;
 using SupplyTrack.BLL;
 using SupplyTrack.Exceptions;
 using Brimelor.Shared.Enums;
+#if false // a namespace no part or package provides; nothing in this file uses it
 using SupplyTrack.EventArgs;
+#endif
 using System.Resources;
+#if false // a namespace no part or package provides; nothing in this file uses it
 using SupplyTrack.Shipment.Services;
+#endif
 
 namespace SupplyTrack.Formas
 {

@@ -25,7 +25,9 @@ using SupplyTrack.Enums;
 using obout_ASPTreeView_2_NET;
 
 using System.Net.Mail;
+#if false // a namespace no built file provides; nothing in this file uses it
 using SupplyTrack.WEB.Services;
+#endif
 using MELTEMEX.Framework;
 using Brimelor.Logic;
 using System.Web.Services;
