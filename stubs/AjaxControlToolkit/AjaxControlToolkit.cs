@@ -25,7 +25,11 @@ namespace AjaxControlToolkit
     }
 
     public class ModalPopupExtender : ExtenderControlBase { }
-    public class CollapsiblePanelExtender : ExtenderControlBase { }
+    public class CollapsiblePanelExtender : ExtenderControlBase
+    {
+        public bool Collapsed { get; set; }
+        public string ClientState { get; set; }
+    }
     public class HoverMenuExtender : ExtenderControlBase { }
     public class DropShadowExtender : ExtenderControlBase { }
     public class DropDownExtender : ExtenderControlBase { }

@@ -568,7 +568,7 @@ namespace SupplyTrack.WEB.Forms
                     else
                     {
                         btnUpdateUUID.Visible = true;
-                        List<Pedimento> pedimentoDetail = new List<Pedimento>();
+                        IList<Pedimento> pedimentoDetail = new List<Pedimento>();
                         PedimentoBLL pedimentoBLL = new PedimentoBLL(getLoginInfo());
                         pedimentoDetail = pedimentoBLL.SelectPedimentosByFactura(IdInvoice);
                         if (pedimentoDetail.Count > 0)

@@ -404,7 +404,7 @@ namespace SupplyTrack.WEB.Forms
 
             if (search != null)
             {
-                this.grdDataMassLoading.DataSource = lstPartsByProductionLine.Where(c => c.LineNumber == int.Parse(search)).ToList();
+                this.grdDataMassLoading.DataSource = lstPartsByProductionLine.Where(c => c.LineNumber == search).ToList();
             }
             else
             {
