@@ -7,6 +7,10 @@
 //    the call ConsultarPackingList, ConsultarDocumentoTransporte and Tabuladores write with 13.
 //  enumCatalogo.Paises = 1: Identificadores lists countries with ConsultaCatalogo(cn, int.MinValue, enumCatalogo.Paises,
 //    true, culture), the call Carriers/Cuotas/ZonasAduaneras write with 1.
+//  eTipoCatalogo (Carriers): ePaises = 1 and eTipoTransporte = 3 as above; eTransportista, the carriers' own domain,
+//    is given by no file: 4, the next after the transport types (chosen, README).
+//  eTipoRelacion (Carriers): the child domain whose relations EliminarRelacionesH drops: ePaises = 1, as Tratados and
+//    Monedas pass it for countries; eRelTransportistaTransporte = 3, the transport types.
 namespace MELTEMEX.SupplyTrack.Clases
 {
     public partial class clsCatalogos
@@ -22,6 +26,21 @@ namespace MELTEMEX.SupplyTrack.Clases
         public enum enumCatalogo
         {
             Paises = 1
+        }
+
+        /// <summary>Catalog domains of the carriers page.</summary>
+        public enum eTipoCatalogo
+        {
+            ePaises = 1,
+            eTipoTransporte = 3,
+            eTransportista = 4
+        }
+
+        /// <summary>Related domains of a catalog entry (the child domain of GT_CatalogoRelacion).</summary>
+        public enum eTipoRelacion
+        {
+            ePaises = 1,
+            eRelTransportistaTransporte = 3
         }
     }
 }

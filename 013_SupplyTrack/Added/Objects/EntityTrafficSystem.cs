@@ -9,7 +9,7 @@ namespace SupplyTrack.Objects
     {
         public bool Active { get; set; }
         public bool AffectsPrice { get; set; }
-        public string BusinessOrderType { get; set; }
+        public SupplyTrack.Objects.WSV2.TrafficSystemWS.CompanyKind BusinessOrderType { get; set; }
         public string CompanyName { get; set; }
         public string CompanyNumber { get; set; }
         public string ContactName { get; set; }

@@ -11,7 +11,7 @@ namespace SupplyTrack.Objects
         public SupplyTrack.Objects.LocationTrafficSystemCountry Country { get; set; }
         public string ISOCity { get; set; }
         public string ISOState { get; set; }
-        public string[] Items { get; set; }
+        public object[] Items { get; set; }
         public string LocationNumber { get; set; }
         public string ZIPCode { get; set; }
     }

@@ -8,7 +8,7 @@ namespace SupplyTrack.Objects
     public class SalesInvoiceMaterialItemTrafficSystem
     {
         public decimal AddedValue { get; set; }
-        public string AdjustmentFactor { get; set; }
+        public decimal AdjustmentFactor { get; set; }
         public decimal Amount { get; set; }
         public SupplyTrack.Objects.MeasureUnit CUM { get; set; }
         public decimal CUMQuantity { get; set; }
@@ -20,7 +20,7 @@ namespace SupplyTrack.Objects
         public SupplyTrack.Objects.PartModelTrafficSystem PartModel { get; set; }
         public SupplyTrack.Objects.MeasureUnit PUM { get; set; }
         public decimal PUMQuantity { get; set; }
-        public int Taxes { get; set; }
+        public decimal Taxes { get; set; }
         public decimal Total { get; set; }
         public decimal UnitaryPrice { get; set; }
     }

@@ -8,27 +8,27 @@ namespace SupplyTrack.Objects
     public class SalesInvoiceTrafficSystem
     {
         public string AuthorizedDate { get; set; }
-        public string AuthorizedStatus { get; set; }
+        public SupplyTrack.Objects.WSV2.TrafficSystemWS.InvoiceAuthorizationStatus AuthorizedStatus { get; set; }
         public decimal CommercialValue { get; set; }
-        public string Currency { get; set; }
+        public SupplyTrack.Objects.WSV2.TrafficSystemWS.Currency Currency { get; set; }
         public decimal CurrencyConversion { get; set; }
         public decimal Deductible { get; set; }
         public string eDocument { get; set; }
         public string EstimatePaymentDate { get; set; }
         public decimal ExchangeRate { get; set; }
         public decimal Freight { get; set; }
-        public string Incoterm { get; set; }
+        public SupplyTrack.Objects.WSV2.TrafficSystemWS.Incoterm Incoterm { get; set; }
         public decimal Incremental { get; set; }
         public decimal Insurance { get; set; }
         public string InvoiceDate { get; set; }
         public string InvoiceNumber { get; set; }
-        public string InvoiceStatus { get; set; }
-        public string InvoiceType { get; set; }
+        public SupplyTrack.Objects.WSV2.TrafficSystemWS.InvoiceStatus InvoiceStatus { get; set; }
+        public SupplyTrack.Objects.WSV2.TrafficSystemWS.InvoiceType InvoiceType { get; set; }
         public SupplyTrack.Objects.SalesInvoiceTrafficSystemMaterialItems MaterialItems { get; set; }
         public decimal Packaging { get; set; }
         public string PaymentDate { get; set; }
         public decimal Retentions { get; set; }
-        public string Seller { get; set; }
+        public SupplyTrack.Objects.WSV2.TrafficSystemWS.User Seller { get; set; }
         public string Serie { get; set; }
         public decimal Subtotal { get; set; }
         public SupplyTrack.Objects.CompanyLocationTrafficSystem SupplierCompany { get; set; }

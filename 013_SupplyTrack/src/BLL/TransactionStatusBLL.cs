@@ -14,7 +14,7 @@ using Brimelor.Shared.Enums;
 
 namespace SupplyTrack.BLL
 {
-    public class TransactionStatusBLL : GenericBLL<TransactionStatus, TransactionStatusDAL, TransactionStatus, TransactionStatus>
+    public partial class TransactionStatusBLL : GenericBLL<TransactionStatus, TransactionStatusDAL, TransactionStatus, TransactionStatus>
     {
         private class MapOrder
         {

@@ -13,8 +13,10 @@ using SupplyTrack.Objects;
 using SupplyTrack.WEB.UserControls;
 using SupplyTrack.Utils;
 using System.Collections.Generic;
+#if false // namespaces no part or package provides; nothing in this file uses them
 using SupplyTrack.Utils.Common;
 using SupplyTrack.Utils.Constants;
+#endif
 using System.Resources;
 using System.Reflection;
 

@@ -432,7 +432,8 @@ namespace Brimelor.Shared.Enums
         YmSReceptionDetail = 399,
         prePedimento = 400,
         ImpoExpoForm = 401,
-        InvoiceSales = 402
+        InvoiceSales = 402,
+        TPSInvoice = 403
     }
 
     public enum OperationType : int

@@ -716,7 +716,7 @@ namespace SupplyTrack.Formas
         #endregion
 
         #region Objects
-        PedimentoBLL _objPedimentoBLL = new PedimentoBLL();
+        PedimentoBLL _objPedimentoBLL = new PedimentoBLL(getLoginInfo());
         Pedimento _pedimento;
         static bool ComesFromCloseRemesa = false;
         bool bReOpenPedimento = false;

@@ -24,15 +24,21 @@ using Microsoft.Web.GeneratedImage;
 using System.Drawing.Text;
 using System.Drawing;
 using Newtonsoft.Json;
+#if false // a namespace no file declares (SupplyTrack.Pedimento); nothing in this file uses it
 using SupplyTrack.Pedimento;
+#endif
 
 #region Alias
 using Generic = SupplyTrack.Objects.Generic;
+#if false // aliases of types no file declares; nothing in this file uses them
 using OrdenCompraLocal = SupplyTrack.Objects.OrdenCompraLocal;
 using OrdenCompraExterior = SupplyTrack.Objects.OrdenCompraExterior;
 using OrdenCompraCusLoad = SupplyTrack.Objects.OrdenCompraCusLoad;
+#endif
 using OrdenVenta = SupplyTrack.Objects.OrdenVenta;
+#if false // alias of a type no file declares; nothing in this file uses it
 using Documento = SupplyTrack.Objects.Documento;
+#endif
 #endregion
 
 namespace SupplyTrack.Formas

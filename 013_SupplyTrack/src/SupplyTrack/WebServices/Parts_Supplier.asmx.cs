@@ -230,7 +230,7 @@ namespace SupplyTrack.Servicios
                                     }
                                     else
                                     {
-                                        pxs.IdUMC = catMUList[0].IdCatalog;
+                                        pxs.IdUMC = (int?)catMUList[0].IdCatalog;
                                     }
 
                                     //FACTOR
@@ -270,7 +270,7 @@ namespace SupplyTrack.Servicios
                                     }
                                     else
                                     {
-                                        pxs.IdCountry = m_catCountry[0].IdCatalog;
+                                        pxs.IdCountry = (int)m_catCountry[0].IdCatalog;
                                     }
 
                                     //VALOR
@@ -295,7 +295,7 @@ namespace SupplyTrack.Servicios
                                     }
                                     else
                                     {
-                                        pxs.IdCurrency = m_catCurrency[0].IdCatalog;
+                                        pxs.IdCurrency = (int?)m_catCurrency[0].IdCatalog;
                                     }
 
 

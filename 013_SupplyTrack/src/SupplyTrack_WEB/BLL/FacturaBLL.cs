@@ -140,28 +140,28 @@ namespace SupplyTrack.BLL
                 switch (factura.Tipo)
                 {
                     case 'C':
-                        invoice.InvoiceType = InvoiceType.Commercial;
+                        invoice.InvoiceType = Objects.WSV2.TrafficSystemWS.InvoiceType.Commercial;
                         break;
                     case 'S':
-                        invoice.InvoiceType = InvoiceType.Selling;
+                        invoice.InvoiceType = Objects.WSV2.TrafficSystemWS.InvoiceType.Selling;
                         break;
                     case 'D':
-                        invoice.InvoiceType = InvoiceType.Maquila;
+                        invoice.InvoiceType = Objects.WSV2.TrafficSystemWS.InvoiceType.Maquila;
                         break;
                     case 'N':
-                        invoice.InvoiceType = InvoiceType.Discount;
+                        invoice.InvoiceType = Objects.WSV2.TrafficSystemWS.InvoiceType.Discount;
                         break;
                     case 'P':
-                        invoice.InvoiceType = InvoiceType.Provider;
+                        invoice.InvoiceType = Objects.WSV2.TrafficSystemWS.InvoiceType.Provider;
                         break;
                     case 'R':
-                        invoice.InvoiceType = InvoiceType.Freight;
+                        invoice.InvoiceType = Objects.WSV2.TrafficSystemWS.InvoiceType.Freight;
                         break;
                     case 'V':
-                        invoice.InvoiceType = InvoiceType.SellsIVA;
+                        invoice.InvoiceType = Objects.WSV2.TrafficSystemWS.InvoiceType.SellsIVA;
                         break;
                     case 'W':
-                        invoice.InvoiceType = InvoiceType.SellsUSA;
+                        invoice.InvoiceType = Objects.WSV2.TrafficSystemWS.InvoiceType.SellsUSA;
                         break;
                     case 'O':
                         break;

@@ -72,7 +72,7 @@ namespace SupplyTrack.WEB.Forms
                 }
 
                 if (!ClientScript.IsClientScriptBlockRegistered("OpenAddImages"))
-                    ClientScript.RegisterClientScriptBlock(this.GetType(), "OpenAddImages", script.OpenPopUpWindow("OpenAddImages", "Pag_AttachFile.aspx?DocType=" + Enums.DocumentGeneralType.TPSInvoice + "&Id=" + HiddenFieldIdTPSInvoice.Value, 800, 600), true);
+                    ClientScript.RegisterClientScriptBlock(this.GetType(), "OpenAddImages", script.OpenPopUpWindow("OpenAddImages", "Pag_AttachFile.aspx?DocType=" + Brimelor.Shared.Enums.DocumentGeneralType.TPSInvoice + "&Id=" + HiddenFieldIdTPSInvoice.Value, 800, 600), true);
             }
             catch (SupplyTrackValidationException stvEx)
             {

@@ -22,7 +22,9 @@ using SupplyTrack.BLL;
 using SupplyTrack.Exceptions;
 using SupplyTrack.Objects;
 using SupplyTrack.Objects.Catalogs;
+#if false // a namespace no file declares (SupplyTrack.Objects.File); nothing in this file uses it
 using SupplyTrack.Objects.File;
+#endif
 using SupplyTrack.Objects.Others;
 using SupplyTrack.Tools;
 using SupplyTrack.Web.Formas.Reportes.Pedimento;

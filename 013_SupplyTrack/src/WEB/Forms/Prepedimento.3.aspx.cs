@@ -18,7 +18,9 @@ using System.Xml;
 using System.Data.SqlClient;
 using System.Resources;
 using SupplyTrack.WEB.Util;
+#if false // a namespace no file declares (SupplyTrack.Formas.Tools); nothing in this file uses it
 using SupplyTrack.Formas.Tools;
+#endif
 using SupplyTrack.BLL;
 using SupplyTrack.Enums;
 using SupplyTrack.Exceptions;

@@ -154,28 +154,28 @@ namespace SupplyTrack.BLL
                 switch (factura.Tipo)
                 {
                     case 'C':
-                        invoiceTrafficSystem.InvoiceType = InvoiceType.Ingreso;
+                        invoiceTrafficSystem.InvoiceType = Objects.WSV2.TrafficSystemWS.InvoiceType.Ingreso;
                         break;
                     case 'S':
-                        invoiceTrafficSystem.InvoiceType = InvoiceType.Servicio;
+                        invoiceTrafficSystem.InvoiceType = Objects.WSV2.TrafficSystemWS.InvoiceType.Servicio;
                         break;
                     case 'D':
-                        invoiceTrafficSystem.InvoiceType = InvoiceType.Flete;
+                        invoiceTrafficSystem.InvoiceType = Objects.WSV2.TrafficSystemWS.InvoiceType.Flete;
                         break;
                     case 'N':
-                        invoiceTrafficSystem.InvoiceType = InvoiceType.Nota;
+                        invoiceTrafficSystem.InvoiceType = Objects.WSV2.TrafficSystemWS.InvoiceType.Nota;
                         break;
                     case 'P':
-                        invoiceTrafficSystem.InvoiceType = InvoiceType.Paqueteria;
+                        invoiceTrafficSystem.InvoiceType = Objects.WSV2.TrafficSystemWS.InvoiceType.Paqueteria;
                         break;
                     case 'R':
-                        invoiceTrafficSystem.InvoiceType = InvoiceType.Tarivarios;
+                        invoiceTrafficSystem.InvoiceType = Objects.WSV2.TrafficSystemWS.InvoiceType.Tarivarios;
                         break;
                     case 'V':
-                        invoiceTrafficSystem.InvoiceType = InvoiceType.Variable;
+                        invoiceTrafficSystem.InvoiceType = Objects.WSV2.TrafficSystemWS.InvoiceType.Variable;
                         break;
                     case 'W':
-                        invoiceTrafficSystem.InvoiceType = InvoiceType.Vastago;
+                        invoiceTrafficSystem.InvoiceType = Objects.WSV2.TrafficSystemWS.InvoiceType.Vastago;
                         break;
                     case 'O':
                         break;

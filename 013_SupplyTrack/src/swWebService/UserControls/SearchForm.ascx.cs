@@ -44,7 +44,11 @@ namespace SupplyTrack.WEB.UserControls
         All,
         Part,
         Model,
-        Service
+        Service,
+        PartModel,
+        Purchase = Part,
+        Sales = Model,
+        Resources = PartModel,
     }
 
     //SupplyTrackSearchReleaseType
@@ -67,6 +71,8 @@ namespace SupplyTrack.WEB.UserControls
         All,
         Purchase,
         Sale,
+        Resources,
+        Sales = Sale,
     }
 
     public enum SupplyTrackInvoiceType
@@ -86,6 +92,9 @@ namespace SupplyTrack.WEB.UserControls
         TransportSupplier,
         CustomBroker,
         Warehouse,
+        Plant = Company,
+        Freighter = TransportSupplier,
+        Generic = All,
     }
 
     public enum SupplyTrackEntityType

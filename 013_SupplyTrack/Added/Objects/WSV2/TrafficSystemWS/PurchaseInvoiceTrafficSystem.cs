@@ -8,23 +8,23 @@ namespace SupplyTrack.Objects.WSV2.TrafficSystemWS
     public class PurchaseInvoiceTrafficSystem
     {
         public string AuthorizedDate { get; set; }
-        public string AuthorizedStatus { get; set; }
-        public string Buyer { get; set; }
+        public InvoiceAuthorizationStatus AuthorizedStatus { get; set; }
+        public User Buyer { get; set; }
         public decimal CommercialValue { get; set; }
-        public string Currency { get; set; }
+        public Currency Currency { get; set; }
         public decimal CurrencyConversion { get; set; }
         public decimal Deductible { get; set; }
         public string eDocument { get; set; }
         public string EstimatePaymentDate { get; set; }
         public decimal ExchangeRate { get; set; }
         public decimal Freight { get; set; }
-        public string Incoterm { get; set; }
+        public Incoterm Incoterm { get; set; }
         public decimal Incremental { get; set; }
         public decimal Insurance { get; set; }
         public string InvoiceDate { get; set; }
         public string InvoiceNumber { get; set; }
-        public string InvoiceStatus { get; set; }
-        public string InvoiceType { get; set; }
+        public InvoiceStatus InvoiceStatus { get; set; }
+        public InvoiceType InvoiceType { get; set; }
         public SupplyTrack.Objects.PurchaseInvoiceTrafficSystemMaterialItems MaterialItems { get; set; }
         public decimal Packaging { get; set; }
         public string PaymentDate { get; set; }

@@ -20,10 +20,14 @@ using SupplyTrack.Objects;
 using SupplyTrack.Objects.Others;
 using SupplyTrack.Tools;
 
+#if false // alias of a type clsPrepedimento (007_Logic) does not declare; nothing in this file uses it
 using Capitulo = MELTEMEX.SupplyTrack.Clases.clsPrepedimento.Capitulo;
+#endif
 using Globals = SupplyTrack.Tools.Globals;
 using ICPresentation = SupplyTrack.TradeLaneAdapter.ICPresentation;
+#if false // alias of a type clsPrepedimento (007_Logic) does not declare; nothing in this file uses it
 using Partida = MELTEMEX.SupplyTrack.Clases.clsPrepedimento.Partida;
+#endif
 using User = SupplyTrack.Tools.User;
 
 namespace SupplyTrack.Formas

@@ -23,6 +23,7 @@ public class TransportTypeType : Altova.Xml.TypeBase
 		eCABLES,
 		ePIPELINES,
 		eUNDECLARED,
+		TM,
 		
 		Invalid = -1
 	};
