@@ -26,6 +26,7 @@ namespace SupplyTrack.WEB.Forms
         protected int status = 4;
         protected string createdBy = null;
 
+#if false // declared in src/AWBPartialShipments/Pop_PartialShipments.aspx.cs (fullest: IdPartialShipment, IdCompany, TipoOperacion, CreateBy, IdRemesaSelected, IsParteII)
         protected int IdPartialShipment { get { return IdEntity; } }
         public string IdCompany { get { return getLoginInfo().IdCompany; } }
         public string TipoOperacion { get { return cmbTypeOperation.SelectedValue; } }
@@ -49,6 +50,7 @@ namespace SupplyTrack.WEB.Forms
                 return Boolean.Parse(hdIsParteII.Value);
             }
         }
+#endif
 
         public string IsValidToPrintParteIIURL = ApplicationSettings.SiteAddress + "/WEB/Forms/Pop_PartialShipments.aspx/IsValidToPrintParteII";
 
