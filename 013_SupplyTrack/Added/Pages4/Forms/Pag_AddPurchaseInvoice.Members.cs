@@ -72,23 +72,22 @@ namespace SupplyTrack.WEB.Forms
             FacturaBLL invoiceBLL = new FacturaBLL(getLoginInfo());
             SecurityBLL securityBLL = new SecurityBLL(getLoginInfo());
             bool editSecuence = securityBLL.IsInRole("1541");
-            if (invoiceBLL.IsAutomaticInvoiceNumber(-1, '1', int.Parse(Session["IdCompania"].ToString())))
+            ShowInvoiceNumbering(invoiceBLL.IsAutomaticInvoiceNumber(-1, '1', int.Parse(Session["IdCompania"].ToString())), editSecuence);
+        }
+
+        // automatic numbering: the number box off and "autogenerate" on (editable with the right), else the number typed
+        private void ShowInvoiceNumbering(bool automatic, bool canEdit)
+        {
+            if (automatic)
             {
                 txtInvoiceNumber.Enabled = false;
                 chkAutogenerate.Checked = true;
                 chkAutogenerate.Visible = true;
-                chkAutogenerate.Enabled = true;
                 lblInvoiceNumberAuto.Visible = true;
                 requiredtxtInvoiceNumber.Enabled = false;
-                if (editSecuence)
-                {
-                    chkAutogenerate.Enabled = true;
-                }
-                else
-                {
-                    chkAutogenerate.Enabled = false;
+                chkAutogenerate.Enabled = canEdit;
+                if (!canEdit)
                     txtInvoiceNumber.Text = "";
-                }
                 lblFolioConfiguration.Visible = false;
             }
             else
@@ -113,34 +112,7 @@ namespace SupplyTrack.WEB.Forms
             lblFolioConfiguration.Visible = false;
 
             if (ddlInvoiceTemplate.SelectedValue != "-1")
-            {
-                if (invoiceTemplateBLL.ExistInvoiceTemplate(invoiceTemplate))
-                {
-                    txtInvoiceNumber.Enabled = false;
-                    chkAutogenerate.Checked = true;
-                    chkAutogenerate.Visible = true;
-                    chkAutogenerate.Enabled = true;
-                    lblInvoiceNumberAuto.Visible = true;
-                    requiredtxtInvoiceNumber.Enabled = false;
-                    if (canEdit)
-                    {
-                        chkAutogenerate.Enabled = true;
-                    }
-                    else
-                    {
-                        chkAutogenerate.Enabled = false;
-                        txtInvoiceNumber.Text = "";
-                    }
-                    lblFolioConfiguration.Visible = false;
-                }
-                else
-                {
-                    chkAutogenerate.Checked = false;
-                    chkAutogenerate.Enabled = false;
-                    txtInvoiceNumber.Enabled = true;
-                    lblFolioConfiguration.Visible = true;
-                }
-            }
+                ShowInvoiceNumbering(invoiceTemplateBLL.ExistInvoiceTemplate(invoiceTemplate), canEdit);
         }
 
         /// <summary>Fills both invoice-template lists with the company's purchase templates and "(---)".</summary>
