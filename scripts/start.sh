@@ -5,22 +5,24 @@
 # folder 013_SupplyTrack/site with the stand-ins of VUCEM, ANAM and the tariff services (stubs/) beside it, and prints
 # the address and the seeded user.
 # Usage: scripts/start.sh [PORT]   (PORT defaults to 8080; MariaDB runs on 127.0.0.1:3307, data in /tmp/supplytrack-mariadb)
-# Stop it with: scripts/stop.sh
+# Stop it with: scripts/stop.sh. SUPPLYTRACK_DB_PORT, SUPPLYTRACK_DB_DIR and SUPPLYTRACK_STATE (the folder of the host's and
+# the stand-ins' pids and logs) let a second copy run beside the first.
 set -euo pipefail
 root=$(cd "$(dirname "$0")/.." && pwd)
 PORT=${1:-8080}
-DB_DIR=/tmp/supplytrack-mariadb
-DB_PORT=3307
+DB_DIR=${SUPPLYTRACK_DB_DIR:-/tmp/supplytrack-mariadb}
+DB_PORT=${SUPPLYTRACK_DB_PORT:-3307}
+STATE=${SUPPLYTRACK_STATE:-/tmp/supplytrack}
 site="$root/013_SupplyTrack/site"
 cd "$root"
 
 echo "== Building SupplyTrack.sln"
 dotnet build SupplyTrack.sln -nologo -v:q -clp:ErrorsOnly
 
-echo "== Starting MariaDB and loading the schema, procedures and seed data"
+echo "== Starting MariaDB and loading the schema, procedures, seed data and the modules' tables"
 scripts/start-mariadb.sh "$DB_DIR" "$DB_PORT"
-for f in schema procedures seed; do
-  mariadb --socket="$DB_DIR/sock" supplytrack <"013_SupplyTrack/db/$f.sql"
+for f in 013_SupplyTrack/db/{schema,procedures,seed}.sql 013_SupplyTrack/db/modules/*.sql; do
+  [ -f "$f" ] && mariadb --socket="$DB_DIR/sock" supplytrack <"$f"
 done
 # the outside services' rows, pointed at the stand-ins started below (VUCEM on PORT+1, ANAM on PORT+2)
 sed -e "s/__VUCEM_PORT__/$((PORT + 1))/g" -e "s/__ANAM_PORT__/$((PORT + 2))/g" 013_SupplyTrack/db/seed-external.sql \
@@ -34,9 +36,9 @@ cp -f 013_SupplyTrack/bin/Debug/*.pdb "$site/bin/" 2>/dev/null || true
 for d in 013_SupplyTrack/bin/Debug/*/; do [ -f "$d/SupplyTrack.resources.dll" ] && cp -rf "$d" "$site/bin/"; done
 
 echo "== Starting the stand-ins of the outside services on 127.0.0.1 (VUCEM :$((PORT + 1)), ANAM :$((PORT + 2)), tariffs :$((PORT + 3)))"
-services=/tmp/supplytrack-services
+services=$STATE-services
 mkdir -p "$services"
-"$root/scripts/stop-services.sh"
+"$root/scripts/stop-services.sh" "$services"
 i=1
 for s in VucemServer AnamServer TariffServer; do
   nohup mono "stubs/$s/bin/Debug/$s.exe" --port $((PORT + i)) >"$services/$s.log" 2>&1 &
@@ -62,7 +64,7 @@ mkdir -p /tmp/supplytrack-site/temp /tmp/supplytrack-site/imports /tmp/supplytra
 
 echo "== Starting the host"
 export SUPPLYTRACK_DB="${SUPPLYTRACK_DB:-Server=127.0.0.1;Port=$DB_PORT;Database=supplytrack;User Id=supplytrack;Password=supplytrack;}"
-scripts/start-host.sh "$site" "$PORT"
+scripts/start-host.sh "$site" "$PORT" "$STATE-host"
 
 hash=C063C70BEB61708E9C54129EC4ED0762BDCA34B9
 cat <<TXT

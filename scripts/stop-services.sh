@@ -1,7 +1,7 @@
 #!/usr/bin/env bash
 # Stops the stand-ins of the outside services (VUCEM, ANAM, tariffs) that scripts/start.sh started, by pid.
-# Usage: scripts/stop-services.sh
-services=/tmp/supplytrack-services
+# Usage: scripts/stop-services.sh [FOLDER]   (the folder of their pids, default /tmp/supplytrack-services)
+services=${1:-/tmp/supplytrack-services}
 for s in VucemServer AnamServer TariffServer; do
   [ -f "$services/$s.pid" ] || continue
   pid=$(cat "$services/$s.pid")

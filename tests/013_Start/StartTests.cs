@@ -35,9 +35,19 @@ namespace SupplyTrack.Tests.Start
             site = Path.Combine(Path.GetTempPath(), "supplytrack-013-site-" + port);
 
             var cs = new MySqlConnectionStringBuilder(Db);
+            var files = new List<string>();
             foreach (string f in new[] { "schema", "procedures", "seed" })
+                files.Add(Path.Combine(Root, "013_SupplyTrack/db/" + f + ".sql"));
+            string modules = Path.Combine(Root, "013_SupplyTrack/db/modules");
+            if (Directory.Exists(modules))
+            {
+                string[] names = Directory.GetFiles(modules, "*.sql");
+                Array.Sort(names, StringComparer.Ordinal);
+                files.AddRange(names);
+            }
+            foreach (string f in files)
                 Run("mariadb", "-h " + cs.Server + " -P " + cs.Port + " -u " + cs.UserID + " -p" + cs.Password + " " + cs.Database,
-                    File.ReadAllText(Path.Combine(Root, "013_SupplyTrack/db/" + f + ".sql")));
+                    File.ReadAllText(f));
 
             Run("cp", "-r " + Path.Combine(Root, "013_SupplyTrack/site") + " " + site, null);
             Run("bash", "-c \"mkdir -p '" + site + "/bin' && cp -rf '" + AppDomain.CurrentDomain.BaseDirectory + "'/. '" + site + "/bin/'\"", null);
