@@ -137,4 +137,269 @@ BEGIN
   INSERT INTO GT_ActionLog (Login, IdAction, Description, IdDocument, Fecha) VALUES (login, idAction, description, idDocument, NOW());
 END //
 
+-- The shared report user controls (module 00). A company given as -1 with an RFC reads every company of that RFC;
+-- the pedimento items come from the view ST_vPartidasPedimento (schema.sql).
+
+-- ReportInventoryAdjustment (EXEC text): the adjustments of the type, part, reference and class between the dates
+CREATE OR REPLACE PROCEDURE ST_ReportInventoryAdjustment(IN AdjustmentType VARCHAR(30), IN IdPart INT, IN Reference VARCHAR(50),
+  IN Class VARCHAR(30), IN DateI DATETIME, IN DateF DATETIME)
+BEGIN
+  SELECT a.AdjustmentType, p.NumeroParteCompania AS Part, a.Quantity, a.PartUnitOfMeasure, a.AdjustmentUnitOfMeasure,
+         a.Reference, a.Explanation, a.Class, a.ModifiedDate
+  FROM ST_InventoryAdjustment a JOIN Parte p ON p.IdParte = a.IdPart
+  WHERE (AdjustmentType IS NULL OR AdjustmentType = '' OR a.AdjustmentType LIKE CONCAT('%', AdjustmentType, '%'))
+    AND (IdPart IS NULL OR a.IdPart = IdPart)
+    AND (Reference IS NULL OR Reference = '' OR a.Reference LIKE CONCAT('%', Reference, '%'))
+    AND (Class IS NULL OR Class = '' OR a.Class LIKE CONCAT('%', Class, '%'))
+    AND (DateI IS NULL OR a.ModifiedDate >= DateI)
+    AND (DateF IS NULL OR a.ModifiedDate < DATE_ADD(DateF, INTERVAL 1 DAY))
+  ORDER BY a.ModifiedDate, p.NumeroParteCompania;
+END //
+
+-- ReportWebServiceLog (EXEC text): the web service calls between the dates, their errors, and with addSuccessRecords
+-- their successful records too
+CREATE OR REPLACE PROCEDURE ST_WebServiceLogReport(IN initDate DATETIME, IN endDate DATETIME, IN IdWebService INT,
+  IN addSuccessRecords TINYINT)
+BEGIN
+  SELECT d.Id_LogDetail AS IdLogDetail, d.Date AS TransferenceDateTime, COALESCE(d.LogError, '') AS LogText,
+         COALESCE(w.DisplayName, w.Name) AS WebService, d.DocNumber
+  FROM LogWebServiceDetail d JOIN LogWebService l ON l.Id_Log = d.Id_Log JOIN ST_WebService w ON w.IdWebService = l.IdWebService
+  WHERE d.Date >= initDate AND d.Date < endDate
+    AND (IdWebService IS NULL OR l.IdWebService = IdWebService)
+    AND (addSuccessRecords = 1 OR COALESCE(d.LogError, '') <> '')
+  ORDER BY d.Date, d.Id_LogDetail;
+END //
+
+-- RptProximosXVencer: the imported items with a balance paid between the dates whose expiry is within the days given
+-- (all of them when no days are given), with the days left
+CREATE OR REPLACE PROCEDURE GT_RptProximosXVencer(IN IdCompany INT, IN rfcCompany VARCHAR(20), IN StartDate DATETIME,
+  IN days_of_expiration INT, IN cultura VARCHAR(10), IN EndDate DATETIME)
+BEGIN
+  SELECT v.IdPrepedimento, v.IdDetallePrepedimento, v.Compania, v.NumeroPedimento, v.ClaveAduana AS Aduana, v.Patente,
+         v.ClavePedimento, v.FechaPago, v.NumeroFactura, v.FechaFactura, v.NumeroParte, v.Descripcion, v.Fraccion,
+         v.NumeroPartida AS Item, v.SaldoActual, v.PrecioUnitario, v.ValorDolares AS ValorUSD, v.ValorComercial,
+         v.ValorAduana, v.FechaVencimiento, DATEDIFF(v.FechaVencimiento, CURDATE()) AS EstimadoVencimiento,
+         v.Rectificacion, CAST(NULL AS CHAR(20)) AS PedimentoOriginal, v.FechaOriginal
+  FROM ST_vPartidasPedimento v
+  WHERE (v.IdCompany = IdCompany OR (IdCompany = -1 AND v.RFC = rfcCompany))
+    AND v.TipoOperacion = 1 AND v.SaldoActual > 0
+    AND v.FechaPago >= StartDate AND (EndDate IS NULL OR v.FechaPago < DATE_ADD(EndDate, INTERVAL 1 DAY))
+    AND (days_of_expiration IS NULL OR v.FechaVencimiento <= DATE_ADD(CURDATE(), INTERVAL days_of_expiration DAY))
+  ORDER BY v.FechaVencimiento, v.NumeroPedimento, v.NumeroPartida;
+END //
+
+-- RectificationBLL.SelectRowsByIdPrepedimentoProximosXVencer (EXEC text): the rows of the rectifying pedimento
+CREATE OR REPLACE PROCEDURE SelectRowsByIdPrepedimentoProximosXVencer(IN IdPrepedimento INT, IN days_of_expiration INT,
+  IN cultura VARCHAR(10))
+BEGIN
+  SELECT v.IdPrepedimento, v.IdDetallePrepedimento, v.Compania, v.NumeroPedimento, v.ClaveAduana AS Aduana, v.Patente,
+         v.ClavePedimento, v.FechaPago, v.NumeroFactura, v.FechaFactura, v.NumeroParte, v.Descripcion, v.Fraccion,
+         v.NumeroPartida AS Item, v.SaldoActual, v.PrecioUnitario, v.ValorDolares AS ValorUSD, v.ValorComercial,
+         v.ValorAduana, v.FechaVencimiento, DATEDIFF(v.FechaVencimiento, CURDATE()) AS EstimadoVencimiento,
+         v.Rectificacion, CAST(NULL AS CHAR(20)) AS PedimentoOriginal, v.FechaOriginal
+  FROM ST_vPartidasPedimento v
+  WHERE v.IdPrepedimento = IdPrepedimento AND v.SaldoActual > 0
+    AND (days_of_expiration IS NULL OR v.FechaVencimiento <= DATE_ADD(CURDATE(), INTERVAL days_of_expiration DAY));
+END //
+
+-- ReportInitialInventory (EXEC text): the imported items still in balance paid up to the date (SAT's initial inventory
+-- layout: type, patent, pedimento, customs section, entry date, tariff code, value, fixed asset, report to replace)
+CREATE OR REPLACE PROCEDURE ST_ReportInitialInventory(IN idCompany INT, IN paymentDate DATETIME, IN reportNumber VARCHAR(24),
+  IN RFC VARCHAR(20))
+BEGIN
+  SELECT 'IN' AS Tipo, v.Patente, v.NumeroPedimento, v.ClaveAduana AS ClaveSeccionAduanera,
+         COALESCE(v.FechaEntrada, v.FechaPago) AS FechaEntrada, v.Fraccion AS FraccionArancelaria,
+         v.ValorComercial, CASE WHEN v.ActivoFijo = 1 THEN 'S' ELSE 'N' END AS ActivoFijo, reportNumber AS NumeroInforme
+  FROM ST_vPartidasPedimento v
+  WHERE (CASE WHEN RFC IS NULL THEN v.IdCompany = idCompany ELSE v.RFC = RFC END)
+    AND v.TipoOperacion = 1 AND v.SaldoActual > 0 AND v.FechaPago < DATE_ADD(paymentDate, INTERVAL 1 DAY)
+  ORDER BY v.FechaPago, v.NumeroPedimento, v.NumeroPartida;
+END //
+
+-- SaldoReglaOctava (EXEC text): the items charged to a Regla 8a permit with the permit's running balance in dollars
+CREATE OR REPLACE PROCEDURE ST_SaldoReglaOctava(IN CompanyReport INT, IN NumeroPedimento VARCHAR(20), IN NumeroPartida VARCHAR(10),
+  IN Fraccion VARCHAR(10), IN Descripcion VARCHAR(250), IN NumeroCertificado VARCHAR(30), IN FechaPago DATETIME,
+  IN rfcCompany VARCHAR(20))
+BEGIN
+  SELECT v.NumeroPedimento, v.NumeroPartida, v.Fraccion, v.Descripcion, v.ValorDolares AS ValorComercialDolares,
+         v.Cantidad AS CantidadUMTUMC, v.NumeroPermiso, v.FechaPago, v.ValorDolaresPermiso AS ValorDolaresFactura,
+         (SELECT SUM(x.ValorDolares) FROM ST_vPartidasPedimento x WHERE x.NumeroPermiso = v.NumeroPermiso
+            AND x.IdCompany = v.IdCompany AND (x.FechaPago < v.FechaPago OR (x.FechaPago = v.FechaPago
+            AND x.IdDetallePrepedimento <= v.IdDetallePrepedimento))) AS SumatoriaDolares,
+         v.CantidadPermiso AS Cantidad,
+         (SELECT SUM(x.Cantidad) FROM ST_vPartidasPedimento x WHERE x.NumeroPermiso = v.NumeroPermiso
+            AND x.IdCompany = v.IdCompany AND (x.FechaPago < v.FechaPago OR (x.FechaPago = v.FechaPago
+            AND x.IdDetallePrepedimento <= v.IdDetallePrepedimento))) AS SumatoriaUMC,
+         v.ValorDolaresPermiso - (SELECT SUM(x.ValorDolares) FROM ST_vPartidasPedimento x WHERE x.NumeroPermiso = v.NumeroPermiso
+            AND x.IdCompany = v.IdCompany AND (x.FechaPago < v.FechaPago OR (x.FechaPago = v.FechaPago
+            AND x.IdDetallePrepedimento <= v.IdDetallePrepedimento))) AS Saldo,
+         v.CantidadUMT
+  FROM ST_vPartidasPedimento v
+  WHERE (v.IdCompany = CompanyReport OR (CompanyReport = -1 AND v.RFC = rfcCompany))
+    AND v.NumeroPermiso IS NOT NULL
+    AND (NumeroPedimento IS NULL OR v.NumeroPedimento LIKE CONCAT('%', NumeroPedimento, '%'))
+    AND (NumeroPartida IS NULL OR v.NumeroPartida = NumeroPartida)
+    AND (Fraccion IS NULL OR v.Fraccion LIKE CONCAT(Fraccion, '%'))
+    AND (Descripcion IS NULL OR v.Descripcion LIKE CONCAT('%', Descripcion, '%'))
+    AND (NumeroCertificado IS NULL OR v.NumeroPermiso = NumeroCertificado)
+    AND (FechaPago IS NULL OR v.FechaPago < DATE_ADD(FechaPago, INTERVAL 1 DAY))
+  ORDER BY v.NumeroPermiso, v.FechaPago, v.IdDetallePrepedimento;
+END //
+
+-- clsPrepedimento.ST_ReportInvoiceDischarge: the company's export invoices of the customer (or invoice) between the dates
+-- with the model shipped (Output), and the pedimento items each discharged (Input); customer or invoice 0: any
+CREATE OR REPLACE PROCEDURE ST_ReportInvoiceDischarge(IN IdCustomer INT, IN IdInvoice INT, IN InitDate DATETIME, IN EndDate DATETIME,
+  IN IdCompany INT, IN Culture VARCHAR(10))
+BEGIN
+  SELECT DISTINCT f.IdFactura, f.NumeroFactura AS Invoice, f.FechaFactura AS InvoiceDate, c.RazonSocial AS Customer,
+         c.RFC AS TaxId, m.NumeroParteCompania AS Model, m.DescParte AS Description, x.ModelQuantity AS Quantity
+  FROM Factura f JOIN ST_InvoiceDischarge x ON x.IdFactura = f.IdFactura JOIN Parte m ON m.IdParte = x.IdModel
+    LEFT JOIN GT_ENTIDADES c ON c.IdEntidad = f.IdCliente
+  WHERE f.IdCompania = IdCompany AND f.FechaFactura >= InitDate AND f.FechaFactura < DATE_ADD(EndDate, INTERVAL 1 DAY)
+    AND (IdCustomer IS NULL OR IdCustomer <= 0 OR f.IdCliente = IdCustomer) AND (IdInvoice IS NULL OR IdInvoice <= 0 OR f.IdFactura = IdInvoice)
+  ORDER BY f.FechaFactura, f.NumeroFactura;
+  SELECT f.IdFactura, f.NumeroFactura AS Invoice, v.NumeroPedimento AS ImpoExpoForm, v.ClavePedimento AS Code,
+         v.FechaPago AS Date, v.NumeroParte AS Part, 'PZA' AS PMU, v.Fraccion AS HTSCode, x.PreviousQty, x.Incorporado,
+         x.Scrap, x.Merma, x.PreviousQty - x.Incorporado - x.Scrap - x.Merma AS CurrentQty,
+         v.ValorAduana AS CustomsValues, v.ValorComercial AS ComercialValue
+  FROM Factura f JOIN ST_InvoiceDischarge x ON x.IdFactura = f.IdFactura
+    JOIN ST_vPartidasPedimento v ON v.IdDetallePrepedimento = x.IdDetallePrepedimento
+  WHERE f.IdCompania = IdCompany AND f.FechaFactura >= InitDate AND f.FechaFactura < DATE_ADD(EndDate, INTERVAL 1 DAY)
+    AND (IdCustomer IS NULL OR IdCustomer <= 0 OR f.IdCliente = IdCustomer) AND (IdInvoice IS NULL OR IdInvoice <= 0 OR f.IdFactura = IdInvoice)
+  ORDER BY f.NumeroFactura, v.NumeroPedimento;
+END //
+
+-- clsPrepedimento.ST_ReportBillOfMaterialsWithoutWasteScrap: the bill of materials (standard or actual) of a model at a
+-- date, or the structures holding a part valid in a date range; quantities without waste and/or scrap when asked
+CREATE OR REPLACE PROCEDURE ST_ReportBillOfMaterialsWithoutWasteScrap(IN dtpStartDate DATETIME, IN dtpEndDate DATETIME,
+  IN PartModel INT, IN BOM INT, IN Nivel INT, IN IdCompany INT, IN Scrap TINYINT, IN Waste TINYINT)
+BEGIN
+  SELECT Nivel AS Level, m.NumeroParteCompania AS Model, p.NumeroParteCompania AS Part, p.DescParte AS Description,
+         s.Quantity, s.Waste, s.Scrap,
+         s.Quantity + CASE WHEN Waste = 1 THEN 0 ELSE s.Waste END + CASE WHEN Scrap = 1 THEN 0 ELSE s.Scrap END AS TotalQuantity,
+         s.StartDate, s.EndDate
+  FROM ST_MaterialStructure s JOIN Parte m ON m.IdParte = s.IdModel JOIN Parte p ON p.IdParte = s.IdPart
+  WHERE s.IdCompany = IdCompany AND s.Standard = BOM
+    AND (CASE WHEN dtpEndDate IS NULL
+              THEN (PartModel IS NULL OR s.IdModel = PartModel)
+                   AND (dtpStartDate IS NULL OR (s.StartDate <= dtpStartDate AND (s.EndDate IS NULL OR s.EndDate >= dtpStartDate)))
+              ELSE (PartModel IS NULL OR s.IdPart = PartModel)
+                   AND (dtpStartDate IS NULL OR s.StartDate >= dtpStartDate) AND s.StartDate < DATE_ADD(dtpEndDate, INTERVAL 1 DAY)
+         END)
+  ORDER BY m.NumeroParteCompania, p.NumeroParteCompania;
+END //
+
+-- ConsumptionOrderBLL.SelectForReport (ReportConsumption): the consumptions of the filters (-1/NULL: any)
+CREATE OR REPLACE PROCEDURE ST_SelectConsumptionOrderForReport(IN IdCompany INT, IN Origin CHAR(1), IN DateInit DATETIME,
+  IN DateEnd DATETIME, IN IdModel INT, IN IdPart INT, IN IdSalesOrder INT, IN WorkOrderNumber VARCHAR(50), IN IdShippingNotice INT)
+BEGIN
+  SELECT c.IdConsumptionOrder, c.WorkOrderNumber, c.SalesOrderNumber, m.NumeroParteCompania AS CompanyModelNumber,
+         p.NumeroParteCompania AS CompanyPartNumber, p.DescParte AS Description, c.ProductQuantity, c.Incorporated,
+         c.Scrap, c.Wastage, c.Variance, c.Date, c.Origin
+  FROM ST_ConsumptionOrder c JOIN Parte m ON m.IdParte = c.IdModel JOIN Parte p ON p.IdParte = c.IdPart
+  WHERE c.IdCompany = IdCompany AND (Origin IS NULL OR c.Origin = Origin)
+    AND (DateInit IS NULL OR c.Date >= DateInit) AND (DateEnd IS NULL OR c.Date < DATE_ADD(DateEnd, INTERVAL 1 DAY))
+    AND (IdModel IS NULL OR IdModel <= 0 OR c.IdModel = IdModel) AND (IdPart IS NULL OR IdPart <= 0 OR c.IdPart = IdPart)
+    AND (IdSalesOrder IS NULL OR IdSalesOrder <= 0 OR c.IdSalesOrder = IdSalesOrder)
+    AND (WorkOrderNumber IS NULL OR WorkOrderNumber = '' OR c.WorkOrderNumber = WorkOrderNumber)
+    AND (IdShippingNotice IS NULL OR IdShippingNotice <= 0 OR c.IdShippingNotice = IdShippingNotice)
+  ORDER BY c.Date, c.WorkOrderNumber, p.NumeroParteCompania;
+END //
+
+-- ReportBuyers: the packages received of the filters, with the column Formato the screen format drops
+CREATE OR REPLACE PROCEDURE ST_GetBuyersReport(IN TrackingNumber VARCHAR(50), IN FTN VARCHAR(50), IN Type VARCHAR(10),
+  IN Carrier INT, IN Supplier INT, IN PartNumber INT, IN PO INT, IN Project VARCHAR(50), IN Culture VARCHAR(10),
+  IN Formato VARCHAR(20), IN ImpDateFrom VARCHAR(10), IN ImpDateTo VARCHAR(10))
+BEGIN
+  SELECT b.TrackingNumber, b.FTN, t.Description AS PackageType, ca.RazonSocial AS Carrier, su.RazonSocial AS Supplier,
+         pa.NumeroParteCompania AS PartNumber, b.OrderNumber AS PO, b.Project, b.Quantity, b.ImportDate, Formato
+  FROM ST_BuyerPackage b
+    LEFT JOIN PackageType t ON t.IdPackageType = b.IdPackageType AND t.Culture = Culture
+    LEFT JOIN GT_ENTIDADES ca ON ca.IdEntidad = b.IdCarrier LEFT JOIN GT_ENTIDADES su ON su.IdEntidad = b.IdSupplier
+    LEFT JOIN Parte pa ON pa.IdParte = b.IdPart
+  WHERE (TrackingNumber IS NULL OR b.TrackingNumber LIKE CONCAT('%', TrackingNumber, '%'))
+    AND (FTN IS NULL OR b.FTN LIKE CONCAT('%', FTN, '%')) AND (Type IS NULL OR b.IdPackageType = Type)
+    AND (Carrier IS NULL OR b.IdCarrier = Carrier) AND (Supplier IS NULL OR b.IdSupplier = Supplier)
+    AND (PartNumber IS NULL OR b.IdPart = PartNumber) AND (PO IS NULL OR b.IdOrder = PO)
+    AND (Project IS NULL OR b.Project LIKE CONCAT('%', Project, '%'))
+    AND (ImpDateFrom IS NULL OR b.ImportDate >= STR_TO_DATE(ImpDateFrom, '%m-%d-%Y'))
+    AND (ImpDateTo IS NULL OR b.ImportDate < DATE_ADD(STR_TO_DATE(ImpDateTo, '%m-%d-%Y'), INTERVAL 1 DAY))
+  ORDER BY b.ImportDate, b.TrackingNumber;
+END //
+
+-- ReportAVC: the crossing notice (CodigoBarrasURL is filled by the report with the QR of CodigoBarras)
+CREATE OR REPLACE PROCEDURE ST_AVCReport(IN culture VARCHAR(10), IN IdAVC INT)
+BEGIN
+  SELECT a.IdAVC, a.NumeroAVC AS FolioAVC, a.FechaEmision AS EmisionDate, a.NumeroAVC AS CodigoBarras,
+         CAST('' AS CHAR(500)) AS CodigoBarrasURL, a.ClaveAduana AS Aduana, a.TipoOperacion AS OperationType,
+         a.TipoDocumento AS DocumentType, a.ModalidadCruce, CONCAT(COALESCE(a.TAG, ''), ' / ', COALESCE(a.NumeroGafete, '')) AS TAGUniqueBadge,
+         a.Contenedor AS Containers, a.Candados AS Seals, a.NumeroPedimento AS InformationDocType, a.CartaPorte AS FolioFiscal,
+         a.DatosAdicionales AS AditionalData, a.ValidacionAgencia AS FolioValidationAgency, e.RazonSocial AS Company
+  FROM AVC a JOIN GT_ENTIDADES e ON e.IdEntidad = a.IdCompany
+  WHERE a.IdAVC = IdAVC;
+END //
+
+-- ReporteManifestacionValorDetalle: a value manifest's importer, requester, acknowledgment, pedimentos, adjustments,
+-- prices, totals and e-documents (eleven result sets)
+CREATE OR REPLACE PROCEDURE ST_ReportmanifestacionValorDetalle(IN IdNMV INT, IN Culture VARCHAR(10))
+BEGIN
+  SELECT a.rfcImportador, a.nombreORazonSocialImportador FROM ST_MVDatosAcuse a WHERE a.IdNManifestacionValor = IdNMV
+    ORDER BY a.IdMVDatosAcuse DESC LIMIT 1;
+  SELECT a.rfcSolicitante, a.nombreORazonSocialSolicitante FROM ST_MVDatosAcuse a WHERE a.IdNManifestacionValor = IdNMV
+    ORDER BY a.IdMVDatosAcuse DESC LIMIT 1;
+  SELECT c.COVE AS pCOVE, c.COVE, c.Incoterm, c.Vinculacion, c.MetodoValoracion FROM ST_MVCove c WHERE c.IdNManifestacionValor = IdNMV;
+  SELECT c.COVE, c.NumeroPedimento, c.Patente, c.ClaveAduana FROM ST_MVCove c WHERE c.IdNManifestacionValor = IdNMV;
+  SELECT c.COVE, c.Incrementables AS Importe FROM ST_MVCove c WHERE c.IdNManifestacionValor = IdNMV AND c.Incrementables <> 0;
+  SELECT c.COVE, c.Decrementables AS Importe FROM ST_MVCove c WHERE c.IdNManifestacionValor = IdNMV AND c.Decrementables <> 0;
+  SELECT c.COVE, c.FechaPago, c.PrecioPagado AS Total, c.FormaPago, c.Moneda, c.TipoCambio FROM ST_MVCove c WHERE c.IdNManifestacionValor = IdNMV;
+  SELECT c.COVE, c.PrecioPorPagar AS Total, c.Moneda FROM ST_MVCove c WHERE c.IdNManifestacionValor = IdNMV AND c.PrecioPorPagar <> 0;
+  SELECT c.COVE, c.CompensoPago AS Total FROM ST_MVCove c WHERE c.IdNManifestacionValor = IdNMV AND c.CompensoPago <> 0;
+  SELECT SUM(c.PrecioPagado) AS TotalPrecioPagado, SUM(c.PrecioPorPagar) AS TotalPrecioPorPagar,
+         SUM(c.Incrementables) AS TotalIncrementables, SUM(c.Decrementables) AS TotalDecrementables
+    FROM ST_MVCove c WHERE c.IdNManifestacionValor = IdNMV;
+  SELECT c.COVE, c.EDocument FROM ST_MVCove c WHERE c.IdNManifestacionValor = IdNMV AND c.EDocument IS NOT NULL;
+END //
+
+-- its subreport: the same sets of one COVE
+CREATE OR REPLACE PROCEDURE ST_SubReportManifestacionValorDetalle(IN IdNMV INT, IN Culture VARCHAR(10), IN COVE VARCHAR(20))
+BEGIN
+  SELECT c.COVE, c.Incoterm, c.Vinculacion, c.MetodoValoracion FROM ST_MVCove c WHERE c.IdNManifestacionValor = IdNMV AND c.COVE = COVE;
+  SELECT c.COVE, c.NumeroPedimento, c.Patente, c.ClaveAduana FROM ST_MVCove c WHERE c.IdNManifestacionValor = IdNMV AND c.COVE = COVE;
+  SELECT c.COVE, c.Incrementables AS Importe FROM ST_MVCove c WHERE c.IdNManifestacionValor = IdNMV AND c.COVE = COVE;
+  SELECT c.COVE, c.Decrementables AS Importe FROM ST_MVCove c WHERE c.IdNManifestacionValor = IdNMV AND c.COVE = COVE;
+  SELECT c.COVE, c.FechaPago, c.PrecioPagado AS Total, c.FormaPago, c.Moneda, c.TipoCambio FROM ST_MVCove c WHERE c.IdNManifestacionValor = IdNMV AND c.COVE = COVE;
+  SELECT c.COVE, c.PrecioPorPagar AS Total, c.Moneda FROM ST_MVCove c WHERE c.IdNManifestacionValor = IdNMV AND c.COVE = COVE;
+  SELECT c.COVE, c.CompensoPago AS Total FROM ST_MVCove c WHERE c.IdNManifestacionValor = IdNMV AND c.COVE = COVE;
+END //
+
+-- PartialShipmentsReport: the partial shipment (parte II) of a pedimento (its bar code image is added by the report),
+-- the pedimento's items and its containers
+CREATE OR REPLACE PROCEDURE ST_ReportePartialShipments(IN IdPartialShipment INT, IN IdPrepedimento INT)
+BEGIN
+  SELECT ps.IdPartialShipment, ps.Consecutivo, pp.NumeroPedimento, pp.ClaveAduana AS Aduana, pp.Patente, e.RazonSocial AS Compania,
+         e.RFC, ps.FechaSalida, ps.PlateNumber, ps.CodigoBarras, CAST('' AS CHAR(10000)) AS ImgCodigoBarras
+  FROM GT_PartialShipment ps JOIN GT_Prepedimento pp ON pp.IdPrepedimento = ps.IdPrepedimento
+    JOIN GT_ENTIDADES e ON e.IdEntidad = pp.IdCompany
+  WHERE ps.IdPartialShipment = IdPartialShipment AND ps.IdPrepedimento = IdPrepedimento;
+  SELECT d.NumeroPartida, d.Fraccion, d.Descripcion, d.Cantidad, d.CantidadUMT, d.ValorComercial
+  FROM GT_DetallePrepedimento d WHERE d.IdPrepedimento = IdPrepedimento ORDER BY d.NumeroPartida;
+  SELECT c.NumeroContenedor FROM GT_ContenedoresXPedimento c WHERE c.IdPrepedimento = IdPrepedimento;
+END //
+
+-- ReportRelacionDocumentos (EXEC text): the header, the pedimentos and the containers of a document relation
+CREATE OR REPLACE PROCEDURE ST_ReporteRelacionDocumentos(IN IdPrepedimentos VARCHAR(1000), IN IdAduanaDespacho INT, IN IdPatente INT,
+  IN IdContainers VARCHAR(1000), IN CAAT VARCHAR(20), IN DateRelease DATETIME, IN IdListDoc INT)
+BEGIN
+  SELECT l.Folio AS NumOP, l.Folio AS CodigoBarras, CAST('' AS CHAR(500)) AS CodigoBarrasURL, CAAT AS CAAT,
+         CONCAT(COALESCE(c.StringVar1, ''), ' ', c.Nombre) AS AduanaDespacho, p.Patente AS NumPatenteOAutorizacion,
+         p.Nombre AS NombreAgenteOAduanal, DateRelease AS FechaEmision
+  FROM ST_ListDocument l LEFT JOIN GT_CATALOGOS c ON c.IdCatalogo = IdAduanaDespacho AND c.Culture = 'es-MX'
+    LEFT JOIN GT_Patentes p ON p.IdPatente = IdPatente
+  WHERE l.IdListDocument = IdListDoc;
+  SELECT ROW_NUMBER() OVER (ORDER BY pp.NumeroPedimento) AS Consecutivo, pp.NumeroPedimento, '' AS NumeroCove
+  FROM GT_Prepedimento pp WHERE FIND_IN_SET(pp.IdPrepedimento, IdPrepedimentos) > 0;
+  SELECT ct.NumeroContenedor AS NumeroContenedores
+  FROM GT_ContenedoresXPedimento ct WHERE FIND_IN_SET(ct.IdContenedorXPedimento, IdContainers) > 0;
+END //
+
 DELIMITER ;

@@ -811,3 +811,239 @@ CREATE TABLE IF NOT EXISTS GT_ActionLog (
   IdDocument INT NULL,
   Fecha DATETIME NOT NULL
 );
+
+-- The shared report user controls (module 00: WEB/Controls/Report*.ascx and the printed documents of ImpresionDocumentos)
+-- a pedimento's number, customs office, patent and entry date as the reports print them
+ALTER TABLE GT_Prepedimento
+  ADD COLUMN IF NOT EXISTS NumeroPedimento VARCHAR(20) NULL,
+  ADD COLUMN IF NOT EXISTS IdAduanaDespacho INT NULL,
+  ADD COLUMN IF NOT EXISTS ClaveAduana VARCHAR(3) NULL,
+  ADD COLUMN IF NOT EXISTS IdPatente INT NULL,
+  ADD COLUMN IF NOT EXISTS Patente VARCHAR(4) NULL,
+  ADD COLUMN IF NOT EXISTS FechaEntrada DATETIME NULL;
+-- the items of a pedimento with their invoice, part, values, current balance (temporary imports), expiry and permit
+CREATE TABLE IF NOT EXISTS GT_DetallePrepedimento (
+  IdDetallePrepedimento INT AUTO_INCREMENT PRIMARY KEY,
+  IdPrepedimento INT NOT NULL,
+  NumeroPartida INT NOT NULL,
+  NumeroFactura VARCHAR(50) NULL,
+  FechaFactura DATETIME NULL,
+  IdParte INT NULL,
+  Descripcion VARCHAR(250) NULL,
+  Fraccion VARCHAR(10) NULL,
+  Cantidad DECIMAL(18,4) NOT NULL DEFAULT 0,       -- UMC
+  CantidadUMT DECIMAL(18,4) NOT NULL DEFAULT 0,
+  SaldoActual DECIMAL(18,4) NOT NULL DEFAULT 0,
+  PrecioUnitario DECIMAL(18,6) NOT NULL DEFAULT 0,
+  ValorDolares DECIMAL(18,2) NOT NULL DEFAULT 0,
+  ValorComercial DECIMAL(18,2) NOT NULL DEFAULT 0,
+  ValorAduana DECIMAL(18,2) NOT NULL DEFAULT 0,
+  FechaVencimiento DATETIME NULL,
+  NumeroPermiso VARCHAR(30) NULL,                 -- Regla 8a permit (certificate) the item is charged to
+  ValorDolaresPermiso DECIMAL(18,2) NULL,          -- the permit's authorized value and quantity
+  CantidadPermiso DECIMAL(18,4) NULL,
+  ActivoFijo TINYINT(1) NOT NULL DEFAULT 0
+);
+-- the items of the pedimentos with their header and company, as the report procedures read them
+CREATE OR REPLACE VIEW ST_vPartidasPedimento AS
+  SELECT pp.IdPrepedimento, pp.IdCompany, e.RazonSocial AS Compania, e.RFC, pp.TipoOperacion, pp.NumeroPedimento,
+         pp.ClaveAduana, pp.Patente, cp.Clave AS ClavePedimento, pp.FechaPago, pp.FechaEntrada, pp.Consolidated,
+         pp.Rectificacion, pp.IdPrepedimentoRectificado, pp.FechaOriginal, d.IdDetallePrepedimento, d.NumeroPartida,
+         d.NumeroFactura, d.FechaFactura, pa.NumeroParteCompania AS NumeroParte, d.Descripcion, d.Fraccion, d.Cantidad,
+         d.CantidadUMT, d.SaldoActual, d.PrecioUnitario, d.ValorDolares, d.ValorComercial, d.ValorAduana,
+         d.FechaVencimiento, d.NumeroPermiso, d.ValorDolaresPermiso, d.CantidadPermiso, d.ActivoFijo
+  FROM GT_Prepedimento pp JOIN GT_DetallePrepedimento d ON d.IdPrepedimento = pp.IdPrepedimento
+    JOIN GT_ENTIDADES e ON e.IdEntidad = pp.IdCompany
+    LEFT JOIN GT_ClavesPedimento cp ON cp.IdClave = pp.IdClavePedimento
+    LEFT JOIN Parte pa ON pa.IdParte = d.IdParte;
+-- inventory adjustments of a part (ReportInventoryAdjustment)
+CREATE TABLE IF NOT EXISTS ST_InventoryAdjustment (
+  IdInventoryAdjustment INT AUTO_INCREMENT PRIMARY KEY,
+  IdCompany INT NOT NULL,
+  AdjustmentType VARCHAR(30) NOT NULL,
+  IdPart INT NOT NULL,
+  Quantity DECIMAL(18,4) NOT NULL,
+  PartUnitOfMeasure VARCHAR(10) NULL,
+  AdjustmentUnitOfMeasure VARCHAR(10) NULL,
+  Reference VARCHAR(50) NULL,
+  Explanation VARCHAR(250) NULL,
+  Class VARCHAR(30) NULL,
+  ModifiedDate DATETIME NOT NULL
+);
+-- the bill of materials of a model: component, quantity, waste and scrap, valid from/to; Standard 1 standard, 0 actual
+CREATE TABLE IF NOT EXISTS ST_MaterialStructure (
+  IdMaterialStructure INT AUTO_INCREMENT PRIMARY KEY,
+  IdCompany INT NOT NULL,
+  IdModel INT NOT NULL,
+  IdPart INT NOT NULL,
+  Quantity DECIMAL(18,6) NOT NULL,
+  Waste DECIMAL(18,6) NOT NULL DEFAULT 0,
+  Scrap DECIMAL(18,6) NOT NULL DEFAULT 0,
+  Standard TINYINT(1) NOT NULL DEFAULT 1,
+  StartDate DATETIME NOT NULL,
+  EndDate DATETIME NULL
+);
+-- consumption orders: the raw material a work order (or a shipped model) consumed; Origin W work order, B BOM
+CREATE TABLE IF NOT EXISTS ST_ConsumptionOrder (
+  IdConsumptionOrder INT AUTO_INCREMENT PRIMARY KEY,
+  IdCompany INT NOT NULL,
+  WorkOrderNumber VARCHAR(50) NULL,
+  IdSalesOrder INT NULL,
+  SalesOrderNumber VARCHAR(50) NULL,
+  IdShippingNotice INT NULL,
+  IdModel INT NOT NULL,
+  IdPart INT NOT NULL,
+  ProductQuantity DECIMAL(18,4) NOT NULL,
+  Incorporated DECIMAL(18,4) NOT NULL DEFAULT 0,
+  Scrap DECIMAL(18,4) NOT NULL DEFAULT 0,
+  Wastage DECIMAL(18,4) NOT NULL DEFAULT 0,
+  Variance DECIMAL(18,4) NOT NULL DEFAULT 0,
+  Date DATETIME NOT NULL,
+  Origin CHAR(1) NULL
+);
+-- export invoices (Factura) discharged against pedimento items: the model shipped and the item's quantities
+ALTER TABLE Factura
+  ADD COLUMN IF NOT EXISTS IdCliente INT NULL,
+  ADD COLUMN IF NOT EXISTS FechaFactura DATETIME NULL;
+CREATE TABLE IF NOT EXISTS ST_InvoiceDischarge (
+  IdInvoiceDischarge INT AUTO_INCREMENT PRIMARY KEY,
+  IdFactura INT NOT NULL,
+  IdModel INT NOT NULL,
+  ModelQuantity DECIMAL(18,4) NOT NULL,
+  IdDetallePrepedimento INT NOT NULL,
+  PreviousQty DECIMAL(18,4) NOT NULL,
+  Incorporado DECIMAL(18,4) NOT NULL DEFAULT 0,
+  Scrap DECIMAL(18,4) NOT NULL DEFAULT 0,
+  Merma DECIMAL(18,4) NOT NULL DEFAULT 0
+);
+-- package types (PackageTypeDAL) in each culture
+CREATE TABLE IF NOT EXISTS PackageType (
+  IdPackageType INT NOT NULL,
+  Culture VARCHAR(5) NOT NULL,
+  IdCatalogo INT NULL,
+  Code VARCHAR(10) NOT NULL,
+  Description VARCHAR(100) NOT NULL,
+  Active TINYINT(1) NOT NULL DEFAULT 1,
+  PRIMARY KEY (IdPackageType, Culture)
+);
+-- packages received for the buyers (ReportBuyers): tracking number, FTN, type, carrier, supplier, part, order, project
+CREATE TABLE IF NOT EXISTS ST_BuyerPackage (
+  IdBuyerPackage INT AUTO_INCREMENT PRIMARY KEY,
+  IdCompany INT NOT NULL,
+  TrackingNumber VARCHAR(50) NOT NULL,
+  FTN VARCHAR(50) NULL,
+  IdPackageType INT NULL,
+  IdCarrier INT NULL,
+  IdSupplier INT NULL,
+  IdPart INT NULL,
+  IdOrder INT NULL,
+  OrderNumber VARCHAR(50) NULL,
+  Project VARCHAR(50) NULL,
+  Quantity DECIMAL(18,4) NULL,
+  ImportDate DATETIME NULL
+);
+-- the crossing notices (avisos de cruce, AVC) printed by ReportAVC
+CREATE TABLE IF NOT EXISTS AVC (
+  IdAVC INT AUTO_INCREMENT PRIMARY KEY,
+  IdCompany INT NOT NULL,
+  NumeroAVC VARCHAR(30) NULL,
+  FechaEmision DATETIME NULL,
+  ClaveAduana VARCHAR(3) NULL,
+  TipoOperacion VARCHAR(20) NULL,
+  TipoDocumento VARCHAR(50) NULL,
+  ModalidadCruce VARCHAR(50) NULL,
+  TAG VARCHAR(30) NULL,
+  NumeroGafete VARCHAR(30) NULL,
+  Contenedor VARCHAR(30) NULL,
+  Candados VARCHAR(100) NULL,
+  NumeroPedimento VARCHAR(20) NULL,
+  CartaPorte VARCHAR(50) NULL,
+  DatosAdicionales VARCHAR(250) NULL,
+  ValidacionAgencia VARCHAR(50) NULL
+);
+-- value manifests (manifestación de valor) sent to VUCEM: the acknowledgment (acuse) of each send
+CREATE TABLE IF NOT EXISTS ST_MVDatosAcuse (
+  IdMVDatosAcuse INT AUTO_INCREMENT PRIMARY KEY,
+  IdNManifestacionValor INT NOT NULL,
+  nombreORazonSocialSolicitante VARCHAR(200) NULL,
+  rfcSolicitante VARCHAR(20) NULL,
+  fechaYHoraRecepcion DATETIME NULL,
+  rfcImportador VARCHAR(20) NULL,
+  nombreORazonSocialImportador VARCHAR(200) NULL,
+  operacion VARCHAR(30) NULL,
+  eDocument VARCHAR(30) NULL,
+  coves VARCHAR(500) NULL,
+  selloDigitalSolicitante VARCHAR(500) NULL,
+  selloDigitalVentanilla VARCHAR(500) NULL,
+  cadenaOriginal VARCHAR(1000) NULL,
+  Mensaje VARCHAR(500) NULL
+);
+-- the COVEs of a value manifest with their pedimento, values and adjustments (ReporteManifestacionValorDetalle)
+CREATE TABLE IF NOT EXISTS ST_MVCove (
+  IdMVCove INT AUTO_INCREMENT PRIMARY KEY,
+  IdNManifestacionValor INT NOT NULL,
+  COVE VARCHAR(20) NOT NULL,
+  Incoterm VARCHAR(3) NULL,
+  Vinculacion VARCHAR(2) NULL,
+  MetodoValoracion VARCHAR(50) NULL,
+  NumeroPedimento VARCHAR(20) NULL,
+  Patente VARCHAR(4) NULL,
+  ClaveAduana VARCHAR(3) NULL,
+  Incrementables DECIMAL(18,2) NOT NULL DEFAULT 0,
+  Decrementables DECIMAL(18,2) NOT NULL DEFAULT 0,
+  PrecioPagado DECIMAL(18,2) NOT NULL DEFAULT 0,
+  PrecioPorPagar DECIMAL(18,2) NOT NULL DEFAULT 0,
+  CompensoPago DECIMAL(18,2) NOT NULL DEFAULT 0,
+  FechaPago DATETIME NULL,
+  FormaPago VARCHAR(30) NULL,
+  Moneda VARCHAR(3) NULL,
+  TipoCambio DECIMAL(18,6) NULL,
+  EDocument VARCHAR(30) NULL
+);
+-- a partial shipment's vehicle plates and the bar code printed on its report (PartialShipmentsReport)
+ALTER TABLE GT_PartialShipment
+  ADD COLUMN IF NOT EXISTS Consecutivo INT NULL,
+  ADD COLUMN IF NOT EXISTS PlateNumber VARCHAR(200) NULL,
+  ADD COLUMN IF NOT EXISTS CodigoBarras VARCHAR(200) NULL,
+  ADD COLUMN IF NOT EXISTS FechaSalida DATETIME NULL;
+-- the general catalog (Catalogo): entries of a domain in each culture with their free text fields (domain 44: customs offices)
+CREATE TABLE IF NOT EXISTS GT_CATALOGOS (
+  IdCatalogo INT NOT NULL,
+  IdDominio INT NOT NULL,
+  Culture VARCHAR(5) NOT NULL,
+  Codigo VARCHAR(20) NULL,
+  Nombre VARCHAR(200) NOT NULL,
+  StringVar1 VARCHAR(100) NULL,
+  Activo TINYINT(1) NOT NULL DEFAULT 1,
+  PRIMARY KEY (IdCatalogo, Culture)
+);
+-- customs brokers' patents
+CREATE TABLE IF NOT EXISTS GT_Patentes (
+  IdPatente INT NOT NULL PRIMARY KEY,
+  Patente VARCHAR(4) NOT NULL,
+  Nombre VARCHAR(200) NULL
+);
+-- a company's share of pedimentos with other companies (SettingsBLL string setting CompaniesShare: entity numbers)
+ALTER TABLE Settings ADD COLUMN IF NOT EXISTS CompaniesShare VARCHAR(200) NULL;
+-- the document relation (relación de documentos) of pedimentos and the containers/vehicles released under it
+CREATE TABLE IF NOT EXISTS ST_ListDocument (
+  IdListDocument INT AUTO_INCREMENT PRIMARY KEY,
+  IdCompany INT NOT NULL,
+  Folio VARCHAR(30) NOT NULL,
+  IdAduana INT NOT NULL,
+  IdPatente INT NOT NULL,
+  IdCarrier INT NULL,
+  CAAT VARCHAR(20) NULL,
+  OperationType CHAR(1) NOT NULL,
+  ReleaseDate DATETIME NULL,
+  Modulated TINYINT(1) NOT NULL DEFAULT 0,
+  Login VARCHAR(50) NULL,
+  ModifiedDate DATETIME NULL
+);
+CREATE TABLE IF NOT EXISTS ST_ListDocumentDetail (
+  IdListDocumentDetail INT AUTO_INCREMENT PRIMARY KEY,
+  IdListDocument INT NOT NULL,
+  IdPrepedimento INT NOT NULL,
+  IdContainer INT NOT NULL,               -- GT_ContenedoresXPedimento
+  IdFactura INT NULL
+);

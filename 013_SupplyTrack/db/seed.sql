@@ -48,3 +48,89 @@ INSERT IGNORE INTO WebForms (IdWebForm, WebFormName) VALUES
 INSERT IGNORE INTO Tasks (IdTask, TaskCode, TaskData, Active, NextExecutionDateUTC, MaxBusyMinutes, MaxErrors, CountErrors,
                           AdditionAmount, AdditionUnit, HoursRangeUTC, RecoverySeconds, StatusText, StatusSemaphore)
 VALUES (1, 'Heartbeat', '', 1, UTC_TIMESTAMP() - INTERVAL 1 MINUTE, 5, 10, 0, 5, 'MIN', NULL, 60, 'Pending', 'GREEN');
+
+-- The shared report user controls (module 00): two rows of what each report lists, for the company ST001 (ids 901+)
+INSERT IGNORE INTO GT_ENTIDADES (IdEntidad, IdEntidadP, NumeroEntidad, Tipo, RazonSocial, NombreCorto, RFC, Activo) VALUES
+  (901, 1, 'CL901', 'L', 'Cliente Norte, S.A. de C.V.', 'Cliente Norte', 'CNO010101AB1', 1),
+  (902, 1, 'TR902', 'T', 'Transportes del Bajío, S.A. de C.V.', 'Transp. Bajío', 'TBA010101AB2', 1),
+  (903, 1, 'PR903', 'P', 'Proveedora Industrial, S.A. de C.V.', 'Prov. Industrial', 'PIN010101AB3', 1);
+INSERT IGNORE INTO Parte (IdParte, IdCompania, NumeroParteCompania, Tipo, DescParte, Activo) VALUES
+  (901, 1, 'MP-901', 'P', 'Lámina de acero rolada en frío', 1),
+  (902, 1, 'MP-902', 'P', 'Tornillo hexagonal 1/4', 1),
+  (903, 1, 'PT-903', 'M', 'Gabinete metálico GM-1', 1),
+  (904, 1, 'PT-904', 'M', 'Gabinete metálico GM-2', 1);
+INSERT IGNORE INTO GT_ClavesPedimento (IdClave, Clave) VALUES (901, 'IN'), (902, 'V1');
+-- two temporary import pedimentos with two items each (balances, expiry, a Regla 8a permit)
+INSERT IGNORE INTO GT_Prepedimento (IdPrepedimento, IdCompany, TipoOperacion, IdClavePedimento, Rectificacion, Consolidated,
+  FechaPresentacion, FechaPago, NumeroPedimento, IdAduanaDespacho, ClaveAduana, IdPatente, Patente, FechaEntrada) VALUES
+  (901, 1, 1, 901, 0, 0, '2026-01-12', '2026-01-12', '6000901', 240, '240', 3901, '3901', '2026-01-13'),
+  (902, 1, 1, 901, 0, 0, '2026-02-09', '2026-02-10', '6000902', 240, '240', 3901, '3901', '2026-02-11');
+INSERT IGNORE INTO GT_DetallePrepedimento (IdDetallePrepedimento, IdPrepedimento, NumeroPartida, NumeroFactura, FechaFactura,
+  IdParte, Descripcion, Fraccion, Cantidad, CantidadUMT, SaldoActual, PrecioUnitario, ValorDolares, ValorComercial,
+  ValorAduana, FechaVencimiento, NumeroPermiso, ValorDolaresPermiso, CantidadPermiso, ActivoFijo) VALUES
+  (901, 901, 1, 'INV-A901', '2026-01-05', 901, 'Lámina de acero rolada en frío', '72091601', 1000, 1000, 400, 2.5, 2500, 47500, 47600, '2027-07-12', 'R8-2026-001', 10000, 5000, 0),
+  (902, 901, 2, 'INV-A901', '2026-01-05', 902, 'Tornillo hexagonal 1/4', '73181501', 5000, 12.5, 5000, 0.1, 500, 9500, 9520, '2027-07-12', NULL, NULL, NULL, 0),
+  (903, 902, 1, 'INV-A902', '2026-02-02', 901, 'Lámina de acero rolada en frío', '72091601', 800, 800, 800, 2.5, 2000, 38000, 38100, '2027-08-10', 'R8-2026-001', 10000, 5000, 0),
+  (904, 902, 2, 'INV-A902', '2026-02-02', 902, 'Tornillo hexagonal 1/4', '73181501', 2000, 5, 1500, 0.1, 200, 3800, 3810, '2027-08-10', NULL, NULL, NULL, 1);
+INSERT IGNORE INTO ST_InventoryAdjustment (IdInventoryAdjustment, IdCompany, AdjustmentType, IdPart, Quantity, PartUnitOfMeasure,
+  AdjustmentUnitOfMeasure, Reference, Explanation, Class, ModifiedDate) VALUES
+  (901, 1, 'Entrada', 901, 25, 'KG', 'KG', 'AJ-901', 'Conteo físico mayor al sistema', 'Conteo', '2026-03-02 10:00'),
+  (902, 1, 'Salida', 902, 120, 'PZA', 'PZA', 'AJ-902', 'Material dañado', 'Merma', '2026-03-05 16:30');
+INSERT IGNORE INTO ST_WebService (IdWebService, WebServiceName, Name, Url, DisplayName, Active) VALUES
+  (901, 'LogisticInvoicesWS', 'LogisticInvoices', '/Servicios/V2/WSTransfer.asmx?LogisticInvoices', 'Facturas', 1),
+  (902, 'PartsModelsWS', 'PartsModels', '/Servicios/V2/WSTransfer.asmx?PartsModels', 'Partes', 1);
+INSERT IGNORE INTO LogWebService (Id_Log, IdWebService, Login, IP, Path, Description, DateExecution, Notified) VALUES
+  (901, 901, 'admin', '127.0.0.1', '/Servicios/V2/WSTransfer.asmx?LogisticInvoices', 'LogisticInvoices', '2026-03-10 09:00', 0),
+  (902, 902, 'admin', '127.0.0.1', '/Servicios/V2/WSTransfer.asmx?PartsModels', 'PartsModels', '2026-03-11 11:00', 0);
+INSERT IGNORE INTO LogWebServiceDetail (Id_LogDetail, Id_Log, Date, LogError, Element, DocReference, DocNumber) VALUES
+  (901, 901, '2026-03-10 09:00', 'La moneda USX no existe', NULL, 'Factura', 'INV-W901'),
+  (902, 902, '2026-03-11 11:00', 'La parte MP-999 no existe', NULL, 'Parte', 'MP-999'),
+  (903, 902, '2026-03-11 11:01', '', NULL, 'Parte', 'MP-901');
+INSERT IGNORE INTO ST_MaterialStructure (IdMaterialStructure, IdCompany, IdModel, IdPart, Quantity, Waste, Scrap, Standard, StartDate, EndDate) VALUES
+  (901, 1, 903, 901, 2.5, 0.1, 0.05, 1, '2026-01-01', NULL),
+  (902, 1, 903, 902, 12, 0, 0.5, 1, '2026-01-01', NULL);
+INSERT IGNORE INTO ST_ConsumptionOrder (IdConsumptionOrder, IdCompany, WorkOrderNumber, IdSalesOrder, SalesOrderNumber, IdShippingNotice,
+  IdModel, IdPart, ProductQuantity, Incorporated, Scrap, Wastage, Variance, Date, Origin) VALUES
+  (901, 1, 'WO-901', NULL, NULL, NULL, 903, 901, 100, 250, 5, 10, 0, '2026-03-03', 'W'),
+  (902, 1, 'WO-901', NULL, NULL, NULL, 903, 902, 100, 1200, 50, 0, 0, '2026-03-03', 'W');
+INSERT IGNORE INTO Factura (IdFactura, NumeroFactura, IdCompania, IdMoneda, Estatus, IdCliente, FechaFactura) VALUES
+  (901, 'EXP-901', 1, 2, 1, 901, '2026-03-15'),
+  (902, 'EXP-902', 1, 2, 1, 901, '2026-03-20');
+INSERT IGNORE INTO ST_InvoiceDischarge (IdInvoiceDischarge, IdFactura, IdModel, ModelQuantity, IdDetallePrepedimento, PreviousQty, Incorporado, Scrap, Merma) VALUES
+  (901, 901, 903, 100, 901, 1000, 250, 5, 10),
+  (902, 902, 903, 120, 901, 735, 300, 6, 12);
+INSERT IGNORE INTO PackageType (IdPackageType, Culture, IdCatalogo, Code, Description, Active) VALUES
+  (1, 'es-MX', NULL, 'CJ', 'Caja', 1), (1, 'en-US', NULL, 'BX', 'Box', 1),
+  (2, 'es-MX', NULL, 'TA', 'Tarima', 1), (2, 'en-US', NULL, 'PL', 'Pallet', 1);
+INSERT IGNORE INTO ST_BuyerPackage (IdBuyerPackage, IdCompany, TrackingNumber, FTN, IdPackageType, IdCarrier, IdSupplier, IdPart,
+  IdOrder, OrderNumber, Project, Quantity, ImportDate) VALUES
+  (901, 1, '1Z999AA10123456784', 'FTN-901', 1, 902, 903, 901, NULL, 'PO-901', 'Gabinetes 2026', 40, '2026-03-04'),
+  (902, 1, '1Z999AA10123456785', 'FTN-902', 2, 902, 903, 902, NULL, 'PO-902', 'Gabinetes 2026', 3, '2026-03-06');
+INSERT IGNORE INTO AVC (IdAVC, IdCompany, NumeroAVC, FechaEmision, ClaveAduana, TipoOperacion, TipoDocumento, ModalidadCruce, TAG,
+  NumeroGafete, Contenedor, Candados, NumeroPedimento, CartaPorte, DatosAdicionales, ValidacionAgencia) VALUES
+  (901, 1, 'AVC26000901', '2026-03-12 08:00', '240', 'Importación', 'Pedimento', 'Vehicular', 'TAG901', 'GAF901', 'CAJA-901', 'C1,C2', '6000901', 'CP-901', '', 'VAL-901'),
+  (902, 1, 'AVC26000902', '2026-03-13 08:00', '240', 'Importación', 'Pedimento', 'Vehicular', 'TAG902', 'GAF902', 'CAJA-902', 'C3', '6000902', 'CP-902', '', 'VAL-902');
+INSERT IGNORE INTO ST_MVDatosAcuse (IdMVDatosAcuse, IdNManifestacionValor, nombreORazonSocialSolicitante, rfcSolicitante, fechaYHoraRecepcion,
+  rfcImportador, nombreORazonSocialImportador, operacion, eDocument, coves, selloDigitalSolicitante, selloDigitalVentanilla, cadenaOriginal, Mensaje) VALUES
+  (901, 901, 'SupplyTrack Demo, S.A. de C.V.', 'SDE010101AB1', '2026-03-12 10:00', 'SDE010101AB1', 'SupplyTrack Demo, S.A. de C.V.', 'Importación', '0170260000901', 'COVE260000901', 'sello-s-901', 'sello-v-901', '||901||', 'Recibida'),
+  (902, 902, 'SupplyTrack Demo, S.A. de C.V.', 'SDE010101AB1', '2026-03-13 10:00', 'SDE010101AB1', 'SupplyTrack Demo, S.A. de C.V.', 'Importación', '0170260000902', 'COVE260000902', 'sello-s-902', 'sello-v-902', '||902||', 'Recibida');
+INSERT IGNORE INTO ST_MVCove (IdMVCove, IdNManifestacionValor, COVE, Incoterm, Vinculacion, MetodoValoracion, NumeroPedimento, Patente, ClaveAduana,
+  Incrementables, Decrementables, PrecioPagado, PrecioPorPagar, CompensoPago, FechaPago, FormaPago, Moneda, TipoCambio, EDocument) VALUES
+  (901, 901, 'COVE260000901', 'FCA', 'No', 'Valor de transacción', '6000901', '3901', '240', 150, 0, 2500, 0, 0, '2026-01-10', 'Transferencia', 'USD', 17.1, '0170260000901'),
+  (902, 901, 'COVE260000902', 'FCA', 'No', 'Valor de transacción', '6000901', '3901', '240', 0, 20, 500, 100, 0, '2026-01-10', 'Transferencia', 'USD', 17.1, '0170260000902');
+INSERT IGNORE INTO GT_ContenedoresXPedimento (IdContenedorXPedimento, IdPrepedimento, NumeroContenedor) VALUES
+  (901, 901, 'MSKU9010001'), (902, 902, 'MSKU9020001');
+INSERT IGNORE INTO GT_PartialShipment (IdPartialShipment, IdPrepedimento, Consecutivo, PlateNumber, CodigoBarras, FechaSalida) VALUES
+  (901, 901, 1, 'TX-4F52A1 PLACA-CAJA 82UP3K', '3901600090101', '2026-01-14 07:30'),
+  (902, 901, 2, 'TX-7H21B9', '3901600090102', '2026-01-15 07:30');
+INSERT IGNORE INTO Settings (IdCompany) VALUES (1);
+INSERT IGNORE INTO GT_CATALOGOS (IdCatalogo, IdDominio, Culture, Codigo, Nombre, StringVar1, Activo) VALUES
+  (240, 44, 'es-MX', '240', 'Nuevo Laredo, Tamps.', '240', 1), (240, 44, 'en-US', '240', 'Nuevo Laredo, Tamps.', '240', 1),
+  (800, 44, 'es-MX', '800', 'Colombia, N.L.', '800', 1), (800, 44, 'en-US', '800', 'Colombia, N.L.', '800', 1);
+INSERT IGNORE INTO GT_Patentes (IdPatente, Patente, Nombre) VALUES
+  (3901, '3901', 'Agencia Aduanal Norte'), (3902, '3902', 'Agencia Aduanal Frontera');
+INSERT IGNORE INTO ST_ListDocument (IdListDocument, IdCompany, Folio, IdAduana, IdPatente, IdCarrier, CAAT, OperationType, ReleaseDate, Modulated, Login, ModifiedDate) VALUES
+  (901, 1, 'RD-901', 240, 3901, 902, 'CAAT902', '1', '2026-01-14', 0, 'admin', '2026-01-14'),
+  (902, 1, 'RD-902', 240, 3901, 902, 'CAAT902', '1', '2026-02-12', 0, 'admin', '2026-02-12');
+INSERT IGNORE INTO ST_ListDocumentDetail (IdListDocumentDetail, IdListDocument, IdPrepedimento, IdContainer, IdFactura) VALUES
+  (901, 901, 901, 901, NULL), (902, 902, 902, 902, NULL);
