@@ -811,3 +811,211 @@ CREATE TABLE IF NOT EXISTS GT_ActionLog (
   IdDocument INT NULL,
   Fecha DATETIME NOT NULL
 );
+
+-- The shared search boxes of quotes, TPS invoices, warehouse withdrawals, max/min events, ships and air/sea carriers,
+-- freight quotations, insurances, pickup requests, customs broker patents and pre-packing lists
+-- (SupplyTrackSearchControl): what they look a typed number up in.
+-- Service quotes of a supplier (ServiceQuote, ServiceQuoteDAL): QuoteNumber the company's number, SupplierQuoteNumber
+-- the supplier's; Premium 'Y'/'N'; IdOrder the order the quote is related to
+CREATE TABLE IF NOT EXISTS ST_ServiceQuote (
+  IdQuote INT NOT NULL AUTO_INCREMENT PRIMARY KEY,
+  IdCompany INT NOT NULL,
+  QuoteNumber VARCHAR(50) NOT NULL,
+  IdSupplier INT NULL,
+  LocationSupplier INT NULL,
+  Customer INT NULL,
+  LocationCustomer INT NULL,
+  IdCurrency INT NULL,
+  Date DATETIME NOT NULL,
+  DateStart DATETIME NULL,
+  DateEnd DATETIME NULL,
+  DateAuthorized DATETIME NULL,
+  DateClose DATETIME NULL,
+  SupplierQuoteNumber VARCHAR(50) NULL,
+  SupplierQuoteDate DATETIME NULL,
+  Premium CHAR(1) NOT NULL DEFAULT 'N',
+  IdOrder INT NULL,
+  Comments VARCHAR(500) NULL,
+  Buyer VARCHAR(50) NULL
+);
+-- Third-party service invoices (TPSInvoice, TPSInvoiceDAL): the supplier's and customer's locations, who made it
+CREATE TABLE IF NOT EXISTS ST_TPSInvoice (
+  IdTPSInvoice INT NOT NULL AUTO_INCREMENT PRIMARY KEY,
+  IdCompania INT NOT NULL,
+  NumeroFactura VARCHAR(50) NOT NULL,
+  FechaFactura DATETIME NULL,
+  IdProveedorUbicacion INT NULL,
+  IdClienteUbicacion INT NULL,
+  IdEntidadElaboro INT NULL,
+  IdMoneda INT NULL,
+  TipoCambio DECIMAL(18,6) NOT NULL DEFAULT 1,
+  FactorMoneda DECIMAL(18,6) NOT NULL DEFAULT 1,
+  NoControl VARCHAR(50) NULL,
+  ValorServicios DECIMAL(18,2) NOT NULL DEFAULT 0,
+  Retenciones DECIMAL(18,2) NOT NULL DEFAULT 0,
+  Anticipos DECIMAL(18,2) NOT NULL DEFAULT 0,
+  Comentarios VARCHAR(500) NULL
+);
+-- Warehouse withdrawals (WWithdrawal, WWithdrawalDAL) at a location, and their lines (WWithdrawalDetails; the lines of
+-- one packing list make a WWithdrawalDetailGroup)
+CREATE TABLE IF NOT EXISTS ST_WWithdrawal (
+  IdWWithdrawal INT NOT NULL AUTO_INCREMENT PRIMARY KEY,
+  IdCompany INT NOT NULL,
+  Number VARCHAR(50) NOT NULL,
+  Date DATETIME NULL,
+  IdLocation INT NULL,
+  Login VARCHAR(50) NULL,
+  IdCostCenter INT NULL,
+  Remarks VARCHAR(500) NULL
+);
+CREATE TABLE IF NOT EXISTS ST_WWithdrawalDetails (
+  IdWWithdrawalDetail INT NOT NULL AUTO_INCREMENT PRIMARY KEY,
+  IdWWithdrawal INT NOT NULL,
+  Item INT NOT NULL DEFAULT 1,
+  IdPackingList INT NULL,
+  IdPart INT NULL,
+  IdModel INT NULL,
+  IdSupplier INT NULL,
+  IdCustomer INT NULL,
+  IdCUM INT NULL,
+  IdStatusWMS INT NULL,
+  RequiredQuantity DECIMAL(18,5) NOT NULL DEFAULT 0,
+  ShippedQuantity DECIMAL(18,5) NOT NULL DEFAULT 0,
+  PendingQuantity DECIMAL(18,5) NOT NULL DEFAULT 0,
+  MissingQuantity DECIMAL(18,5) NOT NULL DEFAULT 0,
+  Remarks VARCHAR(500) NULL
+);
+-- Max/min replenishment events (MaxMinEvent, MaxMinEventDAL): a part/model to move from an origin to a destination
+CREATE TABLE IF NOT EXISTS ST_MaxMinEvent (
+  IdMaxMinEvent INT NOT NULL AUTO_INCREMENT PRIMARY KEY,
+  IdCompany INT NOT NULL,
+  IdPartModel INT NULL,
+  IdSupplierCustomer INT NULL,
+  IdOriginLocation INT NULL,
+  IdDestinationLocation INT NULL,
+  Date DATETIME NULL,
+  DeliveryDate DATETIME NULL,
+  ShippingDate DATETIME NULL,
+  RequiredQty DECIMAL(18,5) NOT NULL DEFAULT 0,
+  ConfirmedQty DECIMAL(18,5) NOT NULL DEFAULT 0,
+  PackingLot DECIMAL(18,5) NOT NULL DEFAULT 0,
+  IdCUM INT NULL,
+  IdPackage INT NULL,
+  Status CHAR(1) NULL,
+  IdTransportSupplier INT NULL,
+  IdOrderDetail INT NULL,
+  IdShippingSchedule INT NULL,
+  IdRelMaxMinConfigLocation INT NULL,
+  Actor VARCHAR(50) NULL,
+  Remarks VARCHAR(500) NULL
+);
+-- Transport types of shipments and carriers (CODE: AIR, SEA, ...; ShipmentTraficoBLL reads CODE by id)
+CREATE TABLE IF NOT EXISTS ST_ShipmentTransportType (
+  IdShipmentTransportType INT NOT NULL PRIMARY KEY,
+  CODE VARCHAR(10) NOT NULL,
+  Description VARCHAR(100) NULL
+);
+-- Air and sea carriers (Carrier3, Carrier3DAL; Tipo the transport type) and the carriers' ships (Ship, ShipDAL)
+CREATE TABLE IF NOT EXISTS ST_Carrier3 (
+  IdCarrier3 INT NOT NULL AUTO_INCREMENT PRIMARY KEY,
+  IdCompany INT NOT NULL,
+  NombreCorto VARCHAR(50) NOT NULL,
+  Nombre VARCHAR(200) NULL,
+  Tipo INT NOT NULL,
+  UrlPage VARCHAR(200) NULL,
+  Activo TINYINT(1) NOT NULL DEFAULT 1
+);
+CREATE TABLE IF NOT EXISTS ST_Ship (
+  IdShip INT NOT NULL AUTO_INCREMENT PRIMARY KEY,
+  IdCarrier3 INT NOT NULL,
+  ShipName VARCHAR(100) NOT NULL
+);
+-- Freight quotations (Tabulador, TabuladorDAL): a transport supplier's rates for a route, found by NumReferencia
+CREATE TABLE IF NOT EXISTS GT_Tabulador (
+  IdTabulador INT NOT NULL AUTO_INCREMENT PRIMARY KEY,
+  NumReferencia VARCHAR(50) NOT NULL,
+  IdEntidad INT NULL,
+  IdProveedorTransporte INT NULL,
+  IdRutaLogistica INT NULL,
+  IdEquipo INT NULL,
+  IdTipoCarga INT NULL,
+  IdTipoTransporte INT NULL,
+  IdServicio INT NULL,
+  IdMoneda INT NULL,
+  TiempoTransito DOUBLE NOT NULL DEFAULT 0,
+  UMTiempo VARCHAR(10) NULL,
+  MontoMinimo DOUBLE NOT NULL DEFAULT 0,
+  TipoRango VARCHAR(10) NULL,
+  Fecha DATETIME NULL,
+  Activo TINYINT(1) NOT NULL DEFAULT 1,
+  Valida TINYINT(1) NOT NULL DEFAULT 1,
+  CreadoPor VARCHAR(50) NULL
+);
+-- Cargo insurances (Insurance, InsuranceDAL) of an insurance company (IdInsuranceSupplier, an entity)
+CREATE TABLE IF NOT EXISTS ST_Insurance (
+  IdInsurance INT NOT NULL AUTO_INCREMENT PRIMARY KEY,
+  IdCompany INT NOT NULL,
+  InsuranceNumber VARCHAR(50) NOT NULL,
+  Description VARCHAR(200) NULL,
+  IdInsuranceSupplier INT NULL,
+  InsuranceType VARCHAR(10) NULL,
+  IdCurrency INT NULL,
+  Percentage DECIMAL(18,5) NOT NULL DEFAULT 0,
+  Minimum DECIMAL(18,2) NOT NULL DEFAULT 0,
+  Quantity DECIMAL(18,2) NOT NULL DEFAULT 0,
+  StartValidityDate DATETIME NULL,
+  EndValidityDate DATETIME NULL,
+  IncludeServices TINYINT(1) NOT NULL DEFAULT 0,
+  MaterialsInvoiceNationality VARCHAR(10) NULL,
+  MaterialsInvoiceType VARCHAR(10) NULL,
+  IdServiceInvoice INT NULL
+);
+-- Pickup requests sent to a carrier (PickupRequest, PickupRequestDAL), found by their id
+CREATE TABLE IF NOT EXISTS ST_PickupRequest (
+  IdPickupRequest INT NOT NULL AUTO_INCREMENT PRIMARY KEY,
+  IdCompany INT NOT NULL,
+  Date DATETIME NOT NULL,
+  Login VARCHAR(50) NULL,
+  IdSupplier INT NULL,
+  IdCarrier INT NULL,
+  IdLocation INT NULL,
+  IdInvoice INT NULL,
+  IdReleaseDetail INT NULL,
+  IdCargoReleaseDetail INT NULL,
+  IdMaxMinEvent INT NULL,
+  IdGroup INT NULL,
+  IdEvent INT NULL,
+  TypeEvent CHAR(1) NULL,
+  SpecialInstructions VARCHAR(500) NULL,
+  Sent TINYINT(1) NOT NULL DEFAULT 0,
+  Active TINYINT(1) NOT NULL DEFAULT 1
+);
+-- Customs brokers' / agents' patents (GT_Patentes: Numero, Tipo '1' broker, '2' agent) and the entities that hold them
+-- (GT_EntidadesXPatente; a pedimento's IdPatente is IdEntidadesXPatente, as MVPedimentosBLL joins them)
+CREATE TABLE IF NOT EXISTS GT_Patentes (
+  IdPatente INT NOT NULL AUTO_INCREMENT PRIMARY KEY,
+  Numero VARCHAR(10) NOT NULL,
+  Nombre VARCHAR(200) NULL,
+  CURP VARCHAR(20) NULL,
+  RFC VARCHAR(20) NULL,
+  Tipo CHAR(1) NOT NULL DEFAULT '1',
+  IdPais INT NULL,
+  Pais VARCHAR(100) NULL,
+  Activo TINYINT(1) NOT NULL DEFAULT 1
+);
+CREATE TABLE IF NOT EXISTS GT_EntidadesXPatente (
+  IdEntidadesXPatente INT NOT NULL AUTO_INCREMENT PRIMARY KEY,
+  IdPatente INT NOT NULL,
+  IdEntidad INT NOT NULL,
+  Activo TINYINT(1) NOT NULL DEFAULT 1
+);
+-- Pre-packing lists of a supplier for a release (MLDPrePackingList, PrePackingListDAL)
+CREATE TABLE IF NOT EXISTS ST_PrePackingList (
+  IdPrePackingList INT NOT NULL AUTO_INCREMENT PRIMARY KEY,
+  IdCompany INT NOT NULL,
+  PrePackingListNumber VARCHAR(50) NOT NULL,
+  IdSupplier INT NULL,
+  IdRelease INT NULL,
+  CreationDate DATETIME NULL,
+  Closed TINYINT(1) NOT NULL DEFAULT 0
+);

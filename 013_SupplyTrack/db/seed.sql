@@ -48,3 +48,56 @@ INSERT IGNORE INTO WebForms (IdWebForm, WebFormName) VALUES
 INSERT IGNORE INTO Tasks (IdTask, TaskCode, TaskData, Active, NextExecutionDateUTC, MaxBusyMinutes, MaxErrors, CountErrors,
                           AdditionAmount, AdditionUnit, HoursRangeUTC, RecoverySeconds, StatusText, StatusSemaphore)
 VALUES (1, 'Heartbeat', '', 1, UTC_TIMESTAMP() - INTERVAL 1 MINUTE, 5, 10, 0, 5, 'MIN', NULL, 60, 'Pending', 'GREEN');
+
+-- What the search boxes of quotes, TPS invoices, withdrawals, max/min events, ships and carriers, freight quotations,
+-- insurances, pickup requests, patents, pre-packing lists and users find (two of each): a freight forwarder, an
+-- insurance company and a customs broker of the company, the air and sea transport types, two planners
+INSERT IGNORE INTO GT_ENTIDADES (IdEntidad, IdEntidadP, NumeroEntidad, Tipo, RazonSocial, NombreCorto, RFC, Dir1, Activo) VALUES
+  (9101, 1, 'PROV101', 'P', 'Logística Global del Bajío, S.A. de C.V.', 'Logística Global', 'LGB990101AA1', 'Blvd. Aeropuerto 300', 1),
+  (9102, 1, 'PROV102', 'P', 'Seguros de Carga Monterrey, S.A.', 'Seguros Carga', 'SCM980202BB2', 'Av. Constitución 500', 1),
+  (9103, 1, 'AA3420', 'A', 'Agencia Aduanal Fronteriza, S.C.', 'AA Fronteriza', 'AAF970303CC3', 'Av. Puente Colombia 12', 1);
+INSERT IGNORE INTO ST_ServiceQuote (IdQuote, IdCompany, QuoteNumber, IdSupplier, IdCurrency, Date, DateStart, DateEnd, SupplierQuoteNumber, SupplierQuoteDate, Premium, Buyer) VALUES
+  (9101, 1, 'COT-9101', 9101, 2, '2026-01-10', '2026-01-10', '2026-12-31', 'LG-Q-501', '2026-01-08', 'N', 'admin'),
+  (9102, 1, 'COT-9102', 9101, 2, '2026-02-05', '2026-02-05', '2026-12-31', 'LG-Q-502', '2026-02-03', 'Y', 'admin');
+INSERT IGNORE INTO ST_TPSInvoice (IdTPSInvoice, IdCompania, NumeroFactura, FechaFactura, IdEntidadElaboro, IdMoneda, ValorServicios, Comentarios) VALUES
+  (9101, 1, 'TPS-9101', '2026-01-25', 9101, 2, 1500.00, 'Flete Laredo - Monterrey'),
+  (9102, 1, 'TPS-9102', '2026-02-20', 9101, 2, 2300.00, 'Flete Nuevo Laredo - Saltillo');
+INSERT IGNORE INTO ST_WWithdrawal (IdWWithdrawal, IdCompany, Number, Date, Login, Remarks) VALUES
+  (9101, 1, 'SAL-9101', '2026-01-26', 'admin', NULL),
+  (9102, 1, 'SAL-9102', '2026-02-21', 'admin', NULL);
+INSERT IGNORE INTO ST_MaxMinEvent (IdMaxMinEvent, IdCompany, Date, DeliveryDate, RequiredQty, Status, Actor) VALUES
+  (9101, 1, '2026-01-12', '2026-01-19', 200, 'P', 'admin'),
+  (9102, 1, '2026-02-09', '2026-02-16', 350, 'P', 'admin');
+INSERT IGNORE INTO ST_ShipmentTransportType (IdShipmentTransportType, CODE, Description) VALUES
+  (1, 'AIR', 'Aéreo'), (2, 'SEA', 'Marítimo'), (3, 'LAND', 'Terrestre');
+INSERT IGNORE INTO ST_Carrier3 (IdCarrier3, IdCompany, NombreCorto, Nombre, Tipo, UrlPage, Activo) VALUES
+  (9101, 1, 'MAERSK', 'Maersk Line', 2, 'www.maersk.com', 1),
+  (9102, 1, 'MSC', 'Mediterranean Shipping Company', 2, 'www.msc.com', 1),
+  (9103, 1, 'AEROMEX', 'Aeroméxico Cargo', 1, 'www.aeromexicocargo.com', 1),
+  (9104, 1, 'LUFTHANSA', 'Lufthansa Cargo', 1, 'www.lufthansa-cargo.com', 1);
+INSERT IGNORE INTO ST_Ship (IdShip, IdCarrier3, ShipName) VALUES
+  (9101, 9101, 'MAERSK ESSEN'), (9102, 9102, 'MSC OSCAR');
+INSERT IGNORE INTO GT_Tabulador (IdTabulador, NumReferencia, IdEntidad, IdProveedorTransporte, IdMoneda, TiempoTransito, UMTiempo, MontoMinimo, Fecha, Activo, Valida, CreadoPor) VALUES
+  (9101, 'TAB-9101', 1, 9101, 2, 2, 'D', 850, '2026-01-05', 1, 1, 'admin'),
+  (9102, 'TAB-9102', 1, 9101, 2, 3, 'D', 1200, '2026-02-01', 1, 1, 'admin');
+INSERT IGNORE INTO ST_Insurance (IdInsurance, IdCompany, InsuranceNumber, Description, IdInsuranceSupplier, InsuranceType, IdCurrency, Percentage, Minimum, StartValidityDate, EndValidityDate) VALUES
+  (9101, 1, 'POL-9101', 'Póliza de carga terrestre', 9102, 'P', 2, 0.35, 50, '2026-01-01', '2026-12-31'),
+  (9102, 1, 'POL-9102', 'Póliza de carga marítima', 9102, 'P', 2, 0.45, 75, '2026-01-01', '2026-12-31');
+INSERT IGNORE INTO ST_PickupRequest (IdPickupRequest, IdCompany, Date, Login, IdSupplier, IdCarrier, SpecialInstructions, Sent, Active) VALUES
+  (9101, 1, '2026-01-27', 'admin', 9101, 9101, 'Recolectar en andén 3', 1, 1),
+  (9102, 1, '2026-02-22', 'admin', 9101, 9101, NULL, 0, 1);
+INSERT IGNORE INTO GT_Patentes (IdPatente, Numero, Nombre, CURP, RFC, Tipo, IdPais, Pais, Activo) VALUES
+  (9101, '3420', 'Juan Pérez Garza', 'PEGJ700101HNLRRN09', 'PEGJ700101AB1', '1', 1, 'México', 1),
+  (9102, '3945', 'María López Treviño', 'LOTM750202MNLPRR01', 'LOTM750202CD2', '1', 1, 'México', 1);
+INSERT IGNORE INTO GT_EntidadesXPatente (IdEntidadesXPatente, IdPatente, IdEntidad, Activo) VALUES
+  (9101, 9101, 9103, 1), (9102, 9102, 9103, 1);
+INSERT IGNORE INTO ST_PrePackingList (IdPrePackingList, IdCompany, PrePackingListNumber, IdSupplier, CreationDate, Closed) VALUES
+  (9101, 1, 'PPL-9101', 9101, '2026-01-23', 0),
+  (9102, 1, 'PPL-9102', 9101, '2026-02-18', 1);
+INSERT IGNORE INTO GT_GROUPS (IdGroup, Nombre, Descripcion, Name, Description, Code) VALUES
+  (9101, 'Planeadores', 'Planeadores de materiales', 'Planners', 'Material planners', 'PL');
+INSERT IGNORE INTO GT_USERS (Login, UserName, Email, IdiomaNotificacion, Active) VALUES
+  ('planner1', 'Laura Planeadora', 'planner1@127.0.0.1', 'es', 1),
+  ('planner2', 'Carlos Planeador', 'planner2@127.0.0.1', 'es', 1);
+INSERT IGNORE INTO GT_USERSXGROUPS (Login, IdGroup) VALUES ('planner1', 9101), ('planner2', 9101);
+INSERT IGNORE INTO GT_USUARIOSXENTIDADES (Login, IdEntidad) VALUES ('planner1', 1), ('planner2', 1);

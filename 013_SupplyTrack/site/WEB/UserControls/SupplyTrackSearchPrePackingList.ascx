@@ -1,0 +1,22 @@
+<%@ Control Language="C#" AutoEventWireup="true" Inherits="SupplyTrack.WEB.UserControls.SupplyTrackSearchPrePackingList" %>
+<%-- SupplyTrackSearchPrePackingList: search control of pre-packing lists by number (PrePackingListBLL.SelectPrePackingListForSearch); Pop_SearchPrePackingList picks one --%>
+<table id="tblGeneral" runat="server">
+  <tr>
+    <td id="tdLabel1" runat="server"><asp:Label ID="ReferenceNumberLabel" runat="server" /></td>
+    <td id="tdValue1" runat="server">
+      <asp:TextBox ID="txtReferenceNumber" runat="server" onchange="document.getElementById(this.id.replace(/txtReferenceNumber$/, 'ValidateButton')).click()" />
+      <asp:Button ID="ValidateButton" runat="server" OnClick="Validate_Postback" />
+      <input type="button" id="SearchButton" runat="server" value="..." />
+      <asp:TextBox ID="hdnObjectId" runat="server" style="display:none" />
+      <asp:Button ID="ClearButton" runat="server" OnClick="Clear_Postback" style="display:none" />
+    </td>
+  </tr>
+  <tr id="trCreationDate" runat="server">
+    <td></td>
+    <td><asp:Label ID="lblCreationDate" runat="server" /></td>
+  </tr>
+  <tr id="trStatus" runat="server">
+    <td></td>
+    <td><asp:Label ID="lblStatus" runat="server" /></td>
+  </tr>
+</table>
