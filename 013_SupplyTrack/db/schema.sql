@@ -1018,11 +1018,6 @@ CREATE TABLE IF NOT EXISTS GT_CATALOGOS (
   PRIMARY KEY (IdCatalogo, Culture)
 );
 -- customs brokers' patents
-CREATE TABLE IF NOT EXISTS GT_Patentes (
-  IdPatente INT NOT NULL PRIMARY KEY,
-  Patente VARCHAR(4) NOT NULL,
-  Nombre VARCHAR(200) NULL
-);
 -- a company's share of pedimentos with other companies (SettingsBLL string setting CompaniesShare: entity numbers)
 ALTER TABLE Settings ADD COLUMN IF NOT EXISTS CompaniesShare VARCHAR(200) NULL;
 -- the document relation (relación de documentos) of pedimentos and the containers/vehicles released under it
@@ -1046,6 +1041,7 @@ CREATE TABLE IF NOT EXISTS ST_ListDocumentDetail (
   IdPrepedimento INT NOT NULL,
   IdContainer INT NOT NULL,               -- GT_ContenedoresXPedimento
   IdFactura INT NULL
+);
 -- The shared search boxes of quotes, TPS invoices, warehouse withdrawals, max/min events, ships and air/sea carriers,
 -- freight quotations, insurances, pickup requests, customs broker patents and pre-packing lists
 -- (SupplyTrackSearchControl): what they look a typed number up in.
@@ -1229,6 +1225,7 @@ CREATE TABLE IF NOT EXISTS ST_PickupRequest (
 CREATE TABLE IF NOT EXISTS GT_Patentes (
   IdPatente INT NOT NULL AUTO_INCREMENT PRIMARY KEY,
   Numero VARCHAR(10) NOT NULL,
+  Patente VARCHAR(10) NULL,            -- the number as the relation of documents shows it
   Nombre VARCHAR(200) NULL,
   CURP VARCHAR(20) NULL,
   RFC VARCHAR(20) NULL,

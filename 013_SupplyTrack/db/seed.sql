@@ -127,8 +127,8 @@ INSERT IGNORE INTO Settings (IdCompany) VALUES (1);
 INSERT IGNORE INTO GT_CATALOGOS (IdCatalogo, IdDominio, Culture, Codigo, Nombre, StringVar1, Activo) VALUES
   (240, 44, 'es-MX', '240', 'Nuevo Laredo, Tamps.', '240', 1), (240, 44, 'en-US', '240', 'Nuevo Laredo, Tamps.', '240', 1),
   (800, 44, 'es-MX', '800', 'Colombia, N.L.', '800', 1), (800, 44, 'en-US', '800', 'Colombia, N.L.', '800', 1);
-INSERT IGNORE INTO GT_Patentes (IdPatente, Patente, Nombre) VALUES
-  (3901, '3901', 'Agencia Aduanal Norte'), (3902, '3902', 'Agencia Aduanal Frontera');
+INSERT IGNORE INTO GT_Patentes (IdPatente, Numero, Patente, Nombre) VALUES
+  (3901, '3901', '3901', 'Agencia Aduanal Norte'), (3902, '3902', '3902', 'Agencia Aduanal Frontera');
 INSERT IGNORE INTO ST_ListDocument (IdListDocument, IdCompany, Folio, IdAduana, IdPatente, IdCarrier, CAAT, OperationType, ReleaseDate, Modulated, Login, ModifiedDate) VALUES
   (901, 1, 'RD-901', 240, 3901, 902, 'CAAT902', '1', '2026-01-14', 0, 'admin', '2026-01-14'),
   (902, 1, 'RD-902', 240, 3901, 902, 'CAAT902', '1', '2026-02-12', 0, 'admin', '2026-02-12');
