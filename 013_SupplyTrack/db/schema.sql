@@ -811,3 +811,94 @@ CREATE TABLE IF NOT EXISTS GT_ActionLog (
   IdDocument INT NULL,
   Fecha DATETIME NOT NULL
 );
+
+-- The shared search boxes (SupplyTrackSearchControl: entity, location, part/model, invoice, BL, order, order line,
+-- WMS/YMS reception, cargo release, release, pedimento) and the incoterm catalog: what they look a typed number up in.
+-- The entity's city, state, country and postal code (SupplyTrackSearchEntity shows them)
+ALTER TABLE GT_ENTIDADES ADD COLUMN IF NOT EXISTS Ciudad VARCHAR(100) NULL;
+ALTER TABLE GT_ENTIDADES ADD COLUMN IF NOT EXISTS Estado VARCHAR(100) NULL;
+ALTER TABLE GT_ENTIDADES ADD COLUMN IF NOT EXISTS Pais VARCHAR(100) NULL;
+ALTER TABLE GT_ENTIDADES ADD COLUMN IF NOT EXISTS CP VARCHAR(10) NULL;
+-- Locations (addresses) of an entity (Ubicacion, UbicacionDAL); YMS/WMS: a yard or warehouse location; LocationManager:
+-- the login that manages the location (YMS receptions are seen by the managers of their location)
+CREATE TABLE IF NOT EXISTS GT_UBICACIONES (
+  IdUbicacion INT NOT NULL AUTO_INCREMENT PRIMARY KEY,
+  IdEntidad INT NOT NULL,
+  NumeroUbicacion VARCHAR(30) NOT NULL,
+  Descripcion VARCHAR(200) NULL,
+  Domicilio VARCHAR(200) NULL,
+  Ciudad VARCHAR(100) NULL,
+  Estado VARCHAR(100) NULL,
+  CP VARCHAR(10) NULL,
+  YMS TINYINT(1) NOT NULL DEFAULT 0,
+  WMS TINYINT(1) NOT NULL DEFAULT 0,
+  LocationManager VARCHAR(50) NULL,
+  Activo TINYINT(1) NOT NULL DEFAULT 1
+);
+-- An invoice's date, kind ('F' invoice, 'S' SCM/service), temporary number and whether it is active
+ALTER TABLE Factura ADD COLUMN IF NOT EXISTS FechaFactura DATETIME NULL;
+ALTER TABLE Factura ADD COLUMN IF NOT EXISTS Tipo CHAR(1) NOT NULL DEFAULT 'F';
+ALTER TABLE Factura ADD COLUMN IF NOT EXISTS TemporaryNumber VARCHAR(50) NULL;
+ALTER TABLE Factura ADD COLUMN IF NOT EXISTS Activo TINYINT(1) NOT NULL DEFAULT 1;
+-- Transport documents (BL, air waybill, guide; DocumentoTransporteDAL): Guia1 is the document's number, IdTransportista
+-- the carrier (an entity), IdYMSReception the yard reception it arrived in
+CREATE TABLE IF NOT EXISTS ST_DocumentoTransporte (
+  IdDocumentoTransporte INT NOT NULL AUTO_INCREMENT PRIMARY KEY,
+  IdCompania INT NOT NULL,
+  Guia1 VARCHAR(50) NOT NULL,
+  TipoTransporte VARCHAR(50) NULL,
+  IdTransportista INT NULL,
+  FechaSalida DATETIME NULL,
+  IdYMSReception INT NULL,
+  Activo TINYINT(1) NOT NULL DEFAULT 1
+);
+-- Incoterms (CatIncotermDAL)
+CREATE TABLE IF NOT EXISTS CatIncoterm (
+  IdCatalog INT NOT NULL AUTO_INCREMENT PRIMARY KEY,
+  Name VARCHAR(10) NOT NULL,
+  Description VARCHAR(200) NULL,
+  Active TINYINT(1) NOT NULL DEFAULT 1
+);
+-- Purchase ('P') and sales ('S') orders (Orden, OrdenDAL, OrdenCompraDAL): IdProveedor / IdCliente the supplier or
+-- customer, Abierta whether lines are still open
+CREATE TABLE IF NOT EXISTS ST_OrdenCompra (
+  IdOrden INT NOT NULL AUTO_INCREMENT PRIMARY KEY,
+  IdCompania INT NOT NULL,
+  NumeroOrden VARCHAR(50) NOT NULL,
+  Tipo CHAR(1) NOT NULL DEFAULT 'P',
+  IdProveedor INT NULL,
+  IdCliente INT NULL,
+  IdIncoterm INT NULL,
+  FechaOrden DATETIME NULL,
+  Abierta TINYINT(1) NOT NULL DEFAULT 1,
+  Activo TINYINT(1) NOT NULL DEFAULT 1
+);
+-- An order line's unit price and the supplier's number of its part
+ALTER TABLE ST_PartesXOrdenCompra ADD COLUMN IF NOT EXISTS PrecioUnitario DECIMAL(18,5) NOT NULL DEFAULT 0;
+ALTER TABLE ST_PartesXOrdenCompra ADD COLUMN IF NOT EXISTS NumeroParteXProveedor VARCHAR(50) NULL;
+-- Warehouse (WMS) receptions (ReceptionDAL): the reception's number and date, at a location
+CREATE TABLE IF NOT EXISTS Reception (
+  IdReception INT NOT NULL AUTO_INCREMENT PRIMARY KEY,
+  IdCompany INT NOT NULL,
+  Number VARCHAR(50) NOT NULL,
+  Date DATETIME NULL,
+  IdLocation INT NULL
+);
+-- Yard (YMS) receptions (YMSReceptionDAL): found by their id, at a yard location
+CREATE TABLE IF NOT EXISTS YMSReception (
+  IdYMSReception INT NOT NULL AUTO_INCREMENT PRIMARY KEY,
+  IdCompany INT NOT NULL,
+  Date DATETIME NULL,
+  IdLocation INT NULL
+);
+-- Cargo releases (CargoReleaseDAL): number, date and the location the cargo is released from
+CREATE TABLE IF NOT EXISTS CargoRelease (
+  IdCargoRelease INT NOT NULL AUTO_INCREMENT PRIMARY KEY,
+  IdCompany INT NOT NULL,
+  Number VARCHAR(50) NOT NULL,
+  Date DATETIME NULL,
+  IdLocation INT NULL
+);
+-- A pedimento's number (NumeroPedimento: year, customs, patent and consecutive) and its reference
+ALTER TABLE GT_Prepedimento ADD COLUMN IF NOT EXISTS NumeroPedimento VARCHAR(30) NULL;
+ALTER TABLE GT_Prepedimento ADD COLUMN IF NOT EXISTS Referencia VARCHAR(50) NULL;

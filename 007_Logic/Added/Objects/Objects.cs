@@ -157,8 +157,8 @@ namespace SupplyTrack.Objects
         public int IdCurrency { get; set; }
         public int IdPackingList { get; set; }
         public int IdDestinationLocation { get; set; }
-        public int IdCargoRelease { get; set; }
-        public int IdPartModel { get; set; }
+        public int IdCargoRelease { get; set; } = -1;      // -1: none (EntidadDAL.Select tests -1)
+        public int IdPartModel { get; set; } = -1;
         public int IdWWithdrawal { get; set; }
         public bool PendingForWMS { get; set; }
     }

@@ -96,7 +96,7 @@ namespace SupplyTrack.Objects
         public bool WithPendingToRelateServiceDetailsOnly { get; set; }
         public string LstStatus { get; set; } = string.Empty;
         public int IdTransportSupplier { get; set; } = -1;
-        public string LastDelivery { get; set; } = string.Empty;
+        public bool? LastDelivery { get; set; }                 // null: not asked (FacturaDAL.Select tests null)
         public string NumeroEntidadCompania { get; set; } = string.Empty;
         public string RfcSupplier { get; set; } = string.Empty;
         public string AcronymStatusInvoiceERP { get; set; } = string.Empty;
