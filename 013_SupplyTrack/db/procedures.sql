@@ -137,4 +137,47 @@ BEGIN
   INSERT INTO GT_ActionLog (Login, IdAction, Description, IdDocument, Fecha) VALUES (login, idAction, description, idDocument, NOW());
 END //
 
+-- Module 00 (shared controls): ShipmentTraficoBLL.GetInfoTramosTrafico (DashboardTimeline): the legs of a shipment, one
+-- result set each in the order the timeline reads them: 0 the shipment, 1 ship-from, 2 its address, 3 orders, 4-5 pick-up
+-- to port of shipment (guide, equipment), 6 port of shipment, 7-8 to the port of arrival (carrier, equipment), 9-12 at the
+-- port of arrival (pedimentos, customs events), 13 to the final destination, 14 customs clearances, 15 final destination,
+-- 16 the shipper. The legs after the pick-up come from their own tables as those join; until then they are empty.
+CREATE OR REPLACE PROCEDURE ST_GetInfoTramosTrafico(IN IDSHIPMENTTRAFICO INT, IN CULTURE VARCHAR(10), IN QUERY VARCHAR(20))
+BEGIN
+  SELECT st.IdShipmentTrafico, st.TrackingNumber, st.Status, st.OperationType
+    FROM ST_ShipmentTrafico st WHERE st.IdShipmentTrafico = IDSHIPMENTTRAFICO;
+  SELECT e.NombreCorto AS ShipFrom
+    FROM ST_ShipmentTrafico st INNER JOIN GT_ENTIDADES e ON e.IdEntidad = st.IdShipmentOf
+   WHERE st.IdShipmentTrafico = IDSHIPMENTTRAFICO;
+  SELECT e.Dir1 AS UbicacionGeo
+    FROM ST_ShipmentTrafico st INNER JOIN GT_ENTIDADES e ON e.IdEntidad = st.IdShipmentOf
+   WHERE st.IdShipmentTrafico = IDSHIPMENTTRAFICO;
+  SELECT CAST(NULL AS CHAR(50)) AS OrderNumber FROM DUAL WHERE 1 = 0;
+  SELECT CAST(NULL AS CHAR(200)) AS PEPOSENTIDAD, CAST(NULL AS CHAR(50)) AS GUIA, CAST(NULL AS CHAR(50)) AS GUIAHOUSE,
+         CAST(NULL AS DATETIME) AS FECHAEMBARQUE FROM DUAL WHERE 1 = 0;
+  SELECT CAST(NULL AS CHAR(50)) AS EquipmentNumberPEPOS FROM DUAL WHERE 1 = 0;
+  SELECT CAST(NULL AS CHAR(200)) AS UbiGeoPOS FROM DUAL WHERE 1 = 0;
+  SELECT CAST(NULL AS CHAR(200)) AS LINEATRASPORTE, CAST(NULL AS DATETIME) AS FECHAARRIBO, CAST(NULL AS DATETIME) AS ETA
+    FROM DUAL WHERE 1 = 0;
+  SELECT CAST(NULL AS CHAR(50)) AS EquipmentNumberPOSPDA FROM DUAL WHERE 1 = 0;
+  SELECT CAST(NULL AS CHAR(200)) AS PDAENTIDAD, CAST(NULL AS CHAR(200)) AS UbiGeO, CAST(NULL AS CHAR(200)) AS UbiGeoPDA,
+         CAST(NULL AS DATETIME) AS FECHADFI FROM DUAL WHERE 1 = 0;
+  SELECT CAST(NULL AS CHAR(30)) AS NumeroPedimento, CAST(NULL AS SIGNED) AS IdPrepedimento, CAST(NULL AS CHAR(1)) AS TipoOperacion
+    FROM DUAL WHERE 1 = 0;
+  SELECT CAST(NULL AS DATETIME) AS LLEGADAMERCANCIA, CAST(NULL AS DATETIME) AS REVALIDACIONBL, CAST(NULL AS DATETIME) AS DESCONSOLIDACION,
+         CAST(NULL AS DATETIME) AS RECINTOFISCALIZADO, CAST(NULL AS DATETIME) AS DOCCOMPLETOS, CAST(NULL AS DATETIME) AS SOLICITUDPREVIO,
+         CAST(NULL AS DATETIME) AS PREVIO, CAST(NULL AS DATETIME) AS SOLICITUDANTICIPO, CAST(NULL AS DATETIME) AS PEDIMENTOPAGADO,
+         CAST(NULL AS DATETIME) AS CITADESPACHO, CAST(NULL AS DATETIME) AS REMESACONCLUIDA FROM DUAL WHERE 1 = 0;
+  SELECT CAST(NULL AS CHAR(50)) AS Evento FROM DUAL WHERE 1 = 0;
+  SELECT CAST(NULL AS CHAR(50)) AS ORDEN, CAST(NULL AS SIGNED) AS IdCargoOrder, CAST(NULL AS CHAR(50)) AS GUIA,
+         CAST(NULL AS CHAR(50)) AS NOEQUIPO, CAST(NULL AS CHAR(50)) AS TEQUIPO, CAST(NULL AS DATETIME) AS ETA,
+         CAST(NULL AS DATETIME) AS FECHARECIBO, CAST(NULL AS CHAR(100)) AS ReceivedBy, CAST(NULL AS CHAR(1)) AS OperationType
+    FROM DUAL WHERE 1 = 0;
+  SELECT CAST(NULL AS DATETIME) AS FechaModulacion FROM DUAL WHERE 1 = 0;
+  SELECT CAST(NULL AS CHAR(200)) AS ENTIDAD, CAST(NULL AS CHAR(200)) AS UbiGeO FROM DUAL WHERE 1 = 0;
+  SELECT e.RazonSocial AS ShipmentOf
+    FROM ST_ShipmentTrafico st INNER JOIN GT_ENTIDADES e ON e.IdEntidad = st.IdShipmentOf
+   WHERE st.IdShipmentTrafico = IDSHIPMENTTRAFICO;
+END //
+
 DELIMITER ;

@@ -811,3 +811,35 @@ CREATE TABLE IF NOT EXISTS GT_ActionLog (
   IdDocument INT NULL,
   Fecha DATETIME NOT NULL
 );
+
+-- Module 00 (shared controls): the shipments (traficos) the dashboard controls show (ShipmentTraficoBLL.SelectShipmentByID;
+-- Status '1'-'8', '7.a', '7.b': the leg the shipment is on; OperationType 'I' import / 'E' export)
+CREATE TABLE IF NOT EXISTS ST_ShipmentTrafico (
+  IdShipmentTrafico INT NOT NULL AUTO_INCREMENT PRIMARY KEY,
+  TrackingNumber VARCHAR(50) NOT NULL,
+  IdCompany INT NOT NULL,
+  IdOfficeLocation INT NULL,
+  IdCustomsBroker INT NULL,
+  IdShipmentOf INT NULL,               -- GT_ENTIDADES: who ships it
+  Inbound CHAR(1) NULL,
+  OperationType CHAR(1) NOT NULL,
+  Status VARCHAR(5) NOT NULL DEFAULT '1',
+  IsUrgent TINYINT(1) NOT NULL DEFAULT 0,
+  SendNotification TINYINT(1) NOT NULL DEFAULT 0,
+  CommentUrgent VARCHAR(500) NULL,
+  DateUrgent DATETIME NULL,
+  UserUrgent VARCHAR(50) NULL,
+  ReceivedBy VARCHAR(100) NULL,
+  CreatedDate DATETIME NOT NULL,
+  ModifiedDate DATETIME NULL
+);
+-- The placeholders every notification may use besides its event's own (BusinessEventDAL.SelectGlobalReplacements)
+CREATE TABLE IF NOT EXISTS ST_GlobalReplacement (
+  IdGlobalReplacement INT NOT NULL AUTO_INCREMENT PRIMARY KEY,
+  Placeholder VARCHAR(100) NOT NULL,
+  DefaultValue VARCHAR(500) NULL,
+  PresetValue VARCHAR(500) NULL,
+  HTMLCode VARCHAR(1000) NULL,
+  Description VARCHAR(200) NULL,
+  Exception TINYINT(1) NOT NULL DEFAULT 0  -- 1: only in exception notifications
+);

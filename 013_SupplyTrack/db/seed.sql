@@ -48,3 +48,15 @@ INSERT IGNORE INTO WebForms (IdWebForm, WebFormName) VALUES
 INSERT IGNORE INTO Tasks (IdTask, TaskCode, TaskData, Active, NextExecutionDateUTC, MaxBusyMinutes, MaxErrors, CountErrors,
                           AdditionAmount, AdditionUnit, HoursRangeUTC, RecoverySeconds, StatusText, StatusSemaphore)
 VALUES (1, 'Heartbeat', '', 1, UTC_TIMESTAMP() - INTERVAL 1 MINUTE, 5, 10, 0, 5, 'MIN', NULL, 60, 'Pending', 'GREEN');
+
+-- Module 00 (shared controls): two shipments of the demo company, waiting for pick-up (Status 1), that the dashboard
+-- controls show; the first one marked urgent
+INSERT IGNORE INTO ST_ShipmentTrafico (IdShipmentTrafico, TrackingNumber, IdCompany, IdShipmentOf, Inbound, OperationType, Status,
+                                       IsUrgent, SendNotification, CreatedDate)
+VALUES (1, 'TR-0001', 1, 1, 'I', 'I', '1', 1, 0, NOW()),
+       (2, 'TR-0002', 1, 1, 'E', 'E', '1', 0, 0, NOW());
+
+-- Global notification placeholders (NotificationBody lists them; the second one only in exception notifications)
+INSERT IGNORE INTO ST_GlobalReplacement (IdGlobalReplacement, Placeholder, Description, Exception)
+VALUES (1, '#CompanyName#', 'Company name', 0),
+       (2, '#ExceptionNumber#', 'Exception number', 1);

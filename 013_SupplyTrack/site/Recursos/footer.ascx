@@ -1,0 +1,2 @@
+<%@ Control Language="C#" AutoEventWireup="true" Inherits="SupplyTrack.Recursos.footer" %>
+<asp:Button ID="btnSupport" runat="server" />

@@ -1,0 +1,19 @@
+<%@ Control Language="C#" AutoEventWireup="true" Inherits="SupplyTrack.WEB.UserControls.DashboardMessagesControl" %>
+<%@ Register TagPrefix="st" TagName="MessageParent" Src="~/WEB/UserControls/MessageParent.ascx" %>
+<asp:HiddenField ID="EmailUser" runat="server" />
+<asp:HiddenField ID="idShipment" runat="server" />
+<asp:HiddenField ID="ShowAll" runat="server" Value="0" />
+<asp:HiddenField ID="limit" runat="server" Value="10" />
+<asp:HiddenField ID="hdfParamFilter" runat="server" />
+<asp:HiddenField ID="hdfGroup" runat="server" />
+<asp:HiddenField ID="hdfActiveRepeater" runat="server" />
+<asp:UpdatePanel ID="UpdpMessages" runat="server" UpdateMode="Conditional">
+    <ContentTemplate>
+        <asp:HiddenField ID="MessagesIDsforInterval" runat="server" />
+        <asp:Label ID="lblExceptions" runat="server" ForeColor="Red" />
+        <asp:Button ID="btnUpdatelbls" runat="server" style="display:none" />
+        <div id="<%= ElementID %>">
+            <st:MessageParent ID="messageItemDB" runat="server" Visible="false" />
+        </div>
+    </ContentTemplate>
+</asp:UpdatePanel>

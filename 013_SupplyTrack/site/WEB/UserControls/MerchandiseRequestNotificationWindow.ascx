@@ -1,0 +1,40 @@
+<%@ Control Language="C#" AutoEventWireup="true" Inherits="SupplyTrack.WEB.UserControls.MerchandiseRequestNotificationWindow" %>
+<%@ Register TagPrefix="dtw" Namespace="DrameTec.Window" Assembly="DrameTec" %>
+<dtw:Window ID="wdwStocksUnderMinimum" runat="server">
+    <asp:UpdatePanel ID="udpMessages" runat="server" UpdateMode="Conditional">
+        <ContentTemplate><asp:Label ID="lblMessages" runat="server" ForeColor="Red" /></ContentTemplate>
+    </asp:UpdatePanel>
+    <asp:UpdatePanel ID="udpStocksUnderMinimum" runat="server" UpdateMode="Conditional">
+        <ContentTemplate>
+            <asp:GridView ID="grdStocksUnderMinimum" runat="server" AutoGenerateColumns="false" DataKeyNames="IdInventory">
+                <Columns>
+                    <asp:BoundField DataField="PartModel" />
+                    <asp:BoundField DataField="Description" />
+                    <asp:BoundField DataField="Stock" />
+                    <asp:BoundField DataField="Total" />
+                    <asp:BoundField DataField="StrLocation" />
+                    <asp:BoundField DataField="Email" />
+                    <asp:TemplateField>
+                        <ItemTemplate>
+                            <asp:HiddenField ID="hdnIdRelMaxMinConfigLocation" runat="server" Value='<%# Eval("IdRelMaxMinConfigLocation") %>' />
+                            <asp:DropDownList ID="ddlCurrentMerchandiseRequests" runat="server" DataSource='<%# Eval("LstCurrentMaxMinEvents") %>' DataValueField="IdMaxMinEvent" DataTextField="FullDescription" AppendDataBoundItems="true">
+                                <asp:ListItem Value="0" Text="" />
+                            </asp:DropDownList>
+                            <asp:CustomValidator ID="cuvMerchandiseRequest" runat="server" ControlToValidate="ddlCurrentMerchandiseRequests" ClientValidationFunction="validateRecordsSendNotification" OnServerValidate="cuvMerchandiseRequest_ServerValidate" ValidationGroup="SendNotification" />
+                        </ItemTemplate>
+                    </asp:TemplateField>
+                    <asp:TemplateField>
+                        <ItemTemplate><asp:CheckBox ID="ckbSelect" runat="server" /></ItemTemplate>
+                    </asp:TemplateField>
+                </Columns>
+            </asp:GridView>
+        </ContentTemplate>
+    </asp:UpdatePanel>
+    <asp:UpdatePanel ID="udpCommands" runat="server" UpdateMode="Conditional">
+        <ContentTemplate>
+            <asp:Button ID="btnCreateNewRequest" runat="server" OnClick="btnCreateNewRequest_Click" />
+            <asp:Button ID="btnSendNotification" runat="server" OnClick="btnSendNotification_Click" ValidationGroup="SendNotification" />
+            <input type="button" id="btnClose" runat="server" onclick="wdwStocksUnderMinimum.Close();" />
+        </ContentTemplate>
+    </asp:UpdatePanel>
+</dtw:Window>
