@@ -228,3 +228,14 @@ INSERT IGNORE INTO GT_ClavesPedimento (IdClave, Clave) VALUES (1, 'A1');
 INSERT IGNORE INTO GT_Prepedimento (IdPrepedimento, IdCompany, TipoOperacion, IdClavePedimento, FechaPresentacion, FechaPago, NumeroPedimento, Referencia) VALUES
   (9001, 1, 1, 1, '2026-01-19', '2026-01-19', '26 24 3420 6000123', 'REF-9001'),
   (9002, 1, 2, 1, '2026-02-14', '2026-02-14', '26 24 3420 6000124', 'REF-9002');
+-- Module 00 (shared controls): two shipments of the demo company, waiting for pick-up (Status 1), that the dashboard
+-- controls show; the first one marked urgent
+INSERT IGNORE INTO ST_ShipmentTrafico (IdShipmentTrafico, TrackingNumber, IdCompany, IdShipmentOf, Inbound, OperationType, Status,
+                                       IsUrgent, SendNotification, CreatedDate)
+VALUES (1, 'TR-0001', 1, 1, 'I', 'I', '1', 1, 0, NOW()),
+       (2, 'TR-0002', 1, 1, 'E', 'E', '1', 0, 0, NOW());
+
+-- Global notification placeholders (NotificationBody lists them; the second one only in exception notifications)
+INSERT IGNORE INTO ST_GlobalReplacement (IdGlobalReplacement, Placeholder, Description, Exception)
+VALUES (1, '#CompanyName#', 'Company name', 0),
+       (2, '#ExceptionNumber#', 'Exception number', 1);
