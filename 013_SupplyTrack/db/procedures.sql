@@ -138,3 +138,70 @@ BEGIN
 END //
 
 DELIMITER ;
+
+-- Module 00 report filters: the lists their drop-downs read through SqlHelper
+DELIMITER //
+
+-- clsEntidad.ConsultarPatentes (idCompany: the company's patents) and ConsultarPatentesXEntidad (idEntidad: the
+-- entity's patents): IdPatente, Numero, Nombre of the active ones (activo 1) or all
+CREATE OR REPLACE PROCEDURE GT_ConsultarPatentesXEntidad(IN idEntidad INT, IN numero VARCHAR(10), IN nombre VARCHAR(200),
+  IN tipo VARCHAR(10), IN idPais INT, IN activo TINYINT, IN culture VARCHAR(10), IN rfc VARCHAR(20), IN curp VARCHAR(20),
+  IN idCompany INT)
+BEGIN
+  SELECT p.IdPatente, p.Numero, p.Nombre, p.RFC, p.CURP, p.Activo
+  FROM GT_PATENTES p
+  WHERE (idCompany IS NULL OR p.IdCompany = idCompany)
+    AND (idEntidad IS NULL OR p.IdPatente IN (SELECT pe.IdPatente FROM GT_PATENTESXENTIDAD pe WHERE pe.IdEntidad = idEntidad))
+    AND (activo IS NULL OR activo = 0 OR p.Activo = 1)
+    AND (numero IS NULL OR p.Numero = numero)
+    AND (nombre IS NULL OR p.Nombre LIKE CONCAT('%', nombre, '%'))
+    AND (rfc IS NULL OR p.RFC = rfc)
+  ORDER BY p.Numero;
+END //
+
+-- clsEntidad.ConsultarAduanasXPatente: the aduanas (GT_CATALOGOS domain 44) a patent clears at
+CREATE OR REPLACE PROCEDURE GT_ConsultarAduanasXPatente(IN idPatente INT, IN culture VARCHAR(10))
+BEGIN
+  SELECT c.IdCatalogo AS IdAduana, c.StringVar1 AS Clave,
+         CASE WHEN culture = 'en-US' THEN COALESCE(c.Name, c.Nombre) ELSE c.Nombre END AS Nombre
+  FROM GT_ADUANASXPATENTE ap JOIN GT_CATALOGOS c ON c.IdCatalogo = ap.IdAduana
+  WHERE ap.IdPatente = idPatente AND c.Activo = 1
+  ORDER BY c.StringVar1;
+END //
+
+-- clsPrepedimento.ConsultarClavesPedimentoXEntidad: the claves de pedimento (IdClave, Clave), one when idClavePedimento
+CREATE OR REPLACE PROCEDURE GT_ConsultarClavesPedimentoXEntidad(IN idEntidad INT, IN tipoOperacion VARCHAR(10),
+  IN fechaPago VARCHAR(30), IN Consolidated TINYINT, IN idClavePedimento INT, IN idRegimen INT)
+BEGIN
+  SELECT k.IdClave, k.Clave
+  FROM GT_ClavesPedimento k
+  WHERE (idClavePedimento IS NULL OR k.IdClave = idClavePedimento)
+  ORDER BY k.Clave;
+END //
+
+-- clsCatalogos.ConsultaCatalogo: the entries of a domain (or one entry), Nombre in the culture given
+CREATE OR REPLACE PROCEDURE GT_ConsultaCatalogo(IN idCatalogo INT, IN idDominio INT, IN activo TINYINT, IN culture VARCHAR(10))
+BEGIN
+  SELECT c.IdCatalogo, c.IdDominio, c.Codigo,
+         CASE WHEN culture = 'en-US' THEN COALESCE(c.Name, c.Nombre) ELSE c.Nombre END AS Nombre,
+         CASE WHEN culture = 'en-US' THEN COALESCE(c.Description, c.Descripcion) ELSE c.Descripcion END AS Descripcion,
+         c.StringVar1, c.StringVar2, c.StringVar3, c.StringVar4, c.Activo
+  FROM GT_CATALOGOS c
+  WHERE (idCatalogo IS NULL OR c.IdCatalogo = idCatalogo)
+    AND (idDominio IS NULL OR c.IdDominio = idDominio)
+    AND (activo IS NULL OR activo = 0 OR c.Activo = 1)
+  ORDER BY 4;
+END //
+
+-- clsCatalogos.ConsultarCatalogosXClavePedimento: the entries of a domain (38: the regímenes) with their clave
+CREATE OR REPLACE PROCEDURE GT_ConsultarCatalogosXClavePedimento(IN idClave INT, IN idDominio INT, IN culture VARCHAR(10),
+  IN tipoOperacion VARCHAR(10))
+BEGIN
+  SELECT c.IdCatalogo, c.StringVar1 AS Clave,
+         CASE WHEN culture = 'en-US' THEN COALESCE(c.Name, c.Nombre) ELSE c.Nombre END AS Nombre
+  FROM GT_CATALOGOS c
+  WHERE c.IdDominio = idDominio AND c.Activo = 1
+  ORDER BY c.StringVar1;
+END //
+
+DELIMITER ;

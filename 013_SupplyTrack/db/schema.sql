@@ -811,3 +811,123 @@ CREATE TABLE IF NOT EXISTS GT_ActionLog (
   IdDocument INT NULL,
   Fecha DATETIME NOT NULL
 );
+
+-- Module 00 report filters (the drop-downs of the shared filter user controls) --------------------------------------
+-- The general catalog: entries of a domain (IdDominio 1 countries, 3 transport types, 21 material types, 38 regímenes,
+-- 44 aduanas), in Spanish (Nombre, Descripcion) and English (Name, Description); StringVar1: the entry's key
+-- (the aduana's or régimen's clave, the country's ISO code)
+CREATE TABLE IF NOT EXISTS GT_CATALOGOS (
+  IdCatalogo INT NOT NULL AUTO_INCREMENT PRIMARY KEY,
+  IdDominio INT NOT NULL,
+  IdCatalogoP INT NULL,
+  Codigo VARCHAR(50) NULL,
+  Nombre VARCHAR(200) NOT NULL,
+  Name VARCHAR(200) NULL,
+  Descripcion VARCHAR(500) NULL,
+  Description VARCHAR(500) NULL,
+  StringVar1 VARCHAR(200) NULL,
+  StringVar2 VARCHAR(200) NULL,
+  StringVar3 VARCHAR(200) NULL,
+  StringVar4 VARCHAR(200) NULL,
+  Activo TINYINT(1) NOT NULL DEFAULT 1
+);
+
+-- Customs brokers' patents of a company, the entities they serve and the aduanas (GT_CATALOGOS domain 44) they clear at
+CREATE TABLE IF NOT EXISTS GT_PATENTES (
+  IdPatente INT NOT NULL AUTO_INCREMENT PRIMARY KEY,
+  IdCompany INT NOT NULL,
+  Numero VARCHAR(10) NOT NULL,
+  Nombre VARCHAR(200) NOT NULL,
+  RFC VARCHAR(20) NULL,
+  CURP VARCHAR(20) NULL,
+  Activo TINYINT(1) NOT NULL DEFAULT 1
+);
+CREATE TABLE IF NOT EXISTS GT_PATENTESXENTIDAD (
+  IdPatente INT NOT NULL,
+  IdEntidad INT NOT NULL,
+  PRIMARY KEY (IdPatente, IdEntidad)
+);
+CREATE TABLE IF NOT EXISTS GT_ADUANASXPATENTE (
+  IdPatente INT NOT NULL,
+  IdAduana INT NOT NULL,
+  PRIMARY KEY (IdPatente, IdAduana)
+);
+
+-- The date types a report filters on (CodigoReporte: the report) and the date intervals, per culture
+CREATE TABLE IF NOT EXISTS TiposFechaReportes (
+  IdTipoFecha INT NOT NULL AUTO_INCREMENT PRIMARY KEY,
+  Codigo VARCHAR(50) NOT NULL,
+  CodigoReporte VARCHAR(50) NOT NULL,
+  Descripcion VARCHAR(200) NOT NULL,
+  Cultura VARCHAR(10) NOT NULL
+);
+CREATE TABLE IF NOT EXISTS IntervaloFechaReportes (
+  IdIntervalo INT NOT NULL AUTO_INCREMENT PRIMARY KEY,
+  CodigoIntervalo VARCHAR(50) NOT NULL,
+  Descripcion VARCHAR(200) NOT NULL,
+  Cultura VARCHAR(10) NOT NULL
+);
+-- A company's default date type and interval of the remesas, deleted-pedimentos and fixed-assets reports
+ALTER TABLE Settings ADD COLUMN IF NOT EXISTS TipoFechaRemesa INT NULL;
+ALTER TABLE Settings ADD COLUMN IF NOT EXISTS IntervaloFechaRemesa INT NULL;
+ALTER TABLE Settings ADD COLUMN IF NOT EXISTS DateTypeDefaultPedimentosEliminados VARCHAR(50) NULL;
+ALTER TABLE Settings ADD COLUMN IF NOT EXISTS IntervalDefaultPedimentosEliminados VARCHAR(50) NULL;
+ALTER TABLE Settings ADD COLUMN IF NOT EXISTS DateTypeDefaultAssets VARCHAR(50) NULL;
+ALTER TABLE Settings ADD COLUMN IF NOT EXISTS IntervalDefaultAssets VARCHAR(50) NULL;
+
+-- Material groups of a company and their descriptions per culture
+CREATE TABLE IF NOT EXISTS MaterialGroup (
+  IdMaterial INT NOT NULL AUTO_INCREMENT PRIMARY KEY,
+  IdCompany INT NOT NULL,
+  Type CHAR(1) NULL,
+  Name VARCHAR(100) NOT NULL,
+  IsPartType TINYINT(1) NOT NULL DEFAULT 0,
+  IdDefaultMaterial INT NULL,
+  Active TINYINT(1) NOT NULL DEFAULT 1
+);
+CREATE TABLE IF NOT EXISTS MaterialGroupLng (
+  IdMaterial INT NOT NULL,
+  Culture VARCHAR(10) NOT NULL,
+  Description VARCHAR(200) NULL,
+  PRIMARY KEY (IdMaterial, Culture)
+);
+
+-- Locations (plants, warehouses) of an entity
+CREATE TABLE IF NOT EXISTS GT_UBICACIONES (
+  IdUbicacion INT NOT NULL AUTO_INCREMENT PRIMARY KEY,
+  IdEntidad INT NOT NULL,
+  NumeroUbicacion VARCHAR(50) NOT NULL,
+  Descripcion VARCHAR(200) NULL,
+  Domicilio VARCHAR(300) NULL,
+  CP VARCHAR(10) NULL,
+  IdAduana INT NULL,
+  Activo TINYINT(1) NOT NULL DEFAULT 1
+);
+
+-- Inventory of a company's materials by location and storage location (target and counted quantities)
+CREATE TABLE IF NOT EXISTS InventoryReport (
+  IdInventoryReport INT NOT NULL AUTO_INCREMENT PRIMARY KEY,
+  IdCompany INT NOT NULL,
+  IdUbicacion INT NULL,
+  IdPart INT NULL,
+  MaterialNumber VARCHAR(50) NULL,
+  StorageLocation VARCHAR(50) NULL,
+  Quantity DECIMAL(18,4) NOT NULL DEFAULT 0,
+  IsTargetInventoryRecord TINYINT(1) NOT NULL DEFAULT 0,
+  Year INT NULL,
+  Month INT NULL
+);
+
+-- Statuses of a certificate of origin, per culture
+CREATE TABLE IF NOT EXISTS CertificateOriginStatus (
+  IdCertificateOriginStatus INT NOT NULL,
+  Culture VARCHAR(10) NOT NULL,
+  Code VARCHAR(50) NOT NULL,
+  PRIMARY KEY (IdCertificateOriginStatus, Culture)
+);
+
+-- The actions the action log records (LogAction.Id_action)
+CREATE TABLE IF NOT EXISTS Actions (
+  IdAction INT NOT NULL PRIMARY KEY,
+  ActionDescription VARCHAR(100) NOT NULL
+);

@@ -1,0 +1,34 @@
+<%-- Filter of the HTS configuration report log (HTSConfigReportLog, ScheduleReport): file, part, descriptions, HTS codes, dates and valid registers. --%>
+<%@ Control Language="C#" AutoEventWireup="true" Inherits="SupplyTrack.WEB.UserControls.HTSConfigReportLogFilter" %>
+<%@ Register TagPrefix="dramcale" Namespace="DrameTec.Calendar2" Assembly="DrameTec" %>
+<table>
+  <tr>
+    <td><asp:Label ID="lblFile" runat="server" /></td><td><asp:TextBox ID="txtFileName" runat="server" /></td>
+    <td><asp:Label ID="lblPartNumber" runat="server" /></td><td><asp:TextBox ID="txtPartNumber" runat="server" /></td>
+  </tr>
+  <tr>
+    <td></td><td><asp:TextBox ID="txtStartDate" runat="server" /><dramcale:Calendar ID="CalendarStartDate" runat="server" DatePickerMode="true" TextBoxId="txtStartDate" DateFormat="dd/MM/yyyy" /></td>
+    <td><asp:Label ID="lblPartDescriptionSpa" runat="server" /></td><td><asp:TextBox ID="txtPartDescriptionSpa" runat="server" /></td>
+  </tr>
+  <tr>
+    <td></td><td><asp:TextBox ID="txtEndDate" runat="server" /><dramcale:Calendar ID="CalendarEndDate" runat="server" DatePickerMode="true" TextBoxId="txtEndDate" DateFormat="dd/MM/yyyy" /></td>
+    <td><asp:Label ID="lblPartDescriptionEng" runat="server" /></td><td><asp:TextBox ID="txtPartDescriptionEng" runat="server" /></td>
+  </tr>
+  <tr>
+    <td><asp:Label ID="lblUnitOfMeasurement" runat="server" /></td><td><asp:TextBox ID="txtUnitOfMeasurement" runat="server" /></td>
+    <td><asp:Label ID="lblUSHTSCode" runat="server" /></td><td><asp:TextBox ID="txtUSHTSCode" runat="server" /></td>
+  </tr>
+  <tr>
+    <td><asp:Label ID="lblMXHTSCodeImp" runat="server" /></td><td><asp:TextBox ID="txtMXHTSCodeImp" runat="server" /></td>
+    <td><asp:Label ID="lblMXHTSCodeExp" runat="server" /></td><td><asp:TextBox ID="txtMXHTSCodeExp" runat="server" /></td>
+  </tr>
+  <tr>
+    <td><asp:Label ID="lblCanHTSCode" runat="server" /></td><td><asp:TextBox ID="txtCanHTSCode" runat="server" /></td>
+    <td><asp:Label ID="lblValidRegisters" runat="server" /></td>
+    <td><asp:RadioButtonList ID="rblValidRegister" runat="server" RepeatDirection="Horizontal">
+          <asp:ListItem Value="-1" Selected="True" />
+          <asp:ListItem Value="1" />
+          <asp:ListItem Value="0" />
+        </asp:RadioButtonList></td>
+  </tr>
+</table>

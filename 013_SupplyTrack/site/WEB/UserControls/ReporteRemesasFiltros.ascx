@@ -1,0 +1,64 @@
+<%-- Filter of the remesas report: pedimento, operation, patent, aduana, clave, remesa, invoice, COVE, date type and interval or date ranges. --%>
+<%@ Control Language="C#" AutoEventWireup="true" Inherits="SupplyTrack.WEB.UserControls.ReporteRemesasFiltros" %>
+<%@ Register TagPrefix="dramcale" Namespace="DrameTec.Calendar2" Assembly="DrameTec" %>
+<asp:Label ID="lblPedimento" runat="server" />
+<asp:TextBox ID="txtPedimento" runat="server" />
+<asp:Label ID="lblimportacion" runat="server" />
+<asp:RadioButton ID="rbimport" runat="server" GroupName="Operacion" />
+<asp:Label ID="lblExp" runat="server" />
+<asp:RadioButton ID="rbExportacion" runat="server" GroupName="Operacion" />
+<asp:Label ID="lblAmbos" runat="server" />
+<asp:RadioButton ID="rbAmbos" runat="server" GroupName="Operacion" Checked="true" />
+<asp:Label ID="lblPatente" runat="server" />
+<asp:DropDownList ID="ddlPatente" runat="server" AutoPostBack="true" OnSelectedIndexChanged="ddlBrokerNumber_SelectedIndexChange" />
+<asp:HiddenField ID="hdnBrokerNumberValue" runat="server" />
+<asp:Label ID="lblAduana" runat="server" />
+<asp:DropDownList ID="ddlAduana" runat="server" AutoPostBack="true" OnSelectedIndexChanged="SelectedValueChange" />
+<asp:HiddenField ID="HiddenField1" runat="server" />
+<asp:Label ID="lblClavePedimento" runat="server" />
+<asp:DropDownList ID="ddlClavePedimento" runat="server" />
+<asp:Label ID="lblRemesa" runat="server" />
+<asp:TextBox ID="txtRemesa" runat="server" />
+<asp:Label ID="lblFactura" runat="server" />
+<asp:TextBox ID="txtFactura" runat="server" />
+<asp:Label ID="lblCOVE" runat="server" />
+<asp:TextBox ID="txtCOVE" runat="server" />
+<asp:Label ID="Label3" runat="server" />
+<asp:RadioButton ID="rbvisibi" runat="server" GroupName="Visibilidad" Checked="true" AutoPostBack="true" OnCheckedChanged="OnCheckChanged" />
+<asp:Label ID="Label1" runat="server" />
+<asp:RadioButton ID="rbvisibi1" runat="server" GroupName="Visibilidad" AutoPostBack="true" OnCheckedChanged="OnCheckChanged" />
+<asp:HiddenField ID="ValueHiddenField" runat="server" />
+<asp:Label ID="Label4" runat="server" />
+<asp:DropDownList ID="DropDownList2" runat="server" />
+<asp:Label ID="Label5" runat="server" />
+<asp:DropDownList ID="DropDownList1" runat="server" />
+<asp:Label ID="lblFechaPagoOpcion" runat="server" />
+<asp:TextBox ID="txtFechaPagoCalen" runat="server" />
+<dramcale:Calendar ID="CalendarFecOrdenIni" runat="server" DatePickerMode="true" TextBoxId="txtFechaPagoCalen" DateFormat="dd/MM/yyyy" />
+<asp:Label ID="lblFechaPagoOpcionFinal" runat="server" />
+<asp:TextBox ID="txtFechaPagoCalenFinal" runat="server" />
+<dramcale:Calendar ID="Calendar1" runat="server" DatePickerMode="true" TextBoxId="txtFechaPagoCalenFinal" DateFormat="dd/MM/yyyy" />
+<asp:Label ID="lblFechaFacturaOpcion" runat="server" />
+<asp:TextBox ID="txtFacturaIF" runat="server" />
+<dramcale:Calendar ID="CalendarioFechaRemesaI" runat="server" DatePickerMode="true" TextBoxId="txtFacturaIF" DateFormat="dd/MM/yyyy" />
+<asp:Label ID="lblFacturaFF" runat="server" />
+<asp:TextBox ID="txtFacuturaFechaFinal" runat="server" />
+<dramcale:Calendar ID="CalendarioFechaFacturaFinal" runat="server" DatePickerMode="true" TextBoxId="txtFacuturaFechaFinal" DateFormat="dd/MM/yyyy" />
+<asp:Label ID="lblFechaInicioRemesa" runat="server" />
+<asp:TextBox ID="txtFechaInicioRemesa" runat="server" />
+<dramcale:Calendar ID="CalendarIniciaRemesa" runat="server" DatePickerMode="true" TextBoxId="txtFechaInicioRemesa" DateFormat="dd/MM/yyyy" />
+<asp:Label ID="Label2" runat="server" />
+<asp:TextBox ID="txtFechaFinalRemesa" runat="server" />
+<dramcale:Calendar ID="CalendarFinalRemesa" runat="server" DatePickerMode="true" TextBoxId="txtFechaFinalRemesa" DateFormat="dd/MM/yyyy" />
+<asp:Label ID="lblFechaCoveInicio" runat="server" />
+<asp:TextBox ID="txtFechaInicioCove" runat="server" />
+<dramcale:Calendar ID="CalendarFechaInicioVove" runat="server" DatePickerMode="true" TextBoxId="txtFechaInicioCove" DateFormat="dd/MM/yyyy" />
+<asp:Label ID="Label7" runat="server" />
+<asp:TextBox ID="txtFechaFinalCove" runat="server" />
+<dramcale:Calendar ID="CalendarFechaFinalVove" runat="server" DatePickerMode="true" TextBoxId="txtFechaFinalCove" DateFormat="dd/MM/yyyy" />
+<asp:Label ID="lblFechadeAperturaInici" runat="server" />
+<asp:TextBox ID="txtFechaAperturaInicio" runat="server" />
+<dramcale:Calendar ID="CalendarFechaAperturaInicio" runat="server" DatePickerMode="true" TextBoxId="txtFechaAperturaInicio" DateFormat="dd/MM/yyyy" />
+<asp:Label ID="Label6" runat="server" />
+<asp:TextBox ID="txtFechaAperturaFinal" runat="server" />
+<dramcale:Calendar ID="CalendarFechaAperturaFinal" runat="server" DatePickerMode="true" TextBoxId="txtFechaAperturaFinal" DateFormat="dd/MM/yyyy" />

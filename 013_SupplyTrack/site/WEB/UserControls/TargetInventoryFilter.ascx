@@ -1,0 +1,19 @@
+<%-- Filter of the target inventory: material, material group, production line, company location, storage location and quantity ranges. --%>
+<%@ Control Language="C#" AutoEventWireup="true" Inherits="SupplyTrack.WEB.UserControls.TargetInventoryFilter" %>
+<table>
+  <tr><td><asp:Label ID="lblMaterial" runat="server" /></td><td><asp:TextBox ID="txtMaterial" runat="server" /></td>
+      <td><asp:Label ID="lblGroup" runat="server" /></td>
+      <td><asp:DropDownList ID="ddlTypeMaterial" runat="server" AppendDataBoundItems="true" DataTextField="Value" DataValueField="Key"><asp:ListItem Value="-1" Text="(-----)" /></asp:DropDownList></td></tr>
+  <tr><td><asp:Label ID="lblProductionLine" runat="server" /></td>
+      <td><asp:DropDownList ID="ddlProductionLine" runat="server" AppendDataBoundItems="true" DataTextField="Value" DataValueField="Key"><asp:ListItem Value="-1" Text="(-----)" /></asp:DropDownList></td>
+      <td><asp:Label ID="lblCompanyLocation" runat="server" /></td>
+      <td><asp:DropDownList ID="ddlCompanyLocation" runat="server" AppendDataBoundItems="true" DataTextField="Value" DataValueField="Key"><asp:ListItem Value="-1" Text="(-----)" /></asp:DropDownList></td></tr>
+  <tr><td><asp:Label ID="lblTargetQuantity" runat="server" /></td>
+      <td><asp:TextBox ID="txtTargetQtyFrom" runat="server" /><asp:TextBox ID="txtTargetQtyTo" runat="server" /></td>
+      <td><asp:Label ID="lblStorageLocation" runat="server" /></td>
+      <td><asp:DropDownList ID="ddlStorageLocation" runat="server" AppendDataBoundItems="true" DataTextField="StorageLocation" DataValueField="StorageLocation"><asp:ListItem Value="-1" Text="(-----)" /></asp:DropDownList></td></tr>
+  <tr><td><asp:Label ID="lblQuantityUnrestricted" runat="server" /></td>
+      <td><asp:TextBox ID="txtQtyUnrFrom" runat="server" /><asp:TextBox ID="txtQtyUnrTo" runat="server" /></td>
+      <td><asp:Label ID="lblWithTargetQuantity" runat="server" /><asp:CheckBox ID="chkWithTargetQuantity" runat="server" /></td>
+      <td><asp:Label ID="lblWithInventoryInfromation" runat="server" /><asp:CheckBox ID="chkWithInventoryInformation" runat="server" /></td></tr>
+</table>

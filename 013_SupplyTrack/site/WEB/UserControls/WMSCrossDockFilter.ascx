@@ -1,0 +1,57 @@
+<%-- Filter of the WMS cross-dock: order, release, invoice, part, BL and reception searches, invoice and reception dates, status, vehicle, supplier, CD, aduana, patent, clave and dispatch date. --%>
+<%@ Control Language="C#" AutoEventWireup="true" Inherits="SupplyTrack.WEB.UserControls.WMSCrossDockFilter" %>
+<%@ Register TagPrefix="uc" TagName="SupplyTrackSearchOrder" Src="~/WEB/UserControls/SupplyTrackSearchOrder.ascx" %>
+<%@ Register TagPrefix="uc" TagName="SupplyTrackSearchRelease" Src="~/WEB/UserControls/SupplyTrackSearchRelease.ascx" %>
+<%@ Register TagPrefix="uc" TagName="SupplyTrackSearchInvoice" Src="~/WEB/UserControls/SupplyTrackSearchInvoice.ascx" %>
+<%@ Register TagPrefix="uc" TagName="SupplyTrackSearchPartModel" Src="~/WEB/UserControls/SupplyTrackSearchPartModel.ascx" %>
+<%@ Register TagPrefix="uc" TagName="SupplyTrackSearchBL" Src="~/WEB/UserControls/SupplyTrackSearchBL.ascx" %>
+<%@ Register TagPrefix="uc" TagName="SupplyTrackSearchWMSReception" Src="~/WEB/UserControls/SupplyTrackSearchWMSReception.ascx" %>
+<%@ Register TagPrefix="dramcale" Namespace="DrameTec.Calendar2" Assembly="DrameTec" %>
+<%@ Register TagPrefix="ajax" Namespace="AjaxControlToolkit" Assembly="AjaxControlToolkit" %>
+<%@ Register TagPrefix="uc" TagName="SupplyTrackAutocompleteAdd" Src="~/WEB/UserControls/SupplyTrackAutocompleteAdd.ascx" %>
+<asp:ScriptManager ID="ScriptManager1" runat="server" />
+<asp:Label ID="lblMessage" runat="server" />
+<table><tr id="trWMSReception" runat="server"><td></td></tr></table>
+<uc:SupplyTrackSearchOrder ID="CtrlSearchOrderWMSReception" runat="server" />
+<uc:SupplyTrackSearchRelease ID="CtrlSearchReleaseWMSReception" runat="server" />
+<uc:SupplyTrackSearchInvoice ID="CtrlSearchInvoiceWMSReception" runat="server" />
+<uc:SupplyTrackSearchPartModel ID="CtrlSearchPartModelWMSReception" runat="server" />
+<uc:SupplyTrackSearchBL ID="CtrlSearchBLWMSReception" runat="server" />
+<uc:SupplyTrackSearchWMSReception ID="CtrlSearchWMSReception" runat="server" />
+<asp:TextBox ID="txtSerieInvoiceWMSReception" runat="server" />
+<asp:TextBox ID="txtInvoiceDateWMSReception" runat="server" />
+<dramcale:Calendar ID="calInvoiceDateWMSReception" runat="server" DatePickerMode="true" TextBoxId="txtInvoiceDateWMSReception" DateFormat="dd/MM/yyyy" />
+<ajax:MaskedEditExtender ID="meeInvoiceDateWMSReception" runat="server" TargetControlID="txtInvoiceDateWMSReception" Mask="99/99/9999" MaskType="Date" />
+<ajax:MaskedEditValidator ID="mevInvoiceDateWMSReception" runat="server" ControlExtender="meeInvoiceDateWMSReception" ControlToValidate="txtInvoiceDateWMSReception" />
+<asp:TextBox ID="txtFromWMSReception" runat="server" />
+<dramcale:Calendar ID="CalendarFromWMSReception" runat="server" DatePickerMode="true" TextBoxId="txtFromWMSReception" DateFormat="dd/MM/yyyy" />
+<ajax:MaskedEditExtender ID="mmeFromWMSReception" runat="server" TargetControlID="txtFromWMSReception" Mask="99/99/9999" MaskType="Date" />
+<ajax:MaskedEditValidator ID="mevFromWMSReception" runat="server" ControlExtender="mmeFromWMSReception" ControlToValidate="txtFromWMSReception" />
+<asp:RequiredFieldValidator ID="reqTxtFromWMSReception" runat="server" ControlToValidate="txtFromWMSReception" />
+<asp:TextBox ID="txtToWMSReception" runat="server" />
+<dramcale:Calendar ID="CalendarToWMSReception" runat="server" DatePickerMode="true" TextBoxId="txtToWMSReception" DateFormat="dd/MM/yyyy" />
+<ajax:MaskedEditExtender ID="meeToWMSReception" runat="server" TargetControlID="txtToWMSReception" Mask="99/99/9999" MaskType="Date" />
+<ajax:MaskedEditValidator ID="mevToWMSReception" runat="server" ControlExtender="meeToWMSReception" ControlToValidate="txtToWMSReception" />
+<asp:RequiredFieldValidator ID="reqTxtToWMSReception" runat="server" ControlToValidate="txtToWMSReception" />
+<uc:SupplyTrackSearchInvoice ID="CtrlSearchInvoiceTemporaryWMSReception" runat="server" />
+<asp:Label ID="lblStatus" runat="server" />
+<asp:RadioButtonList ID="rblStatus" runat="server" RepeatDirection="Horizontal"><asp:ListItem Value="All" Selected="True" /></asp:RadioButtonList>
+<asp:Label ID="lblVehicle" runat="server" />
+<asp:TextBox ID="txtVehicle" runat="server" />
+<asp:Label ID="lblSupplier" runat="server" />
+<uc:SupplyTrackAutocompleteAdd ID="txtSupplier" runat="server" />
+<asp:Label ID="lblCDNumber" runat="server" />
+<asp:TextBox ID="txtCDNumber" runat="server" />
+<asp:Label ID="lblGALDARIONumber" runat="server" />
+<asp:TextBox ID="txtGALDARIONumber" runat="server" />
+<asp:Label ID="lblCustom" runat="server" />
+<asp:TextBox ID="txtCustom" runat="server" />
+<asp:Label ID="lblPatent" runat="server" />
+<asp:TextBox ID="txtPatent" runat="server" />
+<asp:Label ID="lblCode" runat="server" />
+<asp:TextBox ID="txtCode" runat="server" />
+<asp:Label ID="lblDispatchDate" runat="server" />
+<asp:TextBox ID="txtDispatchDate" runat="server" />
+<dramcale:Calendar ID="CalendarDispatchDate" runat="server" DatePickerMode="true" TextBoxId="txtDispatchDate" DateFormat="dd/MM/yyyy" />
+<ajax:MaskedEditExtender ID="MaskedEditExtender1" runat="server" TargetControlID="txtDispatchDate" Mask="99/99/9999" MaskType="Date" />
+<ajax:MaskedEditValidator ID="MaskedEditValidator1" runat="server" ControlExtender="MaskedEditExtender1" ControlToValidate="txtDispatchDate" />
