@@ -393,13 +393,15 @@ BEGIN
   SELECT l.Folio AS NumOP, l.Folio AS CodigoBarras, CAST('' AS CHAR(500)) AS CodigoBarrasURL, CAAT AS CAAT,
          CONCAT(COALESCE(c.StringVar1, ''), ' ', c.Nombre) AS AduanaDespacho, p.Patente AS NumPatenteOAutorizacion,
          p.Nombre AS NombreAgenteOAduanal, DateRelease AS FechaEmision
-  FROM ST_ListDocument l LEFT JOIN GT_CATALOGOS c ON c.IdCatalogo = IdAduanaDespacho AND c.Culture = 'es-MX'
+  FROM ST_ListDocument l LEFT JOIN GT_CATALOGOS c ON c.IdCatalogo = IdAduanaDespacho
     LEFT JOIN GT_Patentes p ON p.IdPatente = IdPatente
   WHERE l.IdListDocument = IdListDoc;
   SELECT ROW_NUMBER() OVER (ORDER BY pp.NumeroPedimento) AS Consecutivo, pp.NumeroPedimento, '' AS NumeroCove
   FROM GT_Prepedimento pp WHERE FIND_IN_SET(pp.IdPrepedimento, IdPrepedimentos) > 0;
   SELECT ct.NumeroContenedor AS NumeroContenedores
   FROM GT_ContenedoresXPedimento ct WHERE FIND_IN_SET(ct.IdContenedorXPedimento, IdContainers) > 0;
+END //
+
 -- Module 00 (shared controls): ShipmentTraficoBLL.GetInfoTramosTrafico (DashboardTimeline): the legs of a shipment, one
 -- result set each in the order the timeline reads them: 0 the shipment, 1 ship-from, 2 its address, 3 orders, 4-5 pick-up
 -- to port of shipment (guide, equipment), 6 port of shipment, 7-8 to the port of arrival (carrier, equipment), 9-12 at the

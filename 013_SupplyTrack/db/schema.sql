@@ -1007,16 +1007,6 @@ ALTER TABLE GT_PartialShipment
   ADD COLUMN IF NOT EXISTS CodigoBarras VARCHAR(200) NULL,
   ADD COLUMN IF NOT EXISTS FechaSalida DATETIME NULL;
 -- the general catalog (Catalogo): entries of a domain in each culture with their free text fields (domain 44: customs offices)
-CREATE TABLE IF NOT EXISTS GT_CATALOGOS (
-  IdCatalogo INT NOT NULL,
-  IdDominio INT NOT NULL,
-  Culture VARCHAR(5) NOT NULL,
-  Codigo VARCHAR(20) NULL,
-  Nombre VARCHAR(200) NOT NULL,
-  StringVar1 VARCHAR(100) NULL,
-  Activo TINYINT(1) NOT NULL DEFAULT 1,
-  PRIMARY KEY (IdCatalogo, Culture)
-);
 -- customs brokers' patents
 -- a company's share of pedimentos with other companies (SettingsBLL string setting CompaniesShare: entity numbers)
 ALTER TABLE Settings ADD COLUMN IF NOT EXISTS CompaniesShare VARCHAR(200) NULL;
@@ -1224,6 +1214,7 @@ CREATE TABLE IF NOT EXISTS ST_PickupRequest (
 -- (GT_EntidadesXPatente; a pedimento's IdPatente is IdEntidadesXPatente, as MVPedimentosBLL joins them)
 CREATE TABLE IF NOT EXISTS GT_Patentes (
   IdPatente INT NOT NULL AUTO_INCREMENT PRIMARY KEY,
+  IdCompany INT NULL,
   Numero VARCHAR(10) NOT NULL,
   Patente VARCHAR(10) NULL,            -- the number as the relation of documents shows it
   Nombre VARCHAR(200) NULL,
@@ -1262,15 +1253,16 @@ ALTER TABLE GT_ENTIDADES ADD COLUMN IF NOT EXISTS CP VARCHAR(10) NULL;
 CREATE TABLE IF NOT EXISTS GT_UBICACIONES (
   IdUbicacion INT NOT NULL AUTO_INCREMENT PRIMARY KEY,
   IdEntidad INT NOT NULL,
-  NumeroUbicacion VARCHAR(30) NOT NULL,
+  NumeroUbicacion VARCHAR(50) NOT NULL,
   Descripcion VARCHAR(200) NULL,
-  Domicilio VARCHAR(200) NULL,
+  Domicilio VARCHAR(300) NULL,
   Ciudad VARCHAR(100) NULL,
   Estado VARCHAR(100) NULL,
   CP VARCHAR(10) NULL,
   YMS TINYINT(1) NOT NULL DEFAULT 0,
   WMS TINYINT(1) NOT NULL DEFAULT 0,
   LocationManager VARCHAR(50) NULL,
+  IdAduana INT NULL,
   Activo TINYINT(1) NOT NULL DEFAULT 1
 );
 -- An invoice's date, kind ('F' invoice, 'S' SCM/service), temporary number and whether it is active
@@ -1370,6 +1362,7 @@ CREATE TABLE IF NOT EXISTS ST_GlobalReplacement (
   HTMLCode VARCHAR(1000) NULL,
   Description VARCHAR(200) NULL,
   Exception TINYINT(1) NOT NULL DEFAULT 0  -- 1: only in exception notifications
+);
 -- Module 00 report filters (the drop-downs of the shared filter user controls) --------------------------------------
 -- The general catalog: entries of a domain (IdDominio 1 countries, 3 transport types, 21 material types, 38 regímenes,
 -- 44 aduanas), in Spanish (Nombre, Descripcion) and English (Name, Description); StringVar1: the entry's key
@@ -1391,15 +1384,6 @@ CREATE TABLE IF NOT EXISTS GT_CATALOGOS (
 );
 
 -- Customs brokers' patents of a company, the entities they serve and the aduanas (GT_CATALOGOS domain 44) they clear at
-CREATE TABLE IF NOT EXISTS GT_PATENTES (
-  IdPatente INT NOT NULL AUTO_INCREMENT PRIMARY KEY,
-  IdCompany INT NOT NULL,
-  Numero VARCHAR(10) NOT NULL,
-  Nombre VARCHAR(200) NOT NULL,
-  RFC VARCHAR(20) NULL,
-  CURP VARCHAR(20) NULL,
-  Activo TINYINT(1) NOT NULL DEFAULT 1
-);
 CREATE TABLE IF NOT EXISTS GT_PATENTESXENTIDAD (
   IdPatente INT NOT NULL,
   IdEntidad INT NOT NULL,
@@ -1451,16 +1435,6 @@ CREATE TABLE IF NOT EXISTS MaterialGroupLng (
 );
 
 -- Locations (plants, warehouses) of an entity
-CREATE TABLE IF NOT EXISTS GT_UBICACIONES (
-  IdUbicacion INT NOT NULL AUTO_INCREMENT PRIMARY KEY,
-  IdEntidad INT NOT NULL,
-  NumeroUbicacion VARCHAR(50) NOT NULL,
-  Descripcion VARCHAR(200) NULL,
-  Domicilio VARCHAR(300) NULL,
-  CP VARCHAR(10) NULL,
-  IdAduana INT NULL,
-  Activo TINYINT(1) NOT NULL DEFAULT 1
-);
 
 -- Inventory of a company's materials by location and storage location (target and counted quantities)
 CREATE TABLE IF NOT EXISTS InventoryReport (

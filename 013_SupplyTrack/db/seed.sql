@@ -124,9 +124,9 @@ INSERT IGNORE INTO GT_PartialShipment (IdPartialShipment, IdPrepedimento, Consec
   (901, 901, 1, 'TX-4F52A1 PLACA-CAJA 82UP3K', '3901600090101', '2026-01-14 07:30'),
   (902, 901, 2, 'TX-7H21B9', '3901600090102', '2026-01-15 07:30');
 INSERT IGNORE INTO Settings (IdCompany) VALUES (1);
-INSERT IGNORE INTO GT_CATALOGOS (IdCatalogo, IdDominio, Culture, Codigo, Nombre, StringVar1, Activo) VALUES
-  (240, 44, 'es-MX', '240', 'Nuevo Laredo, Tamps.', '240', 1), (240, 44, 'en-US', '240', 'Nuevo Laredo, Tamps.', '240', 1),
-  (800, 44, 'es-MX', '800', 'Colombia, N.L.', '800', 1), (800, 44, 'en-US', '800', 'Colombia, N.L.', '800', 1);
+INSERT IGNORE INTO GT_CATALOGOS (IdCatalogo, IdDominio, Codigo, Nombre, Name, StringVar1, Activo) VALUES
+  (240, 44, '240', 'Nuevo Laredo, Tamps.', 'Nuevo Laredo, Tamps.', '240', 1),
+  (800, 44, '800', 'Colombia, N.L.', 'Colombia, N.L.', '800', 1);
 INSERT IGNORE INTO GT_Patentes (IdPatente, Numero, Patente, Nombre) VALUES
   (3901, '3901', '3901', 'Agencia Aduanal Norte'), (3902, '3902', '3902', 'Agencia Aduanal Frontera');
 INSERT IGNORE INTO ST_ListDocument (IdListDocument, IdCompany, Folio, IdAduana, IdPatente, IdCarrier, CAAT, OperationType, ReleaseDate, Modulated, Login, ModifiedDate) VALUES
