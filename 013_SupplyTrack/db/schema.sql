@@ -811,3 +811,21 @@ CREATE TABLE IF NOT EXISTS GT_ActionLog (
   IdDocument INT NULL,
   Fecha DATETIME NOT NULL
 );
+
+-- Module 00 (shared user controls): the columns the recipients and events autocompletes read, the document types
+-- events relate to and the invoices of a pedimento
+ALTER TABLE ST_DistributionList ADD COLUMN IF NOT EXISTS Description VARCHAR(200) NULL;
+ALTER TABLE ST_DistributionList ADD COLUMN IF NOT EXISTS Type VARCHAR(10) NULL;  -- 'DL': a distribution list
+ALTER TABLE ST_BusinessEvent ADD COLUMN IF NOT EXISTS EventCode VARCHAR(50) NULL;
+ALTER TABLE ST_BusinessEvent ADD COLUMN IF NOT EXISTS IdDocumentType INT NULL;   -- null: not related to a document
+CREATE TABLE IF NOT EXISTS ST_DocumentType (
+  IdDocumentType INT NOT NULL AUTO_INCREMENT PRIMARY KEY,
+  Code VARCHAR(20) NOT NULL,
+  Nombre VARCHAR(100) NOT NULL,
+  Name VARCHAR(100) NOT NULL
+);
+CREATE TABLE IF NOT EXISTS FacturaXPedimento (
+  IdFacturaXPrepedimento INT NOT NULL AUTO_INCREMENT PRIMARY KEY,
+  IdFactura INT NOT NULL,
+  IdPrepedimento INT NOT NULL
+);

@@ -48,3 +48,32 @@ INSERT IGNORE INTO WebForms (IdWebForm, WebFormName) VALUES
 INSERT IGNORE INTO Tasks (IdTask, TaskCode, TaskData, Active, NextExecutionDateUTC, MaxBusyMinutes, MaxErrors, CountErrors,
                           AdditionAmount, AdditionUnit, HoursRangeUTC, RecoverySeconds, StatusText, StatusSemaphore)
 VALUES (1, 'Heartbeat', '', 1, UTC_TIMESTAMP() - INTERVAL 1 MINUTE, 5, 10, 0, 5, 'MIN', NULL, 60, 'Pending', 'GREEN');
+
+-- Module 00 (shared user controls): what the autocompletes find, two of each. Users "Perez" (Users.asmx), the
+-- distribution lists "Avisos" and their e-mails (GetRecipients), suppliers "Proveedora" (Supplier.asmx), invoices
+-- FAC-93.. of pedimento 9301 (Documents.asmx GetInvoiceByPedimento, Invoices.asmx), two business events (one of a
+-- document type; no runtime class raises them) for the events drop-down
+INSERT IGNORE INTO GT_USERS (Login, UserName, Email, Telefono, IdiomaNotificacion, NumeroEmpleado, Active) VALUES
+  ('jperez', 'Juan Perez Operaciones', 'jperez@127.0.0.1', '81 8000 0002', 'es', '0002', 1),
+  ('mperez', 'Maria Perez Trafico', 'mperez@127.0.0.1', '81 8000 0003', 'en', '0003', 1);
+INSERT IGNORE INTO GT_USUARIOSXENTIDADES (Login, IdEntidad) VALUES ('jperez', 1), ('mperez', 1);
+INSERT IGNORE INTO ST_DistributionList (IdDistributionList, IdCompany, Name, Description, Type, Active) VALUES
+  (9301, 1, 'Avisos Trafico', 'Avisos de trafico', 'DL', 1),
+  (9302, 1, 'Avisos Almacen', 'Avisos de almacen', 'DL', 1);
+INSERT IGNORE INTO ST_DistributionItem (IdDistributionItem, IdDistributionList, RecipientType, RecipientLogin, RecipientMail, Active) VALUES
+  (9301, 9301, 'Mail', NULL, 'avisos.trafico@127.0.0.1', 1),
+  (9302, 9302, 'Mail', NULL, 'avisos.almacen@127.0.0.1', 1),
+  (9303, 9301, 'Login', 'jperez', NULL, 1);
+INSERT IGNORE INTO GT_ENTIDADES (IdEntidad, IdEntidadP, NumeroEntidad, Tipo, RazonSocial, NombreCorto, RFC, Activo) VALUES
+  (9301, 1, 'PROV9301', 'P', 'Proveedora del Norte, S.A. de C.V.', 'Proveedora Norte', 'PNO010101AA1', 1),
+  (9302, 1, 'PROV9302', 'P', 'Proveedora del Sur, S.A. de C.V.', 'Proveedora Sur', 'PSU010101AA1', 1);
+INSERT IGNORE INTO Factura (IdFactura, NumeroFactura, IdCompania, IdMoneda, Estatus) VALUES
+  (9301, 'FAC-9301', 1, 1, 0),
+  (9302, 'FAC-9302', 1, 1, 0);
+INSERT IGNORE INTO FacturaXPedimento (IdFacturaXPrepedimento, IdFactura, IdPrepedimento) VALUES
+  (9301, 9301, 9301),
+  (9302, 9302, 9301);
+INSERT IGNORE INTO ST_DocumentType (IdDocumentType, Code, Nombre, Name) VALUES (9301, 'PR', 'Solicitud de recoleccion', 'Pickup request');
+INSERT IGNORE INTO ST_BusinessEvent (IdBusinessEvent, ClassName, Description, Active, EventCode, IdDocumentType) VALUES
+  (9301, 'SupplyTrack.Events.PickupRequestSent', 'Solicitud de recoleccion enviada', 1, 'PR_SENT', 9301),
+  (9302, 'SupplyTrack.Events.DailySummary', 'Resumen diario', 1, 'DAILY_SUMMARY', NULL);

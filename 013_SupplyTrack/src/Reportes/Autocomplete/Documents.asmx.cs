@@ -497,7 +497,7 @@ namespace SupplyTrack.Reportes.Autocomplete
         /// <param name="idSaleOrder">id de la orden de venta</param>
         /// <param name="item">item a buscar</param>
         /// <returns>lista de objetos ObjectWS</returns>
-        [WebMethod(EnableSession = true)]
+        [WebMethod(EnableSession = true, MessageName = "GetSalesOrderDetailListByLogin")]
         public List<ObjectWS> GetSalesOrderDetailList(string numeroSalesOrder, string idSaleOrder, string item,string login)
         {
             string userWS = ConfigurationSettings.AppSettings["WebServiceCN_User"];
@@ -683,7 +683,7 @@ namespace SupplyTrack.Reportes.Autocomplete
         /// <param name="IDsCompanias">compañias</param>
         /// <param name="value">valor</param>
         /// <returns>lista de objetos Pedimento</returns>
-        [WebMethod(EnableSession = true)]
+        [WebMethod(EnableSession = true, MessageName = "GetListPedimentosAllTypes")]
         public IList<SupplyTrack.Objects.Pedimento> GetListPedimentos(string IDsCompanias, string value)
         {
           
