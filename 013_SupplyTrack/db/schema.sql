@@ -1462,6 +1462,7 @@ CREATE TABLE IF NOT EXISTS CertificateOriginStatus (
 CREATE TABLE IF NOT EXISTS Actions (
   IdAction INT NOT NULL PRIMARY KEY,
   ActionDescription VARCHAR(100) NOT NULL
+);
 -- Module 00 (shared user controls): the columns the recipients and events autocompletes read, the document types
 -- events relate to and the invoices of a pedimento
 ALTER TABLE ST_DistributionList ADD COLUMN IF NOT EXISTS Description VARCHAR(200) NULL;
