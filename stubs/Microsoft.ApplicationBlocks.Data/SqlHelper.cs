@@ -75,6 +75,9 @@ namespace Microsoft.ApplicationBlocks.Data
                 // SQL Server's "SELECT TOP n ..." of one statement, as MariaDB writes it: "SELECT ... LIMIT n"
                 Match top = commandType == CommandType.Text ? Regex.Match(text, @"^\s*SELECT\s+TOP\s*\(?\s*(\d+)\s*\)?\s+(.*?)\s*;?\s*$", RegexOptions.IgnoreCase | RegexOptions.Singleline) : Match.Empty;
                 if (top.Success) text = "SELECT " + top.Groups[2].Value + " LIMIT " + top.Groups[1].Value;
+                // SQL Server's "EXEC [dbo].[proc] @a, @b" (the reports' text commands), as MariaDB writes it: "CALL proc(@a, @b)"
+                Match exec = commandType == CommandType.Text ? Regex.Match(text, @"^\s*EXEC(?:UTE)?\s+\[?(\w+)\]?\s*(.*?)\s*;?\s*$", RegexOptions.IgnoreCase | RegexOptions.Singleline) : Match.Empty;
+                if (exec.Success) text = "CALL " + exec.Groups[1].Value + "(" + exec.Groups[2].Value + ")";
                 using (var command = new MySqlCommand(text, connection) { CommandType = commandType })
                 {
                     foreach (var p in commandParameters ?? new SqlParameter[0])
