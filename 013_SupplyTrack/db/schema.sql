@@ -811,3 +811,177 @@ CREATE TABLE IF NOT EXISTS GT_ActionLog (
   IdDocument INT NULL,
   Fecha DATETIME NOT NULL
 );
+
+-- The shared report controls of WEB/Controls (module 00)
+-- Results of the inventory engine's discharge reconciliation (BrimelorResultReportBLL; FormResultReport, ReportResultNoDischarge):
+-- the balances before and after the discharge, in USD
+CREATE TABLE IF NOT EXISTS ResultReport (
+  IdResultReport INT NOT NULL AUTO_INCREMENT PRIMARY KEY,
+  IdCompania INT NOT NULL,
+  ReportName VARCHAR(100) NOT NULL,
+  ReportDate DATETIME NOT NULL,
+  Active TINYINT(1) NOT NULL DEFAULT 1,
+  BalanceValueBefore DECIMAL(18,2) NOT NULL DEFAULT 0,
+  BalanceQtyBefore DECIMAL(18,4) NOT NULL DEFAULT 0,
+  InventoryValue DECIMAL(18,2) NOT NULL DEFAULT 0,
+  FrozenInventoryValue DECIMAL(18,2) NOT NULL DEFAULT 0,
+  NotFrozenInventoryValue DECIMAL(18,2) NOT NULL DEFAULT 0,
+  DischargeValue DECIMAL(18,2) NOT NULL DEFAULT 0,
+  BalanceValueAfter DECIMAL(18,2) NOT NULL DEFAULT 0,
+  BalanceQtyAfter DECIMAL(18,4) NOT NULL DEFAULT 0,
+  GAPValue DECIMAL(18,2) NOT NULL DEFAULT 0,
+  TotalInventoryValue DECIMAL(18,2) NOT NULL DEFAULT 0
+);
+-- The pedimento lines a discharge took materials from (Discharged 1) or could not cover (Discharged 0)
+-- (ReportResultDischarge, ReportResultNoDischarge). TipoOperacion 1 import, 2 export; TipoFiltro 'T' transfer
+-- (CTM), 'F' domestic sales; TypeD 'D' destruction; Regula 'R' regularized
+CREATE TABLE IF NOT EXISTS ResultReportItem (
+  IdResultReportItem INT NOT NULL AUTO_INCREMENT PRIMARY KEY,
+  IdResultReport INT NULL,
+  IdCompania INT NOT NULL,
+  TipoOperacion INT NOT NULL,
+  TipoFiltro CHAR(1) NULL,
+  TypeD CHAR(1) NULL,
+  Regula CHAR(1) NULL,
+  Patente VARCHAR(4) NULL,
+  NumeroPedimento VARCHAR(7) NULL,
+  Aduana VARCHAR(3) NULL,
+  Clave VARCHAR(3) NULL,
+  Fraccion VARCHAR(10) NULL,
+  Material VARCHAR(50) NULL,
+  FolioCTM VARCHAR(50) NULL,
+  FechaPago DATETIME NULL,
+  Cantidad DECIMAL(18,4) NOT NULL DEFAULT 0,
+  CantidadDescargada DECIMAL(18,4) NOT NULL DEFAULT 0,
+  ValorDolares DECIMAL(18,2) NOT NULL DEFAULT 0,
+  Discharged TINYINT(1) NOT NULL DEFAULT 1
+);
+-- The invoice lines of a pedimento (SAT_Pedimento): the pedimento reports (invoices, values audit, export,
+-- dictamen, balances, inventory movements and balances) read them
+CREATE TABLE IF NOT EXISTS SAT_PedimentoFactura (
+  IdSATPedimentoFactura INT NOT NULL AUTO_INCREMENT PRIMARY KEY,
+  IdSATPedimento INT NOT NULL,
+  NumeroFactura VARCHAR(50) NOT NULL,
+  FechaFactura DATETIME NULL,
+  UUID VARCHAR(50) NULL,
+  IdParte INT NULL,
+  NumeroParte VARCHAR(50) NULL,
+  Descripcion VARCHAR(250) NULL,
+  Marca VARCHAR(50) NULL,
+  Modelo VARCHAR(50) NULL,
+  SubModelo VARCHAR(50) NULL,
+  NumeroSerie VARCHAR(50) NULL,
+  Proveedor VARCHAR(150) NULL,
+  IdProveedor INT NULL,
+  PaisOrigen VARCHAR(3) NULL,
+  Fraccion VARCHAR(10) NULL,
+  Cantidad DECIMAL(18,4) NOT NULL DEFAULT 0,
+  CantidadDescargada DECIMAL(18,4) NOT NULL DEFAULT 0,
+  UMC VARCHAR(10) NULL,
+  PrecioUnitario DECIMAL(18,4) NOT NULL DEFAULT 0,
+  ValorDolares DECIMAL(18,2) NOT NULL DEFAULT 0,
+  ValorAduana DECIMAL(18,2) NOT NULL DEFAULT 0,
+  PesoBruto DECIMAL(18,4) NULL,
+  PesoNeto DECIMAL(18,4) NULL
+);
+-- Changes of a material's quantity on work orders (ReportMaterialVariance)
+CREATE TABLE IF NOT EXISTS MaterialVariance (
+  IdMaterialVariance INT NOT NULL AUTO_INCREMENT PRIMARY KEY,
+  IdCompany INT NOT NULL,
+  IdPart INT NOT NULL,
+  WorkOrder VARCHAR(50) NULL,
+  Quantity DECIMAL(18,4) NOT NULL,
+  UnitOfMeasure VARCHAR(10) NULL,
+  ModifiedDate DATETIME NOT NULL
+);
+-- The actual bill of materials of a model on a sales order (MaterialStructureActualBLL; ReportMaterialStructure)
+CREATE TABLE IF NOT EXISTS MaterialStructureActual (
+  IdMaterialStructureActual INT NOT NULL AUTO_INCREMENT PRIMARY KEY,
+  IdCompany INT NOT NULL,
+  IdModel INT NOT NULL,
+  IdSalesOrder INT NULL,
+  SalesOrder VARCHAR(50) NULL,
+  SalesOrderItem VARCHAR(20) NULL,
+  IdPart INT NOT NULL,
+  Identifier VARCHAR(50) NULL,
+  RequiredQty DECIMAL(18,6) NOT NULL DEFAULT 0,
+  ScrapQty DECIMAL(18,6) NOT NULL DEFAULT 0,
+  WasteQty DECIMAL(18,6) NOT NULL DEFAULT 0,
+  UnitOfMeasure VARCHAR(10) NULL,
+  StartDate DATETIME NULL,
+  EndDate DATETIME NULL
+);
+-- Cargo orders (CargoOrderDAL) and the invoices they carry (ReporteOrdenCarga, the cargo order pages)
+CREATE TABLE IF NOT EXISTS CargoOrder (
+  IdCargoOrder INT NOT NULL AUTO_INCREMENT PRIMARY KEY,
+  IdCompany INT NOT NULL,
+  CargoOrderNumber VARCHAR(50) NOT NULL,
+  OperationType CHAR(1) NULL,
+  IdShipmentTransportType INT NOT NULL DEFAULT -1,
+  IdOfficeLocation INT NOT NULL DEFAULT -1,
+  Carrier VARCHAR(150) NULL,
+  Operator VARCHAR(100) NULL,
+  PlatesVehicle VARCHAR(20) NULL,
+  EquipmentNumber VARCHAR(50) NULL,
+  GuideNumber VARCHAR(50) NULL,
+  BillTo CHAR(1) NULL,
+  DeliverTo CHAR(1) NULL,
+  DeliverInstructions VARCHAR(500) NULL,
+  CreationDate DATETIME NULL,
+  OutDate DATETIME NULL
+);
+CREATE TABLE IF NOT EXISTS CargoOrderDetail (
+  IdCargoOrderDetail INT NOT NULL AUTO_INCREMENT PRIMARY KEY,
+  IdCargoOrder INT NOT NULL,
+  NumeroFactura VARCHAR(50) NOT NULL,
+  Bultos INT NOT NULL DEFAULT 0,
+  PesoBruto DECIMAL(18,4) NOT NULL DEFAULT 0,
+  Valor DECIMAL(18,2) NOT NULL DEFAULT 0
+);
+-- The standard bill of materials: the parts (or models) a model is made of, valid from StartDate to EndDate
+-- (MaterialStructureDAL; ReportMaterialStructure and the BOM pages)
+CREATE TABLE IF NOT EXISTS MaterialStructure (
+  IdMaterialStructure INT NOT NULL AUTO_INCREMENT PRIMARY KEY,
+  IdCompany INT NOT NULL,
+  IdPartModelParent INT NOT NULL,
+  IdPartModel INT NOT NULL,
+  Item INT NULL,
+  RequiredQty DECIMAL(18,6) NOT NULL DEFAULT 0,
+  ScrapQty DECIMAL(18,6) NOT NULL DEFAULT 0,
+  WasteQty DECIMAL(18,6) NOT NULL DEFAULT 0,
+  IdUM INT NULL,
+  StartDate DATETIME NOT NULL,
+  EndDate DATETIME NULL
+);
+-- General catalogues by domain (CatalogoDAL): units of measure, countries and the other lists (IdDominio 1: countries)
+CREATE TABLE IF NOT EXISTS Catalogo (
+  IdCatalogo INT NOT NULL AUTO_INCREMENT PRIMARY KEY,
+  IdDominio INT NOT NULL,
+  Clave VARCHAR(20) NULL,
+  Nombre VARCHAR(150) NOT NULL,
+  Name VARCHAR(150) NOT NULL,
+  Activo TINYINT(1) NOT NULL DEFAULT 1
+);
+-- Customs brokers' patents a company works with (IdEntidad: the broker) and the customs offices of each patent
+-- (clsEntidad.ConsultarPatentes / ConsultarAduanasXPatente; BalanceReport and the customs pages)
+CREATE TABLE IF NOT EXISTS GT_Patentes (
+  IdPatente INT NOT NULL AUTO_INCREMENT PRIMARY KEY,
+  IdCompany INT NOT NULL,
+  IdEntidad INT NULL,
+  Numero VARCHAR(4) NOT NULL,
+  Nombre VARCHAR(150) NULL,
+  Activo TINYINT(1) NOT NULL DEFAULT 1
+);
+CREATE TABLE IF NOT EXISTS GT_AduanasXPatente (
+  IdAduanaXPatente INT NOT NULL AUTO_INCREMENT PRIMARY KEY,
+  IdPatente INT NOT NULL,
+  Clave VARCHAR(3) NOT NULL,
+  Nombre VARCHAR(150) NULL
+);
+-- The kinds of balance report (Tipo_ReporteSaldoDAL; BalanceReport), by culture
+CREATE TABLE IF NOT EXISTS Tipo_ReporteSaldo (
+  IdTipoReporteSaldos INT NOT NULL AUTO_INCREMENT PRIMARY KEY,
+  Codigo VARCHAR(10) NOT NULL,
+  Descripcion VARCHAR(100) NOT NULL,
+  Cultura VARCHAR(10) NOT NULL
+);

@@ -9,5 +9,7 @@ namespace SupplyTrack.Objects
     {
         public int IdCode { get; set; }
         public int IdScenario { get; set; }
+        /// <summary>The clave de pedimento as the code lists show it (the reports filter by this text).</summary>
+        public string CodeView { get; set; }
     }
 }
