@@ -73,7 +73,7 @@ namespace SupplyTrack.Tests.Modules
         /// <summary>The rendered name of a control: the name itself, or the field whose name ends with $id.</summary>
         public string FullName(string id)
         {
-            if (id.Contains("$") || id.StartsWith("__")) return id;
+            if (id.StartsWith("__")) return id;
             Match m = Regex.Match(Html, "name=\"([^\"]*\\$" + Regex.Escape(id) + ")\"");
             return m.Success ? m.Groups[1].Value : id;
         }
