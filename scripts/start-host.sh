@@ -36,11 +36,21 @@ http {
   proxy_temp_path $S/tmp/proxy;
   uwsgi_temp_path $S/tmp/uwsgi;
   scgi_temp_path $S/tmp/scgi;
+  # Mono's fastcgi server now and then drops its answer to a request: when a page ends with a ThreadAbortException that
+  # ASP.NET has reset already (Response.Redirect/End, an error page), its host's ResetAbort throws and the connection
+  # goes down, at times before the answer's headers went out (nginx: "upstream sent unexpected FastCGI record: 3"),
+  # which would reach the user as a 502. The same server stands twice, so that nginx asks it once more (GET and HEAD
+  # only: a POST is never sent twice).
+  upstream mono {
+    server unix:$S/fcgi.sock max_fails=0;
+    server unix:$S/fcgi.sock max_fails=0;
+  }
   server {
     listen 127.0.0.1:$PORT;
     root $SITE;
     location / {
-      fastcgi_pass unix:$S/fcgi.sock;
+      fastcgi_pass mono;
+      fastcgi_next_upstream error timeout invalid_header;
       fastcgi_read_timeout 600s;
       fastcgi_param SCRIPT_FILENAME \$document_root\$fastcgi_script_name;
       fastcgi_param SCRIPT_NAME \$fastcgi_script_name;
