@@ -138,3 +138,150 @@ BEGIN
 END //
 
 DELIMITER ;
+
+-- Shared user controls (module 00): the box types (ShipmentTrafico* equipment lists) and a shipment's equipment by leg
+-- (the equipment grids of ShipmentTraficoPEPO, ShipmentTraficoPOPD and ShipmentTraficoEquipment), named in the culture.
+DELIMITER //
+CREATE OR REPLACE PROCEDURE ST_ConsultarTiposCaja(IN culture VARCHAR(10))
+BEGIN
+  SELECT t.IdTipoCaja, CASE WHEN culture LIKE 'en%' THEN t.Description ELSE t.Descripcion END AS Descripcion
+  FROM ST_TipoCaja t ORDER BY t.IdTipoCaja;
+END //
+
+CREATE OR REPLACE PROCEDURE GetShipmentEquipmentByLeg(IN leg CHAR(4), IN pIdShipmentTrafico INT, IN pCulture VARCHAR(10))
+BEGIN
+  SELECT se.IdShipmentEquipment, se.EquipmentNumber,
+         CASE WHEN pCulture LIKE 'en%' THEN et.Description ELSE et.Descripcion END AS EquipmentType,
+         CASE WHEN pCulture LIKE 'en%' THEN ct.Description ELSE ct.Descripcion END AS CargoType,
+         CASE WHEN pCulture LIKE 'en%' THEN bt.Description ELSE bt.Descripcion END AS BoxType,
+         se.IdEquipmentType, se.IdCargoType, se.IdBoxType
+  FROM ST_ShipmentEquipment se
+    LEFT JOIN ST_CatEquipmentType et ON et.IdCatalog = se.IdEquipmentType
+    LEFT JOIN ST_ChargeType ct ON ct.IdChargeType = se.IdCargoType
+    LEFT JOIN ST_TipoCaja bt ON bt.IdTipoCaja = se.IdBoxType
+  WHERE se.IdShipmentTrafico = pIdShipmentTrafico
+    AND ((leg = 'PEPO' AND se.IdShipmentTraficoPEPO IS NOT NULL)
+      OR (leg = 'POPD' AND se.IdShipmentTraficoPOPD IS NOT NULL)
+      OR (leg = 'EQ' AND se.IdShipmentTraficoEquipment IS NOT NULL))
+  ORDER BY se.IdShipmentEquipment;
+END //
+
+CREATE OR REPLACE PROCEDURE GetShipmentEquipmentPEPOByIdShipmentTrafico(IN IdShipmentTrafico INT, IN Culture VARCHAR(10))
+BEGIN
+  CALL GetShipmentEquipmentByLeg('PEPO', IdShipmentTrafico, Culture);
+END //
+
+CREATE OR REPLACE PROCEDURE GetShipmentEquipmentPOPDByIdShipmentTrafico(IN IdShipmentTrafico INT, IN Culture VARCHAR(10))
+BEGIN
+  CALL GetShipmentEquipmentByLeg('POPD', IdShipmentTrafico, Culture);
+END //
+
+CREATE OR REPLACE PROCEDURE GetShipmentTraficoEquipmentByIdShipmentTrafico(IN IdShipmentTrafico INT, IN Culture VARCHAR(10))
+BEGIN
+  CALL GetShipmentEquipmentByLeg('EQ', IdShipmentTrafico, Culture);
+END //
+DELIMITER ;
+
+-- The shipment's invoices (ShipmentTraficoInvoices grid, ShipmentTraficoMerchandise invoice list)
+DELIMITER //
+CREATE OR REPLACE PROCEDURE GetInvoicesXShipmentTraficoXId(IN IdShipmentTrafico INT, IN Culture VARCHAR(10), IN OperationType VARCHAR(5))
+BEGIN
+  SELECT x.IdInvoiceXShipmentTrafico, x.IdInvoice, f.NumeroFactura, x.OrderNumber, x.OrderDate
+  FROM ST_InvoiceXShipmentTrafico x JOIN Factura f ON f.IdFactura = x.IdInvoice
+  WHERE x.IdShipmentTrafico = IdShipmentTrafico
+  ORDER BY x.IdInvoiceXShipmentTrafico;
+END //
+DELIMITER ;
+
+-- The pedimentos of a port entry's package line (ShipmentTraficoPDADF: its pedimento column and dialog), through the
+-- invoice the line came with. Columns by position: 0 invoice, 1 IdPrepedimento, 2 pedimento, 3 operation type,
+-- 4 consolidated shipment, 5 payment date, 6 IdFactura, 7 customs clearance date, 8 aduana, 9 modulated, 10 pedimento id.
+DELIMITER //
+CREATE OR REPLACE PROCEDURE ObtenerPedimentosXFactura(IN IdPortEntryDetail INT)
+BEGIN
+  SELECT f.NumeroFactura AS Factura, p.IdPrepedimento, CAST(p.IdPrepedimento AS CHAR) AS Pedimento, p.TipoOperacion,
+         '' AS Remesa, p.FechaPago, f.IdFactura, p.FechaPago AS FechaDesaduanamiento, '' AS Aduana,
+         CASE WHEN p.FechaPago IS NULL THEN 'False' ELSE 'True' END AS Modulado, CAST(p.IdPrepedimento AS CHAR) AS IdPedimento
+  FROM ST_PortEntryDetail d
+    JOIN ST_InvoiceMerchandiseTrafico m ON m.IdInvoiceMerchandiseTrafico = d.IdInvoiceMerchandiseTrafico
+    JOIN ST_InvoiceXShipmentTrafico x ON x.IdInvoiceXShipmentTrafico = m.IdInvoiceXShipmentTrafico
+    JOIN Factura f ON f.IdFactura = x.IdInvoice
+    JOIN FacturaXPedimento fp ON fp.IdFactura = f.IdFactura
+    JOIN GT_Prepedimento p ON p.IdPrepedimento = fp.IdPrepedimento
+  WHERE d.IdPortEntryDetail = IdPortEntryDetail
+  ORDER BY p.IdPrepedimento;
+END //
+DELIMITER ;
+
+-- A shipment's merchandise by port entry package line (ShipmentTraficoMerchandise grids), named in the culture
+DELIMITER //
+CREATE OR REPLACE PROCEDURE GetShipmentTraficoMerchandiseByIdShipmentTrafico(IN IdShipmentTrafico INT, IN Culture VARCHAR(10))
+BEGIN
+  SELECT d.IdPortEntryDetail, e.Number AS NumeroEntrada, e.IdPortEntry, f.NumeroFactura, f.IdFactura, '' AS Proveedor,
+         CASE WHEN Culture LIKE 'en%' THEN et.Description ELSE et.Descripcion END AS TipoEquipo, se.EquipmentNumber AS NumeroEquipo,
+         d.Item AS ItemEntrada, CASE WHEN Culture LIKE 'en%' THEN COALESCE(pk.Name, pk.Nombre) ELSE pk.Nombre END AS TipoBulto,
+         d.Quantity AS BultosRecibidos, s.StorehouseName AS Ubicacion, d.GrossWeightKg AS PesoKg, d.GrossWeightLb AS PesoLb,
+         d.Brand AS Marca, d.HazMat, d.DamagedMaterial, d.HazMatComments, d.DamagedMaterialComments, e.ArrivalDate,
+         e.MaterialQtyDiscr, e.MaterialDescription, e.Reference, e.GeneralComments, e.IdReceivedBy AS CreatedBy,
+         (SELECT COUNT(*) FROM ST_PortEntryDetail d2 WHERE d2.IdPortEntry = e.IdPortEntry) AS NumDetalles
+  FROM ST_PortEntry e
+    JOIN ST_PortEntryDetail d ON d.IdPortEntry = e.IdPortEntry
+    LEFT JOIN ST_InvoiceMerchandiseTrafico m ON m.IdInvoiceMerchandiseTrafico = d.IdInvoiceMerchandiseTrafico
+    LEFT JOIN ST_InvoiceXShipmentTrafico x ON x.IdInvoiceXShipmentTrafico = m.IdInvoiceXShipmentTrafico
+    LEFT JOIN Factura f ON f.IdFactura = x.IdInvoice
+    LEFT JOIN ST_ShipmentEquipment se ON se.IdShipmentEquipment = COALESCE(d.IdShipmentEquipment, m.IdShipmentEquipment)
+    LEFT JOIN ST_CatEquipmentType et ON et.IdCatalog = se.IdEquipmentType
+    LEFT JOIN GT_CATALOGOS pk ON pk.IdCatalogo = d.IdPackingType
+    LEFT JOIN ST_Storehouse s ON s.IdStorehouse = d.IdStoreLocation
+  WHERE e.IdShipmentTrafico = IdShipmentTrafico
+  ORDER BY f.NumeroFactura, d.Item;
+END //
+DELIMITER ;
+
+-- A shipment's legs as the dashboard's card shows them (TarjetaTrafico, ShipmentTraficoBLL.GetInfoTramosTrafico): 17 result
+-- sets in the order the card reads them: 0 the shipment, 1 ship from, 2 its address, 3 the purchase orders, 4 the PEPO
+-- leg, 5 its equipment, 6 the port of origin, 7 the POPD leg, 8 its equipment, 9 the clearance leg, 10 its pedimentos,
+-- 11 its events, 12 (none), 13 the lines sent to the final destination, 14 the modulations, 15 the final destination,
+-- 16 the suppliers. QUERY is ALL.
+DELIMITER //
+CREATE OR REPLACE PROCEDURE ST_GetInfoTramosTrafico(IN IDSHIPMENTTRAFICO INT, IN CULTURE VARCHAR(10), IN QUERY VARCHAR(10))
+BEGIN
+  SELECT s.IdShipmentTrafico, s.TrackingNumber, s.Status, s.OperationType FROM ST_ShipmentTrafico s WHERE s.IdShipmentTrafico = IDSHIPMENTTRAFICO;
+  SELECT e.RazonSocial AS ShipFrom FROM ST_ShipmentTrafico s JOIN GT_ENTIDADES e ON e.IdEntidad = s.IdShipmentOf
+    WHERE s.IdShipmentTrafico = IDSHIPMENTTRAFICO;
+  SELECT CONCAT_WS(', ', e.Dir1, e.Dir2) AS UbicacionGeo FROM ST_ShipmentTrafico s JOIN GT_ENTIDADES e ON e.IdEntidad = s.IdShipmentOf
+    WHERE s.IdShipmentTrafico = IDSHIPMENTTRAFICO;
+  SELECT x.OrderNumber FROM ST_InvoiceXShipmentTrafico x WHERE x.IdShipmentTrafico = IDSHIPMENTTRAFICO AND x.OrderNumber IS NOT NULL;
+  SELECT p.ShipmentDate AS FECHAEMBARQUE, p.BLMasterGuide AS GUIA, p.BLHouseGuide AS GUIAHOUSE,
+         COALESCE(c.RazonSocial, p.CarrierName) AS PEPOSENTIDAD
+    FROM ST_ShipmentTraficoPEPO p LEFT JOIN GT_ENTIDADES c ON c.IdEntidad = p.IdCarrier WHERE p.IdShipmentTrafico = IDSHIPMENTTRAFICO;
+  SELECT se.EquipmentNumber AS EquipmentNumberPEPOS FROM ST_ShipmentEquipment se
+    WHERE se.IdShipmentTrafico = IDSHIPMENTTRAFICO AND se.IdShipmentTraficoPEPO IS NOT NULL;
+  SELECT '' AS UbiGeoPOS FROM ST_ShipmentTraficoPEPO p WHERE p.IdShipmentTrafico = IDSHIPMENTTRAFICO AND p.IdOriginPort IS NOT NULL;
+  SELECT p.ETA, p.DateArrivalPort AS FECHAARRIBO, p.Linea1 AS LINEATRASPORTE FROM ST_ShipmentTraficoPOPD p
+    WHERE p.IdShipmentTrafico = IDSHIPMENTTRAFICO;
+  SELECT se.EquipmentNumber AS EquipmentNumberPOSPDA FROM ST_ShipmentEquipment se
+    WHERE se.IdShipmentTrafico = IDSHIPMENTTRAFICO AND se.IdShipmentTraficoPOPD IS NOT NULL;
+  SELECT e.ArrivalDate AS FECHADFI, c.RazonSocial AS PDAENTIDAD, '' AS UbiGeO, '' AS UbiGeoPDA
+    FROM ST_PortEntry e LEFT JOIN GT_ENTIDADES c ON c.IdEntidad = e.IdCompany WHERE e.IdShipmentTrafico = IDSHIPMENTTRAFICO;
+  SELECT DISTINCT p.IdPrepedimento, CAST(p.IdPrepedimento AS CHAR) AS NumeroPedimento, p.TipoOperacion
+    FROM ST_InvoiceXShipmentTrafico x JOIN FacturaXPedimento fp ON fp.IdFactura = x.IdInvoice
+      JOIN GT_Prepedimento p ON p.IdPrepedimento = fp.IdPrepedimento
+    WHERE x.IdShipmentTrafico = IDSHIPMENTTRAFICO;
+  SELECT d.DispatchAppointment AS CITADESPACHO, d.DeconsolidationDate AS DESCONSOLIDACION,
+         (SELECT MAX(a.CreatedDate) FROM ST_AuditXDocumentType a WHERE a.IdShipmentTrafico = d.IdShipmentTrafico) AS DOCCOMPLETOS,
+         (SELECT MIN(e.ArrivalDate) FROM ST_PortEntry e WHERE e.IdShipmentTrafico = d.IdShipmentTrafico) AS LLEGADAMERCANCIA,
+         NULL AS PEDIMENTOPAGADO, d.PrevioDate AS PREVIO, d.WarehouseDate AS RECINTOFISCALIZADO, NULL AS REMESACONCLUIDA,
+         d.BLDate AS REVALIDACIONBL, d.ApplicationDateAdvance AS SOLICITUDANTICIPO, d.ApplicationDatePrevio AS SOLICITUDPREVIO
+    FROM ST_ShipmentTraficoPDADespacho d WHERE d.IdShipmentTrafico = IDSHIPMENTTRAFICO;
+  SELECT 1 AS Nothing FROM DUAL WHERE 1 = 0;
+  SELECT c.CargoOrderNumber AS ORDEN, p.IdCargoOrder, c.OperationType, NULL AS ETA, p.ReceiptDate AS FECHARECIBO, p.ReceivedBy,
+         c.GuideNumber AS GUIA, c.EquipmentNumber AS NOEQUIPO, '' AS TEQUIPO
+    FROM ST_ShipmentTraficoPDADF p JOIN CargoOrder c ON c.IdCargoOrder = p.IdCargoOrder WHERE p.IdShipmentTrafico = IDSHIPMENTTRAFICO;
+  SELECT NULL AS FechaModulacion FROM DUAL WHERE 1 = 0;
+  SELECT DISTINCT p.ReceivedBy AS ENTIDAD, '' AS UbiGeO FROM ST_ShipmentTraficoPDADF p
+    WHERE p.IdShipmentTrafico = IDSHIPMENTTRAFICO AND p.ReceiptDate IS NOT NULL;
+  SELECT e.RazonSocial AS ShipmentOf FROM ST_ShipmentTrafico s JOIN GT_ENTIDADES e ON e.IdEntidad = s.IdShipmentOf
+    WHERE s.IdShipmentTrafico = IDSHIPMENTTRAFICO;
+END //
+DELIMITER ;

@@ -811,3 +811,292 @@ CREATE TABLE IF NOT EXISTS GT_ActionLog (
   IdDocument INT NULL,
   Fecha DATETIME NOT NULL
 );
+
+-- Shared user controls (module 00): the port entry's package lines (PortEntryDetail, the trafic controls), the
+-- storehouses of a location, the causes and dynamic actors of an exception (ExceptionUpdate), the milestone
+-- configuration (MilestoneConfig_Hierarchy), a shipment's legs and equipment (ShipmentTrafico* controls, TarjetaTrafico).
+CREATE TABLE IF NOT EXISTS ST_PortEntry (
+  IdPortEntry INT AUTO_INCREMENT PRIMARY KEY,
+  IdCompany INT NULL,
+  IdShipmentTrafico INT NULL,
+  Number VARCHAR(50) NULL,
+  Reference VARCHAR(100) NULL,
+  ArrivalDate DATETIME NULL,
+  IdReceivedBy VARCHAR(50) NULL,
+  MaterialDescription VARCHAR(500) NULL,
+  MaterialQtyDiscr VARCHAR(5) NULL,
+  GeneralComments VARCHAR(1000) NULL,
+  CreationDate DATETIME NOT NULL DEFAULT CURRENT_TIMESTAMP,
+  ModifiedDate DATETIME NULL
+);
+CREATE TABLE IF NOT EXISTS ST_PortEntryDetail (
+  IdPortEntryDetail INT AUTO_INCREMENT PRIMARY KEY,
+  IdPortEntry INT NOT NULL,
+  Item INT NOT NULL DEFAULT 1,
+  OriginalItem INT NOT NULL DEFAULT 1,
+  IdPackingType INT NULL,               -- GT_CATALOGOS domain 27 (packing types)
+  Quantity INT NOT NULL DEFAULT 0,
+  IdStoreLocation INT NULL,             -- ST_Storehouse
+  GrossWeightKg DECIMAL(18,4) NULL,
+  GrossWeightLb DECIMAL(18,4) NULL,
+  Brand VARCHAR(200) NULL,
+  DamagedMaterial TINYINT(1) NOT NULL DEFAULT 0,
+  DamagedMaterialComments VARCHAR(500) NULL,
+  HazMat TINYINT(1) NOT NULL DEFAULT 0,
+  HazMatComments VARCHAR(500) NULL,
+  Divided TINYINT(1) NOT NULL DEFAULT 0,
+  IdInvoiceMerchandiseTrafico INT NULL,
+  IdShipmentEquipment INT NULL,
+  ShipmentsNumber INT NULL,
+  Transfer TINYINT(1) NULL,
+  CreationDate DATETIME NOT NULL DEFAULT CURRENT_TIMESTAMP,
+  ModifiedDate DATETIME NULL
+);
+CREATE TABLE IF NOT EXISTS ST_Storehouse (
+  IdStorehouse INT AUTO_INCREMENT PRIMARY KEY,
+  IdLocation INT NOT NULL,              -- GT_UBICACIONES
+  StorehouseName VARCHAR(100) NOT NULL,
+  IdStatusWMS INT NULL,
+  IsDefault TINYINT(1) NOT NULL DEFAULT 0,
+  Active TINYINT(1) NOT NULL DEFAULT 1
+);
+CREATE TABLE IF NOT EXISTS ST_Causa (
+  IdCausa INT AUTO_INCREMENT PRIMARY KEY,
+  IdDocumentType INT NOT NULL,          -- ST_DocumentType
+  Nombre VARCHAR(200) NOT NULL,
+  Name VARCHAR(200) NOT NULL,
+  IdCriterioEvaluacion INT NULL,
+  IsDefault TINYINT(1) NOT NULL DEFAULT 0,
+  Activo TINYINT(1) NOT NULL DEFAULT 1
+);
+CREATE TABLE IF NOT EXISTS ST_DynamicActors (
+  IdDynamicActor INT PRIMARY KEY,
+  Code VARCHAR(50) NOT NULL,
+  DisplayName VARCHAR(100) NOT NULL,    -- es
+  DisplayNameEn VARCHAR(100) NOT NULL,
+  Description VARCHAR(200) NULL,
+  IsDynamicRecipient TINYINT(1) NOT NULL DEFAULT 0
+);
+CREATE TABLE IF NOT EXISTS ST_DynamicActorsXDocumentType (
+  IdDynamicActor INT NOT NULL,
+  IdDocumentType INT NOT NULL,          -- DocumentGeneralType
+  IsDefault TINYINT(1) NOT NULL DEFAULT 0,
+  PRIMARY KEY (IdDynamicActor, IdDocumentType)
+);
+CREATE TABLE IF NOT EXISTS ST_MilestoneStatus (
+  IdMilestoneStatus INT PRIMARY KEY,
+  StatusCode VARCHAR(50) NOT NULL,      -- es
+  StatusCodeEn VARCHAR(50) NOT NULL
+);
+CREATE TABLE IF NOT EXISTS ST_MilestoneConfig (
+  IdMilestoneConfig INT AUTO_INCREMENT PRIMARY KEY,
+  IdCompany INT NOT NULL,
+  IdSupplierCustomer INT NULL,          -- GT_ENTIDADES: a configuration customised for a supplier/customer
+  IdMilestoneConfigCustom INT NULL,
+  Code VARCHAR(50) NOT NULL,
+  Descripcion VARCHAR(200) NULL,
+  Description VARCHAR(200) NULL,
+  IdMilestoneStatus INT NULL,
+  IdBusinessEvent INT NULL,
+  IdDocumentType INT NULL,
+  Consecutive INT NOT NULL DEFAULT 0,
+  IsBase TINYINT(1) NOT NULL DEFAULT 1,
+  Exception TINYINT(1) NOT NULL DEFAULT 0,
+  Enabled TINYINT(1) NOT NULL DEFAULT 1,
+  Inbound TINYINT(1) NOT NULL DEFAULT 1,
+  Active TINYINT(1) NOT NULL DEFAULT 1,
+  ReminderIntervalHours INT NULL,
+  ModifiedDate DATETIME NULL
+);
+CREATE TABLE IF NOT EXISTS ST_FreightType (
+  IdFreightType INT PRIMARY KEY,
+  Descripcion VARCHAR(100) NOT NULL,
+  Description VARCHAR(100) NOT NULL
+);
+CREATE TABLE IF NOT EXISTS ST_ChargeType (
+  IdChargeType INT PRIMARY KEY,
+  Code VARCHAR(20) NOT NULL,
+  Descripcion VARCHAR(100) NOT NULL,
+  Description VARCHAR(100) NOT NULL
+);
+CREATE TABLE IF NOT EXISTS ST_TipoCaja (
+  IdTipoCaja INT PRIMARY KEY,
+  Descripcion VARCHAR(100) NOT NULL,
+  Description VARCHAR(100) NOT NULL
+);
+CREATE TABLE IF NOT EXISTS ST_CatEquipmentType (
+  IdCatalog INT PRIMARY KEY,
+  Code VARCHAR(20) NOT NULL,
+  Descripcion VARCHAR(100) NOT NULL,
+  Description VARCHAR(100) NOT NULL
+);
+-- A shipment's legs: shipping point to port of origin (PEPO), port of origin to port of destination (POPD), the
+-- equipment from the port of destination on (Equipment), clearance dispatch dates (PDADespacho), clearance to final
+-- destination (PDADF); each equipment (container, box) belongs to one leg.
+CREATE TABLE IF NOT EXISTS ST_ShipmentTraficoPEPO (
+  IdShipmentTraficoPEPO INT AUTO_INCREMENT PRIMARY KEY,
+  IdShipmentTrafico INT NOT NULL,
+  IdCarrier INT NULL,                   -- GT_ENTIDADES
+  CarrierName VARCHAR(200) NULL,
+  BLMasterGuide VARCHAR(50) NULL,
+  BLHouseGuide VARCHAR(50) NULL,
+  IdFreightPaidTo INT NULL,
+  AmountFreight DECIMAL(18,4) NULL,
+  IdCurrency INT NULL,                  -- CatCurrency
+  IdFreightType INT NULL,               -- ST_FreightType
+  Bulks INT NULL,
+  GenericDescription VARCHAR(500) NULL,
+  IdShippingPoint INT NULL,
+  ShipmentDate DATETIME NULL,
+  IdShipmentTransportType INT NULL,     -- ST_ShipmentTransportType
+  IdOriginPort INT NULL,
+  Linea1 VARCHAR(100) NULL,
+  Linea2 VARCHAR(100) NULL,
+  ArrivalPOSDate DATETIME NULL,
+  IdShipperReferences INT NULL,
+  CreationDate DATETIME NOT NULL DEFAULT CURRENT_TIMESTAMP,
+  ModifiedDate DATETIME NULL
+);
+CREATE TABLE IF NOT EXISTS ST_ShipmentTraficoPOPD (
+  IdShipmentTraficoPOPD INT AUTO_INCREMENT PRIMARY KEY,
+  IdShipmentTrafico INT NOT NULL,
+  IdDestinationPort INT NULL,
+  ETA DATETIME NULL,
+  DateArrivalPort DATETIME NULL,
+  ETAPreAlert DATETIME NULL,
+  DepartureDate DATETIME NULL,
+  IdShipmentTransportType INT NULL,
+  Transhipment TINYINT(1) NOT NULL DEFAULT 0,
+  Transbordo TINYINT(1) NOT NULL DEFAULT 0,
+  Linea1 VARCHAR(100) NULL,
+  Linea2 VARCHAR(100) NULL,
+  CreationDate DATETIME NOT NULL DEFAULT CURRENT_TIMESTAMP,
+  ModifiedDate DATETIME NULL
+);
+CREATE TABLE IF NOT EXISTS ST_ShipmentTraficoEquipment (
+  IdShipmentTraficoEquipment INT AUTO_INCREMENT PRIMARY KEY,
+  IdShipmentTrafico INT NOT NULL,
+  Transbordo TINYINT(1) NOT NULL DEFAULT 0,
+  CreationDate DATETIME NOT NULL DEFAULT CURRENT_TIMESTAMP,
+  ModifiedDate DATETIME NULL
+);
+CREATE TABLE IF NOT EXISTS ST_ShipmentEquipment (
+  IdShipmentEquipment INT AUTO_INCREMENT PRIMARY KEY,
+  IdShipmentTrafico INT NOT NULL,
+  IdShipmentTraficoPEPO INT NULL,
+  IdShipmentTraficoPOPD INT NULL,
+  IdShipmentTraficoEquipment INT NULL,
+  EquipmentNumber VARCHAR(50) NOT NULL,
+  IdEquipmentType INT NULL,             -- ST_CatEquipmentType
+  IdCargoType INT NULL,                 -- ST_ChargeType
+  IdBoxType INT NULL,                   -- ST_TipoCaja
+  CreationDate DATETIME NOT NULL DEFAULT CURRENT_TIMESTAMP,
+  ModifiedDate DATETIME NULL
+);
+CREATE TABLE IF NOT EXISTS ST_ShipmentTraficoPDADespacho (
+  IdShipmentTraficoPDADespacho INT AUTO_INCREMENT PRIMARY KEY,
+  IdShipmentTrafico INT NOT NULL,
+  BLDate DATETIME NULL,
+  ApplicationDatePrevio DATETIME NULL,
+  PrevioDate DATETIME NULL,
+  ApplicationDateAdvance DATETIME NULL,
+  WarehouseDate DATETIME NULL,
+  DeconsolidationDate DATETIME NULL,
+  DispatchAppointment DATETIME NULL,
+  FileGLOSA DATETIME NULL,
+  TransportRequirement DATETIME NULL,
+  CreationDate DATETIME NOT NULL DEFAULT CURRENT_TIMESTAMP,
+  ModifiedDate DATETIME NULL
+);
+CREATE TABLE IF NOT EXISTS ST_InvoiceXShipmentTrafico (
+  IdInvoiceXShipmentTrafico INT AUTO_INCREMENT PRIMARY KEY,
+  IdShipmentTrafico INT NOT NULL,
+  IdInvoice INT NOT NULL,               -- Factura
+  OrderNumber VARCHAR(200) NULL,        -- the invoice's purchase orders, comma separated
+  OrderDate VARCHAR(200) NULL,
+  CreationDate DATETIME NOT NULL DEFAULT CURRENT_TIMESTAMP
+);
+CREATE TABLE IF NOT EXISTS ST_AuditXDocumentType (
+  IdAuditXDocumentType INT AUTO_INCREMENT PRIMARY KEY,
+  IdShipmentTrafico INT NOT NULL,
+  IdDocumentType INT NULL,              -- ST_DocumentType: the document whose audit completed the shipment's file
+  Login VARCHAR(50) NULL,
+  CreatedDate DATETIME NOT NULL
+);
+CREATE TABLE IF NOT EXISTS ST_AttachedFile (
+  IdAttachedFile INT AUTO_INCREMENT PRIMARY KEY,
+  DocumentType VARCHAR(10) NOT NULL,    -- document code: TRA shipment, PED port entry, CAT catalogue, ...
+  DocumentID INT NOT NULL,
+  IdAttachmentType INT NULL,
+  FileName VARCHAR(260) NOT NULL,
+  FileGUID VARCHAR(50) NULL,
+  Description VARCHAR(500) NULL,
+  eDocument VARCHAR(50) NULL,           -- VUCEM digitalisation number
+  eDocumentDate DATETIME NULL,
+  DigitalizationDate DATETIME NULL,
+  Active TINYINT(1) NOT NULL DEFAULT 1,
+  CreationDate DATETIME NOT NULL DEFAULT CURRENT_TIMESTAMP
+);
+CREATE TABLE IF NOT EXISTS ST_ShipmentTraficoPDADF (
+  IdShipmentTraficoPDADF INT AUTO_INCREMENT PRIMARY KEY,
+  IdShipmentTrafico INT NOT NULL,
+  IdPortEntryDetail INT NOT NULL,       -- ST_PortEntryDetail: the package line sent to the final destination
+  IdCargoOrder INT NULL,                -- CargoOrder
+  IdCargoOrderDetail INT NULL,
+  QuantityBundlesScanned INT NULL,
+  ReceiptDate DATETIME NULL,
+  ReceivedBy VARCHAR(100) NULL,
+  EIRNumber VARCHAR(50) NULL,
+  EIRDate DATETIME NULL,
+  SpecialInstructions VARCHAR(1000) NULL,
+  CreationDate DATETIME NOT NULL DEFAULT CURRENT_TIMESTAMP,
+  ModifiedDate DATETIME NULL
+);
+CREATE TABLE IF NOT EXISTS ST_InvoiceMerchandiseTrafico (
+  IdInvoiceMerchandiseTrafico INT AUTO_INCREMENT PRIMARY KEY,
+  IdShipmentTrafico INT NOT NULL,
+  IdInvoiceXShipmentTrafico INT NOT NULL, -- ST_InvoiceXShipmentTrafico: the invoice whose merchandise arrived
+  IdShipmentEquipment INT NULL,           -- ST_ShipmentEquipment: the equipment it came in
+  CreationDate DATETIME NOT NULL DEFAULT CURRENT_TIMESTAMP
+);
+CREATE TABLE IF NOT EXISTS FacturaDetalle (
+  IdDetalleFactura INT AUTO_INCREMENT PRIMARY KEY,
+  IdFactura INT NOT NULL,               -- Factura
+  Item INT NOT NULL,
+  IdParte INT NULL,
+  CantidadUMC DECIMAL(18,4) NOT NULL DEFAULT 0,
+  Bulks INT NOT NULL DEFAULT 0,
+  TotalWeight DECIMAL(18,4) NOT NULL DEFAULT 0,
+  IdPackageType INT NULL                -- GT_CATALOGOS domain 27
+);
+CREATE TABLE IF NOT EXISTS ST_AttachmentType (
+  IdAttachmentType INT PRIMARY KEY,
+  TypeKey VARCHAR(50) NOT NULL,         -- the kind of file: PortEntry, Image, ...
+  DisplayName VARCHAR(100) NOT NULL,    -- es
+  DisplayNameEn VARCHAR(100) NOT NULL,
+  MaximumCount INT NOT NULL DEFAULT 0
+);
+CREATE TABLE IF NOT EXISTS ST_AttachmentTypeXDocument (
+  IdAttachmentType INT NOT NULL,
+  DocCode VARCHAR(10) NOT NULL,         -- document code: POE port entry, TRA shipment, ...
+  IdCompany INT NULL,                   -- NULL: every company
+  Mandatory TINYINT(1) NOT NULL DEFAULT 0,
+  NotificationDefault TINYINT(1) NOT NULL DEFAULT 0,
+  PRIMARY KEY (IdAttachmentType, DocCode)
+);
+-- DODAs (customs transit notices, module 04): the columns the DODAModulated business event reads
+CREATE TABLE IF NOT EXISTS ST_DODA (
+  IdDoda INT AUTO_INCREMENT PRIMARY KEY,
+  IdCompany INT NOT NULL,
+  IntegrationNumber VARCHAR(50) NULL,
+  TransactionNumber VARCHAR(50) NULL,
+  OperationType INT NOT NULL DEFAULT 1,
+  NumeroPedimento VARCHAR(50) NULL,
+  IdStatusML INT NOT NULL DEFAULT 0,
+  Active TINYINT(1) NOT NULL DEFAULT 1,
+  FechaModulacion DATETIME NULL,
+  CreatedBy VARCHAR(50) NULL,
+  CreatedDateML DATETIME NOT NULL DEFAULT CURRENT_TIMESTAMP
+);
+-- The company's default for a port entry's quantity discrepancy (Y/N): SettingsDAL.SelectDiscrepancia
+ALTER TABLE Settings ADD COLUMN IF NOT EXISTS Discrepancia CHAR(1) NULL;

@@ -16,6 +16,7 @@ namespace SupplyTrack.DAL
         /// </summary>
         public ListDocumentDAL()
         {
+            selectObjectString = "SelectObjectListDocument";
         }
         #endregion
 

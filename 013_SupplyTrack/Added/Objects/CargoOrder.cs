@@ -23,6 +23,9 @@ namespace SupplyTrack.Objects
         /// CargoOrderBLL.UpdateReceiptDateCarrierOutDate saves them).</summary>
         public DateTime? ReceiptDate { get; set; }
         public DateTime? CarrierOutDate { get; set; }
+        /// <summary>Whether the cargo order's receipt and carrier-out dates may still be edited (ShipmentTraficoPDADF's
+        /// cargo-order grid shows its edit button when set).</summary>
+        public bool Editable { get; set; }
         public int DFCiudad { get; set; }
         public string DFCodigoPostal { get; set; }
         public string DFDireccion { get; set; }

@@ -1,0 +1,50 @@
+<%-- The shipment's equipment from the port of destination on (SupplyTrack.WEB.Controls.ShipmentTraficoEquipment) on Pag_Shipment: transhipment and the equipment list (grdEquipment) --%>
+<%@ Control Language="C#" AutoEventWireup="true" Inherits="SupplyTrack.WEB.Controls.ShipmentTraficoEquipment" %>
+<%@ Register TagPrefix="uc" TagName="SupplyTrackAutocompleteAdd" Src="~/WEB/UserControls/SupplyTrackAutocompleteAdd.ascx" %>
+<%@ Register TagPrefix="uc" TagName="VisorImagenes" Src="~/WEB/UserControls/VisorImagenes.ascx" %>
+<%@ Register TagPrefix="dramwind" Namespace="DrameTec.Window" Assembly="DrameTec" %>
+<asp:UpdatePanel ID="updEquipment" runat="server" UpdateMode="Conditional"><ContentTemplate>
+    <asp:HiddenField ID="hdnIdSTE" runat="server" />
+    <asp:HiddenField ID="hdnAltura" runat="server" Value="115" />
+    <table><tr id="trTransbordoEquipment" runat="server"><td></td></tr></table>
+    <asp:Label ID="lblTransbordo" runat="server" />
+    <asp:RadioButtonList ID="rblTransbordoEquipment" runat="server" RepeatDirection="Horizontal" AutoPostBack="true" OnSelectedIndexChanged="rblTransbordoEquipment_OnSelectedIndexChanged"><asp:ListItem Value="Y" /><asp:ListItem Value="N" Selected="True" /></asp:RadioButtonList>
+    <table id="tblEquipment" runat="server"><tr><td></td></tr></table>
+    <asp:Label ID="lblCargoType" runat="server" />
+    <asp:DropDownList ID="ddlCargoType" runat="server" />
+    <asp:Label ID="lblEquipmentType" runat="server" />
+    <uc:SupplyTrackAutocompleteAdd ID="txtEquipmentType" runat="server" OnSelect="ddlEquipmentType_OnSelectedIndexChanged" />
+    <asp:Label ID="lblEquipmentNumber" runat="server" />
+    <asp:TextBox ID="txtEquipmentNumber" runat="server" />
+    <asp:RequiredFieldValidator ID="rfvTxtEquipmentNumber" runat="server" ValidationGroup="Equipment" ControlToValidate="txtEquipmentNumber" Text="*" />
+    <asp:Label ID="lblBoxType" runat="server" />
+    <asp:DropDownList ID="ddlBoxType" runat="server" />
+    <asp:Label ID="lblErrorEquipment" runat="server" />
+    <table><tr id="trImageViewerE" runat="server"><td></td></tr></table>
+</ContentTemplate></asp:UpdatePanel>
+<asp:UpdatePanel ID="updVisorEquipment" runat="server" UpdateMode="Conditional"><ContentTemplate>
+    <asp:PlaceHolder ID="PlaceHolderEquipment" runat="server" />
+    <uc:VisorImagenes ID="ImageViewerEquipment" runat="server" />
+    <input type="button" id="btnImage" runat="server" />
+    <table id="tblApplyEquip" runat="server"><tr><td></td></tr></table>
+    <asp:Button ID="btnApplyEquipment" runat="server" ValidationGroup="Equipment" OnClick="btnApplyEquipment_OnClick" />
+    <div id="br1E" runat="server"></div>
+</ContentTemplate></asp:UpdatePanel>
+<asp:UpdatePanel ID="UpdatePanel1" runat="server" UpdateMode="Conditional"><ContentTemplate>
+    <asp:GridView ID="grdEquipment" runat="server" AutoGenerateColumns="false" DataKeyNames="IdShipmentEquipment" OnRowDeleting="grdEquipment_RowDeleting" OnRowCommand="grdEquipment_RowCommand" OnRowDataBound="grdEquipment_RowDataBound">
+        <Columns>
+            <asp:ButtonField CommandName="Select" Text="&raquo;" />
+            <asp:TemplateField><ItemTemplate><asp:Button ID="btnDeleteEquipment" runat="server" CommandName="ParaEliminar" CommandArgument='<%# Eval("IdShipmentEquipment") %>' OnClick="btnDeleteEquipment_Click" CausesValidation="false" /></ItemTemplate></asp:TemplateField>
+            <asp:BoundField DataField="EquipmentNumber" />
+            <asp:BoundField DataField="EquipmentType" />
+            <asp:BoundField DataField="CargoType" />
+            <asp:BoundField DataField="BoxType" />
+        </Columns>
+    </asp:GridView>
+</ContentTemplate></asp:UpdatePanel>
+<asp:UpdatePanel ID="UpdConfirmaEliminacion" runat="server" UpdateMode="Conditional"><ContentTemplate>
+    <dramwind:Dialog ID="dlgConfirmarEliminar" runat="server">
+        <asp:Button ID="btnCancel" runat="server" OnClick="btnCancel_Click" />
+        <asp:Button ID="btnContinue" runat="server" OnClick="btnContinue_Click" />
+    </dramwind:Dialog>
+</ContentTemplate></asp:UpdatePanel>

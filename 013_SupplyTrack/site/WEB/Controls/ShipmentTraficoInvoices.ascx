@@ -1,0 +1,39 @@
+<%-- The shipment's invoices and orders (SupplyTrack.WEB.Controls.ShipmentTraficoInvoices) on Pag_Shipment --%>
+<%@ Control Language="C#" AutoEventWireup="true" Inherits="SupplyTrack.WEB.Controls.ShipmentTraficoInvoices" %>
+<%@ Register TagPrefix="dramflyo" Namespace="DrameTec.Flyout2" Assembly="DrameTec" %>
+<asp:UpdatePanel ID="updInvoices" runat="server" UpdateMode="Conditional"><ContentTemplate>
+    <table id="tblSearchInvoices" runat="server"><tr><td></td></tr></table>
+    <asp:Label ID="lblSearchInvioceFormat" runat="server" />
+    <asp:HiddenField ID="hdnOperationType" runat="server" />
+    <asp:HiddenField ID="hdnIDShipmentTrafico" runat="server" />
+    <asp:HiddenField ID="hdnCliente" runat="server" />
+    <asp:HiddenField ID="hdnProveedor" runat="server" />
+    <asp:HiddenField ID="hdnTipoOperacion" runat="server" />
+    <asp:TextBox ID="txtSearchInvoicesAutoComplete" runat="server" />
+    <asp:HiddenField ID="hdfIdFacturaAutoComplete" runat="server" />
+    <asp:Button ID="btnSelectInvoice" runat="server" OnClick="btnAddInvoice_OnClick" />
+</ContentTemplate></asp:UpdatePanel>
+<asp:UpdatePanel ID="updMje" runat="server" UpdateMode="Conditional"><ContentTemplate>
+    <asp:Label ID="lblMessagesInvoiceData" runat="server" />
+</ContentTemplate></asp:UpdatePanel>
+<asp:UpdatePanel ID="updInvoice" runat="server" UpdateMode="Conditional"><ContentTemplate>
+    <asp:GridView ID="grdFacturas" runat="server" AutoGenerateColumns="false" DataKeyNames="IdInvoiceXShipmentTrafico" AllowPaging="true" PageSize="20" OnPageIndexChanging="grdFacturas_PageIndexChanging" OnRowDeleting="grdFacturas_RowDeleting" OnRowEditing="grdFacturas_RowEditing" OnRowCancelingEdit="grdFacturas_RowCCancelingEdit" OnRowUpdating="grdFacturas_RowUpdating" OnRowDataBound="grdFacturas_RowDataBound">
+        <Columns>
+            <asp:TemplateField><ItemTemplate><%# Eval("NumeroFactura") %><asp:Button ID="grid_link" runat="server" Visible="false" CausesValidation="false" /></ItemTemplate></asp:TemplateField>
+            <asp:TemplateField>
+                <ItemTemplate><asp:TextBox ID="txtOrderNumber" runat="server" ReadOnly="true" Text='<%# Eval("OrderNumber") %>' /><asp:Button ID="btnOrderNumber" runat="server" CausesValidation="false" OnClientClick="return false;" /></ItemTemplate>
+                <EditItemTemplate><asp:TextBox ID="txtOrderNumberEdit" runat="server" Text='<%# Eval("OrderNumber") %>' /></EditItemTemplate>
+            </asp:TemplateField>
+            <asp:TemplateField>
+                <ItemTemplate><asp:TextBox ID="txtOrderDate" runat="server" ReadOnly="true" Text='<%# Eval("OrderDate") %>' /><asp:Button ID="btnOrderDate" runat="server" CausesValidation="false" OnClientClick="return false;" /></ItemTemplate>
+                <EditItemTemplate><asp:TextBox ID="txtOrderDateEdit" runat="server" Text='<%# Eval("OrderDate") %>' /></EditItemTemplate>
+            </asp:TemplateField>
+            <asp:TemplateField>
+                <ItemTemplate><asp:Button ID="btnEdit" runat="server" CommandName="Edit" CausesValidation="false" /><asp:Button ID="btnDelete" runat="server" CommandName="Delete" CausesValidation="false" /></ItemTemplate>
+                <EditItemTemplate><asp:Button ID="btnUpdate" runat="server" CommandName="Update" /><asp:Button ID="btnCancel" runat="server" CommandName="Cancel" CausesValidation="false" /></EditItemTemplate>
+            </asp:TemplateField>
+        </Columns>
+    </asp:GridView>
+    <dramflyo:Flyout ID="flyOrderNumber" runat="server" />
+    <dramflyo:Flyout ID="flyOrderDate" runat="server" />
+</ContentTemplate></asp:UpdatePanel>

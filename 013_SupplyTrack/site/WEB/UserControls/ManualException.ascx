@@ -1,0 +1,8 @@
+<%-- The exception button of a document (SupplyTrack.WEB.UserControls.ManualException): its click opens the page's exception window --%>
+<%@ Control Language="C#" AutoEventWireup="true" Inherits="SupplyTrack.WEB.UserControls.ManualException" %>
+<div id="divException" runat="server">
+    <asp:UpdatePanel ID="UpdatePanelCritical" runat="server" UpdateMode="Conditional"><ContentTemplate>
+        <asp:LinkButton ID="btnCritical" runat="server"><asp:Button ID="btnException" runat="server" UseSubmitBehavior="false" OnClientClick="return false;" /></asp:LinkButton>
+        <span id="TextLabel" runat="server"></span>
+    </ContentTemplate></asp:UpdatePanel>
+</div>
