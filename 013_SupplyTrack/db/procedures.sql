@@ -137,6 +137,694 @@ BEGIN
   INSERT INTO GT_ActionLog (Login, IdAction, Description, IdDocument, Fecha) VALUES (login, idAction, description, idDocument, NOW());
 END //
 
+-- The shared report user controls (module 00). A company given as -1 with an RFC reads every company of that RFC;
+-- the pedimento items come from the view ST_vPartidasPedimento (schema.sql).
+
+-- ReportInventoryAdjustment (EXEC text): the adjustments of the type, part, reference and class between the dates
+CREATE OR REPLACE PROCEDURE ST_ReportInventoryAdjustment(IN AdjustmentType VARCHAR(30), IN IdPart INT, IN Reference VARCHAR(50),
+  IN Class VARCHAR(30), IN DateI DATETIME, IN DateF DATETIME)
+BEGIN
+  SELECT a.AdjustmentType, p.NumeroParteCompania AS Part, a.Quantity, a.PartUnitOfMeasure, a.AdjustmentUnitOfMeasure,
+         a.Reference, a.Explanation, a.Class, a.ModifiedDate
+  FROM ST_InventoryAdjustment a JOIN Parte p ON p.IdParte = a.IdPart
+  WHERE (AdjustmentType IS NULL OR AdjustmentType = '' OR a.AdjustmentType LIKE CONCAT('%', AdjustmentType, '%'))
+    AND (IdPart IS NULL OR a.IdPart = IdPart)
+    AND (Reference IS NULL OR Reference = '' OR a.Reference LIKE CONCAT('%', Reference, '%'))
+    AND (Class IS NULL OR Class = '' OR a.Class LIKE CONCAT('%', Class, '%'))
+    AND (DateI IS NULL OR a.ModifiedDate >= DateI)
+    AND (DateF IS NULL OR a.ModifiedDate < DATE_ADD(DateF, INTERVAL 1 DAY))
+  ORDER BY a.ModifiedDate, p.NumeroParteCompania;
+END //
+
+-- ReportWebServiceLog (EXEC text): the web service calls between the dates, their errors, and with addSuccessRecords
+-- their successful records too
+CREATE OR REPLACE PROCEDURE ST_WebServiceLogReport(IN initDate DATETIME, IN endDate DATETIME, IN IdWebService INT,
+  IN addSuccessRecords TINYINT)
+BEGIN
+  SELECT d.Id_LogDetail AS IdLogDetail, d.Date AS TransferenceDateTime, COALESCE(d.LogError, '') AS LogText,
+         COALESCE(w.DisplayName, w.Name) AS WebService, d.DocNumber
+  FROM LogWebServiceDetail d JOIN LogWebService l ON l.Id_Log = d.Id_Log JOIN ST_WebService w ON w.IdWebService = l.IdWebService
+  WHERE d.Date >= initDate AND d.Date < endDate
+    AND (IdWebService IS NULL OR l.IdWebService = IdWebService)
+    AND (addSuccessRecords = 1 OR COALESCE(d.LogError, '') <> '')
+  ORDER BY d.Date, d.Id_LogDetail;
+END //
+
+-- RptProximosXVencer: the imported items with a balance paid between the dates whose expiry is within the days given
+-- (all of them when no days are given), with the days left
+CREATE OR REPLACE PROCEDURE GT_RptProximosXVencer(IN IdCompany INT, IN rfcCompany VARCHAR(20), IN StartDate DATETIME,
+  IN days_of_expiration INT, IN cultura VARCHAR(10), IN EndDate DATETIME)
+BEGIN
+  SELECT v.IdPrepedimento, v.IdDetallePrepedimento, v.Compania, v.NumeroPedimento, v.ClaveAduana AS Aduana, v.Patente,
+         v.ClavePedimento, v.FechaPago, v.NumeroFactura, v.FechaFactura, v.NumeroParte, v.Descripcion, v.Fraccion,
+         v.NumeroPartida AS Item, v.SaldoActual, v.PrecioUnitario, v.ValorDolares AS ValorUSD, v.ValorComercial,
+         v.ValorAduana, v.FechaVencimiento, DATEDIFF(v.FechaVencimiento, CURDATE()) AS EstimadoVencimiento,
+         v.Rectificacion, CAST(NULL AS CHAR(20)) AS PedimentoOriginal, v.FechaOriginal
+  FROM ST_vPartidasPedimento v
+  WHERE (v.IdCompany = IdCompany OR (IdCompany = -1 AND v.RFC = rfcCompany))
+    AND v.TipoOperacion = 1 AND v.SaldoActual > 0
+    AND v.FechaPago >= StartDate AND (EndDate IS NULL OR v.FechaPago < DATE_ADD(EndDate, INTERVAL 1 DAY))
+    AND (days_of_expiration IS NULL OR v.FechaVencimiento <= DATE_ADD(CURDATE(), INTERVAL days_of_expiration DAY))
+  ORDER BY v.FechaVencimiento, v.NumeroPedimento, v.NumeroPartida;
+END //
+
+-- RectificationBLL.SelectRowsByIdPrepedimentoProximosXVencer (EXEC text): the rows of the rectifying pedimento
+CREATE OR REPLACE PROCEDURE SelectRowsByIdPrepedimentoProximosXVencer(IN IdPrepedimento INT, IN days_of_expiration INT,
+  IN cultura VARCHAR(10))
+BEGIN
+  SELECT v.IdPrepedimento, v.IdDetallePrepedimento, v.Compania, v.NumeroPedimento, v.ClaveAduana AS Aduana, v.Patente,
+         v.ClavePedimento, v.FechaPago, v.NumeroFactura, v.FechaFactura, v.NumeroParte, v.Descripcion, v.Fraccion,
+         v.NumeroPartida AS Item, v.SaldoActual, v.PrecioUnitario, v.ValorDolares AS ValorUSD, v.ValorComercial,
+         v.ValorAduana, v.FechaVencimiento, DATEDIFF(v.FechaVencimiento, CURDATE()) AS EstimadoVencimiento,
+         v.Rectificacion, CAST(NULL AS CHAR(20)) AS PedimentoOriginal, v.FechaOriginal
+  FROM ST_vPartidasPedimento v
+  WHERE v.IdPrepedimento = IdPrepedimento AND v.SaldoActual > 0
+    AND (days_of_expiration IS NULL OR v.FechaVencimiento <= DATE_ADD(CURDATE(), INTERVAL days_of_expiration DAY));
+END //
+
+-- ReportInitialInventory (EXEC text): the imported items still in balance paid up to the date (SAT's initial inventory
+-- layout: type, patent, pedimento, customs section, entry date, tariff code, value, fixed asset, report to replace)
+CREATE OR REPLACE PROCEDURE ST_ReportInitialInventory(IN idCompany INT, IN paymentDate DATETIME, IN reportNumber VARCHAR(24),
+  IN RFC VARCHAR(20))
+BEGIN
+  SELECT 'IN' AS Tipo, v.Patente, v.NumeroPedimento, v.ClaveAduana AS ClaveSeccionAduanera,
+         COALESCE(v.FechaEntrada, v.FechaPago) AS FechaEntrada, v.Fraccion AS FraccionArancelaria,
+         v.ValorComercial, CASE WHEN v.ActivoFijo = 1 THEN 'S' ELSE 'N' END AS ActivoFijo, reportNumber AS NumeroInforme
+  FROM ST_vPartidasPedimento v
+  WHERE (CASE WHEN RFC IS NULL THEN v.IdCompany = idCompany ELSE v.RFC = RFC END)
+    AND v.TipoOperacion = 1 AND v.SaldoActual > 0 AND v.FechaPago < DATE_ADD(paymentDate, INTERVAL 1 DAY)
+  ORDER BY v.FechaPago, v.NumeroPedimento, v.NumeroPartida;
+END //
+
+-- SaldoReglaOctava (EXEC text): the items charged to a Regla 8a permit with the permit's running balance in dollars
+CREATE OR REPLACE PROCEDURE ST_SaldoReglaOctava(IN CompanyReport INT, IN NumeroPedimento VARCHAR(20), IN NumeroPartida VARCHAR(10),
+  IN Fraccion VARCHAR(10), IN Descripcion VARCHAR(250), IN NumeroCertificado VARCHAR(30), IN FechaPago DATETIME,
+  IN rfcCompany VARCHAR(20))
+BEGIN
+  SELECT v.NumeroPedimento, v.NumeroPartida, v.Fraccion, v.Descripcion, v.ValorDolares AS ValorComercialDolares,
+         v.Cantidad AS CantidadUMTUMC, v.NumeroPermiso, v.FechaPago, v.ValorDolaresPermiso AS ValorDolaresFactura,
+         (SELECT SUM(x.ValorDolares) FROM ST_vPartidasPedimento x WHERE x.NumeroPermiso = v.NumeroPermiso
+            AND x.IdCompany = v.IdCompany AND (x.FechaPago < v.FechaPago OR (x.FechaPago = v.FechaPago
+            AND x.IdDetallePrepedimento <= v.IdDetallePrepedimento))) AS SumatoriaDolares,
+         v.CantidadPermiso AS Cantidad,
+         (SELECT SUM(x.Cantidad) FROM ST_vPartidasPedimento x WHERE x.NumeroPermiso = v.NumeroPermiso
+            AND x.IdCompany = v.IdCompany AND (x.FechaPago < v.FechaPago OR (x.FechaPago = v.FechaPago
+            AND x.IdDetallePrepedimento <= v.IdDetallePrepedimento))) AS SumatoriaUMC,
+         v.ValorDolaresPermiso - (SELECT SUM(x.ValorDolares) FROM ST_vPartidasPedimento x WHERE x.NumeroPermiso = v.NumeroPermiso
+            AND x.IdCompany = v.IdCompany AND (x.FechaPago < v.FechaPago OR (x.FechaPago = v.FechaPago
+            AND x.IdDetallePrepedimento <= v.IdDetallePrepedimento))) AS Saldo,
+         v.CantidadUMT
+  FROM ST_vPartidasPedimento v
+  WHERE (v.IdCompany = CompanyReport OR (CompanyReport = -1 AND v.RFC = rfcCompany))
+    AND v.NumeroPermiso IS NOT NULL
+    AND (NumeroPedimento IS NULL OR v.NumeroPedimento LIKE CONCAT('%', NumeroPedimento, '%'))
+    AND (NumeroPartida IS NULL OR v.NumeroPartida = NumeroPartida)
+    AND (Fraccion IS NULL OR v.Fraccion LIKE CONCAT(Fraccion, '%'))
+    AND (Descripcion IS NULL OR v.Descripcion LIKE CONCAT('%', Descripcion, '%'))
+    AND (NumeroCertificado IS NULL OR v.NumeroPermiso = NumeroCertificado)
+    AND (FechaPago IS NULL OR v.FechaPago < DATE_ADD(FechaPago, INTERVAL 1 DAY))
+  ORDER BY v.NumeroPermiso, v.FechaPago, v.IdDetallePrepedimento;
+END //
+
+-- clsPrepedimento.ST_ReportInvoiceDischarge: the company's export invoices of the customer (or invoice) between the dates
+-- with the model shipped (Output), and the pedimento items each discharged (Input); customer or invoice 0: any
+CREATE OR REPLACE PROCEDURE ST_ReportInvoiceDischarge(IN IdCustomer INT, IN IdInvoice INT, IN InitDate DATETIME, IN EndDate DATETIME,
+  IN IdCompany INT, IN Culture VARCHAR(10))
+BEGIN
+  SELECT DISTINCT f.IdFactura, f.NumeroFactura AS Invoice, f.FechaFactura AS InvoiceDate, c.RazonSocial AS Customer,
+         c.RFC AS TaxId, m.NumeroParteCompania AS Model, m.DescParte AS Description, x.ModelQuantity AS Quantity
+  FROM Factura f JOIN ST_InvoiceDischarge x ON x.IdFactura = f.IdFactura JOIN Parte m ON m.IdParte = x.IdModel
+    LEFT JOIN GT_ENTIDADES c ON c.IdEntidad = f.IdCliente
+  WHERE f.IdCompania = IdCompany AND f.FechaFactura >= InitDate AND f.FechaFactura < DATE_ADD(EndDate, INTERVAL 1 DAY)
+    AND (IdCustomer IS NULL OR IdCustomer <= 0 OR f.IdCliente = IdCustomer) AND (IdInvoice IS NULL OR IdInvoice <= 0 OR f.IdFactura = IdInvoice)
+  ORDER BY f.FechaFactura, f.NumeroFactura;
+  SELECT f.IdFactura, f.NumeroFactura AS Invoice, v.NumeroPedimento AS ImpoExpoForm, v.ClavePedimento AS Code,
+         v.FechaPago AS Date, v.NumeroParte AS Part, 'PZA' AS PMU, v.Fraccion AS HTSCode, x.PreviousQty, x.Incorporado,
+         x.Scrap, x.Merma, x.PreviousQty - x.Incorporado - x.Scrap - x.Merma AS CurrentQty,
+         v.ValorAduana AS CustomsValues, v.ValorComercial AS ComercialValue
+  FROM Factura f JOIN ST_InvoiceDischarge x ON x.IdFactura = f.IdFactura
+    JOIN ST_vPartidasPedimento v ON v.IdDetallePrepedimento = x.IdDetallePrepedimento
+  WHERE f.IdCompania = IdCompany AND f.FechaFactura >= InitDate AND f.FechaFactura < DATE_ADD(EndDate, INTERVAL 1 DAY)
+    AND (IdCustomer IS NULL OR IdCustomer <= 0 OR f.IdCliente = IdCustomer) AND (IdInvoice IS NULL OR IdInvoice <= 0 OR f.IdFactura = IdInvoice)
+  ORDER BY f.NumeroFactura, v.NumeroPedimento;
+END //
+
+-- clsPrepedimento.ST_ReportBillOfMaterialsWithoutWasteScrap: the bill of materials (standard or actual) of a model at a
+-- date, or the structures holding a part valid in a date range; quantities without waste and/or scrap when asked
+CREATE OR REPLACE PROCEDURE ST_ReportBillOfMaterialsWithoutWasteScrap(IN dtpStartDate DATETIME, IN dtpEndDate DATETIME,
+  IN PartModel INT, IN BOM INT, IN Nivel INT, IN IdCompany INT, IN Scrap TINYINT, IN Waste TINYINT)
+BEGIN
+  SELECT Nivel AS Level, m.NumeroParteCompania AS Model, p.NumeroParteCompania AS Part, p.DescParte AS Description,
+         s.Quantity, s.Waste, s.Scrap,
+         s.Quantity + CASE WHEN Waste = 1 THEN 0 ELSE s.Waste END + CASE WHEN Scrap = 1 THEN 0 ELSE s.Scrap END AS TotalQuantity,
+         s.StartDate, s.EndDate
+  FROM ST_MaterialStructure s JOIN Parte m ON m.IdParte = s.IdModel JOIN Parte p ON p.IdParte = s.IdPart
+  WHERE s.IdCompany = IdCompany AND s.Standard = BOM
+    AND (CASE WHEN dtpEndDate IS NULL
+              THEN (PartModel IS NULL OR s.IdModel = PartModel)
+                   AND (dtpStartDate IS NULL OR (s.StartDate <= dtpStartDate AND (s.EndDate IS NULL OR s.EndDate >= dtpStartDate)))
+              ELSE (PartModel IS NULL OR s.IdPart = PartModel)
+                   AND (dtpStartDate IS NULL OR s.StartDate >= dtpStartDate) AND s.StartDate < DATE_ADD(dtpEndDate, INTERVAL 1 DAY)
+         END)
+  ORDER BY m.NumeroParteCompania, p.NumeroParteCompania;
+END //
+
+-- ConsumptionOrderBLL.SelectForReport (ReportConsumption): the consumptions of the filters (-1/NULL: any)
+CREATE OR REPLACE PROCEDURE ST_SelectConsumptionOrderForReport(IN IdCompany INT, IN Origin CHAR(1), IN DateInit DATETIME,
+  IN DateEnd DATETIME, IN IdModel INT, IN IdPart INT, IN IdSalesOrder INT, IN WorkOrderNumber VARCHAR(50), IN IdShippingNotice INT)
+BEGIN
+  SELECT c.IdConsumptionOrder, c.WorkOrderNumber, c.SalesOrderNumber, m.NumeroParteCompania AS CompanyModelNumber,
+         p.NumeroParteCompania AS CompanyPartNumber, p.DescParte AS Description, c.ProductQuantity, c.Incorporated,
+         c.Scrap, c.Wastage, c.Variance, c.Date, c.Origin
+  FROM ST_ConsumptionOrder c JOIN Parte m ON m.IdParte = c.IdModel JOIN Parte p ON p.IdParte = c.IdPart
+  WHERE c.IdCompany = IdCompany AND (Origin IS NULL OR c.Origin = Origin)
+    AND (DateInit IS NULL OR c.Date >= DateInit) AND (DateEnd IS NULL OR c.Date < DATE_ADD(DateEnd, INTERVAL 1 DAY))
+    AND (IdModel IS NULL OR IdModel <= 0 OR c.IdModel = IdModel) AND (IdPart IS NULL OR IdPart <= 0 OR c.IdPart = IdPart)
+    AND (IdSalesOrder IS NULL OR IdSalesOrder <= 0 OR c.IdSalesOrder = IdSalesOrder)
+    AND (WorkOrderNumber IS NULL OR WorkOrderNumber = '' OR c.WorkOrderNumber = WorkOrderNumber)
+    AND (IdShippingNotice IS NULL OR IdShippingNotice <= 0 OR c.IdShippingNotice = IdShippingNotice)
+  ORDER BY c.Date, c.WorkOrderNumber, p.NumeroParteCompania;
+END //
+
+-- ReportBuyers: the packages received of the filters, with the column Formato the screen format drops
+CREATE OR REPLACE PROCEDURE ST_GetBuyersReport(IN TrackingNumber VARCHAR(50), IN FTN VARCHAR(50), IN Type VARCHAR(10),
+  IN Carrier INT, IN Supplier INT, IN PartNumber INT, IN PO INT, IN Project VARCHAR(50), IN Culture VARCHAR(10),
+  IN Formato VARCHAR(20), IN ImpDateFrom VARCHAR(10), IN ImpDateTo VARCHAR(10))
+BEGIN
+  SELECT b.TrackingNumber, b.FTN, t.Description AS PackageType, ca.RazonSocial AS Carrier, su.RazonSocial AS Supplier,
+         pa.NumeroParteCompania AS PartNumber, b.OrderNumber AS PO, b.Project, b.Quantity, b.ImportDate, Formato
+  FROM ST_BuyerPackage b
+    LEFT JOIN PackageType t ON t.IdPackageType = b.IdPackageType AND t.Culture = Culture
+    LEFT JOIN GT_ENTIDADES ca ON ca.IdEntidad = b.IdCarrier LEFT JOIN GT_ENTIDADES su ON su.IdEntidad = b.IdSupplier
+    LEFT JOIN Parte pa ON pa.IdParte = b.IdPart
+  WHERE (TrackingNumber IS NULL OR b.TrackingNumber LIKE CONCAT('%', TrackingNumber, '%'))
+    AND (FTN IS NULL OR b.FTN LIKE CONCAT('%', FTN, '%')) AND (Type IS NULL OR b.IdPackageType = Type)
+    AND (Carrier IS NULL OR b.IdCarrier = Carrier) AND (Supplier IS NULL OR b.IdSupplier = Supplier)
+    AND (PartNumber IS NULL OR b.IdPart = PartNumber) AND (PO IS NULL OR b.IdOrder = PO)
+    AND (Project IS NULL OR b.Project LIKE CONCAT('%', Project, '%'))
+    AND (ImpDateFrom IS NULL OR b.ImportDate >= STR_TO_DATE(ImpDateFrom, '%m-%d-%Y'))
+    AND (ImpDateTo IS NULL OR b.ImportDate < DATE_ADD(STR_TO_DATE(ImpDateTo, '%m-%d-%Y'), INTERVAL 1 DAY))
+  ORDER BY b.ImportDate, b.TrackingNumber;
+END //
+
+-- ReportAVC: the crossing notice (CodigoBarrasURL is filled by the report with the QR of CodigoBarras)
+CREATE OR REPLACE PROCEDURE ST_AVCReport(IN culture VARCHAR(10), IN IdAVC INT)
+BEGIN
+  SELECT a.IdAVC, a.NumeroAVC AS FolioAVC, a.FechaEmision AS EmisionDate, a.NumeroAVC AS CodigoBarras,
+         CAST('' AS CHAR(500)) AS CodigoBarrasURL, a.ClaveAduana AS Aduana, a.TipoOperacion AS OperationType,
+         a.TipoDocumento AS DocumentType, a.ModalidadCruce, CONCAT(COALESCE(a.TAG, ''), ' / ', COALESCE(a.NumeroGafete, '')) AS TAGUniqueBadge,
+         a.Contenedor AS Containers, a.Candados AS Seals, a.NumeroPedimento AS InformationDocType, a.CartaPorte AS FolioFiscal,
+         a.DatosAdicionales AS AditionalData, a.ValidacionAgencia AS FolioValidationAgency, e.RazonSocial AS Company
+  FROM AVC a JOIN GT_ENTIDADES e ON e.IdEntidad = a.IdCompany
+  WHERE a.IdAVC = IdAVC;
+END //
+
+-- ReporteManifestacionValorDetalle: a value manifest's importer, requester, acknowledgment, pedimentos, adjustments,
+-- prices, totals and e-documents (eleven result sets)
+CREATE OR REPLACE PROCEDURE ST_ReportmanifestacionValorDetalle(IN IdNMV INT, IN Culture VARCHAR(10))
+BEGIN
+  SELECT a.rfcImportador, a.nombreORazonSocialImportador FROM ST_MVDatosAcuse a WHERE a.IdNManifestacionValor = IdNMV
+    ORDER BY a.IdMVDatosAcuse DESC LIMIT 1;
+  SELECT a.rfcSolicitante, a.nombreORazonSocialSolicitante FROM ST_MVDatosAcuse a WHERE a.IdNManifestacionValor = IdNMV
+    ORDER BY a.IdMVDatosAcuse DESC LIMIT 1;
+  SELECT c.COVE AS pCOVE, c.COVE, c.Incoterm, c.Vinculacion, c.MetodoValoracion FROM ST_MVCove c WHERE c.IdNManifestacionValor = IdNMV;
+  SELECT c.COVE, c.NumeroPedimento, c.Patente, c.ClaveAduana FROM ST_MVCove c WHERE c.IdNManifestacionValor = IdNMV;
+  SELECT c.COVE, c.Incrementables AS Importe FROM ST_MVCove c WHERE c.IdNManifestacionValor = IdNMV AND c.Incrementables <> 0;
+  SELECT c.COVE, c.Decrementables AS Importe FROM ST_MVCove c WHERE c.IdNManifestacionValor = IdNMV AND c.Decrementables <> 0;
+  SELECT c.COVE, c.FechaPago, c.PrecioPagado AS Total, c.FormaPago, c.Moneda, c.TipoCambio FROM ST_MVCove c WHERE c.IdNManifestacionValor = IdNMV;
+  SELECT c.COVE, c.PrecioPorPagar AS Total, c.Moneda FROM ST_MVCove c WHERE c.IdNManifestacionValor = IdNMV AND c.PrecioPorPagar <> 0;
+  SELECT c.COVE, c.CompensoPago AS Total FROM ST_MVCove c WHERE c.IdNManifestacionValor = IdNMV AND c.CompensoPago <> 0;
+  SELECT SUM(c.PrecioPagado) AS TotalPrecioPagado, SUM(c.PrecioPorPagar) AS TotalPrecioPorPagar,
+         SUM(c.Incrementables) AS TotalIncrementables, SUM(c.Decrementables) AS TotalDecrementables
+    FROM ST_MVCove c WHERE c.IdNManifestacionValor = IdNMV;
+  SELECT c.COVE, c.EDocument FROM ST_MVCove c WHERE c.IdNManifestacionValor = IdNMV AND c.EDocument IS NOT NULL;
+END //
+
+-- its subreport: the same sets of one COVE
+CREATE OR REPLACE PROCEDURE ST_SubReportManifestacionValorDetalle(IN IdNMV INT, IN Culture VARCHAR(10), IN COVE VARCHAR(20))
+BEGIN
+  SELECT c.COVE, c.Incoterm, c.Vinculacion, c.MetodoValoracion FROM ST_MVCove c WHERE c.IdNManifestacionValor = IdNMV AND c.COVE = COVE;
+  SELECT c.COVE, c.NumeroPedimento, c.Patente, c.ClaveAduana FROM ST_MVCove c WHERE c.IdNManifestacionValor = IdNMV AND c.COVE = COVE;
+  SELECT c.COVE, c.Incrementables AS Importe FROM ST_MVCove c WHERE c.IdNManifestacionValor = IdNMV AND c.COVE = COVE;
+  SELECT c.COVE, c.Decrementables AS Importe FROM ST_MVCove c WHERE c.IdNManifestacionValor = IdNMV AND c.COVE = COVE;
+  SELECT c.COVE, c.FechaPago, c.PrecioPagado AS Total, c.FormaPago, c.Moneda, c.TipoCambio FROM ST_MVCove c WHERE c.IdNManifestacionValor = IdNMV AND c.COVE = COVE;
+  SELECT c.COVE, c.PrecioPorPagar AS Total, c.Moneda FROM ST_MVCove c WHERE c.IdNManifestacionValor = IdNMV AND c.COVE = COVE;
+  SELECT c.COVE, c.CompensoPago AS Total FROM ST_MVCove c WHERE c.IdNManifestacionValor = IdNMV AND c.COVE = COVE;
+END //
+
+-- PartialShipmentsReport: the partial shipment (parte II) of a pedimento (its bar code image is added by the report),
+-- the pedimento's items and its containers
+CREATE OR REPLACE PROCEDURE ST_ReportePartialShipments(IN IdPartialShipment INT, IN IdPrepedimento INT)
+BEGIN
+  SELECT ps.IdPartialShipment, ps.Consecutivo, pp.NumeroPedimento, pp.ClaveAduana AS Aduana, pp.Patente, e.RazonSocial AS Compania,
+         e.RFC, ps.FechaSalida, ps.PlateNumber, ps.CodigoBarras, CAST('' AS CHAR(10000)) AS ImgCodigoBarras
+  FROM GT_PartialShipment ps JOIN GT_Prepedimento pp ON pp.IdPrepedimento = ps.IdPrepedimento
+    JOIN GT_ENTIDADES e ON e.IdEntidad = pp.IdCompany
+  WHERE ps.IdPartialShipment = IdPartialShipment AND ps.IdPrepedimento = IdPrepedimento;
+  SELECT d.NumeroPartida, d.Fraccion, d.Descripcion, d.Cantidad, d.CantidadUMT, d.ValorComercial
+  FROM GT_DetallePrepedimento d WHERE d.IdPrepedimento = IdPrepedimento ORDER BY d.NumeroPartida;
+  SELECT c.NumeroContenedor FROM GT_ContenedoresXPedimento c WHERE c.IdPrepedimento = IdPrepedimento;
+END //
+
+-- ReportRelacionDocumentos (EXEC text): the header, the pedimentos and the containers of a document relation
+CREATE OR REPLACE PROCEDURE ST_ReporteRelacionDocumentos(IN IdPrepedimentos VARCHAR(1000), IN IdAduanaDespacho INT, IN IdPatente INT,
+  IN IdContainers VARCHAR(1000), IN CAAT VARCHAR(20), IN DateRelease DATETIME, IN IdListDoc INT)
+BEGIN
+  SELECT l.Folio AS NumOP, l.Folio AS CodigoBarras, CAST('' AS CHAR(500)) AS CodigoBarrasURL, CAAT AS CAAT,
+         CONCAT(COALESCE(c.StringVar1, ''), ' ', c.Nombre) AS AduanaDespacho, p.Patente AS NumPatenteOAutorizacion,
+         p.Nombre AS NombreAgenteOAduanal, DateRelease AS FechaEmision
+  FROM ST_ListDocument l LEFT JOIN GT_CATALOGOS c ON c.IdCatalogo = IdAduanaDespacho
+    LEFT JOIN GT_Patentes p ON p.IdPatente = IdPatente
+  WHERE l.IdListDocument = IdListDoc;
+  SELECT ROW_NUMBER() OVER (ORDER BY pp.NumeroPedimento) AS Consecutivo, pp.NumeroPedimento, '' AS NumeroCove
+  FROM GT_Prepedimento pp WHERE FIND_IN_SET(pp.IdPrepedimento, IdPrepedimentos) > 0;
+  SELECT ct.NumeroContenedor AS NumeroContenedores
+  FROM GT_ContenedoresXPedimento ct WHERE FIND_IN_SET(ct.IdContenedorXPedimento, IdContainers) > 0;
+END //
+
+-- Module 00 (shared controls): ShipmentTraficoBLL.GetInfoTramosTrafico (DashboardTimeline): the legs of a shipment, one
+-- result set each in the order the timeline reads them: 0 the shipment, 1 ship-from, 2 its address, 3 orders, 4-5 pick-up
+-- to port of shipment (guide, equipment), 6 port of shipment, 7-8 to the port of arrival (carrier, equipment), 9-12 at the
+-- port of arrival (pedimentos, customs events), 13 to the final destination, 14 customs clearances, 15 final destination,
+-- 16 the shipper. The legs after the pick-up come from their own tables as those join; until then they are empty.
+CREATE OR REPLACE PROCEDURE ST_GetInfoTramosTrafico(IN IDSHIPMENTTRAFICO INT, IN CULTURE VARCHAR(10), IN QUERY VARCHAR(20))
+BEGIN
+  SELECT st.IdShipmentTrafico, st.TrackingNumber, st.Status, st.OperationType
+    FROM ST_ShipmentTrafico st WHERE st.IdShipmentTrafico = IDSHIPMENTTRAFICO;
+  SELECT e.NombreCorto AS ShipFrom
+    FROM ST_ShipmentTrafico st INNER JOIN GT_ENTIDADES e ON e.IdEntidad = st.IdShipmentOf
+   WHERE st.IdShipmentTrafico = IDSHIPMENTTRAFICO;
+  SELECT e.Dir1 AS UbicacionGeo
+    FROM ST_ShipmentTrafico st INNER JOIN GT_ENTIDADES e ON e.IdEntidad = st.IdShipmentOf
+   WHERE st.IdShipmentTrafico = IDSHIPMENTTRAFICO;
+  SELECT CAST(NULL AS CHAR(50)) AS OrderNumber FROM DUAL WHERE 1 = 0;
+  SELECT CAST(NULL AS CHAR(200)) AS PEPOSENTIDAD, CAST(NULL AS CHAR(50)) AS GUIA, CAST(NULL AS CHAR(50)) AS GUIAHOUSE,
+         CAST(NULL AS DATETIME) AS FECHAEMBARQUE FROM DUAL WHERE 1 = 0;
+  SELECT CAST(NULL AS CHAR(50)) AS EquipmentNumberPEPOS FROM DUAL WHERE 1 = 0;
+  SELECT CAST(NULL AS CHAR(200)) AS UbiGeoPOS FROM DUAL WHERE 1 = 0;
+  SELECT CAST(NULL AS CHAR(200)) AS LINEATRASPORTE, CAST(NULL AS DATETIME) AS FECHAARRIBO, CAST(NULL AS DATETIME) AS ETA
+    FROM DUAL WHERE 1 = 0;
+  SELECT CAST(NULL AS CHAR(50)) AS EquipmentNumberPOSPDA FROM DUAL WHERE 1 = 0;
+  SELECT CAST(NULL AS CHAR(200)) AS PDAENTIDAD, CAST(NULL AS CHAR(200)) AS UbiGeO, CAST(NULL AS CHAR(200)) AS UbiGeoPDA,
+         CAST(NULL AS DATETIME) AS FECHADFI FROM DUAL WHERE 1 = 0;
+  SELECT CAST(NULL AS CHAR(30)) AS NumeroPedimento, CAST(NULL AS SIGNED) AS IdPrepedimento, CAST(NULL AS CHAR(1)) AS TipoOperacion
+    FROM DUAL WHERE 1 = 0;
+  SELECT CAST(NULL AS DATETIME) AS LLEGADAMERCANCIA, CAST(NULL AS DATETIME) AS REVALIDACIONBL, CAST(NULL AS DATETIME) AS DESCONSOLIDACION,
+         CAST(NULL AS DATETIME) AS RECINTOFISCALIZADO, CAST(NULL AS DATETIME) AS DOCCOMPLETOS, CAST(NULL AS DATETIME) AS SOLICITUDPREVIO,
+         CAST(NULL AS DATETIME) AS PREVIO, CAST(NULL AS DATETIME) AS SOLICITUDANTICIPO, CAST(NULL AS DATETIME) AS PEDIMENTOPAGADO,
+         CAST(NULL AS DATETIME) AS CITADESPACHO, CAST(NULL AS DATETIME) AS REMESACONCLUIDA FROM DUAL WHERE 1 = 0;
+  SELECT CAST(NULL AS CHAR(50)) AS Evento FROM DUAL WHERE 1 = 0;
+  SELECT CAST(NULL AS CHAR(50)) AS ORDEN, CAST(NULL AS SIGNED) AS IdCargoOrder, CAST(NULL AS CHAR(50)) AS GUIA,
+         CAST(NULL AS CHAR(50)) AS NOEQUIPO, CAST(NULL AS CHAR(50)) AS TEQUIPO, CAST(NULL AS DATETIME) AS ETA,
+         CAST(NULL AS DATETIME) AS FECHARECIBO, CAST(NULL AS CHAR(100)) AS ReceivedBy, CAST(NULL AS CHAR(1)) AS OperationType
+    FROM DUAL WHERE 1 = 0;
+  SELECT CAST(NULL AS DATETIME) AS FechaModulacion FROM DUAL WHERE 1 = 0;
+  SELECT CAST(NULL AS CHAR(200)) AS ENTIDAD, CAST(NULL AS CHAR(200)) AS UbiGeO FROM DUAL WHERE 1 = 0;
+  SELECT e.RazonSocial AS ShipmentOf
+    FROM ST_ShipmentTrafico st INNER JOIN GT_ENTIDADES e ON e.IdEntidad = st.IdShipmentOf
+   WHERE st.IdShipmentTrafico = IDSHIPMENTTRAFICO;
+END //
+
+DELIMITER ;
+
+-- Module 00 report filters: the lists their drop-downs read through SqlHelper
+DELIMITER //
+
+-- clsEntidad.ConsultarPatentes (idCompany: the company's patents) and ConsultarPatentesXEntidad (idEntidad: the
+-- entity's patents): IdPatente, Numero, Nombre of the active ones (activo 1) or all
+CREATE OR REPLACE PROCEDURE GT_ConsultarPatentesXEntidad(IN idEntidad INT, IN numero VARCHAR(10), IN nombre VARCHAR(200),
+  IN tipo VARCHAR(10), IN idPais INT, IN activo TINYINT, IN culture VARCHAR(10), IN rfc VARCHAR(20), IN curp VARCHAR(20),
+  IN idCompany INT)
+BEGIN
+  SELECT p.IdPatente, p.Numero, p.Nombre, p.RFC, p.CURP, p.Activo, p.IdCompany, p.IdEntidad
+  FROM GT_PATENTES p
+  WHERE (idCompany IS NULL OR p.IdCompany = idCompany)
+    AND (idEntidad IS NULL OR p.IdEntidad = idEntidad
+         OR p.IdPatente IN (SELECT pe.IdPatente FROM GT_PATENTESXENTIDAD pe WHERE pe.IdEntidad = idEntidad))
+    AND (activo IS NULL OR activo = 0 OR p.Activo = 1)
+    AND (numero IS NULL OR p.Numero = numero)
+    AND (nombre IS NULL OR p.Nombre LIKE CONCAT('%', nombre, '%'))
+    AND (rfc IS NULL OR p.RFC = rfc)
+  ORDER BY p.Numero;
+END //
+
+-- clsEntidad.ConsultarAduanasXPatente: the aduanas (GT_CATALOGOS domain 44) a patent clears at
+CREATE OR REPLACE PROCEDURE GT_ConsultarAduanasXPatente(IN idPatente INT, IN culture VARCHAR(10))
+BEGIN
+  SELECT c.IdCatalogo AS IdAduana, c.StringVar1 AS Clave,
+         CASE WHEN culture = 'en-US' THEN COALESCE(c.Name, c.Nombre) ELSE c.Nombre END AS Nombre
+  FROM GT_ADUANASXPATENTE ap JOIN GT_CATALOGOS c ON c.IdCatalogo = ap.IdAduana
+  WHERE ap.IdPatente = idPatente AND c.Activo = 1
+  ORDER BY c.StringVar1;
+END //
+
+-- clsPrepedimento.ConsultarClavesPedimentoXEntidad: the claves de pedimento (IdClave, Clave), one when idClavePedimento
+CREATE OR REPLACE PROCEDURE GT_ConsultarClavesPedimentoXEntidad(IN idEntidad INT, IN tipoOperacion VARCHAR(10),
+  IN fechaPago VARCHAR(30), IN Consolidated TINYINT, IN idClavePedimento INT, IN idRegimen INT)
+BEGIN
+  SELECT k.IdClave, k.Clave
+  FROM GT_ClavesPedimento k
+  WHERE (idClavePedimento IS NULL OR k.IdClave = idClavePedimento)
+  ORDER BY k.Clave;
+END //
+
+-- clsCatalogos.ConsultaCatalogo: the entries of a domain (or one entry), Nombre in the culture given
+CREATE OR REPLACE PROCEDURE GT_ConsultaCatalogo(IN idCatalogo INT, IN idDominio INT, IN activo TINYINT, IN culture VARCHAR(10))
+BEGIN
+  SELECT c.IdCatalogo, c.IdDominio, c.Codigo,
+         CASE WHEN culture = 'en-US' THEN COALESCE(c.Name, c.Nombre) ELSE c.Nombre END AS Nombre,
+         CASE WHEN culture = 'en-US' THEN COALESCE(c.Description, c.Descripcion) ELSE c.Descripcion END AS Descripcion,
+         c.StringVar1, c.StringVar2, c.StringVar3, c.StringVar4, c.Activo
+  FROM GT_CATALOGOS c
+  WHERE (idCatalogo IS NULL OR c.IdCatalogo = idCatalogo)
+    AND (idDominio IS NULL OR c.IdDominio = idDominio)
+    AND (activo IS NULL OR activo = 0 OR c.Activo = 1)
+  ORDER BY 4;
+END //
+
+-- clsCatalogos.ConsultarCatalogosXClavePedimento: the entries of a domain (38: the regímenes) with their clave
+CREATE OR REPLACE PROCEDURE GT_ConsultarCatalogosXClavePedimento(IN idClave INT, IN idDominio INT, IN culture VARCHAR(10),
+  IN tipoOperacion VARCHAR(10))
+BEGIN
+  SELECT c.IdCatalogo, c.StringVar1 AS Clave,
+         CASE WHEN culture = 'en-US' THEN COALESCE(c.Name, c.Nombre) ELSE c.Nombre END AS Nombre
+  FROM GT_CATALOGOS c
+  WHERE c.IdDominio = idDominio AND c.Activo = 1
+  ORDER BY c.StringVar1;
+END //
+
+DELIMITER ;
+
+-- The shared report controls of WEB/Controls (module 00). The reports that run "EXEC proc @a, ..." as text are
+-- called as CALL proc(@a, ...) (Microsoft.ApplicationBlocks.Data.SqlHelper).
+DELIMITER //
+
+-- ReportResultNoDischarge: the pedimento lines the discharge result could not cover, of the RFC's companies
+CREATE OR REPLACE PROCEDURE ST_ResultNoDischargeReport(IN RFC VARCHAR(20), IN IdResultReport INT)
+BEGIN
+  SELECT i.IdResultReport, r.ReportName, e.NumeroEntidad AS Compania, i.Patente, i.NumeroPedimento, i.Aduana, i.Clave,
+         i.Fraccion, i.Material, i.FechaPago, i.Cantidad, i.CantidadDescargada,
+         i.Cantidad - i.CantidadDescargada AS CantidadPendiente, i.ValorDolares
+  FROM ResultReportItem i
+    JOIN GT_ENTIDADES e ON e.IdEntidad = i.IdCompania
+    LEFT JOIN ResultReport r ON r.IdResultReport = i.IdResultReport
+  WHERE i.Discharged = 0 AND (RFC IS NULL OR e.RFC = RFC)
+    AND (IdResultReport IS NULL OR i.IdResultReport = IdResultReport)
+  ORDER BY i.NumeroPedimento, i.Material;
+END //
+
+-- FormResultReport: the concepts of a reconciliation result and their USD values
+CREATE OR REPLACE PROCEDURE ST_GetResultReport(IN IdResultReport INT, IN Culture VARCHAR(10))
+BEGIN
+  SELECT c.Orden, CASE WHEN Culture LIKE 'es%' THEN c.Concepto ELSE c.Concept END AS Concept,
+         CASE c.Orden WHEN 1 THEN r.BalanceValueBefore WHEN 2 THEN r.InventoryValue WHEN 3 THEN r.FrozenInventoryValue
+           WHEN 4 THEN r.NotFrozenInventoryValue WHEN 5 THEN r.DischargeValue WHEN 6 THEN r.BalanceValueAfter
+           WHEN 7 THEN r.GAPValue ELSE r.TotalInventoryValue END AS Value
+  FROM ResultReport r CROSS JOIN (
+    SELECT 1 AS Orden, 'Saldo antes de la descarga' AS Concepto, 'Balance before discharge' AS Concept
+    UNION ALL SELECT 2, 'Valor del inventario', 'Inventory value'
+    UNION ALL SELECT 3, 'Inventario congelado', 'Frozen inventory'
+    UNION ALL SELECT 4, 'Inventario no congelado', 'Not frozen inventory'
+    UNION ALL SELECT 5, 'Valor descargado', 'Discharge value'
+    UNION ALL SELECT 6, 'Saldo despues de la descarga', 'Balance after discharge'
+    UNION ALL SELECT 7, 'Diferencia', 'GAP'
+    UNION ALL SELECT 8, 'Valor total del inventario', 'Total inventory value') c
+  WHERE r.IdResultReport = IdResultReport
+  ORDER BY c.Orden;
+END //
+
+-- ReportResultDischarge: the pedimento lines discharged, by operation (1 import, 2 export), filter (T transfer,
+-- F domestic sales; the control passes the char 0 for none), destruction (D), regularization, company (IdCompania,
+-- -1: every company of the RFC) and period
+CREATE OR REPLACE PROCEDURE ST_ResultDischargeReport(IN TipoOperacion INT, IN TipoFiltro VARCHAR(1), IN IdCompania INT,
+  IN RFC VARCHAR(20), IN TypeD VARCHAR(1), IN Regula VARCHAR(1), IN FechaInicio DATETIME, IN FechaFin DATETIME,
+  IN Patente VARCHAR(4), IN NumeroPedimento VARCHAR(7), IN Aduana VARCHAR(3), IN FolioCTM VARCHAR(50), IN Clave VARCHAR(3),
+  IN Fraccion VARCHAR(10), IN Material VARCHAR(50), IN Culture VARCHAR(10))
+BEGIN
+  SELECT e.NumeroEntidad AS Compania, i.Patente, i.NumeroPedimento, i.Aduana, i.Clave, i.Fraccion, i.Material,
+         i.FolioCTM, i.FechaPago, i.Cantidad, i.CantidadDescargada, i.Cantidad - i.CantidadDescargada AS Saldo,
+         i.ValorDolares
+  FROM ResultReportItem i JOIN GT_ENTIDADES e ON e.IdEntidad = i.IdCompania
+  WHERE i.Discharged = 1 AND i.TipoOperacion = TipoOperacion
+    AND (IdCompania IS NULL OR IdCompania = -1 OR i.IdCompania = IdCompania) AND (RFC IS NULL OR e.RFC = RFC)
+    AND (TipoFiltro IS NULL OR TipoFiltro NOT IN ('T', 'F') OR i.TipoFiltro = TipoFiltro) AND (TypeD IS NULL OR i.TypeD = TypeD)
+    AND (Regula IS NULL OR i.Regula = Regula)
+    AND (FechaInicio IS NULL OR i.FechaPago >= FechaInicio) AND (FechaFin IS NULL OR i.FechaPago < FechaFin + INTERVAL 1 DAY)
+    AND (Patente IS NULL OR i.Patente = Patente) AND (NumeroPedimento IS NULL OR i.NumeroPedimento = NumeroPedimento)
+    AND (Aduana IS NULL OR i.Aduana = Aduana) AND (FolioCTM IS NULL OR i.FolioCTM = FolioCTM)
+    AND (Clave IS NULL OR i.Clave = Clave) AND (Fraccion IS NULL OR i.Fraccion = Fraccion)
+    AND (Material IS NULL OR i.Material = Material)
+  ORDER BY i.FechaPago, i.NumeroPedimento, i.Material;
+END //
+
+-- clsPrepedimento.ST_ReportValuesAudit (ReportValuesAudit): the pedimentos of the company paid in the period and their
+-- invoices, six tables (pedimentos, invoices, their totals per pedimento, the pedimentos without invoices, the
+-- invoices whose value differs from the pedimento's, and the grand totals)
+CREATE OR REPLACE PROCEDURE ST_ReportValuesAuditSAT(IN dateStart DATETIME, IN dateEnd DATETIME, IN Patente VARCHAR(4),
+  IN Pedimento VARCHAR(7), IN AduanaSec VARCHAR(3), IN ClaveDocumento VARCHAR(3), IN TipoOperacion INT, IN ClaveCompany INT)
+BEGIN
+  CREATE OR REPLACE TEMPORARY TABLE tmpValuesAudit AS
+    SELECT p.IdSATPedimento, p.PatenteAduanal AS Patente, p.NumeroPedimento AS Pedimento, p.AduanaDespacho AS Aduana,
+           p.ClaveDocumento AS Clave, p.ClaveTipoOperacion AS TipoOperacion, p.FechaPago, p.Impuestos
+    FROM SAT_Pedimento p
+    WHERE p.IdCompany = ClaveCompany AND p.FechaPago >= dateStart AND p.FechaPago < dateEnd + INTERVAL 1 DAY
+      AND (Patente IS NULL OR p.PatenteAduanal = Patente) AND (Pedimento IS NULL OR p.NumeroPedimento = Pedimento)
+      AND (AduanaSec IS NULL OR p.AduanaDespacho = AduanaSec) AND (ClaveDocumento IS NULL OR p.ClaveDocumento = ClaveDocumento)
+      AND (TipoOperacion IS NULL OR p.ClaveTipoOperacion = TipoOperacion);
+  SELECT t.Patente, t.Pedimento, t.Aduana, t.Clave, t.TipoOperacion, t.FechaPago,
+         COALESCE(SUM(f.ValorAduana), 0) AS ValorAduana, COALESCE(SUM(f.ValorDolares), 0) AS ValorDolares, t.Impuestos
+  FROM tmpValuesAudit t LEFT JOIN SAT_PedimentoFactura f ON f.IdSATPedimento = t.IdSATPedimento
+  GROUP BY t.IdSATPedimento, t.Patente, t.Pedimento, t.Aduana, t.Clave, t.TipoOperacion, t.FechaPago, t.Impuestos
+  ORDER BY t.FechaPago, t.Pedimento;
+  SELECT t.Pedimento, f.NumeroFactura AS Factura, f.FechaFactura, f.Proveedor, f.ValorDolares, f.ValorAduana
+  FROM tmpValuesAudit t JOIN SAT_PedimentoFactura f ON f.IdSATPedimento = t.IdSATPedimento
+  ORDER BY t.Pedimento, f.NumeroFactura;
+  SELECT t.Pedimento, COUNT(f.IdSATPedimentoFactura) AS Facturas, COALESCE(SUM(f.ValorDolares), 0) AS ValorDolares
+  FROM tmpValuesAudit t LEFT JOIN SAT_PedimentoFactura f ON f.IdSATPedimento = t.IdSATPedimento
+  GROUP BY t.IdSATPedimento, t.Pedimento ORDER BY t.Pedimento;
+  SELECT t.Patente, t.Pedimento, t.Aduana FROM tmpValuesAudit t
+  WHERE NOT EXISTS (SELECT 1 FROM SAT_PedimentoFactura f WHERE f.IdSATPedimento = t.IdSATPedimento);
+  SELECT t.Pedimento, f.NumeroFactura AS Factura, f.ValorDolares, f.ValorAduana
+  FROM tmpValuesAudit t JOIN SAT_PedimentoFactura f ON f.IdSATPedimento = t.IdSATPedimento
+  WHERE f.ValorAduana < f.ValorDolares;
+  SELECT COUNT(DISTINCT t.IdSATPedimento) AS Pedimentos, COALESCE(SUM(f.ValorDolares), 0) AS ValorDolares,
+         COALESCE(SUM(f.ValorAduana), 0) AS ValorAduana
+  FROM tmpValuesAudit t LEFT JOIN SAT_PedimentoFactura f ON f.IdSATPedimento = t.IdSATPedimento;
+  DROP TEMPORARY TABLE tmpValuesAudit;
+END //
+
+-- clsPrepedimento.ST_ReportMaterialVariance (ReportMaterialVariance): the changes of a material's quantity
+CREATE OR REPLACE PROCEDURE ST_ReportMaterialVariance(IN IdPart INT, IN WorkOrder VARCHAR(50), IN ModifiedDateStart DATETIME,
+  IN ModifiedDateEnd DATETIME, IN IdCompany INT)
+BEGIN
+  SELECT p.NumeroParteCompania AS Parte, v.Quantity AS Cantidad, v.WorkOrder AS Orden, v.ModifiedDate AS Fecha,
+         v.UnitOfMeasure AS Unidad
+  FROM MaterialVariance v JOIN Parte p ON p.IdParte = v.IdPart
+  WHERE v.IdCompany = IdCompany AND (IdPart IS NULL OR v.IdPart = IdPart) AND (WorkOrder IS NULL OR v.WorkOrder = WorkOrder)
+    AND (ModifiedDateStart IS NULL OR v.ModifiedDate >= ModifiedDateStart)
+    AND (ModifiedDateEnd IS NULL OR v.ModifiedDate < ModifiedDateEnd + INTERVAL 1 DAY)
+  ORDER BY v.ModifiedDate, p.NumeroParteCompania;
+END //
+
+-- MaterialStructureActualBLL.SelectforReport (ReportMaterialStructure, actual BOM): a model's materials on a sales order
+CREATE OR REPLACE PROCEDURE ST_GetReportMaterialStructureActual(IN IdModel INT, IN IdSalesOrder INT, IN IdCompany INT)
+BEGIN
+  SELECT m.NumeroParteCompania AS ModelNumber, m.DescParte AS ModelDescription, a.SalesOrder, a.SalesOrderItem,
+         p.NumeroParteCompania AS PartNumber, p.DescParte AS PartDescription, a.Identifier, a.RequiredQty, a.ScrapQty,
+         a.WasteQty, a.RequiredQty + a.ScrapQty + a.WasteQty AS TotalQty, a.UnitOfMeasure, a.StartDate, a.EndDate
+  FROM MaterialStructureActual a JOIN Parte m ON m.IdParte = a.IdModel JOIN Parte p ON p.IdParte = a.IdPart
+  WHERE a.IdCompany = IdCompany AND (IdModel IS NULL OR IdModel <= 0 OR a.IdModel = IdModel)
+    AND (IdSalesOrder IS NULL OR IdSalesOrder <= 0 OR a.IdSalesOrder = IdSalesOrder)
+  ORDER BY m.NumeroParteCompania, a.SalesOrder, a.SalesOrderItem;
+END //
+
+-- ReporteOrdenCarga: a cargo order's header, its invoices and their totals
+CREATE OR REPLACE PROCEDURE ST_ReporteOrdenCarga(IN IdOrdenCarga INT, IN Culture VARCHAR(10))
+BEGIN
+  SELECT o.CargoOrderNumber AS NumeroOrden, o.CargoOrderNumber AS CodigoBarras, e.RazonSocial AS Compania, o.Carrier AS Transportista,
+         o.Operator AS Operador, o.PlatesVehicle AS Placas, o.EquipmentNumber AS Equipo, o.GuideNumber AS Guia,
+         o.BillTo AS CobrarA, o.DeliverTo AS EntregarA, o.DeliverInstructions AS Instrucciones, o.CreationDate AS FechaCreacion,
+         o.OutDate AS FechaSalida
+  FROM CargoOrder o JOIN GT_ENTIDADES e ON e.IdEntidad = o.IdCompany
+  WHERE o.IdCargoOrder = IdOrdenCarga;
+  SELECT d.NumeroFactura AS Factura, d.Bultos, d.PesoBruto, d.Valor
+  FROM CargoOrderDetail d WHERE d.IdCargoOrder = IdOrdenCarga ORDER BY d.NumeroFactura;
+  SELECT COUNT(*) AS Facturas, COALESCE(SUM(d.Bultos), 0) AS Bultos, COALESCE(SUM(d.PesoBruto), 0) AS PesoBruto,
+         COALESCE(SUM(d.Valor), 0) AS Valor
+  FROM CargoOrderDetail d WHERE d.IdCargoOrder = IdOrdenCarga;
+END //
+
+-- ReportPedimentoFacturas: the invoice lines of the pedimentos (type 1 import, 2 export) by payment date, pedimento,
+-- invoice, invoice date, part, brand, model, submodel and serial number
+CREATE OR REPLACE PROCEDURE ST_PedimentoFacturasReport(IN culture VARCHAR(10), IN initPaymentDate DATETIME,
+  IN endPaymentDate DATETIME, IN impoExpoNumber VARCHAR(7), IN invoiceNumber VARCHAR(50), IN initInvoiceDate DATETIME,
+  IN endInvoiceDate DATETIME, IN partNumber VARCHAR(50), IN brand VARCHAR(50), IN subModel VARCHAR(50), IN model VARCHAR(50),
+  IN serialNumber VARCHAR(50), IN type VARCHAR(1), IN formato VARCHAR(10))
+BEGIN
+  SELECT p.NumeroPedimento AS ImportExportForm, p.PatenteAduanal AS Patent, p.AduanaDespacho AS CustomsPort,
+         p.FechaPago AS PaymentDate, p.ClaveDocumento AS Clave, f.NumeroFactura AS InvoiceNumber, f.FechaFactura AS InvoiceDate,
+         f.UUID, f.NumeroParte AS PartNumber, f.Descripcion, f.Marca AS Brand, f.Modelo AS Model, f.SubModelo AS SubModel,
+         f.NumeroSerie AS SerialNumbers, f.Cantidad AS QuantityCUM, f.UMC AS CUM, f.PrecioUnitario AS UnitaryPrice,
+         f.ValorDolares AS TotalUSD, f.PaisOrigen AS CountryOrigin, f.Fraccion AS HTSMX, f.PesoBruto AS GrossWeight,
+         f.PesoNeto AS NetWeight, f.ValorAduana AS DutiableValue
+  FROM SAT_Pedimento p JOIN SAT_PedimentoFactura f ON f.IdSATPedimento = p.IdSATPedimento
+  WHERE (type IS NULL OR type = '' OR p.ClaveTipoOperacion = type)
+    AND (initPaymentDate IS NULL OR p.FechaPago >= initPaymentDate) AND (endPaymentDate IS NULL OR p.FechaPago < endPaymentDate + INTERVAL 1 DAY)
+    AND (impoExpoNumber IS NULL OR p.NumeroPedimento = impoExpoNumber) AND (invoiceNumber IS NULL OR f.NumeroFactura = invoiceNumber)
+    AND (initInvoiceDate IS NULL OR f.FechaFactura >= initInvoiceDate) AND (endInvoiceDate IS NULL OR f.FechaFactura < endInvoiceDate + INTERVAL 1 DAY)
+    AND (partNumber IS NULL OR f.NumeroParte = partNumber) AND (brand IS NULL OR f.Marca = brand)
+    AND (subModel IS NULL OR f.SubModelo = subModel) AND (model IS NULL OR f.Modelo = model)
+    AND (serialNumber IS NULL OR f.NumeroSerie = serialNumber)
+  ORDER BY p.FechaPago, p.NumeroPedimento, f.NumeroFactura;
+END //
+
+-- ReporteMovimientosInventario: the inventory movements (pedimento invoice lines) of a company (ReportBy 'C') or of the
+-- companies of an RFC ('R') in the period, imports (1) or exports (2)
+CREATE OR REPLACE PROCEDURE ST_ReporteMovimientosInventario(IN culture VARCHAR(10), IN fechaInicial DATETIME,
+  IN fechaFinal DATETIME, IN CompanyReport INT, IN rfcCompany VARCHAR(20), IN ImportForm VARCHAR(1), IN ReportBy VARCHAR(1))
+BEGIN
+  SELECT e.NumeroEntidad AS Compania, p.PatenteAduanal AS Patente, p.NumeroPedimento AS Pedimento, p.AduanaDespacho AS Aduana,
+         p.ClaveDocumento AS Clave, p.FechaPago, f.NumeroFactura AS Factura, f.NumeroParte AS Parte, f.Descripcion,
+         f.Cantidad, f.CantidadDescargada, f.Cantidad - f.CantidadDescargada AS Saldo, f.UMC, f.ValorDolares
+  FROM SAT_Pedimento p JOIN SAT_PedimentoFactura f ON f.IdSATPedimento = p.IdSATPedimento
+    JOIN GT_ENTIDADES e ON e.IdEntidad = p.IdCompany
+  WHERE p.ClaveTipoOperacion = ImportForm
+    AND ((ReportBy = 'C' AND p.IdCompany = CompanyReport) OR (ReportBy = 'R' AND e.RFC = rfcCompany))
+    AND (fechaInicial IS NULL OR p.FechaPago >= fechaInicial) AND (fechaFinal IS NULL OR p.FechaPago < fechaFinal + INTERVAL 1 DAY)
+  ORDER BY p.FechaPago, p.NumeroPedimento, f.NumeroParte;
+END //
+
+-- ReportImportInventoryBalances: the balances of the imported lines (company, or RFC when idCompany is -1), by
+-- supplier, part, clave, HTS code, patent, pedimento, customs and the entry / payment / invoice dates
+CREATE OR REPLACE PROCEDURE ST_ReportImportInventoryBalances(IN idCompany INT, IN RFC VARCHAR(20), IN IdSupplier INT,
+  IN IdPart INT, IN IdCode INT, IN Virtual TINYINT, IN Temporal TINYINT, IN HTSCode VARCHAR(10), IN Patent VARCHAR(4),
+  IN Document VARCHAR(7), IN Customs VARCHAR(3), IN EntryDateStart DATETIME, IN EntryDateEnd DATETIME,
+  IN PaymentDateStart DATETIME, IN PaymentDateEnd DATETIME, IN InvoiceDateStart DATETIME, IN InvoiceDateEnd DATETIME,
+  IN EntryExpireStart DATETIME, IN EntryExpireEnd DATETIME, IN PaymentExpireStart DATETIME, IN PaymentExpireEnd DATETIME,
+  IN InvoiceExpireStart DATETIME, IN InvoiceExpireEnd DATETIME, IN CurrentQuantityZero TINYINT)
+BEGIN
+  SELECT e.NumeroEntidad AS Compania, p.PatenteAduanal AS Patente, p.NumeroPedimento AS Pedimento, p.AduanaDespacho AS Aduana,
+         p.ClaveDocumento AS Clave, p.FechaPago, f.NumeroFactura AS Factura, f.FechaFactura, f.Proveedor, f.NumeroParte AS Parte,
+         f.Descripcion, f.Fraccion, f.Cantidad, f.CantidadDescargada, f.Cantidad - f.CantidadDescargada AS Saldo, f.UMC,
+         f.ValorDolares
+  FROM SAT_Pedimento p JOIN SAT_PedimentoFactura f ON f.IdSATPedimento = p.IdSATPedimento
+    JOIN GT_ENTIDADES e ON e.IdEntidad = p.IdCompany
+    LEFT JOIN GT_ClavesPedimento c ON c.Clave = p.ClaveDocumento
+  WHERE p.ClaveTipoOperacion = '1'
+    AND ((idCompany IS NOT NULL AND idCompany <> -1 AND p.IdCompany = idCompany) OR ((idCompany IS NULL OR idCompany = -1) AND e.RFC = RFC))
+    AND (IdSupplier IS NULL OR IdSupplier <= 0 OR f.IdProveedor = IdSupplier) AND (IdPart IS NULL OR IdPart <= 0 OR f.IdParte = IdPart)
+    AND (IdCode IS NULL OR IdCode <= 0 OR c.IdClave = IdCode) AND (HTSCode IS NULL OR f.Fraccion = HTSCode)
+    AND (Patent IS NULL OR p.PatenteAduanal = Patent) AND (Document IS NULL OR p.NumeroPedimento = Document)
+    AND (Customs IS NULL OR p.AduanaDespacho = Customs)
+    AND (EntryDateStart IS NULL OR p.FechaPago >= EntryDateStart) AND (EntryDateEnd IS NULL OR p.FechaPago < EntryDateEnd + INTERVAL 1 DAY)
+    AND (PaymentDateStart IS NULL OR p.FechaPago >= PaymentDateStart) AND (PaymentDateEnd IS NULL OR p.FechaPago < PaymentDateEnd + INTERVAL 1 DAY)
+    AND (InvoiceDateStart IS NULL OR f.FechaFactura >= InvoiceDateStart) AND (InvoiceDateEnd IS NULL OR f.FechaFactura < InvoiceDateEnd + INTERVAL 1 DAY)
+    AND (EntryExpireStart IS NULL OR p.FechaPago >= EntryExpireStart - INTERVAL 18 MONTH)
+    AND (EntryExpireEnd IS NULL OR p.FechaPago < EntryExpireEnd - INTERVAL 18 MONTH)
+    AND (PaymentExpireStart IS NULL OR p.FechaPago >= PaymentExpireStart - INTERVAL 18 MONTH)
+    AND (PaymentExpireEnd IS NULL OR p.FechaPago < PaymentExpireEnd - INTERVAL 18 MONTH)
+    AND (InvoiceExpireStart IS NULL OR f.FechaFactura >= InvoiceExpireStart - INTERVAL 18 MONTH)
+    AND (InvoiceExpireEnd IS NULL OR f.FechaFactura < InvoiceExpireEnd - INTERVAL 18 MONTH)
+    AND (CurrentQuantityZero IS NULL OR (CurrentQuantityZero = 1 AND f.Cantidad = f.CantidadDescargada)
+         OR (CurrentQuantityZero = 0 AND f.Cantidad > f.CantidadDescargada))
+  ORDER BY p.FechaPago, p.NumeroPedimento, f.NumeroParte;
+END //
+
+-- ReportDictamenImportacionExportacion: the company's pedimentos of the operation (1 import, 2 export) paid in the period
+CREATE OR REPLACE PROCEDURE ST_ReportDictamenImportacionExportacion(IN idCompany INT, IN OperationType VARCHAR(1),
+  IN StartDate DATETIME, IN EndDate DATETIME, IN Patent VARCHAR(4))
+BEGIN
+  SELECT p.PatenteAduanal AS Patente, p.NumeroPedimento AS Pedimento, p.AduanaDespacho AS Aduana, p.ClaveDocumento AS Clave,
+         p.FechaPago, COUNT(f.IdSATPedimentoFactura) AS Facturas, COALESCE(SUM(f.ValorDolares), 0) AS ValorDolares,
+         COALESCE(SUM(f.ValorAduana), 0) AS ValorAduana, p.Impuestos
+  FROM SAT_Pedimento p LEFT JOIN SAT_PedimentoFactura f ON f.IdSATPedimento = p.IdSATPedimento
+  WHERE p.IdCompany = idCompany AND p.ClaveTipoOperacion = OperationType
+    AND p.FechaPago >= StartDate AND p.FechaPago < EndDate + INTERVAL 1 DAY AND (Patent IS NULL OR p.PatenteAduanal = Patent)
+  GROUP BY p.IdSATPedimento, p.PatenteAduanal, p.NumeroPedimento, p.AduanaDespacho, p.ClaveDocumento, p.FechaPago, p.Impuestos
+  ORDER BY p.FechaPago, p.NumeroPedimento;
+END //
+
+-- ExportReport: the company's export pedimentos and their invoice lines (dates typed dd/mm/yyyy)
+CREATE OR REPLACE PROCEDURE ST_ExportReport(IN identidadOperacion INT, IN pedimento VARCHAR(7), IN aduana VARCHAR(3),
+  IN patente VARCHAR(4), IN culture VARCHAR(5), IN dateIni VARCHAR(20), IN dateFin VARCHAR(20))
+BEGIN
+  SELECT p.NumeroPedimento AS pedimento, p.ClaveDocumento AS clavepedimento, f.NumeroFactura AS numerofactura,
+         f.Proveedor AS cliente, f.Modelo AS modelo, f.Cantidad AS cantidad, f.UMC AS ump, p.PatenteAduanal AS patente,
+         p.AduanaDespacho AS aduana, p.FechaPago AS fechaPago, f.FechaFactura AS invoiceDate
+  FROM SAT_Pedimento p JOIN SAT_PedimentoFactura f ON f.IdSATPedimento = p.IdSATPedimento
+  WHERE p.IdCompany = identidadOperacion AND p.ClaveTipoOperacion = '2'
+    AND (pedimento IS NULL OR p.NumeroPedimento = pedimento) AND (aduana IS NULL OR p.AduanaDespacho = aduana)
+    AND (patente IS NULL OR p.PatenteAduanal = patente)
+    AND (dateIni IS NULL OR p.FechaPago >= STR_TO_DATE(dateIni, '%d/%m/%Y'))
+    AND (dateFin IS NULL OR p.FechaPago < STR_TO_DATE(dateFin, '%d/%m/%Y') + INTERVAL 1 DAY)
+  ORDER BY p.FechaPago, p.NumeroPedimento, f.NumeroFactura;
+END //
+
+DELIMITER ;
+
+-- BalanceReport (module 00): the patents and customs offices of its lists, the balance of the pedimento lines and
+-- the rectifications it replaces them with (RectificationBLL)
+DELIMITER //
+
+
+
+-- BalanceReport: the pedimento lines (IdPedimento, IdDetallePrepedimento) of the company's RFC and their balance;
+-- TipoReporte 'S': only the lines with balance; -1 (or null, or an empty list's '') filters nothing
+CREATE OR REPLACE PROCEDURE GT_BalanceReport(IN culture VARCHAR(10), IN fechaInicial DATETIME, IN fechaFinal DATETIME,
+  IN CompanyReport INT, IN rfcCompany VARCHAR(20), IN ImportForm VARCHAR(1), IN TipoReporte VARCHAR(10),
+  IN NumeroPedimento INT, IN IdParte INT, IN NumeroFactura VARCHAR(50), IN IdProveedor INT, IN IdPais VARCHAR(10),
+  IN Patente VARCHAR(10), IN Aduana VARCHAR(3))
+BEGIN
+  SELECT p.IdSATPedimento AS IdPedimento, f.IdSATPedimentoFactura AS IdDetallePrepedimento, p.PatenteAduanal AS Patente,
+         p.NumeroPedimento, p.AduanaDespacho AS Aduana, p.ClaveDocumento AS clave_pedimento, p.FechaPago,
+         f.NumeroFactura, f.Proveedor, f.PaisOrigen, f.NumeroParte, f.Descripcion, f.Cantidad, f.CantidadDescargada,
+         f.Cantidad - f.CantidadDescargada AS Saldo, f.UMC, f.ValorDolares
+  FROM SAT_Pedimento p JOIN SAT_PedimentoFactura f ON f.IdSATPedimento = p.IdSATPedimento
+    JOIN GT_ENTIDADES e ON e.IdEntidad = p.IdCompany
+  WHERE p.ClaveTipoOperacion = ImportForm
+    AND ((CompanyReport IS NOT NULL AND CompanyReport <> -1 AND p.IdCompany = CompanyReport)
+         OR ((CompanyReport IS NULL OR CompanyReport = -1) AND e.RFC = rfcCompany))
+    AND (fechaInicial IS NULL OR p.FechaPago >= fechaInicial) AND (fechaFinal IS NULL OR p.FechaPago < fechaFinal + INTERVAL 1 DAY)
+    AND (TipoReporte IS NULL OR TipoReporte <> 'S' OR f.Cantidad > f.CantidadDescargada)
+    AND (NumeroPedimento IS NULL OR NumeroPedimento = -1 OR p.NumeroPedimento = NumeroPedimento)
+    AND (IdParte IS NULL OR IdParte = -1 OR f.IdParte = IdParte)
+    AND (NumeroFactura IS NULL OR NumeroFactura = '-1' OR f.NumeroFactura = NumeroFactura)
+    AND (IdProveedor IS NULL OR IdProveedor = -1 OR f.IdProveedor = IdProveedor)
+    AND (IdPais IS NULL OR IdPais IN ('', '-1') OR f.PaisOrigen = (SELECT c.Codigo FROM GT_CATALOGOS c WHERE c.IdCatalogo = IdPais))
+    AND (Patente IS NULL OR Patente IN ('', '-1') OR p.PatenteAduanal = (SELECT t.Numero FROM GT_Patentes t WHERE t.IdPatente = Patente))
+    AND (Aduana IS NULL OR Aduana IN ('', '-1') OR p.AduanaDespacho = Aduana)
+  ORDER BY p.FechaPago, p.NumeroPedimento, f.IdSATPedimentoFactura;
+END //
+
+-- RectificationBLL.SelectRowsByIdPrepedimento: the lines of a pedimento, as GT_BalanceReport gives them
+CREATE OR REPLACE PROCEDURE ST_SelectRowByIdPrepedimento(IN culture VARCHAR(10), IN idPrepedimento INT)
+BEGIN
+  SELECT p.IdSATPedimento AS IdPedimento, f.IdSATPedimentoFactura AS IdDetallePrepedimento, p.PatenteAduanal AS Patente,
+         p.NumeroPedimento, p.AduanaDespacho AS Aduana, p.ClaveDocumento AS clave_pedimento, p.FechaPago,
+         f.NumeroFactura, f.Proveedor, f.PaisOrigen, f.NumeroParte, f.Descripcion, f.Cantidad, f.CantidadDescargada,
+         f.Cantidad - f.CantidadDescargada AS Saldo, f.UMC, f.ValorDolares
+  FROM SAT_Pedimento p JOIN SAT_PedimentoFactura f ON f.IdSATPedimento = p.IdSATPedimento
+  WHERE p.IdSATPedimento = idPrepedimento
+  ORDER BY f.IdSATPedimentoFactura;
+END //
+
+-- RectificationBLL.SelectValidRectifications: the rectifications (GT_Prepedimento) of the period whose original pedimento
+-- is not among the processed ones (ListaPedimentosProcesados: ids separated by commas)
+CREATE OR REPLACE PROCEDURE ST_SelectValidRectifications(IN culture VARCHAR(10), IN fechaInicial DATETIME,
+  IN fechaFinal DATETIME, IN CompanyReport INT, IN rfcCompany VARCHAR(20), IN ImportForm VARCHAR(1),
+  IN TipoReporte VARCHAR(10), IN NumeroPedimento INT, IN IdParte INT, IN NumeroFactura VARCHAR(50), IN IdProveedor INT,
+  IN IdPais VARCHAR(10), IN ListaPedimentosProcesados VARCHAR(4000), IN Patente VARCHAR(10), IN Aduana VARCHAR(3))
+BEGIN
+  SELECT r.IdPrepedimento, r.IdPrepedimentoRectificado AS IdPedimento, c.Clave AS clave_pedimento, r.FechaPago
+  FROM GT_Prepedimento r JOIN GT_ENTIDADES e ON e.IdEntidad = r.IdCompany
+    LEFT JOIN GT_ClavesPedimento c ON c.IdClave = r.IdClavePedimento
+  WHERE r.Rectificacion = 1 AND r.IdPrepedimentoRectificado IS NOT NULL AND r.TipoOperacion = ImportForm
+    AND e.RFC = rfcCompany
+    AND (fechaInicial IS NULL OR r.FechaPago >= fechaInicial) AND (fechaFinal IS NULL OR r.FechaPago < fechaFinal + INTERVAL 1 DAY)
+    AND (ListaPedimentosProcesados IS NULL OR ListaPedimentosProcesados = ''
+         OR FIND_IN_SET(r.IdPrepedimentoRectificado, ListaPedimentosProcesados) = 0);
+END //
+
 DELIMITER ;
 
 -- Shared user controls (module 00): the box types (ShipmentTrafico* equipment lists) and a shipment's equipment by leg

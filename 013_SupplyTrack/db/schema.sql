@@ -1100,3 +1100,823 @@ CREATE TABLE IF NOT EXISTS ST_DODA (
 );
 -- The company's default for a port entry's quantity discrepancy (Y/N): SettingsDAL.SelectDiscrepancia
 ALTER TABLE Settings ADD COLUMN IF NOT EXISTS Discrepancia CHAR(1) NULL;
+-- The shared report user controls (module 00: WEB/Controls/Report*.ascx and the printed documents of ImpresionDocumentos)
+-- a pedimento's number, customs office, patent and entry date as the reports print them
+ALTER TABLE GT_Prepedimento
+  ADD COLUMN IF NOT EXISTS NumeroPedimento VARCHAR(20) NULL,
+  ADD COLUMN IF NOT EXISTS IdAduanaDespacho INT NULL,
+  ADD COLUMN IF NOT EXISTS ClaveAduana VARCHAR(3) NULL,
+  ADD COLUMN IF NOT EXISTS IdPatente INT NULL,
+  ADD COLUMN IF NOT EXISTS Patente VARCHAR(4) NULL,
+  ADD COLUMN IF NOT EXISTS FechaEntrada DATETIME NULL;
+-- the items of a pedimento with their invoice, part, values, current balance (temporary imports), expiry and permit
+CREATE TABLE IF NOT EXISTS GT_DetallePrepedimento (
+  IdDetallePrepedimento INT AUTO_INCREMENT PRIMARY KEY,
+  IdPrepedimento INT NOT NULL,
+  NumeroPartida INT NOT NULL,
+  NumeroFactura VARCHAR(50) NULL,
+  FechaFactura DATETIME NULL,
+  IdParte INT NULL,
+  Descripcion VARCHAR(250) NULL,
+  Fraccion VARCHAR(10) NULL,
+  Cantidad DECIMAL(18,4) NOT NULL DEFAULT 0,       -- UMC
+  CantidadUMT DECIMAL(18,4) NOT NULL DEFAULT 0,
+  SaldoActual DECIMAL(18,4) NOT NULL DEFAULT 0,
+  PrecioUnitario DECIMAL(18,6) NOT NULL DEFAULT 0,
+  ValorDolares DECIMAL(18,2) NOT NULL DEFAULT 0,
+  ValorComercial DECIMAL(18,2) NOT NULL DEFAULT 0,
+  ValorAduana DECIMAL(18,2) NOT NULL DEFAULT 0,
+  FechaVencimiento DATETIME NULL,
+  NumeroPermiso VARCHAR(30) NULL,                 -- Regla 8a permit (certificate) the item is charged to
+  ValorDolaresPermiso DECIMAL(18,2) NULL,          -- the permit's authorized value and quantity
+  CantidadPermiso DECIMAL(18,4) NULL,
+  ActivoFijo TINYINT(1) NOT NULL DEFAULT 0
+);
+-- the items of the pedimentos with their header and company, as the report procedures read them
+CREATE OR REPLACE VIEW ST_vPartidasPedimento AS
+  SELECT pp.IdPrepedimento, pp.IdCompany, e.RazonSocial AS Compania, e.RFC, pp.TipoOperacion, pp.NumeroPedimento,
+         pp.ClaveAduana, pp.Patente, cp.Clave AS ClavePedimento, pp.FechaPago, pp.FechaEntrada, pp.Consolidated,
+         pp.Rectificacion, pp.IdPrepedimentoRectificado, pp.FechaOriginal, d.IdDetallePrepedimento, d.NumeroPartida,
+         d.NumeroFactura, d.FechaFactura, pa.NumeroParteCompania AS NumeroParte, d.Descripcion, d.Fraccion, d.Cantidad,
+         d.CantidadUMT, d.SaldoActual, d.PrecioUnitario, d.ValorDolares, d.ValorComercial, d.ValorAduana,
+         d.FechaVencimiento, d.NumeroPermiso, d.ValorDolaresPermiso, d.CantidadPermiso, d.ActivoFijo
+  FROM GT_Prepedimento pp JOIN GT_DetallePrepedimento d ON d.IdPrepedimento = pp.IdPrepedimento
+    JOIN GT_ENTIDADES e ON e.IdEntidad = pp.IdCompany
+    LEFT JOIN GT_ClavesPedimento cp ON cp.IdClave = pp.IdClavePedimento
+    LEFT JOIN Parte pa ON pa.IdParte = d.IdParte;
+-- inventory adjustments of a part (ReportInventoryAdjustment)
+CREATE TABLE IF NOT EXISTS ST_InventoryAdjustment (
+  IdInventoryAdjustment INT AUTO_INCREMENT PRIMARY KEY,
+  IdCompany INT NOT NULL,
+  AdjustmentType VARCHAR(30) NOT NULL,
+  IdPart INT NOT NULL,
+  Quantity DECIMAL(18,4) NOT NULL,
+  PartUnitOfMeasure VARCHAR(10) NULL,
+  AdjustmentUnitOfMeasure VARCHAR(10) NULL,
+  Reference VARCHAR(50) NULL,
+  Explanation VARCHAR(250) NULL,
+  Class VARCHAR(30) NULL,
+  ModifiedDate DATETIME NOT NULL
+);
+-- the bill of materials of a model: component, quantity, waste and scrap, valid from/to; Standard 1 standard, 0 actual
+CREATE TABLE IF NOT EXISTS ST_MaterialStructure (
+  IdMaterialStructure INT AUTO_INCREMENT PRIMARY KEY,
+  IdCompany INT NOT NULL,
+  IdModel INT NOT NULL,
+  IdPart INT NOT NULL,
+  Quantity DECIMAL(18,6) NOT NULL,
+  Waste DECIMAL(18,6) NOT NULL DEFAULT 0,
+  Scrap DECIMAL(18,6) NOT NULL DEFAULT 0,
+  Standard TINYINT(1) NOT NULL DEFAULT 1,
+  StartDate DATETIME NOT NULL,
+  EndDate DATETIME NULL
+);
+-- consumption orders: the raw material a work order (or a shipped model) consumed; Origin W work order, B BOM
+CREATE TABLE IF NOT EXISTS ST_ConsumptionOrder (
+  IdConsumptionOrder INT AUTO_INCREMENT PRIMARY KEY,
+  IdCompany INT NOT NULL,
+  WorkOrderNumber VARCHAR(50) NULL,
+  IdSalesOrder INT NULL,
+  SalesOrderNumber VARCHAR(50) NULL,
+  IdShippingNotice INT NULL,
+  IdModel INT NOT NULL,
+  IdPart INT NOT NULL,
+  ProductQuantity DECIMAL(18,4) NOT NULL,
+  Incorporated DECIMAL(18,4) NOT NULL DEFAULT 0,
+  Scrap DECIMAL(18,4) NOT NULL DEFAULT 0,
+  Wastage DECIMAL(18,4) NOT NULL DEFAULT 0,
+  Variance DECIMAL(18,4) NOT NULL DEFAULT 0,
+  Date DATETIME NOT NULL,
+  Origin CHAR(1) NULL
+);
+-- export invoices (Factura) discharged against pedimento items: the model shipped and the item's quantities
+ALTER TABLE Factura
+  ADD COLUMN IF NOT EXISTS IdCliente INT NULL,
+  ADD COLUMN IF NOT EXISTS FechaFactura DATETIME NULL;
+CREATE TABLE IF NOT EXISTS ST_InvoiceDischarge (
+  IdInvoiceDischarge INT AUTO_INCREMENT PRIMARY KEY,
+  IdFactura INT NOT NULL,
+  IdModel INT NOT NULL,
+  ModelQuantity DECIMAL(18,4) NOT NULL,
+  IdDetallePrepedimento INT NOT NULL,
+  PreviousQty DECIMAL(18,4) NOT NULL,
+  Incorporado DECIMAL(18,4) NOT NULL DEFAULT 0,
+  Scrap DECIMAL(18,4) NOT NULL DEFAULT 0,
+  Merma DECIMAL(18,4) NOT NULL DEFAULT 0
+);
+-- package types (PackageTypeDAL) in each culture
+CREATE TABLE IF NOT EXISTS PackageType (
+  IdPackageType INT NOT NULL,
+  Culture VARCHAR(5) NOT NULL,
+  IdCatalogo INT NULL,
+  Code VARCHAR(10) NOT NULL,
+  Description VARCHAR(100) NOT NULL,
+  Active TINYINT(1) NOT NULL DEFAULT 1,
+  PRIMARY KEY (IdPackageType, Culture)
+);
+-- packages received for the buyers (ReportBuyers): tracking number, FTN, type, carrier, supplier, part, order, project
+CREATE TABLE IF NOT EXISTS ST_BuyerPackage (
+  IdBuyerPackage INT AUTO_INCREMENT PRIMARY KEY,
+  IdCompany INT NOT NULL,
+  TrackingNumber VARCHAR(50) NOT NULL,
+  FTN VARCHAR(50) NULL,
+  IdPackageType INT NULL,
+  IdCarrier INT NULL,
+  IdSupplier INT NULL,
+  IdPart INT NULL,
+  IdOrder INT NULL,
+  OrderNumber VARCHAR(50) NULL,
+  Project VARCHAR(50) NULL,
+  Quantity DECIMAL(18,4) NULL,
+  ImportDate DATETIME NULL
+);
+-- the crossing notices (avisos de cruce, AVC) printed by ReportAVC
+CREATE TABLE IF NOT EXISTS AVC (
+  IdAVC INT AUTO_INCREMENT PRIMARY KEY,
+  IdCompany INT NOT NULL,
+  NumeroAVC VARCHAR(30) NULL,
+  FechaEmision DATETIME NULL,
+  ClaveAduana VARCHAR(3) NULL,
+  TipoOperacion VARCHAR(20) NULL,
+  TipoDocumento VARCHAR(50) NULL,
+  ModalidadCruce VARCHAR(50) NULL,
+  TAG VARCHAR(30) NULL,
+  NumeroGafete VARCHAR(30) NULL,
+  Contenedor VARCHAR(30) NULL,
+  Candados VARCHAR(100) NULL,
+  NumeroPedimento VARCHAR(20) NULL,
+  CartaPorte VARCHAR(50) NULL,
+  DatosAdicionales VARCHAR(250) NULL,
+  ValidacionAgencia VARCHAR(50) NULL
+);
+-- value manifests (manifestación de valor) sent to VUCEM: the acknowledgment (acuse) of each send
+CREATE TABLE IF NOT EXISTS ST_MVDatosAcuse (
+  IdMVDatosAcuse INT AUTO_INCREMENT PRIMARY KEY,
+  IdNManifestacionValor INT NOT NULL,
+  nombreORazonSocialSolicitante VARCHAR(200) NULL,
+  rfcSolicitante VARCHAR(20) NULL,
+  fechaYHoraRecepcion DATETIME NULL,
+  rfcImportador VARCHAR(20) NULL,
+  nombreORazonSocialImportador VARCHAR(200) NULL,
+  operacion VARCHAR(30) NULL,
+  eDocument VARCHAR(30) NULL,
+  coves VARCHAR(500) NULL,
+  selloDigitalSolicitante VARCHAR(500) NULL,
+  selloDigitalVentanilla VARCHAR(500) NULL,
+  cadenaOriginal VARCHAR(1000) NULL,
+  Mensaje VARCHAR(500) NULL
+);
+-- the COVEs of a value manifest with their pedimento, values and adjustments (ReporteManifestacionValorDetalle)
+CREATE TABLE IF NOT EXISTS ST_MVCove (
+  IdMVCove INT AUTO_INCREMENT PRIMARY KEY,
+  IdNManifestacionValor INT NOT NULL,
+  COVE VARCHAR(20) NOT NULL,
+  Incoterm VARCHAR(3) NULL,
+  Vinculacion VARCHAR(2) NULL,
+  MetodoValoracion VARCHAR(50) NULL,
+  NumeroPedimento VARCHAR(20) NULL,
+  Patente VARCHAR(4) NULL,
+  ClaveAduana VARCHAR(3) NULL,
+  Incrementables DECIMAL(18,2) NOT NULL DEFAULT 0,
+  Decrementables DECIMAL(18,2) NOT NULL DEFAULT 0,
+  PrecioPagado DECIMAL(18,2) NOT NULL DEFAULT 0,
+  PrecioPorPagar DECIMAL(18,2) NOT NULL DEFAULT 0,
+  CompensoPago DECIMAL(18,2) NOT NULL DEFAULT 0,
+  FechaPago DATETIME NULL,
+  FormaPago VARCHAR(30) NULL,
+  Moneda VARCHAR(3) NULL,
+  TipoCambio DECIMAL(18,6) NULL,
+  EDocument VARCHAR(30) NULL
+);
+-- a partial shipment's vehicle plates and the bar code printed on its report (PartialShipmentsReport)
+ALTER TABLE GT_PartialShipment
+  ADD COLUMN IF NOT EXISTS Consecutivo INT NULL,
+  ADD COLUMN IF NOT EXISTS PlateNumber VARCHAR(200) NULL,
+  ADD COLUMN IF NOT EXISTS CodigoBarras VARCHAR(200) NULL,
+  ADD COLUMN IF NOT EXISTS FechaSalida DATETIME NULL;
+-- the general catalog (Catalogo): entries of a domain in each culture with their free text fields (domain 44: customs offices)
+-- customs brokers' patents
+-- a company's share of pedimentos with other companies (SettingsBLL string setting CompaniesShare: entity numbers)
+ALTER TABLE Settings ADD COLUMN IF NOT EXISTS CompaniesShare VARCHAR(200) NULL;
+-- the document relation (relación de documentos) of pedimentos and the containers/vehicles released under it
+CREATE TABLE IF NOT EXISTS ST_ListDocument (
+  IdListDocument INT AUTO_INCREMENT PRIMARY KEY,
+  IdCompany INT NOT NULL,
+  Folio VARCHAR(30) NOT NULL,
+  IdAduana INT NOT NULL,
+  IdPatente INT NOT NULL,
+  IdCarrier INT NULL,
+  CAAT VARCHAR(20) NULL,
+  OperationType CHAR(1) NOT NULL,
+  ReleaseDate DATETIME NULL,
+  Modulated TINYINT(1) NOT NULL DEFAULT 0,
+  Login VARCHAR(50) NULL,
+  ModifiedDate DATETIME NULL
+);
+CREATE TABLE IF NOT EXISTS ST_ListDocumentDetail (
+  IdListDocumentDetail INT AUTO_INCREMENT PRIMARY KEY,
+  IdListDocument INT NOT NULL,
+  IdPrepedimento INT NOT NULL,
+  IdContainer INT NOT NULL,               -- GT_ContenedoresXPedimento
+  IdFactura INT NULL
+);
+-- The shared search boxes of quotes, TPS invoices, warehouse withdrawals, max/min events, ships and air/sea carriers,
+-- freight quotations, insurances, pickup requests, customs broker patents and pre-packing lists
+-- (SupplyTrackSearchControl): what they look a typed number up in.
+-- Service quotes of a supplier (ServiceQuote, ServiceQuoteDAL): QuoteNumber the company's number, SupplierQuoteNumber
+-- the supplier's; Premium 'Y'/'N'; IdOrder the order the quote is related to
+CREATE TABLE IF NOT EXISTS ST_ServiceQuote (
+  IdQuote INT NOT NULL AUTO_INCREMENT PRIMARY KEY,
+  IdCompany INT NOT NULL,
+  QuoteNumber VARCHAR(50) NOT NULL,
+  IdSupplier INT NULL,
+  LocationSupplier INT NULL,
+  Customer INT NULL,
+  LocationCustomer INT NULL,
+  IdCurrency INT NULL,
+  Date DATETIME NOT NULL,
+  DateStart DATETIME NULL,
+  DateEnd DATETIME NULL,
+  DateAuthorized DATETIME NULL,
+  DateClose DATETIME NULL,
+  SupplierQuoteNumber VARCHAR(50) NULL,
+  SupplierQuoteDate DATETIME NULL,
+  Premium CHAR(1) NOT NULL DEFAULT 'N',
+  IdOrder INT NULL,
+  Comments VARCHAR(500) NULL,
+  Buyer VARCHAR(50) NULL
+);
+-- Third-party service invoices (TPSInvoice, TPSInvoiceDAL): the supplier's and customer's locations, who made it
+CREATE TABLE IF NOT EXISTS ST_TPSInvoice (
+  IdTPSInvoice INT NOT NULL AUTO_INCREMENT PRIMARY KEY,
+  IdCompania INT NOT NULL,
+  NumeroFactura VARCHAR(50) NOT NULL,
+  FechaFactura DATETIME NULL,
+  IdProveedorUbicacion INT NULL,
+  IdClienteUbicacion INT NULL,
+  IdEntidadElaboro INT NULL,
+  IdMoneda INT NULL,
+  TipoCambio DECIMAL(18,6) NOT NULL DEFAULT 1,
+  FactorMoneda DECIMAL(18,6) NOT NULL DEFAULT 1,
+  NoControl VARCHAR(50) NULL,
+  ValorServicios DECIMAL(18,2) NOT NULL DEFAULT 0,
+  Retenciones DECIMAL(18,2) NOT NULL DEFAULT 0,
+  Anticipos DECIMAL(18,2) NOT NULL DEFAULT 0,
+  Comentarios VARCHAR(500) NULL
+);
+-- Warehouse withdrawals (WWithdrawal, WWithdrawalDAL) at a location, and their lines (WWithdrawalDetails; the lines of
+-- one packing list make a WWithdrawalDetailGroup)
+CREATE TABLE IF NOT EXISTS ST_WWithdrawal (
+  IdWWithdrawal INT NOT NULL AUTO_INCREMENT PRIMARY KEY,
+  IdCompany INT NOT NULL,
+  Number VARCHAR(50) NOT NULL,
+  Date DATETIME NULL,
+  IdLocation INT NULL,
+  Login VARCHAR(50) NULL,
+  IdCostCenter INT NULL,
+  Remarks VARCHAR(500) NULL
+);
+CREATE TABLE IF NOT EXISTS ST_WWithdrawalDetails (
+  IdWWithdrawalDetail INT NOT NULL AUTO_INCREMENT PRIMARY KEY,
+  IdWWithdrawal INT NOT NULL,
+  Item INT NOT NULL DEFAULT 1,
+  IdPackingList INT NULL,
+  IdPart INT NULL,
+  IdModel INT NULL,
+  IdSupplier INT NULL,
+  IdCustomer INT NULL,
+  IdCUM INT NULL,
+  IdStatusWMS INT NULL,
+  RequiredQuantity DECIMAL(18,5) NOT NULL DEFAULT 0,
+  ShippedQuantity DECIMAL(18,5) NOT NULL DEFAULT 0,
+  PendingQuantity DECIMAL(18,5) NOT NULL DEFAULT 0,
+  MissingQuantity DECIMAL(18,5) NOT NULL DEFAULT 0,
+  Remarks VARCHAR(500) NULL
+);
+-- Max/min replenishment events (MaxMinEvent, MaxMinEventDAL): a part/model to move from an origin to a destination
+CREATE TABLE IF NOT EXISTS ST_MaxMinEvent (
+  IdMaxMinEvent INT NOT NULL AUTO_INCREMENT PRIMARY KEY,
+  IdCompany INT NOT NULL,
+  IdPartModel INT NULL,
+  IdSupplierCustomer INT NULL,
+  IdOriginLocation INT NULL,
+  IdDestinationLocation INT NULL,
+  Date DATETIME NULL,
+  DeliveryDate DATETIME NULL,
+  ShippingDate DATETIME NULL,
+  RequiredQty DECIMAL(18,5) NOT NULL DEFAULT 0,
+  ConfirmedQty DECIMAL(18,5) NOT NULL DEFAULT 0,
+  PackingLot DECIMAL(18,5) NOT NULL DEFAULT 0,
+  IdCUM INT NULL,
+  IdPackage INT NULL,
+  Status CHAR(1) NULL,
+  IdTransportSupplier INT NULL,
+  IdOrderDetail INT NULL,
+  IdShippingSchedule INT NULL,
+  IdRelMaxMinConfigLocation INT NULL,
+  Actor VARCHAR(50) NULL,
+  Remarks VARCHAR(500) NULL
+);
+-- Transport types of shipments and carriers (CODE: AIR, SEA, ...; ShipmentTraficoBLL reads CODE by id)
+CREATE TABLE IF NOT EXISTS ST_ShipmentTransportType (
+  IdShipmentTransportType INT NOT NULL PRIMARY KEY,
+  CODE VARCHAR(10) NOT NULL,
+  Description VARCHAR(100) NULL
+);
+-- Air and sea carriers (Carrier3, Carrier3DAL; Tipo the transport type) and the carriers' ships (Ship, ShipDAL)
+CREATE TABLE IF NOT EXISTS ST_Carrier3 (
+  IdCarrier3 INT NOT NULL AUTO_INCREMENT PRIMARY KEY,
+  IdCompany INT NOT NULL,
+  NombreCorto VARCHAR(50) NOT NULL,
+  Nombre VARCHAR(200) NULL,
+  Tipo INT NOT NULL,
+  UrlPage VARCHAR(200) NULL,
+  Activo TINYINT(1) NOT NULL DEFAULT 1
+);
+CREATE TABLE IF NOT EXISTS ST_Ship (
+  IdShip INT NOT NULL AUTO_INCREMENT PRIMARY KEY,
+  IdCarrier3 INT NOT NULL,
+  ShipName VARCHAR(100) NOT NULL
+);
+-- Freight quotations (Tabulador, TabuladorDAL): a transport supplier's rates for a route, found by NumReferencia
+CREATE TABLE IF NOT EXISTS GT_Tabulador (
+  IdTabulador INT NOT NULL AUTO_INCREMENT PRIMARY KEY,
+  NumReferencia VARCHAR(50) NOT NULL,
+  IdEntidad INT NULL,
+  IdProveedorTransporte INT NULL,
+  IdRutaLogistica INT NULL,
+  IdEquipo INT NULL,
+  IdTipoCarga INT NULL,
+  IdTipoTransporte INT NULL,
+  IdServicio INT NULL,
+  IdMoneda INT NULL,
+  TiempoTransito DOUBLE NOT NULL DEFAULT 0,
+  UMTiempo VARCHAR(10) NULL,
+  MontoMinimo DOUBLE NOT NULL DEFAULT 0,
+  TipoRango VARCHAR(10) NULL,
+  Fecha DATETIME NULL,
+  Activo TINYINT(1) NOT NULL DEFAULT 1,
+  Valida TINYINT(1) NOT NULL DEFAULT 1,
+  CreadoPor VARCHAR(50) NULL
+);
+-- Cargo insurances (Insurance, InsuranceDAL) of an insurance company (IdInsuranceSupplier, an entity)
+CREATE TABLE IF NOT EXISTS ST_Insurance (
+  IdInsurance INT NOT NULL AUTO_INCREMENT PRIMARY KEY,
+  IdCompany INT NOT NULL,
+  InsuranceNumber VARCHAR(50) NOT NULL,
+  Description VARCHAR(200) NULL,
+  IdInsuranceSupplier INT NULL,
+  InsuranceType VARCHAR(10) NULL,
+  IdCurrency INT NULL,
+  Percentage DECIMAL(18,5) NOT NULL DEFAULT 0,
+  Minimum DECIMAL(18,2) NOT NULL DEFAULT 0,
+  Quantity DECIMAL(18,2) NOT NULL DEFAULT 0,
+  StartValidityDate DATETIME NULL,
+  EndValidityDate DATETIME NULL,
+  IncludeServices TINYINT(1) NOT NULL DEFAULT 0,
+  MaterialsInvoiceNationality VARCHAR(10) NULL,
+  MaterialsInvoiceType VARCHAR(10) NULL,
+  IdServiceInvoice INT NULL
+);
+-- Pickup requests sent to a carrier (PickupRequest, PickupRequestDAL), found by their id
+CREATE TABLE IF NOT EXISTS ST_PickupRequest (
+  IdPickupRequest INT NOT NULL AUTO_INCREMENT PRIMARY KEY,
+  IdCompany INT NOT NULL,
+  Date DATETIME NOT NULL,
+  Login VARCHAR(50) NULL,
+  IdSupplier INT NULL,
+  IdCarrier INT NULL,
+  IdLocation INT NULL,
+  IdInvoice INT NULL,
+  IdReleaseDetail INT NULL,
+  IdCargoReleaseDetail INT NULL,
+  IdMaxMinEvent INT NULL,
+  IdGroup INT NULL,
+  IdEvent INT NULL,
+  TypeEvent CHAR(1) NULL,
+  SpecialInstructions VARCHAR(500) NULL,
+  Sent TINYINT(1) NOT NULL DEFAULT 0,
+  Active TINYINT(1) NOT NULL DEFAULT 1
+);
+-- Customs brokers' / agents' patents (GT_Patentes: Numero, Tipo '1' broker, '2' agent) and the entities that hold them
+-- (GT_EntidadesXPatente; a pedimento's IdPatente is IdEntidadesXPatente, as MVPedimentosBLL joins them)
+CREATE TABLE IF NOT EXISTS GT_Patentes (
+  IdPatente INT NOT NULL AUTO_INCREMENT PRIMARY KEY,
+  IdCompany INT NULL,
+  IdEntidad INT NULL,                  -- the customs broker entity
+  Numero VARCHAR(10) NOT NULL,
+  Patente VARCHAR(10) NULL,            -- the number as the relation of documents shows it
+  Nombre VARCHAR(200) NULL,
+  CURP VARCHAR(20) NULL,
+  RFC VARCHAR(20) NULL,
+  Tipo CHAR(1) NOT NULL DEFAULT '1',
+  IdPais INT NULL,
+  Pais VARCHAR(100) NULL,
+  Activo TINYINT(1) NOT NULL DEFAULT 1
+);
+CREATE TABLE IF NOT EXISTS GT_EntidadesXPatente (
+  IdEntidadesXPatente INT NOT NULL AUTO_INCREMENT PRIMARY KEY,
+  IdPatente INT NOT NULL,
+  IdEntidad INT NOT NULL,
+  Activo TINYINT(1) NOT NULL DEFAULT 1
+);
+-- Pre-packing lists of a supplier for a release (MLDPrePackingList, PrePackingListDAL)
+CREATE TABLE IF NOT EXISTS ST_PrePackingList (
+  IdPrePackingList INT NOT NULL AUTO_INCREMENT PRIMARY KEY,
+  IdCompany INT NOT NULL,
+  PrePackingListNumber VARCHAR(50) NOT NULL,
+  IdSupplier INT NULL,
+  IdRelease INT NULL,
+  CreationDate DATETIME NULL,
+  Closed TINYINT(1) NOT NULL DEFAULT 0
+);
+-- The shared search boxes (SupplyTrackSearchControl: entity, location, part/model, invoice, BL, order, order line,
+-- WMS/YMS reception, cargo release, release, pedimento) and the incoterm catalog: what they look a typed number up in.
+-- The entity's city, state, country and postal code (SupplyTrackSearchEntity shows them)
+ALTER TABLE GT_ENTIDADES ADD COLUMN IF NOT EXISTS Ciudad VARCHAR(100) NULL;
+ALTER TABLE GT_ENTIDADES ADD COLUMN IF NOT EXISTS Estado VARCHAR(100) NULL;
+ALTER TABLE GT_ENTIDADES ADD COLUMN IF NOT EXISTS Pais VARCHAR(100) NULL;
+ALTER TABLE GT_ENTIDADES ADD COLUMN IF NOT EXISTS CP VARCHAR(10) NULL;
+-- Locations (addresses) of an entity (Ubicacion, UbicacionDAL); YMS/WMS: a yard or warehouse location; LocationManager:
+-- the login that manages the location (YMS receptions are seen by the managers of their location)
+CREATE TABLE IF NOT EXISTS GT_UBICACIONES (
+  IdUbicacion INT NOT NULL AUTO_INCREMENT PRIMARY KEY,
+  IdEntidad INT NOT NULL,
+  NumeroUbicacion VARCHAR(50) NOT NULL,
+  Descripcion VARCHAR(200) NULL,
+  Domicilio VARCHAR(300) NULL,
+  Ciudad VARCHAR(100) NULL,
+  Estado VARCHAR(100) NULL,
+  CP VARCHAR(10) NULL,
+  YMS TINYINT(1) NOT NULL DEFAULT 0,
+  WMS TINYINT(1) NOT NULL DEFAULT 0,
+  LocationManager VARCHAR(50) NULL,
+  IdAduana INT NULL,
+  Activo TINYINT(1) NOT NULL DEFAULT 1
+);
+-- An invoice's date, kind ('F' invoice, 'S' SCM/service), temporary number and whether it is active
+ALTER TABLE Factura ADD COLUMN IF NOT EXISTS FechaFactura DATETIME NULL;
+ALTER TABLE Factura ADD COLUMN IF NOT EXISTS Tipo CHAR(1) NOT NULL DEFAULT 'F';
+ALTER TABLE Factura ADD COLUMN IF NOT EXISTS TemporaryNumber VARCHAR(50) NULL;
+ALTER TABLE Factura ADD COLUMN IF NOT EXISTS Activo TINYINT(1) NOT NULL DEFAULT 1;
+-- Transport documents (BL, air waybill, guide; DocumentoTransporteDAL): Guia1 is the document's number, IdTransportista
+-- the carrier (an entity), IdYMSReception the yard reception it arrived in
+CREATE TABLE IF NOT EXISTS ST_DocumentoTransporte (
+  IdDocumentoTransporte INT NOT NULL AUTO_INCREMENT PRIMARY KEY,
+  IdCompania INT NOT NULL,
+  Guia1 VARCHAR(50) NOT NULL,
+  TipoTransporte VARCHAR(50) NULL,
+  IdTransportista INT NULL,
+  FechaSalida DATETIME NULL,
+  IdYMSReception INT NULL,
+  Activo TINYINT(1) NOT NULL DEFAULT 1
+);
+-- Incoterms (CatIncotermDAL)
+CREATE TABLE IF NOT EXISTS CatIncoterm (
+  IdCatalog INT NOT NULL AUTO_INCREMENT PRIMARY KEY,
+  Name VARCHAR(10) NOT NULL,
+  Description VARCHAR(200) NULL,
+  Active TINYINT(1) NOT NULL DEFAULT 1
+);
+-- Purchase ('P') and sales ('S') orders (Orden, OrdenDAL, OrdenCompraDAL): IdProveedor / IdCliente the supplier or
+-- customer, Abierta whether lines are still open
+CREATE TABLE IF NOT EXISTS ST_OrdenCompra (
+  IdOrden INT NOT NULL AUTO_INCREMENT PRIMARY KEY,
+  IdCompania INT NOT NULL,
+  NumeroOrden VARCHAR(50) NOT NULL,
+  Tipo CHAR(1) NOT NULL DEFAULT 'P',
+  IdProveedor INT NULL,
+  IdCliente INT NULL,
+  IdIncoterm INT NULL,
+  FechaOrden DATETIME NULL,
+  Abierta TINYINT(1) NOT NULL DEFAULT 1,
+  Activo TINYINT(1) NOT NULL DEFAULT 1
+);
+-- An order line's unit price and the supplier's number of its part
+ALTER TABLE ST_PartesXOrdenCompra ADD COLUMN IF NOT EXISTS PrecioUnitario DECIMAL(18,5) NOT NULL DEFAULT 0;
+ALTER TABLE ST_PartesXOrdenCompra ADD COLUMN IF NOT EXISTS NumeroParteXProveedor VARCHAR(50) NULL;
+-- Warehouse (WMS) receptions (ReceptionDAL): the reception's number and date, at a location
+CREATE TABLE IF NOT EXISTS Reception (
+  IdReception INT NOT NULL AUTO_INCREMENT PRIMARY KEY,
+  IdCompany INT NOT NULL,
+  Number VARCHAR(50) NOT NULL,
+  Date DATETIME NULL,
+  IdLocation INT NULL
+);
+-- Yard (YMS) receptions (YMSReceptionDAL): found by their id, at a yard location
+CREATE TABLE IF NOT EXISTS YMSReception (
+  IdYMSReception INT NOT NULL AUTO_INCREMENT PRIMARY KEY,
+  IdCompany INT NOT NULL,
+  Date DATETIME NULL,
+  IdLocation INT NULL
+);
+-- Cargo releases (CargoReleaseDAL): number, date and the location the cargo is released from
+CREATE TABLE IF NOT EXISTS CargoRelease (
+  IdCargoRelease INT NOT NULL AUTO_INCREMENT PRIMARY KEY,
+  IdCompany INT NOT NULL,
+  Number VARCHAR(50) NOT NULL,
+  Date DATETIME NULL,
+  IdLocation INT NULL
+);
+-- A pedimento's number (NumeroPedimento: year, customs, patent and consecutive) and its reference
+ALTER TABLE GT_Prepedimento ADD COLUMN IF NOT EXISTS NumeroPedimento VARCHAR(30) NULL;
+ALTER TABLE GT_Prepedimento ADD COLUMN IF NOT EXISTS Referencia VARCHAR(50) NULL;
+-- Module 00 (shared controls): the shipments (traficos) the dashboard controls show (ShipmentTraficoBLL.SelectShipmentByID;
+-- Status '1'-'8', '7.a', '7.b': the leg the shipment is on; OperationType 'I' import / 'E' export)
+CREATE TABLE IF NOT EXISTS ST_ShipmentTrafico (
+  IdShipmentTrafico INT NOT NULL AUTO_INCREMENT PRIMARY KEY,
+  TrackingNumber VARCHAR(50) NOT NULL,
+  IdCompany INT NOT NULL,
+  IdOfficeLocation INT NULL,
+  IdCustomsBroker INT NULL,
+  IdShipmentOf INT NULL,               -- GT_ENTIDADES: who ships it
+  Inbound CHAR(1) NULL,
+  OperationType CHAR(1) NOT NULL,
+  Status VARCHAR(5) NOT NULL DEFAULT '1',
+  IsUrgent TINYINT(1) NOT NULL DEFAULT 0,
+  SendNotification TINYINT(1) NOT NULL DEFAULT 0,
+  CommentUrgent VARCHAR(500) NULL,
+  DateUrgent DATETIME NULL,
+  UserUrgent VARCHAR(50) NULL,
+  ReceivedBy VARCHAR(100) NULL,
+  CreatedDate DATETIME NOT NULL,
+  ModifiedDate DATETIME NULL
+);
+-- The placeholders every notification may use besides its event's own (BusinessEventDAL.SelectGlobalReplacements)
+CREATE TABLE IF NOT EXISTS ST_GlobalReplacement (
+  IdGlobalReplacement INT NOT NULL AUTO_INCREMENT PRIMARY KEY,
+  Placeholder VARCHAR(100) NOT NULL,
+  DefaultValue VARCHAR(500) NULL,
+  PresetValue VARCHAR(500) NULL,
+  HTMLCode VARCHAR(1000) NULL,
+  Description VARCHAR(200) NULL,
+  Exception TINYINT(1) NOT NULL DEFAULT 0  -- 1: only in exception notifications
+);
+-- Module 00 report filters (the drop-downs of the shared filter user controls) --------------------------------------
+-- The general catalog: entries of a domain (IdDominio 1 countries, 3 transport types, 21 material types, 38 regímenes,
+-- 44 aduanas), in Spanish (Nombre, Descripcion) and English (Name, Description); StringVar1: the entry's key
+-- (the aduana's or régimen's clave, the country's ISO code)
+CREATE TABLE IF NOT EXISTS GT_CATALOGOS (
+  IdCatalogo INT NOT NULL AUTO_INCREMENT PRIMARY KEY,
+  IdDominio INT NOT NULL,
+  IdCatalogoP INT NULL,
+  Codigo VARCHAR(50) NULL,
+  Nombre VARCHAR(200) NOT NULL,
+  Name VARCHAR(200) NULL,
+  Descripcion VARCHAR(500) NULL,
+  Description VARCHAR(500) NULL,
+  StringVar1 VARCHAR(200) NULL,
+  StringVar2 VARCHAR(200) NULL,
+  StringVar3 VARCHAR(200) NULL,
+  StringVar4 VARCHAR(200) NULL,
+  Activo TINYINT(1) NOT NULL DEFAULT 1
+);
+
+-- Customs brokers' patents of a company, the entities they serve and the aduanas (GT_CATALOGOS domain 44) they clear at
+CREATE TABLE IF NOT EXISTS GT_PATENTESXENTIDAD (
+  IdPatente INT NOT NULL,
+  IdEntidad INT NOT NULL,
+  PRIMARY KEY (IdPatente, IdEntidad)
+);
+CREATE TABLE IF NOT EXISTS GT_ADUANASXPATENTE (
+  IdPatente INT NOT NULL,
+  IdAduana INT NOT NULL,
+  PRIMARY KEY (IdPatente, IdAduana)
+);
+
+-- The date types a report filters on (CodigoReporte: the report) and the date intervals, per culture
+CREATE TABLE IF NOT EXISTS TiposFechaReportes (
+  IdTipoFecha INT NOT NULL AUTO_INCREMENT PRIMARY KEY,
+  Codigo VARCHAR(50) NOT NULL,
+  CodigoReporte VARCHAR(50) NOT NULL,
+  Descripcion VARCHAR(200) NOT NULL,
+  Cultura VARCHAR(10) NOT NULL
+);
+CREATE TABLE IF NOT EXISTS IntervaloFechaReportes (
+  IdIntervalo INT NOT NULL AUTO_INCREMENT PRIMARY KEY,
+  CodigoIntervalo VARCHAR(50) NOT NULL,
+  Descripcion VARCHAR(200) NOT NULL,
+  Cultura VARCHAR(10) NOT NULL
+);
+-- A company's default date type and interval of the remesas, deleted-pedimentos and fixed-assets reports
+ALTER TABLE Settings ADD COLUMN IF NOT EXISTS TipoFechaRemesa INT NULL;
+ALTER TABLE Settings ADD COLUMN IF NOT EXISTS IntervaloFechaRemesa INT NULL;
+ALTER TABLE Settings ADD COLUMN IF NOT EXISTS DateTypeDefaultPedimentosEliminados VARCHAR(50) NULL;
+ALTER TABLE Settings ADD COLUMN IF NOT EXISTS IntervalDefaultPedimentosEliminados VARCHAR(50) NULL;
+ALTER TABLE Settings ADD COLUMN IF NOT EXISTS DateTypeDefaultAssets VARCHAR(50) NULL;
+ALTER TABLE Settings ADD COLUMN IF NOT EXISTS IntervalDefaultAssets VARCHAR(50) NULL;
+
+-- Material groups of a company and their descriptions per culture
+CREATE TABLE IF NOT EXISTS MaterialGroup (
+  IdMaterial INT NOT NULL AUTO_INCREMENT PRIMARY KEY,
+  IdCompany INT NOT NULL,
+  Type CHAR(1) NULL,
+  Name VARCHAR(100) NOT NULL,
+  IsPartType TINYINT(1) NOT NULL DEFAULT 0,
+  IdDefaultMaterial INT NULL,
+  Active TINYINT(1) NOT NULL DEFAULT 1
+);
+CREATE TABLE IF NOT EXISTS MaterialGroupLng (
+  IdMaterial INT NOT NULL,
+  Culture VARCHAR(10) NOT NULL,
+  Description VARCHAR(200) NULL,
+  PRIMARY KEY (IdMaterial, Culture)
+);
+
+-- Locations (plants, warehouses) of an entity
+
+-- Inventory of a company's materials by location and storage location (target and counted quantities)
+CREATE TABLE IF NOT EXISTS InventoryReport (
+  IdInventoryReport INT NOT NULL AUTO_INCREMENT PRIMARY KEY,
+  IdCompany INT NOT NULL,
+  IdUbicacion INT NULL,
+  IdPart INT NULL,
+  MaterialNumber VARCHAR(50) NULL,
+  StorageLocation VARCHAR(50) NULL,
+  Quantity DECIMAL(18,4) NOT NULL DEFAULT 0,
+  IsTargetInventoryRecord TINYINT(1) NOT NULL DEFAULT 0,
+  Year INT NULL,
+  Month INT NULL
+);
+
+-- Statuses of a certificate of origin, per culture
+CREATE TABLE IF NOT EXISTS CertificateOriginStatus (
+  IdCertificateOriginStatus INT NOT NULL,
+  Culture VARCHAR(10) NOT NULL,
+  Code VARCHAR(50) NOT NULL,
+  PRIMARY KEY (IdCertificateOriginStatus, Culture)
+);
+
+-- The actions the action log records (LogAction.Id_action)
+CREATE TABLE IF NOT EXISTS Actions (
+  IdAction INT NOT NULL PRIMARY KEY,
+  ActionDescription VARCHAR(100) NOT NULL
+);
+-- Module 00 (shared user controls): the columns the recipients and events autocompletes read, the document types
+-- events relate to and the invoices of a pedimento
+ALTER TABLE ST_DistributionList ADD COLUMN IF NOT EXISTS Description VARCHAR(200) NULL;
+ALTER TABLE ST_DistributionList ADD COLUMN IF NOT EXISTS Type VARCHAR(10) NULL;  -- 'DL': a distribution list
+ALTER TABLE ST_BusinessEvent ADD COLUMN IF NOT EXISTS EventCode VARCHAR(50) NULL;
+ALTER TABLE ST_BusinessEvent ADD COLUMN IF NOT EXISTS IdDocumentType INT NULL;   -- null: not related to a document
+CREATE TABLE IF NOT EXISTS ST_DocumentType (
+  IdDocumentType INT NOT NULL AUTO_INCREMENT PRIMARY KEY,
+  Code VARCHAR(20) NOT NULL,
+  Nombre VARCHAR(100) NOT NULL,
+  Name VARCHAR(100) NOT NULL
+);
+CREATE TABLE IF NOT EXISTS FacturaXPedimento (
+  IdFacturaXPrepedimento INT NOT NULL AUTO_INCREMENT PRIMARY KEY,
+  IdFactura INT NOT NULL,
+  IdPrepedimento INT NOT NULL
+);
+-- The shared report controls of WEB/Controls (module 00)
+-- Results of the inventory engine's discharge reconciliation (BrimelorResultReportBLL; FormResultReport, ReportResultNoDischarge):
+-- the balances before and after the discharge, in USD
+CREATE TABLE IF NOT EXISTS ResultReport (
+  IdResultReport INT NOT NULL AUTO_INCREMENT PRIMARY KEY,
+  IdCompania INT NOT NULL,
+  ReportName VARCHAR(100) NOT NULL,
+  ReportDate DATETIME NOT NULL,
+  Active TINYINT(1) NOT NULL DEFAULT 1,
+  BalanceValueBefore DECIMAL(18,2) NOT NULL DEFAULT 0,
+  BalanceQtyBefore DECIMAL(18,4) NOT NULL DEFAULT 0,
+  InventoryValue DECIMAL(18,2) NOT NULL DEFAULT 0,
+  FrozenInventoryValue DECIMAL(18,2) NOT NULL DEFAULT 0,
+  NotFrozenInventoryValue DECIMAL(18,2) NOT NULL DEFAULT 0,
+  DischargeValue DECIMAL(18,2) NOT NULL DEFAULT 0,
+  BalanceValueAfter DECIMAL(18,2) NOT NULL DEFAULT 0,
+  BalanceQtyAfter DECIMAL(18,4) NOT NULL DEFAULT 0,
+  GAPValue DECIMAL(18,2) NOT NULL DEFAULT 0,
+  TotalInventoryValue DECIMAL(18,2) NOT NULL DEFAULT 0
+);
+-- The pedimento lines a discharge took materials from (Discharged 1) or could not cover (Discharged 0)
+-- (ReportResultDischarge, ReportResultNoDischarge). TipoOperacion 1 import, 2 export; TipoFiltro 'T' transfer
+-- (CTM), 'F' domestic sales; TypeD 'D' destruction; Regula 'R' regularized
+CREATE TABLE IF NOT EXISTS ResultReportItem (
+  IdResultReportItem INT NOT NULL AUTO_INCREMENT PRIMARY KEY,
+  IdResultReport INT NULL,
+  IdCompania INT NOT NULL,
+  TipoOperacion INT NOT NULL,
+  TipoFiltro CHAR(1) NULL,
+  TypeD CHAR(1) NULL,
+  Regula CHAR(1) NULL,
+  Patente VARCHAR(4) NULL,
+  NumeroPedimento VARCHAR(7) NULL,
+  Aduana VARCHAR(3) NULL,
+  Clave VARCHAR(3) NULL,
+  Fraccion VARCHAR(10) NULL,
+  Material VARCHAR(50) NULL,
+  FolioCTM VARCHAR(50) NULL,
+  FechaPago DATETIME NULL,
+  Cantidad DECIMAL(18,4) NOT NULL DEFAULT 0,
+  CantidadDescargada DECIMAL(18,4) NOT NULL DEFAULT 0,
+  ValorDolares DECIMAL(18,2) NOT NULL DEFAULT 0,
+  Discharged TINYINT(1) NOT NULL DEFAULT 1
+);
+-- The invoice lines of a pedimento (SAT_Pedimento): the pedimento reports (invoices, values audit, export,
+-- dictamen, balances, inventory movements and balances) read them
+CREATE TABLE IF NOT EXISTS SAT_PedimentoFactura (
+  IdSATPedimentoFactura INT NOT NULL AUTO_INCREMENT PRIMARY KEY,
+  IdSATPedimento INT NOT NULL,
+  NumeroFactura VARCHAR(50) NOT NULL,
+  FechaFactura DATETIME NULL,
+  UUID VARCHAR(50) NULL,
+  IdParte INT NULL,
+  NumeroParte VARCHAR(50) NULL,
+  Descripcion VARCHAR(250) NULL,
+  Marca VARCHAR(50) NULL,
+  Modelo VARCHAR(50) NULL,
+  SubModelo VARCHAR(50) NULL,
+  NumeroSerie VARCHAR(50) NULL,
+  Proveedor VARCHAR(150) NULL,
+  IdProveedor INT NULL,
+  PaisOrigen VARCHAR(3) NULL,
+  Fraccion VARCHAR(10) NULL,
+  Cantidad DECIMAL(18,4) NOT NULL DEFAULT 0,
+  CantidadDescargada DECIMAL(18,4) NOT NULL DEFAULT 0,
+  UMC VARCHAR(10) NULL,
+  PrecioUnitario DECIMAL(18,4) NOT NULL DEFAULT 0,
+  ValorDolares DECIMAL(18,2) NOT NULL DEFAULT 0,
+  ValorAduana DECIMAL(18,2) NOT NULL DEFAULT 0,
+  PesoBruto DECIMAL(18,4) NULL,
+  PesoNeto DECIMAL(18,4) NULL
+);
+-- Changes of a material's quantity on work orders (ReportMaterialVariance)
+CREATE TABLE IF NOT EXISTS MaterialVariance (
+  IdMaterialVariance INT NOT NULL AUTO_INCREMENT PRIMARY KEY,
+  IdCompany INT NOT NULL,
+  IdPart INT NOT NULL,
+  WorkOrder VARCHAR(50) NULL,
+  Quantity DECIMAL(18,4) NOT NULL,
+  UnitOfMeasure VARCHAR(10) NULL,
+  ModifiedDate DATETIME NOT NULL
+);
+-- The actual bill of materials of a model on a sales order (MaterialStructureActualBLL; ReportMaterialStructure)
+CREATE TABLE IF NOT EXISTS MaterialStructureActual (
+  IdMaterialStructureActual INT NOT NULL AUTO_INCREMENT PRIMARY KEY,
+  IdCompany INT NOT NULL,
+  IdModel INT NOT NULL,
+  IdSalesOrder INT NULL,
+  SalesOrder VARCHAR(50) NULL,
+  SalesOrderItem VARCHAR(20) NULL,
+  IdPart INT NOT NULL,
+  Identifier VARCHAR(50) NULL,
+  RequiredQty DECIMAL(18,6) NOT NULL DEFAULT 0,
+  ScrapQty DECIMAL(18,6) NOT NULL DEFAULT 0,
+  WasteQty DECIMAL(18,6) NOT NULL DEFAULT 0,
+  UnitOfMeasure VARCHAR(10) NULL,
+  StartDate DATETIME NULL,
+  EndDate DATETIME NULL
+);
+-- Cargo orders (CargoOrderDAL) and the invoices they carry (ReporteOrdenCarga, the cargo order pages)
+CREATE TABLE IF NOT EXISTS CargoOrder (
+  IdCargoOrder INT NOT NULL AUTO_INCREMENT PRIMARY KEY,
+  IdCompany INT NOT NULL,
+  CargoOrderNumber VARCHAR(50) NOT NULL,
+  OperationType CHAR(1) NULL,
+  IdShipmentTransportType INT NOT NULL DEFAULT -1,
+  IdOfficeLocation INT NOT NULL DEFAULT -1,
+  Carrier VARCHAR(150) NULL,
+  Operator VARCHAR(100) NULL,
+  PlatesVehicle VARCHAR(20) NULL,
+  EquipmentNumber VARCHAR(50) NULL,
+  GuideNumber VARCHAR(50) NULL,
+  BillTo CHAR(1) NULL,
+  DeliverTo CHAR(1) NULL,
+  DeliverInstructions VARCHAR(500) NULL,
+  CreationDate DATETIME NULL,
+  OutDate DATETIME NULL
+);
+CREATE TABLE IF NOT EXISTS CargoOrderDetail (
+  IdCargoOrderDetail INT NOT NULL AUTO_INCREMENT PRIMARY KEY,
+  IdCargoOrder INT NOT NULL,
+  NumeroFactura VARCHAR(50) NOT NULL,
+  Bultos INT NOT NULL DEFAULT 0,
+  PesoBruto DECIMAL(18,4) NOT NULL DEFAULT 0,
+  Valor DECIMAL(18,2) NOT NULL DEFAULT 0
+);
+-- The standard bill of materials: the parts (or models) a model is made of, valid from StartDate to EndDate
+-- (MaterialStructureDAL; ReportMaterialStructure and the BOM pages)
+CREATE TABLE IF NOT EXISTS MaterialStructure (
+  IdMaterialStructure INT NOT NULL AUTO_INCREMENT PRIMARY KEY,
+  IdCompany INT NOT NULL,
+  IdPartModelParent INT NOT NULL,
+  IdPartModel INT NOT NULL,
+  Item INT NULL,
+  RequiredQty DECIMAL(18,6) NOT NULL DEFAULT 0,
+  ScrapQty DECIMAL(18,6) NOT NULL DEFAULT 0,
+  WasteQty DECIMAL(18,6) NOT NULL DEFAULT 0,
+  IdUM INT NULL,
+  StartDate DATETIME NOT NULL,
+  EndDate DATETIME NULL
+);
+-- General catalogues by domain (CatalogoDAL): units of measure, countries and the other lists (IdDominio 1: countries)
+-- Customs brokers' patents a company works with (IdEntidad: the broker) and the customs offices of each patent
+-- (clsEntidad.ConsultarPatentes / ConsultarAduanasXPatente; BalanceReport and the customs pages)
+-- The kinds of balance report (Tipo_ReporteSaldoDAL; BalanceReport), by culture
+CREATE TABLE IF NOT EXISTS Tipo_ReporteSaldo (
+  IdTipoReporteSaldos INT NOT NULL AUTO_INCREMENT PRIMARY KEY,
+  Codigo VARCHAR(10) NOT NULL,
+  Descripcion VARCHAR(100) NOT NULL,
+  Cultura VARCHAR(10) NOT NULL
+);
