@@ -402,47 +402,51 @@ BEGIN
   FROM GT_ContenedoresXPedimento ct WHERE FIND_IN_SET(ct.IdContenedorXPedimento, IdContainers) > 0;
 END //
 
--- Module 00 (shared controls): ShipmentTraficoBLL.GetInfoTramosTrafico (DashboardTimeline): the legs of a shipment, one
--- result set each in the order the timeline reads them: 0 the shipment, 1 ship-from, 2 its address, 3 orders, 4-5 pick-up
--- to port of shipment (guide, equipment), 6 port of shipment, 7-8 to the port of arrival (carrier, equipment), 9-12 at the
--- port of arrival (pedimentos, customs events), 13 to the final destination, 14 customs clearances, 15 final destination,
--- 16 the shipper. The legs after the pick-up come from their own tables as those join; until then they are empty.
+-- Module 00 (shared controls): ShipmentTraficoBLL.GetInfoTramosTrafico (DashboardTimeline, TarjetaTrafico): the legs of a
+-- shipment, one result set each in the order they read them: 0 the shipment, 1 ship-from, 2 its address, 3 orders, 4-5
+-- pick-up to port of shipment (guide, equipment: ST_ShipmentTraficoPEPO), 6 port of shipment, 7-8 to the port of arrival
+-- (carrier, equipment: ST_ShipmentTraficoPOPD), 9 at the port of arrival (port entry), 10 its pedimentos, 11 its customs
+-- events (ST_ShipmentTraficoPDADespacho), 12 (none), 13 to the final destination (ST_ShipmentTraficoPDADF), 14 customs
+-- clearances, 15 final destination, 16 the shipper.
 CREATE OR REPLACE PROCEDURE ST_GetInfoTramosTrafico(IN IDSHIPMENTTRAFICO INT, IN CULTURE VARCHAR(10), IN QUERY VARCHAR(20))
 BEGIN
-  SELECT st.IdShipmentTrafico, st.TrackingNumber, st.Status, st.OperationType
-    FROM ST_ShipmentTrafico st WHERE st.IdShipmentTrafico = IDSHIPMENTTRAFICO;
-  SELECT e.NombreCorto AS ShipFrom
-    FROM ST_ShipmentTrafico st INNER JOIN GT_ENTIDADES e ON e.IdEntidad = st.IdShipmentOf
-   WHERE st.IdShipmentTrafico = IDSHIPMENTTRAFICO;
-  SELECT e.Dir1 AS UbicacionGeo
-    FROM ST_ShipmentTrafico st INNER JOIN GT_ENTIDADES e ON e.IdEntidad = st.IdShipmentOf
-   WHERE st.IdShipmentTrafico = IDSHIPMENTTRAFICO;
-  SELECT CAST(NULL AS CHAR(50)) AS OrderNumber FROM DUAL WHERE 1 = 0;
-  SELECT CAST(NULL AS CHAR(200)) AS PEPOSENTIDAD, CAST(NULL AS CHAR(50)) AS GUIA, CAST(NULL AS CHAR(50)) AS GUIAHOUSE,
-         CAST(NULL AS DATETIME) AS FECHAEMBARQUE FROM DUAL WHERE 1 = 0;
-  SELECT CAST(NULL AS CHAR(50)) AS EquipmentNumberPEPOS FROM DUAL WHERE 1 = 0;
-  SELECT CAST(NULL AS CHAR(200)) AS UbiGeoPOS FROM DUAL WHERE 1 = 0;
-  SELECT CAST(NULL AS CHAR(200)) AS LINEATRASPORTE, CAST(NULL AS DATETIME) AS FECHAARRIBO, CAST(NULL AS DATETIME) AS ETA
-    FROM DUAL WHERE 1 = 0;
-  SELECT CAST(NULL AS CHAR(50)) AS EquipmentNumberPOSPDA FROM DUAL WHERE 1 = 0;
-  SELECT CAST(NULL AS CHAR(200)) AS PDAENTIDAD, CAST(NULL AS CHAR(200)) AS UbiGeO, CAST(NULL AS CHAR(200)) AS UbiGeoPDA,
-         CAST(NULL AS DATETIME) AS FECHADFI FROM DUAL WHERE 1 = 0;
-  SELECT CAST(NULL AS CHAR(30)) AS NumeroPedimento, CAST(NULL AS SIGNED) AS IdPrepedimento, CAST(NULL AS CHAR(1)) AS TipoOperacion
-    FROM DUAL WHERE 1 = 0;
-  SELECT CAST(NULL AS DATETIME) AS LLEGADAMERCANCIA, CAST(NULL AS DATETIME) AS REVALIDACIONBL, CAST(NULL AS DATETIME) AS DESCONSOLIDACION,
-         CAST(NULL AS DATETIME) AS RECINTOFISCALIZADO, CAST(NULL AS DATETIME) AS DOCCOMPLETOS, CAST(NULL AS DATETIME) AS SOLICITUDPREVIO,
-         CAST(NULL AS DATETIME) AS PREVIO, CAST(NULL AS DATETIME) AS SOLICITUDANTICIPO, CAST(NULL AS DATETIME) AS PEDIMENTOPAGADO,
-         CAST(NULL AS DATETIME) AS CITADESPACHO, CAST(NULL AS DATETIME) AS REMESACONCLUIDA FROM DUAL WHERE 1 = 0;
-  SELECT CAST(NULL AS CHAR(50)) AS Evento FROM DUAL WHERE 1 = 0;
-  SELECT CAST(NULL AS CHAR(50)) AS ORDEN, CAST(NULL AS SIGNED) AS IdCargoOrder, CAST(NULL AS CHAR(50)) AS GUIA,
-         CAST(NULL AS CHAR(50)) AS NOEQUIPO, CAST(NULL AS CHAR(50)) AS TEQUIPO, CAST(NULL AS DATETIME) AS ETA,
-         CAST(NULL AS DATETIME) AS FECHARECIBO, CAST(NULL AS CHAR(100)) AS ReceivedBy, CAST(NULL AS CHAR(1)) AS OperationType
-    FROM DUAL WHERE 1 = 0;
-  SELECT CAST(NULL AS DATETIME) AS FechaModulacion FROM DUAL WHERE 1 = 0;
-  SELECT CAST(NULL AS CHAR(200)) AS ENTIDAD, CAST(NULL AS CHAR(200)) AS UbiGeO FROM DUAL WHERE 1 = 0;
-  SELECT e.RazonSocial AS ShipmentOf
-    FROM ST_ShipmentTrafico st INNER JOIN GT_ENTIDADES e ON e.IdEntidad = st.IdShipmentOf
-   WHERE st.IdShipmentTrafico = IDSHIPMENTTRAFICO;
+  SELECT s.IdShipmentTrafico, s.TrackingNumber, s.Status, s.OperationType FROM ST_ShipmentTrafico s WHERE s.IdShipmentTrafico = IDSHIPMENTTRAFICO;
+  SELECT e.NombreCorto AS ShipFrom FROM ST_ShipmentTrafico s JOIN GT_ENTIDADES e ON e.IdEntidad = s.IdShipmentOf
+    WHERE s.IdShipmentTrafico = IDSHIPMENTTRAFICO;
+  SELECT e.Dir1 AS UbicacionGeo FROM ST_ShipmentTrafico s JOIN GT_ENTIDADES e ON e.IdEntidad = s.IdShipmentOf
+    WHERE s.IdShipmentTrafico = IDSHIPMENTTRAFICO;
+  SELECT x.OrderNumber FROM ST_InvoiceXShipmentTrafico x WHERE x.IdShipmentTrafico = IDSHIPMENTTRAFICO AND x.OrderNumber IS NOT NULL;
+  SELECT p.ShipmentDate AS FECHAEMBARQUE, p.BLMasterGuide AS GUIA, p.BLHouseGuide AS GUIAHOUSE,
+         COALESCE(c.RazonSocial, p.CarrierName) AS PEPOSENTIDAD
+    FROM ST_ShipmentTraficoPEPO p LEFT JOIN GT_ENTIDADES c ON c.IdEntidad = p.IdCarrier WHERE p.IdShipmentTrafico = IDSHIPMENTTRAFICO;
+  SELECT se.EquipmentNumber AS EquipmentNumberPEPOS FROM ST_ShipmentEquipment se
+    WHERE se.IdShipmentTrafico = IDSHIPMENTTRAFICO AND se.IdShipmentTraficoPEPO IS NOT NULL;
+  SELECT '' AS UbiGeoPOS FROM ST_ShipmentTraficoPEPO p WHERE p.IdShipmentTrafico = IDSHIPMENTTRAFICO AND p.IdOriginPort IS NOT NULL;
+  SELECT p.ETA, p.DateArrivalPort AS FECHAARRIBO, p.Linea1 AS LINEATRASPORTE FROM ST_ShipmentTraficoPOPD p
+    WHERE p.IdShipmentTrafico = IDSHIPMENTTRAFICO;
+  SELECT se.EquipmentNumber AS EquipmentNumberPOSPDA FROM ST_ShipmentEquipment se
+    WHERE se.IdShipmentTrafico = IDSHIPMENTTRAFICO AND se.IdShipmentTraficoPOPD IS NOT NULL;
+  SELECT e.ArrivalDate AS FECHADFI, c.RazonSocial AS PDAENTIDAD, '' AS UbiGeO, '' AS UbiGeoPDA
+    FROM ST_PortEntry e LEFT JOIN GT_ENTIDADES c ON c.IdEntidad = e.IdCompany WHERE e.IdShipmentTrafico = IDSHIPMENTTRAFICO;
+  SELECT DISTINCT p.IdPrepedimento, CAST(p.IdPrepedimento AS CHAR) AS NumeroPedimento, p.TipoOperacion
+    FROM ST_InvoiceXShipmentTrafico x JOIN FacturaXPedimento fp ON fp.IdFactura = x.IdInvoice
+      JOIN GT_Prepedimento p ON p.IdPrepedimento = fp.IdPrepedimento
+    WHERE x.IdShipmentTrafico = IDSHIPMENTTRAFICO;
+  SELECT d.DispatchAppointment AS CITADESPACHO, d.DeconsolidationDate AS DESCONSOLIDACION,
+         (SELECT MAX(a.CreatedDate) FROM ST_AuditXDocumentType a WHERE a.IdShipmentTrafico = d.IdShipmentTrafico) AS DOCCOMPLETOS,
+         (SELECT MIN(e.ArrivalDate) FROM ST_PortEntry e WHERE e.IdShipmentTrafico = d.IdShipmentTrafico) AS LLEGADAMERCANCIA,
+         NULL AS PEDIMENTOPAGADO, d.PrevioDate AS PREVIO, d.WarehouseDate AS RECINTOFISCALIZADO, NULL AS REMESACONCLUIDA,
+         d.BLDate AS REVALIDACIONBL, d.ApplicationDateAdvance AS SOLICITUDANTICIPO, d.ApplicationDatePrevio AS SOLICITUDPREVIO
+    FROM ST_ShipmentTraficoPDADespacho d WHERE d.IdShipmentTrafico = IDSHIPMENTTRAFICO;
+  SELECT 1 AS Nothing FROM DUAL WHERE 1 = 0;
+  SELECT c.CargoOrderNumber AS ORDEN, p.IdCargoOrder, c.OperationType, NULL AS ETA, p.ReceiptDate AS FECHARECIBO, p.ReceivedBy,
+         c.GuideNumber AS GUIA, c.EquipmentNumber AS NOEQUIPO, '' AS TEQUIPO
+    FROM ST_ShipmentTraficoPDADF p JOIN CargoOrder c ON c.IdCargoOrder = p.IdCargoOrder WHERE p.IdShipmentTrafico = IDSHIPMENTTRAFICO;
+  SELECT NULL AS FechaModulacion FROM DUAL WHERE 1 = 0;
+  SELECT DISTINCT p.ReceivedBy AS ENTIDAD, '' AS UbiGeO FROM ST_ShipmentTraficoPDADF p
+    WHERE p.IdShipmentTrafico = IDSHIPMENTTRAFICO AND p.ReceiptDate IS NOT NULL;
+  SELECT e.RazonSocial AS ShipmentOf FROM ST_ShipmentTrafico s JOIN GT_ENTIDADES e ON e.IdEntidad = s.IdShipmentOf
+    WHERE s.IdShipmentTrafico = IDSHIPMENTTRAFICO;
 END //
 
 DELIMITER ;
@@ -923,53 +927,5 @@ BEGIN
     LEFT JOIN ST_Storehouse s ON s.IdStorehouse = d.IdStoreLocation
   WHERE e.IdShipmentTrafico = IdShipmentTrafico
   ORDER BY f.NumeroFactura, d.Item;
-END //
-DELIMITER ;
-
--- A shipment's legs as the dashboard's card shows them (TarjetaTrafico, ShipmentTraficoBLL.GetInfoTramosTrafico): 17 result
--- sets in the order the card reads them: 0 the shipment, 1 ship from, 2 its address, 3 the purchase orders, 4 the PEPO
--- leg, 5 its equipment, 6 the port of origin, 7 the POPD leg, 8 its equipment, 9 the clearance leg, 10 its pedimentos,
--- 11 its events, 12 (none), 13 the lines sent to the final destination, 14 the modulations, 15 the final destination,
--- 16 the suppliers. QUERY is ALL.
-DELIMITER //
-CREATE OR REPLACE PROCEDURE ST_GetInfoTramosTrafico(IN IDSHIPMENTTRAFICO INT, IN CULTURE VARCHAR(10), IN QUERY VARCHAR(10))
-BEGIN
-  SELECT s.IdShipmentTrafico, s.TrackingNumber, s.Status, s.OperationType FROM ST_ShipmentTrafico s WHERE s.IdShipmentTrafico = IDSHIPMENTTRAFICO;
-  SELECT e.RazonSocial AS ShipFrom FROM ST_ShipmentTrafico s JOIN GT_ENTIDADES e ON e.IdEntidad = s.IdShipmentOf
-    WHERE s.IdShipmentTrafico = IDSHIPMENTTRAFICO;
-  SELECT CONCAT_WS(', ', e.Dir1, e.Dir2) AS UbicacionGeo FROM ST_ShipmentTrafico s JOIN GT_ENTIDADES e ON e.IdEntidad = s.IdShipmentOf
-    WHERE s.IdShipmentTrafico = IDSHIPMENTTRAFICO;
-  SELECT x.OrderNumber FROM ST_InvoiceXShipmentTrafico x WHERE x.IdShipmentTrafico = IDSHIPMENTTRAFICO AND x.OrderNumber IS NOT NULL;
-  SELECT p.ShipmentDate AS FECHAEMBARQUE, p.BLMasterGuide AS GUIA, p.BLHouseGuide AS GUIAHOUSE,
-         COALESCE(c.RazonSocial, p.CarrierName) AS PEPOSENTIDAD
-    FROM ST_ShipmentTraficoPEPO p LEFT JOIN GT_ENTIDADES c ON c.IdEntidad = p.IdCarrier WHERE p.IdShipmentTrafico = IDSHIPMENTTRAFICO;
-  SELECT se.EquipmentNumber AS EquipmentNumberPEPOS FROM ST_ShipmentEquipment se
-    WHERE se.IdShipmentTrafico = IDSHIPMENTTRAFICO AND se.IdShipmentTraficoPEPO IS NOT NULL;
-  SELECT '' AS UbiGeoPOS FROM ST_ShipmentTraficoPEPO p WHERE p.IdShipmentTrafico = IDSHIPMENTTRAFICO AND p.IdOriginPort IS NOT NULL;
-  SELECT p.ETA, p.DateArrivalPort AS FECHAARRIBO, p.Linea1 AS LINEATRASPORTE FROM ST_ShipmentTraficoPOPD p
-    WHERE p.IdShipmentTrafico = IDSHIPMENTTRAFICO;
-  SELECT se.EquipmentNumber AS EquipmentNumberPOSPDA FROM ST_ShipmentEquipment se
-    WHERE se.IdShipmentTrafico = IDSHIPMENTTRAFICO AND se.IdShipmentTraficoPOPD IS NOT NULL;
-  SELECT e.ArrivalDate AS FECHADFI, c.RazonSocial AS PDAENTIDAD, '' AS UbiGeO, '' AS UbiGeoPDA
-    FROM ST_PortEntry e LEFT JOIN GT_ENTIDADES c ON c.IdEntidad = e.IdCompany WHERE e.IdShipmentTrafico = IDSHIPMENTTRAFICO;
-  SELECT DISTINCT p.IdPrepedimento, CAST(p.IdPrepedimento AS CHAR) AS NumeroPedimento, p.TipoOperacion
-    FROM ST_InvoiceXShipmentTrafico x JOIN FacturaXPedimento fp ON fp.IdFactura = x.IdInvoice
-      JOIN GT_Prepedimento p ON p.IdPrepedimento = fp.IdPrepedimento
-    WHERE x.IdShipmentTrafico = IDSHIPMENTTRAFICO;
-  SELECT d.DispatchAppointment AS CITADESPACHO, d.DeconsolidationDate AS DESCONSOLIDACION,
-         (SELECT MAX(a.CreatedDate) FROM ST_AuditXDocumentType a WHERE a.IdShipmentTrafico = d.IdShipmentTrafico) AS DOCCOMPLETOS,
-         (SELECT MIN(e.ArrivalDate) FROM ST_PortEntry e WHERE e.IdShipmentTrafico = d.IdShipmentTrafico) AS LLEGADAMERCANCIA,
-         NULL AS PEDIMENTOPAGADO, d.PrevioDate AS PREVIO, d.WarehouseDate AS RECINTOFISCALIZADO, NULL AS REMESACONCLUIDA,
-         d.BLDate AS REVALIDACIONBL, d.ApplicationDateAdvance AS SOLICITUDANTICIPO, d.ApplicationDatePrevio AS SOLICITUDPREVIO
-    FROM ST_ShipmentTraficoPDADespacho d WHERE d.IdShipmentTrafico = IDSHIPMENTTRAFICO;
-  SELECT 1 AS Nothing FROM DUAL WHERE 1 = 0;
-  SELECT c.CargoOrderNumber AS ORDEN, p.IdCargoOrder, c.OperationType, NULL AS ETA, p.ReceiptDate AS FECHARECIBO, p.ReceivedBy,
-         c.GuideNumber AS GUIA, c.EquipmentNumber AS NOEQUIPO, '' AS TEQUIPO
-    FROM ST_ShipmentTraficoPDADF p JOIN CargoOrder c ON c.IdCargoOrder = p.IdCargoOrder WHERE p.IdShipmentTrafico = IDSHIPMENTTRAFICO;
-  SELECT NULL AS FechaModulacion FROM DUAL WHERE 1 = 0;
-  SELECT DISTINCT p.ReceivedBy AS ENTIDAD, '' AS UbiGeO FROM ST_ShipmentTraficoPDADF p
-    WHERE p.IdShipmentTrafico = IDSHIPMENTTRAFICO AND p.ReceiptDate IS NOT NULL;
-  SELECT e.RazonSocial AS ShipmentOf FROM ST_ShipmentTrafico s JOIN GT_ENTIDADES e ON e.IdEntidad = s.IdShipmentOf
-    WHERE s.IdShipmentTrafico = IDSHIPMENTTRAFICO;
 END //
 DELIMITER ;

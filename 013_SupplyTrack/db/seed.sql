@@ -112,11 +112,8 @@ INSERT IGNORE INTO ST_ShipmentTraficoPDADespacho (IdShipmentTraficoPDADespacho, 
        ApplicationDateAdvance, DispatchAppointment) VALUES
   (1, 1, '2026-01-08 00:00:00', '2026-01-10 10:00:00', '2026-01-11 10:00:00', '2026-01-10 12:00:00', '2026-01-12 08:00:00'),
   (2, 2, '2026-01-04 00:00:00', NULL, NULL, NULL, '2026-01-07 08:00:00');
--- The shipments' invoices (Factura) with their purchase orders, the audit that completed shipment 1's file and its
--- digitalised documents.
-INSERT IGNORE INTO Factura (IdFactura, NumeroFactura, IdCompania, IdMoneda, Estatus) VALUES
-  (9001, 'INV-9001', 1, 2, 0),
-  (9002, 'INV-9002', 1, 2, 0);
+-- The shipments' invoices (the seeded invoices 9001 and 9002) with their purchase orders, the audit that completed
+-- shipment 1's file and its digitalised documents.
 INSERT IGNORE INTO ST_InvoiceXShipmentTrafico (IdInvoiceXShipmentTrafico, IdShipmentTrafico, IdInvoice, OrderNumber, OrderDate) VALUES
   (1, 1, 9001, 'PO-1001', '05/01/2026'),
   (2, 1, 9002, 'PO-1002,PO-1003', '05/01/2026,06/01/2026');
@@ -152,14 +149,8 @@ INSERT IGNORE INTO ST_AttachedFile (IdAttachedFile, DocumentType, DocumentID, Id
 INSERT IGNORE INTO ST_DODA (IdDoda, IdCompany, IntegrationNumber, TransactionNumber, OperationType, NumeroPedimento, IdStatusML, FechaModulacion, CreatedBy) VALUES
   (1, 1, 'INT-0001', 'DODA-0001', 1, '26 47 3001 6000001', 3, '2026-01-12 10:00:00', 'admin'),
   (2, 1, 'INT-0002', 'DODA-0002', 2, '26 47 3001 6000002', 3, '2026-01-13 11:00:00', 'admin');
--- A pedimento key and two pedimentos, the first paid and covering invoice INV-9001 of shipment 1 (the
--- ImportExportFormModulated event, the trafic controls' pedimento columns and payment dates)
-INSERT IGNORE INTO GT_ClavesPedimento (IdClave, Clave) VALUES (1, 'A1');
-INSERT IGNORE INTO GT_Prepedimento (IdPrepedimento, IdCompany, TipoOperacion, IdClavePedimento, Rectificacion, Consolidated,
-       FechaPresentacion, FechaPago) VALUES
-  (1, 1, 1, 1, 0, 0, '2026-01-11 09:00:00', '2026-01-11 12:00:00'),
-  (2, 1, 2, 1, 0, 0, '2026-01-12 09:00:00', '2026-01-13 12:00:00');
-INSERT IGNORE INTO FacturaXPedimento (IdFacturaXPrepedimento, IdFactura, IdPrepedimento) VALUES (9001, 9001, 1);
+-- Invoice 9001 of shipment 1 cleared by the seeded pedimento 9001 (the trafic controls' pedimento columns and payment dates)
+INSERT IGNORE INTO FacturaXPedimento (IdFacturaXPrepedimento, IdFactura, IdPrepedimento) VALUES (8001, 9001, 9001);
 -- The shared report user controls (module 00): two rows of what each report lists, for the company ST001 (ids 901+)
 INSERT IGNORE INTO GT_ENTIDADES (IdEntidad, IdEntidadP, NumeroEntidad, Tipo, RazonSocial, NombreCorto, RFC, Activo) VALUES
   (901, 1, 'CL901', 'L', 'Cliente Norte, S.A. de C.V.', 'Cliente Norte', 'CNO010101AB1', 1),
