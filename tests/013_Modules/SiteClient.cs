@@ -52,8 +52,10 @@ namespace SupplyTrack.Tests.Modules
             foreach (Match m in Regex.Matches(Html, "<select([^>]*)>(.*?)</select>", RegexOptions.IgnoreCase | RegexOptions.Singleline))
             {
                 string name = Attr(m.Groups[1].Value, "name");
-                Match option = Regex.Match(m.Groups[2].Value, "<option[^>]*selected[^>]*value=\"([^\"]*)\"|<option[^>]*value=\"([^\"]*)\"");
-                if (name != null && option.Success) fields[name] = WebUtility.HtmlDecode(option.Groups[1].Success ? option.Groups[1].Value : option.Groups[2].Value);
+                Match option = Regex.Match(m.Groups[2].Value, "<option[^>]*selected[^>]*>");
+                if (!option.Success && !m.Groups[1].Value.Contains("multiple"))
+                    option = Regex.Match(m.Groups[2].Value, "<option[^>]*>");
+                if (name != null && option.Success) fields[name] = WebUtility.HtmlDecode(Attr(option.Value, "value") ?? "");
             }
             foreach (Match m in Regex.Matches(Html, "<textarea([^>]*)>(.*?)</textarea>", RegexOptions.IgnoreCase | RegexOptions.Singleline))
             {
