@@ -4,10 +4,10 @@
 -- Re-runnable: each procedure is replaced.
 DELIMITER //
 
--- SignIn.validarPassword: the stored password hash of an active user
+-- SignIn.validarPassword: the stored password hash of an active user (and its salt, which CambiarPassword reads)
 CREATE OR REPLACE PROCEDURE GT_CheckPassword(IN login VARCHAR(50))
 BEGIN
-  SELECT u.PasswordHash FROM GT_USERS u WHERE u.Login = login AND u.Active = 1;
+  SELECT u.PasswordHash, u.Salt FROM GT_USERS u WHERE u.Login = login AND u.Active = 1;
 END //
 
 -- clsAcceso.LogueaUsuario: records the user's session as signed in

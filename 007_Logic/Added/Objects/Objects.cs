@@ -25,6 +25,7 @@ namespace SupplyTrack.Objects
         public string RSUser { get; set; }
         public string RSTypo { get; set; }
         public string UserGroup { get; set; }
+        public string GroupName { get; set; }   // the profile's name (Pop_SearchUsers' grid column)
         public string UserName { get; set; }
         public string Email { get; set; }
         public string Telefono { get; set; }

@@ -8,5 +8,8 @@ namespace SupplyTrack.Objects
     public class MVTipoFigura
     {
         public string Clave { get; set; }
+        // the figure-type list of Pag_FIELXUsuario binds these (DataValueField, DataTextField)
+        public int IdMVTipoFigura { get; set; }
+        public string Descripcion { get; set; }
     }
 }

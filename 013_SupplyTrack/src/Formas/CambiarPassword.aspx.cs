@@ -83,6 +83,11 @@ namespace MiroTix.Forms
 
         protected void btnAplicar_Click(object sender, System.EventArgs e)
         {
+            // the typed current password must be the user's; the new one is stored as its hash with the user's salt
+            string login = getLoginInfo().Login;
+            if (!verificaPws(login, txtPwdActual.Text)) { CustomValidator1.ErrorMessage = LocRM.GetString("custPwdInvalido"); CustomValidator1.IsValid = false; return; }
+            SupplyTrack.BLL.UserBLL userBLL = new SupplyTrack.BLL.UserBLL(getLoginInfo());
+            userBLL.Update(new User { Login = login, PaswordHash = PasswordTool.CreatePasswordHash(txtPwdNuevo.Text, userBLL.Select(login).Salt ?? string.Empty), PasswordDate = DateTime.Now });
             EnviarNotificacion("Modificar", "desarrollo", "<password>");
         }
         #endregion
@@ -94,9 +99,9 @@ namespace MiroTix.Forms
             SqlConnection conn = new SqlConnection(ApplicationSettings.ConnectionString);
             try
             {
-                SqlDataReader dr =
-                 SqlHelper.ExecuteReader(conn, CommandType.StoredProcedure, "GT_CheckPassword",
-                                                            new SqlParameter("@login", login));
+                DataTableReader dr =
+                 SqlHelper.ExecuteDataset(ApplicationSettings.ConnectionString, CommandType.StoredProcedure, "GT_CheckPassword",
+                                                            new SqlParameter("@login", login)).CreateDataReader();
                 dr.Read();
                 string passOculto = dr.GetString(0);
                 string sal = dr.GetString(1);

@@ -119,7 +119,7 @@ namespace SupplyTrack.WEB.Forms
 
             if (e.Row.RowType == GridRowType.DataRow)
             {
-                System.Data.DataRowView dr = (System.Data.DataRowView)e.Row.DataItem;
+                System.Data.DataRowView dr = e.Row.DataItem as System.Data.DataRowView;
                 CheckBox ctrCheckBox = (CheckBox)((TableRow)e.Row).Cells[Column_CheckBox].FindControl("ctrCheckBox");
                 ctrCheckBox.Attributes.Add("class", e.Row.RowIndex.ToString());
                 string status = ((TableRow)e.Row).Cells[Column_StatusOperationData].Text;

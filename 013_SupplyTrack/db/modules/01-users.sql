@@ -1,0 +1,357 @@
+-- Module 01 (users, rights and sign-in): the rights its pages check and the menu's options (GT_OBJECTS, granted to
+-- the seeded administrator's group 1), a second group and user without them, the tables of permits, operation data
+-- (locks), user signs, FIEL and broadcast messages, the stored procedures of clsAcceso (users, profiles and what they
+-- may open) and of the user action report, and a few rows of what the pages list. Re-runnable.
+--
+-- Second user: company ST001, login "operador", profile 2 (Operaciones), password "operador1"; the sign-in hash field
+-- takes 7D58EAD075C637387A83C1D6F3E95975AF4DA8E0 (= PasswordTool.CreatePasswordHash("operador1", "SupplyTrackSalt")).
+
+-- Pages (Type P, the menu's Role) and the rights inside them (Type R, under their page). The ids the pages check:
+-- Accesos 682 (1789 change access, 1220 type the login, 1260 login column, 1524 edit, 1525 add, 1526 deactivate
+-- users, 1527 delete profiles), CambiarPassword PermissionType.ModificarPassword (22), Pag_Permissions 843,
+-- Pag_FIELXUsuario 1765, Pag_UserActionReport 1680 (all entities), Autorizaciones 968-973 (by the account's entity
+-- type); the pages that check none get ids of module 01 (10101-10106).
+INSERT IGNORE INTO GT_OBJECTS (IdObject, IdObjectP, Type, Nombre, Name, Url) VALUES
+  (682, NULL, 'P', 'Usuarios y perfiles', 'Users and profiles', '/Forms/Accesos.aspx'),
+  (1789, 682, 'R', 'Cambiar los accesos de usuarios y perfiles', 'Change the access of users and profiles', NULL),
+  (1220, 682, 'R', 'Capturar el login de un usuario nuevo', 'Type the login of a new user', NULL),
+  (1260, 682, 'R', 'Ver el login de los usuarios', 'See the users'' login', NULL),
+  (1524, 682, 'R', 'Editar usuarios y perfiles', 'Edit users and profiles', NULL),
+  (1525, 682, 'R', 'Agregar usuarios y perfiles', 'Add users and profiles', NULL),
+  (1526, 682, 'R', 'Desactivar usuarios', 'Deactivate users', NULL),
+  (1527, 682, 'R', 'Eliminar perfiles', 'Delete profiles', NULL),
+  (22, NULL, 'P', 'Cambiar contraseña', 'Change password', '/Forms/CambiarPassword.aspx'),
+  (843, NULL, 'P', 'Permisos', 'Permits', '/WEB/Forms/Pag_Permissions.aspx'),
+  (1765, NULL, 'P', 'FIEL por usuario', 'FIEL by user', '/WEB/Forms/Pag_FIELXUsuario.aspx'),
+  (10101, NULL, 'P', 'Desbloquear operaciones', 'Unblock operations', '/WEB/Forms/Pag_UnblockOperation.aspx'),
+  (10102, NULL, 'P', 'Listas de distribución', 'Distribution lists', '/WEB/Forms/Pag_DistributionList.aspx'),
+  (10103, NULL, 'P', 'Reporte de acciones de usuario', 'User action report', '/WEB/Reports/Pag_UserActionReport.aspx'),
+  (1680, 10103, 'R', 'Acciones de usuarios de todas las entidades', 'Actions of the users of every entity', NULL),
+  (10104, NULL, 'P', 'Configuración del usuario', 'User settings', '/WEB/Forms/Pag_UserSettings.aspx'),
+  (10105, NULL, 'P', 'Firma del usuario', 'User sign', '/WEB/Forms/Pag_UserSign.aspx'),
+  (10106, NULL, 'P', 'Mensaje a los usuarios', 'Broadcast message', '/WEB/Forms/Pag_BroadcastMessage.aspx'),
+  (968, NULL, 'R', 'Autorizaciones de cuentas de compañías', 'Authorizations of company accounts', NULL),
+  (969, NULL, 'R', 'Autorizaciones de cuentas de agentes aduanales', 'Authorizations of customs broker accounts', NULL),
+  (970, NULL, 'R', 'Autorizaciones de cuentas de clientes', 'Authorizations of customer accounts', NULL),
+  (971, NULL, 'R', 'Autorizaciones de cuentas de proveedores', 'Authorizations of supplier accounts', NULL),
+  (972, NULL, 'R', 'Autorizaciones de cuentas de transportistas', 'Authorizations of carrier accounts', NULL),
+  (973, NULL, 'R', 'Autorizaciones de cuentas de almacenes', 'Authorizations of warehouse accounts', NULL);
+INSERT IGNORE INTO GT_OBJECTSXGROUPS (IdGroup, IdObject) VALUES
+  (1, 682), (1, 1789), (1, 1220), (1, 1260), (1, 1524), (1, 1525), (1, 1526), (1, 1527), (1, 22), (1, 843), (1, 1765),
+  (1, 10101), (1, 10102), (1, 10103), (1, 1680), (1, 10104), (1, 10105), (1, 10106),
+  (1, 968), (1, 969), (1, 970), (1, 971), (1, 972), (1, 973);
+
+-- Profile 2 "Operaciones" and its user "operador": the welcome page and the password change only (no permits, 843)
+INSERT IGNORE INTO GT_GROUPS (IdGroup, Nombre, Descripcion, Name, Description, Code)
+VALUES (2, 'Operaciones', 'Usuarios de operaciones', 'Operations', 'Operations users', 'OPER');
+INSERT INTO GT_USERS (Login, UserName, Email, Telefono, IdiomaNotificacion, NumeroEmpleado, PasswordHash, Salt, FechaPassword, Active)
+VALUES ('operador', 'Operador de Trafico', 'operador@127.0.0.1', '81 8000 0003', 'es', '0003',
+        '7D58EAD075C637387A83C1D6F3E95975AF4DA8E0', 'SupplyTrackSalt', NOW(), 1)
+ON DUPLICATE KEY UPDATE PasswordHash = VALUES(PasswordHash), Salt = VALUES(Salt), Active = 1;
+INSERT IGNORE INTO GT_USUARIOSXENTIDADES (Login, IdEntidad) VALUES ('operador', 1);
+INSERT IGNORE INTO GT_USERSXGROUPS (Login, IdGroup) VALUES ('operador', 2);
+INSERT IGNORE INTO GT_OBJECTSXGROUPS (IdGroup, IdObject) VALUES (2, 1), (2, 22);
+
+-- Permits (Pag_Permissions): a permit's code, the entity that grants it and its description
+CREATE TABLE IF NOT EXISTS Permisos (
+  IdPermiso INT NOT NULL AUTO_INCREMENT PRIMARY KEY,
+  ClavePermiso VARCHAR(50) NOT NULL,
+  ProporcionadPor VARCHAR(100) NOT NULL,
+  Descripcion VARCHAR(500) NULL
+);
+INSERT IGNORE INTO Permisos (IdPermiso, ClavePermiso, ProporcionadPor, Descripcion) VALUES
+  (10101, 'SE-PP-0101', 'SE', 'Permiso previo de importación de acero'),
+  (10102, 'SENER-IM-02', 'SENER', 'Permiso de importación de hidrocarburos');
+
+-- Distribution lists (Pag_DistributionList): who made them and when
+ALTER TABLE ST_DistributionList ADD COLUMN IF NOT EXISTS CreatedBy VARCHAR(50) NULL;
+ALTER TABLE ST_DistributionList ADD COLUMN IF NOT EXISTS CreatedDate DATETIME NULL;
+INSERT IGNORE INTO ST_DistributionList (IdDistributionList, IdCompany, Name, Description, Type, Active, CreatedBy, CreatedDate) VALUES
+  (10101, 1, 'Supervisores', 'Supervisores de operaciones', 'DL', 1, 'admin', NOW()),
+  (10102, 1, 'Aduanas', 'Avisos de aduanas', 'DL', 1, 'admin', NOW());
+INSERT IGNORE INTO ST_DistributionItem (IdDistributionItem, IdDistributionList, RecipientType, RecipientLogin, RecipientMail, Active) VALUES
+  (10101, 10101, 'U', 'admin', NULL, 1),
+  (10102, 10101, 'M', NULL, 'aduanas@127.0.0.1', 1);
+
+-- Operation data (Pag_UnblockOperation): the lock of a document's detail (a purchase order's item), by document type
+CREATE TABLE IF NOT EXISTS ST_OperationData (
+  IdOperationData INT NOT NULL AUTO_INCREMENT PRIMARY KEY,
+  DocumentType VARCHAR(10) NOT NULL,       -- DocumentGeneralType code (POR purchase order, ...)
+  IdDocument INT NULL,
+  DocumentNumber VARCHAR(50) NULL,
+  IdDetail INT NOT NULL DEFAULT -1,        -- the order item (ST_PartesXOrdenCompra)
+  IdParte INT NOT NULL DEFAULT -1,
+  Blocked TINYINT(1) NOT NULL DEFAULT 0,
+  IdExceptionBlocked INT NULL,
+  Remark VARCHAR(500) NULL,
+  LoginModified VARCHAR(50) NULL,
+  ModifiedDate DATETIME NULL
+);
+INSERT IGNORE INTO ST_DocumentType (IdDocumentType, Code, Nombre, Name) VALUES (10101, 'POR', 'Orden de compra', 'Purchase order');
+INSERT IGNORE INTO Parte (IdParte, IdCompania, NumeroParteCompania, Tipo, DescParte, Activo) VALUES
+  (10101, 1, 'BRK-10101', 'P', 'Soporte de freno', 1),
+  (10102, 1, 'BRK-10102', 'P', 'Balata delantera', 1);
+INSERT IGNORE INTO ST_PartesXOrdenCompra (IdPartesXOrdenCompra, IdOrden, Item, IdParte, CantidadUMC) VALUES
+  (10101, 10101, 1, 10101, 500), (10102, 10101, 2, 10102, 1200);
+INSERT IGNORE INTO ST_OperationData (IdOperationData, DocumentType, IdDocument, DocumentNumber, IdDetail, IdParte, Blocked, Remark, LoginModified, ModifiedDate) VALUES
+  (10101, 'POR', 10101, 'OC-10101', 10101, 10101, 1, 'Falta certificado de calidad', 'admin', NOW()),
+  (10102, 'POR', 10101, 'OC-10101', 10102, 10102, 1, 'Precio por confirmar', 'admin', NOW());
+
+-- User signs (Pag_UserSign), FIEL by user (Pag_FIELXUsuario) and broadcast messages (Pag_BroadcastMessage)
+CREATE TABLE IF NOT EXISTS ST_UserSign (
+  IdUserSign INT NOT NULL AUTO_INCREMENT PRIMARY KEY,
+  Login VARCHAR(50) NOT NULL,
+  IdCompany INT NULL,
+  Image LONGBLOB NULL,
+  ImageExt VARCHAR(10) NULL,
+  Authotized TINYINT(1) NOT NULL DEFAULT 0,
+  AuthorizedDate DATETIME NULL,
+  ChangeDate DATETIME NULL
+);
+CREATE TABLE IF NOT EXISTS ST_FIELXUser (
+  IdFIELXUser INT NOT NULL AUTO_INCREMENT PRIMARY KEY,
+  UserLogin VARCHAR(50) NOT NULL,
+  IdCompany INT NOT NULL,
+  RFC VARCHAR(20) NOT NULL,
+  Name VARCHAR(200) NULL,
+  KeyFile LONGBLOB NULL,
+  KeyFileName VARCHAR(200) NULL,
+  CertificateFile LONGBLOB NULL,
+  CertificateFileName VARCHAR(200) NULL,
+  PasswordFiel VARCHAR(200) NULL,
+  PasswordWS VARCHAR(200) NULL,
+  Active TINYINT(1) NOT NULL DEFAULT 1
+);
+CREATE TABLE IF NOT EXISTS ST_MVTipoFigura (
+  IdMVTipoFigura INT NOT NULL AUTO_INCREMENT PRIMARY KEY,
+  Clave VARCHAR(10) NOT NULL,
+  DescripcionDefault VARCHAR(200) NULL,
+  Descripcion VARCHAR(200) NULL,
+  Description VARCHAR(200) NULL
+);
+CREATE TABLE IF NOT EXISTS ST_FIELXUserRFCConsult (
+  IdFIELXUserRFCConsult INT NOT NULL AUTO_INCREMENT PRIMARY KEY,
+  IdFIELXUser INT NOT NULL,
+  RFC VARCHAR(20) NOT NULL,
+  Nombre VARCHAR(200) NULL,
+  IdMVTipoFigura INT NULL
+);
+INSERT IGNORE INTO ST_MVTipoFigura (IdMVTipoFigura, Clave, DescripcionDefault, Descripcion, Description) VALUES
+  (1, '1', 'Agente aduanal', 'Agente aduanal', 'Customs broker'),
+  (2, '2', 'Importador', 'Importador', 'Importer');
+INSERT IGNORE INTO ST_FIELXUser (IdFIELXUser, UserLogin, IdCompany, RFC, Name, KeyFileName, CertificateFileName, Active) VALUES
+  (10101, 'admin', 1, 'SDE010101AB1', 'Administrador SupplyTrack', 'sde010101ab1.key', 'sde010101ab1.cer', 1),
+  (10102, 'admin', 1, 'AAA010101AAA', 'Agencia Aduanal Demo', 'aaa010101aaa.key', 'aaa010101aaa.cer', 0);
+CREATE TABLE IF NOT EXISTS ST_BroadcastMessage (
+  IdBroadcastMessage INT NOT NULL AUTO_INCREMENT PRIMARY KEY,
+  BroadcastDate DATETIME NOT NULL,
+  BroadcastMessage TEXT NULL,
+  IdCompany INT NULL
+);
+
+-- The user action report: what the seeded user did (LogAction), the pages and actions it names
+INSERT IGNORE INTO WebForms (IdWebForm, WebFormName) VALUES
+  (10101, 'Pag_Permissions.aspx'), (10102, 'Pag_DistributionList.aspx'), (10103, 'CambiarPassword.aspx'),
+  (10104, 'Pag_UnblockOperation.aspx');
+INSERT IGNORE INTO Actions (IdAction, ActionDescription) VALUES (0, 'Apply'), (1, 'Delete');
+INSERT IGNORE INTO LogAction (IdLogAction, Login, Id_action, Action_date, Ip, Id_form, Description, IdDocument) VALUES
+  (10101, 'admin', 2, NOW() - INTERVAL 1 DAY, '127.0.0.1', 10102, ' DistributionList, Name=Supervisores', 10101),
+  (10102, 'admin', 3, NOW() - INTERVAL 1 DAY, '127.0.0.1', 10104, ' OperationDataClass, Blocked=True', 10101);
+
+-- The observations of a prepedimento not authorized (ObservacionesNoAutorizado, opened from Prepedimento): each
+-- observation on a field (Campo) and the justifications that answer it (IdAuditoriaPadre)
+CREATE TABLE IF NOT EXISTS GT_AuditoriaPrepedimento (
+  IdAuditoria INT NOT NULL AUTO_INCREMENT PRIMARY KEY,
+  IdAuditoriaPadre INT NULL,
+  IdPrepedimento INT NOT NULL,
+  Campo VARCHAR(100) NOT NULL,
+  Observaciones VARCHAR(2000) NULL,
+  Login VARCHAR(50) NULL,
+  Fecha DATETIME NOT NULL,
+  Estatus CHAR(1) NULL           -- R rejected (observation), J justified
+);
+INSERT IGNORE INTO GT_AuditoriaPrepedimento (IdAuditoria, IdAuditoriaPadre, IdPrepedimento, Campo, Observaciones, Login, Fecha, Estatus) VALUES
+  (10101, NULL, 901, 'FechaPago', 'La fecha de pago no coincide con el banco', 'admin', NOW() - INTERVAL 2 DAY, 'R'),
+  (10102, NULL, 901, 'IdClavePedimento', 'Revisar la clave de pedimento', 'admin', NOW() - INTERVAL 2 DAY, 'R');
+
+DELIMITER //
+
+-- clsAcceso.ConsultaObjetos: the objects (pages P and rights R) with their name in the culture
+CREATE OR REPLACE PROCEDURE gt_sp_Select_Objects(IN idObject INT, IN culture VARCHAR(10))
+BEGIN
+  SELECT o.IdObject, o.IdObjectP, o.Type, CASE WHEN culture LIKE 'es%' THEN o.Nombre ELSE o.Name END AS ObjectDescription,
+         o.Nombre, o.Name, o.Url
+  FROM GT_OBJECTS o
+  WHERE idObject IS NULL OR o.IdObject = idObject
+  ORDER BY o.IdObject;
+END //
+
+-- clsAcceso.ConsultarObjetosXPadre: the rights under a page
+CREATE OR REPLACE PROCEDURE GT_ConsultarObjetosXPadre(IN IdObjectP INT, IN culture VARCHAR(10))
+BEGIN
+  SELECT o.IdObject, o.IdObjectP, o.Type, CASE WHEN culture LIKE 'es%' THEN o.Nombre ELSE o.Name END AS ObjectDescription
+  FROM GT_OBJECTS o WHERE o.IdObjectP = IdObjectP ORDER BY o.IdObject;
+END //
+
+-- clsAcceso.ConsultaGrupos: the profiles, in the grid's columns (mId the group; Login/UserName its Spanish name and
+-- description, Name/Description the English ones); the filters typed in the grid's footer narrow them
+CREATE OR REPLACE PROCEDURE gt_sp_Select_Groups(IN idGroup INT, IN nombre VARCHAR(50), IN descripcion VARCHAR(200),
+  IN name VARCHAR(50), IN description VARCHAR(200), IN culture VARCHAR(10), IN Code VARCHAR(20))
+BEGIN
+  SELECT g.IdGroup AS mId, g.Nombre AS Login, NULL AS Email, g.Descripcion AS UserName, g.Name, g.Description, g.Code,
+         NULL AS Telefono, NULL AS IdiomaNotificacion, NULL AS NumeroEmpleado, g.Nombre,
+         CASE WHEN g.IdGroup = 1 THEN 1 ELSE 0 END AS NoBorrable, 1 AS Active
+  FROM GT_GROUPS g
+  WHERE (idGroup IS NULL OR g.IdGroup = idGroup)
+    AND (nombre IS NULL OR g.Nombre LIKE CONCAT('%', nombre, '%'))
+    AND (descripcion IS NULL OR g.Descripcion LIKE CONCAT('%', descripcion, '%'))
+    AND (name IS NULL OR g.Name LIKE CONCAT('%', name, '%'))
+    AND (description IS NULL OR g.Description LIKE CONCAT('%', description, '%'))
+    AND (Code IS NULL OR g.Code LIKE CONCAT('%', Code, '%'))
+  ORDER BY g.Nombre;
+END //
+
+-- clsAcceso.ConsultaUsuarios: the users (all, or those of an entity / a location), active ones only when Active is
+-- true, in the grid's columns (mId the login); the footer's filters narrow them
+CREATE OR REPLACE PROCEDURE gt_sp_Select_Users(IN login VARCHAR(50), IN IdEntidad INT, IN IdUbicacion INT, IN Active TINYINT,
+  IN nombre VARCHAR(100), IN descripcion VARCHAR(100), IN email VARCHAR(100), IN telefono VARCHAR(30), IN IdiomaNotificacion VARCHAR(5))
+BEGIN
+  SELECT u.Login AS mId, u.Login, u.Email, u.UserName, u.Login AS Name, u.UserName AS Description, NULL AS Code,
+         u.Telefono, u.IdiomaNotificacion, u.NumeroEmpleado, u.UserName AS Nombre, 0 AS NoBorrable,
+         CASE WHEN u.Active = 1 THEN 'True' ELSE 'False' END AS Active
+  FROM GT_USERS u
+  WHERE (login IS NULL OR u.Login = login)
+    AND (Active IS NULL OR Active = 0 OR u.Active = 1)
+    AND (IdEntidad IS NULL OR EXISTS (SELECT 1 FROM GT_USUARIOSXENTIDADES ue WHERE ue.Login = u.Login AND ue.IdEntidad = IdEntidad))
+    AND (nombre IS NULL OR u.Login LIKE CONCAT('%', nombre, '%'))
+    AND (descripcion IS NULL OR u.UserName LIKE CONCAT('%', descripcion, '%'))
+    AND (email IS NULL OR u.Email LIKE CONCAT('%', email, '%'))
+    AND (telefono IS NULL OR u.Telefono LIKE CONCAT('%', telefono, '%'))
+    AND (IdiomaNotificacion IS NULL OR u.IdiomaNotificacion = IdiomaNotificacion)
+  ORDER BY u.Login;
+END //
+
+-- clsAcceso.ConsultaUsuariosXGrupo: the profiles of a user (GroupName, IdGroup) or the users of a profile (UserName, Login)
+CREATE OR REPLACE PROCEDURE gt_sp_Select_UsersXGroups(IN login VARCHAR(50), IN idGroup INT, IN Active TINYINT, IN culture VARCHAR(10),
+  IN nombre VARCHAR(100), IN descripcion VARCHAR(100), IN email VARCHAR(100), IN telefono VARCHAR(30),
+  IN IdiomaNotificacion VARCHAR(5), IN idCompania INT)
+BEGIN
+  SELECT g.IdGroup, CASE WHEN culture LIKE 'en%' THEN g.Name ELSE g.Nombre END AS GroupName, u.Login, u.UserName
+  FROM GT_USERSXGROUPS ug
+    JOIN GT_GROUPS g ON g.IdGroup = ug.IdGroup
+    JOIN GT_USERS u ON u.Login = ug.Login
+  WHERE (login IS NULL OR ug.Login = login) AND (idGroup IS NULL OR ug.IdGroup = idGroup)
+    AND (Active IS NULL OR Active = 0 OR u.Active = 1)
+  ORDER BY g.IdGroup, u.Login;
+END //
+
+-- clsAcceso.ConsultaObjetosXGrupo / ConsultaObjetosXUsuario: the objects a profile / a user has (Type 'C': the pages
+-- and rights with no parent granted; 'B' with IdObjectP: the rights under that page)
+CREATE OR REPLACE PROCEDURE gt_sp_Select_ObjectsXGroups(IN idObject INT, IN idGroup INT, IN Type CHAR(1), IN IdObjectP INT, IN culture VARCHAR(10))
+BEGIN
+  SELECT o.IdObject, o.IdObjectP, o.Type, CASE WHEN culture LIKE 'es%' THEN o.Nombre ELSE o.Name END AS ObjectDescription
+  FROM GT_OBJECTSXGROUPS og JOIN GT_OBJECTS o ON o.IdObject = og.IdObject
+  WHERE og.IdGroup = idGroup AND (idObject IS NULL OR o.IdObject = idObject)
+    AND ((IdObjectP IS NULL AND o.IdObjectP IS NULL) OR o.IdObjectP = IdObjectP)
+  ORDER BY o.IdObject;
+END //
+CREATE OR REPLACE PROCEDURE gt_sp_Select_ObjectsXUsers(IN login VARCHAR(50), IN idObject INT, IN Type CHAR(1), IN IdObjectP INT, IN culture VARCHAR(10))
+BEGIN
+  SELECT o.IdObject, o.IdObjectP, o.Type, CASE WHEN culture LIKE 'es%' THEN o.Nombre ELSE o.Name END AS ObjectDescription
+  FROM GT_OBJECTSXUSERS ou JOIN GT_OBJECTS o ON o.IdObject = ou.IdObject
+  WHERE ou.Login = login AND (idObject IS NULL OR o.IdObject = idObject)
+    AND ((IdObjectP IS NULL AND o.IdObjectP IS NULL) OR o.IdObjectP = IdObjectP)
+  ORDER BY o.IdObject;
+END //
+
+-- clsAcceso: grant and take back objects and profiles
+CREATE OR REPLACE PROCEDURE gt_sp_Insert_ObjectsXGroups(IN idGroup INT, IN idObject INT)
+BEGIN
+  INSERT IGNORE INTO GT_OBJECTSXGROUPS (IdGroup, IdObject) VALUES (idGroup, idObject);
+END //
+CREATE OR REPLACE PROCEDURE gt_sp_Delete_ObjectsXGroups(IN idGroup INT, IN idObject INT)
+BEGIN
+  DELETE FROM GT_OBJECTSXGROUPS WHERE GT_OBJECTSXGROUPS.IdGroup = idGroup AND GT_OBJECTSXGROUPS.IdObject = idObject;
+END //
+CREATE OR REPLACE PROCEDURE gt_sp_Insert_ObjectsXUsers(IN login VARCHAR(50), IN idObject INT)
+BEGIN
+  INSERT IGNORE INTO GT_OBJECTSXUSERS (Login, IdObject) VALUES (login, idObject);
+END //
+CREATE OR REPLACE PROCEDURE gt_sp_Delete_ObjectsXUsers(IN login VARCHAR(50), IN idObject INT)
+BEGIN
+  DELETE FROM GT_OBJECTSXUSERS WHERE GT_OBJECTSXUSERS.Login = login AND GT_OBJECTSXUSERS.IdObject = idObject;
+END //
+CREATE OR REPLACE PROCEDURE gt_sp_Insert_UsersXGroups(IN login VARCHAR(50), IN idGroup INT)
+BEGIN
+  INSERT IGNORE INTO GT_USERSXGROUPS (Login, IdGroup) VALUES (login, idGroup);
+END //
+CREATE OR REPLACE PROCEDURE gt_sp_Delete_UsersXGroups(IN login VARCHAR(50), IN idGroup INT)
+BEGIN
+  DELETE FROM GT_USERSXGROUPS WHERE GT_USERSXGROUPS.Login = login AND GT_USERSXGROUPS.IdGroup = idGroup;
+END //
+
+-- clsNotificaciones.ConsultarConfiguracionNotificaciones (CambiarPassword, Accesos): the notifications configured for
+-- a module and action of a company; none is configured here, so the pages send none
+CREATE TABLE IF NOT EXISTS GT_ConfiguracionNotificaciones (
+  IdConfiguracion INT NOT NULL AUTO_INCREMENT PRIMARY KEY,
+  Modulo VARCHAR(10) NOT NULL,
+  Accion VARCHAR(50) NOT NULL,
+  IdCompany INT NOT NULL,
+  Actor VARCHAR(100) NULL,
+  Personalizada TINYINT(1) NOT NULL DEFAULT 0,
+  IdiomaNotificacion VARCHAR(5) NULL
+) //
+CREATE OR REPLACE PROCEDURE GT_ConsultarConfiguracionNotificaciones(IN modulo VARCHAR(10), IN accion VARCHAR(50), IN idCompany INT)
+BEGIN
+  SELECT c.Actor, CASE WHEN c.Personalizada = 1 THEN 'True' ELSE 'False' END AS Personalizada, c.IdiomaNotificacion
+  FROM GT_ConfiguracionNotificaciones c
+  WHERE c.Modulo = modulo AND c.Accion = accion AND c.IdCompany = idCompany;
+END //
+
+-- Pag_UserActionReport (LogActionBLL.GetUserActionReport): the logged actions of the users, by e-mail, action, dates
+-- (yyyyMMdd), document, entity of the user and page; -1 (the filters' "(---)") is no filter
+CREATE OR REPLACE PROCEDURE ST_GetUserActionReport(IN EMail VARCHAR(100), IN IdAction INT, IN ActionDateInicio VARCHAR(8),
+  IN ActionDateFinal VARCHAR(8), IN Document VARCHAR(50), IN idEntidad INT, IN IdForm INT)
+BEGIN
+  SELECT COALESCE(u.Email, la.Login) AS EMail, la.Login, COALESCE(a.ActionDescription, CAST(la.Id_action AS CHAR)) AS Action,
+         la.Action_date AS ActionDate, la.Ip AS UserIP, wf.WebFormName AS FormName, la.IdDocument AS Document, la.Description
+  FROM LogAction la
+    LEFT JOIN GT_USERS u ON u.Login = la.Login
+    LEFT JOIN Actions a ON a.IdAction = la.Id_action
+    LEFT JOIN WebForms wf ON wf.IdWebForm = la.Id_form
+  WHERE (EMail IS NULL OR u.Email LIKE CONCAT('%', EMail, '%') OR la.Login = EMail)
+    AND (IdAction IS NULL OR IdAction = -1 OR la.Id_action = IdAction)
+    AND (ActionDateInicio IS NULL OR la.Action_date >= STR_TO_DATE(ActionDateInicio, '%Y%m%d'))
+    AND (ActionDateFinal IS NULL OR la.Action_date < STR_TO_DATE(ActionDateFinal, '%Y%m%d') + INTERVAL 1 DAY)
+    AND (Document IS NULL OR CAST(la.IdDocument AS CHAR) = Document)
+    AND (IdForm IS NULL OR IdForm = -1 OR la.Id_form = IdForm)
+    AND (idEntidad IS NULL OR EXISTS (SELECT 1 FROM GT_USUARIOSXENTIDADES ue WHERE ue.Login = la.Login AND ue.IdEntidad = idEntidad))
+  ORDER BY la.Action_date DESC, la.IdLogAction DESC;
+END //
+
+-- ObservacionesNoAutorizado (clsPrepedimento.ConsultarAuditoriaPrepedimento): a prepedimento's observations, each
+-- followed by its justifications (padres: the observations only, the fields to reject)
+CREATE OR REPLACE PROCEDURE GT_ConsultarAuditoriaPrepedimento(IN idPrepedimento INT, IN culture VARCHAR(10), IN padres TINYINT)
+BEGIN
+  SELECT a.IdAuditoria, a.IdAuditoriaPadre, a.Campo, a.Campo AS NombreCampo, a.Fecha, a.Login AS Usuario, a.Observaciones, a.Estatus
+  FROM GT_AuditoriaPrepedimento a
+  WHERE a.IdPrepedimento = idPrepedimento AND (padres IS NULL OR padres = 0 OR a.IdAuditoriaPadre IS NULL)
+  ORDER BY COALESCE(a.IdAuditoriaPadre, a.IdAuditoria), a.IdAuditoria;
+END //
+
+-- clsPrepedimento.AplicarAuditoriaPrepedimento: an observation (R) or a justification (J, under idAuditoriaPadre); its id
+CREATE OR REPLACE PROCEDURE GT_AplicarAuditoriaPrepedimento(IN idAuditoria INT, IN idAuditoriaPadre INT, IN idPrepedimento INT,
+  IN campo VARCHAR(100), IN observaciones VARCHAR(2000), IN login VARCHAR(50), IN estatus CHAR(1))
+BEGIN
+  IF idAuditoria IS NULL THEN
+    INSERT INTO GT_AuditoriaPrepedimento (IdAuditoriaPadre, IdPrepedimento, Campo, Observaciones, Login, Fecha, Estatus)
+    VALUES (idAuditoriaPadre, idPrepedimento, campo, observaciones, login, NOW(), estatus);
+    SELECT LAST_INSERT_ID();
+  ELSE
+    UPDATE GT_AuditoriaPrepedimento SET Observaciones = observaciones, Login = login, Fecha = NOW()
+    WHERE GT_AuditoriaPrepedimento.IdAuditoria = idAuditoria;
+    SELECT idAuditoria;
+  END IF;
+END //
+
+DELIMITER ;

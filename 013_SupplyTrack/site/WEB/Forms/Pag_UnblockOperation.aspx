@@ -1,0 +1,50 @@
+<%@ Page Language="C#" AutoEventWireup="true" MasterPageFile="~/Masters/MasterDefault.master" Inherits="SupplyTrack.WEB.Forms.Pag_UnblockOperation" %>
+<%-- Pag_UnblockOperation: pick a document type; its locked operation data show in the grid; untick a row's box (or tick
+     it) and apply. hdnSelected carries "IdOperationData,Blocked|" of each changed row, as the boxes' script writes it.
+     grdOperationData_DataBound (it ticks the boxes of the locked rows) is not wired: it finds the box with
+     Cells[10].FindControl, which the Obout stand-in's template container (a naming container) hides from the row. --%>
+<asp:Content ID="Content1" ContentPlaceHolderID="ContentPlaceHolder1" runat="server">
+    <asp:ScriptManager ID="scriptManager" runat="server" />
+    <asp:Label ID="lblTitle" runat="server" />
+    <asp:Label ID="Label1" runat="server" AssociatedControlID="cbmDocumentType" />
+    <asp:DropDownList ID="cbmDocumentType" runat="server" AutoPostBack="true" OnSelectedIndexChanged="changed_DropDown" />
+    <asp:UpdatePanel ID="udpData" runat="server"><ContentTemplate>
+    <asp:Label ID="lblTitleGrid" runat="server" />
+    <ogrid:Grid ID="grdOperation" runat="server" AutoGenerateColumns="false">
+        <Columns>
+            <ogrid:Column DataField="IdOperationData" Visible="false" />
+            <ogrid:Column DataField="StatusOperationData" />
+            <ogrid:Column DataField="DocumentNumber" />
+            <ogrid:Column DataField="ModelNumber" />
+            <ogrid:Column DataField="Description" />
+            <ogrid:Column DataField="Qty" />
+            <ogrid:Column DataField="PUM" />
+            <ogrid:Column DataField="Requirement" />
+            <ogrid:Column DataField="LockDate" />
+            <ogrid:Column DataField="IdOperationData" />
+            <ogrid:Column DataField="StatusOperationData">
+                <TemplateSettings TemplateId="StatusOperationData" />
+            </ogrid:Column>
+        </Columns>
+        <Templates>
+            <ogrid:GridTemplate ID="StatusOperationData" runat="server">
+                <Template><asp:CheckBox ID="ctrCheckBox" runat="server" onclick="unblockMark(this)" /></Template>
+            </ogrid:GridTemplate>
+        </Templates>
+    </ogrid:Grid>
+    <asp:Label ID="lblErrors" runat="server" />
+    <asp:Button ID="btnApply" runat="server" OnClick="btnApply_OnClick" Enabled="false" />
+    <asp:HiddenField ID="hdnSelected" runat="server" />
+    <asp:HiddenField ID="hdnMaxSelected" runat="server" />
+    </ContentTemplate></asp:UpdatePanel>
+    <script type="text/javascript">
+        // a box ticked or unticked: its row's id (the grid's id column) and its new state go in hdnSelected
+        function unblockMark(box) {
+            var row = box.parentNode.parentNode.parentNode;
+            while (row && row.tagName !== 'TR') row = row.parentNode;
+            var id = row.cells[row.cells.length - 2].innerText.trim();
+            var field = document.getElementById('<%= hdnSelected.ClientID %>');
+            field.value = field.value.replace(new RegExp('(^|\\|)' + id + ',(True|False)\\|'), '$1') + id + ',' + (box.checked ? 'True' : 'False') + '|';
+        }
+    </script>
+</asp:Content>
