@@ -1,0 +1,84 @@
+// Module 01 (users, rights and sign-in) through the running site: an administrator grants a profile a right in
+// Accesos and a user of that profile then finds its menu option and opens the page (before, the no-access page); a
+// recipient already in a distribution list is refused with the page's own message; a user changes his password and
+// signs in with the new one.
+using System.Collections.Generic;
+using MySqlConnector;
+using SupplyTrack.Tests.Start;
+using Xunit;
+
+namespace SupplyTrack.Tests.Modules
+{
+    [Collection("Site")]
+    public class Module01UsersTests
+    {
+        const string Operador = "operador", OperadorHash = "7D58EAD075C637387A83C1D6F3E95975AF4DA8E0"; // "operador1" (01-users.sql)
+        readonly SiteFixture site;
+
+        public Module01UsersTests(SiteFixture site)
+        {
+            this.site = site;
+        }
+
+        static object Scalar(string sql)
+        {
+            using (var cn = new MySqlConnection(SiteFixture.Db))
+            {
+                cn.Open();
+                using (var cmd = new MySqlCommand(sql, cn)) return cmd.ExecuteScalar();
+            }
+        }
+
+        [Fact]
+        public void GrantedRightShowsTheMenuOptionAndOpensThePage()
+        {
+            Scalar("DELETE FROM GT_OBJECTSXGROUPS WHERE IdGroup = 2 AND IdObject = 843");
+            var user = new SiteClient(site, Operador, OperadorHash);
+            Assert.DoesNotContain("Pag_Permissions.aspx", user.Html);
+            user.Get("/WEB/Forms/Pag_Permissions.aspx");
+            Assert.Contains("noacceso.aspx", user.Url);
+
+            // the administrator: Perfiles, the profile "Operaciones" (second row), the page "Permisos" (843), add
+            var admin = new SiteClient(site);
+            admin.Get("/Forms/Accesos.aspx");
+            admin.Post(new Dictionary<string, string> { { "rbList", "Grupos" } }, "rbList");
+            Assert.Contains("Operaciones", admin.Html);
+            admin.Post(new Dictionary<string, string>(), "ctl00$ContentPlaceHolder1$grdItems$ctl03$ctl00");
+            admin.Post(new Dictionary<string, string> { { "dropObjetos", "843" } }, "dropObjetos");
+            admin.Post(new Dictionary<string, string> { { "dropObjetos", "843" }, { "lstObjetos", "843" }, { "btnAgregaObjeto", "+" } });
+            Assert.Equal(1L, System.Convert.ToInt64(Scalar("SELECT COUNT(*) FROM GT_OBJECTSXGROUPS WHERE IdGroup = 2 AND IdObject = 843")));
+
+            user = new SiteClient(site, Operador, OperadorHash);
+            Assert.Contains("/WEB/Forms/Pag_Permissions.aspx", user.Html);
+            user.Get("/WEB/Forms/Pag_Permissions.aspx");
+            Assert.DoesNotContain("noacceso.aspx", user.Url);
+            user.Post(new Dictionary<string, string> { { "ddlEntityGrants", "(---)" }, { "btnSearch", "Search" } });
+            Assert.Contains("SE-PP-0101", user.Html);
+        }
+
+        [Fact]
+        public void ARecipientAlreadyInTheListIsRefused()
+        {
+            var admin = new SiteClient(site);
+            admin.Get("/WEB/Forms/Pag_DistributionList.aspx?IdDistributionList=10101");
+            Assert.Contains("Administrador SupplyTrack (admin@127.0.0.1)", admin.Html);
+            admin.Post(new Dictionary<string, string> { { "txtAutoCompl", "admin@127.0.0.1" }, { "btnAddItem", "+" } });
+            Assert.Contains("admin@127.0.0.1", System.Text.RegularExpressions.Regex.Match(admin.Html, "lblMessage\"[^>]*>([^<]*)<").Groups[1].Value);
+            Assert.Equal(1L, System.Convert.ToInt64(Scalar("SELECT COUNT(*) FROM ST_DistributionItem WHERE IdDistributionList = 10101 AND RecipientLogin = 'admin'")));
+        }
+
+        [Fact]
+        public void AChangedPasswordSignsIn()
+        {
+            Scalar("UPDATE GT_USERS SET PasswordHash = '" + OperadorHash + "' WHERE Login = 'operador'");
+            var user = new SiteClient(site, Operador, OperadorHash);
+            user.Get("/Forms/CambiarPassword.aspx");
+            user.Post(new Dictionary<string, string> { { "txtPwdActual", "operador1" }, { "txtPwdNuevo", "operador2" }, { "txtRPwdNuevo", "operador2" }, { "btnAplicar", "Aplicar" } });
+            const string newHash = "776ADB8140573944DB0A1C064370D2209BBA08C2"; // PasswordTool.CreatePasswordHash("operador2", "SupplyTrackSalt")
+            Assert.Equal(newHash, Scalar("SELECT PasswordHash FROM GT_USERS WHERE Login = 'operador'"));
+            Assert.Contains("Bienvenida.aspx", new SiteClient(site, Operador, newHash).Url);
+            Assert.Contains("SignIn.aspx", new SiteClient(site, Operador, OperadorHash).Url);
+            Scalar("UPDATE GT_USERS SET PasswordHash = '" + OperadorHash + "' WHERE Login = 'operador'");
+        }
+    }
+}
