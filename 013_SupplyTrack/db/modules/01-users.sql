@@ -74,6 +74,7 @@ INSERT IGNORE INTO ST_DistributionItem (IdDistributionItem, IdDistributionList, 
   (10102, 10101, 'M', NULL, 'aduanas@127.0.0.1', 1);
 
 -- Operation data (Pag_UnblockOperation): the lock of a document's detail (a purchase order's item), by document type
+-- (ST_DocumentType's code, POR seeded in seed.sql)
 CREATE TABLE IF NOT EXISTS ST_OperationData (
   IdOperationData INT NOT NULL AUTO_INCREMENT PRIMARY KEY,
   DocumentType VARCHAR(10) NOT NULL,       -- DocumentGeneralType code (POR purchase order, ...)
@@ -87,7 +88,6 @@ CREATE TABLE IF NOT EXISTS ST_OperationData (
   LoginModified VARCHAR(50) NULL,
   ModifiedDate DATETIME NULL
 );
-INSERT IGNORE INTO ST_DocumentType (IdDocumentType, Code, Nombre, Name) VALUES (10101, 'POR', 'Orden de compra', 'Purchase order');
 INSERT IGNORE INTO Parte (IdParte, IdCompania, NumeroParteCompania, Tipo, DescParte, Activo) VALUES
   (10101, 1, 'BRK-10101', 'P', 'Soporte de freno', 1),
   (10102, 1, 'BRK-10102', 'P', 'Balata delantera', 1);
