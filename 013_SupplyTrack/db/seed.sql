@@ -446,7 +446,7 @@ INSERT IGNORE INTO Factura (IdFactura, NumeroFactura, IdCompania, IdMoneda, Esta
 INSERT IGNORE INTO FacturaXPedimento (IdFacturaXPrepedimento, IdFactura, IdPrepedimento) VALUES
   (9301, 9301, 9301),
   (9302, 9302, 9301);
-INSERT IGNORE INTO ST_DocumentType (IdDocumentType, Code, Nombre, Name) VALUES (9301, 'PR', 'Solicitud de recoleccion', 'Pickup request');
+INSERT IGNORE INTO ST_DocumentType (IdDocumentType, Code, Nombre, Name) VALUES (9301, 'PickupRequest', 'Solicitud de recoleccion', 'Pickup request');
 INSERT IGNORE INTO ST_BusinessEvent (IdBusinessEvent, ClassName, Description, Active, EventCode, IdDocumentType) VALUES
   (9301, 'SupplyTrack.Events.PickupRequestSent', 'Solicitud de recoleccion enviada', 1, 'PR_SENT', 9301),
   (9302, 'SupplyTrack.Events.DailySummary', 'Resumen diario', 1, 'DAILY_SUMMARY', NULL);
