@@ -111,7 +111,7 @@ namespace Brimelor.Shared.Enums
         AffidavitOrigin = 78,
         AnticiposNomina = 79,
         AttachmentsPedimento = 80,
-        Avc = 81,
+        Avc = AVC,           // another name of AVC, as callers write it
         BL = 82,
         BLGuia = 83,
         BLHouse = 84,
