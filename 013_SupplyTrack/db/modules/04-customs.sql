@@ -1,0 +1,60 @@
+-- Module 04 (customs transmission: SAAI M3, DODA, AVC, ANAM, COVE and value manifests): the rights its pages check and
+-- the menu's options (GT_OBJECTS, granted to the seeded administrator's group 1), the module's own tables and a few
+-- rows of what its pages list. Re-runnable.
+
+-- Pages (Type P, the menu's Role) and the rights inside them (Type R). The ids the pages check: TransferenciaSAAIM3 952
+-- (982/983/985/986 the entity types it may load for, 1304 authorize), TransferenciaPagos 959, Pag_SearchDODA 1554
+-- (new DODA), Pag_DODA 1668/1786, Pag_SendNADFileFTP 1592 (1593 statuses, 1598 transaction id, 1600 report),
+-- Pag_SearchValueManifest(ByPed) 1764, Pag_CustomBrokerConfigFTP 1771, Pag_SearchAVC 1777 (new AVC), Pag_TokenANAM
+-- 1779 (1780 ask for a token), Pag_EspejoCASA 1781 (1782), Pag_ManifestacionValorXPeriodo 1795, Pag_ValueManifestByPed
+-- 1802 (1803 confirm); the pages that check none get ids of module 04 (10401-10404).
+INSERT IGNORE INTO GT_OBJECTS (IdObject, IdObjectP, Type, Nombre, Name, Url) VALUES
+  (952, NULL, 'P', 'Transferencia SAAI M3', 'SAAI M3 transfer', '/Formas/TransferenciaSAAIM3.aspx'),
+  (982, 952, 'R', 'Transferir SAAI M3 de consignatarios', 'Transfer SAAI M3 of consignees', NULL),
+  (983, 952, 'R', 'Transferir SAAI M3 de proveedores', 'Transfer SAAI M3 of suppliers', NULL),
+  (985, 952, 'R', 'Transferir SAAI M3 de transportistas', 'Transfer SAAI M3 of carriers', NULL),
+  (986, 952, 'R', 'Transferir SAAI M3 de agentes aduanales', 'Transfer SAAI M3 of customs brokers', NULL),
+  (1304, 952, 'R', 'Autorizar pedimentos transferidos', 'Authorize transferred pedimentos', NULL),
+  (959, NULL, 'P', 'Transferencia de pagos', 'Payments transfer', '/Formas/TransferenciaPagos.aspx'),
+  (1554, NULL, 'P', 'Buscar DODA', 'Search DODA', '/WEB/Forms/Pag_SearchDODA.aspx'),
+  (1668, 1554, 'R', 'DODA: editar encabezado', 'DODA: edit header', NULL),
+  (1786, 1554, 'R', 'DODA: liberar mercancía', 'DODA: release merchandise', NULL),
+  (1592, NULL, 'P', 'Envío de archivos NAD por FTP', 'NAD files by FTP', '/WEB/Forms/Pag_SendNADFileFTP.aspx'),
+  (1593, 1592, 'R', 'NAD: filtrar por estatus', 'NAD: filter by status', NULL),
+  (1598, 1592, 'R', 'NAD: número de transacción', 'NAD: transaction number', NULL),
+  (1600, 1592, 'R', 'NAD: reporte', 'NAD: report', NULL),
+  (1764, NULL, 'P', 'Buscar manifestación de valor', 'Search value manifest', '/WEB/Forms/Pag_SearchValueManifestByPed.aspx'),
+  (1771, NULL, 'P', 'FTP del agente aduanal', 'Customs broker FTP', '/WEB/Forms/Pag_CustomBrokerConfigFTP.aspx'),
+  (1777, NULL, 'R', 'Nuevo AVC', 'New AVC', NULL),
+  (1779, NULL, 'P', 'Token ANAM', 'ANAM token', '/WEB/Forms/Pag_TokenANAM.aspx'),
+  (1780, 1779, 'R', 'Solicitar token ANAM', 'Ask for an ANAM token', NULL),
+  (1781, NULL, 'P', 'Espejo CASA', 'CASA mirror', '/WEB/Pag_EspejoCASA.aspx'),
+  (1782, 1781, 'R', 'Espejo CASA de cualquier pedimento', 'CASA mirror of any pedimento', NULL),
+  (1795, NULL, 'P', 'Manifestación de valor por periodo', 'Value manifest by period', '/WEB/Reports/Pag_ManifestacionValorXPeriodo.aspx'),
+  (1802, NULL, 'P', 'Manifestación de valor por pedimento', 'Value manifest by pedimento', '/WEB/Forms/Pag_ValueManifestByPed.aspx'),
+  (1803, 1802, 'R', 'Confirmar manifestación de valor', 'Confirm value manifest', NULL),
+  (10401, NULL, 'P', 'FTP SAAI M3', 'SAAI M3 FTP', '/WEB/Forms/Pag_ConfigFTPSAAIM3.aspx'),
+  (10402, NULL, 'P', 'Generar archivo de validación', 'Generate validation file', '/WEB/Forms/Pag_GenerateValidationFile.aspx?ValidationType=1'),
+  (10403, NULL, 'P', 'Buscar AVC', 'Search AVC', '/WEB/Forms/Pag_SearchAVC.aspx'),
+  (10404, NULL, 'P', 'Transferir pedimento completo', 'Transfer full pedimento', '/Test/TransferPedimentoCompleto.aspx');
+INSERT IGNORE INTO GT_OBJECTSXGROUPS (IdGroup, IdObject) VALUES
+  (1, 952), (1, 982), (1, 983), (1, 985), (1, 986), (1, 1304), (1, 959), (1, 1554), (1, 1668), (1, 1786), (1, 1592),
+  (1, 1593), (1, 1598), (1, 1600), (1, 1764), (1, 1771), (1, 1777), (1, 1779), (1, 1780), (1, 1781), (1, 1782),
+  (1, 1795), (1, 1802), (1, 1803), (1, 10401), (1, 10402), (1, 10403), (1, 10404);
+
+-- The customs brokers' FTP folders of their SAAI M3 files (Pag_ConfigFTPSAAIM3); Protocolo 1 FTP, 2 SFTP, 3 FTPS
+CREATE TABLE IF NOT EXISTS ST_SAAIM3ConfigFTP (
+  IdSAAIM3ConfigFTP INT AUTO_INCREMENT PRIMARY KEY,
+  IdEntidadDespacho INT NOT NULL,
+  IdCompany INT NOT NULL,
+  UserFTP VARCHAR(50) NULL,
+  PasswordFTP VARCHAR(100) NULL,
+  Protocolo INT NOT NULL DEFAULT 1,
+  URLServerFTP VARCHAR(250) NULL,
+  Recipients VARCHAR(500) NULL,
+  SendLog TINYINT(1) NOT NULL DEFAULT 0,
+  FileName VARCHAR(100) NULL
+);
+INSERT IGNORE INTO ST_SAAIM3ConfigFTP (IdSAAIM3ConfigFTP, IdEntidadDespacho, IdCompany, UserFTP, PasswordFTP, Protocolo, URLServerFTP, Recipients, SendLog, FileName) VALUES
+  (401, 9103, 1, 'aafronteriza', 'aaf2026', 1, '127.0.0.1:2121/saaim3', 'admin@127.0.0.1', 1, 'layout.txt'),
+  (402, 1, 1, 'supplytrack', 'st2026', 2, '127.0.0.1:2222/saaim3', NULL, 0, 'layout.txt');

@@ -1,0 +1,41 @@
+<%@ Page Language="C#" AutoEventWireup="true" MasterPageFile="~/Masters/MasterDefault.master" Inherits="SupplyTrack.Formas.TransferenciaSAAIM3" %>
+<%@ Register TagPrefix="dramwind" Namespace="DrameTec.Window" Assembly="DrameTec" %>
+<asp:Content ID="Content1" ContentPlaceHolderID="ContentPlaceHolder1" runat="server">
+    <asp:ScriptManager ID="script" runat="server" />
+    <dramwind:Dialog ID="dlgPendingLinks" runat="server" />
+    <asp:GridView ID="grdPendingLinks" runat="server" AutoGenerateColumns="true" />
+    <table><tr><td id="tdCeldaIzq" runat="server"></td></tr></table>
+    <input type="text" id="txtNumEntidadDespacho" runat="server" />
+    <asp:Button ID="btnValEntidadDespacho" runat="server" OnClick="btnValEntidadDespacho_Click" />
+    <input type="button" id="btnEntidadDespacho" runat="server" />
+    <input type="hidden" id="txtIdEntidadDespacho" runat="server" />
+    <asp:RequiredFieldValidator ID="reqEntidadDespacho" runat="server" ControlToValidate="txtNumEntidadDespacho" />
+    <div id="lblDatosEntidadDespacho" runat="server"></div>
+    <asp:UpdatePanel ID="udpPatenteAduana" runat="server"><ContentTemplate></ContentTemplate></asp:UpdatePanel>
+    <asp:Label ID="lblPatente" runat="server" />
+    <asp:DropDownList ID="ddlPatente" runat="server" OnSelectedIndexChanged="ddlPatente_OnSelectedIndexChanged" />
+    <asp:CompareValidator ID="cmpDdlPatente" runat="server" ControlToValidate="ddlPatente" Operator="DataTypeCheck" Type="String" />
+    <asp:RequiredFieldValidator ID="reqDdlPatente" runat="server" ControlToValidate="ddlPatente" />
+    <asp:Label ID="lblAduana" runat="server" />
+    <asp:DropDownList ID="ddlAduana" runat="server" />
+    <asp:CompareValidator ID="cmpDdlAduana" runat="server" ControlToValidate="ddlAduana" Operator="DataTypeCheck" Type="String" />
+    <asp:RequiredFieldValidator ID="reqDdlAduana" runat="server" ControlToValidate="ddlAduana" />
+    <asp:FileUpload ID="txtUploadFile" runat="server" />
+    <asp:RequiredFieldValidator ID="RequiredFieldValidatorUpload" runat="server" ControlToValidate="txtUploadFile" />
+    <asp:Label ID="lblAttachmentType" runat="server" />
+    <asp:DropDownList ID="ddlAttachmentType" runat="server" OnSelectedIndexChanged="ddlAttachmentType_OnSelectedIndexChanged" />
+    <asp:CompareValidator ID="cvAttachmentType" runat="server" ControlToValidate="ddlAttachmentType" Operator="DataTypeCheck" Type="String" />
+    <asp:Button ID="btnSubirArchivo" runat="server" OnClick="btnSubirArchivo_Click" />
+    <asp:Button ID="btnClearList" runat="server" OnClick="btnClearList_Click" />
+    <asp:ValidationSummary ID="ValidationSummary1" runat="server" />
+    <asp:CustomValidator ID="cust" runat="server" />
+    <asp:UpdatePanel ID="udpResponseValidator" runat="server"><ContentTemplate></ContentTemplate></asp:UpdatePanel>
+    <asp:Label ID="lblEtiquetaFileName" runat="server" />
+    <asp:Label ID="lblViewResponseValidatorFileName" runat="server" />
+    <asp:Label ID="lblFirmaCorrecta" runat="server" />
+    <asp:GridView ID="grdValidatorResponses" runat="server" AutoGenerateColumns="true" />
+    <div id="lblMensajes" runat="server"></div>
+    <div id="dvPartidasAmbiguas" runat="server"></div>
+    <div id="lblFiles" runat="server"></div>
+    <table><tr><td id="tdCeldaDer" runat="server"></td></tr></table>
+</asp:Content>

@@ -1,0 +1,18 @@
+<%@ Page Language="C#" AutoEventWireup="true" Inherits="SupplyTrack.Test.TransferPedimentoCompleto" %>
+<!DOCTYPE html>
+<html>
+<head runat="server"><title>SupplyTrack</title></head>
+<body>
+<form id="form1" runat="server">
+    <asp:TextBox ID="Pedimento" runat="server" />
+    <asp:RequiredFieldValidator ID="RequiredFieldValidator1" runat="server" ControlToValidate="Pedimento" />
+    <asp:TextBox ID="Patente" runat="server" />
+    <asp:RequiredFieldValidator ID="RequiredFieldValidator2" runat="server" ControlToValidate="Pedimento" />
+    <asp:TextBox ID="Aduana" runat="server" />
+    <asp:RequiredFieldValidator ID="RequiredFieldValidator3" runat="server" ControlToValidate="Pedimento" />
+    <asp:Label ID="Label1" runat="server" />
+    <asp:Label ID="lbltransferencia" runat="server" />
+    <asp:Button ID="Button1" runat="server" OnClick="Button1_Click" />
+</form>
+</body>
+</html>

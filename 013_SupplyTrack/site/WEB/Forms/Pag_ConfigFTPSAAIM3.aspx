@@ -1,0 +1,46 @@
+<%@ Page Language="C#" AutoEventWireup="true" MasterPageFile="~/Masters/MasterDefault.master" Inherits="SupplyTrack.WEB.Forms.Pag_ConfigFTPSAAIM3" %>
+<%@ Register TagPrefix="uc" TagName="SupplyTrackAutocompleteAdd" Src="~/WEB/UserControls/SupplyTrackAutocompleteAdd.ascx" %>
+<%-- Pag_ConfigFTPSAAIM3 (module 04): the FTP folder, user and protocol of each customs broker's SAAI M3 files. --%>
+<asp:Content ID="Content1" ContentPlaceHolderID="ContentPlaceHolder1" runat="server">
+    <asp:ScriptManager ID="ScriptManager1" runat="server" />
+    <asp:Label ID="lblTitle" runat="server" />
+    <asp:Button ID="btnNew" runat="server" Text="+" OnClick="btnNew_Click" CausesValidation="false" />
+    <asp:Button ID="btnClear" runat="server" Text="X" OnClick="btnClear_Click" CausesValidation="false" />
+    <table>
+        <tr><td><asp:Label ID="lblEntidadDespacho" runat="server" /></td><td><uc:SupplyTrackAutocompleteAdd ID="txtAutoCompEntidadDespacho" runat="server" /></td></tr>
+        <tr><td><asp:Label ID="lblUserFTP" runat="server" /></td><td><asp:TextBox ID="txtUserFTP" runat="server" />
+            <asp:RequiredFieldValidator ID="rfvUserFTP" runat="server" ControlToValidate="txtUserFTP" ValidationGroup="Apply" Text="*" /></td></tr>
+        <tr><td><asp:Label ID="lblPasswordFTP" runat="server" /></td><td><asp:TextBox ID="txtPasswordFTP" runat="server" />
+            <asp:RequiredFieldValidator ID="rfvPasswordFTP" runat="server" ControlToValidate="txtPasswordFTP" ValidationGroup="Apply" Text="*" /></td></tr>
+        <tr><td><asp:Label ID="lblProtocolo" runat="server" /></td><td>
+            <asp:DropDownList ID="ddlProtocolo" runat="server">
+                <asp:ListItem Value="-1" Text="(---)" /><asp:ListItem Value="1" Text="FTP" /><asp:ListItem Value="2" Text="SFTP" /><asp:ListItem Value="3" Text="FTPS" />
+            </asp:DropDownList>
+            <asp:CompareValidator ID="cvProtocolo" runat="server" ControlToValidate="ddlProtocolo" Operator="NotEqual" ValueToCompare="-1" ValidationGroup="Apply" Text="*" /></td></tr>
+        <tr><td><asp:Label ID="lblURLFTP" runat="server" /></td><td><asp:TextBox ID="txtURLFTP" runat="server" />
+            <asp:RequiredFieldValidator ID="rfvURLFTP" runat="server" ControlToValidate="txtURLFTP" ValidationGroup="Apply" Text="*" /></td></tr>
+        <tr><td><asp:Label ID="lblRecipients" runat="server" /></td><td>
+            <asp:UpdatePanel ID="updRecipients" runat="server"><ContentTemplate>
+            <asp:TextBox ID="txtRecipients" runat="server" />
+            <asp:RequiredFieldValidator ID="rfvTxtRecipients" runat="server" ControlToValidate="txtRecipients" ValidationGroup="Apply" Enabled="false" Text="*" />
+            </ContentTemplate></asp:UpdatePanel></td></tr>
+        <tr><td><asp:Label ID="lblSendLog" runat="server" /></td><td><asp:CheckBox ID="chkSendLog" runat="server" AutoPostBack="true" OnCheckedChanged="chkSendLog_OnCheckedChanged" /></td></tr>
+        <tr><td><asp:Label ID="Label2" runat="server" /></td><td><asp:TextBox ID="txtFileName" runat="server" /></td></tr>
+    </table>
+    <asp:Button ID="btnSearch" runat="server" OnClick="btnSearch_OnClick" CausesValidation="false" />
+    <asp:Button ID="btnApply" runat="server" OnClick="btnApply_OnClick" ValidationGroup="Apply" />
+    <asp:GridView ID="grdConfigFTP" runat="server" AutoGenerateColumns="false" DataKeyNames="IdSAAIM3ConfigFTP" AllowPaging="true" PageSize="20"
+        OnPageIndexChanging="grdConfigFTP_PageIndexChanged" OnSelectedIndexChanged="grdConfigFTP_SelectedIndexChanged" OnRowDeleting="grdConfigFTP_OnRowDeletingClick">
+        <Columns>
+            <asp:CommandField ShowSelectButton="true" SelectText="&gt;" />
+            <asp:BoundField DataField="EntidadDespacho" />
+            <asp:BoundField DataField="UserFTP" />
+            <asp:BoundField DataField="URLServerFTP" />
+            <asp:BoundField DataField="Protocolo" />
+            <asp:BoundField DataField="Recipients" />
+            <asp:TemplateField><ItemTemplate><%# ConvertBool(Eval("SendLog").ToString()) %></ItemTemplate></asp:TemplateField>
+            <asp:BoundField DataField="FileName" />
+            <asp:CommandField ShowDeleteButton="true" DeleteText="X" />
+        </Columns>
+    </asp:GridView>
+</asp:Content>

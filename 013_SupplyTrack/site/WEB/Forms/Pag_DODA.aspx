@@ -1,0 +1,132 @@
+<%@ Page Language="C#" AutoEventWireup="true" MasterPageFile="~/Masters/MasterDefault.master" Inherits="SupplyTrack.WEB.Forms.Pag_DODA" %>
+<%@ Register TagPrefix="uc" TagName="SupplyTrackAutocompleteAdd" Src="~/WEB/UserControls/SupplyTrackAutocompleteAdd.ascx" %>
+<%@ Register TagPrefix="dramwind" Namespace="DrameTec.Window" Assembly="DrameTec" %>
+<%@ Register TagPrefix="ajax" Namespace="AjaxControlToolkit" Assembly="AjaxControlToolkit" %>
+<asp:Content ID="Content1" ContentPlaceHolderID="ContentPlaceHolder1" runat="server">
+    <asp:ScriptManager ID="ScriptManager1" runat="server" />
+    <asp:UpdatePanel ID="udpDODA" runat="server"><ContentTemplate></ContentTemplate></asp:UpdatePanel>
+    <asp:Button ID="btnPrint" runat="server" />
+    <asp:Button ID="btnSearch" runat="server" OnClick="btnSearch_Click" />
+    <asp:Button ID="btnNew" runat="server" OnClick="btnNew_Click" />
+    <asp:Button ID="btnClear" runat="server" />
+    <asp:Panel ID="Panel1" runat="server" />
+    <asp:Label ID="lblError" runat="server" />
+    <asp:HiddenField ID="hdnIdDODA" runat="server" />
+    <asp:HiddenField ID="hdnPostBack" runat="server" />
+    <asp:HiddenField ID="hdnSelectedId" runat="server" />
+    <asp:HiddenField ID="hdnAduana" runat="server" />
+    <asp:HiddenField ID="hdnPatente" runat="server" />
+    <asp:HiddenField ID="hdnCarrier" runat="server" />
+    <asp:HiddenField ID="hdnPedimentoSelection" runat="server" />
+    <asp:Label ID="lblTransactionNumber" runat="server" />
+    <asp:TextBox ID="txtTransactionNumber" runat="server" />
+    <asp:LinkButton ID="aLinkEdit" runat="server" OnClick="aLinkEdit_Click" />
+    <asp:Label ID="lblMLStatus" runat="server" />
+    <asp:Label ID="lblMLStatusValue" runat="server" />
+    <asp:Label ID="lblIntegrationNumber" runat="server" />
+    <asp:Label ID="lblIntegrationNumberValue" runat="server" />
+    <asp:LinkButton ID="aLinkDeleteIntNum" runat="server" OnClick="aLinkDeleteIntNum_Click" />
+    <asp:Label ID="lblSATStatus" runat="server" />
+    <asp:Label ID="lblSATStatusValue" runat="server" />
+    <asp:Label ID="lblOperationType" runat="server" />
+    <asp:RadioButtonList ID="rdbOperationType" runat="server" />
+    <asp:Label ID="lblFastId" runat="server" />
+    <asp:TextBox ID="txtFastId" runat="server" />
+    <asp:Label ID="lblDocumentType" runat="server" />
+    <asp:RadioButtonList ID="rdbDocumentType" runat="server" OnSelectedIndexChanged="rdbDocumentType_SelectedIndexChanged" />
+    <asp:Label ID="lblCarrier" runat="server" />
+    <uc:SupplyTrackAutocompleteAdd ID="txtCarrier" runat="server" OnSelect="txtCarrier_Select" />
+    <asp:Label ID="lblCustoms" runat="server" />
+    <asp:DropDownList ID="ddlCustoms" runat="server" OnSelectedIndexChanged="ddlCustoms_SelectedIndexChanged" />
+    <asp:RequiredFieldValidator ID="requiredDdlCustoms" runat="server" ControlToValidate="ddlCustoms" />
+    <asp:Label ID="FacturasSinTransportista" runat="server" />
+    <asp:CheckBox ID="chkFacturasSinTransportista" runat="server" />
+    <asp:HiddenField ID="hdnFacturasSinTransportista" runat="server" />
+    <asp:Label ID="lblPatentNumber" runat="server" />
+    <asp:DropDownList ID="ddlPatentNumber" runat="server" />
+    <asp:RequiredFieldValidator ID="requiredDdlPatentNumber" runat="server" ControlToValidate="ddlPatentNumber" />
+    <asp:Label ID="lblCAAT" runat="server" />
+    <asp:Label ID="lblCAATValue" runat="server" />
+    <asp:Label ID="lblCustomsSection" runat="server" />
+    <asp:DropDownList ID="ddlCustomsSection" runat="server" />
+    <asp:RequiredFieldValidator ID="requiredDdlCustomsSection" runat="server" ControlToValidate="ddlCustomsSection" />
+    <asp:Label ID="lblTransportType" runat="server" />
+    <asp:DropDownList ID="ddlTransportType" runat="server" />
+    <asp:RequiredFieldValidator ID="requiredDdlTransportType" runat="server" ControlToValidate="ddlTransportType" />
+    <asp:Label ID="lblRFC" runat="server" />
+    <asp:DropDownList ID="ddlRFC" runat="server" />
+    <asp:RequiredFieldValidator ID="requiredDdlRFC" runat="server" ControlToValidate="ddlRFC" />
+    <asp:Label ID="lblTransportId" runat="server" />
+    <asp:TextBox ID="txtTransportId" runat="server" />
+    <asp:RequiredFieldValidator ID="RequiredtxtTransportId" runat="server" ControlToValidate="txtTransportId" />
+    <asp:Label ID="lblCartaPorteE" runat="server" />
+    <asp:Button ID="btnCartaPorte" runat="server" OnClick="btnCartaPorte_Click" />
+    <asp:Label ID="lblUniqueBadgeNumber" runat="server" />
+    <asp:TextBox ID="txtUniqueBadgeNumber" runat="server" />
+    <asp:RequiredFieldValidator ID="requiredUniqueBadgeNumber" runat="server" ControlToValidate="txtUniqueBadgeNumber" />
+    <asp:RegularExpressionValidator ID="regexUniqueBadgeNumber" runat="server" ControlToValidate="txtUniqueBadgeNumber" ValidationExpression=".*" />
+    <asp:Button ID="btnEditHeader" runat="server" OnClick="btnEditHeader_Click" />
+    <asp:Button ID="btnContinue" runat="server" OnClick="btnContinue_Click" />
+    <dramwind:Dialog ID="dlgEditHeader" runat="server" />
+    <asp:Button ID="btnContinueEdit" runat="server" OnClick="btnContinueEdit_Click" />
+    <asp:Button ID="btnCancelEdit" runat="server" OnClick="btnCancelEdit_Click" />
+    <dramwind:Dialog ID="dlgCartaPorte" runat="server" />
+    <asp:UpdatePanel ID="upCartaPorte" runat="server"><ContentTemplate></ContentTemplate></asp:UpdatePanel>
+    <asp:HiddenField ID="hdnRegistroCartaPorte" runat="server" />
+    <asp:GridView ID="grdCartaPorte" runat="server" AutoGenerateColumns="true" OnRowDeleting="grdCartaPorte_RowDeleting" OnRowCommand="grdCartaPorte_RowCommand" OnRowCancelingEdit="grdCartaPorte_RowCancelingEdit" OnRowUpdating="grdCartaPorte_RowUpdating" OnRowEditing="grdCartaPorte_RowEditing" Ondelete="grdCartaPorte_delete" OnRowDataBound="grdCartaPorte_OnRowDataBound" />
+    <asp:Button ID="btnCloseCartaPorte" runat="server" OnClick="btnCloseCartaPorte_Click" />
+    <asp:UpdatePanel ID="udpCheckList" runat="server"><ContentTemplate></ContentTemplate></asp:UpdatePanel>
+    <asp:Panel ID="Panel2" runat="server" />
+    <asp:Label ID="lblContainer" runat="server" />
+    <asp:TextBox ID="txtContainer" runat="server" />
+    <asp:CustomValidator ID="requiredTxtContainer" runat="server" />
+    <asp:Label ID="lblPedimentos" runat="server" />
+    <asp:Label ID="lblInvoices" runat="server" />
+    <asp:Label ID="lblSeal" runat="server" />
+    <asp:TextBox ID="txtSeal" runat="server" />
+    <asp:Button ID="btnAddContainer" runat="server" />
+    <asp:HiddenField ID="hdnContainer" runat="server" />
+    <asp:CheckBoxList ID="chlPedimentos" runat="server" OnSelectedIndexChanged="chlPedimentos_SelectedIndexChanged" />
+    <asp:CheckBoxList ID="chlInvoices" runat="server" />
+    <asp:CheckBoxList ID="chlContainers" runat="server" />
+    <asp:UpdatePanel ID="udpButtons" runat="server"><ContentTemplate></ContentTemplate></asp:UpdatePanel>
+    <asp:Panel ID="Panel3" runat="server" />
+    <asp:LinkButton ID="alinkPedimentosUSA" runat="server" OnClick="alinkPedimentosUSA_Click" />
+    <asp:LinkButton ID="aLinkNIU" runat="server" OnClick="aLinkNIU_Click" />
+    <asp:Panel ID="Panel4" runat="server" />
+    <asp:Button ID="btnDownloadLayout" runat="server" OnClick="btnDownloadLayout_Click" />
+    <asp:Button ID="btnSave" runat="server" OnClick="btnSave_Click" />
+    <asp:Button ID="btnDelete" runat="server" OnClick="btnDelete_Click" />
+    <asp:Button ID="btnSend" runat="server" OnClick="btnSend_Click" />
+    <asp:Button ID="btnUpdateSATStatus" runat="server" OnClick="btnUpdateSATStatus_Click" />
+    <asp:Button ID="btnDownloadXMLRequest" runat="server" OnClick="btnDownloadXMLRequest_Click" />
+    <asp:Button ID="btnDownloadXMLResponse" runat="server" OnClick="btnDownloadXMLResponse_Click" />
+    <input type="button" id="btnLiberacionMercancia" runat="server" />
+    <dramwind:Dialog ID="dlgDeleteDoda" runat="server" />
+    <asp:Label ID="lblDodaPitaDelete" runat="server" />
+    <asp:Button ID="btnDeleteDoda" runat="server" OnClick="btnDeleteDoda_Click" />
+    <asp:Button ID="CloseDeleteDoda" runat="server" OnClick="CloseDeleteDoda_Click" />
+    <dramwind:Dialog ID="dlgSave" runat="server" />
+    <asp:Button ID="btnSaveContinue" runat="server" OnClick="btnSaveContinue_Click" />
+    <asp:Button ID="btnSaveCancel" runat="server" OnClick="btnSaveCancel_Click" />
+    <dramwind:Dialog ID="dlgConsultStatusDoda" runat="server" />
+    <asp:HiddenField ID="hdnCallWSConsultaStatus" runat="server" />
+    <asp:Button ID="btnAceptarConsultStatusDoda" runat="server" OnClick="btnAceptarConsultStatusDoda_Click" />
+    <dramwind:Dialog ID="dlgSendDODA" runat="server" />
+    <asp:Label ID="lblDodaPitaConfirmation" runat="server" />
+    <asp:Button ID="btnConfirmSentDoda" runat="server" OnClick="btnConfirmSentDoda_Click" />
+    <asp:Button ID="btnCloseDlgSendDoda" runat="server" OnClick="btnCloseDlgSendDoda_Click" />
+    <dramwind:Dialog ID="dlgConfirmarLiberarMercancia" runat="server" />
+    <asp:Label ID="ModulateRemesaMsg" runat="server" />
+    <asp:HiddenField ID="HiddenField1" runat="server" />
+    <asp:Button ID="btnYes" runat="server" />
+    <input type="button" id="btnNo" runat="server" />
+    <dramwind:Dialog ID="dlgConfirmarEliminarNumeroIntegracion" runat="server" />
+    <asp:Label ID="lblNumeroIntegracionDelete" runat="server" />
+    <asp:Button ID="btnDeleteIntegrationNumber" runat="server" OnClick="btnDeleteIntegrationNumber_Click" />
+    <asp:Button ID="btnCloseDeleteIntegrationNumber" runat="server" OnClick="btnCloseDeleteIntegrationNumber_Click" />
+    <ajax:ModalPopupExtender ID="ModalProgress" runat="server" TargetControlID="pnlPopup" PopupControlID="pnlPopup" />
+    <asp:Panel ID="pnlPopup" runat="server" />
+    <input type="hidden" id="hdnFlagFill" runat="server" />
+    <input type="hidden" id="hdnFlagFill2" runat="server" />
+</asp:Content>

@@ -1,0 +1,103 @@
+<%@ Page Language="C#" AutoEventWireup="true" MasterPageFile="~/Masters/MasterDefault.master" Inherits="SupplyTrack.WEB.Forms.Pag_SendNADFileFTP" %>
+<%@ Register TagPrefix="uc" TagName="DateTimePicker" Src="~/WEB/UserControls/DateTimePicker.ascx" %>
+<%@ Register TagPrefix="uc" TagName="FrequencyReport" Src="~/WEB/UserControls/FrequencyReport.ascx" %>
+<%@ Register TagPrefix="ajax" Namespace="AjaxControlToolkit" Assembly="AjaxControlToolkit" %>
+<asp:Content ID="Content1" ContentPlaceHolderID="ContentPlaceHolder1" runat="server">
+    <asp:ScriptManager ID="scriptManager" runat="server" />
+    <asp:Label ID="lblTitle" runat="server" />
+    <asp:UpdatePanel ID="udpSchedule" runat="server"><ContentTemplate></ContentTemplate></asp:UpdatePanel>
+    <table id="Table2" runat="server"><tr><td></td></tr></table>
+    <table><tr id="tr1" runat="server"><td></td></tr></table>
+    <div id="Div1" runat="server"></div>
+    <asp:Label ID="lblScheduleSending" runat="server" />
+    <input type="hidden" id="txtSchedule" runat="server" />
+    <asp:Button ID="btnNew" runat="server" />
+    <asp:Button ID="btnClear" runat="server" Onclick="btnClear_Onclick" />
+    <asp:Label ID="lblTime" runat="server" />
+    <asp:DropDownList ID="ddlHours" runat="server" />
+    <asp:DropDownList ID="ddlMinutes" runat="server" />
+    <asp:DropDownList ID="ddlTimeZone" runat="server" />
+    <asp:RequiredFieldValidator ID="RequiredFieldValidator3" runat="server" ControlToValidate="ddlValidadoN" />
+    <asp:Label ID="lblStartDate" runat="server" />
+    <uc:DateTimePicker ID="dtpStartDate" runat="server" />
+    <asp:Label ID="lblEndDate" runat="server" />
+    <uc:DateTimePicker ID="dtpEndDate" runat="server" />
+    <asp:Label ID="Label1" runat="server" />
+    <uc:FrequencyReport ID="fqSchedule" runat="server" />
+    <asp:Label ID="lblActive" runat="server" />
+    <asp:CheckBox ID="chkActive" runat="server" />
+    <asp:Label ID="lblLeyend" runat="server" />
+    <asp:Label ID="lblPatent" runat="server" />
+    <asp:TextBox ID="txtPatent" runat="server" />
+    <asp:Label ID="lblCustoms" runat="server" />
+    <asp:TextBox ID="txtCustoms" runat="server" />
+    <asp:Label ID="lblStartEntryDate" runat="server" />
+    <uc:DateTimePicker ID="dpStartEntryDate" runat="server" />
+    <asp:Label ID="lblEndEntryDate" runat="server" />
+    <uc:DateTimePicker ID="dpEndEntryDate" runat="server" />
+    <asp:Label ID="lblOperationType" runat="server" />
+    <asp:DropDownList ID="ddlOperationType" runat="server" />
+    <asp:Label ID="lblConsolidated" runat="server" />
+    <asp:RadioButtonList ID="rblConsolidated" runat="server" />
+    <asp:Label ID="lblPaymentDateI" runat="server" />
+    <uc:DateTimePicker ID="dpPaymentDateI" runat="server" />
+    <asp:Label ID="lblPaymentDateF" runat="server" />
+    <uc:DateTimePicker ID="dpPaymentDateF" runat="server" />
+    <asp:Label ID="lblCreationDateI" runat="server" />
+    <uc:DateTimePicker ID="dpCreationDateI" runat="server" />
+    <asp:Label ID="lblCreationDateF" runat="server" />
+    <uc:DateTimePicker ID="dpCreationDateF" runat="server" />
+    <asp:Label ID="lblStatus" runat="server" />
+    <asp:DropDownList ID="ddlStatus" runat="server" />
+    <asp:Label ID="lblAutorizado" runat="server" />
+    <asp:DropDownList ID="ddlAutorizado" runat="server" />
+    <asp:Label ID="lblCerrado" runat="server" />
+    <asp:DropDownList ID="ddlCerrado" runat="server" />
+    <asp:Label ID="lblValidacion" runat="server" />
+    <asp:DropDownList ID="ddlValidacion" runat="server" />
+    <asp:Button ID="btnSchedule" runat="server" Onclick="btnSchedule_Onclick" />
+    <asp:Button ID="btnSearch" runat="server" Onclick="btnSearch_Onclick" />
+    <asp:GridView ID="grdSchedule" runat="server" AutoGenerateColumns="true" OnRowCommand="grdSchedule_RowCommand" OnPageIndexChanging="grdSchedule_PageIndexChanging" />
+    <asp:Label ID="lblError" runat="server" />
+    <asp:UpdatePanel ID="SendNow" runat="server"><ContentTemplate></ContentTemplate></asp:UpdatePanel>
+    <table id="Table1" runat="server"><tr><td></td></tr></table>
+    <table><tr id="trTable1" runat="server"><td></td></tr></table>
+    <div id="lblSecSendNow" runat="server"></div>
+    <asp:Label ID="lblSendNow" runat="server" />
+    <input type="hidden" id="txtSend" runat="server" />
+    <asp:Label ID="lblPedimento" runat="server" />
+    <asp:TextBox ID="txtPedimento" runat="server" />
+    <asp:Label ID="lblPaymentDate" runat="server" />
+    <uc:DateTimePicker ID="dtpPaymentDate" runat="server" />
+    <asp:Label ID="lblPatenteN" runat="server" />
+    <asp:TextBox ID="txtPatenteN" runat="server" />
+    <asp:RequiredFieldValidator ID="rfvPatenteN" runat="server" ControlToValidate="txtPatenteN" />
+    <asp:Label ID="lblAduanaN" runat="server" />
+    <asp:TextBox ID="txtAduanaN" runat="server" />
+    <asp:Label ID="lblFechaEntradaN" runat="server" />
+    <uc:DateTimePicker ID="dpFechaEntrada" runat="server" />
+    <asp:Label ID="lblOperacionN" runat="server" />
+    <asp:DropDownList ID="ddlOperacionN" runat="server" />
+    <asp:Label ID="lblConsolidadoN" runat="server" />
+    <asp:RadioButtonList ID="rblConsolidateN" runat="server" />
+    <asp:Label ID="lblValidadoN" runat="server" />
+    <asp:DropDownList ID="ddlValidadoN" runat="server" />
+    <asp:Label ID="lblFechaCreacionN" runat="server" />
+    <uc:DateTimePicker ID="dpFechaCreacionN" runat="server" />
+    <asp:Label ID="lblEstatusN" runat="server" />
+    <asp:DropDownList ID="ddlEstatusN" runat="server" />
+    <asp:Label ID="lblAutorizadoN" runat="server" />
+    <asp:DropDownList ID="ddlAutorizadoN" runat="server" />
+    <asp:Label ID="lblCerradoN" runat="server" />
+    <asp:DropDownList ID="ddlCerradoN" runat="server" />
+    <asp:Button ID="btnSend" runat="server" OnClick="btnSend_OnClick" />
+    <asp:Label ID="lblMsg" runat="server" />
+    <asp:GridView ID="grdTransfer" runat="server" AutoGenerateColumns="true" />
+    <asp:Label ID="lblIDTransaction" runat="server" />
+    <asp:TextBox ID="txtIDTransaction" runat="server" />
+    <asp:Button ID="btnIDTransaction" runat="server" />
+    <asp:Label ID="lblErrorSend" runat="server" />
+    <asp:Button ID="btnReport" runat="server" />
+    <ajax:ModalPopupExtender ID="MP" runat="server" TargetControlID="pnlPopup" PopupControlID="pnlPopup" />
+    <asp:Panel ID="pnlPopup" runat="server" />
+</asp:Content>

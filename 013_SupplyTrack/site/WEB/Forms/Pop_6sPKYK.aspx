@@ -1,0 +1,46 @@
+<%@ Page Language="C#" AutoEventWireup="true" MasterPageFile="~/Masters/MasterDefault.master" Inherits="SupplyTrack.WEB.Forms.Pop_6sPKYK" %>
+<%@ Register TagPrefix="ajax" Namespace="AjaxControlToolkit" Assembly="AjaxControlToolkit" %>
+<%@ Register TagPrefix="dramwind" Namespace="DrameTec.Window" Assembly="DrameTec" %>
+<asp:Content ID="Content1" ContentPlaceHolderID="ContentPlaceHolder1" runat="server">
+    <asp:ScriptManager ID="scriptM" runat="server" />
+    <input type="button" id="btnClose" runat="server" />
+    <asp:Label ID="lblCause" runat="server" />
+    <asp:Label ID="lblDescription" runat="server" />
+    <asp:Label ID="lblCauseFactor" runat="server" />
+    <asp:Label ID="lblInfo" runat="server" />
+    <asp:UpdatePanel ID="pnlProcessSolution" runat="server"><ContentTemplate></ContentTemplate></asp:UpdatePanel>
+    <table id="tblProcessSolution" runat="server"><tr><td></td></tr></table>
+    <asp:GridView ID="grdProcess" runat="server" AutoGenerateColumns="true" />
+    <asp:Button ID="btnNewProcess" runat="server" OnClick="btnNewProcess_Click" />
+    <asp:Label ID="lblSolutionG" runat="server" />
+    <table id="tblSolution" runat="server"><tr><td></td></tr></table>
+    <asp:GridView ID="grdSolutions" runat="server" AutoGenerateColumns="true" />
+    <asp:Button ID="btnUpdate" runat="server" OnClick="btnUpdate_Click" />
+    <asp:Button ID="btnCloseCase" runat="server" OnClick="btnCloseCase_Click" />
+    <table id="tblCloseCase" runat="server"><tr><td></td></tr></table>
+    <asp:Label ID="lblTilteCloseCase" runat="server" />
+    <div id="PaddingClosProcess" runat="server"></div>
+    <table id="tblCloseProcess" runat="server"><tr><td></td></tr></table>
+    <asp:GridView ID="grdCloseProcess" runat="server" AutoGenerateColumns="true" />
+    <div id="paddingCloseSolution" runat="server"></div>
+    <table id="tblCloseSolution" runat="server"><tr><td></td></tr></table>
+    <asp:GridView ID="grdCloseSolution" runat="server" AutoGenerateColumns="true" />
+    <asp:Label ID="lblExceptions" runat="server" />
+    <asp:Button ID="btnBack" runat="server" OnClick="btnBack_Click" />
+    <asp:Button ID="btnNext" runat="server" OnClick="btnNext_Click" />
+    <asp:Button ID="btnFinish" runat="server" OnClick="btnFinish_Click" />
+    <table id="tblCloseCaseSolved" runat="server"><tr><td></td></tr></table>
+    <ajax:ModalPopupExtender ID="ModalProgress" runat="server" TargetControlID="pnlPopup" PopupControlID="pnlPopup" />
+    <asp:Panel ID="pnlPopup" runat="server" />
+    <asp:HiddenField ID="hdfIDProcessDel" runat="server" />
+    <dramwind:Dialog ID="dlgDeleteProcess" runat="server" />
+    <asp:Button ID="btnDeleteProcess" runat="server" OnClick="btnDeleteProcess_Click" />
+    <asp:Button ID="ClosePro" runat="server" />
+    <dramwind:Dialog ID="dlgAlertProcessSol" runat="server" />
+    <asp:HiddenField ID="hdfIDSolutionDel" runat="server" />
+    <dramwind:Dialog ID="dlgDeleteSolution" runat="server" />
+    <asp:Button ID="btnDeleteSolution" runat="server" OnClick="btnDeleteSolution_Click" />
+    <asp:Button ID="CloseSol" runat="server" />
+    <dramwind:Dialog ID="dlgUserInvalid" runat="server" />
+    <asp:Label ID="lblInfoUser" runat="server" />
+</asp:Content>

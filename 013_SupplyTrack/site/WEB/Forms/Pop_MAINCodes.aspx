@@ -1,0 +1,15 @@
+<%@ Page Language="C#" AutoEventWireup="true" MasterPageFile="~/Masters/MasterDefault.master" Inherits="SupplyTrack.WEB.Forms.Pop_MAINCodes" %>
+<asp:Content ID="Content1" ContentPlaceHolderID="ContentPlaceHolder1" runat="server">
+    <asp:ScriptManager ID="scriptManager1" runat="server" />
+    <asp:Label ID="lblTitleCoveMap" runat="server" />
+    <input type="button" id="btnClose" runat="server" />
+    <asp:Label ID="lblCatalogType" runat="server" />
+    <asp:Label ID="lblCatalogValue" runat="server" />
+    <asp:Label ID="lblMainCode" runat="server" />
+    <asp:DropDownList ID="ddlMainCode" runat="server" />
+    <asp:Button ID="btnApply" runat="server" />
+    <asp:Button ID="btnUpdate" runat="server" />
+    <asp:Label ID="lblErrorMessage" runat="server" />
+    <asp:Label ID="lblRecordsNotFound" runat="server" />
+    <asp:DataGrid ID="grdMainCode" runat="server" />
+</asp:Content>

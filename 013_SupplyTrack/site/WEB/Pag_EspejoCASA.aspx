@@ -1,0 +1,45 @@
+<%@ Page Language="C#" AutoEventWireup="true" MasterPageFile="~/Masters/MasterDefault.master" Inherits="SupplyTrack.WEB.Pag_EspejoCASA" %>
+<%@ Register TagPrefix="obougrid" Namespace="Obout.Grid" Assembly="Obout" %>
+<asp:Content ID="Content1" ContentPlaceHolderID="ContentPlaceHolder1" runat="server">
+    <asp:ScriptManager ID="ScriptManager1" runat="server" />
+    <asp:UpdatePanel ID="udpTitle" runat="server"><ContentTemplate></ContentTemplate></asp:UpdatePanel>
+    <asp:Label ID="lblTitle" runat="server" />
+    <asp:Button ID="btnNew" runat="server" OnClick="btnNew_OnClick" />
+    <asp:UpdatePanel ID="udpSearchPedimentos" runat="server"><ContentTemplate></ContentTemplate></asp:UpdatePanel>
+    <asp:HiddenField ID="hdnIdEntidadDespacho" runat="server" />
+    <asp:HiddenField ID="hdfIdPrepedimento" runat="server" />
+    <asp:HiddenField ID="hdfCorrectDownload" runat="server" />
+    <table id="tblSearchPedimentoTitle" runat="server"><tr><td></td></tr></table>
+    <asp:Label ID="lblSearchPedimentoTitle" runat="server" />
+    <table id="tblSearchInvoices" runat="server"><tr><td></td></tr></table>
+    <table id="tblSearch" runat="server"><tr><td></td></tr></table>
+    <asp:Label ID="Space" runat="server" />
+    <asp:Label ID="lblSearchInvioceFormat" runat="server" />
+    <asp:TextBox ID="txtSearchPedimentoAutoComplete" runat="server" />
+    <asp:HiddenField ID="hdfIdPedimentoAutoComplete" runat="server" />
+    <asp:Button ID="btnAddPedimento" runat="server" OnClick="btnAddPedimento_OnClick" />
+    <asp:Label ID="lblOnlyPayPediments" runat="server" />
+    <asp:Label ID="lblErrorToSelectPediment" runat="server" />
+    <table id="tblSupplierLocation" runat="server"><tr><td></td></tr></table>
+    <asp:Label ID="lblImpoExpoForm" runat="server" />
+    <asp:Label ID="lblNumberTittle" runat="server" />
+    <asp:Label ID="lblNumber" runat="server" />
+    <asp:Label ID="lblCorporateNameTittle" runat="server" />
+    <asp:Label ID="lblCorporateName" runat="server" />
+    <asp:Label ID="lblTaxIdNumberTittle" runat="server" />
+    <asp:Label ID="lblTaxIdNumber" runat="server" />
+    <asp:UpdatePanel ID="udpGridPediments" runat="server"><ContentTemplate></ContentTemplate></asp:UpdatePanel>
+    <obougrid:Grid ID="grdSelectedPeds" runat="server" OnRowDeleting="grdSelectedPeds_RowDeleting" Ondelete="grdSelectedPeds_delete" OnRowDataBound="grdSelectedPeds_OnRowDataBound" OnRowDataBound="grdSelectedPeds_RowDataBound" OnRowCommand="grdSelectedPeds_RowCommand" />
+    <obougrid:GridTemplate ID="IdPrepedimento" runat="server" />
+    <obougrid:GridTemplate ID="TipoOperacion" runat="server" />
+    <obougrid:GridTemplate ID="TO" runat="server" />
+    <obougrid:GridTemplate ID="AduanaDespacho" runat="server" />
+    <obougrid:GridTemplate ID="Delete" runat="server" />
+    <asp:Button ID="btnDeleteRow" runat="server" OnClick="btnDeleteRow_OnClick" />
+    <asp:UpdateProgress ID="UpdateProgress1" runat="server" />
+    <asp:UpdatePanel ID="UdpButons" runat="server"><ContentTemplate></ContentTemplate></asp:UpdatePanel>
+    <asp:Label ID="lblErrorGrid" runat="server" />
+    <asp:Button ID="btnGenerate" runat="server" OnClick="btnGenerate_OnClick" />
+    <asp:Label ID="lblErrorDowload" runat="server" />
+    <asp:Button ID="btnDownload" runat="server" OnClick="btnDownload_OnClick" />
+</asp:Content>

@@ -1,0 +1,287 @@
+<%@ Page Language="C#" AutoEventWireup="true" MasterPageFile="~/Masters/MasterDefault.master" Inherits="SupplyTrack.WEB.Reports.Pag_ManifestacionValorXPeriodo" %>
+<%@ Register TagPrefix="dramcale" Namespace="DrameTec.Calendar2" Assembly="DrameTec" %>
+<%@ Register TagPrefix="ajax" Namespace="AjaxControlToolkit" Assembly="AjaxControlToolkit" %>
+<%@ Register TagPrefix="uc" TagName="AbstractReport" Src="~/WEB/Controls/AbstractReport.ascx" %>
+<%@ Register TagPrefix="obougrid" Namespace="Obout.Grid" Assembly="Obout" %>
+<%@ Register TagPrefix="dramwind" Namespace="DrameTec.Window" Assembly="DrameTec" %>
+<%@ Register TagPrefix="uc" TagName="ModalProgress" Src="~/WEB/Sections/ModalProgress.ascx" %>
+<asp:Content ID="Content1" ContentPlaceHolderID="ContentPlaceHolder1" runat="server">
+    <asp:ScriptManager ID="ScriptManager1" runat="server" />
+    <asp:Label ID="lblTitle" runat="server" />
+    <asp:Button ID="btnPrint" runat="server" OnClick="btnPrint_OnClick" />
+    <asp:Button ID="btnSearch" runat="server" OnClick="btnSearch_OnClick" />
+    <asp:Button ID="btnNew" runat="server" OnClick="btnNew_OnClick" />
+    <asp:Button ID="btnClean" runat="server" OnClick="btnClean_OnClick" />
+    <asp:RadioButtonList ID="rblOpcion" runat="server" OnSelectedIndexChanged="rblOpcion_OnSelectedIndexChanged" />
+    <asp:UpdatePanel ID="udpFiltros" runat="server"><ContentTemplate></ContentTemplate></asp:UpdatePanel>
+    <asp:TextBox ID="txtFechaInicial" runat="server" />
+    <dramcale:Calendar ID="cldtxtFechaInicial" runat="server" DatePickerMode="true" TextBoxId="txtFechaInicial" />
+    <ajax:MaskedEditExtender ID="msktxtFechaInicial" runat="server" TargetControlID="txtFechaInicial" Mask="99/99/9999" MaskType="Date" />
+    <ajax:MaskedEditValidator ID="vldtxtFechaInicial" runat="server" ControlExtender="msktxtFechaInicial" ControlToValidate="txtFechaInicial" />
+    <asp:RequiredFieldValidator ID="RequiredFieldValidator5" runat="server" ControlToValidate="txtNumeroPedimento" />
+    <asp:TextBox ID="txtFechaFinal" runat="server" />
+    <dramcale:Calendar ID="cldtxtFechaFinal" runat="server" DatePickerMode="true" TextBoxId="txtFechaFinal" />
+    <ajax:MaskedEditExtender ID="msktxtFechaFinal" runat="server" TargetControlID="txtFechaFinal" Mask="99/99/9999" MaskType="Date" />
+    <ajax:MaskedEditValidator ID="vldtxtFechaFinal" runat="server" ControlExtender="msktxtFechaFinal" ControlToValidate="txtFechaFinal" />
+    <asp:RequiredFieldValidator ID="RequiredFieldValidator6" runat="server" ControlToValidate="txtNumeroPedimento" />
+    <asp:Label ID="lblRegimen" runat="server" />
+    <asp:DropDownList ID="ddlRegimen" runat="server" />
+    <asp:RequiredFieldValidator ID="RFVddlRegimen" runat="server" ControlToValidate="ddlRegimen" />
+    <asp:Label ID="lblProveedor" runat="server" />
+    <asp:DropDownList ID="ddlProveedor" runat="server" />
+    <asp:RequiredFieldValidator ID="RFVddlProveedor" runat="server" ControlToValidate="ddlProveedor" />
+    <asp:Label ID="lblNumeroPedimento" runat="server" />
+    <asp:TextBox ID="txtNumeroPedimento" runat="server" />
+    <asp:Label ID="lblNumeroFactura" runat="server" />
+    <asp:TextBox ID="txtNumeroFactura" runat="server" />
+    <asp:Label ID="lblPatente" runat="server" />
+    <asp:DropDownList ID="ddlPatente" runat="server" />
+    <asp:Button ID="btnBuscar" runat="server" OnClick="btnBuscar_OnClick" />
+    <asp:Button ID="btnBuscarInformacion" runat="server" OnClick="btnBuscarInformacion_OnClick" />
+    <uc:AbstractReport ID="AbstractReport1" runat="server" />
+    <asp:TextBox ID="txtFechaInicialAnexo" runat="server" />
+    <dramcale:Calendar ID="cldtxtFechaInicialAnexo" runat="server" DatePickerMode="true" TextBoxId="txtFechaInicialAnexo" />
+    <ajax:MaskedEditExtender ID="msktxtFechaInicialAnexo" runat="server" TargetControlID="txtFechaInicialAnexo" Mask="99/99/9999" MaskType="Date" />
+    <ajax:MaskedEditValidator ID="vldtxtFechaInicialAnexo" runat="server" ControlExtender="msktxtFechaInicialAnexo" ControlToValidate="txtFechaInicialAnexo" />
+    <asp:RequiredFieldValidator ID="RequiredFieldValidator4" runat="server" ControlToValidate="txtNumeroPedimento" />
+    <asp:TextBox ID="txtFechaFinalAnexo" runat="server" />
+    <dramcale:Calendar ID="cldtxtFechaFinalAnexo" runat="server" DatePickerMode="true" TextBoxId="txtFechaFinalAnexo" />
+    <ajax:MaskedEditExtender ID="msktxtFechaFinalAnexo" runat="server" TargetControlID="txtFechaFinalAnexo" Mask="99/99/9999" MaskType="Date" />
+    <ajax:MaskedEditValidator ID="vldtxtFechaFinalAnexo" runat="server" ControlExtender="msktxtFechaFinalAnexo" ControlToValidate="txtFechaFinalAnexo" />
+    <asp:RequiredFieldValidator ID="RequiredFieldValidator3" runat="server" ControlToValidate="txtNumeroPedimento" />
+    <asp:Label ID="Label1" runat="server" />
+    <asp:DropDownList ID="ddlRegimenAnexo" runat="server" />
+    <asp:RequiredFieldValidator ID="RequiredFieldValidator2" runat="server" ControlToValidate="txtNumeroPedimento" />
+    <asp:Label ID="Label2" runat="server" />
+    <asp:DropDownList ID="ddlProveedorAnexo" runat="server" />
+    <asp:RequiredFieldValidator ID="RequiredFieldValidator1" runat="server" ControlToValidate="txtNumeroPedimento" />
+    <asp:Label ID="lblPatenteAnexo" runat="server" />
+    <asp:DropDownList ID="ddlPatenteAnexo" runat="server" />
+    <asp:UpdatePanel ID="UdpSecciones" runat="server"><ContentTemplate></ContentTemplate></asp:UpdatePanel>
+    <div id="divSecciones" runat="server"></div>
+    <table id="tblInformacionGeneral" runat="server"><tr><td></td></tr></table>
+    <asp:Label ID="lblGeneralInformation" runat="server" />
+    <div id="divInformacionGeneral" runat="server"></div>
+    <asp:Label ID="lblA" runat="server" />
+    <obougrid:Grid ID="grdProveedor" runat="server" />
+    <obougrid:GridTemplate ID="IdManifestacionValor" runat="server" />
+    <obougrid:GridTemplate ID="IdProveedor" runat="server" />
+    <obougrid:GridTemplate ID="ProveedorIdCiudad" runat="server" />
+    <obougrid:GridTemplate ID="ProveedorIdEstado" runat="server" />
+    <obougrid:GridTemplate ID="ProveedorIdPais" runat="server" />
+    <asp:Label ID="lblVinculacion" runat="server" />
+    <asp:Label ID="lblExisteVinculacionImportadorVendedor" runat="server" />
+    <asp:CheckBoxList ID="rblSiNo1" runat="server" />
+    <asp:Label ID="lblInfluyoValorTransaccion" runat="server" />
+    <asp:CheckBoxList ID="rblSiNo2" runat="server" />
+    <table><tr id="c1" runat="server"><td></td></tr></table>
+    <asp:Label ID="lblC" runat="server" />
+    <asp:Label ID="lblDatosImportador" runat="server" />
+    <table><tr id="c2" runat="server"><td></td></tr></table>
+    <asp:Label ID="lblNombreDenominacionSocial" runat="server" />
+    <asp:TextBox ID="txtNombreDenominacionSocial" runat="server" />
+    <table><tr id="c3" runat="server"><td></td></tr></table>
+    <asp:Label ID="lblNombreImportador" runat="server" />
+    <asp:TextBox ID="txtNombreImportador" runat="server" />
+    <asp:Label ID="lblApellidoPaternoImportador" runat="server" />
+    <asp:TextBox ID="txtApellidoPaternoImportador" runat="server" />
+    <table><tr id="c4" runat="server"><td></td></tr></table>
+    <asp:Label ID="lblApellidoMaternoImportador" runat="server" />
+    <asp:TextBox ID="txtApellidoMaternoImportador" runat="server" />
+    <asp:Label ID="lblRFCImportador" runat="server" />
+    <asp:TextBox ID="txtRFCImportador" runat="server" />
+    <table><tr id="c5" runat="server"><td></td></tr></table>
+    <asp:Label ID="lblDir" runat="server" />
+    <asp:Label ID="lblDireccionImportador" runat="server" />
+    <asp:TextBox ID="txtDireccionImportador" runat="server" />
+    <asp:Label ID="lblNumExtImp" runat="server" />
+    <asp:TextBox ID="txtNumExtImp" runat="server" />
+    <asp:Label ID="lblNumIntExp" runat="server" />
+    <asp:TextBox ID="txtNumIntImp" runat="server" />
+    <asp:Label ID="lblColoniaImportador" runat="server" />
+    <asp:TextBox ID="txtColoniaImportador" runat="server" />
+    <table><tr id="c6" runat="server"><td></td></tr></table>
+    <asp:Label ID="lblCPImportador" runat="server" />
+    <asp:TextBox ID="txtCPImportador" runat="server" />
+    <asp:Label ID="lblPais" runat="server" />
+    <asp:DropDownList ID="cboPais" runat="server" OnSelectedIndexChanged="cboPais_SelectedIndexChanged" />
+    <table><tr id="c7" runat="server"><td></td></tr></table>
+    <asp:Label ID="lblMunicipioDelegacionImportador" runat="server" />
+    <asp:UpdatePanel ID="updCities" runat="server"><ContentTemplate></ContentTemplate></asp:UpdatePanel>
+    <asp:DropDownList ID="cboCiudad" runat="server" />
+    <asp:Label ID="lblEntidadFederativaImportador" runat="server" />
+    <asp:UpdatePanel ID="updStates" runat="server"><ContentTemplate></ContentTemplate></asp:UpdatePanel>
+    <asp:DropDownList ID="cboEstado" runat="server" OnSelectedIndexChanged="cboEstado_SelectedIndexChanged" />
+    <table><tr id="c8" runat="server"><td></td></tr></table>
+    <asp:Label ID="lblTelefonoImportador" runat="server" />
+    <asp:TextBox ID="txtTelefonoImportador" runat="server" />
+    <asp:Label ID="lblCorreoImportador" runat="server" />
+    <asp:TextBox ID="txtCorreoImportador" runat="server" />
+    <table><tr id="d1" runat="server"><td></td></tr></table>
+    <asp:Label ID="lblAgenteApoderadoAduanal" runat="server" />
+    <table><tr id="d2" runat="server"><td></td></tr></table>
+    <asp:Label ID="lbNombreAgenteAduanal" runat="server" />
+    <asp:TextBox ID="txtNombreAgenteAduanal" runat="server" />
+    <asp:Label ID="lblApellidoPaternoAA" runat="server" />
+    <asp:TextBox ID="txtApellidoPaternoAA" runat="server" />
+    <asp:Label ID="lblApellidoMaternoAA" runat="server" />
+    <asp:TextBox ID="txtApellidoMaternoAA" runat="server" />
+    <asp:Label ID="lblPatenteAgenteAduanal" runat="server" />
+    <asp:TextBox ID="txtPatenteAgenteAduanal" runat="server" />
+    <table><tr id="e1" runat="server"><td></td></tr></table>
+    <asp:Label ID="lblDatosFactura" runat="server" />
+    <table><tr id="e2" runat="server"><td></td></tr></table>
+    <asp:Button ID="btnVerFactura" runat="server" />
+    <asp:Label ID="lblMetodoValoracion" runat="server" />
+    <asp:CheckBoxList ID="rblMetodoValoracion" runat="server" />
+    <asp:CheckBox ID="cblMetodoValoracionAplicado1" runat="server" />
+    <asp:TextBox ID="txtMetodoValoracionAplicado1" runat="server" />
+    <asp:CheckBox ID="cblMetodoValoracionAplicado2" runat="server" />
+    <asp:TextBox ID="txtMetodoValoracionAplicado2" runat="server" />
+    <asp:CheckBox ID="cblMetodoValoracionAplicado3" runat="server" />
+    <asp:TextBox ID="txtMetodoValoracionAplicado3" runat="server" />
+    <asp:CheckBox ID="cblMetodoValoracionAplicado4" runat="server" />
+    <asp:TextBox ID="txtMetodoValoracionAplicado4" runat="server" />
+    <asp:CheckBox ID="cblMetodoValoracionAplicado5" runat="server" />
+    <asp:TextBox ID="txtMetodoValoracionAplicado5" runat="server" />
+    <asp:CheckBox ID="cblMetodoValoracionAplicado6" runat="server" />
+    <asp:TextBox ID="txtMetodoValoracionAplicado6" runat="server" />
+    <asp:Label ID="lblAnexos" runat="server" />
+    <asp:UpdatePanel ID="udpAnexaDocumentacion" runat="server"><ContentTemplate></ContentTemplate></asp:UpdatePanel>
+    <asp:CheckBox ID="chkAnexaDocumentacion" runat="server" OnCheckedChanged="chkAnexaDocumentacion_OnCheckedChanged" />
+    <asp:Label ID="lblNumeroHojasAnexas" runat="server" />
+    <asp:TextBox ID="txtNumeroHojasAnexas" runat="server" />
+    <table id="tblValorTransaccionMercancias" runat="server"><tr><td></td></tr></table>
+    <asp:Label ID="lblValorTransaccionMercancias" runat="server" />
+    <div id="divValorTransaccionMercancias" runat="server"></div>
+    <table><tr id="ValorTransaccionMercancias1" runat="server"><td></td></tr></table>
+    <asp:Label ID="lblPrecioPagado" runat="server" />
+    <table><tr id="ValorTransaccionMercancias2" runat="server"><td></td></tr></table>
+    <asp:Button ID="btnVerTotales" runat="server" />
+    <asp:Label ID="lblInformacionArt66" runat="server" />
+    <asp:CheckBoxList ID="cblInformacionArt66" runat="server" />
+    <asp:Label ID="lblAnexarDocManifestacionValor" runat="server" />
+    <asp:Label ID="lblNumerarAnexos" runat="server" />
+    <asp:Label ID="lblConceptosPrevistosArt66" runat="server" />
+    <asp:TextBox ID="txtNumerarAnexosYRelacionarlos1Art66" runat="server" />
+    <asp:TextBox ID="txtConceptosPrevistosArticulo66_1" runat="server" />
+    <asp:TextBox ID="txtNumerarAnexosYRelacionarlos2Art66" runat="server" />
+    <asp:TextBox ID="txtConceptosPrevistosArticulo66_2" runat="server" />
+    <asp:TextBox ID="txtNumerarAnexosYRelacionarlos3Art66" runat="server" />
+    <asp:TextBox ID="txtConceptosPrevistosArticulo66_3" runat="server" />
+    <asp:CheckBox ID="chkNoAnexarDocumentacionArt66" runat="server" />
+    <asp:Label ID="lblNoAnexarDocumentacionArt66No" runat="server" />
+    <asp:Label ID="lblNoAnexarDocumentacionArt66Mercancia" runat="server" />
+    <asp:Label ID="lblNoAnexarDocumentacionArt66FacturaDocumentosComerciales" runat="server" />
+    <asp:Label ID="lblNoAnexarDocumentacionArt66ImporteMonedaFacturacion" runat="server" />
+    <asp:Label ID="lblNoAnexarDocumentacionArt66ConceptoCargo" runat="server" />
+    <asp:TextBox ID="txtNoAnexarDocumentacionArt66No1" runat="server" />
+    <asp:TextBox ID="txtNoAnexarDocumentacionArt66Mercancia1" runat="server" />
+    <asp:TextBox ID="txtNoAnexarDocumentacionArt66FacturaDocumentosComerciales1" runat="server" />
+    <asp:TextBox ID="txtNoAnexarDocumentacionArt66ImporteMonedaFacturacion1" runat="server" />
+    <asp:TextBox ID="txtNoAnexarDocumentacionArt66ConceptoCargo1" runat="server" />
+    <asp:TextBox ID="txtNoAnexarDocumentacionArt66No2" runat="server" />
+    <asp:TextBox ID="txtNoAnexarDocumentacionArt66Mercancia2" runat="server" />
+    <asp:TextBox ID="txtNoAnexarDocumentacionArt66FacturaDocumentosComerciales2" runat="server" />
+    <asp:TextBox ID="txtNoAnexarDocumentacionArt66ImporteMonedaFacturacion2" runat="server" />
+    <asp:TextBox ID="txtNoAnexarDocumentacionArt66ConceptoCargo2" runat="server" />
+    <asp:TextBox ID="txtNoAnexarDocumentacionArt66No3" runat="server" />
+    <asp:TextBox ID="txtNoAnexarDocumentacionArt66Mercancia3" runat="server" />
+    <asp:TextBox ID="txtNoAnexarDocumentacionArt66FacturaDocumentosComerciales3" runat="server" />
+    <asp:TextBox ID="txtNoAnexarDocumentacionArt66ImporteMonedaFacturacion3" runat="server" />
+    <asp:TextBox ID="txtNoAnexarDocumentacionArt66ConceptoCargo3" runat="server" />
+    <asp:Label ID="lblInformacionArt65" runat="server" />
+    <asp:Label ID="lblPrecioPagadoComprendeImporteConceptosArt65" runat="server" />
+    <asp:CheckBoxList ID="rblPrecioPagadoComprendeImporteConceptosArt65" runat="server" />
+    <asp:Label ID="lblAcompanarFacturasOtrosDocumentosManifestacionValor" runat="server" />
+    <asp:CheckBoxList ID="rblAcompanarFacturasOtrosDocumentosManifestacionValor" runat="server" />
+    <asp:CheckBox ID="chkSiAnexaDocumentacionArt65" runat="server" OnCheckedChanged="chkSiAnexaDocumentacionArt65_OnCheckedChanged" />
+    <asp:Label ID="lblSiAnexaDocumentacionArt65NumerarAnexosYRelacionarlos" runat="server" />
+    <asp:Label ID="lblSiAnexaDocumentacionArt65ConceptosPrevistosArt65" runat="server" />
+    <asp:TextBox ID="txtSiAnexaDocumentacionArt65NumerarAnexosYRelacionarlos1" runat="server" />
+    <asp:TextBox ID="txtSiAnexaDocumentacionArt65ConceptosPrevistosArt65_1" runat="server" />
+    <asp:TextBox ID="txtSiAnexaDocumentacionArt65NumerarAnexosYRelacionarlos2" runat="server" />
+    <asp:TextBox ID="txtSiAnexaDocumentacionArt65ConceptosPrevistosArt65_2" runat="server" />
+    <asp:TextBox ID="txtSiAnexaDocumentacionArt65NumerarAnexosYRelacionarlos3" runat="server" />
+    <asp:TextBox ID="txtSiAnexaDocumentacionArt65ConceptosPrevistosArt65_3" runat="server" />
+    <asp:CheckBox ID="chkNoAnexaDocumentacionArt65" runat="server" OnCheckedChanged="chkNoAnexaDocumentacionArt65_OnCheckedChanged" />
+    <asp:Label ID="lblNoAnexaDocumentacionArt65No" runat="server" />
+    <asp:Label ID="lblNoAnexaDocumentacionArt65Mercancia" runat="server" />
+    <asp:Label ID="lblNoAnexaDocumentacionArt65Factura" runat="server" />
+    <asp:Label ID="lblNoAnexaDocumentacionArt65ImporteMoneda" runat="server" />
+    <asp:Label ID="lblNoAnexaDocumentacionArt65ConceptoCargo" runat="server" />
+    <asp:TextBox ID="txtNoAnexaDocumentacionArt65No1" runat="server" />
+    <asp:TextBox ID="txtNoAnexaDocumentacionArt65Mercancia1" runat="server" />
+    <asp:TextBox ID="txtNoAnexaDocumentacionArt65Factura1" runat="server" />
+    <asp:TextBox ID="txtNoAnexaDocumentacionArt65ImporteMoneda1" runat="server" />
+    <asp:TextBox ID="txtNoAnexaDocumentacionArt65ConceptoCargo1" runat="server" />
+    <asp:TextBox ID="txtNoAnexaDocumentacionArt65No2" runat="server" />
+    <asp:TextBox ID="txtNoAnexaDocumentacionArt65Mercancia2" runat="server" />
+    <asp:TextBox ID="txtNoAnexaDocumentacionArt65Factura2" runat="server" />
+    <asp:TextBox ID="txtNoAnexaDocumentacionArt65ImporteMoneda2" runat="server" />
+    <asp:TextBox ID="txtNoAnexaDocumentacionArt65ConceptoCargo2" runat="server" />
+    <asp:TextBox ID="txtNoAnexaDocumentacionArt65No3" runat="server" />
+    <asp:TextBox ID="txtNoAnexaDocumentacionArt65Mercancia3" runat="server" />
+    <asp:TextBox ID="txtNoAnexaDocumentacionArt65Factura3" runat="server" />
+    <asp:TextBox ID="txtNoAnexaDocumentacionArt65ImporteMoneda3" runat="server" />
+    <asp:TextBox ID="txtNoAnexaDocumentacionArt65ConceptoCargo3" runat="server" />
+    <table id="tblOtrosMetodos" runat="server"><tr><td></td></tr></table>
+    <asp:Label ID="lblOtrosMetodos" runat="server" />
+    <div id="divOtrosMetodos" runat="server"></div>
+    <asp:Label ID="lblBaseGravableCompraventaExportacionTerritorioNacional" runat="server" />
+    <asp:CheckBoxList ID="rblBaseGravableCompraventaExportacionTerritorioNacional" runat="server" />
+    <asp:Label ID="lblArt67y71" runat="server" />
+    <asp:Label ID="lblNumerarAnexosYRelacionarlosArt67y71" runat="server" />
+    <asp:Label ID="lblMercanciasArt67y71" runat="server" />
+    <asp:Label ID="lblValorDeterminadoArt67y71" runat="server" />
+    <asp:Label ID="lblMetodoValorArt67y71" runat="server" />
+    <asp:Label ID="lblMotivoArt67y71" runat="server" />
+    <asp:TextBox ID="txtNumerarAnexosYRelacionarlosArt67y71" runat="server" />
+    <asp:TextBox ID="txtMercanciasArt67y71" runat="server" />
+    <asp:TextBox ID="txtValorDeterminadoArt67y71" runat="server" />
+    <asp:TextBox ID="txtMetodoValorArt67y71" runat="server" />
+    <asp:TextBox ID="txtMotivoArt67y71" runat="server" />
+    <asp:Label ID="lblDocumentosValorAduana" runat="server" />
+    <asp:CheckBoxList ID="rblDocumentosValorAduana" runat="server" />
+    <asp:Label ID="lblNoDesignadoDocumentoAnexado" runat="server" />
+    <asp:Label ID="lblMercanciaRelaciona" runat="server" />
+    <asp:TextBox ID="txtNoDesignadoDocumentoAnexado" runat="server" />
+    <asp:TextBox ID="txtMercanciaRelaciona" runat="server" />
+    <table id="tblImportacionTemporal" runat="server"><tr><td></td></tr></table>
+    <asp:Label ID="lblImportacionTemporal" runat="server" />
+    <div id="divImportacionTemporal" runat="server"></div>
+    <asp:Label ID="lblValorDeterminadoProvisional" runat="server" />
+    <asp:CheckBoxList ID="rblValorDeterminadoProvisional" runat="server" />
+    <asp:Label ID="lblAnexaDocumentacionConstaValorMercancia" runat="server" />
+    <asp:CheckBoxList ID="rblAnexaDocumentacionConstaValorMercancia" runat="server" />
+    <asp:Label ID="lblTipoMercancia" runat="server" />
+    <asp:Label ID="lblValorProvisional" runat="server" />
+    <asp:TextBox ID="txtTipoMercancia1" runat="server" />
+    <asp:TextBox ID="txtValorProvisional1" runat="server" />
+    <asp:TextBox ID="txtTipoMercancia2" runat="server" />
+    <asp:TextBox ID="txtValorProvisional2" runat="server" />
+    <asp:TextBox ID="txtTipoMercancia3" runat="server" />
+    <asp:TextBox ID="txtValorProvisional3" runat="server" />
+    <table id="tblPeriocidadManifestacion" runat="server"><tr><td></td></tr></table>
+    <asp:Label ID="lblPeriocidadManifestacion" runat="server" />
+    <div id="divPeriocidadManifestacion" runat="server"></div>
+    <asp:Label ID="lblPorOperacionPeriodo" runat="server" />
+    <asp:CheckBoxList ID="rblPorOperacionPeriodo" runat="server" />
+    <asp:Label ID="lblRepresentanteLegalRFC" runat="server" />
+    <asp:TextBox ID="txtRepresentanteLegalRFC" runat="server" />
+    <asp:Label ID="lblRepresentanteLegalFecha" runat="server" />
+    <asp:TextBox ID="txtFecha" runat="server" />
+    <asp:HiddenField ID="hdfRepresentanteLegalFecha" runat="server" />
+    <dramcale:Calendar ID="calFecha" runat="server" DatePickerMode="true" TextBoxId="txtFecha" OnDateChanged="calFecha_OnDateChanged" />
+    <ajax:MaskedEditExtender ID="meeFecha" runat="server" TargetControlID="txtFecha" Mask="99/99/9999" MaskType="Date" />
+    <asp:TextBox ID="txtRepresentanteLegalNombre" runat="server" />
+    <asp:Label ID="lblRepresentanteLegalNombre" runat="server" />
+    <asp:Button ID="btnAceptar" runat="server" OnClick="btnAceptar_OnClick" />
+    <asp:UpdatePanel ID="UdpGrdManifestaciones" runat="server"><ContentTemplate></ContentTemplate></asp:UpdatePanel>
+    <div id="divManifestaciones" runat="server"></div>
+    <obougrid:Grid ID="GrdManifestaciones" runat="server" OnSelect="GrdManifestaciones_Select" />
+    <dramwind:Dialog ID="dlgConfirmChanges" runat="server" />
+    <asp:Button ID="btnCancelValueManifest" runat="server" OnClick="btnCancelValueManifest_OnClick" />
+    <asp:Button ID="btnAcceptValueManifest" runat="server" OnClick="btnAcceptValueManifest_OnClick" />
+    <uc:ModalProgress ID="ModalProgress1" runat="server" />
+</asp:Content>
