@@ -1632,3 +1632,65 @@ CREATE TABLE IF NOT EXISTS Tipo_ReporteSaldo (
   Descripcion VARCHAR(100) NOT NULL,
   Cultura VARCHAR(10) NOT NULL
 );
+
+-- Module 04: each customs broker's FTP server and folders (Pag_CustomBrokerConfigFTP), which the partial shipments'
+-- X30 files are sent to (MAINX30BLL); Protocolo 1 FTP, 2 SFTP, 3 FTPS
+CREATE TABLE IF NOT EXISTS ST_CustomBrokerConfigFTP (
+  IdCustomBrokerConfigFTP INT AUTO_INCREMENT PRIMARY KEY,
+  IdEntidadDespacho INT NOT NULL,
+  IdCompany INT NOT NULL,
+  URLServerFTP VARCHAR(250) NULL,
+  UserFTP VARCHAR(50) NULL,
+  PasswordFTP VARCHAR(100) NULL,
+  UploadDirectory VARCHAR(250) NULL,
+  ResponseDirectory VARCHAR(250) NULL,
+  Protocolo INT NOT NULL DEFAULT 1
+);
+
+-- Module 04: the companies' e.firma (FIEL) with their VUCEM web-service password and their ANAM user, which sign
+-- value manifests and COVEs and ask ANAM for tokens (Pag_TokenANAM, Pag_ValueManifestByPed)
+CREATE TABLE IF NOT EXISTS ST_FIEL (
+  IdFIEL INT AUTO_INCREMENT PRIMARY KEY,
+  IdCompany INT NOT NULL,
+  RFC VARCHAR(20) NOT NULL,
+  Name VARCHAR(200) NULL,
+  Code VARCHAR(50) NULL,
+  KeyFile LONGBLOB NULL,
+  KeyFileName VARCHAR(200) NULL,
+  CertificateFile LONGBLOB NULL,
+  CertificateFileName VARCHAR(200) NULL,
+  Password VARCHAR(100) NULL,
+  PasswordWS VARCHAR(200) NULL,
+  CIECUser VARCHAR(50) NULL,
+  CIECPassword VARCHAR(100) NULL,
+  ANAMUser VARCHAR(50) NULL,
+  ANAMPassword VARCHAR(100) NULL,
+  TipoFiguraImpo INT NOT NULL DEFAULT 0,
+  TipoFiguraExpo INT NOT NULL DEFAULT 0,
+  IndustriaAutomotriz TINYINT(1) NOT NULL DEFAULT 0,
+  Active TINYINT(1) NOT NULL DEFAULT 1,
+  LoginModified VARCHAR(50) NULL,
+  DateModified DATETIME NULL
+);
+-- ANAM's tokens by RFC (TokenByRFCBLL): the active one is sent as "Authorization: Bearer" on the AVC calls
+CREATE TABLE IF NOT EXISTS ST_TokenByRFC (
+  IdTokenByRFC INT AUTO_INCREMENT PRIMARY KEY,
+  IdRFC INT NULL,
+  RFC VARCHAR(20) NOT NULL,
+  Authorization VARCHAR(500) NULL,
+  Token_Type VARCHAR(50) NULL,
+  InitDate DATETIME NULL,
+  FinalDate DATETIME NULL,
+  RequiredBy VARCHAR(50) NULL,
+  Active TINYINT(1) NOT NULL DEFAULT 1,
+  CreationDate DATETIME NOT NULL DEFAULT CURRENT_TIMESTAMP,
+  ModifiedDate DATETIME NULL
+);
+-- The frequencies of scheduled sends and reports (FrequencyReport: 1 days, 2 weeks, 3 months), per culture
+CREATE TABLE IF NOT EXISTS ST_ReportFrecuencyType (
+  IdReportFrecuencyType INT NOT NULL,
+  Culture VARCHAR(10) NOT NULL,
+  FrecuencyName VARCHAR(50) NOT NULL,
+  FrecuencyDescription VARCHAR(200) NULL,
+  PRIMARY KEY (IdReportFrecuencyType, Culture)
+);

@@ -58,3 +58,29 @@ CREATE TABLE IF NOT EXISTS ST_SAAIM3ConfigFTP (
 INSERT IGNORE INTO ST_SAAIM3ConfigFTP (IdSAAIM3ConfigFTP, IdEntidadDespacho, IdCompany, UserFTP, PasswordFTP, Protocolo, URLServerFTP, Recipients, SendLog, FileName) VALUES
   (401, 9103, 1, 'aafronteriza', 'aaf2026', 1, '127.0.0.1:2121/saaim3', 'admin@127.0.0.1', 1, 'layout.txt'),
   (402, 1, 1, 'supplytrack', 'st2026', 2, '127.0.0.1:2222/saaim3', NULL, 0, 'layout.txt');
+INSERT IGNORE INTO ST_CustomBrokerConfigFTP (IdCustomBrokerConfigFTP, IdEntidadDespacho, IdCompany, URLServerFTP, UserFTP, PasswordFTP, UploadDirectory, ResponseDirectory, Protocolo) VALUES
+  (401, 9103, 1, '127.0.0.1:2121', 'aafronteriza', 'aaf2026', '/x30', '/respuestas', 1),
+  (402, 1, 1, '127.0.0.1:2222', 'supplytrack', 'st2026', '/upload', '/download', 2);
+
+-- The company's e.firmas with their ANAM users (Pag_TokenANAM asks the ANAM stand-in for a token with them)
+INSERT IGNORE INTO ST_FIEL (IdFIEL, IdCompany, RFC, Name, Code, Password, PasswordWS, ANAMUser, ANAMPassword, Active) VALUES
+  (401, 1, 'SDE010101AB1', 'SupplyTrack Demo, S.A. de C.V.', 'FIEL-401', 'fiel401', 'ws401', 'anam.sde', 'anam2026', 1),
+  (402, 1, 'CNO010101AB1', 'Cliente Norte, S.A. de C.V.', 'FIEL-402', 'fiel402', 'ws402', 'anam.cno', 'anam2026', 1);
+INSERT IGNORE INTO ST_ReportFrecuencyType (IdReportFrecuencyType, Culture, FrecuencyName, FrecuencyDescription) VALUES
+  (1, 'es-MX', 'Diario', 'Cada n días'), (2, 'es-MX', 'Semanal', 'Cada n semanas'), (3, 'es-MX', 'Mensual', 'Cada n meses'),
+  (1, 'en-US', 'Daily', 'Every n days'), (2, 'en-US', 'Weekly', 'Every n weeks'), (3, 'en-US', 'Monthly', 'Every n months');
+
+-- Value manifests (manifestación de valor): the valuation methods (MVMetodoValoracion)
+CREATE TABLE IF NOT EXISTS ST_MVMetodoValoracion (
+  IdMVMetodoValoracion INT NOT NULL PRIMARY KEY,
+  Clave VARCHAR(10) NOT NULL,
+  Descripcion VARCHAR(200) NOT NULL,
+  Description VARCHAR(200) NULL
+);
+INSERT IGNORE INTO ST_MVMetodoValoracion (IdMVMetodoValoracion, Clave, Descripcion, Description) VALUES
+  (1, 'VTM', 'Valor de transacción de las mercancías', 'Transaction value of the goods'),
+  (2, 'VTMI', 'Valor de transacción de mercancías idénticas', 'Transaction value of identical goods'),
+  (3, 'VTMS', 'Valor de transacción de mercancías similares', 'Transaction value of similar goods'),
+  (4, 'VPU', 'Valor de precio unitario de venta', 'Deductive value'),
+  (5, 'VR', 'Valor reconstruido', 'Computed value'),
+  (6, 'UR', 'Último recurso', 'Fall-back method');

@@ -29,14 +29,28 @@
     <asp:Label ID="lblTaxIdNumberTittle" runat="server" />
     <asp:Label ID="lblTaxIdNumber" runat="server" />
     <asp:UpdatePanel ID="udpGridPediments" runat="server"><ContentTemplate></ContentTemplate></asp:UpdatePanel>
-    <obougrid:Grid ID="grdSelectedPeds" runat="server" OnRowDeleting="grdSelectedPeds_RowDeleting" Ondelete="grdSelectedPeds_delete" OnRowDataBound="grdSelectedPeds_OnRowDataBound" OnRowDataBound="grdSelectedPeds_RowDataBound" OnRowCommand="grdSelectedPeds_RowCommand" />
-    <obougrid:GridTemplate ID="IdPrepedimento" runat="server" />
-    <obougrid:GridTemplate ID="TipoOperacion" runat="server" />
-    <obougrid:GridTemplate ID="TO" runat="server" />
-    <obougrid:GridTemplate ID="AduanaDespacho" runat="server" />
-    <obougrid:GridTemplate ID="Delete" runat="server" />
+    <obougrid:Grid ID="grdSelectedPeds" runat="server" AutoGenerateColumns="false" OnRowDataBound="grdSelectedPeds_OnRowDataBound">
+      <Columns>
+        <obougrid:Column DataField="IdPrepedimento"><TemplateSettings TemplateId="IdPrepedimento" /></obougrid:Column>
+        <obougrid:Column DataField="NumeroPedimento" />
+        <obougrid:Column DataField="Patente" />
+        <obougrid:Column DataField="Referencia" />
+        <obougrid:Column DataField="TipoOperacion"><TemplateSettings TemplateId="TO" /></obougrid:Column>
+        <obougrid:Column DataField="ClavePedimento" />
+        <obougrid:Column DataField="FechaPago" />
+        <obougrid:Column DataField="IdAduanaDespacho"><TemplateSettings TemplateId="AduanaDespacho" /></obougrid:Column>
+        <obougrid:Column DataField="IdPrepedimento"><TemplateSettings TemplateId="Delete" /></obougrid:Column>
+      </Columns>
+      <Templates>
+        <obougrid:GridTemplate ID="IdPrepedimento" runat="server"><Template><asp:Label ID="lblIdPrepedimento" runat="server" Text="<%# Container.Value %>" /></Template></obougrid:GridTemplate>
+        <obougrid:GridTemplate ID="TipoOperacion" runat="server"><Template><%# Container.Value %></Template></obougrid:GridTemplate>
+        <obougrid:GridTemplate ID="TO" runat="server"><Template><asp:Label ID="lblOT" runat="server" /></Template></obougrid:GridTemplate>
+        <obougrid:GridTemplate ID="AduanaDespacho" runat="server"><Template><asp:Label ID="lblAduanaDespacho" runat="server" /></Template></obougrid:GridTemplate>
+        <obougrid:GridTemplate ID="Delete" runat="server"><Template><input type="button" value="X" onclick="document.getElementById('<%= hdfIdPrepedimento.ClientID %>').value='<%# Container.Value %>'; document.getElementById('<%= btnDeleteRow.ClientID %>').click();" /></Template></obougrid:GridTemplate>
+      </Templates>
+    </obougrid:Grid>
     <asp:Button ID="btnDeleteRow" runat="server" OnClick="btnDeleteRow_OnClick" />
-    <asp:UpdateProgress ID="UpdateProgress1" runat="server" />
+    <asp:UpdateProgress ID="UpdateProgress1" runat="server"><ProgressTemplate></ProgressTemplate></asp:UpdateProgress>
     <asp:UpdatePanel ID="UdpButons" runat="server"><ContentTemplate></ContentTemplate></asp:UpdatePanel>
     <asp:Label ID="lblErrorGrid" runat="server" />
     <asp:Button ID="btnGenerate" runat="server" OnClick="btnGenerate_OnClick" />

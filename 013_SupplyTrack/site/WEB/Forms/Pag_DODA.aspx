@@ -125,7 +125,7 @@
     <asp:Label ID="lblNumeroIntegracionDelete" runat="server" />
     <asp:Button ID="btnDeleteIntegrationNumber" runat="server" OnClick="btnDeleteIntegrationNumber_Click" />
     <asp:Button ID="btnCloseDeleteIntegrationNumber" runat="server" OnClick="btnCloseDeleteIntegrationNumber_Click" />
-    <ajax:ModalPopupExtender ID="ModalProgress" runat="server" TargetControlID="pnlPopup" PopupControlID="pnlPopup" />
+    <ajax:ModalPopupExtender ID="ModalProgress" runat="server" TargetControlID="pnlPopup" />
     <asp:Panel ID="pnlPopup" runat="server" />
     <input type="hidden" id="hdnFlagFill" runat="server" />
     <input type="hidden" id="hdnFlagFill2" runat="server" />

@@ -56,13 +56,25 @@
     <asp:Label ID="lblErrorAVC" runat="server" />
     <asp:UpdatePanel ID="udpAVCTable" runat="server"><ContentTemplate></ContentTemplate></asp:UpdatePanel>
     <asp:UpdatePanel ID="udpGrdAVC" runat="server"><ContentTemplate></ContentTemplate></asp:UpdatePanel>
-    <obougrid:Grid ID="grdAVC" runat="server" />
-    <obougrid:GridTemplate ID="IdAVC" runat="server" />
-    <obougrid:GridTemplate ID="NumAVC" runat="server" />
-    <obougrid:GridTemplate ID="IdAduana" runat="server" />
-    <obougrid:GridTemplate ID="TipoOperacion" runat="server" />
-    <obougrid:GridTemplate ID="IdLastStatusANAMAVC" runat="server" />
-    <obougrid:GridTemplate ID="IdLastStatusAVCML" runat="server" />
-    <obougrid:GridTemplate ID="NumePedimento" runat="server" />
+    <obougrid:Grid ID="grdAVC" runat="server" AutoGenerateColumns="false">
+      <Columns>
+        <obougrid:Column DataField="IdAVC"><TemplateSettings TemplateId="IdAVC" /></obougrid:Column>
+        <obougrid:Column DataField="NumAVC"><TemplateSettings TemplateId="NumAVC" /></obougrid:Column>
+        <obougrid:Column DataField="IdAduana"><TemplateSettings TemplateId="IdAduana" /></obougrid:Column>
+        <obougrid:Column DataField="TipoOperacion"><TemplateSettings TemplateId="TipoOperacion" /></obougrid:Column>
+        <obougrid:Column DataField="IdLastStatusANAMAVC"><TemplateSettings TemplateId="IdLastStatusANAMAVC" /></obougrid:Column>
+        <obougrid:Column DataField="IdLastStatusAVCML"><TemplateSettings TemplateId="IdLastStatusAVCML" /></obougrid:Column>
+        <obougrid:Column DataField="NumePedimento"><TemplateSettings TemplateId="NumePedimento" /></obougrid:Column>
+      </Columns>
+      <Templates>
+        <obougrid:GridTemplate ID="IdAVC" runat="server"><Template><%# Container.Value %></Template></obougrid:GridTemplate>
+        <obougrid:GridTemplate ID="NumAVC" runat="server"><Template><%# Container.Value %></Template></obougrid:GridTemplate>
+        <obougrid:GridTemplate ID="IdAduana" runat="server"><Template><%# Container.Value %></Template></obougrid:GridTemplate>
+        <obougrid:GridTemplate ID="TipoOperacion" runat="server"><Template><%# Container.Value %></Template></obougrid:GridTemplate>
+        <obougrid:GridTemplate ID="IdLastStatusANAMAVC" runat="server"><Template><%# Container.Value %></Template></obougrid:GridTemplate>
+        <obougrid:GridTemplate ID="IdLastStatusAVCML" runat="server"><Template><%# Container.Value %></Template></obougrid:GridTemplate>
+        <obougrid:GridTemplate ID="NumePedimento" runat="server"><Template><%# Container.Value %></Template></obougrid:GridTemplate>
+      </Templates>
+    </obougrid:Grid>
     <asp:Button ID="btnSelectedRecord" runat="server" OnClick="btnSelectedRecord_OnClick" />
 </asp:Content>

@@ -39,6 +39,6 @@
     <asp:Panel ID="pnlGrdDODA" runat="server" />
     <asp:GridView ID="grdDODA" runat="server" AutoGenerateColumns="true" OnRowCommand="grdDODA_RowCommand" OnSelectedIndexChanged="grdDODA_SelectedIndexChanged" OnRowDataBound="grdDODA_RowDataBound" OnPageIndexChanging="grdDODA_PageIndexChanging" />
     <asp:Label ID="lblPrueba" runat="server" />
-    <ajax:ModalPopupExtender ID="ModalProgress" runat="server" TargetControlID="pnlPopup" PopupControlID="pnlPopup" />
+    <ajax:ModalPopupExtender ID="ModalProgress" runat="server" TargetControlID="pnlPopup" />
     <asp:Panel ID="pnlPopup" runat="server" />
 </asp:Content>

@@ -98,6 +98,6 @@
     <asp:Button ID="btnIDTransaction" runat="server" />
     <asp:Label ID="lblErrorSend" runat="server" />
     <asp:Button ID="btnReport" runat="server" />
-    <ajax:ModalPopupExtender ID="MP" runat="server" TargetControlID="pnlPopup" PopupControlID="pnlPopup" />
+    <ajax:ModalPopupExtender ID="MP" runat="server" TargetControlID="pnlPopup" />
     <asp:Panel ID="pnlPopup" runat="server" />
 </asp:Content>

@@ -30,7 +30,7 @@
     <asp:Button ID="btnNext" runat="server" OnClick="btnNext_Click" />
     <asp:Button ID="btnFinish" runat="server" OnClick="btnFinish_Click" />
     <table id="tblCloseCaseSolved" runat="server"><tr><td></td></tr></table>
-    <ajax:ModalPopupExtender ID="ModalProgress" runat="server" TargetControlID="pnlPopup" PopupControlID="pnlPopup" />
+    <ajax:ModalPopupExtender ID="ModalProgress" runat="server" TargetControlID="pnlPopup" />
     <asp:Panel ID="pnlPopup" runat="server" />
     <asp:HiddenField ID="hdfIDProcessDel" runat="server" />
     <dramwind:Dialog ID="dlgDeleteProcess" runat="server" />

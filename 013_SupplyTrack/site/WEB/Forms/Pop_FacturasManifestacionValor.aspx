@@ -3,6 +3,12 @@
 <asp:Content ID="Content1" ContentPlaceHolderID="ContentPlaceHolder1" runat="server">
     <asp:ScriptManager ID="ScriptManager1" runat="server" />
     <asp:Label ID="lblTitle" runat="server" />
-    <obougrid:Grid ID="grdDatosFacturas" runat="server" />
-    <obougrid:Grid ID="grdTotales" runat="server" />
+    <obougrid:Grid ID="grdDatosFacturas" runat="server" AutoGenerateColumns="false">
+      <Columns>
+      </Columns>
+    </obougrid:Grid>
+    <obougrid:Grid ID="grdTotales" runat="server" AutoGenerateColumns="false">
+      <Columns>
+      </Columns>
+    </obougrid:Grid>
 </asp:Content>

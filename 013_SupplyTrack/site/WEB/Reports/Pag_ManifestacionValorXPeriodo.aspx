@@ -63,12 +63,22 @@
     <asp:Label ID="lblGeneralInformation" runat="server" />
     <div id="divInformacionGeneral" runat="server"></div>
     <asp:Label ID="lblA" runat="server" />
-    <obougrid:Grid ID="grdProveedor" runat="server" />
-    <obougrid:GridTemplate ID="IdManifestacionValor" runat="server" />
-    <obougrid:GridTemplate ID="IdProveedor" runat="server" />
-    <obougrid:GridTemplate ID="ProveedorIdCiudad" runat="server" />
-    <obougrid:GridTemplate ID="ProveedorIdEstado" runat="server" />
-    <obougrid:GridTemplate ID="ProveedorIdPais" runat="server" />
+    <obougrid:Grid ID="grdProveedor" runat="server" AutoGenerateColumns="false">
+      <Columns>
+        <obougrid:Column DataField="IdManifestacionValor"><TemplateSettings TemplateId="IdManifestacionValor" /></obougrid:Column>
+        <obougrid:Column DataField="IdProveedor"><TemplateSettings TemplateId="IdProveedor" /></obougrid:Column>
+        <obougrid:Column DataField="ProveedorIdCiudad"><TemplateSettings TemplateId="ProveedorIdCiudad" /></obougrid:Column>
+        <obougrid:Column DataField="ProveedorIdEstado"><TemplateSettings TemplateId="ProveedorIdEstado" /></obougrid:Column>
+        <obougrid:Column DataField="ProveedorIdPais"><TemplateSettings TemplateId="ProveedorIdPais" /></obougrid:Column>
+      </Columns>
+      <Templates>
+        <obougrid:GridTemplate ID="IdManifestacionValor" runat="server"><Template><%# Container.Value %></Template></obougrid:GridTemplate>
+        <obougrid:GridTemplate ID="IdProveedor" runat="server"><Template><%# Container.Value %></Template></obougrid:GridTemplate>
+        <obougrid:GridTemplate ID="ProveedorIdCiudad" runat="server"><Template><%# Container.Value %></Template></obougrid:GridTemplate>
+        <obougrid:GridTemplate ID="ProveedorIdEstado" runat="server"><Template><%# Container.Value %></Template></obougrid:GridTemplate>
+        <obougrid:GridTemplate ID="ProveedorIdPais" runat="server"><Template><%# Container.Value %></Template></obougrid:GridTemplate>
+      </Templates>
+    </obougrid:Grid>
     <asp:Label ID="lblVinculacion" runat="server" />
     <asp:Label ID="lblExisteVinculacionImportadorVendedor" runat="server" />
     <asp:CheckBoxList ID="rblSiNo1" runat="server" />
@@ -279,7 +289,10 @@
     <asp:Button ID="btnAceptar" runat="server" OnClick="btnAceptar_OnClick" />
     <asp:UpdatePanel ID="UdpGrdManifestaciones" runat="server"><ContentTemplate></ContentTemplate></asp:UpdatePanel>
     <div id="divManifestaciones" runat="server"></div>
-    <obougrid:Grid ID="GrdManifestaciones" runat="server" OnSelect="GrdManifestaciones_Select" />
+    <obougrid:Grid ID="GrdManifestaciones" runat="server" AutoGenerateColumns="false">
+      <Columns>
+      </Columns>
+    </obougrid:Grid>
     <dramwind:Dialog ID="dlgConfirmChanges" runat="server" />
     <asp:Button ID="btnCancelValueManifest" runat="server" OnClick="btnCancelValueManifest_OnClick" />
     <asp:Button ID="btnAcceptValueManifest" runat="server" OnClick="btnAcceptValueManifest_OnClick" />
