@@ -1694,3 +1694,88 @@ CREATE TABLE IF NOT EXISTS ST_ReportFrecuencyType (
   FrecuencyDescription VARCHAR(200) NULL,
   PRIMARY KEY (IdReportFrecuencyType, Culture)
 );
+
+-- Module 04: the crossing notices as Pag_SearchAVC and ANAM's calls (AVCBLL) keep them: aduana and patents, the
+-- FIEL that signs, their ANAM and SupplyTrack (ML) statuses, and their pedimentos (AVCDetalle)
+ALTER TABLE AVC ADD COLUMN IF NOT EXISTS IdAduana INT NULL;
+ALTER TABLE AVC ADD COLUMN IF NOT EXISTS IdPatente INT NULL;
+ALTER TABLE AVC ADD COLUMN IF NOT EXISTS IdRFCFirma INT NULL;
+ALTER TABLE AVC ADD COLUMN IF NOT EXISTS IdTipoDocumento INT NULL;
+ALTER TABLE AVC ADD COLUMN IF NOT EXISTS IdModalidadCruce INT NULL;
+ALTER TABLE AVC ADD COLUMN IF NOT EXISTS IdLastStatusANAMAVC INT NULL;
+ALTER TABLE AVC ADD COLUMN IF NOT EXISTS IdLastStatusAVCML INT NULL;
+ALTER TABLE AVC ADD COLUMN IF NOT EXISTS IdLastMessage INT NULL;
+ALTER TABLE AVC ADD COLUMN IF NOT EXISTS FastID VARCHAR(30) NULL;
+ALTER TABLE AVC ADD COLUMN IF NOT EXISTS FechaVigencia DATETIME NULL;
+ALTER TABLE AVC ADD COLUMN IF NOT EXISTS Consolidated TINYINT(1) NOT NULL DEFAULT 0;
+ALTER TABLE AVC ADD COLUMN IF NOT EXISTS ModifiedDate DATETIME NULL;
+CREATE TABLE IF NOT EXISTS AVCDetalle (
+  IdAVCDetail INT AUTO_INCREMENT PRIMARY KEY,
+  IdAVC INT NOT NULL,
+  IdPedimento INT NULL,
+  IdTypePedimentoAVC INT NULL,
+  NumPedimento VARCHAR(30) NULL,
+  Patente VARCHAR(10) NULL,
+  RFC VARCHAR(20) NULL,
+  EDocument VARCHAR(30) NULL,
+  Consecutivo INT NULL,
+  Llave VARCHAR(100) NULL,
+  Plazo INT NULL,
+  Action CHAR(1) NULL,
+  ModifiedDate DATETIME NULL
+);
+-- the crossing modes, the SupplyTrack statuses of an AVC (NEWNS new not sent, MODNS changed not sent, SENTD sent...)
+-- and ANAM's answers about it
+CREATE TABLE IF NOT EXISTS ModalidadCruce (
+  IdModalidadCruce INT NOT NULL PRIMARY KEY,
+  Code VARCHAR(10) NOT NULL,
+  Descripcion VARCHAR(100) NOT NULL,
+  Description VARCHAR(100) NULL
+);
+CREATE TABLE IF NOT EXISTS StatusAVCML (
+  IdStatusAVCML INT NOT NULL PRIMARY KEY,
+  Code VARCHAR(10) NOT NULL,
+  Description VARCHAR(100) NOT NULL,
+  Active TINYINT(1) NOT NULL DEFAULT 1
+);
+CREATE TABLE IF NOT EXISTS StatusANAMAVC (
+  IdStatusANAMAVC INT AUTO_INCREMENT PRIMARY KEY,
+  IdAVC INT NOT NULL,
+  NumeroAVC VARCHAR(30) NULL,
+  Code VARCHAR(30) NULL,
+  Status VARCHAR(100) NULL,
+  UrlDetail VARCHAR(300) NULL,
+  JsonGetAVC TEXT NULL,
+  Active TINYINT(1) NOT NULL DEFAULT 1,
+  CreationDate DATETIME NOT NULL DEFAULT CURRENT_TIMESTAMP,
+  ModifiedDate DATETIME NULL
+);
+
+-- Module 04: the SAAI M3 files generated for a pedimento (RelatedFilesSAAIM3ToPedimentoBLL: Pag_GenerateValidationFile,
+-- the Prepedimento page) with the validator's answer, and the scheduled sends of the NAD files (Pag_SendNADFileFTP,
+-- ScheduleBLL's task)
+CREATE TABLE IF NOT EXISTS GT_RelatedFilesSAAIM3ToPedimento (
+  IdRelatedFilesSAAIM3ToPedimento INT AUTO_INCREMENT PRIMARY KEY,
+  IdPrepedimento INT NOT NULL,
+  FileNameGenerated VARCHAR(100) NOT NULL,
+  SendDate DATETIME NOT NULL,
+  Error TINYINT(1) NOT NULL DEFAULT 0,
+  XmlValidatorResponse TEXT NULL,
+  SATResponse TEXT NULL
+);
+CREATE TABLE IF NOT EXISTS ST_Schedule (
+  IdSchedule INT AUTO_INCREMENT PRIMARY KEY,
+  IdCompany INT NOT NULL,
+  IdFrecuencyType INT NOT NULL,
+  EachValue INT NOT NULL DEFAULT 1,
+  FrecuencyValues VARCHAR(20) NULL,
+  ExecutionHour INT NOT NULL DEFAULT 0,
+  ExecutionMinute INT NOT NULL DEFAULT 0,
+  ExecutionTimeZoneUTC VARCHAR(10) NULL,
+  StartDateUTC DATETIME NULL,
+  EndDateUTC DATETIME NULL,
+  LastExecutionUTC DATETIME NULL,
+  NextExecutionUTC DATETIME NULL,
+  Parameters VARCHAR(2000) NULL,
+  Active TINYINT(1) NOT NULL DEFAULT 1
+);

@@ -94,7 +94,7 @@ namespace SupplyTrack.Objects
         public int TimeOut { get; set; }
         public bool AlwaysMultipartFormData { get; set; }
         public Brimelor.Shared.Enums.DocumentGeneralType DocType { get; set; }
-        public int IdDocumentReference { get; set; }
+        public int? IdDocumentReference { get; set; } // null: a call made for no document (the ANAM token)
         public string Data { get; set; }
     }
 

@@ -7,7 +7,7 @@
 -- (new DODA), Pag_DODA 1668/1786, Pag_SendNADFileFTP 1592 (1593 statuses, 1598 transaction id, 1600 report),
 -- Pag_SearchValueManifest(ByPed) 1764, Pag_CustomBrokerConfigFTP 1771, Pag_SearchAVC 1777 (new AVC), Pag_TokenANAM
 -- 1779 (1780 ask for a token), Pag_EspejoCASA 1781 (1782), Pag_ManifestacionValorXPeriodo 1795, Pag_ValueManifestByPed
--- 1802 (1803 confirm); the pages that check none get ids of module 04 (10401-10404).
+-- 1802 (1803 confirm); the pages that check none get ids of module 04 (10401-10403).
 INSERT IGNORE INTO GT_OBJECTS (IdObject, IdObjectP, Type, Nombre, Name, Url) VALUES
   (952, NULL, 'P', 'Transferencia SAAI M3', 'SAAI M3 transfer', '/Formas/TransferenciaSAAIM3.aspx'),
   (982, 952, 'R', 'Transferir SAAI M3 de consignatarios', 'Transfer SAAI M3 of consignees', NULL),
@@ -35,12 +35,11 @@ INSERT IGNORE INTO GT_OBJECTS (IdObject, IdObjectP, Type, Nombre, Name, Url) VAL
   (1803, 1802, 'R', 'Confirmar manifestación de valor', 'Confirm value manifest', NULL),
   (10401, NULL, 'P', 'FTP SAAI M3', 'SAAI M3 FTP', '/WEB/Forms/Pag_ConfigFTPSAAIM3.aspx'),
   (10402, NULL, 'P', 'Generar archivo de validación', 'Generate validation file', '/WEB/Forms/Pag_GenerateValidationFile.aspx?ValidationType=1'),
-  (10403, NULL, 'P', 'Buscar AVC', 'Search AVC', '/WEB/Forms/Pag_SearchAVC.aspx'),
-  (10404, NULL, 'P', 'Transferir pedimento completo', 'Transfer full pedimento', '/Test/TransferPedimentoCompleto.aspx');
+  (10403, NULL, 'P', 'Buscar AVC', 'Search AVC', '/WEB/Forms/Pag_SearchAVC.aspx');
 INSERT IGNORE INTO GT_OBJECTSXGROUPS (IdGroup, IdObject) VALUES
   (1, 952), (1, 982), (1, 983), (1, 985), (1, 986), (1, 1304), (1, 959), (1, 1554), (1, 1668), (1, 1786), (1, 1592),
   (1, 1593), (1, 1598), (1, 1600), (1, 1764), (1, 1771), (1, 1777), (1, 1779), (1, 1780), (1, 1781), (1, 1782),
-  (1, 1795), (1, 1802), (1, 1803), (1, 10401), (1, 10402), (1, 10403), (1, 10404);
+  (1, 1795), (1, 1802), (1, 1803), (1, 10401), (1, 10402), (1, 10403);
 
 -- The customs brokers' FTP folders of their SAAI M3 files (Pag_ConfigFTPSAAIM3); Protocolo 1 FTP, 2 SFTP, 3 FTPS
 CREATE TABLE IF NOT EXISTS ST_SAAIM3ConfigFTP (
@@ -84,3 +83,57 @@ INSERT IGNORE INTO ST_MVMetodoValoracion (IdMVMetodoValoracion, Clave, Descripci
   (4, 'VPU', 'Valor de precio unitario de venta', 'Deductive value'),
   (5, 'VR', 'Valor reconstruido', 'Computed value'),
   (6, 'UR', 'Último recurso', 'Fall-back method');
+
+-- Crossing notices (AVC): crossing modes, statuses, and the two seeded notices' aduana, FIEL and statuses
+INSERT IGNORE INTO ModalidadCruce (IdModalidadCruce, Code, Descripcion, Description) VALUES
+  (1, 'VEH', 'Vehicular', 'Vehicle'), (2, 'PEA', 'Peatonal', 'Pedestrian'), (3, 'FER', 'Ferroviario', 'Railway');
+INSERT IGNORE INTO StatusAVCML (IdStatusAVCML, Code, Description, Active) VALUES
+  (1, 'NEWNS', 'Nuevo no enviado', 1), (2, 'MODNS', 'Modificado no enviado', 1), (3, 'SENTD', 'Enviado', 1),
+  (4, 'DELTD', 'Eliminado', 1), (5, 'ERROR', 'Error', 1);
+UPDATE AVC SET IdAduana = 9, IdPatente = 1, IdRFCFirma = 401, IdModalidadCruce = 1, IdLastStatusAVCML = 3,
+  IdLastStatusANAMAVC = -1, FechaVigencia = '2026-12-31', FastID = CONCAT('FAST', IdAVC)
+WHERE IdAVC IN (901, 902) AND IdAduana IS NULL;
+-- a third notice, new and not yet sent to ANAM (AVC.asmx SendAVCAPIM registers it and gets its number)
+INSERT IGNORE INTO AVC (IdAVC, IdCompany, NumeroAVC, FechaEmision, ClaveAduana, TipoOperacion, TipoDocumento, ModalidadCruce, TAG,
+  NumeroGafete, Contenedor, Candados, NumeroPedimento, CartaPorte, DatosAdicionales, ValidacionAgencia, IdAduana, IdPatente,
+  IdRFCFirma, IdTipoDocumento, IdModalidadCruce, IdLastStatusANAMAVC, IdLastStatusAVCML, FastID, FechaVigencia) VALUES
+  (903, 1, NULL, '2026-03-20 08:00', '240', '1', 'Pedimento', 'Vehicular', 'TAG903', 'GAF903', 'CAJA-903', 'C9', '6000901', 'CP-903',
+   '', NULL, 9, 1, 401, 1, 1, -1, 1, 'FAST903', '2026-12-31');
+INSERT IGNORE INTO AVCDetalle (IdAVCDetail, IdAVC, IdPedimento, IdTypePedimentoAVC, NumPedimento, Patente, RFC, Consecutivo, Action) VALUES
+  (901, 901, 901, 1, '6000901', '3901', 'SDE010101AB1', 1, 'A'),
+  (902, 902, 902, 1, '6000902', '3901', 'SDE010101AB1', 1, 'A'),
+  (903, 903, 901, 1, '6000901', '3901', 'SDE010101AB1', 1, 'A');
+
+-- COVE units of measure of the catalogue's units (Pop_CoveCode) and the value manifests' incoterms
+CREATE TABLE IF NOT EXISTS ST_COVEMeasurementUnit (
+  IdCatalogo INT NOT NULL PRIMARY KEY,
+  ClaveUM VARCHAR(10) NOT NULL
+);
+CREATE TABLE IF NOT EXISTS ST_MVINCOTERM (
+  IdMVINCOTERM INT NOT NULL PRIMARY KEY,
+  Clave VARCHAR(3) NOT NULL,
+  Descripcion VARCHAR(100) NOT NULL,
+  Description VARCHAR(100) NULL,
+  Active TINYINT(1) NOT NULL DEFAULT 1,
+  CreatedDate DATETIME NOT NULL DEFAULT CURRENT_TIMESTAMP
+);
+INSERT IGNORE INTO ST_MVINCOTERM (IdMVINCOTERM, Clave, Descripcion, Description) VALUES
+  (1, 'EXW', 'En fábrica', 'Ex works'), (2, 'FCA', 'Franco transportista', 'Free carrier'),
+  (3, 'DAP', 'Entregada en lugar', 'Delivered at place'), (4, 'DDP', 'Entregada derechos pagados', 'Delivered duty paid');
+
+-- The invoices a value manifest by period covers (Pop_FacturasManifestacionValor, clsPrepedimento
+-- .ConsultarManifestacionValorXPeriodo): the company's purchase invoices of the period (or of a saved manifest) with
+-- their currency
+DELIMITER //
+CREATE OR REPLACE PROCEDURE GT_ManifestacionValorXPeriodo(IN IdCompany INT, IN IdManifestacionValorXPeriodo INT,
+  IN FechaInicial DATETIME, IN FechaFinal DATETIME, IN IdRegimen INT, IN IdProveedor INT, IN PopUp TINYINT, IN IdPatente INT)
+BEGIN
+  SELECT f.IdFactura, f.NumeroFactura, f.FechaFactura, COALESCE(m.Codigo, 'USD') AS Moneda
+  FROM Factura f
+  LEFT JOIN GT_CATALOGOS m ON m.IdCatalogo = f.IdMoneda AND m.IdDominio = 2
+  WHERE f.IdCompania = IdCompany
+    AND (FechaInicial IS NULL OR FechaInicial = '0001-01-01' OR f.FechaFactura >= FechaInicial)
+    AND (FechaFinal IS NULL OR FechaFinal = '0001-01-01' OR f.FechaFactura <= FechaFinal)
+  ORDER BY f.FechaFactura, f.NumeroFactura;
+END //
+DELIMITER ;

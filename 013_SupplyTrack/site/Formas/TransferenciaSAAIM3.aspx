@@ -11,7 +11,7 @@
     <input type="hidden" id="txtIdEntidadDespacho" runat="server" />
     <asp:RequiredFieldValidator ID="reqEntidadDespacho" runat="server" ControlToValidate="txtNumEntidadDespacho" />
     <div id="lblDatosEntidadDespacho" runat="server"></div>
-    <asp:UpdatePanel ID="udpPatenteAduana" runat="server"><ContentTemplate></ContentTemplate></asp:UpdatePanel>
+    <asp:UpdatePanel ID="udpPatenteAduana" runat="server" UpdateMode="Conditional"><ContentTemplate></ContentTemplate></asp:UpdatePanel>
     <asp:Label ID="lblPatente" runat="server" />
     <asp:DropDownList ID="ddlPatente" runat="server" OnSelectedIndexChanged="ddlPatente_OnSelectedIndexChanged" />
     <asp:CompareValidator ID="cmpDdlPatente" runat="server" ControlToValidate="ddlPatente" Operator="DataTypeCheck" Type="String" />
@@ -29,7 +29,7 @@
     <asp:Button ID="btnClearList" runat="server" OnClick="btnClearList_Click" />
     <asp:ValidationSummary ID="ValidationSummary1" runat="server" />
     <asp:CustomValidator ID="cust" runat="server" />
-    <asp:UpdatePanel ID="udpResponseValidator" runat="server"><ContentTemplate></ContentTemplate></asp:UpdatePanel>
+    <asp:UpdatePanel ID="udpResponseValidator" runat="server" UpdateMode="Conditional"><ContentTemplate></ContentTemplate></asp:UpdatePanel>
     <asp:Label ID="lblEtiquetaFileName" runat="server" />
     <asp:Label ID="lblViewResponseValidatorFileName" runat="server" />
     <asp:Label ID="lblFirmaCorrecta" runat="server" />

@@ -2,10 +2,10 @@
 <%@ Register TagPrefix="obougrid" Namespace="Obout.Grid" Assembly="Obout" %>
 <asp:Content ID="Content1" ContentPlaceHolderID="ContentPlaceHolder1" runat="server">
     <asp:ScriptManager ID="ScriptManager1" runat="server" />
-    <asp:UpdatePanel ID="udpTitle" runat="server"><ContentTemplate></ContentTemplate></asp:UpdatePanel>
+    <asp:UpdatePanel ID="udpTitle" runat="server" UpdateMode="Conditional"><ContentTemplate></ContentTemplate></asp:UpdatePanel>
     <asp:Label ID="lblTitle" runat="server" />
     <asp:Button ID="btnNew" runat="server" OnClick="btnNew_OnClick" />
-    <asp:UpdatePanel ID="udpSearchPedimentos" runat="server"><ContentTemplate></ContentTemplate></asp:UpdatePanel>
+    <asp:UpdatePanel ID="udpSearchPedimentos" runat="server" UpdateMode="Conditional"><ContentTemplate></ContentTemplate></asp:UpdatePanel>
     <asp:HiddenField ID="hdnIdEntidadDespacho" runat="server" />
     <asp:HiddenField ID="hdfIdPrepedimento" runat="server" />
     <asp:HiddenField ID="hdfCorrectDownload" runat="server" />
@@ -28,7 +28,7 @@
     <asp:Label ID="lblCorporateName" runat="server" />
     <asp:Label ID="lblTaxIdNumberTittle" runat="server" />
     <asp:Label ID="lblTaxIdNumber" runat="server" />
-    <asp:UpdatePanel ID="udpGridPediments" runat="server"><ContentTemplate></ContentTemplate></asp:UpdatePanel>
+    <asp:UpdatePanel ID="udpGridPediments" runat="server" UpdateMode="Conditional"><ContentTemplate></ContentTemplate></asp:UpdatePanel>
     <obougrid:Grid ID="grdSelectedPeds" runat="server" AutoGenerateColumns="false" OnRowDataBound="grdSelectedPeds_OnRowDataBound">
       <Columns>
         <obougrid:Column DataField="IdPrepedimento"><TemplateSettings TemplateId="IdPrepedimento" /></obougrid:Column>
@@ -51,7 +51,7 @@
     </obougrid:Grid>
     <asp:Button ID="btnDeleteRow" runat="server" OnClick="btnDeleteRow_OnClick" />
     <asp:UpdateProgress ID="UpdateProgress1" runat="server"><ProgressTemplate></ProgressTemplate></asp:UpdateProgress>
-    <asp:UpdatePanel ID="UdpButons" runat="server"><ContentTemplate></ContentTemplate></asp:UpdatePanel>
+    <asp:UpdatePanel ID="UdpButons" runat="server" UpdateMode="Conditional"><ContentTemplate></ContentTemplate></asp:UpdatePanel>
     <asp:Label ID="lblErrorGrid" runat="server" />
     <asp:Button ID="btnGenerate" runat="server" OnClick="btnGenerate_OnClick" />
     <asp:Label ID="lblErrorDowload" runat="server" />

@@ -20,7 +20,7 @@
         <tr><td><asp:Label ID="lblURLFTP" runat="server" /></td><td><asp:TextBox ID="txtURLFTP" runat="server" />
             <asp:RequiredFieldValidator ID="rfvURLFTP" runat="server" ControlToValidate="txtURLFTP" ValidationGroup="Apply" Text="*" /></td></tr>
         <tr><td><asp:Label ID="lblRecipients" runat="server" /></td><td>
-            <asp:UpdatePanel ID="updRecipients" runat="server"><ContentTemplate>
+            <asp:UpdatePanel ID="updRecipients" runat="server" UpdateMode="Conditional"><ContentTemplate>
             <asp:TextBox ID="txtRecipients" runat="server" />
             <asp:RequiredFieldValidator ID="rfvTxtRecipients" runat="server" ControlToValidate="txtRecipients" ValidationGroup="Apply" Enabled="false" Text="*" />
             </ContentTemplate></asp:UpdatePanel></td></tr>

@@ -4,7 +4,7 @@
 <%@ Register TagPrefix="ajax" Namespace="AjaxControlToolkit" Assembly="AjaxControlToolkit" %>
 <asp:Content ID="Content1" ContentPlaceHolderID="ContentPlaceHolder1" runat="server">
     <asp:ScriptManager ID="ScriptManager1" runat="server" />
-    <asp:UpdatePanel ID="udpDODA" runat="server"><ContentTemplate></ContentTemplate></asp:UpdatePanel>
+    <asp:UpdatePanel ID="udpDODA" runat="server" UpdateMode="Conditional"><ContentTemplate></ContentTemplate></asp:UpdatePanel>
     <asp:Button ID="btnPrint" runat="server" />
     <asp:Button ID="btnSearch" runat="server" OnClick="btnSearch_Click" />
     <asp:Button ID="btnNew" runat="server" OnClick="btnNew_Click" />
@@ -71,11 +71,11 @@
     <asp:Button ID="btnContinueEdit" runat="server" OnClick="btnContinueEdit_Click" />
     <asp:Button ID="btnCancelEdit" runat="server" OnClick="btnCancelEdit_Click" />
     <dramwind:Dialog ID="dlgCartaPorte" runat="server" />
-    <asp:UpdatePanel ID="upCartaPorte" runat="server"><ContentTemplate></ContentTemplate></asp:UpdatePanel>
+    <asp:UpdatePanel ID="upCartaPorte" runat="server" UpdateMode="Conditional"><ContentTemplate></ContentTemplate></asp:UpdatePanel>
     <asp:HiddenField ID="hdnRegistroCartaPorte" runat="server" />
-    <asp:GridView ID="grdCartaPorte" runat="server" AutoGenerateColumns="true" OnRowDeleting="grdCartaPorte_RowDeleting" OnRowCommand="grdCartaPorte_RowCommand" OnRowCancelingEdit="grdCartaPorte_RowCancelingEdit" OnRowUpdating="grdCartaPorte_RowUpdating" OnRowEditing="grdCartaPorte_RowEditing" Ondelete="grdCartaPorte_delete" OnRowDataBound="grdCartaPorte_OnRowDataBound" />
+    <asp:GridView ID="grdCartaPorte" runat="server" AutoGenerateColumns="true" OnRowDeleting="grdCartaPorte_RowDeleting" OnRowCommand="grdCartaPorte_RowCommand" OnRowCancelingEdit="grdCartaPorte_RowCancelingEdit" OnRowUpdating="grdCartaPorte_RowUpdating" OnRowEditing="grdCartaPorte_RowEditing" />
     <asp:Button ID="btnCloseCartaPorte" runat="server" OnClick="btnCloseCartaPorte_Click" />
-    <asp:UpdatePanel ID="udpCheckList" runat="server"><ContentTemplate></ContentTemplate></asp:UpdatePanel>
+    <asp:UpdatePanel ID="udpCheckList" runat="server" UpdateMode="Conditional"><ContentTemplate></ContentTemplate></asp:UpdatePanel>
     <asp:Panel ID="Panel2" runat="server" />
     <asp:Label ID="lblContainer" runat="server" />
     <asp:TextBox ID="txtContainer" runat="server" />
@@ -89,7 +89,7 @@
     <asp:CheckBoxList ID="chlPedimentos" runat="server" OnSelectedIndexChanged="chlPedimentos_SelectedIndexChanged" />
     <asp:CheckBoxList ID="chlInvoices" runat="server" />
     <asp:CheckBoxList ID="chlContainers" runat="server" />
-    <asp:UpdatePanel ID="udpButtons" runat="server"><ContentTemplate></ContentTemplate></asp:UpdatePanel>
+    <asp:UpdatePanel ID="udpButtons" runat="server" UpdateMode="Conditional"><ContentTemplate></ContentTemplate></asp:UpdatePanel>
     <asp:Panel ID="Panel3" runat="server" />
     <asp:LinkButton ID="alinkPedimentosUSA" runat="server" OnClick="alinkPedimentosUSA_Click" />
     <asp:LinkButton ID="aLinkNIU" runat="server" OnClick="aLinkNIU_Click" />

@@ -1,35 +1,51 @@
 <%@ Page Language="C#" AutoEventWireup="true" MasterPageFile="~/Masters/MasterDefault.master" Inherits="SupplyTrack.WEB.Forms.Pag_GenerateValidationFile" %>
 <%@ Register TagPrefix="dramwind" Namespace="DrameTec.Window" Assembly="DrameTec" %>
+<%-- Pag_GenerateValidationFile (module 04): the pedimentos of a broker, aduana, number, operation, clave and regime whose
+     SAAI M3 validation file (ValidationType=1) or opening file (2) is generated with the prevalidator's code. --%>
 <asp:Content ID="Content1" ContentPlaceHolderID="ContentPlaceHolder1" runat="server">
     <asp:ScriptManager ID="scm1" runat="server" />
     <asp:Label ID="lblTitle" runat="server" />
-    <asp:Button ID="btnClear" runat="server" OnClick="btnClear_Click" />
+    <asp:Button ID="btnClear" runat="server" Text="X" OnClick="btnClear_Click" CausesValidation="false" />
     <asp:Label ID="lblBrokerNumber" runat="server" />
-    <asp:DropDownList ID="ddlBrokerNumber" runat="server" OnSelectedIndexChange="ddlBrokerNumber_SelectedIndexChange" />
+    <asp:DropDownList ID="ddlBrokerNumber" runat="server" AutoPostBack="true" OnSelectedIndexChanged="ddlBrokerNumber_SelectedIndexChange" />
     <asp:HiddenField ID="hdnBrokerNumberValue" runat="server" />
-    <asp:CompareValidator ID="cvBrokerNumber" runat="server" ControlToValidate="ddlBrokerNumber" Operator="DataTypeCheck" Type="String" />
+    <asp:CompareValidator ID="cvBrokerNumber" runat="server" ControlToValidate="ddlBrokerNumber" Operator="NotEqual" ValueToCompare="-1" ValidationGroup="Search" Text="*" />
     <asp:Label ID="lblCustomNumber" runat="server" />
     <asp:DropDownList ID="ddlCustomNumber" runat="server" />
-    <asp:CompareValidator ID="cvCustomNumber" runat="server" ControlToValidate="ddlCustomNumber" Operator="DataTypeCheck" Type="String" />
+    <asp:CompareValidator ID="cvCustomNumber" runat="server" ControlToValidate="ddlCustomNumber" Operator="NotEqual" ValueToCompare="-1" ValidationGroup="Search" Text="*" Enabled="false" />
     <asp:Label ID="lblGALDARIONumber" runat="server" />
     <asp:TextBox ID="txtGALDARIONumber" runat="server" />
     <asp:Label ID="lblOperationType" runat="server" />
-    <asp:RadioButtonList ID="rblOperationType" runat="server" />
+    <asp:RadioButtonList ID="rblOperationType" runat="server" RepeatDirection="Horizontal"><asp:ListItem Value="0" Selected="True" /><asp:ListItem Value="1" /><asp:ListItem Value="2" /></asp:RadioButtonList>
     <asp:Label ID="lblGALDARIOCode" runat="server" />
     <asp:DropDownList ID="ddlGALDARIOCode" runat="server" />
     <asp:Label ID="lblRegime" runat="server" />
     <asp:DropDownList ID="ddlRegime" runat="server" />
-    <asp:Label ID="lblConsolidated" runat="server" />
-    <asp:RadioButtonList ID="rblConsolidated" runat="server" />
-    <asp:Button ID="btnSearch" runat="server" OnClick="btnSearch_Click" />
+    <asp:Label ID="lblConsolidated" runat="server" Visible="false" />
+    <asp:RadioButtonList ID="rblConsolidated" runat="server" RepeatDirection="Horizontal" Visible="false"><asp:ListItem Value="0" Selected="True" /><asp:ListItem Value="1" /><asp:ListItem Value="2" /></asp:RadioButtonList>
+    <asp:Button ID="btnSearch" runat="server" OnClick="btnSearch_Click" ValidationGroup="Search" />
     <asp:Label ID="lblErrorMessage" runat="server" />
-    <asp:GridView ID="grdResults" runat="server" AutoGenerateColumns="true" OnRowDataBound="grdResults_RowDataBound" OnPageIndexChanging="grdResults_PageIndexChanging" />
-    <asp:Button ID="btnGenerateSaaim3" runat="server" />
-    <asp:UpdatePanel ID="udpPanel" runat="server"><ContentTemplate></ContentTemplate></asp:UpdatePanel>
-    <dramwind:Dialog ID="dlgPrevalidatorCode" runat="server" />
-    <asp:Label ID="lblPrevalidadorCode" runat="server" />
-    <asp:TextBox ID="txtPrevalidatorCode" runat="server" />
-    <asp:RequiredFieldValidator ID="reqtxtPrevalidatorCode" runat="server" ControlToValidate="txtPrevalidatorCode" />
-    <asp:Button ID="btnGenerateValidationFile" runat="server" OnClick="btnGenerateValidationFile_Click" />
-    <asp:Button ID="btnClosedlg" runat="server" />
+    <asp:GridView ID="grdResults" runat="server" AutoGenerateColumns="false" DataKeyNames="IdPrepedimento" AllowPaging="true" PageSize="50" Visible="false"
+        OnRowDataBound="grdResults_RowDataBound" OnPageIndexChanging="grdResults_PageIndexChanging">
+        <Columns>
+            <asp:TemplateField><ItemTemplate><asp:LinkButton ID="lkbPedimento" runat="server" Text='<%# Eval("NumeroPedimento") %>' /></ItemTemplate></asp:TemplateField>
+            <asp:BoundField DataField="Patente" />
+            <asp:BoundField DataField="ClavePedimento" />
+            <asp:BoundField DataField="TipoOperacion" />
+            <asp:BoundField DataField="Referencia" />
+            <asp:BoundField DataField="FechaPago" DataFormatString="{0:dd/MM/yyyy}" />
+            <asp:TemplateField><ItemTemplate><asp:CheckBox ID="chkPedimento" runat="server" /></ItemTemplate></asp:TemplateField>
+        </Columns>
+    </asp:GridView>
+    <asp:Button ID="btnGenerateSaaim3" runat="server" Visible="false" CausesValidation="false" OnClientClick="document.getElementById('dlgPrevalidatorBox').style.display = 'block'; return false;" />
+    <asp:UpdatePanel ID="udpPanel" runat="server" UpdateMode="Conditional"><ContentTemplate></ContentTemplate></asp:UpdatePanel>
+    <div id="dlgPrevalidatorBox" style="display:none">
+    <dramwind:Dialog ID="dlgPrevalidatorCode" runat="server">
+        <asp:Label ID="lblPrevalidadorCode" runat="server" />
+        <asp:TextBox ID="txtPrevalidatorCode" runat="server" />
+        <asp:RequiredFieldValidator ID="reqtxtPrevalidatorCode" runat="server" ControlToValidate="txtPrevalidatorCode" ValidationGroup="Generate" Text="*" />
+        <asp:Button ID="btnGenerateValidationFile" runat="server" OnClick="btnGenerateValidationFile_Click" ValidationGroup="Generate" />
+        <asp:Button ID="btnClosedlg" runat="server" CausesValidation="false" OnClientClick="document.getElementById('dlgPrevalidatorBox').style.display = 'none'; return false;" />
+    </dramwind:Dialog>
+    </div>
 </asp:Content>

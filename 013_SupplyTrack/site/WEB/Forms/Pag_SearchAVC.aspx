@@ -4,11 +4,11 @@
 <%@ Register TagPrefix="obougrid" Namespace="Obout.Grid" Assembly="Obout" %>
 <asp:Content ID="Content1" ContentPlaceHolderID="ContentPlaceHolder1" runat="server">
     <asp:ScriptManager ID="ScriptManager1" runat="server" />
-    <asp:UpdatePanel ID="udpAVCTitle" runat="server"><ContentTemplate></ContentTemplate></asp:UpdatePanel>
+    <asp:UpdatePanel ID="udpAVCTitle" runat="server" UpdateMode="Conditional"><ContentTemplate></ContentTemplate></asp:UpdatePanel>
     <asp:Button ID="btnSearch" runat="server" OnClick="btnSearch_Click" />
     <asp:Button ID="btnNew" runat="server" OnClick="btnNew_Click" />
-    <asp:Button ID="btnClear" runat="server" />
-    <asp:UpdatePanel ID="UdpAVC" runat="server"><ContentTemplate></ContentTemplate></asp:UpdatePanel>
+    <asp:Button ID="btnClear" runat="server" Text="X" OnClick="ClearFilters" />
+    <asp:UpdatePanel ID="UdpAVC" runat="server" UpdateMode="Conditional"><ContentTemplate></ContentTemplate></asp:UpdatePanel>
     <asp:HiddenField ID="hdnAduana" runat="server" />
     <asp:HiddenField ID="hdnIdAVC" runat="server" />
     <table id="tblNumbersAVC" runat="server"><tr><td></td></tr></table>
@@ -29,7 +29,7 @@
     <asp:CheckBox ID="chkConsolidated" runat="server" />
     <table id="tblCruceCartaPorte" runat="server"><tr><td></td></tr></table>
     <asp:Label ID="lblAduanaCruce" runat="server" />
-    <asp:DropDownList ID="ddlAduanaCruce" runat="server" />
+    <asp:DropDownList ID="ddlAduanaCruce" runat="server" AutoPostBack="true" OnSelectedIndexChanged="ddlAduanaCruce_OnSelectedIndexChanged" />
     <asp:Label ID="lblCartaPorte" runat="server" />
     <asp:TextBox ID="txtCartaPorte" runat="server" />
     <asp:HiddenField ID="HiddenField1" runat="server" />
@@ -41,7 +41,7 @@
     <asp:HiddenField ID="hdfGafete" runat="server" />
     <table id="tblOperacionGafete" runat="server"><tr><td></td></tr></table>
     <asp:Label ID="lblOperationType" runat="server" />
-    <asp:RadioButtonList ID="rdbOperationType" runat="server" />
+    <asp:RadioButtonList ID="rdbOperationType" runat="server" RepeatDirection="Horizontal"><asp:ListItem Value="1" Selected="True" /><asp:ListItem Value="2" /></asp:RadioButtonList>
     <asp:Label ID="lblTag" runat="server" />
     <asp:TextBox ID="txtTAG" runat="server" />
     <table id="Table1" runat="server"><tr><td></td></tr></table>
@@ -54,27 +54,26 @@
     <asp:TextBox ID="txtNumeroPedimento" runat="server" />
     <asp:Button ID="btnSearchAVC" runat="server" OnClick="btnSearchAVC_OnClick" />
     <asp:Label ID="lblErrorAVC" runat="server" />
-    <asp:UpdatePanel ID="udpAVCTable" runat="server"><ContentTemplate></ContentTemplate></asp:UpdatePanel>
-    <asp:UpdatePanel ID="udpGrdAVC" runat="server"><ContentTemplate></ContentTemplate></asp:UpdatePanel>
-    <obougrid:Grid ID="grdAVC" runat="server" AutoGenerateColumns="false">
+    <asp:UpdatePanel ID="udpAVCTable" runat="server" UpdateMode="Conditional"><ContentTemplate></ContentTemplate></asp:UpdatePanel>
+    <asp:UpdatePanel ID="udpGrdAVC" runat="server" UpdateMode="Conditional"><ContentTemplate></ContentTemplate></asp:UpdatePanel>
+    <obougrid:Grid ID="grdAVC" runat="server" AutoGenerateColumns="false" OnRowDataBound="grdAVC_OnRowDataBound">
       <Columns>
-        <obougrid:Column DataField="IdAVC"><TemplateSettings TemplateId="IdAVC" /></obougrid:Column>
-        <obougrid:Column DataField="NumAVC"><TemplateSettings TemplateId="NumAVC" /></obougrid:Column>
+        <obougrid:Column DataField="IdAVC" />
+        <obougrid:Column DataField="NumeroAVC"><TemplateSettings TemplateId="NumAVC" /></obougrid:Column>
+        <obougrid:Column DataField="NumeroPedimento"><TemplateSettings TemplateId="NumePedimento" /></obougrid:Column>
         <obougrid:Column DataField="IdAduana"><TemplateSettings TemplateId="IdAduana" /></obougrid:Column>
         <obougrid:Column DataField="TipoOperacion"><TemplateSettings TemplateId="TipoOperacion" /></obougrid:Column>
         <obougrid:Column DataField="IdLastStatusANAMAVC"><TemplateSettings TemplateId="IdLastStatusANAMAVC" /></obougrid:Column>
         <obougrid:Column DataField="IdLastStatusAVCML"><TemplateSettings TemplateId="IdLastStatusAVCML" /></obougrid:Column>
-        <obougrid:Column DataField="NumePedimento"><TemplateSettings TemplateId="NumePedimento" /></obougrid:Column>
       </Columns>
       <Templates>
-        <obougrid:GridTemplate ID="IdAVC" runat="server"><Template><%# Container.Value %></Template></obougrid:GridTemplate>
-        <obougrid:GridTemplate ID="NumAVC" runat="server"><Template><%# Container.Value %></Template></obougrid:GridTemplate>
-        <obougrid:GridTemplate ID="IdAduana" runat="server"><Template><%# Container.Value %></Template></obougrid:GridTemplate>
-        <obougrid:GridTemplate ID="TipoOperacion" runat="server"><Template><%# Container.Value %></Template></obougrid:GridTemplate>
-        <obougrid:GridTemplate ID="IdLastStatusANAMAVC" runat="server"><Template><%# Container.Value %></Template></obougrid:GridTemplate>
-        <obougrid:GridTemplate ID="IdLastStatusAVCML" runat="server"><Template><%# Container.Value %></Template></obougrid:GridTemplate>
-        <obougrid:GridTemplate ID="NumePedimento" runat="server"><Template><%# Container.Value %></Template></obougrid:GridTemplate>
+        <obougrid:GridTemplate ID="NumAVC" runat="server"><Template><asp:LinkButton ID="lnkNumAVC" runat="server" Text='<%# Eval("NumeroAVC") %>' OnClientClick='<%# string.Format("document.getElementById(&#39;{0}&#39;).value=&#39;{1}&#39;; document.getElementById(&#39;{2}&#39;).click(); return false;", hdnIdAVC.ClientID, Eval("IdAVC"), btnSelectedRecord.ClientID) %>' /></Template></obougrid:GridTemplate>
+        <obougrid:GridTemplate ID="NumePedimento" runat="server"><Template><asp:Label ID="lblNumePedimento" runat="server" Text='<%# Eval("NumeroPedimento") %>' /></Template></obougrid:GridTemplate>
+        <obougrid:GridTemplate ID="IdAduana" runat="server"><Template><asp:Label ID="lblAduana" runat="server" /></Template></obougrid:GridTemplate>
+        <obougrid:GridTemplate ID="TipoOperacion" runat="server"><Template><asp:Label ID="lblTipoOperacion" runat="server" /></Template></obougrid:GridTemplate>
+        <obougrid:GridTemplate ID="IdLastStatusANAMAVC" runat="server"><Template><asp:Label ID="lblStatusANAM" runat="server" /></Template></obougrid:GridTemplate>
+        <obougrid:GridTemplate ID="IdLastStatusAVCML" runat="server"><Template><asp:Label ID="lblStatusML" runat="server" /></Template></obougrid:GridTemplate>
       </Templates>
     </obougrid:Grid>
-    <asp:Button ID="btnSelectedRecord" runat="server" OnClick="btnSelectedRecord_OnClick" />
+    <asp:Button ID="btnSelectedRecord" runat="server" OnClick="btnSelectedRecord_OnClick" style="display:none" />
 </asp:Content>

@@ -4,7 +4,7 @@
     <asp:ScriptManager ID="ScriptManager1" runat="server" />
     <asp:Button ID="btnNew" runat="server" />
     <asp:Button ID="btnClear" runat="server" />
-    <asp:UpdatePanel ID="udpDODA" runat="server"><ContentTemplate></ContentTemplate></asp:UpdatePanel>
+    <asp:UpdatePanel ID="udpDODA" runat="server" UpdateMode="Conditional"><ContentTemplate></ContentTemplate></asp:UpdatePanel>
     <asp:Panel ID="Panel1" runat="server" />
     <asp:Label ID="lblTransactionNumber" runat="server" />
     <asp:TextBox ID="txtTransactionNumber" runat="server" />

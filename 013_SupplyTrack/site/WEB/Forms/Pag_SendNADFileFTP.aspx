@@ -5,7 +5,7 @@
 <asp:Content ID="Content1" ContentPlaceHolderID="ContentPlaceHolder1" runat="server">
     <asp:ScriptManager ID="scriptManager" runat="server" />
     <asp:Label ID="lblTitle" runat="server" />
-    <asp:UpdatePanel ID="udpSchedule" runat="server"><ContentTemplate></ContentTemplate></asp:UpdatePanel>
+    <asp:UpdatePanel ID="udpSchedule" runat="server" UpdateMode="Conditional"><ContentTemplate></ContentTemplate></asp:UpdatePanel>
     <table id="Table2" runat="server"><tr><td></td></tr></table>
     <table><tr id="tr1" runat="server"><td></td></tr></table>
     <div id="Div1" runat="server"></div>
@@ -59,7 +59,7 @@
     <asp:Button ID="btnSearch" runat="server" Onclick="btnSearch_Onclick" />
     <asp:GridView ID="grdSchedule" runat="server" AutoGenerateColumns="true" OnRowCommand="grdSchedule_RowCommand" OnPageIndexChanging="grdSchedule_PageIndexChanging" />
     <asp:Label ID="lblError" runat="server" />
-    <asp:UpdatePanel ID="SendNow" runat="server"><ContentTemplate></ContentTemplate></asp:UpdatePanel>
+    <asp:UpdatePanel ID="SendNow" runat="server" UpdateMode="Conditional"><ContentTemplate></ContentTemplate></asp:UpdatePanel>
     <table id="Table1" runat="server"><tr><td></td></tr></table>
     <table><tr id="trTable1" runat="server"><td></td></tr></table>
     <div id="lblSecSendNow" runat="server"></div>

@@ -16,19 +16,19 @@
     <asp:Button ID="btnClearFields" runat="server" OnClick="btnClearFields_OnClick" />
     <asp:Button ID="btnPrint" runat="server" OnClick="btnPrint_OnClick" />
     <asp:Button ID="btnSearch" runat="server" />
-    <asp:UpdatePanel ID="updHeader" runat="server"><ContentTemplate></ContentTemplate></asp:UpdatePanel>
+    <asp:UpdatePanel ID="updHeader" runat="server" UpdateMode="Conditional"><ContentTemplate></ContentTemplate></asp:UpdatePanel>
     <asp:Label ID="lblRFCFirmar" runat="server" />
     <asp:DropDownList ID="ddlRFCFirmar" runat="server" />
     <asp:RequiredFieldValidator ID="RequiredRFCFirmar" runat="server" ControlToValidate="ddlRFCFirmar" />
     <asp:Label ID="lblOperationNumber" runat="server" />
-    <asp:UpdatePanel ID="UpdatePanel1" runat="server"><ContentTemplate></ContentTemplate></asp:UpdatePanel>
+    <asp:UpdatePanel ID="UpdatePanel1" runat="server" UpdateMode="Conditional"><ContentTemplate></ContentTemplate></asp:UpdatePanel>
     <asp:Label ID="lblVOperationNumber" runat="server" />
     <asp:Label ID="lblPedimento" runat="server" />
     <asp:TextBox ID="txtPedimento" runat="server" />
     <input type="hidden" id="hdnIdPedimento" runat="server" />
     <asp:RequiredFieldValidator ID="rfvPedimento" runat="server" ControlToValidate="txtPedimento" />
     <asp:Label ID="lbleDocument" runat="server" />
-    <asp:UpdatePanel ID="UpdatePanel2" runat="server"><ContentTemplate></ContentTemplate></asp:UpdatePanel>
+    <asp:UpdatePanel ID="UpdatePanel2" runat="server" UpdateMode="Conditional"><ContentTemplate></ContentTemplate></asp:UpdatePanel>
     <asp:Label ID="lblVeDocument" runat="server" />
     <asp:Label ID="lblTCP" runat="server" />
     <asp:TextBox ID="txtTCP" runat="server" />
@@ -36,7 +36,7 @@
     <asp:RequiredFieldValidator ID="rfvTCP" runat="server" ControlToValidate="txtTCP" />
     <asp:Image ID="imgWarningCurrency" runat="server" />
     <asp:Label ID="lblSATStatus" runat="server" />
-    <asp:UpdatePanel ID="UpdatePanel3" runat="server"><ContentTemplate></ContentTemplate></asp:UpdatePanel>
+    <asp:UpdatePanel ID="UpdatePanel3" runat="server" UpdateMode="Conditional"><ContentTemplate></ContentTemplate></asp:UpdatePanel>
     <asp:Label ID="lblVSATStatus" runat="server" />
     <asp:Label ID="lblFPP" runat="server" />
     <asp:TextBox ID="txtFPP" runat="server" />
@@ -46,39 +46,39 @@
     <asp:Label ID="lblAttachedDocuments" runat="server" />
     <input type="button" id="btnAttachedDocs" runat="server" />
     <asp:Label ID="lblConfirmationUser" runat="server" />
-    <asp:UpdatePanel ID="UpdatePanel4" runat="server"><ContentTemplate></ContentTemplate></asp:UpdatePanel>
+    <asp:UpdatePanel ID="UpdatePanel4" runat="server" UpdateMode="Conditional"><ContentTemplate></ContentTemplate></asp:UpdatePanel>
     <asp:Label ID="lblConfirmationUserV" runat="server" />
-    <asp:UpdatePanel ID="upConfirmationHistory" runat="server"><ContentTemplate></ContentTemplate></asp:UpdatePanel>
+    <asp:UpdatePanel ID="upConfirmationHistory" runat="server" UpdateMode="Conditional"><ContentTemplate></ContentTemplate></asp:UpdatePanel>
     <asp:LinkButton ID="lkbConfirmationHistory" runat="server" />
     <input type="button" id="btnViewAttachedDocs" runat="server" />
     <asp:Label ID="lblConfirmationDate" runat="server" />
-    <asp:UpdatePanel ID="UpdatePanel5" runat="server"><ContentTemplate></ContentTemplate></asp:UpdatePanel>
+    <asp:UpdatePanel ID="UpdatePanel5" runat="server" UpdateMode="Conditional"><ContentTemplate></ContentTemplate></asp:UpdatePanel>
     <asp:Label ID="lblConfirmationDateV" runat="server" />
-    <asp:UpdatePanel ID="UpdatePanel6" runat="server"><ContentTemplate></ContentTemplate></asp:UpdatePanel>
+    <asp:UpdatePanel ID="UpdatePanel6" runat="server" UpdateMode="Conditional"><ContentTemplate></ContentTemplate></asp:UpdatePanel>
     <asp:LinkButton ID="lkbErrorLogs" runat="server" OnClick="lkbErrorLogs_OnClick" />
     <asp:Label ID="lblError" runat="server" />
     <asp:Button ID="btnApply" runat="server" OnClick="btnApply_OnClick" />
     <dramwind:Dialog ID="dlgPrecioPagado" runat="server" />
-    <asp:UpdatePanel ID="UpdatePanelPrecioPagado" runat="server"><ContentTemplate></ContentTemplate></asp:UpdatePanel>
+    <asp:UpdatePanel ID="UpdatePanelPrecioPagado" runat="server" UpdateMode="Conditional"><ContentTemplate></ContentTemplate></asp:UpdatePanel>
     <asp:GridView ID="grddlgPrecioPagado" runat="server" AutoGenerateColumns="true" OnPageIndexChanging="grddlgPrecioPagado_OnPageIndexChanging" OnRowCommand="grddlgPrecioPagado_RowCommand" OnRowDeleting="grddlgPrecioPagado_OnRowDeleting" />
     <dramwind:Dialog ID="dlgPrecioPorPagar" runat="server" />
-    <asp:UpdatePanel ID="UpdatePanelPrecioPorPagar" runat="server"><ContentTemplate></ContentTemplate></asp:UpdatePanel>
+    <asp:UpdatePanel ID="UpdatePanelPrecioPorPagar" runat="server" UpdateMode="Conditional"><ContentTemplate></ContentTemplate></asp:UpdatePanel>
     <asp:GridView ID="grddlgPrecioPorPagar" runat="server" AutoGenerateColumns="true" OnPageIndexChanging="grddlgPrecioPorPagar_OnPageIndexChanging" OnRowCommand="grddlgPrecioPorPagar_RowCommand" OnRowDeleting="grddlgPrecioPorPagar_OnRowDeleting" />
     <dramwind:Dialog ID="dlgCompensoPago" runat="server" />
-    <asp:UpdatePanel ID="UpdatePanelCompensoPago" runat="server"><ContentTemplate></ContentTemplate></asp:UpdatePanel>
+    <asp:UpdatePanel ID="UpdatePanelCompensoPago" runat="server" UpdateMode="Conditional"><ContentTemplate></ContentTemplate></asp:UpdatePanel>
     <asp:GridView ID="grddlgCompensoPago" runat="server" AutoGenerateColumns="true" OnPageIndexChanging="grddlgCompensoPago_OnPageIndexChanging" OnRowCommand="grddlgCompensoPago_RowCommand" OnRowDeleting="grddlgCompensoPago_OnRowDeleting" />
     <dramwind:Dialog ID="dlgIncrementables" runat="server" />
-    <asp:UpdatePanel ID="UpdatePanelIncrementables" runat="server"><ContentTemplate></ContentTemplate></asp:UpdatePanel>
+    <asp:UpdatePanel ID="UpdatePanelIncrementables" runat="server" UpdateMode="Conditional"><ContentTemplate></ContentTemplate></asp:UpdatePanel>
     <asp:GridView ID="grddlgIncrementables" runat="server" AutoGenerateColumns="true" OnPageIndexChanging="grddlgIncrementables_OnPageIndexChanging" OnRowCommand="grddlgIncrementables_RowCommand" OnRowDeleting="grddlgIncrementables_OnRowDeleting" />
     <dramwind:Dialog ID="dlgDecrementables" runat="server" />
-    <asp:UpdatePanel ID="UpdatePanelDecrementables" runat="server"><ContentTemplate></ContentTemplate></asp:UpdatePanel>
+    <asp:UpdatePanel ID="UpdatePanelDecrementables" runat="server" UpdateMode="Conditional"><ContentTemplate></ContentTemplate></asp:UpdatePanel>
     <asp:GridView ID="grddlgDecrementables" runat="server" AutoGenerateColumns="true" OnPageIndexChanging="grddlgDecrementables_OnPageIndexChanging" OnRowCommand="grddlgDecrementables_RowCommand" OnRowDeleting="grddlgDecrementables_OnRowDeleting" />
     <dramwind:Dialog ID="dlgConfirmationHistory" runat="server" />
-    <asp:UpdatePanel ID="UpdatePanelConfirmationHistory" runat="server"><ContentTemplate></ContentTemplate></asp:UpdatePanel>
+    <asp:UpdatePanel ID="UpdatePanelConfirmationHistory" runat="server" UpdateMode="Conditional"><ContentTemplate></ContentTemplate></asp:UpdatePanel>
     <asp:GridView ID="grddlgConfirmationHistory" runat="server" AutoGenerateColumns="true" OnPageIndexChanging="grddlgConfirmationHistory_OnPageIndexChanging" />
     <asp:Button ID="btnCanceldlgConfirmationHistory" runat="server" />
     <dramwind:Dialog ID="dlgConfirmationData" runat="server" />
-    <asp:UpdatePanel ID="UpdatePanel7" runat="server"><ContentTemplate></ContentTemplate></asp:UpdatePanel>
+    <asp:UpdatePanel ID="UpdatePanel7" runat="server" UpdateMode="Conditional"><ContentTemplate></ContentTemplate></asp:UpdatePanel>
     <div id="ifReportRemesa" runat="server"></div>
     <asp:CheckBox ID="chkConfirmationSend" runat="server" />
     <asp:Label ID="lblConfirmation" runat="server" />
@@ -87,7 +87,7 @@
     <dramwind:Dialog ID="dlgReview" runat="server" />
     <asp:Label ID="lbldlgReview" runat="server" />
     <asp:Button ID="dlgRevbtnCancel" runat="server" />
-    <asp:UpdatePanel ID="UpdatePanelTotals" runat="server"><ContentTemplate></ContentTemplate></asp:UpdatePanel>
+    <asp:UpdatePanel ID="UpdatePanelTotals" runat="server" UpdateMode="Conditional"><ContentTemplate></ContentTemplate></asp:UpdatePanel>
     <asp:Label ID="lblPrecioPagadoTotal" runat="server" />
     <div id="spMoneda" runat="server"></div>
     <asp:TextBox ID="txtPrecioPagadoTotal" runat="server" />
@@ -113,7 +113,7 @@
     <asp:TextBox ID="txtValorAduanaTotal" runat="server" />
     <img id="imgValidation" runat="server" alt="" />
     <asp:RequiredFieldValidator ID="RequiredFieldValidator1" runat="server" ControlToValidate="txtPedimento" />
-    <asp:UpdatePanel ID="UpdatePanelAuditoria" runat="server"><ContentTemplate></ContentTemplate></asp:UpdatePanel>
+    <asp:UpdatePanel ID="UpdatePanelAuditoria" runat="server" UpdateMode="Conditional"><ContentTemplate></ContentTemplate></asp:UpdatePanel>
     <table id="Table2" runat="server"><tr><td></td></tr></table>
     <div id="lblAuditoria" runat="server"></div>
     <asp:Label ID="lblValorComercialMV" runat="server" />
@@ -150,18 +150,18 @@
     <asp:Label ID="lblValorAduanaP" runat="server" />
     <asp:Label ID="lblDifValorAduana" runat="server" />
     <input type="hidden" id="txtDesplegarAuditoria" runat="server" />
-    <asp:UpdatePanel ID="UpdatePanelFiles" runat="server"><ContentTemplate></ContentTemplate></asp:UpdatePanel>
+    <asp:UpdatePanel ID="UpdatePanelFiles" runat="server" UpdateMode="Conditional"><ContentTemplate></ContentTemplate></asp:UpdatePanel>
     <asp:Button ID="btnEnviar" runat="server" OnClick="btnEnviar_OnClick" />
     <asp:Button ID="btnUpdateStatus" runat="server" OnClick="btnUpdateStatus_OnClick" />
     <asp:Button ID="btnXMLRegistro" runat="server" />
     <asp:Button ID="btnXMLConsulta" runat="server" />
     <asp:Button ID="btnXMLAcuse" runat="server" />
     <dramwind:Dialog ID="dlgWS" runat="server" />
-    <asp:UpdatePanel ID="UpdatePanel8" runat="server"><ContentTemplate></ContentTemplate></asp:UpdatePanel>
+    <asp:UpdatePanel ID="UpdatePanel8" runat="server" UpdateMode="Conditional"><ContentTemplate></ContentTemplate></asp:UpdatePanel>
     <asp:Image ID="imgLoading" runat="server" />
     <asp:Label ID="lblMensajeWS" runat="server" />
     <asp:Button ID="btnAcceptdlg" runat="server" />
     <dramwind:Dialog ID="dlgErrors" runat="server" />
-    <asp:UpdatePanel ID="udpErrors" runat="server"><ContentTemplate></ContentTemplate></asp:UpdatePanel>
+    <asp:UpdatePanel ID="udpErrors" runat="server" UpdateMode="Conditional"><ContentTemplate></ContentTemplate></asp:UpdatePanel>
     <asp:GridView ID="grdErrors" runat="server" AutoGenerateColumns="true" OnPageIndexChanging="grdErrors_OnPageIndexChanging" />
 </asp:Content>

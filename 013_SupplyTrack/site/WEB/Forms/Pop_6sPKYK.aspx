@@ -8,7 +8,7 @@
     <asp:Label ID="lblDescription" runat="server" />
     <asp:Label ID="lblCauseFactor" runat="server" />
     <asp:Label ID="lblInfo" runat="server" />
-    <asp:UpdatePanel ID="pnlProcessSolution" runat="server"><ContentTemplate></ContentTemplate></asp:UpdatePanel>
+    <asp:UpdatePanel ID="pnlProcessSolution" runat="server" UpdateMode="Conditional"><ContentTemplate></ContentTemplate></asp:UpdatePanel>
     <table id="tblProcessSolution" runat="server"><tr><td></td></tr></table>
     <asp:GridView ID="grdProcess" runat="server" AutoGenerateColumns="true" />
     <asp:Button ID="btnNewProcess" runat="server" OnClick="btnNewProcess_Click" />
@@ -34,7 +34,7 @@
     <asp:Panel ID="pnlPopup" runat="server" />
     <asp:HiddenField ID="hdfIDProcessDel" runat="server" />
     <dramwind:Dialog ID="dlgDeleteProcess" runat="server" />
-    <asp:Button ID="btnDeleteProcess" runat="server" OnClick="btnDeleteProcess_Click" />
+    <asp:Button ID="btnDeleteProcess" runat="server" OnCommand="btnDeleteProcess_Click" />
     <asp:Button ID="ClosePro" runat="server" />
     <dramwind:Dialog ID="dlgAlertProcessSol" runat="server" />
     <asp:HiddenField ID="hdfIDSolutionDel" runat="server" />

@@ -13,7 +13,7 @@
     <asp:Button ID="btnNew" runat="server" OnClick="btnNew_OnClick" />
     <asp:Button ID="btnClean" runat="server" OnClick="btnClean_OnClick" />
     <asp:RadioButtonList ID="rblOpcion" runat="server" OnSelectedIndexChanged="rblOpcion_OnSelectedIndexChanged" />
-    <asp:UpdatePanel ID="udpFiltros" runat="server"><ContentTemplate></ContentTemplate></asp:UpdatePanel>
+    <asp:UpdatePanel ID="udpFiltros" runat="server" UpdateMode="Conditional"><ContentTemplate></ContentTemplate></asp:UpdatePanel>
     <asp:TextBox ID="txtFechaInicial" runat="server" />
     <dramcale:Calendar ID="cldtxtFechaInicial" runat="server" DatePickerMode="true" TextBoxId="txtFechaInicial" />
     <ajax:MaskedEditExtender ID="msktxtFechaInicial" runat="server" TargetControlID="txtFechaInicial" Mask="99/99/9999" MaskType="Date" />
@@ -57,7 +57,7 @@
     <asp:RequiredFieldValidator ID="RequiredFieldValidator1" runat="server" ControlToValidate="txtNumeroPedimento" />
     <asp:Label ID="lblPatenteAnexo" runat="server" />
     <asp:DropDownList ID="ddlPatenteAnexo" runat="server" />
-    <asp:UpdatePanel ID="UdpSecciones" runat="server"><ContentTemplate></ContentTemplate></asp:UpdatePanel>
+    <asp:UpdatePanel ID="UdpSecciones" runat="server" UpdateMode="Conditional"><ContentTemplate></ContentTemplate></asp:UpdatePanel>
     <div id="divSecciones" runat="server"></div>
     <table id="tblInformacionGeneral" runat="server"><tr><td></td></tr></table>
     <asp:Label ID="lblGeneralInformation" runat="server" />
@@ -117,10 +117,10 @@
     <asp:DropDownList ID="cboPais" runat="server" OnSelectedIndexChanged="cboPais_SelectedIndexChanged" />
     <table><tr id="c7" runat="server"><td></td></tr></table>
     <asp:Label ID="lblMunicipioDelegacionImportador" runat="server" />
-    <asp:UpdatePanel ID="updCities" runat="server"><ContentTemplate></ContentTemplate></asp:UpdatePanel>
+    <asp:UpdatePanel ID="updCities" runat="server" UpdateMode="Conditional"><ContentTemplate></ContentTemplate></asp:UpdatePanel>
     <asp:DropDownList ID="cboCiudad" runat="server" />
     <asp:Label ID="lblEntidadFederativaImportador" runat="server" />
-    <asp:UpdatePanel ID="updStates" runat="server"><ContentTemplate></ContentTemplate></asp:UpdatePanel>
+    <asp:UpdatePanel ID="updStates" runat="server" UpdateMode="Conditional"><ContentTemplate></ContentTemplate></asp:UpdatePanel>
     <asp:DropDownList ID="cboEstado" runat="server" OnSelectedIndexChanged="cboEstado_SelectedIndexChanged" />
     <table><tr id="c8" runat="server"><td></td></tr></table>
     <asp:Label ID="lblTelefonoImportador" runat="server" />
@@ -157,7 +157,7 @@
     <asp:CheckBox ID="cblMetodoValoracionAplicado6" runat="server" />
     <asp:TextBox ID="txtMetodoValoracionAplicado6" runat="server" />
     <asp:Label ID="lblAnexos" runat="server" />
-    <asp:UpdatePanel ID="udpAnexaDocumentacion" runat="server"><ContentTemplate></ContentTemplate></asp:UpdatePanel>
+    <asp:UpdatePanel ID="udpAnexaDocumentacion" runat="server" UpdateMode="Conditional"><ContentTemplate></ContentTemplate></asp:UpdatePanel>
     <asp:CheckBox ID="chkAnexaDocumentacion" runat="server" OnCheckedChanged="chkAnexaDocumentacion_OnCheckedChanged" />
     <asp:Label ID="lblNumeroHojasAnexas" runat="server" />
     <asp:TextBox ID="txtNumeroHojasAnexas" runat="server" />
@@ -287,7 +287,7 @@
     <asp:TextBox ID="txtRepresentanteLegalNombre" runat="server" />
     <asp:Label ID="lblRepresentanteLegalNombre" runat="server" />
     <asp:Button ID="btnAceptar" runat="server" OnClick="btnAceptar_OnClick" />
-    <asp:UpdatePanel ID="UdpGrdManifestaciones" runat="server"><ContentTemplate></ContentTemplate></asp:UpdatePanel>
+    <asp:UpdatePanel ID="UdpGrdManifestaciones" runat="server" UpdateMode="Conditional"><ContentTemplate></ContentTemplate></asp:UpdatePanel>
     <div id="divManifestaciones" runat="server"></div>
     <obougrid:Grid ID="GrdManifestaciones" runat="server" AutoGenerateColumns="false">
       <Columns>

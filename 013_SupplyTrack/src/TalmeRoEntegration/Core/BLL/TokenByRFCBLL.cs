@@ -90,7 +90,7 @@ namespace SupplyTrack.BLL
             {
                 api.Username = objFIEL.ANAMUser;
                 api.Password = objFIEL.ANAMPassword;
-                api.DocType = Brimelor.Shared.Enums.DocumentGeneralType.CCE;
+                api.DocType = Brimelor.Shared.Enums.DocumentGeneralType.Avc; // was CCE: GetDynamicParameterValue sends the username and password only for Avc
             }
 
             try

@@ -1,0 +1,74 @@
+// Module 04 (customs transmission: SAAI M3, DODA, AVC, ANAM, COVE and value manifests) through the running site: a
+// customs broker's SAAI M3 FTP folder typed into Pag_ConfigFTPSAAIM3 is stored and listed, the crossing notices are
+// found by pedimento in Pag_SearchAVC, and Pag_SearchAVC refuses a validity date before the emission date.
+using System.Collections.Generic;
+using MySqlConnector;
+using SupplyTrack.Tests.Start;
+using Xunit;
+
+namespace SupplyTrack.Tests.Modules
+{
+    [Collection("Site")]
+    public class Module04CustomsTests
+    {
+        readonly SiteFixture site;
+
+        public Module04CustomsTests(SiteFixture site)
+        {
+            this.site = site;
+        }
+
+        [Fact]
+        public void FtpSettingsTypedAreStoredAndListed()
+        {
+            var c = new SiteClient(site);
+            c.Get("/WEB/Forms/Pag_ConfigFTPSAAIM3.aspx");
+            c.Post(new Dictionary<string, string>
+            {
+                { "txtAutoCompEntidadDespacho$txtAutoCompleteAdd", "Transportes del Bajío, S.A. de C.V." },
+                { "txtAutoCompEntidadDespacho$hfdId", "902" },
+                { "txtUserFTP", "m3test" }, { "txtPasswordFTP", "m3secret" }, { "ddlProtocolo", "1" },
+                { "txtURLFTP", "127.0.0.1:2121/m3test" }, { "txtRecipients", "admin@127.0.0.1" }, { "txtFileName", "m3test.txt" },
+                { "btnApply", "Apply" }
+            });
+            Assert.Contains("127.0.0.1:2121/m3test", c.Html);
+
+            using (var db = new MySqlConnection(SiteFixture.Db))
+            {
+                db.Open();
+                var cmd = new MySqlCommand("SELECT UserFTP, Protocolo, IdCompany FROM ST_SAAIM3ConfigFTP WHERE IdEntidadDespacho = 902", db);
+                using (var r = cmd.ExecuteReader())
+                {
+                    Assert.True(r.Read());
+                    Assert.Equal("m3test", r.GetString(0));
+                    Assert.Equal(1, r.GetInt32(1));
+                    Assert.Equal(1, r.GetInt32(2));
+                }
+            }
+        }
+
+        [Fact]
+        public void CrossingNoticesAreFoundByPedimento()
+        {
+            var c = new SiteClient(site);
+            c.Get("/WEB/Forms/Pag_SearchAVC.aspx");
+            c.Post(new Dictionary<string, string> { { "rdbOperationType", "1" }, { "txtNumeroPedimento", "6000902" }, { "btnSearchAVC", "Search" } });
+            Assert.Contains("AVC26000902", c.Html);
+            Assert.DoesNotContain("AVC26000901", c.Html);
+        }
+
+        [Fact]
+        public void ValidityBeforeEmissionIsRefused()
+        {
+            var c = new SiteClient(site);
+            c.Get("/WEB/Forms/Pag_SearchAVC.aspx");
+            c.Post(new Dictionary<string, string>
+            {
+                { "rdbOperationType", "1" }, { "txtFechaEmision", "10/03/2026" }, { "txtFechaVigencia", "01/03/2026" }, { "btnSearchAVC", "Search" }
+            });
+            // Resources.Errors.ValidateDateAVC, in the user's culture
+            Assert.True(c.Html.Contains("Validate date AVC") || c.Html.Contains("Validar fecha AVC"));
+            Assert.DoesNotContain("AVC26000901", c.Html);
+        }
+    }
+}
