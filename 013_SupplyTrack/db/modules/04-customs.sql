@@ -137,3 +137,56 @@ BEGIN
   ORDER BY f.FechaFactura, f.NumeroFactura;
 END //
 DELIMITER ;
+
+-- DODA (aviso de despacho, "pita"): the notices, their SupplyTrack (ML) and SAT statuses per culture, two seeded
+-- notices for the seeded pedimentos (Pag_SearchDODA finds them)
+CREATE TABLE IF NOT EXISTS ST_DODA (
+  IdDoda INT AUTO_INCREMENT PRIMARY KEY,
+  IdOriginalDODA INT NULL,
+  IdCompany INT NOT NULL,
+  IntegrationNumber VARCHAR(30) NULL,
+  TransactionNumber VARCHAR(30) NULL,
+  ManualTransactionNumber TINYINT(1) NOT NULL DEFAULT 0,
+  IdRFCFirma INT NULL,
+  TransporteID VARCHAR(30) NULL,
+  CAAT VARCHAR(20) NULL,
+  FastID VARCHAR(30) NULL,
+  DespachoAduanero VARCHAR(50) NULL,
+  NumeroGafeteUnico VARCHAR(30) NULL,
+  OperationType INT NOT NULL DEFAULT 1,
+  IsDODA TINYINT(1) NOT NULL DEFAULT 1,
+  Sent TINYINT(1) NOT NULL DEFAULT 0,
+  Active TINYINT(1) NOT NULL DEFAULT 1,
+  Modified TINYINT(1) NOT NULL DEFAULT 0,
+  IdStatusML INT NOT NULL,
+  IdStatusSAT INT NULL,
+  IdPatent INT NULL,
+  IdCustoms INT NULL,
+  IdSection INT NULL,
+  IdCarrier INT NULL,
+  IdTransportType INT NULL,
+  NumeroPedimento VARCHAR(100) NULL,
+  CreatedBy VARCHAR(50) NULL,
+  FechaEmision DATETIME NULL,
+  CreatedDateML DATETIME NOT NULL DEFAULT CURRENT_TIMESTAMP,
+  ModifiedDateML DATETIME NULL
+);
+CREATE TABLE IF NOT EXISTS ST_StatusDODA (
+  IdStatusDODA INT NOT NULL,
+  Culture VARCHAR(10) NOT NULL,
+  Code VARCHAR(10) NOT NULL,
+  Description VARCHAR(100) NOT NULL,
+  ML TINYINT(1) NOT NULL DEFAULT 1,
+  Active TINYINT(1) NOT NULL DEFAULT 1,
+  PRIMARY KEY (IdStatusDODA, Culture)
+);
+INSERT IGNORE INTO ST_StatusDODA (IdStatusDODA, Culture, Code, Description, ML, Active) VALUES
+  (1, 'es-MX', 'NEWNS', 'Nuevo no enviado', 1, 1), (1, 'en-US', 'NEWNS', 'New, not sent', 1, 1),
+  (2, 'es-MX', 'SENTD', 'Enviado', 1, 1), (2, 'en-US', 'SENTD', 'Sent', 1, 1),
+  (3, 'es-MX', 'DELTD', 'Eliminado', 1, 1), (3, 'en-US', 'DELTD', 'Deleted', 1, 1),
+  (11, 'es-MX', 'RECEP', 'Recibido por el SAT', 0, 1), (11, 'en-US', 'RECEP', 'Received by SAT', 0, 1),
+  (12, 'es-MX', 'MODUL', 'Modulado', 0, 1), (12, 'en-US', 'MODUL', 'Modulated', 0, 1);
+INSERT IGNORE INTO ST_DODA (IdDoda, IdCompany, IntegrationNumber, TransactionNumber, IdRFCFirma, TransporteID, CAAT, FastID,
+  NumeroGafeteUnico, OperationType, IdStatusML, IdStatusSAT, IdPatent, IdCustoms, IdSection, IdCarrier, NumeroPedimento, CreatedBy, FechaEmision) VALUES
+  (401, 1, 'IN2600000401', 'TX-DODA-401', 401, 'TX-4F52A1', 'CAAT902', 'FAST401', 'GAF401', 1, 2, 11, 1, 9, 1, 902, '6000901', 'admin', '2026-01-14'),
+  (402, 1, NULL, 'TX-DODA-402', 401, 'TX-7H21B9', 'CAAT902', 'FAST402', 'GAF402', 1, 1, NULL, 1, 9, 1, 902, '6000902', 'admin', '2026-02-12');
