@@ -1779,3 +1779,21 @@ CREATE TABLE IF NOT EXISTS ST_Schedule (
   Parameters VARCHAR(2000) NULL,
   Active TINYINT(1) NOT NULL DEFAULT 1
 );
+
+-- Module 04: the prevalidator's FTP (PedimentoBLL.UploadStreamToFTP / DownloadFileFromFTP: the SAAI M3 files sent and
+-- the validator's answers, <file>.err) in the company's settings, and the validator's error catalogue
+ALTER TABLE Settings ADD COLUMN IF NOT EXISTS SFTPValidatorUpload_UseFTP TINYINT(1) NOT NULL DEFAULT 0;
+ALTER TABLE Settings ADD COLUMN IF NOT EXISTS SFTPValidatorDownload_UseFTP TINYINT(1) NOT NULL DEFAULT 0;
+ALTER TABLE Settings ADD COLUMN IF NOT EXISTS FTPValidatorURL_Upload VARCHAR(250) NULL;
+ALTER TABLE Settings ADD COLUMN IF NOT EXISTS FTPValidatorURL_Download VARCHAR(250) NULL;
+ALTER TABLE Settings ADD COLUMN IF NOT EXISTS FTPUser_Prevalidator VARCHAR(50) NULL;
+ALTER TABLE Settings ADD COLUMN IF NOT EXISTS FTPPassword_Prevalidator VARCHAR(100) NULL;
+ALTER TABLE Settings ADD COLUMN IF NOT EXISTS FolderPaymentFile VARCHAR(100) NULL;
+CREATE TABLE IF NOT EXISTS GT_ValidatorErrorCatalog (
+  IdValidatorErrorCatalog INT AUTO_INCREMENT PRIMARY KEY,
+  RegisterNumber VARCHAR(3) NOT NULL,
+  RegisterField VARCHAR(2) NOT NULL,
+  ErrorType INT NOT NULL,
+  ErrorCode VARCHAR(2) NOT NULL,
+  ErrorDescription VARCHAR(300) NOT NULL
+);

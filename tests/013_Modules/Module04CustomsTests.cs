@@ -25,8 +25,8 @@ namespace SupplyTrack.Tests.Modules
             c.Get("/WEB/Forms/Pag_ConfigFTPSAAIM3.aspx");
             c.Post(new Dictionary<string, string>
             {
-                { "txtAutoCompEntidadDespacho$txtAutoCompleteAdd", "Transportes del Bajío, S.A. de C.V." },
-                { "txtAutoCompEntidadDespacho$hfdId", "902" },
+                { "txtAutoCompleteAdd", "Transportes del Bajío, S.A. de C.V." },
+                { "hfdId", "902" }, // the autocomplete's text and the id it picked
                 { "txtUserFTP", "m3test" }, { "txtPasswordFTP", "m3secret" }, { "ddlProtocolo", "1" },
                 { "txtURLFTP", "127.0.0.1:2121/m3test" }, { "txtRecipients", "admin@127.0.0.1" }, { "txtFileName", "m3test.txt" },
                 { "btnApply", "Apply" }

@@ -190,3 +190,15 @@ INSERT IGNORE INTO ST_DODA (IdDoda, IdCompany, IntegrationNumber, TransactionNum
   NumeroGafeteUnico, OperationType, IdStatusML, IdStatusSAT, IdPatent, IdCustoms, IdSection, IdCarrier, NumeroPedimento, CreatedBy, FechaEmision) VALUES
   (401, 1, 'IN2600000401', 'TX-DODA-401', 401, 'TX-4F52A1', 'CAAT902', 'FAST401', 'GAF401', 1, 2, 11, 1, 9, 1, 902, '6000901', 'admin', '2026-01-14'),
   (402, 1, NULL, 'TX-DODA-402', 401, 'TX-7H21B9', 'CAAT902', 'FAST402', 'GAF402', 1, 1, NULL, 1, 9, 1, 902, '6000902', 'admin', '2026-02-12');
+
+-- The prevalidator's FTP of the demo company: the FTP server started on 127.0.0.1:2121 (python3-pyftpdlib, user
+-- "validador"), answers in /respuestas; two of the validator's error descriptions; the SAAI M3 file of pedimento 901
+-- sent to it (its answer m3945001.err is read by Pop_ViewValidatorResponses)
+UPDATE Settings SET FTPValidatorURL_Upload = '127.0.0.1:2121/envios', FTPValidatorURL_Download = '127.0.0.1:2121/respuestas',
+  FTPUser_Prevalidator = 'validador', FTPPassword_Prevalidator = 'valida2026', SFTPValidatorUpload_UseFTP = 0, SFTPValidatorDownload_UseFTP = 0
+WHERE IdCompany = 1 AND FTPValidatorURL_Download IS NULL;
+INSERT IGNORE INTO GT_ValidatorErrorCatalog (IdValidatorErrorCatalog, RegisterNumber, RegisterField, ErrorType, ErrorCode, ErrorDescription) VALUES
+  (401, '501', '01', 1, '01', 'El tipo de cambio no corresponde a la fecha de entrada'),
+  (402, '551', '06', 2, '03', 'La cantidad en UMT no corresponde a la fracción arancelaria');
+INSERT IGNORE INTO GT_RelatedFilesSAAIM3ToPedimento (IdRelatedFilesSAAIM3ToPedimento, IdPrepedimento, FileNameGenerated, SendDate, Error) VALUES
+  (401, 901, 'm3945001.012', '2026-01-12 09:00', 0);

@@ -1,9 +1,21 @@
-<%@ Page Language="C#" AutoEventWireup="true" MasterPageFile="~/Masters/MasterDefault.master" Inherits="SupplyTrack.WEB.Forms.Pop_ViewValidatorResponses" %>
+<%@ Page Language="C#" AutoEventWireup="true" MasterPageFile="~/web/masters/pop_MasterDefault.Master" Inherits="SupplyTrack.WEB.Forms.Pop_ViewValidatorResponses" %>
+<%-- Pop_ViewValidatorResponses (module 04, opened by the Prepedimento page with ?IdPrepedimento=): the validator's answer
+     to the pedimento's SAAI M3 file, read from the prevalidator's FTP (<file>.err) when not yet kept. --%>
 <asp:Content ID="Content1" ContentPlaceHolderID="ContentPlaceHolder1" runat="server">
     <asp:Label ID="lblTitleViewResponseValidator" runat="server" />
-    <input type="button" id="btnClose" runat="server" />
-    <asp:Label ID="lblViewResponseValidatorFileName" runat="server" />
-    <asp:Label ID="lblViewResponseValidatorSendDate" runat="server" />
-    <asp:GridView ID="grdValidatorResponses" runat="server" AutoGenerateColumns="true" OnRowDataBound="grdValidatorResponses_RowDataBound" />
+    <input type="button" id="btnClose" runat="server" value="X" onclick="window.close();" />
+    <div><asp:Label ID="lblViewResponseValidatorFileName" runat="server" /></div>
+    <div><asp:Label ID="lblViewResponseValidatorSendDate" runat="server" /></div>
+    <asp:GridView ID="grdValidatorResponses" runat="server" AutoGenerateColumns="false" OnRowDataBound="grdValidatorResponses_RowDataBound">
+        <Columns>
+            <asp:TemplateField><ItemTemplate><asp:Image ID="imgException" runat="server" /></ItemTemplate></asp:TemplateField>
+            <asp:BoundField DataField="PedimentoNumber" />
+            <asp:BoundField DataField="RegisterNumber" />
+            <asp:BoundField DataField="LineNumber" />
+            <asp:BoundField DataField="RegisterField" />
+            <asp:BoundField DataField="ErrorCode" />
+            <asp:BoundField DataField="ErrorDescription" />
+        </Columns>
+    </asp:GridView>
     <asp:Label ID="lblErrorMessage" runat="server" />
 </asp:Content>
