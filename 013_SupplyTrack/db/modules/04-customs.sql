@@ -138,39 +138,8 @@ BEGIN
 END //
 DELIMITER ;
 
--- DODA (aviso de despacho, "pita"): the notices, their SupplyTrack (ML) and SAT statuses per culture, two seeded
--- notices for the seeded pedimentos (Pag_SearchDODA finds them)
-CREATE TABLE IF NOT EXISTS ST_DODA (
-  IdDoda INT AUTO_INCREMENT PRIMARY KEY,
-  IdOriginalDODA INT NULL,
-  IdCompany INT NOT NULL,
-  IntegrationNumber VARCHAR(30) NULL,
-  TransactionNumber VARCHAR(30) NULL,
-  ManualTransactionNumber TINYINT(1) NOT NULL DEFAULT 0,
-  IdRFCFirma INT NULL,
-  TransporteID VARCHAR(30) NULL,
-  CAAT VARCHAR(20) NULL,
-  FastID VARCHAR(30) NULL,
-  DespachoAduanero VARCHAR(50) NULL,
-  NumeroGafeteUnico VARCHAR(30) NULL,
-  OperationType INT NOT NULL DEFAULT 1,
-  IsDODA TINYINT(1) NOT NULL DEFAULT 1,
-  Sent TINYINT(1) NOT NULL DEFAULT 0,
-  Active TINYINT(1) NOT NULL DEFAULT 1,
-  Modified TINYINT(1) NOT NULL DEFAULT 0,
-  IdStatusML INT NOT NULL,
-  IdStatusSAT INT NULL,
-  IdPatent INT NULL,
-  IdCustoms INT NULL,
-  IdSection INT NULL,
-  IdCarrier INT NULL,
-  IdTransportType INT NULL,
-  NumeroPedimento VARCHAR(100) NULL,
-  CreatedBy VARCHAR(50) NULL,
-  FechaEmision DATETIME NULL,
-  CreatedDateML DATETIME NOT NULL DEFAULT CURRENT_TIMESTAMP,
-  ModifiedDateML DATETIME NULL
-);
+-- DODA (aviso de despacho, "pita"; ST_DODA in schema.sql): their SupplyTrack (ML) and SAT statuses per culture, two
+-- seeded notices for the seeded pedimentos (Pag_SearchDODA finds them)
 CREATE TABLE IF NOT EXISTS ST_StatusDODA (
   IdStatusDODA INT NOT NULL,
   Culture VARCHAR(10) NOT NULL,
