@@ -1920,3 +1920,189 @@ CREATE TABLE IF NOT EXISTS Tipo_ReporteSaldo (
   Descripcion VARCHAR(100) NOT NULL,
   Cultura VARCHAR(10) NOT NULL
 );
+
+-- Module 04: each customs broker's FTP server and folders (Pag_CustomBrokerConfigFTP), which the partial shipments'
+-- X30 files are sent to (MAINX30BLL); Protocolo 1 FTP, 2 SFTP, 3 FTPS
+CREATE TABLE IF NOT EXISTS ST_CustomBrokerConfigFTP (
+  IdCustomBrokerConfigFTP INT AUTO_INCREMENT PRIMARY KEY,
+  IdEntidadDespacho INT NOT NULL,
+  IdCompany INT NOT NULL,
+  URLServerFTP VARCHAR(250) NULL,
+  UserFTP VARCHAR(50) NULL,
+  PasswordFTP VARCHAR(100) NULL,
+  UploadDirectory VARCHAR(250) NULL,
+  ResponseDirectory VARCHAR(250) NULL,
+  Protocolo INT NOT NULL DEFAULT 1
+);
+
+-- Module 04: the companies' e.firma (FIEL) with their VUCEM web-service password and their ANAM user, which sign
+-- value manifests and COVEs and ask ANAM for tokens (Pag_TokenANAM, Pag_ValueManifestByPed)
+CREATE TABLE IF NOT EXISTS ST_FIEL (
+  IdFIEL INT AUTO_INCREMENT PRIMARY KEY,
+  IdCompany INT NOT NULL,
+  RFC VARCHAR(20) NOT NULL,
+  Name VARCHAR(200) NULL,
+  Code VARCHAR(50) NULL,
+  KeyFile LONGBLOB NULL,
+  KeyFileName VARCHAR(200) NULL,
+  CertificateFile LONGBLOB NULL,
+  CertificateFileName VARCHAR(200) NULL,
+  Password VARCHAR(100) NULL,
+  PasswordWS VARCHAR(200) NULL,
+  CIECUser VARCHAR(50) NULL,
+  CIECPassword VARCHAR(100) NULL,
+  ANAMUser VARCHAR(50) NULL,
+  ANAMPassword VARCHAR(100) NULL,
+  TipoFiguraImpo INT NOT NULL DEFAULT 0,
+  TipoFiguraExpo INT NOT NULL DEFAULT 0,
+  IndustriaAutomotriz TINYINT(1) NOT NULL DEFAULT 0,
+  Active TINYINT(1) NOT NULL DEFAULT 1,
+  LoginModified VARCHAR(50) NULL,
+  DateModified DATETIME NULL
+);
+-- ANAM's tokens by RFC (TokenByRFCBLL): the active one is sent as "Authorization: Bearer" on the AVC calls
+CREATE TABLE IF NOT EXISTS ST_TokenByRFC (
+  IdTokenByRFC INT AUTO_INCREMENT PRIMARY KEY,
+  IdRFC INT NULL,
+  RFC VARCHAR(20) NOT NULL,
+  Authorization VARCHAR(500) NULL,
+  Token_Type VARCHAR(50) NULL,
+  InitDate DATETIME NULL,
+  FinalDate DATETIME NULL,
+  RequiredBy VARCHAR(50) NULL,
+  Active TINYINT(1) NOT NULL DEFAULT 1,
+  CreationDate DATETIME NOT NULL DEFAULT CURRENT_TIMESTAMP,
+  ModifiedDate DATETIME NULL
+);
+-- The frequencies of scheduled sends and reports (FrequencyReport: 1 days, 2 weeks, 3 months), per culture
+CREATE TABLE IF NOT EXISTS ST_ReportFrecuencyType (
+  IdReportFrecuencyType INT NOT NULL,
+  Culture VARCHAR(10) NOT NULL,
+  FrecuencyName VARCHAR(50) NOT NULL,
+  FrecuencyDescription VARCHAR(200) NULL,
+  PRIMARY KEY (IdReportFrecuencyType, Culture)
+);
+
+-- Module 04: the crossing notices as Pag_SearchAVC and ANAM's calls (AVCBLL) keep them: aduana and patents, the
+-- FIEL that signs, their ANAM and SupplyTrack (ML) statuses, and their pedimentos (AVCDetalle)
+ALTER TABLE AVC ADD COLUMN IF NOT EXISTS IdAduana INT NULL;
+ALTER TABLE AVC ADD COLUMN IF NOT EXISTS IdPatente INT NULL;
+ALTER TABLE AVC ADD COLUMN IF NOT EXISTS IdRFCFirma INT NULL;
+ALTER TABLE AVC ADD COLUMN IF NOT EXISTS IdTipoDocumento INT NULL;
+ALTER TABLE AVC ADD COLUMN IF NOT EXISTS IdModalidadCruce INT NULL;
+ALTER TABLE AVC ADD COLUMN IF NOT EXISTS IdLastStatusANAMAVC INT NULL;
+ALTER TABLE AVC ADD COLUMN IF NOT EXISTS IdLastStatusAVCML INT NULL;
+ALTER TABLE AVC ADD COLUMN IF NOT EXISTS IdLastMessage INT NULL;
+ALTER TABLE AVC ADD COLUMN IF NOT EXISTS FastID VARCHAR(30) NULL;
+ALTER TABLE AVC ADD COLUMN IF NOT EXISTS FechaVigencia DATETIME NULL;
+ALTER TABLE AVC ADD COLUMN IF NOT EXISTS Consolidated TINYINT(1) NOT NULL DEFAULT 0;
+ALTER TABLE AVC ADD COLUMN IF NOT EXISTS ModifiedDate DATETIME NULL;
+CREATE TABLE IF NOT EXISTS AVCDetalle (
+  IdAVCDetail INT AUTO_INCREMENT PRIMARY KEY,
+  IdAVC INT NOT NULL,
+  IdPedimento INT NULL,
+  IdTypePedimentoAVC INT NULL,
+  NumPedimento VARCHAR(30) NULL,
+  Patente VARCHAR(10) NULL,
+  RFC VARCHAR(20) NULL,
+  EDocument VARCHAR(30) NULL,
+  Consecutivo INT NULL,
+  Llave VARCHAR(100) NULL,
+  Plazo INT NULL,
+  Action CHAR(1) NULL,
+  ModifiedDate DATETIME NULL
+);
+-- the crossing modes, the SupplyTrack statuses of an AVC (NEWNS new not sent, MODNS changed not sent, SENTD sent...)
+-- and ANAM's answers about it
+CREATE TABLE IF NOT EXISTS ModalidadCruce (
+  IdModalidadCruce INT NOT NULL PRIMARY KEY,
+  Code VARCHAR(10) NOT NULL,
+  Descripcion VARCHAR(100) NOT NULL,
+  Description VARCHAR(100) NULL
+);
+CREATE TABLE IF NOT EXISTS StatusAVCML (
+  IdStatusAVCML INT NOT NULL PRIMARY KEY,
+  Code VARCHAR(10) NOT NULL,
+  Description VARCHAR(100) NOT NULL,
+  Active TINYINT(1) NOT NULL DEFAULT 1
+);
+CREATE TABLE IF NOT EXISTS StatusANAMAVC (
+  IdStatusANAMAVC INT AUTO_INCREMENT PRIMARY KEY,
+  IdAVC INT NOT NULL,
+  NumeroAVC VARCHAR(30) NULL,
+  Code VARCHAR(30) NULL,
+  Status VARCHAR(100) NULL,
+  UrlDetail VARCHAR(300) NULL,
+  JsonGetAVC TEXT NULL,
+  Active TINYINT(1) NOT NULL DEFAULT 1,
+  CreationDate DATETIME NOT NULL DEFAULT CURRENT_TIMESTAMP,
+  ModifiedDate DATETIME NULL
+);
+
+-- Module 04: the SAAI M3 files generated for a pedimento (RelatedFilesSAAIM3ToPedimentoBLL: Pag_GenerateValidationFile,
+-- the Prepedimento page) with the validator's answer, and the scheduled sends of the NAD files (Pag_SendNADFileFTP,
+-- ScheduleBLL's task)
+CREATE TABLE IF NOT EXISTS GT_RelatedFilesSAAIM3ToPedimento (
+  IdRelatedFilesSAAIM3ToPedimento INT AUTO_INCREMENT PRIMARY KEY,
+  IdPrepedimento INT NOT NULL,
+  FileNameGenerated VARCHAR(100) NOT NULL,
+  SendDate DATETIME NOT NULL,
+  Error TINYINT(1) NOT NULL DEFAULT 0,
+  XmlValidatorResponse TEXT NULL,
+  SATResponse TEXT NULL
+);
+CREATE TABLE IF NOT EXISTS ST_Schedule (
+  IdSchedule INT AUTO_INCREMENT PRIMARY KEY,
+  IdCompany INT NOT NULL,
+  IdFrecuencyType INT NOT NULL,
+  EachValue INT NOT NULL DEFAULT 1,
+  FrecuencyValues VARCHAR(20) NULL,
+  ExecutionHour INT NOT NULL DEFAULT 0,
+  ExecutionMinute INT NOT NULL DEFAULT 0,
+  ExecutionTimeZoneUTC VARCHAR(10) NULL,
+  StartDateUTC DATETIME NULL,
+  EndDateUTC DATETIME NULL,
+  LastExecutionUTC DATETIME NULL,
+  NextExecutionUTC DATETIME NULL,
+  Parameters VARCHAR(2000) NULL,
+  Active TINYINT(1) NOT NULL DEFAULT 1
+);
+
+-- Module 04: the prevalidator's FTP (PedimentoBLL.UploadStreamToFTP / DownloadFileFromFTP: the SAAI M3 files sent and
+-- the validator's answers, <file>.err) in the company's settings, and the validator's error catalogue
+ALTER TABLE Settings ADD COLUMN IF NOT EXISTS SFTPValidatorUpload_UseFTP TINYINT(1) NOT NULL DEFAULT 0;
+ALTER TABLE Settings ADD COLUMN IF NOT EXISTS SFTPValidatorDownload_UseFTP TINYINT(1) NOT NULL DEFAULT 0;
+ALTER TABLE Settings ADD COLUMN IF NOT EXISTS FTPValidatorURL_Upload VARCHAR(250) NULL;
+ALTER TABLE Settings ADD COLUMN IF NOT EXISTS FTPValidatorURL_Download VARCHAR(250) NULL;
+ALTER TABLE Settings ADD COLUMN IF NOT EXISTS FTPUser_Prevalidator VARCHAR(50) NULL;
+ALTER TABLE Settings ADD COLUMN IF NOT EXISTS FTPPassword_Prevalidator VARCHAR(100) NULL;
+ALTER TABLE Settings ADD COLUMN IF NOT EXISTS FolderPaymentFile VARCHAR(100) NULL;
+CREATE TABLE IF NOT EXISTS GT_ValidatorErrorCatalog (
+  IdValidatorErrorCatalog INT AUTO_INCREMENT PRIMARY KEY,
+  RegisterNumber VARCHAR(3) NOT NULL,
+  RegisterField VARCHAR(2) NOT NULL,
+  ErrorType INT NOT NULL,
+  ErrorCode VARCHAR(2) NOT NULL,
+  ErrorDescription VARCHAR(300) NOT NULL
+);
+
+-- Module 04: the DODA's columns that Pag_SearchDODA and Pag_DODA search and show
+ALTER TABLE ST_DODA ADD COLUMN IF NOT EXISTS IdOriginalDODA INT NULL;
+ALTER TABLE ST_DODA ADD COLUMN IF NOT EXISTS ManualTransactionNumber TINYINT(1) NOT NULL DEFAULT 0;
+ALTER TABLE ST_DODA ADD COLUMN IF NOT EXISTS IdRFCFirma INT NULL;
+ALTER TABLE ST_DODA ADD COLUMN IF NOT EXISTS TransporteID VARCHAR(30) NULL;
+ALTER TABLE ST_DODA ADD COLUMN IF NOT EXISTS CAAT VARCHAR(20) NULL;
+ALTER TABLE ST_DODA ADD COLUMN IF NOT EXISTS FastID VARCHAR(30) NULL;
+ALTER TABLE ST_DODA ADD COLUMN IF NOT EXISTS DespachoAduanero VARCHAR(50) NULL;
+ALTER TABLE ST_DODA ADD COLUMN IF NOT EXISTS NumeroGafeteUnico VARCHAR(30) NULL;
+ALTER TABLE ST_DODA ADD COLUMN IF NOT EXISTS IsDODA TINYINT(1) NOT NULL DEFAULT 1;
+ALTER TABLE ST_DODA ADD COLUMN IF NOT EXISTS Sent TINYINT(1) NOT NULL DEFAULT 0;
+ALTER TABLE ST_DODA ADD COLUMN IF NOT EXISTS Modified TINYINT(1) NOT NULL DEFAULT 0;
+ALTER TABLE ST_DODA ADD COLUMN IF NOT EXISTS IdStatusSAT INT NULL;
+ALTER TABLE ST_DODA ADD COLUMN IF NOT EXISTS IdPatent INT NULL;
+ALTER TABLE ST_DODA ADD COLUMN IF NOT EXISTS IdCustoms INT NULL;
+ALTER TABLE ST_DODA ADD COLUMN IF NOT EXISTS IdSection INT NULL;
+ALTER TABLE ST_DODA ADD COLUMN IF NOT EXISTS IdCarrier INT NULL;
+ALTER TABLE ST_DODA ADD COLUMN IF NOT EXISTS IdTransportType INT NULL;
+ALTER TABLE ST_DODA ADD COLUMN IF NOT EXISTS FechaEmision DATETIME NULL;
+ALTER TABLE ST_DODA ADD COLUMN IF NOT EXISTS ModifiedDateML DATETIME NULL;
