@@ -108,6 +108,17 @@ namespace Obout.Grid
     {
         public GridDataControlFieldCell(Column column) { Column = column; }
         public Column Column { get; private set; }
+
+        /// <summary>A template cell finds the controls of its template (RowDataBound: e.Row.Cells[i].FindControl("x")).</summary>
+        protected override Control FindControl(string id, int pathOffset)
+        {
+            foreach (Control child in Controls)
+            {
+                Control found = child is TemplateContainer ? child.FindControl(id.Substring(pathOffset)) : null;
+                if (found != null) return found;
+            }
+            return base.FindControl(id, pathOffset);
+        }
     }
 
     public class GridRow : TableRow

@@ -1,8 +1,7 @@
 <%@ Page Language="C#" AutoEventWireup="true" MasterPageFile="~/Masters/MasterDefault.master" Inherits="SupplyTrack.WEB.Forms.Pag_UnblockOperation" %>
 <%-- Pag_UnblockOperation: pick a document type; its locked operation data show in the grid; untick a row's box (or tick
-     it) and apply. hdnSelected carries "IdOperationData,Blocked|" of each changed row, as the boxes' script writes it.
-     grdOperationData_DataBound (it ticks the boxes of the locked rows) is not wired: it finds the box with
-     Cells[10].FindControl, which the Obout stand-in's template container (a naming container) hides from the row. --%>
+     it) and apply. hdnSelected carries "IdOperationData,Blocked|" of each changed row, as the boxes' script writes it;
+     grdOperationData_DataBound ticks the boxes of the locked rows. --%>
 <asp:Content ID="Content1" ContentPlaceHolderID="ContentPlaceHolder1" runat="server">
     <asp:ScriptManager ID="scriptManager" runat="server" />
     <asp:Label ID="lblTitle" runat="server" />
@@ -10,7 +9,7 @@
     <asp:DropDownList ID="cbmDocumentType" runat="server" AutoPostBack="true" OnSelectedIndexChanged="changed_DropDown" />
     <asp:UpdatePanel ID="udpData" runat="server"><ContentTemplate>
     <asp:Label ID="lblTitleGrid" runat="server" />
-    <ogrid:Grid ID="grdOperation" runat="server" AutoGenerateColumns="false">
+    <ogrid:Grid ID="grdOperation" runat="server" AutoGenerateColumns="false" OnRowDataBound="grdOperationData_DataBound">
         <Columns>
             <ogrid:Column DataField="IdOperationData" Visible="false" />
             <ogrid:Column DataField="StatusOperationData" />
