@@ -12,9 +12,12 @@ namespace Dundas.Charting.WebControl
     public enum ChartColorPalette { None, Pastel }
     public enum LabelOutsidePlotAreaStyle { No, Yes }
 
+    /// <summary>A chart's series, areas, legends or titles. Those the code names or indexes are made when first asked
+    /// for, as the chart's markup declares them in the real control (the stand-in's markup declares none).</summary>
     public class NamedList<T> : List<T> where T : NamedElement, new()
     {
-        public T this[string name] => Find(e => e.Name == name);
+        public T this[string name] => Find(e => e.Name == name) ?? Add(name);
+        public new T this[int index] { get { while (Count <= index) Add(Count == 0 ? "Default" : "Default" + Count); return base[index]; } }
         public T Add(string name) { var e = new T { Name = name }; Add(e); return e; }
     }
 

@@ -8,6 +8,7 @@ namespace DrameTec.Editor
     /// <summary>
     /// An HTML editor: the Content shows in an editable area; what is written there posts back, URI-encoded
     /// (so that the request validation lets the markup through), in a hidden field under the control's name.
+    /// With a ClickSubmit handler the editor shows its submit button, which posts back and raises ClickSubmit.
     /// </summary>
     public class Editor : WebControl, IPostBackDataHandler
     {
@@ -20,15 +21,21 @@ namespace DrameTec.Editor
             set { ViewState["Content"] = value; }
         }
 
+        /// <summary>Raised when the editor's submit button posts the page back.</summary>
+        public event EventHandler ClickSubmit;
+
         bool IPostBackDataHandler.LoadPostData(string postDataKey, NameValueCollection postCollection)
         {
             string posted = postCollection[postDataKey];
             if (posted == null) return false;
             Content = Uri.UnescapeDataString(posted);
-            return false;
+            return postCollection[postDataKey + "$submit"] != null;
         }
 
-        void IPostBackDataHandler.RaisePostDataChangedEvent() { }
+        void IPostBackDataHandler.RaisePostDataChangedEvent()
+        {
+            if (ClickSubmit != null) ClickSubmit(this, EventArgs.Empty);
+        }
 
         protected override void AddAttributesToRender(HtmlTextWriter writer)
         {
@@ -52,6 +59,8 @@ namespace DrameTec.Editor
         {
             base.RenderEndTag(writer);
             writer.Write("<input type=\"hidden\" name=\"{0}\" id=\"{1}\" value=\"{2}\" />", UniqueID, ClientID + "_value", Uri.EscapeDataString(Content));
+            if (ClickSubmit != null && IsEnabled)
+                writer.Write("<input type=\"submit\" name=\"{0}$submit\" value=\"Submit\" />", UniqueID);
         }
     }
 }
