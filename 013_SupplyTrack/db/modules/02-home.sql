@@ -54,3 +54,87 @@ INSERT IGNORE INTO UserManualEntries (IdUserManualEntry, IdUserManualEntryP, IdO
 INSERT INTO AppSettings ([Key], Value, Description, Type, Category, Active) VALUES
   ('WSUrlManualsModule', 'http://127.0.0.1:8080/WEB/Public/Manual/Manual.asmx', 'Manual web service (user manuals and help videos)', 'string', 'WebService', 1)
 ON DUPLICATE KEY UPDATE Active = 1;
+
+-- The types of load (CatTypeOfLoadDAL.SelectTypeOfLoad): the operation types of the transport dashboards.
+CREATE TABLE IF NOT EXISTS CatTypeOfLoad (
+  IdCatalog INT NOT NULL,
+  Culture VARCHAR(10) NOT NULL,
+  Name VARCHAR(100) NOT NULL,
+  Description VARCHAR(200) NULL,
+  TypeOfLoadShort VARCHAR(20) NOT NULL,
+  Active TINYINT(1) NOT NULL DEFAULT 1,
+  PRIMARY KEY (IdCatalog, Culture)
+);
+INSERT IGNORE INTO CatTypeOfLoad (IdCatalog, Culture, Name, Description, TypeOfLoadShort) VALUES
+  (1, 'es-MX', 'Carga completa', 'Caja seca de 53 pies', 'FTL'),
+  (2, 'es-MX', 'Carga consolidada', 'Carga parcial consolidada', 'LTL'),
+  (3, 'es-MX', 'Carga expeditada', 'Servicio urgente', 'EXP'),
+  (1, 'en-US', 'Full truckload', '53 ft dry van', 'FTL'),
+  (2, 'en-US', 'Less than truckload', 'Consolidated partial load', 'LTL'),
+  (3, 'en-US', 'Expedited', 'Urgent service', 'EXP');
+
+-- The freight operations the transport dashboards add up (TransportAccumulated, table ST_TransportAccumulated): one row
+-- an operation of a carrier (an entity of type T) at a location of the company, for a purchase (P, inbound) or a sale
+-- (S, outbound), on a route with an equipment and a type of load; EstimatedTotal is the quoted freight, Total the billed
+-- one (Total - EstimatedTotal the overcharges); Miles, WeightKg, FuelSurcharge and Late feed the carrier's KPIs.
+CREATE TABLE IF NOT EXISTS ST_TransportAccumulated (
+  IdTransportAccumulated INT NOT NULL PRIMARY KEY,
+  IdCompany INT NOT NULL,
+  Type CHAR(1) NOT NULL,
+  IdLocation INT NOT NULL,
+  Date DATE NOT NULL,
+  IdTransportSupplier INT NOT NULL,
+  IdLogisticRoute INT NOT NULL,
+  LogisticRouteNumber VARCHAR(50) NOT NULL,
+  IdEquipment INT NOT NULL,
+  EquipmentName VARCHAR(50) NOT NULL,
+  IdOperationType INT NOT NULL,
+  EstimatedTotal DECIMAL(18,3) NOT NULL,
+  Total DECIMAL(18,3) NOT NULL,
+  Miles DECIMAL(18,3) NOT NULL DEFAULT 0,
+  WeightKg DECIMAL(18,3) NOT NULL DEFAULT 0,
+  FuelSurcharge DECIMAL(18,3) NOT NULL DEFAULT 0,
+  Late TINYINT(1) NOT NULL DEFAULT 0
+);
+-- Operations dated from the first day of the current month back (so that the dashboards' default month and year
+-- have figures): carriers 902 and 9003, locations 1 (Planta Monterrey) and 2 (Almacén Nuevo Laredo).
+INSERT IGNORE INTO ST_TransportAccumulated (IdTransportAccumulated, IdCompany, Type, IdLocation, Date, IdTransportSupplier,
+  IdLogisticRoute, LogisticRouteNumber, IdEquipment, EquipmentName, IdOperationType, EstimatedTotal, Total, Miles, WeightKg, FuelSurcharge, Late) VALUES
+  (1, 1, 'P', 1, DATE_FORMAT(CURDATE(), '%Y-%m-01') + INTERVAL 1 DAY, 902, 1, 'NLD-MTY', 1, 'Caja 53', 1, 18000, 18500, 140, 20000, 900, 0),
+  (2, 1, 'P', 1, DATE_FORMAT(CURDATE(), '%Y-%m-01') + INTERVAL 8 DAY, 902, 1, 'NLD-MTY', 2, 'Torton', 2, 9000, 9000, 140, 8000, 450, 1),
+  (3, 1, 'S', 1, DATE_FORMAT(CURDATE(), '%Y-%m-01') + INTERVAL 3 DAY, 9003, 2, 'MTY-SLP', 1, 'Caja 53', 1, 25000, 24500, 320, 22000, 1300, 0),
+  (4, 1, 'S', 2, DATE_FORMAT(CURDATE(), '%Y-%m-01') + INTERVAL 9 DAY, 9003, 3, 'NLD-LRD', 1, 'Caja 53', 3, 7000, 7600, 10, 15000, 200, 1),
+  (5, 1, 'P', 2, DATE_FORMAT(CURDATE(), '%Y-%m-01') + INTERVAL 2 DAY, 902, 3, 'NLD-LRD', 2, 'Torton', 2, 5000, 5200, 10, 6000, 150, 0),
+  (6, 1, 'P', 1, DATE_FORMAT(CURDATE(), '%Y-%m-01') - INTERVAL 1 MONTH + INTERVAL 4 DAY, 902, 1, 'NLD-MTY', 1, 'Caja 53', 1, 18000, 19200, 140, 21000, 900, 1),
+  (7, 1, 'S', 1, DATE_FORMAT(CURDATE(), '%Y-%m-01') - INTERVAL 1 MONTH + INTERVAL 10 DAY, 9003, 2, 'MTY-SLP', 1, 'Caja 53', 1, 25000, 25000, 320, 23000, 1300, 0),
+  (8, 1, 'P', 1, DATE_FORMAT(CURDATE(), '%Y-%m-01') - INTERVAL 2 MONTH + INTERVAL 6 DAY, 902, 1, 'NLD-MTY', 2, 'Torton', 2, 9000, 9400, 140, 7000, 450, 0);
+
+-- The stock the inventory dashboard shows (InventoryDashboardDAL): one row a quantity of a part (IdPartModel, Parte) of
+-- a supplier or customer (IdSupplierCustomer, an entity) at a location (GT_UBICACIONES) in a WMS status.
+CREATE TABLE IF NOT EXISTS ST_InventoryStatusWMS (
+  IdStatusWMS INT NOT NULL,
+  Culture VARCHAR(10) NOT NULL,
+  Name VARCHAR(100) NOT NULL,
+  PRIMARY KEY (IdStatusWMS, Culture)
+);
+INSERT IGNORE INTO ST_InventoryStatusWMS (IdStatusWMS, Culture, Name) VALUES
+  (1, 'es-MX', 'Disponible'), (2, 'es-MX', 'En inspección'), (3, 'es-MX', 'Reservado'),
+  (1, 'en-US', 'Available'), (2, 'en-US', 'In inspection'), (3, 'en-US', 'Reserved');
+CREATE TABLE IF NOT EXISTS ST_InventoryStock (
+  IdInventory INT NOT NULL PRIMARY KEY,
+  IdCompany INT NOT NULL,
+  IdLocation INT NOT NULL,
+  IdPartModel INT NOT NULL,
+  IdSupplierCustomer INT NOT NULL,
+  IdStatusWMS INT NOT NULL,
+  Stock DECIMAL(18,3) NOT NULL,
+  CUM VARCHAR(10) NOT NULL
+);
+-- Part PN-1001 (9001) of supplier PROV001 (9001) at the company's locations MTY01, NLD01 and PLANTA01
+INSERT IGNORE INTO ST_InventoryStock (IdInventory, IdCompany, IdLocation, IdPartModel, IdSupplierCustomer, IdStatusWMS, Stock, CUM) VALUES
+  (1, 1, 1, 9001, 9001, 1, 1200, 'KG'),
+  (2, 1, 1, 9001, 9001, 2, 300, 'KG'),
+  (3, 1, 2, 9001, 9001, 1, 450, 'KG'),
+  (4, 1, 2, 9001, 9001, 3, 50, 'KG'),
+  (5, 1, 9003, 9001, 9001, 1, 800, 'KG'),
+  (6, 1, 1, 9002, 9002, 1, 2000, 'PZA');

@@ -1,0 +1,54 @@
+<%@ Page Language="C#" AutoEventWireup="true" MasterPageFile="~/Masters/MasterDefault.master" Inherits="SupplyTrack.WEB.Forms.Pag_CarrierPerformanceDashboard" %>
+<%@ Register TagPrefix="dundcharwebc" Namespace="Dundas.Charting.WebControl" Assembly="Dundas.Charting" %>
+<%-- Pag_CarrierPerformanceDashboard (module 02): a carrier's KPIs by month of a year (CarrierPerformance: one row an
+     indicator, its id the grid's data key, its name in the last column), of purchases (P), sales (S) or both (X), at a
+     location (-1: all) and for a type of load (the tabs post btnChangeLoadType with "id,text"). --%>
+<asp:Content ID="Content1" ContentPlaceHolderID="ContentPlaceHolder1" runat="server">
+    <asp:ScriptManager ID="scriptManager" runat="server" />
+    <asp:UpdatePanel ID="UpdatePanel1" runat="server"><ContentTemplate>
+    <h1 id="h1Title" runat="server"></h1>
+    <input type="button" id="btnFullScreen" runat="server" onclick="location.href = location.pathname + '?fullscreen=1';" />
+    <input type="button" id="btnExitFullScreen" runat="server" onclick="location.href = location.pathname;" />
+    <asp:UpdatePanel ID="udpType" runat="server"><ContentTemplate>
+        <asp:RadioButtonList ID="rblType" runat="server" AutoPostBack="true" RepeatDirection="Horizontal" OnSelectedIndexChanged="rblType_SelectedIndexChanged">
+            <asp:ListItem Value="P">P</asp:ListItem>
+            <asp:ListItem Value="S">S</asp:ListItem>
+            <asp:ListItem Value="X">P + S</asp:ListItem>
+        </asp:RadioButtonList>
+    </ContentTemplate></asp:UpdatePanel>
+    <asp:DropDownList ID="ddlTransportSupplier" runat="server" AutoPostBack="true" DataTextField="RazonSocial" DataValueField="IdTransportSupplier" OnSelectedIndexChanged="ddlTransportSupplier_SelectedIndexChanged" />
+    <asp:DropDownList ID="ddlYear" runat="server" AutoPostBack="true" OnSelectedIndexChanged="ddlYear_SelectedIndexChanged" />
+    <asp:DropDownList ID="ddlLocation" runat="server" AutoPostBack="true" AppendDataBoundItems="true" DataTextField="UbicacionText" DataValueField="IdLocation" OnSelectedIndexChanged="ddlLocation_SelectedIndexChanged">
+        <asp:ListItem Value="-1" Text="*" />
+    </asp:DropDownList>
+    <asp:ListView ID="lvLoadTypes" runat="server">
+        <LayoutTemplate><span id="itemPlaceholder" runat="server" /></LayoutTemplate>
+        <ItemTemplate><a href="javascript:__doPostBack('<%# btnChangeLoadType.UniqueID %>', '<%# Eval("IdCatalog") %>,<%# Eval("TypeOfLoadShort") %>')"><%# Eval("TypeOfLoadShort") %></a> </ItemTemplate>
+    </asp:ListView>
+    <asp:Button ID="btnChangeLoadType" runat="server" OnClick="btnChangeLoadType_Click" style="display: none" />
+    <asp:UpdatePanel ID="udpDashboard" runat="server"><ContentTemplate>
+        <asp:HiddenField ID="hdnTypeOperation" runat="server" />
+        <asp:Label ID="lblNoRelatedData" runat="server" />
+        <table id="tblDashboardContainer" runat="server"><tr><td>
+            <dundcharwebc:Chart ID="crtCarrierPerformance" runat="server" />
+            <asp:GridView ID="grdFreightAnalysis" runat="server" AutoGenerateColumns="false" DataKeyNames="Indicator" OnRowDataBound="grdFreightAnalysis_RowDataBound">
+                <Columns>
+                    <asp:BoundField DataField="January" HeaderText="Jan" />
+                    <asp:BoundField DataField="February" HeaderText="Feb" />
+                    <asp:BoundField DataField="March" HeaderText="Mar" />
+                    <asp:BoundField DataField="April" HeaderText="Apr" />
+                    <asp:BoundField DataField="May" HeaderText="May" />
+                    <asp:BoundField DataField="June" HeaderText="Jun" />
+                    <asp:BoundField DataField="July" HeaderText="Jul" />
+                    <asp:BoundField DataField="August" HeaderText="Aug" />
+                    <asp:BoundField DataField="September" HeaderText="Sep" />
+                    <asp:BoundField DataField="October" HeaderText="Oct" />
+                    <asp:BoundField DataField="November" HeaderText="Nov" />
+                    <asp:BoundField DataField="December" HeaderText="Dec" />
+                    <asp:BoundField DataField="Indicator" />
+                </Columns>
+            </asp:GridView>
+        </td></tr></table>
+    </ContentTemplate></asp:UpdatePanel>
+    </ContentTemplate></asp:UpdatePanel>
+</asp:Content>

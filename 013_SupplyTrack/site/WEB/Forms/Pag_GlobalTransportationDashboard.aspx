@@ -1,0 +1,33 @@
+<%@ Page Language="C#" AutoEventWireup="true" MasterPageFile="~/Masters/MasterDefault.master" Inherits="SupplyTrack.WEB.Forms.Pag_GlobalTransportationDashboard" %>
+<%@ Register TagPrefix="dundcharwebc" Namespace="Dundas.Charting.WebControl" Assembly="Dundas.Charting" %>
+<%-- Pag_GlobalTransportationDashboard (module 02): the freight of a month (ST_TransportAccumulated) by location and type
+     of load, of purchases (P), sales (S) or both (T); a type's slice (btnShowDashboardType) shows its locations. --%>
+<asp:Content ID="Content1" ContentPlaceHolderID="ContentPlaceHolder1" runat="server">
+    <input type="button" id="btnFullScreen" runat="server" onclick="location.href = location.pathname + '?fullscreen=1';" />
+    <input type="button" id="btnExitFullScreen" runat="server" visible="false" onclick="location.href = location.pathname;" />
+    <asp:DropDownList ID="DropDownListMonth" runat="server" />
+    <asp:DropDownList ID="DropDownListYear" runat="server">
+        <asp:ListItem>2026</asp:ListItem>
+        <asp:ListItem>2025</asp:ListItem>
+        <asp:ListItem>2024</asp:ListItem>
+        <asp:ListItem>2027</asp:ListItem>
+    </asp:DropDownList>
+    <asp:RadioButton ID="rbTotal" runat="server" GroupName="Type" Text="T" />
+    <asp:RadioButton ID="rbPurchase" runat="server" GroupName="Type" Text="P" />
+    <asp:RadioButton ID="rbSales" runat="server" GroupName="Type" Text="S" />
+    <asp:Button ID="btnUpdate" runat="server" Text="OK" OnClick="btnUpdate_Click" />
+    <asp:Label ID="lblMessages" runat="server" />
+    <div id="DashBoard" runat="server">
+        <h2 id="LblTotalTitle" runat="server"></h2>
+        <div id="LblTotalSubtitle" runat="server"></div>
+        <div id="LblDate" runat="server"></div>
+        <dundcharwebc:Chart ID="chartGlobalTrans" runat="server" />
+        <h3 id="LblTotalLocationTitle" runat="server"></h3>
+        <dundcharwebc:Chart ID="chartGlobalTransLocations" runat="server" />
+        <dundcharwebc:Chart ID="chartGlobalTransType" runat="server" />
+        <asp:HiddenField ID="hdnPreviousExplodedIndex" runat="server" Value="-1" />
+        <asp:Button ID="btnShowDashboardType" runat="server" OnClick="btnShowDashboardType_Click" />
+        <h3 id="LblDetailTitle" runat="server"></h3>
+        <asp:Table ID="tblAnalysis" runat="server" />
+    </div>
+</asp:Content>
