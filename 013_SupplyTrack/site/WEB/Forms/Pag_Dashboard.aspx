@@ -41,7 +41,7 @@
                     <asp:Button ID="btnShowMore" runat="server" Text="+" OnClick="btnShowMore_OnClick" />
                 </div>
             </ContentTemplate></asp:UpdatePanel>
-            <asp:UpdateProgress ID="upsRepeater" runat="server" AssociatedUpdatePanelID="updRepeater" />
+            <asp:UpdateProgress ID="upsRepeater" runat="server" AssociatedUpdatePanelID="updRepeater"><ProgressTemplate>...</ProgressTemplate></asp:UpdateProgress>
         </td>
         <td id="tdchat" runat="server"><uc:DashboardMessagesControl ID="Chat" runat="server" /></td>
         <td id="tddashboard" runat="server"><uc:DashboardMap ID="DashboardMap" runat="server" /></td>

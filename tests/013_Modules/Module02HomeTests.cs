@@ -1,0 +1,85 @@
+// Module 02 (home, dashboards, content and help) through the running site: a content typed into Pag_EditContent's
+// editor is stored and shows on the welcome page; searching a content that does not exist gives the page's own
+// message; the transport location dashboard adds up the seeded operations of the current month.
+using System;
+using System.Collections.Generic;
+using MySqlConnector;
+using SupplyTrack.Tests.Start;
+using Xunit;
+
+namespace SupplyTrack.Tests.Modules
+{
+    [Collection("Site")]
+    public class Module02HomeTests
+    {
+        readonly SiteFixture site;
+
+        public Module02HomeTests(SiteFixture site)
+        {
+            this.site = site;
+        }
+
+        static object Scalar(string sql)
+        {
+            using (var cn = new MySqlConnection(SiteFixture.Db))
+            {
+                cn.Open();
+                using (var cmd = new MySqlCommand(sql, cn)) return cmd.ExecuteScalar();
+            }
+        }
+
+        [Fact]
+        public void ContentTypedInTheEditorShowsOnTheWelcomePage()
+        {
+            object before = Scalar("SELECT Content FROM GeneralContent WHERE IdContent = 1 AND Culture = 'en-US'");
+            try
+            {
+                var c = new SiteClient(site);
+                c.Get("/WEB/Forms/Pag_EditContent.aspx");
+                c.Post(new Dictionary<string, string> { { "txtContentId", "1" }, { "ddlCulture", "en-US" }, { "btnSearchContent", "?" } });
+                Assert.Contains("Welcome to SupplyTrack", c.Html);
+
+                const string typed = "<h2>Welcome to SupplyTrack</h2><p>Notice: the inventory closes on Friday.</p>";
+                string editor = c.FullName("editor");
+                c.Post(new Dictionary<string, string> { { editor, Uri.EscapeDataString(typed) }, { editor + "$submit", "Submit" } });
+                Assert.Equal(typed, Scalar("SELECT Content FROM GeneralContent WHERE IdContent = 1 AND Culture = 'en-US'"));
+
+                c.Get("/Formas/Bienvenida.aspx");
+                Assert.Contains("Notice: the inventory closes on Friday.", c.Html);
+            }
+            finally
+            {
+                using (var cn = new MySqlConnection(SiteFixture.Db))
+                {
+                    cn.Open();
+                    using (var cmd = new MySqlCommand("UPDATE GeneralContent SET Content = @c WHERE IdContent = 1 AND Culture = 'en-US'", cn))
+                    {
+                        cmd.Parameters.AddWithValue("@c", before);
+                        cmd.ExecuteNonQuery();
+                    }
+                }
+            }
+        }
+
+        [Fact]
+        public void AContentThatDoesNotExistGivesThePageMessage()
+        {
+            var c = new SiteClient(site);
+            c.Get("/WEB/Forms/Pag_EditContent.aspx");
+            c.Post(new Dictionary<string, string> { { "txtContentId", "77" }, { "ddlCulture", "en-US" }, { "btnSearchContent", "?" } });
+            Assert.Contains("There is no data", c.Html);
+        }
+
+        [Fact]
+        public void TheLocationDashboardAddsUpTheMonthsOperations()
+        {
+            // location 1's operations of the current month (02-home.sql): 18,500 + 9,000 + 24,500 billed on 18,000 +
+            // 9,000 + 25,000 quoted
+            var c = new SiteClient(site);
+            c.Get("/WEB/Forms/Pag_TransportLocationAnalysisDashboard.aspx");
+            Assert.Matches("lblTotal\"[^>]*>52,000.000<", c.Html);
+            Assert.Matches("lblEstimatedTotal\"[^>]*>52,000.000<", c.Html);
+            Assert.Contains("Transportes R", c.Html);
+        }
+    }
+}
