@@ -41,7 +41,7 @@ namespace SupplyTrack.Tests.Modules
 
                 const string typed = "<h2>Welcome to SupplyTrack</h2><p>Notice: the inventory closes on Friday.</p>";
                 string editor = c.FullName("editor");
-                c.Post(new Dictionary<string, string> { { editor, Uri.EscapeDataString(typed) }, { editor + "$submit", "Submit" } });
+                c.Post(new Dictionary<string, string> { { "ddlCulture", "en-US" }, { editor, Uri.EscapeDataString(typed) }, { editor + "$submit", "Submit" } });
                 Assert.Equal(typed, Scalar("SELECT Content FROM GeneralContent WHERE IdContent = 1 AND Culture = 'en-US'"));
 
                 c.Get("/Formas/Bienvenida.aspx");

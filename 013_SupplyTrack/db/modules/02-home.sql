@@ -97,8 +97,8 @@ CREATE TABLE IF NOT EXISTS ST_TransportAccumulated (
   Late TINYINT(1) NOT NULL DEFAULT 0
 );
 -- Operations dated from the first day of the current month back (so that the dashboards' default month and year
--- have figures): carriers 902 and 9003, locations 1 (Planta Monterrey) and 2 (Almacén Nuevo Laredo).
-INSERT IGNORE INTO ST_TransportAccumulated (IdTransportAccumulated, IdCompany, Type, IdLocation, Date, IdTransportSupplier,
+-- have figures; a reload dates them again): carriers 902 and 9003, locations 1 (Planta Monterrey) and 2 (Almacén Nuevo Laredo).
+INSERT INTO ST_TransportAccumulated (IdTransportAccumulated, IdCompany, Type, IdLocation, Date, IdTransportSupplier,
   IdLogisticRoute, LogisticRouteNumber, IdEquipment, EquipmentName, IdOperationType, EstimatedTotal, Total, Miles, WeightKg, FuelSurcharge, Late) VALUES
   (1, 1, 'P', 1, DATE_FORMAT(CURDATE(), '%Y-%m-01') + INTERVAL 1 DAY, 902, 1, 'NLD-MTY', 1, 'Caja 53', 1, 18000, 18500, 140, 20000, 900, 0),
   (2, 1, 'P', 1, DATE_FORMAT(CURDATE(), '%Y-%m-01') + INTERVAL 8 DAY, 902, 1, 'NLD-MTY', 2, 'Torton', 2, 9000, 9000, 140, 8000, 450, 1),
@@ -107,7 +107,8 @@ INSERT IGNORE INTO ST_TransportAccumulated (IdTransportAccumulated, IdCompany, T
   (5, 1, 'P', 2, DATE_FORMAT(CURDATE(), '%Y-%m-01') + INTERVAL 2 DAY, 902, 3, 'NLD-LRD', 2, 'Torton', 2, 5000, 5200, 10, 6000, 150, 0),
   (6, 1, 'P', 1, DATE_FORMAT(CURDATE(), '%Y-%m-01') - INTERVAL 1 MONTH + INTERVAL 4 DAY, 902, 1, 'NLD-MTY', 1, 'Caja 53', 1, 18000, 19200, 140, 21000, 900, 1),
   (7, 1, 'S', 1, DATE_FORMAT(CURDATE(), '%Y-%m-01') - INTERVAL 1 MONTH + INTERVAL 10 DAY, 9003, 2, 'MTY-SLP', 1, 'Caja 53', 1, 25000, 25000, 320, 23000, 1300, 0),
-  (8, 1, 'P', 1, DATE_FORMAT(CURDATE(), '%Y-%m-01') - INTERVAL 2 MONTH + INTERVAL 6 DAY, 902, 1, 'NLD-MTY', 2, 'Torton', 2, 9000, 9400, 140, 7000, 450, 0);
+  (8, 1, 'P', 1, DATE_FORMAT(CURDATE(), '%Y-%m-01') - INTERVAL 2 MONTH + INTERVAL 6 DAY, 902, 1, 'NLD-MTY', 2, 'Torton', 2, 9000, 9400, 140, 7000, 450, 0)
+ON DUPLICATE KEY UPDATE Date = VALUES(Date), EstimatedTotal = VALUES(EstimatedTotal), Total = VALUES(Total);
 
 -- The stock the inventory dashboard shows (InventoryDashboardDAL): one row a quantity of a part (IdPartModel, Parte) of
 -- a supplier or customer (IdSupplierCustomer, an entity) at a location (GT_UBICACIONES) in a WMS status.
