@@ -69,3 +69,9 @@ INSERT INTO WebServiceExternal (Name, URL) VALUES
   ('WSSTATUSMV', 'http://127.0.0.1:__VUCEM_PORT__/VUCEM/ConsultaManifestacionService'),
   ('WSACUSEMV', 'http://127.0.0.1:__VUCEM_PORT__/VUCEM/ConsultaManifestacionService')
 ON DUPLICATE KEY UPDATE URL = VALUES(URL);
+
+-- The e-learning Manual service (ApplicationSettings.WSUrlManualsModule): its stand-in in this site
+-- (stubs/ManualService, open to the server's own call under WEB/Public); __SITE_PORT__ is the site's port.
+INSERT INTO AppSettings ([Key], Value, Description, Type, Category, Active) VALUES
+  ('WSUrlManualsModule', 'http://127.0.0.1:__SITE_PORT__/WEB/Public/Manual/Manual.asmx', 'Manual web service (user manuals and help videos)', 'string', 'WebService', 1)
+ON DUPLICATE KEY UPDATE Value = VALUES(Value), Active = 1;

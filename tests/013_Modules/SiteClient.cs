@@ -47,7 +47,7 @@ namespace SupplyTrack.Tests.Modules
                 if (name == null || type == "submit" || type == "button" || type == "image"
                     || ((type == "checkbox" || type == "radio") && !m.Groups[1].Value.Contains("checked")))
                     continue;
-                fields[name] = WebUtility.HtmlDecode(Attr(m.Groups[1].Value, "value") ?? "");
+                fields[name] = WebUtility.HtmlDecode(Attr(m.Groups[1].Value, "value") ?? (type == "checkbox" || type == "radio" ? "on" : ""));
             }
             foreach (Match m in Regex.Matches(Html, "<select([^>]*)>(.*?)</select>", RegexOptions.IgnoreCase | RegexOptions.Singleline))
             {

@@ -49,11 +49,6 @@ INSERT IGNORE INTO UserManualEntries (IdUserManualEntry, IdUserManualEntryP, IdO
   (15, 11, 1, 'en-US', NULL, 'Video: the welcome page', NULL, '/Formas/Bienvenida.aspx', '/Docs/Videos/Bienvenida.mp4'),
   (16, 12, 10204, 'en-US', NULL, 'Video: edit a content', NULL, '/WEB/Forms/Pag_EditContent.aspx', '/Docs/Videos/EditContent.mp4');
 
--- The address of the Manual service (ApplicationSettings.WSUrlManualsModule): its stand-in in this site, open to the
--- server's own call (WEB/Public). 8080 is scripts/start.sh's default port; another port needs this row set to it.
-INSERT INTO AppSettings ([Key], Value, Description, Type, Category, Active) VALUES
-  ('WSUrlManualsModule', 'http://127.0.0.1:8080/WEB/Public/Manual/Manual.asmx', 'Manual web service (user manuals and help videos)', 'string', 'WebService', 1)
-ON DUPLICATE KEY UPDATE Active = 1;
 
 -- The types of load (CatTypeOfLoadDAL.SelectTypeOfLoad): the operation types of the transport dashboards.
 CREATE TABLE IF NOT EXISTS CatTypeOfLoad (

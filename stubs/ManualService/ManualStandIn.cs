@@ -1,4 +1,4 @@
-// Written for the build: the stand-in on 127.0.0.1 of the e-learning "Manual" web service that UserManualEntryBLL calls
+// Plain stand-in (stubs/ManualService, compiled into the site, which serves it): the stand-in on 127.0.0.1 of the e-learning "Manual" web service that UserManualEntryBLL calls
 // (ApplicationSettings.WSUrlManualsModule; the ManualService web reference: SOAP, http://tempuri.org/). It answers
 // from the table UserManualEntries (db/modules/02-home.sql) through the map statements of Maps/UserManual.xml.
 using System.Collections;
