@@ -513,3 +513,28 @@ BEGIN
 END //
 
 DELIMITER ;
+
+-- module 03 --
+DELIMITER //
+-- clsEntidad.Consultar (every overload): the entities by id, number, corporate number, name, short name, RFC, type
+-- and company (the company itself, or its children when IdCompania is given), active or not
+CREATE OR REPLACE PROCEDURE GT_ConsultarEntidad(IN idEntidad INT, IN numeroEntidad VARCHAR(50), IN numeroCorporativo VARCHAR(50),
+  IN razonSocial VARCHAR(200), IN tipo CHAR(1), IN idCompania INT, IN activo TINYINT, IN NombreCorto VARCHAR(50),
+  IN culture VARCHAR(10), IN ConsultarDeEntidadPadre TINYINT, IN IdEntidadUsuario INT, IN mostrarCompania TINYINT,
+  IN Compania INT, IN RFC VARCHAR(20), IN idPais INT, IN isDummy TINYINT)
+BEGIN
+  SELECT e.IdEntidad AS IDENTIDAD, e.IdEntidadP, e.NumeroEntidad, e.Tipo, e.RazonSocial, e.NombreCorto, e.RFC,
+         e.Dir1, e.Dir2, e.Telefono1, e.Contacto, e.Activo, e.Ciudad, e.Estado, e.Pais, e.CP
+  FROM GT_ENTIDADES e
+  WHERE (idEntidad IS NULL OR e.IdEntidad = idEntidad)
+    AND (numeroEntidad IS NULL OR numeroEntidad IN ('', '%') OR e.NumeroEntidad LIKE numeroEntidad)
+    AND (numeroCorporativo IS NULL OR numeroCorporativo IN ('', '%') OR e.NumeroEntidad LIKE numeroCorporativo)
+    AND (razonSocial IS NULL OR razonSocial IN ('', '%', '%%') OR e.RazonSocial LIKE razonSocial)
+    AND (NombreCorto IS NULL OR NombreCorto IN ('', '%', '%%') OR e.NombreCorto LIKE NombreCorto)
+    AND (RFC IS NULL OR RFC = '' OR e.RFC = RFC)
+    AND (tipo IS NULL OR tipo = '' OR e.Tipo = tipo)
+    AND (activo IS NULL OR e.Activo = activo)
+    AND (idCompania IS NULL OR e.IdEntidad = idCompania OR e.IdEntidadP = idCompania OR e.Tipo <> 'C')
+  ORDER BY e.RazonSocial;
+END //
+DELIMITER ;

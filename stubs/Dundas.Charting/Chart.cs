@@ -81,6 +81,8 @@ namespace Dundas.Charting.WebControl
             {
                 var table = new System.Data.DataTable(); table.Load(reader); source = table.DefaultView;
             }
+            if (source is System.Data.DataRowCollection rows) // a table's rows, read by column as Dundas reads them
+                source = rows.Count > 0 ? rows[0].Table.DefaultView : (System.Collections.IEnumerable)new object[0];
             foreach (object item in source)
             {
                 object x = System.Web.UI.DataBinder.Eval(item, xField);
@@ -198,9 +200,12 @@ namespace Dundas.Charting.WebControl
     }
     public class ChartPaintEventArgs : EventArgs { }
 
+    [System.Web.UI.ParseChildren(true)] // the markup's <Series>, <ChartAreas>, ... fill the collections, as Dundas reads them
     public class Chart : System.Web.UI.WebControls.WebControl
     {
+        [System.Web.UI.PersistenceMode(System.Web.UI.PersistenceMode.InnerProperty)]
         public NamedList<Series> Series { get; } = new NamedList<Series>();
+        [System.Web.UI.PersistenceMode(System.Web.UI.PersistenceMode.InnerProperty)]
         public NamedList<ChartArea> ChartAreas { get; } = new NamedList<ChartArea>();
         public NamedList<Legend> Legends { get; } = new NamedList<Legend>();
         public NamedList<Title> Titles { get; } = new NamedList<Title>();

@@ -194,7 +194,7 @@ namespace SupplyTrack.WEB.Reports
             param[11] = new SqlParameter("@AperturafechaEliminado", SqlDbType.VarChar);
             param[12] = new SqlParameter("@FinalfechaEliminado",    SqlDbType.VarChar);
             param[13] = new SqlParameter("@AperturafechaApertura",  SqlDbType.VarChar);
-            param[14] = new SqlParameter("@FinalfechaApertura ",    SqlDbType.VarChar);
+            param[14] = new SqlParameter("@FinalfechaApertura",    SqlDbType.VarChar);
 
             param[0].Value = dic["IdCompany"];
             param[1].Value = dic["Tipo"];

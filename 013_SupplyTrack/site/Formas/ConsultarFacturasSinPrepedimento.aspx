@@ -1,0 +1,35 @@
+<%@ Page Language="C#" AutoEventWireup="true" Inherits="SupplyTrack.Formas.ConsultarFacturasSinPrepedimento" %>
+<%-- ConsultarFacturasSinPrepedimento (module 03). --%>
+<!DOCTYPE html>
+<html>
+<head runat="server"><title>SupplyTrack</title></head>
+<body>
+<form id="Form1" runat="server">
+    <asp:ScriptManager ID="ScriptManager1" runat="server" />
+    <asp:UpdatePanel ID="UpdatePanel1" runat="server"><ContentTemplate></ContentTemplate></asp:UpdatePanel>
+    <table id="Table1" runat="server"><tr><td></td></tr></table>
+    <input type="button" id="btnClose" runat="server" />
+    <table id="tblGrid" runat="server"><tr><td></td></tr></table>
+    <asp:DataGrid ID="grdFacturas" runat="server" AutoGenerateColumns="false" DataKeyField="IdFactura" OnItemDataBound="grdFacturas_ItemDataBound" OnSelectedIndexChanged="grdFacturas_SelectedIndexChanged">
+        <Columns>
+            <asp:BoundColumn DataField="NumeroFactura" />
+            <asp:BoundColumn DataField="FechaFactura" DataFormatString="{0:dd/MM/yyyy}" />
+            <asp:BoundColumn DataField="Entidad" />
+            <asp:BoundColumn DataField="Trafico" />
+            <asp:TemplateColumn><ItemTemplate>
+                <asp:Label ID="lblStatusCOVE" runat="server" Visible="false" Text='<%# Eval("StatusCOVE") %>' />
+                <asp:Label ID="lblRequestCOVE" runat="server" Visible="false" Text='<%# Eval("RequestCOVE") %>' />
+                <asp:Label ID="lbleDocument" runat="server" Visible="false" Text='<%# Eval("eDocument") %>' />
+                <asp:Label ID="lblIdFactura" runat="server" Visible="false" Text='<%# Eval("IdFactura") %>' />
+                <asp:Label ID="lblForShow" runat="server" />
+                <asp:Button ID="btnRequestCove" runat="server" Text="COVE" />
+            </ItemTemplate></asp:TemplateColumn>
+            <asp:ButtonColumn CommandName="Select" Text="&gt;" />
+        </Columns>
+    </asp:DataGrid>
+    <table id="Table3" runat="server"><tr><td></td></tr></table>
+    <asp:CustomValidator ID="custError" runat="server" />
+    <asp:Label ID="lblMensajes" runat="server" />
+</form>
+</body>
+</html>

@@ -1,0 +1,696 @@
+<%@ Page Language="C#" AutoEventWireup="true" MasterPageFile="~/Masters/MasterDefault.master" Inherits="SupplyTrack.Formas.Prepedimento" %>
+<%@ Register TagPrefix="uc" TagName="PageLayout" Src="~/WEB/Sections/PageLayout.ascx" %>
+<%@ Register TagPrefix="ajax" Namespace="AjaxControlToolkit" Assembly="AjaxControlToolkit" %>
+<%@ Register TagPrefix="uc" TagName="ManualException" Src="~/WEB/UserControls/ManualException.ascx" %>
+<%@ Register TagPrefix="dramcale" Namespace="DrameTec.Calendar2" Assembly="DrameTec" %>
+<%@ Register TagPrefix="dramwind" Namespace="DrameTec.Window" Assembly="DrameTec" %>
+<%@ Register TagPrefix="uc" TagName="SupplyTrackAutocompleteAdd" Src="~/WEB/UserControls/SupplyTrackAutocompleteAdd.ascx" %>
+<%@ Register TagPrefix="uc" TagName="SupplyTrackURLDocument" Src="~/WEB/UserControls/SupplyTrackURLDocument.ascx" %>
+<%@ Register TagPrefix="dramflyo" Namespace="DrameTec.Flyout2" Assembly="DrameTec" %>
+<%@ Register TagPrefix="suppbll" Namespace="SupplyTrack.BLL" Assembly="SupplyTrack" %>
+<%-- Prepedimento (module 03). --%>
+<asp:Content ID="Content1" ContentPlaceHolderID="ContentPlaceHolder1" runat="server">
+    <asp:ScriptManager ID="ScriptManager1" runat="server" />
+    <uc:PageLayout ID="pageContent" runat="server" />
+    <table><tr><td id="tdCeldaIzq" runat="server"></td></tr></table>
+    <asp:Label ID="lblTitulo" runat="server" />
+    <asp:Button ID="lnkNuevo" runat="server" OnClick="lnkNuevo_Click" />
+    <asp:Button ID="lnkConsultar" runat="server" OnClick="lnkConsultar_Click" />
+    <asp:Button ID="btnSendNotification" runat="server" OnClick="btnSendNotification_Click" />
+    <asp:Button ID="btnCreateSCM" runat="server" OnClick="btnCreateSCM_Click" />
+    <asp:Button ID="btnEventManagement" runat="server" />
+    <asp:Button ID="btnSCMInvoice" runat="server" />
+    <ajax:HoverMenuExtender ID="hmeSCMInvoice" runat="server" />
+    <asp:Panel ID="pnlSCMInvoice" runat="server" />
+    <asp:GridView ID="grdSCMInvoice" runat="server" AutoGenerateColumns="true" OnRowDataBound="grdSCMInvoice_RowDataBound" />
+    <input type="button" id="btnClose" runat="server" />
+    <uc:ManualException ID="exception" runat="server" />
+    <table><tr id="trMsgeErrorGLOSA" runat="server"><td></td></tr></table>
+    <asp:Label ID="lblMsgErrorFromGLOSA" runat="server" />
+    <asp:ValidationSummary ID="valError" runat="server" />
+    <asp:UpdatePanel ID="UdpCustError" runat="server"><ContentTemplate></ContentTemplate></asp:UpdatePanel>
+    <asp:CustomValidator ID="custError" runat="server" />
+    <asp:PlaceHolder ID="placeError" runat="server" />
+    <asp:Label ID="LabelMessage" runat="server" />
+    <asp:Repeater ID="errorMessages" runat="server" />
+    <asp:UpdatePanel ID="UpdatetxtReferencia" runat="server"><ContentTemplate></ContentTemplate></asp:UpdatePanel>
+    <asp:TextBox ID="txtReferencia" runat="server" />
+    <asp:RegularExpressionValidator ID="revReferencia" runat="server" ControlToValidate="txtReferencia" ValidationExpression=".*" />
+    <table id="tblDatosAutorizacion" runat="server"><tr><td></td></tr></table>
+    <asp:Label ID="lblEstatus" runat="server" />
+    <asp:UpdatePanel ID="UpdatePaneLink" runat="server"><ContentTemplate></ContentTemplate></asp:UpdatePanel>
+    <input type="button" id="lnkAutorizadoONo" runat="server" />
+    <input type="button" id="btnImagen" runat="server" />
+    <asp:Label ID="lblDatosAutorizacion" runat="server" />
+    <table id="tblDatosRectificacion" runat="server"><tr><td></td></tr></table>
+    <asp:HyperLink ID="lnkRectificadoPor" runat="server" />
+    <asp:HyperLink ID="lnkPedimentoActual" runat="server" />
+    <asp:CheckBox ID="chkMultiLocation" runat="server" />
+    <input type="button" id="btnViewAttachedDocs" runat="server" />
+    <asp:Label ID="lblConsolidado" runat="server" />
+    <input type="button" id="btnViewViewDocumentaryAuditReport" runat="server" />
+    <input type="button" id="btnOpenViewResponseValidator" runat="server" />
+    <asp:UpdatePanel ID="updImportadorExportador" runat="server"><ContentTemplate></ContentTemplate></asp:UpdatePanel>
+    <table id="Table1" runat="server"><tr><td></td></tr></table>
+    <div id="lblImportadorExportador" runat="server"></div>
+    <input type="hidden" id="txtDesplegarDatosImportadorExportador" runat="server" />
+    <asp:Label ID="lblEntidadOperacion" runat="server" />
+    <input type="text" id="txtNumImpoExpo" runat="server" />
+    <asp:Button ID="btnValImpoExpo" runat="server" OnClick="btnValImpoExpo_Click" />
+    <input type="button" id="btnImporExpor" runat="server" />
+    <input type="hidden" id="txtIdImpoExpo" runat="server" />
+    <asp:Button ID="btnEditarEntidadOperacion" runat="server" />
+    <asp:HiddenField ID="hdfTipo" runat="server" />
+    <asp:HiddenField ID="hdfEntidadOperacionRazonSocial" runat="server" />
+    <asp:HiddenField ID="hdfEntidadOperacionNumeroEntidad" runat="server" />
+    <asp:HiddenField ID="hdfEntidadOperacionRFC" runat="server" />
+    <asp:HiddenField ID="hdfEntidadOperacionStreet" runat="server" />
+    <asp:HiddenField ID="hdfEntidadOperacionExtNumber" runat="server" />
+    <asp:HiddenField ID="hdfEntidadOperacionIntNumber" runat="server" />
+    <asp:HiddenField ID="hdfEntidadOperacionNeighborhood" runat="server" />
+    <asp:HiddenField ID="hdfEntidadOperacionTelefono" runat="server" />
+    <asp:HiddenField ID="hdfEntidadOperacionContacto" runat="server" />
+    <asp:HiddenField ID="hdfEntidadOperacionEmail" runat="server" />
+    <asp:HiddenField ID="hdfEntidadOperacionIdPais" runat="server" />
+    <asp:HiddenField ID="hdfEntidadOperacionIdEstado" runat="server" />
+    <asp:HiddenField ID="hdfEntidadOperacionEstado" runat="server" />
+    <asp:HiddenField ID="hdfEntidadOperacionIdCiudad" runat="server" />
+    <asp:HiddenField ID="hdfEntidadOperacionCiudad" runat="server" />
+    <asp:HiddenField ID="hdfEntidadOperacionCurp" runat="server" />
+    <asp:HiddenField ID="hdfEntidadOperacionCodigoPostal" runat="server" />
+    <asp:Label ID="lblUbicacionPedimento" runat="server" />
+    <asp:DropDownList ID="cmbUbicacionPedimento" runat="server" OnSelectedIndexChanged="cmbUbicacionPedimento_SelectedIndexChanged" />
+    <asp:Button ID="btnEditarUbicacionPedimento" runat="server" />
+    <asp:HiddenField ID="hdfUbicacionPedimentoNumeroUbicacion" runat="server" />
+    <asp:HiddenField ID="hdfUbicacionPedimentoTipoUbicacion" runat="server" />
+    <asp:HiddenField ID="hdfUbicacionPedimentoDescripcion" runat="server" />
+    <asp:HiddenField ID="hdfUbicacionPedimentoDireccion" runat="server" />
+    <asp:HiddenField ID="hdfUbicacionPedimentoCP" runat="server" />
+    <asp:HiddenField ID="hdfUbicacionPedimentoIdPais" runat="server" />
+    <asp:HiddenField ID="hdfUbicacionPedimentoIdEstado" runat="server" />
+    <asp:HiddenField ID="hdfUbicacionPedimentoEstado" runat="server" />
+    <asp:HiddenField ID="hdfUbicacionPedimentoIdCiudad" runat="server" />
+    <asp:HiddenField ID="hdfUbicacionPedimentoCiudad" runat="server" />
+    <asp:CompareValidator ID="cmpUbicacionPedimento" runat="server" ControlToValidate="cmbUbicacionPedimento" Operator="DataTypeCheck" Type="String" />
+    <div id="lblDatosImpoExpo" runat="server"></div>
+    <div id="lstUbicacionPedimento" runat="server"></div>
+    <input type="text" id="txtNumUbicacionMerc" runat="server" />
+    <asp:HiddenField ID="hdnNumUbicacionMerc" runat="server" />
+    <asp:Button ID="btnEditarUbicacionMercancia" runat="server" />
+    <asp:Button ID="btnValUbicacionMerc" runat="server" OnClick="btnValUbicacionMerc_Click" />
+    <input type="hidden" id="txtIdUbicacionMerc" runat="server" />
+    <asp:Button ID="btnhidenvalidation" runat="server" />
+    <asp:RequiredFieldValidator ID="reqTxtNumUbicacionMerc" runat="server" ControlToValidate="txtNumUbicacionMerc" />
+    <asp:HiddenField ID="hdfUbicacionMercanciaNumeroUbicacion" runat="server" />
+    <asp:HiddenField ID="hdfUbicacionMercanciaTipoUbicacion" runat="server" />
+    <asp:HiddenField ID="hdfUbicacionMercanciaDescripcion" runat="server" />
+    <asp:HiddenField ID="hdfUbicacionMercanciaDireccion" runat="server" />
+    <asp:HiddenField ID="hdfUbicacionMercanciaCP" runat="server" />
+    <asp:HiddenField ID="hdfUbicacionMercanciaIdPais" runat="server" />
+    <asp:HiddenField ID="hdfUbicacionMercanciaIdEstado" runat="server" />
+    <asp:HiddenField ID="hdfUbicacionMercanciaEstado" runat="server" />
+    <asp:HiddenField ID="hdfUbicacionMercanciaIdCiudad" runat="server" />
+    <asp:HiddenField ID="hdfUbicacionMercanciaCiudad" runat="server" />
+    <input type="text" id="txtNumEntidadDespacho" runat="server" />
+    <asp:Button ID="hdnBtnDespacho" runat="server" />
+    <asp:HiddenField ID="hdnnumDespacho" runat="server" />
+    <asp:Button ID="btnValEntidadDespacho" runat="server" OnClick="btnValEntidadDespacho_Click" />
+    <input type="hidden" id="txtIdEntidadDespacho" runat="server" />
+    <asp:Button ID="btnEditarEntidadDespacho" runat="server" />
+    <asp:HiddenField ID="hdfEntidadDespachoRazonSocial" runat="server" />
+    <asp:HiddenField ID="hdfEntidadDespachoNumeroEntidad" runat="server" />
+    <asp:HiddenField ID="hdfEntidadDespachoRFC" runat="server" />
+    <asp:HiddenField ID="hdfEntidadDespachoDireccion" runat="server" />
+    <asp:HiddenField ID="hdfEntidadDespachoTelefono" runat="server" />
+    <asp:HiddenField ID="hdfEntidadDespachoContacto" runat="server" />
+    <asp:HiddenField ID="hdfEntidadDespachoEmail" runat="server" />
+    <asp:HiddenField ID="hdfEntidadDespachoIdPais" runat="server" />
+    <asp:HiddenField ID="hdfEntidadDespachoIdEstado" runat="server" />
+    <asp:HiddenField ID="hdfEntidadDespachoEstado" runat="server" />
+    <asp:HiddenField ID="hdfEntidadDespachoIdCiudad" runat="server" />
+    <asp:HiddenField ID="hdfEntidadDespachoCiudad" runat="server" />
+    <asp:HiddenField ID="hdfEntidadDespachoCodigoPostal" runat="server" />
+    <div id="lblDatosUbicacion" runat="server"></div>
+    <div id="lblDatosEntidadDespacho" runat="server"></div>
+    <asp:Label ID="lblRFCFacturacion" runat="server" />
+    <asp:DropDownList ID="ddlRFCFacturacion" runat="server" />
+    <asp:CompareValidator ID="cvRFCFacturacion" runat="server" ControlToValidate="ddlRFCFacturacion" Operator="DataTypeCheck" Type="String" />
+    <div id="Div4" runat="server"></div>
+    <table id="Table3" runat="server"><tr><td></td></tr></table>
+    <asp:UpdatePanel ID="UpdatePanelCode" runat="server"><ContentTemplate></ContentTemplate></asp:UpdatePanel>
+    <asp:CustomValidator ID="custErrorPanelCode" runat="server" />
+    <input type="hidden" id="txtDesplegarDatosEncabezado" runat="server" />
+    <asp:HiddenField ID="hdDestino" runat="server" />
+    <asp:HiddenField ID="hdTransporteEntrada" runat="server" />
+    <asp:HiddenField ID="hdTransporteArribo" runat="server" />
+    <asp:HiddenField ID="hdTransporteSalida" runat="server" />
+    <asp:HiddenField ID="hdAduanaES" runat="server" />
+    <asp:HiddenField ID="hdnCopyContainer" runat="server" />
+    <asp:DropDownList ID="cmbAduanas" runat="server" OnSelectedIndexChanged="cmbAduanas_SelectedIndexChanged" />
+    <input type="button" id="btnAduanaDespacho" runat="server" />
+    <asp:CompareValidator ID="compAduana" runat="server" ControlToValidate="cmbAduanas" Operator="DataTypeCheck" Type="String" />
+    <asp:DropDownList ID="cmbPatentes" runat="server" OnSelectedIndexChanged="cmbPatentes_SelectedIndexChanged" />
+    <input type="button" id="btnPatente" runat="server" />
+    <asp:Button ID="btnEditarAgente" runat="server" />
+    <asp:HiddenField ID="hdfAgenteNombre" runat="server" />
+    <asp:HiddenField ID="hdfAgenteRFC" runat="server" />
+    <asp:HiddenField ID="hdfAgenteCurp" runat="server" />
+    <asp:CompareValidator ID="compPatente" runat="server" ControlToValidate="cmbPatentes" Operator="DataTypeCheck" Type="String" />
+    <div id="lblNumero" runat="server"></div>
+    <asp:TextBox ID="txtNumero" runat="server" />
+    <asp:RequiredFieldValidator ID="reqNumero" runat="server" ControlToValidate="txtNumero" />
+    <asp:RegularExpressionValidator ID="regNumeroPedimento" runat="server" ControlToValidate="txtNumeroShipmentTrafico" ValidationExpression=".*" />
+    <asp:DropDownList ID="cmbClavesPedimentos" runat="server" OnSelectedIndexChanged="cmbClavesPedimentos_SelectedIndexChanged" />
+    <asp:CompareValidator ID="compClave" runat="server" ControlToValidate="txtEditCommercialValue" Operator="DataTypeCheck" Type="String" />
+    <asp:Label ID="lblRecintoFiscalizado" runat="server" />
+    <asp:DropDownList ID="ddlRecintoFiscalizado" runat="server" />
+    <asp:TextBox ID="txtDestino" runat="server" />
+    <asp:DropDownList ID="ddlComDestino" runat="server" />
+    <input type="button" id="btnDestinoA" runat="server" />
+    <asp:CompareValidator ID="compddlComDestino" runat="server" ControlToValidate="ddlComDestino" Operator="DataTypeCheck" Type="String" />
+    <asp:Label ID="lblExchangeRate" runat="server" />
+    <asp:TextBox ID="txtTipoCambio" runat="server" />
+    <asp:RequiredFieldValidator ID="reqTipoCambio" runat="server" ControlToValidate="txtTipoCambio" />
+    <asp:CompareValidator ID="compTxtTipoCambio" runat="server" ControlToValidate="txtTipoCambio" Operator="DataTypeCheck" Type="String" />
+    <asp:Label ID="lblPesoBruto" runat="server" />
+    <asp:TextBox ID="txtPesoBrutoTxt" runat="server" />
+    <asp:Label ID="lblRegimen" runat="server" />
+    <asp:DropDownList ID="cmbRegimenes" runat="server" />
+    <input type="button" id="btnRegimen" runat="server" />
+    <asp:Label ID="lblBulks" runat="server" />
+    <asp:TextBox ID="txtBulksTxt" runat="server" />
+    <asp:Label ID="lblAduanas" runat="server" />
+    <asp:TextBox ID="txtAduanaES" runat="server" />
+    <asp:DropDownList ID="cmbClavesAduanaES" runat="server" />
+    <input type="button" id="btnAduanaES" runat="server" />
+    <asp:Label ID="lblIncrementables" runat="server" />
+    <asp:Label ID="lblValoresSAAI" runat="server" />
+    <input type="button" id="btnFacturasXPrepedimento" runat="server" />
+    <asp:Label ID="lblEntradaSalida" runat="server" />
+    <asp:TextBox ID="txtTransporteEntrada" runat="server" />
+    <asp:DropDownList ID="cmbClavesTransporteEntrada" runat="server" />
+    <asp:Button ID="btnEntradaSalida" runat="server" OnClick="btnEntradaSalida_Click" />
+    <input type="button" id="btnGuias" runat="server" />
+    <asp:Label ID="lblFechas" runat="server" />
+    <div id="lblSeguros" runat="server"></div>
+    <asp:Label ID="lblSegurosTxt" runat="server" />
+    <div id="lblValorDolar" runat="server"></div>
+    <asp:UpdatePanel ID="updValorDolar" runat="server"><ContentTemplate></ContentTemplate></asp:UpdatePanel>
+    <asp:Label ID="lblValorDolarTxt" runat="server" />
+    <asp:TextBox ID="txtTransporteArribo" runat="server" />
+    <asp:DropDownList ID="cmbClavesTransporteArribo" runat="server" />
+    <asp:Button ID="btnArribo" runat="server" OnClick="btnArribo_Click" />
+    <asp:CompareValidator ID="compClaTransArribo" runat="server" ControlToValidate="cmbClavesTransporteArribo" Operator="DataTypeCheck" Type="String" />
+    <asp:Label ID="lblEntrada" runat="server" />
+    <asp:TextBox ID="txtFechaEntrada" runat="server" />
+    <dramcale:Calendar ID="calFechaEntrada" runat="server" />
+    <ajax:MaskedEditExtender ID="meeFechaEntrada" runat="server" />
+    <ajax:MaskedEditValidator ID="mevFechaEntrada" runat="server" />
+    <div id="lblFletes" runat="server"></div>
+    <asp:Label ID="lblFletesTxt" runat="server" />
+    <div id="lblValorComercial" runat="server"></div>
+    <asp:UpdatePanel ID="updValorComercial" runat="server"><ContentTemplate></ContentTemplate></asp:UpdatePanel>
+    <asp:Label ID="lblValorComercialTxt" runat="server" />
+    <asp:HiddenField ID="lblValorComercialhidden" runat="server" />
+    <asp:Label ID="lblSalida" runat="server" />
+    <asp:TextBox ID="txtTransporteSalida" runat="server" />
+    <asp:DropDownList ID="cmbClavesTransporteSalida" runat="server" />
+    <asp:Button ID="btnSalida" runat="server" OnClick="btnSalida_Click" />
+    <asp:Label ID="lblFPago" runat="server" />
+    <asp:TextBox ID="txtFechaPago" runat="server" />
+    <dramcale:Calendar ID="CalendarFecSalidaIni" runat="server" />
+    <ajax:MaskedEditExtender ID="MaskedEditExtender1" runat="server" />
+    <ajax:MaskedEditValidator ID="MaskedEditValidator1" runat="server" />
+    <asp:RequiredFieldValidator ID="rfvFechaPago" runat="server" ControlToValidate="txtFechaPago" />
+    <asp:CompareValidator ID="compFechaPago" runat="server" ControlToValidate="txtFechaPago" Operator="DataTypeCheck" Type="String" />
+    <div id="lblEmbalajes" runat="server"></div>
+    <asp:Label ID="lblEmbalajesTxt" runat="server" />
+    <div id="lblIncrementablesM3_" runat="server"></div>
+    <asp:Label ID="lblIncrementablesM3_Txt" runat="server" />
+    <asp:Label ID="lblExpiration" runat="server" />
+    <asp:Label ID="lblFechaVencimientoTxt" runat="server" />
+    <asp:Label ID="lblTemporalidad" runat="server" />
+    <div id="lblOtrosIncrementables" runat="server"></div>
+    <asp:Label ID="lblOtrosIncrementablesTxt" runat="server" />
+    <div id="lblValorAduana" runat="server"></div>
+    <asp:UpdatePanel ID="updValorAduana" runat="server"><ContentTemplate></ContentTemplate></asp:UpdatePanel>
+    <asp:Label ID="lblValorAduanaTxt" runat="server" />
+    <div id="lblDateOriginal" runat="server"></div>
+    <table id="tblDateOrignal" runat="server"><tr><td></td></tr></table>
+    <asp:TextBox ID="txtDateOriginal" runat="server" />
+    <dramcale:Calendar ID="cldDateOriginal" runat="server" />
+    <ajax:MaskedEditExtender ID="mskDateOriginal" runat="server" />
+    <ajax:MaskedEditValidator ID="validatorDateOriginal" runat="server" />
+    <asp:Label ID="lblValorSeguros" runat="server" />
+    <asp:TextBox ID="txtValorSegurosValue" runat="server" />
+    <asp:LinkButton ID="lnkEditHeaderValues" runat="server" />
+    <asp:Image ID="imgWarningCurrency" runat="server" />
+    <asp:Label ID="lblFechaPagoPedimentoOriginal" runat="server" />
+    <table id="tbFechaPagoPedimentoOriginal" runat="server"><tr><td></td></tr></table>
+    <asp:TextBox ID="txtFechaPagoPedimentoOriginal" runat="server" />
+    <dramcale:Calendar ID="cldFechaPagoPedimentoOriginal" runat="server" />
+    <ajax:MaskedEditExtender ID="mskFechaPagoPedimentoOriginal" runat="server" />
+    <ajax:MaskedEditValidator ID="validatorFechaPagoPedimentoOriginal" runat="server" />
+    <asp:RequiredFieldValidator ID="rfvFechaPagoPedimentoOriginal" runat="server" ControlToValidate="txtFechaPagoPedimentoOriginal" />
+    <div id="lblAuditoria" runat="server"></div>
+    <div id="hrBarra" runat="server"></div>
+    <div id="lblDateExtraction" runat="server"></div>
+    <table id="tblDateExtraction" runat="server"><tr><td></td></tr></table>
+    <asp:TextBox ID="txtDateExtraction" runat="server" />
+    <dramcale:Calendar ID="CalendarExtraction" runat="server" />
+    <ajax:MaskedEditExtender ID="MaskedEditExtender2" runat="server" />
+    <ajax:MaskedEditValidator ID="MaskedEditValidator2" runat="server" />
+    <div id="lblTotalesIncrementables" runat="server"></div>
+    <asp:Label ID="lblIncrementablesM3Txt" runat="server" />
+    <div id="lblTotalesIncrementablesML" runat="server"></div>
+    <asp:Label ID="lblIncrementablesSTTxt" runat="server" />
+    <input type="button" id="btnIncrementables" runat="server" />
+    <table><tr id="DecrementalsSection" runat="server"><td></td></tr></table>
+    <asp:Label ID="lblTotalDecrementablesM3Value" runat="server" />
+    <asp:Label ID="lblTotalDecrementablesMLValue" runat="server" />
+    <input type="button" id="btnDecrementables" runat="server" />
+    <div id="lblFactorIncM3_lbl" runat="server"></div>
+    <asp:Label ID="lblFactorIncM3" runat="server" />
+    <div id="lblFactorIncML" runat="server"></div>
+    <asp:Label ID="lblFactorIncST" runat="server" />
+    <asp:HiddenField ID="hdCreatedBy" runat="server" />
+    <asp:Button ID="btnTrackingNumber" runat="server" />
+    <table><tr id="trNumeroAcuse" runat="server"><td></td></tr></table>
+    <asp:TextBox ID="txtNumAcuseValor" runat="server" />
+    <asp:RequiredFieldValidator ID="reqTxtNumAcuseValor" runat="server" ControlToValidate="txtNumAcuseValor" />
+    <table><tr id="trElectronicAcknowledgePedComplete" runat="server"><td></td></tr></table>
+    <asp:TextBox ID="tbxElectronicAcknowledgePedComplete" runat="server" />
+    <div id="lblMarcBult" runat="server"></div>
+    <asp:TextBox ID="txtMarcBult" runat="server" />
+    <asp:Label ID="lblPartnerPedimentoNumber" runat="server" />
+    <asp:TextBox ID="txtPartnerPedimentoNumber" runat="server" />
+    <asp:CheckBox ID="cheActivo" runat="server" />
+    <input type="button" id="btnHeaderIdentifiers" runat="server" />
+    <input type="button" id="btnContribucionesEncabezado" runat="server" />
+    <table id="Table7" runat="server"><tr><td></td></tr></table>
+    <div id="divComentarios" runat="server"></div>
+    <asp:TextBox ID="txtObservaciones" runat="server" />
+    <input type="hidden" id="txtDesplegarComentarios" runat="server" />
+    <div id="div7" runat="server"></div>
+    <asp:Button ID="btnAplicarEncabezado" runat="server" OnClick="btnAplicarEncabezado_Click" />
+    <table id="Table4" runat="server"><tr><td></td></tr></table>
+    <input type="hidden" id="txtDesplegarContribuciones" runat="server" />
+    <table id="tblGrdTasasContribuciones" runat="server"><tr><td></td></tr></table>
+    <asp:DataGrid ID="grdTasasContribuciones" runat="server" />
+    <table id="tblGrdTotalesContribuciones" runat="server"><tr><td></td></tr></table>
+    <asp:DataGrid ID="grdTotalesContribuciones" runat="server" />
+    <asp:CheckBox ID="chkElectronicPayment" runat="server" />
+    <asp:Label ID="lblUseElectronicPayment" runat="server" />
+    <asp:UpdatePanel ID="UpdatePanel2" runat="server"><ContentTemplate></ContentTemplate></asp:UpdatePanel>
+    <input type="button" id="btnCalcularContribuciones" runat="server" OnClick="btnCalcularContribuciones_Click" />
+    <table id="Table6" runat="server"><tr><td></td></tr></table>
+    <img id="btnRectificacion" runat="server" alt="" />
+    <input type="hidden" id="txtDesplegarRectificacion" runat="server" />
+    <input type="button" id="btnViewTaxesDifferences" runat="server" />
+    <table id="tblGrdHistorialRectification" runat="server"><tr><td></td></tr></table>
+    <asp:DataGrid ID="grdHistorialRectificacion" runat="server" />
+    <table id="tblGrdDiferencias" runat="server"><tr><td></td></tr></table>
+    <asp:DataGrid ID="grdDiferencias" runat="server" />
+    <table><tr id="trMotivoRectificacion" runat="server"><td></td></tr></table>
+    <asp:TextBox ID="txtMotivoRectificacion" runat="server" />
+    <asp:Button ID="btnAplicarRectificacion" runat="server" OnClick="btnAplicarRectificacion_Click" />
+    <table id="tblDescargos" runat="server"><tr><td></td></tr></table>
+    <input type="hidden" id="txtDesplegarDescargos" runat="server" />
+    <asp:Label ID="txtsinDescargos" runat="server" />
+    <table id="tblDescargosInfo" runat="server"><tr><td></td></tr></table>
+    <asp:DataGrid ID="grdDescargos" runat="server" />
+    <input type="button" id="btnAddRecord512" runat="server" />
+    <table id="Table2" runat="server"><tr><td></td></tr></table>
+    <asp:UpdatePanel ID="updPartidasResumen" runat="server"><ContentTemplate></ContentTemplate></asp:UpdatePanel>
+    <input type="hidden" id="txtDesplegarPartidas" runat="server" />
+    <table id="Table9" runat="server"><tr><td></td></tr></table>
+    <div id="lblNumeroTrafico" runat="server"></div>
+    <asp:TextBox ID="txtNumeroShipmentTrafico" runat="server" />
+    <input type="text" id="txtNumeroTrafico" runat="server" />
+    <asp:Button ID="btnAddShipmentTrafico" runat="server" OnClick="btnAddShipmentTrafico_Click" />
+    <asp:Button ID="btnValNumeroTrafico" runat="server" OnClick="btnValNumeroTrafico_Click" />
+    <input type="button" id="btnNumeroTrafico" runat="server" />
+    <input type="hidden" id="txtIdRecepcion" runat="server" />
+    <input type="hidden" id="txtIdNumeroTrafico" runat="server" />
+    <asp:HiddenField ID="hdnIdPrepedimento" runat="server" />
+    <div id="lblFacturas" runat="server"></div>
+    <input type="text" id="txtNumeroFactura" runat="server" />
+    <asp:Button ID="btnValFactura" runat="server" OnClick="btnValFactura_Click" />
+    <input type="button" id="btnFactura" runat="server" />
+    <input type="hidden" id="txtIdFactura" runat="server" />
+    <div id="lblNumeroEmbarque" runat="server"></div>
+    <asp:TextBox ID="txtNumeroEmbarque" runat="server" />
+    <asp:Button ID="btnAddEmbarque" runat="server" OnClick="btnAddEmbarque_Click" />
+    <asp:HiddenField ID="hdnIdEmbarque" runat="server" />
+    <asp:HiddenField ID="hdnIdParteMetodoVal" runat="server" />
+    <asp:UpdatePanel ID="upDetails" runat="server"><ContentTemplate></ContentTemplate></asp:UpdatePanel>
+    <table id="tblGrdDetalleTrafico" runat="server"><tr><td></td></tr></table>
+    <asp:DataGrid ID="grdDetalleTrafico" runat="server" />
+    <asp:Label ID="lblerrorMessagesGrid" runat="server" />
+    <asp:Label ID="lblLeyendaPS" runat="server" />
+    <asp:Button ID="btnActualizarTasas" runat="server" OnClick="btnActualizarTasas_Click" />
+    <asp:Button ID="btnActualizarUMCPedimento" runat="server" OnClick="btnActualizarUMCPedimento_Click" />
+    <asp:Label ID="lblMessageConversion" runat="server" />
+    <table><tr><td id="tdPartidas" runat="server"></td></tr></table>
+    <table id="tblGrdPartidas" runat="server"><tr><td></td></tr></table>
+    <asp:DataGrid ID="grdPartidasResumen" runat="server" />
+    <asp:DataGrid ID="grdPartidas" runat="server" OnItemCommand="grdPartidas_ItemCommand" OnDeleteCommand="grdPartidas_DeleteCommand" OnEditCommand="grdPartidas_EditCommand" OnCancelCommand="grdPartidas_CancelCommand" OnUpdateCommand="grdPartidas_UpdateCommand" />
+    <input type="button" id="btnVerPartidas" runat="server" />
+    <input type="button" id="btnDetallesContribuciones" runat="server" />
+    <input type="button" id="btnAddIdentificadoresXFraccion" runat="server" />
+    <input type="button" id="btnItemIdentifier" runat="server" />
+    <input type="button" id="Button9" runat="server" />
+    <input type="button" id="btnItemPermissions" runat="server" />
+    <input type="button" id="btnComentariosXPartida" runat="server" />
+    <asp:Label ID="lblErrorPartida" runat="server" />
+    <asp:Button ID="btnVerDetalles" runat="server" OnClick="btnVerDetalles_Click" />
+    <asp:Button ID="btnGroupItems" runat="server" />
+    <asp:Button ID="btnAgregarDetalle" runat="server" OnClick="btnAgregarDetalle_Click" />
+    <asp:Button ID="btnApplyLink" runat="server" OnClick="btnApplyLink_Click" />
+    <input type="hidden" id="hiddenSave" runat="server" />
+    <asp:Button ID="btnAplicarPartida" runat="server" OnClick="btnAplicarPartida_Click" />
+    <asp:Button ID="btnCreatePartidas" runat="server" />
+    <asp:Button ID="btnLigarFacturas" runat="server" />
+    <asp:Button ID="btnShowGridPartidas" runat="server" OnClick="btnShowGridPartidas_OnClick" />
+    <asp:HiddenField ID="hdnResults" runat="server" />
+    <asp:HiddenField ID="hdnPedimentoDataStatus" runat="server" />
+    <asp:HiddenField ID="hdnXMLResultSIS" runat="server" />
+    <table id="tblGrdDetalles" runat="server"><tr><td></td></tr></table>
+    <asp:DataGrid ID="grdDetalles" runat="server" />
+    <asp:Label ID="lblErrorDischarge" runat="server" />
+    <asp:Button ID="btnEliminar" runat="server" OnClick="btnEliminar_Click" />
+    <asp:Button ID="btnLinkInvoices" runat="server" />
+    <asp:Button ID="btnUnLinkInvoices" runat="server" />
+    <asp:Button ID="btnBlockDischarge" runat="server" OnClick="btnBlockDischarge_Click" />
+    <asp:Button ID="btnUnblockDischarge" runat="server" OnClick="btnUnblockDischarge_Click" />
+    <asp:UpdatePanel ID="updAuditoriaBrimelor" runat="server"><ContentTemplate></ContentTemplate></asp:UpdatePanel>
+    <table id="tblAuditoria" runat="server"><tr><td></td></tr></table>
+    <div id="Div1" runat="server"></div>
+    <input type="hidden" id="txtDesplegarAuditoria" runat="server" />
+    <asp:Label ID="lblMensajeAuditoría" runat="server" />
+    <div id="divTotalesAuditoria" runat="server"></div>
+    <asp:Label ID="lblValorUSDST" runat="server" />
+    <asp:Label ID="lblValorComercialST" runat="server" />
+    <asp:Label ID="lblIncrementablesST" runat="server" />
+    <input type="button" id="btnAuditoriaIncrementables" runat="server" />
+    <asp:Label ID="lblValorAduanaST" runat="server" />
+    <asp:Label ID="lblAdaValoremST" runat="server" />
+    <asp:Button ID="btnReporteAuditoria" runat="server" OnClick="btnReporteAuditoria_Click" />
+    <asp:Label ID="lblValorUSDM3" runat="server" />
+    <asp:Label ID="lblValorComercialM3" runat="server" />
+    <asp:Label ID="lblIncrementablesM3" runat="server" />
+    <asp:Label ID="lblValorAduanaM3" runat="server" />
+    <asp:Label ID="lblAdaValoremM3" runat="server" />
+    <input type="button" id="btnAuditoriaTotal" runat="server" />
+    <input type="button" id="btnAuditoriaPartidas" runat="server" />
+    <table id="Table5" runat="server"><tr><td></td></tr></table>
+    <div id="Div2" runat="server"></div>
+    <input type="hidden" id="txtDesplegarCertificaciones" runat="server" />
+    <asp:Label ID="lblBanco" runat="server" />
+    <asp:Label ID="lblCodBanco" runat="server" />
+    <asp:Label ID="lblAduanPrincipal" runat="server" />
+    <asp:Label ID="lblCaja" runat="server" />
+    <input type="button" id="btnPaymentRequsition" runat="server" />
+    <asp:Button ID="btnGeneratePaymentRequsition" runat="server" OnClick="btnGeneratePaymentRequsition_Click" />
+    <asp:Button ID="btnPaymentResponse" runat="server" OnClick="btnPaymentResponse_Click" />
+    <asp:Label ID="lblOperacion" runat="server" />
+    <asp:Label ID="lblRFC" runat="server" />
+    <asp:Label ID="lblFechaPBanco" runat="server" />
+    <asp:Label ID="lblHoraPBanco" runat="server" />
+    <asp:Label ID="lblTurno" runat="server" />
+    <asp:Label ID="lblElectron" runat="server" />
+    <asp:Label ID="lblPagoEfectivo" runat="server" />
+    <asp:Label ID="lblPagoTotal" runat="server" />
+    <asp:Label ID="lblSatTransactionStr" runat="server" />
+    <asp:Label ID="lblLineaCaptura" runat="server" />
+    <asp:TextBox ID="txtLineaCaptura" runat="server" />
+    <asp:RegularExpressionValidator ID="revLineaCaptura" runat="server" ControlToValidate="txtLineaCaptura" ValidationExpression=".*" />
+    <asp:Label ID="lblImportePago" runat="server" />
+    <asp:TextBox ID="txtImportePago" runat="server" />
+    <asp:RegularExpressionValidator ID="revImportePago" runat="server" ControlToValidate="txtImportePago" ValidationExpression=".*" />
+    <asp:Button ID="btnSaveBankFields" runat="server" OnClick="btnSaveBankFields_Click" />
+    <dramwind:Dialog ID="dlgSaveBankFields" runat="server" />
+    <asp:Button ID="btnContinueBankFields" runat="server" OnClick="btnContinueBankFields_Click" />
+    <asp:Button ID="btnCancelBankFields" runat="server" OnClick="btnCancelBankFields_Click" />
+    <asp:UpdatePanel ID="updatePanelRemesas" runat="server"><ContentTemplate></ContentTemplate></asp:UpdatePanel>
+    <asp:CustomValidator ID="cusErrorRemesas" runat="server" />
+    <table id="TableRemesas" runat="server"><tr><td></td></tr></table>
+    <div id="DivRemesas" runat="server"></div>
+    <asp:DataGrid ID="grdRemesas" runat="server" OnCommand="grdRemesas_Command" />
+    <asp:Label ID="lblNoDataRemesas" runat="server" />
+    <asp:Label ID="lblMjeError" runat="server" />
+    <asp:Button ID="btnNewRemesa" runat="server" OnClick="btnNewRemesa_Click" />
+    <asp:Button ID="btnSTCBRemesas" runat="server" OnClick="btnSTCBRemesas_Click" />
+    <asp:Button ID="btnCloseRemesa" runat="server" />
+    <asp:Button ID="btnOpenRemesas" runat="server" />
+    <asp:Label ID="lblInvoiceRemesaDetail" runat="server" />
+    <asp:DataGrid ID="grdRemesasDetail" runat="server" />
+    <asp:Label ID="lblNoDataRemesasDetail" runat="server" />
+    <asp:Button ID="btnAddInvoice" runat="server" OnClick="btnAddInvoice_Click" />
+    <uc:SupplyTrackAutocompleteAdd ID="txtAutocomplete2" runat="server" />
+    <asp:UpdatePanel ID="udpBotones" runat="server"><ContentTemplate></ContentTemplate></asp:UpdatePanel>
+    <table><tr><td id="tdAutorizar" runat="server"></td></tr></table>
+    <input type="button" id="btnGenerateSAAIM3" runat="server" />
+    <asp:Button ID="btnEspejoSAAIM3" runat="server" />
+    <input type="button" id="btnSendSAAIM3" runat="server" />
+    <asp:Button ID="btnGenerateDesist" runat="server" />
+    <input type="button" id="btnDesistPedimento" runat="server" />
+    <asp:Button ID="btnGenerateDeleteSignature" runat="server" />
+    <input type="button" id="btnDeleteSignature" runat="server" />
+    <input type="button" id="btnRectificate" runat="server" />
+    <input type="button" id="btnAuthorizeOpenFlyout" runat="server" />
+    <input type="button" id="btnRechazar" runat="server" />
+    <input type="button" id="btnHojaCalculo" runat="server" />
+    <input type="button" id="btnManifestacionValor" runat="server" />
+    <input type="button" id="btnComplemento" runat="server" />
+    <input type="button" id="btnDocument" runat="server" />
+    <input type="button" id="btnRemesaSimplificada" runat="server" />
+    <input type="button" id="btnSimplified" runat="server" />
+    <input type="button" id="btnPAA" runat="server" />
+    <asp:Button ID="btnRelacionDocumentos" runat="server" />
+    <uc:SupplyTrackURLDocument ID="btnInegi" runat="server" />
+    <input type="button" id="btnEliminarPrepedimento" runat="server" />
+    <asp:Button ID="btnClosePedimento" runat="server" />
+    <asp:Button ID="btnOpenPedimento" runat="server" />
+    <asp:Button ID="btnSTCBPedimentoCompleto" runat="server" OnClick="btnSTCBPedimentoCompleto_Click" />
+    <asp:Button ID="btnSTCBPedimentoConsolidado" runat="server" OnClick="btnSTCBPedimentoConsolidado_Click" />
+    <input type="button" id="btnPagarPedimento" runat="server" />
+    <input type="button" id="btnModularPedimento" runat="server" />
+    <asp:Button ID="btnEditarProveedorCompradorDestinatario" runat="server" />
+    <asp:Label ID="lblError" runat="server" />
+    <input type="hidden" id="txtIdPrepedimento" runat="server" />
+    <input type="hidden" id="hdConsolidado" runat="server" />
+    <input type="hidden" id="hdnOldFrac" runat="server" />
+    <table><tr><td id="tdCeldaDer" runat="server"></td></tr></table>
+    <dramflyo:Flyout ID="foComments" runat="server" />
+    <asp:TextBox ID="txtAuthorizedComments" runat="server" />
+    <dramflyo:Flyout ID="Flyout1" runat="server" />
+    <asp:TextBox ID="txtComments" runat="server" />
+    <asp:RequiredFieldValidator ID="vldTxtComents" runat="server" ControlToValidate="txtComments" />
+    <asp:Button ID="btnAuthorizeNotClosed" runat="server" />
+    <asp:Button ID="btnAutorizar" runat="server" OnClick="btnAutorizar_Click" />
+    <dramwind:Dialog ID="dlgPagoPedimento" runat="server" />
+    <asp:TextBox ID="txtFirmaPago" runat="server" />
+    <asp:RegularExpressionValidator ID="REGEXFirmaPago" runat="server" ControlToValidate="txtFirmaPago" ValidationExpression=".*" />
+    <asp:TextBox ID="txtFechaModulacion" runat="server" />
+    <dramcale:Calendar ID="calModulacionDate" runat="server" />
+    <ajax:MaskedEditExtender ID="meeModulacionDate" runat="server" />
+    <ajax:MaskedEditValidator ID="mevModulacionDate" runat="server" />
+    <asp:Button ID="btnContinuarFP" runat="server" OnClick="btnContinuarFP_Click" />
+    <dramwind:Dialog ID="dlgIncompleteDocumentation" runat="server" />
+    <asp:UpdatePanel ID="upnlIncompleteDocumentation" runat="server"><ContentTemplate></ContentTemplate></asp:UpdatePanel>
+    <asp:Button ID="btnAcceptToClose" runat="server" />
+    <asp:Button ID="btnCancelToClose" runat="server" />
+    <dramwind:Dialog ID="dlgTopeFraccionAutorizada" runat="server" />
+    <asp:UpdatePanel ID="UpdatePanel1" runat="server"><ContentTemplate></ContentTemplate></asp:UpdatePanel>
+    <asp:Button ID="Button1" runat="server" />
+    <asp:Button ID="Button2" runat="server" />
+    <dramwind:Dialog ID="rectificarPanel" runat="server" />
+    <asp:Label ID="lblMessageStatusRectificacion" runat="server" />
+    <asp:Button ID="btnUpdateRectificacion" runat="server" />
+    <input type="button" id="btnCancelRectificacion" runat="server" />
+    <dramwind:Dialog ID="dlgCalcularContribucion" runat="server" />
+    <asp:Label ID="Label1" runat="server" />
+    <asp:Button ID="Button3" runat="server" />
+    <dramwind:Dialog ID="dlgAvisoCalculoMayorUnDia" runat="server" />
+    <asp:Label ID="Label2" runat="server" />
+    <asp:Button ID="Button5" runat="server" />
+    <input type="button" id="Button6" runat="server" />
+    <dramwind:Dialog ID="dlgConfirmSendSAAIM3" runat="server" />
+    <asp:Label ID="lblMessageConfirmSendSAAIM3" runat="server" />
+    <asp:Button ID="btnConfirmSendSAAIM3" runat="server" OnClick="btnConfirmSendSAAIM3_Click" />
+    <input type="button" id="btnCancelSendSAAIM3" runat="server" />
+    <dramwind:Dialog ID="dlgConfirmDesistPedimento" runat="server" />
+    <asp:Label ID="lblMessageConfirmDesistPedimento" runat="server" />
+    <asp:Button ID="btnConfirmDesistPedimento" runat="server" OnClick="btnConfirmDesistPedimento_Click" />
+    <input type="button" id="Button4" runat="server" />
+    <dramwind:Dialog ID="dlgConfirmSignatureDelete" runat="server" />
+    <asp:Label ID="Label3" runat="server" />
+    <asp:Button ID="Button7" runat="server" />
+    <input type="button" id="Button8" runat="server" />
+    <dramwind:Dialog ID="dlgConfirmPaymentRequisition" runat="server" />
+    <asp:Label ID="dlgMsgConfirmPaymentRequisition" runat="server" />
+    <asp:Button ID="btnConfirmPaymentRequisition" runat="server" OnClick="btnConfirmPaymentRequisition_Click" />
+    <input type="button" id="btnCancelPaymentRequsition" runat="server" />
+    <dramwind:Dialog ID="dlgRemesaComments" runat="server" />
+    <asp:Label ID="lblNumeroRemesa_dlg" runat="server" />
+    <asp:TextBox ID="txtCommentRemesa" runat="server" />
+    <asp:HiddenField ID="hdnIdRemesaComment" runat="server" />
+    <asp:Button ID="btnAplyRemesaComment" runat="server" OnClick="btnAplyRemesaComment_Click" />
+    <input type="button" id="btnCancelRemesaComment" runat="server" />
+    <dramwind:Dialog ID="dlgPrevalidatorCode" runat="server" />
+    <asp:Label ID="Label4" runat="server" />
+    <asp:TextBox ID="txtPrevalidatorCode" runat="server" />
+    <asp:RequiredFieldValidator ID="reqtxtPrevalidatorCode" runat="server" ControlToValidate="txtPrevalidatorCode" />
+    <asp:Button ID="btnGeneratePrevalidatorCode" runat="server" />
+    <asp:Button ID="btnClosedlgPrevalidatorCode" runat="server" />
+    <dramwind:Dialog ID="dlgConfirmModulatePedimento" runat="server" />
+    <asp:Label ID="ModulatePedimentoMsg" runat="server" />
+    <asp:HiddenField ID="hdnIdInvoiceTemplateDlg" runat="server" />
+    <asp:TextBox ID="txtFechaModulacion2" runat="server" />
+    <dramcale:Calendar ID="calFechaModulacion2" runat="server" />
+    <ajax:MaskedEditExtender ID="meeModulacionDate2" runat="server" />
+    <ajax:MaskedEditValidator ID="mevModulacionDate2" runat="server" />
+    <asp:Button ID="btnYesPedimento" runat="server" OnClick="btnYesPedimento_Click" />
+    <input type="button" id="btnNoPedimento" runat="server" OnClick="btnNoPedimento_Click" />
+    <dramwind:Dialog ID="dlgGeneratePaymentRequesition" runat="server" />
+    <asp:Label ID="lblCuentasBancarias" runat="server" />
+    <asp:DropDownList ID="ddlCuentasBancarias" runat="server" />
+    <asp:CompareValidator ID="compDdlCuentasBancarias" runat="server" ControlToValidate="ddlCuentasBancarias" Operator="DataTypeCheck" Type="String" />
+    <asp:Button ID="btnAceptarPaymentRequisition" runat="server" />
+    <asp:Button ID="btnCancelarPaymentRequisition" runat="server" />
+    <dramwind:Dialog ID="dlgEditarEntidad" runat="server" />
+    <asp:Label ID="lblEditarEntidadRazonSocial" runat="server" />
+    <asp:TextBox ID="txtEditarEntidadRazonSocial" runat="server" />
+    <asp:RequiredFieldValidator ID="RequiredFieldValidator1" runat="server" ControlToValidate="txtPrevalidatorCode" />
+    <asp:Label ID="lblEditarEntidadNumeroEntidad" runat="server" />
+    <asp:TextBox ID="txtEditarEntidadNumeroEntidad" runat="server" />
+    <asp:RequiredFieldValidator ID="RequiredFieldValidator7" runat="server" ControlToValidate="txtPrevalidatorCode" />
+    <asp:Label ID="lblEditarEntidadRFC" runat="server" />
+    <asp:TextBox ID="txtEditarEntidadRFC" runat="server" />
+    <table><tr id="trEditarEntidadCurp" runat="server"><td></td></tr></table>
+    <asp:Label ID="lblEditarEntidadCurp" runat="server" />
+    <asp:TextBox ID="txtEditarEntidadCurp" runat="server" />
+    <table><tr id="trEditarEntidadDomicilio" runat="server"><td></td></tr></table>
+    <asp:Label ID="lblEditarEntidadDireccion" runat="server" />
+    <asp:TextBox ID="txtEditarEntidadDireccion" runat="server" />
+    <asp:RequiredFieldValidator ID="RequiredFieldValidator2" runat="server" ControlToValidate="txtPrevalidatorCode" />
+    <table><tr id="trEditarEntidadStreet" runat="server"><td></td></tr></table>
+    <asp:Label ID="lblEditarEntidadStreet" runat="server" />
+    <asp:TextBox ID="txtEditarEntidadStreet" runat="server" />
+    <asp:RequiredFieldValidator ID="RequiredFieldValidator3" runat="server" ControlToValidate="txtPrevalidatorCode" />
+    <table><tr id="trEditarEntidadExtNumber" runat="server"><td></td></tr></table>
+    <asp:Label ID="lblEditarEntidadExtNumber" runat="server" />
+    <asp:TextBox ID="txtEditarEntidadExtNumber" runat="server" />
+    <table><tr id="trEditarEntidadIntNumber" runat="server"><td></td></tr></table>
+    <asp:Label ID="lblEditarEntidadIntNumber" runat="server" />
+    <asp:TextBox ID="txtEditarEntidadIntNumber" runat="server" />
+    <table><tr id="trEditarEntidadNeighborhood" runat="server"><td></td></tr></table>
+    <asp:Label ID="lblEditarEntidadNeighborhood" runat="server" />
+    <asp:TextBox ID="txtEditarEntidadNeighborhood" runat="server" />
+    <asp:Label ID="lblEditarEntidadTelefono" runat="server" />
+    <asp:TextBox ID="txtEditarEntidadTelefono" runat="server" />
+    <asp:RequiredFieldValidator ID="RequiredFieldValidator6" runat="server" ControlToValidate="txtPrevalidatorCode" />
+    <asp:Label ID="lblEditarEntidadContacto" runat="server" />
+    <asp:TextBox ID="txtEditarEntidadContacto" runat="server" />
+    <asp:Label ID="lblEditarEntidadEmail" runat="server" />
+    <asp:TextBox ID="txtEditarEntidadEmail" runat="server" />
+    <asp:RequiredFieldValidator ID="RequiredFieldValidator8" runat="server" ControlToValidate="txtPrevalidatorCode" />
+    <asp:Label ID="lblEditarEntidadIdPais" runat="server" />
+    <asp:DropDownList ID="dropEditarEntidadIdPais" runat="server" />
+    <asp:Label ID="lblEditarEntidadIdEstado" runat="server" />
+    <asp:DropDownList ID="dropEditarEntidadIdEstado" runat="server" />
+    <asp:Label ID="lblEditarEntidadIdCiudad" runat="server" />
+    <asp:DropDownList ID="dropEditarEntidadIdCiudad" runat="server" />
+    <asp:Button ID="btnEditarEntidadAceptar" runat="server" OnClick="btnEditarEntidadAceptar_OnClick" />
+    <asp:Button ID="btnEditarEntidadCancelar" runat="server" OnClick="btnEditarEntidadCancelar_OnClick" />
+    <dramwind:Dialog ID="dlgEditarUbicacion" runat="server" />
+    <asp:Label ID="lblEditarUbicacionNumeroUbicacion" runat="server" />
+    <asp:TextBox ID="txtEditarUbicacionNumeroUbicacion" runat="server" />
+    <asp:Label ID="lblEditarUbicacionTipoUbicacion" runat="server" />
+    <asp:TextBox ID="txtEditarUbicacionTipoUbicacion" runat="server" />
+    <asp:Label ID="lblEditarUbicacionDescripcion" runat="server" />
+    <asp:TextBox ID="txtEditarUbicacionDescripcion" runat="server" />
+    <asp:Label ID="lblEditarUbicacionDireccion" runat="server" />
+    <asp:TextBox ID="txtEditarUbicacionDireccion" runat="server" />
+    <asp:Label ID="lblEditarUbicacionCP" runat="server" />
+    <asp:TextBox ID="txtEditarUbicacionCP" runat="server" />
+    <asp:Label ID="lblEditarUbicacionIdPais" runat="server" />
+    <asp:DropDownList ID="dropEditarUbicacionIdPais" runat="server" />
+    <asp:Label ID="lblEditarUbicacionIdEstado" runat="server" />
+    <asp:DropDownList ID="dropEditarUbicacionIdEstado" runat="server" />
+    <asp:Label ID="lblEditarUbicacionIdCiudad" runat="server" />
+    <asp:DropDownList ID="dropEditarUbicacionIdCiudad" runat="server" />
+    <asp:Button ID="btnEditarUbicacionAceptar" runat="server" OnClick="btnEditarUbicacionAceptar_OnClick" />
+    <asp:Button ID="btnEditarUbicacionCancelar" runat="server" OnClick="btnEditarUbicacionCancelar_OnClick" />
+    <dramwind:Dialog ID="PrevalidatorCodeDesist" runat="server" />
+    <asp:Label ID="lblPVDCD" runat="server" />
+    <asp:TextBox ID="txtPVDCDDesist" runat="server" />
+    <asp:RequiredFieldValidator ID="RequiredFieldValidator4" runat="server" ControlToValidate="txtPrevalidatorCode" />
+    <asp:Button ID="btnGenPVDCD" runat="server" />
+    <asp:Button ID="btnClosePV" runat="server" />
+    <dramwind:Dialog ID="dlgElectSigDel" runat="server" />
+    <asp:Label ID="lblPrevCod" runat="server" />
+    <asp:TextBox ID="txtPrevCod" runat="server" />
+    <asp:RequiredFieldValidator ID="RequiredFieldValidator5" runat="server" ControlToValidate="txtPrevalidatorCode" />
+    <asp:Button ID="Button11" runat="server" />
+    <asp:Button ID="Button12" runat="server" />
+    <asp:UpdatePanel ID="udpDlgAgente" runat="server"><ContentTemplate></ContentTemplate></asp:UpdatePanel>
+    <dramwind:Dialog ID="dlgEditarAgente" runat="server" />
+    <asp:Label ID="lblEditarAgenteNombre" runat="server" />
+    <asp:TextBox ID="txtEditarAgenteNombre" runat="server" />
+    <asp:Label ID="lblEditarAgenteRFC" runat="server" />
+    <asp:TextBox ID="txtEditarAgenteRFC" runat="server" />
+    <asp:Label ID="lblEditarAgenteCURP" runat="server" />
+    <asp:TextBox ID="txtEditarAgenteCURP" runat="server" />
+    <asp:Button ID="btnEditarAgenteAceptar" runat="server" OnClick="btnEditarAgenteAceptar_OnClick" />
+    <asp:Button ID="btnEditarAgenteCancelarr" runat="server" />
+    <dramwind:Dialog ID="dlgBrandsNumbersBulks" runat="server" />
+    <asp:Label ID="lblNumeroRemesa_dlgBNB" runat="server" />
+    <asp:TextBox ID="txtBrandsNumbersBulks" runat="server" />
+    <asp:HiddenField ID="hdnIdRemesaBNB" runat="server" />
+    <asp:Button ID="btnAplyRemesaBNB" runat="server" OnClick="btnAplyRemesaBNB_Click" />
+    <input type="button" id="btnCancelRemesaBNB" runat="server" />
+    <dramwind:Dialog ID="dlgEditHeaderValues" runat="server" />
+    <asp:Label ID="lblEditCommercialValue" runat="server" />
+    <asp:TextBox ID="txtEditCommercialValue" runat="server" />
+    <asp:HiddenField ID="hdnEditCommercialValue" runat="server" />
+    <asp:RequiredFieldValidator ID="rfvEditCommercialValue" runat="server" ControlToValidate="txtEditCommercialValue" />
+    <asp:CompareValidator ID="cvEditCommercialValue" runat="server" ControlToValidate="txtEditCommercialValue" Operator="DataTypeCheck" Type="String" />
+    <asp:Label ID="lblEditCustomsValue" runat="server" />
+    <asp:TextBox ID="txtEditCustomsValue" runat="server" />
+    <asp:HiddenField ID="hdnEditCustomsValue" runat="server" />
+    <asp:RequiredFieldValidator ID="rfvEditCustomsValue" runat="server" ControlToValidate="txtEditCustomsValue" />
+    <asp:CompareValidator ID="cvEditCustomsValue" runat="server" ControlToValidate="txtEditCustomsValue" Operator="DataTypeCheck" Type="String" />
+    <asp:Label ID="lblEditUSDValue" runat="server" />
+    <asp:TextBox ID="txtEditUSDValue" runat="server" />
+    <asp:HiddenField ID="hdnEditUSDValue" runat="server" />
+    <asp:RequiredFieldValidator ID="rfvEditUSDValue" runat="server" ControlToValidate="txtEditUSDValue" />
+    <asp:CompareValidator ID="cvEditUSDValue" runat="server" ControlToValidate="txtEditUSDValue" Operator="DataTypeCheck" Type="String" />
+    <asp:Button ID="btnAcceptEditHeader" runat="server" OnClick="btnAcceptEditHeader_Click" />
+    <asp:Button ID="btnCancelEditHeader" runat="server" />
+    <asp:Button ID="btnResetHeader" runat="server" OnClick="btnResetHeader_Click" />
+    <asp:UpdatePanel ID="UpdTrackingNumber" runat="server"><ContentTemplate></ContentTemplate></asp:UpdatePanel>
+    <dramwind:Dialog ID="dlgTrackingNumber" runat="server" />
+    <asp:GridView ID="grdTrackingNumber" runat="server" AutoGenerateColumns="true" OnRowDeleting="grdTrackingNumber_RowDeleting" OnRowEditing="grdTrackingNumber_RowEditing" OnRowCancelingEdit="grdTrackingNumber_RowCancelingEdit" OnRowUpdating="grdTrackingNumber_RowUpdating" />
+    <asp:UpdatePanel ID="UpdEmbarques" runat="server"><ContentTemplate></ContentTemplate></asp:UpdatePanel>
+    <dramwind:Dialog ID="dlgEmbarques" runat="server" />
+    <asp:HiddenField ID="hdnGrdIdDetallePrepedimento" runat="server" />
+    <asp:HiddenField ID="hdnShowDlgEmbarque" runat="server" />
+    <asp:GridView ID="grdEmbarques" runat="server" AutoGenerateColumns="true" />
+    <asp:Button ID="btnAplicarEmbarques" runat="server" OnClick="btnAplicarEmbarques_OnClick" />
+    <dramwind:Dialog ID="dlgEmbarquesRemesas" runat="server" />
+    <asp:UpdatePanel ID="UpdEmbarquesRemesas" runat="server"><ContentTemplate></ContentTemplate></asp:UpdatePanel>
+    <asp:HiddenField ID="hdnIdRemesaEmbarques" runat="server" />
+    <asp:GridView ID="grdEmbarquesRemesas" runat="server" AutoGenerateColumns="true" />
+    <asp:Button ID="btnAplicarEmbarquesRemesas" runat="server" OnClick="btnAplicarEmbarquesRemesas_OnClick" />
+    <asp:UpdatePanel ID="UpdShipments" runat="server"><ContentTemplate></ContentTemplate></asp:UpdatePanel>
+    <dramwind:Dialog ID="dlgShipments" runat="server" />
+    <asp:Label ID="Label5" runat="server" />
+    <asp:HiddenField ID="hdnShowDlgShipments" runat="server" />
+    <asp:GridView ID="grdShipments" runat="server" AutoGenerateColumns="true" OnSelectedIndexChanged="grdShipments_SelectedIndexChanged" OnRowDataBound="grdShipments_RowDataBound" />
+    <asp:CompareValidator ID="comFechaPago" runat="server" ControlToValidate="txtFechaPago" Operator="DataTypeCheck" Type="String" />
+    <asp:Label ID="lblSeparacion" runat="server" />
+    <suppbll:FieldEnableRouleBLL ID="FieldEnableRouleBLLCache" runat="server" />
+    <suppbll:FieldEnableRouleBLL ID="fieldEnableRouleIEICache" runat="server" />
+</asp:Content>

@@ -1,0 +1,29 @@
+<%@ Page Language="C#" AutoEventWireup="true" MasterPageFile="~/Masters/MasterDefault.master" Inherits="SupplyTrack.Formas.ReportePedimentos" %>
+<%@ Register TagPrefix="dramcale" Namespace="DrameTec.Calendar2" Assembly="DrameTec" %>
+<%@ Register TagPrefix="ajax" Namespace="AjaxControlToolkit" Assembly="AjaxControlToolkit" %>
+<%-- ReportePedimentos (module 03). --%>
+<asp:Content ID="Content1" ContentPlaceHolderID="ContentPlaceHolder1" runat="server">
+    <asp:ScriptManager ID="ScriptManager1" runat="server" />
+    <table><tr><td id="tdCeldaIzq" runat="server"></td></tr></table>
+    <asp:DropDownList ID="cboTipoOperacion" runat="server" />
+    <asp:TextBox ID="txtPatente" runat="server" />
+    <asp:TextBox ID="txtAduanaDespacho" runat="server" />
+    <asp:TextBox ID="txtRegimen" runat="server" />
+    <asp:TextBox ID="txtClavePedimento" runat="server" />
+    <asp:DropDownList ID="cboEstatus" runat="server" />
+    <asp:DropDownList ID="cboAutorizado" runat="server" />
+    <asp:TextBox ID="txtFechaPagoInicial" runat="server" />
+    <dramcale:Calendar ID="CalendarFecIni" runat="server" />
+    <ajax:MaskedEditExtender ID="MaskedEditExtender1" runat="server" />
+    <ajax:MaskedEditValidator ID="MaskedEditValidator1" runat="server" />
+    <asp:CompareValidator ID="compFechaPagoInicial" runat="server" ControlToValidate="txtFechaPagoInicial" Operator="DataTypeCheck" Type="String" />
+    <asp:TextBox ID="txtFechaPagoFinal" runat="server" />
+    <dramcale:Calendar ID="CalendarFecFinal" runat="server" />
+    <ajax:MaskedEditExtender ID="MaskedEditExtender2" runat="server" />
+    <ajax:MaskedEditValidator ID="MaskedEditValidator2" runat="server" />
+    <asp:CompareValidator ID="compFechaPagoFinal" runat="server" ControlToValidate="txtFechaPagoFinal" Operator="DataTypeCheck" Type="String" />
+    <asp:Button ID="btnGenerar" runat="server" OnClick="btnGenerar_Click" />
+    <asp:ValidationSummary ID="ValidationSummary" runat="server" />
+    <asp:CustomValidator ID="cust" runat="server" />
+    <table><tr><td id="tdCeldaDer" runat="server"></td></tr></table>
+</asp:Content>

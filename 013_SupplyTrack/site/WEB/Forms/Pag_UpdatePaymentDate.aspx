@@ -1,0 +1,71 @@
+<%@ Page Language="C#" AutoEventWireup="true" MasterPageFile="~/Masters/MasterDefault.master" Inherits="SupplyTrack.WEB.Forms.Pag_UpdatePaymentDate" %>
+<%@ Register TagPrefix="dramcale" Namespace="DrameTec.Calendar2" Assembly="DrameTec" %>
+<%@ Register TagPrefix="ajax" Namespace="AjaxControlToolkit" Assembly="AjaxControlToolkit" %>
+<%@ Register TagPrefix="uc" TagName="SupplyTrackAutocompleteAdd" Src="~/WEB/UserControls/SupplyTrackAutocompleteAdd.ascx" %>
+<%@ Register TagPrefix="webc" Namespace="WebControlsEx" Assembly="WebControlsEx" %>
+<%@ Register TagPrefix="obougrid" Namespace="Obout.Grid" Assembly="Obout" %>
+<%-- Pag_UpdatePaymentDate (module 03). --%>
+<asp:Content ID="Content1" ContentPlaceHolderID="ContentPlaceHolder1" runat="server">
+    <asp:ScriptManager ID="ScriptManager1" runat="server" />
+    <asp:HiddenField ID="hdnSelectedRows" runat="server" />
+    <asp:Button ID="btnRefresh" runat="server" />
+    <asp:Button ID="btnNewSearch" runat="server" OnClick="btnNewSearch_Click" />
+    <asp:HiddenField ID="hdnIdOrder" runat="server" />
+    <asp:UpdatePanel ID="UpdatePanel1" runat="server"><ContentTemplate></ContentTemplate></asp:UpdatePanel>
+    <asp:TextBox ID="txtInvoiceSerie" runat="server" />
+    <asp:TextBox ID="txtInvoiceNumber" runat="server" />
+    <asp:Label ID="lblInvoiceDate" runat="server" />
+    <asp:TextBox ID="txtInvoiceDate" runat="server" />
+    <dramcale:Calendar ID="dteInvoiceDate" runat="server" />
+    <ajax:MaskedEditExtender ID="mskInvoiceDate" runat="server" />
+    <ajax:MaskedEditValidator ID="vldInvoiceDate" runat="server" />
+    <asp:TextBox ID="txtSupplierNumber" runat="server" />
+    <asp:HiddenField ID="hdnIdSupplier" runat="server" />
+    <asp:HiddenField ID="hdnIdSupplierLocation" runat="server" />
+    <asp:Button ID="btnValidateSupplier" runat="server" OnClick="btnValidateSupplier_Click" />
+    <asp:Label ID="lblCustomer" runat="server" />
+    <asp:TextBox ID="txtCustomerNumber" runat="server" />
+    <asp:HiddenField ID="hdnIdCustomer" runat="server" />
+    <asp:HiddenField ID="hdnIdCustomerLocation" runat="server" />
+    <asp:Button ID="btnValidateCustomer" runat="server" OnClick="btnValidateCustomer_Click" />
+    <asp:Label ID="lblInfoSupplierName" runat="server" />
+    <asp:Label ID="lblInfoCustomerName" runat="server" />
+    <asp:Label ID="lblInfoSupplierAdress" runat="server" />
+    <asp:Label ID="lblInfoCustomerAdress" runat="server" />
+    <asp:Label ID="lblInfoSupplierLocation" runat="server" />
+    <asp:Label ID="lblInfoCustomerLocation" runat="server" />
+    <uc:SupplyTrackAutocompleteAdd ID="txtAutoCompSeller" runat="server" />
+    <asp:TextBox ID="txtCotrolNumber" runat="server" />
+    <webc:DropDownListEx ID="cmbCurrency" runat="server" />
+    <asp:Label ID="lblIncoterm" runat="server" />
+    <webc:DropDownListEx ID="cmbIncoterm" runat="server" />
+    <webc:DropDownListEx ID="cmbPaymentTerms" runat="server" />
+    <asp:Label ID="lblCreationMode" runat="server" />
+    <webc:DropDownListEx ID="cmbCreationMode" runat="server" />
+    <asp:TextBox ID="txtOrder" runat="server" />
+    <asp:Label ID="lblSerieNumber" runat="server" />
+    <asp:TextBox ID="txtSerieNumber" runat="server" />
+    <asp:Label ID="lblCompanyPartNumber" runat="server" />
+    <asp:TextBox ID="txtCompanyPartNumber" runat="server" />
+    <asp:Label ID="lblSupplierPartNumber" runat="server" />
+    <asp:TextBox ID="txtSupplierPartNumber" runat="server" />
+    <webc:DropDownListEx ID="cmbService" runat="server" />
+    <asp:TextBox ID="txtServiceNumber" runat="server" />
+    <input type="radio" id="RadioInvoiceStateAll" runat="server" />
+    <input type="radio" id="RadioInvoiceStateActive" runat="server" />
+    <input type="radio" id="RadioInvoiceStateClosed" runat="server" />
+    <input type="radio" id="RadioInvoiceStateCanceled" runat="server" />
+    <asp:HiddenField ID="HiddenFieldInvoiceState" runat="server" />
+    <asp:Label ID="lblActive" runat="server" />
+    <asp:CheckBox ID="chkActive" runat="server" />
+    <asp:Button ID="btnSearch" runat="server" OnClick="btnSearch_Click" />
+    <asp:Label ID="lblMessages" runat="server" />
+    <asp:UpdatePanel ID="udpGrdPurchaseInvoice" runat="server"><ContentTemplate></ContentTemplate></asp:UpdatePanel>
+    <obougrid:Grid ID="grdPurchaseInvoice" runat="server" OnSelect="grdPurchaseInvoice_Select" />
+    <obougrid:GridTemplate ID="DateTemplate" runat="server" />
+    <obougrid:GridTemplate ID="txtPaymentTemplate" runat="server" />
+    <obougrid:GridTemplate ID="cbSelect" runat="server" />
+    <asp:Button ID="btnUpdatePayment" runat="server" />
+    <ajax:ModalPopupExtender ID="ModalProgress" runat="server" />
+    <asp:Panel ID="pnlPopup" runat="server" />
+</asp:Content>

@@ -1,0 +1,13 @@
+<%@ Page Language="C#" AutoEventWireup="true" MasterPageFile="~/Masters/MasterDefault.master" Inherits="SupplyTrack.WEB.Forms.Pag_UploadPedimentoFromLayout" %>
+<%-- Pag_UploadPedimentoFromLayout (module 03). --%>
+<asp:Content ID="Content1" ContentPlaceHolderID="ContentPlaceHolder1" runat="server">
+    <asp:Label ID="lblTitle" runat="server" />
+    <asp:FileUpload ID="uplFile" runat="server" />
+    <asp:RequiredFieldValidator ID="rfvuplFile" runat="server" ControlToValidate="uplFile" />
+    <asp:Label ID="lblMessage" runat="server" />
+    <asp:Button ID="btnUpload" runat="server" OnClick="btnUpload_Click" />
+    <asp:Label ID="lblCount" runat="server" />
+    <asp:Label ID="lblUpdated" runat="server" />
+    <asp:Label ID="lblViewUpdated" runat="server" />
+    <asp:HyperLink ID="hlViewUpdated" runat="server" />
+</asp:Content>

@@ -1,0 +1,16 @@
+<%@ Page Language="C#" AutoEventWireup="true" MasterPageFile="~/Masters/MasterDefault.master" Inherits="SupplyTrack.WEB.Forms.Pop_AddObservations" %>
+<%@ Register TagPrefix="webc" Namespace="WebControlsEx" Assembly="WebControlsEx" %>
+<%@ Register TagPrefix="obougrid" Namespace="Obout.Grid" Assembly="Obout" %>
+<%-- Pop_AddObservations (module 03). --%>
+<asp:Content ID="Content1" ContentPlaceHolderID="ContentPlaceHolder1" runat="server">
+    <asp:ScriptManager ID="Manager" runat="server" />
+    <div id="lblTitulo" runat="server"></div>
+    <asp:UpdateProgress ID="pgsGrdObservations" runat="server" />
+    <asp:UpdatePanel ID="udpGrdObservations" runat="server"><ContentTemplate></ContentTemplate></asp:UpdatePanel>
+    <asp:Label ID="lblMessages" runat="server" />
+    <asp:Label ID="lblLanguage" runat="server" />
+    <webc:DropDownListEx ID="cmbLanguage" runat="server" OnSelectedIndexChanged="cmbLanguage_SelectedIndexChanged" />
+    <obougrid:Grid ID="grdObservations" runat="server" OnRebind="grdObservations_Rebind" OnInsertCommand="grdObservations_InsertCommand" OnUpdateCommand="grdObservations_UpdateCommand" OnDeleteCommand="grdObservations_DeleteCommand" />
+    <obougrid:GridTemplate ID="EditDescriptionTemplate" runat="server" />
+    <obougrid:GridTemplate ID="EditNameTemplate" runat="server" />
+</asp:Content>

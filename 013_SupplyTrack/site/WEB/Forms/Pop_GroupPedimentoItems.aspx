@@ -1,0 +1,12 @@
+<%@ Page Language="C#" AutoEventWireup="true" MasterPageFile="~/Masters/MasterDefault.master" Inherits="SupplyTrack.WEB.Forms.Pop_GroupPedimentoItems" %>
+<%-- Pop_GroupPedimentoItems (module 03). --%>
+<asp:Content ID="Content1" ContentPlaceHolderID="ContentPlaceHolder1" runat="server">
+    <asp:Label ID="lblIcludePermissions" runat="server" />
+    <asp:CheckBox ID="chkIncludPermissions" runat="server" />
+    <asp:Label ID="lblIncludeIdentifiers" runat="server" />
+    <asp:CheckBox ID="chkIncludeIdentifiers" runat="server" />
+    <asp:Label ID="lblIncludeNotes" runat="server" />
+    <asp:CheckBox ID="chkIncludeNotes" runat="server" />
+    <asp:Button ID="btnContinue" runat="server" OnClick="btnContinue_Click" />
+    <asp:Label ID="lblModifiedWarning" runat="server" />
+</asp:Content>

@@ -1,0 +1,71 @@
+<%@ Page Language="C#" AutoEventWireup="true" MasterPageFile="~/Masters/MasterDefault.master" Inherits="SupplyTrack.WEB.Forms.Pop_LinkInvoicePedimento" %>
+<%@ Register TagPrefix="dramwind" Namespace="DrameTec.Window" Assembly="DrameTec" %>
+<%@ Register TagPrefix="ajax" Namespace="AjaxControlToolkit" Assembly="AjaxControlToolkit" %>
+<%-- Pop_LinkInvoicePedimento (module 03). --%>
+<asp:Content ID="Content1" ContentPlaceHolderID="ContentPlaceHolder1" runat="server">
+    <asp:ScriptManager ID="ScriptManager1" runat="server" />
+    <asp:Label ID="lblTitle" runat="server" />
+    <input type="button" id="btnClose" runat="server" />
+    <asp:Label ID="lbl" runat="server" />
+    <asp:Label ID="lblInvoice" runat="server" />
+    <asp:Label ID="lblGALDARIONumber" runat="server" />
+    <asp:TextBox ID="txtGALDARIONumber" runat="server" />
+    <asp:RequiredFieldValidator ID="RequiredFieldValidator1" runat="server" ControlToValidate="txtGALDARIONumber" />
+    <asp:RegularExpressionValidator ID="revGALDARIONumber" runat="server" ControlToValidate="txtGALDARIONumber" ValidationExpression=".*" />
+    <asp:Label ID="lblPatentNumber" runat="server" />
+    <asp:DropDownList ID="ddlPatentNumber" runat="server" OnSelectedIndexChanged="ddlPatentNumber_SelectedIndexChanged" />
+    <asp:CompareValidator ID="vldPatentNumber" runat="server" ControlToValidate="ddlPatentNumber" Operator="DataTypeCheck" Type="String" />
+    <asp:Label ID="lblCustomCode" runat="server" />
+    <asp:DropDownList ID="ddlCustomCode" runat="server" />
+    <asp:CompareValidator ID="CompareValidator1" runat="server" ControlToValidate="txtGALDARIONumber" Operator="DataTypeCheck" Type="String" />
+    <asp:Label ID="lblTransportID" runat="server" />
+    <asp:TextBox ID="txtTransportID" runat="server" />
+    <asp:RegularExpressionValidator ID="revTransportID" runat="server" ControlToValidate="txtTransportID" ValidationExpression=".*" />
+    <asp:Label ID="lblContainers" runat="server" />
+    <asp:Button ID="btnContainers" runat="server" />
+    <asp:TextBox ID="txtSeals" runat="server" />
+    <asp:Label ID="lblCarrier" runat="server" />
+    <asp:HiddenField ID="hdnIdCarrier" runat="server" />
+    <asp:Label ID="lblCarrierValue" runat="server" />
+    <table><tr id="trRegimenAduana" runat="server"><td></td></tr></table>
+    <asp:Label ID="lblRegimen" runat="server" />
+    <asp:DropDownList ID="ddlRegimen" runat="server" />
+    <asp:Label ID="lblAduana" runat="server" />
+    <asp:TextBox ID="txtAduana" runat="server" />
+    <table><tr id="trConsolidatedRemesa" runat="server"><td></td></tr></table>
+    <asp:Label ID="lblConsolidated" runat="server" />
+    <asp:CheckBox ID="chkConsolidated" runat="server" />
+    <asp:Label ID="lblNumRemesa" runat="server" />
+    <asp:TextBox ID="txtNumRemesa" runat="server" />
+    <asp:Label ID="lblError" runat="server" />
+    <asp:Button ID="btnApply" runat="server" OnClick="btnApply_OnClick" />
+    <asp:Button ID="btnNewlink" runat="server" />
+    <asp:GridView ID="grdLinkedForms" runat="server" AutoGenerateColumns="true" OnSelectedIndexChanging="grdLinkedForms_SelectedIndexChanging" OnRowDeleting="grdLinkedForms_RowDeleting" />
+    <asp:HiddenField ID="hdnIdFacturaXPedimento" runat="server" />
+    <asp:HiddenField ID="hdnIdPedimento" runat="server" />
+    <dramwind:Dialog ID="dlgGALDARIOExists" runat="server" />
+    <asp:Button ID="btnCancelGALDARIOExists" runat="server" OnClick="btnCancelGALDARIOExists_Click" />
+    <asp:Button ID="btnAcceptGALDARIOExists" runat="server" OnClick="btnAcceptGALDARIOExists_Click" />
+    <dramwind:Dialog ID="dlgOverride" runat="server" />
+    <asp:Button ID="btnCancelOverride" runat="server" OnClick="btnCancelOverride_Click" />
+    <asp:Button ID="btnAcceptOverride" runat="server" OnClick="btnAcceptOverride_Click" />
+    <dramwind:Dialog ID="dlgDelete" runat="server" />
+    <asp:Button ID="btnCancelDelete" runat="server" OnClick="btnCancelDelete_Click" />
+    <asp:Button ID="btnAcceptDelete" runat="server" OnClick="btnAcceptDelete_Click" />
+    <asp:UpdatePanel ID="UpdContainers" runat="server"><ContentTemplate></ContentTemplate></asp:UpdatePanel>
+    <dramwind:Dialog ID="dlgContainer" runat="server" />
+    <asp:GridView ID="grdContainers" runat="server" AutoGenerateColumns="true" OnRowDeleting="grdContainers_RowDeleting" OnRowCommand="grdContainers_RowCommand" OnPageIndexChanging="grdContainers_PageIndexChanging" OnRowEditing="grdContainers_RowEditing" OnRowCancelingEdit="grdContainers_RowCancelingEdit" OnRowUpdating="grdContainers_RowUpdating" />
+    <asp:Button ID="btnApplyContainer" runat="server" OnClick="btnApplyContainer_Click" />
+    <asp:HiddenField ID="hdnLstContainers" runat="server" />
+    <asp:UpdatePanel ID="udpSeals" runat="server"><ContentTemplate></ContentTemplate></asp:UpdatePanel>
+    <dramwind:Dialog ID="dlgSeals" runat="server" />
+    <asp:GridView ID="grdSeals" runat="server" AutoGenerateColumns="true" OnPageIndexChanging="grdSeals_PageIndexChanging" OnRowDeleting="grdSeals_RowDeleting" />
+    <asp:Button ID="btnApplySeal" runat="server" OnClick="btnApplySeal_Click" />
+    <asp:HiddenField ID="hdnRegistroContenedor" runat="server" />
+    <asp:HiddenField ID="hdnIdContainer" runat="server" />
+    <dramwind:Dialog ID="dlgCopyCDContainer" runat="server" />
+    <asp:Button ID="btnAcceptCopyCDContainer" runat="server" OnClick="btnAcceptCopyCDContainer_Click" />
+    <asp:Button ID="btnCancelCopyCDContainer" runat="server" OnClick="btnCancelCopyCDContainer_Click" />
+    <ajax:ModalPopupExtender ID="MP" runat="server" />
+    <asp:Panel ID="pnlPopup" runat="server" />
+</asp:Content>

@@ -1,0 +1,58 @@
+<%@ Page Language="C#" AutoEventWireup="true" MasterPageFile="~/Masters/MasterDefault.master" Inherits="SupplyTrack.WEB.Reports.Pag_ContributionsReport" %>
+<%@ Register TagPrefix="uc" TagName="AbstractReport" Src="~/WEB/Controls/AbstractReport.ascx" %>
+<%@ Register TagPrefix="dramcale" Namespace="DrameTec.Calendar2" Assembly="DrameTec" %>
+<%@ Register TagPrefix="ajax" Namespace="AjaxControlToolkit" Assembly="AjaxControlToolkit" %>
+<%@ Register TagPrefix="dundcharwebc" Namespace="Dundas.Charting.WebControl" Assembly="Dundas.Charting" %>
+<%-- Pag_ContributionsReport (module 03). --%>
+<asp:Content ID="Content1" ContentPlaceHolderID="ContentPlaceHolder1" runat="server">
+    <asp:ScriptManager ID="ScriptManager1" runat="server" />
+    <uc:AbstractReport ID="AbstractReport1" runat="server" />
+    <asp:Label ID="lblPedimentoNumber" runat="server" />
+    <asp:TextBox ID="txtPedimentoNumner" runat="server" />
+    <asp:Label ID="lblPedimentoCode" runat="server" />
+    <asp:DropDownList ID="ddlPedimentoCode" runat="server" />
+    <asp:Label ID="lblRegimen" runat="server" />
+    <asp:DropDownList ID="ddlRegimen" runat="server" />
+    <asp:Label ID="lblAduanaDespacho" runat="server" />
+    <asp:DropDownList ID="ddlAduanaDespacho" runat="server" />
+    <asp:Label ID="lblTaxConcept" runat="server" />
+    <asp:DropDownList ID="ddlTaxConcept" runat="server" />
+    <div id="lblFlagShowDivRango" runat="server"></div>
+    <asp:Label ID="lblPedimentoOriginal" runat="server" />
+    <asp:TextBox ID="txtPedimentoOriginal" runat="server" />
+    <asp:Label ID="lblOriginalPCode" runat="server" />
+    <asp:DropDownList ID="ddlOriginalPCode" runat="server" />
+    <asp:Label ID="lblPaymentType" runat="server" />
+    <asp:DropDownList ID="ddlPaymentType" runat="server" />
+    <asp:Label ID="lblOperationType" runat="server" />
+    <asp:RadioButtonList ID="rblOperationType" runat="server" />
+    <asp:Label ID="lblPedimentoType" runat="server" />
+    <asp:RadioButtonList ID="rblPedimentoType" runat="server" />
+    <asp:RadioButton ID="rdbIntervalo" runat="server" />
+    <asp:RadioButton ID="rdbRango" runat="server" />
+    <asp:Label ID="lblPaymentDateIntervalo" runat="server" />
+    <asp:DropDownList ID="ddlPaymentDateIntervalo" runat="server" />
+    <asp:Label ID="lblPDPOriginalIntervalo" runat="server" />
+    <asp:DropDownList ID="ddlPDPOriginalIntervalo" runat="server" />
+    <asp:Label ID="lblPaymentDate" runat="server" />
+    <asp:TextBox ID="txtPaymentDate" runat="server" />
+    <dramcale:Calendar ID="calStartDate" runat="server" />
+    <ajax:MaskedEditExtender ID="meeStartDate" runat="server" />
+    <asp:Label ID="lblToPaymentDate" runat="server" />
+    <asp:TextBox ID="txtEndDate" runat="server" />
+    <dramcale:Calendar ID="calEndDate" runat="server" />
+    <ajax:MaskedEditExtender ID="meeEndDate" runat="server" />
+    <asp:Label ID="lblOriginalPPaymentDate" runat="server" />
+    <asp:TextBox ID="txtOriginalPPaymentDate" runat="server" />
+    <dramcale:Calendar ID="Calendar1" runat="server" />
+    <ajax:MaskedEditExtender ID="MaskedEditExtender1" runat="server" />
+    <asp:Label ID="lblToOriginalPPaymentDate" runat="server" />
+    <asp:TextBox ID="txtToOriginalPPaymentDate" runat="server" />
+    <dramcale:Calendar ID="Calendar2" runat="server" />
+    <ajax:MaskedEditExtender ID="MaskedEditExtender2" runat="server" />
+    <table id="Table1" runat="server"><tr><td></td></tr></table>
+    <dundcharwebc:Chart ID="Chart3" runat="server" />
+    <dundcharwebc:Chart ID="Chart2" runat="server" />
+    <dundcharwebc:Chart ID="Chart1" runat="server" />
+    <asp:GridView ID="grdContributionsReport" runat="server" AutoGenerateColumns="true" />
+</asp:Content>
