@@ -70,7 +70,7 @@
     <asp:UpdatePanel ID="udpRegimenes" runat="server"><ContentTemplate></ContentTemplate></asp:UpdatePanel>
     <asp:DropDownList ID="cmbRegimenes" runat="server" OnSelectedIndexChanged="cmbRegimenes_SelectedIndexChanged" />
     <asp:TextBox ID="txtPatente" runat="server" />
-    <asp:CheckBox ID="cheActivo" runat="server" />
+    <asp:CheckBox ID="cheActivo" runat="server" Checked="true" />
     <asp:TextBox ID="txtFechaInicial" runat="server" />
     <ajax:MaskedEditExtender ID="meeDate" runat="server" TargetControlID="txtFechaInicial" Mask="99/99/9999" MaskType="Date" />
     <dramcale:Calendar ID="calFechaInicial" runat="server" DatePickerMode="true" TextBoxId="txtFechaInicial" />
