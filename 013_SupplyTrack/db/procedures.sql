@@ -519,28 +519,6 @@ END //
 
 DELIMITER ;
 
--- module 03 --
-DELIMITER //
--- clsEntidad.Consultar (every overload): the entities by id, number, corporate number, name, short name, RFC, type
--- and company (the company itself, or its children when IdCompania is given), active or not
-CREATE OR REPLACE PROCEDURE GT_ConsultarEntidad(IN idEntidad INT, IN numeroEntidad VARCHAR(50), IN numeroCorporativo VARCHAR(50),
-  IN razonSocial VARCHAR(200), IN tipo CHAR(1), IN idCompania INT, IN activo TINYINT, IN NombreCorto VARCHAR(50),
-  IN culture VARCHAR(10), IN ConsultarDeEntidadPadre TINYINT, IN IdEntidadUsuario INT, IN mostrarCompania TINYINT,
-  IN Compania INT, IN RFC VARCHAR(20), IN idPais INT, IN isDummy TINYINT)
-BEGIN
-  SELECT e.IdEntidad AS IDENTIDAD, e.IdEntidadP, e.NumeroEntidad, e.Tipo, e.RazonSocial, e.NombreCorto, e.RFC,
-         e.Dir1, e.Dir2, e.Telefono1, e.Contacto, e.Activo, e.Ciudad, e.Estado, e.Pais, e.CP
-  FROM GT_ENTIDADES e
-  WHERE (idEntidad IS NULL OR e.IdEntidad = idEntidad)
-    AND (numeroEntidad IS NULL OR numeroEntidad IN ('', '%') OR e.NumeroEntidad LIKE numeroEntidad)
-    AND (numeroCorporativo IS NULL OR numeroCorporativo IN ('', '%') OR e.NumeroEntidad LIKE numeroCorporativo)
-    AND (razonSocial IS NULL OR razonSocial IN ('', '%', '%%') OR e.RazonSocial LIKE razonSocial)
-    AND (NombreCorto IS NULL OR NombreCorto IN ('', '%', '%%') OR e.NombreCorto LIKE NombreCorto)
-    AND (RFC IS NULL OR RFC = '' OR e.RFC = RFC)
-    AND (tipo IS NULL OR tipo = '' OR e.Tipo = tipo)
-    AND (activo IS NULL OR e.Activo = activo)
-    AND (idCompania IS NULL OR e.IdEntidad = idCompania OR e.IdEntidadP = idCompania OR e.Tipo <> 'C')
-  ORDER BY e.RazonSocial;
 -- The shared report controls of WEB/Controls (module 00). The reports that run "EXEC proc @a, ..." as text are
 -- called as CALL proc(@a, ...) (Microsoft.ApplicationBlocks.Data.SqlHelper).
 DELIMITER //
@@ -949,5 +927,48 @@ BEGIN
     LEFT JOIN ST_Storehouse s ON s.IdStorehouse = d.IdStoreLocation
   WHERE e.IdShipmentTrafico = IdShipmentTrafico
   ORDER BY f.NumeroFactura, d.Item;
+END //
+DELIMITER ;
+
+-- module 03 (pedimentos): the shared procedures its pages call
+DELIMITER //
+-- clsEntidad.Consultar (every overload): the entities by id, number, corporate number, name, short name, RFC, type
+-- and company (the company itself, or its children when IdCompania is given), active or not
+CREATE OR REPLACE PROCEDURE GT_ConsultarEntidad(IN idEntidad INT, IN numeroEntidad VARCHAR(50), IN numeroCorporativo VARCHAR(50),
+  IN razonSocial VARCHAR(200), IN tipo CHAR(1), IN idCompania INT, IN activo TINYINT, IN NombreCorto VARCHAR(50),
+  IN culture VARCHAR(10), IN ConsultarDeEntidadPadre TINYINT, IN IdEntidadUsuario INT, IN mostrarCompania TINYINT,
+  IN Compania INT, IN RFC VARCHAR(20), IN idPais INT, IN isDummy TINYINT)
+BEGIN
+  SELECT e.IdEntidad AS IDENTIDAD, e.IdEntidadP, e.NumeroEntidad, e.Tipo, e.RazonSocial, e.NombreCorto, e.RFC,
+         e.Dir1, e.Dir2, e.Telefono1, e.Contacto, e.Activo, e.Ciudad, e.Estado, e.Pais, e.CP
+  FROM GT_ENTIDADES e
+  WHERE (idEntidad IS NULL OR e.IdEntidad = idEntidad)
+    AND (numeroEntidad IS NULL OR numeroEntidad IN ('', '%') OR e.NumeroEntidad LIKE numeroEntidad)
+    AND (numeroCorporativo IS NULL OR numeroCorporativo IN ('', '%') OR e.NumeroEntidad LIKE numeroCorporativo)
+    AND (razonSocial IS NULL OR razonSocial IN ('', '%', '%%') OR e.RazonSocial LIKE razonSocial)
+    AND (NombreCorto IS NULL OR NombreCorto IN ('', '%', '%%') OR e.NombreCorto LIKE NombreCorto)
+    AND (RFC IS NULL OR RFC = '' OR e.RFC = RFC)
+    AND (tipo IS NULL OR tipo = '' OR e.Tipo = tipo)
+    AND (activo IS NULL OR e.Activo = activo)
+    AND (idCompania IS NULL OR e.IdEntidad = idCompania OR e.IdEntidadP = idCompania OR e.Tipo <> 'C')
+  ORDER BY e.RazonSocial;
+END //
+
+-- clsCatalogos.Aplicar: adds (idCatalogo NULL) or changes a catalogue entry of a domain; returns its id
+CREATE OR REPLACE PROCEDURE GT_AplicarCatalogo(IN idCatalogo INT, IN iddominio INT, IN nombre VARCHAR(200), IN name VARCHAR(200),
+  IN descripcion VARCHAR(500), IN description VARCHAR(500), IN activo TINYINT, IN stringVar1 VARCHAR(200),
+  IN stringVar2 VARCHAR(200), IN stringVar3 VARCHAR(200), IN stringVar4 VARCHAR(200))
+BEGIN
+  IF idCatalogo IS NULL OR idCatalogo <= 0 THEN
+    INSERT INTO GT_CATALOGOS (IdDominio, Nombre, Name, Descripcion, Description, Activo, StringVar1, StringVar2, StringVar3, StringVar4)
+      VALUES (iddominio, nombre, name, descripcion, description, IFNULL(activo, 1), stringVar1, stringVar2, stringVar3, stringVar4);
+    SELECT LAST_INSERT_ID();
+  ELSE
+    UPDATE GT_CATALOGOS c SET c.Nombre = nombre, c.Name = name, c.Descripcion = descripcion, c.Description = description,
+      c.Activo = IFNULL(activo, c.Activo), c.StringVar1 = stringVar1, c.StringVar2 = stringVar2, c.StringVar3 = stringVar3,
+      c.StringVar4 = stringVar4
+    WHERE c.IdCatalogo = idCatalogo;
+    SELECT idCatalogo;
+  END IF;
 END //
 DELIMITER ;
