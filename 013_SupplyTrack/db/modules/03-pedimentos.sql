@@ -224,3 +224,97 @@ DELIMITER ;
 INSERT IGNORE INTO GT_CATALOGOS (IdCatalogo, IdDominio, Codigo, Nombre, Name, Descripcion, Description, Activo) VALUES
   (10301, 4, 'OBS1', 'Mercancía con etiquetado pendiente', 'Goods pending labelling', 'La mercancía llega sin etiquetas NOM', 'The goods arrive without NOM labels', 1),
   (10302, 4, 'OBS2', 'Revisión en origen', 'Inspection at origin', 'Se realizó revisión en origen', 'Inspected at origin', 1);
+
+-- The contributions of the seeded pedimento 901 (header level), as SAAIM3 computed them
+INSERT IGNORE INTO GT_Cuotas (IdCuota, Clave, TipoAplicacion) VALUES (10301, 'DTA', 'E'), (10302, 'IVA', 'P'), (10303, 'IGI', 'P');
+INSERT IGNORE INTO GT_TasasXPedimentoSAAIM3 (IdTasasXPedimentoSAAIM3, IdPrepedimento, IdPartida, IdCuota, TipoTasa, Tasa, FormaPago) VALUES
+  (10301, 901, NULL, 10301, '4', 0.0080, '0'), (10302, 901, NULL, 10302, '1', 16.0000, '0');
+INSERT IGNORE INTO GT_ContribucionesXPedimentoSAAIM3 (IdContribucionesXPedimento, IdPrepedimento, IdPartida, IdCuota, IdFormaPago, Importe, TipoTasa, Tasa) VALUES
+  (10301, 901, NULL, 10301, 0, 457.00, '4', 0.0080), (10302, 901, NULL, 10302, 0, 9214.00, '1', 16.0000);
+
+DELIMITER //
+-- clsPrepedimento.ConsultarDesgloseContribucionesEncabezado / ConsultarDesgloseContribucionesPartida: a pedimento's
+-- contributions at header level (IdPartida NULL) or by item, with their rate and payment form
+CREATE OR REPLACE PROCEDURE GT_ConsultarContribucionesEncabezadoXPrepedimento(IN idPrepedimento INT)
+BEGIN
+  SELECT c.IdContribucionesXPedimento, c.IdCuota, IFNULL(t.IdTasasXPedimentoSAAIM3, -1) AS IdTasasXPedimentoSAAIM3,
+         cu.Clave AS Contribucion, CAST(c.IdFormaPago AS CHAR) AS FormaPago, c.Importe, c.TipoTasa, c.Tasa
+  FROM GT_ContribucionesXPedimentoSAAIM3 c JOIN GT_Cuotas cu ON cu.IdCuota = c.IdCuota
+    LEFT JOIN GT_TasasXPedimentoSAAIM3 t ON t.IdPrepedimento = c.IdPrepedimento AND t.IdCuota = c.IdCuota AND t.IdPartida IS NULL
+  WHERE c.IdPrepedimento = idPrepedimento AND c.IdPartida IS NULL
+  ORDER BY cu.Clave;
+END //
+CREATE OR REPLACE PROCEDURE GT_ConsultarContribucionesPartidaXPrepedimento(IN idPrepedimento INT)
+BEGIN
+  SELECT c.IdContribucionesXPedimento, c.IdPartida, c.IdCuota, IFNULL(t.IdTasasXPedimentoSAAIM3, -1) AS IdTasasXPedimentoSAAIM3,
+         cu.Clave AS Contribucion, CAST(c.IdFormaPago AS CHAR) AS FormaPago, c.Importe, c.TipoTasa, c.Tasa
+  FROM GT_ContribucionesXPedimentoSAAIM3 c JOIN GT_Cuotas cu ON cu.IdCuota = c.IdCuota
+    LEFT JOIN GT_TasasXPedimentoSAAIM3 t ON t.IdPrepedimento = c.IdPrepedimento AND t.IdCuota = c.IdCuota AND t.IdPartida = c.IdPartida
+  WHERE c.IdPrepedimento = idPrepedimento AND c.IdPartida IS NOT NULL
+  ORDER BY c.IdPartida, cu.Clave;
+END //
+DELIMITER ;
+
+-- A pedimento's remittances (remesas): number, date, seals, transport and the invoices each carries
+CREATE TABLE IF NOT EXISTS GT_Remesa (
+  IdRemesa INT AUTO_INCREMENT PRIMARY KEY,
+  IdPrepedimento INT NOT NULL,
+  Number INT NOT NULL,
+  FechaRemesa DATETIME NULL,
+  Seals VARCHAR(200) NULL,
+  IdentificadorTransporte VARCHAR(50) NULL,
+  EDocument VARCHAR(50) NULL,
+  PesoBruto DECIMAL(18,3) NULL,
+  Bundles INT NULL,
+  UserCreated VARCHAR(50) NULL
+);
+CREATE TABLE IF NOT EXISTS GT_RemesaFactura (
+  IdRemesaFactura INT AUTO_INCREMENT PRIMARY KEY,
+  IdRemesa INT NOT NULL,
+  IdFactura INT NOT NULL
+);
+INSERT IGNORE INTO GT_Remesa (IdRemesa, IdPrepedimento, Number, FechaRemesa, Seals, IdentificadorTransporte, EDocument, PesoBruto, Bundles, UserCreated) VALUES
+  (10301, 901, 1, '2026-01-12 10:00:00', 'SEAL-301', 'TRK-7781', 'COVE26A10301', 1250.500, 12, 'admin'),
+  (10302, 901, 2, '2026-01-12 15:30:00', 'SEAL-302', 'TRK-7790', 'COVE26A10302', 830.000, 8, 'admin');
+INSERT IGNORE INTO GT_RemesaFactura (IdRemesaFactura, IdRemesa, IdFactura) VALUES (10301, 10301, 9001), (10302, 10302, 9002);
+
+DELIMITER //
+-- clsPedimentos.GetRemesas (Pag_ReporteRemesas): the company's remittances with their pedimento and invoices, by
+-- operation, clave, invoice, remittance number, customs office, patent, pedimento and dates
+CREATE OR REPLACE PROCEDURE ST_ReporteRemesas(IN IdCompany INT, IN OperationType INT, IN IdClavePedimento INT, IN Factura VARCHAR(50),
+  IN FechaAperturaInicial VARCHAR(8), IN FechaFacturaInicial VARCHAR(8), IN FechaFacturaFinal VARCHAR(8),
+  IN FechaAperturaFinal VARCHAR(8), IN FechaPagoInicial VARCHAR(8), IN FechaPagoFinal VARCHAR(8), IN COVE VARCHAR(50),
+  IN FechaCOVEInicial VARCHAR(8), IN FechaCOVEFinal VARCHAR(8), IN Remesa INT, IN FechaRemesaInicial VARCHAR(8),
+  IN FechaRemesaFinal VARCHAR(8), IN Tipo VARCHAR(50), IN Intervalo VARCHAR(50), IN Patente VARCHAR(10), IN Aduana VARCHAR(10),
+  IN IdEntity INT, IN Culture VARCHAR(10), IN SetUp TINYINT, IN Pedimento VARCHAR(30))
+BEGIN
+  SELECT p.NumeroPedimento AS "Pedimento", p.Patente AS "Patente", p.ClaveAduana AS "Aduana", r.Number AS "Remesa",
+         DATE_FORMAT(r.FechaRemesa, '%d/%m/%Y %H:%i') AS "Fecha de remesa",
+         (SELECT GROUP_CONCAT(f.NumeroFactura SEPARATOR ', ') FROM GT_RemesaFactura rf JOIN Factura f ON f.IdFactura = rf.IdFactura
+          WHERE rf.IdRemesa = r.IdRemesa) AS "Facturas",
+         r.EDocument AS "COVE", r.Seals AS "Sellos", r.IdentificadorTransporte AS "Transporte", r.PesoBruto AS "Peso bruto",
+         r.Bundles AS "Bultos"
+  FROM GT_Remesa r JOIN GT_Prepedimento p ON p.IdPrepedimento = r.IdPrepedimento
+  WHERE p.Activo = 1 AND (IdCompany IS NULL OR p.IdCompany = IdCompany)
+    AND (OperationType IS NULL OR OperationType <= 0 OR p.TipoOperacion = OperationType)
+    AND (IdClavePedimento IS NULL OR IdClavePedimento <= 0 OR p.IdClavePedimento = IdClavePedimento)
+    AND (Remesa IS NULL OR Remesa <= 0 OR r.Number = Remesa)
+    AND (Pedimento IS NULL OR Pedimento = '' OR p.NumeroPedimento LIKE CONCAT('%', Pedimento, '%'))
+    AND (Patente IS NULL OR Patente = '' OR p.Patente = Patente)
+    AND (COVE IS NULL OR COVE = '' OR r.EDocument LIKE CONCAT('%', COVE, '%'))
+    AND (Factura IS NULL OR Factura = '' OR EXISTS (SELECT 1 FROM GT_RemesaFactura rf JOIN Factura f ON f.IdFactura = rf.IdFactura
+         WHERE rf.IdRemesa = r.IdRemesa AND f.NumeroFactura LIKE CONCAT('%', Factura, '%')))
+    AND (FechaRemesaInicial IS NULL OR r.FechaRemesa >= FechaRemesaInicial)
+    AND (FechaRemesaFinal IS NULL OR r.FechaRemesa < DATE_ADD(FechaRemesaFinal, INTERVAL 1 DAY))
+    AND (FechaPagoInicial IS NULL OR p.FechaPago >= FechaPagoInicial)
+    AND (FechaPagoFinal IS NULL OR p.FechaPago < DATE_ADD(FechaPagoFinal, INTERVAL 1 DAY))
+  ORDER BY p.NumeroPedimento, r.Number;
+  -- the remittances by month of imports and of exports (the report's chart)
+  SELECT DATE_FORMAT(r.FechaRemesa, '%Y-%m') AS Mes, COUNT(*) AS conteo
+  FROM GT_Remesa r JOIN GT_Prepedimento p ON p.IdPrepedimento = r.IdPrepedimento
+  WHERE p.Activo = 1 AND p.TipoOperacion = 1 AND (IdCompany IS NULL OR p.IdCompany = IdCompany) GROUP BY DATE_FORMAT(r.FechaRemesa, '%Y-%m');
+  SELECT DATE_FORMAT(r.FechaRemesa, '%Y-%m') AS Mes, COUNT(*) AS conteo
+  FROM GT_Remesa r JOIN GT_Prepedimento p ON p.IdPrepedimento = r.IdPrepedimento
+  WHERE p.Activo = 1 AND p.TipoOperacion = 2 AND (IdCompany IS NULL OR p.IdCompany = IdCompany) GROUP BY DATE_FORMAT(r.FechaRemesa, '%Y-%m');
+END //
+DELIMITER ;

@@ -7,7 +7,6 @@
 <%@ Register TagPrefix="uc" TagName="SupplyTrackAutocompleteAdd" Src="~/WEB/UserControls/SupplyTrackAutocompleteAdd.ascx" %>
 <%@ Register TagPrefix="uc" TagName="SupplyTrackURLDocument" Src="~/WEB/UserControls/SupplyTrackURLDocument.ascx" %>
 <%@ Register TagPrefix="dramflyo" Namespace="DrameTec.Flyout2" Assembly="DrameTec" %>
-<%@ Register TagPrefix="suppbll" Namespace="SupplyTrack.BLL" Assembly="SupplyTrack" %>
 <%-- Prepedimento (module 03). --%>
 <asp:Content ID="Content1" ContentPlaceHolderID="ContentPlaceHolder1" runat="server">
     <asp:ScriptManager ID="ScriptManager1" runat="server" />
@@ -203,9 +202,9 @@
     <asp:CompareValidator ID="compClaTransArribo" runat="server" ControlToValidate="cmbClavesTransporteArribo" Operator="DataTypeCheck" Type="String" />
     <asp:Label ID="lblEntrada" runat="server" />
     <asp:TextBox ID="txtFechaEntrada" runat="server" />
-    <dramcale:Calendar ID="calFechaEntrada" runat="server" />
-    <ajax:MaskedEditExtender ID="meeFechaEntrada" runat="server" />
-    <ajax:MaskedEditValidator ID="mevFechaEntrada" runat="server" />
+    <dramcale:Calendar ID="calFechaEntrada" runat="server" DatePickerMode="true" TextBoxId="txtFechaEntrada" />
+    <ajax:MaskedEditExtender ID="meeFechaEntrada" runat="server" TargetControlID="txtFechaEntrada" Mask="99/99/9999" MaskType="Date" />
+    <ajax:MaskedEditValidator ID="mevFechaEntrada" runat="server" ControlExtender="meeFechaEntrada" ControlToValidate="txtFechaEntrada" />
     <div id="lblFletes" runat="server"></div>
     <asp:Label ID="lblFletesTxt" runat="server" />
     <div id="lblValorComercial" runat="server"></div>
@@ -218,9 +217,9 @@
     <asp:Button ID="btnSalida" runat="server" OnClick="btnSalida_Click" />
     <asp:Label ID="lblFPago" runat="server" />
     <asp:TextBox ID="txtFechaPago" runat="server" />
-    <dramcale:Calendar ID="CalendarFecSalidaIni" runat="server" />
-    <ajax:MaskedEditExtender ID="MaskedEditExtender1" runat="server" />
-    <ajax:MaskedEditValidator ID="MaskedEditValidator1" runat="server" />
+    <dramcale:Calendar ID="CalendarFecSalidaIni" runat="server" DatePickerMode="true" TextBoxId="txtFechaPago" />
+    <ajax:MaskedEditExtender ID="MaskedEditExtender1" runat="server" TargetControlID="txtFechaPago" Mask="99/99/9999" MaskType="Date" />
+    <ajax:MaskedEditValidator ID="MaskedEditValidator1" runat="server" ControlExtender="MaskedEditExtender1" ControlToValidate="txtFechaPago" />
     <asp:RequiredFieldValidator ID="rfvFechaPago" runat="server" ControlToValidate="txtFechaPago" />
     <asp:CompareValidator ID="compFechaPago" runat="server" ControlToValidate="txtFechaPago" Operator="DataTypeCheck" Type="String" />
     <div id="lblEmbalajes" runat="server"></div>
@@ -238,9 +237,9 @@
     <div id="lblDateOriginal" runat="server"></div>
     <table id="tblDateOrignal" runat="server"><tr><td></td></tr></table>
     <asp:TextBox ID="txtDateOriginal" runat="server" />
-    <dramcale:Calendar ID="cldDateOriginal" runat="server" />
-    <ajax:MaskedEditExtender ID="mskDateOriginal" runat="server" />
-    <ajax:MaskedEditValidator ID="validatorDateOriginal" runat="server" />
+    <dramcale:Calendar ID="cldDateOriginal" runat="server" DatePickerMode="true" TextBoxId="txtDateOriginal" />
+    <ajax:MaskedEditExtender ID="mskDateOriginal" runat="server" TargetControlID="txtDateOriginal" Mask="99/99/9999" MaskType="Date" />
+    <ajax:MaskedEditValidator ID="validatorDateOriginal" runat="server" ControlExtender="mskDateOriginal" ControlToValidate="txtDateOriginal" />
     <asp:Label ID="lblValorSeguros" runat="server" />
     <asp:TextBox ID="txtValorSegurosValue" runat="server" />
     <asp:LinkButton ID="lnkEditHeaderValues" runat="server" />
@@ -248,18 +247,18 @@
     <asp:Label ID="lblFechaPagoPedimentoOriginal" runat="server" />
     <table id="tbFechaPagoPedimentoOriginal" runat="server"><tr><td></td></tr></table>
     <asp:TextBox ID="txtFechaPagoPedimentoOriginal" runat="server" />
-    <dramcale:Calendar ID="cldFechaPagoPedimentoOriginal" runat="server" />
-    <ajax:MaskedEditExtender ID="mskFechaPagoPedimentoOriginal" runat="server" />
-    <ajax:MaskedEditValidator ID="validatorFechaPagoPedimentoOriginal" runat="server" />
+    <dramcale:Calendar ID="cldFechaPagoPedimentoOriginal" runat="server" DatePickerMode="true" TextBoxId="txtFechaPagoPedimentoOriginal" />
+    <ajax:MaskedEditExtender ID="mskFechaPagoPedimentoOriginal" runat="server" TargetControlID="txtFechaPagoPedimentoOriginal" Mask="99/99/9999" MaskType="Date" />
+    <ajax:MaskedEditValidator ID="validatorFechaPagoPedimentoOriginal" runat="server" ControlExtender="mskFechaPagoPedimentoOriginal" ControlToValidate="txtFechaPagoPedimentoOriginal" />
     <asp:RequiredFieldValidator ID="rfvFechaPagoPedimentoOriginal" runat="server" ControlToValidate="txtFechaPagoPedimentoOriginal" />
     <div id="lblAuditoria" runat="server"></div>
     <div id="hrBarra" runat="server"></div>
     <div id="lblDateExtraction" runat="server"></div>
     <table id="tblDateExtraction" runat="server"><tr><td></td></tr></table>
     <asp:TextBox ID="txtDateExtraction" runat="server" />
-    <dramcale:Calendar ID="CalendarExtraction" runat="server" />
-    <ajax:MaskedEditExtender ID="MaskedEditExtender2" runat="server" />
-    <ajax:MaskedEditValidator ID="MaskedEditValidator2" runat="server" />
+    <dramcale:Calendar ID="CalendarExtraction" runat="server" DatePickerMode="true" TextBoxId="txtDateExtraction" />
+    <ajax:MaskedEditExtender ID="MaskedEditExtender2" runat="server" TargetControlID="txtDateExtraction" Mask="99/99/9999" MaskType="Date" />
+    <ajax:MaskedEditValidator ID="MaskedEditValidator2" runat="server" ControlExtender="MaskedEditExtender2" ControlToValidate="txtDateExtraction" />
     <div id="lblTotalesIncrementables" runat="server"></div>
     <asp:Label ID="lblIncrementablesM3Txt" runat="server" />
     <div id="lblTotalesIncrementablesML" runat="server"></div>
@@ -493,9 +492,9 @@
     <asp:TextBox ID="txtFirmaPago" runat="server" />
     <asp:RegularExpressionValidator ID="REGEXFirmaPago" runat="server" ControlToValidate="txtFirmaPago" ValidationExpression=".*" />
     <asp:TextBox ID="txtFechaModulacion" runat="server" />
-    <dramcale:Calendar ID="calModulacionDate" runat="server" />
-    <ajax:MaskedEditExtender ID="meeModulacionDate" runat="server" />
-    <ajax:MaskedEditValidator ID="mevModulacionDate" runat="server" />
+    <dramcale:Calendar ID="calModulacionDate" runat="server" DatePickerMode="true" TextBoxId="txtFechaModulacion" />
+    <ajax:MaskedEditExtender ID="meeModulacionDate" runat="server" TargetControlID="txtFechaModulacion" Mask="99/99/9999" MaskType="Date" />
+    <ajax:MaskedEditValidator ID="mevModulacionDate" runat="server" ControlExtender="meeModulacionDate" ControlToValidate="txtFechaModulacion" />
     <asp:Button ID="btnContinuarFP" runat="server" OnClick="btnContinuarFP_Click" />
     <dramwind:Dialog ID="dlgIncompleteDocumentation" runat="server" />
     <asp:UpdatePanel ID="upnlIncompleteDocumentation" runat="server"><ContentTemplate></ContentTemplate></asp:UpdatePanel>
@@ -548,9 +547,9 @@
     <asp:Label ID="ModulatePedimentoMsg" runat="server" />
     <asp:HiddenField ID="hdnIdInvoiceTemplateDlg" runat="server" />
     <asp:TextBox ID="txtFechaModulacion2" runat="server" />
-    <dramcale:Calendar ID="calFechaModulacion2" runat="server" />
-    <ajax:MaskedEditExtender ID="meeModulacionDate2" runat="server" />
-    <ajax:MaskedEditValidator ID="mevModulacionDate2" runat="server" />
+    <dramcale:Calendar ID="calFechaModulacion2" runat="server" DatePickerMode="true" TextBoxId="txtFechaModulacion2" />
+    <ajax:MaskedEditExtender ID="meeModulacionDate2" runat="server" TargetControlID="txtFechaModulacion2" Mask="99/99/9999" MaskType="Date" />
+    <ajax:MaskedEditValidator ID="mevModulacionDate2" runat="server" ControlExtender="meeModulacionDate2" ControlToValidate="txtFechaModulacion2" />
     <asp:Button ID="btnYesPedimento" runat="server" OnClick="btnYesPedimento_Click" />
     <input type="button" id="btnNoPedimento" runat="server" OnClick="btnNoPedimento_Click" />
     <dramwind:Dialog ID="dlgGeneratePaymentRequesition" runat="server" />
@@ -691,6 +690,4 @@
     <asp:GridView ID="grdShipments" runat="server" AutoGenerateColumns="true" OnSelectedIndexChanged="grdShipments_SelectedIndexChanged" OnRowDataBound="grdShipments_RowDataBound" />
     <asp:CompareValidator ID="comFechaPago" runat="server" ControlToValidate="txtFechaPago" Operator="DataTypeCheck" Type="String" />
     <asp:Label ID="lblSeparacion" runat="server" />
-    <suppbll:FieldEnableRouleBLL ID="FieldEnableRouleBLLCache" runat="server" />
-    <suppbll:FieldEnableRouleBLL ID="fieldEnableRouleIEICache" runat="server" />
 </asp:Content>

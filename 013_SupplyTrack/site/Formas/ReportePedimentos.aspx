@@ -13,14 +13,14 @@
     <asp:DropDownList ID="cboEstatus" runat="server" />
     <asp:DropDownList ID="cboAutorizado" runat="server" />
     <asp:TextBox ID="txtFechaPagoInicial" runat="server" />
-    <dramcale:Calendar ID="CalendarFecIni" runat="server" />
-    <ajax:MaskedEditExtender ID="MaskedEditExtender1" runat="server" />
-    <ajax:MaskedEditValidator ID="MaskedEditValidator1" runat="server" />
+    <dramcale:Calendar ID="CalendarFecIni" runat="server" DatePickerMode="true" TextBoxId="txtFechaPagoInicial" />
+    <ajax:MaskedEditExtender ID="MaskedEditExtender1" runat="server" TargetControlID="txtFechaPagoInicial" Mask="99/99/9999" MaskType="Date" />
+    <ajax:MaskedEditValidator ID="MaskedEditValidator1" runat="server" ControlExtender="MaskedEditExtender1" ControlToValidate="txtFechaPagoInicial" />
     <asp:CompareValidator ID="compFechaPagoInicial" runat="server" ControlToValidate="txtFechaPagoInicial" Operator="DataTypeCheck" Type="String" />
     <asp:TextBox ID="txtFechaPagoFinal" runat="server" />
-    <dramcale:Calendar ID="CalendarFecFinal" runat="server" />
-    <ajax:MaskedEditExtender ID="MaskedEditExtender2" runat="server" />
-    <ajax:MaskedEditValidator ID="MaskedEditValidator2" runat="server" />
+    <dramcale:Calendar ID="CalendarFecFinal" runat="server" DatePickerMode="true" TextBoxId="txtFechaPagoFinal" />
+    <ajax:MaskedEditExtender ID="MaskedEditExtender2" runat="server" TargetControlID="txtFechaPagoFinal" Mask="99/99/9999" MaskType="Date" />
+    <ajax:MaskedEditValidator ID="MaskedEditValidator2" runat="server" ControlExtender="MaskedEditExtender2" ControlToValidate="txtFechaPagoFinal" />
     <asp:CompareValidator ID="compFechaPagoFinal" runat="server" ControlToValidate="txtFechaPagoFinal" Operator="DataTypeCheck" Type="String" />
     <asp:Button ID="btnGenerar" runat="server" OnClick="btnGenerar_Click" />
     <asp:ValidationSummary ID="ValidationSummary" runat="server" />

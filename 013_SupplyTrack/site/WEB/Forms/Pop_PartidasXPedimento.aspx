@@ -1,5 +1,4 @@
 <%@ Page Language="C#" AutoEventWireup="true" MasterPageFile="~/Masters/MasterDefault.master" Inherits="SupplyTrack.WEB.Forms.Pop_PartidasXPedimento" %>
-<%@ Register TagPrefix="suppbll" Namespace="SupplyTrack.BLL" Assembly="SupplyTrack" %>
 <%-- Pop_PartidasXPedimento (module 03). --%>
 <asp:Content ID="Content1" ContentPlaceHolderID="ContentPlaceHolder1" runat="server">
     <asp:ScriptManager ID="ScriptManager1" runat="server" />
@@ -9,5 +8,4 @@
     <asp:Label ID="lblMensajes" runat="server" />
     <asp:DataGrid ID="grdPartidas" runat="server" OnEditCommand="grdPartidas_EditCommand" OnCancelCommand="grdPartidas_CancelCommand" OnUpdateCommand="grdPartidas_UpdateCommand" OnDeleteCommand="grdPartidas_DeleteCommand" OnItemCommand="grdPartidas_ItemCommand" />
     <asp:Label ID="lblModifiedWarning" runat="server" />
-    <suppbll:PedimentoBLL ID="_objPedimentoBLL" runat="server" />
 </asp:Content>

@@ -36,20 +36,20 @@
     <asp:DropDownList ID="ddlPDPOriginalIntervalo" runat="server" />
     <asp:Label ID="lblPaymentDate" runat="server" />
     <asp:TextBox ID="txtPaymentDate" runat="server" />
-    <dramcale:Calendar ID="calStartDate" runat="server" />
-    <ajax:MaskedEditExtender ID="meeStartDate" runat="server" />
+    <dramcale:Calendar ID="calStartDate" runat="server" DatePickerMode="true" TextBoxId="txtPaymentDate" />
+    <ajax:MaskedEditExtender ID="meeStartDate" runat="server" TargetControlID="txtPaymentDate" Mask="99/99/9999" MaskType="Date" />
     <asp:Label ID="lblToPaymentDate" runat="server" />
     <asp:TextBox ID="txtEndDate" runat="server" />
-    <dramcale:Calendar ID="calEndDate" runat="server" />
-    <ajax:MaskedEditExtender ID="meeEndDate" runat="server" />
+    <dramcale:Calendar ID="calEndDate" runat="server" DatePickerMode="true" TextBoxId="txtEndDate" />
+    <ajax:MaskedEditExtender ID="meeEndDate" runat="server" TargetControlID="txtEndDate" Mask="99/99/9999" MaskType="Date" />
     <asp:Label ID="lblOriginalPPaymentDate" runat="server" />
     <asp:TextBox ID="txtOriginalPPaymentDate" runat="server" />
-    <dramcale:Calendar ID="Calendar1" runat="server" />
-    <ajax:MaskedEditExtender ID="MaskedEditExtender1" runat="server" />
+    <dramcale:Calendar ID="Calendar1" runat="server" DatePickerMode="true" TextBoxId="txtOriginalPPaymentDate" />
+    <ajax:MaskedEditExtender ID="MaskedEditExtender1" runat="server" TargetControlID="txtOriginalPPaymentDate" Mask="99/99/9999" MaskType="Date" />
     <asp:Label ID="lblToOriginalPPaymentDate" runat="server" />
     <asp:TextBox ID="txtToOriginalPPaymentDate" runat="server" />
-    <dramcale:Calendar ID="Calendar2" runat="server" />
-    <ajax:MaskedEditExtender ID="MaskedEditExtender2" runat="server" />
+    <dramcale:Calendar ID="Calendar2" runat="server" DatePickerMode="true" TextBoxId="txtToOriginalPPaymentDate" />
+    <ajax:MaskedEditExtender ID="MaskedEditExtender2" runat="server" TargetControlID="txtToOriginalPPaymentDate" Mask="99/99/9999" MaskType="Date" />
     <table id="Table1" runat="server"><tr><td></td></tr></table>
     <dundcharwebc:Chart ID="Chart3" runat="server" />
     <dundcharwebc:Chart ID="Chart2" runat="server" />

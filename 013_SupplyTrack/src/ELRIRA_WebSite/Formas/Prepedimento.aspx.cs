@@ -716,7 +716,7 @@ namespace SupplyTrack.Formas
         #endregion
 
         #region Objects
-        PedimentoBLL _objPedimentoBLL = new PedimentoBLL(getLoginInfo());
+        PedimentoBLL _objPedimentoBLL;
         Pedimento _pedimento;
         static bool ComesFromCloseRemesa = false;
         bool bReOpenPedimento = false;
