@@ -460,7 +460,8 @@ CREATE OR REPLACE PROCEDURE GT_ConsultarPatentesXEntidad(IN idEntidad INT, IN nu
   IN tipo VARCHAR(10), IN idPais INT, IN activo TINYINT, IN culture VARCHAR(10), IN rfc VARCHAR(20), IN curp VARCHAR(20),
   IN idCompany INT)
 BEGIN
-  SELECT p.IdPatente, p.Numero, p.Nombre, p.RFC, p.CURP, p.Activo, p.IdCompany, p.IdEntidad
+  SELECT p.IdPatente, p.Numero, p.Nombre, p.RFC, p.CURP, p.Activo, p.IdCompany, p.IdEntidad,
+         CONCAT(p.Numero, ' - ', p.Nombre) AS DisplayPatente
   FROM GT_PATENTES p
   WHERE (idCompany IS NULL OR p.IdCompany = idCompany)
     AND (idEntidad IS NULL OR p.IdEntidad = idEntidad

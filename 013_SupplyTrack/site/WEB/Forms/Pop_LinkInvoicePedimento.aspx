@@ -40,7 +40,17 @@
     <asp:Label ID="lblError" runat="server" />
     <asp:Button ID="btnApply" runat="server" OnClick="btnApply_OnClick" />
     <asp:Button ID="btnNewlink" runat="server" />
-    <asp:GridView ID="grdLinkedForms" runat="server" AutoGenerateColumns="true" OnSelectedIndexChanging="grdLinkedForms_SelectedIndexChanging" OnRowDeleting="grdLinkedForms_RowDeleting" />
+    <asp:GridView ID="grdLinkedForms" runat="server" AutoGenerateColumns="false" DataKeyNames="IdFacturaXPrepedimento,IdPrepedimento">
+        <Columns>
+            <asp:BoundField DataField="NumeroPedimento" />
+            <asp:BoundField DataField="AAduanal" />
+            <asp:BoundField DataField="Seals" />
+            <asp:TemplateField><ItemTemplate>
+                <asp:LinkButton ID="lkbSelect" runat="server" Text="&gt;" CommandArgument='<%# Eval("IdFacturaXPrepedimento") %>' OnCommand="grdLinkedForms_SelectedIndexChanging" CausesValidation="false" />
+                <asp:LinkButton ID="lkbDelete" runat="server" Text="x" CommandArgument='<%# Eval("IdFacturaXPrepedimento") %>' OnCommand="grdLinkedForms_RowDeleting" CausesValidation="false" />
+            </ItemTemplate></asp:TemplateField>
+        </Columns>
+    </asp:GridView>
     <asp:HiddenField ID="hdnIdFacturaXPedimento" runat="server" />
     <asp:HiddenField ID="hdnIdPedimento" runat="server" />
     <dramwind:Dialog ID="dlgGALDARIOExists" runat="server" />

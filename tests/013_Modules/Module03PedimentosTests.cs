@@ -1,0 +1,79 @@
+// Module 03 (pedimentos and prepedimentos) through the host: an observation typed into the observations catalogue is
+// stored and listed, its empty name gives the page's own message, the pedimentos search finds a seeded pedimento by the
+// number typed, and the pedimentos and deleted-pedimentos reports list the seeded ones.
+using System.Collections.Generic;
+using MySqlConnector;
+using SupplyTrack.Tests.Start;
+using Xunit;
+
+namespace SupplyTrack.Tests.Modules
+{
+    [Collection("Site")]
+    public class Module03PedimentosTests
+    {
+        readonly SiteFixture site;
+
+        public Module03PedimentosTests(SiteFixture site)
+        {
+            this.site = site;
+        }
+
+        static object Scalar(string sql)
+        {
+            using (var cn = new MySqlConnection(SiteFixture.Db))
+            {
+                cn.Open();
+                return new MySqlCommand(sql, cn).ExecuteScalar();
+            }
+        }
+
+        [Fact]
+        public void ObservationTypedIsStoredAndListed()
+        {
+            var c = new SiteClient(site);
+            c.Get("/Formas/ConsultaObservaciones.aspx?tipoDocumento=PED");
+            string mark = System.DateTime.Now.Ticks.ToString().Substring(10);
+            c.Post(new Dictionary<string, string> { { "txtNombre", "Sello roto " + mark }, { "txtName", "Broken seal " + mark },
+                { "txtDescripcion", "El sello llegó roto" }, { "txtDescription", "The seal arrived broken" }, { "btnAplicar", "Aplicar" } });
+            Assert.Equal(1L, System.Convert.ToInt64(Scalar("SELECT COUNT(*) FROM GT_CATALOGOS WHERE IdDominio = 4 AND Nombre = 'Sello roto "
+                + mark + " (PED)' AND Name = 'Broken seal " + mark + "' AND Descripcion = 'El sello llegó roto'")));
+            c.Get("/Formas/ConsultaObservaciones.aspx?tipoDocumento=PED");
+            Assert.Contains("Broken seal " + mark, c.Html);
+        }
+
+        [Fact]
+        public void EmptyObservationNameGivesThePageMessage()
+        {
+            var c = new SiteClient(site);
+            c.Get("/Formas/ConsultaObservaciones.aspx?tipoDocumento=PED");
+            c.Post(new Dictionary<string, string> { { "txtNombre", "" }, { "txtName", "No name" },
+                { "txtDescripcion", "x" }, { "txtDescription", "x" }, { "btnAplicar", "Aplicar" } });
+            Assert.Matches("id=\"[^\"]*reqNombre\"[^>]*style=\"color:Red;\">Req requerido", c.Html);
+        }
+
+        [Fact]
+        public void SearchFindsThePedimentoByNumber()
+        {
+            var c = new SiteClient(site);
+            c.Get("/Formas/ConsultarPrepedimentos.aspx");
+            // "Active" is checked as rendered; a browser posts "on" for a checkbox without value
+            c.Post(new Dictionary<string, string> { { "txtNumeroPedimento", "6000123" }, { "cheActivo", "on" }, { "btnBuscar", "Buscar" } });
+            Assert.Contains("Registros encontrados: 1", c.Html);
+            Assert.Contains("REF-9001", c.Html);
+            Assert.Contains("Prepedimento.aspx?IdPrepedimento=9001&amp;IdTipoOperacion=1", c.Html);
+            Assert.DoesNotContain("REF-9002", c.Html);
+        }
+
+        [Fact]
+        public void ReportsListTheSeededPedimentos()
+        {
+            var c = new SiteClient(site);
+            c.Get("/WEB/Reports/Pag_ReportePedimentos.aspx");
+            Assert.Contains("26 24 3420 6000123", c.Html);
+            Assert.Contains("6000901", c.Html);
+            c.Get("/WEB/Reports/Pag_ReportePedimentosEliminados.aspx");
+            Assert.Contains("26 24 3420 6000131", c.Html);
+            Assert.DoesNotContain("26 24 3420 6000123", c.Html);
+        }
+    }
+}
