@@ -318,3 +318,16 @@ BEGIN
   WHERE p.Activo = 1 AND p.TipoOperacion = 2 AND (IdCompany IS NULL OR p.IdCompany = IdCompany) GROUP BY DATE_FORMAT(r.FechaRemesa, '%Y-%m');
 END //
 DELIMITER ;
+
+-- The partidas of the seeded pedimento 901 and the comments typed on them (ComentariosXPartida)
+INSERT IGNORE INTO GT_PartidasXPedimentoSAAIM3 (IdPartida, IdPrepedimento, NumeroPartida, ValorAduana, Tasa) VALUES
+  (10301, 901, 1, 47600.00, 0.0000), (10302, 901, 2, 9520.00, 0.0000);
+CREATE TABLE IF NOT EXISTS GT_PedimentoDetailNote (
+  IdNote INT AUTO_INCREMENT PRIMARY KEY,
+  IdReference INT NOT NULL,                      -- the partida
+  Note VARCHAR(1000) NOT NULL,
+  CreadoXUsuario TINYINT(1) NOT NULL DEFAULT 0
+);
+INSERT IGNORE INTO GT_PedimentoDetailNote (IdNote, IdReference, Note, CreadoXUsuario) VALUES
+  (10301, 10301, 'Lámina rolada en caliente, según factura INV-A901', 0),
+  (10302, 10302, 'Tornillería de acero', 0);

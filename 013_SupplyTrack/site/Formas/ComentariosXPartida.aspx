@@ -7,13 +7,33 @@
 <head runat="server"><title>SupplyTrack</title></head>
 <body>
 <form id="Form1" runat="server">
+    <asp:ScriptManager ID="ScriptManager1" runat="server" />
     <dramwind:Dialog ID="dlgConfirmarEliminarComentarios" runat="server" />
     <asp:Button ID="btnCancelDelComm" runat="server" OnClick="btnCancelDelComm_OnClick" />
     <asp:Button ID="btnContinueDelComm" runat="server" OnClick="btnContinueDelComm_OnClick" />
     <table id="Table2" runat="server"><tr><td></td></tr></table>
     <input type="button" id="btnClose" runat="server" />
     <table id="tblGrid" runat="server"><tr><td></td></tr></table>
-    <asp:GridView ID="grdComentarios" runat="server" AutoGenerateColumns="true" OnRowCommand="grdComentarios_RowCommand" />
+    <asp:GridView ID="grdComentarios" runat="server" AutoGenerateColumns="false">
+        <Columns>
+            <asp:BoundField DataField="NumeroPartida" />
+            <asp:TemplateField><ItemTemplate>
+                <asp:HiddenField ID="hdIdPartida" runat="server" Value='<%# Eval("IdPartida") %>' />
+                <asp:Repeater ID="RptComentariosCabecera" runat="server" OnItemCommand="RptComentariosCabecera_OnItemCommand">
+                    <ItemTemplate>
+                        <asp:HiddenField ID="hdIdPedimentoNote" runat="server" Value='<%# Eval("IdNote") %>' />
+                        <asp:TextBox ID="TextBoxComment" runat="server" Text='<%# Eval("Note") %>' />
+                        <asp:LinkButton ID="lkbDeleteNote" runat="server" CommandName="Delete" CommandArgument='<%# Eval("IdNote") %>' Text="x" CausesValidation="false" />
+                    </ItemTemplate>
+                </asp:Repeater>
+                <asp:TextBox ID="TextBoxNote" runat="server" />
+                <asp:RequiredFieldValidator ID="reqComments" runat="server" ControlToValidate="TextBoxNote" ValidationGroup="valComments" Enabled="false" />
+                <asp:UpdatePanel ID="updAddNote" runat="server"><ContentTemplate>
+                    <asp:Button ID="btnAddNote" runat="server" Text="+" OnClick="grdComentarios_RowCommand" CausesValidation="false" />
+                </ContentTemplate></asp:UpdatePanel>
+            </ItemTemplate></asp:TemplateField>
+        </Columns>
+    </asp:GridView>
     <asp:CustomValidator ID="cust" runat="server" />
     <asp:Button ID="btnEliminarTodoComentarios" runat="server" />
     <uc:ModalProgress ID="ModalProgress1" runat="server" />
