@@ -42,19 +42,18 @@ INSERT IGNORE INTO GT_OBJECTS (IdObject, IdObjectP, Type, Nombre, Name, Url) VAL
   (11, NULL, 'P', 'Observaciones de secuencia', 'Sequence observations', '/Formas/ConsultaObservaciones.aspx'),
   (18, 11, 'R', 'Crear observaciones de secuencia', 'Create sequence observations', NULL),
   (23, 11, 'R', 'Códigos de rechazo TOA', 'TOA refusal codes', NULL),
-  (10301, NULL, 'P', 'Facturas sin pedimento', 'Invoices without pedimento', '/Formas/ConsultarFacturasSinPrepedimento.aspx'),
-  (10302, NULL, 'P', 'Tráficos sin pedimento', 'Traffics without pedimento', '/Formas/ConsultarTraficosSinPrepedimento.aspx'),
+  (10301, NULL, 'P', 'Facturas sin pedimento', 'Invoices without pedimento', '/Formas/ConsultarFacturasSinPrepedimento.aspx?IdUbicacionPedimento=-1'),
+  (10302, NULL, 'P', 'Tráficos sin pedimento', 'Traffics without pedimento', '/Formas/ConsultarTraficosSinPrepedimento.aspx?IdUbicacionPedimento=-1'),
   (10303, NULL, 'P', 'Reporte de contribuciones', 'Contributions report', '/WEB/Reports/Pag_ContributionsReport.aspx'),
   (10304, NULL, 'P', 'Pedimentos USA', 'USA pedimentos', '/WEB/Forms/Pag_PedimentosUSA.aspx'),
   (10305, NULL, 'P', 'Reporte de remesas', 'Remittances report', '/WEB/Reports/Pag_ReporteRemesas.aspx'),
   (10306, NULL, 'P', 'Actualizar fecha de pago', 'Update payment date', '/WEB/Forms/Pag_UpdatePaymentDate.aspx'),
-  (10307, NULL, 'P', 'Cargar pedimento de layout', 'Upload pedimento from layout', '/WEB/Forms/Pag_UploadPedimentoFromLayout.aspx'),
-  (10308, NULL, 'P', 'Nuevo pedimento', 'New pedimento', '/Formas/Prepedimento.aspx?Nuevo=1&IdTipoOperacion=1');
+  (10307, NULL, 'P', 'Cargar pedimento de layout', 'Upload pedimento from layout', '/WEB/Forms/Pag_UploadPedimentoFromLayout.aspx');
 INSERT IGNORE INTO GT_OBJECTSXGROUPS (IdGroup, IdObject) VALUES
   (1, 835), (1, 844), (1, 845), (1, 982), (1, 983), (1, 985), (1, 986), (1, 1797), (1, 1798), (1, 1756), (1, 1623),
   (1, 1624), (1, 1625), (1, 1626), (1, 1673), (1, 1672), (1, 987), (1, 1761), (1, 748), (1, 757), (1, 758), (1, 897),
   (1, 901), (1, 903), (1, 905), (1, 907), (1, 1003), (1, 1544), (1, 1568), (1, 1570), (1, 1658), (1, 11), (1, 18),
-  (1, 23), (1, 10301), (1, 10302), (1, 10303), (1, 10304), (1, 10305), (1, 10306), (1, 10307), (1, 10308);
+  (1, 23), (1, 10301), (1, 10302), (1, 10303), (1, 10304), (1, 10305), (1, 10306), (1, 10307);
 
 -- What the search, the reports and the forms of the module read of a pedimento beside what db/schema.sql gives
 ALTER TABLE GT_Prepedimento
