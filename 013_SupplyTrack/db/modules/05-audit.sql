@@ -1,0 +1,77 @@
+-- Module 05, GLOSA and customs audit: the rights its pages check (granted to the seeded admin's group), the GLOSA loads
+-- (GLOSAFilesLoadedDAL: one row a load, one item a file of it, the field errors of an item), the pedimento headers a
+-- 501 file gives (SATPedimentoDAL.SetPedimentoEncabezado) and two seeded pedimentos with an invoice each that the audit
+-- compares a GLOSA with.
+INSERT IGNORE INTO GT_OBJECTS (IdObject, IdObjectP, Type, Nombre, Name, Url) VALUES
+  (1311, NULL, 'P', 'Carga GLOSA', 'GLOSA upload', '/WEB/Forms/Pag_UploadGLOSADataStage.aspx'),
+  (1373, NULL, 'P', 'Auditoria GLOSA', 'GLOSA audit', '/WEB/Forms/Pag_AuditGLOSA.aspx'),
+  (1572, NULL, 'P', 'Auditoria pre descarga', 'Pre-discharge audit', '/WEB/Reports/AuditoriaPreDescarga.aspx'),
+  (1602, NULL, 'P', 'Indice reportes auditoria', 'Audit reports index', '/WEB/Reports/IndiceReportesAuditoria.aspx'),
+  (1647, NULL, 'P', 'Reporte auditoria pre descarga', 'Pre-discharge audit report', '/WEB/Reports/ReporteAuditoriaPreDescarga.aspx'),
+  (1753, NULL, 'R', 'Auditoria documental', 'Documentary audit', NULL),
+  (1790, NULL, 'P', 'Auditoria pedimentos SAT', 'SAT pedimento audit', '/WEB/Forms/Pag_SATPedimentoAudit.aspx'),
+  (10501, NULL, 'P', 'Validacion ML DTS', 'ML DTS validation', '/WEB/Reports/Pag_ReporteValidacionMLDTS.aspx'),
+  (10502, NULL, 'P', 'Transferencia GLOSA', 'GLOSA transfer', '/WEB/Forms/Pag_TransferGLOSSA.aspx');
+INSERT IGNORE INTO GT_OBJECTSXGROUPS (IdGroup, IdObject) VALUES
+  (1, 1311), (1, 1373), (1, 1572), (1, 1602), (1, 1647), (1, 1753), (1, 1790), (1, 10501), (1, 10502);
+
+-- a GLOSA load (its reference is the file name typed), its files and their field errors
+CREATE TABLE IF NOT EXISTS GLOSAFilesLoaded (
+  IdFile INT NOT NULL AUTO_INCREMENT PRIMARY KEY,
+  FileName VARCHAR(100) NOT NULL,
+  LoadDate DATETIME NOT NULL,
+  Login VARCHAR(50) NULL,
+  RFCContribuyente VARCHAR(13) NULL,
+  StartDate DATETIME NULL,
+  EndDate DATETIME NULL,
+  UploadComplete TINYINT(1) NOT NULL DEFAULT 0
+);
+CREATE TABLE IF NOT EXISTS GLOSAFilesLoadedItem (
+  IdFileItem INT NOT NULL AUTO_INCREMENT PRIMARY KEY,
+  IdFile INT NOT NULL,
+  FileName VARCHAR(100) NULL,
+  UploadDate DATETIME NOT NULL,
+  FileRegisters INT NULL,
+  ProcessedRegisters INT NULL
+);
+CREATE TABLE IF NOT EXISTS GLOSAFilesLoadedItemDetail (
+  IdFileItemDetail INT NOT NULL AUTO_INCREMENT PRIMARY KEY,
+  IdFileItem INT NOT NULL,
+  DetailTypeCode VARCHAR(20) NULL,
+  FieldName VARCHAR(100) NULL,
+  FieldType VARCHAR(30) NULL,
+  FieldValue VARCHAR(110) NULL,
+  ErrorMessage TEXT NULL,
+  RegisterIndex INT NULL
+);
+-- the header of a pedimento as a GLOSA 501 record gives it
+CREATE TABLE IF NOT EXISTS SAT_PedimentoEncabezado (
+  IdSATPedimentoEncabezado INT NOT NULL AUTO_INCREMENT PRIMARY KEY,
+  IdSATPedimento INT NOT NULL,
+  AduanaEntradaSalida VARCHAR(3) NULL,
+  RfcContribuyente VARCHAR(13) NULL,
+  CurpContribuyente VARCHAR(18) NULL,
+  CurpAgenteAduanal VARCHAR(18) NULL,
+  NombreContribuyente VARCHAR(120) NULL,
+  CalleContribuyente VARCHAR(80) NULL,
+  CodigoPostalContribuyente VARCHAR(10) NULL,
+  TipoCambio DECIMAL(18,5) NULL,
+  TotalFletes DECIMAL(18,2) NULL,
+  TotalSeguros DECIMAL(18,2) NULL,
+  TotalEmbalajes DECIMAL(18,2) NULL,
+  TotalOtrosIncrementables DECIMAL(18,2) NULL,
+  PesoBrutoMercancia DECIMAL(18,3) NULL,
+  ClaveTipoPedimento VARCHAR(3) NULL,
+  FechaPresentacion DATETIME NULL
+);
+
+-- two pedimentos of the company (patente 3420, aduana 240) with one invoice each, for the GLOSA audit
+INSERT IGNORE INTO GT_ClavesPedimento (IdClave, Clave) VALUES (501, 'A1');
+INSERT IGNORE INTO GT_Prepedimento (IdPrepedimento, IdCompany, TipoOperacion, IdClavePedimento, FechaPresentacion, FechaPago,
+  NumeroPedimento, ClaveAduana, Patente, Referencia) VALUES
+  (50501, 1, 1, 501, '2025-03-03', '2025-03-03', '5000101', '240', '3420', 'GLOSA-A'),
+  (50502, 1, 1, 501, '2025-03-04', '2025-03-04', '5000102', '240', '3420', 'GLOSA-B');
+INSERT IGNORE INTO GT_DetallePrepedimento (IdDetallePrepedimento, IdPrepedimento, NumeroPartida, NumeroFactura, FechaFactura,
+  Descripcion, Fraccion, Cantidad, ValorDolares) VALUES
+  (50501, 50501, 1, 'INV-501', '2025-03-01', 'Resistor', '85331001', 100, 1500.00),
+  (50502, 50502, 1, 'INV-502', '2025-03-02', 'Capacitor', '85322201', 200, 2500.00);

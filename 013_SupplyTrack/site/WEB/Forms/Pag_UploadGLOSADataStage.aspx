@@ -1,0 +1,47 @@
+<%@ Page Language="C#" AutoEventWireup="true" MasterPageFile="~/Masters/MasterDefault.master" Inherits="SupplyTrack.WEB.Forms.Pag_UploadGLOSADataStage" %>
+<%-- Pag_UploadGLOSADataStage (module 05): a GLOSA load. New: the reference is registered (page method insertLoad) and its
+     files (NAME_501.txt, NAME_505.txt, ...) are posted to this page with the header IdFile; ?Done=1&IdFile= closes the
+     load and shows its summary. Search: the loads whose reference holds the text typed. --%>
+<asp:Content ID="Content1" ContentPlaceHolderID="ContentPlaceHolder1" runat="server">
+    <asp:ScriptManager ID="ScriptManager1" runat="server" EnablePageMethods="true" />
+    <asp:Label ID="lblTitle" runat="server" />
+    <asp:Button ID="btnNew" runat="server" OnClick="btnNew_Click" CausesValidation="false" />
+    <asp:Button ID="btnSearch" runat="server" OnClick="btnSearch_Click" CausesValidation="false" />
+    <asp:Label ID="lblErrorMessage" runat="server" />
+    <table>
+        <tr id="trBody" runat="server"><td>
+            <asp:Label ID="lblReference" runat="server" />
+            <input type="text" id="txtReference" runat="server" />
+            <asp:Image ID="Image3" runat="server" />
+            <asp:Label ID="LabelNota" runat="server" />
+            <asp:Label ID="lblInvalidRFC" runat="server" Visible="false" />
+            <asp:Label ID="FechaCarga" runat="server" />
+            <asp:Label ID="LabelFecha" runat="server" />
+        </td></tr>
+        <tr id="trSummary" runat="server" visible="false"><td>
+            <asp:Label ID="lblReferenceComplete" runat="server" />
+            <asp:TextBox ID="txtReferenceComplete" runat="server" ReadOnly="true" />
+            <asp:Label ID="lblFilesLoaded" runat="server" />
+            <asp:Label ID="lblProcess" runat="server" />
+            <asp:HyperLink ID="hplDetail" runat="server" />
+            <asp:Label ID="lblViewDetails" runat="server" />
+            <asp:Label ID="lblViewAudit" runat="server" />
+            <asp:HyperLink ID="hplAudit" runat="server" />
+        </td></tr>
+        <tr id="trSearch" runat="server" visible="false"><td>
+            <asp:Label ID="lblReferenceSearch" runat="server" />
+            <asp:TextBox ID="txtReferenceSearch" runat="server" />
+            <asp:RequiredFieldValidator ID="rfvReferenceSearch" runat="server" ControlToValidate="txtReferenceSearch" ValidationGroup="Search" />
+            <asp:Button ID="btnSearchGLOSA" runat="server" OnClick="btnSearchGLOSA_Click" ValidationGroup="Search" />
+            <asp:Label ID="lblMessageSearch" runat="server" />
+            <asp:GridView ID="grdResultSearch" runat="server" AutoGenerateColumns="false" AllowPaging="true"
+                OnPageIndexChanging="grdResultSearch_PageIndexChanging" OnRowCommand="grdResultSearch_RowCommand">
+                <Columns>
+                    <asp:TemplateField><ItemTemplate><asp:LinkButton ID="lnkLoadFile" runat="server" CommandName="LoadFile" CommandArgument='<%# Eval("IdFile") %>' Text='<%# Eval("FileName") %>' /></ItemTemplate></asp:TemplateField>
+                    <asp:BoundField DataField="LoadDate" />
+                    <asp:BoundField DataField="Login" />
+                </Columns>
+            </asp:GridView>
+        </td></tr>
+    </table>
+</asp:Content>
