@@ -75,3 +75,41 @@ INSERT IGNORE INTO GT_DetallePrepedimento (IdDetallePrepedimento, IdPrepedimento
   Descripcion, Fraccion, Cantidad, ValorDolares) VALUES
   (50501, 50501, 1, 'INV-501', '2025-03-01', 'Resistor', '85331001', 100, 1500.00),
   (50502, 50502, 1, 'INV-502', '2025-03-02', 'Capacitor', '85322201', 200, 2500.00);
+
+-- AuditoriaPreDescarga (PrepedimentoDescargoBLL.GenerateAuditoriaPreDescargaReport): what a discharge of the period would
+-- stumble on, for the company (IdCompany, -1: any) or the companies of an RFC: 0 the pedimentos paid in the period,
+-- 1 items without a part, 2 items without a tariff fraction, 3 items without quantity, 4 the count by operation type,
+-- 5 items without dollar value, 6 import items whose balance exceeds their quantity, 7 pedimentos without items,
+-- 8 rectifications of the period
+DELIMITER //
+CREATE OR REPLACE PROCEDURE ST_AuditoriaPreDescargaReport(IN IdCompany INT, IN FechaInicial DATETIME, IN FechaFinal DATETIME,
+  IN Culture VARCHAR(10), IN RFC_Company VARCHAR(20))
+BEGIN
+  CREATE OR REPLACE TEMPORARY TABLE tmpPreDescarga AS
+    SELECT p.IdPrepedimento, p.Patente, p.NumeroPedimento, p.ClaveAduana AS Aduana, c.Clave, p.TipoOperacion, p.FechaPago,
+           p.Rectificacion
+    FROM GT_Prepedimento p JOIN GT_ENTIDADES e ON e.IdEntidad = p.IdCompany
+      LEFT JOIN GT_ClavesPedimento c ON c.IdClave = p.IdClavePedimento
+    WHERE (IdCompany IS NULL OR IdCompany = -1 OR p.IdCompany = IdCompany)
+      AND (RFC_Company IS NULL OR RFC_Company = '' OR e.RFC = RFC_Company)
+      AND (FechaInicial IS NULL OR p.FechaPago >= FechaInicial) AND (FechaFinal IS NULL OR p.FechaPago < FechaFinal + INTERVAL 1 DAY);
+  SELECT t.Patente, t.NumeroPedimento, t.Aduana, t.Clave, t.TipoOperacion, t.FechaPago,
+         (SELECT COUNT(*) FROM GT_DetallePrepedimento d WHERE d.IdPrepedimento = t.IdPrepedimento) AS Partidas
+  FROM tmpPreDescarga t ORDER BY t.FechaPago, t.NumeroPedimento;
+  SELECT t.NumeroPedimento, d.NumeroPartida, d.NumeroFactura, d.Descripcion FROM tmpPreDescarga t
+    JOIN GT_DetallePrepedimento d ON d.IdPrepedimento = t.IdPrepedimento WHERE d.IdParte IS NULL;
+  SELECT t.NumeroPedimento, d.NumeroPartida, d.NumeroFactura, d.Descripcion FROM tmpPreDescarga t
+    JOIN GT_DetallePrepedimento d ON d.IdPrepedimento = t.IdPrepedimento WHERE d.Fraccion IS NULL OR d.Fraccion = '';
+  SELECT t.NumeroPedimento, d.NumeroPartida, d.NumeroFactura, d.Descripcion FROM tmpPreDescarga t
+    JOIN GT_DetallePrepedimento d ON d.IdPrepedimento = t.IdPrepedimento WHERE d.Cantidad = 0;
+  SELECT t.TipoOperacion, COUNT(*) AS Pedimentos FROM tmpPreDescarga t GROUP BY t.TipoOperacion;
+  SELECT t.NumeroPedimento, d.NumeroPartida, d.NumeroFactura, d.Descripcion FROM tmpPreDescarga t
+    JOIN GT_DetallePrepedimento d ON d.IdPrepedimento = t.IdPrepedimento WHERE d.ValorDolares = 0;
+  SELECT t.NumeroPedimento, d.NumeroPartida, d.Cantidad, d.SaldoActual FROM tmpPreDescarga t
+    JOIN GT_DetallePrepedimento d ON d.IdPrepedimento = t.IdPrepedimento WHERE t.TipoOperacion = 1 AND d.SaldoActual > d.Cantidad;
+  SELECT t.Patente, t.NumeroPedimento, t.Aduana FROM tmpPreDescarga t
+    WHERE NOT EXISTS (SELECT 1 FROM GT_DetallePrepedimento d WHERE d.IdPrepedimento = t.IdPrepedimento);
+  SELECT t.Patente, t.NumeroPedimento, t.Aduana, t.FechaPago FROM tmpPreDescarga t WHERE t.Rectificacion = 1;
+  DROP TEMPORARY TABLE tmpPreDescarga;
+END //
+DELIMITER ;

@@ -1,0 +1,31 @@
+<%@ Page Language="C#" AutoEventWireup="true" MasterPageFile="~/Masters/MasterDefault.master" Inherits="SupplyTrack.WEB.Reports.Pag_ReporteValidacionMLDTS" %>
+<%@ Register TagPrefix="uc" TagName="AbstractReport" Src="~/WEB/Controls/AbstractReport.ascx" %>
+<%@ Register TagPrefix="dramcale" Namespace="DrameTec.Calendar2" Assembly="DrameTec" %>
+<%@ Register TagPrefix="ajax" Namespace="AjaxControlToolkit" Assembly="AjaxControlToolkit" %>
+<%-- Pag_ReporteValidacionMLDTS (module 05): the report that validates the pedimentos of a period (number, clave, aduana,
+     patente, operation type) against the tolerances of value and UMC quantity typed. --%>
+<asp:Content ID="Content1" ContentPlaceHolderID="ContentPlaceHolder1" runat="server">
+    <asp:ScriptManager ID="ScriptManager1" runat="server" />
+    <uc:AbstractReport ID="AbstractReport1" runat="server" />
+    <asp:TextBox ID="txtNumeroPedimento" runat="server" />
+    <asp:DropDownList ID="ddlClavePedimento" runat="server" />
+    <asp:TextBox ID="dtpFechaInicio" runat="server" />
+    <dramcale:Calendar ID="calInitialDate" runat="server" />
+    <ajax:MaskedEditExtender ID="meeInitialDate" runat="server" TargetControlID="dtpFechaInicio" Mask="99/99/9999" MaskType="Date" />
+    <ajax:MaskedEditValidator ID="mevInitialDate" runat="server" ControlToValidate="dtpFechaInicio" ControlExtender="meeInitialDate" />
+    <asp:RequiredFieldValidator ID="RequiredFieldValidator1" runat="server" ControlToValidate="dtpFechaInicio" />
+    <asp:TextBox ID="dtpFechaFinal" runat="server" />
+    <dramcale:Calendar ID="CalFinalDate" runat="server" />
+    <ajax:MaskedEditExtender ID="MaskedEditExtender1" runat="server" TargetControlID="dtpFechaFinal" Mask="99/99/9999" MaskType="Date" />
+    <ajax:MaskedEditValidator ID="MaskedEditValidator1" runat="server" ControlToValidate="dtpFechaFinal" ControlExtender="MaskedEditExtender1" />
+    <asp:RequiredFieldValidator ID="RequiredFieldValidator2" runat="server" ControlToValidate="dtpFechaFinal" />
+    <asp:TextBox ID="txtAduanaSeccion" runat="server" />
+    <asp:TextBox ID="txtPatente" runat="server" />
+    <asp:RadioButton ID="rdbImpo" runat="server" GroupName="TipoOp" />
+    <asp:RadioButton ID="rdbExpo" runat="server" GroupName="TipoOp" />
+    <asp:RadioButton ID="rdbAll" runat="server" GroupName="TipoOp" Checked="true" />
+    <asp:TextBox ID="txtToleranciaVal" runat="server" />
+    <asp:TextBox ID="txtToleranciaUMC" runat="server" />
+    <ajax:ModalPopupExtender ID="ModalProgress" runat="server" />
+    <asp:Panel ID="pnlPopup" runat="server" />
+</asp:Content>
