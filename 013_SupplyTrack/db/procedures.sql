@@ -928,4 +928,30 @@ BEGIN
   WHERE e.IdShipmentTrafico = IdShipmentTrafico
   ORDER BY f.NumeroFactura, d.Item;
 END //
+
+-- clsPrepedimento.ConsultarPrepedimento (AuditoriaIncrementables): a pedimento and its incrementables, as SupplyTrack holds
+-- them (...ST) and as the SAT holds them (the newest SAT_Pedimento of its patente, number and aduana: the pedimento's M3
+-- file); the factor is the incrementables over the dollar value of its items
+CREATE OR REPLACE PROCEDURE GT_ConsultarPrepedimento(IN idPrepedimento INT, IN culture VARCHAR(10))
+BEGIN
+  SELECT p.IdPrepedimento, p.Patente, p.NumeroPedimento, p.ClaveAduana, p.FechaPago,
+         p.Seguros AS SegurosST, e.TotalSeguros AS Seguros, p.Fletes AS FletesST, e.TotalFletes AS Fletes,
+         p.Embalajes AS EmbalajesST, e.TotalEmbalajes AS Embalajes,
+         p.OtrosIncrementables AS OtrosIncrementablesST, e.TotalOtrosIncrementables AS OtrosIncrementables,
+         COALESCE(p.Seguros, 0) + COALESCE(p.Fletes, 0) + COALESCE(p.Embalajes, 0) + COALESCE(p.OtrosIncrementables, 0) AS IncrementablesST,
+         COALESCE(e.TotalSeguros, 0) + COALESCE(e.TotalFletes, 0) + COALESCE(e.TotalEmbalajes, 0) + COALESCE(e.TotalOtrosIncrementables, 0) AS Incrementables,
+         ROUND((COALESCE(p.Seguros, 0) + COALESCE(p.Fletes, 0) + COALESCE(p.Embalajes, 0) + COALESCE(p.OtrosIncrementables, 0))
+               / NULLIF(v.Valor, 0), 4) AS FactorIncrementablesST,
+         ROUND((COALESCE(e.TotalSeguros, 0) + COALESCE(e.TotalFletes, 0) + COALESCE(e.TotalEmbalajes, 0) + COALESCE(e.TotalOtrosIncrementables, 0))
+               / NULLIF(v.Valor, 0), 4) AS FactorIncrementables
+  FROM GT_Prepedimento p
+    LEFT JOIN (SELECT d.IdPrepedimento, SUM(d.ValorDolares) AS Valor FROM GT_DetallePrepedimento d GROUP BY d.IdPrepedimento) v
+      ON v.IdPrepedimento = p.IdPrepedimento
+    LEFT JOIN SAT_Pedimento s ON s.IdSATPedimento = (SELECT n.IdSATPedimento FROM SAT_Pedimento n
+        WHERE n.PatenteAduanal = p.Patente AND n.NumeroPedimento = p.NumeroPedimento AND n.AduanaDespacho = p.ClaveAduana
+        ORDER BY n.ModifiedDate DESC, n.IdSATPedimento DESC LIMIT 1)
+    LEFT JOIN SAT_PedimentoEncabezado e ON e.IdSATPedimento = s.IdSATPedimento
+  WHERE p.IdPrepedimento = idPrepedimento;
+END //
+
 DELIMITER ;

@@ -1920,3 +1920,11 @@ CREATE TABLE IF NOT EXISTS Tipo_ReporteSaldo (
   Descripcion VARCHAR(100) NOT NULL,
   Cultura VARCHAR(10) NOT NULL
 );
+
+-- Module 05 (GLOSA and customs audit): a pedimento's incrementables as SupplyTrack computed them from its invoices
+-- (AuditoriaIncrementables compares them with the ones the SAT holds, SAT_PedimentoEncabezado)
+ALTER TABLE GT_Prepedimento
+  ADD COLUMN IF NOT EXISTS Fletes DECIMAL(18,2) NULL,
+  ADD COLUMN IF NOT EXISTS Seguros DECIMAL(18,2) NULL,
+  ADD COLUMN IF NOT EXISTS Embalajes DECIMAL(18,2) NULL,
+  ADD COLUMN IF NOT EXISTS OtrosIncrementables DECIMAL(18,2) NULL;

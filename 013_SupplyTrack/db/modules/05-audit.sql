@@ -65,12 +65,13 @@ CREATE TABLE IF NOT EXISTS SAT_PedimentoEncabezado (
   FechaPresentacion DATETIME NULL
 );
 
--- two pedimentos of the company (patente 3420, aduana 240) with one invoice each, for the GLOSA audit
+-- two pedimentos of the company (patente 3420, aduana 240) with one invoice each and their incrementables, for the GLOSA
+-- and incrementables audits
 INSERT IGNORE INTO GT_ClavesPedimento (IdClave, Clave) VALUES (501, 'A1');
 INSERT IGNORE INTO GT_Prepedimento (IdPrepedimento, IdCompany, TipoOperacion, IdClavePedimento, FechaPresentacion, FechaPago,
-  NumeroPedimento, ClaveAduana, Patente, Referencia) VALUES
-  (50501, 1, 1, 501, '2025-03-03', '2025-03-03', '5000101', '240', '3420', 'GLOSA-A'),
-  (50502, 1, 1, 501, '2025-03-04', '2025-03-04', '5000102', '240', '3420', 'GLOSA-B');
+  NumeroPedimento, ClaveAduana, Patente, Referencia, Fletes, Seguros, Embalajes, OtrosIncrementables) VALUES
+  (50501, 1, 1, 501, '2025-03-03', '2025-03-03', '5000101', '240', '3420', 'GLOSA-A', 100, 10, 0, 0),
+  (50502, 1, 1, 501, '2025-03-04', '2025-03-04', '5000102', '240', '3420', 'GLOSA-B', 60, 5, 0, 0);
 INSERT IGNORE INTO GT_DetallePrepedimento (IdDetallePrepedimento, IdPrepedimento, NumeroPartida, NumeroFactura, FechaFactura,
   Descripcion, Fraccion, Cantidad, ValorDolares) VALUES
   (50501, 50501, 1, 'INV-501', '2025-03-01', 'Resistor', '85331001', 100, 1500.00),
