@@ -114,3 +114,16 @@ BEGIN
   DROP TEMPORARY TABLE tmpPreDescarga;
 END //
 DELIMITER ;
+
+-- the help of the audit reports index (IndiceReportesAuditoria.MostrarAyuda): each report's description by culture
+CREATE TABLE IF NOT EXISTS ST_ReportsIndex (
+  IdReportsIndex INT NOT NULL AUTO_INCREMENT PRIMARY KEY,
+  Name VARCHAR(100) NOT NULL,
+  Culture VARCHAR(10) NOT NULL,
+  Description VARCHAR(500) NOT NULL
+);
+INSERT IGNORE INTO ST_ReportsIndex (IdReportsIndex, Name, Culture, Description) VALUES
+  (10501, 'Pre-Inventory reconciliation audit', 'es-MX', 'Revisa los pedimentos del periodo antes de la descarga: partidas sin parte, sin fraccion, sin cantidad o sin valor.'),
+  (10502, 'Pre-Inventory reconciliation audit', 'en-US', 'Checks the period''s pedimentos before the discharge: items without part, fraction, quantity or value.'),
+  (10503, 'SAT Audit - ML', 'es-MX', 'Compara los pedimentos de la GLOSA del SAT con los pedimentos y facturas de la empresa.'),
+  (10504, 'SAT Audit - ML', 'en-US', 'Compares the SAT''s GLOSA pedimentos with the company''s pedimentos and invoices.');

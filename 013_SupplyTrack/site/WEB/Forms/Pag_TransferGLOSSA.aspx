@@ -1,0 +1,35 @@
+<%@ Page Language="C#" AutoEventWireup="true" MasterPageFile="~/Masters/MasterDefault.master" Inherits="SupplyTrack.WEB.Forms.Pag_TransferGLOSSA" %>
+<%@ Register TagPrefix="ajax" Namespace="AjaxControlToolkit" Assembly="AjaxControlToolkit" %>
+<%@ Register TagPrefix="dramcale" Namespace="DrameTec.Calendar2" Assembly="DrameTec" %>
+<%@ Register TagPrefix="dundcharwebc" Namespace="Dundas.Charting.WebControl" Assembly="Dundas.Charting" %>
+<%@ Register TagPrefix="obougrid" Namespace="Obout.Grid" Assembly="Obout" %>
+<%-- Pag_TransferGLOSSA (module 05): a GLOSA file sent to the server and the report of the period's pedimentos
+     against their GLOSA items, with its charts. --%>
+<asp:Content ID="Content1" ContentPlaceHolderID="ContentPlaceHolder1" runat="server">
+    <asp:ScriptManager ID="ScriptManager1" runat="server" />
+    <asp:FileUpload ID="uplGlosa" runat="server" />
+    <asp:Button ID="btnUpload" runat="server" OnClick="btnUpload_Click" />
+    <asp:Label ID="lblError" runat="server" />
+    <asp:TextBox ID="txtInitialDate" runat="server" />
+    <ajax:MaskedEditExtender ID="mskInitialDate" runat="server" />
+    <dramcale:Calendar ID="dteInitialDate" runat="server" />
+    <asp:RequiredFieldValidator ID="vldRequieredInvoiceDate" runat="server" ControlToValidate="txtInitialDate" />
+    <asp:TextBox ID="txtFinalDate" runat="server" />
+    <ajax:MaskedEditExtender ID="mskFinalDate" runat="server" />
+    <dramcale:Calendar ID="dteFinalDate" runat="server" />
+    <asp:RequiredFieldValidator ID="RequiredFieldValidator1" runat="server" ControlToValidate="txtFinalDate" />
+    <asp:Button ID="btnCreateReport" runat="server" OnClick="btnCreateReport_Click" />
+    <asp:Button ID="btnPrintReport" runat="server" OnClick="btnPrintReport_Click" />
+    <table><tr id="panelGraphics" runat="server"><td></td></tr></table>
+    <asp:Literal ID="lblOprInc" runat="server" />
+    <asp:Literal ID="lblOprNot" runat="server" />
+    <dundcharwebc:Chart ID="chartOprs" runat="server" />
+    <asp:Literal ID="lblImpInc" runat="server" />
+    <asp:Literal ID="lblImpNot" runat="server" />
+    <dundcharwebc:Chart ID="chartImps" runat="server" />
+    <asp:Literal ID="lblExpInc" runat="server" />
+    <asp:Literal ID="lblExpNot" runat="server" />
+    <dundcharwebc:Chart ID="chartExps" runat="server" />
+    <obougrid:Grid ID="grdPedimentosST" runat="server" OnOnRowDataBound="grdPedimentosST_OnRowDataBound" />
+    <obougrid:Grid ID="grdPartidasGlosa" runat="server" OnOnRowDataBound="grdPartidasGlosa_OnRowDataBound" />
+</asp:Content>

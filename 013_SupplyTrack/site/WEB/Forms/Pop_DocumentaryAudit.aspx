@@ -1,0 +1,26 @@
+<%@ Page Language="C#" AutoEventWireup="true" MasterPageFile="~/Masters/MasterDefault.master" Inherits="SupplyTrack.WEB.Forms.Pop_DocumentaryAudit" %>
+<%@ Register TagPrefix="dramcale" Namespace="DrameTec.Calendar2" Assembly="DrameTec" %>
+<%@ Register TagPrefix="ajax" Namespace="AjaxControlToolkit" Assembly="AjaxControlToolkit" %>
+<%-- Pop_DocumentaryAudit (module 05): the documentary audit of a port entry (?DocumentType=POE) or a shipment
+     (TRA) and its IdDocumentReference: the documents received, their names and the creation date. --%>
+<asp:Content ID="Content1" ContentPlaceHolderID="ContentPlaceHolder1" runat="server">
+    <asp:ScriptManager ID="ScriptManager1" runat="server" />
+    <div id="lblTitulo" runat="server"></div>
+    <input type="button" id="btnClose" runat="server" />
+    <asp:HiddenField ID="hdnIdAuditXDocumenType" runat="server" />
+    <asp:HiddenField ID="hdnIdDocumentType" runat="server" />
+    <asp:Label ID="lblDocumentType" runat="server" />
+    <asp:DropDownList ID="ddlDocumentType" runat="server" />
+    <asp:Label ID="lblDocumentNumber" runat="server" />
+    <asp:Label ID="lblDDocumentNumber" runat="server" />
+    <asp:Label ID="lblCreationDate" runat="server" />
+    <asp:TextBox ID="txtFecha" runat="server" />
+    <dramcale:Calendar ID="calCreatedDate" runat="server" />
+    <ajax:MaskedEditExtender ID="meeCreatedDate" runat="server" />
+    <ajax:MaskedEditValidator ID="mevETA" runat="server" />
+    <asp:Label ID="lblReceivedBy" runat="server" />
+    <asp:Label ID="lblDReceivedBy" runat="server" />
+    <asp:Label ID="lblError" runat="server" />
+    <asp:GridView ID="grdAudit" runat="server" AutoGenerateColumns="true" />
+    <asp:Button ID="btnApply" runat="server" OnOnClick="btnApply_OnClick" />
+</asp:Content>
