@@ -2106,3 +2106,10 @@ ALTER TABLE ST_DODA ADD COLUMN IF NOT EXISTS IdCarrier INT NULL;
 ALTER TABLE ST_DODA ADD COLUMN IF NOT EXISTS IdTransportType INT NULL;
 ALTER TABLE ST_DODA ADD COLUMN IF NOT EXISTS FechaEmision DATETIME NULL;
 ALTER TABLE ST_DODA ADD COLUMN IF NOT EXISTS ModifiedDateML DATETIME NULL;
+-- Module 05 (GLOSA and customs audit): a pedimento's incrementables as SupplyTrack computed them from its invoices
+-- (AuditoriaIncrementables compares them with the ones the SAT holds, SAT_PedimentoEncabezado)
+ALTER TABLE GT_Prepedimento
+  ADD COLUMN IF NOT EXISTS Fletes DECIMAL(18,2) NULL,
+  ADD COLUMN IF NOT EXISTS Seguros DECIMAL(18,2) NULL,
+  ADD COLUMN IF NOT EXISTS Embalajes DECIMAL(18,2) NULL,
+  ADD COLUMN IF NOT EXISTS OtrosIncrementables DECIMAL(18,2) NULL;
