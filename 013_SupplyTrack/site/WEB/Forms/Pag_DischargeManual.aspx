@@ -1,0 +1,36 @@
+<%@ Page Language="C#" AutoEventWireup="true" MasterPageFile="~/Masters/MasterDefault.master" Inherits="SupplyTrack.WEB.Forms.Pag_DischargeManual" %>
+<%-- Pag_DischargeManual (module 06): the pedimentos open to manual discharge (Mode=regime: regime changes and
+     regularizations; Mode=returns: returns) by patent, clave, number, customs office and status. --%>
+<asp:Content ID="Content1" ContentPlaceHolderID="ContentPlaceHolder1" runat="server">
+    <asp:Label ID="lblTitle" runat="server" />
+    <asp:Button ID="btnClearFields" runat="server" Text="X" OnClick="btnClearFields_Click" />
+    <asp:Label ID="lblIncorrectModePage" runat="server" Visible="false" />
+    <table>
+        <tr id="trControlsPage" runat="server"><td>
+            <table>
+                <tr><td><asp:Label ID="lblPatente" runat="server" /></td><td><asp:TextBox ID="txtPatente" runat="server" /></td>
+                    <td><asp:Label ID="lblClaveDocumento" runat="server" /></td><td><asp:TextBox ID="txtClaveDocumento" runat="server" /></td></tr>
+                <tr><td><asp:Label ID="lblPedimento" runat="server" /></td><td><asp:TextBox ID="txtPedimento" runat="server" /></td>
+                    <td><asp:Label ID="lblStatus" runat="server" /></td><td><asp:DropDownList ID="ddlStatus" runat="server" /></td></tr>
+                <tr><td><asp:Label ID="lblAduana" runat="server" /></td><td><asp:TextBox ID="txtAduana" runat="server" /></td></tr>
+            </table>
+            <asp:Button ID="btnSearch" runat="server" Text="?" OnClick="btnSearch_Click" />
+            <asp:Label ID="lblSearchError" runat="server" />
+            <asp:Label ID="lblResults" runat="server" />
+            <ogrid:Grid ID="tblResults" runat="server" AutoGenerateColumns="false" Visible="false">
+                <Columns>
+                    <ogrid:Column DataField="IdPrepedimento"><TemplateSettings TemplateId="griTempTPAction" /></ogrid:Column>
+                    <ogrid:Column DataField="NumeroPatente" />
+                    <ogrid:Column DataField="NumeroPedimento" />
+                    <ogrid:Column DataField="NumeroAduana" />
+                    <ogrid:Column DataField="ClaveDocumento" />
+                    <ogrid:Column DataField="AvailableQuantity" />
+                    <ogrid:Column DataField="Status" />
+                </Columns>
+                <Templates>
+                    <ogrid:GridTemplate ID="griTempTPAction" runat="server"><Template><%# Container.Value %></Template></ogrid:GridTemplate>
+                </Templates>
+            </ogrid:Grid>
+        </td></tr>
+    </table>
+</asp:Content>

@@ -1,0 +1,46 @@
+<%@ Page Language="C#" AutoEventWireup="true" MasterPageFile="~/Masters/MasterDefault.master" Inherits="SupplyTrack.WEB.Forms.Pag_DischargeOnline" %>
+<%@ Register TagPrefix="uc" TagName="SupplyTrackAutocompleteAdd" Src="~/WEB/UserControls/SupplyTrackAutocompleteAdd.ascx" %>
+<%-- Pag_DischargeOnline (module 06): the company's export invoices to discharge (by customer, final destination and
+     pending only); the checked ones, each with its destination type (N national, F foreign), are discharged against
+     the import pedimentos through the bill of materials with the chosen discharge scenario (DischargeEngine). --%>
+<asp:Content ID="Content1" ContentPlaceHolderID="ContentPlaceHolder1" runat="server">
+    <asp:ScriptManager ID="ScriptManager1" runat="server" />
+    <h1 id="lblTitle" runat="server"></h1>
+    <table>
+        <tr><td><asp:Label ID="lblCustomer" runat="server" /></td><td><uc:SupplyTrackAutocompleteAdd ID="acCustomerReq" runat="server" /></td></tr>
+        <tr><td><asp:Label ID="lblFinalDestination" runat="server" /></td><td>
+            <asp:RadioButton ID="rdbFinalDestinationAll" runat="server" GroupName="FinalDestination" Checked="true" Text="*" />
+            <asp:RadioButton ID="rdbFinalDestinationNational" runat="server" GroupName="FinalDestination" Text="N" />
+            <asp:RadioButton ID="rdbFinalDestinationForeign" runat="server" GroupName="FinalDestination" Text="F" />
+            <asp:RadioButton ID="rdbFinalDestinationNone" runat="server" GroupName="FinalDestination" Text="-" /></td></tr>
+        <tr><td></td><td><asp:CheckBox ID="chkOnlyPendingInvoices" runat="server" /></td></tr>
+    </table>
+    <asp:Button ID="btnSearch" runat="server" Text="?" OnClick="btnSearch_Click" CausesValidation="false" />
+    <asp:GridView ID="grdDischargeInvoices" runat="server" AutoGenerateColumns="false" AllowPaging="true" PageSize="20"
+        OnPageIndexChanging="grdDischargeInvoices_PageIndexChanging" OnRowDataBound="grdDischargeInvoices_RowDataBound">
+        <Columns>
+            <asp:TemplateField><ItemTemplate><asp:CheckBox ID="cbDischarge" runat="server" /></ItemTemplate></asp:TemplateField>
+            <asp:TemplateField><ItemTemplate><asp:Label ID="lblInvoice" runat="server" Text='<%# Eval("IdFactura") %>' /></ItemTemplate></asp:TemplateField>
+            <asp:BoundField DataField="NumeroFactura" />
+            <asp:BoundField DataField="FechaFactura" DataFormatString="{0:d}" />
+            <asp:BoundField DataField="CurrentQuantity" />
+            <asp:TemplateField><ItemTemplate>
+                <asp:RadioButtonList ID="rblDestinyType" runat="server" RepeatDirection="Horizontal">
+                    <asp:ListItem Value="N" Text="N" /><asp:ListItem Value="F" Text="F" />
+                </asp:RadioButtonList>
+                <asp:RequiredFieldValidator ID="rfvDestinyType" runat="server" ControlToValidate="rblDestinyType" Enabled="false" Text="*" />
+            </ItemTemplate></asp:TemplateField>
+        </Columns>
+    </asp:GridView>
+    <script type="text/javascript">function ValidSelections(cb, rfv) { if (typeof ValidatorEnable == 'function') ValidatorEnable(rfv, cb.checked); }</script>
+    <table>
+        <tr id="trDischarge" runat="server" visible="false"><td>
+            <asp:Label ID="lblDischargeScenario" runat="server" />
+            <asp:DropDownList ID="ddlDischargeScenario" runat="server" />
+            <asp:CompareValidator ID="cvDischargeScenario" runat="server" ControlToValidate="ddlDischargeScenario" Operator="NotEqual" ValueToCompare="0" Text="*" />
+            <asp:Button ID="btnDischargeScenario" runat="server" Text="OK" OnClick="btnDischargeScenario_Click" />
+        </td></tr>
+    </table>
+    <asp:Label ID="lblMessage" runat="server" />
+    <div id="dvRepeater" runat="server"></div>
+</asp:Content>

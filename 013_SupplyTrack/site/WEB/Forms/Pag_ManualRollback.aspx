@@ -1,0 +1,49 @@
+<%@ Page Language="C#" AutoEventWireup="true" MasterPageFile="~/Masters/MasterDefault.master" Inherits="SupplyTrack.WEB.Forms.Pag_ManualRollback" %>
+<%@ Register TagPrefix="uc" TagName="SupplyTrackAutocompleteAdd" Src="~/WEB/UserControls/SupplyTrackAutocompleteAdd.ascx" %>
+<%@ Register TagPrefix="uc" TagName="DateTimePicker" Src="~/WEB/UserControls/DateTimePicker.ascx" %>
+<%@ Register TagPrefix="dramwind" Namespace="DrameTec.Window" Assembly="DrameTec" %>
+<%-- Pag_ManualRollback (module 06): undoes discharges by operation type: S system (all or the company's RFC, from a
+     date), D a destruction's folio, E/R an export or regularization pedimento (patent, customs office and number). --%>
+<asp:Content ID="Content1" ContentPlaceHolderID="ContentPlaceHolder1" runat="server">
+    <asp:ScriptManager ID="ScriptManager1" runat="server" />
+    <asp:Button ID="btnClear" runat="server" Text="X" OnClick="ClearFilters" CausesValidation="false" />
+    <table>
+        <tr><td><asp:Label ID="lblType" runat="server" /></td><td>
+            <asp:RadioButtonList ID="rdbOperationType" runat="server" AutoPostBack="true" OnSelectedIndexChanged="on_rdnBtnChange" RepeatDirection="Horizontal">
+                <asp:ListItem Value="S" Text="S" /><asp:ListItem Value="D" Text="D" /><asp:ListItem Value="E" Text="E" Selected="True" /><asp:ListItem Value="R" Text="R" />
+            </asp:RadioButtonList></td></tr>
+        <tr><td><asp:Label ID="lblKeepRecordsRelation" runat="server" /></td><td>
+            <asp:RadioButtonList ID="rblOptionKeepRecordsRelation" runat="server" RepeatDirection="Horizontal">
+                <asp:ListItem Value="K" Text="K" Selected="True" /><asp:ListItem Value="R" Text="R" />
+            </asp:RadioButtonList></td></tr>
+    </table>
+    <table id="tableHidden" runat="server">
+        <tr><td><asp:Label ID="lblCBM" runat="server" /></td><td>
+            <asp:DropDownList ID="ddlCBM" runat="server" AutoPostBack="true" OnSelectedIndexChanged="ddlCBM_SelectedIndexChanged" />
+            <asp:RequiredFieldValidator ID="requiredDdlCBM" runat="server" ControlToValidate="ddlCBM" InitialValue="-1" Text="*" /></td></tr>
+        <tr><td><asp:Label ID="lblCustoms" runat="server" /></td><td>
+            <asp:DropDownList ID="ddlCustoms" runat="server" AutoPostBack="true" OnSelectedIndexChanged="ddlCustoms_SelectedIndexChanged" />
+            <asp:RequiredFieldValidator ID="requiredDdlCustoms" runat="server" ControlToValidate="ddlCustoms" InitialValue="-1" Text="*" /></td></tr>
+        <tr><td><asp:Label ID="lblNumber" runat="server" /></td><td><uc:SupplyTrackAutocompleteAdd ID="txtNumber" runat="server" /></td></tr>
+    </table>
+    <table id="tableDestruction" runat="server" visible="false">
+        <tr><td><asp:Label ID="lblFolio" runat="server" /></td><td><uc:SupplyTrackAutocompleteAdd ID="txtFolio" runat="server" /></td></tr>
+    </table>
+    <table id="tableSystemFilters" runat="server" visible="false">
+        <tr><td><asp:RadioButtonList ID="rbRollbackType" runat="server" RepeatDirection="Horizontal">
+                <asp:ListItem Value="T" Text="T" Selected="True" /><asp:ListItem Value="R" Text="R" /></asp:RadioButtonList></td>
+            <td><uc:DateTimePicker ID="dpStartDate" runat="server" /></td></tr>
+        <tr><td><asp:RadioButtonList ID="rdblExportForm" runat="server" RepeatDirection="Horizontal">
+                <asp:ListItem Value="A" Text="A" Selected="True" /><asp:ListItem Value="W" Text="W" /><asp:ListItem Value="N" Text="N" /></asp:RadioButtonList></td>
+            <td><asp:RadioButtonList ID="rdblTransferProof" runat="server" RepeatDirection="Horizontal">
+                <asp:ListItem Value="A" Text="A" Selected="True" /><asp:ListItem Value="W" Text="W" /><asp:ListItem Value="N" Text="N" /></asp:RadioButtonList></td></tr>
+    </table>
+    <asp:Label ID="lblError" runat="server" />
+    <asp:Label ID="lblInvoiceReverted" runat="server" />
+    <asp:Label ID="lblInvoiceNotReverted" runat="server" />
+    <input type="button" id="btnPendingSerialNumbers" runat="server" visible="false" value="..." />
+    <dramwind:Dialog ID="DialogFolios" runat="server">
+        <div id="divDialogFolios" runat="server"><asp:Label ID="lblDialogFolios" runat="server" /></div>
+    </dramwind:Dialog>
+    <asp:Button ID="btnApply" runat="server" Text="OK" OnClick="btnApplyRollback_Click" />
+</asp:Content>

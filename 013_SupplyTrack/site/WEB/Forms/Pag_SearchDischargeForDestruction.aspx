@@ -1,0 +1,32 @@
+<%@ Page Language="C#" AutoEventWireup="true" MasterPageFile="~/Masters/MasterDefault.master" Inherits="SupplyTrack.WEB.Forms.Pag_SearchDischargeForDestruction" %>
+<%@ Register TagPrefix="dramcale" Namespace="DrameTec.Calendar2" Assembly="DrameTec" %>
+<%-- Pag_SearchDischargeForDestruction (module 06): the destructions by folio and dates; a row opens its discharge. --%>
+<asp:Content ID="Content1" ContentPlaceHolderID="ContentPlaceHolder1" runat="server">
+    <asp:ScriptManager ID="scriptManager" runat="server" />
+    <asp:Label ID="lblTitleDischargeForDestruction" runat="server" />
+    <asp:Button ID="btnNew" runat="server" Text="+" OnClick="btnNew_Click" CausesValidation="false" />
+    <asp:Button ID="btnClear" runat="server" Text="X" OnClick="ClearFilters" CausesValidation="false" />
+    <table>
+        <tr><td></td><td><asp:TextBox ID="txtFolio" runat="server" />
+            <asp:RequiredFieldValidator ID="rfvFolio" runat="server" ControlToValidate="txtFolio" Enabled="false" Text="*" /></td></tr>
+        <tr><td></td><td>
+            <asp:TextBox ID="txtInitialDate" runat="server" />
+            <dramcale:Calendar ID="calInitialDate" runat="server" DatePickerMode="true" TextBoxId="txtInitialDate" />
+            <ajaxToolkit:MaskedEditExtender ID="meeInitialDate" runat="server" TargetControlID="txtInitialDate" Mask="99/99/9999" MaskType="Date" />
+            <ajaxToolkit:MaskedEditValidator ID="vldInitialDate" runat="server" ControlExtender="meeInitialDate" ControlToValidate="txtInitialDate" />
+            <asp:TextBox ID="txtEndDate" runat="server" />
+            <dramcale:Calendar ID="calEndDate" runat="server" DatePickerMode="true" TextBoxId="txtEndDate" />
+            <ajaxToolkit:MaskedEditExtender ID="meeEndDate" runat="server" TargetControlID="txtEndDate" Mask="99/99/9999" MaskType="Date" />
+            <ajaxToolkit:MaskedEditValidator ID="vldEndDate" runat="server" ControlExtender="meeEndDate" ControlToValidate="txtEndDate" /></td></tr>
+    </table>
+    <asp:Button ID="btnSearch" runat="server" Text="?" OnClick="btnSearch_Click" />
+    <asp:Label ID="lblExceptions" runat="server" />
+    <asp:GridView ID="grdDischargeForDestruction" runat="server" AutoGenerateColumns="false" OnRowDataBound="grdDischargeForDestruction_RowDataBound">
+        <Columns>
+            <asp:TemplateField><ItemTemplate><asp:LinkButton ID="lkbSelect" runat="server" Text='<%# Eval("Folio") %>' CommandArgument='<%# Eval("IdDestruction") %>' OnClick="lkbSelect_Click" CausesValidation="false" /></ItemTemplate></asp:TemplateField>
+            <asp:TemplateField><ItemTemplate><asp:Label ID="lblDate" runat="server" /></ItemTemplate></asp:TemplateField>
+            <asp:BoundField DataField="User" />
+            <asp:CheckBoxField DataField="Discharged" />
+        </Columns>
+    </asp:GridView>
+</asp:Content>

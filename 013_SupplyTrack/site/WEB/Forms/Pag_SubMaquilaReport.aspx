@@ -1,0 +1,25 @@
+<%@ Page Language="C#" AutoEventWireup="true" MasterPageFile="~/Masters/MasterDefault.master" Inherits="SupplyTrack.WEB.Forms.Pag_SubMaquilaReport" %>
+<%-- Pag_SubMaquilaReport (module 06). --%>
+<asp:Content ID="Content1" ContentPlaceHolderID="ContentPlaceHolder1" runat="server">
+    <asp:ScriptManager ID="ScriptManager1" runat="server" />
+    <div id="lblTitulo" runat="server"></div>
+    <asp:Button ID="btnClear" runat="server" OnClick="btnClear_Click" />
+    <asp:UpdatePanel ID="udpControls" runat="server"><ContentTemplate></ContentTemplate></asp:UpdatePanel>
+    <asp:Label ID="lblSupplier" runat="server" />
+    <asp:TextBox ID="txtSupplier" runat="server" />
+    <asp:Button ID="btnValidateSupplier" runat="server" OnClick="btnValidateSupplier_Click" />
+    <input type="button" id="btnSearchSupplier" runat="server" />
+    <asp:RequiredFieldValidator ID="rfvSupplier" runat="server" ControlToValidate="txtSupplier" />
+    <asp:HiddenField ID="hdnIdInsuranceSupplier" runat="server" />
+    <asp:Label ID="lblPart" runat="server" />
+    <asp:TextBox ID="txtPart" runat="server" />
+    <asp:Button ID="btnValidatePart" runat="server" OnClick="btnValidatePart_Click" />
+    <input type="button" id="btnSearchPart" runat="server" />
+    <asp:RequiredFieldValidator ID="RequiredFieldValidator1" runat="server" ControlToValidate="txtSupplier" />
+    <asp:HiddenField ID="hdnPartId" runat="server" />
+    <asp:Label ID="lblStoreHouse" runat="server" />
+    <asp:DropDownList ID="ddlStoreHouse" runat="server" />
+    <asp:CompareValidator ID="cvStoreHouse" runat="server" ControlToValidate="ddlStoreHouse" Operator="DataTypeCheck" Type="String" />
+    <asp:Label ID="lblMessage" runat="server" />
+    <asp:Button ID="btnApply" runat="server" OnClick="btnApply_Click" />
+</asp:Content>

@@ -1,0 +1,18 @@
+<%@ Page Language="C#" AutoEventWireup="true" MasterPageFile="~/Masters/MasterDefault.master" Inherits="SupplyTrack.WEB.Reports.DischargeReport" %>
+<%@ Register TagPrefix="uc" TagName="AbstractReport" Src="~/WEB/Controls/AbstractReport.ascx" %>
+<%-- DischargeReport (module 06). --%>
+<asp:Content ID="Content1" ContentPlaceHolderID="ContentPlaceHolder1" runat="server">
+    <asp:ScriptManager ID="ScriptManager1" runat="server" />
+    <uc:AbstractReport ID="AbstractReport1" runat="server" />
+    <asp:UpdatePanel ID="upDischargeReport" runat="server"><ContentTemplate></ContentTemplate></asp:UpdatePanel>
+    <asp:RadioButtonList ID="rdbReportBy" runat="server" />
+    <asp:DropDownList ID="ddlReportType" runat="server" />
+    <asp:RequiredFieldValidator ID="req_ddlReportType" runat="server" ControlToValidate="ddlReportType" />
+    <asp:DropDownList ID="ddlPeriod" runat="server" />
+    <asp:RequiredFieldValidator ID="req_ddlPeriod" runat="server" ControlToValidate="ddlPeriod" />
+    <asp:TextBox ID="txtEjercicio" runat="server" />
+    <asp:RequiredFieldValidator ID="req_ejercicio" runat="server" ControlToValidate="txtEjercicio" />
+    <asp:CompareValidator ID="cmp_ejercicio_greater_that" runat="server" ControlToValidate="txtEjercicio" Operator="DataTypeCheck" Type="String" />
+    <asp:CheckBox ID="chkComplementario" runat="server" OnCheckedChanged="chkComplementario_CheckedChanged" />
+    <asp:TextBox ID="txtFolioOriginal" runat="server" />
+</asp:Content>

@@ -1,0 +1,18 @@
+<%@ Page Language="C#" AutoEventWireup="true" MasterPageFile="~/Masters/MasterDefault.master" Inherits="SupplyTrack.WEB.Reports.Pag_ReporteVolumetrico" %>
+<%@ Register TagPrefix="uc" TagName="AbstractReport" Src="~/WEB/Controls/AbstractReport.ascx" %>
+<%@ Register TagPrefix="uc" TagName="ReporteVolumetricoFilter" Src="~/WEB/Controls/ReporteVolumetricoFilter.ascx" %>
+<%@ Register TagPrefix="dundcharwebc" Namespace="Dundas.Charting.WebControl" Assembly="Dundas.Charting" %>
+<%-- Pag_ReporteVolumetrico (module 06). --%>
+<asp:Content ID="Content1" ContentPlaceHolderID="ContentPlaceHolder1" runat="server">
+    <uc:AbstractReport ID="AbstractReport1" runat="server" />
+    <uc:ReporteVolumetricoFilter ID="RVFilter" runat="server" />
+    <table id="Table1" runat="server"><tr><td></td></tr></table>
+    <asp:Label ID="lblCovesCreados" runat="server" />
+    <dundcharwebc:Chart ID="Chart1" runat="server" />
+    <asp:Label ID="lblFacturasProcesadas" runat="server" />
+    <dundcharwebc:Chart ID="Chart2" runat="server" />
+    <asp:Label ID="lblCantidadOperaciones" runat="server" />
+    <asp:GridView ID="grdCantidadOperaciones" runat="server" AutoGenerateColumns="true" />
+    <asp:Label ID="lblValorOperaciones" runat="server" />
+    <asp:GridView ID="grdValoresOperaciones" runat="server" AutoGenerateColumns="true" />
+</asp:Content>
