@@ -4,8 +4,12 @@
 // `using` block, read IdSyncWindow for the DischargeEngine, and set Successful = true when the work ends well.
 // It opens the window as SyncWindowOpenProcess does (status Pending, controlled by company 'C', no company list) and
 // closes it on Dispose as SyncWindowCloseProcess does (status Applied); a window whose work failed is closed Canceled.
+// The window is a row of ST_SyncWindow written through the map (OpenSyncWindowExpress, CloseSyncWindowExpress), since
+// SyncWindowDAL's template commands run on SQL Server's own connection.
 // No first-commit file holds it.
 using System;
+using System.Collections;
+using IBatisNet.DataMapper;
 using SupplyTrack.BLL;
 using SupplyTrack.InventoryEngine;
 
@@ -15,17 +19,21 @@ namespace SupplyTrack.Objects
     {
         public class Express : IDisposable
         {
-            private readonly SyncWindowBLL bll;
             private readonly string responsible;
             private bool closed;
 
             public Express(ServerSession session, int idCompany, string responsible)
             {
-                this.bll = new SyncWindowBLL(session);
                 this.responsible = responsible;
-                Window = bll.OpenWindow(idCompany, responsible, SyncWindowStatus.Pending, 'C', null);
-                if (Window == null)
+                Hashtable row = new Hashtable();
+                row["IdCompany"] = idCompany;
+                row["Responsible"] = responsible;
+                row["Status"] = SyncWindowStatus.Pending.ToString();
+                row["RequestDataBaseControlBy"] = "C";
+                object id = Mapper.Instance().Insert("OpenSyncWindowExpress", row);
+                if (id == null)
                     throw new InvalidOperationException("The synchronization window could not be opened.");
+                Window = new SyncWindow { IdSyncWindow = Convert.ToInt32(id), Active = true };
             }
 
             /// <summary>The window opened.</summary>
@@ -41,7 +49,11 @@ namespace SupplyTrack.Objects
                 if (closed)
                     return;
                 closed = true;
-                bll.CloseWindow(IdSyncWindow, responsible, Successful ? SyncWindowStatus.Applied : SyncWindowStatus.Canceled);
+                Hashtable row = new Hashtable();
+                row["IdSyncWindow"] = IdSyncWindow;
+                row["Responsible"] = responsible;
+                row["Status"] = (Successful ? SyncWindowStatus.Applied : SyncWindowStatus.Canceled).ToString();
+                Mapper.Instance().Update("CloseSyncWindowExpress", row);
             }
         }
     }

@@ -34,3 +34,87 @@ CREATE TABLE IF NOT EXISTS DischargeScenarioItem (
 INSERT IGNORE INTO DischargeScenario (IdScenario, IdCompany, Name, PresetCode, Active) VALUES
   (601, 1, 'Definitivas', NULL, 1), (602, 1, 'Temporales IMMEX', 'TemporaryImports', 1);
 INSERT IGNORE INTO DischargeScenarioItem (IdScenarioItem, IdScenario, IdCode) VALUES (601, 601, 1), (602, 602, 2);
+
+-- The company's discharge scenario (Pag_CompanySettings, Pag_DischargeOnline) and the marks the discharge leaves on an
+-- invoice: Discharged, and the destination of its goods (FinalDestinationType N national, F foreign)
+ALTER TABLE Settings ADD COLUMN IF NOT EXISTS IdDischargeScenario INT NULL;
+ALTER TABLE Factura ADD COLUMN IF NOT EXISTS Discharged TINYINT(1) NOT NULL DEFAULT 0;
+ALTER TABLE Factura ADD COLUMN IF NOT EXISTS FinalDestinationType CHAR(1) NULL;
+INSERT IGNORE INTO Settings (IdCompany) VALUES (1);
+UPDATE Settings SET IdDischargeScenario = 602 WHERE IdCompany = 1 AND IdDischargeScenario IS NULL;
+INSERT IGNORE INTO CatInvoiceType (Code, Culture, Name) VALUES
+  ('V', 'es-MX', 'Venta'), ('V', 'en-US', 'Sales'), ('C', 'es-MX', 'Compra'), ('C', 'en-US', 'Purchase');
+
+-- What the discharge engine (DischargeEngine, DischargesOnlineBLL, DischargeManualBLL) leaves: the pedimento items an
+-- output (an invoice item, Type O online, D destruction, S system) took materials from, and what it could not cover
+CREATE TABLE IF NOT EXISTS ResultDischarge (
+  IdRow INT AUTO_INCREMENT PRIMARY KEY,
+  IdCompany INT NOT NULL,
+  IdInputCustomsForm INT NOT NULL,
+  IdInputCustomsFormDetail INT NOT NULL,
+  IdInputInvoiceDetail INT NULL,
+  IdInputSupplier INT NULL,
+  IdOutputCustomer INT NOT NULL,
+  IdOutputCustomsForm INT NULL,
+  IdOutputCustomsFormDetail INT NULL,
+  IdOutputInvoiceDetail INT NOT NULL,
+  IdOutputDestruction INT NULL,
+  IdOutputDestructionDetail INT NULL,
+  IdMaterial INT NOT NULL,
+  IdUnit INT NOT NULL,
+  PreviousQuantity DECIMAL(18,6) NOT NULL,
+  RequiredQty DECIMAL(18,6) NOT NULL,
+  ScrapQty DECIMAL(18,6) NOT NULL,
+  WasteQty DECIMAL(18,6) NOT NULL,
+  CurrentQuantity DECIMAL(18,6) NOT NULL,
+  OriginalQuantity DECIMAL(18,6) NOT NULL,
+  IdOriginalUnit INT NOT NULL,
+  Rollbacked TINYINT(1) NOT NULL DEFAULT 0,
+  ModifiedDate DATETIME NOT NULL,
+  IdSyncWindow INT NULL,
+  Type CHAR(1) NULL
+);
+CREATE TABLE IF NOT EXISTS ResultNotDischarge (
+  IdRow INT AUTO_INCREMENT PRIMARY KEY,
+  IdCompany INT NOT NULL,
+  IdCustomer INT NOT NULL,
+  IdCustomsForm INT NULL,
+  IdInvoiceDetail INT NOT NULL,
+  IdDestruction INT NULL,
+  IdDestructionDetail INT NULL,
+  IdMaterial INT NOT NULL,
+  IdUnit INT NOT NULL,
+  Reason VARCHAR(500) NULL,
+  RequiredQty DECIMAL(18,6) NOT NULL,
+  ScrapQty DECIMAL(18,6) NOT NULL,
+  WasteQty DECIMAL(18,6) NOT NULL,
+  Rollbacked TINYINT(1) NOT NULL DEFAULT 0,
+  ModifiedDate DATETIME NOT NULL,
+  Type CHAR(1) NULL
+);
+
+-- Destructions of materials (Pag_DischargeForDestruction): folio, date, who, whether discharged; their invoices
+CREATE TABLE IF NOT EXISTS ST_Destruction (
+  IdDestruction INT AUTO_INCREMENT PRIMARY KEY,
+  IdCompany INT NOT NULL,
+  Folio VARCHAR(50) NOT NULL,
+  Date DATETIME NOT NULL,
+  `User` VARCHAR(50) NULL,
+  Discharged TINYINT(1) NOT NULL DEFAULT 0
+);
+CREATE TABLE IF NOT EXISTS ST_DestructionDetail (
+  IdDestructionDetail INT AUTO_INCREMENT PRIMARY KEY,
+  IdDestruction INT NOT NULL,
+  IdInvoice INT NOT NULL,
+  Quantity DECIMAL(18,4) NOT NULL DEFAULT 0
+);
+INSERT IGNORE INTO ST_Destruction (IdDestruction, IdCompany, Folio, Date, `User`, Discharged) VALUES
+  (601, 1, 'DES-601', '2026-03-02', 'admin', 0), (602, 1, 'DES-602', '2026-03-09', 'admin', 0);
+
+-- Two export invoices of gabinetes GM-1 (model 903, whose bill of materials takes MP-901 and MP-902) to discharge
+-- against the temporary import pedimentos 901 and 902 of the seed
+INSERT IGNORE INTO Factura (IdFactura, NumeroFactura, IdCompania, IdMoneda, Estatus, IdCliente, FechaFactura, Tipo) VALUES
+  (601, 'EXP-601', 1, 2, 1, 901, '2026-03-25', 'V'), (602, 'EXP-602', 1, 2, 1, 901, '2026-03-27', 'V');
+INSERT IGNORE INTO FacturaDetalle (IdFacturaDetalle, IdFactura, Item, IdParte, Cantidad, IdUnidadMedida) VALUES
+  (601, 601, 1, 903, 10, 1), (602, 602, 1, 903, 4, 1);
+INSERT IGNORE INTO DischargeScenarioItem (IdScenarioItem, IdScenario, IdCode) VALUES (603, 602, 901);
