@@ -9,5 +9,8 @@ namespace SupplyTrack.Objects
     {
         public bool Active { get; set; }
         public string Code { get; set; }
+        /// <summary>The period's id and the text DischargeReport's list shows.</summary>
+        public int IdDischargePeriod { get; set; }
+        public string Code_Period { get; set; }
     }
 }

@@ -9,5 +9,8 @@ namespace SupplyTrack.Objects
     {
         public bool Active { get; set; }
         public string Code { get; set; }
+        /// <summary>The type's id and the text DischargeReport's list shows ("row / code / custom destination").</summary>
+        public int IdDischargeType { get; set; }
+        public string RowNumberFormat_Code_CustomDestination { get; set; }
     }
 }

@@ -118,3 +118,161 @@ INSERT IGNORE INTO Factura (IdFactura, NumeroFactura, IdCompania, IdMoneda, Esta
 INSERT IGNORE INTO FacturaDetalle (IdFacturaDetalle, IdFactura, Item, IdParte, Cantidad, IdUnidadMedida) VALUES
   (601, 601, 1, 903, 10, 1), (602, 602, 1, 903, 4, 1);
 INSERT IGNORE INTO DischargeScenarioItem (IdScenarioItem, IdScenario, IdCode) VALUES (603, 602, 901);
+
+-- The discharge report's types of report (Annex 31 codes) and periods (1-12 the months, 13-18 the bimesters)
+CREATE TABLE IF NOT EXISTS ST_DischargeType (
+  IdDischargeType INT PRIMARY KEY,
+  Code VARCHAR(5) NOT NULL,
+  CustomDestination VARCHAR(100) NOT NULL,
+  Active TINYINT(1) NOT NULL DEFAULT 1
+);
+INSERT IGNORE INTO ST_DischargeType (IdDischargeType, Code, CustomDestination, Active) VALUES
+  (1, 'EXP', 'Retorno al extranjero', 1), (2, 'CTM', 'Transferencias', 1), (3, 'DES', 'Destrucción', 1);
+CREATE TABLE IF NOT EXISTS ST_DischargePeriod (
+  IdDischargePeriod INT PRIMARY KEY,
+  Code VARCHAR(5) NOT NULL,
+  Period VARCHAR(50) NOT NULL,
+  Active TINYINT(1) NOT NULL DEFAULT 1
+);
+INSERT IGNORE INTO ST_DischargePeriod (IdDischargePeriod, Code, Period, Active) VALUES
+  (1, '1', 'Enero', 1), (2, '2', 'Febrero', 1), (3, '3', 'Marzo', 1), (4, '4', 'Abril', 1);
+
+-- The company's storehouses by type (SM: the submaquila storehouses Pag_SubMaquilaReport sends material to)
+CREATE TABLE IF NOT EXISTS ST_Storehouse (
+  IdStorehouse INT AUTO_INCREMENT PRIMARY KEY,
+  IdCompany INT NOT NULL,
+  StorehouseName VARCHAR(100) NOT NULL,
+  Type VARCHAR(5) NOT NULL,
+  IdLocation INT NULL,
+  IsDefault TINYINT(1) NOT NULL DEFAULT 0
+);
+INSERT IGNORE INTO ST_Storehouse (IdStorehouse, IdCompany, StorehouseName, Type, IdLocation, IsDefault) VALUES
+  (601, 1, 'Submaquila Norte', 'SM', NULL, 1), (602, 1, 'Submaquila Bajío', 'SM', NULL, 0);
+
+-- The volume of operations of a year (Pag_ReporteVolumetrico): the company's paid pedimentos by month, counted and
+-- valued (USD) as imports and exports; the same two tables again for the charts
+DELIMITER //
+CREATE OR REPLACE PROCEDURE ST_GetVolumeOfOperations(IN Year VARCHAR(4), IN Payed INT, IN IdPatente INT, IN IdCustom INT,
+  IN IdTransportType INT, IN RelatedInvoices INT, IN Culture VARCHAR(10), IN IdCompany INT)
+BEGIN
+  SELECT MONTH(p.FechaPago) AS Month, SUM(p.TipoOperacion = 1) AS Import, SUM(p.TipoOperacion = 2) AS Export
+  FROM GT_Prepedimento p
+  WHERE p.IdCompany = IdCompany AND YEAR(p.FechaPago) = Year AND (IdPatente IS NULL OR p.IdPatente = IdPatente)
+  GROUP BY MONTH(p.FechaPago) ORDER BY Month;
+  SELECT MONTH(p.FechaPago) AS Month,
+         SUM(CASE WHEN p.TipoOperacion = 1 THEN (SELECT COALESCE(SUM(d.ValorDolares), 0) FROM GT_DetallePrepedimento d WHERE d.IdPrepedimento = p.IdPrepedimento) ELSE 0 END) AS Import,
+         SUM(CASE WHEN p.TipoOperacion = 2 THEN (SELECT COALESCE(SUM(d.ValorDolares), 0) FROM GT_DetallePrepedimento d WHERE d.IdPrepedimento = p.IdPrepedimento) ELSE 0 END) AS Export
+  FROM GT_Prepedimento p
+  WHERE p.IdCompany = IdCompany AND YEAR(p.FechaPago) = Year AND (IdPatente IS NULL OR p.IdPatente = IdPatente)
+  GROUP BY MONTH(p.FechaPago) ORDER BY Month;
+  SELECT MONTH(p.FechaPago) AS Month, SUM(p.TipoOperacion = 1) AS Import, SUM(p.TipoOperacion = 2) AS Export
+  FROM GT_Prepedimento p
+  WHERE p.IdCompany = IdCompany AND YEAR(p.FechaPago) = Year AND (IdPatente IS NULL OR p.IdPatente = IdPatente)
+  GROUP BY MONTH(p.FechaPago) ORDER BY Month;
+  SELECT MONTH(p.FechaPago) AS Month,
+         SUM(CASE WHEN p.TipoOperacion = 1 THEN (SELECT COALESCE(SUM(d.ValorDolares), 0) FROM GT_DetallePrepedimento d WHERE d.IdPrepedimento = p.IdPrepedimento) ELSE 0 END) AS Import,
+         SUM(CASE WHEN p.TipoOperacion = 2 THEN (SELECT COALESCE(SUM(d.ValorDolares), 0) FROM GT_DetallePrepedimento d WHERE d.IdPrepedimento = p.IdPrepedimento) ELSE 0 END) AS Export
+  FROM GT_Prepedimento p
+  WHERE p.IdCompany = IdCompany AND YEAR(p.FechaPago) = Year AND (IdPatente IS NULL OR p.IdPatente = IdPatente)
+  GROUP BY MONTH(p.FechaPago) ORDER BY Month;
+END //
+DELIMITER ;
+
+-- The Annex 24 export (A24ExportDAL, Pag_Annex24Export): the company's pedimentos paid between two dates (NULL: open)
+-- as the Annex 24 files list them: pedimento headers, their invoices and invoice items, the items (partidas) and
+-- their balances, the materials, and the transfers (CTM: clave V1) with their items
+DELIMITER //
+CREATE OR REPLACE PROCEDURE ST_EncabezadoPedimentoA24(IN Company INT, IN FechaInicio DATETIME, IN FechaFinal DATETIME)
+BEGIN
+  SELECT p.Patente, p.NumeroPedimento AS Pedimento, p.ClaveAduana AS Aduana, c.Clave, p.TipoOperacion, p.FechaPago
+  FROM GT_Prepedimento p LEFT JOIN GT_ClavesPedimento c ON c.IdClave = p.IdClavePedimento
+  WHERE p.IdCompany = Company AND (FechaInicio IS NULL OR p.FechaPago >= FechaInicio)
+    AND (FechaFinal IS NULL OR p.FechaPago < FechaFinal + INTERVAL 1 DAY)
+  ORDER BY p.FechaPago, p.NumeroPedimento;
+END //
+CREATE OR REPLACE PROCEDURE ST_EncabezadoFacturaA24(IN Company INT, IN FechaInicio DATETIME, IN FechaFinal DATETIME, IN Cultura VARCHAR(10))
+BEGIN
+  SELECT DISTINCT p.Patente, p.NumeroPedimento AS Pedimento, p.ClaveAduana AS Aduana, d.NumeroFactura, d.FechaFactura
+  FROM GT_Prepedimento p JOIN GT_DetallePrepedimento d ON d.IdPrepedimento = p.IdPrepedimento
+  WHERE p.IdCompany = Company AND (FechaInicio IS NULL OR p.FechaPago >= FechaInicio)
+    AND (FechaFinal IS NULL OR p.FechaPago < FechaFinal + INTERVAL 1 DAY)
+  ORDER BY p.NumeroPedimento, d.NumeroFactura;
+END //
+CREATE OR REPLACE PROCEDURE ST_DetalleFacturaA24(IN Company INT, IN FechaInicio DATETIME, IN FechaFinal DATETIME, IN Cultura VARCHAR(10))
+BEGIN
+  SELECT p.NumeroPedimento AS Pedimento, d.NumeroFactura, pa.NumeroParteCompania AS NumeroParte, d.Descripcion, d.Cantidad,
+         d.PrecioUnitario, d.ValorDolares
+  FROM GT_Prepedimento p JOIN GT_DetallePrepedimento d ON d.IdPrepedimento = p.IdPrepedimento
+    LEFT JOIN Parte pa ON pa.IdParte = d.IdParte
+  WHERE p.IdCompany = Company AND (FechaInicio IS NULL OR p.FechaPago >= FechaInicio)
+    AND (FechaFinal IS NULL OR p.FechaPago < FechaFinal + INTERVAL 1 DAY)
+  ORDER BY p.NumeroPedimento, d.NumeroPartida;
+END //
+CREATE OR REPLACE PROCEDURE ST_PartidasA24(IN Company INT, IN FechaInicio DATETIME, IN FechaFinal DATETIME)
+BEGIN
+  SELECT p.Patente, p.NumeroPedimento AS Pedimento, p.ClaveAduana AS Aduana, d.NumeroPartida, d.Fraccion, d.Cantidad,
+         d.CantidadUMT, d.ValorComercial, d.ValorAduana
+  FROM GT_Prepedimento p JOIN GT_DetallePrepedimento d ON d.IdPrepedimento = p.IdPrepedimento
+  WHERE p.IdCompany = Company AND (FechaInicio IS NULL OR p.FechaPago >= FechaInicio)
+    AND (FechaFinal IS NULL OR p.FechaPago < FechaFinal + INTERVAL 1 DAY)
+  ORDER BY p.NumeroPedimento, d.NumeroPartida;
+END //
+CREATE OR REPLACE PROCEDURE ST_DetallePedimentoA24(IN Company INT, IN FechaInicio DATETIME, IN FechaFinal DATETIME, IN Cultura VARCHAR(10))
+BEGIN
+  SELECT p.NumeroPedimento AS Pedimento, d.NumeroPartida, pa.NumeroParteCompania AS NumeroParte, d.Cantidad, d.SaldoActual,
+         d.FechaVencimiento
+  FROM GT_Prepedimento p JOIN GT_DetallePrepedimento d ON d.IdPrepedimento = p.IdPrepedimento
+    LEFT JOIN Parte pa ON pa.IdParte = d.IdParte
+  WHERE p.IdCompany = Company AND (FechaInicio IS NULL OR p.FechaPago >= FechaInicio)
+    AND (FechaFinal IS NULL OR p.FechaPago < FechaFinal + INTERVAL 1 DAY)
+  ORDER BY p.NumeroPedimento, d.NumeroPartida;
+END //
+CREATE OR REPLACE PROCEDURE ST_MaterialesA24(IN IdCompany INT, IN Culture VARCHAR(10))
+BEGIN
+  SELECT pa.NumeroParteCompania AS NumeroParte, pa.DescParte AS Descripcion, pa.Tipo
+  FROM Parte pa WHERE pa.IdCompania = IdCompany AND pa.Activo = 1 ORDER BY pa.NumeroParteCompania;
+END //
+CREATE OR REPLACE PROCEDURE ST_CTM_A24(IN IdCompany INT, IN StartDate DATETIME, IN EndDate DATETIME, IN Culture VARCHAR(10))
+BEGIN
+  SELECT p.Patente, p.NumeroPedimento AS Pedimento, p.ClaveAduana AS Aduana, p.TipoOperacion, p.FechaPago
+  FROM GT_Prepedimento p JOIN GT_ClavesPedimento c ON c.IdClave = p.IdClavePedimento
+  WHERE p.IdCompany = IdCompany AND c.Clave = 'V1' AND (StartDate IS NULL OR p.FechaPago >= StartDate)
+    AND (EndDate IS NULL OR p.FechaPago < EndDate + INTERVAL 1 DAY)
+  ORDER BY p.FechaPago;
+END //
+CREATE OR REPLACE PROCEDURE ST_CTM_Detail_A24(IN IdCompany INT, IN StartDate DATETIME, IN EndDate DATETIME)
+BEGIN
+  SELECT p.NumeroPedimento AS Pedimento, d.NumeroPartida, d.Fraccion, d.Cantidad, d.ValorDolares
+  FROM GT_Prepedimento p JOIN GT_ClavesPedimento c ON c.IdClave = p.IdClavePedimento
+    JOIN GT_DetallePrepedimento d ON d.IdPrepedimento = p.IdPrepedimento
+  WHERE p.IdCompany = IdCompany AND c.Clave = 'V1' AND (StartDate IS NULL OR p.FechaPago >= StartDate)
+    AND (EndDate IS NULL OR p.FechaPago < EndDate + INTERVAL 1 DAY)
+  ORDER BY p.NumeroPedimento, d.NumeroPartida;
+END //
+DELIMITER ;
+
+-- The materials a discharge used (ReporteDescargaV2): each discharged pedimento item (not rolled back) with the
+-- invoice item that took it, between two dates (NULL: open); Tipo NULL all, 'C' system (online/destruction),
+-- 'R' regularization
+DELIMITER //
+CREATE OR REPLACE PROCEDURE ST_ReporteDescargaV2(IN IdCompany INT, IN RFC VARCHAR(20), IN Tipo VARCHAR(1), IN IdResultReport INT,
+  IN FechaInicial DATETIME, IN FechaFinal DATETIME)
+BEGIN
+  SELECT f.NumeroFactura, f.FechaFactura, pm.NumeroParteCompania AS Modelo, pa.NumeroParteCompania AS Material,
+         p.NumeroPedimento, p.ClaveAduana AS Aduana, p.Patente, c.Clave, d.NumeroPartida, d.Fraccion,
+         r.PreviousQuantity, r.RequiredQty, r.ScrapQty, r.WasteQty, r.CurrentQuantity, r.Type, r.ModifiedDate
+  FROM ResultDischarge r
+    JOIN GT_DetallePrepedimento d ON d.IdDetallePrepedimento = r.IdInputCustomsFormDetail
+    JOIN GT_Prepedimento p ON p.IdPrepedimento = d.IdPrepedimento
+    LEFT JOIN GT_ClavesPedimento c ON c.IdClave = p.IdClavePedimento
+    LEFT JOIN Parte pa ON pa.IdParte = r.IdMaterial
+    LEFT JOIN FacturaDetalle fd ON fd.IdFacturaDetalle = r.IdOutputInvoiceDetail
+    LEFT JOIN Factura f ON f.IdFactura = fd.IdFactura
+    LEFT JOIN Parte pm ON pm.IdParte = fd.IdParte
+  WHERE r.IdCompany = IdCompany AND r.Rollbacked = 0
+    AND (Tipo IS NULL OR (Tipo = 'C' AND r.Type IN ('O', 'D', 'S')) OR (Tipo = 'R' AND r.Type = 'R'))
+    AND (FechaInicial IS NULL OR r.ModifiedDate >= FechaInicial)
+    AND (FechaFinal IS NULL OR r.ModifiedDate < FechaFinal + INTERVAL 1 DAY)
+  ORDER BY r.IdRow;
+END //
+DELIMITER ;

@@ -9,17 +9,17 @@
     <asp:TextBox ID="txtSupplier" runat="server" />
     <asp:Button ID="btnValidateSupplier" runat="server" OnClick="btnValidateSupplier_Click" />
     <input type="button" id="btnSearchSupplier" runat="server" />
-    <asp:RequiredFieldValidator ID="rfvSupplier" runat="server" ControlToValidate="txtSupplier" />
+    <asp:RequiredFieldValidator ID="rfvSupplier" runat="server" Text="*" ControlToValidate="txtSupplier" />
     <asp:HiddenField ID="hdnIdInsuranceSupplier" runat="server" />
     <asp:Label ID="lblPart" runat="server" />
     <asp:TextBox ID="txtPart" runat="server" />
     <asp:Button ID="btnValidatePart" runat="server" OnClick="btnValidatePart_Click" />
     <input type="button" id="btnSearchPart" runat="server" />
-    <asp:RequiredFieldValidator ID="RequiredFieldValidator1" runat="server" ControlToValidate="txtSupplier" />
+    <asp:RequiredFieldValidator ID="RequiredFieldValidator1" runat="server" Text="*" ControlToValidate="txtSupplier" />
     <asp:HiddenField ID="hdnPartId" runat="server" />
     <asp:Label ID="lblStoreHouse" runat="server" />
     <asp:DropDownList ID="ddlStoreHouse" runat="server" />
-    <asp:CompareValidator ID="cvStoreHouse" runat="server" ControlToValidate="ddlStoreHouse" Operator="DataTypeCheck" Type="String" />
+    <asp:CompareValidator ID="cvStoreHouse" runat="server" Text="*" ControlToValidate="ddlStoreHouse" Operator="DataTypeCheck" Type="String" />
     <asp:Label ID="lblMessage" runat="server" />
     <asp:Button ID="btnApply" runat="server" OnClick="btnApply_Click" />
 </asp:Content>

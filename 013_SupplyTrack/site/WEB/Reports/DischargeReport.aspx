@@ -7,12 +7,12 @@
     <asp:UpdatePanel ID="upDischargeReport" runat="server"><ContentTemplate></ContentTemplate></asp:UpdatePanel>
     <asp:RadioButtonList ID="rdbReportBy" runat="server" />
     <asp:DropDownList ID="ddlReportType" runat="server" />
-    <asp:RequiredFieldValidator ID="req_ddlReportType" runat="server" ControlToValidate="ddlReportType" />
+    <asp:RequiredFieldValidator ID="req_ddlReportType" runat="server" Text="*" ControlToValidate="ddlReportType" InitialValue="-1" />
     <asp:DropDownList ID="ddlPeriod" runat="server" />
-    <asp:RequiredFieldValidator ID="req_ddlPeriod" runat="server" ControlToValidate="ddlPeriod" />
+    <asp:RequiredFieldValidator ID="req_ddlPeriod" runat="server" Text="*" ControlToValidate="ddlPeriod" InitialValue="-1" />
     <asp:TextBox ID="txtEjercicio" runat="server" />
-    <asp:RequiredFieldValidator ID="req_ejercicio" runat="server" ControlToValidate="txtEjercicio" />
-    <asp:CompareValidator ID="cmp_ejercicio_greater_that" runat="server" ControlToValidate="txtEjercicio" Operator="DataTypeCheck" Type="String" />
-    <asp:CheckBox ID="chkComplementario" runat="server" OnCheckedChanged="chkComplementario_CheckedChanged" />
+    <asp:RequiredFieldValidator ID="req_ejercicio" runat="server" Text="*" ControlToValidate="txtEjercicio" />
+    <asp:CompareValidator ID="cmp_ejercicio_greater_that" runat="server" Text="*" ControlToValidate="txtEjercicio" Operator="DataTypeCheck" Type="Integer" />
+    <asp:CheckBox ID="chkComplementario" runat="server" AutoPostBack="true" OnCheckedChanged="chkComplementario_CheckedChanged" />
     <asp:TextBox ID="txtFolioOriginal" runat="server" />
 </asp:Content>

@@ -8,12 +8,12 @@
     <uc:AbstractReport ID="AbstractReport1" runat="server" />
     <asp:Label ID="lblStartDate" runat="server" />
     <asp:TextBox ID="txtStartDate" runat="server" />
-    <dramcale:Calendar ID="calStartDate" runat="server" />
-    <ajax:MaskedEditExtender ID="meeStartDate" runat="server" />
+    <dramcale:Calendar ID="calStartDate" runat="server" DatePickerMode="true" TextBoxId="txtStartDate" />
+    <ajax:MaskedEditExtender ID="meeStartDate" runat="server" TargetControlID="txtStartDate" Mask="99/99/9999" MaskType="Date" />
     <asp:Label ID="lblEndDate" runat="server" />
     <asp:TextBox ID="txtEndDate" runat="server" />
-    <dramcale:Calendar ID="calEndDate" runat="server" />
-    <ajax:MaskedEditExtender ID="meeEndDate" runat="server" />
+    <dramcale:Calendar ID="calEndDate" runat="server" DatePickerMode="true" TextBoxId="txtEndDate" />
+    <ajax:MaskedEditExtender ID="meeEndDate" runat="server" TargetControlID="txtEndDate" Mask="99/99/9999" MaskType="Date" />
     <asp:GridView ID="gvSummary" runat="server" AutoGenerateColumns="true" />
     <asp:GridView ID="gvReport" runat="server" AutoGenerateColumns="true" />
 </asp:Content>
