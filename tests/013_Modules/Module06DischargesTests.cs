@@ -1,0 +1,99 @@
+// Module 06 (IMMEX / Annex 24 discharges) through the running site: an export invoice of ten gabinetes GM-1 (model
+// 903, whose bill of materials takes MP-901 and MP-902) is discharged on Pag_DischargeOnline with the scenario
+// "Temporales IMMEX" against the seeded temporary import pedimentos, and Pag_DischargesRollback undoes it; a
+// destruction whose folio the company already has is refused with the page's own message.
+using System;
+using System.Collections.Generic;
+using System.Text.RegularExpressions;
+using MySqlConnector;
+using SupplyTrack.Tests.Start;
+using Xunit;
+
+namespace SupplyTrack.Tests.Modules
+{
+    [Collection("Site")]
+    public class Module06DischargesTests
+    {
+        readonly SiteFixture site;
+
+        public Module06DischargesTests(SiteFixture site)
+        {
+            this.site = site;
+        }
+
+        static object Scalar(string sql)
+        {
+            using (var cn = new MySqlConnection(SiteFixture.Db))
+            {
+                cn.Open();
+                using (var cmd = new MySqlCommand(sql, cn)) return cmd.ExecuteScalar();
+            }
+        }
+
+        /// <summary>The rendered name of a control in the grid row that shows the given text in one of its labels.</summary>
+        static string RowControl(string html, string grid, string label, string text, string control)
+        {
+            Match m = Regex.Match(html, "id=\"([^\"]*" + grid + "_ctl\\d+)_" + label + "(?:_\\d+)?\"[^>]*>" + Regex.Escape(text) + "<");
+            Assert.True(m.Success, "no row of " + grid + " shows " + text);
+            return m.Groups[1].Value.Replace('_', '$') + "$" + control;
+        }
+
+        [Fact]
+        public void AnExportInvoiceIsDischargedThroughTheBillOfMaterialsAndRolledBack()
+        {
+            string number = "EXP-T" + DateTime.Now.ToString("HHmmssfff");
+            Scalar("INSERT INTO Factura (NumeroFactura, IdCompania, IdMoneda, Estatus, IdCliente, FechaFactura, Tipo) VALUES ('"
+                + number + "', 1, 2, 1, 901, '2026-03-30', 'V')");
+            long invoice = Convert.ToInt64(Scalar("SELECT IdFactura FROM Factura WHERE NumeroFactura = '" + number + "'"));
+            Scalar("INSERT INTO FacturaDetalle (IdFactura, Item, IdParte, Cantidad, IdUnidadMedida) VALUES (" + invoice + ", 1, 903, 10, 1)");
+            decimal before = Convert.ToDecimal(Scalar("SELECT SUM(SaldoActual) FROM GT_DetallePrepedimento WHERE IdParte = 901"));
+
+            var c = new SiteClient(site);
+            c.Get("/WEB/Forms/Pag_DischargeOnline.aspx");
+            c.Post(new Dictionary<string, string> { { "btnSearch", "?" } });
+            Assert.Contains(number, c.Html);
+            c.Post(new Dictionary<string, string>
+            {
+                { RowControl(c.Html, "grdDischargeInvoices", "lblInvoice", invoice.ToString(), "cbDischarge"), "on" },
+                { RowControl(c.Html, "grdDischargeInvoices", "lblInvoice", invoice.ToString(), "rblDestinyType"), "F" },
+                { "ddlDischargeScenario", "602" }, { "btnDischargeScenario", "OK" }
+            });
+
+            // MP-901: 10 models x (2.5 + 0.05 scrap + 0.1 waste) of the BOM, taken from the oldest pedimento with balance
+            string results = "FROM ResultDischarge r JOIN FacturaDetalle d ON d.IdFacturaDetalle = r.IdOutputInvoiceDetail WHERE d.IdFactura = " + invoice;
+            Assert.Equal(2L, Convert.ToInt64(Scalar("SELECT COUNT(*) " + results + " AND r.Rollbacked = 0")));
+            decimal taken = Convert.ToDecimal(Scalar("SELECT SUM(r.RequiredQty + r.ScrapQty + r.WasteQty) " + results + " AND r.IdMaterial = 901"));
+            Assert.True(taken > 0);
+            Assert.Equal(before - taken, Convert.ToDecimal(Scalar("SELECT SUM(SaldoActual) FROM GT_DetallePrepedimento WHERE IdParte = 901")));
+            Assert.Equal(1L, Convert.ToInt64(Scalar("SELECT Discharged FROM Factura WHERE IdFactura = " + invoice)));
+
+            c.Get("/WEB/Forms/Pag_DischargesRollback.aspx");
+            c.Post(new Dictionary<string, string> { { "txtInvoiceNumber", number }, { "btnSearch", "?" } });
+            Assert.Contains(number, c.Html);
+            c.Post(new Dictionary<string, string> { { "chkSelectItem", "on" }, { "btnApplyRollback", "OK" } });
+            Assert.Contains(number, c.Html);
+            Assert.Equal(0L, Convert.ToInt64(Scalar("SELECT COUNT(*) " + results + " AND r.Rollbacked = 0")));
+            Assert.Equal(before, Convert.ToDecimal(Scalar("SELECT SUM(SaldoActual) FROM GT_DetallePrepedimento WHERE IdParte = 901")));
+            Assert.Equal(0L, Convert.ToInt64(Scalar("SELECT Discharged FROM Factura WHERE IdFactura = " + invoice)));
+        }
+
+        [Fact]
+        public void ADestructionWithAFolioTheCompanyHasIsRefused()
+        {
+            var c = new SiteClient(site);
+            c.Get("/WEB/Forms/Pag_DischargeForDestruction.aspx");
+            c.Post(new Dictionary<string, string> { { "txtFolio", "DES-601" }, { "txtDate", "15/03/2026" }, { "btnApply", "OK" } });
+            Assert.Contains("Already exists this folio number", c.Html);
+            Assert.Equal(1L, Convert.ToInt64(Scalar("SELECT COUNT(*) FROM ST_Destruction WHERE IdCompany = 1 AND Folio = 'DES-601'")));
+
+            // a new folio is stored and found on the search page
+            string folio = "DES-T" + DateTime.Now.ToString("HHmmssfff");
+            c.Post(new Dictionary<string, string> { { "txtFolio", folio }, { "txtDate", "15/03/2026" }, { "btnApply", "OK" } });
+            Assert.Contains("IdDestruction=", c.Url);
+            c.Get("/WEB/Forms/Pag_SearchDischargeForDestruction.aspx");
+            c.Post(new Dictionary<string, string> { { "txtFolio", folio }, { "btnSearch", "?" } });
+            Assert.Contains(folio, c.Html);
+            Assert.DoesNotContain("DES-601", c.Html);
+        }
+    }
+}
