@@ -81,6 +81,7 @@ namespace Dundas.Charting.WebControl
             {
                 var table = new System.Data.DataTable(); table.Load(reader); source = table.DefaultView;
             }
+            if (source is System.Data.DataRowCollection rows && rows.Count > 0) source = rows[0].Table.DefaultView; // rows bind by column, as a view's
             foreach (object item in source)
             {
                 object x = System.Web.UI.DataBinder.Eval(item, xField);
