@@ -1,0 +1,59 @@
+<%@ Page Language="C#" AutoEventWireup="true" MasterPageFile="~/Masters/MasterDefault.master" Inherits="SupplyTrack.WEB.Pag_EspejoCASA" %>
+<%@ Register TagPrefix="obougrid" Namespace="Obout.Grid" Assembly="Obout" %>
+<asp:Content ID="Content1" ContentPlaceHolderID="ContentPlaceHolder1" runat="server">
+    <asp:ScriptManager ID="ScriptManager1" runat="server" />
+    <asp:UpdatePanel ID="udpTitle" runat="server" UpdateMode="Conditional"><ContentTemplate></ContentTemplate></asp:UpdatePanel>
+    <asp:Label ID="lblTitle" runat="server" />
+    <asp:Button ID="btnNew" runat="server" OnClick="btnNew_OnClick" />
+    <asp:UpdatePanel ID="udpSearchPedimentos" runat="server" UpdateMode="Conditional"><ContentTemplate></ContentTemplate></asp:UpdatePanel>
+    <asp:HiddenField ID="hdnIdEntidadDespacho" runat="server" />
+    <asp:HiddenField ID="hdfIdPrepedimento" runat="server" />
+    <asp:HiddenField ID="hdfCorrectDownload" runat="server" />
+    <table id="tblSearchPedimentoTitle" runat="server"><tr><td></td></tr></table>
+    <asp:Label ID="lblSearchPedimentoTitle" runat="server" />
+    <table id="tblSearchInvoices" runat="server"><tr><td></td></tr></table>
+    <table id="tblSearch" runat="server"><tr><td></td></tr></table>
+    <asp:Label ID="Space" runat="server" />
+    <asp:Label ID="lblSearchInvioceFormat" runat="server" />
+    <asp:TextBox ID="txtSearchPedimentoAutoComplete" runat="server" />
+    <asp:HiddenField ID="hdfIdPedimentoAutoComplete" runat="server" />
+    <asp:Button ID="btnAddPedimento" runat="server" OnClick="btnAddPedimento_OnClick" />
+    <asp:Label ID="lblOnlyPayPediments" runat="server" />
+    <asp:Label ID="lblErrorToSelectPediment" runat="server" />
+    <table id="tblSupplierLocation" runat="server"><tr><td></td></tr></table>
+    <asp:Label ID="lblImpoExpoForm" runat="server" />
+    <asp:Label ID="lblNumberTittle" runat="server" />
+    <asp:Label ID="lblNumber" runat="server" />
+    <asp:Label ID="lblCorporateNameTittle" runat="server" />
+    <asp:Label ID="lblCorporateName" runat="server" />
+    <asp:Label ID="lblTaxIdNumberTittle" runat="server" />
+    <asp:Label ID="lblTaxIdNumber" runat="server" />
+    <asp:UpdatePanel ID="udpGridPediments" runat="server" UpdateMode="Conditional"><ContentTemplate></ContentTemplate></asp:UpdatePanel>
+    <obougrid:Grid ID="grdSelectedPeds" runat="server" AutoGenerateColumns="false" OnRowDataBound="grdSelectedPeds_OnRowDataBound">
+      <Columns>
+        <obougrid:Column DataField="IdPrepedimento"><TemplateSettings TemplateId="IdPrepedimento" /></obougrid:Column>
+        <obougrid:Column DataField="NumeroPedimento" />
+        <obougrid:Column DataField="Patente" />
+        <obougrid:Column DataField="Referencia" />
+        <obougrid:Column DataField="TipoOperacion"><TemplateSettings TemplateId="TO" /></obougrid:Column>
+        <obougrid:Column DataField="ClavePedimento" />
+        <obougrid:Column DataField="FechaPago" />
+        <obougrid:Column DataField="IdAduanaDespacho"><TemplateSettings TemplateId="AduanaDespacho" /></obougrid:Column>
+        <obougrid:Column DataField="IdPrepedimento"><TemplateSettings TemplateId="Delete" /></obougrid:Column>
+      </Columns>
+      <Templates>
+        <obougrid:GridTemplate ID="IdPrepedimento" runat="server"><Template><asp:Label ID="lblIdPrepedimento" runat="server" Text="<%# Container.Value %>" /></Template></obougrid:GridTemplate>
+        <obougrid:GridTemplate ID="TipoOperacion" runat="server"><Template><%# Container.Value %></Template></obougrid:GridTemplate>
+        <obougrid:GridTemplate ID="TO" runat="server"><Template><asp:Label ID="lblOT" runat="server" /></Template></obougrid:GridTemplate>
+        <obougrid:GridTemplate ID="AduanaDespacho" runat="server"><Template><asp:Label ID="lblAduanaDespacho" runat="server" /></Template></obougrid:GridTemplate>
+        <obougrid:GridTemplate ID="Delete" runat="server"><Template><input type="button" value="X" onclick="document.getElementById('<%= hdfIdPrepedimento.ClientID %>').value='<%# Container.Value %>'; document.getElementById('<%= btnDeleteRow.ClientID %>').click();" /></Template></obougrid:GridTemplate>
+      </Templates>
+    </obougrid:Grid>
+    <asp:Button ID="btnDeleteRow" runat="server" OnClick="btnDeleteRow_OnClick" />
+    <asp:UpdateProgress ID="UpdateProgress1" runat="server"><ProgressTemplate></ProgressTemplate></asp:UpdateProgress>
+    <asp:UpdatePanel ID="UdpButons" runat="server" UpdateMode="Conditional"><ContentTemplate></ContentTemplate></asp:UpdatePanel>
+    <asp:Label ID="lblErrorGrid" runat="server" />
+    <asp:Button ID="btnGenerate" runat="server" OnClick="btnGenerate_OnClick" />
+    <asp:Label ID="lblErrorDowload" runat="server" />
+    <asp:Button ID="btnDownload" runat="server" OnClick="btnDownload_OnClick" />
+</asp:Content>
