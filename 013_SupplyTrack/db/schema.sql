@@ -1920,18 +1920,12 @@ CREATE TABLE IF NOT EXISTS Tipo_ReporteSaldo (
   Descripcion VARCHAR(100) NOT NULL,
   Cultura VARCHAR(10) NOT NULL
 );
--- Module 06 (discharges), shared with the invoice pages: the items of an invoice (the part or model, quantity and unit;
--- CantidadActual: what the discharge engine has not discharged yet, NULL before a discharge), the express
--- synchronization windows a discharge or rollback runs in (SyncWindow.Express) and the invoice types
-CREATE TABLE IF NOT EXISTS FacturaDetalle (
-  IdFacturaDetalle INT NOT NULL AUTO_INCREMENT PRIMARY KEY,
-  IdFactura INT NOT NULL,
-  Item INT NOT NULL,
-  IdParte INT NOT NULL,
-  Cantidad DECIMAL(18,4) NOT NULL,
-  IdUnidadMedida INT NOT NULL DEFAULT 1,
-  CantidadActual DECIMAL(18,4) NULL
-);
+-- Module 06 (discharges), shared with the invoice pages: an invoice item's unit (IdUMC) and what the discharge engine
+-- has not discharged of it yet (CantidadActual, NULL before a discharge), the express synchronization windows a
+-- discharge or rollback runs in (SyncWindow.Express) and the invoice types
+ALTER TABLE FacturaDetalle
+  ADD COLUMN IF NOT EXISTS IdUMC INT NOT NULL DEFAULT 1,
+  ADD COLUMN IF NOT EXISTS CantidadActual DECIMAL(18,4) NULL;
 CREATE TABLE IF NOT EXISTS ST_SyncWindow (
   IdSyncWindow INT NOT NULL AUTO_INCREMENT PRIMARY KEY,
   IdCompany INT NOT NULL,

@@ -45,7 +45,7 @@ namespace SupplyTrack.Tests.Modules
             Scalar("INSERT INTO Factura (NumeroFactura, IdCompania, IdMoneda, Estatus, IdCliente, FechaFactura, Tipo) VALUES ('"
                 + number + "', 1, 2, 1, 901, '2026-03-30', 'V')");
             long invoice = Convert.ToInt64(Scalar("SELECT IdFactura FROM Factura WHERE NumeroFactura = '" + number + "'"));
-            Scalar("INSERT INTO FacturaDetalle (IdFactura, Item, IdParte, Cantidad, IdUnidadMedida) VALUES (" + invoice + ", 1, 903, 10, 1)");
+            Scalar("INSERT INTO FacturaDetalle (IdFactura, Item, IdParte, CantidadUMC, IdUMC) VALUES (" + invoice + ", 1, 903, 10, 1)");
             decimal before = Convert.ToDecimal(Scalar("SELECT SUM(SaldoActual) FROM GT_DetallePrepedimento WHERE IdParte = 901"));
 
             var c = new SiteClient(site);
@@ -60,7 +60,7 @@ namespace SupplyTrack.Tests.Modules
             });
 
             // MP-901: 10 models x (2.5 + 0.05 scrap + 0.1 waste) of the BOM, taken from the oldest pedimento with balance
-            string results = "FROM ResultDischarge r JOIN FacturaDetalle d ON d.IdFacturaDetalle = r.IdOutputInvoiceDetail WHERE d.IdFactura = " + invoice;
+            string results = "FROM ResultDischarge r JOIN FacturaDetalle d ON d.IdDetalleFactura = r.IdOutputInvoiceDetail WHERE d.IdFactura = " + invoice;
             Assert.Equal(2L, Convert.ToInt64(Scalar("SELECT COUNT(*) " + results + " AND r.Rollbacked = 0")));
             decimal taken = Convert.ToDecimal(Scalar("SELECT SUM(r.RequiredQty + r.ScrapQty + r.WasteQty) " + results + " AND r.IdMaterial = 901"));
             Assert.True(taken > 0);

@@ -115,7 +115,7 @@ INSERT IGNORE INTO ST_Destruction (IdDestruction, IdCompany, Folio, Date, `User`
 -- against the temporary import pedimentos 901 and 902 of the seed
 INSERT IGNORE INTO Factura (IdFactura, NumeroFactura, IdCompania, IdMoneda, Estatus, IdCliente, FechaFactura, Tipo) VALUES
   (601, 'EXP-601', 1, 2, 1, 901, '2026-03-25', 'V'), (602, 'EXP-602', 1, 2, 1, 901, '2026-03-27', 'V');
-INSERT IGNORE INTO FacturaDetalle (IdFacturaDetalle, IdFactura, Item, IdParte, Cantidad, IdUnidadMedida) VALUES
+INSERT IGNORE INTO FacturaDetalle (IdDetalleFactura, IdFactura, Item, IdParte, CantidadUMC, IdUMC) VALUES
   (601, 601, 1, 903, 10, 1), (602, 602, 1, 903, 4, 1);
 INSERT IGNORE INTO DischargeScenarioItem (IdScenarioItem, IdScenario, IdCode) VALUES (603, 602, 901);
 
@@ -137,17 +137,10 @@ CREATE TABLE IF NOT EXISTS ST_DischargePeriod (
 INSERT IGNORE INTO ST_DischargePeriod (IdDischargePeriod, Code, Period, Active) VALUES
   (1, '1', 'Enero', 1), (2, '2', 'Febrero', 1), (3, '3', 'Marzo', 1), (4, '4', 'Abril', 1);
 
--- The company's storehouses by type (SM: the submaquila storehouses Pag_SubMaquilaReport sends material to)
-CREATE TABLE IF NOT EXISTS ST_Storehouse (
-  IdStorehouse INT AUTO_INCREMENT PRIMARY KEY,
-  IdCompany INT NOT NULL,
-  StorehouseName VARCHAR(100) NOT NULL,
-  Type VARCHAR(5) NOT NULL,
-  IdLocation INT NULL,
-  IsDefault TINYINT(1) NOT NULL DEFAULT 0
-);
-INSERT IGNORE INTO ST_Storehouse (IdStorehouse, IdCompany, StorehouseName, Type, IdLocation, IsDefault) VALUES
-  (601, 1, 'Submaquila Norte', 'SM', NULL, 1), (602, 1, 'Submaquila Bajío', 'SM', NULL, 0);
+-- The storehouses' type (SM: the submaquila storehouses Pag_SubMaquilaReport sends material to)
+ALTER TABLE ST_Storehouse ADD COLUMN IF NOT EXISTS Type VARCHAR(5) NULL;
+INSERT IGNORE INTO ST_Storehouse (IdStorehouse, IdLocation, StorehouseName, IsDefault, Active, Type) VALUES
+  (601, 1, 'Submaquila Norte', 1, 1, 'SM'), (602, 1, 'Submaquila Bajío', 0, 1, 'SM');
 
 -- The volume of operations of a year (Pag_ReporteVolumetrico): the company's paid pedimentos by month, counted and
 -- valued (USD) as imports and exports; the same two tables again for the charts
@@ -266,7 +259,7 @@ BEGIN
     JOIN GT_Prepedimento p ON p.IdPrepedimento = d.IdPrepedimento
     LEFT JOIN GT_ClavesPedimento c ON c.IdClave = p.IdClavePedimento
     LEFT JOIN Parte pa ON pa.IdParte = r.IdMaterial
-    LEFT JOIN FacturaDetalle fd ON fd.IdFacturaDetalle = r.IdOutputInvoiceDetail
+    LEFT JOIN FacturaDetalle fd ON fd.IdDetalleFactura = r.IdOutputInvoiceDetail
     LEFT JOIN Factura f ON f.IdFactura = fd.IdFactura
     LEFT JOIN Parte pm ON pm.IdParte = fd.IdParte
   WHERE r.IdCompany = IdCompany AND r.Rollbacked = 0
