@@ -1924,7 +1924,7 @@ CREATE TABLE IF NOT EXISTS Tipo_ReporteSaldo (
 -- has not discharged of it yet (CantidadActual, NULL before a discharge), the express synchronization windows a
 -- discharge or rollback runs in (SyncWindow.Express) and the invoice types
 ALTER TABLE FacturaDetalle
-  ADD COLUMN IF NOT EXISTS IdUMC INT NOT NULL DEFAULT 1,
+  ADD COLUMN IF NOT EXISTS IdUMC INT NOT NULL DEFAULT 102,
   ADD COLUMN IF NOT EXISTS CantidadActual DECIMAL(18,4) NULL;
 CREATE TABLE IF NOT EXISTS ST_SyncWindow (
   IdSyncWindow INT NOT NULL AUTO_INCREMENT PRIMARY KEY,

@@ -45,7 +45,7 @@ namespace SupplyTrack.Tests.Modules
             Scalar("INSERT INTO Factura (NumeroFactura, IdCompania, IdMoneda, Estatus, IdCliente, FechaFactura, Tipo) VALUES ('"
                 + number + "', 1, 2, 1, 901, '2026-03-30', 'V')");
             long invoice = Convert.ToInt64(Scalar("SELECT IdFactura FROM Factura WHERE NumeroFactura = '" + number + "'"));
-            Scalar("INSERT INTO FacturaDetalle (IdFactura, Item, IdParte, CantidadUMC, IdUMC) VALUES (" + invoice + ", 1, 903, 10, 1)");
+            Scalar("INSERT INTO FacturaDetalle (IdFactura, Item, IdParte, CantidadUMC, IdUMC) VALUES (" + invoice + ", 1, 903, 10, 102)");
             decimal before = Convert.ToDecimal(Scalar("SELECT SUM(SaldoActual) FROM GT_DetallePrepedimento WHERE IdParte = 901"));
 
             var c = new SiteClient(site);

@@ -116,7 +116,7 @@ INSERT IGNORE INTO ST_Destruction (IdDestruction, IdCompany, Folio, Date, `User`
 INSERT IGNORE INTO Factura (IdFactura, NumeroFactura, IdCompania, IdMoneda, Estatus, IdCliente, FechaFactura, Tipo) VALUES
   (601, 'EXP-601', 1, 2, 1, 901, '2026-03-25', 'V'), (602, 'EXP-602', 1, 2, 1, 901, '2026-03-27', 'V');
 INSERT IGNORE INTO FacturaDetalle (IdDetalleFactura, IdFactura, Item, IdParte, CantidadUMC, IdUMC) VALUES
-  (601, 601, 1, 903, 10, 1), (602, 602, 1, 903, 4, 1);
+  (601, 601, 1, 903, 10, 102), (602, 602, 1, 903, 4, 102);
 INSERT IGNORE INTO DischargeScenarioItem (IdScenarioItem, IdScenario, IdCode) VALUES (603, 602, 901);
 
 -- The discharge report's types of report (Annex 31 codes) and periods (1-12 the months, 13-18 the bimesters)
