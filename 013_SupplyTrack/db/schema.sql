@@ -1920,6 +1920,27 @@ CREATE TABLE IF NOT EXISTS Tipo_ReporteSaldo (
   Descripcion VARCHAR(100) NOT NULL,
   Cultura VARCHAR(10) NOT NULL
 );
+-- Module 06 (discharges), shared with the invoice pages: an invoice item's unit (IdUMC) and what the discharge engine
+-- has not discharged of it yet (CantidadActual, NULL before a discharge), the express synchronization windows a
+-- discharge or rollback runs in (SyncWindow.Express) and the invoice types
+ALTER TABLE FacturaDetalle
+  ADD COLUMN IF NOT EXISTS IdUMC INT NOT NULL DEFAULT 102,
+  ADD COLUMN IF NOT EXISTS CantidadActual DECIMAL(18,4) NULL;
+CREATE TABLE IF NOT EXISTS ST_SyncWindow (
+  IdSyncWindow INT NOT NULL AUTO_INCREMENT PRIMARY KEY,
+  IdCompany INT NOT NULL,
+  Responsible VARCHAR(50) NULL,
+  Status VARCHAR(20) NOT NULL,
+  RequestDataBaseControlBy CHAR(1) NULL,
+  OpenDate DATETIME NOT NULL,
+  CloseDate DATETIME NULL
+);
+CREATE TABLE IF NOT EXISTS CatInvoiceType (
+  Code CHAR(1) NOT NULL,
+  Culture VARCHAR(5) NOT NULL,
+  Name VARCHAR(100) NOT NULL,
+  PRIMARY KEY (Code, Culture)
+);
 
 -- Module 04: each customs broker's FTP server and folders (Pag_CustomBrokerConfigFTP), which the partial shipments'
 -- X30 files are sent to (MAINX30BLL); Protocolo 1 FTP, 2 SFTP, 3 FTPS

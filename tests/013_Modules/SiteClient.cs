@@ -67,7 +67,7 @@ namespace SupplyTrack.Tests.Modules
             if (eventTarget != null) fields["__EVENTTARGET"] = FullName(eventTarget);
             var body = new StringBuilder();
             foreach (var f in fields)
-                body.Append(Uri.EscapeDataString(f.Key) + "=" + Uri.EscapeDataString(f.Value) + "&");
+                body.Append(WebUtility.UrlEncode(f.Key) + "=" + WebUtility.UrlEncode(f.Value) + "&");
             Match action = Regex.Match(Html, "<form[^>]*action=\"([^\"]*)\"", RegexOptions.IgnoreCase);
             return Send(new Uri(new Uri(Url), WebUtility.HtmlDecode(action.Groups[1].Value)).ToString(), body.ToString());
         }
