@@ -1,0 +1,191 @@
+-- Module 07 (parts, BOM, tariff classification and units): the rights its pages check, the columns its pages read on
+-- the shared Parte table, its own tables (suppliers' parts, unit conversions, tariff fractions, parts by catalogue, the
+-- material-HTS relation), the stored procedures clsPartes runs for them and a few seed rows of each.
+
+-- Rights: those the pages check (ConsultarPartes 757/758, ConversionesUM 749/759/760, MaterialGroups 1576-1578,
+-- MissingConversionsReport 1572, Pag_BillOfMaterials 1396-1398, Pag_FraccionesXSectores 1762, HTS config log 1594,
+-- Pag_PartsByProductionLines 1560, Pag_PartsFeedConfigFTP 1796, ParteCatalogos 900/902, PartesFraccion 836,
+-- PartesProveedor 1231/896/982/983, Pop_IdentificadoresXMaterial 1571, Pop_PermisosXMaterial 1568) and one of its own
+-- (10701-10710) for each menu page that checks none.
+INSERT IGNORE INTO GT_OBJECTS (IdObject, IdObjectP, Type, Nombre, Name, Url) VALUES
+  (757, NULL, 'R', 'Nueva parte', 'New part', NULL),
+  (758, NULL, 'P', 'Consultar partes', 'Search parts', '/Formas/ConsultarPartes.aspx'),
+  (749, NULL, 'P', 'Conversiones de unidades de medida', 'Unit of measure conversions', '/Formas/ConversionesUM.aspx'),
+  (759, NULL, 'R', 'Aplicar conversiones', 'Apply conversions', NULL),
+  (760, NULL, 'R', 'Buscar conversiones', 'Search conversions', NULL),
+  (1576, NULL, 'P', 'Grupos de materiales', 'Material groups', '/WEB/Forms/MaterialGroups.aspx'),
+  (1577, NULL, 'R', 'Aplicar grupos de materiales', 'Apply material groups', NULL),
+  (1578, NULL, 'R', 'Buscar grupos de materiales', 'Search material groups', NULL),
+  (1572, NULL, 'P', 'Reporte de conversiones faltantes', 'Missing conversions report', '/WEB/Reports/MissingConversionsReport.aspx'),
+  (1396, NULL, 'P', 'Lista de materiales', 'Bill of materials', '/WEB/Forms/Pag_BillOfMaterials.aspx'),
+  (1397, NULL, 'R', 'Aplicar lista de materiales', 'Apply bill of materials', NULL),
+  (1398, NULL, 'R', 'Eliminar de la lista de materiales', 'Delete from bill of materials', NULL),
+  (1762, NULL, 'P', 'Fracciones por sector', 'Tariff codes by sector', '/WEB/Forms/Pag_FraccionesXSectores.aspx'),
+  (1594, NULL, 'P', 'Bitácora de configuración HTS', 'HTS configuration log', '/WEB/Reports/Pag_HTSConfigReportLog.aspx'),
+  (1560, NULL, 'P', 'Partes por línea de producción', 'Parts by production line', '/WEB/Forms/Pag_PartsByProductionLines.aspx'),
+  (1796, NULL, 'P', 'FTP de alimentación de partes', 'Parts feed FTP', '/WEB/Forms/Pag_PartsFeedConfigFTP.aspx'),
+  (900, NULL, 'R', 'UENs por parte', 'Business units by part', NULL),
+  (902, NULL, 'R', 'Almacenes internos por parte', 'Internal warehouses by part', NULL),
+  (836, NULL, 'P', 'Partes por fracción', 'Parts by tariff code', '/Forms/PartesFraccion.aspx'),
+  (1231, NULL, 'R', 'Aplicar partes por proveedor', 'Apply parts by supplier', NULL),
+  (896, NULL, 'R', 'Proveedores de la parte', 'Suppliers of the part', NULL),
+  (982, NULL, 'R', 'Detalle de cliente', 'Customer detail', NULL),
+  (983, NULL, 'R', 'Detalle de proveedor', 'Supplier detail', NULL),
+  (1571, NULL, 'R', 'Identificadores por material', 'Identifiers by material', NULL),
+  (1568, NULL, 'R', 'Permisos por material', 'Permits by material', NULL),
+  (10701, NULL, 'P', 'Reporte de materiales', 'Material report', '/WEB/Reports/MaterialReport.aspx'),
+  (10702, NULL, 'P', 'Carga de factores de conversión por proveedor', 'Conversion factors by supplier load', '/WEB/Forms/PagLoadFactorConversionBySupplier.aspx'),
+  (10703, NULL, 'P', 'Carga de unidades de medida', 'Measurement units load', '/WEB/Forms/Pag_AddLoadMeasurementUnits.aspx'),
+  (10704, NULL, 'P', 'NIU', 'NIU', '/WEB/Forms/Pag_AddNIU.aspx'),
+  (10705, NULL, 'P', 'Líneas de producción', 'Production lines', '/WEB/Forms/Pag_AddProductionLine.aspx'),
+  (10706, NULL, 'P', 'Fracciones por entidad', 'Tariff codes by entity', '/WEB/Forms/Pag_FraccionesXEntidad.aspx'),
+  (10707, NULL, 'P', 'Carga de códigos aduanales', 'Customs codes load', '/WEB/Forms/Pag_LoadCustomsCodes.aspx'),
+  (10708, NULL, 'P', 'Carga de factores de conversión', 'Conversion factors load', '/WEB/Forms/Pag_LoadFactorConversion.aspx'),
+  (10709, NULL, 'P', 'Reporte de partes y modelos', 'Parts and models report', '/WEB/Reports/PartsModelsReport.aspx'),
+  (10710, NULL, 'P', 'Simulador de pronóstico de piezas', 'Forecast pieces simulator', '/WEB/Reports/SimulatorForecastPiecesPartsReport.aspx');
+INSERT IGNORE INTO GT_OBJECTSXGROUPS (IdGroup, IdObject) VALUES
+  (1, 757), (1, 758), (1, 749), (1, 759), (1, 760), (1, 1576), (1, 1577), (1, 1578), (1, 1572), (1, 1396), (1, 1397),
+  (1, 1398), (1, 1762), (1, 1594), (1, 1560), (1, 1796), (1, 900), (1, 902), (1, 836), (1, 1231), (1, 896), (1, 982),
+  (1, 983), (1, 1571), (1, 1568), (1, 10701), (1, 10702), (1, 10703), (1, 10704), (1, 10705), (1, 10706), (1, 10707),
+  (1, 10708), (1, 10709), (1, 10710);
+
+-- What the part pages read of a part besides the shared columns
+ALTER TABLE Parte ADD COLUMN IF NOT EXISTS DescParteIngles VARCHAR(250) NULL;
+ALTER TABLE Parte ADD COLUMN IF NOT EXISTS IdUMP INT NULL;
+ALTER TABLE Parte ADD COLUMN IF NOT EXISTS Fraccion VARCHAR(20) NULL;
+ALTER TABLE Parte ADD COLUMN IF NOT EXISTS IdPais INT NULL;
+
+-- Units of measure (GT_CATALOGOS domain 15) and the part seed rows of the module
+INSERT IGNORE INTO GT_CATALOGOS (IdCatalogo, IdDominio, Codigo, Nombre, Name, Activo) VALUES
+  (70701, 15, 'KG', 'Kilogramo', 'Kilogram', 1),
+  (70702, 15, 'LB', 'Libra', 'Pound', 1),
+  (70703, 15, 'PZ', 'Pieza', 'Piece', 1),
+  (70704, 28, 'UEN1', 'UEN Automotriz', 'Automotive business unit', 1),
+  (70705, 28, 'UEN2', 'UEN Electrónica', 'Electronics business unit', 1);
+INSERT IGNORE INTO Parte (IdParte, IdCompania, NumeroParteCompania, Tipo, DescParte, Activo) VALUES
+  (70701, 1, 'P07-TORNILLO', 'P', 'Tornillo de acero 1/4', 1),
+  (70702, 1, 'P07-TUERCA', 'P', 'Tuerca hexagonal 1/4', 1),
+  (70703, 1, 'M07-ENSAMBLE', 'M', 'Ensamble de soporte', 1);
+UPDATE Parte SET DescParteIngles = 'Steel screw 1/4', IdUMP = 70703, Fraccion = '73181599', IdPais = 1 WHERE IdParte = 70701 AND DescParteIngles IS NULL;
+UPDATE Parte SET DescParteIngles = 'Hex nut 1/4', IdUMP = 70703, Fraccion = '73181699', IdPais = 1 WHERE IdParte = 70702 AND DescParteIngles IS NULL;
+UPDATE Parte SET DescParteIngles = 'Bracket assembly', IdUMP = 70703 WHERE IdParte = 70703 AND DescParteIngles IS NULL;
+
+-- Tariff fractions of a country (GT_CATALOGOS domain 1)
+CREATE TABLE IF NOT EXISTS GT_Fracciones (
+  IdFraccion INT NOT NULL AUTO_INCREMENT PRIMARY KEY,
+  IdPais INT NOT NULL,
+  Fraccion VARCHAR(20) NOT NULL,
+  Descripcion VARCHAR(500) NULL,
+  IdUMT INT NULL,
+  Arancel DECIMAL(9,4) NULL,
+  Activo TINYINT(1) NOT NULL DEFAULT 1
+);
+INSERT IGNORE INTO GT_Fracciones (IdFraccion, IdPais, Fraccion, Descripcion, IdUMT, Arancel, Activo) VALUES
+  (70701, 1, '73181599', 'Los demás tornillos y pernos', 70701, 5, 1),
+  (70702, 1, '73181699', 'Las demás tuercas', 70701, 5, 1);
+
+-- A part as a supplier (Tipo P) or customer (L) knows it: its number, fraction, unit and price there
+CREATE TABLE IF NOT EXISTS GT_PartesProveedor (
+  IdParteProveedor INT NOT NULL AUTO_INCREMENT PRIMARY KEY,
+  IdParte INT NOT NULL,
+  IdEntidad INT NOT NULL,
+  NumeroParteProveedor VARCHAR(50) NOT NULL,
+  Fraccion VARCHAR(20) NULL,
+  IdPais INT NULL,
+  IdUnidadMedida INT NULL,
+  DescripcionFraccion VARCHAR(500) NULL,
+  Tipo CHAR(1) NOT NULL DEFAULT 'P',
+  MetodoValoracion INT NULL,
+  Precio DECIMAL(18,6) NULL,
+  IdMoneda INT NULL,
+  Porcentaje DECIMAL(9,4) NULL,
+  Activo TINYINT(1) NOT NULL DEFAULT 1
+);
+
+-- Unit of measure conversions, general or of a part / a supplier's part
+CREATE TABLE IF NOT EXISTS GT_ConversionesUnidadesMedida (
+  IdConversion INT NOT NULL AUTO_INCREMENT PRIMARY KEY,
+  IdUMOrigen INT NOT NULL,
+  IdUMDestino INT NOT NULL,
+  Factor DECIMAL(18,6) NOT NULL,
+  IdParteProveedor INT NULL,
+  IdParte INT NULL,
+  Activo TINYINT(1) NOT NULL DEFAULT 1,
+  Fecha DATETIME NOT NULL DEFAULT CURRENT_TIMESTAMP
+);
+INSERT IGNORE INTO GT_ConversionesUnidadesMedida (IdConversion, IdUMOrigen, IdUMDestino, Factor, IdParteProveedor, IdParte, Activo) VALUES
+  (70701, 70701, 70702, 2.204620, NULL, NULL, 1),
+  (70702, 70703, 70701, 0.015000, NULL, 70701, 1);
+
+-- The catalogue entries (UENs domain 28, internal warehouses) a part belongs to
+CREATE TABLE IF NOT EXISTS GT_CatalogosXParte (
+  IdParte INT NOT NULL,
+  IdCatalogo INT NOT NULL,
+  PRIMARY KEY (IdParte, IdCatalogo)
+);
+INSERT IGNORE INTO GT_CatalogosXParte (IdParte, IdCatalogo) VALUES (70701, 70704), (70702, 70704);
+
+DELIMITER //
+-- clsPartes.ConsultarConversionesUnidadesMedida (ConversionesUM): the conversions of the units, part, supplier's part
+-- and factor given (NULL: any), the active ones when Activo; names of the units in the culture
+CREATE OR REPLACE PROCEDURE GT_ConsultarConversionesUnidadesMedida(IN IdUMOrigen INT, IN IdUMDestino INT, IN IdParteProveedor INT,
+  IN NumeroParte VARCHAR(50), IN Activo TINYINT, IN Culture VARCHAR(10), IN IdParte INT, IN IdCompania INT, IN Factor DOUBLE)
+BEGIN
+  SELECT c.IdConversion, c.IdUMOrigen,
+         CASE WHEN Culture = 'en-US' THEN COALESCE(o.Name, o.Nombre) ELSE o.Nombre END AS UMOrigen,
+         c.IdUMDestino, CASE WHEN Culture = 'en-US' THEN COALESCE(d.Name, d.Nombre) ELSE d.Nombre END AS UMDestino,
+         c.Factor, c.IdParteProveedor, pp.NumeroParteProveedor AS ParteProveedor, pp.DescripcionFraccion AS Descripcion,
+         c.Activo, c.Activo AS Editable, c.Fecha, p.NumeroParteCompania, c.IdParte
+  FROM GT_ConversionesUnidadesMedida c
+  JOIN GT_CATALOGOS o ON o.IdCatalogo = c.IdUMOrigen
+  JOIN GT_CATALOGOS d ON d.IdCatalogo = c.IdUMDestino
+  LEFT JOIN GT_PartesProveedor pp ON pp.IdParteProveedor = c.IdParteProveedor
+  LEFT JOIN Parte p ON p.IdParte = c.IdParte
+  WHERE (IdUMOrigen IS NULL OR IdUMOrigen <= 0 OR c.IdUMOrigen = IdUMOrigen)
+    AND (IdUMDestino IS NULL OR IdUMDestino <= 0 OR c.IdUMDestino = IdUMDestino)
+    AND (IdParteProveedor IS NULL OR c.IdParteProveedor = IdParteProveedor)
+    AND (IdParte IS NULL OR c.IdParte = IdParte)
+    AND (NumeroParte IS NULL OR pp.NumeroParteProveedor = NumeroParte OR p.NumeroParteCompania = NumeroParte)
+    AND (Factor IS NULL OR Factor < -1e30 OR c.Factor = Factor)
+    AND (Activo IS NULL OR Activo = 0 OR c.Activo = 1)
+    AND (IdCompania IS NULL OR p.IdParte IS NULL OR p.IdCompania = IdCompania)
+  ORDER BY c.IdConversion;
+END //
+
+-- clsPartes.AplicarConversionesUnidadesMedida: adds a conversion (IdConversion NULL) or changes one; -1 when another
+-- conversion of the same units, part and supplier's part exists
+CREATE OR REPLACE PROCEDURE GT_AplicarConversionesUnidadesMedida(IN IdConversion INT, IN IdUMOrigen INT, IN IdUMDestino INT,
+  IN Factor DECIMAL(18,6), IN IdParteProveedor INT, IN Activo TINYINT, IN IdParte INT, IN Actualizar TINYINT)
+BEGIN
+  IF EXISTS (SELECT 1 FROM GT_ConversionesUnidadesMedida c WHERE c.IdUMOrigen = IdUMOrigen AND c.IdUMDestino = IdUMDestino
+             AND c.IdParteProveedor <=> IdParteProveedor AND c.IdParte <=> IdParte
+             AND (IdConversion IS NULL OR c.IdConversion <> IdConversion)) THEN
+    SELECT -1;
+  ELSEIF IdConversion IS NULL THEN
+    INSERT INTO GT_ConversionesUnidadesMedida (IdUMOrigen, IdUMDestino, Factor, IdParteProveedor, IdParte, Activo, Fecha)
+    VALUES (IdUMOrigen, IdUMDestino, Factor, IdParteProveedor, IdParte, COALESCE(Activo, 1), NOW());
+    SELECT LAST_INSERT_ID();
+  ELSE
+    UPDATE GT_ConversionesUnidadesMedida c SET c.IdUMOrigen = IdUMOrigen, c.IdUMDestino = IdUMDestino, c.Factor = Factor,
+           c.IdParteProveedor = IdParteProveedor, c.IdParte = IdParte, c.Activo = COALESCE(Activo, 1), c.Fecha = NOW()
+    WHERE c.IdConversion = IdConversion;
+    SELECT IdConversion;
+  END IF;
+END //
+
+-- clsPartes.ConsultarParte: the company's part by id
+CREATE OR REPLACE PROCEDURE GT_ConsultarParte(IN IdParte INT, IN IdCompania INT)
+BEGIN
+  SELECT p.IdParte, p.NumeroParteCompania, p.DescParte, p.DescParteIngles, p.Tipo
+  FROM Parte p WHERE p.IdParte = IdParte AND (IdCompania IS NULL OR p.IdCompania = IdCompania);
+END //
+
+-- clsPartes.ConsultarParteProveedor: a supplier's part of the company by id
+CREATE OR REPLACE PROCEDURE GT_ConsultarParteProveedor(IN IdParteProveedor INT, IN IdCompania INT, IN Culture VARCHAR(10))
+BEGIN
+  SELECT pp.IdParteProveedor, pp.NumeroParteProveedor AS ParteProveedor, COALESCE(pp.DescripcionFraccion, p.DescParte) AS Descripcion,
+         pp.IdParte, pp.IdEntidad
+  FROM GT_PartesProveedor pp JOIN Parte p ON p.IdParte = pp.IdParte
+  WHERE pp.IdParteProveedor = IdParteProveedor AND (IdCompania IS NULL OR p.IdCompania = IdCompania);
+END //
+DELIMITER ;

@@ -1,0 +1,67 @@
+<%@ Page Language="C#" AutoEventWireup="true" Inherits="SupplyTrack.Formas.ConsultarPartes" %>
+<%@ Register TagPrefix="uc" TagName="PageLayout" Src="~/WEB/Sections/PageLayout.ascx" %>
+<%-- ConsultarPartes (module 07): search of the company's parts, models and services by number, description, supplier,
+     country and plant fraction; the grid lists what is found (a row opens the part). --%>
+<!DOCTYPE html>
+<html>
+<head runat="server"><title></title></head>
+<body>
+<%-- the page finds its update panels with Page.FindControl, so it holds its form itself (no master page) --%>
+<form id="ConsultarPartes" runat="server">
+    <asp:ScriptManager ID="scriptManager" runat="server" />
+    <uc:PageLayout ID="pageContent" runat="server" />
+    <asp:LinkButton ID="lnkNuevo" runat="server" />
+    <asp:LinkButton ID="lnkConsulta" runat="server" />
+    <table><tr><td id="tdCeldaIzq" runat="server"></td><td id="tdCeldaDer" runat="server"></td></tr></table>
+    <table id="trInterface" runat="server"><tr><td>
+        <asp:Label ID="lblTitulo" runat="server" />
+        <asp:Button ID="ButtonNuevo" runat="server" OnClick="ButtonNuevo_Click" CausesValidation="false" />
+        <asp:Button ID="ButtonConsultar" runat="server" OnClick="ButtonConsultar_Click" CausesValidation="false" />
+    </td></tr></table>
+    <table id="tblContenido" runat="server"><tr><td></td></tr></table>
+        <asp:Button ID="btnNuevo" runat="server" CausesValidation="false" />
+        <asp:Button ID="btnClearFields" runat="server" OnClick="btnClearFields_Click" CausesValidation="false" />
+        <asp:UpdatePanel ID="udpFields" runat="server" OnLoad="udpFields_Load"><ContentTemplate>
+            <asp:RadioButtonList ID="radTipo" runat="server" AutoPostBack="true" OnSelectedIndexChanged="radTipo_SelectedIndexChanged">
+                <asp:ListItem Value="P" Selected="True" /><asp:ListItem Value="M" /><asp:ListItem Value="S" />
+            </asp:RadioButtonList>
+            <asp:Label ID="lblNumeroParte" runat="server" />
+            <input type="text" id="txtNumeroParte" runat="server" />
+            <input type="text" id="txtNumeroParteProvedor" runat="server" />
+            <asp:TextBox ID="txtDescripcionEspanol" runat="server" />
+            <asp:TextBox ID="txtDescripcionIngles" runat="server" />
+            <div id="lbl1" runat="server"></div>
+            <asp:TextBox ID="txtFraccionPlanta" runat="server" />
+            <div id="lbl2" runat="server"></div>
+            <asp:DropDownList ID="cboPais" runat="server" />
+            <asp:Label ID="lblProveedorCliente" runat="server" />
+            <input type="hidden" id="txtIdProveedorCliente" runat="server" />
+            <asp:TextBox ID="txtProveedor" runat="server" />
+            <asp:Label ID="lblProveedorNombre" runat="server" />
+            <asp:Button ID="btnValidarProveedor" runat="server" OnClick="buttonValidarEntidad_Click" CausesValidation="false" />
+            <input type="button" id="btnProveedores" runat="server" />
+            <asp:CheckBox ID="chkActivo" runat="server" Checked="true" />
+        </ContentTemplate></asp:UpdatePanel>
+        <asp:UpdatePanel ID="udpMessages" runat="server"><ContentTemplate>
+            <asp:Label ID="lblMensajesEntidad" runat="server" />
+        </ContentTemplate></asp:UpdatePanel>
+        <asp:Button ID="btnBusqueda" runat="server" OnClick="btnBusqueda_Click" />
+        <asp:CustomValidator ID="custValidator" runat="server" />
+        <asp:CustomValidator ID="cusError" runat="server" />
+        <asp:ValidationSummary ID="valError" runat="server" />
+        <asp:UpdatePanel ID="udpGrid" runat="server" OnLoad="udpGrid_Load"><ContentTemplate>
+            <asp:Label ID="lblMensajes2" runat="server" />
+            <asp:DataGrid ID="grdPartes" runat="server" AutoGenerateColumns="false" DataKeyField="IdParte" OnSelectedIndexChanged="grdPartes_SelectedIndexChanged">
+                <Columns>
+                    <asp:ButtonColumn CommandName="Select" />
+                    <asp:BoundColumn DataField="IdParte" />
+                    <asp:BoundColumn DataField="NumeroParteCompania" />
+                    <asp:BoundColumn DataField="DescParte" />
+                    <asp:BoundColumn DataField="DescParteIngles" />
+                    <asp:TemplateColumn><ItemTemplate><asp:Button ID="btnImage" runat="server" /></ItemTemplate></asp:TemplateColumn>
+                </Columns>
+            </asp:DataGrid>
+        </ContentTemplate></asp:UpdatePanel>
+</form>
+</body>
+</html>

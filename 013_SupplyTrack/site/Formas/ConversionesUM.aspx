@@ -1,0 +1,53 @@
+<%@ Page Language="C#" AutoEventWireup="true" MasterPageFile="~/Masters/MasterDefault.master" Inherits="SupplyTrack.Formas.ConversionesUM" %>
+<%@ Register TagPrefix="uc" TagName="SupplyTrackAutocompleteAdd" Src="~/WEB/UserControls/SupplyTrackAutocompleteAdd.ascx" %>
+<%-- ConversionesUM (module 07): unit of measure conversions (from, to, factor), general or of a part / a supplier's
+     part; Apply keeps one, Search lists them. --%>
+<asp:Content ID="Content1" ContentPlaceHolderID="ContentPlaceHolder1" runat="server">
+    <asp:ScriptManager ID="ScriptManager1" runat="server" />
+    <table><tr><td id="tdCeldaIzq" runat="server"></td><td>
+    <asp:UpdatePanel ID="UpdatePanel1" runat="server"><ContentTemplate>
+        <asp:Button ID="btnNuevo" runat="server" OnClick="btnNuevo_Click" CausesValidation="false" />
+        <asp:Button ID="btnClearFields" runat="server" OnClick="btnClearFields_Click" CausesValidation="false" />
+        <asp:DropDownList ID="cboUnidadOrigen" runat="server" />
+        <asp:CompareValidator ID="compUnidadOrigen" runat="server" ControlToValidate="cboUnidadOrigen" Operator="NotEqual" ValueToCompare="-1" />
+        <asp:DropDownList ID="cboUnidadDestino" runat="server" />
+        <asp:CompareValidator ID="compUnidadDestino" runat="server" ControlToValidate="cboUnidadDestino" Operator="NotEqual" ValueToCompare="-1" />
+        <asp:TextBox ID="txtFactor" runat="server" />
+        <asp:RequiredFieldValidator ID="reqFactor" runat="server" ControlToValidate="txtFactor" />
+        <asp:CompareValidator ID="compFactor" runat="server" ControlToValidate="txtFactor" Operator="DataTypeCheck" Type="Double" />
+        <uc:SupplyTrackAutocompleteAdd ID="acNumParteProveedor" runat="server" />
+        <input type="hidden" id="txtIdParteProveedor" runat="server" />
+        <uc:SupplyTrackAutocompleteAdd ID="acPart" runat="server" />
+        <input type="hidden" id="txtIdParte" runat="server" />
+        <asp:CheckBox ID="chkActivo" runat="server" Checked="true" />
+        <asp:TextBox ID="txtDescripcion" runat="server" />
+        <asp:CustomValidator ID="cust" runat="server" />
+        <asp:Button ID="btnAplicar" runat="server" OnClick="btnAplicar_Click" />
+        <asp:Button ID="btnBuscar" runat="server" OnClick="btnBuscar_Click" CausesValidation="false" />
+        <asp:Label ID="lblResultado" runat="server" />
+        <table id="tblGrid" runat="server"><tr><td>
+            <asp:DataGrid ID="grdConversionesUM" runat="server" AutoGenerateColumns="false" DataKeyField="IdConversion" OnSelectedIndexChanged="grdConversionesUM_SelectedIndexChanged">
+                <Columns>
+                    <asp:ButtonColumn CommandName="Select" />
+                    <asp:BoundColumn DataField="IdUMOrigen" />
+                    <asp:BoundColumn DataField="UMOrigen" />
+                    <asp:BoundColumn DataField="IdUMDestino" />
+                    <asp:BoundColumn DataField="UMDestino" />
+                    <asp:BoundColumn DataField="Factor" />
+                    <asp:BoundColumn DataField="IdParteProveedor" />
+                    <asp:TemplateColumn><ItemTemplate>
+                        <asp:Label ID="lblParte" runat="server" Text='<%# Eval("ParteProveedor") %>' />
+                        <asp:Label ID="lblDescripcionParte" runat="server" Text='<%# Eval("Descripcion") %>' />
+                    </ItemTemplate></asp:TemplateColumn>
+                    <asp:BoundColumn DataField="Activo" />
+                    <asp:BoundColumn DataField="Editable" />
+                    <asp:BoundColumn DataField="Fecha" />
+                    <asp:BoundColumn DataField="NumeroParteCompania" />
+                    <asp:BoundColumn DataField="IdParte" />
+                </Columns>
+            </asp:DataGrid>
+        </td></tr></table>
+    </ContentTemplate></asp:UpdatePanel>
+    </td><td id="tdCeldaDer" runat="server"></td></tr></table>
+    <asp:ValidationSummary ID="valError" runat="server" />
+</asp:Content>
