@@ -189,3 +189,69 @@ BEGIN
   WHERE pp.IdParteProveedor = IdParteProveedor AND (IdCompania IS NULL OR p.IdCompania = IdCompania);
 END //
 DELIMITER ;
+
+DELIMITER //
+-- clsPartes.ConsultarCatalogosXParte (ParteCatalogos): the part's entries of a domain (all its entries when no domain)
+CREATE OR REPLACE PROCEDURE GT_ConsultarCatalogosXParte(IN IdParte INT, IN IdDominio INT, IN Culture VARCHAR(10))
+BEGIN
+  SELECT c.IdCatalogo, c.StringVar1 AS Codigo, c.StringVar2 AS Siglas,
+         CASE WHEN Culture = 'en-US' THEN COALESCE(c.Name, c.Nombre) ELSE c.Nombre END AS Nombre, c.IdDominio
+  FROM GT_CatalogosXParte x JOIN GT_CATALOGOS c ON c.IdCatalogo = x.IdCatalogo
+  WHERE x.IdParte = IdParte AND (IdDominio IS NULL OR c.IdDominio = IdDominio)
+  ORDER BY 4;
+END //
+-- clsPartes.InsertarParteXCatalogo / EliminarParteXCatalogo: relates a part to a catalogue entry / ends the relation
+CREATE OR REPLACE PROCEDURE GT_InsertarParteXCatalogo(IN IdParte INT, IN IdCatalogo INT)
+BEGIN
+  INSERT IGNORE INTO GT_CatalogosXParte (IdParte, IdCatalogo) VALUES (IdParte, IdCatalogo);
+END //
+CREATE OR REPLACE PROCEDURE GT_EliminarParteXCatalogo(IN IdParte INT, IN IdCatalogo INT)
+BEGIN
+  DELETE FROM GT_CatalogosXParte WHERE GT_CatalogosXParte.IdParte = IdParte AND GT_CatalogosXParte.IdCatalogo = IdCatalogo;
+END //
+DELIMITER ;
+
+-- Seed production lines of the company (Line, db/schema.sql)
+INSERT IGNORE INTO Line (IdLine, IdCompany, Number, Description) VALUES
+  (70701, 1, 'L07-A', 'Línea de ensamble A'),
+  (70702, 1, 'L07-B', 'Línea de ensamble B');
+
+-- The HTS codes (GT_Fracciones) a material has had: current while DateEnd is NULL; Blocked keeps it from changes
+CREATE TABLE IF NOT EXISTS RelMaterialHTSCode (
+  IdRelMaterialHTSCode INT NOT NULL AUTO_INCREMENT PRIMARY KEY,
+  IdPartModel INT NOT NULL,
+  IdFraccion INT NOT NULL,
+  DateIni DATETIME NOT NULL,
+  DateEnd DATETIME NULL,
+  ChangedBy VARCHAR(50) NULL,
+  Blocked TINYINT(1) NOT NULL DEFAULT 0
+);
+INSERT IGNORE INTO RelMaterialHTSCode (IdRelMaterialHTSCode, IdPartModel, IdFraccion, DateIni, DateEnd, ChangedBy) VALUES
+  (70701, 70701, 70702, '2026-01-05', '2026-02-01', 'admin'),
+  (70702, 70701, 70701, '2026-02-01', NULL, 'admin'),
+  (70703, 70702, 70702, '2026-02-01', NULL, 'admin');
+
+-- Specific sectors (PROSEC) and their fractions (Pag_FraccionesXSectores)
+CREATE TABLE IF NOT EXISTS GT_SectoresEspecificos (
+  IdSectorEspecifico INT NOT NULL PRIMARY KEY,
+  Descripcion VARCHAR(200) NOT NULL
+);
+CREATE TABLE IF NOT EXISTS GT_FraccionesXSectoresEsp (
+  IdFraccionesXSectoresEsp INT NOT NULL AUTO_INCREMENT PRIMARY KEY,
+  IdFraccion INT NOT NULL,
+  IdSectorEspecifico INT NOT NULL,
+  CreationDate DATETIME NOT NULL DEFAULT CURRENT_TIMESTAMP
+);
+
+-- The lines of a DODA (customs crossing document) and their NIU (Pag_AddNIU)
+CREATE TABLE IF NOT EXISTS DODADetail (
+  IdDODADetail INT NOT NULL AUTO_INCREMENT PRIMARY KEY,
+  IdDODA INT NOT NULL,
+  DTANIU VARCHAR(50) NULL,
+  Active TINYINT(1) NOT NULL DEFAULT 1,
+  PedimentNumber VARCHAR(30) NULL,
+  RemesaNumber VARCHAR(30) NULL
+);
+INSERT IGNORE INTO DODADetail (IdDODADetail, IdDODA, DTANIU, PedimentNumber, RemesaNumber) VALUES
+  (70701, 70701, NULL, '26 24 3421 6000101', '1'),
+  (70702, 70701, NULL, '26 24 3421 6000101', '2');

@@ -1,0 +1,45 @@
+<%@ Page Language="C#" AutoEventWireup="true" Inherits="SupplyTrack.Forms.ParteCatalogos" %>
+<%-- ParteCatalogos (module 07): the catalogue entries of a part (IdParte) in a domain (IdDominio: 28 the business units,
+     else the internal warehouses); Apply relates the entry picked, Delete removes the ticked ones. --%>
+<!DOCTYPE html>
+<html>
+<head runat="server"><title></title></head>
+<body>
+<form id="Form1" runat="server">
+    <asp:Label ID="lblEncabezado" runat="server" />
+    <asp:Button ID="btnNuevo" runat="server" OnClick="btnNuevo_Click" CausesValidation="false" />
+    <input type="button" id="btnCerrar" runat="server" onclick="window.close();" />
+    <div id="divCatalogos" runat="server">
+        <div id="lblNombreCat" runat="server"></div>
+        <asp:Button ID="btnCerrarCat" runat="server" OnClick="btnCerrarCat_Click" CausesValidation="false" />
+        <asp:TextBox ID="txtNomCatEs" runat="server" />
+        <asp:TextBox ID="txtNomCatEn" runat="server" />
+        <asp:TextBox ID="txtDesCatEs" runat="server" />
+        <asp:TextBox ID="txtDesCatEn" runat="server" />
+        <asp:Button ID="btnOK" runat="server" OnClick="btnOK_Click" CausesValidation="false" />
+        <asp:Label ID="lblMensajes" runat="server" />
+    </div>
+    <asp:Label ID="lblCatalogo" runat="server" />
+    <asp:DropDownList ID="cmbCatalogos" runat="server" AutoPostBack="true" OnSelectedIndexChanged="cmbCatalogos_SelectedIndexChanged" />
+    <input type="button" id="btnCatalogos" runat="server" />
+    <asp:RangeValidator ID="ranCatalogo" runat="server" ControlToValidate="cmbCatalogos" MinimumValue="0" MaximumValue="999999999" Type="Double" />
+    <input type="hidden" id="txtIdCatalogo" runat="server" />
+    <asp:Label ID="lblCodigo" runat="server" />
+    <asp:Label ID="lblSiglas" runat="server" />
+    <asp:CustomValidator ID="cusError" runat="server" />
+    <asp:ValidationSummary ID="valErrores" runat="server" />
+    <asp:Button ID="btnAplicar" runat="server" OnClick="btnAplicar_Click" />
+    <asp:Button ID="btnEliminar" runat="server" OnClick="btnEliminar_Click" CausesValidation="false" />
+    <div id="EncabezadoGrid" runat="server"></div>
+    <asp:DataGrid ID="grdCatalogos" runat="server" AutoGenerateColumns="false">
+        <Columns>
+            <asp:BoundColumn DataField="IdCatalogo" />
+            <asp:BoundColumn DataField="Codigo" />
+            <asp:BoundColumn DataField="Siglas" />
+            <asp:BoundColumn DataField="Nombre" />
+            <asp:TemplateColumn><ItemTemplate> <asp:CheckBox ID="chkSeleccionar" runat="server" /></ItemTemplate></asp:TemplateColumn>
+        </Columns>
+    </asp:DataGrid>
+</form>
+</body>
+</html>
