@@ -255,3 +255,80 @@ CREATE TABLE IF NOT EXISTS DODADetail (
 INSERT IGNORE INTO DODADetail (IdDODADetail, IdDODA, DTANIU, PedimentNumber, RemesaNumber) VALUES
   (70701, 70701, NULL, '26 24 3421 6000101', '1'),
   (70702, 70701, NULL, '26 24 3421 6000101', '2');
+
+DELIMITER //
+-- clsPartes.ConsultarPartesFraccion (PartesFraccion): the company's parts with their fraction of the country (NULL:
+-- any), by plant number (NumParteCompania) or supplier number (NumParteProveedor) and fraction typed: the plant's
+-- fraction of the part and each supplier's
+CREATE OR REPLACE PROCEDURE GT_ConsultarPartesFraccion(IN IdPais INT, IN NumParteCompania VARCHAR(50), IN NumParteProveedor VARCHAR(50),
+  IN Fraccion VARCHAR(20), IN Sector VARCHAR(50), IN IdCompania INT)
+BEGIN
+  SELECT * FROM (
+    SELECT '' AS Anexo, p.NumeroParteCompania AS NumParte, p.DescParte, p.Tipo, um.Nombre AS UMP, p.Fraccion AS Fraccion,
+           f.Descripcion AS DescripcionFraccion, umt.Nombre AS UMT, f.Arancel AS DefaultDuty, '' AS CCode, '' AS Restricciones,
+           p.IdParte, p.IdPais
+    FROM Parte p
+    LEFT JOIN GT_Fracciones f ON f.Fraccion = p.Fraccion AND f.IdPais = p.IdPais
+    LEFT JOIN GT_CATALOGOS um ON um.IdCatalogo = p.IdUMP
+    LEFT JOIN GT_CATALOGOS umt ON umt.IdCatalogo = f.IdUMT
+    WHERE p.IdCompania = IdCompania AND p.Fraccion IS NOT NULL AND p.Fraccion <> ''
+      AND (NumParteCompania IS NULL OR NumParteCompania = '' OR p.NumeroParteCompania LIKE CONCAT('%', NumParteCompania, '%'))
+      AND (NumParteProveedor IS NULL OR NumParteProveedor = '')
+    UNION ALL
+    SELECT '', pp.NumeroParteProveedor, p.DescParte, p.Tipo, um.Nombre, pp.Fraccion, COALESCE(pp.DescripcionFraccion, f.Descripcion),
+           umt.Nombre, f.Arancel, '', '', p.IdParte, pp.IdPais
+    FROM GT_PartesProveedor pp JOIN Parte p ON p.IdParte = pp.IdParte
+    LEFT JOIN GT_Fracciones f ON f.Fraccion = pp.Fraccion AND f.IdPais = pp.IdPais
+    LEFT JOIN GT_CATALOGOS um ON um.IdCatalogo = pp.IdUnidadMedida
+    LEFT JOIN GT_CATALOGOS umt ON umt.IdCatalogo = f.IdUMT
+    WHERE p.IdCompania = IdCompania AND pp.Fraccion IS NOT NULL AND pp.Fraccion <> ''
+      AND (NumParteProveedor IS NULL OR NumParteProveedor = '' OR pp.NumeroParteProveedor LIKE CONCAT('%', NumParteProveedor, '%'))
+      AND (NumParteCompania IS NULL OR NumParteCompania = '' OR p.NumeroParteCompania LIKE CONCAT('%', NumParteCompania, '%'))
+  ) x
+  WHERE (IdPais IS NULL OR IdPais <= 0 OR x.IdPais = IdPais)
+    AND (Fraccion IS NULL OR Fraccion = '' OR x.Fraccion LIKE CONCAT(Fraccion, '%'))
+  ORDER BY x.NumParte;
+END //
+-- clsPartes.ConsultarTratadosXParte / ConsultarProsecXParte (PartesFraccion's row): the treaty and PROSEC rates of the
+-- part's fraction (none kept here)
+CREATE OR REPLACE PROCEDURE GT_ConsultarTratadosXParte(IN IdParte INT)
+BEGIN
+  SELECT CAST(NULL AS CHAR(50)) AS Tratado, CAST(NULL AS CHAR(100)) AS Pais, CAST(NULL AS DECIMAL(9,4)) AS Tasa FROM DUAL WHERE 1 = 0;
+END //
+CREATE OR REPLACE PROCEDURE GT_ConsultarProsecXParte(IN IdParte INT)
+BEGIN
+  SELECT CAST(NULL AS CHAR(100)) AS Sector, CAST(NULL AS DECIMAL(9,4)) AS Tasa, CAST(NULL AS CHAR(10)) AS Vigente FROM DUAL WHERE 1 = 0;
+END //
+DELIMITER ;
+
+-- The FTP where a company's parts feed is left (Pag_PartsFeedConfigFTP)
+CREATE TABLE IF NOT EXISTS PartsFeedConfigFTP (
+  IdPartsFeedConfigFTP INT NOT NULL AUTO_INCREMENT PRIMARY KEY,
+  IdEntidad INT NOT NULL,
+  URLServerFTP VARCHAR(200) NULL,
+  UserFTP VARCHAR(100) NULL,
+  PasswordFTP VARCHAR(100) NULL,
+  Directory VARCHAR(200) NULL,
+  Protocolo VARCHAR(10) NULL,
+  ClientName VARCHAR(100) NULL,
+  Entidades VARCHAR(500) NULL,
+  Cultura VARCHAR(10) NULL,
+  Puerto INT NULL,
+  Eliminar TINYINT(1) NOT NULL DEFAULT 0
+);
+
+-- Permits (Pop_PermisosXMaterial)
+CREATE TABLE IF NOT EXISTS GT_Permisos (
+  IdPermiso INT NOT NULL AUTO_INCREMENT PRIMARY KEY,
+  ClavePermiso VARCHAR(20) NOT NULL,
+  ProporcionadPor VARCHAR(100) NULL,
+  Descripcion VARCHAR(300) NULL
+);
+INSERT IGNORE INTO GT_Permisos (IdPermiso, ClavePermiso, ProporcionadPor, Descripcion) VALUES
+  (70701, 'C1', 'SE', 'Permiso previo de importación'),
+  (70702, 'S1', 'SEMARNAT', 'Autorización de importación de residuos');
+
+-- FDA measurement units (GT_CATALOGOS domain 70702)
+INSERT IGNORE INTO GT_CATALOGOS (IdCatalogo, IdDominio, Codigo, Nombre, Name, Activo) VALUES
+  (70711, 70702, 'KG', 'Kilogramos', 'Kilograms', 1),
+  (70712, 70702, 'PCS', 'Piezas', 'Pieces', 1);

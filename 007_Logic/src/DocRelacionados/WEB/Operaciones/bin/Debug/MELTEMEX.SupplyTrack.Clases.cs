@@ -2242,32 +2242,7 @@ namespace MELTEMEX.SupplyTrack.Clases
 				if(tipoOperacion != string.Empty)
 					parms[0].Value = tipoOperacion;
 
-				SqlConnection Conn = new SqlConnection(cNet);
-
-				SqlCommand cmd = new SqlCommand();
-				cmd.CommandType = CommandType.StoredProcedure;
-				cmd.Connection = Conn;
-				cmd.CommandText = "dbo.GT_ConsultarMetodosValoracion";
-				cmd.Parameters.AddRange(parms);
-				cmd.CommandTimeout=600;
-
-				DataSet ds = new DataSet();
-				SqlDataAdapter da = new SqlDataAdapter(cmd);
-				try 
-				{
-					Conn.Open();
-					da.Fill(ds);
-					Conn.Close();
-				}
-				catch(System.Exception e)
-				{
-					if(Conn.State == System.Data.ConnectionState.Open)
-						Conn.Close();
-
-					throw e;
-				}
-
-				return ds;
+				return SqlHelper.ExecuteDataset(cNet, CommandType.StoredProcedure, "dbo.GT_ConsultarMetodosValoracion", parms);
 			} 
 			catch (Exception e)
 			{ 
@@ -2745,31 +2720,7 @@ namespace MELTEMEX.SupplyTrack.Clases
 				SqlParameter[] parms= new SqlParameter[1];
 				parms[0] = new SqlParameter("@IdCompany", IdCompany);
 
-				SqlConnection Conn = new SqlConnection(CNet);
-
-				SqlCommand cmd = new SqlCommand();
-				cmd.CommandType = CommandType.StoredProcedure;
-				cmd.Connection = Conn;
-				cmd.CommandText = "dbo.GT_ConsultaLineaXCompania";
-				cmd.Parameters.AddRange(parms);
-				cmd.CommandTimeout=600;
-
-				DataTable dt = new DataTable();
-				SqlDataAdapter da = new SqlDataAdapter(cmd);
-				try 
-				{
-					Conn.Open();
-					da.Fill(dt);
-					Conn.Close();
-				}
-				catch(System.Exception e)
-				{
-					if(Conn.State == ConnectionState.Open)
-						Conn.Close();
-
-					throw e;
-				}
-				return dt;
+				return SqlHelper.ExecuteDataset(CNet, CommandType.StoredProcedure, "dbo.GT_ConsultaLineaXCompania", parms).Tables[0];
 			} 
 			catch (Exception e)
 			{ 

@@ -1,0 +1,57 @@
+<%@ Page Language="C#" AutoEventWireup="true" Inherits="SupplyTrack.Forms.PartesFraccion" %>
+<%@ Register TagPrefix="uc" TagName="PageLayout" Src="~/WEB/Sections/PageLayout.ascx" %>
+<%-- PartesFraccion (module 07): the parts by tariff fraction report: the company's parts (by plant or supplier number)
+     with their fraction of the export country, its description, unit and duty; a row shows its treaties and PROSEC. --%>
+<!DOCTYPE html>
+<html>
+<head runat="server"><title></title></head>
+<body>
+<form id="Form1" runat="server">
+    <uc:PageLayout ID="pageContent" runat="server" />
+    <table><tr><td id="tdCeldaIzq" runat="server"></td><td id="tdCeldaDer" runat="server"></td></tr></table>
+    <div id="Principal" runat="server">
+        <asp:DropDownList ID="cmbPaisImpo" runat="server" />
+        <asp:DropDownList ID="cmbPaisExpo" runat="server" />
+        <asp:DropDownList ID="cmbPaisOrigen" runat="server" />
+        <asp:CheckBox ID="chkTodasPartes" runat="server" AutoPostBack="true" OnCheckedChanged="chkTodasPartes_CheckedChanged" />
+        <asp:RadioButtonList ID="rbPartes" runat="server">
+            <asp:ListItem Value="Pr" /><asp:ListItem Value="Pl" Selected="True" />
+        </asp:RadioButtonList>
+        <asp:TextBox ID="txtNumParte" runat="server" />
+        <input type="button" id="btnPartes" runat="server" onserverclick="btnPartes_ServerClick" />
+        <asp:TextBox ID="txtFraccion" runat="server" />
+        <asp:DropDownList ID="cmbVer" runat="server">
+            <asp:ListItem Value="1" /><asp:ListItem Value="2" /><asp:ListItem Value="3" />
+        </asp:DropDownList>
+        <asp:Button ID="btnAceptar" runat="server" OnClick="btnAceptar_Click" />
+        <asp:CustomValidator ID="custError" runat="server" />
+        <asp:ValidationSummary ID="ValError" runat="server" />
+    </div>
+    <div id="Consulta" runat="server">
+        <asp:Button ID="btnNuevo" runat="server" OnClick="btnNuevo_Click" />
+        <asp:Label ID="lblMensajes" runat="server" />
+        <div id="EncabezadoGrid" runat="server"></div>
+        <asp:DataGrid ID="grdPartesFracciones" runat="server" AutoGenerateColumns="false" OnSelectedIndexChanged="grdPartesFracciones_SelectedIndexChanged">
+            <Columns>
+                <asp:HyperLinkColumn />
+                <asp:BoundColumn DataField="Anexo" />
+                <asp:BoundColumn DataField="NumParte" />
+                <asp:BoundColumn DataField="DescParte" />
+                <asp:BoundColumn DataField="Tipo" />
+                <asp:BoundColumn DataField="UMP" />
+                <asp:BoundColumn DataField="Fraccion" />
+                <asp:BoundColumn DataField="DescripcionFraccion" />
+                <asp:BoundColumn DataField="UMT" />
+                <asp:BoundColumn DataField="DefaultDuty" />
+                <asp:BoundColumn DataField="CCode" />
+                <asp:BoundColumn Visible="false" />
+                <asp:BoundColumn Visible="false" />
+                <asp:ButtonColumn CommandName="Select" Text="&lt;img border=0 src='../Recursos/Imagenes/scrolldown_active.gif'&gt;" />
+                <asp:BoundColumn DataField="Restricciones" />
+                <asp:BoundColumn DataField="IdParte" />
+            </Columns>
+        </asp:DataGrid>
+    </div>
+</form>
+</body>
+</html>
