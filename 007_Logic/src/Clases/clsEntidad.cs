@@ -289,31 +289,7 @@ namespace MELTEMEX.SupplyTrack.Clases
             ArrayParametros[1].Value = Tipo;
             ArrayParametros[2].Value = IdCompania;
 
-            SqlConnection Conexion = new SqlConnection(cNet);
-            SqlCommand sqlComand = new SqlCommand();
-            DataSet ds = new DataSet();
-
-            sqlComand.CommandType = CommandType.StoredProcedure;
-            sqlComand.Connection = Conexion;
-
-            sqlComand.CommandText = "GT_ConsultarEntidad";
-            sqlComand.Parameters.AddRange(ArrayParametros);
-            sqlComand.CommandTimeout = 600;
-            SqlDataAdapter da = new SqlDataAdapter(sqlComand);
-
-            try
-            {
-                Conexion.Open();
-                da.Fill(ds);
-                Conexion.Close();
-            }
-            catch (Exception ex)
-            {
-                if (Conexion.State == ConnectionState.Open)
-                    Conexion.Close();
-                throw ex;
-            }
-            return ds;
+            return SqlHelper.ExecuteDataset(cNet, CommandType.StoredProcedure, "GT_ConsultarEntidad", ArrayParametros);
             }
             catch (Exception ex)
             {

@@ -328,7 +328,146 @@ INSERT IGNORE INTO GT_Permisos (IdPermiso, ClavePermiso, ProporcionadPor, Descri
   (70701, 'C1', 'SE', 'Permiso previo de importación'),
   (70702, 'S1', 'SEMARNAT', 'Autorización de importación de residuos');
 
--- FDA measurement units (GT_CATALOGOS domain 70702)
+-- The permits of a material (Pop_PermisosXMaterial) and its FDA classification (Pop_FDAClassification)
+CREATE TABLE IF NOT EXISTS GT_PermisosXMaterial (
+  IdPermisoXMaterial INT NOT NULL AUTO_INCREMENT PRIMARY KEY,
+  IdPermiso INT NOT NULL,
+  IdParte INT NOT NULL,
+  NumeroPermiso VARCHAR(50) NULL,
+  FirmaDescargo VARCHAR(50) NULL,
+  ValorComercialDolares DECIMAL(18,2) NULL,
+  CantidadUMTUMC DECIMAL(18,6) NULL
+);
+INSERT IGNORE INTO GT_PermisosXMaterial (IdPermisoXMaterial, IdPermiso, IdParte, NumeroPermiso, ValorComercialDolares, CantidadUMTUMC) VALUES
+  (70701, 70701, 70701, 'SE-2026-0001', 10000, 500),
+  (70702, 70702, 70701, 'SEM-2026-0002', 5000, 200);
+CREATE TABLE IF NOT EXISTS FDAClassification (
+  IdFDAClassification INT NOT NULL AUTO_INCREMENT PRIMARY KEY,
+  IdParte INT NOT NULL,
+  ProductCode VARCHAR(20) NULL,
+  Marker VARCHAR(100) NULL,
+  IdFDAStorageStatus INT NULL,
+  IdPaisFDA INT NULL
+);
+
+DELIMITER //
+-- clsPartes.ConsultarXIdParte: the part
+CREATE OR REPLACE PROCEDURE GT_ConsultarPartesXIdParte(IN IdParte INT)
+BEGIN
+  SELECT p.IdParte, p.NumeroParteCompania, p.DescParte, p.DescParteIngles, p.Tipo, p.Fraccion, p.IdPais, p.IdUMP
+  FROM Parte p WHERE p.IdParte = IdParte;
+END //
+-- clsPartes.ConsultarXProveedores (PartesProveedor): the part's suppliers (customers of a model) with its number,
+-- fraction and unit there; only those of the entity when IdEntidad is given
+CREATE OR REPLACE PROCEDURE GT_ConsultarPartesXProveedores(IN IdParte INT, IN Culture VARCHAR(10), IN IdEntidad INT)
+BEGIN
+  SELECT pp.IdParteProveedor, e.RazonSocial AS Entidad, e.NumeroEntidad, pp.NumeroParteProveedor, pp.Fraccion,
+         CASE WHEN Culture = 'en-US' THEN COALESCE(pa.Name, pa.Nombre) ELSE pa.Nombre END AS Pais,
+         CASE WHEN Culture = 'en-US' THEN COALESCE(um.Name, um.Nombre) ELSE um.Nombre END AS UMC,
+         pp.Precio, pp.IdMoneda AS Moneda, NULL AS Alto, NULL AS Ancho, NULL AS Largo, pp.IdEntidad, pp.IdPais,
+         pp.IdUnidadMedida AS IdUMC, pp.DescripcionFraccion, NULL AS Planner, NULL AS Buyer, NULL AS IdTipoTransporte,
+         NULL AS IdEquipo, pp.Porcentaje, NULL AS DiasAntesNotificacion, NULL AS IdCarrier, NULL AS VencimientoCarrier,
+         NULL AS IdAgenteAduanal, NULL AS VencimientoAgenteAduanal, pp.MetodoValoracion, NULL AS Peso, NULL AS SOLMEREN,
+         NULL AS REV, NULL AS Status, NULL AS SupplierData, NULL AS IdSpecialProgram, NULL AS IdEligibilityStatus,
+         NULL AS CertificateNumber, NULL AS EligibilityStartDate, NULL AS EligibilityEndDate
+  FROM GT_PartesProveedor pp
+  LEFT JOIN GT_ENTIDADES e ON e.IdEntidad = pp.IdEntidad
+  LEFT JOIN GT_CATALOGOS pa ON pa.IdCatalogo = pp.IdPais
+  LEFT JOIN GT_CATALOGOS um ON um.IdCatalogo = pp.IdUnidadMedida
+  WHERE pp.IdParte = IdParte AND (IdEntidad IS NULL OR pp.IdEntidad = IdEntidad)
+  ORDER BY pp.IdParteProveedor;
+END //
+-- clsPartes.AplicarPartesProveedor (PartesProveedor's Apply): adds the supplier's part (IdParteProveedor NULL or <= 0) or
+-- changes it; gives its id. A fraction of a country that the country's fractions hold becomes the material's current HTS
+-- code there (RelMaterialHTSCode: the former one ends), as ParteModeloBLL.UpdateRelMaterialHTSCodeV2 relates them.
+CREATE OR REPLACE PROCEDURE GT_AplicarPartesProveedor(IN IdParteProveedor INT, IN IdParte INT, IN IdEntidad INT,
+  IN NumeroParteProveedor VARCHAR(50), IN Fraccion VARCHAR(20), IN IdPais INT, IN IdUnidadMedida INT,
+  IN DescripcionFraccion VARCHAR(500), IN Tipo VARCHAR(1), IN MetodoValoracion INT, IN Precio DECIMAL(18,6), IN IdMoneda INT,
+  IN Alto DOUBLE, IN Ancho DOUBLE, IN Largo DOUBLE, IN Peso DOUBLE, IN Planner VARCHAR(50), IN Buyer VARCHAR(50),
+  IN IdTipoTransporte INT, IN IdEquipo INT, IN Porcentaje DECIMAL(9,4), IN DiasAntesNotificacion INT, IN IdCarrier INT,
+  IN VencimientoCarrier DATETIME, IN IdAgenteAduanal VARCHAR(50), IN VencimientoAgenteAduanal DATETIME, IN Seller VARCHAR(50),
+  IN SOLMEREN VARCHAR(50), IN REV VARCHAR(50), IN Status VARCHAR(50), IN SupplierData VARCHAR(200), IN IdProgramManager VARCHAR(50),
+  IN IdSpecialProgram INT, IN IdEligibilityStatus INT, IN CertificateNumber VARCHAR(50), IN EligibilityStartDate DATETIME,
+  IN EligibilityEndDate DATETIME)
+BEGIN
+  DECLARE vId INT;
+  DECLARE vFraccion INT;
+  IF IdParteProveedor IS NULL OR IdParteProveedor <= 0 THEN
+    INSERT INTO GT_PartesProveedor (IdParte, IdEntidad, NumeroParteProveedor, Fraccion, IdPais, IdUnidadMedida, DescripcionFraccion,
+      Tipo, MetodoValoracion, Precio, IdMoneda, Porcentaje)
+    VALUES (IdParte, IdEntidad, NumeroParteProveedor, Fraccion, IdPais, IdUnidadMedida, DescripcionFraccion, COALESCE(Tipo, 'P'),
+      MetodoValoracion, Precio, IdMoneda, Porcentaje);
+    SET vId = LAST_INSERT_ID();
+  ELSE
+    UPDATE GT_PartesProveedor pp SET pp.IdEntidad = IdEntidad, pp.NumeroParteProveedor = NumeroParteProveedor, pp.Fraccion = Fraccion,
+      pp.IdPais = IdPais, pp.IdUnidadMedida = IdUnidadMedida, pp.DescripcionFraccion = DescripcionFraccion,
+      pp.MetodoValoracion = MetodoValoracion, pp.Precio = Precio, pp.IdMoneda = IdMoneda, pp.Porcentaje = Porcentaje
+    WHERE pp.IdParteProveedor = IdParteProveedor;
+    SET vId = IdParteProveedor;
+  END IF;
+  SET vFraccion = (SELECT f.IdFraccion FROM GT_Fracciones f WHERE f.Fraccion = Fraccion AND f.IdPais = IdPais LIMIT 1);
+  IF vFraccion IS NOT NULL AND NOT EXISTS (SELECT 1 FROM RelMaterialHTSCode r WHERE r.IdPartModel = IdParte AND r.IdFraccion = vFraccion AND r.DateEnd IS NULL) THEN
+    UPDATE RelMaterialHTSCode r JOIN GT_Fracciones f ON f.IdFraccion = r.IdFraccion SET r.DateEnd = NOW()
+    WHERE r.IdPartModel = IdParte AND f.IdPais = IdPais AND r.DateEnd IS NULL;
+    INSERT INTO RelMaterialHTSCode (IdPartModel, IdFraccion, DateIni, ChangedBy) VALUES (IdParte, vFraccion, NOW(), Planner);
+  END IF;
+  SELECT vId;
+END //
+-- clsPartes.EliminarParteXProveedor
+CREATE OR REPLACE PROCEDURE GT_EliminarParteXProveedor(IN IdParteProveedor INT)
+BEGIN
+  DELETE FROM GT_PartesProveedor WHERE GT_PartesProveedor.IdParteProveedor = IdParteProveedor;
+END //
+-- clsCatalogos.ConsultarMetodosValoracion: the valuation methods (GT_CATALOGOS domain 70703)
+CREATE OR REPLACE PROCEDURE GT_ConsultarMetodosValoracion(IN tipoOperacion VARCHAR(10), IN culture VARCHAR(10))
+BEGIN
+  SELECT c.IdCatalogo, CASE WHEN culture = 'en-US' THEN COALESCE(c.Name, c.Nombre) ELSE c.Nombre END AS MetodoValoracion
+  FROM GT_CATALOGOS c WHERE c.IdDominio = 70703 AND c.Activo = 1 ORDER BY 2;
+END //
+-- clsCatalogos.ConsultaLinea: the company's production lines
+CREATE OR REPLACE PROCEDURE GT_ConsultaLineaXCompania(IN IdCompany INT)
+BEGIN
+  SELECT l.IdLine, l.Number, l.Description FROM Line l WHERE l.IdCompany = IdCompany ORDER BY l.Number;
+END //
+DELIMITER ;
 INSERT IGNORE INTO GT_CATALOGOS (IdCatalogo, IdDominio, Codigo, Nombre, Name, Activo) VALUES
-  (70711, 70702, 'KG', 'Kilogramos', 'Kilograms', 1),
-  (70712, 70702, 'PCS', 'Piezas', 'Pieces', 1);
+  (70721, 70703, '1', 'Valor de transacción', 'Transaction value', 1),
+  (70722, 70703, '2', 'Valor de mercancías idénticas', 'Identical goods value', 1);
+
+DELIMITER //
+-- clsOrdenesCompra.ConsultarEntidadXTipo (PartesProveedor's customs brokers): the company's entities of a type
+CREATE OR REPLACE PROCEDURE GT_ConsultarEntidadXTipo(IN tipo CHAR(1), IN IdCompania INT, IN activo TINYINT)
+BEGIN
+  SELECT e.IdEntidad, e.NumeroEntidad, e.RazonSocial FROM GT_ENTIDADES e
+  WHERE e.Tipo = tipo AND (e.IdEntidadP = IdCompania OR e.IdEntidad = IdCompania) AND (activo IS NULL OR activo = 0 OR e.Activo = 1)
+  ORDER BY e.RazonSocial;
+END //
+DELIMITER ;
+
+DELIMITER //
+-- clsEntidad.Consultar / ConsultarDatosEntidad (PartesProveedor's supplier picked): the entity (of the company, of the
+-- type given: P supplier, L customer, X any)
+CREATE OR REPLACE PROCEDURE GT_ConsultarEntidad(IN idEntidad INT, IN tipo VARCHAR(2), IN idCompania INT)
+BEGIN
+  SELECT e.IdEntidad, e.NumeroEntidad, e.Tipo, e.RazonSocial, e.NombreCorto, e.RFC, e.Dir1, e.Dir2, e.Telefono1,
+         e.NumeroEntidad AS NumeroCorporativo
+  FROM GT_ENTIDADES e
+  WHERE e.IdEntidad = idEntidad AND (tipo IS NULL OR tipo = 'X' OR e.Tipo = tipo)
+    AND (idCompania IS NULL OR e.IdEntidadP = idCompania OR e.IdEntidad = idCompania);
+END //
+DELIMITER ;
+
+-- The substitutes of a bill-of-materials element, by priority (Pag_BillOfMaterials, Pop_AddMaterialSubstitute)
+CREATE TABLE IF NOT EXISTS MaterialSubstitute (
+  IdMaterialSubstitute INT NOT NULL AUTO_INCREMENT PRIMARY KEY,
+  IdMaterialStructure INT NOT NULL,
+  IdPartModel INT NOT NULL,
+  Priority INT NOT NULL DEFAULT 1,
+  RequiredQty DECIMAL(18,6) NOT NULL DEFAULT 0,
+  ScrapQty DECIMAL(18,6) NOT NULL DEFAULT 0,
+  WasteQty DECIMAL(18,6) NOT NULL DEFAULT 0
+);
+-- The seeded model's bill of materials: two screws and a nut
+INSERT IGNORE INTO MaterialStructure (IdMaterialStructure, IdCompany, IdPartModelParent, IdPartModel, Item, RequiredQty, ScrapQty, WasteQty, IdUM, StartDate) VALUES
+  (70701, 1, 70703, 70701, 1, 2, 0, 0, 70703, '2026-01-01'),
+  (70702, 1, 70703, 70702, 2, 1, 0, 0, 70703, '2026-01-01');

@@ -5,6 +5,7 @@
 <%@ Register TagPrefix="dramspli" Namespace="DrameTec.Splitter2" Assembly="DrameTec.Splitter2" %>
 <%@ Register TagPrefix="uc" TagName="SupplyTrackTreeView" Src="~/WEB/UserControls/SupplyTrackTreeView.ascx" %>
 <%@ Register TagPrefix="suppcont" Namespace="SupplyTrack.Controls" Assembly="SupplyTrack" %>
+<%-- Pag_BillOfMaterials (module 07): the standard bill of materials of a model: its tree, an element added or changed with its dates and quantities, its substitutes. --%>
 <asp:Content ID="Content1" ContentPlaceHolderID="ContentPlaceHolder1" runat="server">
     <asp:ScriptManager ID="scm1" runat="server" />
     <asp:UpdatePanel ID="pnlGeneral" runat="server"><ContentTemplate></ContentTemplate></asp:UpdatePanel>

@@ -1,0 +1,250 @@
+<%@ Page Language="C#" AutoEventWireup="true" MasterPageFile="~/Masters/MasterDefault.master" Inherits="SupplyTrack.Forms.PartesProveedor" %>
+<%@ Register TagPrefix="uc" TagName="SupplyTrackAutocompleteAdd" Src="~/WEB/UserControls/SupplyTrackAutocompleteAdd.ascx" %>
+<%@ Register TagPrefix="dramcale" Namespace="DrameTec.Calendar2" Assembly="DrameTec" %>
+<%@ Register TagPrefix="ajax" Namespace="AjaxControlToolkit" Assembly="AjaxControlToolkit" %>
+<%@ Register TagPrefix="suppcont" Namespace="SupplyTrack.Controls" Assembly="SupplyTrack" %>
+<%-- PartesProveedor (module 07): the suppliers of a part (Tipo=Parte) or customers of a model and the number, fraction, unit and price each gives it (IdParte, TipoVentana=M). --%>
+<asp:Content ID="Content1" ContentPlaceHolderID="ContentPlaceHolder1" runat="server">
+    <asp:ScriptManager ID="ScriptManager1" runat="server" />
+    <asp:Label ID="lblPartePlanta" runat="server" />
+    <asp:Button ID="btnNuevo" runat="server" OnClick="btnNuevo_Click" />
+    <input type="button" id="btnCerrar" runat="server" />
+    <asp:UpdatePanel ID="udpGeneral" runat="server"><ContentTemplate></ContentTemplate></asp:UpdatePanel>
+    <asp:Label ID="lblMensajes" runat="server" />
+    <table id="Principal" runat="server"><tr><td></td></tr></table>
+    <table><tr id="Cuerpo" runat="server"><td></td></tr></table>
+    <input type="text" id="txtEntidad" runat="server" />
+    <asp:Button ID="btnDetalleProveedor" runat="server" OnClick="btnDetalleProveedor_Click" />
+    <asp:Button ID="lnkProveedores" runat="server" OnClick="lnkProveedores_Click" />
+    <asp:RequiredFieldValidator ID="reqEntidad" runat="server" ControlToValidate="txtEntidad" />
+    <input type="hidden" id="txtIdEntidad" runat="server" />
+    <table><tr id="tr18" runat="server"><td></td></tr></table>
+    <div id="lblSupplierName" runat="server"></div>
+    <table><tr id="tr1" runat="server"><td></td></tr></table>
+    <div id="lblDetProveedor" runat="server"></div>
+    <table><tr id="tr2" runat="server"><td></td></tr></table>
+    <asp:Label ID="lblUMP" runat="server" />
+    <input type="hidden" id="txtIdUMP" runat="server" />
+    <table><tr id="tr3" runat="server"><td></td></tr></table>
+    <asp:DropDownList ID="cmbUMC" runat="server" />
+    <asp:RangeValidator ID="ranUMC" runat="server" ControlToValidate="cmbUMC" MinimumValue="0" MaximumValue="999999999" Type="Double" />
+    <table><tr id="tr4" runat="server"><td></td></tr></table>
+    <table><tr id="tr5" runat="server"><td></td></tr></table>
+    <table><tr id="tr6" runat="server"><td></td></tr></table>
+    <asp:Label ID="lblParteProveedor" runat="server" />
+    <asp:TextBox ID="txtParteProveedor" runat="server" />
+    <asp:RequiredFieldValidator ID="reqParteProv" runat="server" ControlToValidate="txtParteProveedor" />
+    <table><tr id="tr31" runat="server"><td></td></tr></table>
+    <asp:Label ID="lblREV" runat="server" />
+    <asp:TextBox ID="txtREV" runat="server" />
+    <asp:Label ID="lblSOLMEREN" runat="server" />
+    <asp:TextBox ID="txtSOLMEREN" runat="server" />
+    <table><tr id="tr32" runat="server"><td></td></tr></table>
+    <asp:Label ID="lblStatus" runat="server" />
+    <asp:TextBox ID="txtStatus" runat="server" />
+    <table><tr id="tr33" runat="server"><td></td></tr></table>
+    <asp:Label ID="lblSupplierData" runat="server" />
+    <asp:TextBox ID="txtSupplierData" runat="server" />
+    <table><tr id="tr7" runat="server"><td></td></tr></table>
+    <asp:DropDownList ID="cboMetodoValoracion" runat="server" />
+    <table><tr id="tr8" runat="server"><td></td></tr></table>
+    <asp:DropDownList ID="cmbPaises" runat="server" />
+    <table><tr id="tr9" runat="server"><td></td></tr></table>
+    <asp:Label ID="lblPrice" runat="server" />
+    <asp:TextBox ID="txtPrice" runat="server" />
+    <asp:RegularExpressionValidator ID="revPrice" runat="server" ControlToValidate="txtPrice" ValidationExpression=".*" />
+    <asp:Label ID="lblCurrency" runat="server" />
+    <asp:DropDownList ID="ddlCurrency" runat="server" />
+    <table><tr id="tr10" runat="server"><td></td></tr></table>
+    <asp:TextBox ID="txtFraccion" runat="server" />
+    <table><tr id="tr11" runat="server"><td></td></tr></table>
+    <asp:TextBox ID="txtDescFraccion" runat="server" />
+    <table><tr id="tr12" runat="server"><td></td></tr></table>
+    <div id="lbl_UMT" runat="server"></div>
+    <asp:CheckBoxList ID="chkUnidadesMedida" runat="server" />
+    <table><tr id="tr13" runat="server"><td></td></tr></table>
+    <asp:TextBox ID="txtHeight" runat="server" OnTextChanged="txtHeight_TextChanged" />
+    <asp:RangeValidator ID="Rangevalidator1" runat="server" ControlToValidate="txtWidth" MinimumValue="0" MaximumValue="999999999" Type="Double" />
+    <input type="radio" id="rdbInches" runat="server" />
+    <asp:TextBox ID="txtWidth" runat="server" />
+    <asp:RangeValidator ID="Rangevalidator2" runat="server" ControlToValidate="txtWidth" MinimumValue="0" MaximumValue="999999999" Type="Double" />
+    <asp:TextBox ID="txtLength" runat="server" />
+    <asp:RangeValidator ID="Rangevalidator3" runat="server" ControlToValidate="txtWidth" MinimumValue="0" MaximumValue="999999999" Type="Double" />
+    <table><tr id="tr14" runat="server"><td></td></tr></table>
+    <asp:TextBox ID="txtWeight" runat="server" />
+    <asp:RequiredFieldValidator ID="reqWeight" runat="server" ControlToValidate="txtWeight" />
+    <asp:RegularExpressionValidator ID="regexpWeight" runat="server" ControlToValidate="txtWeight" ValidationExpression=".*" />
+    <input type="radio" id="rdbPounds" runat="server" />
+    <table><tr id="tr15" runat="server"><td></td></tr></table>
+    <table><tr id="tr16" runat="server"><td></td></tr></table>
+    <asp:Label ID="lblLine" runat="server" />
+    <asp:RadioButtonList ID="rblLine" runat="server" OnSelectedIndexChanged="rblLine_SelectedIndexChanged" />
+    <table><tr id="tr17" runat="server"><td></td></tr></table>
+    <table><tr id="tr19" runat="server"><td></td></tr></table>
+    <table><tr id="trSeller" runat="server"><td></td></tr></table>
+    <asp:Label ID="lblSeller" runat="server" />
+    <asp:Literal ID="Literal11" runat="server" />
+    <uc:SupplyTrackAutocompleteAdd ID="txtAutoCompSeller" runat="server" />
+    <asp:Label ID="Label12" runat="server" />
+    <table><tr id="trAssignedPercentage" runat="server"><td></td></tr></table>
+    <asp:Label ID="lblAssignedPercentage" runat="server" />
+    <asp:Literal ID="Literal1" runat="server" />
+    <asp:TextBox ID="txtAssignedPercentage" runat="server" />
+    <asp:Label ID="Label7" runat="server" />
+    <asp:Label ID="lblValidPercentage" runat="server" />
+    <asp:RegularExpressionValidator ID="revAssignedPercentage" runat="server" ControlToValidate="txtAssignedPercentage" ValidationExpression=".*" />
+    <asp:CustomValidator ID="cvMaximumAllowedPercentage" runat="server" />
+    <table><tr id="tr20" runat="server"><td></td></tr></table>
+    <asp:Label ID="lblDedicatedTime" runat="server" />
+    <asp:Literal ID="Literal2" runat="server" />
+    <asp:UpdatePanel ID="updateDedicated" runat="server"><ContentTemplate></ContentTemplate></asp:UpdatePanel>
+    <asp:TextBox ID="txtDedicated" runat="server" OnTextChanged="txtDedicated_TextChanged" />
+    <asp:Label ID="lblDays" runat="server" />
+    <asp:Label ID="lblRequired" runat="server" />
+    <asp:RegularExpressionValidator ID="revDedicatedTime" runat="server" ControlToValidate="txtDedicated" ValidationExpression=".*" />
+    <table><tr id="tr21" runat="server"><td></td></tr></table>
+    <asp:Label ID="lblTransitTime" runat="server" />
+    <asp:Literal ID="Literal3" runat="server" />
+    <asp:UpdatePanel ID="updateTransit" runat="server"><ContentTemplate></ContentTemplate></asp:UpdatePanel>
+    <asp:TextBox ID="txtTransit" runat="server" OnTextChanged="txtTransit_TextChanged" />
+    <asp:Label ID="Label1" runat="server" />
+    <asp:Label ID="lblRequiredTransit" runat="server" />
+    <asp:RegularExpressionValidator ID="RegularExpressionValidator1" runat="server" ControlToValidate="txtParteProveedor" ValidationExpression=".*" />
+    <table><tr id="tr22" runat="server"><td></td></tr></table>
+    <asp:Label ID="lblHandlingTime" runat="server" />
+    <asp:Literal ID="Literal7" runat="server" />
+    <asp:UpdatePanel ID="updateHandling" runat="server"><ContentTemplate></ContentTemplate></asp:UpdatePanel>
+    <asp:TextBox ID="txtHandling" runat="server" OnTextChanged="txtHandling_textChanged" />
+    <asp:Label ID="Label3" runat="server" />
+    <asp:Label ID="lblRequiredHandaling" runat="server" />
+    <asp:RegularExpressionValidator ID="RegularExpressionValidator2" runat="server" ControlToValidate="txtParteProveedor" ValidationExpression=".*" />
+    <table><tr id="tr23" runat="server"><td></td></tr></table>
+    <asp:Label ID="lblTotalLeadTime" runat="server" />
+    <asp:Literal ID="Literal4" runat="server" />
+    <asp:TextBox ID="txtTotal" runat="server" />
+    <asp:Label ID="Label6" runat="server" />
+    <asp:Label ID="lblRequiredTotal" runat="server" />
+    <table><tr id="tr30" runat="server"><td></td></tr></table>
+    <asp:Label ID="lblDaysNotification" runat="server" />
+    <asp:Literal ID="Literal8" runat="server" />
+    <asp:TextBox ID="txtDays" runat="server" />
+    <asp:Label ID="Label8" runat="server" />
+    <asp:Label ID="lblRequiredDays" runat="server" />
+    <table><tr id="tr24" runat="server"><td></td></tr></table>
+    <asp:Label ID="lblPlanner" runat="server" />
+    <asp:Literal ID="Literal5" runat="server" />
+    <uc:SupplyTrackAutocompleteAdd ID="txtAutoCompPlanner" runat="server" />
+    <asp:Label ID="lblRequiredPlanner" runat="server" />
+    <table><tr id="tr25" runat="server"><td></td></tr></table>
+    <asp:Label ID="lblPurchaser" runat="server" />
+    <uc:SupplyTrackAutocompleteAdd ID="txtAutoCompBuyer" runat="server" />
+    <asp:Label ID="Label2" runat="server" />
+    <table><tr id="tr34" runat="server"><td></td></tr></table>
+    <asp:Label ID="lblProgramManager" runat="server" />
+    <asp:Literal ID="Literal34" runat="server" />
+    <asp:DropDownList ID="dropDownUsersMyCompany" runat="server" />
+    <table><tr id="tr28" runat="server"><td></td></tr></table>
+    <asp:Label ID="lblTransport" runat="server" />
+    <asp:DropDownList ID="cmbTransport" runat="server" />
+    <asp:Label ID="Label5" runat="server" />
+    <table><tr id="tr29" runat="server"><td></td></tr></table>
+    <asp:Label ID="lblEquipment" runat="server" />
+    <asp:Literal ID="Literal6" runat="server" />
+    <asp:DropDownList ID="cmbEquipment" runat="server" />
+    <asp:Label ID="Label4" runat="server" />
+    <asp:Literal ID="lblSpecialProgram" runat="server" />
+    <asp:DropDownList ID="ddlSpecialProgram" runat="server" />
+    <asp:Literal ID="lblCertificateNumber" runat="server" />
+    <asp:TextBox ID="txtCertificateNumber" runat="server" />
+    <asp:Literal ID="lblEligibilityStatus" runat="server" />
+    <asp:DropDownList ID="ddlEligibilityStatus" runat="server" />
+    <asp:Label ID="lblEligibilityPeriod" runat="server" />
+    <asp:Literal ID="literal12" runat="server" />
+    <asp:Label ID="lblEligibilityStartDate" runat="server" />
+    <asp:Literal ID="literal13" runat="server" />
+    <asp:TextBox ID="txtEligibilityStartDate" runat="server" />
+    <dramcale:Calendar ID="dteEligibilityStartDate" runat="server" DatePickerMode="true" TextBoxId="txtEligibilityStartDate" />
+    <ajax:MaskedEditExtender ID="meeEligibilityStartDate" runat="server" TargetControlID="txtEligibilityStartDate" Mask="99/99/9999" MaskType="Date" />
+    <ajax:MaskedEditValidator ID="mevEligibilityStartDate" runat="server" ControlExtender="meeEligibilityStartDate" ControlToValidate="txtEligibilityStartDate" />
+    <asp:Label ID="lblEligibilityEndDate" runat="server" />
+    <asp:Literal ID="literal14" runat="server" />
+    <asp:TextBox ID="txtEligibilityEndDate" runat="server" />
+    <dramcale:Calendar ID="dteEligibilityEndDate" runat="server" DatePickerMode="true" TextBoxId="txtEligibilityEndDate" />
+    <ajax:MaskedEditExtender ID="meeEligibilityEndDate" runat="server" TargetControlID="txtEligibilityEndDate" Mask="99/99/9999" MaskType="Date" />
+    <ajax:MaskedEditValidator ID="mevEligibilityEndDate" runat="server" ControlExtender="meeEligibilityEndDate" ControlToValidate="txtEligibilityEndDate" />
+    <asp:Label ID="lblDefaultCarrier" runat="server" />
+    <asp:Literal ID="literalCarrier" runat="server" />
+    <asp:DropDownList ID="ddlDefaultCarrier" runat="server" />
+    <asp:Label ID="lblCarrierExpiration" runat="server" />
+    <asp:Literal ID="literalCarrierExp" runat="server" />
+    <asp:TextBox ID="txtCarrierExpiration" runat="server" />
+    <dramcale:Calendar ID="dteCarrierExpiration" runat="server" DatePickerMode="true" TextBoxId="txtCarrierExpiration" />
+    <ajax:MaskedEditExtender ID="meeCarrierExpiration" runat="server" TargetControlID="txtCarrierExpiration" Mask="99/99/9999" MaskType="Date" />
+    <ajax:MaskedEditValidator ID="mevCarrierExpiration" runat="server" ControlExtender="meeCarrierExpiration" ControlToValidate="txtCarrierExpiration" />
+    <asp:Label ID="lbFormatoFechaCarrier" runat="server" />
+    <asp:Label ID="lbDefaultCustomBroker" runat="server" />
+    <asp:Literal ID="literal9" runat="server" />
+    <asp:DropDownList ID="ddlDefaultCustomBroker" runat="server" />
+    <asp:Label ID="ltCustomBrokerExpiration" runat="server" />
+    <asp:Literal ID="literal10" runat="server" />
+    <asp:TextBox ID="txtCustomBrokerExpiration" runat="server" />
+    <dramcale:Calendar ID="dteCustomBrokerExpiration" runat="server" DatePickerMode="true" TextBoxId="txtCustomBrokerExpiration" />
+    <ajax:MaskedEditExtender ID="meeCustomBrokerExpiration" runat="server" TargetControlID="txtCustomBrokerExpiration" Mask="99/99/9999" MaskType="Date" />
+    <ajax:MaskedEditValidator ID="mevCustomBrokerExpiration" runat="server" ControlExtender="meeCustomBrokerExpiration" ControlToValidate="txtCustomBrokerExpiration" />
+    <asp:Label ID="lbFormatoFechaCustomBroker" runat="server" />
+    <table><tr id="tr26" runat="server"><td></td></tr></table>
+    <asp:CustomValidator ID="custError" runat="server" />
+    <table><tr id="tr27" runat="server"><td></td></tr></table>
+    <asp:Button ID="btnAplicar" runat="server" OnClick="btnAplicar_Click" />
+    <asp:Button ID="btnEliminar" runat="server" OnClick="btnEliminar_Click" />
+    <input type="button" id="btnEmpaques" runat="server" />
+    <asp:Button ID="btnManufacturingTime" runat="server" />
+    <input type="button" id="btnExcepciones" runat="server" />
+    <asp:Label ID="lblMensajes2" runat="server" />
+    <div id="EncabezadoGrid" runat="server"></div>
+    <asp:DataGrid ID="grdPartesProveedores" runat="server" AutoGenerateColumns="false" OnSelectedIndexChanged="grdPartesProveedores_SelectedIndexChanged">
+        <Columns>
+            <asp:ButtonColumn CommandName="Select" />
+            <asp:BoundColumn DataField="IdParteProveedor" />
+            <asp:BoundColumn DataField="Entidad" />
+            <asp:BoundColumn DataField="NumeroEntidad" />
+            <asp:BoundColumn DataField="NumeroParteProveedor" />
+            <asp:BoundColumn DataField="Fraccion" />
+            <asp:BoundColumn DataField="Pais" />
+            <asp:BoundColumn DataField="UMC" />
+            <asp:BoundColumn DataField="Precio" />
+            <asp:BoundColumn DataField="Moneda" />
+            <asp:BoundColumn DataField="Alto" />
+            <asp:BoundColumn DataField="Ancho" />
+            <asp:BoundColumn DataField="Largo" />
+            <asp:BoundColumn DataField="IdEntidad" />
+            <asp:TemplateColumn><ItemTemplate> <asp:CheckBox ID="chkEliminar" runat="server" /></ItemTemplate></asp:TemplateColumn>
+            <asp:BoundColumn DataField="IdPais" />
+            <asp:BoundColumn DataField="IdUMC" />
+            <asp:BoundColumn DataField="DescripcionFraccion" />
+            <asp:BoundColumn DataField="Planner" />
+            <asp:BoundColumn DataField="Buyer" />
+            <asp:BoundColumn DataField="IdTipoTransporte" />
+            <asp:BoundColumn DataField="IdEquipo" />
+            <asp:BoundColumn DataField="Porcentaje" />
+            <asp:BoundColumn DataField="DiasAntesNotificacion" />
+            <asp:BoundColumn DataField="IdCarrier" />
+            <asp:BoundColumn DataField="VencimientoCarrier" />
+            <asp:BoundColumn DataField="IdAgenteAduanal" />
+            <asp:BoundColumn DataField="VencimientoAgenteAduanal" />
+            <asp:BoundColumn DataField="MetodoValoracion" />
+            <asp:BoundColumn DataField="Peso" />
+            <asp:BoundColumn DataField="SOLMEREN" />
+            <asp:BoundColumn DataField="REV" />
+            <asp:BoundColumn DataField="Status" />
+            <asp:BoundColumn DataField="SupplierData" />
+            <asp:BoundColumn DataField="IdSpecialProgram" />
+            <asp:BoundColumn DataField="IdEligibilityStatus" />
+            <asp:BoundColumn DataField="CertificateNumber" />
+            <asp:BoundColumn DataField="EligibilityStartDate" />
+            <asp:BoundColumn DataField="EligibilityEndDate" />
+        </Columns>
+    </asp:DataGrid>
+    <input type="hidden" id="txtIdParteProveedor" runat="server" />
+    <suppcont:ScriptSection ID="ScriptSection1" runat="server" />
+</asp:Content>

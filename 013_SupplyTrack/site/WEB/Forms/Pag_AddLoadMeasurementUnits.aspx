@@ -1,0 +1,20 @@
+<%@ Page Language="C#" AutoEventWireup="true" MasterPageFile="~/Masters/MasterDefault.master" Inherits="SupplyTrack.WEB.Forms.Pag_AddLoadMeasurementUnits" %>
+<%@ Register TagPrefix="ajax" Namespace="AjaxControlToolkit" Assembly="AjaxControlToolkit" %>
+<%-- Pag_AddLoadMeasurementUnits (module 07): the Excel load of units of measure; the grids list the rows loaded and those that were not. --%>
+<asp:Content ID="Content1" ContentPlaceHolderID="ContentPlaceHolder1" runat="server">
+    <asp:ScriptManager ID="ScriptManager1" runat="server" />
+    <asp:RadioButtonList ID="RadioButtonListOption" runat="server" />
+    <asp:FileUpload ID="FileUploadExcel" runat="server" />
+    <asp:RequiredFieldValidator ID="rfvFileUploadExcel" runat="server" ControlToValidate="FileUploadExcel" />
+    <asp:Label ID="lblMessageFileExtension" runat="server" />
+    <asp:LinkButton ID="lnkLayout" runat="server" OnClick="lnkLayout_OnClick" />
+    <asp:Button ID="ButtonApply" runat="server" OnClick="ButtonApply_Click" />
+    <asp:Label ID="lblMessagesDTS" runat="server" />
+    <table><tr id="trLayoutWrongMessage" runat="server"><td></td></tr></table>
+    <table id="tableGrdUnidadesMedida" runat="server"><tr><td></td></tr></table>
+    <asp:GridView ID="grdUnidadesMedida" runat="server" AutoGenerateColumns="true" OnPageIndexChanging="grdUnidadesMedida_PageIndexChanging" />
+    <table id="tableGrdDidntLoad" runat="server"><tr><td></td></tr></table>
+    <asp:GridView ID="grdDidntLoad" runat="server" AutoGenerateColumns="true" OnRowDataBound="grdDidntLoad_RowDataBound" OnPageIndexChanging="grdDidntLoad_PageIndexChanging" />
+    <ajax:ModalPopupExtender ID="ModalProgress" runat="server" />
+    <asp:Panel ID="pnlPopup" runat="server" />
+</asp:Content>

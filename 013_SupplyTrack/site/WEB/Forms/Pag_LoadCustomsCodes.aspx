@@ -1,0 +1,20 @@
+<%@ Page Language="C#" AutoEventWireup="true" MasterPageFile="~/Masters/MasterDefault.master" Inherits="SupplyTrack.WEB.Forms.Pag_LoadCustomsCodes" %>
+<%@ Register TagPrefix="ajax" Namespace="AjaxControlToolkit" Assembly="AjaxControlToolkit" %>
+<%-- Pag_LoadCustomsCodes (module 07): the Excel load of customs codes; the grids list the rows loaded and those that were not. --%>
+<asp:Content ID="Content1" ContentPlaceHolderID="ContentPlaceHolder1" runat="server">
+    <asp:ScriptManager ID="ScriptManager1" runat="server" />
+    <asp:RadioButtonList ID="RadioButtonListOption" runat="server" />
+    <asp:FileUpload ID="FileUploadExcel" runat="server" />
+    <asp:RequiredFieldValidator ID="rfvFileUploadExcel" runat="server" ControlToValidate="FileUploadExcel" />
+    <asp:Label ID="lblMessageFileExtension" runat="server" />
+    <asp:LinkButton ID="lnkLayout" runat="server" OnClick="lnkLayout_OnClick" />
+    <asp:Button ID="ButtonApply" runat="server" OnClick="ButtonApply_Click" />
+    <asp:Label ID="lblMessagesDTS" runat="server" />
+    <table><tr id="trLayoutWrongMessage" runat="server"><td></td></tr></table>
+    <table id="tableGrdCustomsCodes" runat="server"><tr><td></td></tr></table>
+    <asp:GridView ID="grdCustomsCodes" runat="server" AutoGenerateColumns="true" OnPageIndexChanging="grdCustomsCodes_PageIndexChanging" />
+    <table id="tableGrdDidntLoadCustomsCodes" runat="server"><tr><td></td></tr></table>
+    <asp:GridView ID="grdDidntLoadCustomsCodes" runat="server" AutoGenerateColumns="true" OnPageIndexChanging="grdDidntLoadCustomsCodes_PageIndexChanging" OnRowDataBound="grdDidntLoadCustomsCodes_RowDataBound" />
+    <ajax:ModalPopupExtender ID="ModalProgress" runat="server" />
+    <asp:Panel ID="pnlPopup" runat="server" />
+</asp:Content>

@@ -1,0 +1,22 @@
+<%@ Page Language="C#" AutoEventWireup="true" MasterPageFile="~/Masters/MasterDefault.master" Inherits="SupplyTrack.WEB.Reports.SimulatorForecastPiecesPartsReport" %>
+<%@ Register TagPrefix="uc" TagName="AbstractReport" Src="~/WEB/Controls/AbstractReport.ascx" %>
+<%@ Register TagPrefix="dramcale" Namespace="DrameTec.Calendar2" Assembly="DrameTec" %>
+<%@ Register TagPrefix="ajax" Namespace="AjaxControlToolkit" Assembly="AjaxControlToolkit" %>
+<%@ Register TagPrefix="uc" TagName="ModalProgress" Src="~/WEB/Sections/ModalProgress.ascx" %>
+<%-- SimulatorForecastPiecesPartsReport (module 07): the forecast simulator of pieces by part/model and pedimento key. --%>
+<asp:Content ID="Content1" ContentPlaceHolderID="ContentPlaceHolder1" runat="server">
+    <asp:ScriptManager ID="ScriptManager1" runat="server" />
+    <uc:AbstractReport ID="AbstractReport1" runat="server" />
+    <asp:TextBox ID="txtEndDate" runat="server" />
+    <dramcale:Calendar ID="cldEndDate" runat="server" />
+    <ajax:MaskedEditExtender ID="mskEndDate" runat="server" />
+    <ajax:MaskedEditValidator ID="mskValidatorEndDate" runat="server" />
+    <asp:RequiredFieldValidator ID="reqTxtEndDate" runat="server" ControlToValidate="txtEndDate" />
+    <asp:UpdatePanel ID="upCodePedimentos" runat="server"><ContentTemplate></ContentTemplate></asp:UpdatePanel>
+    <asp:Repeater ID="RepeaterCodePedimentos" runat="server" OnItemCommand="RepeaterCodePedimentos_ItemCommand" OnItemDataBound="RepeaterCodePedimentos_ItemDataBound" />
+    <asp:UpdatePanel ID="upPartModel" runat="server"><ContentTemplate></ContentTemplate></asp:UpdatePanel>
+    <asp:Repeater ID="RepeaterPartModel" runat="server" OnItemCommand="RepeaterPartModel_ItemCommand" OnItemDataBound="RepeaterPartModel_ItemDataBound" />
+    <asp:UpdatePanel ID="upErrorPartModel" runat="server"><ContentTemplate></ContentTemplate></asp:UpdatePanel>
+    <asp:CustomValidator ID="cusErrorPartModel" runat="server" />
+    <uc:ModalProgress ID="ModalProgress1" runat="server" />
+</asp:Content>
