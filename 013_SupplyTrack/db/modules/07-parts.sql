@@ -65,7 +65,8 @@ INSERT IGNORE INTO GT_CATALOGOS (IdCatalogo, IdDominio, Codigo, Nombre, Name, Ac
 INSERT IGNORE INTO Parte (IdParte, IdCompania, NumeroParteCompania, Tipo, DescParte, Activo) VALUES
   (70701, 1, 'P07-TORNILLO', 'P', 'Tornillo de acero 1/4', 1),
   (70702, 1, 'P07-TUERCA', 'P', 'Tuerca hexagonal 1/4', 1),
-  (70703, 1, 'M07-ENSAMBLE', 'M', 'Ensamble de soporte', 1);
+  (70703, 1, 'M07-ENSAMBLE', 'M', 'Ensamble de soporte', 1),
+  (70704, 1, 'P07-ARANDELA', 'P', 'Arandela plana 1/4', 1);
 UPDATE Parte SET DescParteIngles = 'Steel screw 1/4', IdUMP = 70703, Fraccion = '73181599', IdPais = 1 WHERE IdParte = 70701 AND DescParteIngles IS NULL;
 UPDATE Parte SET DescParteIngles = 'Hex nut 1/4', IdUMP = 70703, Fraccion = '73181699', IdPais = 1 WHERE IdParte = 70702 AND DescParteIngles IS NULL;
 UPDATE Parte SET DescParteIngles = 'Bracket assembly', IdUMP = 70703 WHERE IdParte = 70703 AND DescParteIngles IS NULL;
@@ -471,3 +472,29 @@ CREATE TABLE IF NOT EXISTS MaterialSubstitute (
 INSERT IGNORE INTO MaterialStructure (IdMaterialStructure, IdCompany, IdPartModelParent, IdPartModel, Item, RequiredQty, ScrapQty, WasteQty, IdUM, StartDate) VALUES
   (70701, 1, 70703, 70701, 1, 2, 0, 0, 70703, '2026-01-01'),
   (70702, 1, 70703, 70702, 2, 1, 0, 0, 70703, '2026-01-01');
+
+-- The lead times of a supplier's part (PartsXSupplierDAL.UpdatePart) and the units of measure it may come in
+ALTER TABLE GT_PartesProveedor ADD COLUMN IF NOT EXISTS DedicatedTime DECIMAL(9,2) NULL;
+ALTER TABLE GT_PartesProveedor ADD COLUMN IF NOT EXISTS TransitTime DECIMAL(9,2) NULL;
+ALTER TABLE GT_PartesProveedor ADD COLUMN IF NOT EXISTS HandlingTime DECIMAL(9,2) NULL;
+ALTER TABLE GT_PartesProveedor ADD COLUMN IF NOT EXISTS TotalLeadTime DECIMAL(9,2) NULL;
+CREATE TABLE IF NOT EXISTS GT_PartesProveedorUMT (
+  IdParteProveedor INT NOT NULL,
+  IdUMT INT NOT NULL,
+  PRIMARY KEY (IdParteProveedor, IdUMT)
+);
+DELIMITER //
+CREATE OR REPLACE PROCEDURE GT_ConsultarPartesProveedorUMT(IN IdParteProveedor INT)
+BEGIN
+  SELECT u.IdUMT, c.Nombre FROM GT_PartesProveedorUMT u JOIN GT_CATALOGOS c ON c.IdCatalogo = u.IdUMT
+  WHERE u.IdParteProveedor = IdParteProveedor;
+END //
+CREATE OR REPLACE PROCEDURE GT_InsertarPartesProveedorUMT(IN IdParteProveedor INT, IN IdUMT INT)
+BEGIN
+  INSERT IGNORE INTO GT_PartesProveedorUMT (IdParteProveedor, IdUMT) VALUES (IdParteProveedor, IdUMT);
+END //
+CREATE OR REPLACE PROCEDURE GT_EliminarPartesProveedorUMT(IN IdParteProveedor INT)
+BEGIN
+  DELETE FROM GT_PartesProveedorUMT WHERE GT_PartesProveedorUMT.IdParteProveedor = IdParteProveedor;
+END //
+DELIMITER ;
