@@ -498,3 +498,21 @@ BEGIN
   DELETE FROM GT_PartesProveedorUMT WHERE GT_PartesProveedorUMT.IdParteProveedor = IdParteProveedor;
 END //
 DELIMITER ;
+
+-- The FDA measurement units (GT_CATALOGOS domain 70702) related to a unit of measure (Pop_FDACodes)
+CREATE TABLE IF NOT EXISTS FDAMeasurementUnitCatalogo (
+  IdCatalogo INT NOT NULL,
+  IdFDAMeasurementUnit INT NOT NULL,
+  PRIMARY KEY (IdCatalogo, IdFDAMeasurementUnit)
+);
+
+-- The costs a supplier has given a part over time (PartesProveedor's current price)
+CREATE TABLE IF NOT EXISTS HistoricalCost (
+  IdHistoricalCost INT NOT NULL AUTO_INCREMENT PRIMARY KEY,
+  IdPart INT NOT NULL,
+  IdSupplier INT NOT NULL,
+  Cost DECIMAL(18,6) NOT NULL,
+  IdCurrency INT NULL,
+  InitialDateExpiration DATETIME NULL,
+  EndDateExpiration DATETIME NULL
+);

@@ -1,0 +1,76 @@
+// Module 07 (parts, BOM, tariff classification and units) through the running site: a supplier's part typed into the
+// part's suppliers page is kept with its fraction and listed by the parts-by-fraction report; an element added to a
+// model's bill of materials is kept and shown in its tree; an empty part search gives the page's own message.
+using System.Collections.Generic;
+using MySqlConnector;
+using SupplyTrack.Tests.Start;
+using Xunit;
+
+namespace SupplyTrack.Tests.Modules
+{
+    [Collection("Site")]
+    public class Module07PartsTests
+    {
+        const string P = "ctl00$ContentPlaceHolder1$"; // the master page's naming of the content controls
+        readonly SiteFixture site;
+
+        public Module07PartsTests(SiteFixture site)
+        {
+            this.site = site;
+        }
+
+        static object Scalar(string sql)
+        {
+            using (var db = new MySqlConnection(SiteFixture.Db))
+            {
+                db.Open();
+                return new MySqlCommand(sql, db).ExecuteScalar();
+            }
+        }
+
+        [Fact]
+        public void SupplierPartIsKeptWithItsFractionAndListedByFraction()
+        {
+            Scalar("DELETE FROM GT_PartesProveedor WHERE IdParte = 70702 AND IdEntidad = 9002");
+            var c = new SiteClient(site);
+            c.Get("/Forms/PartesProveedor.aspx?Tipo=Parte&IdParte=70702&TipoVentana=M");
+            c.Post(new Dictionary<string, string> { { "__EVENTARGUMENT", "9002" } }, "ConsultarEntidad1"); // the supplier the entities popup gives back
+            c.Post(new Dictionary<string, string> { { "__EVENTARGUMENT", "" }, { "txtParteProveedor", "PI-NUT-07" },
+                { "txtFraccion", "73181699" }, { "cmbPaises", "1" }, { "cmbUMC", "70701" }, { "txtWeight", "0.2" }, { "btnAplicar", "Aplicar" } });
+            Assert.Equal("73181699", Scalar("SELECT Fraccion FROM GT_PartesProveedor WHERE IdParte = 70702 AND NumeroParteProveedor = 'PI-NUT-07'"));
+
+            c.Get("/Forms/PartesProveedor.aspx?Tipo=Parte&IdParte=70702&TipoVentana=M"); // the part's suppliers, opened again
+            Assert.Contains("PI-NUT-07", c.Html);
+
+            c.Get("/Forms/PartesFraccion.aspx");
+            c.Post(new Dictionary<string, string> { { "txtFraccion", "73181699" }, { "btnAceptar", "x" } });
+            Assert.Contains("PI-NUT-07", c.Html);
+        }
+
+        [Fact]
+        public void ElementAddedToTheBillOfMaterialsIsKeptAndShown()
+        {
+            Scalar("DELETE FROM MaterialStructure WHERE IdPartModelParent = 70703 AND IdPartModel = 70704");
+            var c = new SiteClient(site);
+            c.Get("/WEB/Forms/Pag_BillOfMaterials.aspx");
+            c.Post(new Dictionary<string, string> { { P + "txtModel$txtAutoCompleteAdd", "M07-ENSAMBLE" }, { P + "txtModel$hfdId", "70703" },
+                { "__EVENTARGUMENT", "Select" } }, P + "txtModel"); // the model picked in its autocomplete
+            c.Post(new Dictionary<string, string> { { "btnSearch", "x" } });
+            c.Post(new Dictionary<string, string> { { "btnNewChild", "x" } });
+            c.Post(new Dictionary<string, string> { { P + "txtMaterial$txtAutoCompleteAdd", "P07-ARANDELA" }, { P + "txtMaterial$hfdId", "70704" },
+                { "txtStartDate", "01/02/2026" }, { "txtRequiredQty", "4" }, { "txtScrapQty", "0" }, { "txtWasteQty", "0.5" }, { "btnApply", "x" } });
+            Assert.Contains("P07-ARANDELA", c.Html);
+            Assert.Equal(4m, (decimal)Scalar("SELECT RequiredQty FROM MaterialStructure WHERE IdPartModelParent = 70703 AND IdPartModel = 70704"));
+        }
+
+        [Fact]
+        public void EmptyPartSearchGivesThePagesMessage()
+        {
+            var c = new SiteClient(site);
+            c.Get("/Formas/ConsultarPartes.aspx");
+            c.Post(new Dictionary<string, string> { { "btnBusqueda", "x" } });
+            Assert.Matches("id=\"cusError\"[^>]*>[^<]+<", c.Html);
+            Assert.DoesNotContain("P07-TORNILLO", c.Html);
+        }
+    }
+}
