@@ -43,7 +43,8 @@ namespace SupplyTrack.Tests.Modules
             Assert.Contains("PI-NUT-07", c.Html);
 
             c.Get("/Forms/PartesFraccion.aspx");
-            c.Post(new Dictionary<string, string> { { "txtFraccion", "73181699" }, { "btnAceptar", "x" } });
+            c.Post(new Dictionary<string, string> { { "txtFraccion", "73181699" }, { "cmbPaisExpo", "-1" }, { "cmbPaisImpo", "-1" },
+                { "cmbPaisOrigen", "-1" }, { "cmbVer", "1" }, { "btnAceptar", "x" } }); // the lists as they open: any country
             Assert.Contains("PI-NUT-07", c.Html);
         }
 
