@@ -1,4 +1,5 @@
 <%@ Page Language="C#" AutoEventWireup="true" MasterPageFile="~/Masters/MasterDefault.master" Inherits="SupplyTrack.WEB.Reports.SimulatorForecastPiecesPartsReport" %>
+<%@ Register TagPrefix="uc" TagName="SupplyTrackAutocompleteAdd" Src="~/WEB/UserControls/SupplyTrackAutocompleteAdd.ascx" %>
 <%@ Register TagPrefix="uc" TagName="AbstractReport" Src="~/WEB/Controls/AbstractReport.ascx" %>
 <%@ Register TagPrefix="dramcale" Namespace="DrameTec.Calendar2" Assembly="DrameTec" %>
 <%@ Register TagPrefix="ajax" Namespace="AjaxControlToolkit" Assembly="AjaxControlToolkit" %>
@@ -8,14 +9,18 @@
     <asp:ScriptManager ID="ScriptManager1" runat="server" />
     <uc:AbstractReport ID="AbstractReport1" runat="server" />
     <asp:TextBox ID="txtEndDate" runat="server" />
-    <dramcale:Calendar ID="cldEndDate" runat="server" />
-    <ajax:MaskedEditExtender ID="mskEndDate" runat="server" />
-    <ajax:MaskedEditValidator ID="mskValidatorEndDate" runat="server" />
+    <dramcale:Calendar ID="cldEndDate" runat="server" DatePickerMode="true" TextBoxId="txtEndDate" />
+    <ajax:MaskedEditExtender ID="mskEndDate" runat="server" TargetControlID="txtEndDate" Mask="99/99/9999" MaskType="Date" />
+    <ajax:MaskedEditValidator ID="mskValidatorEndDate" runat="server" ControlExtender="mskEndDate" ControlToValidate="txtEndDate" />
     <asp:RequiredFieldValidator ID="reqTxtEndDate" runat="server" ControlToValidate="txtEndDate" />
     <asp:UpdatePanel ID="upCodePedimentos" runat="server"><ContentTemplate></ContentTemplate></asp:UpdatePanel>
-    <asp:Repeater ID="RepeaterCodePedimentos" runat="server" OnItemCommand="RepeaterCodePedimentos_ItemCommand" OnItemDataBound="RepeaterCodePedimentos_ItemDataBound" />
+    <asp:Repeater ID="RepeaterCodePedimentos" runat="server" OnItemCommand="RepeaterCodePedimentos_ItemCommand" OnItemDataBound="RepeaterCodePedimentos_ItemDataBound">
+        <ItemTemplate><asp:DropDownList ID="ddlClavesPedimento" runat="server" /><asp:Button ID="btnAddClavePedimento" runat="server" CommandName="Add" CausesValidation="false" /></ItemTemplate>
+    </asp:Repeater>
     <asp:UpdatePanel ID="upPartModel" runat="server"><ContentTemplate></ContentTemplate></asp:UpdatePanel>
-    <asp:Repeater ID="RepeaterPartModel" runat="server" OnItemCommand="RepeaterPartModel_ItemCommand" OnItemDataBound="RepeaterPartModel_ItemDataBound" />
+    <asp:Repeater ID="RepeaterPartModel" runat="server" OnItemCommand="RepeaterPartModel_ItemCommand" OnItemDataBound="RepeaterPartModel_ItemDataBound">
+        <ItemTemplate><uc:SupplyTrackAutocompleteAdd ID="autoPartModelNumber" runat="server" /><asp:HiddenField ID="hdnIdUMP" runat="server" /><asp:Label ID="lblUMP" runat="server" /><asp:TextBox ID="txtQuantity" runat="server" /><asp:Button ID="btnAddPartModel" runat="server" CommandName="Add" CausesValidation="false" /></ItemTemplate>
+    </asp:Repeater>
     <asp:UpdatePanel ID="upErrorPartModel" runat="server"><ContentTemplate></ContentTemplate></asp:UpdatePanel>
     <asp:CustomValidator ID="cusErrorPartModel" runat="server" />
     <uc:ModalProgress ID="ModalProgress1" runat="server" />
