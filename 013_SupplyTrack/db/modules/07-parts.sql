@@ -516,3 +516,16 @@ CREATE TABLE IF NOT EXISTS HistoricalCost (
   InitialDateExpiration DATETIME NULL,
   EndDateExpiration DATETIME NULL
 );
+
+-- The customs identifiers given to a material (Pop_IdentificadoresXMaterial)
+CREATE TABLE IF NOT EXISTS GT_IdentificadoresXMaterial (
+  IdIdentificadorXMaterial INT NOT NULL AUTO_INCREMENT PRIMARY KEY,
+  IdParte INT NOT NULL,
+  IdIdentificador INT NOT NULL,
+  Identificador VARCHAR(5) NOT NULL,
+  Descripcion VARCHAR(200) NULL,
+  Complemento1 VARCHAR(50) NULL,
+  Complemento2 VARCHAR(50) NULL,
+  Complemento3 VARCHAR(50) NULL,
+  IdClavePedimento INT NULL
+);
