@@ -1,14 +1,41 @@
 <%@ Page Language="C#" AutoEventWireup="true" MasterPageFile="~/Masters/MasterDefault.master" Inherits="SupplyTrack.WEB.Forms.Pop_SearchPartsModels" %>
-<%@ Register TagPrefix="obougrid" Namespace="Obout.Grid" Assembly="Obout" %>
 <%-- Pop_SearchPartsModels (module 07): the search of parts and models (the opener gets the one picked). --%>
 <asp:Content ID="Content1" ContentPlaceHolderID="ContentPlaceHolder1" runat="server">
-    <div id="lblTitulo" runat="server"></div>
+    <h1 id="lblTitulo" runat="server"></h1>
     <asp:Label ID="lblMessages" runat="server" />
-    <table id="First" runat="server"><tr><td></td></tr></table>
-    <obougrid:Grid ID="grdPartsModels" runat="server" />
-    <table id="Second" runat="server"><tr><td></td></tr></table>
-    <obougrid:Grid ID="grdPartsModelsSuppliers" runat="server" />
-    <table id="Third" runat="server"><tr><td></td></tr></table>
-    <obougrid:Grid ID="grdPartsModels2" runat="server" />
-    <obougrid:GridTemplate ID="TypeTemplate" runat="server" />
+    <table id="First" runat="server"><tr><td>
+    <ogrid:Grid ID="grdPartsModels" runat="server" AutoGenerateColumns="false">
+      <Columns>
+        <ogrid:Column DataField="IdCatalog" />
+        <ogrid:Column DataField="NumeroCompania" />
+        <ogrid:Column DataField="Description" />
+        <ogrid:Column DataField="NumeroParteProveedor" />
+      </Columns>
+    </ogrid:Grid>
+    </td></tr></table>
+    <table id="Second" runat="server"><tr><td>
+    <ogrid:Grid ID="grdPartsModelsSuppliers" runat="server" AutoGenerateColumns="false">
+      <Columns>
+        <ogrid:Column DataField="IdParte" />
+        <ogrid:Column DataField="IdProveedor" />
+        <ogrid:Column DataField="NumeroCompania" />
+        <ogrid:Column DataField="Description" />
+        <ogrid:Column DataField="NumeroProveedor" />
+        <ogrid:Column DataField="Proveedor" />
+      </Columns>
+    </ogrid:Grid>
+    </td></tr></table>
+    <table id="Third" runat="server"><tr><td>
+    <ogrid:Grid ID="grdPartsModels2" runat="server" AutoGenerateColumns="false">
+      <Columns>
+        <ogrid:Column DataField="IdCatalog" />
+        <ogrid:Column DataField="NumeroCompania" />
+        <ogrid:Column DataField="Description" />
+        <ogrid:Column DataField="Type" />
+      </Columns>
+      <Templates>
+        <ogrid:GridTemplate ID="TypeTemplate" runat="server"><Template><%# Container.Value %></Template></ogrid:GridTemplate>
+      </Templates>
+    </ogrid:Grid>
+    </td></tr></table>
 </asp:Content>
