@@ -31,7 +31,7 @@
         <ogrid:Column DataField="IdCatalog" />
         <ogrid:Column DataField="NumeroCompania" />
         <ogrid:Column DataField="Description" />
-        <ogrid:Column DataField="Type" />
+        <ogrid:Column DataField="Tipo" />
       </Columns>
       <Templates>
         <ogrid:GridTemplate ID="TypeTemplate" runat="server"><Template><%# Container.Value %></Template></ogrid:GridTemplate>
