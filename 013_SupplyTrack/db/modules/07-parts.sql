@@ -1,0 +1,531 @@
+-- Module 07 (parts, BOM, tariff classification and units): the rights its pages check, the columns its pages read on
+-- the shared Parte table, its own tables (suppliers' parts, unit conversions, tariff fractions, parts by catalogue, the
+-- material-HTS relation), the stored procedures clsPartes runs for them and a few seed rows of each.
+
+-- Rights: those the pages check (ConsultarPartes 757/758, ConversionesUM 749/759/760, MaterialGroups 1576-1578,
+-- MissingConversionsReport 1572, Pag_BillOfMaterials 1396-1398, Pag_FraccionesXSectores 1762, HTS config log 1594,
+-- Pag_PartsByProductionLines 1560, Pag_PartsFeedConfigFTP 1796, ParteCatalogos 900/902, PartesFraccion 836,
+-- PartesProveedor 1231/896/982/983, Pop_IdentificadoresXMaterial 1571, Pop_PermisosXMaterial 1568) and one of its own
+-- (10701-10710) for each menu page that checks none.
+INSERT IGNORE INTO GT_OBJECTS (IdObject, IdObjectP, Type, Nombre, Name, Url) VALUES
+  (757, NULL, 'R', 'Nueva parte', 'New part', NULL),
+  (758, NULL, 'P', 'Consultar partes', 'Search parts', '/Formas/ConsultarPartes.aspx'),
+  (749, NULL, 'P', 'Conversiones de unidades de medida', 'Unit of measure conversions', '/Formas/ConversionesUM.aspx'),
+  (759, NULL, 'R', 'Aplicar conversiones', 'Apply conversions', NULL),
+  (760, NULL, 'R', 'Buscar conversiones', 'Search conversions', NULL),
+  (1576, NULL, 'P', 'Grupos de materiales', 'Material groups', '/WEB/Forms/MaterialGroups.aspx'),
+  (1577, NULL, 'R', 'Aplicar grupos de materiales', 'Apply material groups', NULL),
+  (1578, NULL, 'R', 'Buscar grupos de materiales', 'Search material groups', NULL),
+  (1572, NULL, 'P', 'Reporte de conversiones faltantes', 'Missing conversions report', '/WEB/Reports/MissingConversionsReport.aspx'),
+  (1396, NULL, 'P', 'Lista de materiales', 'Bill of materials', '/WEB/Forms/Pag_BillOfMaterials.aspx'),
+  (1397, NULL, 'R', 'Aplicar lista de materiales', 'Apply bill of materials', NULL),
+  (1398, NULL, 'R', 'Eliminar de la lista de materiales', 'Delete from bill of materials', NULL),
+  (1762, NULL, 'P', 'Fracciones por sector', 'Tariff codes by sector', '/WEB/Forms/Pag_FraccionesXSectores.aspx'),
+  (1594, NULL, 'P', 'Bitácora de configuración HTS', 'HTS configuration log', '/WEB/Reports/Pag_HTSConfigReportLog.aspx'),
+  (1560, NULL, 'P', 'Partes por línea de producción', 'Parts by production line', '/WEB/Forms/Pag_PartsByProductionLines.aspx'),
+  (1796, NULL, 'P', 'FTP de alimentación de partes', 'Parts feed FTP', '/WEB/Forms/Pag_PartsFeedConfigFTP.aspx'),
+  (900, NULL, 'R', 'UENs por parte', 'Business units by part', NULL),
+  (902, NULL, 'R', 'Almacenes internos por parte', 'Internal warehouses by part', NULL),
+  (836, NULL, 'P', 'Partes por fracción', 'Parts by tariff code', '/Forms/PartesFraccion.aspx'),
+  (1231, NULL, 'R', 'Aplicar partes por proveedor', 'Apply parts by supplier', NULL),
+  (896, NULL, 'R', 'Proveedores de la parte', 'Suppliers of the part', NULL),
+  (982, NULL, 'R', 'Detalle de cliente', 'Customer detail', NULL),
+  (983, NULL, 'R', 'Detalle de proveedor', 'Supplier detail', NULL),
+  (1571, NULL, 'R', 'Identificadores por material', 'Identifiers by material', NULL),
+  (1568, NULL, 'R', 'Permisos por material', 'Permits by material', NULL),
+  (10701, NULL, 'P', 'Reporte de materiales', 'Material report', '/WEB/Reports/MaterialReport.aspx'),
+  (10702, NULL, 'P', 'Carga de factores de conversión por proveedor', 'Conversion factors by supplier load', '/WEB/Forms/PagLoadFactorConversionBySupplier.aspx'),
+  (10703, NULL, 'P', 'Carga de unidades de medida', 'Measurement units load', '/WEB/Forms/Pag_AddLoadMeasurementUnits.aspx'),
+  (10704, NULL, 'P', 'NIU', 'NIU', '/WEB/Forms/Pag_AddNIU.aspx'),
+  (10705, NULL, 'P', 'Líneas de producción', 'Production lines', '/WEB/Forms/Pag_AddProductionLine.aspx'),
+  (10706, NULL, 'P', 'Fracciones por entidad', 'Tariff codes by entity', '/WEB/Forms/Pag_FraccionesXEntidad.aspx'),
+  (10707, NULL, 'P', 'Carga de códigos aduanales', 'Customs codes load', '/WEB/Forms/Pag_LoadCustomsCodes.aspx'),
+  (10708, NULL, 'P', 'Carga de factores de conversión', 'Conversion factors load', '/WEB/Forms/Pag_LoadFactorConversion.aspx'),
+  (10709, NULL, 'P', 'Reporte de partes y modelos', 'Parts and models report', '/WEB/Reports/PartsModelsReport.aspx'),
+  (10710, NULL, 'P', 'Simulador de pronóstico de piezas', 'Forecast pieces simulator', '/WEB/Reports/SimulatorForecastPiecesPartsReport.aspx');
+INSERT IGNORE INTO GT_OBJECTSXGROUPS (IdGroup, IdObject) VALUES
+  (1, 757), (1, 758), (1, 749), (1, 759), (1, 760), (1, 1576), (1, 1577), (1, 1578), (1, 1572), (1, 1396), (1, 1397),
+  (1, 1398), (1, 1762), (1, 1594), (1, 1560), (1, 1796), (1, 900), (1, 902), (1, 836), (1, 1231), (1, 896), (1, 982),
+  (1, 983), (1, 1571), (1, 1568), (1, 10701), (1, 10702), (1, 10703), (1, 10704), (1, 10705), (1, 10706), (1, 10707),
+  (1, 10708), (1, 10709), (1, 10710);
+
+-- What the part pages read of a part besides the shared columns
+ALTER TABLE Parte ADD COLUMN IF NOT EXISTS DescParteIngles VARCHAR(250) NULL;
+ALTER TABLE Parte ADD COLUMN IF NOT EXISTS IdUMP INT NULL;
+ALTER TABLE Parte ADD COLUMN IF NOT EXISTS Fraccion VARCHAR(20) NULL;
+ALTER TABLE Parte ADD COLUMN IF NOT EXISTS IdPais INT NULL;
+
+-- Units of measure (GT_CATALOGOS domain 15) and the part seed rows of the module
+INSERT IGNORE INTO GT_CATALOGOS (IdCatalogo, IdDominio, Codigo, Nombre, Name, Activo) VALUES
+  (70701, 15, 'KG', 'Kilogramo', 'Kilogram', 1),
+  (70702, 15, 'LB', 'Libra', 'Pound', 1),
+  (70703, 15, 'PZ', 'Pieza', 'Piece', 1),
+  (70704, 28, 'UEN1', 'UEN Automotriz', 'Automotive business unit', 1),
+  (70705, 28, 'UEN2', 'UEN Electrónica', 'Electronics business unit', 1);
+INSERT IGNORE INTO Parte (IdParte, IdCompania, NumeroParteCompania, Tipo, DescParte, Activo) VALUES
+  (70701, 1, 'P07-TORNILLO', 'P', 'Tornillo de acero 1/4', 1),
+  (70702, 1, 'P07-TUERCA', 'P', 'Tuerca hexagonal 1/4', 1),
+  (70703, 1, 'M07-ENSAMBLE', 'M', 'Ensamble de soporte', 1),
+  (70704, 1, 'P07-ARANDELA', 'P', 'Arandela plana 1/4', 1);
+UPDATE Parte SET DescParteIngles = 'Steel screw 1/4', IdUMP = 70703, Fraccion = '73181599', IdPais = 1 WHERE IdParte = 70701 AND DescParteIngles IS NULL;
+UPDATE Parte SET DescParteIngles = 'Hex nut 1/4', IdUMP = 70703, Fraccion = '73181699', IdPais = 1 WHERE IdParte = 70702 AND DescParteIngles IS NULL;
+UPDATE Parte SET DescParteIngles = 'Bracket assembly', IdUMP = 70703 WHERE IdParte = 70703 AND DescParteIngles IS NULL;
+
+-- Tariff fractions of a country (GT_CATALOGOS domain 1)
+CREATE TABLE IF NOT EXISTS GT_Fracciones (
+  IdFraccion INT NOT NULL AUTO_INCREMENT PRIMARY KEY,
+  IdPais INT NOT NULL,
+  Fraccion VARCHAR(20) NOT NULL,
+  Descripcion VARCHAR(500) NULL,
+  IdUMT INT NULL,
+  Arancel DECIMAL(9,4) NULL,
+  Activo TINYINT(1) NOT NULL DEFAULT 1
+);
+INSERT IGNORE INTO GT_Fracciones (IdFraccion, IdPais, Fraccion, Descripcion, IdUMT, Arancel, Activo) VALUES
+  (70701, 1, '73181599', 'Los demás tornillos y pernos', 70701, 5, 1),
+  (70702, 1, '73181699', 'Las demás tuercas', 70701, 5, 1);
+
+-- A part as a supplier (Tipo P) or customer (L) knows it: its number, fraction, unit and price there
+CREATE TABLE IF NOT EXISTS GT_PartesProveedor (
+  IdParteProveedor INT NOT NULL AUTO_INCREMENT PRIMARY KEY,
+  IdParte INT NOT NULL,
+  IdEntidad INT NOT NULL,
+  NumeroParteProveedor VARCHAR(50) NOT NULL,
+  Fraccion VARCHAR(20) NULL,
+  IdPais INT NULL,
+  IdUnidadMedida INT NULL,
+  DescripcionFraccion VARCHAR(500) NULL,
+  Tipo CHAR(1) NOT NULL DEFAULT 'P',
+  MetodoValoracion INT NULL,
+  Precio DECIMAL(18,6) NULL,
+  IdMoneda INT NULL,
+  Porcentaje DECIMAL(9,4) NULL,
+  Activo TINYINT(1) NOT NULL DEFAULT 1
+);
+
+-- Unit of measure conversions, general or of a part / a supplier's part
+CREATE TABLE IF NOT EXISTS GT_ConversionesUnidadesMedida (
+  IdConversion INT NOT NULL AUTO_INCREMENT PRIMARY KEY,
+  IdUMOrigen INT NOT NULL,
+  IdUMDestino INT NOT NULL,
+  Factor DECIMAL(18,6) NOT NULL,
+  IdParteProveedor INT NULL,
+  IdParte INT NULL,
+  Activo TINYINT(1) NOT NULL DEFAULT 1,
+  Fecha DATETIME NOT NULL DEFAULT CURRENT_TIMESTAMP
+);
+INSERT IGNORE INTO GT_ConversionesUnidadesMedida (IdConversion, IdUMOrigen, IdUMDestino, Factor, IdParteProveedor, IdParte, Activo) VALUES
+  (70701, 70701, 70702, 2.204620, NULL, NULL, 1),
+  (70702, 70703, 70701, 0.015000, NULL, 70701, 1);
+
+-- The catalogue entries (UENs domain 28, internal warehouses) a part belongs to
+CREATE TABLE IF NOT EXISTS GT_CatalogosXParte (
+  IdParte INT NOT NULL,
+  IdCatalogo INT NOT NULL,
+  PRIMARY KEY (IdParte, IdCatalogo)
+);
+INSERT IGNORE INTO GT_CatalogosXParte (IdParte, IdCatalogo) VALUES (70701, 70704), (70702, 70704);
+
+DELIMITER //
+-- clsPartes.ConsultarConversionesUnidadesMedida (ConversionesUM): the conversions of the units, part, supplier's part
+-- and factor given (NULL: any), the active ones when Activo; names of the units in the culture
+CREATE OR REPLACE PROCEDURE GT_ConsultarConversionesUnidadesMedida(IN IdUMOrigen INT, IN IdUMDestino INT, IN IdParteProveedor INT,
+  IN NumeroParte VARCHAR(50), IN Activo TINYINT, IN Culture VARCHAR(10), IN IdParte INT, IN IdCompania INT, IN Factor DOUBLE)
+BEGIN
+  SELECT c.IdConversion, c.IdUMOrigen,
+         CASE WHEN Culture = 'en-US' THEN COALESCE(o.Name, o.Nombre) ELSE o.Nombre END AS UMOrigen,
+         c.IdUMDestino, CASE WHEN Culture = 'en-US' THEN COALESCE(d.Name, d.Nombre) ELSE d.Nombre END AS UMDestino,
+         c.Factor, c.IdParteProveedor, pp.NumeroParteProveedor AS ParteProveedor, pp.DescripcionFraccion AS Descripcion,
+         c.Activo, c.Activo AS Editable, c.Fecha, p.NumeroParteCompania, c.IdParte
+  FROM GT_ConversionesUnidadesMedida c
+  JOIN GT_CATALOGOS o ON o.IdCatalogo = c.IdUMOrigen
+  JOIN GT_CATALOGOS d ON d.IdCatalogo = c.IdUMDestino
+  LEFT JOIN GT_PartesProveedor pp ON pp.IdParteProveedor = c.IdParteProveedor
+  LEFT JOIN Parte p ON p.IdParte = c.IdParte
+  WHERE (IdUMOrigen IS NULL OR IdUMOrigen <= 0 OR c.IdUMOrigen = IdUMOrigen)
+    AND (IdUMDestino IS NULL OR IdUMDestino <= 0 OR c.IdUMDestino = IdUMDestino)
+    AND (IdParteProveedor IS NULL OR c.IdParteProveedor = IdParteProveedor)
+    AND (IdParte IS NULL OR c.IdParte = IdParte)
+    AND (NumeroParte IS NULL OR pp.NumeroParteProveedor = NumeroParte OR p.NumeroParteCompania = NumeroParte)
+    AND (Factor IS NULL OR Factor < -1e30 OR c.Factor = Factor)
+    AND (Activo IS NULL OR Activo = 0 OR c.Activo = 1)
+    AND (IdCompania IS NULL OR p.IdParte IS NULL OR p.IdCompania = IdCompania)
+  ORDER BY c.IdConversion;
+END //
+
+-- clsPartes.AplicarConversionesUnidadesMedida: adds a conversion (IdConversion NULL) or changes one; -1 when another
+-- conversion of the same units, part and supplier's part exists
+CREATE OR REPLACE PROCEDURE GT_AplicarConversionesUnidadesMedida(IN IdConversion INT, IN IdUMOrigen INT, IN IdUMDestino INT,
+  IN Factor DECIMAL(18,6), IN IdParteProveedor INT, IN Activo TINYINT, IN IdParte INT, IN Actualizar TINYINT)
+BEGIN
+  IF EXISTS (SELECT 1 FROM GT_ConversionesUnidadesMedida c WHERE c.IdUMOrigen = IdUMOrigen AND c.IdUMDestino = IdUMDestino
+             AND c.IdParteProveedor <=> IdParteProveedor AND c.IdParte <=> IdParte
+             AND (IdConversion IS NULL OR c.IdConversion <> IdConversion)) THEN
+    SELECT -1;
+  ELSEIF IdConversion IS NULL THEN
+    INSERT INTO GT_ConversionesUnidadesMedida (IdUMOrigen, IdUMDestino, Factor, IdParteProveedor, IdParte, Activo, Fecha)
+    VALUES (IdUMOrigen, IdUMDestino, Factor, IdParteProveedor, IdParte, COALESCE(Activo, 1), NOW());
+    SELECT LAST_INSERT_ID();
+  ELSE
+    UPDATE GT_ConversionesUnidadesMedida c SET c.IdUMOrigen = IdUMOrigen, c.IdUMDestino = IdUMDestino, c.Factor = Factor,
+           c.IdParteProveedor = IdParteProveedor, c.IdParte = IdParte, c.Activo = COALESCE(Activo, 1), c.Fecha = NOW()
+    WHERE c.IdConversion = IdConversion;
+    SELECT IdConversion;
+  END IF;
+END //
+
+-- clsPartes.ConsultarParte: the company's part by id
+CREATE OR REPLACE PROCEDURE GT_ConsultarParte(IN IdParte INT, IN IdCompania INT)
+BEGIN
+  SELECT p.IdParte, p.NumeroParteCompania, p.DescParte, p.DescParteIngles, p.Tipo
+  FROM Parte p WHERE p.IdParte = IdParte AND (IdCompania IS NULL OR p.IdCompania = IdCompania);
+END //
+
+-- clsPartes.ConsultarParteProveedor: a supplier's part of the company by id
+CREATE OR REPLACE PROCEDURE GT_ConsultarParteProveedor(IN IdParteProveedor INT, IN IdCompania INT, IN Culture VARCHAR(10))
+BEGIN
+  SELECT pp.IdParteProveedor, pp.NumeroParteProveedor AS ParteProveedor, COALESCE(pp.DescripcionFraccion, p.DescParte) AS Descripcion,
+         pp.IdParte, pp.IdEntidad
+  FROM GT_PartesProveedor pp JOIN Parte p ON p.IdParte = pp.IdParte
+  WHERE pp.IdParteProveedor = IdParteProveedor AND (IdCompania IS NULL OR p.IdCompania = IdCompania);
+END //
+DELIMITER ;
+
+DELIMITER //
+-- clsPartes.ConsultarCatalogosXParte (ParteCatalogos): the part's entries of a domain (all its entries when no domain)
+CREATE OR REPLACE PROCEDURE GT_ConsultarCatalogosXParte(IN IdParte INT, IN IdDominio INT, IN Culture VARCHAR(10))
+BEGIN
+  SELECT c.IdCatalogo, c.StringVar1 AS Codigo, c.StringVar2 AS Siglas,
+         CASE WHEN Culture = 'en-US' THEN COALESCE(c.Name, c.Nombre) ELSE c.Nombre END AS Nombre, c.IdDominio
+  FROM GT_CatalogosXParte x JOIN GT_CATALOGOS c ON c.IdCatalogo = x.IdCatalogo
+  WHERE x.IdParte = IdParte AND (IdDominio IS NULL OR c.IdDominio = IdDominio)
+  ORDER BY 4;
+END //
+-- clsPartes.InsertarParteXCatalogo / EliminarParteXCatalogo: relates a part to a catalogue entry / ends the relation
+CREATE OR REPLACE PROCEDURE GT_InsertarParteXCatalogo(IN IdParte INT, IN IdCatalogo INT)
+BEGIN
+  INSERT IGNORE INTO GT_CatalogosXParte (IdParte, IdCatalogo) VALUES (IdParte, IdCatalogo);
+END //
+CREATE OR REPLACE PROCEDURE GT_EliminarParteXCatalogo(IN IdParte INT, IN IdCatalogo INT)
+BEGIN
+  DELETE FROM GT_CatalogosXParte WHERE GT_CatalogosXParte.IdParte = IdParte AND GT_CatalogosXParte.IdCatalogo = IdCatalogo;
+END //
+DELIMITER ;
+
+-- Seed production lines of the company (Line, db/schema.sql)
+INSERT IGNORE INTO Line (IdLine, IdCompany, Number, Description) VALUES
+  (70701, 1, 'L07-A', 'Línea de ensamble A'),
+  (70702, 1, 'L07-B', 'Línea de ensamble B');
+
+-- The HTS codes (GT_Fracciones) a material has had: current while DateEnd is NULL; Blocked keeps it from changes
+CREATE TABLE IF NOT EXISTS RelMaterialHTSCode (
+  IdRelMaterialHTSCode INT NOT NULL AUTO_INCREMENT PRIMARY KEY,
+  IdPartModel INT NOT NULL,
+  IdFraccion INT NOT NULL,
+  DateIni DATETIME NOT NULL,
+  DateEnd DATETIME NULL,
+  ChangedBy VARCHAR(50) NULL,
+  Blocked TINYINT(1) NOT NULL DEFAULT 0
+);
+INSERT IGNORE INTO RelMaterialHTSCode (IdRelMaterialHTSCode, IdPartModel, IdFraccion, DateIni, DateEnd, ChangedBy) VALUES
+  (70701, 70701, 70702, '2026-01-05', '2026-02-01', 'admin'),
+  (70702, 70701, 70701, '2026-02-01', NULL, 'admin'),
+  (70703, 70702, 70702, '2026-02-01', NULL, 'admin');
+
+-- Specific sectors (PROSEC) and their fractions (Pag_FraccionesXSectores)
+CREATE TABLE IF NOT EXISTS GT_SectoresEspecificos (
+  IdSectorEspecifico INT NOT NULL PRIMARY KEY,
+  Descripcion VARCHAR(200) NOT NULL
+);
+CREATE TABLE IF NOT EXISTS GT_FraccionesXSectoresEsp (
+  IdFraccionesXSectoresEsp INT NOT NULL AUTO_INCREMENT PRIMARY KEY,
+  IdFraccion INT NOT NULL,
+  IdSectorEspecifico INT NOT NULL,
+  CreationDate DATETIME NOT NULL DEFAULT CURRENT_TIMESTAMP
+);
+
+-- The lines of a DODA (customs crossing document) and their NIU (Pag_AddNIU)
+CREATE TABLE IF NOT EXISTS DODADetail (
+  IdDODADetail INT NOT NULL AUTO_INCREMENT PRIMARY KEY,
+  IdDODA INT NOT NULL,
+  DTANIU VARCHAR(50) NULL,
+  Active TINYINT(1) NOT NULL DEFAULT 1,
+  PedimentNumber VARCHAR(30) NULL,
+  RemesaNumber VARCHAR(30) NULL
+);
+INSERT IGNORE INTO DODADetail (IdDODADetail, IdDODA, DTANIU, PedimentNumber, RemesaNumber) VALUES
+  (70701, 70701, NULL, '26 24 3421 6000101', '1'),
+  (70702, 70701, NULL, '26 24 3421 6000101', '2');
+
+DELIMITER //
+-- clsPartes.ConsultarPartesFraccion (PartesFraccion): the company's parts with their fraction of the country (NULL:
+-- any), by plant number (NumParteCompania) or supplier number (NumParteProveedor) and fraction typed: the plant's
+-- fraction of the part and each supplier's
+CREATE OR REPLACE PROCEDURE GT_ConsultarPartesFraccion(IN IdPais INT, IN NumParteCompania VARCHAR(50), IN NumParteProveedor VARCHAR(50),
+  IN Fraccion VARCHAR(20), IN Sector VARCHAR(50), IN IdCompania INT)
+BEGIN
+  SELECT * FROM (
+    SELECT '' AS Anexo, p.NumeroParteCompania AS NumParte, p.DescParte, p.Tipo, um.Nombre AS UMP, p.Fraccion AS Fraccion,
+           f.Descripcion AS DescripcionFraccion, umt.Nombre AS UMT, f.Arancel AS DefaultDuty, '' AS CCode, '' AS Restricciones,
+           p.IdParte, p.IdPais
+    FROM Parte p
+    LEFT JOIN GT_Fracciones f ON f.Fraccion = p.Fraccion AND f.IdPais = p.IdPais
+    LEFT JOIN GT_CATALOGOS um ON um.IdCatalogo = p.IdUMP
+    LEFT JOIN GT_CATALOGOS umt ON umt.IdCatalogo = f.IdUMT
+    WHERE p.IdCompania = IdCompania AND p.Fraccion IS NOT NULL AND p.Fraccion <> ''
+      AND (NumParteCompania IS NULL OR NumParteCompania = '' OR p.NumeroParteCompania LIKE CONCAT('%', NumParteCompania, '%'))
+      AND (NumParteProveedor IS NULL OR NumParteProveedor = '')
+    UNION ALL
+    SELECT '', pp.NumeroParteProveedor, p.DescParte, p.Tipo, um.Nombre, pp.Fraccion, COALESCE(pp.DescripcionFraccion, f.Descripcion),
+           umt.Nombre, f.Arancel, '', '', p.IdParte, pp.IdPais
+    FROM GT_PartesProveedor pp JOIN Parte p ON p.IdParte = pp.IdParte
+    LEFT JOIN GT_Fracciones f ON f.Fraccion = pp.Fraccion AND f.IdPais = pp.IdPais
+    LEFT JOIN GT_CATALOGOS um ON um.IdCatalogo = pp.IdUnidadMedida
+    LEFT JOIN GT_CATALOGOS umt ON umt.IdCatalogo = f.IdUMT
+    WHERE p.IdCompania = IdCompania AND pp.Fraccion IS NOT NULL AND pp.Fraccion <> ''
+      AND (NumParteProveedor IS NULL OR NumParteProveedor = '' OR pp.NumeroParteProveedor LIKE CONCAT('%', NumParteProveedor, '%'))
+      AND (NumParteCompania IS NULL OR NumParteCompania = '' OR p.NumeroParteCompania LIKE CONCAT('%', NumParteCompania, '%'))
+  ) x
+  WHERE (IdPais IS NULL OR IdPais <= 0 OR x.IdPais = IdPais)
+    AND (Fraccion IS NULL OR Fraccion = '' OR x.Fraccion LIKE CONCAT(Fraccion, '%'))
+  ORDER BY x.NumParte;
+END //
+-- clsPartes.ConsultarTratadosXParte / ConsultarProsecXParte (PartesFraccion's row): the treaty and PROSEC rates of the
+-- part's fraction (none kept here)
+CREATE OR REPLACE PROCEDURE GT_ConsultarTratadosXParte(IN IdParte INT)
+BEGIN
+  SELECT CAST(NULL AS CHAR(50)) AS Tratado, CAST(NULL AS CHAR(100)) AS Pais, CAST(NULL AS DECIMAL(9,4)) AS Tasa FROM DUAL WHERE 1 = 0;
+END //
+CREATE OR REPLACE PROCEDURE GT_ConsultarProsecXParte(IN IdParte INT)
+BEGIN
+  SELECT CAST(NULL AS CHAR(100)) AS Sector, CAST(NULL AS DECIMAL(9,4)) AS Tasa, CAST(NULL AS CHAR(10)) AS Vigente FROM DUAL WHERE 1 = 0;
+END //
+DELIMITER ;
+
+-- The FTP where a company's parts feed is left (Pag_PartsFeedConfigFTP)
+CREATE TABLE IF NOT EXISTS PartsFeedConfigFTP (
+  IdPartsFeedConfigFTP INT NOT NULL AUTO_INCREMENT PRIMARY KEY,
+  IdEntidad INT NOT NULL,
+  URLServerFTP VARCHAR(200) NULL,
+  UserFTP VARCHAR(100) NULL,
+  PasswordFTP VARCHAR(100) NULL,
+  Directory VARCHAR(200) NULL,
+  Protocolo VARCHAR(10) NULL,
+  ClientName VARCHAR(100) NULL,
+  Entidades VARCHAR(500) NULL,
+  Cultura VARCHAR(10) NULL,
+  Puerto INT NULL,
+  Eliminar TINYINT(1) NOT NULL DEFAULT 0
+);
+
+-- Permits (Pop_PermisosXMaterial)
+CREATE TABLE IF NOT EXISTS GT_Permisos (
+  IdPermiso INT NOT NULL AUTO_INCREMENT PRIMARY KEY,
+  ClavePermiso VARCHAR(20) NOT NULL,
+  ProporcionadPor VARCHAR(100) NULL,
+  Descripcion VARCHAR(300) NULL
+);
+INSERT IGNORE INTO GT_Permisos (IdPermiso, ClavePermiso, ProporcionadPor, Descripcion) VALUES
+  (70701, 'C1', 'SE', 'Permiso previo de importación'),
+  (70702, 'S1', 'SEMARNAT', 'Autorización de importación de residuos');
+
+-- The permits of a material (Pop_PermisosXMaterial) and its FDA classification (Pop_FDAClassification)
+CREATE TABLE IF NOT EXISTS GT_PermisosXMaterial (
+  IdPermisoXMaterial INT NOT NULL AUTO_INCREMENT PRIMARY KEY,
+  IdPermiso INT NOT NULL,
+  IdParte INT NOT NULL,
+  NumeroPermiso VARCHAR(50) NULL,
+  FirmaDescargo VARCHAR(50) NULL,
+  ValorComercialDolares DECIMAL(18,2) NULL,
+  CantidadUMTUMC DECIMAL(18,6) NULL
+);
+INSERT IGNORE INTO GT_PermisosXMaterial (IdPermisoXMaterial, IdPermiso, IdParte, NumeroPermiso, ValorComercialDolares, CantidadUMTUMC) VALUES
+  (70701, 70701, 70701, 'SE-2026-0001', 10000, 500),
+  (70702, 70702, 70701, 'SEM-2026-0002', 5000, 200);
+CREATE TABLE IF NOT EXISTS FDAClassification (
+  IdFDAClassification INT NOT NULL AUTO_INCREMENT PRIMARY KEY,
+  IdParte INT NOT NULL,
+  ProductCode VARCHAR(20) NULL,
+  Marker VARCHAR(100) NULL,
+  IdFDAStorageStatus INT NULL,
+  IdPaisFDA INT NULL
+);
+
+DELIMITER //
+-- clsPartes.ConsultarXIdParte: the part
+CREATE OR REPLACE PROCEDURE GT_ConsultarPartesXIdParte(IN IdParte INT)
+BEGIN
+  SELECT p.IdParte, p.NumeroParteCompania, p.DescParte, p.DescParteIngles, p.Tipo, p.Fraccion, p.IdPais, p.IdUMP
+  FROM Parte p WHERE p.IdParte = IdParte;
+END //
+-- clsPartes.ConsultarXProveedores (PartesProveedor): the part's suppliers (customers of a model) with its number,
+-- fraction and unit there; only those of the entity when IdEntidad is given
+CREATE OR REPLACE PROCEDURE GT_ConsultarPartesXProveedores(IN IdParte INT, IN Culture VARCHAR(10), IN IdEntidad INT)
+BEGIN
+  SELECT pp.IdParteProveedor, e.RazonSocial AS Entidad, e.NumeroEntidad, pp.NumeroParteProveedor, pp.Fraccion,
+         CASE WHEN Culture = 'en-US' THEN COALESCE(pa.Name, pa.Nombre) ELSE pa.Nombre END AS Pais,
+         CASE WHEN Culture = 'en-US' THEN COALESCE(um.Name, um.Nombre) ELSE um.Nombre END AS UMC,
+         pp.Precio, pp.IdMoneda AS Moneda, NULL AS Alto, NULL AS Ancho, NULL AS Largo, pp.IdEntidad, pp.IdPais,
+         pp.IdUnidadMedida AS IdUMC, pp.DescripcionFraccion, NULL AS Planner, NULL AS Buyer, NULL AS IdTipoTransporte,
+         NULL AS IdEquipo, pp.Porcentaje, NULL AS DiasAntesNotificacion, NULL AS IdCarrier, NULL AS VencimientoCarrier,
+         NULL AS IdAgenteAduanal, NULL AS VencimientoAgenteAduanal, pp.MetodoValoracion, NULL AS Peso, NULL AS SOLMEREN,
+         NULL AS REV, NULL AS Status, NULL AS SupplierData, NULL AS IdSpecialProgram, NULL AS IdEligibilityStatus,
+         NULL AS CertificateNumber, NULL AS EligibilityStartDate, NULL AS EligibilityEndDate
+  FROM GT_PartesProveedor pp
+  LEFT JOIN GT_ENTIDADES e ON e.IdEntidad = pp.IdEntidad
+  LEFT JOIN GT_CATALOGOS pa ON pa.IdCatalogo = pp.IdPais
+  LEFT JOIN GT_CATALOGOS um ON um.IdCatalogo = pp.IdUnidadMedida
+  WHERE pp.IdParte = IdParte AND (IdEntidad IS NULL OR pp.IdEntidad = IdEntidad)
+  ORDER BY pp.IdParteProveedor;
+END //
+-- clsPartes.AplicarPartesProveedor (PartesProveedor's Apply): adds the supplier's part (IdParteProveedor NULL or <= 0) or
+-- changes it; gives its id. A fraction of a country that the country's fractions hold becomes the material's current HTS
+-- code there (RelMaterialHTSCode: the former one ends), as ParteModeloBLL.UpdateRelMaterialHTSCodeV2 relates them.
+CREATE OR REPLACE PROCEDURE GT_AplicarPartesProveedor(IN IdParteProveedor INT, IN IdParte INT, IN IdEntidad INT,
+  IN NumeroParteProveedor VARCHAR(50), IN Fraccion VARCHAR(20), IN IdPais INT, IN IdUnidadMedida INT,
+  IN DescripcionFraccion VARCHAR(500), IN Tipo VARCHAR(1), IN MetodoValoracion INT, IN Precio DECIMAL(18,6), IN IdMoneda INT,
+  IN Alto DOUBLE, IN Ancho DOUBLE, IN Largo DOUBLE, IN Peso DOUBLE, IN Planner VARCHAR(50), IN Buyer VARCHAR(50),
+  IN IdTipoTransporte INT, IN IdEquipo INT, IN Porcentaje DECIMAL(9,4), IN DiasAntesNotificacion INT, IN IdCarrier INT,
+  IN VencimientoCarrier DATETIME, IN IdAgenteAduanal VARCHAR(50), IN VencimientoAgenteAduanal DATETIME, IN Seller VARCHAR(50),
+  IN SOLMEREN VARCHAR(50), IN REV VARCHAR(50), IN Status VARCHAR(50), IN SupplierData VARCHAR(200), IN IdProgramManager VARCHAR(50),
+  IN IdSpecialProgram INT, IN IdEligibilityStatus INT, IN CertificateNumber VARCHAR(50), IN EligibilityStartDate DATETIME,
+  IN EligibilityEndDate DATETIME)
+BEGIN
+  DECLARE vId INT;
+  DECLARE vFraccion INT;
+  IF IdParteProveedor IS NULL OR IdParteProveedor <= 0 THEN
+    INSERT INTO GT_PartesProveedor (IdParte, IdEntidad, NumeroParteProveedor, Fraccion, IdPais, IdUnidadMedida, DescripcionFraccion,
+      Tipo, MetodoValoracion, Precio, IdMoneda, Porcentaje)
+    VALUES (IdParte, IdEntidad, NumeroParteProveedor, Fraccion, IdPais, IdUnidadMedida, DescripcionFraccion, COALESCE(Tipo, 'P'),
+      MetodoValoracion, Precio, IdMoneda, Porcentaje);
+    SET vId = LAST_INSERT_ID();
+  ELSE
+    UPDATE GT_PartesProveedor pp SET pp.IdEntidad = IdEntidad, pp.NumeroParteProveedor = NumeroParteProveedor, pp.Fraccion = Fraccion,
+      pp.IdPais = IdPais, pp.IdUnidadMedida = IdUnidadMedida, pp.DescripcionFraccion = DescripcionFraccion,
+      pp.MetodoValoracion = MetodoValoracion, pp.Precio = Precio, pp.IdMoneda = IdMoneda, pp.Porcentaje = Porcentaje
+    WHERE pp.IdParteProveedor = IdParteProveedor;
+    SET vId = IdParteProveedor;
+  END IF;
+  SET vFraccion = (SELECT f.IdFraccion FROM GT_Fracciones f WHERE f.Fraccion = Fraccion AND f.IdPais = IdPais LIMIT 1);
+  IF vFraccion IS NOT NULL AND NOT EXISTS (SELECT 1 FROM RelMaterialHTSCode r WHERE r.IdPartModel = IdParte AND r.IdFraccion = vFraccion AND r.DateEnd IS NULL) THEN
+    UPDATE RelMaterialHTSCode r JOIN GT_Fracciones f ON f.IdFraccion = r.IdFraccion SET r.DateEnd = NOW()
+    WHERE r.IdPartModel = IdParte AND f.IdPais = IdPais AND r.DateEnd IS NULL;
+    INSERT INTO RelMaterialHTSCode (IdPartModel, IdFraccion, DateIni, ChangedBy) VALUES (IdParte, vFraccion, NOW(), Planner);
+  END IF;
+  SELECT vId;
+END //
+-- clsPartes.EliminarParteXProveedor
+CREATE OR REPLACE PROCEDURE GT_EliminarParteXProveedor(IN IdParteProveedor INT)
+BEGIN
+  DELETE FROM GT_PartesProveedor WHERE GT_PartesProveedor.IdParteProveedor = IdParteProveedor;
+END //
+-- clsCatalogos.ConsultarMetodosValoracion: the valuation methods (GT_CATALOGOS domain 70703)
+CREATE OR REPLACE PROCEDURE GT_ConsultarMetodosValoracion(IN tipoOperacion VARCHAR(10), IN culture VARCHAR(10))
+BEGIN
+  SELECT c.IdCatalogo, CASE WHEN culture = 'en-US' THEN COALESCE(c.Name, c.Nombre) ELSE c.Nombre END AS MetodoValoracion
+  FROM GT_CATALOGOS c WHERE c.IdDominio = 70703 AND c.Activo = 1 ORDER BY 2;
+END //
+-- clsCatalogos.ConsultaLinea: the company's production lines
+CREATE OR REPLACE PROCEDURE GT_ConsultaLineaXCompania(IN IdCompany INT)
+BEGIN
+  SELECT l.IdLine, l.Number, l.Description FROM Line l WHERE l.IdCompany = IdCompany ORDER BY l.Number;
+END //
+DELIMITER ;
+INSERT IGNORE INTO GT_CATALOGOS (IdCatalogo, IdDominio, Codigo, Nombre, Name, Activo) VALUES
+  (70721, 70703, '1', 'Valor de transacción', 'Transaction value', 1),
+  (70722, 70703, '2', 'Valor de mercancías idénticas', 'Identical goods value', 1);
+
+DELIMITER //
+-- clsOrdenesCompra.ConsultarEntidadXTipo (PartesProveedor's customs brokers): the company's entities of a type
+CREATE OR REPLACE PROCEDURE GT_ConsultarEntidadXTipo(IN tipo CHAR(1), IN IdCompania INT, IN activo TINYINT)
+BEGIN
+  SELECT e.IdEntidad, e.NumeroEntidad, e.RazonSocial FROM GT_ENTIDADES e
+  WHERE e.Tipo = tipo AND (e.IdEntidadP = IdCompania OR e.IdEntidad = IdCompania) AND (activo IS NULL OR activo = 0 OR e.Activo = 1)
+  ORDER BY e.RazonSocial;
+END //
+DELIMITER ;
+
+DELIMITER //
+-- clsEntidad.Consultar / ConsultarDatosEntidad (PartesProveedor's supplier picked): the entity (of the company, of the
+-- type given: P supplier, L customer, X any)
+CREATE OR REPLACE PROCEDURE GT_ConsultarEntidad(IN idEntidad INT, IN tipo VARCHAR(2), IN idCompania INT)
+BEGIN
+  SELECT e.IdEntidad, e.NumeroEntidad, e.Tipo, e.RazonSocial, e.NombreCorto, e.RFC, e.Dir1, e.Dir2, e.Telefono1,
+         e.NumeroEntidad AS NumeroCorporativo
+  FROM GT_ENTIDADES e
+  WHERE e.IdEntidad = idEntidad AND (tipo IS NULL OR tipo = 'X' OR e.Tipo = tipo)
+    AND (idCompania IS NULL OR e.IdEntidadP = idCompania OR e.IdEntidad = idCompania);
+END //
+DELIMITER ;
+
+-- The substitutes of a bill-of-materials element, by priority (Pag_BillOfMaterials, Pop_AddMaterialSubstitute)
+CREATE TABLE IF NOT EXISTS MaterialSubstitute (
+  IdMaterialSubstitute INT NOT NULL AUTO_INCREMENT PRIMARY KEY,
+  IdMaterialStructure INT NOT NULL,
+  IdPartModel INT NOT NULL,
+  Priority INT NOT NULL DEFAULT 1,
+  RequiredQty DECIMAL(18,6) NOT NULL DEFAULT 0,
+  ScrapQty DECIMAL(18,6) NOT NULL DEFAULT 0,
+  WasteQty DECIMAL(18,6) NOT NULL DEFAULT 0
+);
+-- The seeded model's bill of materials: two screws and a nut
+INSERT IGNORE INTO MaterialStructure (IdMaterialStructure, IdCompany, IdPartModelParent, IdPartModel, Item, RequiredQty, ScrapQty, WasteQty, IdUM, StartDate) VALUES
+  (70701, 1, 70703, 70701, 1, 2, 0, 0, 70703, '2026-01-01'),
+  (70702, 1, 70703, 70702, 2, 1, 0, 0, 70703, '2026-01-01');
+
+-- The lead times of a supplier's part (PartsXSupplierDAL.UpdatePart) and the units of measure it may come in
+ALTER TABLE GT_PartesProveedor ADD COLUMN IF NOT EXISTS DedicatedTime DECIMAL(9,2) NULL;
+ALTER TABLE GT_PartesProveedor ADD COLUMN IF NOT EXISTS TransitTime DECIMAL(9,2) NULL;
+ALTER TABLE GT_PartesProveedor ADD COLUMN IF NOT EXISTS HandlingTime DECIMAL(9,2) NULL;
+ALTER TABLE GT_PartesProveedor ADD COLUMN IF NOT EXISTS TotalLeadTime DECIMAL(9,2) NULL;
+CREATE TABLE IF NOT EXISTS GT_PartesProveedorUMT (
+  IdParteProveedor INT NOT NULL,
+  IdUMT INT NOT NULL,
+  PRIMARY KEY (IdParteProveedor, IdUMT)
+);
+DELIMITER //
+CREATE OR REPLACE PROCEDURE GT_ConsultarPartesProveedorUMT(IN IdParteProveedor INT)
+BEGIN
+  SELECT u.IdUMT, c.Nombre FROM GT_PartesProveedorUMT u JOIN GT_CATALOGOS c ON c.IdCatalogo = u.IdUMT
+  WHERE u.IdParteProveedor = IdParteProveedor;
+END //
+CREATE OR REPLACE PROCEDURE GT_InsertarPartesProveedorUMT(IN IdParteProveedor INT, IN IdUMT INT)
+BEGIN
+  INSERT IGNORE INTO GT_PartesProveedorUMT (IdParteProveedor, IdUMT) VALUES (IdParteProveedor, IdUMT);
+END //
+CREATE OR REPLACE PROCEDURE GT_EliminarPartesProveedorUMT(IN IdParteProveedor INT)
+BEGIN
+  DELETE FROM GT_PartesProveedorUMT WHERE GT_PartesProveedorUMT.IdParteProveedor = IdParteProveedor;
+END //
+DELIMITER ;
+
+-- The FDA measurement units (GT_CATALOGOS domain 70702) related to a unit of measure (Pop_FDACodes)
+CREATE TABLE IF NOT EXISTS FDAMeasurementUnitCatalogo (
+  IdCatalogo INT NOT NULL,
+  IdFDAMeasurementUnit INT NOT NULL,
+  PRIMARY KEY (IdCatalogo, IdFDAMeasurementUnit)
+);
+
+-- The costs a supplier has given a part over time (PartesProveedor's current price)
+CREATE TABLE IF NOT EXISTS HistoricalCost (
+  IdHistoricalCost INT NOT NULL AUTO_INCREMENT PRIMARY KEY,
+  IdPart INT NOT NULL,
+  IdSupplier INT NOT NULL,
+  Cost DECIMAL(18,6) NOT NULL,
+  IdCurrency INT NULL,
+  InitialDateExpiration DATETIME NULL,
+  EndDateExpiration DATETIME NULL
+);
+
+-- The customs identifiers given to a material (Pop_IdentificadoresXMaterial)
+CREATE TABLE IF NOT EXISTS GT_IdentificadoresXMaterial (
+  IdIdentificadorXMaterial INT NOT NULL AUTO_INCREMENT PRIMARY KEY,
+  IdParte INT NOT NULL,
+  IdIdentificador INT NOT NULL,
+  Identificador VARCHAR(5) NOT NULL,
+  Descripcion VARCHAR(200) NULL,
+  Complemento1 VARCHAR(50) NULL,
+  Complemento2 VARCHAR(50) NULL,
+  Complemento3 VARCHAR(50) NULL,
+  IdClavePedimento INT NULL
+);
