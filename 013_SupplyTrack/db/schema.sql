@@ -2134,3 +2134,11 @@ ALTER TABLE GT_Prepedimento
   ADD COLUMN IF NOT EXISTS Seguros DECIMAL(18,2) NULL,
   ADD COLUMN IF NOT EXISTS Embalajes DECIMAL(18,2) NULL,
   ADD COLUMN IF NOT EXISTS OtrosIncrementables DECIMAL(18,2) NULL;
+
+-- Permits (Pag_Permissions, module 01) that materials require (Pop_PermisosXMaterial, module 07)
+CREATE TABLE IF NOT EXISTS Permisos (
+  IdPermiso INT NOT NULL AUTO_INCREMENT PRIMARY KEY,
+  ClavePermiso VARCHAR(50) NOT NULL,
+  ProporcionadPor VARCHAR(100) NOT NULL,
+  Descripcion VARCHAR(500) NULL
+);

@@ -53,12 +53,6 @@ INSERT IGNORE INTO GT_USERSXGROUPS (Login, IdGroup) VALUES ('operador', 2);
 INSERT IGNORE INTO GT_OBJECTSXGROUPS (IdGroup, IdObject) VALUES (2, 1), (2, 22);
 
 -- Permits (Pag_Permissions): a permit's code, the entity that grants it and its description
-CREATE TABLE IF NOT EXISTS Permisos (
-  IdPermiso INT NOT NULL AUTO_INCREMENT PRIMARY KEY,
-  ClavePermiso VARCHAR(50) NOT NULL,
-  ProporcionadPor VARCHAR(100) NOT NULL,
-  Descripcion VARCHAR(500) NULL
-);
 INSERT IGNORE INTO Permisos (IdPermiso, ClavePermiso, ProporcionadPor, Descripcion) VALUES
   (10101, 'SE-PP-0101', 'SE', 'Permiso previo de importación de acero'),
   (10102, 'SENER-IM-02', 'SENER', 'Permiso de importación de hidrocarburos');

@@ -318,14 +318,8 @@ CREATE TABLE IF NOT EXISTS PartsFeedConfigFTP (
   Eliminar TINYINT(1) NOT NULL DEFAULT 0
 );
 
--- Permits (Pop_PermisosXMaterial)
-CREATE TABLE IF NOT EXISTS GT_Permisos (
-  IdPermiso INT NOT NULL AUTO_INCREMENT PRIMARY KEY,
-  ClavePermiso VARCHAR(20) NOT NULL,
-  ProporcionadPor VARCHAR(100) NULL,
-  Descripcion VARCHAR(300) NULL
-);
-INSERT IGNORE INTO GT_Permisos (IdPermiso, ClavePermiso, ProporcionadPor, Descripcion) VALUES
+-- Permits (Pop_PermisosXMaterial; the table Permisos is in schema.sql)
+INSERT IGNORE INTO Permisos (IdPermiso, ClavePermiso, ProporcionadPor, Descripcion) VALUES
   (70701, 'C1', 'SE', 'Permiso previo de importación'),
   (70702, 'S1', 'SEMARNAT', 'Autorización de importación de residuos');
 
