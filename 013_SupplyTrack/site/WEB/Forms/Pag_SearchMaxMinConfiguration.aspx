@@ -1,0 +1,47 @@
+<%@ Page Language="C#" AutoEventWireup="true" MasterPageFile="~/Masters/MasterDefault.master" Inherits="SupplyTrack.WEB.Forms.Pag_SearchMaxMinConfiguration" %>
+<%@ Register TagPrefix="uc" TagName="SupplyTrackSearchEntity" Src="~/WEB/UserControls/SupplyTrackSearchEntity.ascx" %>
+<%@ Register TagPrefix="uc" TagName="SupplyTrackSearchPartModel" Src="~/WEB/UserControls/SupplyTrackSearchPartModel.ascx" %>
+<%@ Register TagPrefix="dramcale" Namespace="DrameTec.Calendar2" Assembly="DrameTec" %>
+<%-- Pag_SearchMaxMinConfiguration (module 09): search of the max/min configurations by supplier/customer, part/model and
+     dates; each row opens the configuration in Pag_MaxMinConfiguration. --%>
+<asp:Content ID="Content1" ContentPlaceHolderID="ContentPlaceHolder1" runat="server">
+    <asp:ScriptManager ID="scriptManager1" runat="server" />
+    <asp:UpdatePanel ID="upd" runat="server" OnLoad="upd_Load"><ContentTemplate>
+    <asp:Button ID="btnClearFields" runat="server" Text="X" OnClick="btnClearFields_Click" CausesValidation="false" />
+    <table>
+        <tr><td></td><td><asp:RadioButtonList ID="rblOptions" runat="server" AutoPostBack="true" RepeatDirection="Horizontal" OnSelectedIndexChanged="rblOptions_SelectedIndexChanged" /></td></tr>
+        <tr><td></td><td><uc:SupplyTrackSearchEntity ID="searchSupplierCustomer" runat="server" OnValidated="searchSupplierCustomer_Validated" /></td></tr>
+        <tr><td></td><td><uc:SupplyTrackSearchPartModel ID="searchPartModel" runat="server" OnValidated="searchPartModel_Validated" /></td></tr>
+        <tr><td></td><td>
+            <asp:TextBox ID="txtInitialDate" runat="server" />
+            <dramcale:Calendar ID="calInitialDate" runat="server" DatePickerMode="true" TextBoxId="txtInitialDate" />
+            <ajaxToolkit:MaskedEditExtender ID="meeInitialDate" runat="server" TargetControlID="txtInitialDate" Mask="99/99/9999" MaskType="Date" />
+            <ajaxToolkit:MaskedEditValidator ID="mevInitialDate" runat="server" ControlExtender="meeInitialDate" ControlToValidate="txtInitialDate" />
+            <asp:TextBox ID="txtEndDate" runat="server" />
+            <dramcale:Calendar ID="calEndDate" runat="server" DatePickerMode="true" TextBoxId="txtEndDate" />
+            <ajaxToolkit:MaskedEditExtender ID="meeEndDate" runat="server" TargetControlID="txtEndDate" Mask="99/99/9999" MaskType="Date" />
+            <ajaxToolkit:MaskedEditValidator ID="mevEndDate" runat="server" ControlExtender="meeEndDate" ControlToValidate="txtEndDate" />
+        </td></tr>
+    </table>
+    <asp:Button ID="btnSearch" runat="server" Text="OK" OnClick="btnSearch_Click" />
+    </ContentTemplate></asp:UpdatePanel>
+    <asp:UpdatePanel ID="udpSearchRelease" runat="server"><ContentTemplate>
+        <table id="tblGrid" runat="server" visible="false"><tr><td>
+            <asp:GridView ID="grdMaxMinConfig" runat="server" AutoGenerateColumns="false" AllowPaging="true" PageSize="20" DataKeyNames="IdMaxMinConfig"
+                OnPageIndexChanging="grdMaxMinConfig_PageIndexChanging">
+                <Columns>
+                    <asp:HyperLinkField DataTextField="IdMaxMinConfig" DataNavigateUrlFields="IdMaxMinConfig" DataNavigateUrlFormatString="Pag_MaxMinConfiguration.aspx?IdMaxMinConfiguration={0}" />
+                    <asp:BoundField DataField="SupplierCustomerDescription" />
+                    <asp:BoundField DataField="DescParte" />
+                    <asp:BoundField DataField="StartDate" DataFormatString="{0:d}" />
+                    <asp:BoundField DataField="EndDate" DataFormatString="{0:d}" />
+                </Columns>
+            </asp:GridView>
+        </td></tr></table>
+    </ContentTemplate></asp:UpdatePanel>
+    <asp:UpdatePanel ID="udpMessages" runat="server"><ContentTemplate>
+        <asp:Label ID="lblErrors" runat="server" />
+    </ContentTemplate></asp:UpdatePanel>
+    <ajaxToolkit:ModalPopupExtender ID="ModalProgress" runat="server" TargetControlID="pnlPopup" />
+    <asp:Panel ID="pnlPopup" runat="server" style="display: none" />
+</asp:Content>

@@ -1,0 +1,15 @@
+<%@ Page Language="C#" AutoEventWireup="true" MasterPageFile="~/Masters/MasterDefault.master" Inherits="SupplyTrack.WEB.Forms.Pop_SearchMaxMinEvent" %>
+<%@ Register TagPrefix="obougrid" Namespace="Obout.Grid" Assembly="Obout" %>
+<%-- Pop_SearchMaxMinEvent (module 09): the pop-up of the max/min event search box (SupplyTrackSearchMaxMinEvent): the
+     company's events (filterParam: the id's beginning). --%>
+<asp:Content ID="Content1" ContentPlaceHolderID="ContentPlaceHolder1" runat="server">
+    <asp:Label ID="lblMessages" runat="server" />
+    <obougrid:Grid ID="grdMaxMinEvent" runat="server" AutoGenerateColumns="false">
+        <Columns>
+            <obougrid:Column DataField="IdMaxMinEvent" />
+            <obougrid:Column DataField="Date" />
+            <obougrid:Column DataField="PartModelDescription" />
+            <obougrid:Column DataField="RequiredQty" />
+        </Columns>
+    </obougrid:Grid>
+</asp:Content>
