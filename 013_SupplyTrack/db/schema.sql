@@ -1920,3 +1920,68 @@ CREATE TABLE IF NOT EXISTS Tipo_ReporteSaldo (
   Descripcion VARCHAR(100) NOT NULL,
   Cultura VARCHAR(10) NOT NULL
 );
+
+-- Package settings of a supplier's part or a customer's model (PackageSettings, PackageSettingsDAL): the package type
+-- and how many pieces (Total, in unit IdUMC) it holds
+CREATE TABLE IF NOT EXISTS ST_PackageSettings (
+  IdPackageSetting INT NOT NULL AUTO_INCREMENT PRIMARY KEY,
+  SettingNumber INT NOT NULL DEFAULT 1,
+  IdSupplier INT NULL,
+  IdPart INT NULL,
+  IdCustomer INT NULL,
+  IdModel INT NULL,
+  IdPackageType INT NULL,
+  Total DECIMAL(18,5) NOT NULL DEFAULT 0,
+  IdUMC INT NULL,
+  Authorized TINYINT(1) NOT NULL DEFAULT 1,
+  Active TINYINT(1) NOT NULL DEFAULT 1
+);
+-- Inventory of a part (supplier) or model (customer) at a location (Inventory, InventoryDAL): the stock on hand, the
+-- max/min location it counts for and its WMS status
+CREATE TABLE IF NOT EXISTS ST_Inventory (
+  IdInventory INT NOT NULL AUTO_INCREMENT PRIMARY KEY,
+  IdCompany INT NOT NULL,
+  IdLocation INT NOT NULL,
+  IdPart INT NULL,
+  IdSupplier INT NULL,
+  IdModel INT NULL,
+  IdCustomer INT NULL,
+  IdCUM INT NULL,
+  Stock DECIMAL(18,5) NOT NULL DEFAULT 0,
+  IdRelMaxMinConfigLocation INT NULL,
+  IdStatusWMS INT NULL,
+  Date DATETIME NULL
+);
+-- Exceptions of a document (ExceptionTrack, ExceptionsTrackDAL): its cause, whether it is critical, the document
+-- (TipoDocumento and its id, e.g. IdMaxMinEvent), remarks, who raised it and when
+CREATE TABLE IF NOT EXISTS ST_ExceptionTrack (
+  IdException INT NOT NULL AUTO_INCREMENT PRIMARY KEY,
+  IdCausa INT NULL,
+  Critico TINYINT(1) NOT NULL DEFAULT 0,
+  TipoDocumento VARCHAR(50) NULL,
+  IdMaxMinEvent INT NULL,
+  IdForo INT NULL,
+  Observaciones VARCHAR(1000) NULL,
+  Fecha DATETIME NULL,
+  Login VARCHAR(50) NULL,
+  Status VARCHAR(10) NULL,
+  Compania INT NULL
+);
+-- Working days of a location by year (WorkSchedule, WorkScheduleDAL) and its holidays (WorkScheduleHolidayDAL)
+CREATE TABLE IF NOT EXISTS ST_WorkSchedule (
+  IdWorkSchedule INT NOT NULL AUTO_INCREMENT PRIMARY KEY,
+  IdLocation INT NOT NULL,
+  WorkScheduleYear INT NOT NULL,
+  Sunday TINYINT(1) NOT NULL DEFAULT 0,
+  Monday TINYINT(1) NOT NULL DEFAULT 1,
+  Tuesday TINYINT(1) NOT NULL DEFAULT 1,
+  Wednesday TINYINT(1) NOT NULL DEFAULT 1,
+  Thursday TINYINT(1) NOT NULL DEFAULT 1,
+  Friday TINYINT(1) NOT NULL DEFAULT 1,
+  Saturday TINYINT(1) NOT NULL DEFAULT 0
+);
+CREATE TABLE IF NOT EXISTS ST_WorkScheduleHoliday (
+  IdWorkSchedule INT NOT NULL,
+  Date DATETIME NOT NULL,
+  PRIMARY KEY (IdWorkSchedule, Date)
+);

@@ -32,3 +32,156 @@ INSERT IGNORE INTO GT_OBJECTS (IdObject, IdObjectP, Type, Nombre, Name, Url) VAL
 INSERT IGNORE INTO GT_OBJECTSXGROUPS (IdGroup, IdObject) VALUES
   (1, 1156), (1, 1157), (1, 1158), (1, 10901), (1, 1159), (1, 1160), (1, 1161), (1, 1162), (1, 1163), (1, 1232),
   (1, 10902), (1, 1164), (1, 1561), (1, 1562), (1, 1566), (1, 1791), (1, 10903), (1, 10904);
+
+-- A max/min configuration: a supplier's part (IsPartSupplier) or a customer's model, valid from StartDate to EndDate
+CREATE TABLE IF NOT EXISTS ST_MaxMinConfig (
+  IdMaxMinConfig INT NOT NULL AUTO_INCREMENT PRIMARY KEY,
+  IdCompany INT NOT NULL,
+  IdSupplierCustomer INT NOT NULL,
+  IdPartModel INT NOT NULL,
+  StartDate DATETIME NOT NULL,
+  EndDate DATETIME NULL,
+  IsPartSupplier TINYINT(1) NOT NULL DEFAULT 1,
+  IdCUM INT NULL
+);
+-- The chain of locations of a configuration (Position O origin, I intermediate, D final destination): packing lot,
+-- lead times (hours), consumption and the inventory levels that raise a merchandise request
+CREATE TABLE IF NOT EXISTS ST_RelMaxMinConfigLocation (
+  IdRelMaxMinConfigLocation INT NOT NULL AUTO_INCREMENT PRIMARY KEY,
+  IdMaxMinConfig INT NOT NULL,
+  IdLocation INT NOT NULL,
+  AlsoNotify VARCHAR(500) NULL,
+  AlsoNotifyLanguage VARCHAR(5) NULL,
+  Quantity DECIMAL(18,5) NOT NULL DEFAULT 0,
+  IdCUM INT NULL,
+  IdPackage INT NULL,
+  SupplierCapacity DECIMAL(18,5) NOT NULL DEFAULT 0,
+  DedicatedPercentage DECIMAL(18,5) NOT NULL DEFAULT 0,
+  LeadTime1 DECIMAL(18,5) NOT NULL DEFAULT 0,
+  TransitTime DECIMAL(18,5) NOT NULL DEFAULT 0,
+  HandlingTime DECIMAL(18,5) NOT NULL DEFAULT 0,
+  TotalLeadTime DECIMAL(18,5) NOT NULL DEFAULT 0,
+  MaximumQty DECIMAL(18,5) NOT NULL DEFAULT 0,
+  MinimumQty DECIMAL(18,5) NOT NULL DEFAULT 0,
+  SafetyQty DECIMAL(18,5) NOT NULL DEFAULT 0,
+  MaximumTime DECIMAL(18,5) NOT NULL DEFAULT 0,
+  MinimumTime DECIMAL(18,5) NOT NULL DEFAULT 0,
+  SafetyTime DECIMAL(18,5) NOT NULL DEFAULT 0,
+  IdPreviousLocation INT NULL,
+  MinimumConsumptionQty DECIMAL(18,5) NOT NULL DEFAULT 0,
+  MaximumConsumptionQty DECIMAL(18,5) NOT NULL DEFAULT 0,
+  AverageConsumptionQty DECIMAL(18,5) NOT NULL DEFAULT 0,
+  UpdateConsumptionFromRelease TINYINT(1) NOT NULL DEFAULT 0,
+  Position CHAR(1) NOT NULL DEFAULT 'D',
+  IdLastRelease INT NULL
+);
+-- The users notified of a location's requests, and its carriers
+CREATE TABLE IF NOT EXISTS ST_RelMaxMinConfigContact (
+  IdRelMaxMinConfigLocation INT NOT NULL,
+  Login VARCHAR(50) NOT NULL,
+  Email VARCHAR(100) NULL,
+  PRIMARY KEY (IdRelMaxMinConfigLocation, Login)
+);
+CREATE TABLE IF NOT EXISTS ST_RelMaxMinConfigLocationTransportSupplier (
+  IdRelMaxMinConfigLocation INT NOT NULL,
+  IdTransportSupplier INT NOT NULL,
+  PRIMARY KEY (IdRelMaxMinConfigLocation, IdTransportSupplier)
+);
+-- The levels a location had (a row each time they change)
+CREATE TABLE IF NOT EXISTS ST_RelMaxMinConfigLocationHistory (
+  IdRelMaxMinConfigLocationHistory INT NOT NULL AUTO_INCREMENT PRIMARY KEY,
+  IdRelMaxMinConfigLocation INT NOT NULL,
+  IdMaxMinConfig INT NOT NULL,
+  IdLocation INT NOT NULL,
+  Quantity DECIMAL(18,5) NOT NULL DEFAULT 0,
+  IdCUM INT NULL,
+  IdPackage INT NULL,
+  SupplierCapacity DECIMAL(18,5) NOT NULL DEFAULT 0,
+  DedicatedPercentage DECIMAL(18,5) NOT NULL DEFAULT 0,
+  TransitTime DECIMAL(18,5) NOT NULL DEFAULT 0,
+  HandlingTime DECIMAL(18,5) NOT NULL DEFAULT 0,
+  TotalLeadTime DECIMAL(18,5) NOT NULL DEFAULT 0,
+  MaximumQty DECIMAL(18,5) NOT NULL DEFAULT 0,
+  MinimumQty DECIMAL(18,5) NOT NULL DEFAULT 0,
+  SafetyQty DECIMAL(18,5) NOT NULL DEFAULT 0,
+  MaximumTime DECIMAL(18,5) NOT NULL DEFAULT 0,
+  MinimumTime DECIMAL(18,5) NOT NULL DEFAULT 0,
+  SafetyTime DECIMAL(18,5) NOT NULL DEFAULT 0,
+  IdPreviousLocation INT NULL,
+  LeadTime1 DECIMAL(18,5) NOT NULL DEFAULT 0,
+  MinimumConsumptionQty DECIMAL(18,5) NOT NULL DEFAULT 0,
+  MaximumConsumptionQty DECIMAL(18,5) NOT NULL DEFAULT 0,
+  AverageConsumptionQty DECIMAL(18,5) NOT NULL DEFAULT 0,
+  Date DATETIME NULL
+);
+-- What happened to each merchandise request (Status N new, C confirmed, A authorized, R rejected) and who did it
+CREATE TABLE IF NOT EXISTS ST_MaxMinEventHistory (
+  IdMaxMinEventHistory INT NOT NULL AUTO_INCREMENT PRIMARY KEY,
+  IdMaxMinEvent INT NOT NULL,
+  Date DATETIME NOT NULL,
+  Status CHAR(1) NOT NULL,
+  Remarks VARCHAR(500) NULL,
+  Login VARCHAR(50) NULL
+);
+-- The shifts of a supplier's location for a part (IdPartesXProveedor: the supplier's part, here its max/min configuration)
+CREATE TABLE IF NOT EXISTS ST_RelPartModelSupplierCustomerLocation (
+  IdRelPartModelSupplierCustomerLocation INT NOT NULL AUTO_INCREMENT PRIMARY KEY,
+  IdPartesXProveedor INT NOT NULL,
+  IdUbicacion INT NOT NULL,
+  CycleTime DECIMAL(18,5) NOT NULL DEFAULT 0,
+  HoursPerShift DECIMAL(18,5) NOT NULL DEFAULT 8,
+  ShiftsPerDay DECIMAL(18,5) NOT NULL DEFAULT 3,
+  PiecesPerDay DECIMAL(18,5) NOT NULL DEFAULT 0,
+  Monday TINYINT(1) NOT NULL DEFAULT 1, Tuesday TINYINT(1) NOT NULL DEFAULT 1, Wednesday TINYINT(1) NOT NULL DEFAULT 1,
+  Thursday TINYINT(1) NOT NULL DEFAULT 1, Friday TINYINT(1) NOT NULL DEFAULT 1, Saturday TINYINT(1) NOT NULL DEFAULT 0,
+  Sunday TINYINT(1) NOT NULL DEFAULT 0
+);
+-- Whether a request's carrier is one of its location's carriers (Pag_MaxMinConfirmation)
+ALTER TABLE ST_MaxMinEvent ADD COLUMN IF NOT EXISTS TransportSupplierDefault TINYINT(1) NOT NULL DEFAULT 1;
+-- The target quantity of each material (MaterialTargetQuantity)
+CREATE TABLE IF NOT EXISTS ST_MaterialTargetQuantities (
+  IdMaterialTargetQuantity INT NOT NULL AUTO_INCREMENT PRIMARY KEY,
+  IdParte INT NOT NULL,
+  TargetQuantity DECIMAL(18,5) NOT NULL DEFAULT 0,
+  IdProcessingFile INT NULL
+);
+
+-- Seed: supplier PROV001 (9001) ships part PN-1001 (9001) from its consignment warehouse (WMS location 9091, managed
+-- by admin, who confirms its requests) to Planta Monterrey (9003), and PROV002 (9002) part PN-1002 (9002) from its
+-- warehouse (9002); both by carrier TRANS001 (9003). The plant holds 120 and 900 pieces, the first under its minimum
+-- (200), so the console shows a request of 380 (maximum 500 - 120).
+INSERT IGNORE INTO GT_UBICACIONES (IdUbicacion, IdEntidad, NumeroUbicacion, Descripcion, Domicilio, Ciudad, Estado, CP, YMS, WMS, LocationManager, Activo) VALUES
+  (9091, 9001, 'CONSPROV001', 'Almacén de consignación Aceros del Norte', 'Av. Industrial 100', 'Monterrey', 'Nuevo León', '64000', 0, 1, 'admin', 1);
+INSERT IGNORE INTO ST_MaxMinConfig (IdMaxMinConfig, IdCompany, IdSupplierCustomer, IdPartModel, StartDate, EndDate, IsPartSupplier) VALUES
+  (9001, 1, 9001, 9001, '2026-01-01', NULL, 1),
+  (9002, 1, 9002, 9002, '2026-01-01', NULL, 1);
+INSERT IGNORE INTO ST_RelMaxMinConfigLocation (IdRelMaxMinConfigLocation, IdMaxMinConfig, IdLocation, Quantity, LeadTime1, TransitTime,
+  HandlingTime, TotalLeadTime, MaximumQty, MinimumQty, SafetyQty, IdPreviousLocation, AverageConsumptionQty, Position) VALUES
+  (9001, 9001, 9091, 50, 24, 48, 8, 80, 0, 0, 0, NULL, 0, 'O'),
+  (9002, 9001, 9003, 50, 0, 0, 0, 80, 500, 200, 50, 9091, 10, 'D'),
+  (9003, 9002, 9002, 100, 24, 24, 8, 56, 0, 0, 0, NULL, 0, 'O'),
+  (9004, 9002, 9003, 100, 0, 0, 0, 56, 1500, 600, 100, 9002, 20, 'D');
+INSERT IGNORE INTO ST_RelMaxMinConfigLocationTransportSupplier (IdRelMaxMinConfigLocation, IdTransportSupplier) VALUES
+  (9001, 9003), (9003, 9003);
+INSERT IGNORE INTO ST_RelMaxMinConfigContact (IdRelMaxMinConfigLocation, Login, Email) VALUES (9002, 'admin', 'admin@127.0.0.1');
+INSERT IGNORE INTO ST_Inventory (IdInventory, IdCompany, IdLocation, IdPart, IdSupplier, Stock, IdRelMaxMinConfigLocation, Date) VALUES
+  (9001, 1, 9003, 9001, 9001, 120, 9002, '2026-03-01'),
+  (9002, 1, 9003, 9002, 9002, 900, 9004, '2026-03-01');
+-- Two new merchandise requests (the first from the configuration above) waiting for their supplier's confirmation
+INSERT IGNORE INTO ST_MaxMinEvent (IdMaxMinEvent, IdCompany, IdPartModel, IdSupplierCustomer, IdOriginLocation, IdDestinationLocation,
+  Date, DeliveryDate, ShippingDate, RequiredQty, ConfirmedQty, PackingLot, Status, IdTransportSupplier, IdRelMaxMinConfigLocation) VALUES
+  (9001, 1, 9001, 9001, 9091, 9003, '2026-03-01', '2026-03-05', '2026-03-05', 380, 0, 50, 'N', 9003, 9001),
+  (9002, 1, 9002, 9002, 9002, 9003, '2026-03-02', '2026-03-06', '2026-03-06', 600, 0, 100, 'N', 9003, 9003);
+INSERT IGNORE INTO ST_MaxMinEventHistory (IdMaxMinEventHistory, IdMaxMinEvent, Date, Status, Login) VALUES
+  (9001, 9001, '2026-03-01', 'N', 'admin'), (9002, 9002, '2026-03-02', 'N', 'admin');
+INSERT IGNORE INTO ST_MaterialTargetQuantities (IdMaterialTargetQuantity, IdParte, TargetQuantity) VALUES
+  (9001, 9001, 400), (9002, 9002, 1200);
+-- Planta Monterrey works Monday to Friday (no holidays kept)
+INSERT IGNORE INTO ST_WorkSchedule (IdWorkSchedule, IdLocation, WorkScheduleYear, Sunday, Monday, Tuesday, Wednesday, Thursday, Friday, Saturday) VALUES
+  (9001, 9003, 2026, 0, 1, 1, 1, 1, 1, 0);
+-- The exceptions of a request whose confirmed quantity is under or over the required one (MaxMinEventBLL.AutomaticAuthorization
+-- finds these causes by their English name)
+INSERT IGNORE INTO ST_DocumentType (IdDocumentType, Code, Nombre, Name) VALUES (9901, 'MME', 'Evento de máximos y mínimos', 'Max/min event');
+INSERT IGNORE INTO ST_Causa (IdCausa, IdDocumentType, Nombre, Name, IsDefault, Activo) VALUES
+  (9901, 9901, 'Envío incompleto', 'Under Shipment', 0, 1),
+  (9902, 9901, 'Envío excedente', 'Over Shipment', 0, 1);
