@@ -185,3 +185,42 @@ INSERT IGNORE INTO ST_DocumentType (IdDocumentType, Code, Nombre, Name) VALUES (
 INSERT IGNORE INTO ST_Causa (IdCausa, IdDocumentType, Nombre, Name, IsDefault, Activo) VALUES
   (9901, 9901, 'Envío incompleto', 'Under Shipment', 0, 1),
   (9902, 9901, 'Envío excedente', 'Over Shipment', 0, 1);
+
+-- Customer inventories: a customer's count of our models on a date (ObjectGuid: the pages' links), its lines and what
+-- the sales invoices settled of each line
+CREATE TABLE IF NOT EXISTS ST_CustomerInventory (
+  IdCustomerInventory INT NOT NULL AUTO_INCREMENT PRIMARY KEY,
+  ObjectGuid CHAR(36) NOT NULL,
+  IdCompany INT NOT NULL,
+  IdCustomer INT NOT NULL,
+  Number VARCHAR(50) NOT NULL,
+  IssueDate DATETIME NOT NULL,
+  Closed TINYINT(1) NOT NULL DEFAULT 0,
+  CreatedBy VARCHAR(50) NULL
+);
+CREATE TABLE IF NOT EXISTS ST_CustomerInventoryDetail (
+  IdCustomerInventoryDetail INT NOT NULL AUTO_INCREMENT PRIMARY KEY,
+  ObjectGuid CHAR(36) NOT NULL,
+  IdCustomerInventory INT NOT NULL,
+  IdModel INT NOT NULL,
+  IdUnit INT NULL,
+  Quantity DECIMAL(18,5) NOT NULL DEFAULT 0
+);
+CREATE TABLE IF NOT EXISTS ST_CustomerInventorySettling (
+  IdCustomerInventorySettling INT NOT NULL AUTO_INCREMENT PRIMARY KEY,
+  IdCustomerInventoryDetail INT NOT NULL,
+  IdSalesInvoice INT NULL,
+  InvoiceNumber VARCHAR(50) NULL,
+  InvoiceDate DATETIME NULL,
+  SettledQuantity DECIMAL(18,5) NOT NULL DEFAULT 0
+);
+-- Cliente Norte (CL901) counted the cabinets GM-1 and GM-2 in two inventories; the first line is half settled
+INSERT IGNORE INTO ST_CustomerInventory (IdCustomerInventory, ObjectGuid, IdCompany, IdCustomer, Number, IssueDate, Closed, CreatedBy) VALUES
+  (9001, '9b0c2f4e-0901-4c1a-9d01-000000009001', 1, 901, 'INV-CL-9001', '2026-02-27', 0, 'admin'),
+  (9002, '9b0c2f4e-0901-4c1a-9d01-000000009002', 1, 901, 'INV-CL-9002', '2026-03-31', 0, 'admin');
+INSERT IGNORE INTO ST_CustomerInventoryDetail (IdCustomerInventoryDetail, ObjectGuid, IdCustomerInventory, IdModel, Quantity) VALUES
+  (9001, '9b0c2f4e-0902-4c1a-9d01-000000009001', 9001, 903, 40),
+  (9002, '9b0c2f4e-0902-4c1a-9d01-000000009002', 9001, 904, 25),
+  (9003, '9b0c2f4e-0902-4c1a-9d01-000000009003', 9002, 903, 32);
+INSERT IGNORE INTO ST_CustomerInventorySettling (IdCustomerInventorySettling, IdCustomerInventoryDetail, InvoiceNumber, InvoiceDate, SettledQuantity) VALUES
+  (9001, 9001, 'FV-9001', '2026-03-10', 20);
