@@ -224,3 +224,44 @@ INSERT IGNORE INTO ST_CustomerInventoryDetail (IdCustomerInventoryDetail, Object
   (9003, '9b0c2f4e-0902-4c1a-9d01-000000009003', 9002, 903, 32);
 INSERT IGNORE INTO ST_CustomerInventorySettling (IdCustomerInventorySettling, IdCustomerInventoryDetail, InvoiceNumber, InvoiceDate, SettledQuantity) VALUES
   (9001, 9001, 'FV-9001', '2026-03-10', 20);
+
+-- The physical (unrestricted) stock counted of the seeded materials at Planta Monterrey
+INSERT IGNORE INTO InventoryReport (IdInventoryReport, IdCompany, IdUbicacion, IdPart, MaterialNumber, StorageLocation, Quantity, IsTargetInventoryRecord, Year, Month) VALUES
+  (9001, 1, 9003, 9001, 'PN-1001', 'ALM01', 350, 0, 2026, 3),
+  (9002, 1, 9003, 9002, 'PN-1002', 'ALM01', 1300, 0, 2026, 3);
+
+DELIMITER //
+-- TargetInventoryReport (InventoryReportBLL.generateTargetInventoryReport): each material's target quantity against
+-- its counted unrestricted stock (InventoryReport) by company location and storage location, with the difference;
+-- filters: material (a part of its number), production line, location, storage location and quantity ranges;
+-- withTarget / withInventory: only materials with a target / a count
+CREATE OR REPLACE PROCEDURE ST_TargetInventoryReport(IN withTarget TINYINT, IN withInventory TINYINT, IN Material VARCHAR(50),
+  IN IdGroup INT, IN IdProductionLine INT, IN IdCompanyLocation INT, IN TargetQtyFrom DECIMAL(18,5), IN TargetQtyTo DECIMAL(18,5),
+  IN StorageLocation VARCHAR(50), IN UnrestrictedQtyFrom DECIMAL(18,5), IN UnrestrictedQtyTo DECIMAL(18,5), IN Culture VARCHAR(10),
+  IN Screen TINYINT)
+BEGIN
+  SELECT x.MaterialNumber, '' AS MaterialGroup, x.Line, x.Company, x.StorageLocation, x.MaterialDescription, '' AS PUM,
+         x.TargetQty, x.UnrestrictedQty, x.UnrestrictedQty - x.TargetQty AS Difference, 0 AS ValueUnrestricted, '' AS Currency
+  FROM (
+    SELECT p.NumeroParteCompania AS MaterialNumber, p.DescParte AS MaterialDescription,
+           (SELECT MIN(l.Number) FROM PartsByProductionLines pl JOIN Line l ON l.IdLine = pl.IdLine WHERE pl.IdParte = p.IdParte) AS Line,
+           COALESCE(u.NumeroUbicacion, '') AS Company, COALESCE(r.StorageLocation, '') AS StorageLocation,
+           COALESCE(t.TargetQuantity, 0) AS TargetQty, COALESCE(r.Quantity, 0) AS UnrestrictedQty, t.IdParte AS HasTarget,
+           r.IdInventoryReport AS HasInventory, r.IdUbicacion
+    FROM Parte p
+    LEFT JOIN ST_MaterialTargetQuantities t ON t.IdParte = p.IdParte
+    LEFT JOIN InventoryReport r ON r.IsTargetInventoryRecord = 0 AND (r.IdPart = p.IdParte OR r.IdPart IS NULL AND r.MaterialNumber = p.NumeroParteCompania)
+    LEFT JOIN GT_UBICACIONES u ON u.IdUbicacion = r.IdUbicacion
+    WHERE p.Activo = 1 AND p.Tipo = 'P'
+      AND (Material IS NULL OR p.NumeroParteCompania LIKE CONCAT('%', Material, '%'))
+      AND (COALESCE(IdProductionLine, 0) <= 0 OR EXISTS (SELECT 1 FROM PartsByProductionLines pl WHERE pl.IdParte = p.IdParte AND pl.IdLine = IdProductionLine))
+  ) x
+  WHERE (COALESCE(withTarget, 0) = 0 OR x.HasTarget IS NOT NULL)
+    AND (COALESCE(withInventory, 0) = 0 OR x.HasInventory IS NOT NULL)
+    AND (COALESCE(IdCompanyLocation, 0) <= 0 OR x.IdUbicacion = IdCompanyLocation)
+    AND (StorageLocation IS NULL OR x.StorageLocation = StorageLocation)
+    AND (TargetQtyFrom IS NULL OR x.TargetQty >= TargetQtyFrom) AND (TargetQtyTo IS NULL OR x.TargetQty <= TargetQtyTo)
+    AND (UnrestrictedQtyFrom IS NULL OR x.UnrestrictedQty >= UnrestrictedQtyFrom) AND (UnrestrictedQtyTo IS NULL OR x.UnrestrictedQty <= UnrestrictedQtyTo)
+  ORDER BY x.MaterialNumber, x.Company, x.StorageLocation;
+END //
+DELIMITER ;
