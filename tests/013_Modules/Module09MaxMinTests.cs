@@ -1,0 +1,113 @@
+// Module 09 (max/min and inventory targets) through the running site: a max/min configuration typed into
+// Pag_MaxMinConfiguration is stored and found by Pag_SearchMaxMinConfiguration; the console computes the seeded
+// location's merchandise request (maximum - stock) and the request is confirmed in Pag_MaxMinConfirmation; an unknown
+// supplier gets the page's own message; a period that overlaps a configuration of the same part is refused (BLL290);
+// the target quantities and the customer inventories show the seeded stock.
+using System.Collections.Generic;
+using MySqlConnector;
+using SupplyTrack.Tests.Start;
+using Xunit;
+
+namespace SupplyTrack.Tests.Modules
+{
+    [Collection("Site")]
+    public class Module09MaxMinTests
+    {
+        readonly SiteFixture site;
+
+        public Module09MaxMinTests(SiteFixture site)
+        {
+            this.site = site;
+        }
+
+        static object Scalar(string sql)
+        {
+            using (var cn = new MySqlConnection(SiteFixture.Db))
+            {
+                cn.Open();
+                using (var cmd = new MySqlCommand(sql, cn)) return cmd.ExecuteScalar();
+            }
+        }
+
+        // supplier PROV002 (9002) and part PN-1001 (9001), typed and validated in the configuration's header
+        static SiteClient TypeHeader(SiteFixture site, string supplier, string part)
+        {
+            var c = new SiteClient(site);
+            c.Get("/WEB/Forms/Pag_MaxMinConfiguration.aspx");
+            c.Post(new Dictionary<string, string> { { "seSupplierCustomer$txtReferenceNumber", supplier }, { "seSupplierCustomer$ValidateButton", "Ok" } });
+            if (part != null)
+                c.Post(new Dictionary<string, string> { { "spmPartModel$txtReferenceNumber", part }, { "spmPartModel$ValidateButton", "Ok" } });
+            return c;
+        }
+
+        static string Label(SiteClient c, string id)
+        {
+            return System.Net.WebUtility.HtmlDecode(System.Text.RegularExpressions.Regex.Match(c.Html, "id=\"[^\"]*" + id + "\"[^>]*>([^<]*)<").Groups[1].Value);
+        }
+
+        [Fact]
+        public void AConfigurationIsStoredAndFound()
+        {
+            Scalar("DELETE FROM ST_MaxMinConfig WHERE IdSupplierCustomer = 9002 AND IdPartModel = 9001");
+            var c = TypeHeader(site, "PROV002", "PN-1001");
+            c.Post(new Dictionary<string, string> { { "txtInitialDate", "01/04/2026" }, { "calInitialDate", "2026-04-01" }, { "btnApplyHeader", "OK" } });
+            Assert.Equal(1L, System.Convert.ToInt64(Scalar("SELECT COUNT(*) FROM ST_MaxMinConfig WHERE IdSupplierCustomer = 9002 AND IdPartModel = 9001 AND StartDate = '2026-04-01'")));
+            Assert.Contains("btnAddLocation", c.Html);
+
+            var s = new SiteClient(site);
+            s.Get("/WEB/Forms/Pag_SearchMaxMinConfiguration.aspx");
+            s.Post(new Dictionary<string, string> { { "searchSupplierCustomer$txtReferenceNumber", "PROV002" }, { "searchSupplierCustomer$ValidateButton", "Ok" } });
+            s.Post(new Dictionary<string, string> { { "btnSearch", "OK" } });
+            Assert.Contains("PN-1001 / Lámina de acero 1 mm", System.Net.WebUtility.HtmlDecode(s.Html));
+            Assert.Contains("01/04/2026", s.Html);
+        }
+
+        [Fact]
+        public void TheConsoleComputesTheRequestAndItIsConfirmed()
+        {
+            Scalar("UPDATE ST_MaxMinEvent SET Status = 'N', ConfirmedQty = 0 WHERE IdMaxMinEvent = 9001; DELETE FROM ST_ExceptionTrack WHERE IdMaxMinEvent = 9001");
+            var c = new SiteClient(site);
+            c.Get("/WEB/Forms/Pag_MaxMinConsole.aspx");
+            Assert.Contains("PN-1001", c.Html);
+            Assert.Contains(">380.00000<", c.Html); // maximum 500 - stock 120
+
+            c.Get("/WEB/Forms/Pag_MaxMinConfirmation.aspx?Id=9001");
+            Assert.Equal("380.00000", Label(c, "lblRequiredQty"));
+            c.Post(new Dictionary<string, string> { { "txtConfirmedQty", "350" }, { "txtShipmentDate", "05/03/2026" }, { "calShipmentDate", "2026-03-05" }, { "btnConfirm", "OK" } });
+            Assert.Equal("C", Scalar("SELECT Status FROM ST_MaxMinEvent WHERE IdMaxMinEvent = 9001"));
+            Assert.Equal(350m, System.Convert.ToDecimal(Scalar("SELECT ConfirmedQty FROM ST_MaxMinEvent WHERE IdMaxMinEvent = 9001")));
+            Assert.DoesNotContain("btnConfirm", c.Html); // confirmed: nothing more to confirm
+        }
+
+        [Fact]
+        public void AnUnknownSupplierGetsThePagesMessage()
+        {
+            var c = TypeHeader(site, "NOEXISTE", null);
+            Assert.Equal("Proveedor no encontrado", Label(c, "lblMessages"));
+        }
+
+        [Fact]
+        public void AnOverlappingPeriodIsRefused()
+        {
+            var c = TypeHeader(site, "PROV001", "PN-1001"); // configuration 9001, open since 01/01/2026
+            c.Post(new Dictionary<string, string> { { "txtInitialDate", "01/05/2026" }, { "calInitialDate", "2026-05-01" }, { "btnApplyHeader", "OK" } });
+            Assert.Equal("BLL290", Label(c, "lblMessages"));
+            Assert.Equal(1L, System.Convert.ToInt64(Scalar("SELECT COUNT(*) FROM ST_MaxMinConfig WHERE IdSupplierCustomer = 9001 AND IdPartModel = 9001")));
+        }
+
+        [Fact]
+        public void TargetAndCustomerInventoriesShowTheSeededStock()
+        {
+            var c = new SiteClient(site);
+            c.Get("/WEB/Forms/Pag_TargetInventory.aspx");
+            c.Post(new Dictionary<string, string> { { "txtPartNumber", "PN-1002" }, { "btnFilter", "OK" } });
+            Assert.Contains("1200.00000", c.Html);
+            c.Get("/WEB/Forms/Pag_CustomerInventorySearch.aspx");
+            c.Post(new Dictionary<string, string> { { "btnSearch", "OK" } });
+            Assert.Contains("INV-CL-9001", c.Html);
+            c.Get("/WEB/Forms/Pag_CustomerInventory.aspx?inventory=9b0c2f4e-0901-4c1a-9d01-000000009001");
+            Assert.Contains("PT-903", c.Html);
+            Assert.Contains("Gabinete metálico GM-2", System.Net.WebUtility.HtmlDecode(c.Html));
+        }
+    }
+}
