@@ -2141,6 +2141,7 @@ CREATE TABLE IF NOT EXISTS Permisos (
   ClavePermiso VARCHAR(50) NOT NULL,
   ProporcionadPor VARCHAR(100) NOT NULL,
   Descripcion VARCHAR(500) NULL
+);
 
 -- Package settings of a supplier's part or a customer's model (PackageSettings, PackageSettingsDAL): the package type
 -- and how many pieces (Total, in unit IdUMC) it holds
