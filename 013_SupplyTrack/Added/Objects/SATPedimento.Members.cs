@@ -10,7 +10,7 @@ namespace SupplyTrack.Objects
         public string ClaveDocumento { get; set; }
         public string ClaveTipoOperacion { get; set; }
         public char DataSource { get; set; }
-        public int IdCompany { get; set; } = -1;
+        public int? IdCompany { get; set; }             // null: a GLOSA pedimento no company has taken yet (SATPedimentoBLL compares it with null)
         public int IdGLOSAFilesLoaded { get; set; } = -1;
         public DateTime ModifiedDate { get; set; }
         public bool Newest { get; set; }

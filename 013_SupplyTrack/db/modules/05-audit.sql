@@ -127,3 +127,102 @@ INSERT IGNORE INTO ST_ReportsIndex (IdReportsIndex, Name, Culture, Description) 
   (10502, 'Pre-Inventory reconciliation audit', 'en-US', 'Checks the period''s pedimentos before the discharge: items without part, fraction, quantity or value.'),
   (10503, 'SAT Audit - ML', 'es-MX', 'Compara los pedimentos de la GLOSA del SAT con los pedimentos y facturas de la empresa.'),
   (10504, 'SAT Audit - ML', 'en-US', 'Compares the SAT''s GLOSA pedimentos with the company''s pedimentos and invoices.');
+
+-- The documentary audit (Pop_DocumentaryAudit) of a port entry (POE, 62) or a shipment (TRA, 64): ST_AuditXDocumentType
+-- (schema.sql, where the shipment controls read when a shipment's file was completed) gets the columns the popup's
+-- AuditXDocumentTypeDAL reads; a TRA audit also fills IdShipmentTrafico (DocumentaryAudit.xml's insert)
+ALTER TABLE ST_AuditXDocumentType
+  ADD COLUMN IF NOT EXISTS IdCompany INT NULL,
+  ADD COLUMN IF NOT EXISTS IdDocumentReference INT NULL,   -- the audited port entry / shipment
+  ADD COLUMN IF NOT EXISTS ReceivedBy VARCHAR(50) NULL,     -- login of who received the documents
+  ADD COLUMN IF NOT EXISTS ModifiedDate DATETIME NULL,
+  ADD COLUMN IF NOT EXISTS ModifiedUser VARCHAR(50) NULL;
+-- the attachment types the company audits for each document type (DocumentaryAuditDAL)
+CREATE TABLE IF NOT EXISTS ST_DocumentaryAudit (
+  IdDocumentaryAudit INT NOT NULL AUTO_INCREMENT PRIMARY KEY,
+  IdCompany INT NOT NULL,
+  IdDocumentType INT NOT NULL,          -- ST_DocumentType
+  IdAttachmentType INT NOT NULL,        -- ST_AttachmentType
+  Active TINYINT(1) NOT NULL DEFAULT 1
+);
+-- the documents received in an audit (DocumentAuditedDAL): an attachment type, or a named other document
+CREATE TABLE IF NOT EXISTS ST_DocumentAudited (
+  IdDocumentAudited INT NOT NULL AUTO_INCREMENT PRIMARY KEY,
+  IdAuditXDocumentType INT NOT NULL,
+  IdAttachmentType INT NULL,            -- NULL: another document, named in DocumentName
+  DocumentName VARCHAR(200) NULL,
+  ModifiedDate DATETIME NULL,
+  ModifiedUser VARCHAR(50) NULL
+);
+-- the shipment's documents (TypeKey Trafico is the one the popup adds by itself) and what company 1 audits: the port
+-- entry's signed receipt and photographs, the shipment's file and its commercial invoice
+INSERT IGNORE INTO ST_AttachmentType (IdAttachmentType, TypeKey, DisplayName, DisplayNameEn, MaximumCount) VALUES
+  (10510, 'Trafico', 'Expediente de trafico', 'Shipment file', 1),
+  (10511, 'Invoice', 'Factura comercial', 'Commercial invoice', 0);
+INSERT IGNORE INTO ST_DocumentaryAudit (IdDocumentaryAudit, IdCompany, IdDocumentType, IdAttachmentType) VALUES
+  (10501, 1, 62, 1), (10502, 1, 62, 2), (10503, 1, 64, 10510), (10504, 1, 64, 10511);
+
+-- ReporteAuditoriaPreDescarga (GT_ReporteAuditoriaPreDescarga): the pre-discharge audit of the imports paid in one period
+-- and the exports paid in another, for the company chosen (IdCompanyReport) or, with -1, every company of the RFC
+-- (RFCActivo). The page names 38 result sets (DataSet1..38): 19 checks for the imports (1-19), the same for the exports
+-- (20-38): 1 the pedimentos, 2 items without a part, 3 without a tariff fraction, 4 without quantity (UMC), 5 without
+-- quantity (UMT), 6 without dollar value, 7 without unit price, 8 without commercial value, 9 without customs value,
+-- 10 balance above quantity, 11 negative balance, 12 without invoice, 13 without invoice date, 14 balance past its due
+-- date, 15 dollar value above the permit's, 16 quantity above the permit's, 17 pedimentos without items,
+-- 18 rectifications, 19 the count and value by clave. ImportForm (1/2 on the page) is taken and not used: the report's
+-- layout (.rdlc), which would say what it chooses, is in no file.
+DELIMITER //
+CREATE OR REPLACE PROCEDURE GT_ReporteAuditoriaPreDescarga(IN IdCompanyActivo INT, IN IdCompanyReport INT, IN RFCActivo VARCHAR(20),
+  IN FechaInicialImportacion DATETIME, IN FechaFinalImportacion DATETIME, IN FechaInicialExportacion DATETIME,
+  IN FechaFinalExportacion DATETIME, IN ImportForm VARCHAR(5))
+BEGIN
+  CREATE OR REPLACE TEMPORARY TABLE tmpAuditPre AS
+    SELECT p.IdPrepedimento, p.TipoOperacion, p.Patente, p.NumeroPedimento, p.ClaveAduana AS Aduana, c.Clave, p.FechaPago,
+           p.Rectificacion, e.RazonSocial AS Compania
+    FROM GT_Prepedimento p JOIN GT_ENTIDADES e ON e.IdEntidad = p.IdCompany
+      LEFT JOIN GT_ClavesPedimento c ON c.IdClave = p.IdClavePedimento
+    WHERE (CASE WHEN COALESCE(IdCompanyReport, -1) = -1 THEN e.RFC = RFCActivo OR (RFCActivo IS NULL AND p.IdCompany = IdCompanyActivo)
+                ELSE p.IdCompany = IdCompanyReport END)
+      AND ((p.TipoOperacion = 1 AND p.FechaPago >= FechaInicialImportacion AND p.FechaPago < FechaFinalImportacion + INTERVAL 1 DAY)
+        OR (p.TipoOperacion = 2 AND p.FechaPago >= FechaInicialExportacion AND p.FechaPago < FechaFinalExportacion + INTERVAL 1 DAY));
+  CREATE OR REPLACE TEMPORARY TABLE tmpAuditPreItem AS
+    SELECT t.TipoOperacion, t.Compania, t.Patente, t.NumeroPedimento, t.Aduana, d.NumeroPartida, d.NumeroFactura, d.FechaFactura,
+           d.IdParte, d.Descripcion, d.Fraccion, d.Cantidad, d.CantidadUMT, d.SaldoActual, d.PrecioUnitario, d.ValorDolares,
+           d.ValorComercial, d.ValorAduana, d.FechaVencimiento, d.NumeroPermiso, d.ValorDolaresPermiso, d.CantidadPermiso
+    FROM tmpAuditPre t JOIN GT_DetallePrepedimento d ON d.IdPrepedimento = t.IdPrepedimento;
+  FOR op IN 1 .. 2 DO
+    SELECT Compania, Patente, NumeroPedimento, Aduana, Clave, FechaPago,
+           (SELECT COUNT(*) FROM GT_DetallePrepedimento d WHERE d.IdPrepedimento = t.IdPrepedimento) AS Partidas
+      FROM tmpAuditPre t WHERE TipoOperacion = op ORDER BY FechaPago, NumeroPedimento;
+    SELECT Compania, NumeroPedimento, NumeroPartida, NumeroFactura, Descripcion FROM tmpAuditPreItem WHERE TipoOperacion = op AND IdParte IS NULL;
+    SELECT Compania, NumeroPedimento, NumeroPartida, NumeroFactura, Descripcion FROM tmpAuditPreItem WHERE TipoOperacion = op AND COALESCE(Fraccion, '') = '';
+    SELECT Compania, NumeroPedimento, NumeroPartida, NumeroFactura, Descripcion FROM tmpAuditPreItem WHERE TipoOperacion = op AND Cantidad = 0;
+    SELECT Compania, NumeroPedimento, NumeroPartida, NumeroFactura, Descripcion FROM tmpAuditPreItem WHERE TipoOperacion = op AND CantidadUMT = 0;
+    SELECT Compania, NumeroPedimento, NumeroPartida, NumeroFactura, Descripcion FROM tmpAuditPreItem WHERE TipoOperacion = op AND ValorDolares = 0;
+    SELECT Compania, NumeroPedimento, NumeroPartida, NumeroFactura, Descripcion FROM tmpAuditPreItem WHERE TipoOperacion = op AND PrecioUnitario = 0;
+    SELECT Compania, NumeroPedimento, NumeroPartida, NumeroFactura, Descripcion FROM tmpAuditPreItem WHERE TipoOperacion = op AND ValorComercial = 0;
+    SELECT Compania, NumeroPedimento, NumeroPartida, NumeroFactura, Descripcion FROM tmpAuditPreItem WHERE TipoOperacion = op AND ValorAduana = 0;
+    SELECT Compania, NumeroPedimento, NumeroPartida, Cantidad, SaldoActual FROM tmpAuditPreItem WHERE TipoOperacion = op AND SaldoActual > Cantidad;
+    SELECT Compania, NumeroPedimento, NumeroPartida, Cantidad, SaldoActual FROM tmpAuditPreItem WHERE TipoOperacion = op AND SaldoActual < 0;
+    SELECT Compania, NumeroPedimento, NumeroPartida, Descripcion FROM tmpAuditPreItem WHERE TipoOperacion = op AND COALESCE(NumeroFactura, '') = '';
+    SELECT Compania, NumeroPedimento, NumeroPartida, NumeroFactura FROM tmpAuditPreItem WHERE TipoOperacion = op AND FechaFactura IS NULL;
+    SELECT Compania, NumeroPedimento, NumeroPartida, SaldoActual, FechaVencimiento FROM tmpAuditPreItem
+      WHERE TipoOperacion = op AND SaldoActual > 0 AND FechaVencimiento < CURRENT_TIMESTAMP;
+    SELECT Compania, NumeroPedimento, NumeroPartida, NumeroPermiso, ValorDolares, ValorDolaresPermiso FROM tmpAuditPreItem
+      WHERE TipoOperacion = op AND ValorDolares > ValorDolaresPermiso;
+    SELECT Compania, NumeroPedimento, NumeroPartida, NumeroPermiso, Cantidad, CantidadPermiso FROM tmpAuditPreItem
+      WHERE TipoOperacion = op AND Cantidad > CantidadPermiso;
+    SELECT Compania, Patente, NumeroPedimento, Aduana FROM tmpAuditPre t
+      WHERE TipoOperacion = op AND NOT EXISTS (SELECT 1 FROM GT_DetallePrepedimento d WHERE d.IdPrepedimento = t.IdPrepedimento);
+    SELECT Compania, Patente, NumeroPedimento, Aduana, FechaPago FROM tmpAuditPre WHERE TipoOperacion = op AND Rectificacion = 1;
+    SELECT t.Clave, COUNT(DISTINCT t.NumeroPedimento) AS Pedimentos, COALESCE(SUM(i.ValorDolares), 0) AS ValorDolares
+      FROM tmpAuditPre t LEFT JOIN tmpAuditPreItem i ON i.NumeroPedimento = t.NumeroPedimento AND i.Patente = t.Patente
+      WHERE t.TipoOperacion = op GROUP BY t.Clave;
+  END FOR;
+  DROP TEMPORARY TABLE tmpAuditPreItem;
+  DROP TEMPORARY TABLE tmpAuditPre;
+END //
+DELIMITER ;
+
+-- SATPedimentoBLL.GetPedimentos_SAT_ML: whether the SAT audit takes the company's alternative addresses (1) or its RFC (0)
+ALTER TABLE Settings ADD COLUMN IF NOT EXISTS SATAuditUseAlternativeAddress TINYINT(1) NOT NULL DEFAULT 0;

@@ -16,11 +16,29 @@
     <asp:Label ID="lblCreationDate" runat="server" />
     <asp:TextBox ID="txtFecha" runat="server" />
     <dramcale:Calendar ID="calCreatedDate" runat="server" />
-    <ajax:MaskedEditExtender ID="meeCreatedDate" runat="server" />
-    <ajax:MaskedEditValidator ID="mevETA" runat="server" />
+    <ajax:MaskedEditExtender ID="meeCreatedDate" runat="server" TargetControlID="txtFecha" Mask="99/99/9999" MaskType="Date" />
+    <ajax:MaskedEditValidator ID="mevETA" runat="server" ControlToValidate="txtFecha" ControlExtender="meeCreatedDate" />
     <asp:Label ID="lblReceivedBy" runat="server" />
     <asp:Label ID="lblDReceivedBy" runat="server" />
     <asp:Label ID="lblError" runat="server" />
-    <asp:GridView ID="grdAudit" runat="server" AutoGenerateColumns="true" />
-    <asp:Button ID="btnApply" runat="server" OnOnClick="btnApply_OnClick" />
+    <asp:GridView ID="grdAudit" runat="server" AutoGenerateColumns="false" DataKeyNames="IdAttachmentType">
+        <Columns>
+            <asp:BoundField DataField="IdAttachmentType" />
+            <asp:BoundField DataField="IdDocumentType" />
+            <asp:BoundField DataField="DisplayName" />
+            <asp:BoundField DataField="DocumentName" />
+            <asp:TemplateField>
+                <ItemTemplate>
+                    <asp:TextBox ID="txtDocumentName" runat="server" Visible="false" />
+                    <asp:RequiredFieldValidator ID="rfvDocumentName" runat="server" ControlToValidate="txtDocumentName" Enabled="false" />
+                </ItemTemplate>
+            </asp:TemplateField>
+            <asp:TemplateField>
+                <ItemTemplate>
+                    <asp:CheckBox ID="chkReceived" runat="server" AutoPostBack="true" OnCheckedChanged="chkReceiced_CheckedChanged" />
+                </ItemTemplate>
+            </asp:TemplateField>
+        </Columns>
+    </asp:GridView>
+    <asp:Button ID="btnApply" runat="server" OnClick="btnApply_OnClick" />
 </asp:Content>
