@@ -181,7 +181,7 @@ INSERT IGNORE INTO ST_WorkSchedule (IdWorkSchedule, IdLocation, WorkScheduleYear
   (9001, 9003, 2026, 0, 1, 1, 1, 1, 1, 0);
 -- The exceptions of a request whose confirmed quantity is under or over the required one (MaxMinEventBLL.AutomaticAuthorization
 -- finds these causes by their English name)
-INSERT IGNORE INTO ST_DocumentType (IdDocumentType, Code, Nombre, Name) VALUES (9901, 'MME', 'Evento de máximos y mínimos', 'Max/min event');
+INSERT IGNORE INTO ST_DocumentType (IdDocumentType, Code, Nombre, Name) VALUES (9901, 'MaxMinEvent', 'Evento de máximos y mínimos', 'Max/min event');
 INSERT IGNORE INTO ST_Causa (IdCausa, IdDocumentType, Nombre, Name, IsDefault, Activo) VALUES
   (9901, 9901, 'Envío incompleto', 'Under Shipment', 0, 1),
   (9902, 9901, 'Envío excedente', 'Over Shipment', 0, 1);
