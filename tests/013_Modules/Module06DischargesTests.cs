@@ -1,7 +1,8 @@
 // Module 06 (IMMEX / Annex 24 discharges) through the running site: an export invoice of ten gabinetes GM-1 (model
 // 903, whose bill of materials takes MP-901 and MP-902) is discharged on Pag_DischargeOnline with the scenario
 // "Temporales IMMEX" against the seeded temporary import pedimentos, and Pag_DischargesRollback undoes it; a
-// destruction whose folio the company already has is refused with the page's own message.
+// destruction whose folio the company already has is refused with the page's own message; a manual discharge of the
+// regularization 6000603 (A3) takes part of a domestic sale's result and is found again.
 using System;
 using System.Collections.Generic;
 using System.Text.RegularExpressions;
@@ -75,6 +76,38 @@ namespace SupplyTrack.Tests.Modules
             Assert.Equal(0L, Convert.ToInt64(Scalar("SELECT COUNT(*) " + results + " AND r.Rollbacked = 0")));
             Assert.Equal(before, Convert.ToDecimal(Scalar("SELECT SUM(SaldoActual) FROM GT_DetallePrepedimento WHERE IdParte = 901")));
             Assert.Equal(0L, Convert.ToInt64(Scalar("SELECT Discharged FROM Factura WHERE IdFactura = " + invoice)));
+        }
+
+        /// <summary>The rendered name of the grid row whose hidden field holds the value.</summary>
+        static string RowOf(string html, string grid, string hidden, string value)
+        {
+            Match m = Regex.Match(html, "name=\"([^\"]*" + grid + "\\$ctl\\d+)\\$" + hidden + "\" value=\"" + value + "\"");
+            Assert.True(m.Success, "no row of " + grid + " holds " + value);
+            return m.Groups[1].Value;
+        }
+
+        [Fact]
+        public void AManualDischargeOfARegularizationIsStoredAndFound()
+        {
+            // a result of the domestic sale NAC-603 (MP-902 from the pedimento item 904) to regularize
+            long result = Convert.ToInt64(Scalar("INSERT INTO ResultDischarge (IdCompany, IdInputCustomsForm, IdInputCustomsFormDetail, "
+                + "IdOutputCustomer, IdOutputInvoiceDetail, IdMaterial, IdUnit, PreviousQuantity, RequiredQty, ScrapQty, WasteQty, "
+                + "CurrentQuantity, OriginalQuantity, IdOriginalUnit, ModifiedDate, Type) VALUES (1, 902, 904, 901, 603, 902, 102, 10, 2, 0, 0, 8, 2, 102, NOW(), 'O'); SELECT LAST_INSERT_ID()"));
+            decimal before = Convert.ToDecimal(Scalar("SELECT SaldoActual FROM GT_DetallePrepedimento WHERE IdDetallePrepedimento = 604"));
+
+            var c = new SiteClient(site);
+            c.Get("/WEB/Forms/Pag_DischargeRegularization.aspx");
+            c.Post(new Dictionary<string, string> { { "txtRegDocument", "6000603" }, { "txtRegCode", "603" }, { "btnSearch", "?" } });
+            var item = new Dictionary<string, string> { { RowOf(c.Html, "grdRegItems", "IdDetallePrepedimento", "604") + "$RegItem", "rbtnSeleccionar" }, { "ResMode", "rdbResModeSales" } };
+            c.Post(new Dictionary<string, string>(item) { { "txtResSalesInvoice", "NAC-603" }, { "txtResPart", "MP-902" }, { "btnResSearch", "?" } });
+            string row = RowOf(c.Html, "grdResItems", "IdResultDischarge", result.ToString());
+            c.Post(new Dictionary<string, string>(item) { { row + "$ckdSeleccionado", "on" }, { row + "$txtCantidadSeleccionada", "1.5" }, { row + "$txtFactor", "1" }, { "btnAplicar", "OK" } });
+
+            Assert.Equal(1.5m, Convert.ToDecimal(Scalar("SELECT SUM(RequiredQty + ScrapQty + WasteQty) FROM ResultDischargeDetail WHERE IdResultDischarge = " + result)));
+            Assert.Equal(before - 1.5m, Convert.ToDecimal(Scalar("SELECT SaldoActual FROM GT_DetallePrepedimento WHERE IdDetallePrepedimento = 604")));
+            c.Get("/WEB/Forms/Pag_DischargeManual.aspx?Mode=regime");
+            c.Post(new Dictionary<string, string> { { "txtPedimento", "6000603" }, { "btnSearch", "?" } });
+            Assert.Contains("<td>6000603</td>", c.Html);
         }
 
         [Fact]

@@ -1,7 +1,7 @@
 // Written for the build: the views of the discharge regularization (Pag_DischargeRegularization, ResultDischargeDetailBLL
 // and ResultDischargeDetailDAL's SearchRegularizationForm/SearchRegularizationResult statements). No first-commit file
 // holds them; the members are the ones the page and the BLL use: the search fields of each filter, and in the rows the
-// ids and quantities the page reads back from its grids.
+// ids and quantities the page reads back from its grids, and what an item already took (its rows' sub-grid).
 using System;
 
 namespace SupplyTrack.ObjectViews
@@ -25,6 +25,23 @@ namespace SupplyTrack.ObjectViews
     {
         public int IdDetallePrepedimento { get; set; } = -1;
         public decimal PendingQuantity { get; set; }
+        /// <summary>What the item already took of discharge results (the page's grdRegSubitems), read when shown.</summary>
+        public System.Collections.Generic.IList<RegularizationDetail> Details
+        {
+            get { return IBatisNet.DataMapper.Mapper.Instance().QueryForList<RegularizationDetail>("SelectRegularizationDetails", IdDetallePrepedimento); }
+        }
+    }
+
+    /// <summary>A quantity a regularization item took of a discharge result (ResultDischargeDetail).</summary>
+    [Serializable]
+    public class RegularizationDetail
+    {
+        public int IdResultDischargeDetail { get; set; }
+        public string Invoice { get; set; }
+        public string Part { get; set; }
+        public string InputDocument { get; set; }
+        public decimal TakenQuantity { get; set; }
+        public DateTime ModifiedDate { get; set; }
     }
 
     /// <summary>Search of the discharge results (by transfer proof, sales invoice or export of waste).</summary>

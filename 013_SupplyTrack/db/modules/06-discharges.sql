@@ -269,3 +269,38 @@ BEGIN
   ORDER BY r.IdRow;
 END //
 DELIMITER ;
+
+-- Manual discharges of regularizations (Pag_DischargeRegularization): what a regularization pedimento item (clave A3)
+-- took of a discharge result (ResultDischarge), typed by the user; the item's balance (SaldoActual) goes down by it
+CREATE TABLE IF NOT EXISTS ResultDischargeDetail (
+  IdResultDischargeDetail INT AUTO_INCREMENT PRIMARY KEY,
+  IdResultDischarge INT NOT NULL,
+  IdDetallePrepedimento INT NOT NULL,
+  RequiredQty DECIMAL(18,6) NOT NULL DEFAULT 0,
+  ScrapQty DECIMAL(18,6) NOT NULL DEFAULT 0,
+  WasteQty DECIMAL(18,6) NOT NULL DEFAULT 0,
+  ModifiedDate DATETIME NOT NULL
+);
+-- A regularization (A3) of the gabinetes GM-1 sold in the country (NAC-603, 4 pieces: its two discharge results of
+-- the temporary imports 901 and 902), and an export (RT, return) pedimento of EXP-602 to discharge and roll back by
+-- hand (Pag_ManualRollback, patent 3420 at customs 240)
+INSERT IGNORE INTO GT_ClavesPedimento (IdClave, Clave) VALUES (603, 'A3'), (604, 'RT');
+INSERT IGNORE INTO GT_Prepedimento (IdPrepedimento, IdCompany, TipoOperacion, IdClavePedimento, Rectificacion, Consolidated,
+  FechaPresentacion, FechaPago, NumeroPedimento, IdAduanaDespacho, ClaveAduana, IdPatente, Patente, FechaEntrada) VALUES
+  (603, 1, 1, 603, 0, 0, '2026-03-30', '2026-03-30', '6000603', 240, '240', 9101, '3420', '2026-03-30'),
+  (604, 1, 2, 604, 0, 0, '2026-03-27', '2026-03-27', '6000604', 240, '240', 9101, '3420', '2026-03-27');
+INSERT IGNORE INTO GT_DetallePrepedimento (IdDetallePrepedimento, IdPrepedimento, NumeroPartida, NumeroFactura, FechaFactura,
+  IdParte, Descripcion, Fraccion, Cantidad, CantidadUMT, SaldoActual, PrecioUnitario, ValorDolares, ValorComercial,
+  ValorAduana, FechaVencimiento, NumeroPermiso, ValorDolaresPermiso, CantidadPermiso, ActivoFijo) VALUES
+  (603, 603, 1, 'NAC-603', '2026-03-20', 901, 'Lámina de acero rolada en frío', '72091601', 10.6, 10.6, 10.6, 2.5, 26.5, 503.5, 504, NULL, NULL, NULL, NULL, 0),
+  (604, 603, 2, 'NAC-603', '2026-03-20', 902, 'Tornillo hexagonal 1/4', '73181501', 50, 0.125, 50, 0.1, 5, 95, 95, NULL, NULL, NULL, NULL, 0);
+INSERT IGNORE INTO FacturaXPedimento (IdFacturaXPrepedimento, IdFactura, IdPrepedimento) VALUES (604, 602, 604);
+INSERT IGNORE INTO Factura (IdFactura, NumeroFactura, IdCompania, IdMoneda, Estatus, IdCliente, FechaFactura, Tipo, Discharged, FinalDestinationType) VALUES
+  (603, 'NAC-603', 1, 2, 1, 901, '2026-03-20', 'V', 1, 'N');
+INSERT IGNORE INTO FacturaDetalle (IdDetalleFactura, IdFactura, Item, IdParte, CantidadUMC, IdUMC, CantidadActual) VALUES
+  (603, 603, 1, 903, 4, 102, 0);
+INSERT IGNORE INTO ResultDischarge (IdRow, IdCompany, IdInputCustomsForm, IdInputCustomsFormDetail, IdOutputCustomer,
+  IdOutputInvoiceDetail, IdMaterial, IdUnit, PreviousQuantity, RequiredQty, ScrapQty, WasteQty, CurrentQuantity,
+  OriginalQuantity, IdOriginalUnit, Rollbacked, ModifiedDate, Type) VALUES
+  (603, 1, 901, 901, 901, 603, 901, 102, 410.6, 10, 0.4, 0.2, 400, 10.6, 102, 0, '2026-03-20', 'O'),
+  (604, 1, 902, 904, 901, 603, 902, 102, 1550, 48, 0, 2, 1500, 50, 102, 0, '2026-03-20', 'O');

@@ -1,5 +1,7 @@
 <%@ Page Language="C#" AutoEventWireup="true" MasterPageFile="~/Masters/MasterDefault.master" Inherits="SupplyTrack.WEB.Forms.Pag_DischargeRegularization" %>
-<%-- Pag_DischargeRegularization (module 06). --%>
+<%-- Pag_DischargeRegularization (module 06): a manual discharge of a regularization: the regularization pedimento's
+     items (grdRegItems, with what each already took: grdRegSubitems), the discharge results still to regularize
+     (grdResItems), and the quantities the user takes of the checked ones for the chosen item (btnAplicar). --%>
 <asp:Content ID="Content1" ContentPlaceHolderID="ContentPlaceHolder1" runat="server">
     <asp:ScriptManager ID="ScriptManager1" runat="server" />
     <asp:UpdatePanel ID="upResult1" runat="server"><ContentTemplate></ContentTemplate></asp:UpdatePanel>
@@ -18,13 +20,31 @@
     <asp:TextBox ID="txtRegPart" runat="server" />
     <asp:Label ID="lblError" runat="server" />
     <asp:Button ID="btnSearch" runat="server" OnClick="btnSearch_Click" />
-    <asp:GridView ID="grdRegItems" runat="server" AutoGenerateColumns="true" />
+    <asp:GridView ID="grdRegItems" runat="server" AutoGenerateColumns="false" AllowPaging="true" OnPageIndexChanging="OnPageIndexChanging_grdRegItems">
+        <Columns>
+            <asp:BoundField DataField="Customs" /><asp:BoundField DataField="Patent" /><asp:BoundField DataField="Document" />
+            <asp:BoundField DataField="Code" /><asp:BoundField DataField="Invoice" /><asp:BoundField DataField="Part" />
+            <asp:BoundField DataField="HTSCode" /><asp:TemplateField /><asp:TemplateField><ItemTemplate><asp:Label ID="PendingQuantity" runat="server" Text='<%# Eval("PendingQuantity") %>' /></ItemTemplate></asp:TemplateField>
+            <asp:TemplateField />
+            <asp:TemplateField><ItemTemplate><asp:RadioButton ID="rbtnSeleccionar" runat="server" GroupName="RegItem" />
+                <asp:GridView ID="grdRegSubitems" runat="server" AutoGenerateColumns="false" ShowFooter="true" OnRowDataBound="RowDataBound" DataSource='<%# Eval("Details") %>'>
+                    <Columns>
+                        <asp:BoundField DataField="Invoice" /><asp:BoundField DataField="Part" /><asp:BoundField DataField="InputDocument" />
+                        <asp:TemplateField><ItemTemplate><asp:Label ID="TakenQuantity" runat="server" Text='<%# Eval("TakenQuantity") %>' /></ItemTemplate></asp:TemplateField>
+                        <asp:BoundField DataField="ModifiedDate" />
+                        <asp:TemplateField><ItemTemplate><asp:HiddenField ID="IdResultDischargeDetail" runat="server" Value='<%# Eval("IdResultDischargeDetail") %>' />
+                            <asp:LinkButton ID="btnDelete" runat="server" Text="X" OnClick="btnDelete_Click" CausesValidation="false" /></ItemTemplate></asp:TemplateField>
+                    </Columns>
+                </asp:GridView></ItemTemplate></asp:TemplateField>
+            <asp:TemplateField><ItemTemplate><asp:HiddenField ID="IdDetallePrepedimento" runat="server" Value='<%# Eval("IdDetallePrepedimento") %>' /></ItemTemplate></asp:TemplateField>
+        </Columns>
+    </asp:GridView>
     <asp:UpdatePanel ID="upResult2" runat="server"><ContentTemplate></ContentTemplate></asp:UpdatePanel>
     <table id="tableDetails" runat="server"><tr><td></td></tr></table>
     <asp:Label ID="lblMode" runat="server" />
-    <asp:RadioButton ID="rdbResModeWaste" runat="server" />
-    <asp:RadioButton ID="rdbResModeSales" runat="server" />
-    <asp:RadioButton ID="rdbResModeProof" runat="server" />
+    <asp:RadioButton ID="rdbResModeWaste" runat="server" GroupName="ResMode" />
+    <asp:RadioButton ID="rdbResModeSales" runat="server" GroupName="ResMode" />
+    <asp:RadioButton ID="rdbResModeProof" runat="server" GroupName="ResMode" />
     <asp:Label ID="lblResImportForm" runat="server" />
     <asp:TextBox ID="txtResImportCustoms" runat="server" />
     <asp:TextBox ID="txtResImportDocument" runat="server" />
@@ -41,7 +61,21 @@
     <asp:TextBox ID="txtResPart" runat="server" />
     <asp:Label ID="lblResTransferProof" runat="server" />
     <asp:TextBox ID="txtResTransferProof" runat="server" />
-    <asp:Button ID="btnResSearch" runat="server" />
-    <asp:GridView ID="grdResItems" runat="server" AutoGenerateColumns="true" />
-    <asp:Button ID="btnAplicar" runat="server" OnClick="btnAplicar_Click" />
+    <asp:Button ID="btnResSearch" runat="server" OnClick="btnSearchRecon_Click" />
+    <asp:GridView ID="grdResItems" runat="server" AutoGenerateColumns="false" AllowPaging="true" OnPageIndexChanging="OnPageIndexChanging_grdResItems">
+        <Columns>
+            <asp:BoundField DataField="InputDocument" /><asp:BoundField DataField="OutputInvoice" /><asp:BoundField DataField="Part" />
+            <asp:TemplateField><ItemTemplate><asp:Label ID="AvailableQuantity" runat="server" Text='<%# Eval("AvailableQuantity") %>' /></ItemTemplate></asp:TemplateField>
+            <asp:BoundField DataField="OutputDocument" />
+            <asp:TemplateField><ItemTemplate><asp:TextBox ID="txtCantidadSeleccionada" runat="server" /></ItemTemplate></asp:TemplateField>
+            <asp:TemplateField><ItemTemplate><asp:TextBox ID="txtFactor" runat="server" /></ItemTemplate></asp:TemplateField>
+            <asp:TemplateField><ItemTemplate><asp:CheckBox ID="ckdSeleccionado" runat="server" /></ItemTemplate></asp:TemplateField>
+            <asp:TemplateField><ItemTemplate><asp:HiddenField ID="IdResultDischarge" runat="server" Value='<%# Eval("IdResultDischarge") %>' /></ItemTemplate></asp:TemplateField>
+            <asp:BoundField DataField="InputCode" />
+            <asp:TemplateField><ItemTemplate><asp:HiddenField ID="AvailableRequired" runat="server" Value='<%# Eval("AvailableRequired") %>' /></ItemTemplate></asp:TemplateField>
+            <asp:TemplateField><ItemTemplate><asp:HiddenField ID="AvailableWaste" runat="server" Value='<%# Eval("AvailableWaste") %>' /></ItemTemplate></asp:TemplateField>
+            <asp:TemplateField><ItemTemplate><asp:HiddenField ID="AvailableScrap" runat="server" Value='<%# Eval("AvailableScrap") %>' /></ItemTemplate></asp:TemplateField>
+        </Columns>
+    </asp:GridView>
+    <asp:Button ID="btnAplicar" runat="server" Visible="false" OnClick="btnAplicar_Click" />
 </asp:Content>
