@@ -929,3 +929,21 @@ BEGIN
   ORDER BY f.NumeroFactura, d.Item;
 END //
 DELIMITER ;
+
+DELIMITER //
+-- clsUbicacion.Consultar (module 08's order search and others): the active locations of an entity (its own or those of
+-- the entities under it), filtered by the search fields given; DescripcionyCiudad is what the drop-downs show
+CREATE OR REPLACE PROCEDURE GT_ConsultarUbicaciones(IN IdEntidad INT, IN IdTipoUbicacion INT, IN NumeroUbicacion VARCHAR(50),
+  IN Descripcion VARCHAR(200), IN Domicilio VARCHAR(300), IN IdCiudad INT, IN Estado VARCHAR(100), IN IdPais INT, IN CP VARCHAR(10),
+  IN Activo TINYINT, IN Culture VARCHAR(10))
+BEGIN
+  SELECT u.IdUbicacion, u.IdEntidad, u.NumeroUbicacion, u.Descripcion, u.Domicilio, u.Ciudad, u.Estado, u.CP, u.Activo,
+         CONCAT(u.Descripcion, ' - ', COALESCE(u.Ciudad, '')) AS DescripcionyCiudad
+  FROM GT_UBICACIONES u JOIN GT_ENTIDADES e ON e.IdEntidad = u.IdEntidad
+  WHERE (IdEntidad IS NULL OR u.IdEntidad = IdEntidad OR e.IdEntidadP = IdEntidad)
+    AND (Activo IS NULL OR u.Activo = Activo)
+    AND (NumeroUbicacion IS NULL OR u.NumeroUbicacion LIKE CONCAT('%', NumeroUbicacion, '%'))
+    AND (Descripcion IS NULL OR u.Descripcion LIKE CONCAT('%', Descripcion, '%'))
+  ORDER BY u.Descripcion;
+END //
+DELIMITER ;

@@ -1920,3 +1920,32 @@ CREATE TABLE IF NOT EXISTS Tipo_ReporteSaldo (
   Descripcion VARCHAR(100) NOT NULL,
   Cultura VARCHAR(10) NOT NULL
 );
+-- Module 08: a company's cost centers, ledger and sub-ledger accounts and petitioners (CostCenterDAL, LedgerAccountDAL,
+-- SubLedgerAccountDAL, PetitionerDAL), the filters of the purchase order search
+CREATE TABLE IF NOT EXISTS CostCenter (
+  IdCostCenter INT NOT NULL AUTO_INCREMENT PRIMARY KEY,
+  IdCompany INT NOT NULL,
+  CostCenterNumber VARCHAR(50) NOT NULL,
+  Description VARCHAR(200) NULL
+);
+CREATE TABLE IF NOT EXISTS LedgerAccount (
+  IdLedgerAccount INT NOT NULL AUTO_INCREMENT PRIMARY KEY,
+  IdCompany INT NOT NULL,
+  Number VARCHAR(50) NOT NULL,
+  Active TINYINT(1) NOT NULL DEFAULT 1
+);
+CREATE TABLE IF NOT EXISTS SubLedgerAccount (
+  IdSubLedgerAccount INT NOT NULL AUTO_INCREMENT PRIMARY KEY,
+  IdLedgerAccount INT NOT NULL,
+  IdCostCenter INT NULL,
+  IdCompany INT NOT NULL,
+  Number VARCHAR(50) NOT NULL,
+  Active TINYINT(1) NOT NULL DEFAULT 1
+);
+CREATE TABLE IF NOT EXISTS Petitioner (
+  IdPetitioner INT NOT NULL AUTO_INCREMENT PRIMARY KEY,
+  IdCompany INT NOT NULL,
+  Code VARCHAR(50) NULL,
+  Name VARCHAR(200) NOT NULL,
+  Active TINYINT(1) NOT NULL DEFAULT 1
+);

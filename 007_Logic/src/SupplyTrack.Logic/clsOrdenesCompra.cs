@@ -117,28 +117,8 @@ namespace MELTEMEX.SupplyTrack.Clases
                     param[28].Value = Flexfield;
 
 
-                SqlConnection cn = new SqlConnection(ApplicationSettings.ConnectionString);
-                SqlCommand cmd = new SqlCommand();
-                cmd.CommandType = CommandType.StoredProcedure;
-                cmd.Connection = cn;
-                cmd.CommandText = "ST_MotorBusquedaOrdenCompra";
-                cmd.Parameters.AddRange(param);
-                cmd.CommandTimeout = 600;
-                DataSet ds = new DataSet();
-                SqlDataAdapter da = new SqlDataAdapter(cmd);
-
-                try
-                {
-                    cn.Open();
-                    da.Fill(ds);
-                    cn.Close();
-                }
-                catch (Exception e)
-                {
-                    if (cn.State == ConnectionState.Open)
-                        cn.Close();
-                    throw e;
-                }
+                // mend: through DataSetHelper (SqlHelper), which MariaDB serves, as the class's other searches run
+                DataSet ds = DataSetHelper.ExecuteDataset(ApplicationSettings.ConnectionString, CommandType.StoredProcedure, "ST_MotorBusquedaOrdenCompra", param);
 
                 return ds;
             }

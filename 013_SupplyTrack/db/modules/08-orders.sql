@@ -1,0 +1,189 @@
+-- Module 08 (purchase orders and releases): the rights of its pages, the procedures clsOrdenesCompra calls for the
+-- order search (ConsultaOrdenesCompra) and the order with its lines (DetalleOrdenCompra), and a few seed rows.
+-- The orders, order lines and releases themselves are in schema.sql / seed.sql (ST_OrdenCompra, ST_PartesXOrdenCompra,
+-- ST_Release). Re-runnable.
+-- The rights the module's pages check (ids from the pages' own IsInRole calls; 10801-10803 for the pages that check none)
+-- and their grant to the seeded administrator's group
+INSERT IGNORE INTO GT_OBJECTS (IdObject, IdObjectP, Type, Nombre, Name, Url) VALUES
+  (741, NULL, 'R', 'Ventas-OrdenesVenta', 'Ventas-OrdenesVenta', NULL),
+  (757, NULL, 'R', 'Compras-ConsultarParteOC-Nueva', 'Compras-ConsultarParteOC-Nueva', NULL),
+  (774, NULL, 'P', 'Compras-OrdenesCompra', 'Compras-OrdenesCompra', '/Formas/ConsultaOrdenesCompra.aspx'),
+  (777, NULL, 'R', 'Compras-ConsultaOC-AltaOC', 'Compras-ConsultaOC-AltaOC', NULL),
+  (778, NULL, 'R', 'Compras-ConsultaOC-Consultar', 'Compras-ConsultaOC-Consultar', NULL),
+  (1108, NULL, 'P', 'Release-P', 'Release-P', '/WEB/Forms/Pag_ReleaseMenu.aspx'),
+  (1109, NULL, 'R', 'Release-P-Apply', 'Release-P-Apply', NULL),
+  (1110, NULL, 'R', 'Release-P-Delete', 'Release-P-Delete', NULL),
+  (1111, NULL, 'P', 'Release-P-Search', 'Release-P-Search', '/WEB/Forms/Pag_SearchRelease.aspx'),
+  (1112, NULL, 'R', 'Release-P-EditEvent', 'Release-P-EditEvent', NULL),
+  (1113, NULL, 'R', 'Release-P-EditEventConfirmation', 'Release-P-EditEventConfirmation', NULL),
+  (1114, NULL, 'R', 'Release-P-New', 'Release-P-New', NULL),
+  (1115, NULL, 'R', 'Release-S', 'Release-S', NULL),
+  (1116, NULL, 'R', 'Release-S-Apply', 'Release-S-Apply', NULL),
+  (1117, NULL, 'R', 'Release-S-Delete', 'Release-S-Delete', NULL),
+  (1118, NULL, 'R', 'Release-S-Search', 'Release-S-Search', NULL),
+  (1119, NULL, 'R', 'Release-S-EditEvent', 'Release-S-EditEvent', NULL),
+  (1120, NULL, 'R', 'Release-S-EditEventConfirmation', 'Release-S-EditEventConfirmation', NULL),
+  (1121, NULL, 'R', 'Release-S-New', 'Release-S-New', NULL),
+  (1122, NULL, 'R', 'Release-P-Authorize', 'Release-P-Authorize', NULL),
+  (1123, NULL, 'R', 'Release-S-Authorize', 'Release-S-Authorize', NULL),
+  (1124, NULL, 'R', 'ReleaseConfiguration-P', 'ReleaseConfiguration-P', NULL),
+  (1125, NULL, 'R', 'ReleaseConfiguration-P-Apply', 'ReleaseConfiguration-P-Apply', NULL),
+  (1126, NULL, 'P', 'ReleaseConfiguration-P-Search', 'ReleaseConfiguration-P-Search', '/WEB/Forms/Pag_SearchReleaseConfiguration.aspx'),
+  (1127, NULL, 'R', 'ReleaseConfiguration-S', 'ReleaseConfiguration-S', NULL),
+  (1128, NULL, 'R', 'ReleaseConfiguration-S-Apply', 'ReleaseConfiguration-S-Apply', NULL),
+  (1129, NULL, 'R', 'ReleaseConfiguration-S-Search', 'ReleaseConfiguration-S-Search', NULL),
+  (1132, NULL, 'R', 'ReleaseConfiguration-R', 'ReleaseConfiguration-R', NULL),
+  (1133, NULL, 'R', 'ReleaseConfiguration-R-Apply', 'ReleaseConfiguration-R-Apply', NULL),
+  (1134, NULL, 'R', 'ReleaseConfiguration-R-Search', 'ReleaseConfiguration-R-Search', NULL),
+  (1135, NULL, 'R', 'Release-R', 'Release-R', NULL),
+  (1136, NULL, 'R', 'Release-R-Apply', 'Release-R-Apply', NULL),
+  (1137, NULL, 'R', 'Release-R-Delete', 'Release-R-Delete', NULL),
+  (1138, NULL, 'R', 'Release-R-Search', 'Release-R-Search', NULL),
+  (1139, NULL, 'R', 'Release-R-EditEvent', 'Release-R-EditEvent', NULL),
+  (1140, NULL, 'R', 'Release-R-EditEventConfirmation', 'Release-R-EditEventConfirmation', NULL),
+  (1141, NULL, 'R', 'Release-R-New', 'Release-R-New', NULL),
+  (1142, NULL, 'R', 'Release-R-Authorize', 'Release-R-Authorize', NULL),
+  (1189, NULL, 'P', 'NextReleaseEvent-P', 'NextReleaseEvent-P', '/WEB/Forms/Pag_NextReleaseEvent.aspx'),
+  (1190, NULL, 'R', 'NextReleaseEvent-P-Confirm', 'NextReleaseEvent-P-Confirm', NULL),
+  (1191, NULL, 'R', 'NextReleaseEvent-P-Authorize', 'NextReleaseEvent-P-Authorize', NULL),
+  (1192, NULL, 'R', 'NextReleaseEvent-S', 'NextReleaseEvent-S', NULL),
+  (1193, NULL, 'R', 'NextReleaseEvent-S-Confirm', 'NextReleaseEvent-S-Confirm', NULL),
+  (1194, NULL, 'R', 'NextReleaseEvent-S-Authorize', 'NextReleaseEvent-S-Authorize', NULL),
+  (1195, NULL, 'R', 'NextReleaseEvent-R', 'NextReleaseEvent-R', NULL),
+  (1196, NULL, 'R', 'NextReleaseEvent-R-Confirm', 'NextReleaseEvent-R-Confirm', NULL),
+  (1197, NULL, 'R', 'NextReleaseEvent-R-Authorize', 'NextReleaseEvent-R-Authorize', NULL),
+  (1253, NULL, 'R', 'Compras-Nuevo-AltaOC', 'Compras-Nuevo-AltaOC', NULL),
+  (1254, NULL, 'R', 'Compras-Consultar-Consultar', 'Compras-Consultar-Consultar', NULL),
+  (1273, NULL, 'R', 'Release-EditClosed', 'Release-EditClosed', NULL),
+  (1557, NULL, 'P', 'OrderShipmentStatus', 'OrderShipmentStatus', '/WEB/Forms/Pag_OrderShipmentStatus.aspx'),
+  (10801, NULL, 'P', 'ReleaseOrderEvents', 'ReleaseOrderEvents', '/WEB/Forms/Pag_AddReleaseOrderEvents.aspx'),
+  (10802, NULL, 'P', 'PurchaseOrderByQuote', 'PurchaseOrderByQuote', '/WEB/Forms/Pag_PurchaseOrderByQuote.aspx'),
+  (10803, NULL, 'P', 'ConsumptionOrderBatchCases', 'ConsumptionOrderBatchCases', '/WEB/Reports/ConsumptionOrderBatchCases.aspx');
+INSERT IGNORE INTO GT_OBJECTSXGROUPS (IdGroup, IdObject) VALUES
+  (1, 741),
+  (1, 757),
+  (1, 774),
+  (1, 777),
+  (1, 778),
+  (1, 1108),
+  (1, 1109),
+  (1, 1110),
+  (1, 1111),
+  (1, 1112),
+  (1, 1113),
+  (1, 1114),
+  (1, 1115),
+  (1, 1116),
+  (1, 1117),
+  (1, 1118),
+  (1, 1119),
+  (1, 1120),
+  (1, 1121),
+  (1, 1122),
+  (1, 1123),
+  (1, 1124),
+  (1, 1125),
+  (1, 1126),
+  (1, 1127),
+  (1, 1128),
+  (1, 1129),
+  (1, 1132),
+  (1, 1133),
+  (1, 1134),
+  (1, 1135),
+  (1, 1136),
+  (1, 1137),
+  (1, 1138),
+  (1, 1139),
+  (1, 1140),
+  (1, 1141),
+  (1, 1142),
+  (1, 1189),
+  (1, 1190),
+  (1, 1191),
+  (1, 1192),
+  (1, 1193),
+  (1, 1194),
+  (1, 1195),
+  (1, 1196),
+  (1, 1197),
+  (1, 1253),
+  (1, 1254),
+  (1, 1273),
+  (1, 1557),
+  (1, 10801),
+  (1, 10802),
+  (1, 10803);
+
+DELIMITER //
+
+-- clsOrdenesCompra.ConsultaOrdenCompra: the orders of the company by number, supplier, dates, part and state
+-- (Compra 1: purchase orders, those with a supplier; 0: sales orders, with a customer). Columns as the grid binds them;
+-- UrlFacturas is the page the row's invoices button opens.
+CREATE OR REPLACE PROCEDURE ST_MotorBusquedaOrdenCompra(IN IdProveedor INT, IN IdComprador VARCHAR(50), IN TipoOrden VARCHAR(5),
+  IN IdUnidadN INT, IN numeroOrden VARCHAR(50), IN FecOrdenIni VARCHAR(8), IN FecOrdenFin VARCHAR(8), IN FecEntregaIni VARCHAR(8),
+  IN FecEntregaFin VARCHAR(8), IN Culture CHAR(5), IN NumParteProv VARCHAR(50), IN NumPartePlanta VARCHAR(50), IN IdCompania INT,
+  IN Activo TINYINT, IN Compra INT, IN ModoCreacion VARCHAR(5), IN IdUbicacionCompania INT, IN Saldo TINYINT,
+  IN ReleaseNumber VARCHAR(50), IN Service TINYINT, IN Requisition VARCHAR(50), IN IdCostCenter INT, IN IdLedgerAccount INT,
+  IN IdSubLedgerAccount INT, IN IdPetitioner INT, IN Area VARCHAR(100), IN Solicitante VARCHAR(100), IN IdUbicacionDestino INT,
+  IN FlexField VARCHAR(100))
+BEGIN
+  SELECT o.IdOrden, CONCAT('ConsultaFacturaOC.aspx?IdOrden=', o.IdOrden) AS UrlFacturas, o.NumeroOrden AS Numero,
+         CASE WHEN o.Abierta = 1 THEN 'A' ELSE 'C' END AS Tipo, o.FechaOrden, '' AS Comprador, '' AS NumComprador,
+         e.RazonSocial AS Proveedor, e.NumeroEntidad AS NumProveedor, o.FechaOrden AS FechaEntrega, ci.Name AS Clave
+  FROM ST_OrdenCompra o
+  LEFT JOIN GT_ENTIDADES e ON e.IdEntidad = COALESCE(o.IdProveedor, o.IdCliente)
+  LEFT JOIN CatIncoterm ci ON ci.IdCatalog = o.IdIncoterm
+  WHERE o.IdCompania = IdCompania
+    AND (Compra IS NULL OR (Compra = 1 AND o.IdProveedor IS NOT NULL) OR (Compra = 0 AND o.IdCliente IS NOT NULL))
+    AND (Activo IS NULL OR o.Activo = Activo)
+    AND (IdProveedor IS NULL OR o.IdProveedor = IdProveedor OR o.IdCliente = IdProveedor)
+    AND (numeroOrden IS NULL OR o.NumeroOrden LIKE CONCAT('%', numeroOrden, '%'))
+    AND (TipoOrden IS NULL OR (TipoOrden = 'A' AND o.Abierta = 1) OR (TipoOrden = 'C' AND o.Abierta = 0))
+    AND (FecOrdenIni IS NULL OR o.FechaOrden >= STR_TO_DATE(FecOrdenIni, '%Y%m%d'))
+    AND (FecOrdenFin IS NULL OR o.FechaOrden < STR_TO_DATE(FecOrdenFin, '%Y%m%d') + INTERVAL 1 DAY)
+    AND (NumParteProv IS NULL OR EXISTS (SELECT 1 FROM ST_PartesXOrdenCompra d WHERE d.IdOrden = o.IdOrden
+                                        AND d.NumeroParteXProveedor LIKE CONCAT('%', NumParteProv, '%')))
+    AND (ReleaseNumber IS NULL OR EXISTS (SELECT 1 FROM ST_PartesXOrdenCompra d JOIN ST_Release r ON r.IdOrderDetail = d.IdPartesXOrdenCompra
+                                         WHERE d.IdOrden = o.IdOrden AND r.Number LIKE CONCAT('%', ReleaseNumber, '%')))
+  ORDER BY o.FechaOrden DESC, o.NumeroOrden;
+END //
+
+-- clsOrdenesCompra.ConsultarDatos: the order's header (DetalleOrdenCompra); Tipo A open / C closed, Compra 1 purchase
+CREATE OR REPLACE PROCEDURE ST_ConsultarDatosOrdenCompra(IN IdOrdenCompra INT)
+BEGIN
+  SELECT o.IdOrden, o.NumeroOrden AS Numero, p.RazonSocial AS Proveedor, c.RazonSocial AS Cliente,
+         o.FechaOrden AS FechaCreacion, o.FechaOrden AS FechaEntrega, '' AS Moneda, '' AS FormaPago, ci.Name AS Incoterm,
+         '' AS Ubicacion, '' AS Observacion, CASE WHEN o.Abierta = 1 THEN 'A' ELSE 'C' END AS Tipo,
+         CASE WHEN o.IdProveedor IS NOT NULL THEN 1 ELSE 0 END AS Compra
+  FROM ST_OrdenCompra o
+  LEFT JOIN GT_ENTIDADES p ON p.IdEntidad = o.IdProveedor
+  LEFT JOIN GT_ENTIDADES c ON c.IdEntidad = o.IdCliente
+  LEFT JOIN CatIncoterm ci ON ci.IdCatalog = o.IdIncoterm
+  WHERE o.IdOrden = IdOrdenCompra;
+END //
+
+-- clsOrdenesCompra.ConsultaDetalleOrdenCompra: the order's lines with their parts (DetalleOrdenCompra's grid)
+CREATE OR REPLACE PROCEDURE ST_ConsultaDetalleOrdenCompra(IN IdOrdenCompra INT)
+BEGIN
+  SELECT d.IdPartesXOrdenCompra, d.Item, pa.NumeroParteCompania, '' AS FraccionPlanta, '' AS FraccionProveedor,
+         pa.DescParte AS Descripcion, d.CantidadUMC AS CantidadUMP, d.CantidadUMC, d.PrecioUnitario, '' AS UnidadM,
+         '' AS Departamento, e.RazonSocial AS Proveedor, d.NumeroParteXProveedor AS ParteProv
+  FROM ST_PartesXOrdenCompra d
+  JOIN ST_OrdenCompra o ON o.IdOrden = d.IdOrden
+  LEFT JOIN Parte pa ON pa.IdParte = d.IdParte
+  LEFT JOIN GT_ENTIDADES e ON e.IdEntidad = o.IdProveedor
+  WHERE d.IdOrden = IdOrdenCompra
+  ORDER BY d.Item;
+END //
+
+DELIMITER ;
+
+-- The company settings the module's pages read by name (SettingsBLL.SelectColumnValueFromSettinsByColumnName*):
+-- the pre-packing list button of the release, the release's file load button, the digits of an order item and the
+-- order statuses the shipment status page takes as shipped / not shipped
+ALTER TABLE Settings ADD COLUMN IF NOT EXISTS InvoiceCreatePrePackingList TINYINT(1) NOT NULL DEFAULT 0;
+ALTER TABLE Settings ADD COLUMN IF NOT EXISTS MostrarBotonCargarArchivo TINYINT(1) NOT NULL DEFAULT 1;
+ALTER TABLE Settings ADD COLUMN IF NOT EXISTS LongitudItemOrden INT NOT NULL DEFAULT 4;
+ALTER TABLE Settings ADD COLUMN IF NOT EXISTS ShippedOrderStatusValues VARCHAR(100) NULL;
+ALTER TABLE Settings ADD COLUMN IF NOT EXISTS NotShippedOrderStatusValues VARCHAR(100) NULL;

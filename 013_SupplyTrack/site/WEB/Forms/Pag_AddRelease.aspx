@@ -1,0 +1,214 @@
+<%@ Page Language="C#" AutoEventWireup="true" MasterPageFile="~/Masters/MasterDefault.master" Inherits="SupplyTrack.WEB.Forms.Pag_AddRelease" %>
+<%@ Register TagPrefix="dramwind" Namespace="DrameTec.Window" Assembly="DrameTec" %>
+<%@ Register TagPrefix="dramcale" Namespace="DrameTec.Calendar2" Assembly="DrameTec" %>
+<%@ Register TagPrefix="ajax" Namespace="AjaxControlToolkit" Assembly="AjaxControlToolkit" %>
+<%@ Register TagPrefix="dramflyo" Namespace="DrameTec.Flyout2" Assembly="DrameTec" %>
+<%-- Pag_AddRelease (module 08) --%>
+<asp:Content ID="Content1" ContentPlaceHolderID="ContentPlaceHolder1" runat="server">
+    <asp:ScriptManager ID="scriptManager1" runat="server" />
+    <dramwind:Window ID="wdwInvalidDates" runat="server" />
+    <asp:UpdatePanel ID="udpDates" runat="server"><ContentTemplate></ContentTemplate></asp:UpdatePanel>
+    <asp:GridView ID="grdDates" runat="server" AutoGenerateColumns="true" />
+    <asp:Button ID="btnContinue" runat="server" OnClick="btnContinue_Click" />
+    <dramwind:Window ID="wdwInvalidFinalDates" runat="server" />
+    <asp:UpdatePanel ID="UpdatePanel3" runat="server"><ContentTemplate></ContentTemplate></asp:UpdatePanel>
+    <asp:GridView ID="grdDatesFinal" runat="server" AutoGenerateColumns="true" />
+    <asp:Button ID="btnContinueFinal" runat="server" OnClick="btnContinueFinal_Click" />
+    <dramwind:Window ID="wdwSheduleNEvents" runat="server" />
+    <asp:UpdatePanel ID="UpdatePanel1" runat="server"><ContentTemplate></ContentTemplate></asp:UpdatePanel>
+    <asp:TextBox ID="txtNoEvents" runat="server" />
+    <asp:RequiredFieldValidator ID="rfvNoEvents" runat="server" ControlToValidate="txtNoEvents" />
+    <asp:CompareValidator ID="cmpNoEvents" runat="server" ControlToValidate="txtNoEvents" Operator="DataTypeCheck" Type="String" />
+    <asp:TextBox ID="txtTime" runat="server" />
+    <asp:DropDownList ID="ddlTimeUnit" runat="server" />
+    <asp:RequiredFieldValidator ID="rfvTime" runat="server" ControlToValidate="txtTime" />
+    <asp:CompareValidator ID="cmpTime" runat="server" ControlToValidate="txtTime" Operator="DataTypeCheck" Type="String" />
+    <asp:CompareValidator ID="cvTimeUnit" runat="server" ControlToValidate="ddlTimeUnit" Operator="DataTypeCheck" Type="String" />
+    <asp:Button ID="btnCreateSchedule" runat="server" />
+    <asp:UpdatePanel ID="udpReleaseToolBar" runat="server"><ContentTemplate></ContentTemplate></asp:UpdatePanel>
+    <div id="h1Title" runat="server"></div>
+    <input type="button" id="btnNew" runat="server" />
+    <input type="button" id="btnSearch" runat="server" />
+    <input type="button" id="btnPrint" runat="server" />
+    <asp:Button ID="btnSendNotification" runat="server" OnClick="btnSendNotification_Click" />
+    <input type="button" id="btnPreviousRelease" runat="server" />
+    <input type="button" id="btnNextRelease" runat="server" />
+    <asp:Button ID="btnGenerateNewRelease" runat="server" OnClick="btnGenerateNewRelease_Click" />
+    <input type="button" id="btnViewOrder" runat="server" />
+    <asp:Button ID="btnReleaseCharts" runat="server" />
+    <asp:Button ID="btnEventManagement" runat="server" />
+    <input type="button" id="btnClose" runat="server" />
+    <%-- UNKNOWN TYPE UserControls.ManualException exception --%>
+    <asp:UpdatePanel ID="udpSummary" runat="server" OnLoad="udpSummary_Load"><ContentTemplate></ContentTemplate></asp:UpdatePanel>
+    <asp:Label ID="lblSummaryNumber" runat="server" />
+    <asp:Label ID="lblSummarySupplier" runat="server" />
+    <asp:Label ID="lblSummaryCustomer" runat="server" />
+    <asp:Label ID="lblSummaryOrigin" runat="server" />
+    <asp:Label ID="lblSummaryDestination" runat="server" />
+    <asp:Label ID="lblSummaryOrder" runat="server" />
+    <asp:Label ID="lblSummaryPartText" runat="server" />
+    <asp:Label ID="lblSummaryPart" runat="server" />
+    <asp:Label ID="lblSummarySupplierPartNumber" runat="server" />
+    <asp:Label ID="lblSummaryInitialAccumulated" runat="server" />
+    <asp:Label ID="lblSummaryFinalAccumulated" runat="server" />
+    <table><tr><td id="tdSummaryQuantityToShipText" runat="server"></td></tr></table>
+    <table><tr><td id="tdSummaryQuantityToShip" runat="server"></td></tr></table>
+    <asp:Label ID="lblSummaryQuantityToShip" runat="server" />
+    <table><tr><td id="tdSummaryShippedQuantityText" runat="server"></td></tr></table>
+    <table><tr><td id="tdSummaryShippedQuantity" runat="server"></td></tr></table>
+    <asp:Label ID="lblSummaryShippedQuantity" runat="server" />
+    <table><tr><td id="tdSummaryOvershipmentText" runat="server"></td></tr></table>
+    <table><tr><td id="tdSummaryOvershipment" runat="server"></td></tr></table>
+    <asp:Label ID="lblSummaryOvershipment" runat="server" />
+    <table><tr><td id="tdSummaryUndershipmentText" runat="server"></td></tr></table>
+    <table><tr><td id="tdSummaryUndershipment" runat="server"></td></tr></table>
+    <asp:Label ID="lblSummaryUndershipment" runat="server" />
+    <asp:Label ID="lblSummaryERPTransfer" runat="server" />
+    <asp:UpdatePanel ID="udpReleaseHeader" runat="server"><ContentTemplate></ContentTemplate></asp:UpdatePanel>
+    <asp:TextBox ID="txtReleaseNumber" runat="server" />
+    <asp:RegularExpressionValidator ID="revReleaseNumber" runat="server" ControlToValidate="txtReleaseNumber" ValidationExpression=".*" />
+    <asp:Label ID="lblDate" runat="server" />
+    <asp:TextBox ID="txtERPTransferNumber" runat="server" />
+    <asp:UpdatePanel ID="udpMaxDate" runat="server"><ContentTemplate></ContentTemplate></asp:UpdatePanel>
+    <asp:TextBox ID="txtMaxDate" runat="server" />
+    <dramcale:Calendar ID="calMaxDate" runat="server" />
+    <asp:Image ID="imgMaxDateWarning" runat="server" />
+    <ajax:MaskedEditExtender ID="meeMaxDate" runat="server" />
+    <ajax:MaskedEditValidator ID="mevMaxDate" runat="server" />
+    <asp:TextBox ID="txtERPTransferDate" runat="server" />
+    <dramcale:Calendar ID="CalendarFrom" runat="server" />
+    <ajax:MaskedEditExtender ID="meeOrderDate" runat="server" />
+    <ajax:MaskedEditValidator ID="MaskedEditValidatorOrderDate" runat="server" />
+    <asp:CompareValidator ID="compFechaOrdenInicial" runat="server" ControlToValidate="txtERPTransferDate" Operator="DataTypeCheck" Type="String" />
+    <asp:TextBox ID="txtERPTransferHour" runat="server" />
+    <ajax:MaskedEditExtender ID="maskTime" runat="server" />
+    <asp:RegularExpressionValidator ID="regexpHour" runat="server" ControlToValidate="txtERPTransferHour" ValidationExpression=".*" />
+    <asp:UpdatePanel ID="udpDeliveryDate" runat="server"><ContentTemplate></ContentTemplate></asp:UpdatePanel>
+    <asp:Label ID="lblDeliveryDate" runat="server" />
+    <asp:UpdatePanel ID="udpSupplierLocation" runat="server"><ContentTemplate></ContentTemplate></asp:UpdatePanel>
+    <%-- UNKNOWN TYPE UserControls.SupplyTrackSearchLocation slSupplier --%>
+    <asp:CompareValidator ID="cmvSupplier" runat="server" ControlToValidate="ddlCarrier" Operator="DataTypeCheck" Type="String" />
+    <asp:UpdatePanel ID="udpCustomerLocation" runat="server"><ContentTemplate></ContentTemplate></asp:UpdatePanel>
+    <%-- UNKNOWN TYPE UserControls.SupplyTrackSearchLocation slCustomer --%>
+    <asp:CompareValidator ID="cmvCustomer" runat="server" ControlToValidate="txtTime" Operator="DataTypeCheck" Type="String" />
+    <asp:CheckBox ID="ckbSameAsSupplier" runat="server" OnCheckedChanged="ckbSameAsSupplier_CheckedChanged" />
+    <asp:CheckBox ID="ckbSameAsCustomer" runat="server" OnCheckedChanged="ckbSameAsCustomer_CheckedChanged" />
+    <asp:UpdatePanel ID="udpOriginLocation" runat="server"><ContentTemplate></ContentTemplate></asp:UpdatePanel>
+    <%-- UNKNOWN TYPE UserControls.SupplyTrackSearchLocation slOriginLocation --%>
+    <asp:CompareValidator ID="cmvOrigin" runat="server" ControlToValidate="ddlCarrier" Operator="DataTypeCheck" Type="String" />
+    <asp:UpdatePanel ID="udpDestinationLocation" runat="server"><ContentTemplate></ContentTemplate></asp:UpdatePanel>
+    <%-- UNKNOWN TYPE UserControls.SupplyTrackSearchLocation slDestinationLocation --%>
+    <asp:CompareValidator ID="cmvDestinationLocation" runat="server" ControlToValidate="txtObservations" Operator="DataTypeCheck" Type="String" />
+    <asp:Image ID="imgDestinationWarning" runat="server" />
+    <asp:UpdatePanel ID="udpOrder" runat="server"><ContentTemplate></ContentTemplate></asp:UpdatePanel>
+    <%-- UNKNOWN TYPE UserControls.SupplyTrackSearchOrder soOrder --%>
+    <asp:CompareValidator ID="cmvOrder" runat="server" ControlToValidate="ddlCarrier" Operator="DataTypeCheck" Type="String" />
+    <asp:UpdatePanel ID="udpOrderItem" runat="server"><ContentTemplate></ContentTemplate></asp:UpdatePanel>
+    <%-- UNKNOWN TYPE UserControls.SupplyTrackSearchOrderItem soiOrderItem --%>
+    <asp:CompareValidator ID="cmvOrderItem" runat="server" ControlToValidate="txtMaxDate" Operator="DataTypeCheck" Type="String" />
+    <asp:UpdatePanel ID="udpInitialAccumulated" runat="server"><ContentTemplate></ContentTemplate></asp:UpdatePanel>
+    <asp:Label ID="lblInitialAccumulated" runat="server" />
+    <asp:Image ID="imgWarningAccumulated" runat="server" />
+    <asp:UpdatePanel ID="udpTotalQuantity" runat="server"><ContentTemplate></ContentTemplate></asp:UpdatePanel>
+    <asp:Label ID="lblTotalQuantity" runat="server" />
+    <asp:UpdatePanel ID="udpAccumulatedFinal" runat="server"><ContentTemplate></ContentTemplate></asp:UpdatePanel>
+    <asp:Label ID="lblFinalAccumulated" runat="server" />
+    <table><tr id="trQuantityToShip" runat="server"><td></td></tr></table>
+    <asp:UpdatePanel ID="udpQuantityToInvoice" runat="server"><ContentTemplate></ContentTemplate></asp:UpdatePanel>
+    <asp:Label ID="lblQuantityToShip" runat="server" />
+    <asp:UpdatePanel ID="udpInvoicedQuantity" runat="server"><ContentTemplate></ContentTemplate></asp:UpdatePanel>
+    <asp:Label ID="lblShippedQuantity" runat="server" />
+    <table><tr id="trOvershipment" runat="server"><td></td></tr></table>
+    <asp:UpdatePanel ID="udpOvershipment" runat="server"><ContentTemplate></ContentTemplate></asp:UpdatePanel>
+    <asp:Label ID="lblOvershipment" runat="server" />
+    <asp:UpdatePanel ID="udpUndershipment" runat="server"><ContentTemplate></ContentTemplate></asp:UpdatePanel>
+    <asp:Label ID="lblUndershipment" runat="server" />
+    <table><tr id="tr1" runat="server"><td></td></tr></table>
+    <asp:Label ID="lblRemarks" runat="server" />
+    <asp:UpdatePanel ID="udpErrors" runat="server"><ContentTemplate></ContentTemplate></asp:UpdatePanel>
+    <asp:Label ID="lblErrors" runat="server" />
+    <input type="hidden" id="hdnIdLoad" runat="server" />
+    <asp:UpdatePanel ID="udpAddEventControls" runat="server"><ContentTemplate></ContentTemplate></asp:UpdatePanel>
+    <table id="tblAddEventControls" runat="server"><tr><td></td></tr></table>
+    <%-- UNKNOWN TYPE UserControls.SupplyTrackTimeZoneControl tzcDate --%>
+    <asp:TextBox ID="txtScheduledQuantity" runat="server" />
+    <asp:RequiredFieldValidator ID="rfvScheduledQuantity" runat="server" ControlToValidate="txtScheduledQuantity" />
+    <asp:CompareValidator ID="cmvScheduledQuantity" runat="server" ControlToValidate="txtScheduledQuantity" Operator="DataTypeCheck" Type="String" />
+    <asp:Label ID="lblQuantityPerPackage" runat="server" />
+    <asp:UpdatePanel ID="udpChangeConfiguration" runat="server"><ContentTemplate></ContentTemplate></asp:UpdatePanel>
+    <a id="aViewChangeConfiguration" runat="server"></a>
+    <asp:Button ID="btnChangeConfiguration" runat="server" OnClick="btnChangeConfiguration_Click" />
+    <asp:Button ID="btnAddScheduledQuantity" runat="server" OnClick="btnAddScheduledQuantity_Click" />
+    <asp:Button ID="btnAddScheduleNEvents" runat="server" />
+    <table id="tableLoadLayout" runat="server"><tr><td></td></tr></table>
+    <asp:UpdatePanel ID="udpReleaseEvents" runat="server"><ContentTemplate></ContentTemplate></asp:UpdatePanel>
+    <table><tr id="trFilters" runat="server"><td></td></tr></table>
+    <asp:UpdatePanel ID="udptrFilters" runat="server"><ContentTemplate></ContentTemplate></asp:UpdatePanel>
+    <asp:DropDownList ID="cmbEventFilterYear" runat="server" OnChanged="cmbEventFilterYear_Changed" />
+    <asp:DropDownList ID="cmbEventFilterMonth" runat="server" OnChanged="cmbEventFilterMonth_Changed" />
+    <asp:CheckBox ID="chkEventFilterAll" runat="server" OnChanged="chkEventFilterAll_Changed" />
+    <table><tr><td id="cellEventsLeft1" runat="server"></td></tr></table>
+    <table><tr><td id="cellEventsCenter1" runat="server"></td></tr></table>
+    <table><tr><td id="cellEventsRight1" runat="server"></td></tr></table>
+    <asp:Label ID="lblPreviousReleaseNumber" runat="server" />
+    <table><tr><td id="cellEventsLeft2" runat="server"></td></tr></table>
+    <asp:UpdatePanel ID="udpGrdFirmEvents" runat="server"><ContentTemplate></ContentTemplate></asp:UpdatePanel>
+    <asp:GridView ID="grdFirmEvents" runat="server" AutoGenerateColumns="true" OnDataBinding="grdFirmEvents_DataBinding" OnRowDataBound="grdFirmEvents_RowDataBound" OnRowDeleting="grdFirmEvents_RowDeleting" OnRowEditing="grdFirmEvents_RowEditing" OnCancelingEdit="grdFirmEvents_CancelingEdit" OnRowUpdating="grdFirmEvents_RowUpdating" OnPageIndexChanging="grdFirmEvents_PageIndexChanging" />
+    <table><tr><td id="cellEventsCenter2" runat="server"></td></tr></table>
+    <table><tr><td id="cellEventsRight2" runat="server"></td></tr></table>
+    <asp:UpdatePanel ID="udpgrdPreviousFirmEvents" runat="server"><ContentTemplate></ContentTemplate></asp:UpdatePanel>
+    <asp:GridView ID="grdPreviousFirmEvents" runat="server" AutoGenerateColumns="true" OnPageIndexChanging="grdPreviousFirmEvents_PageIndexChanging" />
+    <table><tr><td id="cellEventsLeft3" runat="server"></td></tr></table>
+    <table><tr><td id="cellEventsCenter3" runat="server"></td></tr></table>
+    <table><tr><td id="cellEventsRight3" runat="server"></td></tr></table>
+    <table><tr><td id="cellEventsLeft4" runat="server"></td></tr></table>
+    <asp:UpdatePanel ID="udpGrdForecastEvents" runat="server"><ContentTemplate></ContentTemplate></asp:UpdatePanel>
+    <asp:GridView ID="grdForecastEvents" runat="server" AutoGenerateColumns="true" OnPageIndexChanging="grdForecastEvents_PageIndexChanging" />
+    <table><tr><td id="cellEventsCenter4" runat="server"></td></tr></table>
+    <table><tr><td id="cellEventsRight4" runat="server"></td></tr></table>
+    <asp:UpdatePanel ID="udpgrdPreviousForecastEvents" runat="server"><ContentTemplate></ContentTemplate></asp:UpdatePanel>
+    <asp:GridView ID="grdPreviousForecastEvents" runat="server" AutoGenerateColumns="true" OnPageIndexChanging="grdPreviousForecastEvents_PageIndexChanging" />
+    <asp:UpdatePanel ID="udpButtons" runat="server"><ContentTemplate></ContentTemplate></asp:UpdatePanel>
+    <asp:Button ID="btnApply" runat="server" OnClick="btnApply_Click" />
+    <asp:Button ID="btnDelete" runat="server" OnClick="btnDelete_Click" />
+    <asp:Button ID="btnCloseRelease" runat="server" />
+    <asp:Button ID="btnConfirm" runat="server" OnClick="btnConfirm_Click" />
+    <input type="button" id="btnAuthorizeReject" runat="server" OnCommand="btnAuthorizeReject_Command" />
+    <asp:Button ID="btnFinalConfirm" runat="server" OnClick="btnFinalConfirm_Click" />
+    <input type="button" id="btnAuthorizeRejectFinal" runat="server" />
+    <asp:Button ID="btnCancelShip" runat="server" OnClick="btnCancelShip_Click" />
+    <asp:Label ID="lblCancelShip" runat="server" />
+    <asp:Button ID="btnPrePacking" runat="server" />
+    <asp:Button ID="BtnUploadFile2" runat="server" />
+    <dramflyo:Flyout ID="flyAuthorizeReject" runat="server" />
+    <asp:TextBox ID="txtAuthorizeRejectRemarks" runat="server" />
+    <asp:RequiredFieldValidator ID="rfvRejectRemarks" runat="server" ControlToValidate="txtAuthorizeRejectRemarks" />
+    <asp:Button ID="btnAuthorize" runat="server" />
+    <asp:Button ID="btnReject" runat="server" />
+    <dramflyo:Flyout ID="flyAuthorizeFinal" runat="server" />
+    <asp:TextBox ID="txtFinalAuthorizationRemarks" runat="server" />
+    <asp:RequiredFieldValidator ID="rfvFinalRejectRemarks" runat="server" ControlToValidate="txtAuthorizeRejectRemarks" />
+    <asp:Button ID="btnAuthorizeFinal" runat="server" />
+    <asp:Button ID="btnRejectFinal" runat="server" />
+    <asp:HiddenField ID="hdnReleaseStatus" runat="server" />
+    <input type="hidden" id="HiddenStatusClosed" runat="server" />
+    <ajax:ModalPopupExtender ID="ModalProgress" runat="server" />
+    <asp:Panel ID="pnlPopup" runat="server" />
+    <dramwind:Dialog ID="dlgSelectCarrier" runat="server" />
+    <asp:Label ID="lblSelectCarrier" runat="server" />
+    <asp:DropDownList ID="ddlCarrier" runat="server" />
+    <asp:CompareValidator ID="CompareValidator1" runat="server" ControlToValidate="txtMaxDate" Operator="DataTypeCheck" Type="String" />
+    <asp:HiddenField ID="hdnIdCarrier" runat="server" />
+    <asp:Button ID="btnApplyCarrier" runat="server" OnClick="btnApplyCarrier_Click" />
+    <dramwind:Dialog ID="dlgForumCreate" runat="server" />
+    <asp:UpdatePanel ID="updCriticalForumCreate" runat="server"><ContentTemplate></ContentTemplate></asp:UpdatePanel>
+    <asp:DropDownList ID="ddlCausa" runat="server" />
+    <asp:CompareValidator ID="cmvCausa" runat="server" ControlToValidate="ddlCausa" Operator="DataTypeCheck" Type="String" />
+    <asp:DropDownList ID="DropDownCauseFactor" runat="server" />
+    <asp:CompareValidator ID="CmvCauseFactor" runat="server" ControlToValidate="DropDownCauseFactor" Operator="DataTypeCheck" Type="String" />
+    <asp:UpdatePanel ID="UpdForumCreate" runat="server"><ContentTemplate></ContentTemplate></asp:UpdatePanel>
+    <asp:CheckBox ID="chkForumCreate" runat="server" />
+    <asp:TextBox ID="txtObservations" runat="server" />
+    <asp:Button ID="btnAddForums" runat="server" />
+    <asp:Label ID="lblMessageCritical" runat="server" />
+</asp:Content>

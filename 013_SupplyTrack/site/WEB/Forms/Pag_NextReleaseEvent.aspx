@@ -1,0 +1,22 @@
+<%@ Page Language="C#" AutoEventWireup="true" MasterPageFile="~/Masters/MasterDefault.master" Inherits="SupplyTrack.WEB.Forms.Pag_NextReleaseEvent" %>
+<%@ Register TagPrefix="uc" TagName="SupplyTrackSearchEntity" Src="~/WEB/UserControls/SupplyTrackSearchEntity.ascx" %>
+<%@ Register TagPrefix="ajax" Namespace="AjaxControlToolkit" Assembly="AjaxControlToolkit" %>
+<%-- Pag_NextReleaseEvent (module 08) --%>
+<asp:Content ID="Content1" ContentPlaceHolderID="ContentPlaceHolder1" runat="server">
+    <asp:ScriptManager ID="scriptManager1" runat="server" />
+    <asp:UpdatePanel ID="udpPrincipal" runat="server" OnLoad="udpPrincipal_Load"><ContentTemplate></ContentTemplate></asp:UpdatePanel>
+    <asp:Button ID="btnClearFields" runat="server" OnClick="btnClearFields_Click" />
+    <input type="button" id="btnClose" runat="server" />
+    <table id="tblCtrl" runat="server"><tr><td></td></tr></table>
+    <uc:SupplyTrackSearchEntity ID="sseSupplier" runat="server" />
+    <asp:Button ID="btnShowEvents" runat="server" OnClick="btnShowEvents_Click" />
+    <asp:Panel ID="pnlGrid" runat="server" />
+    <table id="tblGrid" runat="server"><tr><td></td></tr></table>
+    <asp:GridView ID="grdNextEvents" runat="server" AutoGenerateColumns="true" OnRowDataBound="grdNextEvents_RowDataBound" />
+    <asp:HiddenField ID="IdSelectList" runat="server" />
+    <asp:HiddenField ID="IdUnSelectList" runat="server" />
+    <ajax:ModalPopupExtender ID="ModalProgress" runat="server" />
+    <asp:Panel ID="pnlPopup" runat="server" />
+    <asp:UpdatePanel ID="udpMessages" runat="server"><ContentTemplate></ContentTemplate></asp:UpdatePanel>
+    <asp:Label ID="lblErrors" runat="server" />
+</asp:Content>

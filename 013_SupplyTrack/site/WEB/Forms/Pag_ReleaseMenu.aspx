@@ -1,0 +1,7 @@
+<%@ Page Language="C#" AutoEventWireup="true" MasterPageFile="~/Masters/MasterDefault.master" Inherits="SupplyTrack.WEB.Forms.Pag_ReleaseMenu" %>
+<%-- Pag_ReleaseMenu (module 08) --%>
+<asp:Content ID="Content1" ContentPlaceHolderID="ContentPlaceHolder1" runat="server">
+    <asp:Label ID="lblTitulo" runat="server" />
+    <asp:Button ID="ButtonNuevo" runat="server" />
+    <asp:Button ID="ButtonConsultar" runat="server" />
+</asp:Content>

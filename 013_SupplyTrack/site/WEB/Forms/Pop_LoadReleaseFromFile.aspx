@@ -1,0 +1,12 @@
+<%@ Page Language="C#" AutoEventWireup="true" MasterPageFile="~/Masters/MasterDefault.master" Inherits="SupplyTrack.WEB.Forms.Pop_LoadReleaseFromFile" %>
+<%-- Pop_LoadReleaseFromFile (module 08) --%>
+<asp:Content ID="Content1" ContentPlaceHolderID="ContentPlaceHolder1" runat="server">
+    <table id="tableLoadLayout" runat="server"><tr><td></td></tr></table>
+    <asp:FileUpload ID="FileUploadExcel" runat="server" />
+    <asp:RequiredFieldValidator ID="rfvFileUploadExcel" runat="server" ControlToValidate="FileUploadExcel" />
+    <asp:Button ID="BtnUploadFile" runat="server" OnClick="BtnUploadFile_Click" />
+    <asp:Label ID="lblMessageFileExtension" runat="server" />
+    <asp:LinkButton ID="lnkLayout" runat="server" OnOnClick="lnkLayout_OnClick" />
+    <asp:RadioButtonList ID="RadioButtonListOption" runat="server" />
+    <asp:Label ID="lblErrors" runat="server" />
+</asp:Content>

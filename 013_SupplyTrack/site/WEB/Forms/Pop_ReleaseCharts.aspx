@@ -1,0 +1,33 @@
+<%@ Page Language="C#" AutoEventWireup="true" MasterPageFile="~/Masters/MasterDefault.master" Inherits="SupplyTrack.WEB.Forms.Pop_ReleaseCharts" %>
+<%@ Register TagPrefix="ajax" Namespace="AjaxControlToolkit" Assembly="AjaxControlToolkit" %>
+<%@ Register TagPrefix="dramcale" Namespace="DrameTec.Calendar2" Assembly="DrameTec" %>
+<%@ Register TagPrefix="dundcharwebc" Namespace="Dundas.Charting.WebControl" Assembly="Dundas.Charting" %>
+<%-- Pop_ReleaseCharts (module 08) --%>
+<asp:Content ID="Content1" ContentPlaceHolderID="ContentPlaceHolder1" runat="server">
+    <asp:ScriptManager ID="scriptManager" runat="server" />
+    <asp:Button ID="btnClearFields" runat="server" OnClick="btnClearFields_Click" />
+    <asp:Label ID="lblErrors" runat="server" />
+    <asp:UpdatePanel ID="udpChartTypes" runat="server"><ContentTemplate></ContentTemplate></asp:UpdatePanel>
+    <asp:RadioButtonList ID="rdlChartTypes" runat="server" OnSelectedIndexChanged="rdlChartTypes_SelectedIndexChanged" />
+    <asp:UpdatePanel ID="udpFilterParameters" runat="server"><ContentTemplate></ContentTemplate></asp:UpdatePanel>
+    <asp:TextBox ID="txtInitialDate" runat="server" />
+    <ajax:MaskedEditExtender ID="meeInitialDate" runat="server" />
+    <dramcale:Calendar ID="calInitialDate" runat="server" />
+    <ajax:MaskedEditValidator ID="mevInitialDate" runat="server" />
+    <asp:TextBox ID="txtEndDate" runat="server" />
+    <ajax:MaskedEditExtender ID="meeEndDate" runat="server" />
+    <dramcale:Calendar ID="calEndDate" runat="server" />
+    <ajax:MaskedEditValidator ID="mevEndDate" runat="server" />
+    <asp:TextBox ID="txtInitialTime" runat="server" />
+    <ajax:MaskedEditExtender ID="meeInitialTime" runat="server" />
+    <ajax:MaskedEditValidator ID="mevInitialTime" runat="server" />
+    <asp:TextBox ID="txtEndTime" runat="server" />
+    <ajax:MaskedEditExtender ID="meeEndTime" runat="server" />
+    <ajax:MaskedEditValidator ID="mevEndTime" runat="server" />
+    <asp:Button ID="btnUpdate" runat="server" OnClick="btnUpdate_Click" />
+    <asp:UpdatePanel ID="udpCharts" runat="server"><ContentTemplate></ContentTemplate></asp:UpdatePanel>
+    <dundcharwebc:Chart ID="crtInvoicedScheduledComparative" runat="server" OnPrePaint="crtInvoicedScheduledComparative_PrePaint" />
+    <dundcharwebc:Chart ID="crtDemandVariation" runat="server" OnPrePaint="crtDemandVariation_PrePaint" />
+    <ajax:ModalPopupExtender ID="ModalProgress" runat="server" />
+    <asp:Panel ID="pnlPopup" runat="server" />
+</asp:Content>

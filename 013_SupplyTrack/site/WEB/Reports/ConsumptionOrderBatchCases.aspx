@@ -1,0 +1,7 @@
+<%@ Page Language="C#" AutoEventWireup="true" MasterPageFile="~/Masters/MasterDefault.master" Inherits="SupplyTrack.WEB.Reports.ConsumptionOrderBatchCases" %>
+<%@ Register TagPrefix="uc" TagName="DateTimePicker" Src="~/WEB/UserControls/DateTimePicker.ascx" %>
+<%-- ConsumptionOrderBatchCases (module 08) --%>
+<asp:Content ID="Content1" ContentPlaceHolderID="ContentPlaceHolder1" runat="server">
+    <uc:DateTimePicker ID="dtpStartDate" runat="server" />
+    <uc:DateTimePicker ID="dtpEndDate" runat="server" />
+</asp:Content>
