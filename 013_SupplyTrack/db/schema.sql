@@ -1949,3 +1949,34 @@ CREATE TABLE IF NOT EXISTS Petitioner (
   Name VARCHAR(200) NOT NULL,
   Active TINYINT(1) NOT NULL DEFAULT 1
 );
+-- Module 08: exceptions raised on a document (ExceptionTrackDAL): the document (IdDocument of DocumentType, e.g. a
+-- PurchaseRelease), its line, cause, whether it is critical and its status
+CREATE TABLE IF NOT EXISTS ST_Exception (
+  IdException INT NOT NULL AUTO_INCREMENT PRIMARY KEY,
+  Compania INT NOT NULL,
+  IdDocument INT NOT NULL,
+  DocumentType VARCHAR(50) NOT NULL,
+  IdReleaseDetail INT NULL,
+  IdCausa INT NULL,
+  Critico TINYINT(1) NOT NULL DEFAULT 0,
+  Status VARCHAR(2) NULL,
+  Fecha DATETIME NULL,
+  Observaciones VARCHAR(500) NULL,
+  CreatedBy VARCHAR(50) NULL
+);
+-- Module 08: a release's events (ReleaseDetailDAL): the date and quantity scheduled, the running total, firm or forecast,
+-- and what was confirmed and received of it
+CREATE TABLE IF NOT EXISTS ST_ReleaseDetail (
+  IdReleaseDetail INT NOT NULL AUTO_INCREMENT PRIMARY KEY,
+  IdRelease INT NOT NULL,
+  Item INT NOT NULL DEFAULT 0,
+  Date DATETIME NOT NULL,
+  Quantity DECIMAL(18,4) NOT NULL DEFAULT 0,
+  Accumulated DECIMAL(18,4) NOT NULL DEFAULT 0,
+  Firm TINYINT(1) NOT NULL DEFAULT 1,
+  Status VARCHAR(2) NULL,
+  ConfirmedQuantity DECIMAL(18,4) NOT NULL DEFAULT 0,
+  ReceivedQuantity DECIMAL(18,4) NOT NULL DEFAULT 0,
+  CreatedBy VARCHAR(50) NULL,
+  DateCreated DATETIME NOT NULL DEFAULT CURRENT_TIMESTAMP
+);

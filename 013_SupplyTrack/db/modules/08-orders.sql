@@ -187,3 +187,13 @@ ALTER TABLE Settings ADD COLUMN IF NOT EXISTS MostrarBotonCargarArchivo TINYINT(
 ALTER TABLE Settings ADD COLUMN IF NOT EXISTS LongitudItemOrden INT NOT NULL DEFAULT 4;
 ALTER TABLE Settings ADD COLUMN IF NOT EXISTS ShippedOrderStatusValues VARCHAR(100) NULL;
 ALTER TABLE Settings ADD COLUMN IF NOT EXISTS NotShippedOrderStatusValues VARCHAR(100) NULL;
+
+-- The factors a release exception is put down to (CauseFactorDAL; IdModule 'RC': releases)
+CREATE TABLE IF NOT EXISTS ST_CauseFactor (
+  IdCauseFactor INT NOT NULL AUTO_INCREMENT PRIMARY KEY,
+  IdModule VARCHAR(5) NOT NULL,
+  Nombre VARCHAR(100) NOT NULL,
+  Name VARCHAR(100) NOT NULL
+);
+INSERT IGNORE INTO ST_CauseFactor (IdCauseFactor, IdModule, Nombre, Name) VALUES
+  (1, 'RC', 'Proveedor', 'Supplier'), (2, 'RC', 'Transportista', 'Carrier');

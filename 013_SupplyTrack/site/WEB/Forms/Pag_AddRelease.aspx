@@ -1,21 +1,33 @@
 <%@ Page Language="C#" AutoEventWireup="true" MasterPageFile="~/Masters/MasterDefault.master" Inherits="SupplyTrack.WEB.Forms.Pag_AddRelease" %>
+<%@ Register TagPrefix="uc" TagName="ManualException" Src="~/WEB/UserControls/ManualException.ascx" %>
+<%@ Register TagPrefix="uc" TagName="SupplyTrackSearchLocation" Src="~/WEB/UserControls/SupplyTrackSearchLocation.ascx" %>
+<%@ Register TagPrefix="uc" TagName="SupplyTrackSearchOrder" Src="~/WEB/UserControls/SupplyTrackSearchOrder.ascx" %>
+<%@ Register TagPrefix="uc" TagName="SupplyTrackSearchOrderItem" Src="~/WEB/UserControls/SupplyTrackSearchOrderItem.ascx" %>
+<%@ Register TagPrefix="uc" TagName="SupplyTrackTimeZoneControl" Src="~/WEB/UserControls/SupplyTrackTimeZoneControl.ascx" %>
 <%@ Register TagPrefix="dramwind" Namespace="DrameTec.Window" Assembly="DrameTec" %>
 <%@ Register TagPrefix="dramcale" Namespace="DrameTec.Calendar2" Assembly="DrameTec" %>
-<%@ Register TagPrefix="ajax" Namespace="AjaxControlToolkit" Assembly="AjaxControlToolkit" %>
 <%@ Register TagPrefix="dramflyo" Namespace="DrameTec.Flyout2" Assembly="DrameTec" %>
 <%-- Pag_AddRelease (module 08) --%>
 <asp:Content ID="Content1" ContentPlaceHolderID="ContentPlaceHolder1" runat="server">
     <asp:ScriptManager ID="scriptManager1" runat="server" />
+    <uc:SupplyTrackSearchLocation ID="slSupplier" runat="server" OnValidated="slSupplier_Validated" OnCleared="slSupplier_Cleared" />
+    <uc:SupplyTrackSearchLocation ID="slCustomer" runat="server" OnValidated="slCustomer_Validated" OnCleared="slCustomer_Cleared" />
+    <uc:SupplyTrackSearchLocation ID="slOriginLocation" runat="server" OnValidated="slOriginLocation_Validated" OnCleared="slOriginLocation_Cleared" />
+    <uc:SupplyTrackSearchLocation ID="slDestinationLocation" runat="server" OnValidated="slDestinationLocation_Validated" OnCleared="slDestinationLocation_Cleared" />
+    <uc:SupplyTrackSearchOrder ID="soOrder" runat="server" OnValidated="soOrder_Validated" OnCleared="soOrder_Cleared" />
+    <uc:SupplyTrackSearchOrderItem ID="soiOrderItem" runat="server" OnValidated="soiOrderItem_Validated" OnCleared="soiOrderItem_Cleared" />
+    <uc:SupplyTrackTimeZoneControl ID="tzcDate" runat="server" />
+    <uc:ManualException ID="exception" runat="server" />
     <dramwind:Window ID="wdwInvalidDates" runat="server" />
-    <asp:UpdatePanel ID="udpDates" runat="server"><ContentTemplate></ContentTemplate></asp:UpdatePanel>
+    <asp:UpdatePanel ID="udpDates" runat="server" UpdateMode="Conditional"><ContentTemplate></ContentTemplate></asp:UpdatePanel>
     <asp:GridView ID="grdDates" runat="server" AutoGenerateColumns="true" />
     <asp:Button ID="btnContinue" runat="server" OnClick="btnContinue_Click" />
     <dramwind:Window ID="wdwInvalidFinalDates" runat="server" />
-    <asp:UpdatePanel ID="UpdatePanel3" runat="server"><ContentTemplate></ContentTemplate></asp:UpdatePanel>
+    <asp:UpdatePanel ID="UpdatePanel3" runat="server" UpdateMode="Conditional"><ContentTemplate></ContentTemplate></asp:UpdatePanel>
     <asp:GridView ID="grdDatesFinal" runat="server" AutoGenerateColumns="true" />
     <asp:Button ID="btnContinueFinal" runat="server" OnClick="btnContinueFinal_Click" />
     <dramwind:Window ID="wdwSheduleNEvents" runat="server" />
-    <asp:UpdatePanel ID="UpdatePanel1" runat="server"><ContentTemplate></ContentTemplate></asp:UpdatePanel>
+    <asp:UpdatePanel ID="UpdatePanel1" runat="server" UpdateMode="Conditional"><ContentTemplate></ContentTemplate></asp:UpdatePanel>
     <asp:TextBox ID="txtNoEvents" runat="server" />
     <asp:RequiredFieldValidator ID="rfvNoEvents" runat="server" ControlToValidate="txtNoEvents" />
     <asp:CompareValidator ID="cmpNoEvents" runat="server" ControlToValidate="txtNoEvents" Operator="DataTypeCheck" Type="String" />
@@ -24,8 +36,8 @@
     <asp:RequiredFieldValidator ID="rfvTime" runat="server" ControlToValidate="txtTime" />
     <asp:CompareValidator ID="cmpTime" runat="server" ControlToValidate="txtTime" Operator="DataTypeCheck" Type="String" />
     <asp:CompareValidator ID="cvTimeUnit" runat="server" ControlToValidate="ddlTimeUnit" Operator="DataTypeCheck" Type="String" />
-    <asp:Button ID="btnCreateSchedule" runat="server" />
-    <asp:UpdatePanel ID="udpReleaseToolBar" runat="server"><ContentTemplate></ContentTemplate></asp:UpdatePanel>
+    <asp:Button ID="btnCreateSchedule" runat="server" OnClick="btnCreateSchedule_Click" />
+    <asp:UpdatePanel ID="udpReleaseToolBar" runat="server" UpdateMode="Conditional"><ContentTemplate></ContentTemplate></asp:UpdatePanel>
     <div id="h1Title" runat="server"></div>
     <input type="button" id="btnNew" runat="server" />
     <input type="button" id="btnSearch" runat="server" />
@@ -39,7 +51,7 @@
     <asp:Button ID="btnEventManagement" runat="server" />
     <input type="button" id="btnClose" runat="server" />
     <%-- UNKNOWN TYPE UserControls.ManualException exception --%>
-    <asp:UpdatePanel ID="udpSummary" runat="server" OnLoad="udpSummary_Load"><ContentTemplate></ContentTemplate></asp:UpdatePanel>
+    <asp:UpdatePanel ID="udpSummary" runat="server" UpdateMode="Conditional" OnLoad="udpSummary_Load"><ContentTemplate></ContentTemplate></asp:UpdatePanel>
     <asp:Label ID="lblSummaryNumber" runat="server" />
     <asp:Label ID="lblSummarySupplier" runat="server" />
     <asp:Label ID="lblSummaryCustomer" runat="server" />
@@ -64,86 +76,86 @@
     <table><tr><td id="tdSummaryUndershipment" runat="server"></td></tr></table>
     <asp:Label ID="lblSummaryUndershipment" runat="server" />
     <asp:Label ID="lblSummaryERPTransfer" runat="server" />
-    <asp:UpdatePanel ID="udpReleaseHeader" runat="server"><ContentTemplate></ContentTemplate></asp:UpdatePanel>
+    <asp:UpdatePanel ID="udpReleaseHeader" runat="server" UpdateMode="Conditional"><ContentTemplate></ContentTemplate></asp:UpdatePanel>
     <asp:TextBox ID="txtReleaseNumber" runat="server" />
     <asp:RegularExpressionValidator ID="revReleaseNumber" runat="server" ControlToValidate="txtReleaseNumber" ValidationExpression=".*" />
     <asp:Label ID="lblDate" runat="server" />
     <asp:TextBox ID="txtERPTransferNumber" runat="server" />
-    <asp:UpdatePanel ID="udpMaxDate" runat="server"><ContentTemplate></ContentTemplate></asp:UpdatePanel>
+    <asp:UpdatePanel ID="udpMaxDate" runat="server" UpdateMode="Conditional"><ContentTemplate></ContentTemplate></asp:UpdatePanel>
     <asp:TextBox ID="txtMaxDate" runat="server" />
     <dramcale:Calendar ID="calMaxDate" runat="server" />
     <asp:Image ID="imgMaxDateWarning" runat="server" />
-    <ajax:MaskedEditExtender ID="meeMaxDate" runat="server" />
-    <ajax:MaskedEditValidator ID="mevMaxDate" runat="server" />
+    <ajaxToolkit:MaskedEditExtender ID="meeMaxDate" runat="server" />
+    <ajaxToolkit:MaskedEditValidator ID="mevMaxDate" runat="server" />
     <asp:TextBox ID="txtERPTransferDate" runat="server" />
     <dramcale:Calendar ID="CalendarFrom" runat="server" />
-    <ajax:MaskedEditExtender ID="meeOrderDate" runat="server" />
-    <ajax:MaskedEditValidator ID="MaskedEditValidatorOrderDate" runat="server" />
+    <ajaxToolkit:MaskedEditExtender ID="meeOrderDate" runat="server" />
+    <ajaxToolkit:MaskedEditValidator ID="MaskedEditValidatorOrderDate" runat="server" />
     <asp:CompareValidator ID="compFechaOrdenInicial" runat="server" ControlToValidate="txtERPTransferDate" Operator="DataTypeCheck" Type="String" />
     <asp:TextBox ID="txtERPTransferHour" runat="server" />
-    <ajax:MaskedEditExtender ID="maskTime" runat="server" />
+    <ajaxToolkit:MaskedEditExtender ID="maskTime" runat="server" />
     <asp:RegularExpressionValidator ID="regexpHour" runat="server" ControlToValidate="txtERPTransferHour" ValidationExpression=".*" />
-    <asp:UpdatePanel ID="udpDeliveryDate" runat="server"><ContentTemplate></ContentTemplate></asp:UpdatePanel>
+    <asp:UpdatePanel ID="udpDeliveryDate" runat="server" UpdateMode="Conditional"><ContentTemplate></ContentTemplate></asp:UpdatePanel>
     <asp:Label ID="lblDeliveryDate" runat="server" />
-    <asp:UpdatePanel ID="udpSupplierLocation" runat="server"><ContentTemplate></ContentTemplate></asp:UpdatePanel>
+    <asp:UpdatePanel ID="udpSupplierLocation" runat="server" UpdateMode="Conditional"><ContentTemplate></ContentTemplate></asp:UpdatePanel>
     <%-- UNKNOWN TYPE UserControls.SupplyTrackSearchLocation slSupplier --%>
     <asp:CompareValidator ID="cmvSupplier" runat="server" ControlToValidate="ddlCarrier" Operator="DataTypeCheck" Type="String" />
-    <asp:UpdatePanel ID="udpCustomerLocation" runat="server"><ContentTemplate></ContentTemplate></asp:UpdatePanel>
+    <asp:UpdatePanel ID="udpCustomerLocation" runat="server" UpdateMode="Conditional"><ContentTemplate></ContentTemplate></asp:UpdatePanel>
     <%-- UNKNOWN TYPE UserControls.SupplyTrackSearchLocation slCustomer --%>
     <asp:CompareValidator ID="cmvCustomer" runat="server" ControlToValidate="txtTime" Operator="DataTypeCheck" Type="String" />
     <asp:CheckBox ID="ckbSameAsSupplier" runat="server" OnCheckedChanged="ckbSameAsSupplier_CheckedChanged" />
     <asp:CheckBox ID="ckbSameAsCustomer" runat="server" OnCheckedChanged="ckbSameAsCustomer_CheckedChanged" />
-    <asp:UpdatePanel ID="udpOriginLocation" runat="server"><ContentTemplate></ContentTemplate></asp:UpdatePanel>
+    <asp:UpdatePanel ID="udpOriginLocation" runat="server" UpdateMode="Conditional"><ContentTemplate></ContentTemplate></asp:UpdatePanel>
     <%-- UNKNOWN TYPE UserControls.SupplyTrackSearchLocation slOriginLocation --%>
     <asp:CompareValidator ID="cmvOrigin" runat="server" ControlToValidate="ddlCarrier" Operator="DataTypeCheck" Type="String" />
-    <asp:UpdatePanel ID="udpDestinationLocation" runat="server"><ContentTemplate></ContentTemplate></asp:UpdatePanel>
+    <asp:UpdatePanel ID="udpDestinationLocation" runat="server" UpdateMode="Conditional"><ContentTemplate></ContentTemplate></asp:UpdatePanel>
     <%-- UNKNOWN TYPE UserControls.SupplyTrackSearchLocation slDestinationLocation --%>
     <asp:CompareValidator ID="cmvDestinationLocation" runat="server" ControlToValidate="txtObservations" Operator="DataTypeCheck" Type="String" />
     <asp:Image ID="imgDestinationWarning" runat="server" />
-    <asp:UpdatePanel ID="udpOrder" runat="server"><ContentTemplate></ContentTemplate></asp:UpdatePanel>
+    <asp:UpdatePanel ID="udpOrder" runat="server" UpdateMode="Conditional"><ContentTemplate></ContentTemplate></asp:UpdatePanel>
     <%-- UNKNOWN TYPE UserControls.SupplyTrackSearchOrder soOrder --%>
     <asp:CompareValidator ID="cmvOrder" runat="server" ControlToValidate="ddlCarrier" Operator="DataTypeCheck" Type="String" />
-    <asp:UpdatePanel ID="udpOrderItem" runat="server"><ContentTemplate></ContentTemplate></asp:UpdatePanel>
+    <asp:UpdatePanel ID="udpOrderItem" runat="server" UpdateMode="Conditional"><ContentTemplate></ContentTemplate></asp:UpdatePanel>
     <%-- UNKNOWN TYPE UserControls.SupplyTrackSearchOrderItem soiOrderItem --%>
     <asp:CompareValidator ID="cmvOrderItem" runat="server" ControlToValidate="txtMaxDate" Operator="DataTypeCheck" Type="String" />
-    <asp:UpdatePanel ID="udpInitialAccumulated" runat="server"><ContentTemplate></ContentTemplate></asp:UpdatePanel>
+    <asp:UpdatePanel ID="udpInitialAccumulated" runat="server" UpdateMode="Conditional"><ContentTemplate></ContentTemplate></asp:UpdatePanel>
     <asp:Label ID="lblInitialAccumulated" runat="server" />
     <asp:Image ID="imgWarningAccumulated" runat="server" />
-    <asp:UpdatePanel ID="udpTotalQuantity" runat="server"><ContentTemplate></ContentTemplate></asp:UpdatePanel>
+    <asp:UpdatePanel ID="udpTotalQuantity" runat="server" UpdateMode="Conditional"><ContentTemplate></ContentTemplate></asp:UpdatePanel>
     <asp:Label ID="lblTotalQuantity" runat="server" />
-    <asp:UpdatePanel ID="udpAccumulatedFinal" runat="server"><ContentTemplate></ContentTemplate></asp:UpdatePanel>
+    <asp:UpdatePanel ID="udpAccumulatedFinal" runat="server" UpdateMode="Conditional"><ContentTemplate></ContentTemplate></asp:UpdatePanel>
     <asp:Label ID="lblFinalAccumulated" runat="server" />
     <table><tr id="trQuantityToShip" runat="server"><td></td></tr></table>
-    <asp:UpdatePanel ID="udpQuantityToInvoice" runat="server"><ContentTemplate></ContentTemplate></asp:UpdatePanel>
+    <asp:UpdatePanel ID="udpQuantityToInvoice" runat="server" UpdateMode="Conditional"><ContentTemplate></ContentTemplate></asp:UpdatePanel>
     <asp:Label ID="lblQuantityToShip" runat="server" />
-    <asp:UpdatePanel ID="udpInvoicedQuantity" runat="server"><ContentTemplate></ContentTemplate></asp:UpdatePanel>
+    <asp:UpdatePanel ID="udpInvoicedQuantity" runat="server" UpdateMode="Conditional"><ContentTemplate></ContentTemplate></asp:UpdatePanel>
     <asp:Label ID="lblShippedQuantity" runat="server" />
     <table><tr id="trOvershipment" runat="server"><td></td></tr></table>
-    <asp:UpdatePanel ID="udpOvershipment" runat="server"><ContentTemplate></ContentTemplate></asp:UpdatePanel>
+    <asp:UpdatePanel ID="udpOvershipment" runat="server" UpdateMode="Conditional"><ContentTemplate></ContentTemplate></asp:UpdatePanel>
     <asp:Label ID="lblOvershipment" runat="server" />
-    <asp:UpdatePanel ID="udpUndershipment" runat="server"><ContentTemplate></ContentTemplate></asp:UpdatePanel>
+    <asp:UpdatePanel ID="udpUndershipment" runat="server" UpdateMode="Conditional"><ContentTemplate></ContentTemplate></asp:UpdatePanel>
     <asp:Label ID="lblUndershipment" runat="server" />
     <table><tr id="tr1" runat="server"><td></td></tr></table>
     <asp:Label ID="lblRemarks" runat="server" />
-    <asp:UpdatePanel ID="udpErrors" runat="server"><ContentTemplate></ContentTemplate></asp:UpdatePanel>
+    <asp:UpdatePanel ID="udpErrors" runat="server" UpdateMode="Conditional"><ContentTemplate></ContentTemplate></asp:UpdatePanel>
     <asp:Label ID="lblErrors" runat="server" />
     <input type="hidden" id="hdnIdLoad" runat="server" />
-    <asp:UpdatePanel ID="udpAddEventControls" runat="server"><ContentTemplate></ContentTemplate></asp:UpdatePanel>
+    <asp:UpdatePanel ID="udpAddEventControls" runat="server" UpdateMode="Conditional"><ContentTemplate></ContentTemplate></asp:UpdatePanel>
     <table id="tblAddEventControls" runat="server"><tr><td></td></tr></table>
     <%-- UNKNOWN TYPE UserControls.SupplyTrackTimeZoneControl tzcDate --%>
     <asp:TextBox ID="txtScheduledQuantity" runat="server" />
     <asp:RequiredFieldValidator ID="rfvScheduledQuantity" runat="server" ControlToValidate="txtScheduledQuantity" />
     <asp:CompareValidator ID="cmvScheduledQuantity" runat="server" ControlToValidate="txtScheduledQuantity" Operator="DataTypeCheck" Type="String" />
     <asp:Label ID="lblQuantityPerPackage" runat="server" />
-    <asp:UpdatePanel ID="udpChangeConfiguration" runat="server"><ContentTemplate></ContentTemplate></asp:UpdatePanel>
+    <asp:UpdatePanel ID="udpChangeConfiguration" runat="server" UpdateMode="Conditional"><ContentTemplate></ContentTemplate></asp:UpdatePanel>
     <a id="aViewChangeConfiguration" runat="server"></a>
     <asp:Button ID="btnChangeConfiguration" runat="server" OnClick="btnChangeConfiguration_Click" />
     <asp:Button ID="btnAddScheduledQuantity" runat="server" OnClick="btnAddScheduledQuantity_Click" />
     <asp:Button ID="btnAddScheduleNEvents" runat="server" />
     <table id="tableLoadLayout" runat="server"><tr><td></td></tr></table>
-    <asp:UpdatePanel ID="udpReleaseEvents" runat="server"><ContentTemplate></ContentTemplate></asp:UpdatePanel>
+    <asp:UpdatePanel ID="udpReleaseEvents" runat="server" UpdateMode="Conditional"><ContentTemplate></ContentTemplate></asp:UpdatePanel>
     <table><tr id="trFilters" runat="server"><td></td></tr></table>
-    <asp:UpdatePanel ID="udptrFilters" runat="server"><ContentTemplate></ContentTemplate></asp:UpdatePanel>
+    <asp:UpdatePanel ID="udptrFilters" runat="server" UpdateMode="Conditional"><ContentTemplate></ContentTemplate></asp:UpdatePanel>
     <asp:DropDownList ID="cmbEventFilterYear" runat="server" OnChanged="cmbEventFilterYear_Changed" />
     <asp:DropDownList ID="cmbEventFilterMonth" runat="server" OnChanged="cmbEventFilterMonth_Changed" />
     <asp:CheckBox ID="chkEventFilterAll" runat="server" OnChanged="chkEventFilterAll_Changed" />
@@ -152,23 +164,58 @@
     <table><tr><td id="cellEventsRight1" runat="server"></td></tr></table>
     <asp:Label ID="lblPreviousReleaseNumber" runat="server" />
     <table><tr><td id="cellEventsLeft2" runat="server"></td></tr></table>
-    <asp:UpdatePanel ID="udpGrdFirmEvents" runat="server"><ContentTemplate></ContentTemplate></asp:UpdatePanel>
-    <asp:GridView ID="grdFirmEvents" runat="server" AutoGenerateColumns="true" OnDataBinding="grdFirmEvents_DataBinding" OnRowDataBound="grdFirmEvents_RowDataBound" OnRowDeleting="grdFirmEvents_RowDeleting" OnRowEditing="grdFirmEvents_RowEditing" OnCancelingEdit="grdFirmEvents_CancelingEdit" OnRowUpdating="grdFirmEvents_RowUpdating" OnPageIndexChanging="grdFirmEvents_PageIndexChanging" />
+    <asp:UpdatePanel ID="udpGrdFirmEvents" runat="server" UpdateMode="Conditional"><ContentTemplate></ContentTemplate></asp:UpdatePanel>
+    <asp:GridView ID="grdFirmEvents" runat="server" AutoGenerateColumns="false" OnDataBinding="grdFirmEvents_DataBinding" OnRowDataBound="grdFirmEvents_RowDataBound" OnRowDeleting="grdFirmEvents_RowDeleting" OnRowEditing="grdFirmEvents_RowEditing" OnRowCancelingEdit="grdFirmEvents_CancelingEdit" OnRowUpdating="grdFirmEvents_RowUpdating" OnPageIndexChanging="grdFirmEvents_PageIndexChanging">
+        <Columns>
+            <asp:BoundField DataField="Item" ReadOnly="true" />
+            <asp:TemplateField><ItemTemplate><asp:Label ID="lblDate" runat="server" Text='<%# Eval("Date") %>' /></ItemTemplate>
+                <EditItemTemplate><asp:Label ID="lblDate" runat="server" Text='<%# Eval("Date") %>' /><uc:SupplyTrackTimeZoneControl ID="stTimeZoneControl" runat="server" /></EditItemTemplate></asp:TemplateField>
+            <asp:TemplateField><ItemTemplate><asp:Label ID="lblQuantity" runat="server" Text='<%# Eval("Quantity", "{0:N3}") %>' /></ItemTemplate>
+                <EditItemTemplate><asp:Label ID="lblQuantity" runat="server" Text='<%# Eval("Quantity", "{0:N3}") %>' /><table id="tblQuantity" runat="server"><tr><td><asp:TextBox ID="txtQuantity" runat="server" Text='<%# Eval("Quantity") %>' /></td></tr></table></EditItemTemplate></asp:TemplateField>
+            <asp:TemplateField><ItemTemplate><asp:GridView ID="grdConfirmedValues" runat="server" AutoGenerateColumns="false" ShowHeader="false">
+                    <Columns><asp:BoundField DataField="ConfirmedDate" /><asp:BoundField DataField="ConfirmedQuantity" DataFormatString="{0:N3}" /></Columns>
+                </asp:GridView></ItemTemplate></asp:TemplateField>
+            <asp:TemplateField><ItemTemplate><asp:GridView ID="grdFinalConfirmedValues" runat="server" AutoGenerateColumns="false" ShowHeader="false">
+                    <Columns><asp:BoundField DataField="FinalConfirmedDate" /><asp:BoundField DataField="FinalConfirmedQuantity" DataFormatString="{0:N3}" /></Columns>
+                </asp:GridView></ItemTemplate></asp:TemplateField>
+            <asp:BoundField DataField="Accumulated" DataFormatString="{0:N3}" ReadOnly="true" />
+            <asp:BoundField DataField="Variation" DataFormatString="{0:N3}" ReadOnly="true" />
+            <asp:BoundField DataField="PreviousReleaseNumber" ReadOnly="true" />
+            <asp:TemplateField><ItemTemplate><asp:Button ID="btnEditFirmEvent" runat="server" CommandName="Edit" CausesValidation="false" /><asp:Button ID="btnDeleteFirmEvent" runat="server" CommandName="Delete" CausesValidation="false" /></ItemTemplate>
+                <EditItemTemplate><asp:Button ID="btnUpdateFirmEvent" runat="server" CommandName="Update" /><asp:Button ID="btnCancelFirmEvent" runat="server" CommandName="Cancel" CausesValidation="false" /></EditItemTemplate></asp:TemplateField>
+            <asp:TemplateField><ItemTemplate><asp:CheckBox ID="chkSelect" runat="server" /></ItemTemplate></asp:TemplateField>
+        </Columns>
+    </asp:GridView>
     <table><tr><td id="cellEventsCenter2" runat="server"></td></tr></table>
     <table><tr><td id="cellEventsRight2" runat="server"></td></tr></table>
-    <asp:UpdatePanel ID="udpgrdPreviousFirmEvents" runat="server"><ContentTemplate></ContentTemplate></asp:UpdatePanel>
+    <asp:UpdatePanel ID="udpgrdPreviousFirmEvents" runat="server" UpdateMode="Conditional"><ContentTemplate></ContentTemplate></asp:UpdatePanel>
     <asp:GridView ID="grdPreviousFirmEvents" runat="server" AutoGenerateColumns="true" OnPageIndexChanging="grdPreviousFirmEvents_PageIndexChanging" />
     <table><tr><td id="cellEventsLeft3" runat="server"></td></tr></table>
     <table><tr><td id="cellEventsCenter3" runat="server"></td></tr></table>
     <table><tr><td id="cellEventsRight3" runat="server"></td></tr></table>
     <table><tr><td id="cellEventsLeft4" runat="server"></td></tr></table>
-    <asp:UpdatePanel ID="udpGrdForecastEvents" runat="server"><ContentTemplate></ContentTemplate></asp:UpdatePanel>
-    <asp:GridView ID="grdForecastEvents" runat="server" AutoGenerateColumns="true" OnPageIndexChanging="grdForecastEvents_PageIndexChanging" />
+    <asp:UpdatePanel ID="udpGrdForecastEvents" runat="server" UpdateMode="Conditional"><ContentTemplate></ContentTemplate></asp:UpdatePanel>
+    <asp:GridView ID="grdForecastEvents" runat="server" AutoGenerateColumns="false" OnDataBinding="grdForecastEvents_DataBinding" OnRowDataBound="grdForecastEvents_RowDataBound" OnRowDeleting="grdForecastEvents_RowDeleting" OnRowEditing="grdForecastEvents_RowEditing" OnRowCancelingEdit="grdForecastEvents_CancelingEdit" OnRowUpdating="grdForecastEvents_RowUpdating" OnPageIndexChanging="grdForecastEvents_PageIndexChanging">
+        <Columns>
+            <asp:TemplateField><ItemTemplate><asp:Label ID="lblDate" runat="server" Text='<%# Eval("Date") %>' /></ItemTemplate>
+                <EditItemTemplate><asp:Label ID="lblDate" runat="server" Text='<%# Eval("Date") %>' /><uc:SupplyTrackTimeZoneControl ID="stTimeZoneControl" runat="server" /></EditItemTemplate></asp:TemplateField>
+            <asp:TemplateField><ItemTemplate><asp:Label ID="lblQuantity" runat="server" Text='<%# Eval("Quantity", "{0:N3}") %>' /></ItemTemplate>
+                <EditItemTemplate><asp:Label ID="lblQuantity" runat="server" Text='<%# Eval("Quantity", "{0:N3}") %>' /><table id="tblQuantity" runat="server"><tr><td><asp:TextBox ID="txtQuantity" runat="server" Text='<%# Eval("Quantity") %>' /></td></tr></table></EditItemTemplate></asp:TemplateField>
+            <asp:TemplateField><ItemTemplate><asp:GridView ID="grdConfirmedValues" runat="server" AutoGenerateColumns="false" ShowHeader="false">
+                    <Columns><asp:BoundField DataField="ConfirmedDate" /><asp:BoundField DataField="ConfirmedQuantity" DataFormatString="{0:N3}" /></Columns>
+                </asp:GridView></ItemTemplate></asp:TemplateField>
+            <asp:BoundField DataField="Accumulated" DataFormatString="{0:N3}" ReadOnly="true" />
+            <asp:BoundField DataField="Variation" DataFormatString="{0:N3}" ReadOnly="true" />
+            <asp:TemplateField><ItemTemplate><asp:Button ID="btnEditForecastEvent" runat="server" CommandName="Edit" CausesValidation="false" /><asp:Button ID="btnDeleteForecastEvent" runat="server" CommandName="Delete" CausesValidation="false" /></ItemTemplate>
+                <EditItemTemplate><asp:Button ID="btnUpdateForecastEvent" runat="server" CommandName="Update" /><asp:Button ID="btnCancelForecastEvent" runat="server" CommandName="Cancel" CausesValidation="false" /></EditItemTemplate></asp:TemplateField>
+            <asp:TemplateField><ItemTemplate><asp:CheckBox ID="chkSelect" runat="server" /></ItemTemplate></asp:TemplateField>
+        </Columns>
+    </asp:GridView>
     <table><tr><td id="cellEventsCenter4" runat="server"></td></tr></table>
     <table><tr><td id="cellEventsRight4" runat="server"></td></tr></table>
-    <asp:UpdatePanel ID="udpgrdPreviousForecastEvents" runat="server"><ContentTemplate></ContentTemplate></asp:UpdatePanel>
+    <asp:UpdatePanel ID="udpgrdPreviousForecastEvents" runat="server" UpdateMode="Conditional"><ContentTemplate></ContentTemplate></asp:UpdatePanel>
     <asp:GridView ID="grdPreviousForecastEvents" runat="server" AutoGenerateColumns="true" OnPageIndexChanging="grdPreviousForecastEvents_PageIndexChanging" />
-    <asp:UpdatePanel ID="udpButtons" runat="server"><ContentTemplate></ContentTemplate></asp:UpdatePanel>
+    <asp:UpdatePanel ID="udpButtons" runat="server" UpdateMode="Conditional"><ContentTemplate></ContentTemplate></asp:UpdatePanel>
     <asp:Button ID="btnApply" runat="server" OnClick="btnApply_Click" />
     <asp:Button ID="btnDelete" runat="server" OnClick="btnDelete_Click" />
     <asp:Button ID="btnCloseRelease" runat="server" />
@@ -192,7 +239,7 @@
     <asp:Button ID="btnRejectFinal" runat="server" />
     <asp:HiddenField ID="hdnReleaseStatus" runat="server" />
     <input type="hidden" id="HiddenStatusClosed" runat="server" />
-    <ajax:ModalPopupExtender ID="ModalProgress" runat="server" />
+    <ajaxToolkit:ModalPopupExtender ID="ModalProgress" runat="server" />
     <asp:Panel ID="pnlPopup" runat="server" />
     <dramwind:Dialog ID="dlgSelectCarrier" runat="server" />
     <asp:Label ID="lblSelectCarrier" runat="server" />
@@ -201,12 +248,12 @@
     <asp:HiddenField ID="hdnIdCarrier" runat="server" />
     <asp:Button ID="btnApplyCarrier" runat="server" OnClick="btnApplyCarrier_Click" />
     <dramwind:Dialog ID="dlgForumCreate" runat="server" />
-    <asp:UpdatePanel ID="updCriticalForumCreate" runat="server"><ContentTemplate></ContentTemplate></asp:UpdatePanel>
+    <asp:UpdatePanel ID="updCriticalForumCreate" runat="server" UpdateMode="Conditional"><ContentTemplate></ContentTemplate></asp:UpdatePanel>
     <asp:DropDownList ID="ddlCausa" runat="server" />
     <asp:CompareValidator ID="cmvCausa" runat="server" ControlToValidate="ddlCausa" Operator="DataTypeCheck" Type="String" />
     <asp:DropDownList ID="DropDownCauseFactor" runat="server" />
     <asp:CompareValidator ID="CmvCauseFactor" runat="server" ControlToValidate="DropDownCauseFactor" Operator="DataTypeCheck" Type="String" />
-    <asp:UpdatePanel ID="UpdForumCreate" runat="server"><ContentTemplate></ContentTemplate></asp:UpdatePanel>
+    <asp:UpdatePanel ID="UpdForumCreate" runat="server" UpdateMode="Conditional"><ContentTemplate></ContentTemplate></asp:UpdatePanel>
     <asp:CheckBox ID="chkForumCreate" runat="server" />
     <asp:TextBox ID="txtObservations" runat="server" />
     <asp:Button ID="btnAddForums" runat="server" />

@@ -1,6 +1,5 @@
 <%@ Page Language="C#" AutoEventWireup="true" MasterPageFile="~/Masters/MasterDefault.master" Inherits="SupplyTrack.WEB.Forms.Pag_NextReleaseEvent" %>
 <%@ Register TagPrefix="uc" TagName="SupplyTrackSearchEntity" Src="~/WEB/UserControls/SupplyTrackSearchEntity.ascx" %>
-<%@ Register TagPrefix="ajax" Namespace="AjaxControlToolkit" Assembly="AjaxControlToolkit" %>
 <%-- Pag_NextReleaseEvent (module 08) --%>
 <asp:Content ID="Content1" ContentPlaceHolderID="ContentPlaceHolder1" runat="server">
     <asp:ScriptManager ID="scriptManager1" runat="server" />
@@ -15,7 +14,7 @@
     <asp:GridView ID="grdNextEvents" runat="server" AutoGenerateColumns="true" OnRowDataBound="grdNextEvents_RowDataBound" />
     <asp:HiddenField ID="IdSelectList" runat="server" />
     <asp:HiddenField ID="IdUnSelectList" runat="server" />
-    <ajax:ModalPopupExtender ID="ModalProgress" runat="server" />
+    <ajaxToolkit:ModalPopupExtender ID="ModalProgress" runat="server" />
     <asp:Panel ID="pnlPopup" runat="server" />
     <asp:UpdatePanel ID="udpMessages" runat="server"><ContentTemplate></ContentTemplate></asp:UpdatePanel>
     <asp:Label ID="lblErrors" runat="server" />

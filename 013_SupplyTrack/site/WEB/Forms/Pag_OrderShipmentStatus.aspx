@@ -1,7 +1,6 @@
 <%@ Page Language="C#" AutoEventWireup="true" MasterPageFile="~/Masters/MasterDefault.master" Inherits="SupplyTrack.WEB.Forms.Pag_OrderShipmentStatus" %>
 <%@ Register TagPrefix="uc" TagName="SupplyTrackAutocompleteAdd" Src="~/WEB/UserControls/SupplyTrackAutocompleteAdd.ascx" %>
 <%@ Register TagPrefix="dramcale" Namespace="DrameTec.Calendar2" Assembly="DrameTec" %>
-<%@ Register TagPrefix="ajax" Namespace="AjaxControlToolkit" Assembly="AjaxControlToolkit" %>
 <%-- Pag_OrderShipmentStatus (module 08) --%>
 <asp:Content ID="Content1" ContentPlaceHolderID="ContentPlaceHolder1" runat="server">
     <asp:ScriptManager ID="ScriptManager1" runat="server" />
@@ -16,14 +15,14 @@
     <asp:Label ID="lblOrderDate" runat="server" />
     <asp:TextBox ID="dtpOrderDateFrom" runat="server" />
     <dramcale:Calendar ID="calOrderDateFrom" runat="server" />
-    <ajax:MaskedEditExtender ID="meeDate" runat="server" />
-    <ajax:MaskedEditValidator ID="mevOrderDateFrom" runat="server" />
+    <ajaxToolkit:MaskedEditExtender ID="meeDate" runat="server" />
+    <ajaxToolkit:MaskedEditValidator ID="mevOrderDateFrom" runat="server" />
     <asp:Label ID="lblTo" runat="server" />
     <asp:TextBox ID="dtpOrderDateTo" runat="server" />
     <dramcale:Calendar ID="calOrderDateTo" runat="server" />
-    <ajax:MaskedEditExtender ID="meeFechaFinal" runat="server" />
+    <ajaxToolkit:MaskedEditExtender ID="meeFechaFinal" runat="server" />
     <asp:CompareValidator ID="compFechaFinal" runat="server" ControlToValidate="dtpOrderDateTo" Operator="DataTypeCheck" Type="String" />
-    <ajax:MaskedEditValidator ID="mevFechaFinal" runat="server" />
+    <ajaxToolkit:MaskedEditValidator ID="mevFechaFinal" runat="server" />
     <asp:Label ID="lblShipmentStatus" runat="server" />
     <asp:TextBox ID="txtShipmentstatus" runat="server" />
     <asp:Label ID="lblModel" runat="server" />

@@ -2,7 +2,6 @@
 <%@ Register TagPrefix="uc" TagName="SupplyTrackSearchLocation" Src="~/WEB/UserControls/SupplyTrackSearchLocation.ascx" %>
 <%@ Register TagPrefix="uc" TagName="SupplyTrackSearchPartModel" Src="~/WEB/UserControls/SupplyTrackSearchPartModel.ascx" %>
 <%@ Register TagPrefix="dramcale" Namespace="DrameTec.Calendar2" Assembly="DrameTec" %>
-<%@ Register TagPrefix="ajax" Namespace="AjaxControlToolkit" Assembly="AjaxControlToolkit" %>
 <%-- Pag_SearchReleaseConfiguration (module 08) --%>
 <asp:Content ID="Content1" ContentPlaceHolderID="ContentPlaceHolder1" runat="server">
     <asp:ScriptManager ID="scriptManager1" runat="server" />
@@ -20,17 +19,17 @@
     <uc:SupplyTrackSearchPartModel ID="spmPartModel" runat="server" />
     <asp:TextBox ID="txtInitialDate1" runat="server" />
     <dramcale:Calendar ID="calInitialDate1" runat="server" />
-    <ajax:MaskedEditExtender ID="meeInitialDate1" runat="server" />
-    <ajax:MaskedEditValidator ID="mevInitialDate1" runat="server" />
+    <ajaxToolkit:MaskedEditExtender ID="meeInitialDate1" runat="server" />
+    <ajaxToolkit:MaskedEditValidator ID="mevInitialDate1" runat="server" />
     <asp:TextBox ID="txtEndDate1" runat="server" />
     <dramcale:Calendar ID="calEndDate1" runat="server" />
-    <ajax:MaskedEditExtender ID="meeEndDate1" runat="server" />
-    <ajax:MaskedEditValidator ID="mevEndDate1" runat="server" />
+    <ajaxToolkit:MaskedEditExtender ID="meeEndDate1" runat="server" />
+    <ajaxToolkit:MaskedEditValidator ID="mevEndDate1" runat="server" />
     <asp:Button ID="btnSearch" runat="server" OnClick="btnSearch_Click" />
     <asp:UpdatePanel ID="udpMessages" runat="server"><ContentTemplate></ContentTemplate></asp:UpdatePanel>
     <asp:Label ID="lblError" runat="server" />
     <asp:UpdatePanel ID="udpSearchResults" runat="server"><ContentTemplate></ContentTemplate></asp:UpdatePanel>
     <asp:GridView ID="grdReleaseConfigurations" runat="server" AutoGenerateColumns="true" OnDataBound="grdReleaseConfigurations_DataBound" OnPageIndexChanging="grdReleaseConfigurations_PageIndexChanging" />
-    <ajax:ModalPopupExtender ID="ModalProgress" runat="server" />
+    <ajaxToolkit:ModalPopupExtender ID="ModalProgress" runat="server" />
     <asp:Panel ID="pnlPopup" runat="server" />
 </asp:Content>

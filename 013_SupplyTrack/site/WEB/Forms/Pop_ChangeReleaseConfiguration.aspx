@@ -1,5 +1,4 @@
 <%@ Page Language="C#" AutoEventWireup="true" MasterPageFile="~/Masters/MasterDefault.master" Inherits="SupplyTrack.WEB.Forms.Pop_ChangeReleaseConfiguration" %>
-<%@ Register TagPrefix="ajax" Namespace="AjaxControlToolkit" Assembly="AjaxControlToolkit" %>
 <%-- Pop_ChangeReleaseConfiguration (module 08) --%>
 <asp:Content ID="Content1" ContentPlaceHolderID="ContentPlaceHolder1" runat="server">
     <asp:ScriptManager ID="scriptManager1" runat="server" />
@@ -25,6 +24,6 @@
     <table id="tblReleaseConfigurations" runat="server"><tr><td></td></tr></table>
     <asp:UpdatePanel ID="udpReleaseConfigurations" runat="server"><ContentTemplate></ContentTemplate></asp:UpdatePanel>
     <asp:GridView ID="grdReleaseConfigurations" runat="server" AutoGenerateColumns="true" OnPageIndexChanging="grdReleaseConfigurations_PageIndexChanging" />
-    <ajax:ModalPopupExtender ID="ModalProgress" runat="server" />
+    <ajaxToolkit:ModalPopupExtender ID="ModalProgress" runat="server" />
     <asp:Panel ID="pnlPopup" runat="server" />
 </asp:Content>

@@ -1,5 +1,4 @@
 <%@ Page Language="C#" AutoEventWireup="true" MasterPageFile="~/Masters/MasterDefault.master" Inherits="SupplyTrack.WEB.Forms.Pop_ReleaseCharts" %>
-<%@ Register TagPrefix="ajax" Namespace="AjaxControlToolkit" Assembly="AjaxControlToolkit" %>
 <%@ Register TagPrefix="dramcale" Namespace="DrameTec.Calendar2" Assembly="DrameTec" %>
 <%@ Register TagPrefix="dundcharwebc" Namespace="Dundas.Charting.WebControl" Assembly="Dundas.Charting" %>
 <%-- Pop_ReleaseCharts (module 08) --%>
@@ -11,23 +10,23 @@
     <asp:RadioButtonList ID="rdlChartTypes" runat="server" OnSelectedIndexChanged="rdlChartTypes_SelectedIndexChanged" />
     <asp:UpdatePanel ID="udpFilterParameters" runat="server"><ContentTemplate></ContentTemplate></asp:UpdatePanel>
     <asp:TextBox ID="txtInitialDate" runat="server" />
-    <ajax:MaskedEditExtender ID="meeInitialDate" runat="server" />
+    <ajaxToolkit:MaskedEditExtender ID="meeInitialDate" runat="server" />
     <dramcale:Calendar ID="calInitialDate" runat="server" />
-    <ajax:MaskedEditValidator ID="mevInitialDate" runat="server" />
+    <ajaxToolkit:MaskedEditValidator ID="mevInitialDate" runat="server" />
     <asp:TextBox ID="txtEndDate" runat="server" />
-    <ajax:MaskedEditExtender ID="meeEndDate" runat="server" />
+    <ajaxToolkit:MaskedEditExtender ID="meeEndDate" runat="server" />
     <dramcale:Calendar ID="calEndDate" runat="server" />
-    <ajax:MaskedEditValidator ID="mevEndDate" runat="server" />
+    <ajaxToolkit:MaskedEditValidator ID="mevEndDate" runat="server" />
     <asp:TextBox ID="txtInitialTime" runat="server" />
-    <ajax:MaskedEditExtender ID="meeInitialTime" runat="server" />
-    <ajax:MaskedEditValidator ID="mevInitialTime" runat="server" />
+    <ajaxToolkit:MaskedEditExtender ID="meeInitialTime" runat="server" />
+    <ajaxToolkit:MaskedEditValidator ID="mevInitialTime" runat="server" />
     <asp:TextBox ID="txtEndTime" runat="server" />
-    <ajax:MaskedEditExtender ID="meeEndTime" runat="server" />
-    <ajax:MaskedEditValidator ID="mevEndTime" runat="server" />
+    <ajaxToolkit:MaskedEditExtender ID="meeEndTime" runat="server" />
+    <ajaxToolkit:MaskedEditValidator ID="mevEndTime" runat="server" />
     <asp:Button ID="btnUpdate" runat="server" OnClick="btnUpdate_Click" />
     <asp:UpdatePanel ID="udpCharts" runat="server"><ContentTemplate></ContentTemplate></asp:UpdatePanel>
     <dundcharwebc:Chart ID="crtInvoicedScheduledComparative" runat="server" OnPrePaint="crtInvoicedScheduledComparative_PrePaint" />
     <dundcharwebc:Chart ID="crtDemandVariation" runat="server" OnPrePaint="crtDemandVariation_PrePaint" />
-    <ajax:ModalPopupExtender ID="ModalProgress" runat="server" />
+    <ajaxToolkit:ModalPopupExtender ID="ModalProgress" runat="server" />
     <asp:Panel ID="pnlPopup" runat="server" />
 </asp:Content>
