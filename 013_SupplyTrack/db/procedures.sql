@@ -4,10 +4,10 @@
 -- Re-runnable: each procedure is replaced.
 DELIMITER //
 
--- SignIn.validarPassword: the stored password hash of an active user
+-- SignIn.validarPassword: the stored password hash of an active user (and its salt, which CambiarPassword reads)
 CREATE OR REPLACE PROCEDURE GT_CheckPassword(IN login VARCHAR(50))
 BEGIN
-  SELECT u.PasswordHash FROM GT_USERS u WHERE u.Login = login AND u.Active = 1;
+  SELECT u.PasswordHash, u.Salt FROM GT_USERS u WHERE u.Login = login AND u.Active = 1;
 END //
 
 -- clsAcceso.LogueaUsuario: records the user's session as signed in
@@ -460,7 +460,8 @@ CREATE OR REPLACE PROCEDURE GT_ConsultarPatentesXEntidad(IN idEntidad INT, IN nu
   IN tipo VARCHAR(10), IN idPais INT, IN activo TINYINT, IN culture VARCHAR(10), IN rfc VARCHAR(20), IN curp VARCHAR(20),
   IN idCompany INT)
 BEGIN
-  SELECT p.IdPatente, p.Numero, p.Nombre, p.RFC, p.CURP, p.Activo, p.IdCompany, p.IdEntidad
+  SELECT p.IdPatente, p.Numero, p.Nombre, p.RFC, p.CURP, p.Activo, p.IdCompany, p.IdEntidad,
+         CONCAT(p.Numero, ' - ', p.Nombre) AS DisplayPatente
   FROM GT_PATENTES p
   WHERE (idCompany IS NULL OR p.IdCompany = idCompany)
     AND (idEntidad IS NULL OR p.IdEntidad = idEntidad
@@ -927,6 +928,75 @@ BEGIN
     LEFT JOIN ST_Storehouse s ON s.IdStorehouse = d.IdStoreLocation
   WHERE e.IdShipmentTrafico = IdShipmentTrafico
   ORDER BY f.NumeroFactura, d.Item;
+END //
+
+-- clsPrepedimento.ConsultarPrepedimento (AuditoriaIncrementables): a pedimento and its incrementables, as SupplyTrack holds
+-- them (...ST) and as the SAT holds them (the newest SAT_Pedimento of its patente, number and aduana: the pedimento's M3
+-- file); the factor is the incrementables over the dollar value of its items
+CREATE OR REPLACE PROCEDURE GT_ConsultarPrepedimento(IN idPrepedimento INT, IN culture VARCHAR(10))
+BEGIN
+  SELECT p.IdPrepedimento, p.Patente, p.NumeroPedimento, p.ClaveAduana, p.FechaPago,
+         p.Seguros AS SegurosST, e.TotalSeguros AS Seguros, p.Fletes AS FletesST, e.TotalFletes AS Fletes,
+         p.Embalajes AS EmbalajesST, e.TotalEmbalajes AS Embalajes,
+         p.OtrosIncrementables AS OtrosIncrementablesST, e.TotalOtrosIncrementables AS OtrosIncrementables,
+         COALESCE(p.Seguros, 0) + COALESCE(p.Fletes, 0) + COALESCE(p.Embalajes, 0) + COALESCE(p.OtrosIncrementables, 0) AS IncrementablesST,
+         COALESCE(e.TotalSeguros, 0) + COALESCE(e.TotalFletes, 0) + COALESCE(e.TotalEmbalajes, 0) + COALESCE(e.TotalOtrosIncrementables, 0) AS Incrementables,
+         ROUND((COALESCE(p.Seguros, 0) + COALESCE(p.Fletes, 0) + COALESCE(p.Embalajes, 0) + COALESCE(p.OtrosIncrementables, 0))
+               / NULLIF(v.Valor, 0), 4) AS FactorIncrementablesST,
+         ROUND((COALESCE(e.TotalSeguros, 0) + COALESCE(e.TotalFletes, 0) + COALESCE(e.TotalEmbalajes, 0) + COALESCE(e.TotalOtrosIncrementables, 0))
+               / NULLIF(v.Valor, 0), 4) AS FactorIncrementables
+  FROM GT_Prepedimento p
+    LEFT JOIN (SELECT d.IdPrepedimento, SUM(d.ValorDolares) AS Valor FROM GT_DetallePrepedimento d GROUP BY d.IdPrepedimento) v
+      ON v.IdPrepedimento = p.IdPrepedimento
+    LEFT JOIN SAT_Pedimento s ON s.IdSATPedimento = (SELECT n.IdSATPedimento FROM SAT_Pedimento n
+        WHERE n.PatenteAduanal = p.Patente AND n.NumeroPedimento = p.NumeroPedimento AND n.AduanaDespacho = p.ClaveAduana
+        ORDER BY n.ModifiedDate DESC, n.IdSATPedimento DESC LIMIT 1)
+    LEFT JOIN SAT_PedimentoEncabezado e ON e.IdSATPedimento = s.IdSATPedimento
+  WHERE p.IdPrepedimento = idPrepedimento;
+END //
+
+DELIMITER ;
+
+-- module 03 (pedimentos): the shared procedures its pages call
+DELIMITER //
+-- clsEntidad.Consultar (every overload): the entities by id, number, corporate number, name, short name, RFC, type
+-- and company (the company itself, or its children when IdCompania is given), active or not
+CREATE OR REPLACE PROCEDURE GT_ConsultarEntidad(IN idEntidad INT, IN numeroEntidad VARCHAR(50), IN numeroCorporativo VARCHAR(50),
+  IN razonSocial VARCHAR(200), IN tipo CHAR(1), IN idCompania INT, IN activo TINYINT, IN NombreCorto VARCHAR(50),
+  IN culture VARCHAR(10), IN ConsultarDeEntidadPadre TINYINT, IN IdEntidadUsuario INT, IN mostrarCompania TINYINT,
+  IN Compania INT, IN RFC VARCHAR(20), IN idPais INT, IN isDummy TINYINT)
+BEGIN
+  SELECT e.IdEntidad AS IDENTIDAD, e.IdEntidadP, e.NumeroEntidad, e.Tipo, e.RazonSocial, e.NombreCorto, e.RFC,
+         e.Dir1, e.Dir2, e.Telefono1, e.Contacto, e.Activo, e.Ciudad, e.Estado, e.Pais, e.CP
+  FROM GT_ENTIDADES e
+  WHERE (idEntidad IS NULL OR e.IdEntidad = idEntidad)
+    AND (numeroEntidad IS NULL OR numeroEntidad IN ('', '%') OR e.NumeroEntidad LIKE numeroEntidad)
+    AND (numeroCorporativo IS NULL OR numeroCorporativo IN ('', '%') OR e.NumeroEntidad LIKE numeroCorporativo)
+    AND (razonSocial IS NULL OR razonSocial IN ('', '%', '%%') OR e.RazonSocial LIKE razonSocial)
+    AND (NombreCorto IS NULL OR NombreCorto IN ('', '%', '%%') OR e.NombreCorto LIKE NombreCorto)
+    AND (RFC IS NULL OR RFC = '' OR e.RFC = RFC)
+    AND (tipo IS NULL OR tipo = '' OR e.Tipo = tipo)
+    AND (activo IS NULL OR e.Activo = activo)
+    AND (idCompania IS NULL OR e.IdEntidad = idCompania OR e.IdEntidadP = idCompania OR e.Tipo <> 'C')
+  ORDER BY e.RazonSocial;
+END //
+
+-- clsCatalogos.Aplicar: adds (idCatalogo NULL) or changes a catalogue entry of a domain; returns its id
+CREATE OR REPLACE PROCEDURE GT_AplicarCatalogo(IN idCatalogo INT, IN iddominio INT, IN nombre VARCHAR(200), IN name VARCHAR(200),
+  IN descripcion VARCHAR(500), IN description VARCHAR(500), IN activo TINYINT, IN stringVar1 VARCHAR(200),
+  IN stringVar2 VARCHAR(200), IN stringVar3 VARCHAR(200), IN stringVar4 VARCHAR(200))
+BEGIN
+  IF idCatalogo IS NULL OR idCatalogo <= 0 THEN
+    INSERT INTO GT_CATALOGOS (IdDominio, Nombre, Name, Descripcion, Description, Activo, StringVar1, StringVar2, StringVar3, StringVar4)
+      VALUES (iddominio, nombre, name, descripcion, description, IFNULL(activo, 1), stringVar1, stringVar2, stringVar3, stringVar4);
+    SELECT LAST_INSERT_ID();
+  ELSE
+    UPDATE GT_CATALOGOS c SET c.Nombre = nombre, c.Name = name, c.Descripcion = descripcion, c.Description = description,
+      c.Activo = IFNULL(activo, c.Activo), c.StringVar1 = stringVar1, c.StringVar2 = stringVar2, c.StringVar3 = stringVar3,
+      c.StringVar4 = stringVar4
+    WHERE c.IdCatalogo = idCatalogo;
+    SELECT idCatalogo;
+  END IF;
 END //
 DELIMITER ;
 
