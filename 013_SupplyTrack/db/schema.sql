@@ -1969,6 +1969,7 @@ CREATE TABLE IF NOT EXISTS ST_Exception (
 CREATE TABLE IF NOT EXISTS ST_ReleaseDetail (
   IdReleaseDetail INT NOT NULL AUTO_INCREMENT PRIMARY KEY,
   IdRelease INT NOT NULL,
+  IdReleaseDetailP INT NOT NULL DEFAULT -1,   -- the event a confirmation belongs to (-1: an event)
   Item INT NOT NULL DEFAULT 0,
   Date DATETIME NOT NULL,
   Quantity DECIMAL(18,4) NOT NULL DEFAULT 0,
@@ -2173,3 +2174,12 @@ ALTER TABLE GT_Prepedimento
   ADD COLUMN IF NOT EXISTS Seguros DECIMAL(18,2) NULL,
   ADD COLUMN IF NOT EXISTS Embalajes DECIMAL(18,2) NULL,
   ADD COLUMN IF NOT EXISTS OtrosIncrementables DECIMAL(18,2) NULL;
+-- Module 08: the WMS statuses a location works with (StatusWMSDAL, read with each location UbicacionBLL.Select(id) gives)
+CREATE TABLE IF NOT EXISTS ST_RelStatusWMS (
+  IdUbicacion INT NOT NULL,
+  IdStatusWMS INT NOT NULL,
+  Code VARCHAR(20) NOT NULL,
+  Description VARCHAR(100) NULL,
+  Type VARCHAR(5) NULL,
+  PRIMARY KEY (IdUbicacion, IdStatusWMS)
+);

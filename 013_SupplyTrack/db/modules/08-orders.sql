@@ -180,9 +180,9 @@ END //
 DELIMITER ;
 
 -- The company settings the module's pages read by name (SettingsBLL.SelectColumnValueFromSettinsByColumnName*):
--- the pre-packing list button of the release, the release's file load button, the digits of an order item and the
+-- whether pre-packing lists come from the invoices (1: the release page shows no pre-packing button nor checks its events' packages), the release's file load button, the digits of an order item and the
 -- order statuses the shipment status page takes as shipped / not shipped
-ALTER TABLE Settings ADD COLUMN IF NOT EXISTS InvoiceCreatePrePackingList TINYINT(1) NOT NULL DEFAULT 0;
+ALTER TABLE Settings ADD COLUMN IF NOT EXISTS InvoiceCreatePrePackingList TINYINT(1) NOT NULL DEFAULT 1;
 ALTER TABLE Settings ADD COLUMN IF NOT EXISTS MostrarBotonCargarArchivo TINYINT(1) NOT NULL DEFAULT 1;
 ALTER TABLE Settings ADD COLUMN IF NOT EXISTS LongitudItemOrden INT NOT NULL DEFAULT 4;
 ALTER TABLE Settings ADD COLUMN IF NOT EXISTS ShippedOrderStatusValues VARCHAR(100) NULL;
@@ -197,3 +197,20 @@ CREATE TABLE IF NOT EXISTS ST_CauseFactor (
 );
 INSERT IGNORE INTO ST_CauseFactor (IdCauseFactor, IdModule, Nombre, Name) VALUES
   (1, 'RC', 'Proveedor', 'Supplier'), (2, 'RC', 'Transportista', 'Carrier');
+
+-- A purchase order with two lines that have no release yet (the seeded OC-9001/OC-9002 lines have theirs)
+INSERT IGNORE INTO ST_OrdenCompra (IdOrden, IdCompania, NumeroOrden, Tipo, IdProveedor, IdCliente, IdIncoterm, FechaOrden, Abierta, Activo) VALUES
+  (10801, 1, 'OC-10801', 'P', 9001, NULL, 1, '2026-03-02', 1, 1);
+INSERT IGNORE INTO ST_PartesXOrdenCompra (IdPartesXOrdenCompra, IdOrden, Item, IdParte, CantidadUMC, PrecioUnitario, NumeroParteXProveedor) VALUES
+  (10801, 10801, 1, 9001, 300, 12.5, 'AN-LAM-1'),
+  (10802, 10801, 2, 9002, 800, 0.75, 'PI-TAP-50');
+
+-- A release's status changes (ReleaseHistoricalStatusDAL: who, when, the status and the remarks)
+CREATE TABLE IF NOT EXISTS ST_ReleaseHistoricalStatus (
+  IdReleaseHistoricalStatus INT NOT NULL AUTO_INCREMENT PRIMARY KEY,
+  IdRelease INT NOT NULL,
+  Login VARCHAR(50) NULL,
+  Remarks VARCHAR(500) NULL,
+  Status VARCHAR(2) NULL,
+  Date DATETIME NULL
+);

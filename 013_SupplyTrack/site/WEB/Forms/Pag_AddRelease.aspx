@@ -29,14 +29,14 @@
     <dramwind:Window ID="wdwSheduleNEvents" runat="server" />
     <asp:UpdatePanel ID="UpdatePanel1" runat="server" UpdateMode="Conditional"><ContentTemplate></ContentTemplate></asp:UpdatePanel>
     <asp:TextBox ID="txtNoEvents" runat="server" />
-    <asp:RequiredFieldValidator ID="rfvNoEvents" runat="server" ControlToValidate="txtNoEvents" />
-    <asp:CompareValidator ID="cmpNoEvents" runat="server" ControlToValidate="txtNoEvents" Operator="DataTypeCheck" Type="String" />
+    <asp:RequiredFieldValidator ID="rfvNoEvents" runat="server" ControlToValidate="txtNoEvents" ValidationGroup="schedule" />
+    <asp:CompareValidator ID="cmpNoEvents" runat="server" ControlToValidate="txtNoEvents" Operator="DataTypeCheck" Type="Integer" ValidationGroup="schedule" />
     <asp:TextBox ID="txtTime" runat="server" />
     <asp:DropDownList ID="ddlTimeUnit" runat="server" />
-    <asp:RequiredFieldValidator ID="rfvTime" runat="server" ControlToValidate="txtTime" />
-    <asp:CompareValidator ID="cmpTime" runat="server" ControlToValidate="txtTime" Operator="DataTypeCheck" Type="String" />
-    <asp:CompareValidator ID="cvTimeUnit" runat="server" ControlToValidate="ddlTimeUnit" Operator="DataTypeCheck" Type="String" />
-    <asp:Button ID="btnCreateSchedule" runat="server" OnClick="btnCreateSchedule_Click" />
+    <asp:RequiredFieldValidator ID="rfvTime" runat="server" ControlToValidate="txtTime" ValidationGroup="schedule" />
+    <asp:CompareValidator ID="cmpTime" runat="server" ControlToValidate="txtTime" Operator="DataTypeCheck" Type="Double" ValidationGroup="schedule" />
+    <asp:CompareValidator ID="cvTimeUnit" runat="server" ControlToValidate="ddlTimeUnit" Operator="NotEqual" ValueToCompare="-1" ValidationGroup="schedule" />
+    <asp:Button ID="btnCreateSchedule" runat="server" OnClick="btnCreateSchedule_Click" ValidationGroup="schedule" />
     <asp:UpdatePanel ID="udpReleaseToolBar" runat="server" UpdateMode="Conditional"><ContentTemplate></ContentTemplate></asp:UpdatePanel>
     <div id="h1Title" runat="server"></div>
     <input type="button" id="btnNew" runat="server" />
@@ -83,17 +83,17 @@
     <asp:TextBox ID="txtERPTransferNumber" runat="server" />
     <asp:UpdatePanel ID="udpMaxDate" runat="server" UpdateMode="Conditional"><ContentTemplate></ContentTemplate></asp:UpdatePanel>
     <asp:TextBox ID="txtMaxDate" runat="server" />
-    <dramcale:Calendar ID="calMaxDate" runat="server" />
+    <dramcale:Calendar ID="calMaxDate" runat="server" DatePickerMode="true" TextBoxId="txtMaxDate" />
     <asp:Image ID="imgMaxDateWarning" runat="server" />
-    <ajaxToolkit:MaskedEditExtender ID="meeMaxDate" runat="server" />
-    <ajaxToolkit:MaskedEditValidator ID="mevMaxDate" runat="server" />
+    <ajaxToolkit:MaskedEditExtender ID="meeMaxDate" runat="server" TargetControlID="txtMaxDate" Mask="99/99/9999" MaskType="Date" />
+    <ajaxToolkit:MaskedEditValidator ID="mevMaxDate" runat="server" ControlExtender="meeMaxDate" ControlToValidate="txtMaxDate" />
     <asp:TextBox ID="txtERPTransferDate" runat="server" />
-    <dramcale:Calendar ID="CalendarFrom" runat="server" />
-    <ajaxToolkit:MaskedEditExtender ID="meeOrderDate" runat="server" />
-    <ajaxToolkit:MaskedEditValidator ID="MaskedEditValidatorOrderDate" runat="server" />
+    <dramcale:Calendar ID="CalendarFrom" runat="server" DatePickerMode="true" TextBoxId="txtERPTransferDate" />
+    <ajaxToolkit:MaskedEditExtender ID="meeOrderDate" runat="server" TargetControlID="txtERPTransferDate" Mask="99/99/9999" MaskType="Date" />
+    <ajaxToolkit:MaskedEditValidator ID="MaskedEditValidatorOrderDate" runat="server" ControlExtender="meeOrderDate" ControlToValidate="txtERPTransferDate" />
     <asp:CompareValidator ID="compFechaOrdenInicial" runat="server" ControlToValidate="txtERPTransferDate" Operator="DataTypeCheck" Type="String" />
     <asp:TextBox ID="txtERPTransferHour" runat="server" />
-    <ajaxToolkit:MaskedEditExtender ID="maskTime" runat="server" />
+    <ajaxToolkit:MaskedEditExtender ID="maskTime" runat="server" TargetControlID="txtERPTransferHour" Mask="99:99" MaskType="Time" />
     <asp:RegularExpressionValidator ID="regexpHour" runat="server" ControlToValidate="txtERPTransferHour" ValidationExpression=".*" />
     <asp:UpdatePanel ID="udpDeliveryDate" runat="server" UpdateMode="Conditional"><ContentTemplate></ContentTemplate></asp:UpdatePanel>
     <asp:Label ID="lblDeliveryDate" runat="server" />
@@ -144,13 +144,13 @@
     <table id="tblAddEventControls" runat="server"><tr><td></td></tr></table>
     <%-- UNKNOWN TYPE UserControls.SupplyTrackTimeZoneControl tzcDate --%>
     <asp:TextBox ID="txtScheduledQuantity" runat="server" />
-    <asp:RequiredFieldValidator ID="rfvScheduledQuantity" runat="server" ControlToValidate="txtScheduledQuantity" />
-    <asp:CompareValidator ID="cmvScheduledQuantity" runat="server" ControlToValidate="txtScheduledQuantity" Operator="DataTypeCheck" Type="String" />
+    <asp:RequiredFieldValidator ID="rfvScheduledQuantity" runat="server" ControlToValidate="txtScheduledQuantity" ValidationGroup="quantity" />
+    <asp:CompareValidator ID="cmvScheduledQuantity" runat="server" ControlToValidate="txtScheduledQuantity" Operator="DataTypeCheck" Type="Double" ValidationGroup="quantity" />
     <asp:Label ID="lblQuantityPerPackage" runat="server" />
     <asp:UpdatePanel ID="udpChangeConfiguration" runat="server" UpdateMode="Conditional"><ContentTemplate></ContentTemplate></asp:UpdatePanel>
     <a id="aViewChangeConfiguration" runat="server"></a>
     <asp:Button ID="btnChangeConfiguration" runat="server" OnClick="btnChangeConfiguration_Click" />
-    <asp:Button ID="btnAddScheduledQuantity" runat="server" OnClick="btnAddScheduledQuantity_Click" />
+    <asp:Button ID="btnAddScheduledQuantity" runat="server" OnClick="btnAddScheduledQuantity_Click" ValidationGroup="quantity" />
     <asp:Button ID="btnAddScheduleNEvents" runat="server" />
     <table id="tableLoadLayout" runat="server"><tr><td></td></tr></table>
     <asp:UpdatePanel ID="udpReleaseEvents" runat="server" UpdateMode="Conditional"><ContentTemplate></ContentTemplate></asp:UpdatePanel>
@@ -229,17 +229,17 @@
     <asp:Button ID="BtnUploadFile2" runat="server" />
     <dramflyo:Flyout ID="flyAuthorizeReject" runat="server" />
     <asp:TextBox ID="txtAuthorizeRejectRemarks" runat="server" />
-    <asp:RequiredFieldValidator ID="rfvRejectRemarks" runat="server" ControlToValidate="txtAuthorizeRejectRemarks" />
+    <asp:RequiredFieldValidator ID="rfvRejectRemarks" runat="server" ControlToValidate="txtAuthorizeRejectRemarks" ValidationGroup="reject" />
     <asp:Button ID="btnAuthorize" runat="server" />
     <asp:Button ID="btnReject" runat="server" />
     <dramflyo:Flyout ID="flyAuthorizeFinal" runat="server" />
     <asp:TextBox ID="txtFinalAuthorizationRemarks" runat="server" />
-    <asp:RequiredFieldValidator ID="rfvFinalRejectRemarks" runat="server" ControlToValidate="txtAuthorizeRejectRemarks" />
+    <asp:RequiredFieldValidator ID="rfvFinalRejectRemarks" runat="server" ControlToValidate="txtFinalAuthorizationRemarks" ValidationGroup="rejectFinal" />
     <asp:Button ID="btnAuthorizeFinal" runat="server" />
     <asp:Button ID="btnRejectFinal" runat="server" />
     <asp:HiddenField ID="hdnReleaseStatus" runat="server" />
     <input type="hidden" id="HiddenStatusClosed" runat="server" />
-    <ajaxToolkit:ModalPopupExtender ID="ModalProgress" runat="server" />
+    <ajaxToolkit:ModalPopupExtender ID="ModalProgress" runat="server" TargetControlID="pnlPopup" />
     <asp:Panel ID="pnlPopup" runat="server" />
     <dramwind:Dialog ID="dlgSelectCarrier" runat="server" />
     <asp:Label ID="lblSelectCarrier" runat="server" />
