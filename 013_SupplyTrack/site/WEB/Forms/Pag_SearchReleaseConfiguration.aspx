@@ -18,18 +18,31 @@
     <asp:UpdatePanel ID="udpPartModel" runat="server"><ContentTemplate></ContentTemplate></asp:UpdatePanel>
     <uc:SupplyTrackSearchPartModel ID="spmPartModel" runat="server" />
     <asp:TextBox ID="txtInitialDate1" runat="server" />
-    <dramcale:Calendar ID="calInitialDate1" runat="server" />
-    <ajaxToolkit:MaskedEditExtender ID="meeInitialDate1" runat="server" />
-    <ajaxToolkit:MaskedEditValidator ID="mevInitialDate1" runat="server" />
+    <dramcale:Calendar ID="calInitialDate1" runat="server" DatePickerMode="true" TextBoxId="txtInitialDate1" />
+    <ajaxToolkit:MaskedEditExtender ID="meeInitialDate1" runat="server" TargetControlID="txtInitialDate1" Mask="99/99/9999" MaskType="Date" />
+    <ajaxToolkit:MaskedEditValidator ID="mevInitialDate1" runat="server" ControlExtender="meeInitialDate1" ControlToValidate="txtInitialDate1" />
     <asp:TextBox ID="txtEndDate1" runat="server" />
-    <dramcale:Calendar ID="calEndDate1" runat="server" />
-    <ajaxToolkit:MaskedEditExtender ID="meeEndDate1" runat="server" />
-    <ajaxToolkit:MaskedEditValidator ID="mevEndDate1" runat="server" />
+    <dramcale:Calendar ID="calEndDate1" runat="server" DatePickerMode="true" TextBoxId="txtEndDate1" />
+    <ajaxToolkit:MaskedEditExtender ID="meeEndDate1" runat="server" TargetControlID="txtEndDate1" Mask="99/99/9999" MaskType="Date" />
+    <ajaxToolkit:MaskedEditValidator ID="mevEndDate1" runat="server" ControlExtender="meeEndDate1" ControlToValidate="txtEndDate1" />
     <asp:Button ID="btnSearch" runat="server" OnClick="btnSearch_Click" />
     <asp:UpdatePanel ID="udpMessages" runat="server"><ContentTemplate></ContentTemplate></asp:UpdatePanel>
     <asp:Label ID="lblError" runat="server" />
     <asp:UpdatePanel ID="udpSearchResults" runat="server"><ContentTemplate></ContentTemplate></asp:UpdatePanel>
-    <asp:GridView ID="grdReleaseConfigurations" runat="server" AutoGenerateColumns="true" OnDataBound="grdReleaseConfigurations_DataBound" OnPageIndexChanging="grdReleaseConfigurations_PageIndexChanging" />
-    <ajaxToolkit:ModalPopupExtender ID="ModalProgress" runat="server" />
-    <asp:Panel ID="pnlPopup" runat="server" />
+    <asp:GridView ID="grdReleaseConfigurations" runat="server" AutoGenerateColumns="false" AllowPaging="true" PageSize="20" DataSource='<%# SearchResults %>' DataKeyNames="IdReleaseConfiguration" OnDataBound="grdReleaseConfigurations_DataBound" OnPageIndexChanging="grdReleaseConfigurations_PageIndexChanging">
+        <Columns>
+            <asp:HyperLinkField DataTextField="IdReleaseConfiguration" DataNavigateUrlFields="IdReleaseConfiguration,Type" DataNavigateUrlFormatString="Pop_ReleaseConfiguration.aspx?Id={0}&amp;Type={1}" />
+            <asp:BoundField DataField="IdSupplierLocation" />
+            <asp:BoundField DataField="IdCustomerLocation" />
+            <asp:BoundField DataField="IdOriginLocation" />
+            <asp:BoundField DataField="IdDestinationLocation" />
+            <asp:BoundField DataField="IdPartModel" />
+            <asp:BoundField DataField="InitialDate" DataFormatString="{0:d}" />
+            <asp:BoundField DataField="FinalDate" DataFormatString="{0:d}" />
+            <asp:BoundField DataField="NumberFirmEvents" />
+            <asp:BoundField DataField="QuantityPerEvent" />
+        </Columns>
+    </asp:GridView>
+    <ajaxToolkit:ModalPopupExtender ID="ModalProgress" runat="server" TargetControlID="pnlPopup" />
+    <asp:Panel ID="pnlPopup" runat="server" style="display: none" />
 </asp:Content>

@@ -23,7 +23,15 @@
     <asp:Label ID="lblValidTo" runat="server" />
     <table id="tblReleaseConfigurations" runat="server"><tr><td></td></tr></table>
     <asp:UpdatePanel ID="udpReleaseConfigurations" runat="server"><ContentTemplate></ContentTemplate></asp:UpdatePanel>
-    <asp:GridView ID="grdReleaseConfigurations" runat="server" AutoGenerateColumns="true" OnPageIndexChanging="grdReleaseConfigurations_PageIndexChanging" />
-    <ajaxToolkit:ModalPopupExtender ID="ModalProgress" runat="server" />
-    <asp:Panel ID="pnlPopup" runat="server" />
+    <asp:GridView ID="grdReleaseConfigurations" runat="server" AutoGenerateColumns="false" AllowPaging="true" PageSize="10" DataSource='<%# SearchResults %>' OnSelectedIndexChanged="grdReleaseConfiguration_SelectedIndexChanged" OnPageIndexChanging="grdReleaseConfigurations_PageIndexChanging">
+        <Columns>
+            <asp:CommandField ShowSelectButton="true" />
+            <asp:BoundField DataField="IdReleaseConfiguration" />
+            <asp:BoundField DataField="InitialDate" DataFormatString="{0:d}" />
+            <asp:BoundField DataField="NumberFirmEvents" />
+            <asp:BoundField DataField="QuantityPerEvent" />
+        </Columns>
+    </asp:GridView>
+    <ajaxToolkit:ModalPopupExtender ID="ModalProgress" runat="server" TargetControlID="pnlPopup" />
+    <asp:Panel ID="pnlPopup" runat="server" style="display: none" />
 </asp:Content>

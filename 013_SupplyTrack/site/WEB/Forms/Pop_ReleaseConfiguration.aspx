@@ -9,13 +9,13 @@
     <asp:Button ID="btnGenerateRelease" runat="server" />
     <asp:Button ID="btnNew" runat="server" />
     <asp:Button ID="btnSearch" runat="server" />
-    <dramcale:Calendar ID="calEndDate" runat="server" />
-    <dramcale:Calendar ID="calInitialDate" runat="server" />
+    <dramcale:Calendar ID="calEndDate" runat="server" DatePickerMode="true" TextBoxId="txtEndDate" />
+    <dramcale:Calendar ID="calInitialDate" runat="server" DatePickerMode="true" TextBoxId="txtInitialDate" />
     <asp:CheckBox ID="ckbGenerateAutomatically" runat="server" />
     <asp:CheckBox ID="ckbGenerateNumberConsecutives" runat="server" />
     <asp:CheckBox ID="ckbSameAsCustomer" runat="server" OnCheckedChanged="ckbSameAsCustomer_CheckedChanged" />
     <asp:CheckBox ID="ckbSameAsSupplier" runat="server" OnCheckedChanged="ckbSameAsSupplier_CheckedChanged" />
-    <asp:DropDownList ID="ddlPackageSettings" runat="server" />
+    <asp:DropDownList ID="ddlPackageSettings" runat="server"><asp:ListItem Value="-1" /></asp:DropDownList>
     <asp:DropDownList ID="ddlTimeUnit" runat="server" />
     <div id="h1Title" runat="server"></div>
     <asp:Label ID="lblErrors" runat="server" />

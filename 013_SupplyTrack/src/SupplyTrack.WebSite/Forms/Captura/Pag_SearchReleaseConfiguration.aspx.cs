@@ -131,7 +131,7 @@ namespace SupplyTrack.WEB.Forms
                         this.slCustomerLocation.ValidateByEntityAndFill(idCompania);
                 }
 
-                this.Session["LastPageURLCondition"] = this.Request.Url.Segments[4];
+                this.Session["LastPageURLCondition"] = this.Request.Url.Segments[this.Request.Url.Segments.Length - 1];
             }
             catch (SupplyTrackValidationException oSupplyTrackValidationException)
             {
