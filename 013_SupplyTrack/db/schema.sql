@@ -2183,3 +2183,15 @@ CREATE TABLE IF NOT EXISTS ST_RelStatusWMS (
   Type VARCHAR(5) NULL,
   PRIMARY KEY (IdUbicacion, IdStatusWMS)
 );
+-- Module 08: a service quote's lines (ServiceQuoteDetailDAL): the service, quantity, cost and premium quoted, and the
+-- purchase order line made of it (Pag_PurchaseOrderByQuote)
+CREATE TABLE IF NOT EXISTS ST_ServiceQuoteDetail (
+  IdQuoteDetail INT NOT NULL AUTO_INCREMENT PRIMARY KEY,
+  IdQuote INT NOT NULL,
+  Item INT NOT NULL DEFAULT 0,
+  IdService INT NULL,
+  Quantity DECIMAL(18,4) NOT NULL DEFAULT 0,
+  Cost DECIMAL(18,4) NOT NULL DEFAULT 0,
+  Premium DECIMAL(18,4) NOT NULL DEFAULT 0,
+  IdOrderDetail INT NULL
+);

@@ -786,30 +786,8 @@ namespace MELTEMEX.SupplyTrack.Clases
                 ArrayParametros[0] = new SqlParameter("@IdEntidad", IdEntidad);
                 ArrayParametros[1] = new SqlParameter("@culture", culture);
 
-                SqlConnection Conexion = new SqlConnection(cNet);
-                SqlCommand sqlComand = new SqlCommand();
-                DataSet ds = new DataSet();
-
-                sqlComand.CommandType = CommandType.StoredProcedure;
-                sqlComand.Connection = Conexion;
-
-                sqlComand.CommandText = "GT_ConsultarEntidadXIdEntidad";
-                sqlComand.Parameters.AddRange(ArrayParametros);
-                sqlComand.CommandTimeout = 600;
-                SqlDataAdapter da = new SqlDataAdapter(sqlComand);
-
-                try
-                {
-                    Conexion.Open();
-                    da.Fill(ds);
-                    Conexion.Close();
-                }
-                catch (Exception ex)
-                {
-                    if (Conexion.State == ConnectionState.Open)
-                        Conexion.Close();
-                    throw ex;
-                }
+                // mend: through DataSetHelper (SqlHelper), which MariaDB serves, as the class's other queries run
+                DataSet ds = global::SupplyTrack.Tools.DataSetHelper.ExecuteDataset(cNet, CommandType.StoredProcedure, "GT_ConsultarEntidadXIdEntidad", ArrayParametros);
                 return ds;
 
             }

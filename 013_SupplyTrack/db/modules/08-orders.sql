@@ -177,6 +177,49 @@ BEGIN
   ORDER BY d.Item;
 END //
 
+-- clsOrdenesCompra.ConsultarOrdenCompraSinFacturar (ConsultaFacturaOC): the open orders of a supplier (or customer) that
+-- an invoice can take; the columns the picker's grid binds (Numero is what it hands back)
+CREATE OR REPLACE PROCEDURE ST_OrdenCompraSinFacturar(IN IdProveedor INT, IN IdCompania INT, IN Compra INT, IN Culture VARCHAR(10))
+BEGIN
+  SELECT o.IdOrden, o.NumeroOrden AS Numero, o.FechaOrden, o.FechaOrden AS FechaEntrega, '' AS Moneda, '' AS FormaPago,
+         '' AS Ubicacion, ci.Name AS Incoterm, '' AS Comprador
+  FROM ST_OrdenCompra o LEFT JOIN CatIncoterm ci ON ci.IdCatalog = o.IdIncoterm
+  WHERE o.IdCompania = IdCompania AND o.Activo = 1 AND o.Abierta = 1
+    AND (IdProveedor IS NULL OR o.IdProveedor = IdProveedor OR o.IdCliente = IdProveedor)
+  ORDER BY o.NumeroOrden;
+END //
+
+-- clsPartes.OrdenesCompraConsultarPartes (ConsultarParteOC, an order's part picker): the company's active parts by
+-- number or description, with the supplier's number of the part on its orders; the next item of the order is Item
+CREATE OR REPLACE PROCEDURE ST_OrdenesCompraConsultarPartes(IN IdCompania INT, IN NumeroParte VARCHAR(50), IN Provisional TINYINT,
+  IN NumeroParteProveedor VARCHAR(50), IN Descripcion VARCHAR(250), IN DescripcionIngles VARCHAR(250), IN Activo TINYINT,
+  IN IdProveedor INT, IN IdCliente INT, IN TipoOrden VARCHAR(10), IN Culture VARCHAR(10))
+BEGIN
+  SELECT p.IdParte, p.NumeroParteCompania, p.DescParte, '' AS FraccionPlanta,
+         (SELECT MAX(d.NumeroParteXProveedor) FROM ST_PartesXOrdenCompra d WHERE d.IdParte = p.IdParte) AS NumeroParteXProveedor,
+         -1 AS IdUMC, -1 AS IdUMP, 0 AS PrecioUnitario, 0 AS Item
+  FROM Parte p
+  WHERE p.IdCompania = IdCompania AND (Activo IS NULL OR p.Activo = Activo)
+    AND (NumeroParte IS NULL OR p.NumeroParteCompania LIKE CONCAT('%', NumeroParte, '%'))
+    AND (Descripcion IS NULL OR p.DescParte LIKE CONCAT('%', Descripcion, '%'))
+  ORDER BY p.NumeroParteCompania;
+END //
+
+-- clsPartes.ConsultaOrdenCompraPorPartes (ConsultarParteOC opened without a window): the same list by part number
+CREATE OR REPLACE PROCEDURE ST_ConsultaOrdenCompraPorPartes(IN NumeroParte VARCHAR(50), IN TipoParte VARCHAR(5), IN Activo TINYINT,
+  IN IdCompania INT, IN IdProveedor INT, IN Culture VARCHAR(10))
+BEGIN
+  CALL ST_OrdenesCompraConsultarPartes(IdCompania, NumeroParte, NULL, NULL, NULL, NULL, Activo, IdProveedor, NULL, NULL, Culture);
+END //
+
+-- clsPrepedimento.ConsultarUMAnexo22 (Pop_AddItemFromOrder's unit of measure list): the units of measure of Annex 22
+-- (GT_CATALOGOS domain 34, eTipoUnidadMedida.Anexo), named in the culture
+CREATE OR REPLACE PROCEDURE GT_ConsultarUMAnexo22(IN IdPaisOperacion INT, IN culture VARCHAR(10))
+BEGIN
+  SELECT c.IdCatalogo, c.Codigo, CASE WHEN culture LIKE 'en%' THEN COALESCE(c.Name, c.Nombre) ELSE c.Nombre END AS Descripcion
+  FROM GT_CATALOGOS c WHERE c.IdDominio = 34 ORDER BY c.Codigo;
+END //
+
 DELIMITER ;
 
 -- The company settings the module's pages read by name (SettingsBLL.SelectColumnValueFromSettinsByColumnName*):

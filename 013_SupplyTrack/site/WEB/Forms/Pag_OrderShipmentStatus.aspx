@@ -14,15 +14,15 @@
     <uc:SupplyTrackAutocompleteAdd ID="txtCustomers" runat="server" />
     <asp:Label ID="lblOrderDate" runat="server" />
     <asp:TextBox ID="dtpOrderDateFrom" runat="server" />
-    <dramcale:Calendar ID="calOrderDateFrom" runat="server" />
-    <ajaxToolkit:MaskedEditExtender ID="meeDate" runat="server" />
-    <ajaxToolkit:MaskedEditValidator ID="mevOrderDateFrom" runat="server" />
+    <dramcale:Calendar ID="calOrderDateFrom" runat="server" DatePickerMode="true" TextBoxId="dtpOrderDateFrom" />
+    <ajaxToolkit:MaskedEditExtender ID="meeDate" runat="server" TargetControlID="dtpOrderDateFrom" Mask="99/99/9999" MaskType="Date" />
+    <ajaxToolkit:MaskedEditValidator ID="mevOrderDateFrom" runat="server" ControlExtender="meeDate" ControlToValidate="dtpOrderDateFrom" />
     <asp:Label ID="lblTo" runat="server" />
     <asp:TextBox ID="dtpOrderDateTo" runat="server" />
-    <dramcale:Calendar ID="calOrderDateTo" runat="server" />
-    <ajaxToolkit:MaskedEditExtender ID="meeFechaFinal" runat="server" />
-    <asp:CompareValidator ID="compFechaFinal" runat="server" ControlToValidate="dtpOrderDateTo" Operator="DataTypeCheck" Type="String" />
-    <ajaxToolkit:MaskedEditValidator ID="mevFechaFinal" runat="server" />
+    <dramcale:Calendar ID="calOrderDateTo" runat="server" DatePickerMode="true" TextBoxId="dtpOrderDateTo" />
+    <ajaxToolkit:MaskedEditExtender ID="meeFechaFinal" runat="server" TargetControlID="dtpOrderDateTo" Mask="99/99/9999" MaskType="Date" />
+    <asp:CompareValidator ID="compFechaFinal" runat="server" ControlToValidate="dtpOrderDateTo" ControlToCompare="dtpOrderDateFrom" Operator="GreaterThanEqual" Type="Date" />
+    <ajaxToolkit:MaskedEditValidator ID="mevFechaFinal" runat="server" ControlExtender="meeFechaFinal" ControlToValidate="dtpOrderDateTo" />
     <asp:Label ID="lblShipmentStatus" runat="server" />
     <asp:TextBox ID="txtShipmentstatus" runat="server" />
     <asp:Label ID="lblModel" runat="server" />

@@ -2,7 +2,17 @@
 <%-- Pag_PurchaseOrderByQuote (module 08) --%>
 <asp:Content ID="Content1" ContentPlaceHolderID="ContentPlaceHolder1" runat="server">
     <asp:ScriptManager ID="ScriptManager1" runat="server" />
-    <asp:GridView ID="grdQuote" runat="server" AutoGenerateColumns="true" />
+    <asp:GridView ID="grdQuote" runat="server" AutoGenerateColumns="false" DataKeyNames="IdQuoteDetail" OnRowDataBound="grdQuoteDataBound">
+        <Columns>
+            <asp:TemplateField><ItemTemplate><asp:CheckBox ID="chkSelect" runat="server" /></ItemTemplate></asp:TemplateField>
+            <asp:BoundField DataField="QuoteNumber" />
+            <asp:BoundField DataField="Item" />
+            <asp:BoundField DataField="Proveedor" />
+            <asp:BoundField DataField="Quantity" />
+            <asp:BoundField DataField="Cost" />
+            <asp:TemplateField><ItemTemplate><asp:Label ID="lblPremium" runat="server" Text='<%# Eval("Premium") %>' /></ItemTemplate></asp:TemplateField>
+        </Columns>
+    </asp:GridView>
     <asp:UpdatePanel ID="updateAdd" runat="server"><ContentTemplate></ContentTemplate></asp:UpdatePanel>
     <asp:Button ID="btnAdd" runat="server" OnClick="btnAdd_Click" />
     <asp:Button ID="btnCancel" runat="server" />

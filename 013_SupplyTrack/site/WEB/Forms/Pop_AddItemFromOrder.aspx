@@ -21,7 +21,21 @@
     <table id="tblOrderDetailsTitle" runat="server"><tr><td></td></tr></table>
     <asp:Label ID="lblOrderDetailsTitle" runat="server" />
     <table id="tblgriddetalle" runat="server"><tr><td></td></tr></table>
-    <obougrid:Grid ID="grdOrderItems" runat="server" />
+    <obougrid:Grid ID="grdOrderItems" runat="server" AutoGenerateColumns="false">
+      <Columns>
+        <obougrid:Column DataField="IdPartesXOrdenCompra" />
+        <obougrid:Column DataField="NumeroOrden" />
+        <obougrid:Column DataField="Item" />
+        <obougrid:Column DataField="NumeroParteCompania" />
+        <obougrid:Column DataField="Descripcion" />
+        <obougrid:Column DataField="CantidadOrdenada" />
+        <obougrid:Column DataField="CantidadPendiente" />
+        <obougrid:Column DataField="CantidadPorFacturar" />
+        <obougrid:Column DataField="PrecioUnitario" />
+        <obougrid:Column DataField="UMC" />
+        <obougrid:Column DataField="Hazmat" />
+      </Columns>
+    </obougrid:Grid>
     <obougrid:GridTemplate ID="temIdDetaileOrder" runat="server" />
     <obougrid:GridTemplate ID="temNumeroOrden" runat="server" />
     <obougrid:GridTemplate ID="temItem" runat="server" />

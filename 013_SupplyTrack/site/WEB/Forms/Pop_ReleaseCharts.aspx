@@ -7,26 +7,26 @@
     <asp:Button ID="btnClearFields" runat="server" OnClick="btnClearFields_Click" />
     <asp:Label ID="lblErrors" runat="server" />
     <asp:UpdatePanel ID="udpChartTypes" runat="server"><ContentTemplate></ContentTemplate></asp:UpdatePanel>
-    <asp:RadioButtonList ID="rdlChartTypes" runat="server" OnSelectedIndexChanged="rdlChartTypes_SelectedIndexChanged" />
+    <asp:RadioButtonList ID="rdlChartTypes" runat="server" OnSelectedIndexChanged="rdlChartTypes_SelectedIndexChanged" ><asp:ListItem Value="0" Selected="True" /></asp:RadioButtonList>
     <asp:UpdatePanel ID="udpFilterParameters" runat="server"><ContentTemplate></ContentTemplate></asp:UpdatePanel>
     <asp:TextBox ID="txtInitialDate" runat="server" />
-    <ajaxToolkit:MaskedEditExtender ID="meeInitialDate" runat="server" />
-    <dramcale:Calendar ID="calInitialDate" runat="server" />
-    <ajaxToolkit:MaskedEditValidator ID="mevInitialDate" runat="server" />
+    <ajaxToolkit:MaskedEditExtender ID="meeInitialDate" runat="server" TargetControlID="txtInitialDate" Mask="99/99/9999" MaskType="Date" />
+    <dramcale:Calendar ID="calInitialDate" runat="server" DatePickerMode="true" TextBoxId="txtInitialDate" />
+    <ajaxToolkit:MaskedEditValidator ID="mevInitialDate" runat="server" ControlExtender="meeInitialDate" ControlToValidate="txtInitialDate" />
     <asp:TextBox ID="txtEndDate" runat="server" />
-    <ajaxToolkit:MaskedEditExtender ID="meeEndDate" runat="server" />
-    <dramcale:Calendar ID="calEndDate" runat="server" />
-    <ajaxToolkit:MaskedEditValidator ID="mevEndDate" runat="server" />
+    <ajaxToolkit:MaskedEditExtender ID="meeEndDate" runat="server" TargetControlID="txtEndDate" Mask="99/99/9999" MaskType="Date" />
+    <dramcale:Calendar ID="calEndDate" runat="server" DatePickerMode="true" TextBoxId="txtEndDate" />
+    <ajaxToolkit:MaskedEditValidator ID="mevEndDate" runat="server" ControlExtender="meeEndDate" ControlToValidate="txtEndDate" />
     <asp:TextBox ID="txtInitialTime" runat="server" />
-    <ajaxToolkit:MaskedEditExtender ID="meeInitialTime" runat="server" />
-    <ajaxToolkit:MaskedEditValidator ID="mevInitialTime" runat="server" />
+    <ajaxToolkit:MaskedEditExtender ID="meeInitialTime" runat="server" TargetControlID="txtInitialTime" Mask="99:99" MaskType="Time" />
+    <ajaxToolkit:MaskedEditValidator ID="mevInitialTime" runat="server" ControlExtender="meeInitialTime" ControlToValidate="txtInitialTime" />
     <asp:TextBox ID="txtEndTime" runat="server" />
-    <ajaxToolkit:MaskedEditExtender ID="meeEndTime" runat="server" />
-    <ajaxToolkit:MaskedEditValidator ID="mevEndTime" runat="server" />
+    <ajaxToolkit:MaskedEditExtender ID="meeEndTime" runat="server" TargetControlID="txtEndTime" Mask="99:99" MaskType="Time" />
+    <ajaxToolkit:MaskedEditValidator ID="mevEndTime" runat="server" ControlExtender="meeEndTime" ControlToValidate="txtEndTime" />
     <asp:Button ID="btnUpdate" runat="server" OnClick="btnUpdate_Click" />
     <asp:UpdatePanel ID="udpCharts" runat="server"><ContentTemplate></ContentTemplate></asp:UpdatePanel>
     <dundcharwebc:Chart ID="crtInvoicedScheduledComparative" runat="server" OnPrePaint="crtInvoicedScheduledComparative_PrePaint" />
     <dundcharwebc:Chart ID="crtDemandVariation" runat="server" OnPrePaint="crtDemandVariation_PrePaint" />
-    <ajaxToolkit:ModalPopupExtender ID="ModalProgress" runat="server" />
+    <ajaxToolkit:ModalPopupExtender ID="ModalProgress" runat="server" TargetControlID="pnlPopup" />
     <asp:Panel ID="pnlPopup" runat="server" />
 </asp:Content>

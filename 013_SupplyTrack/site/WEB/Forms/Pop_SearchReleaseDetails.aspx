@@ -3,5 +3,13 @@
 <%-- Pop_SearchReleaseDetails (module 08) --%>
 <asp:Content ID="Content1" ContentPlaceHolderID="ContentPlaceHolder1" runat="server">
     <asp:Label ID="lblMessages" runat="server" />
-    <obougrid:Grid ID="grdReleaseDetails" runat="server" />
+    <obougrid:Grid ID="grdReleaseDetails" runat="server" AutoGenerateColumns="false">
+      <Columns>
+        <obougrid:Column DataField="IdReleaseDetail" />
+        <obougrid:Column DataField="ReleaseNumber" />
+        <obougrid:Column DataField="Date" />
+        <obougrid:Column DataField="Quantity" />
+        <obougrid:Column DataField="PartNumber" />
+      </Columns>
+    </obougrid:Grid>
 </asp:Content>
