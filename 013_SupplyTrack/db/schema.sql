@@ -1940,6 +1940,66 @@ CREATE TABLE IF NOT EXISTS CatInvoiceType (
   Culture VARCHAR(5) NOT NULL,
   Name VARCHAR(100) NOT NULL,
   PRIMARY KEY (Code, Culture)
+-- Module 08: a company's cost centers, ledger and sub-ledger accounts and petitioners (CostCenterDAL, LedgerAccountDAL,
+-- SubLedgerAccountDAL, PetitionerDAL), the filters of the purchase order search
+CREATE TABLE IF NOT EXISTS CostCenter (
+  IdCostCenter INT NOT NULL AUTO_INCREMENT PRIMARY KEY,
+  IdCompany INT NOT NULL,
+  CostCenterNumber VARCHAR(50) NOT NULL,
+  Description VARCHAR(200) NULL
+);
+CREATE TABLE IF NOT EXISTS LedgerAccount (
+  IdLedgerAccount INT NOT NULL AUTO_INCREMENT PRIMARY KEY,
+  IdCompany INT NOT NULL,
+  Number VARCHAR(50) NOT NULL,
+  Active TINYINT(1) NOT NULL DEFAULT 1
+);
+CREATE TABLE IF NOT EXISTS SubLedgerAccount (
+  IdSubLedgerAccount INT NOT NULL AUTO_INCREMENT PRIMARY KEY,
+  IdLedgerAccount INT NOT NULL,
+  IdCostCenter INT NULL,
+  IdCompany INT NOT NULL,
+  Number VARCHAR(50) NOT NULL,
+  Active TINYINT(1) NOT NULL DEFAULT 1
+);
+CREATE TABLE IF NOT EXISTS Petitioner (
+  IdPetitioner INT NOT NULL AUTO_INCREMENT PRIMARY KEY,
+  IdCompany INT NOT NULL,
+  Code VARCHAR(50) NULL,
+  Name VARCHAR(200) NOT NULL,
+  Active TINYINT(1) NOT NULL DEFAULT 1
+);
+-- Module 08: exceptions raised on a document (ExceptionTrackDAL): the document (IdDocument of DocumentType, e.g. a
+-- PurchaseRelease), its line, cause, whether it is critical and its status
+CREATE TABLE IF NOT EXISTS ST_Exception (
+  IdException INT NOT NULL AUTO_INCREMENT PRIMARY KEY,
+  Compania INT NOT NULL,
+  IdDocument INT NOT NULL,
+  DocumentType VARCHAR(50) NOT NULL,
+  IdReleaseDetail INT NULL,
+  IdCausa INT NULL,
+  Critico TINYINT(1) NOT NULL DEFAULT 0,
+  Status VARCHAR(2) NULL,
+  Fecha DATETIME NULL,
+  Observaciones VARCHAR(500) NULL,
+  CreatedBy VARCHAR(50) NULL
+);
+-- Module 08: a release's events (ReleaseDetailDAL): the date and quantity scheduled, the running total, firm or forecast,
+-- and what was confirmed and received of it
+CREATE TABLE IF NOT EXISTS ST_ReleaseDetail (
+  IdReleaseDetail INT NOT NULL AUTO_INCREMENT PRIMARY KEY,
+  IdRelease INT NOT NULL,
+  IdReleaseDetailP INT NOT NULL DEFAULT -1,   -- the event a confirmation belongs to (-1: an event)
+  Item INT NOT NULL DEFAULT 0,
+  Date DATETIME NOT NULL,
+  Quantity DECIMAL(18,4) NOT NULL DEFAULT 0,
+  Accumulated DECIMAL(18,4) NOT NULL DEFAULT 0,
+  Firm TINYINT(1) NOT NULL DEFAULT 1,
+  Status VARCHAR(2) NULL,
+  ConfirmedQuantity DECIMAL(18,4) NOT NULL DEFAULT 0,
+  ReceivedQuantity DECIMAL(18,4) NOT NULL DEFAULT 0,
+  CreatedBy VARCHAR(50) NULL,
+  DateCreated DATETIME NOT NULL DEFAULT CURRENT_TIMESTAMP
 );
 
 -- Module 04: each customs broker's FTP server and folders (Pag_CustomBrokerConfigFTP), which the partial shipments'
@@ -2206,4 +2266,24 @@ CREATE TABLE IF NOT EXISTS ST_WorkScheduleHoliday (
   IdWorkSchedule INT NOT NULL,
   Date DATETIME NOT NULL,
   PRIMARY KEY (IdWorkSchedule, Date)
+-- Module 08: the WMS statuses a location works with (StatusWMSDAL, read with each location UbicacionBLL.Select(id) gives)
+CREATE TABLE IF NOT EXISTS ST_RelStatusWMS (
+  IdUbicacion INT NOT NULL,
+  IdStatusWMS INT NOT NULL,
+  Code VARCHAR(20) NOT NULL,
+  Description VARCHAR(100) NULL,
+  Type VARCHAR(5) NULL,
+  PRIMARY KEY (IdUbicacion, IdStatusWMS)
+);
+-- Module 08: a service quote's lines (ServiceQuoteDetailDAL): the service, quantity, cost and premium quoted, and the
+-- purchase order line made of it (Pag_PurchaseOrderByQuote)
+CREATE TABLE IF NOT EXISTS ST_ServiceQuoteDetail (
+  IdQuoteDetail INT NOT NULL AUTO_INCREMENT PRIMARY KEY,
+  IdQuote INT NOT NULL,
+  Item INT NOT NULL DEFAULT 0,
+  IdService INT NULL,
+  Quantity DECIMAL(18,4) NOT NULL DEFAULT 0,
+  Cost DECIMAL(18,4) NOT NULL DEFAULT 0,
+  Premium DECIMAL(18,4) NOT NULL DEFAULT 0,
+  IdOrderDetail INT NULL
 );

@@ -1,0 +1,34 @@
+<%@ Page Language="C#" AutoEventWireup="true" MasterPageFile="~/Masters/MasterDefault.master" Inherits="SupplyTrack.WEB.Forms.Pag_OrderShipmentStatus" %>
+<%@ Register TagPrefix="uc" TagName="SupplyTrackAutocompleteAdd" Src="~/WEB/UserControls/SupplyTrackAutocompleteAdd.ascx" %>
+<%@ Register TagPrefix="dramcale" Namespace="DrameTec.Calendar2" Assembly="DrameTec" %>
+<%-- Pag_OrderShipmentStatus (module 08) --%>
+<asp:Content ID="Content1" ContentPlaceHolderID="ContentPlaceHolder1" runat="server">
+    <asp:ScriptManager ID="ScriptManager1" runat="server" />
+    <asp:Label ID="lblTitle" runat="server" />
+    <asp:Button ID="btnClearFields" runat="server" />
+    <asp:Label ID="lblCompany" runat="server" />
+    <asp:Label ID="lblCompanyName" runat="server" />
+    <asp:Label ID="lblOrderNumber" runat="server" />
+    <uc:SupplyTrackAutocompleteAdd ID="txtOrdenNumber" runat="server" />
+    <asp:Label ID="lblCustomer" runat="server" />
+    <uc:SupplyTrackAutocompleteAdd ID="txtCustomers" runat="server" />
+    <asp:Label ID="lblOrderDate" runat="server" />
+    <asp:TextBox ID="dtpOrderDateFrom" runat="server" />
+    <dramcale:Calendar ID="calOrderDateFrom" runat="server" DatePickerMode="true" TextBoxId="dtpOrderDateFrom" />
+    <ajaxToolkit:MaskedEditExtender ID="meeDate" runat="server" TargetControlID="dtpOrderDateFrom" Mask="99/99/9999" MaskType="Date" />
+    <ajaxToolkit:MaskedEditValidator ID="mevOrderDateFrom" runat="server" ControlExtender="meeDate" ControlToValidate="dtpOrderDateFrom" />
+    <asp:Label ID="lblTo" runat="server" />
+    <asp:TextBox ID="dtpOrderDateTo" runat="server" />
+    <dramcale:Calendar ID="calOrderDateTo" runat="server" DatePickerMode="true" TextBoxId="dtpOrderDateTo" />
+    <ajaxToolkit:MaskedEditExtender ID="meeFechaFinal" runat="server" TargetControlID="dtpOrderDateTo" Mask="99/99/9999" MaskType="Date" />
+    <asp:CompareValidator ID="compFechaFinal" runat="server" ControlToValidate="dtpOrderDateTo" ControlToCompare="dtpOrderDateFrom" Operator="GreaterThanEqual" Type="Date" />
+    <ajaxToolkit:MaskedEditValidator ID="mevFechaFinal" runat="server" ControlExtender="meeFechaFinal" ControlToValidate="dtpOrderDateTo" />
+    <asp:Label ID="lblShipmentStatus" runat="server" />
+    <asp:TextBox ID="txtShipmentstatus" runat="server" />
+    <asp:Label ID="lblModel" runat="server" />
+    <uc:SupplyTrackAutocompleteAdd ID="txtModel" runat="server" />
+    <asp:Button ID="btnSearch" runat="server" />
+    <asp:Label ID="lblError" runat="server" />
+    <asp:Label ID="lblRecordsFound" runat="server" />
+    <asp:GridView ID="grdOrders" runat="server" AutoGenerateColumns="true" OnRowUpdating="grdOrders_RowUpdating" OnRowEditing="grdOrders_RowEditing" OnRowCancelingEdit="grdOrders_RowCancelingEdit" OnRowDataBound="grdOrders_RowDataBound" OnPageIndexChanging="grdOrders_PageIndexChanging" />
+</asp:Content>
