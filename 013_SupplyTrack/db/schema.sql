@@ -1940,6 +1940,7 @@ CREATE TABLE IF NOT EXISTS CatInvoiceType (
   Culture VARCHAR(5) NOT NULL,
   Name VARCHAR(100) NOT NULL,
   PRIMARY KEY (Code, Culture)
+);
 -- Module 08: a company's cost centers, ledger and sub-ledger accounts and petitioners (CostCenterDAL, LedgerAccountDAL,
 -- SubLedgerAccountDAL, PetitionerDAL), the filters of the purchase order search
 CREATE TABLE IF NOT EXISTS CostCenter (
@@ -2266,6 +2267,7 @@ CREATE TABLE IF NOT EXISTS ST_WorkScheduleHoliday (
   IdWorkSchedule INT NOT NULL,
   Date DATETIME NOT NULL,
   PRIMARY KEY (IdWorkSchedule, Date)
+);
 -- Module 08: the WMS statuses a location works with (StatusWMSDAL, read with each location UbicacionBLL.Select(id) gives)
 CREATE TABLE IF NOT EXISTS ST_RelStatusWMS (
   IdUbicacion INT NOT NULL,
