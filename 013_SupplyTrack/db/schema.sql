@@ -2113,3 +2113,39 @@ ALTER TABLE GT_Prepedimento
   ADD COLUMN IF NOT EXISTS Seguros DECIMAL(18,2) NULL,
   ADD COLUMN IF NOT EXISTS Embalajes DECIMAL(18,2) NULL,
   ADD COLUMN IF NOT EXISTS OtrosIncrementables DECIMAL(18,2) NULL;
+-- Module 19 (banking): an entity's bank accounts (clsCuentasBancarias; IdBanco: GT_CATALOGOS domain 9, IdMoneda:
+-- domain 2, IdPais/IdEstado/IdCiudad: domains 1, 23 and 10) and the customs brokers' patents authorized on each
+-- (the pre-pedimento's bank account is picked among them); the entity's country (CuentasBancarias' default)
+CREATE TABLE IF NOT EXISTS ST_CuentasBancarias (
+  IdCuenta INT NOT NULL AUTO_INCREMENT PRIMARY KEY,
+  IdEntidad INT NOT NULL,
+  IdBanco INT NULL,
+  Sucursal VARCHAR(100) NULL,
+  NumeroCuenta VARCHAR(50) NOT NULL,
+  ABA VARCHAR(30) NULL,
+  SWIFT VARCHAR(30) NULL,
+  Ejecutivo VARCHAR(100) NULL,
+  Domicilio VARCHAR(200) NULL,
+  IdPais INT NULL,
+  IdEstado INT NULL,
+  IdCiudad INT NULL,
+  Telefono VARCHAR(30) NULL,
+  Fax VARCHAR(30) NULL,
+  Email VARCHAR(100) NULL,
+  Activo TINYINT(1) NOT NULL DEFAULT 1,
+  ResponsableCuenta VARCHAR(100) NULL,
+  IdMoneda INT NULL,
+  MinimumBalance DECIMAL(18,2) NULL,
+  DayBalance INT NULL,
+  ClaveBanco VARCHAR(20) NULL,
+  PECE VARCHAR(20) NULL
+);
+CREATE TABLE IF NOT EXISTS ST_AutorizacionesCuentasBancarias (
+  IdAutorizacion INT NOT NULL AUTO_INCREMENT PRIMARY KEY,
+  IdCuenta INT NOT NULL,
+  IdPatente INT NOT NULL,              -- GT_Patentes
+  FechaInicial DATE NOT NULL,
+  FechaFinal DATE NULL,
+  IsDefault TINYINT(1) NOT NULL DEFAULT 0
+);
+ALTER TABLE GT_ENTIDADES ADD COLUMN IF NOT EXISTS IdPais INT NULL;

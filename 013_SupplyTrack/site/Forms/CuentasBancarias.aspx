@@ -1,0 +1,93 @@
+<%@ Page Language="C#" AutoEventWireup="true" Inherits="SupplyTrack.Forms.CuentasBancarias" %>
+<%@ Register TagPrefix="uc" TagName="PageLayout" Src="~/WEB/Sections/PageLayout.ascx" %>
+<%@ Register TagPrefix="uc" TagName="SupplyTrackCurrencyField" Src="~/WEB/UserControls/SupplyTrackCurrencyField.ascx" %>
+<%-- CuentasBancarias (?IdEntidad=N[&Master=normal][&IdAccount=N][&Moneda=N][&CtlRetorno=x]): an entity's bank accounts,
+     searched by the typed fields, added and changed with Aplicar; a selected account opens its patents' authorizations
+     (Autorizaciones.aspx?IdCuenta=N). Rights 923/924 (companies; other entity types: 925-936). The grid's paging,
+     sorting and item-bound handlers are private and not wired in code, so the grid neither pages nor sorts. --%>
+<!DOCTYPE html>
+<html>
+<head runat="server"><title>SupplyTrack</title></head>
+<body>
+<form id="Form1" runat="server">
+    <asp:ScriptManager ID="ScriptManager" runat="server" />
+    <uc:PageLayout ID="pageContent" runat="server" />
+    <asp:Button ID="btnNuevo" runat="server" OnClick="btnNuevo_Click" CausesValidation="false" />
+    <asp:Button ID="btnClearFields" runat="server" OnClick="btnClearFields_Click" CausesValidation="false" />
+    <input type="button" id="btnCerrar" runat="server" />
+    <asp:UpdatePanel ID="updData" runat="server" UpdateMode="Conditional"><ContentTemplate>
+    <table>
+        <tr><td><asp:Label ID="lblTipoEntidad" runat="server" /></td><td><asp:Label ID="lblRazonSocial" runat="server" /></td></tr>
+        <tr><td colspan="2"><asp:DropDownList ID="cboBanco" runat="server" />
+            <asp:CompareValidator ID="compBanco" runat="server" ControlToValidate="cboBanco" ValueToCompare="-1" Operator="NotEqual" Text="*" /></td></tr>
+        <tr><td colspan="2"><asp:TextBox ID="txtSucursal" runat="server" />
+            <asp:RequiredFieldValidator ID="reqSucursal" runat="server" ControlToValidate="txtSucursal" Text="*" /></td></tr>
+        <tr><td><asp:TextBox ID="txtNumeroCuenta" runat="server" /></td><td><asp:TextBox ID="txtABA" runat="server" /></td></tr>
+        <tr><td><asp:TextBox ID="txtSWIFT" runat="server" /></td><td><asp:TextBox ID="txtEjecutivo" runat="server" /></td></tr>
+        <tr><td colspan="2"><asp:TextBox ID="txtDomicilio" runat="server" /></td></tr>
+        <tr><td colspan="2"><asp:DropDownList ID="cboPais" runat="server" AutoPostBack="true" CausesValidation="false" OnSelectedIndexChanged="cboPais_SelectedIndexChanged" />
+            <asp:UpdatePanel ID="updStates" runat="server"><ContentTemplate>
+                <asp:DropDownList ID="cboEstado" runat="server" AutoPostBack="true" CausesValidation="false" OnSelectedIndexChanged="cboEstado_SelectedIndexChanged" />
+            </ContentTemplate></asp:UpdatePanel>
+            <asp:UpdatePanel ID="updCities" runat="server"><ContentTemplate>
+                <asp:DropDownList ID="cboCiudad" runat="server" />
+            </ContentTemplate></asp:UpdatePanel></td></tr>
+        <tr><td><asp:TextBox ID="txtTelefono" runat="server" /></td><td><asp:TextBox ID="txtFax" runat="server" /></td></tr>
+        <tr><td><asp:TextBox ID="txtEmail" runat="server" /></td><td><asp:TextBox ID="txtResponsableCuenta" runat="server" /></td></tr>
+        <tr><td colspan="2"><asp:DropDownList ID="cmbMoneda" runat="server" AutoPostBack="true" CausesValidation="false" OnSelectedIndexChanged="cmbMoneda_SelectedIndexChanged" />
+            <asp:CompareValidator ID="compMoneda" runat="server" ControlToValidate="cmbMoneda" ValueToCompare="-1" Operator="NotEqual" Text="*" /></td></tr>
+        <tr><td><asp:Label ID="lblMinimumBalance" runat="server" /></td><td><uc:SupplyTrackCurrencyField ID="SupplyTrackCurrencyField" runat="server" /></td></tr>
+        <tr><td colspan="2"><asp:DropDownList ID="ddlDay" runat="server" />
+            <asp:CompareValidator ID="cvDay" runat="server" ControlToValidate="ddlDay" ValueToCompare="-1" Operator="NotEqual" Text="*" /></td></tr>
+        <tr><td><asp:Label ID="lblClaveBanco" runat="server" /></td><td><asp:TextBox ID="txtClaveBanco" runat="server" /></td></tr>
+        <tr><td colspan="2"><asp:TextBox ID="txtPece" runat="server" /></td></tr>
+        <tr><td colspan="2"><input type="hidden" id="txtIdCuenta" runat="server" />
+            <asp:CheckBox ID="chkActivo" runat="server" Checked="true" />
+            <input type="hidden" id="Hidden1" runat="server" />
+            <asp:LinkButton ID="lkbReportStatementsAccount" runat="server" Visible="false" /></td></tr>
+    </table>
+    </ContentTemplate></asp:UpdatePanel>
+    <asp:UpdatePanel ID="udpMessages" runat="server"><ContentTemplate>
+        <asp:ValidationSummary ID="valCuentasBancarias" runat="server" />
+        <asp:CustomValidator ID="cust" runat="server" />
+        <asp:Label ID="lblerrorcuentaduplicada" runat="server" />
+    </ContentTemplate></asp:UpdatePanel>
+    <asp:Button ID="btnAplicar" runat="server" OnClick="btnAplicar_Click" />
+    <asp:Button ID="btnBuscar" runat="server" OnClick="btnBuscar_Click" CausesValidation="false" />
+    <input type="button" id="btnAutorizaciones" runat="server" />
+    <asp:UpdatePanel ID="updGrid" runat="server"><ContentTemplate>
+    <asp:Label ID="lblResultado" runat="server" />
+    <asp:Label ID="lblIdCuenta" runat="server" Visible="false" />
+    <table id="tblAccounts" runat="server"><tr><td>
+        <asp:DataGrid ID="grdCuentas" runat="server" AutoGenerateColumns="false" DataKeyField="IdCuenta"
+            OnSelectedIndexChanged="grdCuentas_SelectedIndexChanged" OnItemCreated="grdCuentas_ItemCreated">
+            <Columns>
+                <asp:ButtonColumn CommandName="Select" Text="&gt;" />
+                <asp:BoundColumn DataField="IdBanco" Visible="false" />
+                <asp:BoundColumn DataField="Banco" />
+                <asp:BoundColumn DataField="Sucursal" />
+                <asp:BoundColumn DataField="NumeroCuenta" />
+                <asp:BoundColumn DataField="ABA" />
+                <asp:BoundColumn DataField="SWIFT" />
+                <asp:BoundColumn DataField="Ejecutivo" Visible="false" />
+                <asp:BoundColumn DataField="Domicilio" Visible="false" />
+                <asp:BoundColumn DataField="IdPais" Visible="false" />
+                <asp:BoundColumn DataField="IdEstado" Visible="false" />
+                <asp:BoundColumn DataField="IdCiudad" Visible="false" />
+                <asp:BoundColumn DataField="Telefono" Visible="false" />
+                <asp:BoundColumn DataField="Fax" Visible="false" />
+                <asp:BoundColumn DataField="Email" Visible="false" />
+                <asp:BoundColumn DataField="Activo" Visible="false" />
+                <asp:BoundColumn DataField="ResponsableCuenta" Visible="false" />
+                <asp:BoundColumn DataField="IdMoneda" Visible="false" />
+                <asp:BoundColumn DataField="MinimumBalance" Visible="false" />
+                <asp:BoundColumn DataField="DayBalance" Visible="false" />
+                <asp:BoundColumn DataField="ClaveBanco" Visible="false" />
+                <asp:BoundColumn DataField="PECE" Visible="false" />
+            </Columns>
+        </asp:DataGrid>
+    </td></tr></table>
+    </ContentTemplate></asp:UpdatePanel>
+</form>
+</body>
+</html>
