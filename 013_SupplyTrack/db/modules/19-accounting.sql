@@ -4,21 +4,73 @@
 -- on them) and of the catalogue lookups they use, and a few rows of what the pages list. Re-runnable.
 
 -- Pages (Type P, the menu's Role) and the rights inside them (Type R). The ids the pages check: CuentasBancarias
--- 924 (open the company's accounts) and 923 (add and change them); Autorizaciones 968 (module 01).
+-- 924 (open the company's accounts) and 923 (add and change them; Autorizaciones 968, module 01); TipoCambio 965
+-- (966 apply, 967 search, 1603 delete); FactorMoneda 962 (963, 964, 1604); Monedas 697 (720, 721); ConceptosCostos
+-- 979 (980, 981); EstructuraCostos and CostosHistoricos 978 (906); CostoEstandar 904; Pag_ReporteActivosFijos 1709;
+-- the landed cost charts 1153 (purchase invoices) and 1154 (sales invoices); the pages that check none get ids of
+-- module 19 (11901-11909).
 INSERT IGNORE INTO GT_OBJECTS (IdObject, IdObjectP, Type, Nombre, Name, Url) VALUES
   (924, NULL, 'P', 'Cuentas bancarias', 'Bank accounts', '/Forms/CuentasBancarias.aspx?IdEntidad=1&Master=normal'),
-  (923, 924, 'R', 'Agregar y cambiar cuentas bancarias de compañías', 'Add and change company bank accounts', NULL);
-INSERT IGNORE INTO GT_OBJECTSXGROUPS (IdGroup, IdObject) VALUES (1, 924), (1, 923);
+  (923, 924, 'R', 'Agregar y cambiar cuentas bancarias de compañías', 'Add and change company bank accounts', NULL),
+  (965, NULL, 'P', 'Tipo de cambio', 'Exchange rate', '/Formas/TipoCambio.aspx'),
+  (966, 965, 'R', 'Aplicar tipos de cambio', 'Apply exchange rates', NULL),
+  (967, 965, 'R', 'Buscar tipos de cambio', 'Search exchange rates', NULL),
+  (1603, 965, 'R', 'Eliminar tipos de cambio', 'Delete exchange rates', NULL),
+  (962, NULL, 'P', 'Factor moneda', 'Currency factor', '/Formas/FactorMoneda.aspx'),
+  (963, 962, 'R', 'Aplicar factores de moneda', 'Apply currency factors', NULL),
+  (964, 962, 'R', 'Buscar factores de moneda', 'Search currency factors', NULL),
+  (1604, 962, 'R', 'Eliminar factores de moneda', 'Delete currency factors', NULL),
+  (697, NULL, 'P', 'Monedas', 'Currencies', '/Formas/Monedas.aspx'),
+  (720, 697, 'R', 'Aplicar monedas', 'Apply currencies', NULL),
+  (721, 697, 'R', 'Buscar monedas', 'Search currencies', NULL),
+  (979, NULL, 'P', 'Conceptos de costos', 'Cost concepts', '/Formas/ConceptosCostos.aspx'),
+  (980, 979, 'R', 'Aplicar conceptos de costos', 'Apply cost concepts', NULL),
+  (981, 979, 'R', 'Buscar conceptos de costos', 'Search cost concepts', NULL),
+  (978, NULL, 'P', 'Estructura de costos', 'Cost structure', '/Formas/EstructuraCostos.aspx'),
+  (906, NULL, 'P', 'Costos históricos', 'Historic costs', '/Forms/CostosHistoricos.aspx'),
+  (904, NULL, 'P', 'Costo estándar', 'Standard cost', '/Forms/CostoEstandar.aspx'),
+  (1709, NULL, 'P', 'Reporte de activos fijos', 'Fixed assets report', '/WEB/Reports/Pag_ReporteActivosFijos.aspx'),
+  (1153, NULL, 'R', 'Costo de importación de facturas de compra', 'Landed cost of purchase invoices', NULL),
+  (1154, NULL, 'R', 'Costo de importación de facturas de venta', 'Landed cost of sales invoices', NULL),
+  (11901, NULL, 'P', 'Conciliación bancaria', 'Bank conciliation', '/Formas/ConciliacionBancaria.aspx'),
+  (11902, NULL, 'P', 'Conciliación de pagos', 'Bank payment conciliation', '/WEB/Forms/Pag_BankConciliation.aspx'),
+  (11903, NULL, 'P', 'Pólizas contables', 'GL batch journal', '/WEB/Forms/Pag_GLBatchJournal.aspx'),
+  (11904, NULL, 'P', 'Configuración de pólizas contables', 'GL batch journal configuration', '/WEB/Pag_GLBatchJournalConfiguration.aspx'),
+  (11905, NULL, 'P', 'Costo de importación por año', 'Landed cost by year', '/WEB/Forms/Pag_LandedCostYear.aspx'),
+  (11906, NULL, 'P', 'Índice nacional de precios al consumidor', 'Consumer price index', '/WEB/Forms/Pag_ConsumerPriceIndex.aspx'),
+  (11907, NULL, 'P', 'Activos fijos', 'Fixed assets', '/WEB/Forms/Pag_ActivosFijos.aspx'),
+  (11908, NULL, 'P', 'Impuesto corporativo', 'Corporate tax', '/WEB/Forms/Pag_ImpuestoCorporativo.aspx');
+INSERT IGNORE INTO GT_OBJECTSXGROUPS (IdGroup, IdObject) VALUES
+  (1, 924), (1, 923), (1, 965), (1, 966), (1, 967), (1, 1603), (1, 962), (1, 963), (1, 964), (1, 1604), (1, 697), (1, 720),
+  (1, 721), (1, 979), (1, 980), (1, 981), (1, 978), (1, 906), (1, 904), (1, 1709), (1, 1153), (1, 1154), (1, 11901),
+  (1, 11902), (1, 11903), (1, 11904), (1, 11905), (1, 11906), (1, 11907), (1, 11908);
+
+-- Related catalogue entries (a currency, IdCatalogoP, and the countries that use it, IdCatalogoH) and the currencies'
+-- factors over a date range (FactorMoneda)
+CREATE TABLE IF NOT EXISTS GT_RelacionCatalogos (
+  IdCatalogoP INT NOT NULL,
+  IdCatalogoH INT NOT NULL,
+  PRIMARY KEY (IdCatalogoP, IdCatalogoH)
+);
+CREATE TABLE IF NOT EXISTS GT_FactorMoneda (
+  IdFactorMoneda INT NOT NULL AUTO_INCREMENT PRIMARY KEY,
+  IdMoneda INT NOT NULL,                -- GT_CATALOGOS domain 2
+  Factor DECIMAL(18,6) NOT NULL,
+  FechaInicial DATE NOT NULL,
+  FechaFinal DATE NULL
+);
 
 -- Catalogue entries (GT_CATALOGOS): banks (domain 9), currencies (domain 2), a state of Mexico (domain 23, under the
 -- country 1) and a city of it (domain 10, under the state); the seeded company's country (Mexico)
 INSERT IGNORE INTO GT_CATALOGOS (IdCatalogo, IdDominio, IdCatalogoP, Codigo, Nombre, Name, StringVar1, Activo) VALUES
   (1911, 9, NULL, '002', 'Banamex', 'Banamex', '002', 1),
   (1912, 9, NULL, '012', 'BBVA México', 'BBVA Mexico', '012', 1),
-  (1901, 2, NULL, 'MXN', 'Peso mexicano', 'Mexican peso', 'MXN', 1),
-  (1902, 2, NULL, 'USD', 'Dólar americano', 'US dollar', 'USD', 1),
   (1921, 23, 1, 'NL', 'Nuevo León', 'Nuevo Leon', 'NL', 1),
   (1931, 10, 1921, 'MTY', 'Monterrey', 'Monterrey', 'MTY', 1);
+INSERT IGNORE INTO GT_CATALOGOS (IdCatalogo, IdDominio, Codigo, Nombre, Name, Descripcion, Description, StringVar1, StringVar2,
+  StringVar3, Activo) VALUES
+  (1901, 2, 'MXN', 'Peso mexicano', 'Mexican peso', 'Moneda de México', 'Currency of Mexico', '484', 'MXN', 'MX', 1),
+  (1902, 2, 'USD', 'Dólar americano', 'US dollar', 'Moneda de Estados Unidos', 'Currency of the United States', '840', 'USD', 'US', 1);
 UPDATE GT_ENTIDADES SET IdPais = 1 WHERE IdEntidad = 1 AND IdPais IS NULL;
 
 -- Two accounts of the company (ids 1901, 1902) and an authorization of the patent 3945 on the first
@@ -28,20 +80,37 @@ INSERT IGNORE INTO ST_CuentasBancarias (IdCuenta, IdEntidad, IdBanco, Sucursal, 
    1, 1921, 1931, '81 8100 0000', 'cuentas@supplytrack.mx', 1, 'admin', 1901, 50000, 1, '002', '00201'),
   (1902, 1, 1912, 'San Pedro', '9876543210', '021000021', 'BCMRMXMM', 'Jorge Treviño', 'Calzada del Valle 200, San Pedro',
    1, 1921, 1931, '81 8200 0000', 'dolares@supplytrack.mx', 1, 'admin', 1902, 10000, 15, '012', '01201');
+-- The countries of the currencies and two factors of the dollar
+INSERT IGNORE INTO GT_RelacionCatalogos (IdCatalogoP, IdCatalogoH) VALUES (1901, 1), (1902, 2);
+INSERT IGNORE INTO GT_FactorMoneda (IdFactorMoneda, IdMoneda, Factor, FechaInicial, FechaFinal) VALUES
+  (1901, 1902, 1.000000, '2026-01-01', '2026-01-31'),
+  (1902, 1902, 1.000000, '2026-02-01', '2026-02-28');
+-- Two official exchange rates from dollars to pesos (TipoCambio's list)
+INSERT IGNORE INTO TipoCambio (IdTipoCambio, IdCompania, IdMonedaOrigen, IdMonedaDestino, TipoDeCambio, FechaInicial, FechaFinal) VALUES
+  (1901, NULL, 1902, 1901, 17.150000, '2026-01-01', '2026-01-31'),
+  (1902, NULL, 1902, 1901, 17.250000, '2026-02-01', '2026-02-28');
 INSERT IGNORE INTO ST_AutorizacionesCuentasBancarias (IdAutorizacion, IdCuenta, IdPatente, FechaInicial, FechaFinal, IsDefault) VALUES
   (1901, 1901, 1, '2026-01-01', '2026-12-31', 1);
 
 DELIMITER //
--- clsCatalogos.ConsultaCatalogo(CNet, idDominio): the entries of a domain (2: the currencies), active ones
-CREATE OR REPLACE PROCEDURE GT_ConsultarCatalogo(IN idDominio INT, IN idCatalogo INT, IN activo TINYINT, IN culture VARCHAR(10))
+-- clsCatalogos.ConsultaCatalogo(CNet, idDominio) and clsCatalogos.Consultar(CNet, idDominio, nombre, descripcion, name,
+-- description[, stringVar1], activo): the entries of a domain (2: the currencies, with their ISO numeric, 3- and 2-letter
+-- codes in StringVar1-3) by name and description prefixes; active ones unless activo is 0
+CREATE OR REPLACE PROCEDURE GT_ConsultarCatalogo(IN idDominio INT, IN nombre VARCHAR(200), IN descripcion VARCHAR(500),
+  IN name VARCHAR(200), IN description VARCHAR(500), IN activo TINYINT, IN stringVar1 VARCHAR(200), IN culture VARCHAR(10))
 BEGIN
   SELECT c.IdCatalogo, c.IdDominio, c.IdCatalogoP, c.Codigo,
-         CASE WHEN culture = 'en-US' THEN COALESCE(c.Name, c.Nombre) ELSE c.Nombre END AS Nombre,
-         c.Descripcion, c.StringVar1, c.StringVar2, c.Activo
+         CASE WHEN culture = 'en-US' THEN COALESCE(c.Name, c.Nombre) ELSE c.Nombre END AS Nombre, c.Name,
+         c.Descripcion, c.Description, c.StringVar1, c.StringVar2, c.StringVar3, c.StringVar4,
+         c.StringVar1 AS ISONumerico, c.StringVar2 AS ISO3, c.StringVar3 AS ISO2,
+         CASE WHEN c.Activo = 1 THEN 'True' ELSE 'False' END AS Activo, c.Codigo AS CodigosAduana, c.StringVar4 AS OtrosCodigos
   FROM GT_CATALOGOS c
-  WHERE (idDominio IS NULL OR c.IdDominio = idDominio) AND (idCatalogo IS NULL OR c.IdCatalogo = idCatalogo)
+  WHERE (idDominio IS NULL OR c.IdDominio = idDominio)
+    AND (nombre IS NULL OR c.Nombre LIKE nombre) AND (descripcion IS NULL OR c.Descripcion LIKE descripcion)
+    AND (name IS NULL OR c.Name LIKE name) AND (description IS NULL OR c.Description LIKE description)
+    AND (stringVar1 IS NULL OR c.StringVar1 LIKE stringVar1)
     AND (activo IS NULL OR activo = 0 OR c.Activo = 1)
-  ORDER BY 5;
+  ORDER BY c.Nombre;
 END //
 
 -- clsCatalogos.ConsultaCatalogo(CNet, idCatalogo, idCatalogoP, idDominioH, activo, culture): the children of an
@@ -53,7 +122,9 @@ BEGIN
          CASE WHEN culture = 'en-US' THEN COALESCE(c.Name, c.Nombre) ELSE c.Nombre END AS Nombre,
          c.Descripcion, c.StringVar1, c.Activo
   FROM GT_CATALOGOS c
-  WHERE (idCatalogo IS NULL OR c.IdCatalogo = idCatalogo) AND (idCatalogoP IS NULL OR c.IdCatalogoP = idCatalogoP)
+  WHERE (idCatalogo IS NULL OR c.IdCatalogo = idCatalogo)
+    AND (idCatalogoP IS NULL OR c.IdCatalogoP = idCatalogoP
+         OR c.IdCatalogo IN (SELECT r.IdCatalogoH FROM GT_RelacionCatalogos r WHERE r.IdCatalogoP = idCatalogoP))
     AND (idDominioH IS NULL OR c.IdDominio = idDominioH) AND (activo IS NULL OR activo = 0 OR c.Activo = 1)
   ORDER BY 5;
 END //
@@ -171,5 +242,104 @@ END //
 CREATE OR REPLACE PROCEDURE ST_EliminarAutorizacionCuentaBancaria(IN idAutorizacion INT)
 BEGIN
   DELETE FROM ST_AutorizacionesCuentasBancarias WHERE ST_AutorizacionesCuentasBancarias.IdAutorizacion = idAutorizacion;
+END //
+-- clsCatalogos.ConsultarTipoCambio (TipoCambio): the exchange rates by currencies, dates (yyyyMMdd: rates valid in the
+-- range) and company (official ones when none); dates as the culture writes them
+CREATE OR REPLACE PROCEDURE GT_ConsultarTipoCambio(IN idMonedaOrigen INT, IN idMonedaDestino INT, IN fechaInicial VARCHAR(8),
+  IN fechaFinal VARCHAR(8), IN culture VARCHAR(10), IN idCompania INT)
+BEGIN
+  SELECT t.IdTipoCambio, t.IdMonedaOrigen, mo.Nombre AS MonedaOrigen, t.IdMonedaDestino, md.Nombre AS MonedaDestino,
+         DATE_FORMAT(t.FechaInicial, IF(culture = 'en-US', '%m/%d/%Y', '%d/%m/%Y')) AS FechaInicial,
+         DATE_FORMAT(t.FechaFinal, IF(culture = 'en-US', '%m/%d/%Y', '%d/%m/%Y')) AS FechaFinal,
+         t.TipoDeCambio AS TipoCambio, t.IdCompania
+  FROM TipoCambio t
+    LEFT JOIN GT_CATALOGOS mo ON mo.IdCatalogo = t.IdMonedaOrigen
+    LEFT JOIN GT_CATALOGOS md ON md.IdCatalogo = t.IdMonedaDestino
+  WHERE (idMonedaOrigen IS NULL OR t.IdMonedaOrigen = idMonedaOrigen)
+    AND (idMonedaDestino IS NULL OR t.IdMonedaDestino = idMonedaDestino)
+    AND (fechaInicial IS NULL OR fechaInicial = '' OR t.FechaFinal IS NULL OR t.FechaFinal >= CAST(fechaInicial AS DATE))
+    AND (fechaFinal IS NULL OR fechaFinal = '' OR t.FechaInicial <= CAST(fechaFinal AS DATE))
+    AND ((idCompania IS NULL AND t.IdCompania IS NULL) OR t.IdCompania = idCompania)
+  ORDER BY t.FechaInicial DESC;
+END //
+
+-- clsCatalogos.AplicarTipoCambio: adds or changes an exchange rate; -1 when another rate of the same currencies and
+-- company overlaps its dates
+CREATE OR REPLACE PROCEDURE GT_AplicarTipoCambio(IN idTipoCambio INT, IN idMonedaOrigen INT, IN idMonedaDestino INT,
+  IN tipoCambio DOUBLE, IN fechaInicial VARCHAR(8), IN fechaFinal VARCHAR(8), IN idCompania INT)
+BEGIN
+  DECLARE desde DATE DEFAULT CAST(fechaInicial AS DATE);
+  DECLARE hasta DATE DEFAULT CAST(NULLIF(fechaFinal, '') AS DATE);
+  IF EXISTS (SELECT 1 FROM TipoCambio t WHERE t.IdMonedaOrigen = idMonedaOrigen AND t.IdMonedaDestino = idMonedaDestino
+               AND ((idCompania IS NULL AND t.IdCompania IS NULL) OR t.IdCompania = idCompania)
+               AND (idTipoCambio IS NULL OR t.IdTipoCambio <> idTipoCambio)
+               AND (hasta IS NULL OR t.FechaInicial <= hasta) AND (t.FechaFinal IS NULL OR t.FechaFinal >= desde)) THEN
+    SELECT -1 AS IdTipoCambio;
+  ELSEIF idTipoCambio IS NULL THEN
+    INSERT INTO TipoCambio (IdCompania, IdMonedaOrigen, IdMonedaDestino, TipoDeCambio, FechaInicial, FechaFinal)
+    VALUES (idCompania, idMonedaOrigen, idMonedaDestino, ROUND(tipoCambio, 6), desde, hasta);
+    SELECT LAST_INSERT_ID() AS IdTipoCambio;
+  ELSE
+    UPDATE TipoCambio t SET t.IdMonedaOrigen = idMonedaOrigen, t.IdMonedaDestino = idMonedaDestino,
+      t.TipoDeCambio = ROUND(tipoCambio, 6), t.FechaInicial = desde, t.FechaFinal = hasta, t.IdCompania = idCompania
+    WHERE t.IdTipoCambio = idTipoCambio;
+    SELECT idTipoCambio AS IdTipoCambio;
+  END IF;
+END //
+
+-- clsCatalogos.EliminarTipoCambio
+CREATE OR REPLACE PROCEDURE GT_EliminarTipoCambio(IN idTipoCambio INT)
+BEGIN
+  DELETE FROM TipoCambio WHERE TipoCambio.IdTipoCambio = idTipoCambio;
+END //
+-- clsCatalogos.AplicarRelacion / EliminarRelacionesH (Monedas: the countries of a currency)
+CREATE OR REPLACE PROCEDURE GT_AplicarRelacionCatalogo(IN idCatalogoP INT, IN idCatalogoH INT)
+BEGIN
+  INSERT IGNORE INTO GT_RelacionCatalogos (IdCatalogoP, IdCatalogoH) VALUES (idCatalogoP, idCatalogoH);
+END //
+CREATE OR REPLACE PROCEDURE GT_EliminarRelacionesCatalogoH(IN idCatalogoP INT, IN idDominioH INT)
+BEGIN
+  DELETE r FROM GT_RelacionCatalogos r JOIN GT_CATALOGOS h ON h.IdCatalogo = r.IdCatalogoH
+  WHERE r.IdCatalogoP = idCatalogoP AND h.IdDominio = idDominioH;
+END //
+
+-- clsCatalogos.ConsultarFactorMoneda (FactorMoneda): a currency's factors valid in the date range (yyyyMMdd)
+CREATE OR REPLACE PROCEDURE GT_ConsultarFactorMoneda(IN idMoneda INT, IN fechaInicial VARCHAR(8), IN fechaFinal VARCHAR(8),
+  IN culture VARCHAR(10))
+BEGIN
+  SELECT f.IdFactorMoneda, f.IdMoneda, CASE WHEN culture = 'en-US' THEN COALESCE(m.Name, m.Nombre) ELSE m.Nombre END AS Moneda,
+         f.Factor, DATE_FORMAT(f.FechaInicial, IF(culture = 'en-US', '%m/%d/%Y', '%d/%m/%Y')) AS FechaInicial,
+         DATE_FORMAT(f.FechaFinal, IF(culture = 'en-US', '%m/%d/%Y', '%d/%m/%Y')) AS FechaFinal
+  FROM GT_FactorMoneda f LEFT JOIN GT_CATALOGOS m ON m.IdCatalogo = f.IdMoneda
+  WHERE (idMoneda IS NULL OR idMoneda <= 0 OR f.IdMoneda = idMoneda)
+    AND (fechaInicial IS NULL OR fechaInicial = '' OR f.FechaFinal IS NULL OR f.FechaFinal >= CAST(fechaInicial AS DATE))
+    AND (fechaFinal IS NULL OR fechaFinal = '' OR f.FechaInicial <= CAST(fechaFinal AS DATE))
+  ORDER BY f.FechaInicial DESC;
+END //
+
+-- clsCatalogos.AplicarFactorMoneda: adds or changes a factor; -1 when another factor of the currency overlaps its dates
+CREATE OR REPLACE PROCEDURE GT_AplicarFactorMoneda(IN idFactorMoneda INT, IN idMoneda INT, IN factor DECIMAL(18,6),
+  IN fechaInicial VARCHAR(8), IN fechaFinal VARCHAR(8))
+BEGIN
+  DECLARE desde DATE DEFAULT CAST(fechaInicial AS DATE);
+  DECLARE hasta DATE DEFAULT CAST(NULLIF(fechaFinal, '') AS DATE);
+  IF EXISTS (SELECT 1 FROM GT_FactorMoneda f WHERE f.IdMoneda = idMoneda
+               AND (idFactorMoneda IS NULL OR f.IdFactorMoneda <> idFactorMoneda)
+               AND (hasta IS NULL OR f.FechaInicial <= hasta) AND (f.FechaFinal IS NULL OR f.FechaFinal >= desde)) THEN
+    SELECT -1 AS IdFactorMoneda;
+  ELSEIF idFactorMoneda IS NULL THEN
+    INSERT INTO GT_FactorMoneda (IdMoneda, Factor, FechaInicial, FechaFinal) VALUES (idMoneda, factor, desde, hasta);
+    SELECT LAST_INSERT_ID() AS IdFactorMoneda;
+  ELSE
+    UPDATE GT_FactorMoneda f SET f.IdMoneda = idMoneda, f.Factor = factor, f.FechaInicial = desde, f.FechaFinal = hasta
+    WHERE f.IdFactorMoneda = idFactorMoneda;
+    SELECT idFactorMoneda AS IdFactorMoneda;
+  END IF;
+END //
+
+-- clsCatalogos.EliminarFactorMoneda
+CREATE OR REPLACE PROCEDURE GT_EliminarFactorMoneda(IN idFactorMoneda INT)
+BEGIN
+  DELETE FROM GT_FactorMoneda WHERE GT_FactorMoneda.IdFactorMoneda = idFactorMoneda;
 END //
 DELIMITER ;

@@ -1,0 +1,56 @@
+<%@ Page Language="C#" AutoEventWireup="true" MasterPageFile="~/Masters/MasterDefault.master" Inherits="SupplyTrack.Formas.Monedas" %>
+<%@ Register TagPrefix="uc" TagName="PageLayout" Src="~/WEB/Sections/PageLayout.ascx" %>
+<%@ Register TagPrefix="oboulist" Namespace="Obout.ListBox" Assembly="Obout" %>
+<%-- Monedas (module 19): the plainest markup binding the controls and handlers its code-behind uses. --%>
+<asp:Content ID="Content1" ContentPlaceHolderID="ContentPlaceHolder1" runat="server">
+    <asp:ScriptManager ID="scriptManager1" runat="server" />
+    <div id="lblProceso" runat="server"></div>
+    <uc:PageLayout ID="pageContent" runat="server" />
+    <table><tr><td id="tdCeldaIzq" runat="server"></td></tr></table>
+    <asp:Button ID="btnNuevo" runat="server" CausesValidation="false" OnClick="btnNuevo_Click" />
+    <asp:Button ID="btnClearFields" runat="server" CausesValidation="false" OnClick="btnClearFields_Click" />
+    <input type="button" id="btnCerrar" runat="server" />
+    <asp:UpdatePanel ID="udpFields" runat="server" UpdateMode="Conditional"><ContentTemplate></ContentTemplate></asp:UpdatePanel>
+    <asp:TextBox ID="txtNombre" runat="server" />
+    <asp:RequiredFieldValidator ID="reqNombre" runat="server" ControlToValidate="txtNombre" Text="*" />
+    <asp:TextBox ID="txtDescripcion" runat="server" />
+    <asp:RequiredFieldValidator ID="reqDescripcion" runat="server" ControlToValidate="txtDescripcion" Text="*" />
+    <asp:TextBox ID="txtName" runat="server" />
+    <asp:RequiredFieldValidator ID="reqName" runat="server" ControlToValidate="txtName" Text="*" />
+    <asp:TextBox ID="txtDescription" runat="server" />
+    <asp:RequiredFieldValidator ID="reqDescription" runat="server" ControlToValidate="txtDescription" Text="*" />
+    <asp:TextBox ID="txtISONumerico" runat="server" />
+    <asp:TextBox ID="txtISO2" runat="server" />
+    <asp:TextBox ID="txtISO3" runat="server" />
+    <asp:CheckBox ID="chkActivo" runat="server" />
+    <asp:UpdatePanel ID="udpCountries" runat="server" UpdateMode="Conditional"><ContentTemplate></ContentTemplate></asp:UpdatePanel>
+    <oboulist:ListBox ID="lstPaises" runat="server" />
+    <asp:Button ID="btnAgregarPais" runat="server" CausesValidation="false" OnClick="btnAgregarPais_Click" />
+    <asp:Button ID="btnQuitarPais" runat="server" CausesValidation="false" OnClick="btnQuitarPais_Click" />
+    <asp:Button ID="btnQuitarPaises" runat="server" CausesValidation="false" OnClick="btnQuitarPaises_Click" />
+    <oboulist:ListBox ID="lstPaisesMoneda" runat="server" />
+    <asp:UpdatePanel ID="udpMessages" runat="server" UpdateMode="Conditional"><ContentTemplate></ContentTemplate></asp:UpdatePanel>
+    <asp:ValidationSummary ID="ValidationSummary" runat="server" />
+    <asp:CustomValidator ID="cust" runat="server" />
+    <asp:Button ID="btnAplicar" runat="server" OnClick="btnAplicar_Click" />
+    <asp:Button ID="btnBuscar" runat="server" CausesValidation="false" OnClick="btnBuscar_Click" />
+    <asp:UpdatePanel ID="udpGrdMonedas" runat="server" UpdateMode="Conditional" OnLoad="udpGrdMonedas_Load"><ContentTemplate></ContentTemplate></asp:UpdatePanel>
+    <asp:Label ID="lblResultado" runat="server" />
+    <div id="EncabezadoGrid" runat="server"></div>
+    <asp:DataGrid ID="grdMonedas" runat="server" AutoGenerateColumns="false" DataKeyField="IdCatalogo" OnSelectedIndexChanged="grdMonedas_SelectedIndexChanged" OnItemCreated="grdMonedas_ItemCreated">
+        <Columns>
+            <asp:ButtonColumn CommandName="Select" />
+            <asp:BoundColumn DataField="Nombre" />
+            <asp:BoundColumn DataField="Name" />
+            <asp:BoundColumn DataField="Descripcion" />
+            <asp:BoundColumn DataField="Description" />
+            <asp:BoundColumn DataField="ISONumerico" />
+            <asp:BoundColumn DataField="ISO3" />
+            <asp:BoundColumn DataField="ISO2" />
+            <asp:BoundColumn DataField="Activo" Visible="false" />
+            <asp:BoundColumn DataField="CodigosAduana" />
+            <asp:BoundColumn DataField="OtrosCodigos" />
+        </Columns>
+    </asp:DataGrid>
+    <table><tr><td id="tdCeldaDer" runat="server"></td></tr></table>
+</asp:Content>
