@@ -60,6 +60,32 @@ CREATE TABLE IF NOT EXISTS GT_FactorMoneda (
   FechaFinal DATE NULL
 );
 
+-- GL batch journals: the accounts a patent's pedimentos of an operation type post to, and the accounts typed for a
+-- pedimento when its journal was produced
+CREATE TABLE IF NOT EXISTS ST_GLBatchJournalConfiguration (
+  IdRow INT NOT NULL AUTO_INCREMENT PRIMARY KEY,
+  Patente VARCHAR(10) NOT NULL,
+  TipoOperacion VARCHAR(1) NOT NULL,
+  Company VARCHAR(10) NULL, PayingCompany VARCHAR(10) NULL, CurrencyCode VARCHAR(3) NULL, Vendor VARCHAR(10) NULL,
+  DocumentType VARCHAR(2) NULL, GLAccount1 VARCHAR(10) NULL, DebitCredit1 VARCHAR(1) NULL, ItemText VARCHAR(50) NULL,
+  GLAccount2 VARCHAR(10) NULL, DebitCredit2 VARCHAR(1) NULL, TaxCode VARCHAR(2) NULL, CostCenter VARCHAR(10) NULL,
+  VatTaxCode VARCHAR(6) NULL, DebitCredit3 VARCHAR(1) NULL, SalesTaxCode VARCHAR(2) NULL,
+  UNIQUE KEY (Patente, TipoOperacion)
+);
+CREATE TABLE IF NOT EXISTS ST_GLBatchJournal (
+  Patente VARCHAR(10) NOT NULL,
+  Pedimento VARCHAR(30) NOT NULL,
+  Aduana VARCHAR(10) NOT NULL,
+  Seccion VARCHAR(1) NULL,
+  PostingDate DATETIME NULL,
+  Company VARCHAR(10) NULL, PayingCompany VARCHAR(10) NULL, CurrencyCode VARCHAR(3) NULL, Vendor VARCHAR(10) NULL,
+  DocumentType VARCHAR(2) NULL, GLAccount1 VARCHAR(10) NULL, DebitCredit1 VARCHAR(1) NULL, ItemText VARCHAR(50) NULL,
+  GLAccount2 VARCHAR(10) NULL, DebitCredit2 VARCHAR(1) NULL, TaxCode VARCHAR(2) NULL, CostCenter VARCHAR(10) NULL,
+  VatTaxCode VARCHAR(6) NULL, DebitCredit3 VARCHAR(1) NULL, SalesTaxCode VARCHAR(2) NULL,
+  ReportUser VARCHAR(50) NULL, ReportSource VARCHAR(10) NULL, ReportDateStart DATETIME NULL, ReportDateEnd DATETIME NULL,
+  PRIMARY KEY (Patente, Pedimento, Aduana)
+);
+
 -- Catalogue entries (GT_CATALOGOS): banks (domain 9), currencies (domain 2), a state of Mexico (domain 23, under the
 -- country 1) and a city of it (domain 10, under the state); the seeded company's country (Mexico)
 INSERT IGNORE INTO GT_CATALOGOS (IdCatalogo, IdDominio, IdCatalogoP, Codigo, Nombre, Name, StringVar1, Activo) VALUES
@@ -85,6 +111,11 @@ INSERT IGNORE INTO GT_RelacionCatalogos (IdCatalogoP, IdCatalogoH) VALUES (1901,
 INSERT IGNORE INTO GT_FactorMoneda (IdFactorMoneda, IdMoneda, Factor, FechaInicial, FechaFinal) VALUES
   (1901, 1902, 1.000000, '2026-01-01', '2026-01-31'),
   (1902, 1902, 1.000000, '2026-02-01', '2026-02-28');
+-- The accounts of the imports of patent 3901 (the seeded pedimentos 901 and 902) and of patent 3420's
+INSERT IGNORE INTO ST_GLBatchJournalConfiguration (IdRow, Patente, TipoOperacion, Company, PayingCompany, CurrencyCode, Vendor,
+  DocumentType, GLAccount1, DebitCredit1, ItemText, GLAccount2, DebitCredit2, TaxCode, CostCenter, VatTaxCode, DebitCredit3, SalesTaxCode) VALUES
+  (1901, '3901', '1', 'ST01', 'ST01', 'MXN', '100390', 'KR', '510010', 'D', 'Impuestos de importación', '210020', 'C', 'V0', 'CC1000', 'IVA16', 'D', 'S0'),
+  (1902, '3420', '1', 'ST01', 'ST01', 'MXN', '100342', 'KR', '510010', 'D', 'Impuestos de importación', '210020', 'C', 'V0', 'CC2000', 'IVA16', 'D', 'S0');
 -- Two official exchange rates from dollars to pesos (TipoCambio's list)
 INSERT IGNORE INTO TipoCambio (IdTipoCambio, IdCompania, IdMonedaOrigen, IdMonedaDestino, TipoDeCambio, FechaInicial, FechaFinal) VALUES
   (1901, NULL, 1902, 1901, 17.150000, '2026-01-01', '2026-01-31'),
