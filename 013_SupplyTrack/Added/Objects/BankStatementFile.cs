@@ -9,6 +9,8 @@ namespace SupplyTrack.Objects
     {
         public string Culture { get; set; }
         public string FileName { get; set; }
+        /// <summary>The uploaded file's id (its grid row's command argument, Pag_BankConciliation).</summary>
+        public int IdFile { get; set; } = -1;
         public int IdAccount { get; set; } = -1;
         public int IdCompany { get; set; } = -1;
         public string Login { get; set; }

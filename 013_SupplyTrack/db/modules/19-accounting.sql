@@ -86,6 +86,34 @@ CREATE TABLE IF NOT EXISTS ST_GLBatchJournal (
   PRIMARY KEY (Patente, Pedimento, Aduana)
 );
 
+-- Bank statement files uploaded for an account and their lines, each matched to the pedimento its payment names
+CREATE TABLE IF NOT EXISTS ST_BankStatementFile (
+  IdFile INT NOT NULL AUTO_INCREMENT PRIMARY KEY,
+  IdAccount INT NOT NULL,               -- ST_CuentasBancarias
+  IdCompany INT NULL,
+  FileName VARCHAR(200) NOT NULL,
+  Login VARCHAR(50) NULL,
+  UploadDate DATETIME NULL
+);
+CREATE TABLE IF NOT EXISTS ST_BankStatement (
+  IdBankStatement INT NOT NULL AUTO_INCREMENT PRIMARY KEY,
+  IdFile INT NOT NULL,
+  OperationDate DATETIME NULL,
+  ReferenceNumber VARCHAR(30) NULL,
+  Description VARCHAR(200) NULL,
+  TransactionCode INT NULL,
+  BranchOffice INT NULL,
+  Deposits DECIMAL(18,2) NULL,
+  Withdrawal DECIMAL(18,2) NULL,
+  Balance DECIMAL(18,2) NULL,
+  OperationNumber INT NULL,
+  ImportExportNumber VARCHAR(30) NULL,
+  Patent VARCHAR(10) NULL,
+  CustomOffice VARCHAR(10) NULL,
+  Section VARCHAR(10) NULL,
+  IdImportExportForm INT NULL           -- GT_Prepedimento
+);
+
 -- Catalogue entries (GT_CATALOGOS): banks (domain 9), currencies (domain 2), a state of Mexico (domain 23, under the
 -- country 1) and a city of it (domain 10, under the state); the seeded company's country (Mexico)
 INSERT IGNORE INTO GT_CATALOGOS (IdCatalogo, IdDominio, IdCatalogoP, Codigo, Nombre, Name, StringVar1, Activo) VALUES

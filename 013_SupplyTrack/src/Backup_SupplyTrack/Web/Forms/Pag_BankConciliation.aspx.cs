@@ -143,7 +143,7 @@ namespace SupplyTrack.WEB.Forms
             StreamReader DatosArchivo = new StreamReader(Ruta);
             try
             {
-                string FileName = Ruta.Substring(Ruta.LastIndexOf(@"\"));
+                string FileName = "\\" + Path.GetFileName(Ruta);
                 int CuentaBancaria = Int32.Parse(this.txtIdCuenta.Value);
 
                 int idFile = SaveBankConciliationFile(FileName, CuentaBancaria);
