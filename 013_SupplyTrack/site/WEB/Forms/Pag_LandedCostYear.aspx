@@ -1,0 +1,34 @@
+<%@ Page Language="C#" AutoEventWireup="true" MasterPageFile="~/Masters/MasterDefault.master" Inherits="SupplyTrack.WEB.Forms.Pag_LandedCostYear" %>
+<%@ Register TagPrefix="uc" TagName="SupplyTrackAutocompleteAdd" Src="~/WEB/UserControls/SupplyTrackAutocompleteAdd.ascx" %>
+<%@ Register TagPrefix="uc" TagName="SupplyTrackAutocompleteNoRequired" Src="~/WEB/UserControls/SupplyTrackAutocompleteNoRequired.ascx" %>
+<%@ Register TagPrefix="dundcharwebc" Namespace="Dundas.Charting.WebControl" Assembly="Dundas.Charting" %>
+<%-- Pag_LandedCostYear: the landed cost of a part in a year (its pedimentos' value and contributions per unit, by month),
+     charted; the annual summary's unit-cost row opens Pop_LandedCostYearDetailChart. --%>
+<asp:Content ID="Content1" ContentPlaceHolderID="ContentPlaceHolder1" runat="server">
+    <asp:ScriptManager ID="scm1" runat="server" />
+    <div id="lblTitle" runat="server"></div>
+    <asp:Button ID="btnClearFields" runat="server" CausesValidation="false" OnClick="btnClearFields_Click" />
+    <asp:Label ID="lblPart" runat="server" />
+    <uc:SupplyTrackAutocompleteAdd ID="acPart" runat="server" />
+    <asp:Label ID="lblVendor" runat="server" />
+    <uc:SupplyTrackAutocompleteNoRequired ID="acSupplier" runat="server" />
+    <asp:Label ID="lblOrigin" runat="server" />
+    <uc:SupplyTrackAutocompleteNoRequired ID="acOrigin" runat="server" />
+    <asp:Label ID="lblYear" runat="server" />
+    <asp:DropDownList ID="ddlYear" runat="server" />
+    <asp:CompareValidator ID="cvYear" runat="server" ControlToValidate="ddlYear" ValueToCompare="-1" Operator="NotEqual" Text="*" />
+    <asp:Button ID="btnSearch" runat="server" CausesValidation="false" OnClick="btnSearch_Click" />
+    <asp:Panel ID="pnlResult" runat="server" />
+    <asp:GridView ID="grdLandedCost" runat="server" AutoGenerateColumns="true" OnRowDataBound="grdLandedCost_RowDataBound" />
+    <asp:Button ID="btnExport" runat="server" OnClick="btnExport_Click" />
+    <table><tr id="trCharts" runat="server"><td></td></tr></table>
+    <dundcharwebc:Chart ID="chLandedCostYear" runat="server" />
+    <asp:GridView ID="grdAnnualSummary" runat="server" AutoGenerateColumns="false" OnRowCreated="grdAnnualSummary_RowCreated" OnRowDataBound="grdAnnualSummary_RowDataBound">
+        <Columns>
+            <asp:TemplateField><ItemTemplate><%# Eval("Description") %> <asp:Button ID="btnCharts" runat="server" CausesValidation="false" /></ItemTemplate></asp:TemplateField>
+            <asp:BoundField DataField="Cost" />
+        </Columns>
+    </asp:GridView>
+    <asp:HiddenField ID="hdnTotalParts" runat="server" />
+    <asp:HiddenField ID="hdnUnitCost" runat="server" />
+</asp:Content>
