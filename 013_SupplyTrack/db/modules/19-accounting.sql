@@ -26,7 +26,7 @@ INSERT IGNORE INTO GT_OBJECTS (IdObject, IdObjectP, Type, Nombre, Name, Url) VAL
   (979, NULL, 'P', 'Conceptos de costos', 'Cost concepts', '/Formas/ConceptosCostos.aspx'),
   (980, 979, 'R', 'Aplicar conceptos de costos', 'Apply cost concepts', NULL),
   (981, 979, 'R', 'Buscar conceptos de costos', 'Search cost concepts', NULL),
-  (978, NULL, 'P', 'Estructura de costos', 'Cost structure', '/Formas/EstructuraCostos.aspx'),
+  (978, NULL, 'R', 'Estructura de costos', 'Cost structure', NULL),
   (906, NULL, 'P', 'Costos históricos', 'Historic costs', '/Forms/CostosHistoricos.aspx'),
   (904, NULL, 'P', 'Costo estándar', 'Standard cost', '/Forms/CostoEstandar.aspx'),
   (1709, NULL, 'P', 'Reporte de activos fijos', 'Fixed assets report', '/WEB/Reports/Pag_ReporteActivosFijos.aspx'),
