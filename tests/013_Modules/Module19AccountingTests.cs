@@ -1,0 +1,88 @@
+// Module 19 (landed cost, accounting, banking and currencies) through the running site: a bank account typed into
+// CuentasBancarias is stored and listed, and a customs broker's patent authorized on it in its Autorizaciones popup is
+// stored and shown; an account number the company already has gets the page's own message; an exchange rate typed into
+// TipoCambio is stored, and one whose dates overlap it is refused with the page's message.
+using System;
+using System.Collections.Generic;
+using System.Text.RegularExpressions;
+using MySqlConnector;
+using SupplyTrack.Tests.Start;
+using Xunit;
+
+namespace SupplyTrack.Tests.Modules
+{
+    [Collection("Site")]
+    public class Module19AccountingTests
+    {
+        const string AccountsPage = "/Forms/CuentasBancarias.aspx?IdEntidad=1&Master=normal";
+        readonly SiteFixture site;
+
+        public Module19AccountingTests(SiteFixture site)
+        {
+            this.site = site;
+        }
+
+        static object Scalar(string sql)
+        {
+            using (var cn = new MySqlConnection(SiteFixture.Db))
+            {
+                cn.Open();
+                using (var cmd = new MySqlCommand(sql, cn)) return cmd.ExecuteScalar();
+            }
+        }
+
+        [Fact]
+        public void ABankAccountIsKeptAndAPatentIsAuthorizedOnIt()
+        {
+            string number = "77" + (DateTime.Now.Ticks % 100000000).ToString("00000000");
+            var c = new SiteClient(site);
+            c.Get(AccountsPage);
+            c.Post(new Dictionary<string, string> { { "cboEstado", "1921" } }, "cboEstado");
+            c.Post(new Dictionary<string, string> { { "cboBanco", "1912" }, { "txtSucursal", "Apodaca" }, { "txtNumeroCuenta", number },
+                { "txtSWIFT", "BCMRMXMM" }, { "cboCiudad", "1931" }, { "cmbMoneda", "1902" }, { "ddlDay", "5" },
+                { "txtClaveBanco", "012" }, { "btnAplicar", "x" } });
+            object id = Scalar("SELECT IdCuenta FROM ST_CuentasBancarias WHERE NumeroCuenta = '" + number + "' AND IdEntidad = 1 AND IdBanco = 1912");
+            Assert.NotNull(id);
+            Assert.Contains(number, c.Html);
+            Assert.Contains("Autorizaciones.aspx?IdCuenta=" + id, c.Html);
+
+            c.Get("/Forms/Autorizaciones.aspx?IdCuenta=" + id);
+            Assert.Contains(number, c.Html);
+            c.Post(new Dictionary<string, string> { { "cboPatente", "2" }, { "txtFechaInicial", "03/01/2026" }, { "txtFechaFinal", "12/31/2026" },
+                { "btnAplicar", "x" } });
+            Assert.Equal(1L, Convert.ToInt64(Scalar("SELECT COUNT(*) FROM ST_AutorizacionesCuentasBancarias WHERE IdCuenta = " + id
+                + " AND IdPatente = 2 AND FechaInicial = '2026-03-01' AND FechaFinal = '2026-12-31'")));
+            string grid = Regex.Match(c.Html, "id=\"[^\"]*grdAutorizaciones\".*?</table>", RegexOptions.Singleline).Value;
+            Assert.Contains("1627", grid);
+        }
+
+        [Fact]
+        public void AnAccountNumberAlreadyRegisteredGetsThePagesMessage()
+        {
+            var c = new SiteClient(site);
+            c.Get(AccountsPage);
+            c.Post(new Dictionary<string, string> { { "cboBanco", "1911" }, { "txtSucursal", "Monterrey Centro" }, { "txtNumeroCuenta", "0123456789" },
+                { "cmbMoneda", "1901" }, { "btnAplicar", "x" } });
+            Assert.Matches("lblerrorcuentaduplicada\"[^>]*>[^<]*0123456789", c.Html);
+            Assert.Equal(1L, Convert.ToInt64(Scalar("SELECT COUNT(*) FROM ST_CuentasBancarias WHERE NumeroCuenta = '0123456789'")));
+        }
+
+        [Fact]
+        public void AnExchangeRateIsStoredAndAnOverlappingOneIsRefused()
+        {
+            int year = 2100 + (int)(DateTime.Now.Ticks % 800);
+            var c = new SiteClient(site);
+            c.Get("/Formas/TipoCambio.aspx");
+            c.Post(new Dictionary<string, string> { { "cboMonedaOrigen", "1902" }, { "cboMonedaDestino", "1901" }, { "txtFechaInicial", "03/01/" + year },
+                { "txtFechaFinal", "03/31/" + year }, { "txtTipoCambio", "17.3512" }, { "btnAplicar", "x" } });
+            Assert.Equal(17.3512m, Convert.ToDecimal(Scalar("SELECT TipoDeCambio FROM TipoCambio WHERE IdMonedaOrigen = 1902 AND IdMonedaDestino = 1901 "
+                + "AND IdCompania IS NULL AND FechaInicial = '" + year + "-03-01'")));
+
+            c.Get("/Formas/TipoCambio.aspx");
+            c.Post(new Dictionary<string, string> { { "cboMonedaOrigen", "1902" }, { "cboMonedaDestino", "1901" }, { "txtFechaInicial", "03/15/" + year },
+                { "txtFechaFinal", "04/15/" + year }, { "txtTipoCambio", "17.40" }, { "btnAplicar", "x" } });
+            Assert.Matches("ValidationSummary\"[^>]*>\\s*<ul><li>[^<]+</li>", c.Html);
+            Assert.Equal(1L, Convert.ToInt64(Scalar("SELECT COUNT(*) FROM TipoCambio WHERE IdMonedaOrigen = 1902 AND YEAR(FechaInicial) = " + year)));
+        }
+    }
+}
