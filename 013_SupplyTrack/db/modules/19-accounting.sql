@@ -114,6 +114,22 @@ CREATE TABLE IF NOT EXISTS ST_BankStatement (
   IdImportExportForm INT NULL           -- GT_Prepedimento
 );
 
+-- The languages the catalogue popups edit in, and the banks (Pop_AddBanks) by language
+CREATE TABLE IF NOT EXISTS CatLanguage (
+  IdCatalog VARCHAR(2) NOT NULL PRIMARY KEY,
+  Nombre VARCHAR(50) NOT NULL,
+  Name VARCHAR(50) NOT NULL,
+  Description VARCHAR(100) NULL,
+  Active TINYINT(1) NOT NULL DEFAULT 1
+);
+CREATE TABLE IF NOT EXISTS CatBank (
+  IdCatalog INT NOT NULL AUTO_INCREMENT PRIMARY KEY,
+  Name VARCHAR(100) NOT NULL,
+  Description VARCHAR(200) NULL,
+  Culture VARCHAR(2) NOT NULL DEFAULT 'es',
+  Active TINYINT(1) NOT NULL DEFAULT 1
+);
+
 -- Catalogue entries (GT_CATALOGOS): banks (domain 9), currencies (domain 2), a state of Mexico (domain 23, under the
 -- country 1) and a city of it (domain 10, under the state); the seeded company's country (Mexico)
 INSERT IGNORE INTO GT_CATALOGOS (IdCatalogo, IdDominio, IdCatalogoP, Codigo, Nombre, Name, StringVar1, Activo) VALUES
@@ -144,6 +160,11 @@ INSERT IGNORE INTO ST_GLBatchJournalConfiguration (IdRow, Patente, TipoOperacion
   DocumentType, GLAccount1, DebitCredit1, ItemText, GLAccount2, DebitCredit2, TaxCode, CostCenter, VatTaxCode, DebitCredit3, SalesTaxCode) VALUES
   (1901, '3901', '1', 'ST01', 'ST01', 'MXN', '100390', 'KR', '510010', 'D', 'Impuestos de importación', '210020', 'C', 'V0', 'CC1000', 'IVA16', 'D', 'S0'),
   (1902, '3420', '1', 'ST01', 'ST01', 'MXN', '100342', 'KR', '510010', 'D', 'Impuestos de importación', '210020', 'C', 'V0', 'CC2000', 'IVA16', 'D', 'S0');
+INSERT IGNORE INTO CatLanguage (IdCatalog, Nombre, Name, Description, Active) VALUES
+  ('es', 'Español', 'Spanish', 'es-MX', 1), ('en', 'Inglés', 'English', 'en-US', 1);
+INSERT IGNORE INTO CatBank (IdCatalog, Name, Description, Culture, Active) VALUES
+  (1901, 'Banamex', 'Banco Nacional de México', 'es', 1), (1902, 'BBVA México', 'BBVA México, S.A.', 'es', 1),
+  (1903, 'Banamex', 'National Bank of Mexico', 'en', 1), (1904, 'BBVA Mexico', 'BBVA Mexico', 'en', 1);
 -- Two official exchange rates from dollars to pesos (TipoCambio's list)
 INSERT IGNORE INTO TipoCambio (IdTipoCambio, IdCompania, IdMonedaOrigen, IdMonedaDestino, TipoDeCambio, FechaInicial, FechaFinal) VALUES
   (1901, NULL, 1902, 1901, 17.150000, '2026-01-01', '2026-01-31'),

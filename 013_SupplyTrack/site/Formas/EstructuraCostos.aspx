@@ -1,0 +1,41 @@
+<%@ Page Language="C#" AutoEventWireup="true" Inherits="SupplyTrack.Formas.EstructuraCostos" %>
+<%-- EstructuraCostos (module 19): the plainest markup binding the controls and handlers its code-behind uses. --%>
+<!DOCTYPE html>
+<html>
+<head runat="server"><title>SupplyTrack</title></head>
+<body>
+<form id="Form1" runat="server">
+    <asp:ScriptManager ID="ScriptManager1" runat="server" />
+    <asp:DataGrid ID="grdEstructuraCostos" runat="server" AutoGenerateColumns="false" DataKeyField="Id" OnSelectedIndexChanged="grdEstructuraCostos_SelectedIndexChanged">
+        <Columns>
+            <asp:ButtonColumn CommandName="Select" />
+            <asp:BoundColumn DataField="Tipo" />
+            <asp:BoundColumn DataField="Concepto" />
+            <asp:BoundColumn DataField="Col3" />
+            <asp:BoundColumn DataField="Importe" />
+            <asp:BoundColumn DataField="Importe" />
+            <asp:BoundColumn DataField="Col6" />
+            <asp:BoundColumn DataField="Col7" />
+        </Columns>
+    </asp:DataGrid>
+    <asp:Button ID="btnNuevo" runat="server" CausesValidation="false" OnClick="btnNuevo_Click" />
+    <input type="button" id="btnCerrar" runat="server" />
+    <asp:DropDownList ID="cboTipo" runat="server" OnSelectedIndexChanged="cboTipo_SelectedIndexChanged" />
+    <asp:CompareValidator ID="compTipo" runat="server" ControlToValidate="cboTipo" ValueToCompare="-1" Operator="NotEqual" Text="*" />
+    <asp:DropDownList ID="cboConcepto" runat="server" />
+    <asp:CompareValidator ID="compConcepto" runat="server" ControlToValidate="cboConcepto" ValueToCompare="-1" Operator="NotEqual" Text="*" />
+    <asp:TextBox ID="txtImporte" runat="server" />
+    <asp:RequiredFieldValidator ID="reqImporte" runat="server" ControlToValidate="txtImporte" Text="*" />
+    <asp:CompareValidator ID="compImporte" runat="server" ControlToValidate="txtImporte" Operator="DataTypeCheck" Type="String" Text="*" />
+    <asp:ValidationSummary ID="ValidationSummary" runat="server" />
+    <asp:CustomValidator ID="cust" runat="server" />
+    <asp:Button ID="btnAplicar" runat="server" OnClick="btnAplicar_Click" />
+    <asp:Button ID="btnEliminar" runat="server" CausesValidation="false" OnClick="btnEliminar_Click" />
+    <table id="tblEncabezado" runat="server"><tr><td></td></tr></table>
+    <asp:Label ID="lblNumeroParte" runat="server" />
+    <asp:Label ID="lblVigencia" runat="server" />
+    <asp:Label ID="lblValorModelo" runat="server" />
+    <asp:UpdatePanel ID="UpdatePanel1" runat="server" UpdateMode="Conditional"><ContentTemplate></ContentTemplate></asp:UpdatePanel>
+</form>
+</body>
+</html>

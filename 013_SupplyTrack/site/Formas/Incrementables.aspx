@@ -1,0 +1,75 @@
+<%@ Page Language="C#" AutoEventWireup="true" MasterPageFile="~/Masters/MasterDefault.master" Inherits="SupplyTrack.Formas.Incrementables" %>
+<%@ Register TagPrefix="dramcale" Namespace="DrameTec.Calendar2" Assembly="DrameTec" %>
+<%@ Register TagPrefix="ajax" Namespace="AjaxControlToolkit" Assembly="AjaxControlToolkit" %>
+<%-- Incrementables (module 19): the plainest markup binding the controls and handlers its code-behind uses. --%>
+<asp:Content ID="Content1" ContentPlaceHolderID="ContentPlaceHolder1" runat="server">
+    <asp:ScriptManager ID="ScriptManager1" runat="server" />
+    <asp:UpdatePanel ID="UpdatePanel1" runat="server" UpdateMode="Conditional"><ContentTemplate></ContentTemplate></asp:UpdatePanel>
+    <asp:Label ID="lblTitle" runat="server" />
+    <asp:Button ID="btnApply" runat="server" />
+    <asp:Label ID="lblExceptions" runat="server" />
+    <asp:Label ID="lblEjecutivo" runat="server" />
+    <asp:Label ID="lblUser" runat="server" />
+    <asp:Label ID="lblUserName" runat="server" />
+    <asp:Label ID="lblViewLogin" runat="server" />
+    <asp:Label ID="lblGuardado" runat="server" />
+    <asp:DropDownList ID="ddlViewLogin" runat="server" />
+    <asp:UpdatePanel ID="udpPage" runat="server" UpdateMode="Conditional"><ContentTemplate></ContentTemplate></asp:UpdatePanel>
+    <table id="Table2" runat="server"><tr><td></td></tr></table>
+    <asp:Button ID="btnNew" runat="server" CausesValidation="false" OnClick="btnNew_Click" />
+    <asp:Button ID="btnClearFields" runat="server" CausesValidation="false" OnClick="btnClearFields_Click" />
+    <input type="button" id="btnClose" runat="server" />
+    <asp:DropDownList ID="cboIncrementable" runat="server" />
+    <asp:CompareValidator ID="compIncrementable" runat="server" ControlToValidate="cboIncrementable" ValueToCompare="-1" Operator="NotEqual" Text="*" />
+    <asp:TextBox ID="txtInsuranceNumber" runat="server" />
+    <asp:Button ID="btnInsuranceValidation" runat="server" />
+    <asp:TextBox ID="txtDescripcion" runat="server" />
+    <asp:Label ID="lblInsuranceDescription" runat="server" />
+    <asp:Label ID="lblInsuranceSupplier" runat="server" />
+    <asp:Label ID="lblInsuranceType" runat="server" />
+    <asp:HiddenField ID="hdnIdIsurance" runat="server" />
+    <asp:TextBox ID="txtFactura" runat="server" />
+    <asp:TextBox ID="txtFecha" runat="server" />
+    <dramcale:Calendar ID="CalendarFecOrdenIni" runat="server" DatePickerMode="true" TextBoxId="txtFecha" />
+    <asp:RequiredFieldValidator ID="reqFecha" runat="server" ControlToValidate="txtFecha" Text="*" />
+    <asp:CompareValidator ID="compFecha" runat="server" ControlToValidate="txtFecha" Operator="DataTypeCheck" Type="String" Text="*" />
+    <ajax:MaskedEditExtender ID="MaskedEditExtender1" runat="server" TargetControlID="txtFecha" Mask="99/99/9999" MaskType="Date" />
+    <ajax:MaskedEditValidator ID="MaskedEditValidator1" runat="server" ControlExtender="MaskedEditExtender1" ControlToValidate="txtFecha" />
+    <asp:TextBox ID="txtImporte" runat="server" />
+    <asp:RequiredFieldValidator ID="reqImporte" runat="server" ControlToValidate="txtImporte" Text="*" />
+    <asp:CompareValidator ID="compImporte" runat="server" ControlToValidate="txtImporte" Operator="DataTypeCheck" Type="String" Text="*" />
+    <asp:DropDownList ID="cboMoneda" runat="server" />
+    <asp:CompareValidator ID="compMoneda" runat="server" ControlToValidate="cboMoneda" ValueToCompare="-1" Operator="NotEqual" Text="*" />
+    <asp:TextBox ID="txtFactorMoneda" runat="server" />
+    <asp:RequiredFieldValidator ID="reqFactorMoneda" runat="server" ControlToValidate="txtFactorMoneda" Text="*" />
+    <asp:CompareValidator ID="compFactorMoneda" runat="server" ControlToValidate="txtFactorMoneda" Operator="DataTypeCheck" Type="String" Text="*" />
+    <asp:Label ID="lblImporteUSD" runat="server" />
+    <asp:Label ID="lblImporteMN" runat="server" />
+    <asp:CustomValidator ID="cust" runat="server" />
+    <asp:ValidationSummary ID="valError" runat="server" />
+    <asp:Button ID="btnAplicar" runat="server" OnClick="btnAplicar_Click" />
+    <asp:Button ID="btnEliminar" runat="server" CausesValidation="false" OnClick="btnEliminar_Click" />
+    <asp:Button ID="btnRegresar" runat="server" OnClick="btnRegresar_Click" />
+    <asp:Button ID="btnImagen" runat="server" OnClick="btnImagen_Click" />
+    <table id="tblGrid" runat="server"><tr><td></td></tr></table>
+    <div id="EncabezadoGrid" runat="server"></div>
+    <asp:DataGrid ID="grdIncrementables" runat="server" AutoGenerateColumns="false" DataKeyField="Id" OnSelectedIndexChanged="grdIncrementables_SelectedIndexChanged">
+        <Columns>
+            <asp:ButtonColumn CommandName="Select" />
+            <asp:BoundColumn DataField="Incrementable" />
+            <asp:BoundColumn DataField="Col2" />
+            <asp:BoundColumn DataField="Descripcion" />
+            <asp:BoundColumn DataField="Factura" />
+            <asp:BoundColumn DataField="Fecha" />
+            <asp:BoundColumn DataField="Moneda" />
+            <asp:BoundColumn DataField="Col7" />
+            <asp:BoundColumn DataField="Importe" />
+            <asp:BoundColumn DataField="FactorMoneda" />
+            <asp:BoundColumn DataField="ImporteUSD" />
+            <asp:BoundColumn DataField="ImporteMN" />
+            <asp:BoundColumn DataField="Col12" />
+            <asp:BoundColumn DataField="IdIsurance" />
+        </Columns>
+    </asp:DataGrid>
+    <asp:Label ID="lblModifiedWarning" runat="server" />
+</asp:Content>

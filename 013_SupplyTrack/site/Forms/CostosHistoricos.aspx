@@ -1,0 +1,58 @@
+<%@ Page Language="C#" AutoEventWireup="true" MasterPageFile="~/Masters/MasterDefault.master" Inherits="SupplyTrack.Forms.CostosHistoricos" %>
+<%@ Register TagPrefix="ajax" Namespace="AjaxControlToolkit" Assembly="AjaxControlToolkit" %>
+<%@ Register TagPrefix="dramcale" Namespace="DrameTec.Calendar2" Assembly="DrameTec" %>
+<%-- CostosHistoricos (module 19): the plainest markup binding the controls and handlers its code-behind uses. --%>
+<asp:Content ID="Content1" ContentPlaceHolderID="ContentPlaceHolder1" runat="server">
+    <asp:ScriptManager ID="ScriptManager1" runat="server" />
+    <asp:UpdatePanel ID="UpdatePanel1" runat="server" UpdateMode="Conditional"><ContentTemplate></ContentTemplate></asp:UpdatePanel>
+    <asp:Label ID="lblPartePlanta" runat="server" />
+    <asp:Button ID="btnNuevo" runat="server" CausesValidation="false" OnClick="btnNuevo_Click" />
+    <input type="button" id="btnCerrar" runat="server" />
+    <asp:Label ID="lblTipoEntidad" runat="server" />
+    <asp:DropDownList ID="cmbProveedores" runat="server" />
+    <asp:CompareValidator ID="compEntidad" runat="server" ControlToValidate="txtCostoEstandar" Operator="DataTypeCheck" Type="String" Text="*" />
+    <asp:DropDownList ID="cmbMonedas" runat="server" />
+    <asp:CompareValidator ID="compMoneda" runat="server" ControlToValidate="cmbMonedas" ValueToCompare="-1" Operator="NotEqual" Text="*" />
+    <asp:TextBox ID="txtCostoEstandar" runat="server" />
+    <asp:RequiredFieldValidator ID="recCostoEstandar" runat="server" ControlToValidate="txtCostoEstandar" Text="*" />
+    <asp:CompareValidator ID="compCostoEstandar" runat="server" ControlToValidate="txtCostoEstandar" Operator="DataTypeCheck" Type="String" Text="*" />
+    <asp:TextBox ID="txtVigenciaIni" runat="server" />
+    <ajax:MaskedEditExtender ID="meeDate" runat="server" TargetControlID="txtVigenciaIni" Mask="99/99/9999" MaskType="Date" />
+    <dramcale:Calendar ID="calVigenciaIni" runat="server" DatePickerMode="true" TextBoxId="txtVigenciaIni" />
+    <asp:RequiredFieldValidator ID="reqVigenciaIni" runat="server" ControlToValidate="txtVigenciaIni" Text="*" />
+    <asp:CompareValidator ID="compVigenciaInicial" runat="server" ControlToValidate="txtVigenciaIni" Operator="DataTypeCheck" Type="String" Text="*" />
+    <ajax:MaskedEditValidator ID="mevDate" runat="server" ControlExtender="meeDate" ControlToValidate="txtVigenciaIni" />
+    <asp:TextBox ID="txtVigenciaFin" runat="server" />
+    <ajax:MaskedEditExtender ID="meeFin" runat="server" TargetControlID="txtVigenciaFin" Mask="99/99/9999" MaskType="Date" />
+    <dramcale:Calendar ID="calVigenciaFin" runat="server" DatePickerMode="true" TextBoxId="txtVigenciaFin" />
+    <asp:CompareValidator ID="compVigenciaFinal" runat="server" ControlToValidate="txtVigenciaFin" Operator="DataTypeCheck" Type="String" Text="*" />
+    <ajax:MaskedEditValidator ID="mevFin" runat="server" ControlExtender="meeFin" ControlToValidate="txtVigenciaFin" />
+    <asp:Label ID="lblPeriodo" runat="server" />
+    <asp:ValidationSummary ID="valErrores" runat="server" />
+    <asp:CustomValidator ID="custError" runat="server" />
+    <asp:Button ID="btnAplicar" runat="server" OnClick="btnAplicar_Click" />
+    <asp:Button ID="btnBuscar" runat="server" CausesValidation="false" OnClick="btnBuscar_Click" />
+    <input type="button" id="btnEstructura" runat="server" />
+    <asp:Button ID="btnEliminar" runat="server" CausesValidation="false" OnClick="btnEliminar_Click" />
+    <asp:Label ID="lblResultado" runat="server" />
+    <table id="tblEncabezado" runat="server"><tr><td></td></tr></table>
+    <div id="EncabezadoGrid" runat="server"></div>
+    <asp:DataGrid ID="grdCostosHistoricos" runat="server" AutoGenerateColumns="false" OnSelectedIndexChanged="grdCostosHistoricos_SelectedIndexChanged">
+        <Columns>
+            <asp:ButtonColumn CommandName="Select" />
+            <asp:BoundColumn DataField="IdCostoEstandar" />
+            <asp:BoundColumn DataField="Proveedores" />
+            <asp:BoundColumn DataField="VigenciaIni" />
+            <asp:BoundColumn DataField="VigenciaFin" />
+            <asp:BoundColumn DataField="CostoEstandar" />
+            <asp:BoundColumn DataField="Col6" />
+            <asp:BoundColumn DataField="Col7" />
+            <asp:BoundColumn DataField="Monedas" />
+            <asp:BoundColumn DataField="Col9" />
+            <asp:BoundColumn DataField="Proveedores" />
+            <asp:BoundColumn DataField="Monedas" />
+        </Columns>
+    </asp:DataGrid>
+    <input type="hidden" id="txtIdCostoEstandar" runat="server" />
+    <asp:TextBox ID="txtCostoHistoricos" runat="server" />
+</asp:Content>

@@ -1,0 +1,80 @@
+<%@ Page Language="C#" AutoEventWireup="true" MasterPageFile="~/Masters/MasterDefault.master" Inherits="SupplyTrack.WEB.Forms.Pag_ActivosFijos" %>
+<%@ Register TagPrefix="obougrid" Namespace="Obout.Grid" Assembly="Obout" %>
+<%@ Register TagPrefix="ajax" Namespace="AjaxControlToolkit" Assembly="AjaxControlToolkit" %>
+<%@ Register TagPrefix="dramwind" Namespace="DrameTec.Window" Assembly="DrameTec" %>
+<%-- Pag_ActivosFijos (module 19): the plainest markup binding the controls and handlers its code-behind uses. --%>
+<asp:Content ID="Content1" ContentPlaceHolderID="ContentPlaceHolder1" runat="server">
+    <asp:ScriptManager ID="ScriptManager1" runat="server" />
+    <asp:UpdatePanel ID="udpTitle" runat="server" UpdateMode="Conditional"><ContentTemplate></ContentTemplate></asp:UpdatePanel>
+    <asp:Label ID="lblTitle" runat="server" />
+    <asp:Button ID="btnSearch" runat="server" CausesValidation="false" OnClick="btnSearch_OnClick" />
+    <asp:Button ID="btnClear" runat="server" CausesValidation="false" OnClick="btnClear_OnClick" />
+    <asp:UpdatePanel ID="udpSearchInvoices" runat="server" UpdateMode="Conditional"><ContentTemplate></ContentTemplate></asp:UpdatePanel>
+    <table id="tblSearchInvoicesTitle" runat="server"><tr><td></td></tr></table>
+    <asp:Label ID="lblSearchInvoicesTitle" runat="server" />
+    <table id="tblSearchInvoices" runat="server"><tr><td></td></tr></table>
+    <asp:Label ID="lblSearchInvioceFormat" runat="server" />
+    <asp:Label ID="lblSearchSerialNumberTagNumber" runat="server" />
+    <asp:TextBox ID="txtSearchInvoicesAutoComplete" runat="server" />
+    <asp:TextBox ID="txtSearchSerialNumberTagNumber" runat="server" />
+    <asp:HiddenField ID="hdfIdFacturaAutoComplete" runat="server" />
+    <asp:HiddenField ID="hdfIdSerialNumberAutoComplete" runat="server" />
+    <asp:Button ID="btnSelectInvoice" runat="server" OnClick="btnSelectInvoice_OnClick" />
+    <asp:Button ID="btnSelectSerialTagNumber" runat="server" OnClick="btnSelectSerialTagNumber_OnClick" />
+    <asp:Label ID="lblFactura" runat="server" />
+    <asp:LinkButton ID="lkbInvoice" runat="server" />
+    <table id="tblSeeInvoices" runat="server"><tr><td></td></tr></table>
+    <asp:Label ID="lblCenter" runat="server" />
+    <asp:UpdatePanel ID="udpInvoiceDetails" runat="server" UpdateMode="Conditional"><ContentTemplate></ContentTemplate></asp:UpdatePanel>
+    <table id="tblInvoiceDetailsTitle" runat="server"><tr><td></td></tr></table>
+    <asp:Label ID="lblInvoiceDetailsTitle" runat="server" />
+    <table id="tblInvoiceDetails" runat="server"><tr><td></td></tr></table>
+    <asp:DropDownList ID="ddlInvoiceDetails" runat="server" OnSelectedIndexChanged="ddlInvoiceDetails_OnSelectedIndexChanged" />
+    <table id="tblLabels" runat="server"><tr><td></td></tr></table>
+    <table id="tblPedimento" runat="server"><tr><td></td></tr></table>
+    <asp:Label ID="lblModel" runat="server" />
+    <asp:Label ID="lblinfModel" runat="server" />
+    <table id="TblBrandSubM" runat="server"><tr><td></td></tr></table>
+    <asp:Label ID="lblBrand" runat="server" />
+    <asp:Label ID="lblinfBrand" runat="server" />
+    <asp:Label ID="lblSubModel" runat="server" />
+    <asp:Label ID="lblinfSubModel" runat="server" />
+    <asp:UpdatePanel ID="udpGrdSerialTagNumber" runat="server" UpdateMode="Conditional"><ContentTemplate></ContentTemplate></asp:UpdatePanel>
+    <obougrid:Grid ID="grdSerialTAGNumber" runat="server" Ondelete="grdSerialTAGNumber_delete" OnRowDataBound="grdSerialTAGNumber_OnRowDataBound" />
+    <obougrid:GridTemplate ID="IdFactura" runat="server" />
+    <obougrid:GridTemplate ID="IdDetalleFactura" runat="server" />
+    <obougrid:GridTemplate ID="IdSerialNumber" runat="server" />
+    <obougrid:GridTemplate ID="IdTagNumberXSerialNumber" runat="server" />
+    <obougrid:GridTemplate ID="DeleteSerie" runat="server" />
+    <obougrid:GridTemplate ID="Delete" runat="server" />
+    <asp:Button ID="btnSelectedRecord" runat="server" OnClick="btnSelectedRecord_OnClick" />
+    <table id="tblTagNumber" runat="server"><tr><td></td></tr></table>
+    <asp:Label ID="lblSerialNumber" runat="server" />
+    <asp:TextBox ID="txtSerialNumber" runat="server" />
+    <asp:HiddenField ID="hdfIdSerialNumber" runat="server" />
+    <asp:Label ID="lblTagNumber" runat="server" />
+    <asp:TextBox ID="txtTagNumber" runat="server" />
+    <asp:HiddenField ID="hdfIdTagNumberXSerialNumber" runat="server" />
+    <asp:Label ID="lblLocation" runat="server" />
+    <asp:TextBox ID="txtLocation" runat="server" />
+    <asp:Label ID="lblComments" runat="server" />
+    <asp:TextBox ID="txtComments" runat="server" />
+    <asp:Button ID="btnApply" runat="server" OnClick="btnApply_OnClick" />
+    <asp:Button ID="btnNewDetail" runat="server" CausesValidation="false" OnClick="btnNewDetail_OnClick" />
+    <asp:Button ID="btnDelete" runat="server" CausesValidation="false" OnClick="btnDelete_OnClick" />
+    <asp:Label ID="lblMessage" runat="server" />
+    <asp:UpdatePanel ID="udpImages" runat="server" UpdateMode="Conditional"><ContentTemplate></ContentTemplate></asp:UpdatePanel>
+    <table id="tblUploadImages" runat="server"><tr><td></td></tr></table>
+    <asp:Label ID="lblUplodaImage" runat="server" />
+    <asp:FileUpload ID="fuImage" runat="server" />
+    <asp:Button ID="btnUploadImage" runat="server" OnClick="btnUploadImage_OnClick" />
+    <asp:Label ID="lblMessageImage" runat="server" />
+    <table id="tblImages" runat="server"><tr><td></td></tr></table>
+    <asp:DataList ID="dtlImages" runat="server" />
+    <ajax:ModalPopupExtender ID="ModalProgress" runat="server" />
+    <asp:Panel ID="pnlPopup" runat="server" />
+    <dramwind:Dialog ID="dlgConfirmDelete" runat="server" />
+    <asp:Label ID="lblAnswer" runat="server" />
+    <asp:Button ID="btnDeleteMes" runat="server" CausesValidation="false" OnClick="btnDeleteMes_Click" />
+    <asp:Button ID="btnClosedlgDelete" runat="server" CausesValidation="false" OnClick="btnClosedlgDelete_Click" />
+</asp:Content>

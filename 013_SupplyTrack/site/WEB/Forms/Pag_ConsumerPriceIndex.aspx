@@ -1,0 +1,29 @@
+<%@ Page Language="C#" AutoEventWireup="true" MasterPageFile="~/Masters/MasterDefault.master" Inherits="SupplyTrack.WEB.Forms.Pag_ConsumerPriceIndex" %>
+<%@ Register TagPrefix="uc" TagName="NumberField" Src="~/WEB/UserControls/NumberField.ascx" %>
+<%@ Register TagPrefix="uc" TagName="MonthYearSelector" Src="~/WEB/UserControls/MonthYearSelector.ascx" %>
+<%-- Pag_ConsumerPriceIndex (module 19): the plainest markup binding the controls and handlers its code-behind uses. --%>
+<asp:Content ID="Content1" ContentPlaceHolderID="ContentPlaceHolder1" runat="server">
+    <asp:Label ID="lblTitle" runat="server" />
+    <asp:Button ID="btnNew" runat="server" CausesValidation="false" />
+    <asp:Button ID="btnGoSearch" runat="server" CausesValidation="false" />
+    <asp:Button ID="btnClear" runat="server" CausesValidation="false" />
+    <asp:Label ID="lblCountry" runat="server" />
+    <asp:DropDownList ID="cmbCountry" runat="server" />
+    <asp:RequiredFieldValidator ID="rfvCmbCountry" runat="server" ControlToValidate="cmbCountry" Text="*" />
+    <asp:Label ID="lblValue" runat="server" />
+    <uc:NumberField ID="ctlValue" runat="server" />
+    <asp:Label ID="lblMonthYear" runat="server" />
+    <uc:MonthYearSelector ID="ctlMonthYear" runat="server" />
+    <asp:Label ID="lblSurchargeValue" runat="server" />
+    <uc:NumberField ID="ctlSurcharge" runat="server" />
+    <asp:Label ID="lblExtension" runat="server" />
+    <uc:NumberField ID="ctlExtension" runat="server" />
+    <asp:Button ID="btnSearch" runat="server" CausesValidation="false" />
+    <asp:Button ID="btnApply" runat="server" />
+    <asp:Button ID="btnApply2" runat="server" />
+    <asp:Button ID="btnDelete" runat="server" CausesValidation="false" />
+    <asp:Panel ID="pnlResults" runat="server" />
+    <asp:Label ID="lblResultsCount" runat="server" />
+    <asp:GridView ID="grdResults" runat="server" AutoGenerateColumns="true" OnRowCommand="grdResults_RowCommand" />
+    <asp:Label ID="lblErrorMessage" runat="server" />
+</asp:Content>
