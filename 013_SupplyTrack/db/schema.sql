@@ -2325,3 +2325,12 @@ CREATE TABLE IF NOT EXISTS ST_AutorizacionesCuentasBancarias (
   IsDefault TINYINT(1) NOT NULL DEFAULT 0
 );
 ALTER TABLE GT_ENTIDADES ADD COLUMN IF NOT EXISTS IdPais INT NULL;
+
+-- The languages a user or a notification is in (CatLanguageDAL: max/min contacts, module 09; users and catalogues, 19)
+CREATE TABLE IF NOT EXISTS CatLanguage (
+  IdCatalog VARCHAR(2) NOT NULL PRIMARY KEY,
+  Nombre VARCHAR(50) NOT NULL,
+  Name VARCHAR(50) NOT NULL,
+  Description VARCHAR(100) NULL,
+  Active TINYINT(1) NOT NULL DEFAULT 1
+);

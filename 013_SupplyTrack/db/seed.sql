@@ -516,3 +516,7 @@ INSERT IGNORE INTO Tipo_ReporteSaldo (IdTipoReporteSaldos, Codigo, Descripcion, 
 INSERT IGNORE INTO GT_CATALOGOS (IdCatalogo, IdDominio, Codigo, Nombre, Name, Activo) VALUES
   (201, 1, 'USA', 'Estados Unidos', 'United States', 1),
   (202, 1, 'CHN', 'China', 'China', 1);
+
+-- The languages
+INSERT IGNORE INTO CatLanguage (IdCatalog, Nombre, Name, Description, Active) VALUES
+  ('es', 'Español', 'Spanish', 'es-MX', 1), ('en', 'Inglés', 'English', 'en-US', 1);

@@ -115,13 +115,6 @@ CREATE TABLE IF NOT EXISTS ST_BankStatement (
 );
 
 -- The languages the catalogue popups edit in, and the banks (Pop_AddBanks) by language
-CREATE TABLE IF NOT EXISTS CatLanguage (
-  IdCatalog VARCHAR(2) NOT NULL PRIMARY KEY,
-  Nombre VARCHAR(50) NOT NULL,
-  Name VARCHAR(50) NOT NULL,
-  Description VARCHAR(100) NULL,
-  Active TINYINT(1) NOT NULL DEFAULT 1
-);
 CREATE TABLE IF NOT EXISTS CatBank (
   IdCatalog INT NOT NULL AUTO_INCREMENT PRIMARY KEY,
   Name VARCHAR(100) NOT NULL,
@@ -160,8 +153,6 @@ INSERT IGNORE INTO ST_GLBatchJournalConfiguration (IdRow, Patente, TipoOperacion
   DocumentType, GLAccount1, DebitCredit1, ItemText, GLAccount2, DebitCredit2, TaxCode, CostCenter, VatTaxCode, DebitCredit3, SalesTaxCode) VALUES
   (1901, '3901', '1', 'ST01', 'ST01', 'MXN', '100390', 'KR', '510010', 'D', 'Impuestos de importación', '210020', 'C', 'V0', 'CC1000', 'IVA16', 'D', 'S0'),
   (1902, '3420', '1', 'ST01', 'ST01', 'MXN', '100342', 'KR', '510010', 'D', 'Impuestos de importación', '210020', 'C', 'V0', 'CC2000', 'IVA16', 'D', 'S0');
-INSERT IGNORE INTO CatLanguage (IdCatalog, Nombre, Name, Description, Active) VALUES
-  ('es', 'Español', 'Spanish', 'es-MX', 1), ('en', 'Inglés', 'English', 'en-US', 1);
 INSERT IGNORE INTO CatBank (IdCatalog, Name, Description, Culture, Active) VALUES
   (1901, 'Banamex', 'Banco Nacional de México', 'es', 1), (1902, 'BBVA México', 'BBVA México, S.A.', 'es', 1),
   (1903, 'Banamex', 'National Bank of Mexico', 'en', 1), (1904, 'BBVA Mexico', 'BBVA Mexico', 'en', 1);

@@ -230,12 +230,12 @@ namespace SupplyTrack.Forms
                         }
 
                         //Se llena el combo de Bancos
-                        DataView dvBanco = MELTEMEX.SupplyTrack.Clases.clsCatalogos.ConsultaCatalogo(ApplicationSettings.ConnectionString, int.MinValue, 9, Session["culture"].ToString()).Tables[0].DefaultView;
+                        DataView dvBanco = MELTEMEX.SupplyTrack.Clases.clsCatalogos.ConsultaCatalogo(ApplicationSettings.ConnectionString, int.MinValue, 9, true, Session["culture"].ToString()).Tables[0].DefaultView;
                         CargarCombo(cboBanco, dvBanco, "nombre", "IdCatalogo", "nombre", "-1");
 
                         //Llena el combo de País
                         //Paises
-                        dvBanco = MELTEMEX.SupplyTrack.Clases.clsCatalogos.ConsultaCatalogo(ApplicationSettings.ConnectionString, int.MinValue, 1, Session["culture"].ToString()).Tables[0].DefaultView;
+                        dvBanco = MELTEMEX.SupplyTrack.Clases.clsCatalogos.ConsultaCatalogo(ApplicationSettings.ConnectionString, int.MinValue, 1, true, Session["culture"].ToString()).Tables[0].DefaultView;
                         int idPais = int.Parse(MELTEMEX.SupplyTrack.Clases.clsEntidad.Consultar(ApplicationSettings.ConnectionString, int.Parse(Request.QueryString["IdEntidad"])).Tables[0].Rows[0]["IdPais"].ToString());
                         ViewState.Add("IdPaisEntidad", idPais);
                         CargarCombo(cboPais, dvBanco, "Nombre", "IdCatalogo", "Nombre", idPais.ToString());

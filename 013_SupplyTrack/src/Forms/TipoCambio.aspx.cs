@@ -117,7 +117,7 @@ namespace SupplyTrack.Formas
 
                     #region "Combo"
                     DataView dv;
-                    dv = clsCatalogos.ConsultaCatalogo(ApplicationSettings.ConnectionString, Int32.MinValue, 2, Session["culture"].ToString()).Tables[0].DefaultView;                     
+                    dv = clsCatalogos.ConsultaCatalogo(ApplicationSettings.ConnectionString, Int32.MinValue, 2, true, Session["culture"].ToString()).Tables[0].DefaultView;                     
                     CargarCombo(cboMonedaOrigen, dv, "Nombre", "IdCatalogo", "Nombre", "-1");
                     CargarCombo(cboMonedaDestino, dv, "Nombre", "IdCatalogo", "Nombre", "-1");
                     #endregion

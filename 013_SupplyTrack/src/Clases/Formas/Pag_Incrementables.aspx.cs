@@ -129,7 +129,7 @@ namespace SupplyTrack.Formas
                     cboIncrementable.Items.Add(new ListItem(LocRM.GetString("Otros"), "O"));
 
                     DataView dv = MELTEMEX.SupplyTrack.Clases.clsCatalogos.ConsultaCatalogo
-                        (ApplicationSettings.ConnectionString, int.MinValue, (int)Enums.Catalago.Divisas, Session["Culture"].ToString()).Tables[0].DefaultView;
+                        (ApplicationSettings.ConnectionString, int.MinValue, (int)Enums.Catalago.Divisas, true, Session["Culture"].ToString()).Tables[0].DefaultView;
                     CargarCombo(cboMoneda, dv, "Nombre", "IdCatalogo", "Nombre", "-1");
 
                     ViewState.Add("Id", null);

@@ -24,7 +24,7 @@ namespace SupplyTrack.WEB.Forms
         {
             if (!IsPostBack)
             {
-                DataView view2 = clsCatalogos.ConsultaCatalogo(ApplicationSettings.ConnectionString, int.MinValue, 1,Session["culture"].ToString()).Tables[0].DefaultView;
+                DataView view2 = clsCatalogos.ConsultaCatalogo(ApplicationSettings.ConnectionString, int.MinValue, 1, true,Session["culture"].ToString()).Tables[0].DefaultView;
                 view2.Sort = " nombre asc ";
                 LlenarCombo(cmbCountry, view2, "Nombre", "IdCatalogo");
 

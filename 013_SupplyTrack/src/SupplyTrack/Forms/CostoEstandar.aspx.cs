@@ -115,7 +115,7 @@ namespace SupplyTrack.Forms
 
                     Restricciones();
                     divCatalogos.Visible = false;
-                    DataTable dt = clsCatalogos.ConsultaCatalogo(strConnectionString, int.MinValue, 2, Session["culture"].ToString()).Tables[0];
+                    DataTable dt = clsCatalogos.ConsultaCatalogo(strConnectionString, int.MinValue, 2, true, Session["culture"].ToString()).Tables[0];
                     LlenarCombo(cmbMonedas, dt, "Nombre", "IdCatalogo", true);
 
                     grdCostosEstandar.DataSource = DesplegarCostos();
@@ -128,7 +128,7 @@ namespace SupplyTrack.Forms
 
                 if(txtIdCatalogo.Value != string.Empty)
                 {
-                    DataView dv = clsCatalogos.ConsultaCatalogo(strConnectionString, int.MinValue, 2, Session["culture"].ToString()).Tables[0].DefaultView;
+                    DataView dv = clsCatalogos.ConsultaCatalogo(strConnectionString, int.MinValue, 2, true, Session["culture"].ToString()).Tables[0].DefaultView;
                     dv.Sort = " nombre asc ";
                     LlenarCombo(cmbMonedas, dv.Table, "Nombre", "IdCatalogo", true);
                     if(cmbMonedas.Items.FindByValue(txtIdCatalogo.Value) != null)
@@ -305,7 +305,7 @@ namespace SupplyTrack.Forms
                 string strConnectionString = ApplicationSettings.ConnectionString;
                 txtIdCatalogo.Value = clsCatalogos.Aplicar(strConnectionString, int.MinValue, Convert.ToInt32(ViewState["IdDominioCat"])
                     , txtNomCatEs.Text, txtNomCatEn.Text, txtDesCatEs.Text, txtDesCatEn.Text, true, "", "", "").ToString();
-                DataTable Tabla = clsCatalogos.ConsultaCatalogo(strConnectionString, int.MinValue, Convert.ToInt32(ViewState["IdDominioCat"]), Session["culture"].ToString()).Tables[0];
+                DataTable Tabla = clsCatalogos.ConsultaCatalogo(strConnectionString, int.MinValue, Convert.ToInt32(ViewState["IdDominioCat"]), true, Session["culture"].ToString()).Tables[0];
 
                 for(int i = 0; i < Controls[1].Controls.Count; i++)
                 {

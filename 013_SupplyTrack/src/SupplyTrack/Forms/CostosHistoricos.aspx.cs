@@ -138,7 +138,7 @@ namespace SupplyTrack.Forms
                     }
                     grdCostosHistoricos.Columns[2].HeaderText = lblTipoEntidad.Text;
 
-                    var dvwMonedas = MELTEMEX.SupplyTrack.Clases.clsCatalogos.ConsultaCatalogo(strConnectionString, int.MinValue, 2, Session["culture"].ToString()).Tables[0].DefaultView;
+                    var dvwMonedas = MELTEMEX.SupplyTrack.Clases.clsCatalogos.ConsultaCatalogo(strConnectionString, int.MinValue, 2, true, Session["culture"].ToString()).Tables[0].DefaultView;
 
                     CargarCombo(cmbMonedas, dvwMonedas, "Nombre", "IdCatalogo", "Nombre", "-1");
 

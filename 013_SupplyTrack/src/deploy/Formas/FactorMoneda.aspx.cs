@@ -87,7 +87,7 @@ namespace SupplyTrack.Formas{
 				grdFactorMoneda.Columns[4].HeaderText = LocRM.GetString("FechaInicial");
 				grdFactorMoneda.Columns[5].HeaderText = LocRM.GetString("FechaFinal");
                 
-				DataView dwCatalogos = MELTEMEX.SupplyTrack.Clases.clsCatalogos.ConsultaCatalogo(SupplyTrack.Tools.ApplicationSettings.ConnectionString, int.MinValue, 2, Session["culture"].ToString()).Tables[0].DefaultView; //Monedas
+				DataView dwCatalogos = MELTEMEX.SupplyTrack.Clases.clsCatalogos.ConsultaCatalogo(SupplyTrack.Tools.ApplicationSettings.ConnectionString, int.MinValue, 2, true, Session["culture"].ToString()).Tables[0].DefaultView; //Monedas
 				dwCatalogos.Sort = "Nombre asc";
 				cboMoneda.DataValueField = "IdCatalogo";
 				cboMoneda.DataTextField = "Nombre";

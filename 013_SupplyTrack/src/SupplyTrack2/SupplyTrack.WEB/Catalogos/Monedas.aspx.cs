@@ -118,7 +118,7 @@ namespace SupplyTrack.Formas
                     }
 
                     DataView dataView = clsCatalogos
-                                        .ConsultaCatalogo(ApplicationSettings.ConnectionString, int.MinValue, 1, Session["culture"].ToString())
+                                        .ConsultaCatalogo(ApplicationSettings.ConnectionString, int.MinValue, 1, true, Session["culture"].ToString())
                                         .Tables[0].DefaultView;
                     dataView.Sort = "Nombre asc";
                     this.lstPaises.DataValueField = "IdCatalogo";

@@ -96,7 +96,7 @@ namespace SupplyTrack.Formas
 
 					reqCuenta.Enabled = true;
 
-					DataView dv = MELTEMEX.SupplyTrack.Clases.clsCatalogos.ConsultaCatalogo(SupplyTrack.Tools.ApplicationSettings.ConnectionString, Int32.MinValue, 59, Session["culture"].ToString()).Tables[0].DefaultView;
+					DataView dv = MELTEMEX.SupplyTrack.Clases.clsCatalogos.ConsultaCatalogo(SupplyTrack.Tools.ApplicationSettings.ConnectionString, Int32.MinValue, 59, true, Session["culture"].ToString()).Tables[0].DefaultView;
 					dv.Sort = "StringVar1";
 					cboMes.DataValueField = "StringVar1";
 					cboMes.DataTextField = "Nombre";
