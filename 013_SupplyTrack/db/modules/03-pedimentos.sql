@@ -330,3 +330,109 @@ CREATE TABLE IF NOT EXISTS GT_PedimentoDetailNote (
 INSERT IGNORE INTO GT_PedimentoDetailNote (IdNote, IdReference, Note, CreadoXUsuario) VALUES
   (10301, 10301, 'Lámina rolada en caliente, según factura INV-A901', 0),
   (10302, 10302, 'Tornillería de acero', 0);
+
+-- What a partida holds beside its number, fraction id, payment form, customs value and rate (Pop_PartidasXPedimento)
+ALTER TABLE GT_PartidasXPedimentoSAAIM3
+  ADD COLUMN IF NOT EXISTS Fraccion VARCHAR(10) NULL,
+  ADD COLUMN IF NOT EXISTS Descripcion VARCHAR(250) NULL,
+  ADD COLUMN IF NOT EXISTS Subdivision VARCHAR(5) NULL,
+  ADD COLUMN IF NOT EXISTS Vinculacion VARCHAR(5) NULL,
+  ADD COLUMN IF NOT EXISTS IdMetodoValoracion INT NULL,
+  ADD COLUMN IF NOT EXISTS IdPaisVendedorComprador INT NULL,
+  ADD COLUMN IF NOT EXISTS IdPaisOrigenDestino INT NULL,
+  ADD COLUMN IF NOT EXISTS CantidadUMC DECIMAL(18,4) NOT NULL DEFAULT 0,
+  ADD COLUMN IF NOT EXISTS IdUMC INT NULL,
+  ADD COLUMN IF NOT EXISTS CantidadUMT DECIMAL(18,4) NOT NULL DEFAULT 0,
+  ADD COLUMN IF NOT EXISTS IdUMT INT NULL,
+  ADD COLUMN IF NOT EXISTS PrecioUnitario DECIMAL(18,6) NOT NULL DEFAULT 0,
+  ADD COLUMN IF NOT EXISTS ValorComercial DECIMAL(18,2) NOT NULL DEFAULT 0,
+  ADD COLUMN IF NOT EXISTS ValorUSD DECIMAL(18,2) NOT NULL DEFAULT 0,
+  ADD COLUMN IF NOT EXISTS ValorAgregado DECIMAL(18,2) NOT NULL DEFAULT 0,
+  ADD COLUMN IF NOT EXISTS TipoTasa CHAR(1) NULL,
+  ADD COLUMN IF NOT EXISTS IdSector INT NULL;
+UPDATE GT_PartidasXPedimentoSAAIM3 x SET x.Fraccion = (SELECT MIN(d.Fraccion) FROM GT_DetallePrepedimento d
+  WHERE d.IdPrepedimento = x.IdPrepedimento AND d.NumeroPartida = x.NumeroPartida) WHERE x.Fraccion IS NULL;
+
+-- The identifiers of a pedimento (header, IdPartida NULL, or of a partida) with their three complements, and the
+-- catalogue of identifiers (SAT's Annex 22 appendix 8) the pages pick them from (IdentificadoresXPedimento)
+ALTER TABLE GT_IdentificadoresXPedimento
+  ADD COLUMN IF NOT EXISTS IdIdentificador INT NULL,
+  ADD COLUMN IF NOT EXISTS Complemento2 VARCHAR(50) NULL,
+  ADD COLUMN IF NOT EXISTS Complemento3 VARCHAR(50) NULL,
+  ADD COLUMN IF NOT EXISTS Origen CHAR(1) NULL;                  -- F typed in the form, S from SAAI M3
+CREATE TABLE IF NOT EXISTS GT_Identificadores (
+  IdIdentificador INT AUTO_INCREMENT PRIMARY KEY,
+  Clave VARCHAR(3) NOT NULL,
+  Descripcion VARCHAR(250) NOT NULL,
+  Description VARCHAR(250) NULL,
+  Activo TINYINT(1) NOT NULL DEFAULT 1
+);
+INSERT IGNORE INTO GT_Identificadores (IdIdentificador, Clave, Descripcion, Description) VALUES
+  (10301, 'AF', 'Activo fijo', 'Fixed assets'),
+  (10302, 'EB', 'Empaques y embalajes', 'Packing'),
+  (10303, 'PO', 'Pedimento con orden de compra', 'Purchase order'),
+  (10304, 'TL', 'Tratado de libre comercio', 'Free trade agreement'),
+  (10305, 'IM', 'Programa IMMEX', 'IMMEX programme');
+UPDATE GT_IdentificadoresXPedimento SET IdIdentificador = (SELECT i.IdIdentificador FROM GT_Identificadores i
+  WHERE i.Clave = GT_IdentificadoresXPedimento.Identificador LIMIT 1) WHERE IdIdentificador IS NULL;
+INSERT IGNORE INTO GT_IdentificadoresXPedimento (IdIdentificadoresXPedimento, IdPrepedimento, IdPartida, Identificador,
+  Complemento1, IdIdentificador, Origen) VALUES
+  (10301, 901, NULL, 'IM', '2024-1234', 10305, 'S'),
+  (10302, 901, 10301, 'TL', 'USA', 10304, 'S');
+
+DELIMITER //
+-- clsPrepedimento.ConsultarIdentificadoresXPedimentoSAAIM3: a pedimento's identifiers, header (ItemLevel 0) and
+-- partida (ItemLevel 1), with the partida's number and fraction and the identifier's description in the user's language
+CREATE OR REPLACE PROCEDURE GT_ConsultarIdentificadoresXPedimentoSAAIM3(IN idPrepedimento INT, IN culture VARCHAR(10))
+BEGIN
+  SELECT x.IdIdentificadoresXPedimento, IF(x.IdPartida IS NULL, 0, 1) AS ItemLevel, x.IdPartida,
+         p.NumeroPartida AS Partida, p.Fraccion, x.Identificador,
+         IF(culture LIKE 'en%', IFNULL(i.Description, i.Descripcion), i.Descripcion) AS Descripcion,
+         x.Complemento1, x.Complemento2, x.Complemento3
+  FROM GT_IdentificadoresXPedimento x
+    LEFT JOIN GT_Identificadores i ON i.IdIdentificador = x.IdIdentificador
+    LEFT JOIN GT_PartidasXPedimentoSAAIM3 p ON p.IdPartida = x.IdPartida
+  WHERE x.IdPrepedimento = idPrepedimento
+  ORDER BY IF(x.IdPartida IS NULL, 0, 1), p.NumeroPartida, x.Identificador;
+END //
+-- clsCatalogos.ConsultarClavesPedimento: the claves de pedimento (all of them: the table holds no country, operation
+-- nor description)
+CREATE OR REPLACE PROCEDURE GT_ConsultarClavesPedimento(IN idPais INT, IN clave VARCHAR(3), IN tipoOperacion INT,
+  IN descripcion VARCHAR(250), IN description VARCHAR(250), IN activo TINYINT, IN culture VARCHAR(10), IN Consolidated TINYINT)
+BEGIN
+  SELECT c.IdClave, c.Clave FROM GT_ClavesPedimento c
+  WHERE (clave IS NULL OR clave = '' OR c.Clave = clave)
+  ORDER BY c.Clave;
+END //
+-- clsPrepedimento.ConsultarDetalleXPrepedimento: the invoice items of a pedimento (of one partida when idPartida is
+-- given), ordered by partida (Seccion): columns 9 and 10 are the item's fraction and its partida's
+CREATE OR REPLACE PROCEDURE GT_ConsultarDetallePrepedimento(IN idPrepedimento INT, IN idPartida INT, IN culture VARCHAR(10))
+BEGIN
+  SELECT d.IdDetallePrepedimento, f.IdFactura, d.NumeroFactura, d.NumeroPartida AS Item, d.Fraccion,
+         pa.NumeroParteCompania AS Parte, d.Descripcion, '' AS PaisOrigen, d.NumeroPermiso AS CertificadoOrigen,
+         d.Fraccion AS FraccionFactura, IFNULL(x.Fraccion, d.Fraccion) AS FraccionPartida,
+         d.Cantidad AS CantidadUMC, '' AS UMC, d.Cantidad AS CantidadUMCPedimento, '' AS UMCPedimento,
+         d.CantidadUMT, '' AS UMT, d.PrecioUnitario, d.ValorDolares AS ImporteUSD, d.ValorComercial, d.ValorAduana,
+         0.00 AS ValorAgregado, d.NumeroPartida AS Seccion, IFNULL(x.Tasa, 0) AS Tasa, 'C' AS TipoFactura
+  FROM GT_DetallePrepedimento d
+    LEFT JOIN GT_PartidasXPedimentoSAAIM3 x ON x.IdPrepedimento = d.IdPrepedimento AND x.NumeroPartida = d.NumeroPartida
+    LEFT JOIN Parte pa ON pa.IdParte = d.IdParte
+    LEFT JOIN Factura f ON f.NumeroFactura = d.NumeroFactura AND f.IdCompania = (SELECT p.IdCompany FROM GT_Prepedimento p WHERE p.IdPrepedimento = d.IdPrepedimento)
+  WHERE d.IdPrepedimento = idPrepedimento AND (idPartida IS NULL OR x.IdPartida = idPartida)
+  ORDER BY d.NumeroPartida, d.IdDetallePrepedimento;
+END //
+DELIMITER ;
+
+DELIMITER //
+-- clsPrepedimento.AgregarComentariosIdentificadoresXPedimento: a packing identifier (EB) on a partida writes the
+-- partida's comment that names it (the comment the EB delete takes away again)
+CREATE OR REPLACE PROCEDURE ST_AgregarComentariosIdentificadoresXPedimento(IN IdCompania INT, IN IdPartida INT,
+  IN IdPedimento INT, IN Culture VARCHAR(5))
+BEGIN
+  INSERT INTO GT_PedimentoDetailNote (IdReference, Note, CreadoXUsuario)
+  SELECT x.IdPartida, CONCAT('EB ', IF(Culture = 'en', 'Packing: ', 'Empaques: '), IFNULL(x.Complemento1, '')), 0
+  FROM GT_IdentificadoresXPedimento x
+  WHERE x.IdPartida = IdPartida AND x.IdPrepedimento = IdPedimento AND x.Identificador = 'EB'
+    AND NOT EXISTS (SELECT 1 FROM GT_PedimentoDetailNote n WHERE n.IdReference = x.IdPartida AND n.Note LIKE 'EB%');
+END //
+DELIMITER ;

@@ -13,9 +13,9 @@
     <asp:LinkButton ID="lnkSelectAll" runat="server" />
     <asp:HiddenField ID="hdnChkUnchk" runat="server" />
     <asp:HiddenField ID="hdnCulture" runat="server" />
-    <asp:CheckBoxList ID="chlItems" runat="server" />
+    <asp:CheckBoxList ID="chlItems" runat="server" DataTextField="Descripcion" DataValueField="IdPartida" />
     <asp:Label ID="lblIdentifierCode" runat="server" />
-    <asp:DropDownList ID="ddlIdentifierCode" runat="server" />
+    <asp:DropDownList ID="ddlIdentifierCode" runat="server" AutoPostBack="true" OnSelectedIndexChanged="ddlIdentificador_SelectedIndexChanged" DataTextField="Identificador" DataValueField="IdIdentificador" />
     <asp:CompareValidator ID="cvIdentifierCode" runat="server" ControlToValidate="ddlIdentifierCode" Operator="DataTypeCheck" Type="String" />
     <asp:Label ID="lblIdentifierDescription" runat="server" />
     <asp:Label ID="lblIdentifierDescriptionStr" runat="server" />
@@ -27,7 +27,41 @@
     <asp:TextBox ID="txtComplemento3" runat="server" />
     <asp:Button ID="btnApply" runat="server" OnClick="btnApply_Click" />
     <asp:Label ID="lblMsg" runat="server" />
-    <asp:GridView ID="grdIdentificadores" runat="server" AutoGenerateColumns="true" OnPageIndexChanging="grdIdentificadores_PageIndexChanging" OnRowEditing="grdIdentificadores_RowEditing" OnRowUpdating="grdIdentificadores_RowUpdating" OnRowCancelingEdit="grdIdentificadores_RowCancelingEdit" OnRowDataBound="grdIdentificadores_RowDataBound" />
+    <asp:GridView ID="grdIdentificadores" runat="server" AutoGenerateColumns="false" DataKeyNames="IdIdentificadoresXPedimento" OnPageIndexChanging="grdIdentificadores_PageIndexChanging" OnRowEditing="grdIdentificadores_RowEditing" OnRowUpdating="grdIdentificadores_RowUpdating" OnRowCancelingEdit="grdIdentificadores_RowCancelingEdit" OnRowDataBound="grdIdentificadores_RowDataBound">
+      <Columns>
+        <asp:TemplateField>
+          <ItemTemplate><%# Eval("Partida") %></ItemTemplate>
+          <EditItemTemplate><asp:DropDownList ID="ddlItemLevel" runat="server" AutoPostBack="true" OnSelectedIndexChanged="ddlPartida_SelectedIndexChanged" DataSource='<%# lstPartidasXPedimentos() %>' DataTextField="Value" DataValueField="ID" /></EditItemTemplate>
+        </asp:TemplateField>
+        <asp:TemplateField>
+          <ItemTemplate><asp:HyperLink ID="Fraccion" runat="server" Text='<%# Eval("Fraccion") %>' /></ItemTemplate>
+          <EditItemTemplate><asp:Label ID="lblHTSCode" runat="server" Text='<%# Eval("Fraccion") %>' /></EditItemTemplate>
+        </asp:TemplateField>
+        <asp:TemplateField>
+          <ItemTemplate><%# Eval("Identificador") %></ItemTemplate>
+          <EditItemTemplate><asp:DropDownList ID="ddlIdentificador" runat="server" AutoPostBack="true" OnSelectedIndexChanged="ddlIdentificadorGrd_SelectedIndexChanged" DataSource='<%# lstIdentificadores() %>' DataTextField="Identificador" DataValueField="IdIdentificador" /></EditItemTemplate>
+        </asp:TemplateField>
+        <asp:TemplateField>
+          <ItemTemplate><asp:Label ID="lblDescripcion" runat="server" Text='<%# Eval("Descripcion") %>' /></ItemTemplate>
+        </asp:TemplateField>
+        <asp:TemplateField>
+          <ItemTemplate><%# Eval("Complemento1") %></ItemTemplate>
+          <EditItemTemplate><asp:TextBox ID="txtComplemento1" runat="server" Text='<%# Bind("Complemento1") %>' /></EditItemTemplate>
+        </asp:TemplateField>
+        <asp:TemplateField>
+          <ItemTemplate><%# Eval("Complemento2") %></ItemTemplate>
+          <EditItemTemplate><asp:TextBox ID="txtComplemento2" runat="server" Text='<%# Bind("Complemento2") %>' /></EditItemTemplate>
+        </asp:TemplateField>
+        <asp:TemplateField>
+          <ItemTemplate><%# Eval("Complemento3") %></ItemTemplate>
+          <EditItemTemplate><asp:TextBox ID="txtComplemento3" runat="server" Text='<%# Bind("Complemento3") %>' /></EditItemTemplate>
+        </asp:TemplateField>
+        <asp:CommandField ShowEditButton="true" />
+        <asp:TemplateField>
+          <ItemTemplate><asp:CheckBox ID="chkIdentifier" runat="server" /></ItemTemplate>
+        </asp:TemplateField>
+      </Columns>
+    </asp:GridView>
     <asp:CustomValidator ID="cust" runat="server" />
     <asp:Button ID="btnDelete" runat="server" OnClick="btnDelete_Click" />
     <asp:Label ID="lblModifiedWarning" runat="server" />

@@ -10,7 +10,15 @@
     <asp:Label ID="lblMessages" runat="server" />
     <asp:Label ID="lblLanguage" runat="server" />
     <webc:DropDownListEx ID="cmbLanguage" runat="server" OnSelectedIndexChanged="cmbLanguage_SelectedIndexChanged" />
-    <obougrid:Grid ID="grdObservations" runat="server" OnRebind="grdObservations_Rebind" OnInsertCommand="grdObservations_InsertCommand" OnUpdateCommand="grdObservations_UpdateCommand" OnDeleteCommand="grdObservations_DeleteCommand" />
-    <obougrid:GridTemplate ID="EditDescriptionTemplate" runat="server" />
-    <obougrid:GridTemplate ID="EditNameTemplate" runat="server" />
+    <obougrid:Grid ID="grdObservations" runat="server" AutoGenerateColumns="false" OnRebind="grdObservations_Rebind" OnInsertCommand="grdObservations_InsertCommand" OnUpdateCommand="grdObservations_UpdateCommand" OnDeleteCommand="grdObservations_DeleteCommand">
+      <Columns>
+        <obougrid:Column DataField="IdCatalog" />
+        <obougrid:Column DataField="Name" />
+        <obougrid:Column DataField="Description" />
+      </Columns>
+      <Templates>
+        <obougrid:GridTemplate ID="EditNameTemplate" runat="server"><Template><asp:TextBox ID="txtName" runat="server" /></Template></obougrid:GridTemplate>
+        <obougrid:GridTemplate ID="EditDescriptionTemplate" runat="server"><Template><asp:TextBox ID="txtDescription" runat="server" /></Template></obougrid:GridTemplate>
+      </Templates>
+    </obougrid:Grid>
 </asp:Content>
