@@ -436,3 +436,55 @@ BEGIN
     AND NOT EXISTS (SELECT 1 FROM GT_PedimentoDetailNote n WHERE n.IdReference = x.IdPartida AND n.Note LIKE 'EB%');
 END //
 DELIMITER ;
+
+DELIMITER //
+-- clsCuotas.Consultar: the contributions catalogue (GT_Cuotas) by clave
+CREATE OR REPLACE PROCEDURE ST_ConsultarCuotas(IN clave VARCHAR(20), IN descripcion VARCHAR(250), IN description VARCHAR(250),
+  IN idPais INT, IN activo TINYINT, IN codigoAduana VARCHAR(10), IN codigoNumerico VARCHAR(10))
+BEGIN
+  SELECT q.IdCuota, q.Clave, q.TipoAplicacion FROM GT_Cuotas q
+  WHERE (clave IS NULL OR clave = '' OR q.Clave = clave)
+  ORDER BY q.Clave;
+END //
+DELIMITER ;
+
+DELIMITER //
+-- PedimentoBLL.GetContribucionesReport (Pag_ContributionsReport): the contributions of the company's pedimentos by
+-- the filter, then their amounts by payment form, by clave de pedimento and by contribution, and the totals
+CREATE OR REPLACE PROCEDURE ST_ContributionsReport(IN IdCompany INT, IN Culture VARCHAR(10), IN PedimentoNumber VARCHAR(30),
+  IN IdPedimentoCode INT, IN IdRegimen INT, IN IdCustoms INT, IN IdContribution INT, IN OriginalPedimento VARCHAR(30),
+  IN IdOriginalPCode INT, IN IdPaymentType INT, IN OperationType VARCHAR(1), IN PedimentoType VARCHAR(1),
+  IN IdPaymentDateInterval INT, IN IdPDOriginalInterval INT, IN PaymentDate DATETIME, IN ToPaymentDate DATETIME,
+  IN OriginalPD DATETIME, IN ToOriginalPD DATETIME)
+BEGIN
+  CREATE OR REPLACE TEMPORARY TABLE tmpContrib AS
+    SELECT p.NumeroPedimento, p.Referencia, cp.Clave AS ClavePedimento, p.ClaveAduana, p.FechaPago,
+           IF(p.TipoOperacion = 1, 'IMP', 'EXP') AS Operacion, cu.Clave AS Concepto, CAST(c.IdFormaPago AS CHAR) AS FormaPago,
+           c.Importe
+    FROM GT_ContribucionesXPedimentoSAAIM3 c
+      JOIN GT_Prepedimento p ON p.IdPrepedimento = c.IdPrepedimento
+      JOIN GT_Cuotas cu ON cu.IdCuota = c.IdCuota
+      LEFT JOIN GT_ClavesPedimento cp ON cp.IdClave = p.IdClavePedimento
+    WHERE p.Activo = 1 AND (IdCompany IS NULL OR p.IdCompany = IdCompany)
+      AND (PedimentoNumber IS NULL OR p.NumeroPedimento LIKE CONCAT('%', PedimentoNumber, '%'))
+      AND (IdPedimentoCode IS NULL OR IdPedimentoCode <= 0 OR p.IdClavePedimento = IdPedimentoCode)
+      AND (IdRegimen IS NULL OR IdRegimen <= 0 OR p.IdRegimen = IdRegimen)
+      AND (IdCustoms IS NULL OR IdCustoms <= 0 OR p.IdAduanaDespacho = IdCustoms)
+      AND (IdContribution IS NULL OR IdContribution <= 0 OR c.IdCuota = IdContribution)
+      AND (IdPaymentType IS NULL OR IdPaymentType < 0 OR c.IdFormaPago = IdPaymentType)
+      AND (OperationType IS NULL OR OperationType = 'B' OR p.TipoOperacion = IF(OperationType = 'E', 2, 1))
+      AND (PedimentoType IS NULL OR PedimentoType = 'B' OR p.Consolidated = IF(PedimentoType = 'C', 1, 0))
+      AND (PaymentDate IS NULL OR p.FechaPago >= PaymentDate)
+      AND (ToPaymentDate IS NULL OR p.FechaPago < DATE_ADD(ToPaymentDate, INTERVAL 1 DAY));
+  SELECT NumeroPedimento AS "Pedimento", Referencia AS "Referencia", ClavePedimento AS "Clave", ClaveAduana AS "Aduana",
+         DATE_FORMAT(FechaPago, '%d/%m/%Y') AS "Fecha de pago", Operacion AS "Operación", Concepto AS "Contribución",
+         FormaPago AS "Forma de pago", Importe AS "Importe"
+  FROM tmpContrib ORDER BY FechaPago, NumeroPedimento, Concepto;
+  SELECT FormaPago AS PaymentType, SUM(Importe) AS Amount FROM tmpContrib GROUP BY FormaPago;
+  SELECT IFNULL(ClavePedimento, '') AS Concept, SUM(Importe) AS Amount FROM tmpContrib GROUP BY ClavePedimento;
+  SELECT Concepto AS Concept, SUM(Importe) AS Amount FROM tmpContrib GROUP BY Concepto;
+  SELECT Concepto AS Concept, FormaPago AS PaymentType, SUM(Importe) AS Amount, COUNT(DISTINCT NumeroPedimento) AS Pedimentos
+  FROM tmpContrib GROUP BY Concepto, FormaPago;
+  DROP TEMPORARY TABLE tmpContrib;
+END //
+DELIMITER ;

@@ -25,9 +25,9 @@
     <asp:Label ID="lblPaymentType" runat="server" />
     <asp:DropDownList ID="ddlPaymentType" runat="server" />
     <asp:Label ID="lblOperationType" runat="server" />
-    <asp:RadioButtonList ID="rblOperationType" runat="server" />
+    <asp:RadioButtonList ID="rblOperationType" runat="server" RepeatDirection="Horizontal"><asp:ListItem Value="B" Text="<%$ Resources:SupplyTrack, Ambos %>" /><asp:ListItem Value="I" Text="<%$ Resources:SupplyTrack, Import %>" /><asp:ListItem Value="E" Text="<%$ Resources:SupplyTrack, Export %>" /></asp:RadioButtonList>
     <asp:Label ID="lblPedimentoType" runat="server" />
-    <asp:RadioButtonList ID="rblPedimentoType" runat="server" />
+    <asp:RadioButtonList ID="rblPedimentoType" runat="server" RepeatDirection="Horizontal"><asp:ListItem Value="B" Text="<%$ Resources:SupplyTrack, Ambos %>" /><asp:ListItem Value="I" Text="<%$ Resources:SupplyTrack, Individual_ %>" /><asp:ListItem Value="C" Text="<%$ Resources:SupplyTrack, Consolidated %>" /></asp:RadioButtonList>
     <asp:RadioButton ID="rdbIntervalo" runat="server" />
     <asp:RadioButton ID="rdbRango" runat="server" />
     <asp:Label ID="lblPaymentDateIntervalo" runat="server" />
@@ -51,8 +51,8 @@
     <dramcale:Calendar ID="Calendar2" runat="server" DatePickerMode="true" TextBoxId="txtToOriginalPPaymentDate" />
     <ajax:MaskedEditExtender ID="MaskedEditExtender2" runat="server" TargetControlID="txtToOriginalPPaymentDate" Mask="99/99/9999" MaskType="Date" />
     <table id="Table1" runat="server"><tr><td></td></tr></table>
-    <dundcharwebc:Chart ID="Chart3" runat="server" />
-    <dundcharwebc:Chart ID="Chart2" runat="server" />
-    <dundcharwebc:Chart ID="Chart1" runat="server" />
+    <dundcharwebc:Chart ID="Chart3" runat="server"><ChartAreas><dundcharwebc:ChartArea3D Name="Default" /></ChartAreas></dundcharwebc:Chart>
+    <dundcharwebc:Chart ID="Chart2" runat="server"><ChartAreas><dundcharwebc:ChartArea Name="Default" /></ChartAreas></dundcharwebc:Chart>
+    <dundcharwebc:Chart ID="Chart1" runat="server"><ChartAreas><dundcharwebc:ChartArea Name="Default" /></ChartAreas></dundcharwebc:Chart>
     <asp:GridView ID="grdContributionsReport" runat="server" AutoGenerateColumns="true" />
 </asp:Content>
