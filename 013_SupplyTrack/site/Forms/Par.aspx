@@ -142,7 +142,7 @@
     <asp:Literal ID="lblHazmat" runat="server" />
     <asp:CheckBox ID="chkHazmat" runat="server" />
     <table><tr id="tr14" runat="server"><td></td></tr></table>
-    <asp:RadioButtonList ID="radTipo" runat="server" OnSelectedIndexChanged="radTipo_SelectedIndexChanged" />
+    <asp:RadioButtonList ID="radTipo" runat="server" AutoPostBack="true" RepeatDirection="Horizontal" OnSelectedIndexChanged="radTipo_SelectedIndexChanged"><asp:ListItem Value="Part" Selected="True" /><asp:ListItem Value="Model" /><asp:ListItem Value="Service" /></asp:RadioButtonList>
     <asp:CheckBox ID="cheEquivaleAModelo" runat="server" OnCheckedChanged="cheEquivaleAModelo_CheckedChanged" />
     <uc:SupplyTrackSearchPartModel ID="searchModel" runat="server" />
     <table id="tblRelaciones" runat="server"><tr><td></td></tr></table>
@@ -167,7 +167,56 @@
     <input type="hidden" id="txtIdCliente" runat="server" />
     <asp:Label ID="lblMensajes2" runat="server" />
     <div id="EncabezadoGrid" runat="server"></div>
-    <asp:DataGrid ID="grdPartes" runat="server" OnSelectedIndexChanged="grdPartes_SelectedIndexChanged" />
+    <asp:DataGrid ID="grdPartes" runat="server" AutoGenerateColumns="false" AllowPaging="true" AllowSorting="true" OnSelectedIndexChanged="grdPartes_SelectedIndexChanged">
+      <Columns>
+        <asp:ButtonColumn CommandName="Select" Text="Seleccionar" />
+        <asp:BoundColumn DataField="IdParte" />
+        <asp:BoundColumn DataField="NumeroParteCompania" />
+        <asp:BoundColumn DataField="DescripcionEspanol" />
+        <asp:BoundColumn DataField="DescripcionIngles" />
+        <asp:BoundColumn DataField="IdUMP" />
+        <asp:BoundColumn DataField="IdUMC" />
+        <asp:BoundColumn DataField="Fraccion" />
+        <asp:BoundColumn DataField="IdAnexo" />
+        <asp:BoundColumn DataField="NumeroSerie" />
+        <asp:BoundColumn DataField="Activo" />
+        <asp:TemplateColumn><ItemTemplate><asp:Button ID="btnImage" runat="server" /></ItemTemplate></asp:TemplateColumn>
+        <asp:BoundColumn DataField="Imagen" />
+        <asp:BoundColumn DataField="Peligroso" />
+        <asp:BoundColumn DataField="IdProyecto" />
+        <asp:BoundColumn DataField="IdTipoMaterial" />
+        <asp:BoundColumn DataField="DescripcionMaterial" />
+        <asp:BoundColumn DataField="IdPaisOrigen" />
+        <asp:BoundColumn DataField="DescripcionFraccion" />
+        <asp:BoundColumn DataField="TasaIGI" />
+        <asp:BoundColumn DataField="Tasa" />
+        <asp:BoundColumn DataField="Peso" />
+        <asp:BoundColumn DataField="IdModelo" />
+        <asp:BoundColumn DataField="NumerosSerie" />
+        <asp:BoundColumn DataField="Vehiculo" />
+        <asp:BoundColumn DataField="AGranel" />
+        <asp:BoundColumn DataField="Commodity" />
+        <asp:BoundColumn DataField="Alto" />
+        <asp:BoundColumn DataField="Ancho" />
+        <asp:BoundColumn DataField="Largo" />
+        <asp:BoundColumn DataField="IdCriticalLevel" />
+        <asp:BoundColumn DataField="Inspeccion" />
+        <asp:BoundColumn DataField="IdGroup" />
+        <asp:BoundColumn DataField="IdFamily" />
+        <asp:BoundColumn DataField="Nombre" />
+        <asp:BoundColumn DataField="IdClasificacion" />
+        <asp:BoundColumn DataField="IdTipoTransporte" />
+        <asp:BoundColumn DataField="IdServicio" />
+        <asp:BoundColumn DataField="ActivoFijo" />
+        <asp:BoundColumn DataField="ECCN" />
+        <asp:BoundColumn DataField="IdTypeLicense" />
+        <asp:BoundColumn DataField="HTSNonDutiable" />
+        <asp:BoundColumn DataField="NonDutiableUnitValue" />
+        <asp:BoundColumn DataField="DutiableUnitValue" />
+        <asp:BoundColumn DataField="Licencia" />
+        <asp:BoundColumn DataField="PesoNeto" />
+      </Columns>
+    </asp:DataGrid>
     <input type="hidden" id="txtDesplegarUMT" runat="server" />
     <table><tr><td id="Td1" runat="server"></td></tr></table>
     <asp:ValidationSummary ID="valCatalogos" runat="server" />
