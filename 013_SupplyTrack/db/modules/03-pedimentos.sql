@@ -488,3 +488,27 @@ BEGIN
   DROP TEMPORARY TABLE tmpContrib;
 END //
 DELIMITER ;
+
+-- The US entry types (Pag_PedimentosUSA: 1-5 imports, 6-8 exports, as TypePedimento numbers them) and the US entries
+-- captured for a DODA (IdDODA) with their value
+CREATE TABLE IF NOT EXISTS GT_PedimentoType (
+  IdPedimentoType INT PRIMARY KEY,
+  Code VARCHAR(10) NOT NULL,
+  Descripcion VARCHAR(100) NOT NULL,
+  Description VARCHAR(100) NOT NULL,
+  OperationType INT NOT NULL
+);
+INSERT IGNORE INTO GT_PedimentoType (IdPedimentoType, Code, Descripcion, Description, OperationType) VALUES
+  (1, '1', 'Previa de importación', 'Import pre-entry', 1), (2, '2', 'COFEPRI', 'COFEPRI', 1), (3, '3', 'PEE', 'PEE', 1),
+  (4, '4', 'Opción 4', 'Option 4', 1), (5, '5', 'In-bond', 'In-bond', 1), (6, '6', 'Definitivo completo', 'Final, complete', 2),
+  (7, '7', 'Definitivo consolidado', 'Final, consolidated', 2), (8, '8', 'Opción 4', 'Option 4', 2);
+CREATE TABLE IF NOT EXISTS GT_PedimentoUSA (
+  IdPedimentoUSA INT AUTO_INCREMENT PRIMARY KEY,
+  IdDODA INT NOT NULL,
+  IdAVC INT NULL,
+  IdPedimentoType INT NOT NULL,
+  Value VARCHAR(50) NULL,
+  Active TINYINT(1) NOT NULL DEFAULT 1
+);
+INSERT IGNORE INTO GT_PedimentoUSA (IdPedimentoUSA, IdDODA, IdPedimentoType, Value) VALUES
+  (10301, 1, 1, 'ENT-26-0001'), (10302, 1, 3, 'PEE-26-0007');

@@ -1,0 +1,23 @@
+<%@ Page Language="C#" AutoEventWireup="true" MasterPageFile="~/Masters/MasterDefault.master" Inherits="SupplyTrack.WEB.Forms.Pag_PedimentosUSA" %>
+<%-- Pag_PedimentosUSA (module 03) at the path its opener (Pag_DODA) and its own web method address use. --%>
+<asp:Content ID="Content1" ContentPlaceHolderID="ContentPlaceHolder1" runat="server">
+    <asp:Label ID="lblTitle" runat="server" />
+    <asp:Button ID="btnClose" runat="server" />
+    <asp:Label ID="lblOperationTypeUSA" runat="server" />
+    <asp:DropDownList ID="ddlOperationTypeUSA" runat="server" />
+    <asp:RequiredFieldValidator ID="rfvddl" runat="server" ControlToValidate="txtValue" />
+    <asp:Label ID="lblValue" runat="server" />
+    <asp:TextBox ID="txtValue" runat="server" />
+    <asp:RequiredFieldValidator ID="rfvOperationType" runat="server" ControlToValidate="ddlOperationTypeUSA" InitialValue="-1" />
+    <asp:CustomValidator ID="cusError" runat="server" />
+    <asp:Label ID="lblMjeError" runat="server" />
+    <asp:Label ID="lblError" runat="server" />
+    <asp:Button ID="btnSave" runat="server" OnClick="btnSave_OnClick" />
+    <asp:GridView ID="grdPedimentosUSA" runat="server" AutoGenerateColumns="false" AllowPaging="true" OnPageIndexChanging="grdPedimentosUSA_PageIndexChanging" OnRowDataBound="grdPedimentosUSA_RowDataBound">
+      <Columns>
+        <asp:BoundField DataField="DescripcionPedType" />
+        <asp:BoundField DataField="Value" />
+        <asp:TemplateField><ItemTemplate><asp:Button ID="btnDelete" runat="server" CommandArgument='<%# Eval("IdPedimentoUSA") %>' OnClick="btnDelete_Click" /></ItemTemplate></asp:TemplateField>
+      </Columns>
+    </asp:GridView>
+</asp:Content>
