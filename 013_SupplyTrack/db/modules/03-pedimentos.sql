@@ -512,3 +512,39 @@ CREATE TABLE IF NOT EXISTS GT_PedimentoUSA (
 );
 INSERT IGNORE INTO GT_PedimentoUSA (IdPedimentoUSA, IdDODA, IdPedimentoType, Value) VALUES
   (10301, 1, 1, 'ENT-26-0001'), (10302, 1, 3, 'PEE-26-0007');
+
+-- The kinds of scanned document a company keeps for each class of document (CatDocumentImage: Class is the
+-- Object's class name, e.g. FacturaCompra), read by Pag_UpdatePaymentDate
+CREATE TABLE IF NOT EXISTS GT_DocumentImage (
+  IdDocumentImage INT AUTO_INCREMENT PRIMARY KEY,
+  IdCompany INT NOT NULL,
+  Class VARCHAR(50) NOT NULL,
+  Nombre VARCHAR(100) NOT NULL,
+  Name VARCHAR(100) NOT NULL,
+  Activo TINYINT(1) NOT NULL DEFAULT 1
+);
+INSERT IGNORE INTO GT_DocumentImage (IdDocumentImage, IdCompany, Class, Nombre, Name) VALUES
+  (10301, 1, 'FacturaCompra', 'Factura de compra escaneada', 'Scanned purchase invoice'),
+  (10302, 1, 'Pedimento', 'Pedimento pagado', 'Paid pedimento');
+
+-- Payment conditions (CatPaymentCondition) and the annexes of services (CatAnnexe, Type S) Pag_UpdatePaymentDate filters by
+CREATE TABLE IF NOT EXISTS GT_PaymentCondition (
+  IdPaymentCondition INT AUTO_INCREMENT PRIMARY KEY,
+  Nombre VARCHAR(100) NOT NULL,
+  Name VARCHAR(100) NOT NULL,
+  Descripcion VARCHAR(200) NULL,
+  Description VARCHAR(200) NULL,
+  Activo TINYINT(1) NOT NULL DEFAULT 1
+);
+INSERT IGNORE INTO GT_PaymentCondition (IdPaymentCondition, Nombre, Name, Descripcion, Description) VALUES
+  (10301, 'Contado', 'Cash', 'Pago de contado', 'Cash payment'),
+  (10302, '30 días', '30 days', 'Pago a 30 días', 'Payment in 30 days');
+CREATE TABLE IF NOT EXISTS GT_Annexe (
+  IdAnnexe INT AUTO_INCREMENT PRIMARY KEY,
+  Type CHAR(1) NOT NULL,                 -- S services
+  Nombre VARCHAR(100) NOT NULL,
+  Name VARCHAR(100) NOT NULL,
+  Activo TINYINT(1) NOT NULL DEFAULT 1
+);
+INSERT IGNORE INTO GT_Annexe (IdAnnexe, Type, Nombre, Name) VALUES
+  (10301, 'S', 'Servicios aduanales', 'Customs services'), (10302, 'S', 'Fletes', 'Freight');
