@@ -548,3 +548,38 @@ CREATE TABLE IF NOT EXISTS GT_Annexe (
 );
 INSERT IGNORE INTO GT_Annexe (IdAnnexe, Type, Nombre, Name) VALUES
   (10301, 'S', 'Servicios aduanales', 'Customs services'), (10302, 'S', 'Fletes', 'Freight');
+
+-- What the link of an invoice to a pedimento records beside the two ids (Pop_LinkInvoicePedimento): customs office,
+-- patent, regime, carrier, remittance, transport id and seals
+ALTER TABLE FacturaXPedimento
+  ADD COLUMN IF NOT EXISTS IdAduana INT NULL,
+  ADD COLUMN IF NOT EXISTS IdPatente INT NULL,
+  ADD COLUMN IF NOT EXISTS IdEntidadesXPatente INT NULL,
+  ADD COLUMN IF NOT EXISTS IdRegimen INT NULL,
+  ADD COLUMN IF NOT EXISTS IdTransportista INT NULL,
+  ADD COLUMN IF NOT EXISTS Remesa INT NULL,
+  ADD COLUMN IF NOT EXISTS IdentificadorTransporte VARCHAR(50) NULL,
+  ADD COLUMN IF NOT EXISTS Seals VARCHAR(200) NULL;
+
+-- Containers (of a DODA, remittance, shipping notice, partial shipment, cargo release or invoice's link to a
+-- pedimento) and their seals (ContainerDAL), as Pop_LinkInvoicePedimento records them for an invoice
+CREATE TABLE IF NOT EXISTS ST_Container (
+  IdContainer INT AUTO_INCREMENT PRIMARY KEY,
+  Container VARCHAR(20) NOT NULL,
+  IdContainerType INT NULL,
+  IdDODA INT NULL,
+  IdRemesa INT NULL,
+  IdShippingNotice INT NULL,
+  IdPartialShipment INT NULL,
+  IdCargoRelease INT NULL,
+  IdFacturaXPrepedimento INT NULL,
+  Active TINYINT(1) NOT NULL DEFAULT 1
+);
+CREATE TABLE IF NOT EXISTS ST_SealXContainer (
+  IdSealXContainer INT AUTO_INCREMENT PRIMARY KEY,
+  IdContainer INT NOT NULL,
+  Seal VARCHAR(50) NOT NULL,
+  Active TINYINT(1) NOT NULL DEFAULT 1
+);
+INSERT IGNORE INTO ST_Container (IdContainer, Container, IdFacturaXPrepedimento) VALUES (10301, 'MSKU1234565', 8001);
+INSERT IGNORE INTO ST_SealXContainer (IdSealXContainer, IdContainer, Seal) VALUES (10301, 10301, 'SEAL-301');

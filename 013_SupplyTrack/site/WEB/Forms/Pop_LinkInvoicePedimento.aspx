@@ -51,8 +51,8 @@
             </ItemTemplate></asp:TemplateField>
         </Columns>
     </asp:GridView>
-    <asp:HiddenField ID="hdnIdFacturaXPedimento" runat="server" />
-    <asp:HiddenField ID="hdnIdPedimento" runat="server" />
+    <asp:HiddenField ID="hdnIdFacturaXPedimento" runat="server" Value="-1" />
+    <asp:HiddenField ID="hdnIdPedimento" runat="server" Value="-1" />
     <dramwind:Dialog ID="dlgGALDARIOExists" runat="server" />
     <asp:Button ID="btnCancelGALDARIOExists" runat="server" OnClick="btnCancelGALDARIOExists_Click" />
     <asp:Button ID="btnAcceptGALDARIOExists" runat="server" OnClick="btnAcceptGALDARIOExists_Click" />
@@ -62,17 +62,50 @@
     <dramwind:Dialog ID="dlgDelete" runat="server" />
     <asp:Button ID="btnCancelDelete" runat="server" OnClick="btnCancelDelete_Click" />
     <asp:Button ID="btnAcceptDelete" runat="server" OnClick="btnAcceptDelete_Click" />
-    <asp:UpdatePanel ID="UpdContainers" runat="server"><ContentTemplate></ContentTemplate></asp:UpdatePanel>
+    <asp:UpdatePanel ID="UpdContainers" runat="server" UpdateMode="Conditional"><ContentTemplate></ContentTemplate></asp:UpdatePanel>
     <dramwind:Dialog ID="dlgContainer" runat="server" />
-    <asp:GridView ID="grdContainers" runat="server" AutoGenerateColumns="true" OnRowDeleting="grdContainers_RowDeleting" OnRowCommand="grdContainers_RowCommand" OnPageIndexChanging="grdContainers_PageIndexChanging" OnRowEditing="grdContainers_RowEditing" OnRowCancelingEdit="grdContainers_RowCancelingEdit" OnRowUpdating="grdContainers_RowUpdating" />
+    <asp:GridView ID="grdContainers" runat="server" AutoGenerateColumns="false" ShowFooter="true" DataKeyNames="IdContainer" OnRowDeleting="grdContainers_RowDeleting" OnRowCommand="grdContainers_RowCommand" OnPageIndexChanging="grdContainers_PageIndexChanging" OnRowEditing="grdContainers_RowEditing" OnRowCancelingEdit="grdContainers_RowCancelingEdit" OnRowUpdating="grdContainers_RowUpdating">
+      <Columns>
+        <asp:TemplateField>
+          <ItemTemplate><asp:Label ID="lblddlContainers" runat="server" Text='<%# Eval("Nombre") %>' /></ItemTemplate>
+          <EditItemTemplate><asp:DropDownList ID="ddlEquipmentTypeDlgE" runat="server" /></EditItemTemplate>
+          <FooterTemplate><asp:DropDownList ID="ddlEquipmentTypeDlg" runat="server" /></FooterTemplate>
+        </asp:TemplateField>
+        <asp:TemplateField>
+          <ItemTemplate><asp:Label ID="grdlblContainers" runat="server" Text='<%# Eval("container") %>' /></ItemTemplate>
+          <EditItemTemplate><asp:TextBox ID="grdtxtContainersE" runat="server" /></EditItemTemplate>
+          <FooterTemplate><asp:TextBox ID="grdtxtContainers" runat="server" /></FooterTemplate>
+        </asp:TemplateField>
+        <asp:TemplateField>
+          <ItemTemplate><asp:Button ID="btnSeals" runat="server" CommandName="btnSealsOnRegister" CommandArgument='<%# Container.DataItemIndex %>' /></ItemTemplate>
+          <FooterTemplate><asp:Button ID="btnSeals" runat="server" CommandName="btnSealsOnFotter" /></FooterTemplate>
+        </asp:TemplateField>
+        <asp:TemplateField>
+          <ItemTemplate><asp:Button ID="btnEditContainer" runat="server" CommandName="Edit" /><asp:Button ID="btnDeleteContainers" runat="server" CommandName="Delete" /></ItemTemplate>
+          <EditItemTemplate><asp:Button ID="btnUpdateContainer" runat="server" CommandName="Update" /><asp:Button ID="btnCancelContainer" runat="server" CommandName="Cancel" /></EditItemTemplate>
+          <FooterTemplate><asp:Button ID="btnAddContainers" runat="server" OnClick="btnAddContainer_Click" /></FooterTemplate>
+        </asp:TemplateField>
+      </Columns>
+    </asp:GridView>
     <asp:Button ID="btnApplyContainer" runat="server" OnClick="btnApplyContainer_Click" />
     <asp:HiddenField ID="hdnLstContainers" runat="server" />
-    <asp:UpdatePanel ID="udpSeals" runat="server"><ContentTemplate></ContentTemplate></asp:UpdatePanel>
+    <asp:UpdatePanel ID="udpSeals" runat="server" UpdateMode="Conditional"><ContentTemplate></ContentTemplate></asp:UpdatePanel>
     <dramwind:Dialog ID="dlgSeals" runat="server" />
-    <asp:GridView ID="grdSeals" runat="server" AutoGenerateColumns="true" OnPageIndexChanging="grdSeals_PageIndexChanging" OnRowDeleting="grdSeals_RowDeleting" />
+    <asp:GridView ID="grdSeals" runat="server" AutoGenerateColumns="false" ShowFooter="true" DataKeyNames="IdSealXContainer" OnPageIndexChanging="grdSeals_PageIndexChanging" OnRowDeleting="grdSeals_RowDeleting">
+      <Columns>
+        <asp:TemplateField>
+          <ItemTemplate><asp:Label ID="grdlblSeal" runat="server" Text='<%# Eval("Seal") %>' /><asp:Label ID="grdSealLabelContainer" runat="server" Visible="false" Text='<%# Eval("RegisterContainer") %>' /></ItemTemplate>
+          <FooterTemplate><asp:TextBox ID="grdtxtSeal" runat="server" /></FooterTemplate>
+        </asp:TemplateField>
+        <asp:TemplateField>
+          <ItemTemplate><asp:Button ID="btnDeleteSeal" runat="server" CommandName="Delete" /></ItemTemplate>
+          <FooterTemplate><asp:Button ID="btnAddSeal" runat="server" OnClick="btnAddSeal_Click" /></FooterTemplate>
+        </asp:TemplateField>
+      </Columns>
+    </asp:GridView>
     <asp:Button ID="btnApplySeal" runat="server" OnClick="btnApplySeal_Click" />
     <asp:HiddenField ID="hdnRegistroContenedor" runat="server" />
-    <asp:HiddenField ID="hdnIdContainer" runat="server" />
+    <asp:HiddenField ID="hdnIdContainer" runat="server" Value="-1" />
     <dramwind:Dialog ID="dlgCopyCDContainer" runat="server" />
     <asp:Button ID="btnAcceptCopyCDContainer" runat="server" OnClick="btnAcceptCopyCDContainer_Click" />
     <asp:Button ID="btnCancelCopyCDContainer" runat="server" OnClick="btnCancelCopyCDContainer_Click" />
