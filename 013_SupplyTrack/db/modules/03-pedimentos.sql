@@ -200,7 +200,7 @@ BEGIN
   FROM Factura f LEFT JOIN GT_ENTIDADES e ON e.IdEntidad = f.IdCliente
   WHERE f.Activo = 1 AND (idCompania IS NULL OR f.IdCompania = idCompania)
     AND (factura IS NULL OR factura = '' OR f.NumeroFactura LIKE CONCAT(factura, '%'))
-    AND NOT EXISTS (SELECT 1 FROM FacturaXPedimento fp WHERE fp.IdFactura = f.IdFactura
+    AND NOT EXISTS (SELECT 1 FROM FacturaXPedimento fp WHERE fp.IdFactura = f.IdFactura AND fp.IdPrepedimento IS NOT NULL
                     AND (IdPrepedimento IS NULL OR fp.IdPrepedimento <> IdPrepedimento))
   ORDER BY f.NumeroFactura;
 END //
@@ -583,3 +583,9 @@ CREATE TABLE IF NOT EXISTS ST_SealXContainer (
 );
 INSERT IGNORE INTO ST_Container (IdContainer, Container, IdFacturaXPrepedimento) VALUES (10301, 'MSKU1234565', 8001);
 INSERT IGNORE INTO ST_SealXContainer (IdSealXContainer, IdContainer, Seal) VALUES (10301, 10301, 'SEAL-301');
+-- an invoice's customs instructions (patent, customs office, regime, carrier) are kept before any pedimento holds it
+ALTER TABLE FacturaXPedimento MODIFY IdPrepedimento INT NULL;
+-- container types (GT_CATALOGOS domain 13), the equipment a container of an invoice's link is
+INSERT IGNORE INTO GT_CATALOGOS (IdCatalogo, IdDominio, Codigo, Nombre, Name, Activo) VALUES
+  (10311, 13, '40HC', 'Contenedor 40 pies high cube', '40 ft high cube container', 1),
+  (10312, 13, '53TR', 'Caja seca 53 pies', '53 ft dry van', 1);

@@ -13,7 +13,7 @@
     <asp:RequiredFieldValidator ID="RequiredFieldValidator1" runat="server" ControlToValidate="txtGALDARIONumber" />
     <asp:RegularExpressionValidator ID="revGALDARIONumber" runat="server" ControlToValidate="txtGALDARIONumber" ValidationExpression=".*" />
     <asp:Label ID="lblPatentNumber" runat="server" />
-    <asp:DropDownList ID="ddlPatentNumber" runat="server" OnSelectedIndexChanged="ddlPatentNumber_SelectedIndexChanged" />
+    <asp:DropDownList ID="ddlPatentNumber" runat="server" AutoPostBack="true" OnSelectedIndexChanged="ddlPatentNumber_SelectedIndexChanged" />
     <asp:CompareValidator ID="vldPatentNumber" runat="server" ControlToValidate="ddlPatentNumber" Operator="DataTypeCheck" Type="String" />
     <asp:Label ID="lblCustomCode" runat="server" />
     <asp:DropDownList ID="ddlCustomCode" runat="server" />
@@ -25,7 +25,7 @@
     <asp:Button ID="btnContainers" runat="server" />
     <asp:TextBox ID="txtSeals" runat="server" />
     <asp:Label ID="lblCarrier" runat="server" />
-    <asp:HiddenField ID="hdnIdCarrier" runat="server" />
+    <asp:HiddenField ID="hdnIdCarrier" runat="server" Value="-1" />
     <asp:Label ID="lblCarrierValue" runat="server" />
     <table><tr id="trRegimenAduana" runat="server"><td></td></tr></table>
     <asp:Label ID="lblRegimen" runat="server" />
