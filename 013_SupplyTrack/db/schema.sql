@@ -2113,3 +2113,6 @@ ALTER TABLE GT_Prepedimento
   ADD COLUMN IF NOT EXISTS Seguros DECIMAL(18,2) NULL,
   ADD COLUMN IF NOT EXISTS Embalajes DECIMAL(18,2) NULL,
   ADD COLUMN IF NOT EXISTS OtrosIncrementables DECIMAL(18,2) NULL;
+-- Module 03: who created a pedimento (U typed by a user, S loaded from SAAI M3, G from GLOSA); the pedimento form
+-- computes contributions and edits partidas only of those a user typed
+ALTER TABLE GT_Prepedimento ADD COLUMN IF NOT EXISTS CreatedBy CHAR(1) NOT NULL DEFAULT 'U';

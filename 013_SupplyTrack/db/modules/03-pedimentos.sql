@@ -589,3 +589,6 @@ ALTER TABLE FacturaXPedimento MODIFY IdPrepedimento INT NULL;
 INSERT IGNORE INTO GT_CATALOGOS (IdCatalogo, IdDominio, Codigo, Nombre, Name, Activo) VALUES
   (10311, 13, '40HC', 'Contenedor 40 pies high cube', '40 ft high cube container', 1),
   (10312, 13, '53TR', 'Caja seca 53 pies', '53 ft dry van', 1);
+-- the contribution the company pays on clave A1 (the DTA), which the pedimento form computes (PedimentoBLL.CalcularContribuciones)
+INSERT IGNORE INTO GT_ContribucionesXClavePedimento (IdContribucionesXClavePedimento, IdClavePedimento, IdContribucion, IdCompany) VALUES
+  (10301, 1, 10301, 1);

@@ -301,7 +301,7 @@
     <asp:CheckBox ID="chkElectronicPayment" runat="server" />
     <asp:Label ID="lblUseElectronicPayment" runat="server" />
     <asp:UpdatePanel ID="UpdatePanel2" runat="server"><ContentTemplate></ContentTemplate></asp:UpdatePanel>
-    <input type="button" id="btnCalcularContribuciones" runat="server" OnClick="btnCalcularContribuciones_Click" />
+    <input type="button" id="btnCalcularContribuciones" runat="server" OnServerClick="btnCalcularContribuciones_Click" />
     <table id="Table6" runat="server"><tr><td></td></tr></table>
     <img id="btnRectificacion" runat="server" alt="" />
     <input type="hidden" id="txtDesplegarRectificacion" runat="server" />
@@ -551,7 +551,7 @@
     <ajax:MaskedEditExtender ID="meeModulacionDate2" runat="server" TargetControlID="txtFechaModulacion2" Mask="99/99/9999" MaskType="Date" />
     <ajax:MaskedEditValidator ID="mevModulacionDate2" runat="server" ControlExtender="meeModulacionDate2" ControlToValidate="txtFechaModulacion2" />
     <asp:Button ID="btnYesPedimento" runat="server" OnClick="btnYesPedimento_Click" />
-    <input type="button" id="btnNoPedimento" runat="server" OnClick="btnNoPedimento_Click" />
+    <input type="button" id="btnNoPedimento" runat="server" OnServerClick="btnNoPedimento_Click" />
     <dramwind:Dialog ID="dlgGeneratePaymentRequesition" runat="server" />
     <asp:Label ID="lblCuentasBancarias" runat="server" />
     <asp:DropDownList ID="ddlCuentasBancarias" runat="server" />
