@@ -592,3 +592,67 @@ INSERT IGNORE INTO GT_CATALOGOS (IdCatalogo, IdDominio, Codigo, Nombre, Name, Ac
 -- the contribution the company pays on clave A1 (the DTA), which the pedimento form computes (PedimentoBLL.CalcularContribuciones)
 INSERT IGNORE INTO GT_ContribucionesXClavePedimento (IdContribucionesXClavePedimento, IdClavePedimento, IdContribucion, IdCompany) VALUES
   (10301, 1, 10301, 1);
+
+DELIMITER //
+-- clsPrepedimento.ConsultarPartidasXPrepedimentoResumen with resumen false (Pop_PartidasXPedimento): a pedimento's partidas with their
+-- fraction, values, rate, payment form and identifiers, then the pedimento's totals
+CREATE OR REPLACE PROCEDURE ConsultarPartidasXPrepedimentoCompleto(IN IdPedimento INT, IN idPaisOperacion INT, IN Culture VARCHAR(10))
+BEGIN
+  SELECT x.IdPartida, x.IdPrepedimento AS IdPrePedimento, IFNULL(x.Fraccion, '') AS Fraccion, x.Descripcion, x.Subdivision,
+         x.Vinculacion, mv.Nombre AS MetodoValoracion, pvc.Nombre AS PaisVendedorComprador, pod.Nombre AS PaisOrigenDestino,
+         x.CantidadUMC, umc.Nombre AS UMC, x.CantidadUMT, umt.Nombre AS UMT, x.PrecioUnitario, x.ValorComercial, x.ValorAduana,
+         x.ValorUSD, x.ValorAgregado, x.Tasa, IFNULL(x.TipoTasa, '') AS TipoTasa,
+         ROUND(x.ValorAduana * x.Tasa / 100, 0) AS TotalADV,
+         (SELECT GROUP_CONCAT(i.Identificador SEPARATOR ', ') FROM GT_IdentificadoresXPedimento i WHERE i.IdPartida = x.IdPartida) AS Identificadores,
+         0 AS IVA, 0 AS DTA, 0 AS CC, 0 AS Otros, 'False' AS Transferencia,
+         IFNULL(CAST(x.IdFormaPago AS CHAR), '') AS IdFormaPago, IF(x.Fraccion IS NULL, 'False', 'True') AS FraccionValida,
+         IFNULL(x.TipoTasa, '') AS TipoTasaTexto
+  FROM GT_PartidasXPedimentoSAAIM3 x
+    LEFT JOIN GT_CATALOGOS mv ON mv.IdCatalogo = x.IdMetodoValoracion
+    LEFT JOIN GT_CATALOGOS pvc ON pvc.IdCatalogo = x.IdPaisVendedorComprador
+    LEFT JOIN GT_CATALOGOS pod ON pod.IdCatalogo = x.IdPaisOrigenDestino
+    LEFT JOIN GT_CATALOGOS umc ON umc.IdCatalogo = x.IdUMC
+    LEFT JOIN GT_CATALOGOS umt ON umt.IdCatalogo = x.IdUMT
+  WHERE x.IdPrepedimento = IdPedimento
+  ORDER BY x.NumeroPartida;
+  SELECT IFNULL(SUM(x.ValorComercial), 0) AS TotalComercial, IFNULL(SUM(x.ValorAduana), 0) AS TotalAduana,
+         IFNULL(SUM(ROUND(x.ValorAduana * x.Tasa / 100, 0)), 0) AS TotalADV, IFNULL(SUM(x.ValorUSD), 0) AS TotalUSD,
+         IFNULL(SUM(x.ValorAgregado), 0) AS TotalVAgregado
+  FROM GT_PartidasXPedimentoSAAIM3 x WHERE x.IdPrepedimento = IdPedimento;
+END //
+-- clsPrepedimento.ConsultarMetodoValoracion: the valuation methods (GT_CATALOGOS domain 10303) in the user's language
+CREATE OR REPLACE PROCEDURE ST_ConsultarMetodoValoracion(IN IdTipoOperacion INT, IN p1 INT, IN p2 INT, IN culture VARCHAR(10))
+BEGIN
+  SELECT c.IdCatalogo AS IdMetodoValoracion, IF(culture LIKE 'en%', IFNULL(c.Name, c.Nombre), c.Nombre) AS Nombre
+  FROM GT_CATALOGOS c WHERE c.IdDominio = 10303 AND c.Activo = 1 ORDER BY c.Codigo;
+END //
+-- clsPrepedimento.ConsultarCodigosXDominioCatalogo: the codes of a domain (43: the payment forms), as id and code
+CREATE OR REPLACE PROCEDURE ST_ConsultarCodigosXDominioCatalogo(IN IdDominio INT, IN Tipo VARCHAR(5), IN IdEntidad INT)
+BEGIN
+  SELECT c.IdCatalogo AS IdCodigo, c.Codigo FROM GT_CATALOGOS c WHERE c.IdDominio = IdDominio AND c.Activo = 1 ORDER BY c.Codigo;
+END //
+-- clsPrepedimento.ConsultarUnidadesMedida: the units of measure (GT_CATALOGOS domain 34, the Annex 22 units)
+CREATE OR REPLACE PROCEDURE GT_ConsultarUMCFactura(IN IdPaisOperacion INT, IN IdUMCFactura INT, IN Tipo VARCHAR(5), IN culture VARCHAR(10))
+BEGIN
+  SELECT c.IdCatalogo, IF(culture LIKE 'en%', IFNULL(c.Name, c.Nombre), c.Nombre) AS Nombre
+  FROM GT_CATALOGOS c WHERE c.IdDominio = 34 AND c.Activo = 1 ORDER BY c.Codigo;
+END //
+DELIMITER ;
+INSERT IGNORE INTO GT_CATALOGOS (IdCatalogo, IdDominio, Codigo, Nombre, Name, Activo) VALUES
+  (10321, 10303, '1', 'Valor de transacción', 'Transaction value', 1),
+  (10322, 10303, '2', 'Mercancías idénticas', 'Identical goods', 1),
+  (10323, 43, '0', 'Efectivo', 'Cash', 1),
+  (10324, 43, '9', 'Exento', 'Exempt', 1);
+INSERT IGNORE INTO GT_CATALOGOS (IdCatalogo, IdDominio, Codigo, Nombre, Name, Activo) VALUES
+  (10325, 34, '1', 'Kilo', 'Kilogram', 1), (10326, 34, '6', 'Pieza', 'Piece', 1),
+  (10327, 16, 'S1', 'Sector 1', 'Sector 1', 1);
+UPDATE GT_CATALOGOS SET StringVar1 = Nombre WHERE IdCatalogo = 10327 AND StringVar1 IS NULL;
+
+DELIMITER //
+-- clsEntidad.ConsultarCatalogoXEntidad: the entries of a domain an entity uses (all of the domain: no entity holds its own)
+CREATE OR REPLACE PROCEDURE GT_ConsultarCatalogoXEntidad(IN idEntidad INT, IN idDominio INT, IN culture VARCHAR(10))
+BEGIN
+  SELECT c.IdCatalogo, c.Codigo, IFNULL(c.StringVar1, c.Nombre) AS StringVar1, c.Nombre, c.Name
+  FROM GT_CATALOGOS c WHERE c.IdDominio = idDominio AND c.Activo = 1 ORDER BY c.Codigo;
+END //
+DELIMITER ;
