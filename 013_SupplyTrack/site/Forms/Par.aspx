@@ -42,7 +42,7 @@
     <asp:RangeValidator ID="ranUMP" runat="server" ControlToValidate="cmbUMP" MinimumValue="0" MaximumValue="999999999" Type="Double" />
     <table><tr id="tr2" runat="server"><td></td></tr></table>
     <asp:DropDownList ID="cmbPaises" runat="server" OnSelectedIndexChanged="cmbPaises_SelectedIndexChanged" />
-    <input type="button" id="btnPaises" runat="server" OnServerClick="btnPaises_Click" />
+    <input type="button" id="btnPaises" runat="server" />
     <table><tr id="tr3" runat="server"><td></td></tr></table>
     <input type="text" id="txtFraccion" runat="server" />
     <a id="lnkSummaryHTS" runat="server"></a>
@@ -75,7 +75,7 @@
     <asp:RangeValidator ID="rngDutiableUnitValue" runat="server" ControlToValidate="txtDutiableUnitValue" MinimumValue="0" MaximumValue="999999999" Type="Double" />
     <table><tr id="tr7" runat="server"><td></td></tr></table>
     <asp:DropDownList ID="cmbAnexo" runat="server" />
-    <input type="button" id="btnAnexos" runat="server" OnServerClick="btnAnexos_Click" />
+    <input type="button" id="btnAnexos" runat="server" />
     <table><tr id="tr8" runat="server"><td></td></tr></table>
     <asp:DropDownList ID="cmbTiposMateriales" runat="server" OnSelectedIndexChanged="cmbTiposMateriales_SelectedIndexChanged" />
     <input type="button" id="btnTiposMaterial" runat="server" />
@@ -88,7 +88,7 @@
     <asp:CheckBox ID="chkVehiculo" runat="server" />
     <table><tr id="tr11" runat="server"><td></td></tr></table>
     <asp:DropDownList ID="cmbProyectos" runat="server" />
-    <input type="button" id="btnProyectos" runat="server" OnServerClick="btnProyectos_Click" />
+    <input type="button" id="btnProyectos" runat="server" />
     <input type="hidden" id="txtModelo" runat="server" />
     <table><tr id="tr12" runat="server"><td></td></tr></table>
     <asp:CheckBoxList ID="chklLineasProduccion" runat="server" />
