@@ -1,6 +1,7 @@
 // Module 03 (pedimentos and prepedimentos) through the host: an observation typed into the observations catalogue is
 // stored and listed, its empty name gives the page's own message, the pedimentos search finds a seeded pedimento by the
-// number typed, and the pedimentos and deleted-pedimentos reports list the seeded ones.
+// number typed, the pedimentos and deleted-pedimentos reports list the seeded ones, and an identifier typed on a
+// pedimento's header is stored and listed (none chosen gives the page's own message).
 using System.Collections.Generic;
 using MySqlConnector;
 using SupplyTrack.Tests.Start;
@@ -74,6 +75,28 @@ namespace SupplyTrack.Tests.Modules
             c.Get("/WEB/Reports/Pag_ReportePedimentosEliminados.aspx");
             Assert.Contains("26 24 3420 6000131", c.Html);
             Assert.DoesNotContain("26 24 3420 6000123", c.Html);
+        }
+
+        [Fact]
+        public void IdentifierTypedOnThePedimentoIsStoredAndListed()
+        {
+            Scalar("DELETE FROM GT_IdentificadoresXPedimento WHERE IdPrepedimento = 902 AND Identificador = 'PO'");
+            var c = new SiteClient(site);
+            c.Get("/Formas/IdentificadoresXPedimento.aspx?IdPrepedimento=902&Level=Header");
+            string mark = "OC-" + System.DateTime.Now.Ticks.ToString().Substring(10);
+            c.Post(new Dictionary<string, string> { { "ddlIdentifierCode", "10303" }, { "txtComplemento1", mark }, { "btnApply", "x" } });
+            Assert.Equal(1L, System.Convert.ToInt64(Scalar("SELECT COUNT(*) FROM GT_IdentificadoresXPedimento WHERE IdPrepedimento = 902"
+                + " AND IdPartida IS NULL AND Identificador = 'PO' AND Complemento1 = '" + mark + "' AND Origen = 'F'")));
+            Assert.Contains(mark, c.Html);
+        }
+
+        [Fact]
+        public void NoIdentifierChosenGivesThePageMessage()
+        {
+            var c = new SiteClient(site);
+            c.Get("/Formas/IdentificadoresXPedimento.aspx?IdPrepedimento=902&Level=Header");
+            c.Post(new Dictionary<string, string> { { "ddlIdentifierCode", "-1" }, { "txtComplemento1", "x" }, { "btnApply", "x" } });
+            Assert.Matches("id=\"lblMsg\"[^>]*>(Select item identifier|Seleccione partida identificador)<", c.Html);
         }
     }
 }
