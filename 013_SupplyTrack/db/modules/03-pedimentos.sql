@@ -656,3 +656,18 @@ BEGIN
   FROM GT_CATALOGOS c WHERE c.IdDominio = idDominio AND c.Activo = 1 ORDER BY c.Codigo;
 END //
 DELIMITER ;
+
+-- What a remittance records beside its number, date, seals and transport (Pop_AddInvoicesToRemesas): the partial
+-- shipment it carries, its bundles and their marks, and when it went through customs; and its invoice items
+ALTER TABLE GT_Remesa
+  ADD COLUMN IF NOT EXISTS IdPartialShipment INT NULL,
+  ADD COLUMN IF NOT EXISTS BrandsNumbersBulks VARCHAR(500) NULL,
+  ADD COLUMN IF NOT EXISTS FechaModulacion DATETIME NULL;
+CREATE TABLE IF NOT EXISTS GT_RemesaDetail (
+  IdRemesaDetail INT AUTO_INCREMENT PRIMARY KEY,
+  IdRemesa INT NOT NULL,
+  IdInvoice INT NOT NULL,
+  IdInvoiceDetail INT NOT NULL,
+  Quantity DECIMAL(18,4) NOT NULL DEFAULT 0,
+  IdPartialShipmentDetail INT NULL
+);
