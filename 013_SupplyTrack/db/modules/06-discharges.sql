@@ -1,0 +1,306 @@
+-- Module 06 (IMMEX / Annex 24 discharges): the rights its pages check and the menu's options (GT_OBJECTS, granted to
+-- the seeded administrator's group 1), the module's own tables and a few rows of what its pages list. Re-runnable.
+
+-- Pages (Type P, the menu's Role). The ids the pages check: Pag_DischargeScenarios 1333, Pag_ManualRollback 1584,
+-- OperacionesSinBOM 1601, SummaryMovementsA31 1606, ReporteDescargaV2 1655, Pag_ReporteVolumetrico 1664,
+-- Pag_Annex24Export 1706; the pages that check none get ids of module 06 (10601-10610).
+INSERT IGNORE INTO GT_OBJECTS (IdObject, IdObjectP, Type, Nombre, Name, Url) VALUES
+  (1333, NULL, 'P', 'Escenarios de descarga', 'Discharge scenarios', '/WEB/Forms/Pag_DischargeScenarios.aspx'),
+  (10601, NULL, 'P', 'Descarga en línea', 'Online discharge', '/WEB/Forms/Pag_DischargeOnline.aspx'),
+  (10602, NULL, 'P', 'Reversa de descargas', 'Discharges rollback', '/WEB/Forms/Pag_DischargesRollback.aspx'),
+  (1584, NULL, 'P', 'Reversa manual', 'Manual rollback', '/WEB/Forms/Pag_ManualRollback.aspx'),
+  (10603, NULL, 'P', 'Descarga manual', 'Manual discharge', '/WEB/Forms/Pag_DischargeManual.aspx'),
+  (10604, NULL, 'P', 'Descarga por destrucción', 'Discharge for destruction', '/WEB/Forms/Pag_DischargeForDestruction.aspx'),
+  (10605, NULL, 'P', 'Buscar descargas por destrucción', 'Search discharges for destruction', '/WEB/Forms/Pag_SearchDischargeForDestruction.aspx'),
+  (10606, NULL, 'P', 'Regularización de descargas', 'Discharge regularization', '/WEB/Forms/Pag_DischargeRegularization.aspx'),
+  (1706, NULL, 'P', 'Exportar Anexo 24', 'Annex 24 export', '/WEB/Forms/Pag_Annex24Export.aspx'),
+  (10607, NULL, 'P', 'Reporte de descargos', 'Discharge report', '/WEB/Reports/DischargeReport.aspx'),
+  (1655, NULL, 'P', 'Reporte de descarga', 'Discharge report V2', '/WEB/Reports/ReporteDescargaV2.aspx'),
+  (1601, NULL, 'P', 'Operaciones sin BOM', 'Operations without BOM', '/WEB/Reports/OperacionesSinBOM.aspx'),
+  (10610, NULL, 'P', 'Pedimentos sin consumos', 'Pedimentos without consumptions', '/WEB/Reports/PedimentosSinConsumos.aspx'),
+  (1606, NULL, 'P', 'Resumen de movimientos A31', 'Summary of movements A31', '/WEB/Reports/SummaryMovementsA31.aspx'),
+  (10608, NULL, 'P', 'RAOCE', 'RAOCE', '/WEB/Reports/Pag_RAOCE.aspx'),
+  (1664, NULL, 'P', 'Reporte volumétrico', 'Volumetric report', '/WEB/Reports/Pag_ReporteVolumetrico.aspx'),
+  (10609, NULL, 'P', 'Reporte de submaquila', 'Submaquila report', '/WEB/Forms/Pag_SubMaquilaReport.aspx');
+INSERT IGNORE INTO GT_OBJECTSXGROUPS (IdGroup, IdObject) VALUES
+  (1, 1333), (1, 10601), (1, 10602), (1, 1584), (1, 10603), (1, 10604), (1, 10605), (1, 10606), (1, 1706), (1, 10607), (1, 1655), (1, 1601), (1, 10610), (1, 1606), (1, 10608), (1, 1664), (1, 10609);
+
+-- The claves de pedimento a discharge scenario takes (DischargeScenarioDAL's items)
+CREATE TABLE IF NOT EXISTS DischargeScenarioItem (
+  IdScenarioItem INT AUTO_INCREMENT PRIMARY KEY,
+  IdScenario INT NOT NULL,
+  IdCode INT NOT NULL
+);
+INSERT IGNORE INTO DischargeScenario (IdScenario, IdCompany, Name, PresetCode, Active) VALUES
+  (601, 1, 'Definitivas', NULL, 1), (602, 1, 'Temporales IMMEX', 'TemporaryImports', 1);
+INSERT IGNORE INTO DischargeScenarioItem (IdScenarioItem, IdScenario, IdCode) VALUES (601, 601, 1), (602, 602, 2);
+
+-- The company's discharge scenario (Pag_CompanySettings, Pag_DischargeOnline) and the marks the discharge leaves on an
+-- invoice: Discharged, and the destination of its goods (FinalDestinationType N national, F foreign)
+ALTER TABLE Settings ADD COLUMN IF NOT EXISTS IdDischargeScenario INT NULL;
+ALTER TABLE Factura ADD COLUMN IF NOT EXISTS Discharged TINYINT(1) NOT NULL DEFAULT 0;
+ALTER TABLE Factura ADD COLUMN IF NOT EXISTS FinalDestinationType CHAR(1) NULL;
+INSERT IGNORE INTO Settings (IdCompany) VALUES (1);
+UPDATE Settings SET IdDischargeScenario = 602 WHERE IdCompany = 1 AND IdDischargeScenario IS NULL;
+INSERT IGNORE INTO CatInvoiceType (Code, Culture, Name) VALUES
+  ('V', 'es-MX', 'Venta'), ('V', 'en-US', 'Sales'), ('C', 'es-MX', 'Compra'), ('C', 'en-US', 'Purchase');
+
+-- What the discharge engine (DischargeEngine, DischargesOnlineBLL, DischargeManualBLL) leaves: the pedimento items an
+-- output (an invoice item, Type O online, D destruction, S system) took materials from, and what it could not cover
+CREATE TABLE IF NOT EXISTS ResultDischarge (
+  IdRow INT AUTO_INCREMENT PRIMARY KEY,
+  IdCompany INT NOT NULL,
+  IdInputCustomsForm INT NOT NULL,
+  IdInputCustomsFormDetail INT NOT NULL,
+  IdInputInvoiceDetail INT NULL,
+  IdInputSupplier INT NULL,
+  IdOutputCustomer INT NOT NULL,
+  IdOutputCustomsForm INT NULL,
+  IdOutputCustomsFormDetail INT NULL,
+  IdOutputInvoiceDetail INT NOT NULL,
+  IdOutputDestruction INT NULL,
+  IdOutputDestructionDetail INT NULL,
+  IdMaterial INT NOT NULL,
+  IdUnit INT NOT NULL,
+  PreviousQuantity DECIMAL(18,6) NOT NULL,
+  RequiredQty DECIMAL(18,6) NOT NULL,
+  ScrapQty DECIMAL(18,6) NOT NULL,
+  WasteQty DECIMAL(18,6) NOT NULL,
+  CurrentQuantity DECIMAL(18,6) NOT NULL,
+  OriginalQuantity DECIMAL(18,6) NOT NULL,
+  IdOriginalUnit INT NOT NULL,
+  Rollbacked TINYINT(1) NOT NULL DEFAULT 0,
+  ModifiedDate DATETIME NOT NULL,
+  IdSyncWindow INT NULL,
+  Type CHAR(1) NULL
+);
+CREATE TABLE IF NOT EXISTS ResultNotDischarge (
+  IdRow INT AUTO_INCREMENT PRIMARY KEY,
+  IdCompany INT NOT NULL,
+  IdCustomer INT NOT NULL,
+  IdCustomsForm INT NULL,
+  IdInvoiceDetail INT NOT NULL,
+  IdDestruction INT NULL,
+  IdDestructionDetail INT NULL,
+  IdMaterial INT NOT NULL,
+  IdUnit INT NOT NULL,
+  Reason VARCHAR(500) NULL,
+  RequiredQty DECIMAL(18,6) NOT NULL,
+  ScrapQty DECIMAL(18,6) NOT NULL,
+  WasteQty DECIMAL(18,6) NOT NULL,
+  Rollbacked TINYINT(1) NOT NULL DEFAULT 0,
+  ModifiedDate DATETIME NOT NULL,
+  Type CHAR(1) NULL
+);
+
+-- Destructions of materials (Pag_DischargeForDestruction): folio, date, who, whether discharged; their invoices
+CREATE TABLE IF NOT EXISTS ST_Destruction (
+  IdDestruction INT AUTO_INCREMENT PRIMARY KEY,
+  IdCompany INT NOT NULL,
+  Folio VARCHAR(50) NOT NULL,
+  Date DATETIME NOT NULL,
+  `User` VARCHAR(50) NULL,
+  Discharged TINYINT(1) NOT NULL DEFAULT 0
+);
+CREATE TABLE IF NOT EXISTS ST_DestructionDetail (
+  IdDestructionDetail INT AUTO_INCREMENT PRIMARY KEY,
+  IdDestruction INT NOT NULL,
+  IdInvoice INT NOT NULL,
+  Quantity DECIMAL(18,4) NOT NULL DEFAULT 0
+);
+INSERT IGNORE INTO ST_Destruction (IdDestruction, IdCompany, Folio, Date, `User`, Discharged) VALUES
+  (601, 1, 'DES-601', '2026-03-02', 'admin', 0), (602, 1, 'DES-602', '2026-03-09', 'admin', 0);
+
+-- Two export invoices of gabinetes GM-1 (model 903, whose bill of materials takes MP-901 and MP-902) to discharge
+-- against the temporary import pedimentos 901 and 902 of the seed
+INSERT IGNORE INTO Factura (IdFactura, NumeroFactura, IdCompania, IdMoneda, Estatus, IdCliente, FechaFactura, Tipo) VALUES
+  (601, 'EXP-601', 1, 2, 1, 901, '2026-03-25', 'V'), (602, 'EXP-602', 1, 2, 1, 901, '2026-03-27', 'V');
+INSERT IGNORE INTO FacturaDetalle (IdDetalleFactura, IdFactura, Item, IdParte, CantidadUMC, IdUMC) VALUES
+  (601, 601, 1, 903, 10, 102), (602, 602, 1, 903, 4, 102);
+INSERT IGNORE INTO DischargeScenarioItem (IdScenarioItem, IdScenario, IdCode) VALUES (603, 602, 901);
+
+-- The discharge report's types of report (Annex 31 codes) and periods (1-12 the months, 13-18 the bimesters)
+CREATE TABLE IF NOT EXISTS ST_DischargeType (
+  IdDischargeType INT PRIMARY KEY,
+  Code VARCHAR(5) NOT NULL,
+  CustomDestination VARCHAR(100) NOT NULL,
+  Active TINYINT(1) NOT NULL DEFAULT 1
+);
+INSERT IGNORE INTO ST_DischargeType (IdDischargeType, Code, CustomDestination, Active) VALUES
+  (1, 'EXP', 'Retorno al extranjero', 1), (2, 'CTM', 'Transferencias', 1), (3, 'DES', 'Destrucción', 1);
+CREATE TABLE IF NOT EXISTS ST_DischargePeriod (
+  IdDischargePeriod INT PRIMARY KEY,
+  Code VARCHAR(5) NOT NULL,
+  Period VARCHAR(50) NOT NULL,
+  Active TINYINT(1) NOT NULL DEFAULT 1
+);
+INSERT IGNORE INTO ST_DischargePeriod (IdDischargePeriod, Code, Period, Active) VALUES
+  (1, '1', 'Enero', 1), (2, '2', 'Febrero', 1), (3, '3', 'Marzo', 1), (4, '4', 'Abril', 1);
+
+-- The storehouses' type (SM: the submaquila storehouses Pag_SubMaquilaReport sends material to)
+ALTER TABLE ST_Storehouse ADD COLUMN IF NOT EXISTS Type VARCHAR(5) NULL;
+INSERT IGNORE INTO ST_Storehouse (IdStorehouse, IdLocation, StorehouseName, IsDefault, Active, Type) VALUES
+  (601, 1, 'Submaquila Norte', 1, 1, 'SM'), (602, 1, 'Submaquila Bajío', 0, 1, 'SM');
+
+-- The volume of operations of a year (Pag_ReporteVolumetrico): the company's paid pedimentos by month, counted and
+-- valued (USD) as imports and exports; the same two tables again for the charts
+DELIMITER //
+CREATE OR REPLACE PROCEDURE ST_GetVolumeOfOperations(IN Year VARCHAR(4), IN Payed INT, IN IdPatente INT, IN IdCustom INT,
+  IN IdTransportType INT, IN RelatedInvoices INT, IN Culture VARCHAR(10), IN IdCompany INT)
+BEGIN
+  SELECT MONTH(p.FechaPago) AS Month, SUM(p.TipoOperacion = 1) AS Import, SUM(p.TipoOperacion = 2) AS Export
+  FROM GT_Prepedimento p
+  WHERE p.IdCompany = IdCompany AND YEAR(p.FechaPago) = Year AND (IdPatente IS NULL OR p.IdPatente = IdPatente)
+  GROUP BY MONTH(p.FechaPago) ORDER BY Month;
+  SELECT MONTH(p.FechaPago) AS Month,
+         SUM(CASE WHEN p.TipoOperacion = 1 THEN (SELECT COALESCE(SUM(d.ValorDolares), 0) FROM GT_DetallePrepedimento d WHERE d.IdPrepedimento = p.IdPrepedimento) ELSE 0 END) AS Import,
+         SUM(CASE WHEN p.TipoOperacion = 2 THEN (SELECT COALESCE(SUM(d.ValorDolares), 0) FROM GT_DetallePrepedimento d WHERE d.IdPrepedimento = p.IdPrepedimento) ELSE 0 END) AS Export
+  FROM GT_Prepedimento p
+  WHERE p.IdCompany = IdCompany AND YEAR(p.FechaPago) = Year AND (IdPatente IS NULL OR p.IdPatente = IdPatente)
+  GROUP BY MONTH(p.FechaPago) ORDER BY Month;
+  SELECT MONTH(p.FechaPago) AS Month, SUM(p.TipoOperacion = 1) AS Import, SUM(p.TipoOperacion = 2) AS Export
+  FROM GT_Prepedimento p
+  WHERE p.IdCompany = IdCompany AND YEAR(p.FechaPago) = Year AND (IdPatente IS NULL OR p.IdPatente = IdPatente)
+  GROUP BY MONTH(p.FechaPago) ORDER BY Month;
+  SELECT MONTH(p.FechaPago) AS Month,
+         SUM(CASE WHEN p.TipoOperacion = 1 THEN (SELECT COALESCE(SUM(d.ValorDolares), 0) FROM GT_DetallePrepedimento d WHERE d.IdPrepedimento = p.IdPrepedimento) ELSE 0 END) AS Import,
+         SUM(CASE WHEN p.TipoOperacion = 2 THEN (SELECT COALESCE(SUM(d.ValorDolares), 0) FROM GT_DetallePrepedimento d WHERE d.IdPrepedimento = p.IdPrepedimento) ELSE 0 END) AS Export
+  FROM GT_Prepedimento p
+  WHERE p.IdCompany = IdCompany AND YEAR(p.FechaPago) = Year AND (IdPatente IS NULL OR p.IdPatente = IdPatente)
+  GROUP BY MONTH(p.FechaPago) ORDER BY Month;
+END //
+DELIMITER ;
+
+-- The Annex 24 export (A24ExportDAL, Pag_Annex24Export): the company's pedimentos paid between two dates (NULL: open)
+-- as the Annex 24 files list them: pedimento headers, their invoices and invoice items, the items (partidas) and
+-- their balances, the materials, and the transfers (CTM: clave V1) with their items
+DELIMITER //
+CREATE OR REPLACE PROCEDURE ST_EncabezadoPedimentoA24(IN Company INT, IN FechaInicio DATETIME, IN FechaFinal DATETIME)
+BEGIN
+  SELECT p.Patente, p.NumeroPedimento AS Pedimento, p.ClaveAduana AS Aduana, c.Clave, p.TipoOperacion, p.FechaPago
+  FROM GT_Prepedimento p LEFT JOIN GT_ClavesPedimento c ON c.IdClave = p.IdClavePedimento
+  WHERE p.IdCompany = Company AND (FechaInicio IS NULL OR p.FechaPago >= FechaInicio)
+    AND (FechaFinal IS NULL OR p.FechaPago < FechaFinal + INTERVAL 1 DAY)
+  ORDER BY p.FechaPago, p.NumeroPedimento;
+END //
+CREATE OR REPLACE PROCEDURE ST_EncabezadoFacturaA24(IN Company INT, IN FechaInicio DATETIME, IN FechaFinal DATETIME, IN Cultura VARCHAR(10))
+BEGIN
+  SELECT DISTINCT p.Patente, p.NumeroPedimento AS Pedimento, p.ClaveAduana AS Aduana, d.NumeroFactura, d.FechaFactura
+  FROM GT_Prepedimento p JOIN GT_DetallePrepedimento d ON d.IdPrepedimento = p.IdPrepedimento
+  WHERE p.IdCompany = Company AND (FechaInicio IS NULL OR p.FechaPago >= FechaInicio)
+    AND (FechaFinal IS NULL OR p.FechaPago < FechaFinal + INTERVAL 1 DAY)
+  ORDER BY p.NumeroPedimento, d.NumeroFactura;
+END //
+CREATE OR REPLACE PROCEDURE ST_DetalleFacturaA24(IN Company INT, IN FechaInicio DATETIME, IN FechaFinal DATETIME, IN Cultura VARCHAR(10))
+BEGIN
+  SELECT p.NumeroPedimento AS Pedimento, d.NumeroFactura, pa.NumeroParteCompania AS NumeroParte, d.Descripcion, d.Cantidad,
+         d.PrecioUnitario, d.ValorDolares
+  FROM GT_Prepedimento p JOIN GT_DetallePrepedimento d ON d.IdPrepedimento = p.IdPrepedimento
+    LEFT JOIN Parte pa ON pa.IdParte = d.IdParte
+  WHERE p.IdCompany = Company AND (FechaInicio IS NULL OR p.FechaPago >= FechaInicio)
+    AND (FechaFinal IS NULL OR p.FechaPago < FechaFinal + INTERVAL 1 DAY)
+  ORDER BY p.NumeroPedimento, d.NumeroPartida;
+END //
+CREATE OR REPLACE PROCEDURE ST_PartidasA24(IN Company INT, IN FechaInicio DATETIME, IN FechaFinal DATETIME)
+BEGIN
+  SELECT p.Patente, p.NumeroPedimento AS Pedimento, p.ClaveAduana AS Aduana, d.NumeroPartida, d.Fraccion, d.Cantidad,
+         d.CantidadUMT, d.ValorComercial, d.ValorAduana
+  FROM GT_Prepedimento p JOIN GT_DetallePrepedimento d ON d.IdPrepedimento = p.IdPrepedimento
+  WHERE p.IdCompany = Company AND (FechaInicio IS NULL OR p.FechaPago >= FechaInicio)
+    AND (FechaFinal IS NULL OR p.FechaPago < FechaFinal + INTERVAL 1 DAY)
+  ORDER BY p.NumeroPedimento, d.NumeroPartida;
+END //
+CREATE OR REPLACE PROCEDURE ST_DetallePedimentoA24(IN Company INT, IN FechaInicio DATETIME, IN FechaFinal DATETIME, IN Cultura VARCHAR(10))
+BEGIN
+  SELECT p.NumeroPedimento AS Pedimento, d.NumeroPartida, pa.NumeroParteCompania AS NumeroParte, d.Cantidad, d.SaldoActual,
+         d.FechaVencimiento
+  FROM GT_Prepedimento p JOIN GT_DetallePrepedimento d ON d.IdPrepedimento = p.IdPrepedimento
+    LEFT JOIN Parte pa ON pa.IdParte = d.IdParte
+  WHERE p.IdCompany = Company AND (FechaInicio IS NULL OR p.FechaPago >= FechaInicio)
+    AND (FechaFinal IS NULL OR p.FechaPago < FechaFinal + INTERVAL 1 DAY)
+  ORDER BY p.NumeroPedimento, d.NumeroPartida;
+END //
+CREATE OR REPLACE PROCEDURE ST_MaterialesA24(IN IdCompany INT, IN Culture VARCHAR(10))
+BEGIN
+  SELECT pa.NumeroParteCompania AS NumeroParte, pa.DescParte AS Descripcion, pa.Tipo
+  FROM Parte pa WHERE pa.IdCompania = IdCompany AND pa.Activo = 1 ORDER BY pa.NumeroParteCompania;
+END //
+CREATE OR REPLACE PROCEDURE ST_CTM_A24(IN IdCompany INT, IN StartDate DATETIME, IN EndDate DATETIME, IN Culture VARCHAR(10))
+BEGIN
+  SELECT p.Patente, p.NumeroPedimento AS Pedimento, p.ClaveAduana AS Aduana, p.TipoOperacion, p.FechaPago
+  FROM GT_Prepedimento p JOIN GT_ClavesPedimento c ON c.IdClave = p.IdClavePedimento
+  WHERE p.IdCompany = IdCompany AND c.Clave = 'V1' AND (StartDate IS NULL OR p.FechaPago >= StartDate)
+    AND (EndDate IS NULL OR p.FechaPago < EndDate + INTERVAL 1 DAY)
+  ORDER BY p.FechaPago;
+END //
+CREATE OR REPLACE PROCEDURE ST_CTM_Detail_A24(IN IdCompany INT, IN StartDate DATETIME, IN EndDate DATETIME)
+BEGIN
+  SELECT p.NumeroPedimento AS Pedimento, d.NumeroPartida, d.Fraccion, d.Cantidad, d.ValorDolares
+  FROM GT_Prepedimento p JOIN GT_ClavesPedimento c ON c.IdClave = p.IdClavePedimento
+    JOIN GT_DetallePrepedimento d ON d.IdPrepedimento = p.IdPrepedimento
+  WHERE p.IdCompany = IdCompany AND c.Clave = 'V1' AND (StartDate IS NULL OR p.FechaPago >= StartDate)
+    AND (EndDate IS NULL OR p.FechaPago < EndDate + INTERVAL 1 DAY)
+  ORDER BY p.NumeroPedimento, d.NumeroPartida;
+END //
+DELIMITER ;
+
+-- The materials a discharge used (ReporteDescargaV2): each discharged pedimento item (not rolled back) with the
+-- invoice item that took it, between two dates (NULL: open); Tipo NULL all, 'C' system (online/destruction),
+-- 'R' regularization
+DELIMITER //
+CREATE OR REPLACE PROCEDURE ST_ReporteDescargaV2(IN IdCompany INT, IN RFC VARCHAR(20), IN Tipo VARCHAR(1), IN IdResultReport INT,
+  IN FechaInicial DATETIME, IN FechaFinal DATETIME)
+BEGIN
+  SELECT f.NumeroFactura, f.FechaFactura, pm.NumeroParteCompania AS Modelo, pa.NumeroParteCompania AS Material,
+         p.NumeroPedimento, p.ClaveAduana AS Aduana, p.Patente, c.Clave, d.NumeroPartida, d.Fraccion,
+         r.PreviousQuantity, r.RequiredQty, r.ScrapQty, r.WasteQty, r.CurrentQuantity, r.Type, r.ModifiedDate
+  FROM ResultDischarge r
+    JOIN GT_DetallePrepedimento d ON d.IdDetallePrepedimento = r.IdInputCustomsFormDetail
+    JOIN GT_Prepedimento p ON p.IdPrepedimento = d.IdPrepedimento
+    LEFT JOIN GT_ClavesPedimento c ON c.IdClave = p.IdClavePedimento
+    LEFT JOIN Parte pa ON pa.IdParte = r.IdMaterial
+    LEFT JOIN FacturaDetalle fd ON fd.IdDetalleFactura = r.IdOutputInvoiceDetail
+    LEFT JOIN Factura f ON f.IdFactura = fd.IdFactura
+    LEFT JOIN Parte pm ON pm.IdParte = fd.IdParte
+  WHERE r.IdCompany = IdCompany AND r.Rollbacked = 0
+    AND (Tipo IS NULL OR (Tipo = 'C' AND r.Type IN ('O', 'D', 'S')) OR (Tipo = 'R' AND r.Type = 'R'))
+    AND (FechaInicial IS NULL OR r.ModifiedDate >= FechaInicial)
+    AND (FechaFinal IS NULL OR r.ModifiedDate < FechaFinal + INTERVAL 1 DAY)
+  ORDER BY r.IdRow;
+END //
+DELIMITER ;
+
+-- Manual discharges of regularizations (Pag_DischargeRegularization): what a regularization pedimento item (clave A3)
+-- took of a discharge result (ResultDischarge), typed by the user; the item's balance (SaldoActual) goes down by it
+CREATE TABLE IF NOT EXISTS ResultDischargeDetail (
+  IdResultDischargeDetail INT AUTO_INCREMENT PRIMARY KEY,
+  IdResultDischarge INT NOT NULL,
+  IdDetallePrepedimento INT NOT NULL,
+  RequiredQty DECIMAL(18,6) NOT NULL DEFAULT 0,
+  ScrapQty DECIMAL(18,6) NOT NULL DEFAULT 0,
+  WasteQty DECIMAL(18,6) NOT NULL DEFAULT 0,
+  ModifiedDate DATETIME NOT NULL
+);
+-- A regularization (A3) of the gabinetes GM-1 sold in the country (NAC-603, 4 pieces: its two discharge results of
+-- the temporary imports 901 and 902), and an export (RT, return) pedimento of EXP-602 to discharge and roll back by
+-- hand (Pag_ManualRollback, patent 3420 at customs 240)
+INSERT IGNORE INTO GT_ClavesPedimento (IdClave, Clave) VALUES (603, 'A3'), (604, 'RT');
+INSERT IGNORE INTO GT_Prepedimento (IdPrepedimento, IdCompany, TipoOperacion, IdClavePedimento, Rectificacion, Consolidated,
+  FechaPresentacion, FechaPago, NumeroPedimento, IdAduanaDespacho, ClaveAduana, IdPatente, Patente, FechaEntrada) VALUES
+  (603, 1, 1, 603, 0, 0, '2026-03-30', '2026-03-30', '6000603', 240, '240', 9101, '3420', '2026-03-30'),
+  (604, 1, 2, 604, 0, 0, '2026-03-27', '2026-03-27', '6000604', 240, '240', 9101, '3420', '2026-03-27');
+INSERT IGNORE INTO GT_DetallePrepedimento (IdDetallePrepedimento, IdPrepedimento, NumeroPartida, NumeroFactura, FechaFactura,
+  IdParte, Descripcion, Fraccion, Cantidad, CantidadUMT, SaldoActual, PrecioUnitario, ValorDolares, ValorComercial,
+  ValorAduana, FechaVencimiento, NumeroPermiso, ValorDolaresPermiso, CantidadPermiso, ActivoFijo) VALUES
+  (603, 603, 1, 'NAC-603', '2026-03-20', 901, 'Lámina de acero rolada en frío', '72091601', 10.6, 10.6, 10.6, 2.5, 26.5, 503.5, 504, NULL, NULL, NULL, NULL, 0),
+  (604, 603, 2, 'NAC-603', '2026-03-20', 902, 'Tornillo hexagonal 1/4', '73181501', 50, 0.125, 50, 0.1, 5, 95, 95, NULL, NULL, NULL, NULL, 0);
+INSERT IGNORE INTO FacturaXPedimento (IdFacturaXPrepedimento, IdFactura, IdPrepedimento) VALUES (604, 602, 604);
+INSERT IGNORE INTO Factura (IdFactura, NumeroFactura, IdCompania, IdMoneda, Estatus, IdCliente, FechaFactura, Tipo, Discharged, FinalDestinationType) VALUES
+  (603, 'NAC-603', 1, 2, 1, 901, '2026-03-20', 'V', 1, 'N');
+INSERT IGNORE INTO FacturaDetalle (IdDetalleFactura, IdFactura, Item, IdParte, CantidadUMC, IdUMC, CantidadActual) VALUES
+  (603, 603, 1, 903, 4, 102, 0);
+INSERT IGNORE INTO ResultDischarge (IdRow, IdCompany, IdInputCustomsForm, IdInputCustomsFormDetail, IdOutputCustomer,
+  IdOutputInvoiceDetail, IdMaterial, IdUnit, PreviousQuantity, RequiredQty, ScrapQty, WasteQty, CurrentQuantity,
+  OriginalQuantity, IdOriginalUnit, Rollbacked, ModifiedDate, Type) VALUES
+  (603, 1, 901, 901, 901, 603, 901, 102, 410.6, 10, 0.4, 0.2, 400, 10.6, 102, 0, '2026-03-20', 'O'),
+  (604, 1, 902, 904, 901, 603, 902, 102, 1550, 48, 0, 2, 1500, 50, 102, 0, '2026-03-20', 'O');

@@ -1,0 +1,132 @@
+// Module 06 (IMMEX / Annex 24 discharges) through the running site: an export invoice of ten gabinetes GM-1 (model
+// 903, whose bill of materials takes MP-901 and MP-902) is discharged on Pag_DischargeOnline with the scenario
+// "Temporales IMMEX" against the seeded temporary import pedimentos, and Pag_DischargesRollback undoes it; a
+// destruction whose folio the company already has is refused with the page's own message; a manual discharge of the
+// regularization 6000603 (A3) takes part of a domestic sale's result and is found again.
+using System;
+using System.Collections.Generic;
+using System.Text.RegularExpressions;
+using MySqlConnector;
+using SupplyTrack.Tests.Start;
+using Xunit;
+
+namespace SupplyTrack.Tests.Modules
+{
+    [Collection("Site")]
+    public class Module06DischargesTests
+    {
+        readonly SiteFixture site;
+
+        public Module06DischargesTests(SiteFixture site)
+        {
+            this.site = site;
+        }
+
+        static object Scalar(string sql)
+        {
+            using (var cn = new MySqlConnection(SiteFixture.Db))
+            {
+                cn.Open();
+                using (var cmd = new MySqlCommand(sql, cn)) return cmd.ExecuteScalar();
+            }
+        }
+
+        /// <summary>The rendered name of a control in the grid row that shows the given text in one of its labels.</summary>
+        static string RowControl(string html, string grid, string label, string text, string control)
+        {
+            Match m = Regex.Match(html, "id=\"([^\"]*" + grid + "_ctl\\d+)_" + label + "(?:_\\d+)?\"[^>]*>" + Regex.Escape(text) + "<");
+            Assert.True(m.Success, "no row of " + grid + " shows " + text);
+            return m.Groups[1].Value.Replace('_', '$') + "$" + control;
+        }
+
+        [Fact]
+        public void AnExportInvoiceIsDischargedThroughTheBillOfMaterialsAndRolledBack()
+        {
+            string number = "EXP-T" + DateTime.Now.ToString("HHmmssfff");
+            Scalar("INSERT INTO Factura (NumeroFactura, IdCompania, IdMoneda, Estatus, IdCliente, FechaFactura, Tipo) VALUES ('"
+                + number + "', 1, 2, 1, 901, '2026-03-30', 'V')");
+            long invoice = Convert.ToInt64(Scalar("SELECT IdFactura FROM Factura WHERE NumeroFactura = '" + number + "'"));
+            Scalar("INSERT INTO FacturaDetalle (IdFactura, Item, IdParte, CantidadUMC, IdUMC) VALUES (" + invoice + ", 1, 903, 10, 102)");
+            decimal before = Convert.ToDecimal(Scalar("SELECT SUM(SaldoActual) FROM GT_DetallePrepedimento WHERE IdParte = 901"));
+
+            var c = new SiteClient(site);
+            c.Get("/WEB/Forms/Pag_DischargeOnline.aspx");
+            c.Post(new Dictionary<string, string> { { "btnSearch", "?" } });
+            Assert.Contains(number, c.Html);
+            c.Post(new Dictionary<string, string>
+            {
+                { RowControl(c.Html, "grdDischargeInvoices", "lblInvoice", invoice.ToString(), "cbDischarge"), "on" },
+                { RowControl(c.Html, "grdDischargeInvoices", "lblInvoice", invoice.ToString(), "rblDestinyType"), "F" },
+                { "ddlDischargeScenario", "602" }, { "btnDischargeScenario", "OK" }
+            });
+
+            // MP-901: 10 models x (2.5 + 0.05 scrap + 0.1 waste) of the BOM, taken from the oldest pedimento with balance
+            string results = "FROM ResultDischarge r JOIN FacturaDetalle d ON d.IdDetalleFactura = r.IdOutputInvoiceDetail WHERE d.IdFactura = " + invoice;
+            Assert.Equal(2L, Convert.ToInt64(Scalar("SELECT COUNT(*) " + results + " AND r.Rollbacked = 0")));
+            decimal taken = Convert.ToDecimal(Scalar("SELECT SUM(r.RequiredQty + r.ScrapQty + r.WasteQty) " + results + " AND r.IdMaterial = 901"));
+            Assert.True(taken > 0);
+            Assert.Equal(before - taken, Convert.ToDecimal(Scalar("SELECT SUM(SaldoActual) FROM GT_DetallePrepedimento WHERE IdParte = 901")));
+            Assert.Equal(1L, Convert.ToInt64(Scalar("SELECT Discharged FROM Factura WHERE IdFactura = " + invoice)));
+
+            c.Get("/WEB/Forms/Pag_DischargesRollback.aspx");
+            c.Post(new Dictionary<string, string> { { "txtInvoiceNumber", number }, { "btnSearch", "?" } });
+            Assert.Contains(number, c.Html);
+            c.Post(new Dictionary<string, string> { { "chkSelectItem", "on" }, { "btnApplyRollback", "OK" } });
+            Assert.Contains(number, c.Html);
+            Assert.Equal(0L, Convert.ToInt64(Scalar("SELECT COUNT(*) " + results + " AND r.Rollbacked = 0")));
+            Assert.Equal(before, Convert.ToDecimal(Scalar("SELECT SUM(SaldoActual) FROM GT_DetallePrepedimento WHERE IdParte = 901")));
+            Assert.Equal(0L, Convert.ToInt64(Scalar("SELECT Discharged FROM Factura WHERE IdFactura = " + invoice)));
+        }
+
+        /// <summary>The rendered name of the grid row whose hidden field holds the value.</summary>
+        static string RowOf(string html, string grid, string hidden, string value)
+        {
+            Match m = Regex.Match(html, "name=\"([^\"]*" + grid + "\\$ctl\\d+)\\$" + hidden + "\" value=\"" + value + "\"");
+            Assert.True(m.Success, "no row of " + grid + " holds " + value);
+            return m.Groups[1].Value;
+        }
+
+        [Fact]
+        public void AManualDischargeOfARegularizationIsStoredAndFound()
+        {
+            // a result of the domestic sale NAC-603 (MP-902 from the pedimento item 904) to regularize
+            long result = Convert.ToInt64(Scalar("INSERT INTO ResultDischarge (IdCompany, IdInputCustomsForm, IdInputCustomsFormDetail, "
+                + "IdOutputCustomer, IdOutputInvoiceDetail, IdMaterial, IdUnit, PreviousQuantity, RequiredQty, ScrapQty, WasteQty, "
+                + "CurrentQuantity, OriginalQuantity, IdOriginalUnit, ModifiedDate, Type) VALUES (1, 902, 904, 901, 603, 902, 102, 10, 2, 0, 0, 8, 2, 102, NOW(), 'O'); SELECT LAST_INSERT_ID()"));
+            decimal before = Convert.ToDecimal(Scalar("SELECT SaldoActual FROM GT_DetallePrepedimento WHERE IdDetallePrepedimento = 604"));
+
+            var c = new SiteClient(site);
+            c.Get("/WEB/Forms/Pag_DischargeRegularization.aspx");
+            c.Post(new Dictionary<string, string> { { "txtRegDocument", "6000603" }, { "txtRegCode", "603" }, { "btnSearch", "?" } });
+            var item = new Dictionary<string, string> { { RowOf(c.Html, "grdRegItems", "IdDetallePrepedimento", "604") + "$RegItem", "rbtnSeleccionar" }, { "ResMode", "rdbResModeSales" } };
+            c.Post(new Dictionary<string, string>(item) { { "txtResSalesInvoice", "NAC-603" }, { "txtResPart", "MP-902" }, { "btnResSearch", "?" } });
+            string row = RowOf(c.Html, "grdResItems", "IdResultDischarge", result.ToString());
+            c.Post(new Dictionary<string, string>(item) { { row + "$ckdSeleccionado", "on" }, { row + "$txtCantidadSeleccionada", "1.5" }, { row + "$txtFactor", "1" }, { "btnAplicar", "OK" } });
+
+            Assert.Equal(1.5m, Convert.ToDecimal(Scalar("SELECT SUM(RequiredQty + ScrapQty + WasteQty) FROM ResultDischargeDetail WHERE IdResultDischarge = " + result)));
+            Assert.Equal(before - 1.5m, Convert.ToDecimal(Scalar("SELECT SaldoActual FROM GT_DetallePrepedimento WHERE IdDetallePrepedimento = 604")));
+            c.Get("/WEB/Forms/Pag_DischargeManual.aspx?Mode=regime");
+            c.Post(new Dictionary<string, string> { { "txtPedimento", "6000603" }, { "btnSearch", "?" } });
+            Assert.Contains("<td>6000603</td>", c.Html);
+        }
+
+        [Fact]
+        public void ADestructionWithAFolioTheCompanyHasIsRefused()
+        {
+            var c = new SiteClient(site);
+            c.Get("/WEB/Forms/Pag_DischargeForDestruction.aspx");
+            c.Post(new Dictionary<string, string> { { "txtFolio", "DES-601" }, { "txtDate", "15/03/2026" }, { "btnApply", "OK" } });
+            Assert.Contains("Already exists this folio number", c.Html);
+            Assert.Equal(1L, Convert.ToInt64(Scalar("SELECT COUNT(*) FROM ST_Destruction WHERE IdCompany = 1 AND Folio = 'DES-601'")));
+
+            // a new folio is stored and found on the search page
+            string folio = "DES-T" + DateTime.Now.ToString("HHmmssfff");
+            c.Post(new Dictionary<string, string> { { "txtFolio", folio }, { "txtDate", "15/03/2026" }, { "btnApply", "OK" } });
+            Assert.Contains("IdDestruction=", c.Url);
+            c.Get("/WEB/Forms/Pag_SearchDischargeForDestruction.aspx");
+            c.Post(new Dictionary<string, string> { { "txtFolio", folio }, { "btnSearch", "?" } });
+            Assert.Contains(folio, c.Html);
+            Assert.DoesNotContain("DES-601", c.Html);
+        }
+    }
+}
