@@ -2212,3 +2212,14 @@ CREATE TABLE IF NOT EXISTS ST_WorkScheduleHoliday (
   Date DATETIME NOT NULL,
   PRIMARY KEY (IdWorkSchedule, Date)
 );
+-- Module 03 (the partida grid of a pedimento) and 07 (parts): tariff fractions of a country (GT_CATALOGOS domain 1;
+-- 193 is Mexico's id as the pedimento pages pass it)
+CREATE TABLE IF NOT EXISTS GT_Fracciones (
+  IdFraccion INT NOT NULL AUTO_INCREMENT PRIMARY KEY,
+  IdPais INT NOT NULL,
+  Fraccion VARCHAR(20) NOT NULL,
+  Descripcion VARCHAR(500) NULL,
+  IdUMT INT NULL,
+  Arancel DECIMAL(9,4) NULL,
+  Activo TINYINT(1) NOT NULL DEFAULT 1
+);

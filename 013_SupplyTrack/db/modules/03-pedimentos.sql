@@ -348,7 +348,7 @@ ALTER TABLE GT_PartidasXPedimentoSAAIM3
   ADD COLUMN IF NOT EXISTS ValorComercial DECIMAL(18,2) NOT NULL DEFAULT 0,
   ADD COLUMN IF NOT EXISTS ValorUSD DECIMAL(18,2) NOT NULL DEFAULT 0,
   ADD COLUMN IF NOT EXISTS ValorAgregado DECIMAL(18,2) NOT NULL DEFAULT 0,
-  ADD COLUMN IF NOT EXISTS TipoTasa CHAR(1) NULL,
+  ADD COLUMN IF NOT EXISTS TipoTasa VARCHAR(2) NULL,                 -- the rate the grid applies: IG, AL, TL or PS
   ADD COLUMN IF NOT EXISTS IdSector INT NULL;
 UPDATE GT_PartidasXPedimentoSAAIM3 x SET x.Fraccion = (SELECT MIN(d.Fraccion) FROM GT_DetallePrepedimento d
   WHERE d.IdPrepedimento = x.IdPrepedimento AND d.NumeroPartida = x.NumeroPartida) WHERE x.Fraccion IS NULL;
@@ -671,3 +671,18 @@ CREATE TABLE IF NOT EXISTS GT_RemesaDetail (
   Quantity DECIMAL(18,4) NOT NULL DEFAULT 0,
   IdPartialShipmentDetail INT NULL
 );
+
+DELIMITER //
+-- clsPrepedimento.ConsultarUMAnexo22: the units of measure of Annex 22 (GT_CATALOGOS domain 34) with their description
+CREATE OR REPLACE PROCEDURE GT_ConsultarUMAnexo22(IN IdPaisOperacion INT, IN culture VARCHAR(10))
+BEGIN
+  SELECT c.IdCatalogo, c.Codigo, IF(culture LIKE 'en%', IFNULL(c.Name, c.Nombre), c.Nombre) AS Descripcion
+  FROM GT_CATALOGOS c WHERE c.IdDominio = 34 AND c.Activo = 1 ORDER BY c.Codigo;
+END //
+DELIMITER ;
+-- Mexican fractions (country 193, as the partida grid looks them up) a partida of a pedimento is classified in
+INSERT IGNORE INTO GT_Fracciones (IdFraccion, IdPais, Fraccion, Descripcion, IdUMT, Arancel, Activo) VALUES
+  (10301, 193, '72091601', 'Productos laminados planos de hierro o acero, en frío', 10325, 0, 1),
+  (10302, 193, '73181501', 'Tornillos y pernos, incluso con sus tuercas', 10326, 5, 1);
+UPDATE GT_PartidasXPedimentoSAAIM3 SET IdFraccion = 10301 WHERE IdPartida = 10301 AND IdFraccion IS NULL;
+UPDATE GT_PartidasXPedimentoSAAIM3 SET IdFraccion = 10302 WHERE IdPartida = 10302 AND IdFraccion IS NULL;
