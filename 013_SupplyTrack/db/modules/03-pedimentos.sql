@@ -686,3 +686,7 @@ INSERT IGNORE INTO GT_Fracciones (IdFraccion, IdPais, Fraccion, Descripcion, IdU
   (10302, 193, '73181501', 'Tornillos y pernos, incluso con sus tuercas', 10326, 5, 1);
 UPDATE GT_PartidasXPedimentoSAAIM3 SET IdFraccion = 10301 WHERE IdPartida = 10301 AND IdFraccion IS NULL;
 UPDATE GT_PartidasXPedimentoSAAIM3 SET IdFraccion = 10302 WHERE IdPartida = 10302 AND IdFraccion IS NULL;
+-- The module's pages that write the action log (LogActionBLL looks the page up by its file name)
+INSERT IGNORE INTO WebForms (IdWebForm, WebFormName) VALUES
+  (10301, 'IdentificadoresXPedimento.aspx'), (10302, 'Pop_PartidasXPedimento.aspx'), (10303, 'Prepedimento.aspx'),
+  (10304, 'Pop_LinkInvoicePedimento.aspx'), (10305, 'ComentariosXPartida.aspx');
