@@ -2195,6 +2195,11 @@ ALTER TABLE GT_Prepedimento
   ADD COLUMN IF NOT EXISTS Seguros DECIMAL(18,2) NULL,
   ADD COLUMN IF NOT EXISTS Embalajes DECIMAL(18,2) NULL,
   ADD COLUMN IF NOT EXISTS OtrosIncrementables DECIMAL(18,2) NULL;
+-- Module 03: who created a pedimento (U typed by a user, S loaded from SAAI M3, G from GLOSA); the pedimento form
+-- computes contributions and edits partidas only of those a user typed
+ALTER TABLE GT_Prepedimento ADD COLUMN IF NOT EXISTS CreatedBy CHAR(1) NOT NULL DEFAULT 'U';
+-- Module 03: the company works in contingency (the remittance popup then adds invoices without their COVE)
+ALTER TABLE Settings ADD COLUMN IF NOT EXISTS Contingencia TINYINT(1) NOT NULL DEFAULT 0;
 
 -- Permits (Pag_Permissions, module 01) that materials require (Pop_PermisosXMaterial, module 07)
 CREATE TABLE IF NOT EXISTS Permisos (
@@ -2333,4 +2338,14 @@ CREATE TABLE IF NOT EXISTS CatLanguage (
   Name VARCHAR(50) NOT NULL,
   Description VARCHAR(100) NULL,
   Active TINYINT(1) NOT NULL DEFAULT 1
+-- Module 03 (the partida grid of a pedimento) and 07 (parts): tariff fractions of a country (GT_CATALOGOS domain 1;
+-- 193 is Mexico's id as the pedimento pages pass it)
+CREATE TABLE IF NOT EXISTS GT_Fracciones (
+  IdFraccion INT NOT NULL AUTO_INCREMENT PRIMARY KEY,
+  IdPais INT NOT NULL,
+  Fraccion VARCHAR(20) NOT NULL,
+  Descripcion VARCHAR(500) NULL,
+  IdUMT INT NULL,
+  Arancel DECIMAL(9,4) NULL,
+  Activo TINYINT(1) NOT NULL DEFAULT 1
 );
