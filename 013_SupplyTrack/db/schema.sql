@@ -2338,6 +2338,7 @@ CREATE TABLE IF NOT EXISTS CatLanguage (
   Name VARCHAR(50) NOT NULL,
   Description VARCHAR(100) NULL,
   Active TINYINT(1) NOT NULL DEFAULT 1
+);
 -- Module 03 (the partida grid of a pedimento) and 07 (parts): tariff fractions of a country (GT_CATALOGOS domain 1;
 -- 193 is Mexico's id as the pedimento pages pass it)
 CREATE TABLE IF NOT EXISTS GT_Fracciones (

@@ -72,15 +72,7 @@ UPDATE Parte SET DescParteIngles = 'Hex nut 1/4', IdUMP = 70703, Fraccion = '731
 UPDATE Parte SET DescParteIngles = 'Bracket assembly', IdUMP = 70703 WHERE IdParte = 70703 AND DescParteIngles IS NULL;
 
 -- Tariff fractions of a country (GT_CATALOGOS domain 1)
-CREATE TABLE IF NOT EXISTS GT_Fracciones (
-  IdFraccion INT NOT NULL AUTO_INCREMENT PRIMARY KEY,
-  IdPais INT NOT NULL,
-  Fraccion VARCHAR(20) NOT NULL,
-  Descripcion VARCHAR(500) NULL,
-  IdUMT INT NULL,
-  Arancel DECIMAL(9,4) NULL,
-  Activo TINYINT(1) NOT NULL DEFAULT 1
-);
+-- GT_Fracciones is in schema.sql (modules 03 and 07)
 INSERT IGNORE INTO GT_Fracciones (IdFraccion, IdPais, Fraccion, Descripcion, IdUMT, Arancel, Activo) VALUES
   (70701, 1, '73181599', 'Los demás tornillos y pernos', 70701, 5, 1),
   (70702, 1, '73181699', 'Las demás tuercas', 70701, 5, 1);
