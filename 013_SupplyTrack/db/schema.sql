@@ -1970,21 +1970,6 @@ CREATE TABLE IF NOT EXISTS Petitioner (
   Name VARCHAR(200) NOT NULL,
   Active TINYINT(1) NOT NULL DEFAULT 1
 );
--- Module 08: exceptions raised on a document (ExceptionTrackDAL): the document (IdDocument of DocumentType, e.g. a
--- PurchaseRelease), its line, cause, whether it is critical and its status
-CREATE TABLE IF NOT EXISTS ST_Exception (
-  IdException INT NOT NULL AUTO_INCREMENT PRIMARY KEY,
-  Compania INT NOT NULL,
-  IdDocument INT NOT NULL,
-  DocumentType VARCHAR(50) NOT NULL,
-  IdReleaseDetail INT NULL,
-  IdCausa INT NULL,
-  Critico TINYINT(1) NOT NULL DEFAULT 0,
-  Status VARCHAR(2) NULL,
-  Fecha DATETIME NULL,
-  Observaciones VARCHAR(500) NULL,
-  CreatedBy VARCHAR(50) NULL
-);
 -- Module 08: a release's events (ReleaseDetailDAL): the date and quantity scheduled, the running total, firm or forecast,
 -- and what was confirmed and received of it
 CREATE TABLE IF NOT EXISTS ST_ReleaseDetail (
@@ -2235,20 +2220,23 @@ CREATE TABLE IF NOT EXISTS ST_Inventory (
   IdStatusWMS INT NULL,
   Date DATETIME NULL
 );
--- Exceptions of a document (ExceptionTrack, ExceptionsTrackDAL): its cause, whether it is critical, the document
--- (TipoDocumento and its id, e.g. IdMaxMinEvent), remarks, who raised it and when
+-- Exceptions raised on documents (ExceptionTrack, ExceptionsTrackDAL; modules 08 and 09): the document (IdDocument of
+-- DocumentType, e.g. a PurchaseRelease, a MaxMinEvent), the release event it is on, its cause, whether it is critical,
+-- its forum, status, remarks, who raised it and when
 CREATE TABLE IF NOT EXISTS ST_ExceptionTrack (
   IdException INT NOT NULL AUTO_INCREMENT PRIMARY KEY,
+  Compania INT NULL,
+  DocumentType VARCHAR(50) NOT NULL,
+  IdDocument INT NOT NULL,
+  IdReleaseDetail INT NULL,
   IdCausa INT NULL,
   Critico TINYINT(1) NOT NULL DEFAULT 0,
-  TipoDocumento VARCHAR(50) NULL,
-  IdMaxMinEvent INT NULL,
   IdForo INT NULL,
-  Observaciones VARCHAR(1000) NULL,
-  Fecha DATETIME NULL,
-  Login VARCHAR(50) NULL,
   Status VARCHAR(10) NULL,
-  Compania INT NULL
+  Fecha DATETIME NULL,
+  Observaciones VARCHAR(1000) NULL,
+  Login VARCHAR(50) NULL,
+  CreatedBy VARCHAR(50) NULL
 );
 -- Working days of a location by year (WorkSchedule, WorkScheduleDAL) and its holidays (WorkScheduleHolidayDAL)
 CREATE TABLE IF NOT EXISTS ST_WorkSchedule (
@@ -2268,12 +2256,14 @@ CREATE TABLE IF NOT EXISTS ST_WorkScheduleHoliday (
   Date DATETIME NOT NULL,
   PRIMARY KEY (IdWorkSchedule, Date)
 );
--- Module 08: the WMS statuses a location works with (StatusWMSDAL, read with each location UbicacionBLL.Select(id) gives)
+-- The WMS statuses a location works with (StatusWMSDAL, read with each location UbicacionBLL.Select(id) gives; modules
+-- 08 and 09): the status (GT_CATALOGOS), its code, its name (Description es, Name en) and its type (I, E, W...)
 CREATE TABLE IF NOT EXISTS ST_RelStatusWMS (
   IdUbicacion INT NOT NULL,
   IdStatusWMS INT NOT NULL,
   Code VARCHAR(20) NOT NULL,
   Description VARCHAR(100) NULL,
+  Name VARCHAR(100) NULL,
   Type VARCHAR(5) NULL,
   PRIMARY KEY (IdUbicacion, IdStatusWMS)
 );
@@ -2289,3 +2279,14 @@ CREATE TABLE IF NOT EXISTS ST_ServiceQuoteDetail (
   Premium DECIMAL(18,4) NOT NULL DEFAULT 0,
   IdOrderDetail INT NULL
 );
+-- The factors an exception is put down to (CauseFactorDAL; modules 08 and 09): the module whose exceptions they are
+-- (IdModule 'RC': releases), the dynamic actor it points at (IdActor, ST_DynamicActors.Code) and its name (es, en)
+CREATE TABLE IF NOT EXISTS ST_CauseFactor (
+  IdCauseFactor INT NOT NULL AUTO_INCREMENT PRIMARY KEY,
+  IdModule VARCHAR(5) NOT NULL,
+  IdActor VARCHAR(50) NULL,
+  Nombre VARCHAR(100) NOT NULL,
+  Name VARCHAR(100) NOT NULL
+);
+-- The module whose exceptions a cause is for (CausaDAL.SelectAllCausasLng with Causa.IdModule, e.g. 'RC': releases)
+ALTER TABLE ST_Causa ADD COLUMN IF NOT EXISTS IdModule VARCHAR(5) NULL;

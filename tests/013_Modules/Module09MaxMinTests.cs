@@ -65,7 +65,7 @@ namespace SupplyTrack.Tests.Modules
         [Fact]
         public void TheConsoleComputesTheRequestAndItIsConfirmed()
         {
-            Scalar("UPDATE ST_MaxMinEvent SET Status = 'N', ConfirmedQty = 0 WHERE IdMaxMinEvent = 9001; DELETE FROM ST_ExceptionTrack WHERE IdMaxMinEvent = 9001");
+            Scalar("UPDATE ST_MaxMinEvent SET Status = 'N', ConfirmedQty = 0 WHERE IdMaxMinEvent = 9001; DELETE FROM ST_ExceptionTrack WHERE DocumentType = 'MaxMinEvent' AND IdDocument = 9001");
             var c = new SiteClient(site);
             c.Get("/WEB/Forms/Pag_MaxMinConsole.aspx");
             Assert.Contains("PN-1001", c.Html);

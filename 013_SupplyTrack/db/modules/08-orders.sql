@@ -231,15 +231,14 @@ ALTER TABLE Settings ADD COLUMN IF NOT EXISTS LongitudItemOrden INT NOT NULL DEF
 ALTER TABLE Settings ADD COLUMN IF NOT EXISTS ShippedOrderStatusValues VARCHAR(100) NULL;
 ALTER TABLE Settings ADD COLUMN IF NOT EXISTS NotShippedOrderStatusValues VARCHAR(100) NULL;
 
--- The factors a release exception is put down to (CauseFactorDAL; IdModule 'RC': releases)
-CREATE TABLE IF NOT EXISTS ST_CauseFactor (
-  IdCauseFactor INT NOT NULL AUTO_INCREMENT PRIMARY KEY,
-  IdModule VARCHAR(5) NOT NULL,
-  Nombre VARCHAR(100) NOT NULL,
-  Name VARCHAR(100) NOT NULL
-);
-INSERT IGNORE INTO ST_CauseFactor (IdCauseFactor, IdModule, Nombre, Name) VALUES
-  (1, 'RC', 'Proveedor', 'Supplier'), (2, 'RC', 'Transportista', 'Carrier');
+-- The factors a release exception is put down to (ST_CauseFactor, schema.sql; IdModule 'RC': releases) and the causes of
+-- a release's exceptions (the release page's causes: IdModule 'RC')
+INSERT IGNORE INTO ST_CauseFactor (IdCauseFactor, IdModule, IdActor, Nombre, Name) VALUES
+  (1, 'RC', 'SUPPLIER', 'Proveedor', 'Supplier'), (2, 'RC', 'CARRIER', 'Transportista', 'Carrier');
+INSERT IGNORE INTO ST_DocumentType (IdDocumentType, Code, Nombre, Name) VALUES (10801, 'Release', 'Liberacion', 'Release');
+INSERT IGNORE INTO ST_Causa (IdCausa, IdDocumentType, Nombre, Name, IsDefault, Activo, IdModule) VALUES
+  (10801, 10801, 'Retraso en la liberacion', 'Release delay', 1, 1, 'RC'),
+  (10802, 10801, 'Cantidad liberada distinta', 'Different released quantity', 0, 1, 'RC');
 
 -- A purchase order with two lines that have no release yet (the seeded OC-9001/OC-9002 lines have theirs)
 INSERT IGNORE INTO ST_OrdenCompra (IdOrden, IdCompania, NumeroOrden, Tipo, IdProveedor, IdCliente, IdIncoterm, FechaOrden, Abierta, Activo) VALUES
