@@ -967,7 +967,8 @@ CREATE OR REPLACE PROCEDURE GT_ConsultarEntidad(IN idEntidad INT, IN numeroEntid
   IN Compania INT, IN RFC VARCHAR(20), IN idPais INT, IN isDummy TINYINT)
 BEGIN
   SELECT e.IdEntidad AS IDENTIDAD, e.IdEntidadP, e.NumeroEntidad, e.Tipo, e.RazonSocial, e.NombreCorto, e.RFC,
-         e.Dir1, e.Dir2, e.Telefono1, e.Contacto, e.Activo, e.Ciudad, e.Estado, e.Pais, e.CP, e.IdPais
+         e.Dir1, e.Dir2, e.Telefono1, e.Contacto, e.Activo, e.Ciudad, e.Estado, e.Pais, e.CP, e.IdPais,
+         e.NumeroEntidad AS NumeroCorporativo
   FROM GT_ENTIDADES e
   WHERE (idEntidad IS NULL OR e.IdEntidad = idEntidad)
     AND (numeroEntidad IS NULL OR numeroEntidad IN ('', '%') OR e.NumeroEntidad LIKE numeroEntidad)
@@ -975,8 +976,9 @@ BEGIN
     AND (razonSocial IS NULL OR razonSocial IN ('', '%', '%%') OR e.RazonSocial LIKE razonSocial)
     AND (NombreCorto IS NULL OR NombreCorto IN ('', '%', '%%') OR e.NombreCorto LIKE NombreCorto)
     AND (RFC IS NULL OR RFC = '' OR e.RFC = RFC)
-    AND (tipo IS NULL OR tipo = '' OR e.Tipo = tipo)
+    AND (tipo IS NULL OR tipo IN ('', 'X') OR e.Tipo = tipo)
     AND (activo IS NULL OR e.Activo = activo)
+    AND (idPais IS NULL OR idPais <= 0 OR e.IdPais = idPais)
     AND (idCompania IS NULL OR e.IdEntidad = idCompania OR e.IdEntidadP = idCompania OR e.Tipo <> 'C')
   ORDER BY e.RazonSocial;
 END //

@@ -432,16 +432,7 @@ END //
 DELIMITER ;
 
 DELIMITER //
--- clsEntidad.Consultar / ConsultarDatosEntidad (PartesProveedor's supplier picked): the entity (of the company, of the
--- type given: P supplier, L customer, X any)
-CREATE OR REPLACE PROCEDURE GT_ConsultarEntidad(IN idEntidad INT, IN tipo VARCHAR(2), IN idCompania INT)
-BEGIN
-  SELECT e.IdEntidad, e.NumeroEntidad, e.Tipo, e.RazonSocial, e.NombreCorto, e.RFC, e.Dir1, e.Dir2, e.Telefono1,
-         e.NumeroEntidad AS NumeroCorporativo
-  FROM GT_ENTIDADES e
-  WHERE e.IdEntidad = idEntidad AND (tipo IS NULL OR tipo = 'X' OR e.Tipo = tipo)
-    AND (idCompania IS NULL OR e.IdEntidadP = idCompania OR e.IdEntidad = idCompania);
-END //
+-- clsEntidad.Consultar / ConsultarDatosEntidad (PartesProveedor's supplier picked): GT_ConsultarEntidad, procedures.sql
 DELIMITER ;
 
 -- The substitutes of a bill-of-materials element, by priority (Pag_BillOfMaterials, Pop_AddMaterialSubstitute)

@@ -214,11 +214,7 @@ END //
 
 -- clsPrepedimento.ConsultarUMAnexo22 (Pop_AddItemFromOrder's unit of measure list): the units of measure of Annex 22
 -- (GT_CATALOGOS domain 34, eTipoUnidadMedida.Anexo), named in the culture
-CREATE OR REPLACE PROCEDURE GT_ConsultarUMAnexo22(IN IdPaisOperacion INT, IN culture VARCHAR(10))
-BEGIN
-  SELECT c.IdCatalogo, c.Codigo, CASE WHEN culture LIKE 'en%' THEN COALESCE(c.Name, c.Nombre) ELSE c.Nombre END AS Descripcion
-  FROM GT_CATALOGOS c WHERE c.IdDominio = 34 ORDER BY c.Codigo;
-END //
+-- GT_ConsultarUMAnexo22: in 03-pedimentos.sql
 
 DELIMITER ;
 
