@@ -1,6 +1,7 @@
 // Module 07 (parts, BOM, tariff classification and units) through the running site: a supplier's part typed into the
 // part's suppliers page is kept with its fraction and listed by the parts-by-fraction report; an element added to a
-// model's bill of materials is kept and shown in its tree; an empty part search gives the page's own message.
+// model's bill of materials is kept and shown in its tree; a part added through the part form (ConsultarPartes' "New") is
+// found by the part search; an empty part search gives the page's own message.
 using System.Collections.Generic;
 using MySqlConnector;
 using SupplyTrack.Tests.Start;
@@ -62,6 +63,23 @@ namespace SupplyTrack.Tests.Modules
                 { "txtStartDate", "01/02/2026" }, { "txtRequiredQty", "4" }, { "txtScrapQty", "0" }, { "txtWasteQty", "0.5" }, { "btnApply", "x" } });
             Assert.Contains("P07-ARANDELA", c.Html);
             Assert.Equal(4m, (decimal)Scalar("SELECT RequiredQty FROM MaterialStructure WHERE IdPartModelParent = 70703 AND IdPartModel = 70704"));
+        }
+
+        [Fact]
+        public void PartAddedThroughThePartFormIsFoundBySearch()
+        {
+            Scalar("DELETE FROM Parte WHERE NumeroParteCompania = 'P07-BUJE'");
+            var c = new SiteClient(site);
+            c.Get("/Formas/ConsultarPartes.aspx");
+            c.Post(new Dictionary<string, string> { { "radTipo", "P" }, { "ButtonNuevo", "x" } }); // to Partes.aspx?Tipo=P&IdParte=-1
+            c.Post(new Dictionary<string, string> { { "txtNumeroParte", "P07-BUJE" }, { "txtDescripcionEspanol", "Buje de bronce 1/2" },
+                { "txtDescripcionIngles", "Bronze bushing 1/2" }, { "cmbUMP", "70703" }, { "cmbPaises", "1" }, { "txtFraccion", "73181599" },
+                { "chkActivo", "on" }, { "btnAplicar", "Aplicar" } });
+            Assert.Equal("73181599", Scalar("SELECT Fraccion FROM Parte WHERE NumeroParteCompania = 'P07-BUJE' AND Tipo = 'P' AND Activo = 1"));
+
+            c.Get("/Formas/ConsultarPartes.aspx");
+            c.Post(new Dictionary<string, string> { { "txtNumeroParte", "P07-BUJE" }, { "btnBusqueda", "x" } });
+            Assert.Contains("Buje de bronce 1/2", c.Html);
         }
 
         [Fact]

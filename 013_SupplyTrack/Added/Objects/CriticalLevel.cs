@@ -10,5 +10,6 @@ namespace SupplyTrack.Objects
         public string Code { get; set; }
         public int IdCriticalLevel { get; set; } = -1;
         public string Culture { get; set; }
+        public string Description { get; set; }
     }
 }

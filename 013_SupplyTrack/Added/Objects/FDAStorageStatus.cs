@@ -7,5 +7,7 @@ namespace SupplyTrack.Objects
     [Serializable]
     public class FDAStorageStatus
     {
+        public int IdFDAStorageStatus { get; set; } = -1;
+        public string Description { get; set; }
     }
 }

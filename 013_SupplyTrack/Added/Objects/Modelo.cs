@@ -10,5 +10,6 @@ namespace SupplyTrack.Objects
     public class Modelo : ParteModelo
     {
         public string NumeroModeloCliente { get; set; }
+        public string FraccionMX { get; set; }
     }
 }

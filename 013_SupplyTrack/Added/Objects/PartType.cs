@@ -8,5 +8,7 @@ namespace SupplyTrack.Objects
     public class PartType
     {
         public string Culture { get; set; }
+        public int IdPartType { get; set; } = -1;
+        public string Code_Desc { get; set; }
     }
 }

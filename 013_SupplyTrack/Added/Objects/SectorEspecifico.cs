@@ -7,5 +7,7 @@ namespace SupplyTrack.Objects
     [Serializable]
     public class SectorEspecifico
     {
+        public int IdSectorEspecifico { get; set; } = -1;
+        public string TextoVistaDDL { get; set; }
     }
 }

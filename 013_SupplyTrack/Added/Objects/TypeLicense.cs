@@ -8,5 +8,6 @@ namespace SupplyTrack.Objects
     public class TypeLicense
     {
         public string strDescription_ { get; set; }
+        public int intIdCode_ { get; set; } = -1;
     }
 }

@@ -54,6 +54,21 @@ ALTER TABLE Parte ADD COLUMN IF NOT EXISTS DescParteIngles VARCHAR(250) NULL;
 ALTER TABLE Parte ADD COLUMN IF NOT EXISTS IdUMP INT NULL;
 ALTER TABLE Parte ADD COLUMN IF NOT EXISTS Fraccion VARCHAR(20) NULL;
 ALTER TABLE Parte ADD COLUMN IF NOT EXISTS IdPais INT NULL;
+-- What the part form (Partes.aspx, class Par) keeps of a part besides (clsPartes.Aplicar / AplicarSoloParte)
+ALTER TABLE Parte ADD COLUMN IF NOT EXISTS IdAnexo INT NULL, ADD COLUMN IF NOT EXISTS NumeroSerie VARCHAR(50) NULL,
+  ADD COLUMN IF NOT EXISTS IdTipoMaterial INT NULL, ADD COLUMN IF NOT EXISTS IdProyecto INT NULL,
+  ADD COLUMN IF NOT EXISTS DescripcionFraccion VARCHAR(500) NULL, ADD COLUMN IF NOT EXISTS TIGI DECIMAL(9,4) NULL,
+  ADD COLUMN IF NOT EXISTS TIGE DECIMAL(9,4) NULL, ADD COLUMN IF NOT EXISTS Peso DECIMAL(18,6) NULL,
+  ADD COLUMN IF NOT EXISTS PesoNeto DECIMAL(18,6) NULL, ADD COLUMN IF NOT EXISTS IdModeloEquivalente INT NULL,
+  ADD COLUMN IF NOT EXISTS NumerosSerie TINYINT(1) NOT NULL DEFAULT 0, ADD COLUMN IF NOT EXISTS Vehiculo TINYINT(1) NOT NULL DEFAULT 0,
+  ADD COLUMN IF NOT EXISTS AGranel TINYINT(1) NOT NULL DEFAULT 0, ADD COLUMN IF NOT EXISTS Commodity TINYINT(1) NOT NULL DEFAULT 0,
+  ADD COLUMN IF NOT EXISTS Alto DECIMAL(18,6) NULL, ADD COLUMN IF NOT EXISTS Ancho DECIMAL(18,6) NULL,
+  ADD COLUMN IF NOT EXISTS Largo DECIMAL(18,6) NULL, ADD COLUMN IF NOT EXISTS NivelCritico INT NULL,
+  ADD COLUMN IF NOT EXISTS LineStopper TINYINT(1) NOT NULL DEFAULT 0, ADD COLUMN IF NOT EXISTS Grupo INT NULL,
+  ADD COLUMN IF NOT EXISTS Familia INT NULL, ADD COLUMN IF NOT EXISTS SensitiveMaterial TINYINT(1) NOT NULL DEFAULT 0,
+  ADD COLUMN IF NOT EXISTS ECCN VARCHAR(20) NULL, ADD COLUMN IF NOT EXISTS TipoLicencia INT NULL,
+  ADD COLUMN IF NOT EXISTS HTSNonDutiable VARCHAR(20) NULL, ADD COLUMN IF NOT EXISTS ValorNonDutiable DECIMAL(18,6) NULL,
+  ADD COLUMN IF NOT EXISTS ValorDutiable DECIMAL(18,6) NULL, ADD COLUMN IF NOT EXISTS Hazmat TINYINT(1) NOT NULL DEFAULT 0;
 
 -- Units of measure (GT_CATALOGOS domain 15) and the part seed rows of the module
 INSERT IGNORE INTO GT_CATALOGOS (IdCatalogo, IdDominio, Codigo, Nombre, Name, Activo) VALUES
@@ -62,6 +77,8 @@ INSERT IGNORE INTO GT_CATALOGOS (IdCatalogo, IdDominio, Codigo, Nombre, Name, Ac
   (70703, 15, 'PZ', 'Pieza', 'Piece', 1),
   (70704, 28, 'UEN1', 'UEN Automotriz', 'Automotive business unit', 1),
   (70705, 28, 'UEN2', 'UEN Electrónica', 'Electronics business unit', 1);
+UPDATE GT_CATALOGOS SET Descripcion = CONCAT(Codigo, ' - ', Nombre), Description = CONCAT(Codigo, ' - ', Name)
+WHERE IdCatalogo IN (70701, 70702, 70703) AND IdDominio = 15 AND Descripcion IS NULL;
 INSERT IGNORE INTO Parte (IdParte, IdCompania, NumeroParteCompania, Tipo, DescParte, Activo) VALUES
   (70701, 1, 'P07-TORNILLO', 'P', 'Tornillo de acero 1/4', 1),
   (70702, 1, 'P07-TUERCA', 'P', 'Tuerca hexagonal 1/4', 1),
@@ -102,6 +119,8 @@ CREATE TABLE IF NOT EXISTS GT_PartesProveedor (
   Porcentaje DECIMAL(9,4) NULL,
   Activo TINYINT(1) NOT NULL DEFAULT 1
 );
+INSERT IGNORE INTO GT_PartesProveedor (IdParteProveedor, IdParte, IdEntidad, NumeroParteProveedor, Fraccion, IdPais, Tipo) VALUES
+  (70701, 70703, 901, 'CN-ENS-0703', '73269099', 1, 'M');
 
 -- Unit of measure conversions, general or of a part / a supplier's part
 CREATE TABLE IF NOT EXISTS GT_ConversionesUnidadesMedida (
@@ -243,6 +262,13 @@ CREATE TABLE IF NOT EXISTS GT_FraccionesXSectoresEsp (
   IdSectorEspecifico INT NOT NULL,
   CreationDate DATETIME NOT NULL DEFAULT CURRENT_TIMESTAMP
 );
+INSERT IGNORE INTO GT_SectoresEspecificos (IdSectorEspecifico, Descripcion) VALUES
+  (70701, 'I - Industria Eléctrica'),
+  (70702, 'II - Industria Electrónica'),
+  (70703, 'XIX - Industria Automotriz y de Autopartes');
+INSERT IGNORE INTO GT_FraccionesXSectoresEsp (IdFraccionesXSectoresEsp, IdFraccion, IdSectorEspecifico) VALUES
+  (70701, 70701, 70703),
+  (70702, 70702, 70703);
 
 -- The lines of a DODA (customs crossing document) and their NIU (Pag_AddNIU)
 CREATE TABLE IF NOT EXISTS DODADetail (
@@ -346,11 +372,96 @@ CREATE TABLE IF NOT EXISTS FDAClassification (
 );
 
 DELIMITER //
--- clsPartes.ConsultarXIdParte: the part
+-- clsPartes.ConsultarXIdParte: the part, with the columns the part form's grid shows and reads back (Partes.aspx)
 CREATE OR REPLACE PROCEDURE GT_ConsultarPartesXIdParte(IN IdParte INT)
 BEGIN
-  SELECT p.IdParte, p.NumeroParteCompania, p.DescParte, p.DescParteIngles, p.Tipo, p.Fraccion, p.IdPais, p.IdUMP
-  FROM Parte p WHERE p.IdParte = IdParte;
+  SELECT p.IdParte, p.NumeroParteCompania, p.DescParte, p.DescParteIngles, p.Tipo, COALESCE(p.IdUMP, -1) AS IdUMP, um.Codigo AS UMP,
+         p.Fraccion, COALESCE(p.IdAnexo, -1) AS IdAnexo, p.NumeroSerie, p.Activo, an.Nombre AS Anexo,
+         CASE WHEN p.Tipo = 'P' THEN 'True' ELSE 'False' END AS TipoP,
+         COALESCE(p.IdProyecto, -1) AS IdProyecto, COALESCE(p.IdTipoMaterial, -1) AS IdTipoMaterial, tm.Nombre AS DescripcionMaterial,
+         COALESCE(p.IdPais, -1) AS IdPais, p.DescripcionFraccion, p.TIGI, p.TIGE, p.Peso, p.IdModeloEquivalente, p.NumerosSerie,
+         p.Vehiculo, p.AGranel, p.Commodity, p.Alto, p.Ancho, p.Largo, COALESCE(p.NivelCritico, -1) AS NivelCritico, p.LineStopper,
+         COALESCE(p.Grupo, -1) AS Grupo, COALESCE(p.Familia, -1) AS Familia, p.DescParte AS Nombre, NULL AS Clasificacion,
+         NULL AS TipoTransporte, NULL AS IdServicio, p.SensitiveMaterial, p.ECCN, COALESCE(p.TipoLicencia, -1) AS TipoLicencia,
+         p.HTSNonDutiable, p.ValorNonDutiable, p.ValorDutiable, p.Hazmat, p.PesoNeto
+  FROM Parte p
+  LEFT JOIN GT_CATALOGOS um ON um.IdCatalogo = p.IdUMP
+  LEFT JOIN GT_CATALOGOS an ON an.IdCatalogo = p.IdAnexo
+  LEFT JOIN GT_CATALOGOS tm ON tm.IdCatalogo = p.IdTipoMaterial
+  WHERE p.IdParte = IdParte;
+END //
+-- clsPartes.Consultar (the part form's grid after a save or a search): the company's parts of the type whose number /
+-- descriptions / fraction / serial number hold what is typed, with the grid's columns
+CREATE OR REPLACE PROCEDURE GT_ConsultarPartes(IN NumeroParte VARCHAR(50), IN IdUMP INT, IN IdUMC INT, IN Fraccion VARCHAR(20), IN IdAnexo INT,
+  IN IdSector INT, IN NumeroSerie VARCHAR(50), IN Descripcion VARCHAR(250), IN DescripcionIngles VARCHAR(250), IN IdCompania INT,
+  IN Activo TINYINT, IN Tipo VARCHAR(1))
+BEGIN
+  SELECT p.IdParte, p.NumeroParteCompania, p.DescParte, p.DescParteIngles, p.Tipo, COALESCE(p.IdUMP, -1) AS IdUMP, um.Codigo AS UMP,
+         p.Fraccion, COALESCE(p.IdAnexo, -1) AS IdAnexo, p.NumeroSerie, p.Activo, an.Nombre AS Anexo,
+         CASE WHEN p.Tipo = 'P' THEN 'True' ELSE 'False' END AS TipoP,
+         COALESCE(p.IdProyecto, -1) AS IdProyecto, COALESCE(p.IdTipoMaterial, -1) AS IdTipoMaterial, tm.Nombre AS DescripcionMaterial,
+         COALESCE(p.IdPais, -1) AS IdPais, p.DescripcionFraccion, p.TIGI, p.TIGE, p.Peso, p.IdModeloEquivalente, p.NumerosSerie,
+         p.Vehiculo, p.AGranel, p.Commodity, p.Alto, p.Ancho, p.Largo, COALESCE(p.NivelCritico, -1) AS NivelCritico, p.LineStopper,
+         COALESCE(p.Grupo, -1) AS Grupo, COALESCE(p.Familia, -1) AS Familia, p.DescParte AS Nombre, NULL AS Clasificacion,
+         NULL AS TipoTransporte, NULL AS IdServicio, p.SensitiveMaterial, p.ECCN, COALESCE(p.TipoLicencia, -1) AS TipoLicencia,
+         p.HTSNonDutiable, p.ValorNonDutiable, p.ValorDutiable, p.Hazmat, p.PesoNeto
+  FROM Parte p
+  LEFT JOIN GT_CATALOGOS um ON um.IdCatalogo = p.IdUMP
+  LEFT JOIN GT_CATALOGOS an ON an.IdCatalogo = p.IdAnexo
+  LEFT JOIN GT_CATALOGOS tm ON tm.IdCatalogo = p.IdTipoMaterial
+  WHERE p.IdCompania = IdCompania AND (Tipo IS NULL OR Tipo = '' OR p.Tipo = Tipo)
+    AND (NumeroParte IS NULL OR p.NumeroParteCompania LIKE CONCAT('%', NumeroParte, '%'))
+    AND (Descripcion IS NULL OR Descripcion = '' OR p.DescParte LIKE CONCAT('%', Descripcion, '%'))
+    AND (DescripcionIngles IS NULL OR DescripcionIngles = '' OR p.DescParteIngles LIKE CONCAT('%', DescripcionIngles, '%'))
+    AND (Fraccion IS NULL OR Fraccion = '' OR p.Fraccion LIKE CONCAT(Fraccion, '%'))
+    AND (NumeroSerie IS NULL OR NumeroSerie = '' OR p.NumeroSerie LIKE CONCAT('%', NumeroSerie, '%'))
+    AND (IdUMP IS NULL OR p.IdUMP = IdUMP) AND (IdAnexo IS NULL OR p.IdAnexo = IdAnexo)
+    AND (Activo IS NULL OR Activo = 0 OR p.Activo = 1)
+  ORDER BY p.NumeroParteCompania;
+END //
+-- clsPartes.Aplicar / AplicarSoloParte (Partes.aspx): adds the part (no IdParte) or changes it; gives its id.
+-- TipoParte 1 is a part (P), 0 a model (M), 2 a service (S)
+CREATE OR REPLACE PROCEDURE GT_AplicarPartes(IN IdParte INT, IN NumeroParte VARCHAR(50), IN IdUMP INT, IN IdUMC INT, IN Fraccion VARCHAR(20),
+  IN IdAnexo INT, IN NumeroSerie VARCHAR(50), IN Descripcion VARCHAR(250), IN DescripcionIngles VARCHAR(250), IN IdCompania INT,
+  IN Activo TINYINT, IN IdTipoMaterial INT, IN Peso DOUBLE, IN TipoParte INT, IN IdProyecto INT, IN IdPais INT,
+  IN DescripcionFraccion VARCHAR(500), IN TIGI DOUBLE, IN TIGE DOUBLE, IN IdModeloEquivalente INT, IN NumerosSerie TINYINT,
+  IN Vehiculo TINYINT, IN AGranel TINYINT, IN Commodity TINYINT, IN Alto DOUBLE, IN Ancho DOUBLE, IN Largo DOUBLE, IN NivelCritico INT,
+  IN LineStopper TINYINT, IN Grupo INT, IN Familia INT, IN SensitiveMaterial TINYINT, IN ECCN VARCHAR(20), IN TipoLicencia INT,
+  IN TipoMaterialUS INT, IN TipoProcurement INT, IN HTSNonDutiable VARCHAR(20), IN ValorNonDutiable DECIMAL(18,6),
+  IN ValorDutiable DECIMAL(18,6), IN IdPaisEntidad INT, IN Hazmat TINYINT, IN PesoNeto DOUBLE, IN ReplicateAsModel TINYINT)
+BEGIN
+  DECLARE vId INT DEFAULT IdParte;
+  IF vId IS NULL OR vId <= 0 THEN
+    INSERT INTO Parte (IdCompania, NumeroParteCompania, Tipo, DescParte, Activo) VALUES
+      (IdCompania, NumeroParte, CASE TipoParte WHEN 0 THEN 'M' WHEN 2 THEN 'S' ELSE 'P' END, Descripcion, COALESCE(Activo, 1));
+    SET vId = LAST_INSERT_ID();
+  END IF;
+  UPDATE Parte p SET p.NumeroParteCompania = NumeroParte, p.DescParte = Descripcion, p.DescParteIngles = DescripcionIngles,
+    p.Activo = COALESCE(Activo, 1), p.IdUMP = NULLIF(IdUMP, -1), p.Fraccion = NULLIF(Fraccion, ''), p.IdPais = NULLIF(IdPais, -1),
+    p.IdAnexo = NULLIF(IdAnexo, -1), p.NumeroSerie = NumeroSerie, p.IdTipoMaterial = NULLIF(IdTipoMaterial, -1),
+    p.IdProyecto = NULLIF(IdProyecto, -1), p.DescripcionFraccion = DescripcionFraccion, p.TIGI = TIGI, p.TIGE = TIGE, p.Peso = Peso,
+    p.PesoNeto = PesoNeto, p.IdModeloEquivalente = NULLIF(IdModeloEquivalente, -1), p.NumerosSerie = COALESCE(NumerosSerie, 0),
+    p.Vehiculo = COALESCE(Vehiculo, 0), p.AGranel = COALESCE(AGranel, 0), p.Commodity = COALESCE(Commodity, 0), p.Alto = Alto,
+    p.Ancho = Ancho, p.Largo = Largo, p.NivelCritico = NULLIF(NivelCritico, -1), p.LineStopper = COALESCE(LineStopper, 0),
+    p.Grupo = NULLIF(Grupo, -1), p.Familia = NULLIF(Familia, -1), p.SensitiveMaterial = COALESCE(SensitiveMaterial, 0), p.ECCN = ECCN,
+    p.TipoLicencia = NULLIF(TipoLicencia, -1), p.HTSNonDutiable = HTSNonDutiable, p.ValorNonDutiable = ValorNonDutiable,
+    p.ValorDutiable = ValorDutiable, p.Hazmat = COALESCE(Hazmat, 0)
+  WHERE p.IdParte = vId;
+  SELECT vId;
+END //
+CREATE OR REPLACE PROCEDURE GT_AplicarSoloParte(IN IdParte INT, IN NumeroParte VARCHAR(50), IN IdUMP INT, IN IdUMC INT, IN Fraccion VARCHAR(20),
+  IN IdAnexo INT, IN NumeroSerie VARCHAR(50), IN Descripcion VARCHAR(250), IN DescripcionIngles VARCHAR(250), IN IdCompania INT,
+  IN Activo TINYINT, IN IdTipoMaterial INT, IN Peso DOUBLE, IN TipoParte INT, IN IdProyecto INT, IN IdPais INT,
+  IN DescripcionFraccion VARCHAR(500), IN TIGI DOUBLE, IN TIGE DOUBLE, IN IdModeloEquivalente INT, IN NumerosSerie TINYINT,
+  IN Vehiculo TINYINT, IN AGranel TINYINT, IN Commodity TINYINT, IN Alto DOUBLE, IN Ancho DOUBLE, IN Largo DOUBLE, IN NivelCritico INT,
+  IN LineStopper TINYINT, IN Grupo INT, IN Familia INT, IN SensitiveMaterial TINYINT, IN ECCN VARCHAR(20), IN TipoLicencia INT,
+  IN TipoMaterialUS INT, IN TipoProcurement INT, IN HTSNonDutiable VARCHAR(20), IN ValorNonDutiable DECIMAL(18,6),
+  IN ValorDutiable DECIMAL(18,6), IN IdPaisEntidad INT, IN Hazmat TINYINT, IN PesoNeto DOUBLE, IN ReplicateAsModel TINYINT)
+BEGIN
+  CALL GT_AplicarPartes(IdParte, NumeroParte, IdUMP, IdUMC, Fraccion, IdAnexo, NumeroSerie, Descripcion, DescripcionIngles, IdCompania,
+    Activo, IdTipoMaterial, Peso, TipoParte, IdProyecto, IdPais, DescripcionFraccion, TIGI, TIGE, IdModeloEquivalente, NumerosSerie,
+    Vehiculo, AGranel, Commodity, Alto, Ancho, Largo, NivelCritico, LineStopper, Grupo, Familia, SensitiveMaterial, ECCN, TipoLicencia,
+    TipoMaterialUS, TipoProcurement, HTSNonDutiable, ValorNonDutiable, ValorDutiable, IdPaisEntidad, Hazmat, PesoNeto, ReplicateAsModel);
 END //
 -- clsPartes.ConsultarXProveedores (PartesProveedor): the part's suppliers (customers of a model) with its number,
 -- fraction and unit there; only those of the entity when IdEntidad is given
@@ -499,6 +610,15 @@ CREATE TABLE IF NOT EXISTS FDAMeasurementUnitCatalogo (
   IdFDAMeasurementUnit INT NOT NULL,
   PRIMARY KEY (IdCatalogo, IdFDAMeasurementUnit)
 );
+-- FDA storage statuses (domain 70701, Pop_FDAClassification) and FDA measurement units (domain 70702, Pop_FDACodes)
+INSERT IGNORE INTO GT_CATALOGOS (IdCatalogo, IdDominio, Codigo, Nombre, Name, Activo) VALUES
+  (70731, 70701, 'A', 'Ambiente', 'Ambient', 1),
+  (70732, 70701, 'R', 'Refrigerado', 'Refrigerated', 1),
+  (70733, 70701, 'F', 'Congelado', 'Frozen', 1),
+  (70741, 70702, 'KG', 'Kilogramo', 'Kilogram', 1),
+  (70742, 70702, 'LB', 'Libra', 'Pound', 1),
+  (70743, 70702, 'PCS', 'Piezas', 'Pieces', 1);
+INSERT IGNORE INTO FDAMeasurementUnitCatalogo (IdCatalogo, IdFDAMeasurementUnit) VALUES (70701, 70741);
 
 -- The costs a supplier has given a part over time (PartesProveedor's current price)
 CREATE TABLE IF NOT EXISTS HistoricalCost (
@@ -522,4 +642,84 @@ CREATE TABLE IF NOT EXISTS GT_IdentificadoresXMaterial (
   Complemento2 VARCHAR(50) NULL,
   Complemento3 VARCHAR(50) NULL,
   IdClavePedimento INT NULL
+);
+
+DELIMITER //
+-- clsPrepedimento.ConsultarUMAnexo22 (the part form's tariff unit list): the units of measure (domain 15) with their Annex 22 code
+CREATE OR REPLACE PROCEDURE GT_ConsultarUMAnexo22(IN IdPaisOperacion INT, IN culture VARCHAR(10))
+BEGIN
+  SELECT c.IdCatalogo, CONCAT(c.Codigo, ' - ', CASE WHEN culture = 'en-US' THEN COALESCE(c.Name, c.Nombre) ELSE c.Nombre END) AS Descripcion
+  FROM GT_CATALOGOS c WHERE c.IdDominio = 15 AND c.Activo = 1 ORDER BY 2;
+END //
+DELIMITER ;
+
+-- The part form's (Partes.aspx) lists: critical levels, export license types, US material (part) types, procurement types
+CREATE TABLE IF NOT EXISTS CriticalLevel (
+  IdCriticalLevel INT NOT NULL PRIMARY KEY,
+  Code VARCHAR(10) NOT NULL,
+  Description VARCHAR(100) NOT NULL,
+  DescriptionEn VARCHAR(100) NULL
+);
+INSERT IGNORE INTO CriticalLevel (IdCriticalLevel, Code, Description, DescriptionEn) VALUES
+  (70701, 'A', 'Crítico', 'Critical'), (70702, 'B', 'Normal', 'Normal');
+CREATE TABLE IF NOT EXISTS TypeLicense (
+  IdTypeLicense INT NOT NULL PRIMARY KEY,
+  Description VARCHAR(300) NOT NULL
+);
+INSERT IGNORE INTO TypeLicense (IdTypeLicense, Description) VALUES
+  (70701, 'NLR - No License Required'), (70702, 'EAR99 - Subject to the EAR, not on the Commerce Control List');
+CREATE TABLE IF NOT EXISTS PartType (
+  IdPartType INT NOT NULL PRIMARY KEY,
+  Code VARCHAR(10) NOT NULL,
+  Description VARCHAR(100) NOT NULL,
+  DescriptionEn VARCHAR(100) NULL
+);
+INSERT IGNORE INTO PartType (IdPartType, Code, Description, DescriptionEn) VALUES
+  (70701, 'RM', 'Materia prima', 'Raw material'), (70702, 'FG', 'Producto terminado', 'Finished good');
+CREATE TABLE IF NOT EXISTS ProcurementType (
+  IdProcurementType INT NOT NULL PRIMARY KEY,
+  Description VARCHAR(100) NOT NULL,
+  DescriptionEn VARCHAR(100) NULL
+);
+INSERT IGNORE INTO ProcurementType (IdProcurementType, Description, DescriptionEn) VALUES
+  (70701, 'Compra', 'Purchased'), (70702, 'Fabricación', 'Manufactured');
+
+-- The tariff units of measure of a part (clsPartes.*PartesUMT, the part form)
+CREATE TABLE IF NOT EXISTS GT_PartesUMT (
+  IdParte INT NOT NULL,
+  IdUMT INT NOT NULL,
+  PRIMARY KEY (IdParte, IdUMT)
+);
+DELIMITER //
+-- clsPartes.EliminarCatalogosXParte / AplicarCatalogosXParte (the part form's business units and production lines)
+CREATE OR REPLACE PROCEDURE GT_EliminarCatalogosXParte(IN IdParte INT)
+BEGIN
+  DELETE FROM GT_CatalogosXParte WHERE GT_CatalogosXParte.IdParte = IdParte;
+END //
+CREATE OR REPLACE PROCEDURE GT_AplicarCatalogosXParte(IN IdParte INT, IN IdCatalogo INT, IN IdDominio INT)
+BEGIN
+  INSERT IGNORE INTO GT_CatalogosXParte (IdParte, IdCatalogo) VALUES (IdParte, IdCatalogo);
+END //
+-- clsPartes.ConsultarPartesUMT / InsertarPartesUMT / EliminarPartesUMT
+CREATE OR REPLACE PROCEDURE GT_ConsultarPartesUMT(IN IdParte INT)
+BEGIN
+  SELECT u.IdParte, u.IdUMT, c.Codigo, c.Nombre FROM GT_PartesUMT u LEFT JOIN GT_CATALOGOS c ON c.IdCatalogo = u.IdUMT
+  WHERE u.IdParte = IdParte;
+END //
+CREATE OR REPLACE PROCEDURE GT_InsertarPartesUMT(IN IdParte INT, IN IdUMT INT)
+BEGIN
+  INSERT IGNORE INTO GT_PartesUMT (IdParte, IdUMT) VALUES (IdParte, IdUMT);
+END //
+CREATE OR REPLACE PROCEDURE GT_EliminarPartesUMT(IN IdParte INT)
+BEGIN
+  DELETE FROM GT_PartesUMT WHERE GT_PartesUMT.IdParte = IdParte;
+END //
+DELIMITER ;
+
+-- Non-coded part numbers of a company and their default logistic route (PartsInfoBLL, the part form's route)
+CREATE TABLE IF NOT EXISTS PartsInfo (
+  IdPartsInfo INT NOT NULL AUTO_INCREMENT PRIMARY KEY,
+  IdCompany INT NOT NULL,
+  PartNumber VARCHAR(50) NOT NULL,
+  IdDefaultRoute INT NULL
 );

@@ -1,0 +1,229 @@
+<%@ Page Language="C#" AutoEventWireup="true" Inherits="SupplyTrack.Forms.Par" %>
+<%@ Register TagPrefix="uc" TagName="PageLayout" Src="~/WEB/Sections/PageLayout.ascx" %>
+<%@ Register TagPrefix="uc" TagName="SupplyTrackAutoCompleteRoutes" Src="~/WEB/UserControls/SupplyTrackAutoCompleteRoutes.ascx" %>
+<%@ Register TagPrefix="uc" TagName="SupplyTrackSearchPartModel" Src="~/WEB/UserControls/SupplyTrackSearchPartModel.ascx" %>
+<%@ Register TagPrefix="oboulist" Namespace="Obout.ListBox" Assembly="Obout" %>
+<%-- Partes: the part form (class Par, src/Forms/Pag_Pedimentos.aspx.cs; a copy of Forms/Par.aspx) at the path ConsultarPartes and
+     the links to a part use, and Par itself ("Partes.aspx"). --%>
+<!DOCTYPE html>
+<html>
+<head runat="server"><title>SupplyTrack</title></head>
+<body>
+<form id="Partes" runat="server">
+    <asp:ScriptManager ID="ScriptManager1" runat="server" />
+    <uc:PageLayout ID="pageContent" runat="server" />
+    <table><tr><td id="tdCeldaIzq" runat="server"></td></tr></table>
+    <asp:HiddenField ID="hdnIdCompanyOnLoad" runat="server" />
+    <input type="hidden" id="txtConectando" runat="server" />
+    <div id="divCatalogos" runat="server"></div>
+    <div id="lblNombreCat" runat="server"></div>
+    <asp:Button ID="btnCerrarCat" runat="server" OnClick="btnCerrarCat_Click" />
+    <asp:TextBox ID="txtNomCatEs" runat="server" />
+    <asp:TextBox ID="txtNomCatEn" runat="server" />
+    <asp:TextBox ID="txtDesCatEs" runat="server" />
+    <asp:TextBox ID="txtDesCatEn" runat="server" />
+    <input type="hidden" id="txtIdCatalogo" runat="server" />
+    <asp:Button ID="btnOK" runat="server" OnClick="btnOK_Click" />
+    <asp:Label ID="lblMensajes" runat="server" />
+    <asp:Label ID="lblFormType" runat="server" />
+    <asp:Button ID="btnNuevo" runat="server" OnClick="btnNuevo_Click" />
+    <asp:Button ID="btnConsultar" runat="server" />
+    <asp:Label ID="lblMessageError" runat="server" />
+    <asp:Label ID="lblPartNumberMesssage" runat="server" />
+    <asp:Label ID="lblNumeroParteCompania" runat="server" />
+    <input type="text" id="txtNumeroParte" runat="server" />
+    <asp:RequiredFieldValidator ID="reqParte" runat="server" ControlToValidate="txtNumeroParte" />
+    <asp:TextBox ID="txtDescripcionEspanol" runat="server" />
+    <asp:RequiredFieldValidator ID="reqDesEs" runat="server" ControlToValidate="txtDescripcionEspanol" />
+    <asp:TextBox ID="txtDescripcionIngles" runat="server" />
+    <asp:RequiredFieldValidator ID="reqDesIngles" runat="server" ControlToValidate="txtDescripcionIngles" />
+    <table><tr id="tr1" runat="server"><td></td></tr></table>
+    <asp:DropDownList ID="cmbUMP" runat="server" />
+    <input type="button" id="btnUMPS" runat="server" />
+    <asp:RangeValidator ID="ranUMP" runat="server" ControlToValidate="cmbUMP" MinimumValue="0" MaximumValue="999999999" Type="Double" />
+    <table><tr id="tr2" runat="server"><td></td></tr></table>
+    <asp:DropDownList ID="cmbPaises" runat="server" OnSelectedIndexChanged="cmbPaises_SelectedIndexChanged" />
+    <input type="button" id="btnPaises" runat="server" OnClick="btnPaises_Click" />
+    <table><tr id="tr3" runat="server"><td></td></tr></table>
+    <input type="text" id="txtFraccion" runat="server" />
+    <a id="lnkSummaryHTS" runat="server"></a>
+    <table><tr id="tr4" runat="server"><td></td></tr></table>
+    <div id="lbl_UMT" runat="server"></div>
+    <asp:DropDownList ID="cmbUMT" runat="server" />
+    <table><tr id="tr5" runat="server"><td></td></tr></table>
+    <asp:TextBox ID="txtDescFraccion" runat="server" />
+    <table><tr id="tr15" runat="server"><td></td></tr></table>
+    <asp:TextBox ID="txtHeight" runat="server" />
+    <asp:RangeValidator ID="Rangevalidator1" runat="server" ControlToValidate="txtHeight" MinimumValue="0" MaximumValue="999999999" Type="Double" />
+    <input type="radio" id="rdbInches" runat="server" />
+    <asp:TextBox ID="txtWidth" runat="server" />
+    <asp:RangeValidator ID="Rangevalidator2" runat="server" ControlToValidate="txtWidth" MinimumValue="0" MaximumValue="999999999" Type="Double" />
+    <asp:TextBox ID="txtLength" runat="server" />
+    <asp:RangeValidator ID="Rangevalidator3" runat="server" ControlToValidate="txtLength" MinimumValue="0" MaximumValue="999999999" Type="Double" />
+    <table><tr id="tr6" runat="server"><td></td></tr></table>
+    <asp:TextBox ID="txtPeso" runat="server" />
+    <asp:RangeValidator ID="ranPeso" runat="server" ControlToValidate="txtPeso" MinimumValue="0" MaximumValue="999999999" Type="Double" />
+    <input type="hidden" id="txtUnidadPeso" runat="server" />
+    <asp:RadioButtonList ID="radPesos" runat="server" OnSelectedIndexChanged="radPesos_SelectedIndexChanged"><asp:ListItem Value="K" Selected="True" /><asp:ListItem Value="L" /></asp:RadioButtonList>
+    <table><tr id="trPesoNeto" runat="server"><td></td></tr></table>
+    <asp:TextBox ID="txtPesoNeto" runat="server" />
+    <asp:RangeValidator ID="RangeValidator4" runat="server" ControlToValidate="txtPesoNeto" MinimumValue="0" MaximumValue="999999999" Type="Double" />
+    <table><tr id="trMaterialNonDutiable" runat="server"><td></td></tr></table>
+    <asp:TextBox ID="txtHTSNonDutiable" runat="server" />
+    <asp:TextBox ID="txtNonDutiableUnitValue" runat="server" />
+    <asp:RangeValidator ID="rngNonDutiableUnitValue" runat="server" ControlToValidate="txtNonDutiableUnitValue" MinimumValue="0" MaximumValue="999999999" Type="Double" />
+    <asp:TextBox ID="txtDutiableUnitValue" runat="server" />
+    <asp:RangeValidator ID="rngDutiableUnitValue" runat="server" ControlToValidate="txtDutiableUnitValue" MinimumValue="0" MaximumValue="999999999" Type="Double" />
+    <table><tr id="tr7" runat="server"><td></td></tr></table>
+    <asp:DropDownList ID="cmbAnexo" runat="server" />
+    <input type="button" id="btnAnexos" runat="server" OnClick="btnAnexos_Click" />
+    <table><tr id="tr8" runat="server"><td></td></tr></table>
+    <asp:DropDownList ID="cmbTiposMateriales" runat="server" OnSelectedIndexChanged="cmbTiposMateriales_SelectedIndexChanged" />
+    <input type="button" id="btnTiposMaterial" runat="server" />
+    <table><tr id="tr9" runat="server"><td></td></tr></table>
+    <asp:TextBox ID="txtDescripcionMat" runat="server" />
+    <table><tr id="tr10" runat="server"><td></td></tr></table>
+    <asp:TextBox ID="txtNumeroSerie" runat="server" />
+    <asp:CheckBox ID="chkNumerosSeries" runat="server" />
+    <table><tr id="tr17" runat="server"><td></td></tr></table>
+    <asp:CheckBox ID="chkVehiculo" runat="server" />
+    <table><tr id="tr11" runat="server"><td></td></tr></table>
+    <asp:DropDownList ID="cmbProyectos" runat="server" />
+    <input type="button" id="btnProyectos" runat="server" OnClick="btnProyectos_Click" />
+    <input type="hidden" id="txtModelo" runat="server" />
+    <table><tr id="tr12" runat="server"><td></td></tr></table>
+    <asp:CheckBoxList ID="chklLineasProduccion" runat="server" />
+    <table><tr id="tr13" runat="server"><td></td></tr></table>
+    <asp:CheckBoxList ID="chklFamilias" runat="server" />
+    <table><tr id="trGroup" runat="server"><td></td></tr></table>
+    <asp:Literal ID="ltlGroup" runat="server" />
+    <asp:DropDownList ID="ddlGroup" runat="server" />
+    <table><tr id="trFamily" runat="server"><td></td></tr></table>
+    <asp:Literal ID="ltlFamily" runat="server" />
+    <asp:DropDownList ID="ddlFamily" runat="server" />
+    <table><tr id="trCriticalLevel" runat="server"><td></td></tr></table>
+    <asp:Literal ID="Literal1" runat="server" />
+    <asp:DropDownList ID="cmbCriticalLevel" runat="server" />
+    <table><tr id="trECCN" runat="server"><td></td></tr></table>
+    <asp:Literal ID="ltlECCN" runat="server" />
+    <asp:TextBox ID="txtECCN" runat="server" />
+    <table><tr id="trTypeLicense" runat="server"><td></td></tr></table>
+    <asp:Literal ID="ltlTypeLicense" runat="server" />
+    <asp:DropDownList ID="ddlTypeLicense" runat="server" />
+    <table><tr id="trPartType" runat="server"><td></td></tr></table>
+    <asp:Literal ID="Literal3" runat="server" />
+    <asp:DropDownList ID="ddlUSMaterialType" runat="server" />
+    <table><tr id="ProcurementType" runat="server"><td></td></tr></table>
+    <asp:Literal ID="ltlProcurementType" runat="server" />
+    <asp:DropDownList ID="ddlProcurementType" runat="server" />
+    <table><tr id="tr19" runat="server"><td></td></tr></table>
+    <asp:CheckBox ID="chkAGranel" runat="server" />
+    <table><tr id="tr16" runat="server"><td></td></tr></table>
+    <asp:CheckBox ID="chkCommodity" runat="server" />
+    <table><tr id="trLineStopper" runat="server"><td></td></tr></table>
+    <asp:Literal ID="Literal2" runat="server" />
+    <asp:CheckBox ID="chkLineStopper" runat="server" />
+    <table><tr id="trService" runat="server" visible="false"><td>
+    <asp:TextBox ID="txtName" runat="server" />
+    <asp:RequiredFieldValidator ID="rfvName" runat="server" ControlToValidate="txtName" />
+    <asp:DropDownList ID="cmbAnexoServicio" runat="server" />
+    <asp:CompareValidator ID="compAnexoServicio" runat="server" ControlToValidate="cmbAnexoServicio" Operator="DataTypeCheck" Type="String" />
+    <asp:DropDownList ID="cmbClasificacion" runat="server" />
+    <asp:DropDownList ID="cmbTipoTransporte" runat="server" />
+    <asp:CheckBoxList ID="chkDocConciliar" runat="server" />
+    </td></tr></table>
+    <asp:CheckBox ID="chkActivo" runat="server" />
+    <asp:Label ID="lblSensitiveMaterial" runat="server" />
+    <asp:CheckBox ID="chkSensitiveMaterial" runat="server" />
+    <asp:Label ID="lblRouteLogistic" runat="server" />
+    <uc:SupplyTrackAutoCompleteRoutes ID="AutoCompleteRoutes" runat="server" />
+    <asp:Label ID="lblInfoRouteLogistic" runat="server" />
+    <table><tr id="trReplicateAsModel" runat="server"><td></td></tr></table>
+    <asp:Literal ID="ltlReplicateAsModel" runat="server" />
+    <asp:CheckBox ID="chkReplicateAsModel" runat="server" />
+    <asp:Literal ID="lblHazmat" runat="server" />
+    <asp:CheckBox ID="chkHazmat" runat="server" />
+    <table><tr id="tr14" runat="server"><td></td></tr></table>
+    <asp:RadioButtonList ID="radTipo" runat="server" OnSelectedIndexChanged="radTipo_SelectedIndexChanged"><asp:ListItem Value="Part" Selected="True" /><asp:ListItem Value="Model" /><asp:ListItem Value="Service" /></asp:RadioButtonList>
+    <asp:CheckBox ID="cheEquivaleAModelo" runat="server" OnCheckedChanged="cheEquivaleAModelo_CheckedChanged" />
+    <uc:SupplyTrackSearchPartModel ID="searchModel" runat="server" />
+    <table id="tblRelaciones" runat="server"><tr><td></td></tr></table>
+    <asp:Button ID="btnProveedor" runat="server" OnClick="btnProveedor_Click" />
+    <input type="button" id="btnProveedorClon" runat="server" />
+    <asp:Button ID="btnUNegocios" runat="server" OnClick="btnUNegocios_Click" />
+    <asp:Button ID="btnCostoEstandar" runat="server" OnClick="btnCostoEstandar_Click" />
+    <asp:Button ID="btnCostoHistorico" runat="server" OnClick="btnCostoHistorico_Click" />
+    <asp:Button ID="btnInspeccion" runat="server" OnClick="btnInspeccion_Click" />
+    <asp:Button ID="btnHistoricHTS" runat="server" OnClick="btnHistoricHTS_Click" />
+    <asp:Button ID="btnPemissions" runat="server" />
+    <asp:Button ID="btnIdentifiers" runat="server" OnClick="btnIdentifiers_Click" />
+    <asp:Button ID="btnFDA" runat="server" OnClick="btnFDA_Click" />
+    <input type="button" id="btnAlmacen" runat="server" />
+    <asp:Button ID="btnAplicar" runat="server" OnClick="btnAplicar_Click" />
+    <input type="hidden" id="txtIdParte" runat="server" />
+    <input type="hidden" id="txtIdServicio" runat="server" />
+    <asp:CustomValidator ID="cusError" runat="server" />
+    <asp:ValidationSummary ID="valError" runat="server" />
+    <div id="lblProceso" runat="server"></div>
+    <input type="hidden" id="txtIdProveedor" runat="server" />
+    <input type="hidden" id="txtIdCliente" runat="server" />
+    <asp:Label ID="lblMensajes2" runat="server" />
+    <div id="EncabezadoGrid" runat="server"></div>
+    <asp:DataGrid ID="grdPartes" runat="server" AutoGenerateColumns="false" OnSelectedIndexChanged="grdPartes_SelectedIndexChanged">
+      <Columns>
+        <asp:ButtonColumn CommandName="Select" Text="&gt;" />
+        <asp:BoundColumn DataField="IdParte" />
+        <asp:BoundColumn DataField="NumeroParteCompania" />
+        <asp:BoundColumn DataField="DescParte" />
+        <asp:BoundColumn DataField="DescParteIngles" />
+        <asp:BoundColumn DataField="IdUMP" />
+        <asp:BoundColumn DataField="UMP" />
+        <asp:BoundColumn DataField="Fraccion" />
+        <asp:BoundColumn DataField="IdAnexo" />
+        <asp:BoundColumn DataField="NumeroSerie" />
+        <asp:BoundColumn DataField="Activo" />
+        <asp:TemplateColumn><ItemTemplate><asp:Button ID="btnImage" runat="server" /></ItemTemplate></asp:TemplateColumn>
+        <asp:BoundColumn DataField="Anexo" />
+        <asp:BoundColumn DataField="TipoP" />
+        <asp:BoundColumn DataField="IdProyecto" />
+        <asp:BoundColumn DataField="IdTipoMaterial" />
+        <asp:BoundColumn DataField="DescripcionMaterial" />
+        <asp:BoundColumn DataField="IdPais" />
+        <asp:BoundColumn DataField="DescripcionFraccion" />
+        <asp:BoundColumn DataField="TIGI" />
+        <asp:BoundColumn DataField="TIGE" />
+        <asp:BoundColumn DataField="Peso" />
+        <asp:BoundColumn DataField="IdModeloEquivalente" />
+        <asp:BoundColumn DataField="NumerosSerie" />
+        <asp:BoundColumn DataField="Vehiculo" />
+        <asp:BoundColumn DataField="AGranel" />
+        <asp:BoundColumn DataField="Commodity" />
+        <asp:BoundColumn DataField="Alto" />
+        <asp:BoundColumn DataField="Ancho" />
+        <asp:BoundColumn DataField="Largo" />
+        <asp:BoundColumn DataField="NivelCritico" />
+        <asp:BoundColumn DataField="LineStopper" />
+        <asp:BoundColumn DataField="Grupo" />
+        <asp:BoundColumn DataField="Familia" />
+        <asp:BoundColumn DataField="Nombre" />
+        <asp:BoundColumn DataField="Clasificacion" />
+        <asp:BoundColumn DataField="TipoTransporte" />
+        <asp:BoundColumn DataField="IdServicio" />
+        <asp:BoundColumn DataField="SensitiveMaterial" />
+        <asp:BoundColumn DataField="ECCN" />
+        <asp:BoundColumn DataField="TipoLicencia" />
+        <asp:BoundColumn DataField="HTSNonDutiable" />
+        <asp:BoundColumn DataField="ValorNonDutiable" />
+        <asp:BoundColumn DataField="ValorDutiable" />
+        <asp:BoundColumn DataField="Hazmat" />
+        <asp:BoundColumn DataField="PesoNeto" />
+      </Columns>
+    </asp:DataGrid>
+    <input type="hidden" id="txtDesplegarUMT" runat="server" />
+    <table><tr><td id="Td1" runat="server"></td></tr></table>
+    <asp:ValidationSummary ID="valCatalogos" runat="server" />
+    <oboulist:ListBox ID="ListBox1" runat="server" />
+    <asp:Label ID="lblUMT" runat="server" />
+</form>
+</body>
+</html>
