@@ -629,11 +629,7 @@ CREATE TABLE IF NOT EXISTS GT_IdentificadoresXMaterial (
 
 DELIMITER //
 -- clsPrepedimento.ConsultarUMAnexo22 (the part form's tariff unit list): the units of measure (domain 15) with their Annex 22 code
-CREATE OR REPLACE PROCEDURE GT_ConsultarUMAnexo22(IN IdPaisOperacion INT, IN culture VARCHAR(10))
-BEGIN
-  SELECT c.IdCatalogo, CONCAT(c.Codigo, ' - ', CASE WHEN culture = 'en-US' THEN COALESCE(c.Name, c.Nombre) ELSE c.Nombre END) AS Descripcion
-  FROM GT_CATALOGOS c WHERE c.IdDominio = 15 AND c.Activo = 1 ORDER BY 2;
-END //
+-- GT_ConsultarUMAnexo22 (the Annex 22 units, domain 34): in 03-pedimentos.sql
 DELIMITER ;
 
 -- The part form's (Partes.aspx) lists: critical levels, export license types, US material (part) types, procurement types
