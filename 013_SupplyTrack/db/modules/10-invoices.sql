@@ -1,0 +1,120 @@
+-- Module 10 (commercial invoices: the invoices' redirector, the old, lite and same-invoice forms, invoice templates,
+-- items, references, proformas, the pedimento's invoices and the invoices report): the rights its pages check and the
+-- menu's options (GT_OBJECTS, granted to the seeded administrator's group 1), the module's own tables and a few rows
+-- of what its pages list. Re-runnable.
+
+-- Pages (Type P, the menu's Role) and the rights inside them (Type R). The ids the pages check: OldFacturas 742 (sale)
+-- / 775 (purchase) with 746/779 apply and 747/780 search; Pag_AddSameInvoice 1091 (1093 SCM), 1089 unit price;
+-- Pag_FacturasLite 1694 (purchase) / 1695 (sale), 1697-1702 open, cancel and close; Pag_InvoiceTemplate 1643 apply
+-- (1644 delete); Pag_ReporteFacturas 1685 (purchase) / 1686 (sale); the item popups 1607/1608/1610/1611/1784/1785;
+-- ConsultaPorParteFacturas 837 (846 add); the Facturas redirector checks none: 11001.
+INSERT IGNORE INTO GT_OBJECTS (IdObject, IdObjectP, Type, Nombre, Name, Url) VALUES
+  (11001, NULL, 'P', 'Facturas', 'Invoices', '/Formas/Facturas.aspx'),
+  (742, NULL, 'P', 'Facturas de venta', 'Sales invoices', '/Forms/OldFacturas.aspx?TipoFactura=V'),
+  (746, 742, 'R', 'Generar facturas de venta', 'Apply sales invoices', NULL),
+  (747, 742, 'R', 'Consultar facturas de venta', 'Search sales invoices', NULL),
+  (775, NULL, 'P', 'Facturas de compra', 'Purchase invoices', '/Forms/OldFacturas.aspx?TipoFactura=C'),
+  (779, 775, 'R', 'Generar facturas de compra', 'Apply purchase invoices', NULL),
+  (780, 775, 'R', 'Consultar facturas de compra', 'Search purchase invoices', NULL),
+  (1091, NULL, 'P', 'Factura igual', 'Same invoice', '/WEB/Forms/Pag_AddSameInvoice.aspx'),
+  (1093, 1091, 'R', 'Factura igual SCM', 'Same invoice SCM', NULL),
+  (1089, 1091, 'R', 'Editar precio unitario', 'Edit unit price', NULL),
+  (1694, NULL, 'P', 'Factura de compra lite', 'Purchase invoice lite', '/WEB/Forms/Pag_FacturasLite.aspx?Compra=1'),
+  (1695, NULL, 'P', 'Factura de venta lite', 'Sales invoice lite', '/WEB/Forms/Pag_FacturasLite.aspx?Compra=0'),
+  (1697, 1694, 'R', 'Abrir factura de compra', 'Open purchase invoice', NULL),
+  (1698, 1694, 'R', 'Cancelar factura de compra', 'Cancel purchase invoice', NULL),
+  (1699, 1694, 'R', 'Cerrar factura de compra', 'Close purchase invoice', NULL),
+  (1700, 1695, 'R', 'Abrir factura de venta', 'Open sales invoice', NULL),
+  (1701, 1695, 'R', 'Cancelar factura de venta', 'Cancel sales invoice', NULL),
+  (1702, 1695, 'R', 'Cerrar factura de venta', 'Close sales invoice', NULL),
+  (1643, NULL, 'P', 'Plantillas de factura', 'Invoice templates', '/WEB/Forms/Pag_InvoiceTemplate.aspx'),
+  (1644, 1643, 'R', 'Borrar plantillas de factura', 'Delete invoice templates', NULL),
+  (1685, NULL, 'P', 'Reporte de facturas de compra', 'Purchase invoices report', '/WEB/Reports/Pag_ReporteFacturas.aspx?Compra=1'),
+  (1686, NULL, 'P', 'Reporte de facturas de venta', 'Sales invoices report', '/WEB/Reports/Pag_ReporteFacturas.aspx?Compra=0'),
+  (1607, NULL, 'R', 'Editar partida de factura de compra', 'Edit purchase invoice item', NULL),
+  (1608, NULL, 'R', 'Editar partida de factura de venta', 'Edit sales invoice item', NULL),
+  (1610, NULL, 'R', 'Editar partida autorizada de compra', 'Edit authorized purchase item', NULL),
+  (1611, NULL, 'R', 'Editar partida autorizada de venta', 'Edit authorized sales item', NULL),
+  (1784, NULL, 'R', 'Campos COVE de compra', 'Purchase COVE fields', NULL),
+  (1785, NULL, 'R', 'Campos COVE de venta', 'Sales COVE fields', NULL),
+  (837, NULL, 'P', 'Consulta certificado de origen', 'Certificate of origin search', NULL),
+  (846, 837, 'R', 'Agregar facturas al certificado', 'Add invoices to the certificate', NULL);
+INSERT IGNORE INTO GT_OBJECTSXGROUPS (IdGroup, IdObject) VALUES
+  (1, 11001), (1, 742), (1, 746), (1, 747), (1, 775), (1, 779), (1, 780), (1, 1091), (1, 1093), (1, 1089), (1, 1694),
+  (1, 1695), (1, 1697), (1, 1698), (1, 1699), (1, 1700), (1, 1701), (1, 1702), (1, 1643), (1, 1644), (1, 1685),
+  (1, 1686), (1, 1607), (1, 1608), (1, 1610), (1, 1611), (1, 1784), (1, 1785), (1, 837), (1, 846);
+
+-- Banks (CatBankDAL): the invoice forms' bank list
+CREATE TABLE IF NOT EXISTS CatBank (
+  IdCatalog INT NOT NULL AUTO_INCREMENT PRIMARY KEY,
+  Name VARCHAR(100) NOT NULL,
+  Description VARCHAR(200) NULL,
+  Active TINYINT(1) NOT NULL DEFAULT 1
+);
+INSERT IGNORE INTO CatBank (IdCatalog, Name, Description) VALUES (1, 'BANAMEX', 'Banco Nacional de Mexico'), (2, 'BBVA', 'BBVA Mexico');
+-- Payment terms (CatPaymentConditionDAL), retentions (CatRetentionDAL) and invoice types (CatInvoiceTypeDAL, valued by
+-- Code: F invoice, as Factura.Tipo) of the invoice forms
+CREATE TABLE IF NOT EXISTS CatPaymentCondition (
+  IdCatalog INT NOT NULL AUTO_INCREMENT PRIMARY KEY,
+  Name VARCHAR(100) NOT NULL,
+  Description VARCHAR(200) NULL,
+  Active TINYINT(1) NOT NULL DEFAULT 1
+);
+INSERT IGNORE INTO CatPaymentCondition (IdCatalog, Name, Description) VALUES (1, 'NET30', '30 dias'), (2, 'NET60', '60 dias');
+CREATE TABLE IF NOT EXISTS CatRetention (
+  IdCatalog INT NOT NULL AUTO_INCREMENT PRIMARY KEY,
+  Name VARCHAR(100) NOT NULL,
+  Description VARCHAR(200) NULL,
+  Active TINYINT(1) NOT NULL DEFAULT 1
+);
+INSERT IGNORE INTO CatRetention (IdCatalog, Name, Description) VALUES (1, 'ISR', 'Retencion ISR'), (2, 'IVA', 'Retencion IVA');
+CREATE TABLE IF NOT EXISTS CatInvoiceType (
+  IdCatalog INT NOT NULL AUTO_INCREMENT PRIMARY KEY,
+  Code CHAR(1) NOT NULL,
+  Name VARCHAR(100) NOT NULL,
+  Description VARCHAR(200) NULL,
+  Active TINYINT(1) NOT NULL DEFAULT 1
+);
+INSERT IGNORE INTO CatInvoiceType (IdCatalog, Code, Name, Description) VALUES (1, 'F', 'Factura', 'Commercial invoice'), (2, 'P', 'Proforma', 'Proforma invoice');
+
+-- The company's invoice settings (SettingsDAL.SelectCompany): autogenerated lite invoice numbers, default templates,
+-- zero unit prices, weights and bulks from the part, the item category, the weight shown (N net, G gross)
+ALTER TABLE Settings ADD COLUMN IF NOT EXISTS CalculateWeightBulks TINYINT(1) NOT NULL DEFAULT 0;
+ALTER TABLE Settings ADD COLUMN IF NOT EXISTS AutogenerateSaleInvoiceNumberLite TINYINT(1) NOT NULL DEFAULT 0;
+ALTER TABLE Settings ADD COLUMN IF NOT EXISTS AutogeneratePurchaseInvoiceNumberLite TINYINT(1) NOT NULL DEFAULT 0;
+ALTER TABLE Settings ADD COLUMN IF NOT EXISTS ShowAutogenerateSaleInvoiceNumberLite TINYINT(1) NOT NULL DEFAULT 0;
+ALTER TABLE Settings ADD COLUMN IF NOT EXISTS ShowAutogeneratePurchaseInvoiceNumberLite TINYINT(1) NOT NULL DEFAULT 0;
+ALTER TABLE Settings ADD COLUMN IF NOT EXISTS IdDefaultInvoiceTemplateSale INT NULL;
+ALTER TABLE Settings ADD COLUMN IF NOT EXISTS IdDefaultInvoiceTemplatePurchase INT NULL;
+ALTER TABLE Settings ADD COLUMN IF NOT EXISTS DateRangeMandatoryCostMethod TINYINT(1) NOT NULL DEFAULT 0;
+ALTER TABLE Settings ADD COLUMN IF NOT EXISTS AllowZeroUnitaryPrice TINYINT(1) NOT NULL DEFAULT 1;
+ALTER TABLE Settings ADD COLUMN IF NOT EXISTS DisplayItemCategory TINYINT(1) NOT NULL DEFAULT 0;
+ALTER TABLE Settings ADD COLUMN IF NOT EXISTS ShowWeightAs CHAR(1) NOT NULL DEFAULT 'N';
+ALTER TABLE Settings ADD COLUMN IF NOT EXISTS IdCurrency INT NULL;  -- the company's default currency (CatCurrency)
+
+-- Invoice templates (InvoiceTemplateDAL, Pag_InvoiceTemplate): the header values a company's new purchase (Compra 1)
+-- or sales invoice starts from, and its number pattern (prefix, sequence length, start number)
+CREATE TABLE IF NOT EXISTS ST_InvoiceTemplate (
+  IdInvoiceTemplate INT NOT NULL AUTO_INCREMENT PRIMARY KEY,
+  IdCompany INT NOT NULL,
+  TemplateName VARCHAR(100) NOT NULL,
+  Compra TINYINT(1) NOT NULL DEFAULT 1,
+  IdUbicacionProveedorCliente INT NULL,  -- GT_UBICACIONES: the supplier's (purchase) or customer's (sale) location
+  IdUbicacion INT NULL,                  -- GT_UBICACIONES: the destination
+  SequenceLength INT NOT NULL DEFAULT 0,
+  PatternPrefix VARCHAR(20) NULL,
+  StartNumber INT NOT NULL DEFAULT 0,
+  IdIncoterm INT NULL,
+  IdMoneda INT NULL,
+  IdTransportista INT NULL,              -- GT_ENTIDADES: the carrier
+  IdPaymentTerms INT NULL,               -- CatPaymentCondition
+  LeyendaAmericana VARCHAR(1000) NULL,
+  LeyendaMexicana VARCHAR(1000) NULL,
+  ModifiedDate DATETIME NULL,
+  ModifedUser VARCHAR(50) NULL,
+  IdCompanyShipper INT NULL,
+  IdDeliverTo INT NULL
+);
+INSERT IGNORE INTO ST_InvoiceTemplate (IdInvoiceTemplate, IdCompany, TemplateName, Compra, SequenceLength, PatternPrefix, StartNumber, IdMoneda, IdPaymentTerms, ModifedUser) VALUES
+  (1, 1, 'IMPORTACION USD', 1, 6, 'IMP', 1, 2, 1, 'admin'),
+  (2, 1, 'EXPORTACION USD', 0, 6, 'EXP', 1, 2, 2, 'admin');
