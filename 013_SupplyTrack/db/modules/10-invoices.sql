@@ -118,3 +118,11 @@ CREATE TABLE IF NOT EXISTS ST_InvoiceTemplate (
 INSERT IGNORE INTO ST_InvoiceTemplate (IdInvoiceTemplate, IdCompany, TemplateName, Compra, SequenceLength, PatternPrefix, StartNumber, IdMoneda, IdPaymentTerms, ModifedUser) VALUES
   (1, 1, 'IMPORTACION USD', 1, 6, 'IMP', 1, 2, 1, 'admin'),
   (2, 1, 'EXPORTACION USD', 0, 6, 'EXP', 1, 2, 2, 'admin');
+
+-- The retentions of an invoice (RelRetentionInvoiceDAL): CatRetention and amount
+CREATE TABLE IF NOT EXISTS ST_RelRetentionInvoice (
+  IdRelRetentionInvoice INT NOT NULL AUTO_INCREMENT PRIMARY KEY,
+  IdInvoice INT NOT NULL,                -- Factura
+  IdRetention INT NOT NULL,              -- CatRetention
+  Amount DECIMAL(18,4) NOT NULL DEFAULT 0
+);

@@ -12,8 +12,8 @@
     <asp:Panel ID="pnlPopup" runat="server" />
     <asp:UpdatePanel ID="udpTitle" runat="server"><ContentTemplate></ContentTemplate></asp:UpdatePanel>
     <asp:Label ID="lblTitle" runat="server" />
-    <asp:Button ID="btnNew" runat="server" OnClick="btnNew_OnClick" />
-    <asp:Button ID="btnSearch" runat="server" OnClick="btnSearch_OnClick" />
+    <asp:Button ID="btnNew" runat="server" CausesValidation="false" OnClick="btnNew_OnClick" />
+    <asp:Button ID="btnSearch" runat="server" CausesValidation="false" OnClick="btnSearch_OnClick" />
     <asp:Button ID="btnPrint" runat="server" />
     <asp:UpdatePanel ID="udpSearchInvoices" runat="server"><ContentTemplate></ContentTemplate></asp:UpdatePanel>
     <table id="tblSearchInvoicesTitle" runat="server"><tr><td></td></tr></table>
@@ -22,7 +22,7 @@
     <asp:Label ID="lblSearchInvioceFormat" runat="server" />
     <asp:TextBox ID="txtSearchInvoicesAutoComplete" runat="server" />
     <asp:HiddenField ID="hdfIdFacturaAutoComplete" runat="server" />
-    <asp:Button ID="btnSelectInvoice" runat="server" OnClick="btnSelectInvoice_OnClick" />
+    <asp:Button ID="btnSelectInvoice" runat="server" CausesValidation="false" OnClick="btnSelectInvoice_OnClick" />
     <asp:Label ID="lblHeaderMessagesInvoiceData" runat="server" />
     <asp:UpdatePanel ID="udpInvoiceHeader" runat="server"><ContentTemplate></ContentTemplate></asp:UpdatePanel>
     <table id="tblInvoiceHeaderTitle" runat="server"><tr><td></td></tr></table>
@@ -120,7 +120,7 @@
     <asp:UpdatePanel ID="UpdatePanel1" runat="server"><ContentTemplate></ContentTemplate></asp:UpdatePanel>
     <table id="tblOtherDataCurrency" runat="server"><tr><td></td></tr></table>
     <webc:DropDownListEx ID="cmbCurrency" runat="server" OnSelectedIndexChanged="cmbCurrency_SelectedIndexChanged" />
-    <asp:CompareValidator ID="cvcmbCurrency" runat="server" ControlToValidate="txtCurrencyConversion" Operator="DataTypeCheck" Type="String" />
+    <asp:CompareValidator ID="cvcmbCurrency" runat="server" ControlToValidate="cmbCurrency" Operator="NotEqual" ValueToCompare="-1" />
     <asp:Label ID="lblCurrencyConversion" runat="server" />
     <asp:TextBox ID="txtCurrencyConversion" runat="server" />
     <asp:RegularExpressionValidator ID="revCurrencyFactor" runat="server" ControlToValidate="txtCurrencyConversion" ValidationExpression=".*" />
@@ -129,8 +129,8 @@
     <asp:TextBox ID="txtExchangeRate" runat="server" />
     <asp:Label ID="lblExchangeCurrency" runat="server" />
     <asp:Image ID="imgWarningCurrency" runat="server" />
-    <asp:RegularExpressionValidator ID="revCurrencyChange" runat="server" ControlToValidate="txtCurrencyConversion" ValidationExpression=".*" />
-    <asp:RequiredFieldValidator ID="rfvCurrencyChange" runat="server" ControlToValidate="txtCurrencyConversion" />
+    <asp:RegularExpressionValidator ID="revCurrencyChange" runat="server" ControlToValidate="txtExchangeRate" ValidationExpression=".*" />
+    <asp:RequiredFieldValidator ID="rfvCurrencyChange" runat="server" ControlToValidate="txtExchangeRate" />
     <table id="tblOtherData" runat="server"><tr><td></td></tr></table>
     <uc:SupplyTrackAutocompleteAdd ID="txtAutoCompBuyer" runat="server" />
     <webc:DropDownListEx ID="cmbIncoterm" runat="server" />
@@ -235,22 +235,22 @@
     <asp:Label ID="lblTotalDolares" runat="server" />
     <asp:UpdatePanel ID="udpButtons" runat="server"><ContentTemplate></ContentTemplate></asp:UpdatePanel>
     <table id="tblButtons" runat="server"><tr><td></td></tr></table>
-    <asp:Button ID="btnOpenInvoice" runat="server" OnClick="btnOpenInvoice_OnClick" />
-    <asp:Button ID="btnCancelInvoice" runat="server" OnClick="btnCancelInvoice_OnClick" />
-    <asp:Button ID="btnCloseAuthorizeInvoice" runat="server" OnClick="btnCloseAuthorizeInvoice_OnClick" />
-    <asp:Button ID="btnAuthorize" runat="server" OnClick="btnAuthorize_OnClick" />
+    <asp:Button ID="btnOpenInvoice" runat="server" CausesValidation="false" OnClick="btnOpenInvoice_OnClick" />
+    <asp:Button ID="btnCancelInvoice" runat="server" CausesValidation="false" OnClick="btnCancelInvoice_OnClick" />
+    <asp:Button ID="btnCloseAuthorizeInvoice" runat="server" CausesValidation="false" OnClick="btnCloseAuthorizeInvoice_OnClick" />
+    <asp:Button ID="btnAuthorize" runat="server" CausesValidation="false" OnClick="btnAuthorize_OnClick" />
     <asp:Label ID="lblMessage" runat="server" />
     <asp:Button ID="btnShowInvoiceDetali" runat="server" />
     <dramwind:Dialog ID="dlgRetention" runat="server" />
     <asp:UpdatePanel ID="updRetentions" runat="server"><ContentTemplate></ContentTemplate></asp:UpdatePanel>
     <table id="tblAddRetentionControls" runat="server"><tr><td></td></tr></table>
     <webc:DropDownListEx ID="ddlRetention" runat="server" />
-    <asp:CompareValidator ID="cvRetention" runat="server" ControlToValidate="txtAmountRetention" Operator="DataTypeCheck" Type="String" />
-    <asp:CustomValidator ID="cuvRepeatedRetention" runat="server" OnServerValidate="cuvRepeatedRetention_ServerValidate" />
+    <asp:CompareValidator ID="cvRetention" runat="server" ControlToValidate="ddlRetention" Operator="NotEqual" ValueToCompare="-1" ValidationGroup="Retention" />
+    <asp:CustomValidator ID="cuvRepeatedRetention" runat="server" ControlToValidate="ddlRetention" OnServerValidate="cuvRepeatedRetention_ServerValidate" ValidationGroup="Retention" />
     <asp:TextBox ID="txtAmountRetention" runat="server" />
-    <asp:RequiredFieldValidator ID="rfvAmount" runat="server" ControlToValidate="txtAmountRetention" />
-    <asp:CompareValidator ID="cvAmount" runat="server" ControlToValidate="txtAmountRetention" Operator="DataTypeCheck" Type="String" />
-    <asp:Button ID="btnAddRetention" runat="server" OnClick="btnAddRetention_Click" />
+    <asp:RequiredFieldValidator ID="rfvAmount" runat="server" ControlToValidate="txtAmountRetention" ValidationGroup="Retention" />
+    <asp:CompareValidator ID="cvAmount" runat="server" ControlToValidate="txtAmountRetention" Operator="DataTypeCheck" Type="Double" ValidationGroup="Retention" />
+    <asp:Button ID="btnAddRetention" runat="server" OnClick="btnAddRetention_Click" ValidationGroup="Retention" />
     <table id="tblGridDetalle" runat="server"><tr><td></td></tr></table>
     <asp:GridView ID="grdRetentions" runat="server" AutoGenerateColumns="false" OnRowDataBound="grdRetentions_RowDataBound" OnRowEditing="grdRetentions_RowEditing" OnRowCancelingEdit="grdRetentions_RowCancelingEdit" OnRowUpdating="grdRetentions_RowUpdating" OnRowDeleting="grdRetentions_RowDeleting">
         <Columns>

@@ -1,0 +1,122 @@
+<%@ Page Language="C#" AutoEventWireup="true" MasterPageFile="~/Masters/MasterDefault.master" Inherits="SupplyTrack.WEB.Forms.Pop_AddEditInvoiceItem" %>
+<%@ Register TagPrefix="obougrid" Namespace="Obout.Grid" Assembly="Obout" %>
+<%-- Pop_AddEditInvoiceItem (module 10): adds or edits an item (part) of an invoice (IdInvoice). --%>
+<asp:Content ID="Content1" ContentPlaceHolderID="ContentPlaceHolder1" runat="server">
+    <asp:ScriptManager ID="smButtons" runat="server" />
+    <asp:Image ID="imgHazmatAlert" runat="server" />
+    <asp:Label ID="lblHazmat" runat="server" />
+    <asp:UpdatePanel ID="UpdatePanelLblMessage" runat="server"><ContentTemplate></ContentTemplate></asp:UpdatePanel>
+    <asp:Label ID="lblMessage" runat="server" />
+    <asp:HiddenField ID="hdnIdInvoice" runat="server" />
+    <asp:HiddenField ID="hdnIdLocationSupplier" runat="server" />
+    <asp:HiddenField ID="hdnIdLocationCustomer" runat="server" />
+    <asp:HiddenField ID="hdnIdSupplier" runat="server" />
+    <asp:HiddenField ID="hdnIdCustomer" runat="server" />
+    <asp:HiddenField ID="hdnIdTipoMaterial" runat="server" />
+    <asp:HiddenField ID="hdnIdInvoiceDetail" runat="server" />
+    <asp:HiddenField ID="hdnAuto" runat="server" />
+    <asp:HiddenField ID="hdnSerialNumberRequired" runat="server" />
+    <asp:HiddenField ID="hdnPostBack" runat="server" />
+    <asp:HiddenField ID="hdnBrowser" runat="server" />
+    <asp:HiddenField ID="hdnBrowserVersion" runat="server" />
+    <asp:HiddenField ID="hdnMiscelaneous" runat="server" />
+    <asp:HiddenField ID="hdnCOO" runat="server" />
+    <asp:HiddenField ID="hdnPckg" runat="server" />
+    <asp:HiddenField ID="hdnCMU" runat="server" />
+    <asp:HiddenField ID="hdnPMU" runat="server" />
+    <asp:HiddenField ID="hdnUMT" runat="server" />
+    <asp:HiddenField ID="hdnInvoiceCreatedManually" runat="server" />
+    <asp:TextBox ID="txtItem" runat="server" />
+    <asp:RegularExpressionValidator ID="revItem" runat="server" ControlToValidate="txtItem" ValidationExpression=".*" />
+    <asp:TextBox ID="txtPartModelSupplier" runat="server" />
+    <asp:TextBox ID="txtReferenceNumber" runat="server" />
+    <asp:TextBox ID="txtPartModel" runat="server" />
+    <asp:HiddenField ID="hdnIdPartModel" runat="server" />
+    <div id="lblItemCategory" runat="server"></div>
+    <asp:DropDownList ID="ddlItemCategory" runat="server" />
+    <asp:HiddenField ID="hdnItemCategory" runat="server" />
+    <asp:TextBox ID="txtPartModelDescription" runat="server" />
+    <asp:HiddenField ID="hdnPartModelDescription" runat="server" />
+    <asp:TextBox ID="txtPartModelDescriptionEN" runat="server" />
+    <asp:HiddenField ID="hdnPartModelDescriptionEN" runat="server" />
+    <asp:DropDownList ID="ddlCMU" runat="server" OnSelectedIndexChanged="ddlCMU_SelectedIndexChanged" />
+    <asp:Label ID="lblCMU" runat="server" />
+    <asp:HiddenField ID="hdnIdCMU" runat="server" />
+    <asp:TextBox ID="txtCMUQuantity" runat="server" />
+    <asp:RegularExpressionValidator ID="revCMUQuantity" runat="server" ControlToValidate="txtCMUQuantity" ValidationExpression=".*" />
+    <asp:DropDownList ID="ddlPMU" runat="server" />
+    <asp:Label ID="lblPMU" runat="server" />
+    <asp:HiddenField ID="hdnIdPMU" runat="server" />
+    <asp:TextBox ID="txtPMUQuantity" runat="server" />
+    <asp:RegularExpressionValidator ID="revPMUQuantity" runat="server" ControlToValidate="txtPMUQuantity" ValidationExpression=".*" />
+    <asp:TextBox ID="txtUnitaryPrice" runat="server" />
+    <asp:RegularExpressionValidator ID="revUnitaryPrice" runat="server" ControlToValidate="txtUnitaryPrice" ValidationExpression=".*" />
+    <asp:TextBox ID="txtPIN" runat="server" />
+    <table><tr><td id="ValueAddOrRate" runat="server"></td></tr></table>
+    <asp:RadioButtonList ID="rbl_Rate" runat="server" OnSelectedIndexChanged="rbl_Rate_OnSelectedIndexChanged" />
+    <asp:HiddenField ID="hddValueAddOrRate" runat="server" />
+    <asp:TextBox ID="txtRate" runat="server" />
+    <asp:TextBox ID="txtValueAdded" runat="server" />
+    <asp:RegularExpressionValidator ID="rexpValueAdded" runat="server" ControlToValidate="txtValueAdded" ValidationExpression=".*" />
+    <asp:RegularExpressionValidator ID="rexpRate" runat="server" ControlToValidate="txtRate" ValidationExpression=".*" />
+    <asp:TextBox ID="txtNotas" runat="server" />
+    <asp:TextBox ID="txtHtscode" runat="server" OnTextChanged="txtHtscode_TextChanged" />
+    <asp:HiddenField ID="hdnIdFraction" runat="server" />
+    <asp:TextBox ID="txtCantidadUMT" runat="server" />
+    <asp:HiddenField ID="hdnUMTObligatorio" runat="server" />
+    <asp:DropDownList ID="cmbUMT" runat="server" OnSelectedIndexChanged="cmbUMT_SelectedIndexChanged" />
+    <asp:TextBox ID="txtBrand" runat="server" />
+    <asp:TextBox ID="txtTitle" runat="server" />
+    <asp:DropDownList ID="ddlState" runat="server" />
+    <obougrid:Grid ID="grdReleases" runat="server" />
+    <asp:TextBox ID="txtModel" runat="server" />
+    <asp:TextBox ID="txtSubmodel" runat="server" />
+    <asp:TextBox ID="txtBundles" runat="server" />
+    <asp:RegularExpressionValidator ID="revTxtBundles" runat="server" ControlToValidate="txtBundles" ValidationExpression=".*" />
+    <table><tr><td id="tdrblshowweight" runat="server"></td></tr></table>
+    <asp:RadioButtonList ID="rblShowWeight" runat="server" />
+    <asp:HiddenField ID="hdnShowWeight" runat="server" />
+    <asp:TextBox ID="txtWeight" runat="server" />
+    <asp:RegularExpressionValidator ID="revTxtWeight" runat="server" ControlToValidate="txtWeight" ValidationExpression=".*" />
+    <table><tr id="TrNetWeight" runat="server"><td></td></tr></table>
+    <asp:TextBox ID="txtNetWeight" runat="server" />
+    <asp:RegularExpressionValidator ID="revTxtNetWeight" runat="server" ControlToValidate="txtNetWeight" ValidationExpression=".*" />
+    <table><tr id="TrPercentWeight" runat="server"><td></td></tr></table>
+    <asp:TextBox ID="txtPackagePercentWeight" runat="server" />
+    <asp:RegularExpressionValidator ID="revTxtPackagePercentWeight" runat="server" ControlToValidate="txtPackagePercentWeight" ValidationExpression=".*" />
+    <asp:DropDownList ID="ddlCOO" runat="server" />
+    <asp:Label ID="lblCOO" runat="server" />
+    <asp:HiddenField ID="hdnIdCOO" runat="server" />
+    <asp:DropDownList ID="ddlPackage" runat="server" />
+    <div id="lblSerialNumbersTittle" runat="server"></div>
+    <table id="tblServices" runat="server"><tr><td></td></tr></table>
+    <asp:UpdatePanel ID="UpdatePanelTxtSeries" runat="server"><ContentTemplate></ContentTemplate></asp:UpdatePanel>
+    <asp:TextBox ID="TxtSeries" runat="server" />
+    <asp:Button ID="ButtonAddSerie" runat="server" OnClick="ButtonAddSerie_Click" />
+    <asp:Button ID="ButtonDeleteAllSerie" runat="server" OnClick="ButtonDeleteAllSerie_Click" />
+    <asp:Label ID="Label1" runat="server" />
+    <asp:UpdatePanel ID="UpdatePaneGrdSerialNumbers" runat="server"><ContentTemplate></ContentTemplate></asp:UpdatePanel>
+    <obougrid:Grid ID="grdSerialNumbers" runat="server" Ondelete="grdSerialNumbers_delete" />
+    <obougrid:GridTemplate ID="Delete" runat="server" />
+    <obougrid:GridTemplate ID="addSerialNumbersTemplate" runat="server" />
+    <obougrid:GridTemplate ID="saveSerialNumbersTemplate" runat="server" />
+    <asp:HiddenField ID="hdnCurrentSerialNumbersLst" runat="server" />
+    <asp:HiddenField ID="hdnDeletedOriginalSerialNumbersLst" runat="server" />
+    <obougrid:Grid ID="grdTaxes" runat="server" Onupdate="grdTaxes_update" Ondelete="grdTaxes_delete" />
+    <obougrid:GridTemplate ID="addTemplate" runat="server" />
+    <obougrid:GridTemplate ID="SelectTax" runat="server" />
+    <obougrid:GridTemplate ID="EditTaxOverTaxNormalView" runat="server" />
+    <obougrid:GridTemplate ID="EditTaxOverTaxEditView" runat="server" />
+    <obougrid:GridTemplate ID="editBtnTemplate" runat="server" />
+    <obougrid:GridTemplate ID="updateBtnTemplate" runat="server" />
+    <asp:HiddenField ID="hdnCurrentTaxesLst" runat="server" />
+    <asp:HiddenField ID="hdnNewTaxesLst" runat="server" />
+    <asp:HiddenField ID="hdnUpdateTaxesLst" runat="server" />
+    <asp:HiddenField ID="hdnDeleteOriginalTaxesLst" runat="server" />
+    <div id="lblAccessories" runat="server"></div>
+    <asp:TextBox ID="txtAccessories" runat="server" />
+    <asp:UpdatePanel ID="udpButtons" runat="server"><ContentTemplate></ContentTemplate></asp:UpdatePanel>
+    <asp:Button ID="btnValidatePartServer" runat="server" OnClick="btnValidatePartServer_Click" />
+    <asp:Button ID="btnValidateModelServer" runat="server" OnClick="btnValidateModelServer_Click" />
+    <asp:HiddenField ID="hdnNewSerialNumbersLst" runat="server" />
+</asp:Content>

@@ -1,0 +1,156 @@
+<%@ Page Language="C#" AutoEventWireup="true" MasterPageFile="~/Masters/MasterDefault.master" Inherits="SupplyTrack.WEB.Forms.Pop_AddEditItemLite" %>
+<%@ Register TagPrefix="obougrid" Namespace="Obout.Grid" Assembly="Obout" %>
+<%@ Register TagPrefix="uc" TagName="ModalProgress" Src="~/WEB/Sections/ModalProgress.ascx" %>
+<%-- Pop_AddEditItemLite (module 10): adds or edits an item of a lite invoice. --%>
+<asp:Content ID="Content1" ContentPlaceHolderID="ContentPlaceHolder1" runat="server">
+    <asp:ScriptManager ID="ScriptManager1" runat="server" />
+    <asp:UpdatePanel ID="upTitle" runat="server"><ContentTemplate></ContentTemplate></asp:UpdatePanel>
+    <asp:Label ID="lblTitulo" runat="server" />
+    <asp:HiddenField ID="hdnDetalleFactura" runat="server" />
+    <asp:HiddenField ID="hdnSeries" runat="server" />
+    <asp:Label ID="lblMessage" runat="server" />
+    <asp:Button ID="btnClear" runat="server" OnClick="btnClear_OnClick" />
+    <asp:Button ID="btnClose" runat="server" />
+    <asp:UpdatePanel ID="upSearch" runat="server"><ContentTemplate></ContentTemplate></asp:UpdatePanel>
+    <asp:TextBox ID="txtParteModelo" runat="server" />
+    <asp:HiddenField ID="hdnIdPartModel" runat="server" />
+    <asp:HiddenField ID="hdnNumeroParteModelo" runat="server" />
+    <asp:RequiredFieldValidator ID="reqParteModelo" runat="server" ControlToValidate="txtParteModelo" />
+    <asp:TextBox ID="txtParteProveedor" runat="server" />
+    <asp:HiddenField ID="hdnIdParteXProveedor" runat="server" />
+    <asp:HiddenField ID="hdnParteProveedor" runat="server" />
+    <asp:Image ID="imgWarningCurrency" runat="server" />
+    <asp:Label ID="lblHazmat" runat="server" />
+    <asp:UpdatePanel ID="upDetail" runat="server"><ContentTemplate></ContentTemplate></asp:UpdatePanel>
+    <asp:Label ID="lblDescParteEs" runat="server" />
+    <asp:TextBox ID="txtDescParteEs" runat="server" />
+    <asp:RequiredFieldValidator ID="reqDescParteEs" runat="server" ControlToValidate="txtDescParteEs" />
+    <asp:Label ID="lblDescParteEn" runat="server" />
+    <asp:TextBox ID="txtDescParteEn" runat="server" />
+    <asp:RequiredFieldValidator ID="reqDescParteEn" runat="server" ControlToValidate="txtDescParteEn" />
+    <asp:Label ID="lblCantidadUMC" runat="server" />
+    <asp:TextBox ID="txtCantidadUMC" runat="server" />
+    <asp:HiddenField ID="hdnNetWeight" runat="server" />
+    <asp:HiddenField ID="hdnGrossWeight" runat="server" />
+    <asp:RequiredFieldValidator ID="reqCantUMC" runat="server" ControlToValidate="txtCantidadUMC" />
+    <asp:RegularExpressionValidator ID="revCMUQuantity" runat="server" ControlToValidate="txtCantidadUMT" ValidationExpression=".*" />
+    <asp:Label ID="lblCantidadUMP" runat="server" />
+    <asp:TextBox ID="txtCantidadUMP" runat="server" />
+    <asp:RequiredFieldValidator ID="reqCantUMP" runat="server" ControlToValidate="txtCantidadUMP" />
+    <asp:RegularExpressionValidator ID="revPMUQuantity" runat="server" ControlToValidate="txtCantidadUMT" ValidationExpression=".*" />
+    <asp:Label ID="lblFraccion" runat="server" />
+    <asp:TextBox ID="txtFraccion" runat="server" OnTextChanged="txtFraccion_TextChanged" />
+    <asp:RequiredFieldValidator ID="reqFraccion" runat="server" ControlToValidate="txtFraccion" />
+    <asp:RegularExpressionValidator ID="RegExFraccion" runat="server" ControlToValidate="txtFraccion" ValidationExpression=".*" />
+    <asp:Label ID="lblPrecioUnitario" runat="server" />
+    <asp:TextBox ID="txtPrecioUnitario" runat="server" />
+    <asp:RequiredFieldValidator ID="reqPrecioUni" runat="server" ControlToValidate="txtPrecioUnitario" />
+    <asp:RegularExpressionValidator ID="revUnitaryPrice" runat="server" ControlToValidate="txtPrecioUnitario" ValidationExpression=".*" />
+    <asp:Label ID="lblUMC" runat="server" />
+    <asp:DropDownList ID="ddlUMC" runat="server" OnSelectedIndexChanged="ddlUMC_SelectedIndexChanged" />
+    <asp:HiddenField ID="hdnUMC" runat="server" />
+    <asp:RequiredFieldValidator ID="reqUMC" runat="server" ControlToValidate="ddlUMC" />
+    <asp:Label ID="lblUMP" runat="server" />
+    <asp:DropDownList ID="ddlUMP" runat="server" />
+    <asp:HiddenField ID="hdnUMP" runat="server" />
+    <asp:RequiredFieldValidator ID="redUMP" runat="server" ControlToValidate="ddlUMP" />
+    <asp:Label ID="lblUMO" runat="server" />
+    <asp:DropDownList ID="ddlUMO" runat="server" OnSelectedIndexChanged="ddlUMO_SelectedIndexChanged" />
+    <asp:HiddenField ID="hdnUMO" runat="server" />
+    <asp:RequiredFieldValidator ID="reqUMO" runat="server" ControlToValidate="ddlUMO" />
+    <asp:Label ID="lblCantidadUMT" runat="server" />
+    <asp:TextBox ID="txtCantidadUMT" runat="server" />
+    <asp:RequiredFieldValidator ID="reqCantidadUMT" runat="server" ControlToValidate="txtCantidadUMT" />
+    <asp:RegularExpressionValidator ID="regCantidadUMT" runat="server" ControlToValidate="txtCantidadUMT" ValidationExpression=".*" />
+    <asp:Label ID="lblItem" runat="server" />
+    <asp:TextBox ID="txtItem" runat="server" />
+    <asp:RegularExpressionValidator ID="RegExItem" runat="server" ControlToValidate="txtItem" ValidationExpression=".*" />
+    <asp:Label ID="lblPaisOrigen" runat="server" />
+    <asp:DropDownList ID="ddlPaisOrigen" runat="server" />
+    <asp:HiddenField ID="hdnPO" runat="server" />
+    <asp:RequiredFieldValidator ID="reqPais" runat="server" ControlToValidate="ddlPaisOrigen" />
+    <asp:Label ID="lblMarca" runat="server" />
+    <asp:TextBox ID="txtMarca" runat="server" />
+    <asp:Label ID="lblNumeroReferencia" runat="server" />
+    <asp:TextBox ID="txtNumeroReferencia" runat="server" />
+    <asp:Label ID="lblSubModelo" runat="server" />
+    <asp:TextBox ID="txtSubModelo" runat="server" />
+    <asp:Label ID="lblModelo" runat="server" />
+    <asp:TextBox ID="txtModelo" runat="server" />
+    <asp:Label ID="lblPeso" runat="server" />
+    <asp:TextBox ID="txtPeso" runat="server" />
+    <asp:Label ID="lblPaquetes" runat="server" />
+    <asp:TextBox ID="txtPaquetes" runat="server" />
+    <asp:RegularExpressionValidator ID="RegExPaquetes" runat="server" ControlToValidate="txtPaquetes" ValidationExpression=".*" />
+    <asp:Label ID="lblEmpaque" runat="server" />
+    <asp:DropDownList ID="ddlEmpaque" runat="server" />
+    <asp:HiddenField ID="hdnEmpaque" runat="server" />
+    <asp:Label ID="lblPesoNeto" runat="server" />
+    <asp:TextBox ID="txtPesoNeto" runat="server" />
+    <asp:RegularExpressionValidator ID="RegExPesoNeto" runat="server" ControlToValidate="txtPesoNeto" ValidationExpression=".*" />
+    <asp:Label ID="Label2" runat="server" />
+    <table id="tblServices" runat="server"><tr><td></td></tr></table>
+    <asp:UpdatePanel ID="UpdatePanelTxtSeries" runat="server"><ContentTemplate></ContentTemplate></asp:UpdatePanel>
+    <asp:TextBox ID="txtNumerosSerie" runat="server" />
+    <asp:Button ID="ButtonAddSerie" runat="server" OnClick="ButtonAddSerie_Click" />
+    <asp:Button ID="ButtonDeleteAllSerie" runat="server" OnClick="ButtonDeleteAllSerie_Click" />
+    <asp:Label ID="Label1" runat="server" />
+    <asp:UpdatePanel ID="UpdatePaneGrdSerialNumbers" runat="server"><ContentTemplate></ContentTemplate></asp:UpdatePanel>
+    <asp:GridView ID="grdSerialNumbers" runat="server" AutoGenerateColumns="true" OnRowCommand="grdSerialNumbers_OnRowCommand" OnPageIndexChanging="grdSerialNumbers_OnPageIndexChanging" />
+    <asp:HiddenField ID="hdnCurrentSerialNumbersLst" runat="server" />
+    <asp:HiddenField ID="hdnDeletedOriginalSerialNumbersLst" runat="server" />
+    <table><tr id="tasaLbl" runat="server"><td></td></tr></table>
+    <asp:RadioButtonList ID="rblTasaVA" runat="server" />
+    <asp:Label ID="lblImpuestos" runat="server" />
+    <asp:Label ID="lblAccesorios" runat="server" />
+    <table><tr id="tasaTxt" runat="server"><td></td></tr></table>
+    <asp:TextBox ID="txtTasaVA" runat="server" />
+    <asp:TextBox ID="txtImpuestos" runat="server" />
+    <asp:RegularExpressionValidator ID="RegExImpuestos" runat="server" ControlToValidate="txtImpuestos" ValidationExpression=".*" />
+    <asp:TextBox ID="txtAccesorios" runat="server" />
+    <asp:UpdatePanel ID="botonesGuardado" runat="server"><ContentTemplate></ContentTemplate></asp:UpdatePanel>
+    <input type="button" id="btnSave" runat="server" OnClick="btnSave_Click" />
+    <input type="button" id="btnSaveClose" runat="server" OnClick="btnSaveClose_OnClick" />
+    <asp:UpdatePanel ID="gridDet" runat="server"><ContentTemplate></ContentTemplate></asp:UpdatePanel>
+    <asp:CheckBox ID="chkDeleteAll" runat="server" />
+    <obougrid:Grid ID="grdInvoiceDetails" runat="server" OnRowDataBound="grdInvoiceDetails_OnRowDataBound" OnDataBound="grdInvoiceDetails_OnDataBound" />
+    <obougrid:GridTemplate ID="IdDetalleFacturaMultiDelete" runat="server" />
+    <obougrid:GridTemplate ID="tplHzmt" runat="server" />
+    <obougrid:GridTemplate ID="tpExcept" runat="server" />
+    <obougrid:GridTemplate ID="tpItem" runat="server" />
+    <obougrid:GridTemplate ID="tplChkDetail" runat="server" />
+    <obougrid:GridTemplate ID="tplFraccion" runat="server" />
+    <obougrid:GridTemplate ID="tplUSFraccion" runat="server" />
+    <obougrid:GridTemplate ID="tplCantidadUMT" runat="server" />
+    <obougrid:GridTemplate ID="tplNumeroOrden" runat="server" />
+    <obougrid:GridTemplate ID="tplNumeroParte" runat="server" />
+    <obougrid:GridTemplate ID="tplDesc" runat="server" />
+    <obougrid:GridTemplate ID="tplDescEn" runat="server" />
+    <obougrid:GridTemplate ID="tplTotalW" runat="server" />
+    <obougrid:GridTemplate ID="tplNetWeight" runat="server" />
+    <obougrid:GridTemplate ID="tplCantUMC" runat="server" />
+    <obougrid:GridTemplate ID="tplImpuesto" runat="server" />
+    <obougrid:GridTemplate ID="tplPrecioUnitario" runat="server" />
+    <obougrid:GridTemplate ID="tplImporte" runat="server" />
+    <obougrid:GridTemplate ID="tplVA" runat="server" />
+    <obougrid:GridTemplate ID="tplTotal" runat="server" />
+    <obougrid:GridTemplate ID="tplUMT" runat="server" />
+    <obougrid:GridTemplate ID="tplIdPart" runat="server" />
+    <obougrid:GridTemplate ID="tplUMC" runat="server" />
+    <obougrid:GridTemplate ID="tplPartSupp" runat="server" />
+    <obougrid:GridTemplate ID="tplCantidadUMP" runat="server" />
+    <obougrid:GridTemplate ID="tplIdUMP" runat="server" />
+    <obougrid:GridTemplate ID="tplIdCOO" runat="server" />
+    <obougrid:GridTemplate ID="tplRefNumb" runat="server" />
+    <obougrid:GridTemplate ID="tplBrand" runat="server" />
+    <obougrid:GridTemplate ID="tplModel" runat="server" />
+    <obougrid:GridTemplate ID="tplSubModel" runat="server" />
+    <obougrid:GridTemplate ID="tplBulks" runat="server" />
+    <obougrid:GridTemplate ID="tplPackage" runat="server" />
+    <obougrid:GridTemplate ID="tplAccesories" runat="server" />
+    <obougrid:GridTemplate ID="tplRate" runat="server" />
+    <obougrid:GridTemplate ID="EditMode" runat="server" />
+    <input type="button" id="btnAddItem" runat="server" OnClick="btnAddItem_Click" />
+    <input type="button" id="btnDeleteItemSelected" runat="server" OnClick="btnDeleteItemSelected_Click" />
+    <uc:ModalProgress ID="ModalProgress1" runat="server" />
+</asp:Content>
