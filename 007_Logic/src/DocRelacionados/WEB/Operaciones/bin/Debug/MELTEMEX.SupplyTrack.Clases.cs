@@ -156,31 +156,7 @@ namespace MELTEMEX.SupplyTrack.Clases
                     parms[3].Value = culture;
 
 
-                SqlConnection Conn = new SqlConnection(CNet);
-
-                SqlCommand cmd = new SqlCommand();
-                cmd.CommandType = CommandType.StoredProcedure;
-                cmd.Connection = Conn;
-                cmd.CommandText = "dbo.GT_ConsultaCatalogo";
-                cmd.Parameters.AddRange(parms);
-                cmd.CommandTimeout = 600;
-
-                DataSet ds = new DataSet();
-                SqlDataAdapter da = new SqlDataAdapter(cmd);
-                try
-                {
-                    Conn.Open();
-                    da.Fill(ds);
-                    Conn.Close();
-                }
-                catch (Exception e)
-                {
-                    if (Conn.State == ConnectionState.Open)
-                        Conn.Close();
-                    throw e;
-                }
-
-                return ds;
+                return SqlHelper.ExecuteDataset(CNet, CommandType.StoredProcedure, "dbo.GT_ConsultaCatalogo", parms);
             }
             catch (Exception e)
             {
