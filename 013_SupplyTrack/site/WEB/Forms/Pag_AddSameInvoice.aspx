@@ -22,7 +22,7 @@
     <asp:HiddenField ID="hdnModify" runat="server" />
     <asp:HiddenField ID="hdnEdit" runat="server" />
     <div id="lblTitulo" runat="server"></div>
-    <asp:UpdatePanel ID="udpGeneral" runat="server"><ContentTemplate></ContentTemplate></asp:UpdatePanel>
+    <asp:UpdatePanel ID="udpGeneral" runat="server" UpdateMode="Conditional"><ContentTemplate></ContentTemplate></asp:UpdatePanel>
     <asp:Label ID="lblExceptions" runat="server" />
     <ajax:CollapsiblePanelExtender ID="CollapsiblePanelExtender1" runat="server" />
     <table id="tblInvoiceData" runat="server"><tr><td></td></tr></table>

@@ -194,7 +194,7 @@
     <table id="tblButtonsAdd" runat="server"><tr><td></td></tr></table>
     <asp:Button ID="btnAddEditItems" runat="server" />
     <asp:Button ID="btnAdd" runat="server" />
-    <asp:UpdatePanel ID="udpTotales" runat="server"><ContentTemplate></ContentTemplate></asp:UpdatePanel>
+    <asp:UpdatePanel ID="udpTotales" runat="server" UpdateMode="Conditional"><ContentTemplate></ContentTemplate></asp:UpdatePanel>
     <table id="tblTotalesTitle" runat="server"><tr><td></td></tr></table>
     <asp:Label ID="Label1" runat="server" />
     <table id="tblTotales" runat="server"><tr><td></td></tr></table>

@@ -5,7 +5,7 @@
     <asp:ScriptManager ID="smButtons" runat="server" />
     <asp:Image ID="imgHazmatAlert" runat="server" />
     <asp:Label ID="lblHazmat" runat="server" />
-    <asp:UpdatePanel ID="UpdatePanelLblMessage" runat="server"><ContentTemplate></ContentTemplate></asp:UpdatePanel>
+    <asp:UpdatePanel ID="UpdatePanelLblMessage" runat="server" UpdateMode="Conditional"><ContentTemplate></ContentTemplate></asp:UpdatePanel>
     <asp:Label ID="lblMessage" runat="server" />
     <asp:HiddenField ID="hdnIdInvoice" runat="server" />
     <asp:HiddenField ID="hdnIdLocationSupplier" runat="server" />

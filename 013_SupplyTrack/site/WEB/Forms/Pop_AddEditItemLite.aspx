@@ -4,14 +4,14 @@
 <%-- Pop_AddEditItemLite (module 10): adds or edits an item of a lite invoice. --%>
 <asp:Content ID="Content1" ContentPlaceHolderID="ContentPlaceHolder1" runat="server">
     <asp:ScriptManager ID="ScriptManager1" runat="server" />
-    <asp:UpdatePanel ID="upTitle" runat="server"><ContentTemplate></ContentTemplate></asp:UpdatePanel>
+    <asp:UpdatePanel ID="upTitle" runat="server" UpdateMode="Conditional"><ContentTemplate></ContentTemplate></asp:UpdatePanel>
     <asp:Label ID="lblTitulo" runat="server" />
     <asp:HiddenField ID="hdnDetalleFactura" runat="server" />
     <asp:HiddenField ID="hdnSeries" runat="server" />
     <asp:Label ID="lblMessage" runat="server" />
     <asp:Button ID="btnClear" runat="server" OnClick="btnClear_OnClick" />
     <asp:Button ID="btnClose" runat="server" />
-    <asp:UpdatePanel ID="upSearch" runat="server"><ContentTemplate></ContentTemplate></asp:UpdatePanel>
+    <asp:UpdatePanel ID="upSearch" runat="server" UpdateMode="Conditional"><ContentTemplate></ContentTemplate></asp:UpdatePanel>
     <asp:TextBox ID="txtParteModelo" runat="server" />
     <asp:HiddenField ID="hdnIdPartModel" runat="server" />
     <asp:HiddenField ID="hdnNumeroParteModelo" runat="server" />
@@ -21,7 +21,7 @@
     <asp:HiddenField ID="hdnParteProveedor" runat="server" />
     <asp:Image ID="imgWarningCurrency" runat="server" />
     <asp:Label ID="lblHazmat" runat="server" />
-    <asp:UpdatePanel ID="upDetail" runat="server"><ContentTemplate></ContentTemplate></asp:UpdatePanel>
+    <asp:UpdatePanel ID="upDetail" runat="server" UpdateMode="Conditional"><ContentTemplate></ContentTemplate></asp:UpdatePanel>
     <asp:Label ID="lblDescParteEs" runat="server" />
     <asp:TextBox ID="txtDescParteEs" runat="server" />
     <asp:RequiredFieldValidator ID="reqDescParteEs" runat="server" ControlToValidate="txtDescParteEs" />
@@ -108,49 +108,93 @@
     <asp:TextBox ID="txtImpuestos" runat="server" />
     <asp:RegularExpressionValidator ID="RegExImpuestos" runat="server" ControlToValidate="txtImpuestos" ValidationExpression=".*" />
     <asp:TextBox ID="txtAccesorios" runat="server" />
-    <asp:UpdatePanel ID="botonesGuardado" runat="server"><ContentTemplate></ContentTemplate></asp:UpdatePanel>
-    <input type="button" id="btnSave" runat="server" OnClick="btnSave_Click" />
-    <input type="button" id="btnSaveClose" runat="server" OnClick="btnSaveClose_OnClick" />
-    <asp:UpdatePanel ID="gridDet" runat="server"><ContentTemplate></ContentTemplate></asp:UpdatePanel>
+    <asp:UpdatePanel ID="botonesGuardado" runat="server" UpdateMode="Conditional"><ContentTemplate></ContentTemplate></asp:UpdatePanel>
+    <input type="button" id="btnSave" runat="server" OnServerClick="btnSave_Click" />
+    <input type="button" id="btnSaveClose" runat="server" OnServerClick="btnSaveClose_OnClick" />
+    <asp:UpdatePanel ID="gridDet" runat="server" UpdateMode="Conditional"><ContentTemplate></ContentTemplate></asp:UpdatePanel>
     <asp:CheckBox ID="chkDeleteAll" runat="server" />
-    <obougrid:Grid ID="grdInvoiceDetails" runat="server" OnRowDataBound="grdInvoiceDetails_OnRowDataBound" OnDataBound="grdInvoiceDetails_OnDataBound" />
-    <obougrid:GridTemplate ID="IdDetalleFacturaMultiDelete" runat="server" />
-    <obougrid:GridTemplate ID="tplHzmt" runat="server" />
-    <obougrid:GridTemplate ID="tpExcept" runat="server" />
-    <obougrid:GridTemplate ID="tpItem" runat="server" />
-    <obougrid:GridTemplate ID="tplChkDetail" runat="server" />
-    <obougrid:GridTemplate ID="tplFraccion" runat="server" />
-    <obougrid:GridTemplate ID="tplUSFraccion" runat="server" />
-    <obougrid:GridTemplate ID="tplCantidadUMT" runat="server" />
-    <obougrid:GridTemplate ID="tplNumeroOrden" runat="server" />
-    <obougrid:GridTemplate ID="tplNumeroParte" runat="server" />
-    <obougrid:GridTemplate ID="tplDesc" runat="server" />
-    <obougrid:GridTemplate ID="tplDescEn" runat="server" />
-    <obougrid:GridTemplate ID="tplTotalW" runat="server" />
-    <obougrid:GridTemplate ID="tplNetWeight" runat="server" />
-    <obougrid:GridTemplate ID="tplCantUMC" runat="server" />
-    <obougrid:GridTemplate ID="tplImpuesto" runat="server" />
-    <obougrid:GridTemplate ID="tplPrecioUnitario" runat="server" />
-    <obougrid:GridTemplate ID="tplImporte" runat="server" />
-    <obougrid:GridTemplate ID="tplVA" runat="server" />
-    <obougrid:GridTemplate ID="tplTotal" runat="server" />
-    <obougrid:GridTemplate ID="tplUMT" runat="server" />
-    <obougrid:GridTemplate ID="tplIdPart" runat="server" />
-    <obougrid:GridTemplate ID="tplUMC" runat="server" />
-    <obougrid:GridTemplate ID="tplPartSupp" runat="server" />
-    <obougrid:GridTemplate ID="tplCantidadUMP" runat="server" />
-    <obougrid:GridTemplate ID="tplIdUMP" runat="server" />
-    <obougrid:GridTemplate ID="tplIdCOO" runat="server" />
-    <obougrid:GridTemplate ID="tplRefNumb" runat="server" />
-    <obougrid:GridTemplate ID="tplBrand" runat="server" />
-    <obougrid:GridTemplate ID="tplModel" runat="server" />
-    <obougrid:GridTemplate ID="tplSubModel" runat="server" />
-    <obougrid:GridTemplate ID="tplBulks" runat="server" />
-    <obougrid:GridTemplate ID="tplPackage" runat="server" />
-    <obougrid:GridTemplate ID="tplAccesories" runat="server" />
-    <obougrid:GridTemplate ID="tplRate" runat="server" />
-    <obougrid:GridTemplate ID="EditMode" runat="server" />
-    <input type="button" id="btnAddItem" runat="server" OnClick="btnAddItem_Click" />
-    <input type="button" id="btnDeleteItemSelected" runat="server" OnClick="btnDeleteItemSelected_Click" />
+    <obougrid:Grid ID="grdInvoiceDetails" runat="server" AutoGenerateColumns="false" OnRowDataBound="grdInvoiceDetails_OnRowDataBound" OnDataBound="grdInvoiceDetails_OnDataBound">
+      <Columns>
+        <obougrid:Column DataField="IdDetalleFactura"><TemplateSettings TemplateId="IdDetalleFacturaMultiDelete" /></obougrid:Column>
+        <obougrid:Column DataField="Hazmat"><TemplateSettings TemplateId="tplHzmt" /></obougrid:Column>
+        <obougrid:Column DataField="IdDetalleFactura"><TemplateSettings TemplateId="tpExcept" /></obougrid:Column>
+        <obougrid:Column DataField="Item"><TemplateSettings TemplateId="tpItem" /></obougrid:Column>
+        <obougrid:Column DataField="NumeroOrden"><TemplateSettings TemplateId="tplNumeroOrden" /></obougrid:Column>
+        <obougrid:Column DataField="Fraccion"><TemplateSettings TemplateId="tplFraccion" /></obougrid:Column>
+        <obougrid:Column DataField="USFraccion"><TemplateSettings TemplateId="tplUSFraccion" /></obougrid:Column>
+        <obougrid:Column DataField="CantidadUMT"><TemplateSettings TemplateId="tplCantidadUMT" /></obougrid:Column>
+        <obougrid:Column DataField="UMT"></obougrid:Column>
+        <obougrid:Column DataField="NumeroParte"><TemplateSettings TemplateId="tplNumeroParte" /></obougrid:Column>
+        <obougrid:Column DataField="Descripcion"><TemplateSettings TemplateId="tplDesc" /></obougrid:Column>
+        <obougrid:Column DataField="DescripcionEN"><TemplateSettings TemplateId="tplDescEn" /></obougrid:Column>
+        <obougrid:Column DataField="TotalWeight"><TemplateSettings TemplateId="tplTotalW" /></obougrid:Column>
+        <obougrid:Column DataField="NetWeight"><TemplateSettings TemplateId="tplNetWeight" /></obougrid:Column>
+        <obougrid:Column DataField="CantidadUMC"><TemplateSettings TemplateId="tplCantUMC" /></obougrid:Column>
+        <obougrid:Column DataField="UMC"></obougrid:Column>
+        <obougrid:Column DataField="Impuesto"><TemplateSettings TemplateId="tplImpuesto" /></obougrid:Column>
+        <obougrid:Column DataField="PrecioUnitario"><TemplateSettings TemplateId="tplPrecioUnitario" /></obougrid:Column>
+        <obougrid:Column DataField="Importe"><TemplateSettings TemplateId="tplImporte" /></obougrid:Column>
+        <obougrid:Column DataField="ValorAgregadoUnitario"><TemplateSettings TemplateId="tplVA" /></obougrid:Column>
+        <obougrid:Column DataField="Total"><TemplateSettings TemplateId="tplTotal" /></obougrid:Column>
+        <obougrid:Column DataField="IdDetalleFactura"><TemplateSettings TemplateId="EditMode" /></obougrid:Column>
+        <obougrid:Column DataField="IdDetalleFactura"><TemplateSettings TemplateId="tplChkDetail" /></obougrid:Column>
+        <obougrid:Column DataField="UMT"><TemplateSettings TemplateId="tplUMT" /></obougrid:Column>
+        <obougrid:Column DataField="IdParte"><TemplateSettings TemplateId="tplIdPart" /></obougrid:Column>
+        <obougrid:Column DataField="IdUMC"><TemplateSettings TemplateId="tplUMC" /></obougrid:Column>
+        <obougrid:Column DataField="NumeroParteXProveedor"><TemplateSettings TemplateId="tplPartSupp" /></obougrid:Column>
+        <obougrid:Column DataField="CantidadUMP"><TemplateSettings TemplateId="tplCantidadUMP" /></obougrid:Column>
+        <obougrid:Column DataField="IdUMP"><TemplateSettings TemplateId="tplIdUMP" /></obougrid:Column>
+        <obougrid:Column DataField="IdCountryOfOrigin"><TemplateSettings TemplateId="tplIdCOO" /></obougrid:Column>
+        <obougrid:Column DataField="ReferenceNumber"><TemplateSettings TemplateId="tplRefNumb" /></obougrid:Column>
+        <obougrid:Column DataField="Brand"><TemplateSettings TemplateId="tplBrand" /></obougrid:Column>
+        <obougrid:Column DataField="Model"><TemplateSettings TemplateId="tplModel" /></obougrid:Column>
+        <obougrid:Column DataField="SubModel"><TemplateSettings TemplateId="tplSubModel" /></obougrid:Column>
+        <obougrid:Column DataField="Bulks"><TemplateSettings TemplateId="tplBulks" /></obougrid:Column>
+        <obougrid:Column DataField="IdPackageType"><TemplateSettings TemplateId="tplPackage" /></obougrid:Column>
+        <obougrid:Column DataField="accesorios"><TemplateSettings TemplateId="tplAccesories" /></obougrid:Column>
+        <obougrid:Column DataField="Vehiculo"></obougrid:Column>
+        <obougrid:Column DataField="ValorAgregadoUnitario"><TemplateSettings TemplateId="tplRate" /></obougrid:Column>
+      </Columns>
+      <Templates>
+        <obougrid:GridTemplate ID="IdDetalleFacturaMultiDelete" runat="server"><Template><asp:HiddenField ID="hdfIdDetalleFacturaMultiDeleteMode" runat="server" Value='<%# Container.Value %>' /><%# Container.Value %></Template></obougrid:GridTemplate>
+        <obougrid:GridTemplate ID="tplHzmt" runat="server"><Template><asp:HiddenField ID="hdnHazmatDet" runat="server" Value='<%# Container.Value %>' /></Template></obougrid:GridTemplate>
+        <obougrid:GridTemplate ID="tpExcept" runat="server"><Template><asp:Button ID="btnExceptionDetail" runat="server" /></Template></obougrid:GridTemplate>
+        <obougrid:GridTemplate ID="tpItem" runat="server"><Template><asp:HiddenField ID="hdnItemDet" runat="server" Value='<%# Container.Value %>' /><%# Container.Value %></Template></obougrid:GridTemplate>
+        <obougrid:GridTemplate ID="tplNumeroOrden" runat="server"><Template><input type="button" id="lknOrdenCompra" runat="server" value='<%# Container.Value %>' /></Template></obougrid:GridTemplate>
+        <obougrid:GridTemplate ID="tplFraccion" runat="server"><Template><asp:HiddenField ID="hdnFraccDet" runat="server" Value='<%# Container.Value %>' /><%# Container.Value %></Template></obougrid:GridTemplate>
+        <obougrid:GridTemplate ID="tplUSFraccion" runat="server"><Template><asp:HiddenField ID="hdnUSFraccDet" runat="server" Value='<%# Container.Value %>' /><%# Container.Value %></Template></obougrid:GridTemplate>
+        <obougrid:GridTemplate ID="tplCantidadUMT" runat="server"><Template><asp:HiddenField ID="hdnCantidadUMT" runat="server" Value='<%# Container.Value %>' /><%# Container.Value %></Template></obougrid:GridTemplate>
+        <obougrid:GridTemplate ID="tplNumeroParte" runat="server"><Template><asp:HiddenField ID="hdnNumPartDet" runat="server" Value='<%# Container.Value %>' /><%# Container.Value %></Template></obougrid:GridTemplate>
+        <obougrid:GridTemplate ID="tplDesc" runat="server"><Template><asp:HiddenField ID="hdnDescDet" runat="server" Value='<%# Container.Value %>' /><%# Container.Value %></Template></obougrid:GridTemplate>
+        <obougrid:GridTemplate ID="tplDescEn" runat="server"><Template><asp:HiddenField ID="hdnDescEnDet" runat="server" Value='<%# Container.Value %>' /><%# Container.Value %></Template></obougrid:GridTemplate>
+        <obougrid:GridTemplate ID="tplTotalW" runat="server"><Template><asp:HiddenField ID="hdnTotalWDet" runat="server" Value='<%# Container.Value %>' /><%# Container.Value %></Template></obougrid:GridTemplate>
+        <obougrid:GridTemplate ID="tplNetWeight" runat="server"><Template><asp:HiddenField ID="hdnNetWDet" runat="server" Value='<%# Container.Value %>' /><%# Container.Value %></Template></obougrid:GridTemplate>
+        <obougrid:GridTemplate ID="tplCantUMC" runat="server"><Template><asp:HiddenField ID="hdnCantUMCDet" runat="server" Value='<%# Container.Value %>' /><%# Container.Value %></Template></obougrid:GridTemplate>
+        <obougrid:GridTemplate ID="tplImpuesto" runat="server"><Template><asp:HiddenField ID="hdnImpDet" runat="server" Value='<%# Container.Value %>' /><%# Container.Value %></Template></obougrid:GridTemplate>
+        <obougrid:GridTemplate ID="tplPrecioUnitario" runat="server"><Template><asp:HiddenField ID="hdnPrecUnDet" runat="server" Value='<%# Container.Value %>' /><%# Container.Value %></Template></obougrid:GridTemplate>
+        <obougrid:GridTemplate ID="tplImporte" runat="server"><Template><asp:HiddenField ID="hdnImporteDet" runat="server" Value='<%# Container.Value %>' /><%# Container.Value %></Template></obougrid:GridTemplate>
+        <obougrid:GridTemplate ID="tplVA" runat="server"><Template><asp:HiddenField ID="hdnValorAgrDet" runat="server" Value='<%# Container.Value %>' /><%# Container.Value %></Template></obougrid:GridTemplate>
+        <obougrid:GridTemplate ID="tplTotal" runat="server"><Template><asp:HiddenField ID="hdnTotalDet" runat="server" Value='<%# Container.Value %>' /><%# Container.Value %></Template></obougrid:GridTemplate>
+        <obougrid:GridTemplate ID="EditMode" runat="server"><Template><asp:Button ID="btnEdit" runat="server" /></Template></obougrid:GridTemplate>
+        <obougrid:GridTemplate ID="tplChkDetail" runat="server"><Template><asp:CheckBox ID="chkMultiDelete" runat="server" /></Template></obougrid:GridTemplate>
+        <obougrid:GridTemplate ID="tplUMT" runat="server"><Template><asp:HiddenField ID="hdnUMTDet" runat="server" Value='<%# Container.Value %>' /></Template></obougrid:GridTemplate>
+        <obougrid:GridTemplate ID="tplIdPart" runat="server"><Template><asp:HiddenField ID="hdnIdPartDet" runat="server" Value='<%# Container.Value %>' /></Template></obougrid:GridTemplate>
+        <obougrid:GridTemplate ID="tplUMC" runat="server"><Template><asp:HiddenField ID="hdnIdUMCDet" runat="server" Value='<%# Container.Value %>' /></Template></obougrid:GridTemplate>
+        <obougrid:GridTemplate ID="tplPartSupp" runat="server"><Template><asp:HiddenField ID="hdnPartSuppDet" runat="server" Value='<%# Container.Value %>' /></Template></obougrid:GridTemplate>
+        <obougrid:GridTemplate ID="tplCantidadUMP" runat="server"><Template><asp:HiddenField ID="hdnCantUMPDet" runat="server" Value='<%# Container.Value %>' /></Template></obougrid:GridTemplate>
+        <obougrid:GridTemplate ID="tplIdUMP" runat="server"><Template><asp:HiddenField ID="hdnIdUMPDet" runat="server" Value='<%# Container.Value %>' /></Template></obougrid:GridTemplate>
+        <obougrid:GridTemplate ID="tplIdCOO" runat="server"><Template><asp:HiddenField ID="hdnIdCOODet" runat="server" Value='<%# Container.Value %>' /></Template></obougrid:GridTemplate>
+        <obougrid:GridTemplate ID="tplRefNumb" runat="server"><Template><asp:HiddenField ID="hdnRefNumDet" runat="server" Value='<%# Container.Value %>' /></Template></obougrid:GridTemplate>
+        <obougrid:GridTemplate ID="tplBrand" runat="server"><Template><asp:HiddenField ID="hdnBrandDet" runat="server" Value='<%# Container.Value %>' /></Template></obougrid:GridTemplate>
+        <obougrid:GridTemplate ID="tplModel" runat="server"><Template><asp:HiddenField ID="hdnModelDet" runat="server" Value='<%# Container.Value %>' /></Template></obougrid:GridTemplate>
+        <obougrid:GridTemplate ID="tplSubModel" runat="server"><Template><asp:HiddenField ID="hdnSubModelDet" runat="server" Value='<%# Container.Value %>' /></Template></obougrid:GridTemplate>
+        <obougrid:GridTemplate ID="tplBulks" runat="server"><Template><asp:HiddenField ID="hdnBulksDet" runat="server" Value='<%# Container.Value %>' /></Template></obougrid:GridTemplate>
+        <obougrid:GridTemplate ID="tplPackage" runat="server"><Template><asp:HiddenField ID="hdnPackDet" runat="server" Value='<%# Container.Value %>' /></Template></obougrid:GridTemplate>
+        <obougrid:GridTemplate ID="tplAccesories" runat="server"><Template><asp:HiddenField ID="hdnAccDet" runat="server" Value='<%# Container.Value %>' /></Template></obougrid:GridTemplate>
+        <obougrid:GridTemplate ID="tplRate" runat="server"><Template><asp:HiddenField ID="hdnRateDet" runat="server" Value='<%# Container.Value %>' /></Template></obougrid:GridTemplate>
+      </Templates>
+    </obougrid:Grid>
+    <input type="button" id="btnAddItem" runat="server" OnServerClick="btnAddItem_Click" />
+    <input type="button" id="btnDeleteItemSelected" runat="server" OnServerClick="btnDeleteItemSelected_Click" />
     <uc:ModalProgress ID="ModalProgress1" runat="server" />
 </asp:Content>

@@ -5,7 +5,7 @@
 <asp:Content ID="Content1" ContentPlaceHolderID="ContentPlaceHolder1" runat="server">
     <asp:ScriptManager ID="ScriptManager1" runat="server" />
     <input type="button" id="btnCerrar" runat="server" />
-    <asp:UpdatePanel ID="udp" runat="server"><ContentTemplate></ContentTemplate></asp:UpdatePanel>
+    <asp:UpdatePanel ID="udp" runat="server" UpdateMode="Conditional"><ContentTemplate></ContentTemplate></asp:UpdatePanel>
     <asp:GridView ID="grdUnlinkedItems" runat="server" AutoGenerateColumns="true" />
     <asp:Button ID="btnAplicarLiga" runat="server" />
     <asp:Label ID="lblEror" runat="server" />
