@@ -47,7 +47,7 @@ namespace SupplyTrack.Tests.Modules
                 if (name == null || type == "submit" || type == "button" || type == "image"
                     || ((type == "checkbox" || type == "radio") && !m.Groups[1].Value.Contains("checked")))
                     continue;
-                fields[name] = WebUtility.HtmlDecode(Attr(m.Groups[1].Value, "value") ?? "");
+                fields[name] = WebUtility.HtmlDecode(Attr(m.Groups[1].Value, "value") ?? (type == "checkbox" || type == "radio" ? "on" : ""));
             }
             foreach (Match m in Regex.Matches(Html, "<select([^>]*)>(.*?)</select>", RegexOptions.IgnoreCase | RegexOptions.Singleline))
             {
@@ -67,7 +67,7 @@ namespace SupplyTrack.Tests.Modules
             if (eventTarget != null) fields["__EVENTTARGET"] = FullName(eventTarget);
             var body = new StringBuilder();
             foreach (var f in fields)
-                body.Append(Uri.EscapeDataString(f.Key) + "=" + Uri.EscapeDataString(f.Value) + "&");
+                body.Append(WebUtility.UrlEncode(f.Key) + "=" + WebUtility.UrlEncode(f.Value) + "&");
             Match action = Regex.Match(Html, "<form[^>]*action=\"([^\"]*)\"", RegexOptions.IgnoreCase);
             return Send(new Uri(new Uri(Url), WebUtility.HtmlDecode(action.Groups[1].Value)).ToString(), body.ToString());
         }

@@ -1,0 +1,228 @@
+-- Module 05, GLOSA and customs audit: the rights its pages check (granted to the seeded admin's group), the GLOSA loads
+-- (GLOSAFilesLoadedDAL: one row a load, one item a file of it, the field errors of an item), the pedimento headers a
+-- 501 file gives (SATPedimentoDAL.SetPedimentoEncabezado) and two seeded pedimentos with an invoice each that the audit
+-- compares a GLOSA with.
+INSERT IGNORE INTO GT_OBJECTS (IdObject, IdObjectP, Type, Nombre, Name, Url) VALUES
+  (1311, NULL, 'P', 'Carga GLOSA', 'GLOSA upload', '/WEB/Forms/Pag_UploadGLOSADataStage.aspx'),
+  (1373, NULL, 'P', 'Auditoria GLOSA', 'GLOSA audit', '/WEB/Forms/Pag_AuditGLOSA.aspx'),
+  (1572, NULL, 'P', 'Auditoria pre descarga', 'Pre-discharge audit', '/WEB/Reports/AuditoriaPreDescarga.aspx'),
+  (1602, NULL, 'P', 'Indice reportes auditoria', 'Audit reports index', '/WEB/Reports/IndiceReportesAuditoria.aspx'),
+  (1647, NULL, 'P', 'Reporte auditoria pre descarga', 'Pre-discharge audit report', '/WEB/Reports/ReporteAuditoriaPreDescarga.aspx'),
+  (1753, NULL, 'R', 'Auditoria documental', 'Documentary audit', NULL),
+  (1790, NULL, 'P', 'Auditoria pedimentos SAT', 'SAT pedimento audit', '/WEB/Forms/Pag_SATPedimentoAudit.aspx'),
+  (10501, NULL, 'P', 'Validacion ML DTS', 'ML DTS validation', '/WEB/Reports/Pag_ReporteValidacionMLDTS.aspx'),
+  (10502, NULL, 'P', 'Transferencia GLOSA', 'GLOSA transfer', '/WEB/Forms/Pag_TransferGLOSSA.aspx');
+INSERT IGNORE INTO GT_OBJECTSXGROUPS (IdGroup, IdObject) VALUES
+  (1, 1311), (1, 1373), (1, 1572), (1, 1602), (1, 1647), (1, 1753), (1, 1790), (1, 10501), (1, 10502);
+
+-- a GLOSA load (its reference is the file name typed), its files and their field errors
+CREATE TABLE IF NOT EXISTS GLOSAFilesLoaded (
+  IdFile INT NOT NULL AUTO_INCREMENT PRIMARY KEY,
+  FileName VARCHAR(100) NOT NULL,
+  LoadDate DATETIME NOT NULL,
+  Login VARCHAR(50) NULL,
+  RFCContribuyente VARCHAR(13) NULL,
+  StartDate DATETIME NULL,
+  EndDate DATETIME NULL,
+  UploadComplete TINYINT(1) NOT NULL DEFAULT 0
+);
+CREATE TABLE IF NOT EXISTS GLOSAFilesLoadedItem (
+  IdFileItem INT NOT NULL AUTO_INCREMENT PRIMARY KEY,
+  IdFile INT NOT NULL,
+  FileName VARCHAR(100) NULL,
+  UploadDate DATETIME NOT NULL,
+  FileRegisters INT NULL,
+  ProcessedRegisters INT NULL
+);
+CREATE TABLE IF NOT EXISTS GLOSAFilesLoadedItemDetail (
+  IdFileItemDetail INT NOT NULL AUTO_INCREMENT PRIMARY KEY,
+  IdFileItem INT NOT NULL,
+  DetailTypeCode VARCHAR(20) NULL,
+  FieldName VARCHAR(100) NULL,
+  FieldType VARCHAR(30) NULL,
+  FieldValue VARCHAR(110) NULL,
+  ErrorMessage TEXT NULL,
+  RegisterIndex INT NULL
+);
+-- the header of a pedimento as a GLOSA 501 record gives it
+CREATE TABLE IF NOT EXISTS SAT_PedimentoEncabezado (
+  IdSATPedimentoEncabezado INT NOT NULL AUTO_INCREMENT PRIMARY KEY,
+  IdSATPedimento INT NOT NULL,
+  AduanaEntradaSalida VARCHAR(3) NULL,
+  RfcContribuyente VARCHAR(13) NULL,
+  CurpContribuyente VARCHAR(18) NULL,
+  CurpAgenteAduanal VARCHAR(18) NULL,
+  NombreContribuyente VARCHAR(120) NULL,
+  CalleContribuyente VARCHAR(80) NULL,
+  CodigoPostalContribuyente VARCHAR(10) NULL,
+  TipoCambio DECIMAL(18,5) NULL,
+  TotalFletes DECIMAL(18,2) NULL,
+  TotalSeguros DECIMAL(18,2) NULL,
+  TotalEmbalajes DECIMAL(18,2) NULL,
+  TotalOtrosIncrementables DECIMAL(18,2) NULL,
+  PesoBrutoMercancia DECIMAL(18,3) NULL,
+  ClaveTipoPedimento VARCHAR(3) NULL,
+  FechaPresentacion DATETIME NULL
+);
+
+-- two pedimentos of the company (patente 3420, aduana 240) with one invoice each and their incrementables, for the GLOSA
+-- and incrementables audits
+INSERT IGNORE INTO GT_ClavesPedimento (IdClave, Clave) VALUES (501, 'A1');
+INSERT IGNORE INTO GT_Prepedimento (IdPrepedimento, IdCompany, TipoOperacion, IdClavePedimento, FechaPresentacion, FechaPago,
+  NumeroPedimento, ClaveAduana, Patente, Referencia, Fletes, Seguros, Embalajes, OtrosIncrementables) VALUES
+  (50501, 1, 1, 501, '2025-03-03', '2025-03-03', '5000101', '240', '3420', 'GLOSA-A', 100, 10, 0, 0),
+  (50502, 1, 1, 501, '2025-03-04', '2025-03-04', '5000102', '240', '3420', 'GLOSA-B', 60, 5, 0, 0);
+INSERT IGNORE INTO GT_DetallePrepedimento (IdDetallePrepedimento, IdPrepedimento, NumeroPartida, NumeroFactura, FechaFactura,
+  Descripcion, Fraccion, Cantidad, ValorDolares) VALUES
+  (50501, 50501, 1, 'INV-501', '2025-03-01', 'Resistor', '85331001', 100, 1500.00),
+  (50502, 50502, 1, 'INV-502', '2025-03-02', 'Capacitor', '85322201', 200, 2500.00);
+
+-- AuditoriaPreDescarga (PrepedimentoDescargoBLL.GenerateAuditoriaPreDescargaReport): what a discharge of the period would
+-- stumble on, for the company (IdCompany, -1: any) or the companies of an RFC: 0 the pedimentos paid in the period,
+-- 1 items without a part, 2 items without a tariff fraction, 3 items without quantity, 4 the count by operation type,
+-- 5 items without dollar value, 6 import items whose balance exceeds their quantity, 7 pedimentos without items,
+-- 8 rectifications of the period
+DELIMITER //
+CREATE OR REPLACE PROCEDURE ST_AuditoriaPreDescargaReport(IN IdCompany INT, IN FechaInicial DATETIME, IN FechaFinal DATETIME,
+  IN Culture VARCHAR(10), IN RFC_Company VARCHAR(20))
+BEGIN
+  CREATE OR REPLACE TEMPORARY TABLE tmpPreDescarga AS
+    SELECT p.IdPrepedimento, p.Patente, p.NumeroPedimento, p.ClaveAduana AS Aduana, c.Clave, p.TipoOperacion, p.FechaPago,
+           p.Rectificacion
+    FROM GT_Prepedimento p JOIN GT_ENTIDADES e ON e.IdEntidad = p.IdCompany
+      LEFT JOIN GT_ClavesPedimento c ON c.IdClave = p.IdClavePedimento
+    WHERE (IdCompany IS NULL OR IdCompany = -1 OR p.IdCompany = IdCompany)
+      AND (RFC_Company IS NULL OR RFC_Company = '' OR e.RFC = RFC_Company)
+      AND (FechaInicial IS NULL OR p.FechaPago >= FechaInicial) AND (FechaFinal IS NULL OR p.FechaPago < FechaFinal + INTERVAL 1 DAY);
+  SELECT t.Patente, t.NumeroPedimento, t.Aduana, t.Clave, t.TipoOperacion, t.FechaPago,
+         (SELECT COUNT(*) FROM GT_DetallePrepedimento d WHERE d.IdPrepedimento = t.IdPrepedimento) AS Partidas
+  FROM tmpPreDescarga t ORDER BY t.FechaPago, t.NumeroPedimento;
+  SELECT t.NumeroPedimento, d.NumeroPartida, d.NumeroFactura, d.Descripcion FROM tmpPreDescarga t
+    JOIN GT_DetallePrepedimento d ON d.IdPrepedimento = t.IdPrepedimento WHERE d.IdParte IS NULL;
+  SELECT t.NumeroPedimento, d.NumeroPartida, d.NumeroFactura, d.Descripcion FROM tmpPreDescarga t
+    JOIN GT_DetallePrepedimento d ON d.IdPrepedimento = t.IdPrepedimento WHERE d.Fraccion IS NULL OR d.Fraccion = '';
+  SELECT t.NumeroPedimento, d.NumeroPartida, d.NumeroFactura, d.Descripcion FROM tmpPreDescarga t
+    JOIN GT_DetallePrepedimento d ON d.IdPrepedimento = t.IdPrepedimento WHERE d.Cantidad = 0;
+  SELECT t.TipoOperacion, COUNT(*) AS Pedimentos FROM tmpPreDescarga t GROUP BY t.TipoOperacion;
+  SELECT t.NumeroPedimento, d.NumeroPartida, d.NumeroFactura, d.Descripcion FROM tmpPreDescarga t
+    JOIN GT_DetallePrepedimento d ON d.IdPrepedimento = t.IdPrepedimento WHERE d.ValorDolares = 0;
+  SELECT t.NumeroPedimento, d.NumeroPartida, d.Cantidad, d.SaldoActual FROM tmpPreDescarga t
+    JOIN GT_DetallePrepedimento d ON d.IdPrepedimento = t.IdPrepedimento WHERE t.TipoOperacion = 1 AND d.SaldoActual > d.Cantidad;
+  SELECT t.Patente, t.NumeroPedimento, t.Aduana FROM tmpPreDescarga t
+    WHERE NOT EXISTS (SELECT 1 FROM GT_DetallePrepedimento d WHERE d.IdPrepedimento = t.IdPrepedimento);
+  SELECT t.Patente, t.NumeroPedimento, t.Aduana, t.FechaPago FROM tmpPreDescarga t WHERE t.Rectificacion = 1;
+  DROP TEMPORARY TABLE tmpPreDescarga;
+END //
+DELIMITER ;
+
+-- the help of the audit reports index (IndiceReportesAuditoria.MostrarAyuda): each report's description by culture
+CREATE TABLE IF NOT EXISTS ST_ReportsIndex (
+  IdReportsIndex INT NOT NULL AUTO_INCREMENT PRIMARY KEY,
+  Name VARCHAR(100) NOT NULL,
+  Culture VARCHAR(10) NOT NULL,
+  Description VARCHAR(500) NOT NULL
+);
+INSERT IGNORE INTO ST_ReportsIndex (IdReportsIndex, Name, Culture, Description) VALUES
+  (10501, 'Pre-Inventory reconciliation audit', 'es-MX', 'Revisa los pedimentos del periodo antes de la descarga: partidas sin parte, sin fraccion, sin cantidad o sin valor.'),
+  (10502, 'Pre-Inventory reconciliation audit', 'en-US', 'Checks the period''s pedimentos before the discharge: items without part, fraction, quantity or value.'),
+  (10503, 'SAT Audit - ML', 'es-MX', 'Compara los pedimentos de la GLOSA del SAT con los pedimentos y facturas de la empresa.'),
+  (10504, 'SAT Audit - ML', 'en-US', 'Compares the SAT''s GLOSA pedimentos with the company''s pedimentos and invoices.');
+
+-- The documentary audit (Pop_DocumentaryAudit) of a port entry (POE, 62) or a shipment (TRA, 64): ST_AuditXDocumentType
+-- (schema.sql, where the shipment controls read when a shipment's file was completed) gets the columns the popup's
+-- AuditXDocumentTypeDAL reads; a TRA audit also fills IdShipmentTrafico (DocumentaryAudit.xml's insert)
+ALTER TABLE ST_AuditXDocumentType
+  ADD COLUMN IF NOT EXISTS IdCompany INT NULL,
+  ADD COLUMN IF NOT EXISTS IdDocumentReference INT NULL,   -- the audited port entry / shipment
+  ADD COLUMN IF NOT EXISTS ReceivedBy VARCHAR(50) NULL,     -- login of who received the documents
+  ADD COLUMN IF NOT EXISTS ModifiedDate DATETIME NULL,
+  ADD COLUMN IF NOT EXISTS ModifiedUser VARCHAR(50) NULL;
+-- the attachment types the company audits for each document type (DocumentaryAuditDAL)
+CREATE TABLE IF NOT EXISTS ST_DocumentaryAudit (
+  IdDocumentaryAudit INT NOT NULL AUTO_INCREMENT PRIMARY KEY,
+  IdCompany INT NOT NULL,
+  IdDocumentType INT NOT NULL,          -- ST_DocumentType
+  IdAttachmentType INT NOT NULL,        -- ST_AttachmentType
+  Active TINYINT(1) NOT NULL DEFAULT 1
+);
+-- the documents received in an audit (DocumentAuditedDAL): an attachment type, or a named other document
+CREATE TABLE IF NOT EXISTS ST_DocumentAudited (
+  IdDocumentAudited INT NOT NULL AUTO_INCREMENT PRIMARY KEY,
+  IdAuditXDocumentType INT NOT NULL,
+  IdAttachmentType INT NULL,            -- NULL: another document, named in DocumentName
+  DocumentName VARCHAR(200) NULL,
+  ModifiedDate DATETIME NULL,
+  ModifiedUser VARCHAR(50) NULL
+);
+-- the shipment's documents (TypeKey Trafico is the one the popup adds by itself) and what company 1 audits: the port
+-- entry's signed receipt and photographs, the shipment's file and its commercial invoice
+INSERT IGNORE INTO ST_AttachmentType (IdAttachmentType, TypeKey, DisplayName, DisplayNameEn, MaximumCount) VALUES
+  (10510, 'Trafico', 'Expediente de trafico', 'Shipment file', 1),
+  (10511, 'Invoice', 'Factura comercial', 'Commercial invoice', 0);
+INSERT IGNORE INTO ST_DocumentaryAudit (IdDocumentaryAudit, IdCompany, IdDocumentType, IdAttachmentType) VALUES
+  (10501, 1, 62, 1), (10502, 1, 62, 2), (10503, 1, 64, 10510), (10504, 1, 64, 10511);
+
+-- ReporteAuditoriaPreDescarga (GT_ReporteAuditoriaPreDescarga): the pre-discharge audit of the imports paid in one period
+-- and the exports paid in another, for the company chosen (IdCompanyReport) or, with -1, every company of the RFC
+-- (RFCActivo). The page names 38 result sets (DataSet1..38): 19 checks for the imports (1-19), the same for the exports
+-- (20-38): 1 the pedimentos, 2 items without a part, 3 without a tariff fraction, 4 without quantity (UMC), 5 without
+-- quantity (UMT), 6 without dollar value, 7 without unit price, 8 without commercial value, 9 without customs value,
+-- 10 balance above quantity, 11 negative balance, 12 without invoice, 13 without invoice date, 14 balance past its due
+-- date, 15 dollar value above the permit's, 16 quantity above the permit's, 17 pedimentos without items,
+-- 18 rectifications, 19 the count and value by clave. ImportForm (1/2 on the page) is taken and not used: the report's
+-- layout (.rdlc), which would say what it chooses, is in no file.
+DELIMITER //
+CREATE OR REPLACE PROCEDURE GT_ReporteAuditoriaPreDescarga(IN IdCompanyActivo INT, IN IdCompanyReport INT, IN RFCActivo VARCHAR(20),
+  IN FechaInicialImportacion DATETIME, IN FechaFinalImportacion DATETIME, IN FechaInicialExportacion DATETIME,
+  IN FechaFinalExportacion DATETIME, IN ImportForm VARCHAR(5))
+BEGIN
+  CREATE OR REPLACE TEMPORARY TABLE tmpAuditPre AS
+    SELECT p.IdPrepedimento, p.TipoOperacion, p.Patente, p.NumeroPedimento, p.ClaveAduana AS Aduana, c.Clave, p.FechaPago,
+           p.Rectificacion, e.RazonSocial AS Compania
+    FROM GT_Prepedimento p JOIN GT_ENTIDADES e ON e.IdEntidad = p.IdCompany
+      LEFT JOIN GT_ClavesPedimento c ON c.IdClave = p.IdClavePedimento
+    WHERE (CASE WHEN COALESCE(IdCompanyReport, -1) = -1 THEN e.RFC = RFCActivo OR (RFCActivo IS NULL AND p.IdCompany = IdCompanyActivo)
+                ELSE p.IdCompany = IdCompanyReport END)
+      AND ((p.TipoOperacion = 1 AND p.FechaPago >= FechaInicialImportacion AND p.FechaPago < FechaFinalImportacion + INTERVAL 1 DAY)
+        OR (p.TipoOperacion = 2 AND p.FechaPago >= FechaInicialExportacion AND p.FechaPago < FechaFinalExportacion + INTERVAL 1 DAY));
+  CREATE OR REPLACE TEMPORARY TABLE tmpAuditPreItem AS
+    SELECT t.TipoOperacion, t.Compania, t.Patente, t.NumeroPedimento, t.Aduana, d.NumeroPartida, d.NumeroFactura, d.FechaFactura,
+           d.IdParte, d.Descripcion, d.Fraccion, d.Cantidad, d.CantidadUMT, d.SaldoActual, d.PrecioUnitario, d.ValorDolares,
+           d.ValorComercial, d.ValorAduana, d.FechaVencimiento, d.NumeroPermiso, d.ValorDolaresPermiso, d.CantidadPermiso
+    FROM tmpAuditPre t JOIN GT_DetallePrepedimento d ON d.IdPrepedimento = t.IdPrepedimento;
+  FOR op IN 1 .. 2 DO
+    SELECT Compania, Patente, NumeroPedimento, Aduana, Clave, FechaPago,
+           (SELECT COUNT(*) FROM GT_DetallePrepedimento d WHERE d.IdPrepedimento = t.IdPrepedimento) AS Partidas
+      FROM tmpAuditPre t WHERE TipoOperacion = op ORDER BY FechaPago, NumeroPedimento;
+    SELECT Compania, NumeroPedimento, NumeroPartida, NumeroFactura, Descripcion FROM tmpAuditPreItem WHERE TipoOperacion = op AND IdParte IS NULL;
+    SELECT Compania, NumeroPedimento, NumeroPartida, NumeroFactura, Descripcion FROM tmpAuditPreItem WHERE TipoOperacion = op AND COALESCE(Fraccion, '') = '';
+    SELECT Compania, NumeroPedimento, NumeroPartida, NumeroFactura, Descripcion FROM tmpAuditPreItem WHERE TipoOperacion = op AND Cantidad = 0;
+    SELECT Compania, NumeroPedimento, NumeroPartida, NumeroFactura, Descripcion FROM tmpAuditPreItem WHERE TipoOperacion = op AND CantidadUMT = 0;
+    SELECT Compania, NumeroPedimento, NumeroPartida, NumeroFactura, Descripcion FROM tmpAuditPreItem WHERE TipoOperacion = op AND ValorDolares = 0;
+    SELECT Compania, NumeroPedimento, NumeroPartida, NumeroFactura, Descripcion FROM tmpAuditPreItem WHERE TipoOperacion = op AND PrecioUnitario = 0;
+    SELECT Compania, NumeroPedimento, NumeroPartida, NumeroFactura, Descripcion FROM tmpAuditPreItem WHERE TipoOperacion = op AND ValorComercial = 0;
+    SELECT Compania, NumeroPedimento, NumeroPartida, NumeroFactura, Descripcion FROM tmpAuditPreItem WHERE TipoOperacion = op AND ValorAduana = 0;
+    SELECT Compania, NumeroPedimento, NumeroPartida, Cantidad, SaldoActual FROM tmpAuditPreItem WHERE TipoOperacion = op AND SaldoActual > Cantidad;
+    SELECT Compania, NumeroPedimento, NumeroPartida, Cantidad, SaldoActual FROM tmpAuditPreItem WHERE TipoOperacion = op AND SaldoActual < 0;
+    SELECT Compania, NumeroPedimento, NumeroPartida, Descripcion FROM tmpAuditPreItem WHERE TipoOperacion = op AND COALESCE(NumeroFactura, '') = '';
+    SELECT Compania, NumeroPedimento, NumeroPartida, NumeroFactura FROM tmpAuditPreItem WHERE TipoOperacion = op AND FechaFactura IS NULL;
+    SELECT Compania, NumeroPedimento, NumeroPartida, SaldoActual, FechaVencimiento FROM tmpAuditPreItem
+      WHERE TipoOperacion = op AND SaldoActual > 0 AND FechaVencimiento < CURRENT_TIMESTAMP;
+    SELECT Compania, NumeroPedimento, NumeroPartida, NumeroPermiso, ValorDolares, ValorDolaresPermiso FROM tmpAuditPreItem
+      WHERE TipoOperacion = op AND ValorDolares > ValorDolaresPermiso;
+    SELECT Compania, NumeroPedimento, NumeroPartida, NumeroPermiso, Cantidad, CantidadPermiso FROM tmpAuditPreItem
+      WHERE TipoOperacion = op AND Cantidad > CantidadPermiso;
+    SELECT Compania, Patente, NumeroPedimento, Aduana FROM tmpAuditPre t
+      WHERE TipoOperacion = op AND NOT EXISTS (SELECT 1 FROM GT_DetallePrepedimento d WHERE d.IdPrepedimento = t.IdPrepedimento);
+    SELECT Compania, Patente, NumeroPedimento, Aduana, FechaPago FROM tmpAuditPre WHERE TipoOperacion = op AND Rectificacion = 1;
+    SELECT t.Clave, COUNT(DISTINCT t.NumeroPedimento) AS Pedimentos, COALESCE(SUM(i.ValorDolares), 0) AS ValorDolares
+      FROM tmpAuditPre t LEFT JOIN tmpAuditPreItem i ON i.NumeroPedimento = t.NumeroPedimento AND i.Patente = t.Patente
+      WHERE t.TipoOperacion = op GROUP BY t.Clave;
+  END FOR;
+  DROP TEMPORARY TABLE tmpAuditPreItem;
+  DROP TEMPORARY TABLE tmpAuditPre;
+END //
+DELIMITER ;
+
+-- SATPedimentoBLL.GetPedimentos_SAT_ML: whether the SAT audit takes the company's alternative addresses (1) or its RFC (0)
+ALTER TABLE Settings ADD COLUMN IF NOT EXISTS SATAuditUseAlternativeAddress TINYINT(1) NOT NULL DEFAULT 0;
