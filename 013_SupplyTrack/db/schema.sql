@@ -2283,3 +2283,4 @@ CREATE TABLE IF NOT EXISTS ST_WorkScheduleHoliday (
   Date DATETIME NOT NULL,
   PRIMARY KEY (IdWorkSchedule, Date)
 );
+ALTER TABLE GT_ENTIDADES ADD COLUMN IF NOT EXISTS IdDefaultInvoiceType INT NULL;  -- module 10: the entity's default invoice type (NULL: none)

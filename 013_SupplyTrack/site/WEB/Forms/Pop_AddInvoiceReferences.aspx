@@ -5,6 +5,20 @@
     <asp:Label ID="lblMsgError" runat="server" />
     <asp:TextBox ID="txtInvoiceNumbers" runat="server" />
     <input type="button" id="btnAddInvoiceNumbersToGrid" runat="server" />
-    <obougrid:Grid ID="grdInvoiceDoc" runat="server" />
-    <obougrid:GridTemplate ID="DateTemplate" runat="server" />
+    <obougrid:Grid ID="grdInvoiceDoc" runat="server" AutoGenerateColumns="false">
+      <Columns>
+        <obougrid:Column DataField="IdFactura" Visible="false"></obougrid:Column>
+        <obougrid:Column DataField="NumeroFactura"></obougrid:Column>
+        <obougrid:Column DataField="DProveedor"></obougrid:Column>
+        <obougrid:Column DataField="DUbicacionProveedor"></obougrid:Column>
+        <obougrid:Column DataField="DUbicacionCliente"></obougrid:Column>
+        <obougrid:Column DataField="FechaFactura"><TemplateSettings TemplateId="DateTemplate" /></obougrid:Column>
+        <obougrid:Column DataField="DIncoterm"></obougrid:Column>
+        <obougrid:Column DataField="Total"></obougrid:Column>
+        <obougrid:Column DataField="DMoneda"></obougrid:Column>
+      </Columns>
+      <Templates>
+        <obougrid:GridTemplate ID="DateTemplate" runat="server"><Template><%# Container.Value %></Template></obougrid:GridTemplate>
+      </Templates>
+    </obougrid:Grid>
 </asp:Content>

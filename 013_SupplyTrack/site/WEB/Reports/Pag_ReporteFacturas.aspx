@@ -7,6 +7,19 @@
     <uc:AbstractReport ID="AbstractReport1" runat="server" />
     <uc:ReporteFacturasFilter ID="RFFilter" runat="server" />
     <asp:UpdatePanel ID="updatepanelrelease" runat="server"><ContentTemplate></ContentTemplate></asp:UpdatePanel>
-    <asp:GridView ID="grdFacturas" runat="server" AutoGenerateColumns="true" OnRowDataBound="grdFacturas_RowDataBound" />
+    <asp:GridView ID="grdFacturas" runat="server" AutoGenerateColumns="false" AllowPaging="true" OnRowDataBound="grdFacturas_RowDataBound" OnPageIndexChanging="indexChangingFacturas">
+        <Columns>
+            <asp:TemplateField><ItemTemplate><asp:Label ID="lblIdFactura" runat="server" Text='<%# Eval("IdFactura") %>' Visible="false" /><asp:LinkButton ID="lkbInvoice" runat="server" Text='<%# Eval("NumeroFactura") %>' /></ItemTemplate></asp:TemplateField>
+            <asp:BoundField DataField="Estatus" />
+            <asp:BoundField DataField="FechaFactura" DataFormatString="{0:d}" />
+            <asp:BoundField DataField="Proveedor" />
+            <asp:BoundField DataField="Cliente" />
+            <asp:BoundField DataField="Moneda" />
+            <asp:BoundField DataField="Total" />
+            <asp:BoundField DataField="ValorUSD" />
+            <asp:BoundField DataField="Cove" />
+            <asp:TemplateField><ItemTemplate><asp:Label ID="lblIdPedimento" runat="server" Text='<%# Eval("IdPedimento") %>' Visible="false" /><asp:Label ID="lblIdTipoOperacion" runat="server" Text='<%# Eval("IdTipoOperacion") %>' Visible="false" /><asp:LinkButton ID="lkbPedimento" runat="server" Text='<%# Eval("NumeroPedimento") %>' /></ItemTemplate></asp:TemplateField>
+        </Columns>
+    </asp:GridView>
     <uc:ModalProgress ID="ModalProgress" runat="server" />
 </asp:Content>
