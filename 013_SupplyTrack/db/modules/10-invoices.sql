@@ -119,7 +119,7 @@ CREATE TABLE IF NOT EXISTS ST_RelRetentionInvoice (
 );
 
 -- The invoices report (Pag_ReporteFacturas through clsFacturas.GetReporteFacturas): the company's purchase (Compra '1') or
--- sales invoices by number, COVE, supplier, customer, status (O/C/F), invoice dates (yyyyMMdd) and pedimento, with the
+-- sales invoices by number, COVE, supplier, customer, status (0 all, 1 open, 2 closed or cancelled), invoice dates (yyyyMMdd) and pedimento, with the
 -- pedimento that holds each (FacturaXPedimento); the other filters of the page are taken and not applied here.
 DELIMITER //
 CREATE OR REPLACE PROCEDURE ST_GetInvoicesReport(IN BusquedaAvanzada VARCHAR(10), IN NumeroFactura VARCHAR(50),
@@ -149,10 +149,16 @@ BEGIN
     AND (Cove IS NULL OR Cove = '' OR f.EDocument = Cove)
     AND (IdProveedor IS NULL OR IdProveedor <= 0 OR f.IdProveedor = IdProveedor)
     AND (IdCliente IS NULL OR IdCliente <= 0 OR f.IdCliente = IdCliente)
-    AND (Estatus IS NULL OR Estatus = '' OR Estatus = 'T' OR f.IndicadorEstado = Estatus)
+    AND (Estatus IS NULL OR Estatus IN ('', '0') OR (Estatus = '1' AND f.IndicadorEstado = 'O') OR (Estatus = '2' AND f.IndicadorEstado <> 'O'))
     AND (FacturaInicial IS NULL OR FacturaInicial = '' OR f.FechaFactura >= STR_TO_DATE(FacturaInicial, '%Y%m%d'))
     AND (FacturaFinal IS NULL OR FacturaFinal = '' OR f.FechaFactura < STR_TO_DATE(FacturaFinal, '%Y%m%d') + INTERVAL 1 DAY)
     AND (NumeroPedimento IS NULL OR NumeroPedimento = '' OR pe.NumeroPedimento = NumeroPedimento)
   ORDER BY f.FechaFactura DESC, f.NumeroFactura;
 END //
 DELIMITER ;
+
+-- Tariff items of the country the invoice item popups look a typed tariff item up in (FraccionBLL.GetFraccionByFraccionNumber
+-- with IdPais 193, as Pop_AddEditItemLite and Pop_AddEditInvoiceItem pass it for Mexico's tariff)
+INSERT IGNORE INTO GT_Fracciones (IdFraccion, IdPais, Fraccion, Descripcion, IdUMT, Arancel, Activo) VALUES
+  (11001, 193, '73181599', 'Los demás tornillos y pernos', 70701, 5, 1),
+  (11002, 193, '72091601', 'Laminados planos de hierro o acero sin alear', 70701, 0, 1);

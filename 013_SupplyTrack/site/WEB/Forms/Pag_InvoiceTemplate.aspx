@@ -67,7 +67,7 @@
     <asp:Label ID="lblSequence" runat="server" />
     <asp:TextBox ID="txtSequence" runat="server" />
     <asp:RequiredFieldValidator ID="rfvSequence" runat="server" ControlToValidate="txtSequence" />
-    <asp:CompareValidator ID="cvSequence" runat="server" ControlToValidate="txtSequence" Operator="DataTypeCheck" Type="String" />
+    <asp:CompareValidator ID="cvSequence" runat="server" ControlToValidate="txtSequence" Operator="DataTypeCheck" Type="Integer" />
     <asp:Label ID="lblPrefix" runat="server" />
     <asp:TextBox ID="txtPrefix" runat="server" />
     <asp:Label ID="lblInitialValue" runat="server" />
