@@ -162,3 +162,22 @@ DELIMITER ;
 INSERT IGNORE INTO GT_Fracciones (IdFraccion, IdPais, Fraccion, Descripcion, IdUMT, Arancel, Activo) VALUES
   (11001, 193, '73181599', 'Los demás tornillos y pernos', 70701, 5, 1),
   (11002, 193, '72091601', 'Laminados planos de hierro o acero sin alear', 70701, 0, 1);
+
+-- The invoices of a pedimento (FacturasXPrepedimento through clsPrepedimento.ConsultarFacturasSAAIM3): the invoices
+-- FacturaXPedimento links to it, with the supplier (purchase) or customer (sale), currency and values, and the type
+-- (C purchase / V sale) their link to Facturas.aspx carries.
+DELIMITER //
+CREATE OR REPLACE PROCEDURE GT_ConsultarFacturasPedimentoSAAIM3(IN idPrepedimento INT, IN idPaisOperacion INT, IN culture VARCHAR(10))
+BEGIN
+  SELECT f.IdFactura, f.NumeroFactura, e.RazonSocial, e.RFC, f.FechaFactura, i.Name AS Incoterm, m.CodigoISO3 AS Moneda,
+         f.Total AS ValorFactura, f.FactorMoneda, f.ValorDolar AS ValorUSD, f.Subtotal AS ValorComercial,
+         f.ValorDolar AS ValorAduana, CASE WHEN f.Compra = 1 THEN 'C' ELSE 'V' END AS TipoFactura
+  FROM FacturaXPedimento fp
+  JOIN Factura f ON f.IdFactura = fp.IdFactura
+  LEFT JOIN GT_ENTIDADES e ON e.IdEntidad = CASE WHEN f.Compra = 1 THEN f.IdProveedor ELSE f.IdCliente END
+  LEFT JOIN CatIncoterm i ON i.IdCatalog = f.IdIncoterm
+  LEFT JOIN CatCurrency m ON m.IdCatalog = f.IdMoneda
+  WHERE fp.IdPrepedimento = idPrepedimento
+  ORDER BY f.NumeroFactura;
+END //
+DELIMITER ;
