@@ -181,3 +181,36 @@ BEGIN
   ORDER BY f.NumeroFactura;
 END //
 DELIMITER ;
+
+-- The differences in a pedimento's contributions (tax, payment form, amount) that Pop_ViewTaxesDifferences lists and
+-- edits, against the SAAI M3 contributions of the pedimento (GT_ContribucionesXPedimentoSAAIM3)
+CREATE TABLE IF NOT EXISTS GT_DiferenciasContribucionesXPedimento (
+  IdDiferencia INT NOT NULL AUTO_INCREMENT PRIMARY KEY,
+  IdPrepedimento INT NOT NULL,
+  IdCuota INT NOT NULL,                  -- GT_Cuotas: the contribution
+  IdFormaPago INT NOT NULL,              -- GT_FormasPago: the payment form
+  Importe DECIMAL(18,2) NOT NULL DEFAULT 0
+);
+CREATE TABLE IF NOT EXISTS GT_FormasPago (    -- the pedimento's payment forms (SAT's keys)
+  IdFormaPago INT NOT NULL PRIMARY KEY,
+  Clave VARCHAR(3) NOT NULL,
+  Descripcion VARCHAR(100) NOT NULL
+);
+INSERT IGNORE INTO GT_FormasPago (IdFormaPago, Clave, Descripcion) VALUES (0, '0', 'Efectivo'), (6, '6', 'Pago previo'), (21, '21', 'Credito IVA e IEPS');
+INSERT IGNORE INTO GT_DiferenciasContribucionesXPedimento (IdDiferencia, IdPrepedimento, IdCuota, IdFormaPago, Importe) VALUES
+  (1, 9001, 10301, 0, 150), (2, 9001, 10302, 0, 1200);
+DELIMITER //
+CREATE OR REPLACE PROCEDURE GT_ConsultarDiferenciasContribucionesXPedimento(IN idPrepedimento INT)
+BEGIN
+  SELECT d.IdCuota, d.IdFormaPago, q.Clave AS Contribucion, fp.Descripcion AS FormaPago, d.Importe,
+         COALESCE((SELECT SUM(s.Importe) FROM GT_ContribucionesXPedimentoSAAIM3 s
+                   WHERE s.IdPrepedimento = d.IdPrepedimento AND s.IdCuota = d.IdCuota AND s.IdFormaPago = d.IdFormaPago), 0) AS ImporteSAAIM3,
+         d.Importe - COALESCE((SELECT SUM(s.Importe) FROM GT_ContribucionesXPedimentoSAAIM3 s
+                   WHERE s.IdPrepedimento = d.IdPrepedimento AND s.IdCuota = d.IdCuota AND s.IdFormaPago = d.IdFormaPago), 0) AS Diferencia
+  FROM GT_DiferenciasContribucionesXPedimento d
+  LEFT JOIN GT_Cuotas q ON q.IdCuota = d.IdCuota
+  LEFT JOIN GT_FormasPago fp ON fp.IdFormaPago = d.IdFormaPago
+  WHERE d.IdPrepedimento = idPrepedimento
+  ORDER BY q.Clave;
+END //
+DELIMITER ;
