@@ -1,7 +1,8 @@
 // Module 10 (commercial invoices) through the running site: an invoice template typed into Pag_InvoiceTemplate is
 // stored and listed; a second template of the same name gets the page's own message; a lite purchase invoice typed
 // into Pag_FacturasLite (its supplier and destination picked as the page's autocompletes give them) is stored open
-// and shown back with its number.
+// and shown back with its number; an item typed into its popup Pop_AddEditItemLite is stored with its amount, the
+// invoice's totals are worked out and the invoice shows it.
 using System.Collections.Generic;
 using System.Text.RegularExpressions;
 using MySqlConnector;
@@ -77,6 +78,28 @@ namespace SupplyTrack.Tests.Modules
             Assert.Equal(1L, System.Convert.ToInt64(Scalar("SELECT COUNT(*) FROM Factura WHERE NumeroFactura = 'FL-TEST-1' AND Compra = 1 AND IdProveedor = 9001 AND IdUbicacionProveedor = 9001 AND IdUbicacion = 1 AND IdMoneda = 2 AND IndicadorEstado = 'O' AND Observaciones = 'Prueba de modulo 10'")));
             Assert.Contains("FL-TEST-1", c.Html);
             Assert.False(string.IsNullOrEmpty(Label(c, "lblMesaggeOfbtnApply")));
+        }
+    
+
+        [Fact]
+        public void AnItemIsAddedToALiteInvoice()
+        {
+            Scalar("DELETE d FROM FacturaDetalle d JOIN Factura f ON f.IdFactura = d.IdFactura WHERE f.NumeroFactura = 'FL-TEST-2'; DELETE FROM Factura WHERE NumeroFactura = 'FL-TEST-2'");
+            Scalar("INSERT INTO Factura (NumeroFactura, IdCompania, IdMoneda, Estatus, Compra, IdProveedor, IdUbicacionProveedor, IdCliente, IdUbicacionCliente, IdUbicacion, FechaFactura, Tipo, Login) VALUES ('FL-TEST-2', 1, 2, 0, 1, 9001, 9001, 1, 1, 1, '2026-03-01', 'C', 'admin')");
+            string id = System.Convert.ToString(Scalar("SELECT IdFactura FROM Factura WHERE NumeroFactura = 'FL-TEST-2'"));
+            var c = new SiteClient(site);
+            c.Get("/WEB/Forms/Pop_AddEditItemLite.aspx?IdFactura=" + id + "&Compra=1&IdProveedor=9001");
+            // part MP-902 (902) as the part autocomplete gives it; tariff item 73181599; units: piece (70703)
+            c.Post(new Dictionary<string, string> { { "txtParteModelo", "MP-902" }, { "hdnIdPartModel", "902" }, { "hdnNumeroParteModelo", "MP-902" },
+                { "hdnIdParteXProveedor", "0" }, { "hdnDetalleFactura", "-1" }, { "txtDescParteEs", "Tornillo hexagonal 1/4" },
+                { "txtDescParteEn", "Hex screw 1/4" }, { "txtCantidadUMC", "100" }, { "txtCantidadUMP", "100" }, { "txtFraccion", "73181599" },
+                { "txtPrecioUnitario", "2.50" }, { "ddlUMC", "70703" }, { "hdnUMC", "70703" }, { "ddlUMP", "70703" }, { "hdnUMP", "70703" },
+                { "ddlUMO", "70701" }, { "ddlPaisOrigen", "1" }, { "txtItem", "1" }, { "btnSave", "OK" } });
+            Assert.Equal(250m, System.Convert.ToDecimal(Scalar("SELECT Importe FROM FacturaDetalle WHERE IdFactura = " + id + " AND IdParte = 902 AND CantidadUMC = 100")));
+            Assert.Equal(250m, System.Convert.ToDecimal(Scalar("SELECT Total FROM Factura WHERE IdFactura = " + id)));
+            c.Get("/WEB/Forms/Pag_FacturasLite.aspx?Compra=1&IdFactura=" + id);
+            Assert.Contains("MP-902", c.Html);
+            Assert.Contains("Tornillo hexagonal 1/4", c.Html);
         }
     }
 }

@@ -214,3 +214,18 @@ BEGIN
   ORDER BY q.Clave;
 END //
 DELIMITER ;
+
+-- Taxes (TaxDAL) and the taxes of an invoice's part or service lines (FacturaCompraBLL.CalculatePartsDetail)
+CREATE TABLE IF NOT EXISTS ST_Tax (
+  IdTax INT NOT NULL AUTO_INCREMENT PRIMARY KEY,
+  Name VARCHAR(50) NOT NULL,
+  Rate DECIMAL(9,4) NOT NULL DEFAULT 0,  -- percent
+  TaxOverTax TINYINT(1) NOT NULL DEFAULT 0
+);
+INSERT IGNORE INTO ST_Tax (IdTax, Name, Rate, TaxOverTax) VALUES (1, 'IVA 16%', 16, 0), (2, 'IVA 0%', 0, 0);
+CREATE TABLE IF NOT EXISTS ST_TaxXInvoiceDetail (
+  IdTaxXInvoiceDetail INT NOT NULL AUTO_INCREMENT PRIMARY KEY,
+  IdTax INT NOT NULL,
+  IdFacturaDetalle INT NULL,             -- FacturaDetalle
+  IdFacturaDetalleServicio INT NULL      -- FacturaDetalleServicio
+);

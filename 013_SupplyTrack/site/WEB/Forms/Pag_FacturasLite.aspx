@@ -161,7 +161,7 @@
       <Columns>
         <obougrid:Column DataField="IdDetalleFactura"><TemplateSettings TemplateId="IdDetalleFactura" /></obougrid:Column>
         <obougrid:Column DataField="Hazmat"><TemplateSettings TemplateId="Hazmat" /></obougrid:Column>
-        <obougrid:Column DataField="Exception"><TemplateSettings TemplateId="Exception" /></obougrid:Column>
+        <obougrid:Column DataField=""><TemplateSettings TemplateId="Exception" /></obougrid:Column>
         <obougrid:Column DataField="Item"></obougrid:Column>
         <obougrid:Column DataField="NumeroOrdenCompra"><TemplateSettings TemplateId="NumeroOrdenCompra" /></obougrid:Column>
         <obougrid:Column DataField="Fraccion"><TemplateSettings TemplateId="Fraccion" /></obougrid:Column>

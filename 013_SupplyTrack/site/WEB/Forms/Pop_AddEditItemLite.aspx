@@ -116,15 +116,15 @@
     <obougrid:Grid ID="grdInvoiceDetails" runat="server" AutoGenerateColumns="false" OnRowDataBound="grdInvoiceDetails_OnRowDataBound" OnDataBound="grdInvoiceDetails_OnDataBound">
       <Columns>
         <obougrid:Column DataField="IdDetalleFactura"><TemplateSettings TemplateId="IdDetalleFacturaMultiDelete" /></obougrid:Column>
-        <obougrid:Column DataField="Hazmat"><TemplateSettings TemplateId="tplHzmt" /></obougrid:Column>
+        <obougrid:Column DataField=""><TemplateSettings TemplateId="tplHzmt" /></obougrid:Column>
         <obougrid:Column DataField="IdDetalleFactura"><TemplateSettings TemplateId="tpExcept" /></obougrid:Column>
         <obougrid:Column DataField="Item"><TemplateSettings TemplateId="tpItem" /></obougrid:Column>
-        <obougrid:Column DataField="NumeroOrden"><TemplateSettings TemplateId="tplNumeroOrden" /></obougrid:Column>
+        <obougrid:Column DataField=""><TemplateSettings TemplateId="tplNumeroOrden" /></obougrid:Column>
         <obougrid:Column DataField="Fraccion"><TemplateSettings TemplateId="tplFraccion" /></obougrid:Column>
-        <obougrid:Column DataField="USFraccion"><TemplateSettings TemplateId="tplUSFraccion" /></obougrid:Column>
+        <obougrid:Column DataField=""><TemplateSettings TemplateId="tplUSFraccion" /></obougrid:Column>
         <obougrid:Column DataField="CantidadUMT"><TemplateSettings TemplateId="tplCantidadUMT" /></obougrid:Column>
         <obougrid:Column DataField="UMT"></obougrid:Column>
-        <obougrid:Column DataField="NumeroParte"><TemplateSettings TemplateId="tplNumeroParte" /></obougrid:Column>
+        <obougrid:Column DataField="NumeroParteCompania"><TemplateSettings TemplateId="tplNumeroParte" /></obougrid:Column>
         <obougrid:Column DataField="Descripcion"><TemplateSettings TemplateId="tplDesc" /></obougrid:Column>
         <obougrid:Column DataField="DescripcionEN"><TemplateSettings TemplateId="tplDescEn" /></obougrid:Column>
         <obougrid:Column DataField="TotalWeight"><TemplateSettings TemplateId="tplTotalW" /></obougrid:Column>
@@ -141,7 +141,7 @@
         <obougrid:Column DataField="UMT"><TemplateSettings TemplateId="tplUMT" /></obougrid:Column>
         <obougrid:Column DataField="IdParte"><TemplateSettings TemplateId="tplIdPart" /></obougrid:Column>
         <obougrid:Column DataField="IdUMC"><TemplateSettings TemplateId="tplUMC" /></obougrid:Column>
-        <obougrid:Column DataField="NumeroParteXProveedor"><TemplateSettings TemplateId="tplPartSupp" /></obougrid:Column>
+        <obougrid:Column DataField=""><TemplateSettings TemplateId="tplPartSupp" /></obougrid:Column>
         <obougrid:Column DataField="CantidadUMP"><TemplateSettings TemplateId="tplCantidadUMP" /></obougrid:Column>
         <obougrid:Column DataField="IdUMP"><TemplateSettings TemplateId="tplIdUMP" /></obougrid:Column>
         <obougrid:Column DataField="IdCountryOfOrigin"><TemplateSettings TemplateId="tplIdCOO" /></obougrid:Column>
