@@ -2284,3 +2284,4 @@ CREATE TABLE IF NOT EXISTS ST_WorkScheduleHoliday (
   PRIMARY KEY (IdWorkSchedule, Date)
 );
 ALTER TABLE GT_ENTIDADES ADD COLUMN IF NOT EXISTS IdDefaultInvoiceType INT NULL;  -- module 10: the entity's default invoice type (NULL: none)
+ALTER TABLE FacturaDetalle ADD COLUMN IF NOT EXISTS IdStatusInvoiceDetailERP INT NULL;  -- module 10: the line's ERP status (sent to the ERP when set)

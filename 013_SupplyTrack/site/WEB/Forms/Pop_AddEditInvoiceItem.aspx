@@ -7,13 +7,13 @@
     <asp:Label ID="lblHazmat" runat="server" />
     <asp:UpdatePanel ID="UpdatePanelLblMessage" runat="server" UpdateMode="Conditional"><ContentTemplate></ContentTemplate></asp:UpdatePanel>
     <asp:Label ID="lblMessage" runat="server" />
-    <asp:HiddenField ID="hdnIdInvoice" runat="server" />
-    <asp:HiddenField ID="hdnIdLocationSupplier" runat="server" />
-    <asp:HiddenField ID="hdnIdLocationCustomer" runat="server" />
-    <asp:HiddenField ID="hdnIdSupplier" runat="server" />
+    <asp:HiddenField ID="hdnIdInvoice" runat="server" Value="-1" />
+    <asp:HiddenField ID="hdnIdLocationSupplier" runat="server" Value="-1" />
+    <asp:HiddenField ID="hdnIdLocationCustomer" runat="server" Value="-1" />
+    <asp:HiddenField ID="hdnIdSupplier" runat="server" Value="-1" />
     <asp:HiddenField ID="hdnIdCustomer" runat="server" />
     <asp:HiddenField ID="hdnIdTipoMaterial" runat="server" />
-    <asp:HiddenField ID="hdnIdInvoiceDetail" runat="server" />
+    <asp:HiddenField ID="hdnIdInvoiceDetail" runat="server" Value="-1" />
     <asp:HiddenField ID="hdnAuto" runat="server" />
     <asp:HiddenField ID="hdnSerialNumberRequired" runat="server" />
     <asp:HiddenField ID="hdnPostBack" runat="server" />
@@ -31,10 +31,10 @@
     <asp:TextBox ID="txtPartModelSupplier" runat="server" />
     <asp:TextBox ID="txtReferenceNumber" runat="server" />
     <asp:TextBox ID="txtPartModel" runat="server" />
-    <asp:HiddenField ID="hdnIdPartModel" runat="server" />
+    <asp:HiddenField ID="hdnIdPartModel" runat="server" Value="-1" />
     <div id="lblItemCategory" runat="server"></div>
     <asp:DropDownList ID="ddlItemCategory" runat="server" />
-    <asp:HiddenField ID="hdnItemCategory" runat="server" />
+    <asp:HiddenField ID="hdnItemCategory" runat="server" Value="-1" />
     <asp:TextBox ID="txtPartModelDescription" runat="server" />
     <asp:HiddenField ID="hdnPartModelDescription" runat="server" />
     <asp:TextBox ID="txtPartModelDescriptionEN" runat="server" />
@@ -53,7 +53,7 @@
     <asp:RegularExpressionValidator ID="revUnitaryPrice" runat="server" ControlToValidate="txtUnitaryPrice" ValidationExpression=".*" />
     <asp:TextBox ID="txtPIN" runat="server" />
     <table><tr><td id="ValueAddOrRate" runat="server"></td></tr></table>
-    <asp:RadioButtonList ID="rbl_Rate" runat="server" OnSelectedIndexChanged="rbl_Rate_OnSelectedIndexChanged" />
+    <asp:RadioButtonList ID="rbl_Rate" runat="server" RepeatDirection="Horizontal" AutoPostBack="true" OnSelectedIndexChanged="rbl_Rate_OnSelectedIndexChanged"><asp:ListItem Value="0" Selected="True" /><asp:ListItem Value="1" /></asp:RadioButtonList>
     <asp:HiddenField ID="hddValueAddOrRate" runat="server" />
     <asp:TextBox ID="txtRate" runat="server" />
     <asp:TextBox ID="txtValueAdded" runat="server" />
@@ -61,7 +61,7 @@
     <asp:RegularExpressionValidator ID="rexpRate" runat="server" ControlToValidate="txtRate" ValidationExpression=".*" />
     <asp:TextBox ID="txtNotas" runat="server" />
     <asp:TextBox ID="txtHtscode" runat="server" OnTextChanged="txtHtscode_TextChanged" />
-    <asp:HiddenField ID="hdnIdFraction" runat="server" />
+    <asp:HiddenField ID="hdnIdFraction" runat="server" Value="-1" />
     <asp:TextBox ID="txtCantidadUMT" runat="server" />
     <asp:HiddenField ID="hdnUMTObligatorio" runat="server" />
     <asp:DropDownList ID="cmbUMT" runat="server" OnSelectedIndexChanged="cmbUMT_SelectedIndexChanged" />
@@ -96,13 +96,30 @@
     <asp:Button ID="ButtonDeleteAllSerie" runat="server" OnClick="ButtonDeleteAllSerie_Click" />
     <asp:Label ID="Label1" runat="server" />
     <asp:UpdatePanel ID="UpdatePaneGrdSerialNumbers" runat="server"><ContentTemplate></ContentTemplate></asp:UpdatePanel>
-    <obougrid:Grid ID="grdSerialNumbers" runat="server" Ondelete="grdSerialNumbers_delete" />
+    <obougrid:Grid ID="grdSerialNumbers" runat="server" AutoGenerateColumns="false" OnDelete="grdSerialNumbers_delete">
+      <Columns>
+        <obougrid:Column DataField="IdSerialNumber" Visible="false"></obougrid:Column>
+        <obougrid:Column DataField="SerialNumber"></obougrid:Column>
+        <obougrid:Column DataField="TagNumber"><TemplateSettings TemplateId="ReadOnlyMode" /></obougrid:Column>
+      </Columns>
+      <Templates>
+        <obougrid:GridTemplate ID="ReadOnlyMode" runat="server"><Template><%# Container.Value %></Template></obougrid:GridTemplate>
+      </Templates>
+    </obougrid:Grid>
     <obougrid:GridTemplate ID="Delete" runat="server" />
     <obougrid:GridTemplate ID="addSerialNumbersTemplate" runat="server" />
     <obougrid:GridTemplate ID="saveSerialNumbersTemplate" runat="server" />
     <asp:HiddenField ID="hdnCurrentSerialNumbersLst" runat="server" />
     <asp:HiddenField ID="hdnDeletedOriginalSerialNumbersLst" runat="server" />
-    <obougrid:Grid ID="grdTaxes" runat="server" Onupdate="grdTaxes_update" Ondelete="grdTaxes_delete" />
+    <obougrid:Grid ID="grdTaxes" runat="server" AutoGenerateColumns="false" OnUpdate="grdTaxes_update" OnDelete="grdTaxes_delete">
+      <Columns>
+        <obougrid:Column DataField=""></obougrid:Column>
+        <obougrid:Column DataField="IdTax" Visible="false"></obougrid:Column>
+        <obougrid:Column DataField="Name"></obougrid:Column>
+        <obougrid:Column DataField="Rate"></obougrid:Column>
+        <obougrid:Column DataField="TaxOverTax"></obougrid:Column>
+      </Columns>
+    </obougrid:Grid>
     <obougrid:GridTemplate ID="addTemplate" runat="server" />
     <obougrid:GridTemplate ID="SelectTax" runat="server" />
     <obougrid:GridTemplate ID="EditTaxOverTaxNormalView" runat="server" />
