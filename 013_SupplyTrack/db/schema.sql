@@ -2248,7 +2248,6 @@ CREATE TABLE IF NOT EXISTS FacturaDetalleServicio (
   Impuesto DECIMAL(18,4) NOT NULL DEFAULT 0,
   Observaciones VARCHAR(500) NULL
 );
-ALTER TABLE Factura ADD COLUMN IF NOT EXISTS Modulado TINYINT(1) NOT NULL DEFAULT 0;  -- the invoice's pedimento was modulated
 -- Module 05 (GLOSA and customs audit): a pedimento's incrementables as SupplyTrack computed them from its invoices
 -- (AuditoriaIncrementables compares them with the ones the SAT holds, SAT_PedimentoEncabezado)
 ALTER TABLE GT_Prepedimento

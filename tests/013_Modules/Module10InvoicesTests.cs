@@ -40,7 +40,7 @@ namespace SupplyTrack.Tests.Modules
             var c = new SiteClient(site);
             c.Get("/WEB/Forms/Pag_InvoiceTemplate.aspx");
             c.Post(new Dictionary<string, string> { { "txtTemplateName", name }, { "txtSequence", "5" }, { "txtPrefix", "TST" },
-                { "txtInitialValue", "100" }, { "ddlCurrency", "2" }, { "ddlPaymentTerms", "1" }, { "btnApply", "OK" } });
+                { "txtInitialValue", "100" }, { "ddlCurrency", "2" }, { "ddlPaymentTerms", "10301" }, { "btnApply", "OK" } });
             return c;
         }
 

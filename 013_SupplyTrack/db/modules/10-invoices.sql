@@ -44,22 +44,7 @@ INSERT IGNORE INTO GT_OBJECTSXGROUPS (IdGroup, IdObject) VALUES
   (1, 1695), (1, 1697), (1, 1698), (1, 1699), (1, 1700), (1, 1701), (1, 1702), (1, 1643), (1, 1644), (1, 1685),
   (1, 1686), (1, 1607), (1, 1608), (1, 1610), (1, 1611), (1, 1784), (1, 1785), (1, 837), (1, 846);
 
--- Banks (CatBankDAL): the invoice forms' bank list
-CREATE TABLE IF NOT EXISTS CatBank (
-  IdCatalog INT NOT NULL AUTO_INCREMENT PRIMARY KEY,
-  Name VARCHAR(100) NOT NULL,
-  Description VARCHAR(200) NULL,
-  Active TINYINT(1) NOT NULL DEFAULT 1
-);
-INSERT IGNORE INTO CatBank (IdCatalog, Name, Description) VALUES (1, 'BANAMEX', 'Banco Nacional de Mexico'), (2, 'BBVA', 'BBVA Mexico');
--- Payment terms (CatPaymentConditionDAL) and retentions (CatRetentionDAL) of the invoice forms
-CREATE TABLE IF NOT EXISTS CatPaymentCondition (
-  IdCatalog INT NOT NULL AUTO_INCREMENT PRIMARY KEY,
-  Name VARCHAR(100) NOT NULL,
-  Description VARCHAR(200) NULL,
-  Active TINYINT(1) NOT NULL DEFAULT 1
-);
-INSERT IGNORE INTO CatPaymentCondition (IdCatalog, Name, Description) VALUES (1, 'NET30', '30 dias'), (2, 'NET60', '60 dias');
+-- Retentions (CatRetentionDAL) of the invoice forms
 CREATE TABLE IF NOT EXISTS CatRetention (
   IdCatalog INT NOT NULL AUTO_INCREMENT PRIMARY KEY,
   Name VARCHAR(100) NOT NULL,
@@ -98,7 +83,7 @@ CREATE TABLE IF NOT EXISTS ST_InvoiceTemplate (
   IdIncoterm INT NULL,
   IdMoneda INT NULL,
   IdTransportista INT NULL,              -- GT_ENTIDADES: the carrier
-  IdPaymentTerms INT NULL,               -- CatPaymentCondition
+  IdPaymentTerms INT NULL,               -- GT_PaymentCondition
   LeyendaAmericana VARCHAR(1000) NULL,
   LeyendaMexicana VARCHAR(1000) NULL,
   ModifiedDate DATETIME NULL,
@@ -107,8 +92,8 @@ CREATE TABLE IF NOT EXISTS ST_InvoiceTemplate (
   IdDeliverTo INT NULL
 );
 INSERT IGNORE INTO ST_InvoiceTemplate (IdInvoiceTemplate, IdCompany, TemplateName, Compra, SequenceLength, PatternPrefix, StartNumber, IdMoneda, IdPaymentTerms, ModifedUser) VALUES
-  (1, 1, 'IMPORTACION USD', 1, 6, 'IMP', 1, 2, 1, 'admin'),
-  (2, 1, 'EXPORTACION USD', 0, 6, 'EXP', 1, 2, 2, 'admin');
+  (1, 1, 'IMPORTACION USD', 1, 6, 'IMP', 1, 2, 10301, 'admin'),
+  (2, 1, 'EXPORTACION USD', 0, 6, 'EXP', 1, 2, 10302, 'admin');
 
 -- The retentions of an invoice (RelRetentionInvoiceDAL): CatRetention and amount
 CREATE TABLE IF NOT EXISTS ST_RelRetentionInvoice (
