@@ -1,0 +1,105 @@
+// Module 10 (commercial invoices) through the running site: an invoice template typed into Pag_InvoiceTemplate is
+// stored and listed; a second template of the same name gets the page's own message; a lite purchase invoice typed
+// into Pag_FacturasLite (its supplier and destination picked as the page's autocompletes give them) is stored open
+// and shown back with its number; an item typed into its popup Pop_AddEditItemLite is stored with its amount, the
+// invoice's totals are worked out and the invoice shows it.
+using System.Collections.Generic;
+using System.Text.RegularExpressions;
+using MySqlConnector;
+using SupplyTrack.Tests.Start;
+using Xunit;
+
+namespace SupplyTrack.Tests.Modules
+{
+    [Collection("Site")]
+    public class Module10InvoicesTests
+    {
+        readonly SiteFixture site;
+
+        public Module10InvoicesTests(SiteFixture site)
+        {
+            this.site = site;
+        }
+
+        static object Scalar(string sql)
+        {
+            using (var cn = new MySqlConnection(SiteFixture.Db))
+            {
+                cn.Open();
+                using (var cmd = new MySqlCommand(sql, cn)) return cmd.ExecuteScalar();
+            }
+        }
+
+        static string Label(SiteClient c, string id)
+        {
+            return System.Net.WebUtility.HtmlDecode(Regex.Match(c.Html, "id=\"ctl00_ContentPlaceHolder1_" + id + "\"[^>]*>([^<]*)<").Groups[1].Value);
+        }
+
+        static SiteClient ApplyTemplate(SiteFixture site, string name)
+        {
+            var c = new SiteClient(site);
+            c.Get("/WEB/Forms/Pag_InvoiceTemplate.aspx");
+            c.Post(new Dictionary<string, string> { { "txtTemplateName", name }, { "txtSequence", "5" }, { "txtPrefix", "TST" },
+                { "txtInitialValue", "100" }, { "ddlCurrency", "2" }, { "ddlPaymentTerms", "10301" }, { "btnApply", "OK" } });
+            return c;
+        }
+
+        [Fact]
+        public void ATemplateIsStoredAndListed()
+        {
+            Scalar("DELETE FROM ST_InvoiceTemplate WHERE TemplateName = 'PRUEBA TST'");
+            var c = ApplyTemplate(site, "PRUEBA TST");
+            Assert.Equal(1L, System.Convert.ToInt64(Scalar("SELECT COUNT(*) FROM ST_InvoiceTemplate WHERE TemplateName = 'PRUEBA TST' AND Compra = 1 AND SequenceLength = 5 AND PatternPrefix = 'TST' AND StartNumber = 100 AND IdMoneda = 2")));
+            Assert.Contains(">PRUEBA TST<", c.Html);
+        }
+
+        [Fact]
+        public void ARepeatedTemplateNameGetsThePagesMessage()
+        {
+            Scalar("DELETE FROM ST_InvoiceTemplate WHERE TemplateName = 'PRUEBA DOBLE'");
+            ApplyTemplate(site, "PRUEBA DOBLE");
+            var c = ApplyTemplate(site, "PRUEBA DOBLE");
+            Assert.Contains("PRUEBA DOBLE", Label(c, "lblError"));
+            Assert.Equal(1L, System.Convert.ToInt64(Scalar("SELECT COUNT(*) FROM ST_InvoiceTemplate WHERE TemplateName = 'PRUEBA DOBLE'")));
+        }
+
+        [Fact]
+        public void ALiteInvoiceIsCreated()
+        {
+            Scalar("DELETE FROM Factura WHERE NumeroFactura = 'FL-TEST-1'");
+            var c = new SiteClient(site);
+            c.Get("/WEB/Forms/Pag_FacturasLite.aspx?Compra=1");
+            c.Post(new Dictionary<string, string> { { "btnNew", "OK" } });
+            // supplier location UBPROV001 of PROV001 (9001) and destination MTY01 of the company (1), as FillSupplierForPurchase and FillPortIO give them
+            c.Post(new Dictionary<string, string> { { "txtInvoiceNumber", "FL-TEST-1" }, { "txtSuplierLocationNumber", "UBPROV001" },
+                { "hdnSupplierId", "9001" }, { "hdnSupplierLocationId", "9001" }, { "txtDestination", "MTY01" }, { "hdnDestinationId", "1" },
+                { "hdnDestinationLocationId", "1" }, { "cmbCurrency", "2" }, { "txtCurrencyConversion", "1" }, { "txtExchangeRate", "18.50" },
+                { "txtObservations", "Prueba de modulo 10" }, { "btnApply", "OK" } });
+            Assert.Equal(1L, System.Convert.ToInt64(Scalar("SELECT COUNT(*) FROM Factura WHERE NumeroFactura = 'FL-TEST-1' AND Compra = 1 AND IdProveedor = 9001 AND IdUbicacionProveedor = 9001 AND IdUbicacion = 1 AND IdMoneda = 2 AND IndicadorEstado = 'O' AND Observaciones = 'Prueba de modulo 10'")));
+            Assert.Contains("FL-TEST-1", c.Html);
+            Assert.False(string.IsNullOrEmpty(Label(c, "lblMesaggeOfbtnApply")));
+        }
+    
+
+        [Fact]
+        public void AnItemIsAddedToALiteInvoice()
+        {
+            Scalar("DELETE d FROM FacturaDetalle d JOIN Factura f ON f.IdFactura = d.IdFactura WHERE f.NumeroFactura = 'FL-TEST-2'; DELETE FROM Factura WHERE NumeroFactura = 'FL-TEST-2'");
+            Scalar("INSERT INTO Factura (NumeroFactura, IdCompania, IdMoneda, Estatus, Compra, IdProveedor, IdUbicacionProveedor, IdCliente, IdUbicacionCliente, IdUbicacion, FechaFactura, Tipo, Login) VALUES ('FL-TEST-2', 1, 2, 0, 1, 9001, 9001, 1, 1, 1, '2026-03-01', 'C', 'admin')");
+            string id = System.Convert.ToString(Scalar("SELECT IdFactura FROM Factura WHERE NumeroFactura = 'FL-TEST-2'"));
+            var c = new SiteClient(site);
+            c.Get("/WEB/Forms/Pop_AddEditItemLite.aspx?IdFactura=" + id + "&Compra=1&IdProveedor=9001");
+            // part MP-902 (902) as the part autocomplete gives it; tariff item 73181599; units: piece (70703)
+            c.Post(new Dictionary<string, string> { { "txtParteModelo", "MP-902" }, { "hdnIdPartModel", "902" }, { "hdnNumeroParteModelo", "MP-902" },
+                { "hdnIdParteXProveedor", "0" }, { "hdnDetalleFactura", "-1" }, { "txtDescParteEs", "Tornillo hexagonal 1/4" },
+                { "txtDescParteEn", "Hex screw 1/4" }, { "txtCantidadUMC", "100" }, { "txtCantidadUMP", "100" }, { "txtFraccion", "73181599" },
+                { "txtPrecioUnitario", "2.50" }, { "ddlUMC", "70703" }, { "hdnUMC", "70703" }, { "ddlUMP", "70703" }, { "hdnUMP", "70703" },
+                { "ddlUMO", "70701" }, { "ddlPaisOrigen", "1" }, { "txtItem", "1" }, { "btnSave", "OK" } });
+            Assert.Equal(250m, System.Convert.ToDecimal(Scalar("SELECT Importe FROM FacturaDetalle WHERE IdFactura = " + id + " AND IdParte = 902 AND CantidadUMC = 100")));
+            Assert.Equal(250m, System.Convert.ToDecimal(Scalar("SELECT Total FROM Factura WHERE IdFactura = " + id)));
+            c.Get("/WEB/Forms/Pag_FacturasLite.aspx?Compra=1&IdFactura=" + id);
+            Assert.Contains("MP-902", c.Html);
+            Assert.Contains("Tornillo hexagonal 1/4", c.Html);
+        }
+    }
+}
