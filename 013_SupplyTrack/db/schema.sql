@@ -2207,3 +2207,42 @@ CREATE TABLE IF NOT EXISTS ST_WorkScheduleHoliday (
   Date DATETIME NOT NULL,
   PRIMARY KEY (IdWorkSchedule, Date)
 );
+
+-- Module 04 (DODA), shared with module 07 (Pag_AddNIU) and module 03 (containers of an invoice's link): a DODA's lines
+-- (a pedimento, or one of its remittances or partial shipments) with the operation to send to the SAT (A add, C change,
+-- B remove), and the containers of a DODA, remittance, shipping notice, partial shipment, cargo release or invoice link
+-- with their seals
+CREATE TABLE IF NOT EXISTS DODADetail (
+  IdDODADetail INT NOT NULL AUTO_INCREMENT PRIMARY KEY,
+  IdDODA INT NOT NULL,
+  DTANIU VARCHAR(50) NULL,
+  Active TINYINT(1) NOT NULL DEFAULT 1,
+  PedimentNumber VARCHAR(30) NULL,
+  RemesaNumber VARCHAR(30) NULL
+);
+ALTER TABLE DODADetail
+  ADD COLUMN IF NOT EXISTS IdPrepedimento INT NULL,
+  ADD COLUMN IF NOT EXISTS IdRemesa INT NULL,
+  ADD COLUMN IF NOT EXISTS IdPartialShipment INT NULL,
+  ADD COLUMN IF NOT EXISTS ShipmentNumber VARCHAR(30) NULL,
+  ADD COLUMN IF NOT EXISTS OperacionARealizar CHAR(1) NULL,
+  ADD COLUMN IF NOT EXISTS SentToSAT TINYINT(1) NOT NULL DEFAULT 0,
+  ADD COLUMN IF NOT EXISTS SentLastOperationToSAT TINYINT(1) NOT NULL DEFAULT 0;
+CREATE TABLE IF NOT EXISTS ST_Container (
+  IdContainer INT AUTO_INCREMENT PRIMARY KEY,
+  Container VARCHAR(20) NOT NULL,
+  IdContainerType INT NULL,
+  IdDODA INT NULL,
+  IdRemesa INT NULL,
+  IdShippingNotice INT NULL,
+  IdPartialShipment INT NULL,
+  IdCargoRelease INT NULL,
+  IdFacturaXPrepedimento INT NULL,
+  Active TINYINT(1) NOT NULL DEFAULT 1
+);
+CREATE TABLE IF NOT EXISTS ST_SealXContainer (
+  IdSealXContainer INT AUTO_INCREMENT PRIMARY KEY,
+  IdContainer INT NOT NULL,
+  Seal VARCHAR(50) NOT NULL,
+  Active TINYINT(1) NOT NULL DEFAULT 1
+);

@@ -154,7 +154,40 @@ INSERT IGNORE INTO ST_StatusDODA (IdStatusDODA, Culture, Code, Description, ML, 
   (2, 'es-MX', 'SENTD', 'Enviado', 1, 1), (2, 'en-US', 'SENTD', 'Sent', 1, 1),
   (3, 'es-MX', 'DELTD', 'Eliminado', 1, 1), (3, 'en-US', 'DELTD', 'Deleted', 1, 1),
   (11, 'es-MX', 'RECEP', 'Recibido por el SAT', 0, 1), (11, 'en-US', 'RECEP', 'Received by SAT', 0, 1),
-  (12, 'es-MX', 'MODUL', 'Modulado', 0, 1), (12, 'en-US', 'MODUL', 'Modulated', 0, 1);
+  (12, 'es-MX', 'MODUL', 'Modulado', 0, 1), (12, 'en-US', 'MODUL', 'Modulated', 0, 1),
+  (4, 'es-MX', 'MODNS', 'Modificado no enviado', 1, 1), (4, 'en-US', 'MODNS', 'Modified, not sent', 1, 1),
+  (5, 'es-MX', 'NSSAT', 'Pendiente por demanda', 1, 1), (5, 'en-US', 'NSSAT', 'Pending on demand', 1, 1),
+  (13, 'es-MX', 'GENER', 'Generado', 0, 1), (13, 'en-US', 'GENER', 'Generated', 0, 1),
+  (14, 'es-MX', 'CORRE', 'Correcto', 0, 1), (14, 'en-US', 'CORRE', 'Correct', 0, 1),
+  (15, 'es-MX', 'INCOR', 'Incorrecto', 0, 1), (15, 'en-US', 'INCOR', 'Incorrect', 0, 1),
+  (16, 'es-MX', 'DELET', 'Eliminado en el SAT', 0, 1), (16, 'en-US', 'DELET', 'Deleted at SAT', 0, 1);
+-- a DODA's US import/export forms (PedimentoUSA, Pop_PedimentosUSA) and CFDI carta porte folios (CartaPorteByDODA)
+CREATE TABLE IF NOT EXISTS PedimentoUSA (
+  IdPedimentoUSA INT AUTO_INCREMENT PRIMARY KEY,
+  IdDODA INT NULL,
+  IdAVC INT NULL,
+  IdPedimentoType INT NULL,
+  PedimentoType VARCHAR(50) NULL,
+  Value VARCHAR(50) NULL,
+  Active TINYINT(1) NOT NULL DEFAULT 1
+);
+CREATE TABLE IF NOT EXISTS CartaPorteByDODA (
+  IdCartaPorteByDODA INT AUTO_INCREMENT PRIMARY KEY,
+  IdDoda INT NOT NULL,
+  Folio VARCHAR(50) NOT NULL,
+  Active TINYINT(1) NOT NULL DEFAULT 1,
+  CreationDate DATETIME NULL,
+  ModifiedDate DATETIME NULL
+);
+-- the XML of a DODA sent to the SAT and its answer (DODAFilesDAL)
+CREATE TABLE IF NOT EXISTS DODAFiles (
+  IdDODAFile INT AUTO_INCREMENT PRIMARY KEY,
+  IdDODA INT NOT NULL,
+  XMLRequest LONGTEXT NULL,
+  XMLResponse LONGTEXT NULL
+);
+-- the patent 3901 of the seeded pedimentos clears at Nuevo Laredo (Pag_DODA lists it for the aduana)
+INSERT IGNORE INTO GT_AduanasXPatente (IdPatente, IdAduana) VALUES (3901, 9);
 INSERT IGNORE INTO ST_DODA (IdDoda, IdCompany, IntegrationNumber, TransactionNumber, IdRFCFirma, TransporteID, CAAT, FastID,
   NumeroGafeteUnico, OperationType, IdStatusML, IdStatusSAT, IdPatent, IdCustoms, IdSection, IdCarrier, NumeroPedimento, CreatedBy, FechaEmision) VALUES
   (401, 1, 'IN2600000401', 'TX-DODA-401', 401, 'TX-4F52A1', 'CAAT902', 'FAST401', 'GAF401', 1, 2, 11, 1, 9, 1, 902, '6000901', 'admin', '2026-01-14'),

@@ -29,15 +29,15 @@
     <asp:Label ID="lblSATStatus" runat="server" />
     <asp:Label ID="lblSATStatusValue" runat="server" />
     <asp:Label ID="lblOperationType" runat="server" />
-    <asp:RadioButtonList ID="rdbOperationType" runat="server" />
+    <asp:RadioButtonList ID="rdbOperationType" runat="server"><asp:ListItem Value="1" Selected="True" /><asp:ListItem Value="2" /></asp:RadioButtonList>
     <asp:Label ID="lblFastId" runat="server" />
     <asp:TextBox ID="txtFastId" runat="server" />
     <asp:Label ID="lblDocumentType" runat="server" />
-    <asp:RadioButtonList ID="rdbDocumentType" runat="server" OnSelectedIndexChanged="rdbDocumentType_SelectedIndexChanged" />
+    <asp:RadioButtonList ID="rdbDocumentType" runat="server" AutoPostBack="true" OnSelectedIndexChanged="rdbDocumentType_SelectedIndexChanged"><asp:ListItem Value="DODA" Selected="True" /><asp:ListItem Value="PITA" /></asp:RadioButtonList>
     <asp:Label ID="lblCarrier" runat="server" />
     <uc:SupplyTrackAutocompleteAdd ID="txtCarrier" runat="server" OnSelect="txtCarrier_Select" />
     <asp:Label ID="lblCustoms" runat="server" />
-    <asp:DropDownList ID="ddlCustoms" runat="server" OnSelectedIndexChanged="ddlCustoms_SelectedIndexChanged" />
+    <asp:DropDownList ID="ddlCustoms" runat="server" AutoPostBack="true" OnSelectedIndexChanged="ddlCustoms_SelectedIndexChanged" />
     <asp:RequiredFieldValidator ID="requiredDdlCustoms" runat="server" ControlToValidate="ddlCustoms" />
     <asp:Label ID="FacturasSinTransportista" runat="server" />
     <asp:CheckBox ID="chkFacturasSinTransportista" runat="server" />
