@@ -2246,3 +2246,15 @@ CREATE TABLE IF NOT EXISTS ST_SealXContainer (
   Seal VARCHAR(50) NOT NULL,
   Active TINYINT(1) NOT NULL DEFAULT 1
 );
+-- Module 04: a crossing notice's last SupplyTrack and ANAM status changes, its containers (ST_Container.IdAVCDetail)
+ALTER TABLE AVC
+  ADD COLUMN IF NOT EXISTS ModifiedStatusML DATETIME NULL,
+  ADD COLUMN IF NOT EXISTS ModifiedStatusANAM DATETIME NULL;
+ALTER TABLE ST_Container ADD COLUMN IF NOT EXISTS IdAVCDetail INT NULL;
+-- Module 04: a pedimento's prevalidator (the SAAI M3 file it was sent in), its electronic acknowledgment, and the
+-- e.firma signature and certificate serial of its file's register 800
+ALTER TABLE GT_Prepedimento
+  ADD COLUMN IF NOT EXISTS PrevalidatorCode VARCHAR(10) NULL,
+  ADD COLUMN IF NOT EXISTS ElectronicAcknowledge VARCHAR(20) NULL,
+  ADD COLUMN IF NOT EXISTS FIEL VARCHAR(1000) NULL,
+  ADD COLUMN IF NOT EXISTS NoCertificado VARCHAR(30) NULL;

@@ -11,6 +11,6 @@ namespace SupplyTrack.Objects
         public string Fecha { get; set; }
         public string NumeroPatente { get; set; }
         public string NumeroPedimento { get; set; }
-        public DateTime TipoFecha { get; set; }
+        public string TipoFecha { get; set; }
     }
 }

@@ -410,7 +410,7 @@ namespace Brimelor.Shared.Enums
         TransportDocumentPackings = 377,
         Undefined = 378,
         UnitMeasure = 379,
-        VFC = 380,
+        VFC = AVC,           // the crossing notice as ExternalAPIURLParameterBLL names it (its URL parameters are the AVC's)
         VM = 381,
         VMN = 382,
         WMS = 383,
