@@ -1,0 +1,76 @@
+// Module 08 (purchase orders and releases) through the running site: a purchase order is found by its typed number
+// and shown with its lines; a release configuration typed into its page (locations, part, start, events, quantity) is
+// stored and shown again, then changed; an order number that no order has gets the search page's own message.
+using System;
+using System.Collections.Generic;
+using MySqlConnector;
+using SupplyTrack.Tests.Start;
+using Xunit;
+
+namespace SupplyTrack.Tests.Modules
+{
+    [Collection("Site")]
+    public class Module08OrdersTests
+    {
+        const string OrderSearch = "/Formas/ConsultaOrdenesCompra.aspx?TipoOrden=C&TypeMenu=774";
+        readonly SiteFixture site;
+
+        public Module08OrdersTests(SiteFixture site)
+        {
+            this.site = site;
+        }
+
+        static object Scalar(string sql)
+        {
+            using (var cn = new MySqlConnection(SiteFixture.Db))
+            {
+                cn.Open();
+                using (var cmd = new MySqlCommand(sql, cn)) return cmd.ExecuteScalar();
+            }
+        }
+
+        [Fact]
+        public void APurchaseOrderIsFoundWithItsLines()
+        {
+            var c = new SiteClient(site);
+            c.Get(OrderSearch);
+            c.Post(new Dictionary<string, string> { { "txtOrdenCompra", "OC-10801" }, { "btnBusqueda", "x" } });
+            Assert.Contains("DetalleOrdenCompra.aspx?IdOrden=10801", c.Html);
+
+            c.Get("/Formas/DetalleOrdenCompra.aspx?IdOrden=10801");
+            Assert.Contains("OC-10801", c.Html);
+            Assert.Contains("PN-1001", c.Html);
+            Assert.Contains("PN-1002", c.Html);
+        }
+
+        [Fact]
+        public void AReleaseConfigurationIsStoredAndChanged()
+        {
+            var c = new SiteClient(site);
+            c.Get("/WEB/Forms/Pop_ReleaseConfiguration.aspx?Type=P&Create=true");
+            foreach (var pair in new[] { new[] { "slSupplierLocation", "UBPROV002" }, new[] { "slCustomerLocation", "PLANTA01" },
+                                         new[] { "slOriginLocation", "UBPROV002" }, new[] { "slDestinationLocation", "PLANTA01" },
+                                         new[] { "spmPartModel", "PN-1002" } })
+                c.Post(new Dictionary<string, string> { { pair[0] + "$txtReferenceNumber", pair[1] }, { pair[0] + "$ValidateButton", "Ok" } });
+            c.Post(new Dictionary<string, string> { { "txtInitialDate", "01/12/2026" }, { "txtFirmEvents", "4" }, { "txtForecastEvents", "2" },
+                                                         { "txtEventQuantity", "250" }, { "txtMaxTime", "2" }, { "ddlTimeUnit", "D" }, { "btnApply", "x" } });
+            int id = Convert.ToInt32(Scalar("SELECT MAX(IdReleaseConfiguration) FROM EC_CONFIGURACION_ENTREGA WHERE IdSupplierLocation = 9002 AND IdPartModel = 9002 AND QuantityPerEvent = 250"));
+            Assert.Equal(4, Convert.ToInt32(Scalar("SELECT NumberFirmEvents FROM EC_CONFIGURACION_ENTREGA WHERE IdReleaseConfiguration = " + id)));
+
+            c.Get("/WEB/Forms/Pop_ReleaseConfiguration.aspx?Id=" + id + "&Type=P");
+            Assert.Contains("value=\"4\"", c.Html);
+            c.Post(new Dictionary<string, string> { { "txtInitialDate", "01/12/2026" }, { "txtFirmEvents", "5" }, { "btnApply", "x" } });
+            Assert.Equal(5, Convert.ToInt32(Scalar("SELECT NumberFirmEvents FROM EC_CONFIGURACION_ENTREGA WHERE IdReleaseConfiguration = " + id)));
+        }
+
+        [Fact]
+        public void AnOrderNumberNoOrderHasGetsThePagesMessage()
+        {
+            var c = new SiteClient(site);
+            c.Get(OrderSearch);
+            c.Post(new Dictionary<string, string> { { "txtOrdenCompra", "OC-NONE-" + DateTime.Now.Ticks }, { "btnBusqueda", "x" } });
+            Assert.DoesNotContain("DetalleOrdenCompra.aspx?IdOrden=", c.Html);
+            Assert.Matches("lblMensajes\">[^<]+<", c.Html);
+        }
+    }
+}
