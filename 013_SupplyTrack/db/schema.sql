@@ -2262,10 +2262,8 @@ CREATE TABLE IF NOT EXISTS ST_WorkScheduleHoliday (
   PRIMARY KEY (IdWorkSchedule, Date)
 );
 
--- Module 04 (DODA), shared with module 07 (Pag_AddNIU) and module 03 (containers of an invoice's link): a DODA's lines
--- (a pedimento, or one of its remittances or partial shipments) with the operation to send to the SAT (A add, C change,
--- B remove), and the containers of a DODA, remittance, shipping notice, partial shipment, cargo release or invoice link
--- with their seals
+-- Module 04 (DODA), shared with module 07 (Pag_AddNIU): a DODA's lines (a pedimento, or one of its remittances or
+-- partial shipments) with the operation to send to the SAT (A add, C change, B remove)
 CREATE TABLE IF NOT EXISTS DODADetail (
   IdDODADetail INT NOT NULL AUTO_INCREMENT PRIMARY KEY,
   IdDODA INT NOT NULL,
@@ -2282,29 +2280,10 @@ ALTER TABLE DODADetail
   ADD COLUMN IF NOT EXISTS OperacionARealizar CHAR(1) NULL,
   ADD COLUMN IF NOT EXISTS SentToSAT TINYINT(1) NOT NULL DEFAULT 0,
   ADD COLUMN IF NOT EXISTS SentLastOperationToSAT TINYINT(1) NOT NULL DEFAULT 0;
-CREATE TABLE IF NOT EXISTS ST_Container (
-  IdContainer INT AUTO_INCREMENT PRIMARY KEY,
-  Container VARCHAR(20) NOT NULL,
-  IdContainerType INT NULL,
-  IdDODA INT NULL,
-  IdRemesa INT NULL,
-  IdShippingNotice INT NULL,
-  IdPartialShipment INT NULL,
-  IdCargoRelease INT NULL,
-  IdFacturaXPrepedimento INT NULL,
-  Active TINYINT(1) NOT NULL DEFAULT 1
-);
-CREATE TABLE IF NOT EXISTS ST_SealXContainer (
-  IdSealXContainer INT AUTO_INCREMENT PRIMARY KEY,
-  IdContainer INT NOT NULL,
-  Seal VARCHAR(50) NOT NULL,
-  Active TINYINT(1) NOT NULL DEFAULT 1
-);
--- Module 04: a crossing notice's last SupplyTrack and ANAM status changes, its containers (ST_Container.IdAVCDetail)
+-- Module 04: a crossing notice's last SupplyTrack and ANAM status changes
 ALTER TABLE AVC
   ADD COLUMN IF NOT EXISTS ModifiedStatusML DATETIME NULL,
   ADD COLUMN IF NOT EXISTS ModifiedStatusANAM DATETIME NULL;
-ALTER TABLE ST_Container ADD COLUMN IF NOT EXISTS IdAVCDetail INT NULL;
 -- Module 04: a pedimento's prevalidator (the SAAI M3 file it was sent in), its electronic acknowledgment, and the
 -- e.firma signature and certificate serial of its file's register 800
 ALTER TABLE GT_Prepedimento
