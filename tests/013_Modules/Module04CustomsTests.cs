@@ -1,6 +1,8 @@
 // Module 04 (customs transmission: SAAI M3, DODA, AVC, ANAM, COVE and value manifests) through the running site: a
 // customs broker's SAAI M3 FTP folder typed into Pag_ConfigFTPSAAIM3 is stored and listed, the crossing notices are
-// found by pedimento in Pag_SearchAVC, and Pag_SearchAVC refuses a validity date before the emission date.
+// found by pedimento in Pag_SearchAVC, Pag_SearchAVC refuses a validity date before the emission date, and
+// Pag_GenerateValidationFile writes the SAAI M3 file of pedimento 6000901 (named after its patent, register 800 signed
+// with the broker's e.firma).
 using System.Collections.Generic;
 using MySqlConnector;
 using SupplyTrack.Tests.Start;
@@ -69,6 +71,35 @@ namespace SupplyTrack.Tests.Modules
             // Resources.Errors.ValidateDateAVC, in the user's culture
             Assert.True(c.Html.Contains("Validate date AVC") || c.Html.Contains("Validar fecha AVC"));
             Assert.DoesNotContain("AVC26000901", c.Html);
+        }
+
+        [Fact]
+        public void ValidationFileOfPedimentoIsWritten()
+        {
+            var c = new SiteClient(site);
+            c.Get("/WEB/Forms/Pag_GenerateValidationFile.aspx?ValidationType=1");
+            c.Post(new Dictionary<string, string> { { "ddlBrokerNumber", "3901" } }, "ddlBrokerNumber");
+            c.Post(new Dictionary<string, string> { { "txtGALDARIONumber", "6000901" }, { "btnSearch", "Search" } });
+            Assert.Contains("6000901", c.Html);
+            c.Post(new Dictionary<string, string>
+            {
+                { "chkPedimento", "on" }, { "txtPrevalidatorCode", "010" }, { "btnGenerateValidationFile", "Generate" }
+            });
+            Assert.Contains("DownLoadFile(", c.Html);
+
+            using (var db = new MySqlConnection(SiteFixture.Db))
+            {
+                db.Open();
+                var cmd = new MySqlCommand("SELECT p.PrevalidatorCode, p.NoCertificado, (SELECT COUNT(*) FROM GT_RelatedFilesSAAIM3ToPedimento f" +
+                    " WHERE f.IdPrepedimento = 901 AND f.FileNameGenerated LIKE 'm3901%') FROM GT_Prepedimento p WHERE p.IdPrepedimento = 901", db);
+                using (var r = cmd.ExecuteReader())
+                {
+                    Assert.True(r.Read());
+                    Assert.Equal("010", r.GetString(0));
+                    Assert.Equal("30001000000500003415", r.GetString(1)); // the seeded certificate's serial
+                    Assert.True(r.GetInt64(2) >= 1);
+                }
+            }
         }
     }
 }
