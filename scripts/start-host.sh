@@ -15,6 +15,14 @@ trap '[ $? -eq 0 ] || "$(dirname "$0")/stop-host.sh" "$S" >/dev/null 2>&1' EXIT 
 mkdir -p "$S/tmp"
 rm -f "$S/fcgi.sock"
 
+# The Windows time-zone name the code asks for (TimeZoneInfo.FindSystemTimeZoneById("Central Standard Time (Mexico)"),
+# Pag_DODA), beside the system's zones: Mono reads the zones of TZDIR
+tz="$S/zoneinfo"
+rm -rf "$tz" && mkdir -p "$tz"
+ln -s /usr/share/zoneinfo/* "$tz/"
+ln -s /usr/share/zoneinfo/America/Mexico_City "$tz/Central Standard Time (Mexico)"
+export TZDIR="$tz"
+
 # Mono's ASP.NET host (it compiles the pages on their first request)
 setsid fastcgi-mono-server4 /applications=/:"$SITE" /socket=unix:"$S/fcgi.sock" \
   /logfile="$S/fastcgi.log" /loglevels=Standard </dev/null >"$S/fastcgi.out" 2>&1 &

@@ -263,14 +263,7 @@ INSERT IGNORE INTO GT_FraccionesXSectoresEsp (IdFraccionesXSectoresEsp, IdFracci
   (70702, 70702, 70703);
 
 -- The lines of a DODA (customs crossing document) and their NIU (Pag_AddNIU)
-CREATE TABLE IF NOT EXISTS DODADetail (
-  IdDODADetail INT NOT NULL AUTO_INCREMENT PRIMARY KEY,
-  IdDODA INT NOT NULL,
-  DTANIU VARCHAR(50) NULL,
-  Active TINYINT(1) NOT NULL DEFAULT 1,
-  PedimentNumber VARCHAR(30) NULL,
-  RemesaNumber VARCHAR(30) NULL
-);
+-- DODADetail (Pag_AddNIU): in schema.sql
 INSERT IGNORE INTO DODADetail (IdDODADetail, IdDODA, DTANIU, PedimentNumber, RemesaNumber) VALUES
   (70701, 70701, NULL, '26 24 3421 6000101', '1'),
   (70702, 70701, NULL, '26 24 3421 6000101', '2');
