@@ -1026,3 +1026,18 @@ BEGIN
   FROM GT_ENTIDADES e WHERE e.IdEntidad = IdEntidad;
 END //
 DELIMITER ;
+
+DELIMITER //
+-- clsCodigo.Consultar (Pag_SearchShipment's countries: idDominio, culture; the other overloads pass idCatalogo, tipo,
+-- activo): the general catalog's entries (GT_CATALOGOS) of a domain, or the one asked for
+CREATE OR REPLACE PROCEDURE ST_ConsultarCodigo(IN idCatalogo INT, IN tipo CHAR(10), IN activo TINYINT, IN culture VARCHAR(10), IN idDominio INT)
+BEGIN
+  SELECT c.IdCatalogo, c.IdDominio, c.Codigo, c.Nombre, COALESCE(c.Name, c.Nombre) AS Name, c.Descripcion,
+         c.Description, c.StringVar1, c.Activo
+  FROM GT_CATALOGOS c
+  WHERE (idCatalogo IS NULL OR c.IdCatalogo = idCatalogo)
+    AND (idDominio IS NULL OR c.IdDominio = idDominio)
+    AND (activo IS NULL OR c.Activo = activo)
+  ORDER BY c.Nombre;
+END //
+DELIMITER ;

@@ -20,6 +20,8 @@ namespace SupplyTrack.Objects
         public char Type { get; set; }
         public string TypeDescription { get; set; }
         public string CountryName { get; set; }
+        /// <summary>The patent's number and country, as Pop_SearchEntryNumber's patent list shows it.</summary>
+        public string NumCountryName { get; set; }
         public bool Active { get; set; }
         public string CompanyName { get; set; }
     }

@@ -1,0 +1,102 @@
+-- Module 13 (shipments, shipping notices, clearance and port entry): the rights its pages check and the menu's options
+-- (GT_OBJECTS, granted to the seeded administrator's group 1), the module's own tables and a few rows of what its pages
+-- list. The shipment (traffic) tables of module 00 (ST_ShipmentTrafico, its legs, ST_PortEntry...) are in schema.sql.
+-- Re-runnable.
+
+-- Pages (Type P, the menu's Role) and the rights inside them (Type R). The ids the pages check: Pag_AddShippingNotice
+-- 1391 (1392 edit, 1393 close, 1394 delete in the search, 1478, 1523, 1528, 1542 its other buttons), 1402 the shipping
+-- notices before by region (not granted to group 1: holding it hides the "new" button of the shipping notice pages),
+-- Pag_Shipment 1749 (1750 the tracking number, 1751 the date, 1788 apply changes on the shipment controls),
+-- Pag_SearchShipment 1648 (1649 the purchase shipments), Pag_CustomsClearance 1774 (1775 clear), Pag_PortEntry 1727;
+-- the pages that check none get ids of module 13 (11301-11305).
+INSERT IGNORE INTO GT_OBJECTS (IdObject, IdObjectP, Type, Nombre, Name, Url) VALUES
+  (1391, NULL, 'P', 'Aviso de embarque', 'Shipping notice', '/WEB/Forms/Pag_AddShippingNotice.aspx'),
+  (1392, 1391, 'R', 'Editar avisos de embarque', 'Edit shipping notices', NULL),
+  (1393, 1391, 'R', 'Cerrar avisos de embarque', 'Close shipping notices', NULL),
+  (1394, 1391, 'R', 'Borrar avisos de embarque', 'Delete shipping notices', NULL),
+  (1402, 1391, 'R', 'Avisos de embarque anticipados por región', 'Shipping notices before by region', NULL),
+  (1478, 1391, 'R', 'Modificar el detalle enviado', 'Change the shipped detail', NULL),
+  (1523, 1391, 'R', 'Crear factura del aviso de embarque', 'Create an invoice of the shipping notice', NULL),
+  (1528, 1391, 'R', 'Agregar detalle por modelo', 'Add detail by model', NULL),
+  (1542, 1391, 'R', 'Contenedores y sellos', 'Containers and seals', NULL),
+  (11301, NULL, 'P', 'Buscar avisos de embarque', 'Search shipping notices', '/WEB/Forms/Pag_SearchShipping_Notice.aspx'),
+  (11302, NULL, 'P', 'Avisos de embarque anticipados por región', 'Shipping notices before by region', '/WEB/Forms/Pag_ShippingNoticeBeforeByRegion.aspx'),
+  (1749, NULL, 'P', 'Embarque', 'Shipment', '/WEB/Forms/Pag_Shipment.aspx'),
+  (1750, 1749, 'R', 'Autogenerar el número de tráfico', 'Autogenerate the traffic number', NULL),
+  (1751, 1749, 'R', 'Cambiar la fecha del embarque', 'Change the shipment date', NULL),
+  (1788, 1749, 'R', 'Aplicar cambios en los controles del embarque', 'Apply changes on the shipment controls', NULL),
+  (1648, NULL, 'P', 'Buscar embarques', 'Search shipments', '/WEB/Forms/Pag_SearchShipment.aspx'),
+  (1649, 1648, 'R', 'Buscar embarques de compra', 'Search purchase shipments', NULL),
+  (11303, NULL, 'P', 'Buscar embarques de tráfico', 'Search traffic shipments', '/WEB/Forms/Pag_SearchShipmentTrafico.aspx'),
+  (11304, NULL, 'P', 'Rastreo', 'Tracking', '/WEB/Forms/Pag_Tracking.aspx'),
+  (1774, NULL, 'P', 'Desaduanamiento', 'Customs clearance', '/WEB/Forms/Pag_CustomsClearance.aspx'),
+  (1775, 1774, 'R', 'Desaduanar', 'Clear', NULL),
+  (1727, NULL, 'P', 'Entrada a puerto', 'Port entry', '/WEB/Forms/Pag_PortEntry.aspx');
+INSERT IGNORE INTO GT_OBJECTSXGROUPS (IdGroup, IdObject) VALUES
+  (1, 1391), (1, 1392), (1, 1393), (1, 1394), (1, 1478), (1, 1523), (1, 1528), (1, 1542), (1, 11301), (1, 11302),
+  (1, 1749), (1, 1750), (1, 1751), (1, 1788), (1, 1648), (1, 1649), (1, 11303), (1, 11304), (1, 1774), (1, 1775),
+  (1, 1727);
+
+-- A shipping notice: what a company ships to a destination location (Ubicacion) of a customer, with its folio
+CREATE TABLE IF NOT EXISTS ST_ShippingNotice (
+  IdShippingNotice INT NOT NULL AUTO_INCREMENT PRIMARY KEY,
+  IdCompany INT NOT NULL,
+  Folio VARCHAR(20) NULL,
+  ShippingDate DATETIME NULL,
+  IdDestinationLocation INT NULL,
+  IdCustomer INT NULL,
+  IdTransportType INT NULL,
+  EntryNumber VARCHAR(50) NULL,
+  SealNumber VARCHAR(50) NULL,
+  DriverName VARCHAR(100) NULL,
+  TrailerNumber VARCHAR(50) NULL,
+  IdentificadorTransporte VARCHAR(50) NULL,
+  Comment VARCHAR(500) NULL,
+  Closed TINYINT(1) NOT NULL DEFAULT 0,
+  DateClosed DATETIME NULL,
+  UserClose VARCHAR(50) NULL,
+  ManagerConfirmDate DATETIME NULL,
+  UserPManagerConfirm VARCHAR(50) NULL,
+  ShipmentDepConfirmDate DATETIME NULL,
+  UserShipmentDepConfirm VARCHAR(50) NULL,
+  CreatedDate DATETIME NOT NULL
+);
+-- A shipping notice's lines: the sales order lines shipped
+CREATE TABLE IF NOT EXISTS ST_ShippingNoticeDetail (
+  IdShippingNoticeDetail INT NOT NULL AUTO_INCREMENT PRIMARY KEY,
+  IdShippingNotice INT NOT NULL,
+  IdSalesOrder INT NULL,
+  IdSalesOrderDetail INT NULL,
+  IdParte INT NULL,
+  IdModel INT NULL,
+  LineNumber INT NULL,
+  CustomerPO VARCHAR(50) NULL,
+  Project VARCHAR(100) NULL,
+  QuantityRequest DECIMAL(18,4) NOT NULL DEFAULT 0,
+  QuantityShipped DECIMAL(18,4) NULL,
+  TrackingNumber VARCHAR(50) NULL,
+  Comments VARCHAR(500) NULL,
+  IdUnitOfMeasure INT NULL,
+  TotalWeight DECIMAL(18,4) NULL
+);
+-- The shipping windows (days and hours) of a max/min configuration's location
+CREATE TABLE IF NOT EXISTS ST_ShippingSchedule (
+  IdShippingSchedule INT NOT NULL AUTO_INCREMENT PRIMARY KEY,
+  IdRelMaxMinConfigLocation INT NOT NULL,
+  StartTime DATETIME NOT NULL,
+  EndTime DATETIME NOT NULL,
+  Mon TINYINT(1) NOT NULL DEFAULT 0, Tue TINYINT(1) NOT NULL DEFAULT 0, Wed TINYINT(1) NOT NULL DEFAULT 0,
+  Thu TINYINT(1) NOT NULL DEFAULT 0, Fri TINYINT(1) NOT NULL DEFAULT 0, Sat TINYINT(1) NOT NULL DEFAULT 0,
+  Sun TINYINT(1) NOT NULL DEFAULT 0
+);
+
+-- Seed: two shipping notices of the demo company (1) and a shipping schedule
+INSERT IGNORE INTO ST_ShippingNotice (IdShippingNotice, IdCompany, Folio, ShippingDate, EntryNumber, DriverName, Comment, CreatedDate) VALUES
+  (1, 1, '0000000001', '2026-11-02', 'EN-1001', 'Juan Pérez', 'Primer aviso', '2026-11-02'),
+  (2, 1, '0000000002', '2026-11-09', 'EN-1002', 'Ana López', 'Segundo aviso', '2026-11-09');
+INSERT IGNORE INTO ST_ShippingSchedule (IdShippingSchedule, IdRelMaxMinConfigLocation, StartTime, EndTime, Mon, Wed, Fri) VALUES
+  (1, 1, '2026-01-01 08:00', '2026-01-01 14:00', 1, 1, 1),
+  (2, 1, '2026-01-01 15:00', '2026-01-01 18:00', 1, 0, 1);
+
+-- The company's setting Pag_AddShippingNotice reads when a notice's lines change: send the sales order to the notice
+ALTER TABLE Settings ADD COLUMN IF NOT EXISTS TransmitSalesOrderToShippingNotice TINYINT(1) NOT NULL DEFAULT 0;

@@ -1,0 +1,203 @@
+<%@ Page Language="C#" AutoEventWireup="true" MasterPageFile="~/Masters/MasterDefault.master" Inherits="SupplyTrack.WEB.Forms.Pag_AddShippingNotice" %>
+<%@ Register TagPrefix="uc" TagName="ModalProgress" Src="~/WEB/Sections/ModalProgress.ascx" %>
+<%@ Register TagPrefix="ajax" Namespace="AjaxControlToolkit" Assembly="AjaxControlToolkit" %>
+<%@ Register TagPrefix="dramcale" Namespace="DrameTec.Calendar2" Assembly="DrameTec" %>
+<%@ Register TagPrefix="uc" TagName="SupplyTrackAutocompleteAdd" Src="~/WEB/UserControls/SupplyTrackAutocompleteAdd.ascx" %>
+<%@ Register TagPrefix="obougrid" Namespace="Obout.Grid" Assembly="Obout" %>
+<%@ Register TagPrefix="dramwind" Namespace="DrameTec.Window" Assembly="DrameTec" %>
+<asp:Content ID="Content1" ContentPlaceHolderID="ContentPlaceHolder1" runat="server">
+    <asp:ScriptManager ID="scm1" runat="server" />
+    <input type="button" id="btnNew" runat="server" />
+    <input type="button" id="btnSearch" runat="server" onserverclick="Search" />
+    <asp:Button ID="btnImprime" runat="server" />
+    <input type="button" id="btnClear" runat="server" />
+    <table><tr><td id="tdCreateInvoice" runat="server"></td></tr></table>
+    <asp:Button ID="btnCreateInvoiceFromSNO" runat="server" />
+    <asp:UpdatePanel ID="Mainupdate" runat="server" UpdateMode="Conditional"><ContentTemplate></ContentTemplate></asp:UpdatePanel>
+    <uc:ModalProgress ID="ModalProgress1" runat="server" />
+    <asp:Panel ID="PanelHeader" runat="server" />
+    <asp:Label ID="lblState" runat="server" />
+    <asp:Label ID="lblEstado" runat="server" />
+    <asp:TextBox ID="txtDateFrom" runat="server" />
+    <ajax:MaskedEditExtender ID="mskInitialDate" runat="server" />
+    <dramcale:Calendar ID="dteInitialDate" runat="server" />
+    <div id="lblAttachedFile" runat="server"></div>
+    <asp:HiddenField ID="hdnIdShippingNotice" runat="server" />
+    <asp:Button ID="btnAttachedFiles" runat="server" OnClick="btnAttachedFiles_Click" />
+    <asp:TextBox ID="txtFolio" runat="server" />
+    <asp:RequiredFieldValidator ID="RequiredFieldFolio" runat="server" ControlToValidate="txtFolio" />
+    <div id="lblTransportType" runat="server"></div>
+    <asp:HiddenField ID="hdnIdTransportType" runat="server" />
+    <asp:DropDownList ID="txtTransportType" runat="server" OnSelectedIndexChanged="txtTransportType_SelectedIndexChanged" />
+    <uc:SupplyTrackAutocompleteAdd ID="txtDestination" runat="server" />
+    <div id="lblContainer" runat="server"></div>
+    <asp:Button ID="btnContainers" runat="server" OnClick="btnContainer_Click" />
+    <asp:Label ID="lblTransportID" runat="server" />
+    <asp:TextBox ID="txtTransportID" runat="server" />
+    <div id="lblEntryNumber" runat="server"></div>
+    <asp:TextBox ID="txtEntryNumber" runat="server" />
+    <asp:RequiredFieldValidator ID="requiredtxtEntryNumber" runat="server" ControlToValidate="txtEntryNumber" />
+    <div id="lblDriverName" runat="server"></div>
+    <asp:TextBox ID="txtDriverName" runat="server" />
+    <div id="lblComment" runat="server"></div>
+    <asp:TextBox ID="txtComment" runat="server" />
+    <asp:Label ID="lblMessage" runat="server" />
+    <asp:Button ID="btnApply" runat="server" OnClick="Apply" />
+    <asp:Panel ID="PanelColumns" runat="server" />
+    <obougrid:Grid ID="grdResults" runat="server" AutoGenerateColumns="false" OnRowDataBound="onRowDataBound" OnUpdateCommand="EditShippingNotice" OnInsertCommand="InsertShippingNotice">
+      <Columns>
+        <obougrid:Column DataField="IdShippingNoticeDetail"><TemplateSettings TemplateId="ShippedMode" /></obougrid:Column>
+        <obougrid:Column DataField="IdShippingNoticeDetail" />
+        <obougrid:Column DataField="SalesOrderNumber" />
+        <obougrid:Column DataField="LineNumber" />
+        <obougrid:Column DataField="QuantityRequest" />
+        <obougrid:Column DataField="CustomerPO" />
+        <obougrid:Column DataField="Project" />
+        <obougrid:Column DataField="SKID" />
+        <obougrid:Column DataField="SKIDNumber" />
+        <obougrid:Column DataField="QuantityShipped" />
+        <obougrid:Column DataField="QuantityPiecesPerBox" />
+        <obougrid:Column DataField="QuantityBoxesPerSKID" />
+        <obougrid:Column DataField="QuantityOfBundles" />
+        <obougrid:Column DataField="TotalWeight" />
+        <obougrid:Column DataField="WeightPerBox" />
+        <obougrid:Column DataField="PackagePercentWeight" />
+        <obougrid:Column DataField="SKIDHeight" />
+        <obougrid:Column DataField="SKIDWidth" />
+        <obougrid:Column DataField="SKIDLength" />
+        <obougrid:Column DataField="TrackingNumber" />
+        <obougrid:Column DataField="Comments" />
+        <obougrid:Column DataField="CarriersShippingInstructions" />
+        <obougrid:Column DataField="PackingListNumber" />
+        <obougrid:Column DataField="IdShippingNoticeDetail"><TemplateSettings TemplateId="deleteEditTemplate" /></obougrid:Column>
+        <obougrid:Column DataField="IdShippingNoticeDetail"><TemplateSettings TemplateId="templateHistory" /></obougrid:Column>
+        <obougrid:Column DataField="IdShippingNoticeDetail"><TemplateSettings TemplateId="templateModification" /></obougrid:Column>
+        <obougrid:Column DataField="Comments"><TemplateSettings TemplateId="tmpltComment" /></obougrid:Column>
+        <obougrid:Column DataField="SalesOrderNumber"><TemplateSettings TemplateId="templateSalesOrder" /></obougrid:Column>
+        <obougrid:Column DataField="IdParte"><TemplateSettings TemplateId="TemplateParte" /></obougrid:Column>
+        <obougrid:Column DataField="CustomerInvoice" />
+        <obougrid:Column DataField="DeliveryTime" />
+        <obougrid:Column DataField="IdSalesOrderDetail" />
+      </Columns>
+      <Templates>
+        <obougrid:GridTemplate ID="ShippedMode" runat="server"><Template><img id="ImgShippedIndicator" runat="server" /></Template></obougrid:GridTemplate>
+        <obougrid:GridTemplate ID="addTemplate" runat="server"><Template></Template></obougrid:GridTemplate>
+        <obougrid:GridTemplate ID="deleteEditTemplate" runat="server"><Template><asp:Button ID="btnDelete" runat="server" /></Template></obougrid:GridTemplate>
+        <obougrid:GridTemplate ID="EditSNDTemplate" runat="server"><Template></Template></obougrid:GridTemplate>
+        <obougrid:GridTemplate ID="templateHistory" runat="server"><Template></Template></obougrid:GridTemplate>
+        <obougrid:GridTemplate ID="templateModification" runat="server"><Template></Template></obougrid:GridTemplate>
+        <obougrid:GridTemplate ID="tmpltComment" runat="server"><Template><%# Container.Value %></Template></obougrid:GridTemplate>
+        <obougrid:GridTemplate ID="templateSalesOrder" runat="server"><Template><%# Container.Value %></Template></obougrid:GridTemplate>
+        <obougrid:GridTemplate ID="TemplateParte" runat="server"><Template><%# Container.Value %></Template></obougrid:GridTemplate>
+      </Templates>
+    </obougrid:Grid>
+    <asp:HyperLink ID="lnkExportExcel" runat="server" />
+    <asp:Button ID="btnAddDetail" runat="server" />
+    <asp:Button ID="btnConfirm" runat="server" OnClick="Confirm" />
+    <asp:Button ID="btnAddDetailByModel" runat="server" />
+    <asp:Button ID="btnClose" runat="server" OnClick="Close" />
+    <asp:Label ID="Error" runat="server" />
+    <uc:ModalProgress ID="ModalProgress2" runat="server" />
+    <dramwind:Dialog ID="addPanel" runat="server" />
+    <asp:TextBox ID="txtSalesOrder" runat="server" />
+    <asp:HiddenField ID="hfdIdSalesOrder" runat="server" />
+    <asp:CustomValidator ID="ValidatorFieldSalesOrder" runat="server" ValidationGroup="Detail" />
+    <asp:TextBox ID="txtCustomerPO" runat="server" />
+    <asp:TextBox ID="txtCustomsInvoice" runat="server" />
+    <asp:TextBox ID="txtLineNumber" runat="server" />
+    <asp:HiddenField ID="hfdIdSalesOrderItem" runat="server" />
+    <asp:CustomValidator ID="customtxtLineNumber" runat="server" ValidationGroup="Detail" />
+    <asp:TextBox ID="txtQuantityRequest" runat="server" />
+    <asp:RequiredFieldValidator ID="RequiredFieldValidator1" runat="server" ValidationGroup="Detail" ControlToValidate="requiredQtyByModel" />
+    <asp:TextBox ID="txtCarrierInstructions" runat="server" />
+    <asp:RequiredFieldValidator ID="RequiredFieldCarrierInstructions" runat="server" ValidationGroup="Detail" ControlToValidate="txtCarrierInstructions" />
+    <asp:TextBox ID="txtProject" runat="server" />
+    <asp:RequiredFieldValidator ID="RequiredFieldProject" runat="server" ValidationGroup="Detail" ControlToValidate="txtProject" />
+    <asp:TextBox ID="txtQtyPerSKID" runat="server" />
+    <asp:RangeValidator ID="RgvQtyPerSKID" runat="server" ValidationGroup="Detail" ControlToValidate="txtQtyPerSKID" MinimumValue="0" MaximumValue="999999999" Type="Double" />
+    <asp:TextBox ID="txtPLNumber" runat="server" />
+    <asp:TextBox ID="txtTotalWeight" runat="server" />
+    <asp:RangeValidator ID="RgvTotalWeight" runat="server" ValidationGroup="Detail" ControlToValidate="txtTotalWeight" MinimumValue="0" MaximumValue="999999999" Type="Double" />
+    <asp:RequiredFieldValidator ID="RequiredFieldWeight" runat="server" ValidationGroup="Detail" ControlToValidate="txtSKIDHeight" />
+    <asp:TextBox ID="txtQtyBundles" runat="server" />
+    <asp:RangeValidator ID="RgvQtyBundles" runat="server" ValidationGroup="Detail" ControlToValidate="txtQtyBundles" MinimumValue="0" MaximumValue="999999999" Type="Double" />
+    <asp:TextBox ID="txtPackagePercentWeight" runat="server" />
+    <asp:RangeValidator ID="RgvPackagePercentWeight" runat="server" ValidationGroup="Detail" ControlToValidate="txtPackagePercentWeight" MinimumValue="0" MaximumValue="999999999" Type="Double" />
+    <asp:TextBox ID="txtQtyPerBox" runat="server" />
+    <asp:RangeValidator ID="RgvQtyPerBox" runat="server" ValidationGroup="Detail" ControlToValidate="txtQtyPerBox" MinimumValue="0" MaximumValue="999999999" Type="Double" />
+    <asp:TextBox ID="txtQuantityShipped" runat="server" />
+    <asp:RequiredFieldValidator ID="RequiredFieldQuantityShipped" runat="server" ValidationGroup="Detail" ControlToValidate="txtQuantityShipped" />
+    <asp:TextBox ID="txtWeightPerBox" runat="server" />
+    <asp:RangeValidator ID="RgvWeightPerBox" runat="server" ValidationGroup="Detail" ControlToValidate="txtWeightPerBox" MinimumValue="0" MaximumValue="999999999" Type="Double" />
+    <asp:TextBox ID="txtSKIDNumber" runat="server" />
+    <asp:TextBox ID="txtTrackingNumber" runat="server" />
+    <asp:RequiredFieldValidator ID="RequiredFieldTrackingNumber" runat="server" ValidationGroup="Detail" ControlToValidate="txtTrackingNumber" />
+    <asp:RadioButtonList ID="radBXSSKID" runat="server" />
+    <asp:TextBox ID="txtComments" runat="server" />
+    <asp:TextBox ID="txtSKIDHeight" runat="server" />
+    <asp:RangeValidator ID="RgvSKIDHeight" runat="server" ValidationGroup="Detail" ControlToValidate="txtSKIDHeight" MinimumValue="0" MaximumValue="999999999" Type="Double" />
+    <asp:TextBox ID="txtSKIDWidth" runat="server" />
+    <asp:RangeValidator ID="RgvSKIDWidth" runat="server" ValidationGroup="Detail" ControlToValidate="txtSKIDWidth" MinimumValue="0" MaximumValue="999999999" Type="Double" />
+    <asp:TextBox ID="txtSKIDLength" runat="server" />
+    <asp:RangeValidator ID="RgvSKIDLength" runat="server" ValidationGroup="Detail" ControlToValidate="txtSKIDLength" MinimumValue="0" MaximumValue="999999999" Type="Double" />
+    <asp:Button ID="btnUpdate" runat="server" />
+    <asp:Button ID="btnCancel" runat="server" />
+    <dramwind:Dialog ID="DialogDetailByModel" runat="server" />
+    <asp:TextBox ID="txtAutoModel" runat="server" />
+    <asp:HiddenField ID="hdfIdModel" runat="server" />
+    <asp:RequiredFieldValidator ID="validartorModel" runat="server" ValidationGroup="Detail" ControlToValidate="txtAutoModel" />
+    <asp:TextBox ID="requiredQtyByModel" runat="server" />
+    <asp:RequiredFieldValidator ID="RequiredRequiredQtyByModel" runat="server" ValidationGroup="Detail" ControlToValidate="requiredQtyByModel" />
+    <asp:Panel ID="Panel1" runat="server" />
+    <obougrid:Grid ID="grdDetailByModel" runat="server" OnRebind="grdDetailByModel_Rebind" OnDataBound="grdDetailByModel_DataBound" />
+    <obougrid:GridTemplate ID="TmplQtyRequired" runat="server" />
+    <obougrid:GridTemplate ID="TmplCustomerPO" runat="server" />
+    <asp:Button ID="Button1" runat="server" />
+    <asp:Button ID="Button2" runat="server" />
+    <asp:HiddenField ID="hdfResult" runat="server" />
+    <dramwind:Dialog ID="owdAutogenerateInvoiceNumber" runat="server" />
+    <asp:TextBox ID="txtInvoiceNumber" runat="server" />
+    <asp:Label ID="lblInvoiceErrorMessage" runat="server" />
+    <input type="button" id="inpCancelAutogenerate" runat="server" />
+    <input type="button" id="inpAcceptAutogenerate" runat="server" />
+    <asp:UpdatePanel ID="UpdContainers" runat="server" UpdateMode="Conditional"><ContentTemplate></ContentTemplate></asp:UpdatePanel>
+    <dramwind:Dialog ID="dlgContainer" runat="server" />
+    <asp:GridView ID="grdContainers" runat="server" AutoGenerateColumns="false" ShowFooter="true" DataKeyNames="IdContainer" OnRowDeleting="grdContainers_RowDeleting" OnRowCommand="grdContainers_RowCommand" OnPageIndexChanging="grdContainers_PageIndexChanging" OnRowEditing="grdContainers_RowEditing" OnRowCancelingEdit="grdContainers_RowCancelingEdit" OnRowUpdating="grdContainers_RowUpdating">
+      <Columns>
+        <asp:TemplateField>
+          <ItemTemplate><asp:Label ID="lblddlContainers" runat="server" Text='<%# Eval("Nombre") %>' /></ItemTemplate>
+          <EditItemTemplate><asp:DropDownList ID="ddlEquipmentTypeDlgE" runat="server" /></EditItemTemplate>
+          <FooterTemplate><asp:DropDownList ID="ddlEquipmentTypeDlg" runat="server" /></FooterTemplate>
+        </asp:TemplateField>
+        <asp:TemplateField>
+          <ItemTemplate><asp:Label ID="grdlblContainers" runat="server" Text='<%# Eval("container") %>' /></ItemTemplate>
+          <EditItemTemplate><asp:TextBox ID="grdtxtContainersE" runat="server" /></EditItemTemplate>
+          <FooterTemplate><asp:TextBox ID="grdtxtContainers" runat="server" /></FooterTemplate>
+        </asp:TemplateField>
+        <asp:TemplateField>
+          <ItemTemplate><asp:Button ID="btnEditContainer" runat="server" CommandName="Edit" /><asp:Button ID="btnDeleteContainers" runat="server" CommandName="Delete" /><asp:Button ID="btnSeals" runat="server" CommandName="btnSealsOnRegister" CommandArgument='<%# Container.DataItemIndex %>' /></ItemTemplate>
+          <EditItemTemplate><asp:Button ID="btnUpdateContainer" runat="server" CommandName="Update" /><asp:Button ID="btnCancelContainer" runat="server" CommandName="Cancel" /></EditItemTemplate>
+          <FooterTemplate><asp:Button ID="btnAddContainers" runat="server" OnClick="btnAddContainer_Click" /><asp:Button ID="btnSeals" runat="server" CommandName="btnSealsOnFotter" /></FooterTemplate>
+        </asp:TemplateField>
+      </Columns>
+    </asp:GridView>
+    <asp:Button ID="btnApplyContainer" runat="server" OnClick="btnApplyContainer_Click" />
+    <asp:HiddenField ID="hdnLstContainers" runat="server" />
+    <asp:UpdatePanel ID="udpSeals" runat="server" UpdateMode="Conditional"><ContentTemplate></ContentTemplate></asp:UpdatePanel>
+    <dramwind:Dialog ID="dlgSeals" runat="server" />
+    <asp:GridView ID="grdSeals" runat="server" AutoGenerateColumns="false" ShowFooter="true" DataKeyNames="IdSealXContainer" OnRowDeleting="grdSeals_RowDeleting" OnPageIndexChanging="grdSeals_PageIndexChanging">
+      <Columns>
+        <asp:TemplateField>
+          <ItemTemplate><asp:Label ID="grdlblSeal" runat="server" Text='<%# Eval("Seal") %>' /><asp:Label ID="grdSealLabelContainer" runat="server" Text='<%# Eval("RegisterContainer") %>' /></ItemTemplate>
+          <FooterTemplate><asp:TextBox ID="grdtxtSeal" runat="server" /></FooterTemplate>
+        </asp:TemplateField>
+        <asp:TemplateField>
+          <ItemTemplate><asp:Button ID="btnDeleteSeal" runat="server" CommandName="Delete" /></ItemTemplate>
+          <FooterTemplate><asp:Button ID="btnAddSeal" runat="server" OnClick="btnAddSeal_Click" /></FooterTemplate>
+        </asp:TemplateField>
+      </Columns>
+    </asp:GridView>
+    <asp:Button ID="btnApplySeal" runat="server" OnClick="btnApplySeal_Click" />
+    <asp:HiddenField ID="hdnRegistroContenedor" runat="server" />
+    <asp:HiddenField ID="hdnIdContainer" runat="server" />
+</asp:Content>

@@ -1,0 +1,34 @@
+<%@ Page Language="C#" AutoEventWireup="true" MasterPageFile="~/Masters/MasterDefault.master" Inherits="SupplyTrack.WEB.Forms.Pag_ShippingNoticeBeforeByRegion" %>
+<%@ Register TagPrefix="uc" TagName="SupplyTrackFilterControl" Src="~/WEB/UserControls/SupplyTrackFilterControl.ascx" %>
+<%@ Register TagPrefix="ajax" Namespace="AjaxControlToolkit" Assembly="AjaxControlToolkit" %>
+<asp:Content ID="Content1" ContentPlaceHolderID="ContentPlaceHolder1" runat="server">
+    <asp:ScriptManager ID="miScriptManager" runat="server" />
+    <asp:Button ID="btnClearFields" runat="server" OnClick="btnClearFields_Click" />
+    <asp:RadioButtonList ID="rblRegion" runat="server" OnSelectedIndexChanged="rblRegion_SelectedIndexChanged" />
+    <asp:Label ID="Label1" runat="server" />
+    <asp:Label ID="lblDaysNotification" runat="server" />
+    <asp:TextBox ID="txtDaysNotification" runat="server" />
+    <asp:Label ID="lblDays" runat="server" />
+    <asp:RegularExpressionValidator ID="revDaysNotification" runat="server" ControlToValidate="txtDaysNotification" ValidationExpression=".*" />
+    <asp:RequiredFieldValidator ID="rfvDaysNotification" runat="server" ControlToValidate="txtDaysNotification" />
+    <asp:Label ID="lblMensajes" runat="server" />
+    <table><tr id="trHeaderFilters" runat="server"><td></td></tr></table>
+    <asp:Label ID="lblHeaderInfo" runat="server" />
+    <asp:UpdatePanel ID="udpGeneral" runat="server" UpdateMode="Conditional"><ContentTemplate></ContentTemplate></asp:UpdatePanel>
+    <asp:Label ID="lbSupplier" runat="server" />
+    <uc:SupplyTrackFilterControl ID="FilterNumberSupplier" runat="server" />
+    <uc:SupplyTrackFilterControl ID="FilterNameSupplier" runat="server" />
+    <asp:Label ID="lbPart" runat="server" />
+    <uc:SupplyTrackFilterControl ID="FilterNumberPart" runat="server" />
+    <uc:SupplyTrackFilterControl ID="FilterDescriptionPart" runat="server" />
+    <asp:Label ID="lbShippingNoticeBefore" runat="server" />
+    <uc:SupplyTrackFilterControl ID="FilterDays" runat="server" />
+    <asp:RegularExpressionValidator ID="rxvFilterDays" runat="server" ControlToValidate="txtDaysNotification" ValidationExpression=".*" />
+    <asp:Label ID="lblMensajesFiltro" runat="server" />
+    <asp:Button ID="ButtonSearch" runat="server" />
+    <asp:Label ID="lbRegisterFound" runat="server" />
+    <asp:GridView ID="grdRegions" runat="server" AutoGenerateColumns="true" OnPageIndexChanging="grdRegions_PageIndexChanging" OnRowDataBound="grdRegions_RowDataBound" />
+    <asp:Button ID="btnApply" runat="server" OnClick="btnApply_Click" />
+    <ajax:ModalPopupExtender ID="ModalProgress" runat="server" />
+    <asp:Panel ID="pnlPopup" runat="server" />
+</asp:Content>

@@ -1,0 +1,22 @@
+<%@ Page Language="C#" AutoEventWireup="true" MasterPageFile="~/Masters/MasterDefault.master" Inherits="SupplyTrack.WEB.Forms.Pag_Tracking" %>
+<%@ Register TagPrefix="uc" TagName="SupplyTrackSearchBL" Src="~/WEB/UserControls/SupplyTrackSearchBL.ascx" %>
+<%@ Register TagPrefix="dramcale" Namespace="DrameTec.Calendar2" Assembly="DrameTec" %>
+<%@ Register TagPrefix="ajax" Namespace="AjaxControlToolkit" Assembly="AjaxControlToolkit" %>
+<asp:Content ID="Content1" ContentPlaceHolderID="ContentPlaceHolder1" runat="server">
+    <asp:ScriptManager ID="ScriptManager1" runat="server" />
+    <asp:UpdatePanel ID="udpMessage" runat="server" UpdateMode="Conditional"><ContentTemplate></ContentTemplate></asp:UpdatePanel>
+    <asp:Label ID="lblMessage" runat="server" />
+    <uc:SupplyTrackSearchBL ID="ctrlSearchBLTracking" runat="server" />
+    <asp:Label ID="lblTrackingDate" runat="server" />
+    <asp:TextBox ID="txtFromDateTracking" runat="server" />
+    <dramcale:Calendar ID="CalendarFromDateTracking" runat="server" />
+    <ajax:MaskedEditExtender ID="meeFromDateTracking" runat="server" TargetControlID="txtFromDateTracking" Mask="99/99/9999" MaskType="Date" />
+    <ajax:MaskedEditValidator ID="mevFromDateTracking" runat="server" ControlExtender="meeFromDateTracking" ControlToValidate="txtFromDateTracking" />
+    <asp:TextBox ID="txtToDateTracking" runat="server" />
+    <dramcale:Calendar ID="CalendarToDateTracking" runat="server" />
+    <ajax:MaskedEditExtender ID="meeToDateTracking" runat="server" TargetControlID="txtToDateTracking" Mask="99/99/9999" MaskType="Date" />
+    <ajax:MaskedEditValidator ID="mevToDateTracking" runat="server" ControlExtender="meeToDateTracking" ControlToValidate="txtToDateTracking" />
+    <asp:Button ID="btnSearch" runat="server" OnClick="btnSearch_Click" />
+    <asp:UpdatePanel ID="upTracking" runat="server" UpdateMode="Conditional"><ContentTemplate></ContentTemplate></asp:UpdatePanel>
+    <asp:GridView ID="grdTracking" runat="server" AutoGenerateColumns="true" OnRowDataBound="grdTracking_RowDataBound" OnPageIndexChanging="grdTracking_PageIndexChanging" />
+</asp:Content>

@@ -1,0 +1,39 @@
+<%@ Page Language="C#" AutoEventWireup="true" MasterPageFile="~/Masters/MasterDefault.master" Inherits="SupplyTrack.WEB.Forms.Pop_ComplementShipment" %>
+<%@ Register TagPrefix="uc" TagName="SupplyTrackAutocompleteAdd" Src="~/WEB/UserControls/SupplyTrackAutocompleteAdd.ascx" %>
+<%@ Register TagPrefix="dramcale" Namespace="DrameTec.Calendar2" Assembly="DrameTec" %>
+<%@ Register TagPrefix="ajax" Namespace="AjaxControlToolkit" Assembly="AjaxControlToolkit" %>
+<asp:Content ID="Content1" ContentPlaceHolderID="ContentPlaceHolder1" runat="server">
+    <asp:ScriptManager ID="ScriptManager1" runat="server" />
+    <asp:HiddenField ID="chkHeader" runat="server" />
+    <asp:Label ID="lblInfoExtra" runat="server" />
+    <asp:Button ID="btnClearFields" runat="server" OnClick="btnClearFields_Click" />
+    <asp:Button ID="btnCerrar" runat="server" />
+    <asp:HiddenField ID="hdnIdComplementShipment" runat="server" />
+    <asp:Label ID="lblExportador" runat="server" />
+    <uc:SupplyTrackAutocompleteAdd ID="txtAutoCompExportador" runat="server" />
+    <asp:Label ID="lblUSPPI" runat="server" />
+    <asp:TextBox ID="txtUSPPI" runat="server" />
+    <asp:Label ID="lblConsignatario" runat="server" />
+    <uc:SupplyTrackAutocompleteAdd ID="txtAutoCompConsignatario" runat="server" />
+    <asp:Label ID="lblPuertoExpo" runat="server" />
+    <asp:DropDownList ID="ddlPuertoExpo" runat="server" />
+    <asp:Label ID="lblFechaExpo" runat="server" />
+    <asp:TextBox ID="txtFechaExpo" runat="server" />
+    <dramcale:Calendar ID="dteFechaExpo" runat="server" />
+    <ajax:MaskedEditExtender ID="meeFechaExpo" runat="server" TargetControlID="txtFechaExpo" Mask="99/99/9999" MaskType="Date" />
+    <ajax:MaskedEditValidator ID="mevFechaExpo" runat="server" ControlExtender="meeFechaExpo" ControlToValidate="txtFechaExpo" />
+    <asp:RequiredFieldValidator ID="RequiredFieldValidator1" runat="server" ControlToValidate="txtFilingOption" />
+    <asp:Label ID="lblTipoTransporte" runat="server" />
+    <asp:DropDownList ID="ddlTipoTransporte" runat="server" />
+    <asp:Label ID="lblPortUnloading" runat="server" />
+    <asp:TextBox ID="txtPortUnloading" runat="server" />
+    <asp:RegularExpressionValidator ID="revPortUnloading" runat="server" ControlToValidate="txtPortUnloading" ValidationExpression=".*" />
+    <asp:Label ID="lblFilingOption" runat="server" />
+    <asp:TextBox ID="txtFilingOption" runat="server" />
+    <asp:RegularExpressionValidator ID="revFilingOption" runat="server" ControlToValidate="txtFilingOption" ValidationExpression=".*" />
+    <asp:Label ID="lblSEDLabel" runat="server" />
+    <asp:TextBox ID="txtSEDLabel" runat="server" />
+    <asp:RegularExpressionValidator ID="revSEDLabel" runat="server" ControlToValidate="txtSEDLabel" ValidationExpression=".*" />
+    <asp:GridView ID="grdMerchandise" runat="server" AutoGenerateColumns="true" OnPageIndexChanging="grdMerchandise_PageIndexChanging" OnRowDataBound="grdMerchandise_RowDataBound" />
+    <asp:Button ID="btnApply" runat="server" OnClick="btnApply_OnClick" />
+</asp:Content>

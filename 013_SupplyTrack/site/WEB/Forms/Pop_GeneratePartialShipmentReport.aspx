@@ -1,0 +1,10 @@
+<%@ Page Language="C#" AutoEventWireup="true" MasterPageFile="~/Masters/MasterDefault.master" Inherits="SupplyTrack.WEB.Forms.Pop_GeneratePartialShipmentReport" %>
+<%@ Register TagPrefix="obougrid" Namespace="Obout.Grid" Assembly="Obout" %>
+<asp:Content ID="Content1" ContentPlaceHolderID="ContentPlaceHolder1" runat="server">
+    <asp:ScriptManager ID="ScriptManager1" runat="server" />
+    <div id="lblTitulo" runat="server"></div>
+    <asp:Button ID="btnClose" runat="server" />
+    <asp:UpdatePanel ID="udpGeneral" runat="server" UpdateMode="Conditional"><ContentTemplate></ContentTemplate></asp:UpdatePanel>
+    <obougrid:Grid ID="grdPrepedimentosForPartialShipmentReport" runat="server" OnSelect="grdPrepedimentosForPartialShipmentReport_Select" />
+    <obougrid:GridTemplate ID="IdPrepedimento" runat="server" />
+</asp:Content>
