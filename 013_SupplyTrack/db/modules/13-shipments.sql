@@ -100,3 +100,29 @@ INSERT IGNORE INTO ST_ShippingSchedule (IdShippingSchedule, IdRelMaxMinConfigLoc
 
 -- The company's setting Pag_AddShippingNotice reads when a notice's lines change: send the sales order to the notice
 ALTER TABLE Settings ADD COLUMN IF NOT EXISTS TransmitSalesOrderToShippingNotice TINYINT(1) NOT NULL DEFAULT 0;
+
+-- The entry numbers (US customs) a customs broker's patent hands out to shipments
+CREATE TABLE IF NOT EXISTS ST_EntryNumber (
+  IdEntryNumber INT NOT NULL AUTO_INCREMENT PRIMARY KEY,
+  EntryNumber VARCHAR(50) NOT NULL,
+  IdPatente INT NULL,                  -- GT_EntidadesXPatente
+  IdProcessingFile INT NULL,
+  Used TINYINT(1) NOT NULL DEFAULT 0,
+  Origin CHAR(1) NOT NULL DEFAULT 'M',
+  Cancelled TINYINT(1) NOT NULL DEFAULT 0,
+  SentToBroker TINYINT(1) NOT NULL DEFAULT 0
+);
+-- A partial shipment's USA customs data (ports, entry and invoice types, consignee, dates)
+CREATE TABLE IF NOT EXISTS ST_USAShipment (
+  IdUSAShipment INT NOT NULL AUTO_INCREMENT PRIMARY KEY,
+  IdPartialShipment INT NOT NULL,
+  IdPortEntryCode INT NOT NULL DEFAULT -1, IdPortArrivalCode INT NOT NULL DEFAULT -1, IdTransportType INT NOT NULL DEFAULT -1,
+  IdPortLading INT NOT NULL DEFAULT -1, IdPortDestinationCode INT NOT NULL DEFAULT -1, IdEntryType INT NOT NULL DEFAULT -1,
+  IdInvoiceType INT NOT NULL DEFAULT -1, IdConsignee INT NOT NULL DEFAULT -1,
+  ArrivalDate DATETIME NULL,
+  ManifestDate DATETIME NULL,
+  PersonInCharge VARCHAR(100) NULL
+);
+INSERT IGNORE INTO ST_EntryNumber (IdEntryNumber, EntryNumber, IdPatente) VALUES
+  (1, 'ABC-1234567-8', NULL),
+  (2, 'ABC-1234568-6', NULL);

@@ -43,9 +43,9 @@
     <asp:CheckBox ID="chkAutogenerateTrackingNumber" runat="server" AutoPostBack="true" OnCheckedChanged="GetTrackingNumberCheck" />
     <asp:RequiredFieldValidator ID="rfvTxtTrackingNumber" runat="server" ControlToValidate="txtTrackingNumber" />
     <asp:Label ID="lblOperationType" runat="server" />
-    <asp:RadioButtonList ID="rblOperationType" runat="server" />
+    <asp:RadioButtonList ID="rblOperationType" runat="server"><asp:ListItem Value="I" Selected="True" /><asp:ListItem Value="E" /></asp:RadioButtonList>
     <asp:Label ID="lblInbound" runat="server" />
-    <asp:RadioButtonList ID="rblInbound" runat="server" />
+    <asp:RadioButtonList ID="rblInbound" runat="server"><asp:ListItem Value="I" Selected="True" /><asp:ListItem Value="E" /></asp:RadioButtonList>
     <asp:Label ID="lblEjecutivo" runat="server" />
     <asp:Label ID="lblReceivedBy" runat="server" />
     <uc:SupplyTrackAutocompleteAdd ID="txtAutoCompBuyer" runat="server" />
@@ -59,7 +59,7 @@
     <input type="button" id="lkbAudit" runat="server" />
     <asp:Label ID="lblOficinaMacroHeader" runat="server" />
     <asp:Label ID="lblCustomsBroker" runat="server" />
-    <input type="hidden" id="hdnIdCustomsBroker" runat="server" />
+    <input type="hidden" id="hdnIdCustomsBroker" runat="server" value="-1" />
     <asp:TextBox ID="txtCustomsBroker" runat="server" />
     <asp:RequiredFieldValidator ID="RequiredCustomsBroker" runat="server" ControlToValidate="txtCustomsBroker" />
     <asp:Label ID="lblCorporateName" runat="server" />
@@ -75,12 +75,12 @@
     <asp:Label ID="lblCountry" runat="server" />
     <asp:Label ID="lblCountryD" runat="server" />
     <asp:Label ID="lblOffice" runat="server" />
-    <input type="hidden" id="hdnIdOffice" runat="server" />
+    <input type="hidden" id="hdnIdOffice" runat="server" value="-1" />
     <asp:TextBox ID="txtOffice" runat="server" />
     <asp:RequiredFieldValidator ID="RequiredOffice" runat="server" ControlToValidate="txtOffice" />
     <asp:Label ID="lblShipmentOf" runat="server" />
     <asp:TextBox ID="txtShipmentOf" runat="server" />
-    <input type="hidden" id="hdnIdShipmentOf" runat="server" />
+    <input type="hidden" id="hdnIdShipmentOf" runat="server" value="-1" />
     <input type="hidden" id="hdnTextShipmentOf" runat="server" />
     <asp:Label ID="lblError" runat="server" />
     <asp:Button ID="btnAplicar" runat="server" OnClick="btnAplicar_OnClick" />
@@ -123,15 +123,15 @@
     <dramwind:Dialog ID="dlgTraficoUrgente" runat="server" />
     <asp:Label ID="lblComentarioUrgente" runat="server" />
     <asp:TextBox ID="txtCommentUrgent" runat="server" />
-    <asp:RequiredFieldValidator ID="RequiredCommentUrgent" runat="server" ControlToValidate="txtCommentUrgent" />
+    <asp:RequiredFieldValidator ID="RequiredCommentUrgent" runat="server" ValidationGroup="Urgent" ControlToValidate="txtCommentUrgent" />
     <asp:CheckBox ID="chkNotificacion" runat="server" />
     <asp:Label ID="lblAsunto" runat="server" />
     <asp:TextBox ID="txtAsunto" runat="server" />
-    <asp:RequiredFieldValidator ID="RequiredSubjectUrgent" runat="server" ControlToValidate="txtCommentUrgent" />
+    <asp:RequiredFieldValidator ID="RequiredSubjectUrgent" runat="server" ValidationGroup="Urgent" ControlToValidate="txtCommentUrgent" />
     <asp:Label ID="lblDestintario" runat="server" />
     <uc:Autocomplete_Recipients ID="RecipientsDash" runat="server" />
     <asp:TextBox ID="TextRecipients" runat="server" />
-    <asp:CompareValidator ID="ValidatorRecipients" runat="server" ControlToValidate="TextRecipients" Operator="DataTypeCheck" Type="String" />
+    <asp:CompareValidator ID="ValidatorRecipients" runat="server" ValidationGroup="Urgent" ControlToValidate="TextRecipients" Operator="DataTypeCheck" Type="String" />
     <asp:Button ID="btnAceptar" runat="server" />
     <asp:Button ID="btnCancelar" runat="server" />
     <ajax:ModalPopupExtender ID="ModalProgressShipment" runat="server" />

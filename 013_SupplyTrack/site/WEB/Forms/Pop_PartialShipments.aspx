@@ -81,7 +81,7 @@
     <asp:DropDownList ID="ddlRemesa" runat="server" OnSelectedIndexChanged="ddlRemesa_SelectedIndexChanged" />
     <asp:HiddenField ID="hdnIdRemesaSelected" runat="server" />
     <asp:CompareValidator ID="cvDdlRemesa" runat="server" ControlToValidate="ddlRemesa" Operator="DataTypeCheck" Type="String" />
-    <asp:HiddenField ID="hdnIdPartialShipment" runat="server" />
+    <asp:HiddenField ID="hdnIdPartialShipment" runat="server" Value="-1" />
     <asp:HiddenField ID="hdnIdPrepedimento" runat="server" />
     <asp:HiddenField ID="hdnIdEntryNumber" runat="server" />
     <asp:Label ID="lblError" runat="server" />
@@ -126,12 +126,41 @@
     <asp:Button ID="btnEnvioEmailXMLITN" runat="server" />
     <asp:UpdatePanel ID="UpdContainers" runat="server" UpdateMode="Conditional"><ContentTemplate></ContentTemplate></asp:UpdatePanel>
     <dramwind:Dialog ID="dlgContainer" runat="server" />
-    <asp:GridView ID="grdContainers" runat="server" AutoGenerateColumns="true" OnRowCommand="grdContainers_RowCommand" OnRowEditing="grdContainers_RowEditing" OnRowCancelingEdit="grdContainers_RowCancelingEdit" OnRowUpdating="grdContainers_RowUpdating" />
+    <asp:GridView ID="grdContainers" runat="server" AutoGenerateColumns="false" ShowFooter="true" DataKeyNames="IdContainer" OnRowCommand="grdContainers_RowCommand" OnRowEditing="grdContainers_RowEditing" OnRowCancelingEdit="grdContainers_RowCancelingEdit" OnRowUpdating="grdContainers_RowUpdating">
+      <Columns>
+        <asp:TemplateField>
+          <ItemTemplate><asp:Label ID="lblddlContainers" runat="server" Text='<%# Eval("Nombre") %>' /></ItemTemplate>
+          <EditItemTemplate><asp:DropDownList ID="ddlEquipmentTypeDlgE" runat="server" /></EditItemTemplate>
+          <FooterTemplate><asp:DropDownList ID="ddlEquipmentTypeDlg" runat="server" /></FooterTemplate>
+        </asp:TemplateField>
+        <asp:TemplateField>
+          <ItemTemplate><asp:Label ID="grdlblContainers" runat="server" Text='<%# Eval("container") %>' /></ItemTemplate>
+          <EditItemTemplate><asp:TextBox ID="grdtxtContainersE" runat="server" /></EditItemTemplate>
+          <FooterTemplate><asp:TextBox ID="grdtxtContainers" runat="server" /></FooterTemplate>
+        </asp:TemplateField>
+        <asp:TemplateField>
+          <ItemTemplate><asp:Button ID="btnEditContainer" runat="server" CommandName="Edit" /><asp:Button ID="btnDeleteContainers" runat="server" CommandName="Delete" /><asp:Button ID="btnSeals" runat="server" CommandName="btnSealsOnRegister" CommandArgument='<%# Container.DataItemIndex %>' /></ItemTemplate>
+          <EditItemTemplate><asp:Button ID="btnUpdateContainer" runat="server" CommandName="Update" /><asp:Button ID="btnCancelContainer" runat="server" CommandName="Cancel" /></EditItemTemplate>
+          <FooterTemplate><asp:Button ID="btnAddContainers" runat="server" CommandName="AddContainer" /><asp:Button ID="btnSeals" runat="server" CommandName="btnSealsOnFotter" /></FooterTemplate>
+        </asp:TemplateField>
+      </Columns>
+    </asp:GridView>
     <asp:Button ID="btnApplyContainer" runat="server" />
     <asp:HiddenField ID="hdnLstContainers" runat="server" />
     <asp:UpdatePanel ID="udpSeals" runat="server" UpdateMode="Conditional"><ContentTemplate></ContentTemplate></asp:UpdatePanel>
     <dramwind:Dialog ID="dlgSeals" runat="server" />
-    <asp:GridView ID="grdSeals" runat="server" AutoGenerateColumns="true" OnRowDeleting="grdSeals_RowDeleting" OnPageIndexChanging="grdSeals_PageIndexChanging" />
+    <asp:GridView ID="grdSeals" runat="server" AutoGenerateColumns="false" ShowFooter="true" DataKeyNames="IdSealXContainer" OnRowDeleting="grdSeals_RowDeleting" OnPageIndexChanging="grdSeals_PageIndexChanging">
+      <Columns>
+        <asp:TemplateField>
+          <ItemTemplate><asp:Label ID="grdlblSeal" runat="server" Text='<%# Eval("Seal") %>' /><asp:Label ID="grdSealLabelContainer" runat="server" Text='<%# Eval("RegisterContainer") %>' /></ItemTemplate>
+          <FooterTemplate><asp:TextBox ID="grdtxtSeal" runat="server" /></FooterTemplate>
+        </asp:TemplateField>
+        <asp:TemplateField>
+          <ItemTemplate><asp:Button ID="btnDeleteSeal" runat="server" CommandName="Delete" /></ItemTemplate>
+          <FooterTemplate><asp:Button ID="btnAddSeal" runat="server" OnClick="btnAddSeal_Click" /></FooterTemplate>
+        </asp:TemplateField>
+      </Columns>
+    </asp:GridView>
     <asp:Button ID="btnApplySeal" runat="server" OnClick="btnApplySeal_Click" />
     <asp:HiddenField ID="hdnRegistroContenedor" runat="server" />
     <asp:HiddenField ID="hdnIdContainer" runat="server" />

@@ -1,0 +1,50 @@
+<%@ Page Language="C#" AutoEventWireup="true" MasterPageFile="~/Masters/MasterDefault.master" Inherits="SupplyTrack.WEB.Forms.Pag_SearchShipping_Notice" %>
+<%@ Register TagPrefix="ajax" Namespace="AjaxControlToolkit" Assembly="AjaxControlToolkit" %>
+<%@ Register TagPrefix="dramcale" Namespace="DrameTec.Calendar2" Assembly="DrameTec" %>
+<%@ Register TagPrefix="uc" TagName="SupplyTrackAutocompleteAdd" Src="~/WEB/UserControls/SupplyTrackAutocompleteAdd.ascx" %>
+<%@ Register TagPrefix="obougrid" Namespace="Obout.Grid" Assembly="Obout" %>
+<asp:Content ID="Content1" ContentPlaceHolderID="ContentPlaceHolder1" runat="server">
+    <asp:ScriptManager ID="scm1" runat="server" />
+    <asp:Button ID="btnNew" runat="server" OnClick="AddNewShippingNotice" />
+    <asp:Button ID="btnClear" runat="server" OnClick="ClearFilters" />
+    <asp:UpdatePanel ID="UpdatePanel1" runat="server" UpdateMode="Conditional"><ContentTemplate></ContentTemplate></asp:UpdatePanel>
+    <asp:Panel ID="Panel1" runat="server" />
+    <asp:TextBox ID="txtDateFrom" runat="server" />
+    <ajax:MaskedEditExtender ID="mskInitialDate" runat="server" />
+    <dramcale:Calendar ID="dteInitialDate" runat="server" />
+    <asp:TextBox ID="txtDateTo" runat="server" />
+    <ajax:MaskedEditExtender ID="mskFinalDate" runat="server" />
+    <dramcale:Calendar ID="dteFinalDate" runat="server" />
+    <asp:TextBox ID="txtEntryNumber" runat="server" />
+    <asp:TextBox ID="txtFolio" runat="server" />
+    <asp:TextBox ID="txtDriverName" runat="server" />
+    <asp:TextBox ID="txtTrailerNumber" runat="server" />
+    <asp:TextBox ID="txtSealNumber" runat="server" />
+    <div id="lblSalesOrder" runat="server"></div>
+    <uc:SupplyTrackAutocompleteAdd ID="txtSalesOrder" runat="server" />
+    <div id="lblTransportType" runat="server"></div>
+    <asp:DropDownList ID="txtTransportType" runat="server" />
+    <asp:RadioButtonList ID="radStatus" runat="server"><asp:ListItem Value="Open" Selected="True" /><asp:ListItem Value="Closed" /><asp:ListItem Value="All" /></asp:RadioButtonList>
+    <asp:Button ID="btnSearch" runat="server" OnClick="Search" />
+    <obougrid:Grid ID="grdResults" runat="server" AutoGenerateColumns="false" OnRowDataBound="onRowDataBound" OnDeleteCommand="DeleteShippingNotice">
+      <Columns>
+        <obougrid:Column DataField="IdShippingNotice" />
+        <obougrid:Column DataField="Folio"><TemplateSettings TemplateId="lnkFolio" /></obougrid:Column>
+        <obougrid:Column DataField="ShippingDate" />
+        <obougrid:Column DataField="IdCustomer" />
+        <obougrid:Column DataField="EntryNumber" />
+        <obougrid:Column DataField="DriverName" />
+        <obougrid:Column DataField="TrailerNumber" />
+        <obougrid:Column DataField="SealNumber" />
+        <obougrid:Column DataField="Closed" />
+        <obougrid:Column><TemplateSettings TemplateId="DeleteMode" /></obougrid:Column>
+        <obougrid:Column DataField="IdDestinationLocation" />
+      </Columns>
+      <Templates>
+        <obougrid:GridTemplate ID="DeleteMode" runat="server"><Template></Template></obougrid:GridTemplate>
+        <obougrid:GridTemplate ID="lnkFolio" runat="server"><Template><a href='Pag_AddShippingNotice.aspx?IdShippingNotice=<%# Eval("IdShippingNotice") %>'><%# Container.Value %></a></Template></obougrid:GridTemplate>
+      </Templates>
+    </obougrid:Grid>
+    <ajax:ModalPopupExtender ID="ModalProgress" runat="server" />
+    <asp:Panel ID="pnlPopup" runat="server" />
+</asp:Content>
