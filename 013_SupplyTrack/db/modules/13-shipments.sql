@@ -126,3 +126,34 @@ CREATE TABLE IF NOT EXISTS ST_USAShipment (
 INSERT IGNORE INTO ST_EntryNumber (IdEntryNumber, EntryNumber, IdPatente) VALUES
   (1, 'ABC-1234567-8', NULL),
   (2, 'ABC-1234568-6', NULL);
+
+DELIMITER //
+-- ShipmentTraficoBLL.GetInformationSearchTrafico (Pag_SearchShipmentTrafico): the company's shipments by tracking
+-- number (part of it), customs broker, office, operation type and direction ('A': all), creation dates and who received
+-- them; the legs', equipment's, invoices' and parts' filters are taken and not applied
+CREATE OR REPLACE PROCEDURE ST_SearchTrafico(IN TrackingNumber TEXT, IN IdCompany INT, IN IdCustomsBroker INT,
+  IN OperationType TEXT, IN IdOffice INT, IN Inbound TEXT, IN FechaIniCrea DATETIME, IN FechaFinCrea DATETIME,
+  IN RecibidoPor TEXT, IN IdCarrier INT, IN TransportTypePEPO INT, IN GuiaHouse TEXT, IN GuiaMaster TEXT, IN TipoCarga INT,
+  IN EquipmentNumber TEXT, IN TipoContenedor INT, IN TipoCaja INT, IN PuntoEmbarque INT, IN PuertoOrigen INT,
+  IN FechaIniOut DATETIME, IN FechaFinOut DATETIME, IN FechaIniEmb DATETIME, IN FechaFinEmb DATETIME,
+  IN TransportTypePOPD INT, IN PuertoDestino INT, IN FechaArriboIni DATETIME, IN FechaArriboFin DATETIME,
+  IN FechaIniDep DATETIME, IN FechaFinDep DATETIME, IN CargoOrderNum TEXT, IN EntryNumber TEXT, IN OrdenCompraVenta TEXT,
+  IN NumFactura INT, IN IdProveedor INT, IN IdModeloParte INT, IN IdCliente INT, IN IdShipmentOf INT, IN Estatus TEXT,
+  IN CarrierName TEXT, IN Culture TEXT)
+BEGIN
+  SELECT s.IdShipmentTrafico, s.TrackingNumber, s.OperationType, s.Inbound, s.Status, s.ReceivedBy,
+         DATE_FORMAT(s.CreatedDate, '%d/%m/%Y') AS CreatedDate
+  FROM ST_ShipmentTrafico s
+  WHERE s.IdCompany = IdCompany
+    AND (TrackingNumber IS NULL OR s.TrackingNumber LIKE CONCAT('%', TrackingNumber, '%'))
+    AND (IdCustomsBroker IS NULL OR IdCustomsBroker <= 0 OR s.IdCustomsBroker = IdCustomsBroker)
+    AND (IdOffice IS NULL OR IdOffice <= 0 OR s.IdOfficeLocation = IdOffice)
+    AND (OperationType IS NULL OR OperationType IN ('', 'A') OR s.OperationType = OperationType)
+    AND (Inbound IS NULL OR Inbound IN ('', 'A') OR s.Inbound = Inbound)
+    AND (FechaIniCrea IS NULL OR s.CreatedDate >= FechaIniCrea)
+    AND (FechaFinCrea IS NULL OR s.CreatedDate < DATE_ADD(FechaFinCrea, INTERVAL 1 DAY))
+    AND (RecibidoPor IS NULL OR s.ReceivedBy = RecibidoPor)
+    AND (IdShipmentOf IS NULL OR IdShipmentOf <= 0 OR s.IdShipmentOf = IdShipmentOf)
+  ORDER BY s.IdShipmentTrafico DESC;
+END //
+DELIMITER ;

@@ -14,12 +14,12 @@
     <asp:TextBox ID="txtCustomsBroker" runat="server" />
     <input type="hidden" id="hdnIdCustomsBroker" runat="server" />
     <asp:Label ID="lblOperationType" runat="server" />
-    <asp:RadioButtonList ID="rblOperationType" runat="server" OnSelectedIndexChanged="rblOperationType_SelectedIndexChanged" />
+    <asp:RadioButtonList ID="rblOperationType" runat="server" AutoPostBack="true" OnSelectedIndexChanged="rblOperationType_SelectedIndexChanged"><asp:ListItem Value="A" Selected="True" /><asp:ListItem Value="I" /><asp:ListItem Value="E" /></asp:RadioButtonList>
     <asp:Label ID="lblOffice" runat="server" />
     <asp:TextBox ID="txtOffice" runat="server" />
     <input type="hidden" id="hdnIdOffice" runat="server" />
     <asp:Label ID="lblInbound" runat="server" />
-    <asp:RadioButtonList ID="rblInbound" runat="server" />
+    <asp:RadioButtonList ID="rblInbound" runat="server"><asp:ListItem Value="A" Selected="True" /><asp:ListItem Value="I" /><asp:ListItem Value="E" /></asp:RadioButtonList>
     <asp:Label ID="lblCreatedDate" runat="server" />
     <asp:TextBox ID="txtFecha" runat="server" />
     <dramcale:Calendar ID="calStartDate" runat="server" />
@@ -113,8 +113,9 @@
     <asp:Label ID="lblEstatus" runat="server" />
     <asp:RadioButtonList ID="rblEstatus" runat="server" />
     <asp:Label ID="lblError" runat="server" />
-    <asp:Button ID="btnSearch" runat="server" />
+    <asp:Button ID="btnSearch" runat="server" OnClick="btnBuscar_OnClick" />
     <table><tr id="Tr29" runat="server"><td></td></tr></table>
-    <asp:Panel ID="pnlResults" runat="server" />
+    <asp:Panel ID="pnlResults" runat="server">
     <asp:GridView ID="grdBusqueda" runat="server" AutoGenerateColumns="true" OnPageIndexChanging="grdBusqueda_OnPageIndexChanging" />
+    </asp:Panel>
 </asp:Content>

@@ -1,0 +1,81 @@
+// Module 13 (shipments, shipping notices, clearance and port entry) through the running site: a shipping notice typed
+// into Pag_AddShippingNotice is stored with the next folio and found by Pag_SearchShipping_Notice; a shipment typed into
+// Pag_Shipment is stored and shown again; a shipment dated after today gets the page's own message and is not stored.
+using System.Collections.Generic;
+using MySqlConnector;
+using SupplyTrack.Tests.Start;
+using Xunit;
+
+namespace SupplyTrack.Tests.Modules
+{
+    [Collection("Site")]
+    public class Module13ShipmentsTests
+    {
+        readonly SiteFixture site;
+
+        public Module13ShipmentsTests(SiteFixture site)
+        {
+            this.site = site;
+        }
+
+        static object Scalar(string sql)
+        {
+            using (var cn = new MySqlConnection(SiteFixture.Db))
+            {
+                cn.Open();
+                using (var cmd = new MySqlCommand(sql, cn)) return cmd.ExecuteScalar();
+            }
+        }
+
+        [Fact]
+        public void AShippingNoticeIsStoredAndFound()
+        {
+            Scalar("DELETE FROM ST_ShippingNotice WHERE EntryNumber = 'EN-T13-01'");
+            var c = new SiteClient(site);
+            c.Get("/WEB/Forms/Pag_AddShippingNotice.aspx");
+            c.Post(new Dictionary<string, string> {
+                { "txtDateFrom", "11/12/2026" }, { "dteInitialDate", "2026-12-11" },
+                { "txtDestination$txtAutoCompleteAdd", "Planta Monterrey" }, { "txtDestination$hfdId", "1" },
+                { "txtEntryNumber", "EN-T13-01" }, { "txtComment", "Aviso de prueba" }, { "btnApply", "" } });
+            string folio = (string)Scalar("SELECT Folio FROM ST_ShippingNotice WHERE EntryNumber = 'EN-T13-01'");
+            Assert.NotNull(folio);
+            Assert.Equal(1, System.Convert.ToInt32(Scalar("SELECT IdCustomer FROM ST_ShippingNotice WHERE EntryNumber = 'EN-T13-01'")));
+            Assert.Contains("IdShippingNotice=", c.Url);
+            Assert.Contains("value=\"" + folio + "\"", c.Html);
+
+            var s = new SiteClient(site);
+            s.Get("/WEB/Forms/Pag_SearchShipping_Notice.aspx");
+            s.Post(new Dictionary<string, string> { { "txtEntryNumber", "EN-T13-01" }, { "btnSearch", "" } });
+            Assert.Contains(">" + folio + "</a>", s.Html);
+        }
+
+        static SiteClient TypeShipment(SiteFixture site, string tracking, string date, string calendar)
+        {
+            var c = new SiteClient(site);
+            c.Get("/WEB/Forms/Pag_Shipment.aspx");
+            c.Post(new Dictionary<string, string> {
+                { "ctl00$ContentPlaceHolder1$txtTrackingNumber", tracking }, { "ctl00$ContentPlaceHolder1$txtFecha", date },
+                { "ctl00$ContentPlaceHolder1$calCreatedDate", calendar }, { "txtCustomsBroker", "3001" }, { "hdnIdCustomsBroker", "1" },
+                { "txtOffice", "Planta Monterrey" }, { "hdnIdOffice", "1" }, { "btnAplicar", "" } });
+            return c;
+        }
+
+        [Fact]
+        public void AShipmentIsStoredAndShown()
+        {
+            Scalar("DELETE FROM ST_ShipmentTrafico WHERE TrackingNumber = 'TR-T13-01'");
+            var c = TypeShipment(site, "TR-T13-01", "11/12/2026", "2026-12-11");
+            Assert.Equal("I", Scalar("SELECT OperationType FROM ST_ShipmentTrafico WHERE TrackingNumber = 'TR-T13-01'"));
+            Assert.Contains("Pag_Shipment.aspx?Id=", c.Url);
+            Assert.Contains("value=\"TR-T13-01\"", c.Html);
+        }
+
+        [Fact]
+        public void AShipmentDatedAfterTodayIsRefused()
+        {
+            var c = TypeShipment(site, "TR-T13-02", "11/12/2099", "2099-12-11");
+            Assert.Contains("Creado fecha no se puede ser past hoy", System.Net.WebUtility.HtmlDecode(c.Html));
+            Assert.Equal(0L, System.Convert.ToInt64(Scalar("SELECT COUNT(*) FROM ST_ShipmentTrafico WHERE TrackingNumber = 'TR-T13-02'")));
+        }
+    }
+}
