@@ -49,6 +49,12 @@ namespace SupplyTrack.Tests.Modules
             Assert.Contains(">" + folio + "</a>", s.Html);
         }
 
+        static string Error(SiteClient c)
+        {
+            var m = System.Text.RegularExpressions.Regex.Match(c.Html, "id=\"ctl00_ContentPlaceHolder1_lblError\"[^>]*>([^<]*)<");
+            return m.Success ? System.Net.WebUtility.HtmlDecode(m.Groups[1].Value) : c.Url;
+        }
+
         static SiteClient TypeShipment(SiteFixture site, string tracking, string date, string calendar)
         {
             var c = new SiteClient(site);
@@ -64,7 +70,8 @@ namespace SupplyTrack.Tests.Modules
         public void AShipmentIsStoredAndShown()
         {
             Scalar("DELETE FROM ST_ShipmentTrafico WHERE TrackingNumber = 'TR-T13-01'");
-            var c = TypeShipment(site, "TR-T13-01", "11/12/2026", "2026-12-11");
+            var c = TypeShipment(site, "TR-T13-01", "01/01/2026", "2026-01-01");
+            Assert.True(Scalar("SELECT OperationType FROM ST_ShipmentTrafico WHERE TrackingNumber = 'TR-T13-01'") != null, Error(c));
             Assert.Equal("I", Scalar("SELECT OperationType FROM ST_ShipmentTrafico WHERE TrackingNumber = 'TR-T13-01'"));
             Assert.Contains("Pag_Shipment.aspx?Id=", c.Url);
             Assert.Contains("value=\"TR-T13-01\"", c.Html);
@@ -73,8 +80,8 @@ namespace SupplyTrack.Tests.Modules
         [Fact]
         public void AShipmentDatedAfterTodayIsRefused()
         {
-            var c = TypeShipment(site, "TR-T13-02", "11/12/2099", "2099-12-11");
-            Assert.Contains("Creado fecha no se puede ser past hoy", System.Net.WebUtility.HtmlDecode(c.Html));
+            var c = TypeShipment(site, "TR-T13-02", "01/01/2099", "2099-01-01");
+            Assert.Contains("past", Error(c)); // CreatedDateCantBePastToday, as the page's culture words it
             Assert.Equal(0L, System.Convert.ToInt64(Scalar("SELECT COUNT(*) FROM ST_ShipmentTrafico WHERE TrackingNumber = 'TR-T13-02'")));
         }
     }

@@ -157,3 +157,47 @@ BEGIN
   ORDER BY s.IdShipmentTrafico DESC;
 END //
 DELIMITER ;
+
+-- A partial shipment (embarque parcial) of a company: its vehicle, containers, transport identifier and entry number
+-- or ITN (Compra 1: a purchase shipment), as Pag_SearchShipment lists them
+CREATE TABLE IF NOT EXISTS ST_PartialShipment (
+  IdPartialShipment INT NOT NULL AUTO_INCREMENT PRIMARY KEY,
+  IdCompania INT NOT NULL,
+  ShipmentNumber BIGINT NULL,
+  PlateNumber VARCHAR(50) NULL,
+  SerialNumber VARCHAR(50) NULL,
+  VehicleModel VARCHAR(50) NULL,
+  Containers VARCHAR(200) NULL,
+  IdContainerType INT NULL,
+  IdTransportista INT NULL,
+  IdCountry INT NULL,
+  IdentificadorTransporte VARCHAR(50) NULL,
+  EntryNumber VARCHAR(50) NULL,
+  ITN VARCHAR(50) NULL,
+  ITNStatus INT NULL,
+  Compra TINYINT(1) NOT NULL DEFAULT 0,
+  CreatedDate DATETIME NOT NULL
+);
+INSERT IGNORE INTO ST_PartialShipment (IdPartialShipment, IdCompania, ShipmentNumber, PlateNumber, Containers, IdentificadorTransporte, EntryNumber, ITN, Compra, CreatedDate) VALUES
+  (1, 1, 1001, 'ABC-123', 'MSKU1234565', 'TRK-01', 'ABC-1234567-8', NULL, 0, '2026-11-03'),
+  (2, 1, 1002, 'XYZ-987', 'TGHU7654321', 'TRK-02', NULL, 'X20261103000001', 1, '2026-11-05');
+
+-- The tracking events of a company's shipments: where a transport document's (way bill's) merchandise was, when
+CREATE TABLE IF NOT EXISTS ST_Tracking (
+  IdTracking INT NOT NULL AUTO_INCREMENT PRIMARY KEY,
+  IdCompany INT NOT NULL,
+  IdTransportCompany INT NULL,
+  IdDocumentoTransporte INT NULL,
+  WayBillNumber VARCHAR(50) NULL,
+  Date DATETIME NOT NULL,
+  Origin VARCHAR(100) NULL,
+  Destination VARCHAR(100) NULL,
+  Sender VARCHAR(100) NULL,
+  Receiver VARCHAR(100) NULL,
+  Status VARCHAR(50) NULL,
+  Latitude DOUBLE NOT NULL DEFAULT 0,
+  Longitude DOUBLE NOT NULL DEFAULT 0
+);
+INSERT IGNORE INTO ST_Tracking (IdTracking, IdCompany, WayBillNumber, Date, Origin, Destination, Status) VALUES
+  (1, 1, 'WB-0001', '2026-11-03 09:00', 'Laredo, TX', 'Nuevo Laredo, Tamps.', 'En tránsito'),
+  (2, 1, 'WB-0001', '2026-11-04 15:30', 'Nuevo Laredo, Tamps.', 'Planta Monterrey', 'Entregado');

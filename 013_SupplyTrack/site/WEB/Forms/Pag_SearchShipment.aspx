@@ -41,7 +41,19 @@
     <asp:TextBox ID="txtBoxComentarios" runat="server" />
     <asp:Button ID="btnSearch" runat="server" OnClick="btnSearch_Click" />
     <asp:Label ID="lblMessages" runat="server" />
-    <obougrid:Grid ID="grdPartialShipment" runat="server" OnSelect="grdPartialShipment_Select" />
-    <obougrid:GridTemplate ID="IdPartialShipment" runat="server" />
+    <obougrid:Grid ID="grdPartialShipment" runat="server" AutoGenerateColumns="false" OnSelect="grdPartialShipment_Select">
+      <Columns>
+        <obougrid:Column DataField="IdPartialShipment"><TemplateSettings TemplateId="IdPartialShipment" /></obougrid:Column>
+        <obougrid:Column DataField="ShipmentNumber" />
+        <obougrid:Column DataField="PlateNumber" />
+        <obougrid:Column DataField="Containers" />
+        <obougrid:Column DataField="IdentificadorTransporte" />
+        <obougrid:Column DataField="EntryNumber" />
+        <obougrid:Column DataField="ITN" />
+      </Columns>
+      <Templates>
+        <obougrid:GridTemplate ID="IdPartialShipment" runat="server"><Template><%# Container.Value %></Template></obougrid:GridTemplate>
+      </Templates>
+    </obougrid:Grid>
     <uc:ModalProgress ID="ModalProgress1" runat="server" />
 </asp:Content>

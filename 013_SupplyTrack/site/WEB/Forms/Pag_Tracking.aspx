@@ -18,5 +18,19 @@
     <ajax:MaskedEditValidator ID="mevToDateTracking" runat="server" ControlExtender="meeToDateTracking" ControlToValidate="txtToDateTracking" />
     <asp:Button ID="btnSearch" runat="server" OnClick="btnSearch_Click" />
     <asp:UpdatePanel ID="upTracking" runat="server" UpdateMode="Conditional"><ContentTemplate></ContentTemplate></asp:UpdatePanel>
-    <asp:GridView ID="grdTracking" runat="server" AutoGenerateColumns="true" OnRowDataBound="grdTracking_RowDataBound" OnPageIndexChanging="grdTracking_PageIndexChanging" />
+    <asp:GridView ID="grdTracking" runat="server" AutoGenerateColumns="false" AllowPaging="true" OnRowDataBound="grdTracking_RowDataBound" OnPageIndexChanging="grdTracking_PageIndexChanging">
+      <Columns>
+        <asp:BoundField DataField="WayBillNumber" />
+        <asp:BoundField DataField="Date" />
+        <asp:TemplateField>
+          <ItemTemplate>
+            <asp:HiddenField ID="hdnIdEntity" runat="server" Value="0" />
+            <asp:Panel ID="pnlCompanyName" runat="server"><a id="hrefCompany" runat="server"><asp:Label ID="lblCompanyName" runat="server" /></a><asp:Label ID="lblLocationComp" runat="server" /></asp:Panel>
+            <asp:Label ID="lblLocation" runat="server" Text='<%# Eval("Destination") %>' />
+          </ItemTemplate>
+        </asp:TemplateField>
+        <asp:BoundField DataField="Origin" />
+        <asp:BoundField DataField="Status" />
+      </Columns>
+    </asp:GridView>
 </asp:Content>
