@@ -1041,3 +1041,25 @@ BEGIN
   ORDER BY c.Nombre;
 END //
 DELIMITER ;
+
+DELIMITER //
+-- clsUbicacion.BuscarUbicaciones (Pag_Shipment shows its office: IdUbicacion; the other overloads: the entity, the
+-- location's number, name, description, city, state): the company's locations with their entity's name (int.MinValue
+-- and -1 ids: any)
+CREATE OR REPLACE PROCEDURE GT_BuscarUbicaciones(IN IdCompania INT, IN IdEntidad INT, IN IdUbicacion INT,
+  IN NumeroUbicacion VARCHAR(50), IN Login VARCHAR(50), IN Entidad VARCHAR(200), IN RazonSocial VARCHAR(200),
+  IN Descripcion VARCHAR(200), IN Ciudad VARCHAR(100), IN Estado VARCHAR(100), IN Pais VARCHAR(100), IN Culture VARCHAR(10))
+BEGIN
+  SELECT u.IdUbicacion, u.IdEntidad, u.NumeroUbicacion, u.Descripcion, u.Domicilio, u.Ciudad, u.Estado, u.CP, u.Activo,
+         e.RazonSocial, e.NumeroEntidad
+  FROM GT_UBICACIONES u JOIN GT_ENTIDADES e ON e.IdEntidad = u.IdEntidad
+  WHERE (IdUbicacion IS NULL OR IdUbicacion <= 0 OR u.IdUbicacion = IdUbicacion)
+    AND (IdEntidad IS NULL OR IdEntidad <= 0 OR u.IdEntidad = IdEntidad)
+    AND (NumeroUbicacion IS NULL OR u.NumeroUbicacion LIKE CONCAT('%', NumeroUbicacion, '%'))
+    AND (RazonSocial IS NULL OR e.RazonSocial LIKE CONCAT('%', RazonSocial, '%'))
+    AND (Descripcion IS NULL OR u.Descripcion LIKE CONCAT('%', Descripcion, '%'))
+    AND (Ciudad IS NULL OR u.Ciudad LIKE CONCAT('%', Ciudad, '%'))
+    AND (Estado IS NULL OR u.Estado LIKE CONCAT('%', Estado, '%'))
+  ORDER BY u.Descripcion;
+END //
+DELIMITER ;

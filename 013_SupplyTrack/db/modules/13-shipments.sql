@@ -6,7 +6,8 @@
 -- Pages (Type P, the menu's Role) and the rights inside them (Type R). The ids the pages check: Pag_AddShippingNotice
 -- 1391 (1392 edit, 1393 close, 1394 delete in the search, 1478, 1523, 1528, 1542 its other buttons), 1402 the shipping
 -- notices before by region (not granted to group 1: holding it hides the "new" button of the shipping notice pages),
--- Pag_Shipment 1749 (1750 the tracking number, 1751 the date, 1788 apply changes on the shipment controls),
+-- Pag_Shipment 1749 (1750 the tracking number generated from the office's pattern, not granted to group 1 so that
+-- the user types it; 1751 the date, 1788 apply changes on the shipment controls),
 -- Pag_SearchShipment 1648 (1649 the purchase shipments), Pag_CustomsClearance 1774 (1775 clear), Pag_PortEntry 1727;
 -- the pages that check none get ids of module 13 (11301-11305).
 INSERT IGNORE INTO GT_OBJECTS (IdObject, IdObjectP, Type, Nombre, Name, Url) VALUES
@@ -34,7 +35,7 @@ INSERT IGNORE INTO GT_OBJECTS (IdObject, IdObjectP, Type, Nombre, Name, Url) VAL
   (1727, NULL, 'P', 'Entrada a puerto', 'Port entry', '/WEB/Forms/Pag_PortEntry.aspx');
 INSERT IGNORE INTO GT_OBJECTSXGROUPS (IdGroup, IdObject) VALUES
   (1, 1391), (1, 1392), (1, 1393), (1, 1394), (1, 1478), (1, 1523), (1, 1528), (1, 1542), (1, 11301), (1, 11302),
-  (1, 1749), (1, 1750), (1, 1751), (1, 1788), (1, 1648), (1, 1649), (1, 11303), (1, 11304), (1, 1774), (1, 1775),
+  (1, 1749), (1, 1751), (1, 1788), (1, 1648), (1, 1649), (1, 11303), (1, 11304), (1, 1774), (1, 1775),
   (1, 1727);
 
 -- A shipping notice: what a company ships to a destination location (Ubicacion) of a customer, with its folio
@@ -176,6 +177,7 @@ CREATE TABLE IF NOT EXISTS ST_PartialShipment (
   ITN VARCHAR(50) NULL,
   ITNStatus INT NULL,
   Compra TINYINT(1) NOT NULL DEFAULT 0,
+  Modulated TINYINT(1) NOT NULL DEFAULT 0,   -- its pedimento went through the customs' modulation
   CreatedDate DATETIME NOT NULL
 );
 INSERT IGNORE INTO ST_PartialShipment (IdPartialShipment, IdCompania, ShipmentNumber, PlateNumber, Containers, IdentificadorTransporte, EntryNumber, ITN, Compra, CreatedDate) VALUES
@@ -201,3 +203,29 @@ CREATE TABLE IF NOT EXISTS ST_Tracking (
 INSERT IGNORE INTO ST_Tracking (IdTracking, IdCompany, WayBillNumber, Date, Origin, Destination, Status) VALUES
   (1, 1, 'WB-0001', '2026-11-03 09:00', 'Laredo, TX', 'Nuevo Laredo, Tamps.', 'En tránsito'),
   (2, 1, 'WB-0001', '2026-11-04 15:30', 'Nuevo Laredo, Tamps.', 'Planta Monterrey', 'Entregado');
+
+-- The traffic number patterns of an office (prefix, sequence) by operation type: Pag_Shipment generates the tracking
+-- number from the office's active pattern
+CREATE TABLE IF NOT EXISTS ST_TraficoNumberPattern (
+  IdTraficoNumberPattern INT NOT NULL AUTO_INCREMENT PRIMARY KEY,
+  IdOfficeTrafico INT NOT NULL,
+  OperationType CHAR(1) NOT NULL,
+  Prefix VARCHAR(20) NULL,
+  SequenceLength INT NULL,
+  InitialValue BIGINT NOT NULL DEFAULT 1,
+  Active TINYINT(1) NOT NULL DEFAULT 1
+);
+-- and the ones Pop_PartialShipments reads: the partial shipment's containers go in the RB System / IMX SOL files
+ALTER TABLE Settings ADD COLUMN IF NOT EXISTS SelectContainerRBSystemFile TINYINT(1) NOT NULL DEFAULT 0;
+ALTER TABLE Settings ADD COLUMN IF NOT EXISTS SelectContainerIMXSOLFile TINYINT(1) NOT NULL DEFAULT 0;
+
+DELIMITER //
+-- ShipmentTraficoBLL.AsignarEstatusTrafico (Pag_PortEntry's new entry): the shipment's status from its legs: '2' once
+-- it has a port entry (arrived), else as it was
+CREATE OR REPLACE PROCEDURE ActualizaEstatusShipmentTrafico(IN IdShipmentTrafico INT)
+BEGIN
+  UPDATE ST_ShipmentTrafico s SET s.Status = '2', s.ModifiedDate = NOW()
+  WHERE s.IdShipmentTrafico = IdShipmentTrafico
+    AND EXISTS (SELECT 1 FROM ST_PortEntry p WHERE p.IdShipmentTrafico = s.IdShipmentTrafico);
+END //
+DELIMITER ;

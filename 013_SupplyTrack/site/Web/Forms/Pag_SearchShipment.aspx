@@ -1,0 +1,59 @@
+<%@ Page Language="C#" AutoEventWireup="true" MasterPageFile="~/Masters/MasterDefault.master" Inherits="SupplyTrack.WEB.Forms.Pag_SearchShipment" %>
+<%@ Register TagPrefix="uc" TagName="SupplyTrackAutocompleteAdd" Src="~/WEB/UserControls/SupplyTrackAutocompleteAdd.ascx" %>
+<%@ Register TagPrefix="obougrid" Namespace="Obout.Grid" Assembly="Obout" %>
+<%@ Register TagPrefix="uc" TagName="ModalProgress" Src="~/WEB/Sections/ModalProgress.ascx" %>
+<asp:Content ID="Content1" ContentPlaceHolderID="ContentPlaceHolder1" runat="server">
+    <asp:ScriptManager ID="ScriptManager1" runat="server" />
+    <div id="lblTitulo" runat="server"></div>
+    <asp:Button ID="btnNew" runat="server" />
+    <asp:Button ID="btnClearFields" runat="server" OnClick="btnClearFields_Click" />
+    <asp:UpdatePanel ID="udpGeneral" runat="server" UpdateMode="Conditional"><ContentTemplate></ContentTemplate></asp:UpdatePanel>
+    <asp:Label ID="lblShipmentNumber" runat="server" />
+    <asp:TextBox ID="txtShipmentNumber" runat="server" />
+    <asp:Label ID="lblEntryNumber_ITN" runat="server" />
+    <asp:TextBox ID="txtEntryNumber_ITN" runat="server" />
+    <asp:Label ID="lblShipmentsStatus" runat="server" />
+    <asp:DropDownList ID="ddlShipmentsStatus" runat="server" />
+    <asp:Label ID="lblInvoiceNumber" runat="server" />
+    <asp:TextBox ID="txtInvoiceNumber" runat="server" />
+    <asp:Label ID="lblNumeroPedimento" runat="server" />
+    <asp:TextBox ID="txtNumeroPedimento" runat="server" />
+    <asp:Label ID="lblPartIINumber" runat="server" />
+    <asp:TextBox ID="txtPartIINumber" runat="server" />
+    <asp:Label ID="lblVehicleInfo" runat="server" />
+    <asp:Label ID="lblPlateNumber" runat="server" />
+    <asp:TextBox ID="txtPlateNumber" runat="server" />
+    <asp:Label ID="lblModel" runat="server" />
+    <asp:TextBox ID="txtModel" runat="server" />
+    <asp:Label ID="lblSerialNumber" runat="server" />
+    <asp:TextBox ID="txtSerialNumber" runat="server" />
+    <asp:Label ID="lblEquipmentType" runat="server" />
+    <asp:DropDownList ID="ddlEquipmentType" runat="server" />
+    <asp:Label ID="lblContainerNumber" runat="server" />
+    <asp:TextBox ID="txtContainerNumber" runat="server" />
+    <asp:Label ID="lblCarrier" runat="server" />
+    <uc:SupplyTrackAutocompleteAdd ID="txtCarrier" runat="server" />
+    <asp:Label ID="lblTransportIdentifier" runat="server" />
+    <asp:TextBox ID="txtTransportIdentifier" runat="server" />
+    <asp:Label ID="lblCountryOrigin" runat="server" />
+    <asp:DropDownList ID="ddlCountryOrigin" runat="server" />
+    <asp:Label ID="Label1" runat="server" />
+    <asp:TextBox ID="txtBoxComentarios" runat="server" />
+    <asp:Button ID="btnSearch" runat="server" OnClick="btnSearch_Click" />
+    <asp:Label ID="lblMessages" runat="server" />
+    <obougrid:Grid ID="grdPartialShipment" runat="server" AutoGenerateColumns="false" OnSelect="grdPartialShipment_Select">
+      <Columns>
+        <obougrid:Column DataField="IdPartialShipment"><TemplateSettings TemplateId="IdPartialShipment" /></obougrid:Column>
+        <obougrid:Column DataField="ShipmentNumber" />
+        <obougrid:Column DataField="PlateNumber" />
+        <obougrid:Column DataField="Containers" />
+        <obougrid:Column DataField="IdentificadorTransporte" />
+        <obougrid:Column DataField="EntryNumber" />
+        <obougrid:Column DataField="ITN" />
+      </Columns>
+      <Templates>
+        <obougrid:GridTemplate ID="IdPartialShipment" runat="server"><Template><%# Container.Value %></Template></obougrid:GridTemplate>
+      </Templates>
+    </obougrid:Grid>
+    <uc:ModalProgress ID="ModalProgress1" runat="server" />
+</asp:Content>

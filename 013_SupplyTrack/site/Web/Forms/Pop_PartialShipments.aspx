@@ -1,0 +1,234 @@
+<%@ Page Language="C#" AutoEventWireup="true" MasterPageFile="~/Masters/MasterDefault.master" Inherits="SupplyTrack.WEB.Forms.Pop_PartialShipments" %>
+<%@ Register TagPrefix="uc" TagName="SupplyTrackAutocompleteAdd" Src="~/WEB/UserControls/SupplyTrackAutocompleteAdd.ascx" %>
+<%@ Register TagPrefix="dramwind" Namespace="DrameTec.Window" Assembly="DrameTec" %>
+<%@ Register TagPrefix="uc" TagName="ModalProgress" Src="~/WEB/Sections/ModalProgress.ascx" %>
+<asp:Content ID="Content1" ContentPlaceHolderID="ContentPlaceHolder1" runat="server">
+    <asp:ScriptManager ID="ScriptManager1" runat="server" />
+    <asp:HiddenField ID="chkHeader" runat="server" />
+    <asp:Label ID="lblTitle" runat="server" />
+    <asp:UpdatePanel ID="udpButtons" runat="server" UpdateMode="Conditional"><ContentTemplate></ContentTemplate></asp:UpdatePanel>
+    <asp:Button ID="btnNew" runat="server" />
+    <asp:Button ID="btnPrint" runat="server" />
+    <asp:Button ID="btnSearch" runat="server" />
+    <asp:Button ID="btnClearFields" runat="server" OnClick="btnClearFields_Click" />
+    <asp:UpdatePanel ID="upCreatedBy" runat="server" UpdateMode="Conditional"><ContentTemplate></ContentTemplate></asp:UpdatePanel>
+    <table><tr id="trCreatedBy" runat="server"><td></td></tr></table>
+    <asp:Label ID="lblCreatedBy" runat="server" />
+    <asp:RadioButtonList ID="rblCreatedBy" runat="server" />
+    <asp:HiddenField ID="hdnSelectedRB" runat="server" />
+    <asp:Button ID="btnContinueCB" runat="server" OnClick="btnContinueCB_Click" />
+    <asp:UpdatePanel ID="udpForm" runat="server" UpdateMode="Conditional"><ContentTemplate></ContentTemplate></asp:UpdatePanel>
+    <asp:Label ID="lblPartIINumber" runat="server" />
+    <asp:TextBox ID="txtPartIINumber" runat="server" />
+    <asp:Label ID="lblShipmentNumber" runat="server" />
+    <asp:Label ID="lblIdShipmentNumber" runat="server" />
+    <asp:Label ID="lblEntryNumber" runat="server" />
+    <asp:Label ID="lblITN" runat="server" />
+    <asp:TextBox ID="txtEntryNumber" runat="server" />
+    <asp:TextBox ID="txtITNValue" runat="server" />
+    <asp:Button ID="btnSearchEntryNumber" runat="server" />
+    <asp:LinkButton ID="lnkEditEntryNumber" runat="server" OnClick="lnkEditEntryNumber_OnClick" />
+    <asp:Label ID="lblITNStatus" runat="server" />
+    <asp:Label ID="lblITNStatusValue" runat="server" />
+    <asp:Label ID="lblTransportInformation" runat="server" />
+    <asp:Label ID="lblPlateNumber" runat="server" />
+    <asp:TextBox ID="txtPlateNumber" runat="server" />
+    <asp:Label ID="lblVehicleModel" runat="server" />
+    <asp:TextBox ID="txtVehicleModel" runat="server" />
+    <asp:RequiredFieldValidator ID="reqtxtVehicleModel" runat="server" ControlToValidate="txtVehicleModel" />
+    <asp:Label ID="lblSerieNo" runat="server" />
+    <asp:TextBox ID="txtSerieNo" runat="server" />
+    <asp:RequiredFieldValidator ID="reqtxtSerieNo" runat="server" ControlToValidate="txtSerieNo" />
+    <asp:Label ID="lblDatosVehiculo" runat="server" />
+    <asp:TextBox ID="txtDatosVehiculo" runat="server" />
+    <asp:Label ID="lblContainers" runat="server" />
+    <asp:Button ID="btnContainers" runat="server" />
+    <asp:Label ID="lblCarrier" runat="server" />
+    <uc:SupplyTrackAutocompleteAdd ID="txtCarrier" runat="server" />
+    <asp:HiddenField ID="hdfIdTransportista" runat="server" />
+    <asp:HiddenField ID="hdfTransportistaRazonSocial" runat="server" />
+    <asp:HiddenField ID="hdfTransportistaDireccion" runat="server" />
+    <asp:HiddenField ID="hdfTransportistaRFC" runat="server" />
+    <asp:HiddenField ID="hdfTransportistaCurp" runat="server" />
+    <asp:HiddenField ID="hdfTransportistaIdEstado" runat="server" />
+    <asp:HiddenField ID="hdfTransportistaIdCiudad" runat="server" />
+    <asp:HiddenField ID="hdfTransportistaCAAT" runat="server" />
+    <asp:Button ID="btnEditarUbicacionTransportista" runat="server" />
+    <asp:Label ID="lblCorporateName" runat="server" />
+    <asp:Label ID="lblAddressEntityCarrier" runat="server" />
+    <asp:Label ID="lblTransportID" runat="server" />
+    <asp:TextBox ID="txtTransportID" runat="server" />
+    <asp:RegularExpressionValidator ID="revTransportID" runat="server" ControlToValidate="txtTransportID" ValidationExpression=".*" />
+    <asp:Label ID="lblEntityCarrier" runat="server" />
+    <asp:Label ID="lblInvoiceNumber" runat="server" />
+    <asp:TextBox ID="txtInvoiceNumber" runat="server" />
+    <asp:Button ID="btnV" runat="server" />
+    <asp:Button ID="btnID" runat="server" />
+    <asp:Label ID="lblCountryOrigin" runat="server" />
+    <asp:DropDownList ID="ddlCountryOrigin" runat="server" />
+    <asp:CompareValidator ID="compDdlCountryOrigin" runat="server" ControlToValidate="ddlCountryOrigin" Operator="DataTypeCheck" Type="String" />
+    <asp:Label ID="Label1" runat="server" />
+    <asp:TextBox ID="txtBoxComentarios" runat="server" />
+    <asp:Label ID="lbltotalbulks" runat="server" />
+    <asp:TextBox ID="Txttotalbulks" runat="server" />
+    <asp:RegularExpressionValidator ID="RegularExpressionValidatorBulks" runat="server" ControlToValidate="Txttotalbulks" ValidationExpression=".*" />
+    <asp:Label ID="lblPedimentos" runat="server" />
+    <asp:TextBox ID="acPedimento" runat="server" />
+    <asp:HiddenField ID="hdfAcIdPedimento" runat="server" />
+    <asp:HiddenField ID="hdIsParteII" runat="server" />
+    <asp:Button ID="btnPedimento" runat="server" OnClick="btnPedimento_OnClick" />
+    <asp:Label ID="lblRemesa" runat="server" />
+    <asp:DropDownList ID="ddlRemesa" runat="server" OnSelectedIndexChanged="ddlRemesa_SelectedIndexChanged" />
+    <asp:HiddenField ID="hdnIdRemesaSelected" runat="server" />
+    <asp:CompareValidator ID="cvDdlRemesa" runat="server" ControlToValidate="ddlRemesa" Operator="DataTypeCheck" Type="String" />
+    <asp:HiddenField ID="hdnIdPartialShipment" runat="server" Value="-1" />
+    <asp:HiddenField ID="hdnIdPrepedimento" runat="server" />
+    <asp:HiddenField ID="hdnIdEntryNumber" runat="server" />
+    <asp:Label ID="lblError" runat="server" />
+    <dramwind:Dialog ID="dlgEditarUbicacionTransportista" runat="server" />
+    <asp:Label ID="lblEditTransportistaRazonSocial" runat="server" />
+    <asp:TextBox ID="txtEditTransportistaRazonSocial" runat="server" />
+    <asp:Label ID="lblEditTransportistaDireccion" runat="server" />
+    <asp:TextBox ID="txtEditTransportistaDirecion" runat="server" />
+    <asp:Label ID="lblEditTransportistaRFC" runat="server" />
+    <asp:TextBox ID="txtEditTransportistaRFC" runat="server" />
+    <asp:Label ID="lblEditTransportistaCurp" runat="server" />
+    <asp:TextBox ID="txtEditTransportistaCurp" runat="server" />
+    <asp:Label ID="lblEditTransportistaIdPais" runat="server" />
+    <asp:DropDownList ID="ddlEditTransportistaIdPais" runat="server" />
+    <asp:CompareValidator ID="rfvCountry" runat="server" ControlToValidate="ddlCountryOrigin" Operator="DataTypeCheck" Type="String" />
+    <asp:Label ID="lblEditTransportistaIdEstado" runat="server" />
+    <asp:DropDownList ID="ddlEditTransportistaIdEstado" runat="server" />
+    <asp:Label ID="lblEditTransportistaIdCiudad" runat="server" />
+    <asp:DropDownList ID="ddlEditTransportistaIdCiudad" runat="server" />
+    <asp:Label ID="lblEditTransportistaCAAT" runat="server" />
+    <asp:TextBox ID="txtEditTransportistaCAAT" runat="server" />
+    <asp:Button ID="btnAceptar" runat="server" />
+    <asp:UpdatePanel ID="udpMerchandises" runat="server" UpdateMode="Conditional"><ContentTemplate></ContentTemplate></asp:UpdatePanel>
+    <asp:Label ID="lblMerchandise" runat="server" />
+    <asp:Label ID="lblNoMerchandise" runat="server" />
+    <table><tr id="Tr1" runat="server"><td></td></tr></table>
+    <asp:GridView ID="grdMerchandise" runat="server" AutoGenerateColumns="true" OnPageIndexChanging="grdMerchandise_PageIndexChanging" OnRowDataBound="grdMerchandise_RowDataBound" />
+    <asp:UpdateProgress ID="UpdateProgress1" runat="server" />
+    <asp:UpdatePanel ID="UdpBtns" runat="server" UpdateMode="Conditional"><ContentTemplate></ContentTemplate></asp:UpdatePanel>
+    <asp:Button ID="btnApply" runat="server" OnClick="btnApply_OnClick" />
+    <asp:Button ID="btnDelete" runat="server" OnClick="btnDelete_OnClick" />
+    <asp:Button ID="btnUSAShipment" runat="server" />
+    <asp:Button ID="btnSendToBroker" runat="server" OnClick="btnSendToBroker_OnClick" />
+    <asp:Button ID="btnRequestITN" runat="server" OnClick="btnRequestITN_OnClick" />
+    <asp:Button ID="btnOpenShipment" runat="server" OnClick="btnOpenShipment_Click" />
+    <asp:Button ID="btnITNLog" runat="server" OnClick="btnITNLog_OnClick" />
+    <asp:Button ID="btnLiberacionMercancia" runat="server" />
+    <asp:Button ID="btnSentToOPTIMA" runat="server" />
+    <asp:Button ID="btnComplementShipment" runat="server" />
+    <asp:Button ID="btnDescargarXMLITN" runat="server" OnClick="btnDescargarXMLITN_OnClick" />
+    <asp:Button ID="btnDescargarXMLRBS" runat="server" />
+    <asp:Button ID="btnEnvioEmailXMLITN" runat="server" />
+    <asp:UpdatePanel ID="UpdContainers" runat="server" UpdateMode="Conditional"><ContentTemplate></ContentTemplate></asp:UpdatePanel>
+    <dramwind:Dialog ID="dlgContainer" runat="server" />
+    <asp:GridView ID="grdContainers" runat="server" AutoGenerateColumns="false" ShowFooter="true" DataKeyNames="IdContainer" OnRowCommand="grdContainers_RowCommand" OnRowEditing="grdContainers_RowEditing" OnRowCancelingEdit="grdContainers_RowCancelingEdit" OnRowUpdating="grdContainers_RowUpdating">
+      <Columns>
+        <asp:TemplateField>
+          <ItemTemplate><asp:Label ID="lblddlContainers" runat="server" Text='<%# Eval("Nombre") %>' /></ItemTemplate>
+          <EditItemTemplate><asp:DropDownList ID="ddlEquipmentTypeDlgE" runat="server" /></EditItemTemplate>
+          <FooterTemplate><asp:DropDownList ID="ddlEquipmentTypeDlg" runat="server" /></FooterTemplate>
+        </asp:TemplateField>
+        <asp:TemplateField>
+          <ItemTemplate><asp:Label ID="grdlblContainers" runat="server" Text='<%# Eval("container") %>' /></ItemTemplate>
+          <EditItemTemplate><asp:TextBox ID="grdtxtContainersE" runat="server" /></EditItemTemplate>
+          <FooterTemplate><asp:TextBox ID="grdtxtContainers" runat="server" /></FooterTemplate>
+        </asp:TemplateField>
+        <asp:TemplateField>
+          <ItemTemplate><asp:Button ID="btnEditContainer" runat="server" CommandName="Edit" /><asp:Button ID="btnDeleteContainers" runat="server" CommandName="Delete" /><asp:Button ID="btnSeals" runat="server" CommandName="btnSealsOnRegister" CommandArgument='<%# Container.DataItemIndex %>' /></ItemTemplate>
+          <EditItemTemplate><asp:Button ID="btnUpdateContainer" runat="server" CommandName="Update" /><asp:Button ID="btnCancelContainer" runat="server" CommandName="Cancel" /></EditItemTemplate>
+          <FooterTemplate><asp:Button ID="btnAddContainers" runat="server" CommandName="AddContainer" /><asp:Button ID="btnSeals" runat="server" CommandName="btnSealsOnFotter" /></FooterTemplate>
+        </asp:TemplateField>
+      </Columns>
+    </asp:GridView>
+    <asp:Button ID="btnApplyContainer" runat="server" />
+    <asp:HiddenField ID="hdnLstContainers" runat="server" />
+    <asp:UpdatePanel ID="udpSeals" runat="server" UpdateMode="Conditional"><ContentTemplate></ContentTemplate></asp:UpdatePanel>
+    <dramwind:Dialog ID="dlgSeals" runat="server" />
+    <asp:GridView ID="grdSeals" runat="server" AutoGenerateColumns="false" ShowFooter="true" DataKeyNames="IdSealXContainer" OnRowDeleting="grdSeals_RowDeleting" OnPageIndexChanging="grdSeals_PageIndexChanging">
+      <Columns>
+        <asp:TemplateField>
+          <ItemTemplate><asp:Label ID="grdlblSeal" runat="server" Text='<%# Eval("Seal") %>' /><asp:Label ID="grdSealLabelContainer" runat="server" Text='<%# Eval("RegisterContainer") %>' /></ItemTemplate>
+          <FooterTemplate><asp:TextBox ID="grdtxtSeal" runat="server" /></FooterTemplate>
+        </asp:TemplateField>
+        <asp:TemplateField>
+          <ItemTemplate><asp:Button ID="btnDeleteSeal" runat="server" CommandName="Delete" /></ItemTemplate>
+          <FooterTemplate><asp:Button ID="btnAddSeal" runat="server" OnClick="btnAddSeal_Click" /></FooterTemplate>
+        </asp:TemplateField>
+      </Columns>
+    </asp:GridView>
+    <asp:Button ID="btnApplySeal" runat="server" OnClick="btnApplySeal_Click" />
+    <asp:HiddenField ID="hdnRegistroContenedor" runat="server" />
+    <asp:HiddenField ID="hdnIdContainer" runat="server" />
+    <asp:UpdatePanel ID="UdpSendShipment" runat="server" UpdateMode="Conditional"><ContentTemplate></ContentTemplate></asp:UpdatePanel>
+    <dramwind:Dialog ID="dlgSendShipment" runat="server" />
+    <asp:Label ID="lblMissigFields" runat="server" />
+    <asp:TextBox ID="txtDatosFaltantes" runat="server" />
+    <asp:Label ID="lblCustomBrokers" runat="server" />
+    <asp:DropDownList ID="ddlCustomBrokers" runat="server" />
+    <asp:CompareValidator ID="CompareValidatorCB" runat="server" ControlToValidate="txtDatosVehiculo" Operator="DataTypeCheck" Type="String" />
+    <asp:Button ID="btnAcceptSend" runat="server" OnClick="btnAcceptSend_OnClick" />
+    <asp:Button ID="btnCancelSend" runat="server" OnClick="btnCancelSend_OnClick" />
+    <asp:UpdatePanel ID="udpEditEntryNumber" runat="server" UpdateMode="Conditional"><ContentTemplate></ContentTemplate></asp:UpdatePanel>
+    <dramwind:Dialog ID="dlgEditEntryNumber" runat="server" />
+    <asp:Button ID="btnAcceptEdit" runat="server" OnClick="btnAcceptEdit_OnClick" />
+    <asp:Button ID="btnCancelEdit" runat="server" OnClick="btnCancelEdit_OnClick" />
+    <asp:UpdatePanel ID="UdpITNLog" runat="server" UpdateMode="Conditional"><ContentTemplate></ContentTemplate></asp:UpdatePanel>
+    <dramwind:Dialog ID="dlgITNLog" runat="server" />
+    <asp:TextBox ID="txtITNLog" runat="server" />
+    <asp:UpdatePanel ID="UdpITNProcess" runat="server" UpdateMode="Conditional"><ContentTemplate></ContentTemplate></asp:UpdatePanel>
+    <dramwind:Dialog ID="dlgITNProcess" runat="server" />
+    <asp:UpdatePanel ID="udpPrintParteII" runat="server" UpdateMode="Conditional"><ContentTemplate></ContentTemplate></asp:UpdatePanel>
+    <dramwind:Dialog ID="dlgPrintParteII" runat="server" />
+    <asp:Button ID="btnDlgPrintParteII" runat="server" />
+    <asp:UpdatePanel ID="UdpModulEmbarque" runat="server" UpdateMode="Conditional"><ContentTemplate></ContentTemplate></asp:UpdatePanel>
+    <dramwind:Dialog ID="dlgConfirmarLiberarMercancia" runat="server" />
+    <asp:Button ID="btnNo" runat="server" />
+    <asp:Button ID="btnYes" runat="server" />
+    <asp:UpdatePanel ID="udpOPTIMA" runat="server" UpdateMode="Conditional"><ContentTemplate></ContentTemplate></asp:UpdatePanel>
+    <dramwind:Dialog ID="dlgSendToOPTIMA" runat="server" />
+    <asp:Label ID="lblResponse" runat="server" />
+    <asp:Button ID="btnClosedlgSentToOPTIMA" runat="server" />
+    <asp:UpdatePanel ID="updXMLDownload" runat="server" UpdateMode="Conditional"><ContentTemplate></ContentTemplate></asp:UpdatePanel>
+    <dramwind:Dialog ID="dlgXMLFileIncomplete" runat="server" />
+    <asp:Label ID="lblMissingInfo" runat="server" />
+    <asp:TextBox ID="txtMsg" runat="server" />
+    <asp:Label ID="lblGenerarXML" runat="server" />
+    <asp:Button ID="btnCancelar" runat="server" />
+    <asp:Button ID="btnContinuar" runat="server" />
+    <asp:UpdatePanel ID="udpEnvioEmailXMLITN" runat="server" UpdateMode="Conditional"><ContentTemplate></ContentTemplate></asp:UpdatePanel>
+    <dramwind:Dialog ID="dlgEnvioEmailXMLITN" runat="server" />
+    <asp:Label ID="lblTipoXML" runat="server" />
+    <asp:RadioButtonList ID="rblTipoXML" runat="server" OnSelectedIndexChanged="rblTipoXML_OnSelectedIndexChanged" />
+    <asp:Label ID="lblAssunto" runat="server" />
+    <asp:TextBox ID="txtAsunto" runat="server" />
+    <asp:Label ID="lblEmails" runat="server" />
+    <asp:TextBox ID="txtEmails" runat="server" />
+    <asp:Label ID="lblMensaje" runat="server" />
+    <asp:TextBox ID="txtMensaje" runat="server" />
+    <asp:Label ID="lblEnvioCorreoMsj" runat="server" />
+    <asp:Button ID="btnContinuarEnvioEmailXMLITN" runat="server" OnClick="btnContinuarEnvioEmailXMLITN_OnClick" />
+    <asp:HiddenField ID="hdnEnvioXMLCorreo" runat="server" />
+    <asp:Button ID="btnClosedlgEnvioEmail" runat="server" OnClick="btnClosedlgEnvioEmail_OnClick" />
+    <asp:UpdatePanel ID="udpSelectContainersXMLFile" runat="server" UpdateMode="Conditional"><ContentTemplate></ContentTemplate></asp:UpdatePanel>
+    <dramwind:Dialog ID="dlgXMLFileContainers" runat="server" />
+    <asp:Label ID="lblSelectContainer" runat="server" />
+    <asp:DropDownList ID="ddlContainerXMLFile" runat="server" />
+    <asp:HiddenField ID="hdnTipoXML" runat="server" />
+    <asp:Button ID="btnContinuaDescargarXMLITN" runat="server" OnClick="btnContinuaDescargarXMLITN_OnClick" />
+    <asp:Button ID="btnClosedlgXMLFileContainers" runat="server" OnClick="btnClosedlgXMLFileContainers_OnClick" />
+    <asp:UpdatePanel ID="UpdPedimentos" runat="server" UpdateMode="Conditional"><ContentTemplate></ContentTemplate></asp:UpdatePanel>
+    <dramwind:Dialog ID="dlgPedimentos" runat="server" />
+    <asp:GridView ID="grdPedimentos" runat="server" AutoGenerateColumns="true" />
+    <asp:Button ID="btnAplicarPedimentos" runat="server" OnClick="btnAplicarPedimentos_OnClick" />
+    <asp:UpdatePanel ID="UpdShipments" runat="server" UpdateMode="Conditional"><ContentTemplate></ContentTemplate></asp:UpdatePanel>
+    <dramwind:Dialog ID="dlgShipments" runat="server" />
+    <asp:Label ID="Label5" runat="server" />
+    <asp:HiddenField ID="hdnShowDlgShipments" runat="server" />
+    <asp:GridView ID="grdShipments" runat="server" AutoGenerateColumns="true" OnSelectedIndexChanged="grdShipments_SelectedIndexChanged" OnRowDataBound="grdShipments_RowDataBound" />
+    <uc:ModalProgress ID="ModalProgress1" runat="server" />
+</asp:Content>

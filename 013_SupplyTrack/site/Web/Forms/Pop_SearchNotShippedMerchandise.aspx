@@ -1,0 +1,91 @@
+<%@ Page Language="C#" AutoEventWireup="true" MasterPageFile="~/Masters/MasterDefault.master" Inherits="SupplyTrack.WEB.Forms.Pop_SearchNotShippedMerchandise" %>
+<%@ Register TagPrefix="ajax" Namespace="AjaxControlToolkit" Assembly="AjaxControlToolkit" %>
+<asp:Content ID="Content1" ContentPlaceHolderID="ContentPlaceHolder1" runat="server">
+    <asp:ScriptManager ID="ScriptManager1" runat="server" />
+    <asp:UpdatePanel ID="udpSearchParams" runat="server" UpdateMode="Conditional"><ContentTemplate></ContentTemplate></asp:UpdatePanel>
+    <div id="lblTitle" runat="server"></div>
+    <input type="button" id="btnClose" runat="server" />
+    <asp:HiddenField ID="idDocumentoTransporte" runat="server" />
+    <asp:HiddenField ID="idPackingList" runat="server" />
+    <asp:HiddenField ID="idCargoRelease" runat="server" />
+    <asp:Label ID="lblLocationTitle" runat="server" />
+    <asp:Label ID="lblEntity" runat="server" />
+    <asp:Label ID="lblEntityData" runat="server" />
+    <asp:Label ID="lblCargoReleaseNumber" runat="server" />
+    <asp:TextBox ID="txtCargoReleaseNumber" runat="server" />
+    <asp:Label ID="lblPart" runat="server" />
+    <asp:TextBox ID="txtPart" runat="server" />
+    <asp:Button ID="btnPartNumber" runat="server" />
+    <input type="button" id="btnSearchPartNumber" runat="server" />
+    <asp:HiddenField ID="hdnPart" runat="server" />
+    <asp:Label ID="lblPartDescription" runat="server" />
+    <asp:Label ID="lblCompanyName" runat="server" />
+    <asp:Label ID="lblCompanyNameData" runat="server" />
+    <asp:Label ID="lblPRONumber" runat="server" />
+    <asp:TextBox ID="txtPRONumber" runat="server" />
+    <asp:Label ID="lblModel" runat="server" />
+    <asp:TextBox ID="txtModel" runat="server" />
+    <asp:Button ID="btnModel" runat="server" OnClick="btnModel_Click" />
+    <input type="button" id="btnSearchModel" runat="server" />
+    <asp:HiddenField ID="hdnModel" runat="server" />
+    <asp:Label ID="lblModelDescription" runat="server" />
+    <asp:Label ID="lblLocationNumber" runat="server" />
+    <asp:TextBox ID="txtLocationNumber" runat="server" />
+    <asp:Button ID="btnLocationNumber" runat="server" OnClick="btnLocationNumber_Click" />
+    <input type="button" id="btnSearchLocationNumber1" runat="server" />
+    <asp:HiddenField ID="hdnLocationNumber" runat="server" />
+    <asp:Label ID="lblTrackingNumber" runat="server" />
+    <asp:TextBox ID="txtTrackingNumber" runat="server" />
+    <asp:Label ID="lblCarrier" runat="server" />
+    <asp:TextBox ID="txtCarrier" runat="server" />
+    <asp:Button ID="btnCarrier" runat="server" />
+    <input type="button" id="btnSearchCarrier" runat="server" />
+    <asp:HiddenField ID="hdnCarrier" runat="server" />
+    <asp:Label ID="lblCarrierDescription" runat="server" />
+    <asp:Label ID="lblType" runat="server" />
+    <asp:Label ID="lblTypeData" runat="server" />
+    <asp:Label ID="lblEquipment" runat="server" />
+    <asp:TextBox ID="txtEquipment" runat="server" />
+    <asp:Label ID="lblSupplier" runat="server" />
+    <asp:TextBox ID="txtSupplier" runat="server" />
+    <asp:Button ID="btnSupplier" runat="server" OnClick="btnSupplier_Click" />
+    <input type="button" id="btnSearchSupplier" runat="server" />
+    <asp:HiddenField ID="hdnSupplier" runat="server" />
+    <asp:Label ID="lblSupplierDescription" runat="server" />
+    <asp:Label ID="lblAdress" runat="server" />
+    <asp:Label ID="lblAdressData" runat="server" />
+    <asp:Label ID="lblOrder" runat="server" />
+    <asp:TextBox ID="txtOrder" runat="server" />
+    <asp:Label ID="lblCustomer" runat="server" />
+    <asp:TextBox ID="txtCustomer" runat="server" />
+    <asp:Button ID="btnCustomer" runat="server" OnClick="btnCustomer_Click" />
+    <input type="button" id="btnSearchCustomer" runat="server" />
+    <asp:HiddenField ID="hdnCustomer" runat="server" />
+    <asp:Label ID="lblCustomerDescription" runat="server" />
+    <asp:Label ID="lblCity" runat="server" />
+    <asp:Label ID="lblCityData" runat="server" />
+    <asp:TextBox ID="txtReleaseNumber" runat="server" />
+    <asp:Label ID="lblInvoice" runat="server" />
+    <asp:TextBox ID="txtInvoice" runat="server" />
+    <asp:Label ID="lblState" runat="server" />
+    <asp:Label ID="lblStateData" runat="server" />
+    <asp:Label ID="lblCountry" runat="server" />
+    <asp:Label ID="lblCountryData" runat="server" />
+    <asp:UpdatePanel ID="udpMessage" runat="server" UpdateMode="Conditional"><ContentTemplate></ContentTemplate></asp:UpdatePanel>
+    <asp:Label ID="lblMessage" runat="server" />
+    <asp:UpdatePanel ID="udpGrids" runat="server" UpdateMode="Conditional"><ContentTemplate></ContentTemplate></asp:UpdatePanel>
+    <asp:Button ID="btnSearch" runat="server" />
+    <asp:Label ID="lblWithoutPackageTitle" runat="server" />
+    <table id="CrossDockingTable" runat="server"><tr><td></td></tr></table>
+    <asp:GridView ID="grdCrossDocking" runat="server" AutoGenerateColumns="true" />
+    <table id="WithoutPackageTable" runat="server"><tr><td></td></tr></table>
+    <asp:GridView ID="grdWithoutMerchandizeFC" runat="server" AutoGenerateColumns="true" OnPageIndexChanging="grdWithoutMerchandizeFC_PageIndexChanging" />
+    <asp:GridView ID="grdWithoutMerchandize" runat="server" AutoGenerateColumns="true" />
+    <asp:Label ID="lblPackagesTitle" runat="server" />
+    <table id="PackagesTable" runat="server"><tr><td></td></tr></table>
+    <asp:GridView ID="grdPackagesFC" runat="server" AutoGenerateColumns="true" OnPageIndexChanging="grdPackagesFC_PageIndexChanging" />
+    <asp:GridView ID="grdPackages" runat="server" AutoGenerateColumns="true" />
+    <asp:Button ID="btnAdd" runat="server" />
+    <ajax:ModalPopupExtender ID="ModalProgress" runat="server" />
+    <asp:Panel ID="pnlPopup" runat="server" />
+</asp:Content>

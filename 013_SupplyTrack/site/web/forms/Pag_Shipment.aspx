@@ -1,0 +1,139 @@
+<%@ Page Language="C#" AutoEventWireup="true" MasterPageFile="~/Masters/MasterDefault.master" Inherits="SupplyTrack.WEB.Forms.Pag_Shipment" %>
+<%@ Register TagPrefix="uc" TagName="SupplyTrackAutocompleteAdd" Src="~/WEB/UserControls/SupplyTrackAutocompleteAdd.ascx" %>
+<%@ Register TagPrefix="dramcale" Namespace="DrameTec.Calendar2" Assembly="DrameTec" %>
+<%@ Register TagPrefix="ajax" Namespace="AjaxControlToolkit" Assembly="AjaxControlToolkit" %>
+<%@ Register TagPrefix="uc" TagName="ShipmentTraficoPEPO" Src="~/WEB/Controls/ShipmentTraficoPEPO.ascx" %>
+<%@ Register TagPrefix="uc" TagName="ShipmentTraficoPOPD" Src="~/WEB/Controls/ShipmentTraficoPOPD.ascx" %>
+<%@ Register TagPrefix="uc" TagName="ShipmentTraficoEquipment" Src="~/WEB/Controls/ShipmentTraficoEquipment.ascx" %>
+<%@ Register TagPrefix="uc" TagName="ShipmentTraficoInvoices" Src="~/WEB/Controls/ShipmentTraficoInvoices.ascx" %>
+<%@ Register TagPrefix="uc" TagName="ShipmentTraficoMerchandise" Src="~/WEB/Controls/ShipmentTraficoMerchandise.ascx" %>
+<%@ Register TagPrefix="uc" TagName="ShipmentTraficoPDADespacho" Src="~/WEB/Controls/ShipmentTraficoPDADespacho.ascx" %>
+<%@ Register TagPrefix="uc" TagName="ShipmentTraficoPDADF" Src="~/WEB/Controls/ShipmentTraficoPDADF.ascx" %>
+<%@ Register TagPrefix="dramwind" Namespace="DrameTec.Window" Assembly="DrameTec" %>
+<%@ Register TagPrefix="uc" TagName="Autocomplete_Recipients" Src="~/WEB/UserControls/Autocomplete_Recipients.ascx" %>
+<asp:Content ID="Content1" ContentPlaceHolderID="ContentPlaceHolder1" runat="server">
+    <asp:ScriptManager ID="ScriptManager1" runat="server" />
+    <asp:UpdatePanel ID="updShipment" runat="server" UpdateMode="Conditional"><ContentTemplate></ContentTemplate></asp:UpdatePanel>
+    <input type="hidden" id="hdnCorporateNameD" runat="server" />
+    <input type="hidden" id="hdnAddressD" runat="server" />
+    <input type="hidden" id="hdnCityD" runat="server" />
+    <input type="hidden" id="hdnStateD" runat="server" />
+    <input type="hidden" id="hdnCountryD" runat="server" />
+    <input type="hidden" id="hdnRFCD" runat="server" />
+    <asp:HiddenField ID="hdnIdDocumentReference" runat="server" />
+    <asp:HiddenField ID="hdnIsUrgent" runat="server" />
+    <asp:HiddenField ID="hdnSendNotification" runat="server" />
+    <asp:HiddenField ID="hdnCulture" runat="server" />
+    <asp:Label ID="lblTitle" runat="server" />
+    <asp:ImageButton ID="imgbtnMensajes" runat="server" />
+    <asp:LinkButton ID="lkbMessages" runat="server" />
+    <img id="imgMessage" runat="server" alt="" />
+    <button id="btnMarkUrgent" runat="server"></button>
+    <img id="imgurgent" runat="server" alt="" />
+    <button id="btnMarkUrgentInactive" runat="server"></button>
+    <asp:Button ID="btnSearch" runat="server" OnClick="btnSearch_Click" />
+    <asp:Button ID="btnNew" runat="server" OnClick="btnNew_Click" />
+    <asp:Button ID="btnClear" runat="server" OnClick="btnClear_Click" />
+    <asp:Button ID="btnPrintReport" runat="server" />
+    <asp:Button ID="btnImprimir" runat="server" />
+    <asp:HiddenField ID="hdnIdShipment" runat="server" />
+    <asp:Label ID="lblTrackingNumber" runat="server" />
+    <asp:UpdatePanel ID="updTrackingNumber" runat="server" UpdateMode="Conditional"><ContentTemplate></ContentTemplate></asp:UpdatePanel>
+    <asp:TextBox ID="txtTrackingNumber" runat="server" />
+    <asp:CheckBox ID="chkAutogenerateTrackingNumber" runat="server" AutoPostBack="true" OnCheckedChanged="GetTrackingNumberCheck" />
+    <asp:RequiredFieldValidator ID="rfvTxtTrackingNumber" runat="server" ControlToValidate="txtTrackingNumber" />
+    <asp:Label ID="lblOperationType" runat="server" />
+    <asp:RadioButtonList ID="rblOperationType" runat="server"><asp:ListItem Value="I" Selected="True" /><asp:ListItem Value="E" /></asp:RadioButtonList>
+    <asp:Label ID="lblInbound" runat="server" />
+    <asp:RadioButtonList ID="rblInbound" runat="server"><asp:ListItem Value="I" Selected="True" /><asp:ListItem Value="E" /></asp:RadioButtonList>
+    <asp:Label ID="lblEjecutivo" runat="server" />
+    <asp:Label ID="lblReceivedBy" runat="server" />
+    <uc:SupplyTrackAutocompleteAdd ID="txtAutoCompBuyer" runat="server" />
+    <asp:Label ID="lblCreatedDate" runat="server" />
+    <asp:TextBox ID="txtFecha" runat="server" />
+    <dramcale:Calendar ID="calCreatedDate" runat="server" />
+    <ajax:MaskedEditExtender ID="meeCreatedDate" runat="server" TargetControlID="txtFecha" Mask="99/99/9999" MaskType="Date" />
+    <ajax:MaskedEditValidator ID="mevETA" runat="server" ControlExtender="meeCreatedDate" ControlToValidate="txtFecha" />
+    <asp:Label ID="lblAttachedDocuments" runat="server" />
+    <input type="button" id="btnImagen" runat="server" />
+    <input type="button" id="lkbAudit" runat="server" />
+    <asp:Label ID="lblOficinaMacroHeader" runat="server" />
+    <asp:Label ID="lblCustomsBroker" runat="server" />
+    <input type="hidden" id="hdnIdCustomsBroker" runat="server" value="-1" />
+    <asp:TextBox ID="txtCustomsBroker" runat="server" />
+    <asp:RequiredFieldValidator ID="RequiredCustomsBroker" runat="server" ControlToValidate="txtCustomsBroker" />
+    <asp:Label ID="lblCorporateName" runat="server" />
+    <asp:Label ID="lblCorporateNameD" runat="server" />
+    <asp:Label ID="lblRFC" runat="server" />
+    <asp:Label ID="lblRFCD" runat="server" />
+    <asp:Label ID="lblAddress" runat="server" />
+    <asp:Label ID="lblAddressD" runat="server" />
+    <asp:Label ID="lblCity" runat="server" />
+    <asp:Label ID="lblCityD" runat="server" />
+    <asp:Label ID="lblState" runat="server" />
+    <asp:Label ID="lblStateD" runat="server" />
+    <asp:Label ID="lblCountry" runat="server" />
+    <asp:Label ID="lblCountryD" runat="server" />
+    <asp:Label ID="lblOffice" runat="server" />
+    <input type="hidden" id="hdnIdOffice" runat="server" value="-1" />
+    <asp:TextBox ID="txtOffice" runat="server" />
+    <asp:RequiredFieldValidator ID="RequiredOffice" runat="server" ControlToValidate="txtOffice" />
+    <asp:Label ID="lblShipmentOf" runat="server" />
+    <asp:TextBox ID="txtShipmentOf" runat="server" />
+    <input type="hidden" id="hdnIdShipmentOf" runat="server" value="-1" />
+    <input type="hidden" id="hdnTextShipmentOf" runat="server" />
+    <asp:Label ID="lblError" runat="server" />
+    <asp:Button ID="btnAplicar" runat="server" OnClick="btnAplicar_OnClick" />
+    <asp:Button ID="btnCargoOrderRefresh" runat="server" OnClick="btnCargoOrderRefresh_Click" />
+    <div id="AreaShipmentTraficoPEPO" runat="server"></div>
+    <table id="Table1" runat="server"><tr><td></td></tr></table>
+    <input type="hidden" id="txtDesplegarPEPO" runat="server" />
+    <asp:PlaceHolder ID="phReportControls" runat="server" />
+    <uc:ShipmentTraficoPEPO ID="STPEPO" runat="server" />
+    <div id="AreaShipmentTraficoPOPD" runat="server"></div>
+    <table id="Table3" runat="server"><tr><td></td></tr></table>
+    <input type="hidden" id="txtDesplegarPOPD" runat="server" />
+    <asp:PlaceHolder ID="phShipmentTraficoPOPD" runat="server" />
+    <uc:ShipmentTraficoPOPD ID="STPOPD" runat="server" />
+    <div id="AreaShimentTraficoEquipment" runat="server"></div>
+    <table id="TableEquipment" runat="server"><tr><td></td></tr></table>
+    <input type="hidden" id="Hidden1" runat="server" />
+    <asp:PlaceHolder ID="PlaceHolder2" runat="server" />
+    <uc:ShipmentTraficoEquipment ID="EQUIPMENT" runat="server" />
+    <div id="AreaShimentTraficoInvoice" runat="server"></div>
+    <table id="Table2" runat="server"><tr><td></td></tr></table>
+    <input type="hidden" id="txtDesplegarInvoice" runat="server" />
+    <asp:PlaceHolder ID="PlaceHolder1" runat="server" />
+    <uc:ShipmentTraficoInvoices ID="INVOICE" runat="server" />
+    <div id="AreaShipmentTraficoMerchandise" runat="server"></div>
+    <table id="Table4" runat="server"><tr><td></td></tr></table>
+    <input type="hidden" id="txtDesplegarMerchandise" runat="server" />
+    <asp:PlaceHolder ID="PlaceHolder3" runat="server" />
+    <uc:ShipmentTraficoMerchandise ID="STM" runat="server" />
+    <div id="AreaShipmentTraficoPDADespacho" runat="server"></div>
+    <table id="Table6" runat="server"><tr><td></td></tr></table>
+    <input type="hidden" id="Hidden2" runat="server" />
+    <asp:PlaceHolder ID="PlaceHolder4" runat="server" />
+    <uc:ShipmentTraficoPDADespacho ID="STPDADesp" runat="server" />
+    <div id="AreaShipmentTraficoPDADF" runat="server"></div>
+    <table id="Table5" runat="server"><tr><td></td></tr></table>
+    <input type="hidden" id="txtDesplegarPDADF" runat="server" />
+    <asp:PlaceHolder ID="phShipmentTraficoPDADF" runat="server" />
+    <uc:ShipmentTraficoPDADF ID="ShipmentTraficoPDADF" runat="server" />
+    <dramwind:Dialog ID="dlgTraficoUrgente" runat="server" />
+    <asp:Label ID="lblComentarioUrgente" runat="server" />
+    <asp:TextBox ID="txtCommentUrgent" runat="server" />
+    <asp:RequiredFieldValidator ID="RequiredCommentUrgent" runat="server" ValidationGroup="Urgent" ControlToValidate="txtCommentUrgent" />
+    <asp:CheckBox ID="chkNotificacion" runat="server" />
+    <asp:Label ID="lblAsunto" runat="server" />
+    <asp:TextBox ID="txtAsunto" runat="server" />
+    <asp:RequiredFieldValidator ID="RequiredSubjectUrgent" runat="server" ValidationGroup="Urgent" ControlToValidate="txtCommentUrgent" />
+    <asp:Label ID="lblDestintario" runat="server" />
+    <uc:Autocomplete_Recipients ID="RecipientsDash" runat="server" />
+    <asp:TextBox ID="TextRecipients" runat="server" />
+    <asp:CompareValidator ID="ValidatorRecipients" runat="server" ValidationGroup="Urgent" ControlToValidate="TextRecipients" Operator="DataTypeCheck" Type="String" />
+    <asp:Button ID="btnAceptar" runat="server" />
+    <asp:Button ID="btnCancelar" runat="server" />
+    <ajax:ModalPopupExtender ID="ModalProgressShipment" runat="server" />
+    <asp:Panel ID="pnlPopup" runat="server" />
+</asp:Content>
