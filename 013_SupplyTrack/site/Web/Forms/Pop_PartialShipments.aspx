@@ -109,7 +109,7 @@
     <asp:Label ID="lblNoMerchandise" runat="server" />
     <table><tr id="Tr1" runat="server"><td></td></tr></table>
     <asp:GridView ID="grdMerchandise" runat="server" AutoGenerateColumns="true" OnPageIndexChanging="grdMerchandise_PageIndexChanging" OnRowDataBound="grdMerchandise_RowDataBound" />
-    <asp:UpdateProgress ID="UpdateProgress1" runat="server" />
+    <asp:UpdateProgress ID="UpdateProgress1" runat="server"><ProgressTemplate><span></span></ProgressTemplate></asp:UpdateProgress>
     <asp:UpdatePanel ID="UdpBtns" runat="server" UpdateMode="Conditional"><ContentTemplate></ContentTemplate></asp:UpdatePanel>
     <asp:Button ID="btnApply" runat="server" OnClick="btnApply_OnClick" />
     <asp:Button ID="btnDelete" runat="server" OnClick="btnDelete_OnClick" />
