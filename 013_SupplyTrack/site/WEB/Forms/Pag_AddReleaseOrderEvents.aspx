@@ -18,7 +18,7 @@
     <asp:RequiredFieldValidator ID="rfvFileUploadExcel" runat="server" ControlToValidate="FileUploadExcel" />
     <asp:RegularExpressionValidator ID="revFileUploadExcel" runat="server" ControlToValidate="FileUploadExcel" ValidationExpression=".*" />
     <asp:Label ID="lblMessage" runat="server" />
-    <asp:LinkButton ID="lnkLayout" runat="server" OnOnClick="lnkLayout_OnClick" />
+    <asp:LinkButton ID="lnkLayout" runat="server" OnClick="lnkLayout_OnClick" />
     <asp:RadioButtonList ID="RadioButtonListOption" runat="server" />
     <table><tr id="IdLog" runat="server"><td></td></tr></table>
     <asp:Label ID="lblMensajes" runat="server" />

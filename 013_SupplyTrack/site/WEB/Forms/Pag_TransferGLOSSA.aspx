@@ -30,6 +30,6 @@
     <asp:Literal ID="lblExpInc" runat="server" />
     <asp:Literal ID="lblExpNot" runat="server" />
     <dundcharwebc:Chart ID="chartExps" runat="server" />
-    <obougrid:Grid ID="grdPedimentosST" runat="server" OnOnRowDataBound="grdPedimentosST_OnRowDataBound" />
-    <obougrid:Grid ID="grdPartidasGlosa" runat="server" OnOnRowDataBound="grdPartidasGlosa_OnRowDataBound" />
+    <obougrid:Grid ID="grdPedimentosST" runat="server" OnRowDataBound="grdPedimentosST_OnRowDataBound" />
+    <obougrid:Grid ID="grdPartidasGlosa" runat="server" OnRowDataBound="grdPartidasGlosa_OnRowDataBound" />
 </asp:Content>

@@ -6,7 +6,7 @@
     <asp:RequiredFieldValidator ID="rfvFileUploadExcel" runat="server" ControlToValidate="FileUploadExcel" />
     <asp:Button ID="BtnUploadFile" runat="server" OnClick="BtnUploadFile_Click" />
     <asp:Label ID="lblMessageFileExtension" runat="server" />
-    <asp:LinkButton ID="lnkLayout" runat="server" OnOnClick="lnkLayout_OnClick" />
+    <asp:LinkButton ID="lnkLayout" runat="server" OnClick="lnkLayout_OnClick" />
     <asp:RadioButtonList ID="RadioButtonListOption" runat="server" />
     <asp:Label ID="lblErrors" runat="server" />
 </asp:Content>
