@@ -414,3 +414,65 @@ BEGIN
   DELETE FROM GT_FactorMoneda WHERE GT_FactorMoneda.IdFactorMoneda = idFactorMoneda;
 END //
 DELIMITER ;
+
+-- Landed cost of a purchase invoice (Pop_LandedCost, Pop_LandedCostConcept and the part charts): the invoice's supplier
+-- and kind, its lines' unit prices, and the charges of the pedimento its invoices came in (insurance, warehouse, duties,
+-- release...), each billed by a service invoice; a charge is shared among the pedimento's invoices lines by value
+-- (method P) or by weight (method W)
+ALTER TABLE Factura ADD COLUMN IF NOT EXISTS IdProveedor INT NULL;
+ALTER TABLE Factura ADD COLUMN IF NOT EXISTS Compra TINYINT(1) NOT NULL DEFAULT 0;
+ALTER TABLE FacturaDetalle ADD COLUMN IF NOT EXISTS PrecioUnitario DECIMAL(18,6) NOT NULL DEFAULT 0;
+CREATE TABLE IF NOT EXISTS ST_LandedCostCharge (
+  IdLandedCostCharge INT AUTO_INCREMENT PRIMARY KEY,
+  IdPrepedimento INT NOT NULL,          -- GT_Prepedimento: its invoices (FacturaXPedimento) share the charge
+  IdService INT NOT NULL,               -- CatService: the concept
+  DocumentName VARCHAR(50) NOT NULL,    -- Insurance, InternationalWarehouse, ImportExportDuties, CargoRelease, ...
+  IdDocument INT NOT NULL DEFAULT -1,   -- the document charged (policy, reception, pedimento, release)
+  Number VARCHAR(50) NULL,
+  Participant VARCHAR(200) NULL,        -- who gave the service
+  OriginCharge INT NOT NULL,            -- 2 foreign (origin) charge, 3 domestic (destination) charge
+  Supplier VARCHAR(200) NULL,
+  IdChargeInvoice INT NOT NULL DEFAULT -1, -- the service invoice (Factura) that billed it; -1: InvoiceNumber only
+  InvoiceNumber VARCHAR(50) NULL,
+  PaymentType VARCHAR(20) NULL,         -- resource key: Prepaid, Collect
+  Amount DECIMAL(18,4) NOT NULL         -- in the invoices' currency
+);
+-- Each invoice line's share of each cost: its own value (Materials, cost type 1) and of each charge of its pedimento
+CREATE OR REPLACE VIEW ST_LandedCostShare AS
+SELECT d.IdDetalleFactura, d.IdFactura, 0 AS IdLandedCostCharge, 0 AS IdService, 'Materials' AS DocumentName,
+       d.CantidadUMC * d.PrecioUnitario AS ByPrice, d.CantidadUMC * d.PrecioUnitario AS ByWeight
+FROM FacturaDetalle d
+UNION ALL
+SELECT d.IdDetalleFactura, d.IdFactura, c.IdLandedCostCharge, c.IdService, c.DocumentName,
+       COALESCE(c.Amount * d.CantidadUMC * d.PrecioUnitario / NULLIF(t.Valor, 0), 0),
+       COALESCE(c.Amount * d.TotalWeight / NULLIF(t.Peso, 0), 0)
+FROM ST_LandedCostCharge c
+JOIN FacturaXPedimento x ON x.IdPrepedimento = c.IdPrepedimento
+JOIN FacturaDetalle d ON d.IdFactura = x.IdFactura
+JOIN (SELECT x2.IdPrepedimento, SUM(d2.CantidadUMC * d2.PrecioUnitario) AS Valor, SUM(d2.TotalWeight) AS Peso
+      FROM FacturaXPedimento x2 JOIN FacturaDetalle d2 ON d2.IdFactura = x2.IdFactura GROUP BY x2.IdPrepedimento) t
+  ON t.IdPrepedimento = c.IdPrepedimento;
+
+-- The concepts, two purchase invoices of Aceros del Norte (9001) in the seeded pedimento 901 with their lines, the
+-- charges of that pedimento and a service invoice that billed the duties
+INSERT IGNORE INTO CatService (IdService, IdCompany, IdAnnex, ServiceNumber, Name, Description, Active) VALUES
+  (1911, 1, NULL, 'SEG', 'Seguro de carga', 'Cargo insurance', 1),
+  (1912, 1, NULL, 'ALM', 'Almacenaje', 'Warehousing', 1),
+  (1913, 1, NULL, 'IMP', 'Impuestos de importación', 'Import duties', 1),
+  (1914, 1, NULL, 'LIB', 'Liberación de carga', 'Cargo release', 1);
+INSERT IGNORE INTO Factura (IdFactura, NumeroFactura, IdCompania, IdMoneda, Estatus, FechaFactura, IdProveedor, Compra) VALUES
+  (1911, 'AN-1911', 1, 2, 1, '2026-01-08', 9001, 1),
+  (1912, 'AN-1912', 1, 2, 1, '2026-01-09', 9001, 1),
+  (1913, 'AA-1913', 1, 2, 1, '2026-01-14', 902, 1);
+INSERT IGNORE INTO FacturaDetalle (IdDetalleFactura, IdFactura, Item, IdParte, CantidadUMC, TotalWeight, PrecioUnitario) VALUES
+  (1911, 1911, 1, 901, 100, 800, 12.5),
+  (1912, 1911, 2, 902, 1000, 200, 0.25),
+  (1913, 1912, 1, 901, 50, 400, 12.5);
+INSERT IGNORE INTO FacturaXPedimento (IdFacturaXPrepedimento, IdFactura, IdPrepedimento) VALUES
+  (1911, 1911, 901), (1912, 1912, 901);
+INSERT IGNORE INTO ST_LandedCostCharge (IdLandedCostCharge, IdPrepedimento, IdService, DocumentName, IdDocument, Number,
+  Participant, OriginCharge, Supplier, IdChargeInvoice, InvoiceNumber, PaymentType, Amount) VALUES
+  (1911, 901, 1911, 'Insurance', -1, 'POL-1911', 'Seguros Atlas', 2, 'Seguros Atlas', -1, 'SA-1911', 'Prepaid', 120),
+  (1912, 901, 1912, 'InternationalWarehouse', -1, 'REC-1912', 'Bodegas Laredo', 2, 'Bodegas Laredo', -1, 'BL-1912', 'Collect', 300),
+  (1913, 901, 1913, 'ImportExportDuties', 901, '6000901', 'Agencia Aduanal 3901', 3, 'Agencia Aduanal 3901', 1913, 'AA-1913', 'Prepaid', 450),
+  (1914, 901, 1914, 'CargoRelease', -1, 'LIB-1914', 'Agencia Aduanal 3901', 3, 'Agencia Aduanal 3901', -1, 'AA-1914', 'Collect', 180);
