@@ -476,3 +476,185 @@ INSERT IGNORE INTO ST_LandedCostCharge (IdLandedCostCharge, IdPrepedimento, IdSe
   (1912, 901, 1912, 'InternationalWarehouse', -1, 'REC-1912', 'Bodegas Laredo', 2, 'Bodegas Laredo', -1, 'BL-1912', 'Collect', 300),
   (1913, 901, 1913, 'ImportExportDuties', 901, '6000901', 'Agencia Aduanal 3901', 3, 'Agencia Aduanal 3901', 1913, 'AA-1913', 'Prepaid', 450),
   (1914, 901, 1914, 'CargoRelease', -1, 'LIB-1914', 'Agencia Aduanal 3901', 3, 'Agencia Aduanal 3901', -1, 'AA-1914', 'Collect', 180);
+
+-- Costs of a part (CostoEstandar, CostosHistoricos, EstructuraCostos): its standard costs, its historical costs by
+-- supplier (customer, for a model) and the structure of a historical cost (materials VM and added value VA concepts,
+-- GT_CATALOGOS domain 5 with the kind in StringVar1)
+CREATE TABLE IF NOT EXISTS GT_CostoEstandar (
+  IdCostoEstandar INT AUTO_INCREMENT PRIMARY KEY,
+  IdParte INT NOT NULL,
+  Costo DECIMAL(18,5) NOT NULL,
+  VigenciaIni DATETIME NULL,
+  VigenciaFin DATETIME NULL,
+  IdMoneda INT NULL                     -- GT_CATALOGOS domain 2
+);
+CREATE TABLE IF NOT EXISTS GT_CostoHistorico (
+  IdCostoHistorico INT AUTO_INCREMENT PRIMARY KEY,
+  IdParte INT NOT NULL,
+  IdEntidad INT NULL,                   -- GT_ENTIDADES: the supplier (customer of a model); NULL: all
+  Costo DECIMAL(18,5) NOT NULL,
+  VigenciaIni DATETIME NULL,
+  VigenciaFin DATETIME NULL,
+  IdMoneda INT NULL
+);
+CREATE TABLE IF NOT EXISTS GT_EstructuraCostos (
+  IdEstructuraCostos INT AUTO_INCREMENT PRIMARY KEY,
+  IdCostoHistorico INT NOT NULL,        -- GT_CostoHistorico
+  IdConcepto INT NOT NULL,              -- GT_CATALOGOS domain 5
+  Importe DECIMAL(18,5) NOT NULL
+);
+INSERT IGNORE INTO GT_CATALOGOS (IdCatalogo, IdDominio, Codigo, Nombre, Name, StringVar1, Activo) VALUES
+  (1951, 5, 'MP', 'Materia prima', 'Raw material', 'VM', 1),
+  (1952, 5, 'EMP', 'Empaque', 'Packing', 'VM', 1),
+  (1953, 5, 'MO', 'Mano de obra', 'Labor', 'VA', 1),
+  (1954, 5, 'GI', 'Gastos indirectos', 'Overhead', 'VA', 1);
+INSERT IGNORE INTO GT_CostoEstandar (IdCostoEstandar, IdParte, Costo, VigenciaIni, VigenciaFin, IdMoneda) VALUES
+  (1901, 901, 12.40, '2026-01-01', '2026-06-30', 1902),
+  (1902, 901, 12.75, '2026-07-01', '2026-12-31', 1902);
+INSERT IGNORE INTO GT_CostoHistorico (IdCostoHistorico, IdParte, IdEntidad, Costo, VigenciaIni, VigenciaFin, IdMoneda) VALUES
+  (1901, 901, 9001, 12.50, '2026-01-01', '2026-03-31', 1902),
+  (1902, 903, 901, 85.00, '2026-01-01', '2026-06-30', 1902);
+INSERT IGNORE INTO GT_EstructuraCostos (IdEstructuraCostos, IdCostoHistorico, IdConcepto, Importe) VALUES
+  (1901, 1902, 1951, 60.00), (1902, 1902, 1953, 25.00);
+
+DELIMITER //
+-- clsPartes.ConsultarCostoEstandarXParte: a part's standard costs, dates as the culture writes them
+CREATE OR REPLACE PROCEDURE GT_ConsultarCostoEstandarXParte(IN IdParte INT, IN Culture VARCHAR(10))
+BEGIN
+  SELECT c.IdCostoEstandar, CAST(c.Costo AS DECIMAL(18,5)) AS CostoEstandar,
+         DATE_FORMAT(c.VigenciaIni, CASE WHEN Culture LIKE 'en%' THEN '%m/%d/%Y' ELSE '%d/%m/%Y' END) AS VigenciaIni,
+         DATE_FORMAT(c.VigenciaFin, CASE WHEN Culture LIKE 'en%' THEN '%m/%d/%Y' ELSE '%d/%m/%Y' END) AS VigenciaFin,
+         c.IdMoneda, CASE WHEN Culture LIKE 'en%' THEN COALESCE(m.Name, m.Nombre) ELSE m.Nombre END AS Moneda
+  FROM GT_CostoEstandar c LEFT JOIN GT_CATALOGOS m ON m.IdCatalogo = c.IdMoneda
+  WHERE c.IdParte = IdParte
+  ORDER BY c.VigenciaIni;
+END //
+
+-- clsPartes.AplicarCostoEstandar: adds (no id) or changes a standard cost (dates yyyyMMdd); -1 when another of the part
+-- overlaps its dates
+CREATE OR REPLACE PROCEDURE GT_AplicarCostoEstandar(IN IdCostoEstandar INT, IN IdParte INT, IN Costo DOUBLE,
+  IN VigenciaIni VARCHAR(8), IN VigenciaFin VARCHAR(8), IN IdMoneda INT, IN Culture VARCHAR(10))
+BEGIN
+  DECLARE desde DATETIME DEFAULT STR_TO_DATE(NULLIF(VigenciaIni, ''), '%Y%m%d');
+  DECLARE hasta DATETIME DEFAULT STR_TO_DATE(NULLIF(VigenciaFin, ''), '%Y%m%d');
+  IF EXISTS (SELECT 1 FROM GT_CostoEstandar c WHERE c.IdParte = IdParte
+               AND (IdCostoEstandar IS NULL OR c.IdCostoEstandar <> IdCostoEstandar)
+               AND (hasta IS NULL OR c.VigenciaIni IS NULL OR c.VigenciaIni <= hasta)
+               AND (desde IS NULL OR c.VigenciaFin IS NULL OR c.VigenciaFin >= desde)) THEN
+    SELECT -1;
+  ELSEIF IdCostoEstandar IS NULL THEN
+    INSERT INTO GT_CostoEstandar (IdParte, Costo, VigenciaIni, VigenciaFin, IdMoneda) VALUES (IdParte, Costo, desde, hasta, IdMoneda);
+    SELECT LAST_INSERT_ID();
+  ELSE
+    UPDATE GT_CostoEstandar c SET c.Costo = Costo, c.VigenciaIni = desde, c.VigenciaFin = hasta, c.IdMoneda = IdMoneda
+    WHERE c.IdCostoEstandar = IdCostoEstandar;
+    SELECT IdCostoEstandar;
+  END IF;
+END //
+
+-- clsPartes.EliminarCostoEstandar
+CREATE OR REPLACE PROCEDURE GT_EliminarCostoEstandar(IN IdCostoEstandar INT)
+BEGIN
+  DELETE FROM GT_CostoEstandar WHERE GT_CostoEstandar.IdCostoEstandar = IdCostoEstandar;
+END //
+
+-- clsPartes.ConsultarEntidadesXParte: the part's suppliers
+CREATE OR REPLACE PROCEDURE GT_ConsultarEntidadesXParte(IN IdParte INT)
+BEGIN
+  SELECT DISTINCT e.IdEntidad, e.RazonSocial
+  FROM GT_PartesProveedor p JOIN GT_ENTIDADES e ON e.IdEntidad = p.IdEntidad
+  WHERE p.IdParte = IdParte AND p.Activo = 1
+  UNION
+  SELECT e.IdEntidad, e.RazonSocial
+  FROM GT_CostoHistorico h JOIN GT_ENTIDADES e ON e.IdEntidad = h.IdEntidad
+  WHERE h.IdParte = IdParte
+  ORDER BY 2;
+END //
+
+-- clsPartes.ConsultarCostoHistoricoXParte: a part's historical costs by supplier (-1: all) valid in the dates (yyyyMMdd),
+-- with the materials (VM) and added value (VA) of their cost structure
+CREATE OR REPLACE PROCEDURE GT_ConsultarCostoHistoricoXParte(IN IdParte INT, IN IdEntidad INT, IN VigenciaIni VARCHAR(8),
+  IN VigenciaFin VARCHAR(8), IN Culture VARCHAR(10))
+BEGIN
+  DECLARE fmt VARCHAR(10) DEFAULT CASE WHEN Culture LIKE 'en%' THEN '%m/%d/%Y' ELSE '%d/%m/%Y' END;
+  SELECT h.IdCostoHistorico, e.RazonSocial AS Entidad, DATE_FORMAT(h.VigenciaIni, fmt) AS VigenciaIni,
+         DATE_FORMAT(h.VigenciaFin, fmt) AS VigenciaFin, CAST(h.Costo AS DECIMAL(18,5)) AS Costo,
+         CAST(COALESCE(SUM(CASE WHEN k.StringVar1 = 'VM' THEN s.Importe END), 0) AS DECIMAL(18,5)) AS ValorMateriales,
+         CAST(COALESCE(SUM(CASE WHEN k.StringVar1 = 'VA' THEN s.Importe END), 0) AS DECIMAL(18,5)) AS ValorAgregado,
+         CASE WHEN Culture LIKE 'en%' THEN COALESCE(m.Name, m.Nombre) ELSE m.Nombre END AS Moneda, h.IdEntidad, h.IdMoneda
+  FROM GT_CostoHistorico h
+  LEFT JOIN GT_ENTIDADES e ON e.IdEntidad = h.IdEntidad
+  LEFT JOIN GT_CATALOGOS m ON m.IdCatalogo = h.IdMoneda
+  LEFT JOIN GT_EstructuraCostos s ON s.IdCostoHistorico = h.IdCostoHistorico
+  LEFT JOIN GT_CATALOGOS k ON k.IdCatalogo = s.IdConcepto
+  WHERE h.IdParte = IdParte AND (IdEntidad IS NULL OR IdEntidad <= 0 OR h.IdEntidad = IdEntidad)
+    AND (NULLIF(VigenciaFin, '') IS NULL OR h.VigenciaIni IS NULL OR h.VigenciaIni <= STR_TO_DATE(VigenciaFin, '%Y%m%d'))
+    AND (NULLIF(VigenciaIni, '') IS NULL OR h.VigenciaFin IS NULL OR h.VigenciaFin >= STR_TO_DATE(VigenciaIni, '%Y%m%d'))
+  GROUP BY h.IdCostoHistorico
+  ORDER BY h.VigenciaIni;
+END //
+
+-- clsPartes.AplicarCostoHistorico: adds (no id) or changes a historical cost; -1 when another of the part and supplier
+-- overlaps its dates
+CREATE OR REPLACE PROCEDURE GT_AplicarCostoHistorico(IN IdCostoHistorico INT, IN IdParte INT, IN Costo DOUBLE,
+  IN VigenciaIni VARCHAR(8), IN VigenciaFin VARCHAR(8), IN IdMoneda INT, IN IdEntidad INT)
+BEGIN
+  DECLARE desde DATETIME DEFAULT STR_TO_DATE(NULLIF(VigenciaIni, ''), '%Y%m%d');
+  DECLARE hasta DATETIME DEFAULT STR_TO_DATE(NULLIF(VigenciaFin, ''), '%Y%m%d');
+  DECLARE entidad INT DEFAULT CASE WHEN IdEntidad > 0 THEN IdEntidad END;
+  IF EXISTS (SELECT 1 FROM GT_CostoHistorico h WHERE h.IdParte = IdParte AND h.IdEntidad <=> entidad
+               AND (IdCostoHistorico IS NULL OR h.IdCostoHistorico <> IdCostoHistorico)
+               AND (hasta IS NULL OR h.VigenciaIni IS NULL OR h.VigenciaIni <= hasta)
+               AND (desde IS NULL OR h.VigenciaFin IS NULL OR h.VigenciaFin >= desde)) THEN
+    SELECT -1;
+  ELSEIF IdCostoHistorico IS NULL THEN
+    INSERT INTO GT_CostoHistorico (IdParte, IdEntidad, Costo, VigenciaIni, VigenciaFin, IdMoneda)
+    VALUES (IdParte, entidad, Costo, desde, hasta, IdMoneda);
+    SELECT LAST_INSERT_ID();
+  ELSE
+    UPDATE GT_CostoHistorico h SET h.IdEntidad = entidad, h.Costo = Costo, h.VigenciaIni = desde, h.VigenciaFin = hasta,
+           h.IdMoneda = IdMoneda
+    WHERE h.IdCostoHistorico = IdCostoHistorico;
+    SELECT IdCostoHistorico;
+  END IF;
+END //
+
+-- clsPartes.EliminarCostosHistoricos: the cost and its structure
+CREATE OR REPLACE PROCEDURE GT_EliminarCostosHistoricos(IN IdCostoHistorico INT)
+BEGIN
+  DELETE FROM GT_EstructuraCostos WHERE GT_EstructuraCostos.IdCostoHistorico = IdCostoHistorico;
+  DELETE FROM GT_CostoHistorico WHERE GT_CostoHistorico.IdCostoHistorico = IdCostoHistorico;
+END //
+
+-- clsPartes.ConsultarEstructuraCostos (IdParte is the historical cost's id): its concepts, the amount under its kind
+CREATE OR REPLACE PROCEDURE GT_ConsultarEstructuraCostos(IN IdParte INT)
+BEGIN
+  SELECT s.IdEstructuraCostos, k.StringVar1 AS Tipo, s.IdConcepto, k.Nombre AS Concepto,
+         CASE WHEN k.StringVar1 = 'VM' THEN s.Importe END AS ValorMateriales,
+         CASE WHEN k.StringVar1 = 'VA' THEN s.Importe END AS ValorAgregado
+  FROM GT_EstructuraCostos s JOIN GT_CATALOGOS k ON k.IdCatalogo = s.IdConcepto
+  WHERE s.IdCostoHistorico = IdParte
+  ORDER BY k.StringVar1 DESC, k.Nombre;
+END //
+
+-- clsPartes.AplicarEstructuraCostos: adds (no id) or changes a concept of the structure; gives its id
+CREATE OR REPLACE PROCEDURE GT_AplicarEstructuraCostos(IN IdEstructuraCostos INT, IN IdParte INT, IN IdConcepto INT,
+  IN Importe DOUBLE)
+BEGIN
+  IF IdEstructuraCostos IS NULL THEN
+    INSERT INTO GT_EstructuraCostos (IdCostoHistorico, IdConcepto, Importe) VALUES (IdParte, IdConcepto, Importe);
+    SELECT LAST_INSERT_ID();
+  ELSE
+    UPDATE GT_EstructuraCostos s SET s.IdConcepto = IdConcepto, s.Importe = Importe
+    WHERE s.IdEstructuraCostos = IdEstructuraCostos;
+    SELECT IdEstructuraCostos;
+  END IF;
+END //
+
+-- clsPartes.EliminarEstructuraCostos: the concepts whose ids are in the comma-separated list
+CREATE OR REPLACE PROCEDURE GT_EliminarEstructuraCostos(IN IdParte INT, IN IdsEstructuraCostos VARCHAR(4000))
+BEGIN
+  DELETE FROM GT_EstructuraCostos
+  WHERE GT_EstructuraCostos.IdCostoHistorico = IdParte AND FIND_IN_SET(IdEstructuraCostos, IdsEstructuraCostos) > 0;
+END //
+DELIMITER ;

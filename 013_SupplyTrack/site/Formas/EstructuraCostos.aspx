@@ -6,21 +6,21 @@
 <body>
 <form id="Form1" runat="server">
     <asp:ScriptManager ID="ScriptManager1" runat="server" />
-    <asp:DataGrid ID="grdEstructuraCostos" runat="server" AutoGenerateColumns="false" DataKeyField="Id" OnSelectedIndexChanged="grdEstructuraCostos_SelectedIndexChanged">
+    <asp:DataGrid ID="grdEstructuraCostos" runat="server" AutoGenerateColumns="false" DataKeyField="IdEstructuraCostos" OnSelectedIndexChanged="grdEstructuraCostos_SelectedIndexChanged">
         <Columns>
             <asp:ButtonColumn CommandName="Select" />
             <asp:BoundColumn DataField="Tipo" />
+            <asp:BoundColumn DataField="IdConcepto" />
             <asp:BoundColumn DataField="Concepto" />
-            <asp:BoundColumn DataField="Col3" />
-            <asp:BoundColumn DataField="Importe" />
-            <asp:BoundColumn DataField="Importe" />
-            <asp:BoundColumn DataField="Col6" />
-            <asp:BoundColumn DataField="Col7" />
+            <asp:BoundColumn DataField="ValorMateriales" DataFormatString="{0:0.00000}" />
+            <asp:BoundColumn DataField="ValorAgregado" DataFormatString="{0:0.00000}" />
+            <asp:BoundColumn DataField="ValorModelo" DataFormatString="{0:0.00000}" />
+            <asp:TemplateColumn><ItemTemplate><asp:CheckBox ID="chkEliminar" runat="server" /></ItemTemplate></asp:TemplateColumn>
         </Columns>
     </asp:DataGrid>
     <asp:Button ID="btnNuevo" runat="server" CausesValidation="false" OnClick="btnNuevo_Click" />
     <input type="button" id="btnCerrar" runat="server" />
-    <asp:DropDownList ID="cboTipo" runat="server" OnSelectedIndexChanged="cboTipo_SelectedIndexChanged" />
+    <asp:DropDownList ID="cboTipo" runat="server" AutoPostBack="true" OnSelectedIndexChanged="cboTipo_SelectedIndexChanged" />
     <asp:CompareValidator ID="compTipo" runat="server" ControlToValidate="cboTipo" ValueToCompare="-1" Operator="NotEqual" Text="*" />
     <asp:DropDownList ID="cboConcepto" runat="server" />
     <asp:CompareValidator ID="compConcepto" runat="server" ControlToValidate="cboConcepto" ValueToCompare="-1" Operator="NotEqual" Text="*" />

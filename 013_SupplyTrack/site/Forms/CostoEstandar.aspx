@@ -10,14 +10,14 @@
     <asp:UpdatePanel ID="UpdatePanel1" runat="server" UpdateMode="Conditional" OnLoad="UpdatePanel1_Load"><ContentTemplate></ContentTemplate></asp:UpdatePanel>
     <asp:TextBox ID="txtCostoEstandar" runat="server" />
     <asp:RequiredFieldValidator ID="recCostoEstandar" runat="server" ControlToValidate="txtCostoEstandar" Text="*" />
-    <asp:CompareValidator ID="cvCost" runat="server" ControlToValidate="txtCostoEstandar" Operator="DataTypeCheck" Type="String" Text="*" />
+    <asp:CompareValidator ID="cvCost" runat="server" ControlToValidate="txtCostoEstandar" Operator="DataTypeCheck" Type="Double" Text="*" />
     <asp:DropDownList ID="cmbMonedas" runat="server" />
     <input type="hidden" id="txtIdCatalogo" runat="server" />
-    <asp:CompareValidator ID="cvCurrency" runat="server" ControlToValidate="txtNomCatEn" Operator="DataTypeCheck" Type="String" Text="*" />
+    <asp:CompareValidator ID="cvCurrency" runat="server" ControlToValidate="cmbMonedas" ValueToCompare="-1" Operator="NotEqual" Text="*" />
     <asp:TextBox ID="txtVigenciaIni" runat="server" />
     <ajax:MaskedEditExtender ID="meeDate" runat="server" TargetControlID="txtVigenciaIni" Mask="99/99/9999" MaskType="Date" />
     <dramcale:Calendar ID="calVigenciaIni" runat="server" DatePickerMode="true" TextBoxId="txtVigenciaIni" />
-    <asp:RequiredFieldValidator ID="rfvInitialDate" runat="server" ControlToValidate="txtNomCatEs" Text="*" />
+    <asp:RequiredFieldValidator ID="rfvInitialDate" runat="server" ControlToValidate="txtVigenciaIni" Text="*" />
     <asp:CompareValidator ID="compVigenciaIni" runat="server" ControlToValidate="txtVigenciaIni" Operator="DataTypeCheck" Type="String" Text="*" />
     <ajax:MaskedEditValidator ID="mevDate" runat="server" ControlExtender="meeDate" ControlToValidate="txtVigenciaIni" />
     <asp:TextBox ID="txtVigenciaFin" runat="server" />
@@ -30,7 +30,7 @@
     <asp:Button ID="btnAplicar" runat="server" OnClick="btnAplicar_Click" />
     <asp:Button ID="btnEliminar" runat="server" CausesValidation="false" OnClick="btnEliminar_Click" />
     <asp:CustomValidator ID="custError" runat="server" />
-    <div id="divCatalogos" runat="server"></div>
+    <div id="divCatalogos" runat="server">
     <div id="lblNombreCat" runat="server"></div>
     <asp:Button ID="btnCerrarCat" runat="server" CausesValidation="false" OnClick="btnCerrarCat_Click" />
     <asp:TextBox ID="txtNomCatEs" runat="server" />
@@ -38,6 +38,7 @@
     <asp:TextBox ID="txtDesCatEs" runat="server" />
     <asp:TextBox ID="txtDesCatEn" runat="server" />
     <asp:Button ID="btnOK" runat="server" OnClick="btnOK_Click" />
+    </div>
     <asp:Label ID="lblMensajes" runat="server" />
     <table id="tblEncabezado" runat="server"><tr><td></td></tr></table>
     <div id="EncabezadoGrid" runat="server"></div>
@@ -48,9 +49,9 @@
             <asp:BoundColumn DataField="CostoEstandar" />
             <asp:BoundColumn DataField="VigenciaIni" />
             <asp:BoundColumn DataField="VigenciaFin" />
-            <asp:BoundColumn DataField="Monedas" />
-            <asp:BoundColumn DataField="Col6" />
-            <asp:BoundColumn DataField="Col7" />
+            <asp:BoundColumn DataField="IdMoneda" Visible="false" />
+            <asp:BoundColumn DataField="Moneda" />
+            <asp:TemplateColumn><ItemTemplate> <asp:CheckBox ID="chkEliminar" runat="server" /></ItemTemplate></asp:TemplateColumn>
         </Columns>
     </asp:DataGrid>
     <asp:ValidationSummary ID="valErrores" runat="server" />

@@ -40,17 +40,17 @@
     <asp:DataGrid ID="grdCostosHistoricos" runat="server" AutoGenerateColumns="false" OnSelectedIndexChanged="grdCostosHistoricos_SelectedIndexChanged">
         <Columns>
             <asp:ButtonColumn CommandName="Select" />
-            <asp:BoundColumn DataField="IdCostoEstandar" />
-            <asp:BoundColumn DataField="Proveedores" />
+            <asp:BoundColumn DataField="IdCostoHistorico" />
+            <asp:BoundColumn DataField="Entidad" />
             <asp:BoundColumn DataField="VigenciaIni" />
             <asp:BoundColumn DataField="VigenciaFin" />
-            <asp:BoundColumn DataField="CostoEstandar" />
-            <asp:BoundColumn DataField="Col6" />
-            <asp:BoundColumn DataField="Col7" />
-            <asp:BoundColumn DataField="Monedas" />
-            <asp:BoundColumn DataField="Col9" />
-            <asp:BoundColumn DataField="Proveedores" />
-            <asp:BoundColumn DataField="Monedas" />
+            <asp:BoundColumn DataField="Costo" />
+            <asp:BoundColumn DataField="ValorMateriales" />
+            <asp:BoundColumn DataField="ValorAgregado" />
+            <asp:BoundColumn DataField="Moneda" />
+            <asp:TemplateColumn><ItemTemplate> <asp:CheckBox ID="chkEliminar" runat="server" /></ItemTemplate></asp:TemplateColumn>
+            <asp:BoundColumn DataField="IdEntidad" />
+            <asp:BoundColumn DataField="IdMoneda" />
         </Columns>
     </asp:DataGrid>
     <input type="hidden" id="txtIdCostoEstandar" runat="server" />
