@@ -10,7 +10,7 @@
     <input type="button" id="btnCerrar" runat="server" />
     <asp:Label ID="lblTipoEntidad" runat="server" />
     <asp:DropDownList ID="cmbProveedores" runat="server" />
-    <asp:CompareValidator ID="compEntidad" runat="server" ControlToValidate="txtCostoEstandar" Operator="DataTypeCheck" Type="String" Text="*" />
+    <asp:CompareValidator ID="compEntidad" runat="server" ControlToValidate="cmbProveedores" ValueToCompare="-1" Operator="NotEqual" Text="*" />
     <asp:DropDownList ID="cmbMonedas" runat="server" />
     <asp:CompareValidator ID="compMoneda" runat="server" ControlToValidate="cmbMonedas" ValueToCompare="-1" Operator="NotEqual" Text="*" />
     <asp:TextBox ID="txtCostoEstandar" runat="server" />
