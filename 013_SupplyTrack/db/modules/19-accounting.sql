@@ -658,3 +658,106 @@ BEGIN
   WHERE GT_EstructuraCostos.IdCostoHistorico = IdParte AND FIND_IN_SET(IdEstructuraCostos, IdsEstructuraCostos) > 0;
 END //
 DELIMITER ;
+
+-- Incrementables of a pedimento (Incrementables, opened from the Prepedimento page): insurance S, freight F, packing E and
+-- other O charges with the invoice that billed them, in their currency, its factor to dollars, and in pesos at the
+-- official rate of the pedimento's payment date (TipoCambio, 1902 to 1901); their sums go to the pedimento's header
+CREATE TABLE IF NOT EXISTS GT_IncrementablesXPrepedimento (
+  Id INT AUTO_INCREMENT PRIMARY KEY,
+  IdPrepedimento INT NOT NULL,
+  Incrementable CHAR(1) NOT NULL,        -- S, F, E, O
+  Descripcion VARCHAR(200) NULL,
+  Factura VARCHAR(50) NULL,
+  Fecha DATETIME NULL,
+  Importe DECIMAL(18,4) NOT NULL,
+  IdMoneda INT NULL,                     -- GT_CATALOGOS domain 2
+  FactorMoneda DECIMAL(18,6) NOT NULL DEFAULT 1,
+  IdInsurance INT NULL,                  -- ST_Insurance
+  Archivo VARCHAR(200) NULL              -- a file under Imagenes/
+);
+-- The module's pages that write the action log (LogActionBLL looks the page up by its file name)
+INSERT IGNORE INTO WebForms (IdWebForm, WebFormName) VALUES (11901, 'Incrementables.aspx');
+INSERT IGNORE INTO GT_IncrementablesXPrepedimento (Id, IdPrepedimento, Incrementable, Descripcion, Factura, Fecha, Importe,
+  IdMoneda, FactorMoneda) VALUES
+  (1901, 902, 'F', 'Flete Laredo - Monterrey', 'TB-1901', '2026-02-05', 350.00, 1902, 1),
+  (1902, 902, 'S', 'Seguro de la carga', 'SA-1902', '2026-02-05', 40.00, 1902, 1);
+
+DELIMITER //
+-- clsPrepedimento.ConsultarIncrementablesXPrepedimento
+CREATE OR REPLACE PROCEDURE GT_ConsultarIncrementablesXPrepedimento(IN idPrepedimento INT, IN culture VARCHAR(10))
+BEGIN
+  SELECT i.Id, i.Incrementable,
+         CASE i.Incrementable WHEN 'S' THEN CASE WHEN culture LIKE 'en%' THEN 'Insurance' ELSE 'Seguros' END
+                              WHEN 'F' THEN CASE WHEN culture LIKE 'en%' THEN 'Freight' ELSE 'Fletes' END
+                              WHEN 'E' THEN CASE WHEN culture LIKE 'en%' THEN 'Packing' ELSE 'Embalajes' END
+                              ELSE CASE WHEN culture LIKE 'en%' THEN 'Other' ELSE 'Otros' END END AS NombreIncrementable,
+         i.Descripcion, i.Factura,
+         DATE_FORMAT(i.Fecha, CASE WHEN culture LIKE 'en%' THEN '%m/%d/%Y' ELSE '%d/%m/%Y' END) AS Fecha,
+         i.IdMoneda, CASE WHEN culture LIKE 'en%' THEN COALESCE(m.Name, m.Nombre) ELSE m.Nombre END AS Moneda,
+         CAST(i.Importe AS DECIMAL(18,4)) AS Importe, CAST(i.FactorMoneda AS DECIMAL(18,4)) AS FactorMoneda,
+         CAST(i.Importe * i.FactorMoneda AS DECIMAL(18,4)) AS ImporteUSD,
+         CAST(i.Importe * i.FactorMoneda * COALESCE((SELECT t.TipoDeCambio FROM TipoCambio t
+                 WHERE t.IdMonedaOrigen = 1902 AND t.IdMonedaDestino = 1901 AND t.FechaInicial <= COALESCE(p.FechaPago, NOW())
+                 ORDER BY t.FechaInicial DESC LIMIT 1), 1) AS DECIMAL(18,4)) AS ImporteMN,
+         COALESCE(i.IdInsurance, -1) AS IdInsurance, i.Archivo
+  FROM GT_IncrementablesXPrepedimento i
+  JOIN GT_Prepedimento p ON p.IdPrepedimento = i.IdPrepedimento
+  LEFT JOIN GT_CATALOGOS m ON m.IdCatalogo = i.IdMoneda
+  WHERE i.IdPrepedimento = idPrepedimento
+  ORDER BY i.Incrementable, i.Id;
+END //
+
+-- clsPrepedimento.AplicarIncrementablesXPrepedimento: adds (no id) or changes one (date yyyyMMdd); gives its id
+CREATE OR REPLACE PROCEDURE GT_AplicarIncrementablesXPrepedimento(IN id INT, IN idPrepedimento INT, IN incrementable CHAR(1),
+  IN descripcion VARCHAR(200), IN factura VARCHAR(50), IN fecha VARCHAR(20), IN importe DOUBLE, IN idMoneda INT,
+  IN factorMoneda DOUBLE, IN idInsurance INT)
+BEGIN
+  DECLARE f DATETIME DEFAULT STR_TO_DATE(NULLIF(fecha, ''), '%Y%m%d');
+  IF id IS NULL OR id <= 0 THEN
+    INSERT INTO GT_IncrementablesXPrepedimento (IdPrepedimento, Incrementable, Descripcion, Factura, Fecha, Importe, IdMoneda,
+      FactorMoneda, IdInsurance)
+    VALUES (idPrepedimento, incrementable, descripcion, factura, f, importe, idMoneda, factorMoneda, NULLIF(idInsurance, -1));
+    SELECT LAST_INSERT_ID();
+  ELSE
+    UPDATE GT_IncrementablesXPrepedimento i SET i.Incrementable = incrementable, i.Descripcion = descripcion,
+           i.Factura = factura, i.Fecha = f, i.Importe = importe, i.IdMoneda = idMoneda, i.FactorMoneda = factorMoneda,
+           i.IdInsurance = NULLIF(idInsurance, -1)
+    WHERE i.Id = id;
+    SELECT id;
+  END IF;
+END //
+
+-- clsPrepedimento: the sums of the pedimento's incrementables (in dollars) to its header
+CREATE OR REPLACE PROCEDURE GT_AplicarIncrementablesXPrepedimentoEnGT_Prepedimento(IN idPrepedimento INT)
+BEGIN
+  UPDATE GT_Prepedimento p SET
+    p.Seguros = (SELECT SUM(i.Importe * i.FactorMoneda) FROM GT_IncrementablesXPrepedimento i WHERE i.IdPrepedimento = p.IdPrepedimento AND i.Incrementable = 'S'),
+    p.Fletes = (SELECT SUM(i.Importe * i.FactorMoneda) FROM GT_IncrementablesXPrepedimento i WHERE i.IdPrepedimento = p.IdPrepedimento AND i.Incrementable = 'F'),
+    p.Embalajes = (SELECT SUM(i.Importe * i.FactorMoneda) FROM GT_IncrementablesXPrepedimento i WHERE i.IdPrepedimento = p.IdPrepedimento AND i.Incrementable = 'E'),
+    p.OtrosIncrementables = (SELECT SUM(i.Importe * i.FactorMoneda) FROM GT_IncrementablesXPrepedimento i WHERE i.IdPrepedimento = p.IdPrepedimento AND i.Incrementable = 'O')
+  WHERE p.IdPrepedimento = idPrepedimento;
+END //
+
+-- clsPrepedimento.EliminarIncrementablesXPrepedimento: deletes the ones whose ids are in the comma-separated list, gives
+-- the files they had (none: no row) and puts the sums back on the header
+CREATE OR REPLACE PROCEDURE GT_EliminarIncrementablesXPrepedimento(IN incrementables VARCHAR(4000))
+BEGIN
+  DECLARE ped INT DEFAULT (SELECT MIN(i.IdPrepedimento) FROM GT_IncrementablesXPrepedimento i WHERE FIND_IN_SET(i.Id, incrementables) > 0);
+  SELECT i.Archivo FROM GT_IncrementablesXPrepedimento i WHERE FIND_IN_SET(i.Id, incrementables) > 0 AND COALESCE(i.Archivo, '') <> '';
+  DELETE FROM GT_IncrementablesXPrepedimento WHERE FIND_IN_SET(Id, incrementables) > 0;
+  IF ped IS NOT NULL THEN CALL GT_AplicarIncrementablesXPrepedimentoEnGT_Prepedimento(ped); END IF;
+END //
+-- clsPrepedimento (after an incrementable changes): each partida's customs value is its commercial value plus its share
+-- (by commercial value) of the header's incrementables in pesos, at the rate its dollar and commercial values give
+CREATE OR REPLACE PROCEDURE GT_RecalculaValorAduanaXPartida(IN idPrepedimento INT)
+BEGIN
+  UPDATE GT_DetallePrepedimento d
+  JOIN GT_Prepedimento p ON p.IdPrepedimento = d.IdPrepedimento
+  JOIN (SELECT x.IdPrepedimento, SUM(x.ValorComercial) AS Total FROM GT_DetallePrepedimento x GROUP BY x.IdPrepedimento) t
+    ON t.IdPrepedimento = d.IdPrepedimento
+  SET d.ValorAduana = ROUND(COALESCE(d.ValorComercial, 0) + COALESCE(d.ValorComercial / NULLIF(t.Total, 0), 0)
+        * (COALESCE(p.Seguros, 0) + COALESCE(p.Fletes, 0) + COALESCE(p.Embalajes, 0) + COALESCE(p.OtrosIncrementables, 0))
+        * COALESCE(d.ValorComercial / NULLIF(d.ValorDolares, 0), 1), 0)
+  WHERE d.IdPrepedimento = idPrepedimento;
+END //
+DELIMITER ;

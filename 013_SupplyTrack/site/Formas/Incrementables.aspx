@@ -27,7 +27,7 @@
     <asp:Label ID="lblInsuranceDescription" runat="server" />
     <asp:Label ID="lblInsuranceSupplier" runat="server" />
     <asp:Label ID="lblInsuranceType" runat="server" />
-    <asp:HiddenField ID="hdnIdIsurance" runat="server" />
+    <asp:HiddenField ID="hdnIdIsurance" runat="server" Value="-1" />
     <asp:TextBox ID="txtFactura" runat="server" />
     <asp:TextBox ID="txtFecha" runat="server" />
     <dramcale:Calendar ID="CalendarFecOrdenIni" runat="server" DatePickerMode="true" TextBoxId="txtFecha" />
@@ -53,22 +53,22 @@
     <asp:Button ID="btnImagen" runat="server" OnClick="btnImagen_Click" />
     <table id="tblGrid" runat="server"><tr><td></td></tr></table>
     <div id="EncabezadoGrid" runat="server"></div>
-    <asp:DataGrid ID="grdIncrementables" runat="server" AutoGenerateColumns="false" DataKeyField="Id" OnSelectedIndexChanged="grdIncrementables_SelectedIndexChanged">
+    <asp:DataGrid ID="grdIncrementables" runat="server" AutoGenerateColumns="false" ShowFooter="true" DataKeyField="Id" OnSelectedIndexChanged="grdIncrementables_SelectedIndexChanged">
         <Columns>
             <asp:ButtonColumn CommandName="Select" />
             <asp:BoundColumn DataField="Incrementable" />
-            <asp:BoundColumn DataField="Col2" />
+            <asp:BoundColumn DataField="NombreIncrementable" />
             <asp:BoundColumn DataField="Descripcion" />
             <asp:BoundColumn DataField="Factura" />
             <asp:BoundColumn DataField="Fecha" />
+            <asp:BoundColumn DataField="IdMoneda" />
             <asp:BoundColumn DataField="Moneda" />
-            <asp:BoundColumn DataField="Col7" />
             <asp:BoundColumn DataField="Importe" />
             <asp:BoundColumn DataField="FactorMoneda" />
             <asp:BoundColumn DataField="ImporteUSD" />
             <asp:BoundColumn DataField="ImporteMN" />
-            <asp:BoundColumn DataField="Col12" />
-            <asp:BoundColumn DataField="IdIsurance" />
+            <asp:TemplateColumn><ItemTemplate><asp:CheckBox ID="chkEliminar" runat="server" /></ItemTemplate></asp:TemplateColumn>
+            <asp:BoundColumn DataField="IdInsurance" />
         </Columns>
     </asp:DataGrid>
     <asp:Label ID="lblModifiedWarning" runat="server" />
