@@ -761,3 +761,18 @@ BEGIN
   WHERE d.IdPrepedimento = idPrepedimento;
 END //
 DELIMITER ;
+
+-- Payment terms (Pop_AddPaymentTerms): how many periods of which kind each term gives, and the kinds of period
+ALTER TABLE GT_PaymentCondition ADD COLUMN IF NOT EXISTS RequiredQuantity INT NOT NULL DEFAULT 0;
+ALTER TABLE GT_PaymentCondition ADD COLUMN IF NOT EXISTS IdPeriod INT NULL;
+CREATE TABLE IF NOT EXISTS ST_PaymentPeriod (
+  IdPaymentPeriod INT PRIMARY KEY,
+  Nombre VARCHAR(50) NOT NULL,
+  Name VARCHAR(50) NOT NULL,
+  DaysQuantity INT NOT NULL,
+  Activo TINYINT(1) NOT NULL DEFAULT 1
+);
+INSERT IGNORE INTO ST_PaymentPeriod (IdPaymentPeriod, Nombre, Name, DaysQuantity) VALUES
+  (1, 'Días', 'Days', 1), (2, 'Semanas', 'Weeks', 7), (3, 'Meses', 'Months', 30);
+UPDATE GT_PaymentCondition SET RequiredQuantity = 30, IdPeriod = 1 WHERE IdPaymentCondition = 10302 AND IdPeriod IS NULL;
+UPDATE GT_PaymentCondition SET IdPeriod = 1 WHERE IdPaymentCondition = 10301 AND IdPeriod IS NULL;

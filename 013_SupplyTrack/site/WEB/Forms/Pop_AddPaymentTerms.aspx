@@ -16,9 +16,11 @@
             <obougrid:Column DataField="Name" />
             <obougrid:Column DataField="Description" />
             <obougrid:Column DataField="RequiredQuantity" />
-            <obougrid:Column DataField="IdPeriod" />
+            <obougrid:Column DataField="IdPeriod"><TemplateSettings TemplateId="PeriodTemplate" /></obougrid:Column>
         </Columns>
+        <Templates>
+            <obougrid:GridTemplate ID="PeriodTemplate" runat="server"><Template><%# Container.Value %></Template></obougrid:GridTemplate>
+            <obougrid:GridTemplate ID="EditPeriodTemplate" runat="server"><Template><webc:DropDownListEx ID="cmbPeriods" runat="server" /></Template></obougrid:GridTemplate>
+        </Templates>
     </obougrid:Grid>
-    <obougrid:GridTemplate ID="PeriodTemplate" runat="server" />
-    <obougrid:GridTemplate ID="EditPeriodTemplate" runat="server" />
 </asp:Content>

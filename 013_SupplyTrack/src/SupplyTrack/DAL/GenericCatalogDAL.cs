@@ -23,13 +23,13 @@ namespace SupplyTrack.DAL
 		public void InsertTranslation(Translation obj)
 		{
 			if (mapper == null) mapper = Mapper.Instance();
-			mapper.Insert(insertStringTranslation, obj);
+			mapper.Insert(insertStringTranslation != "" ? insertStringTranslation : insertString + "Translation", obj);
 		}
 
 		public void UpdateTranslation(Translation obj)
 		{
 			if (mapper == null) mapper = Mapper.Instance();
-			mapper.Update(updateStringTranslation, obj);
+			mapper.Update(updateStringTranslation != "" ? updateStringTranslation : updateString + "Translation", obj);
 		}
 	}
 }
