@@ -776,3 +776,33 @@ INSERT IGNORE INTO ST_PaymentPeriod (IdPaymentPeriod, Nombre, Name, DaysQuantity
   (1, 'Días', 'Days', 1), (2, 'Semanas', 'Weeks', 7), (3, 'Meses', 'Months', 30);
 UPDATE GT_PaymentCondition SET RequiredQuantity = 30, IdPeriod = 1 WHERE IdPaymentCondition = 10302 AND IdPeriod IS NULL;
 UPDATE GT_PaymentCondition SET IdPeriod = 1 WHERE IdPaymentCondition = 10301 AND IdPeriod IS NULL;
+
+-- Bank account movements (Pop_AddPrepaid): deposits D made as advances to a supplier (on the supplier's account), with
+-- the balance still free, and the advances applied to an invoice (how much of each)
+CREATE TABLE IF NOT EXISTS ST_Movimiento (
+  IdMovimiento INT AUTO_INCREMENT PRIMARY KEY,
+  IdCuenta INT NOT NULL,                -- ST_CuentasBancarias
+  Fecha DATETIME NULL,
+  Tipo CHAR(1) NOT NULL,                -- D deposit, R withdrawal
+  Referencia VARCHAR(50) NULL,
+  Concepto VARCHAR(200) NULL,
+  Importe DECIMAL(18,2) NOT NULL,
+  Saldo DECIMAL(18,2) NOT NULL DEFAULT 0,
+  IdMovimientoP INT NULL,               -- the movement it was taken from
+  IdFactura INT NULL,
+  Login VARCHAR(50) NULL,
+  Activo TINYINT(1) NOT NULL DEFAULT 1
+);
+CREATE TABLE IF NOT EXISTS ST_RelFacturaMovimiento (
+  IdFactura INT NOT NULL,
+  IdMovimiento INT NOT NULL,
+  Cantidad DECIMAL(18,2) NOT NULL,
+  PRIMARY KEY (IdFactura, IdMovimiento)
+);
+-- An account of the supplier Aceros del Norte (9001), two advances paid into it and one applied to its invoice AN-1911
+INSERT IGNORE INTO ST_CuentasBancarias (IdCuenta, IdEntidad, IdBanco, Sucursal, NumeroCuenta, Activo, IdMoneda) VALUES
+  (1903, 9001, 1912, 'Saltillo', '5550001111', 1, 1902);
+INSERT IGNORE INTO ST_Movimiento (IdMovimiento, IdCuenta, Fecha, Tipo, Referencia, Concepto, Importe, Saldo, Login) VALUES
+  (1901, 1903, '2025-12-15', 'D', 'ANT-1901', 'Anticipo pedido de lámina', 800, 600, 'admin'),
+  (1902, 1903, '2026-01-05', 'D', 'ANT-1902', 'Anticipo pedido de tornillos', 150, 150, 'admin');
+INSERT IGNORE INTO ST_RelFacturaMovimiento (IdFactura, IdMovimiento, Cantidad) VALUES (1911, 1901, 200);

@@ -14,13 +14,31 @@
     <div id="lblTitulo" runat="server"></div>
     <asp:Label ID="lblMessages" runat="server" />
     <asp:Label ID="lblMovements" runat="server" />
-    <obougrid:Grid ID="grdMovements" runat="server" OnRebind="grdMovements_Rebind">
+    <obougrid:Grid ID="grdMovements" runat="server" OnRebind="grdMovements_Rebind" AutoGenerateColumns="false">
+      <Columns>
+        <obougrid:Column DataField="IdMovimiento" />
+        <obougrid:Column DataField="Referencia" />
+        <obougrid:Column DataField="NumeroCuenta" />
+        <obougrid:Column DataField="Banco" />
+        <obougrid:Column DataField="Fecha" DataFormatString="{0:d}" />
+        <obougrid:Column DataField="Importe" />
+        <obougrid:Column DataField="Saldo" />
+        <obougrid:Column DataField="Moneda" />
+      </Columns>
       <Templates>
         <obougrid:GridTemplate ID="CheckTemplate" runat="server"><Template><%# Container.Value %></Template></obougrid:GridTemplate>
       </Templates>
     </obougrid:Grid>
     <asp:Label ID="lblAdvances" runat="server" />
-    <obougrid:Grid ID="grdAdvance" runat="server" OnDeleteCommand="grdAdvance_DeleteCommand" OnInsertCommand="grdAdvance_InsertCommand" OnUpdateCommand="grdAdvance_UpdateCommand" OnRebind="grdAdvance_Rebind">
+    <obougrid:Grid ID="grdAdvance" runat="server" OnDeleteCommand="grdAdvance_DeleteCommand" OnInsertCommand="grdAdvance_InsertCommand" OnUpdateCommand="grdAdvance_UpdateCommand" OnRebind="grdAdvance_Rebind" AutoGenerateColumns="false">
+      <Columns>
+        <obougrid:Column DataField="IdMovimiento" />
+        <obougrid:Column DataField="Referencia" />
+        <obougrid:Column DataField="NumeroCuenta" />
+        <obougrid:Column DataField="Banco" />
+        <obougrid:Column DataField="Entidad" />
+        <obougrid:Column DataField="Cantidad" />
+      </Columns>
       <Templates>
         <obougrid:GridTemplate ID="EditIdMovimientoTemplate" runat="server"><Template><%# Container.Value %></Template></obougrid:GridTemplate>
         <obougrid:GridTemplate ID="EditReferenciaTemplate" runat="server"><Template><%# Container.Value %></Template></obougrid:GridTemplate>
