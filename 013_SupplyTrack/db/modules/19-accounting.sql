@@ -806,3 +806,48 @@ INSERT IGNORE INTO ST_Movimiento (IdMovimiento, IdCuenta, Fecha, Tipo, Referenci
   (1901, 1903, '2025-12-15', 'D', 'ANT-1901', 'Anticipo pedido de lámina', 800, 600, 'admin'),
   (1902, 1903, '2026-01-05', 'D', 'ANT-1902', 'Anticipo pedido de tornillos', 150, 150, 'admin');
 INSERT IGNORE INTO ST_RelFacturaMovimiento (IdFactura, IdMovimiento, Cantidad) VALUES (1911, 1901, 200);
+
+-- A statement of the dollar account 1902 for February 2026: the opening balance, a deposit and the payment of the
+-- seeded pedimento 902 (patent 3901, customs 240)
+INSERT IGNORE INTO ST_BankStatementFile (IdFile, IdAccount, IdCompany, FileName, Login, UploadDate) VALUES
+  (1901, 1902, 1, 'estado-1902-202602.txt', 'admin', '2026-03-01');
+INSERT IGNORE INTO ST_BankStatement (IdBankStatement, IdFile, OperationDate, ReferenceNumber, Description, TransactionCode,
+  Deposits, Withdrawal, Balance, ImportExportNumber, Patent, CustomOffice, Section, IdImportExportForm) VALUES
+  (1901, 1901, '2026-01-31', 'SALDO', 'Saldo anterior', 0, 0, 0, 25000, NULL, NULL, NULL, NULL, NULL),
+  (1902, 1901, '2026-02-03', 'DEP-0203', 'Depósito cliente', 1, 12000, 0, 37000, NULL, NULL, NULL, NULL, NULL),
+  (1903, 1901, '2026-02-10', 'PECE-6000902', 'Pago de pedimento 6000902', 2, 0, 4800, 32200, '6000902', '3901', '240', '0', 902);
+
+DELIMITER //
+-- clsCuentasBancarias.ConsultarDatosImpresionConciliacionBancaria: an account's statement of a month (or, with day, from
+-- the day after that day of the month before to that day): the heading with the opening balance, the lines (the
+-- opening balance first, then each movement's amount, deposits less withdrawals), and their patents and customs offices
+CREATE OR REPLACE PROCEDURE ST_ConsultarDatosImpresionConciliacionBancaria(IN idCuenta INT, IN mes INT, IN anio INT,
+  IN idCompania INT, IN culture VARCHAR(10), IN day INT)
+BEGIN
+  DECLARE mesIni DATE DEFAULT MAKEDATE(anio, 1) + INTERVAL (mes - 1) MONTH;
+  DECLARE hasta DATE DEFAULT CASE WHEN day IS NULL THEN LAST_DAY(mesIni) ELSE LEAST(LAST_DAY(mesIni), mesIni + INTERVAL (day - 1) DAY) END;
+  DECLARE desde DATE DEFAULT CASE WHEN day IS NULL THEN mesIni ELSE hasta - INTERVAL 1 MONTH + INTERVAL 1 DAY END;
+  DECLARE saldo DECIMAL(18,2) DEFAULT COALESCE((SELECT s.Balance FROM ST_BankStatement s JOIN ST_BankStatementFile f ON f.IdFile = s.IdFile
+      WHERE f.IdAccount = idCuenta AND s.OperationDate < desde ORDER BY s.OperationDate DESC, s.IdBankStatement DESC LIMIT 1), 0);
+  SELECT c.IdCuenta, c.NumeroCuenta AS Cuenta_NumeroCuenta, b.Nombre AS Cuenta_Banco, e.RazonSocial AS Cuenta_Entidad,
+         saldo AS Cuenta_SaldoInicial, desde AS FechaInicial, hasta AS FechaFinal
+  FROM ST_CuentasBancarias c LEFT JOIN GT_CATALOGOS b ON b.IdCatalogo = c.IdBanco LEFT JOIN GT_ENTIDADES e ON e.IdEntidad = c.IdEntidad
+  WHERE c.IdCuenta = idCuenta;
+  SELECT desde AS Fecha, NULL AS Referencia, CASE WHEN culture LIKE 'en%' THEN 'Opening balance' ELSE 'Saldo inicial' END AS Descripcion,
+         saldo AS Importe, NULL AS Pedimento, NULL AS Patente, NULL AS Aduana, saldo AS Saldo
+  UNION ALL
+  SELECT s.OperationDate, s.ReferenceNumber, s.Description, COALESCE(s.Deposits, 0) - COALESCE(s.Withdrawal, 0),
+         s.ImportExportNumber, s.Patent, s.CustomOffice, s.Balance
+  FROM ST_BankStatement s JOIN ST_BankStatementFile f ON f.IdFile = s.IdFile
+  WHERE f.IdAccount = idCuenta AND s.OperationDate >= desde AND s.OperationDate < hasta + INTERVAL 1 DAY
+  ORDER BY 1;
+  SELECT s.Patent AS Patente, COUNT(*) AS Pagos, SUM(COALESCE(s.Withdrawal, 0)) AS Importe
+  FROM ST_BankStatement s JOIN ST_BankStatementFile f ON f.IdFile = s.IdFile
+  WHERE f.IdAccount = idCuenta AND s.OperationDate >= desde AND s.OperationDate < hasta + INTERVAL 1 DAY AND s.Patent IS NOT NULL
+  GROUP BY s.Patent;
+  SELECT s.CustomOffice AS Aduana, COUNT(*) AS Pagos, SUM(COALESCE(s.Withdrawal, 0)) AS Importe
+  FROM ST_BankStatement s JOIN ST_BankStatementFile f ON f.IdFile = s.IdFile
+  WHERE f.IdAccount = idCuenta AND s.OperationDate >= desde AND s.OperationDate < hasta + INTERVAL 1 DAY AND s.CustomOffice IS NOT NULL
+  GROUP BY s.CustomOffice;
+END //
+DELIMITER ;
