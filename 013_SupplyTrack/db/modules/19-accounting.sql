@@ -851,3 +851,49 @@ BEGIN
   GROUP BY s.CustomOffice;
 END //
 DELIMITER ;
+
+DELIMITER //
+-- clsPartes.GetReporteActivosFijos (Pag_ReporteActivosFijos): the company's fixed assets, the pedimento partidas marked
+-- ActivoFijo, with their invoice, pedimento (and its rectification) and part; by part number, description, invoice,
+-- pedimento prefixes and by invoice or payment dates (yyyyMMdd; TipoFecha FechaFactura or FechaPago), or, when no date is
+-- given, in the default interval (MesActual: this month; AnioActual: this year; otherwise all)
+CREATE OR REPLACE PROCEDURE GT_ReporteActivosFijos(IN BusquedaAvanzada VARCHAR(5), IN IdCompany INT, IN Material VARCHAR(100),
+  IN Descripcion VARCHAR(250), IN IdTipo INT, IN Marca VARCHAR(100), IN Modelo VARCHAR(100), IN NS VARCHAR(100),
+  IN TAG VARCHAR(100), IN Factura VARCHAR(50), IN COVE VARCHAR(50), IN FechaFacturaI VARCHAR(8), IN FechaFacturaF VARCHAR(8),
+  IN Pedimento VARCHAR(30), IN FechaPagoI VARCHAR(8), IN FechaPagoF VARCHAR(8), IN IdEntidad INT, IN TipoFecha VARCHAR(30),
+  IN Cultura VARCHAR(10), IN Intervalo VARCHAR(30), IN TipoSesion VARCHAR(5))
+BEGIN
+  DECLARE desde DATE DEFAULT CASE WHEN Intervalo = 'MesActual' THEN DATE_FORMAT(CURDATE(), '%Y-%m-01')
+                                  WHEN Intervalo = 'AnioActual' THEN DATE_FORMAT(CURDATE(), '%Y-01-01') END;
+  SELECT COALESCE(f.IdFactura, -1) AS IdFactura, p.IdPrepedimento AS IdPedimento,
+         COALESCE(p.IdPrepedimentoRectificado, -1) AS IdRectificacion, p.TipoOperacion AS Operacion, COALESCE(d.IdParte, -1) AS IdParte,
+         pa.NumeroParteCompania AS Material, d.Descripcion, NULL AS Marca, NULL AS Modelo, NULL AS NS, NULL AS TAG,
+         d.NumeroFactura AS Factura, d.FechaFactura, p.NumeroPedimento AS Pedimento, p.FechaPago, d.Fraccion,
+         d.Cantidad, d.ValorDolares, d.ValorAduana
+  FROM GT_DetallePrepedimento d
+  JOIN GT_Prepedimento p ON p.IdPrepedimento = d.IdPrepedimento
+  LEFT JOIN Parte pa ON pa.IdParte = d.IdParte
+  LEFT JOIN Factura f ON f.NumeroFactura = d.NumeroFactura AND f.IdCompania = p.IdCompany
+  WHERE d.ActivoFijo = 1 AND p.IdCompany = IdCompany
+    AND (NULLIF(Material, '') IS NULL OR pa.NumeroParteCompania LIKE CONCAT(Material, '%'))
+    AND (NULLIF(Descripcion, '') IS NULL OR d.Descripcion LIKE CONCAT('%', Descripcion, '%'))
+    AND (NULLIF(Factura, '') IS NULL OR d.NumeroFactura LIKE CONCAT(Factura, '%'))
+    AND (NULLIF(Pedimento, '') IS NULL OR p.NumeroPedimento LIKE CONCAT('%', Pedimento, '%'))
+    AND (NULLIF(FechaFacturaI, '') IS NULL OR d.FechaFactura >= STR_TO_DATE(FechaFacturaI, '%Y%m%d'))
+    AND (NULLIF(FechaFacturaF, '') IS NULL OR d.FechaFactura < STR_TO_DATE(FechaFacturaF, '%Y%m%d') + INTERVAL 1 DAY)
+    AND (NULLIF(FechaPagoI, '') IS NULL OR p.FechaPago >= STR_TO_DATE(FechaPagoI, '%Y%m%d'))
+    AND (NULLIF(FechaPagoF, '') IS NULL OR p.FechaPago < STR_TO_DATE(FechaPagoF, '%Y%m%d') + INTERVAL 1 DAY)
+    AND (desde IS NULL OR COALESCE(NULLIF(FechaFacturaI, ''), NULLIF(FechaFacturaF, ''), NULLIF(FechaPagoI, ''), NULLIF(FechaPagoF, '')) IS NOT NULL
+         OR (CASE WHEN TipoFecha = 'FechaPago' THEN p.FechaPago ELSE d.FechaFactura END) >= desde)
+  ORDER BY p.FechaPago, p.NumeroPedimento, d.NumeroPartida;
+END //
+DELIMITER ;
+-- A pedimento of the company importing a machine as a fixed asset (the report's second row)
+INSERT IGNORE INTO GT_Prepedimento (IdPrepedimento, IdCompany, TipoOperacion, IdClavePedimento, FechaPresentacion, FechaPago,
+  NumeroPedimento, IdAduanaDespacho, ClaveAduana, IdPatente, Patente, Referencia, Activo) VALUES
+  (1901, 1, 1, 901, '2026-03-02', '2026-03-03', '6001901', 240, '240', 3901, '3901', 'REF-1901', 1);
+INSERT IGNORE INTO GT_DetallePrepedimento (IdDetallePrepedimento, IdPrepedimento, NumeroPartida, NumeroFactura, FechaFactura,
+  IdParte, Descripcion, Fraccion, Cantidad, CantidadUMT, SaldoActual, PrecioUnitario, ValorDolares, ValorComercial, ValorAduana,
+  ActivoFijo) VALUES
+  (1901, 1901, 1, 'AN-1911', '2026-01-08', NULL, 'Prensa hidráulica de 50 toneladas', '84623901', 1, 1, 1, 18500, 18500,
+   351500, 352000, 1);

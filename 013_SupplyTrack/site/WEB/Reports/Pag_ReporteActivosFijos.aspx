@@ -8,6 +8,6 @@
     <uc:AbstractReport ID="AbstractReport1" runat="server" />
     <uc:ReporteActivosFijosFilter ID="RVFilter" runat="server" />
     <asp:UpdatePanel ID="updatepanel1" runat="server" UpdateMode="Conditional"><ContentTemplate></ContentTemplate></asp:UpdatePanel>
-    <asp:GridView ID="grdActivosFijos" runat="server" AutoGenerateColumns="true" OnRowDataBound="grdActivosFijos_RowDataBound" />
+    <asp:GridView ID="grdActivosFijos" runat="server" AutoGenerateColumns="true" DataKeyNames="IdFactura,IdPedimento,IdRectificacion,Operacion,IdParte" AllowPaging="true" OnPageIndexChanging="indexChangingActivosFijos" OnRowDataBound="grdActivosFijos_RowDataBound" />
     <uc:ModalProgress ID="ModalProgress" runat="server" />
 </asp:Content>
