@@ -1,7 +1,8 @@
 // Module 19 (landed cost, accounting, banking and currencies) through the running site: a bank account typed into
 // CuentasBancarias is stored and listed, and a customs broker's patent authorized on it in its Autorizaciones popup is
 // stored and shown; an account number the company already has gets the page's own message; an exchange rate typed into
-// TipoCambio is stored, and one whose dates overlap it is refused with the page's message.
+// TipoCambio is stored, and one whose dates overlap it is refused with the page's message; the landed cost of the seeded
+// purchase invoice AN-1911 (its value and its share of its pedimento's charges) is shown by document and by part.
 using System;
 using System.Collections.Generic;
 using System.Text.RegularExpressions;
@@ -83,6 +84,21 @@ namespace SupplyTrack.Tests.Modules
                 { "txtFechaFinal", "04/15/" + year }, { "txtTipoCambio", "17.40" }, { "btnAplicar", "x" } });
             Assert.Matches("ValidationSummary\"[^>]*>\\s*<ul><li>[^<]+</li>", c.Html);
             Assert.Equal(1L, Convert.ToInt64(Scalar("SELECT COUNT(*) FROM TipoCambio WHERE IdMonedaOrigen = 1902 AND YEAR(FechaInicial) = " + year)));
+        }
+
+        [Fact]
+        public void TheLandedCostOfAnInvoiceIsShownByDocumentAndByPart()
+        {
+            var c = new SiteClient(site);
+            c.Get("/WEB/Forms/Pop_LandedCost.aspx?IdInvoice=1911");
+            Assert.Contains("AN-1911", c.Html);
+            Assert.Contains("POL-1911", c.Html);
+            Assert.Contains("84.71", c.Html);      // the insurance's share by value: 120 x 1,500 / 2,125
+            Assert.Contains("2,241.18", c.Html);   // the invoice's value and its charges
+
+            c.Post(new Dictionary<string, string> { { "grpLevel", "rdbPartLevel" } });
+            Assert.Contains("MP-901", c.Html);
+            Assert.Contains("18.67647", c.Html);   // 12.5 plus the line's share of the charges per unit
         }
     }
 }
