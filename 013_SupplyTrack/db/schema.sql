@@ -1970,21 +1970,6 @@ CREATE TABLE IF NOT EXISTS Petitioner (
   Name VARCHAR(200) NOT NULL,
   Active TINYINT(1) NOT NULL DEFAULT 1
 );
--- Module 08: exceptions raised on a document (ExceptionTrackDAL): the document (IdDocument of DocumentType, e.g. a
--- PurchaseRelease), its line, cause, whether it is critical and its status
-CREATE TABLE IF NOT EXISTS ST_Exception (
-  IdException INT NOT NULL AUTO_INCREMENT PRIMARY KEY,
-  Compania INT NOT NULL,
-  IdDocument INT NOT NULL,
-  DocumentType VARCHAR(50) NOT NULL,
-  IdReleaseDetail INT NULL,
-  IdCausa INT NULL,
-  Critico TINYINT(1) NOT NULL DEFAULT 0,
-  Status VARCHAR(2) NULL,
-  Fecha DATETIME NULL,
-  Observaciones VARCHAR(500) NULL,
-  CreatedBy VARCHAR(50) NULL
-);
 -- Module 08: a release's events (ReleaseDetailDAL): the date and quantity scheduled, the running total, firm or forecast,
 -- and what was confirmed and received of it
 CREATE TABLE IF NOT EXISTS ST_ReleaseDetail (
@@ -2188,6 +2173,81 @@ ALTER TABLE ST_DODA ADD COLUMN IF NOT EXISTS IdCarrier INT NULL;
 ALTER TABLE ST_DODA ADD COLUMN IF NOT EXISTS IdTransportType INT NULL;
 ALTER TABLE ST_DODA ADD COLUMN IF NOT EXISTS FechaEmision DATETIME NULL;
 ALTER TABLE ST_DODA ADD COLUMN IF NOT EXISTS ModifiedDateML DATETIME NULL;
+-- Module 10: the invoice header and line columns the invoice forms write (the lite invoice, the items popups):
+-- Compra 1 purchase / 0 sale, the supplier's, customer's and destination's entities and locations, IndicadorEstado
+-- O open / C closed / F cancelled, Status the authorization ('0' pending, '1' authorized), ModoCreacion F by hand
+ALTER TABLE Factura ADD COLUMN IF NOT EXISTS Compra TINYINT(1) NOT NULL DEFAULT 1;
+ALTER TABLE Factura ADD COLUMN IF NOT EXISTS IdProveedor INT NULL;
+ALTER TABLE Factura ADD COLUMN IF NOT EXISTS IdUbicacionProveedor INT NULL;
+ALTER TABLE Factura ADD COLUMN IF NOT EXISTS IdUbicacionCliente INT NULL;
+ALTER TABLE Factura ADD COLUMN IF NOT EXISTS IdUbicacion INT NULL;
+ALTER TABLE Factura ADD COLUMN IF NOT EXISTS IdEntidadDestino INT NULL;
+ALTER TABLE Factura ADD COLUMN IF NOT EXISTS IdUbicacionCompania INT NULL;
+ALTER TABLE Factura ADD COLUMN IF NOT EXISTS IdIncoterm INT NULL;
+ALTER TABLE Factura ADD COLUMN IF NOT EXISTS FactorMoneda DECIMAL(18,6) NOT NULL DEFAULT 1;
+ALTER TABLE Factura ADD COLUMN IF NOT EXISTS TipoCambio DECIMAL(18,6) NOT NULL DEFAULT 1;
+ALTER TABLE Factura ADD COLUMN IF NOT EXISTS Fletes DECIMAL(18,4) NOT NULL DEFAULT 0;
+ALTER TABLE Factura ADD COLUMN IF NOT EXISTS Seguros DECIMAL(18,4) NOT NULL DEFAULT 0;
+ALTER TABLE Factura ADD COLUMN IF NOT EXISTS Embalajes DECIMAL(18,4) NOT NULL DEFAULT 0;
+ALTER TABLE Factura ADD COLUMN IF NOT EXISTS OtrosIncrementables DECIMAL(18,4) NOT NULL DEFAULT 0;
+ALTER TABLE Factura ADD COLUMN IF NOT EXISTS Anticipos DECIMAL(18,4) NOT NULL DEFAULT 0;
+ALTER TABLE Factura ADD COLUMN IF NOT EXISTS ValorSeguros DECIMAL(18,4) NOT NULL DEFAULT 0;
+ALTER TABLE Factura ADD COLUMN IF NOT EXISTS Retenciones DECIMAL(18,4) NOT NULL DEFAULT 0;
+ALTER TABLE Factura ADD COLUMN IF NOT EXISTS TotalGrossWeight DECIMAL(18,4) NOT NULL DEFAULT 0;
+ALTER TABLE Factura ADD COLUMN IF NOT EXISTS TotalNetWeight DECIMAL(18,4) NOT NULL DEFAULT 0;
+ALTER TABLE Factura ADD COLUMN IF NOT EXISTS Observaciones VARCHAR(1000) NULL;
+ALTER TABLE Factura ADD COLUMN IF NOT EXISTS NoControl VARCHAR(50) NULL;
+ALTER TABLE Factura ADD COLUMN IF NOT EXISTS UUID VARCHAR(50) NULL;
+ALTER TABLE Factura ADD COLUMN IF NOT EXISTS EDocument VARCHAR(50) NULL;
+ALTER TABLE Factura ADD COLUMN IF NOT EXISTS RefServicioAlmacen VARCHAR(50) NULL;
+ALTER TABLE Factura ADD COLUMN IF NOT EXISTS NumeroExportadorAutorizado VARCHAR(50) NULL;
+ALTER TABLE Factura ADD COLUMN IF NOT EXISTS FungeCertificadoOrigen TINYINT(1) NOT NULL DEFAULT 0;
+ALTER TABLE Factura ADD COLUMN IF NOT EXISTS SentCity TINYINT(1) NOT NULL DEFAULT 0;
+ALTER TABLE Factura ADD COLUMN IF NOT EXISTS SentState TINYINT(1) NOT NULL DEFAULT 0;
+ALTER TABLE Factura ADD COLUMN IF NOT EXISTS IdCompanyShipper INT NULL;
+ALTER TABLE Factura ADD COLUMN IF NOT EXISTS IdDeliverTo INT NULL;
+ALTER TABLE Factura ADD COLUMN IF NOT EXISTS IndicadorEstado CHAR(1) NOT NULL DEFAULT 'O';
+ALTER TABLE Factura ADD COLUMN IF NOT EXISTS Status CHAR(1) NOT NULL DEFAULT '0';
+ALTER TABLE Factura ADD COLUMN IF NOT EXISTS ModoCreacion CHAR(1) NOT NULL DEFAULT 'F';
+ALTER TABLE Factura ADD COLUMN IF NOT EXISTS Login VARCHAR(50) NULL;
+ALTER TABLE Factura ADD COLUMN IF NOT EXISTS CreationDate DATETIME NULL;
+ALTER TABLE FacturaDetalle ADD COLUMN IF NOT EXISTS IdUMC INT NULL;
+ALTER TABLE FacturaDetalle ADD COLUMN IF NOT EXISTS PrecioUnitario DECIMAL(18,6) NOT NULL DEFAULT 0;
+ALTER TABLE FacturaDetalle ADD COLUMN IF NOT EXISTS Importe DECIMAL(18,4) NOT NULL DEFAULT 0;
+ALTER TABLE FacturaDetalle ADD COLUMN IF NOT EXISTS Impuesto DECIMAL(18,4) NOT NULL DEFAULT 0;
+ALTER TABLE FacturaDetalle ADD COLUMN IF NOT EXISTS ValorAgregadoUnitario DECIMAL(18,6) NOT NULL DEFAULT 0;
+ALTER TABLE FacturaDetalle ADD COLUMN IF NOT EXISTS Total DECIMAL(18,4) NOT NULL DEFAULT 0;
+ALTER TABLE FacturaDetalle ADD COLUMN IF NOT EXISTS NetWeight DECIMAL(18,4) NOT NULL DEFAULT 0;
+ALTER TABLE FacturaDetalle ADD COLUMN IF NOT EXISTS Descripcion VARCHAR(250) NULL;
+ALTER TABLE FacturaDetalle ADD COLUMN IF NOT EXISTS DescripcionEN VARCHAR(250) NULL;
+ALTER TABLE FacturaDetalle ADD COLUMN IF NOT EXISTS IdFraccion INT NULL;
+-- Currency factors against the dollar in a period (FactorMonedaDAL; module 10's invoices read the current one)
+CREATE TABLE IF NOT EXISTS ST_FactorMoneda (
+  IdFactorMoneda INT NOT NULL AUTO_INCREMENT PRIMARY KEY,
+  IdMoneda INT NOT NULL,                 -- CatCurrency
+  Factor DECIMAL(18,6) NOT NULL,
+  FechaInicial DATETIME NULL,
+  FechaFinal DATETIME NULL
+);
+INSERT IGNORE INTO ST_FactorMoneda (IdFactorMoneda, IdMoneda, Factor, FechaInicial) VALUES
+  (1, 1, 0.054054, '2026-01-01'), (2, 2, 1, '2026-01-01');
+-- Module 10: an invoice's amounts (FacturaCompraBLL.CalculateInvoice) and its service lines (FacturaDetalleServicioDAL)
+ALTER TABLE Factura ADD COLUMN IF NOT EXISTS ValorMateriales DECIMAL(18,4) NOT NULL DEFAULT 0;
+ALTER TABLE Factura ADD COLUMN IF NOT EXISTS ValorServicios DECIMAL(18,4) NOT NULL DEFAULT 0;
+ALTER TABLE Factura ADD COLUMN IF NOT EXISTS Subtotal DECIMAL(18,4) NOT NULL DEFAULT 0;
+ALTER TABLE Factura ADD COLUMN IF NOT EXISTS Impuestos DECIMAL(18,4) NOT NULL DEFAULT 0;
+ALTER TABLE Factura ADD COLUMN IF NOT EXISTS Total DECIMAL(18,4) NOT NULL DEFAULT 0;
+ALTER TABLE Factura ADD COLUMN IF NOT EXISTS ValorDolar DECIMAL(18,4) NOT NULL DEFAULT 0;
+CREATE TABLE IF NOT EXISTS FacturaDetalleServicio (
+  IdDetalleFacturaServicio INT NOT NULL AUTO_INCREMENT PRIMARY KEY,
+  IdFactura INT NOT NULL,
+  IdServicio INT NOT NULL,               -- CatService
+  Cantidad DECIMAL(18,4) NOT NULL DEFAULT 0,
+  PrecioUnitario DECIMAL(18,6) NOT NULL DEFAULT 0,
+  Importe DECIMAL(18,4) NOT NULL DEFAULT 0,
+  Impuesto DECIMAL(18,4) NOT NULL DEFAULT 0,
+  Observaciones VARCHAR(500) NULL
+);
 -- Module 05 (GLOSA and customs audit): a pedimento's incrementables as SupplyTrack computed them from its invoices
 -- (AuditoriaIncrementables compares them with the ones the SAT holds, SAT_PedimentoEncabezado)
 ALTER TABLE GT_Prepedimento
@@ -2240,20 +2300,23 @@ CREATE TABLE IF NOT EXISTS ST_Inventory (
   IdStatusWMS INT NULL,
   Date DATETIME NULL
 );
--- Exceptions of a document (ExceptionTrack, ExceptionsTrackDAL): its cause, whether it is critical, the document
--- (TipoDocumento and its id, e.g. IdMaxMinEvent), remarks, who raised it and when
+-- Exceptions raised on documents (ExceptionTrack, ExceptionsTrackDAL; modules 08 and 09): the document (IdDocument of
+-- DocumentType, e.g. a PurchaseRelease, a MaxMinEvent), the release event it is on, its cause, whether it is critical,
+-- its forum, status, remarks, who raised it and when
 CREATE TABLE IF NOT EXISTS ST_ExceptionTrack (
   IdException INT NOT NULL AUTO_INCREMENT PRIMARY KEY,
+  Compania INT NULL,
+  DocumentType VARCHAR(50) NOT NULL,
+  IdDocument INT NOT NULL,
+  IdReleaseDetail INT NULL,
   IdCausa INT NULL,
   Critico TINYINT(1) NOT NULL DEFAULT 0,
-  TipoDocumento VARCHAR(50) NULL,
-  IdMaxMinEvent INT NULL,
   IdForo INT NULL,
-  Observaciones VARCHAR(1000) NULL,
-  Fecha DATETIME NULL,
-  Login VARCHAR(50) NULL,
   Status VARCHAR(10) NULL,
-  Compania INT NULL
+  Fecha DATETIME NULL,
+  Observaciones VARCHAR(1000) NULL,
+  Login VARCHAR(50) NULL,
+  CreatedBy VARCHAR(50) NULL
 );
 -- Working days of a location by year (WorkSchedule, WorkScheduleDAL) and its holidays (WorkScheduleHolidayDAL)
 CREATE TABLE IF NOT EXISTS ST_WorkSchedule (
@@ -2273,12 +2336,46 @@ CREATE TABLE IF NOT EXISTS ST_WorkScheduleHoliday (
   Date DATETIME NOT NULL,
   PRIMARY KEY (IdWorkSchedule, Date)
 );
--- Module 08: the WMS statuses a location works with (StatusWMSDAL, read with each location UbicacionBLL.Select(id) gives)
+ALTER TABLE GT_ENTIDADES ADD COLUMN IF NOT EXISTS IdDefaultInvoiceType INT NULL;  -- module 10: the entity's default invoice type (NULL: none)
+ALTER TABLE FacturaDetalle ADD COLUMN IF NOT EXISTS IdStatusInvoiceDetailERP INT NULL;  -- module 10: the line's ERP status (sent to the ERP when set)
+
+-- Module 04 (DODA), shared with module 07 (Pag_AddNIU): a DODA's lines (a pedimento, or one of its remittances or
+-- partial shipments) with the operation to send to the SAT (A add, C change, B remove)
+CREATE TABLE IF NOT EXISTS DODADetail (
+  IdDODADetail INT NOT NULL AUTO_INCREMENT PRIMARY KEY,
+  IdDODA INT NOT NULL,
+  DTANIU VARCHAR(50) NULL,
+  Active TINYINT(1) NOT NULL DEFAULT 1,
+  PedimentNumber VARCHAR(30) NULL,
+  RemesaNumber VARCHAR(30) NULL
+);
+ALTER TABLE DODADetail
+  ADD COLUMN IF NOT EXISTS IdPrepedimento INT NULL,
+  ADD COLUMN IF NOT EXISTS IdRemesa INT NULL,
+  ADD COLUMN IF NOT EXISTS IdPartialShipment INT NULL,
+  ADD COLUMN IF NOT EXISTS ShipmentNumber VARCHAR(30) NULL,
+  ADD COLUMN IF NOT EXISTS OperacionARealizar CHAR(1) NULL,
+  ADD COLUMN IF NOT EXISTS SentToSAT TINYINT(1) NOT NULL DEFAULT 0,
+  ADD COLUMN IF NOT EXISTS SentLastOperationToSAT TINYINT(1) NOT NULL DEFAULT 0;
+-- Module 04: a crossing notice's last SupplyTrack and ANAM status changes
+ALTER TABLE AVC
+  ADD COLUMN IF NOT EXISTS ModifiedStatusML DATETIME NULL,
+  ADD COLUMN IF NOT EXISTS ModifiedStatusANAM DATETIME NULL;
+-- Module 04: a pedimento's prevalidator (the SAAI M3 file it was sent in), its electronic acknowledgment, and the
+-- e.firma signature and certificate serial of its file's register 800
+ALTER TABLE GT_Prepedimento
+  ADD COLUMN IF NOT EXISTS PrevalidatorCode VARCHAR(10) NULL,
+  ADD COLUMN IF NOT EXISTS ElectronicAcknowledge VARCHAR(20) NULL,
+  ADD COLUMN IF NOT EXISTS FIEL VARCHAR(1000) NULL,
+  ADD COLUMN IF NOT EXISTS NoCertificado VARCHAR(30) NULL;
+-- The WMS statuses a location works with (StatusWMSDAL, read with each location UbicacionBLL.Select(id) gives; modules
+-- 08 and 09): the status (GT_CATALOGOS), its code, its name (Description es, Name en) and its type (I, E, W...)
 CREATE TABLE IF NOT EXISTS ST_RelStatusWMS (
   IdUbicacion INT NOT NULL,
   IdStatusWMS INT NOT NULL,
   Code VARCHAR(20) NOT NULL,
   Description VARCHAR(100) NULL,
+  Name VARCHAR(100) NULL,
   Type VARCHAR(5) NULL,
   PRIMARY KEY (IdUbicacion, IdStatusWMS)
 );
@@ -2350,3 +2447,14 @@ CREATE TABLE IF NOT EXISTS GT_Fracciones (
   Arancel DECIMAL(9,4) NULL,
   Activo TINYINT(1) NOT NULL DEFAULT 1
 );
+-- The factors an exception is put down to (CauseFactorDAL; modules 08 and 09): the module whose exceptions they are
+-- (IdModule 'RC': releases), the dynamic actor it points at (IdActor, ST_DynamicActors.Code) and its name (es, en)
+CREATE TABLE IF NOT EXISTS ST_CauseFactor (
+  IdCauseFactor INT NOT NULL AUTO_INCREMENT PRIMARY KEY,
+  IdModule VARCHAR(5) NOT NULL,
+  IdActor VARCHAR(50) NULL,
+  Nombre VARCHAR(100) NOT NULL,
+  Name VARCHAR(100) NOT NULL
+);
+-- The module whose exceptions a cause is for (CausaDAL.SelectAllCausasLng with Causa.IdModule, e.g. 'RC': releases)
+ALTER TABLE ST_Causa ADD COLUMN IF NOT EXISTS IdModule VARCHAR(5) NULL;

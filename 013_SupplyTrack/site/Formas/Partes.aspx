@@ -3,7 +3,8 @@
 <%@ Register TagPrefix="uc" TagName="SupplyTrackAutoCompleteRoutes" Src="~/WEB/UserControls/SupplyTrackAutoCompleteRoutes.ascx" %>
 <%@ Register TagPrefix="uc" TagName="SupplyTrackSearchPartModel" Src="~/WEB/UserControls/SupplyTrackSearchPartModel.ascx" %>
 <%@ Register TagPrefix="oboulist" Namespace="Obout.ListBox" Assembly="Obout" %>
-<%-- Par (module 03). --%>
+<%-- Partes: the part form (class Par, src/Forms/Pag_Pedimentos.aspx.cs; a copy of Forms/Par.aspx) at the path ConsultarPartes and
+     the links to a part use, and Par itself ("Partes.aspx"). --%>
 <!DOCTYPE html>
 <html>
 <head runat="server"><title>SupplyTrack</title></head>
@@ -33,7 +34,7 @@
     <input type="text" id="txtNumeroParte" runat="server" />
     <asp:RequiredFieldValidator ID="reqParte" runat="server" ControlToValidate="txtNumeroParte" />
     <asp:TextBox ID="txtDescripcionEspanol" runat="server" />
-    <asp:RequiredFieldValidator ID="reqDesEs" runat="server" ControlToValidate="txtDesCatEs" />
+    <asp:RequiredFieldValidator ID="reqDesEs" runat="server" ControlToValidate="txtDescripcionEspanol" />
     <asp:TextBox ID="txtDescripcionIngles" runat="server" />
     <asp:RequiredFieldValidator ID="reqDesIngles" runat="server" ControlToValidate="txtDescripcionIngles" />
     <table><tr id="tr1" runat="server"><td></td></tr></table>
@@ -42,7 +43,7 @@
     <asp:RangeValidator ID="ranUMP" runat="server" ControlToValidate="cmbUMP" MinimumValue="0" MaximumValue="999999999" Type="Double" />
     <table><tr id="tr2" runat="server"><td></td></tr></table>
     <asp:DropDownList ID="cmbPaises" runat="server" OnSelectedIndexChanged="cmbPaises_SelectedIndexChanged" />
-    <input type="button" id="btnPaises" runat="server" />
+    <input type="button" id="btnPaises" runat="server" OnClick="btnPaises_Click" />
     <table><tr id="tr3" runat="server"><td></td></tr></table>
     <input type="text" id="txtFraccion" runat="server" />
     <a id="lnkSummaryHTS" runat="server"></a>
@@ -53,20 +54,20 @@
     <asp:TextBox ID="txtDescFraccion" runat="server" />
     <table><tr id="tr15" runat="server"><td></td></tr></table>
     <asp:TextBox ID="txtHeight" runat="server" />
-    <asp:RangeValidator ID="Rangevalidator1" runat="server" ControlToValidate="ListBox1" MinimumValue="0" MaximumValue="999999999" Type="Double" />
+    <asp:RangeValidator ID="Rangevalidator1" runat="server" ControlToValidate="txtHeight" MinimumValue="0" MaximumValue="999999999" Type="Double" />
     <input type="radio" id="rdbInches" runat="server" />
     <asp:TextBox ID="txtWidth" runat="server" />
     <asp:RangeValidator ID="Rangevalidator2" runat="server" ControlToValidate="txtWidth" MinimumValue="0" MaximumValue="999999999" Type="Double" />
     <asp:TextBox ID="txtLength" runat="server" />
-    <asp:RangeValidator ID="Rangevalidator3" runat="server" ControlToValidate="txtWidth" MinimumValue="0" MaximumValue="999999999" Type="Double" />
+    <asp:RangeValidator ID="Rangevalidator3" runat="server" ControlToValidate="txtLength" MinimumValue="0" MaximumValue="999999999" Type="Double" />
     <table><tr id="tr6" runat="server"><td></td></tr></table>
     <asp:TextBox ID="txtPeso" runat="server" />
-    <asp:RangeValidator ID="ranPeso" runat="server" ControlToValidate="radPesos" MinimumValue="0" MaximumValue="999999999" Type="Double" />
+    <asp:RangeValidator ID="ranPeso" runat="server" ControlToValidate="txtPeso" MinimumValue="0" MaximumValue="999999999" Type="Double" />
     <input type="hidden" id="txtUnidadPeso" runat="server" />
-    <asp:RadioButtonList ID="radPesos" runat="server" OnSelectedIndexChanged="radPesos_SelectedIndexChanged" />
+    <asp:RadioButtonList ID="radPesos" runat="server" OnSelectedIndexChanged="radPesos_SelectedIndexChanged"><asp:ListItem Value="K" Selected="True" /><asp:ListItem Value="L" /></asp:RadioButtonList>
     <table><tr id="trPesoNeto" runat="server"><td></td></tr></table>
     <asp:TextBox ID="txtPesoNeto" runat="server" />
-    <asp:RangeValidator ID="RangeValidator4" runat="server" ControlToValidate="txtWidth" MinimumValue="0" MaximumValue="999999999" Type="Double" />
+    <asp:RangeValidator ID="RangeValidator4" runat="server" ControlToValidate="txtPesoNeto" MinimumValue="0" MaximumValue="999999999" Type="Double" />
     <table><tr id="trMaterialNonDutiable" runat="server"><td></td></tr></table>
     <asp:TextBox ID="txtHTSNonDutiable" runat="server" />
     <asp:TextBox ID="txtNonDutiableUnitValue" runat="server" />
@@ -75,7 +76,7 @@
     <asp:RangeValidator ID="rngDutiableUnitValue" runat="server" ControlToValidate="txtDutiableUnitValue" MinimumValue="0" MaximumValue="999999999" Type="Double" />
     <table><tr id="tr7" runat="server"><td></td></tr></table>
     <asp:DropDownList ID="cmbAnexo" runat="server" />
-    <input type="button" id="btnAnexos" runat="server" />
+    <input type="button" id="btnAnexos" runat="server" OnClick="btnAnexos_Click" />
     <table><tr id="tr8" runat="server"><td></td></tr></table>
     <asp:DropDownList ID="cmbTiposMateriales" runat="server" OnSelectedIndexChanged="cmbTiposMateriales_SelectedIndexChanged" />
     <input type="button" id="btnTiposMaterial" runat="server" />
@@ -88,7 +89,7 @@
     <asp:CheckBox ID="chkVehiculo" runat="server" />
     <table><tr id="tr11" runat="server"><td></td></tr></table>
     <asp:DropDownList ID="cmbProyectos" runat="server" />
-    <input type="button" id="btnProyectos" runat="server" />
+    <input type="button" id="btnProyectos" runat="server" OnClick="btnProyectos_Click" />
     <input type="hidden" id="txtModelo" runat="server" />
     <table><tr id="tr12" runat="server"><td></td></tr></table>
     <asp:CheckBoxList ID="chklLineasProduccion" runat="server" />
@@ -122,7 +123,7 @@
     <table><tr id="trLineStopper" runat="server"><td></td></tr></table>
     <asp:Literal ID="Literal2" runat="server" />
     <asp:CheckBox ID="chkLineStopper" runat="server" />
-    <table><tr id="trService" runat="server"><td></td></tr></table>
+    <table><tr id="trService" runat="server" visible="false"><td>
     <asp:TextBox ID="txtName" runat="server" />
     <asp:RequiredFieldValidator ID="rfvName" runat="server" ControlToValidate="txtName" />
     <asp:DropDownList ID="cmbAnexoServicio" runat="server" />
@@ -130,6 +131,7 @@
     <asp:DropDownList ID="cmbClasificacion" runat="server" />
     <asp:DropDownList ID="cmbTipoTransporte" runat="server" />
     <asp:CheckBoxList ID="chkDocConciliar" runat="server" />
+    </td></tr></table>
     <asp:CheckBox ID="chkActivo" runat="server" />
     <asp:Label ID="lblSensitiveMaterial" runat="server" />
     <asp:CheckBox ID="chkSensitiveMaterial" runat="server" />
@@ -142,7 +144,7 @@
     <asp:Literal ID="lblHazmat" runat="server" />
     <asp:CheckBox ID="chkHazmat" runat="server" />
     <table><tr id="tr14" runat="server"><td></td></tr></table>
-    <asp:RadioButtonList ID="radTipo" runat="server" AutoPostBack="true" RepeatDirection="Horizontal" OnSelectedIndexChanged="radTipo_SelectedIndexChanged"><asp:ListItem Value="Part" Selected="True" /><asp:ListItem Value="Model" /><asp:ListItem Value="Service" /></asp:RadioButtonList>
+    <asp:RadioButtonList ID="radTipo" runat="server" OnSelectedIndexChanged="radTipo_SelectedIndexChanged"><asp:ListItem Value="Part" Selected="True" /><asp:ListItem Value="Model" /><asp:ListItem Value="Service" /></asp:RadioButtonList>
     <asp:CheckBox ID="cheEquivaleAModelo" runat="server" OnCheckedChanged="cheEquivaleAModelo_CheckedChanged" />
     <uc:SupplyTrackSearchPartModel ID="searchModel" runat="server" />
     <table id="tblRelaciones" runat="server"><tr><td></td></tr></table>
@@ -167,31 +169,31 @@
     <input type="hidden" id="txtIdCliente" runat="server" />
     <asp:Label ID="lblMensajes2" runat="server" />
     <div id="EncabezadoGrid" runat="server"></div>
-    <asp:DataGrid ID="grdPartes" runat="server" AutoGenerateColumns="false" AllowPaging="true" AllowSorting="true" OnSelectedIndexChanged="grdPartes_SelectedIndexChanged">
+    <asp:DataGrid ID="grdPartes" runat="server" AutoGenerateColumns="false" OnSelectedIndexChanged="grdPartes_SelectedIndexChanged">
       <Columns>
-        <asp:ButtonColumn CommandName="Select" Text="Seleccionar" />
+        <asp:ButtonColumn CommandName="Select" Text="&gt;" />
         <asp:BoundColumn DataField="IdParte" />
         <asp:BoundColumn DataField="NumeroParteCompania" />
-        <asp:BoundColumn DataField="DescripcionEspanol" />
-        <asp:BoundColumn DataField="DescripcionIngles" />
+        <asp:BoundColumn DataField="DescParte" />
+        <asp:BoundColumn DataField="DescParteIngles" />
         <asp:BoundColumn DataField="IdUMP" />
-        <asp:BoundColumn DataField="IdUMC" />
+        <asp:BoundColumn DataField="UMP" />
         <asp:BoundColumn DataField="Fraccion" />
         <asp:BoundColumn DataField="IdAnexo" />
         <asp:BoundColumn DataField="NumeroSerie" />
         <asp:BoundColumn DataField="Activo" />
         <asp:TemplateColumn><ItemTemplate><asp:Button ID="btnImage" runat="server" /></ItemTemplate></asp:TemplateColumn>
-        <asp:BoundColumn DataField="Imagen" />
-        <asp:BoundColumn DataField="Peligroso" />
+        <asp:BoundColumn DataField="Anexo" />
+        <asp:BoundColumn DataField="TipoP" />
         <asp:BoundColumn DataField="IdProyecto" />
         <asp:BoundColumn DataField="IdTipoMaterial" />
         <asp:BoundColumn DataField="DescripcionMaterial" />
-        <asp:BoundColumn DataField="IdPaisOrigen" />
+        <asp:BoundColumn DataField="IdPais" />
         <asp:BoundColumn DataField="DescripcionFraccion" />
-        <asp:BoundColumn DataField="TasaIGI" />
-        <asp:BoundColumn DataField="Tasa" />
+        <asp:BoundColumn DataField="TIGI" />
+        <asp:BoundColumn DataField="TIGE" />
         <asp:BoundColumn DataField="Peso" />
-        <asp:BoundColumn DataField="IdModelo" />
+        <asp:BoundColumn DataField="IdModeloEquivalente" />
         <asp:BoundColumn DataField="NumerosSerie" />
         <asp:BoundColumn DataField="Vehiculo" />
         <asp:BoundColumn DataField="AGranel" />
@@ -199,21 +201,21 @@
         <asp:BoundColumn DataField="Alto" />
         <asp:BoundColumn DataField="Ancho" />
         <asp:BoundColumn DataField="Largo" />
-        <asp:BoundColumn DataField="IdCriticalLevel" />
-        <asp:BoundColumn DataField="Inspeccion" />
-        <asp:BoundColumn DataField="IdGroup" />
-        <asp:BoundColumn DataField="IdFamily" />
+        <asp:BoundColumn DataField="NivelCritico" />
+        <asp:BoundColumn DataField="LineStopper" />
+        <asp:BoundColumn DataField="Grupo" />
+        <asp:BoundColumn DataField="Familia" />
         <asp:BoundColumn DataField="Nombre" />
-        <asp:BoundColumn DataField="IdClasificacion" />
-        <asp:BoundColumn DataField="IdTipoTransporte" />
+        <asp:BoundColumn DataField="Clasificacion" />
+        <asp:BoundColumn DataField="TipoTransporte" />
         <asp:BoundColumn DataField="IdServicio" />
-        <asp:BoundColumn DataField="ActivoFijo" />
+        <asp:BoundColumn DataField="SensitiveMaterial" />
         <asp:BoundColumn DataField="ECCN" />
-        <asp:BoundColumn DataField="IdTypeLicense" />
+        <asp:BoundColumn DataField="TipoLicencia" />
         <asp:BoundColumn DataField="HTSNonDutiable" />
-        <asp:BoundColumn DataField="NonDutiableUnitValue" />
-        <asp:BoundColumn DataField="DutiableUnitValue" />
-        <asp:BoundColumn DataField="Licencia" />
+        <asp:BoundColumn DataField="ValorNonDutiable" />
+        <asp:BoundColumn DataField="ValorDutiable" />
+        <asp:BoundColumn DataField="Hazmat" />
         <asp:BoundColumn DataField="PesoNeto" />
       </Columns>
     </asp:DataGrid>
