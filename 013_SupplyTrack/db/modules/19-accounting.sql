@@ -415,13 +415,9 @@ BEGIN
 END //
 DELIMITER ;
 
--- Landed cost of a purchase invoice (Pop_LandedCost, Pop_LandedCostConcept and the part charts): the invoice's supplier
--- and kind, its lines' unit prices, and the charges of the pedimento its invoices came in (insurance, warehouse, duties,
--- release...), each billed by a service invoice; a charge is shared among the pedimento's invoices lines by value
--- (method P) or by weight (method W)
-ALTER TABLE Factura ADD COLUMN IF NOT EXISTS IdProveedor INT NULL;
-ALTER TABLE Factura ADD COLUMN IF NOT EXISTS Compra TINYINT(1) NOT NULL DEFAULT 0;
-ALTER TABLE FacturaDetalle ADD COLUMN IF NOT EXISTS PrecioUnitario DECIMAL(18,6) NOT NULL DEFAULT 0;
+-- Landed cost of a purchase invoice (Pop_LandedCost, Pop_LandedCostConcept and the part charts): the charges of the
+-- pedimento its invoices came in (insurance, warehouse, duties, release...), each billed by a service invoice; a charge
+-- is shared among the lines of the pedimento's invoices by value (method P) or by weight (method W)
 CREATE TABLE IF NOT EXISTS ST_LandedCostCharge (
   IdLandedCostCharge INT AUTO_INCREMENT PRIMARY KEY,
   IdPrepedimento INT NOT NULL,          -- GT_Prepedimento: its invoices (FacturaXPedimento) share the charge
