@@ -1,0 +1,111 @@
+-- Module 20 (customs catalogues): the rights its pages check, the tables and stored procedures clsCatalogos runs for the
+-- customs offices (aduanas, GT_CATALOGOS domain 44, their country as IdCatalogoP) and their ports, and a few seed rows.
+
+-- Rights: the catalogue pages' 843 (open, module 01 seeds it), 854 (apply) and 855 (search); Patentes 908-920;
+-- Restricciones 836 (module 07 seeds it); Pag_CatalogoRegla8va 1581; the other pages' own checks (named 'Derecho n'
+-- where no file names them) and 12001-12003 for the menu pages that check none
+INSERT IGNORE INTO GT_OBJECTS (IdObject, IdObjectP, Type, Nombre, Name, Url) VALUES
+  (854, NULL, 'R', 'Aplicar catálogos', 'Apply catalogues', NULL),
+  (855, NULL, 'R', 'Buscar en catálogos', 'Search catalogues', NULL),
+  (908, NULL, 'P', 'Patentes', 'Patents', '/Formas/Patentes.aspx'),
+  (1581, NULL, 'P', 'Catálogo Regla 8va', 'Rule 8 catalogue', '/WEB/Forms/Pag_CatalogoRegla8va.aspx'),
+  (866, NULL, 'P', 'Actualizaciones de tarifa', 'Tariff updates', '/Forms/ActualizacionesTarifa.aspx'),
+  (791, NULL, 'P', 'Funciones LOCODE', 'LOCODE functions', '/Formas/FuncionesLOCODE.aspx'),
+  (1518, NULL, 'P', 'Asignar agente aduanal', 'Assign customs broker', '/WEB/Forms/Pag_AsignarAgenteAduanal.aspx'),
+  (1564, NULL, 'P', 'Patentes por entidad', 'Patents by entity', '/Formas/Patentes1.aspx'),
+  (938, NULL, 'P', 'Perfil aduanero por entidad', 'Customs profile by entity', '/Formas/PerfilAduaneroEntidad.aspx'),
+  (1365, NULL, 'P', 'Impuestos por ubicación', 'Taxes by location', '/Formas/UbicacionesImpuestos.aspx'),
+  (12001, NULL, 'P', 'Impuestos', 'Taxes', '/Formas/Impuestos.aspx'),
+  (12002, NULL, 'P', 'Contribuciones por clave de pedimento', 'Contributions by pedimento key', '/WEB/Forms/Pag_ContributionsByPedimentoKey.aspx'),
+  (12003, NULL, 'P', 'Conversiones del agente aduanal', 'Customs broker conversions', '/WEB/Forms/Pag_ConversionesAgenteAduanal.aspx'),
+  (817, NULL, 'R', 'Derecho 817', 'Right 817', NULL),
+  (818, NULL, 'R', 'Derecho 818', 'Right 818', NULL),
+  (1267, NULL, 'R', 'Derecho 1267', 'Right 1267', NULL),
+  (1275, NULL, 'R', 'Derecho 1275', 'Right 1275', NULL),
+  (1276, NULL, 'R', 'Derecho 1276', 'Right 1276', NULL),
+  (1277, NULL, 'R', 'Derecho 1277', 'Right 1277', NULL),
+  (1299, NULL, 'R', 'Derecho 1299', 'Right 1299', NULL),
+  (1509, NULL, 'R', 'Derecho 1509', 'Right 1509', NULL),
+  (1629, NULL, 'R', 'Derecho 1629', 'Right 1629', NULL),
+  (1763, NULL, 'R', 'Derecho 1763', 'Right 1763', NULL),
+  (909, NULL, 'R', 'Derecho 909', 'Right 909', NULL),
+  (910, NULL, 'R', 'Derecho 910', 'Right 910', NULL),
+  (911, NULL, 'R', 'Derecho 911', 'Right 911', NULL),
+  (912, NULL, 'R', 'Derecho 912', 'Right 912', NULL),
+  (914, NULL, 'R', 'Derecho 914', 'Right 914', NULL),
+  (915, NULL, 'R', 'Derecho 915', 'Right 915', NULL),
+  (916, NULL, 'R', 'Derecho 916', 'Right 916', NULL),
+  (917, NULL, 'R', 'Derecho 917', 'Right 917', NULL),
+  (918, NULL, 'R', 'Derecho 918', 'Right 918', NULL),
+  (919, NULL, 'R', 'Derecho 919', 'Right 919', NULL),
+  (920, NULL, 'R', 'Derecho 920', 'Right 920', NULL),
+  (1563, NULL, 'R', 'Derecho 1563', 'Right 1563', NULL),
+  (939, NULL, 'R', 'Derecho 939', 'Right 939', NULL),
+  (941, NULL, 'R', 'Derecho 941', 'Right 941', NULL),
+  (942, NULL, 'R', 'Derecho 942', 'Right 942', NULL),
+  (943, NULL, 'R', 'Derecho 943', 'Right 943', NULL),
+  (944, NULL, 'R', 'Derecho 944', 'Right 944', NULL),
+  (945, NULL, 'R', 'Derecho 945', 'Right 945', NULL),
+  (946, NULL, 'R', 'Derecho 946', 'Right 946', NULL),
+  (1364, NULL, 'R', 'Derecho 1364', 'Right 1364', NULL),
+  (1366, NULL, 'R', 'Derecho 1366', 'Right 1366', NULL),
+  (1367, NULL, 'R', 'Derecho 1367', 'Right 1367', NULL),
+  (1368, NULL, 'R', 'Derecho 1368', 'Right 1368', NULL),
+  (1369, NULL, 'R', 'Derecho 1369', 'Right 1369', NULL);
+INSERT IGNORE INTO GT_OBJECTSXGROUPS (IdGroup, IdObject) VALUES
+  (1, 854), (1, 855), (1, 908), (1, 1581), (1, 866), (1, 791), (1, 1518), (1, 1564), (1, 938), (1, 1365), (1, 12001), (1, 12002), (1, 12003), (1, 817), (1, 818), (1, 1267), (1, 1275), (1, 1276), (1, 1277), (1, 1299), (1, 1509), (1, 1629), (1, 1763), (1, 909), (1, 910), (1, 911), (1, 912), (1, 914), (1, 915), (1, 916), (1, 917), (1, 918), (1, 919), (1, 920), (1, 1563), (1, 939), (1, 941), (1, 942), (1, 943), (1, 944), (1, 945), (1, 946), (1, 1364), (1, 1366), (1, 1367), (1, 1368), (1, 1369);
+
+-- The ports of an aduana (the ports are GT_CATALOGOS entries too)
+CREATE TABLE IF NOT EXISTS GT_PuertosXAduana (
+  IdAduana INT NOT NULL,
+  IdPuerto INT NOT NULL,
+  PRIMARY KEY (IdAduana, IdPuerto)
+);
+
+DELIMITER //
+-- clsCatalogos.ConsultarAduanas: the aduanas (domain 44) of a country, by key (StringVar1), Spanish or English name
+CREATE OR REPLACE PROCEDURE GT_ConsultarAduanas(IN idPais INT, IN clave VARCHAR(50), IN nombre VARCHAR(200),
+  IN name VARCHAR(200), IN activo TINYINT, IN culture VARCHAR(10))
+BEGIN
+  SELECT a.IdCatalogo AS IdAduana, a.IdCatalogoP AS IdPais, p.Nombre AS Pais, a.StringVar1 AS Clave, a.Nombre, a.Name,
+         CASE WHEN a.Activo = 1 THEN 'True' ELSE 'False' END AS Activo
+  FROM GT_CATALOGOS a LEFT JOIN GT_CATALOGOS p ON p.IdCatalogo = a.IdCatalogoP
+  WHERE a.IdDominio = 44 AND (idPais IS NULL OR a.IdCatalogoP = idPais)
+    AND (clave IS NULL OR a.StringVar1 LIKE clave) AND (nombre IS NULL OR a.Nombre LIKE nombre)
+    AND (name IS NULL OR a.Name LIKE name) AND (activo IS NULL OR a.Activo = activo)
+  ORDER BY a.StringVar1;
+END //
+-- clsCatalogos.EliminarRelacionesP / AplicarRelacion: an entry's parent in a domain (an aduana's country)
+CREATE OR REPLACE PROCEDURE GT_EliminarRelacionesCatalogoP(IN idCatalogoH INT, IN idDominioP INT)
+BEGIN
+  UPDATE GT_CATALOGOS c SET c.IdCatalogoP = NULL
+  WHERE c.IdCatalogo = idCatalogoH AND c.IdCatalogoP IN (SELECT p.IdCatalogo FROM GT_CATALOGOS p WHERE p.IdDominio = idDominioP);
+END //
+CREATE OR REPLACE PROCEDURE GT_AplicarRelacionCatalogo(IN idCatalogoP INT, IN idCatalogoH INT)
+BEGIN
+  UPDATE GT_CATALOGOS c SET c.IdCatalogoP = idCatalogoP WHERE c.IdCatalogo = idCatalogoH AND idCatalogoP > 0;
+END //
+-- clsCatalogos.ConsultarPuertosXAduana / EliminarPuertosXAduana / AplicarPuertosXAduana
+CREATE OR REPLACE PROCEDURE GT_ConsultarPuertosXAduana(IN idAduana INT, IN culture VARCHAR(10))
+BEGIN
+  SELECT pu.Codigo AS Codigos, pa.Nombre AS Pais, pu.StringVar2 AS Estado, pu.StringVar3 AS Ciudad, pu.Nombre AS Puerto,
+         pu.IdCatalogo AS IdPuerto
+  FROM GT_PuertosXAduana x JOIN GT_CATALOGOS pu ON pu.IdCatalogo = x.IdPuerto
+  LEFT JOIN GT_CATALOGOS pa ON pa.IdCatalogo = pu.IdCatalogoP
+  WHERE x.IdAduana = idAduana;
+END //
+CREATE OR REPLACE PROCEDURE GT_EliminarPuertosXAduana(IN idAduana INT)
+BEGIN
+  DELETE FROM GT_PuertosXAduana WHERE GT_PuertosXAduana.IdAduana = idAduana;
+END //
+CREATE OR REPLACE PROCEDURE GT_AplicarPuertosXAduana(IN idAduana INT, IN idPuerto INT)
+BEGIN
+  INSERT IGNORE INTO GT_PuertosXAduana (IdAduana, IdPuerto) VALUES (idAduana, idPuerto);
+END //
+DELIMITER ;
+
+-- Seed: the seeded aduanas are in Mexico; one port of Nuevo Laredo
+UPDATE GT_CATALOGOS SET IdCatalogoP = 1 WHERE IdDominio = 44 AND IdCatalogoP IS NULL;
+INSERT IGNORE INTO GT_CATALOGOS (IdCatalogo, IdDominio, IdCatalogoP, Codigo, Nombre, Name, StringVar2, StringVar3, Activo) VALUES
+  (20001, 45, 1, 'MXNLD', 'Puente Internacional II', 'International Bridge II', 'Tamaulipas', 'Nuevo Laredo', 1);
+INSERT IGNORE INTO GT_PuertosXAduana (IdAduana, IdPuerto) VALUES (9, 20001);

@@ -1,0 +1,59 @@
+<%@ Page Language="C#" AutoEventWireup="true" Inherits="SupplyTrack.Formas.Aduanas" %>
+<%@ Register TagPrefix="uc" TagName="PageLayout" Src="~/WEB/Sections/PageLayout.ascx" %>
+<%-- Aduanas (module 20): customs catalogue page --%>
+<!DOCTYPE html>
+<html>
+<head runat="server"><title>SupplyTrack</title></head>
+<body>
+<form id="frmAduanas" runat="server">
+    <asp:ScriptManager ID="ScriptManager1" runat="server" />
+    <uc:PageLayout ID="pageContent" runat="server" />
+    <table><tr><td id="tdCeldaIzq" runat="server"></td></tr></table>
+    <asp:UpdatePanel ID="udpPage" runat="server"><ContentTemplate></ContentTemplate></asp:UpdatePanel>
+    <asp:Button ID="btnNuevo" runat="server" OnClick="btnNuevo_Click" CausesValidation="false" />
+    <asp:Button ID="btnClearFields" runat="server" CausesValidation="false" />
+    <input type="button" id="btnClose" runat="server" />
+    <asp:DropDownList ID="cboPais" runat="server" />
+    <asp:CompareValidator ID="compPais" runat="server" ControlToValidate="cboPais" Operator="NotEqual" ValueToCompare="-1" />
+    <input type="hidden" id="txtIdAduana" runat="server" />
+    <asp:TextBox ID="txtClave" runat="server" />
+    <asp:RequiredFieldValidator ID="reqClave" runat="server" ControlToValidate="txtClave" />
+    <asp:TextBox ID="txtNombre" runat="server" />
+    <asp:RequiredFieldValidator ID="reqNombre" runat="server" ControlToValidate="txtNombre" />
+    <asp:TextBox ID="txtName" runat="server" />
+    <asp:RequiredFieldValidator ID="reqName" runat="server" ControlToValidate="txtName" />
+    <asp:DataGrid ID="grdPuertos" runat="server" AutoGenerateColumns="false" OnItemCreated="grdPuertos_ItemCreated">
+        <Columns>
+            <asp:BoundColumn DataField="Codigos" />
+            <asp:TemplateColumn><ItemTemplate><asp:TextBox ID="txtPais" runat="server" Text='<%# Eval("Pais") %>' /></ItemTemplate></asp:TemplateColumn>
+            <asp:TemplateColumn><ItemTemplate><asp:TextBox ID="txtEdo" runat="server" Text='<%# Eval("Estado") %>' /></ItemTemplate></asp:TemplateColumn>
+            <asp:TemplateColumn><ItemTemplate><asp:TextBox ID="txtCd" runat="server" Text='<%# Eval("Ciudad") %>' /></ItemTemplate></asp:TemplateColumn>
+            <asp:TemplateColumn><ItemTemplate><asp:TextBox ID="txtPuerto" runat="server" Text='<%# Eval("Puerto") %>' /><asp:TextBox ID="txtHdnIdPuerto" runat="server" /></ItemTemplate></asp:TemplateColumn>
+            <asp:TemplateColumn><ItemTemplate><asp:Button ID="btnDelete" runat="server" CommandName="Delete" /></ItemTemplate></asp:TemplateColumn>
+        </Columns>
+    </asp:DataGrid>
+    <asp:LinkButton ID="lnkAgregar" runat="server" OnClick="lnkAgregar_Click" CausesValidation="false" />
+    <asp:CheckBox ID="chkActivo" runat="server" />
+    <asp:ValidationSummary ID="valError" runat="server" />
+    <asp:CustomValidator ID="cust" runat="server" />
+    <asp:Button ID="btnAplicar" runat="server" OnClick="btnAplicar_Click" />
+    <asp:Button ID="btnBuscar" runat="server" OnClick="btnBuscar_Click" CausesValidation="false" />
+    <asp:Label ID="lblResultado" runat="server" />
+    <table id="tblAduanas" runat="server"><tr><td></td></tr></table>
+    <asp:DataGrid ID="grdAduanas" runat="server" AutoGenerateColumns="false" DataKeyField="IdAduana" AllowPaging="true" AllowSorting="true" OnSelectedIndexChanged="grdAduanas_SelectedIndexChanged" OnItemCreated="grdAduanas_ItemCreated">
+        <Columns>
+            <asp:ButtonColumn CommandName="Select" />
+            <asp:BoundColumn DataField="IdPais" />
+            <asp:BoundColumn DataField="Pais" SortExpression="Pais" />
+            <asp:BoundColumn DataField="Clave" SortExpression="Clave" />
+            <asp:BoundColumn DataField="Nombre" SortExpression="Nombre" />
+            <asp:BoundColumn DataField="Name" SortExpression="Name" />
+            <asp:BoundColumn DataField="Activo" />
+            <asp:HyperLinkColumn DataNavigateUrlField="IdAduana" DataNavigateUrlFormatString="Aduanas.aspx?Aduana={0}" />
+        </Columns>
+    </asp:DataGrid>
+    <table><tr><td id="tdCeldaDer" runat="server"></td></tr></table>
+    <div id="lblProceso" runat="server"></div>
+</form>
+</body>
+</html>

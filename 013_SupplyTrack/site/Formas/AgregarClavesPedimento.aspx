@@ -1,0 +1,8 @@
+<%@ Page Language="C#" AutoEventWireup="true" MasterPageFile="~/Masters/MasterDefault.master" Inherits="SupplyTrack.Formas.AgregarClavesPedimento" %>
+<%-- AgregarClavesPedimento (module 20): customs catalogue page --%>
+<asp:Content ID="Content1" ContentPlaceHolderID="ContentPlaceHolder1" runat="server">
+    <input type="button" id="btnClose" runat="server" />
+    <asp:DataGrid ID="grdClaves" runat="server" />
+    <asp:CustomValidator ID="cust" runat="server" />
+    <asp:Button ID="btnAgregar" runat="server" OnClick="btnAgregar_Click" />
+</asp:Content>

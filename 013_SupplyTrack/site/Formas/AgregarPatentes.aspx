@@ -1,0 +1,10 @@
+<%@ Page Language="C#" AutoEventWireup="true" MasterPageFile="~/Masters/MasterDefault.master" Inherits="SupplyTrack.Formas.AgregarPatentes" %>
+<%-- AgregarPatentes (module 20): customs catalogue page --%>
+<asp:Content ID="Content1" ContentPlaceHolderID="ContentPlaceHolder1" runat="server">
+    <asp:ScriptManager ID="scriptManagr" runat="server" />
+    <input type="button" id="btnCerrar" runat="server" />
+    <table id="tblCustoms" runat="server"><tr><td></td></tr></table>
+    <asp:DataGrid ID="grdPatentes" runat="server" />
+    <asp:CustomValidator ID="cust" runat="server" />
+    <asp:Button ID="btnAgregar" runat="server" OnClick="btnAgregar_Click" />
+</asp:Content>

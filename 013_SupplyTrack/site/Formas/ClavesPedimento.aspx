@@ -1,0 +1,62 @@
+<%@ Page Language="C#" AutoEventWireup="true" MasterPageFile="~/Masters/MasterDefault.master" Inherits="SupplyTrack.Formas.ClavesPedimento" %>
+<%@ Register TagPrefix="uc" TagName="PageLayout" Src="~/WEB/Sections/PageLayout.ascx" %>
+<%@ Register TagPrefix="ajax" Namespace="AjaxControlToolkit" Assembly="AjaxControlToolkit" %>
+<%@ Register TagPrefix="dramcale" Namespace="DrameTec.Calendar2" Assembly="DrameTec" %>
+<%-- ClavesPedimento (module 20): customs catalogue page --%>
+<asp:Content ID="Content1" ContentPlaceHolderID="ContentPlaceHolder1" runat="server">
+    <asp:ScriptManager ID="scriptManager1" runat="server" />
+    <uc:PageLayout ID="pageContent" runat="server" />
+    <table><tr><td id="tdCeldaIzq" runat="server"></td></tr></table>
+    <asp:Button ID="btnNuevo" runat="server" OnClick="btnNuevo_Click" />
+    <asp:Button ID="btnClearFields" runat="server" />
+    <input type="button" id="btnClose" runat="server" />
+    <asp:DropDownList ID="cboPais" runat="server" OnSelectedIndexChanged="cboPais_SelectedIndexChanged" />
+    <asp:CompareValidator ID="compPais" runat="server" ControlToValidate="cboPais" Operator="DataTypeCheck" Type="String" />
+    <input type="hidden" id="txtIdClave" runat="server" />
+    <asp:TextBox ID="txtClave" runat="server" />
+    <asp:RequiredFieldValidator ID="reqClave" runat="server" ControlToValidate="txtClave" />
+    <asp:DropDownList ID="cboTipoOperacion" runat="server" />
+    <asp:CompareValidator ID="compTipoOperacion" runat="server" ControlToValidate="cboTipoOperacion" Operator="DataTypeCheck" Type="String" />
+    <asp:TextBox ID="txtDescripcion" runat="server" />
+    <asp:RequiredFieldValidator ID="reqDescripcion" runat="server" ControlToValidate="txtDescripcion" />
+    <asp:TextBox ID="txtDescription" runat="server" />
+    <asp:RequiredFieldValidator ID="reqDescription" runat="server" ControlToValidate="txtDescription" />
+    <input type="text" id="txtCantidadTemporalidad" runat="server" />
+    <asp:DropDownList ID="cboPeriodoTemporalidad" runat="server" />
+    <asp:TextBox ID="txtFechaInicial" runat="server" />
+    <ajax:MaskedEditExtender ID="meeDate" runat="server" />
+    <dramcale:Calendar ID="calFechaInicial" runat="server" />
+    <asp:RequiredFieldValidator ID="reqFechaInicial" runat="server" ControlToValidate="txtFechaInicial" />
+    <asp:CompareValidator ID="compFechaInicial" runat="server" ControlToValidate="txtFechaInicial" Operator="DataTypeCheck" Type="String" />
+    <ajax:MaskedEditValidator ID="mevDate" runat="server" />
+    <asp:TextBox ID="txtFechaFinal" runat="server" />
+    <ajax:MaskedEditExtender ID="MaskedEditExtender1" runat="server" />
+    <dramcale:Calendar ID="Calendar1" runat="server" />
+    <asp:CompareValidator ID="compFechaFinal" runat="server" ControlToValidate="txtFechaFinal" Operator="DataTypeCheck" Type="String" />
+    <ajax:MaskedEditValidator ID="MaskedEditValidator1" runat="server" />
+    <asp:TextBox ID="txtFundamento" runat="server" />
+    <asp:TextBox ID="txtFundamentoEn" runat="server" />
+    <asp:CheckBoxList ID="chklRegimenes" runat="server" />
+    <asp:CustomValidator ID="custRegimenes" runat="server" />
+    <asp:CheckBoxList ID="chklAnexos" runat="server" />
+    <asp:CustomValidator ID="custAnexos" runat="server" />
+    <asp:UpdatePanel ID="updIdentificadores" runat="server"><ContentTemplate></ContentTemplate></asp:UpdatePanel>
+    <asp:DataGrid ID="grdIdentificadores" runat="server" OnItemCreated="grdIdentificadores_ItemCreated" OnEditCommand="grdIdentificadores_EditCommand" OnCancelCommand="grdIdentificadores_CancelCommand" OnUpdateCommand="grdIdentificadores_UpdateCommand" OnDeleteCommand="grdIdentificadores_DeleteCommand" />
+    <input type="button" id="btnIdentificadores" runat="server" />
+    <asp:CheckBox ID="IdChkNational" runat="server" />
+    <asp:CheckBox ID="chkActivo" runat="server" />
+    <asp:ValidationSummary ID="valError" runat="server" />
+    <asp:CustomValidator ID="cust" runat="server" />
+    <asp:CheckBox ID="chkVirtual" runat="server" />
+    <asp:CheckBox ID="chkFixedAsset" runat="server" />
+    <asp:Button ID="btnAplicar" runat="server" OnClick="btnAplicar_Click" />
+    <asp:Button ID="btnBuscar" runat="server" OnClick="btnBuscar_Click" />
+    <asp:Button ID="CargarIdentificadores" runat="server" />
+    <input type="hidden" id="txtCerrar" runat="server" />
+    <asp:Label ID="lblResultado" runat="server" />
+    <div id="lnkPerfilesAduaneros" runat="server"></div>
+    <asp:DataGrid ID="grdClaves" runat="server" OnSelectedIndexChanged="grdClaves_SelectedIndexChanged" OnItemCreated="grdClaves_ItemCreated" />
+    <div id="btnPerfilesAduaneros" runat="server"></div>
+    <div id="divPerfilesAduaneros" runat="server"></div>
+    <div id="lblProceso" runat="server"></div>
+</asp:Content>

@@ -1,0 +1,38 @@
+<%@ Page Language="C#" AutoEventWireup="true" MasterPageFile="~/Masters/MasterDefault.master" Inherits="SupplyTrack.Formas.FormasAduaneras" %>
+<%@ Register TagPrefix="dramcale" Namespace="DrameTec.Calendar2" Assembly="DrameTec" %>
+<%@ Register TagPrefix="ajax" Namespace="AjaxControlToolkit" Assembly="AjaxControlToolkit" %>
+<%-- FormasAduaneras (module 20): customs catalogue page --%>
+<asp:Content ID="Content1" ContentPlaceHolderID="ContentPlaceHolder1" runat="server">
+    <asp:ScriptManager ID="ScriptManager1" runat="server" />
+    <asp:UpdatePanel ID="UpdatePanel1" runat="server" OnLoad="UpdatePanel1_Load"><ContentTemplate></ContentTemplate></asp:UpdatePanel>
+    <table><tr><td id="tdCeldaIzq" runat="server"></td></tr></table>
+    <asp:Button ID="btnNew" runat="server" OnClick="btnNew_Click" />
+    <asp:Button ID="btnClearFields" runat="server" OnClick="btnClearFields_Click" />
+    <asp:DropDownList ID="cboPais" runat="server" />
+    <asp:CompareValidator ID="compPais" runat="server" ControlToValidate="cboPais" Operator="DataTypeCheck" Type="String" />
+    <asp:TextBox ID="txtNombre" runat="server" />
+    <asp:RequiredFieldValidator ID="reqNombre" runat="server" ControlToValidate="txtNombre" />
+    <asp:DropDownList ID="cboTipoOperacion" runat="server" />
+    <asp:CompareValidator ID="compTipoOperacion" runat="server" ControlToValidate="cboTipoOperacion" Operator="DataTypeCheck" Type="String" />
+    <asp:TextBox ID="txtDescripcion" runat="server" />
+    <asp:RequiredFieldValidator ID="reqDescripcion" runat="server" ControlToValidate="txtDescripcion" />
+    <asp:TextBox ID="txtDescription" runat="server" />
+    <asp:RequiredFieldValidator ID="reqDescription" runat="server" ControlToValidate="txtDescription" />
+    <asp:TextBox ID="txtFechaEntradaVigencia" runat="server" />
+    <dramcale:Calendar ID="CalendarFecIni" runat="server" />
+    <ajax:MaskedEditExtender ID="MaskedEditExtender2" runat="server" />
+    <ajax:MaskedEditValidator ID="MaskedEditValidator2" runat="server" />
+    <asp:TextBox ID="txtURL" runat="server" />
+    <asp:CheckBox ID="chkActivo" runat="server" />
+    <asp:RequiredFieldValidator ID="reqFechaEntradaVigencia" runat="server" ControlToValidate="txtFechaEntradaVigencia" />
+    <asp:CompareValidator ID="compFechaEntradaVigencia" runat="server" ControlToValidate="txtFechaEntradaVigencia" Operator="DataTypeCheck" Type="String" />
+    <asp:ValidationSummary ID="valError" runat="server" />
+    <asp:CustomValidator ID="cust" runat="server" />
+    <asp:Button ID="btnAplicar" runat="server" OnClick="btnAplicar_Click" />
+    <asp:Button ID="btnBuscar" runat="server" OnClick="btnBuscar_Click" />
+    <asp:Label ID="lblResultado" runat="server" />
+    <div id="lblProceso" runat="server"></div>
+    <table id="tblGrid" runat="server"><tr><td></td></tr></table>
+    <asp:DataGrid ID="grdFormasAduaneras" runat="server" OnItemCreated="grdFormasAduaneras_ItemCreated" OnSelectedIndexChanged="grdFormasAduaneras_SelectedIndexChanged" OnItemCreated="grdFormasAduaneras_ItemCreated1" />
+    <table><tr><td id="tdCeldaDer" runat="server"></td></tr></table>
+</asp:Content>

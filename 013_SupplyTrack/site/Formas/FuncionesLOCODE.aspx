@@ -1,0 +1,28 @@
+<%@ Page Language="C#" AutoEventWireup="true" MasterPageFile="~/Masters/MasterDefault.master" Inherits="SupplyTrack.Formas.FuncionesLOCODE" %>
+<%-- FuncionesLOCODE (module 20): customs catalogue page --%>
+<asp:Content ID="Content1" ContentPlaceHolderID="ContentPlaceHolder1" runat="server">
+    <asp:ScriptManager ID="ScriptManager1" runat="server" />
+    <asp:ValidationSummary ID="valError" runat="server" />
+    <table><tr><td id="tdCeldaIzq" runat="server"></td></tr></table>
+    <asp:UpdatePanel ID="udpFields" runat="server" OnLoad="udpFields_Load"><ContentTemplate></ContentTemplate></asp:UpdatePanel>
+    <asp:Button ID="btnNew" runat="server" OnClick="btnNew_Click" />
+    <asp:Button ID="btnClearFields" runat="server" OnClick="btnClearFields_Click" />
+    <asp:TextBox ID="txtCodigo" runat="server" />
+    <asp:RequiredFieldValidator ID="reqCodigo" runat="server" ControlToValidate="txtCodigo" />
+    <asp:DropDownList ID="cboTipoTransporte" runat="server" />
+    <asp:CompareValidator ID="compTipoTransporte" runat="server" ControlToValidate="cboTipoTransporte" Operator="DataTypeCheck" Type="String" />
+    <asp:TextBox ID="txtDescripcion" runat="server" />
+    <asp:RequiredFieldValidator ID="reqDescripcion" runat="server" ControlToValidate="txtDescripcion" />
+    <asp:TextBox ID="txtDescription" runat="server" />
+    <asp:RequiredFieldValidator ID="reqDescription" runat="server" ControlToValidate="txtDescription" />
+    <asp:CheckBox ID="chkActivo" runat="server" />
+    <asp:CustomValidator ID="cust" runat="server" />
+    <asp:Button ID="btnAplicar" runat="server" OnClick="btnAplicar_Click" />
+    <asp:Button ID="btnBuscar" runat="server" OnClick="btnBuscar_Click" />
+    <asp:Label ID="lblResultado" runat="server" />
+    <div id="lblProceso" runat="server"></div>
+    <asp:UpdatePanel ID="udpGrid" runat="server" OnLoad="udpGrid_Load"><ContentTemplate></ContentTemplate></asp:UpdatePanel>
+    <table id="tblGrid" runat="server"><tr><td></td></tr></table>
+    <asp:DataGrid ID="grdFunciones" runat="server" OnItemCreated="grdFunciones_ItemCreated" OnSelectedIndexChanged="grdFunciones_SelectedIndexChanged" OnItemCreated="grdFunciones_ItemCreated1" />
+    <table><tr><td id="tdCeldaDer" runat="server"></td></tr></table>
+</asp:Content>

@@ -1,0 +1,47 @@
+<%@ Page Language="C#" AutoEventWireup="true" MasterPageFile="~/Masters/MasterDefault.master" Inherits="SupplyTrack.Formas.Identificadores" %>
+<%@ Register TagPrefix="dramcale" Namespace="DrameTec.Calendar2" Assembly="DrameTec" %>
+<%@ Register TagPrefix="ajax" Namespace="AjaxControlToolkit" Assembly="AjaxControlToolkit" %>
+<%-- Identificadores (module 20): customs catalogue page --%>
+<asp:Content ID="Content1" ContentPlaceHolderID="ContentPlaceHolder1" runat="server">
+    <asp:ScriptManager ID="ScriptManager1" runat="server" />
+    <div id="lblProceso" runat="server"></div>
+    <table><tr><td id="tdCeldaIzq" runat="server"></td></tr></table>
+    <asp:UpdatePanel ID="udpPage" runat="server"><ContentTemplate></ContentTemplate></asp:UpdatePanel>
+    <asp:Button ID="btnNuevo" runat="server" OnClick="btnNuevo_Click" />
+    <asp:Button ID="ButtonClearFields" runat="server" OnClick="ButtonClearFields_Click" />
+    <asp:DropDownList ID="cboPais" runat="server" />
+    <asp:CompareValidator ID="compPais" runat="server" ControlToValidate="cboPais" Operator="DataTypeCheck" Type="String" />
+    <asp:TextBox ID="txtClave" runat="server" />
+    <asp:RequiredFieldValidator ID="reqClave" runat="server" ControlToValidate="txtClave" />
+    <asp:DropDownList ID="cboTipo" runat="server" />
+    <asp:TextBox ID="txtDescripcion" runat="server" />
+    <asp:RequiredFieldValidator ID="reqDescripcion" runat="server" ControlToValidate="txtDescripcion" />
+    <asp:TextBox ID="txtDescription" runat="server" />
+    <asp:RequiredFieldValidator ID="reqDescription" runat="server" ControlToValidate="txtDescription" />
+    <asp:CheckBoxList ID="chklNiveles" runat="server" />
+    <asp:CustomValidator ID="custNivel" runat="server" />
+    <asp:TextBox ID="txtComplemento" runat="server" />
+    <asp:TextBox ID="txtComplementoEn" runat="server" />
+    <asp:TextBox ID="txtFechaInicial" runat="server" />
+    <dramcale:Calendar ID="dteInvoiceDate" runat="server" />
+    <ajax:MaskedEditExtender ID="mskDateIni" runat="server" />
+    <ajax:MaskedEditValidator ID="vldDateIni" runat="server" />
+    <asp:RequiredFieldValidator ID="reqFechaInicial" runat="server" ControlToValidate="txtFechaInicial" />
+    <asp:CompareValidator ID="compFechaInicial" runat="server" ControlToValidate="txtFechaInicial" Operator="DataTypeCheck" Type="String" />
+    <asp:TextBox ID="txtFechaFinal" runat="server" />
+    <dramcale:Calendar ID="Calendar1" runat="server" />
+    <ajax:MaskedEditExtender ID="MaskedEditExtender1" runat="server" />
+    <ajax:MaskedEditValidator ID="MaskedEditValidator1" runat="server" />
+    <asp:CompareValidator ID="compFechaFinal" runat="server" ControlToValidate="txtFechaFinal" Operator="DataTypeCheck" Type="String" />
+    <asp:TextBox ID="txtFundamento" runat="server" />
+    <asp:TextBox ID="txtFundamentoEn" runat="server" />
+    <asp:CheckBox ID="chkActivo" runat="server" />
+    <asp:ValidationSummary ID="valError" runat="server" />
+    <asp:CustomValidator ID="cust" runat="server" />
+    <asp:Button ID="btnAplicar" runat="server" OnClick="btnAplicar_Click" />
+    <asp:Button ID="btnBuscar" runat="server" OnClick="btnBuscar_Click" />
+    <asp:Label ID="lblResultado" runat="server" />
+    <div id="EncabezadoGrid" runat="server"></div>
+    <asp:DataGrid ID="grdIdentificadores" runat="server" OnSelectedIndexChanged="grdIdentificadores_SelectedIndexChanged" />
+    <table><tr><td id="tdCeldaDer" runat="server"></td></tr></table>
+</asp:Content>

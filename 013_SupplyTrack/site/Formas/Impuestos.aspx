@@ -1,0 +1,39 @@
+<%@ Page Language="C#" AutoEventWireup="true" Inherits="SupplyTrack.Formas.Impuestos" %>
+<%@ Register TagPrefix="dramcale" Namespace="DrameTec.Calendar2" Assembly="DrameTec" %>
+<%@ Register TagPrefix="ajax" Namespace="AjaxControlToolkit" Assembly="AjaxControlToolkit" %>
+<%-- Impuestos (module 20): customs catalogue page --%>
+<!DOCTYPE html>
+<html>
+<head id="Head1" runat="server"><title>SupplyTrack</title></head>
+<body>
+<form id="form1" runat="server">
+    <asp:ScriptManager ID="ScriptManager1" runat="server" />
+    <asp:Button ID="btnNuevo" runat="server" OnClick="btnNuevo_Click" />
+    <asp:Button ID="btnCerrar" runat="server" />
+    <asp:TextBox ID="txtTasa" runat="server" />
+    <asp:RequiredFieldValidator ID="reqTasa" runat="server" ControlToValidate="txtTasa" />
+    <asp:CompareValidator ID="compRate" runat="server" ControlToValidate="txtNombre" Operator="DataTypeCheck" Type="String" />
+    <asp:CheckBox ID="chkRedondeo" runat="server" />
+    <asp:TextBox ID="txtNombre" runat="server" />
+    <asp:RequiredFieldValidator ID="reqNombre" runat="server" ControlToValidate="txtNombre" />
+    <asp:CheckBox ID="chkImpuestoSobreImpuesto" runat="server" />
+    <asp:TextBox ID="txtFechaInicial" runat="server" />
+    <dramcale:Calendar ID="cldInitialDate" runat="server" />
+    <ajax:MaskedEditExtender ID="meeInitialDate" runat="server" />
+    <asp:RequiredFieldValidator ID="reqFechaInicial" runat="server" ControlToValidate="txtFechaInicial" />
+    <ajax:MaskedEditValidator ID="mevInitialDate" runat="server" />
+    <asp:CheckBox ID="chkActivo" runat="server" />
+    <asp:HiddenField ID="hiddenIdTax" runat="server" />
+    <asp:TextBox ID="txtFechaFinal" runat="server" />
+    <dramcale:Calendar ID="cldFinalDate" runat="server" />
+    <ajax:MaskedEditExtender ID="meeFinalDate" runat="server" />
+    <asp:Button ID="btnAplicar" runat="server" OnClick="btnAplicar_Click" />
+    <asp:Button ID="btnBuscar" runat="server" OnClick="btnBuscar_Click" />
+    <asp:Label ID="lblMensajes" runat="server" />
+    <table id="tblGrid" runat="server"><tr><td></td></tr></table>
+    <asp:DataGrid ID="grdImpuestos" runat="server" OnSelectedIndexChanged="grdImpuestos_SelectedIndexChanged" OnPageIndexChanged="grdImpuestos_PageIndexChanged" OnItemDataBound="grdImpuestos_ItemDataBound" OnItemCreated="grdImpuestos_ItemCreated" />
+    <asp:CustomValidator ID="custError" runat="server" />
+    <asp:CustomValidator ID="cusError" runat="server" />
+</form>
+</body>
+</html>

@@ -1,0 +1,96 @@
+<%@ Page Language="C#" AutoEventWireup="true" Inherits="SupplyTrack.Formas.Patentes1" %>
+<%@ Register TagPrefix="uc" TagName="PageLayout" Src="~/WEB/Sections/PageLayout.ascx" %>
+<%@ Register TagPrefix="dramwind" Namespace="DrameTec.Window" Assembly="DrameTec" %>
+<%-- Patentes1 (module 20): customs catalogue page --%>
+<!DOCTYPE html>
+<html>
+<head id="Head1" runat="server"><title>SupplyTrack</title></head>
+<body>
+<form id="PatentesEntidad" runat="server">
+    <asp:ScriptManager ID="ScriptManager1" runat="server" />
+    <table><tr><td id="tdExaminar" runat="server"></td></tr></table>
+    <table><tr><td id="tdMenu" runat="server"></td></tr></table>
+    <asp:CompareValidator ID="CompareValidator1" runat="server" ControlToValidate="TextBox1" Operator="DataTypeCheck" Type="String" />
+    <asp:Image ID="Image1" runat="server" />
+    <asp:Image ID="Image2" runat="server" />
+    <asp:Image ID="Image3" runat="server" />
+    <asp:Image ID="Image4" runat="server" />
+    <table id="tblEncabezado2" runat="server"><tr><td></td></tr></table>
+    <table id="tblEncabezado1" runat="server"><tr><td></td></tr></table>
+    <asp:TextBox ID="TextBox1" runat="server" />
+    <uc:PageLayout ID="pageContent" runat="server" />
+    <div id="Content1" runat="server"></div>
+    <asp:Label ID="lblTitulo" runat="server" />
+    <asp:Button ID="btnNuevo" runat="server" OnClick="btnNuevo_Click" />
+    <asp:Button ID="btnClearFields" runat="server" OnClick="btnClearFields_Click" />
+    <asp:UpdatePanel ID="updData" runat="server"><ContentTemplate></ContentTemplate></asp:UpdatePanel>
+    <input type="hidden" id="txtIdPatente" runat="server" />
+    <asp:TextBox ID="txtNumero" runat="server" />
+    <asp:RequiredFieldValidator ID="reqNumero" runat="server" ControlToValidate="txtNumero" />
+    <asp:CompareValidator ID="compNumero" runat="server" ControlToValidate="txtNumero" Operator="DataTypeCheck" Type="String" />
+    <asp:DropDownList ID="cboPais" runat="server" />
+    <asp:CompareValidator ID="compPais" runat="server" ControlToValidate="cboPais" Operator="DataTypeCheck" Type="String" />
+    <input type="hidden" id="txtIdCatalogo" runat="server" />
+    <asp:CheckBox ID="chkActivo" runat="server" />
+    <asp:Label ID="lblAduanas" runat="server" />
+    <table id="tblAduanas" runat="server"><tr><td></td></tr></table>
+    <asp:DataGrid ID="grdAduanas" runat="server" />
+    <input type="button" id="btnAduanas" runat="server" />
+    <asp:Button ID="btnDelete" runat="server" OnClick="btnDelete_Click" />
+    <asp:Label ID="lblSendToCustomBroker" runat="server" />
+    <asp:CheckBox ID="chkSendToCustomBroker" runat="server" />
+    <asp:Label ID="lblConsecutiveNumbersSAAIM3" runat="server" />
+    <asp:Button ID="btnConsecutiveNumbersSAAIM3" runat="server" OnOnClick="btnConsecutiveNumbersSAAIM3_OnClick" />
+    <asp:Label ID="lblConsecutiveNumbersAvisoTraslado" runat="server" />
+    <asp:Button ID="btnConsecutiveNumbersAvisoTraslado" runat="server" OnOnClick="btnConsecutiveNumbersAvisoTraslado_OnClick" />
+    <asp:Label ID="lblConsecutiveNumberArchivoPago" runat="server" />
+    <asp:Button ID="btnConsecutiveNumberArchivoPago" runat="server" OnOnClick="btnConsecutiveNumberArchivoPago_OnClick" />
+    <asp:UpdatePanel ID="udpMessages" runat="server"><ContentTemplate></ContentTemplate></asp:UpdatePanel>
+    <asp:ValidationSummary ID="valError" runat="server" />
+    <asp:CustomValidator ID="cust" runat="server" />
+    <asp:Button ID="btnAplicar" runat="server" OnClick="btnAplicar_Click" />
+    <asp:Button ID="btnBuscar" runat="server" OnClick="btnBuscar_Click" />
+    <asp:Label ID="lblMensaje" runat="server" />
+    <asp:UpdatePanel ID="updGrid" runat="server"><ContentTemplate></ContentTemplate></asp:UpdatePanel>
+    <asp:Label ID="lblResultado" runat="server" />
+    <table id="tblPatentes" runat="server"><tr><td></td></tr></table>
+    <asp:DataGrid ID="grdPatentes" runat="server" OnSelectedIndexChanged="grdPatentes_SelectedIndexChanged" OnItemCreated="grdPatentes_ItemCreated" />
+    <asp:UpdatePanel ID="udpConsecutiveNumbersSAAIM3" runat="server"><ContentTemplate></ContentTemplate></asp:UpdatePanel>
+    <dramwind:Dialog ID="dlgRangeConsecutiveNumbersSAAIM3" runat="server" />
+    <asp:Label ID="lbltitledlgRangeConsecutiveNumbersSAAIM3" runat="server" />
+    <asp:Label ID="lblConsecutivoInicialSAAIM3" runat="server" />
+    <asp:TextBox ID="txtConsecutivoInicialSAAIM3" runat="server" />
+    <asp:RegularExpressionValidator ID="RegularExpressionValidator" runat="server" ControlToValidate="txtConsecutivoFinalSAAIM3" ValidationExpression=".*" />
+    <asp:Label ID="lblConsecutivoFinalSAAIM3" runat="server" />
+    <asp:TextBox ID="txtConsecutivoFinalSAAIM3" runat="server" />
+    <asp:RegularExpressionValidator ID="RegularExpressionValidator1" runat="server" ControlToValidate="txtConsecutivoFinalSAAIM3" ValidationExpression=".*" />
+    <asp:Label ID="lblErrorMessageSAAIM3" runat="server" />
+    <asp:Button ID="btnCancelConsecutiveNumbersSAAIM3" runat="server" OnOnClick="btnCancelConsecutiveNumbersSAAIM3_OnClick" />
+    <asp:Button ID="btnAcceptConsecutiveNumbersSAAIM3" runat="server" OnOnClick="btnAcceptConsecutiveNumbersSAAIM3_OnClick" />
+    <asp:UpdatePanel ID="udpConsecutiveNumbersAvisoTraslado" runat="server"><ContentTemplate></ContentTemplate></asp:UpdatePanel>
+    <dramwind:Dialog ID="dlgRangeConsecutiveNumbersAvisoTraslado" runat="server" />
+    <asp:Label ID="lblTitledlgRangeConsecutiveNumbersAvisoTraslado" runat="server" />
+    <asp:Label ID="lblConsecutivoInicialAvisoTraslado" runat="server" />
+    <asp:TextBox ID="txtConsecutivoInicialAvisoTraslado" runat="server" />
+    <asp:RegularExpressionValidator ID="RegularExpressionValidator2" runat="server" ControlToValidate="txtConsecutivoFinalSAAIM3" ValidationExpression=".*" />
+    <asp:Label ID="lblConsecutivoFinalAvisoTraslado" runat="server" />
+    <asp:TextBox ID="txtConsecutivoFinalAvisoTraslado" runat="server" />
+    <asp:RegularExpressionValidator ID="RegularExpressionValidator3" runat="server" ControlToValidate="txtConsecutivoFinalSAAIM3" ValidationExpression=".*" />
+    <asp:Label ID="lblErrorMessageAvisoTraslado" runat="server" />
+    <asp:Button ID="btnCancelConsecutiveNumbersAvisoTraslado" runat="server" OnOnClick="btnCancelConsecutiveNumbersAvisoTraslado_OnClick" />
+    <asp:Button ID="btnAcceptConsecutiveNumbersAvisoTraslado" runat="server" OnOnClick="btnAcceptConsecutiveNumbersAvisoTraslado_OnClick" />
+    <asp:UpdatePanel ID="udpConsecutiveNumbersArchivoPago" runat="server"><ContentTemplate></ContentTemplate></asp:UpdatePanel>
+    <dramwind:Dialog ID="dlgRangeConsecutiveNumbersArchivoPago" runat="server" />
+    <asp:Label ID="lblTitledlgRangeConsecutiveNumbersArchivoPago" runat="server" />
+    <asp:Label ID="lblConsecutivoInicialArchivoPago" runat="server" />
+    <asp:TextBox ID="txtConsecutivoInicialArchivoPago" runat="server" />
+    <asp:RegularExpressionValidator ID="RegularExpressionValidator4" runat="server" ControlToValidate="txtConsecutivoFinalSAAIM3" ValidationExpression=".*" />
+    <asp:Label ID="lblConsecutivoFinalArchivoPago" runat="server" />
+    <asp:TextBox ID="txtConsecutivoFinalArchivoPago" runat="server" />
+    <asp:RegularExpressionValidator ID="RegularExpressionValidator5" runat="server" ControlToValidate="txtConsecutivoFinalSAAIM3" ValidationExpression=".*" />
+    <asp:Label ID="lblErrorMessageArchivoPago" runat="server" />
+    <asp:Button ID="btnCancelConsecutiveNumbersArchivoPago" runat="server" OnOnClick="btnCancelConsecutiveNumbersArchivoPago_OnClick" />
+    <asp:Button ID="btnAcceptConsecutiveNumbersArchivoPago" runat="server" OnOnClick="btnAcceptConsecutiveNumbersArchivoPago_OnClick" />
+</form>
+</body>
+</html>

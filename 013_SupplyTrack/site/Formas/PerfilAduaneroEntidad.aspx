@@ -1,0 +1,33 @@
+<%@ Page Language="C#" AutoEventWireup="true" MasterPageFile="~/Masters/MasterDefault.master" Inherits="SupplyTrack.Formas.PerfilAduaneroEntidad" %>
+<%@ Register TagPrefix="dramcale" Namespace="DrameTec.Calendar2" Assembly="DrameTec" %>
+<%@ Register TagPrefix="ajax" Namespace="AjaxControlToolkit" Assembly="AjaxControlToolkit" %>
+<%-- PerfilAduaneroEntidad (module 20): customs catalogue page --%>
+<asp:Content ID="Content1" ContentPlaceHolderID="ContentPlaceHolder1" runat="server">
+    <asp:ScriptManager ID="scriptManager" runat="server" />
+    <asp:Label ID="lblEntidad" runat="server" />
+    <asp:Label ID="lblPaisEntidad" runat="server" />
+    <input type="button" id="btnCerrar" runat="server" />
+    <asp:DropDownList ID="cboPerfilAduanero" runat="server" OnSelectedIndexChanged="cboPerfilAduanero_SelectedIndexChanged" />
+    <asp:TextBox ID="txtAutorizacion" runat="server" />
+    <asp:RequiredFieldValidator ID="reqAutorizacion" runat="server" ControlToValidate="txtAutorizacion" />
+    <asp:Button ID="btnNuevo" runat="server" OnClick="btnNuevo_Click" />
+    <asp:TextBox ID="txtFechaAutorizacion" runat="server" />
+    <dramcale:Calendar ID="cldAuthorizationDate" runat="server" />
+    <ajax:MaskedEditExtender ID="meeAuthorizationDate" runat="server" />
+    <asp:RequiredFieldValidator ID="reqFechaAutorizacion" runat="server" ControlToValidate="txtFechaAutorizacion" />
+    <ajax:MaskedEditValidator ID="mevAuthorizationDate" runat="server" />
+    <table><tr id="trSector" runat="server"><td></td></tr></table>
+    <asp:DropDownList ID="cboSector" runat="server" />
+    <asp:Button ID="btnClearFields" runat="server" OnClick="btnClearFields_Click" />
+    <asp:ValidationSummary ID="valError" runat="server" />
+    <asp:CustomValidator ID="cust" runat="server" />
+    <asp:Button ID="btnAplicar" runat="server" OnClick="btnAplicar_Click" />
+    <asp:Button ID="btnEliminar" runat="server" OnClick="btnEliminar_Click" />
+    <asp:Button ID="btnSearch" runat="server" OnClick="btnSearch_Click" />
+    <asp:UpdatePanel ID="updData" runat="server"><ContentTemplate></ContentTemplate></asp:UpdatePanel>
+    <asp:UpdatePanel ID="updSector" runat="server"><ContentTemplate></ContentTemplate></asp:UpdatePanel>
+    <asp:UpdatePanel ID="updGrid" runat="server"><ContentTemplate></ContentTemplate></asp:UpdatePanel>
+    <asp:DataGrid ID="grdPerfilesAduaneros" runat="server" OnSelectedIndexChanged="grdPerfilesAduaneros_SelectedIndexChanged" />
+    <table id="tblProfiles" runat="server"><tr><td></td></tr></table>
+    <asp:CompareValidator ID="compPerfilAduanero" runat="server" ControlToValidate="cboPerfilAduanero" Operator="DataTypeCheck" Type="String" />
+</asp:Content>

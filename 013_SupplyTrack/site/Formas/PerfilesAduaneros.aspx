@@ -1,0 +1,39 @@
+<%@ Page Language="C#" AutoEventWireup="true" MasterPageFile="~/Masters/MasterDefault.master" Inherits="SupplyTrack.Formas.PerfilesAduaneros" %>
+<%@ Register TagPrefix="uc" TagName="PageLayout" Src="~/WEB/Sections/PageLayout.ascx" %>
+<%-- PerfilesAduaneros (module 20): customs catalogue page --%>
+<asp:Content ID="Content1" ContentPlaceHolderID="ContentPlaceHolder1" runat="server">
+    <asp:ScriptManager ID="ScriptManager1" runat="server" />
+    <div id="lblProceso" runat="server"></div>
+    <uc:PageLayout ID="pageContent" runat="server" />
+    <asp:UpdatePanel ID="udpPage" runat="server"><ContentTemplate></ContentTemplate></asp:UpdatePanel>
+    <table><tr><td id="tdCeldaIzq" runat="server"></td></tr></table>
+    <asp:Button ID="btnNuevo" runat="server" OnClick="btnNuevo_Click" />
+    <asp:Button ID="btnClearFields" runat="server" />
+    <input type="button" id="btnClose" runat="server" />
+    <asp:DropDownList ID="cboPais" runat="server" OnSelectedIndexChanged="cboPais_SelectedIndexChanged" />
+    <asp:CompareValidator ID="compPais" runat="server" ControlToValidate="cboPais" Operator="DataTypeCheck" Type="String" />
+    <input type="hidden" id="txtIdPerfil" runat="server" />
+    <asp:DropDownList ID="cboIdentificador" runat="server" />
+    <asp:CompareValidator ID="compIdentificador" runat="server" ControlToValidate="cboIdentificador" Operator="DataTypeCheck" Type="String" />
+    <asp:TextBox ID="txtNombre" runat="server" />
+    <asp:RequiredFieldValidator ID="reqNombre" runat="server" ControlToValidate="txtNombre" />
+    <asp:TextBox ID="txtName" runat="server" />
+    <asp:RequiredFieldValidator ID="reqName" runat="server" ControlToValidate="txtName" />
+    <asp:TextBox ID="txtDescripcion" runat="server" />
+    <asp:RequiredFieldValidator ID="reqDescripcion" runat="server" ControlToValidate="txtDescripcion" />
+    <asp:TextBox ID="txtDescription" runat="server" />
+    <asp:RequiredFieldValidator ID="reqDescription" runat="server" ControlToValidate="txtDescription" />
+    <div id="ClavesHeader" runat="server"></div>
+    <asp:DataGrid ID="grdClaves" runat="server" />
+    <input type="button" id="btnClaves" runat="server" />
+    <asp:CheckBox ID="chkActivo" runat="server" />
+    <asp:ValidationSummary ID="valError" runat="server" />
+    <asp:CustomValidator ID="cust" runat="server" />
+    <asp:Button ID="btnAplicar" runat="server" OnClick="btnAplicar_Click" />
+    <asp:Button ID="btnBuscar" runat="server" OnClick="btnBuscar_Click" />
+    <asp:Button ID="CargarClavesPedimento" runat="server" />
+    <asp:Label ID="lblResultado" runat="server" />
+    <div id="EncabezadoGrid" runat="server"></div>
+    <asp:DataGrid ID="grdPerfiles" runat="server" OnSelectedIndexChanged="grdPerfiles_SelectedIndexChanged" />
+    <table><tr><td id="tdCeldaDer" runat="server"></td></tr></table>
+</asp:Content>

@@ -1,0 +1,37 @@
+<%@ Page Language="C#" AutoEventWireup="true" Inherits="SupplyTrack.Formas.UbicacionesImpuestos" %>
+<%-- UbicacionesImpuestos (module 20): customs catalogue page --%>
+<!DOCTYPE html>
+<html>
+<head runat="server"><title>SupplyTrack</title></head>
+<body>
+<form id="Form1" runat="server">
+    <asp:ScriptManager ID="ScriptManager1" runat="server" />
+    <asp:UpdatePanel ID="udpGrid" runat="server"><ContentTemplate></ContentTemplate></asp:UpdatePanel>
+    <asp:Label ID="lblTitulo" runat="server" />
+    <asp:Button ID="btnNuevo" runat="server" OnClick="btnNuevo_Click" />
+    <asp:Button ID="btnCerrar" runat="server" />
+    <input type="hidden" id="txtDatosGenerales" runat="server" />
+    <asp:Label ID="lblUbicacion" runat="server" />
+    <asp:DropDownList ID="cmbAnexos" runat="server" OnSelectedIndexChanged="cmbAnexos_SelectedIndexChanged" />
+    <asp:Button ID="btnEditTaxes" runat="server" />
+    <asp:CheckBox ID="chkDefault" runat="server" />
+    <asp:Button ID="btnAplicar" runat="server" OnClick="btnAplicar_Click" />
+    <asp:Button ID="btnBuscar" runat="server" OnClick="btnBuscar_Click" />
+    <asp:Label ID="lblMensajes" runat="server" />
+    <table id="tblEncabezado" runat="server"><tr><td></td></tr></table>
+    <asp:DataGrid ID="grdImpuestoUbicacion" runat="server" OnPageIndexChanged="grdImpuestoUbicacion_PageIndexChanged" OnItemDataBound="grdImpuestoUbicacion_ItemDataBound" OnSelectedIndexChanged="grdImpuestoUbicacion_SelectedIndexChanged" OnUpdateCommand="grdImpuestoUbicacion_UpdateCommand" />
+    <asp:CustomValidator ID="custError" runat="server" />
+    <input type="text" id="Text1" runat="server" />
+    <input type="text" id="Text2" runat="server" />
+    <asp:CheckBox ID="CheckBox1" runat="server" />
+    <asp:CheckBox ID="CheckBox2" runat="server" />
+    <table id="Table3" runat="server"><tr><td></td></tr></table>
+    <div id="Div5" runat="server"></div>
+    <asp:TextBox ID="Textbox3" runat="server" />
+    <asp:TextBox ID="Textbox4" runat="server" />
+    <asp:CheckBox ID="Checkdbox2" runat="server" />
+    <input type="button" id="btnImpuestos" runat="server" />
+    <asp:CustomValidator ID="cusError" runat="server" />
+</form>
+</body>
+</html>

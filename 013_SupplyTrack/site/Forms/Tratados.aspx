@@ -1,0 +1,38 @@
+<%@ Page Language="C#" AutoEventWireup="true" MasterPageFile="~/Masters/MasterDefault.master" Inherits="SupplyTrack.Forms.Tratados" %>
+<%@ Register TagPrefix="uc" TagName="PageLayout" Src="~/WEB/Sections/PageLayout.ascx" %>
+<%-- Tratados (module 20): customs catalogue page --%>
+<asp:Content ID="Content1" ContentPlaceHolderID="ContentPlaceHolder1" runat="server">
+    <asp:ScriptManager ID="ScriptManager1" runat="server" />
+    <uc:PageLayout ID="pageContent" runat="server" />
+    <asp:UpdatePanel ID="UpdatePanel1" runat="server"><ContentTemplate></ContentTemplate></asp:UpdatePanel>
+    <table><tr><td id="tdCeldaIzq" runat="server"></td></tr></table>
+    <asp:Button ID="btnNew" runat="server" OnClick="btnNew_Click" />
+    <asp:Button ID="btnClearFields" runat="server" OnClick="btnClearFields_Click" />
+    <input type="button" id="btnClose" runat="server" />
+    <select id="cboPaisOperacion" runat="server"></select>
+    <asp:CompareValidator ID="compPaisOPeracion" runat="server" ControlToValidate="cboPaisOperacion" Operator="DataTypeCheck" Type="String" />
+    <asp:TextBox ID="txtNombre" runat="server" />
+    <asp:RequiredFieldValidator ID="reqNombreEs" runat="server" ControlToValidate="txtNombre" />
+    <asp:TextBox ID="txtDescripcion" runat="server" />
+    <asp:TextBox ID="txtName" runat="server" />
+    <asp:RequiredFieldValidator ID="reqNombreEn" runat="server" ControlToValidate="txtNombre" />
+    <asp:TextBox ID="txtDescription" runat="server" />
+    <asp:Label ID="lblPaises" runat="server" />
+    <asp:ListBox ID="lstPaises" runat="server" />
+    <asp:Button ID="btnAgregarPais" runat="server" OnClick="btnAgregarPais_Click" />
+    <asp:Button ID="btnAgregarPaises" runat="server" OnClick="btnAgregarPaises_Click" />
+    <asp:Button ID="btnQuitarPais" runat="server" OnClick="btnQuitarPais_Click" />
+    <asp:Button ID="btnQuitarPaises" runat="server" OnClick="btnQuitarPaises_Click" />
+    <asp:ListBox ID="lstPaisesTratado" runat="server" />
+    <asp:CheckBox ID="chkActivo" runat="server" />
+    <asp:ValidationSummary ID="valError" runat="server" />
+    <asp:CustomValidator ID="cust" runat="server" />
+    <input type="hidden" id="txtIdTratado" runat="server" />
+    <asp:Button ID="btnAplicar" runat="server" OnClick="btnAplicar_Click" />
+    <asp:Button ID="btnBuscar" runat="server" OnClick="btnBuscar_Click" />
+    <asp:Button ID="btnSalir" runat="server" OnClick="btnSalir_Click" />
+    <asp:Label ID="lblResultado" runat="server" />
+    <table id="tblGrid" runat="server"><tr><td></td></tr></table>
+    <asp:DataGrid ID="grdTratados" runat="server" OnSelectedIndexChanged="grdTratados_SelectedIndexChanged" OnItemCreated="grdTratados_ItemCreated" />
+    <table><tr><td id="tdCeldaDer" runat="server"></td></tr></table>
+</asp:Content>

@@ -1,0 +1,71 @@
+<%@ Page Language="C#" AutoEventWireup="true" MasterPageFile="~/Masters/MasterDefault.master" Inherits="SupplyTrack.WEB.Forms.Pag_CatalogoRegla8va" %>
+<%@ Register TagPrefix="dramcale" Namespace="DrameTec.Calendar2" Assembly="DrameTec" %>
+<%@ Register TagPrefix="ajax" Namespace="AjaxControlToolkit" Assembly="AjaxControlToolkit" %>
+<%@ Register TagPrefix="dramwind" Namespace="DrameTec.Window" Assembly="DrameTec" %>
+<%-- Pag_CatalogoRegla8va (module 20): customs catalogue page --%>
+<asp:Content ID="Content1" ContentPlaceHolderID="ContentPlaceHolder1" runat="server">
+    <asp:ScriptManager ID="ScriptManager1" runat="server" />
+    <asp:Label ID="lblAuthorization8Rule" runat="server" />
+    <asp:Button ID="btnNew" runat="server" OnClick="btnNew_Click" />
+    <asp:Button ID="btnClearFields" runat="server" OnClick="btnClearFields_Click" />
+    <asp:UpdatePanel ID="udpForm" runat="server"><ContentTemplate></ContentTemplate></asp:UpdatePanel>
+    <asp:Label ID="lblAuthorizationNumber" runat="server" />
+    <asp:TextBox ID="txtAuthorizationNumber" runat="server" />
+    <asp:RequiredFieldValidator ID="reqtxtAuthorizationNumber" runat="server" ControlToValidate="txtAuthorizationNumber" />
+    <asp:Label ID="lblStartDate" runat="server" />
+    <asp:TextBox ID="txtStartDate" runat="server" />
+    <dramcale:Calendar ID="CalendarFromDate" runat="server" />
+    <ajax:MaskedEditExtender ID="mmeFromDate" runat="server" />
+    <ajax:MaskedEditValidator ID="mevFromDate" runat="server" />
+    <asp:RequiredFieldValidator ID="reqtxtStartDate" runat="server" ControlToValidate="txtStartDate" />
+    <asp:Label ID="lblCountry" runat="server" />
+    <asp:DropDownList ID="ddlCountry" runat="server" OnSelectedIndexChanged="ddlCountry_SelectedIndexChanged" />
+    <asp:CompareValidator ID="cmpCountry" runat="server" ControlToValidate="ddlCountry" Operator="DataTypeCheck" Type="String" />
+    <asp:Label ID="lblEndDate" runat="server" />
+    <asp:TextBox ID="txtEndDate" runat="server" />
+    <dramcale:Calendar ID="CalendarEndDate" runat="server" />
+    <ajax:MaskedEditExtender ID="mmeToDate" runat="server" />
+    <ajax:MaskedEditValidator ID="mevToDate" runat="server" />
+    <asp:RequiredFieldValidator ID="reqtxtEndDate" runat="server" ControlToValidate="txtEndDate" />
+    <asp:Label ID="lblHTSCode" runat="server" />
+    <asp:TextBox ID="txtHTSCode" runat="server" />
+    <asp:Label ID="lblHTSCodeValue" runat="server" />
+    <a id="lnkFraccion" runat="server"></a>
+    <input type="button" id="btnTarifa" runat="server" OnServerClick="btnTarifa_ServerClick" />
+    <asp:RequiredFieldValidator ID="reqtxtHTSCode" runat="server" ControlToValidate="txtHTSCode" />
+    <asp:Label ID="lblCUM" runat="server" />
+    <asp:DropDownList ID="ddlCUM" runat="server" />
+    <asp:CompareValidator ID="comCUM" runat="server" ControlToValidate="ddlCUM" Operator="DataTypeCheck" Type="String" />
+    <asp:Label ID="lblQuantity" runat="server" />
+    <asp:TextBox ID="txtQuantity" runat="server" />
+    <asp:RegularExpressionValidator ID="RegQuantity" runat="server" ControlToValidate="txtQuantity" ValidationExpression=".*" />
+    <asp:RequiredFieldValidator ID="reqtxtQuantity" runat="server" ControlToValidate="txtQuantity" />
+    <asp:Label ID="lblDollarValue" runat="server" />
+    <asp:TextBox ID="txtDollarValue" runat="server" />
+    <asp:RegularExpressionValidator ID="RegtxtDollarValue" runat="server" ControlToValidate="txtDollarValue" ValidationExpression=".*" />
+    <asp:RequiredFieldValidator ID="reqtxtDollarValue" runat="server" ControlToValidate="txtDollarValue" />
+    <asp:Label ID="LblDescripcion" runat="server" />
+    <asp:TextBox ID="TxtDescripcion" runat="server" />
+    <asp:RequiredFieldValidator ID="RqdDescripcion" runat="server" ControlToValidate="TxtDescripcion" />
+    <asp:HiddenField ID="hdnIdFraccionAutorizada" runat="server" />
+    <asp:HiddenField ID="hdnNumeroAutorizacion" runat="server" />
+    <asp:HiddenField ID="hdnFechaInicio" runat="server" />
+    <asp:HiddenField ID="hdnFechaFin" runat="server" />
+    <asp:HiddenField ID="hdnIdFraccion" runat="server" />
+    <asp:HiddenField ID="hdnFraccion" runat="server" />
+    <asp:HiddenField ID="hdnCantidad" runat="server" />
+    <asp:HiddenField ID="hdnIdUMC" runat="server" />
+    <asp:HiddenField ID="hdnIdCountry" runat="server" />
+    <asp:HiddenField ID="hdnValorDolaresFactura" runat="server" />
+    <asp:HiddenField ID="hdnDescFraccion" runat="server" />
+    <asp:HiddenField ID="hdnDescription" runat="server" />
+    <asp:Label ID="lblError" runat="server" />
+    <asp:Button ID="btnApply" runat="server" OnOnClick="btnApply_OnClick" />
+    <asp:Button ID="btnSearch" runat="server" OnOnClick="btnSearch_OnClick" />
+    <asp:UpdatePanel ID="udpGrid" runat="server"><ContentTemplate></ContentTemplate></asp:UpdatePanel>
+    <table><tr id="Tr1" runat="server"><td></td></tr></table>
+    <asp:GridView ID="grdFraccionAutorizada" runat="server" AutoGenerateColumns="true" OnRowDataBound="grdFraccionAutorizada_RowDataBound" OnRowCommand="grdFraccionAutorizada_RowCommand" />
+    <dramwind:Dialog ID="dlgDelete" runat="server" />
+    <asp:Button ID="btnCancelDelete" runat="server" OnClick="btnCancelDelete_Click" />
+    <asp:Button ID="btnAcceptDelete" runat="server" OnClick="btnAcceptDelete_Click" />
+</asp:Content>

@@ -1,0 +1,40 @@
+<%@ Page Language="C#" AutoEventWireup="true" MasterPageFile="~/Masters/MasterDefault.master" Inherits="SupplyTrack.WEB.Forms.Pag_ConversionesAgenteAduanal" %>
+<%@ Register TagPrefix="uc" TagName="ModalProgress" Src="~/WEB/Sections/ModalProgress.ascx" %>
+<%-- Pag_ConversionesAgenteAduanal (module 20): customs catalogue page --%>
+<asp:Content ID="Content1" ContentPlaceHolderID="ContentPlaceHolder1" runat="server">
+    <asp:ScriptManager ID="sm1" runat="server" />
+    <asp:UpdatePanel ID="udpTitle" runat="server"><ContentTemplate></ContentTemplate></asp:UpdatePanel>
+    <asp:Label ID="lblTitle" runat="server" />
+    <asp:Button ID="btnClear" runat="server" OnClick="btnClear_Click" />
+    <asp:UpdatePanel ID="udpForm" runat="server"><ContentTemplate></ContentTemplate></asp:UpdatePanel>
+    <asp:HiddenField ID="hdnIdConversion" runat="server" />
+    <asp:Label ID="lblOrigen" runat="server" />
+    <asp:DropDownList ID="ddlOrigen" runat="server" />
+    <asp:RequiredFieldValidator ID="rfvOrigen" runat="server" ControlToValidate="ddlOrigen" />
+    <asp:Label ID="lblDestino" runat="server" />
+    <asp:DropDownList ID="ddlDestino" runat="server" />
+    <asp:RequiredFieldValidator ID="rfvDestino" runat="server" ControlToValidate="ddlDestino" />
+    <asp:Label ID="lblFactor" runat="server" />
+    <asp:TextBox ID="txtFactor" runat="server" />
+    <asp:RequiredFieldValidator ID="rfvFactor" runat="server" ControlToValidate="txtFactor" />
+    <asp:CompareValidator ID="cvFactor" runat="server" ControlToValidate="txtFactor" Operator="DataTypeCheck" Type="String" />
+    <asp:Label ID="lblAgenteAduanal" runat="server" />
+    <asp:TextBox ID="txtAgenteAduanal" runat="server" />
+    <asp:HiddenField ID="hdnIdAgenteAduanal" runat="server" />
+    <asp:RequiredFieldValidator ID="rfvAgenteAduanal" runat="server" ControlToValidate="txtAgenteAduanal" />
+    <asp:CustomValidator ID="cvAgenteAduanal" runat="server" />
+    <asp:Label ID="lblParte" runat="server" />
+    <asp:TextBox ID="txtParte" runat="server" />
+    <asp:HiddenField ID="hdnIdParte" runat="server" />
+    <asp:RequiredFieldValidator ID="rfvParte" runat="server" ControlToValidate="txtParte" />
+    <asp:CustomValidator ID="cvParte" runat="server" />
+    <asp:Label ID="lblActivo" runat="server" />
+    <asp:CheckBox ID="chkActive" runat="server" />
+    <asp:Label ID="lblDefault" runat="server" />
+    <asp:CheckBox ID="chkDefault" runat="server" />
+    <asp:Button ID="btnAplicar" runat="server" OnClick="btnAplicar_Click" />
+    <asp:Button ID="btnBuscar" runat="server" OnClick="btnBuscar_Click" />
+    <asp:Label ID="lblErrorConversiones" runat="server" />
+    <asp:GridView ID="grdConversiones" runat="server" AutoGenerateColumns="true" OnRowDataBound="grdConversiones_RowDataBound" OnSelectedIndexChanged="grdConversiones_SelectedIndexChanged" />
+    <uc:ModalProgress ID="ModalProgress1" runat="server" />
+</asp:Content>

@@ -1,0 +1,35 @@
+<%@ Page Language="C#" AutoEventWireup="true" MasterPageFile="~/Masters/MasterDefault.master" Inherits="SupplyTrack.WEB.Forms.Pop_AddNormasXFraccion" %>
+<%@ Register TagPrefix="dramwind" Namespace="DrameTec.Window" Assembly="DrameTec" %>
+<%-- Pop_AddNormasXFraccion (module 20): customs catalogue page --%>
+<asp:Content ID="Content1" ContentPlaceHolderID="ContentPlaceHolder1" runat="server">
+    <asp:ScriptManager ID="scriptManager1" runat="server" />
+    <table id="tblGrdNormas" runat="server"><tr><td></td></tr></table>
+    <div id="lblTitle" runat="server"></div>
+    <input type="button" id="btnClose" runat="server" />
+    <asp:Label ID="lblMensajes" runat="server" />
+    <asp:UpdatePanel ID="upGrdNormasXFraccion" runat="server"><ContentTemplate></ContentTemplate></asp:UpdatePanel>
+    <asp:GridView ID="grdNormasXFraccion" runat="server" AutoGenerateColumns="true" />
+    <asp:Label ID="lblMessage" runat="server" />
+    <asp:UpdateProgress ID="UpdateProgress1" runat="server" />
+    <asp:Button ID="btnApply" runat="server" OnClick="btnApply_Click" />
+    <dramwind:Dialog ID="dlgAddPermiso" runat="server" />
+    <asp:Label ID="lblFracionD" runat="server" />
+    <asp:Label ID="lblFraccionV" runat="server" />
+    <asp:Label ID="lblPermisoCode" runat="server" />
+    <asp:DropDownList ID="ddlPermisoCode" runat="server" />
+    <asp:CompareValidator ID="cvPermisoCode" runat="server" ControlToValidate="ddlPermisoCode" Operator="DataTypeCheck" Type="String" />
+    <asp:Label ID="lblNumeroPermiso" runat="server" />
+    <asp:TextBox ID="txtNumeroPermiso" runat="server" />
+    <asp:Label ID="lblFirmaDescargo" runat="server" />
+    <asp:TextBox ID="txtFirmaDescargo" runat="server" />
+    <asp:Label ID="lblValorComercialDolares" runat="server" />
+    <asp:TextBox ID="txtValorComercialDolares" runat="server" />
+    <asp:Label ID="lblCantidadUMTUMC" runat="server" />
+    <asp:TextBox ID="txtCantidadUMTUMC" runat="server" />
+    <asp:Label ID="lblAddToConfig" runat="server" />
+    <asp:CheckBox ID="chkAddToConfig" runat="server" />
+    <asp:HiddenField ID="hdnFraccion" runat="server" />
+    <asp:Button ID="btnAplyIE" runat="server" />
+    <input type="button" id="btnCancelIE" runat="server" />
+    <dramwind:Dialog ID="dlgDesc" runat="server" />
+</asp:Content>

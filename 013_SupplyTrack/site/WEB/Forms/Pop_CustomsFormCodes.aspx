@@ -1,0 +1,8 @@
+<%@ Page Language="C#" AutoEventWireup="true" MasterPageFile="~/Masters/MasterDefault.master" Inherits="SupplyTrack.WEB.Forms.Pop_CustomsFormCodes" %>
+<%-- Pop_CustomsFormCodes (module 20): customs catalogue page --%>
+<asp:Content ID="Content1" ContentPlaceHolderID="ContentPlaceHolder1" runat="server">
+    <div id="h1Title" runat="server"></div>
+    <input type="button" id="btnClose" runat="server" />
+    <asp:GridView ID="grdCodes" runat="server" AutoGenerateColumns="true" />
+    <input type="button" id="btnCancel" runat="server" />
+</asp:Content>
