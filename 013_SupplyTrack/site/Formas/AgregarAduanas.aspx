@@ -4,7 +4,13 @@
     <asp:ScriptManager ID="scriptManagr" runat="server" />
     <input type="button" id="btnCerrar" runat="server" />
     <table id="tblCustoms" runat="server"><tr><td></td></tr></table>
-    <asp:DataGrid ID="grdAduanas" runat="server" />
+    <asp:DataGrid ID="grdAduanas" runat="server" AutoGenerateColumns="false">
+        <Columns>
+            <asp:BoundColumn />
+            <asp:BoundColumn />
+            <asp:TemplateColumn><ItemTemplate><asp:CheckBox ID="chkAgregar" runat="server" /></ItemTemplate></asp:TemplateColumn>
+        </Columns>
+    </asp:DataGrid>
     <asp:CustomValidator ID="cust" runat="server" />
     <asp:Button ID="btnAgregar" runat="server" OnClick="btnAgregar_Click" />
 </asp:Content>

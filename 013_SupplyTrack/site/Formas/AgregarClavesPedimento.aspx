@@ -2,7 +2,13 @@
 <%-- AgregarClavesPedimento (module 20): customs catalogue page --%>
 <asp:Content ID="Content1" ContentPlaceHolderID="ContentPlaceHolder1" runat="server">
     <input type="button" id="btnClose" runat="server" />
-    <asp:DataGrid ID="grdClaves" runat="server" />
+    <asp:DataGrid ID="grdClaves" runat="server" AutoGenerateColumns="false">
+        <Columns>
+            <asp:BoundColumn />
+            <asp:BoundColumn />
+            <asp:TemplateColumn><ItemTemplate><asp:CheckBox ID="chkAgregar" runat="server" /></ItemTemplate></asp:TemplateColumn>
+        </Columns>
+    </asp:DataGrid>
     <asp:CustomValidator ID="cust" runat="server" />
     <asp:Button ID="btnAgregar" runat="server" OnClick="btnAgregar_Click" />
 </asp:Content>

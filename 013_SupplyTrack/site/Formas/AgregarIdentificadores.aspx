@@ -6,7 +6,16 @@
 <body>
 <form id="Form1" runat="server">
     <input type="button" id="btnClose" runat="server" />
-    <asp:DataGrid ID="grdIdentificadores" runat="server" />
+    <asp:DataGrid ID="grdIdentificadores" runat="server" AutoGenerateColumns="false">
+        <Columns>
+            <asp:BoundColumn />
+            <asp:BoundColumn />
+            <asp:BoundColumn />
+            <asp:BoundColumn />
+            <asp:TemplateColumn><ItemTemplate><asp:CheckBox ID="chkExportacion" runat="server" /><asp:CheckBox ID="chkImportacion" runat="server" /></ItemTemplate></asp:TemplateColumn>
+            <asp:BoundColumn />
+        </Columns>
+    </asp:DataGrid>
     <asp:CustomValidator ID="cust" runat="server" />
     <asp:Button ID="btnAgregar" runat="server" OnClick="btnAgregar_Click" />
 </form>

@@ -24,16 +24,16 @@
     <input type="text" id="txtCantidadTemporalidad" runat="server" />
     <asp:DropDownList ID="cboPeriodoTemporalidad" runat="server" />
     <asp:TextBox ID="txtFechaInicial" runat="server" />
-    <ajax:MaskedEditExtender ID="meeDate" runat="server" />
+    <ajax:MaskedEditExtender ID="meeDate" runat="server" TargetControlID="txtFechaInicial" Mask="99/99/9999" MaskType="Date" />
     <dramcale:Calendar ID="calFechaInicial" runat="server" />
     <asp:RequiredFieldValidator ID="reqFechaInicial" runat="server" ControlToValidate="txtFechaInicial" />
     <asp:CompareValidator ID="compFechaInicial" runat="server" ControlToValidate="txtFechaInicial" Operator="DataTypeCheck" Type="String" />
-    <ajax:MaskedEditValidator ID="mevDate" runat="server" />
+    <ajax:MaskedEditValidator ID="mevDate" runat="server" ControlToValidate="txtFechaInicial" ControlExtender="meeDate" />
     <asp:TextBox ID="txtFechaFinal" runat="server" />
-    <ajax:MaskedEditExtender ID="MaskedEditExtender1" runat="server" />
+    <ajax:MaskedEditExtender ID="MaskedEditExtender1" runat="server" TargetControlID="txtFechaFinal" Mask="99/99/9999" MaskType="Date" />
     <dramcale:Calendar ID="Calendar1" runat="server" />
     <asp:CompareValidator ID="compFechaFinal" runat="server" ControlToValidate="txtFechaFinal" Operator="DataTypeCheck" Type="String" />
-    <ajax:MaskedEditValidator ID="MaskedEditValidator1" runat="server" />
+    <ajax:MaskedEditValidator ID="MaskedEditValidator1" runat="server" TargetControlID="txtFechaFinal" Mask="99/99/9999" MaskType="Date" ControlToValidate="txtFechaFinal" ControlExtender="MaskedEditExtender1" />
     <asp:TextBox ID="txtFundamento" runat="server" />
     <asp:TextBox ID="txtFundamentoEn" runat="server" />
     <asp:CheckBoxList ID="chklRegimenes" runat="server" />
@@ -41,7 +41,28 @@
     <asp:CheckBoxList ID="chklAnexos" runat="server" />
     <asp:CustomValidator ID="custAnexos" runat="server" />
     <asp:UpdatePanel ID="updIdentificadores" runat="server"><ContentTemplate></ContentTemplate></asp:UpdatePanel>
-    <asp:DataGrid ID="grdIdentificadores" runat="server" OnItemCreated="grdIdentificadores_ItemCreated" OnEditCommand="grdIdentificadores_EditCommand" OnCancelCommand="grdIdentificadores_CancelCommand" OnUpdateCommand="grdIdentificadores_UpdateCommand" OnDeleteCommand="grdIdentificadores_DeleteCommand" />
+    <asp:DataGrid ID="grdIdentificadores" runat="server" OnItemCreated="grdIdentificadores_ItemCreated" OnEditCommand="grdIdentificadores_EditCommand" OnCancelCommand="grdIdentificadores_CancelCommand" OnUpdateCommand="grdIdentificadores_UpdateCommand" OnDeleteCommand="grdIdentificadores_DeleteCommand" AutoGenerateColumns="false">
+        <Columns>
+            <asp:ButtonColumn CommandName="Select" />
+            <asp:BoundColumn />
+            <asp:TemplateColumn><ItemTemplate><asp:TextBox ID="txtComplemento1" runat="server" /><asp:TextBox ID="txtComplemento2" runat="server" /><asp:TextBox ID="txtComplemento3" runat="server" /></ItemTemplate></asp:TemplateColumn>
+            <asp:BoundColumn />
+            <asp:BoundColumn />
+            <asp:BoundColumn />
+            <asp:BoundColumn />
+            <asp:BoundColumn />
+            <asp:BoundColumn />
+            <asp:BoundColumn />
+            <asp:BoundColumn />
+            <asp:BoundColumn />
+            <asp:BoundColumn />
+            <asp:BoundColumn />
+            <asp:BoundColumn />
+            <asp:BoundColumn />
+            <asp:BoundColumn />
+            <asp:BoundColumn />
+        </Columns>
+    </asp:DataGrid>
     <input type="button" id="btnIdentificadores" runat="server" />
     <asp:CheckBox ID="IdChkNational" runat="server" />
     <asp:CheckBox ID="chkActivo" runat="server" />
@@ -55,7 +76,28 @@
     <input type="hidden" id="txtCerrar" runat="server" />
     <asp:Label ID="lblResultado" runat="server" />
     <div id="lnkPerfilesAduaneros" runat="server"></div>
-    <asp:DataGrid ID="grdClaves" runat="server" OnSelectedIndexChanged="grdClaves_SelectedIndexChanged" OnItemCreated="grdClaves_ItemCreated" />
+    <asp:DataGrid ID="grdClaves" runat="server" OnSelectedIndexChanged="grdClaves_SelectedIndexChanged" OnItemCreated="grdClaves_ItemCreated" AutoGenerateColumns="false">
+        <Columns>
+            <asp:ButtonColumn CommandName="Select" />
+            <asp:BoundColumn />
+            <asp:BoundColumn />
+            <asp:BoundColumn />
+            <asp:BoundColumn />
+            <asp:BoundColumn />
+            <asp:BoundColumn />
+            <asp:BoundColumn />
+            <asp:BoundColumn />
+            <asp:BoundColumn />
+            <asp:BoundColumn />
+            <asp:BoundColumn />
+            <asp:BoundColumn />
+            <asp:BoundColumn />
+            <asp:BoundColumn />
+            <asp:BoundColumn />
+            <asp:BoundColumn />
+            <asp:BoundColumn />
+        </Columns>
+    </asp:DataGrid>
     <div id="btnPerfilesAduaneros" runat="server"></div>
     <div id="divPerfilesAduaneros" runat="server"></div>
     <div id="lblProceso" runat="server"></div>

@@ -20,8 +20,8 @@
     <asp:RequiredFieldValidator ID="reqDescription" runat="server" ControlToValidate="txtDescription" />
     <asp:TextBox ID="txtFechaEntradaVigencia" runat="server" />
     <dramcale:Calendar ID="CalendarFecIni" runat="server" />
-    <ajax:MaskedEditExtender ID="MaskedEditExtender2" runat="server" />
-    <ajax:MaskedEditValidator ID="MaskedEditValidator2" runat="server" />
+    <ajax:MaskedEditExtender ID="MaskedEditExtender2" runat="server" TargetControlID="txtFechaEntradaVigencia" Mask="99/99/9999" MaskType="Date" />
+    <ajax:MaskedEditValidator ID="MaskedEditValidator2" runat="server" ControlToValidate="txtFechaEntradaVigencia" ControlExtender="MaskedEditExtender2" />
     <asp:TextBox ID="txtURL" runat="server" />
     <asp:CheckBox ID="chkActivo" runat="server" />
     <asp:RequiredFieldValidator ID="reqFechaEntradaVigencia" runat="server" ControlToValidate="txtFechaEntradaVigencia" />
@@ -33,6 +33,21 @@
     <asp:Label ID="lblResultado" runat="server" />
     <div id="lblProceso" runat="server"></div>
     <table id="tblGrid" runat="server"><tr><td></td></tr></table>
-    <asp:DataGrid ID="grdFormasAduaneras" runat="server" OnItemCreated="grdFormasAduaneras_ItemCreated" OnSelectedIndexChanged="grdFormasAduaneras_SelectedIndexChanged" OnItemCreated="grdFormasAduaneras_ItemCreated1" />
+    <asp:DataGrid ID="grdFormasAduaneras" runat="server" OnSelectedIndexChanged="grdFormasAduaneras_SelectedIndexChanged" OnItemCreated="grdFormasAduaneras_ItemCreated1" AutoGenerateColumns="false">
+        <Columns>
+            <asp:ButtonColumn CommandName="Select" />
+            <asp:BoundColumn />
+            <asp:BoundColumn />
+            <asp:BoundColumn />
+            <asp:BoundColumn />
+            <asp:TemplateColumn><ItemTemplate><asp:Label ID="lblTipoOperacion" runat="server" /></ItemTemplate></asp:TemplateColumn>
+            <asp:BoundColumn />
+            <asp:BoundColumn />
+            <asp:BoundColumn />
+            <asp:BoundColumn />
+            <asp:BoundColumn />
+            <asp:BoundColumn />
+        </Columns>
+    </asp:DataGrid>
     <table><tr><td id="tdCeldaDer" runat="server"></td></tr></table>
 </asp:Content>

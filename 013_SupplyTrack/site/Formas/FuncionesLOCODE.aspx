@@ -23,6 +23,16 @@
     <div id="lblProceso" runat="server"></div>
     <asp:UpdatePanel ID="udpGrid" runat="server" OnLoad="udpGrid_Load"><ContentTemplate></ContentTemplate></asp:UpdatePanel>
     <table id="tblGrid" runat="server"><tr><td></td></tr></table>
-    <asp:DataGrid ID="grdFunciones" runat="server" OnItemCreated="grdFunciones_ItemCreated" OnSelectedIndexChanged="grdFunciones_SelectedIndexChanged" OnItemCreated="grdFunciones_ItemCreated1" />
+    <asp:DataGrid ID="grdFunciones" runat="server" OnSelectedIndexChanged="grdFunciones_SelectedIndexChanged" OnItemCreated="grdFunciones_ItemCreated1" AutoGenerateColumns="false">
+        <Columns>
+            <asp:ButtonColumn CommandName="Select" />
+            <asp:BoundColumn />
+            <asp:BoundColumn />
+            <asp:BoundColumn />
+            <asp:BoundColumn />
+            <asp:BoundColumn />
+            <asp:BoundColumn />
+        </Columns>
+    </asp:DataGrid>
     <table><tr><td id="tdCeldaDer" runat="server"></td></tr></table>
 </asp:Content>

@@ -24,14 +24,14 @@
     <asp:TextBox ID="txtComplementoEn" runat="server" />
     <asp:TextBox ID="txtFechaInicial" runat="server" />
     <dramcale:Calendar ID="dteInvoiceDate" runat="server" />
-    <ajax:MaskedEditExtender ID="mskDateIni" runat="server" />
-    <ajax:MaskedEditValidator ID="vldDateIni" runat="server" />
+    <ajax:MaskedEditExtender ID="mskDateIni" runat="server" TargetControlID="txtFechaInicial" Mask="99/99/9999" MaskType="Date" />
+    <ajax:MaskedEditValidator ID="vldDateIni" runat="server" ControlToValidate="txtFechaInicial" ControlExtender="mskDateIni" />
     <asp:RequiredFieldValidator ID="reqFechaInicial" runat="server" ControlToValidate="txtFechaInicial" />
     <asp:CompareValidator ID="compFechaInicial" runat="server" ControlToValidate="txtFechaInicial" Operator="DataTypeCheck" Type="String" />
     <asp:TextBox ID="txtFechaFinal" runat="server" />
     <dramcale:Calendar ID="Calendar1" runat="server" />
-    <ajax:MaskedEditExtender ID="MaskedEditExtender1" runat="server" />
-    <ajax:MaskedEditValidator ID="MaskedEditValidator1" runat="server" />
+    <ajax:MaskedEditExtender ID="MaskedEditExtender1" runat="server" TargetControlID="txtFechaFinal" Mask="99/99/9999" MaskType="Date" />
+    <ajax:MaskedEditValidator ID="MaskedEditValidator1" runat="server" ControlToValidate="txtFechaFinal" ControlExtender="MaskedEditExtender1" />
     <asp:CompareValidator ID="compFechaFinal" runat="server" ControlToValidate="txtFechaFinal" Operator="DataTypeCheck" Type="String" />
     <asp:TextBox ID="txtFundamento" runat="server" />
     <asp:TextBox ID="txtFundamentoEn" runat="server" />
@@ -42,6 +42,24 @@
     <asp:Button ID="btnBuscar" runat="server" OnClick="btnBuscar_Click" />
     <asp:Label ID="lblResultado" runat="server" />
     <div id="EncabezadoGrid" runat="server"></div>
-    <asp:DataGrid ID="grdIdentificadores" runat="server" OnSelectedIndexChanged="grdIdentificadores_SelectedIndexChanged" />
+    <asp:DataGrid ID="grdIdentificadores" runat="server" OnSelectedIndexChanged="grdIdentificadores_SelectedIndexChanged" AutoGenerateColumns="false">
+        <Columns>
+            <asp:ButtonColumn CommandName="Select" />
+            <asp:BoundColumn />
+            <asp:BoundColumn />
+            <asp:BoundColumn />
+            <asp:BoundColumn />
+            <asp:BoundColumn />
+            <asp:BoundColumn />
+            <asp:BoundColumn />
+            <asp:BoundColumn />
+            <asp:BoundColumn />
+            <asp:BoundColumn />
+            <asp:BoundColumn />
+            <asp:BoundColumn />
+            <asp:BoundColumn />
+            <asp:BoundColumn />
+        </Columns>
+    </asp:DataGrid>
     <table><tr><td id="tdCeldaDer" runat="server"></td></tr></table>
 </asp:Content>

@@ -19,19 +19,31 @@
     <asp:CheckBox ID="chkImpuestoSobreImpuesto" runat="server" />
     <asp:TextBox ID="txtFechaInicial" runat="server" />
     <dramcale:Calendar ID="cldInitialDate" runat="server" />
-    <ajax:MaskedEditExtender ID="meeInitialDate" runat="server" />
+    <ajax:MaskedEditExtender ID="meeInitialDate" runat="server" TargetControlID="txtFechaInicial" Mask="99/99/9999" MaskType="Date" />
     <asp:RequiredFieldValidator ID="reqFechaInicial" runat="server" ControlToValidate="txtFechaInicial" />
-    <ajax:MaskedEditValidator ID="mevInitialDate" runat="server" />
+    <ajax:MaskedEditValidator ID="mevInitialDate" runat="server" ControlToValidate="txtFechaInicial" ControlExtender="meeInitialDate" />
     <asp:CheckBox ID="chkActivo" runat="server" />
     <asp:HiddenField ID="hiddenIdTax" runat="server" />
     <asp:TextBox ID="txtFechaFinal" runat="server" />
     <dramcale:Calendar ID="cldFinalDate" runat="server" />
-    <ajax:MaskedEditExtender ID="meeFinalDate" runat="server" />
+    <ajax:MaskedEditExtender ID="meeFinalDate" runat="server" TargetControlID="txtFechaFinal" Mask="99/99/9999" MaskType="Date" />
     <asp:Button ID="btnAplicar" runat="server" OnClick="btnAplicar_Click" />
     <asp:Button ID="btnBuscar" runat="server" OnClick="btnBuscar_Click" />
     <asp:Label ID="lblMensajes" runat="server" />
     <table id="tblGrid" runat="server"><tr><td></td></tr></table>
-    <asp:DataGrid ID="grdImpuestos" runat="server" OnSelectedIndexChanged="grdImpuestos_SelectedIndexChanged" OnPageIndexChanged="grdImpuestos_PageIndexChanged" OnItemDataBound="grdImpuestos_ItemDataBound" OnItemCreated="grdImpuestos_ItemCreated" />
+    <asp:DataGrid ID="grdImpuestos" runat="server" OnSelectedIndexChanged="grdImpuestos_SelectedIndexChanged" OnPageIndexChanged="grdImpuestos_PageIndexChanged" OnItemDataBound="grdImpuestos_ItemDataBound" OnItemCreated="grdImpuestos_ItemCreated" AutoGenerateColumns="false">
+        <Columns>
+            <asp:ButtonColumn CommandName="Select" />
+            <asp:BoundColumn />
+            <asp:BoundColumn />
+            <asp:BoundColumn />
+            <asp:BoundColumn />
+            <asp:BoundColumn />
+            <asp:BoundColumn />
+            <asp:BoundColumn />
+            <asp:BoundColumn />
+        </Columns>
+    </asp:DataGrid>
     <asp:CustomValidator ID="custError" runat="server" />
     <asp:CustomValidator ID="cusError" runat="server" />
 </form>

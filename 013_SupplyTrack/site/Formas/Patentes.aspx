@@ -30,7 +30,20 @@
     <asp:UpdatePanel ID="updGrid" runat="server"><ContentTemplate></ContentTemplate></asp:UpdatePanel>
     <asp:Label ID="lblResultado" runat="server" />
     <table id="tblPatentes" runat="server"><tr><td></td></tr></table>
-    <asp:DataGrid ID="grdPatentes" runat="server" OnSelectedIndexChanged="grdPatentes_SelectedIndexChanged" OnItemCreated="grdPatentes_ItemCreated" />
+    <asp:DataGrid ID="grdPatentes" runat="server" OnSelectedIndexChanged="grdPatentes_SelectedIndexChanged" OnItemCreated="grdPatentes_ItemCreated" AutoGenerateColumns="false">
+        <Columns>
+            <asp:ButtonColumn CommandName="Select" />
+            <asp:BoundColumn />
+            <asp:BoundColumn />
+            <asp:BoundColumn />
+            <asp:BoundColumn />
+            <asp:BoundColumn />
+            <asp:BoundColumn />
+            <asp:BoundColumn />
+            <asp:TemplateColumn><ItemTemplate><asp:CheckBox ID="chkEliminar" runat="server" /></ItemTemplate></asp:TemplateColumn>
+            <asp:BoundColumn />
+        </Columns>
+    </asp:DataGrid>
     <asp:Button ID="btnPatentes" runat="server" />
     <asp:Button ID="btnDeletePat" runat="server" />
     <asp:Label ID="lblMensaje" runat="server" />

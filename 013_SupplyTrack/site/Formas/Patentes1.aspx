@@ -34,7 +34,15 @@
     <asp:CheckBox ID="chkActivo" runat="server" />
     <asp:Label ID="lblAduanas" runat="server" />
     <table id="tblAduanas" runat="server"><tr><td></td></tr></table>
-    <asp:DataGrid ID="grdAduanas" runat="server" />
+    <asp:DataGrid ID="grdAduanas" runat="server" AutoGenerateColumns="false">
+        <Columns>
+            <asp:ButtonColumn CommandName="Select" />
+            <asp:BoundColumn />
+            <asp:BoundColumn />
+            <asp:TemplateColumn><ItemTemplate><asp:CheckBox ID="chkEliminar" runat="server" /></ItemTemplate></asp:TemplateColumn>
+            <asp:BoundColumn />
+        </Columns>
+    </asp:DataGrid>
     <input type="button" id="btnAduanas" runat="server" />
     <asp:Button ID="btnDelete" runat="server" OnClick="btnDelete_Click" />
     <asp:Label ID="lblSendToCustomBroker" runat="server" />
@@ -54,7 +62,15 @@
     <asp:UpdatePanel ID="updGrid" runat="server"><ContentTemplate></ContentTemplate></asp:UpdatePanel>
     <asp:Label ID="lblResultado" runat="server" />
     <table id="tblPatentes" runat="server"><tr><td></td></tr></table>
-    <asp:DataGrid ID="grdPatentes" runat="server" OnSelectedIndexChanged="grdPatentes_SelectedIndexChanged" OnItemCreated="grdPatentes_ItemCreated" />
+    <asp:DataGrid ID="grdPatentes" runat="server" OnSelectedIndexChanged="grdPatentes_SelectedIndexChanged" OnItemCreated="grdPatentes_ItemCreated" AutoGenerateColumns="false">
+        <Columns>
+            <asp:ButtonColumn CommandName="Select" />
+            <asp:BoundColumn />
+            <asp:BoundColumn />
+            <asp:BoundColumn />
+            <asp:BoundColumn />
+        </Columns>
+    </asp:DataGrid>
     <asp:UpdatePanel ID="udpConsecutiveNumbersSAAIM3" runat="server"><ContentTemplate></ContentTemplate></asp:UpdatePanel>
     <dramwind:Dialog ID="dlgRangeConsecutiveNumbersSAAIM3" runat="server" />
     <asp:Label ID="lbltitledlgRangeConsecutiveNumbersSAAIM3" runat="server" />

@@ -13,9 +13,9 @@
     <asp:Button ID="btnNuevo" runat="server" OnClick="btnNuevo_Click" />
     <asp:TextBox ID="txtFechaAutorizacion" runat="server" />
     <dramcale:Calendar ID="cldAuthorizationDate" runat="server" />
-    <ajax:MaskedEditExtender ID="meeAuthorizationDate" runat="server" />
+    <ajax:MaskedEditExtender ID="meeAuthorizationDate" runat="server" TargetControlID="txtFechaAutorizacion" Mask="99/99/9999" MaskType="Date" />
     <asp:RequiredFieldValidator ID="reqFechaAutorizacion" runat="server" ControlToValidate="txtFechaAutorizacion" />
-    <ajax:MaskedEditValidator ID="mevAuthorizationDate" runat="server" />
+    <ajax:MaskedEditValidator ID="mevAuthorizationDate" runat="server" ControlToValidate="txtFechaAutorizacion" ControlExtender="meeAuthorizationDate" />
     <table><tr id="trSector" runat="server"><td></td></tr></table>
     <asp:DropDownList ID="cboSector" runat="server" />
     <asp:Button ID="btnClearFields" runat="server" OnClick="btnClearFields_Click" />
@@ -27,7 +27,18 @@
     <asp:UpdatePanel ID="updData" runat="server"><ContentTemplate></ContentTemplate></asp:UpdatePanel>
     <asp:UpdatePanel ID="updSector" runat="server"><ContentTemplate></ContentTemplate></asp:UpdatePanel>
     <asp:UpdatePanel ID="updGrid" runat="server"><ContentTemplate></ContentTemplate></asp:UpdatePanel>
-    <asp:DataGrid ID="grdPerfilesAduaneros" runat="server" OnSelectedIndexChanged="grdPerfilesAduaneros_SelectedIndexChanged" />
+    <asp:DataGrid ID="grdPerfilesAduaneros" runat="server" OnSelectedIndexChanged="grdPerfilesAduaneros_SelectedIndexChanged" AutoGenerateColumns="false">
+        <Columns>
+            <asp:ButtonColumn CommandName="Select" />
+            <asp:BoundColumn />
+            <asp:BoundColumn />
+            <asp:BoundColumn />
+            <asp:TemplateColumn><ItemTemplate><asp:CheckBox ID="chkEliminar" runat="server" /></ItemTemplate></asp:TemplateColumn>
+            <asp:BoundColumn />
+            <asp:BoundColumn />
+            <asp:BoundColumn />
+        </Columns>
+    </asp:DataGrid>
     <table id="tblProfiles" runat="server"><tr><td></td></tr></table>
     <asp:CompareValidator ID="compPerfilAduanero" runat="server" ControlToValidate="cboPerfilAduanero" Operator="DataTypeCheck" Type="String" />
 </asp:Content>

@@ -24,7 +24,20 @@
     <asp:TextBox ID="txtDescription" runat="server" />
     <asp:RequiredFieldValidator ID="reqDescription" runat="server" ControlToValidate="txtDescription" />
     <div id="ClavesHeader" runat="server"></div>
-    <asp:DataGrid ID="grdClaves" runat="server" />
+    <asp:DataGrid ID="grdClaves" runat="server" AutoGenerateColumns="false">
+        <Columns>
+            <asp:BoundColumn />
+            <asp:BoundColumn />
+            <asp:BoundColumn />
+            <asp:BoundColumn />
+            <asp:BoundColumn />
+            <asp:BoundColumn />
+            <asp:BoundColumn />
+            <asp:BoundColumn />
+            <asp:BoundColumn />
+            <asp:BoundColumn />
+        </Columns>
+    </asp:DataGrid>
     <input type="button" id="btnClaves" runat="server" />
     <asp:CheckBox ID="chkActivo" runat="server" />
     <asp:ValidationSummary ID="valError" runat="server" />
@@ -34,6 +47,19 @@
     <asp:Button ID="CargarClavesPedimento" runat="server" />
     <asp:Label ID="lblResultado" runat="server" />
     <div id="EncabezadoGrid" runat="server"></div>
-    <asp:DataGrid ID="grdPerfiles" runat="server" OnSelectedIndexChanged="grdPerfiles_SelectedIndexChanged" />
+    <asp:DataGrid ID="grdPerfiles" runat="server" OnSelectedIndexChanged="grdPerfiles_SelectedIndexChanged" AutoGenerateColumns="false">
+        <Columns>
+            <asp:ButtonColumn CommandName="Select" />
+            <asp:BoundColumn />
+            <asp:BoundColumn />
+            <asp:BoundColumn />
+            <asp:BoundColumn />
+            <asp:BoundColumn />
+            <asp:BoundColumn />
+            <asp:BoundColumn />
+            <asp:BoundColumn />
+            <asp:BoundColumn />
+        </Columns>
+    </asp:DataGrid>
     <table><tr><td id="tdCeldaDer" runat="server"></td></tr></table>
 </asp:Content>

@@ -19,7 +19,18 @@
     <asp:Button ID="btnBuscar" runat="server" OnClick="btnBuscar_Click" />
     <asp:Label ID="lblMensajes" runat="server" />
     <table id="tblEncabezado" runat="server"><tr><td></td></tr></table>
-    <asp:DataGrid ID="grdImpuestoUbicacion" runat="server" OnPageIndexChanged="grdImpuestoUbicacion_PageIndexChanged" OnItemDataBound="grdImpuestoUbicacion_ItemDataBound" OnSelectedIndexChanged="grdImpuestoUbicacion_SelectedIndexChanged" OnUpdateCommand="grdImpuestoUbicacion_UpdateCommand" />
+    <asp:DataGrid ID="grdImpuestoUbicacion" runat="server" OnPageIndexChanged="grdImpuestoUbicacion_PageIndexChanged" OnItemDataBound="grdImpuestoUbicacion_ItemDataBound" OnSelectedIndexChanged="grdImpuestoUbicacion_SelectedIndexChanged" OnUpdateCommand="grdImpuestoUbicacion_UpdateCommand" AutoGenerateColumns="false">
+        <Columns>
+            <asp:ButtonColumn CommandName="Select" />
+            <asp:BoundColumn />
+            <asp:BoundColumn />
+            <asp:BoundColumn />
+            <asp:BoundColumn />
+            <asp:BoundColumn />
+            <asp:BoundColumn />
+            <asp:BoundColumn />
+        </Columns>
+    </asp:DataGrid>
     <asp:CustomValidator ID="custError" runat="server" />
     <input type="text" id="Text1" runat="server" />
     <input type="text" id="Text2" runat="server" />

@@ -33,6 +33,17 @@
     <asp:Button ID="btnSalir" runat="server" OnClick="btnSalir_Click" />
     <asp:Label ID="lblResultado" runat="server" />
     <table id="tblGrid" runat="server"><tr><td></td></tr></table>
-    <asp:DataGrid ID="grdTratados" runat="server" OnSelectedIndexChanged="grdTratados_SelectedIndexChanged" OnItemCreated="grdTratados_ItemCreated" />
+    <asp:DataGrid ID="grdTratados" runat="server" OnSelectedIndexChanged="grdTratados_SelectedIndexChanged" OnItemCreated="grdTratados_ItemCreated" AutoGenerateColumns="false">
+        <Columns>
+            <asp:ButtonColumn CommandName="Select" />
+            <asp:BoundColumn />
+            <asp:BoundColumn />
+            <asp:BoundColumn />
+            <asp:BoundColumn />
+            <asp:BoundColumn />
+            <asp:BoundColumn />
+            <asp:HyperLinkColumn />
+        </Columns>
+    </asp:DataGrid>
     <table><tr><td id="tdCeldaDer" runat="server"></td></tr></table>
 </asp:Content>

@@ -31,12 +31,12 @@
     <asp:PlaceHolder ID="phDateFilters" runat="server" />
     <asp:TextBox ID="txtInvoiceDate" runat="server" />
     <dramcale:Calendar ID="calInvoiceDate" runat="server" />
-    <ajax:MaskedEditExtender ID="mskeInvoiceDate" runat="server" />
-    <ajax:MaskedEditValidator ID="mskvInvoiceDate" runat="server" />
+    <ajax:MaskedEditExtender ID="mskeInvoiceDate" runat="server" TargetControlID="txtInvoiceDate" Mask="99/99/9999" MaskType="Date" />
+    <ajax:MaskedEditValidator ID="mskvInvoiceDate" runat="server" ControlToValidate="txtInvoiceDate" ControlExtender="mskeInvoiceDate" />
     <asp:TextBox ID="txtEndInvoiceDate" runat="server" />
     <dramcale:Calendar ID="calEndInvoiceDate" runat="server" />
-    <ajax:MaskedEditExtender ID="mskeEndInvoiceDate" runat="server" />
-    <ajax:MaskedEditValidator ID="mskvEndInvoiceDate" runat="server" />
+    <ajax:MaskedEditExtender ID="mskeEndInvoiceDate" runat="server" TargetControlID="txtEndInvoiceDate" Mask="99/99/9999" MaskType="Date" />
+    <ajax:MaskedEditValidator ID="mskvEndInvoiceDate" runat="server" ControlToValidate="txtEndInvoiceDate" ControlExtender="mskeEndInvoiceDate" />
     <asp:PlaceHolder ID="phOthersFilters" runat="server" />
     <asp:TextBox ID="TxtInvoiceNumber" runat="server" />
     <input type="checkbox" id="chkNoRequested" runat="server" />

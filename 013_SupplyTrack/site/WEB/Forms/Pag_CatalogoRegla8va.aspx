@@ -15,8 +15,8 @@
     <asp:Label ID="lblStartDate" runat="server" />
     <asp:TextBox ID="txtStartDate" runat="server" />
     <dramcale:Calendar ID="CalendarFromDate" runat="server" />
-    <ajax:MaskedEditExtender ID="mmeFromDate" runat="server" />
-    <ajax:MaskedEditValidator ID="mevFromDate" runat="server" />
+    <ajax:MaskedEditExtender ID="mmeFromDate" runat="server" TargetControlID="txtStartDate" Mask="99/99/9999" MaskType="Date" />
+    <ajax:MaskedEditValidator ID="mevFromDate" runat="server" ControlToValidate="txtStartDate" ControlExtender="mmeFromDate" />
     <asp:RequiredFieldValidator ID="reqtxtStartDate" runat="server" ControlToValidate="txtStartDate" />
     <asp:Label ID="lblCountry" runat="server" />
     <asp:DropDownList ID="ddlCountry" runat="server" OnSelectedIndexChanged="ddlCountry_SelectedIndexChanged" />
@@ -24,8 +24,8 @@
     <asp:Label ID="lblEndDate" runat="server" />
     <asp:TextBox ID="txtEndDate" runat="server" />
     <dramcale:Calendar ID="CalendarEndDate" runat="server" />
-    <ajax:MaskedEditExtender ID="mmeToDate" runat="server" />
-    <ajax:MaskedEditValidator ID="mevToDate" runat="server" />
+    <ajax:MaskedEditExtender ID="mmeToDate" runat="server" TargetControlID="txtEndDate" Mask="99/99/9999" MaskType="Date" />
+    <ajax:MaskedEditValidator ID="mevToDate" runat="server" ControlToValidate="txtEndDate" ControlExtender="mmeToDate" />
     <asp:RequiredFieldValidator ID="reqtxtEndDate" runat="server" ControlToValidate="txtEndDate" />
     <asp:Label ID="lblHTSCode" runat="server" />
     <asp:TextBox ID="txtHTSCode" runat="server" />

@@ -1,7 +1,5 @@
 <%@ Page Language="C#" AutoEventWireup="true" MasterPageFile="~/Masters/MasterDefault.master" Inherits="SupplyTrack.WEB.Forms.Pag_ContributionsByPedimentoKey" %>
 <%@ Register TagPrefix="uc" TagName="ModalProgress" Src="~/WEB/Sections/ModalProgress.ascx" %>
-<%@ Register TagPrefix="suppbll" Namespace="SupplyTrack.BLL" Assembly="SupplyTrack.Logic" %>
-<%@ Register TagPrefix="suppobje" Namespace="SupplyTrack.Objects" Assembly="SupplyTrack.Logic" %>
 <%-- Pag_ContributionsByPedimentoKey (module 20): customs catalogue page --%>
 <asp:Content ID="Content1" ContentPlaceHolderID="ContentPlaceHolder1" runat="server">
     <asp:ScriptManager ID="ScriptManager1" runat="server" />
@@ -9,10 +7,8 @@
     <uc:ModalProgress ID="ModalProgress2" runat="server" />
     <asp:Label ID="lblTitle" runat="server" />
     <asp:Label ID="lblPedimentoCode" runat="server" />
-    <asp:DropDownList ID="ddlPedimentosCodes" runat="server" OnSelectedIndexChanged="ddlPedimentosCodes_SelectedIndexChanged" />
+    <asp:DropDownList ID="ddlPedimentosCodes" runat="server" AutoPostBack="true" OnSelectedIndexChanged="ddlPedimentosCodes_SelectedIndexChanged" />
     <asp:Label ID="lblContributions" runat="server" />
     <asp:CheckBoxList ID="chkLstContributions" runat="server" />
-    <asp:Button ID="btnApply" runat="server" />
-    <suppbll:ContribucionesXClavePedimentoBLL ID="contribucionesXClavePedientoBLL" runat="server" />
-    <suppobje:ContribucionesXClavePedimento ID="objContribucionesXClavePedimento" runat="server" />
+    <asp:Button ID="btnApply" runat="server" OnClick="btnAplicar_Click" />
 </asp:Content>

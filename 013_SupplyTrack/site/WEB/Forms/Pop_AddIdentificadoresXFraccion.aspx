@@ -6,7 +6,7 @@
     <div id="lblTitle" runat="server"></div>
     <input type="button" id="btnClose" runat="server" />
     <asp:Label ID="lblMensajes" runat="server" />
-    <asp:UpdatePanel ID="upGrdIdentificadoresXFraccion" runat="server"><ContentTemplate></ContentTemplate></asp:UpdatePanel>
+    <asp:UpdatePanel ID="upGrdIdentificadoresXFraccion" runat="server" UpdateMode="Conditional"><ContentTemplate></ContentTemplate></asp:UpdatePanel>
     <asp:GridView ID="grdIdentifiersXFraccion" runat="server" AutoGenerateColumns="true" OnRowDataBound="grdIdentifiersXFraccion_RowDataBound" />
     <asp:HyperLink ID="Fraccion" runat="server" />
     <asp:Label ID="lblMessage" runat="server" />

@@ -7,7 +7,7 @@
     <div id="lblTitle" runat="server"></div>
     <input type="button" id="btnClose" runat="server" />
     <asp:Label ID="lblMensajes" runat="server" />
-    <asp:UpdatePanel ID="upGrdNormasXFraccion" runat="server"><ContentTemplate></ContentTemplate></asp:UpdatePanel>
+    <asp:UpdatePanel ID="upGrdNormasXFraccion" runat="server" UpdateMode="Conditional"><ContentTemplate></ContentTemplate></asp:UpdatePanel>
     <asp:GridView ID="grdNormasXFraccion" runat="server" AutoGenerateColumns="true" />
     <asp:Label ID="lblMessage" runat="server" />
     <asp:UpdateProgress ID="UpdateProgress1" runat="server" />
