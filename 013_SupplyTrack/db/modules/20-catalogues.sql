@@ -109,3 +109,36 @@ UPDATE GT_CATALOGOS SET IdCatalogoP = 1 WHERE IdDominio = 44 AND IdCatalogoP IS 
 INSERT IGNORE INTO GT_CATALOGOS (IdCatalogo, IdDominio, IdCatalogoP, Codigo, Nombre, Name, StringVar2, StringVar3, Activo) VALUES
   (20001, 45, 1, 'MXNLD', 'Puente Internacional II', 'International Bridge II', 'Tamaulipas', 'Nuevo Laredo', 1);
 INSERT IGNORE INTO GT_PuertosXAduana (IdAduana, IdPuerto) VALUES (9, 20001);
+
+-- The identifiers' country and kind (A applies to pedimento keys, as the customs profiles page asks for)
+ALTER TABLE GT_Identificadores ADD COLUMN IF NOT EXISTS IdPais INT NULL;
+ALTER TABLE GT_Identificadores ADD COLUMN IF NOT EXISTS Tipo VARCHAR(10) NULL;
+
+DELIMITER //
+-- clsCatalogos.ConsultarHijosCatalogo: the entries of a domain under a parent (a country's states, 23; a state's cities, 10)
+CREATE OR REPLACE PROCEDURE GT_ConsultarHijosCatalogo(IN IdCatalogoPadre INT, IN IdDominioHijos INT, IN Activo TINYINT,
+  IN Culture VARCHAR(10))
+BEGIN
+  SELECT c.IdCatalogo, CASE WHEN Culture LIKE 'en%' THEN COALESCE(c.Name, c.Nombre) ELSE c.Nombre END AS Nombre, c.Codigo,
+         c.StringVar1, c.Activo
+  FROM GT_CATALOGOS c
+  WHERE (IdCatalogoPadre IS NULL OR c.IdCatalogoP = IdCatalogoPadre
+         OR c.IdCatalogo IN (SELECT r.IdCatalogoH FROM GT_RelacionCatalogos r WHERE r.IdCatalogoP = IdCatalogoPadre))
+    AND (IdDominioHijos IS NULL OR c.IdDominio = IdDominioHijos) AND (Activo IS NULL OR Activo = 0 OR c.Activo = 1);
+END //
+-- clsCatalogos.ConsultarIdentificadores: the identifiers of a country by key, kind and description
+CREATE OR REPLACE PROCEDURE GT_ConsultarIdentificadores(IN idPais INT, IN clave VARCHAR(10), IN tipo VARCHAR(10),
+  IN descripcion VARCHAR(250), IN description VARCHAR(250), IN activo TINYINT, IN culture VARCHAR(10))
+BEGIN
+  SELECT i.IdIdentificador, i.IdPais, i.Clave, i.Tipo, i.Descripcion, i.Description,
+         CONCAT(i.Clave, ' - ', CASE WHEN culture LIKE 'en%' THEN COALESCE(i.Description, i.Descripcion) ELSE i.Descripcion END) AS Identificador,
+         CASE WHEN i.Activo = 1 THEN 'True' ELSE 'False' END AS Activo
+  FROM GT_Identificadores i
+  WHERE (idPais IS NULL OR i.IdPais IS NULL OR i.IdPais = idPais) AND (clave IS NULL OR i.Clave LIKE CONCAT(clave, '%'))
+    AND (tipo IS NULL OR i.Tipo IS NULL OR i.Tipo = tipo)
+    AND (descripcion IS NULL OR i.Descripcion LIKE CONCAT('%', descripcion, '%'))
+    AND (description IS NULL OR i.Description LIKE CONCAT('%', description, '%'))
+    AND (activo IS NULL OR activo = 0 OR i.Activo = 1)
+  ORDER BY i.Clave;
+END //
+DELIMITER ;

@@ -45,7 +45,24 @@
     <asp:Label ID="lblResultado" runat="server" />
     <div id="lblProceso" runat="server"></div>
     <table id="tblGrid" runat="server"><tr><td></td></tr></table>
-    <asp:DataGrid ID="grdCuotas" runat="server" OnSelectedIndexChanged="grdCuotas_SelectedIndexChanged" OnItemCreated="grdCuotas_ItemCreated" />
+    <asp:DataGrid ID="grdCuotas" runat="server" OnSelectedIndexChanged="grdCuotas_SelectedIndexChanged" OnItemCreated="grdCuotas_ItemCreated" AutoGenerateColumns="false">
+        <Columns>
+            <asp:ButtonColumn CommandName="Select" />
+            <asp:BoundColumn />
+            <asp:BoundColumn />
+            <asp:BoundColumn />
+            <asp:BoundColumn />
+            <asp:BoundColumn />
+            <asp:BoundColumn />
+            <asp:BoundColumn />
+            <asp:BoundColumn />
+            <asp:BoundColumn />
+            <asp:BoundColumn />
+            <asp:BoundColumn />
+            <asp:BoundColumn />
+            <asp:BoundColumn />
+        </Columns>
+    </asp:DataGrid>
     <asp:Button ID="btnAplicar" runat="server" OnClick="btnAplicar_Click" />
     <asp:Button ID="btnBuscar" runat="server" OnClick="btnBuscar_Click" />
     <table><tr><td id="tdCeldaDer" runat="server"></td></tr></table>
