@@ -142,3 +142,6 @@ BEGIN
   ORDER BY i.Clave;
 END //
 DELIMITER ;
+
+-- The header contributions a pedimento key may carry (Pag_ContributionsByPedimentoKey)
+INSERT IGNORE INTO GT_Cuotas (IdCuota, Clave, TipoAplicacion) VALUES (2001, 'DTA', 'E'), (2002, 'PRV', 'E'), (2003, 'IVA', 'P');
