@@ -145,3 +145,54 @@ DELIMITER ;
 
 -- The header contributions a pedimento key may carry (Pag_ContributionsByPedimentoKey)
 INSERT IGNORE INTO GT_Cuotas (IdCuota, Clave, TipoAplicacion) VALUES (2001, 'DTA', 'E'), (2002, 'PRV', 'E'), (2003, 'IVA', 'P');
+
+-- Customs profiles (GT_CATALOGOS domain 46) and the pedimento keys each allows
+CREATE TABLE IF NOT EXISTS GT_ClavesPedimentoXPerfilAduanero (
+  IdPerfil INT NOT NULL,
+  IdClave INT NOT NULL,
+  PRIMARY KEY (IdPerfil, IdClave)
+);
+
+DELIMITER //
+-- clsEntidad.ConsultarAduanasParaAgregar: a country's aduanas a patent does not clear at yet
+CREATE OR REPLACE PROCEDURE GT_ConsultarAduanasParaAgregar(IN idPais INT, IN idPatente INT, IN culture VARCHAR(10))
+BEGIN
+  SELECT a.IdCatalogo AS IdAduana, a.StringVar1 AS Clave,
+         CASE WHEN culture LIKE 'en%' THEN COALESCE(a.Name, a.Nombre) ELSE a.Nombre END AS Nombre
+  FROM GT_CATALOGOS a
+  WHERE a.IdDominio = 44 AND a.Activo = 1 AND (idPais IS NULL OR a.IdCatalogoP = idPais)
+    AND a.IdCatalogo NOT IN (SELECT x.IdAduana FROM GT_ADUANASXPATENTE x WHERE x.IdPatente = idPatente)
+  ORDER BY a.StringVar1;
+END //
+-- clsCatalogos.ConsultarClavesPedimentoParaAgregar: the pedimento keys a customs profile does not allow yet
+CREATE OR REPLACE PROCEDURE GT_ConsultarClavesPedimentoParaAgregar(IN idPais INT, IN idPerfil INT, IN culture VARCHAR(10))
+BEGIN
+  SELECT k.IdClave, k.Clave, k.Clave AS Nombre FROM GT_ClavesPedimento k
+  WHERE k.IdClave NOT IN (SELECT x.IdClave FROM GT_ClavesPedimentoXPerfilAduanero x WHERE x.IdPerfil = idPerfil)
+  ORDER BY k.Clave;
+END //
+-- clsCatalogos.ConsultarIdentificadoresParaAgregar: the identifiers a pedimento key does not carry yet
+CREATE OR REPLACE PROCEDURE GT_ConsultarIdentificadoresParaAgregar(IN idPais INT, IN idClave INT, IN tipoOperacion VARCHAR(10),
+  IN culture VARCHAR(10), IN idCompany INT)
+BEGIN
+  SELECT i.IdIdentificador, i.Clave, CASE WHEN culture LIKE 'en%' THEN COALESCE(i.Description, i.Descripcion) ELSE i.Descripcion END AS Descripcion
+  FROM GT_Identificadores i
+  WHERE i.Activo = 1 AND (idPais IS NULL OR i.IdPais IS NULL OR i.IdPais = idPais)
+  ORDER BY i.Clave;
+END //
+-- clsCatalogos.ConsultarPerfilesAduaneros: the customs profiles (domain 46) by name
+CREATE OR REPLACE PROCEDURE GT_ConsultarPerfilesAduaneros(IN idPais INT, IN nombre VARCHAR(200), IN name VARCHAR(200),
+  IN descripcion VARCHAR(500), IN description VARCHAR(500), IN activo TINYINT, IN culture VARCHAR(10))
+BEGIN
+  SELECT p.IdCatalogo AS IdPerfil, p.IdCatalogoP AS IdPais, p.Nombre AS Perfil, p.Nombre, p.Name, p.Descripcion, p.Description,
+         CASE WHEN p.Activo = 1 THEN 'True' ELSE 'False' END AS Activo
+  FROM GT_CATALOGOS p
+  WHERE p.IdDominio = 46 AND (idPais IS NULL OR p.IdCatalogoP = idPais)
+    AND (nombre IS NULL OR p.Nombre LIKE nombre) AND (name IS NULL OR p.Name LIKE name)
+    AND (activo IS NULL OR activo = 0 OR p.Activo = 1)
+  ORDER BY p.Nombre;
+END //
+DELIMITER ;
+INSERT IGNORE INTO GT_CATALOGOS (IdCatalogo, IdDominio, IdCatalogoP, Codigo, Nombre, Name, Descripcion, Description, Activo) VALUES
+  (20011, 46, 1, 'IMMEX', 'Perfil IMMEX', 'IMMEX profile', 'Operaciones IMMEX', 'IMMEX operations', 1),
+  (20012, 46, 1, 'DEF', 'Perfil definitivo', 'Definitive profile', 'Importaciones definitivas', 'Definitive imports', 1);

@@ -4,7 +4,7 @@
     <asp:ScriptManager ID="scriptManagr" runat="server" />
     <input type="button" id="btnCerrar" runat="server" />
     <table id="tblCustoms" runat="server"><tr><td></td></tr></table>
-    <asp:DataGrid ID="grdAduanas" runat="server" AutoGenerateColumns="false">
+    <asp:DataGrid ID="grdAduanas" runat="server" DataKeyField="IdAduana" AutoGenerateColumns="false">
         <Columns>
             <asp:BoundColumn />
             <asp:BoundColumn />

@@ -2,7 +2,7 @@
 <%-- AgregarClavesPedimento (module 20): customs catalogue page --%>
 <asp:Content ID="Content1" ContentPlaceHolderID="ContentPlaceHolder1" runat="server">
     <input type="button" id="btnClose" runat="server" />
-    <asp:DataGrid ID="grdClaves" runat="server" AutoGenerateColumns="false">
+    <asp:DataGrid ID="grdClaves" runat="server" DataKeyField="IdClave" AutoGenerateColumns="false">
         <Columns>
             <asp:BoundColumn />
             <asp:BoundColumn />

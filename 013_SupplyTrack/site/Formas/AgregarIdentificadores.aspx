@@ -6,7 +6,7 @@
 <body>
 <form id="Form1" runat="server">
     <input type="button" id="btnClose" runat="server" />
-    <asp:DataGrid ID="grdIdentificadores" runat="server" AutoGenerateColumns="false">
+    <asp:DataGrid ID="grdIdentificadores" runat="server" DataKeyField="IdIdentificador" AutoGenerateColumns="false">
         <Columns>
             <asp:BoundColumn />
             <asp:BoundColumn />
