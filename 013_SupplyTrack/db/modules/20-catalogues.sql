@@ -113,6 +113,13 @@ INSERT IGNORE INTO GT_PuertosXAduana (IdAduana, IdPuerto) VALUES (9, 20001);
 -- The identifiers' country and kind (A applies to pedimento keys, as the customs profiles page asks for)
 ALTER TABLE GT_Identificadores ADD COLUMN IF NOT EXISTS IdPais INT NULL;
 ALTER TABLE GT_Identificadores ADD COLUMN IF NOT EXISTS Tipo VARCHAR(10) NULL;
+ALTER TABLE GT_Identificadores ADD COLUMN IF NOT EXISTS Nivel VARCHAR(20) NULL;
+ALTER TABLE GT_Identificadores ADD COLUMN IF NOT EXISTS Complemento VARCHAR(250) NULL;
+ALTER TABLE GT_Identificadores ADD COLUMN IF NOT EXISTS ComplementoEn VARCHAR(250) NULL;
+ALTER TABLE GT_Identificadores ADD COLUMN IF NOT EXISTS FechaInicial DATE NULL;
+ALTER TABLE GT_Identificadores ADD COLUMN IF NOT EXISTS FechaFinal DATE NULL;
+ALTER TABLE GT_Identificadores ADD COLUMN IF NOT EXISTS Fundamento VARCHAR(500) NULL;
+ALTER TABLE GT_Identificadores ADD COLUMN IF NOT EXISTS FundamentoEn VARCHAR(500) NULL;
 
 DELIMITER //
 -- clsCatalogos.ConsultarHijosCatalogo: the entries of a domain under a parent (a country's states, 23; a state's cities, 10)
@@ -130,16 +137,39 @@ END //
 CREATE OR REPLACE PROCEDURE GT_ConsultarIdentificadores(IN idPais INT, IN clave VARCHAR(10), IN tipo VARCHAR(10),
   IN descripcion VARCHAR(250), IN description VARCHAR(250), IN activo TINYINT, IN culture VARCHAR(10))
 BEGIN
-  SELECT i.IdIdentificador, i.IdPais, i.Clave, i.Tipo, i.Descripcion, i.Description,
-         CONCAT(i.Clave, ' - ', CASE WHEN culture LIKE 'en%' THEN COALESCE(i.Description, i.Descripcion) ELSE i.Descripcion END) AS Identificador,
-         CASE WHEN i.Activo = 1 THEN 'True' ELSE 'False' END AS Activo
-  FROM GT_Identificadores i
-  WHERE (idPais IS NULL OR i.IdPais IS NULL OR i.IdPais = idPais) AND (clave IS NULL OR i.Clave LIKE CONCAT(clave, '%'))
-    AND (tipo IS NULL OR i.Tipo IS NULL OR i.Tipo = tipo)
+  SELECT i.IdIdentificador, i.IdPais, p.Nombre AS Pais, i.Clave, i.Tipo, i.Descripcion, i.Description, i.Nivel,
+         i.Complemento, i.ComplementoEn, DATE_FORMAT(i.FechaInicial, '%d/%m/%Y') AS FechaInicial,
+         DATE_FORMAT(i.FechaFinal, '%d/%m/%Y') AS FechaFinal, i.Fundamento, i.FundamentoEn,
+         CASE WHEN i.Activo = 1 THEN 'True' ELSE 'False' END AS Activo,
+         CONCAT(i.Clave, ' - ', CASE WHEN culture LIKE 'en%' THEN COALESCE(i.Description, i.Descripcion) ELSE i.Descripcion END) AS Identificador
+  FROM GT_Identificadores i LEFT JOIN GT_CATALOGOS p ON p.IdCatalogo = i.IdPais
+  WHERE (idPais IS NULL OR idPais = -1 OR i.IdPais IS NULL OR i.IdPais = idPais) AND (clave IS NULL OR clave = '' OR i.Clave LIKE CONCAT(clave, '%'))
+    AND (tipo IS NULL OR tipo = '-1' OR i.Tipo IS NULL OR i.Tipo = tipo)
     AND (descripcion IS NULL OR i.Descripcion LIKE CONCAT('%', descripcion, '%'))
     AND (description IS NULL OR i.Description LIKE CONCAT('%', description, '%'))
     AND (activo IS NULL OR activo = 0 OR i.Activo = 1)
   ORDER BY i.Clave;
+END //
+-- clsCatalogos.AplicarIdentificador: adds (no id) or changes an identifier; dates come as yyyyMMdd
+CREATE OR REPLACE PROCEDURE GT_AplicarIdentificador(IN idIdentificador INT, IN idPais INT, IN clave VARCHAR(10), IN tipo VARCHAR(10),
+  IN descripcion VARCHAR(250), IN description VARCHAR(250), IN nivel VARCHAR(20), IN complemento VARCHAR(250),
+  IN complementoEn VARCHAR(250), IN fechaInicial VARCHAR(20), IN fechaFinal VARCHAR(20), IN fundamento VARCHAR(500),
+  IN fundamentoEn VARCHAR(500), IN activo TINYINT)
+BEGIN
+  IF idIdentificador IS NULL OR idIdentificador <= 0 THEN
+    INSERT INTO GT_Identificadores (IdPais, Clave, Tipo, Descripcion, Description, Nivel, Complemento, ComplementoEn,
+      FechaInicial, FechaFinal, Fundamento, FundamentoEn, Activo)
+    VALUES (idPais, clave, tipo, descripcion, description, nivel, complemento, complementoEn,
+      STR_TO_DATE(NULLIF(fechaInicial, ''), '%Y%m%d'), STR_TO_DATE(NULLIF(fechaFinal, ''), '%Y%m%d'), fundamento, fundamentoEn, IFNULL(activo, 1));
+    SELECT LAST_INSERT_ID();
+  ELSE
+    UPDATE GT_Identificadores i SET i.IdPais = idPais, i.Clave = clave, i.Tipo = tipo, i.Descripcion = descripcion,
+      i.Description = description, i.Nivel = nivel, i.Complemento = complemento, i.ComplementoEn = complementoEn,
+      i.FechaInicial = STR_TO_DATE(NULLIF(fechaInicial, ''), '%Y%m%d'), i.FechaFinal = STR_TO_DATE(NULLIF(fechaFinal, ''), '%Y%m%d'),
+      i.Fundamento = fundamento, i.FundamentoEn = fundamentoEn, i.Activo = IFNULL(activo, i.Activo)
+    WHERE i.IdIdentificador = idIdentificador;
+    SELECT idIdentificador;
+  END IF;
 END //
 DELIMITER ;
 

@@ -42,23 +42,23 @@
     <asp:Button ID="btnBuscar" runat="server" OnClick="btnBuscar_Click" />
     <asp:Label ID="lblResultado" runat="server" />
     <div id="EncabezadoGrid" runat="server"></div>
-    <asp:DataGrid ID="grdIdentificadores" runat="server" OnSelectedIndexChanged="grdIdentificadores_SelectedIndexChanged" AutoGenerateColumns="false">
+    <asp:DataGrid ID="grdIdentificadores" runat="server" DataKeyField="IdIdentificador" OnSelectedIndexChanged="grdIdentificadores_SelectedIndexChanged" AutoGenerateColumns="false">
         <Columns>
             <asp:ButtonColumn CommandName="Select" />
-            <asp:BoundColumn />
-            <asp:BoundColumn />
-            <asp:BoundColumn />
-            <asp:BoundColumn />
-            <asp:BoundColumn />
-            <asp:BoundColumn />
-            <asp:BoundColumn />
-            <asp:BoundColumn />
-            <asp:BoundColumn />
-            <asp:BoundColumn />
-            <asp:BoundColumn />
-            <asp:BoundColumn />
-            <asp:BoundColumn />
-            <asp:BoundColumn />
+            <asp:BoundColumn DataField="IdPais" />
+            <asp:BoundColumn DataField="Pais" />
+            <asp:BoundColumn DataField="Clave" />
+            <asp:BoundColumn DataField="Tipo" />
+            <asp:BoundColumn DataField="Descripcion" />
+            <asp:BoundColumn DataField="Description" />
+            <asp:BoundColumn DataField="Nivel" />
+            <asp:BoundColumn DataField="Complemento" />
+            <asp:BoundColumn DataField="ComplementoEn" />
+            <asp:BoundColumn DataField="FechaInicial" />
+            <asp:BoundColumn DataField="FechaFinal" />
+            <asp:BoundColumn DataField="Fundamento" />
+            <asp:BoundColumn DataField="FundamentoEn" />
+            <asp:BoundColumn DataField="Activo" />
         </Columns>
     </asp:DataGrid>
     <table><tr><td id="tdCeldaDer" runat="server"></td></tr></table>
