@@ -173,8 +173,8 @@ BEGIN
 END //
 DELIMITER ;
 
--- The header contributions a pedimento key may carry (Pag_ContributionsByPedimentoKey)
-INSERT IGNORE INTO GT_Cuotas (IdCuota, Clave, TipoAplicacion) VALUES (2001, 'DTA', 'E'), (2002, 'PRV', 'E'), (2003, 'IVA', 'P');
+-- The header contributions a pedimento key may carry (Pag_ContributionsByPedimentoKey): module 03 seeds DTA, IVA, IGI
+INSERT IGNORE INTO GT_Cuotas (IdCuota, Clave, TipoAplicacion) VALUES (2002, 'PRV', 'E');
 
 -- Customs profiles (GT_CATALOGOS domain 46) and the pedimento keys each allows
 CREATE TABLE IF NOT EXISTS GT_ClavesPedimentoXPerfilAduanero (
