@@ -55,7 +55,7 @@ INSERT IGNORE INTO GT_OBJECTS (IdObject, IdObjectP, Type, Nombre, Name, Url) VAL
 INSERT IGNORE INTO GT_OBJECTSXGROUPS (IdGroup, IdObject) VALUES
   (1, 854), (1, 855), (1, 908), (1, 1581), (1, 866), (1, 791), (1, 1518), (1, 1564), (1, 938), (1, 1365), (1, 12001), (1, 12002), (1, 12003), (1, 817), (1, 818), (1, 1267), (1, 1275), (1, 1276), (1, 1277), (1, 1299), (1, 1509), (1, 1629), (1, 1763), (1, 909), (1, 910), (1, 911), (1, 912), (1, 914), (1, 915), (1, 916), (1, 917), (1, 918), (1, 919), (1, 920), (1, 1563), (1, 939), (1, 941), (1, 942), (1, 943), (1, 944), (1, 945), (1, 946), (1, 1364), (1, 1366), (1, 1367), (1, 1368), (1, 1369);
 
--- The ports of an aduana (the ports are GT_CATALOGOS entries too)
+-- The ports of an aduana (the ports are GT_CATALOGOS entries too, domain 47)
 CREATE TABLE IF NOT EXISTS GT_PuertosXAduana (
   IdAduana INT NOT NULL,
   IdPuerto INT NOT NULL,
@@ -67,23 +67,46 @@ DELIMITER //
 CREATE OR REPLACE PROCEDURE GT_ConsultarAduanas(IN idPais INT, IN clave VARCHAR(50), IN nombre VARCHAR(200),
   IN name VARCHAR(200), IN activo TINYINT, IN culture VARCHAR(10))
 BEGIN
-  SELECT a.IdCatalogo AS IdAduana, a.IdCatalogoP AS IdPais, p.Nombre AS Pais, a.StringVar1 AS Clave, a.Nombre, a.Name,
+  SELECT a.IdCatalogo AS IdAduana, p.IdCatalogo AS IdPais, p.Nombre AS Pais, a.StringVar1 AS Clave, a.Nombre, a.Name,
          CASE WHEN a.Activo = 1 THEN 'True' ELSE 'False' END AS Activo
-  FROM GT_CATALOGOS a LEFT JOIN GT_CATALOGOS p ON p.IdCatalogo = a.IdCatalogoP
-  WHERE a.IdDominio = 44 AND (idPais IS NULL OR a.IdCatalogoP = idPais)
+  FROM GT_CATALOGOS a
+  LEFT JOIN GT_CATALOGOS p ON p.IdCatalogo = COALESCE((SELECT MIN(r.IdCatalogoP) FROM GT_RelacionCatalogos r
+    JOIN GT_CATALOGOS c ON c.IdCatalogo = r.IdCatalogoP AND c.IdDominio = 1 WHERE r.IdCatalogoH = a.IdCatalogo), a.IdCatalogoP)
+  WHERE a.IdDominio = 44 AND (idPais IS NULL OR p.IdCatalogo = idPais)
     AND (clave IS NULL OR a.StringVar1 LIKE clave) AND (nombre IS NULL OR a.Nombre LIKE nombre)
     AND (name IS NULL OR a.Name LIKE name) AND (activo IS NULL OR a.Activo = activo)
   ORDER BY a.StringVar1;
 END //
--- clsCatalogos.EliminarRelacionesP / AplicarRelacion: an entry's parent in a domain (an aduana's country)
+-- clsCatalogos.EliminarRelacionesP / EliminarRelacionesH / AplicarRelacion: related entries (an aduana's country, a treaty's
+-- countries) in GT_RelacionCatalogos (module 19's table of related entries); an aduana's seeded country is its IdCatalogoP
 CREATE OR REPLACE PROCEDURE GT_EliminarRelacionesCatalogoP(IN idCatalogoH INT, IN idDominioP INT)
 BEGIN
-  UPDATE GT_CATALOGOS c SET c.IdCatalogoP = NULL
-  WHERE c.IdCatalogo = idCatalogoH AND c.IdCatalogoP IN (SELECT p.IdCatalogo FROM GT_CATALOGOS p WHERE p.IdDominio = idDominioP);
+  DELETE r FROM GT_RelacionCatalogos r JOIN GT_CATALOGOS p ON p.IdCatalogo = r.IdCatalogoP
+  WHERE r.IdCatalogoH = idCatalogoH AND p.IdDominio = idDominioP;
+END //
+CREATE OR REPLACE PROCEDURE GT_EliminarRelacionesCatalogoH(IN idCatalogoP INT, IN idDominioH INT)
+BEGIN
+  DELETE r FROM GT_RelacionCatalogos r JOIN GT_CATALOGOS h ON h.IdCatalogo = r.IdCatalogoH
+  WHERE r.IdCatalogoP = idCatalogoP AND h.IdDominio = idDominioH;
 END //
 CREATE OR REPLACE PROCEDURE GT_AplicarRelacionCatalogo(IN idCatalogoP INT, IN idCatalogoH INT)
 BEGIN
-  UPDATE GT_CATALOGOS c SET c.IdCatalogoP = idCatalogoP WHERE c.IdCatalogo = idCatalogoH AND idCatalogoP > 0;
+  INSERT IGNORE INTO GT_RelacionCatalogos (IdCatalogoP, IdCatalogoH) SELECT idCatalogoP, idCatalogoH FROM DUAL WHERE idCatalogoP > 0;
+END //
+-- clsCatalogos.ConsultarTratados: the treaties (domain 45) by name, description and member countries (ids, comma separated)
+CREATE OR REPLACE PROCEDURE GT_ConsultarTratados(IN nombre VARCHAR(200), IN name VARCHAR(200), IN activo TINYINT,
+  IN paises VARCHAR(500), IN descripcion VARCHAR(500), IN description VARCHAR(500))
+BEGIN
+  SELECT t.IdCatalogo AS IdTratado, t.Nombre, t.Name, CASE WHEN t.Activo = 1 THEN 'True' ELSE 'False' END AS Activo,
+         t.Descripcion, t.Description
+  FROM GT_CATALOGOS t
+  WHERE t.IdDominio = 45 AND (nombre IS NULL OR nombre = '' OR t.Nombre LIKE CONCAT('%', nombre, '%'))
+    AND (name IS NULL OR name = '' OR t.Name LIKE CONCAT('%', name, '%')) AND (activo IS NULL OR activo = 0 OR t.Activo = 1)
+    AND (descripcion IS NULL OR descripcion = '' OR t.Descripcion LIKE CONCAT('%', descripcion, '%'))
+    AND (description IS NULL OR description = '' OR t.Description LIKE CONCAT('%', description, '%'))
+    AND (paises IS NULL OR paises = '' OR EXISTS (SELECT 1 FROM GT_RelacionCatalogos r
+         WHERE r.IdCatalogoP = t.IdCatalogo AND FIND_IN_SET(r.IdCatalogoH, paises)))
+  ORDER BY t.Nombre;
 END //
 -- clsCatalogos.ConsultarPuertosXAduana / EliminarPuertosXAduana / AplicarPuertosXAduana
 CREATE OR REPLACE PROCEDURE GT_ConsultarPuertosXAduana(IN idAduana INT, IN culture VARCHAR(10))
@@ -107,8 +130,9 @@ DELIMITER ;
 -- Seed: the seeded aduanas are in Mexico; one port of Nuevo Laredo
 UPDATE GT_CATALOGOS SET IdCatalogoP = 1 WHERE IdDominio = 44 AND IdCatalogoP IS NULL;
 INSERT IGNORE INTO GT_CATALOGOS (IdCatalogo, IdDominio, IdCatalogoP, Codigo, Nombre, Name, StringVar2, StringVar3, Activo) VALUES
-  (20001, 45, 1, 'MXNLD', 'Puente Internacional II', 'International Bridge II', 'Tamaulipas', 'Nuevo Laredo', 1);
+  (20001, 47, 1, 'MXNLD', 'Puente Internacional II', 'International Bridge II', 'Tamaulipas', 'Nuevo Laredo', 1);
 INSERT IGNORE INTO GT_PuertosXAduana (IdAduana, IdPuerto) VALUES (9, 20001);
+INSERT IGNORE INTO GT_RelacionCatalogos (IdCatalogoP, IdCatalogoH) VALUES (20021, 1), (20021, 2), (20022, 1);
 
 -- The identifiers' country and kind (A applies to pedimento keys, as the customs profiles page asks for)
 ALTER TABLE GT_Identificadores ADD COLUMN IF NOT EXISTS IdPais INT NULL;
@@ -224,5 +248,7 @@ BEGIN
 END //
 DELIMITER ;
 INSERT IGNORE INTO GT_CATALOGOS (IdCatalogo, IdDominio, IdCatalogoP, Codigo, Nombre, Name, Descripcion, Description, Activo) VALUES
+  (20021, 45, NULL, 'TLCAN', 'T-MEC', 'USMCA', 'Tratado entre México, Estados Unidos y Canadá', 'United States-Mexico-Canada Agreement', 1),
+  (20022, 45, NULL, 'TLCUE', 'TLCUEM', 'EU-Mexico FTA', 'Tratado de libre comercio con la Unión Europea', 'EU-Mexico free trade agreement', 1),
   (20011, 46, 1, 'IMMEX', 'Perfil IMMEX', 'IMMEX profile', 'Operaciones IMMEX', 'IMMEX operations', 1),
   (20012, 46, 1, 'DEF', 'Perfil definitivo', 'Definitive profile', 'Importaciones definitivas', 'Definitive imports', 1);

@@ -15,7 +15,7 @@
     <asp:RequiredFieldValidator ID="reqNombreEs" runat="server" ControlToValidate="txtNombre" />
     <asp:TextBox ID="txtDescripcion" runat="server" />
     <asp:TextBox ID="txtName" runat="server" />
-    <asp:RequiredFieldValidator ID="reqNombreEn" runat="server" ControlToValidate="txtNombre" />
+    <asp:RequiredFieldValidator ID="reqNombreEn" runat="server" ControlToValidate="txtName" />
     <asp:TextBox ID="txtDescription" runat="server" />
     <asp:Label ID="lblPaises" runat="server" />
     <asp:ListBox ID="lstPaises" runat="server" />
@@ -36,12 +36,12 @@
     <asp:DataGrid ID="grdTratados" runat="server" OnSelectedIndexChanged="grdTratados_SelectedIndexChanged" OnItemCreated="grdTratados_ItemCreated" AutoGenerateColumns="false">
         <Columns>
             <asp:ButtonColumn CommandName="Select" />
-            <asp:BoundColumn />
-            <asp:BoundColumn />
-            <asp:BoundColumn />
-            <asp:BoundColumn />
-            <asp:BoundColumn />
-            <asp:BoundColumn />
+            <asp:BoundColumn DataField="IdTratado" />
+            <asp:BoundColumn DataField="Nombre" />
+            <asp:BoundColumn DataField="Name" />
+            <asp:BoundColumn DataField="Activo" />
+            <asp:BoundColumn DataField="Descripcion" />
+            <asp:BoundColumn DataField="Description" />
             <asp:HyperLinkColumn />
         </Columns>
     </asp:DataGrid>
