@@ -93,6 +93,30 @@ CREATE OR REPLACE PROCEDURE GT_AplicarRelacionCatalogo(IN idCatalogoP INT, IN id
 BEGIN
   INSERT IGNORE INTO GT_RelacionCatalogos (IdCatalogoP, IdCatalogoH) SELECT idCatalogoP, idCatalogoH FROM DUAL WHERE idCatalogoP > 0;
 END //
+-- clsCatalogos.Consultar (by parent domain): the entries of a domain (customs zones, 40) with their parent in another
+-- domain (their country, 1), by name, description and key (StringVar1)
+CREATE OR REPLACE PROCEDURE GT_ConsultarCatalogoHXDominioP(IN idDominioH INT, IN nombre VARCHAR(200), IN descripcion VARCHAR(500),
+  IN name VARCHAR(200), IN description VARCHAR(500), IN activo TINYINT, IN idDominioP INT, IN idCatalogoP INT,
+  IN stringVar1 VARCHAR(200), IN culture VARCHAR(10))
+BEGIN
+  SELECT h.IdCatalogo, p.IdCatalogo AS IdPais, p.Nombre AS Pais, h.StringVar1 AS Codigo, h.Nombre, h.Descripcion, h.Name,
+         h.Description, CASE WHEN h.Activo = 1 THEN 'True' ELSE 'False' END AS Activo
+  FROM GT_CATALOGOS h
+  LEFT JOIN GT_CATALOGOS p ON p.IdCatalogo = COALESCE((SELECT MIN(r.IdCatalogoP) FROM GT_RelacionCatalogos r
+    JOIN GT_CATALOGOS c ON c.IdCatalogo = r.IdCatalogoP AND c.IdDominio = idDominioP WHERE r.IdCatalogoH = h.IdCatalogo), h.IdCatalogoP)
+  WHERE h.IdDominio = idDominioH AND (idCatalogoP IS NULL OR idCatalogoP = -1 OR p.IdCatalogo = idCatalogoP)
+    AND (nombre IS NULL OR h.Nombre LIKE nombre) AND (descripcion IS NULL OR h.Descripcion LIKE descripcion)
+    AND (name IS NULL OR h.Name LIKE name) AND (description IS NULL OR h.Description LIKE description)
+    AND (stringVar1 IS NULL OR h.StringVar1 LIKE stringVar1) AND (activo IS NULL OR activo = 0 OR h.Activo = 1)
+  ORDER BY h.Nombre;
+END //
+-- clsCatalogos.ConsultarCiudadesXCatalogo: the cities (domain 10) related to an entry (a customs zone's cities)
+CREATE OR REPLACE PROCEDURE GT_ConsultarCiudadesXCatalogo(IN idCatalogo INT, IN activo TINYINT, IN culture VARCHAR(10))
+BEGIN
+  SELECT c.IdCatalogo, CASE WHEN culture LIKE 'en%' THEN COALESCE(c.Name, c.Nombre) ELSE c.Nombre END AS Nombre
+  FROM GT_RelacionCatalogos r JOIN GT_CATALOGOS c ON c.IdCatalogo = r.IdCatalogoH AND c.IdDominio = 10
+  WHERE r.IdCatalogoP = idCatalogo AND (activo IS NULL OR activo = 0 OR c.Activo = 1);
+END //
 -- clsCatalogos.ConsultarTratados: the treaties (domain 45) by name, description and member countries (ids, comma separated)
 CREATE OR REPLACE PROCEDURE GT_ConsultarTratados(IN nombre VARCHAR(200), IN name VARCHAR(200), IN activo TINYINT,
   IN paises VARCHAR(500), IN descripcion VARCHAR(500), IN description VARCHAR(500))
@@ -132,7 +156,7 @@ UPDATE GT_CATALOGOS SET IdCatalogoP = 1 WHERE IdDominio = 44 AND IdCatalogoP IS 
 INSERT IGNORE INTO GT_CATALOGOS (IdCatalogo, IdDominio, IdCatalogoP, Codigo, Nombre, Name, StringVar2, StringVar3, Activo) VALUES
   (20001, 47, 1, 'MXNLD', 'Puente Internacional II', 'International Bridge II', 'Tamaulipas', 'Nuevo Laredo', 1);
 INSERT IGNORE INTO GT_PuertosXAduana (IdAduana, IdPuerto) VALUES (9, 20001);
-INSERT IGNORE INTO GT_RelacionCatalogos (IdCatalogoP, IdCatalogoH) VALUES (20021, 1), (20021, 2), (20022, 1);
+INSERT IGNORE INTO GT_RelacionCatalogos (IdCatalogoP, IdCatalogoH) VALUES (20021, 1), (20021, 2), (20022, 1), (1, 20031), (1, 20032);
 
 -- The identifiers' country and kind (A applies to pedimento keys, as the customs profiles page asks for)
 ALTER TABLE GT_Identificadores ADD COLUMN IF NOT EXISTS IdPais INT NULL;
@@ -248,7 +272,10 @@ BEGIN
 END //
 DELIMITER ;
 INSERT IGNORE INTO GT_CATALOGOS (IdCatalogo, IdDominio, IdCatalogoP, Codigo, Nombre, Name, Descripcion, Description, Activo) VALUES
+  (20031, 40, 1, 'ZF', 'Zona fronteriza norte', 'Northern border zone', 'Franja fronteriza norte', 'Northern border strip', 1),
+  (20032, 40, 1, 'RF', 'Región fronteriza sur', 'Southern border region', 'Región fronteriza sur', 'Southern border region', 1),
   (20021, 45, NULL, 'TLCAN', 'T-MEC', 'USMCA', 'Tratado entre México, Estados Unidos y Canadá', 'United States-Mexico-Canada Agreement', 1),
   (20022, 45, NULL, 'TLCUE', 'TLCUEM', 'EU-Mexico FTA', 'Tratado de libre comercio con la Unión Europea', 'EU-Mexico free trade agreement', 1),
   (20011, 46, 1, 'IMMEX', 'Perfil IMMEX', 'IMMEX profile', 'Operaciones IMMEX', 'IMMEX operations', 1),
   (20012, 46, 1, 'DEF', 'Perfil definitivo', 'Definitive profile', 'Importaciones definitivas', 'Definitive imports', 1);
+UPDATE GT_CATALOGOS SET StringVar1 = Codigo WHERE IdCatalogo IN (20031, 20032) AND StringVar1 IS NULL;

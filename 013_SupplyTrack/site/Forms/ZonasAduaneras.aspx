@@ -10,14 +10,14 @@
     <asp:Button ID="btnNuevo" runat="server" OnClick="btnNuevo_Click" />
     <asp:Button ID="btnClearFields" runat="server" />
     <input type="button" id="btnClose" runat="server" />
-    <asp:DropDownList ID="cboPais" runat="server" OnSelectedIndexChanged="cboPais_SelectedIndexChanged" />
+    <asp:DropDownList ID="cboPais" runat="server" AutoPostBack="true" OnSelectedIndexChanged="cboPais_SelectedIndexChanged" />
     <asp:TextBox ID="txtCodigo" runat="server" />
     <asp:RequiredFieldValidator ID="reqCodigo" runat="server" ControlToValidate="txtCodigo" />
     <asp:TextBox ID="txtNombre" runat="server" />
     <asp:RequiredFieldValidator ID="reqNombreEs" runat="server" ControlToValidate="txtNombre" />
     <asp:TextBox ID="txtDescripcion" runat="server" />
     <asp:TextBox ID="txtName" runat="server" />
-    <asp:RequiredFieldValidator ID="reqNombreEn" runat="server" ControlToValidate="txtNombre" />
+    <asp:RequiredFieldValidator ID="reqNombreEn" runat="server" ControlToValidate="txtName" />
     <asp:TextBox ID="txtDescription" runat="server" />
     <asp:Label ID="lblEstados" runat="server" />
     <oboulist:ListBox ID="lstEstados" runat="server" />
@@ -43,15 +43,15 @@
     <asp:DataGrid ID="grdZonas" runat="server" OnSelectedIndexChanged="grdZonas_SelectedIndexChanged" AutoGenerateColumns="false">
         <Columns>
             <asp:ButtonColumn CommandName="Select" />
-            <asp:BoundColumn />
-            <asp:BoundColumn />
-            <asp:BoundColumn />
-            <asp:BoundColumn />
-            <asp:BoundColumn />
-            <asp:BoundColumn />
-            <asp:BoundColumn />
-            <asp:BoundColumn />
-            <asp:BoundColumn />
+            <asp:BoundColumn DataField="IdCatalogo" />
+            <asp:BoundColumn DataField="IdPais" />
+            <asp:BoundColumn DataField="Pais" />
+            <asp:BoundColumn DataField="Codigo" />
+            <asp:BoundColumn DataField="Nombre" />
+            <asp:BoundColumn DataField="Descripcion" />
+            <asp:BoundColumn DataField="Name" />
+            <asp:BoundColumn DataField="Description" />
+            <asp:BoundColumn DataField="Activo" />
         </Columns>
     </asp:DataGrid>
     <table><tr><td id="tdCeldaDer" runat="server"></td></tr></table>
