@@ -55,6 +55,25 @@ INSERT IGNORE INTO GT_OBJECTS (IdObject, IdObjectP, Type, Nombre, Name, Url) VAL
 INSERT IGNORE INTO GT_OBJECTSXGROUPS (IdGroup, IdObject) VALUES
   (1, 854), (1, 855), (1, 908), (1, 1581), (1, 866), (1, 791), (1, 1518), (1, 1564), (1, 938), (1, 1365), (1, 12001), (1, 12002), (1, 12003), (1, 817), (1, 818), (1, 1267), (1, 1275), (1, 1276), (1, 1277), (1, 1299), (1, 1509), (1, 1629), (1, 1763), (1, 909), (1, 910), (1, 911), (1, 912), (1, 914), (1, 915), (1, 916), (1, 917), (1, 918), (1, 919), (1, 920), (1, 1563), (1, 939), (1, 941), (1, 942), (1, 943), (1, 944), (1, 945), (1, 946), (1, 1364), (1, 1366), (1, 1367), (1, 1368), (1, 1369);
 
+-- A patent's sending to its customs broker's web services (the patents catalogue's check)
+CREATE TABLE IF NOT EXISTS ST_PatenteSettings (
+  IdPatenteSettings INT NOT NULL AUTO_INCREMENT PRIMARY KEY,
+  IdPatente INT NOT NULL,
+  IdWebServicePedimento INT NOT NULL DEFAULT 0,
+  IdWebServicePedimentoStatus INT NOT NULL DEFAULT 0,
+  IdWebServicePedimentoRemesas INT NOT NULL DEFAULT 0,
+  IdWebServicePedimentoConsolidado INT NOT NULL DEFAULT 0,
+  Active TINYINT(1) NOT NULL DEFAULT 0
+);
+-- A patent's consecutive numbers of each kind (SAAIM3, AvisoTraslado, ArchivoPago)
+CREATE TABLE IF NOT EXISTS ST_ConsecutiveNumbersXPatente (
+  IdPatente INT NOT NULL,
+  Kind VARCHAR(20) NOT NULL,
+  ConsecutiveNumberStarting INT NULL,
+  ConsecutiveNumberEnding INT NULL,
+  PRIMARY KEY (IdPatente, Kind)
+);
+
 -- The ports of an aduana (the ports are GT_CATALOGOS entries too, domain 47)
 CREATE TABLE IF NOT EXISTS GT_PuertosXAduana (
   IdAduana INT NOT NULL,
@@ -116,6 +135,24 @@ BEGIN
   SELECT c.IdCatalogo, CASE WHEN culture LIKE 'en%' THEN COALESCE(c.Name, c.Nombre) ELSE c.Nombre END AS Nombre
   FROM GT_RelacionCatalogos r JOIN GT_CATALOGOS c ON c.IdCatalogo = r.IdCatalogoH AND c.IdDominio = 10
   WHERE r.IdCatalogoP = idCatalogo AND (activo IS NULL OR activo = 0 OR c.Activo = 1);
+END //
+-- clsEntidad.AduanasXPatenteConsulta / EliminarAduanasXPatente: the aduanas a patent clears at
+CREATE OR REPLACE PROCEDURE GT_AduanasXPatenteConsultar(IN idPatente INT, IN culture VARCHAR(10))
+BEGIN
+  SELECT a.IdCatalogo AS IdAduana, p.Nombre AS Pais, a.StringVar1 AS Clave,
+         CASE WHEN culture LIKE 'en%' THEN COALESCE(a.Name, a.Nombre) ELSE a.Nombre END AS Nombre
+  FROM GT_ADUANASXPATENTE x JOIN GT_CATALOGOS a ON a.IdCatalogo = x.IdAduana
+  LEFT JOIN GT_CATALOGOS p ON p.IdCatalogo = a.IdCatalogoP
+  WHERE x.IdPatente = idPatente ORDER BY a.StringVar1;
+END //
+CREATE OR REPLACE PROCEDURE GT_EliminarAduanasXPatente(IN idPatente INT, IN aduanas VARCHAR(1000))
+BEGIN
+  DELETE FROM GT_ADUANASXPATENTE WHERE GT_ADUANASXPATENTE.IdPatente = idPatente AND FIND_IN_SET(GT_ADUANASXPATENTE.IdAduana, aduanas);
+END //
+-- clsEntidad.AplicarAduanasXPatente (the add-aduanas popup)
+CREATE OR REPLACE PROCEDURE GT_AplicarAduanasXPatente(IN idPatente INT, IN idAduana INT)
+BEGIN
+  INSERT IGNORE INTO GT_ADUANASXPATENTE (IdPatente, IdAduana) VALUES (idPatente, idAduana);
 END //
 -- clsCatalogos.ConsultarTratados: the treaties (domain 45) by name, description and member countries (ids, comma separated)
 CREATE OR REPLACE PROCEDURE GT_ConsultarTratados(IN nombre VARCHAR(200), IN name VARCHAR(200), IN activo TINYINT,

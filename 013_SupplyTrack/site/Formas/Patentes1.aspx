@@ -34,13 +34,12 @@
     <asp:CheckBox ID="chkActivo" runat="server" />
     <asp:Label ID="lblAduanas" runat="server" />
     <table id="tblAduanas" runat="server"><tr><td></td></tr></table>
-    <asp:DataGrid ID="grdAduanas" runat="server" AutoGenerateColumns="false">
+    <asp:DataGrid ID="grdAduanas" runat="server" DataKeyField="IdAduana" AutoGenerateColumns="false">
         <Columns>
-            <asp:ButtonColumn CommandName="Select" />
-            <asp:BoundColumn />
-            <asp:BoundColumn />
+            <asp:BoundColumn DataField="Pais" />
+            <asp:BoundColumn DataField="Clave" />
+            <asp:BoundColumn DataField="Nombre" />
             <asp:TemplateColumn><ItemTemplate><asp:CheckBox ID="chkEliminar" runat="server" /></ItemTemplate></asp:TemplateColumn>
-            <asp:BoundColumn />
         </Columns>
     </asp:DataGrid>
     <input type="button" id="btnAduanas" runat="server" />
@@ -48,11 +47,11 @@
     <asp:Label ID="lblSendToCustomBroker" runat="server" />
     <asp:CheckBox ID="chkSendToCustomBroker" runat="server" />
     <asp:Label ID="lblConsecutiveNumbersSAAIM3" runat="server" />
-    <asp:Button ID="btnConsecutiveNumbersSAAIM3" runat="server" OnOnClick="btnConsecutiveNumbersSAAIM3_OnClick" />
+    <asp:Button ID="btnConsecutiveNumbersSAAIM3" runat="server" OnClick="btnConsecutiveNumbersSAAIM3_OnClick" />
     <asp:Label ID="lblConsecutiveNumbersAvisoTraslado" runat="server" />
-    <asp:Button ID="btnConsecutiveNumbersAvisoTraslado" runat="server" OnOnClick="btnConsecutiveNumbersAvisoTraslado_OnClick" />
+    <asp:Button ID="btnConsecutiveNumbersAvisoTraslado" runat="server" OnClick="btnConsecutiveNumbersAvisoTraslado_OnClick" />
     <asp:Label ID="lblConsecutiveNumberArchivoPago" runat="server" />
-    <asp:Button ID="btnConsecutiveNumberArchivoPago" runat="server" OnOnClick="btnConsecutiveNumberArchivoPago_OnClick" />
+    <asp:Button ID="btnConsecutiveNumberArchivoPago" runat="server" OnClick="btnConsecutiveNumberArchivoPago_OnClick" />
     <asp:UpdatePanel ID="udpMessages" runat="server"><ContentTemplate></ContentTemplate></asp:UpdatePanel>
     <asp:ValidationSummary ID="valError" runat="server" />
     <asp:CustomValidator ID="cust" runat="server" />
@@ -62,13 +61,13 @@
     <asp:UpdatePanel ID="updGrid" runat="server"><ContentTemplate></ContentTemplate></asp:UpdatePanel>
     <asp:Label ID="lblResultado" runat="server" />
     <table id="tblPatentes" runat="server"><tr><td></td></tr></table>
-    <asp:DataGrid ID="grdPatentes" runat="server" OnSelectedIndexChanged="grdPatentes_SelectedIndexChanged" OnItemCreated="grdPatentes_ItemCreated" AutoGenerateColumns="false">
+    <asp:DataGrid ID="grdPatentes" runat="server" DataKeyField="IdPatent" OnSelectedIndexChanged="grdPatentes_SelectedIndexChanged" OnItemCreated="grdPatentes_ItemCreated" AutoGenerateColumns="false">
         <Columns>
             <asp:ButtonColumn CommandName="Select" />
-            <asp:BoundColumn />
-            <asp:BoundColumn />
-            <asp:BoundColumn />
-            <asp:BoundColumn />
+            <asp:BoundColumn DataField="IdCountry" />
+            <asp:BoundColumn DataField="CountryName" />
+            <asp:BoundColumn DataField="Number" />
+            <asp:BoundColumn DataField="Active" />
         </Columns>
     </asp:DataGrid>
     <asp:UpdatePanel ID="udpConsecutiveNumbersSAAIM3" runat="server"><ContentTemplate></ContentTemplate></asp:UpdatePanel>
@@ -81,8 +80,8 @@
     <asp:TextBox ID="txtConsecutivoFinalSAAIM3" runat="server" />
     <asp:RegularExpressionValidator ID="RegularExpressionValidator1" runat="server" ControlToValidate="txtConsecutivoFinalSAAIM3" ValidationExpression=".*" />
     <asp:Label ID="lblErrorMessageSAAIM3" runat="server" />
-    <asp:Button ID="btnCancelConsecutiveNumbersSAAIM3" runat="server" OnOnClick="btnCancelConsecutiveNumbersSAAIM3_OnClick" />
-    <asp:Button ID="btnAcceptConsecutiveNumbersSAAIM3" runat="server" OnOnClick="btnAcceptConsecutiveNumbersSAAIM3_OnClick" />
+    <asp:Button ID="btnCancelConsecutiveNumbersSAAIM3" runat="server" OnClick="btnCancelConsecutiveNumbersSAAIM3_OnClick" />
+    <asp:Button ID="btnAcceptConsecutiveNumbersSAAIM3" runat="server" OnClick="btnAcceptConsecutiveNumbersSAAIM3_OnClick" />
     <asp:UpdatePanel ID="udpConsecutiveNumbersAvisoTraslado" runat="server"><ContentTemplate></ContentTemplate></asp:UpdatePanel>
     <dramwind:Dialog ID="dlgRangeConsecutiveNumbersAvisoTraslado" runat="server" />
     <asp:Label ID="lblTitledlgRangeConsecutiveNumbersAvisoTraslado" runat="server" />
@@ -93,8 +92,8 @@
     <asp:TextBox ID="txtConsecutivoFinalAvisoTraslado" runat="server" />
     <asp:RegularExpressionValidator ID="RegularExpressionValidator3" runat="server" ControlToValidate="txtConsecutivoFinalSAAIM3" ValidationExpression=".*" />
     <asp:Label ID="lblErrorMessageAvisoTraslado" runat="server" />
-    <asp:Button ID="btnCancelConsecutiveNumbersAvisoTraslado" runat="server" OnOnClick="btnCancelConsecutiveNumbersAvisoTraslado_OnClick" />
-    <asp:Button ID="btnAcceptConsecutiveNumbersAvisoTraslado" runat="server" OnOnClick="btnAcceptConsecutiveNumbersAvisoTraslado_OnClick" />
+    <asp:Button ID="btnCancelConsecutiveNumbersAvisoTraslado" runat="server" OnClick="btnCancelConsecutiveNumbersAvisoTraslado_OnClick" />
+    <asp:Button ID="btnAcceptConsecutiveNumbersAvisoTraslado" runat="server" OnClick="btnAcceptConsecutiveNumbersAvisoTraslado_OnClick" />
     <asp:UpdatePanel ID="udpConsecutiveNumbersArchivoPago" runat="server"><ContentTemplate></ContentTemplate></asp:UpdatePanel>
     <dramwind:Dialog ID="dlgRangeConsecutiveNumbersArchivoPago" runat="server" />
     <asp:Label ID="lblTitledlgRangeConsecutiveNumbersArchivoPago" runat="server" />
@@ -105,8 +104,8 @@
     <asp:TextBox ID="txtConsecutivoFinalArchivoPago" runat="server" />
     <asp:RegularExpressionValidator ID="RegularExpressionValidator5" runat="server" ControlToValidate="txtConsecutivoFinalSAAIM3" ValidationExpression=".*" />
     <asp:Label ID="lblErrorMessageArchivoPago" runat="server" />
-    <asp:Button ID="btnCancelConsecutiveNumbersArchivoPago" runat="server" OnOnClick="btnCancelConsecutiveNumbersArchivoPago_OnClick" />
-    <asp:Button ID="btnAcceptConsecutiveNumbersArchivoPago" runat="server" OnOnClick="btnAcceptConsecutiveNumbersArchivoPago_OnClick" />
+    <asp:Button ID="btnCancelConsecutiveNumbersArchivoPago" runat="server" OnClick="btnCancelConsecutiveNumbersArchivoPago_OnClick" />
+    <asp:Button ID="btnAcceptConsecutiveNumbersArchivoPago" runat="server" OnClick="btnAcceptConsecutiveNumbersArchivoPago_OnClick" />
 </form>
 </body>
 </html>

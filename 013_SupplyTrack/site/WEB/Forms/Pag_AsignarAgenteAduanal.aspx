@@ -77,7 +77,7 @@
     <asp:HiddenField ID="hdnFacturaActual" runat="server" />
     <asp:Label ID="lblInvoiceNumber" runat="server" />
     <asp:GridView ID="grdUMtoCOVE" runat="server" AutoGenerateColumns="true" OnRowDataBound="grdUMtoCOVE_RowDataBound" />
-    <asp:Button ID="btnContinuarUMtoCOVE" runat="server" OnOnClick="btnContinuarUMtoCOVE_OnClick" />
+    <asp:Button ID="btnContinuarUMtoCOVE" runat="server" OnClick="btnContinuarUMtoCOVE_OnClick" />
     <asp:Button ID="btnClosedlgUMtoCOVE" runat="server" OnClick="btnClosedlgUMtoCOVE_Click" />
     <asp:UpdatePanel ID="UpdatePanel2" runat="server"><ContentTemplate></ContentTemplate></asp:UpdatePanel>
     <dramwind:Dialog ID="dlgRFcsConsulta" runat="server" />

@@ -60,8 +60,8 @@
     <asp:HiddenField ID="hdnDescFraccion" runat="server" />
     <asp:HiddenField ID="hdnDescription" runat="server" />
     <asp:Label ID="lblError" runat="server" />
-    <asp:Button ID="btnApply" runat="server" OnOnClick="btnApply_OnClick" />
-    <asp:Button ID="btnSearch" runat="server" OnOnClick="btnSearch_OnClick" />
+    <asp:Button ID="btnApply" runat="server" OnClick="btnApply_OnClick" />
+    <asp:Button ID="btnSearch" runat="server" OnClick="btnSearch_OnClick" />
     <asp:UpdatePanel ID="udpGrid" runat="server"><ContentTemplate></ContentTemplate></asp:UpdatePanel>
     <table><tr id="Tr1" runat="server"><td></td></tr></table>
     <asp:GridView ID="grdFraccionAutorizada" runat="server" AutoGenerateColumns="true" OnRowDataBound="grdFraccionAutorizada_RowDataBound" OnRowCommand="grdFraccionAutorizada_RowCommand" />
