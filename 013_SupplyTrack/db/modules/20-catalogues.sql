@@ -275,7 +275,9 @@ BEGIN
   SELECT a.IdCatalogo AS IdAduana, a.StringVar1 AS Clave,
          CASE WHEN culture LIKE 'en%' THEN COALESCE(a.Name, a.Nombre) ELSE a.Nombre END AS Nombre
   FROM GT_CATALOGOS a
-  WHERE a.IdDominio = 44 AND a.Activo = 1 AND (idPais IS NULL OR a.IdCatalogoP = idPais)
+  WHERE a.IdDominio = 44 AND a.Activo = 1
+    AND (idPais IS NULL OR COALESCE((SELECT MIN(r.IdCatalogoP) FROM GT_RelacionCatalogos r JOIN GT_CATALOGOS c
+         ON c.IdCatalogo = r.IdCatalogoP AND c.IdDominio = 1 WHERE r.IdCatalogoH = a.IdCatalogo), a.IdCatalogoP) = idPais)
     AND a.IdCatalogo NOT IN (SELECT x.IdAduana FROM GT_ADUANASXPATENTE x WHERE x.IdPatente = idPatente)
   ORDER BY a.StringVar1;
 END //

@@ -6,8 +6,8 @@
     <table id="tblCustoms" runat="server"><tr><td></td></tr></table>
     <asp:DataGrid ID="grdAduanas" runat="server" DataKeyField="IdAduana" AutoGenerateColumns="false">
         <Columns>
-            <asp:BoundColumn />
-            <asp:BoundColumn />
+            <asp:BoundColumn DataField="Clave" />
+            <asp:BoundColumn DataField="Nombre" />
             <asp:TemplateColumn><ItemTemplate><asp:CheckBox ID="chkAgregar" runat="server" /></ItemTemplate></asp:TemplateColumn>
         </Columns>
     </asp:DataGrid>

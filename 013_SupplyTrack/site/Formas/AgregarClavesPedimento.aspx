@@ -4,8 +4,8 @@
     <input type="button" id="btnClose" runat="server" />
     <asp:DataGrid ID="grdClaves" runat="server" DataKeyField="IdClave" AutoGenerateColumns="false">
         <Columns>
-            <asp:BoundColumn />
-            <asp:BoundColumn />
+            <asp:BoundColumn DataField="Clave" />
+            <asp:BoundColumn DataField="Nombre" />
             <asp:TemplateColumn><ItemTemplate><asp:CheckBox ID="chkAgregar" runat="server" /></ItemTemplate></asp:TemplateColumn>
         </Columns>
     </asp:DataGrid>
