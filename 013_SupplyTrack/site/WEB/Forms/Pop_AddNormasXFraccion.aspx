@@ -10,7 +10,7 @@
     <asp:UpdatePanel ID="upGrdNormasXFraccion" runat="server" UpdateMode="Conditional"><ContentTemplate></ContentTemplate></asp:UpdatePanel>
     <asp:GridView ID="grdNormasXFraccion" runat="server" AutoGenerateColumns="true" />
     <asp:Label ID="lblMessage" runat="server" />
-    <asp:UpdateProgress ID="UpdateProgress1" runat="server" />
+    <asp:UpdateProgress ID="UpdateProgress1" runat="server"><ProgressTemplate></ProgressTemplate></asp:UpdateProgress>
     <asp:Button ID="btnApply" runat="server" OnClick="btnApply_Click" />
     <dramwind:Dialog ID="dlgAddPermiso" runat="server" />
     <asp:Label ID="lblFracionD" runat="server" />

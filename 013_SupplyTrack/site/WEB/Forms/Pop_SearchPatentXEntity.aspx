@@ -4,5 +4,12 @@
 <asp:Content ID="Content1" ContentPlaceHolderID="ContentPlaceHolder1" runat="server">
     <div id="lblTitulo" runat="server"></div>
     <asp:Label ID="lblMessages" runat="server" />
-    <obougrid:Grid ID="grdPatents" runat="server" />
+    <obougrid:Grid ID="grdPatents" runat="server" AutoGenerateColumns="false">
+      <Columns>
+        <obougrid:Column DataField="IdPatent" />
+        <obougrid:Column DataField="Number" />
+        <obougrid:Column DataField="Name" />
+        <obougrid:Column DataField="CountryName" />
+      </Columns>
+    </obougrid:Grid>
 </asp:Content>
