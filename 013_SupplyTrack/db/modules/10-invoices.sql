@@ -214,3 +214,40 @@ CREATE TABLE IF NOT EXISTS ST_TaxXInvoiceDetail (
   IdFacturaDetalle INT NULL,             -- FacturaDetalle
   IdFacturaDetalleServicio INT NULL      -- FacturaDetalleServicio
 );
+
+-- The link of an invoice's items to a pedimento's partidas (Pop_LinkInvoiceImportExport): each item of the pedimento
+-- (GT_DetallePrepedimento) comes from an invoice item (IdDetalleFactura) and goes to a partida (IdPartida, its number
+-- Sec); an item without a partida waits to be linked. The items seeded earlier sit in the partida of their number.
+ALTER TABLE GT_DetallePrepedimento
+  ADD COLUMN IF NOT EXISTS IdDetalleFactura INT NULL,
+  ADD COLUMN IF NOT EXISTS IdPartida INT NULL,
+  ADD COLUMN IF NOT EXISTS Sec VARCHAR(10) NULL;
+UPDATE GT_DetallePrepedimento d JOIN GT_PartidasXPedimentoSAAIM3 p
+  ON p.IdPrepedimento = d.IdPrepedimento AND p.NumeroPartida = d.NumeroPartida
+  SET d.IdPartida = p.IdPartida, d.Sec = CAST(d.NumeroPartida AS CHAR)
+  WHERE d.IdPartida IS NULL AND d.NumeroPartida > 0;
+-- the link popup writes the action log (LogActionBLL looks the page up by its file name)
+INSERT IGNORE INTO WebForms (IdWebForm, WebFormName) VALUES (11001, 'Pop_LinkInvoiceImportExport.aspx');
+-- whether the company checks an item against its partida before it links them
+ALTER TABLE Settings ADD COLUMN IF NOT EXISTS ValidarLigadoFacturasManual TINYINT(1) NOT NULL DEFAULT 0;
+-- invoice INV-10901 of pedimento 901 with two items still without a partida
+INSERT IGNORE INTO Factura (IdFactura, NumeroFactura, IdCompania, IdMoneda, Estatus, FechaFactura, Tipo, Compra) VALUES
+  (10901, 'INV-10901', 1, 1, 0, '2026-01-06', 'F', 1);
+INSERT IGNORE INTO FacturaDetalle (IdDetalleFactura, IdFactura, Item, IdParte, CantidadUMC, PrecioUnitario, Importe, Total, Descripcion) VALUES
+  (10901, 10901, 10, 901, 200, 2.5, 500, 500, 'Lámina de acero rolada en frío'),
+  (10902, 10901, 20, 902, 1000, 0.1, 100, 100, 'Tornillo hexagonal 1/4');
+INSERT IGNORE INTO FacturaXPedimento (IdFacturaXPrepedimento, IdFactura, IdPrepedimento) VALUES (10901, 10901, 901);
+INSERT IGNORE INTO GT_DetallePrepedimento (IdDetallePrepedimento, IdPrepedimento, NumeroPartida, NumeroFactura, FechaFactura,
+  IdParte, Descripcion, Fraccion, Cantidad, CantidadUMT, SaldoActual, PrecioUnitario, ValorDolares, ValorComercial, ValorAduana,
+  IdDetalleFactura) VALUES
+  (10901, 901, 0, 'INV-10901', '2026-01-06', 901, 'Lámina de acero rolada en frío', '72091601', 200, 200, 200, 2.5, 500, 9500, 9520, 10901),
+  (10902, 901, 0, 'INV-10901', '2026-01-06', 902, 'Tornillo hexagonal 1/4', '73181501', 1000, 2.5, 1000, 0.1, 100, 1900, 1904, 10902);
+
+-- ST_ApplyMaterialReturnRule (PedimentoBLL.ApplyMaterialReturnRule, after a link or unlink): the rule for items of
+-- returned material; no pedimento key here marks material as returned, so there is nothing to apply
+DELIMITER //
+CREATE OR REPLACE PROCEDURE ST_ApplyMaterialReturnRule(IN pIdPrepedimento INT)
+BEGIN
+  DO pIdPrepedimento;
+END //
+DELIMITER ;

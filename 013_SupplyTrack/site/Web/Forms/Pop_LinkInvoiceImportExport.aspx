@@ -6,21 +6,50 @@
     <asp:ScriptManager ID="ScriptManager1" runat="server" />
     <input type="button" id="btnCerrar" runat="server" />
     <asp:UpdatePanel ID="udp" runat="server" UpdateMode="Conditional"><ContentTemplate></ContentTemplate></asp:UpdatePanel>
-    <asp:GridView ID="grdUnlinkedItems" runat="server" AutoGenerateColumns="true" />
-    <asp:Button ID="btnAplicarLiga" runat="server" />
+    <asp:GridView ID="grdUnlinkedItems" runat="server" AutoGenerateColumns="false">
+        <Columns>
+            <asp:TemplateField><ItemTemplate><asp:Label ID="lblIdDetallePrepedimento" runat="server" Text='<%# Eval("IdDetallePrepedimento") %>' /></ItemTemplate></asp:TemplateField>
+            <asp:BoundField DataField="HTSCode" />
+            <asp:BoundField DataField="FraccionPartida" />
+            <asp:BoundField DataField="DescripcionPartida" />
+            <asp:BoundField DataField="InvoiceNumber" />
+            <asp:BoundField DataField="Item" />
+            <asp:TemplateField>
+                <HeaderTemplate><asp:DropDownList ID="ddlGrdHeaderSec" runat="server" AutoPostBack="true" OnSelectedIndexChanged="ddlGrdHeaderSec_OnSelectedIndexChanged" /></HeaderTemplate>
+                <ItemTemplate><asp:DropDownList ID="ddlGrdSec" runat="server" AutoPostBack="true" OnSelectedIndexChanged="ddlGrdSec_OnSelectedIndexChanged" /></ItemTemplate>
+            </asp:TemplateField>
+            <asp:BoundField DataField="Sec" />
+            <asp:TemplateField><ItemTemplate><asp:CheckBox ID="chkUnLink" runat="server" /></ItemTemplate></asp:TemplateField>
+            <asp:TemplateField><ItemTemplate><asp:Label ID="lblMessage" runat="server" /></ItemTemplate></asp:TemplateField>
+        </Columns>
+    </asp:GridView>
+    <asp:Button ID="btnAplicarLiga" runat="server" OnClick="btnAplicarLiga_Click" />
     <asp:Label ID="lblEror" runat="server" />
-    <asp:Button ID="btnUnLink" runat="server" />
+    <asp:Button ID="btnUnLink" runat="server" OnClick="btnUnLink_Click" />
     <asp:Label ID="lblModifiedWarning" runat="server" />
     <asp:HiddenField ID="hdnSelectedIdDetallePrepedimento" runat="server" />
     <asp:UpdatePanel ID="udpSelectDescriptions" runat="server"><ContentTemplate></ContentTemplate></asp:UpdatePanel>
     <dramwind:Dialog ID="dlgSelectDescriptions" runat="server" />
     <asp:Label ID="Instruccion" runat="server" />
-    <asp:Repeater ID="Repeater1" runat="server" />
+    <asp:Repeater ID="Repeater1" runat="server">
+        <ItemTemplate>
+            <asp:HiddenField ID="hdfIdPartida" runat="server" Value='<%# Eval("IdPartida") %>' />
+            <asp:TextBox ID="hdfDescripcion" runat="server" />
+            <asp:Repeater ID="Repeater2" runat="server" />
+        </ItemTemplate>
+    </asp:Repeater>
     <asp:Button ID="btnAplicarDiferentesDescripciones" runat="server" OnClick="btnAplicarDiferentesDescripciones_OnClick" />
     <asp:Button ID="btnCancelarDiferentesDescripciones" runat="server" OnClick="btnCancelarDiferentesDescripciones_OnClick" />
     <uc:ModalProgress ID="ModalProgress" runat="server" />
     <dramwind:Dialog ID="dlgAvailableItems" runat="server" />
-    <asp:GridView ID="grdAvailableItemsToLink" runat="server" AutoGenerateColumns="true" OnRowCreated="grdAvailableItemsToLink_OnRowCreated" />
-    <asp:Button ID="btnLink" runat="server" />
+    <asp:GridView ID="grdAvailableItemsToLink" runat="server" AutoGenerateColumns="false" OnRowCreated="grdAvailableItemsToLink_OnRowCreated">
+        <Columns>
+            <asp:TemplateField><ItemTemplate><asp:Label ID="lblIdPartida" runat="server" Text='<%# Eval("IdPartida") %>' /></ItemTemplate></asp:TemplateField>
+            <asp:BoundField DataField="Sec" />
+            <asp:BoundField DataField="FraccionPartida" />
+            <asp:BoundField DataField="DescripcionPartida" />
+        </Columns>
+    </asp:GridView>
+    <asp:Button ID="btnLink" runat="server" OnClick="btnLink_Click" />
     <asp:Button ID="btnCancel" runat="server" />
 </asp:Content>
