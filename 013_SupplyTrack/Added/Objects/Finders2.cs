@@ -37,7 +37,7 @@ namespace SupplyTrack.Objects
         public int IdMoneda { get; set; } = -1;
         public string NoServicio { get; set; } = string.Empty;
         public string IndicadorEstado { get; set; } = string.Empty;
-        public bool LastInvoice { get; set; }
+        public bool? LastInvoice { get; set; }
         public int IdYMSReception { get; set; } = -1;
         public int IdIncoterm { get; set; } = -1;
         public bool Temporary { get; set; }

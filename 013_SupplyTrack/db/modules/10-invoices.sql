@@ -251,3 +251,33 @@ BEGIN
   DO pIdPrepedimento;
 END //
 DELIMITER ;
+
+-- Two finished proforma invoices (Tipo P, IndicadorEstado F) of supplier 9001 with one item each, from which
+-- Pop_AddPreformaInvoices makes an invoice; ST_InvoiceXProforma holds the proformas an invoice was made from
+-- (Pop_MessageInvoiceFromProformas)
+INSERT IGNORE INTO Factura (IdFactura, NumeroFactura, IdCompania, IdMoneda, Estatus, FechaFactura, Tipo, Compra, Activo,
+  IdProveedor, IdUbicacionProveedor, IdUbicacion, IndicadorEstado, ModoCreacion, Login, ValorMateriales, Subtotal, Total) VALUES
+  (10911, 'PRO-10911', 1, 2, 0, '2026-03-02', 'P', 1, 1, 9001, 9001, 1, 'F', 'F', 'admin', 500, 500, 500),
+  (10912, 'PRO-10912', 1, 2, 0, '2026-03-03', 'P', 1, 1, 9001, 9001, 1, 'F', 'F', 'admin', 300, 300, 300);
+INSERT IGNORE INTO FacturaDetalle (IdDetalleFactura, IdFactura, Item, IdParte, CantidadUMC, PrecioUnitario, Importe, Total, Descripcion) VALUES
+  (10911, 10911, 10, 901, 200, 2.5, 500, 500, 'Lámina de acero rolada en frío'),
+  (10912, 10912, 10, 902, 3000, 0.1, 300, 300, 'Tornillo hexagonal 1/4');
+CREATE TABLE IF NOT EXISTS ST_InvoiceXProforma (
+  IdInvoiceXProforma INT NOT NULL AUTO_INCREMENT PRIMARY KEY,
+  IdFactura INT NOT NULL,                -- the invoice made
+  IdFacturaProforma INT NOT NULL         -- a proforma it was made from
+);
+-- invoice INV-10913, made from both proformas
+INSERT IGNORE INTO Factura (IdFactura, NumeroFactura, IdCompania, IdMoneda, Estatus, FechaFactura, Tipo, Compra, Activo,
+  IdProveedor, IdUbicacionProveedor, IdUbicacion, IndicadorEstado, ModoCreacion, Login, ValorMateriales, Subtotal, Total) VALUES
+  (10913, 'INV-10913', 1, 2, 0, '2026-03-04', 'F', 1, 1, 9001, 9001, 1, 'O', 'F', 'admin', 800, 800, 800);
+INSERT IGNORE INTO ST_InvoiceXProforma (IdInvoiceXProforma, IdFactura, IdFacturaProforma) VALUES (10911, 10913, 10911), (10912, 10913, 10912);
+-- two invoices of type S of supplier 9001 a service line of a purchase invoice can refer to (Pop_AddInvoiceReferences)
+INSERT IGNORE INTO Factura (IdFactura, NumeroFactura, IdCompania, IdMoneda, Estatus, FechaFactura, Tipo, Compra, Activo,
+  IdProveedor, IdUbicacionProveedor, IdUbicacion, IndicadorEstado, ModoCreacion, Login, ValorServicios, Subtotal, Total) VALUES
+  (10921, 'SRV-10921', 1, 2, 0, '2026-03-10', 'S', 1, 1, 9001, 9001, 1, 'F', 'F', 'admin', 150, 150, 150),
+  (10922, 'SRV-10922', 1, 2, 0, '2026-03-11', 'S', 1, 1, 9001, 9001, 1, 'F', 'F', 'admin', 90, 90, 90);
+-- an open purchase invoice of supplier 9001 to which Pop_AddEditInvoiceItem?IdInvoice=9310 adds items
+INSERT IGNORE INTO Factura (IdFactura, NumeroFactura, IdCompania, IdMoneda, Estatus, FechaFactura, Tipo, Compra, Activo,
+  IdProveedor, IdUbicacionProveedor, IdUbicacionCliente, IdUbicacion, IndicadorEstado, ModoCreacion, Login) VALUES
+  (9310, 'FAC-9310', 1, 2, 0, '2026-03-12', 'F', 1, 1, 9001, 9001, 1, 1, 'O', 'F', 'admin');

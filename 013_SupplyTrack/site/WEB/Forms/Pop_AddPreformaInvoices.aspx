@@ -100,5 +100,5 @@
         </Columns>
     </asp:GridView>
     <asp:CheckBox ID="checkGroupDetails" runat="server" />
-    <asp:Button ID="btnCreateFromBLs" runat="server" />
+    <asp:Button ID="btnCreateFromBLs" runat="server" OnClick="btnCreateFromInvoices_Click" />
 </asp:Content>

@@ -3,5 +3,13 @@
 <asp:Content ID="Content1" ContentPlaceHolderID="ContentPlaceHolder1" runat="server">
     <asp:Label ID="lblDlgMessageProformas" runat="server" />
     <asp:Label ID="lblDlgMessagetext" runat="server" />
-    <asp:GridView ID="grdProformaInvoices" runat="server" AutoGenerateColumns="true" OnRowDataBound="grdProformaInvoices_RowDataBound" />
+    <asp:GridView ID="grdProformaInvoices" runat="server" AutoGenerateColumns="false" OnRowDataBound="grdProformaInvoices_RowDataBound">
+        <Columns>
+            <asp:BoundField DataField="NumeroFactura" />
+            <asp:BoundField DataField="FechaFactura" DataFormatString="{0:d}" />
+            <asp:BoundField DataField="DProveedor" />
+            <asp:BoundField DataField="ValorMateriales" />
+            <asp:BoundField DataField="Total" />
+        </Columns>
+    </asp:GridView>
 </asp:Content>
