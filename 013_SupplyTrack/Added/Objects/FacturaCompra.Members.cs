@@ -16,6 +16,9 @@ namespace SupplyTrack.Objects
         public string RefServicioAlmacen { get; set; }
         public string DCliente { get; set; }
         public string DProveedor { get; set; }
+        public string DUbicacionProveedor { get; set; }
+        public string DUbicacionCliente { get; set; }
+        public string DMoneda { get; set; }
         public int IdInvoiceERPType { get; set; }
         public int IdInvoiceTemplate { get; set; }
     }

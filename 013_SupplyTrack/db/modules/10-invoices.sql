@@ -281,3 +281,16 @@ INSERT IGNORE INTO Factura (IdFactura, NumeroFactura, IdCompania, IdMoneda, Esta
 INSERT IGNORE INTO Factura (IdFactura, NumeroFactura, IdCompania, IdMoneda, Estatus, FechaFactura, Tipo, Compra, Activo,
   IdProveedor, IdUbicacionProveedor, IdUbicacionCliente, IdUbicacion, IndicadorEstado, ModoCreacion, Login) VALUES
   (9310, 'FAC-9310', 1, 2, 0, '2026-03-12', 'F', 1, 1, 9001, 9001, 1, 1, 'O', 'F', 'admin');
+-- the names of the weight units an invoice item's net weight is worked out from (FacturaDetalleBLL.calculateNetWeight):
+-- kilograms, and those converted from milligrams, grams, ounces, pounds and tons
+ALTER TABLE Settings
+  ADD COLUMN IF NOT EXISTS WeightMeasureUnits VARCHAR(100) NULL,
+  ADD COLUMN IF NOT EXISTS WeightMeasureUnitsMiligrams VARCHAR(100) NULL,
+  ADD COLUMN IF NOT EXISTS WeightMeasureUnitsGrams VARCHAR(100) NULL,
+  ADD COLUMN IF NOT EXISTS WeightMeasureUnitsOunces VARCHAR(100) NULL,
+  ADD COLUMN IF NOT EXISTS WeightMeasureUnitsPounds VARCHAR(100) NULL,
+  ADD COLUMN IF NOT EXISTS WeightMeasureUnitsTons VARCHAR(100) NULL;
+UPDATE Settings SET WeightMeasureUnits = 'Kilogram,Kilogramo', WeightMeasureUnitsMiligrams = 'Milligram,Miligramo',
+  WeightMeasureUnitsGrams = 'Gram,Gramo', WeightMeasureUnitsOunces = 'Ounce,Onza', WeightMeasureUnitsPounds = 'Pound,Libra',
+  WeightMeasureUnitsTons = 'Ton,Tonelada'
+  WHERE WeightMeasureUnits IS NULL;

@@ -96,7 +96,7 @@
     <asp:Button ID="ButtonDeleteAllSerie" runat="server" OnClick="ButtonDeleteAllSerie_Click" />
     <asp:Label ID="Label1" runat="server" />
     <asp:UpdatePanel ID="UpdatePaneGrdSerialNumbers" runat="server"><ContentTemplate></ContentTemplate></asp:UpdatePanel>
-    <obougrid:Grid ID="grdSerialNumbers" runat="server" AutoGenerateColumns="false" OnDelete="grdSerialNumbers_delete">
+    <obougrid:Grid ID="grdSerialNumbers" runat="server" AutoGenerateColumns="false" OnDeleteCommand="grdSerialNumbers_delete">
       <Columns>
         <obougrid:Column DataField="IdSerialNumber" Visible="false"></obougrid:Column>
         <obougrid:Column DataField="SerialNumber"></obougrid:Column>
@@ -111,7 +111,7 @@
     <obougrid:GridTemplate ID="saveSerialNumbersTemplate" runat="server" />
     <asp:HiddenField ID="hdnCurrentSerialNumbersLst" runat="server" />
     <asp:HiddenField ID="hdnDeletedOriginalSerialNumbersLst" runat="server" />
-    <obougrid:Grid ID="grdTaxes" runat="server" AutoGenerateColumns="false" OnUpdate="grdTaxes_update" OnDelete="grdTaxes_delete">
+    <obougrid:Grid ID="grdTaxes" runat="server" AutoGenerateColumns="false" OnUpdateCommand="grdTaxes_update" OnDeleteCommand="grdTaxes_delete">
       <Columns>
         <obougrid:Column DataField=""></obougrid:Column>
         <obougrid:Column DataField="IdTax" Visible="false"></obougrid:Column>
