@@ -2,7 +2,8 @@
 // stored and listed; a second template of the same name gets the page's own message; a lite purchase invoice typed
 // into Pag_FacturasLite (its supplier and destination picked as the page's autocompletes give them) is stored open
 // and shown back with its number; an item typed into its popup Pop_AddEditItemLite is stored with its amount, the
-// invoice's totals are worked out and the invoice shows it.
+// invoice's totals are worked out and the invoice shows it; the items of invoice INV-10901 are linked to the partidas
+// of pedimento 901 in Pop_LinkInvoiceImportExport and listed as linked.
 using System.Collections.Generic;
 using System.Text.RegularExpressions;
 using MySqlConnector;
@@ -100,6 +101,21 @@ namespace SupplyTrack.Tests.Modules
             c.Get("/WEB/Forms/Pag_FacturasLite.aspx?Compra=1&IdFactura=" + id);
             Assert.Contains("MP-902", c.Html);
             Assert.Contains("Tornillo hexagonal 1/4", c.Html);
+        }
+
+        [Fact]
+        public void AnInvoicesItemsAreLinkedToAPedimento()
+        {
+            Scalar("UPDATE GT_DetallePrepedimento SET IdPartida = NULL, Sec = NULL, NumeroPartida = 0 WHERE IdDetallePrepedimento IN (10901, 10902)");
+            var c = new SiteClient(site);
+            c.Get("/Web/Forms/Pop_LinkInvoiceImportExport.aspx?IdPrepedimento=901");
+            Assert.Contains("INV-10901", c.Html);
+            // the first item to partida 1 (10301), the second to partida 2 (10302)
+            c.Post(new Dictionary<string, string> { { "ctl00$ContentPlaceHolder1$grdUnlinkedItems$ctl02$ddlGrdSec", "10301" },
+                { "ctl00$ContentPlaceHolder1$grdUnlinkedItems$ctl03$ddlGrdSec", "10302" }, { "btnAplicarLiga", "OK" } });
+            Assert.Equal("10301,10302", System.Convert.ToString(Scalar("SELECT GROUP_CONCAT(IdPartida ORDER BY IdDetallePrepedimento) FROM GT_DetallePrepedimento WHERE IdDetallePrepedimento IN (10901, 10902)")));
+            c.Get("/Web/Forms/Pop_LinkInvoiceImportExport.aspx?IdPrepedimento=901&Unlink=1");
+            Assert.Contains("INV-10901", c.Html);
         }
     }
 }
