@@ -294,3 +294,5 @@ UPDATE Settings SET WeightMeasureUnits = 'Kilogram,Kilogramo', WeightMeasureUnit
   WeightMeasureUnitsGrams = 'Gram,Gramo', WeightMeasureUnitsOunces = 'Ounce,Onza', WeightMeasureUnitsPounds = 'Pound,Libra',
   WeightMeasureUnitsTons = 'Ton,Tonelada'
   WHERE WeightMeasureUnits IS NULL;
+-- the step between the line numbers of an invoice made from proformas (Pop_AddPreformaInvoices): 10, 20, ...
+ALTER TABLE Settings ADD COLUMN IF NOT EXISTS IncrementoItemOrden INT NOT NULL DEFAULT 10;

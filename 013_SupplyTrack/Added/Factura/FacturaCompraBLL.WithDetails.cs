@@ -1,0 +1,19 @@
+// Written for the build: a purchase invoice read by its id comes with its part lines (Detalles), as the original map's
+// nested list gave them (the IBatisNet stand-in has no nested selects); Pop_AddPreformaInvoices makes an invoice from
+// the lines of the proformas it reads this way.
+using SupplyTrack.DAL;
+using SupplyTrack.Objects;
+
+namespace SupplyTrack.BLL
+{
+    public partial class FacturaCompraBLL
+    {
+        public override FacturaCompra Select(int id)
+        {
+            FacturaCompra invoice = base.Select(id);
+            if (invoice != null && invoice.Detalles == null)
+                invoice.Detalles = new FacturaDetalleCompraDAL { Map = mapper }.Select(new FacturaDetalleFinder { IdFactura = id });
+            return invoice;
+        }
+    }
+}
