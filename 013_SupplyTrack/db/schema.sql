@@ -2458,3 +2458,11 @@ CREATE TABLE IF NOT EXISTS ST_CauseFactor (
 );
 -- The module whose exceptions a cause is for (CausaDAL.SelectAllCausasLng with Causa.IdModule, e.g. 'RC': releases)
 ALTER TABLE ST_Causa ADD COLUMN IF NOT EXISTS IdModule VARCHAR(5) NULL;
+
+-- Catalogue entries related to others (an aduana's country, a treaty's countries, a zone's states, a bank account's
+-- catalogues): modules 19 and 20
+CREATE TABLE IF NOT EXISTS GT_RelacionCatalogos (
+  IdCatalogoP INT NOT NULL,
+  IdCatalogoH INT NOT NULL,
+  PRIMARY KEY (IdCatalogoP, IdCatalogoH)
+);

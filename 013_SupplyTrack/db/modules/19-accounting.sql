@@ -47,11 +47,6 @@ INSERT IGNORE INTO GT_OBJECTSXGROUPS (IdGroup, IdObject) VALUES
 
 -- Related catalogue entries (a currency, IdCatalogoP, and the countries that use it, IdCatalogoH) and the currencies'
 -- factors over a date range (FactorMoneda)
-CREATE TABLE IF NOT EXISTS GT_RelacionCatalogos (
-  IdCatalogoP INT NOT NULL,
-  IdCatalogoH INT NOT NULL,
-  PRIMARY KEY (IdCatalogoP, IdCatalogoH)
-);
 CREATE TABLE IF NOT EXISTS GT_FactorMoneda (
   IdFactorMoneda INT NOT NULL AUTO_INCREMENT PRIMARY KEY,
   IdMoneda INT NOT NULL,                -- GT_CATALOGOS domain 2
@@ -364,15 +359,8 @@ BEGIN
   DELETE FROM TipoCambio WHERE TipoCambio.IdTipoCambio = idTipoCambio;
 END //
 -- clsCatalogos.AplicarRelacion / EliminarRelacionesH (Monedas: the countries of a currency)
-CREATE OR REPLACE PROCEDURE GT_AplicarRelacionCatalogo(IN idCatalogoP INT, IN idCatalogoH INT)
-BEGIN
-  INSERT IGNORE INTO GT_RelacionCatalogos (IdCatalogoP, IdCatalogoH) VALUES (idCatalogoP, idCatalogoH);
-END //
-CREATE OR REPLACE PROCEDURE GT_EliminarRelacionesCatalogoH(IN idCatalogoP INT, IN idDominioH INT)
-BEGIN
-  DELETE r FROM GT_RelacionCatalogos r JOIN GT_CATALOGOS h ON h.IdCatalogo = r.IdCatalogoH
-  WHERE r.IdCatalogoP = idCatalogoP AND h.IdDominio = idDominioH;
-END //
+-- GT_AplicarRelacionCatalogo: in 20-catalogues.sql
+-- GT_EliminarRelacionesCatalogoH: in 20-catalogues.sql
 
 -- clsCatalogos.ConsultarFactorMoneda (FactorMoneda): a currency's factors valid in the date range (yyyyMMdd)
 CREATE OR REPLACE PROCEDURE GT_ConsultarFactorMoneda(IN idMoneda INT, IN fechaInicial VARCHAR(8), IN fechaFinal VARCHAR(8),
