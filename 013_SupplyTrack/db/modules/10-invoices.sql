@@ -236,7 +236,8 @@ INSERT IGNORE INTO Factura (IdFactura, NumeroFactura, IdCompania, IdMoneda, Esta
 INSERT IGNORE INTO FacturaDetalle (IdDetalleFactura, IdFactura, Item, IdParte, CantidadUMC, PrecioUnitario, Importe, Total, Descripcion) VALUES
   (10901, 10901, 10, 901, 200, 2.5, 500, 500, 'Lámina de acero rolada en frío'),
   (10902, 10901, 20, 902, 1000, 0.1, 100, 100, 'Tornillo hexagonal 1/4');
-INSERT IGNORE INTO FacturaXPedimento (IdFacturaXPrepedimento, IdFactura, IdPrepedimento) VALUES (10901, 10901, 901);
+-- (INV-10901 is not in FacturaXPedimento: its items reach pedimento 901 through GT_DetallePrepedimento, and the
+-- landed cost of pedimento 901 (module 19) shares its charges over the invoices that are)
 INSERT IGNORE INTO GT_DetallePrepedimento (IdDetallePrepedimento, IdPrepedimento, NumeroPartida, NumeroFactura, FechaFactura,
   IdParte, Descripcion, Fraccion, Cantidad, CantidadUMT, SaldoActual, PrecioUnitario, ValorDolares, ValorComercial, ValorAduana,
   IdDetalleFactura) VALUES
