@@ -2207,3 +2207,99 @@ CREATE TABLE IF NOT EXISTS ST_WorkScheduleHoliday (
   Date DATETIME NOT NULL,
   PRIMARY KEY (IdWorkSchedule, Date)
 );
+
+-- The kinds of document images and attached files are kept for (CatDocumentImage): the pages look theirs up by the
+-- class name of the document (module 11: purchase and TPS invoices)
+CREATE TABLE IF NOT EXISTS CatDocumentImage (
+  IdCatalog INT NOT NULL PRIMARY KEY,
+  Class VARCHAR(100) NOT NULL,
+  Name VARCHAR(100) NOT NULL,
+  NameEn VARCHAR(100) NOT NULL,
+  Active TINYINT(1) NOT NULL DEFAULT 1
+);
+INSERT IGNORE INTO CatDocumentImage (IdCatalog, Class, Name, NameEn) VALUES
+  (1, 'FacturaCompra', 'Factura de compra', 'Purchase invoice'),
+  (2, 'TPSInvoice', 'TPS factura', 'TPS invoice');
+
+-- Module 11: what the purchase (SCM) invoices keep in Factura besides the currency: type ('S' SCM), serie, date,
+-- supplier and customer locations, state (O open, F closed, C canceled), extra charges, service value and total, and
+-- the TPS invoice they are related to
+ALTER TABLE Factura ADD COLUMN IF NOT EXISTS Tipo CHAR(1) NOT NULL DEFAULT 'C';
+ALTER TABLE Factura ADD COLUMN IF NOT EXISTS Serie VARCHAR(20) NULL;
+ALTER TABLE Factura ADD COLUMN IF NOT EXISTS FechaFactura DATETIME NULL;
+ALTER TABLE Factura ADD COLUMN IF NOT EXISTS IdUbicacionProveedor INT NULL;
+ALTER TABLE Factura ADD COLUMN IF NOT EXISTS IdUbicacionCliente INT NULL;
+ALTER TABLE Factura ADD COLUMN IF NOT EXISTS IndicadorEstado CHAR(1) NOT NULL DEFAULT 'O';
+ALTER TABLE Factura ADD COLUMN IF NOT EXISTS Activo TINYINT(1) NOT NULL DEFAULT 1;
+ALTER TABLE Factura ADD COLUMN IF NOT EXISTS ExtraCharges TINYINT(1) NOT NULL DEFAULT 0;
+ALTER TABLE Factura ADD COLUMN IF NOT EXISTS ValorServicios DECIMAL(18,2) NOT NULL DEFAULT 0;
+ALTER TABLE Factura ADD COLUMN IF NOT EXISTS Total DECIMAL(18,2) NOT NULL DEFAULT 0;
+ALTER TABLE Factura ADD COLUMN IF NOT EXISTS IdTPSInvoice INT NULL;
+ALTER TABLE Factura ADD COLUMN IF NOT EXISTS FactorMoneda DECIMAL(18,6) NOT NULL DEFAULT 1;
+ALTER TABLE Factura ADD COLUMN IF NOT EXISTS TipoCambio DECIMAL(18,6) NOT NULL DEFAULT 1;
+-- Module 11: the company's own currency (Settings.IdCurrency, CatCurrency), the purchase invoice's default
+ALTER TABLE Settings ADD COLUMN IF NOT EXISTS IdCurrency INT NULL;
+
+-- Currency factors (FactorMoneda): a currency's factor to the US dollar from FechaInicial to FechaFinal (NULL: open);
+-- the invoice pages take the one in force for the currency picked (module 11)
+CREATE TABLE IF NOT EXISTS FactorMoneda (
+  idFactorMoneda INT NOT NULL AUTO_INCREMENT PRIMARY KEY,
+  idMoneda INT NOT NULL,
+  factor DECIMAL(18,6) NOT NULL,
+  FechaInicial DATETIME NULL,
+  FechaFinal DATETIME NULL
+);
+INSERT IGNORE INTO FactorMoneda (idFactorMoneda, idMoneda, factor, FechaInicial, FechaFinal) VALUES
+  (1, 1, 0.058000, '2026-01-01', NULL),
+  (2, 2, 1.000000, '2026-01-01', NULL);
+
+-- Annexes (CatAnnexe): the groups services are invoiced under (AnnexType 'S' services; CatService.IdAnnex, module 11)
+CREATE TABLE IF NOT EXISTS CatAnnexe (
+  IdCatalog INT NOT NULL PRIMARY KEY,
+  AnnexType CHAR(1) NOT NULL DEFAULT 'S',
+  Name VARCHAR(100) NOT NULL,
+  NameEn VARCHAR(100) NOT NULL,
+  Active TINYINT(1) NOT NULL DEFAULT 1
+);
+INSERT IGNORE INTO CatAnnexe (IdCatalog, AnnexType, Name, NameEn) VALUES
+  (1, 'S', 'Servicios logísticos', 'Logistic services'),
+  (2, 'S', 'Servicios aduanales', 'Customs services');
+-- Module 11: the invoice's supplier (GT_ENTIDADES) and the issuer's and receiver's countries frozen on it
+ALTER TABLE Factura ADD COLUMN IF NOT EXISTS IdProveedor INT NULL;
+ALTER TABLE Factura ADD COLUMN IF NOT EXISTS EmisorIdPais INT NULL;
+ALTER TABLE Factura ADD COLUMN IF NOT EXISTS ReceptorIdPais INT NULL;
+
+-- The invoice pages' catalogues (module 11): payment conditions (days to pay), banks, and the taxes with those each
+-- location charges (IsDefault: put on its invoices' lines by default)
+CREATE TABLE IF NOT EXISTS CatPaymentCondition (
+  IdCatalog INT NOT NULL PRIMARY KEY,
+  Name VARCHAR(100) NOT NULL,
+  NameEn VARCHAR(100) NOT NULL,
+  Days INT NOT NULL DEFAULT 0,
+  Active TINYINT(1) NOT NULL DEFAULT 1
+);
+INSERT IGNORE INTO CatPaymentCondition (IdCatalog, Name, NameEn, Days) VALUES
+  (1, 'Contado', 'Cash', 0), (2, '30 días', '30 days', 30);
+CREATE TABLE IF NOT EXISTS CatBank (
+  IdCatalog INT NOT NULL PRIMARY KEY,
+  Name VARCHAR(100) NOT NULL,
+  Active TINYINT(1) NOT NULL DEFAULT 1
+);
+INSERT IGNORE INTO CatBank (IdCatalog, Name) VALUES (1, 'Banco del Norte'), (2, 'Banco Fronterizo');
+CREATE TABLE IF NOT EXISTS CatTax (
+  IdTax INT NOT NULL PRIMARY KEY,
+  Name VARCHAR(100) NOT NULL,
+  Rate DECIMAL(9,4) NOT NULL,
+  TaxOverTax TINYINT(1) NOT NULL DEFAULT 0,
+  Active TINYINT(1) NOT NULL DEFAULT 1,
+  InitialEffectiveDate DATETIME NULL,
+  FinalEffectiveDate DATETIME NULL
+);
+INSERT IGNORE INTO CatTax (IdTax, Name, Rate) VALUES (1, 'IVA 16%', 16.0000), (2, 'Retención IVA 4%', -4.0000);
+CREATE TABLE IF NOT EXISTS TaxXLocation (
+  IdLocation INT NOT NULL,
+  IdTax INT NOT NULL,
+  IsDefault TINYINT(1) NOT NULL DEFAULT 0,
+  PRIMARY KEY (IdLocation, IdTax)
+);
+INSERT IGNORE INTO TaxXLocation (IdLocation, IdTax, IsDefault) VALUES (9001, 1, 1), (9002, 1, 1), (9002, 2, 0);

@@ -1,0 +1,59 @@
+-- Module 11 (purchase invoices, TPS and service invoices): the rights its pages check and the menu's options
+-- (GT_OBJECTS, granted to the seeded administrator's group 1), the columns and tables the purchase (SCM) invoices, their
+-- part and service lines, the TPS invoices and the service orders use, and a few rows of what the pages list.
+-- Re-runnable.
+
+-- Pages (Type P, the menu's Role) and the rights inside them (Type R). The ids the pages check:
+-- Pag_PurchaseInvoiceMenu 1000 (SCM; 1001 search, 1301 new, 1174 new from BL, 1175 new from pedimento) and 1171
+-- (extra charges; 1172, 1167, 1176, 1173), 775 (purchase invoices; 780, 1230, 1308); Pag_AddPurchaseInvoice 1093 (SCM)
+-- and 1091; Pag_CarrierInvoiceApproval 1102 (1103 approve, 1104 reject); the pages that check none get ids of module 11
+-- (11101-11106).
+INSERT IGNORE INTO GT_OBJECTS (IdObject, IdObjectP, Type, Nombre, Name, Url) VALUES
+  (1000, NULL, 'P', 'SCM factura', 'SCM invoice', '/WEB/Forms/Pag_PurchaseInvoiceMenu.aspx?SCM=1'),
+  (1001, 1000, 'R', 'Buscar facturas SCM', 'Search SCM invoices', NULL),
+  (1301, 1000, 'R', 'Nueva factura SCM', 'New SCM invoice', NULL),
+  (1174, 1000, 'R', 'Nueva factura SCM desde BL', 'New SCM invoice from a BL', NULL),
+  (1175, 1000, 'R', 'Nueva factura SCM desde pedimento', 'New SCM invoice from a pedimento', NULL),
+  (1171, NULL, 'P', 'SCM factura extracharges', 'SCM invoice extracharges', '/WEB/Forms/Pag_PurchaseInvoiceMenu.aspx?SCM=2'),
+  (1172, 1171, 'R', 'Buscar facturas SCM extracharges', 'Search SCM invoices extracharges', NULL),
+  (1167, 1171, 'R', 'Nueva factura SCM extracharges', 'New SCM invoice extracharges', NULL),
+  (1176, 1171, 'R', 'Nueva factura SCM extracharges desde BL', 'New SCM invoice extracharges from a BL', NULL),
+  (1173, 1171, 'R', 'Nueva factura SCM extracharges desde pedimento', 'New SCM invoice extracharges from a pedimento', NULL),
+  (1093, NULL, 'P', 'Factura SCM', 'SCM invoice', '/WEB/Forms/Pag_AddPurchaseInvoice.aspx?SCM=1'),
+  (1091, NULL, 'P', 'Factura de compra', 'Purchase invoice', '/WEB/Forms/Pag_AddPurchaseInvoice.aspx'),
+  (1102, NULL, 'P', 'Aprobación de facturas de transportista', 'Carrier invoice approval', '/WEB/Pag_CarrierInvoiceApproval.aspx'),
+  (1103, 1102, 'R', 'Aprobar facturas de transportista', 'Approve carrier invoices', NULL),
+  (1104, 1102, 'R', 'Rechazar facturas de transportista', 'Reject carrier invoices', NULL),
+  (11101, NULL, 'P', 'Buscar facturas SCM', 'Search SCM invoices', '/WEB/Forms/Pag_SearchSCMInvoice.aspx'),
+  (11102, NULL, 'P', 'TPS factura', 'TPS invoice', '/WEB/Forms/Pag_TPSInvoiceMenu.aspx'),
+  (11103, NULL, 'P', 'Nueva TPS factura', 'New TPS invoice', '/WEB/Forms/Pag_AddTPSInvoice.aspx'),
+  (11104, NULL, 'P', 'Buscar TPS facturas', 'Search TPS invoices', '/WEB/Forms/Pag_SearchTPSInvoice.aspx'),
+  (11105, NULL, 'P', 'Factura de compra desde BL', 'Purchase invoice from a BL', '/WEB/Forms/Pag_PurchaseInvoiceFromBL.aspx'),
+  (11106, NULL, 'P', 'Factura de compra de órdenes de servicio de BL', 'Purchase invoice of BL service orders', '/WEB/Forms/Pag_PurchaseInvoiceOrderServiceBL.aspx');
+INSERT IGNORE INTO GT_OBJECTSXGROUPS (IdGroup, IdObject) VALUES
+  (1, 1000), (1, 1001), (1, 1301), (1, 1174), (1, 1175), (1, 1171), (1, 1172), (1, 1167), (1, 1176), (1, 1173),
+  (1, 1093), (1, 1091), (1, 1102), (1, 1103), (1, 1104), (1, 11101), (1, 11102), (1, 11103), (1, 11104), (1, 11105),
+  (1, 11106);
+
+-- The service lines of a TPS invoice (TPSInvoiceDetail): service, annex, quantity, unit price, total and its taxes
+CREATE TABLE IF NOT EXISTS ST_TPSInvoiceDetail (
+  IdTPSInvoiceDetail INT NOT NULL AUTO_INCREMENT PRIMARY KEY,
+  IdTPSInvoice INT NOT NULL,
+  Item INT NOT NULL,
+  IdServicio INT NOT NULL,
+  IdAnexo INT NULL,
+  Cantidad DECIMAL(18,4) NOT NULL DEFAULT 1,
+  PrecioUnitario DECIMAL(18,4) NOT NULL DEFAULT 0,
+  Total DECIMAL(18,2) NOT NULL DEFAULT 0,
+  Impuesto DECIMAL(18,2) NOT NULL DEFAULT 0,
+  Comentarios VARCHAR(500) NULL
+);
+
+-- Two SCM (purchase) invoices of the seeded company, from the seeded suppliers to the Monterrey plant
+INSERT IGNORE INTO Factura (IdFactura, NumeroFactura, IdCompania, IdMoneda, Estatus, Tipo, Serie, FechaFactura, IdProveedor,
+  IdUbicacionProveedor, IdUbicacionCliente, IndicadorEstado, Activo, ExtraCharges, ValorServicios, Total, IdTPSInvoice) VALUES
+  (1101, 'SCM-1101', 1, 2, 0, 'S', 'A', '2026-11-20', 9001, 9001, 1, 'O', 1, 0, 1500.00, 1740.00, 9101),
+  (1102, 'SCM-1102', 1, 1, 0, 'S', 'A', '2026-11-25', 9002, 9002, 1, 'O', 1, 0, 820.00, 951.20, NULL);
+INSERT IGNORE INTO ST_TPSInvoiceDetail (IdTPSInvoiceDetail, IdTPSInvoice, Item, IdServicio, IdAnexo, Cantidad, PrecioUnitario, Total, Impuesto, Comentarios) VALUES
+  (1101, 9101, 10, 1, NULL, 1, 1500.00, 1500.00, 240.00, NULL),
+  (1102, 9101, 20, 2, NULL, 2, 100.00, 200.00, 32.00, NULL);

@@ -1,0 +1,232 @@
+<%@ Page Language="C#" AutoEventWireup="true" MasterPageFile="~/Masters/MasterDefault.master" Inherits="SupplyTrack.WEB.Forms.Out_AddPurchaseInvoiceServiceDetails" %>
+<%@ Register TagPrefix="dramwind" Namespace="DrameTec.Window" Assembly="DrameTec" %>
+<%@ Register TagPrefix="ajax" Namespace="AjaxControlToolkit" Assembly="AjaxControlToolkit" %>
+<%@ Register TagPrefix="uc" TagName="SupplyTrackAutocompleteAdd" Src="~/WEB/UserControls/SupplyTrackAutocompleteAdd.ascx" %>
+<%@ Register TagPrefix="webc" Namespace="WebControlsEx" Assembly="WebControlsEx" %>
+<%@ Register TagPrefix="obougrid" Namespace="Obout.Grid" Assembly="Obout" %>
+<asp:Content ID="Content1" ContentPlaceHolderID="ContentPlaceHolder1" runat="server">
+    <asp:ScriptManager ID="ScriptManager1" runat="server" />
+    <asp:Label ID="lblMessage" runat="server" />
+    <dramwind:Window ID="wdwAddInvoiceItem" runat="server" />
+    <asp:UpdatePanel ID="udpService" runat="server"><ContentTemplate></ContentTemplate></asp:UpdatePanel>
+    <div id="lblWdwAddInvoiceItem" runat="server"></div>
+    <asp:Label ID="lblErrorService" runat="server" />
+    <asp:Label ID="lblErrorContract" runat="server" />
+    <asp:TextBox ID="txtAddItem" runat="server" />
+    <ajax:MaskedEditExtender ID="mskAddItem" runat="server" TargetControlID="txtAddItem" Mask="99/99/9999" MaskType="Date" />
+    <asp:TextBox ID="txtAddServiceNumber" runat="server" />
+    <asp:Button ID="btnValidateServiceClient" runat="server" OnClick="btnValidateServiceClient_Click" />
+    <asp:Button ID="btnValidateServiceServer" runat="server" OnClick="btnValidateServiceServer_Click" />
+    <asp:HiddenField ID="hdnIdAddService" runat="server" />
+    <asp:Label ID="lblInfoAnnexName" runat="server" />
+    <input type="hidden" id="hdnIdAnnex" runat="server" />
+    <input type="radio" id="rdbNational" runat="server" />
+    <input type="radio" id="rdbInternational" runat="server" />
+    <input type="hidden" id="hdnON" runat="server" />
+    <input type="hidden" id="hdnOI" runat="server" />
+    <input type="hidden" id="hdnTN" runat="server" />
+    <input type="hidden" id="hdnTI" runat="server" />
+    <input type="hidden" id="hdnONDescription" runat="server" />
+    <input type="hidden" id="hdnOIDescription" runat="server" />
+    <input type="hidden" id="hdnTNDescription" runat="server" />
+    <input type="hidden" id="hdnTIDescription" runat="server" />
+    <input type="hidden" id="hdnIdON" runat="server" />
+    <input type="hidden" id="hdnIdOI" runat="server" />
+    <input type="hidden" id="hdnIdTN" runat="server" />
+    <input type="hidden" id="hdnIdTI" runat="server" />
+    <input type="radio" id="rdbOwn" runat="server" />
+    <input type="radio" id="rdbThird" runat="server" />
+    <asp:Label ID="lblInfoAnnexDescription" runat="server" />
+    <asp:Label ID="lblInfoServiceDescripcion" runat="server" />
+    <asp:TextBox ID="txtAddContract" runat="server" />
+    <asp:Button ID="btnValidateContractClient" runat="server" OnClick="btnValidateContractClient_Click" />
+    <asp:Button ID="btnValidateContractServer" runat="server" OnClick="btnValidateContractServer_Click" />
+    <asp:HiddenField ID="hdnAddIdContract" runat="server" />
+    <uc:SupplyTrackAutocompleteAdd ID="txtAutoCompBuyer" runat="server" />
+    <webc:DropDownListEx ID="ddlTransportType" runat="server" />
+    <obougrid:Grid ID="grdBL" runat="server" AutoGenerateColumns="false" Onupdate="grdBL_update">
+      <Columns>
+      </Columns>
+    </obougrid:Grid>
+    <asp:HiddenField ID="hdnIdDocumentoTransporte" runat="server" />
+    <asp:HiddenField ID="hdnIdSurcharge" runat="server" />
+    <asp:TextBox ID="txtAddQuantity" runat="server" />
+    <asp:RegularExpressionValidator ID="revAddQuantity" runat="server" ControlToValidate="txtAddQuantity" ValidationExpression=".*" />
+    <asp:TextBox ID="txtAddUnitPrice" runat="server" />
+    <asp:RegularExpressionValidator ID="revAddUnitPrice" runat="server" ControlToValidate="txtAddUnitPrice" ValidationExpression=".*" />
+    <asp:TextBox ID="txtComments" runat="server" />
+    <obougrid:Grid ID="grdSupplierTaxes" runat="server" AutoGenerateColumns="false">
+      <Columns>
+      </Columns>
+      <Templates>
+        <obougrid:GridTemplate ID="SelectTax" runat="server"><Template><%# Container.Value %></Template></obougrid:GridTemplate>
+        <obougrid:GridTemplate ID="NameNormalView" runat="server"><Template><%# Container.Value %></Template></obougrid:GridTemplate>
+        <obougrid:GridTemplate ID="RateNormalView" runat="server"><Template><%# Container.Value %></Template></obougrid:GridTemplate>
+        <obougrid:GridTemplate ID="TaxOverTaxNormalView" runat="server"><Template><%# Container.Value %></Template></obougrid:GridTemplate>
+      </Templates>
+    </obougrid:Grid>
+    <dramwind:Window ID="wdwEditInvoiceItem" runat="server" />
+    <asp:UpdatePanel ID="udpEditItem" runat="server"><ContentTemplate></ContentTemplate></asp:UpdatePanel>
+    <div id="lblwdwEditInvoiceItem" runat="server"></div>
+    <input type="button" id="btnCloseAddTaxes" runat="server" />
+    <asp:Label ID="lblServiceNumber" runat="server" />
+    <asp:Label ID="lblEditServiceNumber" runat="server" />
+    <asp:Label ID="lblEditDescription" runat="server" />
+    <asp:Label ID="lblEditAnnexName" runat="server" />
+    <asp:Label ID="lblEditContract" runat="server" />
+    <asp:Label ID="lblEditPurchaser" runat="server" />
+    <asp:Label ID="lblEditQuantity" runat="server" />
+    <asp:Label ID="lblEditUnitPrice" runat="server" />
+    <asp:Label ID="lblEditSum" runat="server" />
+    <obougrid:Grid ID="grdEditTaxes" runat="server" AutoGenerateColumns="false" Onupdate="grdEditTaxes_update" Ondelete="grdEditTaxes_delete">
+      <Columns>
+        <obougrid:Column DataField="Name" />
+        <obougrid:Column DataField="Rate" />
+        <obougrid:Column DataField="TaxOverTax" />
+      </Columns>
+      <Templates>
+        <obougrid:GridTemplate ID="EditTaxOverTaxNormalView" runat="server"><Template><%# Container.Value %></Template></obougrid:GridTemplate>
+        <obougrid:GridTemplate ID="EditTaxOverTaxEditView" runat="server"><Template><%# Container.Value %></Template></obougrid:GridTemplate>
+      </Templates>
+    </obougrid:Grid>
+    <asp:HiddenField ID="hdnIdInvoiceDetail" runat="server" />
+    <asp:Button ID="btnLoadItemForEdit" runat="server" OnClick="btnLoadItemForEdit_Click" />
+    <dramwind:Window ID="wdwEditImpoDoc" runat="server" />
+    <asp:UpdatePanel ID="udpImpoDoc" runat="server"><ContentTemplate></ContentTemplate></asp:UpdatePanel>
+    <div id="lblwdwEditImpoDoc" runat="server"></div>
+    <input type="button" id="btnCloseEditImpoDoc" runat="server" />
+    <asp:Label ID="lblLabelAddImpoServiceNumber" runat="server" />
+    <asp:Label ID="lblAddImpoServiceNumber" runat="server" />
+    <asp:Label ID="lblAddImpoDescription" runat="server" />
+    <asp:Label ID="lblAddImpoAnnex" runat="server" />
+    <asp:Label ID="lblAddImpoContract" runat="server" />
+    <asp:Label ID="lblAddImpoPurchaser" runat="server" />
+    <asp:Label ID="lblAddImpoQuantity" runat="server" />
+    <asp:Label ID="lblAddImpoUnitPrice" runat="server" />
+    <asp:Label ID="lblAddImpoTotal" runat="server" />
+    <obougrid:Grid ID="grdEditImpoDoc" runat="server" AutoGenerateColumns="false" Onupdate="grdEditImpoDoc_update" Ondelete="grdEditImpoDoc_delete">
+      <Columns>
+        <obougrid:Column DataField="Referencia" />
+        <obougrid:Column DataField="NumeroPedimento" />
+        <obougrid:Column DataField="EntidadDespacho" />
+        <obougrid:Column DataField="FechaPago" />
+        <obougrid:Column DataField="FechaPresentacion" />
+        <obougrid:Column DataField="AduanaDespacho" />
+      </Columns>
+      <Templates>
+        <obougrid:GridTemplate ID="PedimentNumberNormalView" runat="server"><Template><%# Container.Value %></Template></obougrid:GridTemplate>
+        <obougrid:GridTemplate ID="ReferenceNormalView" runat="server"><Template><%# Container.Value %></Template></obougrid:GridTemplate>
+        <obougrid:GridTemplate ID="ImpoDateTemplate" runat="server"><Template><%# Container.Value %></Template></obougrid:GridTemplate>
+      </Templates>
+    </obougrid:Grid>
+    <asp:Button ID="btnLoadImpoDoc" runat="server" OnClick="btnLoadImpoDoc_Click" />
+    <dramwind:Window ID="wdwEditExpoDoc" runat="server" />
+    <asp:UpdatePanel ID="udpExpoDoc" runat="server"><ContentTemplate></ContentTemplate></asp:UpdatePanel>
+    <div id="lblwdwEditExpoDoc" runat="server"></div>
+    <input type="button" id="BtnCloseEditExpoDoc" runat="server" />
+    <asp:Label ID="lblLabelAddExpoServiceNumber" runat="server" />
+    <asp:Label ID="lblAddExpoServiceNumber" runat="server" />
+    <asp:Label ID="lblAddExpoDescription" runat="server" />
+    <asp:Label ID="lblLabelAddExpoAnnex" runat="server" />
+    <asp:Label ID="lblAddExpoAnnex" runat="server" />
+    <asp:Label ID="lblAddExpoContract" runat="server" />
+    <asp:Label ID="lblAddExpoPurchaser" runat="server" />
+    <asp:Label ID="lblAddExpoQuantity" runat="server" />
+    <asp:Label ID="lblAddExpoUnitPrice" runat="server" />
+    <asp:Label ID="lblAddExpoTotal" runat="server" />
+    <obougrid:Grid ID="grdEditExpoDoc" runat="server" AutoGenerateColumns="false" Onupdate="grdEditExpoDoc_update" Ondelete="grdEditExpoDoc_delete">
+      <Columns>
+        <obougrid:Column DataField="Referencia" />
+        <obougrid:Column DataField="NumeroPedimento" />
+        <obougrid:Column DataField="EntidadDespacho" />
+        <obougrid:Column DataField="FechaPago" />
+        <obougrid:Column DataField="FechaPresentacion" />
+        <obougrid:Column DataField="AduanaDespacho" />
+      </Columns>
+      <Templates>
+        <obougrid:GridTemplate ID="PedimentExpoNumberNormalView" runat="server"><Template><%# Container.Value %></Template></obougrid:GridTemplate>
+        <obougrid:GridTemplate ID="ReferenceExpoNormalView" runat="server"><Template><%# Container.Value %></Template></obougrid:GridTemplate>
+        <obougrid:GridTemplate ID="ExpoDateTemplate" runat="server"><Template><%# Container.Value %></Template></obougrid:GridTemplate>
+      </Templates>
+    </obougrid:Grid>
+    <asp:Button ID="btnLoadExpoDoc" runat="server" OnClick="btnLoadExpoDoc_Click" />
+    <dramwind:Window ID="wdwEditInvoiceDoc" runat="server" />
+    <asp:UpdatePanel ID="udpInvoiceDoc" runat="server"><ContentTemplate></ContentTemplate></asp:UpdatePanel>
+    <div id="lblwdwEditInvoiceDoc" runat="server"></div>
+    <input type="button" id="btnCloseInvoiceDoc" runat="server" />
+    <asp:Label ID="lblLabelAddInvoiceServiceNumber" runat="server" />
+    <asp:Label ID="lblAddInvoiceServiceNumber" runat="server" />
+    <asp:Label ID="lblAddInvoiceDescription" runat="server" />
+    <asp:Label ID="lblAddInvoiceAnnex" runat="server" />
+    <asp:Label ID="lblAddInvoiceContract" runat="server" />
+    <asp:Label ID="lblAddInvoicePurchaser" runat="server" />
+    <asp:Label ID="lblAddInvoiceQuantity" runat="server" />
+    <asp:Label ID="lblAddInvoiceUnitPrice" runat="server" />
+    <asp:Label ID="lblAddInvoiceTotal" runat="server" />
+    <obougrid:Grid ID="grdEditInvoiceDoc" runat="server" AutoGenerateColumns="false" Onupdate="grdEditInvoiceDoc_update" Ondelete="grdEditInvoiceDoc_delete">
+      <Columns>
+        <obougrid:Column DataField="NumeroFactura" />
+        <obougrid:Column DataField="DProveedor" />
+        <obougrid:Column DataField="DUbicacionProveedor" />
+        <obougrid:Column DataField="DUbicacionCliente" />
+        <obougrid:Column DataField="FechaFactura" />
+        <obougrid:Column DataField="Total" />
+      </Columns>
+      <Templates>
+        <obougrid:GridTemplate ID="ReferenceInvoiceNumberNormalView" runat="server"><Template><%# Container.Value %></Template></obougrid:GridTemplate>
+        <obougrid:GridTemplate ID="ReferenceInvoiceNormalView" runat="server"><Template><%# Container.Value %></Template></obougrid:GridTemplate>
+        <obougrid:GridTemplate ID="InvoiceDateTemplate" runat="server"><Template><%# Container.Value %></Template></obougrid:GridTemplate>
+      </Templates>
+    </obougrid:Grid>
+    <asp:Button ID="btnLoadInvoiceDoc" runat="server" OnClick="btnLoadInvoiceDoc_Click" />
+    <dramwind:Window ID="wdwEditCarrierDoc" runat="server" />
+    <asp:UpdatePanel ID="udpCarrierDoc" runat="server"><ContentTemplate></ContentTemplate></asp:UpdatePanel>
+    <div id="lblwdwEditCarrierDoc" runat="server"></div>
+    <asp:Label ID="lblEditCarrierDoc" runat="server" />
+    <asp:Label ID="lblLabelAddCarrierServiceNumber" runat="server" />
+    <asp:Label ID="lblAddCarrierServiceNumber" runat="server" />
+    <asp:Label ID="lblAddCarrierDescription" runat="server" />
+    <asp:Label ID="lblAddCarrierAnnex" runat="server" />
+    <asp:Label ID="lblAddCarrierContract" runat="server" />
+    <asp:Label ID="lblAddCarrierPurchaser" runat="server" />
+    <asp:Label ID="lblAddCarrierQuantity" runat="server" />
+    <asp:Label ID="lblAddCarrierUnitPrice" runat="server" />
+    <asp:Label ID="lblAddCarrierTotal" runat="server" />
+    <obougrid:Grid ID="grdEditCarrierDoc" runat="server" AutoGenerateColumns="false" Onupdate="grdEditCarrierDoc_update" Ondelete="grdEditCarrierDoc_delete">
+      <Columns>
+        <obougrid:Column DataField="TipoTransporte" />
+        <obougrid:Column DataField="Guia1" />
+        <obougrid:Column DataField="ProveedorTransporte" />
+        <obougrid:Column DataField="TotalCollect" />
+        <obougrid:Column DataField="TotalPrepaid" />
+        <obougrid:Column DataField="FechaSalida" />
+      </Columns>
+      <Templates>
+        <obougrid:GridTemplate ID="ReferenceCarrierNumberNormalView" runat="server"><Template><%# Container.Value %></Template></obougrid:GridTemplate>
+        <obougrid:GridTemplate ID="ReferenceCarrierNormalView" runat="server"><Template><%# Container.Value %></Template></obougrid:GridTemplate>
+        <obougrid:GridTemplate ID="BLDateTemplate" runat="server"><Template><%# Container.Value %></Template></obougrid:GridTemplate>
+      </Templates>
+    </obougrid:Grid>
+    <asp:Button ID="btnLoadCarrierDoc" runat="server" OnClick="btnLoadCarrierDoc_Click" />
+    <input type="button" id="btnCloseLoadCarrier" runat="server" />
+    <div id="lblTitle" runat="server"></div>
+    <input type="button" id="btnClose" runat="server" />
+    <asp:Label ID="lblGralMessage" runat="server" />
+    <obougrid:Grid ID="grdPurchaseInvoiceItems" runat="server" AutoGenerateColumns="false" Onupdate="grdPurchaseInvoiceItems_update" Ondelete="grdPurchaseInvoiceItems_delete" OnRowDataBound="grdPurchaseInvoiceItems_RowDataBound">
+      <Columns>
+        <obougrid:Column DataField="Item" />
+        <obougrid:Column DataField="Anexo" />
+        <obougrid:Column DataField="NumeroServicio" />
+        <obougrid:Column DataField="Contrato" />
+        <obougrid:Column DataField="Descripcion" />
+        <obougrid:Column DataField="Cantidad" />
+        <obougrid:Column DataField="PrecioUnitario" />
+        <obougrid:Column DataField="Importe" />
+        <obougrid:Column DataField="Observaciones" />
+      </Columns>
+      <Templates>
+        <obougrid:GridTemplate ID="newRecord" runat="server"><Template><%# Container.Value %></Template></obougrid:GridTemplate>
+        <obougrid:GridTemplate ID="EditMode" runat="server"><Template><%# Container.Value %></Template></obougrid:GridTemplate>
+      </Templates>
+    </obougrid:Grid>
+</asp:Content>

@@ -1,0 +1,184 @@
+<%@ Page Language="C#" AutoEventWireup="true" MasterPageFile="~/Masters/MasterDefault.master" Inherits="SupplyTrack.WEB.Forms.Pag_PurchaseInvoiceOrderServiceBL" %>
+<%@ Register TagPrefix="ajax" Namespace="AjaxControlToolkit" Assembly="AjaxControlToolkit" %>
+<%@ Register TagPrefix="dramcale" Namespace="DrameTec.Calendar2" Assembly="DrameTec" %>
+<%@ Register TagPrefix="uc" TagName="SupplyTrackAutocompleteAdd" Src="~/WEB/UserControls/SupplyTrackAutocompleteAdd.ascx" %>
+<%@ Register TagPrefix="webc" Namespace="WebControlsEx" Assembly="WebControlsEx" %>
+<asp:Content ID="Content1" ContentPlaceHolderID="ContentPlaceHolder1" runat="server">
+    <asp:ScriptManager ID="sm" runat="server" />
+    <asp:HiddenField ID="hdnInvoiceId" runat="server" />
+    <asp:HiddenField ID="hdnAuthorize" runat="server" />
+    <asp:HiddenField ID="hdnlblOrders" runat="server" />
+    <asp:HiddenField ID="hdnSameSupplier" runat="server" />
+    <asp:HiddenField ID="hdnDateInvoice" runat="server" />
+    <asp:HiddenField ID="hdnLink" runat="server" />
+    <asp:HiddenField ID="hdnUnlink" runat="server" />
+    <asp:HiddenField ID="hdnModify" runat="server" />
+    <asp:HiddenField ID="hdnEdit" runat="server" />
+    <div id="lblTitulo" runat="server"></div>
+    <asp:UpdatePanel ID="udpGeneral" runat="server"><ContentTemplate></ContentTemplate></asp:UpdatePanel>
+    <asp:Label ID="lblExceptions" runat="server" />
+    <ajax:CollapsiblePanelExtender ID="CollapsiblePanelExtender1" runat="server" />
+    <table id="tblInvoiceData" runat="server"><tr><td></td></tr></table>
+    <asp:Image ID="imgExpandInvoiceData" runat="server" />
+    <asp:Panel ID="pnlInvoiceData" runat="server" />
+    <asp:Label ID="lblHeaderMessagesInvoiceData" runat="server" />
+    <asp:Label ID="lblMessages" runat="server" />
+    <asp:Label ID="Label1" runat="server" />
+    <asp:TextBox ID="txtSerie" runat="server" />
+    <asp:TextBox ID="txtInvoiceNumber" runat="server" />
+    <asp:RequiredFieldValidator ID="requiredtxtInvoiceNumber" runat="server" ControlToValidate="txtInvoiceNumber" />
+    <asp:RegularExpressionValidator ID="revInvoiceNumber" runat="server" ControlToValidate="txtInvoiceNumber" ValidationExpression=".*" />
+    <asp:Label ID="lblControlNumber" runat="server" />
+    <asp:TextBox ID="txtControlNumber" runat="server" />
+    <asp:TextBox ID="txtInvoiceDate" runat="server" />
+    <dramcale:Calendar ID="dteInvoice" runat="server" DatePickerMode="true" TextBoxId="txtInvoiceDate" />
+    <asp:RequiredFieldValidator ID="vldRequieredInvoiceDate" runat="server" ControlToValidate="txtInvoiceDate" />
+    <ajax:MaskedEditExtender ID="mskInvoiceDate" runat="server" TargetControlID="txtInvoiceDate" Mask="99/99/9999" MaskType="Date" />
+    <ajax:MaskedEditValidator ID="vldInvoiceDate" runat="server" ControlExtender="mskInvoiceDate" ControlToValidate="txtInvoiceDate" />
+    <asp:HiddenField ID="hdnSupplierLocationId" runat="server" />
+    <asp:HiddenField ID="hdnSupplierId" runat="server" />
+    <asp:HiddenField ID="hdnCustomerLocationId" runat="server" />
+    <asp:HiddenField ID="hdnCustomerId" runat="server" />
+    <asp:TextBox ID="txtSupplierLocation" runat="server" />
+    <asp:HiddenField ID="hdnSupplierLocationNumber" runat="server" />
+    <asp:Button ID="btnValidateSupplierLocation" runat="server" />
+    <input type="button" id="btnOpenSearchSupplierLocation" runat="server" />
+    <asp:Button ID="btnDeleteSupplier" runat="server" />
+    <asp:RequiredFieldValidator ID="rfvSupplierLocation" runat="server" ControlToValidate="txtSupplierLocation" />
+    <asp:TextBox ID="txtCustomerLocation" runat="server" />
+    <asp:HiddenField ID="hdnCustomerLocationNumber" runat="server" />
+    <asp:Button ID="btnValidateCustomerLocation" runat="server" OnClick="btnValidateCustomerLocation_Click1" />
+    <input type="button" id="btnOpenSearchCustomerLocation" runat="server" />
+    <asp:RequiredFieldValidator ID="rfvCustomerLocation" runat="server" ControlToValidate="txtCustomerLocation" />
+    <asp:Label ID="lblInfoSupplierEntityNumber" runat="server" />
+    <asp:Label ID="lblInfoCustomerEntityNumber" runat="server" />
+    <asp:Label ID="lblInfoSupplierName" runat="server" />
+    <asp:Label ID="lblInfoCustomerName" runat="server" />
+    <asp:Label ID="lblInfoSupplierAdress" runat="server" />
+    <asp:Label ID="lblInfoCustomerAdress" runat="server" />
+    <asp:Label ID="lblInfoSupplierCity" runat="server" />
+    <asp:Label ID="lblInfoSupplierZipCode" runat="server" />
+    <asp:Label ID="lblInfoCustomerCity" runat="server" />
+    <asp:Label ID="lblInfoCustomerZipCode" runat="server" />
+    <asp:Label ID="lblInfoSupplierState" runat="server" />
+    <asp:Label ID="lblInfoCustomerState" runat="server" />
+    <asp:Label ID="lblInfoSupplierCountry" runat="server" />
+    <asp:Label ID="lblInfoCustomerCountry" runat="server" />
+    <asp:Label ID="lblInfoSupplierTaxId" runat="server" />
+    <asp:Label ID="lblInfoCustomerTaxId" runat="server" />
+    <asp:Label ID="lblInfoSupplierLocationType" runat="server" />
+    <asp:Label ID="lblInfoCustomerLocationType" runat="server" />
+    <asp:Label ID="lblInfoSupplierLocationAddress" runat="server" />
+    <asp:Label ID="lblInfoCustomerLocationAddress" runat="server" />
+    <asp:Label ID="lblInfoSupplierLocationCity" runat="server" />
+    <asp:Label ID="lblInfoSupplierLocationZipCode" runat="server" />
+    <asp:Label ID="lblInfoCustomerLocationCity" runat="server" />
+    <asp:Label ID="lblInfoCustomerLocationZipCode" runat="server" />
+    <asp:Label ID="lblInfoSupplierLocationState" runat="server" />
+    <asp:Label ID="lblInfoCustomerLocationState" runat="server" />
+    <asp:Label ID="lblInfoSupplierLocationCountry" runat="server" />
+    <asp:Label ID="lblInfoCustomerLocationCountry" runat="server" />
+    <table id="tableCarrierBack" runat="server"><tr><td></td></tr></table>
+    <asp:HiddenField ID="hdnCarrierLocationId" runat="server" />
+    <asp:Label ID="lblDestination" runat="server" />
+    <asp:CheckBox ID="ckbSameAsCustomer" runat="server" OnCheckedChanged="ckbSameAsCustomer_CheckedChanged" />
+    <asp:HiddenField ID="hdnDestinationLocationId" runat="server" />
+    <asp:HiddenField ID="hdnDestinationId" runat="server" />
+    <asp:Label ID="lblCarrierNumber" runat="server" />
+    <asp:TextBox ID="txtCarrierLocation" runat="server" />
+    <asp:HiddenField ID="hdnCarrierLocationNumber" runat="server" />
+    <asp:Button ID="btnValidateCarrier" runat="server" OnClick="btnValidateCarrier_Click" />
+    <input type="button" id="btnOpenSearchCarrier" runat="server" />
+    <asp:TextBox ID="txtDestinationLocation" runat="server" />
+    <asp:HiddenField ID="hdnDestinationLocationNumber" runat="server" />
+    <asp:Button ID="btnValidateDestination" runat="server" />
+    <input type="button" id="btnSearchDestinationLocation" runat="server" />
+    <asp:RequiredFieldValidator ID="rfvDestinationLocation" runat="server" ControlToValidate="txtDestinationLocation" />
+    <asp:Label ID="lblCarrierName" runat="server" />
+    <asp:Label ID="lblInfoCarrierName" runat="server" />
+    <asp:Label ID="lblInfoDestinationEntityNumber" runat="server" />
+    <asp:Label ID="lblCarrierAddress" runat="server" />
+    <asp:Label ID="lblInfoCarrierAdress" runat="server" />
+    <asp:Label ID="lblInfoDestinationName" runat="server" />
+    <asp:Label ID="lblCarrierCity" runat="server" />
+    <asp:Label ID="lblCarrierZipCode" runat="server" />
+    <asp:Label ID="lblInfoCarrierCity" runat="server" />
+    <asp:Label ID="lblInfoCarrierZipCode" runat="server" />
+    <asp:Label ID="lblInfoDestinationLocationType" runat="server" />
+    <asp:Label ID="lblCarrierState" runat="server" />
+    <asp:Label ID="lblInfoCarrierState" runat="server" />
+    <asp:Label ID="lblInfoDestinationLocationAdress" runat="server" />
+    <asp:Label ID="lblCarrierCountry" runat="server" />
+    <asp:Label ID="lblInfoCarrierCountry" runat="server" />
+    <asp:Label ID="lblInfoDestinationLocationCity" runat="server" />
+    <asp:Label ID="lblInfoDestinationLocationZipCode" runat="server" />
+    <asp:Label ID="lblInfoDestinationLocationState" runat="server" />
+    <asp:Label ID="lblInfoDestinationLocationCountry" runat="server" />
+    <table><tr><td id="tdlblOrder" runat="server"></td></tr></table>
+    <asp:Label ID="lblOrder" runat="server" />
+    <table><tr><td id="tdOrder" runat="server"></td></tr></table>
+    <asp:TextBox ID="txtOrder" runat="server" />
+    <asp:HiddenField ID="hdnOrderId" runat="server" />
+    <asp:Button ID="btnValidateOrder" runat="server" OnClick="btnValidateOrder_Click" />
+    <input type="button" id="btnOpenSearchOrder" runat="server" />
+    <uc:SupplyTrackAutocompleteAdd ID="txtAutoCompBuyer" runat="server" />
+    <webc:DropDownListEx ID="cmbCurrency" runat="server" OnSelectedIndexChanged="cmbCurrency_SelectedIndexChanged" />
+    <asp:Button ID="btnValidateCurrency" runat="server" OnClick="btnValidateCurrency_Click" />
+    <input type="button" id="btnOpenSearchCurrency" runat="server" />
+    <asp:CompareValidator ID="vldCurrency" runat="server" ControlToValidate="txtCurrencyFactor" Operator="DataTypeCheck" Type="String" />
+    <asp:Label ID="lblPaymentTerms" runat="server" />
+    <webc:DropDownListEx ID="cmbPaymentTerms" runat="server" OnSelectedIndexChanged="cmbPaymentTerms_SelectedIndexChanged" />
+    <asp:Button ID="btnValidatePayment" runat="server" OnClick="btnValidatePayment_Click" />
+    <input type="button" id="btnOpenSearchPayment" runat="server" />
+    <asp:CompareValidator ID="vldPaymentTerms" runat="server" ControlToValidate="txtInvoiceNumber" Operator="DataTypeCheck" Type="String" />
+    <asp:Label ID="lblPaymentTermsDescription" runat="server" />
+    <asp:Label ID="lblCurrencyConversion" runat="server" />
+    <asp:TextBox ID="txtCurrencyFactor" runat="server" />
+    <asp:RegularExpressionValidator ID="revCurrencyFactor" runat="server" ControlToValidate="txtCurrencyFactor" ValidationExpression=".*" />
+    <asp:RequiredFieldValidator ID="vldCurrencyFactor" runat="server" ControlToValidate="txtCurrencyFactor" />
+    <webc:DropDownListEx ID="cmbIncoterm" runat="server" />
+    <asp:Button ID="btnValidateIncoterm" runat="server" OnClick="btnValidateIncoterm_Click" />
+    <input type="button" id="btnOpenSearchIncoterm" runat="server" />
+    <asp:CompareValidator ID="vldIncoterms" runat="server" ControlToValidate="txtInvoiceDate" Operator="DataTypeCheck" Type="String" />
+    <asp:Label ID="lblUSDExchangeRate" runat="server" />
+    <asp:TextBox ID="txtCurrencyChange" runat="server" />
+    <asp:Label ID="lblExchangeCurrency" runat="server" />
+    <asp:RegularExpressionValidator ID="revCurrencyChange" runat="server" ControlToValidate="txtCurrencyChange" ValidationExpression=".*" />
+    <asp:RequiredFieldValidator ID="rfvCurrencyChange" runat="server" ControlToValidate="txtCurrencyChange" />
+    <asp:Label ID="lblBank" runat="server" />
+    <table id="tblBank" runat="server"><tr><td></td></tr></table>
+    <webc:DropDownListEx ID="cmbBank" runat="server" />
+    <asp:Button ID="btnValidateBank" runat="server" OnClick="btnValidateBank_Click" />
+    <input type="button" id="btnOpenSearchBank" runat="server" />
+    <asp:Label ID="lblContract" runat="server" />
+    <asp:TextBox ID="txtContract" runat="server" />
+    <asp:Button ID="btnValidateContract" runat="server" OnClick="btnValidateContract_Click" />
+    <input type="button" id="btnSearchContract" runat="server" />
+    <asp:CheckBox ID="chkActive" runat="server" />
+    <asp:TextBox ID="txtObservations" runat="server" />
+    <asp:Button ID="btnValidateObservations" runat="server" OnClick="btnValidateObservations_Click" />
+    <input type="button" id="btnSearchObservations" runat="server" />
+    <asp:RegularExpressionValidator ID="vldtxtObservations" runat="server" ControlToValidate="txtObservations" ValidationExpression=".*" />
+    <asp:Label ID="lblSubTotal" runat="server" />
+    <asp:Label ID="lblInfoSubTotal" runat="server" />
+    <asp:Label ID="lblInfoTaxes" runat="server" />
+    <asp:Label ID="lblRetention" runat="server" />
+    <asp:Label ID="lblRetentionValue" runat="server" />
+    <input type="button" id="btnRetentions" runat="server" />
+    <asp:Label ID="lblAdvances" runat="server" />
+    <asp:TextBox ID="txtAdvances" runat="server" />
+    <input type="button" id="btnAddAdvances" runat="server" />
+    <asp:RequiredFieldValidator ID="vldAdvances" runat="server" ControlToValidate="txtAdvances" />
+    <asp:RegularExpressionValidator ID="revAdvances" runat="server" ControlToValidate="txtAdvances" ValidationExpression=".*" />
+    <asp:Label ID="lblInfoTotalValue" runat="server" />
+    <asp:Label ID="lblSubTotalUSD" runat="server" />
+    <asp:Label ID="lblInfoSubtotalUSD" runat="server" />
+    <asp:Label ID="lblHeaderMessages" runat="server" />
+    <ajax:CollapsiblePanelExtender ID="cllPartstails" runat="server" />
+    <table id="tblServicesHeader" runat="server"><tr><td></td></tr></table>
+    <asp:Image ID="Image1" runat="server" />
+    <asp:Panel ID="pnlPartsDetails" runat="server" />
+    <div id="tblServiceDetail" runat="server"></div>
+    <asp:GridView ID="grdServiceDetails" runat="server" AutoGenerateColumns="true" OnRowDataBound="grdServiceDetails_RowDataBound" />
+    <asp:Button ID="btnApply" runat="server" OnClick="btnApply_Click" />
+</asp:Content>

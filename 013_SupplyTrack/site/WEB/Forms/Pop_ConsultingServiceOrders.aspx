@@ -1,0 +1,78 @@
+<%@ Page Language="C#" AutoEventWireup="true" MasterPageFile="~/Masters/MasterDefault.master" Inherits="SupplyTrack.WEB.Forms.Pop_ConsultingServiceOrders" %>
+<%@ Register TagPrefix="uc" TagName="SupplyTrackAutocompleteAdd" Src="~/WEB/UserControls/SupplyTrackAutocompleteAdd.ascx" %>
+<%@ Register TagPrefix="dramcale" Namespace="DrameTec.Calendar2" Assembly="DrameTec" %>
+<%@ Register TagPrefix="ajax" Namespace="AjaxControlToolkit" Assembly="AjaxControlToolkit" %>
+<asp:Content ID="Content1" ContentPlaceHolderID="ContentPlaceHolder1" runat="server">
+    <asp:ScriptManager ID="sm" runat="server" />
+    <input type="button" id="btnClose" runat="server" />
+    <asp:UpdatePanel ID="udpFields" runat="server" OnLoad="udpFields_Load"><ContentTemplate></ContentTemplate></asp:UpdatePanel>
+    <asp:CheckBox ID="chkActivo" runat="server" />
+    <table><tr id="tdProveedor" runat="server"><td></td></tr></table>
+    <asp:Label ID="lblProveedorCliente" runat="server" />
+    <input type="hidden" id="txtIdProveedorCliente" runat="server" />
+    <input type="text" id="txtProveedor" runat="server" />
+    <input type="button" id="btnProveedores" runat="server" OnServerClick="btnProveedores_ServerClick" />
+    <asp:Label ID="lblCompradorVendedor" runat="server" />
+    <uc:SupplyTrackAutocompleteAdd ID="txtAutoCompBuyer" runat="server" />
+    <table><tr id="tdRangoOrdenD" runat="server"><td></td></tr></table>
+    <asp:TextBox ID="txtOrdenCompra" runat="server" />
+    <input type="button" id="btnOrdenCompra" runat="server" OnServerClick="btnOrdenCompra_ServerClick" />
+    <input type="hidden" id="txtIdOrdenCompra" runat="server" />
+    <asp:DropDownList ID="cmbModCreacion" runat="server" />
+    <table><tr id="tdFecOrdenIni" runat="server"><td></td></tr></table>
+    <asp:TextBox ID="txtFecOrdenIni" runat="server" />
+    <dramcale:Calendar ID="CalendarFecOrdenIni" runat="server" DatePickerMode="true" TextBoxId="txtFecOrdenIni" />
+    <asp:CompareValidator ID="compFechaOrdenInicial" runat="server" ControlToValidate="txtFecOrdenIni" Operator="DataTypeCheck" Type="String" />
+    <ajax:MaskedEditExtender ID="meeOrderDate" runat="server" TargetControlID="txtFecOrdenIni" Mask="99/99/9999" MaskType="Date" />
+    <ajax:MaskedEditValidator ID="MaskedEditValidatorOrderDate" runat="server" ControlExtender="meeOrderDate" ControlToValidate="txtFecOrdenIni" />
+    <asp:TextBox ID="txtFecOrdenFin" runat="server" />
+    <dramcale:Calendar ID="CalendarFecOrdenFin" runat="server" DatePickerMode="true" TextBoxId="txtFecOrdenFin" />
+    <asp:CompareValidator ID="CompareFecOrden" runat="server" ControlToValidate="txtFecOrdenIni" Operator="DataTypeCheck" Type="String" />
+    <ajax:MaskedEditExtender ID="MaskedEditExtender1" runat="server" TargetControlID="txtFecOrdenFin" Mask="99/99/9999" MaskType="Date" />
+    <ajax:MaskedEditValidator ID="MaskedEditValidator1" runat="server" ControlExtender="MaskedEditExtender1" ControlToValidate="txtFecOrdenFin" />
+    <asp:DropDownList ID="cmbUbicacionesCompania" runat="server" />
+    <table><tr id="tdTipoOrden" runat="server"><td></td></tr></table>
+    <asp:RadioButtonList ID="rbTipoOrden" runat="server" OnChanged="rbTipoOrden_Changed" />
+    <asp:RadioButtonList ID="rblSaldo" runat="server" />
+    <table><tr id="Tr1" runat="server"><td></td></tr></table>
+    <asp:RadioButtonList ID="rbPartes" runat="server" />
+    <table><tr id="tdOptParteProv" runat="server"><td></td></tr></table>
+    <asp:TextBox ID="txtNumParte" runat="server" />
+    <input type="button" id="btnPartes" runat="server" OnServerClick="btnPartes_ServerClick" />
+    <asp:Label ID="lblRequisition" runat="server" />
+    <asp:TextBox ID="txtRequisition" runat="server" />
+    <table><tr id="tdUnidadN" runat="server"><td></td></tr></table>
+    <asp:TextBox ID="txtUnidadN" runat="server" />
+    <input type="button" id="btnUnidadN" runat="server" OnServerClick="btnUnidadN_ServerClick" />
+    <input type="hidden" id="txtIdUnidadN" runat="server" />
+    <asp:DropDownList ID="ddlCostCenter" runat="server" OnSelectedIndexChanged="ddlCostCenter_SelectedIndexChanged" />
+    <table><tr id="tdFecEntIni" runat="server"><td></td></tr></table>
+    <asp:TextBox ID="txtFecEntIni" runat="server" />
+    <dramcale:Calendar ID="CalendarFecEntIni" runat="server" DatePickerMode="true" TextBoxId="txtFecEntIni" />
+    <asp:CompareValidator ID="compFechaEntInicial" runat="server" ControlToValidate="txtFecEntIni" Operator="DataTypeCheck" Type="String" />
+    <ajax:MaskedEditExtender ID="MaskedEditExtenderFecEntIni" runat="server" TargetControlID="txtFecEntIni" Mask="99/99/9999" MaskType="Date" />
+    <ajax:MaskedEditValidator ID="MaskedEditValidator2" runat="server" ControlExtender="MaskedEditExtenderFecEntIni" ControlToValidate="txtFecEntIni" />
+    <asp:TextBox ID="txtFecEntFin" runat="server" />
+    <dramcale:Calendar ID="CalendarFecEntFin" runat="server" DatePickerMode="true" TextBoxId="txtFecEntFin" />
+    <ajax:MaskedEditExtender ID="MaskedEditExtenderFecEntFin" runat="server" TargetControlID="txtFecEntFin" Mask="99/99/9999" MaskType="Date" />
+    <ajax:MaskedEditValidator ID="MaskedEditValidator3" runat="server" ControlExtender="MaskedEditExtenderFecEntFin" ControlToValidate="txtFecEntFin" />
+    <asp:CompareValidator ID="CompareFecEntrada" runat="server" ControlToValidate="txtFecEntIni" Operator="DataTypeCheck" Type="String" />
+    <asp:DropDownList ID="ddlAccount" runat="server" OnSelectedIndexChanged="ddlAccount_SelectedIndexChanged" />
+    <asp:DropDownList ID="ddlSubAccount" runat="server" />
+    <asp:Label ID="Label1" runat="server" />
+    <asp:TextBox ID="txtArea" runat="server" />
+    <asp:Label ID="lblPetitioner" runat="server" />
+    <asp:TextBox ID="txtPetitioner" runat="server" />
+    <table><tr id="tdModoCreacion" runat="server"><td></td></tr></table>
+    <asp:CustomValidator ID="custValidator" runat="server" />
+    <asp:Button ID="btnBusqueda" runat="server" OnClick="btnBusqueda_Click" />
+    <asp:ValidationSummary ID="ValidationSummary1" runat="server" />
+    <asp:UpdatePanel ID="udpGrid" runat="server"><ContentTemplate></ContentTemplate></asp:UpdatePanel>
+    <asp:Label ID="lblMensajes" runat="server" />
+    <div id="EncabezadoGrid" runat="server"></div>
+    <asp:DataGrid ID="grdOrdenesCompra" runat="server" OnSelectedIndexChanged="grdOrdenesCompra_SelectedIndexChanged" OnPageIndexChanged="grdOrdenesCompra_PageIndexChanged" />
+    <asp:UpdatePanel ID="udpDetalles" runat="server"><ContentTemplate></ContentTemplate></asp:UpdatePanel>
+    <table id="tblgrdDetalle" runat="server"><tr><td></td></tr></table>
+    <asp:DataGrid ID="grdDetalleOrden" runat="server" />
+    <asp:Button ID="btnApply" runat="server" OnClick="btnApply_Click" />
+</asp:Content>

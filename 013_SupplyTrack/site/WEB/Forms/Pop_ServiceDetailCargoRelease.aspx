@@ -1,0 +1,42 @@
+<%@ Page Language="C#" AutoEventWireup="true" MasterPageFile="~/Masters/MasterDefault.master" Inherits="SupplyTrack.WEB.Forms.Pop_ServiceDetailCargoRelease" %>
+<%@ Register TagPrefix="uc" TagName="ServiceDetailCommonControl" Src="~/WEB/UserControls/ServiceDetailCommonControl.ascx" %>
+<%@ Register TagPrefix="uc" TagName="SupplyTrackSearchLocation" Src="~/WEB/UserControls/SupplyTrackSearchLocation.ascx" %>
+<%@ Register TagPrefix="uc" TagName="SupplyTrackSearchInvoice" Src="~/WEB/UserControls/SupplyTrackSearchInvoice.ascx" %>
+<%@ Register TagPrefix="uc" TagName="SupplyTrackSearchBL" Src="~/WEB/UserControls/SupplyTrackSearchBL.ascx" %>
+<%@ Register TagPrefix="obougrid" Namespace="Obout.Grid" Assembly="Obout" %>
+<%@ Register TagPrefix="ajax" Namespace="AjaxControlToolkit" Assembly="AjaxControlToolkit" %>
+<asp:Content ID="Content1" ContentPlaceHolderID="ContentPlaceHolder1" runat="server">
+    <asp:ScriptManager ID="ScriptManager1" runat="server" />
+    <asp:UpdatePanel ID="udpErrors" runat="server"><ContentTemplate></ContentTemplate></asp:UpdatePanel>
+    <asp:Label ID="lblMessage" runat="server" />
+    <asp:HiddenField ID="hdnIdCargoRelease" runat="server" />
+    <asp:HiddenField ID="hdnInvoiceDate" runat="server" />
+    <uc:ServiceDetailCommonControl ID="common" runat="server" />
+    <asp:TextBox ID="txtCargoReleaseNumber" runat="server" />
+    <asp:UpdatePanel ID="udpStorageLocation" runat="server"><ContentTemplate></ContentTemplate></asp:UpdatePanel>
+    <uc:SupplyTrackSearchLocation ID="slLocation" runat="server" />
+    <asp:UpdatePanel ID="udpInvoice" runat="server"><ContentTemplate></ContentTemplate></asp:UpdatePanel>
+    <uc:SupplyTrackSearchInvoice ID="siInvoice" runat="server" />
+    <asp:UpdatePanel ID="udpBL" runat="server"><ContentTemplate></ContentTemplate></asp:UpdatePanel>
+    <uc:SupplyTrackSearchBL ID="sblBL" runat="server" />
+    <asp:Button ID="btnSearch" runat="server" />
+    <asp:UpdatePanel ID="udpGrdCargoReleases" runat="server"><ContentTemplate></ContentTemplate></asp:UpdatePanel>
+    <obougrid:Grid ID="grdCargoReleases" runat="server" AutoGenerateColumns="false">
+      <Columns>
+      </Columns>
+    </obougrid:Grid>
+    <obougrid:Grid ID="grdSelectedCargoReleases" runat="server" AutoGenerateColumns="false" OnUpdateCommand="grdSelectedCargoReleases_UpdateCommand">
+      <Columns>
+      </Columns>
+      <Templates>
+        <obougrid:GridTemplate ID="tplCargoReleaseNumber" runat="server"><Template><%# Container.Value %></Template></obougrid:GridTemplate>
+        <obougrid:GridTemplate ID="deleteSelectedCargoRelease" runat="server"><Template><%# Container.Value %></Template></obougrid:GridTemplate>
+      </Templates>
+    </obougrid:Grid>
+    <asp:HiddenField ID="hdnSelectedCargoReleases" runat="server" />
+    <asp:UpdatePanel ID="udpApply" runat="server"><ContentTemplate></ContentTemplate></asp:UpdatePanel>
+    <asp:Button ID="btnAddAndClose" runat="server" />
+    <asp:Button ID="btnAddAndClearFields" runat="server" />
+    <ajax:ModalPopupExtender ID="ModalProgress" runat="server" />
+    <asp:Panel ID="pnlPopup" runat="server" />
+</asp:Content>

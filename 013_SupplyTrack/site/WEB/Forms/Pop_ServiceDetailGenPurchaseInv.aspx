@@ -1,0 +1,28 @@
+<%@ Page Language="C#" AutoEventWireup="true" MasterPageFile="~/Masters/MasterDefault.master" Inherits="SupplyTrack.WEB.Forms.Pop_ServiceDetailGenPurchaseInv" %>
+<%@ Register TagPrefix="uc" TagName="ServiceDetailCommonControl" Src="~/WEB/UserControls/ServiceDetailCommonControl.ascx" %>
+<%@ Register TagPrefix="uc" TagName="SupplyTrackSearchInvoice" Src="~/WEB/UserControls/SupplyTrackSearchInvoice.ascx" %>
+<%@ Register TagPrefix="obougrid" Namespace="Obout.Grid" Assembly="Obout" %>
+<asp:Content ID="Content1" ContentPlaceHolderID="ContentPlaceHolder1" runat="server">
+    <asp:ScriptManager ID="ScriptManager1" runat="server" />
+    <asp:UpdatePanel ID="udpMessage" runat="server"><ContentTemplate></ContentTemplate></asp:UpdatePanel>
+    <asp:Label ID="lblMessage" runat="server" />
+    <uc:ServiceDetailCommonControl ID="common" runat="server" />
+    <asp:UpdatePanel ID="udpInvoice" runat="server"><ContentTemplate></ContentTemplate></asp:UpdatePanel>
+    <uc:SupplyTrackSearchInvoice ID="ssInvoice" runat="server" />
+    <asp:UpdatePanel ID="udpInvoices" runat="server"><ContentTemplate></ContentTemplate></asp:UpdatePanel>
+    <obougrid:Grid ID="grdPIToRelate" runat="server" AutoGenerateColumns="false" Onupdate="grdPIToRelate_update" Ondelete="grdPIToRelate_delete">
+      <Columns>
+      </Columns>
+      <Templates>
+        <obougrid:GridTemplate ID="tplInvoiceNumber" runat="server"><Template><%# Container.Value %></Template></obougrid:GridTemplate>
+        <obougrid:GridTemplate ID="tmpDeleteInvoice" runat="server"><Template><%# Container.Value %></Template></obougrid:GridTemplate>
+      </Templates>
+    </obougrid:Grid>
+    <asp:HiddenField ID="hdnPurchaseInvoices" runat="server" />
+    <asp:HiddenField ID="hdnPurchaseInvoicesCount" runat="server" />
+    <asp:TextBox ID="txtPurchaseInvoicesCount" runat="server" />
+    <asp:CustomValidator ID="cusPurchaseInvoicesCount" runat="server" />
+    <asp:UpdatePanel ID="udpApply" runat="server"><ContentTemplate></ContentTemplate></asp:UpdatePanel>
+    <asp:Button ID="btnAddAndClose" runat="server" />
+    <asp:Button ID="btnAddAndClearFields" runat="server" />
+</asp:Content>

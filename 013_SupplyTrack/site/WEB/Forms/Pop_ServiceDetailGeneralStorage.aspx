@@ -1,0 +1,31 @@
+<%@ Page Language="C#" AutoEventWireup="true" MasterPageFile="~/Masters/MasterDefault.master" Inherits="SupplyTrack.WEB.Forms.Pop_ServiceDetailGeneralStorage" %>
+<%@ Register TagPrefix="uc" TagName="ServiceDetailCommonControl" Src="~/WEB/UserControls/ServiceDetailCommonControl.ascx" %>
+<%@ Register TagPrefix="uc" TagName="SupplyTrackSearchLocation" Src="~/WEB/UserControls/SupplyTrackSearchLocation.ascx" %>
+<%@ Register TagPrefix="uc" TagName="SupplyTrackSearchWMSReception" Src="~/WEB/UserControls/SupplyTrackSearchWMSReception.ascx" %>
+<%@ Register TagPrefix="obougrid" Namespace="Obout.Grid" Assembly="Obout" %>
+<asp:Content ID="Content1" ContentPlaceHolderID="ContentPlaceHolder1" runat="server">
+    <asp:ScriptManager ID="ScriptManager1" runat="server" />
+    <asp:UpdatePanel ID="udpMessage" runat="server"><ContentTemplate></ContentTemplate></asp:UpdatePanel>
+    <asp:Label ID="lblMessage" runat="server" />
+    <uc:ServiceDetailCommonControl ID="common" runat="server" />
+    <asp:UpdatePanel ID="udpStorageLocation" runat="server"><ContentTemplate></ContentTemplate></asp:UpdatePanel>
+    <uc:SupplyTrackSearchLocation ID="slStorageLocation" runat="server" OnCleared="slStorageLocation_Cleared" />
+    <asp:UpdatePanel ID="udpWMSReception" runat="server"><ContentTemplate></ContentTemplate></asp:UpdatePanel>
+    <uc:SupplyTrackSearchWMSReception ID="swrReception" runat="server" />
+    <asp:UpdatePanel ID="udpReceptions" runat="server"><ContentTemplate></ContentTemplate></asp:UpdatePanel>
+    <obougrid:Grid ID="grdWHRToRelate" runat="server" AutoGenerateColumns="false" Onupdate="grdWHRToRelate_update" Ondelete="grdWHRToRelate_delete">
+      <Columns>
+      </Columns>
+      <Templates>
+        <obougrid:GridTemplate ID="tplReceptionNumber" runat="server"><Template><%# Container.Value %></Template></obougrid:GridTemplate>
+        <obougrid:GridTemplate ID="tmpDeleteInvoiceDetail" runat="server"><Template><%# Container.Value %></Template></obougrid:GridTemplate>
+      </Templates>
+    </obougrid:Grid>
+    <asp:HiddenField ID="hdnReceptions" runat="server" />
+    <asp:HiddenField ID="hdnReceptionsCount" runat="server" />
+    <asp:TextBox ID="txtReceptionsCount" runat="server" />
+    <asp:CustomValidator ID="cusReceptionsCount" runat="server" />
+    <asp:UpdatePanel ID="udpApply" runat="server"><ContentTemplate></ContentTemplate></asp:UpdatePanel>
+    <asp:Button ID="btnAddAndClose" runat="server" />
+    <asp:Button ID="btnAddAndClearFields" runat="server" />
+</asp:Content>

@@ -1,0 +1,47 @@
+<%@ Page Language="C#" AutoEventWireup="true" MasterPageFile="~/Masters/MasterDefault.master" Inherits="SupplyTrack.WEB.Forms.Pop_ServiceDetailPedimentoDetail" %>
+<%@ Register TagPrefix="uc" TagName="SupplyTrackSearchPedimento" Src="~/WEB/UserControls/SupplyTrackSearchPedimento.ascx" %>
+<%@ Register TagPrefix="obougrid" Namespace="Obout.Grid" Assembly="Obout" %>
+<asp:Content ID="Content1" ContentPlaceHolderID="ContentPlaceHolder1" runat="server">
+    <asp:ScriptManager ID="ScriptManager1" runat="server" />
+    <asp:UpdatePanel ID="udpMessage" runat="server"><ContentTemplate></ContentTemplate></asp:UpdatePanel>
+    <asp:Label ID="lblMessage" runat="server" />
+    <asp:HiddenField ID="hdnIdInvoice" runat="server" />
+    <asp:HiddenField ID="hdnIdLocationSupplier" runat="server" />
+    <asp:HiddenField ID="hdnIdLocationCustomer" runat="server" />
+    <asp:HiddenField ID="hdnIdSupplier" runat="server" />
+    <asp:TextBox ID="txtItem" runat="server" />
+    <asp:RegularExpressionValidator ID="revItem" runat="server" ControlToValidate="txtItem" ValidationExpression=".*" />
+    <asp:TextBox ID="txtQuantity" runat="server" />
+    <asp:RegularExpressionValidator ID="revQuantity" runat="server" ControlToValidate="txtQuantity" ValidationExpression=".*" />
+    <asp:UpdatePanel ID="udpPedimento" runat="server"><ContentTemplate></ContentTemplate></asp:UpdatePanel>
+    <asp:HiddenField ID="hdnIdPedimento" runat="server" />
+    <uc:SupplyTrackSearchPedimento ID="ssPedimento" runat="server" OnCleared="ssPedimento_Cleared" />
+    <asp:Image ID="imgDocumentRelatedToAnotherInvoice" runat="server" />
+    <asp:CompareValidator ID="cvPedimento" runat="server" ControlToValidate="txtComments" Operator="DataTypeCheck" Type="String" />
+    <asp:TextBox ID="txtUnitPrice" runat="server" />
+    <asp:RegularExpressionValidator ID="revUnitaryPrice" runat="server" ControlToValidate="txtUnitPrice" ValidationExpression=".*" />
+    <asp:UpdatePanel ID="udpService" runat="server"><ContentTemplate></ContentTemplate></asp:UpdatePanel>
+    <select id="ddlContributions" runat="server"></select>
+    <asp:HiddenField ID="hdnIdContribution" runat="server" />
+    <asp:HiddenField ID="hdnIdService" runat="server" />
+    <asp:HiddenField ID="hdnIdAnnex" runat="server" />
+    <asp:DropDownList ID="ddlCurrency" runat="server" />
+    <asp:CompareValidator ID="cvCurrency" runat="server" ControlToValidate="ddlCurrency" Operator="DataTypeCheck" Type="String" />
+    <asp:TextBox ID="txtCurrencyConversion" runat="server" />
+    <asp:RequiredFieldValidator ID="rfvCurrencyConversion" runat="server" ControlToValidate="txtCurrencyConversion" />
+    <asp:RegularExpressionValidator ID="revCurrencyConversion" runat="server" ControlToValidate="txtCurrencyConversion" ValidationExpression=".*" />
+    <asp:TextBox ID="txtExchangeRate" runat="server" />
+    <asp:RequiredFieldValidator ID="rfvExchangeRate" runat="server" ControlToValidate="txtExchangeRate" />
+    <asp:RegularExpressionValidator ID="revExchangeRate" runat="server" ControlToValidate="txtExchangeRate" ValidationExpression=".*" />
+    <obougrid:Grid ID="grdTaxes" runat="server" AutoGenerateColumns="false" Onupdate="grdTaxes_update">
+      <Columns>
+      </Columns>
+      <Templates>
+        <obougrid:GridTemplate ID="SelectTax" runat="server"><Template><%# Container.Value %></Template></obougrid:GridTemplate>
+        <obougrid:GridTemplate ID="NameNormalView" runat="server"><Template><%# Container.Value %></Template></obougrid:GridTemplate>
+        <obougrid:GridTemplate ID="RateNormalView" runat="server"><Template><%# Container.Value %></Template></obougrid:GridTemplate>
+        <obougrid:GridTemplate ID="TaxOverTaxNormalView" runat="server"><Template><%# Container.Value %></Template></obougrid:GridTemplate>
+      </Templates>
+    </obougrid:Grid>
+    <asp:TextBox ID="txtComments" runat="server" />
+</asp:Content>

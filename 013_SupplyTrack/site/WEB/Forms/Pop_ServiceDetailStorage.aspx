@@ -1,0 +1,51 @@
+<%@ Page Language="C#" AutoEventWireup="true" MasterPageFile="~/Masters/MasterDefault.master" Inherits="SupplyTrack.WEB.Forms.Pop_ServiceDetailStorage" %>
+<%@ Register TagPrefix="ajax" Namespace="AjaxControlToolkit" Assembly="AjaxControlToolkit" %>
+<%@ Register TagPrefix="uc" TagName="ServiceDetailCommonControl" Src="~/WEB/UserControls/ServiceDetailCommonControl.ascx" %>
+<%@ Register TagPrefix="uc" TagName="SupplyTrackSearchLocation" Src="~/WEB/UserControls/SupplyTrackSearchLocation.ascx" %>
+<%@ Register TagPrefix="uc" TagName="SupplyTrackSearchWMSReception" Src="~/WEB/UserControls/SupplyTrackSearchWMSReception.ascx" %>
+<%@ Register TagPrefix="uc" TagName="SupplyTrackSearchInvoice" Src="~/WEB/UserControls/SupplyTrackSearchInvoice.ascx" %>
+<%@ Register TagPrefix="obougrid" Namespace="Obout.Grid" Assembly="Obout" %>
+<asp:Content ID="Content1" ContentPlaceHolderID="ContentPlaceHolder1" runat="server">
+    <ajax:ToolkitScriptManager ID="ToolkitScriptManager1" runat="server" />
+    <asp:UpdatePanel ID="udpMessage" runat="server"><ContentTemplate></ContentTemplate></asp:UpdatePanel>
+    <asp:Label ID="lblMessage" runat="server" />
+    <uc:ServiceDetailCommonControl ID="common" runat="server" />
+    <asp:UpdatePanel ID="udpStorageLocation" runat="server"><ContentTemplate></ContentTemplate></asp:UpdatePanel>
+    <uc:SupplyTrackSearchLocation ID="slStorageLocation" runat="server" OnCleared="slStorageLocation_Cleared" />
+    <asp:UpdatePanel ID="udpWMSReception" runat="server"><ContentTemplate></ContentTemplate></asp:UpdatePanel>
+    <uc:SupplyTrackSearchWMSReception ID="swrReception" runat="server" />
+    <asp:UpdatePanel ID="udpInvoice" runat="server"><ContentTemplate></ContentTemplate></asp:UpdatePanel>
+    <uc:SupplyTrackSearchInvoice ID="siInvoice" runat="server" />
+    <asp:CheckBox ID="ckbMerchandiseInStockOnly" runat="server" />
+    <obougrid:Grid ID="grdReceivedWithoutPackage" runat="server" AutoGenerateColumns="false" OnRowDataBound="grdReceivedWithoutPackage_RowDataBound">
+      <Columns>
+      </Columns>
+      <Templates>
+        <obougrid:GridTemplate ID="tplReceptionNumber" runat="server"><Template><%# Container.Value %></Template></obougrid:GridTemplate>
+        <obougrid:GridTemplate ID="tplAddReceptionDetail" runat="server"><Template><%# Container.Value %></Template></obougrid:GridTemplate>
+        <obougrid:GridTemplate ID="tplStockText" runat="server"><Template><%# Container.Value %></Template></obougrid:GridTemplate>
+        <obougrid:GridTemplate ID="tplQuantityToRelate" runat="server"><Template><%# Container.Value %></Template></obougrid:GridTemplate>
+      </Templates>
+    </obougrid:Grid>
+    <asp:ObjectDataSource ID="odsReceivedWithoutPackage" runat="server" OnSelecting="odsReceivedWithoutPackage_Selecting" />
+    <obougrid:Grid ID="grdReceivedPackages" runat="server" AutoGenerateColumns="false" OnRowDataBound="grdReceivedPackages_RowDataBound">
+      <Columns>
+      </Columns>
+      <Templates>
+        <obougrid:GridTemplate ID="tplPackageReceptionNumber" runat="server"><Template><%# Container.Value %></Template></obougrid:GridTemplate>
+        <obougrid:GridTemplate ID="tplAddPackage" runat="server"><Template><%# Container.Value %></Template></obougrid:GridTemplate>
+        <obougrid:GridTemplate ID="tplPackageContentHeader" runat="server"><Template><%# Container.Value %></Template></obougrid:GridTemplate>
+        <obougrid:GridTemplate ID="tplPackageContent" runat="server"><Template><%# Container.Value %></Template></obougrid:GridTemplate>
+        <obougrid:GridTemplate ID="tplPackagesToRelate" runat="server"><Template><%# Container.Value %></Template></obougrid:GridTemplate>
+      </Templates>
+    </obougrid:Grid>
+    <asp:ObjectDataSource ID="odsReceivedPackages" runat="server" OnSelecting="odsReceivedPackages_Selecting" />
+    <asp:UpdatePanel ID="udpAdd" runat="server"><ContentTemplate></ContentTemplate></asp:UpdatePanel>
+    <asp:Button ID="btnAddAndClose" runat="server" />
+    <asp:Button ID="btnAddAndClearFields" runat="server" />
+    <asp:HiddenField ID="hdnWP" runat="server" />
+    <asp:HiddenField ID="hdnP" runat="server" />
+    <asp:HiddenField ID="hdnCWP" runat="server" />
+    <asp:HiddenField ID="hdnCP" runat="server" />
+    <asp:HiddenField ID="hdnInitialNationality" runat="server" />
+</asp:Content>

@@ -1,0 +1,30 @@
+<%@ Page Language="C#" AutoEventWireup="true" MasterPageFile="~/Masters/MasterDefault.master" Inherits="SupplyTrack.WEB.Forms.Pop_ServiceDetailTPSInvoice" %>
+<%@ Register TagPrefix="uc" TagName="ServiceDetailCommonControl" Src="~/WEB/UserControls/ServiceDetailCommonControl.ascx" %>
+<%@ Register TagPrefix="uc" TagName="SupplyTrackSearchTPSInvoice" Src="~/WEB/UserControls/SupplyTrackSearchTPSInvoice.ascx" %>
+<%@ Register TagPrefix="obougrid" Namespace="Obout.Grid" Assembly="Obout" %>
+<asp:Content ID="Content1" ContentPlaceHolderID="ContentPlaceHolder1" runat="server">
+    <asp:ScriptManager ID="ScriptManager1" runat="server" />
+    <asp:UpdatePanel ID="udpMessage" runat="server"><ContentTemplate></ContentTemplate></asp:UpdatePanel>
+    <asp:Label ID="lblMessage" runat="server" />
+    <uc:ServiceDetailCommonControl ID="common" runat="server" />
+    <asp:UpdatePanel ID="udpInvoice" runat="server"><ContentTemplate></ContentTemplate></asp:UpdatePanel>
+    <uc:SupplyTrackSearchTPSInvoice ID="ssInvoice" runat="server" />
+    <asp:UpdatePanel ID="udpInvoices" runat="server"><ContentTemplate></ContentTemplate></asp:UpdatePanel>
+    <obougrid:Grid ID="grdRelatedTPSInvoice" runat="server" AutoGenerateColumns="false" Onupdate="grdRelatedTPSInvoice_update" Ondelete="grdRelatedTPSInvoice_delete">
+      <Columns>
+      </Columns>
+      <Templates>
+        <obougrid:GridTemplate ID="tplInvoiceNumber" runat="server"><Template><%# Container.Value %></Template></obougrid:GridTemplate>
+        <obougrid:GridTemplate ID="tmpToRelateSupplier" runat="server"><Template><%# Container.Value %></Template></obougrid:GridTemplate>
+        <obougrid:GridTemplate ID="tmpDeleteService" runat="server"><Template><%# Container.Value %></Template></obougrid:GridTemplate>
+      </Templates>
+    </obougrid:Grid>
+    <asp:HiddenField ID="hdnTPSInvoices" runat="server" />
+    <asp:TextBox ID="txtTPSInvoicesCount" runat="server" />
+    <asp:HiddenField ID="hdnTPSInvoicesCount" runat="server" />
+    <asp:CustomValidator ID="cusTPSInvoicesCount" runat="server" />
+    <asp:UpdatePanel ID="udpApply" runat="server"><ContentTemplate></ContentTemplate></asp:UpdatePanel>
+    <asp:Button ID="btnAddAndClose" runat="server" />
+    <asp:Button ID="btnAddAndClearFields" runat="server" />
+    <asp:Button ID="btnTPSNationality" runat="server" OnClick="btnTPSNationality_Click" />
+</asp:Content>
