@@ -2303,3 +2303,41 @@ CREATE TABLE IF NOT EXISTS TaxXLocation (
   PRIMARY KEY (IdLocation, IdTax)
 );
 INSERT IGNORE INTO TaxXLocation (IdLocation, IdTax, IsDefault) VALUES (9001, 1, 1), (9002, 1, 1), (9002, 2, 0);
+CREATE TABLE IF NOT EXISTS CatRetention (
+  IdCatalog INT NOT NULL PRIMARY KEY,
+  Name VARCHAR(100) NOT NULL,
+  NameEn VARCHAR(100) NOT NULL,
+  Active TINYINT(1) NOT NULL DEFAULT 1
+);
+INSERT IGNORE INTO CatRetention (IdCatalog, Name, NameEn) VALUES (1, 'Retención de IVA', 'VAT retention'), (2, 'Retención de ISR', 'Income tax retention');
+
+-- Invoice templates (ST_InvoiceTemplate): how a company numbers its purchase (Compra 1) or sales invoices of a location
+CREATE TABLE IF NOT EXISTS ST_InvoiceTemplate (
+  IdInvoiceTemplate INT NOT NULL AUTO_INCREMENT PRIMARY KEY,
+  IdCompany INT NOT NULL,
+  TemplateName VARCHAR(100) NOT NULL,
+  Compra TINYINT(1) NOT NULL DEFAULT 1,
+  IdUbicacionProveedorCliente INT NULL,
+  SequenceLength INT NOT NULL DEFAULT 6,
+  PatternPrefix VARCHAR(20) NULL,
+  StartNumber INT NOT NULL DEFAULT 1
+);
+-- Module 11: the incoterm (its name) an SCM invoice takes, as incoterms do not apply to it
+ALTER TABLE Settings ADD COLUMN IF NOT EXISTS NotApplyIncotermValue VARCHAR(50) NULL;
+-- Module 11: the company's switches the purchase invoice page reads (contingency mode, a packing list made with each
+-- invoice, remesas enabled)
+ALTER TABLE Settings ADD COLUMN IF NOT EXISTS Contingencia TINYINT(1) NOT NULL DEFAULT 0;
+ALTER TABLE Settings ADD COLUMN IF NOT EXISTS CreatePackingListOnInvoice TINYINT(1) NOT NULL DEFAULT 0;
+ALTER TABLE Settings ADD COLUMN IF NOT EXISTS EnableRemesa TINYINT(1) NOT NULL DEFAULT 0;
+
+-- Invoice number patterns (ST_InvoiceNumberPattern): a company's automatic numbering of its purchase (C) or sales (V)
+-- invoices of a material type (-1: any), prefix and next number
+CREATE TABLE IF NOT EXISTS ST_InvoiceNumberPattern (
+  IdInvoiceNumberPattern INT NOT NULL AUTO_INCREMENT PRIMARY KEY,
+  IdCompany INT NOT NULL,
+  OperationType CHAR(1) NOT NULL,
+  IdMaterialType INT NOT NULL DEFAULT -1,
+  Prefix VARCHAR(20) NULL,
+  NextNumber INT NOT NULL DEFAULT 1,
+  Active TINYINT(1) NOT NULL DEFAULT 1
+);

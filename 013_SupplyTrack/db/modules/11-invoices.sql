@@ -57,3 +57,7 @@ INSERT IGNORE INTO Factura (IdFactura, NumeroFactura, IdCompania, IdMoneda, Esta
 INSERT IGNORE INTO ST_TPSInvoiceDetail (IdTPSInvoiceDetail, IdTPSInvoice, Item, IdServicio, IdAnexo, Cantidad, PrecioUnitario, Total, Impuesto, Comentarios) VALUES
   (1101, 9101, 10, 1, NULL, 1, 1500.00, 1500.00, 240.00, NULL),
   (1102, 9101, 20, 2, NULL, 2, 100.00, 200.00, 32.00, NULL);
+
+-- Incoterms do not apply to SCM invoices: the page puts the one named by Settings.NotApplyIncotermValue
+INSERT IGNORE INTO CatIncoterm (IdCatalog, Name, Description, Active) VALUES (1101, 'N/A', 'No aplica', 1);
+UPDATE Settings SET NotApplyIncotermValue = 'N/A' WHERE IdCompany = 1 AND NotApplyIncotermValue IS NULL;

@@ -71,7 +71,7 @@
     <asp:RadioButton ID="rbdTransitType" runat="server" />
     <asp:RadioButton ID="rdbMiscelaneous" runat="server" OnCheckedChanged="rdbMiscelaneous_CheckedChanged" />
     <asp:Label ID="lblInvoiceTemplate" runat="server" />
-    <asp:DropDownList ID="ddlInvoiceTemplate" runat="server" />
+    <asp:DropDownList ID="ddlInvoiceTemplate" runat="server" DataTextField="TemplateName" DataValueField="IdInvoiceTemplate" />
     <asp:HiddenField ID="hdnIdInvoiceTemplate" runat="server" />
     <asp:Label ID="lblSerie" runat="server" />
     <asp:TextBox ID="txtSerie" runat="server" />
@@ -558,7 +558,7 @@
     <dramwind:Dialog ID="dlgInvoiceTemplate" runat="server" />
     <asp:Label ID="lblMessage" runat="server" />
     <asp:Label ID="lblInvoiceTemplatedlg" runat="server" />
-    <asp:DropDownList ID="ddlInvoiceTemplatedlg" runat="server" />
+    <asp:DropDownList ID="ddlInvoiceTemplatedlg" runat="server" DataTextField="TemplateName" DataValueField="IdInvoiceTemplate" />
     <asp:Button ID="btnContinue" runat="server" />
     <dramwind:Dialog ID="dlgCopyInvoice" runat="server" />
     <asp:Button ID="btnCancelRedirectInvoiceCopy" runat="server" />

@@ -40,7 +40,8 @@
     <asp:HiddenField ID="HiddenFieldInvoiceState" runat="server" />
     <asp:Label ID="lblActive" runat="server" />
     <asp:CheckBox ID="chkActive" runat="server" />
-    <asp:UpdatePanel ID="UpdatePanelResults" runat="server" OnLoad="UpdatePanelResults_Load"><ContentTemplate></ContentTemplate></asp:UpdatePanel>
+    <input type="button" id="btnSearch" value="OK" onclick="__doPostBack('<%= UpdatePanelResults.UniqueID %>', 'Search');" />
+    <asp:UpdatePanel ID="UpdatePanelResults" runat="server" OnLoad="UpdatePanelResults_Load"><ContentTemplate>
     <obougrid:Grid ID="gridTPSInvoices" runat="server" AutoGenerateColumns="false" OnSelect="OnRecordSelected">
       <Columns>
         <obougrid:Column DataField="IdTPSInvoice" Visible="false" />
@@ -56,6 +57,7 @@
         <obougrid:GridTemplate ID="linkImageTemplate" runat="server"><Template><%# Container.Value %></Template></obougrid:GridTemplate>
       </Templates>
     </obougrid:Grid>
+    </ContentTemplate></asp:UpdatePanel>
     <ajax:ModalPopupExtender ID="ModalProgress" runat="server" />
     <asp:Panel ID="pnlPopup" runat="server" />
 </asp:Content>
