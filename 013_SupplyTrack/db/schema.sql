@@ -2341,3 +2341,37 @@ CREATE TABLE IF NOT EXISTS ST_InvoiceNumberPattern (
   NextNumber INT NOT NULL DEFAULT 1,
   Active TINYINT(1) NOT NULL DEFAULT 1
 );
+
+-- Cost centers' fiscal year closing (ST_CostCenterXFiscalYear): the last day and month a company's cost center takes
+-- invoices dated in the year before (module 11)
+CREATE TABLE IF NOT EXISTS ST_CostCenterXFiscalYear (
+  IdCostCenter INT NOT NULL PRIMARY KEY,
+  IdCompany INT NOT NULL,
+  CostCenterNumber VARCHAR(50) NOT NULL,
+  LimitDay INT NOT NULL,
+  LimitMonth INT NOT NULL
+);
+
+-- The folio ranges an entity has approved for its digital invoices (ST_FoliosCFD, module 11)
+CREATE TABLE IF NOT EXISTS ST_FoliosCFD (
+  IdFoliosCFD INT NOT NULL AUTO_INCREMENT PRIMARY KEY,
+  IdEntidad INT NOT NULL,
+  Serie VARCHAR(20) NULL,
+  InitialFolio INT NOT NULL,
+  FinalFolio INT NOT NULL,
+  ApprovalDate DATETIME NULL
+);
+-- Module 11: the rest of a purchase invoice's header: destination entity and location, payment terms, incoterm, control
+-- number, remarks and who made it
+ALTER TABLE Factura ADD COLUMN IF NOT EXISTS IdEntidadDestino INT NULL;
+ALTER TABLE Factura ADD COLUMN IF NOT EXISTS IdUbicacionDestino INT NULL;
+ALTER TABLE Factura ADD COLUMN IF NOT EXISTS IdFormaPago INT NULL;
+ALTER TABLE Factura ADD COLUMN IF NOT EXISTS IdIncoterm INT NULL;
+ALTER TABLE Factura ADD COLUMN IF NOT EXISTS NoControl VARCHAR(50) NULL;
+ALTER TABLE Factura ADD COLUMN IF NOT EXISTS Observaciones VARCHAR(500) NULL;
+ALTER TABLE Factura ADD COLUMN IF NOT EXISTS Elaboro VARCHAR(50) NULL;
+-- Module 11: whether the city and state (the ticked ones, and the issuer's) go on the invoice
+ALTER TABLE Factura ADD COLUMN IF NOT EXISTS SentCity TINYINT(1) NOT NULL DEFAULT 0;
+ALTER TABLE Factura ADD COLUMN IF NOT EXISTS SentState TINYINT(1) NOT NULL DEFAULT 0;
+ALTER TABLE Factura ADD COLUMN IF NOT EXISTS EmisorSentCity TINYINT(1) NOT NULL DEFAULT 0;
+ALTER TABLE Factura ADD COLUMN IF NOT EXISTS EmisorSentState TINYINT(1) NOT NULL DEFAULT 0;

@@ -4,8 +4,8 @@
 -- Re-runnable.
 
 -- Pages (Type P, the menu's Role) and the rights inside them (Type R). The ids the pages check:
--- Pag_PurchaseInvoiceMenu 1000 (SCM; 1001 search, 1301 new, 1174 new from BL, 1175 new from pedimento) and 1171
--- (extra charges; 1172, 1167, 1176, 1173), 775 (purchase invoices; 780, 1230, 1308); Pag_AddPurchaseInvoice 1093 (SCM)
+-- Pag_PurchaseInvoiceMenu 1000 (SCM; FacturaCompraBLL's rights: 1002 save, 1003 approve; 1001 search, 1301 new, 1174 new from BL, 1175 new from pedimento) and 1171
+-- (extra charges; 1172, 1167, 1176, 1173, 1300 approve), 775 (purchase invoices; 780, 1230, 1308); Pag_AddPurchaseInvoice 1093 (SCM)
 -- and 1091; Pag_CarrierInvoiceApproval 1102 (1103 approve, 1104 reject); the pages that check none get ids of module 11
 -- (11101-11106).
 INSERT IGNORE INTO GT_OBJECTS (IdObject, IdObjectP, Type, Nombre, Name, Url) VALUES
@@ -19,6 +19,9 @@ INSERT IGNORE INTO GT_OBJECTS (IdObject, IdObjectP, Type, Nombre, Name, Url) VAL
   (1167, 1171, 'R', 'Nueva factura SCM extracharges', 'New SCM invoice extracharges', NULL),
   (1176, 1171, 'R', 'Nueva factura SCM extracharges desde BL', 'New SCM invoice extracharges from a BL', NULL),
   (1173, 1171, 'R', 'Nueva factura SCM extracharges desde pedimento', 'New SCM invoice extracharges from a pedimento', NULL),
+  (1002, 1000, 'R', 'Guardar facturas SCM', 'Save SCM invoices', NULL),
+  (1003, 1000, 'R', 'Aprobar facturas SCM', 'Approve SCM invoices', NULL),
+  (1300, 1171, 'R', 'Aprobar facturas SCM extracharges', 'Approve SCM invoices extracharges', NULL),
   (1093, NULL, 'P', 'Factura SCM', 'SCM invoice', '/WEB/Forms/Pag_AddPurchaseInvoice.aspx?SCM=1'),
   (1091, NULL, 'P', 'Factura de compra', 'Purchase invoice', '/WEB/Forms/Pag_AddPurchaseInvoice.aspx'),
   (1102, NULL, 'P', 'Aprobación de facturas de transportista', 'Carrier invoice approval', '/WEB/Pag_CarrierInvoiceApproval.aspx'),
@@ -32,7 +35,7 @@ INSERT IGNORE INTO GT_OBJECTS (IdObject, IdObjectP, Type, Nombre, Name, Url) VAL
   (11106, NULL, 'P', 'Factura de compra de órdenes de servicio de BL', 'Purchase invoice of BL service orders', '/WEB/Forms/Pag_PurchaseInvoiceOrderServiceBL.aspx');
 INSERT IGNORE INTO GT_OBJECTSXGROUPS (IdGroup, IdObject) VALUES
   (1, 1000), (1, 1001), (1, 1301), (1, 1174), (1, 1175), (1, 1171), (1, 1172), (1, 1167), (1, 1176), (1, 1173),
-  (1, 1093), (1, 1091), (1, 1102), (1, 1103), (1, 1104), (1, 11101), (1, 11102), (1, 11103), (1, 11104), (1, 11105),
+  (1, 1002), (1, 1003), (1, 1300), (1, 1093), (1, 1091), (1, 1102), (1, 1103), (1, 1104), (1, 11101), (1, 11102), (1, 11103), (1, 11104), (1, 11105),
   (1, 11106);
 
 -- The service lines of a TPS invoice (TPSInvoiceDetail): service, annex, quantity, unit price, total and its taxes
@@ -61,3 +64,7 @@ INSERT IGNORE INTO ST_TPSInvoiceDetail (IdTPSInvoiceDetail, IdTPSInvoice, Item, 
 -- Incoterms do not apply to SCM invoices: the page puts the one named by Settings.NotApplyIncotermValue
 INSERT IGNORE INTO CatIncoterm (IdCatalog, Name, Description, Active) VALUES (1101, 'N/A', 'No aplica', 1);
 UPDATE Settings SET NotApplyIncotermValue = 'N/A' WHERE IdCompany = 1 AND NotApplyIncotermValue IS NULL;
+
+-- The seeded company's city, state and zip code, which the purchase invoice copies as the receiver's
+UPDATE GT_ENTIDADES SET Ciudad = 'Monterrey', Estado = 'Nuevo León', CP = '64000' WHERE IdEntidad = 1 AND CP IS NULL;
+UPDATE GT_ENTIDADES SET Pais = 'México' WHERE IdEntidad = 1 AND Pais IS NULL;

@@ -16,14 +16,14 @@
     <asp:HiddenField ID="hdnAuthorize" runat="server" />
     <asp:HiddenField ID="hdnlblOrders" runat="server" />
     <asp:HiddenField ID="hdnDateInvoice" runat="server" />
-    <asp:HiddenField ID="hdnAdvancedPayment" runat="server" />
+    <asp:HiddenField ID="hdnAdvancedPayment" runat="server" Value="0" />
     <asp:HiddenField ID="hdnBoolSCM" runat="server" />
     <asp:HiddenField ID="hdnTemporary" runat="server" />
     <asp:HiddenField ID="hdnLoadFolios" runat="server" />
     <asp:HiddenField ID="hdnReleaseDetails" runat="server" />
     <asp:HiddenField ID="hdnHabilitarCamposCOVE" runat="server" />
     <div id="lblTitulo" runat="server"></div>
-    <asp:Button ID="btnNew" runat="server" OnClick="btnNew_Click" />
+    <asp:Button ID="btnNew" runat="server" CausesValidation="false" OnClick="btnNew_Click" />
     <input type="button" id="btnSearch" runat="server" />
     <input type="button" id="btnPrint" runat="server" />
     <asp:Button ID="btnSameInvoiceNew" runat="server" OnClick="btnSameInvoiceNew_Click" />
@@ -58,9 +58,9 @@
     <div id="lblDEstinationLocationHeaderData" runat="server"></div>
     <div id="lblInvoiceStatusHeaderData" runat="server"></div>
     <asp:Label ID="lblHeaderInfo" runat="server" />
-    <asp:UpdatePanel ID="udpGeneral" runat="server"><ContentTemplate></ContentTemplate></asp:UpdatePanel>
-    <asp:Button ID="ButtonLastInvoice" runat="server" OnClick="ButtonLastInvoice_Click" />
-    <asp:Button ID="btnReload" runat="server" OnClick="btnReload_Click" />
+    <asp:UpdatePanel ID="udpGeneral" runat="server" UpdateMode="Conditional"><ContentTemplate></ContentTemplate></asp:UpdatePanel>
+    <asp:Button ID="ButtonLastInvoice" runat="server" CausesValidation="false" OnClick="ButtonLastInvoice_Click" />
+    <asp:Button ID="btnReload" runat="server" CausesValidation="false" OnClick="btnReload_Click" />
     <asp:Label ID="lblHeaderMessagesInvoiceData" runat="server" />
     <asp:Label ID="lblMessages" runat="server" />
     <input type="button" id="btnPendingSerialNumbers" runat="server" />
@@ -72,24 +72,24 @@
     <asp:RadioButton ID="rdbMiscelaneous" runat="server" OnCheckedChanged="rdbMiscelaneous_CheckedChanged" />
     <asp:Label ID="lblInvoiceTemplate" runat="server" />
     <asp:DropDownList ID="ddlInvoiceTemplate" runat="server" DataTextField="TemplateName" DataValueField="IdInvoiceTemplate" />
-    <asp:HiddenField ID="hdnIdInvoiceTemplate" runat="server" />
+    <asp:HiddenField ID="hdnIdInvoiceTemplate" runat="server" Value="-1" />
     <asp:Label ID="lblSerie" runat="server" />
     <asp:TextBox ID="txtSerie" runat="server" />
-    <asp:RequiredFieldValidator ID="RequiredFieldValidator1" runat="server" ControlToValidate="txtCurrencyFactor" />
-    <asp:RegularExpressionValidator ID="RegularExpressionValidator1" runat="server" ControlToValidate="txtNumeroExportadorAutorizado" ValidationExpression=".*" />
+    <asp:RequiredFieldValidator ID="RequiredFieldValidator1" runat="server" ValidationGroup="Other" ControlToValidate="txtCurrencyFactor" />
+    <asp:RegularExpressionValidator ID="RegularExpressionValidator1" runat="server" ValidationGroup="Other" ControlToValidate="txtNumeroExportadorAutorizado" ValidationExpression=".*" />
     <asp:Label ID="lblFechaLiberacion" runat="server" />
     <asp:Label ID="lblInvoiceNumber" runat="server" />
     <div id="divInvoiceNumber" runat="server"></div>
     <asp:TextBox ID="txtInvoiceNumber" runat="server" />
     <asp:Label ID="lblInvoiceNumberAuto" runat="server" />
     <asp:Label ID="lblFolioConfiguration" runat="server" />
-    <asp:RequiredFieldValidator ID="requiredtxtInvoiceNumber" runat="server" ControlToValidate="txtInvoiceNumber" />
-    <asp:RegularExpressionValidator ID="revInvoiceNumber" runat="server" ControlToValidate="txtInvoiceNumber" ValidationExpression=".*" />
+    <asp:RequiredFieldValidator ID="requiredtxtInvoiceNumber" runat="server" ValidationGroup="Invoice" ControlToValidate="txtInvoiceNumber" />
+    <asp:RegularExpressionValidator ID="revInvoiceNumber" runat="server" ValidationGroup="Invoice" ControlToValidate="txtInvoiceNumber" ValidationExpression=".*" />
     <asp:CheckBox ID="chkAutogenerate" runat="server" />
     <asp:Label ID="lblReInvoiceNumber" runat="server" />
     <asp:Label ID="lblInvoiceType" runat="server" />
     <asp:DropDownList ID="ddlInvoiceType" runat="server" />
-    <asp:CompareValidator ID="cmvInvoiceType" runat="server" ControlToValidate="ddlInvoiceType" Operator="DataTypeCheck" Type="String" />
+    <asp:CompareValidator ID="cmvInvoiceType" runat="server" ValidationGroup="Other" ControlToValidate="ddlInvoiceType" Operator="DataTypeCheck" Type="String" />
     <asp:Literal ID="ltlLinkEdit" runat="server" />
     <asp:Label ID="lblInvoiceERPType" runat="server" />
     <asp:Label ID="lblTemporaryNumberTitle" runat="server" />
@@ -98,9 +98,9 @@
     <asp:Image ID="imgWarningUUID" runat="server" />
     <asp:TextBox ID="txtInvoiceDate" runat="server" />
     <dramcale:Calendar ID="dteInvoice" runat="server" DatePickerMode="true" TextBoxId="txtInvoiceDate" OnDateChanged="dteInvoice_DateChanged1" />
-    <asp:RequiredFieldValidator ID="vldRequieredInvoiceDate" runat="server" ControlToValidate="txtInvoiceDate" />
+    <asp:RequiredFieldValidator ID="vldRequieredInvoiceDate" runat="server" ValidationGroup="Invoice" ControlToValidate="txtInvoiceDate" />
     <ajax:MaskedEditExtender ID="mskInvoiceDate" runat="server" TargetControlID="txtInvoiceDate" Mask="99/99/9999" MaskType="Date" />
-    <ajax:MaskedEditValidator ID="vldInvoiceDate" runat="server" ControlExtender="mskInvoiceDate" ControlToValidate="txtInvoiceDate" />
+    <ajax:MaskedEditValidator ID="vldInvoiceDate" runat="server" ValidationGroup="Invoice" ControlExtender="mskInvoiceDate" ControlToValidate="txtInvoiceDate" />
     <asp:Label ID="lblControlNumber" runat="server" />
     <asp:TextBox ID="txtControlNumber" runat="server" />
     <asp:Label ID="lblDeliveryNumber" runat="server" />
@@ -115,7 +115,7 @@
     <table><tr id="trNumeroAuditoria" runat="server"><td></td></tr></table>
     <asp:Label ID="lblNumeroAuditoria" runat="server" />
     <asp:TextBox ID="txbNumeroAuditoria" runat="server" />
-    <asp:RegularExpressionValidator ID="revNumeroAuditoria" runat="server" ControlToValidate="txbNumeroAuditoria" ValidationExpression=".*" />
+    <asp:RegularExpressionValidator ID="revNumeroAuditoria" runat="server" ValidationGroup="Other" ControlToValidate="txbNumeroAuditoria" ValidationExpression=".*" />
     <table><tr id="tr1" runat="server"><td></td></tr></table>
     <asp:Label ID="lblFungeCertificadoOrigen" runat="server" />
     <asp:CheckBox ID="chkFungeCertificadoOrigen" runat="server" />
@@ -128,20 +128,20 @@
     <asp:TextBox ID="txtSupplierLocation" runat="server" />
     <asp:HiddenField ID="hdnSupplierLocationNumber" runat="server" />
     <asp:HiddenField ID="hdnIdContract" runat="server" />
-    <asp:Button ID="btnValidateSupplierLocation" runat="server" OnClick="btnValidateSupplierLocation_Click" />
+    <asp:Button ID="btnValidateSupplierLocation" runat="server" CausesValidation="false" OnClick="btnValidateSupplierLocation_Click" />
     <input type="button" id="btnOpenSearchSupplierLocation" runat="server" />
-    <asp:Button ID="btnEditSupplierLocation" runat="server" />
-    <asp:Button ID="btnDeleteSupplier" runat="server" />
-    <asp:RequiredFieldValidator ID="rfvSupplierLocation" runat="server" ControlToValidate="txtSupplierLocation" />
+    <asp:Button ID="btnEditSupplierLocation" runat="server" CausesValidation="false" />
+    <asp:Button ID="btnDeleteSupplier" runat="server" CausesValidation="false" />
+    <asp:RequiredFieldValidator ID="rfvSupplierLocation" runat="server" ValidationGroup="Invoice" ControlToValidate="txtSupplierLocation" />
     <asp:TextBox ID="txtCustomerLocation" runat="server" />
     <asp:HiddenField ID="hdnCustomerLocationNumber" runat="server" />
     <asp:HiddenField ID="hdnInvoiceId" runat="server" />
     <asp:HiddenField ID="hdnIdTipoMaterial" runat="server" />
     <asp:HiddenField ID="hdnInvoiceType" runat="server" />
-    <asp:HiddenField ID="hdnIdInvoiceForRedirect" runat="server" />
-    <asp:Button ID="btnValidateCustomerLocation" runat="server" OnClick="btnValidateCustomerLocation_Click1" />
+    <asp:HiddenField ID="hdnIdInvoiceForRedirect" runat="server" Value="-1" />
+    <asp:Button ID="btnValidateCustomerLocation" runat="server" CausesValidation="false" OnClick="btnValidateCustomerLocation_Click1" />
     <input type="button" id="btnOpenSearchCustomerLocation" runat="server" />
-    <asp:RequiredFieldValidator ID="rfvCustomerLocation" runat="server" ControlToValidate="txtCustomerLocation" />
+    <asp:RequiredFieldValidator ID="rfvCustomerLocation" runat="server" ValidationGroup="Invoice" ControlToValidate="txtCustomerLocation" />
     <asp:Label ID="lblInfoSupplierEntityNumber" runat="server" />
     <asp:Label ID="lblInfoCustomerEntityNumber" runat="server" />
     <asp:Label ID="lblInfoSupplierName" runat="server" />
@@ -176,44 +176,44 @@
     <asp:HiddenField ID="hdnReceptorNeighborhood" runat="server" />
     <asp:Label ID="lblInfoSupplierLocationCity" runat="server" />
     <asp:Label ID="lblInfoSupplierLocationZipCode" runat="server" />
-    <asp:HiddenField ID="hdnEmisorIdCiudad" runat="server" />
+    <asp:HiddenField ID="hdnEmisorIdCiudad" runat="server" Value="-1" />
     <asp:HiddenField ID="hdnEmisorCiudad" runat="server" />
     <asp:HiddenField ID="hdnEmisorCodigoPostal" runat="server" />
     <asp:Label ID="Label2" runat="server" />
     <asp:CheckBox ID="chkCity" runat="server" />
     <asp:Label ID="lblInfoCustomerLocationCity" runat="server" />
     <asp:Label ID="lblInfoCustomerLocationZipCode" runat="server" />
-    <asp:HiddenField ID="hdnReceptorIdCiudad" runat="server" />
+    <asp:HiddenField ID="hdnReceptorIdCiudad" runat="server" Value="-1" />
     <asp:HiddenField ID="hdnReceptorCiudad" runat="server" />
     <asp:HiddenField ID="hdnReceptorCodigoPostal" runat="server" />
     <asp:Label ID="lblInfoSupplierLocationState" runat="server" />
-    <asp:HiddenField ID="hdnEmisorIdEstado" runat="server" />
+    <asp:HiddenField ID="hdnEmisorIdEstado" runat="server" Value="-1" />
     <asp:HiddenField ID="hdnEmisorEstado" runat="server" />
     <asp:Label ID="Label3" runat="server" />
     <asp:CheckBox ID="chkState" runat="server" />
     <asp:Label ID="lblInfoCustomerLocationState" runat="server" />
-    <asp:HiddenField ID="hdnReceptorIdEstado" runat="server" />
+    <asp:HiddenField ID="hdnReceptorIdEstado" runat="server" Value="-1" />
     <asp:HiddenField ID="hdnReceptorEstado" runat="server" />
     <asp:Label ID="lblInfoSupplierLocationCountry" runat="server" />
-    <asp:HiddenField ID="hdnEmisorIdPais" runat="server" />
+    <asp:HiddenField ID="hdnEmisorIdPais" runat="server" Value="-1" />
     <asp:Label ID="lblInfoCustomerLocationCountry" runat="server" />
-    <asp:HiddenField ID="hdnReceptorIdPais" runat="server" />
+    <asp:HiddenField ID="hdnReceptorIdPais" runat="server" Value="-1" />
     <table><tr id="trBehalfTo" runat="server"><td></td></tr></table>
     <asp:TextBox ID="txtAutoBehalfCompany" runat="server" />
-    <asp:HiddenField ID="hdnIdCompanyShipper" runat="server" />
-    <asp:Button ID="btnEditCompanyShipperLocation" runat="server" />
+    <asp:HiddenField ID="hdnIdCompanyShipper" runat="server" Value="-1" />
+    <asp:Button ID="btnEditCompanyShipperLocation" runat="server" CausesValidation="false" />
     <asp:TextBox ID="txtAutoDeliverTo" runat="server" />
-    <asp:HiddenField ID="hdnDeliverTo" runat="server" />
+    <asp:HiddenField ID="hdnDeliverTo" runat="server" Value="-1" />
     <asp:HiddenField ID="hdnDeliverToRazonSocial" runat="server" />
     <asp:HiddenField ID="hdnDeliverToTaxId" runat="server" />
     <asp:HiddenField ID="hdnDeliverToStreet" runat="server" />
     <asp:HiddenField ID="hdnDeliverToExtNumber" runat="server" />
     <asp:HiddenField ID="hdnDeliverToIntNumber" runat="server" />
     <asp:HiddenField ID="hdnDeliverToNeighborhood" runat="server" />
-    <asp:HiddenField ID="hdnDeliverToIdPais" runat="server" />
-    <asp:HiddenField ID="hdnDeliverToIdEstado" runat="server" />
+    <asp:HiddenField ID="hdnDeliverToIdPais" runat="server" Value="-1" />
+    <asp:HiddenField ID="hdnDeliverToIdEstado" runat="server" Value="-1" />
     <asp:HiddenField ID="hdnDeliverToEstado" runat="server" />
-    <asp:HiddenField ID="hdnDeliverToIdCiudad" runat="server" />
+    <asp:HiddenField ID="hdnDeliverToIdCiudad" runat="server" Value="-1" />
     <asp:HiddenField ID="hdnDeliverToCiudad" runat="server" />
     <asp:HiddenField ID="hdnDeliverToCodigoPostal" runat="server" />
     <table><tr id="trBehalfToName" runat="server"><td></td></tr></table>
@@ -232,7 +232,7 @@
     <input type="text" id="inpDeliverToState" runat="server" />
     <table><tr id="trBehalfToCountry" runat="server"><td></td></tr></table>
     <input type="text" id="inpInfoBehalfCountry" runat="server" />
-    <asp:HiddenField ID="hdnCompanyShipperIdPais" runat="server" />
+    <asp:HiddenField ID="hdnCompanyShipperIdPais" runat="server" Value="-1" />
     <input type="text" id="inpDeliverToCountry" runat="server" />
     <table id="tableCarrierBack" runat="server"><tr><td></td></tr></table>
     <asp:HiddenField ID="hdnCarrierLocationId" runat="server" />
@@ -243,23 +243,23 @@
     <asp:Label ID="lblCarrierNumber" runat="server" />
     <asp:TextBox ID="txtCarrierLocation" runat="server" />
     <asp:HiddenField ID="hdnCarrierLocationNumber" runat="server" />
-    <asp:Button ID="btnValidateCarrier" runat="server" OnClick="btnValidateCarrier_Click" />
+    <asp:Button ID="btnValidateCarrier" runat="server" CausesValidation="false" OnClick="btnValidateCarrier_Click" />
     <input type="button" id="btnOpenSearchCarrier" runat="server" />
-    <asp:Button ID="btnEditCarrierLocation" runat="server" />
+    <asp:Button ID="btnEditCarrierLocation" runat="server" CausesValidation="false" />
     <asp:HiddenField ID="hdnCarrierRazonSocial" runat="server" />
     <asp:HiddenField ID="hdnCarrierTaxId" runat="server" />
     <asp:HiddenField ID="hdnCarrierDireccion" runat="server" />
-    <asp:HiddenField ID="hdnCarrierIdPais" runat="server" />
-    <asp:HiddenField ID="hdnCarrierIdEstado" runat="server" />
+    <asp:HiddenField ID="hdnCarrierIdPais" runat="server" Value="-1" />
+    <asp:HiddenField ID="hdnCarrierIdEstado" runat="server" Value="-1" />
     <asp:HiddenField ID="hdnCarrierEstado" runat="server" />
-    <asp:HiddenField ID="hdnCarrierIdCiudad" runat="server" />
+    <asp:HiddenField ID="hdnCarrierIdCiudad" runat="server" Value="-1" />
     <asp:HiddenField ID="hdnCarrierCiudad" runat="server" />
     <asp:HiddenField ID="hdnCarrierCodigoPostal" runat="server" />
     <asp:TextBox ID="txtDestinationLocation" runat="server" />
     <asp:HiddenField ID="hdnDestinationLocationNumber" runat="server" />
-    <asp:Button ID="btnValidateDestination" runat="server" OnClick="btnValidateDestination_Click1" />
+    <asp:Button ID="btnValidateDestination" runat="server" CausesValidation="false" OnClick="btnValidateDestination_Click1" />
     <input type="button" id="btnSearchDestinationLocation" runat="server" />
-    <asp:RequiredFieldValidator ID="rfvDestinationLocation" runat="server" ControlToValidate="txtDestinationLocation" />
+    <asp:RequiredFieldValidator ID="rfvDestinationLocation" runat="server" ValidationGroup="Invoice" ControlToValidate="txtDestinationLocation" />
     <asp:Label ID="lblCarrierName" runat="server" />
     <asp:Label ID="lblInfoCarrierName" runat="server" />
     <asp:HiddenField ID="hdnCompanyShipperRazonSocial" runat="server" />
@@ -275,14 +275,14 @@
     <asp:Label ID="lblCarrierZipCode" runat="server" />
     <asp:Label ID="lblInfoCarrierCity" runat="server" />
     <asp:Label ID="lblInfoCarrierZipCode" runat="server" />
-    <asp:HiddenField ID="hdnCompanyShipperIdCiudad" runat="server" />
+    <asp:HiddenField ID="hdnCompanyShipperIdCiudad" runat="server" Value="-1" />
     <asp:HiddenField ID="hdnCompanyShipperCiudad" runat="server" />
     <asp:HiddenField ID="hdnCompanyShipperCodigoPostal" runat="server" />
     <asp:HiddenField ID="hdnCompanyShipperTaxId" runat="server" />
     <asp:Label ID="lblInfoDestinationLocationType" runat="server" />
     <asp:Label ID="lblCarrierState" runat="server" />
     <asp:Label ID="lblInfoCarrierState" runat="server" />
-    <asp:HiddenField ID="hdnCompanyShipperIdEstado" runat="server" />
+    <asp:HiddenField ID="hdnCompanyShipperIdEstado" runat="server" Value="-1" />
     <asp:HiddenField ID="hdnCompanyShipperEstado" runat="server" />
     <asp:Label ID="lblInfoDestinationLocationAdress" runat="server" />
     <asp:Label ID="lblCarrierCountry" runat="server" />
@@ -298,18 +298,18 @@
     <table id="tblOrderSelector" runat="server"><tr><td></td></tr></table>
     <asp:TextBox ID="txtOrder" runat="server" />
     <asp:HiddenField ID="hdnOrderId" runat="server" />
-    <asp:Button ID="btnValidateOrder" runat="server" OnClick="btnValidateOrder_Click" />
+    <asp:Button ID="btnValidateOrder" runat="server" CausesValidation="false" OnClick="btnValidateOrder_Click" />
     <input type="button" id="btnOpenSearchOrder" runat="server" />
     <uc:SupplyTrackAutocompleteAdd ID="txtAutoCompBuyer" runat="server" />
     <webc:DropDownListEx ID="cmbCurrency" runat="server" OnSelectedIndexChanged="cmbCurrency_SelectedIndexChanged" />
-    <asp:Button ID="btnValidateCurrency" runat="server" OnClick="btnValidateCurrency_Click" />
+    <asp:Button ID="btnValidateCurrency" runat="server" CausesValidation="false" OnClick="btnValidateCurrency_Click" />
     <input type="button" id="btnOpenSearchCurrency" runat="server" />
-    <asp:CompareValidator ID="vldCurrency" runat="server" ControlToValidate="txtCurrencyFactor" Operator="DataTypeCheck" Type="String" />
+    <asp:CompareValidator ID="vldCurrency" runat="server" ValidationGroup="Invoice" ControlToValidate="cmbCurrency" Operator="NotEqual" ValueToCompare="-1" />
     <asp:Label ID="lblPaymentTerms" runat="server" />
     <webc:DropDownListEx ID="cmbPaymentTerms" runat="server" OnSelectedIndexChanged="cmbPaymentTerms_SelectedIndexChanged" />
-    <asp:Button ID="btnValidatePayment" runat="server" OnClick="btnValidatePayment_Click" />
+    <asp:Button ID="btnValidatePayment" runat="server" CausesValidation="false" OnClick="btnValidatePayment_Click" />
     <input type="button" id="btnOpenSearchPayment" runat="server" />
-    <asp:CompareValidator ID="vldPaymentTerms" runat="server" ControlToValidate="txtEstimatePayment" Operator="DataTypeCheck" Type="String" />
+    <asp:CompareValidator ID="vldPaymentTerms" runat="server" ValidationGroup="Invoice" ControlToValidate="cmbPaymentTerms" Operator="NotEqual" ValueToCompare="-1" />
     <table><tr id="columnPaymentDate" runat="server"><td></td></tr></table>
     <asp:Label ID="lbPaymentD" runat="server" />
     <asp:Label ID="lblPaymentTermsDescription" runat="server" />
@@ -319,34 +319,34 @@
     <dramcale:Calendar ID="CalendarEstimatePayment" runat="server" DatePickerMode="true" TextBoxId="txtEstimatePayment" />
     <asp:Label ID="lblCurrencyConversion" runat="server" />
     <asp:TextBox ID="txtCurrencyFactor" runat="server" />
-    <asp:RegularExpressionValidator ID="revCurrencyFactor" runat="server" ControlToValidate="txtCurrencyFactor" ValidationExpression=".*" />
-    <asp:RequiredFieldValidator ID="vldCurrencyFactor" runat="server" ControlToValidate="txtCurrencyFactor" />
+    <asp:RegularExpressionValidator ID="revCurrencyFactor" runat="server" ValidationGroup="Invoice" ControlToValidate="txtCurrencyFactor" ValidationExpression="^\d+(\.\d+)?$" />
+    <asp:RequiredFieldValidator ID="vldCurrencyFactor" runat="server" ValidationGroup="Invoice" ControlToValidate="txtCurrencyFactor" />
     <table><tr><td id="TDlblIcoterm" runat="server"></td></tr></table>
     <table id="tableIcoterm" runat="server"><tr><td></td></tr></table>
     <webc:DropDownListEx ID="cmbIncoterm" runat="server" />
-    <asp:Button ID="btnValidateIncoterm" runat="server" OnClick="btnValidateIncoterm_Click" />
+    <asp:Button ID="btnValidateIncoterm" runat="server" CausesValidation="false" OnClick="btnValidateIncoterm_Click" />
     <input type="button" id="btnOpenSearchIncoterm" runat="server" />
-    <asp:CompareValidator ID="vldIncoterms" runat="server" ControlToValidate="txtOtros" Operator="DataTypeCheck" Type="String" />
+    <asp:CompareValidator ID="vldIncoterms" runat="server" ValidationGroup="Invoice" ControlToValidate="cmbIncoterm" Operator="NotEqual" ValueToCompare="-1" />
     <asp:Label ID="lblUSDExchangeRate" runat="server" />
     <asp:TextBox ID="txtCurrencyChange" runat="server" />
     <asp:Label ID="lblExchangeCurrency" runat="server" />
     <asp:Image ID="imgWarningCurrency" runat="server" />
-    <asp:RegularExpressionValidator ID="revCurrencyChange" runat="server" ControlToValidate="txtCurrencyChange" ValidationExpression=".*" />
-    <asp:RequiredFieldValidator ID="rfvCurrencyChange" runat="server" ControlToValidate="txtCurrencyChange" />
+    <asp:RegularExpressionValidator ID="revCurrencyChange" runat="server" ValidationGroup="Invoice" ControlToValidate="txtCurrencyChange" ValidationExpression="^\d+(\.\d+)?$" />
+    <asp:RequiredFieldValidator ID="rfvCurrencyChange" runat="server" ValidationGroup="Invoice" ControlToValidate="txtCurrencyChange" />
     <asp:Label ID="lblBank" runat="server" />
     <table id="tblBank" runat="server"><tr><td></td></tr></table>
     <webc:DropDownListEx ID="cmbBank" runat="server" />
-    <asp:Button ID="btnValidateBank" runat="server" OnClick="btnValidateBank_Click" />
+    <asp:Button ID="btnValidateBank" runat="server" CausesValidation="false" OnClick="btnValidateBank_Click" />
     <input type="button" id="btnOpenSearchBank" runat="server" />
     <asp:TextBox ID="txtContract" runat="server" />
-    <asp:Button ID="btnValidateContract" runat="server" OnClick="btnValidateContract_Click" />
+    <asp:Button ID="btnValidateContract" runat="server" CausesValidation="false" OnClick="btnValidateContract_Click" />
     <input type="button" id="btnSearchContract" runat="server" />
     <asp:Label ID="lblChkActive" runat="server" />
     <asp:CheckBox ID="chkActive" runat="server" />
     <asp:HiddenField ID="hdnChkActive" runat="server" />
     <asp:TextBox ID="txtObservations" runat="server" />
     <input type="button" id="btnSearchObservations" runat="server" />
-    <asp:Button ID="btnValidateObservations" runat="server" OnClick="btnValidateObservations_Click" />
+    <asp:Button ID="btnValidateObservations" runat="server" CausesValidation="false" OnClick="btnValidateObservations_Click" />
     <input type="button" id="btnAttachedFiles" runat="server" />
     <asp:Label ID="lblFlexField1" runat="server" />
     <asp:TextBox ID="txtFlexField1" runat="server" />
@@ -374,14 +374,14 @@
       </Templates>
     </obougrid:Grid>
     <asp:Label ID="lblCanceledRejected" runat="server" />
-    <asp:Button ID="btnAply" runat="server" OnClick="btnAply_Click" />
+    <asp:Button ID="btnAply" runat="server" OnClick="btnAply_Click" ValidationGroup="Invoice" />
     <asp:Button ID="btnSaveAnyway" runat="server" OnClick="btnSaveAnyway_Click" />
     <asp:Label ID="lblHeaderMessages" runat="server" />
     <asp:Label ID="lblDetalles" runat="server" />
     <asp:Label ID="lblErrorDetail" runat="server" />
     <div id="tblPartDetail" runat="server"></div>
     <asp:Label ID="lblInvoiceStatus" runat="server" />
-    <asp:CustomValidator ID="cusErrorMeasurements" runat="server" />
+    <asp:CustomValidator ID="cusErrorMeasurements" runat="server" ValidationGroup="Other" />
     <asp:ValidationSummary ID="valError" runat="server" />
     <asp:Label ID="lblMaterialDetails" runat="server" />
     <asp:CheckBox ID="chkDeleteAll" runat="server" />
@@ -479,12 +479,12 @@
     <asp:Button ID="btnFirmarFactura" runat="server" />
     <dramflyo:Flyout ID="Flyout1" runat="server" />
     <asp:TextBox ID="txtComments" runat="server" />
-    <asp:RequiredFieldValidator ID="vldTxtComents" runat="server" ControlToValidate="txtComments" />
+    <asp:RequiredFieldValidator ID="vldTxtComents" runat="server" ValidationGroup="Other" ControlToValidate="txtComments" />
     <asp:Button ID="btnAuthorize" runat="server" OnClick="btnAuthorize_Click" />
     <asp:Button ID="btnReject" runat="server" OnClick="btnReject_Click" />
     <dramflyo:Flyout ID="flyCreateOrder" runat="server" />
     <asp:TextBox ID="txtNewOrderNumber" runat="server" />
-    <asp:RequiredFieldValidator ID="vldNewOrderNumber" runat="server" ControlToValidate="txtNewOrderNumber" />
+    <asp:RequiredFieldValidator ID="vldNewOrderNumber" runat="server" ValidationGroup="Other" ControlToValidate="txtNewOrderNumber" />
     <asp:Button ID="btnAcceptNewOrder" runat="server" OnClick="btnAcceptNewOrder_Click" />
     <dramwind:Dialog ID="DlgConfirmClose" runat="server" />
     <asp:Button ID="btnCancelCloseInv" runat="server" OnClick="btnCancelCloseInv_Click" />
@@ -495,9 +495,9 @@
     <dramwind:Dialog ID="dlgForumCreate" runat="server" />
     <asp:UpdatePanel ID="updCriticalForumCreate" runat="server"><ContentTemplate></ContentTemplate></asp:UpdatePanel>
     <asp:DropDownList ID="ddlCausa" runat="server" />
-    <asp:CompareValidator ID="cmvCausa" runat="server" ControlToValidate="ddlCausa" Operator="DataTypeCheck" Type="String" />
+    <asp:CompareValidator ID="cmvCausa" runat="server" ValidationGroup="Other" ControlToValidate="ddlCausa" Operator="DataTypeCheck" Type="String" />
     <asp:DropDownList ID="DropDownCauseFactor" runat="server" />
-    <asp:CompareValidator ID="CmvCauseFactor" runat="server" ControlToValidate="DropDownCauseFactor" Operator="DataTypeCheck" Type="String" />
+    <asp:CompareValidator ID="CmvCauseFactor" runat="server" ValidationGroup="Other" ControlToValidate="DropDownCauseFactor" Operator="DataTypeCheck" Type="String" />
     <asp:UpdatePanel ID="UpdForumCreate" runat="server"><ContentTemplate></ContentTemplate></asp:UpdatePanel>
     <asp:CheckBox ID="chkForumCreate" runat="server" />
     <asp:TextBox ID="txtObsException" runat="server" />
@@ -509,12 +509,12 @@
     <asp:UpdatePanel ID="updRetentions" runat="server"><ContentTemplate></ContentTemplate></asp:UpdatePanel>
     <table id="tblAddRetentionControls" runat="server"><tr><td></td></tr></table>
     <webc:DropDownListEx ID="ddlRetention" runat="server" />
-    <asp:CompareValidator ID="cvRetention" runat="server" ControlToValidate="txtAmountRetention" Operator="DataTypeCheck" Type="String" />
-    <asp:CustomValidator ID="cuvRepeatedRetention" runat="server" OnServerValidate="cuvRepeatedRetention_ServerValidate" />
+    <asp:CompareValidator ID="cvRetention" runat="server" ControlToValidate="ddlRetention" Operator="NotEqual" ValueToCompare="-1" ValidationGroup="Retention" />
+    <asp:CustomValidator ID="cuvRepeatedRetention" runat="server" ControlToValidate="ddlRetention" OnServerValidate="cuvRepeatedRetention_ServerValidate" ValidationGroup="Retention" />
     <asp:TextBox ID="txtAmountRetention" runat="server" />
-    <asp:RequiredFieldValidator ID="rfvAmount" runat="server" ControlToValidate="txtAmountRetention" />
-    <asp:CompareValidator ID="cvAmount" runat="server" ControlToValidate="txtAmountRetention" Operator="DataTypeCheck" Type="String" />
-    <asp:Button ID="btnAddRetention" runat="server" OnClick="btnAddRetention_Click" />
+    <asp:RequiredFieldValidator ID="rfvAmount" runat="server" ControlToValidate="txtAmountRetention" ValidationGroup="Retention" />
+    <asp:CompareValidator ID="cvAmount" runat="server" ControlToValidate="txtAmountRetention" Operator="DataTypeCheck" Type="Double" ValidationGroup="Retention" />
+    <asp:Button ID="btnAddRetention" runat="server" OnClick="btnAddRetention_Click" ValidationGroup="Retention" />
     <table id="tblGridDetalle" runat="server"><tr><td></td></tr></table>
     <asp:GridView ID="grdRetentions" runat="server" AutoGenerateColumns="true" OnRowDataBound="grdRetentions_RowDataBound" OnRowEditing="grdRetentions_RowEditing" OnRowCancelingEdit="grdRetentions_RowCancelingEdit" OnRowUpdating="grdRetentions_RowUpdating" OnRowDeleting="grdRetentions_RowDeleting" />
     <table><tr id="trRetentionMessage" runat="server"><td></td></tr></table>
@@ -565,27 +565,27 @@
     <asp:Button ID="btnContinueRedirectInvoiceCopy" runat="server" />
     <dramwind:Dialog ID="dlgFirmarFactura" runat="server" />
     <asp:DropDownList ID="ddlCustomBrokerForRelatedInvoices" runat="server" />
-    <asp:RangeValidator ID="CompareValidatorCBForRelatedInvoices" runat="server" ControlToValidate="ddlCustomBrokerForRelatedInvoices" MinimumValue="0" MaximumValue="999999999" Type="Double" />
+    <asp:RangeValidator ID="CompareValidatorCBForRelatedInvoices" runat="server" ValidationGroup="Other" ControlToValidate="ddlCustomBrokerForRelatedInvoices" MinimumValue="0" MaximumValue="999999999" Type="Double" />
     <asp:DropDownList ID="ddlRFCFielForRelatedInvoices" runat="server" />
-    <asp:RangeValidator ID="CompareValidatorRFCFielForRelatedInvoices" runat="server" ControlToValidate="ddlRFCFielForRelatedInvoices" MinimumValue="0" MaximumValue="999999999" Type="Double" />
+    <asp:RangeValidator ID="CompareValidatorRFCFielForRelatedInvoices" runat="server" ValidationGroup="Other" ControlToValidate="ddlRFCFielForRelatedInvoices" MinimumValue="0" MaximumValue="999999999" Type="Double" />
     <asp:Button ID="btnCancelarFirma" runat="server" />
     <asp:Button ID="btnContinuarFirma" runat="server" />
     <asp:UpdatePanel ID="UdpLocationModify" runat="server"><ContentTemplate></ContentTemplate></asp:UpdatePanel>
     <dramwind:Dialog ID="dlgEditLocationInfo" runat="server" />
     <asp:Label ID="lblRazonSocial" runat="server" />
     <asp:TextBox ID="txtRazonSocial" runat="server" />
-    <asp:RequiredFieldValidator ID="RequiredFieldValidator4" runat="server" ControlToValidate="txtCurrencyFactor" />
+    <asp:RequiredFieldValidator ID="RequiredFieldValidator4" runat="server" ValidationGroup="Other" ControlToValidate="txtCurrencyFactor" />
     <asp:Label ID="lblRFC" runat="server" />
     <asp:TextBox ID="txtRFC" runat="server" />
-    <asp:RequiredFieldValidator ID="RequiredFieldValidator3" runat="server" ControlToValidate="txtCurrencyFactor" />
+    <asp:RequiredFieldValidator ID="RequiredFieldValidator3" runat="server" ValidationGroup="Other" ControlToValidate="txtCurrencyFactor" />
     <table><tr id="trEditarDireccion" runat="server"><td></td></tr></table>
     <asp:Label ID="lblAddress" runat="server" />
     <asp:TextBox ID="txtAddress" runat="server" />
-    <asp:RequiredFieldValidator ID="RequiredFieldValidator2" runat="server" ControlToValidate="txtCurrencyFactor" />
+    <asp:RequiredFieldValidator ID="RequiredFieldValidator2" runat="server" ValidationGroup="Other" ControlToValidate="txtCurrencyFactor" />
     <table><tr id="trEditarStreet" runat="server"><td></td></tr></table>
     <asp:Label ID="lblEditarStreet" runat="server" />
     <asp:TextBox ID="txtEditarStreet" runat="server" />
-    <asp:RequiredFieldValidator ID="RequiredFieldValidator5" runat="server" ControlToValidate="txtCurrencyFactor" />
+    <asp:RequiredFieldValidator ID="RequiredFieldValidator5" runat="server" ValidationGroup="Other" ControlToValidate="txtCurrencyFactor" />
     <table><tr id="trEditarExtNumber" runat="server"><td></td></tr></table>
     <asp:Label ID="lblEditarExtNumber" runat="server" />
     <asp:TextBox ID="txtEditarExtNumber" runat="server" />
@@ -597,7 +597,7 @@
     <asp:TextBox ID="txtEditarNeighborhood" runat="server" />
     <asp:Label ID="lblCountry" runat="server" />
     <asp:DropDownList ID="dropCountry" runat="server" OnSelectedIndexChanged="dropCountry_SelectedIndexChanged" />
-    <asp:CompareValidator ID="rfvCountry" runat="server" ControlToValidate="dropCountry" Operator="DataTypeCheck" Type="String" />
+    <asp:CompareValidator ID="rfvCountry" runat="server" ValidationGroup="Other" ControlToValidate="dropCountry" Operator="DataTypeCheck" Type="String" />
     <asp:Label ID="lblState" runat="server" />
     <asp:DropDownList ID="dropState" runat="server" OnSelectedIndexChanged="dropState_SelectedIndexChanged" />
     <asp:Label ID="lblCity" runat="server" />

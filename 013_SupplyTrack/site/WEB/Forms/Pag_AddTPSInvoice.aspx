@@ -57,7 +57,7 @@
     <asp:TextBox ID="TextBoxCurrencyConversion" runat="server" />
     <asp:TextBox ID="TextBoxExchangeRate" runat="server" />
     <asp:TextBox ID="TextBoxComments" runat="server" />
-    <asp:UpdatePanel ID="UpdatePanelTotals" runat="server"><ContentTemplate></ContentTemplate></asp:UpdatePanel>
+    <asp:UpdatePanel ID="UpdatePanelTotals" runat="server" UpdateMode="Conditional"><ContentTemplate></ContentTemplate></asp:UpdatePanel>
     <div id="labelValueinDollarsTotals" runat="server"></div>
     <div id="labelSubtotalTotals" runat="server"></div>
     <div id="labelTaxesTotals" runat="server"></div>
