@@ -1941,6 +1941,52 @@ CREATE TABLE IF NOT EXISTS CatInvoiceType (
   Name VARCHAR(100) NOT NULL,
   PRIMARY KEY (Code, Culture)
 );
+-- Module 08: a company's cost centers, ledger and sub-ledger accounts and petitioners (CostCenterDAL, LedgerAccountDAL,
+-- SubLedgerAccountDAL, PetitionerDAL), the filters of the purchase order search
+CREATE TABLE IF NOT EXISTS CostCenter (
+  IdCostCenter INT NOT NULL AUTO_INCREMENT PRIMARY KEY,
+  IdCompany INT NOT NULL,
+  CostCenterNumber VARCHAR(50) NOT NULL,
+  Description VARCHAR(200) NULL
+);
+CREATE TABLE IF NOT EXISTS LedgerAccount (
+  IdLedgerAccount INT NOT NULL AUTO_INCREMENT PRIMARY KEY,
+  IdCompany INT NOT NULL,
+  Number VARCHAR(50) NOT NULL,
+  Active TINYINT(1) NOT NULL DEFAULT 1
+);
+CREATE TABLE IF NOT EXISTS SubLedgerAccount (
+  IdSubLedgerAccount INT NOT NULL AUTO_INCREMENT PRIMARY KEY,
+  IdLedgerAccount INT NOT NULL,
+  IdCostCenter INT NULL,
+  IdCompany INT NOT NULL,
+  Number VARCHAR(50) NOT NULL,
+  Active TINYINT(1) NOT NULL DEFAULT 1
+);
+CREATE TABLE IF NOT EXISTS Petitioner (
+  IdPetitioner INT NOT NULL AUTO_INCREMENT PRIMARY KEY,
+  IdCompany INT NOT NULL,
+  Code VARCHAR(50) NULL,
+  Name VARCHAR(200) NOT NULL,
+  Active TINYINT(1) NOT NULL DEFAULT 1
+);
+-- Module 08: a release's events (ReleaseDetailDAL): the date and quantity scheduled, the running total, firm or forecast,
+-- and what was confirmed and received of it
+CREATE TABLE IF NOT EXISTS ST_ReleaseDetail (
+  IdReleaseDetail INT NOT NULL AUTO_INCREMENT PRIMARY KEY,
+  IdRelease INT NOT NULL,
+  IdReleaseDetailP INT NOT NULL DEFAULT -1,   -- the event a confirmation belongs to (-1: an event)
+  Item INT NOT NULL DEFAULT 0,
+  Date DATETIME NOT NULL,
+  Quantity DECIMAL(18,4) NOT NULL DEFAULT 0,
+  Accumulated DECIMAL(18,4) NOT NULL DEFAULT 0,
+  Firm TINYINT(1) NOT NULL DEFAULT 1,
+  Status VARCHAR(2) NULL,
+  ConfirmedQuantity DECIMAL(18,4) NOT NULL DEFAULT 0,
+  ReceivedQuantity DECIMAL(18,4) NOT NULL DEFAULT 0,
+  CreatedBy VARCHAR(50) NULL,
+  DateCreated DATETIME NOT NULL DEFAULT CURRENT_TIMESTAMP
+);
 
 -- Module 04: each customs broker's FTP server and folders (Pag_CustomBrokerConfigFTP), which the partial shipments'
 -- X30 files are sent to (MAINX30BLL); Protocolo 1 FTP, 2 SFTP, 3 FTPS
@@ -2127,6 +2173,81 @@ ALTER TABLE ST_DODA ADD COLUMN IF NOT EXISTS IdCarrier INT NULL;
 ALTER TABLE ST_DODA ADD COLUMN IF NOT EXISTS IdTransportType INT NULL;
 ALTER TABLE ST_DODA ADD COLUMN IF NOT EXISTS FechaEmision DATETIME NULL;
 ALTER TABLE ST_DODA ADD COLUMN IF NOT EXISTS ModifiedDateML DATETIME NULL;
+-- Module 10: the invoice header and line columns the invoice forms write (the lite invoice, the items popups):
+-- Compra 1 purchase / 0 sale, the supplier's, customer's and destination's entities and locations, IndicadorEstado
+-- O open / C closed / F cancelled, Status the authorization ('0' pending, '1' authorized), ModoCreacion F by hand
+ALTER TABLE Factura ADD COLUMN IF NOT EXISTS Compra TINYINT(1) NOT NULL DEFAULT 1;
+ALTER TABLE Factura ADD COLUMN IF NOT EXISTS IdProveedor INT NULL;
+ALTER TABLE Factura ADD COLUMN IF NOT EXISTS IdUbicacionProveedor INT NULL;
+ALTER TABLE Factura ADD COLUMN IF NOT EXISTS IdUbicacionCliente INT NULL;
+ALTER TABLE Factura ADD COLUMN IF NOT EXISTS IdUbicacion INT NULL;
+ALTER TABLE Factura ADD COLUMN IF NOT EXISTS IdEntidadDestino INT NULL;
+ALTER TABLE Factura ADD COLUMN IF NOT EXISTS IdUbicacionCompania INT NULL;
+ALTER TABLE Factura ADD COLUMN IF NOT EXISTS IdIncoterm INT NULL;
+ALTER TABLE Factura ADD COLUMN IF NOT EXISTS FactorMoneda DECIMAL(18,6) NOT NULL DEFAULT 1;
+ALTER TABLE Factura ADD COLUMN IF NOT EXISTS TipoCambio DECIMAL(18,6) NOT NULL DEFAULT 1;
+ALTER TABLE Factura ADD COLUMN IF NOT EXISTS Fletes DECIMAL(18,4) NOT NULL DEFAULT 0;
+ALTER TABLE Factura ADD COLUMN IF NOT EXISTS Seguros DECIMAL(18,4) NOT NULL DEFAULT 0;
+ALTER TABLE Factura ADD COLUMN IF NOT EXISTS Embalajes DECIMAL(18,4) NOT NULL DEFAULT 0;
+ALTER TABLE Factura ADD COLUMN IF NOT EXISTS OtrosIncrementables DECIMAL(18,4) NOT NULL DEFAULT 0;
+ALTER TABLE Factura ADD COLUMN IF NOT EXISTS Anticipos DECIMAL(18,4) NOT NULL DEFAULT 0;
+ALTER TABLE Factura ADD COLUMN IF NOT EXISTS ValorSeguros DECIMAL(18,4) NOT NULL DEFAULT 0;
+ALTER TABLE Factura ADD COLUMN IF NOT EXISTS Retenciones DECIMAL(18,4) NOT NULL DEFAULT 0;
+ALTER TABLE Factura ADD COLUMN IF NOT EXISTS TotalGrossWeight DECIMAL(18,4) NOT NULL DEFAULT 0;
+ALTER TABLE Factura ADD COLUMN IF NOT EXISTS TotalNetWeight DECIMAL(18,4) NOT NULL DEFAULT 0;
+ALTER TABLE Factura ADD COLUMN IF NOT EXISTS Observaciones VARCHAR(1000) NULL;
+ALTER TABLE Factura ADD COLUMN IF NOT EXISTS NoControl VARCHAR(50) NULL;
+ALTER TABLE Factura ADD COLUMN IF NOT EXISTS UUID VARCHAR(50) NULL;
+ALTER TABLE Factura ADD COLUMN IF NOT EXISTS EDocument VARCHAR(50) NULL;
+ALTER TABLE Factura ADD COLUMN IF NOT EXISTS RefServicioAlmacen VARCHAR(50) NULL;
+ALTER TABLE Factura ADD COLUMN IF NOT EXISTS NumeroExportadorAutorizado VARCHAR(50) NULL;
+ALTER TABLE Factura ADD COLUMN IF NOT EXISTS FungeCertificadoOrigen TINYINT(1) NOT NULL DEFAULT 0;
+ALTER TABLE Factura ADD COLUMN IF NOT EXISTS SentCity TINYINT(1) NOT NULL DEFAULT 0;
+ALTER TABLE Factura ADD COLUMN IF NOT EXISTS SentState TINYINT(1) NOT NULL DEFAULT 0;
+ALTER TABLE Factura ADD COLUMN IF NOT EXISTS IdCompanyShipper INT NULL;
+ALTER TABLE Factura ADD COLUMN IF NOT EXISTS IdDeliverTo INT NULL;
+ALTER TABLE Factura ADD COLUMN IF NOT EXISTS IndicadorEstado CHAR(1) NOT NULL DEFAULT 'O';
+ALTER TABLE Factura ADD COLUMN IF NOT EXISTS Status CHAR(1) NOT NULL DEFAULT '0';
+ALTER TABLE Factura ADD COLUMN IF NOT EXISTS ModoCreacion CHAR(1) NOT NULL DEFAULT 'F';
+ALTER TABLE Factura ADD COLUMN IF NOT EXISTS Login VARCHAR(50) NULL;
+ALTER TABLE Factura ADD COLUMN IF NOT EXISTS CreationDate DATETIME NULL;
+ALTER TABLE FacturaDetalle ADD COLUMN IF NOT EXISTS IdUMC INT NULL;
+ALTER TABLE FacturaDetalle ADD COLUMN IF NOT EXISTS PrecioUnitario DECIMAL(18,6) NOT NULL DEFAULT 0;
+ALTER TABLE FacturaDetalle ADD COLUMN IF NOT EXISTS Importe DECIMAL(18,4) NOT NULL DEFAULT 0;
+ALTER TABLE FacturaDetalle ADD COLUMN IF NOT EXISTS Impuesto DECIMAL(18,4) NOT NULL DEFAULT 0;
+ALTER TABLE FacturaDetalle ADD COLUMN IF NOT EXISTS ValorAgregadoUnitario DECIMAL(18,6) NOT NULL DEFAULT 0;
+ALTER TABLE FacturaDetalle ADD COLUMN IF NOT EXISTS Total DECIMAL(18,4) NOT NULL DEFAULT 0;
+ALTER TABLE FacturaDetalle ADD COLUMN IF NOT EXISTS NetWeight DECIMAL(18,4) NOT NULL DEFAULT 0;
+ALTER TABLE FacturaDetalle ADD COLUMN IF NOT EXISTS Descripcion VARCHAR(250) NULL;
+ALTER TABLE FacturaDetalle ADD COLUMN IF NOT EXISTS DescripcionEN VARCHAR(250) NULL;
+ALTER TABLE FacturaDetalle ADD COLUMN IF NOT EXISTS IdFraccion INT NULL;
+-- Currency factors against the dollar in a period (FactorMonedaDAL; module 10's invoices read the current one)
+CREATE TABLE IF NOT EXISTS ST_FactorMoneda (
+  IdFactorMoneda INT NOT NULL AUTO_INCREMENT PRIMARY KEY,
+  IdMoneda INT NOT NULL,                 -- CatCurrency
+  Factor DECIMAL(18,6) NOT NULL,
+  FechaInicial DATETIME NULL,
+  FechaFinal DATETIME NULL
+);
+INSERT IGNORE INTO ST_FactorMoneda (IdFactorMoneda, IdMoneda, Factor, FechaInicial) VALUES
+  (1, 1, 0.054054, '2026-01-01'), (2, 2, 1, '2026-01-01');
+-- Module 10: an invoice's amounts (FacturaCompraBLL.CalculateInvoice) and its service lines (FacturaDetalleServicioDAL)
+ALTER TABLE Factura ADD COLUMN IF NOT EXISTS ValorMateriales DECIMAL(18,4) NOT NULL DEFAULT 0;
+ALTER TABLE Factura ADD COLUMN IF NOT EXISTS ValorServicios DECIMAL(18,4) NOT NULL DEFAULT 0;
+ALTER TABLE Factura ADD COLUMN IF NOT EXISTS Subtotal DECIMAL(18,4) NOT NULL DEFAULT 0;
+ALTER TABLE Factura ADD COLUMN IF NOT EXISTS Impuestos DECIMAL(18,4) NOT NULL DEFAULT 0;
+ALTER TABLE Factura ADD COLUMN IF NOT EXISTS Total DECIMAL(18,4) NOT NULL DEFAULT 0;
+ALTER TABLE Factura ADD COLUMN IF NOT EXISTS ValorDolar DECIMAL(18,4) NOT NULL DEFAULT 0;
+CREATE TABLE IF NOT EXISTS FacturaDetalleServicio (
+  IdDetalleFacturaServicio INT NOT NULL AUTO_INCREMENT PRIMARY KEY,
+  IdFactura INT NOT NULL,
+  IdServicio INT NOT NULL,               -- CatService
+  Cantidad DECIMAL(18,4) NOT NULL DEFAULT 0,
+  PrecioUnitario DECIMAL(18,6) NOT NULL DEFAULT 0,
+  Importe DECIMAL(18,4) NOT NULL DEFAULT 0,
+  Impuesto DECIMAL(18,4) NOT NULL DEFAULT 0,
+  Observaciones VARCHAR(500) NULL
+);
 -- Module 05 (GLOSA and customs audit): a pedimento's incrementables as SupplyTrack computed them from its invoices
 -- (AuditoriaIncrementables compares them with the ones the SAT holds, SAT_PedimentoEncabezado)
 ALTER TABLE GT_Prepedimento
@@ -2134,6 +2255,11 @@ ALTER TABLE GT_Prepedimento
   ADD COLUMN IF NOT EXISTS Seguros DECIMAL(18,2) NULL,
   ADD COLUMN IF NOT EXISTS Embalajes DECIMAL(18,2) NULL,
   ADD COLUMN IF NOT EXISTS OtrosIncrementables DECIMAL(18,2) NULL;
+-- Module 03: who created a pedimento (U typed by a user, S loaded from SAAI M3, G from GLOSA); the pedimento form
+-- computes contributions and edits partidas only of those a user typed
+ALTER TABLE GT_Prepedimento ADD COLUMN IF NOT EXISTS CreatedBy CHAR(1) NOT NULL DEFAULT 'U';
+-- Module 03: the company works in contingency (the remittance popup then adds invoices without their COVE)
+ALTER TABLE Settings ADD COLUMN IF NOT EXISTS Contingencia TINYINT(1) NOT NULL DEFAULT 0;
 
 -- Permits (Pag_Permissions, module 01) that materials require (Pop_PermisosXMaterial, module 07)
 CREATE TABLE IF NOT EXISTS Permisos (
@@ -2174,20 +2300,23 @@ CREATE TABLE IF NOT EXISTS ST_Inventory (
   IdStatusWMS INT NULL,
   Date DATETIME NULL
 );
--- Exceptions of a document (ExceptionTrack, ExceptionsTrackDAL): its cause, whether it is critical, the document
--- (TipoDocumento and its id, e.g. IdMaxMinEvent), remarks, who raised it and when
+-- Exceptions raised on documents (ExceptionTrack, ExceptionsTrackDAL; modules 08 and 09): the document (IdDocument of
+-- DocumentType, e.g. a PurchaseRelease, a MaxMinEvent), the release event it is on, its cause, whether it is critical,
+-- its forum, status, remarks, who raised it and when
 CREATE TABLE IF NOT EXISTS ST_ExceptionTrack (
   IdException INT NOT NULL AUTO_INCREMENT PRIMARY KEY,
+  Compania INT NULL,
+  DocumentType VARCHAR(50) NOT NULL,
+  IdDocument INT NOT NULL,
+  IdReleaseDetail INT NULL,
   IdCausa INT NULL,
   Critico TINYINT(1) NOT NULL DEFAULT 0,
-  TipoDocumento VARCHAR(50) NULL,
-  IdMaxMinEvent INT NULL,
   IdForo INT NULL,
-  Observaciones VARCHAR(1000) NULL,
-  Fecha DATETIME NULL,
-  Login VARCHAR(50) NULL,
   Status VARCHAR(10) NULL,
-  Compania INT NULL
+  Fecha DATETIME NULL,
+  Observaciones VARCHAR(1000) NULL,
+  Login VARCHAR(50) NULL,
+  CreatedBy VARCHAR(50) NULL
 );
 -- Working days of a location by year (WorkSchedule, WorkScheduleDAL) and its holidays (WorkScheduleHolidayDAL)
 CREATE TABLE IF NOT EXISTS ST_WorkSchedule (
@@ -2380,3 +2509,95 @@ ALTER TABLE Factura ADD COLUMN IF NOT EXISTS Login VARCHAR(50) NULL;
 -- Module 11: incoterm names as long as the "Incoterm not apply" texts the SCM invoice looks up
 ALTER TABLE CatIncoterm MODIFY Name VARCHAR(100) NOT NULL;
 ALTER TABLE Factura ADD COLUMN IF NOT EXISTS IdInvoiceTemplate INT NULL;
+ALTER TABLE GT_ENTIDADES ADD COLUMN IF NOT EXISTS IdDefaultInvoiceType INT NULL;  -- module 10: the entity's default invoice type (NULL: none)
+ALTER TABLE FacturaDetalle ADD COLUMN IF NOT EXISTS IdStatusInvoiceDetailERP INT NULL;  -- module 10: the line's ERP status (sent to the ERP when set)
+-- The WMS statuses a location works with (StatusWMSDAL, read with each location UbicacionBLL.Select(id) gives; modules
+-- 08 and 09): the status (GT_CATALOGOS), its code, its name (Description es, Name en) and its type (I, E, W...)
+CREATE TABLE IF NOT EXISTS ST_RelStatusWMS (
+  IdUbicacion INT NOT NULL,
+  IdStatusWMS INT NOT NULL,
+  Code VARCHAR(20) NOT NULL,
+  Description VARCHAR(100) NULL,
+  Name VARCHAR(100) NULL,
+  Type VARCHAR(5) NULL,
+  PRIMARY KEY (IdUbicacion, IdStatusWMS)
+);
+-- Module 08: a service quote's lines (ServiceQuoteDetailDAL): the service, quantity, cost and premium quoted, and the
+-- purchase order line made of it (Pag_PurchaseOrderByQuote)
+CREATE TABLE IF NOT EXISTS ST_ServiceQuoteDetail (
+  IdQuoteDetail INT NOT NULL AUTO_INCREMENT PRIMARY KEY,
+  IdQuote INT NOT NULL,
+  Item INT NOT NULL DEFAULT 0,
+  IdService INT NULL,
+  Quantity DECIMAL(18,4) NOT NULL DEFAULT 0,
+  Cost DECIMAL(18,4) NOT NULL DEFAULT 0,
+  Premium DECIMAL(18,4) NOT NULL DEFAULT 0,
+  IdOrderDetail INT NULL
+);
+-- Module 19 (banking): an entity's bank accounts (clsCuentasBancarias; IdBanco: GT_CATALOGOS domain 9, IdMoneda:
+-- domain 2, IdPais/IdEstado/IdCiudad: domains 1, 23 and 10) and the customs brokers' patents authorized on each
+-- (the pre-pedimento's bank account is picked among them); the entity's country (CuentasBancarias' default)
+CREATE TABLE IF NOT EXISTS ST_CuentasBancarias (
+  IdCuenta INT NOT NULL AUTO_INCREMENT PRIMARY KEY,
+  IdEntidad INT NOT NULL,
+  IdBanco INT NULL,
+  Sucursal VARCHAR(100) NULL,
+  NumeroCuenta VARCHAR(50) NOT NULL,
+  ABA VARCHAR(30) NULL,
+  SWIFT VARCHAR(30) NULL,
+  Ejecutivo VARCHAR(100) NULL,
+  Domicilio VARCHAR(200) NULL,
+  IdPais INT NULL,
+  IdEstado INT NULL,
+  IdCiudad INT NULL,
+  Telefono VARCHAR(30) NULL,
+  Fax VARCHAR(30) NULL,
+  Email VARCHAR(100) NULL,
+  Activo TINYINT(1) NOT NULL DEFAULT 1,
+  ResponsableCuenta VARCHAR(100) NULL,
+  IdMoneda INT NULL,
+  MinimumBalance DECIMAL(18,2) NULL,
+  DayBalance INT NULL,
+  ClaveBanco VARCHAR(20) NULL,
+  PECE VARCHAR(20) NULL
+);
+CREATE TABLE IF NOT EXISTS ST_AutorizacionesCuentasBancarias (
+  IdAutorizacion INT NOT NULL AUTO_INCREMENT PRIMARY KEY,
+  IdCuenta INT NOT NULL,
+  IdPatente INT NOT NULL,              -- GT_Patentes
+  FechaInicial DATE NOT NULL,
+  FechaFinal DATE NULL,
+  IsDefault TINYINT(1) NOT NULL DEFAULT 0
+);
+ALTER TABLE GT_ENTIDADES ADD COLUMN IF NOT EXISTS IdPais INT NULL;
+
+-- The languages a user or a notification is in (CatLanguageDAL: max/min contacts, module 09; users and catalogues, 19)
+CREATE TABLE IF NOT EXISTS CatLanguage (
+  IdCatalog VARCHAR(2) NOT NULL PRIMARY KEY,
+  Nombre VARCHAR(50) NOT NULL,
+  Name VARCHAR(50) NOT NULL,
+  Description VARCHAR(100) NULL,
+  Active TINYINT(1) NOT NULL DEFAULT 1
+);
+-- Module 03 (the partida grid of a pedimento) and 07 (parts): tariff fractions of a country (GT_CATALOGOS domain 1;
+-- 193 is Mexico's id as the pedimento pages pass it)
+CREATE TABLE IF NOT EXISTS GT_Fracciones (
+  IdFraccion INT NOT NULL AUTO_INCREMENT PRIMARY KEY,
+  IdPais INT NOT NULL,
+  Fraccion VARCHAR(20) NOT NULL,
+  Descripcion VARCHAR(500) NULL,
+  IdUMT INT NULL,
+  Arancel DECIMAL(9,4) NULL,
+  Activo TINYINT(1) NOT NULL DEFAULT 1
+);
+-- The factors an exception is put down to (CauseFactorDAL; modules 08 and 09): the module whose exceptions they are
+-- (IdModule 'RC': releases), the dynamic actor it points at (IdActor, ST_DynamicActors.Code) and its name (es, en)
+CREATE TABLE IF NOT EXISTS ST_CauseFactor (
+  IdCauseFactor INT NOT NULL AUTO_INCREMENT PRIMARY KEY,
+  IdModule VARCHAR(5) NOT NULL,
+  IdActor VARCHAR(50) NULL,
+  Nombre VARCHAR(100) NOT NULL,
+  Name VARCHAR(100) NOT NULL
+);
+-- The module whose exceptions a cause is for (CausaDAL.SelectAllCausasLng with Causa.IdModule, e.g. 'RC': releases)
+ALTER TABLE ST_Causa ADD COLUMN IF NOT EXISTS IdModule VARCHAR(5) NULL;

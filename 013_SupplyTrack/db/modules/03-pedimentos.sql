@@ -200,7 +200,7 @@ BEGIN
   FROM Factura f LEFT JOIN GT_ENTIDADES e ON e.IdEntidad = f.IdCliente
   WHERE f.Activo = 1 AND (idCompania IS NULL OR f.IdCompania = idCompania)
     AND (factura IS NULL OR factura = '' OR f.NumeroFactura LIKE CONCAT(factura, '%'))
-    AND NOT EXISTS (SELECT 1 FROM FacturaXPedimento fp WHERE fp.IdFactura = f.IdFactura
+    AND NOT EXISTS (SELECT 1 FROM FacturaXPedimento fp WHERE fp.IdFactura = f.IdFactura AND fp.IdPrepedimento IS NOT NULL
                     AND (IdPrepedimento IS NULL OR fp.IdPrepedimento <> IdPrepedimento))
   ORDER BY f.NumeroFactura;
 END //
@@ -330,3 +330,363 @@ CREATE TABLE IF NOT EXISTS GT_PedimentoDetailNote (
 INSERT IGNORE INTO GT_PedimentoDetailNote (IdNote, IdReference, Note, CreadoXUsuario) VALUES
   (10301, 10301, 'Lámina rolada en caliente, según factura INV-A901', 0),
   (10302, 10302, 'Tornillería de acero', 0);
+
+-- What a partida holds beside its number, fraction id, payment form, customs value and rate (Pop_PartidasXPedimento)
+ALTER TABLE GT_PartidasXPedimentoSAAIM3
+  ADD COLUMN IF NOT EXISTS Fraccion VARCHAR(10) NULL,
+  ADD COLUMN IF NOT EXISTS Descripcion VARCHAR(250) NULL,
+  ADD COLUMN IF NOT EXISTS Subdivision VARCHAR(5) NULL,
+  ADD COLUMN IF NOT EXISTS Vinculacion VARCHAR(5) NULL,
+  ADD COLUMN IF NOT EXISTS IdMetodoValoracion INT NULL,
+  ADD COLUMN IF NOT EXISTS IdPaisVendedorComprador INT NULL,
+  ADD COLUMN IF NOT EXISTS IdPaisOrigenDestino INT NULL,
+  ADD COLUMN IF NOT EXISTS CantidadUMC DECIMAL(18,4) NOT NULL DEFAULT 0,
+  ADD COLUMN IF NOT EXISTS IdUMC INT NULL,
+  ADD COLUMN IF NOT EXISTS CantidadUMT DECIMAL(18,4) NOT NULL DEFAULT 0,
+  ADD COLUMN IF NOT EXISTS IdUMT INT NULL,
+  ADD COLUMN IF NOT EXISTS PrecioUnitario DECIMAL(18,6) NOT NULL DEFAULT 0,
+  ADD COLUMN IF NOT EXISTS ValorComercial DECIMAL(18,2) NOT NULL DEFAULT 0,
+  ADD COLUMN IF NOT EXISTS ValorUSD DECIMAL(18,2) NOT NULL DEFAULT 0,
+  ADD COLUMN IF NOT EXISTS ValorAgregado DECIMAL(18,2) NOT NULL DEFAULT 0,
+  ADD COLUMN IF NOT EXISTS TipoTasa VARCHAR(2) NULL,                 -- the rate the grid applies: IG, AL, TL or PS
+  ADD COLUMN IF NOT EXISTS IdSector INT NULL;
+UPDATE GT_PartidasXPedimentoSAAIM3 x SET x.Fraccion = (SELECT MIN(d.Fraccion) FROM GT_DetallePrepedimento d
+  WHERE d.IdPrepedimento = x.IdPrepedimento AND d.NumeroPartida = x.NumeroPartida) WHERE x.Fraccion IS NULL;
+
+-- The identifiers of a pedimento (header, IdPartida NULL, or of a partida) with their three complements, and the
+-- catalogue of identifiers (SAT's Annex 22 appendix 8) the pages pick them from (IdentificadoresXPedimento)
+ALTER TABLE GT_IdentificadoresXPedimento
+  ADD COLUMN IF NOT EXISTS IdIdentificador INT NULL,
+  ADD COLUMN IF NOT EXISTS Complemento2 VARCHAR(50) NULL,
+  ADD COLUMN IF NOT EXISTS Complemento3 VARCHAR(50) NULL,
+  ADD COLUMN IF NOT EXISTS Origen CHAR(1) NULL;                  -- F typed in the form, S from SAAI M3
+CREATE TABLE IF NOT EXISTS GT_Identificadores (
+  IdIdentificador INT AUTO_INCREMENT PRIMARY KEY,
+  Clave VARCHAR(3) NOT NULL,
+  Descripcion VARCHAR(250) NOT NULL,
+  Description VARCHAR(250) NULL,
+  Activo TINYINT(1) NOT NULL DEFAULT 1
+);
+INSERT IGNORE INTO GT_Identificadores (IdIdentificador, Clave, Descripcion, Description) VALUES
+  (10301, 'AF', 'Activo fijo', 'Fixed assets'),
+  (10302, 'EB', 'Empaques y embalajes', 'Packing'),
+  (10303, 'PO', 'Pedimento con orden de compra', 'Purchase order'),
+  (10304, 'TL', 'Tratado de libre comercio', 'Free trade agreement'),
+  (10305, 'IM', 'Programa IMMEX', 'IMMEX programme');
+UPDATE GT_IdentificadoresXPedimento SET IdIdentificador = (SELECT i.IdIdentificador FROM GT_Identificadores i
+  WHERE i.Clave = GT_IdentificadoresXPedimento.Identificador LIMIT 1) WHERE IdIdentificador IS NULL;
+INSERT IGNORE INTO GT_IdentificadoresXPedimento (IdIdentificadoresXPedimento, IdPrepedimento, IdPartida, Identificador,
+  Complemento1, IdIdentificador, Origen) VALUES
+  (10301, 901, NULL, 'IM', '2024-1234', 10305, 'S'),
+  (10302, 901, 10301, 'TL', 'USA', 10304, 'S');
+
+DELIMITER //
+-- clsPrepedimento.ConsultarIdentificadoresXPedimentoSAAIM3: a pedimento's identifiers, header (ItemLevel 0) and
+-- partida (ItemLevel 1), with the partida's number and fraction and the identifier's description in the user's language
+CREATE OR REPLACE PROCEDURE GT_ConsultarIdentificadoresXPedimentoSAAIM3(IN idPrepedimento INT, IN culture VARCHAR(10))
+BEGIN
+  SELECT x.IdIdentificadoresXPedimento, IF(x.IdPartida IS NULL, 0, 1) AS ItemLevel, x.IdPartida,
+         p.NumeroPartida AS Partida, p.Fraccion, x.Identificador,
+         IF(culture LIKE 'en%', IFNULL(i.Description, i.Descripcion), i.Descripcion) AS Descripcion,
+         x.Complemento1, x.Complemento2, x.Complemento3
+  FROM GT_IdentificadoresXPedimento x
+    LEFT JOIN GT_Identificadores i ON i.IdIdentificador = x.IdIdentificador
+    LEFT JOIN GT_PartidasXPedimentoSAAIM3 p ON p.IdPartida = x.IdPartida
+  WHERE x.IdPrepedimento = idPrepedimento
+  ORDER BY IF(x.IdPartida IS NULL, 0, 1), p.NumeroPartida, x.Identificador;
+END //
+-- clsCatalogos.ConsultarClavesPedimento: the claves de pedimento (all of them: the table holds no country, operation
+-- nor description)
+CREATE OR REPLACE PROCEDURE GT_ConsultarClavesPedimento(IN idPais INT, IN clave VARCHAR(3), IN tipoOperacion INT,
+  IN descripcion VARCHAR(250), IN description VARCHAR(250), IN activo TINYINT, IN culture VARCHAR(10), IN Consolidated TINYINT)
+BEGIN
+  SELECT c.IdClave, c.Clave FROM GT_ClavesPedimento c
+  WHERE (clave IS NULL OR clave = '' OR c.Clave = clave)
+  ORDER BY c.Clave;
+END //
+-- clsPrepedimento.ConsultarDetalleXPrepedimento: the invoice items of a pedimento (of one partida when idPartida is
+-- given), ordered by partida (Seccion): columns 9 and 10 are the item's fraction and its partida's
+CREATE OR REPLACE PROCEDURE GT_ConsultarDetallePrepedimento(IN idPrepedimento INT, IN idPartida INT, IN culture VARCHAR(10))
+BEGIN
+  SELECT d.IdDetallePrepedimento, f.IdFactura, d.NumeroFactura, d.NumeroPartida AS Item, d.Fraccion,
+         pa.NumeroParteCompania AS Parte, d.Descripcion, '' AS PaisOrigen, d.NumeroPermiso AS CertificadoOrigen,
+         d.Fraccion AS FraccionFactura, IFNULL(x.Fraccion, d.Fraccion) AS FraccionPartida,
+         d.Cantidad AS CantidadUMC, '' AS UMC, d.Cantidad AS CantidadUMCPedimento, '' AS UMCPedimento,
+         d.CantidadUMT, '' AS UMT, d.PrecioUnitario, d.ValorDolares AS ImporteUSD, d.ValorComercial, d.ValorAduana,
+         0.00 AS ValorAgregado, d.NumeroPartida AS Seccion, IFNULL(x.Tasa, 0) AS Tasa, 'C' AS TipoFactura
+  FROM GT_DetallePrepedimento d
+    LEFT JOIN GT_PartidasXPedimentoSAAIM3 x ON x.IdPrepedimento = d.IdPrepedimento AND x.NumeroPartida = d.NumeroPartida
+    LEFT JOIN Parte pa ON pa.IdParte = d.IdParte
+    LEFT JOIN Factura f ON f.NumeroFactura = d.NumeroFactura AND f.IdCompania = (SELECT p.IdCompany FROM GT_Prepedimento p WHERE p.IdPrepedimento = d.IdPrepedimento)
+  WHERE d.IdPrepedimento = idPrepedimento AND (idPartida IS NULL OR x.IdPartida = idPartida)
+  ORDER BY d.NumeroPartida, d.IdDetallePrepedimento;
+END //
+DELIMITER ;
+
+DELIMITER //
+-- clsPrepedimento.AgregarComentariosIdentificadoresXPedimento: a packing identifier (EB) on a partida writes the
+-- partida's comment that names it (the comment the EB delete takes away again)
+CREATE OR REPLACE PROCEDURE ST_AgregarComentariosIdentificadoresXPedimento(IN IdCompania INT, IN IdPartida INT,
+  IN IdPedimento INT, IN Culture VARCHAR(5))
+BEGIN
+  INSERT INTO GT_PedimentoDetailNote (IdReference, Note, CreadoXUsuario)
+  SELECT x.IdPartida, CONCAT('EB ', IF(Culture = 'en', 'Packing: ', 'Empaques: '), IFNULL(x.Complemento1, '')), 0
+  FROM GT_IdentificadoresXPedimento x
+  WHERE x.IdPartida = IdPartida AND x.IdPrepedimento = IdPedimento AND x.Identificador = 'EB'
+    AND NOT EXISTS (SELECT 1 FROM GT_PedimentoDetailNote n WHERE n.IdReference = x.IdPartida AND n.Note LIKE 'EB%');
+END //
+DELIMITER ;
+
+DELIMITER //
+-- clsCuotas.Consultar: the contributions catalogue (GT_Cuotas) by clave
+CREATE OR REPLACE PROCEDURE ST_ConsultarCuotas(IN clave VARCHAR(20), IN descripcion VARCHAR(250), IN description VARCHAR(250),
+  IN idPais INT, IN activo TINYINT, IN codigoAduana VARCHAR(10), IN codigoNumerico VARCHAR(10))
+BEGIN
+  SELECT q.IdCuota, q.Clave, q.TipoAplicacion FROM GT_Cuotas q
+  WHERE (clave IS NULL OR clave = '' OR q.Clave = clave)
+  ORDER BY q.Clave;
+END //
+DELIMITER ;
+
+DELIMITER //
+-- PedimentoBLL.GetContribucionesReport (Pag_ContributionsReport): the contributions of the company's pedimentos by
+-- the filter, then their amounts by payment form, by clave de pedimento and by contribution, and the totals
+CREATE OR REPLACE PROCEDURE ST_ContributionsReport(IN IdCompany INT, IN Culture VARCHAR(10), IN PedimentoNumber VARCHAR(30),
+  IN IdPedimentoCode INT, IN IdRegimen INT, IN IdCustoms INT, IN IdContribution INT, IN OriginalPedimento VARCHAR(30),
+  IN IdOriginalPCode INT, IN IdPaymentType INT, IN OperationType VARCHAR(1), IN PedimentoType VARCHAR(1),
+  IN IdPaymentDateInterval INT, IN IdPDOriginalInterval INT, IN PaymentDate DATETIME, IN ToPaymentDate DATETIME,
+  IN OriginalPD DATETIME, IN ToOriginalPD DATETIME)
+BEGIN
+  CREATE OR REPLACE TEMPORARY TABLE tmpContrib AS
+    SELECT p.NumeroPedimento, p.Referencia, cp.Clave AS ClavePedimento, p.ClaveAduana, p.FechaPago,
+           IF(p.TipoOperacion = 1, 'IMP', 'EXP') AS Operacion, cu.Clave AS Concepto, CAST(c.IdFormaPago AS CHAR) AS FormaPago,
+           c.Importe
+    FROM GT_ContribucionesXPedimentoSAAIM3 c
+      JOIN GT_Prepedimento p ON p.IdPrepedimento = c.IdPrepedimento
+      JOIN GT_Cuotas cu ON cu.IdCuota = c.IdCuota
+      LEFT JOIN GT_ClavesPedimento cp ON cp.IdClave = p.IdClavePedimento
+    WHERE p.Activo = 1 AND (IdCompany IS NULL OR p.IdCompany = IdCompany)
+      AND (PedimentoNumber IS NULL OR p.NumeroPedimento LIKE CONCAT('%', PedimentoNumber, '%'))
+      AND (IdPedimentoCode IS NULL OR IdPedimentoCode <= 0 OR p.IdClavePedimento = IdPedimentoCode)
+      AND (IdRegimen IS NULL OR IdRegimen <= 0 OR p.IdRegimen = IdRegimen)
+      AND (IdCustoms IS NULL OR IdCustoms <= 0 OR p.IdAduanaDespacho = IdCustoms)
+      AND (IdContribution IS NULL OR IdContribution <= 0 OR c.IdCuota = IdContribution)
+      AND (IdPaymentType IS NULL OR IdPaymentType < 0 OR c.IdFormaPago = IdPaymentType)
+      AND (OperationType IS NULL OR OperationType = 'B' OR p.TipoOperacion = IF(OperationType = 'E', 2, 1))
+      AND (PedimentoType IS NULL OR PedimentoType = 'B' OR p.Consolidated = IF(PedimentoType = 'C', 1, 0))
+      AND (PaymentDate IS NULL OR p.FechaPago >= PaymentDate)
+      AND (ToPaymentDate IS NULL OR p.FechaPago < DATE_ADD(ToPaymentDate, INTERVAL 1 DAY));
+  SELECT NumeroPedimento AS "Pedimento", Referencia AS "Referencia", ClavePedimento AS "Clave", ClaveAduana AS "Aduana",
+         DATE_FORMAT(FechaPago, '%d/%m/%Y') AS "Fecha de pago", Operacion AS "Operación", Concepto AS "Contribución",
+         FormaPago AS "Forma de pago", Importe AS "Importe"
+  FROM tmpContrib ORDER BY FechaPago, NumeroPedimento, Concepto;
+  SELECT FormaPago AS PaymentType, SUM(Importe) AS Amount FROM tmpContrib GROUP BY FormaPago;
+  SELECT IFNULL(ClavePedimento, '') AS Concept, SUM(Importe) AS Amount FROM tmpContrib GROUP BY ClavePedimento;
+  SELECT Concepto AS Concept, SUM(Importe) AS Amount FROM tmpContrib GROUP BY Concepto;
+  SELECT Concepto AS Concept, FormaPago AS PaymentType, SUM(Importe) AS Amount, COUNT(DISTINCT NumeroPedimento) AS Pedimentos
+  FROM tmpContrib GROUP BY Concepto, FormaPago;
+  DROP TEMPORARY TABLE tmpContrib;
+END //
+DELIMITER ;
+
+-- The US entry types (Pag_PedimentosUSA: 1-5 imports, 6-8 exports, as TypePedimento numbers them) and the US entries
+-- captured for a DODA (IdDODA) with their value
+CREATE TABLE IF NOT EXISTS GT_PedimentoType (
+  IdPedimentoType INT PRIMARY KEY,
+  Code VARCHAR(10) NOT NULL,
+  Descripcion VARCHAR(100) NOT NULL,
+  Description VARCHAR(100) NOT NULL,
+  OperationType INT NOT NULL
+);
+INSERT IGNORE INTO GT_PedimentoType (IdPedimentoType, Code, Descripcion, Description, OperationType) VALUES
+  (1, '1', 'Previa de importación', 'Import pre-entry', 1), (2, '2', 'COFEPRI', 'COFEPRI', 1), (3, '3', 'PEE', 'PEE', 1),
+  (4, '4', 'Opción 4', 'Option 4', 1), (5, '5', 'In-bond', 'In-bond', 1), (6, '6', 'Definitivo completo', 'Final, complete', 2),
+  (7, '7', 'Definitivo consolidado', 'Final, consolidated', 2), (8, '8', 'Opción 4', 'Option 4', 2);
+CREATE TABLE IF NOT EXISTS GT_PedimentoUSA (
+  IdPedimentoUSA INT AUTO_INCREMENT PRIMARY KEY,
+  IdDODA INT NOT NULL,
+  IdAVC INT NULL,
+  IdPedimentoType INT NOT NULL,
+  Value VARCHAR(50) NULL,
+  Active TINYINT(1) NOT NULL DEFAULT 1
+);
+INSERT IGNORE INTO GT_PedimentoUSA (IdPedimentoUSA, IdDODA, IdPedimentoType, Value) VALUES
+  (10301, 1, 1, 'ENT-26-0001'), (10302, 1, 3, 'PEE-26-0007');
+
+-- The kinds of scanned document a company keeps for each class of document (CatDocumentImage: Class is the
+-- Object's class name, e.g. FacturaCompra), read by Pag_UpdatePaymentDate
+CREATE TABLE IF NOT EXISTS GT_DocumentImage (
+  IdDocumentImage INT AUTO_INCREMENT PRIMARY KEY,
+  IdCompany INT NOT NULL,
+  Class VARCHAR(50) NOT NULL,
+  Nombre VARCHAR(100) NOT NULL,
+  Name VARCHAR(100) NOT NULL,
+  Activo TINYINT(1) NOT NULL DEFAULT 1
+);
+INSERT IGNORE INTO GT_DocumentImage (IdDocumentImage, IdCompany, Class, Nombre, Name) VALUES
+  (10301, 1, 'FacturaCompra', 'Factura de compra escaneada', 'Scanned purchase invoice'),
+  (10302, 1, 'Pedimento', 'Pedimento pagado', 'Paid pedimento');
+
+-- Payment conditions (CatPaymentCondition) and the annexes of services (CatAnnexe, Type S) Pag_UpdatePaymentDate filters by
+CREATE TABLE IF NOT EXISTS GT_PaymentCondition (
+  IdPaymentCondition INT AUTO_INCREMENT PRIMARY KEY,
+  Nombre VARCHAR(100) NOT NULL,
+  Name VARCHAR(100) NOT NULL,
+  Descripcion VARCHAR(200) NULL,
+  Description VARCHAR(200) NULL,
+  Activo TINYINT(1) NOT NULL DEFAULT 1
+);
+INSERT IGNORE INTO GT_PaymentCondition (IdPaymentCondition, Nombre, Name, Descripcion, Description) VALUES
+  (10301, 'Contado', 'Cash', 'Pago de contado', 'Cash payment'),
+  (10302, '30 días', '30 days', 'Pago a 30 días', 'Payment in 30 days');
+CREATE TABLE IF NOT EXISTS GT_Annexe (
+  IdAnnexe INT AUTO_INCREMENT PRIMARY KEY,
+  Type CHAR(1) NOT NULL,                 -- S services
+  Nombre VARCHAR(100) NOT NULL,
+  Name VARCHAR(100) NOT NULL,
+  Activo TINYINT(1) NOT NULL DEFAULT 1
+);
+INSERT IGNORE INTO GT_Annexe (IdAnnexe, Type, Nombre, Name) VALUES
+  (10301, 'S', 'Servicios aduanales', 'Customs services'), (10302, 'S', 'Fletes', 'Freight');
+
+-- What the link of an invoice to a pedimento records beside the two ids (Pop_LinkInvoicePedimento): customs office,
+-- patent, regime, carrier, remittance, transport id and seals
+ALTER TABLE FacturaXPedimento
+  ADD COLUMN IF NOT EXISTS IdAduana INT NULL,
+  ADD COLUMN IF NOT EXISTS IdPatente INT NULL,
+  ADD COLUMN IF NOT EXISTS IdEntidadesXPatente INT NULL,
+  ADD COLUMN IF NOT EXISTS IdRegimen INT NULL,
+  ADD COLUMN IF NOT EXISTS IdTransportista INT NULL,
+  ADD COLUMN IF NOT EXISTS Remesa INT NULL,
+  ADD COLUMN IF NOT EXISTS IdentificadorTransporte VARCHAR(50) NULL,
+  ADD COLUMN IF NOT EXISTS Seals VARCHAR(200) NULL;
+
+-- Containers (of a DODA, remittance, shipping notice, partial shipment, cargo release or invoice's link to a
+-- pedimento) and their seals (ContainerDAL), as Pop_LinkInvoicePedimento records them for an invoice
+CREATE TABLE IF NOT EXISTS ST_Container (
+  IdContainer INT AUTO_INCREMENT PRIMARY KEY,
+  Container VARCHAR(20) NOT NULL,
+  IdContainerType INT NULL,
+  IdDODA INT NULL,
+  IdRemesa INT NULL,
+  IdShippingNotice INT NULL,
+  IdPartialShipment INT NULL,
+  IdCargoRelease INT NULL,
+  IdFacturaXPrepedimento INT NULL,
+  Active TINYINT(1) NOT NULL DEFAULT 1
+);
+CREATE TABLE IF NOT EXISTS ST_SealXContainer (
+  IdSealXContainer INT AUTO_INCREMENT PRIMARY KEY,
+  IdContainer INT NOT NULL,
+  Seal VARCHAR(50) NOT NULL,
+  Active TINYINT(1) NOT NULL DEFAULT 1
+);
+INSERT IGNORE INTO ST_Container (IdContainer, Container, IdFacturaXPrepedimento) VALUES (10301, 'MSKU1234565', 8001);
+INSERT IGNORE INTO ST_SealXContainer (IdSealXContainer, IdContainer, Seal) VALUES (10301, 10301, 'SEAL-301');
+-- an invoice's customs instructions (patent, customs office, regime, carrier) are kept before any pedimento holds it
+ALTER TABLE FacturaXPedimento MODIFY IdPrepedimento INT NULL;
+-- container types (GT_CATALOGOS domain 13), the equipment a container of an invoice's link is
+INSERT IGNORE INTO GT_CATALOGOS (IdCatalogo, IdDominio, Codigo, Nombre, Name, Activo) VALUES
+  (10311, 13, '40HC', 'Contenedor 40 pies high cube', '40 ft high cube container', 1),
+  (10312, 13, '53TR', 'Caja seca 53 pies', '53 ft dry van', 1);
+-- the contribution the company pays on clave A1 (the DTA), which the pedimento form computes (PedimentoBLL.CalcularContribuciones)
+INSERT IGNORE INTO GT_ContribucionesXClavePedimento (IdContribucionesXClavePedimento, IdClavePedimento, IdContribucion, IdCompany) VALUES
+  (10301, 1, 10301, 1);
+
+DELIMITER //
+-- clsPrepedimento.ConsultarPartidasXPrepedimentoResumen with resumen false (Pop_PartidasXPedimento): a pedimento's partidas with their
+-- fraction, values, rate, payment form and identifiers, then the pedimento's totals
+CREATE OR REPLACE PROCEDURE ConsultarPartidasXPrepedimentoCompleto(IN IdPedimento INT, IN idPaisOperacion INT, IN Culture VARCHAR(10))
+BEGIN
+  SELECT x.IdPartida, x.IdPrepedimento AS IdPrePedimento, IFNULL(x.Fraccion, '') AS Fraccion, x.Descripcion, x.Subdivision,
+         x.Vinculacion, mv.Nombre AS MetodoValoracion, pvc.Nombre AS PaisVendedorComprador, pod.Nombre AS PaisOrigenDestino,
+         x.CantidadUMC, umc.Nombre AS UMC, x.CantidadUMT, umt.Nombre AS UMT, x.PrecioUnitario, x.ValorComercial, x.ValorAduana,
+         x.ValorUSD, x.ValorAgregado, x.Tasa, IFNULL(x.TipoTasa, '') AS TipoTasa,
+         ROUND(x.ValorAduana * x.Tasa / 100, 0) AS TotalADV,
+         (SELECT GROUP_CONCAT(i.Identificador SEPARATOR ', ') FROM GT_IdentificadoresXPedimento i WHERE i.IdPartida = x.IdPartida) AS Identificadores,
+         0 AS IVA, 0 AS DTA, 0 AS CC, 0 AS Otros, 'False' AS Transferencia,
+         IFNULL(CAST(x.IdFormaPago AS CHAR), '') AS IdFormaPago, IF(x.Fraccion IS NULL, 'False', 'True') AS FraccionValida,
+         IFNULL(x.TipoTasa, '') AS TipoTasaTexto
+  FROM GT_PartidasXPedimentoSAAIM3 x
+    LEFT JOIN GT_CATALOGOS mv ON mv.IdCatalogo = x.IdMetodoValoracion
+    LEFT JOIN GT_CATALOGOS pvc ON pvc.IdCatalogo = x.IdPaisVendedorComprador
+    LEFT JOIN GT_CATALOGOS pod ON pod.IdCatalogo = x.IdPaisOrigenDestino
+    LEFT JOIN GT_CATALOGOS umc ON umc.IdCatalogo = x.IdUMC
+    LEFT JOIN GT_CATALOGOS umt ON umt.IdCatalogo = x.IdUMT
+  WHERE x.IdPrepedimento = IdPedimento
+  ORDER BY x.NumeroPartida;
+  SELECT IFNULL(SUM(x.ValorComercial), 0) AS TotalComercial, IFNULL(SUM(x.ValorAduana), 0) AS TotalAduana,
+         IFNULL(SUM(ROUND(x.ValorAduana * x.Tasa / 100, 0)), 0) AS TotalADV, IFNULL(SUM(x.ValorUSD), 0) AS TotalUSD,
+         IFNULL(SUM(x.ValorAgregado), 0) AS TotalVAgregado
+  FROM GT_PartidasXPedimentoSAAIM3 x WHERE x.IdPrepedimento = IdPedimento;
+END //
+-- clsPrepedimento.ConsultarMetodoValoracion: the valuation methods (GT_CATALOGOS domain 10303) in the user's language
+CREATE OR REPLACE PROCEDURE ST_ConsultarMetodoValoracion(IN IdTipoOperacion INT, IN p1 INT, IN p2 INT, IN culture VARCHAR(10))
+BEGIN
+  SELECT c.IdCatalogo AS IdMetodoValoracion, IF(culture LIKE 'en%', IFNULL(c.Name, c.Nombre), c.Nombre) AS Nombre
+  FROM GT_CATALOGOS c WHERE c.IdDominio = 10303 AND c.Activo = 1 ORDER BY c.Codigo;
+END //
+-- clsPrepedimento.ConsultarCodigosXDominioCatalogo: the codes of a domain (43: the payment forms), as id and code
+CREATE OR REPLACE PROCEDURE ST_ConsultarCodigosXDominioCatalogo(IN IdDominio INT, IN Tipo VARCHAR(5), IN IdEntidad INT)
+BEGIN
+  SELECT c.IdCatalogo AS IdCodigo, c.Codigo FROM GT_CATALOGOS c WHERE c.IdDominio = IdDominio AND c.Activo = 1 ORDER BY c.Codigo;
+END //
+-- clsPrepedimento.ConsultarUnidadesMedida: the units of measure (GT_CATALOGOS domain 34, the Annex 22 units)
+CREATE OR REPLACE PROCEDURE GT_ConsultarUMCFactura(IN IdPaisOperacion INT, IN IdUMCFactura INT, IN Tipo VARCHAR(5), IN culture VARCHAR(10))
+BEGIN
+  SELECT c.IdCatalogo, IF(culture LIKE 'en%', IFNULL(c.Name, c.Nombre), c.Nombre) AS Nombre
+  FROM GT_CATALOGOS c WHERE c.IdDominio = 34 AND c.Activo = 1 ORDER BY c.Codigo;
+END //
+DELIMITER ;
+INSERT IGNORE INTO GT_CATALOGOS (IdCatalogo, IdDominio, Codigo, Nombre, Name, Activo) VALUES
+  (10321, 10303, '1', 'Valor de transacción', 'Transaction value', 1),
+  (10322, 10303, '2', 'Mercancías idénticas', 'Identical goods', 1),
+  (10323, 43, '0', 'Efectivo', 'Cash', 1),
+  (10324, 43, '9', 'Exento', 'Exempt', 1);
+INSERT IGNORE INTO GT_CATALOGOS (IdCatalogo, IdDominio, Codigo, Nombre, Name, Activo) VALUES
+  (10325, 34, '1', 'Kilo', 'Kilogram', 1), (10326, 34, '6', 'Pieza', 'Piece', 1),
+  (10327, 16, 'S1', 'Sector 1', 'Sector 1', 1);
+UPDATE GT_CATALOGOS SET StringVar1 = Nombre WHERE IdCatalogo = 10327 AND StringVar1 IS NULL;
+
+DELIMITER //
+-- clsEntidad.ConsultarCatalogoXEntidad: the entries of a domain an entity uses (all of the domain: no entity holds its own)
+CREATE OR REPLACE PROCEDURE GT_ConsultarCatalogoXEntidad(IN idEntidad INT, IN idDominio INT, IN culture VARCHAR(10))
+BEGIN
+  SELECT c.IdCatalogo, c.Codigo, IFNULL(c.StringVar1, c.Nombre) AS StringVar1, c.Nombre, c.Name
+  FROM GT_CATALOGOS c WHERE c.IdDominio = idDominio AND c.Activo = 1 ORDER BY c.Codigo;
+END //
+DELIMITER ;
+
+-- What a remittance records beside its number, date, seals and transport (Pop_AddInvoicesToRemesas): the partial
+-- shipment it carries, its bundles and their marks, and when it went through customs; and its invoice items
+ALTER TABLE GT_Remesa
+  ADD COLUMN IF NOT EXISTS IdPartialShipment INT NULL,
+  ADD COLUMN IF NOT EXISTS BrandsNumbersBulks VARCHAR(500) NULL,
+  ADD COLUMN IF NOT EXISTS FechaModulacion DATETIME NULL;
+CREATE TABLE IF NOT EXISTS GT_RemesaDetail (
+  IdRemesaDetail INT AUTO_INCREMENT PRIMARY KEY,
+  IdRemesa INT NOT NULL,
+  IdInvoice INT NOT NULL,
+  IdInvoiceDetail INT NOT NULL,
+  Quantity DECIMAL(18,4) NOT NULL DEFAULT 0,
+  IdPartialShipmentDetail INT NULL
+);
+
+DELIMITER //
+-- clsPrepedimento.ConsultarUMAnexo22: the units of measure of Annex 22 (GT_CATALOGOS domain 34) with their description
+CREATE OR REPLACE PROCEDURE GT_ConsultarUMAnexo22(IN IdPaisOperacion INT, IN culture VARCHAR(10))
+BEGIN
+  SELECT c.IdCatalogo, c.Codigo, IF(culture LIKE 'en%', IFNULL(c.Name, c.Nombre), c.Nombre) AS Descripcion
+  FROM GT_CATALOGOS c WHERE c.IdDominio = 34 AND c.Activo = 1 ORDER BY c.Codigo;
+END //
+DELIMITER ;
+-- Mexican fractions (country 193, as the partida grid looks them up) a partida of a pedimento is classified in
+INSERT IGNORE INTO GT_Fracciones (IdFraccion, IdPais, Fraccion, Descripcion, IdUMT, Arancel, Activo) VALUES
+  (10301, 193, '72091601', 'Productos laminados planos de hierro o acero, en frío', 10325, 0, 1),
+  (10302, 193, '73181501', 'Tornillos y pernos, incluso con sus tuercas', 10326, 5, 1);
+UPDATE GT_PartidasXPedimentoSAAIM3 SET IdFraccion = 10301 WHERE IdPartida = 10301 AND IdFraccion IS NULL;
+UPDATE GT_PartidasXPedimentoSAAIM3 SET IdFraccion = 10302 WHERE IdPartida = 10302 AND IdFraccion IS NULL;
+-- The module's pages that write the action log (LogActionBLL looks the page up by its file name)
+INSERT IGNORE INTO WebForms (IdWebForm, WebFormName) VALUES
+  (10301, 'IdentificadoresXPedimento.aspx'), (10302, 'Pop_PartidasXPedimento.aspx'), (10303, 'Prepedimento.aspx'),
+  (10304, 'Pop_LinkInvoicePedimento.aspx'), (10305, 'ComentariosXPartida.aspx');

@@ -3,7 +3,8 @@
 <%@ Register TagPrefix="uc" TagName="SupplyTrackAutoCompleteRoutes" Src="~/WEB/UserControls/SupplyTrackAutoCompleteRoutes.ascx" %>
 <%@ Register TagPrefix="uc" TagName="SupplyTrackSearchPartModel" Src="~/WEB/UserControls/SupplyTrackSearchPartModel.ascx" %>
 <%@ Register TagPrefix="oboulist" Namespace="Obout.ListBox" Assembly="Obout" %>
-<%-- Par (module 03). --%>
+<%-- Partes: the part form (class Par, src/Forms/Pag_Pedimentos.aspx.cs; a copy of Forms/Par.aspx) at the path ConsultarPartes and
+     the links to a part use, and Par itself ("Partes.aspx"). --%>
 <!DOCTYPE html>
 <html>
 <head runat="server"><title>SupplyTrack</title></head>
@@ -33,7 +34,7 @@
     <input type="text" id="txtNumeroParte" runat="server" />
     <asp:RequiredFieldValidator ID="reqParte" runat="server" ControlToValidate="txtNumeroParte" />
     <asp:TextBox ID="txtDescripcionEspanol" runat="server" />
-    <asp:RequiredFieldValidator ID="reqDesEs" runat="server" ControlToValidate="txtDesCatEs" />
+    <asp:RequiredFieldValidator ID="reqDesEs" runat="server" ControlToValidate="txtDescripcionEspanol" />
     <asp:TextBox ID="txtDescripcionIngles" runat="server" />
     <asp:RequiredFieldValidator ID="reqDesIngles" runat="server" ControlToValidate="txtDescripcionIngles" />
     <table><tr id="tr1" runat="server"><td></td></tr></table>
@@ -53,20 +54,20 @@
     <asp:TextBox ID="txtDescFraccion" runat="server" />
     <table><tr id="tr15" runat="server"><td></td></tr></table>
     <asp:TextBox ID="txtHeight" runat="server" />
-    <asp:RangeValidator ID="Rangevalidator1" runat="server" ControlToValidate="ListBox1" MinimumValue="0" MaximumValue="999999999" Type="Double" />
+    <asp:RangeValidator ID="Rangevalidator1" runat="server" ControlToValidate="txtHeight" MinimumValue="0" MaximumValue="999999999" Type="Double" />
     <input type="radio" id="rdbInches" runat="server" />
     <asp:TextBox ID="txtWidth" runat="server" />
     <asp:RangeValidator ID="Rangevalidator2" runat="server" ControlToValidate="txtWidth" MinimumValue="0" MaximumValue="999999999" Type="Double" />
     <asp:TextBox ID="txtLength" runat="server" />
-    <asp:RangeValidator ID="Rangevalidator3" runat="server" ControlToValidate="txtWidth" MinimumValue="0" MaximumValue="999999999" Type="Double" />
+    <asp:RangeValidator ID="Rangevalidator3" runat="server" ControlToValidate="txtLength" MinimumValue="0" MaximumValue="999999999" Type="Double" />
     <table><tr id="tr6" runat="server"><td></td></tr></table>
     <asp:TextBox ID="txtPeso" runat="server" />
-    <asp:RangeValidator ID="ranPeso" runat="server" ControlToValidate="radPesos" MinimumValue="0" MaximumValue="999999999" Type="Double" />
+    <asp:RangeValidator ID="ranPeso" runat="server" ControlToValidate="txtPeso" MinimumValue="0" MaximumValue="999999999" Type="Double" />
     <input type="hidden" id="txtUnidadPeso" runat="server" />
-    <asp:RadioButtonList ID="radPesos" runat="server" OnSelectedIndexChanged="radPesos_SelectedIndexChanged" />
+    <asp:RadioButtonList ID="radPesos" runat="server" OnSelectedIndexChanged="radPesos_SelectedIndexChanged"><asp:ListItem Value="K" Selected="True" /><asp:ListItem Value="L" /></asp:RadioButtonList>
     <table><tr id="trPesoNeto" runat="server"><td></td></tr></table>
     <asp:TextBox ID="txtPesoNeto" runat="server" />
-    <asp:RangeValidator ID="RangeValidator4" runat="server" ControlToValidate="txtWidth" MinimumValue="0" MaximumValue="999999999" Type="Double" />
+    <asp:RangeValidator ID="RangeValidator4" runat="server" ControlToValidate="txtPesoNeto" MinimumValue="0" MaximumValue="999999999" Type="Double" />
     <table><tr id="trMaterialNonDutiable" runat="server"><td></td></tr></table>
     <asp:TextBox ID="txtHTSNonDutiable" runat="server" />
     <asp:TextBox ID="txtNonDutiableUnitValue" runat="server" />
@@ -122,7 +123,7 @@
     <table><tr id="trLineStopper" runat="server"><td></td></tr></table>
     <asp:Literal ID="Literal2" runat="server" />
     <asp:CheckBox ID="chkLineStopper" runat="server" />
-    <table><tr id="trService" runat="server"><td></td></tr></table>
+    <table><tr id="trService" runat="server" visible="false"><td>
     <asp:TextBox ID="txtName" runat="server" />
     <asp:RequiredFieldValidator ID="rfvName" runat="server" ControlToValidate="txtName" />
     <asp:DropDownList ID="cmbAnexoServicio" runat="server" />
@@ -130,6 +131,7 @@
     <asp:DropDownList ID="cmbClasificacion" runat="server" />
     <asp:DropDownList ID="cmbTipoTransporte" runat="server" />
     <asp:CheckBoxList ID="chkDocConciliar" runat="server" />
+    </td></tr></table>
     <asp:CheckBox ID="chkActivo" runat="server" />
     <asp:Label ID="lblSensitiveMaterial" runat="server" />
     <asp:CheckBox ID="chkSensitiveMaterial" runat="server" />
@@ -142,7 +144,7 @@
     <asp:Literal ID="lblHazmat" runat="server" />
     <asp:CheckBox ID="chkHazmat" runat="server" />
     <table><tr id="tr14" runat="server"><td></td></tr></table>
-    <asp:RadioButtonList ID="radTipo" runat="server" OnSelectedIndexChanged="radTipo_SelectedIndexChanged" />
+    <asp:RadioButtonList ID="radTipo" runat="server" OnSelectedIndexChanged="radTipo_SelectedIndexChanged"><asp:ListItem Value="Part" Selected="True" /><asp:ListItem Value="Model" /><asp:ListItem Value="Service" /></asp:RadioButtonList>
     <asp:CheckBox ID="cheEquivaleAModelo" runat="server" OnCheckedChanged="cheEquivaleAModelo_CheckedChanged" />
     <uc:SupplyTrackSearchPartModel ID="searchModel" runat="server" />
     <table id="tblRelaciones" runat="server"><tr><td></td></tr></table>
@@ -167,7 +169,56 @@
     <input type="hidden" id="txtIdCliente" runat="server" />
     <asp:Label ID="lblMensajes2" runat="server" />
     <div id="EncabezadoGrid" runat="server"></div>
-    <asp:DataGrid ID="grdPartes" runat="server" OnSelectedIndexChanged="grdPartes_SelectedIndexChanged" />
+    <asp:DataGrid ID="grdPartes" runat="server" AutoGenerateColumns="false" OnSelectedIndexChanged="grdPartes_SelectedIndexChanged">
+      <Columns>
+        <asp:ButtonColumn CommandName="Select" Text="&gt;" />
+        <asp:BoundColumn DataField="IdParte" />
+        <asp:BoundColumn DataField="NumeroParteCompania" />
+        <asp:BoundColumn DataField="DescParte" />
+        <asp:BoundColumn DataField="DescParteIngles" />
+        <asp:BoundColumn DataField="IdUMP" />
+        <asp:BoundColumn DataField="UMP" />
+        <asp:BoundColumn DataField="Fraccion" />
+        <asp:BoundColumn DataField="IdAnexo" />
+        <asp:BoundColumn DataField="NumeroSerie" />
+        <asp:BoundColumn DataField="Activo" />
+        <asp:TemplateColumn><ItemTemplate><asp:Button ID="btnImage" runat="server" /></ItemTemplate></asp:TemplateColumn>
+        <asp:BoundColumn DataField="Anexo" />
+        <asp:BoundColumn DataField="TipoP" />
+        <asp:BoundColumn DataField="IdProyecto" />
+        <asp:BoundColumn DataField="IdTipoMaterial" />
+        <asp:BoundColumn DataField="DescripcionMaterial" />
+        <asp:BoundColumn DataField="IdPais" />
+        <asp:BoundColumn DataField="DescripcionFraccion" />
+        <asp:BoundColumn DataField="TIGI" />
+        <asp:BoundColumn DataField="TIGE" />
+        <asp:BoundColumn DataField="Peso" />
+        <asp:BoundColumn DataField="IdModeloEquivalente" />
+        <asp:BoundColumn DataField="NumerosSerie" />
+        <asp:BoundColumn DataField="Vehiculo" />
+        <asp:BoundColumn DataField="AGranel" />
+        <asp:BoundColumn DataField="Commodity" />
+        <asp:BoundColumn DataField="Alto" />
+        <asp:BoundColumn DataField="Ancho" />
+        <asp:BoundColumn DataField="Largo" />
+        <asp:BoundColumn DataField="NivelCritico" />
+        <asp:BoundColumn DataField="LineStopper" />
+        <asp:BoundColumn DataField="Grupo" />
+        <asp:BoundColumn DataField="Familia" />
+        <asp:BoundColumn DataField="Nombre" />
+        <asp:BoundColumn DataField="Clasificacion" />
+        <asp:BoundColumn DataField="TipoTransporte" />
+        <asp:BoundColumn DataField="IdServicio" />
+        <asp:BoundColumn DataField="SensitiveMaterial" />
+        <asp:BoundColumn DataField="ECCN" />
+        <asp:BoundColumn DataField="TipoLicencia" />
+        <asp:BoundColumn DataField="HTSNonDutiable" />
+        <asp:BoundColumn DataField="ValorNonDutiable" />
+        <asp:BoundColumn DataField="ValorDutiable" />
+        <asp:BoundColumn DataField="Hazmat" />
+        <asp:BoundColumn DataField="PesoNeto" />
+      </Columns>
+    </asp:DataGrid>
     <input type="hidden" id="txtDesplegarUMT" runat="server" />
     <table><tr><td id="Td1" runat="server"></td></tr></table>
     <asp:ValidationSummary ID="valCatalogos" runat="server" />
