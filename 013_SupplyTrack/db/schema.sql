@@ -2336,179 +2336,6 @@ CREATE TABLE IF NOT EXISTS ST_WorkScheduleHoliday (
   Date DATETIME NOT NULL,
   PRIMARY KEY (IdWorkSchedule, Date)
 );
-
--- The kinds of document images and attached files are kept for (CatDocumentImage): the pages look theirs up by the
--- class name of the document (module 11: purchase and TPS invoices)
-CREATE TABLE IF NOT EXISTS CatDocumentImage (
-  IdCatalog INT NOT NULL PRIMARY KEY,
-  Class VARCHAR(100) NOT NULL,
-  Name VARCHAR(100) NOT NULL,
-  NameEn VARCHAR(100) NOT NULL,
-  Active TINYINT(1) NOT NULL DEFAULT 1
-);
-INSERT IGNORE INTO CatDocumentImage (IdCatalog, Class, Name, NameEn) VALUES
-  (1, 'FacturaCompra', 'Factura de compra', 'Purchase invoice'),
-  (2, 'TPSInvoice', 'TPS factura', 'TPS invoice');
-
--- Module 11: what the purchase (SCM) invoices keep in Factura besides the currency: type ('S' SCM), serie, date,
--- supplier and customer locations, state (O open, F closed, C canceled), extra charges, service value and total, and
--- the TPS invoice they are related to
-ALTER TABLE Factura ADD COLUMN IF NOT EXISTS Tipo CHAR(1) NOT NULL DEFAULT 'C';
-ALTER TABLE Factura ADD COLUMN IF NOT EXISTS Serie VARCHAR(20) NULL;
-ALTER TABLE Factura ADD COLUMN IF NOT EXISTS FechaFactura DATETIME NULL;
-ALTER TABLE Factura ADD COLUMN IF NOT EXISTS IdUbicacionProveedor INT NULL;
-ALTER TABLE Factura ADD COLUMN IF NOT EXISTS IdUbicacionCliente INT NULL;
-ALTER TABLE Factura ADD COLUMN IF NOT EXISTS IndicadorEstado CHAR(1) NOT NULL DEFAULT 'O';
-ALTER TABLE Factura ADD COLUMN IF NOT EXISTS Activo TINYINT(1) NOT NULL DEFAULT 1;
-ALTER TABLE Factura ADD COLUMN IF NOT EXISTS ExtraCharges TINYINT(1) NOT NULL DEFAULT 0;
-ALTER TABLE Factura ADD COLUMN IF NOT EXISTS ValorServicios DECIMAL(18,2) NOT NULL DEFAULT 0;
-ALTER TABLE Factura ADD COLUMN IF NOT EXISTS Total DECIMAL(18,2) NOT NULL DEFAULT 0;
-ALTER TABLE Factura ADD COLUMN IF NOT EXISTS IdTPSInvoice INT NULL;
-ALTER TABLE Factura ADD COLUMN IF NOT EXISTS FactorMoneda DECIMAL(18,6) NOT NULL DEFAULT 1;
-ALTER TABLE Factura ADD COLUMN IF NOT EXISTS TipoCambio DECIMAL(18,6) NOT NULL DEFAULT 1;
--- Module 11: the company's own currency (Settings.IdCurrency, CatCurrency), the purchase invoice's default
-ALTER TABLE Settings ADD COLUMN IF NOT EXISTS IdCurrency INT NULL;
-
--- Currency factors (FactorMoneda): a currency's factor to the US dollar from FechaInicial to FechaFinal (NULL: open);
--- the invoice pages take the one in force for the currency picked (module 11)
-CREATE TABLE IF NOT EXISTS FactorMoneda (
-  idFactorMoneda INT NOT NULL AUTO_INCREMENT PRIMARY KEY,
-  idMoneda INT NOT NULL,
-  factor DECIMAL(18,6) NOT NULL,
-  FechaInicial DATETIME NULL,
-  FechaFinal DATETIME NULL
-);
-INSERT IGNORE INTO FactorMoneda (idFactorMoneda, idMoneda, factor, FechaInicial, FechaFinal) VALUES
-  (1, 1, 0.058000, '2026-01-01', NULL),
-  (2, 2, 1.000000, '2026-01-01', NULL);
-
--- Annexes (CatAnnexe): the groups services are invoiced under (AnnexType 'S' services; CatService.IdAnnex, module 11)
-CREATE TABLE IF NOT EXISTS CatAnnexe (
-  IdCatalog INT NOT NULL PRIMARY KEY,
-  AnnexType CHAR(1) NOT NULL DEFAULT 'S',
-  Name VARCHAR(100) NOT NULL,
-  NameEn VARCHAR(100) NOT NULL,
-  Active TINYINT(1) NOT NULL DEFAULT 1
-);
-INSERT IGNORE INTO CatAnnexe (IdCatalog, AnnexType, Name, NameEn) VALUES
-  (1, 'S', 'Servicios logísticos', 'Logistic services'),
-  (2, 'S', 'Servicios aduanales', 'Customs services');
--- Module 11: the invoice's supplier (GT_ENTIDADES) and the issuer's and receiver's countries frozen on it
-ALTER TABLE Factura ADD COLUMN IF NOT EXISTS IdProveedor INT NULL;
-ALTER TABLE Factura ADD COLUMN IF NOT EXISTS EmisorIdPais INT NULL;
-ALTER TABLE Factura ADD COLUMN IF NOT EXISTS ReceptorIdPais INT NULL;
-
--- The invoice pages' catalogues (module 11): payment conditions (days to pay), banks, and the taxes with those each
--- location charges (IsDefault: put on its invoices' lines by default)
-CREATE TABLE IF NOT EXISTS CatPaymentCondition (
-  IdCatalog INT NOT NULL PRIMARY KEY,
-  Name VARCHAR(100) NOT NULL,
-  NameEn VARCHAR(100) NOT NULL,
-  Days INT NOT NULL DEFAULT 0,
-  Active TINYINT(1) NOT NULL DEFAULT 1
-);
-INSERT IGNORE INTO CatPaymentCondition (IdCatalog, Name, NameEn, Days) VALUES
-  (1, 'Contado', 'Cash', 0), (2, '30 días', '30 days', 30);
-CREATE TABLE IF NOT EXISTS CatBank (
-  IdCatalog INT NOT NULL PRIMARY KEY,
-  Name VARCHAR(100) NOT NULL,
-  Active TINYINT(1) NOT NULL DEFAULT 1
-);
-INSERT IGNORE INTO CatBank (IdCatalog, Name) VALUES (1, 'Banco del Norte'), (2, 'Banco Fronterizo');
-CREATE TABLE IF NOT EXISTS CatTax (
-  IdTax INT NOT NULL PRIMARY KEY,
-  Name VARCHAR(100) NOT NULL,
-  Rate DECIMAL(9,4) NOT NULL,
-  TaxOverTax TINYINT(1) NOT NULL DEFAULT 0,
-  Active TINYINT(1) NOT NULL DEFAULT 1,
-  InitialEffectiveDate DATETIME NULL,
-  FinalEffectiveDate DATETIME NULL
-);
-INSERT IGNORE INTO CatTax (IdTax, Name, Rate) VALUES (1, 'IVA 16%', 16.0000), (2, 'Retención IVA 4%', -4.0000);
-CREATE TABLE IF NOT EXISTS TaxXLocation (
-  IdLocation INT NOT NULL,
-  IdTax INT NOT NULL,
-  IsDefault TINYINT(1) NOT NULL DEFAULT 0,
-  PRIMARY KEY (IdLocation, IdTax)
-);
-INSERT IGNORE INTO TaxXLocation (IdLocation, IdTax, IsDefault) VALUES (9001, 1, 1), (9002, 1, 1), (9002, 2, 0);
-CREATE TABLE IF NOT EXISTS CatRetention (
-  IdCatalog INT NOT NULL PRIMARY KEY,
-  Name VARCHAR(100) NOT NULL,
-  NameEn VARCHAR(100) NOT NULL,
-  Active TINYINT(1) NOT NULL DEFAULT 1
-);
-INSERT IGNORE INTO CatRetention (IdCatalog, Name, NameEn) VALUES (1, 'Retención de IVA', 'VAT retention'), (2, 'Retención de ISR', 'Income tax retention');
-
--- Invoice templates (ST_InvoiceTemplate): how a company numbers its purchase (Compra 1) or sales invoices of a location
-CREATE TABLE IF NOT EXISTS ST_InvoiceTemplate (
-  IdInvoiceTemplate INT NOT NULL AUTO_INCREMENT PRIMARY KEY,
-  IdCompany INT NOT NULL,
-  TemplateName VARCHAR(100) NOT NULL,
-  Compra TINYINT(1) NOT NULL DEFAULT 1,
-  IdUbicacionProveedorCliente INT NULL,
-  SequenceLength INT NOT NULL DEFAULT 6,
-  PatternPrefix VARCHAR(20) NULL,
-  StartNumber INT NOT NULL DEFAULT 1
-);
--- Module 11: the incoterm (its name) an SCM invoice takes, as incoterms do not apply to it
-ALTER TABLE Settings ADD COLUMN IF NOT EXISTS NotApplyIncotermValue VARCHAR(50) NULL;
--- Module 11: the company's switches the purchase invoice page reads (contingency mode, a packing list made with each
--- invoice, remesas enabled)
-ALTER TABLE Settings ADD COLUMN IF NOT EXISTS Contingencia TINYINT(1) NOT NULL DEFAULT 0;
-ALTER TABLE Settings ADD COLUMN IF NOT EXISTS CreatePackingListOnInvoice TINYINT(1) NOT NULL DEFAULT 0;
-ALTER TABLE Settings ADD COLUMN IF NOT EXISTS EnableRemesa TINYINT(1) NOT NULL DEFAULT 0;
-
--- Invoice number patterns (ST_InvoiceNumberPattern): a company's automatic numbering of its purchase (C) or sales (V)
--- invoices of a material type (-1: any), prefix and next number
-CREATE TABLE IF NOT EXISTS ST_InvoiceNumberPattern (
-  IdInvoiceNumberPattern INT NOT NULL AUTO_INCREMENT PRIMARY KEY,
-  IdCompany INT NOT NULL,
-  OperationType CHAR(1) NOT NULL,
-  IdMaterialType INT NOT NULL DEFAULT -1,
-  Prefix VARCHAR(20) NULL,
-  NextNumber INT NOT NULL DEFAULT 1,
-  Active TINYINT(1) NOT NULL DEFAULT 1
-);
-
--- Cost centers' fiscal year closing (ST_CostCenterXFiscalYear): the last day and month a company's cost center takes
--- invoices dated in the year before (module 11)
-CREATE TABLE IF NOT EXISTS ST_CostCenterXFiscalYear (
-  IdCostCenter INT NOT NULL PRIMARY KEY,
-  IdCompany INT NOT NULL,
-  CostCenterNumber VARCHAR(50) NOT NULL,
-  LimitDay INT NOT NULL,
-  LimitMonth INT NOT NULL
-);
-
--- The folio ranges an entity has approved for its digital invoices (ST_FoliosCFD, module 11)
-CREATE TABLE IF NOT EXISTS ST_FoliosCFD (
-  IdFoliosCFD INT NOT NULL AUTO_INCREMENT PRIMARY KEY,
-  IdEntidad INT NOT NULL,
-  Serie VARCHAR(20) NULL,
-  InitialFolio INT NOT NULL,
-  FinalFolio INT NOT NULL,
-  ApprovalDate DATETIME NULL
-);
--- Module 11: the rest of a purchase invoice's header: destination entity and location, payment terms, incoterm, control
--- number, remarks and who made it
-ALTER TABLE Factura ADD COLUMN IF NOT EXISTS IdEntidadDestino INT NULL;
-ALTER TABLE Factura ADD COLUMN IF NOT EXISTS IdUbicacionDestino INT NULL;
-ALTER TABLE Factura ADD COLUMN IF NOT EXISTS IdFormaPago INT NULL;
-ALTER TABLE Factura ADD COLUMN IF NOT EXISTS IdIncoterm INT NULL;
-ALTER TABLE Factura ADD COLUMN IF NOT EXISTS NoControl VARCHAR(50) NULL;
-ALTER TABLE Factura ADD COLUMN IF NOT EXISTS Observaciones VARCHAR(500) NULL;
-ALTER TABLE Factura ADD COLUMN IF NOT EXISTS Elaboro VARCHAR(50) NULL;
--- Module 11: whether the city and state (the ticked ones, and the issuer's) go on the invoice
-ALTER TABLE Factura ADD COLUMN IF NOT EXISTS SentCity TINYINT(1) NOT NULL DEFAULT 0;
-ALTER TABLE Factura ADD COLUMN IF NOT EXISTS SentState TINYINT(1) NOT NULL DEFAULT 0;
-ALTER TABLE Factura ADD COLUMN IF NOT EXISTS EmisorSentCity TINYINT(1) NOT NULL DEFAULT 0;
-ALTER TABLE Factura ADD COLUMN IF NOT EXISTS EmisorSentState TINYINT(1) NOT NULL DEFAULT 0;
-ALTER TABLE Factura ADD COLUMN IF NOT EXISTS IdCliente INT NULL;
-ALTER TABLE Factura ADD COLUMN IF NOT EXISTS Login VARCHAR(50) NULL;
--- Module 11: incoterm names as long as the "Incoterm not apply" texts the SCM invoice looks up
-ALTER TABLE CatIncoterm MODIFY Name VARCHAR(100) NOT NULL;
-ALTER TABLE Factura ADD COLUMN IF NOT EXISTS IdInvoiceTemplate INT NULL;
 ALTER TABLE GT_ENTIDADES ADD COLUMN IF NOT EXISTS IdDefaultInvoiceType INT NULL;  -- module 10: the entity's default invoice type (NULL: none)
 ALTER TABLE FacturaDetalle ADD COLUMN IF NOT EXISTS IdStatusInvoiceDetailERP INT NULL;  -- module 10: the line's ERP status (sent to the ERP when set)
 -- The WMS statuses a location works with (StatusWMSDAL, read with each location UbicacionBLL.Select(id) gives; modules
@@ -2601,3 +2428,97 @@ CREATE TABLE IF NOT EXISTS ST_CauseFactor (
 );
 -- The module whose exceptions a cause is for (CausaDAL.SelectAllCausasLng with Causa.IdModule, e.g. 'RC': releases)
 ALTER TABLE ST_Causa ADD COLUMN IF NOT EXISTS IdModule VARCHAR(5) NULL;
+
+-- Module 11 (purchase SCM and TPS invoices): what a purchase invoice keeps in Factura besides the currency: type ('S'
+-- SCM), serie, date, supplier and customer (entities and locations), destination entity, payment terms, incoterm,
+-- currency factor and exchange rate, control number, remarks, state (O open, F closed, C canceled), extra charges,
+-- service value and total, who made it and the buyer, the TPS invoice it is related to, its template, the issuer's and
+-- receiver's countries and whether the city and state (the ticked ones, and the issuer's) go on it
+ALTER TABLE Factura ADD COLUMN IF NOT EXISTS Tipo CHAR(1) NOT NULL DEFAULT 'C';
+ALTER TABLE Factura ADD COLUMN IF NOT EXISTS Serie VARCHAR(20) NULL;
+ALTER TABLE Factura ADD COLUMN IF NOT EXISTS FechaFactura DATETIME NULL;
+ALTER TABLE Factura ADD COLUMN IF NOT EXISTS IdProveedor INT NULL;
+ALTER TABLE Factura ADD COLUMN IF NOT EXISTS IdCliente INT NULL;
+ALTER TABLE Factura ADD COLUMN IF NOT EXISTS IdUbicacionProveedor INT NULL;
+ALTER TABLE Factura ADD COLUMN IF NOT EXISTS IdUbicacionCliente INT NULL;
+ALTER TABLE Factura ADD COLUMN IF NOT EXISTS IdEntidadDestino INT NULL;
+ALTER TABLE Factura ADD COLUMN IF NOT EXISTS IdUbicacion INT NULL;
+ALTER TABLE Factura ADD COLUMN IF NOT EXISTS IdFormaPago INT NULL;
+ALTER TABLE Factura ADD COLUMN IF NOT EXISTS IdIncoterm INT NULL;
+ALTER TABLE Factura ADD COLUMN IF NOT EXISTS FactorMoneda DECIMAL(18,6) NOT NULL DEFAULT 1;
+ALTER TABLE Factura ADD COLUMN IF NOT EXISTS TipoCambio DECIMAL(18,6) NOT NULL DEFAULT 1;
+ALTER TABLE Factura ADD COLUMN IF NOT EXISTS NoControl VARCHAR(50) NULL;
+ALTER TABLE Factura ADD COLUMN IF NOT EXISTS Observaciones VARCHAR(500) NULL;
+ALTER TABLE Factura ADD COLUMN IF NOT EXISTS IndicadorEstado CHAR(1) NOT NULL DEFAULT 'O';
+ALTER TABLE Factura ADD COLUMN IF NOT EXISTS Activo TINYINT(1) NOT NULL DEFAULT 1;
+ALTER TABLE Factura ADD COLUMN IF NOT EXISTS ExtraCharges TINYINT(1) NOT NULL DEFAULT 0;
+ALTER TABLE Factura ADD COLUMN IF NOT EXISTS ValorServicios DECIMAL(18,2) NOT NULL DEFAULT 0;
+ALTER TABLE Factura ADD COLUMN IF NOT EXISTS Total DECIMAL(18,2) NOT NULL DEFAULT 0;
+ALTER TABLE Factura ADD COLUMN IF NOT EXISTS Elaboro VARCHAR(50) NULL;
+ALTER TABLE Factura ADD COLUMN IF NOT EXISTS Login VARCHAR(50) NULL;
+ALTER TABLE Factura ADD COLUMN IF NOT EXISTS IdTPSInvoice INT NULL;
+ALTER TABLE Factura ADD COLUMN IF NOT EXISTS IdInvoiceTemplate INT NULL;
+ALTER TABLE Factura ADD COLUMN IF NOT EXISTS EmisorIdPais INT NULL;
+ALTER TABLE Factura ADD COLUMN IF NOT EXISTS ReceptorIdPais INT NULL;
+ALTER TABLE Factura ADD COLUMN IF NOT EXISTS SentCity TINYINT(1) NOT NULL DEFAULT 0;
+ALTER TABLE Factura ADD COLUMN IF NOT EXISTS SentState TINYINT(1) NOT NULL DEFAULT 0;
+ALTER TABLE Factura ADD COLUMN IF NOT EXISTS EmisorSentCity TINYINT(1) NOT NULL DEFAULT 0;
+ALTER TABLE Factura ADD COLUMN IF NOT EXISTS EmisorSentState TINYINT(1) NOT NULL DEFAULT 0;
+-- Module 11: the company's switches the purchase invoice page reads (the incoterm, by name, an SCM invoice takes as
+-- incoterms do not apply to it; contingency mode; a packing list made with each invoice; remesas enabled)
+ALTER TABLE Settings ADD COLUMN IF NOT EXISTS NotApplyIncotermValue VARCHAR(50) NULL;
+ALTER TABLE Settings ADD COLUMN IF NOT EXISTS Contingencia TINYINT(1) NOT NULL DEFAULT 0;
+ALTER TABLE Settings ADD COLUMN IF NOT EXISTS CreatePackingListOnInvoice TINYINT(1) NOT NULL DEFAULT 0;
+ALTER TABLE Settings ADD COLUMN IF NOT EXISTS EnableRemesa TINYINT(1) NOT NULL DEFAULT 0;
+-- Module 11: incoterm names as long as the "Incoterm not apply" texts the SCM invoice looks up
+ALTER TABLE CatIncoterm MODIFY Name VARCHAR(100) NOT NULL;
+
+-- The taxes each location charges (ST_TaxXLocation over ST_Tax; IsDefault: put on its invoices' service lines by default)
+CREATE TABLE IF NOT EXISTS ST_TaxXLocation (
+  IdLocation INT NOT NULL,
+  IdTax INT NOT NULL,
+  IsDefault TINYINT(1) NOT NULL DEFAULT 0,
+  PRIMARY KEY (IdLocation, IdTax)
+);
+
+-- Invoice number patterns (ST_InvoiceNumberPattern): a company's automatic numbering of its purchase (C) or sales (V)
+-- invoices of a material type (-1: any), prefix and next number
+CREATE TABLE IF NOT EXISTS ST_InvoiceNumberPattern (
+  IdInvoiceNumberPattern INT NOT NULL AUTO_INCREMENT PRIMARY KEY,
+  IdCompany INT NOT NULL,
+  OperationType CHAR(1) NOT NULL,
+  IdMaterialType INT NOT NULL DEFAULT -1,
+  Prefix VARCHAR(20) NULL,
+  NextNumber INT NOT NULL DEFAULT 1,
+  Active TINYINT(1) NOT NULL DEFAULT 1
+);
+
+-- Cost centers' fiscal year closing (ST_CostCenterXFiscalYear): the last day and month a company's cost center takes
+-- invoices dated in the year before
+CREATE TABLE IF NOT EXISTS ST_CostCenterXFiscalYear (
+  IdCostCenter INT NOT NULL PRIMARY KEY,
+  IdCompany INT NOT NULL,
+  CostCenterNumber VARCHAR(50) NOT NULL,
+  LimitDay INT NOT NULL,
+  LimitMonth INT NOT NULL
+);
+
+-- The folio ranges an entity has approved for its digital invoices (ST_FoliosCFD)
+CREATE TABLE IF NOT EXISTS ST_FoliosCFD (
+  IdFoliosCFD INT NOT NULL AUTO_INCREMENT PRIMARY KEY,
+  IdEntidad INT NOT NULL,
+  Serie VARCHAR(20) NULL,
+  InitialFolio INT NOT NULL,
+  FinalFolio INT NOT NULL,
+  ApprovalDate DATETIME NULL
+);
+-- Module 11: the company's default purchase and sales invoice templates (ST_InvoiceTemplate)
+ALTER TABLE Settings ADD COLUMN IF NOT EXISTS IdDefaultInvoiceTemplatePurchase INT NULL;
+ALTER TABLE Settings ADD COLUMN IF NOT EXISTS IdDefaultInvoiceTemplateSale INT NULL;
+-- Module 11: the invoice a re-invoiced purchase invoice replaces, and the entity its goods are delivered to
+ALTER TABLE Factura ADD COLUMN IF NOT EXISTS IdFacturaAnterior INT NULL;
+ALTER TABLE Factura ADD COLUMN IF NOT EXISTS IdDeliverTo INT NULL;
+-- Module 11: a part line whose serial numbers are still to be captured
+ALTER TABLE FacturaDetalle ADD COLUMN IF NOT EXISTS PendingSN TINYINT(1) NOT NULL DEFAULT 0;
+-- Module 11: whether the purchase invoice asks to update its parts' HTS codes
+ALTER TABLE Settings ADD COLUMN IF NOT EXISTS ShowDialogtoUpdateHTSCodePurchase TINYINT(1) NOT NULL DEFAULT 0;

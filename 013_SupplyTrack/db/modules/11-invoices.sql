@@ -70,3 +70,9 @@ UPDATE Settings SET NotApplyIncotermValue = 'Incoterm no aplicar' WHERE IdCompan
 -- The seeded company's city, state and zip code, which the purchase invoice copies as the receiver's
 UPDATE GT_ENTIDADES SET Ciudad = 'Monterrey', Estado = 'Nuevo León', CP = '64000' WHERE IdEntidad = 1 AND CP IS NULL;
 UPDATE GT_ENTIDADES SET Pais = 'México' WHERE IdEntidad = 1 AND Pais IS NULL;
+
+-- The taxes the seeded suppliers' locations charge (ST_Tax 1: IVA 16%, by default) on their invoices' service lines
+INSERT IGNORE INTO ST_TaxXLocation (IdLocation, IdTax, IsDefault) VALUES (9001, 1, 1), (9002, 1, 1);
+-- The kind of document a TPS invoice's attached files are kept as (the purchase invoices' is module 03's)
+INSERT IGNORE INTO GT_DocumentImage (IdDocumentImage, IdCompany, Class, Nombre, Name) VALUES
+  (11101, 1, 'TPSInvoice', 'TPS factura', 'TPS invoice');

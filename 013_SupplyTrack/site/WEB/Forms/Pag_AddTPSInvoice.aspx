@@ -12,7 +12,13 @@
     <asp:Button ID="btnSCMInvoice" runat="server" />
     <ajax:HoverMenuExtender ID="hmeSCMInvoice" runat="server" />
     <asp:Panel ID="pnlSCMInvoice" runat="server" />
-    <asp:GridView ID="grdSCMInvoice" runat="server" AutoGenerateColumns="true" OnRowDataBound="grdSCMInvoice_RowDataBound" />
+    <asp:GridView ID="grdSCMInvoice" runat="server" AutoGenerateColumns="false" OnRowDataBound="grdSCMInvoice_RowDataBound">
+      <Columns>
+        <asp:TemplateField><ItemTemplate><asp:LinkButton ID="lkbInvoice" runat="server" Text='<%# Eval("NumeroFactura") %>' /></ItemTemplate></asp:TemplateField>
+        <asp:BoundField DataField="FechaFactura" />
+        <asp:BoundField DataField="Total" />
+      </Columns>
+    </asp:GridView>
     <asp:UpdatePanel ID="UpdatePanelError" runat="server"><ContentTemplate></ContentTemplate></asp:UpdatePanel>
     <asp:Label ID="LabelError" runat="server" />
     <asp:HiddenField ID="HiddenFieldModoPagina" runat="server" Value="N" />
