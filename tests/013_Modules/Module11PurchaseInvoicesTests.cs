@@ -54,7 +54,7 @@ namespace SupplyTrack.Tests.Modules
             Assert.Equal(1L, Convert.ToInt64(Scalar(
                 "SELECT COUNT(*) FROM Factura WHERE NumeroFactura = 'SCM-T11' AND Serie = 'T' AND Tipo = 'S' AND IdProveedor = 9001 " +
                 "AND IdUbicacionProveedor = 9001 AND IdUbicacionCliente = 1 AND IdMoneda = 2 AND Observaciones = 'Flete y maniobras'")));
-            Assert.Contains("Aceros del Norte", c.Html);
+            Assert.Contains("lblInvoiceNumberHeaderData\">SCM-T11<", c.Html); // the saved invoice is shown
 
             var s = new SiteClient(site);
             s.Get("/WEB/Forms/Pag_SearchSCMInvoice.aspx");
