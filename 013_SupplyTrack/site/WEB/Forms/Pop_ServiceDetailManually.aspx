@@ -1,4 +1,5 @@
 <%@ Page Language="C#" AutoEventWireup="true" MasterPageFile="~/Masters/MasterDefault.master" Inherits="SupplyTrack.WEB.Forms.Pop_ServiceDetailManually" %>
+<%-- Pop_ServiceDetailManually (module 11): a service line typed by hand on an invoice (?IdInvoice=), with its taxes. --%>
 <%@ Register TagPrefix="uc" TagName="ServiceDetailCommonControl" Src="~/WEB/UserControls/ServiceDetailCommonControl.ascx" %>
 <%@ Register TagPrefix="uc" TagName="SupplyTrackAutocompleteAdd" Src="~/WEB/UserControls/SupplyTrackAutocompleteAdd.ascx" %>
 <asp:Content ID="Content1" ContentPlaceHolderID="ContentPlaceHolder1" runat="server">
@@ -11,13 +12,13 @@
     <uc:ServiceDetailCommonControl ID="common" runat="server" />
     <table id="tableContract" runat="server"><tr><td></td></tr></table>
     <asp:TextBox ID="txtAddContract" runat="server" />
-    <asp:TextBox ID="txtIdContract" runat="server" />
+    <asp:TextBox ID="txtIdContract" runat="server" Text="-1" />
     <asp:CustomValidator ID="customValidatorIdContract" runat="server" />
-    <asp:HiddenField ID="hdnAddIdContract" runat="server" />
+    <asp:HiddenField ID="hdnAddIdContract" runat="server" Value="-1" />
     <uc:SupplyTrackAutocompleteAdd ID="txtAutoCompBuyer" runat="server" />
     <asp:UpdatePanel ID="udpApply" runat="server"><ContentTemplate></ContentTemplate></asp:UpdatePanel>
-    <asp:Button ID="btnAddAndClose" runat="server" />
-    <asp:Button ID="btnAddAndClearFields" runat="server" />
+    <asp:Button ID="btnAddAndClose" runat="server" OnClick="btnAdd_Click" />
+    <asp:Button ID="btnAddAndClearFields" runat="server" OnClick="btnAdd_Click" />
     <asp:UpdatePanel ID="udpAuxiliar" runat="server"><ContentTemplate></ContentTemplate></asp:UpdatePanel>
     <asp:Button ID="btnContract" runat="server" OnClick="btnContract_Click" />
 </asp:Content>
