@@ -2338,6 +2338,36 @@ CREATE TABLE IF NOT EXISTS ST_WorkScheduleHoliday (
 );
 ALTER TABLE GT_ENTIDADES ADD COLUMN IF NOT EXISTS IdDefaultInvoiceType INT NULL;  -- module 10: the entity's default invoice type (NULL: none)
 ALTER TABLE FacturaDetalle ADD COLUMN IF NOT EXISTS IdStatusInvoiceDetailERP INT NULL;  -- module 10: the line's ERP status (sent to the ERP when set)
+
+-- Module 04 (DODA), shared with module 07 (Pag_AddNIU): a DODA's lines (a pedimento, or one of its remittances or
+-- partial shipments) with the operation to send to the SAT (A add, C change, B remove)
+CREATE TABLE IF NOT EXISTS DODADetail (
+  IdDODADetail INT NOT NULL AUTO_INCREMENT PRIMARY KEY,
+  IdDODA INT NOT NULL,
+  DTANIU VARCHAR(50) NULL,
+  Active TINYINT(1) NOT NULL DEFAULT 1,
+  PedimentNumber VARCHAR(30) NULL,
+  RemesaNumber VARCHAR(30) NULL
+);
+ALTER TABLE DODADetail
+  ADD COLUMN IF NOT EXISTS IdPrepedimento INT NULL,
+  ADD COLUMN IF NOT EXISTS IdRemesa INT NULL,
+  ADD COLUMN IF NOT EXISTS IdPartialShipment INT NULL,
+  ADD COLUMN IF NOT EXISTS ShipmentNumber VARCHAR(30) NULL,
+  ADD COLUMN IF NOT EXISTS OperacionARealizar CHAR(1) NULL,
+  ADD COLUMN IF NOT EXISTS SentToSAT TINYINT(1) NOT NULL DEFAULT 0,
+  ADD COLUMN IF NOT EXISTS SentLastOperationToSAT TINYINT(1) NOT NULL DEFAULT 0;
+-- Module 04: a crossing notice's last SupplyTrack and ANAM status changes
+ALTER TABLE AVC
+  ADD COLUMN IF NOT EXISTS ModifiedStatusML DATETIME NULL,
+  ADD COLUMN IF NOT EXISTS ModifiedStatusANAM DATETIME NULL;
+-- Module 04: a pedimento's prevalidator (the SAAI M3 file it was sent in), its electronic acknowledgment, and the
+-- e.firma signature and certificate serial of its file's register 800
+ALTER TABLE GT_Prepedimento
+  ADD COLUMN IF NOT EXISTS PrevalidatorCode VARCHAR(10) NULL,
+  ADD COLUMN IF NOT EXISTS ElectronicAcknowledge VARCHAR(20) NULL,
+  ADD COLUMN IF NOT EXISTS FIEL VARCHAR(1000) NULL,
+  ADD COLUMN IF NOT EXISTS NoCertificado VARCHAR(30) NULL;
 -- The WMS statuses a location works with (StatusWMSDAL, read with each location UbicacionBLL.Select(id) gives; modules
 -- 08 and 09): the status (GT_CATALOGOS), its code, its name (Description es, Name en) and its type (I, E, W...)
 CREATE TABLE IF NOT EXISTS ST_RelStatusWMS (
@@ -2522,3 +2552,10 @@ ALTER TABLE Factura ADD COLUMN IF NOT EXISTS IdDeliverTo INT NULL;
 ALTER TABLE FacturaDetalle ADD COLUMN IF NOT EXISTS PendingSN TINYINT(1) NOT NULL DEFAULT 0;
 -- Module 11: whether the purchase invoice asks to update its parts' HTS codes
 ALTER TABLE Settings ADD COLUMN IF NOT EXISTS ShowDialogtoUpdateHTSCodePurchase TINYINT(1) NOT NULL DEFAULT 0;
+-- Catalogue entries related to others (an aduana's country, a treaty's countries, a zone's states, a bank account's
+-- catalogues): modules 19 and 20
+CREATE TABLE IF NOT EXISTS GT_RelacionCatalogos (
+  IdCatalogoP INT NOT NULL,
+  IdCatalogoH INT NOT NULL,
+  PRIMARY KEY (IdCatalogoP, IdCatalogoH)
+);

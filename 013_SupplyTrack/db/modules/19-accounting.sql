@@ -47,11 +47,6 @@ INSERT IGNORE INTO GT_OBJECTSXGROUPS (IdGroup, IdObject) VALUES
 
 -- Related catalogue entries (a currency, IdCatalogoP, and the countries that use it, IdCatalogoH) and the currencies'
 -- factors over a date range (FactorMoneda)
-CREATE TABLE IF NOT EXISTS GT_RelacionCatalogos (
-  IdCatalogoP INT NOT NULL,
-  IdCatalogoH INT NOT NULL,
-  PRIMARY KEY (IdCatalogoP, IdCatalogoH)
-);
 CREATE TABLE IF NOT EXISTS GT_FactorMoneda (
   IdFactorMoneda INT NOT NULL AUTO_INCREMENT PRIMARY KEY,
   IdMoneda INT NOT NULL,                -- GT_CATALOGOS domain 2
@@ -364,15 +359,8 @@ BEGIN
   DELETE FROM TipoCambio WHERE TipoCambio.IdTipoCambio = idTipoCambio;
 END //
 -- clsCatalogos.AplicarRelacion / EliminarRelacionesH (Monedas: the countries of a currency)
-CREATE OR REPLACE PROCEDURE GT_AplicarRelacionCatalogo(IN idCatalogoP INT, IN idCatalogoH INT)
-BEGIN
-  INSERT IGNORE INTO GT_RelacionCatalogos (IdCatalogoP, IdCatalogoH) VALUES (idCatalogoP, idCatalogoH);
-END //
-CREATE OR REPLACE PROCEDURE GT_EliminarRelacionesCatalogoH(IN idCatalogoP INT, IN idDominioH INT)
-BEGIN
-  DELETE r FROM GT_RelacionCatalogos r JOIN GT_CATALOGOS h ON h.IdCatalogo = r.IdCatalogoH
-  WHERE r.IdCatalogoP = idCatalogoP AND h.IdDominio = idDominioH;
-END //
+-- GT_AplicarRelacionCatalogo: in 20-catalogues.sql
+-- GT_EliminarRelacionesCatalogoH: in 20-catalogues.sql
 
 -- clsCatalogos.ConsultarFactorMoneda (FactorMoneda): a currency's factors valid in the date range (yyyyMMdd)
 CREATE OR REPLACE PROCEDURE GT_ConsultarFactorMoneda(IN idMoneda INT, IN fechaInicial VARCHAR(8), IN fechaFinal VARCHAR(8),
@@ -414,3 +402,482 @@ BEGIN
   DELETE FROM GT_FactorMoneda WHERE GT_FactorMoneda.IdFactorMoneda = idFactorMoneda;
 END //
 DELIMITER ;
+
+-- Landed cost of a purchase invoice (Pop_LandedCost, Pop_LandedCostConcept and the part charts): the charges of the
+-- pedimento its invoices came in (insurance, warehouse, duties, release...), each billed by a service invoice; a charge
+-- is shared among the lines of the pedimento's invoices by value (method P) or by weight (method W)
+CREATE TABLE IF NOT EXISTS ST_LandedCostCharge (
+  IdLandedCostCharge INT AUTO_INCREMENT PRIMARY KEY,
+  IdPrepedimento INT NOT NULL,          -- GT_Prepedimento: its invoices (FacturaXPedimento) share the charge
+  IdService INT NOT NULL,               -- CatService: the concept
+  DocumentName VARCHAR(50) NOT NULL,    -- Insurance, InternationalWarehouse, ImportExportDuties, CargoRelease, ...
+  IdDocument INT NOT NULL DEFAULT -1,   -- the document charged (policy, reception, pedimento, release)
+  Number VARCHAR(50) NULL,
+  Participant VARCHAR(200) NULL,        -- who gave the service
+  OriginCharge INT NOT NULL,            -- 2 foreign (origin) charge, 3 domestic (destination) charge
+  Supplier VARCHAR(200) NULL,
+  IdChargeInvoice INT NOT NULL DEFAULT -1, -- the service invoice (Factura) that billed it; -1: InvoiceNumber only
+  InvoiceNumber VARCHAR(50) NULL,
+  PaymentType VARCHAR(20) NULL,         -- resource key: Prepaid, Collect
+  Amount DECIMAL(18,4) NOT NULL         -- in the invoices' currency
+);
+-- Each invoice line's share of each cost: its own value (Materials, cost type 1) and of each charge of its pedimento
+CREATE OR REPLACE VIEW ST_LandedCostShare AS
+SELECT d.IdDetalleFactura, d.IdFactura, 0 AS IdLandedCostCharge, 0 AS IdService, 'Materials' AS DocumentName,
+       d.CantidadUMC * d.PrecioUnitario AS ByPrice, d.CantidadUMC * d.PrecioUnitario AS ByWeight
+FROM FacturaDetalle d
+UNION ALL
+SELECT d.IdDetalleFactura, d.IdFactura, c.IdLandedCostCharge, c.IdService, c.DocumentName,
+       COALESCE(c.Amount * d.CantidadUMC * d.PrecioUnitario / NULLIF(t.Valor, 0), 0),
+       COALESCE(c.Amount * d.TotalWeight / NULLIF(t.Peso, 0), 0)
+FROM ST_LandedCostCharge c
+JOIN FacturaXPedimento x ON x.IdPrepedimento = c.IdPrepedimento
+JOIN FacturaDetalle d ON d.IdFactura = x.IdFactura
+JOIN (SELECT x2.IdPrepedimento, SUM(d2.CantidadUMC * d2.PrecioUnitario) AS Valor, SUM(d2.TotalWeight) AS Peso
+      FROM FacturaXPedimento x2 JOIN FacturaDetalle d2 ON d2.IdFactura = x2.IdFactura GROUP BY x2.IdPrepedimento) t
+  ON t.IdPrepedimento = c.IdPrepedimento;
+
+-- The concepts, two purchase invoices of Aceros del Norte (9001) in the seeded pedimento 901 with their lines, the
+-- charges of that pedimento and a service invoice that billed the duties
+INSERT IGNORE INTO CatService (IdService, IdCompany, IdAnnex, ServiceNumber, Name, Description, Active) VALUES
+  (1911, 1, NULL, 'SEG', 'Seguro de carga', 'Cargo insurance', 1),
+  (1912, 1, NULL, 'ALM', 'Almacenaje', 'Warehousing', 1),
+  (1913, 1, NULL, 'IMP', 'Impuestos de importación', 'Import duties', 1),
+  (1914, 1, NULL, 'LIB', 'Liberación de carga', 'Cargo release', 1);
+INSERT IGNORE INTO Factura (IdFactura, NumeroFactura, IdCompania, IdMoneda, Estatus, FechaFactura, IdProveedor, Compra) VALUES
+  (1911, 'AN-1911', 1, 2, 1, '2026-01-08', 9001, 1),
+  (1912, 'AN-1912', 1, 2, 1, '2026-01-09', 9001, 1),
+  (1913, 'AA-1913', 1, 2, 1, '2026-01-14', 902, 1);
+INSERT IGNORE INTO FacturaDetalle (IdDetalleFactura, IdFactura, Item, IdParte, CantidadUMC, TotalWeight, PrecioUnitario) VALUES
+  (1911, 1911, 1, 901, 100, 800, 12.5),
+  (1912, 1911, 2, 902, 1000, 200, 0.25),
+  (1913, 1912, 1, 901, 50, 400, 12.5);
+INSERT IGNORE INTO FacturaXPedimento (IdFacturaXPrepedimento, IdFactura, IdPrepedimento) VALUES
+  (1911, 1911, 901), (1912, 1912, 901);
+INSERT IGNORE INTO ST_LandedCostCharge (IdLandedCostCharge, IdPrepedimento, IdService, DocumentName, IdDocument, Number,
+  Participant, OriginCharge, Supplier, IdChargeInvoice, InvoiceNumber, PaymentType, Amount) VALUES
+  (1911, 901, 1911, 'Insurance', -1, 'POL-1911', 'Seguros Atlas', 2, 'Seguros Atlas', -1, 'SA-1911', 'Prepaid', 120),
+  (1912, 901, 1912, 'InternationalWarehouse', -1, 'REC-1912', 'Bodegas Laredo', 2, 'Bodegas Laredo', -1, 'BL-1912', 'Collect', 300),
+  (1913, 901, 1913, 'ImportExportDuties', 901, '6000901', 'Agencia Aduanal 3901', 3, 'Agencia Aduanal 3901', 1913, 'AA-1913', 'Prepaid', 450),
+  (1914, 901, 1914, 'CargoRelease', -1, 'LIB-1914', 'Agencia Aduanal 3901', 3, 'Agencia Aduanal 3901', -1, 'AA-1914', 'Collect', 180);
+
+-- Costs of a part (CostoEstandar, CostosHistoricos, EstructuraCostos): its standard costs, its historical costs by
+-- supplier (customer, for a model) and the structure of a historical cost (materials VM and added value VA concepts,
+-- GT_CATALOGOS domain 5 with the kind in StringVar1)
+CREATE TABLE IF NOT EXISTS GT_CostoEstandar (
+  IdCostoEstandar INT AUTO_INCREMENT PRIMARY KEY,
+  IdParte INT NOT NULL,
+  Costo DECIMAL(18,5) NOT NULL,
+  VigenciaIni DATETIME NULL,
+  VigenciaFin DATETIME NULL,
+  IdMoneda INT NULL                     -- GT_CATALOGOS domain 2
+);
+CREATE TABLE IF NOT EXISTS GT_CostoHistorico (
+  IdCostoHistorico INT AUTO_INCREMENT PRIMARY KEY,
+  IdParte INT NOT NULL,
+  IdEntidad INT NULL,                   -- GT_ENTIDADES: the supplier (customer of a model); NULL: all
+  Costo DECIMAL(18,5) NOT NULL,
+  VigenciaIni DATETIME NULL,
+  VigenciaFin DATETIME NULL,
+  IdMoneda INT NULL
+);
+CREATE TABLE IF NOT EXISTS GT_EstructuraCostos (
+  IdEstructuraCostos INT AUTO_INCREMENT PRIMARY KEY,
+  IdCostoHistorico INT NOT NULL,        -- GT_CostoHistorico
+  IdConcepto INT NOT NULL,              -- GT_CATALOGOS domain 5
+  Importe DECIMAL(18,5) NOT NULL
+);
+INSERT IGNORE INTO GT_CATALOGOS (IdCatalogo, IdDominio, Codigo, Nombre, Name, StringVar1, Activo) VALUES
+  (1951, 5, 'MP', 'Materia prima', 'Raw material', 'VM', 1),
+  (1952, 5, 'EMP', 'Empaque', 'Packing', 'VM', 1),
+  (1953, 5, 'MO', 'Mano de obra', 'Labor', 'VA', 1),
+  (1954, 5, 'GI', 'Gastos indirectos', 'Overhead', 'VA', 1);
+INSERT IGNORE INTO GT_CostoEstandar (IdCostoEstandar, IdParte, Costo, VigenciaIni, VigenciaFin, IdMoneda) VALUES
+  (1901, 901, 12.40, '2026-01-01', '2026-06-30', 1902),
+  (1902, 901, 12.75, '2026-07-01', '2026-12-31', 1902);
+INSERT IGNORE INTO GT_CostoHistorico (IdCostoHistorico, IdParte, IdEntidad, Costo, VigenciaIni, VigenciaFin, IdMoneda) VALUES
+  (1901, 901, 9001, 12.50, '2026-01-01', '2026-03-31', 1902),
+  (1902, 903, 901, 85.00, '2026-01-01', '2026-06-30', 1902);
+INSERT IGNORE INTO GT_EstructuraCostos (IdEstructuraCostos, IdCostoHistorico, IdConcepto, Importe) VALUES
+  (1901, 1902, 1951, 60.00), (1902, 1902, 1953, 25.00);
+
+DELIMITER //
+-- clsPartes.ConsultarCostoEstandarXParte: a part's standard costs, dates as the culture writes them
+CREATE OR REPLACE PROCEDURE GT_ConsultarCostoEstandarXParte(IN IdParte INT, IN Culture VARCHAR(10))
+BEGIN
+  SELECT c.IdCostoEstandar, CAST(c.Costo AS DECIMAL(18,5)) AS CostoEstandar,
+         DATE_FORMAT(c.VigenciaIni, CASE WHEN Culture LIKE 'en%' THEN '%m/%d/%Y' ELSE '%d/%m/%Y' END) AS VigenciaIni,
+         DATE_FORMAT(c.VigenciaFin, CASE WHEN Culture LIKE 'en%' THEN '%m/%d/%Y' ELSE '%d/%m/%Y' END) AS VigenciaFin,
+         c.IdMoneda, CASE WHEN Culture LIKE 'en%' THEN COALESCE(m.Name, m.Nombre) ELSE m.Nombre END AS Moneda
+  FROM GT_CostoEstandar c LEFT JOIN GT_CATALOGOS m ON m.IdCatalogo = c.IdMoneda
+  WHERE c.IdParte = IdParte
+  ORDER BY c.VigenciaIni;
+END //
+
+-- clsPartes.AplicarCostoEstandar: adds (no id) or changes a standard cost (dates yyyyMMdd); -1 when another of the part
+-- overlaps its dates
+CREATE OR REPLACE PROCEDURE GT_AplicarCostoEstandar(IN IdCostoEstandar INT, IN IdParte INT, IN Costo DOUBLE,
+  IN VigenciaIni VARCHAR(8), IN VigenciaFin VARCHAR(8), IN IdMoneda INT, IN Culture VARCHAR(10))
+BEGIN
+  DECLARE desde DATETIME DEFAULT STR_TO_DATE(NULLIF(VigenciaIni, ''), '%Y%m%d');
+  DECLARE hasta DATETIME DEFAULT STR_TO_DATE(NULLIF(VigenciaFin, ''), '%Y%m%d');
+  IF EXISTS (SELECT 1 FROM GT_CostoEstandar c WHERE c.IdParte = IdParte
+               AND (IdCostoEstandar IS NULL OR c.IdCostoEstandar <> IdCostoEstandar)
+               AND (hasta IS NULL OR c.VigenciaIni IS NULL OR c.VigenciaIni <= hasta)
+               AND (desde IS NULL OR c.VigenciaFin IS NULL OR c.VigenciaFin >= desde)) THEN
+    SELECT -1;
+  ELSEIF IdCostoEstandar IS NULL THEN
+    INSERT INTO GT_CostoEstandar (IdParte, Costo, VigenciaIni, VigenciaFin, IdMoneda) VALUES (IdParte, Costo, desde, hasta, IdMoneda);
+    SELECT LAST_INSERT_ID();
+  ELSE
+    UPDATE GT_CostoEstandar c SET c.Costo = Costo, c.VigenciaIni = desde, c.VigenciaFin = hasta, c.IdMoneda = IdMoneda
+    WHERE c.IdCostoEstandar = IdCostoEstandar;
+    SELECT IdCostoEstandar;
+  END IF;
+END //
+
+-- clsPartes.EliminarCostoEstandar
+CREATE OR REPLACE PROCEDURE GT_EliminarCostoEstandar(IN IdCostoEstandar INT)
+BEGIN
+  DELETE FROM GT_CostoEstandar WHERE GT_CostoEstandar.IdCostoEstandar = IdCostoEstandar;
+END //
+
+-- clsPartes.ConsultarEntidadesXParte: the part's suppliers
+CREATE OR REPLACE PROCEDURE GT_ConsultarEntidadesXParte(IN IdParte INT)
+BEGIN
+  SELECT DISTINCT e.IdEntidad, e.RazonSocial
+  FROM GT_PartesProveedor p JOIN GT_ENTIDADES e ON e.IdEntidad = p.IdEntidad
+  WHERE p.IdParte = IdParte AND p.Activo = 1
+  UNION
+  SELECT e.IdEntidad, e.RazonSocial
+  FROM GT_CostoHistorico h JOIN GT_ENTIDADES e ON e.IdEntidad = h.IdEntidad
+  WHERE h.IdParte = IdParte
+  ORDER BY 2;
+END //
+
+-- clsPartes.ConsultarCostoHistoricoXParte: a part's historical costs by supplier (-1: all) valid in the dates (yyyyMMdd),
+-- with the materials (VM) and added value (VA) of their cost structure
+CREATE OR REPLACE PROCEDURE GT_ConsultarCostoHistoricoXParte(IN IdParte INT, IN IdEntidad INT, IN VigenciaIni VARCHAR(8),
+  IN VigenciaFin VARCHAR(8), IN Culture VARCHAR(10))
+BEGIN
+  DECLARE fmt VARCHAR(10) DEFAULT CASE WHEN Culture LIKE 'en%' THEN '%m/%d/%Y' ELSE '%d/%m/%Y' END;
+  SELECT h.IdCostoHistorico, e.RazonSocial AS Entidad, DATE_FORMAT(h.VigenciaIni, fmt) AS VigenciaIni,
+         DATE_FORMAT(h.VigenciaFin, fmt) AS VigenciaFin, CAST(h.Costo AS DECIMAL(18,5)) AS Costo,
+         CAST(COALESCE(SUM(CASE WHEN k.StringVar1 = 'VM' THEN s.Importe END), 0) AS DECIMAL(18,5)) AS ValorMateriales,
+         CAST(COALESCE(SUM(CASE WHEN k.StringVar1 = 'VA' THEN s.Importe END), 0) AS DECIMAL(18,5)) AS ValorAgregado,
+         CASE WHEN Culture LIKE 'en%' THEN COALESCE(m.Name, m.Nombre) ELSE m.Nombre END AS Moneda, h.IdEntidad, h.IdMoneda
+  FROM GT_CostoHistorico h
+  LEFT JOIN GT_ENTIDADES e ON e.IdEntidad = h.IdEntidad
+  LEFT JOIN GT_CATALOGOS m ON m.IdCatalogo = h.IdMoneda
+  LEFT JOIN GT_EstructuraCostos s ON s.IdCostoHistorico = h.IdCostoHistorico
+  LEFT JOIN GT_CATALOGOS k ON k.IdCatalogo = s.IdConcepto
+  WHERE h.IdParte = IdParte AND (IdEntidad IS NULL OR IdEntidad <= 0 OR h.IdEntidad = IdEntidad)
+    AND (NULLIF(VigenciaFin, '') IS NULL OR h.VigenciaIni IS NULL OR h.VigenciaIni <= STR_TO_DATE(VigenciaFin, '%Y%m%d'))
+    AND (NULLIF(VigenciaIni, '') IS NULL OR h.VigenciaFin IS NULL OR h.VigenciaFin >= STR_TO_DATE(VigenciaIni, '%Y%m%d'))
+  GROUP BY h.IdCostoHistorico
+  ORDER BY h.VigenciaIni;
+END //
+
+-- clsPartes.AplicarCostoHistorico: adds (no id) or changes a historical cost; -1 when another of the part and supplier
+-- overlaps its dates
+CREATE OR REPLACE PROCEDURE GT_AplicarCostoHistorico(IN IdCostoHistorico INT, IN IdParte INT, IN Costo DOUBLE,
+  IN VigenciaIni VARCHAR(8), IN VigenciaFin VARCHAR(8), IN IdMoneda INT, IN IdEntidad INT)
+BEGIN
+  DECLARE desde DATETIME DEFAULT STR_TO_DATE(NULLIF(VigenciaIni, ''), '%Y%m%d');
+  DECLARE hasta DATETIME DEFAULT STR_TO_DATE(NULLIF(VigenciaFin, ''), '%Y%m%d');
+  DECLARE entidad INT DEFAULT CASE WHEN IdEntidad > 0 THEN IdEntidad END;
+  IF EXISTS (SELECT 1 FROM GT_CostoHistorico h WHERE h.IdParte = IdParte AND h.IdEntidad <=> entidad
+               AND (IdCostoHistorico IS NULL OR h.IdCostoHistorico <> IdCostoHistorico)
+               AND (hasta IS NULL OR h.VigenciaIni IS NULL OR h.VigenciaIni <= hasta)
+               AND (desde IS NULL OR h.VigenciaFin IS NULL OR h.VigenciaFin >= desde)) THEN
+    SELECT -1;
+  ELSEIF IdCostoHistorico IS NULL THEN
+    INSERT INTO GT_CostoHistorico (IdParte, IdEntidad, Costo, VigenciaIni, VigenciaFin, IdMoneda)
+    VALUES (IdParte, entidad, Costo, desde, hasta, IdMoneda);
+    SELECT LAST_INSERT_ID();
+  ELSE
+    UPDATE GT_CostoHistorico h SET h.IdEntidad = entidad, h.Costo = Costo, h.VigenciaIni = desde, h.VigenciaFin = hasta,
+           h.IdMoneda = IdMoneda
+    WHERE h.IdCostoHistorico = IdCostoHistorico;
+    SELECT IdCostoHistorico;
+  END IF;
+END //
+
+-- clsPartes.EliminarCostosHistoricos: the cost and its structure
+CREATE OR REPLACE PROCEDURE GT_EliminarCostosHistoricos(IN IdCostoHistorico INT)
+BEGIN
+  DELETE FROM GT_EstructuraCostos WHERE GT_EstructuraCostos.IdCostoHistorico = IdCostoHistorico;
+  DELETE FROM GT_CostoHistorico WHERE GT_CostoHistorico.IdCostoHistorico = IdCostoHistorico;
+END //
+
+-- clsPartes.ConsultarEstructuraCostos (IdParte is the historical cost's id): its concepts, the amount under its kind
+CREATE OR REPLACE PROCEDURE GT_ConsultarEstructuraCostos(IN IdParte INT)
+BEGIN
+  SELECT s.IdEstructuraCostos, k.StringVar1 AS Tipo, s.IdConcepto, k.Nombre AS Concepto,
+         CASE WHEN k.StringVar1 = 'VM' THEN s.Importe END AS ValorMateriales,
+         CASE WHEN k.StringVar1 = 'VA' THEN s.Importe END AS ValorAgregado
+  FROM GT_EstructuraCostos s JOIN GT_CATALOGOS k ON k.IdCatalogo = s.IdConcepto
+  WHERE s.IdCostoHistorico = IdParte
+  ORDER BY k.StringVar1 DESC, k.Nombre;
+END //
+
+-- clsPartes.AplicarEstructuraCostos: adds (no id) or changes a concept of the structure; gives its id
+CREATE OR REPLACE PROCEDURE GT_AplicarEstructuraCostos(IN IdEstructuraCostos INT, IN IdParte INT, IN IdConcepto INT,
+  IN Importe DOUBLE)
+BEGIN
+  IF IdEstructuraCostos IS NULL THEN
+    INSERT INTO GT_EstructuraCostos (IdCostoHistorico, IdConcepto, Importe) VALUES (IdParte, IdConcepto, Importe);
+    SELECT LAST_INSERT_ID();
+  ELSE
+    UPDATE GT_EstructuraCostos s SET s.IdConcepto = IdConcepto, s.Importe = Importe
+    WHERE s.IdEstructuraCostos = IdEstructuraCostos;
+    SELECT IdEstructuraCostos;
+  END IF;
+END //
+
+-- clsPartes.EliminarEstructuraCostos: the concepts whose ids are in the comma-separated list
+CREATE OR REPLACE PROCEDURE GT_EliminarEstructuraCostos(IN IdParte INT, IN IdsEstructuraCostos VARCHAR(4000))
+BEGIN
+  DELETE FROM GT_EstructuraCostos
+  WHERE GT_EstructuraCostos.IdCostoHistorico = IdParte AND FIND_IN_SET(IdEstructuraCostos, IdsEstructuraCostos) > 0;
+END //
+DELIMITER ;
+
+-- Incrementables of a pedimento (Incrementables, opened from the Prepedimento page): insurance S, freight F, packing E and
+-- other O charges with the invoice that billed them, in their currency, its factor to dollars, and in pesos at the
+-- official rate of the pedimento's payment date (TipoCambio, 1902 to 1901); their sums go to the pedimento's header
+CREATE TABLE IF NOT EXISTS GT_IncrementablesXPrepedimento (
+  Id INT AUTO_INCREMENT PRIMARY KEY,
+  IdPrepedimento INT NOT NULL,
+  Incrementable CHAR(1) NOT NULL,        -- S, F, E, O
+  Descripcion VARCHAR(200) NULL,
+  Factura VARCHAR(50) NULL,
+  Fecha DATETIME NULL,
+  Importe DECIMAL(18,4) NOT NULL,
+  IdMoneda INT NULL,                     -- GT_CATALOGOS domain 2
+  FactorMoneda DECIMAL(18,6) NOT NULL DEFAULT 1,
+  IdInsurance INT NULL,                  -- ST_Insurance
+  Archivo VARCHAR(200) NULL              -- a file under Imagenes/
+);
+-- The module's pages that write the action log (LogActionBLL looks the page up by its file name)
+INSERT IGNORE INTO WebForms (IdWebForm, WebFormName) VALUES (11901, 'Incrementables.aspx');
+INSERT IGNORE INTO GT_IncrementablesXPrepedimento (Id, IdPrepedimento, Incrementable, Descripcion, Factura, Fecha, Importe,
+  IdMoneda, FactorMoneda) VALUES
+  (1901, 902, 'F', 'Flete Laredo - Monterrey', 'TB-1901', '2026-02-05', 350.00, 1902, 1),
+  (1902, 902, 'S', 'Seguro de la carga', 'SA-1902', '2026-02-05', 40.00, 1902, 1);
+
+DELIMITER //
+-- clsPrepedimento.ConsultarIncrementablesXPrepedimento
+CREATE OR REPLACE PROCEDURE GT_ConsultarIncrementablesXPrepedimento(IN idPrepedimento INT, IN culture VARCHAR(10))
+BEGIN
+  SELECT i.Id, i.Incrementable,
+         CASE i.Incrementable WHEN 'S' THEN CASE WHEN culture LIKE 'en%' THEN 'Insurance' ELSE 'Seguros' END
+                              WHEN 'F' THEN CASE WHEN culture LIKE 'en%' THEN 'Freight' ELSE 'Fletes' END
+                              WHEN 'E' THEN CASE WHEN culture LIKE 'en%' THEN 'Packing' ELSE 'Embalajes' END
+                              ELSE CASE WHEN culture LIKE 'en%' THEN 'Other' ELSE 'Otros' END END AS NombreIncrementable,
+         i.Descripcion, i.Factura,
+         DATE_FORMAT(i.Fecha, CASE WHEN culture LIKE 'en%' THEN '%m/%d/%Y' ELSE '%d/%m/%Y' END) AS Fecha,
+         i.IdMoneda, CASE WHEN culture LIKE 'en%' THEN COALESCE(m.Name, m.Nombre) ELSE m.Nombre END AS Moneda,
+         CAST(i.Importe AS DECIMAL(18,4)) AS Importe, CAST(i.FactorMoneda AS DECIMAL(18,4)) AS FactorMoneda,
+         CAST(i.Importe * i.FactorMoneda AS DECIMAL(18,4)) AS ImporteUSD,
+         CAST(i.Importe * i.FactorMoneda * COALESCE((SELECT t.TipoDeCambio FROM TipoCambio t
+                 WHERE t.IdMonedaOrigen = 1902 AND t.IdMonedaDestino = 1901 AND t.FechaInicial <= COALESCE(p.FechaPago, NOW())
+                 ORDER BY t.FechaInicial DESC LIMIT 1), 1) AS DECIMAL(18,4)) AS ImporteMN,
+         COALESCE(i.IdInsurance, -1) AS IdInsurance, i.Archivo
+  FROM GT_IncrementablesXPrepedimento i
+  JOIN GT_Prepedimento p ON p.IdPrepedimento = i.IdPrepedimento
+  LEFT JOIN GT_CATALOGOS m ON m.IdCatalogo = i.IdMoneda
+  WHERE i.IdPrepedimento = idPrepedimento
+  ORDER BY i.Incrementable, i.Id;
+END //
+
+-- clsPrepedimento.AplicarIncrementablesXPrepedimento: adds (no id) or changes one (date yyyyMMdd); gives its id
+CREATE OR REPLACE PROCEDURE GT_AplicarIncrementablesXPrepedimento(IN id INT, IN idPrepedimento INT, IN incrementable CHAR(1),
+  IN descripcion VARCHAR(200), IN factura VARCHAR(50), IN fecha VARCHAR(20), IN importe DOUBLE, IN idMoneda INT,
+  IN factorMoneda DOUBLE, IN idInsurance INT)
+BEGIN
+  DECLARE f DATETIME DEFAULT STR_TO_DATE(NULLIF(fecha, ''), '%Y%m%d');
+  IF id IS NULL OR id <= 0 THEN
+    INSERT INTO GT_IncrementablesXPrepedimento (IdPrepedimento, Incrementable, Descripcion, Factura, Fecha, Importe, IdMoneda,
+      FactorMoneda, IdInsurance)
+    VALUES (idPrepedimento, incrementable, descripcion, factura, f, importe, idMoneda, factorMoneda, NULLIF(idInsurance, -1));
+    SELECT LAST_INSERT_ID();
+  ELSE
+    UPDATE GT_IncrementablesXPrepedimento i SET i.Incrementable = incrementable, i.Descripcion = descripcion,
+           i.Factura = factura, i.Fecha = f, i.Importe = importe, i.IdMoneda = idMoneda, i.FactorMoneda = factorMoneda,
+           i.IdInsurance = NULLIF(idInsurance, -1)
+    WHERE i.Id = id;
+    SELECT id;
+  END IF;
+END //
+
+-- clsPrepedimento: the sums of the pedimento's incrementables (in dollars) to its header
+CREATE OR REPLACE PROCEDURE GT_AplicarIncrementablesXPrepedimentoEnGT_Prepedimento(IN idPrepedimento INT)
+BEGIN
+  UPDATE GT_Prepedimento p SET
+    p.Seguros = (SELECT SUM(i.Importe * i.FactorMoneda) FROM GT_IncrementablesXPrepedimento i WHERE i.IdPrepedimento = p.IdPrepedimento AND i.Incrementable = 'S'),
+    p.Fletes = (SELECT SUM(i.Importe * i.FactorMoneda) FROM GT_IncrementablesXPrepedimento i WHERE i.IdPrepedimento = p.IdPrepedimento AND i.Incrementable = 'F'),
+    p.Embalajes = (SELECT SUM(i.Importe * i.FactorMoneda) FROM GT_IncrementablesXPrepedimento i WHERE i.IdPrepedimento = p.IdPrepedimento AND i.Incrementable = 'E'),
+    p.OtrosIncrementables = (SELECT SUM(i.Importe * i.FactorMoneda) FROM GT_IncrementablesXPrepedimento i WHERE i.IdPrepedimento = p.IdPrepedimento AND i.Incrementable = 'O')
+  WHERE p.IdPrepedimento = idPrepedimento;
+END //
+
+-- clsPrepedimento.EliminarIncrementablesXPrepedimento: deletes the ones whose ids are in the comma-separated list, gives
+-- the files they had (none: no row) and puts the sums back on the header
+CREATE OR REPLACE PROCEDURE GT_EliminarIncrementablesXPrepedimento(IN incrementables VARCHAR(4000))
+BEGIN
+  DECLARE ped INT DEFAULT (SELECT MIN(i.IdPrepedimento) FROM GT_IncrementablesXPrepedimento i WHERE FIND_IN_SET(i.Id, incrementables) > 0);
+  SELECT i.Archivo FROM GT_IncrementablesXPrepedimento i WHERE FIND_IN_SET(i.Id, incrementables) > 0 AND COALESCE(i.Archivo, '') <> '';
+  DELETE FROM GT_IncrementablesXPrepedimento WHERE FIND_IN_SET(Id, incrementables) > 0;
+  IF ped IS NOT NULL THEN CALL GT_AplicarIncrementablesXPrepedimentoEnGT_Prepedimento(ped); END IF;
+END //
+-- clsPrepedimento (after an incrementable changes): each partida's customs value is its commercial value plus its share
+-- (by commercial value) of the header's incrementables in pesos, at the rate its dollar and commercial values give
+CREATE OR REPLACE PROCEDURE GT_RecalculaValorAduanaXPartida(IN idPrepedimento INT)
+BEGIN
+  UPDATE GT_DetallePrepedimento d
+  JOIN GT_Prepedimento p ON p.IdPrepedimento = d.IdPrepedimento
+  JOIN (SELECT x.IdPrepedimento, SUM(x.ValorComercial) AS Total FROM GT_DetallePrepedimento x GROUP BY x.IdPrepedimento) t
+    ON t.IdPrepedimento = d.IdPrepedimento
+  SET d.ValorAduana = ROUND(COALESCE(d.ValorComercial, 0) + COALESCE(d.ValorComercial / NULLIF(t.Total, 0), 0)
+        * (COALESCE(p.Seguros, 0) + COALESCE(p.Fletes, 0) + COALESCE(p.Embalajes, 0) + COALESCE(p.OtrosIncrementables, 0))
+        * COALESCE(d.ValorComercial / NULLIF(d.ValorDolares, 0), 1), 0)
+  WHERE d.IdPrepedimento = idPrepedimento;
+END //
+DELIMITER ;
+
+-- Payment terms (Pop_AddPaymentTerms): how many periods of which kind each term gives, and the kinds of period
+ALTER TABLE GT_PaymentCondition ADD COLUMN IF NOT EXISTS RequiredQuantity INT NOT NULL DEFAULT 0;
+ALTER TABLE GT_PaymentCondition ADD COLUMN IF NOT EXISTS IdPeriod INT NULL;
+CREATE TABLE IF NOT EXISTS ST_PaymentPeriod (
+  IdPaymentPeriod INT PRIMARY KEY,
+  Nombre VARCHAR(50) NOT NULL,
+  Name VARCHAR(50) NOT NULL,
+  DaysQuantity INT NOT NULL,
+  Activo TINYINT(1) NOT NULL DEFAULT 1
+);
+INSERT IGNORE INTO ST_PaymentPeriod (IdPaymentPeriod, Nombre, Name, DaysQuantity) VALUES
+  (1, 'Días', 'Days', 1), (2, 'Semanas', 'Weeks', 7), (3, 'Meses', 'Months', 30);
+UPDATE GT_PaymentCondition SET RequiredQuantity = 30, IdPeriod = 1 WHERE IdPaymentCondition = 10302 AND IdPeriod IS NULL;
+UPDATE GT_PaymentCondition SET IdPeriod = 1 WHERE IdPaymentCondition = 10301 AND IdPeriod IS NULL;
+
+-- Bank account movements (Pop_AddPrepaid): deposits D made as advances to a supplier (on the supplier's account), with
+-- the balance still free, and the advances applied to an invoice (how much of each)
+CREATE TABLE IF NOT EXISTS ST_Movimiento (
+  IdMovimiento INT AUTO_INCREMENT PRIMARY KEY,
+  IdCuenta INT NOT NULL,                -- ST_CuentasBancarias
+  Fecha DATETIME NULL,
+  Tipo CHAR(1) NOT NULL,                -- D deposit, R withdrawal
+  Referencia VARCHAR(50) NULL,
+  Concepto VARCHAR(200) NULL,
+  Importe DECIMAL(18,2) NOT NULL,
+  Saldo DECIMAL(18,2) NOT NULL DEFAULT 0,
+  IdMovimientoP INT NULL,               -- the movement it was taken from
+  IdFactura INT NULL,
+  Login VARCHAR(50) NULL,
+  Activo TINYINT(1) NOT NULL DEFAULT 1
+);
+CREATE TABLE IF NOT EXISTS ST_RelFacturaMovimiento (
+  IdFactura INT NOT NULL,
+  IdMovimiento INT NOT NULL,
+  Cantidad DECIMAL(18,2) NOT NULL,
+  PRIMARY KEY (IdFactura, IdMovimiento)
+);
+-- An account of the supplier Aceros del Norte (9001), two advances paid into it and one applied to its invoice AN-1911
+INSERT IGNORE INTO ST_CuentasBancarias (IdCuenta, IdEntidad, IdBanco, Sucursal, NumeroCuenta, Activo, IdMoneda) VALUES
+  (1903, 9001, 1912, 'Saltillo', '5550001111', 1, 1902);
+INSERT IGNORE INTO ST_Movimiento (IdMovimiento, IdCuenta, Fecha, Tipo, Referencia, Concepto, Importe, Saldo, Login) VALUES
+  (1901, 1903, '2025-12-15', 'D', 'ANT-1901', 'Anticipo pedido de lámina', 800, 600, 'admin'),
+  (1902, 1903, '2026-01-05', 'D', 'ANT-1902', 'Anticipo pedido de tornillos', 150, 150, 'admin');
+INSERT IGNORE INTO ST_RelFacturaMovimiento (IdFactura, IdMovimiento, Cantidad) VALUES (1911, 1901, 200);
+
+-- A statement of the dollar account 1902 for February 2026: the opening balance, a deposit and the payment of the
+-- seeded pedimento 902 (patent 3901, customs 240)
+INSERT IGNORE INTO ST_BankStatementFile (IdFile, IdAccount, IdCompany, FileName, Login, UploadDate) VALUES
+  (1901, 1902, 1, 'estado-1902-202602.txt', 'admin', '2026-03-01');
+INSERT IGNORE INTO ST_BankStatement (IdBankStatement, IdFile, OperationDate, ReferenceNumber, Description, TransactionCode,
+  Deposits, Withdrawal, Balance, ImportExportNumber, Patent, CustomOffice, Section, IdImportExportForm) VALUES
+  (1901, 1901, '2026-01-31', 'SALDO', 'Saldo anterior', 0, 0, 0, 25000, NULL, NULL, NULL, NULL, NULL),
+  (1902, 1901, '2026-02-03', 'DEP-0203', 'Depósito cliente', 1, 12000, 0, 37000, NULL, NULL, NULL, NULL, NULL),
+  (1903, 1901, '2026-02-10', 'PECE-6000902', 'Pago de pedimento 6000902', 2, 0, 4800, 32200, '6000902', '3901', '240', '0', 902);
+
+DELIMITER //
+-- clsCuentasBancarias.ConsultarDatosImpresionConciliacionBancaria: an account's statement of a month (or, with day, from
+-- the day after that day of the month before to that day): the heading with the opening balance, the lines (the
+-- opening balance first, then each movement's amount, deposits less withdrawals), and their patents and customs offices
+CREATE OR REPLACE PROCEDURE ST_ConsultarDatosImpresionConciliacionBancaria(IN idCuenta INT, IN mes INT, IN anio INT,
+  IN idCompania INT, IN culture VARCHAR(10), IN day INT)
+BEGIN
+  DECLARE mesIni DATE DEFAULT MAKEDATE(anio, 1) + INTERVAL (mes - 1) MONTH;
+  DECLARE hasta DATE DEFAULT CASE WHEN day IS NULL THEN LAST_DAY(mesIni) ELSE LEAST(LAST_DAY(mesIni), mesIni + INTERVAL (day - 1) DAY) END;
+  DECLARE desde DATE DEFAULT CASE WHEN day IS NULL THEN mesIni ELSE hasta - INTERVAL 1 MONTH + INTERVAL 1 DAY END;
+  DECLARE saldo DECIMAL(18,2) DEFAULT COALESCE((SELECT s.Balance FROM ST_BankStatement s JOIN ST_BankStatementFile f ON f.IdFile = s.IdFile
+      WHERE f.IdAccount = idCuenta AND s.OperationDate < desde ORDER BY s.OperationDate DESC, s.IdBankStatement DESC LIMIT 1), 0);
+  SELECT c.IdCuenta, c.NumeroCuenta AS Cuenta_NumeroCuenta, b.Nombre AS Cuenta_Banco, e.RazonSocial AS Cuenta_Entidad,
+         saldo AS Cuenta_SaldoInicial, desde AS FechaInicial, hasta AS FechaFinal
+  FROM ST_CuentasBancarias c LEFT JOIN GT_CATALOGOS b ON b.IdCatalogo = c.IdBanco LEFT JOIN GT_ENTIDADES e ON e.IdEntidad = c.IdEntidad
+  WHERE c.IdCuenta = idCuenta;
+  SELECT desde AS Fecha, NULL AS Referencia, CASE WHEN culture LIKE 'en%' THEN 'Opening balance' ELSE 'Saldo inicial' END AS Descripcion,
+         saldo AS Importe, NULL AS Pedimento, NULL AS Patente, NULL AS Aduana, saldo AS Saldo
+  UNION ALL
+  SELECT s.OperationDate, s.ReferenceNumber, s.Description, COALESCE(s.Deposits, 0) - COALESCE(s.Withdrawal, 0),
+         s.ImportExportNumber, s.Patent, s.CustomOffice, s.Balance
+  FROM ST_BankStatement s JOIN ST_BankStatementFile f ON f.IdFile = s.IdFile
+  WHERE f.IdAccount = idCuenta AND s.OperationDate >= desde AND s.OperationDate < hasta + INTERVAL 1 DAY
+  ORDER BY 1;
+  SELECT s.Patent AS Patente, COUNT(*) AS Pagos, SUM(COALESCE(s.Withdrawal, 0)) AS Importe
+  FROM ST_BankStatement s JOIN ST_BankStatementFile f ON f.IdFile = s.IdFile
+  WHERE f.IdAccount = idCuenta AND s.OperationDate >= desde AND s.OperationDate < hasta + INTERVAL 1 DAY AND s.Patent IS NOT NULL
+  GROUP BY s.Patent;
+  SELECT s.CustomOffice AS Aduana, COUNT(*) AS Pagos, SUM(COALESCE(s.Withdrawal, 0)) AS Importe
+  FROM ST_BankStatement s JOIN ST_BankStatementFile f ON f.IdFile = s.IdFile
+  WHERE f.IdAccount = idCuenta AND s.OperationDate >= desde AND s.OperationDate < hasta + INTERVAL 1 DAY AND s.CustomOffice IS NOT NULL
+  GROUP BY s.CustomOffice;
+END //
+DELIMITER ;
+
+DELIMITER //
+-- clsPartes.GetReporteActivosFijos (Pag_ReporteActivosFijos): the company's fixed assets, the pedimento partidas marked
+-- ActivoFijo, with their invoice, pedimento (and its rectification) and part; by part number, description, invoice,
+-- pedimento prefixes and by invoice or payment dates (yyyyMMdd; TipoFecha FechaFactura or FechaPago), or, when no date is
+-- given, in the default interval (MesActual: this month; AnioActual: this year; otherwise all)
+CREATE OR REPLACE PROCEDURE GT_ReporteActivosFijos(IN BusquedaAvanzada VARCHAR(5), IN IdCompany INT, IN Material VARCHAR(100),
+  IN Descripcion VARCHAR(250), IN IdTipo INT, IN Marca VARCHAR(100), IN Modelo VARCHAR(100), IN NS VARCHAR(100),
+  IN TAG VARCHAR(100), IN Factura VARCHAR(50), IN COVE VARCHAR(50), IN FechaFacturaI VARCHAR(8), IN FechaFacturaF VARCHAR(8),
+  IN Pedimento VARCHAR(30), IN FechaPagoI VARCHAR(8), IN FechaPagoF VARCHAR(8), IN IdEntidad INT, IN TipoFecha VARCHAR(30),
+  IN Cultura VARCHAR(10), IN Intervalo VARCHAR(30), IN TipoSesion VARCHAR(5))
+BEGIN
+  DECLARE desde DATE DEFAULT CASE WHEN Intervalo = 'MesActual' THEN DATE_FORMAT(CURDATE(), '%Y-%m-01')
+                                  WHEN Intervalo = 'AnioActual' THEN DATE_FORMAT(CURDATE(), '%Y-01-01') END;
+  SELECT COALESCE(f.IdFactura, -1) AS IdFactura, p.IdPrepedimento AS IdPedimento,
+         COALESCE(p.IdPrepedimentoRectificado, -1) AS IdRectificacion, p.TipoOperacion AS Operacion, COALESCE(d.IdParte, -1) AS IdParte,
+         pa.NumeroParteCompania AS Material, d.Descripcion, NULL AS Marca, NULL AS Modelo, NULL AS NS, NULL AS TAG,
+         d.NumeroFactura AS Factura, d.FechaFactura, p.NumeroPedimento AS Pedimento, p.FechaPago, d.Fraccion,
+         d.Cantidad, d.ValorDolares, d.ValorAduana
+  FROM GT_DetallePrepedimento d
+  JOIN GT_Prepedimento p ON p.IdPrepedimento = d.IdPrepedimento
+  LEFT JOIN Parte pa ON pa.IdParte = d.IdParte
+  LEFT JOIN Factura f ON f.NumeroFactura = d.NumeroFactura AND f.IdCompania = p.IdCompany
+  WHERE d.ActivoFijo = 1 AND p.IdCompany = IdCompany
+    AND (NULLIF(Material, '') IS NULL OR pa.NumeroParteCompania LIKE CONCAT(Material, '%'))
+    AND (NULLIF(Descripcion, '') IS NULL OR d.Descripcion LIKE CONCAT('%', Descripcion, '%'))
+    AND (NULLIF(Factura, '') IS NULL OR d.NumeroFactura LIKE CONCAT(Factura, '%'))
+    AND (NULLIF(Pedimento, '') IS NULL OR p.NumeroPedimento LIKE CONCAT('%', Pedimento, '%'))
+    AND (NULLIF(FechaFacturaI, '') IS NULL OR d.FechaFactura >= STR_TO_DATE(FechaFacturaI, '%Y%m%d'))
+    AND (NULLIF(FechaFacturaF, '') IS NULL OR d.FechaFactura < STR_TO_DATE(FechaFacturaF, '%Y%m%d') + INTERVAL 1 DAY)
+    AND (NULLIF(FechaPagoI, '') IS NULL OR p.FechaPago >= STR_TO_DATE(FechaPagoI, '%Y%m%d'))
+    AND (NULLIF(FechaPagoF, '') IS NULL OR p.FechaPago < STR_TO_DATE(FechaPagoF, '%Y%m%d') + INTERVAL 1 DAY)
+    AND (desde IS NULL OR COALESCE(NULLIF(FechaFacturaI, ''), NULLIF(FechaFacturaF, ''), NULLIF(FechaPagoI, ''), NULLIF(FechaPagoF, '')) IS NOT NULL
+         OR (CASE WHEN TipoFecha = 'FechaPago' THEN p.FechaPago ELSE d.FechaFactura END) >= desde)
+  ORDER BY p.FechaPago, p.NumeroPedimento, d.NumeroPartida;
+END //
+DELIMITER ;
+-- A pedimento of the company importing a machine as a fixed asset (the report's second row)
+INSERT IGNORE INTO GT_Prepedimento (IdPrepedimento, IdCompany, TipoOperacion, IdClavePedimento, FechaPresentacion, FechaPago,
+  NumeroPedimento, IdAduanaDespacho, ClaveAduana, IdPatente, Patente, Referencia, Activo) VALUES
+  (1901, 1, 1, 901, '2026-03-02', '2026-03-03', '6001901', 240, '240', 3901, '3901', 'REF-1901', 1);
+INSERT IGNORE INTO GT_DetallePrepedimento (IdDetallePrepedimento, IdPrepedimento, NumeroPartida, NumeroFactura, FechaFactura,
+  IdParte, Descripcion, Fraccion, Cantidad, CantidadUMT, SaldoActual, PrecioUnitario, ValorDolares, ValorComercial, ValorAduana,
+  ActivoFijo) VALUES
+  (1901, 1901, 1, 'AN-1911', '2026-01-08', NULL, 'Prensa hidráulica de 50 toneladas', '84623901', 1, 1, 1, 18500, 18500,
+   351500, 352000, 1);
