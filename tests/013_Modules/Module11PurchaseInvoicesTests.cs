@@ -42,7 +42,7 @@ namespace SupplyTrack.Tests.Modules
                 { "txtInvoiceNumber", number }, { "txtSerie", serie }, { "txtInvoiceDate", today.ToString("dd/MM/yyyy") },
                 { "dteInvoice", today.ToString("yyyy-MM-dd") }, { "cmbCurrency", "2" }, { "txtCurrencyFactor", "1" },
                 { "txtCurrencyChange", "17.25" }, { "cmbPaymentTerms", "10302" }, { "txtAdvances", "0" },
-                { "txtObservations", "Flete y maniobras" }, { "btnAply", "Ok" } });
+                { "txtObservations", "Flete y maniobras" }, { "chkActive", "on" }, { "btnAply", "Ok" } });
             return c;
         }
 

@@ -53,11 +53,11 @@ CREATE TABLE IF NOT EXISTS ST_TPSInvoiceDetail (
 );
 
 -- Two SCM (purchase) invoices of the seeded company, from the seeded suppliers to the Monterrey plant
-INSERT IGNORE INTO Factura (IdFactura, NumeroFactura, IdCompania, IdMoneda, Estatus, Tipo, Serie, FechaFactura, IdProveedor,
+INSERT IGNORE INTO Factura (IdFactura, NumeroFactura, IdCompania, Compra, IdMoneda, Estatus, Tipo, Serie, FechaFactura, IdProveedor,
   IdUbicacionProveedor, IdUbicacionCliente, IndicadorEstado, Activo, ExtraCharges, ValorServicios, Total, IdTPSInvoice,
   EmisorIdPais, ReceptorIdPais) VALUES
-  (1101, 'SCM-1101', 1, 2, 0, 'S', 'A', '2026-11-20', 9001, 9001, 1, 'O', 1, 0, 1500.00, 1740.00, 9101, 1, 1),
-  (1102, 'SCM-1102', 1, 1, 0, 'S', 'A', '2026-11-25', 9002, 9002, 1, 'O', 1, 0, 820.00, 951.20, NULL, 1, 1);
+  (1101, 'SCM-1101', 1, 1, 2, 0, 'S', 'A', '2026-11-20', 9001, 9001, 1, 'O', 1, 0, 1500.00, 1740.00, 9101, 1, 1),
+  (1102, 'SCM-1102', 1, 1, 1, 0, 'S', 'A', '2026-11-25', 9002, 9002, 1, 'O', 1, 0, 820.00, 951.20, NULL, 1, 1);
 INSERT IGNORE INTO ST_TPSInvoiceDetail (IdTPSInvoiceDetail, IdTPSInvoice, Item, IdServicio, IdAnexo, Cantidad, PrecioUnitario, Total, Impuesto, Comentarios) VALUES
   (1101, 9101, 10, 1, NULL, 1, 1500.00, 1500.00, 240.00, NULL),
   (1102, 9101, 20, 2, NULL, 2, 100.00, 200.00, 32.00, NULL);

@@ -348,7 +348,7 @@
     <asp:Button ID="btnValidateContract" runat="server" CausesValidation="false" OnClick="btnValidateContract_Click" />
     <input type="button" id="btnSearchContract" runat="server" />
     <asp:Label ID="lblChkActive" runat="server" />
-    <asp:CheckBox ID="chkActive" runat="server" />
+    <asp:CheckBox ID="chkActive" runat="server" Checked="true" />
     <asp:HiddenField ID="hdnChkActive" runat="server" />
     <asp:TextBox ID="txtObservations" runat="server" />
     <input type="button" id="btnSearchObservations" runat="server" />
