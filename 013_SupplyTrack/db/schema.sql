@@ -2459,6 +2459,99 @@ CREATE TABLE IF NOT EXISTS ST_CauseFactor (
 -- The module whose exceptions a cause is for (CausaDAL.SelectAllCausasLng with Causa.IdModule, e.g. 'RC': releases)
 ALTER TABLE ST_Causa ADD COLUMN IF NOT EXISTS IdModule VARCHAR(5) NULL;
 
+-- Module 11 (purchase SCM and TPS invoices): what a purchase invoice keeps in Factura besides the currency: type ('S'
+-- SCM), serie, date, supplier and customer (entities and locations), destination entity, payment terms, incoterm,
+-- currency factor and exchange rate, control number, remarks, state (O open, F closed, C canceled), extra charges,
+-- service value and total, who made it and the buyer, the TPS invoice it is related to, its template, the issuer's and
+-- receiver's countries and whether the city and state (the ticked ones, and the issuer's) go on it
+ALTER TABLE Factura ADD COLUMN IF NOT EXISTS Tipo CHAR(1) NOT NULL DEFAULT 'C';
+ALTER TABLE Factura ADD COLUMN IF NOT EXISTS Serie VARCHAR(20) NULL;
+ALTER TABLE Factura ADD COLUMN IF NOT EXISTS FechaFactura DATETIME NULL;
+ALTER TABLE Factura ADD COLUMN IF NOT EXISTS IdProveedor INT NULL;
+ALTER TABLE Factura ADD COLUMN IF NOT EXISTS IdCliente INT NULL;
+ALTER TABLE Factura ADD COLUMN IF NOT EXISTS IdUbicacionProveedor INT NULL;
+ALTER TABLE Factura ADD COLUMN IF NOT EXISTS IdUbicacionCliente INT NULL;
+ALTER TABLE Factura ADD COLUMN IF NOT EXISTS IdEntidadDestino INT NULL;
+ALTER TABLE Factura ADD COLUMN IF NOT EXISTS IdUbicacion INT NULL;
+ALTER TABLE Factura ADD COLUMN IF NOT EXISTS IdFormaPago INT NULL;
+ALTER TABLE Factura ADD COLUMN IF NOT EXISTS IdIncoterm INT NULL;
+ALTER TABLE Factura ADD COLUMN IF NOT EXISTS FactorMoneda DECIMAL(18,6) NOT NULL DEFAULT 1;
+ALTER TABLE Factura ADD COLUMN IF NOT EXISTS TipoCambio DECIMAL(18,6) NOT NULL DEFAULT 1;
+ALTER TABLE Factura ADD COLUMN IF NOT EXISTS NoControl VARCHAR(50) NULL;
+ALTER TABLE Factura ADD COLUMN IF NOT EXISTS Observaciones VARCHAR(500) NULL;
+ALTER TABLE Factura ADD COLUMN IF NOT EXISTS IndicadorEstado CHAR(1) NOT NULL DEFAULT 'O';
+ALTER TABLE Factura ADD COLUMN IF NOT EXISTS Activo TINYINT(1) NOT NULL DEFAULT 1;
+ALTER TABLE Factura ADD COLUMN IF NOT EXISTS ExtraCharges TINYINT(1) NOT NULL DEFAULT 0;
+ALTER TABLE Factura ADD COLUMN IF NOT EXISTS ValorServicios DECIMAL(18,2) NOT NULL DEFAULT 0;
+ALTER TABLE Factura ADD COLUMN IF NOT EXISTS Total DECIMAL(18,2) NOT NULL DEFAULT 0;
+ALTER TABLE Factura ADD COLUMN IF NOT EXISTS Elaboro VARCHAR(50) NULL;
+ALTER TABLE Factura ADD COLUMN IF NOT EXISTS Login VARCHAR(50) NULL;
+ALTER TABLE Factura ADD COLUMN IF NOT EXISTS IdTPSInvoice INT NULL;
+ALTER TABLE Factura ADD COLUMN IF NOT EXISTS IdInvoiceTemplate INT NULL;
+ALTER TABLE Factura ADD COLUMN IF NOT EXISTS EmisorIdPais INT NULL;
+ALTER TABLE Factura ADD COLUMN IF NOT EXISTS ReceptorIdPais INT NULL;
+ALTER TABLE Factura ADD COLUMN IF NOT EXISTS SentCity TINYINT(1) NOT NULL DEFAULT 0;
+ALTER TABLE Factura ADD COLUMN IF NOT EXISTS SentState TINYINT(1) NOT NULL DEFAULT 0;
+ALTER TABLE Factura ADD COLUMN IF NOT EXISTS EmisorSentCity TINYINT(1) NOT NULL DEFAULT 0;
+ALTER TABLE Factura ADD COLUMN IF NOT EXISTS EmisorSentState TINYINT(1) NOT NULL DEFAULT 0;
+-- Module 11: the company's switches the purchase invoice page reads (the incoterm, by name, an SCM invoice takes as
+-- incoterms do not apply to it; contingency mode; a packing list made with each invoice; remesas enabled)
+ALTER TABLE Settings ADD COLUMN IF NOT EXISTS NotApplyIncotermValue VARCHAR(50) NULL;
+ALTER TABLE Settings ADD COLUMN IF NOT EXISTS Contingencia TINYINT(1) NOT NULL DEFAULT 0;
+ALTER TABLE Settings ADD COLUMN IF NOT EXISTS CreatePackingListOnInvoice TINYINT(1) NOT NULL DEFAULT 0;
+ALTER TABLE Settings ADD COLUMN IF NOT EXISTS EnableRemesa TINYINT(1) NOT NULL DEFAULT 0;
+-- Module 11: incoterm names as long as the "Incoterm not apply" texts the SCM invoice looks up
+ALTER TABLE CatIncoterm MODIFY Name VARCHAR(100) NOT NULL;
+
+-- The taxes each location charges (ST_TaxXLocation over ST_Tax; IsDefault: put on its invoices' service lines by default)
+CREATE TABLE IF NOT EXISTS ST_TaxXLocation (
+  IdLocation INT NOT NULL,
+  IdTax INT NOT NULL,
+  IsDefault TINYINT(1) NOT NULL DEFAULT 0,
+  PRIMARY KEY (IdLocation, IdTax)
+);
+
+-- Invoice number patterns (ST_InvoiceNumberPattern): a company's automatic numbering of its purchase (C) or sales (V)
+-- invoices of a material type (-1: any), prefix and next number
+CREATE TABLE IF NOT EXISTS ST_InvoiceNumberPattern (
+  IdInvoiceNumberPattern INT NOT NULL AUTO_INCREMENT PRIMARY KEY,
+  IdCompany INT NOT NULL,
+  OperationType CHAR(1) NOT NULL,
+  IdMaterialType INT NOT NULL DEFAULT -1,
+  Prefix VARCHAR(20) NULL,
+  NextNumber INT NOT NULL DEFAULT 1,
+  Active TINYINT(1) NOT NULL DEFAULT 1
+);
+
+-- Cost centers' fiscal year closing (ST_CostCenterXFiscalYear): the last day and month a company's cost center takes
+-- invoices dated in the year before
+CREATE TABLE IF NOT EXISTS ST_CostCenterXFiscalYear (
+  IdCostCenter INT NOT NULL PRIMARY KEY,
+  IdCompany INT NOT NULL,
+  CostCenterNumber VARCHAR(50) NOT NULL,
+  LimitDay INT NOT NULL,
+  LimitMonth INT NOT NULL
+);
+
+-- The folio ranges an entity has approved for its digital invoices (ST_FoliosCFD)
+CREATE TABLE IF NOT EXISTS ST_FoliosCFD (
+  IdFoliosCFD INT NOT NULL AUTO_INCREMENT PRIMARY KEY,
+  IdEntidad INT NOT NULL,
+  Serie VARCHAR(20) NULL,
+  InitialFolio INT NOT NULL,
+  FinalFolio INT NOT NULL,
+  ApprovalDate DATETIME NULL
+);
+-- Module 11: the company's default purchase and sales invoice templates (ST_InvoiceTemplate)
+ALTER TABLE Settings ADD COLUMN IF NOT EXISTS IdDefaultInvoiceTemplatePurchase INT NULL;
+ALTER TABLE Settings ADD COLUMN IF NOT EXISTS IdDefaultInvoiceTemplateSale INT NULL;
+-- Module 11: the invoice a re-invoiced purchase invoice replaces, and the entity its goods are delivered to
+ALTER TABLE Factura ADD COLUMN IF NOT EXISTS IdFacturaAnterior INT NULL;
+ALTER TABLE Factura ADD COLUMN IF NOT EXISTS IdDeliverTo INT NULL;
+-- Module 11: a part line whose serial numbers are still to be captured
+ALTER TABLE FacturaDetalle ADD COLUMN IF NOT EXISTS PendingSN TINYINT(1) NOT NULL DEFAULT 0;
+-- Module 11: whether the purchase invoice asks to update its parts' HTS codes
+ALTER TABLE Settings ADD COLUMN IF NOT EXISTS ShowDialogtoUpdateHTSCodePurchase TINYINT(1) NOT NULL DEFAULT 0;
 -- Catalogue entries related to others (an aduana's country, a treaty's countries, a zone's states, a bank account's
 -- catalogues): modules 19 and 20
 CREATE TABLE IF NOT EXISTS GT_RelacionCatalogos (

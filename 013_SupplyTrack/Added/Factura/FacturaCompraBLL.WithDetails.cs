@@ -1,4 +1,5 @@
-// Written for the build: a purchase invoice read by its id comes with its part lines (Detalles), as the original map's
+// Written for the build: a purchase invoice read by its id comes with its part lines (Detalles) and service lines
+// (DetallesServicios, which Pag_AddPurchaseInvoice totals), as the original map's
 // nested list gave them (the IBatisNet stand-in has no nested selects); Pop_AddPreformaInvoices makes an invoice from
 // the lines of the proformas it reads this way.
 using SupplyTrack.DAL;
@@ -13,6 +14,8 @@ namespace SupplyTrack.BLL
             FacturaCompra invoice = base.Select(id);
             if (invoice != null && invoice.Detalles == null)
                 invoice.Detalles = new FacturaDetalleCompraDAL { Map = mapper }.Select(new FacturaDetalleFinder { IdFactura = id });
+            if (invoice != null && invoice.DetallesServicios == null)
+                invoice.DetallesServicios = new FacturaDetalleServicioDAL { Map = mapper }.Select(new FacturaDetalleFinder { IdFactura = id });
             return invoice;
         }
     }

@@ -1,0 +1,84 @@
+-- Module 11 (purchase invoices, TPS and service invoices): the rights its pages check and the menu's options
+-- (GT_OBJECTS, granted to the seeded administrator's group 1), the columns and tables the purchase (SCM) invoices, their
+-- part and service lines, the TPS invoices and the service orders use, and a few rows of what the pages list.
+-- Re-runnable.
+
+-- Pages (Type P, the menu's Role) and the rights inside them (Type R). The ids the pages check:
+-- Pag_PurchaseInvoiceMenu 1000 (SCM; FacturaCompraBLL's rights: 1002 save, 1003 approve; 1001 search, 1301 new, 1174 new from BL, 1175 new from pedimento) and 1171
+-- (extra charges; 1172, 1167, 1176, 1173, 1300 approve), 775 (purchase invoices; 780, 1230, 1308); Pag_AddPurchaseInvoice 1093 (SCM)
+-- and 1091; Pag_CarrierInvoiceApproval 1102 (1103 approve, 1104 reject); the pages that check none get ids of module 11
+-- (11101-11106).
+INSERT IGNORE INTO GT_OBJECTS (IdObject, IdObjectP, Type, Nombre, Name, Url) VALUES
+  (1000, NULL, 'P', 'SCM factura', 'SCM invoice', '/WEB/Forms/Pag_PurchaseInvoiceMenu.aspx?SCM=1'),
+  (1001, 1000, 'R', 'Buscar facturas SCM', 'Search SCM invoices', NULL),
+  (1301, 1000, 'R', 'Nueva factura SCM', 'New SCM invoice', NULL),
+  (1174, 1000, 'R', 'Nueva factura SCM desde BL', 'New SCM invoice from a BL', NULL),
+  (1175, 1000, 'R', 'Nueva factura SCM desde pedimento', 'New SCM invoice from a pedimento', NULL),
+  (1171, NULL, 'P', 'SCM factura extracharges', 'SCM invoice extracharges', '/WEB/Forms/Pag_PurchaseInvoiceMenu.aspx?SCM=2'),
+  (1172, 1171, 'R', 'Buscar facturas SCM extracharges', 'Search SCM invoices extracharges', NULL),
+  (1167, 1171, 'R', 'Nueva factura SCM extracharges', 'New SCM invoice extracharges', NULL),
+  (1176, 1171, 'R', 'Nueva factura SCM extracharges desde BL', 'New SCM invoice extracharges from a BL', NULL),
+  (1173, 1171, 'R', 'Nueva factura SCM extracharges desde pedimento', 'New SCM invoice extracharges from a pedimento', NULL),
+  (1002, 1000, 'R', 'Guardar facturas SCM', 'Save SCM invoices', NULL),
+  (1003, 1000, 'R', 'Aprobar facturas SCM', 'Approve SCM invoices', NULL),
+  (1300, 1171, 'R', 'Aprobar facturas SCM extracharges', 'Approve SCM invoices extracharges', NULL),
+  (1093, NULL, 'P', 'Factura SCM', 'SCM invoice', '/WEB/Forms/Pag_AddPurchaseInvoice.aspx?SCM=1'),
+  (1091, NULL, 'P', 'Factura de compra', 'Purchase invoice', '/WEB/Forms/Pag_AddPurchaseInvoice.aspx'),
+  (1102, NULL, 'P', 'Aprobación de facturas de transportista', 'Carrier invoice approval', '/WEB/Pag_CarrierInvoiceApproval.aspx'),
+  (1103, 1102, 'R', 'Aprobar facturas de transportista', 'Approve carrier invoices', NULL),
+  (1104, 1102, 'R', 'Rechazar facturas de transportista', 'Reject carrier invoices', NULL),
+  (11101, NULL, 'P', 'Buscar facturas SCM', 'Search SCM invoices', '/WEB/Forms/Pag_SearchSCMInvoice.aspx'),
+  (11102, NULL, 'P', 'TPS factura', 'TPS invoice', '/WEB/Forms/Pag_TPSInvoiceMenu.aspx'),
+  (11103, NULL, 'P', 'Nueva TPS factura', 'New TPS invoice', '/WEB/Forms/Pag_AddTPSInvoice.aspx'),
+  (11104, NULL, 'P', 'Buscar TPS facturas', 'Search TPS invoices', '/WEB/Forms/Pag_SearchTPSInvoice.aspx'),
+  (11105, NULL, 'P', 'Factura de compra desde BL', 'Purchase invoice from a BL', '/WEB/Forms/Pag_PurchaseInvoiceFromBL.aspx'),
+  (11106, NULL, 'P', 'Factura de compra de órdenes de servicio de BL', 'Purchase invoice of BL service orders', '/WEB/Forms/Pag_PurchaseInvoiceOrderServiceBL.aspx');
+INSERT IGNORE INTO GT_OBJECTSXGROUPS (IdGroup, IdObject) VALUES
+  (1, 1000), (1, 1001), (1, 1301), (1, 1174), (1, 1175), (1, 1171), (1, 1172), (1, 1167), (1, 1176), (1, 1173),
+  (1, 1002), (1, 1003), (1, 1300), (1, 1093), (1, 1091), (1, 1102), (1, 1103), (1, 1104), (1, 11101), (1, 11102), (1, 11103), (1, 11104), (1, 11105),
+  (1, 11106);
+
+-- The service lines of a TPS invoice (TPSInvoiceDetail): service, annex, quantity, unit price, total and its taxes
+CREATE TABLE IF NOT EXISTS ST_TPSInvoiceDetail (
+  IdTPSInvoiceDetail INT NOT NULL AUTO_INCREMENT PRIMARY KEY,
+  IdTPSInvoice INT NOT NULL,
+  Item INT NOT NULL,
+  IdServicio INT NOT NULL,
+  IdAnexo INT NULL,
+  Cantidad DECIMAL(18,4) NOT NULL DEFAULT 1,
+  PrecioUnitario DECIMAL(18,4) NOT NULL DEFAULT 0,
+  Total DECIMAL(18,2) NOT NULL DEFAULT 0,
+  Impuesto DECIMAL(18,2) NOT NULL DEFAULT 0,
+  Comentarios VARCHAR(500) NULL
+);
+
+-- Two SCM (purchase) invoices of the seeded company, from the seeded suppliers to the Monterrey plant
+INSERT IGNORE INTO Factura (IdFactura, NumeroFactura, IdCompania, Compra, IdMoneda, Estatus, Tipo, Serie, FechaFactura, IdProveedor,
+  IdUbicacionProveedor, IdUbicacionCliente, IndicadorEstado, Activo, ExtraCharges, ValorServicios, Total, IdTPSInvoice,
+  EmisorIdPais, ReceptorIdPais) VALUES
+  (1101, 'SCM-1101', 1, 1, 2, 0, 'S', 'A', '2026-11-20', 9001, 9001, 1, 'O', 1, 0, 1500.00, 1740.00, 9101, 1, 1),
+  (1102, 'SCM-1102', 1, 1, 1, 0, 'S', 'A', '2026-11-25', 9002, 9002, 1, 'O', 1, 0, 820.00, 951.20, NULL, 1, 1);
+INSERT IGNORE INTO ST_TPSInvoiceDetail (IdTPSInvoiceDetail, IdTPSInvoice, Item, IdServicio, IdAnexo, Cantidad, PrecioUnitario, Total, Impuesto, Comentarios) VALUES
+  (1101, 9101, 10, 1, NULL, 1, 1500.00, 1500.00, 240.00, NULL),
+  (1102, 9101, 20, 2, NULL, 2, 100.00, 200.00, 32.00, NULL);
+
+-- Incoterms do not apply to SCM invoices: a new one takes the incoterm named by Settings.NotApplyIncotermValue, a saved
+-- one shows the one named by the IncotermNotApply text of the user's language (Spanish and English: one row each)
+INSERT IGNORE INTO CatIncoterm (IdCatalog, Name, Description, Active) VALUES
+  (1101, 'Incoterm no aplicar', 'No aplica', 1), (1102, 'Incoterm not apply', 'Not applicable', 1);
+UPDATE Settings SET NotApplyIncotermValue = 'Incoterm no aplicar' WHERE IdCompany = 1 AND NotApplyIncotermValue IS NULL;
+
+-- The seeded company's city, state and zip code, which the purchase invoice copies as the receiver's
+UPDATE GT_ENTIDADES SET Ciudad = 'Monterrey', Estado = 'Nuevo León', CP = '64000' WHERE IdEntidad = 1 AND CP IS NULL;
+UPDATE GT_ENTIDADES SET Pais = 'México' WHERE IdEntidad = 1 AND Pais IS NULL;
+
+-- The taxes the seeded suppliers' locations charge (ST_Tax 1: IVA 16%, by default) on their invoices' service lines
+INSERT IGNORE INTO ST_TaxXLocation (IdLocation, IdTax, IsDefault) VALUES (9001, 1, 1), (9002, 1, 1);
+-- The kind of document a TPS invoice's attached files are kept as (the purchase invoices' is module 03's)
+INSERT IGNORE INTO GT_DocumentImage (IdDocumentImage, IdCompany, Class, Nombre, Name) VALUES
+  (11101, 1, 'TPSInvoice', 'TPS factura', 'TPS invoice');
+
+-- Two services the company invoices (customs services annex, module 03's GT_Annexe 10301)
+INSERT IGNORE INTO CatService (IdService, IdCompany, IdAnnex, ServiceNumber, Name, Description, Active) VALUES
+  (1101, 1, 10301, 'SRV-MAN', 'Maniobras', 'Maniobras de carga y descarga', 1),
+  (1102, 1, 10301, 'SRV-ALM', 'Almacenaje', 'Almacenaje por día', 1);
