@@ -416,7 +416,7 @@ namespace SupplyTrack.WEB.Forms
                 UbicacionBLL ubicacionBLL = new UbicacionBLL(loginInfo);
                 UbicacionFinder ubicacionFinder = new UbicacionFinder();
                 IList<Ubicacion> customerLocationList = new List<Ubicacion>();
-                int idEntidad = Convert.ToInt32(Session["idEntidad"]);
+                int idEntidad = (int)Session["idEntidad"];
                 ubicacionFinder.Culture = loginInfo.Culture;
                 ubicacionFinder.IdCompany = loginInfo.IdCompany;
                 if (Session["Tipo"].ToString() != "C")

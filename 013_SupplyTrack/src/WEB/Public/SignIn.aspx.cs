@@ -136,7 +136,7 @@ namespace SupplyTrack.WEB.Public
 
                         Session["Login"] = txtLogin.Text.Trim();  //Ubicacion del usuario logueado.
 
-                        Session["IdCompania"] = Session["IdEntidad"] = ddlCompany.SelectedValue;
+                        Session["IdCompania"] = ddlCompany.SelectedValue; Session["IdEntidad"] = int.Parse(ddlCompany.SelectedValue);
 
                         Session["Tipo"] = "C";
 

@@ -183,7 +183,7 @@ namespace SupplyTrack.WEB.Forms
                 UbicacionFinder ubicacionFinder = new UbicacionFinder();
                 IList<Ubicacion> ubicacionCollection = new List<Ubicacion>();
 
-                int idOffice = Convert.ToInt32(Session["idEntidad"]);
+                int idOffice = (int)Session["idEntidad"];
 
                 ubicacionFinder.Culture = loginInfo.Culture;
                 ubicacionFinder.IdCompany = loginInfo.IdCompany;
@@ -301,7 +301,7 @@ namespace SupplyTrack.WEB.Forms
                 UbicacionBLL ubicacionBLL = new UbicacionBLL(loginInfo);
                 IList<Ubicacion> ubicacionCollection = new List<Ubicacion>();
                 UbicacionFinder ubicacionFinder = new UbicacionFinder();
-                int idOffice = Convert.ToInt32(Session["idEntidad"]);
+                int idOffice = (int)Session["idEntidad"];
 
                 ubicacionFinder.Culture = loginInfo.Culture;
                 ubicacionFinder.IdEntidadUbicacion = idOffice;
