@@ -1,0 +1,233 @@
+<%@ Page Language="C#" AutoEventWireup="true" MasterPageFile="~/Masters/MasterDefault.master" Inherits="SupplyTrack.WEB.Forms.Pag_CompleteInvoiceCFDI" %>
+<%@ Register TagPrefix="dramcale" Namespace="DrameTec.Calendar2" Assembly="DrameTec" %>
+<%@ Register TagPrefix="ajax" Namespace="AjaxControlToolkit" Assembly="AjaxControlToolkit" %>
+<%@ Register TagPrefix="uc" TagName="SupplyTrackAutocompleteAdd" Src="~/WEB/UserControls/SupplyTrackAutocompleteAdd.ascx" %>
+<%@ Register TagPrefix="webc" Namespace="WebControlsEx" Assembly="WebControlsEx" %>
+<%@ Register TagPrefix="obougrid" Namespace="Obout.Grid" Assembly="Obout" %>
+<%@ Register TagPrefix="dramwind" Namespace="DrameTec.Window" Assembly="DrameTec" %>
+<%@ Register TagPrefix="dramflyo" Namespace="DrameTec.Flyout2" Assembly="DrameTec" %>
+<asp:Content ID="Content1" ContentPlaceHolderID="ContentPlaceHolder1" runat="server">
+    <asp:ScriptManager ID="ScriptManager1" runat="server" />
+    <asp:HiddenField ID="hdnFactura" runat="server" />
+    <asp:HiddenField ID="hdnUM" runat="server" />
+    <asp:HiddenField ID="hdnIdRecepcion" runat="server" />
+    <asp:HiddenField ID="hdnIdContract" runat="server" />
+    <asp:HiddenField ID="hdnInvoiceId" runat="server" />
+    <asp:HiddenField ID="hdnAuthorize" runat="server" />
+    <asp:HiddenField ID="hdnlblOrders" runat="server" />
+    <asp:HiddenField ID="hdnDateInvoice" runat="server" />
+    <asp:HiddenField ID="hdnIdInvoiceDetailCFD" runat="server" />
+    <asp:HiddenField ID="hdnIdInvoiceCFD" runat="server" />
+    <div id="lblTitulo" runat="server"></div>
+    <input type="button" id="btnPrint" runat="server" />
+    <input type="button" id="btnClose" runat="server" />
+    <asp:UpdatePanel ID="udpMesages" runat="server"><ContentTemplate></ContentTemplate></asp:UpdatePanel>
+    <asp:Label ID="lblExceptions" runat="server" />
+    <asp:UpdatePanel ID="udpSummary" runat="server"><ContentTemplate></ContentTemplate></asp:UpdatePanel>
+    <div id="labelInvoiceState" runat="server"></div>
+    <div id="lblInvoiceNumberHeaderData" runat="server"></div>
+    <div id="lblInvoiceSerieHeaderData" runat="server"></div>
+    <div id="lblInvoiceDateHeaderData" runat="server"></div>
+    <div id="lblSupplierHeaderData" runat="server"></div>
+    <div id="lblDEstinationLocationHeaderData" runat="server"></div>
+    <asp:UpdatePanel ID="udpGeneral" runat="server"><ContentTemplate></ContentTemplate></asp:UpdatePanel>
+    <asp:Label ID="lblHeaderMessagesInvoiceData" runat="server" />
+    <asp:Label ID="lblMessages" runat="server" />
+    <div id="divAuthorized" runat="server"></div>
+    <div id="divReject" runat="server"></div>
+    <asp:TextBox ID="txtSerie" runat="server" />
+    <asp:RequiredFieldValidator ID="RequiredFieldValidator1" runat="server" ControlToValidate="txtCurrencyFactor" />
+    <asp:RegularExpressionValidator ID="RegularExpressionValidator1" runat="server" ControlToValidate="txtCurrencyFactor" ValidationExpression=".*" />
+    <asp:Label ID="lblFechaLiberacion" runat="server" />
+    <asp:TextBox ID="txtInvoiceNumber" runat="server" />
+    <asp:RequiredFieldValidator ID="requiredtxtInvoiceNumber" runat="server" ControlToValidate="txtInvoiceNumber" />
+    <asp:RegularExpressionValidator ID="revInvoiceNumber" runat="server" ControlToValidate="txtInvoiceNumber" ValidationExpression=".*" />
+    <asp:Label ID="lblInvoiceType" runat="server" />
+    <asp:DropDownList ID="ddlInvoiceType" runat="server" />
+    <asp:CompareValidator ID="cmvInvoiceType" runat="server" ControlToValidate="ddlInvoiceType" Operator="DataTypeCheck" Type="String" />
+    <asp:Literal ID="Literal1" runat="server" />
+    <asp:Label ID="lblInvoiceERPType" runat="server" />
+    <asp:Label ID="lblControlNumber" runat="server" />
+    <asp:TextBox ID="txtControlNumber" runat="server" />
+    <asp:TextBox ID="txtInvoiceDate" runat="server" />
+    <dramcale:Calendar ID="dteInvoice" runat="server" OnDateChanged="dteInvoice_DateChanged1" />
+    <asp:RequiredFieldValidator ID="vldRequieredInvoiceDate" runat="server" ControlToValidate="txtInvoiceDate" />
+    <ajax:MaskedEditExtender ID="mskInvoiceDate" runat="server" />
+    <ajax:MaskedEditValidator ID="vldInvoiceDate" runat="server" />
+    <asp:HiddenField ID="hdnSupplierLocationId" runat="server" />
+    <asp:HiddenField ID="hdnSupplierId" runat="server" />
+    <asp:HiddenField ID="hdnCustomerLocationId" runat="server" />
+    <asp:HiddenField ID="hdnCustomerId" runat="server" />
+    <asp:TextBox ID="txtSupplierLocation" runat="server" />
+    <asp:HiddenField ID="hdnSupplierLocationNumber" runat="server" />
+    <asp:Button ID="btnValidateSupplierLocation" runat="server" OnClick="btnValidateSupplierLocation_Click" />
+    <input type="button" id="btnOpenSearchSupplierLocation" runat="server" />
+    <asp:Button ID="btnDeleteSupplier" runat="server" />
+    <asp:RequiredFieldValidator ID="rfvSupplierLocation" runat="server" ControlToValidate="txtSupplierLocation" />
+    <asp:TextBox ID="txtCustomerLocation" runat="server" />
+    <asp:HiddenField ID="hdnCustomerLocationNumber" runat="server" />
+    <asp:Button ID="btnValidateCustomerLocation" runat="server" OnClick="btnValidateCustomerLocation_Click1" />
+    <input type="button" id="btnOpenSearchCustomerLocation" runat="server" />
+    <asp:RequiredFieldValidator ID="rfvCustomerLocation" runat="server" ControlToValidate="txtCustomerLocation" />
+    <asp:Label ID="lblInfoSupplierEntityNumber" runat="server" />
+    <asp:Label ID="lblInfoCustomerEntityNumber" runat="server" />
+    <asp:Label ID="lblInfoSupplierName" runat="server" />
+    <asp:Label ID="lblInfoCustomerName" runat="server" />
+    <asp:Label ID="lblInfoSupplierAdress" runat="server" />
+    <asp:Label ID="lblInfoCustomerAdress" runat="server" />
+    <asp:Label ID="lblInfoSupplierCity" runat="server" />
+    <asp:Label ID="lblInfoSupplierZipCode" runat="server" />
+    <asp:Label ID="lblInfoCustomerCity" runat="server" />
+    <asp:Label ID="lblInfoCustomerZipCode" runat="server" />
+    <asp:Label ID="lblInfoSupplierState" runat="server" />
+    <asp:Label ID="lblInfoCustomerState" runat="server" />
+    <asp:Label ID="lblInfoSupplierCountry" runat="server" />
+    <asp:Label ID="lblInfoCustomerCountry" runat="server" />
+    <asp:Label ID="lblInfoSupplierTaxId" runat="server" />
+    <asp:Label ID="lblInfoCustomerTaxId" runat="server" />
+    <asp:Label ID="lblInfoSupplierLocationType" runat="server" />
+    <asp:Label ID="lblInfoCustomerLocationType" runat="server" />
+    <asp:Label ID="lblInfoSupplierLocationAddress" runat="server" />
+    <asp:Label ID="lblInfoCustomerLocationAddress" runat="server" />
+    <asp:Label ID="lblInfoSupplierLocationCity" runat="server" />
+    <asp:Label ID="lblInfoSupplierLocationZipCode" runat="server" />
+    <asp:Label ID="lblInfoCustomerLocationCity" runat="server" />
+    <asp:Label ID="lblInfoCustomerLocationZipCode" runat="server" />
+    <asp:Label ID="lblInfoSupplierLocationState" runat="server" />
+    <asp:Label ID="lblInfoCustomerLocationState" runat="server" />
+    <asp:Label ID="lblInfoSupplierLocationCountry" runat="server" />
+    <asp:Label ID="lblInfoCustomerLocationCountry" runat="server" />
+    <table id="tableCarrierBack" runat="server"><tr><td></td></tr></table>
+    <asp:HiddenField ID="hdnCarrierLocationId" runat="server" />
+    <asp:Label ID="lblDestination" runat="server" />
+    <asp:CheckBox ID="ckbSameAsCustomer" runat="server" OnCheckedChanged="ckbSameAsCustomer_CheckedChanged" />
+    <asp:HiddenField ID="hdnDestinationLocationId" runat="server" />
+    <asp:HiddenField ID="hdnDestinationId" runat="server" />
+    <asp:Label ID="lblCarrierNumber" runat="server" />
+    <asp:TextBox ID="txtCarrierLocation" runat="server" />
+    <asp:HiddenField ID="hdnCarrierLocationNumber" runat="server" />
+    <asp:Button ID="btnValidateCarrier" runat="server" OnClick="btnValidateCarrier_Click" />
+    <input type="button" id="btnOpenSearchCarrier" runat="server" />
+    <asp:TextBox ID="txtDestinationLocation" runat="server" />
+    <asp:HiddenField ID="hdnDestinationLocationNumber" runat="server" />
+    <asp:Button ID="btnValidateDestination" runat="server" OnClick="btnValidateDestination_Click1" />
+    <input type="button" id="btnSearchDestinationLocation" runat="server" />
+    <asp:RequiredFieldValidator ID="rfvDestinationLocation" runat="server" ControlToValidate="txtDestinationLocation" />
+    <asp:Label ID="lblCarrierName" runat="server" />
+    <asp:Label ID="lblInfoCarrierName" runat="server" />
+    <asp:Label ID="lblInfoDestinationName" runat="server" />
+    <asp:Label ID="lblCarrierAdress" runat="server" />
+    <asp:Label ID="lblInfoCarrierAdress" runat="server" />
+    <asp:Label ID="lblInfoDestinationEntityNumber" runat="server" />
+    <asp:Label ID="lblCarrierCity" runat="server" />
+    <asp:Label ID="lblCarrierZipCode" runat="server" />
+    <asp:Label ID="lblInfoCarrierCity" runat="server" />
+    <asp:Label ID="lblInfoCarrierZipCode" runat="server" />
+    <asp:Label ID="lblInfoDestinationLocationType" runat="server" />
+    <asp:Label ID="lblCarrierState" runat="server" />
+    <asp:Label ID="lblInfoCarrierState" runat="server" />
+    <asp:Label ID="lblInfoDestinationLocationAdress" runat="server" />
+    <asp:Label ID="lblCarrierCountry" runat="server" />
+    <asp:Label ID="lblInfoCarrierCountry" runat="server" />
+    <asp:Label ID="lblInfoDestinationLocationCity" runat="server" />
+    <asp:Label ID="lblInfoDestinationLocationZipCode" runat="server" />
+    <asp:Label ID="lblInfoDestinationLocationState" runat="server" />
+    <asp:Label ID="lblInfoDestinationLocationCountry" runat="server" />
+    <asp:Label ID="lblOrder" runat="server" />
+    <asp:TextBox ID="txtOrder" runat="server" />
+    <asp:HiddenField ID="hdnOrderId" runat="server" />
+    <asp:Button ID="btnValidateOrder" runat="server" OnClick="btnValidateOrder_Click" />
+    <input type="button" id="btnOpenSearchOrder" runat="server" />
+    <uc:SupplyTrackAutocompleteAdd ID="txtAutoCompBuyer" runat="server" />
+    <webc:DropDownListEx ID="cmbCurrency" runat="server" OnSelectedIndexChanged="cmbCurrency_SelectedIndexChanged" />
+    <asp:Button ID="btnValidateCurrency" runat="server" OnClick="btnValidateCurrency_Click" />
+    <input type="button" id="btnOpenSearchCurrency" runat="server" />
+    <asp:CompareValidator ID="vldCurrency" runat="server" ControlToValidate="txtCurrencyFactor" Operator="DataTypeCheck" Type="String" />
+    <asp:Label ID="lblPaymentTerms" runat="server" />
+    <webc:DropDownListEx ID="cmbPaymentTerms" runat="server" OnSelectedIndexChanged="cmbPaymentTerms_SelectedIndexChanged" />
+    <asp:Button ID="btnValidatePayment" runat="server" OnClick="btnValidatePayment_Click" />
+    <input type="button" id="btnOpenSearchPayment" runat="server" />
+    <asp:CompareValidator ID="vldPaymentTerms" runat="server" ControlToValidate="txtAmountRetention" Operator="DataTypeCheck" Type="String" />
+    <asp:Label ID="lblPaymentTermsDescription" runat="server" />
+    <asp:TextBox ID="txtCurrencyFactor" runat="server" />
+    <asp:RegularExpressionValidator ID="revCurrencyFactor" runat="server" ControlToValidate="txtCurrencyFactor" ValidationExpression=".*" />
+    <asp:RequiredFieldValidator ID="vldCurrencyFactor" runat="server" ControlToValidate="txtCurrencyFactor" />
+    <webc:DropDownListEx ID="cmbIncoterm" runat="server" />
+    <asp:Button ID="btnValidateIncoterm" runat="server" OnClick="btnValidateIncoterm_Click" />
+    <input type="button" id="btnOpenSearchIncoterm" runat="server" />
+    <asp:CompareValidator ID="vldIncoterms" runat="server" ControlToValidate="ddlInvoiceType" Operator="DataTypeCheck" Type="String" />
+    <asp:TextBox ID="txtCurrencyChange" runat="server" />
+    <asp:Image ID="imgWarningCurrency" runat="server" />
+    <asp:RegularExpressionValidator ID="revCurrencyChange" runat="server" ControlToValidate="txtCurrencyChange" ValidationExpression=".*" />
+    <asp:RequiredFieldValidator ID="rfvCurrencyChange" runat="server" ControlToValidate="txtCurrencyChange" />
+    <asp:Label ID="lblBank" runat="server" />
+    <table id="tblBank" runat="server"><tr><td></td></tr></table>
+    <webc:DropDownListEx ID="cmbBank" runat="server" />
+    <asp:Button ID="btnValidateBank" runat="server" OnClick="btnValidateBank_Click" />
+    <input type="button" id="btnOpenSearchBank" runat="server" />
+    <asp:TextBox ID="txtContract" runat="server" />
+    <asp:Button ID="btnValidateContract" runat="server" OnClick="btnValidateContract_Click" />
+    <input type="button" id="btnSearchContract" runat="server" />
+    <asp:CheckBox ID="chkActive" runat="server" />
+    <asp:TextBox ID="txtObservations" runat="server" />
+    <input type="button" id="btnSearchObservations" runat="server" />
+    <asp:Button ID="btnValidateObservations" runat="server" OnClick="btnValidateObservations_Click" />
+    <asp:RegularExpressionValidator ID="vldtxtObservations" runat="server" ControlToValidate="txtObservations" ValidationExpression=".*" />
+    <table id="tblTotals" runat="server"><tr><td></td></tr></table>
+    <asp:Label ID="lblSubTotal" runat="server" />
+    <asp:Label ID="lblInfoSubTotal" runat="server" />
+    <asp:Label ID="lblInfoTaxes" runat="server" />
+    <asp:Label ID="lblRetention" runat="server" />
+    <asp:Label ID="lblRetentionValue" runat="server" />
+    <input type="button" id="btnRetentions" runat="server" />
+    <asp:Label ID="lblAdvances" runat="server" />
+    <asp:TextBox ID="txtAdvances" runat="server" />
+    <input type="button" id="btnAddAdvances" runat="server" />
+    <asp:RequiredFieldValidator ID="vldAdvances" runat="server" ControlToValidate="txtAdvances" />
+    <asp:RegularExpressionValidator ID="revAdvances" runat="server" ControlToValidate="txtAdvances" ValidationExpression=".*" />
+    <asp:Label ID="lblInfoTotalValue" runat="server" />
+    <asp:Label ID="lblSubTotalUSD" runat="server" />
+    <asp:Label ID="lblInfoSubtotalUSD" runat="server" />
+    <input type="button" id="btnAttachedFiles" runat="server" />
+    <asp:Button ID="btnApply" runat="server" OnClick="btnApply_Click" />
+    <asp:Label ID="lblHeaderMessages" runat="server" />
+    <table id="tblDetails" runat="server"><tr><td></td></tr></table>
+    <div id="divInvoiceDetails" runat="server"></div>
+    <asp:Button ID="btnSelectOrder" runat="server" OnClick="btnSelectOrder_Click" />
+    <asp:Button ID="btnSelectOrderService" runat="server" />
+    <asp:Button ID="btnSelectDetail" runat="server" OnClick="btnSelectDetail_Click" />
+    <asp:Button ID="btnSelectRelease" runat="server" />
+    <asp:Button ID="btnSelectMaxMinEvent" runat="server" />
+    <asp:Button ID="btnSelectEdit" runat="server" />
+    <asp:Button ID="btnSelectPart" runat="server" />
+    <div id="tblPartDetail" runat="server"></div>
+    <asp:Label ID="lblInvoiceStatus" runat="server" />
+    <obougrid:Grid ID="grdPurchaseInvoiceItems" runat="server" OnRowDataBound="grdPurchaseInvoiceItems_RowDataBound" OnSelect="grdPurchaseInvoiceItems_Select" />
+    <obougrid:GridTemplate ID="PartTemplate" runat="server" />
+    <obougrid:GridTemplate ID="ReleaseTemplate" runat="server" />
+    <obougrid:GridTemplate ID="MaxMinEventTemplate" runat="server" />
+    <obougrid:GridTemplate ID="OrderTemplate2" runat="server" />
+    <obougrid:GridTemplate ID="EditTemplate" runat="server" />
+    <asp:UpdatePanel ID="udpPartTotals" runat="server"><ContentTemplate></ContentTemplate></asp:UpdatePanel>
+    <asp:Label ID="lblInfoPartsItemsValue" runat="server" />
+    <asp:Label ID="lblInfoPartsItemsTaxes" runat="server" />
+    <asp:Label ID="lblInfoPartsItemsTotal" runat="server" />
+    <asp:Button ID="btnApplyDetail" runat="server" />
+    <dramwind:Dialog ID="dlgRetention" runat="server" />
+    <asp:UpdatePanel ID="updRetentions" runat="server"><ContentTemplate></ContentTemplate></asp:UpdatePanel>
+    <table id="tblAddRetentionControls" runat="server"><tr><td></td></tr></table>
+    <webc:DropDownListEx ID="ddlRetention" runat="server" />
+    <asp:CompareValidator ID="cvRetention" runat="server" ControlToValidate="txtAmountRetention" Operator="DataTypeCheck" Type="String" />
+    <asp:CustomValidator ID="cuvRepeatedRetention" runat="server" OnServerValidate="cuvRepeatedRetention_ServerValidate" />
+    <asp:TextBox ID="txtAmountRetention" runat="server" />
+    <asp:RequiredFieldValidator ID="rfvAmount" runat="server" ControlToValidate="txtAmountRetention" />
+    <asp:CompareValidator ID="cvAmount" runat="server" ControlToValidate="txtAmountRetention" Operator="DataTypeCheck" Type="String" />
+    <asp:Button ID="btnAddRetention" runat="server" OnClick="btnAddRetention_Click" />
+    <table id="tblGridDetalle" runat="server"><tr><td></td></tr></table>
+    <asp:GridView ID="grdRetentions" runat="server" AutoGenerateColumns="true" OnRowDataBound="grdRetentions_RowDataBound" OnRowEditing="grdRetentions_RowEditing" OnRowCancelingEdit="grdRetentions_RowCancelingEdit" OnRowUpdating="grdRetentions_RowUpdating" OnRowDeleting="grdRetentions_RowDeleting" />
+    <table><tr id="trRetentionMessage" runat="server"><td></td></tr></table>
+    <dramflyo:Flyout ID="flyOrder" runat="server" />
+    <dramflyo:Flyout ID="flyReception" runat="server" />
+    <dramflyo:Flyout ID="Flyout" runat="server" />
+    <asp:Panel ID="Temp" runat="server" />
+</asp:Content>

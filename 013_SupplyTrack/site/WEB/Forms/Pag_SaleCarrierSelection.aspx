@@ -1,0 +1,71 @@
+<%@ Page Language="C#" AutoEventWireup="true" MasterPageFile="~/Masters/MasterDefault.master" Inherits="SupplyTrack.WEB.Forms.Pag_SaleCarrierSelection" %>
+<%@ Register TagPrefix="uc" TagName="SupplyTrackSearchRelease" Src="~/WEB/UserControls/SupplyTrackSearchRelease.ascx" %>
+<%@ Register TagPrefix="dramcale" Namespace="DrameTec.Calendar2" Assembly="DrameTec" %>
+<%@ Register TagPrefix="ajax" Namespace="AjaxControlToolkit" Assembly="AjaxControlToolkit" %>
+<%@ Register TagPrefix="uc" TagName="SupplyTrackSearchLocation" Src="~/WEB/UserControls/SupplyTrackSearchLocation.ascx" %>
+<%@ Register TagPrefix="uc" TagName="SupplyTrackSearchPartModel" Src="~/WEB/UserControls/SupplyTrackSearchPartModel.ascx" %>
+<%@ Register TagPrefix="uc" TagName="SupplyTrackSearchCargoRelease" Src="~/WEB/UserControls/SupplyTrackSearchCargoRelease.ascx" %>
+<%@ Register TagPrefix="uc" TagName="SupplyTrackSearchOrder" Src="~/WEB/UserControls/SupplyTrackSearchOrder.ascx" %>
+<%@ Register TagPrefix="uc" TagName="SupplyTrackSearchInvoice" Src="~/WEB/UserControls/SupplyTrackSearchInvoice.ascx" %>
+<asp:Content ID="Content1" ContentPlaceHolderID="ContentPlaceHolder1" runat="server">
+    <asp:ScriptManager ID="ScriptManager1" runat="server" />
+    <div id="h1Title" runat="server"></div>
+    <asp:Button ID="btnClearFields" runat="server" />
+    <asp:Label ID="lblErrors" runat="server" />
+    <table><tr id="trRadioButtonRelease" runat="server"><td></td></tr></table>
+    <asp:RadioButtonList ID="rblPickupType" runat="server" OnOnSelectedIndexChanged="rblPickupType_OnSelectedIndexChanged" />
+    <asp:HiddenField ID="hdnRelease_Cargo" runat="server" />
+    <table><tr id="trOptions" runat="server"><td></td></tr></table>
+    <asp:RadioButtonList ID="rblOptions" runat="server" OnOnSelectedIndexChanged="rblOptions_OnSelectedIndexChanged" />
+    <table><tr id="trFilters" runat="server"><td></td></tr></table>
+    <uc:SupplyTrackSearchRelease ID="ctrlSearchRelease" runat="server" />
+    <asp:TextBox ID="txtReleaseDate" runat="server" />
+    <dramcale:Calendar ID="dteRelease" runat="server" />
+    <ajax:MaskedEditExtender ID="meeReleaseDate" runat="server" />
+    <uc:SupplyTrackSearchLocation ID="ctrlSearchLocation" runat="server" />
+    <asp:TextBox ID="txtConfirmedDate" runat="server" />
+    <dramcale:Calendar ID="dteConfirmed" runat="server" />
+    <ajax:MaskedEditExtender ID="MaskedEditExtender1" runat="server" />
+    <uc:SupplyTrackSearchPartModel ID="ctrlSearchPartModel" runat="server" />
+    <asp:DropDownList ID="cmbFilterCarrier" runat="server" />
+    <asp:CheckBox ID="chkOnlyEditable" runat="server" />
+    <asp:Button ID="btnApplyFilter" runat="server" OnOnClick="btnApplyFilter_OnClick" />
+    <table><tr id="trFiltersWarehouse" runat="server"><td></td></tr></table>
+    <uc:SupplyTrackSearchCargoRelease ID="scCargoRelease" runat="server" />
+    <asp:TextBox ID="txtCargoReleaseDate" runat="server" />
+    <dramcale:Calendar ID="dteCargoRelease" runat="server" />
+    <ajax:MaskedEditExtender ID="meeCargoReleaseDate" runat="server" />
+    <uc:SupplyTrackSearchPartModel ID="ctrlSearchPartModelCargoRelease" runat="server" />
+    <asp:TextBox ID="txtConfirmedDateCargoRelease" runat="server" />
+    <dramcale:Calendar ID="dteConfirmedCargoRelease" runat="server" />
+    <ajax:MaskedEditExtender ID="MaskedEditExtender3" runat="server" />
+    <uc:SupplyTrackSearchLocation ID="stSearchLocationCargo" runat="server" />
+    <asp:DropDownList ID="cmbFilterCarrierCargoRelease" runat="server" />
+    <asp:CheckBox ID="chkOnlyEditableCargoRelease" runat="server" />
+    <asp:Button ID="btnApplyFilterCargoRelease" runat="server" OnOnClick="btnApplyFilterCargoRelease_OnClick" />
+    <table><tr id="trFiltersOrderClosed" runat="server"><td></td></tr></table>
+    <uc:SupplyTrackSearchOrder ID="ctrlSearchOrder" runat="server" />
+    <uc:SupplyTrackSearchInvoice ID="ctrlSearchInvoice" runat="server" />
+    <uc:SupplyTrackSearchLocation ID="ctrlSearchLocationOrderClosed" runat="server" />
+    <asp:TextBox ID="txtDeliveryDate" runat="server" />
+    <dramcale:Calendar ID="calDeliveryDate" runat="server" />
+    <ajax:MaskedEditExtender ID="meeDeliveryDate" runat="server" />
+    <asp:DropDownList ID="ddlCarrierOrderClosed" runat="server" />
+    <asp:Button ID="btnApplyFilterOrderClosed" runat="server" OnOnClick="btnApplyFilterOrderClosed_OnClick" />
+    <table><tr id="trException" runat="server"><td></td></tr></table>
+    <asp:DropDownList ID="ddlCausa" runat="server" />
+    <asp:CompareValidator ID="cmvCausa" runat="server" ControlToValidate="ddlCausa" Operator="DataTypeCheck" Type="String" />
+    <asp:DropDownList ID="DropDownCauseFactor" runat="server" />
+    <asp:CompareValidator ID="CmvCauseFactor" runat="server" ControlToValidate="DropDownCauseFactor" Operator="DataTypeCheck" Type="String" />
+    <asp:CheckBox ID="chkCritical" runat="server" />
+    <asp:TextBox ID="txtObservations" runat="server" />
+    <asp:Button ID="btnApply" runat="server" OnClick="btnApply_Click" />
+    <asp:Button ID="btnCancel" runat="server" />
+    <asp:Label ID="lblMessageCritical" runat="server" />
+    <table><tr id="trGrid" runat="server"><td></td></tr></table>
+    <asp:GridView ID="grdCarrierRelease" runat="server" AutoGenerateColumns="true" OnRowCancelingEdit="grdCarrierRelease_RowCancelingEdit" OnRowEditing="grdCarrierRelease_RowEditing" OnRowUpdating="grdCarrierRelease_RowUpdating" OnRowDataBound="grdCarrierRelease_RowDataBound" />
+    <table><tr id="trGridCargoRelease" runat="server"><td></td></tr></table>
+    <asp:GridView ID="grdCarrierCargoRelease" runat="server" AutoGenerateColumns="true" OnRowCancelingEdit="grdCarrierCargoRelease_RowCancelingEdit" OnRowEditing="grdCarrierCargoRelease_RowEditing" OnRowUpdating="grdCarrierCargoRelease_RowUpdating" OnRowDataBound="grdCarrierCargoRelease_RowDataBound" />
+    <table><tr id="trGridOrderClosed" runat="server"><td></td></tr></table>
+    <asp:GridView ID="grdCarrierOrderClosed" runat="server" AutoGenerateColumns="true" OnRowCancelingEdit="grdCarrierOrderClosed_RowCancelingEdit" OnRowEditing="grdCarrierOrderClosed_RowEditing" OnRowUpdating="grdCarrierOrderClosed_RowUpdating" OnRowDataBound="grdCarrierOrderClosed_RowDataBound" />
+</asp:Content>

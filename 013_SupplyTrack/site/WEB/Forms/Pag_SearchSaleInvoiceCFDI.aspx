@@ -1,0 +1,47 @@
+<%@ Page Language="C#" AutoEventWireup="true" MasterPageFile="~/Masters/MasterDefault.master" Inherits="SupplyTrack.WEB.Forms.Pag_SearchSaleInvoiceCFDI" %>
+<%@ Register TagPrefix="dramcale" Namespace="DrameTec.Calendar2" Assembly="DrameTec" %>
+<%@ Register TagPrefix="ajax" Namespace="AjaxControlToolkit" Assembly="AjaxControlToolkit" %>
+<%@ Register TagPrefix="obougrid" Namespace="Obout.Grid" Assembly="Obout" %>
+<%@ Register TagPrefix="dramwind" Namespace="DrameTec.Window" Assembly="DrameTec" %>
+<asp:Content ID="Content1" ContentPlaceHolderID="ContentPlaceHolder1" runat="server">
+    <asp:ScriptManager ID="ScriptManager1" runat="server" />
+    <asp:Label ID="lblSearchSaleInvoices" runat="server" />
+    <asp:Label ID="lblLoadCFDI" runat="server" />
+    <asp:Button ID="btnClear" runat="server" OnClick="btnClear_Click" />
+    <asp:Button ID="ButtonConsultar" runat="server" />
+    <asp:HiddenField ID="hdnIdFactura" runat="server" />
+    <asp:HiddenField ID="hdnUUID" runat="server" />
+    <asp:Label ID="lblNumeroFactura" runat="server" />
+    <asp:TextBox ID="txtNumeroFactura" runat="server" />
+    <asp:Label ID="lblInitDate" runat="server" />
+    <asp:Label ID="lblInvoiceDate" runat="server" />
+    <asp:TextBox ID="txtInitDate" runat="server" />
+    <asp:TextBox ID="txtInvoiceDate" runat="server" />
+    <dramcale:Calendar ID="cldInitDate" runat="server" />
+    <ajax:MaskedEditExtender ID="mskInvoiceDate" runat="server" />
+    <ajax:MaskedEditValidator ID="vldInvoiceDate" runat="server" />
+    <asp:Label ID="lblNoControl" runat="server" />
+    <asp:TextBox ID="txtNoControl" runat="server" />
+    <asp:Label ID="lblEndDate" runat="server" />
+    <asp:Label ID="lblUUID" runat="server" />
+    <asp:TextBox ID="txtEndDate" runat="server" />
+    <asp:TextBox ID="txtUUID" runat="server" />
+    <dramcale:Calendar ID="cldEndtDate" runat="server" />
+    <ajax:MaskedEditExtender ID="MaskedEditExtender1" runat="server" />
+    <ajax:MaskedEditValidator ID="MaskedEditValidator1" runat="server" />
+    <asp:Label ID="lblUploadFile" runat="server" />
+    <asp:FileUpload ID="fupUploadFile" runat="server" />
+    <asp:Label ID="lblMensaje" runat="server" />
+    <asp:Button ID="btnSearch" runat="server" OnClick="btnSearch_Click" />
+    <asp:Button ID="btnUpload" runat="server" OnOnClick="btnUpload_OnClick" />
+    <asp:UpdatePanel ID="udpGeneral" runat="server"><ContentTemplate></ContentTemplate></asp:UpdatePanel>
+    <asp:Label ID="lblMessages" runat="server" />
+    <obougrid:Grid ID="grdFacturasVenta" runat="server" OnSelect="grdFacturasVenta_Select" />
+    <obougrid:GridTemplate ID="IdFacturaVenta" runat="server" />
+    <dramwind:Dialog ID="dlgConfirmUpgrade" runat="server" />
+    <asp:Label ID="lblSuccess" runat="server" />
+    <asp:Label ID="Label4" runat="server" />
+    <dramwind:Dialog ID="dlgUpdateUUID" runat="server" />
+    <asp:Button ID="btnCancel" runat="server" />
+    <asp:Button ID="btnContinue" runat="server" />
+</asp:Content>

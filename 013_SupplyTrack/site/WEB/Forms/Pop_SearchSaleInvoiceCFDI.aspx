@@ -1,0 +1,28 @@
+<%@ Page Language="C#" AutoEventWireup="true" MasterPageFile="~/Masters/MasterDefault.master" Inherits="SupplyTrack.WEB.Forms.Pop_SearchSaleInvoiceCFDI" %>
+<%@ Register TagPrefix="dramcale" Namespace="DrameTec.Calendar2" Assembly="DrameTec" %>
+<%@ Register TagPrefix="dramwind" Namespace="DrameTec.Window" Assembly="DrameTec" %>
+<asp:Content ID="Content1" ContentPlaceHolderID="ContentPlaceHolder1" runat="server">
+    <asp:ScriptManager ID="ScriptManager1" runat="server" />
+    <asp:Label ID="lblLoadCFDI" runat="server" />
+    <input type="button" id="btnClose" runat="server" />
+    <asp:HiddenField ID="hdnIdFactura" runat="server" />
+    <asp:Label ID="lblNumeroFactura" runat="server" />
+    <asp:TextBox ID="txtNumeroFactura" runat="server" />
+    <asp:Label ID="lblInvoiceDate" runat="server" />
+    <asp:TextBox ID="txtInvoiceDate" runat="server" />
+    <dramcale:Calendar ID="cldInitDate" runat="server" />
+    <asp:Label ID="lblNoControl" runat="server" />
+    <asp:TextBox ID="txtNoControl" runat="server" />
+    <asp:Label ID="lblUUID" runat="server" />
+    <asp:TextBox ID="txtUUID" runat="server" />
+    <asp:Label ID="lblUploadFile" runat="server" />
+    <asp:FileUpload ID="fupUploadFile" runat="server" />
+    <asp:Label ID="lblMensaje" runat="server" />
+    <asp:Button ID="btnUpload" runat="server" OnOnClick="btnUpload_OnClick" />
+    <dramwind:Dialog ID="dlgConfirmUpgrade" runat="server" />
+    <asp:Label ID="lblSuccess" runat="server" />
+    <asp:Label ID="Label4" runat="server" />
+    <dramwind:Dialog ID="dlgUpdateUUID" runat="server" />
+    <asp:Button ID="btnCancel" runat="server" />
+    <asp:Button ID="btnContinue" runat="server" />
+</asp:Content>
