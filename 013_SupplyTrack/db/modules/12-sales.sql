@@ -36,3 +36,81 @@ INSERT IGNORE INTO GT_OBJECTSXGROUPS (IdGroup, IdObject) VALUES
   (1, 742), (1, 746), (1, 747), (1, 1144), (1, 1145), (1, 1146), (1, 1303), (1, 1520), (1, 1627), (1, 1632),
   (1, 1633), (1, 803), (1, 1091), (1, 1093), (1, 1583), (1, 1660), (1, 1720), (1, 1588), (1, 11201), (1, 11202),
   (1, 11203), (1, 11204), (1, 11205), (1, 11206);
+
+-- The settings the sale invoice pages read: temporary sale invoices allowed, the hours a carrier's event may be cancelled
+ALTER TABLE Settings ADD COLUMN IF NOT EXISTS TemporarySaleInvoice TINYINT(1) NOT NULL DEFAULT 0;
+ALTER TABLE Settings ADD COLUMN IF NOT EXISTS EventCancellationTime INT NOT NULL DEFAULT 0;
+
+-- The kinds of document images and attached files are kept for (CatDocumentImage; as module 11 has it): the search
+-- pages look theirs up by the class name of the document
+CREATE TABLE IF NOT EXISTS CatDocumentImage (
+  IdCatalog INT NOT NULL PRIMARY KEY,
+  Class VARCHAR(100) NOT NULL,
+  Name VARCHAR(100) NOT NULL,
+  NameEn VARCHAR(100) NOT NULL,
+  Active TINYINT(1) NOT NULL DEFAULT 1
+);
+INSERT IGNORE INTO CatDocumentImage (IdCatalog, Class, Name, NameEn) VALUES
+  (1, 'FacturaCompra', 'Factura de compra', 'Purchase invoice'),
+  (2, 'TPSInvoice', 'TPS factura', 'TPS invoice');
+
+-- CFD folio ranges the SAT approved for a supplier (FoliosCFD): serie, first and last folio, approval and validity
+CREATE TABLE IF NOT EXISTS ST_FoliosCFD (
+  IdFoliosCFD INT NOT NULL AUTO_INCREMENT PRIMARY KEY,
+  IdCompany INT NOT NULL,
+  IdEntidad INT NOT NULL,               -- the supplier (GT_ENTIDADES)
+  InitialFolio INT NOT NULL,
+  FinalFolio INT NOT NULL,
+  Serie VARCHAR(20) NULL,
+  ApprovalDate DATETIME NOT NULL,
+  ApprovalYear INT NOT NULL,
+  ApprovalNumber INT NOT NULL,
+  Vigencia DATETIME NOT NULL
+);
+
+-- CFDIs loaded from their XML (InvoiceCFD): issuer (Supplier) and receiver (Company) RFCs, serie and folio, amounts;
+-- IdInvoice the invoice completed from it (NULL: still to complete), Service an SCM (services) invoice
+CREATE TABLE IF NOT EXISTS ST_InvoiceCFD (
+  IdInvoiceCFD INT NOT NULL AUTO_INCREMENT PRIMARY KEY,
+  IdInvoice INT NULL,
+  InvoiceNumber VARCHAR(50) NOT NULL,
+  Serie VARCHAR(20) NULL,
+  Supplier VARCHAR(20) NOT NULL,
+  Company VARCHAR(20) NOT NULL,
+  Date DATETIME NULL,
+  DateTransfer DATETIME NOT NULL DEFAULT CURRENT_TIMESTAMP,
+  Currency VARCHAR(5) NULL,
+  SubTotal DECIMAL(18,4) NOT NULL DEFAULT 0,
+  Impuestos DECIMAL(18,4) NOT NULL DEFAULT 0,
+  Total DECIMAL(18,4) NOT NULL DEFAULT 0,
+  Address VARCHAR(200) NULL,
+  City VARCHAR(100) NULL,
+  State VARCHAR(100) NULL,
+  Country VARCHAR(100) NULL,
+  ZipCode VARCHAR(10) NULL,
+  Login VARCHAR(50) NULL,
+  Log VARCHAR(1000) NULL,
+  OK TINYINT(1) NOT NULL DEFAULT 1,
+  Service TINYINT(1) NOT NULL DEFAULT 0
+);
+
+-- SAT's reasons for a transfer of goods (c_MotivoTraslado), the foreign trade complement's MotivoTraslado
+CREATE TABLE IF NOT EXISTS CatMotivoTraslado (
+  Codigo VARCHAR(2) NOT NULL PRIMARY KEY,
+  Descripcion VARCHAR(200) NOT NULL,
+  DescripcionEn VARCHAR(200) NOT NULL
+);
+INSERT IGNORE INTO CatMotivoTraslado (Codigo, Descripcion, DescripcionEn) VALUES
+  ('01', 'Envío de mercancías facturadas con anterioridad', 'Shipment of goods invoiced before'),
+  ('02', 'Reubicación de mercancías propias', 'Relocation of own goods'),
+  ('03', 'Envío de mercancías objeto de contrato de consignación', 'Shipment of consigned goods'),
+  ('99', 'Otros', 'Others');
+
+-- Seed: a folio range of each seeded supplier and two CFDIs loaded by the administrator, still to complete
+INSERT IGNORE INTO ST_FoliosCFD (IdFoliosCFD, IdCompany, IdEntidad, InitialFolio, FinalFolio, Serie, ApprovalDate, ApprovalYear, ApprovalNumber, Vigencia)
+SELECT 1201, 1, IdEntidad, 1, 500, 'A', '2026-01-05', 2026, 120001, '2027-12-31' FROM GT_ENTIDADES WHERE Tipo = 'P' ORDER BY IdEntidad LIMIT 1;
+INSERT IGNORE INTO ST_FoliosCFD (IdFoliosCFD, IdCompany, IdEntidad, InitialFolio, FinalFolio, Serie, ApprovalDate, ApprovalYear, ApprovalNumber, Vigencia)
+SELECT 1202, 1, IdEntidad, 501, 1000, 'B', '2026-02-10', 2026, 120002, '2027-12-31' FROM GT_ENTIDADES WHERE Tipo = 'P' ORDER BY IdEntidad LIMIT 1;
+INSERT IGNORE INTO ST_InvoiceCFD (IdInvoiceCFD, IdInvoice, InvoiceNumber, Serie, Supplier, Company, Date, Currency, SubTotal, Impuestos, Total, Login, Service) VALUES
+  (1201, NULL, '1201', 'A', 'PNO010101AA1', 'SDE010101AB1', '2026-03-02', 'MXN', 1000, 160, 1160, 'admin', 0),
+  (1202, NULL, '1202', 'A', 'PNO010101AA1', 'SDE010101AB1', '2026-03-03', 'USD', 500, 0, 500, 'admin', 1);

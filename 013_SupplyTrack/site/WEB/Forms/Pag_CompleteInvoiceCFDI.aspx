@@ -52,8 +52,8 @@
     <asp:TextBox ID="txtInvoiceDate" runat="server" />
     <dramcale:Calendar ID="dteInvoice" runat="server" OnDateChanged="dteInvoice_DateChanged1" />
     <asp:RequiredFieldValidator ID="vldRequieredInvoiceDate" runat="server" ControlToValidate="txtInvoiceDate" />
-    <ajax:MaskedEditExtender ID="mskInvoiceDate" runat="server" />
-    <ajax:MaskedEditValidator ID="vldInvoiceDate" runat="server" />
+    <ajax:MaskedEditExtender ID="mskInvoiceDate" runat="server" TargetControlID="txtInvoiceDate" Mask="99/99/9999" MaskType="Date" />
+    <ajax:MaskedEditValidator ID="vldInvoiceDate" runat="server" ControlExtender="mskInvoiceDate" ControlToValidate="txtInvoiceDate" />
     <asp:HiddenField ID="hdnSupplierLocationId" runat="server" />
     <asp:HiddenField ID="hdnSupplierId" runat="server" />
     <asp:HiddenField ID="hdnCustomerLocationId" runat="server" />

@@ -3,6 +3,7 @@
 <%@ Register TagPrefix="uc" TagName="SupplyTrackSearchEntity" Src="~/WEB/UserControls/SupplyTrackSearchEntity.ascx" %>
 <%@ Register TagPrefix="ajax" Namespace="AjaxControlToolkit" Assembly="AjaxControlToolkit" %>
 <%@ Register TagPrefix="dramcale" Namespace="DrameTec.Calendar2" Assembly="DrameTec" %>
+<%-- Pag_LoadCfdi (module 12): a CFDI's XML and PDF loaded; the CFDIs still to complete as invoices. --%>
 <asp:Content ID="Content1" ContentPlaceHolderID="ContentPlaceHolder1" runat="server">
     <asp:ScriptManager ID="ScriptManager1" runat="server" />
     <table><tr><td id="tdCeldaIzq" runat="server"></td></tr></table>
@@ -19,7 +20,14 @@
     <asp:DropDownList ID="ddlAttachmentType" runat="server" />
     <asp:CompareValidator ID="cvAttachmentType" runat="server" ControlToValidate="ddlAttachmentType" Operator="DataTypeCheck" Type="String" />
     <asp:Button ID="btnLoadFile" runat="server" OnClick="btnLoadFile_Click" />
-    <asp:GridView ID="grdPdf" runat="server" AutoGenerateColumns="true" />
+    <asp:GridView ID="grdPdf" runat="server" AutoGenerateColumns="false">
+        <Columns>
+            <asp:TemplateField><ItemTemplate><asp:Label ID="lblInvoice" runat="server" Text='<%# Eval("invoice") %>' /></ItemTemplate></asp:TemplateField>
+            <asp:TemplateField><ItemTemplate><asp:TextBox ID="lblSello" runat="server" Text='<%# Eval("sello") %>' /></ItemTemplate></asp:TemplateField>
+            <asp:TemplateField><ItemTemplate><asp:FileUpload ID="btnSearch" runat="server" /><asp:DropDownList ID="ddlAttachmentTypePDF" runat="server" /></ItemTemplate></asp:TemplateField>
+            <asp:TemplateField><ItemTemplate><asp:Label ID="lblArchivo" runat="server" Text='<%# Eval("archivo") %>' /><asp:Label ID="lbl1" runat="server" Visible="false" /></ItemTemplate></asp:TemplateField>
+        </Columns>
+    </asp:GridView>
     <asp:Button ID="btnPdf" runat="server" OnClick="btnPdf_Click" />
     <asp:Literal ID="xmlLiteral" runat="server" />
     <asp:Label ID="lbMessageError" runat="server" />
@@ -27,11 +35,23 @@
     <uc:SupplyTrackSearchEntity ID="ctrlSearchSupplier" runat="server" />
     <uc:SupplyTrackSearchEntity ID="ctrlSearchCustomer" runat="server" />
     <asp:TextBox ID="txtDate1" runat="server" />
-    <ajax:MaskedEditExtender ID="mskInitialDate" runat="server" />
+    <ajax:MaskedEditExtender ID="mskInitialDate" runat="server" TargetControlID="txtDate1" Mask="99/99/9999" MaskType="Date" />
     <dramcale:Calendar ID="dteDate" runat="server" />
-    <ajax:MaskedEditValidator ID="mevInitialDate" runat="server" />
-    <asp:Button ID="btnSearchCfdi" runat="server" />
-    <asp:GridView ID="grdInvoice" runat="server" AutoGenerateColumns="true" OnPageIndexChanging="grdInvoice_PageIndexChanging" OnRowEditing="grdInvoice_RowEditing" />
+    <ajax:MaskedEditValidator ID="mevInitialDate" runat="server" ControlExtender="mskInitialDate" ControlToValidate="txtDate1" />
+    <asp:Button ID="btnSearchCfdi" runat="server" OnClick="btnSearchCFDI_Click" />
+    <asp:GridView ID="grdInvoice" runat="server" AutoGenerateColumns="false" AllowPaging="true" DataKeyNames="IdInvoiceCFD" OnPageIndexChanging="grdInvoice_PageIndexChanging" OnRowEditing="grdInvoice_RowEditing">
+        <Columns>
+            <asp:TemplateField><ItemTemplate><asp:CheckBox ID="cbSelect" runat="server" /><asp:Label ID="lblIdInvoiceCFD" runat="server" Text='<%# Eval("IdInvoiceCFD") %>' Visible="false" /><asp:Label ID="lblService" runat="server" Text='<%# Eval("Service") %>' Visible="false" /></ItemTemplate></asp:TemplateField>
+            <asp:BoundField DataField="Serie" />
+            <asp:BoundField DataField="InvoiceNumber" />
+            <asp:BoundField DataField="Supplier" />
+            <asp:BoundField DataField="Company" />
+            <asp:BoundField DataField="Date" DataFormatString="{0:d}" />
+            <asp:BoundField DataField="Currency" />
+            <asp:BoundField DataField="Total" />
+            <asp:CommandField ShowEditButton="true" />
+        </Columns>
+    </asp:GridView>
     <asp:Button ID="btnDelete" runat="server" OnClick="btnDelete_Click" />
     <table><tr><td id="tdCeldaDer" runat="server"></td></tr></table>
 </asp:Content>

@@ -18,8 +18,8 @@
     <asp:Label ID="lblInvoiceDate" runat="server" />
     <asp:TextBox ID="txtInvoiceDate" runat="server" />
     <dramcale:Calendar ID="dteInvoiceDate" runat="server" />
-    <ajax:MaskedEditExtender ID="mskInvoiceDate" runat="server" />
-    <ajax:MaskedEditValidator ID="vldInvoiceDate" runat="server" />
+    <ajax:MaskedEditExtender ID="mskInvoiceDate" runat="server" TargetControlID="txtInvoiceDate" Mask="99/99/9999" MaskType="Date" />
+    <ajax:MaskedEditValidator ID="vldInvoiceDate" runat="server" ControlExtender="mskInvoiceDate" ControlToValidate="txtInvoiceDate" />
     <asp:TextBox ID="txtSupplierNumber" runat="server" />
     <asp:HiddenField ID="hdnIdSupplier" runat="server" />
     <asp:HiddenField ID="hdnIdSupplierLocation" runat="server" />

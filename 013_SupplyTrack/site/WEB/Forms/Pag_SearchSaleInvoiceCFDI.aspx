@@ -18,8 +18,8 @@
     <asp:TextBox ID="txtInitDate" runat="server" />
     <asp:TextBox ID="txtInvoiceDate" runat="server" />
     <dramcale:Calendar ID="cldInitDate" runat="server" />
-    <ajax:MaskedEditExtender ID="mskInvoiceDate" runat="server" />
-    <ajax:MaskedEditValidator ID="vldInvoiceDate" runat="server" />
+    <ajax:MaskedEditExtender ID="mskInvoiceDate" runat="server" TargetControlID="txtInvoiceDate" Mask="99/99/9999" MaskType="Date" />
+    <ajax:MaskedEditValidator ID="vldInvoiceDate" runat="server" ControlExtender="mskInvoiceDate" ControlToValidate="txtInvoiceDate" />
     <asp:Label ID="lblNoControl" runat="server" />
     <asp:TextBox ID="txtNoControl" runat="server" />
     <asp:Label ID="lblEndDate" runat="server" />
@@ -27,8 +27,8 @@
     <asp:TextBox ID="txtEndDate" runat="server" />
     <asp:TextBox ID="txtUUID" runat="server" />
     <dramcale:Calendar ID="cldEndtDate" runat="server" />
-    <ajax:MaskedEditExtender ID="MaskedEditExtender1" runat="server" />
-    <ajax:MaskedEditValidator ID="MaskedEditValidator1" runat="server" />
+    <ajax:MaskedEditExtender ID="MaskedEditExtender1" runat="server" TargetControlID="txtEndDate" Mask="99/99/9999" MaskType="Date" />
+    <ajax:MaskedEditValidator ID="MaskedEditValidator1" runat="server" ControlExtender="MaskedEditExtender1" ControlToValidate="txtEndDate" />
     <asp:Label ID="lblUploadFile" runat="server" />
     <asp:FileUpload ID="fupUploadFile" runat="server" />
     <asp:Label ID="lblMensaje" runat="server" />
