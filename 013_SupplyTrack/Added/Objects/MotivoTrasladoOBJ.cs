@@ -5,7 +5,7 @@ using System.Collections.Generic;
 namespace SupplyTrack.Objects
 {
     [Serializable]
-    public class MotivoTrasladoOBJ
+    public partial class MotivoTrasladoOBJ
     {
         public string Cultura { get; set; }
     }

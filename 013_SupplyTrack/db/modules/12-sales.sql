@@ -37,9 +37,13 @@ INSERT IGNORE INTO GT_OBJECTSXGROUPS (IdGroup, IdObject) VALUES
   (1, 1633), (1, 803), (1, 1091), (1, 1093), (1, 1583), (1, 1660), (1, 1720), (1, 1588), (1, 11201), (1, 11202),
   (1, 11203), (1, 11204), (1, 11205), (1, 11206);
 
--- The settings the sale invoice pages read: temporary sale invoices allowed, the hours a carrier's event may be cancelled
+-- The settings the sale invoice pages read: temporary sale invoices allowed, the hours a carrier's event may be cancelled,
+-- contingency mode (invoices outside the usual flow), remittances (remesas) and online discharges enabled
 ALTER TABLE Settings ADD COLUMN IF NOT EXISTS TemporarySaleInvoice TINYINT(1) NOT NULL DEFAULT 0;
 ALTER TABLE Settings ADD COLUMN IF NOT EXISTS EventCancellationTime INT NOT NULL DEFAULT 0;
+ALTER TABLE Settings ADD COLUMN IF NOT EXISTS Contingencia TINYINT(1) NOT NULL DEFAULT 0;
+ALTER TABLE Settings ADD COLUMN IF NOT EXISTS EnableRemesa TINYINT(1) NOT NULL DEFAULT 0;
+ALTER TABLE Settings ADD COLUMN IF NOT EXISTS EnableDischargeOnline TINYINT(1) NOT NULL DEFAULT 0;
 
 -- The kinds of document images and attached files are kept for (CatDocumentImage; as module 11 has it): the search
 -- pages look theirs up by the class name of the document
@@ -53,6 +57,19 @@ CREATE TABLE IF NOT EXISTS CatDocumentImage (
 INSERT IGNORE INTO CatDocumentImage (IdCatalog, Class, Name, NameEn) VALUES
   (1, 'FacturaCompra', 'Factura de compra', 'Purchase invoice'),
   (2, 'TPSInvoice', 'TPS factura', 'TPS invoice');
+
+-- Annexes (CatAnnexe, as module 11 has it): the groups services are invoiced under (AnnexType 'S' services), the
+-- sale invoice search's filter
+CREATE TABLE IF NOT EXISTS CatAnnexe (
+  IdCatalog INT NOT NULL PRIMARY KEY,
+  AnnexType CHAR(1) NOT NULL DEFAULT 'S',
+  Name VARCHAR(100) NOT NULL,
+  NameEn VARCHAR(100) NOT NULL,
+  Active TINYINT(1) NOT NULL DEFAULT 1
+);
+INSERT IGNORE INTO CatAnnexe (IdCatalog, AnnexType, Name, NameEn) VALUES
+  (1, 'S', 'Servicios logísticos', 'Logistic services'),
+  (2, 'S', 'Servicios aduanales', 'Customs services');
 
 -- CFD folio ranges the SAT approved for a supplier (FoliosCFD): serie, first and last folio, approval and validity
 CREATE TABLE IF NOT EXISTS ST_FoliosCFD (
@@ -114,3 +131,46 @@ SELECT 1202, 1, IdEntidad, 501, 1000, 'B', '2026-02-10', 2026, 120002, '2027-12-
 INSERT IGNORE INTO ST_InvoiceCFD (IdInvoiceCFD, IdInvoice, InvoiceNumber, Serie, Supplier, Company, Date, Currency, SubTotal, Impuestos, Total, Login, Service) VALUES
   (1201, NULL, '1201', 'A', 'PNO010101AA1', 'SDE010101AB1', '2026-03-02', 'MXN', 1000, 160, 1160, 'admin', 0),
   (1202, NULL, '1202', 'A', 'PNO010101AA1', 'SDE010101AB1', '2026-03-03', 'USD', 500, 0, 500, 'admin', 1);
+
+-- Invoice number patterns (ST_InvoiceNumberPattern, as module 11 has it): a company's automatic numbering of its
+-- purchase (C) or sales (V) invoices of a material type (-1: any); none seeded: invoice numbers are typed
+CREATE TABLE IF NOT EXISTS ST_InvoiceNumberPattern (
+  IdInvoiceNumberPattern INT NOT NULL AUTO_INCREMENT PRIMARY KEY,
+  IdCompany INT NOT NULL,
+  OperationType CHAR(1) NOT NULL,
+  IdMaterialType INT NOT NULL DEFAULT -1,
+  Prefix VARCHAR(20) NULL,
+  NextNumber INT NOT NULL DEFAULT 1,
+  Active TINYINT(1) NOT NULL DEFAULT 1
+);
+
+-- Seed: the customer's plant the sale invoices go to, and two sale invoices (Compra 0, type V) to it
+INSERT IGNORE INTO GT_UBICACIONES (IdUbicacion, IdEntidad, NumeroUbicacion, Descripcion, Domicilio, Ciudad, Estado, CP, Activo) VALUES
+  (1201, 901, 'CLN01', 'Planta Cliente Norte', 'Av. Constitución 500', 'Monterrey', 'Nuevo León', '64000', 1);
+INSERT IGNORE INTO Factura (IdFactura, NumeroFactura, IdCompania, IdMoneda, Estatus, IdCliente, FechaFactura, Tipo, Activo, Compra,
+  IdProveedor, IdUbicacionProveedor, IdUbicacionCliente, IdUbicacion, IdEntidadDestino, IdUbicacionCompania, IdIncoterm,
+  FactorMoneda, TipoCambio, IndicadorEstado, ModoCreacion, Login, Subtotal, Impuestos, Total, ValorDolar) VALUES
+  (1201, 'FV-1201', 1, 2, 0, 901, '2026-03-05', 'V', 1, 0, 901, 1201, 1201, 1201, 901, 1, 1, 1, 17.5, 'O', 'F', 'admin', 1000, 0, 1000, 1000),
+  (1202, 'FV-1202', 1, 1, 0, 901, '2026-03-06', 'V', 1, 0, 901, 1201, 1201, 1201, 901, 1, 1, 0.058, 1, 'O', 'F', 'admin', 5000, 800, 5800, 336.4);
+
+-- What a sale invoice keeps in Factura besides what the other invoice pages keep: payment terms and bank, contract,
+-- estimated payment date, who made it, delivery number, temporary and miscellaneous invoices, its shipping notice,
+-- audit number, authorization, template, flex field, and whether the deliver-to city and state go on the documents
+ALTER TABLE Factura ADD COLUMN IF NOT EXISTS IdFormaPago INT NULL;
+ALTER TABLE Factura ADD COLUMN IF NOT EXISTS IdBanco INT NULL;
+ALTER TABLE Factura ADD COLUMN IF NOT EXISTS IdContrato INT NULL;
+ALTER TABLE Factura ADD COLUMN IF NOT EXISTS Contrato VARCHAR(50) NULL;
+ALTER TABLE Factura ADD COLUMN IF NOT EXISTS FechaEstimadaPago DATETIME NULL;
+ALTER TABLE Factura ADD COLUMN IF NOT EXISTS Elaboro VARCHAR(50) NULL;
+ALTER TABLE Factura ADD COLUMN IF NOT EXISTS DeliveryNumber VARCHAR(50) NULL;
+ALTER TABLE Factura ADD COLUMN IF NOT EXISTS Temporary TINYINT(1) NOT NULL DEFAULT 0;
+ALTER TABLE Factura ADD COLUMN IF NOT EXISTS TypeMiscelaneous TINYINT(1) NULL;
+ALTER TABLE Factura ADD COLUMN IF NOT EXISTS IdShippingNotice INT NULL;
+ALTER TABLE Factura ADD COLUMN IF NOT EXISTS NumeroAuditoria VARCHAR(50) NULL;
+ALTER TABLE Factura ADD COLUMN IF NOT EXISTS FechaAutorizacion DATETIME NULL;
+ALTER TABLE Factura ADD COLUMN IF NOT EXISTS AutorizadoPor VARCHAR(50) NULL;
+ALTER TABLE Factura ADD COLUMN IF NOT EXISTS Motivo VARCHAR(500) NULL;
+ALTER TABLE Factura ADD COLUMN IF NOT EXISTS IdInvoiceTemplate INT NULL;
+ALTER TABLE Factura ADD COLUMN IF NOT EXISTS FlexField1 VARCHAR(100) NULL;
+ALTER TABLE Factura ADD COLUMN IF NOT EXISTS SentCity2 TINYINT(1) NOT NULL DEFAULT 0;
+ALTER TABLE Factura ADD COLUMN IF NOT EXISTS SentState2 TINYINT(1) NOT NULL DEFAULT 0;

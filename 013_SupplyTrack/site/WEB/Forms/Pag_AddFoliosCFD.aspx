@@ -5,7 +5,7 @@
 <%-- Pag_AddFoliosCFD (module 12): the CFD folio ranges the SAT approved for a supplier, added and listed. --%>
 <asp:Content ID="Content1" ContentPlaceHolderID="ContentPlaceHolder1" runat="server">
     <asp:ScriptManager ID="ScriptManager1" runat="server" />
-    <asp:UpdatePanel ID="UpdateTexts" runat="server"><ContentTemplate></ContentTemplate></asp:UpdatePanel>
+    <asp:UpdatePanel ID="UpdateTexts" runat="server" UpdateMode="Conditional"><ContentTemplate></ContentTemplate></asp:UpdatePanel>
     <asp:Label ID="lblTitulo" runat="server" />
     <asp:Button ID="btnClearFields" runat="server" OnClick="btnClearFields_Click" />
     <table><tr id="trSupplier" runat="server"><td></td></tr></table>
@@ -47,7 +47,7 @@
     <asp:Label ID="lblFormatDate0" runat="server" />
     <asp:Label ID="lblMessages" runat="server" />
     <asp:Button ID="btnApply" runat="server" OnClick="btnApply_Click" />
-    <asp:UpdatePanel ID="updateGrid" runat="server"><ContentTemplate></ContentTemplate></asp:UpdatePanel>
+    <asp:UpdatePanel ID="updateGrid" runat="server" UpdateMode="Conditional"><ContentTemplate></ContentTemplate></asp:UpdatePanel>
     <asp:GridView ID="grdFolios" runat="server" AutoGenerateColumns="false" AllowPaging="true" OnPageIndexChanging="grdFolios_PageIndexChanging" OnRowUpdating="grd_RowUpdating">
         <Columns>
             <asp:BoundField DataField="RazonSocial" />

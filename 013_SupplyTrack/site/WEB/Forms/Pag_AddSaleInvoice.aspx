@@ -36,7 +36,7 @@
     <uc:ManualException ID="exception" runat="server" />
     <asp:Image ID="imgWarningCurrency" runat="server" />
     <asp:Label ID="lblHazmat" runat="server" />
-    <asp:UpdatePanel ID="udpGeneral" runat="server"><ContentTemplate></ContentTemplate></asp:UpdatePanel>
+    <asp:UpdatePanel ID="udpGeneral" runat="server" UpdateMode="Conditional"><ContentTemplate></ContentTemplate></asp:UpdatePanel>
     <asp:Button ID="ButtonLastInvoice" runat="server" OnClick="ButtonLastInvoice_Click" />
     <asp:Button ID="btnReload" runat="server" OnClick="btnReload_Click" />
     <asp:Label ID="lblExceptions" runat="server" />
@@ -58,7 +58,7 @@
     <asp:RadioButton ID="rdbTemporaryInvoice" runat="server" />
     <asp:RadioButton ID="rdbMiscelaneous" runat="server" />
     <asp:Label ID="lblInvoiceTemplate" runat="server" />
-    <asp:DropDownList ID="ddlInvoiceTemplate" runat="server" OnSelectedIndexChanged="ddlInvoiceTemplate_SelectedIndexChanged" />
+    <asp:DropDownList ID="ddlInvoiceTemplate" runat="server" DataTextField="TemplateName" DataValueField="IdInvoiceTemplate" OnSelectedIndexChanged="ddlInvoiceTemplate_SelectedIndexChanged" />
     <asp:HiddenField ID="hdnIdInvoiceTemplate" runat="server" />
     <asp:Label ID="lblInvoiceNumber" runat="server" />
     <asp:TextBox ID="txtInvoiceNumber" runat="server" />
@@ -108,17 +108,17 @@
     <asp:HiddenField ID="hdnIdContract" runat="server" />
     <asp:HiddenField ID="hdnEmisorRazonSocial" runat="server" />
     <asp:HiddenField ID="hdnEmisorTaxId" runat="server" />
-    <asp:HiddenField ID="hdnEmisorIdPais" runat="server" />
-    <asp:HiddenField ID="hdnEmisorIdEstado" runat="server" />
+    <asp:HiddenField ID="hdnEmisorIdPais" runat="server" Value="-1" />
+    <asp:HiddenField ID="hdnEmisorIdEstado" runat="server" Value="-1" />
     <asp:HiddenField ID="hdnEmisorEstado" runat="server" />
-    <asp:HiddenField ID="hdnEmisorIdCiudad" runat="server" />
+    <asp:HiddenField ID="hdnEmisorIdCiudad" runat="server" Value="-1" />
     <asp:HiddenField ID="hdnEmisorCiudad" runat="server" />
     <asp:HiddenField ID="hdnEmisorCodigoPostal" runat="server" />
     <asp:HiddenField ID="hdnEmisorStreet" runat="server" />
     <asp:HiddenField ID="hdnEmisorExtNumber" runat="server" />
     <asp:HiddenField ID="hdnEmisorIntNumber" runat="server" />
     <asp:HiddenField ID="hdnEmisorNeighborhood" runat="server" />
-    <asp:Button ID="btnValidateSupplierLocation" runat="server" OnClick="btnValidateSupplierLocation_Click" />
+    <asp:Button ID="btnValidateSupplierLocation" runat="server" CausesValidation="false" OnClick="btnValidateSupplierLocation_Click" />
     <input type="button" id="btnOpenSearchSupplierLocation" runat="server" />
     <asp:Button ID="btnDeleteSupplier" runat="server" />
     <asp:RequiredFieldValidator ID="rfvSupplierLocation" runat="server" ControlToValidate="txtSupplierLocation" />
@@ -126,25 +126,25 @@
     <asp:HiddenField ID="hdnCustomerLocationNumber" runat="server" />
     <asp:HiddenField ID="hdnReceptorRazonSocial" runat="server" />
     <asp:HiddenField ID="hdnReceptorTaxId" runat="server" />
-    <asp:HiddenField ID="hdnReceptorIdPais" runat="server" />
-    <asp:HiddenField ID="hdnReceptorIdEstado" runat="server" />
+    <asp:HiddenField ID="hdnReceptorIdPais" runat="server" Value="-1" />
+    <asp:HiddenField ID="hdnReceptorIdEstado" runat="server" Value="-1" />
     <asp:HiddenField ID="hdnReceptorEstado" runat="server" />
-    <asp:HiddenField ID="hdnReceptorIdCiudad" runat="server" />
+    <asp:HiddenField ID="hdnReceptorIdCiudad" runat="server" Value="-1" />
     <asp:HiddenField ID="hdnReceptorCiudad" runat="server" />
     <asp:HiddenField ID="hdnReceptorCodigoPostal" runat="server" />
     <asp:HiddenField ID="hdnReceptorStreet" runat="server" />
     <asp:HiddenField ID="hdnReceptorExtNumber" runat="server" />
     <asp:HiddenField ID="hdnReceptorIntNumber" runat="server" />
     <asp:HiddenField ID="hdnReceptorNeighborhood" runat="server" />
-    <asp:Button ID="btnValidateCustomerLocation" runat="server" OnClick="btnValidateCustomerLocation_Click" />
+    <asp:Button ID="btnValidateCustomerLocation" runat="server" CausesValidation="false" OnClick="btnValidateCustomerLocation_Click" />
     <input type="button" id="btnOpenSearchCustomerLocation" runat="server" />
     <asp:Button ID="btnEditCustomerLocation" runat="server" />
     <asp:HiddenField ID="hdnCompanyShipperRazonSocial" runat="server" />
     <asp:HiddenField ID="hdnCompanyShipperTaxId" runat="server" />
-    <asp:HiddenField ID="hdnCompanyShipperIdPais" runat="server" />
-    <asp:HiddenField ID="hdnCompanyShipperIdEstado" runat="server" />
+    <asp:HiddenField ID="hdnCompanyShipperIdPais" runat="server" Value="-1" />
+    <asp:HiddenField ID="hdnCompanyShipperIdEstado" runat="server" Value="-1" />
     <asp:HiddenField ID="hdnCompanyShipperEstado" runat="server" />
-    <asp:HiddenField ID="hdnCompanyShipperIdCiudad" runat="server" />
+    <asp:HiddenField ID="hdnCompanyShipperIdCiudad" runat="server" Value="-1" />
     <asp:HiddenField ID="hdnCompanyShipperCiudad" runat="server" />
     <asp:HiddenField ID="hdnCompanyShipperCodigoPostal" runat="server" />
     <asp:HiddenField ID="hdnCompanyShipperStreet" runat="server" />
@@ -186,16 +186,16 @@
     <asp:Label ID="lblInfoCustomerLocationCountry" runat="server" />
     <table><tr id="trBehalfTo" runat="server"><td></td></tr></table>
     <asp:TextBox ID="txtAutoBehalfCompany" runat="server" />
-    <asp:HiddenField ID="hdnIdCompanyShipper" runat="server" />
+    <asp:HiddenField ID="hdnIdCompanyShipper" runat="server" Value="-1" />
     <asp:TextBox ID="txtDeliverTo" runat="server" />
-    <asp:HiddenField ID="hdnDeliverTo" runat="server" />
+    <asp:HiddenField ID="hdnDeliverTo" runat="server" Value="-1" />
     <asp:Button ID="btnEditDeliverToLocation" runat="server" />
     <asp:HiddenField ID="hdnDeliverToRazonSocial" runat="server" />
     <asp:HiddenField ID="hdnDeliverToTaxId" runat="server" />
-    <asp:HiddenField ID="hdnDeliverToIdPais" runat="server" />
-    <asp:HiddenField ID="hdnDeliverToIdEstado" runat="server" />
+    <asp:HiddenField ID="hdnDeliverToIdPais" runat="server" Value="-1" />
+    <asp:HiddenField ID="hdnDeliverToIdEstado" runat="server" Value="-1" />
     <asp:HiddenField ID="hdnDeliverToEstado" runat="server" />
-    <asp:HiddenField ID="hdnDeliverToIdCiudad" runat="server" />
+    <asp:HiddenField ID="hdnDeliverToIdCiudad" runat="server" Value="-1" />
     <asp:HiddenField ID="hdnDeliverToCiudad" runat="server" />
     <asp:HiddenField ID="hdnDeliverToCodigoPostal" runat="server" />
     <asp:HiddenField ID="hdnDeliverToStreet" runat="server" />
@@ -231,21 +231,21 @@
     <asp:Label ID="lblCarrierNumber" runat="server" />
     <asp:TextBox ID="txtCarrierLocation" runat="server" />
     <asp:HiddenField ID="hdnCarrierLocationNumber" runat="server" />
-    <asp:Button ID="btnValidateCarrier" runat="server" OnClick="btnValidateCarrier_Click" />
+    <asp:Button ID="btnValidateCarrier" runat="server" CausesValidation="false" OnClick="btnValidateCarrier_Click" />
     <input type="button" id="btnOpenSearchCarrier" runat="server" />
     <asp:Button ID="btnEditCarrierLocation" runat="server" />
     <asp:HiddenField ID="hdnCarrierRazonSocial" runat="server" />
     <asp:HiddenField ID="hdnCarrierTaxId" runat="server" />
     <asp:HiddenField ID="hdnCarrierDireccion" runat="server" />
-    <asp:HiddenField ID="hdnCarrierIdPais" runat="server" />
-    <asp:HiddenField ID="hdnCarrierIdEstado" runat="server" />
+    <asp:HiddenField ID="hdnCarrierIdPais" runat="server" Value="-1" />
+    <asp:HiddenField ID="hdnCarrierIdEstado" runat="server" Value="-1" />
     <asp:HiddenField ID="hdnCarrierEstado" runat="server" />
-    <asp:HiddenField ID="hdnCarrierIdCiudad" runat="server" />
+    <asp:HiddenField ID="hdnCarrierIdCiudad" runat="server" Value="-1" />
     <asp:HiddenField ID="hdnCarrierCiudad" runat="server" />
     <asp:HiddenField ID="hdnCarrierCodigoPostal" runat="server" />
     <asp:TextBox ID="txtDestinationLocation" runat="server" />
     <asp:HiddenField ID="hdnDestinationLocationNumber" runat="server" />
-    <asp:Button ID="btnValidateDestination" runat="server" OnClick="btnValidateDestination_Click" />
+    <asp:Button ID="btnValidateDestination" runat="server" CausesValidation="false" OnClick="btnValidateDestination_Click" />
     <input type="button" id="btnSearchDestinationLocation" runat="server" />
     <asp:RequiredFieldValidator ID="rfvDestinationLocation" runat="server" ControlToValidate="txtDestinationLocation" />
     <asp:Label ID="lblCarrierName" runat="server" />
@@ -274,18 +274,18 @@
     <table id="tblOrderSelector" runat="server"><tr><td></td></tr></table>
     <asp:TextBox ID="txtOrder" runat="server" />
     <asp:HiddenField ID="hdnOrderId" runat="server" />
-    <asp:Button ID="btnValidateOrder" runat="server" OnClick="btnValidateOrder_Click" />
+    <asp:Button ID="btnValidateOrder" runat="server" CausesValidation="false" OnClick="btnValidateOrder_Click" />
     <input type="button" id="btnOpenSearchOrder" runat="server" />
     <uc:SupplyTrackAutocompleteAdd ID="txtAutoCompSeller" runat="server" />
     <webc:DropDownListEx ID="cmbCurrency" runat="server" OnSelectedIndexChanged="cmbCurrency_SelectedIndexChanged" />
-    <asp:Button ID="btnValidateCurrency" runat="server" OnClick="btnValidateCurrency_Click" />
+    <asp:Button ID="btnValidateCurrency" runat="server" CausesValidation="false" OnClick="btnValidateCurrency_Click" />
     <input type="button" id="btnOpenSearchCurrency" runat="server" />
-    <asp:CompareValidator ID="vldCurrency" runat="server" ControlToValidate="txtCurrencyFactor" Operator="DataTypeCheck" Type="String" />
+    <asp:CompareValidator ID="vldCurrency" runat="server" ControlToValidate="cmbCurrency" Operator="NotEqual" ValueToCompare="-1" />
     <asp:Label ID="lblPaymentTerms" runat="server" />
     <webc:DropDownListEx ID="cmbPaymentTerms" runat="server" OnSelectedIndexChanged="cmbPaymentTerms_SelectedIndexChanged" />
-    <asp:Button ID="btnValidatePayment" runat="server" OnClick="btnValidatePayment_Click" />
+    <asp:Button ID="btnValidatePayment" runat="server" CausesValidation="false" OnClick="btnValidatePayment_Click" />
     <input type="button" id="btnOpenSearchPayment" runat="server" />
-    <asp:CompareValidator ID="vldPaymentTerms" runat="server" ControlToValidate="txtEstimatePayment" Operator="DataTypeCheck" Type="String" />
+    <asp:CompareValidator ID="vldPaymentTerms" runat="server" ControlToValidate="cmbPaymentTerms" Operator="NotEqual" ValueToCompare="-1" />
     <table><tr id="columnPaymentDate" runat="server"><td></td></tr></table>
     <asp:Label ID="lbPaymentD" runat="server" />
     <asp:Label ID="lblPaymentTermsDescription" runat="server" />
@@ -294,27 +294,27 @@
     <asp:TextBox ID="txtEstimatePayment" runat="server" />
     <dramcale:Calendar ID="CalendarEstimatePayment" runat="server" />
     <asp:TextBox ID="txtCurrencyFactor" runat="server" />
-    <asp:RegularExpressionValidator ID="revCurrencyFactor" runat="server" ControlToValidate="txtCurrencyFactor" ValidationExpression=".*" />
+    <asp:RegularExpressionValidator ID="revCurrencyFactor" runat="server" ControlToValidate="txtCurrencyFactor" ValidationExpression="\d+(\.\d+)?" />
     <asp:RequiredFieldValidator ID="vldCurrencyFactor" runat="server" ControlToValidate="txtCurrencyFactor" />
     <webc:DropDownListEx ID="cmbIncoterm" runat="server" />
-    <asp:Button ID="btnValidateIncoterm" runat="server" OnClick="btnValidateIncoterm_Click" />
+    <asp:Button ID="btnValidateIncoterm" runat="server" CausesValidation="false" OnClick="btnValidateIncoterm_Click" />
     <input type="button" id="btnOpenSearchIncoterm" runat="server" />
-    <asp:CompareValidator ID="vldIncoterms" runat="server" ControlToValidate="txtOtros" Operator="DataTypeCheck" Type="String" />
+    <asp:CompareValidator ID="vldIncoterms" runat="server" ControlToValidate="cmbIncoterm" Operator="NotEqual" ValueToCompare="-1" />
     <asp:TextBox ID="txtCurrencyChange" runat="server" />
-    <asp:RegularExpressionValidator ID="revCurrencyChange" runat="server" ControlToValidate="txtCurrencyChange" ValidationExpression=".*" />
+    <asp:RegularExpressionValidator ID="revCurrencyChange" runat="server" ControlToValidate="txtCurrencyChange" ValidationExpression="\d+(\.\d+)?" />
     <asp:RequiredFieldValidator ID="rfvCurrencyChange" runat="server" ControlToValidate="txtCurrencyChange" />
     <asp:Label ID="lblBank" runat="server" />
     <table id="tblBank" runat="server"><tr><td></td></tr></table>
     <webc:DropDownListEx ID="cmbBank" runat="server" />
-    <asp:Button ID="btnValidateBank" runat="server" OnClick="btnValidateBank_Click" />
+    <asp:Button ID="btnValidateBank" runat="server" CausesValidation="false" OnClick="btnValidateBank_Click" />
     <input type="button" id="btnOpenSearchBank" runat="server" />
     <asp:TextBox ID="txtContract" runat="server" />
-    <asp:Button ID="btnValidateContract" runat="server" OnClick="btnValidateContract_Click" />
+    <asp:Button ID="btnValidateContract" runat="server" CausesValidation="false" OnClick="btnValidateContract_Click" />
     <input type="button" id="btnSearchContract" runat="server" />
     <asp:CheckBox ID="chkActive" runat="server" />
     <asp:TextBox ID="txtObservations" runat="server" />
     <input type="button" id="btnSearchObservations" runat="server" />
-    <asp:Button ID="btnValidateObservations" runat="server" OnClick="btnValidateObservations_Click" />
+    <asp:Button ID="btnValidateObservations" runat="server" CausesValidation="false" OnClick="btnValidateObservations_Click" />
     <input type="button" id="btnAttachedFiles" runat="server" />
     <table><tr id="trLinkInvoiceToPedimentoConsolidated" runat="server"><td></td></tr></table>
     <div id="divLinkConsolidated" runat="server"></div>
@@ -337,25 +337,68 @@
     <asp:ValidationSummary ID="valError" runat="server" />
     <asp:Label ID="lblMaterialDetails" runat="server" />
     <asp:CheckBox ID="chkDeleteAll" runat="server" />
-    <obougrid:Grid ID="grdPurchaseInvoiceItems" runat="server" OnUpdate="grdPurchaseInvoiceItems_Update" OnDelete="grdPurchaseInvoiceItems_Delete" Onrebind="grdPurchaseInvoiceItems_rebind" OnOnRowCreated="grdPurchaseInvoiceItems_OnRowCreated" OnOnColumnsCreated="grdPurchaseInvoiceItems_OnColumnsCreated" />
-    <obougrid:GridTemplate ID="ExceptionTemplate" runat="server" />
-    <obougrid:GridTemplate ID="FraccionTemplate" runat="server" />
-    <obougrid:GridTemplate ID="USFraccionTemplate" runat="server" />
-    <obougrid:GridTemplate ID="PartTemplate" runat="server" />
-    <obougrid:GridTemplate ID="OrderTemplate" runat="server" />
-    <obougrid:GridTemplate ID="EditMode" runat="server" />
-    <obougrid:GridTemplate ID="DeleteMode" runat="server" />
-    <obougrid:GridTemplate ID="showDetailMode" runat="server" />
-    <obougrid:GridTemplate ID="lnkReleaseTemplate" runat="server" />
-    <obougrid:GridTemplate ID="PaisOrigen" runat="server" />
-    <obougrid:GridTemplate ID="CategoriaItem" runat="server" />
-    <obougrid:GridTemplate ID="NotesTemplate" runat="server" />
-    <obougrid:GridTemplate ID="HeaderChkSelect" runat="server" />
-    <obougrid:GridTemplate ID="BodyChkSelect" runat="server" />
-    <obougrid:GridTemplate ID="TempDF" runat="server" />
-    <obougrid:GridTemplate ID="eDocumentTemplate" runat="server" />
-    <obougrid:GridTemplate ID="MultiDeleteMode" runat="server" />
-    <obougrid:GridTemplate ID="Hazmat" runat="server" />
+    <obougrid:Grid ID="grdPurchaseInvoiceItems" runat="server" AutoGenerateColumns="false" OnUpdateCommand="grdPurchaseInvoiceItems_Update" OnDeleteCommand="grdPurchaseInvoiceItems_Delete" OnRowDataBound="grdPurchaseInvoiceItems_RowDataBound">
+        <Columns>
+            <obougrid:Column HeaderText="Hazmat" />
+            <obougrid:Column HeaderText="Exception" />
+            <obougrid:Column HeaderText="IdOrders" />
+            <obougrid:Column HeaderText="IdFactura" DataField="IdFactura" />
+            <obougrid:Column HeaderText="IdDetalleFactura" DataField="IdDetalleFactura" />
+            <obougrid:Column HeaderText="Item" DataField="Item" />
+            <obougrid:Column HeaderText="ReferenceNumber" DataField="ReferenceNumber" />
+            <obougrid:Column HeaderText="Order" DataField="NumeroOrden" />
+            <obougrid:Column HeaderText="eDocument" />
+            <obougrid:Column HeaderText="ReleaseRequest" />
+            <obougrid:Column HeaderText="Fraccion" DataField="Fraccion" />
+            <obougrid:Column HeaderText="USFraccion" DataField="USFraccion" />
+            <obougrid:Column HeaderText="CantidadUMT" DataField="CantidadUMT" />
+            <obougrid:Column HeaderText="UMT" DataField="UMT" />
+            <obougrid:Column HeaderText="NumeroParteCompania" DataField="NumeroParteCompania" />
+            <obougrid:Column HeaderText="Descripcion" DataField="Descripcion" />
+            <obougrid:Column HeaderText="DescripcionEN" DataField="DescripcionEN" />
+            <obougrid:Column HeaderText="TotalWeight" DataField="TotalWeight" />
+            <obougrid:Column HeaderText="NetWeight" DataField="NetWeight" />
+            <obougrid:Column HeaderText="CantidadUMP" DataField="CantidadUMP" />
+            <obougrid:Column HeaderText="UMP" DataField="UMP" />
+            <obougrid:Column HeaderText="CantidadUMC" DataField="CantidadUMC" />
+            <obougrid:Column HeaderText="UMC" DataField="UMC" />
+            <obougrid:Column HeaderText="Impuesto" DataField="Impuesto" />
+            <obougrid:Column HeaderText="PrecioUnitario" DataField="PrecioUnitario" />
+            <obougrid:Column HeaderText="Importe" DataField="Importe" />
+            <obougrid:Column HeaderText="ValorAgregadoUnitario" DataField="ValorAgregadoUnitario" />
+            <obougrid:Column HeaderText="Total" DataField="Total" />
+            <obougrid:Column HeaderText="PaisOrigen" DataField="PaisOrigen" />
+            <obougrid:Column HeaderText="CategoriaItem" DataField="CategoriaItem" />
+            <obougrid:Column HeaderText="Notes" />
+            <obougrid:Column HeaderText="EditMode" />
+            <obougrid:Column HeaderText="DeleteMode" />
+            <obougrid:Column HeaderText="See" />
+            <obougrid:Column HeaderText="BlockPTG" />
+            <obougrid:Column HeaderText="BodyChkSelect" />
+            <obougrid:Column HeaderText="CommentBlock" />
+            <obougrid:Column HeaderText="MultiDeleteMode" />
+        </Columns>
+        <Templates>
+            <obougrid:GridTemplate ID="ExceptionTemplate" runat="server"><Template><%# Container.Value %></Template></obougrid:GridTemplate>
+            <obougrid:GridTemplate ID="FraccionTemplate" runat="server"><Template><%# Container.Value %></Template></obougrid:GridTemplate>
+            <obougrid:GridTemplate ID="USFraccionTemplate" runat="server"><Template><%# Container.Value %></Template></obougrid:GridTemplate>
+            <obougrid:GridTemplate ID="PartTemplate" runat="server"><Template><%# Container.Value %></Template></obougrid:GridTemplate>
+            <obougrid:GridTemplate ID="OrderTemplate" runat="server"><Template><%# Container.Value %></Template></obougrid:GridTemplate>
+            <obougrid:GridTemplate ID="EditMode" runat="server"><Template><%# Container.Value %></Template></obougrid:GridTemplate>
+            <obougrid:GridTemplate ID="DeleteMode" runat="server"><Template><%# Container.Value %></Template></obougrid:GridTemplate>
+            <obougrid:GridTemplate ID="showDetailMode" runat="server"><Template><%# Container.Value %></Template></obougrid:GridTemplate>
+            <obougrid:GridTemplate ID="lnkReleaseTemplate" runat="server"><Template><%# Container.Value %></Template></obougrid:GridTemplate>
+            <obougrid:GridTemplate ID="PaisOrigen" runat="server"><Template><%# Container.Value %></Template></obougrid:GridTemplate>
+            <obougrid:GridTemplate ID="CategoriaItem" runat="server"><Template><%# Container.Value %></Template></obougrid:GridTemplate>
+            <obougrid:GridTemplate ID="NotesTemplate" runat="server"><Template><%# Container.Value %></Template></obougrid:GridTemplate>
+            <obougrid:GridTemplate ID="HeaderChkSelect" runat="server"><Template><%# Container.Value %></Template></obougrid:GridTemplate>
+            <obougrid:GridTemplate ID="BodyChkSelect" runat="server"><Template><%# Container.Value %></Template></obougrid:GridTemplate>
+            <obougrid:GridTemplate ID="TempDF" runat="server"><Template><%# Container.Value %></Template></obougrid:GridTemplate>
+            <obougrid:GridTemplate ID="eDocumentTemplate" runat="server"><Template><%# Container.Value %></Template></obougrid:GridTemplate>
+            <obougrid:GridTemplate ID="MultiDeleteMode" runat="server"><Template><%# Container.Value %></Template></obougrid:GridTemplate>
+            <obougrid:GridTemplate ID="Hazmat" runat="server"><Template><%# Container.Value %></Template></obougrid:GridTemplate>
+        </Templates>
+    </obougrid:Grid>
     <div id="tblPartDetail2" runat="server"></div>
     <asp:Button ID="btnAddNewItem" runat="server" />
     <asp:Button ID="btnAddDetailsFromOrderDetails" runat="server" />
@@ -363,7 +406,7 @@
     <asp:Button ID="btnUnblockPTG" runat="server" />
     <asp:Button ID="btnDeleteSelectedItems" runat="server" OnClick="btnDeleteSelectedItems_Click" />
     <asp:Button ID="btnDeleteAllDetails" runat="server" OnClick="btnDeleteAllDetails_Click" />
-    <asp:UpdatePanel ID="udpTotales" runat="server"><ContentTemplate></ContentTemplate></asp:UpdatePanel>
+    <asp:UpdatePanel ID="udpTotales" runat="server" UpdateMode="Conditional"><ContentTemplate></ContentTemplate></asp:UpdatePanel>
     <asp:Label ID="Label14" runat="server" />
     <asp:Label ID="lblPesoNeto" runat="server" />
     <asp:TextBox ID="txtPesoNetoTotal" runat="server" />
@@ -412,38 +455,38 @@
     <asp:Button ID="btnDischargeManual" runat="server" OnClick="btnDischargeManual_Click" />
     <asp:Button ID="btnMainx30" runat="server" />
     <asp:Button ID="btnLinkInvoice" runat="server" />
-    <asp:Button ID="btnCopyInvoice" runat="server" OnOnClick="btnCopyInvoice_OnClick" />
-    <asp:Button ID="btnFirmarFactura" runat="server" OnOnClick="btnFirmarFactura_OnClick" />
+    <asp:Button ID="btnCopyInvoice" runat="server" OnClick="btnCopyInvoice_OnClick" />
+    <asp:Button ID="btnFirmarFactura" runat="server" OnClick="btnFirmarFactura_OnClick" />
     <asp:Button ID="btnUpdateUUID" runat="server" />
     <dramflyo:Flyout ID="FlyoutLandedCost" runat="server" />
-    <asp:UpdatePanel ID="UpdatePanelLandedCost" runat="server"><ContentTemplate></ContentTemplate></asp:UpdatePanel>
+    <asp:UpdatePanel ID="UpdatePanelLandedCost" runat="server" UpdateMode="Conditional"><ContentTemplate></ContentTemplate></asp:UpdatePanel>
     <input type="radio" id="rdbLandedCostPerWeight" runat="server" />
     <input type="radio" id="rdbLandedCostPerCost" runat="server" />
     <asp:Button ID="btnLandedCostReport" runat="server" />
     <dramflyo:Flyout ID="Flyout1" runat="server" />
     <asp:TextBox ID="txtComments" runat="server" />
-    <asp:RequiredFieldValidator ID="vldTxtComents" runat="server" ControlToValidate="txtComments" />
+    <asp:RequiredFieldValidator ID="vldTxtComents" runat="server" ControlToValidate="txtComments" ValidationGroup="Reject" />
     <asp:Button ID="btnAuthorize" runat="server" OnClick="btnAuthorize_Click" />
-    <asp:Button ID="btnReject" runat="server" />
+    <asp:Button ID="btnReject" runat="server" OnClick="btnReject_Click" ValidationGroup="Reject" />
     <dramflyo:Flyout ID="flyCreateOrder" runat="server" />
     <asp:TextBox ID="txtNewOrderNumber" runat="server" />
-    <asp:RequiredFieldValidator ID="vldNewOrderNumber" runat="server" ControlToValidate="txtNewOrderNumber" />
-    <asp:Button ID="btnAcceptNewOrder" runat="server" />
+    <asp:RequiredFieldValidator ID="vldNewOrderNumber" runat="server" ControlToValidate="txtNewOrderNumber" ValidationGroup="NewOrder" />
+    <asp:Button ID="btnAcceptNewOrder" runat="server" OnClick="btnAcceptNewOrder_Click" ValidationGroup="NewOrder" />
     <dramwind:Dialog ID="dlgRechazo" runat="server" />
     <asp:Label ID="lblRejectMessage" runat="server" />
     <asp:Label ID="lblRejectComment" runat="server" />
     <dramwind:Dialog ID="dlgCreateOrder" runat="server" />
     <div id="divMessageCreateOrder" runat="server"></div>
     <dramwind:Dialog ID="dlgRetention" runat="server" />
-    <asp:UpdatePanel ID="updRetentions" runat="server"><ContentTemplate></ContentTemplate></asp:UpdatePanel>
+    <asp:UpdatePanel ID="updRetentions" runat="server" UpdateMode="Conditional"><ContentTemplate></ContentTemplate></asp:UpdatePanel>
     <table id="tblAddRetentionControls" runat="server"><tr><td></td></tr></table>
     <webc:DropDownListEx ID="ddlRetention" runat="server" />
-    <asp:CompareValidator ID="cvRetention" runat="server" ControlToValidate="txtAmountRetention" Operator="DataTypeCheck" Type="String" />
-    <asp:CustomValidator ID="cuvRepeatedRetention" runat="server" OnServerValidate="cuvRepeatedRetention_ServerValidate" />
+    <asp:CompareValidator ID="cvRetention" runat="server" ControlToValidate="ddlRetention" Operator="NotEqual" ValueToCompare="-1" ValidationGroup="Retention" />
+    <asp:CustomValidator ID="cuvRepeatedRetention" runat="server" ControlToValidate="ddlRetention" ValidationGroup="Retention" OnServerValidate="cuvRepeatedRetention_ServerValidate" />
     <asp:TextBox ID="txtAmountRetention" runat="server" />
-    <asp:RequiredFieldValidator ID="rfvAmount" runat="server" ControlToValidate="txtAmountRetention" />
-    <asp:CompareValidator ID="cvAmount" runat="server" ControlToValidate="txtAmountRetention" Operator="DataTypeCheck" Type="String" />
-    <asp:Button ID="btnAddRetention" runat="server" />
+    <asp:RequiredFieldValidator ID="rfvAmount" runat="server" ControlToValidate="txtAmountRetention" ValidationGroup="Retention" />
+    <asp:CompareValidator ID="cvAmount" runat="server" ControlToValidate="txtAmountRetention" Operator="DataTypeCheck" Type="Double" ValidationGroup="Retention" />
+    <asp:Button ID="btnAddRetention" runat="server" ValidationGroup="Retention" />
     <table id="tblGridDetalle" runat="server"><tr><td></td></tr></table>
     <asp:GridView ID="grdRetentions" runat="server" AutoGenerateColumns="true" OnRowEditing="grdRetentions_RowEditing" OnRowCancelingEdit="grdRetentions_RowCancelingEdit" OnRowUpdating="grdRetentions_RowUpdating" OnRowDeleting="grdRetentions_RowDeleting" OnRowDataBound="grdRetentions_RowDataBound" />
     <table><tr id="trRetentionMessage" runat="server"><td></td></tr></table>
@@ -466,12 +509,12 @@
     <dramwind:Dialog ID="dlgInvoiceTemplate" runat="server" />
     <asp:Label ID="lblMessage" runat="server" />
     <asp:Label ID="lblInvoiceTemplatedlg" runat="server" />
-    <asp:DropDownList ID="ddlInvoiceTemplatedlg" runat="server" />
+    <asp:DropDownList ID="ddlInvoiceTemplatedlg" runat="server" DataTextField="TemplateName" DataValueField="IdInvoiceTemplate" />
     <asp:Button ID="btnContinue" runat="server" OnClick="btnContinue_Click" />
     <input type="button" id="Button1" runat="server" />
     <dramwind:Dialog ID="dlgCopyInvoice" runat="server" />
-    <asp:Button ID="btnCancelRedirectInvoiceCopy" runat="server" OnOnClick="btnCancelRedirectInvoiceCopy_OnClick" />
-    <asp:Button ID="btnContinueRedirectInvoiceCopy" runat="server" OnOnClick="btnContinueRedirectInvoiceCopy_OnClick" />
+    <asp:Button ID="btnCancelRedirectInvoiceCopy" runat="server" OnClick="btnCancelRedirectInvoiceCopy_OnClick" />
+    <asp:Button ID="btnContinueRedirectInvoiceCopy" runat="server" OnClick="btnContinueRedirectInvoiceCopy_OnClick" />
     <dramwind:Dialog ID="dlgDischarges" runat="server" />
     <asp:GridView ID="grdDischarges" runat="server" AutoGenerateColumns="true" />
     <asp:GridView ID="grdNoDischarges" runat="server" AutoGenerateColumns="true" />
@@ -480,27 +523,27 @@
     <asp:Button ID="btnAcceptRollac" runat="server" />
     <dramwind:Dialog ID="dlgFirmarFactura" runat="server" />
     <asp:DropDownList ID="ddlCustomBrokerForRelatedInvoices" runat="server" />
-    <asp:RangeValidator ID="CompareValidatorCBForRelatedInvoices" runat="server" ControlToValidate="ddlCustomBrokerForRelatedInvoices" MinimumValue="0" MaximumValue="999999999" Type="Double" />
+    <asp:RangeValidator ID="CompareValidatorCBForRelatedInvoices" runat="server" ControlToValidate="ddlCustomBrokerForRelatedInvoices" MinimumValue="0" MaximumValue="999999999" Type="Double" ValidationGroup="RelatedInvoices" />
     <asp:DropDownList ID="ddlRFCFielForRelatedInvoices" runat="server" />
-    <asp:RangeValidator ID="CompareValidatorRFCFielForRelatedInvoices" runat="server" ControlToValidate="ddlRFCFielForRelatedInvoices" MinimumValue="0" MaximumValue="999999999" Type="Double" />
-    <asp:Button ID="btnCancelarFirma" runat="server" OnOnClick="btnCancelarFirma_OnClick" />
-    <asp:Button ID="btnContinuarFirma" runat="server" OnOnClick="btnContinuarFirma_OnClick" />
-    <asp:UpdatePanel ID="UdpLocationModify" runat="server"><ContentTemplate></ContentTemplate></asp:UpdatePanel>
+    <asp:RangeValidator ID="CompareValidatorRFCFielForRelatedInvoices" runat="server" ControlToValidate="ddlRFCFielForRelatedInvoices" MinimumValue="0" MaximumValue="999999999" Type="Double" ValidationGroup="RelatedInvoices" />
+    <asp:Button ID="btnCancelarFirma" runat="server" OnClick="btnCancelarFirma_OnClick" />
+    <asp:Button ID="btnContinuarFirma" runat="server" OnClick="btnContinuarFirma_OnClick" />
+    <asp:UpdatePanel ID="UdpLocationModify" runat="server" UpdateMode="Conditional"><ContentTemplate></ContentTemplate></asp:UpdatePanel>
     <dramwind:Dialog ID="dlgEditLocationInfo" runat="server" />
     <asp:Label ID="lblRazonSocial" runat="server" />
     <asp:TextBox ID="txtRazonSocial" runat="server" />
-    <asp:RequiredFieldValidator ID="RequiredFieldValidator4" runat="server" ControlToValidate="txtCurrencyFactor" />
+    <asp:RequiredFieldValidator ID="RequiredFieldValidator4" runat="server" ControlToValidate="txtRazonSocial" ValidationGroup="EditLocation" />
     <asp:Label ID="lblRFC" runat="server" />
     <asp:TextBox ID="txtRFC" runat="server" />
-    <asp:RequiredFieldValidator ID="RequiredFieldValidator3" runat="server" ControlToValidate="txtCurrencyFactor" />
+    <asp:RequiredFieldValidator ID="RequiredFieldValidator3" runat="server" ControlToValidate="txtRFC" ValidationGroup="EditLocation" />
     <table><tr id="trEditarDireccion" runat="server"><td></td></tr></table>
     <asp:Label ID="lblAddress" runat="server" />
     <asp:TextBox ID="txtAddress" runat="server" />
-    <asp:RequiredFieldValidator ID="RequiredFieldValidator2" runat="server" ControlToValidate="txtCurrencyFactor" />
+    <asp:RequiredFieldValidator ID="RequiredFieldValidator2" runat="server" ControlToValidate="txtAddress" ValidationGroup="EditLocation" />
     <table><tr id="trEditarStreet" runat="server"><td></td></tr></table>
     <asp:Label ID="lblEditarStreet" runat="server" />
     <asp:TextBox ID="txtEditarStreet" runat="server" />
-    <asp:RequiredFieldValidator ID="RequiredFieldValidator1" runat="server" ControlToValidate="txtCurrencyFactor" />
+    <asp:RequiredFieldValidator ID="RequiredFieldValidator1" runat="server" ControlToValidate="txtEditarStreet" ValidationGroup="EditLocation" />
     <table><tr id="trEditarExtNumber" runat="server"><td></td></tr></table>
     <asp:Label ID="lblEditarExtNumber" runat="server" />
     <asp:TextBox ID="txtEditarExtNumber" runat="server" />
@@ -512,7 +555,7 @@
     <asp:TextBox ID="txtEditarNeighborhood" runat="server" />
     <asp:Label ID="lblCountry" runat="server" />
     <asp:DropDownList ID="dropCountry" runat="server" OnSelectedIndexChanged="dropCountry_SelectedIndexChanged" />
-    <asp:CompareValidator ID="rfvCountry" runat="server" ControlToValidate="dropCountry" Operator="DataTypeCheck" Type="String" />
+    <asp:CompareValidator ID="rfvCountry" runat="server" ControlToValidate="dropCountry" Operator="NotEqual" ValueToCompare="-1" ValidationGroup="EditLocation" />
     <asp:Label ID="lblState" runat="server" />
     <asp:DropDownList ID="dropState" runat="server" OnSelectedIndexChanged="dropState_SelectedIndexChanged" />
     <asp:Label ID="lblCity" runat="server" />

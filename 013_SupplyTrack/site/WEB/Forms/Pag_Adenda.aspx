@@ -74,13 +74,13 @@
     <asp:TextBox ID="txtTipoOperacion" runat="server" />
     <asp:TextBox ID="txtUbicacionDestinatario" runat="server" />
     <asp:TextBox ID="txtUbicacionEmisor" runat="server" />
-    <asp:UpdatePanel ID="udpAdendaHeader" runat="server"><ContentTemplate></ContentTemplate></asp:UpdatePanel>
-    <asp:UpdatePanel ID="udpBotones" runat="server"><ContentTemplate></ContentTemplate></asp:UpdatePanel>
-    <asp:UpdatePanel ID="udpChangeInvoice" runat="server"><ContentTemplate></ContentTemplate></asp:UpdatePanel>
-    <asp:UpdatePanel ID="udpDestinatario" runat="server"><ContentTemplate></ContentTemplate></asp:UpdatePanel>
-    <asp:UpdatePanel ID="udpEmisor" runat="server"><ContentTemplate></ContentTemplate></asp:UpdatePanel>
-    <asp:UpdatePanel ID="udpMercancia" runat="server"><ContentTemplate></ContentTemplate></asp:UpdatePanel>
-    <asp:UpdatePanel ID="udpSearchInvoice" runat="server"><ContentTemplate></ContentTemplate></asp:UpdatePanel>
-    <asp:UpdatePanel ID="udpTitle" runat="server"><ContentTemplate></ContentTemplate></asp:UpdatePanel>
+    <asp:UpdatePanel ID="udpAdendaHeader" runat="server" UpdateMode="Conditional"><ContentTemplate></ContentTemplate></asp:UpdatePanel>
+    <asp:UpdatePanel ID="udpBotones" runat="server" UpdateMode="Conditional"><ContentTemplate></ContentTemplate></asp:UpdatePanel>
+    <asp:UpdatePanel ID="udpChangeInvoice" runat="server" UpdateMode="Conditional"><ContentTemplate></ContentTemplate></asp:UpdatePanel>
+    <asp:UpdatePanel ID="udpDestinatario" runat="server" UpdateMode="Conditional"><ContentTemplate></ContentTemplate></asp:UpdatePanel>
+    <asp:UpdatePanel ID="udpEmisor" runat="server" UpdateMode="Conditional"><ContentTemplate></ContentTemplate></asp:UpdatePanel>
+    <asp:UpdatePanel ID="udpMercancia" runat="server" UpdateMode="Conditional"><ContentTemplate></ContentTemplate></asp:UpdatePanel>
+    <asp:UpdatePanel ID="udpSearchInvoice" runat="server" UpdateMode="Conditional"><ContentTemplate></ContentTemplate></asp:UpdatePanel>
+    <asp:UpdatePanel ID="udpTitle" runat="server" UpdateMode="Conditional"><ContentTemplate></ContentTemplate></asp:UpdatePanel>
     <dramwind:Dialog ID="dlgChangeInvoice" runat="server" />
 </asp:Content>

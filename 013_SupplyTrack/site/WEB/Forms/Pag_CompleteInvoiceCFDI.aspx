@@ -21,16 +21,16 @@
     <div id="lblTitulo" runat="server"></div>
     <input type="button" id="btnPrint" runat="server" />
     <input type="button" id="btnClose" runat="server" />
-    <asp:UpdatePanel ID="udpMesages" runat="server"><ContentTemplate></ContentTemplate></asp:UpdatePanel>
+    <asp:UpdatePanel ID="udpMesages" runat="server" UpdateMode="Conditional"><ContentTemplate></ContentTemplate></asp:UpdatePanel>
     <asp:Label ID="lblExceptions" runat="server" />
-    <asp:UpdatePanel ID="udpSummary" runat="server"><ContentTemplate></ContentTemplate></asp:UpdatePanel>
+    <asp:UpdatePanel ID="udpSummary" runat="server" UpdateMode="Conditional"><ContentTemplate></ContentTemplate></asp:UpdatePanel>
     <div id="labelInvoiceState" runat="server"></div>
     <div id="lblInvoiceNumberHeaderData" runat="server"></div>
     <div id="lblInvoiceSerieHeaderData" runat="server"></div>
     <div id="lblInvoiceDateHeaderData" runat="server"></div>
     <div id="lblSupplierHeaderData" runat="server"></div>
     <div id="lblDEstinationLocationHeaderData" runat="server"></div>
-    <asp:UpdatePanel ID="udpGeneral" runat="server"><ContentTemplate></ContentTemplate></asp:UpdatePanel>
+    <asp:UpdatePanel ID="udpGeneral" runat="server" UpdateMode="Conditional"><ContentTemplate></ContentTemplate></asp:UpdatePanel>
     <asp:Label ID="lblHeaderMessagesInvoiceData" runat="server" />
     <asp:Label ID="lblMessages" runat="server" />
     <div id="divAuthorized" runat="server"></div>
@@ -208,13 +208,13 @@
     <obougrid:GridTemplate ID="MaxMinEventTemplate" runat="server" />
     <obougrid:GridTemplate ID="OrderTemplate2" runat="server" />
     <obougrid:GridTemplate ID="EditTemplate" runat="server" />
-    <asp:UpdatePanel ID="udpPartTotals" runat="server"><ContentTemplate></ContentTemplate></asp:UpdatePanel>
+    <asp:UpdatePanel ID="udpPartTotals" runat="server" UpdateMode="Conditional"><ContentTemplate></ContentTemplate></asp:UpdatePanel>
     <asp:Label ID="lblInfoPartsItemsValue" runat="server" />
     <asp:Label ID="lblInfoPartsItemsTaxes" runat="server" />
     <asp:Label ID="lblInfoPartsItemsTotal" runat="server" />
     <asp:Button ID="btnApplyDetail" runat="server" />
     <dramwind:Dialog ID="dlgRetention" runat="server" />
-    <asp:UpdatePanel ID="updRetentions" runat="server"><ContentTemplate></ContentTemplate></asp:UpdatePanel>
+    <asp:UpdatePanel ID="updRetentions" runat="server" UpdateMode="Conditional"><ContentTemplate></ContentTemplate></asp:UpdatePanel>
     <table id="tblAddRetentionControls" runat="server"><tr><td></td></tr></table>
     <webc:DropDownListEx ID="ddlRetention" runat="server" />
     <asp:CompareValidator ID="cvRetention" runat="server" ControlToValidate="txtAmountRetention" Operator="DataTypeCheck" Type="String" />

@@ -13,10 +13,10 @@
     <asp:Button ID="btnClearFields" runat="server" />
     <asp:Label ID="lblErrors" runat="server" />
     <table><tr id="trRadioButtonRelease" runat="server"><td></td></tr></table>
-    <asp:RadioButtonList ID="rblPickupType" runat="server" OnOnSelectedIndexChanged="rblPickupType_OnSelectedIndexChanged" />
+    <asp:RadioButtonList ID="rblPickupType" runat="server" OnSelectedIndexChanged="rblPickupType_OnSelectedIndexChanged" />
     <asp:HiddenField ID="hdnRelease_Cargo" runat="server" />
     <table><tr id="trOptions" runat="server"><td></td></tr></table>
-    <asp:RadioButtonList ID="rblOptions" runat="server" OnOnSelectedIndexChanged="rblOptions_OnSelectedIndexChanged" />
+    <asp:RadioButtonList ID="rblOptions" runat="server" OnSelectedIndexChanged="rblOptions_OnSelectedIndexChanged" />
     <table><tr id="trFilters" runat="server"><td></td></tr></table>
     <uc:SupplyTrackSearchRelease ID="ctrlSearchRelease" runat="server" />
     <asp:TextBox ID="txtReleaseDate" runat="server" />
@@ -29,7 +29,7 @@
     <uc:SupplyTrackSearchPartModel ID="ctrlSearchPartModel" runat="server" />
     <asp:DropDownList ID="cmbFilterCarrier" runat="server" />
     <asp:CheckBox ID="chkOnlyEditable" runat="server" />
-    <asp:Button ID="btnApplyFilter" runat="server" OnOnClick="btnApplyFilter_OnClick" />
+    <asp:Button ID="btnApplyFilter" runat="server" OnClick="btnApplyFilter_OnClick" />
     <table><tr id="trFiltersWarehouse" runat="server"><td></td></tr></table>
     <uc:SupplyTrackSearchCargoRelease ID="scCargoRelease" runat="server" />
     <asp:TextBox ID="txtCargoReleaseDate" runat="server" />
@@ -42,7 +42,7 @@
     <uc:SupplyTrackSearchLocation ID="stSearchLocationCargo" runat="server" />
     <asp:DropDownList ID="cmbFilterCarrierCargoRelease" runat="server" />
     <asp:CheckBox ID="chkOnlyEditableCargoRelease" runat="server" />
-    <asp:Button ID="btnApplyFilterCargoRelease" runat="server" OnOnClick="btnApplyFilterCargoRelease_OnClick" />
+    <asp:Button ID="btnApplyFilterCargoRelease" runat="server" OnClick="btnApplyFilterCargoRelease_OnClick" />
     <table><tr id="trFiltersOrderClosed" runat="server"><td></td></tr></table>
     <uc:SupplyTrackSearchOrder ID="ctrlSearchOrder" runat="server" />
     <uc:SupplyTrackSearchInvoice ID="ctrlSearchInvoice" runat="server" />
@@ -51,7 +51,7 @@
     <dramcale:Calendar ID="calDeliveryDate" runat="server" />
     <ajax:MaskedEditExtender ID="meeDeliveryDate" runat="server" />
     <asp:DropDownList ID="ddlCarrierOrderClosed" runat="server" />
-    <asp:Button ID="btnApplyFilterOrderClosed" runat="server" OnOnClick="btnApplyFilterOrderClosed_OnClick" />
+    <asp:Button ID="btnApplyFilterOrderClosed" runat="server" OnClick="btnApplyFilterOrderClosed_OnClick" />
     <table><tr id="trException" runat="server"><td></td></tr></table>
     <asp:DropDownList ID="ddlCausa" runat="server" />
     <asp:CompareValidator ID="cmvCausa" runat="server" ControlToValidate="ddlCausa" Operator="DataTypeCheck" Type="String" />

@@ -8,11 +8,11 @@
 <%@ Register TagPrefix="dramwind" Namespace="DrameTec.Window" Assembly="DrameTec" %>
 <asp:Content ID="Content1" ContentPlaceHolderID="ContentPlaceHolder1" runat="server">
     <asp:ScriptManager ID="ScriptManager1" runat="server" />
-    <asp:UpdatePanel ID="udpBtnNewSearch" runat="server"><ContentTemplate></ContentTemplate></asp:UpdatePanel>
+    <asp:UpdatePanel ID="udpBtnNewSearch" runat="server" UpdateMode="Conditional"><ContentTemplate></ContentTemplate></asp:UpdatePanel>
     <asp:Button ID="btnNew" runat="server" OnClick="btnNew_Click" />
     <asp:Button ID="btnNewSearch" runat="server" OnClick="btnNewSearch_Click" />
     <asp:HiddenField ID="hdnIdOrder" runat="server" />
-    <asp:UpdatePanel ID="UpdatePanel1" runat="server"><ContentTemplate></ContentTemplate></asp:UpdatePanel>
+    <asp:UpdatePanel ID="UpdatePanel1" runat="server" UpdateMode="Conditional"><ContentTemplate></ContentTemplate></asp:UpdatePanel>
     <asp:TextBox ID="txtInvoiceSerie" runat="server" />
     <asp:TextBox ID="txtInvoiceNumber" runat="server" />
     <asp:Label ID="lblInvoiceDate" runat="server" />
@@ -69,15 +69,28 @@
     <asp:Label ID="lblActive" runat="server" />
     <asp:CheckBox ID="chkActive" runat="server" />
     <asp:Button ID="btnSearch" runat="server" OnClick="btnSearch_Click" />
-    <asp:UpdatePanel ID="udpGrdPurchaseInvoice" runat="server"><ContentTemplate></ContentTemplate></asp:UpdatePanel>
+    <asp:UpdatePanel ID="udpGrdPurchaseInvoice" runat="server" UpdateMode="Conditional"><ContentTemplate></ContentTemplate></asp:UpdatePanel>
     <asp:Label ID="lblMessages" runat="server" />
-    <obougrid:Grid ID="grdPurchaseInvoice" runat="server" OnSelect="grdPurchaseInvoice_Select" OnRowDataBound="grdPurchaseInvoice_RowDataBound" />
-    <obougrid:GridTemplate ID="DateTemplate" runat="server" />
-    <obougrid:GridTemplate ID="lnkImageTemplate" runat="server" />
-    <obougrid:GridTemplate ID="Hazmat" runat="server" />
+    <obougrid:Grid ID="grdPurchaseInvoice" runat="server" AutoGenerateColumns="false" OnSelect="grdPurchaseInvoice_Select" OnRowDataBound="grdPurchaseInvoice_RowDataBound">
+        <Columns>
+            <obougrid:Column DataField="IdFactura" Visible="false" />
+            <obougrid:Column HeaderText="Hazmat"><TemplateSettings TemplateId="Hazmat" /></obougrid:Column>
+            <obougrid:Column DataField="NumeroFactura" HeaderText="NumeroFactura" />
+            <obougrid:Column DataField="FechaFactura" HeaderText="FechaFactura"><TemplateSettings TemplateId="DateTemplate" /></obougrid:Column>
+            <obougrid:Column DataField="DCliente" HeaderText="DCliente" />
+            <obougrid:Column DataField="DProveedor" HeaderText="DProveedor" />
+            <obougrid:Column DataField="Total" HeaderText="Total" DataFormatString="{0:N2}" />
+            <obougrid:Column DataField="" HeaderText=""><TemplateSettings TemplateId="lnkImageTemplate" /></obougrid:Column>
+        </Columns>
+        <Templates>
+            <obougrid:GridTemplate ID="DateTemplate" runat="server"><Template><%# Container.Value %></Template></obougrid:GridTemplate>
+            <obougrid:GridTemplate ID="lnkImageTemplate" runat="server"><Template><asp:Panel ID="pnlImage" runat="server"><asp:Panel ID="pnlImage2" runat="server"><input type="button" id="lnkImage" runat="server" /></asp:Panel></asp:Panel></Template></obougrid:GridTemplate>
+            <obougrid:GridTemplate ID="Hazmat" runat="server"><Template><%# Container.Value %></Template></obougrid:GridTemplate>
+        </Templates>
+    </obougrid:Grid>
     <ajax:ModalPopupExtender ID="ModalProgress" runat="server" />
     <asp:Panel ID="pnlPopup" runat="server" />
-    <asp:UpdatePanel ID="udpDlgInvoiceTemplate" runat="server"><ContentTemplate></ContentTemplate></asp:UpdatePanel>
+    <asp:UpdatePanel ID="udpDlgInvoiceTemplate" runat="server" UpdateMode="Conditional"><ContentTemplate></ContentTemplate></asp:UpdatePanel>
     <dramwind:Dialog ID="dlgInvoiceTemplate" runat="server" />
     <asp:Label ID="lblMessage" runat="server" />
     <asp:Label ID="lblInvoiceTemplate" runat="server" />

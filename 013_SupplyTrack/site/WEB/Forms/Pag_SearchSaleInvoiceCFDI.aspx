@@ -33,8 +33,8 @@
     <asp:FileUpload ID="fupUploadFile" runat="server" />
     <asp:Label ID="lblMensaje" runat="server" />
     <asp:Button ID="btnSearch" runat="server" OnClick="btnSearch_Click" />
-    <asp:Button ID="btnUpload" runat="server" OnOnClick="btnUpload_OnClick" />
-    <asp:UpdatePanel ID="udpGeneral" runat="server"><ContentTemplate></ContentTemplate></asp:UpdatePanel>
+    <asp:Button ID="btnUpload" runat="server" OnClick="btnUpload_OnClick" />
+    <asp:UpdatePanel ID="udpGeneral" runat="server" UpdateMode="Conditional"><ContentTemplate></ContentTemplate></asp:UpdatePanel>
     <asp:Label ID="lblMessages" runat="server" />
     <obougrid:Grid ID="grdFacturasVenta" runat="server" OnSelect="grdFacturasVenta_Select" />
     <obougrid:GridTemplate ID="IdFacturaVenta" runat="server" />

@@ -103,7 +103,7 @@
     <asp:Label ID="lblEtiquetaTotalUSD" runat="server" />
     <asp:Label ID="lblTotalUSD" runat="server" />
     <asp:Button ID="btnDescripcionesEspecificas" runat="server" />
-    <asp:UpdatePanel ID="updGridDescripciones" runat="server"><ContentTemplate></ContentTemplate></asp:UpdatePanel>
+    <asp:UpdatePanel ID="updGridDescripciones" runat="server" UpdateMode="Conditional"><ContentTemplate></ContentTemplate></asp:UpdatePanel>
     <asp:GridView ID="grdComentarios" runat="server" AutoGenerateColumns="true" OnRowCommand="grdComentarios_RowCommand" />
     <asp:Button ID="btnGuardar" runat="server" OnClick="btnGuardar_Click" />
 </asp:Content>

@@ -18,7 +18,7 @@
     <asp:Label ID="lblUploadFile" runat="server" />
     <asp:FileUpload ID="fupUploadFile" runat="server" />
     <asp:Label ID="lblMensaje" runat="server" />
-    <asp:Button ID="btnUpload" runat="server" OnOnClick="btnUpload_OnClick" />
+    <asp:Button ID="btnUpload" runat="server" OnClick="btnUpload_OnClick" />
     <dramwind:Dialog ID="dlgConfirmUpgrade" runat="server" />
     <asp:Label ID="lblSuccess" runat="server" />
     <asp:Label ID="Label4" runat="server" />
