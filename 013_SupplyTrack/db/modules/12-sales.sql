@@ -38,12 +38,14 @@ INSERT IGNORE INTO GT_OBJECTSXGROUPS (IdGroup, IdObject) VALUES
   (1, 11203), (1, 11204), (1, 11205), (1, 11206);
 
 -- The settings the sale invoice pages read: temporary sale invoices allowed, the hours a carrier's event may be cancelled,
--- contingency mode (invoices outside the usual flow), remittances (remesas) and online discharges enabled
+-- contingency mode (invoices outside the usual flow), remittances (remesas) and online discharges enabled, whether an
+-- open sale invoice offers to update its lines' tariff items from the parts catalogue
 ALTER TABLE Settings ADD COLUMN IF NOT EXISTS TemporarySaleInvoice TINYINT(1) NOT NULL DEFAULT 0;
 ALTER TABLE Settings ADD COLUMN IF NOT EXISTS EventCancellationTime INT NOT NULL DEFAULT 0;
 ALTER TABLE Settings ADD COLUMN IF NOT EXISTS Contingencia TINYINT(1) NOT NULL DEFAULT 0;
 ALTER TABLE Settings ADD COLUMN IF NOT EXISTS EnableRemesa TINYINT(1) NOT NULL DEFAULT 0;
 ALTER TABLE Settings ADD COLUMN IF NOT EXISTS EnableDischargeOnline TINYINT(1) NOT NULL DEFAULT 0;
+ALTER TABLE Settings ADD COLUMN IF NOT EXISTS ShowDialogtoUpdateHTSCodeSale TINYINT(1) NOT NULL DEFAULT 0;
 
 -- The kinds of document images and attached files are kept for (CatDocumentImage; as module 11 has it): the search
 -- pages look theirs up by the class name of the document
@@ -155,7 +157,8 @@ INSERT IGNORE INTO Factura (IdFactura, NumeroFactura, IdCompania, IdMoneda, Esta
 
 -- What a sale invoice keeps in Factura besides what the other invoice pages keep: payment terms and bank, contract,
 -- estimated payment date, who made it, delivery number, temporary and miscellaneous invoices, its shipping notice,
--- audit number, authorization, template, flex field, and whether the deliver-to city and state go on the documents
+-- audit number, authorization, template, flex field, whether the deliver-to city and state go on the documents, and
+-- the order (ST_OrdenCompra) it was made for and the invoice it was made from (its ascendant)
 ALTER TABLE Factura ADD COLUMN IF NOT EXISTS IdFormaPago INT NULL;
 ALTER TABLE Factura ADD COLUMN IF NOT EXISTS IdBanco INT NULL;
 ALTER TABLE Factura ADD COLUMN IF NOT EXISTS IdContrato INT NULL;
@@ -174,3 +177,5 @@ ALTER TABLE Factura ADD COLUMN IF NOT EXISTS IdInvoiceTemplate INT NULL;
 ALTER TABLE Factura ADD COLUMN IF NOT EXISTS FlexField1 VARCHAR(100) NULL;
 ALTER TABLE Factura ADD COLUMN IF NOT EXISTS SentCity2 TINYINT(1) NOT NULL DEFAULT 0;
 ALTER TABLE Factura ADD COLUMN IF NOT EXISTS SentState2 TINYINT(1) NOT NULL DEFAULT 0;
+ALTER TABLE Factura ADD COLUMN IF NOT EXISTS IdOrden INT NULL;
+ALTER TABLE Factura ADD COLUMN IF NOT EXISTS IdFacturaAscendente INT NULL;
