@@ -125,13 +125,14 @@ INSERT IGNORE INTO CatMotivoTraslado (Codigo, Descripcion, DescripcionEn) VALUES
   ('03', 'Envío de mercancías objeto de contrato de consignación', 'Shipment of consigned goods'),
   ('99', 'Otros', 'Others');
 
--- Seed: a folio range of each seeded supplier and two CFDIs loaded by the administrator, still to complete
+-- Seed: two folio ranges of a seeded supplier and two CFDIs loaded by the administrator, still to complete (74: the
+-- one Pag_CompleteInvoiceCFDI opens when no IdInvoiceCFD is given)
 INSERT IGNORE INTO ST_FoliosCFD (IdFoliosCFD, IdCompany, IdEntidad, InitialFolio, FinalFolio, Serie, ApprovalDate, ApprovalYear, ApprovalNumber, Vigencia)
 SELECT 1201, 1, IdEntidad, 1, 500, 'A', '2026-01-05', 2026, 120001, '2027-12-31' FROM GT_ENTIDADES WHERE Tipo = 'P' ORDER BY IdEntidad LIMIT 1;
 INSERT IGNORE INTO ST_FoliosCFD (IdFoliosCFD, IdCompany, IdEntidad, InitialFolio, FinalFolio, Serie, ApprovalDate, ApprovalYear, ApprovalNumber, Vigencia)
 SELECT 1202, 1, IdEntidad, 501, 1000, 'B', '2026-02-10', 2026, 120002, '2027-12-31' FROM GT_ENTIDADES WHERE Tipo = 'P' ORDER BY IdEntidad LIMIT 1;
 INSERT IGNORE INTO ST_InvoiceCFD (IdInvoiceCFD, IdInvoice, InvoiceNumber, Serie, Supplier, Company, Date, Currency, SubTotal, Impuestos, Total, Login, Service) VALUES
-  (1201, NULL, '1201', 'A', 'PNO010101AA1', 'SDE010101AB1', '2026-03-02', 'MXN', 1000, 160, 1160, 'admin', 0),
+  (74, NULL, '1201', 'A', 'PNO010101AA1', 'SDE010101AB1', '2026-03-02', 'MXN', 1000, 160, 1160, 'admin', 0),
   (1202, NULL, '1202', 'A', 'PNO010101AA1', 'SDE010101AB1', '2026-03-03', 'USD', 500, 0, 500, 'admin', 1);
 
 -- Invoice number patterns (ST_InvoiceNumberPattern, as module 11 has it): a company's automatic numbering of its

@@ -63,9 +63,57 @@
     <asp:Button ID="btnCancel" runat="server" />
     <asp:Label ID="lblMessageCritical" runat="server" />
     <table><tr id="trGrid" runat="server"><td></td></tr></table>
-    <asp:GridView ID="grdCarrierRelease" runat="server" AutoGenerateColumns="true" OnRowCancelingEdit="grdCarrierRelease_RowCancelingEdit" OnRowEditing="grdCarrierRelease_RowEditing" OnRowUpdating="grdCarrierRelease_RowUpdating" OnRowDataBound="grdCarrierRelease_RowDataBound" />
+    <asp:GridView ID="grdCarrierRelease" runat="server" AutoGenerateColumns="false" AllowPaging="true" OnPageIndexChanging="grdCarrierRelease_PageIndexChanging" OnRowCancelingEdit="grdCarrierRelease_RowCancelingEdit" OnRowEditing="grdCarrierRelease_RowEditing" OnRowUpdating="grdCarrierRelease_RowUpdating" OnRowDataBound="grdCarrierRelease_RowDataBound">
+        <Columns>
+            <asp:TemplateField Visible="false"><ItemTemplate><%# Eval("IdReleaseDetail") %></ItemTemplate></asp:TemplateField>
+            <asp:BoundField DataField="ReleaseNumber" ReadOnly="true" />
+            <asp:TemplateField Visible="false"><ItemTemplate><%# Eval("IdCarrier") %></ItemTemplate></asp:TemplateField>
+            <asp:TemplateField><ItemTemplate><asp:Button ID="BtnEx" runat="server" /></ItemTemplate></asp:TemplateField>
+            <asp:BoundField DataField="ReleaseDate" DataFormatString="{0:d}" ReadOnly="true" />
+            <asp:BoundField DataField="NumeroParteCompania" ReadOnly="true" />
+            <asp:BoundField DataField="DescParte" ReadOnly="true" />
+            <asp:BoundField DataField="Proveedor" ReadOnly="true" />
+            <asp:BoundField DataField="CompaniaDestino" ReadOnly="true" />
+            <asp:BoundField DataField="ConfirmedDate" DataFormatString="{0:d}" ReadOnly="true" />
+            <asp:TemplateField><ItemTemplate><%# Eval("CarrierName") %></ItemTemplate><EditItemTemplate><asp:DropDownList ID="cmbSelectCarrier" runat="server" /></EditItemTemplate></asp:TemplateField>
+            <asp:TemplateField><ItemTemplate><%# Eval("PackQty") %></ItemTemplate></asp:TemplateField>
+            <asp:CommandField ShowEditButton="true" />
+        </Columns>
+    </asp:GridView>
     <table><tr id="trGridCargoRelease" runat="server"><td></td></tr></table>
-    <asp:GridView ID="grdCarrierCargoRelease" runat="server" AutoGenerateColumns="true" OnRowCancelingEdit="grdCarrierCargoRelease_RowCancelingEdit" OnRowEditing="grdCarrierCargoRelease_RowEditing" OnRowUpdating="grdCarrierCargoRelease_RowUpdating" OnRowDataBound="grdCarrierCargoRelease_RowDataBound" />
+    <asp:GridView ID="grdCarrierCargoRelease" runat="server" AutoGenerateColumns="false" OnRowCancelingEdit="grdCarrierCargoRelease_RowCancelingEdit" OnRowEditing="grdCarrierCargoRelease_RowEditing" OnRowUpdating="grdCarrierCargoRelease_RowUpdating" OnRowDataBound="grdCarrierCargoRelease_RowDataBound">
+        <Columns>
+            <asp:TemplateField><ItemTemplate><%# Eval("IdInvoiceDetail") %></ItemTemplate></asp:TemplateField>
+            <asp:TemplateField><ItemTemplate><%# Eval("InvoiceNumber") %></ItemTemplate></asp:TemplateField>
+            <asp:TemplateField><ItemTemplate><%# Eval("IdCarrier") %></ItemTemplate></asp:TemplateField>
+            <asp:TemplateField><ItemTemplate><%# Eval("PurchaseOrder") %></ItemTemplate></asp:TemplateField>
+            <asp:TemplateField><ItemTemplate><%# Eval("IdInvoice") %></ItemTemplate></asp:TemplateField>
+            <asp:TemplateField><ItemTemplate><%# Eval("InvoiceDate") %></ItemTemplate></asp:TemplateField>
+            <asp:TemplateField><ItemTemplate><%# Eval("NumeroParteCompania") %></ItemTemplate></asp:TemplateField>
+            <asp:TemplateField><ItemTemplate><%# Eval("DescParte") %></ItemTemplate></asp:TemplateField>
+            <asp:TemplateField><ItemTemplate><%# Eval("CarrierName") %></ItemTemplate></asp:TemplateField>
+            <asp:TemplateField><ItemTemplate><%# Eval("CompaniaDestino") %></ItemTemplate></asp:TemplateField>
+            <asp:TemplateField><ItemTemplate><%# Eval("PackQty") %></ItemTemplate></asp:TemplateField>
+            <asp:TemplateField><ItemTemplate><%# Eval("CarrierName") %></ItemTemplate><EditItemTemplate><asp:DropDownList ID="cmbSelectCarrierCargoRelease" runat="server" /></EditItemTemplate></asp:TemplateField>
+            <asp:CommandField ShowEditButton="true" />
+        </Columns>
+    </asp:GridView>
     <table><tr id="trGridOrderClosed" runat="server"><td></td></tr></table>
-    <asp:GridView ID="grdCarrierOrderClosed" runat="server" AutoGenerateColumns="true" OnRowCancelingEdit="grdCarrierOrderClosed_RowCancelingEdit" OnRowEditing="grdCarrierOrderClosed_RowEditing" OnRowUpdating="grdCarrierOrderClosed_RowUpdating" OnRowDataBound="grdCarrierOrderClosed_RowDataBound" />
+    <asp:GridView ID="grdCarrierOrderClosed" runat="server" AutoGenerateColumns="false" OnRowCancelingEdit="grdCarrierOrderClosed_RowCancelingEdit" OnRowEditing="grdCarrierOrderClosed_RowEditing" OnRowUpdating="grdCarrierOrderClosed_RowUpdating" OnRowDataBound="grdCarrierOrderClosed_RowDataBound">
+        <Columns>
+            <asp:TemplateField><ItemTemplate><%# Eval("IdInvoiceDetail") %></ItemTemplate></asp:TemplateField>
+            <asp:TemplateField><ItemTemplate><%# Eval("InvoiceNumber") %></ItemTemplate></asp:TemplateField>
+            <asp:TemplateField><ItemTemplate><%# Eval("IdCarrier") %></ItemTemplate></asp:TemplateField>
+            <asp:TemplateField><ItemTemplate><%# Eval("PurchaseOrder") %></ItemTemplate></asp:TemplateField>
+            <asp:TemplateField><ItemTemplate><%# Eval("IdInvoice") %></ItemTemplate></asp:TemplateField>
+            <asp:TemplateField><ItemTemplate><%# Eval("InvoiceDate") %></ItemTemplate></asp:TemplateField>
+            <asp:TemplateField><ItemTemplate><%# Eval("NumeroParteCompania") %></ItemTemplate></asp:TemplateField>
+            <asp:TemplateField><ItemTemplate><%# Eval("DescParte") %></ItemTemplate></asp:TemplateField>
+            <asp:TemplateField><ItemTemplate><%# Eval("CarrierName") %></ItemTemplate><EditItemTemplate><asp:DropDownList ID="cmbSelectCarrier" runat="server" /></EditItemTemplate></asp:TemplateField>
+            <asp:TemplateField><ItemTemplate><%# Eval("CompaniaDestino") %></ItemTemplate></asp:TemplateField>
+            <asp:TemplateField><ItemTemplate><%# Eval("PackQty") %></ItemTemplate></asp:TemplateField>
+            <asp:TemplateField><ItemTemplate><%# Eval("CarrierName") %></ItemTemplate></asp:TemplateField>
+            <asp:CommandField ShowEditButton="true" />
+        </Columns>
+    </asp:GridView>
 </asp:Content>
