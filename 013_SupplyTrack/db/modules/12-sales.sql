@@ -180,3 +180,90 @@ ALTER TABLE Factura ADD COLUMN IF NOT EXISTS SentCity2 TINYINT(1) NOT NULL DEFAU
 ALTER TABLE Factura ADD COLUMN IF NOT EXISTS SentState2 TINYINT(1) NOT NULL DEFAULT 0;
 ALTER TABLE Factura ADD COLUMN IF NOT EXISTS IdOrden INT NULL;
 ALTER TABLE Factura ADD COLUMN IF NOT EXISTS IdFacturaAscendente INT NULL;
+
+-- The foreign trade complement of a sale invoice's CFDI (Pop_CFDIComplementoComercioExterior): the header
+-- (ComercioExteriorOBJ: version, reason for transfer, operation, clave de pedimento, certificate of origin, reliable
+-- exporter, incoterm, subdivision, remarks, total and exchange rate in USD), the entities of its issuer, receiver,
+-- addressee and owner, the goods (MercanciasCFDI: part, tariff item, customs quantity and unit, unit and USD value) and
+-- the goods' specific descriptions (brand, model, submodel, serial number)
+CREATE TABLE IF NOT EXISTS ST_ComercioExterior (
+  IdComercioExterior INT NOT NULL AUTO_INCREMENT PRIMARY KEY,
+  IdFactura INT NOT NULL,
+  Version VARCHAR(5) NULL,
+  MotivoTraslado VARCHAR(2) NULL,
+  TipoOperacion VARCHAR(2) NULL,
+  ClaveDePedimento VARCHAR(10) NULL,
+  CertificadoOrigen TINYINT(1) NOT NULL DEFAULT 0,
+  NumCertificadoOrigen VARCHAR(50) NULL,
+  NumeroExportadorConfiable VARCHAR(50) NULL,
+  Incoterm VARCHAR(10) NULL,
+  Subdivision TINYINT(1) NOT NULL DEFAULT 0,
+  Observaciones VARCHAR(500) NULL,
+  TotalUSD DECIMAL(18,4) NOT NULL DEFAULT 0,
+  TipoCambioUSD DECIMAL(18,6) NOT NULL DEFAULT 0
+);
+CREATE TABLE IF NOT EXISTS ST_EmisorCFDI (
+  IdEmisorCFDI INT NOT NULL AUTO_INCREMENT PRIMARY KEY,
+  IdComercioExterior INT NOT NULL,
+  IdEntidad INT NOT NULL
+);
+CREATE TABLE IF NOT EXISTS ST_ReceptorCFDI (
+  IdReceptorCFDI INT NOT NULL AUTO_INCREMENT PRIMARY KEY,
+  IdComercioExterior INT NOT NULL,
+  IdEntidad INT NOT NULL
+);
+CREATE TABLE IF NOT EXISTS ST_DestinatarioCFDI (
+  IdDestinatarioCFDI INT NOT NULL AUTO_INCREMENT PRIMARY KEY,
+  IdComercioExterior INT NOT NULL,
+  IdEntidad INT NOT NULL
+);
+CREATE TABLE IF NOT EXISTS ST_PropietarioCFDI (
+  IdPropietarioCFDI INT NOT NULL AUTO_INCREMENT PRIMARY KEY,
+  IdComercioExterior INT NOT NULL,
+  IdEntidad INT NOT NULL
+);
+CREATE TABLE IF NOT EXISTS ST_MercanciasCFDI (
+  IdMercanciasCFDI INT NOT NULL AUTO_INCREMENT PRIMARY KEY,
+  IdComercioExterior INT NOT NULL,
+  NoIdentificacion INT NULL,                -- the part (Parte)
+  IdFraccion INT NULL,
+  CantidadAduana DECIMAL(18,4) NOT NULL DEFAULT 0,
+  UnidadAduana VARCHAR(10) NULL,
+  ValorUnitarioAduana DECIMAL(18,4) NOT NULL DEFAULT 0,
+  ValorDolares DECIMAL(18,4) NOT NULL DEFAULT 0
+);
+CREATE TABLE IF NOT EXISTS ST_DescripcionesEspecificasCFDI (
+  IdDescripcionesEspecificasCFDI INT NOT NULL AUTO_INCREMENT PRIMARY KEY,
+  IdMercanciasCFDI INT NOT NULL,
+  Marca VARCHAR(50) NOT NULL,
+  Modelo VARCHAR(50) NULL,
+  SubModelo VARCHAR(50) NULL,
+  NumeroSerie VARCHAR(50) NULL
+);
+
+DELIMITER //
+
+-- clsFacturas.MercanciasCFDI: the goods of a sale invoice's foreign trade complement; nuevo = 1: taken from the invoice's
+-- lines (their part, tariff item, quantity and value in USD), with a second result set of their total in USD;
+-- nuevo = 0: those kept with the invoice's complement
+CREATE OR REPLACE PROCEDURE ST_MercanciasCFDI(IN idfactura INT, IN nuevo TINYINT)
+BEGIN
+  IF nuevo THEN
+    SELECT NULL AS IdMercanciasCFDI, d.IdParte, p.NumeroParteCompania AS NumeroParte, d.IdFraccion,
+           COALESCE(d.Descripcion, p.DescParte) AS Descripcion, d.CantidadUMC, NULL AS UMC, d.CantidadUMC AS CantidadUMT,
+           NULL AS UMT, d.PrecioUnitario * f.FactorMoneda AS ValorUnitarioAduana, d.Total * f.FactorMoneda AS ValorDolares
+    FROM FacturaDetalle d JOIN Factura f ON f.IdFactura = d.IdFactura LEFT JOIN Parte p ON p.IdParte = d.IdParte
+    WHERE d.IdFactura = idfactura ORDER BY d.Item;
+    SELECT SUM(d.Total * f.FactorMoneda) AS TotalUSD
+    FROM FacturaDetalle d JOIN Factura f ON f.IdFactura = d.IdFactura WHERE d.IdFactura = idfactura;
+  ELSE
+    SELECT m.IdMercanciasCFDI, m.NoIdentificacion AS IdParte, p.NumeroParteCompania AS NumeroParte, m.IdFraccion,
+           p.DescParte AS Descripcion, m.CantidadAduana AS CantidadUMT, m.UnidadAduana AS UMT, m.ValorUnitarioAduana,
+           m.ValorDolares
+    FROM ST_MercanciasCFDI m JOIN ST_ComercioExterior c ON c.IdComercioExterior = m.IdComercioExterior
+    LEFT JOIN Parte p ON p.IdParte = m.NoIdentificacion
+    WHERE c.IdFactura = idfactura ORDER BY m.IdMercanciasCFDI;
+  END IF;
+END //
+
+DELIMITER ;

@@ -1,6 +1,8 @@
 <%@ Page Language="C#" AutoEventWireup="true" MasterPageFile="~/Masters/MasterDefault.master" Inherits="SupplyTrack.WEB.Forms.Pop_CFDIComplementoComercioExterior" %>
 <%@ Register TagPrefix="webc" Namespace="WebControlsEx" Assembly="WebControlsEx" %>
 <%@ Register TagPrefix="obougrid" Namespace="Obout.Grid" Assembly="Obout" %>
+<%-- Pop_CFDIComplementoComercioExterior (module 12): the foreign trade complement of a sale invoice's CFDI (IdInvoice and its
+     locations in the query string): header, issuer, receiver, owner, addressee and goods. --%>
 <asp:Content ID="Content1" ContentPlaceHolderID="ContentPlaceHolder1" runat="server">
     <asp:ScriptManager ID="ScriptManager1" runat="server" />
     <input type="button" id="btnClose" runat="server" />
@@ -91,19 +93,47 @@
     <asp:Label ID="lblEtiquetaPaisDestinatario" runat="server" />
     <asp:Label ID="lblPaisDestinatario" runat="server" />
     <asp:TextBox ID="txtObservaciones" runat="server" />
-    <obougrid:Grid ID="grdMercancias" runat="server" />
-    <obougrid:GridTemplate ID="IdMercanciasCFDI" runat="server" />
-    <obougrid:GridTemplate ID="IdParte" runat="server" />
-    <obougrid:GridTemplate ID="IdFraccion" runat="server" />
-    <obougrid:GridTemplate ID="CantidadUMT" runat="server" />
-    <obougrid:GridTemplate ID="UMT" runat="server" />
-    <obougrid:GridTemplate ID="ValorUnitarioAduana" runat="server" />
-    <obougrid:GridTemplate ID="ValorDolares" runat="server" />
-    <obougrid:GridTemplate ID="DeleteMode" runat="server" />
+    <obougrid:Grid ID="grdMercancias" runat="server" AutoGenerateColumns="false" OnDeleteCommand="grdPurchaseInvoiceItems_Delete">
+        <Columns>
+            <obougrid:Column DataField="IdMercanciasCFDI" HeaderText="IdMercanciasCFDI"><TemplateSettings TemplateId="IdMercanciasCFDI" /></obougrid:Column>
+            <obougrid:Column DataField="IdParte" HeaderText="IdParte"><TemplateSettings TemplateId="IdParte" /></obougrid:Column>
+            <obougrid:Column DataField="NumeroParte" HeaderText="NumeroParte" />
+            <obougrid:Column DataField="IdFraccion" HeaderText="IdFraccion"><TemplateSettings TemplateId="IdFraccion" /></obougrid:Column>
+            <obougrid:Column DataField="Descripcion" HeaderText="Descripcion" />
+            <obougrid:Column DataField="CantidadUMC" HeaderText="CantidadUMC" />
+            <obougrid:Column DataField="UMC" HeaderText="UMC" />
+            <obougrid:Column DataField="CantidadUMT" HeaderText="CantidadUMT"><TemplateSettings TemplateId="CantidadUMT" /></obougrid:Column>
+            <obougrid:Column DataField="UMT" HeaderText="UMT"><TemplateSettings TemplateId="UMT" /></obougrid:Column>
+            <obougrid:Column DataField="ValorUnitarioAduana" HeaderText="ValorUnitarioAduana"><TemplateSettings TemplateId="ValorUnitarioAduana" /></obougrid:Column>
+            <obougrid:Column DataField="ValorDolares" HeaderText="ValorDolares"><TemplateSettings TemplateId="ValorDolares" /></obougrid:Column>
+            <obougrid:Column HeaderText="DeleteMode"><TemplateSettings TemplateId="DeleteMode" /></obougrid:Column>
+        </Columns>
+        <Templates>
+            <obougrid:GridTemplate ID="IdMercanciasCFDI" runat="server"><Template><asp:HiddenField ID="hdfIdMercanciasCFDI" runat="server" Value="<%# Container.Value %>" /></Template></obougrid:GridTemplate>
+            <obougrid:GridTemplate ID="IdParte" runat="server"><Template><asp:HiddenField ID="hdfIdParte" runat="server" Value="<%# Container.Value %>" /></Template></obougrid:GridTemplate>
+            <obougrid:GridTemplate ID="IdFraccion" runat="server"><Template><asp:HiddenField ID="hdfIdFraccion" runat="server" Value="<%# Container.Value %>" /></Template></obougrid:GridTemplate>
+            <obougrid:GridTemplate ID="CantidadUMT" runat="server"><Template><asp:TextBox ID="txtCantidadUMT" runat="server" Text="<%# Container.Value %>" /></Template></obougrid:GridTemplate>
+            <obougrid:GridTemplate ID="UMT" runat="server"><Template><asp:TextBox ID="txtUMT" runat="server" Text="<%# Container.Value %>" /></Template></obougrid:GridTemplate>
+            <obougrid:GridTemplate ID="ValorUnitarioAduana" runat="server"><Template><asp:Label ID="lblValorUnitarioAduana" runat="server" Text="<%# Container.Value %>" /></Template></obougrid:GridTemplate>
+            <obougrid:GridTemplate ID="ValorDolares" runat="server"><Template><asp:Label ID="lblValorDolares" runat="server" Text="<%# Container.Value %>" /></Template></obougrid:GridTemplate>
+            <obougrid:GridTemplate ID="DeleteMode" runat="server"><Template><%# Container.Value %></Template></obougrid:GridTemplate>
+        </Templates>
+    </obougrid:Grid>
     <asp:Label ID="lblEtiquetaTotalUSD" runat="server" />
     <asp:Label ID="lblTotalUSD" runat="server" />
     <asp:Button ID="btnDescripcionesEspecificas" runat="server" />
     <asp:UpdatePanel ID="updGridDescripciones" runat="server" UpdateMode="Conditional"><ContentTemplate></ContentTemplate></asp:UpdatePanel>
-    <asp:GridView ID="grdComentarios" runat="server" AutoGenerateColumns="true" OnRowCommand="grdComentarios_RowCommand" />
+    <asp:GridView ID="grdComentarios" runat="server" AutoGenerateColumns="false" OnRowCommand="grdComentarios_RowCommand">
+        <Columns>
+            <asp:TemplateField><ItemTemplate><asp:HiddenField ID="hdfIdMercanciasCFDI" runat="server" Value='<%# Eval("IdMercanciasCFDI") %>' /><asp:Label ID="lblIdMercanciasCFDI" runat="server" Text='<%# Eval("IdMercanciasCFDI") %>' /></ItemTemplate></asp:TemplateField>
+            <asp:BoundField DataField="NoIdentificacion" />
+            <asp:TemplateField><ItemTemplate>
+                <asp:Repeater ID="RptDescripciones" runat="server"><ItemTemplate><%# Eval("Marca") %> <%# Eval("Modelo") %> <%# Eval("SubModelo") %> <%# Eval("NumeroSerie") %></ItemTemplate></asp:Repeater>
+                <asp:TextBox ID="txtMarcaN" runat="server" /><asp:RequiredFieldValidator ID="reqMarca" runat="server" ControlToValidate="txtMarcaN" ValidationGroup="Descripciones" />
+                <asp:TextBox ID="txtModeloN" runat="server" /><asp:TextBox ID="txtSubModeloN" runat="server" /><asp:TextBox ID="txtNumSerieN" runat="server" />
+                <asp:Button ID="btnAgregarDescripcion" runat="server" CommandName="Agregar" CommandArgument='<%# Container.DataItemIndex %>' ValidationGroup="Descripciones" />
+            </ItemTemplate></asp:TemplateField>
+        </Columns>
+    </asp:GridView>
     <asp:Button ID="btnGuardar" runat="server" OnClick="btnGuardar_Click" />
 </asp:Content>
