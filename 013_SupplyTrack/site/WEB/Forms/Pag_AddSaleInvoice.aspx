@@ -8,6 +8,7 @@
 <%@ Register TagPrefix="obougrid" Namespace="Obout.Grid" Assembly="Obout" %>
 <%@ Register TagPrefix="dramflyo" Namespace="DrameTec.Flyout2" Assembly="DrameTec" %>
 <%@ Register TagPrefix="dramwind" Namespace="DrameTec.Window" Assembly="DrameTec" %>
+<%-- Pag_AddSaleInvoice (module 12): a sale invoice: its header (issuer, customer, destination, carrier, terms), lines, retentions and totals. --%>
 <asp:Content ID="Content1" ContentPlaceHolderID="ContentPlaceHolder1" runat="server">
     <asp:ScriptManager ID="ScriptManager1" runat="server" />
     <asp:HiddenField ID="hdnFactura" runat="server" />

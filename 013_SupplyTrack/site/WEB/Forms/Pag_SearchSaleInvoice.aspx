@@ -6,6 +6,7 @@
 <%@ Register TagPrefix="webc" Namespace="WebControlsEx" Assembly="WebControlsEx" %>
 <%@ Register TagPrefix="obougrid" Namespace="Obout.Grid" Assembly="Obout" %>
 <%@ Register TagPrefix="dramwind" Namespace="DrameTec.Window" Assembly="DrameTec" %>
+<%-- Pag_SearchSaleInvoice (module 12): the company's sale invoices searched (the latest ones first); a row opens Pag_AddSaleInvoice. --%>
 <asp:Content ID="Content1" ContentPlaceHolderID="ContentPlaceHolder1" runat="server">
     <asp:ScriptManager ID="ScriptManager1" runat="server" />
     <asp:UpdatePanel ID="udpBtnNewSearch" runat="server" UpdateMode="Conditional"><ContentTemplate></ContentTemplate></asp:UpdatePanel>

@@ -1,0 +1,101 @@
+<%@ Page Language="C#" AutoEventWireup="true" MasterPageFile="~/Masters/MasterDefault.master" Inherits="SupplyTrack.WEB.Forms.Pag_SearchSaleInvoice" %>
+<%@ Register TagPrefix="dramcale" Namespace="DrameTec.Calendar2" Assembly="DrameTec" %>
+<%@ Register TagPrefix="ajax" Namespace="AjaxControlToolkit" Assembly="AjaxControlToolkit" %>
+<%@ Register TagPrefix="uc" TagName="SupplyTrackAutocompleteAdd" Src="~/WEB/UserControls/SupplyTrackAutocompleteAdd.ascx" %>
+<%@ Register TagPrefix="uc" TagName="SupplyTrackInvoiceUUID" Src="~/WEB/UserControls/SupplyTrackInvoiceUUID.ascx" %>
+<%@ Register TagPrefix="webc" Namespace="WebControlsEx" Assembly="WebControlsEx" %>
+<%@ Register TagPrefix="obougrid" Namespace="Obout.Grid" Assembly="Obout" %>
+<%@ Register TagPrefix="dramwind" Namespace="DrameTec.Window" Assembly="DrameTec" %>
+<%-- Pag_SearchSaleInvoice (module 12): the company's sale invoices searched (the latest ones first); a row opens Pag_AddSaleInvoice. --%>
+<asp:Content ID="Content1" ContentPlaceHolderID="ContentPlaceHolder1" runat="server">
+    <asp:ScriptManager ID="ScriptManager1" runat="server" />
+    <asp:UpdatePanel ID="udpBtnNewSearch" runat="server" UpdateMode="Conditional"><ContentTemplate></ContentTemplate></asp:UpdatePanel>
+    <asp:Button ID="btnNew" runat="server" OnClick="btnNew_Click" />
+    <asp:Button ID="btnNewSearch" runat="server" OnClick="btnNewSearch_Click" />
+    <asp:HiddenField ID="hdnIdOrder" runat="server" />
+    <asp:UpdatePanel ID="UpdatePanel1" runat="server" UpdateMode="Conditional"><ContentTemplate></ContentTemplate></asp:UpdatePanel>
+    <asp:TextBox ID="txtInvoiceSerie" runat="server" />
+    <asp:TextBox ID="txtInvoiceNumber" runat="server" />
+    <asp:Label ID="lblInvoiceDate" runat="server" />
+    <asp:TextBox ID="txtInvoiceDate" runat="server" />
+    <dramcale:Calendar ID="dteInvoiceDate" runat="server" />
+    <ajax:MaskedEditExtender ID="mskInvoiceDate" runat="server" TargetControlID="txtInvoiceDate" Mask="99/99/9999" MaskType="Date" />
+    <ajax:MaskedEditValidator ID="vldInvoiceDate" runat="server" ControlExtender="mskInvoiceDate" ControlToValidate="txtInvoiceDate" />
+    <asp:TextBox ID="txtSupplierNumber" runat="server" />
+    <asp:HiddenField ID="hdnIdSupplier" runat="server" />
+    <asp:HiddenField ID="hdnIdSupplierLocation" runat="server" />
+    <asp:Button ID="btnValidateSupplier" runat="server" OnClick="btnValidateSupplier_Click" />
+    <asp:Label ID="lblCustomer" runat="server" />
+    <asp:TextBox ID="txtCustomerNumber" runat="server" />
+    <asp:HiddenField ID="hdnIdCustomer" runat="server" />
+    <asp:HiddenField ID="hdnIdCustomerLocation" runat="server" />
+    <asp:Button ID="btnValidateCustomer" runat="server" OnClick="btnValidateCustomer_Click" />
+    <asp:Label ID="lblInfoSupplierName" runat="server" />
+    <asp:Label ID="lblInfoCustomerName" runat="server" />
+    <asp:Label ID="lblInfoSupplierAdress" runat="server" />
+    <asp:Label ID="lblInfoCustomerAdress" runat="server" />
+    <asp:Label ID="lblInfoSupplierLocation" runat="server" />
+    <asp:Label ID="lblInfoCustomerLocation" runat="server" />
+    <asp:TextBox ID="txtDeliveryNumber" runat="server" />
+    <asp:Label ID="lblCorporativeNumber" runat="server" />
+    <asp:TextBox ID="txtCorpNumber" runat="server" />
+    <uc:SupplyTrackAutocompleteAdd ID="txtAutoCompSeller" runat="server" />
+    <uc:SupplyTrackInvoiceUUID ID="txtUUID" runat="server" />
+    <webc:DropDownListEx ID="cmbCurrency" runat="server" />
+    <asp:TextBox ID="txtCotrolNumber" runat="server" />
+    <webc:DropDownListEx ID="cmbPaymentTerms" runat="server" />
+    <asp:TextBox ID="txtReferenceNumber" runat="server" />
+    <asp:TextBox ID="txtOrder" runat="server" />
+    <asp:Label ID="lblIncoterm" runat="server" />
+    <webc:DropDownListEx ID="cmbIncoterm" runat="server" />
+    <asp:Label ID="lblCompanyPartNumber" runat="server" />
+    <asp:TextBox ID="txtCompanyPartNumber" runat="server" />
+    <asp:Label ID="lblCreationMode" runat="server" />
+    <webc:DropDownListEx ID="cmbCreationMode" runat="server" />
+    <webc:DropDownListEx ID="cmbService" runat="server" />
+    <asp:Label ID="lblSerieNumber" runat="server" />
+    <asp:TextBox ID="txtSerieNumber" runat="server" />
+    <input type="radio" id="RadioInvoiceStateAll" runat="server" />
+    <input type="radio" id="RadioInvoiceStateActive" runat="server" />
+    <input type="radio" id="RadioInvoiceStateClosed" runat="server" />
+    <input type="radio" id="RadioInvoiceStateCanceled" runat="server" />
+    <asp:HiddenField ID="HiddenFieldInvoiceState" runat="server" />
+    <asp:Label ID="lblSupplierPartNumber" runat="server" />
+    <asp:TextBox ID="txtSupplierPartNumber" runat="server" />
+    <asp:CheckBox ID="chkAll" runat="server" />
+    <asp:CheckBox ID="chkFiscal" runat="server" />
+    <asp:CheckBox ID="chkTransit" runat="server" />
+    <asp:CheckBox ID="chkMiscelaneous" runat="server" />
+    <asp:TextBox ID="txtServiceNumber" runat="server" />
+    <asp:Label ID="lblActive" runat="server" />
+    <asp:CheckBox ID="chkActive" runat="server" />
+    <asp:Button ID="btnSearch" runat="server" OnClick="btnSearch_Click" />
+    <asp:UpdatePanel ID="udpGrdPurchaseInvoice" runat="server" UpdateMode="Conditional"><ContentTemplate></ContentTemplate></asp:UpdatePanel>
+    <asp:Label ID="lblMessages" runat="server" />
+    <obougrid:Grid ID="grdPurchaseInvoice" runat="server" AutoGenerateColumns="false" OnSelect="grdPurchaseInvoice_Select" OnRowDataBound="grdPurchaseInvoice_RowDataBound">
+        <Columns>
+            <obougrid:Column DataField="IdFactura" Visible="false" />
+            <obougrid:Column HeaderText="Hazmat"><TemplateSettings TemplateId="Hazmat" /></obougrid:Column>
+            <obougrid:Column DataField="NumeroFactura" HeaderText="NumeroFactura" />
+            <obougrid:Column DataField="FechaFactura" HeaderText="FechaFactura"><TemplateSettings TemplateId="DateTemplate" /></obougrid:Column>
+            <obougrid:Column DataField="DCliente" HeaderText="DCliente" />
+            <obougrid:Column DataField="DProveedor" HeaderText="DProveedor" />
+            <obougrid:Column DataField="Total" HeaderText="Total" DataFormatString="{0:N2}" />
+            <obougrid:Column DataField="" HeaderText=""><TemplateSettings TemplateId="lnkImageTemplate" /></obougrid:Column>
+        </Columns>
+        <Templates>
+            <obougrid:GridTemplate ID="DateTemplate" runat="server"><Template><%# Container.Value %></Template></obougrid:GridTemplate>
+            <obougrid:GridTemplate ID="lnkImageTemplate" runat="server"><Template><asp:Panel ID="pnlImage" runat="server"><asp:Panel ID="pnlImage2" runat="server"><input type="button" id="lnkImage" runat="server" /></asp:Panel></asp:Panel></Template></obougrid:GridTemplate>
+            <obougrid:GridTemplate ID="Hazmat" runat="server"><Template><%# Container.Value %></Template></obougrid:GridTemplate>
+        </Templates>
+    </obougrid:Grid>
+    <ajax:ModalPopupExtender ID="ModalProgress" runat="server" />
+    <asp:Panel ID="pnlPopup" runat="server" />
+    <asp:UpdatePanel ID="udpDlgInvoiceTemplate" runat="server" UpdateMode="Conditional"><ContentTemplate></ContentTemplate></asp:UpdatePanel>
+    <dramwind:Dialog ID="dlgInvoiceTemplate" runat="server" />
+    <asp:Label ID="lblMessage" runat="server" />
+    <asp:Label ID="lblInvoiceTemplate" runat="server" />
+    <asp:DropDownList ID="ddlInvoiceTemplate" runat="server" />
+    <asp:Button ID="btnContinue" runat="server" OnClick="btnContinue_Click" />
+    <input type="button" id="Button1" runat="server" />
+</asp:Content>
