@@ -37,8 +37,8 @@
     <div id="divAuthorized" runat="server"></div>
     <div id="divReject" runat="server"></div>
     <asp:TextBox ID="txtSerie" runat="server" />
-    <asp:RequiredFieldValidator ID="RequiredFieldValidator1" runat="server" ControlToValidate="txtCurrencyFactor" />
-    <asp:RegularExpressionValidator ID="RegularExpressionValidator1" runat="server" ControlToValidate="txtCurrencyFactor" ValidationExpression=".*" />
+    <asp:RequiredFieldValidator ID="RequiredFieldValidator1" runat="server" ControlToValidate="txtSerie" />
+    <asp:RegularExpressionValidator ID="RegularExpressionValidator1" runat="server" ControlToValidate="txtSerie" ValidationExpression=".*" />
     <asp:Label ID="lblFechaLiberacion" runat="server" />
     <asp:TextBox ID="txtInvoiceNumber" runat="server" />
     <asp:RequiredFieldValidator ID="requiredtxtInvoiceNumber" runat="server" ControlToValidate="txtInvoiceNumber" />
@@ -61,13 +61,13 @@
     <asp:HiddenField ID="hdnCustomerId" runat="server" />
     <asp:TextBox ID="txtSupplierLocation" runat="server" />
     <asp:HiddenField ID="hdnSupplierLocationNumber" runat="server" />
-    <asp:Button ID="btnValidateSupplierLocation" runat="server" OnClick="btnValidateSupplierLocation_Click" />
+    <asp:Button ID="btnValidateSupplierLocation" runat="server" CausesValidation="false" OnClick="btnValidateSupplierLocation_Click" />
     <input type="button" id="btnOpenSearchSupplierLocation" runat="server" />
     <asp:Button ID="btnDeleteSupplier" runat="server" />
     <asp:RequiredFieldValidator ID="rfvSupplierLocation" runat="server" ControlToValidate="txtSupplierLocation" />
     <asp:TextBox ID="txtCustomerLocation" runat="server" />
     <asp:HiddenField ID="hdnCustomerLocationNumber" runat="server" />
-    <asp:Button ID="btnValidateCustomerLocation" runat="server" OnClick="btnValidateCustomerLocation_Click1" />
+    <asp:Button ID="btnValidateCustomerLocation" runat="server" CausesValidation="false" OnClick="btnValidateCustomerLocation_Click1" />
     <input type="button" id="btnOpenSearchCustomerLocation" runat="server" />
     <asp:RequiredFieldValidator ID="rfvCustomerLocation" runat="server" ControlToValidate="txtCustomerLocation" />
     <asp:Label ID="lblInfoSupplierEntityNumber" runat="server" />
@@ -107,11 +107,11 @@
     <asp:Label ID="lblCarrierNumber" runat="server" />
     <asp:TextBox ID="txtCarrierLocation" runat="server" />
     <asp:HiddenField ID="hdnCarrierLocationNumber" runat="server" />
-    <asp:Button ID="btnValidateCarrier" runat="server" OnClick="btnValidateCarrier_Click" />
+    <asp:Button ID="btnValidateCarrier" runat="server" CausesValidation="false" OnClick="btnValidateCarrier_Click" />
     <input type="button" id="btnOpenSearchCarrier" runat="server" />
     <asp:TextBox ID="txtDestinationLocation" runat="server" />
     <asp:HiddenField ID="hdnDestinationLocationNumber" runat="server" />
-    <asp:Button ID="btnValidateDestination" runat="server" OnClick="btnValidateDestination_Click1" />
+    <asp:Button ID="btnValidateDestination" runat="server" CausesValidation="false" OnClick="btnValidateDestination_Click1" />
     <input type="button" id="btnSearchDestinationLocation" runat="server" />
     <asp:RequiredFieldValidator ID="rfvDestinationLocation" runat="server" ControlToValidate="txtDestinationLocation" />
     <asp:Label ID="lblCarrierName" runat="server" />
@@ -137,42 +137,42 @@
     <asp:Label ID="lblOrder" runat="server" />
     <asp:TextBox ID="txtOrder" runat="server" />
     <asp:HiddenField ID="hdnOrderId" runat="server" />
-    <asp:Button ID="btnValidateOrder" runat="server" OnClick="btnValidateOrder_Click" />
+    <asp:Button ID="btnValidateOrder" runat="server" CausesValidation="false" OnClick="btnValidateOrder_Click" />
     <input type="button" id="btnOpenSearchOrder" runat="server" />
     <uc:SupplyTrackAutocompleteAdd ID="txtAutoCompBuyer" runat="server" />
     <webc:DropDownListEx ID="cmbCurrency" runat="server" OnSelectedIndexChanged="cmbCurrency_SelectedIndexChanged" />
-    <asp:Button ID="btnValidateCurrency" runat="server" OnClick="btnValidateCurrency_Click" />
+    <asp:Button ID="btnValidateCurrency" runat="server" CausesValidation="false" OnClick="btnValidateCurrency_Click" />
     <input type="button" id="btnOpenSearchCurrency" runat="server" />
-    <asp:CompareValidator ID="vldCurrency" runat="server" ControlToValidate="txtCurrencyFactor" Operator="DataTypeCheck" Type="String" />
+    <asp:CompareValidator ID="vldCurrency" runat="server" ControlToValidate="cmbCurrency" Operator="NotEqual" ValueToCompare="-1" />
     <asp:Label ID="lblPaymentTerms" runat="server" />
     <webc:DropDownListEx ID="cmbPaymentTerms" runat="server" OnSelectedIndexChanged="cmbPaymentTerms_SelectedIndexChanged" />
-    <asp:Button ID="btnValidatePayment" runat="server" OnClick="btnValidatePayment_Click" />
+    <asp:Button ID="btnValidatePayment" runat="server" CausesValidation="false" OnClick="btnValidatePayment_Click" />
     <input type="button" id="btnOpenSearchPayment" runat="server" />
-    <asp:CompareValidator ID="vldPaymentTerms" runat="server" ControlToValidate="txtAmountRetention" Operator="DataTypeCheck" Type="String" />
+    <asp:CompareValidator ID="vldPaymentTerms" runat="server" ControlToValidate="cmbPaymentTerms" Operator="NotEqual" ValueToCompare="-1" />
     <asp:Label ID="lblPaymentTermsDescription" runat="server" />
     <asp:TextBox ID="txtCurrencyFactor" runat="server" />
-    <asp:RegularExpressionValidator ID="revCurrencyFactor" runat="server" ControlToValidate="txtCurrencyFactor" ValidationExpression=".*" />
+    <asp:RegularExpressionValidator ID="revCurrencyFactor" runat="server" ControlToValidate="txtCurrencyFactor" ValidationExpression="\d+(\.\d+)?" />
     <asp:RequiredFieldValidator ID="vldCurrencyFactor" runat="server" ControlToValidate="txtCurrencyFactor" />
     <webc:DropDownListEx ID="cmbIncoterm" runat="server" />
-    <asp:Button ID="btnValidateIncoterm" runat="server" OnClick="btnValidateIncoterm_Click" />
+    <asp:Button ID="btnValidateIncoterm" runat="server" CausesValidation="false" OnClick="btnValidateIncoterm_Click" />
     <input type="button" id="btnOpenSearchIncoterm" runat="server" />
-    <asp:CompareValidator ID="vldIncoterms" runat="server" ControlToValidate="ddlInvoiceType" Operator="DataTypeCheck" Type="String" />
+    <asp:CompareValidator ID="vldIncoterms" runat="server" ControlToValidate="cmbIncoterm" Operator="NotEqual" ValueToCompare="-1" />
     <asp:TextBox ID="txtCurrencyChange" runat="server" />
     <asp:Image ID="imgWarningCurrency" runat="server" />
-    <asp:RegularExpressionValidator ID="revCurrencyChange" runat="server" ControlToValidate="txtCurrencyChange" ValidationExpression=".*" />
+    <asp:RegularExpressionValidator ID="revCurrencyChange" runat="server" ControlToValidate="txtCurrencyChange" ValidationExpression="\d+(\.\d+)?" />
     <asp:RequiredFieldValidator ID="rfvCurrencyChange" runat="server" ControlToValidate="txtCurrencyChange" />
     <asp:Label ID="lblBank" runat="server" />
     <table id="tblBank" runat="server"><tr><td></td></tr></table>
     <webc:DropDownListEx ID="cmbBank" runat="server" />
-    <asp:Button ID="btnValidateBank" runat="server" OnClick="btnValidateBank_Click" />
+    <asp:Button ID="btnValidateBank" runat="server" CausesValidation="false" OnClick="btnValidateBank_Click" />
     <input type="button" id="btnOpenSearchBank" runat="server" />
     <asp:TextBox ID="txtContract" runat="server" />
-    <asp:Button ID="btnValidateContract" runat="server" OnClick="btnValidateContract_Click" />
+    <asp:Button ID="btnValidateContract" runat="server" CausesValidation="false" OnClick="btnValidateContract_Click" />
     <input type="button" id="btnSearchContract" runat="server" />
     <asp:CheckBox ID="chkActive" runat="server" />
     <asp:TextBox ID="txtObservations" runat="server" />
     <input type="button" id="btnSearchObservations" runat="server" />
-    <asp:Button ID="btnValidateObservations" runat="server" OnClick="btnValidateObservations_Click" />
+    <asp:Button ID="btnValidateObservations" runat="server" CausesValidation="false" OnClick="btnValidateObservations_Click" />
     <asp:RegularExpressionValidator ID="vldtxtObservations" runat="server" ControlToValidate="txtObservations" ValidationExpression=".*" />
     <table id="tblTotals" runat="server"><tr><td></td></tr></table>
     <asp:Label ID="lblSubTotal" runat="server" />
@@ -185,7 +185,7 @@
     <asp:TextBox ID="txtAdvances" runat="server" />
     <input type="button" id="btnAddAdvances" runat="server" />
     <asp:RequiredFieldValidator ID="vldAdvances" runat="server" ControlToValidate="txtAdvances" />
-    <asp:RegularExpressionValidator ID="revAdvances" runat="server" ControlToValidate="txtAdvances" ValidationExpression=".*" />
+    <asp:RegularExpressionValidator ID="revAdvances" runat="server" ControlToValidate="txtAdvances" ValidationExpression="\d+(\.\d+)?" />
     <asp:Label ID="lblInfoTotalValue" runat="server" />
     <asp:Label ID="lblSubTotalUSD" runat="server" />
     <asp:Label ID="lblInfoSubtotalUSD" runat="server" />
@@ -203,12 +203,32 @@
     <asp:Button ID="btnSelectPart" runat="server" />
     <div id="tblPartDetail" runat="server"></div>
     <asp:Label ID="lblInvoiceStatus" runat="server" />
-    <obougrid:Grid ID="grdPurchaseInvoiceItems" runat="server" OnRowDataBound="grdPurchaseInvoiceItems_RowDataBound" OnSelect="grdPurchaseInvoiceItems_Select" />
-    <obougrid:GridTemplate ID="PartTemplate" runat="server" />
-    <obougrid:GridTemplate ID="ReleaseTemplate" runat="server" />
-    <obougrid:GridTemplate ID="MaxMinEventTemplate" runat="server" />
-    <obougrid:GridTemplate ID="OrderTemplate2" runat="server" />
-    <obougrid:GridTemplate ID="EditTemplate" runat="server" />
+    <obougrid:Grid ID="grdPurchaseInvoiceItems" runat="server" AutoGenerateColumns="false" OnRowDataBound="grdPurchaseInvoiceItems_RowDataBound" OnSelect="grdPurchaseInvoiceItems_Select">
+        <Columns>
+            <obougrid:Column DataField="IdInvoiceDetailCFD" HeaderText="IdInvoiceDetailCFD" />
+            <obougrid:Column DataField="Item" HeaderText="Item" />
+            <obougrid:Column DataField="NoIdentificacion" HeaderText="NoIdentificacion" />
+            <obougrid:Column DataField="Description" HeaderText="Description" />
+            <obougrid:Column DataField="Quantity" HeaderText="Quantity" />
+            <obougrid:Column DataField="Unidad" HeaderText="Unidad" />
+            <obougrid:Column DataField="RelatedToPart" HeaderText="RelatedToPart" />
+            <obougrid:Column DataField="UnitValue" HeaderText="UnitValue" />
+            <obougrid:Column DataField="Importe" HeaderText="Importe" />
+            <obougrid:Column DataField="Tax" HeaderText="Tax" />
+            <obougrid:Column DataField="Part" HeaderText="Part"><TemplateSettings TemplateId="PartTemplate" /></obougrid:Column>
+            <obougrid:Column DataField="NoOrden" HeaderText="NoOrden"><TemplateSettings TemplateId="OrderTemplate2" /></obougrid:Column>
+            <obougrid:Column HeaderText="Release"><TemplateSettings TemplateId="ReleaseTemplate" /></obougrid:Column>
+            <obougrid:Column HeaderText="MaxMinEvent"><TemplateSettings TemplateId="MaxMinEventTemplate" /></obougrid:Column>
+            <obougrid:Column HeaderText="Edit"><TemplateSettings TemplateId="EditTemplate" /></obougrid:Column>
+        </Columns>
+        <Templates>
+            <obougrid:GridTemplate ID="PartTemplate" runat="server"><Template><input type="button" id="lnkPart" runat="server" /><asp:Image ID="imgWarningPart" runat="server" /></Template></obougrid:GridTemplate>
+            <obougrid:GridTemplate ID="ReleaseTemplate" runat="server"><Template><asp:Button ID="btnRelease" runat="server" /><input type="button" id="lnkRelease" runat="server" /><input type="button" id="btnSearchRelease" runat="server" /><asp:Button ID="btnDeleteRelease" runat="server" OnClick="btnDeleteRelease_Click" /></Template></obougrid:GridTemplate>
+            <obougrid:GridTemplate ID="MaxMinEventTemplate" runat="server"><Template><input type="button" id="lnkMaxMinEvent" runat="server" /><asp:Button ID="btnMaxMinEvent" runat="server" /><input type="button" id="btnSearchMaxMinEvent" runat="server" /><asp:Button ID="btnDeleteMaxMinEvent" runat="server" OnClick="btnDeleteMaxMinEvent_Click" /></Template></obougrid:GridTemplate>
+            <obougrid:GridTemplate ID="OrderTemplate2" runat="server"><Template><asp:Button ID="btnOrder" runat="server" /><input type="button" id="lnkOrder" runat="server" /><input type="button" id="btnSearchOrderDetail" runat="server" /><input type="button" id="btnSearchOrderServiceDetail" runat="server" /><asp:Button ID="btnDeleteOrder" runat="server" OnClick="btnDeleteOrder_Click" /><asp:Image ID="imgWarningOrder" runat="server" /></Template></obougrid:GridTemplate>
+            <obougrid:GridTemplate ID="EditTemplate" runat="server"><Template><input type="button" id="btnEdit2" runat="server" /><asp:Image ID="imgWarningEdit" runat="server" /></Template></obougrid:GridTemplate>
+        </Templates>
+    </obougrid:Grid>
     <asp:UpdatePanel ID="udpPartTotals" runat="server" UpdateMode="Conditional"><ContentTemplate></ContentTemplate></asp:UpdatePanel>
     <asp:Label ID="lblInfoPartsItemsValue" runat="server" />
     <asp:Label ID="lblInfoPartsItemsTaxes" runat="server" />
@@ -218,12 +238,12 @@
     <asp:UpdatePanel ID="updRetentions" runat="server" UpdateMode="Conditional"><ContentTemplate></ContentTemplate></asp:UpdatePanel>
     <table id="tblAddRetentionControls" runat="server"><tr><td></td></tr></table>
     <webc:DropDownListEx ID="ddlRetention" runat="server" />
-    <asp:CompareValidator ID="cvRetention" runat="server" ControlToValidate="txtAmountRetention" Operator="DataTypeCheck" Type="String" />
-    <asp:CustomValidator ID="cuvRepeatedRetention" runat="server" OnServerValidate="cuvRepeatedRetention_ServerValidate" />
+    <asp:CompareValidator ID="cvRetention" runat="server" ControlToValidate="ddlRetention" Operator="NotEqual" ValueToCompare="-1" ValidationGroup="Retention" />
+    <asp:CustomValidator ID="cuvRepeatedRetention" runat="server" ControlToValidate="ddlRetention" ValidationGroup="Retention" OnServerValidate="cuvRepeatedRetention_ServerValidate" />
     <asp:TextBox ID="txtAmountRetention" runat="server" />
-    <asp:RequiredFieldValidator ID="rfvAmount" runat="server" ControlToValidate="txtAmountRetention" />
-    <asp:CompareValidator ID="cvAmount" runat="server" ControlToValidate="txtAmountRetention" Operator="DataTypeCheck" Type="String" />
-    <asp:Button ID="btnAddRetention" runat="server" OnClick="btnAddRetention_Click" />
+    <asp:RequiredFieldValidator ID="rfvAmount" runat="server" ControlToValidate="txtAmountRetention" ValidationGroup="Retention" />
+    <asp:CompareValidator ID="cvAmount" runat="server" ControlToValidate="txtAmountRetention" Operator="DataTypeCheck" Type="Double" ValidationGroup="Retention" />
+    <asp:Button ID="btnAddRetention" runat="server" ValidationGroup="Retention" OnClick="btnAddRetention_Click" />
     <table id="tblGridDetalle" runat="server"><tr><td></td></tr></table>
     <asp:GridView ID="grdRetentions" runat="server" AutoGenerateColumns="true" OnRowDataBound="grdRetentions_RowDataBound" OnRowEditing="grdRetentions_RowEditing" OnRowCancelingEdit="grdRetentions_RowCancelingEdit" OnRowUpdating="grdRetentions_RowUpdating" OnRowDeleting="grdRetentions_RowDeleting" />
     <table><tr id="trRetentionMessage" runat="server"><td></td></tr></table>

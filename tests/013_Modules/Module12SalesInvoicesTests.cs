@@ -1,0 +1,94 @@
+// Module 12 (sales invoices, CFDI and foreign trade complement) through the running site: a sale invoice typed into
+// Pag_AddSaleInvoice (its customer and destination validated by their location number) is stored and shown again by
+// its id; its foreign trade complement typed into Pop_CFDIComplementoComercioExterior is stored with its issuer and
+// receiver; a supplier's CFD folio range typed into Pag_AddFoliosCFD is stored and listed, and a range whose final
+// folio is below its initial one gets the page's own message.
+using System.Collections.Generic;
+using System.Text.RegularExpressions;
+using MySqlConnector;
+using SupplyTrack.Tests.Start;
+using Xunit;
+
+namespace SupplyTrack.Tests.Modules
+{
+    [Collection("Site")]
+    public class Module12SalesInvoicesTests
+    {
+        readonly SiteFixture site;
+
+        public Module12SalesInvoicesTests(SiteFixture site)
+        {
+            this.site = site;
+        }
+
+        static object Scalar(string sql)
+        {
+            using (var cn = new MySqlConnection(SiteFixture.Db))
+            {
+                cn.Open();
+                using (var cmd = new MySqlCommand(sql, cn)) return cmd.ExecuteScalar();
+            }
+        }
+
+        static string Label(SiteClient c, string id)
+        {
+            return System.Net.WebUtility.HtmlDecode(Regex.Match(c.Html, "id=\"ctl00_ContentPlaceHolder1_" + id + "\"[^>]*>([^<]*)<").Groups[1].Value);
+        }
+
+        [Fact]
+        public void ASaleInvoiceIsCreatedShownAndGetsItsComplement()
+        {
+            Scalar("DELETE FROM ST_ComercioExterior WHERE IdFactura IN (SELECT IdFactura FROM Factura WHERE NumeroFactura = 'FV-TEST-1')");
+            Scalar("DELETE FROM Factura WHERE NumeroFactura = 'FV-TEST-1'");
+            var c = new SiteClient(site);
+            c.Get("/WEB/Forms/Pag_AddSaleInvoice.aspx");
+            // the customer's plant CLN01 (Cliente Norte, 901) as customer and destination
+            c.Post(new Dictionary<string, string> { { "txtCustomerLocation", "CLN01" }, { "btnValidateCustomerLocation", "OK" } });
+            Assert.Equal("Cliente Norte, S.A. de C.V.", Label(c, "lblInfoCustomerName"));
+            c.Post(new Dictionary<string, string> { { "txtDestinationLocation", "CLN01" }, { "btnValidateDestination", "OK" } });
+            c.Post(new Dictionary<string, string> { { "txtInvoiceNumber", "FV-TEST-1" }, { "ddlInvoiceType", "V" }, { "txtInvoiceDate", "11/12/2026" },
+                { "cmbCurrency", "2" }, { "txtCurrencyFactor", "1" }, { "txtCurrencyChange", "17.5" }, { "cmbPaymentTerms", "1" },
+                { "cmbIncoterm", "1" }, { "txtAdvances", "0" }, { "txtObservations", "Prueba de modulo 12" }, { "txtAutoCompleteAdd", "admin" },
+                { "hfdId", "admin" }, { "hfdName", "admin" }, { "chkActive", "on" }, { "btnApply", "OK" } });
+            var id = System.Convert.ToInt32(Scalar("SELECT IdFactura FROM Factura WHERE NumeroFactura = 'FV-TEST-1' AND Compra = 0 AND IdCliente = 901 AND IdUbicacionCliente = 1201 AND IdUbicacion = 1201 AND IdMoneda = 2 AND IdIncoterm = 1 AND IdFormaPago = 1 AND Login = 'admin' AND Observaciones = 'Prueba de modulo 12'"));
+            c.Get("/WEB/Forms/Pag_AddSaleInvoice.aspx?IdInvoice=" + id);
+            Assert.Contains("value=\"FV-TEST-1\"", c.Html);
+            Assert.Contains("value=\"Prueba de modulo 12\"", c.Html);
+
+            c.Get("/WEB/Forms/Pop_CFDIComplementoComercioExterior.aspx?IdInvoice=" + id + "&IdUbicacionCompania=1&IdUbicacionCliente=1201&IdUbicacion=1201");
+            Assert.Equal("FV-TEST-1", Label(c, "lblInvoiceNumber"));
+            c.Post(new Dictionary<string, string> { { "ddlMotivoTraslado", "02" }, { "ddlClavePedimento", "1" }, { "cmbIncoterm", "1" },
+                { "txtTipoCambio", "17.25" }, { "txtNumeroExportadorConfiable", "EXP-77" }, { "txtObservaciones", "Reubicacion" }, { "btnGuardar", "OK" } });
+            Assert.Equal(1L, System.Convert.ToInt64(Scalar("SELECT COUNT(*) FROM ST_ComercioExterior c JOIN ST_ReceptorCFDI r ON r.IdComercioExterior = c.IdComercioExterior WHERE c.IdFactura = " + id + " AND c.MotivoTraslado = '02' AND c.NumeroExportadorConfiable = 'EXP-77' AND r.IdEntidad = 901")));
+            Assert.Contains("value=\"EXP-77\"", c.Html);
+        }
+
+        static SiteClient ApplyFolios(SiteFixture site, string initial, string final, string serie)
+        {
+            var c = new SiteClient(site);
+            c.Get("/WEB/Forms/Pag_AddFoliosCFD.aspx");
+            c.Post(new Dictionary<string, string> { { "txtReferenceNumber", "PROV9301" }, { "ValidateButton", "Ok" } });
+            c.Post(new Dictionary<string, string> { { "txtInicialFolio", initial }, { "txtFinalFolio", final }, { "txtSerie", serie },
+                { "txtApprov", "15/03/2026" }, { "txtAppYear", "2026" }, { "txtAppNumber", "77001" }, { "txtValidity", "31/12/2027" }, { "btnApply", "OK" } });
+            return c;
+        }
+
+        [Fact]
+        public void AFolioRangeIsStoredAndListed()
+        {
+            Scalar("DELETE FROM ST_FoliosCFD WHERE Serie = 'TST'");
+            var c = ApplyFolios(site, "2001", "2500", "TST");
+            Assert.Equal(1L, System.Convert.ToInt64(Scalar("SELECT COUNT(*) FROM ST_FoliosCFD WHERE Serie = 'TST' AND IdEntidad = 9301 AND InitialFolio = 2001 AND FinalFolio = 2500 AND ApprovalNumber = 77001")));
+            Assert.Contains(">2001<", c.Html);
+        }
+
+        [Fact]
+        public void AFolioRangeBackwardsGetsThePagesMessage()
+        {
+            Scalar("DELETE FROM ST_FoliosCFD WHERE Serie = 'TSX'");
+            var c = ApplyFolios(site, "900", "100", "TSX");
+            Assert.False(string.IsNullOrEmpty(Label(c, "lblMessages")));
+            Assert.Equal(0L, System.Convert.ToInt64(Scalar("SELECT COUNT(*) FROM ST_FoliosCFD WHERE Serie = 'TSX'")));
+        }
+    }
+}
