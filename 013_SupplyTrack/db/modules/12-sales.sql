@@ -159,7 +159,8 @@ INSERT IGNORE INTO Factura (IdFactura, NumeroFactura, IdCompania, IdMoneda, Esta
 -- What a sale invoice keeps in Factura besides what the other invoice pages keep: payment terms and bank, contract,
 -- estimated payment date, who made it, delivery number, temporary and miscellaneous invoices, its shipping notice,
 -- audit number, authorization, template, flex field, whether the deliver-to city and state go on the documents, and
--- the order (ST_OrdenCompra) it was made for and the invoice it was made from (its ascendant)
+-- the order (ST_OrdenCompra) it was made for and the invoice it was made from (its ascendant); a purchase invoice
+-- completed from a CFDI keeps the CFDI's serie, whether it has extra charges, and its carrier
 ALTER TABLE Factura ADD COLUMN IF NOT EXISTS IdFormaPago INT NULL;
 ALTER TABLE Factura ADD COLUMN IF NOT EXISTS IdBanco INT NULL;
 ALTER TABLE Factura ADD COLUMN IF NOT EXISTS IdContrato INT NULL;
@@ -180,6 +181,9 @@ ALTER TABLE Factura ADD COLUMN IF NOT EXISTS SentCity2 TINYINT(1) NOT NULL DEFAU
 ALTER TABLE Factura ADD COLUMN IF NOT EXISTS SentState2 TINYINT(1) NOT NULL DEFAULT 0;
 ALTER TABLE Factura ADD COLUMN IF NOT EXISTS IdOrden INT NULL;
 ALTER TABLE Factura ADD COLUMN IF NOT EXISTS IdFacturaAscendente INT NULL;
+ALTER TABLE Factura ADD COLUMN IF NOT EXISTS Serie VARCHAR(20) NULL;
+ALTER TABLE Factura ADD COLUMN IF NOT EXISTS ExtraCharges TINYINT(1) NOT NULL DEFAULT 0;
+ALTER TABLE Factura ADD COLUMN IF NOT EXISTS IdTransportista INT NULL;
 
 -- The foreign trade complement of a sale invoice's CFDI (Pop_CFDIComplementoComercioExterior): the header
 -- (ComercioExteriorOBJ: version, reason for transfer, operation, clave de pedimento, certificate of origin, reliable

@@ -177,7 +177,7 @@
     <table id="tblTotals" runat="server"><tr><td></td></tr></table>
     <asp:Label ID="lblSubTotal" runat="server" />
     <asp:Label ID="lblInfoSubTotal" runat="server" />
-    <asp:Label ID="lblInfoTaxes" runat="server" />
+    <asp:Label ID="lblInfoTaxes" runat="server" Text="0" />
     <asp:Label ID="lblRetention" runat="server" />
     <asp:Label ID="lblRetentionValue" runat="server" />
     <input type="button" id="btnRetentions" runat="server" />
@@ -188,7 +188,7 @@
     <asp:RegularExpressionValidator ID="revAdvances" runat="server" ControlToValidate="txtAdvances" ValidationExpression="\d+(\.\d+)?" />
     <asp:Label ID="lblInfoTotalValue" runat="server" />
     <asp:Label ID="lblSubTotalUSD" runat="server" />
-    <asp:Label ID="lblInfoSubtotalUSD" runat="server" />
+    <asp:Label ID="lblInfoSubtotalUSD" runat="server" Text="0" />
     <input type="button" id="btnAttachedFiles" runat="server" />
     <asp:Button ID="btnApply" runat="server" OnClick="btnApply_Click" />
     <asp:Label ID="lblHeaderMessages" runat="server" />
