@@ -967,7 +967,8 @@ CREATE OR REPLACE PROCEDURE GT_ConsultarEntidad(IN idEntidad INT, IN numeroEntid
   IN Compania INT, IN RFC VARCHAR(20), IN idPais INT, IN isDummy TINYINT)
 BEGIN
   SELECT e.IdEntidad AS IDENTIDAD, e.IdEntidadP, e.NumeroEntidad, e.Tipo, e.RazonSocial, e.NombreCorto, e.RFC,
-         e.Dir1, e.Dir2, e.Telefono1, e.Contacto, e.Activo, e.Ciudad, e.Estado, e.Pais, e.CP
+         e.Dir1, e.Dir2, e.Telefono1, e.Contacto, e.Activo, e.Ciudad, e.Estado, e.Pais, e.CP, e.IdPais,
+         e.NumeroEntidad AS NumeroCorporativo
   FROM GT_ENTIDADES e
   WHERE (idEntidad IS NULL OR e.IdEntidad = idEntidad)
     AND (numeroEntidad IS NULL OR numeroEntidad IN ('', '%') OR e.NumeroEntidad LIKE numeroEntidad)
@@ -975,8 +976,9 @@ BEGIN
     AND (razonSocial IS NULL OR razonSocial IN ('', '%', '%%') OR e.RazonSocial LIKE razonSocial)
     AND (NombreCorto IS NULL OR NombreCorto IN ('', '%', '%%') OR e.NombreCorto LIKE NombreCorto)
     AND (RFC IS NULL OR RFC = '' OR e.RFC = RFC)
-    AND (tipo IS NULL OR tipo = '' OR e.Tipo = tipo)
+    AND (tipo IS NULL OR tipo IN ('', 'X') OR e.Tipo = tipo)
     AND (activo IS NULL OR e.Activo = activo)
+    AND (idPais IS NULL OR idPais <= 0 OR e.IdPais = idPais)
     AND (idCompania IS NULL OR e.IdEntidad = idCompania OR e.IdEntidadP = idCompania OR e.Tipo <> 'C')
   ORDER BY e.RazonSocial;
 END //
@@ -997,5 +999,69 @@ BEGIN
     WHERE c.IdCatalogo = idCatalogo;
     SELECT idCatalogo;
   END IF;
+END //
+DELIMITER ;
+
+DELIMITER //
+-- clsUbicacion.Consultar (module 08's order search and others): the active locations of an entity (its own or those of
+-- the entities under it), filtered by the search fields given; DescripcionyCiudad is what the drop-downs show
+CREATE OR REPLACE PROCEDURE GT_ConsultarUbicaciones(IN IdEntidad INT, IN IdTipoUbicacion INT, IN NumeroUbicacion VARCHAR(50),
+  IN Descripcion VARCHAR(200), IN Domicilio VARCHAR(300), IN IdCiudad INT, IN Estado VARCHAR(100), IN IdPais INT, IN CP VARCHAR(10),
+  IN Activo TINYINT, IN Culture VARCHAR(10))
+BEGIN
+  SELECT u.IdUbicacion, u.IdEntidad, u.NumeroUbicacion, u.Descripcion, u.Domicilio, u.Ciudad, u.Estado, u.CP, u.Activo,
+         CONCAT(u.Descripcion, ' - ', COALESCE(u.Ciudad, '')) AS DescripcionyCiudad
+  FROM GT_UBICACIONES u JOIN GT_ENTIDADES e ON e.IdEntidad = u.IdEntidad
+  WHERE (IdEntidad IS NULL OR u.IdEntidad = IdEntidad OR e.IdEntidadP = IdEntidad)
+    AND (Activo IS NULL OR u.Activo = Activo)
+    AND (NumeroUbicacion IS NULL OR u.NumeroUbicacion LIKE CONCAT('%', NumeroUbicacion, '%'))
+    AND (Descripcion IS NULL OR u.Descripcion LIKE CONCAT('%', Descripcion, '%'))
+  ORDER BY u.Descripcion;
+END //
+DELIMITER ;
+
+DELIMITER //
+-- clsEntidad.Consultar(cNet, IdEntidad, culture) (module 08's order shipment status page, the company's name): an entity
+CREATE OR REPLACE PROCEDURE GT_ConsultarEntidadXIdEntidad(IN IdEntidad INT, IN culture VARCHAR(10))
+BEGIN
+  SELECT e.IdEntidad, e.IdEntidadP, e.NumeroEntidad, e.Tipo, e.RazonSocial, e.NombreCorto, e.RFC, e.Dir1, e.Activo
+  FROM GT_ENTIDADES e WHERE e.IdEntidad = IdEntidad;
+END //
+DELIMITER ;
+
+DELIMITER //
+-- clsCodigo.Consultar (Pag_SearchShipment's countries: idDominio, culture; the other overloads pass idCatalogo, tipo,
+-- activo): the general catalog's entries (GT_CATALOGOS) of a domain, or the one asked for
+CREATE OR REPLACE PROCEDURE ST_ConsultarCodigo(IN idCatalogo INT, IN tipo CHAR(10), IN activo TINYINT, IN culture VARCHAR(10), IN idDominio INT)
+BEGIN
+  SELECT c.IdCatalogo, c.IdDominio, c.Codigo, c.Nombre, COALESCE(c.Name, c.Nombre) AS Name, c.Descripcion,
+         c.Description, c.StringVar1, c.Activo
+  FROM GT_CATALOGOS c
+  WHERE (idCatalogo IS NULL OR c.IdCatalogo = idCatalogo)
+    AND (idDominio IS NULL OR c.IdDominio = idDominio)
+    AND (activo IS NULL OR c.Activo = activo)
+  ORDER BY c.Nombre;
+END //
+DELIMITER ;
+
+DELIMITER //
+-- clsUbicacion.BuscarUbicaciones (Pag_Shipment shows its office: IdUbicacion; the other overloads: the entity, the
+-- location's number, name, description, city, state): the company's locations with their entity's name (int.MinValue
+-- and -1 ids: any)
+CREATE OR REPLACE PROCEDURE GT_BuscarUbicaciones(IN IdCompania INT, IN IdEntidad INT, IN IdUbicacion INT,
+  IN NumeroUbicacion VARCHAR(50), IN Login VARCHAR(50), IN Entidad VARCHAR(200), IN RazonSocial VARCHAR(200),
+  IN Descripcion VARCHAR(200), IN Ciudad VARCHAR(100), IN Estado VARCHAR(100), IN Pais VARCHAR(100), IN Culture VARCHAR(10))
+BEGIN
+  SELECT u.IdUbicacion, u.IdEntidad, u.NumeroUbicacion, u.Descripcion, u.Domicilio, u.Ciudad, u.Estado, u.CP, u.Activo,
+         e.RazonSocial, e.NumeroEntidad
+  FROM GT_UBICACIONES u JOIN GT_ENTIDADES e ON e.IdEntidad = u.IdEntidad
+  WHERE (IdUbicacion IS NULL OR IdUbicacion <= 0 OR u.IdUbicacion = IdUbicacion)
+    AND (IdEntidad IS NULL OR IdEntidad <= 0 OR u.IdEntidad = IdEntidad)
+    AND (NumeroUbicacion IS NULL OR u.NumeroUbicacion LIKE CONCAT('%', NumeroUbicacion, '%'))
+    AND (RazonSocial IS NULL OR e.RazonSocial LIKE CONCAT('%', RazonSocial, '%'))
+    AND (Descripcion IS NULL OR u.Descripcion LIKE CONCAT('%', Descripcion, '%'))
+    AND (Ciudad IS NULL OR u.Ciudad LIKE CONCAT('%', Ciudad, '%'))
+    AND (Estado IS NULL OR u.Estado LIKE CONCAT('%', Estado, '%'))
+  ORDER BY u.Descripcion;
 END //
 DELIMITER ;

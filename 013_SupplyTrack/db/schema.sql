@@ -1941,6 +1941,52 @@ CREATE TABLE IF NOT EXISTS CatInvoiceType (
   Name VARCHAR(100) NOT NULL,
   PRIMARY KEY (Code, Culture)
 );
+-- Module 08: a company's cost centers, ledger and sub-ledger accounts and petitioners (CostCenterDAL, LedgerAccountDAL,
+-- SubLedgerAccountDAL, PetitionerDAL), the filters of the purchase order search
+CREATE TABLE IF NOT EXISTS CostCenter (
+  IdCostCenter INT NOT NULL AUTO_INCREMENT PRIMARY KEY,
+  IdCompany INT NOT NULL,
+  CostCenterNumber VARCHAR(50) NOT NULL,
+  Description VARCHAR(200) NULL
+);
+CREATE TABLE IF NOT EXISTS LedgerAccount (
+  IdLedgerAccount INT NOT NULL AUTO_INCREMENT PRIMARY KEY,
+  IdCompany INT NOT NULL,
+  Number VARCHAR(50) NOT NULL,
+  Active TINYINT(1) NOT NULL DEFAULT 1
+);
+CREATE TABLE IF NOT EXISTS SubLedgerAccount (
+  IdSubLedgerAccount INT NOT NULL AUTO_INCREMENT PRIMARY KEY,
+  IdLedgerAccount INT NOT NULL,
+  IdCostCenter INT NULL,
+  IdCompany INT NOT NULL,
+  Number VARCHAR(50) NOT NULL,
+  Active TINYINT(1) NOT NULL DEFAULT 1
+);
+CREATE TABLE IF NOT EXISTS Petitioner (
+  IdPetitioner INT NOT NULL AUTO_INCREMENT PRIMARY KEY,
+  IdCompany INT NOT NULL,
+  Code VARCHAR(50) NULL,
+  Name VARCHAR(200) NOT NULL,
+  Active TINYINT(1) NOT NULL DEFAULT 1
+);
+-- Module 08: a release's events (ReleaseDetailDAL): the date and quantity scheduled, the running total, firm or forecast,
+-- and what was confirmed and received of it
+CREATE TABLE IF NOT EXISTS ST_ReleaseDetail (
+  IdReleaseDetail INT NOT NULL AUTO_INCREMENT PRIMARY KEY,
+  IdRelease INT NOT NULL,
+  IdReleaseDetailP INT NOT NULL DEFAULT -1,   -- the event a confirmation belongs to (-1: an event)
+  Item INT NOT NULL DEFAULT 0,
+  Date DATETIME NOT NULL,
+  Quantity DECIMAL(18,4) NOT NULL DEFAULT 0,
+  Accumulated DECIMAL(18,4) NOT NULL DEFAULT 0,
+  Firm TINYINT(1) NOT NULL DEFAULT 1,
+  Status VARCHAR(2) NULL,
+  ConfirmedQuantity DECIMAL(18,4) NOT NULL DEFAULT 0,
+  ReceivedQuantity DECIMAL(18,4) NOT NULL DEFAULT 0,
+  CreatedBy VARCHAR(50) NULL,
+  DateCreated DATETIME NOT NULL DEFAULT CURRENT_TIMESTAMP
+);
 
 -- Module 04: each customs broker's FTP server and folders (Pag_CustomBrokerConfigFTP), which the partial shipments'
 -- X30 files are sent to (MAINX30BLL); Protocolo 1 FTP, 2 SFTP, 3 FTPS
@@ -2202,7 +2248,6 @@ CREATE TABLE IF NOT EXISTS FacturaDetalleServicio (
   Impuesto DECIMAL(18,4) NOT NULL DEFAULT 0,
   Observaciones VARCHAR(500) NULL
 );
-ALTER TABLE Factura ADD COLUMN IF NOT EXISTS Modulado TINYINT(1) NOT NULL DEFAULT 0;  -- the invoice's pedimento was modulated
 -- Module 05 (GLOSA and customs audit): a pedimento's incrementables as SupplyTrack computed them from its invoices
 -- (AuditoriaIncrementables compares them with the ones the SAT holds, SAT_PedimentoEncabezado)
 ALTER TABLE GT_Prepedimento
@@ -2210,6 +2255,11 @@ ALTER TABLE GT_Prepedimento
   ADD COLUMN IF NOT EXISTS Seguros DECIMAL(18,2) NULL,
   ADD COLUMN IF NOT EXISTS Embalajes DECIMAL(18,2) NULL,
   ADD COLUMN IF NOT EXISTS OtrosIncrementables DECIMAL(18,2) NULL;
+-- Module 03: who created a pedimento (U typed by a user, S loaded from SAAI M3, G from GLOSA); the pedimento form
+-- computes contributions and edits partidas only of those a user typed
+ALTER TABLE GT_Prepedimento ADD COLUMN IF NOT EXISTS CreatedBy CHAR(1) NOT NULL DEFAULT 'U';
+-- Module 03: the company works in contingency (the remittance popup then adds invoices without their COVE)
+ALTER TABLE Settings ADD COLUMN IF NOT EXISTS Contingencia TINYINT(1) NOT NULL DEFAULT 0;
 
 -- Permits (Pag_Permissions, module 01) that materials require (Pop_PermisosXMaterial, module 07)
 CREATE TABLE IF NOT EXISTS Permisos (
@@ -2250,20 +2300,23 @@ CREATE TABLE IF NOT EXISTS ST_Inventory (
   IdStatusWMS INT NULL,
   Date DATETIME NULL
 );
--- Exceptions of a document (ExceptionTrack, ExceptionsTrackDAL): its cause, whether it is critical, the document
--- (TipoDocumento and its id, e.g. IdMaxMinEvent), remarks, who raised it and when
+-- Exceptions raised on documents (ExceptionTrack, ExceptionsTrackDAL; modules 08 and 09): the document (IdDocument of
+-- DocumentType, e.g. a PurchaseRelease, a MaxMinEvent), the release event it is on, its cause, whether it is critical,
+-- its forum, status, remarks, who raised it and when
 CREATE TABLE IF NOT EXISTS ST_ExceptionTrack (
   IdException INT NOT NULL AUTO_INCREMENT PRIMARY KEY,
+  Compania INT NULL,
+  DocumentType VARCHAR(50) NOT NULL,
+  IdDocument INT NOT NULL,
+  IdReleaseDetail INT NULL,
   IdCausa INT NULL,
   Critico TINYINT(1) NOT NULL DEFAULT 0,
-  TipoDocumento VARCHAR(50) NULL,
-  IdMaxMinEvent INT NULL,
   IdForo INT NULL,
-  Observaciones VARCHAR(1000) NULL,
-  Fecha DATETIME NULL,
-  Login VARCHAR(50) NULL,
   Status VARCHAR(10) NULL,
-  Compania INT NULL
+  Fecha DATETIME NULL,
+  Observaciones VARCHAR(1000) NULL,
+  Login VARCHAR(50) NULL,
+  CreatedBy VARCHAR(50) NULL
 );
 -- Working days of a location by year (WorkSchedule, WorkScheduleDAL) and its holidays (WorkScheduleHolidayDAL)
 CREATE TABLE IF NOT EXISTS ST_WorkSchedule (
@@ -2284,3 +2337,124 @@ CREATE TABLE IF NOT EXISTS ST_WorkScheduleHoliday (
   PRIMARY KEY (IdWorkSchedule, Date)
 );
 ALTER TABLE GT_ENTIDADES ADD COLUMN IF NOT EXISTS IdDefaultInvoiceType INT NULL;  -- module 10: the entity's default invoice type (NULL: none)
+ALTER TABLE FacturaDetalle ADD COLUMN IF NOT EXISTS IdStatusInvoiceDetailERP INT NULL;  -- module 10: the line's ERP status (sent to the ERP when set)
+
+-- Module 04 (DODA), shared with module 07 (Pag_AddNIU): a DODA's lines (a pedimento, or one of its remittances or
+-- partial shipments) with the operation to send to the SAT (A add, C change, B remove)
+CREATE TABLE IF NOT EXISTS DODADetail (
+  IdDODADetail INT NOT NULL AUTO_INCREMENT PRIMARY KEY,
+  IdDODA INT NOT NULL,
+  DTANIU VARCHAR(50) NULL,
+  Active TINYINT(1) NOT NULL DEFAULT 1,
+  PedimentNumber VARCHAR(30) NULL,
+  RemesaNumber VARCHAR(30) NULL
+);
+ALTER TABLE DODADetail
+  ADD COLUMN IF NOT EXISTS IdPrepedimento INT NULL,
+  ADD COLUMN IF NOT EXISTS IdRemesa INT NULL,
+  ADD COLUMN IF NOT EXISTS IdPartialShipment INT NULL,
+  ADD COLUMN IF NOT EXISTS ShipmentNumber VARCHAR(30) NULL,
+  ADD COLUMN IF NOT EXISTS OperacionARealizar CHAR(1) NULL,
+  ADD COLUMN IF NOT EXISTS SentToSAT TINYINT(1) NOT NULL DEFAULT 0,
+  ADD COLUMN IF NOT EXISTS SentLastOperationToSAT TINYINT(1) NOT NULL DEFAULT 0;
+-- Module 04: a crossing notice's last SupplyTrack and ANAM status changes
+ALTER TABLE AVC
+  ADD COLUMN IF NOT EXISTS ModifiedStatusML DATETIME NULL,
+  ADD COLUMN IF NOT EXISTS ModifiedStatusANAM DATETIME NULL;
+-- Module 04: a pedimento's prevalidator (the SAAI M3 file it was sent in), its electronic acknowledgment, and the
+-- e.firma signature and certificate serial of its file's register 800
+ALTER TABLE GT_Prepedimento
+  ADD COLUMN IF NOT EXISTS PrevalidatorCode VARCHAR(10) NULL,
+  ADD COLUMN IF NOT EXISTS ElectronicAcknowledge VARCHAR(20) NULL,
+  ADD COLUMN IF NOT EXISTS FIEL VARCHAR(1000) NULL,
+  ADD COLUMN IF NOT EXISTS NoCertificado VARCHAR(30) NULL;
+-- The WMS statuses a location works with (StatusWMSDAL, read with each location UbicacionBLL.Select(id) gives; modules
+-- 08 and 09): the status (GT_CATALOGOS), its code, its name (Description es, Name en) and its type (I, E, W...)
+CREATE TABLE IF NOT EXISTS ST_RelStatusWMS (
+  IdUbicacion INT NOT NULL,
+  IdStatusWMS INT NOT NULL,
+  Code VARCHAR(20) NOT NULL,
+  Description VARCHAR(100) NULL,
+  Name VARCHAR(100) NULL,
+  Type VARCHAR(5) NULL,
+  PRIMARY KEY (IdUbicacion, IdStatusWMS)
+);
+-- Module 08: a service quote's lines (ServiceQuoteDetailDAL): the service, quantity, cost and premium quoted, and the
+-- purchase order line made of it (Pag_PurchaseOrderByQuote)
+CREATE TABLE IF NOT EXISTS ST_ServiceQuoteDetail (
+  IdQuoteDetail INT NOT NULL AUTO_INCREMENT PRIMARY KEY,
+  IdQuote INT NOT NULL,
+  Item INT NOT NULL DEFAULT 0,
+  IdService INT NULL,
+  Quantity DECIMAL(18,4) NOT NULL DEFAULT 0,
+  Cost DECIMAL(18,4) NOT NULL DEFAULT 0,
+  Premium DECIMAL(18,4) NOT NULL DEFAULT 0,
+  IdOrderDetail INT NULL
+);
+-- Module 19 (banking): an entity's bank accounts (clsCuentasBancarias; IdBanco: GT_CATALOGOS domain 9, IdMoneda:
+-- domain 2, IdPais/IdEstado/IdCiudad: domains 1, 23 and 10) and the customs brokers' patents authorized on each
+-- (the pre-pedimento's bank account is picked among them); the entity's country (CuentasBancarias' default)
+CREATE TABLE IF NOT EXISTS ST_CuentasBancarias (
+  IdCuenta INT NOT NULL AUTO_INCREMENT PRIMARY KEY,
+  IdEntidad INT NOT NULL,
+  IdBanco INT NULL,
+  Sucursal VARCHAR(100) NULL,
+  NumeroCuenta VARCHAR(50) NOT NULL,
+  ABA VARCHAR(30) NULL,
+  SWIFT VARCHAR(30) NULL,
+  Ejecutivo VARCHAR(100) NULL,
+  Domicilio VARCHAR(200) NULL,
+  IdPais INT NULL,
+  IdEstado INT NULL,
+  IdCiudad INT NULL,
+  Telefono VARCHAR(30) NULL,
+  Fax VARCHAR(30) NULL,
+  Email VARCHAR(100) NULL,
+  Activo TINYINT(1) NOT NULL DEFAULT 1,
+  ResponsableCuenta VARCHAR(100) NULL,
+  IdMoneda INT NULL,
+  MinimumBalance DECIMAL(18,2) NULL,
+  DayBalance INT NULL,
+  ClaveBanco VARCHAR(20) NULL,
+  PECE VARCHAR(20) NULL
+);
+CREATE TABLE IF NOT EXISTS ST_AutorizacionesCuentasBancarias (
+  IdAutorizacion INT NOT NULL AUTO_INCREMENT PRIMARY KEY,
+  IdCuenta INT NOT NULL,
+  IdPatente INT NOT NULL,              -- GT_Patentes
+  FechaInicial DATE NOT NULL,
+  FechaFinal DATE NULL,
+  IsDefault TINYINT(1) NOT NULL DEFAULT 0
+);
+ALTER TABLE GT_ENTIDADES ADD COLUMN IF NOT EXISTS IdPais INT NULL;
+
+-- The languages a user or a notification is in (CatLanguageDAL: max/min contacts, module 09; users and catalogues, 19)
+CREATE TABLE IF NOT EXISTS CatLanguage (
+  IdCatalog VARCHAR(2) NOT NULL PRIMARY KEY,
+  Nombre VARCHAR(50) NOT NULL,
+  Name VARCHAR(50) NOT NULL,
+  Description VARCHAR(100) NULL,
+  Active TINYINT(1) NOT NULL DEFAULT 1
+);
+-- Module 03 (the partida grid of a pedimento) and 07 (parts): tariff fractions of a country (GT_CATALOGOS domain 1;
+-- 193 is Mexico's id as the pedimento pages pass it)
+CREATE TABLE IF NOT EXISTS GT_Fracciones (
+  IdFraccion INT NOT NULL AUTO_INCREMENT PRIMARY KEY,
+  IdPais INT NOT NULL,
+  Fraccion VARCHAR(20) NOT NULL,
+  Descripcion VARCHAR(500) NULL,
+  IdUMT INT NULL,
+  Arancel DECIMAL(9,4) NULL,
+  Activo TINYINT(1) NOT NULL DEFAULT 1
+);
+-- The factors an exception is put down to (CauseFactorDAL; modules 08 and 09): the module whose exceptions they are
+-- (IdModule 'RC': releases), the dynamic actor it points at (IdActor, ST_DynamicActors.Code) and its name (es, en)
+CREATE TABLE IF NOT EXISTS ST_CauseFactor (
+  IdCauseFactor INT NOT NULL AUTO_INCREMENT PRIMARY KEY,
+  IdModule VARCHAR(5) NOT NULL,
+  IdActor VARCHAR(50) NULL,
+  Nombre VARCHAR(100) NOT NULL,
+  Name VARCHAR(100) NOT NULL
+);
+-- The module whose exceptions a cause is for (CausaDAL.SelectAllCausasLng with Causa.IdModule, e.g. 'RC': releases)
+ALTER TABLE ST_Causa ADD COLUMN IF NOT EXISTS IdModule VARCHAR(5) NULL;

@@ -1,0 +1,231 @@
+-- Module 13 (shipments, shipping notices, clearance and port entry): the rights its pages check and the menu's options
+-- (GT_OBJECTS, granted to the seeded administrator's group 1), the module's own tables and a few rows of what its pages
+-- list. The shipment (traffic) tables of module 00 (ST_ShipmentTrafico, its legs, ST_PortEntry...) are in schema.sql.
+-- Re-runnable.
+
+-- Pages (Type P, the menu's Role) and the rights inside them (Type R). The ids the pages check: Pag_AddShippingNotice
+-- 1391 (1392 edit, 1393 close, 1394 delete in the search, 1478, 1523, 1528, 1542 its other buttons), 1402 the shipping
+-- notices before by region (not granted to group 1: holding it hides the "new" button of the shipping notice pages),
+-- Pag_Shipment 1749 (1750 the tracking number generated from the office's pattern, not granted to group 1 so that
+-- the user types it; 1751 the date, 1788 apply changes on the shipment controls),
+-- Pag_SearchShipment 1648 (1649 the purchase shipments), Pag_CustomsClearance 1774 (1775 clear), Pag_PortEntry 1727;
+-- the pages that check none get ids of module 13 (11301-11305).
+INSERT IGNORE INTO GT_OBJECTS (IdObject, IdObjectP, Type, Nombre, Name, Url) VALUES
+  (1391, NULL, 'P', 'Aviso de embarque', 'Shipping notice', '/WEB/Forms/Pag_AddShippingNotice.aspx'),
+  (1392, 1391, 'R', 'Editar avisos de embarque', 'Edit shipping notices', NULL),
+  (1393, 1391, 'R', 'Cerrar avisos de embarque', 'Close shipping notices', NULL),
+  (1394, 1391, 'R', 'Borrar avisos de embarque', 'Delete shipping notices', NULL),
+  (1402, 1391, 'R', 'Avisos de embarque anticipados por región', 'Shipping notices before by region', NULL),
+  (1478, 1391, 'R', 'Modificar el detalle enviado', 'Change the shipped detail', NULL),
+  (1523, 1391, 'R', 'Crear factura del aviso de embarque', 'Create an invoice of the shipping notice', NULL),
+  (1528, 1391, 'R', 'Agregar detalle por modelo', 'Add detail by model', NULL),
+  (1542, 1391, 'R', 'Contenedores y sellos', 'Containers and seals', NULL),
+  (11301, NULL, 'P', 'Buscar avisos de embarque', 'Search shipping notices', '/WEB/Forms/Pag_SearchShipping_Notice.aspx'),
+  (11302, NULL, 'P', 'Avisos de embarque anticipados por región', 'Shipping notices before by region', '/WEB/Forms/Pag_ShippingNoticeBeforeByRegion.aspx'),
+  (1749, NULL, 'P', 'Embarque', 'Shipment', '/WEB/Forms/Pag_Shipment.aspx'),
+  (1750, 1749, 'R', 'Autogenerar el número de tráfico', 'Autogenerate the traffic number', NULL),
+  (1751, 1749, 'R', 'Cambiar la fecha del embarque', 'Change the shipment date', NULL),
+  (1788, 1749, 'R', 'Aplicar cambios en los controles del embarque', 'Apply changes on the shipment controls', NULL),
+  (1648, NULL, 'P', 'Buscar embarques', 'Search shipments', '/WEB/Forms/Pag_SearchShipment.aspx'),
+  (1649, 1648, 'R', 'Buscar embarques de compra', 'Search purchase shipments', NULL),
+  (11303, NULL, 'P', 'Buscar embarques de tráfico', 'Search traffic shipments', '/WEB/Forms/Pag_SearchShipmentTrafico.aspx'),
+  (11304, NULL, 'P', 'Rastreo', 'Tracking', '/WEB/Forms/Pag_Tracking.aspx'),
+  (1774, NULL, 'P', 'Desaduanamiento', 'Customs clearance', '/WEB/Forms/Pag_CustomsClearance.aspx'),
+  (1775, 1774, 'R', 'Desaduanar', 'Clear', NULL),
+  (1727, NULL, 'P', 'Entrada a puerto', 'Port entry', '/WEB/Forms/Pag_PortEntry.aspx');
+INSERT IGNORE INTO GT_OBJECTSXGROUPS (IdGroup, IdObject) VALUES
+  (1, 1391), (1, 1392), (1, 1393), (1, 1394), (1, 1478), (1, 1523), (1, 1528), (1, 1542), (1, 11301), (1, 11302),
+  (1, 1749), (1, 1751), (1, 1788), (1, 1648), (1, 1649), (1, 11303), (1, 11304), (1, 1774), (1, 1775),
+  (1, 1727);
+
+-- A shipping notice: what a company ships to a destination location (Ubicacion) of a customer, with its folio
+CREATE TABLE IF NOT EXISTS ST_ShippingNotice (
+  IdShippingNotice INT NOT NULL AUTO_INCREMENT PRIMARY KEY,
+  IdCompany INT NOT NULL,
+  Folio VARCHAR(20) NULL,
+  ShippingDate DATETIME NULL,
+  IdDestinationLocation INT NULL,
+  IdCustomer INT NULL,
+  IdTransportType INT NULL,
+  EntryNumber VARCHAR(50) NULL,
+  SealNumber VARCHAR(50) NULL,
+  DriverName VARCHAR(100) NULL,
+  TrailerNumber VARCHAR(50) NULL,
+  IdentificadorTransporte VARCHAR(50) NULL,
+  Comment VARCHAR(500) NULL,
+  Closed TINYINT(1) NOT NULL DEFAULT 0,
+  DateClosed DATETIME NULL,
+  UserClose VARCHAR(50) NULL,
+  ManagerConfirmDate DATETIME NULL,
+  UserPManagerConfirm VARCHAR(50) NULL,
+  ShipmentDepConfirmDate DATETIME NULL,
+  UserShipmentDepConfirm VARCHAR(50) NULL,
+  CreatedDate DATETIME NOT NULL
+);
+-- A shipping notice's lines: the sales order lines shipped
+CREATE TABLE IF NOT EXISTS ST_ShippingNoticeDetail (
+  IdShippingNoticeDetail INT NOT NULL AUTO_INCREMENT PRIMARY KEY,
+  IdShippingNotice INT NOT NULL,
+  IdSalesOrder INT NULL,
+  IdSalesOrderDetail INT NULL,
+  IdParte INT NULL,
+  IdModel INT NULL,
+  LineNumber INT NULL,
+  CustomerPO VARCHAR(50) NULL,
+  Project VARCHAR(100) NULL,
+  QuantityRequest DECIMAL(18,4) NOT NULL DEFAULT 0,
+  QuantityShipped DECIMAL(18,4) NULL,
+  TrackingNumber VARCHAR(50) NULL,
+  Comments VARCHAR(500) NULL,
+  IdUnitOfMeasure INT NULL,
+  TotalWeight DECIMAL(18,4) NULL
+);
+-- The shipping windows (days and hours) of a max/min configuration's location
+CREATE TABLE IF NOT EXISTS ST_ShippingSchedule (
+  IdShippingSchedule INT NOT NULL AUTO_INCREMENT PRIMARY KEY,
+  IdRelMaxMinConfigLocation INT NOT NULL,
+  StartTime DATETIME NOT NULL,
+  EndTime DATETIME NOT NULL,
+  Mon TINYINT(1) NOT NULL DEFAULT 0, Tue TINYINT(1) NOT NULL DEFAULT 0, Wed TINYINT(1) NOT NULL DEFAULT 0,
+  Thu TINYINT(1) NOT NULL DEFAULT 0, Fri TINYINT(1) NOT NULL DEFAULT 0, Sat TINYINT(1) NOT NULL DEFAULT 0,
+  Sun TINYINT(1) NOT NULL DEFAULT 0
+);
+
+-- Seed: two shipping notices of the demo company (1) and a shipping schedule
+INSERT IGNORE INTO ST_ShippingNotice (IdShippingNotice, IdCompany, Folio, ShippingDate, EntryNumber, DriverName, Comment, CreatedDate) VALUES
+  (1, 1, '0000000001', '2026-11-02', 'EN-1001', 'Juan Pérez', 'Primer aviso', '2026-11-02'),
+  (2, 1, '0000000002', '2026-11-09', 'EN-1002', 'Ana López', 'Segundo aviso', '2026-11-09');
+INSERT IGNORE INTO ST_ShippingSchedule (IdShippingSchedule, IdRelMaxMinConfigLocation, StartTime, EndTime, Mon, Wed, Fri) VALUES
+  (1, 1, '2026-01-01 08:00', '2026-01-01 14:00', 1, 1, 1),
+  (2, 1, '2026-01-01 15:00', '2026-01-01 18:00', 1, 0, 1);
+
+-- The company's setting Pag_AddShippingNotice reads when a notice's lines change: send the sales order to the notice
+ALTER TABLE Settings ADD COLUMN IF NOT EXISTS TransmitSalesOrderToShippingNotice TINYINT(1) NOT NULL DEFAULT 0;
+
+-- The entry numbers (US customs) a customs broker's patent hands out to shipments
+CREATE TABLE IF NOT EXISTS ST_EntryNumber (
+  IdEntryNumber INT NOT NULL AUTO_INCREMENT PRIMARY KEY,
+  EntryNumber VARCHAR(50) NOT NULL,
+  IdPatente INT NULL,                  -- GT_EntidadesXPatente
+  IdProcessingFile INT NULL,
+  Used TINYINT(1) NOT NULL DEFAULT 0,
+  Origin CHAR(1) NOT NULL DEFAULT 'M',
+  Cancelled TINYINT(1) NOT NULL DEFAULT 0,
+  SentToBroker TINYINT(1) NOT NULL DEFAULT 0
+);
+-- A partial shipment's USA customs data (ports, entry and invoice types, consignee, dates)
+CREATE TABLE IF NOT EXISTS ST_USAShipment (
+  IdUSAShipment INT NOT NULL AUTO_INCREMENT PRIMARY KEY,
+  IdPartialShipment INT NOT NULL,
+  IdPortEntryCode INT NOT NULL DEFAULT -1, IdPortArrivalCode INT NOT NULL DEFAULT -1, IdTransportType INT NOT NULL DEFAULT -1,
+  IdPortLading INT NOT NULL DEFAULT -1, IdPortDestinationCode INT NOT NULL DEFAULT -1, IdEntryType INT NOT NULL DEFAULT -1,
+  IdInvoiceType INT NOT NULL DEFAULT -1, IdConsignee INT NOT NULL DEFAULT -1,
+  ArrivalDate DATETIME NULL,
+  ManifestDate DATETIME NULL,
+  PersonInCharge VARCHAR(100) NULL
+);
+INSERT IGNORE INTO ST_EntryNumber (IdEntryNumber, EntryNumber, IdPatente) VALUES
+  (1, 'ABC-1234567-8', NULL),
+  (2, 'ABC-1234568-6', NULL);
+
+DELIMITER //
+-- ShipmentTraficoBLL.GetInformationSearchTrafico (Pag_SearchShipmentTrafico): the company's shipments by tracking
+-- number (part of it), customs broker, office, operation type and direction ('A': all), creation dates and who received
+-- them; the legs', equipment's, invoices' and parts' filters are taken and not applied
+CREATE OR REPLACE PROCEDURE ST_SearchTrafico(IN TrackingNumber TEXT, IN IdCompany INT, IN IdCustomsBroker INT,
+  IN OperationType TEXT, IN IdOffice INT, IN Inbound TEXT, IN FechaIniCrea DATETIME, IN FechaFinCrea DATETIME,
+  IN RecibidoPor TEXT, IN IdCarrier INT, IN TransportTypePEPO INT, IN GuiaHouse TEXT, IN GuiaMaster TEXT, IN TipoCarga INT,
+  IN EquipmentNumber TEXT, IN TipoContenedor INT, IN TipoCaja INT, IN PuntoEmbarque INT, IN PuertoOrigen INT,
+  IN FechaIniOut DATETIME, IN FechaFinOut DATETIME, IN FechaIniEmb DATETIME, IN FechaFinEmb DATETIME,
+  IN TransportTypePOPD INT, IN PuertoDestino INT, IN FechaArriboIni DATETIME, IN FechaArriboFin DATETIME,
+  IN FechaIniDep DATETIME, IN FechaFinDep DATETIME, IN CargoOrderNum TEXT, IN EntryNumber TEXT, IN OrdenCompraVenta TEXT,
+  IN NumFactura INT, IN IdProveedor INT, IN IdModeloParte INT, IN IdCliente INT, IN IdShipmentOf INT, IN Estatus TEXT,
+  IN CarrierName TEXT, IN Culture TEXT)
+BEGIN
+  SELECT s.IdShipmentTrafico, s.TrackingNumber, s.OperationType, s.Inbound, s.Status, s.ReceivedBy,
+         DATE_FORMAT(s.CreatedDate, '%d/%m/%Y') AS CreatedDate
+  FROM ST_ShipmentTrafico s
+  WHERE s.IdCompany = IdCompany
+    AND (TrackingNumber IS NULL OR s.TrackingNumber LIKE CONCAT('%', TrackingNumber, '%'))
+    AND (IdCustomsBroker IS NULL OR IdCustomsBroker <= 0 OR s.IdCustomsBroker = IdCustomsBroker)
+    AND (IdOffice IS NULL OR IdOffice <= 0 OR s.IdOfficeLocation = IdOffice)
+    AND (OperationType IS NULL OR OperationType IN ('', 'A') OR s.OperationType = OperationType)
+    AND (Inbound IS NULL OR Inbound IN ('', 'A') OR s.Inbound = Inbound)
+    AND (FechaIniCrea IS NULL OR s.CreatedDate >= FechaIniCrea)
+    AND (FechaFinCrea IS NULL OR s.CreatedDate < DATE_ADD(FechaFinCrea, INTERVAL 1 DAY))
+    AND (RecibidoPor IS NULL OR s.ReceivedBy = RecibidoPor)
+    AND (IdShipmentOf IS NULL OR IdShipmentOf <= 0 OR s.IdShipmentOf = IdShipmentOf)
+  ORDER BY s.IdShipmentTrafico DESC;
+END //
+DELIMITER ;
+
+-- A partial shipment (embarque parcial) of a company: its vehicle, containers, transport identifier and entry number
+-- or ITN (Compra 1: a purchase shipment), as Pag_SearchShipment lists them
+CREATE TABLE IF NOT EXISTS ST_PartialShipment (
+  IdPartialShipment INT NOT NULL AUTO_INCREMENT PRIMARY KEY,
+  IdCompania INT NOT NULL,
+  ShipmentNumber BIGINT NULL,
+  PlateNumber VARCHAR(50) NULL,
+  SerialNumber VARCHAR(50) NULL,
+  VehicleModel VARCHAR(50) NULL,
+  Containers VARCHAR(200) NULL,
+  IdContainerType INT NULL,
+  IdTransportista INT NULL,
+  IdCountry INT NULL,
+  IdentificadorTransporte VARCHAR(50) NULL,
+  EntryNumber VARCHAR(50) NULL,
+  ITN VARCHAR(50) NULL,
+  ITNStatus INT NULL,
+  Compra TINYINT(1) NOT NULL DEFAULT 0,
+  Modulated TINYINT(1) NOT NULL DEFAULT 0,   -- its pedimento went through the customs' modulation
+  CreatedDate DATETIME NOT NULL
+);
+INSERT IGNORE INTO ST_PartialShipment (IdPartialShipment, IdCompania, ShipmentNumber, PlateNumber, Containers, IdentificadorTransporte, EntryNumber, ITN, Compra, CreatedDate) VALUES
+  (1, 1, 1001, 'ABC-123', 'MSKU1234565', 'TRK-01', 'ABC-1234567-8', NULL, 0, '2026-11-03'),
+  (2, 1, 1002, 'XYZ-987', 'TGHU7654321', 'TRK-02', NULL, 'X20261103000001', 1, '2026-11-05');
+
+-- The tracking events of a company's shipments: where a transport document's (way bill's) merchandise was, when
+CREATE TABLE IF NOT EXISTS ST_Tracking (
+  IdTracking INT NOT NULL AUTO_INCREMENT PRIMARY KEY,
+  IdCompany INT NOT NULL,
+  IdTransportCompany INT NULL,
+  IdDocumentoTransporte INT NULL,
+  WayBillNumber VARCHAR(50) NULL,
+  Date DATETIME NOT NULL,
+  Origin VARCHAR(100) NULL,
+  Destination VARCHAR(100) NULL,
+  Sender VARCHAR(100) NULL,
+  Receiver VARCHAR(100) NULL,
+  Status VARCHAR(50) NULL,
+  Latitude DOUBLE NOT NULL DEFAULT 0,
+  Longitude DOUBLE NOT NULL DEFAULT 0
+);
+INSERT IGNORE INTO ST_Tracking (IdTracking, IdCompany, WayBillNumber, Date, Origin, Destination, Status) VALUES
+  (1, 1, 'WB-0001', '2026-11-03 09:00', 'Laredo, TX', 'Nuevo Laredo, Tamps.', 'En tránsito'),
+  (2, 1, 'WB-0001', '2026-11-04 15:30', 'Nuevo Laredo, Tamps.', 'Planta Monterrey', 'Entregado');
+
+-- The traffic number patterns of an office (prefix, sequence) by operation type: Pag_Shipment generates the tracking
+-- number from the office's active pattern
+CREATE TABLE IF NOT EXISTS ST_TraficoNumberPattern (
+  IdTraficoNumberPattern INT NOT NULL AUTO_INCREMENT PRIMARY KEY,
+  IdOfficeTrafico INT NOT NULL,
+  OperationType CHAR(1) NOT NULL,
+  Prefix VARCHAR(20) NULL,
+  SequenceLength INT NULL,
+  InitialValue BIGINT NOT NULL DEFAULT 1,
+  Active TINYINT(1) NOT NULL DEFAULT 1
+);
+-- and the ones Pop_PartialShipments reads: the partial shipment's containers go in the RB System / IMX SOL files
+ALTER TABLE Settings ADD COLUMN IF NOT EXISTS SelectContainerRBSystemFile TINYINT(1) NOT NULL DEFAULT 0;
+ALTER TABLE Settings ADD COLUMN IF NOT EXISTS SelectContainerIMXSOLFile TINYINT(1) NOT NULL DEFAULT 0;
+
+DELIMITER //
+-- ShipmentTraficoBLL.AsignarEstatusTrafico (Pag_PortEntry's new entry): the shipment's status from its legs: '2' once
+-- it has a port entry (arrived), else as it was
+CREATE OR REPLACE PROCEDURE ActualizaEstatusShipmentTrafico(IN IdShipmentTrafico INT)
+BEGIN
+  UPDATE ST_ShipmentTrafico s SET s.Status = '2', s.ModifiedDate = NOW()
+  WHERE s.IdShipmentTrafico = IdShipmentTrafico
+    AND EXISTS (SELECT 1 FROM ST_PortEntry p WHERE p.IdShipmentTrafico = s.IdShipmentTrafico);
+END //
+DELIMITER ;
