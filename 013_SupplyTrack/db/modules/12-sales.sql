@@ -47,32 +47,6 @@ ALTER TABLE Settings ADD COLUMN IF NOT EXISTS EnableRemesa TINYINT(1) NOT NULL D
 ALTER TABLE Settings ADD COLUMN IF NOT EXISTS EnableDischargeOnline TINYINT(1) NOT NULL DEFAULT 0;
 ALTER TABLE Settings ADD COLUMN IF NOT EXISTS ShowDialogtoUpdateHTSCodeSale TINYINT(1) NOT NULL DEFAULT 0;
 
--- The kinds of document images and attached files are kept for (CatDocumentImage; as module 11 has it): the search
--- pages look theirs up by the class name of the document
-CREATE TABLE IF NOT EXISTS CatDocumentImage (
-  IdCatalog INT NOT NULL PRIMARY KEY,
-  Class VARCHAR(100) NOT NULL,
-  Name VARCHAR(100) NOT NULL,
-  NameEn VARCHAR(100) NOT NULL,
-  Active TINYINT(1) NOT NULL DEFAULT 1
-);
-INSERT IGNORE INTO CatDocumentImage (IdCatalog, Class, Name, NameEn) VALUES
-  (1, 'FacturaCompra', 'Factura de compra', 'Purchase invoice'),
-  (2, 'TPSInvoice', 'TPS factura', 'TPS invoice');
-
--- Annexes (CatAnnexe, as module 11 has it): the groups services are invoiced under (AnnexType 'S' services), the
--- sale invoice search's filter
-CREATE TABLE IF NOT EXISTS CatAnnexe (
-  IdCatalog INT NOT NULL PRIMARY KEY,
-  AnnexType CHAR(1) NOT NULL DEFAULT 'S',
-  Name VARCHAR(100) NOT NULL,
-  NameEn VARCHAR(100) NOT NULL,
-  Active TINYINT(1) NOT NULL DEFAULT 1
-);
-INSERT IGNORE INTO CatAnnexe (IdCatalog, AnnexType, Name, NameEn) VALUES
-  (1, 'S', 'Servicios logísticos', 'Logistic services'),
-  (2, 'S', 'Servicios aduanales', 'Customs services');
-
 -- CFD folio ranges the SAT approved for a supplier (FoliosCFD): serie, first and last folio, approval and validity
 CREATE TABLE IF NOT EXISTS ST_FoliosCFD (
   IdFoliosCFD INT NOT NULL AUTO_INCREMENT PRIMARY KEY,
