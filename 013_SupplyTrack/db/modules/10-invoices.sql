@@ -214,3 +214,85 @@ CREATE TABLE IF NOT EXISTS ST_TaxXInvoiceDetail (
   IdFacturaDetalle INT NULL,             -- FacturaDetalle
   IdFacturaDetalleServicio INT NULL      -- FacturaDetalleServicio
 );
+
+-- The link of an invoice's items to a pedimento's partidas (Pop_LinkInvoiceImportExport): each item of the pedimento
+-- (GT_DetallePrepedimento) comes from an invoice item (IdDetalleFactura) and goes to a partida (IdPartida, its number
+-- Sec); an item without a partida waits to be linked. The items seeded earlier sit in the partida of their number.
+ALTER TABLE GT_DetallePrepedimento
+  ADD COLUMN IF NOT EXISTS IdDetalleFactura INT NULL,
+  ADD COLUMN IF NOT EXISTS IdPartida INT NULL,
+  ADD COLUMN IF NOT EXISTS Sec VARCHAR(10) NULL;
+UPDATE GT_DetallePrepedimento d JOIN GT_PartidasXPedimentoSAAIM3 p
+  ON p.IdPrepedimento = d.IdPrepedimento AND p.NumeroPartida = d.NumeroPartida
+  SET d.IdPartida = p.IdPartida, d.Sec = CAST(d.NumeroPartida AS CHAR)
+  WHERE d.IdPartida IS NULL AND d.NumeroPartida > 0;
+-- the link popup writes the action log (LogActionBLL looks the page up by its file name)
+INSERT IGNORE INTO WebForms (IdWebForm, WebFormName) VALUES (11001, 'Pop_LinkInvoiceImportExport.aspx');
+-- whether the company checks an item against its partida before it links them
+ALTER TABLE Settings ADD COLUMN IF NOT EXISTS ValidarLigadoFacturasManual TINYINT(1) NOT NULL DEFAULT 0;
+-- invoice INV-10901 of pedimento 901 with two items still without a partida
+INSERT IGNORE INTO Factura (IdFactura, NumeroFactura, IdCompania, IdMoneda, Estatus, FechaFactura, Tipo, Compra) VALUES
+  (10901, 'INV-10901', 1, 1, 0, '2026-01-06', 'F', 1);
+INSERT IGNORE INTO FacturaDetalle (IdDetalleFactura, IdFactura, Item, IdParte, CantidadUMC, PrecioUnitario, Importe, Total, Descripcion) VALUES
+  (10901, 10901, 10, 901, 200, 2.5, 500, 500, 'Lámina de acero rolada en frío'),
+  (10902, 10901, 20, 902, 1000, 0.1, 100, 100, 'Tornillo hexagonal 1/4');
+INSERT IGNORE INTO FacturaXPedimento (IdFacturaXPrepedimento, IdFactura, IdPrepedimento) VALUES (10901, 10901, 901);
+INSERT IGNORE INTO GT_DetallePrepedimento (IdDetallePrepedimento, IdPrepedimento, NumeroPartida, NumeroFactura, FechaFactura,
+  IdParte, Descripcion, Fraccion, Cantidad, CantidadUMT, SaldoActual, PrecioUnitario, ValorDolares, ValorComercial, ValorAduana,
+  IdDetalleFactura) VALUES
+  (10901, 901, 0, 'INV-10901', '2026-01-06', 901, 'Lámina de acero rolada en frío', '72091601', 200, 200, 200, 2.5, 500, 9500, 9520, 10901),
+  (10902, 901, 0, 'INV-10901', '2026-01-06', 902, 'Tornillo hexagonal 1/4', '73181501', 1000, 2.5, 1000, 0.1, 100, 1900, 1904, 10902);
+
+-- ST_ApplyMaterialReturnRule (PedimentoBLL.ApplyMaterialReturnRule, after a link or unlink): the rule for items of
+-- returned material; no pedimento key here marks material as returned, so there is nothing to apply
+DELIMITER //
+CREATE OR REPLACE PROCEDURE ST_ApplyMaterialReturnRule(IN pIdPrepedimento INT)
+BEGIN
+  DO pIdPrepedimento;
+END //
+DELIMITER ;
+
+-- Two finished proforma invoices (Tipo P, IndicadorEstado F) of supplier 9001 with one item each, from which
+-- Pop_AddPreformaInvoices makes an invoice; ST_InvoiceXProforma holds the proformas an invoice was made from
+-- (Pop_MessageInvoiceFromProformas)
+INSERT IGNORE INTO Factura (IdFactura, NumeroFactura, IdCompania, IdMoneda, Estatus, FechaFactura, Tipo, Compra, Activo,
+  IdProveedor, IdUbicacionProveedor, IdUbicacion, IndicadorEstado, ModoCreacion, Login, ValorMateriales, Subtotal, Total) VALUES
+  (10911, 'PRO-10911', 1, 2, 0, '2026-03-02', 'P', 1, 1, 9001, 9001, 1, 'F', 'F', 'admin', 500, 500, 500),
+  (10912, 'PRO-10912', 1, 2, 0, '2026-03-03', 'P', 1, 1, 9001, 9001, 1, 'F', 'F', 'admin', 300, 300, 300);
+INSERT IGNORE INTO FacturaDetalle (IdDetalleFactura, IdFactura, Item, IdParte, CantidadUMC, PrecioUnitario, Importe, Total, Descripcion) VALUES
+  (10911, 10911, 10, 901, 200, 2.5, 500, 500, 'Lámina de acero rolada en frío'),
+  (10912, 10912, 10, 902, 3000, 0.1, 300, 300, 'Tornillo hexagonal 1/4');
+CREATE TABLE IF NOT EXISTS ST_InvoiceXProforma (
+  IdInvoiceXProforma INT NOT NULL AUTO_INCREMENT PRIMARY KEY,
+  IdFactura INT NOT NULL,                -- the invoice made
+  IdFacturaProforma INT NOT NULL         -- a proforma it was made from
+);
+-- invoice INV-10913, made from both proformas
+INSERT IGNORE INTO Factura (IdFactura, NumeroFactura, IdCompania, IdMoneda, Estatus, FechaFactura, Tipo, Compra, Activo,
+  IdProveedor, IdUbicacionProveedor, IdUbicacion, IndicadorEstado, ModoCreacion, Login, ValorMateriales, Subtotal, Total) VALUES
+  (10913, 'INV-10913', 1, 2, 0, '2026-03-04', 'F', 1, 1, 9001, 9001, 1, 'O', 'F', 'admin', 800, 800, 800);
+INSERT IGNORE INTO ST_InvoiceXProforma (IdInvoiceXProforma, IdFactura, IdFacturaProforma) VALUES (10911, 10913, 10911), (10912, 10913, 10912);
+-- two invoices of type S of supplier 9001 a service line of a purchase invoice can refer to (Pop_AddInvoiceReferences)
+INSERT IGNORE INTO Factura (IdFactura, NumeroFactura, IdCompania, IdMoneda, Estatus, FechaFactura, Tipo, Compra, Activo,
+  IdProveedor, IdUbicacionProveedor, IdUbicacion, IndicadorEstado, ModoCreacion, Login, ValorServicios, Subtotal, Total) VALUES
+  (10921, 'SRV-10921', 1, 2, 0, '2026-03-10', 'S', 1, 1, 9001, 9001, 1, 'F', 'F', 'admin', 150, 150, 150),
+  (10922, 'SRV-10922', 1, 2, 0, '2026-03-11', 'S', 1, 1, 9001, 9001, 1, 'F', 'F', 'admin', 90, 90, 90);
+-- an open purchase invoice of supplier 9001 to which Pop_AddEditInvoiceItem?IdInvoice=9310 adds items
+INSERT IGNORE INTO Factura (IdFactura, NumeroFactura, IdCompania, IdMoneda, Estatus, FechaFactura, Tipo, Compra, Activo,
+  IdProveedor, IdUbicacionProveedor, IdUbicacionCliente, IdUbicacion, IndicadorEstado, ModoCreacion, Login) VALUES
+  (9310, 'FAC-9310', 1, 2, 0, '2026-03-12', 'F', 1, 1, 9001, 9001, 1, 1, 'O', 'F', 'admin');
+-- the names of the weight units an invoice item's net weight is worked out from (FacturaDetalleBLL.calculateNetWeight):
+-- kilograms, and those converted from milligrams, grams, ounces, pounds and tons
+ALTER TABLE Settings
+  ADD COLUMN IF NOT EXISTS WeightMeasureUnits VARCHAR(100) NULL,
+  ADD COLUMN IF NOT EXISTS WeightMeasureUnitsMiligrams VARCHAR(100) NULL,
+  ADD COLUMN IF NOT EXISTS WeightMeasureUnitsGrams VARCHAR(100) NULL,
+  ADD COLUMN IF NOT EXISTS WeightMeasureUnitsOunces VARCHAR(100) NULL,
+  ADD COLUMN IF NOT EXISTS WeightMeasureUnitsPounds VARCHAR(100) NULL,
+  ADD COLUMN IF NOT EXISTS WeightMeasureUnitsTons VARCHAR(100) NULL;
+UPDATE Settings SET WeightMeasureUnits = 'Kilogram,Kilogramo', WeightMeasureUnitsMiligrams = 'Milligram,Miligramo',
+  WeightMeasureUnitsGrams = 'Gram,Gramo', WeightMeasureUnitsOunces = 'Ounce,Onza', WeightMeasureUnitsPounds = 'Pound,Libra',
+  WeightMeasureUnitsTons = 'Ton,Tonelada'
+  WHERE WeightMeasureUnits IS NULL;
+-- the step between the line numbers of an invoice made from proformas (Pop_AddPreformaInvoices): 10, 20, ...
+ALTER TABLE Settings ADD COLUMN IF NOT EXISTS IncrementoItemOrden INT NOT NULL DEFAULT 10;

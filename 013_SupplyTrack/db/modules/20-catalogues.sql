@@ -1,0 +1,320 @@
+-- Module 20 (customs catalogues): the rights its pages check, the tables and stored procedures clsCatalogos runs for the
+-- customs offices (aduanas, GT_CATALOGOS domain 44, their country as IdCatalogoP) and their ports, and a few seed rows.
+
+-- Rights: the catalogue pages' 843 (open, module 01 seeds it), 854 (apply) and 855 (search); Patentes 908-920;
+-- Restricciones 836 (module 07 seeds it); Pag_CatalogoRegla8va 1581; the other pages' own checks (named 'Derecho n'
+-- where no file names them) and 12001-12003 for the menu pages that check none
+INSERT IGNORE INTO GT_OBJECTS (IdObject, IdObjectP, Type, Nombre, Name, Url) VALUES
+  (854, NULL, 'R', 'Aplicar catálogos', 'Apply catalogues', NULL),
+  (855, NULL, 'R', 'Buscar en catálogos', 'Search catalogues', NULL),
+  (908, NULL, 'P', 'Patentes', 'Patents', '/Formas/Patentes.aspx'),
+  (1581, NULL, 'P', 'Catálogo Regla 8va', 'Rule 8 catalogue', '/WEB/Forms/Pag_CatalogoRegla8va.aspx'),
+  (866, NULL, 'P', 'Actualizaciones de tarifa', 'Tariff updates', '/Forms/ActualizacionesTarifa.aspx'),
+  (791, NULL, 'P', 'Funciones LOCODE', 'LOCODE functions', '/Formas/FuncionesLOCODE.aspx'),
+  (1518, NULL, 'P', 'Asignar agente aduanal', 'Assign customs broker', '/WEB/Forms/Pag_AsignarAgenteAduanal.aspx'),
+  (1564, NULL, 'P', 'Patentes por entidad', 'Patents by entity', '/Formas/Patentes1.aspx'),
+  (938, NULL, 'P', 'Perfil aduanero por entidad', 'Customs profile by entity', '/Formas/PerfilAduaneroEntidad.aspx'),
+  (1365, NULL, 'P', 'Impuestos por ubicación', 'Taxes by location', '/Formas/UbicacionesImpuestos.aspx'),
+  (12001, NULL, 'P', 'Impuestos', 'Taxes', '/Formas/Impuestos.aspx'),
+  (12002, NULL, 'P', 'Contribuciones por clave de pedimento', 'Contributions by pedimento key', '/WEB/Forms/Pag_ContributionsByPedimentoKey.aspx'),
+  (12003, NULL, 'P', 'Conversiones del agente aduanal', 'Customs broker conversions', '/WEB/Forms/Pag_ConversionesAgenteAduanal.aspx'),
+  (817, NULL, 'R', 'Derecho 817', 'Right 817', NULL),
+  (818, NULL, 'R', 'Derecho 818', 'Right 818', NULL),
+  (1267, NULL, 'R', 'Derecho 1267', 'Right 1267', NULL),
+  (1275, NULL, 'R', 'Derecho 1275', 'Right 1275', NULL),
+  (1276, NULL, 'R', 'Derecho 1276', 'Right 1276', NULL),
+  (1277, NULL, 'R', 'Derecho 1277', 'Right 1277', NULL),
+  (1299, NULL, 'R', 'Derecho 1299', 'Right 1299', NULL),
+  (1509, NULL, 'R', 'Derecho 1509', 'Right 1509', NULL),
+  (1629, NULL, 'R', 'Derecho 1629', 'Right 1629', NULL),
+  (1763, NULL, 'R', 'Derecho 1763', 'Right 1763', NULL),
+  (909, NULL, 'R', 'Derecho 909', 'Right 909', NULL),
+  (910, NULL, 'R', 'Derecho 910', 'Right 910', NULL),
+  (911, NULL, 'R', 'Derecho 911', 'Right 911', NULL),
+  (912, NULL, 'R', 'Derecho 912', 'Right 912', NULL),
+  (914, NULL, 'R', 'Derecho 914', 'Right 914', NULL),
+  (915, NULL, 'R', 'Derecho 915', 'Right 915', NULL),
+  (916, NULL, 'R', 'Derecho 916', 'Right 916', NULL),
+  (917, NULL, 'R', 'Derecho 917', 'Right 917', NULL),
+  (918, NULL, 'R', 'Derecho 918', 'Right 918', NULL),
+  (919, NULL, 'R', 'Derecho 919', 'Right 919', NULL),
+  (920, NULL, 'R', 'Derecho 920', 'Right 920', NULL),
+  (1563, NULL, 'R', 'Derecho 1563', 'Right 1563', NULL),
+  (939, NULL, 'R', 'Derecho 939', 'Right 939', NULL),
+  (941, NULL, 'R', 'Derecho 941', 'Right 941', NULL),
+  (942, NULL, 'R', 'Derecho 942', 'Right 942', NULL),
+  (943, NULL, 'R', 'Derecho 943', 'Right 943', NULL),
+  (944, NULL, 'R', 'Derecho 944', 'Right 944', NULL),
+  (945, NULL, 'R', 'Derecho 945', 'Right 945', NULL),
+  (946, NULL, 'R', 'Derecho 946', 'Right 946', NULL),
+  (1364, NULL, 'R', 'Derecho 1364', 'Right 1364', NULL),
+  (1366, NULL, 'R', 'Derecho 1366', 'Right 1366', NULL),
+  (1367, NULL, 'R', 'Derecho 1367', 'Right 1367', NULL),
+  (1368, NULL, 'R', 'Derecho 1368', 'Right 1368', NULL),
+  (1369, NULL, 'R', 'Derecho 1369', 'Right 1369', NULL);
+INSERT IGNORE INTO GT_OBJECTSXGROUPS (IdGroup, IdObject) VALUES
+  (1, 854), (1, 855), (1, 908), (1, 1581), (1, 866), (1, 791), (1, 1518), (1, 1564), (1, 938), (1, 1365), (1, 12001), (1, 12002), (1, 12003), (1, 817), (1, 818), (1, 1267), (1, 1275), (1, 1276), (1, 1277), (1, 1299), (1, 1509), (1, 1629), (1, 1763), (1, 909), (1, 910), (1, 911), (1, 912), (1, 914), (1, 915), (1, 916), (1, 917), (1, 918), (1, 919), (1, 920), (1, 1563), (1, 939), (1, 941), (1, 942), (1, 943), (1, 944), (1, 945), (1, 946), (1, 1364), (1, 1366), (1, 1367), (1, 1368), (1, 1369);
+
+-- A patent's sending to its customs broker's web services (the patents catalogue's check)
+CREATE TABLE IF NOT EXISTS ST_PatenteSettings (
+  IdPatenteSettings INT NOT NULL AUTO_INCREMENT PRIMARY KEY,
+  IdPatente INT NOT NULL,
+  IdWebServicePedimento INT NOT NULL DEFAULT 0,
+  IdWebServicePedimentoStatus INT NOT NULL DEFAULT 0,
+  IdWebServicePedimentoRemesas INT NOT NULL DEFAULT 0,
+  IdWebServicePedimentoConsolidado INT NOT NULL DEFAULT 0,
+  Active TINYINT(1) NOT NULL DEFAULT 0
+);
+-- A patent's consecutive numbers of each kind (SAAIM3, AvisoTraslado, ArchivoPago)
+CREATE TABLE IF NOT EXISTS ST_ConsecutiveNumbersXPatente (
+  IdPatente INT NOT NULL,
+  Kind VARCHAR(20) NOT NULL,
+  ConsecutiveNumberStarting INT NULL,
+  ConsecutiveNumberEnding INT NULL,
+  PRIMARY KEY (IdPatente, Kind)
+);
+
+-- The ports of an aduana (the ports are GT_CATALOGOS entries too, domain 47)
+CREATE TABLE IF NOT EXISTS GT_PuertosXAduana (
+  IdAduana INT NOT NULL,
+  IdPuerto INT NOT NULL,
+  PRIMARY KEY (IdAduana, IdPuerto)
+);
+
+DELIMITER //
+-- clsCatalogos.ConsultarAduanas: the aduanas (domain 44) of a country, by key (StringVar1), Spanish or English name
+CREATE OR REPLACE PROCEDURE GT_ConsultarAduanas(IN idPais INT, IN clave VARCHAR(50), IN nombre VARCHAR(200),
+  IN name VARCHAR(200), IN activo TINYINT, IN culture VARCHAR(10))
+BEGIN
+  SELECT a.IdCatalogo AS IdAduana, p.IdCatalogo AS IdPais, p.Nombre AS Pais, a.StringVar1 AS Clave, a.Nombre, a.Name,
+         CASE WHEN a.Activo = 1 THEN 'True' ELSE 'False' END AS Activo
+  FROM GT_CATALOGOS a
+  LEFT JOIN GT_CATALOGOS p ON p.IdCatalogo = COALESCE((SELECT MIN(r.IdCatalogoP) FROM GT_RelacionCatalogos r
+    JOIN GT_CATALOGOS c ON c.IdCatalogo = r.IdCatalogoP AND c.IdDominio = 1 WHERE r.IdCatalogoH = a.IdCatalogo), a.IdCatalogoP)
+  WHERE a.IdDominio = 44 AND (idPais IS NULL OR p.IdCatalogo = idPais)
+    AND (clave IS NULL OR a.StringVar1 LIKE clave) AND (nombre IS NULL OR a.Nombre LIKE nombre)
+    AND (name IS NULL OR a.Name LIKE name) AND (activo IS NULL OR a.Activo = activo)
+  ORDER BY a.StringVar1;
+END //
+-- clsCatalogos.EliminarRelacionesP / EliminarRelacionesH / AplicarRelacion: related entries (an aduana's country, a treaty's
+-- countries) in GT_RelacionCatalogos (module 19's table of related entries); an aduana's seeded country is its IdCatalogoP
+CREATE OR REPLACE PROCEDURE GT_EliminarRelacionesCatalogoP(IN idCatalogoH INT, IN idDominioP INT)
+BEGIN
+  DELETE r FROM GT_RelacionCatalogos r JOIN GT_CATALOGOS p ON p.IdCatalogo = r.IdCatalogoP
+  WHERE r.IdCatalogoH = idCatalogoH AND p.IdDominio = idDominioP;
+END //
+CREATE OR REPLACE PROCEDURE GT_EliminarRelacionesCatalogoH(IN idCatalogoP INT, IN idDominioH INT)
+BEGIN
+  DELETE r FROM GT_RelacionCatalogos r JOIN GT_CATALOGOS h ON h.IdCatalogo = r.IdCatalogoH
+  WHERE r.IdCatalogoP = idCatalogoP AND h.IdDominio = idDominioH;
+END //
+CREATE OR REPLACE PROCEDURE GT_AplicarRelacionCatalogo(IN idCatalogoP INT, IN idCatalogoH INT)
+BEGIN
+  INSERT IGNORE INTO GT_RelacionCatalogos (IdCatalogoP, IdCatalogoH) SELECT idCatalogoP, idCatalogoH FROM DUAL WHERE idCatalogoP > 0;
+END //
+-- clsCatalogos.Consultar (by parent domain): the entries of a domain (customs zones, 40) with their parent in another
+-- domain (their country, 1), by name, description and key (StringVar1)
+CREATE OR REPLACE PROCEDURE GT_ConsultarCatalogoHXDominioP(IN idDominioH INT, IN nombre VARCHAR(200), IN descripcion VARCHAR(500),
+  IN name VARCHAR(200), IN description VARCHAR(500), IN activo TINYINT, IN idDominioP INT, IN idCatalogoP INT,
+  IN stringVar1 VARCHAR(200), IN culture VARCHAR(10))
+BEGIN
+  SELECT h.IdCatalogo, p.IdCatalogo AS IdPais, p.Nombre AS Pais, h.StringVar1 AS Codigo, h.Nombre, h.Descripcion, h.Name,
+         h.Description, CASE WHEN h.Activo = 1 THEN 'True' ELSE 'False' END AS Activo
+  FROM GT_CATALOGOS h
+  LEFT JOIN GT_CATALOGOS p ON p.IdCatalogo = COALESCE((SELECT MIN(r.IdCatalogoP) FROM GT_RelacionCatalogos r
+    JOIN GT_CATALOGOS c ON c.IdCatalogo = r.IdCatalogoP AND c.IdDominio = idDominioP WHERE r.IdCatalogoH = h.IdCatalogo), h.IdCatalogoP)
+  WHERE h.IdDominio = idDominioH AND (idCatalogoP IS NULL OR idCatalogoP = -1 OR p.IdCatalogo = idCatalogoP)
+    AND (nombre IS NULL OR h.Nombre LIKE nombre) AND (descripcion IS NULL OR h.Descripcion LIKE descripcion)
+    AND (name IS NULL OR h.Name LIKE name) AND (description IS NULL OR h.Description LIKE description)
+    AND (stringVar1 IS NULL OR h.StringVar1 LIKE stringVar1) AND (activo IS NULL OR activo = 0 OR h.Activo = 1)
+  ORDER BY h.Nombre;
+END //
+-- clsCatalogos.ConsultarCiudadesXCatalogo: the cities (domain 10) related to an entry (a customs zone's cities)
+CREATE OR REPLACE PROCEDURE GT_ConsultarCiudadesXCatalogo(IN idCatalogo INT, IN activo TINYINT, IN culture VARCHAR(10))
+BEGIN
+  SELECT c.IdCatalogo, CASE WHEN culture LIKE 'en%' THEN COALESCE(c.Name, c.Nombre) ELSE c.Nombre END AS Nombre
+  FROM GT_RelacionCatalogos r JOIN GT_CATALOGOS c ON c.IdCatalogo = r.IdCatalogoH AND c.IdDominio = 10
+  WHERE r.IdCatalogoP = idCatalogo AND (activo IS NULL OR activo = 0 OR c.Activo = 1);
+END //
+-- clsEntidad.AduanasXPatenteConsulta / EliminarAduanasXPatente: the aduanas a patent clears at
+CREATE OR REPLACE PROCEDURE GT_AduanasXPatenteConsultar(IN idPatente INT, IN culture VARCHAR(10))
+BEGIN
+  SELECT a.IdCatalogo AS IdAduana, p.Nombre AS Pais, a.StringVar1 AS Clave,
+         CASE WHEN culture LIKE 'en%' THEN COALESCE(a.Name, a.Nombre) ELSE a.Nombre END AS Nombre
+  FROM GT_ADUANASXPATENTE x JOIN GT_CATALOGOS a ON a.IdCatalogo = x.IdAduana
+  LEFT JOIN GT_CATALOGOS p ON p.IdCatalogo = a.IdCatalogoP
+  WHERE x.IdPatente = idPatente ORDER BY a.StringVar1;
+END //
+CREATE OR REPLACE PROCEDURE GT_EliminarAduanasXPatente(IN idPatente INT, IN aduanas VARCHAR(1000))
+BEGIN
+  DELETE FROM GT_ADUANASXPATENTE WHERE GT_ADUANASXPATENTE.IdPatente = idPatente AND FIND_IN_SET(GT_ADUANASXPATENTE.IdAduana, aduanas);
+END //
+-- clsEntidad.AplicarAduanasXPatente (the add-aduanas popup)
+CREATE OR REPLACE PROCEDURE GT_AplicarAduanasXPatente(IN idPatente INT, IN idAduana INT)
+BEGIN
+  INSERT IGNORE INTO GT_ADUANASXPATENTE (IdPatente, IdAduana) VALUES (idPatente, idAduana);
+END //
+-- clsCatalogos.ConsultarTratados: the treaties (domain 45) by name, description and member countries (ids, comma separated)
+CREATE OR REPLACE PROCEDURE GT_ConsultarTratados(IN nombre VARCHAR(200), IN name VARCHAR(200), IN activo TINYINT,
+  IN paises VARCHAR(500), IN descripcion VARCHAR(500), IN description VARCHAR(500))
+BEGIN
+  SELECT t.IdCatalogo AS IdTratado, t.Nombre, t.Name, CASE WHEN t.Activo = 1 THEN 'True' ELSE 'False' END AS Activo,
+         t.Descripcion, t.Description
+  FROM GT_CATALOGOS t
+  WHERE t.IdDominio = 45 AND (nombre IS NULL OR nombre = '' OR t.Nombre LIKE CONCAT('%', nombre, '%'))
+    AND (name IS NULL OR name = '' OR t.Name LIKE CONCAT('%', name, '%')) AND (activo IS NULL OR activo = 0 OR t.Activo = 1)
+    AND (descripcion IS NULL OR descripcion = '' OR t.Descripcion LIKE CONCAT('%', descripcion, '%'))
+    AND (description IS NULL OR description = '' OR t.Description LIKE CONCAT('%', description, '%'))
+    AND (paises IS NULL OR paises = '' OR EXISTS (SELECT 1 FROM GT_RelacionCatalogos r
+         WHERE r.IdCatalogoP = t.IdCatalogo AND FIND_IN_SET(r.IdCatalogoH, paises)))
+  ORDER BY t.Nombre;
+END //
+-- clsCatalogos.ConsultarPuertosXAduana / EliminarPuertosXAduana / AplicarPuertosXAduana
+CREATE OR REPLACE PROCEDURE GT_ConsultarPuertosXAduana(IN idAduana INT, IN culture VARCHAR(10))
+BEGIN
+  SELECT pu.Codigo AS Codigos, pa.Nombre AS Pais, pu.StringVar2 AS Estado, pu.StringVar3 AS Ciudad, pu.Nombre AS Puerto,
+         pu.IdCatalogo AS IdPuerto
+  FROM GT_PuertosXAduana x JOIN GT_CATALOGOS pu ON pu.IdCatalogo = x.IdPuerto
+  LEFT JOIN GT_CATALOGOS pa ON pa.IdCatalogo = pu.IdCatalogoP
+  WHERE x.IdAduana = idAduana;
+END //
+CREATE OR REPLACE PROCEDURE GT_EliminarPuertosXAduana(IN idAduana INT)
+BEGIN
+  DELETE FROM GT_PuertosXAduana WHERE GT_PuertosXAduana.IdAduana = idAduana;
+END //
+CREATE OR REPLACE PROCEDURE GT_AplicarPuertosXAduana(IN idAduana INT, IN idPuerto INT)
+BEGIN
+  INSERT IGNORE INTO GT_PuertosXAduana (IdAduana, IdPuerto) VALUES (idAduana, idPuerto);
+END //
+DELIMITER ;
+
+-- Seed: the seeded aduanas are in Mexico; one port of Nuevo Laredo
+UPDATE GT_CATALOGOS SET IdCatalogoP = 1 WHERE IdDominio = 44 AND IdCatalogoP IS NULL;
+INSERT IGNORE INTO GT_CATALOGOS (IdCatalogo, IdDominio, IdCatalogoP, Codigo, Nombre, Name, StringVar2, StringVar3, Activo) VALUES
+  (20001, 47, 1, 'MXNLD', 'Puente Internacional II', 'International Bridge II', 'Tamaulipas', 'Nuevo Laredo', 1);
+INSERT IGNORE INTO GT_PuertosXAduana (IdAduana, IdPuerto) VALUES (9, 20001);
+INSERT IGNORE INTO GT_RelacionCatalogos (IdCatalogoP, IdCatalogoH) VALUES (20021, 1), (20021, 2), (20022, 1), (1, 20031), (1, 20032);
+
+-- The identifiers' country and kind (A applies to pedimento keys, as the customs profiles page asks for)
+ALTER TABLE GT_Identificadores ADD COLUMN IF NOT EXISTS IdPais INT NULL;
+ALTER TABLE GT_Identificadores ADD COLUMN IF NOT EXISTS Tipo VARCHAR(10) NULL;
+ALTER TABLE GT_Identificadores ADD COLUMN IF NOT EXISTS Nivel VARCHAR(20) NULL;
+ALTER TABLE GT_Identificadores ADD COLUMN IF NOT EXISTS Complemento VARCHAR(250) NULL;
+ALTER TABLE GT_Identificadores ADD COLUMN IF NOT EXISTS ComplementoEn VARCHAR(250) NULL;
+ALTER TABLE GT_Identificadores ADD COLUMN IF NOT EXISTS FechaInicial DATE NULL;
+ALTER TABLE GT_Identificadores ADD COLUMN IF NOT EXISTS FechaFinal DATE NULL;
+ALTER TABLE GT_Identificadores ADD COLUMN IF NOT EXISTS Fundamento VARCHAR(500) NULL;
+ALTER TABLE GT_Identificadores ADD COLUMN IF NOT EXISTS FundamentoEn VARCHAR(500) NULL;
+
+DELIMITER //
+-- clsCatalogos.ConsultarHijosCatalogo: the entries of a domain under a parent (a country's states, 23; a state's cities, 10)
+CREATE OR REPLACE PROCEDURE GT_ConsultarHijosCatalogo(IN IdCatalogoPadre INT, IN IdDominioHijos INT, IN Activo TINYINT,
+  IN Culture VARCHAR(10))
+BEGIN
+  SELECT c.IdCatalogo, CASE WHEN Culture LIKE 'en%' THEN COALESCE(c.Name, c.Nombre) ELSE c.Nombre END AS Nombre, c.Codigo,
+         c.StringVar1, c.Activo
+  FROM GT_CATALOGOS c
+  WHERE (IdCatalogoPadre IS NULL OR c.IdCatalogoP = IdCatalogoPadre
+         OR c.IdCatalogo IN (SELECT r.IdCatalogoH FROM GT_RelacionCatalogos r WHERE r.IdCatalogoP = IdCatalogoPadre))
+    AND (IdDominioHijos IS NULL OR c.IdDominio = IdDominioHijos) AND (Activo IS NULL OR Activo = 0 OR c.Activo = 1);
+END //
+-- clsCatalogos.ConsultarIdentificadores: the identifiers of a country by key, kind and description
+CREATE OR REPLACE PROCEDURE GT_ConsultarIdentificadores(IN idPais INT, IN clave VARCHAR(10), IN tipo VARCHAR(10),
+  IN descripcion VARCHAR(250), IN description VARCHAR(250), IN activo TINYINT, IN culture VARCHAR(10))
+BEGIN
+  SELECT i.IdIdentificador, i.IdPais, p.Nombre AS Pais, i.Clave, i.Tipo, i.Descripcion, i.Description, i.Nivel,
+         i.Complemento, i.ComplementoEn, DATE_FORMAT(i.FechaInicial, '%d/%m/%Y') AS FechaInicial,
+         DATE_FORMAT(i.FechaFinal, '%d/%m/%Y') AS FechaFinal, i.Fundamento, i.FundamentoEn,
+         CASE WHEN i.Activo = 1 THEN 'True' ELSE 'False' END AS Activo,
+         CONCAT(i.Clave, ' - ', CASE WHEN culture LIKE 'en%' THEN COALESCE(i.Description, i.Descripcion) ELSE i.Descripcion END) AS Identificador
+  FROM GT_Identificadores i LEFT JOIN GT_CATALOGOS p ON p.IdCatalogo = i.IdPais
+  WHERE (idPais IS NULL OR idPais = -1 OR i.IdPais IS NULL OR i.IdPais = idPais) AND (clave IS NULL OR clave = '' OR i.Clave LIKE CONCAT(clave, '%'))
+    AND (tipo IS NULL OR tipo = '-1' OR i.Tipo IS NULL OR i.Tipo = tipo)
+    AND (descripcion IS NULL OR i.Descripcion LIKE CONCAT('%', descripcion, '%'))
+    AND (description IS NULL OR i.Description LIKE CONCAT('%', description, '%'))
+    AND (activo IS NULL OR activo = 0 OR i.Activo = 1)
+  ORDER BY i.Clave;
+END //
+-- clsCatalogos.AplicarIdentificador: adds (no id) or changes an identifier; dates come as yyyyMMdd
+CREATE OR REPLACE PROCEDURE GT_AplicarIdentificador(IN idIdentificador INT, IN idPais INT, IN clave VARCHAR(10), IN tipo VARCHAR(10),
+  IN descripcion VARCHAR(250), IN description VARCHAR(250), IN nivel VARCHAR(20), IN complemento VARCHAR(250),
+  IN complementoEn VARCHAR(250), IN fechaInicial VARCHAR(20), IN fechaFinal VARCHAR(20), IN fundamento VARCHAR(500),
+  IN fundamentoEn VARCHAR(500), IN activo TINYINT)
+BEGIN
+  IF idIdentificador IS NULL OR idIdentificador <= 0 THEN
+    INSERT INTO GT_Identificadores (IdPais, Clave, Tipo, Descripcion, Description, Nivel, Complemento, ComplementoEn,
+      FechaInicial, FechaFinal, Fundamento, FundamentoEn, Activo)
+    VALUES (idPais, clave, tipo, descripcion, description, nivel, complemento, complementoEn,
+      STR_TO_DATE(NULLIF(fechaInicial, ''), '%Y%m%d'), STR_TO_DATE(NULLIF(fechaFinal, ''), '%Y%m%d'), fundamento, fundamentoEn, IFNULL(activo, 1));
+    SELECT LAST_INSERT_ID();
+  ELSE
+    UPDATE GT_Identificadores i SET i.IdPais = idPais, i.Clave = clave, i.Tipo = tipo, i.Descripcion = descripcion,
+      i.Description = description, i.Nivel = nivel, i.Complemento = complemento, i.ComplementoEn = complementoEn,
+      i.FechaInicial = STR_TO_DATE(NULLIF(fechaInicial, ''), '%Y%m%d'), i.FechaFinal = STR_TO_DATE(NULLIF(fechaFinal, ''), '%Y%m%d'),
+      i.Fundamento = fundamento, i.FundamentoEn = fundamentoEn, i.Activo = IFNULL(activo, i.Activo)
+    WHERE i.IdIdentificador = idIdentificador;
+    SELECT idIdentificador;
+  END IF;
+END //
+DELIMITER ;
+
+-- The header contributions a pedimento key may carry (Pag_ContributionsByPedimentoKey): module 03 seeds DTA, IVA, IGI
+INSERT IGNORE INTO GT_Cuotas (IdCuota, Clave, TipoAplicacion) VALUES (2002, 'PRV', 'E');
+
+-- Customs profiles (GT_CATALOGOS domain 46) and the pedimento keys each allows
+CREATE TABLE IF NOT EXISTS GT_ClavesPedimentoXPerfilAduanero (
+  IdPerfil INT NOT NULL,
+  IdClave INT NOT NULL,
+  PRIMARY KEY (IdPerfil, IdClave)
+);
+
+DELIMITER //
+-- clsEntidad.ConsultarAduanasParaAgregar: a country's aduanas a patent does not clear at yet
+CREATE OR REPLACE PROCEDURE GT_ConsultarAduanasParaAgregar(IN idPais INT, IN idPatente INT, IN culture VARCHAR(10))
+BEGIN
+  SELECT a.IdCatalogo AS IdAduana, a.StringVar1 AS Clave,
+         CASE WHEN culture LIKE 'en%' THEN COALESCE(a.Name, a.Nombre) ELSE a.Nombre END AS Nombre
+  FROM GT_CATALOGOS a
+  WHERE a.IdDominio = 44 AND a.Activo = 1
+    AND (idPais IS NULL OR COALESCE((SELECT MIN(r.IdCatalogoP) FROM GT_RelacionCatalogos r JOIN GT_CATALOGOS c
+         ON c.IdCatalogo = r.IdCatalogoP AND c.IdDominio = 1 WHERE r.IdCatalogoH = a.IdCatalogo), a.IdCatalogoP) = idPais)
+    AND a.IdCatalogo NOT IN (SELECT x.IdAduana FROM GT_ADUANASXPATENTE x WHERE x.IdPatente = idPatente)
+  ORDER BY a.StringVar1;
+END //
+-- clsCatalogos.ConsultarClavesPedimentoParaAgregar: the pedimento keys a customs profile does not allow yet
+CREATE OR REPLACE PROCEDURE GT_ConsultarClavesPedimentoParaAgregar(IN idPais INT, IN idPerfil INT, IN culture VARCHAR(10))
+BEGIN
+  SELECT k.IdClave, k.Clave, k.Clave AS Nombre FROM GT_ClavesPedimento k
+  WHERE k.IdClave NOT IN (SELECT x.IdClave FROM GT_ClavesPedimentoXPerfilAduanero x WHERE x.IdPerfil = idPerfil)
+  ORDER BY k.Clave;
+END //
+-- clsCatalogos.ConsultarIdentificadoresParaAgregar: the identifiers a pedimento key does not carry yet
+CREATE OR REPLACE PROCEDURE GT_ConsultarIdentificadoresParaAgregar(IN idPais INT, IN idClave INT, IN tipoOperacion VARCHAR(10),
+  IN culture VARCHAR(10), IN idCompany INT)
+BEGIN
+  SELECT i.IdIdentificador, i.Clave, CASE WHEN culture LIKE 'en%' THEN COALESCE(i.Description, i.Descripcion) ELSE i.Descripcion END AS Descripcion
+  FROM GT_Identificadores i
+  WHERE i.Activo = 1 AND (idPais IS NULL OR i.IdPais IS NULL OR i.IdPais = idPais)
+  ORDER BY i.Clave;
+END //
+-- clsCatalogos.ConsultarPerfilesAduaneros: the customs profiles (domain 46) by name
+CREATE OR REPLACE PROCEDURE GT_ConsultarPerfilesAduaneros(IN idPais INT, IN nombre VARCHAR(200), IN name VARCHAR(200),
+  IN descripcion VARCHAR(500), IN description VARCHAR(500), IN activo TINYINT, IN culture VARCHAR(10))
+BEGIN
+  SELECT p.IdCatalogo AS IdPerfil, p.IdCatalogoP AS IdPais, p.Nombre AS Perfil, p.Nombre, p.Name, p.Descripcion, p.Description,
+         CASE WHEN p.Activo = 1 THEN 'True' ELSE 'False' END AS Activo
+  FROM GT_CATALOGOS p
+  WHERE p.IdDominio = 46 AND (idPais IS NULL OR p.IdCatalogoP = idPais)
+    AND (nombre IS NULL OR p.Nombre LIKE nombre) AND (name IS NULL OR p.Name LIKE name)
+    AND (activo IS NULL OR activo = 0 OR p.Activo = 1)
+  ORDER BY p.Nombre;
+END //
+DELIMITER ;
+INSERT IGNORE INTO GT_CATALOGOS (IdCatalogo, IdDominio, IdCatalogoP, Codigo, Nombre, Name, Descripcion, Description, Activo) VALUES
+  (20031, 40, 1, 'ZF', 'Zona fronteriza norte', 'Northern border zone', 'Franja fronteriza norte', 'Northern border strip', 1),
+  (20032, 40, 1, 'RF', 'Región fronteriza sur', 'Southern border region', 'Región fronteriza sur', 'Southern border region', 1),
+  (20021, 45, NULL, 'TLCAN', 'T-MEC', 'USMCA', 'Tratado entre México, Estados Unidos y Canadá', 'United States-Mexico-Canada Agreement', 1),
+  (20022, 45, NULL, 'TLCUE', 'TLCUEM', 'EU-Mexico FTA', 'Tratado de libre comercio con la Unión Europea', 'EU-Mexico free trade agreement', 1),
+  (20011, 46, 1, 'IMMEX', 'Perfil IMMEX', 'IMMEX profile', 'Operaciones IMMEX', 'IMMEX operations', 1),
+  (20012, 46, 1, 'DEF', 'Perfil definitivo', 'Definitive profile', 'Importaciones definitivas', 'Definitive imports', 1);
+UPDATE GT_CATALOGOS SET StringVar1 = Codigo WHERE IdCatalogo IN (20031, 20032) AND StringVar1 IS NULL;
