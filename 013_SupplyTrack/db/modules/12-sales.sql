@@ -252,3 +252,21 @@ ALTER TABLE ST_AttachmentType ADD COLUMN IF NOT EXISTS IsCFDIPDF TINYINT(1) NOT 
 INSERT IGNORE INTO ST_AttachmentType (IdAttachmentType, TypeKey, DisplayName, DisplayNameEn, MaximumCount, IsCFDI, IsCFDIPDF) VALUES
   (1201, 'CFDI', 'CFDI (XML)', 'CFDI (XML)', 1, 1, 0),
   (1202, 'CFDI', 'CFDI (PDF)', 'CFDI (PDF)', 1, 0, 1);
+
+-- The lines of a loaded CFDI (InvoiceDetailCFD): its conceptos (quantity, unit, description, unit value, amount, tax),
+-- the part they were matched to and the invoice line they became; none seeded (the CFDIs above are headers only)
+CREATE TABLE IF NOT EXISTS ST_InvoiceDetailCFD (
+  IdInvoiceDetailCFD INT NOT NULL AUTO_INCREMENT PRIMARY KEY,
+  IdInvoiceCFD INT NOT NULL,
+  Item INT NOT NULL,
+  NoIdentificacion VARCHAR(50) NULL,
+  Description VARCHAR(500) NULL,
+  Quantity DECIMAL(18,4) NOT NULL DEFAULT 0,
+  Unidad VARCHAR(20) NULL,
+  UnitValue DECIMAL(18,4) NOT NULL DEFAULT 0,
+  Importe DECIMAL(18,4) NOT NULL DEFAULT 0,
+  Tax DECIMAL(18,4) NOT NULL DEFAULT 0,
+  IdParte INT NULL,
+  IdDetalleFactura INT NULL,
+  Service TINYINT(1) NOT NULL DEFAULT 0
+);
