@@ -1,0 +1,272 @@
+-- Module 12 (sales invoices, CFDI and foreign trade complement): the rights its pages check and the menu's options
+-- (GT_OBJECTS, granted to the seeded administrator's group 1), the CFD folios' table, and a few rows of what the
+-- pages list. Re-runnable.
+
+-- Pages (Type P, the menu's Role) and the rights inside them (Type R). The ids the pages check: the sales invoice
+-- (FacturaVentaBLL) 742 access, 746 add and apply, 747 search, 1144 approve; inside Pag_AddSaleInvoice 1145 audit,
+-- 1146 create order, 1303 edit the commercial terms, 1520 reopen, 1627 e-document, 1632/1633 audit number, 803 carrier
+-- documents; Pag_CompleteInvoiceCFDI 1091 (1093 SCM); Pop_CFDIComplementoComercioExterior 1583; the CFDI searches 1660;
+-- Pag_Adenda 1720; ReporteVentasDesglose 1588; the pages that check none get ids of module 12 (11201-11206).
+INSERT IGNORE INTO GT_OBJECTS (IdObject, IdObjectP, Type, Nombre, Name, Url) VALUES
+  (742, NULL, 'P', 'Facturas de venta', 'Sales invoices', '/WEB/Forms/Pag_SaleInvoiceMenu.aspx'),
+  (746, 742, 'R', 'Generar facturas de venta', 'Apply sales invoices', NULL),
+  (747, 742, 'R', 'Consultar facturas de venta', 'Search sales invoices', NULL),
+  (1144, 742, 'R', 'Autorizar facturas de venta', 'Approve sales invoices', NULL),
+  (1145, 742, 'R', 'Auditar facturas de venta', 'Audit sales invoices', NULL),
+  (1146, 742, 'R', 'Crear orden desde factura', 'Create order from invoice', NULL),
+  (1303, 742, 'R', 'Editar términos comerciales', 'Edit commercial terms', NULL),
+  (1520, 742, 'R', 'Reabrir facturas', 'Reopen invoices', NULL),
+  (1627, 742, 'R', 'Documento electrónico', 'Electronic document', NULL),
+  (1632, 742, 'R', 'Ver número de auditoría', 'See audit number', NULL),
+  (1633, 742, 'R', 'Editar número de auditoría', 'Edit audit number', NULL),
+  (803, 742, 'R', 'Documentos de transportista', 'Carrier documents', NULL),
+  (1091, NULL, 'P', 'Completar factura CFDI', 'Complete CFDI invoice', '/WEB/Forms/Pag_CompleteInvoiceCFDI.aspx'),
+  (1093, 1091, 'R', 'Completar factura CFDI SCM', 'Complete CFDI invoice SCM', NULL),
+  (1583, 1091, 'R', 'Complemento de comercio exterior', 'Foreign trade complement', NULL),
+  (1660, NULL, 'P', 'Buscar facturas CFDI', 'Search CFDI invoices', '/WEB/Forms/Pag_SearchSaleInvoiceCFDI.aspx'),
+  (1720, NULL, 'P', 'Adenda', 'Addenda', '/WEB/Forms/Pag_Adenda.aspx'),
+  (1588, NULL, 'P', 'Reporte de ventas desglosado', 'Sales breakdown report', '/WEB/Reports/ReporteVentasDesglose.aspx'),
+  (11201, NULL, 'P', 'Folios CFD', 'CFD folios', '/WEB/Forms/Pag_AddFoliosCFD.aspx'),
+  (11202, NULL, 'P', 'Cargar CFDI', 'Load CFDI', '/WEB/Forms/Pag_LoadCfdi.aspx'),
+  (11203, NULL, 'P', 'Comercio exterior', 'Foreign trade', '/WEB/Forms/Pag_ComercioExterior.aspx'),
+  (11204, NULL, 'P', 'Completar factura', 'Complete invoice', '/WEB/Forms/Pag_CompleteInvoice.aspx'),
+  (11205, NULL, 'P', 'Selección de transportista', 'Carrier selection', '/WEB/Forms/Pag_SaleCarrierSelection.aspx'),
+  (11206, NULL, 'P', 'Buscar facturas de venta', 'Search sales invoices', '/WEB/Forms/Pag_SearchSaleInvoice.aspx');
+INSERT IGNORE INTO GT_OBJECTSXGROUPS (IdGroup, IdObject) VALUES
+  (1, 742), (1, 746), (1, 747), (1, 1144), (1, 1145), (1, 1146), (1, 1303), (1, 1520), (1, 1627), (1, 1632),
+  (1, 1633), (1, 803), (1, 1091), (1, 1093), (1, 1583), (1, 1660), (1, 1720), (1, 1588), (1, 11201), (1, 11202),
+  (1, 11203), (1, 11204), (1, 11205), (1, 11206);
+
+-- The settings the sale invoice pages read: temporary sale invoices allowed, the hours a carrier's event may be cancelled,
+-- contingency mode (invoices outside the usual flow), remittances (remesas) and online discharges enabled, whether an
+-- open sale invoice offers to update its lines' tariff items from the parts catalogue
+ALTER TABLE Settings ADD COLUMN IF NOT EXISTS TemporarySaleInvoice TINYINT(1) NOT NULL DEFAULT 0;
+ALTER TABLE Settings ADD COLUMN IF NOT EXISTS EventCancellationTime INT NOT NULL DEFAULT 0;
+ALTER TABLE Settings ADD COLUMN IF NOT EXISTS Contingencia TINYINT(1) NOT NULL DEFAULT 0;
+ALTER TABLE Settings ADD COLUMN IF NOT EXISTS EnableRemesa TINYINT(1) NOT NULL DEFAULT 0;
+ALTER TABLE Settings ADD COLUMN IF NOT EXISTS EnableDischargeOnline TINYINT(1) NOT NULL DEFAULT 0;
+ALTER TABLE Settings ADD COLUMN IF NOT EXISTS ShowDialogtoUpdateHTSCodeSale TINYINT(1) NOT NULL DEFAULT 0;
+
+-- CFD folio ranges the SAT approved for a supplier (FoliosCFD): serie, first and last folio, approval and validity
+CREATE TABLE IF NOT EXISTS ST_FoliosCFD (
+  IdFoliosCFD INT NOT NULL AUTO_INCREMENT PRIMARY KEY,
+  IdCompany INT NOT NULL,
+  IdEntidad INT NOT NULL,               -- the supplier (GT_ENTIDADES)
+  InitialFolio INT NOT NULL,
+  FinalFolio INT NOT NULL,
+  Serie VARCHAR(20) NULL,
+  ApprovalDate DATETIME NOT NULL,
+  ApprovalYear INT NOT NULL,
+  ApprovalNumber INT NOT NULL,
+  Vigencia DATETIME NOT NULL
+);
+
+-- CFDIs loaded from their XML (InvoiceCFD): issuer (Supplier) and receiver (Company) RFCs, serie and folio, amounts;
+-- IdInvoice the invoice completed from it (NULL: still to complete), Service an SCM (services) invoice
+CREATE TABLE IF NOT EXISTS ST_InvoiceCFD (
+  IdInvoiceCFD INT NOT NULL AUTO_INCREMENT PRIMARY KEY,
+  IdInvoice INT NULL,
+  InvoiceNumber VARCHAR(50) NOT NULL,
+  Serie VARCHAR(20) NULL,
+  Supplier VARCHAR(20) NOT NULL,
+  Company VARCHAR(20) NOT NULL,
+  Date DATETIME NULL,
+  DateTransfer DATETIME NOT NULL DEFAULT CURRENT_TIMESTAMP,
+  Currency VARCHAR(5) NULL,
+  SubTotal DECIMAL(18,4) NOT NULL DEFAULT 0,
+  Impuestos DECIMAL(18,4) NOT NULL DEFAULT 0,
+  Total DECIMAL(18,4) NOT NULL DEFAULT 0,
+  Address VARCHAR(200) NULL,
+  City VARCHAR(100) NULL,
+  State VARCHAR(100) NULL,
+  Country VARCHAR(100) NULL,
+  ZipCode VARCHAR(10) NULL,
+  Login VARCHAR(50) NULL,
+  Log VARCHAR(1000) NULL,
+  OK TINYINT(1) NOT NULL DEFAULT 1,
+  Service TINYINT(1) NOT NULL DEFAULT 0
+);
+
+-- SAT's reasons for a transfer of goods (c_MotivoTraslado), the foreign trade complement's MotivoTraslado
+CREATE TABLE IF NOT EXISTS CatMotivoTraslado (
+  Codigo VARCHAR(2) NOT NULL PRIMARY KEY,
+  Descripcion VARCHAR(200) NOT NULL,
+  DescripcionEn VARCHAR(200) NOT NULL
+);
+INSERT IGNORE INTO CatMotivoTraslado (Codigo, Descripcion, DescripcionEn) VALUES
+  ('01', 'Envío de mercancías facturadas con anterioridad', 'Shipment of goods invoiced before'),
+  ('02', 'Reubicación de mercancías propias', 'Relocation of own goods'),
+  ('03', 'Envío de mercancías objeto de contrato de consignación', 'Shipment of consigned goods'),
+  ('99', 'Otros', 'Others');
+
+-- Seed: two folio ranges of a seeded supplier and two CFDIs loaded by the administrator, still to complete (74: the
+-- one Pag_CompleteInvoiceCFDI opens when no IdInvoiceCFD is given)
+INSERT IGNORE INTO ST_FoliosCFD (IdFoliosCFD, IdCompany, IdEntidad, InitialFolio, FinalFolio, Serie, ApprovalDate, ApprovalYear, ApprovalNumber, Vigencia)
+SELECT 1201, 1, IdEntidad, 1, 500, 'A', '2026-01-05', 2026, 120001, '2027-12-31' FROM GT_ENTIDADES WHERE Tipo = 'P' ORDER BY IdEntidad LIMIT 1;
+INSERT IGNORE INTO ST_FoliosCFD (IdFoliosCFD, IdCompany, IdEntidad, InitialFolio, FinalFolio, Serie, ApprovalDate, ApprovalYear, ApprovalNumber, Vigencia)
+SELECT 1202, 1, IdEntidad, 501, 1000, 'B', '2026-02-10', 2026, 120002, '2027-12-31' FROM GT_ENTIDADES WHERE Tipo = 'P' ORDER BY IdEntidad LIMIT 1;
+INSERT IGNORE INTO ST_InvoiceCFD (IdInvoiceCFD, IdInvoice, InvoiceNumber, Serie, Supplier, Company, Date, Currency, SubTotal, Impuestos, Total, Login, Service) VALUES
+  (74, NULL, '1201', 'A', 'PNO010101AA1', 'SDE010101AB1', '2026-03-02', 'MXN', 1000, 160, 1160, 'admin', 0),
+  (1202, NULL, '1202', 'A', 'PNO010101AA1', 'SDE010101AB1', '2026-03-03', 'USD', 500, 0, 500, 'admin', 1);
+
+-- Invoice number patterns (ST_InvoiceNumberPattern, as module 11 has it): a company's automatic numbering of its
+-- purchase (C) or sales (V) invoices of a material type (-1: any); none seeded: invoice numbers are typed
+CREATE TABLE IF NOT EXISTS ST_InvoiceNumberPattern (
+  IdInvoiceNumberPattern INT NOT NULL AUTO_INCREMENT PRIMARY KEY,
+  IdCompany INT NOT NULL,
+  OperationType CHAR(1) NOT NULL,
+  IdMaterialType INT NOT NULL DEFAULT -1,
+  Prefix VARCHAR(20) NULL,
+  NextNumber INT NOT NULL DEFAULT 1,
+  Active TINYINT(1) NOT NULL DEFAULT 1
+);
+
+-- Seed: the customer's plant the sale invoices go to, and two sale invoices (Compra 0, type V) to it
+INSERT IGNORE INTO GT_UBICACIONES (IdUbicacion, IdEntidad, NumeroUbicacion, Descripcion, Domicilio, Ciudad, Estado, CP, Activo) VALUES
+  (1201, 901, 'CLN01', 'Planta Cliente Norte', 'Av. Constitución 500', 'Monterrey', 'Nuevo León', '64000', 1);
+INSERT IGNORE INTO Factura (IdFactura, NumeroFactura, IdCompania, IdMoneda, Estatus, IdCliente, FechaFactura, Tipo, Activo, Compra,
+  IdProveedor, IdUbicacionProveedor, IdUbicacionCliente, IdUbicacion, IdEntidadDestino, IdUbicacionCompania, IdIncoterm,
+  FactorMoneda, TipoCambio, IndicadorEstado, ModoCreacion, Login, Subtotal, Impuestos, Total, ValorDolar) VALUES
+  (1201, 'FV-1201', 1, 2, 0, 901, '2026-03-05', 'V', 1, 0, 901, 1201, 1201, 1201, 901, 1, 1, 1, 17.5, 'O', 'F', 'admin', 1000, 0, 1000, 1000),
+  (1202, 'FV-1202', 1, 1, 0, 901, '2026-03-06', 'V', 1, 0, 901, 1201, 1201, 1201, 901, 1, 1, 0.058, 1, 'O', 'F', 'admin', 5000, 800, 5800, 336.4);
+
+-- What a sale invoice keeps in Factura besides what the other invoice pages keep: payment terms and bank, contract,
+-- estimated payment date, who made it, delivery number, temporary and miscellaneous invoices, its shipping notice,
+-- audit number, authorization, template, flex field, whether the deliver-to city and state go on the documents, and
+-- the order (ST_OrdenCompra) it was made for and the invoice it was made from (its ascendant); a purchase invoice
+-- completed from a CFDI keeps the CFDI's serie, whether it has extra charges, and its carrier
+ALTER TABLE Factura ADD COLUMN IF NOT EXISTS IdFormaPago INT NULL;
+ALTER TABLE Factura ADD COLUMN IF NOT EXISTS IdBanco INT NULL;
+ALTER TABLE Factura ADD COLUMN IF NOT EXISTS IdContrato INT NULL;
+ALTER TABLE Factura ADD COLUMN IF NOT EXISTS Contrato VARCHAR(50) NULL;
+ALTER TABLE Factura ADD COLUMN IF NOT EXISTS FechaEstimadaPago DATETIME NULL;
+ALTER TABLE Factura ADD COLUMN IF NOT EXISTS Elaboro VARCHAR(50) NULL;
+ALTER TABLE Factura ADD COLUMN IF NOT EXISTS DeliveryNumber VARCHAR(50) NULL;
+ALTER TABLE Factura ADD COLUMN IF NOT EXISTS Temporary TINYINT(1) NOT NULL DEFAULT 0;
+ALTER TABLE Factura ADD COLUMN IF NOT EXISTS TypeMiscelaneous TINYINT(1) NULL;
+ALTER TABLE Factura ADD COLUMN IF NOT EXISTS IdShippingNotice INT NULL;
+ALTER TABLE Factura ADD COLUMN IF NOT EXISTS NumeroAuditoria VARCHAR(50) NULL;
+ALTER TABLE Factura ADD COLUMN IF NOT EXISTS FechaAutorizacion DATETIME NULL;
+ALTER TABLE Factura ADD COLUMN IF NOT EXISTS AutorizadoPor VARCHAR(50) NULL;
+ALTER TABLE Factura ADD COLUMN IF NOT EXISTS Motivo VARCHAR(500) NULL;
+ALTER TABLE Factura ADD COLUMN IF NOT EXISTS IdInvoiceTemplate INT NULL;
+ALTER TABLE Factura ADD COLUMN IF NOT EXISTS FlexField1 VARCHAR(100) NULL;
+ALTER TABLE Factura ADD COLUMN IF NOT EXISTS SentCity2 TINYINT(1) NOT NULL DEFAULT 0;
+ALTER TABLE Factura ADD COLUMN IF NOT EXISTS SentState2 TINYINT(1) NOT NULL DEFAULT 0;
+ALTER TABLE Factura ADD COLUMN IF NOT EXISTS IdOrden INT NULL;
+ALTER TABLE Factura ADD COLUMN IF NOT EXISTS IdFacturaAscendente INT NULL;
+ALTER TABLE Factura ADD COLUMN IF NOT EXISTS Serie VARCHAR(20) NULL;
+ALTER TABLE Factura ADD COLUMN IF NOT EXISTS ExtraCharges TINYINT(1) NOT NULL DEFAULT 0;
+ALTER TABLE Factura ADD COLUMN IF NOT EXISTS IdTransportista INT NULL;
+
+-- The foreign trade complement of a sale invoice's CFDI (Pop_CFDIComplementoComercioExterior): the header
+-- (ComercioExteriorOBJ: version, reason for transfer, operation, clave de pedimento, certificate of origin, reliable
+-- exporter, incoterm, subdivision, remarks, total and exchange rate in USD), the entities of its issuer, receiver,
+-- addressee and owner, the goods (MercanciasCFDI: part, tariff item, customs quantity and unit, unit and USD value) and
+-- the goods' specific descriptions (brand, model, submodel, serial number)
+CREATE TABLE IF NOT EXISTS ST_ComercioExterior (
+  IdComercioExterior INT NOT NULL AUTO_INCREMENT PRIMARY KEY,
+  IdFactura INT NOT NULL,
+  Version VARCHAR(5) NULL,
+  MotivoTraslado VARCHAR(2) NULL,
+  TipoOperacion VARCHAR(2) NULL,
+  ClaveDePedimento VARCHAR(10) NULL,
+  CertificadoOrigen TINYINT(1) NOT NULL DEFAULT 0,
+  NumCertificadoOrigen VARCHAR(50) NULL,
+  NumeroExportadorConfiable VARCHAR(50) NULL,
+  Incoterm VARCHAR(10) NULL,
+  Subdivision TINYINT(1) NOT NULL DEFAULT 0,
+  Observaciones VARCHAR(500) NULL,
+  TotalUSD DECIMAL(18,4) NOT NULL DEFAULT 0,
+  TipoCambioUSD DECIMAL(18,6) NOT NULL DEFAULT 0
+);
+CREATE TABLE IF NOT EXISTS ST_EmisorCFDI (
+  IdEmisorCFDI INT NOT NULL AUTO_INCREMENT PRIMARY KEY,
+  IdComercioExterior INT NOT NULL,
+  IdEntidad INT NOT NULL
+);
+CREATE TABLE IF NOT EXISTS ST_ReceptorCFDI (
+  IdReceptorCFDI INT NOT NULL AUTO_INCREMENT PRIMARY KEY,
+  IdComercioExterior INT NOT NULL,
+  IdEntidad INT NOT NULL
+);
+CREATE TABLE IF NOT EXISTS ST_DestinatarioCFDI (
+  IdDestinatarioCFDI INT NOT NULL AUTO_INCREMENT PRIMARY KEY,
+  IdComercioExterior INT NOT NULL,
+  IdEntidad INT NOT NULL
+);
+CREATE TABLE IF NOT EXISTS ST_PropietarioCFDI (
+  IdPropietarioCFDI INT NOT NULL AUTO_INCREMENT PRIMARY KEY,
+  IdComercioExterior INT NOT NULL,
+  IdEntidad INT NOT NULL
+);
+CREATE TABLE IF NOT EXISTS ST_MercanciasCFDI (
+  IdMercanciasCFDI INT NOT NULL AUTO_INCREMENT PRIMARY KEY,
+  IdComercioExterior INT NOT NULL,
+  NoIdentificacion INT NULL,                -- the part (Parte)
+  IdFraccion INT NULL,
+  CantidadAduana DECIMAL(18,4) NOT NULL DEFAULT 0,
+  UnidadAduana VARCHAR(10) NULL,
+  ValorUnitarioAduana DECIMAL(18,4) NOT NULL DEFAULT 0,
+  ValorDolares DECIMAL(18,4) NOT NULL DEFAULT 0
+);
+CREATE TABLE IF NOT EXISTS ST_DescripcionesEspecificasCFDI (
+  IdDescripcionesEspecificasCFDI INT NOT NULL AUTO_INCREMENT PRIMARY KEY,
+  IdMercanciasCFDI INT NOT NULL,
+  Marca VARCHAR(50) NOT NULL,
+  Modelo VARCHAR(50) NULL,
+  SubModelo VARCHAR(50) NULL,
+  NumeroSerie VARCHAR(50) NULL
+);
+
+DELIMITER //
+
+-- clsFacturas.MercanciasCFDI: the goods of a sale invoice's foreign trade complement; nuevo = 1: taken from the invoice's
+-- lines (their part, tariff item, quantity and value in USD), with a second result set of their total in USD;
+-- nuevo = 0: those kept with the invoice's complement
+CREATE OR REPLACE PROCEDURE ST_MercanciasCFDI(IN idfactura INT, IN nuevo TINYINT)
+BEGIN
+  IF nuevo THEN
+    SELECT NULL AS IdMercanciasCFDI, d.IdParte, p.NumeroParteCompania AS NumeroParte, d.IdFraccion,
+           COALESCE(d.Descripcion, p.DescParte) AS Descripcion, d.CantidadUMC, NULL AS UMC, d.CantidadUMC AS CantidadUMT,
+           NULL AS UMT, d.PrecioUnitario * f.FactorMoneda AS ValorUnitarioAduana, d.Total * f.FactorMoneda AS ValorDolares
+    FROM FacturaDetalle d JOIN Factura f ON f.IdFactura = d.IdFactura LEFT JOIN Parte p ON p.IdParte = d.IdParte
+    WHERE d.IdFactura = idfactura ORDER BY d.Item;
+    SELECT SUM(d.Total * f.FactorMoneda) AS TotalUSD
+    FROM FacturaDetalle d JOIN Factura f ON f.IdFactura = d.IdFactura WHERE d.IdFactura = idfactura;
+  ELSE
+    SELECT m.IdMercanciasCFDI, m.NoIdentificacion AS IdParte, p.NumeroParteCompania AS NumeroParte, m.IdFraccion,
+           p.DescParte AS Descripcion, m.CantidadAduana AS CantidadUMT, m.UnidadAduana AS UMT, m.ValorUnitarioAduana,
+           m.ValorDolares
+    FROM ST_MercanciasCFDI m JOIN ST_ComercioExterior c ON c.IdComercioExterior = m.IdComercioExterior
+    LEFT JOIN Parte p ON p.IdParte = m.NoIdentificacion
+    WHERE c.IdFactura = idfactura ORDER BY m.IdMercanciasCFDI;
+  END IF;
+END //
+
+DELIMITER ;
+
+-- The kinds of file a loaded CFDI comes as (ST_AttachmentType): its XML (IsCFDI) and its PDF (IsCFDIPDF), Pag_LoadCfdi's lists
+ALTER TABLE ST_AttachmentType ADD COLUMN IF NOT EXISTS IsCFDI TINYINT(1) NOT NULL DEFAULT 0;
+ALTER TABLE ST_AttachmentType ADD COLUMN IF NOT EXISTS IsCFDIPDF TINYINT(1) NOT NULL DEFAULT 0;
+INSERT IGNORE INTO ST_AttachmentType (IdAttachmentType, TypeKey, DisplayName, DisplayNameEn, MaximumCount, IsCFDI, IsCFDIPDF) VALUES
+  (1201, 'CFDI', 'CFDI (XML)', 'CFDI (XML)', 1, 1, 0),
+  (1202, 'CFDI', 'CFDI (PDF)', 'CFDI (PDF)', 1, 0, 1);
+
+-- The lines of a loaded CFDI (InvoiceDetailCFD): its conceptos (quantity, unit, description, unit value, amount, tax),
+-- the part they were matched to and the invoice line they became; none seeded (the CFDIs above are headers only)
+CREATE TABLE IF NOT EXISTS ST_InvoiceDetailCFD (
+  IdInvoiceDetailCFD INT NOT NULL AUTO_INCREMENT PRIMARY KEY,
+  IdInvoiceCFD INT NOT NULL,
+  Item INT NOT NULL,
+  NoIdentificacion VARCHAR(50) NULL,
+  Description VARCHAR(500) NULL,
+  Quantity DECIMAL(18,4) NOT NULL DEFAULT 0,
+  Unidad VARCHAR(20) NULL,
+  UnitValue DECIMAL(18,4) NOT NULL DEFAULT 0,
+  Importe DECIMAL(18,4) NOT NULL DEFAULT 0,
+  Tax DECIMAL(18,4) NOT NULL DEFAULT 0,
+  IdParte INT NULL,
+  IdDetalleFactura INT NULL,
+  Service TINYINT(1) NOT NULL DEFAULT 0
+);
