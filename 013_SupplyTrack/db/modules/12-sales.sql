@@ -48,18 +48,7 @@ ALTER TABLE Settings ADD COLUMN IF NOT EXISTS EnableDischargeOnline TINYINT(1) N
 ALTER TABLE Settings ADD COLUMN IF NOT EXISTS ShowDialogtoUpdateHTSCodeSale TINYINT(1) NOT NULL DEFAULT 0;
 
 -- CFD folio ranges the SAT approved for a supplier (FoliosCFD): serie, first and last folio, approval and validity
-CREATE TABLE IF NOT EXISTS ST_FoliosCFD (
-  IdFoliosCFD INT NOT NULL AUTO_INCREMENT PRIMARY KEY,
-  IdCompany INT NOT NULL,
-  IdEntidad INT NOT NULL,               -- the supplier (GT_ENTIDADES)
-  InitialFolio INT NOT NULL,
-  FinalFolio INT NOT NULL,
-  Serie VARCHAR(20) NULL,
-  ApprovalDate DATETIME NOT NULL,
-  ApprovalYear INT NOT NULL,
-  ApprovalNumber INT NOT NULL,
-  Vigencia DATETIME NOT NULL
-);
+-- ST_FoliosCFD: in schema.sql
 
 -- CFDIs loaded from their XML (InvoiceCFD): issuer (Supplier) and receiver (Company) RFCs, serie and folio, amounts;
 -- IdInvoice the invoice completed from it (NULL: still to complete), Service an SCM (services) invoice
@@ -111,15 +100,7 @@ INSERT IGNORE INTO ST_InvoiceCFD (IdInvoiceCFD, IdInvoice, InvoiceNumber, Serie,
 
 -- Invoice number patterns (ST_InvoiceNumberPattern, as module 11 has it): a company's automatic numbering of its
 -- purchase (C) or sales (V) invoices of a material type (-1: any); none seeded: invoice numbers are typed
-CREATE TABLE IF NOT EXISTS ST_InvoiceNumberPattern (
-  IdInvoiceNumberPattern INT NOT NULL AUTO_INCREMENT PRIMARY KEY,
-  IdCompany INT NOT NULL,
-  OperationType CHAR(1) NOT NULL,
-  IdMaterialType INT NOT NULL DEFAULT -1,
-  Prefix VARCHAR(20) NULL,
-  NextNumber INT NOT NULL DEFAULT 1,
-  Active TINYINT(1) NOT NULL DEFAULT 1
-);
+-- ST_InvoiceNumberPattern: in schema.sql
 
 -- Seed: the customer's plant the sale invoices go to, and two sale invoices (Compra 0, type V) to it
 INSERT IGNORE INTO GT_UBICACIONES (IdUbicacion, IdEntidad, NumeroUbicacion, Descripcion, Domicilio, Ciudad, Estado, CP, Activo) VALUES

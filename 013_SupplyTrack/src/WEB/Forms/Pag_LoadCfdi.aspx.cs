@@ -106,7 +106,7 @@ namespace SupplyTrack.WEB.Forms
             var xIssuer = root.Element(xmlns + "Emisor");
             var xReceiver = root.Element(xmlns + "Receptor");
             var nameSuplier = xIssuer.Attribute("nombre").Value;
-            int entity = Convert.ToInt32(Session["IdEntidad"]);
+            int entity = (int)Session["IdEntidad"];
 
             var filter = new EntidadFinder();
             filter.IdEntidad = entity; 
@@ -300,7 +300,7 @@ namespace SupplyTrack.WEB.Forms
                 var xIssuer = xmlnodeIssuer[0].CloneNode(true);
                 
                 var nameSuplier = xIssuer.Attributes["nombre"].Value;
-                int entity = Convert.ToInt32(Session["IdEntidad"]);
+                int entity = (int)Session["IdEntidad"];
 
                 var filter = new EntidadFinder();
                 filter.IdEntidad = entity;
