@@ -2536,11 +2536,15 @@ CREATE TABLE IF NOT EXISTS ST_CostCenterXFiscalYear (
 -- The folio ranges an entity has approved for its digital invoices (ST_FoliosCFD)
 CREATE TABLE IF NOT EXISTS ST_FoliosCFD (
   IdFoliosCFD INT NOT NULL AUTO_INCREMENT PRIMARY KEY,
-  IdEntidad INT NOT NULL,
-  Serie VARCHAR(20) NULL,
+  IdCompany INT NULL,
+  IdEntidad INT NOT NULL,               -- the supplier (GT_ENTIDADES)
   InitialFolio INT NOT NULL,
   FinalFolio INT NOT NULL,
-  ApprovalDate DATETIME NULL
+  Serie VARCHAR(20) NULL,
+  ApprovalDate DATETIME NULL,
+  ApprovalYear INT NULL,
+  ApprovalNumber INT NULL,
+  Vigencia DATETIME NULL
 );
 -- Module 11: the company's default purchase and sales invoice templates (ST_InvoiceTemplate)
 ALTER TABLE Settings ADD COLUMN IF NOT EXISTS IdDefaultInvoiceTemplatePurchase INT NULL;
