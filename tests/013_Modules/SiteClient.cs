@@ -86,7 +86,22 @@ namespace SupplyTrack.Tests.Modules
             return m.Success ? m.Groups[1].Value : null;
         }
 
+        // Mono's ASP.NET now and then fails a request whose page ends it by a thread abort (Response.Redirect/End) with one
+        // of these messages: the host's fault, not the page's; the browser's user would press again, and so does the client.
+        static readonly string[] MonoAbortFailures = { "Unable to reset abort because no abort was requested", "Thread was being aborted" };
+
         string Send(string url, string post)
+        {
+            HttpStatusCode status = SendOnce(url, post);
+            foreach (string failure in MonoAbortFailures)
+                if (Html.Contains("<title>Error 500</title>") && Html.Contains(failure))
+                    status = SendOnce(url, post);
+            Assert.True(status == HttpStatusCode.OK && !Html.Contains("<title>Error 500</title>"),
+                url + ": " + (int)status + " " + Regex.Match(Html, "<h2[^>]*>(.*?)</h2>", RegexOptions.Singleline).Groups[1].Value);
+            return Html;
+        }
+
+        HttpStatusCode SendOnce(string url, string post)
         {
             var request = (HttpWebRequest)WebRequest.Create(url);
             request.CookieContainer = cookies;
@@ -105,9 +120,7 @@ namespace SupplyTrack.Tests.Modules
             {
                 Url = response.ResponseUri.ToString();
                 Html = reader.ReadToEnd();
-                Assert.True(response.StatusCode == HttpStatusCode.OK && !Html.Contains("<title>Error 500</title>"),
-                    url + ": " + (int)response.StatusCode + " " + Regex.Match(Html, "<h2[^>]*>(.*?)</h2>", RegexOptions.Singleline).Groups[1].Value);
-                return Html;
+                return response.StatusCode;
             }
         }
     }
