@@ -357,10 +357,10 @@ CREATE TABLE IF NOT EXISTS FDAClassification (
 );
 
 DELIMITER //
--- clsPartes.ConsultarXIdParte: the part, with the columns the part form's grid shows and reads back (Partes.aspx)
-CREATE OR REPLACE PROCEDURE GT_ConsultarPartesXIdParte(IN IdParte INT)
-BEGIN
-  SELECT p.IdParte, p.NumeroParteCompania, p.DescParte, p.DescParteIngles, p.Tipo, COALESCE(p.IdUMP, -1) AS IdUMP, um.Codigo AS UMP,
+-- The part form's grid (Partes.aspx): a part with the columns the grid shows and reads back
+DELIMITER ;
+CREATE OR REPLACE VIEW GT_vPartesGrid AS
+  SELECT p.IdCompania, p.IdParte, p.NumeroParteCompania, p.DescParte, p.DescParteIngles, p.Tipo, COALESCE(p.IdUMP, -1) AS IdUMP, um.Codigo AS UMP,
          p.Fraccion, COALESCE(p.IdAnexo, -1) AS IdAnexo, p.NumeroSerie, p.Activo, an.Nombre AS Anexo,
          CASE WHEN p.Tipo = 'P' THEN 'True' ELSE 'False' END AS TipoP,
          COALESCE(p.IdProyecto, -1) AS IdProyecto, COALESCE(p.IdTipoMaterial, -1) AS IdTipoMaterial, tm.Nombre AS DescripcionMaterial,
@@ -372,8 +372,12 @@ BEGIN
   FROM Parte p
   LEFT JOIN GT_CATALOGOS um ON um.IdCatalogo = p.IdUMP
   LEFT JOIN GT_CATALOGOS an ON an.IdCatalogo = p.IdAnexo
-  LEFT JOIN GT_CATALOGOS tm ON tm.IdCatalogo = p.IdTipoMaterial
-  WHERE p.IdParte = IdParte;
+  LEFT JOIN GT_CATALOGOS tm ON tm.IdCatalogo = p.IdTipoMaterial;
+DELIMITER //
+-- clsPartes.ConsultarXIdParte: the part, with the grid's columns
+CREATE OR REPLACE PROCEDURE GT_ConsultarPartesXIdParte(IN IdParte INT)
+BEGIN
+  SELECT * FROM GT_vPartesGrid p WHERE p.IdParte = IdParte;
 END //
 -- clsPartes.Consultar (the part form's grid after a save or a search): the company's parts of the type whose number /
 -- descriptions / fraction / serial number hold what is typed, with the grid's columns
@@ -381,19 +385,7 @@ CREATE OR REPLACE PROCEDURE GT_ConsultarPartes(IN NumeroParte VARCHAR(50), IN Id
   IN IdSector INT, IN NumeroSerie VARCHAR(50), IN Descripcion VARCHAR(250), IN DescripcionIngles VARCHAR(250), IN IdCompania INT,
   IN Activo TINYINT, IN Tipo VARCHAR(1))
 BEGIN
-  SELECT p.IdParte, p.NumeroParteCompania, p.DescParte, p.DescParteIngles, p.Tipo, COALESCE(p.IdUMP, -1) AS IdUMP, um.Codigo AS UMP,
-         p.Fraccion, COALESCE(p.IdAnexo, -1) AS IdAnexo, p.NumeroSerie, p.Activo, an.Nombre AS Anexo,
-         CASE WHEN p.Tipo = 'P' THEN 'True' ELSE 'False' END AS TipoP,
-         COALESCE(p.IdProyecto, -1) AS IdProyecto, COALESCE(p.IdTipoMaterial, -1) AS IdTipoMaterial, tm.Nombre AS DescripcionMaterial,
-         COALESCE(p.IdPais, -1) AS IdPais, p.DescripcionFraccion, p.TIGI, p.TIGE, p.Peso, p.IdModeloEquivalente, p.NumerosSerie,
-         p.Vehiculo, p.AGranel, p.Commodity, p.Alto, p.Ancho, p.Largo, COALESCE(p.NivelCritico, -1) AS NivelCritico, p.LineStopper,
-         COALESCE(p.Grupo, -1) AS Grupo, COALESCE(p.Familia, -1) AS Familia, p.DescParte AS Nombre, NULL AS Clasificacion,
-         NULL AS TipoTransporte, NULL AS IdServicio, p.SensitiveMaterial, p.ECCN, COALESCE(p.TipoLicencia, -1) AS TipoLicencia,
-         p.HTSNonDutiable, p.ValorNonDutiable, p.ValorDutiable, p.Hazmat, p.PesoNeto
-  FROM Parte p
-  LEFT JOIN GT_CATALOGOS um ON um.IdCatalogo = p.IdUMP
-  LEFT JOIN GT_CATALOGOS an ON an.IdCatalogo = p.IdAnexo
-  LEFT JOIN GT_CATALOGOS tm ON tm.IdCatalogo = p.IdTipoMaterial
+  SELECT * FROM GT_vPartesGrid p
   WHERE p.IdCompania = IdCompania AND (Tipo IS NULL OR Tipo = '' OR p.Tipo = Tipo)
     AND (NumeroParte IS NULL OR p.NumeroParteCompania LIKE CONCAT('%', NumeroParte, '%'))
     AND (Descripcion IS NULL OR Descripcion = '' OR p.DescParte LIKE CONCAT('%', Descripcion, '%'))
