@@ -652,7 +652,8 @@ DELIMITER //
 -- clsEntidad.ConsultarCatalogoXEntidad: the entries of a domain an entity uses (all of the domain: no entity holds its own)
 CREATE OR REPLACE PROCEDURE GT_ConsultarCatalogoXEntidad(IN idEntidad INT, IN idDominio INT, IN culture VARCHAR(10))
 BEGIN
-  SELECT c.IdCatalogo, c.Codigo, IFNULL(c.StringVar1, c.Nombre) AS StringVar1, c.Nombre, c.Name
+  SELECT c.IdCatalogo, c.Codigo, IFNULL(c.StringVar1, c.Nombre) AS StringVar1, c.Nombre, c.Name,
+         CONCAT(c.Codigo, ' - ', CASE WHEN culture LIKE 'en%' THEN COALESCE(c.Name, c.Nombre) ELSE c.Nombre END) AS NombreCompleto
   FROM GT_CATALOGOS c WHERE c.IdDominio = idDominio AND c.Activo = 1 ORDER BY c.Codigo;
 END //
 DELIMITER ;

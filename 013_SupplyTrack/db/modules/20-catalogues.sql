@@ -318,3 +318,61 @@ INSERT IGNORE INTO GT_CATALOGOS (IdCatalogo, IdDominio, IdCatalogoP, Codigo, Nom
   (20011, 46, 1, 'IMMEX', 'Perfil IMMEX', 'IMMEX profile', 'Operaciones IMMEX', 'IMMEX operations', 1),
   (20012, 46, 1, 'DEF', 'Perfil definitivo', 'Definitive profile', 'Importaciones definitivas', 'Definitive imports', 1);
 UPDATE GT_CATALOGOS SET StringVar1 = Codigo WHERE IdCatalogo IN (20031, 20032) AND StringVar1 IS NULL;
+-- The kinds of patent (PatenteType: Code as GT_PATENTES.Tipo) and the kinds of entity each is kept for
+CREATE TABLE IF NOT EXISTS GT_TiposPatente (
+  Code INT NOT NULL PRIMARY KEY,
+  Nombre VARCHAR(100) NOT NULL,
+  Name VARCHAR(100) NOT NULL,
+  CustomBroker TINYINT(1) NOT NULL DEFAULT 0,
+  Customer TINYINT(1) NOT NULL DEFAULT 0,
+  Company TINYINT(1) NOT NULL DEFAULT 0,
+  Supplier TINYINT(1) NOT NULL DEFAULT 0,
+  Carrier TINYINT(1) NOT NULL DEFAULT 0,
+  Active TINYINT(1) NOT NULL DEFAULT 1
+);
+INSERT IGNORE INTO GT_TiposPatente (Code, Nombre, Name, CustomBroker, Customer, Company, Supplier, Carrier) VALUES
+  (1, 'Agente aduanal', 'Customs broker', 1, 1, 1, 1, 1),
+  (2, 'Apoderado aduanal', 'Customs agent', 1, 1, 1, 1, 0);
+-- The customs profiles an entity holds, with their authorization (PerfilAduaneroEntidad; the sector, domain 16, for "PP" profiles)
+CREATE TABLE IF NOT EXISTS GT_PerfilesAduanerosXEntidad (
+  IdPerfilXEntidad INT NOT NULL AUTO_INCREMENT PRIMARY KEY,
+  IdEntidad INT NOT NULL,
+  IdPerfil INT NOT NULL,
+  Autorizacion VARCHAR(50) NOT NULL,
+  FechaAutorizacion DATETIME NOT NULL,
+  IdSector INT NULL,
+  UNIQUE KEY (IdEntidad, IdPerfil)
+);
+DELIMITER //
+-- clsEntidad.ConsultarPerfilesAduanerosXEntidad / ConsultarPerfilesAduanerosXFiltros: an entity's profiles, filtered
+CREATE OR REPLACE PROCEDURE GT_ConsultarPerfilesAduanerosXEntidad(IN idEntidad INT, IN culture VARCHAR(10), IN idPerfil INT,
+  IN Autorizacion VARCHAR(50), IN DateAutorization DATETIME)
+BEGIN
+  SELECT x.IdPerfilXEntidad, x.IdPerfil, CASE WHEN culture LIKE 'en%' THEN COALESCE(p.Name, p.Nombre) ELSE p.Nombre END AS Perfil,
+         x.Autorizacion, x.FechaAutorizacion, x.IdSector, s.Nombre AS Sector
+  FROM GT_PerfilesAduanerosXEntidad x JOIN GT_CATALOGOS p ON p.IdCatalogo = x.IdPerfil
+  LEFT JOIN GT_CATALOGOS s ON s.IdCatalogo = x.IdSector
+  WHERE x.IdEntidad = idEntidad AND (idPerfil IS NULL OR x.IdPerfil = idPerfil)
+    AND (Autorizacion IS NULL OR x.Autorizacion LIKE CONCAT('%', Autorizacion, '%'))
+    AND (DateAutorization IS NULL OR DATE(x.FechaAutorizacion) = DATE(DateAutorization))
+  ORDER BY Perfil;
+END //
+-- clsEntidad.AplicarPerfilesAduanerosXEntidad: a new profile of the entity (no id) or the change of one
+CREATE OR REPLACE PROCEDURE GT_AplicarPerfilesAduanerosXEntidad(IN idPerfilXEntidad INT, IN idEntidad INT, IN idPerfil INT,
+  IN autorizacion VARCHAR(50), IN fechaAutorizacion VARCHAR(8), IN idSector INT)
+BEGIN
+  IF idPerfilXEntidad IS NULL THEN
+    INSERT INTO GT_PerfilesAduanerosXEntidad (IdEntidad, IdPerfil, Autorizacion, FechaAutorizacion, IdSector)
+    VALUES (idEntidad, idPerfil, autorizacion, STR_TO_DATE(fechaAutorizacion, '%Y%m%d'), idSector);
+  ELSE
+    UPDATE GT_PerfilesAduanerosXEntidad SET IdPerfil = idPerfil, Autorizacion = autorizacion,
+      FechaAutorizacion = STR_TO_DATE(fechaAutorizacion, '%Y%m%d'), IdSector = idSector
+    WHERE IdPerfilXEntidad = idPerfilXEntidad;
+  END IF;
+END //
+-- clsEntidad.EliminarPerfilesAduanerosXEntidad: the profiles of a comma-separated list of ids
+CREATE OR REPLACE PROCEDURE GT_EliminarPerfilesAduanerosXEntidad(IN perfiles VARCHAR(4000))
+BEGIN
+  DELETE FROM GT_PerfilesAduanerosXEntidad WHERE FIND_IN_SET(IdPerfilXEntidad, perfiles) > 0;
+END //
+DELIMITER ;

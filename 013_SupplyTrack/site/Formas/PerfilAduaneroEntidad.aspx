@@ -27,16 +27,16 @@
     <asp:UpdatePanel ID="updData" runat="server"><ContentTemplate></ContentTemplate></asp:UpdatePanel>
     <asp:UpdatePanel ID="updSector" runat="server"><ContentTemplate></ContentTemplate></asp:UpdatePanel>
     <asp:UpdatePanel ID="updGrid" runat="server"><ContentTemplate></ContentTemplate></asp:UpdatePanel>
-    <asp:DataGrid ID="grdPerfilesAduaneros" runat="server" OnSelectedIndexChanged="grdPerfilesAduaneros_SelectedIndexChanged" AutoGenerateColumns="false">
+    <asp:DataGrid ID="grdPerfilesAduaneros" runat="server" OnSelectedIndexChanged="grdPerfilesAduaneros_SelectedIndexChanged" AutoGenerateColumns="false" DataKeyField="IdPerfilXEntidad" AllowSorting="true">
         <Columns>
             <asp:ButtonColumn CommandName="Select" />
-            <asp:BoundColumn />
-            <asp:BoundColumn />
-            <asp:BoundColumn />
+            <asp:BoundColumn DataField="IdPerfil" Visible="false" />
+            <asp:BoundColumn DataField="Perfil" SortExpression="Perfil" />
+            <asp:BoundColumn DataField="Autorizacion" />
+            <asp:BoundColumn DataField="FechaAutorizacion" DataFormatString="{0:d}" />
+            <asp:BoundColumn DataField="IdSector" Visible="false" />
+            <asp:BoundColumn DataField="Sector" />
             <asp:TemplateColumn><ItemTemplate><asp:CheckBox ID="chkEliminar" runat="server" /></ItemTemplate></asp:TemplateColumn>
-            <asp:BoundColumn />
-            <asp:BoundColumn />
-            <asp:BoundColumn />
         </Columns>
     </asp:DataGrid>
     <table id="tblProfiles" runat="server"><tr><td></td></tr></table>
