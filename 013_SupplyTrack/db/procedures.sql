@@ -1024,7 +1024,8 @@ DELIMITER //
 -- clsEntidad.Consultar(cNet, IdEntidad, culture) (module 08's order shipment status page, the company's name): an entity
 CREATE OR REPLACE PROCEDURE GT_ConsultarEntidadXIdEntidad(IN IdEntidad INT, IN culture VARCHAR(10))
 BEGIN
-  SELECT e.IdEntidad, e.IdEntidadP, e.NumeroEntidad, e.Tipo, e.RazonSocial, e.NombreCorto, e.RFC, e.Dir1, e.Activo
+  SELECT e.IdEntidad, e.IdEntidadP, e.NumeroEntidad, e.Tipo, e.RazonSocial, e.NombreCorto, e.RFC, e.Dir1, e.Activo,
+         e.Ciudad, e.Estado, e.Pais, e.CP, e.IdPais
   FROM GT_ENTIDADES e WHERE e.IdEntidad = IdEntidad;
 END //
 DELIMITER ;

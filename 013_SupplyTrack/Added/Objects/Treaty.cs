@@ -8,5 +8,8 @@ namespace SupplyTrack.Objects
     public class Treaty
     {
         public int IdPais { get; set; }
+        // the certificate of origin's treaty drop-down (CertificadOrigen.LlenarcmbTratados) binds these two
+        public int IdTratado { get; set; }
+        public string NombreTratado { get; set; }
     }
 }
