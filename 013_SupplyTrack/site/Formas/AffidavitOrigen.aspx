@@ -1,0 +1,134 @@
+<%@ Page Language="C#" AutoEventWireup="true" Inherits="SupplyTrack.Formas.AffidavitOrigen" %>
+<%@ Register TagPrefix="dramcale" Namespace="DrameTec.Calendar2" Assembly="DrameTec" %>
+<%@ Register TagPrefix="ajax" Namespace="AjaxControlToolkit" Assembly="AjaxControlToolkit" %>
+<%@ Register TagPrefix="obougrid" Namespace="Obout.Grid" Assembly="Obout" %>
+<%-- AffidavitOrigen (module 23): an affidavit of origin of a supplier (reference, validity, notes), its parts with their
+     countries of origin (added from ConsultaPorParteFacturasAffidavit) and its history. --%>
+<!DOCTYPE html>
+<html>
+<head id="HeadOriginCertif" runat="server"><title>SupplyTrack</title></head>
+<body>
+<form id="CertificadOrigen" runat="server">
+    <asp:ScriptManager ID="ScriptManager1" runat="server" />
+    <div id="Encabezado" runat="server"></div>
+    <input type="hidden" id="txtCatalogo" runat="server" />
+    <table><tr><td id="tdCeldaIzq" runat="server"></td></tr></table>
+    <div id="h1TypeOfDocument" runat="server"></div>
+    <asp:Button ID="btnNuevo" runat="server" OnClick="btnNuevo_Click" />
+    <asp:Button ID="btnBuscar" runat="server" OnClick="btnBuscar_Click" />
+    <input type="button" id="btnImprimir" runat="server" />
+    <asp:Button ID="btnSendNotification" runat="server" OnClick="btnSendNotification_Click" />
+    <input type="button" id="btnCerrar" runat="server" />
+    <asp:CheckBox ID="chkActivo" runat="server" Checked="true" />
+    <asp:Label ID="lblHistorial" runat="server" />
+    <input type="text" id="txtReferencia" runat="server" />
+    <asp:RequiredFieldValidator ID="reqReferencia" runat="server" ControlToValidate="txtReferencia" />
+    <asp:CheckBox ID="chkVigencia" runat="server" AutoPostBack="true" OnCheckedChanged="chkVigencia_CheckedChanged" />
+    <input type="hidden" id="txtIdAffidavitOrigen" runat="server" />
+    <input type="hidden" id="txtNuevo" runat="server" />
+    <input type="hidden" id="txtAffidavitVigencia" runat="server" />
+    <input type="hidden" id="txtExportador" runat="server" />
+    <input type="hidden" id="txtEnumAffidavit" runat="server" />
+    <table><tr id="trFechas" runat="server"><td></td></tr></table>
+    <asp:Label ID="lblFechaInicial" runat="server" />
+    <asp:TextBox ID="txtFechaIni" runat="server" />
+    <dramcale:Calendar ID="cldInitialDate" runat="server" />
+    <ajax:MaskedEditExtender ID="meeInitialDate" runat="server" TargetControlID="txtFechaIni" Mask="99/99/9999" MaskType="Date" />
+    <ajax:MaskedEditValidator ID="mevInitialDate" runat="server" ControlExtender="meeInitialDate" ControlToValidate="txtFechaIni" />
+    <asp:RequiredFieldValidator ID="reqFechaIni" runat="server" ControlToValidate="txtFechaIni" />
+    <asp:Label ID="lblFechaFinal" runat="server" />
+    <asp:TextBox ID="txtFechaFin" runat="server" />
+    <dramcale:Calendar ID="cldFinalDate" runat="server" />
+    <ajax:MaskedEditExtender ID="meeFinalDate" runat="server" TargetControlID="txtFechaFin" Mask="99/99/9999" MaskType="Date" />
+    <asp:CustomValidator ID="FinalDateValidator" runat="server" />
+    <ajax:MaskedEditValidator ID="mevFinalDate" runat="server" ControlExtender="meeFinalDate" ControlToValidate="txtFechaFin" />
+    <asp:RequiredFieldValidator ID="reqFechaFin" runat="server" ControlToValidate="txtFechaFin" />
+    <input type="text" id="txtEntidad" runat="server" />
+    <asp:Button ID="btnDetalleProveedor" runat="server" OnClick="btnDetalleProveedor_Click" />
+    <asp:Button ID="lnkProveedores" runat="server" OnClick="lnkProveedores_Click" />
+    <asp:RequiredFieldValidator ID="reqEntidad" runat="server" ControlToValidate="txtEntidad" />
+    <input type="hidden" id="txtIdEntidad" runat="server" />
+    <div id="lblSupplierName" runat="server"></div>
+    <textarea id="txtObserv" runat="server"></textarea>
+    <input type="button" id="btnObserv" runat="server" />
+    <asp:Label ID="lblRazonSocialExportador" runat="server" />
+    <asp:Label ID="lblRFCExportador" runat="server" />
+    <asp:Label ID="lblDomicilioExportador" runat="server" />
+    <asp:Label ID="lblCiudadExportador" runat="server" />
+    <asp:Label ID="lblCPExportador" runat="server" />
+    <asp:Label ID="lblEstadoExportador" runat="server" />
+    <asp:Label ID="lblPaisExportador" runat="server" />
+    <asp:TextBox ID="txtFechaFirma" runat="server" />
+    <asp:Button ID="btnSign" runat="server" />
+    <asp:Label ID="lblImagen" runat="server" />
+    <input type="button" id="btnImagen" runat="server" />
+    <asp:ValidationSummary ID="valError" runat="server" />
+    <asp:CustomValidator ID="cusError" runat="server" />
+    <asp:Label ID="lblMensajes2" runat="server" />
+    <asp:Button ID="btnAplicar" runat="server" OnClick="btnAplicar_Click" />
+    <asp:Button ID="btnDetalle" runat="server" OnClick="btnDetalle_Click" />
+    <asp:DataGrid ID="grdCertificadOrigen" runat="server" AutoGenerateColumns="false">
+        <Columns>
+            <asp:ButtonColumn CommandName="Select" Text="Select" />
+            <asp:BoundColumn DataField="IdCompania" Visible="false" />
+            <asp:BoundColumn DataField="IdCertificadoOrigen" Visible="false" />
+            <asp:BoundColumn DataField="TipoCertificado" />
+            <asp:BoundColumn DataField="Referencia" />
+            <asp:BoundColumn DataField="Vigencia" Visible="false" />
+            <asp:BoundColumn DataField="Exportador" />
+            <asp:BoundColumn DataField="PaisOperacion" />
+            <asp:BoundColumn DataField="Importador" />
+            <asp:BoundColumn DataField="PaisImportacion" />
+            <asp:BoundColumn DataField="Tratado" />
+            <asp:BoundColumn DataField="FechaIni" />
+            <asp:BoundColumn DataField="FechaFin" />
+        </Columns>
+    </asp:DataGrid>
+    <div id="divDetalleAffidavit" runat="server"></div>
+    <asp:Label ID="lblDetalleAffidavit" runat="server" />
+    <asp:DataGrid ID="grdDetalleAffidavit" runat="server" AutoGenerateColumns="false" ShowFooter="true">
+        <Columns>
+            <asp:BoundColumn DataField="IdAffidavitOriginDetail" />
+            <asp:TemplateColumn><ItemTemplate><%# Eval("CompanyPartNumber") %></ItemTemplate><FooterTemplate><asp:TextBox ID="txtNumParte" runat="server" /></FooterTemplate></asp:TemplateColumn>
+            <asp:TemplateColumn><ItemTemplate><%# Eval("SupplierPartNumber") %></ItemTemplate><FooterTemplate><asp:TextBox ID="txtFactura" runat="server" /></FooterTemplate></asp:TemplateColumn>
+            <asp:BoundColumn DataField="PartDescription" />
+            <asp:BoundColumn DataField="PartDescriptionEng" />
+            <asp:BoundColumn DataField="HTSOrigin" />
+            <asp:BoundColumn DataField="HTSDestiny" />
+            <asp:TemplateColumn><ItemTemplate><asp:Label ID="lblOriginCountryPrimary" runat="server" /> <asp:Label ID="lblPercentageOriginCountryPrimary" runat="server" /></ItemTemplate></asp:TemplateColumn>
+            <asp:TemplateColumn><ItemTemplate><asp:DataGrid ID="grdLstOtrosPaises" runat="server" AutoGenerateColumns="false" ShowHeader="false"><Columns><asp:BoundColumn DataField="CountryOrigin" /><asp:BoundColumn DataField="PercentageString" /></Columns></asp:DataGrid></ItemTemplate></asp:TemplateColumn>
+            <asp:TemplateColumn><ItemTemplate><asp:CheckBox ID="chkEliminar" runat="server" /></ItemTemplate></asp:TemplateColumn>
+        </Columns>
+    </asp:DataGrid>
+    <asp:Button ID="btnNuevoDetalle" runat="server" />
+    <asp:Button ID="btnEliminarDetalle" runat="server" OnClick="btnEliminarDetalle_Click" />
+    <asp:Button ID="btnVerTodos" runat="server" />
+    <asp:Button ID="btnCerrarDetalle" runat="server" OnClick="btnCerrarDetalle_Click" />
+    <input type="hidden" id="txtDesplegar" runat="server" />
+    <table id="Table1" runat="server"><tr><td></td></tr></table>
+    <table><tr id="trExpander" runat="server"><td></td></tr></table>
+    <div id="lblTipoEntidadE" runat="server"></div>
+    <asp:Label ID="lblExpandableContainer" runat="server" />
+    <table><tr id="trGrd" runat="server"><td></td></tr></table>
+    <obougrid:Grid ID="grdHistory" runat="server" AutoGenerateColumns="false" OnSelect="grdHistory_Select" OnRowDataBound="grdHistory_OnRowDataBound">
+        <Columns>
+            <obougrid:Column DataField="IdAffidavitOrigin" Visible="false" />
+            <obougrid:Column DataField="StartDate" />
+            <obougrid:Column DataField="EndDate" />
+            <obougrid:Column DataField="SignDate" />
+            <obougrid:Column DataField="CreationDate" />
+            <obougrid:Column DataField="IdAffidavitValid" Visible="false" />
+        </Columns>
+    </obougrid:Grid>
+    <asp:CompareValidator ID="compFechaInicial" runat="server" ControlToValidate="txtFechaIni" Operator="DataTypeCheck" Type="Date" />
+    <asp:CompareValidator ID="comFechas" runat="server" ControlToValidate="txtFechaFin" ControlToCompare="txtFechaIni" Operator="GreaterThanEqual" Type="Date" />
+    <asp:CompareValidator ID="compFechaFirma" runat="server" ControlToValidate="txtFechaFirma" Operator="DataTypeCheck" Type="Date" />
+    <input type="button" id="btnFechaIni" runat="server" />
+    <input type="button" id="btnFechaFin" runat="server" />
+    <input type="button" id="btnfechafirma" runat="server" />
+    <img id="imgFechaInicial" runat="server" alt="" />
+    <img id="imgFechaFinal" runat="server" alt="" />
+    <table><tr><td id="tdCeldaDer" runat="server"></td></tr></table>
+</form>
+</body>
+</html>
