@@ -205,7 +205,7 @@ BEGIN
 END //
 
 -- clsCertificadOrigen.Consultar / ConsultarCertificadoOrigenXId: the certificates with the grid's columns (the 27th,
--- LoginSignature, tells a signed one); dates come as yyyyMMdd or the culture's date
+-- LoginSignature, tells a signed one); dates come as yyyyMMdd or the culture's date. By id, the details follow.
 CREATE OR REPLACE PROCEDURE ST_CertificadOrigenConsultar(IN IdCompania VARCHAR(20), IN IdCertificadoOrigen INT, IN TipoCertificado VARCHAR(3),
   IN FechaIni VARCHAR(20), IN FechaFin VARCHAR(20), IN Referencia VARCHAR(50), IN IdExportador INT, IN IdImportador INT,
   IN IdTratado INT, IN Culture VARCHAR(10), IN IsCertificate TINYINT, IN IdProducer INT)
@@ -244,6 +244,7 @@ END //
 CREATE OR REPLACE PROCEDURE ST_ConsultarCertificadoOrigenXId(IN idCertificadoOrigen INT, IN culture VARCHAR(10))
 BEGIN
   CALL ST_CertificadOrigenConsultar(NULL, idCertificadoOrigen, NULL, NULL, NULL, NULL, NULL, NULL, NULL, culture, NULL, NULL);
+  CALL ST_CertificadOrigenConsultarDetalles(idCertificadoOrigen);
 END //
 
 -- clsCertificadOrigen.ConsultarProductoresXTratado / ConsultarProductoresXCertificadoOrigen: the producers of the company
@@ -311,12 +312,13 @@ BEGIN
 END //
 
 -- clsCertificadOrigen.ConsultarCatalogosCO: the detail's catalogues of a treaty, one table each (preference criteria,
--- producer, costing method, other instances; GT_CATALOGOS domains 46-49 related to the treaty, else all of them)
+-- producer, costing method, countries of origin, other instances; GT_CATALOGOS domains 46, 47, 48, 1 and 49)
 CREATE OR REPLACE PROCEDURE GT_ConsultarCatalogosCO(IN culture VARCHAR(10), IN idTratado INT)
 BEGIN
   SELECT c.IdCatalogo, CASE WHEN culture LIKE 'en%' THEN COALESCE(c.Name, c.Nombre) ELSE c.Nombre END AS Nombre FROM GT_CATALOGOS c WHERE c.IdDominio = 46 AND c.Activo = 1;
   SELECT c.IdCatalogo, CASE WHEN culture LIKE 'en%' THEN COALESCE(c.Name, c.Nombre) ELSE c.Nombre END AS Nombre FROM GT_CATALOGOS c WHERE c.IdDominio = 47 AND c.Activo = 1;
   SELECT c.IdCatalogo, CASE WHEN culture LIKE 'en%' THEN COALESCE(c.Name, c.Nombre) ELSE c.Nombre END AS Nombre FROM GT_CATALOGOS c WHERE c.IdDominio = 48 AND c.Activo = 1;
+  SELECT c.IdCatalogo, CASE WHEN culture LIKE 'en%' THEN COALESCE(c.Name, c.Nombre) ELSE c.Nombre END AS Nombre FROM GT_CATALOGOS c WHERE c.IdDominio = 1 AND c.Activo = 1;
   SELECT c.IdCatalogo, CASE WHEN culture LIKE 'en%' THEN COALESCE(c.Name, c.Nombre) ELSE c.Nombre END AS Nombre FROM GT_CATALOGOS c WHERE c.IdDominio = 49 AND c.Activo = 1;
 END //
 

@@ -61,7 +61,7 @@
     <asp:Label ID="lblCPExportador" runat="server" />
     <asp:Label ID="lblEstadoExportador" runat="server" />
     <asp:Label ID="lblPaisExportador" runat="server" />
-    <table id="tbImportadoresImportacion" runat="server"><tr><td></td></tr></table>
+    <table id="tbImportadoresImportacion" runat="server"><tr><td>
     <asp:DropDownList ID="cmbImportador" runat="server" AutoPostBack="true" OnSelectedIndexChanged="cmbImportador_SelectedIndexChanged" />
     <input type="button" id="btnImportador" runat="server" />
     <asp:CompareValidator ID="compImportador" runat="server" ControlToValidate="cmbImportador" Operator="NotEqual" ValueToCompare="-1" />
@@ -73,10 +73,14 @@
     <asp:Label ID="lblCPImportador" runat="server" />
     <asp:Label ID="lblEstadoImportador" runat="server" />
     <asp:Label ID="lblPaisImportador" runat="server" />
-    <table id="tbImportadoresExportacion" runat="server"><tr><td></td></tr></table>
-    <div id="div1" runat="server"></div>
+    </td></tr></table>
+    
+    <table id="tbImportadoresExportacion" runat="server"><tr><td>
     <asp:CheckBoxList ID="chkImportadores" runat="server" />
     <asp:CustomValidator ID="custImportadores" runat="server" />
+    </td></tr></table>
+    <div id="div1" runat="server"></div>
+    
     <asp:DropDownList ID="cmbTratados" runat="server" />
     <asp:RangeValidator ID="ranTratado" runat="server" ControlToValidate="cmbTratados" MinimumValue="0" MaximumValue="999999999" Type="Integer" />
     <asp:Label ID="lblParticipant" runat="server" />
@@ -88,25 +92,31 @@
     <input type="button" id="btnObserv" runat="server" />
     <asp:CheckBox ID="chkSameAsSupplier" runat="server" />
     <asp:DropDownList ID="cmbTransportType" runat="server" />
-    <table><tr id="trOriginCertificate_01" runat="server"><td></td></tr></table>
+    <table><tr id="trOriginCertificate_01" runat="server"><td>
     <asp:TextBox ID="txtRepresLegal" runat="server" />
     <asp:RequiredFieldValidator ID="reqRepresLegal" runat="server" ControlToValidate="txtRepresLegal" />
     <asp:TextBox ID="txtEmpresa" runat="server" />
     <asp:RequiredFieldValidator ID="reqEmpresa" runat="server" ControlToValidate="txtEmpresa" />
-    <table><tr id="trOriginCertificate_02" runat="server"><td></td></tr></table>
+    </td></tr></table>
+    
+    <table><tr id="trOriginCertificate_02" runat="server"><td>
     <asp:TextBox ID="txtCargo" runat="server" />
     <asp:RequiredFieldValidator ID="reqCargo" runat="server" ControlToValidate="txtCargo" />
     <asp:TextBox ID="txtTelefono" runat="server" />
+    </td></tr></table>
+    
     <table><tr><td id="tdOriginCertificate_01" runat="server"></td></tr></table>
     <table><tr><td id="tdOriginCertificate_02" runat="server"></td></tr></table>
     <asp:TextBox ID="txtFax" runat="server" />
     <asp:TextBox ID="txtFechaFirma" runat="server" />
     <asp:Button ID="btnSign" runat="server" />
     <table><tr><td id="tdOriginCertificate_03" runat="server"></td></tr></table>
-    <table><tr><td id="tdOriginCertificate_04" runat="server"></td></tr></table>
+    <table><tr><td id="tdOriginCertificate_04" runat="server">
     <asp:TextBox ID="txtNumHojas" runat="server" />
     <asp:RequiredFieldValidator ID="reqCantHojas" runat="server" ControlToValidate="txtNumHojas" />
     <asp:CompareValidator ID="compHojas" runat="server" ControlToValidate="txtNumHojas" Operator="DataTypeCheck" Type="Integer" />
+    </td></tr></table>
+    
     <asp:Label ID="lblImagen" runat="server" />
     <input type="button" id="btnImagen" runat="server" />
     <asp:ValidationSummary ID="valError" runat="server" />
