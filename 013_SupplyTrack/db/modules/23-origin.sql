@@ -138,11 +138,22 @@ CREATE TABLE IF NOT EXISTS ST_CertificateOfOriginLog (
   LogMessage VARCHAR(500) NULL
 );
 
--- Seed: an importer in the United States and a producer in Mexico, two certificates (export and import), one
+-- A supplier's part's manufacturing time at a location (pop_ManufacturingTime; the table is module 09's): its required
+-- stock and the dates it holds from and to
+ALTER TABLE ST_RelPartModelSupplierCustomerLocation ADD COLUMN IF NOT EXISTS RequiredStock DECIMAL(18,5) NOT NULL DEFAULT 0;
+ALTER TABLE ST_RelPartModelSupplierCustomerLocation ADD COLUMN IF NOT EXISTS InitialDate DATETIME NULL;
+ALTER TABLE ST_RelPartModelSupplierCustomerLocation ADD COLUMN IF NOT EXISTS FinalDate DATETIME NULL;
+
+-- Seed: an importer in the United States and a producer in Mexico with two parts it supplies, two certificates (export and import), one
 -- affidavit of the producer, two log rows
 INSERT IGNORE INTO GT_ENTIDADES (IdEntidad, IdEntidadP, NumeroEntidad, Tipo, RazonSocial, RFC, Dir1, Ciudad, Estado, Pais, CP, IdPais, Activo) VALUES
   (12301, 1, 'CL12301', 'L', 'Importadora Texas, Inc.', 'XEXX010101000', '100 Main St.', 'Laredo', 'Texas', 'Estados Unidos', '78040', 2, 1),
   (12302, 1, 'PR12302', 'P', 'Productora de Arneses, S.A. de C.V.', 'PAR010101AB1', 'Av. Industrial 12', 'Saltillo', 'Coahuila', 'México', '25000', 1, 1);
+INSERT IGNORE INTO Parte (IdParte, IdCompania, NumeroParteCompania, Tipo, DescParte, DescParteIngles, Fraccion, IdPais, Activo) VALUES
+  (12301, 1, 'ARN-100', 'M', 'Arnés eléctrico', 'Wire harness', '85443001', 1, 1),
+  (12302, 1, 'ARN-200', 'M', 'Arnés de tablero', 'Dashboard harness', '85443002', 1, 1);
+INSERT IGNORE INTO GT_PartesProveedor (IdParteProveedor, IdParte, IdEntidad, NumeroParteProveedor, Fraccion, IdPais, Activo) VALUES
+  (12301, 12301, 12302, 'PA-100', '85443001', 1, 1), (12302, 12302, 12302, 'PA-200', '85443002', 1, 1);
 INSERT IGNORE INTO ST_CertificadoOrigen (IdCertificadoOrigen, IdCompania, TipoCertificado, Referencia, Vigencia, FechaIni, FechaFin,
     IdPaisOperacion, IdPaisImportacion, IdExportador, IdImportador, IdTratado, RepresLegal, RepresEmpresa, RepresCargo, NumHojas, Activo, IsCertificate) VALUES
   (12301, 1, 'Exp', 'CO-2026-001', 1, '2026-01-01', '2026-12-31', 1, 2, 1, 12301, 20021, 'Juan Pérez', 'SupplyTrack Demo', 'Gerente de comercio exterior', 1, 1, 1),

@@ -1,0 +1,60 @@
+<%@ Page Language="C#" AutoEventWireup="true" MasterPageFile="~/WEB/Masters/pop_MasterDefault.Master" Inherits="SupplyTrack.WEB.Forms.Pop_ManufacturingTime" %>
+<%@ Register TagPrefix="uc" TagName="SupplyTrackSearchLocation" Src="~/WEB/UserControls/SupplyTrackSearchLocation.ascx" %>
+<%@ Register TagPrefix="dramcale" Namespace="DrameTec.Calendar2" Assembly="DrameTec" %>
+<%@ Register TagPrefix="ajax" Namespace="AjaxControlToolkit" Assembly="AjaxControlToolkit" %>
+<%-- pop_ManufacturingTime (module 23, ?IdPP=..&Tipo=.. from PartesProveedor): the manufacturing time of a supplier's part at
+     its locations (cycle time and shifts, or pieces per day), required stock, work days and dates. --%>
+<asp:Content ID="Content1" ContentPlaceHolderID="ContentPlaceHolder1" runat="server">
+    <asp:ScriptManager ID="sm" runat="server" />
+    <asp:UpdatePanel ID="udpManufacturingTime" runat="server"><ContentTemplate></ContentTemplate></asp:UpdatePanel>
+    <asp:Button ID="btnClearFields" runat="server" OnClick="btnClearFields_Click" />
+    <input type="button" id="btnClose" runat="server" />
+    <asp:Label ID="lblMessage" runat="server" />
+    <asp:RadioButtonList ID="rdblManufacturingTime" runat="server" AutoPostBack="true" OnSelectedIndexChanged="rdblManufacturingTime_SelectedIndexChanged"><asp:ListItem Value="C" Selected="True" /><asp:ListItem Value="S" /></asp:RadioButtonList>
+    <uc:SupplyTrackSearchLocation ID="searchLocation" runat="server" />
+    <asp:CustomValidator ID="cvLocation" runat="server" />
+    <asp:TextBox ID="txtInitialDate" runat="server" />
+    <dramcale:Calendar ID="calInitialDate" runat="server" />
+    <ajax:MaskedEditExtender ID="meeInitialDate" runat="server" TargetControlID="txtInitialDate" Mask="99/99/9999" MaskType="Date" />
+    <ajax:MaskedEditValidator ID="mevInitialDate" runat="server" ControlExtender="meeInitialDate" ControlToValidate="txtInitialDate" />
+    <asp:RequiredFieldValidator ID="rfvInitialDate" runat="server" ControlToValidate="txtInitialDate" />
+    <asp:TextBox ID="txtFinalDate" runat="server" />
+    <dramcale:Calendar ID="calFinalDate" runat="server" />
+    <ajax:MaskedEditExtender ID="meeFinalDate" runat="server" TargetControlID="txtFinalDate" Mask="99/99/9999" MaskType="Date" />
+    <ajax:MaskedEditValidator ID="mevFinalDate" runat="server" ControlExtender="meeFinalDate" ControlToValidate="txtFinalDate" />
+    <div id="divCalculate" runat="server">
+    <asp:TextBox ID="txtCycleTime" runat="server" />
+    <asp:RegularExpressionValidator ID="revCycleTime" runat="server" ControlToValidate="txtCycleTime" ValidationExpression="^\d+(\.\d+)?$" />
+    <asp:CustomValidator ID="custCycleTime" runat="server" />
+    <asp:DropDownList ID="ddlCycleTimeUM" runat="server"><asp:ListItem Value="-1" Text="(---)" /><asp:ListItem Value="1" /><asp:ListItem Value="2" /></asp:DropDownList>
+    <asp:CustomValidator ID="custCycleTimeUM" runat="server" />
+    <asp:TextBox ID="txtHoursShift" runat="server" />
+    <asp:RegularExpressionValidator ID="revHoursShift" runat="server" ControlToValidate="txtHoursShift" ValidationExpression="^\d+(\.\d+)?$" />
+    <asp:CustomValidator ID="cvHoursShift" runat="server" />
+    <asp:TextBox ID="txtShiftsDay" runat="server" />
+    <asp:RegularExpressionValidator ID="revShiftsDay" runat="server" ControlToValidate="txtShiftsDay" ValidationExpression="^\d+(\.\d+)?$" />
+    <asp:CustomValidator ID="cvShiftsDay" runat="server" />
+    </div>
+    <asp:TextBox ID="txtCicleTimeTotal" runat="server" />
+    <asp:RegularExpressionValidator ID="revCicleTimeTotal" runat="server" ControlToValidate="txtCicleTimeTotal" ValidationExpression="^\d+(\.\d+)?$" />
+    <asp:CustomValidator ID="cvCicleTimeTotal" runat="server" />
+    <asp:TextBox ID="txtRequiredStock" runat="server" />
+    <asp:RegularExpressionValidator ID="revRequiredStock" runat="server" ControlToValidate="txtRequiredStock" ValidationExpression="^\d+(\.\d+)?$" />
+    <asp:RequiredFieldValidator ID="rfvRequiredStock" runat="server" ControlToValidate="txtRequiredStock" />
+    <asp:CheckBoxList ID="cklWorkDays" runat="server"><asp:ListItem Value="0" /><asp:ListItem Value="1" Selected="True" /><asp:ListItem Value="2" Selected="True" /><asp:ListItem Value="3" Selected="True" /><asp:ListItem Value="4" Selected="True" /><asp:ListItem Value="5" Selected="True" /><asp:ListItem Value="6" /></asp:CheckBoxList>
+    <asp:Button ID="btnApply" runat="server" OnClick="btnApply_Click" />
+    <asp:HiddenField ID="hdnIdRelPartModelSupplierCustomer" runat="server" Value="-1" />
+    <asp:GridView ID="grdMT" runat="server" AutoGenerateColumns="false" OnRowDeleting="grdMT_RowDeleting" OnRowCommand="grdMT_RowCommand">
+        <Columns>
+            <asp:TemplateField><ItemTemplate><asp:Label ID="lblIdRelPartModelSupplierCustomerLocation" runat="server" Text='<%# Eval("IdRelPartModelSupplierCustomerLocation") %>' /></ItemTemplate></asp:TemplateField>
+            <asp:ButtonField CommandName="Select" DataTextField="LocationDescription" />
+            <asp:BoundField DataField="PiecesPerDay" />
+            <asp:BoundField DataField="RequiredStock" />
+            <asp:BoundField DataField="InitialDate" DataFormatString="{0:d}" />
+            <asp:BoundField DataField="FinalDate" DataFormatString="{0:d}" />
+            <asp:CommandField ShowDeleteButton="true" />
+        </Columns>
+    </asp:GridView>
+    <asp:Panel ID="pnlPopup" runat="server" />
+    <ajax:ModalPopupExtender ID="ModalProgress" runat="server" TargetControlID="pnlPopup" />
+    </asp:Content>
