@@ -474,6 +474,7 @@ namespace SupplyTrack.Formas
         {
             try
             {
+                if (!Page.IsValid) return; // the required reference and dates are checked on the server too
                 LoginInfo oLoginInfo = new LoginInfo();
                 AffidavitOriginBLL affidavitOriginBLL = new AffidavitOriginBLL(oLoginInfo);
                 AffidavitOrigin affidavitOrigin = new AffidavitOrigin();

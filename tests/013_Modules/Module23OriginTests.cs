@@ -1,0 +1,79 @@
+// Module 23 (certificates of origin and affidavits) through the running site: an affidavit of origin typed into
+// AffidavitOrigen for a supplier is stored and found by ConsultarAffidavitOrigen; a certificate of origin typed into
+// CertificadOrigen (importer, treaty, legal representative) is stored and found by ConsultarCertificadoOrigen; an
+// affidavit without a reference gets the page's own required-field message and is not stored.
+using System.Collections.Generic;
+using MySqlConnector;
+using SupplyTrack.Tests.Start;
+using Xunit;
+
+namespace SupplyTrack.Tests.Modules
+{
+    [Collection("Site")]
+    public class Module23OriginTests
+    {
+        readonly SiteFixture site;
+
+        public Module23OriginTests(SiteFixture site)
+        {
+            this.site = site;
+        }
+
+        static long Count(string sql)
+        {
+            using (var cn = new MySqlConnection(SiteFixture.Db))
+            {
+                cn.Open();
+                using (var cmd = new MySqlCommand(sql, cn)) return System.Convert.ToInt64(cmd.ExecuteScalar());
+            }
+        }
+
+        [Fact]
+        public void AnAffidavitIsStoredAndFound()
+        {
+            Count("DELETE FROM ST_AffidavitOrigin WHERE Reference = 'AFF-T23'");
+            var c = new SiteClient(site);
+            c.Get("/Formas/AffidavitOrigen.aspx");
+            c.Post(new Dictionary<string, string> { { "txtEntidad", "PR12302" }, { "btnDetalleProveedor", "OK" } });
+            c.Post(new Dictionary<string, string> { { "txtReferencia", "AFF-T23" }, { "txtObserv", "Arneses" }, { "btnAplicar", "OK" } });
+            Assert.Equal(1L, Count("SELECT COUNT(*) FROM ST_AffidavitOrigin WHERE Reference = 'AFF-T23' AND IdOriginEntity = 12302"));
+
+            var s = new SiteClient(site);
+            s.Get("/Formas/ConsultarAffidavitOrigen.aspx");
+            s.Post(new Dictionary<string, string> { { "__EVENTARGUMENT", "12302" } }, "ConsultarEntidad1");
+            s.Post(new Dictionary<string, string> { { "txtReferencia", "AFF-T23" }, { "btnBuscar", "OK" } });
+            Assert.Contains("AFF-T23", s.Html);
+        }
+
+        [Fact]
+        public void ACertificateIsStoredAndFound()
+        {
+            Count("DELETE FROM ST_CertificadoOrigen WHERE Referencia = 'CO-T23'");
+            var c = new SiteClient(site);
+            c.Get("/Formas/CertificadOrigen.aspx");
+            c.Post(new Dictionary<string, string> { { "cmbPaisImportacion", "2" } }, "cmbPaisImportacion");
+            c.Post(new Dictionary<string, string> { { "chkImportadores$0", "12301" }, { "cmbTratados", "20021" }, { "chkSameAsSupplier", "on" },
+                { "txtReferencia", "CO-T23" }, { "txtRepresLegal", "Luis Garza" }, { "txtEmpresa", "SupplyTrack Demo" }, { "txtCargo", "Gerente" },
+                { "txtNumHojas", "1" }, { "btnAplicar", "OK" } });
+            Assert.Equal(1L, Count("SELECT COUNT(*) FROM ST_CertificadoOrigen c JOIN ST_ImportadoresXCertificadoOrigen i ON i.IdCertificadoOrigen = c.IdCertificadoOrigen WHERE c.Referencia = 'CO-T23' AND i.IdImportador = 12301 AND c.IdTratado = 20021"));
+
+            var s = new SiteClient(site);
+            s.Get("/Formas/ConsultarCertificadoOrigen.aspx");
+            s.Post(new Dictionary<string, string> { { "txtReferencia", "CO-T23" }, { "btnBuscar", "OK" } });
+            Assert.Contains("CO-T23", s.Html);
+            Assert.Contains("Importadora Texas", s.Html);
+        }
+
+        [Fact]
+        public void AnAffidavitWithoutReferenceIsRefused()
+        {
+            long before = Count("SELECT COUNT(*) FROM ST_AffidavitOrigin");
+            var c = new SiteClient(site);
+            c.Get("/Formas/AffidavitOrigen.aspx");
+            c.Post(new Dictionary<string, string> { { "txtEntidad", "PR12302" }, { "btnDetalleProveedor", "OK" } });
+            c.Post(new Dictionary<string, string> { { "txtReferencia", "" }, { "btnAplicar", "OK" } });
+            Assert.Matches("id=\"reqReferencia\"[^>]*>[^<]+<", c.Html);
+            Assert.Equal(before, Count("SELECT COUNT(*) FROM ST_AffidavitOrigin"));
+        }
+    }
+}
