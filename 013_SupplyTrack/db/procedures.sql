@@ -461,11 +461,12 @@ CREATE OR REPLACE PROCEDURE GT_ConsultarPatentesXEntidad(IN idEntidad INT, IN nu
   IN idCompany INT)
 BEGIN
   SELECT p.IdPatente, p.Numero, p.Nombre, p.RFC, p.CURP, p.Activo, p.IdCompany, p.IdEntidad,
-         CONCAT(p.Numero, ' - ', p.Nombre) AS DisplayPatente
-  FROM GT_PATENTES p
+         CONCAT(p.Numero, ' - ', p.Nombre) AS DisplayPatente, p.Tipo, p.IdPais, COALESCE(p.Pais, c.Nombre) AS Pais
+  FROM GT_PATENTES p LEFT JOIN GT_CATALOGOS c ON c.IdCatalogo = p.IdPais
   WHERE (idCompany IS NULL OR p.IdCompany = idCompany)
     AND (idEntidad IS NULL OR p.IdEntidad = idEntidad
-         OR p.IdPatente IN (SELECT pe.IdPatente FROM GT_PATENTESXENTIDAD pe WHERE pe.IdEntidad = idEntidad))
+         OR p.IdPatente IN (SELECT pe.IdPatente FROM GT_PATENTESXENTIDAD pe WHERE pe.IdEntidad = idEntidad)
+         OR p.IdPatente IN (SELECT x.IdPatente FROM GT_EntidadesXPatente x WHERE x.IdEntidad = idEntidad AND x.Activo = 1))
     AND (activo IS NULL OR activo = 0 OR p.Activo = 1)
     AND (numero IS NULL OR p.Numero = numero)
     AND (nombre IS NULL OR p.Nombre LIKE CONCAT('%', nombre, '%'))

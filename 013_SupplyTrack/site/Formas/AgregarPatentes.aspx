@@ -4,17 +4,17 @@
     <asp:ScriptManager ID="scriptManagr" runat="server" />
     <input type="button" id="btnCerrar" runat="server" />
     <table id="tblCustoms" runat="server"><tr><td></td></tr></table>
-    <asp:DataGrid ID="grdPatentes" runat="server" AutoGenerateColumns="false">
+    <asp:DataGrid ID="grdPatentes" runat="server" AutoGenerateColumns="false" DataKeyField="IdPatent">
         <Columns>
-            <asp:BoundColumn />
-            <asp:BoundColumn />
-            <asp:BoundColumn />
-            <asp:BoundColumn />
-            <asp:BoundColumn />
-            <asp:BoundColumn />
-            <asp:BoundColumn />
-            <asp:BoundColumn />
-            <asp:TemplateColumn><ItemTemplate><asp:CheckBox ID="chkAgregar" runat="server" /><asp:DropDownList ID="cboTipo" runat="server" /></ItemTemplate></asp:TemplateColumn>
+            <asp:BoundColumn DataField="IdPatent" Visible="false" />
+            <asp:BoundColumn DataField="CountryName" />
+            <asp:BoundColumn DataField="Number" />
+            <asp:BoundColumn DataField="Name" />
+            <asp:BoundColumn DataField="IdEntity" Visible="false" />
+            <asp:BoundColumn DataField="RFC" />
+            <asp:BoundColumn DataField="CURP" />
+            <asp:TemplateColumn><ItemTemplate><asp:DropDownList ID="cboTipo" runat="server" DataSource='<%# DescripcionTipo() %>' DataValueField="Code" DataTextField="Description" /></ItemTemplate></asp:TemplateColumn>
+            <asp:TemplateColumn><ItemTemplate><asp:CheckBox ID="chkAgregar" runat="server" /></ItemTemplate></asp:TemplateColumn>
         </Columns>
     </asp:DataGrid>
     <asp:CustomValidator ID="cust" runat="server" />

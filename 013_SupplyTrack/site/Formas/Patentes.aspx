@@ -30,18 +30,19 @@
     <asp:UpdatePanel ID="updGrid" runat="server"><ContentTemplate></ContentTemplate></asp:UpdatePanel>
     <asp:Label ID="lblResultado" runat="server" />
     <table id="tblPatentes" runat="server"><tr><td></td></tr></table>
-    <asp:DataGrid ID="grdPatentes" runat="server" OnSelectedIndexChanged="grdPatentes_SelectedIndexChanged" OnItemCreated="grdPatentes_ItemCreated" AutoGenerateColumns="false">
+    <asp:DataGrid ID="grdPatentes" runat="server" OnSelectedIndexChanged="grdPatentes_SelectedIndexChanged" OnItemCreated="grdPatentes_ItemCreated" AutoGenerateColumns="false" DataKeyField="IdPatente">
         <Columns>
-            <asp:ButtonColumn CommandName="Select" />
-            <asp:BoundColumn />
-            <asp:BoundColumn />
-            <asp:BoundColumn />
-            <asp:BoundColumn />
-            <asp:BoundColumn />
-            <asp:BoundColumn />
-            <asp:BoundColumn />
+            <asp:ButtonColumn CommandName="Select" Text="&gt;" />
+            <asp:BoundColumn DataField="IdPais" Visible="false" />
+            <asp:BoundColumn DataField="Pais" />
+            <asp:BoundColumn DataField="Numero" />
+            <asp:BoundColumn DataField="Nombre" />
+            <asp:BoundColumn DataField="Tipo" Visible="false" />
+            <asp:TemplateColumn><ItemTemplate><%# DescripcionTipo(Eval("Tipo")) %></ItemTemplate></asp:TemplateColumn>
+            <asp:BoundColumn DataField="IdPatente" Visible="false" />
+            <asp:BoundColumn DataField="RFC" />
+            <asp:BoundColumn DataField="CURP" />
             <asp:TemplateColumn><ItemTemplate><asp:CheckBox ID="chkEliminar" runat="server" /></ItemTemplate></asp:TemplateColumn>
-            <asp:BoundColumn />
         </Columns>
     </asp:DataGrid>
     <asp:Button ID="btnPatentes" runat="server" />
