@@ -1,0 +1,39 @@
+-- Module 14 (transport documents, packing lists and bills of lading): the rights its pages check and the menu's
+-- options (GT_OBJECTS, granted to the seeded administrator's group 1), the module's own tables and a few rows of what
+-- its pages list. Re-runnable.
+
+-- Pages (Type P, the menu's Role) and the rights inside them (Type R). The ids the pages check: DocumentoTransporte and
+-- ConsultarDocumentoTransporte(Factura) 784 (803 new, a row of module 12, 891 route, 892 link invoice, 893, 895 packages, 1085, 1248,
+-- 1268 its buttons), PackingList and ConsultarPackingList 1086 (the package popups 895 or 1086, 1067 apply), the BL
+-- master pages 1099 (1100 new, 1101 search), Pag_UpdateBL 1155, Pag_AddLORMETO 1062 (1063 apply), Pop_PackagesConfiguration
+-- 1296/1297, Pop_UnpackMerchandise 1250/1251, Pop_AddPackingSettings 1188; Pag_PackIssues and Pag_SearchPackageSettings
+-- check none and get ids of module 14 (11401, 11402).
+INSERT IGNORE INTO GT_OBJECTS (IdObject, IdObjectP, Type, Nombre, Name, Url) VALUES
+  (784, NULL, 'P', 'Documentos de transporte', 'Transport documents', '/Formas/ConsultarDocumentoTransporte.aspx'),
+  (891, 784, 'R', 'Ruta', 'Route', NULL),
+  (892, 784, 'R', 'Ligar factura', 'Link invoice', NULL),
+  (893, 784, 'R', 'Packing list del documento', 'Packing list of the document', NULL),
+  (895, 784, 'R', 'Paquetes', 'Packages', NULL),
+  (1085, 784, 'R', 'Cargos extra', 'Extra charges', NULL),
+  (1248, 784, 'R', 'Excepciones', 'Exceptions', NULL),
+  (1268, 784, 'R', 'Cotización', 'Quotation', NULL),
+  (1086, NULL, 'P', 'Packing list', 'Packing list', '/Formas/ConsultarPackingList.aspx'),
+  (1067, 1086, 'R', 'Aplicar paquetes', 'Apply packages', NULL),
+  (1098, 1086, 'R', 'Cambiar la fracción y el monto', 'Change the tariff item and amount', NULL),
+  (1099, NULL, 'P', 'BL master', 'BL master', '/WEB/Forms/Pag_SearchBLMaster.aspx'),
+  (1100, 1099, 'R', 'Nuevo BL master', 'New BL master', NULL),
+  (1101, 1099, 'R', 'Buscar BL master', 'Search BL master', NULL),
+  (1155, NULL, 'P', 'Actualizar BL', 'Update BL', '/WEB/Forms/Pag_UpdateBL.aspx'),
+  (1062, NULL, 'P', 'LORMETO', 'LORMETO', '/WEB/Forms/Pag_AddLORMETO.aspx'),
+  (1063, 1062, 'R', 'Aplicar LORMETO', 'Apply LORMETO', NULL),
+  (1188, 1086, 'R', 'Autorizar configuración de empaque', 'Authorize packing settings', NULL),
+  (1250, 1086, 'R', 'Ver desempaque', 'See unpacking', NULL),
+  (1251, 1086, 'R', 'Desempacar', 'Unpack', NULL),
+  (1296, 1086, 'R', 'Crear configuración de paquetes', 'Create packages configuration', NULL),
+  (1297, 1086, 'R', 'Ver configuración de paquetes', 'See packages configuration', NULL),
+  (11401, NULL, 'P', 'Incidencias de empaque', 'Pack issues', '/WEB/Forms/Pag_PackIssues.aspx'),
+  (11402, NULL, 'P', 'Buscar configuraciones de empaque', 'Search package settings', '/WEB/Forms/Pag_SearchPackageSettings.aspx');
+INSERT IGNORE INTO GT_OBJECTSXGROUPS (IdGroup, IdObject) VALUES
+  (1, 784), (1, 803), (1, 891), (1, 892), (1, 893), (1, 895), (1, 1085), (1, 1248), (1, 1268), (1, 1086), (1, 1067),
+  (1, 1098), (1, 1099), (1, 1100), (1, 1101), (1, 1155), (1, 1062), (1, 1063), (1, 1188), (1, 1250), (1, 1251),
+  (1, 1296), (1, 1297), (1, 11401), (1, 11402);

@@ -1,0 +1,122 @@
+<%@ Page Language="C#" AutoEventWireup="true" Inherits="SupplyTrack.Formas.ConsultarDocumentoTransporte" %>
+<%@ Register TagPrefix="dramcale" Namespace="DrameTec.Calendar2" Assembly="DrameTec" %>
+<%@ Register TagPrefix="ajax" Namespace="AjaxControlToolkit" Assembly="AjaxControlToolkit" %>
+<!DOCTYPE html>
+<html>
+<head runat="server"><title>SupplyTrack</title></head>
+<body>
+<form id="CDocumentoTransporte" runat="server">
+    <asp:ScriptManager ID="ScriptManager1" runat="server" />
+    <table><tr><td id="tdCeldaIzq" runat="server"></td></tr></table>
+    <div id="trOpciones" runat="server"></div>
+    <asp:Label ID="lblTitulo" runat="server" />
+    <input type="button" id="ButtonNuevo" runat="server" />
+    <input type="button" id="ButtonNuevoPlantilla" runat="server" />
+    <input type="button" id="ButtonConsultar" runat="server" />
+    <table><tr id="trNuevo" runat="server"><td></td></tr></table>
+    <input type="button" id="btnNuevo3" runat="server" />
+    <input type="button" id="btnConsultar3" runat="server" />
+    <asp:DropDownList ID="cmbTiposDocumentoN" runat="server" OnSelectedIndexChanged="cmbTiposDocumentoN_SelectedIndexChanged" />
+    <asp:CompareValidator ID="cmvDocumentType" runat="server" ControlToValidate="cmbTiposDocumentoN" Operator="DataTypeCheck" Type="String" />
+    <asp:Button ID="btnLinkCargoRelease" runat="server" OnClick="btnLinkCargoRelease_Click" />
+    <asp:Button ID="lnkCreate" runat="server" OnClick="lnkCreate_Click" />
+    <table><tr id="trConsultar1" runat="server"><td></td></tr></table>
+    <asp:Label ID="lblDocumentoTransporte" runat="server" />
+    <asp:UpdatePanel ID="udpMenu" runat="server"><ContentTemplate></ContentTemplate></asp:UpdatePanel>
+    <input type="button" id="btnNuevo2" runat="server" />
+    <input type="button" id="btnNuevoPlantilla2" runat="server" />
+    <input type="button" id="btnSearch2" runat="server" />
+    <asp:Button ID="btnNueva" runat="server" OnClick="btnNueva_Click" />
+    <table><tr id="trConsultar" runat="server"><td></td></tr></table>
+    <asp:UpdatePanel ID="udpGrid" runat="server"><ContentTemplate></ContentTemplate></asp:UpdatePanel>
+    <div id="lblExplicacion" runat="server"></div>
+    <div id="divTipoBusqueda" runat="server"></div>
+    <asp:RadioButton ID="radCampos" runat="server" />
+    <asp:RadioButton ID="radGuia" runat="server" />
+    <asp:RadioButton ID="radMaster" runat="server" />
+    <table><tr id="trConsultaGuia" runat="server"><td></td></tr></table>
+    <table><tr><td id="ConsultaGuia1" runat="server"></td></tr></table>
+    <table><tr><td id="ConsultaGuia2" runat="server"></td></tr></table>
+    <input type="text" id="txtNumeroGuia" runat="server" />
+    <table><tr id="trConsultaMaster" runat="server"><td></td></tr></table>
+    <table><tr><td id="ConsultaMaster1" runat="server"></td></tr></table>
+    <table><tr><td id="ConsultaMaster2" runat="server"></td></tr></table>
+    <input type="text" id="txtNumeroMaster" runat="server" />
+    <table><tr id="Consulta1" runat="server"><td></td></tr></table>
+    <asp:DropDownList ID="cmbTiposTransporte" runat="server" OnSelectedIndexChanged="cmbTiposTransporte_SelectedIndexChanged" />
+    <asp:DropDownList ID="cmbTiposOperacion" runat="server" />
+    <table><tr id="Consulta3" runat="server"><td></td></tr></table>
+    <div id="lblTipoEntidadE" runat="server"></div>
+    <asp:RadioButtonList ID="radTiposEntidadesE" runat="server" OnSelectedIndexChanged="radTiposEntidadesE_SelectedIndexChanged" />
+    <input type="hidden" id="txtDesplegarEntidadE" runat="server" />
+    <input type="hidden" id="txtIdProveedorCliente" runat="server" />
+    <input type="text" id="txtEntidad" runat="server" />
+    <input type="button" id="btnEntidades" runat="server" OnServerClick="btnEntidades_ServerClick" />
+    <asp:DropDownList ID="cmbProveedoresTrans" runat="server" />
+    <table><tr id="Consulta4" runat="server"><td></td></tr></table>
+    <div id="lblParte" runat="server"></div>
+    <asp:TextBox ID="txtParte" runat="server" />
+    <asp:Label ID="lblFactura" runat="server" />
+    <asp:TextBox ID="txtFactura" runat="server" />
+    <table><tr id="Consulta11" runat="server"><td></td></tr></table>
+    <asp:TextBox ID="txtSerieInvoice" runat="server" />
+    <asp:TextBox ID="txtInvoiceDate" runat="server" />
+    <dramcale:Calendar ID="calInvoiceDate" runat="server" />
+    <ajax:MaskedEditExtender ID="meeInvoiceDate" runat="server" />
+    <ajax:MaskedEditValidator ID="mevInvoiceDate" runat="server" />
+    <table><tr id="Consulta5" runat="server"><td></td></tr></table>
+    <asp:DropDownList ID="cmbEquipos" runat="server" />
+    <asp:Label ID="lblEstatus" runat="server" />
+    <asp:DropDownList ID="cmbEstatus" runat="server" />
+    <table><tr id="Consulta6" runat="server"><td></td></tr></table>
+    <input type="text" id="txtOrigen" runat="server" />
+    <input type="button" id="btnOrigen" runat="server" />
+    <input type="text" id="txtDestino" runat="server" />
+    <input type="button" id="btnDestino" runat="server" />
+    <table><tr id="Consulta7" runat="server"><td></td></tr></table>
+    <input type="text" id="txtOrden" runat="server" />
+    <asp:TextBox ID="txtReleaseNumber" runat="server" />
+    <table><tr id="ConsultaReleaseReference" runat="server"><td></td></tr></table>
+    <asp:TextBox ID="txtReleaseReference" runat="server" />
+    <table><tr id="Consulta9" runat="server"><td></td></tr></table>
+    <asp:TextBox ID="txtFecSalidaIni" runat="server" />
+    <dramcale:Calendar ID="CalendarFecSalidaIni" runat="server" />
+    <ajax:MaskedEditExtender ID="MaskedEditExtender1" runat="server" />
+    <ajax:MaskedEditValidator ID="MaskedEditValidator1" runat="server" />
+    <asp:TextBox ID="txtFecSalidaFin" runat="server" />
+    <dramcale:Calendar ID="cldFecSalidaFin" runat="server" />
+    <ajax:MaskedEditExtender ID="meeDate" runat="server" />
+    <ajax:MaskedEditValidator ID="mevDate" runat="server" />
+    <table><tr id="Consulta10" runat="server"><td></td></tr></table>
+    <asp:TextBox ID="txtFecETAIni" runat="server" />
+    <dramcale:Calendar ID="CalendarFecETAIni" runat="server" />
+    <ajax:MaskedEditExtender ID="MaskedEditExtender2" runat="server" />
+    <ajax:MaskedEditValidator ID="MaskedEditValidator2" runat="server" />
+    <asp:TextBox ID="txtFecETAFin" runat="server" />
+    <dramcale:Calendar ID="CalendarFecETAFin" runat="server" />
+    <ajax:MaskedEditExtender ID="MaskedEditExtender3" runat="server" />
+    <ajax:MaskedEditValidator ID="MaskedEditValidator3" runat="server" />
+    <table><tr id="Consulta8" runat="server"><td></td></tr></table>
+    <asp:CheckBox ID="cheActivo" runat="server" />
+    <asp:CheckBox ID="cheArribanHoy" runat="server" />
+    <input type="hidden" id="txtIdOrigen" runat="server" />
+    <input type="hidden" id="txtIdDestino" runat="server" />
+    <asp:Button ID="btnBuscar" runat="server" OnClick="btnBuscar_Click" />
+    <div id="divGrdDT" runat="server"></div>
+    <asp:Label ID="lblMensaje" runat="server" />
+    <asp:DataGrid ID="grdDocumentos" runat="server" OnSelectedIndexChanged="grdDocumentos_SelectedIndexChanged" />
+    <asp:CustomValidator ID="custError" runat="server" />
+    <input type="hidden" id="txtAreaVisible" runat="server" />
+    <input type="hidden" id="txtTipoConsulta" runat="server" />
+    <input type="hidden" id="txtConectando" runat="server" />
+    <input type="hidden" id="txtProcesando" runat="server" />
+    <table><tr><td id="tdCeldaDer" runat="server"></td></tr></table>
+    <asp:ValidationSummary ID="valError" runat="server" />
+    <table id="Table3" runat="server"><tr><td></td></tr></table>
+    <input type="button" id="btnNuevo" runat="server" />
+    <input type="button" id="btnConsultar" runat="server" />
+    <asp:DropDownList ID="cmbCarriers" runat="server" />
+    <input type="button" id="btnNuevoPlantilla" runat="server" />
+</form>
+</body>
+</html>

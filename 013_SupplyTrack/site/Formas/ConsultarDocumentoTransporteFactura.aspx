@@ -1,0 +1,93 @@
+<%@ Page Language="C#" AutoEventWireup="false" Inherits="SupplyTrack.Formas.ConsultarDocumentoTransporteFactura" %>
+<%@ Register TagPrefix="dramcale" Namespace="DrameTec.Calendar2" Assembly="DrameTec" %>
+<%@ Register TagPrefix="ajax" Namespace="AjaxControlToolkit" Assembly="AjaxControlToolkit" %>
+<!DOCTYPE html>
+<html>
+<head runat="server"><title>SupplyTrack</title></head>
+<body>
+<form id="CDocumentoTransporte" runat="server">
+    <asp:ScriptManager ID="ScriptManager1" runat="server" />
+    <table><tr><td id="tdCeldaIzq" runat="server"></td></tr></table>
+    <asp:Label ID="lblTitulo" runat="server" />
+    <input type="button" id="ButtonNuevo" runat="server" />
+    <input type="button" id="ButtonNuevoPlantilla" runat="server" />
+    <input type="button" id="ButtonConsultar" runat="server" />
+    <input type="button" id="btnConsultar2" runat="server" />
+    <asp:DropDownList ID="cmbTiposDocumentoN" runat="server" />
+    <asp:Button ID="btnLinkCargoRelease" runat="server" OnClick="btnLinkCargoRelease_Click" />
+    <asp:LinkButton ID="lnkCreate" runat="server" OnClick="lnkCreate_Click" />
+    <input type="button" id="btnNuevoPlantilla2" runat="server" />
+    <input type="button" id="btnNuevo2" runat="server" />
+    <asp:Button ID="btnNueva" runat="server" />
+    <div id="lblExplicacion" runat="server"></div>
+    <input type="radio" id="radGuia" runat="server" />
+    <input type="radio" id="radMaster" runat="server" />
+    <input type="text" id="txtNumeroGuia" runat="server" />
+    <input type="text" id="txtNumeroMaster" runat="server" />
+    <asp:UpdatePanel ID="udpTipoTransporte" runat="server"><ContentTemplate></ContentTemplate></asp:UpdatePanel>
+    <asp:DropDownList ID="cmbTiposTransporte" runat="server" />
+    <asp:DropDownList ID="cmbTiposOperacion" runat="server" />
+    <asp:UpdatePanel ID="updEntity" runat="server"><ContentTemplate></ContentTemplate></asp:UpdatePanel>
+    <table id="Table1" runat="server"><tr><td></td></tr></table>
+    <div id="lblTipoEntidadE" runat="server"></div>
+    <asp:RadioButtonList ID="radTiposEntidadesE" runat="server" />
+    <input type="hidden" id="txtDesplegarEntidadE" runat="server" />
+    <input type="hidden" id="txtIdProveedorCliente" runat="server" />
+    <asp:UpdatePanel ID="updEnt" runat="server"><ContentTemplate></ContentTemplate></asp:UpdatePanel>
+    <input type="text" id="txtEntidad" runat="server" />
+    <asp:UpdatePanel ID="udpEntidades" runat="server"><ContentTemplate></ContentTemplate></asp:UpdatePanel>
+    <asp:Button ID="btnEntidades" runat="server" />
+    <asp:Button ID="ConsultarEntidad1" runat="server" />
+    <asp:DropDownList ID="cmbProveedoresTrans" runat="server" />
+    <div id="lblParte" runat="server"></div>
+    <asp:TextBox ID="txtParte" runat="server" />
+    <div id="lblFactura" runat="server"></div>
+    <asp:TextBox ID="txtFactura" runat="server" />
+    <asp:DropDownList ID="cmbEquipos" runat="server" />
+    <div id="lblEstatus" runat="server"></div>
+    <asp:DropDownList ID="cmbEstatus" runat="server" />
+    <asp:UpdatePanel ID="updOrigen" runat="server"><ContentTemplate></ContentTemplate></asp:UpdatePanel>
+    <input type="text" id="txtOrigen" runat="server" />
+    <input type="button" id="btnOrigen" runat="server" />
+    <input type="text" id="txtDestino" runat="server" />
+    <input type="button" id="btnDestino" runat="server" />
+    <input type="text" id="txtOrden" runat="server" />
+    <asp:TextBox ID="txtReleaseNumber" runat="server" />
+    <asp:TextBox ID="txtFecSalidaIni" runat="server" />
+    <dramcale:Calendar ID="CalendarFecSalidaIni" runat="server" />
+    <ajax:MaskedEditExtender ID="MaskedEditExtender1" runat="server" />
+    <ajax:MaskedEditValidator ID="MaskedEditValidator1" runat="server" />
+    <asp:TextBox ID="txtFecSalidaFin" runat="server" />
+    <dramcale:Calendar ID="cldFecSalidaFin" runat="server" />
+    <ajax:MaskedEditExtender ID="meeDate" runat="server" />
+    <ajax:MaskedEditValidator ID="mevDate" runat="server" />
+    <asp:TextBox ID="txtFecETAIni" runat="server" />
+    <dramcale:Calendar ID="CalendarFecETAIni" runat="server" />
+    <ajax:MaskedEditExtender ID="MaskedEditExtender2" runat="server" />
+    <ajax:MaskedEditValidator ID="MaskedEditValidator2" runat="server" />
+    <asp:TextBox ID="txtFecETAFin" runat="server" />
+    <dramcale:Calendar ID="CalendarFecETAFin" runat="server" />
+    <ajax:MaskedEditExtender ID="MaskedEditExtender3" runat="server" />
+    <ajax:MaskedEditValidator ID="MaskedEditValidator3" runat="server" />
+    <asp:CheckBox ID="cheActivo" runat="server" />
+    <asp:CheckBox ID="cheArribanHoy" runat="server" />
+    <input type="hidden" id="txtIdOrigen" runat="server" />
+    <input type="hidden" id="txtIdDestino" runat="server" />
+    <asp:Button ID="btnBuscar" runat="server" />
+    <asp:UpdatePanel ID="udpGrdDocs" runat="server"><ContentTemplate></ContentTemplate></asp:UpdatePanel>
+    <asp:Label ID="lblMensaje" runat="server" />
+    <asp:DataGrid ID="grdDocumentos" runat="server" OnItemCommand="grdDocumentos_ItemCommand" />
+    <asp:CustomValidator ID="custError" runat="server" />
+    <asp:UpdatePanel ID="updGrdRel" runat="server"><ContentTemplate></ContentTemplate></asp:UpdatePanel>
+    <asp:GridView ID="grdSelectedBLs" runat="server" AutoGenerateColumns="true" OnRowDeleting="grdSelectedBLs_RowDeleting" OnRowDataBound="grdSelectedBLs_RowDataBound" />
+    <asp:Button ID="btnCreateFromBLs" runat="server" OnClick="btnCreateFromBLs_Click" />
+    <div id="lblProceso" runat="server"></div>
+    <asp:ValidationSummary ID="valError" runat="server" />
+    <input type="hidden" id="txtAreaVisible" runat="server" />
+    <input type="hidden" id="txtTipoConsulta" runat="server" />
+    <input type="hidden" id="txtConectando" runat="server" />
+    <input type="hidden" id="txtProcesando" runat="server" />
+    <table><tr><td id="tdCeldaDer" runat="server"></td></tr></table>
+</form>
+</body>
+</html>

@@ -1,0 +1,95 @@
+<%@ Page Language="C#" AutoEventWireup="true" Inherits="SupplyTrack.Formas.ConsultarPackingList" %>
+<%@ Register TagPrefix="dramcale" Namespace="DrameTec.Calendar2" Assembly="DrameTec" %>
+<%@ Register TagPrefix="ajax" Namespace="AjaxControlToolkit" Assembly="AjaxControlToolkit" %>
+<!DOCTYPE html>
+<html>
+<head runat="server"><title>SupplyTrack</title></head>
+<body>
+<form id="CDocumentoTransporte" runat="server">
+    <asp:ScriptManager ID="scriptManager1" runat="server" />
+    <table><tr><td id="tdCeldaIzq" runat="server"></td></tr></table>
+    <asp:DropDownList ID="cmbTiposDocumentoN" runat="server" OnSelectedIndexChanged="cmbTiposDocumentoN_SelectedIndexChanged" />
+    <asp:Button ID="btnLinkCargoRelease" runat="server" OnClick="btnLinkCargoRelease_Click" />
+    <asp:LinkButton ID="lnkCreate" runat="server" OnClick="lnkCreate_Click" />
+    <input type="button" id="btnConsultar2" runat="server" />
+    <input type="button" id="btnNuevoPlantilla2" runat="server" />
+    <asp:Button ID="btnNueva" runat="server" OnClick="btnNueva_Click" />
+    <div id="lblExplicacion" runat="server"></div>
+    <input type="radio" id="radGuia" runat="server" />
+    <input type="radio" id="radMaster" runat="server" />
+    <input type="text" id="txtNumeroGuia" runat="server" />
+    <input type="text" id="txtNumeroMaster" runat="server" />
+    <asp:DropDownList ID="cmbTiposTransporte" runat="server" OnSelectedIndexChanged="cmbTiposTransporte_SelectedIndexChanged" />
+    <asp:DropDownList ID="cmbTiposOperacion" runat="server" />
+    <div id="lblTipoEntidadE" runat="server"></div>
+    <asp:RadioButtonList ID="radTiposEntidadesE" runat="server" OnSelectedIndexChanged="radTiposEntidadesE_SelectedIndexChanged" />
+    <input type="hidden" id="txtDesplegarEntidadE" runat="server" />
+    <input type="hidden" id="txtIdProveedorCliente" runat="server" />
+    <input type="text" id="txtEntidad" runat="server" />
+    <input type="button" id="btnEntidades" runat="server" OnServerClick="btnEntidades_ServerClick" />
+    <asp:DropDownList ID="cmbProveedoresTrans" runat="server" />
+    <div id="lblParte" runat="server"></div>
+    <asp:TextBox ID="txtParte" runat="server" />
+    <div id="Div1" runat="server"></div>
+    <div id="lblFactura" runat="server"></div>
+    <asp:TextBox ID="txtFactura" runat="server" />
+    <asp:TextBox ID="txtSerieInvoice" runat="server" />
+    <asp:TextBox ID="txtInvoiceDate" runat="server" />
+    <dramcale:Calendar ID="calInvoiceDate" runat="server" />
+    <ajax:MaskedEditExtender ID="meeInvoiceDate" runat="server" />
+    <ajax:MaskedEditValidator ID="mevInvoiceDate" runat="server" />
+    <asp:DropDownList ID="cmbEquipos" runat="server" />
+    <div id="Div2" runat="server"></div>
+    <div id="lblEstatus" runat="server"></div>
+    <asp:DropDownList ID="cmbEstatus" runat="server" />
+    <input type="text" id="txtOrigen" runat="server" />
+    <input type="button" id="btnOrigen" runat="server" />
+    <input type="text" id="txtDestino" runat="server" />
+    <input type="button" id="btnDestino" runat="server" />
+    <input type="text" id="txtOrden" runat="server" />
+    <asp:TextBox ID="txtReleaseNumber" runat="server" />
+    <asp:TextBox ID="txtFecSalidaIni" runat="server" />
+    <dramcale:Calendar ID="CalendarFecSalidaIni" runat="server" />
+    <ajax:MaskedEditExtender ID="MaskedEditExtender1" runat="server" />
+    <ajax:MaskedEditValidator ID="MaskedEditValidator1" runat="server" />
+    <asp:TextBox ID="txtFecSalidaFin" runat="server" />
+    <dramcale:Calendar ID="cldFecSalidaFin" runat="server" />
+    <ajax:MaskedEditExtender ID="meeDate" runat="server" />
+    <ajax:MaskedEditValidator ID="mevDate" runat="server" />
+    <asp:TextBox ID="txtFecETAIni" runat="server" />
+    <dramcale:Calendar ID="CalendarFecETAIni" runat="server" />
+    <ajax:MaskedEditExtender ID="MaskedEditExtender2" runat="server" />
+    <ajax:MaskedEditValidator ID="MaskedEditValidator2" runat="server" />
+    <asp:TextBox ID="txtFecETAFin" runat="server" />
+    <dramcale:Calendar ID="CalendarFecETAFin" runat="server" />
+    <ajax:MaskedEditExtender ID="MaskedEditExtender3" runat="server" />
+    <ajax:MaskedEditValidator ID="MaskedEditValidator3" runat="server" />
+    <asp:CheckBox ID="cheActivo" runat="server" />
+    <asp:CheckBox ID="cheArribanHoy" runat="server" />
+    <input type="hidden" id="txtIdOrigen" runat="server" />
+    <input type="hidden" id="txtIdDestino" runat="server" />
+    <input type="button" id="btnNuevo2" runat="server" />
+    <asp:Button ID="btnBuscar" runat="server" OnClick="btnBuscar_Click" />
+    <asp:UpdatePanel ID="UpdatePanel1" runat="server"><ContentTemplate></ContentTemplate></asp:UpdatePanel>
+    <asp:Label ID="lblMensaje" runat="server" />
+    <asp:DataGrid ID="grdDocumentos" runat="server" OnSelectedIndexChanged="grdDocumentos_SelectedIndexChanged" />
+    <asp:CustomValidator ID="custError" runat="server" />
+    <div id="lblProceso" runat="server"></div>
+    <input type="hidden" id="txtAreaVisible" runat="server" />
+    <input type="hidden" id="txtTipoConsulta" runat="server" />
+    <input type="hidden" id="txtConectando" runat="server" />
+    <input type="hidden" id="txtProcesando" runat="server" />
+    <table><tr><td id="tdCeldaDer" runat="server"></td></tr></table>
+    <asp:ValidationSummary ID="valError" runat="server" />
+    <table id="Table3" runat="server"><tr><td></td></tr></table>
+    <input type="button" id="btnNuevo" runat="server" />
+    <input type="button" id="btnConsultar" runat="server" />
+    <asp:DropDownList ID="cmbCarriers" runat="server" />
+    <input type="button" id="btnNuevoPlantilla" runat="server" />
+    <input type="button" id="ButtonNuevo" runat="server" />
+    <input type="button" id="ButtonConsultar" runat="server" />
+    <input type="button" id="ButtonNuevoPlantilla" runat="server" />
+    <asp:Label ID="lblTitulo" runat="server" />
+</form>
+</body>
+</html>

@@ -1,0 +1,305 @@
+<%@ Page Language="C#" AutoEventWireup="true" MasterPageFile="~/Masters/MasterDefault.master" Inherits="SupplyTrack.Formas.DocumentoTransporte" %>
+<%@ Register TagPrefix="uc" TagName="PageLayout" Src="~/WEB/Sections/PageLayout.ascx" %>
+<%@ Register TagPrefix="uc" TagName="ManualException" Src="~/WEB/UserControls/ManualException.ascx" %>
+<%@ Register TagPrefix="ajax" Namespace="AjaxControlToolkit" Assembly="AjaxControlToolkit" %>
+<%@ Register TagPrefix="uc" TagName="SupplyTrackTimeZoneControl" Src="~/WEB/UserControls/SupplyTrackTimeZoneControl.ascx" %>
+<%@ Register TagPrefix="uc" TagName="SupplyTrackSearchCarrier3" Src="~/WEB/UserControls/SupplyTrackSearchCarrier3.ascx" %>
+<%@ Register TagPrefix="dramwind" Namespace="DrameTec.Window" Assembly="DrameTec" %>
+<asp:Content ID="Content1" ContentPlaceHolderID="ContentPlaceHolder1" runat="server">
+    <asp:ScriptManager ID="scriptManager1" runat="server" />
+    <uc:PageLayout ID="pageContent" runat="server" />
+    <asp:Label ID="lbllnkEntidades" runat="server" />
+    <textarea id="txtEntidadesURL" runat="server"></textarea>
+    <table><tr><td id="tdCeldaIzq" runat="server"></td></tr></table>
+    <asp:UpdatePanel ID="udpButtons" runat="server"><ContentTemplate></ContentTemplate></asp:UpdatePanel>
+    <div id="lblLogoTipoTransporte" runat="server"></div>
+    <asp:Button ID="btnNuevo" runat="server" />
+    <asp:Button ID="btnConsultar" runat="server" />
+    <input type="button" id="btnImprimir" runat="server" />
+    <input type="button" id="btnViewMapMenu" runat="server" />
+    <asp:Button ID="btnCreateSCMInvoice" runat="server" OnClick="btnCreateSCMInvoice_Click" />
+    <asp:Button ID="btnEnviarNotificacion" runat="server" OnClick="btnEnviarNotificacion_Click" />
+    <asp:Button ID="btnSCMInvoice" runat="server" />
+    <asp:Button ID="btnEventManagement" runat="server" />
+    <uc:ManualException ID="exception" runat="server" />
+    <ajax:HoverMenuExtender ID="hmeSCMInvoice" runat="server" />
+    <asp:Panel ID="pnlSCMInvoice" runat="server" />
+    <asp:GridView ID="grdSCMInvoice" runat="server" AutoGenerateColumns="true" />
+    <input type="button" id="btnClose" runat="server" />
+    <div id="lblGuias" runat="server"></div>
+    <div id="Resumen" runat="server"></div>
+    <asp:UpdatePanel ID="udpSummary" runat="server"><ContentTemplate></ContentTemplate></asp:UpdatePanel>
+    <table id="tblSummary" runat="server"><tr><td></td></tr></table>
+    <asp:Label ID="lblDGE" runat="server" />
+    <asp:Label ID="lblDI" runat="server" />
+    <asp:Label ID="lblRT" runat="server" />
+    <asp:Label ID="lblPL" runat="server" />
+    <asp:Label ID="lblCostoTotal" runat="server" />
+    <asp:UpdatePanel ID="udpErrorsAndHiddens" runat="server"><ContentTemplate></ContentTemplate></asp:UpdatePanel>
+    <asp:ValidationSummary ID="valError" runat="server" />
+    <asp:CustomValidator ID="custError" runat="server" />
+    <input type="hidden" id="txtIdDocumento" runat="server" />
+    <input type="hidden" id="txtIdProveedor" runat="server" />
+    <input type="hidden" id="txtConectando" runat="server" />
+    <input type="hidden" id="txtDesplegarResumen" runat="server" />
+    <input type="hidden" id="txtPerfil" runat="server" />
+    <input type="hidden" id="txtAccion" runat="server" />
+    <input type="hidden" id="txtDesplegarDG" runat="server" />
+    <input type="hidden" id="txtDesplegarDI" runat="server" />
+    <input type="hidden" id="txtDesplegarRT" runat="server" />
+    <input type="hidden" id="txtDesplegarDE" runat="server" />
+    <input type="hidden" id="txtDesplegarPL" runat="server" />
+    <input type="hidden" id="txtUbicacionPagina" runat="server" />
+    <input type="hidden" id="txtDesplegarCargosExtra" runat="server" />
+    <input type="hidden" id="txtTipoTransporte" runat="server" />
+    <input type="hidden" id="txtPrimer" runat="server" />
+    <input type="hidden" id="txtIdTransportista" runat="server" />
+    <input type="hidden" id="txtIdCarrier" runat="server" />
+    <asp:HiddenField ID="hdnStatusRuta" runat="server" />
+    <input type="hidden" id="TipoDesplegarEntidadD" runat="server" />
+    <input type="hidden" id="txtIdRuta" runat="server" />
+    <input type="hidden" id="txtIdRutaNueva" runat="server" />
+    <input type="hidden" id="txtIdTabuladorNuevo" runat="server" />
+    <input type="hidden" id="txtIdTabulador" runat="server" />
+    <input type="hidden" id="txtIdCall" runat="server" />
+    <input type="hidden" id="txtNuevo" runat="server" />
+    <input type="hidden" id="txtIdPackingList" runat="server" />
+    <input type="hidden" id="txtIdEquipo" runat="server" />
+    <input type="hidden" id="txtIdTipoOperacion" runat="server" />
+    <input type="hidden" id="txtIdUbicacionEmbarcador" runat="server" />
+    <input type="hidden" id="txtIdUbicacionReceptor" runat="server" />
+    <input type="hidden" id="txtIdEEI" runat="server" />
+    <asp:UpdatePanel ID="udpDivGeneral" runat="server"><ContentTemplate></ContentTemplate></asp:UpdatePanel>
+    <div id="divGeneral" runat="server"></div>
+    <input type="hidden" id="txtDesplegarDivGeneral" runat="server" />
+    <table><tr id="EncabezadoDatos" runat="server"><td></td></tr></table>
+    <img id="btnDatosGenerales" runat="server" alt="" />
+    <div id="lblTipoDocumento" runat="server"></div>
+    <asp:Label ID="lblTipoOperacion" runat="server" />
+    <uc:SupplyTrackTimeZoneControl ID="tzShipmentDate" runat="server" />
+    <uc:SupplyTrackTimeZoneControl ID="tzETA" runat="server" />
+    <input type="text" id="txtFechaRTA" runat="server" />
+    <asp:UpdatePanel ID="udpShipperReceiver" runat="server"><ContentTemplate></ContentTemplate></asp:UpdatePanel>
+    <table><tr id="trEmbarcarRecibir" runat="server"><td></td></tr></table>
+    <asp:RadioButton ID="rbtnEmbarcar" runat="server" OnCheckedChanged="rbtnEmbarcar_CheckedChanged" />
+    <asp:RadioButton ID="rbtnRecibir" runat="server" OnCheckedChanged="rbtnRecibir_CheckedChanged" />
+    <asp:UpdatePanel ID="udpShipperNumber" runat="server"><ContentTemplate></ContentTemplate></asp:UpdatePanel>
+    <input type="text" id="txtUbicacionEmb" runat="server" />
+    <asp:Button ID="btnValUbicacionEmb" runat="server" OnClick="btnValUbicacionEmb_Click" />
+    <input type="button" id="btnUbicacionEmb" runat="server" />
+    <asp:Label ID="lblErrorUbicacionEmb" runat="server" />
+    <asp:UpdatePanel ID="udpGrdShippers" runat="server"><ContentTemplate></ContentTemplate></asp:UpdatePanel>
+    <table id="tblEmbarcadores" runat="server"><tr><td></td></tr></table>
+    <asp:DataGrid ID="grdEmbarcadores" runat="server" OnItemCommand="grdEmbarcadores_ItemCommand" />
+    <table><tr id="trContacto1" runat="server"><td></td></tr></table>
+    <div id="lblContactoEmisor" runat="server"></div>
+    <asp:UpdatePanel ID="udpShipperContact" runat="server"><ContentTemplate></ContentTemplate></asp:UpdatePanel>
+    <asp:DropDownList ID="cmbContactoEmisor" runat="server" />
+    <asp:UpdatePanel ID="udpReceivers" runat="server"><ContentTemplate></ContentTemplate></asp:UpdatePanel>
+    <input type="text" id="txtUbicacionRec" runat="server" />
+    <asp:Button ID="btnValUbicacionRec" runat="server" OnClick="btnValUbicacionRec_Click" />
+    <input type="button" id="btnUbicacionRec" runat="server" />
+    <asp:Label ID="lblErrorUbicacionRec" runat="server" />
+    <asp:UpdatePanel ID="udpGrdReceivers" runat="server"><ContentTemplate></ContentTemplate></asp:UpdatePanel>
+    <table id="tblReceptores" runat="server"><tr><td></td></tr></table>
+    <asp:DataGrid ID="grdReceptores" runat="server" OnItemCommand="grdReceptores_ItemCommand" />
+    <table><tr id="trContacto2" runat="server"><td></td></tr></table>
+    <div id="lblContactoReceptor" runat="server"></div>
+    <asp:UpdatePanel ID="udpReceiverContact" runat="server"><ContentTemplate></ContentTemplate></asp:UpdatePanel>
+    <asp:DropDownList ID="cmbContactoReceptor" runat="server" />
+    <asp:Button ID="btnSiguienteDG" runat="server" />
+    <table><tr id="EncabezadoDI" runat="server"><td></td></tr></table>
+    <img id="btnDatosInformativos" runat="server" alt="" />
+    <asp:Label ID="lblDtInformativos" runat="server" />
+    <asp:TextBox ID="txtPreembarcadoPor" runat="server" />
+    <asp:TextBox ID="txtLugarRecepcion" runat="server" />
+    <asp:TextBox ID="txtLugarEntrega" runat="server" />
+    <asp:TextBox ID="txtNotificar1" runat="server" />
+    <input type="button" id="btnNotificar_1" runat="server" />
+    <asp:TextBox ID="txtNotificar2" runat="server" />
+    <input type="button" id="btnNotificar2" runat="server" />
+    <table><tr id="trFiltrarPor" runat="server"><td></td></tr></table>
+    <table id="Table2" runat="server"><tr><td></td></tr></table>
+    <div id="lblFiltrarPor" runat="server"></div>
+    <asp:RadioButtonList ID="radFiltrarPor" runat="server" />
+    <input type="hidden" id="txtDesplegarFiltrarPor" runat="server" />
+    <asp:UpdatePanel ID="udpCarrier" runat="server"><ContentTemplate></ContentTemplate></asp:UpdatePanel>
+    <asp:DropDownList ID="cmbProveedoresTransporte" runat="server" />
+    <input type="button" id="btnTransportista" runat="server" />
+    <asp:Label ID="lblGuia1" runat="server" />
+    <asp:TextBox ID="txtGuia1" runat="server" />
+    <asp:RegularExpressionValidator ID="revGuia1" runat="server" ControlToValidate="txtGuia1" ValidationExpression=".*" />
+    <asp:UpdatePanel ID="udpCurrency" runat="server" OnPreRender="udpCurrency_PreRender"><ContentTemplate></ContentTemplate></asp:UpdatePanel>
+    <asp:DropDownList ID="ddlBLCurrency" runat="server" OnSelectedIndexChanged="ddlBLCurrency_SelectedIndexChanged" />
+    <table><tr id="trGuia2" runat="server"><td></td></tr></table>
+    <asp:Label ID="lblGuia2" runat="server" />
+    <asp:TextBox ID="txtGuia2" runat="server" />
+    <asp:Label ID="lblGuia3" runat="server" />
+    <asp:TextBox ID="txtGuia3" runat="server" />
+    <asp:TextBox ID="txtNumOriginal" runat="server" />
+    <input type="button" id="btnImagen" runat="server" />
+    <table><tr id="trIsMaster" runat="server"><td></td></tr></table>
+    <asp:CheckBox ID="chkIsMaster" runat="server" />
+    <table><tr id="trMaster" runat="server"><td></td></tr></table>
+    <asp:Label ID="lblMaster" runat="server" />
+    <asp:TextBox ID="txtMaster" runat="server" />
+    <asp:UpdatePanel ID="udpBLHouse" runat="server"><ContentTemplate></ContentTemplate></asp:UpdatePanel>
+    <asp:TextBox ID="txtBLHouse" runat="server" />
+    <asp:Button ID="btnBLHouse" runat="server" />
+    <input type="button" id="btnSearchBLHouse" runat="server" />
+    <asp:Label ID="lblBLHouseDescription" runat="server" />
+    <asp:UpdatePanel ID="udpCarrierInformation" runat="server"><ContentTemplate></ContentTemplate></asp:UpdatePanel>
+    <div id="lblDatosTransportista" runat="server"></div>
+    <asp:UpdatePanel ID="upCarrier3" runat="server"><ContentTemplate></ContentTemplate></asp:UpdatePanel>
+    <uc:SupplyTrackSearchCarrier3 ID="searchCarrier3" runat="server" />
+    <asp:HiddenField ID="hdnBLHouse" runat="server" />
+    <asp:Button ID="btnSiguienteDI" runat="server" />
+    <table><tr id="EncabezadoRT" runat="server"><td></td></tr></table>
+    <img id="btnRutaTransito" runat="server" alt="" />
+    <asp:UpdatePanel ID="udpFinalReceiver" runat="server"><ContentTemplate></ContentTemplate></asp:UpdatePanel>
+    <input type="text" id="txtUbicacionFinal" runat="server" />
+    <asp:Button ID="btnValUbicacionFinal" runat="server" OnClick="btnValUbicacionFinal_Click" />
+    <input type="button" id="btnUbicacionFinal" runat="server" />
+    <asp:CheckBox ID="ckbSameLocation" runat="server" OnCheckedChanged="ckbSameLocation_CheckedChanged" />
+    <asp:Label ID="lblErrorUbicacionFinal" runat="server" />
+    <asp:UpdatePanel ID="udpGrdFinalReceiver" runat="server"><ContentTemplate></ContentTemplate></asp:UpdatePanel>
+    <table id="tblUbicacionFinal" runat="server"><tr><td></td></tr></table>
+    <asp:DataGrid ID="grdUbicacionFinal" runat="server" />
+    <table><tr><td id="trPatentes" runat="server"></td></tr></table>
+    <asp:UpdatePanel ID="udpPatents" runat="server"><ContentTemplate></ContentTemplate></asp:UpdatePanel>
+    <div id="lblPatentesExportacion" runat="server"></div>
+    <asp:DropDownList ID="cmbPatentesExportacion" runat="server" OnSelectedIndexChanged="cmbPatentesExportacion_SelectedIndexChanged" />
+    <div id="lblAduanasExportacion" runat="server"></div>
+    <asp:DropDownList ID="cmbAduanasExportacion" runat="server" />
+    <div id="lblPatentesImportacion" runat="server"></div>
+    <asp:DropDownList ID="cmbPatentesImportacion" runat="server" />
+    <asp:UpdatePanel ID="udpBtnRuta" runat="server"><ContentTemplate></ContentTemplate></asp:UpdatePanel>
+    <input type="button" id="btnRuta" runat="server" />
+    <asp:Button ID="btnRefreshRoute" runat="server" />
+    <asp:GridView ID="grdMissingDestinations" runat="server" AutoGenerateColumns="true" />
+    <asp:UpdatePanel ID="udpGrdRuta" runat="server"><ContentTemplate></ContentTemplate></asp:UpdatePanel>
+    <asp:Label ID="lblNumeroRuta" runat="server" />
+    <input type="button" id="btnLogisticRouteViewer" runat="server" />
+    <div id="lblDatosRuta" runat="server"></div>
+    <asp:UpdatePanel ID="udpMasterNumber" runat="server"><ContentTemplate></ContentTemplate></asp:UpdatePanel>
+    <table id="tblMasterNumber" runat="server"><tr><td></td></tr></table>
+    <table><tr id="trDdlMasterNumber" runat="server"><td></td></tr></table>
+    <asp:DropDownList ID="ddlMasterNumber" runat="server" OnSelectedIndexChanged="ddlMasterNumber_SelectedIndexChanged" />
+    <table><tr id="trSelectMasterBL" runat="server"><td></td></tr></table>
+    <asp:CheckBoxList ID="chlBLMaster" runat="server" />
+    <asp:UpdatePanel ID="udpRouteStatus" runat="server"><ContentTemplate></ContentTemplate></asp:UpdatePanel>
+    <asp:Label ID="lblStatusRuta" runat="server" />
+    <asp:UpdatePanel ID="udpBtnRouteStatus" runat="server"><ContentTemplate></ContentTemplate></asp:UpdatePanel>
+    <asp:Button ID="btnStatusRuta" runat="server" />
+    <asp:Button ID="btnSiguienteRT" runat="server" />
+    <table><tr id="EncabezadoPL" runat="server"><td></td></tr></table>
+    <img id="btnPackingList" runat="server" alt="" />
+    <asp:UpdatePanel ID="udpEquipments" runat="server"><ContentTemplate></ContentTemplate></asp:UpdatePanel>
+    <table><tr id="trEquipos0" runat="server"><td></td></tr></table>
+    <asp:DropDownList ID="cmbEquipos" runat="server" />
+    <asp:DropDownList ID="cmbTipoPago" runat="server" />
+    <table><tr id="trImportes" runat="server"><td></td></tr></table>
+    <asp:TextBox ID="txtImporteDeclaradoEquipo" runat="server" />
+    <asp:TextBox ID="txtImporteDeclaradoUSDEquipo" runat="server" />
+    <table><tr id="trEquipos" runat="server"><td></td></tr></table>
+    <asp:TextBox ID="txtTotalImporteEquipo" runat="server" />
+    <asp:DropDownList ID="cmbMonedas" runat="server" />
+    <asp:TextBox ID="txtTotalImporteUSDEquipo" runat="server" />
+    <table><tr id="trTotal" runat="server"><td></td></tr></table>
+    <asp:TextBox ID="txtNumeroEquipo" runat="server" />
+    <asp:Label ID="lblNumeroSerie" runat="server" />
+    <asp:TextBox ID="txtNumeroSerie" runat="server" />
+    <table><tr id="trTiposCarga" runat="server"><td></td></tr></table>
+    <asp:DropDownList ID="cmbTiposCarga" runat="server" />
+    <asp:Label ID="lblEntidadFederativa" runat="server" />
+    <asp:TextBox ID="txtEntidadFederativa" runat="server" />
+    <table><tr id="trTiposCarga2" runat="server"><td></td></tr></table>
+    <asp:DropDownList ID="cmbTiposServicios" runat="server" />
+    <asp:Label ID="lblBultos" runat="server" />
+    <asp:TextBox ID="txtBultos" runat="server" />
+    <asp:RangeValidator ID="ranBultos" runat="server" ControlToValidate="txtBultos" MinimumValue="0" MaximumValue="999999999" Type="Double" />
+    <div id="lblDatosTabulador" runat="server"></div>
+    <table><tr id="trPackingList" runat="server"><td></td></tr></table>
+    <div id="lblPackingList" runat="server"></div>
+    <asp:Button ID="btnNuevoEquipo" runat="server" />
+    <asp:Button ID="btnAgregarEquipo" runat="server" />
+    <asp:Button ID="btnLinkToCargoRelease" runat="server" OnClick="btnLinkToCargoRelease_Click" />
+    <asp:Button ID="btnUpdate" runat="server" OnClick="btnUpdate_Click" />
+    <asp:Button ID="btnRefresh" runat="server" OnClick="btnRefresh_Click" />
+    <asp:Button ID="btnReload" runat="server" />
+    <input type="button" id="btnTabulador" runat="server" />
+    <input type="button" id="btnEliminarEquipo" runat="server" />
+    <asp:Label ID="lblMensajeEquipos" runat="server" />
+    <table id="tblgrdEquipos" runat="server"><tr><td></td></tr></table>
+    <asp:DataGrid ID="grdEquipos" runat="server" OnPreRender="grdEquipos_PreRender" OnSelectedIndexChanged="grdEquipos_SelectedIndexChanged" OnItemDataBound="grdEquipos_ItemDataBound" />
+    <asp:Button ID="btnEliminarEquipos" runat="server" OnClick="btnEliminarEquipos_Click" />
+    <table><tr id="trFacturas" runat="server"><td></td></tr></table>
+    <asp:LinkButton ID="lnkLigarFactura" runat="server" />
+    <asp:DropDownList ID="cmbFacturas" runat="server" />
+    <table><tr id="trGridFacturas" runat="server"><td></td></tr></table>
+    <asp:Label ID="lblMensajesFactura" runat="server" />
+    <asp:DataGrid ID="grdDetalleFactura" runat="server" OnItemDataBound="grdDetalleFactura_ItemDataBound" />
+    <table><tr id="trLigarFactura0" runat="server"><td></td></tr></table>
+    <asp:DropDownList ID="cmbUbicacionOrigen" runat="server" />
+    <table><tr id="trLigarFactura" runat="server"><td></td></tr></table>
+    <asp:DropDownList ID="cmbUbicacionesEntrega" runat="server" />
+    <asp:Button ID="btnLigarFactura" runat="server" />
+    <table><tr id="trLigarFacturaDestinationData" runat="server"><td></td></tr></table>
+    <div id="lblUbicacionEntrega" runat="server"></div>
+    <asp:Label ID="lblMensajePackingList" runat="server" />
+    <asp:Label ID="lblMercanciaRecibida" runat="server" />
+    <table id="tblgrdPackingList" runat="server"><tr><td></td></tr></table>
+    <asp:DataGrid ID="grdPackingList" runat="server" OnDeleteCommand="grdPackingList_DeleteCommand" OnSelectedIndexChanged="grdPackingList_SelectedIndexChanged" OnItemDataBound="grdPackingList_ItemDataBound" />
+    <input type="button" id="btnEmpaques" runat="server" />
+    <asp:Button ID="btnEliminarPL" runat="server" OnClick="btnEliminarPL_Click" />
+    <asp:Button ID="btnSiguientePL" runat="server" />
+    <table><tr id="EncabezadoDE" runat="server"><td></td></tr></table>
+    <img id="btnDatosEmbarque" runat="server" alt="" />
+    <table id="Table3" runat="server"><tr><td></td></tr></table>
+    <asp:UpdatePanel ID="udpSurchargesData" runat="server"><ContentTemplate></ContentTemplate></asp:UpdatePanel>
+    <div id="lblCargosExtra" runat="server"></div>
+    <asp:Button ID="btnNuevoCargo" runat="server" />
+    <asp:Button ID="btnAddService" runat="server" />
+    <asp:Button ID="btnAddServiceOrder" runat="server" />
+    <asp:UpdatePanel ID="udpShipmentDataGrid" runat="server"><ContentTemplate></ContentTemplate></asp:UpdatePanel>
+    <table id="tblSurcharges" runat="server"><tr><td></td></tr></table>
+    <asp:DataGrid ID="grdServices" runat="server" OnEditCommand="grdServices_EditCommand" OnCancelCommand="grdServices_CancelCommand" OnUpdateCommand="grdServices_UpdateCommand" OnDeleteCommand="grdServices_DeleteCommand" OnItemDataBound="grdServices_ItemDataBound" />
+    <asp:DataGrid ID="grdCargosExtra" runat="server" OnItemDataBound="grdCargosExtra_ItemDataBound" OnUpdateCommand="grdCargosExtra_UpdateCommand" OnEditCommand="grdCargosExtra_EditCommand" OnDeleteCommand="grdCargosExtra_DeleteCommand" OnCancelCommand="grdCargosExtra_CancelCommand" />
+    <table id="Table1" runat="server"><tr><td></td></tr></table>
+    <asp:UpdatePanel ID="udpInsurances" runat="server"><ContentTemplate></ContentTemplate></asp:UpdatePanel>
+    <input type="button" id="btnAddInsurance" runat="server" />
+    <asp:Button ID="btnRefreshInsurances" runat="server" />
+    <table id="tblInsurances" runat="server"><tr><td></td></tr></table>
+    <asp:GridView ID="grdInsurances" runat="server" AutoGenerateColumns="true" />
+    <asp:TextBox ID="txtDatosEmbarque" runat="server" />
+    <asp:CheckBox ID="cheActivo" runat="server" />
+    <asp:UpdatePanel ID="udpShipmentDataTotals" runat="server"><ContentTemplate></ContentTemplate></asp:UpdatePanel>
+    <asp:TextBox ID="txtTotalPrepaid" runat="server" />
+    <asp:TextBox ID="txtTotalCollect" runat="server" />
+    <asp:Label ID="lblMoneda" runat="server" />
+    <table><tr id="tblMostrarOcultarTodo" runat="server"><td></td></tr></table>
+    <asp:UpdatePanel ID="udpButtons2" runat="server"><ContentTemplate></ContentTemplate></asp:UpdatePanel>
+    <asp:Button ID="btnAplicar" runat="server" />
+    <asp:Button ID="btnCloseSend" runat="server" />
+    <asp:Button ID="btnRecepción" runat="server" OnClick="btnRecepción_Click" />
+    <input type="button" id="btnRegresarAFactura" runat="server" />
+    <input type="button" id="btnCartaInstrucciones" runat="server" />
+    <asp:Button ID="ButtonCancelBL" runat="server" />
+    <asp:Button ID="btnEEI" runat="server" />
+    <asp:Button ID="btnIssues" runat="server" OnClick="btnIssues_Click" />
+    <asp:UpdatePanel ID="udpValidationSummary" runat="server"><ContentTemplate></ContentTemplate></asp:UpdatePanel>
+    <asp:ValidationSummary ID="valError2" runat="server" />
+    <table><tr><td id="tdCeldaDer" runat="server"></td></tr></table>
+    <dramwind:Dialog ID="dlgMissingDestinationRoutes" runat="server" />
+    <dramwind:Dialog ID="dlgForumCreate" runat="server" />
+    <asp:UpdatePanel ID="updCriticalForumCreate" runat="server"><ContentTemplate></ContentTemplate></asp:UpdatePanel>
+    <asp:DropDownList ID="ddlCausa" runat="server" />
+    <asp:CompareValidator ID="cmvCausa" runat="server" ControlToValidate="ddlCausa" Operator="DataTypeCheck" Type="String" />
+    <asp:DropDownList ID="DropDownCauseFactor" runat="server" />
+    <asp:CompareValidator ID="CmvCauseFactor" runat="server" ControlToValidate="DropDownCauseFactor" Operator="DataTypeCheck" Type="String" />
+    <asp:UpdatePanel ID="UpdForumCreate" runat="server"><ContentTemplate></ContentTemplate></asp:UpdatePanel>
+    <asp:CheckBox ID="chkForumCreate" runat="server" />
+    <asp:TextBox ID="txtObservations" runat="server" />
+    <asp:Button ID="btnAddForums" runat="server" />
+    <asp:Label ID="lblMessageCritical" runat="server" />
+</asp:Content>

@@ -1,0 +1,219 @@
+<%@ Page Language="C#" AutoEventWireup="true" Inherits="SupplyTrack.Formas.PackingList" %>
+<%@ Register TagPrefix="uc" TagName="PageLayout" Src="~/WEB/Sections/PageLayout.ascx" %>
+<!DOCTYPE html>
+<html>
+<head runat="server"><title>SupplyTrack</title></head>
+<body>
+<form id="DocumentoTransporte" runat="server">
+    <asp:DropDownList ID="cmbEmbarcadoresTransporte" runat="server" />
+    <div id="lblTipoEntidadER" runat="server"></div>
+    <table><tr id="trUbiciones" runat="server"><td></td></tr></table>
+    <div id="lblDatosCarrier" runat="server"></div>
+    <div id="DIV1" runat="server"></div>
+    <input type="button" id="btnCarrier" runat="server" />
+    <asp:DropDownList ID="DropDownList1" runat="server" />
+    <asp:DataGrid ID="grdReceptoreses" runat="server" />
+    <uc:PageLayout ID="pageContent" runat="server" />
+    <table><tr><td id="tdCeldaIzq" runat="server"></td></tr></table>
+    <div id="lblLogoTipoTransporte" runat="server"></div>
+    <asp:Button ID="btnNuevo" runat="server" />
+    <asp:Button ID="btnConsultar" runat="server" />
+    <asp:Button ID="btnEnviarNotificacionEquipos" runat="server" OnClick="btnEnviarNotificacionEquipos_Click" />
+    <input type="button" id="btnImprimir" runat="server" />
+    <asp:Button ID="btnCreateSCMInvoice" runat="server" OnClick="btnCreateSCMInvoice_Click" />
+    <asp:Button ID="btnEnviarNotificacion" runat="server" OnClick="btnEnviarNotificacion_Click" />
+    <div id="lblGuias" runat="server"></div>
+    <div id="Resumen" runat="server"></div>
+    <asp:Label ID="lblDGE" runat="server" />
+    <asp:Label ID="lblDI" runat="server" />
+    <asp:Label ID="lblRT" runat="server" />
+    <asp:Label ID="lblPL" runat="server" />
+    <asp:Label ID="lblCostoTotal" runat="server" />
+    <asp:ValidationSummary ID="valError" runat="server" />
+    <asp:CustomValidator ID="custError" runat="server" />
+    <input type="hidden" id="txtIdDocumento" runat="server" />
+    <input type="hidden" id="txtIdProveedor" runat="server" />
+    <input type="hidden" id="txtConectando" runat="server" />
+    <input type="hidden" id="txtDesplegarResumen" runat="server" />
+    <input type="hidden" id="txtPerfil" runat="server" />
+    <input type="hidden" id="txtAccion" runat="server" />
+    <div id="divGeneral" runat="server"></div>
+    <input type="hidden" id="txtDesplegarDivGeneral" runat="server" />
+    <table><tr id="EncabezadoDatos" runat="server"><td></td></tr></table>
+    <img id="btnDatosGenerales" runat="server" alt="" />
+    <div id="lblTipoDocumento" runat="server"></div>
+    <asp:Label ID="lblTipoOperacion" runat="server" />
+    <input type="hidden" id="txtIdTipoOperacion" runat="server" />
+    <input type="text" id="txtFechaS" runat="server" />
+    <input type="button" id="btnFechaS" runat="server" />
+    <asp:CompareValidator ID="comFechaSalida" runat="server" ControlToValidate="txtFechaS" Operator="DataTypeCheck" Type="String" />
+    <input type="text" id="txtHoraS" runat="server" />
+    <input type="text" id="txtMinutoS" runat="server" />
+    <asp:RangeValidator ID="valHora1" runat="server" ControlToValidate="txtHoraS" MinimumValue="0" MaximumValue="999999999" Type="Double" />
+    <asp:RangeValidator ID="valMinuto1" runat="server" ControlToValidate="txtMinutoS" MinimumValue="0" MaximumValue="999999999" Type="Double" />
+    <asp:Label ID="lblFechaETA" runat="server" />
+    <input type="text" id="txtFechaRTA" runat="server" />
+    <table><tr id="trEmbarcarRecibir" runat="server"><td></td></tr></table>
+    <asp:RadioButton ID="rbtnEmbarcar" runat="server" OnCheckedChanged="rbtnEmbarcar_CheckedChanged" />
+    <asp:RadioButton ID="rbtnRecibir" runat="server" OnCheckedChanged="rbtnRecibir_CheckedChanged" />
+    <input type="text" id="txtUbicacionEmb" runat="server" />
+    <asp:Button ID="btnValUbicacionEmb" runat="server" OnClick="btnValUbicacionEmb_Click" />
+    <input type="button" id="btnUbicacionEmb" runat="server" />
+    <asp:Label ID="lblErrorUbicacionEmb" runat="server" />
+    <asp:DataGrid ID="grdEmbarcadores" runat="server" OnItemCommand="grdEmbarcadores_ItemCommand" />
+    <table><tr id="trContacto1" runat="server"><td></td></tr></table>
+    <asp:DropDownList ID="cmbContactoEmisor" runat="server" />
+    <input type="text" id="txtUbicacionRec" runat="server" />
+    <asp:Button ID="btnValUbicacionRec" runat="server" OnClick="btnValUbicacionRec_Click" />
+    <input type="button" id="btnUbicacionRec" runat="server" />
+    <asp:Label ID="lblErrorUbicacionRec" runat="server" />
+    <asp:DataGrid ID="grdReceptores" runat="server" OnItemCommand="grdReceptores_ItemCommand" />
+    <table><tr id="trContacto2" runat="server"><td></td></tr></table>
+    <asp:DropDownList ID="cmbContactoReceptor" runat="server" />
+    <input type="hidden" id="txtTipoTransporte" runat="server" />
+    <input type="hidden" id="txtPrimer" runat="server" />
+    <asp:Button ID="btnSiguienteDG" runat="server" />
+    <table><tr id="EncabezadoDI" runat="server"><td></td></tr></table>
+    <img id="btnDatosInformativos" runat="server" alt="" />
+    <asp:Label ID="lblDtInformativos" runat="server" />
+    <asp:TextBox ID="txtPreembarcadoPor" runat="server" />
+    <asp:TextBox ID="txtLugarRecepcion" runat="server" />
+    <asp:TextBox ID="txtLugarEntrega" runat="server" />
+    <asp:TextBox ID="txtNotificar1" runat="server" />
+    <input type="button" id="btnNotificar_1" runat="server" />
+    <asp:TextBox ID="txtNotificar2" runat="server" />
+    <input type="button" id="btnNotificar2" runat="server" />
+    <table><tr id="trFiltrarPor" runat="server"><td></td></tr></table>
+    <table id="Table2" runat="server"><tr><td></td></tr></table>
+    <div id="lblFiltrarPor" runat="server"></div>
+    <asp:RadioButtonList ID="radFiltrarPor" runat="server" OnSelectedIndexChanged="radFiltrarPor_SelectedIndexChanged" />
+    <input type="hidden" id="txtDesplegarFiltrarPor" runat="server" />
+    <asp:DropDownList ID="cmbProveedoresTransporte" runat="server" OnSelectedIndexChanged="cmbProveedoresTransporte_SelectedIndexChanged" />
+    <input type="button" id="btnTransportista" runat="server" />
+    <div id="lblDatosTransportista" runat="server"></div>
+    <asp:Label ID="lblGuia1" runat="server" />
+    <asp:TextBox ID="txtGuia1" runat="server" />
+    <asp:Label ID="lblGuia2" runat="server" />
+    <input type="hidden" id="txtIdTransportista" runat="server" />
+    <asp:TextBox ID="txtGuia2" runat="server" />
+    <input type="button" id="btnImagen" runat="server" />
+    <asp:Label ID="lblGuia3" runat="server" />
+    <asp:TextBox ID="txtGuia3" runat="server" />
+    <input type="hidden" id="txtIdCarrier" runat="server" />
+    <asp:TextBox ID="txtNumOriginal" runat="server" />
+    <asp:DropDownList ID="ddlBLCurrency" runat="server" OnSelectedIndexChanged="ddlBLCurrency_SelectedIndexChanged" />
+    <asp:Button ID="btnSiguienteDI" runat="server" />
+    <table><tr id="EncabezadoRT" runat="server"><td></td></tr></table>
+    <img id="btnRutaTransito" runat="server" alt="" />
+    <input type="text" id="txtUbicacionFinal" runat="server" />
+    <asp:Button ID="btnValUbicacionFinal" runat="server" OnClick="btnValUbicacionFinal_Click" />
+    <input type="button" id="btnUbicacionFinal" runat="server" />
+    <asp:CheckBox ID="ckbSameLocation" runat="server" OnCheckedChanged="ckbSameLocation_CheckedChanged" />
+    <asp:Label ID="lblErrorUbicacionFinal" runat="server" />
+    <asp:DataGrid ID="grdUbicacionFinal" runat="server" />
+    <table><tr><td id="trPatentes" runat="server"></td></tr></table>
+    <asp:DropDownList ID="cmbPatentesExportacion" runat="server" OnSelectedIndexChanged="cmbPatentesExportacion_SelectedIndexChanged" />
+    <asp:DropDownList ID="cmbAduanasExportacion" runat="server" />
+    <asp:DropDownList ID="cmbPatentesImportacion" runat="server" />
+    <input type="button" id="btnRuta" runat="server" />
+    <asp:Label ID="lblNumeroRuta" runat="server" />
+    <div id="lblDatosRuta" runat="server"></div>
+    <asp:Label ID="lblStatusRuta" runat="server" />
+    <asp:HiddenField ID="hdnStatusRuta" runat="server" />
+    <asp:Button ID="btnStatusRuta" runat="server" />
+    <input type="hidden" id="TipoDesplegarEntidadD" runat="server" />
+    <input type="hidden" id="txtIdRuta" runat="server" />
+    <input type="hidden" id="txtIdRutaNueva" runat="server" />
+    <asp:Button ID="btnSiguienteRT" runat="server" />
+    <table><tr id="EncabezadoPL" runat="server"><td></td></tr></table>
+    <img id="btnPackingList" runat="server" alt="" />
+    <input type="hidden" id="txtIdPackingList" runat="server" />
+    <input type="hidden" id="txtIdEquipo" runat="server" />
+    <table><tr id="trEquipos0" runat="server"><td></td></tr></table>
+    <asp:DropDownList ID="cmbEquipos" runat="server" />
+    <asp:DropDownList ID="cmbTipoPago" runat="server" />
+    <table><tr id="trImportes" runat="server"><td></td></tr></table>
+    <asp:TextBox ID="txtImporteDeclaradoEquipo" runat="server" />
+    <asp:TextBox ID="txtImporteDeclaradoUSDEquipo" runat="server" />
+    <table><tr id="trEquipos" runat="server"><td></td></tr></table>
+    <asp:TextBox ID="txtTotalImporteEquipo" runat="server" />
+    <asp:DropDownList ID="cmbMonedas" runat="server" />
+    <asp:TextBox ID="txtTotalImporteUSDEquipo" runat="server" />
+    <table><tr id="trTotal" runat="server"><td></td></tr></table>
+    <asp:TextBox ID="txtNumeroEquipo" runat="server" />
+    <asp:Label ID="lblNumeroSerie" runat="server" />
+    <asp:TextBox ID="txtNumeroSerie" runat="server" />
+    <table><tr id="trTiposCarga" runat="server"><td></td></tr></table>
+    <asp:Label ID="lblEntidadFederativa" runat="server" />
+    <input type="hidden" id="txtIdTabuladorNuevo" runat="server" />
+    <input type="hidden" id="txtIdTabulador" runat="server" />
+    <input type="hidden" id="txtIdCall" runat="server" />
+    <asp:TextBox ID="txtEntidadFederativa" runat="server" />
+    <table><tr id="trTiposCarga2" runat="server"><td></td></tr></table>
+    <asp:DropDownList ID="cmbTiposCarga" runat="server" />
+    <asp:DropDownList ID="cmbTiposServicios" runat="server" />
+    <asp:Label ID="lblBultos" runat="server" />
+    <asp:TextBox ID="txtBultos" runat="server" />
+    <asp:RangeValidator ID="ranBultos" runat="server" ControlToValidate="txtBultos" MinimumValue="0" MaximumValue="999999999" Type="Double" />
+    <div id="lblDatosTabulador" runat="server"></div>
+    <table><tr id="trPackingList" runat="server"><td></td></tr></table>
+    <div id="lblPackingList" runat="server"></div>
+    <asp:Button ID="btnNuevoEquipo" runat="server" OnClick="btnNuevoEquipo_Click" />
+    <asp:Button ID="btnAgregarEquipo" runat="server" OnClick="btnAgregarEquipo_Click" />
+    <asp:Button ID="btnLinkToCargoRelease" runat="server" OnClick="btnLinkToCargoRelease_Click" />
+    <asp:Button ID="btnUpdate" runat="server" OnClick="btnUpdate_Click" />
+    <input type="button" id="btnTabulador" runat="server" />
+    <input type="button" id="btnEliminarEquipo" runat="server" />
+    <asp:Label ID="lblMensajeEquipos" runat="server" />
+    <div id="EncabezadoGrid2" runat="server"></div>
+    <asp:DataGrid ID="grdEquipos" runat="server" OnSelectedIndexChanged="grdEquipos_SelectedIndexChanged" OnItemDataBound="grdEquipos_ItemDataBound" OnPreRender="grdEquipos_PreRender" />
+    <asp:Button ID="btnEliminarEquipos" runat="server" OnClick="btnEliminarEquipos_Click" />
+    <asp:LinkButton ID="lnkLigarFactura" runat="server" OnClick="lnkLigarFactura_Click" />
+    <table><tr><td id="trFacturas" runat="server"></td></tr></table>
+    <asp:DropDownList ID="cmbFacturas" runat="server" OnSelectedIndexChanged="cmbFacturas_SelectedIndexChanged" />
+    <table><tr id="trGridFacturas" runat="server"><td></td></tr></table>
+    <asp:Label ID="lblMensajesFactura" runat="server" />
+    <asp:DataGrid ID="grdDetalleFactura" runat="server" OnItemDataBound="grdDetalleFactura_ItemDataBound" />
+    <table><tr id="trLigarFactura0" runat="server"><td></td></tr></table>
+    <asp:DropDownList ID="cmbUbicacionOrigen" runat="server" />
+    <table><tr id="trLigarFactura" runat="server"><td></td></tr></table>
+    <asp:DropDownList ID="cmbUbicacionesEntrega" runat="server" />
+    <div id="lblUbicacionEntrega" runat="server"></div>
+    <asp:Button ID="btnLigarFactura" runat="server" OnClick="btnLigarFactura_Click" />
+    <asp:Label ID="lblMensajePackingList" runat="server" />
+    <asp:Label ID="lblMercanciaRecibida" runat="server" />
+    <div id="EncabezadoGrid" runat="server"></div>
+    <asp:DataGrid ID="grdPackingList" runat="server" OnDeleteCommand="grdPackingList_DeleteCommand" OnSelectedIndexChanged="grdPackingList_SelectedIndexChanged" OnItemDataBound="grdPackingList_ItemDataBound" />
+    <input type="button" id="btnEmpaques" runat="server" />
+    <asp:Button ID="btnEliminarPL" runat="server" OnClick="btnEliminarPL_Click" />
+    <asp:Button ID="btnSiguientePL" runat="server" />
+    <table><tr id="EncabezadoDE" runat="server"><td></td></tr></table>
+    <img id="btnDatosEmbarque" runat="server" alt="" />
+    <table id="Table3" runat="server"><tr><td></td></tr></table>
+    <div id="lblCargosExtra" runat="server"></div>
+    <asp:Button ID="btnNuevoCargo" runat="server" OnClick="btnNuevoCargo_Click" />
+    <input type="hidden" id="txtNuevo" runat="server" />
+    <asp:DataGrid ID="grdCargosExtra" runat="server" OnUpdateCommand="grdCargosExtra_UpdateCommand" OnEditCommand="grdCargosExtra_EditCommand" OnDeleteCommand="grdCargosExtra_DeleteCommand" OnCancelCommand="grdCargosExtra_CancelCommand" OnItemDataBound="grdCargosExtra_ItemDataBound" />
+    <asp:TextBox ID="txtDatosEmbarque" runat="server" />
+    <asp:CheckBox ID="cheActivo" runat="server" />
+    <asp:TextBox ID="txtTotalPrepaid" runat="server" />
+    <asp:TextBox ID="txtTotalCollect" runat="server" />
+    <asp:Label ID="lblMoneda" runat="server" />
+    <table><tr id="tblMostrarOcultarTodo" runat="server"><td></td></tr></table>
+    <asp:Button ID="btnAplicar" runat="server" OnClick="btnAplicar_Click" />
+    <asp:Button ID="btnRecepción" runat="server" OnClick="btnRecepción_Click" />
+    <input type="button" id="btnRegresarAFactura" runat="server" />
+    <input type="button" id="btnCartaInstrucciones" runat="server" />
+    <table><tr><td id="tdCeldaDer" runat="server"></td></tr></table>
+    <input type="hidden" id="txtDesplegarDG" runat="server" />
+    <input type="hidden" id="txtDesplegarDI" runat="server" />
+    <input type="hidden" id="txtDesplegarRT" runat="server" />
+    <input type="hidden" id="txtDesplegarDE" runat="server" />
+    <input type="hidden" id="txtDesplegarPL" runat="server" />
+    <input type="hidden" id="txtUbicacionPagina" runat="server" />
+    <input type="hidden" id="txtDesplegarCargosExtra" runat="server" />
+    <asp:Button ID="btnRefresh" runat="server" OnClick="btnRefresh_Click" />
+    <asp:ValidationSummary ID="valError2" runat="server" />
+</form>
+</body>
+</html>

@@ -1,0 +1,33 @@
+<%@ Page Language="C#" AutoEventWireup="true" MasterPageFile="~/Masters/MasterDefault.master" Inherits="SupplyTrack.WEB.Forms.Pag_AddBLMaster" %>
+<asp:Content ID="Content1" ContentPlaceHolderID="ContentPlaceHolder1" runat="server">
+    <asp:ScriptManager ID="ScriptManager1" runat="server" />
+    <asp:Button ID="btnNew" runat="server" OnClick="btnNew_Click" />
+    <asp:Button ID="btnSearch" runat="server" OnClick="btnSearch_Click" />
+    <asp:Button ID="btnEventManagement" runat="server" />
+    <input type="button" id="btnClose" runat="server" />
+    <asp:UpdatePanel ID="udpMessage" runat="server"><ContentTemplate></ContentTemplate></asp:UpdatePanel>
+    <asp:Label ID="lblMessage" runat="server" />
+    <asp:TextBox ID="txtBlMasterNumber" runat="server" />
+    <asp:RequiredFieldValidator ID="rfvBlMasterNumber" runat="server" ControlToValidate="txtBlMasterNumber" />
+    <asp:UpdatePanel ID="udpCarrier" runat="server"><ContentTemplate></ContentTemplate></asp:UpdatePanel>
+    <asp:TextBox ID="txtCarrier" runat="server" />
+    <asp:HiddenField ID="hdnCarrier" runat="server" />
+    <asp:Button ID="btnCarrier" runat="server" />
+    <input type="button" id="btnSearchCarrier" runat="server" />
+    <asp:RequiredFieldValidator ID="rfvCarrier" runat="server" ControlToValidate="txtCarrier" />
+    <asp:Label ID="lblCarrierDescription" runat="server" />
+    <asp:Button ID="btnApply" runat="server" OnClick="btnApply_Click" />
+    <asp:UpdatePanel ID="udpSelectBL" runat="server"><ContentTemplate></ContentTemplate></asp:UpdatePanel>
+    <table><tr id="trSelectBL" runat="server"><td></td></tr></table>
+    <asp:UpdatePanel ID="udpBLNumber" runat="server"><ContentTemplate></ContentTemplate></asp:UpdatePanel>
+    <asp:TextBox ID="txtBL" runat="server" />
+    <asp:HiddenField ID="hdnBL" runat="server" />
+    <asp:Button ID="btnBL" runat="server" />
+    <input type="button" id="btnSearchBL" runat="server" />
+    <asp:Label ID="lblBLDescription" runat="server" />
+    <asp:Button ID="btnAddBL" runat="server" OnClick="btnAddBL_OnClick" />
+    <table><tr id="trGrdBL" runat="server"><td></td></tr></table>
+    <asp:GridView ID="grdBls" runat="server" AutoGenerateColumns="true" />
+    <asp:Label ID="Label1" runat="server" />
+    <asp:Label ID="lblTotal" runat="server" />
+</asp:Content>

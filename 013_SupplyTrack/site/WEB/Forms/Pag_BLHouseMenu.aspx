@@ -1,0 +1,44 @@
+<%@ Page Language="C#" AutoEventWireup="true" MasterPageFile="~/Masters/MasterDefault.master" Inherits="SupplyTrack.WEB.Forms.Pag_BLHouseMenu" %>
+<%@ Register TagPrefix="uc" TagName="SupplyTrackSearchEntity" Src="~/WEB/UserControls/SupplyTrackSearchEntity.ascx" %>
+<%@ Register TagPrefix="dramwind" Namespace="DrameTec.Window" Assembly="DrameTec" %>
+<%@ Register TagPrefix="dramflyo" Namespace="DrameTec.Flyout2" Assembly="DrameTec" %>
+<asp:Content ID="Content1" ContentPlaceHolderID="ContentPlaceHolder1" runat="server">
+    <asp:ScriptManager ID="scriptManager1" runat="server" />
+    <div id="h1Title" runat="server"></div>
+    <asp:Button ID="ButtonNuevo" runat="server" OnClick="ButtonNuevo_Click" />
+    <asp:Button ID="btnClearFields" runat="server" OnClick="btnClearFields_Click" />
+    <asp:UpdatePanel ID="udpSearchControls" runat="server"><ContentTemplate></ContentTemplate></asp:UpdatePanel>
+    <asp:UpdatePanel ID="udpDocumentSearchType" runat="server"><ContentTemplate></ContentTemplate></asp:UpdatePanel>
+    <asp:RadioButtonList ID="rblDocumentSearchType" runat="server" OnSelectedIndexChanged="rblDocumentSearchType_SelectedIndexChanged" />
+    <asp:UpdatePanel ID="udpNumberText" runat="server"><ContentTemplate></ContentTemplate></asp:UpdatePanel>
+    <asp:Label ID="lblNumber" runat="server" />
+    <asp:TextBox ID="txtNumber" runat="server" />
+    <asp:UpdatePanel ID="udpTransportSupplier" runat="server"><ContentTemplate></ContentTemplate></asp:UpdatePanel>
+    <uc:SupplyTrackSearchEntity ID="seTransportSupplier" runat="server" />
+    <asp:DropDownList ID="ddlTransportType" runat="server" />
+    <asp:Button ID="btnSearch" runat="server" OnClick="btnSearch_Click" />
+    <asp:UpdatePanel ID="udpMessages" runat="server"><ContentTemplate></ContentTemplate></asp:UpdatePanel>
+    <asp:Label ID="lblMessages" runat="server" />
+    <asp:UpdatePanel ID="udpResults" runat="server"><ContentTemplate></ContentTemplate></asp:UpdatePanel>
+    <table id="tblResultGrids" runat="server"><tr><td></td></tr></table>
+    <asp:GridView ID="grdTransportDocuments" runat="server" AutoGenerateColumns="true" OnRowDataBound="grdTransportDocuments_RowDataBound" />
+    <asp:GridView ID="grdBLMaster" runat="server" AutoGenerateColumns="true" OnRowDataBound="grdBLMaster_RowDataBound" />
+    <dramwind:Window ID="wdwUpdateBL" runat="server" />
+    <asp:UpdatePanel ID="udpTransportDocumentData" runat="server"><ContentTemplate></ContentTemplate></asp:UpdatePanel>
+    <uc:SupplyTrackSearchEntity ID="seNewTransportSupplier" runat="server" OnCleared="seNewTransportSupplier_Cleared" />
+    <asp:HiddenField ID="hdnIdLogisticRoute" runat="server" />
+    <asp:HiddenField ID="hdnIdTransportDocument" runat="server" />
+    <asp:HiddenField ID="hdnIdBLCurrency" runat="server" />
+    <asp:CompareValidator ID="cmvTransportSupplier" runat="server" ControlToValidate="ddlTransportType" Operator="DataTypeCheck" Type="String" />
+    <asp:UpdatePanel ID="udpWindowMessages" runat="server"><ContentTemplate></ContentTemplate></asp:UpdatePanel>
+    <asp:Label ID="lblWindowMessages" runat="server" />
+    <asp:UpdatePanel ID="udpEquipments" runat="server"><ContentTemplate></ContentTemplate></asp:UpdatePanel>
+    <asp:GridView ID="grdEquipments" runat="server" AutoGenerateColumns="true" OnRowDataBound="grdEquipments_RowDataBound" />
+    <asp:UpdatePanel ID="udpSurcharges" runat="server"><ContentTemplate></ContentTemplate></asp:UpdatePanel>
+    <asp:GridView ID="grdSurcharges" runat="server" AutoGenerateColumns="true" OnRowDataBound="grdSurcharges_RowDataBound" />
+    <asp:UpdatePanel ID="udpApply" runat="server"><ContentTemplate></ContentTemplate></asp:UpdatePanel>
+    <asp:Button ID="btnApply" runat="server" OnClick="btnApply_Click" />
+    <input type="button" id="btnCancel" runat="server" />
+    <dramflyo:Flyout ID="Flyout" runat="server" />
+    <asp:Panel ID="Temp" runat="server" />
+</asp:Content>

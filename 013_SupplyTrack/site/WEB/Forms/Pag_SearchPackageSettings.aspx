@@ -1,0 +1,15 @@
+<%@ Page Language="C#" AutoEventWireup="true" MasterPageFile="~/Masters/MasterDefault.master" Inherits="SupplyTrack.WEB.Forms.Pag_SearchPackageSettings" %>
+<%@ Register TagPrefix="uc" TagName="SupplyTrackSearchPartModel" Src="~/WEB/UserControls/SupplyTrackSearchPartModel.ascx" %>
+<%@ Register TagPrefix="ajax" Namespace="AjaxControlToolkit" Assembly="AjaxControlToolkit" %>
+<asp:Content ID="Content1" ContentPlaceHolderID="ContentPlaceHolder1" runat="server">
+    <asp:ScriptManager ID="scriptManager1" runat="server" />
+    <asp:UpdatePanel ID="upd" runat="server"><ContentTemplate></ContentTemplate></asp:UpdatePanel>
+    <div id="lblTitle" runat="server"></div>
+    <asp:RadioButtonList ID="rblOptions" runat="server" OnSelectedIndexChanged="rblOptions_SelectedIndexChanged" />
+    <uc:SupplyTrackSearchPartModel ID="searchPartModel" runat="server" />
+    <table id="tblGrid" runat="server"><tr><td></td></tr></table>
+    <asp:GridView ID="grdCustomerSupplier" runat="server" AutoGenerateColumns="true" OnPageIndexChanging="grdCustomerSupplier_PageIndexChanging" OnRowDataBound="grdCustomerSupplier_RowDataBound" />
+    <asp:Label ID="lblErrors" runat="server" />
+    <ajax:ModalPopupExtender ID="ModalProgress" runat="server" />
+    <asp:Panel ID="pnlPopup" runat="server" />
+</asp:Content>

@@ -1,0 +1,37 @@
+<%@ Page Language="C#" AutoEventWireup="true" MasterPageFile="~/Masters/MasterDefault.master" Inherits="SupplyTrack.WEB.Forms.Pop_AddLORMETOWhitPackage" %>
+<%@ Register TagPrefix="webc" Namespace="WebControlsEx" Assembly="WebControlsEx" %>
+<%@ Register TagPrefix="ajax" Namespace="AjaxControlToolkit" Assembly="AjaxControlToolkit" %>
+<asp:Content ID="Content1" ContentPlaceHolderID="ContentPlaceHolder1" runat="server">
+    <asp:ScriptManager ID="ScriptManager1" runat="server" />
+    <asp:UpdatePanel ID="udpAddLORMETO" runat="server"><ContentTemplate></ContentTemplate></asp:UpdatePanel>
+    <div id="lblTitle" runat="server"></div>
+    <asp:HiddenField ID="idRelReceptionPackageContent" runat="server" />
+    <asp:Button ID="btnClose" runat="server" />
+    <asp:Label ID="lblPartModel" runat="server" />
+    <asp:Label ID="lblPartModelData" runat="server" />
+    <asp:Label ID="lblType" runat="server" />
+    <asp:RadioButton ID="rdbLORMETO" runat="server" OnCheckedChanged="rdbLORMETO_CheckedChanged" />
+    <asp:RadioButton ID="rdbPPM" runat="server" OnCheckedChanged="rdbPPM_CheckedChanged" />
+    <asp:Label ID="lblDescription" runat="server" />
+    <asp:Label ID="lblDescriptionData" runat="server" />
+    <asp:Label ID="lblReason" runat="server" />
+    <webc:DropDownListEx ID="cmbReason" runat="server" />
+    <asp:RequiredFieldValidator ID="rfvReason" runat="server" ControlToValidate="txtComments" />
+    <asp:Label ID="lblAmountShipped" runat="server" />
+    <asp:Label ID="lblAmountShippedData" runat="server" />
+    <asp:Label ID="lblComments" runat="server" />
+    <asp:TextBox ID="txtComments" runat="server" />
+    <asp:Label ID="lblDifference" runat="server" />
+    <asp:Label ID="lblDifferenceData" runat="server" />
+    <asp:Label ID="lblAmountJustify" runat="server" />
+    <asp:Label ID="lblAmountJustifyData" runat="server" />
+    <asp:Label ID="lblEquipmentReceived" runat="server" />
+    <asp:GridView ID="grdMerchandise" runat="server" AutoGenerateColumns="true" OnRowDataBound="grdMerchandise_RowDataBound" />
+    <asp:Button ID="btnApply" runat="server" OnClick="btnApply_Click" />
+    <asp:Label ID="lblEquipmentInTransit" runat="server" />
+    <asp:GridView ID="grdLORMETO" runat="server" AutoGenerateColumns="true" OnRowDataBound="grdLORMETO_RowDataBound" />
+    <asp:Button ID="btnDelete" runat="server" OnClick="btnDelete_Click" />
+    <asp:Label ID="lblExceptions" runat="server" />
+    <ajax:ModalPopupExtender ID="ModalProgress" runat="server" />
+    <asp:Panel ID="pnlPopup" runat="server" />
+</asp:Content>

@@ -1,0 +1,63 @@
+<%@ Page Language="C#" AutoEventWireup="true" MasterPageFile="~/Masters/MasterDefault.master" Inherits="SupplyTrack.WEB.Forms.Pop_AddPackageTypeTemplate" %>
+<%@ Register TagPrefix="uc" TagName="SupplyTrackSearchPartModel" Src="~/WEB/UserControls/SupplyTrackSearchPartModel.ascx" %>
+<%@ Register TagPrefix="ajax" Namespace="AjaxControlToolkit" Assembly="AjaxControlToolkit" %>
+<asp:Content ID="Content1" ContentPlaceHolderID="ContentPlaceHolder1" runat="server">
+    <asp:ScriptManager ID="scriptManager" runat="server" />
+    <input type="button" id="btnNew" runat="server" />
+    <asp:Button ID="btnClearFields" runat="server" OnClick="btnClearFields_Click" />
+    <asp:UpdatePanel ID="udpData" runat="server" OnLoad="udpData_Load"><ContentTemplate></ContentTemplate></asp:UpdatePanel>
+    <asp:Label ID="lblPackageType" runat="server" />
+    <asp:RadioButtonList ID="rblPartModel" runat="server" OnSelectedIndexChanged="rblPartModel_SelectedIndexChanged" />
+    <uc:SupplyTrackSearchPartModel ID="sePartModel" runat="server" />
+    <asp:TextBox ID="txtName" runat="server" />
+    <asp:RequiredFieldValidator ID="rfvName" runat="server" ControlToValidate="txtName" />
+    <asp:RadioButton ID="rdbKilograms" runat="server" />
+    <asp:RadioButton ID="rdbPounds" runat="server" />
+    <asp:DropDownList ID="ddlLanguage" runat="server" />
+    <asp:TextBox ID="txtWeightKg" runat="server" />
+    <asp:Label ID="lblWeightKg" runat="server" />
+    <asp:TextBox ID="txtWeightLb" runat="server" />
+    <asp:Label ID="lblWeightLb" runat="server" />
+    <asp:RequiredFieldValidator ID="rfvWeightKg" runat="server" ControlToValidate="txtWeightKg" />
+    <asp:RequiredFieldValidator ID="rfvWeightLb" runat="server" ControlToValidate="txtWeightLb" />
+    <asp:RegularExpressionValidator ID="revWeightKg" runat="server" ControlToValidate="txtWeightKg" ValidationExpression=".*" />
+    <asp:RegularExpressionValidator ID="revWeightLb" runat="server" ControlToValidate="txtWeightLb" ValidationExpression=".*" />
+    <asp:DropDownList ID="ddlUseType" runat="server" />
+    <asp:CompareValidator ID="cmvUseType" runat="server" ControlToValidate="ddlUseType" Operator="DataTypeCheck" Type="String" />
+    <asp:RadioButton ID="rdbCm" runat="server" />
+    <asp:RadioButton ID="rdbIn" runat="server" />
+    <asp:CheckBox ID="chkActive" runat="server" />
+    <asp:TextBox ID="txtLenghtCm" runat="server" />
+    <asp:Label ID="lblLenghtCm" runat="server" />
+    <asp:TextBox ID="txtLenghtIn" runat="server" />
+    <asp:Label ID="lblLenghtIn" runat="server" />
+    <asp:RequiredFieldValidator ID="rfvLenghtCm" runat="server" ControlToValidate="txtLenghtCm" />
+    <asp:RequiredFieldValidator ID="rfvLenghtIn" runat="server" ControlToValidate="txtLenghtIn" />
+    <asp:RegularExpressionValidator ID="revLenghtCm" runat="server" ControlToValidate="txtLenghtCm" ValidationExpression=".*" />
+    <asp:RegularExpressionValidator ID="revLenghtIn" runat="server" ControlToValidate="txtLenghtIn" ValidationExpression=".*" />
+    <asp:TextBox ID="txtWidthCm" runat="server" />
+    <asp:Label ID="lblWidthCm" runat="server" />
+    <asp:TextBox ID="txtWidthIn" runat="server" />
+    <asp:Label ID="lblWidthIn" runat="server" />
+    <asp:RequiredFieldValidator ID="rfvWidthCm" runat="server" ControlToValidate="txtWidthCm" />
+    <asp:RequiredFieldValidator ID="rfvWidthIn" runat="server" ControlToValidate="txtWidthIn" />
+    <asp:RegularExpressionValidator ID="revWidthCm" runat="server" ControlToValidate="txtWidthCm" ValidationExpression=".*" />
+    <asp:RegularExpressionValidator ID="revWidthIn" runat="server" ControlToValidate="txtWidthIn" ValidationExpression=".*" />
+    <asp:TextBox ID="txtHeightCm" runat="server" />
+    <asp:Label ID="lblHeightCm" runat="server" />
+    <asp:TextBox ID="txtHeightIn" runat="server" />
+    <asp:Label ID="lblHeightIn" runat="server" />
+    <asp:RequiredFieldValidator ID="rfvHeightCm" runat="server" ControlToValidate="txtHeightCm" />
+    <asp:RequiredFieldValidator ID="rfvHeightIn" runat="server" ControlToValidate="txtHeightIn" />
+    <asp:RegularExpressionValidator ID="revHeightCm" runat="server" ControlToValidate="txtHeightCm" ValidationExpression=".*" />
+    <asp:RegularExpressionValidator ID="revHeightIn" runat="server" ControlToValidate="txtHeightIn" ValidationExpression=".*" />
+    <asp:UpdatePanel ID="udpButtons" runat="server"><ContentTemplate></ContentTemplate></asp:UpdatePanel>
+    <asp:Button ID="btnApply" runat="server" OnClick="btnApply_Click" />
+    <asp:Button ID="btnSearch" runat="server" OnClick="btnSearch_Click" />
+    <asp:UpdatePanel ID="udpErrors" runat="server"><ContentTemplate></ContentTemplate></asp:UpdatePanel>
+    <asp:Label ID="lblErrors" runat="server" />
+    <asp:UpdatePanel ID="udpGrid" runat="server"><ContentTemplate></ContentTemplate></asp:UpdatePanel>
+    <asp:GridView ID="grdPackageTypeTemplate" runat="server" AutoGenerateColumns="true" OnSelectedIndexChanged="grdPackageTypeTemplate_SelectedIndexChanged" />
+    <ajax:ModalPopupExtender ID="ModalProgress" runat="server" />
+    <asp:Panel ID="pnlPopup" runat="server" />
+</asp:Content>

@@ -1,0 +1,165 @@
+<%@ Page Language="C#" AutoEventWireup="true" MasterPageFile="~/Masters/MasterDefault.master" Inherits="SupplyTrack.WEB.Forms.Pop_AddPackingSettings" %>
+<%@ Register TagPrefix="uc" TagName="SupplyTrackSearchPartModel" Src="~/WEB/UserControls/SupplyTrackSearchPartModel.ascx" %>
+<%@ Register TagPrefix="webc" Namespace="WebControlsEx" Assembly="WebControlsEx" %>
+<%@ Register TagPrefix="dramcale" Namespace="DrameTec.Calendar2" Assembly="DrameTec" %>
+<%@ Register TagPrefix="ajax" Namespace="AjaxControlToolkit" Assembly="AjaxControlToolkit" %>
+<%@ Register TagPrefix="dramflyo" Namespace="DrameTec.Flyout2" Assembly="DrameTec" %>
+<asp:Content ID="Content1" ContentPlaceHolderID="ContentPlaceHolder1" runat="server">
+    <asp:ScriptManager ID="ScriptManager1" runat="server" />
+    <asp:UpdatePanel ID="udpPackingSettingsData" runat="server"><ContentTemplate></ContentTemplate></asp:UpdatePanel>
+    <div id="lblTitulo" runat="server"></div>
+    <asp:HiddenField ID="level" runat="server" />
+    <asp:HiddenField ID="configuration" runat="server" />
+    <asp:HiddenField ID="hdnCanAuthorize" runat="server" />
+    <asp:HiddenField ID="hdnshowbtnAuthorize" runat="server" />
+    <input type="button" id="btnClose" runat="server" />
+    <asp:Label ID="lblPartModel" runat="server" />
+    <asp:Label ID="lbl_PartModel" runat="server" />
+    <asp:Label ID="lblSupplierCustomer" runat="server" />
+    <asp:Label ID="lbl_SupplierCustomer" runat="server" />
+    <asp:Panel ID="pnlInfo" runat="server" />
+    <asp:Label ID="lblConfiguration" runat="server" />
+    <asp:Label ID="lbl_Configuration" runat="server" />
+    <asp:RadioButtonList ID="rblPartModel" runat="server" OnSelectedIndexChanged="rblPartModel_SelectedIndexChanged" />
+    <asp:Label ID="lblSKU" runat="server" />
+    <asp:TextBox ID="txtSKU" runat="server" />
+    <asp:Label ID="lblLevel" runat="server" />
+    <asp:Label ID="lbl_Level" runat="server" />
+    <uc:SupplyTrackSearchPartModel ID="sePartModel" runat="server" />
+    <asp:Label ID="lblSerialNumber" runat="server" />
+    <asp:CheckBox ID="ckbSerialNumber" runat="server" />
+    <asp:Label ID="lblPrefix" runat="server" />
+    <asp:TextBox ID="txtPrefix" runat="server" />
+    <asp:Label ID="lblMaterial" runat="server" />
+    <webc:DropDownListEx ID="ddlMaterial" runat="server" />
+    <asp:Button ID="btnMaterials" runat="server" />
+    <asp:CompareValidator ID="cvMaterialType" runat="server" ControlToValidate="txtCapacity" Operator="DataTypeCheck" Type="String" />
+    <asp:Label ID="lblPackageType" runat="server" />
+    <webc:DropDownListEx ID="ddlPackageType" runat="server" OnSelectedIndexChanged="ddlPackageType_SelectedIndexChanged" />
+    <asp:Button ID="btnPackage" runat="server" />
+    <asp:CompareValidator ID="cvPackageType" runat="server" ControlToValidate="txtPackagekg" Operator="DataTypeCheck" Type="String" />
+    <asp:Label ID="lblUseType" runat="server" />
+    <webc:DropDownListEx ID="ddlUseType" runat="server" />
+    <asp:Button ID="btnUse" runat="server" />
+    <asp:CompareValidator ID="cvUsetype" runat="server" ControlToValidate="txtEndDate" Operator="DataTypeCheck" Type="String" />
+    <asp:Label ID="lblPackageTypeTemplate" runat="server" />
+    <webc:DropDownListEx ID="ddlPackageTypeTemplate" runat="server" OnSelectedIndexChanged="ddlPackageTypeTemplate_SelectedIndexChanged" />
+    <asp:Label ID="lblCapacity" runat="server" />
+    <asp:HiddenField ID="hdnIdUMC" runat="server" />
+    <asp:TextBox ID="txtCapacity" runat="server" />
+    <asp:Label ID="lblUMC" runat="server" />
+    <asp:RequiredFieldValidator ID="rfvCapacity" runat="server" ControlToValidate="txtCapacity" />
+    <asp:RegularExpressionValidator ID="revCapacity" runat="server" ControlToValidate="txtCapacity" ValidationExpression=".*" />
+    <asp:Label ID="lblDimentions" runat="server" />
+    <asp:Label ID="lblWeight" runat="server" />
+    <asp:Label ID="lblDimentionalWeight" runat="server" />
+    <asp:RadioButton ID="rdbCentimeters" runat="server" />
+    <asp:RadioButton ID="rdbInches" runat="server" />
+    <asp:RadioButton ID="rdbKilograms" runat="server" />
+    <asp:RadioButton ID="rdbPounds" runat="server" />
+    <asp:Label ID="lblLenght" runat="server" />
+    <asp:TextBox ID="txtlenghtcm" runat="server" />
+    <asp:Label ID="lbllenghtin" runat="server" />
+    <asp:RequiredFieldValidator ID="rfvlenghtcm" runat="server" ControlToValidate="txtlenghtcm" />
+    <asp:RegularExpressionValidator ID="revlenghtcm" runat="server" ControlToValidate="txtlenghtcm" ValidationExpression=".*" />
+    <asp:Label ID="lbllenghtcm" runat="server" />
+    <asp:TextBox ID="txtlenghtin" runat="server" />
+    <asp:RequiredFieldValidator ID="rfvlenghtin" runat="server" ControlToValidate="txtlenghtin" />
+    <asp:RegularExpressionValidator ID="revlenghtin" runat="server" ControlToValidate="txtlenghtin" ValidationExpression=".*" />
+    <asp:Label ID="lblPreviosPackage" runat="server" />
+    <asp:TextBox ID="txtPreviousPackagekg" runat="server" />
+    <asp:Label ID="lblPreviousPackagelb" runat="server" />
+    <asp:RequiredFieldValidator ID="rfvPreviosPackagekg" runat="server" ControlToValidate="txtPreviousPackagekg" />
+    <asp:RegularExpressionValidator ID="revPreviosPackagekg" runat="server" ControlToValidate="txtPreviousPackagekg" ValidationExpression=".*" />
+    <asp:Label ID="lblPreviousPackagekg" runat="server" />
+    <asp:TextBox ID="txtPreviousPackagelb" runat="server" />
+    <asp:RequiredFieldValidator ID="rfvPreviosPackagelb" runat="server" ControlToValidate="txtPreviousPackagelb" />
+    <asp:RegularExpressionValidator ID="revPreviosPackagelb" runat="server" ControlToValidate="txtPreviousPackagelb" ValidationExpression=".*" />
+    <asp:Label ID="lblMaritime" runat="server" />
+    <asp:Label ID="lbl_Maritimekg" runat="server" />
+    <asp:HiddenField ID="hdnMaritimekg" runat="server" />
+    <asp:Label ID="lbl_Maritimelb" runat="server" />
+    <asp:HiddenField ID="hdnMaritimelb" runat="server" />
+    <asp:Label ID="lblWidht" runat="server" />
+    <asp:TextBox ID="txtWidhtcm" runat="server" />
+    <asp:Label ID="lblWidhtin" runat="server" />
+    <asp:RequiredFieldValidator ID="rfvWidhtcm" runat="server" ControlToValidate="txtWidhtcm" />
+    <asp:RegularExpressionValidator ID="revWidhtcm" runat="server" ControlToValidate="txtWidhtcm" ValidationExpression=".*" />
+    <asp:Label ID="lblWidhtcm" runat="server" />
+    <asp:TextBox ID="txtWidhtin" runat="server" />
+    <asp:RequiredFieldValidator ID="rfvWidhtin" runat="server" ControlToValidate="txtWidhtin" />
+    <asp:RegularExpressionValidator ID="revWidhtin" runat="server" ControlToValidate="txtWidhtin" ValidationExpression=".*" />
+    <asp:Label ID="lblNetWeight" runat="server" />
+    <asp:Label ID="lbl_NetWeight" runat="server" />
+    <asp:HiddenField ID="hdnNetWeight" runat="server" />
+    <asp:Label ID="lbl_NetWeightlb" runat="server" />
+    <asp:Label ID="lblTerrestrial" runat="server" />
+    <asp:Label ID="lbl_Terrestrialkg" runat="server" />
+    <asp:HiddenField ID="hdnTerrestrialkg" runat="server" />
+    <asp:Label ID="lbl_Terrestriallb" runat="server" />
+    <asp:HiddenField ID="hdnTerrestriallb" runat="server" />
+    <asp:Label ID="lblHeight" runat="server" />
+    <asp:TextBox ID="txtHeightcm" runat="server" />
+    <asp:Label ID="lblHeightin" runat="server" />
+    <asp:RequiredFieldValidator ID="rfvHeightcm" runat="server" ControlToValidate="txtHeightcm" />
+    <asp:RegularExpressionValidator ID="revHeightcm" runat="server" ControlToValidate="txtHeightcm" ValidationExpression=".*" />
+    <asp:Label ID="lblHeightcm" runat="server" />
+    <asp:TextBox ID="txtHeightin" runat="server" />
+    <asp:RequiredFieldValidator ID="rfvHeightin" runat="server" ControlToValidate="txtHeightin" />
+    <asp:RegularExpressionValidator ID="revHeightin" runat="server" ControlToValidate="txtHeightin" ValidationExpression=".*" />
+    <asp:Label ID="lblPackage" runat="server" />
+    <asp:TextBox ID="txtPackagekg" runat="server" />
+    <asp:Label ID="lblPackagelb" runat="server" />
+    <asp:RequiredFieldValidator ID="rfvPackagekg" runat="server" ControlToValidate="txtPackagekg" />
+    <asp:RegularExpressionValidator ID="revPackagekg" runat="server" ControlToValidate="txtPackagekg" ValidationExpression=".*" />
+    <asp:Label ID="lblPackagekg" runat="server" />
+    <asp:TextBox ID="txtPackagelb" runat="server" />
+    <asp:RequiredFieldValidator ID="rfvPackagelb" runat="server" ControlToValidate="txtPackagelb" />
+    <asp:RegularExpressionValidator ID="revPackagelb" runat="server" ControlToValidate="txtPackagelb" ValidationExpression=".*" />
+    <asp:Label ID="lblRailway" runat="server" />
+    <asp:Label ID="lbl_Railwaykg" runat="server" />
+    <asp:HiddenField ID="hdnRailWaykg" runat="server" />
+    <asp:Label ID="lbl_Railwaylb" runat="server" />
+    <asp:Label ID="lblGrossWeigth" runat="server" />
+    <asp:Label ID="lbl_GrossWeight" runat="server" />
+    <asp:HiddenField ID="hdnGrossWeight" runat="server" />
+    <asp:Label ID="lbl_GrossWeightlb" runat="server" />
+    <asp:Label ID="lblAerial" runat="server" />
+    <asp:Label ID="lbl_Aerialkg" runat="server" />
+    <asp:HiddenField ID="hdnAerialkg" runat="server" />
+    <asp:Label ID="lbl_Aeriallb" runat="server" />
+    <asp:HiddenField ID="hdnAeriallb" runat="server" />
+    <asp:Label ID="lblValidity" runat="server" />
+    <asp:Label ID="lblStartDate" runat="server" />
+    <asp:TextBox ID="txtStartDate" runat="server" />
+    <dramcale:Calendar ID="dteStartDate" runat="server" />
+    <asp:Label ID="lblStartDateFormat" runat="server" />
+    <ajax:MaskedEditExtender ID="meeStartDate" runat="server" />
+    <ajax:MaskedEditValidator ID="mevStartDate" runat="server" />
+    <asp:Label ID="lblEndDate" runat="server" />
+    <asp:TextBox ID="txtEndDate" runat="server" />
+    <dramcale:Calendar ID="dteEndDate" runat="server" />
+    <asp:Label ID="lblEndDateFormat" runat="server" />
+    <ajax:MaskedEditExtender ID="meeEndDate" runat="server" />
+    <ajax:MaskedEditValidator ID="mevEndDate" runat="server" />
+    <asp:Label ID="lblMessage" runat="server" />
+    <ajax:ConfirmButtonExtender ID="cbeDelete" runat="server" />
+    <asp:Button ID="btnNew" runat="server" OnClick="btnNew_Click" />
+    <asp:Button ID="btnAddConfiguration" runat="server" OnClick="btnAddConfiguration_Click" />
+    <asp:Button ID="btnActivateConfiguration" runat="server" OnClick="btnActivateConfiguration_Click" />
+    <asp:Button ID="btnApply" runat="server" OnClick="btnApply_Click" />
+    <asp:Button ID="btnDelete" runat="server" OnClick="btnDelete_Click" />
+    <input type="button" id="btnAuthorize" runat="server" />
+    <dramflyo:Flyout ID="Flyout1" runat="server" />
+    <asp:TextBox ID="txtComments" runat="server" />
+    <asp:RequiredFieldValidator ID="vldTxtComents" runat="server" ControlToValidate="txtComments" />
+    <asp:Button ID="btnAuthorizePackage" runat="server" OnClick="btnAuthorizePackage_Click" />
+    <asp:Button ID="btnRejectPackage" runat="server" OnClick="btnRejectPackage_Click" />
+    <asp:Panel ID="pnlTrvLocation" runat="server" />
+    <asp:Literal ID="ctrlTreeView" runat="server" />
+    <asp:HiddenField ID="children" runat="server" />
+    <asp:Button ID="btnCatalogs" runat="server" OnClick="btnCatalogs_Click" />
+    <asp:Button ID="btnLoadTree" runat="server" OnClick="btnLoadTree_Click" />
+    <ajax:ModalPopupExtender ID="ModalProgress" runat="server" />
+    <asp:Panel ID="pnlPopup" runat="server" />
+</asp:Content>
