@@ -37,3 +37,31 @@ INSERT IGNORE INTO GT_OBJECTSXGROUPS (IdGroup, IdObject) VALUES
   (1, 784), (1, 803), (1, 891), (1, 892), (1, 893), (1, 895), (1, 1085), (1, 1248), (1, 1268), (1, 1086), (1, 1067),
   (1, 1098), (1, 1099), (1, 1100), (1, 1101), (1, 1155), (1, 1062), (1, 1063), (1, 1188), (1, 1250), (1, 1251),
   (1, 1296), (1, 1297), (1, 11401), (1, 11402);
+
+-- Transport modes (GT_CATALOGOS domain 70706, CatTransportModeDAL.SelectTransportMode: the BL master search's filter)
+INSERT IGNORE INTO GT_CATALOGOS (IdCatalogo, IdDominio, Codigo, Nombre, Name, Activo) VALUES
+  (70706001, 70706, 'SEA', 'Marítimo', 'Sea', 1),
+  (70706002, 70706, 'AIR', 'Aéreo', 'Air', 1);
+
+-- A BL master (BLMasterDAL): the master bill of lading of a carrier (an entity of type T), with the company's number,
+-- the transport mode and logistic route it may name; its number is unique in the company (BLL234)
+CREATE TABLE IF NOT EXISTS ST_BLMaster (
+  IdBLMaster INT NOT NULL AUTO_INCREMENT PRIMARY KEY,
+  IdCompany INT NOT NULL,
+  BLMasterNumber VARCHAR(50) NOT NULL,
+  IdCarrier INT NULL,
+  IdTransportType INT NULL,
+  IdLogisticRoute INT NULL,
+  Active TINYINT(1) NOT NULL DEFAULT 1,
+  UNIQUE KEY UX_BLMaster (IdCompany, BLMasterNumber)
+);
+-- The transport documents (BL houses) under a BL master (InsertRelBLMaster)
+CREATE TABLE IF NOT EXISTS ST_RelBLMaster (
+  IdBLMaster INT NOT NULL,
+  IdDocumentoTransporte INT NOT NULL,
+  PRIMARY KEY (IdBLMaster, IdDocumentoTransporte)
+);
+INSERT IGNORE INTO ST_BLMaster (IdBLMaster, IdCompany, BLMasterNumber, IdCarrier, IdTransportType) VALUES
+  (9001, 1, 'MBL-9001', 9003, 70706001),
+  (9002, 1, 'MBL-9002', 902, 70706002);
+INSERT IGNORE INTO ST_RelBLMaster (IdBLMaster, IdDocumentoTransporte) VALUES (9001, 9001);

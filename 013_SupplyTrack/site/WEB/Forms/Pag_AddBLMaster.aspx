@@ -11,8 +11,8 @@
     <asp:RequiredFieldValidator ID="rfvBlMasterNumber" runat="server" ControlToValidate="txtBlMasterNumber" />
     <asp:UpdatePanel ID="udpCarrier" runat="server"><ContentTemplate></ContentTemplate></asp:UpdatePanel>
     <asp:TextBox ID="txtCarrier" runat="server" />
-    <asp:HiddenField ID="hdnCarrier" runat="server" />
-    <asp:Button ID="btnCarrier" runat="server" />
+    <asp:HiddenField ID="hdnCarrier" runat="server" Value="-1" />
+    <asp:Button ID="btnCarrier" runat="server" OnClick="btnValidateCarrier_Click" CausesValidation="false" />
     <input type="button" id="btnSearchCarrier" runat="server" />
     <asp:RequiredFieldValidator ID="rfvCarrier" runat="server" ControlToValidate="txtCarrier" />
     <asp:Label ID="lblCarrierDescription" runat="server" />
@@ -21,13 +21,15 @@
     <table><tr id="trSelectBL" runat="server"><td></td></tr></table>
     <asp:UpdatePanel ID="udpBLNumber" runat="server"><ContentTemplate></ContentTemplate></asp:UpdatePanel>
     <asp:TextBox ID="txtBL" runat="server" />
-    <asp:HiddenField ID="hdnBL" runat="server" />
-    <asp:Button ID="btnBL" runat="server" />
+    <asp:HiddenField ID="hdnBL" runat="server" Value="-1" />
+    <asp:Button ID="btnBL" runat="server" OnClick="btnValidateBL_Click" CausesValidation="false" />
     <input type="button" id="btnSearchBL" runat="server" />
     <asp:Label ID="lblBLDescription" runat="server" />
-    <asp:Button ID="btnAddBL" runat="server" OnClick="btnAddBL_OnClick" />
+    <asp:Button ID="btnAddBL" runat="server" OnClick="btnAddBL_OnClick" CausesValidation="false" />
     <table><tr id="trGrdBL" runat="server"><td></td></tr></table>
-    <asp:GridView ID="grdBls" runat="server" AutoGenerateColumns="true" />
+    <asp:GridView ID="grdBls" runat="server" AutoGenerateColumns="false" OnRowCreated="GrdBls_RowCreated">
+        <Columns><asp:BoundField DataField="Guia1" /><asp:TemplateField /></Columns>
+    </asp:GridView>
     <asp:Label ID="Label1" runat="server" />
-    <asp:Label ID="lblTotal" runat="server" />
+    <asp:Label ID="lblTotal" runat="server" Text="0" />
 </asp:Content>

@@ -8,22 +8,29 @@
     <asp:UpdatePanel ID="udpMessage" runat="server"><ContentTemplate></ContentTemplate></asp:UpdatePanel>
     <asp:Label ID="lblMessage" runat="server" />
     <asp:UpdatePanel ID="udpTransportType" runat="server"><ContentTemplate></ContentTemplate></asp:UpdatePanel>
-    <webc:DropDownListEx ID="ddlTransportType" runat="server" />
-    <asp:ObjectDataSource ID="odsTransportType" runat="server" OnObjectCreating="odsTransportType_ObjectCreating" OnSelected="odsTransportType_Selected" OnSelecting="odsTransportType_Selecting" />
+    <webc:DropDownListEx ID="ddlTransportType" runat="server" DataSourceID="odsTransportType" DataTextField="Name" DataValueField="IdCatalog" AppendDataBoundItems="true">
+        <asp:ListItem Value="-1" Text="" />
+    </webc:DropDownListEx>
+    <asp:ObjectDataSource ID="odsTransportType" runat="server" TypeName="SupplyTrack.BLL.CatTransportModeBLL" SelectMethod="Select" OnObjectCreating="odsTransportType_ObjectCreating" OnSelected="odsTransportType_Selected" OnSelecting="odsTransportType_Selecting" />
     <asp:UpdatePanel ID="udpLogisticRoute" runat="server"><ContentTemplate></ContentTemplate></asp:UpdatePanel>
     <asp:TextBox ID="txtLogisticRouteNumber" runat="server" />
-    <asp:HiddenField ID="hdnIdLogisticRoute" runat="server" />
+    <asp:HiddenField ID="hdnIdLogisticRoute" runat="server" Value="-1" />
     <asp:TextBox ID="txtBlMasterNumber" runat="server" />
     <asp:UpdatePanel ID="udpCarrier" runat="server"><ContentTemplate></ContentTemplate></asp:UpdatePanel>
     <asp:TextBox ID="txtCarrier" runat="server" />
-    <asp:HiddenField ID="hdnCarrier" runat="server" />
-    <asp:Button ID="btnCarrier" runat="server" />
+    <asp:HiddenField ID="hdnCarrier" runat="server" Value="-1" />
+    <asp:Button ID="btnCarrier" runat="server" OnClick="btnValidateCarrier_Click" />
     <input type="button" id="btnSearchCarrier" runat="server" />
     <asp:Label ID="lblCarrierDescription" runat="server" />
     <asp:UpdatePanel ID="udpButtons" runat="server"><ContentTemplate></ContentTemplate></asp:UpdatePanel>
     <asp:Button ID="btnSearch" runat="server" OnClick="btnSearch_Click" />
     <asp:UpdatePanel ID="udpGrid" runat="server"><ContentTemplate></ContentTemplate></asp:UpdatePanel>
-    <asp:GridView ID="grdBlMasters" runat="server" AutoGenerateColumns="true" OnPageIndexChanging="grdBlMasters_PageIndexChanging" />
+    <asp:GridView ID="grdBlMasters" runat="server" AutoGenerateColumns="false" AllowPaging="true" OnPageIndexChanging="grdBlMasters_PageIndexChanging">
+        <Columns>
+            <asp:HyperLinkField DataTextField="BLMasterNumber" DataNavigateUrlFields="IdBLMaster" DataNavigateUrlFormatString="Pag_AddBLMaster.aspx?IdBlMaster={0}" />
+            <asp:BoundField DataField="CarrierNumber" /><asp:BoundField DataField="CarrierName" /><asp:BoundField DataField="TransportType" />
+        </Columns>
+    </asp:GridView>
     <ajax:ModalPopupExtender ID="ModalProgress" runat="server" />
     <asp:Panel ID="pnlPopup" runat="server" />
 </asp:Content>
