@@ -2563,3 +2563,6 @@ CREATE TABLE IF NOT EXISTS GT_RelacionCatalogos (
   IdCatalogoH INT NOT NULL,
   PRIMARY KEY (IdCatalogoP, IdCatalogoH)
 );
+-- Module 14: whether the company's invoice lines may stay out of a release event (the transport document searches
+-- read it, SettingsDAL.SelectColumnValueFromSettinsByColumnNameBool)
+ALTER TABLE Settings ADD COLUMN IF NOT EXISTS AllowInvoiceDetailsNotLinkedToReleaseEvent TINYINT(1) NOT NULL DEFAULT 0;

@@ -65,3 +65,18 @@ INSERT IGNORE INTO ST_BLMaster (IdBLMaster, IdCompany, BLMasterNumber, IdCarrier
   (9001, 1, 'MBL-9001', 9003, 70706001),
   (9002, 1, 'MBL-9002', 902, 70706002);
 INSERT IGNORE INTO ST_RelBLMaster (IdBLMaster, IdDocumentoTransporte) VALUES (9001, 9001);
+
+DELIMITER //
+-- clsDocumentoTransporte.PantallaConsultaDT (the search pages of transport documents and packing lists): the
+-- transport types (domain 3), the company's entities, the carriers (entities of type T) and the equipment (domain 13)
+CREATE OR REPLACE PROCEDURE GT_PantallaConsultaDT(IN IdCompania INT, IN IdEntidadP INT, IN culture VARCHAR(10))
+BEGIN
+  SELECT c.IdCatalogo, CASE WHEN culture LIKE 'en%' THEN COALESCE(c.Name, c.Nombre) ELSE c.Nombre END AS Nombre
+  FROM GT_CATALOGOS c WHERE c.IdDominio = 3 AND c.Activo = 1 ORDER BY 2;
+  SELECT e.IdEntidad, e.NumeroEntidad, e.RazonSocial FROM GT_ENTIDADES e WHERE e.IdEntidad = IdCompania;
+  SELECT e.IdEntidad AS IdTransportista, e.RazonSocial FROM GT_ENTIDADES e
+  WHERE e.Tipo = 'T' AND e.Activo = 1 AND (e.IdEntidadP = IdCompania OR e.IdEntidad = IdCompania) ORDER BY e.RazonSocial;
+  SELECT c.IdCatalogo, CASE WHEN culture LIKE 'en%' THEN COALESCE(c.Name, c.Nombre) ELSE c.Nombre END AS Nombre
+  FROM GT_CATALOGOS c WHERE c.IdDominio = 13 AND c.Activo = 1 ORDER BY 2;
+END //
+DELIMITER ;

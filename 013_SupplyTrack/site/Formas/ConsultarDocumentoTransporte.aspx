@@ -62,8 +62,8 @@
     <asp:TextBox ID="txtSerieInvoice" runat="server" />
     <asp:TextBox ID="txtInvoiceDate" runat="server" />
     <dramcale:Calendar ID="calInvoiceDate" runat="server" />
-    <ajax:MaskedEditExtender ID="meeInvoiceDate" runat="server" />
-    <ajax:MaskedEditValidator ID="mevInvoiceDate" runat="server" />
+    <ajax:MaskedEditExtender ID="meeInvoiceDate" runat="server" TargetControlID="txtInvoiceDate" />
+    <ajax:MaskedEditValidator ID="mevInvoiceDate" runat="server" ControlToValidate="txtInvoiceDate" ControlExtender="meeInvoiceDate" />
     <table><tr id="Consulta5" runat="server"><td></td></tr></table>
     <asp:DropDownList ID="cmbEquipos" runat="server" />
     <asp:Label ID="lblEstatus" runat="server" />
@@ -81,21 +81,21 @@
     <table><tr id="Consulta9" runat="server"><td></td></tr></table>
     <asp:TextBox ID="txtFecSalidaIni" runat="server" />
     <dramcale:Calendar ID="CalendarFecSalidaIni" runat="server" />
-    <ajax:MaskedEditExtender ID="MaskedEditExtender1" runat="server" />
-    <ajax:MaskedEditValidator ID="MaskedEditValidator1" runat="server" />
+    <ajax:MaskedEditExtender ID="MaskedEditExtender1" runat="server" TargetControlID="txtFecSalidaIni" />
+    <ajax:MaskedEditValidator ID="MaskedEditValidator1" runat="server" ControlToValidate="txtFecSalidaIni" ControlExtender="MaskedEditExtender1" />
     <asp:TextBox ID="txtFecSalidaFin" runat="server" />
     <dramcale:Calendar ID="cldFecSalidaFin" runat="server" />
-    <ajax:MaskedEditExtender ID="meeDate" runat="server" />
-    <ajax:MaskedEditValidator ID="mevDate" runat="server" />
+    <ajax:MaskedEditExtender ID="meeDate" runat="server" TargetControlID="txtFecSalidaFin" />
+    <ajax:MaskedEditValidator ID="mevDate" runat="server" ControlToValidate="txtFecSalidaFin" ControlExtender="meeDate" />
     <table><tr id="Consulta10" runat="server"><td></td></tr></table>
     <asp:TextBox ID="txtFecETAIni" runat="server" />
     <dramcale:Calendar ID="CalendarFecETAIni" runat="server" />
-    <ajax:MaskedEditExtender ID="MaskedEditExtender2" runat="server" />
-    <ajax:MaskedEditValidator ID="MaskedEditValidator2" runat="server" />
+    <ajax:MaskedEditExtender ID="MaskedEditExtender2" runat="server" TargetControlID="txtFecETAIni" />
+    <ajax:MaskedEditValidator ID="MaskedEditValidator2" runat="server" ControlToValidate="txtFecETAIni" ControlExtender="MaskedEditExtender2" />
     <asp:TextBox ID="txtFecETAFin" runat="server" />
     <dramcale:Calendar ID="CalendarFecETAFin" runat="server" />
-    <ajax:MaskedEditExtender ID="MaskedEditExtender3" runat="server" />
-    <ajax:MaskedEditValidator ID="MaskedEditValidator3" runat="server" />
+    <ajax:MaskedEditExtender ID="MaskedEditExtender3" runat="server" TargetControlID="txtFecETAFin" />
+    <ajax:MaskedEditValidator ID="MaskedEditValidator3" runat="server" ControlToValidate="txtFecETAFin" ControlExtender="MaskedEditExtender3" />
     <table><tr id="Consulta8" runat="server"><td></td></tr></table>
     <asp:CheckBox ID="cheActivo" runat="server" />
     <asp:CheckBox ID="cheArribanHoy" runat="server" />
@@ -104,7 +104,9 @@
     <asp:Button ID="btnBuscar" runat="server" OnClick="btnBuscar_Click" />
     <div id="divGrdDT" runat="server"></div>
     <asp:Label ID="lblMensaje" runat="server" />
-    <asp:DataGrid ID="grdDocumentos" runat="server" OnSelectedIndexChanged="grdDocumentos_SelectedIndexChanged" />
+    <asp:DataGrid ID="grdDocumentos" runat="server" OnSelectedIndexChanged="grdDocumentos_SelectedIndexChanged"  AutoGenerateColumns="false">
+        <Columns><asp:BoundColumn /><asp:BoundColumn /><asp:BoundColumn /><asp:BoundColumn /><asp:BoundColumn /><asp:BoundColumn /><asp:BoundColumn /><asp:BoundColumn /><asp:BoundColumn /><asp:BoundColumn /><asp:BoundColumn /><asp:BoundColumn /><asp:BoundColumn /><asp:BoundColumn /><asp:BoundColumn /><asp:BoundColumn /><asp:BoundColumn /><asp:BoundColumn /><asp:BoundColumn /><asp:BoundColumn /><asp:BoundColumn /></Columns>
+    </asp:DataGrid>
     <asp:CustomValidator ID="custError" runat="server" />
     <input type="hidden" id="txtAreaVisible" runat="server" />
     <input type="hidden" id="txtTipoConsulta" runat="server" />

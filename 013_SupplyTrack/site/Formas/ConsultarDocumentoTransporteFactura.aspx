@@ -55,20 +55,20 @@
     <asp:TextBox ID="txtReleaseNumber" runat="server" />
     <asp:TextBox ID="txtFecSalidaIni" runat="server" />
     <dramcale:Calendar ID="CalendarFecSalidaIni" runat="server" />
-    <ajax:MaskedEditExtender ID="MaskedEditExtender1" runat="server" />
-    <ajax:MaskedEditValidator ID="MaskedEditValidator1" runat="server" />
+    <ajax:MaskedEditExtender ID="MaskedEditExtender1" runat="server" TargetControlID="txtFecSalidaIni" />
+    <ajax:MaskedEditValidator ID="MaskedEditValidator1" runat="server" ControlToValidate="txtFecSalidaIni" ControlExtender="MaskedEditExtender1" />
     <asp:TextBox ID="txtFecSalidaFin" runat="server" />
     <dramcale:Calendar ID="cldFecSalidaFin" runat="server" />
-    <ajax:MaskedEditExtender ID="meeDate" runat="server" />
-    <ajax:MaskedEditValidator ID="mevDate" runat="server" />
+    <ajax:MaskedEditExtender ID="meeDate" runat="server" TargetControlID="txtFecSalidaFin" />
+    <ajax:MaskedEditValidator ID="mevDate" runat="server" ControlToValidate="txtFecSalidaFin" ControlExtender="meeDate" />
     <asp:TextBox ID="txtFecETAIni" runat="server" />
     <dramcale:Calendar ID="CalendarFecETAIni" runat="server" />
-    <ajax:MaskedEditExtender ID="MaskedEditExtender2" runat="server" />
-    <ajax:MaskedEditValidator ID="MaskedEditValidator2" runat="server" />
+    <ajax:MaskedEditExtender ID="MaskedEditExtender2" runat="server" TargetControlID="txtFecETAIni" />
+    <ajax:MaskedEditValidator ID="MaskedEditValidator2" runat="server" ControlToValidate="txtFecETAIni" ControlExtender="MaskedEditExtender2" />
     <asp:TextBox ID="txtFecETAFin" runat="server" />
     <dramcale:Calendar ID="CalendarFecETAFin" runat="server" />
-    <ajax:MaskedEditExtender ID="MaskedEditExtender3" runat="server" />
-    <ajax:MaskedEditValidator ID="MaskedEditValidator3" runat="server" />
+    <ajax:MaskedEditExtender ID="MaskedEditExtender3" runat="server" TargetControlID="txtFecETAFin" />
+    <ajax:MaskedEditValidator ID="MaskedEditValidator3" runat="server" ControlToValidate="txtFecETAFin" ControlExtender="MaskedEditExtender3" />
     <asp:CheckBox ID="cheActivo" runat="server" />
     <asp:CheckBox ID="cheArribanHoy" runat="server" />
     <input type="hidden" id="txtIdOrigen" runat="server" />
@@ -76,10 +76,14 @@
     <asp:Button ID="btnBuscar" runat="server" />
     <asp:UpdatePanel ID="udpGrdDocs" runat="server"><ContentTemplate></ContentTemplate></asp:UpdatePanel>
     <asp:Label ID="lblMensaje" runat="server" />
-    <asp:DataGrid ID="grdDocumentos" runat="server" OnItemCommand="grdDocumentos_ItemCommand" />
+    <asp:DataGrid ID="grdDocumentos" runat="server" OnItemCommand="grdDocumentos_ItemCommand"  AutoGenerateColumns="false">
+        <Columns><asp:BoundColumn /><asp:BoundColumn /><asp:BoundColumn /><asp:BoundColumn /><asp:BoundColumn /><asp:BoundColumn /><asp:BoundColumn /><asp:BoundColumn /><asp:BoundColumn /><asp:BoundColumn /><asp:BoundColumn /><asp:BoundColumn /><asp:BoundColumn /><asp:BoundColumn /><asp:BoundColumn /><asp:BoundColumn /><asp:BoundColumn /><asp:BoundColumn /><asp:BoundColumn /><asp:BoundColumn /><asp:BoundColumn /><asp:BoundColumn /></Columns>
+    </asp:DataGrid>
     <asp:CustomValidator ID="custError" runat="server" />
     <asp:UpdatePanel ID="updGrdRel" runat="server"><ContentTemplate></ContentTemplate></asp:UpdatePanel>
-    <asp:GridView ID="grdSelectedBLs" runat="server" AutoGenerateColumns="true" OnRowDeleting="grdSelectedBLs_RowDeleting" OnRowDataBound="grdSelectedBLs_RowDataBound" />
+    <asp:GridView ID="grdSelectedBLs" runat="server" AutoGenerateColumns="false" OnRowDeleting="grdSelectedBLs_RowDeleting" OnRowDataBound="grdSelectedBLs_RowDataBound">
+        <Columns><asp:BoundField /><asp:BoundField /><asp:BoundField /><asp:BoundField /><asp:BoundField /><asp:BoundField /><asp:BoundField /><asp:BoundField /><asp:BoundField /><asp:BoundField /><asp:BoundField /><asp:BoundField /></Columns>
+    </asp:GridView>
     <asp:Button ID="btnCreateFromBLs" runat="server" OnClick="btnCreateFromBLs_Click" />
     <div id="lblProceso" runat="server"></div>
     <asp:ValidationSummary ID="valError" runat="server" />

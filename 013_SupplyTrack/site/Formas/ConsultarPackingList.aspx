@@ -36,8 +36,8 @@
     <asp:TextBox ID="txtSerieInvoice" runat="server" />
     <asp:TextBox ID="txtInvoiceDate" runat="server" />
     <dramcale:Calendar ID="calInvoiceDate" runat="server" />
-    <ajax:MaskedEditExtender ID="meeInvoiceDate" runat="server" />
-    <ajax:MaskedEditValidator ID="mevInvoiceDate" runat="server" />
+    <ajax:MaskedEditExtender ID="meeInvoiceDate" runat="server" TargetControlID="txtInvoiceDate" />
+    <ajax:MaskedEditValidator ID="mevInvoiceDate" runat="server" ControlToValidate="txtInvoiceDate" ControlExtender="meeInvoiceDate" />
     <asp:DropDownList ID="cmbEquipos" runat="server" />
     <div id="Div2" runat="server"></div>
     <div id="lblEstatus" runat="server"></div>
@@ -50,20 +50,20 @@
     <asp:TextBox ID="txtReleaseNumber" runat="server" />
     <asp:TextBox ID="txtFecSalidaIni" runat="server" />
     <dramcale:Calendar ID="CalendarFecSalidaIni" runat="server" />
-    <ajax:MaskedEditExtender ID="MaskedEditExtender1" runat="server" />
-    <ajax:MaskedEditValidator ID="MaskedEditValidator1" runat="server" />
+    <ajax:MaskedEditExtender ID="MaskedEditExtender1" runat="server" TargetControlID="txtFecSalidaIni" />
+    <ajax:MaskedEditValidator ID="MaskedEditValidator1" runat="server" ControlToValidate="txtFecSalidaIni" ControlExtender="MaskedEditExtender1" />
     <asp:TextBox ID="txtFecSalidaFin" runat="server" />
     <dramcale:Calendar ID="cldFecSalidaFin" runat="server" />
-    <ajax:MaskedEditExtender ID="meeDate" runat="server" />
-    <ajax:MaskedEditValidator ID="mevDate" runat="server" />
+    <ajax:MaskedEditExtender ID="meeDate" runat="server" TargetControlID="txtFecSalidaFin" />
+    <ajax:MaskedEditValidator ID="mevDate" runat="server" ControlToValidate="txtFecSalidaFin" ControlExtender="meeDate" />
     <asp:TextBox ID="txtFecETAIni" runat="server" />
     <dramcale:Calendar ID="CalendarFecETAIni" runat="server" />
-    <ajax:MaskedEditExtender ID="MaskedEditExtender2" runat="server" />
-    <ajax:MaskedEditValidator ID="MaskedEditValidator2" runat="server" />
+    <ajax:MaskedEditExtender ID="MaskedEditExtender2" runat="server" TargetControlID="txtFecETAIni" />
+    <ajax:MaskedEditValidator ID="MaskedEditValidator2" runat="server" ControlToValidate="txtFecETAIni" ControlExtender="MaskedEditExtender2" />
     <asp:TextBox ID="txtFecETAFin" runat="server" />
     <dramcale:Calendar ID="CalendarFecETAFin" runat="server" />
-    <ajax:MaskedEditExtender ID="MaskedEditExtender3" runat="server" />
-    <ajax:MaskedEditValidator ID="MaskedEditValidator3" runat="server" />
+    <ajax:MaskedEditExtender ID="MaskedEditExtender3" runat="server" TargetControlID="txtFecETAFin" />
+    <ajax:MaskedEditValidator ID="MaskedEditValidator3" runat="server" ControlToValidate="txtFecETAFin" ControlExtender="MaskedEditExtender3" />
     <asp:CheckBox ID="cheActivo" runat="server" />
     <asp:CheckBox ID="cheArribanHoy" runat="server" />
     <input type="hidden" id="txtIdOrigen" runat="server" />
@@ -72,7 +72,9 @@
     <asp:Button ID="btnBuscar" runat="server" OnClick="btnBuscar_Click" />
     <asp:UpdatePanel ID="UpdatePanel1" runat="server"><ContentTemplate></ContentTemplate></asp:UpdatePanel>
     <asp:Label ID="lblMensaje" runat="server" />
-    <asp:DataGrid ID="grdDocumentos" runat="server" OnSelectedIndexChanged="grdDocumentos_SelectedIndexChanged" />
+    <asp:DataGrid ID="grdDocumentos" runat="server" OnSelectedIndexChanged="grdDocumentos_SelectedIndexChanged"  AutoGenerateColumns="false">
+        <Columns><asp:BoundColumn /><asp:BoundColumn /><asp:BoundColumn /><asp:BoundColumn /><asp:BoundColumn /><asp:BoundColumn /><asp:BoundColumn /><asp:BoundColumn /><asp:BoundColumn /><asp:BoundColumn /><asp:BoundColumn /><asp:BoundColumn /><asp:BoundColumn /><asp:BoundColumn /><asp:BoundColumn /><asp:BoundColumn /><asp:BoundColumn /><asp:BoundColumn /><asp:BoundColumn /><asp:BoundColumn /><asp:BoundColumn /></Columns>
+    </asp:DataGrid>
     <asp:CustomValidator ID="custError" runat="server" />
     <div id="lblProceso" runat="server"></div>
     <input type="hidden" id="txtAreaVisible" runat="server" />

@@ -60,14 +60,18 @@
     <asp:Button ID="btnValUbicacionEmb" runat="server" OnClick="btnValUbicacionEmb_Click" />
     <input type="button" id="btnUbicacionEmb" runat="server" />
     <asp:Label ID="lblErrorUbicacionEmb" runat="server" />
-    <asp:DataGrid ID="grdEmbarcadores" runat="server" OnItemCommand="grdEmbarcadores_ItemCommand" />
+    <asp:DataGrid ID="grdEmbarcadores" runat="server" OnItemCommand="grdEmbarcadores_ItemCommand"  AutoGenerateColumns="false">
+        <Columns><asp:BoundColumn /><asp:BoundColumn /><asp:BoundColumn /><asp:BoundColumn /><asp:BoundColumn /><asp:BoundColumn /><asp:BoundColumn /><asp:BoundColumn /><asp:BoundColumn /><asp:BoundColumn /><asp:BoundColumn /><asp:BoundColumn /><asp:BoundColumn /><asp:BoundColumn /></Columns>
+    </asp:DataGrid>
     <table><tr id="trContacto1" runat="server"><td></td></tr></table>
     <asp:DropDownList ID="cmbContactoEmisor" runat="server" />
     <input type="text" id="txtUbicacionRec" runat="server" />
     <asp:Button ID="btnValUbicacionRec" runat="server" OnClick="btnValUbicacionRec_Click" />
     <input type="button" id="btnUbicacionRec" runat="server" />
     <asp:Label ID="lblErrorUbicacionRec" runat="server" />
-    <asp:DataGrid ID="grdReceptores" runat="server" OnItemCommand="grdReceptores_ItemCommand" />
+    <asp:DataGrid ID="grdReceptores" runat="server" OnItemCommand="grdReceptores_ItemCommand"  AutoGenerateColumns="false">
+        <Columns><asp:BoundColumn /><asp:BoundColumn /><asp:BoundColumn /><asp:BoundColumn /><asp:BoundColumn /><asp:BoundColumn /><asp:BoundColumn /><asp:BoundColumn /><asp:BoundColumn /><asp:BoundColumn /><asp:BoundColumn /><asp:BoundColumn /><asp:BoundColumn /><asp:BoundColumn /></Columns>
+    </asp:DataGrid>
     <table><tr id="trContacto2" runat="server"><td></td></tr></table>
     <asp:DropDownList ID="cmbContactoReceptor" runat="server" />
     <input type="hidden" id="txtTipoTransporte" runat="server" />
@@ -110,7 +114,9 @@
     <input type="button" id="btnUbicacionFinal" runat="server" />
     <asp:CheckBox ID="ckbSameLocation" runat="server" OnCheckedChanged="ckbSameLocation_CheckedChanged" />
     <asp:Label ID="lblErrorUbicacionFinal" runat="server" />
-    <asp:DataGrid ID="grdUbicacionFinal" runat="server" />
+    <asp:DataGrid ID="grdUbicacionFinal" runat="server"  AutoGenerateColumns="false">
+        <Columns><asp:BoundColumn /><asp:BoundColumn /><asp:BoundColumn /><asp:BoundColumn /><asp:BoundColumn /><asp:BoundColumn /><asp:BoundColumn /><asp:BoundColumn /><asp:BoundColumn /><asp:BoundColumn /></Columns>
+    </asp:DataGrid>
     <table><tr><td id="trPatentes" runat="server"></td></tr></table>
     <asp:DropDownList ID="cmbPatentesExportacion" runat="server" OnSelectedIndexChanged="cmbPatentesExportacion_SelectedIndexChanged" />
     <asp:DropDownList ID="cmbAduanasExportacion" runat="server" />
@@ -166,14 +172,18 @@
     <input type="button" id="btnEliminarEquipo" runat="server" />
     <asp:Label ID="lblMensajeEquipos" runat="server" />
     <div id="EncabezadoGrid2" runat="server"></div>
-    <asp:DataGrid ID="grdEquipos" runat="server" OnSelectedIndexChanged="grdEquipos_SelectedIndexChanged" OnItemDataBound="grdEquipos_ItemDataBound" OnPreRender="grdEquipos_PreRender" />
+    <asp:DataGrid ID="grdEquipos" runat="server" OnSelectedIndexChanged="grdEquipos_SelectedIndexChanged" OnItemDataBound="grdEquipos_ItemDataBound" OnPreRender="grdEquipos_PreRender"  AutoGenerateColumns="false">
+        <Columns><asp:BoundColumn /><asp:BoundColumn /><asp:BoundColumn /><asp:BoundColumn /><asp:BoundColumn /><asp:BoundColumn /><asp:BoundColumn /><asp:BoundColumn /><asp:BoundColumn /><asp:BoundColumn /><asp:BoundColumn /><asp:BoundColumn /><asp:BoundColumn /><asp:BoundColumn /><asp:BoundColumn /><asp:BoundColumn /><asp:BoundColumn /><asp:BoundColumn /><asp:BoundColumn /><asp:BoundColumn /><asp:BoundColumn /><asp:BoundColumn /></Columns>
+    </asp:DataGrid>
     <asp:Button ID="btnEliminarEquipos" runat="server" OnClick="btnEliminarEquipos_Click" />
     <asp:LinkButton ID="lnkLigarFactura" runat="server" OnClick="lnkLigarFactura_Click" />
     <table><tr><td id="trFacturas" runat="server"></td></tr></table>
     <asp:DropDownList ID="cmbFacturas" runat="server" OnSelectedIndexChanged="cmbFacturas_SelectedIndexChanged" />
     <table><tr id="trGridFacturas" runat="server"><td></td></tr></table>
     <asp:Label ID="lblMensajesFactura" runat="server" />
-    <asp:DataGrid ID="grdDetalleFactura" runat="server" OnItemDataBound="grdDetalleFactura_ItemDataBound" />
+    <asp:DataGrid ID="grdDetalleFactura" runat="server" OnItemDataBound="grdDetalleFactura_ItemDataBound"  AutoGenerateColumns="false">
+        <Columns><asp:BoundColumn /><asp:BoundColumn /><asp:BoundColumn /><asp:BoundColumn /><asp:BoundColumn /><asp:BoundColumn /><asp:BoundColumn /><asp:BoundColumn /><asp:BoundColumn /><asp:BoundColumn /><asp:BoundColumn /><asp:BoundColumn /><asp:BoundColumn /><asp:BoundColumn /><asp:BoundColumn /><asp:BoundColumn /><asp:BoundColumn /><asp:BoundColumn /><asp:BoundColumn /><asp:BoundColumn /><asp:BoundColumn /></Columns>
+    </asp:DataGrid>
     <table><tr id="trLigarFactura0" runat="server"><td></td></tr></table>
     <asp:DropDownList ID="cmbUbicacionOrigen" runat="server" />
     <table><tr id="trLigarFactura" runat="server"><td></td></tr></table>
@@ -183,7 +193,9 @@
     <asp:Label ID="lblMensajePackingList" runat="server" />
     <asp:Label ID="lblMercanciaRecibida" runat="server" />
     <div id="EncabezadoGrid" runat="server"></div>
-    <asp:DataGrid ID="grdPackingList" runat="server" OnDeleteCommand="grdPackingList_DeleteCommand" OnSelectedIndexChanged="grdPackingList_SelectedIndexChanged" OnItemDataBound="grdPackingList_ItemDataBound" />
+    <asp:DataGrid ID="grdPackingList" runat="server" OnDeleteCommand="grdPackingList_DeleteCommand" OnSelectedIndexChanged="grdPackingList_SelectedIndexChanged" OnItemDataBound="grdPackingList_ItemDataBound"  AutoGenerateColumns="false">
+        <Columns><asp:BoundColumn /><asp:BoundColumn /><asp:BoundColumn /><asp:BoundColumn /><asp:BoundColumn /><asp:BoundColumn /><asp:BoundColumn /><asp:BoundColumn /><asp:BoundColumn /><asp:BoundColumn /><asp:BoundColumn /><asp:BoundColumn /><asp:BoundColumn /><asp:BoundColumn /><asp:BoundColumn /><asp:BoundColumn /><asp:BoundColumn /><asp:BoundColumn /><asp:BoundColumn /><asp:BoundColumn /><asp:BoundColumn /><asp:BoundColumn /><asp:BoundColumn /></Columns>
+    </asp:DataGrid>
     <input type="button" id="btnEmpaques" runat="server" />
     <asp:Button ID="btnEliminarPL" runat="server" OnClick="btnEliminarPL_Click" />
     <asp:Button ID="btnSiguientePL" runat="server" />
@@ -193,7 +205,9 @@
     <div id="lblCargosExtra" runat="server"></div>
     <asp:Button ID="btnNuevoCargo" runat="server" OnClick="btnNuevoCargo_Click" />
     <input type="hidden" id="txtNuevo" runat="server" />
-    <asp:DataGrid ID="grdCargosExtra" runat="server" OnUpdateCommand="grdCargosExtra_UpdateCommand" OnEditCommand="grdCargosExtra_EditCommand" OnDeleteCommand="grdCargosExtra_DeleteCommand" OnCancelCommand="grdCargosExtra_CancelCommand" OnItemDataBound="grdCargosExtra_ItemDataBound" />
+    <asp:DataGrid ID="grdCargosExtra" runat="server" OnUpdateCommand="grdCargosExtra_UpdateCommand" OnEditCommand="grdCargosExtra_EditCommand" OnDeleteCommand="grdCargosExtra_DeleteCommand" OnCancelCommand="grdCargosExtra_CancelCommand" OnItemDataBound="grdCargosExtra_ItemDataBound"  AutoGenerateColumns="false">
+        <Columns><asp:BoundColumn /><asp:BoundColumn /><asp:BoundColumn /><asp:BoundColumn /><asp:BoundColumn /><asp:BoundColumn /><asp:BoundColumn /><asp:BoundColumn /><asp:BoundColumn /><asp:BoundColumn /><asp:BoundColumn /><asp:BoundColumn /><asp:BoundColumn /><asp:BoundColumn /><asp:BoundColumn /><asp:BoundColumn /><asp:BoundColumn /></Columns>
+    </asp:DataGrid>
     <asp:TextBox ID="txtDatosEmbarque" runat="server" />
     <asp:CheckBox ID="cheActivo" runat="server" />
     <asp:TextBox ID="txtTotalPrepaid" runat="server" />

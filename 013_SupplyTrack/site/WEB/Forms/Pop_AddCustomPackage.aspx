@@ -77,11 +77,15 @@
     <asp:RegularExpressionValidator ID="revHeightin" runat="server" ControlToValidate="txtHeightin" ValidationExpression=".*" />
     <asp:Label ID="lblPackagelessMercancy" runat="server" />
     <table id="PackagelessTable" runat="server"><tr><td></td></tr></table>
-    <asp:GridView ID="grdPackageMercancy" runat="server" AutoGenerateColumns="true" />
+    <asp:GridView ID="grdPackageMercancy" runat="server" AutoGenerateColumns="false">
+        <Columns><asp:BoundField /><asp:BoundField /><asp:BoundField /><asp:BoundField /><asp:BoundField /><asp:BoundField /><asp:BoundField /><asp:BoundField /><asp:BoundField /><asp:BoundField /></Columns>
+    </asp:GridView>
     <asp:Label ID="lblDefineIdentifier" runat="server" />
     <asp:CheckBox ID="ckbDisaggregate" runat="server" OnCheckedChanged="ckbDisaggregate_CheckedChanged" />
     <table id="PackageTable" runat="server"><tr><td></td></tr></table>
-    <asp:GridView ID="grdPackages" runat="server" AutoGenerateColumns="true" OnRowDataBound="grdPackages_RowDataBound" OnRowCommand="grdPackages_RowCommand" />
+    <asp:GridView ID="grdPackages" runat="server" AutoGenerateColumns="false" OnRowDataBound="grdPackages_RowDataBound" OnRowCommand="grdPackages_RowCommand">
+        <Columns><asp:BoundField /><asp:BoundField /><asp:BoundField /><asp:BoundField /><asp:BoundField /><asp:BoundField /><asp:BoundField /><asp:BoundField /><asp:BoundField /><asp:BoundField /><asp:BoundField /></Columns>
+    </asp:GridView>
     <asp:Label ID="lblMessage" runat="server" />
     <asp:Button ID="btnCatalogs" runat="server" OnClick="btnCatalogs_Click" />
     <asp:Button ID="btnApply" runat="server" OnClick="btnApply_Click" />

@@ -8,7 +8,9 @@
     <asp:Label ID="lblEquipment" runat="server" />
     <asp:Label ID="lbl_Equipment" runat="server" />
     <table id="BoardTable" runat="server"><tr><td></td></tr></table>
-    <asp:GridView ID="grdBoard" runat="server" AutoGenerateColumns="true" />
+    <asp:GridView ID="grdBoard" runat="server" AutoGenerateColumns="false">
+        <Columns><asp:BoundField /><asp:BoundField /><asp:BoundField /><asp:BoundField /><asp:BoundField /><asp:BoundField /><asp:BoundField /><asp:BoundField /></Columns>
+    </asp:GridView>
     <asp:Label ID="lblMessage" runat="server" />
     <asp:Button ID="btnApply" runat="server" />
 </asp:Content>

@@ -7,7 +7,9 @@
     <asp:Label ID="lblEquipment" runat="server" />
     <asp:Label ID="lbl_Equipment" runat="server" />
     <table id="SerialNumberTable" runat="server"><tr><td></td></tr></table>
-    <asp:GridView ID="grdSerialNumber" runat="server" AutoGenerateColumns="true" />
+    <asp:GridView ID="grdSerialNumber" runat="server" AutoGenerateColumns="false">
+        <Columns><asp:BoundField /><asp:BoundField /></Columns>
+    </asp:GridView>
     <asp:Label ID="lblMessage" runat="server" />
     <asp:Button ID="btnApply" runat="server" OnClick="btnApply_Click" />
 </asp:Content>

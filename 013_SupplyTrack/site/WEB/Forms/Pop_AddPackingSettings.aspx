@@ -134,14 +134,14 @@
     <asp:TextBox ID="txtStartDate" runat="server" />
     <dramcale:Calendar ID="dteStartDate" runat="server" />
     <asp:Label ID="lblStartDateFormat" runat="server" />
-    <ajax:MaskedEditExtender ID="meeStartDate" runat="server" />
-    <ajax:MaskedEditValidator ID="mevStartDate" runat="server" />
+    <ajax:MaskedEditExtender ID="meeStartDate" runat="server" TargetControlID="txtStartDate" />
+    <ajax:MaskedEditValidator ID="mevStartDate" runat="server" ControlToValidate="txtStartDate" ControlExtender="meeStartDate" />
     <asp:Label ID="lblEndDate" runat="server" />
     <asp:TextBox ID="txtEndDate" runat="server" />
     <dramcale:Calendar ID="dteEndDate" runat="server" />
     <asp:Label ID="lblEndDateFormat" runat="server" />
-    <ajax:MaskedEditExtender ID="meeEndDate" runat="server" />
-    <ajax:MaskedEditValidator ID="mevEndDate" runat="server" />
+    <ajax:MaskedEditExtender ID="meeEndDate" runat="server" TargetControlID="txtEndDate" />
+    <ajax:MaskedEditValidator ID="mevEndDate" runat="server" ControlToValidate="txtEndDate" ControlExtender="meeEndDate" />
     <asp:Label ID="lblMessage" runat="server" />
     <ajax:ConfirmButtonExtender ID="cbeDelete" runat="server" />
     <asp:Button ID="btnNew" runat="server" OnClick="btnNew_Click" />

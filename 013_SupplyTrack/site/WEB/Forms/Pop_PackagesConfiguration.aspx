@@ -20,14 +20,18 @@
     <asp:Label ID="lblMessage" runat="server" />
     <asp:Label ID="lblMerchandise" runat="server" />
     <table id="MerchandiseTable" runat="server"><tr><td></td></tr></table>
-    <asp:GridView ID="grdMerchandise" runat="server" AutoGenerateColumns="true" OnRowDataBound="grdMerchandise_RowDataBound" />
+    <asp:GridView ID="grdMerchandise" runat="server" AutoGenerateColumns="false" OnRowDataBound="grdMerchandise_RowDataBound">
+        <Columns><asp:BoundField /><asp:BoundField /><asp:BoundField /><asp:BoundField /><asp:BoundField /></Columns>
+    </asp:GridView>
     <asp:Button ID="btnGeneratePackages" runat="server" OnClick="btnGeneratePackages_Click" />
     <asp:Button ID="btnAddSelectPackage" runat="server" OnClick="btnAddSelectPackage_Click" />
     <asp:Button ID="btnNewPackage" runat="server" OnClick="btnNewPackage_Click" />
     <asp:Label ID="lblPackages" runat="server" />
     <asp:Label ID="LabelQuantity" runat="server" />
     <table id="PackagesTable" runat="server"><tr><td></td></tr></table>
-    <asp:GridView ID="grdPackages" runat="server" AutoGenerateColumns="true" OnRowDataBound="grdPackages_RowDataBound" />
+    <asp:GridView ID="grdPackages" runat="server" AutoGenerateColumns="false" OnRowDataBound="grdPackages_RowDataBound">
+        <Columns><asp:BoundField /><asp:BoundField /><asp:BoundField /><asp:BoundField /><asp:BoundField /><asp:BoundField /><asp:BoundField /><asp:BoundField /><asp:BoundField /><asp:BoundField /></Columns>
+    </asp:GridView>
     <asp:Button ID="btnApply" runat="server" OnClick="btnApply_Click" />
     <asp:Button ID="btnDelete" runat="server" OnClick="btnDelete_Click" />
     <asp:Button ID="btnClose" runat="server" OnClick="btnClose_Click" />

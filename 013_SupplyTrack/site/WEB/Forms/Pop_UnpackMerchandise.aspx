@@ -45,13 +45,21 @@
     <asp:Panel ID="pnlFirst" runat="server" />
     <asp:Label ID="lblGoodsWithoutPackageTitle" runat="server" />
     <table id="Table1" runat="server"><tr><td></td></tr></table>
-    <asp:GridView ID="grdChangeWithoutPackageFC" runat="server" AutoGenerateColumns="true" OnPageIndexChanging="grdChangeWithoutPackageFC_PageIndexChanging" />
-    <asp:GridView ID="grdChangeWithoutPackageContent" runat="server" AutoGenerateColumns="true" OnPreRender="grdChangeWithoutPackageContent_PreRender" />
+    <asp:GridView ID="grdChangeWithoutPackageFC" runat="server" AutoGenerateColumns="false" OnPageIndexChanging="grdChangeWithoutPackageFC_PageIndexChanging">
+        <Columns><asp:BoundField /></Columns>
+    </asp:GridView>
+    <asp:GridView ID="grdChangeWithoutPackageContent" runat="server" AutoGenerateColumns="false" OnPreRender="grdChangeWithoutPackageContent_PreRender">
+        <Columns><asp:BoundField /><asp:BoundField /><asp:BoundField /><asp:BoundField /><asp:BoundField /><asp:BoundField /><asp:BoundField /><asp:BoundField /><asp:BoundField /><asp:BoundField /><asp:BoundField /><asp:BoundField /></Columns>
+    </asp:GridView>
     <asp:Label ID="lblGoodsPackageTitle" runat="server" />
     <asp:CheckBox ID="ckbChangeDisaggregate" runat="server" OnCheckedChanged="ckbChangeDisaggregate_CheckedChanged" />
     <table id="Table2" runat="server"><tr><td></td></tr></table>
-    <asp:GridView ID="grdChangePackageFC" runat="server" AutoGenerateColumns="true" OnPageIndexChanging="grdChangePackageFC_PageIndexChanging" />
-    <asp:GridView ID="grdChangePackageContent" runat="server" AutoGenerateColumns="true" OnPreRender="grdChangePackageContent_PreRender" />
+    <asp:GridView ID="grdChangePackageFC" runat="server" AutoGenerateColumns="false" OnPageIndexChanging="grdChangePackageFC_PageIndexChanging">
+        <Columns><asp:BoundField /></Columns>
+    </asp:GridView>
+    <asp:GridView ID="grdChangePackageContent" runat="server" AutoGenerateColumns="false" OnPreRender="grdChangePackageContent_PreRender">
+        <Columns><asp:BoundField /><asp:BoundField /><asp:BoundField /><asp:BoundField /><asp:BoundField /><asp:BoundField /><asp:BoundField /><asp:BoundField /><asp:BoundField /></Columns>
+    </asp:GridView>
     <asp:Button ID="btnGlobalUnpack" runat="server" OnClick="btnGlobalUnpack_Click" />
     <asp:DropDownList ID="ddl" runat="server" />
     <ajax:ModalPopupExtender ID="ModalProgress" runat="server" />
