@@ -3,13 +3,14 @@
 -- its pages list. Re-runnable.
 
 -- Pages (Type P, the menu's Role) and the rights inside them (Type R). The ids the pages check: DocumentoTransporte and
--- ConsultarDocumentoTransporte(Factura) 784 (803 new, a row of module 12, 891 route, 892 link invoice, 893, 895 packages, 1085, 1248,
+-- ConsultarDocumentoTransporte(Factura) 784 (803 new, a row of module 12, 804 search, 891 route, 892 link invoice, 893, 895 packages, 1085, 1248,
 -- 1268 its buttons), PackingList and ConsultarPackingList 1086 (the package popups 895 or 1086, 1067 apply), the BL
 -- master pages 1099 (1100 new, 1101 search), Pag_UpdateBL 1155, Pag_AddLORMETO 1062 (1063 apply), Pop_PackagesConfiguration
 -- 1296/1297, Pop_UnpackMerchandise 1250/1251, Pop_AddPackingSettings 1188; Pag_PackIssues and Pag_SearchPackageSettings
 -- check none and get ids of module 14 (11401, 11402).
 INSERT IGNORE INTO GT_OBJECTS (IdObject, IdObjectP, Type, Nombre, Name, Url) VALUES
   (784, NULL, 'P', 'Documentos de transporte', 'Transport documents', '/Formas/ConsultarDocumentoTransporte.aspx'),
+  (804, 784, 'R', 'Buscar documentos de transporte', 'Search transport documents', NULL),
   (891, 784, 'R', 'Ruta', 'Route', NULL),
   (892, 784, 'R', 'Ligar factura', 'Link invoice', NULL),
   (893, 784, 'R', 'Packing list del documento', 'Packing list of the document', NULL),
@@ -34,7 +35,7 @@ INSERT IGNORE INTO GT_OBJECTS (IdObject, IdObjectP, Type, Nombre, Name, Url) VAL
   (11401, NULL, 'P', 'Incidencias de empaque', 'Pack issues', '/WEB/Forms/Pag_PackIssues.aspx'),
   (11402, NULL, 'P', 'Buscar configuraciones de empaque', 'Search package settings', '/WEB/Forms/Pag_SearchPackageSettings.aspx');
 INSERT IGNORE INTO GT_OBJECTSXGROUPS (IdGroup, IdObject) VALUES
-  (1, 784), (1, 803), (1, 891), (1, 892), (1, 893), (1, 895), (1, 1085), (1, 1248), (1, 1268), (1, 1086), (1, 1067),
+  (1, 784), (1, 803), (1, 804), (1, 891), (1, 892), (1, 893), (1, 895), (1, 1085), (1, 1248), (1, 1268), (1, 1086), (1, 1067),
   (1, 1098), (1, 1099), (1, 1100), (1, 1101), (1, 1155), (1, 1062), (1, 1063), (1, 1188), (1, 1250), (1, 1251),
   (1, 1296), (1, 1297), (1, 11401), (1, 11402);
 
@@ -78,5 +79,25 @@ BEGIN
   WHERE e.Tipo = 'T' AND e.Activo = 1 AND (e.IdEntidadP = IdCompania OR e.IdEntidad = IdCompania) ORDER BY e.RazonSocial;
   SELECT c.IdCatalogo, CASE WHEN culture LIKE 'en%' THEN COALESCE(c.Name, c.Nombre) ELSE c.Nombre END AS Nombre
   FROM GT_CATALOGOS c WHERE c.IdDominio = 13 AND c.Activo = 1 ORDER BY 2;
+END //
+
+-- clsDocumentoTransporte.Consultar by guide (the transport document and packing list searches, "by number"): the
+-- company's transport documents whose number holds the typed text (of the user's carrier when the user is one), in
+-- the grid's columns, then their shippers and receivers (none kept yet: empty, with the relation's column)
+CREATE OR REPLACE PROCEDURE ST_ConsultarDocumentosTransporteXGuia(IN Guia VARCHAR(50), IN culture VARCHAR(10),
+  IN idCompania INT, IN idTransportista INT, IN IdProveedor INT)
+BEGIN
+  SELECT d.IdDocumentoTransporte, d.TipoTransporte, d.Guia1, NULL AS Embarcador, NULL AS Operacion,
+         DATE_FORMAT(d.FechaSalida, '%d/%m/%Y') AS FechaSalida, t.RazonSocial AS Transportista, t.NumeroEntidad AS Carrier,
+         NULL AS Origen, NULL AS Destino, NULL AS FechaETA, NULL AS FechaRTA, NULL AS UbicacionDestino, NULL AS Receptor,
+         0 AS TotalCollect, 0 AS TotalPrepaid, NULL AS Equipo, NULL AS UMC, NULL AS Plantilla,
+         (SELECT MIN(m.BLMasterNumber) FROM ST_RelBLMaster r JOIN ST_BLMaster m ON m.IdBLMaster = r.IdBLMaster
+          WHERE r.IdDocumentoTransporte = d.IdDocumentoTransporte) AS BLMasterNumber
+  FROM ST_DocumentoTransporte d LEFT JOIN GT_ENTIDADES t ON t.IdEntidad = d.IdTransportista
+  WHERE d.Activo = 1 AND d.IdCompania = idCompania AND d.Guia1 LIKE CONCAT('%', Guia, '%')
+    AND (COALESCE(idTransportista, -1) <= 0 OR d.IdTransportista = idTransportista)
+  ORDER BY d.Guia1;
+  SELECT 0 AS IdDocumentoTransporte, '' AS Embarcador FROM DUAL WHERE 1 = 0;
+  SELECT 0 AS IdDocumentoTransporte, '' AS Receptor FROM DUAL WHERE 1 = 0;
 END //
 DELIMITER ;

@@ -73,7 +73,29 @@
     <asp:UpdatePanel ID="UpdatePanel1" runat="server"><ContentTemplate></ContentTemplate></asp:UpdatePanel>
     <asp:Label ID="lblMensaje" runat="server" />
     <asp:DataGrid ID="grdDocumentos" runat="server" OnSelectedIndexChanged="grdDocumentos_SelectedIndexChanged"  AutoGenerateColumns="false">
-        <Columns><asp:BoundColumn /><asp:BoundColumn /><asp:BoundColumn /><asp:BoundColumn /><asp:BoundColumn /><asp:BoundColumn /><asp:BoundColumn /><asp:BoundColumn /><asp:BoundColumn /><asp:BoundColumn /><asp:BoundColumn /><asp:BoundColumn /><asp:BoundColumn /><asp:BoundColumn /><asp:BoundColumn /><asp:BoundColumn /><asp:BoundColumn /><asp:BoundColumn /><asp:BoundColumn /><asp:BoundColumn /><asp:BoundColumn /></Columns>
+        <Columns>
+            <asp:BoundColumn DataField="TipoTransporte" />
+            <asp:HyperLinkColumn DataTextField="Guia1" DataNavigateUrlField="IdDocumentoTransporte" DataNavigateUrlFormatString="DocumentoTransporte.aspx?IdDocumentoTransporte={0}" />
+            <asp:BoundColumn DataField="Embarcador" />
+            <asp:BoundColumn DataField="Operacion" />
+            <asp:BoundColumn DataField="FechaSalida" />
+            <asp:BoundColumn DataField="Transportista" />
+            <asp:BoundColumn DataField="Carrier" />
+            <asp:BoundColumn DataField="Origen" />
+            <asp:BoundColumn DataField="Destino" />
+            <asp:BoundColumn DataField="FechaETA" />
+            <asp:BoundColumn DataField="FechaRTA" />
+            <asp:BoundColumn DataField="UbicacionDestino" />
+            <asp:BoundColumn DataField="Receptor" />
+            <asp:BoundColumn DataField="TotalCollect" />
+            <asp:BoundColumn DataField="TotalPrepaid" />
+            <asp:BoundColumn DataField="Equipo" />
+            <asp:BoundColumn DataField="UMC" />
+            <asp:BoundColumn DataField="IdDocumentoTransporte" />
+            <asp:HyperLinkColumn DataNavigateUrlField="IdDocumentoTransporte" DataNavigateUrlFormatString="DocumentoTransporte.aspx?IdDocumentoTransporte={0}" />
+            <asp:BoundColumn DataField="Plantilla" />
+            <asp:BoundColumn DataField="BLMasterNumber" />
+        </Columns>
     </asp:DataGrid>
     <asp:CustomValidator ID="custError" runat="server" />
     <div id="lblProceso" runat="server"></div>

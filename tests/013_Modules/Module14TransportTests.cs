@@ -1,0 +1,74 @@
+// Module 14 (transport documents, packing lists and bills of lading) through the running site: a BL master typed into
+// Pag_AddBLMaster with its carrier's number is stored, found by Pag_SearchBLMaster and updated from the link of the
+// search; an unknown carrier number gets the page's own message and stores nothing; the transport document and
+// packing list searches open with the seeded transport types and carriers.
+using System.Collections.Generic;
+using MySqlConnector;
+using SupplyTrack.Tests.Start;
+using Xunit;
+
+namespace SupplyTrack.Tests.Modules
+{
+    [Collection("Site")]
+    public class Module14TransportTests
+    {
+        readonly SiteFixture site;
+
+        public Module14TransportTests(SiteFixture site)
+        {
+            this.site = site;
+        }
+
+        static object Scalar(string sql)
+        {
+            using (var cn = new MySqlConnection(SiteFixture.Db))
+            {
+                cn.Open();
+                using (var cmd = new MySqlCommand(sql, cn)) return cmd.ExecuteScalar();
+            }
+        }
+
+        [Fact]
+        public void ABLMasterIsCreatedFoundAndUpdated()
+        {
+            Scalar("DELETE FROM ST_BLMaster WHERE BLMasterNumber LIKE 'MBL-T14%'");
+            var c = new SiteClient(site);
+            c.Get("/WEB/Forms/Pag_AddBLMaster.aspx");
+            c.Post(new Dictionary<string, string> { { "txtBlMasterNumber", "MBL-T14-1" }, { "txtCarrier", "TRANS001" }, { "btnApply", "OK" } });
+            Assert.Equal(9003, System.Convert.ToInt32(Scalar("SELECT IdCarrier FROM ST_BLMaster WHERE BLMasterNumber = 'MBL-T14-1'")));
+            Assert.Contains("Transportes Rápidos", System.Net.WebUtility.HtmlDecode(c.Html));
+            var id = System.Convert.ToInt32(Scalar("SELECT IdBLMaster FROM ST_BLMaster WHERE BLMasterNumber = 'MBL-T14-1'"));
+
+            var s = new SiteClient(site);
+            s.Get("/WEB/Forms/Pag_SearchBLMaster.aspx");
+            s.Post(new Dictionary<string, string> { { "txtBlMasterNumber", "T14" }, { "btnSearch", "OK" } });
+            Assert.Contains("Pag_AddBLMaster.aspx?IdBlMaster=" + id + "\">MBL-T14-1<", s.Html);
+            Assert.DoesNotContain("MBL-9002", s.Html);
+
+            s.Get("/WEB/Forms/Pag_AddBLMaster.aspx?IdBlMaster=" + id);
+            Assert.Contains("value=\"MBL-T14-1\"", s.Html);
+            s.Post(new Dictionary<string, string> { { "txtBlMasterNumber", "MBL-T14-2" }, { "btnApply", "OK" } });
+            Assert.Equal("MBL-T14-2", Scalar("SELECT BLMasterNumber FROM ST_BLMaster WHERE IdBLMaster = " + id));
+        }
+
+        [Fact]
+        public void AnUnknownCarrierGetsThePagesMessage()
+        {
+            var c = new SiteClient(site);
+            c.Get("/WEB/Forms/Pag_AddBLMaster.aspx");
+            c.Post(new Dictionary<string, string> { { "txtBlMasterNumber", "MBL-T14-X" }, { "txtCarrier", "NOEXISTE" }, { "btnApply", "OK" } });
+            Assert.Equal(0L, System.Convert.ToInt64(Scalar("SELECT COUNT(*) FROM ST_BLMaster WHERE BLMasterNumber = 'MBL-T14-X'")));
+            Assert.Matches("id=\"[^\"]*lblMessage\"[^>]*>[^<]+<", c.Html);
+        }
+
+        [Fact]
+        public void TheSearchesOpenWithTheSeededCatalogues()
+        {
+            var c = new SiteClient(site);
+            c.Get("/Formas/ConsultarDocumentoTransporte.aspx");
+            Assert.Contains("Transportes Rápidos", System.Net.WebUtility.HtmlDecode(c.Html));
+            c.Get("/Formas/ConsultarPackingList.aspx");
+            Assert.Contains("Transportes Rápidos", System.Net.WebUtility.HtmlDecode(c.Html));
+        }
+    }
+}
