@@ -67,6 +67,31 @@ INSERT IGNORE INTO ST_BLMaster (IdBLMaster, IdCompany, BLMasterNumber, IdCarrier
   (9002, 1, 'MBL-9002', 902, 70706002);
 INSERT IGNORE INTO ST_RelBLMaster (IdBLMaster, IdDocumentoTransporte) VALUES (9001, 9001);
 
+-- The use types of a package type (GT_CATALOGOS domain 11401, CatUseTypeDAL)
+INSERT IGNORE INTO GT_CATALOGOS (IdCatalogo, IdDominio, Codigo, Nombre, Name, Activo) VALUES
+  (11401001, 11401, 'R', 'Retornable', 'Returnable', 1),
+  (11401002, 11401, 'D', 'Desechable', 'Disposable', 1);
+
+-- A packing list (PackingListDAL): the equipment (domain 13) of a transport document that carries its packages, with the
+-- equipment's number and seals; ReShipped when it is shipped again from a cargo release
+CREATE TABLE IF NOT EXISTS ST_PackingList (
+  IdPackingList INT NOT NULL AUTO_INCREMENT PRIMARY KEY,
+  IdCompany INT NOT NULL,
+  IdTransportDocument INT NULL,
+  PackingListNumber VARCHAR(50) NULL,
+  IdEquipmentType INT NULL,
+  EquipmentNumber VARCHAR(50) NULL,
+  SerialNumber VARCHAR(50) NULL,
+  Brand VARCHAR(50) NULL,
+  Plates VARCHAR(20) NULL,
+  Driver VARCHAR(100) NULL,
+  ReShipped TINYINT(1) NOT NULL DEFAULT 0,
+  Active TINYINT(1) NOT NULL DEFAULT 1
+);
+INSERT IGNORE INTO ST_PackingList (IdPackingList, IdCompany, IdTransportDocument, PackingListNumber, IdEquipmentType, EquipmentNumber) VALUES
+  (9001, 1, 9001, 'PL-9001', 10312, 'CAJA-53-001'),
+  (9002, 1, 9002, 'PL-9002', 10311, 'MSCU-400001');
+
 DELIMITER //
 -- clsDocumentoTransporte.PantallaConsultaDT (the search pages of transport documents and packing lists): the
 -- transport types (domain 3), the company's entities, the carriers (entities of type T) and the equipment (domain 13)

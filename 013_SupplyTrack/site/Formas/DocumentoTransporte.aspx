@@ -231,7 +231,9 @@
     <input type="button" id="btnEliminarEquipo" runat="server" />
     <asp:Label ID="lblMensajeEquipos" runat="server" />
     <table id="tblgrdEquipos" runat="server"><tr><td></td></tr></table>
-    <asp:DataGrid ID="grdEquipos" runat="server" OnPreRender="grdEquipos_PreRender" OnSelectedIndexChanged="grdEquipos_SelectedIndexChanged" OnItemDataBound="grdEquipos_ItemDataBound" />
+    <asp:DataGrid ID="grdEquipos" runat="server" OnPreRender="grdEquipos_PreRender" OnSelectedIndexChanged="grdEquipos_SelectedIndexChanged" OnItemDataBound="grdEquipos_ItemDataBound"  AutoGenerateColumns="false">
+        <Columns><asp:BoundColumn /><asp:BoundColumn /><asp:BoundColumn /><asp:BoundColumn /><asp:BoundColumn /><asp:BoundColumn /><asp:BoundColumn /><asp:BoundColumn /><asp:BoundColumn /><asp:BoundColumn /><asp:BoundColumn /><asp:BoundColumn /><asp:BoundColumn /><asp:BoundColumn /><asp:BoundColumn /><asp:BoundColumn /><asp:BoundColumn /><asp:BoundColumn /><asp:BoundColumn /><asp:BoundColumn /><asp:BoundColumn /><asp:BoundColumn /></Columns>
+    </asp:DataGrid>
     <asp:Button ID="btnEliminarEquipos" runat="server" OnClick="btnEliminarEquipos_Click" />
     <table><tr id="trFacturas" runat="server"><td></td></tr></table>
     <asp:LinkButton ID="lnkLigarFactura" runat="server" />
@@ -249,7 +251,9 @@
     <asp:Label ID="lblMensajePackingList" runat="server" />
     <asp:Label ID="lblMercanciaRecibida" runat="server" />
     <table id="tblgrdPackingList" runat="server"><tr><td></td></tr></table>
-    <asp:DataGrid ID="grdPackingList" runat="server" OnDeleteCommand="grdPackingList_DeleteCommand" OnSelectedIndexChanged="grdPackingList_SelectedIndexChanged" OnItemDataBound="grdPackingList_ItemDataBound" />
+    <asp:DataGrid ID="grdPackingList" runat="server" OnDeleteCommand="grdPackingList_DeleteCommand" OnSelectedIndexChanged="grdPackingList_SelectedIndexChanged" OnItemDataBound="grdPackingList_ItemDataBound"  AutoGenerateColumns="false">
+        <Columns><asp:BoundColumn /><asp:BoundColumn /><asp:BoundColumn /><asp:BoundColumn /><asp:BoundColumn /><asp:BoundColumn /><asp:BoundColumn /><asp:BoundColumn /><asp:BoundColumn /><asp:BoundColumn /><asp:BoundColumn /><asp:BoundColumn /><asp:BoundColumn /><asp:BoundColumn /><asp:BoundColumn /><asp:BoundColumn /><asp:BoundColumn /><asp:BoundColumn /><asp:BoundColumn /><asp:BoundColumn /><asp:BoundColumn /><asp:BoundColumn /></Columns>
+    </asp:DataGrid>
     <input type="button" id="btnEmpaques" runat="server" />
     <asp:Button ID="btnEliminarPL" runat="server" OnClick="btnEliminarPL_Click" />
     <asp:Button ID="btnSiguientePL" runat="server" />

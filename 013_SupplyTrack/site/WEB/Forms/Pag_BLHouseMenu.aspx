@@ -22,7 +22,9 @@
     <asp:UpdatePanel ID="udpResults" runat="server"><ContentTemplate></ContentTemplate></asp:UpdatePanel>
     <table id="tblResultGrids" runat="server"><tr><td></td></tr></table>
     <asp:GridView ID="grdTransportDocuments" runat="server" AutoGenerateColumns="true" OnRowDataBound="grdTransportDocuments_RowDataBound" />
-    <asp:GridView ID="grdBLMaster" runat="server" AutoGenerateColumns="true" OnRowDataBound="grdBLMaster_RowDataBound" />
+    <asp:GridView ID="grdBLMaster" runat="server" AutoGenerateColumns="false" OnRowDataBound="grdBLMaster_RowDataBound">
+        <Columns><asp:BoundField /></Columns>
+    </asp:GridView>
     <dramwind:Window ID="wdwUpdateBL" runat="server" />
     <asp:UpdatePanel ID="udpTransportDocumentData" runat="server"><ContentTemplate></ContentTemplate></asp:UpdatePanel>
     <uc:SupplyTrackSearchEntity ID="seNewTransportSupplier" runat="server" OnCleared="seNewTransportSupplier_Cleared" />

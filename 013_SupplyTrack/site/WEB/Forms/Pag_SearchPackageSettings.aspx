@@ -8,7 +8,9 @@
     <asp:RadioButtonList ID="rblOptions" runat="server" OnSelectedIndexChanged="rblOptions_SelectedIndexChanged" />
     <uc:SupplyTrackSearchPartModel ID="searchPartModel" runat="server" />
     <table id="tblGrid" runat="server"><tr><td></td></tr></table>
-    <asp:GridView ID="grdCustomerSupplier" runat="server" AutoGenerateColumns="true" OnPageIndexChanging="grdCustomerSupplier_PageIndexChanging" OnRowDataBound="grdCustomerSupplier_RowDataBound" />
+    <asp:GridView ID="grdCustomerSupplier" runat="server" AutoGenerateColumns="false" OnPageIndexChanging="grdCustomerSupplier_PageIndexChanging" OnRowDataBound="grdCustomerSupplier_RowDataBound">
+        <Columns><asp:BoundField /><asp:BoundField /><asp:BoundField /></Columns>
+    </asp:GridView>
     <asp:Label ID="lblErrors" runat="server" />
     <ajax:ModalPopupExtender ID="ModalProgress" runat="server" />
     <asp:Panel ID="pnlPopup" runat="server" />

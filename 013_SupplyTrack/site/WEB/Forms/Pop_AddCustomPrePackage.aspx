@@ -77,7 +77,9 @@
     <asp:RegularExpressionValidator ID="revHeightin" runat="server" ControlToValidate="txtHeightin" ValidationExpression=".*" />
     <asp:Label ID="lblPackagelessMercancy" runat="server" />
     <table id="PackagelessTable" runat="server"><tr><td></td></tr></table>
-    <asp:GridView ID="grdPackageMercancy" runat="server" AutoGenerateColumns="true" />
+    <asp:GridView ID="grdPackageMercancy" runat="server" AutoGenerateColumns="false">
+        <Columns><asp:BoundField /><asp:BoundField /><asp:BoundField /><asp:BoundField /><asp:BoundField /></Columns>
+    </asp:GridView>
     <asp:Label ID="lblMessage" runat="server" />
     <asp:Button ID="btnApply" runat="server" OnClick="btnApply_Click" />
     <ajax:ModalPopupExtender ID="ModalProgress" runat="server" />

@@ -26,10 +26,14 @@
     <asp:Label ID="lblAmountJustify" runat="server" />
     <asp:Label ID="lblAmountJustifyData" runat="server" />
     <asp:Label ID="lblEquipmentReceived" runat="server" />
-    <asp:GridView ID="grdMerchandise" runat="server" AutoGenerateColumns="true" OnRowDataBound="grdMerchandise_RowDataBound" />
+    <asp:GridView ID="grdMerchandise" runat="server" AutoGenerateColumns="false" OnRowDataBound="grdMerchandise_RowDataBound">
+        <Columns><asp:BoundField /><asp:BoundField /><asp:BoundField /><asp:BoundField /><asp:BoundField /><asp:BoundField /><asp:BoundField /><asp:BoundField /><asp:BoundField /><asp:BoundField /></Columns>
+    </asp:GridView>
     <asp:Button ID="btnApply" runat="server" OnClick="btnApply_Click" />
     <asp:Label ID="lblEquipmentInTransit" runat="server" />
-    <asp:GridView ID="grdLORMETO" runat="server" AutoGenerateColumns="true" OnRowDataBound="grdLORMETO_RowDataBound" />
+    <asp:GridView ID="grdLORMETO" runat="server" AutoGenerateColumns="false" OnRowDataBound="grdLORMETO_RowDataBound">
+        <Columns><asp:BoundField /><asp:BoundField /><asp:BoundField /><asp:BoundField /><asp:BoundField /><asp:BoundField /><asp:BoundField /><asp:BoundField /><asp:BoundField /></Columns>
+    </asp:GridView>
     <asp:Button ID="btnDelete" runat="server" OnClick="btnDelete_Click" />
     <asp:Label ID="lblExceptions" runat="server" />
     <ajax:ModalPopupExtender ID="ModalProgress" runat="server" />

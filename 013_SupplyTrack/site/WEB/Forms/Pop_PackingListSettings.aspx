@@ -16,14 +16,18 @@
     <asp:Label ID="lbl_Equipment" runat="server" />
     <asp:Label ID="lblPackagelessMerchandize" runat="server" />
     <table id="PackageslessTable" runat="server"><tr><td></td></tr></table>
-    <asp:GridView ID="grdPackagelessMerchandise" runat="server" AutoGenerateColumns="true" OnPageIndexChanging="grdPackagelessMerchandise_PageIndexChanging" OnRowDataBound="grdPackagelessMerchandise_RowDataBound" OnRowUpdating="grdPackagelessMerchandise_RowUpdating" />
+    <asp:GridView ID="grdPackagelessMerchandise" runat="server" AutoGenerateColumns="false" OnPageIndexChanging="grdPackagelessMerchandise_PageIndexChanging" OnRowDataBound="grdPackagelessMerchandise_RowDataBound" OnRowUpdating="grdPackagelessMerchandise_RowUpdating">
+        <Columns><asp:BoundField /><asp:BoundField /><asp:BoundField /><asp:BoundField /><asp:BoundField /><asp:BoundField /><asp:BoundField /><asp:BoundField /><asp:BoundField /><asp:BoundField /><asp:BoundField /></Columns>
+    </asp:GridView>
     <asp:Button ID="btnGenPackages" runat="server" OnClick="btnGenPackages_Click" />
     <asp:Button ID="btnAddToSelectedPackage" runat="server" OnClick="btnAddToSelectedPackage_Click" />
     <asp:Label ID="lblMessage" runat="server" />
     <asp:Label ID="lblPackages" runat="server" />
     <asp:Panel ID="pnlPackages" runat="server" />
     <table id="PackagesTable" runat="server"><tr><td></td></tr></table>
-    <asp:GridView ID="grdPackages" runat="server" AutoGenerateColumns="true" OnRowDataBound="grdPackages_RowDataBound" OnRowCommand="grdPackages_RowCommand" OnPageIndexChanging="grdPackages_PageIndexChanging" OnRowUpdating="grdPackages_RowUpdating" />
+    <asp:GridView ID="grdPackages" runat="server" AutoGenerateColumns="false" OnRowDataBound="grdPackages_RowDataBound" OnRowCommand="grdPackages_RowCommand" OnPageIndexChanging="grdPackages_PageIndexChanging" OnRowUpdating="grdPackages_RowUpdating">
+        <Columns><asp:BoundField /><asp:BoundField /><asp:BoundField /><asp:BoundField /><asp:BoundField /><asp:BoundField /><asp:BoundField /><asp:BoundField /><asp:BoundField /><asp:BoundField /><asp:BoundField /><asp:BoundField /><asp:BoundField /><asp:BoundField /></Columns>
+    </asp:GridView>
     <asp:Button ID="btnUpdate" runat="server" OnClick="btnUpdate_Click" />
     <asp:Button ID="btnNewPackage" runat="server" OnClick="btnNewPackage_Click" />
     <asp:Button ID="btnDelete" runat="server" OnClick="btnDelete_Click" />
