@@ -125,4 +125,30 @@ BEGIN
   SELECT 0 AS IdDocumentoTransporte, '' AS Embarcador FROM DUAL WHERE 1 = 0;
   SELECT 0 AS IdDocumentoTransporte, '' AS Receptor FROM DUAL WHERE 1 = 0;
 END //
+
+-- clsDocumentoTransporte.PantallaEdicionDT (the transport document and packing list forms): the user's locations it
+-- administers (none kept), its entities, the service types (none kept), the cargo types (CatTypeOfLoad), the currencies
+-- (domain 2) and the equipment (domain 13)
+CREATE OR REPLACE PROCEDURE GT_ConsultarPantallaEdicionDT(IN IdCompania INT, IN IdEntidadP INT, IN Login VARCHAR(50),
+  IN culture VARCHAR(10), IN IdTipoTransporte INT)
+BEGIN
+  SELECT 0 AS IdUbicacion FROM DUAL WHERE 1 = 0;
+  SELECT e.IdEntidad, e.NumeroEntidad, e.RazonSocial FROM GT_ENTIDADES e WHERE e.IdEntidad = IdCompania;
+  SELECT 0 AS IdCatalogo, '' AS Nombre FROM DUAL WHERE 1 = 0;
+  SELECT l.IdCatalog AS IdCatalogo, l.Name AS TipoCarga FROM CatTypeOfLoad l
+  WHERE l.Active = 1 AND LEFT(l.Culture, 2) = LEFT(COALESCE(NULLIF(culture, ''), 'es-MX'), 2) ORDER BY 2;
+  SELECT c.IdCatalogo, CASE WHEN culture LIKE 'en%' THEN COALESCE(c.Name, c.Nombre) ELSE c.Nombre END AS Nombre
+  FROM GT_CATALOGOS c WHERE c.IdDominio = 2 AND c.Activo = 1 ORDER BY 2;
+  SELECT c.IdCatalogo, CASE WHEN culture LIKE 'en%' THEN COALESCE(c.Name, c.Nombre) ELSE c.Nombre END AS Nombre
+  FROM GT_CATALOGOS c WHERE c.IdDominio = 13 AND c.Activo = 1 ORDER BY 2;
+END //
+
+-- clsDocumentoTransporte.ConsultarAtributosTipoDocumento: the transport type's name and the captions of its guide
+-- numbers (StringVar1-3 of its catalogue entry; empty: the form's own captions)
+CREATE OR REPLACE PROCEDURE ST_ConsultarAtributosTipoDocumento(IN IdTipoDocumento INT, IN culture VARCHAR(10))
+BEGIN
+  SELECT '' AS Imagen, CASE WHEN culture LIKE 'en%' THEN COALESCE(c.Name, c.Nombre) ELSE c.Nombre END AS TipoTransporte,
+         COALESCE(c.StringVar1, '') AS Guia1, COALESCE(c.StringVar2, '') AS Guia2, COALESCE(c.StringVar3, '') AS Guia3
+  FROM GT_CATALOGOS c WHERE c.IdCatalogo = IdTipoDocumento;
+END //
 DELIMITER ;

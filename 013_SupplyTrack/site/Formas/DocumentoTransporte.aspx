@@ -197,7 +197,7 @@
     <asp:UpdatePanel ID="udpEquipments" runat="server"><ContentTemplate></ContentTemplate></asp:UpdatePanel>
     <table><tr id="trEquipos0" runat="server"><td></td></tr></table>
     <asp:DropDownList ID="cmbEquipos" runat="server" />
-    <asp:DropDownList ID="cmbTipoPago" runat="server" />
+    <asp:DropDownList ID="cmbTipoPago" runat="server"><asp:ListItem Value="-1" /><asp:ListItem Value="C" /><asp:ListItem Value="P" /></asp:DropDownList>
     <table><tr id="trImportes" runat="server"><td></td></tr></table>
     <asp:TextBox ID="txtImporteDeclaradoEquipo" runat="server" />
     <asp:TextBox ID="txtImporteDeclaradoUSDEquipo" runat="server" />

@@ -137,7 +137,7 @@
     <input type="hidden" id="txtIdEquipo" runat="server" />
     <table><tr id="trEquipos0" runat="server"><td></td></tr></table>
     <asp:DropDownList ID="cmbEquipos" runat="server" />
-    <asp:DropDownList ID="cmbTipoPago" runat="server" />
+    <asp:DropDownList ID="cmbTipoPago" runat="server"><asp:ListItem Value="-1" /><asp:ListItem Value="C" /><asp:ListItem Value="P" /></asp:DropDownList>
     <table><tr id="trImportes" runat="server"><td></td></tr></table>
     <asp:TextBox ID="txtImporteDeclaradoEquipo" runat="server" />
     <asp:TextBox ID="txtImporteDeclaradoUSDEquipo" runat="server" />
