@@ -1021,10 +1021,11 @@ END //
 DELIMITER ;
 
 DELIMITER //
--- clsEntidad.Consultar(cNet, IdEntidad, culture) (module 08's order shipment status page, the company's name): an entity
+-- clsEntidad.Consultar(cNet, IdEntidad, culture) (module 08's order shipment status page, the company's name; the packing
+-- list's operation type, from its shipper's and receiver's countries): an entity
 CREATE OR REPLACE PROCEDURE GT_ConsultarEntidadXIdEntidad(IN IdEntidad INT, IN culture VARCHAR(10))
 BEGIN
-  SELECT e.IdEntidad, e.IdEntidadP, e.NumeroEntidad, e.Tipo, e.RazonSocial, e.NombreCorto, e.RFC, e.Dir1, e.Activo
+  SELECT e.IdEntidad, e.IdEntidadP, e.NumeroEntidad, e.Tipo, e.RazonSocial, e.NombreCorto, e.RFC, e.Dir1, e.Activo, e.IdPais
   FROM GT_ENTIDADES e WHERE e.IdEntidad = IdEntidad;
 END //
 DELIMITER ;
@@ -1047,13 +1048,13 @@ DELIMITER ;
 DELIMITER //
 -- clsUbicacion.BuscarUbicaciones (Pag_Shipment shows its office: IdUbicacion; the other overloads: the entity, the
 -- location's number, name, description, city, state): the company's locations with their entity's name (int.MinValue
--- and -1 ids: any)
+-- and -1 ids: any); with the entity's country and type (the transport document's shippers and receivers)
 CREATE OR REPLACE PROCEDURE GT_BuscarUbicaciones(IN IdCompania INT, IN IdEntidad INT, IN IdUbicacion INT,
   IN NumeroUbicacion VARCHAR(50), IN Login VARCHAR(50), IN Entidad VARCHAR(200), IN RazonSocial VARCHAR(200),
   IN Descripcion VARCHAR(200), IN Ciudad VARCHAR(100), IN Estado VARCHAR(100), IN Pais VARCHAR(100), IN Culture VARCHAR(10))
 BEGIN
   SELECT u.IdUbicacion, u.IdEntidad, u.NumeroUbicacion, u.Descripcion, u.Domicilio, u.Ciudad, u.Estado, u.CP, u.Activo,
-         e.RazonSocial, e.NumeroEntidad
+         e.RazonSocial, e.NumeroEntidad, e.Pais, e.Tipo AS TipoEntidad
   FROM GT_UBICACIONES u JOIN GT_ENTIDADES e ON e.IdEntidad = u.IdEntidad
   WHERE (IdUbicacion IS NULL OR IdUbicacion <= 0 OR u.IdUbicacion = IdUbicacion)
     AND (IdEntidad IS NULL OR IdEntidad <= 0 OR u.IdEntidad = IdEntidad)

@@ -151,4 +151,17 @@ BEGIN
          COALESCE(c.StringVar1, '') AS Guia1, COALESCE(c.StringVar2, '') AS Guia2, COALESCE(c.StringVar3, '') AS Guia3
   FROM GT_CATALOGOS c WHERE c.IdCatalogo = IdTipoDocumento;
 END //
+
+-- clsDocumentoTransporte.ConsultarProveedoresTransporte (the transport document forms' carriers): the active carriers
+-- (entities of type T) of the entities listed (ids, comma separated) or of their parent company
+CREATE OR REPLACE PROCEDURE ST_ConsultarProveedoresTransporte(IN entidadesPadre VARCHAR(1000))
+BEGIN
+  SELECT t.IdEntidad AS IdTransportista, t.NumeroEntidad, t.RazonSocial
+  FROM GT_ENTIDADES t
+  WHERE t.Tipo = 'T' AND t.Activo = 1
+    AND (FIND_IN_SET(t.IdEntidadP, entidadesPadre) > 0
+         OR t.IdEntidadP IN (SELECT e.IdEntidadP FROM GT_ENTIDADES e WHERE FIND_IN_SET(e.IdEntidad, entidadesPadre) > 0)
+         OR t.IdEntidadP IN (SELECT e.IdEntidad FROM GT_ENTIDADES e WHERE FIND_IN_SET(e.IdEntidad, entidadesPadre) > 0 AND e.Tipo = 'C'))
+  ORDER BY t.RazonSocial;
+END //
 DELIMITER ;

@@ -90,7 +90,9 @@
     <asp:Label ID="lblErrorUbicacionEmb" runat="server" />
     <asp:UpdatePanel ID="udpGrdShippers" runat="server"><ContentTemplate></ContentTemplate></asp:UpdatePanel>
     <table id="tblEmbarcadores" runat="server"><tr><td></td></tr></table>
-    <asp:DataGrid ID="grdEmbarcadores" runat="server" OnItemCommand="grdEmbarcadores_ItemCommand" />
+    <asp:DataGrid ID="grdEmbarcadores" runat="server" OnItemCommand="grdEmbarcadores_ItemCommand"  AutoGenerateColumns="false">
+        <Columns><asp:BoundColumn DataField="NumeroEntidad" /><asp:BoundColumn DataField="TipoEntidad" /><asp:BoundColumn DataField="RazonSocial" /><asp:BoundColumn DataField="NumeroUbicacion" /><asp:BoundColumn DataField="Descripcion" /><asp:BoundColumn DataField="Domicilio" /><asp:BoundColumn DataField="CP" /><asp:BoundColumn DataField="Ciudad" /><asp:BoundColumn DataField="Estado" /><asp:BoundColumn DataField="Pais" /><asp:BoundColumn DataField="IdEntidad" /><asp:BoundColumn DataField="IdUbicacion" /><asp:BoundColumn /><asp:TemplateColumn><ItemTemplate><asp:CheckBox ID="chkEliminar" runat="server" /></ItemTemplate></asp:TemplateColumn></Columns>
+    </asp:DataGrid>
     <table><tr id="trContacto1" runat="server"><td></td></tr></table>
     <div id="lblContactoEmisor" runat="server"></div>
     <asp:UpdatePanel ID="udpShipperContact" runat="server"><ContentTemplate></ContentTemplate></asp:UpdatePanel>
@@ -102,7 +104,9 @@
     <asp:Label ID="lblErrorUbicacionRec" runat="server" />
     <asp:UpdatePanel ID="udpGrdReceivers" runat="server"><ContentTemplate></ContentTemplate></asp:UpdatePanel>
     <table id="tblReceptores" runat="server"><tr><td></td></tr></table>
-    <asp:DataGrid ID="grdReceptores" runat="server" OnItemCommand="grdReceptores_ItemCommand" />
+    <asp:DataGrid ID="grdReceptores" runat="server" OnItemCommand="grdReceptores_ItemCommand"  AutoGenerateColumns="false">
+        <Columns><asp:BoundColumn DataField="NumeroEntidad" /><asp:BoundColumn DataField="TipoEntidad" /><asp:BoundColumn DataField="RazonSocial" /><asp:BoundColumn DataField="NumeroUbicacion" /><asp:BoundColumn DataField="Descripcion" /><asp:BoundColumn DataField="Domicilio" /><asp:BoundColumn DataField="CP" /><asp:BoundColumn DataField="Ciudad" /><asp:BoundColumn DataField="Estado" /><asp:BoundColumn DataField="Pais" /><asp:BoundColumn DataField="IdEntidad" /><asp:BoundColumn DataField="IdUbicacion" /><asp:BoundColumn /><asp:TemplateColumn><ItemTemplate><asp:CheckBox ID="chkEliminarReceptor" runat="server" /></ItemTemplate></asp:TemplateColumn></Columns>
+    </asp:DataGrid>
     <table><tr id="trContacto2" runat="server"><td></td></tr></table>
     <div id="lblContactoReceptor" runat="server"></div>
     <asp:UpdatePanel ID="udpReceiverContact" runat="server"><ContentTemplate></ContentTemplate></asp:UpdatePanel>

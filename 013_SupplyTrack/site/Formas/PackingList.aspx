@@ -61,7 +61,7 @@
     <input type="button" id="btnUbicacionEmb" runat="server" />
     <asp:Label ID="lblErrorUbicacionEmb" runat="server" />
     <asp:DataGrid ID="grdEmbarcadores" runat="server" OnItemCommand="grdEmbarcadores_ItemCommand"  AutoGenerateColumns="false">
-        <Columns><asp:BoundColumn /><asp:BoundColumn /><asp:BoundColumn /><asp:BoundColumn /><asp:BoundColumn /><asp:BoundColumn /><asp:BoundColumn /><asp:BoundColumn /><asp:BoundColumn /><asp:BoundColumn /><asp:BoundColumn /><asp:BoundColumn /><asp:BoundColumn /><asp:BoundColumn /></Columns>
+        <Columns><asp:BoundColumn DataField="NumeroEntidad" /><asp:BoundColumn DataField="TipoEntidad" /><asp:BoundColumn DataField="RazonSocial" /><asp:BoundColumn DataField="NumeroUbicacion" /><asp:BoundColumn DataField="Descripcion" /><asp:BoundColumn DataField="Domicilio" /><asp:BoundColumn DataField="CP" /><asp:BoundColumn DataField="Ciudad" /><asp:BoundColumn DataField="Estado" /><asp:BoundColumn DataField="Pais" /><asp:BoundColumn DataField="IdEntidad" /><asp:BoundColumn DataField="IdUbicacion" /><asp:BoundColumn /><asp:TemplateColumn><ItemTemplate><asp:CheckBox ID="chkEliminar" runat="server" /></ItemTemplate></asp:TemplateColumn></Columns>
     </asp:DataGrid>
     <table><tr id="trContacto1" runat="server"><td></td></tr></table>
     <asp:DropDownList ID="cmbContactoEmisor" runat="server" />
@@ -70,7 +70,7 @@
     <input type="button" id="btnUbicacionRec" runat="server" />
     <asp:Label ID="lblErrorUbicacionRec" runat="server" />
     <asp:DataGrid ID="grdReceptores" runat="server" OnItemCommand="grdReceptores_ItemCommand"  AutoGenerateColumns="false">
-        <Columns><asp:BoundColumn /><asp:BoundColumn /><asp:BoundColumn /><asp:BoundColumn /><asp:BoundColumn /><asp:BoundColumn /><asp:BoundColumn /><asp:BoundColumn /><asp:BoundColumn /><asp:BoundColumn /><asp:BoundColumn /><asp:BoundColumn /><asp:BoundColumn /><asp:BoundColumn /></Columns>
+        <Columns><asp:BoundColumn DataField="NumeroEntidad" /><asp:BoundColumn DataField="TipoEntidad" /><asp:BoundColumn DataField="RazonSocial" /><asp:BoundColumn DataField="NumeroUbicacion" /><asp:BoundColumn DataField="Descripcion" /><asp:BoundColumn DataField="Domicilio" /><asp:BoundColumn DataField="CP" /><asp:BoundColumn DataField="Ciudad" /><asp:BoundColumn DataField="Estado" /><asp:BoundColumn DataField="Pais" /><asp:BoundColumn DataField="IdEntidad" /><asp:BoundColumn DataField="IdUbicacion" /><asp:BoundColumn /><asp:TemplateColumn><ItemTemplate><asp:CheckBox ID="chkEliminarReceptor" runat="server" /></ItemTemplate></asp:TemplateColumn></Columns>
     </asp:DataGrid>
     <table><tr id="trContacto2" runat="server"><td></td></tr></table>
     <asp:DropDownList ID="cmbContactoReceptor" runat="server" />
