@@ -2566,3 +2566,15 @@ CREATE TABLE IF NOT EXISTS GT_RelacionCatalogos (
 -- Module 14: whether the company's invoice lines may stay out of a release event (the transport document searches
 -- read it, SettingsDAL.SelectColumnValueFromSettinsByColumnNameBool)
 ALTER TABLE Settings ADD COLUMN IF NOT EXISTS AllowInvoiceDetailsNotLinkedToReleaseEvent TINYINT(1) NOT NULL DEFAULT 0;
+-- Module 14: a transport document's type (domain 3), operation type (1 import ... 5 change of location), other guide
+-- numbers, arrival, prepaid and collect totals, currency and who created it (ST_AplicarDocumentoTransporte)
+ALTER TABLE ST_DocumentoTransporte ADD COLUMN IF NOT EXISTS IdTipoTransporte INT NULL;
+ALTER TABLE ST_DocumentoTransporte ADD COLUMN IF NOT EXISTS TipoOperacion INT NULL;
+ALTER TABLE ST_DocumentoTransporte ADD COLUMN IF NOT EXISTS Guia2 VARCHAR(50) NULL;
+ALTER TABLE ST_DocumentoTransporte ADD COLUMN IF NOT EXISTS Guia3 VARCHAR(50) NULL;
+ALTER TABLE ST_DocumentoTransporte ADD COLUMN IF NOT EXISTS FechaETA DATETIME NULL;
+ALTER TABLE ST_DocumentoTransporte ADD COLUMN IF NOT EXISTS TotalCollect DECIMAL(18,2) NOT NULL DEFAULT 0;
+ALTER TABLE ST_DocumentoTransporte ADD COLUMN IF NOT EXISTS TotalPrepaid DECIMAL(18,2) NOT NULL DEFAULT 0;
+ALTER TABLE ST_DocumentoTransporte ADD COLUMN IF NOT EXISTS IdMoneda INT NULL;
+ALTER TABLE ST_DocumentoTransporte ADD COLUMN IF NOT EXISTS CreatedBy VARCHAR(50) NULL;
+ALTER TABLE ST_DocumentoTransporte ADD COLUMN IF NOT EXISTS DateCreated DATETIME NULL;

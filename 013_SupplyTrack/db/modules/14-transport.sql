@@ -66,6 +66,19 @@ INSERT IGNORE INTO ST_BLMaster (IdBLMaster, IdCompany, BLMasterNumber, IdCarrier
   (9001, 1, 'MBL-9001', 9003, 70706001),
   (9002, 1, 'MBL-9002', 902, 70706002);
 INSERT IGNORE INTO ST_RelBLMaster (IdBLMaster, IdDocumentoTransporte) VALUES (9001, 9001);
+UPDATE ST_DocumentoTransporte SET IdTipoTransporte = 3 WHERE IdDocumentoTransporte IN (9001, 9002) AND IdTipoTransporte IS NULL;
+
+-- The shippers ('E') and receivers ('R') of a transport document: an entity's location each
+-- (ST_AplicarEmbarcadoresXDocumentoTransporte, ST_AplicarReceptoresXDocumentoTransporte)
+CREATE TABLE IF NOT EXISTS ST_UbicacionesXDocumentoTransporte (
+  IdDocumentoTransporte INT NOT NULL,
+  Tipo CHAR(1) NOT NULL,
+  IdEntidad INT NOT NULL,
+  IdUbicacion INT NOT NULL,
+  PRIMARY KEY (IdDocumentoTransporte, Tipo, IdUbicacion)
+);
+INSERT IGNORE INTO ST_UbicacionesXDocumentoTransporte (IdDocumentoTransporte, Tipo, IdEntidad, IdUbicacion) VALUES
+  (9001, 'E', 9001, 9001), (9001, 'R', 1, 1), (9002, 'E', 9002, 9002), (9002, 'R', 1, 1);
 
 -- The use types of a package type (GT_CATALOGOS domain 11401, CatUseTypeDAL)
 INSERT IGNORE INTO GT_CATALOGOS (IdCatalogo, IdDominio, Codigo, Nombre, Name, Activo) VALUES
@@ -163,5 +176,74 @@ BEGIN
          OR t.IdEntidadP IN (SELECT e.IdEntidadP FROM GT_ENTIDADES e WHERE FIND_IN_SET(e.IdEntidad, entidadesPadre) > 0)
          OR t.IdEntidadP IN (SELECT e.IdEntidad FROM GT_ENTIDADES e WHERE FIND_IN_SET(e.IdEntidad, entidadesPadre) > 0 AND e.Tipo = 'C'))
   ORDER BY t.RazonSocial;
+END //
+
+-- clsDocumentoTransporte.Aplicar (the packing list and transport document forms' general data): adds the transport
+-- document (IdDocumentoTransporte NULL) or changes it; -1 when another document of the company has its first guide number
+CREATE OR REPLACE PROCEDURE ST_AplicarDocumentoTransporte(IN IdDocumentoTransporte INT, IN IdTipoTransporte INT,
+  IN TipoOperacion INT, IN IdUbicacionFinal INT, IN IdRutaLogistica INT, IN IdTransportista INT, IN Guia1 VARCHAR(50),
+  IN Guia2 VARCHAR(50), IN Guia3 VARCHAR(50), IN FechaSalida VARCHAR(20), IN FechaETA VARCHAR(20), IN IdCarrier INT,
+  IN TotalCollect FLOAT, IN TotalPrepaid FLOAT, IN preembarcador VARCHAR(200), IN LugarRecepcion VARCHAR(200),
+  IN LugarEntrega VARCHAR(200), IN Notificar1 VARCHAR(200), IN Notificar2 VARCHAR(200), IN NumeroOriginal VARCHAR(50),
+  IN Activo TINYINT, IN IdEntidadFinal INT, IN DatosEmbarque VARCHAR(500), IN IdPatenteExpo INT, IN IdPatenteImpo INT,
+  IN IdAduanaExpo INT, IN ContactoEmbarcador VARCHAR(50), IN ContactoReceptor VARCHAR(50), IN idCompania INT,
+  IN IdMoneda INT, IN createdBy VARCHAR(50), IN strBLMaster VARCHAR(50))
+BEGIN
+  DECLARE tipo VARCHAR(50);
+  DECLARE id INT DEFAULT IdDocumentoTransporte;
+  SELECT c.Nombre INTO tipo FROM GT_CATALOGOS c WHERE c.IdCatalogo = IdTipoTransporte;
+  IF EXISTS (SELECT 1 FROM ST_DocumentoTransporte d WHERE d.IdCompania = idCompania AND d.Guia1 = Guia1 AND d.Activo = 1
+             AND (id IS NULL OR id <= 0 OR d.IdDocumentoTransporte <> id)) THEN
+    SELECT -1;
+  ELSEIF id IS NULL OR id <= 0 THEN
+    INSERT INTO ST_DocumentoTransporte (IdCompania, Guia1, Guia2, Guia3, TipoTransporte, IdTipoTransporte, TipoOperacion,
+      IdTransportista, FechaSalida, FechaETA, TotalCollect, TotalPrepaid, IdMoneda, CreatedBy, DateCreated, Activo)
+    VALUES (idCompania, COALESCE(Guia1, ''), Guia2, Guia3, tipo, IdTipoTransporte, TipoOperacion, IdTransportista,
+      STR_TO_DATE(FechaSalida, '%Y%m%d %H:%i'), STR_TO_DATE(FechaETA, '%Y%m%d %H:%i'), COALESCE(TotalCollect, 0),
+      COALESCE(TotalPrepaid, 0), IdMoneda, createdBy, NOW(), 1);
+    SELECT LAST_INSERT_ID();
+  ELSE
+    UPDATE ST_DocumentoTransporte d SET d.Guia1 = COALESCE(Guia1, ''), d.Guia2 = Guia2, d.Guia3 = Guia3,
+      d.TipoOperacion = TipoOperacion, d.IdTransportista = IdTransportista, d.FechaSalida = STR_TO_DATE(FechaSalida, '%Y%m%d %H:%i'),
+      d.FechaETA = STR_TO_DATE(FechaETA, '%Y%m%d %H:%i'), d.TotalCollect = COALESCE(TotalCollect, 0),
+      d.TotalPrepaid = COALESCE(TotalPrepaid, 0), d.IdMoneda = IdMoneda
+    WHERE d.IdDocumentoTransporte = id;
+    SELECT id;
+  END IF;
+END //
+
+-- ST_AplicarEmbarcadoresXDocumentoTransporte / ST_AplicarReceptoresXDocumentoTransporte: the document's shippers or
+-- receivers, given as "IdEntidad-IdUbicacion," pairs, replace the ones it had
+CREATE OR REPLACE PROCEDURE ST_AplicarUbicacionesXDocumento(IN idDocumentoTransporte INT, IN tipo CHAR(1), IN lista VARCHAR(2000))
+BEGIN
+  DECLARE resto VARCHAR(2000) DEFAULT lista;
+  DECLARE par VARCHAR(50);
+  DELETE FROM ST_UbicacionesXDocumentoTransporte WHERE ST_UbicacionesXDocumentoTransporte.IdDocumentoTransporte = idDocumentoTransporte
+    AND ST_UbicacionesXDocumentoTransporte.Tipo = tipo;
+  WHILE resto IS NOT NULL AND resto <> '' DO
+    SET par = SUBSTRING_INDEX(resto, ',', 1);
+    SET resto = IF(LOCATE(',', resto) > 0, SUBSTRING(resto, LOCATE(',', resto) + 1), '');
+    IF par LIKE '%-%' THEN
+      INSERT IGNORE INTO ST_UbicacionesXDocumentoTransporte (IdDocumentoTransporte, Tipo, IdEntidad, IdUbicacion)
+      VALUES (idDocumentoTransporte, tipo, CAST(SUBSTRING_INDEX(par, '-', 1) AS INT), CAST(SUBSTRING_INDEX(par, '-', -1) AS INT));
+    END IF;
+  END WHILE;
+END //
+CREATE OR REPLACE PROCEDURE ST_AplicarEmbarcadoresXDocumentoTransporte(IN idDocumentoTransporte INT, IN embarcadores VARCHAR(2000))
+BEGIN
+  CALL ST_AplicarUbicacionesXDocumento(idDocumentoTransporte, 'E', embarcadores);
+END //
+CREATE OR REPLACE PROCEDURE ST_AplicarReceptoresXDocumentoTransporte(IN idDocumentoTransporte INT, IN receptores VARCHAR(2000))
+BEGIN
+  CALL ST_AplicarUbicacionesXDocumento(idDocumentoTransporte, 'R', receptores);
+END //
+
+-- clsEntidad.ConsultarEntidadYPadre (the packing list form's carrier card): an entity with its parent's name (Padre)
+CREATE OR REPLACE PROCEDURE ST_ConsultarEntidadYPadre(IN IdEntidad INT)
+BEGIN
+  SELECT e.IdEntidad, e.NumeroEntidad, e.RazonSocial, e.RFC, e.Dir1, e.Dir2, e.Telefono1, e.Contacto, NULL AS email,
+         e.pgWeb1, e.pgWeb1 AS pgWeb2, p.RazonSocial AS Padre
+  FROM GT_ENTIDADES e LEFT JOIN GT_ENTIDADES p ON p.IdEntidad = e.IdEntidadP
+  WHERE e.IdEntidad = IdEntidad;
 END //
 DELIMITER ;

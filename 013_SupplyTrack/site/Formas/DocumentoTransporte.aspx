@@ -172,11 +172,11 @@
     <table><tr><td id="trPatentes" runat="server"></td></tr></table>
     <asp:UpdatePanel ID="udpPatents" runat="server"><ContentTemplate></ContentTemplate></asp:UpdatePanel>
     <div id="lblPatentesExportacion" runat="server"></div>
-    <asp:DropDownList ID="cmbPatentesExportacion" runat="server" OnSelectedIndexChanged="cmbPatentesExportacion_SelectedIndexChanged" />
+    <asp:DropDownList ID="cmbPatentesExportacion" runat="server" OnSelectedIndexChanged="cmbPatentesExportacion_SelectedIndexChanged"><asp:ListItem Value="-1" /></asp:DropDownList>
     <div id="lblAduanasExportacion" runat="server"></div>
-    <asp:DropDownList ID="cmbAduanasExportacion" runat="server" />
+    <asp:DropDownList ID="cmbAduanasExportacion" runat="server"><asp:ListItem Value="-1" /></asp:DropDownList>
     <div id="lblPatentesImportacion" runat="server"></div>
-    <asp:DropDownList ID="cmbPatentesImportacion" runat="server" />
+    <asp:DropDownList ID="cmbPatentesImportacion" runat="server"><asp:ListItem Value="-1" /></asp:DropDownList>
     <asp:UpdatePanel ID="udpBtnRuta" runat="server"><ContentTemplate></ContentTemplate></asp:UpdatePanel>
     <input type="button" id="btnRuta" runat="server" />
     <asp:Button ID="btnRefreshRoute" runat="server" />

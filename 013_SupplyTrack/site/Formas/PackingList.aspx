@@ -118,9 +118,9 @@
         <Columns><asp:BoundColumn /><asp:BoundColumn /><asp:BoundColumn /><asp:BoundColumn /><asp:BoundColumn /><asp:BoundColumn /><asp:BoundColumn /><asp:BoundColumn /><asp:BoundColumn /><asp:BoundColumn /></Columns>
     </asp:DataGrid>
     <table><tr><td id="trPatentes" runat="server"></td></tr></table>
-    <asp:DropDownList ID="cmbPatentesExportacion" runat="server" OnSelectedIndexChanged="cmbPatentesExportacion_SelectedIndexChanged" />
-    <asp:DropDownList ID="cmbAduanasExportacion" runat="server" />
-    <asp:DropDownList ID="cmbPatentesImportacion" runat="server" />
+    <asp:DropDownList ID="cmbPatentesExportacion" runat="server" OnSelectedIndexChanged="cmbPatentesExportacion_SelectedIndexChanged"><asp:ListItem Value="-1" /></asp:DropDownList>
+    <asp:DropDownList ID="cmbAduanasExportacion" runat="server"><asp:ListItem Value="-1" /></asp:DropDownList>
+    <asp:DropDownList ID="cmbPatentesImportacion" runat="server"><asp:ListItem Value="-1" /></asp:DropDownList>
     <input type="button" id="btnRuta" runat="server" />
     <asp:Label ID="lblNumeroRuta" runat="server" />
     <div id="lblDatosRuta" runat="server"></div>
