@@ -125,7 +125,8 @@ END //
 CREATE OR REPLACE PROCEDURE ST_ConsultarDocumentosTransporteXGuia(IN Guia VARCHAR(50), IN culture VARCHAR(10),
   IN idCompania INT, IN idTransportista INT, IN IdProveedor INT)
 BEGIN
-  SELECT d.IdDocumentoTransporte, d.TipoTransporte, d.Guia1, NULL AS Embarcador, NULL AS Operacion,
+  SELECT d.IdDocumentoTransporte, CONCAT(d.IdDocumentoTransporte, '&IdTipoTransporte=', COALESCE(d.IdTipoTransporte, 3)) AS Liga,
+         d.TipoTransporte, d.Guia1, NULL AS Embarcador, NULL AS Operacion,
          DATE_FORMAT(d.FechaSalida, '%d/%m/%Y') AS FechaSalida, t.RazonSocial AS Transportista, t.NumeroEntidad AS Carrier,
          NULL AS Origen, NULL AS Destino, NULL AS FechaETA, NULL AS FechaRTA, NULL AS UbicacionDestino, NULL AS Receptor,
          0 AS TotalCollect, 0 AS TotalPrepaid, NULL AS Equipo, NULL AS UMC, NULL AS Plantilla,

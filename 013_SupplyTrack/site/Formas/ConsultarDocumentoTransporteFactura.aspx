@@ -79,7 +79,7 @@
     <asp:DataGrid ID="grdDocumentos" runat="server" OnItemCommand="grdDocumentos_ItemCommand"  AutoGenerateColumns="false">
         <Columns>
             <asp:BoundColumn DataField="TipoTransporte" />
-            <asp:HyperLinkColumn DataTextField="Guia1" DataNavigateUrlField="IdDocumentoTransporte" DataNavigateUrlFormatString="DocumentoTransporte.aspx?IdDocumentoTransporte={0}" />
+            <asp:HyperLinkColumn DataTextField="Guia1" DataNavigateUrlField="Liga" DataNavigateUrlFormatString="DocumentoTransporte.aspx?IdDocumentoTransporte={0}" />
             <asp:BoundColumn DataField="Embarcador" />
             <asp:BoundColumn DataField="Operacion" />
             <asp:BoundColumn DataField="FechaSalida" />
@@ -96,7 +96,7 @@
             <asp:BoundColumn DataField="Equipo" />
             <asp:BoundColumn DataField="UMC" />
             <asp:BoundColumn DataField="IdDocumentoTransporte" />
-            <asp:HyperLinkColumn DataNavigateUrlField="IdDocumentoTransporte" DataNavigateUrlFormatString="DocumentoTransporte.aspx?IdDocumentoTransporte={0}" />
+            <asp:HyperLinkColumn DataNavigateUrlField="Liga" DataNavigateUrlFormatString="DocumentoTransporte.aspx?IdDocumentoTransporte={0}" />
             <asp:BoundColumn DataField="Plantilla" />
             <asp:TemplateColumn><ItemTemplate><asp:LinkButton ID="lkbCreateInvoice" runat="server" /></ItemTemplate></asp:TemplateColumn>
             <asp:BoundColumn DataField="BLMasterNumber" />

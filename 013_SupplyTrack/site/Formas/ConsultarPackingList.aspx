@@ -75,7 +75,7 @@
     <asp:DataGrid ID="grdDocumentos" runat="server" OnSelectedIndexChanged="grdDocumentos_SelectedIndexChanged"  AutoGenerateColumns="false">
         <Columns>
             <asp:BoundColumn DataField="TipoTransporte" />
-            <asp:HyperLinkColumn DataTextField="Guia1" DataNavigateUrlField="IdDocumentoTransporte" DataNavigateUrlFormatString="DocumentoTransporte.aspx?IdDocumentoTransporte={0}" />
+            <asp:HyperLinkColumn DataTextField="Guia1" DataNavigateUrlField="Liga" DataNavigateUrlFormatString="DocumentoTransporte.aspx?IdDocumentoTransporte={0}" />
             <asp:BoundColumn DataField="Embarcador" />
             <asp:BoundColumn DataField="Operacion" />
             <asp:BoundColumn DataField="FechaSalida" />
@@ -92,7 +92,7 @@
             <asp:BoundColumn DataField="Equipo" />
             <asp:BoundColumn DataField="UMC" />
             <asp:BoundColumn DataField="IdDocumentoTransporte" />
-            <asp:HyperLinkColumn DataNavigateUrlField="IdDocumentoTransporte" DataNavigateUrlFormatString="DocumentoTransporte.aspx?IdDocumentoTransporte={0}" />
+            <asp:HyperLinkColumn DataNavigateUrlField="Liga" DataNavigateUrlFormatString="DocumentoTransporte.aspx?IdDocumentoTransporte={0}" />
             <asp:BoundColumn DataField="Plantilla" />
             <asp:BoundColumn DataField="BLMasterNumber" />
         </Columns>
