@@ -1,7 +1,8 @@
 // Module 14 (transport documents, packing lists and bills of lading) through the running site: a BL master typed into
 // Pag_AddBLMaster with its carrier's number is stored, found by Pag_SearchBLMaster and updated from the link of the
-// search; an unknown carrier number gets the page's own message and stores nothing; the transport document and
-// packing list searches open with the seeded transport types and carriers.
+// search; an unknown carrier number gets the page's own message and stores nothing; a transport document typed into the
+// packing list form (shipper and receiver locations, departure, carrier, guide number) is stored with its shippers and
+// receivers and found by its number in the transport document and packing list searches.
 using System.Collections.Generic;
 using MySqlConnector;
 using SupplyTrack.Tests.Start;
@@ -62,13 +63,27 @@ namespace SupplyTrack.Tests.Modules
         }
 
         [Fact]
-        public void TheSearchesOpenWithTheSeededCatalogues()
+        public void ATransportDocumentIsCreatedAndFound()
         {
+            Scalar("DELETE FROM ST_UbicacionesXDocumentoTransporte WHERE IdDocumentoTransporte IN (SELECT IdDocumentoTransporte FROM ST_DocumentoTransporte WHERE Guia1 = 'BL-T14-1'); DELETE FROM ST_DocumentoTransporte WHERE Guia1 = 'BL-T14-1'");
             var c = new SiteClient(site);
-            c.Get("/Formas/ConsultarDocumentoTransporte.aspx");
-            Assert.Contains("Transportes Rápidos", System.Net.WebUtility.HtmlDecode(c.Html));
-            c.Get("/Formas/ConsultarPackingList.aspx");
-            Assert.Contains("Transportes Rápidos", System.Net.WebUtility.HtmlDecode(c.Html));
+            c.Get("/Formas/PackingList.aspx?IdTipoTransporte=3");
+            c.Post(new Dictionary<string, string> { { "txtUbicacionEmb", "UBPROV001" }, { "btnValUbicacionEmb", "x" } });
+            c.Post(new Dictionary<string, string> { { "txtUbicacionRec", "CLN01" }, { "btnValUbicacionRec", "x" } });
+            Assert.Contains(">CLN01<", c.Html);
+            c.Post(new Dictionary<string, string> { { "txtFechaS", "2026-12-15" }, { "txtHoraS", "10" }, { "txtMinutoS", "30" }, { "btnSiguienteDG", "OK" } });
+            c.Post(new Dictionary<string, string> { { "cmbProveedoresTransporte", "9003" }, { "txtGuia1", "BL-T14-1" }, { "txtTotalCollect", "0" }, { "txtTotalPrepaid", "0" }, { "btnSiguienteDI", "OK" } });
+            var id = System.Convert.ToInt32(Scalar("SELECT IdDocumentoTransporte FROM ST_DocumentoTransporte WHERE Guia1 = 'BL-T14-1' AND IdTransportista = 9003 AND FechaSalida = '2026-12-15 10:30'"));
+            Assert.Equal(2L, System.Convert.ToInt64(Scalar("SELECT COUNT(*) FROM ST_UbicacionesXDocumentoTransporte WHERE IdDocumentoTransporte = " + id + " AND IdUbicacion IN (9001, 1201)")));
+
+            foreach (var page in new[] { "/Formas/ConsultarDocumentoTransporte.aspx", "/Formas/ConsultarPackingList.aspx" })
+            {
+                var s = new SiteClient(site);
+                s.Get(page);
+                s.Post(new Dictionary<string, string> { { "txtNumeroGuia", "T14" }, { "radGuia", "radGuia" }, { "txtTipoConsulta", "G" }, { "btnBuscar", "OK" } });
+                Assert.Contains("IdDocumentoTransporte=" + id + "&amp;IdTipoTransporte=3\">BL-T14-1<", s.Html);
+                Assert.Contains("Transportes Rápidos", System.Net.WebUtility.HtmlDecode(s.Html));
+            }
         }
     }
 }

@@ -105,6 +105,29 @@ INSERT IGNORE INTO ST_PackingList (IdPackingList, IdCompany, IdTransportDocument
   (9001, 1, 9001, 'PL-9001', 10312, 'CAJA-53-001'),
   (9002, 1, 9002, 'PL-9002', 10311, 'MSCU-400001');
 
+-- The packages of a packing list (PackageIdentifierDAL: a package's number, its type and the part it holds) and the
+-- serial numbers in each (RelPackageIdentifierSerialNumberDAL)
+CREATE TABLE IF NOT EXISTS ST_PackageIdentifier (
+  IdPackageIdentifier INT NOT NULL AUTO_INCREMENT PRIMARY KEY,
+  IdPackingList INT NOT NULL,
+  Number VARCHAR(50) NOT NULL,
+  IdPackageType INT NULL,
+  IdPart INT NULL,
+  Quantity DECIMAL(18,4) NOT NULL DEFAULT 0,
+  SerialNumber VARCHAR(50) NULL,
+  Active TINYINT(1) NOT NULL DEFAULT 1
+);
+CREATE TABLE IF NOT EXISTS ST_RelPackageIdentifierSerialNumber (
+  IdRelPackageIdentifierSerialNumber INT NOT NULL AUTO_INCREMENT PRIMARY KEY,
+  IdPackageIdentifier INT NOT NULL,
+  SerialNumber VARCHAR(50) NOT NULL
+);
+INSERT IGNORE INTO ST_PackageIdentifier (IdPackageIdentifier, IdPackingList, Number, IdPackageType, IdPart, Quantity, SerialNumber) VALUES
+  (9001, 9001, 'PKG-9001-1', 1, 901, 10, 'SN-PKG-0001'),
+  (9002, 9001, 'PKG-9001-2', 2, 902, 5, NULL);
+INSERT IGNORE INTO ST_RelPackageIdentifierSerialNumber (IdRelPackageIdentifierSerialNumber, IdPackageIdentifier, SerialNumber) VALUES
+  (9001, 9001, 'SN-0001'), (9002, 9001, 'SN-0002');
+
 DELIMITER //
 -- clsDocumentoTransporte.PantallaConsultaDT (the search pages of transport documents and packing lists): the
 -- transport types (domain 3), the company's entities, the carriers (entities of type T) and the equipment (domain 13)
