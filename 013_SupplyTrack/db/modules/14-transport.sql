@@ -128,6 +128,26 @@ INSERT IGNORE INTO ST_PackageIdentifier (IdPackageIdentifier, IdPackingList, Num
 INSERT IGNORE INTO ST_RelPackageIdentifierSerialNumber (IdRelPackageIdentifierSerialNumber, IdPackageIdentifier, SerialNumber) VALUES
   (9001, 9001, 'SN-0001'), (9002, 9001, 'SN-0002');
 
+-- The templates of a package type (PackageTypeTemplateDAL, Pop_AddPackageTypeTemplate): a named size and weight of the
+-- package type for a use type (domain 11401), in a language, optionally for one part
+CREATE TABLE IF NOT EXISTS ST_PackageTypeTemplate (
+  IdCatalog INT NOT NULL AUTO_INCREMENT PRIMARY KEY,
+  IdPackageType INT NOT NULL,
+  IdCompany INT NOT NULL,
+  Culture VARCHAR(5) NOT NULL,
+  Name VARCHAR(100) NOT NULL,
+  IdUseType INT NULL,
+  IdPartModel INT NULL,
+  Weight DECIMAL(18,4) NOT NULL DEFAULT 0,
+  Lenght DECIMAL(18,4) NOT NULL DEFAULT 0,
+  Width DECIMAL(18,4) NOT NULL DEFAULT 0,
+  Height DECIMAL(18,4) NOT NULL DEFAULT 0,
+  Active TINYINT(1) NOT NULL DEFAULT 1
+);
+INSERT IGNORE INTO ST_PackageTypeTemplate (IdCatalog, IdPackageType, IdCompany, Culture, Name, IdUseType, Weight, Lenght, Width, Height) VALUES
+  (9001, 1, 1, 'es-MX', 'Caja chica', 11401002, 0.5, 30, 20, 20),
+  (9002, 2, 1, 'es-MX', 'Tarima estándar', 11401001, 25, 120, 100, 15);
+
 DELIMITER //
 -- clsDocumentoTransporte.PantallaConsultaDT (the search pages of transport documents and packing lists): the
 -- transport types (domain 3), the company's entities, the carriers (entities of type T) and the equipment (domain 13)
