@@ -105,6 +105,19 @@ INSERT IGNORE INTO ST_PackingList (IdPackingList, IdCompany, IdTransportDocument
   (9001, 1, 9001, 'PL-9001', 10312, 'CAJA-53-001'),
   (9002, 1, 9002, 'PL-9002', 10311, 'MSCU-400001');
 
+-- The lines of a packing list (PackingListDetailDAL): a part of an invoice line loaded in the equipment, its quantity
+CREATE TABLE IF NOT EXISTS ST_PackingListDetail (
+  IdPackingListDetail INT NOT NULL AUTO_INCREMENT PRIMARY KEY,
+  IdPackingList INT NOT NULL,
+  IdDetalleFactura INT NULL,
+  IdPart INT NULL,
+  Quantity DECIMAL(18,4) NOT NULL DEFAULT 0,
+  QtyWhitoutPackage DECIMAL(18,4) NOT NULL DEFAULT 0
+);
+INSERT IGNORE INTO ST_PackingListDetail (IdPackingListDetail, IdPackingList, IdDetalleFactura, IdPart, Quantity, QtyWhitoutPackage) VALUES
+  (9001, 9001, 1911, 901, 15, 0),
+  (9002, 9001, 1912, 902, 5, 5);
+
 -- The packages of a packing list (PackageIdentifierDAL: a package's number, its type and the part it holds) and the
 -- serial numbers in each (RelPackageIdentifierSerialNumberDAL)
 CREATE TABLE IF NOT EXISTS ST_PackageIdentifier (

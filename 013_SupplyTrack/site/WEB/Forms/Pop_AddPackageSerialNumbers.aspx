@@ -8,7 +8,13 @@
     <asp:Label ID="lbl_Equipment" runat="server" />
     <table id="SerialNumberTable" runat="server"><tr><td></td></tr></table>
     <asp:GridView ID="grdSerialNumber" runat="server" AutoGenerateColumns="false">
-        <Columns><asp:BoundField /><asp:BoundField /></Columns>
+        <Columns>
+            <asp:BoundField DataField="FullNumber" />
+            <asp:TemplateField><ItemTemplate>
+                <asp:TextBox ID="txtSerialNumber" runat="server" Text='<%# Eval("SerialNumber") %>' />
+                <asp:Label ID="lblIdPackageIdentifier" runat="server" Text='<%# Eval("IdPackageIdentifier") %>' Visible="false" />
+            </ItemTemplate></asp:TemplateField>
+        </Columns>
     </asp:GridView>
     <asp:Label ID="lblMessage" runat="server" />
     <asp:Button ID="btnApply" runat="server" OnClick="btnApply_Click" />
