@@ -2,7 +2,8 @@
 // Pag_AddBLMaster with its carrier's number is stored, found by Pag_SearchBLMaster and updated from the link of the
 // search; an unknown carrier number gets the page's own message and stores nothing; a transport document typed into the
 // packing list form (shipper and receiver locations, departure, carrier, guide number) is stored with its shippers and
-// receivers and found by its number in the transport document and packing list searches.
+// receivers and found by its number in the transport document and packing list searches; a serial number typed for a
+// package of the seeded packing list is stored and shown again.
 using System.Collections.Generic;
 using MySqlConnector;
 using SupplyTrack.Tests.Start;
@@ -84,6 +85,19 @@ namespace SupplyTrack.Tests.Modules
                 Assert.Contains("IdDocumentoTransporte=" + id + "&amp;IdTipoTransporte=3\">BL-T14-1<", s.Html);
                 Assert.Contains("Transportes Rápidos", System.Net.WebUtility.HtmlDecode(s.Html));
             }
+        }
+
+        [Fact]
+        public void APackageTakesItsSerialNumber()
+        {
+            Scalar("UPDATE ST_PackageIdentifier SET SerialNumber = NULL WHERE IdPackageIdentifier = 9002");
+            var c = new SiteClient(site);
+            c.Get("/WEB/Forms/Pop_AddPackageSerialNumbers.aspx?controlClientId=btnPackageSeries&IdPackingList=9001");
+            Assert.Contains(">PKG-9001-2<", c.Html);
+            c.Post(new Dictionary<string, string> { { "ctl00$ContentPlaceHolder1$grdSerialNumber$ctl03$txtSerialNumber", "SN-T14-2" }, { "btnApply", "OK" } });
+            Assert.Equal("SN-T14-2", Scalar("SELECT SerialNumber FROM ST_PackageIdentifier WHERE IdPackageIdentifier = 9002"));
+            c.Get("/WEB/Forms/Pop_AddPackageSerialNumbers.aspx?controlClientId=btnPackageSeries&IdPackingList=9001");
+            Assert.Contains("value=\"SN-T14-2\"", c.Html);
         }
     }
 }

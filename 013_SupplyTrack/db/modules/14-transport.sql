@@ -25,7 +25,7 @@ INSERT IGNORE INTO GT_OBJECTS (IdObject, IdObjectP, Type, Nombre, Name, Url) VAL
   (1100, 1099, 'R', 'Nuevo BL master', 'New BL master', NULL),
   (1101, 1099, 'R', 'Buscar BL master', 'Search BL master', NULL),
   (1155, NULL, 'P', 'Actualizar BL', 'Update BL', '/WEB/Forms/Pag_UpdateBL.aspx'),
-  (1062, NULL, 'P', 'LORMETO', 'LORMETO', '/WEB/Forms/Pag_AddLORMETO.aspx'),
+  (1062, NULL, 'P', 'LORMETO', 'LORMETO', NULL),
   (1063, 1062, 'R', 'Aplicar LORMETO', 'Apply LORMETO', NULL),
   (1188, 1086, 'R', 'Autorizar configuración de empaque', 'Authorize packing settings', NULL),
   (1250, 1086, 'R', 'Ver desempaque', 'See unpacking', NULL),
