@@ -1,0 +1,306 @@
+-- Module 14 (transport documents, packing lists and bills of lading): the rights its pages check and the menu's
+-- options (GT_OBJECTS, granted to the seeded administrator's group 1), the module's own tables and a few rows of what
+-- its pages list. Re-runnable.
+
+-- Pages (Type P, the menu's Role) and the rights inside them (Type R). The ids the pages check: DocumentoTransporte and
+-- ConsultarDocumentoTransporte(Factura) 784 (803 new, a row of module 12, 804 search, 891 route, 892 link invoice, 893, 895 packages, 1085, 1248,
+-- 1268 its buttons), PackingList and ConsultarPackingList 1086 (the package popups 895 or 1086, 1067 apply), the BL
+-- master pages 1099 (1100 new, 1101 search), Pag_UpdateBL 1155, Pag_AddLORMETO 1062 (1063 apply), Pop_PackagesConfiguration
+-- 1296/1297, Pop_UnpackMerchandise 1250/1251, Pop_AddPackingSettings 1188; Pag_PackIssues and Pag_SearchPackageSettings
+-- check none and get ids of module 14 (11401, 11402).
+INSERT IGNORE INTO GT_OBJECTS (IdObject, IdObjectP, Type, Nombre, Name, Url) VALUES
+  (784, NULL, 'P', 'Documentos de transporte', 'Transport documents', '/Formas/ConsultarDocumentoTransporte.aspx'),
+  (804, 784, 'R', 'Buscar documentos de transporte', 'Search transport documents', NULL),
+  (891, 784, 'R', 'Ruta', 'Route', NULL),
+  (892, 784, 'R', 'Ligar factura', 'Link invoice', NULL),
+  (893, 784, 'R', 'Packing list del documento', 'Packing list of the document', NULL),
+  (895, 784, 'R', 'Paquetes', 'Packages', NULL),
+  (1085, 784, 'R', 'Cargos extra', 'Extra charges', NULL),
+  (1248, 784, 'R', 'Excepciones', 'Exceptions', NULL),
+  (1268, 784, 'R', 'Cotización', 'Quotation', NULL),
+  (1086, NULL, 'P', 'Packing list', 'Packing list', '/Formas/ConsultarPackingList.aspx'),
+  (1067, 1086, 'R', 'Aplicar paquetes', 'Apply packages', NULL),
+  (1098, 1086, 'R', 'Cambiar la fracción y el monto', 'Change the tariff item and amount', NULL),
+  (1099, NULL, 'P', 'BL master', 'BL master', '/WEB/Forms/Pag_SearchBLMaster.aspx'),
+  (1100, 1099, 'R', 'Nuevo BL master', 'New BL master', NULL),
+  (1101, 1099, 'R', 'Buscar BL master', 'Search BL master', NULL),
+  (1155, NULL, 'P', 'Actualizar BL', 'Update BL', '/WEB/Forms/Pag_UpdateBL.aspx'),
+  (1062, NULL, 'P', 'LORMETO', 'LORMETO', NULL),
+  (1063, 1062, 'R', 'Aplicar LORMETO', 'Apply LORMETO', NULL),
+  (1188, 1086, 'R', 'Autorizar configuración de empaque', 'Authorize packing settings', NULL),
+  (1250, 1086, 'R', 'Ver desempaque', 'See unpacking', NULL),
+  (1251, 1086, 'R', 'Desempacar', 'Unpack', NULL),
+  (1296, 1086, 'R', 'Crear configuración de paquetes', 'Create packages configuration', NULL),
+  (1297, 1086, 'R', 'Ver configuración de paquetes', 'See packages configuration', NULL),
+  (11401, NULL, 'P', 'Incidencias de empaque', 'Pack issues', '/WEB/Forms/Pag_PackIssues.aspx'),
+  (11402, NULL, 'P', 'Buscar configuraciones de empaque', 'Search package settings', '/WEB/Forms/Pag_SearchPackageSettings.aspx');
+INSERT IGNORE INTO GT_OBJECTSXGROUPS (IdGroup, IdObject) VALUES
+  (1, 784), (1, 803), (1, 804), (1, 891), (1, 892), (1, 893), (1, 895), (1, 1085), (1, 1248), (1, 1268), (1, 1086), (1, 1067),
+  (1, 1098), (1, 1099), (1, 1100), (1, 1101), (1, 1155), (1, 1062), (1, 1063), (1, 1188), (1, 1250), (1, 1251),
+  (1, 1296), (1, 1297), (1, 11401), (1, 11402);
+
+-- Transport modes (GT_CATALOGOS domain 70706, CatTransportModeDAL.SelectTransportMode: the BL master search's filter)
+INSERT IGNORE INTO GT_CATALOGOS (IdCatalogo, IdDominio, Codigo, Nombre, Name, Activo) VALUES
+  (70706001, 70706, 'SEA', 'Marítimo', 'Sea', 1),
+  (70706002, 70706, 'AIR', 'Aéreo', 'Air', 1);
+
+-- A BL master (BLMasterDAL): the master bill of lading of a carrier (an entity of type T), with the company's number,
+-- the transport mode and logistic route it may name; its number is unique in the company (BLL234)
+CREATE TABLE IF NOT EXISTS ST_BLMaster (
+  IdBLMaster INT NOT NULL AUTO_INCREMENT PRIMARY KEY,
+  IdCompany INT NOT NULL,
+  BLMasterNumber VARCHAR(50) NOT NULL,
+  IdCarrier INT NULL,
+  IdTransportType INT NULL,
+  IdLogisticRoute INT NULL,
+  Active TINYINT(1) NOT NULL DEFAULT 1,
+  UNIQUE KEY UX_BLMaster (IdCompany, BLMasterNumber)
+);
+-- The transport documents (BL houses) under a BL master (InsertRelBLMaster)
+CREATE TABLE IF NOT EXISTS ST_RelBLMaster (
+  IdBLMaster INT NOT NULL,
+  IdDocumentoTransporte INT NOT NULL,
+  PRIMARY KEY (IdBLMaster, IdDocumentoTransporte)
+);
+INSERT IGNORE INTO ST_BLMaster (IdBLMaster, IdCompany, BLMasterNumber, IdCarrier, IdTransportType) VALUES
+  (9001, 1, 'MBL-9001', 9003, 70706001),
+  (9002, 1, 'MBL-9002', 902, 70706002);
+INSERT IGNORE INTO ST_RelBLMaster (IdBLMaster, IdDocumentoTransporte) VALUES (9001, 9001);
+UPDATE ST_DocumentoTransporte SET IdTipoTransporte = 3 WHERE IdDocumentoTransporte IN (9001, 9002) AND IdTipoTransporte IS NULL;
+
+-- The shippers ('E') and receivers ('R') of a transport document: an entity's location each
+-- (ST_AplicarEmbarcadoresXDocumentoTransporte, ST_AplicarReceptoresXDocumentoTransporte)
+CREATE TABLE IF NOT EXISTS ST_UbicacionesXDocumentoTransporte (
+  IdDocumentoTransporte INT NOT NULL,
+  Tipo CHAR(1) NOT NULL,
+  IdEntidad INT NOT NULL,
+  IdUbicacion INT NOT NULL,
+  PRIMARY KEY (IdDocumentoTransporte, Tipo, IdUbicacion)
+);
+INSERT IGNORE INTO ST_UbicacionesXDocumentoTransporte (IdDocumentoTransporte, Tipo, IdEntidad, IdUbicacion) VALUES
+  (9001, 'E', 9001, 9001), (9001, 'R', 1, 1), (9002, 'E', 9002, 9002), (9002, 'R', 1, 1);
+
+-- The use types of a package type (GT_CATALOGOS domain 11401, CatUseTypeDAL)
+INSERT IGNORE INTO GT_CATALOGOS (IdCatalogo, IdDominio, Codigo, Nombre, Name, Activo) VALUES
+  (11401001, 11401, 'R', 'Retornable', 'Returnable', 1),
+  (11401002, 11401, 'D', 'Desechable', 'Disposable', 1);
+
+-- A packing list (PackingListDAL): the equipment (domain 13) of a transport document that carries its packages, with the
+-- equipment's number and seals; ReShipped when it is shipped again from a cargo release
+CREATE TABLE IF NOT EXISTS ST_PackingList (
+  IdPackingList INT NOT NULL AUTO_INCREMENT PRIMARY KEY,
+  IdCompany INT NOT NULL,
+  IdTransportDocument INT NULL,
+  PackingListNumber VARCHAR(50) NULL,
+  IdEquipmentType INT NULL,
+  EquipmentNumber VARCHAR(50) NULL,
+  SerialNumber VARCHAR(50) NULL,
+  Brand VARCHAR(50) NULL,
+  Plates VARCHAR(20) NULL,
+  Driver VARCHAR(100) NULL,
+  ReShipped TINYINT(1) NOT NULL DEFAULT 0,
+  Active TINYINT(1) NOT NULL DEFAULT 1
+);
+INSERT IGNORE INTO ST_PackingList (IdPackingList, IdCompany, IdTransportDocument, PackingListNumber, IdEquipmentType, EquipmentNumber) VALUES
+  (9001, 1, 9001, 'PL-9001', 10312, 'CAJA-53-001'),
+  (9002, 1, 9002, 'PL-9002', 10311, 'MSCU-400001');
+
+-- The lines of a packing list (PackingListDetailDAL): a part of an invoice line loaded in the equipment, its quantity
+CREATE TABLE IF NOT EXISTS ST_PackingListDetail (
+  IdPackingListDetail INT NOT NULL AUTO_INCREMENT PRIMARY KEY,
+  IdPackingList INT NOT NULL,
+  IdDetalleFactura INT NULL,
+  IdPart INT NULL,
+  Quantity DECIMAL(18,4) NOT NULL DEFAULT 0,
+  QtyWhitoutPackage DECIMAL(18,4) NOT NULL DEFAULT 0
+);
+INSERT IGNORE INTO ST_PackingListDetail (IdPackingListDetail, IdPackingList, IdDetalleFactura, IdPart, Quantity, QtyWhitoutPackage) VALUES
+  (9001, 9001, 1911, 901, 15, 0),
+  (9002, 9001, 1912, 902, 5, 5);
+
+-- The packages of a packing list (PackageIdentifierDAL: a package's number, its type and the part it holds) and the
+-- serial numbers in each (RelPackageIdentifierSerialNumberDAL)
+CREATE TABLE IF NOT EXISTS ST_PackageIdentifier (
+  IdPackageIdentifier INT NOT NULL AUTO_INCREMENT PRIMARY KEY,
+  IdPackingList INT NOT NULL,
+  Number VARCHAR(50) NOT NULL,
+  IdPackageType INT NULL,
+  IdPart INT NULL,
+  Quantity DECIMAL(18,4) NOT NULL DEFAULT 0,
+  SerialNumber VARCHAR(50) NULL,
+  Active TINYINT(1) NOT NULL DEFAULT 1
+);
+CREATE TABLE IF NOT EXISTS ST_RelPackageIdentifierSerialNumber (
+  IdRelPackageIdentifierSerialNumber INT NOT NULL AUTO_INCREMENT PRIMARY KEY,
+  IdPackageIdentifier INT NOT NULL,
+  SerialNumber VARCHAR(50) NOT NULL
+);
+INSERT IGNORE INTO ST_PackageIdentifier (IdPackageIdentifier, IdPackingList, Number, IdPackageType, IdPart, Quantity, SerialNumber) VALUES
+  (9001, 9001, 'PKG-9001-1', 1, 901, 10, 'SN-PKG-0001'),
+  (9002, 9001, 'PKG-9001-2', 2, 902, 5, NULL);
+INSERT IGNORE INTO ST_RelPackageIdentifierSerialNumber (IdRelPackageIdentifierSerialNumber, IdPackageIdentifier, SerialNumber) VALUES
+  (9001, 9001, 'SN-0001'), (9002, 9001, 'SN-0002');
+
+-- The templates of a package type (PackageTypeTemplateDAL, Pop_AddPackageTypeTemplate): a named size and weight of the
+-- package type for a use type (domain 11401), in a language, optionally for one part
+CREATE TABLE IF NOT EXISTS ST_PackageTypeTemplate (
+  IdCatalog INT NOT NULL AUTO_INCREMENT PRIMARY KEY,
+  IdPackageType INT NOT NULL,
+  IdCompany INT NOT NULL,
+  Culture VARCHAR(5) NOT NULL,
+  Name VARCHAR(100) NOT NULL,
+  IdUseType INT NULL,
+  IdPartModel INT NULL,
+  Weight DECIMAL(18,4) NOT NULL DEFAULT 0,
+  Lenght DECIMAL(18,4) NOT NULL DEFAULT 0,
+  Width DECIMAL(18,4) NOT NULL DEFAULT 0,
+  Height DECIMAL(18,4) NOT NULL DEFAULT 0,
+  Active TINYINT(1) NOT NULL DEFAULT 1
+);
+INSERT IGNORE INTO ST_PackageTypeTemplate (IdCatalog, IdPackageType, IdCompany, Culture, Name, IdUseType, Weight, Lenght, Width, Height) VALUES
+  (9001, 1, 1, 'es-MX', 'Caja chica', 11401002, 0.5, 30, 20, 20),
+  (9002, 2, 1, 'es-MX', 'Tarima estándar', 11401001, 25, 120, 100, 15);
+
+DELIMITER //
+-- clsDocumentoTransporte.PantallaConsultaDT (the search pages of transport documents and packing lists): the
+-- transport types (domain 3), the company's entities, the carriers (entities of type T) and the equipment (domain 13)
+CREATE OR REPLACE PROCEDURE GT_PantallaConsultaDT(IN IdCompania INT, IN IdEntidadP INT, IN culture VARCHAR(10))
+BEGIN
+  SELECT c.IdCatalogo, CASE WHEN culture LIKE 'en%' THEN COALESCE(c.Name, c.Nombre) ELSE c.Nombre END AS Nombre
+  FROM GT_CATALOGOS c WHERE c.IdDominio = 3 AND c.Activo = 1 ORDER BY 2;
+  SELECT e.IdEntidad, e.NumeroEntidad, e.RazonSocial FROM GT_ENTIDADES e WHERE e.IdEntidad = IdCompania;
+  SELECT e.IdEntidad AS IdTransportista, e.RazonSocial FROM GT_ENTIDADES e
+  WHERE e.Tipo = 'T' AND e.Activo = 1 AND (e.IdEntidadP = IdCompania OR e.IdEntidad = IdCompania) ORDER BY e.RazonSocial;
+  SELECT c.IdCatalogo, CASE WHEN culture LIKE 'en%' THEN COALESCE(c.Name, c.Nombre) ELSE c.Nombre END AS Nombre
+  FROM GT_CATALOGOS c WHERE c.IdDominio = 13 AND c.Activo = 1 ORDER BY 2;
+END //
+
+-- clsDocumentoTransporte.Consultar by guide (the transport document and packing list searches, "by number"): the
+-- company's transport documents whose number holds the typed text (of the user's carrier when the user is one), in
+-- the grid's columns, then their shippers and receivers (none kept yet: empty, with the relation's column)
+CREATE OR REPLACE PROCEDURE ST_ConsultarDocumentosTransporteXGuia(IN Guia VARCHAR(50), IN culture VARCHAR(10),
+  IN idCompania INT, IN idTransportista INT, IN IdProveedor INT)
+BEGIN
+  SELECT d.IdDocumentoTransporte, CONCAT(d.IdDocumentoTransporte, '&IdTipoTransporte=', COALESCE(d.IdTipoTransporte, 3)) AS Liga,
+         d.TipoTransporte, d.Guia1, NULL AS Embarcador, NULL AS Operacion,
+         DATE_FORMAT(d.FechaSalida, '%d/%m/%Y') AS FechaSalida, t.RazonSocial AS Transportista, t.NumeroEntidad AS Carrier,
+         NULL AS Origen, NULL AS Destino, NULL AS FechaETA, NULL AS FechaRTA, NULL AS UbicacionDestino, NULL AS Receptor,
+         0 AS TotalCollect, 0 AS TotalPrepaid, NULL AS Equipo, NULL AS UMC, NULL AS Plantilla,
+         (SELECT MIN(m.BLMasterNumber) FROM ST_RelBLMaster r JOIN ST_BLMaster m ON m.IdBLMaster = r.IdBLMaster
+          WHERE r.IdDocumentoTransporte = d.IdDocumentoTransporte) AS BLMasterNumber
+  FROM ST_DocumentoTransporte d LEFT JOIN GT_ENTIDADES t ON t.IdEntidad = d.IdTransportista
+  WHERE d.Activo = 1 AND d.IdCompania = idCompania AND d.Guia1 LIKE CONCAT('%', Guia, '%')
+    AND (COALESCE(idTransportista, -1) <= 0 OR d.IdTransportista = idTransportista)
+  ORDER BY d.Guia1;
+  SELECT 0 AS IdDocumentoTransporte, '' AS Embarcador FROM DUAL WHERE 1 = 0;
+  SELECT 0 AS IdDocumentoTransporte, '' AS Receptor FROM DUAL WHERE 1 = 0;
+END //
+
+-- clsDocumentoTransporte.PantallaEdicionDT (the transport document and packing list forms): the user's locations it
+-- administers (none kept), its entities, the service types (none kept), the cargo types (CatTypeOfLoad), the currencies
+-- (domain 2) and the equipment (domain 13)
+CREATE OR REPLACE PROCEDURE GT_ConsultarPantallaEdicionDT(IN IdCompania INT, IN IdEntidadP INT, IN Login VARCHAR(50),
+  IN culture VARCHAR(10), IN IdTipoTransporte INT)
+BEGIN
+  SELECT 0 AS IdUbicacion FROM DUAL WHERE 1 = 0;
+  SELECT e.IdEntidad, e.NumeroEntidad, e.RazonSocial FROM GT_ENTIDADES e WHERE e.IdEntidad = IdCompania;
+  SELECT 0 AS IdCatalogo, '' AS Nombre FROM DUAL WHERE 1 = 0;
+  SELECT l.IdCatalog AS IdCatalogo, l.Name AS TipoCarga FROM CatTypeOfLoad l
+  WHERE l.Active = 1 AND LEFT(l.Culture, 2) = LEFT(COALESCE(NULLIF(culture, ''), 'es-MX'), 2) ORDER BY 2;
+  SELECT c.IdCatalogo, CASE WHEN culture LIKE 'en%' THEN COALESCE(c.Name, c.Nombre) ELSE c.Nombre END AS Nombre
+  FROM GT_CATALOGOS c WHERE c.IdDominio = 2 AND c.Activo = 1 ORDER BY 2;
+  SELECT c.IdCatalogo, CASE WHEN culture LIKE 'en%' THEN COALESCE(c.Name, c.Nombre) ELSE c.Nombre END AS Nombre
+  FROM GT_CATALOGOS c WHERE c.IdDominio = 13 AND c.Activo = 1 ORDER BY 2;
+END //
+
+-- clsDocumentoTransporte.ConsultarAtributosTipoDocumento: the transport type's name and the captions of its guide
+-- numbers (StringVar1-3 of its catalogue entry; empty: the form's own captions)
+CREATE OR REPLACE PROCEDURE ST_ConsultarAtributosTipoDocumento(IN IdTipoDocumento INT, IN culture VARCHAR(10))
+BEGIN
+  SELECT '' AS Imagen, CASE WHEN culture LIKE 'en%' THEN COALESCE(c.Name, c.Nombre) ELSE c.Nombre END AS TipoTransporte,
+         COALESCE(c.StringVar1, '') AS Guia1, COALESCE(c.StringVar2, '') AS Guia2, COALESCE(c.StringVar3, '') AS Guia3
+  FROM GT_CATALOGOS c WHERE c.IdCatalogo = IdTipoDocumento;
+END //
+
+-- clsDocumentoTransporte.ConsultarProveedoresTransporte (the transport document forms' carriers): the active carriers
+-- (entities of type T) of the entities listed (ids, comma separated) or of their parent company
+CREATE OR REPLACE PROCEDURE ST_ConsultarProveedoresTransporte(IN entidadesPadre VARCHAR(1000))
+BEGIN
+  SELECT t.IdEntidad AS IdTransportista, t.NumeroEntidad, t.RazonSocial
+  FROM GT_ENTIDADES t
+  WHERE t.Tipo = 'T' AND t.Activo = 1
+    AND (FIND_IN_SET(t.IdEntidadP, entidadesPadre) > 0
+         OR t.IdEntidadP IN (SELECT e.IdEntidadP FROM GT_ENTIDADES e WHERE FIND_IN_SET(e.IdEntidad, entidadesPadre) > 0)
+         OR t.IdEntidadP IN (SELECT e.IdEntidad FROM GT_ENTIDADES e WHERE FIND_IN_SET(e.IdEntidad, entidadesPadre) > 0 AND e.Tipo = 'C'))
+  ORDER BY t.RazonSocial;
+END //
+
+-- clsDocumentoTransporte.Aplicar (the packing list and transport document forms' general data): adds the transport
+-- document (IdDocumentoTransporte NULL) or changes it; -1 when another document of the company has its first guide number
+CREATE OR REPLACE PROCEDURE ST_AplicarDocumentoTransporte(IN IdDocumentoTransporte INT, IN IdTipoTransporte INT,
+  IN TipoOperacion INT, IN IdUbicacionFinal INT, IN IdRutaLogistica INT, IN IdTransportista INT, IN Guia1 VARCHAR(50),
+  IN Guia2 VARCHAR(50), IN Guia3 VARCHAR(50), IN FechaSalida VARCHAR(20), IN FechaETA VARCHAR(20), IN IdCarrier INT,
+  IN TotalCollect FLOAT, IN TotalPrepaid FLOAT, IN preembarcador VARCHAR(200), IN LugarRecepcion VARCHAR(200),
+  IN LugarEntrega VARCHAR(200), IN Notificar1 VARCHAR(200), IN Notificar2 VARCHAR(200), IN NumeroOriginal VARCHAR(50),
+  IN Activo TINYINT, IN IdEntidadFinal INT, IN DatosEmbarque VARCHAR(500), IN IdPatenteExpo INT, IN IdPatenteImpo INT,
+  IN IdAduanaExpo INT, IN ContactoEmbarcador VARCHAR(50), IN ContactoReceptor VARCHAR(50), IN idCompania INT,
+  IN IdMoneda INT, IN createdBy VARCHAR(50), IN strBLMaster VARCHAR(50))
+BEGIN
+  DECLARE tipo VARCHAR(50);
+  DECLARE id INT DEFAULT IdDocumentoTransporte;
+  SELECT c.Nombre INTO tipo FROM GT_CATALOGOS c WHERE c.IdCatalogo = IdTipoTransporte;
+  IF EXISTS (SELECT 1 FROM ST_DocumentoTransporte d WHERE d.IdCompania = idCompania AND d.Guia1 = Guia1 AND d.Activo = 1
+             AND (id IS NULL OR id <= 0 OR d.IdDocumentoTransporte <> id)) THEN
+    SELECT -1;
+  ELSEIF id IS NULL OR id <= 0 THEN
+    INSERT INTO ST_DocumentoTransporte (IdCompania, Guia1, Guia2, Guia3, TipoTransporte, IdTipoTransporte, TipoOperacion,
+      IdTransportista, FechaSalida, FechaETA, TotalCollect, TotalPrepaid, IdMoneda, CreatedBy, DateCreated, Activo)
+    VALUES (idCompania, COALESCE(Guia1, ''), Guia2, Guia3, tipo, IdTipoTransporte, TipoOperacion, IdTransportista,
+      STR_TO_DATE(FechaSalida, '%Y%m%d %H:%i'), STR_TO_DATE(FechaETA, '%Y%m%d %H:%i'), COALESCE(TotalCollect, 0),
+      COALESCE(TotalPrepaid, 0), IdMoneda, createdBy, NOW(), 1);
+    SELECT LAST_INSERT_ID();
+  ELSE
+    UPDATE ST_DocumentoTransporte d SET d.Guia1 = COALESCE(Guia1, ''), d.Guia2 = Guia2, d.Guia3 = Guia3,
+      d.TipoOperacion = TipoOperacion, d.IdTransportista = IdTransportista, d.FechaSalida = STR_TO_DATE(FechaSalida, '%Y%m%d %H:%i'),
+      d.FechaETA = STR_TO_DATE(FechaETA, '%Y%m%d %H:%i'), d.TotalCollect = COALESCE(TotalCollect, 0),
+      d.TotalPrepaid = COALESCE(TotalPrepaid, 0), d.IdMoneda = IdMoneda
+    WHERE d.IdDocumentoTransporte = id;
+    SELECT id;
+  END IF;
+END //
+
+-- ST_AplicarEmbarcadoresXDocumentoTransporte / ST_AplicarReceptoresXDocumentoTransporte: the document's shippers or
+-- receivers, given as "IdEntidad-IdUbicacion," pairs, replace the ones it had
+CREATE OR REPLACE PROCEDURE ST_AplicarUbicacionesXDocumento(IN idDocumentoTransporte INT, IN tipo CHAR(1), IN lista VARCHAR(2000))
+BEGIN
+  DECLARE resto VARCHAR(2000) DEFAULT lista;
+  DECLARE par VARCHAR(50);
+  DELETE FROM ST_UbicacionesXDocumentoTransporte WHERE ST_UbicacionesXDocumentoTransporte.IdDocumentoTransporte = idDocumentoTransporte
+    AND ST_UbicacionesXDocumentoTransporte.Tipo = tipo;
+  WHILE resto IS NOT NULL AND resto <> '' DO
+    SET par = SUBSTRING_INDEX(resto, ',', 1);
+    SET resto = IF(LOCATE(',', resto) > 0, SUBSTRING(resto, LOCATE(',', resto) + 1), '');
+    IF par LIKE '%-%' THEN
+      INSERT IGNORE INTO ST_UbicacionesXDocumentoTransporte (IdDocumentoTransporte, Tipo, IdEntidad, IdUbicacion)
+      VALUES (idDocumentoTransporte, tipo, CAST(SUBSTRING_INDEX(par, '-', 1) AS INT), CAST(SUBSTRING_INDEX(par, '-', -1) AS INT));
+    END IF;
+  END WHILE;
+END //
+CREATE OR REPLACE PROCEDURE ST_AplicarEmbarcadoresXDocumentoTransporte(IN idDocumentoTransporte INT, IN embarcadores VARCHAR(2000))
+BEGIN
+  CALL ST_AplicarUbicacionesXDocumento(idDocumentoTransporte, 'E', embarcadores);
+END //
+CREATE OR REPLACE PROCEDURE ST_AplicarReceptoresXDocumentoTransporte(IN idDocumentoTransporte INT, IN receptores VARCHAR(2000))
+BEGIN
+  CALL ST_AplicarUbicacionesXDocumento(idDocumentoTransporte, 'R', receptores);
+END //
+
+-- clsEntidad.ConsultarEntidadYPadre (the packing list form's carrier card): an entity with its parent's name (Padre)
+CREATE OR REPLACE PROCEDURE ST_ConsultarEntidadYPadre(IN IdEntidad INT)
+BEGIN
+  SELECT e.IdEntidad, e.NumeroEntidad, e.RazonSocial, e.RFC, e.Dir1, e.Dir2, e.Telefono1, e.Contacto, NULL AS email,
+         e.pgWeb1, e.pgWeb1 AS pgWeb2, p.RazonSocial AS Padre
+  FROM GT_ENTIDADES e LEFT JOIN GT_ENTIDADES p ON p.IdEntidad = e.IdEntidadP
+  WHERE e.IdEntidad = IdEntidad;
+END //
+DELIMITER ;

@@ -1,0 +1,103 @@
+// Module 14 (transport documents, packing lists and bills of lading) through the running site: a BL master typed into
+// Pag_AddBLMaster with its carrier's number is stored, found by Pag_SearchBLMaster and updated from the link of the
+// search; an unknown carrier number gets the page's own message and stores nothing; a transport document typed into the
+// packing list form (shipper and receiver locations, departure, carrier, guide number) is stored with its shippers and
+// receivers and found by its number in the transport document and packing list searches; a serial number typed for a
+// package of the seeded packing list is stored and shown again.
+using System.Collections.Generic;
+using MySqlConnector;
+using SupplyTrack.Tests.Start;
+using Xunit;
+
+namespace SupplyTrack.Tests.Modules
+{
+    [Collection("Site")]
+    public class Module14TransportTests
+    {
+        readonly SiteFixture site;
+
+        public Module14TransportTests(SiteFixture site)
+        {
+            this.site = site;
+        }
+
+        static object Scalar(string sql)
+        {
+            using (var cn = new MySqlConnection(SiteFixture.Db))
+            {
+                cn.Open();
+                using (var cmd = new MySqlCommand(sql, cn)) return cmd.ExecuteScalar();
+            }
+        }
+
+        [Fact]
+        public void ABLMasterIsCreatedFoundAndUpdated()
+        {
+            Scalar("DELETE FROM ST_BLMaster WHERE BLMasterNumber LIKE 'MBL-T14%'");
+            var c = new SiteClient(site);
+            c.Get("/WEB/Forms/Pag_AddBLMaster.aspx");
+            c.Post(new Dictionary<string, string> { { "txtBlMasterNumber", "MBL-T14-1" }, { "txtCarrier", "TRANS001" }, { "btnApply", "OK" } });
+            Assert.Equal(9003, System.Convert.ToInt32(Scalar("SELECT IdCarrier FROM ST_BLMaster WHERE BLMasterNumber = 'MBL-T14-1'")));
+            Assert.Contains("Transportes Rápidos", System.Net.WebUtility.HtmlDecode(c.Html));
+            var id = System.Convert.ToInt32(Scalar("SELECT IdBLMaster FROM ST_BLMaster WHERE BLMasterNumber = 'MBL-T14-1'"));
+
+            var s = new SiteClient(site);
+            s.Get("/WEB/Forms/Pag_SearchBLMaster.aspx");
+            s.Post(new Dictionary<string, string> { { "txtBlMasterNumber", "T14" }, { "btnSearch", "OK" } });
+            Assert.Contains("Pag_AddBLMaster.aspx?IdBlMaster=" + id + "\">MBL-T14-1<", s.Html);
+            Assert.DoesNotContain("MBL-9002", s.Html);
+
+            s.Get("/WEB/Forms/Pag_AddBLMaster.aspx?IdBlMaster=" + id);
+            Assert.Contains("value=\"MBL-T14-1\"", s.Html);
+            s.Post(new Dictionary<string, string> { { "txtBlMasterNumber", "MBL-T14-2" }, { "btnApply", "OK" } });
+            Assert.Equal("MBL-T14-2", Scalar("SELECT BLMasterNumber FROM ST_BLMaster WHERE IdBLMaster = " + id));
+        }
+
+        [Fact]
+        public void AnUnknownCarrierGetsThePagesMessage()
+        {
+            var c = new SiteClient(site);
+            c.Get("/WEB/Forms/Pag_AddBLMaster.aspx");
+            c.Post(new Dictionary<string, string> { { "txtBlMasterNumber", "MBL-T14-X" }, { "txtCarrier", "NOEXISTE" }, { "btnApply", "OK" } });
+            Assert.Equal(0L, System.Convert.ToInt64(Scalar("SELECT COUNT(*) FROM ST_BLMaster WHERE BLMasterNumber = 'MBL-T14-X'")));
+            Assert.Matches("id=\"[^\"]*lblMessage\"[^>]*>[^<]+<", c.Html);
+        }
+
+        [Fact]
+        public void ATransportDocumentIsCreatedAndFound()
+        {
+            Scalar("DELETE FROM ST_UbicacionesXDocumentoTransporte WHERE IdDocumentoTransporte IN (SELECT IdDocumentoTransporte FROM ST_DocumentoTransporte WHERE Guia1 = 'BL-T14-1'); DELETE FROM ST_DocumentoTransporte WHERE Guia1 = 'BL-T14-1'");
+            var c = new SiteClient(site);
+            c.Get("/Formas/PackingList.aspx?IdTipoTransporte=3");
+            c.Post(new Dictionary<string, string> { { "txtUbicacionEmb", "UBPROV001" }, { "btnValUbicacionEmb", "x" } });
+            c.Post(new Dictionary<string, string> { { "txtUbicacionRec", "CLN01" }, { "btnValUbicacionRec", "x" } });
+            Assert.Contains(">CLN01<", c.Html);
+            c.Post(new Dictionary<string, string> { { "txtFechaS", "2026-12-15" }, { "txtHoraS", "10" }, { "txtMinutoS", "30" }, { "btnSiguienteDG", "OK" } });
+            c.Post(new Dictionary<string, string> { { "cmbProveedoresTransporte", "9003" }, { "txtGuia1", "BL-T14-1" }, { "txtTotalCollect", "0" }, { "txtTotalPrepaid", "0" }, { "btnSiguienteDI", "OK" } });
+            var id = System.Convert.ToInt32(Scalar("SELECT IdDocumentoTransporte FROM ST_DocumentoTransporte WHERE Guia1 = 'BL-T14-1' AND IdTransportista = 9003 AND FechaSalida = '2026-12-15 10:30'"));
+            Assert.Equal(2L, System.Convert.ToInt64(Scalar("SELECT COUNT(*) FROM ST_UbicacionesXDocumentoTransporte WHERE IdDocumentoTransporte = " + id + " AND IdUbicacion IN (9001, 1201)")));
+
+            foreach (var page in new[] { "/Formas/ConsultarDocumentoTransporte.aspx", "/Formas/ConsultarPackingList.aspx" })
+            {
+                var s = new SiteClient(site);
+                s.Get(page);
+                s.Post(new Dictionary<string, string> { { "txtNumeroGuia", "T14" }, { "radGuia", "radGuia" }, { "txtTipoConsulta", "G" }, { "btnBuscar", "OK" } });
+                Assert.Contains("IdDocumentoTransporte=" + id + "&amp;IdTipoTransporte=3\">BL-T14-1<", s.Html);
+                Assert.Contains("Transportes Rápidos", System.Net.WebUtility.HtmlDecode(s.Html));
+            }
+        }
+
+        [Fact]
+        public void APackageTakesItsSerialNumber()
+        {
+            Scalar("UPDATE ST_PackageIdentifier SET SerialNumber = NULL WHERE IdPackageIdentifier = 9002");
+            var c = new SiteClient(site);
+            c.Get("/WEB/Forms/Pop_AddPackageSerialNumbers.aspx?controlClientId=btnPackageSeries&IdPackingList=9001");
+            Assert.Contains(">PKG-9001-2<", c.Html);
+            c.Post(new Dictionary<string, string> { { "ctl00$ContentPlaceHolder1$grdSerialNumber$ctl03$txtSerialNumber", "SN-T14-2" }, { "btnApply", "OK" } });
+            Assert.Equal("SN-T14-2", Scalar("SELECT SerialNumber FROM ST_PackageIdentifier WHERE IdPackageIdentifier = 9002"));
+            c.Get("/WEB/Forms/Pop_AddPackageSerialNumbers.aspx?controlClientId=btnPackageSeries&IdPackingList=9001");
+            Assert.Contains("value=\"SN-T14-2\"", c.Html);
+        }
+    }
+}
