@@ -1028,7 +1028,6 @@ CREATE OR REPLACE PROCEDURE GT_ConsultarEntidadXIdEntidad(IN IdEntidad INT, IN c
 BEGIN
   SELECT e.IdEntidad, e.IdEntidadP, e.NumeroEntidad, e.Tipo, e.RazonSocial, e.NombreCorto, e.RFC, e.Dir1, e.Activo,
          e.Dir2, e.Telefono1, e.pgWeb1, e.Contacto, CAST(NULL AS CHAR(100)) AS email, culture AS culture, e.Ciudad, e.Estado, e.Pais, e.CP, e.IdPais
-  SELECT e.IdEntidad, e.IdEntidadP, e.NumeroEntidad, e.Tipo, e.RazonSocial, e.NombreCorto, e.RFC, e.Dir1, e.Activo, e.IdPais
   FROM GT_ENTIDADES e WHERE e.IdEntidad = IdEntidad;
 END //
 DELIMITER ;
