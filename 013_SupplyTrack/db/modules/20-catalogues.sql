@@ -376,3 +376,13 @@ BEGIN
   DELETE FROM GT_PerfilesAduanerosXEntidad WHERE FIND_IN_SET(IdPerfilXEntidad, perfiles) > 0;
 END //
 DELIMITER ;
+-- The permits declared on a pedimento's partidas (Pop_PermisosXPartida)
+CREATE TABLE IF NOT EXISTS GT_PermisosXPartida (
+  IdPermisoXPartida INT NOT NULL AUTO_INCREMENT PRIMARY KEY,
+  IdPartida INT NOT NULL,
+  IdPermiso INT NOT NULL,
+  NumeroPermiso VARCHAR(50) NULL,
+  FirmaDescargo VARCHAR(50) NULL,
+  ValorComercialDolares DECIMAL(18,2) NULL,
+  CantidadUMTUMC DECIMAL(18,6) NULL
+);
