@@ -88,7 +88,7 @@ namespace SupplyTrack.Tests.Modules
 
         // Mono's ASP.NET now and then fails a request whose page ends it by a thread abort (Response.Redirect/End) with one
         // of these messages: the host's fault, not the page's; the browser's user would press again, and so does the client.
-        static readonly string[] MonoAbortFailures = { "Unable to reset abort because no abort was requested", "Thread was being aborted" };
+        internal static readonly string[] MonoAbortFailures = { "Unable to reset abort because no abort was requested", "Thread was being aborted" };
 
         string Send(string url, string post)
         {
