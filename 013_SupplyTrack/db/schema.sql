@@ -2563,3 +2563,49 @@ CREATE TABLE IF NOT EXISTS GT_RelacionCatalogos (
   IdCatalogoH INT NOT NULL,
   PRIMARY KEY (IdCatalogoP, IdCatalogoH)
 );
+-- Module 15: the monthly surcharge rates (Pag_SurchargeRate; the prepedimento reads its month's, TasaRecargosDAL)
+CREATE TABLE IF NOT EXISTS ST_TasaRecargos (
+  IdTasaRecargos INT NOT NULL AUTO_INCREMENT PRIMARY KEY,
+  Year INT NOT NULL,
+  Month INT NOT NULL,
+  Tasa DECIMAL(18,5) NOT NULL
+);
+-- Module 15: a company's value rate (%) of sales invoices over a period (Pag_AddValueRate; the documents' printout
+-- reads the one in force, SalesInvoiceRateDAL.SelectRate)
+CREATE TABLE IF NOT EXISTS ST_SalesInvoiceRate (
+  Id_SalesInvoiceRate INT NOT NULL AUTO_INCREMENT PRIMARY KEY,
+  IdCompany INT NOT NULL,
+  Rate DECIMAL(18,5) NOT NULL,
+  DateStart DATETIME NOT NULL,
+  DateEnd DATETIME NULL,
+  DateCreated DATETIME NULL,
+  ModifiedDate DATETIME NULL,
+  `User` VARCHAR(50) NULL,
+  UserModify VARCHAR(50) NULL
+);
+-- Module 15: what a service quote's line quotes (Pag_Quote, Pag_CopyQuote): origin and destination (GT_UBICACIONES), the
+-- logistic route, route and charge types, shipping line, transit time, equipment, transport, ranges and minimum, the
+-- units of each, the library's item letter (NumberLibrary), currency and capacities
+ALTER TABLE ST_ServiceQuoteDetail ADD COLUMN IF NOT EXISTS IdOrigin INT NULL, ADD COLUMN IF NOT EXISTS IdDestination INT NULL,
+  ADD COLUMN IF NOT EXISTS IdLogisticRoute INT NULL, ADD COLUMN IF NOT EXISTS TypeRoute INT NULL,
+  ADD COLUMN IF NOT EXISTS LineNavy INT NULL, ADD COLUMN IF NOT EXISTS TransitTime DECIMAL(18,4) NOT NULL DEFAULT 0,
+  ADD COLUMN IF NOT EXISTS IdEquipment INT NULL, ADD COLUMN IF NOT EXISTS TypeCharge INT NULL,
+  ADD COLUMN IF NOT EXISTS IdTypeMeasure INT NULL, ADD COLUMN IF NOT EXISTS TypeCost INT NULL,
+  ADD COLUMN IF NOT EXISTS AnnexType VARCHAR(10) NULL, ADD COLUMN IF NOT EXISTS IdTransport INT NULL,
+  ADD COLUMN IF NOT EXISTS RankIni DECIMAL(18,4) NOT NULL DEFAULT 0, ADD COLUMN IF NOT EXISTS RankFinal DECIMAL(18,4) NOT NULL DEFAULT 0,
+  ADD COLUMN IF NOT EXISTS Minimum DECIMAL(18,4) NOT NULL DEFAULT 0, ADD COLUMN IF NOT EXISTS IdMeasureUnitTime INT NULL,
+  ADD COLUMN IF NOT EXISTS IdMeasureUnit INT NULL, ADD COLUMN IF NOT EXISTS IdMeasureUnitRank INT NULL,
+  ADD COLUMN IF NOT EXISTS IdMeasureUnitMin INT NULL, ADD COLUMN IF NOT EXISTS NumberLibrary CHAR(1) NULL,
+  ADD COLUMN IF NOT EXISTS IdCurrency INT NULL, ADD COLUMN IF NOT EXISTS WeightCapacity DECIMAL(18,4) NOT NULL DEFAULT 0,
+  ADD COLUMN IF NOT EXISTS VolumeCapacity DECIMAL(18,4) NOT NULL DEFAULT 0, ADD COLUMN IF NOT EXISTS MinimumType CHAR(1) NULL;
+-- Ports (Port, PortDAL; the port search control): name, UN/LOCODE, city, state and country
+CREATE TABLE IF NOT EXISTS ST_Port (
+  IdPort INT NOT NULL AUTO_INCREMENT PRIMARY KEY,
+  Name VARCHAR(100) NOT NULL,
+  LOCODE VARCHAR(10) NULL,
+  City VARCHAR(100) NULL,
+  State VARCHAR(100) NULL,
+  Country VARCHAR(100) NULL,
+  IdCity INT NULL,
+  Active TINYINT(1) NOT NULL DEFAULT 1
+);

@@ -1,0 +1,185 @@
+-- Module 15 (freight quotes, routes and rates): the rights its pages check and the menu's options (GT_OBJECTS, granted
+-- to the seeded administrator's group 1), the service rates, and a few rows of what the pages list. Re-runnable.
+
+-- Pages (Type P, the menu's Role) and the rights inside them (Type R). The ids the pages check: the logistic routes 783
+-- (801 create, 802 search, 1105 see the routes of all; ConsultarRutaLogistica, RutasLogisticas), the freight rate tables
+-- 873 (872 create; ConsultarTabuladores, Tabuladores), the service rates 1090 (Pag_AddServiceRate), the copy of freight
+-- quotations 1177 (1178), the service quotes 1315 (1316 edit; Pag_QuoteMenu, Pag_Quote), the quotes by logistic route
+-- 1334 (1335, 1336; Pag_QuoteLogisticRoute and its old copy), the surcharge rates 1745 (Pag_SurchargeRate); the value
+-- rates page checks none and gets an id of module 15 (11501).
+INSERT IGNORE INTO GT_OBJECTS (IdObject, IdObjectP, Type, Nombre, Name, Url) VALUES
+  (783, NULL, 'P', 'Rutas logísticas', 'Logistic routes', '/Formas/ConsultarRutaLogistica.aspx'),
+  (801, 783, 'R', 'Crear rutas logísticas', 'Create logistic routes', NULL),
+  (802, 783, 'R', 'Buscar rutas logísticas', 'Search logistic routes', NULL),
+  (1105, 783, 'R', 'Ver las rutas logísticas de todos', 'See everyone''s logistic routes', NULL),
+  (873, NULL, 'P', 'Tabuladores', 'Freight rate tables', '/Formas/ConsultarTabuladores.aspx'),
+  (872, 873, 'R', 'Crear tabuladores', 'Create freight rate tables', NULL),
+  (1090, NULL, 'P', 'Tarifas de servicios', 'Service rates', '/WEB/Forms/Pag_AddServiceRate.aspx'),
+  (1177, NULL, 'P', 'Copiar cotizaciones de flete', 'Copy freight quotations', '/WEB/Forms/Pag_CopyFreightQuotation.aspx'),
+  (1178, 1177, 'R', 'Crear copias de cotizaciones de flete', 'Create copies of freight quotations', NULL),
+  (1315, NULL, 'P', 'Cotizaciones', 'Quotes', '/WEB/Forms/Pag_QuoteMenu.aspx'),
+  (1316, 1315, 'R', 'Editar cotizaciones', 'Edit quotes', NULL),
+  (1334, NULL, 'P', 'Cotizaciones por ruta logística', 'Quotes by logistic route', '/WEB/Forms/Pag_QuoteLogisticRoute.aspx'),
+  (1335, 1334, 'R', 'Editar cotizaciones por ruta logística', 'Edit quotes by logistic route', NULL),
+  (1336, 1334, 'R', 'Copiar cotizaciones por ruta logística', 'Copy quotes by logistic route', NULL),
+  (1745, NULL, 'P', 'Tasas de recargos', 'Surcharge rates', '/WEB/Forms/Pag_SurchargeRate.aspx'),
+  (11501, NULL, 'P', 'Tasas de valor', 'Value rates', '/WEB/Forms/Pag_AddValueRate.aspx');
+INSERT IGNORE INTO GT_OBJECTSXGROUPS (IdGroup, IdObject) VALUES
+  (1, 783), (1, 801), (1, 802), (1, 1105), (1, 873), (1, 872), (1, 1090), (1, 1177), (1, 1178), (1, 1315), (1, 1316),
+  (1, 1334), (1, 1335), (1, 1336), (1, 1745), (1, 11501);
+
+-- A service's rate (cost) over a period, by equipment type (ST_CatEquipmentType) and country (GT_CATALOGOS domain 1);
+-- Type the kind of cost (F fixed, V variable)
+CREATE TABLE IF NOT EXISTS ST_ServiceRate (
+  IdServiceRate INT NOT NULL AUTO_INCREMENT PRIMARY KEY,
+  IdService INT NOT NULL,
+  Cost DECIMAL(18,5) NOT NULL,
+  Type VARCHAR(5) NULL,
+  IdEquipment INT NOT NULL DEFAULT -1,
+  IdCountry INT NOT NULL DEFAULT -1,
+  InitialDate DATETIME NOT NULL,
+  EndDate DATETIME NULL
+);
+
+-- Seed: two surcharge rates, two value rates of the company, two service rates
+INSERT IGNORE INTO ST_TasaRecargos (IdTasaRecargos, Year, Month, Tasa) VALUES (1501, 2026, 1, 1.47000), (1502, 2026, 2, 1.47000);
+INSERT IGNORE INTO ST_SalesInvoiceRate (Id_SalesInvoiceRate, IdCompany, Rate, DateStart, DateEnd, DateCreated, `User`) VALUES
+  (1501, 1, 8.00000, '2025-01-01', '2025-12-31', '2025-01-01', 'admin'),
+  (1502, 1, 10.00000, '2026-01-01', '2026-06-30', '2026-01-01', 'admin');
+INSERT IGNORE INTO ST_ServiceRate (IdServiceRate, IdService, Cost, Type, IdEquipment, IdCountry, InitialDate, EndDate) VALUES
+  (1501, 1101, 350.00000, 'F', 1, 1, '2026-01-01', NULL),
+  (1502, 1102, 120.00000, 'V', 2, 2, '2026-01-01', '2026-12-31');
+
+-- A logistic route (clsRutasLogisticas): its transport type (GT_CATALOGOS domain 3), origin and final destination
+-- ports (ST_Port) with their postal codes, distance and its unit (domain 15), transit time, whether it is active and
+-- seen by every company
+CREATE TABLE IF NOT EXISTS ST_RutaLogistica (
+  IdRutaLogistica INT NOT NULL AUTO_INCREMENT PRIMARY KEY,
+  IdCompany INT NOT NULL,
+  Numero VARCHAR(50) NOT NULL,
+  IdTipoTransporte INT NULL,
+  IdOrigen INT NULL,
+  CPOrigen VARCHAR(10) NULL,
+  IdDestinoFinal INT NULL,
+  CPDestinoFinal VARCHAR(10) NULL,
+  Distancia DOUBLE NOT NULL DEFAULT 0,
+  IdUMDistancia INT NULL,
+  TransitTime DOUBLE NOT NULL DEFAULT 0,
+  Activo TINYINT(1) NOT NULL DEFAULT 1,
+  VisibleForEveryone TINYINT(1) NOT NULL DEFAULT 0,
+  UNIQUE KEY UQ_RutaLogistica_Numero (IdCompany, Numero)
+);
+-- The ports a route goes through (Orden 1..n)
+CREATE TABLE IF NOT EXISTS ST_ViasXRutaLogistica (
+  IdRutaLogistica INT NOT NULL,
+  Orden INT NOT NULL,
+  IdPuerto INT NULL,
+  CP VARCHAR(10) NULL,
+  PRIMARY KEY (IdRutaLogistica, Orden)
+);
+
+DELIMITER //
+-- clsRutasLogisticas.Aplicar: a new route (idRutaLogistica NULL) or the route typed again; its id
+CREATE OR REPLACE PROCEDURE ST_AplicarRutaLogistica(IN idRutaLogistica INT, IN idTipoTransporte INT, IN idOrigen INT,
+  IN CPOrigen VARCHAR(10), IN idDestinoFinal INT, IN CPDestinoFinal VARCHAR(10), IN distancia DOUBLE, IN idUMDistancia INT,
+  IN activo TINYINT, IN numero VARCHAR(50), IN idCompany INT, IN visibleParaTodos TINYINT, IN TransitTime DOUBLE)
+BEGIN
+  IF idRutaLogistica IS NULL THEN
+    INSERT INTO ST_RutaLogistica (IdCompany, Numero, IdTipoTransporte, IdOrigen, CPOrigen, IdDestinoFinal, CPDestinoFinal,
+                                  Distancia, IdUMDistancia, TransitTime, Activo, VisibleForEveryone)
+    VALUES (idCompany, numero, idTipoTransporte, idOrigen, CPOrigen, idDestinoFinal, CPDestinoFinal, COALESCE(distancia, 0),
+            idUMDistancia, COALESCE(TransitTime, 0), COALESCE(activo, 1), COALESCE(visibleParaTodos, 0));
+    SELECT LAST_INSERT_ID();
+  ELSE
+    UPDATE ST_RutaLogistica r SET r.Numero = numero, r.IdTipoTransporte = idTipoTransporte, r.IdOrigen = idOrigen,
+           r.CPOrigen = CPOrigen, r.IdDestinoFinal = idDestinoFinal, r.CPDestinoFinal = CPDestinoFinal,
+           r.Distancia = COALESCE(distancia, 0), r.IdUMDistancia = idUMDistancia, r.TransitTime = COALESCE(TransitTime, 0),
+           r.Activo = COALESCE(activo, 1), r.VisibleForEveryone = COALESCE(visibleParaTodos, 0)
+    WHERE r.IdRutaLogistica = idRutaLogistica;
+    SELECT idRutaLogistica;
+  END IF;
+END //
+CREATE OR REPLACE PROCEDURE ST_EliminarViasXRutaLogistica(IN idRutaLogistica INT)
+BEGIN
+  DELETE FROM ST_ViasXRutaLogistica WHERE ST_ViasXRutaLogistica.IdRutaLogistica = idRutaLogistica;
+END //
+CREATE OR REPLACE PROCEDURE ST_AplicarViasXRutaLogistica(IN idRutaLogistica INT, IN Orden INT, IN idPuerto INT, IN CP VARCHAR(10))
+BEGIN
+  INSERT INTO ST_ViasXRutaLogistica (IdRutaLogistica, Orden, IdPuerto, CP) VALUES (idRutaLogistica, Orden, idPuerto, CP);
+END //
+-- clsRutasLogisticas.Consultar: a route with its origin's and destination's port data
+CREATE OR REPLACE PROCEDURE ST_ConsultarRutaLogistica(IN idRutaLogistica INT, IN culture VARCHAR(10))
+BEGIN
+  SELECT r.IdRutaLogistica, r.Numero, r.IdTipoTransporte,
+         CASE WHEN culture = 'en-US' THEN COALESCE(t.Name, t.Nombre) ELSE t.Nombre END AS TipoTransporte,
+         r.IdOrigen, r.CPOrigen, o.LOCODE AS CodigosOrigen, o.Country AS PaisOrigen, o.State AS EstadoOrigen,
+         o.City AS CiudadOrigen, o.Name AS NombreOrigen,
+         r.IdDestinoFinal, r.CPDestinoFinal, d.LOCODE AS CodigosDestino, d.Country AS PaisDestino, d.State AS EstadoDestino,
+         d.City AS CiudadDestino, d.Name AS NombreDestino,
+         r.Distancia, r.IdUMDistancia, r.TransitTime, r.Activo, r.VisibleForEveryone
+  FROM ST_RutaLogistica r
+  LEFT JOIN GT_CATALOGOS t ON t.IdCatalogo = r.IdTipoTransporte
+  LEFT JOIN ST_Port o ON o.IdPort = r.IdOrigen
+  LEFT JOIN ST_Port d ON d.IdPort = r.IdDestinoFinal
+  WHERE r.IdRutaLogistica = idRutaLogistica;
+END //
+-- clsRutasLogisticas.ConsultarViasXRutaLogistica: a route's vias in order (Via: the port's name and place)
+CREATE OR REPLACE PROCEDURE ST_ConsultarViasXRutaLogistica(IN idRutaLogistica INT, IN culture VARCHAR(10))
+BEGIN
+  SELECT v.Orden, v.IdPuerto, v.CP, p.LOCODE AS Codigos, p.Country AS Pais, p.State AS Estado, p.City AS Ciudad,
+         p.Name AS Nombre, CONCAT(p.Name, ', ', COALESCE(p.City, ''), ', ', COALESCE(p.Country, '')) AS Via
+  FROM ST_ViasXRutaLogistica v LEFT JOIN ST_Port p ON p.IdPort = v.IdPuerto
+  WHERE v.IdRutaLogistica = idRutaLogistica
+  ORDER BY v.Orden;
+END //
+-- clsRutasLogisticas.Consultar (search): the company's routes (and those seen by all) by transport type, origin and
+-- destination ports, postal codes and number; Tabuladores: how many freight rate tables the route has
+CREATE OR REPLACE PROCEDURE ST_ConsultarRutasLogisticas(IN idPaisOrigen INT, IN idPaisDestino INT, IN idCdOrigen INT,
+  IN idCdDestino INT, IN idOrigen INT, IN idDestino INT, IN CPOrigen VARCHAR(10), IN CPDestino VARCHAR(10),
+  IN idTipoTransporte INT, IN activo TINYINT, IN culture VARCHAR(10), IN numero VARCHAR(50), IN idProveedorTransporte INT,
+  IN idEntidad INT, IN idCompany INT, IN verTodas TINYINT, IN lstIdCities VARCHAR(4000), IN includelstIdCities TINYINT)
+BEGIN
+  SELECT r.IdRutaLogistica, r.Numero,
+         CASE WHEN culture = 'en-US' THEN COALESCE(t.Name, t.Nombre) ELSE t.Nombre END AS TipoTransporte,
+         CONCAT(COALESCE(o.Name, ''), ', ', COALESCE(o.City, ''), ', ', COALESCE(o.Country, '')) AS Origen,
+         CONCAT(COALESCE(d.Name, ''), ', ', COALESCE(d.City, ''), ', ', COALESCE(d.Country, '')) AS Destino,
+         (SELECT COUNT(*) FROM GT_Tabulador tb WHERE tb.IdRutaLogistica = r.IdRutaLogistica) AS Tabuladores
+  FROM ST_RutaLogistica r
+  LEFT JOIN GT_CATALOGOS t ON t.IdCatalogo = r.IdTipoTransporte
+  LEFT JOIN ST_Port o ON o.IdPort = r.IdOrigen
+  LEFT JOIN ST_Port d ON d.IdPort = r.IdDestinoFinal
+  WHERE (r.IdCompany = idCompany OR r.VisibleForEveryone = 1)
+    AND (idTipoTransporte IS NULL OR r.IdTipoTransporte = idTipoTransporte)
+    AND (idOrigen IS NULL OR idOrigen <= 0 OR r.IdOrigen = idOrigen)
+    AND (idDestino IS NULL OR idDestino <= 0 OR r.IdDestinoFinal = idDestino)
+    AND (CPOrigen IS NULL OR r.CPOrigen = CPOrigen) AND (CPDestino IS NULL OR r.CPDestinoFinal = CPDestino)
+    AND (idCdOrigen IS NULL OR idCdOrigen <= 0 OR o.IdCity = idCdOrigen)
+    AND (idCdDestino IS NULL OR idCdDestino <= 0 OR d.IdCity = idCdDestino)
+    AND (numero IS NULL OR r.Numero LIKE CONCAT(numero, '%'))
+    AND (activo IS NULL OR activo = 0 OR r.Activo = 1)
+  ORDER BY r.Numero;
+END //
+-- clsRutasLogisticas.ConsultarDocTransporteXRuta: the transport documents that travel the route (none is kept by route
+-- here: an empty list, so a route can always be edited)
+CREATE OR REPLACE PROCEDURE ST_ConsultarDocTransporteXRuta(IN idRutaLogistica INT)
+BEGIN
+  SELECT r.IdRutaLogistica FROM ST_RutaLogistica r WHERE r.IdRutaLogistica = idRutaLogistica AND 1 = 0;
+END //
+DELIMITER ;
+
+-- Seed: ports, the distance units (GT_CATALOGOS domain 15) and two routes
+INSERT IGNORE INTO ST_Port (IdPort, Name, LOCODE, City, State, Country) VALUES
+  (1501, 'Nuevo Laredo', 'MXNLD', 'Nuevo Laredo', 'Tamaulipas', 'México'),
+  (1502, 'Monterrey', 'MXMTY', 'Monterrey', 'Nuevo León', 'México'),
+  (1503, 'Laredo', 'USLRD', 'Laredo', 'Texas', 'Estados Unidos'),
+  (1504, 'Manzanillo', 'MXZLO', 'Manzanillo', 'Colima', 'México');
+INSERT IGNORE INTO GT_CATALOGOS (IdCatalogo, IdDominio, Codigo, Nombre, Name, StringVar4, Activo) VALUES
+  (71501, 15, 'KM', 'Kilómetro', 'Kilometer', 'D', 1),
+  (71502, 15, 'MI', 'Milla', 'Mile', 'D', 1);
+INSERT IGNORE INTO ST_RutaLogistica (IdRutaLogistica, IdCompany, Numero, IdTipoTransporte, IdOrigen, CPOrigen, IdDestinoFinal,
+  CPDestinoFinal, Distancia, IdUMDistancia, Activo, VisibleForEveryone) VALUES
+  (1501, 1, 'RL-1501', 3, 1503, '78040', 1502, '64000', 240, 71501, 1, 0),
+  (1502, 1, 'RL-1502', 4, 1504, '28200', 1502, '64000', 1050, 71501, 1, 0);
+INSERT IGNORE INTO ST_ViasXRutaLogistica (IdRutaLogistica, Orden, IdPuerto, CP) VALUES (1501, 1, 1501, '88000');
+-- The pages whose saves write the action log (LogActionBLL finds the page's form by its name)
+INSERT IGNORE INTO WebForms (IdWebForm, WebFormName) VALUES (11501, 'Pag_SurchargeRate.aspx');

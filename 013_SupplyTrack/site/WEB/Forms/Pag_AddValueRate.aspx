@@ -1,0 +1,37 @@
+<%@ Page Language="C#" AutoEventWireup="true" MasterPageFile="~/Masters/MasterDefault.master" Inherits="SupplyTrack.WEB.Forms.Pag_AddValueRate" %>
+<%-- Pag_AddValueRate: the company's value rates (%) by period (SalesInvoiceRateBLL): apply, search, pick one to edit --%>
+<%@ Register TagPrefix="dramcale" Namespace="DrameTec.Calendar2" Assembly="DrameTec" %>
+<%@ Register TagPrefix="ajax" Namespace="AjaxControlToolkit" Assembly="AjaxControlToolkit" %>
+<asp:Content ID="Content1" ContentPlaceHolderID="ContentPlaceHolder1" runat="server">
+    <asp:ScriptManager ID="ScriptManager1" runat="server" />
+    <asp:UpdatePanel ID="updValueRate" runat="server"><ContentTemplate>
+    <div id="lblTitulo" runat="server"></div>
+    <asp:Button ID="btnNew" runat="server" OnClick="btnNew_Click" CausesValidation="false" />
+    <asp:Button ID="btnClearFields" runat="server" OnClick="btnClearFields_Click" CausesValidation="false" />
+    <asp:Label ID="lblErrors" runat="server" />
+    <asp:HiddenField ID="hdnRate" runat="server" Value="-1" />
+    <asp:Label ID="startDate" runat="server" />
+    <asp:TextBox ID="txtStartDate" runat="server" />
+    <dramcale:Calendar ID="dteStartDate" runat="server" />
+    <ajax:MaskedEditExtender ID="mskStartDate" runat="server" TargetControlID="txtStartDate" />
+    <ajax:MaskedEditValidator ID="vldStartDate" runat="server" ControlToValidate="txtStartDate" ControlExtender="mskStartDate" />
+    <asp:Label ID="lblEndDate" runat="server" />
+    <asp:TextBox ID="txtEndDate" runat="server" />
+    <dramcale:Calendar ID="dteEndDate" runat="server" />
+    <ajax:MaskedEditExtender ID="mskEndDate" runat="server" TargetControlID="txtEndDate" />
+    <ajax:MaskedEditValidator ID="vldEndDate" runat="server" ControlToValidate="txtEndDate" ControlExtender="mskEndDate" />
+    <asp:Label ID="lblRate" runat="server" />
+    <asp:TextBox ID="txtRate" runat="server" />
+    <asp:Button ID="btnApply" runat="server" OnClick="btnApply_Click" />
+    <asp:Button ID="btnSearch" runat="server" OnClick="btnSearch_Click" CausesValidation="false" />
+    <asp:DataGrid ID="grdRates" runat="server" AutoGenerateColumns="false" AllowPaging="true" OnSelectedIndexChanged="grdRates_SelectedIndexChanged" OnPageIndexChanged="grdRates_PageIndexChanged">
+        <Columns>
+            <asp:ButtonColumn CommandName="Select" Text="&gt;" />
+            <asp:BoundColumn DataField="Id_SalesInvoiceRate" />
+            <asp:BoundColumn DataField="Rate" />
+            <asp:BoundColumn DataField="dateStart1" />
+            <asp:BoundColumn DataField="dateEnd1" />
+        </Columns>
+    </asp:DataGrid>
+    </ContentTemplate></asp:UpdatePanel>
+</asp:Content>

@@ -1,0 +1,24 @@
+<%@ Page Language="C#" AutoEventWireup="true" MasterPageFile="~/Masters/MasterDefault.master" Inherits="SupplyTrack.WEB.Forms.Pop_SearchQuote" %>
+<%-- Pop_SearchQuote: the company's service quotes (of the supplier and customer picked); SupplyTrackSearchQuote's popup --%>
+<%@ Register TagPrefix="uc" TagName="SupplyTrackSearchEntity" Src="~/WEB/UserControls/SupplyTrackSearchEntity.ascx" %>
+<%@ Register TagPrefix="obougrid" Namespace="Obout.Grid" Assembly="Obout" %>
+<asp:Content ID="Content1" ContentPlaceHolderID="ContentPlaceHolder1" runat="server">
+    <asp:ScriptManager ID="scriptManager" runat="server" />
+    <div id="lblTitulo" runat="server"></div>
+    <asp:UpdatePanel ID="updtSupplier" runat="server"><ContentTemplate>
+    <uc:SupplyTrackSearchEntity ID="STCustomerSearchControl" runat="server" OnValidated="STCustomerValidated_Control" OnCleared="STCustomerCleared_Control" />
+    <uc:SupplyTrackSearchEntity ID="STSupplierSearchControl" runat="server" OnValidated="STSupplierValidated_Control" OnCleared="STSupplierCleared_Control" />
+    </ContentTemplate></asp:UpdatePanel>
+    <asp:Button ID="BtnSearch" runat="server" OnClick="SearchQuotes" />
+    <asp:Label ID="lblMessages" runat="server" />
+    <obougrid:Grid ID="grdQuote" runat="server" AutoGenerateColumns="false">
+        <Columns>
+            <obougrid:Column DataField="IdQuote" />
+            <obougrid:Column DataField="QuoteNumber" />
+            <obougrid:Column DataField="SupplierName" />
+            <obougrid:Column DataField="SupplierQuoteNumber" />
+            <obougrid:Column DataField="DateStart" />
+            <obougrid:Column DataField="DateEnd" />
+        </Columns>
+    </obougrid:Grid>
+</asp:Content>
