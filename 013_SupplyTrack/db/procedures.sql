@@ -1065,3 +1065,18 @@ BEGIN
   ORDER BY u.Descripcion;
 END //
 DELIMITER ;
+
+DELIMITER //
+-- clsUbicacion.ST_ConsultarDatosUbicacion: a location's number and address (by id, else by number) for the quote pages
+-- (GT_UBICACIONES keeps no country: Pais is empty)
+CREATE OR REPLACE PROCEDURE ST_ConsultarDatosUbicacion(IN NumeroUbicacion VARCHAR(50), IN IdUbicacion INT, IN Tipo INT,
+  IN Culture VARCHAR(10))
+BEGIN
+  SELECT u.IdUbicacion, u.IdEntidad, u.NumeroUbicacion, u.Descripcion, COALESCE(u.Domicilio, '') AS Domicilio,
+         COALESCE(u.CP, '') AS CP, COALESCE(u.Ciudad, '') AS Ciudad, COALESCE(u.Estado, '') AS Estado,
+         '' AS Pais
+  FROM GT_UBICACIONES u
+  WHERE (IdUbicacion IS NOT NULL AND IdUbicacion > 0 AND u.IdUbicacion = IdUbicacion)
+     OR ((IdUbicacion IS NULL OR IdUbicacion <= 0) AND u.NumeroUbicacion = NumeroUbicacion);
+END //
+DELIMITER ;

@@ -1,0 +1,117 @@
+<%@ Page Language="C#" AutoEventWireup="true" MasterPageFile="~/Masters/MasterDefault.master" Inherits="SupplyTrack.WEB.Forms.Pag_Quote" %>
+<%-- Pag_Quote: a supplier's service quote (ServiceQuoteBLL): the header (numbers, validity, supplier, locations, currency), its detail lines and their filters --%>
+<%@ Register TagPrefix="dramcale" Namespace="DrameTec.Calendar2" Assembly="DrameTec" %>
+<%@ Register TagPrefix="ajax" Namespace="AjaxControlToolkit" Assembly="AjaxControlToolkit" %>
+<%@ Register TagPrefix="uc" TagName="SupplyTrackAutocompleteAdd" Src="~/WEB/UserControls/SupplyTrackAutocompleteAdd.ascx" %>
+<%@ Register TagPrefix="uc" TagName="SupplyTrackAutocompleteNoRequired" Src="~/WEB/UserControls/SupplyTrackAutocompleteNoRequired.ascx" %>
+<%@ Register TagPrefix="uc" TagName="SupplyTrackAutoCompleteRoutes" Src="~/WEB/UserControls/SupplyTrackAutoCompleteRoutes.ascx" %>
+<%@ Register TagPrefix="dramwind" Namespace="DrameTec.Window" Assembly="DrameTec" %>
+<asp:Content ID="Content1" ContentPlaceHolderID="ContentPlaceHolder1" runat="server">
+    <asp:ScriptManager ID="ScriptManager1" runat="server" />
+    <asp:Label ID="lblTitle" runat="server" />
+    <asp:Button ID="ButtonNuevo" runat="server" OnClick="ButtonNuevo_Click" />
+    <asp:Button ID="ButtonConsultar" runat="server" OnClick="ButtonConsultar_Click" />
+    <asp:Label ID="lblMessages" runat="server" />
+    <asp:UpdatePanel ID="UpdateHeader" runat="server" UpdateMode="Conditional"><ContentTemplate></ContentTemplate></asp:UpdatePanel>
+    <asp:Label ID="lblHeaderInfo" runat="server" />
+    <input type="hidden" id="txtIdQuote" runat="server" />
+    <asp:Label ID="lblSupplierNumberQuote" runat="server" />
+    <asp:TextBox ID="txtSupplierNumberQuote" runat="server" />
+    <asp:RequiredFieldValidator ID="rfvnumberQuote" runat="server" ControlToValidate="txtSupplierNumberQuote" />
+    <asp:Label ID="lblValidity" runat="server" />
+    <asp:Label ID="lblSupplierDateQuote" runat="server" />
+    <asp:TextBox ID="txtOrderDate" runat="server" />
+    <dramcale:Calendar ID="calSupplierQuoteDate" runat="server" />
+    <ajax:MaskedEditExtender ID="meeSupplierQuoteDate" runat="server" TargetControlID="txtOrderDate" Mask="99/99/9999" MaskType="Date" />
+    <asp:RequiredFieldValidator ID="rfvtxtOrderDate" runat="server" ControlToValidate="txtOrderDate" />
+    <ajax:MaskedEditValidator ID="MEValidatorOrderDate" runat="server" ControlExtender="meeSupplierQuoteDate" ControlToValidate="txtOrderDate" />
+    <asp:Label ID="Label4" runat="server" />
+    <asp:TextBox ID="txtOrderDateV" runat="server" />
+    <dramcale:Calendar ID="calendarDateValidate" runat="server" />
+    <ajax:MaskedEditExtender ID="MaskedEditExtender1" runat="server" TargetControlID="txtOrderDateV" Mask="99/99/9999" MaskType="Date" />
+    <asp:RequiredFieldValidator ID="rfvtxtOrderDateV" runat="server" ControlToValidate="txtOrderDateV" />
+    <ajax:MaskedEditValidator ID="MaskedEditValidator1" runat="server" ControlExtender="MaskedEditExtender1" ControlToValidate="txtOrderDateV" />
+    <asp:Label ID="lblbNumber" runat="server" />
+    <asp:TextBox ID="txtNumber" runat="server" />
+    <asp:RequiredFieldValidator ID="rfvtxtNumber" runat="server" ControlToValidate="txtNumber" />
+    <asp:Label ID="lblFromatV" runat="server" />
+    <asp:Label ID="lblComments" runat="server" />
+    <asp:TextBox ID="txtComments" runat="server" />
+    <asp:Label ID="lblTo" runat="server" />
+    <asp:TextBox ID="txtOrderDateTo" runat="server" />
+    <dramcale:Calendar ID="calendarDateTo" runat="server" />
+    <ajax:MaskedEditExtender ID="MaskedEditExtender2" runat="server" TargetControlID="txtOrderDateTo" Mask="99/99/9999" MaskType="Date" />
+    <asp:Label ID="lblFormatTo" runat="server" />
+    <table><tr id="trImage" runat="server"><td></td></tr></table>
+    <input type="button" id="btnAttachedFiles" runat="server" />
+    <asp:RequiredFieldValidator ID="rfvtxtOrderDateTo" runat="server" ControlToValidate="txtOrderDateTo" />
+    <ajax:MaskedEditValidator ID="MaskedEditValidator2" runat="server" ControlExtender="MaskedEditExtender2" ControlToValidate="txtOrderDateTo" />
+    <asp:DropDownList ID="ddlQuoteCurrency" runat="server" />
+    <asp:HiddenField ID="hdnCurrencyValue" runat="server" />
+    <asp:CompareValidator ID="vldQuoteCurrency" runat="server" ControlToValidate="ddlQuoteCurrency" Operator="NotEqual" ValueToCompare="-1" ErrorMessage="*" />
+    <asp:Label ID="lblSupplierTitle" runat="server" />
+    <asp:Label ID="lblCustomerTitle" runat="server" />
+    <asp:Label ID="lblNameSupplier" runat="server" />
+    <asp:DropDownList ID="ddlSupplier" runat="server" AutoPostBack="true" CausesValidation="false" DataTextField="RazonSocial" DataValueField="IdEntidad" OnSelectedIndexChanged="ddlSupplier_selectedIndexChanged" />
+    <asp:CompareValidator ID="vldSupplier" runat="server" ControlToValidate="ddlSupplier" Operator="NotEqual" ValueToCompare="-1" ErrorMessage="*" />
+    <asp:Label ID="lblCompradorVendedor" runat="server" />
+    <uc:SupplyTrackAutocompleteAdd ID="txtAutoCompLogin" runat="server" />
+    <asp:Label ID="lblSupplier" runat="server" />
+    <asp:Label ID="lblSupplierN" runat="server" />
+    <asp:Label ID="lblCompanyCustomer" runat="server" />
+    <asp:Label ID="lblCompanyName" runat="server" />
+    <asp:Label ID="lblSupplierTax" runat="server" />
+    <asp:Label ID="lblSupplierTaxDesc" runat="server" />
+    <asp:Label ID="lblCustomerTax" runat="server" />
+    <asp:Label ID="lblCustomerTaxDesc" runat="server" />
+    <asp:DropDownList ID="cmbUbicacionesProveedor" runat="server" AutoPostBack="true" CausesValidation="false" OnSelectedIndexChanged="cmbUbicacionesProveedor_SelectedIndexChanged1" />
+    <asp:CompareValidator ID="vldUbicacionProv" runat="server" ControlToValidate="cmbUbicacionesProveedor" Operator="NotEqual" ValueToCompare="-1" ErrorMessage="*" />
+    <asp:DropDownList ID="cmbUbicacionesCompania" runat="server" AutoPostBack="true" CausesValidation="false" OnSelectedIndexChanged="cmbUbicacionesCompania_SelectedIndexChanged" />
+    <asp:CompareValidator ID="vldUbicacionComp" runat="server" ControlToValidate="cmbUbicacionesCompania" Operator="NotEqual" ValueToCompare="-1" ErrorMessage="*" />
+    <asp:Label ID="lblSupplierlocation" runat="server" />
+    <asp:Label ID="lblSupplierlocationN" runat="server" />
+    <asp:Label ID="lblCustomerlocation" runat="server" />
+    <asp:Label ID="lblCustomerlocationN" runat="server" />
+    <asp:Label ID="lblSupplierAddress" runat="server" />
+    <asp:Label ID="lblSupplierAddressD" runat="server" />
+    <asp:Label ID="lblCustomerAddress" runat="server" />
+    <asp:Label ID="lblCustomerAddressD" runat="server" />
+    <asp:Button ID="BtnApply" runat="server" OnClick="btnApply_Click" />
+    <table><tr id="trFilters" runat="server"><td></td></tr></table>
+    <img id="img1" runat="server" alt="" />
+    <asp:Label ID="Label1" runat="server" />
+    <table><tr id="trFilterControls" runat="server"><td></td></tr></table>
+    <asp:DropDownList ID="ddlFilterService" runat="server" DataTextField="IdService" DataValueField="IdService" AppendDataBoundItems="true"><asp:ListItem Value="-1">(------)</asp:ListItem></asp:DropDownList>
+    <uc:SupplyTrackAutocompleteNoRequired ID="acOrigin" runat="server" />
+    <uc:SupplyTrackAutoCompleteRoutes ID="ctrlRoute" runat="server" />
+    <uc:SupplyTrackAutocompleteNoRequired ID="acDestination" runat="server" />
+    <asp:DropDownList ID="ddlFilterEquipment" runat="server" DataTextField="Nombre" DataValueField="IdCatalogo" AppendDataBoundItems="true"><asp:ListItem Value="-1">(------)</asp:ListItem></asp:DropDownList>
+    <asp:DropDownList ID="ddlFilterRouteType" runat="server" DataTextField="Nombre" DataValueField="IdCatalogo" AppendDataBoundItems="true"><asp:ListItem Value="-1">(------)</asp:ListItem></asp:DropDownList>
+    <asp:DropDownList ID="ddlFilterTransport" runat="server" DataTextField="Name" DataValueField="IdCatalog" AppendDataBoundItems="true"><asp:ListItem Value="-1">(------)</asp:ListItem></asp:DropDownList>
+    <asp:DropDownList ID="ddlFilterLoadType" runat="server" DataTextField="Nombre" DataValueField="IdCatalogo" AppendDataBoundItems="true"><asp:ListItem Value="-1">(------)</asp:ListItem></asp:DropDownList>
+    <asp:DropDownList ID="ddlFilterUsageType" runat="server" DataTextField="Nombre" DataValueField="IdCatalogo" AppendDataBoundItems="true"><asp:ListItem Value="-1">(------)</asp:ListItem></asp:DropDownList>
+    <asp:Button ID="btnFilters" runat="server" OnClick="btnFilters_Click" />
+    <asp:UpdatePanel ID="UpdateGrdiDetails" runat="server" UpdateMode="Conditional"><ContentTemplate></ContentTemplate></asp:UpdatePanel>
+    <asp:GridView ID="grdListDetail" runat="server" AutoGenerateColumns="true" OnRowDataBound="grdListDetail_RowDataBound" OnPageIndexChanging="grdListDetail_PageIndexChanging" />
+    <asp:UpdatePanel ID="UpdateMessage" runat="server" UpdateMode="Conditional"><ContentTemplate></ContentTemplate></asp:UpdatePanel>
+    <asp:Label ID="lblError" runat="server" />
+    <asp:UpdatePanel ID="Updatebuttons" runat="server" UpdateMode="Conditional"><ContentTemplate></ContentTemplate></asp:UpdatePanel>
+    <asp:Button ID="btnAddDetail" runat="server" OnClick="btnAddDetail_Click" />
+    <asp:Button ID="btnClose" runat="server" OnClick="btnClose_Click" />
+    <input type="button" id="btnCopyQuote" runat="server" />
+    <asp:Button ID="btnCreatePO" runat="server" OnClick="btnCreatePO_Click" />
+    <dramwind:Dialog ID="DialogCloseQuote" runat="server" />
+    <asp:Label ID="lblDialogCloseQuote" runat="server" />
+    <asp:Button ID="btnCloseQuote" runat="server" OnClick="btnCloseQuote_Click" />
+    <asp:HiddenField ID="hdnIdQuote" runat="server" />
+    <dramwind:Dialog ID="dlgAddDetail" runat="server" />
+    <asp:UpdatePanel ID="UpdateAddDetail" runat="server" UpdateMode="Conditional"><ContentTemplate></ContentTemplate></asp:UpdatePanel>
+    <asp:HiddenField ID="hdnQuoteDetail" runat="server" />
+    <asp:GridView ID="grdQuote" runat="server" AutoGenerateColumns="true" />
+    <asp:HiddenField ID="hdnInitialParameters" runat="server" />
+    <asp:Label ID="lblError2" runat="server" />
+    <asp:Button ID="btnSave" runat="server" OnClick="btnSave_Click" />
+    <asp:Button ID="btnCancel" runat="server" OnClick="btnCancel_Click" />
+    <ajax:ModalPopupExtender ID="ModalProgress" runat="server" TargetControlID="pnlPopup" />
+    <asp:Panel ID="pnlPopup" runat="server" />
+</asp:Content>
