@@ -1,0 +1,87 @@
+<%@ Page Language="C#" AutoEventWireup="true" MasterPageFile="~/Masters/MasterDefault.master" Inherits="SupplyTrack.WEB.Forms.Pag_CopyQuote" %>
+<%-- Pag_CopyQuote: a new quote made of the one Pag_Quote had open (Session idOriginalQuote): its header typed, its lines copied, the original closed --%>
+<%@ Register TagPrefix="dramcale" Namespace="DrameTec.Calendar2" Assembly="DrameTec" %>
+<%@ Register TagPrefix="ajax" Namespace="AjaxControlToolkit" Assembly="AjaxControlToolkit" %>
+<%@ Register TagPrefix="uc" TagName="SupplyTrackAutocompleteAdd" Src="~/WEB/UserControls/SupplyTrackAutocompleteAdd.ascx" %>
+<asp:Content ID="Content1" ContentPlaceHolderID="ContentPlaceHolder1" runat="server">
+    <asp:ScriptManager ID="ScriptManager1" runat="server" />
+    <asp:Label ID="lblTitle" runat="server" />
+    <asp:UpdatePanel ID="UpdateHeader" runat="server" UpdateMode="Conditional"><ContentTemplate></ContentTemplate></asp:UpdatePanel>
+    <asp:Label ID="lblHeaderInfo" runat="server" />
+    <input type="hidden" id="Hidden1" runat="server" />
+    <asp:Label ID="lblSupplierNumberQuote" runat="server" />
+    <asp:TextBox ID="txtSupplierNumberQuote" runat="server" />
+    <asp:RequiredFieldValidator ID="rfvnumberQuote" runat="server" ControlToValidate="txtSupplierNumberQuote" />
+    <asp:Label ID="lblValidity" runat="server" />
+    <asp:Label ID="lblSupplierDateQuote" runat="server" />
+    <asp:TextBox ID="txtOrderDate" runat="server" />
+    <dramcale:Calendar ID="calSupplierQuoteDate" runat="server" />
+    <ajax:MaskedEditExtender ID="meeSupplierQuoteDate" runat="server" TargetControlID="txtOrderDate" Mask="99/99/9999" MaskType="Date" />
+    <asp:RequiredFieldValidator ID="rfvtxtOrderDate" runat="server" ControlToValidate="txtOrderDate" />
+    <ajax:MaskedEditValidator ID="MEValidatorOrderDate" runat="server" ControlExtender="meeSupplierQuoteDate" ControlToValidate="txtOrderDate" />
+    <asp:Label ID="Label4" runat="server" />
+    <asp:TextBox ID="txtOrderDateV" runat="server" />
+    <dramcale:Calendar ID="calendarDateValidate" runat="server" />
+    <ajax:MaskedEditExtender ID="MaskedEditExtender1" runat="server" TargetControlID="txtOrderDateV" Mask="99/99/9999" MaskType="Date" />
+    <asp:RequiredFieldValidator ID="rfvtxtOrderDateV" runat="server" ControlToValidate="txtOrderDateV" />
+    <ajax:MaskedEditValidator ID="MaskedEditValidator1" runat="server" ControlExtender="MaskedEditExtender1" ControlToValidate="txtOrderDateV" />
+    <asp:Label ID="lblbNumber" runat="server" />
+    <asp:TextBox ID="txtNumber" runat="server" />
+    <asp:RequiredFieldValidator ID="rfvtxtNumber" runat="server" ControlToValidate="txtNumber" />
+    <asp:Label ID="lblFromatV" runat="server" />
+    <asp:Label ID="lblComments" runat="server" />
+    <asp:TextBox ID="txtComments" runat="server" />
+    <asp:Label ID="lblTo" runat="server" />
+    <asp:TextBox ID="txtOrderDateTo" runat="server" />
+    <dramcale:Calendar ID="calendarDateTo" runat="server" />
+    <ajax:MaskedEditExtender ID="MaskedEditExtender2" runat="server" TargetControlID="txtOrderDateTo" Mask="99/99/9999" MaskType="Date" />
+    <asp:Label ID="lblFormatTo" runat="server" />
+    <table><tr id="trImage" runat="server"><td></td></tr></table>
+    <input type="button" id="btnAttachedFiles" runat="server" />
+    <asp:RequiredFieldValidator ID="rfvtxtOrderDateTo" runat="server" ControlToValidate="txtOrderDateTo" />
+    <ajax:MaskedEditValidator ID="MaskedEditValidator2" runat="server" ControlExtender="MaskedEditExtender2" ControlToValidate="txtOrderDateTo" />
+    <asp:Label ID="lblvalidatortxtOrderDateTo" runat="server" />
+    <asp:Label ID="lblSupplierTitle" runat="server" />
+    <asp:Label ID="lblCustomerTitle" runat="server" />
+    <asp:Label ID="lblNameSupplier" runat="server" />
+    <asp:DropDownList ID="ddlSupplier" runat="server" AutoPostBack="true" CausesValidation="false" DataTextField="RazonSocial" DataValueField="IdEntidad" OnSelectedIndexChanged="ddlSupplier_selectedIndexChanged" />
+    <asp:CompareValidator ID="vldSupplier" runat="server" ControlToValidate="ddlSupplier" Operator="NotEqual" ValueToCompare="-1" ErrorMessage="*" />
+    <asp:Label ID="lblCompradorVendedor" runat="server" />
+    <uc:SupplyTrackAutocompleteAdd ID="txtAutoCompLogin" runat="server" />
+    <asp:Label ID="lblSupplier" runat="server" />
+    <asp:Label ID="lblSupplierN" runat="server" />
+    <asp:Label ID="lblCompanyCustomer" runat="server" />
+    <asp:Label ID="lblCompanyName" runat="server" />
+    <asp:Label ID="lblSupplierTax" runat="server" />
+    <asp:Label ID="lblSupplierTaxDesc" runat="server" />
+    <asp:Label ID="lblCustomerTax" runat="server" />
+    <asp:Label ID="lblCustomerTaxDesc" runat="server" />
+    <asp:DropDownList ID="cmbUbicacionesProveedor" runat="server" AutoPostBack="true" CausesValidation="false" OnSelectedIndexChanged="cmbUbicacionesProveedor_SelectedIndexChanged1" />
+    <asp:CompareValidator ID="vldUbicacionProv" runat="server" ControlToValidate="cmbUbicacionesProveedor" Operator="NotEqual" ValueToCompare="-1" ErrorMessage="*" />
+    <asp:DropDownList ID="cmbUbicacionesCompania" runat="server" AutoPostBack="true" CausesValidation="false" OnSelectedIndexChanged="cmbUbicacionesCompania_SelectedIndexChanged" />
+    <asp:CompareValidator ID="vldUbicacionComp" runat="server" ControlToValidate="cmbUbicacionesCompania" Operator="NotEqual" ValueToCompare="-1" ErrorMessage="*" />
+    <asp:Label ID="lblSupplierlocation" runat="server" />
+    <asp:Label ID="lblSupplierlocationN" runat="server" />
+    <asp:Label ID="lblCustomerlocation" runat="server" />
+    <asp:Label ID="lblCustomerlocationN" runat="server" />
+    <asp:Label ID="lblSupplierAddress" runat="server" />
+    <asp:Label ID="lblSupplierAddressD" runat="server" />
+    <asp:Label ID="lblCustomerAddress" runat="server" />
+    <asp:Label ID="lblCustomerAddressD" runat="server" />
+    <asp:Label ID="lblMessages" runat="server" />
+    <asp:Button ID="btnApply" runat="server" OnClick="btnApply_Click_DateValid" />
+    <input type="hidden" id="txtIdOriginalQuote" runat="server" />
+    <input type="hidden" id="txtIdQuote" runat="server" />
+    <asp:Label ID="lblMess" runat="server" />
+    <asp:ValidationSummary ID="ValidationSummary1" runat="server" />
+    <asp:Panel ID="pnlGridView" runat="server" />
+    <asp:GridView ID="grdQuote" runat="server" AutoGenerateColumns="false" OnRowCancelingEdit="grdQuote_CancelingEdit" OnRowUpdating="grdQuote_RowUpdating" OnRowEditing="grdQuote_RowEditing" OnRowDeleting="grdQuote_RowDeleting" />
+    <asp:Label ID="lblTotal" runat="server" />
+    <asp:Label ID="lblTotalS" runat="server" />
+    <asp:Label ID="lblPremium" runat="server" />
+    <asp:Label ID="lblPremiumS" runat="server" />
+    <asp:Button ID="btnAddDetail" runat="server" OnClick="btnAddDetail_Click" />
+    <asp:Button ID="btnDelete" runat="server" OnClick="btnDelete_Click" />
+    <asp:Button ID="btnCancelAdd" runat="server" OnClick="btnCancelAdd_Click" />
+    <asp:Button ID="btnClose" runat="server" OnClick="btnClose_Click" />
+</asp:Content>
