@@ -1,0 +1,54 @@
+<%@ Page Language="C#" AutoEventWireup="true" MasterPageFile="~/Masters/MasterDefault.master" Inherits="SupplyTrack.WEB.Forms.Pag_QuoteLogisticRouteOld" %>
+<%-- Pag_QuoteLogisticRouteOld: the company's quotes by logistic route and equipment (QuoteLogisticRouteBLL) with their services' prices; edit the validity and prices, copy a quote --%>
+<%@ Register TagPrefix="uc" TagName="SupplyTrackAutoCompleteRoutes" Src="~/WEB/UserControls/SupplyTrackAutoCompleteRoutes.ascx" %>
+<%@ Register TagPrefix="uc" TagName="SupplyTrackSearchEntity" Src="~/WEB/UserControls/SupplyTrackSearchEntity.ascx" %>
+<%@ Register TagPrefix="dramcale" Namespace="DrameTec.Calendar2" Assembly="DrameTec" %>
+<%@ Register TagPrefix="ajax" Namespace="AjaxControlToolkit" Assembly="AjaxControlToolkit" %>
+<asp:Content ID="Content1" ContentPlaceHolderID="ContentPlaceHolder1" runat="server">
+    <asp:ScriptManager ID="ScriptManager1" runat="server" />
+    <div id="lblTitulo" runat="server"></div>
+    <asp:Button ID="btnClearFields" runat="server" OnClick="btnClearFields_Click" />
+    <asp:UpdatePanel ID="upResult" runat="server" UpdateMode="Conditional"><ContentTemplate></ContentTemplate></asp:UpdatePanel>
+    <asp:Label ID="lblLogRoute" runat="server" />
+    <uc:SupplyTrackAutoCompleteRoutes ID="ctrlRoute" runat="server" />
+    <asp:Label ID="lblEquipment" runat="server" />
+    <asp:DropDownList ID="ddlEquipment" runat="server" DataTextField="Nombre" DataValueField="IdCatalogo" AppendDataBoundItems="true"><asp:ListItem Value="-1">(------)</asp:ListItem></asp:DropDownList>
+    <uc:SupplyTrackSearchEntity ID="searchSupplier" runat="server" />
+    <asp:Label ID="lblEfectiveDate" runat="server" />
+    <asp:TextBox ID="txtFrom" runat="server" />
+    <dramcale:Calendar ID="calFrom" runat="server" />
+    <ajax:MaskedEditExtender ID="mmeFrom" runat="server" TargetControlID="txtFrom" Mask="99/99/9999" MaskType="Date" />
+    <asp:TextBox ID="txtTo" runat="server" />
+    <dramcale:Calendar ID="calTo" runat="server" />
+    <ajax:MaskedEditExtender ID="meeTo" runat="server" TargetControlID="txtTo" Mask="99/99/9999" MaskType="Date" />
+    <asp:Label ID="lblInForce" runat="server" />
+    <asp:RadioButtonList ID="rbInForce" runat="server"><asp:ListItem Value="0" Selected="True">*</asp:ListItem><asp:ListItem Value="1">1</asp:ListItem></asp:RadioButtonList>
+    <asp:Button ID="btnSearch" runat="server" OnClick="btnSearch_Click" />
+    <asp:Label ID="lblMessage" runat="server" />
+    <table><tr id="trGrdQuotes" runat="server"><td></td></tr></table>
+    <table><tr id="trGrdHeader" runat="server"><td></td></tr></table>
+    <asp:GridView ID="grdQuotes" runat="server" AutoGenerateColumns="false" AllowPaging="true" OnRowDataBound="grdQuotes_RowDataBound" OnPageIndexChanging="grdQuotes_PageIndexChanging" OnRowCancelingEdit="grdQuotes_RowCancelingEdit" OnRowEditing="grdQuotes_RowEditing" OnRowUpdating="grdQuotes_RowUpdating">
+        <Columns>
+            <asp:TemplateField>
+                <ItemTemplate>
+                    <asp:HiddenField ID="hdnIdQuote" runat="server" Value='<%# Eval("IdQuote") %>' />
+                    <%# Eval("QuoteNumber") %> <%# Eval("Supplier") %> <%# Eval("LogisticRoute") %> <%# Eval("Equipment") %>
+                    <%# Eval("StartQuoteDate", "{0:d}") %> <%# Eval("EndQuoteDate", "{0:d}") %>
+                    <asp:Label ID="lblTotalHeader" runat="server" />
+                    <asp:LinkButton ID="lbViewMore" runat="server" OnClientClick="return false;" Text="..." />
+                    <asp:Button ID="btnEdit" runat="server" CommandName="Edit" CausesValidation="false" Text="Edit" />
+                    <asp:Button ID="btnCopy" runat="server" OnClick="btnCopy_Click" CausesValidation="false" Text="Copy" />
+                    <asp:GridView ID="grdServices" runat="server" AutoGenerateColumns="false">
+                        <Columns>
+                            <asp:BoundField DataField="Service" />
+                            <asp:BoundField DataField="Range" />
+                            <asp:BoundField DataField="UnitPrice" />
+                            <asp:BoundField DataField="Minimum" />
+                            <asp:BoundField DataField="SubTotal" />
+                        </Columns>
+                    </asp:GridView>
+                </ItemTemplate>
+            </asp:TemplateField>
+        </Columns>
+    </asp:GridView>
+</asp:Content>
