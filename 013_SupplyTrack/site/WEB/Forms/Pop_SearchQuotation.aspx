@@ -1,0 +1,13 @@
+<%@ Page Language="C#" AutoEventWireup="true" MasterPageFile="~/Masters/MasterDefault.master" Inherits="SupplyTrack.WEB.Forms.Pop_SearchQuotation" %>
+<%-- Pop_SearchQuotation: the freight quotations (TabuladorBLL) the quotation search control picks from --%>
+<%@ Register TagPrefix="obougrid" Namespace="Obout.Grid" Assembly="Obout" %>
+<asp:Content ID="Content1" ContentPlaceHolderID="ContentPlaceHolder1" runat="server">
+    <div id="lblTitulo" runat="server"></div>
+    <asp:Label ID="lblMessages" runat="server" />
+    <obougrid:Grid ID="grdQuotations" runat="server" AutoGenerateColumns="false">
+        <Columns>
+            <obougrid:Column DataField="IdTabulador" />
+            <obougrid:Column DataField="NumReferencia" />
+        </Columns>
+    </obougrid:Grid>
+</asp:Content>
