@@ -12,7 +12,7 @@ INSERT IGNORE INTO GT_OBJECTS (IdObject, IdObjectP, Type, Nombre, Name, Url) VAL
   (801, 783, 'R', 'Crear rutas logísticas', 'Create logistic routes', NULL),
   (802, 783, 'R', 'Buscar rutas logísticas', 'Search logistic routes', NULL),
   (1105, 783, 'R', 'Ver las rutas logísticas de todos', 'See everyone''s logistic routes', NULL),
-  (873, NULL, 'P', 'Tabuladores', 'Freight rate tables', '/Formas/ConsultarTabuladores.aspx'),
+  (873, 783, 'R', 'Tabuladores', 'Freight rate tables', NULL),
   (872, 873, 'R', 'Crear tabuladores', 'Create freight rate tables', NULL),
   (1090, NULL, 'P', 'Tarifas de servicios', 'Service rates', '/WEB/Forms/Pag_AddServiceRate.aspx'),
   (1177, NULL, 'P', 'Copiar cotizaciones de flete', 'Copy freight quotations', '/WEB/Forms/Pag_CopyFreightQuotation.aspx'),
@@ -107,7 +107,7 @@ CREATE OR REPLACE PROCEDURE ST_AplicarViasXRutaLogistica(IN idRutaLogistica INT,
 BEGIN
   INSERT INTO ST_ViasXRutaLogistica (IdRutaLogistica, Orden, IdPuerto, CP) VALUES (idRutaLogistica, Orden, idPuerto, CP);
 END //
--- clsRutasLogisticas.Consultar: a route with its origin's and destination's port data
+-- clsRutasLogisticas.Consultar: a route with its origin's and destination's port data and its distance's unit
 CREATE OR REPLACE PROCEDURE ST_ConsultarRutaLogistica(IN idRutaLogistica INT, IN culture VARCHAR(10))
 BEGIN
   SELECT r.IdRutaLogistica, r.Numero, r.IdTipoTransporte,
@@ -116,9 +116,12 @@ BEGIN
          o.City AS CiudadOrigen, o.Name AS NombreOrigen,
          r.IdDestinoFinal, r.CPDestinoFinal, d.LOCODE AS CodigosDestino, d.Country AS PaisDestino, d.State AS EstadoDestino,
          d.City AS CiudadDestino, d.Name AS NombreDestino,
-         r.Distancia, r.IdUMDistancia, r.TransitTime, r.Activo, r.VisibleForEveryone
+         r.Distancia, r.IdUMDistancia,
+         CASE WHEN culture = 'en-US' THEN COALESCE(u.Name, u.Nombre) ELSE u.Nombre END AS UMDistancia,
+         r.TransitTime, r.Activo, r.VisibleForEveryone
   FROM ST_RutaLogistica r
   LEFT JOIN GT_CATALOGOS t ON t.IdCatalogo = r.IdTipoTransporte
+  LEFT JOIN GT_CATALOGOS u ON u.IdCatalogo = r.IdUMDistancia
   LEFT JOIN ST_Port o ON o.IdPort = r.IdOrigen
   LEFT JOIN ST_Port d ON d.IdPort = r.IdDestinoFinal
   WHERE r.IdRutaLogistica = idRutaLogistica;
@@ -165,6 +168,50 @@ CREATE OR REPLACE PROCEDURE ST_ConsultarDocTransporteXRuta(IN idRutaLogistica IN
 BEGIN
   SELECT r.IdRutaLogistica FROM ST_RutaLogistica r WHERE r.IdRutaLogistica = idRutaLogistica AND 1 = 0;
 END //
+-- clsEntidad.ConsultarProveedoresTransporte: the transport suppliers (Tipo T) of a company (IdEntidadP)
+CREATE OR REPLACE PROCEDURE GT_ConsultarProveedoresTransporte(IN idEntidadP INT, IN idTipoTransporte INT, IN activo TINYINT)
+BEGIN
+  SELECT e.IdEntidad, e.NumeroEntidad, e.RazonSocial, e.RFC
+  FROM GT_ENTIDADES e
+  WHERE e.Tipo = 'T' AND (idEntidadP IS NULL OR e.IdEntidadP = idEntidadP OR e.IdEntidadP IS NULL)
+    AND (activo IS NULL OR activo = 0 OR e.Activo = 1)
+  ORDER BY e.RazonSocial;
+END //
+-- clsCatalogos.Consultar: the entries of a domain (idDominioP) related to a catalogue entry (idCatalogoH: the equipment
+-- of a transport type), through GT_RelacionCatalogos or IdCatalogoP
+CREATE OR REPLACE PROCEDURE GT_ConsultarCatalogoPXCatalogoH(IN idCatalogoH INT, IN idDominioP INT, IN activo TINYINT,
+  IN culture VARCHAR(10))
+BEGIN
+  SELECT c.IdCatalogo, c.IdDominio, c.Codigo,
+         CASE WHEN culture = 'en-US' THEN COALESCE(c.Name, c.Nombre) ELSE c.Nombre END AS Nombre, c.StringVar1, c.Activo
+  FROM GT_CATALOGOS c
+  WHERE c.IdDominio = idDominioP AND (activo IS NULL OR activo = 0 OR c.Activo = 1)
+    AND (idCatalogoH IS NULL OR c.IdCatalogoP = idCatalogoH
+         OR c.IdCatalogo IN (SELECT r.IdCatalogoP FROM GT_RelacionCatalogos r WHERE r.IdCatalogoH = idCatalogoH))
+  ORDER BY 4;
+END //
+-- clsRutasLogisticas.ConsultarTabulador: a route's freight rate tables (GT_Tabulador) by entity, transport supplier,
+-- equipment, cargo type, service and currency (NULL any), with their names
+CREATE OR REPLACE PROCEDURE ST_ConsultarTabuladores(IN idRutaLogistica INT, IN idEntidad INT, IN idProveedorTransporte INT,
+  IN idEquipo INT, IN idTipoCarga INT, IN idServicio INT, IN idMoneda INT, IN valida TINYINT, IN activo TINYINT,
+  IN culture VARCHAR(10), IN idVerTambien INT, IN numReferencia VARCHAR(50))
+BEGIN
+  SELECT t.IdTabulador, t.NumReferencia, t.IdEntidad, t.IdProveedorTransporte, p.RazonSocial AS ProveedorTransporte,
+         t.IdEquipo, e.Nombre AS Equipo, t.IdTipoCarga, t.IdServicio, t.IdMoneda, m.Nombre AS Moneda, t.MontoMinimo,
+         t.TiempoTransito, t.UMTiempo, t.TipoRango, t.Fecha, t.Activo, t.Valida
+  FROM GT_Tabulador t
+  LEFT JOIN GT_ENTIDADES p ON p.IdEntidad = t.IdProveedorTransporte
+  LEFT JOIN GT_CATALOGOS e ON e.IdCatalogo = t.IdEquipo
+  LEFT JOIN GT_CATALOGOS m ON m.IdCatalogo = t.IdMoneda
+  WHERE (idRutaLogistica IS NULL OR t.IdRutaLogistica = idRutaLogistica)
+    AND (idEntidad IS NULL OR t.IdEntidad = idEntidad)
+    AND (idProveedorTransporte IS NULL OR t.IdProveedorTransporte = idProveedorTransporte)
+    AND (idEquipo IS NULL OR t.IdEquipo = idEquipo) AND (idTipoCarga IS NULL OR t.IdTipoCarga = idTipoCarga)
+    AND (idServicio IS NULL OR t.IdServicio = idServicio) AND (idMoneda IS NULL OR t.IdMoneda = idMoneda)
+    AND (valida IS NULL OR t.Valida = valida) AND (activo IS NULL OR activo = 0 OR t.Activo = 1)
+    AND (numReferencia IS NULL OR t.NumReferencia LIKE CONCAT(numReferencia, '%'))
+  ORDER BY t.NumReferencia;
+END //
 DELIMITER ;
 
 -- Seed: ports, the distance units (GT_CATALOGOS domain 15) and two routes
@@ -183,3 +230,10 @@ INSERT IGNORE INTO ST_RutaLogistica (IdRutaLogistica, IdCompany, Numero, IdTipoT
 INSERT IGNORE INTO ST_ViasXRutaLogistica (IdRutaLogistica, Orden, IdPuerto, CP) VALUES (1501, 1, 1501, '88000');
 -- The pages whose saves write the action log (LogActionBLL finds the page's form by its name)
 INSERT IGNORE INTO WebForms (IdWebForm, WebFormName) VALUES (11501, 'Pag_SurchargeRate.aspx');
+-- Two freight rate tables of the seeded road route (transport supplier TRANS001, 40 ft container, US dollars), and the
+-- equipment a road route takes (GT_RelacionCatalogos: equipment 10311, 10312 of transport type 3)
+INSERT IGNORE INTO GT_RelacionCatalogos (IdCatalogoP, IdCatalogoH) VALUES (10311, 3), (10312, 3);
+INSERT IGNORE INTO GT_Tabulador (IdTabulador, NumReferencia, IdEntidad, IdProveedorTransporte, IdRutaLogistica, IdEquipo,
+  IdTipoTransporte, IdMoneda, TiempoTransito, UMTiempo, MontoMinimo, TipoRango, Fecha, Activo, Valida, CreadoPor) VALUES
+  (1501, 'TAB-1501', 1, 9003, 1501, 10311, 3, 1902, 1, 'D', 500, 'P', '2026-01-15', 1, 1, 'admin'),
+  (1502, 'TAB-1502', 1, 9003, 1501, 10312, 3, 1902, 2, 'D', 650, 'P', '2026-02-15', 1, 1, 'admin');

@@ -1,0 +1,62 @@
+<%@ Page Language="C#" AutoEventWireup="true" MasterPageFile="~/Masters/MasterDefault.master" Inherits="SupplyTrack.Formas.ConsultarTabuladores" %>
+<%-- ConsultarTabuladores: a logistic route's freight rate tables (clsRutasLogisticas.ConsultarTabulador) by entity, transport supplier, equipment, cargo type, service and currency, or by reference --%>
+<%@ Register TagPrefix="uc" TagName="PageLayout" Src="~/WEB/Sections/PageLayout.ascx" %>
+<asp:Content ID="Content1" ContentPlaceHolderID="ContentPlaceHolder1" runat="server">
+    <asp:ScriptManager ID="ScriptManager1" runat="server" />
+    <uc:PageLayout ID="pageContent" runat="server" />
+    <table><tr><td id="tdCeldaIzq" runat="server"></td></tr></table>
+    <asp:UpdatePanel ID="udpPage" runat="server" UpdateMode="Conditional"><ContentTemplate></ContentTemplate></asp:UpdatePanel>
+    <input type="button" id="btnNuevo" runat="server" />
+    <input type="button" id="btnConsultar" runat="server" />
+    <input type="button" id="btnCerrar" runat="server" />
+    <asp:Label ID="lblTipoTransporte" runat="server" />
+    <asp:Label ID="lblNumero" runat="server" />
+    <asp:Label ID="lblDistancia" runat="server" />
+    <asp:DataGrid ID="grdRuta" runat="server" AutoGenerateColumns="false">
+        <Columns>
+            <asp:BoundColumn DataField="Tipo" />
+            <asp:BoundColumn DataField="Codigos" />
+            <asp:BoundColumn DataField="Pais" />
+            <asp:BoundColumn DataField="Estado" />
+            <asp:BoundColumn DataField="Ciudad" />
+            <asp:BoundColumn DataField="Puerto" />
+            <asp:BoundColumn DataField="CP" />
+        </Columns>
+    </asp:DataGrid>
+    <asp:DropDownList ID="cboTipoEntidad" runat="server" AutoPostBack="true" OnSelectedIndexChanged="cboTipoEntidad_SelectedIndexChanged" />
+    <asp:DropDownList ID="cboEntidad" runat="server" />
+    <asp:CustomValidator ID="custEntidad" runat="server" />
+    <asp:ValidationSummary ID="Validationsummary1" runat="server" />
+    <asp:Button ID="btnContinuar" runat="server" OnClick="btnContinuar_Click" />
+    <input type="button" id="btnCancelarNuevo" runat="server" />
+    <input type="radio" id="radReferencia" runat="server" />
+    <asp:TextBox ID="txtNumeroReferencia" runat="server" />
+    <asp:DropDownList ID="cboTiposEntidad" runat="server" AutoPostBack="true" OnSelectedIndexChanged="cboTiposEntidad_SelectedIndexChanged" />
+    <asp:DropDownList ID="cboEntidades" runat="server" AutoPostBack="true" OnSelectedIndexChanged="cboEntidades_SelectedIndexChanged" />
+    <asp:DropDownList ID="cboProveedoresTransporte" runat="server" />
+    <asp:DropDownList ID="cboEquipos" runat="server" />
+    <asp:DropDownList ID="cboTipoCarga" runat="server" />
+    <asp:DropDownList ID="cboServicio" runat="server" />
+    <asp:DropDownList ID="cboMoneda" runat="server" />
+    <asp:ValidationSummary ID="valError" runat="server" />
+    <input type="button" id="btnNuevoTabulador" runat="server" />
+    <asp:Button ID="btnNuevaBusqueda" runat="server" OnClick="btnNuevaBusqueda_Click" CausesValidation="false" />
+    <asp:Button ID="btnBuscar" runat="server" OnClick="btnBuscar_Click" />
+    <input type="button" id="btnRutas" runat="server" />
+    <asp:Label ID="lblResultado" runat="server" />
+    <table id="tblTabuladores" runat="server"><tr><td></td></tr></table>
+    <asp:DataGrid ID="grdTabuladores" runat="server" AutoGenerateColumns="false" DataKeyField="IdTabulador" AllowPaging="true" OnSelectedIndexChanged="grdTabuladores_SelectedIndexChanged">
+        <Columns>
+            <asp:ButtonColumn CommandName="Select" DataTextField="NumReferencia" />
+            <asp:BoundColumn DataField="ProveedorTransporte" />
+            <asp:BoundColumn DataField="Equipo" />
+            <asp:BoundColumn DataField="Moneda" />
+            <asp:BoundColumn DataField="MontoMinimo" />
+        </Columns>
+    </asp:DataGrid>
+    <asp:CustomValidator ID="cust" runat="server" />
+    <input type="hidden" id="txtAreaVisible" runat="server" />
+    <input type="hidden" id="txtTipoConsulta" runat="server" />
+    <input type="button" id="btnRuta" runat="server" />
+    <table><tr><td id="tdCeldaDer" runat="server"></td></tr></table>
+</asp:Content>
