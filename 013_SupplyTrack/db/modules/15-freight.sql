@@ -77,6 +77,15 @@ CREATE TABLE IF NOT EXISTS ST_ViasXRutaLogistica (
   CP VARCHAR(10) NULL,
   PRIMARY KEY (IdRutaLogistica, Orden)
 );
+-- A transport supplier's contracts (the freight rate tables name the one they belong to)
+CREATE TABLE IF NOT EXISTS ST_Contrato (
+  IdContrato INT NOT NULL AUTO_INCREMENT PRIMARY KEY,
+  IdEntidad INT NOT NULL,
+  Numero VARCHAR(50) NOT NULL,
+  FechaInicial DATETIME NULL,
+  FechaFinal DATETIME NULL,
+  Activo TINYINT(1) NOT NULL DEFAULT 1
+);
 
 DELIMITER //
 -- clsRutasLogisticas.Aplicar: a new route (idRutaLogistica NULL) or the route typed again; its id
@@ -107,7 +116,8 @@ CREATE OR REPLACE PROCEDURE ST_AplicarViasXRutaLogistica(IN idRutaLogistica INT,
 BEGIN
   INSERT INTO ST_ViasXRutaLogistica (IdRutaLogistica, Orden, IdPuerto, CP) VALUES (idRutaLogistica, Orden, idPuerto, CP);
 END //
--- clsRutasLogisticas.Consultar: a route with its origin's and destination's port data and its distance's unit
+-- clsRutasLogisticas.Consultar: a route with its origin's and destination's port data and its distance's unit and
+-- that unit's kind (IdCatalogoP)
 CREATE OR REPLACE PROCEDURE ST_ConsultarRutaLogistica(IN idRutaLogistica INT, IN culture VARCHAR(10))
 BEGIN
   SELECT r.IdRutaLogistica, r.Numero, r.IdTipoTransporte,
@@ -118,6 +128,7 @@ BEGIN
          d.City AS CiudadDestino, d.Name AS NombreDestino,
          r.Distancia, r.IdUMDistancia,
          CASE WHEN culture = 'en-US' THEN COALESCE(u.Name, u.Nombre) ELSE u.Nombre END AS UMDistancia,
+         u.IdCatalogoP AS IdTipoUMDistancia,
          r.TransitTime, r.Activo, r.VisibleForEveryone
   FROM ST_RutaLogistica r
   LEFT JOIN GT_CATALOGOS t ON t.IdCatalogo = r.IdTipoTransporte
@@ -212,6 +223,16 @@ BEGIN
     AND (numReferencia IS NULL OR t.NumReferencia LIKE CONCAT(numReferencia, '%'))
   ORDER BY t.NumReferencia;
 END //
+-- clsContrato.Consultar: a transport supplier's contracts (ST_Contrato) by number and dates
+CREATE OR REPLACE PROCEDURE ST_ConsultarContratos(IN idEntidad INT, IN activo TINYINT, IN culture VARCHAR(10),
+  IN numero VARCHAR(50), IN fechaInicial VARCHAR(20), IN fechaFinal VARCHAR(20))
+BEGIN
+  SELECT c.IdContrato, c.IdEntidad, c.Numero, c.FechaInicial, c.FechaFinal, c.Activo
+  FROM ST_Contrato c
+  WHERE (idEntidad IS NULL OR c.IdEntidad = idEntidad) AND (activo IS NULL OR activo = 0 OR c.Activo = 1)
+    AND (numero IS NULL OR c.Numero LIKE CONCAT(numero, '%'))
+  ORDER BY c.Numero;
+END //
 DELIMITER ;
 
 -- Seed: ports, the distance units (GT_CATALOGOS domain 15) and two routes
@@ -237,3 +258,27 @@ INSERT IGNORE INTO GT_Tabulador (IdTabulador, NumReferencia, IdEntidad, IdProvee
   IdTipoTransporte, IdMoneda, TiempoTransito, UMTiempo, MontoMinimo, TipoRango, Fecha, Activo, Valida, CreadoPor) VALUES
   (1501, 'TAB-1501', 1, 9003, 1501, 10311, 3, 1902, 1, 'D', 500, 'P', '2026-01-15', 1, 1, 'admin'),
   (1502, 'TAB-1502', 1, 9003, 1501, 10312, 3, 1902, 2, 'D', 650, 'P', '2026-02-15', 1, 1, 'admin');
+
+-- A freight rate table's cost ranges (De-Hasta, the cost of a service and its annex) and surcharges (a service's cost
+-- in a country, Tipo how it is charged, Total)
+CREATE TABLE IF NOT EXISTS ST_CostoTabulador (
+  Id INT NOT NULL AUTO_INCREMENT PRIMARY KEY,
+  IdTabulador INT NOT NULL,
+  IdServicio INT NULL,
+  IdAnexo INT NULL,
+  De DECIMAL(18,4) NOT NULL DEFAULT 0,
+  Hasta DECIMAL(18,4) NOT NULL DEFAULT 0,
+  Costo DECIMAL(18,4) NOT NULL DEFAULT 0
+);
+CREATE TABLE IF NOT EXISTS ST_CargoExtraTabulador (
+  Id INT NOT NULL AUTO_INCREMENT PRIMARY KEY,
+  IdTabulador INT NOT NULL,
+  IdServicio INT NULL,
+  IdAnexo INT NULL,
+  IdPais INT NULL,
+  Costo DECIMAL(18,4) NOT NULL DEFAULT 0,
+  Tipo VARCHAR(10) NULL,
+  Total DECIMAL(18,4) NOT NULL DEFAULT 0
+);
+INSERT IGNORE INTO ST_CostoTabulador (Id, IdTabulador, IdServicio, IdAnexo, De, Hasta, Costo) VALUES
+  (1501, 1501, 1101, NULL, 0, 0, 1200), (1502, 1502, 1101, NULL, 0, 0, 1450);

@@ -1,0 +1,142 @@
+<%@ Page Language="C#" AutoEventWireup="true" MasterPageFile="~/Masters/MasterDefault.master" Inherits="SupplyTrack.Formas.Tabuladores" %>
+<%-- Tabuladores: a freight rate table of a logistic route (clsRutasLogisticas.AplicarTabulador): supplier, equipment, cargo, units, validity, currency, its cost ranges and surcharges --%>
+<%@ Register TagPrefix="uc" TagName="PageLayout" Src="~/WEB/Sections/PageLayout.ascx" %>
+<%@ Register TagPrefix="ajax" Namespace="AjaxControlToolkit" Assembly="AjaxControlToolkit" %>
+<%@ Register TagPrefix="dramcale" Namespace="DrameTec.Calendar2" Assembly="DrameTec" %>
+<asp:Content ID="Content1" ContentPlaceHolderID="ContentPlaceHolder1" runat="server">
+    <asp:ScriptManager ID="ScriptManager1" runat="server" />
+    <uc:PageLayout ID="pageContent" runat="server" />
+    <table><tr><td id="tdCeldaIzq" runat="server"></td></tr></table>
+    <asp:UpdatePanel ID="udpPage" runat="server" UpdateMode="Conditional" OnLoad="udpPage_Load"><ContentTemplate></ContentTemplate></asp:UpdatePanel>
+    <input type="button" id="btnNuevo" runat="server" />
+    <input type="button" id="btnConsultar" runat="server" />
+    <input type="button" id="btnClose" runat="server" />
+    <table><tr id="trRuta" runat="server"><td></td></tr></table>
+    <img id="btnRuta" runat="server" alt="" />
+    <div id="divRuta" runat="server"></div>
+    <asp:Label ID="lblTipoTransporte" runat="server" />
+    <input type="hidden" id="txtIdTipoTransporte" runat="server" />
+    <input type="hidden" id="txtIdRuta" runat="server" />
+    <asp:Label ID="lblNumero" runat="server" />
+    <asp:Label ID="lblDistancia" runat="server" />
+    <asp:Label ID="lblUMDistancia" runat="server" />
+    <asp:Label ID="lblDistanciaUMTabulador" runat="server" />
+    <asp:Label ID="lblUMTabulador" runat="server" />
+    <table id="tblRuta" runat="server"><tr><td></td></tr></table>
+    <asp:DataGrid ID="grdRuta" runat="server" AutoGenerateColumns="false">
+        <Columns>
+            <asp:BoundColumn DataField="Tipo" />
+            <asp:BoundColumn DataField="Codigos" />
+            <asp:BoundColumn DataField="Pais" />
+            <asp:BoundColumn DataField="Estado" />
+            <asp:BoundColumn DataField="Ciudad" />
+            <asp:BoundColumn DataField="Puerto" />
+            <asp:BoundColumn DataField="CP" />
+        </Columns>
+    </asp:DataGrid>
+    <table><tr id="trTabulador" runat="server"><td></td></tr></table>
+    <img id="btnTabulador" runat="server" alt="" />
+    <div id="divTabulador" runat="server"></div>
+    <input type="hidden" id="txtIdEntidad" runat="server" />
+    <asp:Label ID="lblEntidad" runat="server" />
+    <input type="hidden" id="txtIdProveedor" runat="server" />
+    <asp:DropDownList ID="cboProveedorTransporte" runat="server" OnSelectedIndexChanged="cboProveedorTransporte_SelectedIndexChanged" />
+    <input type="button" id="btnProveedores" runat="server" />
+    <asp:CustomValidator ID="custProveedor" runat="server" OnServerValidate="custProveedor_ServerValidate" />
+    <asp:DropDownList ID="cboEquipo" runat="server" OnSelectedIndexChanged="cboEquipo_SelectedIndexChanged" />
+    <input type="button" id="btnEquipos" runat="server" />
+    <asp:CompareValidator ID="cmvEquipo" runat="server" ControlToValidate="cboEquipo" Operator="NotEqual" ValueToCompare="-1" ErrorMessage="*" />
+    <asp:DropDownList ID="cboTipoCarga" runat="server" />
+    <input type="button" id="btnCarga" runat="server" />
+    <asp:CompareValidator ID="cmvTipoCarga" runat="server" ControlToValidate="cboTipoCarga" Operator="NotEqual" ValueToCompare="-1" ErrorMessage="*" />
+    <asp:DropDownList ID="cboTipoUnidadMedida" runat="server" OnSelectedIndexChanged="cboTipoUnidadMedida_SelectedIndexChanged" />
+    <asp:CompareValidator ID="cmvTipoUnidadMedida" runat="server" ControlToValidate="cboTipoUnidadMedida" Operator="NotEqual" ValueToCompare="-1" ErrorMessage="*" />
+    <asp:DropDownList ID="cboTipoRuta" runat="server" />
+    <asp:CompareValidator ID="cmvTipoRuta" runat="server" ControlToValidate="cboTipoRuta" Operator="NotEqual" ValueToCompare="-1" ErrorMessage="*" />
+    <asp:DropDownList ID="cboUC" runat="server" OnSelectedIndexChanged="cboUC_SelectedIndexChanged" />
+    <asp:CompareValidator ID="cmvUM" runat="server" ControlToValidate="cboUC" Operator="NotEqual" ValueToCompare="-1" ErrorMessage="*" />
+    <asp:Button ID="lnkSiguienteTab" runat="server" OnClick="lnkSiguienteTab_Click" />
+    <table><tr id="trCostos" runat="server"><td></td></tr></table>
+    <div id="divCostos" runat="server"></div>
+    <asp:TextBox ID="txtNumReferencia" runat="server" />
+    <asp:TextBox ID="txtFecha" runat="server" />
+    <ajax:MaskedEditExtender ID="meeDate" runat="server" TargetControlID="txtFecha" Mask="99/99/9999" MaskType="Date" />
+    <dramcale:Calendar ID="cldOrderDate" runat="server" />
+    <ajax:MaskedEditValidator ID="mevDate" runat="server" ControlExtender="meeDate" ControlToValidate="txtFecha" />
+    <asp:RequiredFieldValidator ID="reqFecha" runat="server" ControlToValidate="txtFecha" />
+    <asp:CompareValidator ID="compFecha" runat="server" ControlToValidate="txtFecha" Operator="DataTypeCheck" Type="Date" ErrorMessage="*" />
+    <asp:TextBox ID="txtTiempoTransito" runat="server" />
+    <asp:DropDownList ID="cboUMTiempo" runat="server" />
+    <asp:CustomValidator ID="custTiempoTransito" runat="server" OnServerValidate="custTiempoTransito_ServerValidate" />
+    <asp:DropDownList ID="cboTipoServicio" runat="server" />
+    <input type="button" id="btnServicio" runat="server" />
+    <asp:DropDownList ID="cboContrato" runat="server" />
+    <input type="button" id="btnContrato" runat="server" />
+    <asp:CustomValidator ID="custContrato" runat="server" OnServerValidate="custContrato_ServerValidate" />
+    <asp:DropDownList ID="cboMoneda" runat="server" />
+    <input type="button" id="btnMoneda" runat="server" />
+    <asp:CompareValidator ID="cmvMoneda" runat="server" ControlToValidate="cboMoneda" Operator="NotEqual" ValueToCompare="-1" ErrorMessage="*" />
+    <asp:DropDownList ID="cboTipoRango" runat="server" OnSelectedIndexChanged="cboTipoRango_SelectedIndexChanged" />
+    <asp:CustomValidator ID="cuvTipoRango" runat="server" OnServerValidate="cuvTipoRango_ServerValidate" />
+    <asp:TextBox ID="txtMontoMinimo" runat="server" />
+    <asp:CompareValidator ID="compMontoMinimo" runat="server" ControlToValidate="txtMontoMinimo" Operator="DataTypeCheck" Type="Double" ErrorMessage="*" />
+    <asp:HiddenField ID="hdnActive" runat="server" />
+    <asp:Label ID="lblSelectRangeToAddCost" runat="server" />
+    <table id="tblGrdCosts" runat="server"><tr><td></td></tr></table>
+    <asp:GridView ID="grdCostos" runat="server" AutoGenerateColumns="false" OnRowDeleting="grdCostos_RowDeleting" OnRowDataBound="grdCostos_RowDataBound">
+        <Columns>
+            <asp:TemplateField><ItemTemplate>
+                <asp:HiddenField ID="hdnID" runat="server" Value='<%# Eval("Id") %>' />
+                <asp:DropDownList ID="cboServicio" runat="server" AutoPostBack="true" CausesValidation="false" OnSelectedIndexChanged="cboServicio_SelectedIndexChanged" />
+                <asp:CompareValidator ID="cmvServicio" runat="server" ControlToValidate="cboServicio" Operator="NotEqual" ValueToCompare="-1" ErrorMessage="*" />
+            </ItemTemplate></asp:TemplateField>
+            <asp:TemplateField><ItemTemplate>
+                <asp:DropDownList ID="cboAnexo" runat="server" />
+                <asp:CompareValidator ID="cmvAnexo" runat="server" ControlToValidate="cboAnexo" Operator="NotEqual" ValueToCompare="-1" ErrorMessage="*" />
+            </ItemTemplate></asp:TemplateField>
+            <asp:TemplateField><ItemTemplate><asp:TextBox ID="txtDe" runat="server" Text='<%# Eval("De") %>' /></ItemTemplate></asp:TemplateField>
+            <asp:TemplateField><ItemTemplate>
+                <asp:TextBox ID="txtHasta" runat="server" Text='<%# Eval("Hasta") %>' />
+                <asp:RequiredFieldValidator ID="rfvHastaToAddRange" runat="server" ControlToValidate="txtHasta" Enabled="false" ValidationGroup="AddRange" ErrorMessage="*" />
+            </ItemTemplate></asp:TemplateField>
+            <asp:TemplateField><ItemTemplate><asp:TextBox ID="txtCosto" runat="server" Text='<%# Eval("Costo") %>' /></ItemTemplate></asp:TemplateField>
+            <asp:TemplateField><ItemTemplate><asp:Button ID="btnDelete" runat="server" CommandName="Delete" CausesValidation="false" Text="X" /></ItemTemplate></asp:TemplateField>
+        </Columns>
+    </asp:GridView>
+    <asp:Button ID="btnAgregarRango" runat="server" OnClick="btnAgregarRango_Click" />
+    <table id="Table2" runat="server"><tr><td></td></tr></table>
+    <asp:GridView ID="grdCargosExtra" runat="server" AutoGenerateColumns="false" OnRowDataBound="grdCargosExtra_RowDataBound" OnRowDeleting="grdCargosExtra_RowDeleting">
+        <Columns>
+            <asp:TemplateField><ItemTemplate>
+                <asp:HiddenField ID="hdnID" runat="server" Value='<%# Eval("Id") %>' />
+                <asp:DropDownList ID="cboCargoExtra" runat="server" AutoPostBack="true" CausesValidation="false" OnSelectedIndexChanged="cboCargoExtra_SelectedIndexChanged" />
+            </ItemTemplate></asp:TemplateField>
+            <asp:TemplateField><ItemTemplate><asp:DropDownList ID="cboAnexo" runat="server" /></ItemTemplate></asp:TemplateField>
+            <asp:TemplateField><ItemTemplate>
+                <asp:DropDownList ID="cboPais" runat="server" AutoPostBack="true" CausesValidation="false" OnSelectedIndexChanged="cboPais_SelectedIndexChanged" />
+                <asp:CustomValidator ID="custPuerto" runat="server" />
+            </ItemTemplate></asp:TemplateField>
+            <asp:TemplateField><ItemTemplate><asp:TextBox ID="txtCargoExtra" runat="server" Text='<%# Eval("Costo") %>' /></ItemTemplate></asp:TemplateField>
+            <asp:TemplateField><ItemTemplate><asp:DropDownList ID="cboTipo" runat="server" /></ItemTemplate></asp:TemplateField>
+            <asp:BoundField DataField="Total" />
+            <asp:TemplateField><ItemTemplate><asp:Button ID="btnDelete" runat="server" CommandName="Delete" CausesValidation="false" Text="X" /></ItemTemplate></asp:TemplateField>
+        </Columns>
+    </asp:GridView>
+    <asp:Button ID="btnAgregarCargoExtra" runat="server" OnClick="btnAgregarCargoExtra_Click" />
+    <asp:CheckBox ID="chkActivo" runat="server" />
+    <asp:Label ID="lblTotalFlete" runat="server" />
+    <asp:CheckBox ID="chkValida" runat="server" />
+    <asp:Label ID="lblTotalCargosExtra" runat="server" />
+    <asp:Label ID="lblTotal" runat="server" />
+    <asp:Button ID="btnCalcularTotal" runat="server" OnClick="btnCalcularTotal_Click" />
+    <table><tr id="trMostrarOcultarTodo" runat="server"><td></td></tr></table>
+    <asp:CustomValidator ID="cust" runat="server" />
+    <asp:Button ID="btnAplicar" runat="server" OnClick="btnAplicar_Click" />
+    <input type="button" id="btnRutas" runat="server" />
+    <input type="hidden" id="txtDesplegarTab" runat="server" />
+    <input type="hidden" id="txtDesplegarRutas" runat="server" />
+    <input type="hidden" id="txtDesplegarCostos" runat="server" />
+    <input type="hidden" id="txtIdCatalogo" runat="server" />
+    <input type="hidden" id="txtCatalogo" runat="server" />
+    <table><tr><td id="tdCeldaDer" runat="server"></td></tr></table>
+</asp:Content>
