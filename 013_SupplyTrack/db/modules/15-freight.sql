@@ -1,5 +1,7 @@
 -- Module 15 (freight quotes, routes and rates): the rights its pages check and the menu's options (GT_OBJECTS, granted
--- to the seeded administrator's group 1), the service rates, and a few rows of what the pages list. Re-runnable.
+-- to the seeded administrator's group 1), the service rates, the logistic routes and their vias, the transport suppliers'
+-- contracts, the freight rate tables' costs and surcharges, the procedures clsRutasLogisticas and the rate table pages
+-- call, and a few rows of what the pages list. Re-runnable.
 
 -- Pages (Type P, the menu's Role) and the rights inside them (Type R). The ids the pages check: the logistic routes 783
 -- (801 create, 802 search, 1105 see the routes of all; ConsultarRutaLogistica, RutasLogisticas), the freight rate tables

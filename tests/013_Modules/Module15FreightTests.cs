@@ -1,0 +1,113 @@
+// Module 15 (freight quotes, routes and rates) through the running site: a quote's header typed into Pag_Quote is
+// stored and shown again, and Pag_CopyQuote makes a new quote of it and closes it; a logistic route typed into
+// RutasLogisticas is stored and found by ConsultarRutaLogistica; a surcharge rate typed in Pag_SurchargeRate is stored,
+// and a month that already has one gets the page's own message; a value rate whose period overlaps another is refused.
+using System.Collections.Generic;
+using MySqlConnector;
+using SupplyTrack.Tests.Start;
+using Xunit;
+
+namespace SupplyTrack.Tests.Modules
+{
+    [Collection("Site")]
+    public class Module15FreightTests
+    {
+        readonly SiteFixture site;
+
+        public Module15FreightTests(SiteFixture site)
+        {
+            this.site = site;
+        }
+
+        static object Scalar(string sql)
+        {
+            using (var cn = new MySqlConnection(SiteFixture.Db))
+            {
+                cn.Open();
+                using (var cmd = new MySqlCommand(sql, cn)) return cmd.ExecuteScalar();
+            }
+        }
+
+        static string Label(SiteClient c, string id)
+        {
+            return System.Net.WebUtility.HtmlDecode(System.Text.RegularExpressions.Regex.Match(c.Html, "id=\"[^\"]*ContentPlaceHolder1_" + id + "\"[^>]*>([^<]*)<").Groups[1].Value);
+        }
+
+        [Fact]
+        public void AQuoteIsStoredShownAndCopied()
+        {
+            Scalar("DELETE FROM ST_ServiceQuote WHERE QuoteNumber IN ('COT-T1501', 'COT-T1502')");
+            var c = new SiteClient(site);
+            c.Get("/WEB/Forms/Pag_Quote.aspx");
+            c.Post(new Dictionary<string, string> { { "ddlSupplier", "9001" } }, "ddlSupplier"); // Aceros del Norte: its locations
+            c.Post(new Dictionary<string, string> {
+                { "txtNumber", "COT-T1501" }, { "txtSupplierNumberQuote", "AN-Q-T1" }, { "txtOrderDate", "05/03/2026" },
+                { "txtOrderDateV", "05/03/2026" }, { "txtOrderDateTo", "31/12/2026" }, { "txtComments", "Flete Laredo-Monterrey" },
+                { "ddlQuoteCurrency", "1902" }, { "cmbUbicacionesProveedor", "9001" }, { "cmbUbicacionesCompania", "9003" },
+                { "BtnApply", "OK" } });
+            object id = Scalar("SELECT IdQuote FROM ST_ServiceQuote WHERE QuoteNumber = 'COT-T1501' AND IdSupplier = 9001 AND LocationSupplier = 9001 AND IdCurrency = 1902 AND DateEnd = '2026-12-31'");
+            Assert.NotNull(id);
+
+            c.Get("/WEB/Forms/Pag_Quote.aspx?IdQuote=" + id);
+            Assert.Contains("value=\"COT-T1501\"", c.Html);
+            Assert.Contains("value=\"AN-Q-T1\"", c.Html);
+            Assert.StartsWith("Av. Acero 10", Label(c, "lblSupplierAddressD"));
+
+            c.Get("/WEB/Forms/Pag_CopyQuote.aspx"); // the quote Pag_Quote has open
+            c.Post(new Dictionary<string, string> {
+                { "txtNumber", "COT-T1502" }, { "txtSupplierNumberQuote", "AN-Q-T2" }, { "txtOrderDate", "01/04/2026" },
+                { "txtOrderDateV", "01/04/2026" }, { "txtOrderDateTo", "31/12/2026" }, { "btnApply", "OK" } });
+            Assert.Equal(1L, System.Convert.ToInt64(Scalar("SELECT COUNT(*) FROM ST_ServiceQuote WHERE QuoteNumber = 'COT-T1502' AND IdSupplier = 9001 AND DateStart = '2026-04-01'")));
+            Assert.Equal(1L, System.Convert.ToInt64(Scalar("SELECT COUNT(*) FROM ST_ServiceQuote WHERE IdQuote = " + id + " AND DateClose IS NOT NULL")));
+            Assert.Contains("value=\"COT-T1502\"", c.Html); // back in Pag_Quote with the copy
+        }
+
+        [Fact]
+        public void ARouteIsStoredAndFound()
+        {
+            Scalar("DELETE FROM ST_RutaLogistica WHERE Numero = 'RL-T1503'");
+            var c = new SiteClient(site);
+            c.Get("/Formas/RutasLogisticas.aspx?IdTipoTransporte=3&TipoTransporte=Road");
+            c.Post(new Dictionary<string, string> { { "grdRuta$ctl01$spPort$txtReferenceNumber", "Laredo" }, { "grdRuta$ctl01$spPort$ValidateButton", "Ok" } });
+            c.Post(new Dictionary<string, string> { { "grdRuta$ctl02$spPort$txtReferenceNumber", "Manzanillo" }, { "grdRuta$ctl02$spPort$ValidateButton", "Ok" } });
+            c.Post(new Dictionary<string, string> {
+                { "grdRuta$ctl01$txtCP", "78040" }, { "grdRuta$ctl02$txtCP", "28200" }, { "txtNumero", "RL-T1503" },
+                { "txtDistancia", "1210" }, { "cboUMDistancia", "71501" }, { "btnAplicar", "OK" } });
+            Assert.Equal(1L, System.Convert.ToInt64(Scalar("SELECT COUNT(*) FROM ST_RutaLogistica WHERE Numero = 'RL-T1503' AND IdOrigen = 1503 AND IdDestinoFinal = 1504 AND CPOrigen = '78040' AND Distancia = 1210")));
+
+            var s = new SiteClient(site);
+            s.Get("/Formas/ConsultarRutaLogistica.aspx");
+            s.Post(new Dictionary<string, string> { { "txtNumero", "RL-T15" }, { "cboTiposTransporte", "3" }, { "btnBuscar", "OK" } });
+            Assert.Contains("RL-T1503", s.Html);
+            Assert.Contains("Manzanillo, Manzanillo", s.Html);
+        }
+
+        [Fact]
+        public void ASurchargeRateIsStoredAndARepeatedMonthGetsThePagesMessage()
+        {
+            Scalar("DELETE FROM ST_TasaRecargos WHERE Year = 2026 AND Month = 4");
+            var c = new SiteClient(site);
+            c.Get("/WEB/Forms/Pag_SurchargeRate.aspx");
+            c.Post(new Dictionary<string, string> { { "btnNewPage", "OK" } });
+            c.Post(new Dictionary<string, string> { { "ddlMonths", "04" }, { "txtYear", "2026" }, { "txtRateValue", "1.52" }, { "btnApply", "OK" } });
+            Assert.Equal(1.52m, System.Convert.ToDecimal(Scalar("SELECT Tasa FROM ST_TasaRecargos WHERE Year = 2026 AND Month = 4")));
+            Assert.Contains(">1.52<", c.Html.Replace("1.52000", "1.52"));
+
+            c.Get("/WEB/Forms/Pag_SurchargeRate.aspx");
+            c.Post(new Dictionary<string, string> { { "btnNewPage", "OK" } });
+            c.Post(new Dictionary<string, string> { { "ddlMonths", "01" }, { "txtYear", "2026" }, { "txtRateValue", "1.60" }, { "btnApply", "OK" } }); // January 2026 is seeded
+            Assert.Equal("No se puede repeat surcharge tarifa", Label(c, "lblError"));
+            Assert.Equal(1L, System.Convert.ToInt64(Scalar("SELECT COUNT(*) FROM ST_TasaRecargos WHERE Year = 2026 AND Month = 1")));
+        }
+
+        [Fact]
+        public void AnOverlappingValueRateIsRefused()
+        {
+            var c = new SiteClient(site);
+            c.Get("/WEB/Forms/Pag_AddValueRate.aspx");
+            c.Post(new Dictionary<string, string> { { "txtStartDate", "01/03/2026" }, { "dteStartDate", "2026-03-01" }, { "txtRate", "15" }, { "btnApply", "OK" } }); // 10% runs to 30/06/2026
+            Assert.Equal("Inválido valor tarifa", Label(c, "lblErrors"));
+            Assert.Equal(0L, System.Convert.ToInt64(Scalar("SELECT COUNT(*) FROM ST_SalesInvoiceRate WHERE Rate = 15")));
+        }
+    }
+}
