@@ -2609,3 +2609,6 @@ CREATE TABLE IF NOT EXISTS ST_Port (
   IdCity INT NULL,
   Active TINYINT(1) NOT NULL DEFAULT 1
 );
+-- Module 15: a freight rate table's unit of charge, route type and the transport supplier's contract (Tabuladores)
+ALTER TABLE GT_Tabulador ADD COLUMN IF NOT EXISTS IdUC INT NULL, ADD COLUMN IF NOT EXISTS IdTipoRuta INT NULL,
+  ADD COLUMN IF NOT EXISTS IdContrato INT NULL;
