@@ -7,6 +7,7 @@ namespace SupplyTrack.Objects
     [Serializable]
     public class ProcessParent
     {
+        public int IdProcessParent { get; set; }
         public string Culture { get; set; }
         public string ProcessParentDescription { get; set; }
     }

@@ -30,5 +30,6 @@ namespace SupplyTrack.Objects
         public bool CanAppendData { get; set; }
         public string Company { get; set; }
         public string Culture { get; set; }
+        public string LayoutFile { get; set; }
     }
 }

@@ -1,0 +1,100 @@
+-- Module 24 (data mass loading and transfers): the rights its pages check and the menu's options (GT_OBJECTS, granted
+-- to the seeded administrator's group 1), the process types of the mass loading (ProcessParent, in Spanish and English)
+-- and their tables (TablesByProcessType: the process each uploaded .csv feeds), the upload procedures of the staging
+-- tables, and a few rows of what the pages list. Re-runnable.
+
+-- Pages (Type P, the menu's Role) and the rights inside them (Type R). The ids the pages check: 1556 (start, pause,
+-- cancel and delete one's own processing files), Pag_GroupMassUpdate 1580, GroupMassUpdateHistory 1579 (or 1471),
+-- TransferGaldaRioFile 1600 (module 04's row); the pages that check none get ids of module 24 (12401-12406).
+INSERT IGNORE INTO GT_OBJECTS (IdObject, IdObjectP, Type, Nombre, Name, Url) VALUES
+  (12401, NULL, 'P', 'Carga masiva de datos', 'Data mass loading', '/WEB/Forms/Pag_DataMassLoading.aspx'),
+  (1556, 12401, 'R', 'Iniciar, pausar y cancelar cargas masivas', 'Start, pause and cancel mass loadings', NULL),
+  (12402, NULL, 'P', 'Buscar cargas masivas', 'Search data mass loadings', '/WEB/Forms/Pag_SearchDataMassLoading.aspx'),
+  (12403, NULL, 'P', 'Layouts genéricos', 'Generic layouts', '/WEB/Forms/Pag_GenericLayout.aspx'),
+  (1580, NULL, 'P', 'Actualización masiva por grupo', 'Group mass update', '/WEB/Forms/Pag_GroupMassUpdate.aspx'),
+  (1579, NULL, 'P', 'Historial de actualización masiva por grupo', 'Group mass update history', '/WEB/Reports/GroupMassUpdateHistory.aspx'),
+  (12404, NULL, 'P', 'Transferencias', 'Transfers', '/Formas/Transferencias.aspx'),
+  (12405, NULL, 'P', 'Bitácora de transferencias', 'Transfers log', '/Formas/ConsultaBitacoraTransferencias.aspx'),
+  (12406, NULL, 'P', 'Validación de reglas de carga', 'Load rule validation', '/Test/LoadRuleValidation.aspx');
+INSERT IGNORE INTO GT_OBJECTSXGROUPS (IdGroup, IdObject) VALUES
+  (1, 12401), (1, 1556), (1, 12402), (1, 12403), (1, 1580), (1, 1579), (1, 1600), (1, 12404), (1, 12405), (1, 12406);
+
+-- The process types a user picks in Pag_DataMassLoading (ProcessTypeDAL.SelectProcessTypeLng), one row per culture
+CREATE TABLE IF NOT EXISTS ProcessParent (
+  IdProcessParent INT NOT NULL,
+  Culture VARCHAR(10) NOT NULL,
+  ProcessParentDescription VARCHAR(100) NOT NULL,
+  PRIMARY KEY (IdProcessParent, Culture)
+);
+
+-- The tables of each process type, in the order of the upload's switch (Pag_DataMassLoading's saveFile); 15,
+-- InvoiceDetail, is the one whose start updates the invoices' weights (Start_OnClick). LayoutFile: the layout the
+-- grid's download gives.
+INSERT IGNORE INTO TablesByProcessType (IdTableByProcessType, IdProcessParent, ProcessType, LayoutFile) VALUES
+  (1, 1, 'Actual_BOM', NULL), (2, 2, 'InventoryAdjusments', NULL), (3, 3, 'ConsumptionOrders', NULL),
+  (4, 4, 'MaterialVariances', NULL), (5, 5, 'PartsByProductionLine', NULL), (6, 6, 'MaterialTargetQuantities', NULL),
+  (7, 7, 'PartsGroup', NULL), (8, 8, 'MaterialGroup', NULL), (9, 9, 'ConsumptionsByInvoice', NULL),
+  (10, 10, 'PermisosXMaterial', NULL), (11, 11, 'IdentificadoresXMaterial', NULL), (12, 12, 'RelInvoicesToPedimento', NULL),
+  (13, 13, 'EntryNumbers', NULL), (14, 14, 'Invoice', NULL), (15, 14, 'InvoiceDetail', NULL),
+  (16, 15, 'UpdateMaterialDescriptionSpanish', NULL), (17, 16, 'MaterialSubstitute', NULL), (18, 17, 'Standard_BOM', NULL),
+  (19, 18, 'Materials', NULL), (20, 19, 'MaterialsXSupplierCustomer', NULL), (21, 20, 'Order', NULL),
+  (22, 20, 'OrderDetail', NULL), (23, 21, 'InventarioFisico', NULL), (24, 22, 'ConsumptionsByScrap', NULL),
+  (25, 23, 'UnitsOfMeasure', NULL), (26, 24, 'UOMConversions', NULL), (27, 25, 'PrepedimentoHeader', NULL),
+  (28, 26, 'TransferProof', NULL), (29, 26, 'TransferProofDetail', NULL), (30, 26, 'TransferProofSettling', NULL),
+  (31, 27, 'Partidas', NULL), (32, 28, 'Entities', NULL), (33, 29, 'Locations', NULL), (34, 30, 'ComentariosXPartida', NULL),
+  (35, 31, 'InfoLayoutSAAIM3FTP', NULL), (36, 32, 'InvoiceXImportExportForm', NULL), (37, 33, 'FacturaPedimentoA24', NULL),
+  (38, 34, 'NumerosPedimento', NULL), (39, 35, 'IdentificadoresXFraccion', NULL), (40, 36, 'NormasXFraccion', NULL),
+  (41, 37, 'FraccionesxMateriales', NULL);
+INSERT IGNORE INTO ProcessParent (IdProcessParent, Culture, ProcessParentDescription) VALUES
+  (1, 'en-US', 'Actual BOM'), (1, 'es-MX', 'BOM real'),
+  (2, 'en-US', 'Inventory adjustments'), (2, 'es-MX', 'Ajustes de inventario'),
+  (3, 'en-US', 'Consumption orders'), (3, 'es-MX', 'Órdenes de consumo'),
+  (4, 'en-US', 'Material variances'), (4, 'es-MX', 'Variaciones de materiales'),
+  (5, 'en-US', 'Parts by production line'), (5, 'es-MX', 'Partes por línea de producción'),
+  (6, 'en-US', 'Material target quantities'), (6, 'es-MX', 'Cantidades objetivo de materiales'),
+  (7, 'en-US', 'Parts groups'), (7, 'es-MX', 'Grupos de partes'),
+  (8, 'en-US', 'Material groups'), (8, 'es-MX', 'Grupos de materiales'),
+  (9, 'en-US', 'Consumptions by invoice'), (9, 'es-MX', 'Consumos por factura'),
+  (10, 'en-US', 'Permits by material'), (10, 'es-MX', 'Permisos por material'),
+  (11, 'en-US', 'Identifiers by material'), (11, 'es-MX', 'Identificadores por material'),
+  (12, 'en-US', 'Invoices to pedimentos'), (12, 'es-MX', 'Facturas a pedimentos'),
+  (13, 'en-US', 'Entry numbers'), (13, 'es-MX', 'Números de entrada'),
+  (14, 'en-US', 'Invoices'), (14, 'es-MX', 'Facturas'),
+  (15, 'en-US', 'Material descriptions in Spanish'), (15, 'es-MX', 'Descripciones de materiales en español'),
+  (16, 'en-US', 'Material substitutes'), (16, 'es-MX', 'Sustitutos de materiales'),
+  (17, 'en-US', 'Standard BOM'), (17, 'es-MX', 'BOM estándar'),
+  (18, 'en-US', 'Materials'), (18, 'es-MX', 'Materiales'),
+  (19, 'en-US', 'Materials by supplier or customer'), (19, 'es-MX', 'Materiales por proveedor o cliente'),
+  (20, 'en-US', 'Orders'), (20, 'es-MX', 'Órdenes'),
+  (21, 'en-US', 'Physical inventory'), (21, 'es-MX', 'Inventario físico'),
+  (22, 'en-US', 'Consumptions by scrap'), (22, 'es-MX', 'Consumos por scrap'),
+  (23, 'en-US', 'Units of measure'), (23, 'es-MX', 'Unidades de medida'),
+  (24, 'en-US', 'Unit of measure conversions'), (24, 'es-MX', 'Conversiones de unidades de medida'),
+  (25, 'en-US', 'Prepedimento headers'), (25, 'es-MX', 'Encabezados de prepedimento'),
+  (26, 'en-US', 'Transfer proofs'), (26, 'es-MX', 'Constancias de transferencia'),
+  (27, 'en-US', 'Pedimento items'), (27, 'es-MX', 'Partidas'),
+  (28, 'en-US', 'Entities'), (28, 'es-MX', 'Entidades'),
+  (29, 'en-US', 'Locations'), (29, 'es-MX', 'Ubicaciones'),
+  (30, 'en-US', 'Comments by item'), (30, 'es-MX', 'Comentarios por partida'),
+  (31, 'en-US', 'SAAI M3 FTP layout'), (31, 'es-MX', 'Layout SAAI M3 FTP'),
+  (32, 'en-US', 'Invoices by pedimento'), (32, 'es-MX', 'Facturas por pedimento'),
+  (33, 'en-US', 'Annex 24 invoices'), (33, 'es-MX', 'Facturas del anexo 24'),
+  (34, 'en-US', 'Pedimento numbers'), (34, 'es-MX', 'Números de pedimento'),
+  (35, 'en-US', 'Identifiers by HTS code'), (35, 'es-MX', 'Identificadores por fracción'),
+  (36, 'en-US', 'Standards by HTS code'), (36, 'es-MX', 'Normas por fracción'),
+  (37, 'en-US', 'HTS codes by material'), (37, 'es-MX', 'Fracciones por material');
+
+DELIMITER //
+-- Upload (Pag_DataMassLoading's saveFile, Bulk.BulkInsert) of a PartsByProductionLine file: one staging row
+-- (columns PartNumber, ProductionLine of the layout)
+CREATE OR REPLACE PROCEDURE ST_DataMassLoading_PartsByProductionLines(IN PartNumber VARCHAR(50),
+  IN ProductionLine VARCHAR(50), IN IdProcessingFile INT)
+BEGIN
+  INSERT INTO DataMassLoading_PartsByProductionLine (IdProcessingFile, LineNumber, MaterialNumber)
+  VALUES (IdProcessingFile, ProductionLine, PartNumber);
+END //
+DELIMITER ;
+
+-- A production line and a part of the seeded company, for a parts-by-line file to name
+INSERT IGNORE INTO Line (IdLine, IdCompany, Number, Description) VALUES (2401, 1, 'L-24A', 'Línea 24A');
+INSERT IGNORE INTO Parte (IdParte, IdCompania, NumeroParteCompania, Tipo, DescParte) VALUES (2401, 1, 'P-24001', 'P', 'Parte 24001');

@@ -1,0 +1,67 @@
+<%@ Page Language="C#" AutoEventWireup="true" MasterPageFile="~/Masters/MasterDefault.master" Inherits="SupplyTrack.WEB.Forms.Pag_SearchDataMassLoading" %>
+<%-- Pag_SearchDataMassLoading (module 24): the processing files of the mass loading found by process type, company,
+     size, uploader, status and modification time, with their counters; a row opens the file in Pag_DataMassLoading. --%>
+<%@ Register TagPrefix="uc" TagName="SupplyTrackAutocompleteAdd" Src="~/WEB/UserControls/SupplyTrackAutocompleteAdd.ascx" %>
+<%@ Register TagPrefix="ajax" Namespace="AjaxControlToolkit" Assembly="AjaxControlToolkit" %>
+<%@ Register TagPrefix="dramcale" Namespace="DrameTec.Calendar2" Assembly="DrameTec" %>
+<%@ Register TagPrefix="uc" TagName="ModalProgress" Src="~/WEB/Sections/ModalProgress.ascx" %>
+<asp:Content ID="Content1" ContentPlaceHolderID="ContentPlaceHolder1" runat="server">
+    <asp:ScriptManager ID="scriptManager" runat="server" EnablePageMethods="true" />
+    <asp:Label ID="lblTitle" runat="server" />
+    <asp:Button ID="btnNew" runat="server" OnClick="BtnNew_Onclick" />
+    <asp:Button ID="btnClear" runat="server" OnClick="BtnClear_OnClick" />
+    <asp:UpdatePanel ID="udpFilter" runat="server"><ContentTemplate>
+        <asp:Label ID="lblProcessType" runat="server" />
+        <asp:DropDownList ID="ddlProcessType" runat="server" AppendDataBoundItems="true" DataTextField="ProcessParentDescription" DataValueField="IdProcessParent">
+            <asp:ListItem Value="-1" Text="" />
+        </asp:DropDownList>
+        <asp:Label ID="lblCompany" runat="server" />
+        <asp:DropDownList ID="ddlCompanies" runat="server" AppendDataBoundItems="true" DataTextField="Value" DataValueField="Key">
+            <asp:ListItem Value="-1" Text="" />
+        </asp:DropDownList>
+        <asp:Label ID="lblDataLengthKB" runat="server" />
+        <asp:TextBox ID="txtDataLengthFrom" runat="server" />
+        <asp:Label ID="lblTo" runat="server" />
+        <asp:TextBox ID="txtDataLengthTo" runat="server" />
+        <asp:Label ID="lblUploaderUser" runat="server" />
+        <uc:SupplyTrackAutocompleteAdd ID="txtUploaderUser" runat="server" />
+        <asp:Label ID="lblStatus" runat="server" />
+        <asp:CheckBox ID="chkCompleted" runat="server" Checked="true" />
+        <asp:CheckBox ID="chkProcessing" runat="server" Checked="true" />
+        <asp:Label ID="lblModificationTime" runat="server" />
+        <asp:TextBox ID="textboxFrom" runat="server" />
+        <ajax:MaskedEditExtender ID="mask" runat="server" TargetControlID="textboxFrom" />
+        <dramcale:Calendar ID="dtpModifTimeFrom" runat="server" />
+        <asp:CustomValidator ID="validator" runat="server" />
+        <asp:Label ID="Label1" runat="server" />
+        <asp:TextBox ID="textboxTo" runat="server" />
+        <ajax:MaskedEditExtender ID="MaskedEditExtender1" runat="server" TargetControlID="textboxTo" />
+        <dramcale:Calendar ID="dtpModifTimeTo" runat="server" />
+        <asp:CustomValidator ID="CustomValidator1" runat="server" />
+        <asp:CheckBox ID="chkPaused" runat="server" Checked="true" />
+        <asp:CheckBox ID="chkQueued" runat="server" Checked="true" />
+        <asp:CheckBox ID="chkNotStarted" runat="server" Checked="true" />
+        <asp:CheckBox ID="chkCancelled" runat="server" />
+        <asp:Button ID="btnSearch" runat="server" OnClick="Search_Click" />
+    </ContentTemplate></asp:UpdatePanel>
+    <asp:UpdatePanel ID="udpGrid" runat="server"><ContentTemplate>
+        <asp:Label ID="lblrecords" runat="server" />
+        <asp:GridView ID="grdProcessingFiles" runat="server" AutoGenerateColumns="false" AllowPaging="true" DataKeyNames="IdProcessingFile"
+            OnPageIndexChanging="grdProcessingFiles_PageIndexChanging">
+            <Columns>
+                <asp:HyperLinkField DataTextField="IdProcessingFile" DataNavigateUrlFields="IdProcessingFile,IdTableByProcessType"
+                    DataNavigateUrlFormatString="~/WEB/forms/Pag_DataMassLoading.aspx?IdProcessingFile={0}&amp;idTableXProcessType={1}" />
+                <asp:BoundField DataField="ProcessType" />
+                <asp:BoundField DataField="Company" />
+                <asp:BoundField DataField="UploaderUser" />
+                <asp:BoundField DataField="ProcessStatusDescription" />
+                <asp:BoundField DataField="TotalRecords" />
+                <asp:BoundField DataField="ProcessedRecords" />
+                <asp:BoundField DataField="Hits" />
+                <asp:BoundField DataField="Fails" />
+                <asp:BoundField DataField="LastModificationDateUTC" />
+            </Columns>
+        </asp:GridView>
+    </ContentTemplate></asp:UpdatePanel>
+    <uc:ModalProgress ID="ModalProgress1" runat="server" />
+</asp:Content>
