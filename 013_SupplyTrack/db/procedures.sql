@@ -1025,7 +1025,7 @@ DELIMITER //
 CREATE OR REPLACE PROCEDURE GT_ConsultarEntidadXIdEntidad(IN IdEntidad INT, IN culture VARCHAR(10))
 BEGIN
   SELECT e.IdEntidad, e.IdEntidadP, e.NumeroEntidad, e.Tipo, e.RazonSocial, e.NombreCorto, e.RFC, e.Dir1, e.Activo,
-         e.Dir2, e.Telefono1, e.pgWeb1, e.Contacto, CAST(NULL AS CHAR(100)) AS email, culture AS culture, e.Ciudad, e.Estado, e.Pais, e.CP, e.IdPais
+         e.Dir2, e.Telefono1, e.pgWeb1, CAST(NULL AS CHAR(200)) AS pgWeb2, e.Contacto, CAST(NULL AS CHAR(100)) AS email, culture AS culture, e.Ciudad, e.Estado, e.Pais, e.CP, e.IdPais
   FROM GT_ENTIDADES e WHERE e.IdEntidad = IdEntidad;
 END //
 DELIMITER ;
