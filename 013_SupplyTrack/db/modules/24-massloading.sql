@@ -84,6 +84,17 @@ INSERT IGNORE INTO ProcessParent (IdProcessParent, Culture, ProcessParentDescrip
   (36, 'en-US', 'Standards by HTS code'), (36, 'es-MX', 'Normas por fracción'),
   (37, 'en-US', 'HTS codes by material'), (37, 'es-MX', 'Fracciones por material');
 
+-- Staging rows of the MaterialTargetQuantities file: IsValid NULL until the process has taken the row
+CREATE TABLE IF NOT EXISTS DataMassLoading_MaterialTargetQuantities (
+  IdDataMassLoading_MaterialTargetQuantities INT NOT NULL AUTO_INCREMENT PRIMARY KEY,
+  IdProcessingFile INT NOT NULL,
+  MaterialNumber VARCHAR(50) NULL,
+  TargetQuantity VARCHAR(50) NULL,
+  IdParte INT NULL,
+  IsValid TINYINT(1) NULL,
+  LogMessage TEXT NULL
+);
+
 DELIMITER //
 -- Upload (Pag_DataMassLoading's saveFile, Bulk.BulkInsert) of a PartsByProductionLine file: one staging row
 -- (columns PartNumber, ProductionLine of the layout)
@@ -92,6 +103,13 @@ CREATE OR REPLACE PROCEDURE ST_DataMassLoading_PartsByProductionLines(IN PartNum
 BEGIN
   INSERT INTO DataMassLoading_PartsByProductionLine (IdProcessingFile, LineNumber, MaterialNumber)
   VALUES (IdProcessingFile, ProductionLine, PartNumber);
+END //
+-- Upload of a MaterialTargetQuantities file (layout MaterialNumber, Amount)
+CREATE OR REPLACE PROCEDURE ST_DataMassLoading_MaterialTargetQuantities(IN MaterialNumber VARCHAR(50), IN Amount DECIMAL(18,5),
+  IN IdProcessingFile INT)
+BEGIN
+  INSERT INTO DataMassLoading_MaterialTargetQuantities (IdProcessingFile, MaterialNumber, TargetQuantity)
+  VALUES (IdProcessingFile, MaterialNumber, CAST(Amount AS CHAR));
 END //
 DELIMITER ;
 
