@@ -7,6 +7,8 @@ namespace SupplyTrack.Objects
     [Serializable]
     public class DataMassLoading_UpdateMaterialDescriptionSpanish
     {
+        public int IdDataMassLoading_UpdateMaterialDescriptionSpanish { get; set; } = -1;
+        public int IdProcessingFile { get; set; } = -1;
         public bool IsValid { get; set; }
         public string LogMessage { get; set; }
         public string MaterialNumber { get; set; }

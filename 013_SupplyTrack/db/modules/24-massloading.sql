@@ -95,6 +95,17 @@ CREATE TABLE IF NOT EXISTS DataMassLoading_MaterialTargetQuantities (
   LogMessage TEXT NULL
 );
 
+-- Staging rows of the UpdateMaterialDescriptionSpanish file (MaterialType NULL: the material's own type)
+CREATE TABLE IF NOT EXISTS DataMassLoading_UpdateMaterialDescriptionSpanish (
+  IdDataMassLoading_UpdateMaterialDescriptionSpanish INT NOT NULL AUTO_INCREMENT PRIMARY KEY,
+  IdProcessingFile INT NOT NULL,
+  MaterialNumber VARCHAR(100) NULL,
+  MaterialType CHAR(1) NULL,
+  SpanishDescription VARCHAR(500) NULL,
+  IsValid TINYINT(1) NULL,
+  LogMessage TEXT NULL
+);
+
 DELIMITER //
 -- Upload (Pag_DataMassLoading's saveFile, Bulk.BulkInsert) of a PartsByProductionLine file: one staging row
 -- (columns PartNumber, ProductionLine of the layout)
@@ -110,6 +121,13 @@ CREATE OR REPLACE PROCEDURE ST_DataMassLoading_MaterialTargetQuantities(IN Mater
 BEGIN
   INSERT INTO DataMassLoading_MaterialTargetQuantities (IdProcessingFile, MaterialNumber, TargetQuantity)
   VALUES (IdProcessingFile, MaterialNumber, CAST(Amount AS CHAR));
+END //
+-- Upload of an UpdateMaterialDescriptionSpanish file (layout MaterialNumber, Descripcion)
+CREATE OR REPLACE PROCEDURE ST_DataMassLoading_UpdateMaterialDescriptionSpanish(IN MaterialNumber VARCHAR(100),
+  IN Descripcion VARCHAR(500), IN IdProcessingFile INT)
+BEGIN
+  INSERT INTO DataMassLoading_UpdateMaterialDescriptionSpanish (IdProcessingFile, MaterialNumber, SpanishDescription)
+  VALUES (IdProcessingFile, MaterialNumber, Descripcion);
 END //
 DELIMITER ;
 
