@@ -106,6 +106,54 @@ CREATE TABLE IF NOT EXISTS DataMassLoading_UpdateMaterialDescriptionSpanish (
   LogMessage TEXT NULL
 );
 
+-- The group mass update (Pag_GroupMassUpdate): a material group's tariff configuration, its HTS code by country, its
+-- identifiers and permits, the history of its changes (GroupMassUpdateHistory) and the group of each material
+CREATE TABLE IF NOT EXISTS ST_MaterialGroupTarifa (
+  IdFraccionesXMaterialGroup INT NOT NULL AUTO_INCREMENT PRIMARY KEY,
+  IdMaterialGroup INT NOT NULL,
+  IdFraccion INT NULL,
+  IdTipoMaterial INT NULL,
+  IdUMT INT NULL,
+  IdPais INT NULL,
+  IdPartType INT NULL,
+  IdTipoMaterialML INT NULL,
+  Description VARCHAR(500) NULL
+);
+CREATE TABLE IF NOT EXISTS ST_GroupHTSCode (
+  IdMaterialGroup INT NOT NULL,
+  IdPais INT NOT NULL,
+  IdHTSCode INT NOT NULL,
+  Blocked TINYINT(1) NOT NULL DEFAULT 0,
+  PRIMARY KEY (IdMaterialGroup, IdPais)
+);
+CREATE TABLE IF NOT EXISTS ST_IdentificadoresXGrupo (
+  IdIdentificadoresXMaterialGroup INT NOT NULL AUTO_INCREMENT PRIMARY KEY,
+  IdMaterialGroup INT NOT NULL,
+  IdIdentificador INT NOT NULL,
+  Complemento1 VARCHAR(100) NULL,
+  Complemento2 VARCHAR(100) NULL,
+  Complemento3 VARCHAR(100) NULL
+);
+CREATE TABLE IF NOT EXISTS ST_PermisosXMaterialGroup (
+  IdPermisosXMaterialGroup INT NOT NULL AUTO_INCREMENT PRIMARY KEY,
+  IdMaterialGroup INT NOT NULL,
+  IdPermiso INT NOT NULL
+);
+CREATE TABLE IF NOT EXISTS ST_MaterialGroupHistoric (
+  IdMaterialGroupHistoric INT NOT NULL AUTO_INCREMENT PRIMARY KEY,
+  IdMaterialGroup INT NOT NULL,
+  IdMaterial INT NULL,
+  IdDetalleFactura INT NULL,
+  IdFraccionOld INT NULL, IdFraccionNew INT NULL,
+  IdTipoMaterialOld INT NULL, IdTipoMaterialNew INT NULL,
+  IdUMTOld INT NULL, IdUMTNew INT NULL,
+  IdPaisOld INT NULL, IdPaisNew INT NULL,
+  IdTipoMaterialMLOld INT NULL, IdTipoMaterialMLNew INT NULL,
+  UserLogin VARCHAR(50) NULL,
+  ModifiedDate DATETIME NOT NULL
+);
+ALTER TABLE Parte ADD COLUMN IF NOT EXISTS IdGroup INT NULL;
+
 DELIMITER //
 -- Upload (Pag_DataMassLoading's saveFile, Bulk.BulkInsert) of a PartsByProductionLine file: one staging row
 -- (columns PartNumber, ProductionLine of the layout)
@@ -129,8 +177,42 @@ BEGIN
   INSERT INTO DataMassLoading_UpdateMaterialDescriptionSpanish (IdProcessingFile, MaterialNumber, SpanishDescription)
   VALUES (IdProcessingFile, MaterialNumber, Descripcion);
 END //
+-- MaterialGroupBLL.UpdateInformacionArancelariaMaterialGroup: the group's tariff data (type of material, HTS code and
+-- its country; Parte keeps no tariff unit) given to the group's materials; a value not given (NULL) leaves theirs
+CREATE OR REPLACE PROCEDURE UpdateInformacionArancelariaMaterialGroup(IN IdMaterialGroup INT, IN IdTipoMaterialNew INT,
+  IN IdFraccionNew INT, IN IdUMTNew INT, IN IdPais INT)
+BEGIN
+  UPDATE Parte p LEFT JOIN GT_Fracciones f ON f.IdFraccion = IdFraccionNew
+  SET p.IdTipoMaterial = COALESCE(IdTipoMaterialNew, p.IdTipoMaterial),
+      p.Fraccion = COALESCE(f.Fraccion, p.Fraccion), p.DescripcionFraccion = COALESCE(f.Descripcion, p.DescripcionFraccion),
+      p.IdPais = CASE WHEN f.IdFraccion IS NULL THEN p.IdPais ELSE COALESCE(IdPais, p.IdPais) END
+  WHERE p.IdGroup = IdMaterialGroup;
+END //
+-- GroupMassUpdateHistory (MaterialGroupHistoricBLL.GetMaterialGroupHistory): the changes of the group (NULL: all) made
+-- between the dates (text as the filter gives them: dd/MM/yyyy, MM/dd/yyyy in en-US), with the group, types of material, HTS codes, units and countries before and after by name
+CREATE OR REPLACE PROCEDURE ST_GetMaterialGroupHistory(IN StartDate VARCHAR(30), IN EndDate VARCHAR(30), IN IdGroupMaterial INT,
+  IN Culture TEXT)
+BEGIN
+  DECLARE fmt VARCHAR(10) DEFAULT CASE WHEN Culture = 'en-US' THEN '%m/%d/%Y' ELSE '%d/%m/%Y' END;
+  DECLARE fromDate DATETIME DEFAULT STR_TO_DATE(NULLIF(StartDate, ''), fmt);
+  DECLARE toDate DATETIME DEFAULT STR_TO_DATE(NULLIF(EndDate, ''), fmt);
+  SELECT g.Name AS GroupName, NULL AS InvoiceNumber, NULL AS InvoiceItem, p.NumeroParteCompania AS MaterialNumber,
+         tmo.Nombre AS OldMaterialType, tmn.Nombre AS NewMaterialType, fo.Fraccion AS OldHTSCode, fn.Fraccion AS NewHTSCode,
+         uo.Nombre AS OldTUM, un.Nombre AS NewTUM, po.Nombre AS OldCountry, pn.Nombre AS NewCountry, h.UserLogin AS `User`,
+         h.ModifiedDate
+  FROM ST_MaterialGroupHistoric h JOIN MaterialGroup g ON g.IdMaterial = h.IdMaterialGroup
+    LEFT JOIN Parte p ON p.IdParte = h.IdMaterial
+    LEFT JOIN GT_CATALOGOS tmo ON tmo.IdCatalogo = h.IdTipoMaterialOld LEFT JOIN GT_CATALOGOS tmn ON tmn.IdCatalogo = h.IdTipoMaterialNew
+    LEFT JOIN GT_Fracciones fo ON fo.IdFraccion = h.IdFraccionOld LEFT JOIN GT_Fracciones fn ON fn.IdFraccion = h.IdFraccionNew
+    LEFT JOIN GT_CATALOGOS uo ON uo.IdCatalogo = h.IdUMTOld LEFT JOIN GT_CATALOGOS un ON un.IdCatalogo = h.IdUMTNew
+    LEFT JOIN GT_CATALOGOS po ON po.IdCatalogo = h.IdPaisOld LEFT JOIN GT_CATALOGOS pn ON pn.IdCatalogo = h.IdPaisNew
+  WHERE (IdGroupMaterial IS NULL OR IdGroupMaterial <= 0 OR h.IdMaterialGroup = IdGroupMaterial)
+    AND (fromDate IS NULL OR h.ModifiedDate >= fromDate)
+    AND (toDate IS NULL OR h.ModifiedDate < DATE_ADD(toDate, INTERVAL 1 DAY))
+  ORDER BY h.ModifiedDate, h.IdMaterialGroupHistoric;
+END //
 DELIMITER ;
 
 -- A production line and a part of the seeded company, for a parts-by-line file to name
 INSERT IGNORE INTO Line (IdLine, IdCompany, Number, Description) VALUES (2401, 1, 'L-24A', 'Línea 24A');
-INSERT IGNORE INTO Parte (IdParte, IdCompania, NumeroParteCompania, Tipo, DescParte) VALUES (2401, 1, 'P-24001', 'P', 'Parte 24001');
+INSERT IGNORE INTO Parte (IdParte, IdCompania, NumeroParteCompania, Tipo, DescParte, IdGroup) VALUES (2401, 1, 'P-24001', 'P', 'Parte 24001', 1);

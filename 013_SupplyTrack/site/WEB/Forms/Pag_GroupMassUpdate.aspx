@@ -1,0 +1,58 @@
+<%@ Page Language="C#" AutoEventWireup="true" MasterPageFile="~/Masters/MasterDefault.master" Inherits="SupplyTrack.WEB.Forms.Pag_GroupMassUpdate" %>
+<%-- Pag_GroupMassUpdate (module 24): a material group's tariff configuration (country, HTS code, types of material,
+     unit) applied to the group and its materials, each change kept in the group's history; the group's materials. --%>
+<%@ Register TagPrefix="dramwind" Namespace="DrameTec.Window" Assembly="DrameTec" %>
+<%@ Register TagPrefix="uc" TagName="SupplyTrackAutocompleteAdd" Src="~/WEB/UserControls/SupplyTrackAutocompleteAdd.ascx" %>
+<asp:Content ID="Content1" ContentPlaceHolderID="ContentPlaceHolder1" runat="server">
+    <asp:ScriptManager ID="ScriptManager1" runat="server" />
+    <asp:Label ID="lblTitle" runat="server" />
+    <asp:Label ID="lblGroup" runat="server" />
+    <asp:DropDownList ID="ddlGroup" runat="server" AutoPostBack="true" OnSelectedIndexChanged="Group_OnSelectedIndexChanged" />
+    <asp:CompareValidator ID="comGroup" runat="server" ControlToValidate="ddlGroup" Operator="NotEqual" ValueToCompare="-1" />
+    <asp:HiddenField ID="hdnIdGroup" runat="server" />
+    <asp:Label ID="lblCountry" runat="server" />
+    <asp:DropDownList ID="ddlCountry" runat="server" AutoPostBack="true" OnSelectedIndexChanged="ddlCountry_SelectedIndexChanged" />
+    <asp:CompareValidator ID="CompareValidatorCountry" runat="server" ControlToValidate="ddlCountry" Operator="NotEqual" ValueToCompare="-1" />
+    <asp:Label ID="lblTypeOfMaterialML" runat="server" />
+    <asp:DropDownList ID="ddlTypeOfMaterialML" runat="server" />
+    <asp:Label ID="lblHTSCode" runat="server" />
+    <asp:TextBox ID="txtHTSCode" runat="server" />
+    <asp:Label ID="lblHTSCodeValue" runat="server" />
+    <a id="lnkFraccion" runat="server"></a>
+    <input type="button" id="btnTarifa" runat="server" onserverclick="btnTarifa_ServerClick" />
+    <a id="lnkSummaryHTS" runat="server"></a>
+    <asp:Label ID="lblTypeOfMaterial" runat="server" />
+    <asp:DropDownList ID="ddlTypeOfMaterial" runat="server" />
+    <asp:Label ID="lblUSMaterialType" runat="server" />
+    <asp:DropDownList ID="ddlUSMaterialType" runat="server" />
+    <asp:Label ID="lblUMT" runat="server" />
+    <asp:DropDownList ID="ddlTUM" runat="server" />
+    <asp:Label ID="lblHTSDescription" runat="server" />
+    <asp:TextBox ID="txtHTSDescription" runat="server" />
+    <asp:GridView ID="grdRelatedParts" runat="server" AutoGenerateColumns="false" DataKeyNames="IdParte" AllowPaging="true"
+        OnRowDeleting="grdRelatedParts_RowDeleting" OnPageIndexChanging="grdRelatedParts_PageIndexChanging">
+        <Columns>
+            <asp:TemplateField>
+                <ItemTemplate><%# Eval("NumeroParteCompania") %></ItemTemplate>
+                <FooterTemplate>
+                    <uc:SupplyTrackAutocompleteAdd ID="txtAutoMaterialNumber" runat="server" />
+                    <asp:Button ID="btnAddMaterial" runat="server" OnClick="btnAddMaterial_Click" CausesValidation="false" />
+                </FooterTemplate>
+            </asp:TemplateField>
+            <asp:BoundField DataField="DescParte" />
+            <asp:CommandField ShowDeleteButton="true" />
+        </Columns>
+    </asp:GridView>
+    <asp:Label ID="lblMessages" runat="server" />
+    <asp:Button ID="btnApply" runat="server" OnClick="btnApply_OnClick" />
+    <asp:Button ID="btnPermissions" runat="server" CausesValidation="false" />
+    <asp:Button ID="btnIdentifiers" runat="server" CausesValidation="false" />
+    <dramwind:Dialog ID="dlgUpdateMaterials" runat="server">
+        <asp:Button ID="btnCancelUpdateMaterials" runat="server" OnClick="btnCancelUpdateMaterials_OnClick" CausesValidation="false" />
+        <asp:Button ID="btnAcceptUpdateMaterials" runat="server" OnClick="btnAcceptUpdateMaterials_OnClick" CausesValidation="false" />
+    </dramwind:Dialog>
+    <dramwind:Dialog ID="dlgUpdateInvoices" runat="server">
+        <asp:Button ID="btnCancelUpdateInvoices" runat="server" OnClick="btnCancelUpdateInvoices_OnClick" CausesValidation="false" />
+        <asp:Button ID="btnAcceptUpdateInvoices" runat="server" OnClick="btnAcceptUpdateInvoices_OnClick" CausesValidation="false" />
+    </dramwind:Dialog>
+</asp:Content>
