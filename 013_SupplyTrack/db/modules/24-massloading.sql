@@ -5,7 +5,9 @@
 
 -- Pages (Type P, the menu's Role) and the rights inside them (Type R). The ids the pages check: 1556 (start, pause,
 -- cancel and delete one's own processing files), Pag_GroupMassUpdate 1580, GroupMassUpdateHistory 1579 (or 1471),
--- TransferGaldaRioFile 1600 (module 04's row); the pages that check none get ids of module 24 (12401-12406).
+-- TransferGaldaRioFile 1600 (module 04's row); the pages that check none get ids of module 24 (12401-12405). The test
+-- page LoadRuleValidation signs its caller in from its query string (login, password, idEntityLogin, idCompanySite) and
+-- has no menu option.
 INSERT IGNORE INTO GT_OBJECTS (IdObject, IdObjectP, Type, Nombre, Name, Url) VALUES
   (12401, NULL, 'P', 'Carga masiva de datos', 'Data mass loading', '/WEB/Forms/Pag_DataMassLoading.aspx'),
   (1556, 12401, 'R', 'Iniciar, pausar y cancelar cargas masivas', 'Start, pause and cancel mass loadings', NULL),
@@ -14,10 +16,9 @@ INSERT IGNORE INTO GT_OBJECTS (IdObject, IdObjectP, Type, Nombre, Name, Url) VAL
   (1580, NULL, 'P', 'Actualización masiva por grupo', 'Group mass update', '/WEB/Forms/Pag_GroupMassUpdate.aspx'),
   (1579, NULL, 'P', 'Historial de actualización masiva por grupo', 'Group mass update history', '/WEB/Reports/GroupMassUpdateHistory.aspx'),
   (12404, NULL, 'P', 'Transferencias', 'Transfers', '/Formas/Transferencias.aspx'),
-  (12405, NULL, 'P', 'Bitácora de transferencias', 'Transfers log', '/Formas/ConsultaBitacoraTransferencias.aspx'),
-  (12406, NULL, 'P', 'Validación de reglas de carga', 'Load rule validation', '/Test/LoadRuleValidation.aspx');
+  (12405, NULL, 'P', 'Bitácora de transferencias', 'Transfers log', '/Formas/ConsultaBitacoraTransferencias.aspx');
 INSERT IGNORE INTO GT_OBJECTSXGROUPS (IdGroup, IdObject) VALUES
-  (1, 12401), (1, 1556), (1, 12402), (1, 12403), (1, 1580), (1, 1579), (1, 1600), (1, 12404), (1, 12405), (1, 12406);
+  (1, 12401), (1, 1556), (1, 12402), (1, 12403), (1, 1580), (1, 1579), (1, 1600), (1, 12404), (1, 12405);
 
 -- The process types a user picks in Pag_DataMassLoading (ProcessTypeDAL.SelectProcessTypeLng), one row per culture
 CREATE TABLE IF NOT EXISTS ProcessParent (
