@@ -155,6 +155,18 @@ CREATE TABLE IF NOT EXISTS ST_MaterialGroupHistoric (
 );
 ALTER TABLE Parte ADD COLUMN IF NOT EXISTS IdGroup INT NULL;
 
+-- The log of the files a company transferred (ConsultaBitacoraTransferencias): SAAI M3 files, payments (PAGO) and
+-- payment requests (S.PAGO), with who sent them, when and the pedimento they were for
+CREATE TABLE IF NOT EXISTS GT_BitacoraTransferencias (
+  IdBitacora INT NOT NULL AUTO_INCREMENT PRIMARY KEY,
+  IdCompania INT NOT NULL,
+  Fecha DATETIME NOT NULL,
+  Usuario VARCHAR(50) NOT NULL,
+  Archivo VARCHAR(200) NOT NULL,
+  Tipo VARCHAR(10) NOT NULL,
+  Pedimento VARCHAR(30) NULL
+);
+
 DELIMITER //
 -- Upload (Pag_DataMassLoading's saveFile, Bulk.BulkInsert) of a PartsByProductionLine file: one staging row
 -- (columns PartNumber, ProductionLine of the layout)
@@ -212,8 +224,26 @@ BEGIN
     AND (toDate IS NULL OR h.ModifiedDate < DATE_ADD(toDate, INTERVAL 1 DAY))
   ORDER BY h.ModifiedDate, h.IdMaterialGroupHistoric;
 END //
+-- clsPrepedimento.ConsultarBitacoraTransferencias: the company's transfers of a kind (NULL: all), between the dates
+-- (yyyyMMdd, NULL: open) and whose file name holds the text given
+CREATE OR REPLACE PROCEDURE GT_ConsultarBitacoraTransferencias(IN idCompania INT, IN fechaInicial VARCHAR(8),
+  IN fechaFinal VARCHAR(8), IN tipo VARCHAR(10), IN archivo VARCHAR(200), IN culture VARCHAR(10))
+BEGIN
+  SELECT b.Fecha, b.Usuario, b.Archivo, b.Tipo, b.Pedimento
+  FROM GT_BitacoraTransferencias b
+  WHERE b.IdCompania = idCompania
+    AND (tipo IS NULL OR b.Tipo = tipo)
+    AND (fechaInicial IS NULL OR b.Fecha >= STR_TO_DATE(fechaInicial, '%Y%m%d'))
+    AND (fechaFinal IS NULL OR b.Fecha < DATE_ADD(STR_TO_DATE(fechaFinal, '%Y%m%d'), INTERVAL 1 DAY))
+    AND (archivo IS NULL OR b.Archivo LIKE CONCAT('%', archivo, '%'))
+  ORDER BY b.Fecha DESC;
+END //
 DELIMITER ;
 
 -- A production line and a part of the seeded company, for a parts-by-line file to name
 INSERT IGNORE INTO Line (IdLine, IdCompany, Number, Description) VALUES (2401, 1, 'L-24A', 'Línea 24A');
 INSERT IGNORE INTO Parte (IdParte, IdCompania, NumeroParteCompania, Tipo, DescParte, IdGroup) VALUES (2401, 1, 'P-24001', 'P', 'Parte 24001', 1);
+-- Two transfers of the seeded company in its log
+INSERT IGNORE INTO GT_BitacoraTransferencias (IdBitacora, IdCompania, Fecha, Usuario, Archivo, Tipo, Pedimento) VALUES
+  (2401, 1, '2026-11-03 10:15:00', 'admin', 'M3924001.001', 'SAAIM3', '26 24 3924 6000001'),
+  (2402, 1, '2026-11-04 12:30:00', 'admin', 'PAGO24002.txt', 'PAGO', '26 24 3924 6000002');

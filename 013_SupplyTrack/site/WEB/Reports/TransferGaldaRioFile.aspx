@@ -1,4 +1,6 @@
 <%@ Page Language="C#" AutoEventWireup="true" MasterPageFile="~/Masters/MasterDefault.master" Inherits="SupplyTrack.WEB.Reports.TransferGaldaRioFile" %>
+<%-- TransferGaldaRioFile (module 24): the pedimentos transferred to the customs agency (ST_SelectTransferGaldaRioFile)
+     found by pedimento, transaction, patent, customs, status, sent or not and send dates, through the report frame. --%>
 <%@ Register TagPrefix="uc" TagName="AbstractReport" Src="~/WEB/Controls/AbstractReport.ascx" %>
 <%@ Register TagPrefix="uc" TagName="DateTimePicker" Src="~/WEB/UserControls/DateTimePicker.ascx" %>
 <asp:Content ID="Content1" ContentPlaceHolderID="ContentPlaceHolder1" runat="server">
