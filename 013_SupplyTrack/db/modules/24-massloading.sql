@@ -167,6 +167,34 @@ CREATE TABLE IF NOT EXISTS GT_BitacoraTransferencias (
   Pedimento VARCHAR(30) NULL
 );
 
+-- The generic layouts (Pag_GenericLayout): each Excel layout a company loads, its file to download, and the cells of
+-- each sheet with the table and field the value goes to
+CREATE TABLE IF NOT EXISTS ST_Layout (
+  IdLayout INT NOT NULL AUTO_INCREMENT PRIMARY KEY,
+  Description VARCHAR(200) NOT NULL,
+  Descripcion VARCHAR(200) NULL,
+  PathFileLayout VARCHAR(300) NULL,
+  Active TINYINT(1) NOT NULL DEFAULT 1
+);
+CREATE TABLE IF NOT EXISTS ST_LayoutDetail (
+  IdLayoutDetail INT NOT NULL AUTO_INCREMENT PRIMARY KEY,
+  IdLayout INT NOT NULL,
+  SheetName VARCHAR(100) NOT NULL,
+  Cell VARCHAR(10) NOT NULL,
+  `Table` VARCHAR(100) NOT NULL,
+  Field VARCHAR(100) NOT NULL,
+  SQLType VARCHAR(30) NOT NULL,
+  Optional TINYINT(1) NOT NULL DEFAULT 0,
+  DefaultValue VARCHAR(100) NULL,
+  DescripcionError VARCHAR(200) NULL,
+  OrderField INT NOT NULL DEFAULT 0,
+  IsDataSerie TINYINT(1) NOT NULL DEFAULT 0,
+  IdSerie INT NULL,
+  IdLayoutForeignKey INT NULL,
+  SQLTypeFK VARCHAR(30) NULL,
+  ValidateUniqueSerieValue TINYINT(1) NOT NULL DEFAULT 0
+);
+
 DELIMITER //
 -- Upload (Pag_DataMassLoading's saveFile, Bulk.BulkInsert) of a PartsByProductionLine file: one staging row
 -- (columns PartNumber, ProductionLine of the layout)
@@ -247,3 +275,10 @@ INSERT IGNORE INTO Parte (IdParte, IdCompania, NumeroParteCompania, Tipo, DescPa
 INSERT IGNORE INTO GT_BitacoraTransferencias (IdBitacora, IdCompania, Fecha, Usuario, Archivo, Tipo, Pedimento) VALUES
   (2401, 1, '2026-11-03 10:15:00', 'admin', 'M3924001.001', 'SAAIM3', '26 24 3924 6000001'),
   (2402, 1, '2026-11-04 12:30:00', 'admin', 'PAGO24002.txt', 'PAGO', '26 24 3924 6000002');
+-- Two generic layouts and the cells of the first
+INSERT IGNORE INTO ST_Layout (IdLayout, Description, Descripcion, PathFileLayout) VALUES
+  (2401, 'Import-Export Form', 'Pedimento', '~/Layout/ImportExportForm.xlsx'),
+  (2402, 'Production lines', 'Líneas de producción', '~/Layout/ProductionLines.xlsx');
+INSERT IGNORE INTO ST_LayoutDetail (IdLayoutDetail, IdLayout, SheetName, Cell, `Table`, Field, SQLType, OrderField) VALUES
+  (2401, 2402, 'Lines', 'A', 'Line', 'Number', 'varchar', 1),
+  (2402, 2402, 'Lines', 'B', 'Line', 'Description', 'varchar', 2);
