@@ -5,9 +5,9 @@
 
 -- Pages (Type P, the menu's Role) and the rights inside them (Type R). The ids the pages check: 1556 (start, pause,
 -- cancel and delete one's own processing files), Pag_GroupMassUpdate 1580, GroupMassUpdateHistory 1579 (or 1471),
--- TransferGaldaRioFile 1600 (module 04's row); the pages that check none get ids of module 24 (12401-12405). The test
--- page LoadRuleValidation signs its caller in from its query string (login, password, idEntityLogin, idCompanySite) and
--- has no menu option.
+-- TransferGaldaRioFile 1600 (module 04's row), Pag_HojaCalculo 1793 (the pre-pedimento's worksheet popup); the pages
+-- that check none get ids of module 24 (12401-12405). The test page LoadRuleValidation signs its caller in from its query
+-- string (login, password, idEntityLogin, idCompanySite) and has no menu option.
 INSERT IGNORE INTO GT_OBJECTS (IdObject, IdObjectP, Type, Nombre, Name, Url) VALUES
   (12401, NULL, 'P', 'Carga masiva de datos', 'Data mass loading', '/WEB/Forms/Pag_DataMassLoading.aspx'),
   (1556, 12401, 'R', 'Iniciar, pausar y cancelar cargas masivas', 'Start, pause and cancel mass loadings', NULL),
@@ -16,9 +16,10 @@ INSERT IGNORE INTO GT_OBJECTS (IdObject, IdObjectP, Type, Nombre, Name, Url) VAL
   (1580, NULL, 'P', 'Actualización masiva por grupo', 'Group mass update', '/WEB/Forms/Pag_GroupMassUpdate.aspx'),
   (1579, NULL, 'P', 'Historial de actualización masiva por grupo', 'Group mass update history', '/WEB/Reports/GroupMassUpdateHistory.aspx'),
   (12404, NULL, 'P', 'Transferencias', 'Transfers', '/Formas/Transferencias.aspx'),
-  (12405, NULL, 'P', 'Bitácora de transferencias', 'Transfers log', '/Formas/ConsultaBitacoraTransferencias.aspx');
+  (12405, NULL, 'P', 'Bitácora de transferencias', 'Transfers log', '/Formas/ConsultaBitacoraTransferencias.aspx'),
+  (1793, NULL, 'R', 'Hoja de cálculo del valor en aduana', 'Customs value worksheet', NULL);
 INSERT IGNORE INTO GT_OBJECTSXGROUPS (IdGroup, IdObject) VALUES
-  (1, 12401), (1, 1556), (1, 12402), (1, 12403), (1, 1580), (1, 1579), (1, 1600), (1, 12404), (1, 12405);
+  (1, 12401), (1, 1556), (1, 12402), (1, 12403), (1, 1580), (1, 1579), (1, 1600), (1, 12404), (1, 12405), (1, 1793);
 
 -- The process types a user picks in Pag_DataMassLoading (ProcessTypeDAL.SelectProcessTypeLng), one row per culture
 CREATE TABLE IF NOT EXISTS ProcessParent (
@@ -92,6 +93,20 @@ CREATE TABLE IF NOT EXISTS DataMassLoading_MaterialTargetQuantities (
   MaterialNumber VARCHAR(50) NULL,
   TargetQuantity VARCHAR(50) NULL,
   IdParte INT NULL,
+  IsValid TINYINT(1) NULL,
+  LogMessage TEXT NULL
+);
+
+-- Staging rows of the PartsGroup file (a part put in a material group)
+CREATE TABLE IF NOT EXISTS DataMassLoading_PartsGroup (
+  IdPartsGroup INT NOT NULL AUTO_INCREMENT PRIMARY KEY,
+  IdProcessingFile INT NOT NULL,
+  Name VARCHAR(100) NULL,
+  MaterialNumber VARCHAR(50) NULL,
+  Revision VARCHAR(20) NULL,
+  Deleted CHAR(1) NULL,
+  IdParte INT NULL,
+  IdMaterialGroup INT NULL,
   IsValid TINYINT(1) NULL,
   LogMessage TEXT NULL
 );
@@ -265,6 +280,13 @@ BEGIN
     AND (fechaFinal IS NULL OR b.Fecha < DATE_ADD(STR_TO_DATE(fechaFinal, '%Y%m%d'), INTERVAL 1 DAY))
     AND (archivo IS NULL OR b.Archivo LIKE CONCAT('%', archivo, '%'))
   ORDER BY b.Fecha DESC;
+END //
+-- Upload of a PartsGroup file (layout GroupName, PartNumber, Revision, Deleted)
+CREATE OR REPLACE PROCEDURE ST_DataMassLoading_PartsGroup(IN GroupName VARCHAR(100), IN PartNumber VARCHAR(50),
+  IN Revision VARCHAR(20), IN Deleted CHAR(1), IN IdProcessingFile INT)
+BEGIN
+  INSERT INTO DataMassLoading_PartsGroup (IdProcessingFile, Name, MaterialNumber, Revision, Deleted)
+  VALUES (IdProcessingFile, GroupName, PartNumber, Revision, Deleted);
 END //
 DELIMITER ;
 
