@@ -47,4 +47,9 @@ namespace SupplyTrack.Objects
     {
         public int IdDataMassLoading_IdentificadoresXMaterial { get; set; } = -1;
     }
+
+    public partial class DataMassLoading_IdentificadoresXFraccion
+    {
+        public int IdDataMassLoading_IdentificadoresXFraccion { get; set; } = -1;
+    }
 }

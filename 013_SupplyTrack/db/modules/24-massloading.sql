@@ -111,6 +111,34 @@ CREATE TABLE IF NOT EXISTS DataMassLoading_PartsGroup (
   LogMessage TEXT NULL
 );
 
+-- Staging rows of the IdentificadoresXFraccion file, and the identifiers each HTS code carries (per pedimento key and
+-- operation, NULL: all; Origin D: from a mass loading)
+CREATE TABLE IF NOT EXISTS DataMassLoading_IdentificadoresXFraccion (
+  IdDataMassLoading_IdentificadoresXFraccion INT NOT NULL AUTO_INCREMENT PRIMARY KEY,
+  IdProcessingFile INT NOT NULL,
+  Fraccion VARCHAR(20) NULL,
+  ClaveIdentificador VARCHAR(3) NULL,
+  Complemento1 VARCHAR(50) NULL,
+  Complemento2 VARCHAR(50) NULL,
+  Complemento3 VARCHAR(50) NULL,
+  ClavePedimento VARCHAR(3) NULL,
+  TipoOperacion VARCHAR(1) NULL,
+  IsValid TINYINT(1) NULL,
+  LogMessage TEXT NULL
+);
+CREATE TABLE IF NOT EXISTS GT_IdentificadoresXFraccion (
+  IdIdentificadorXFraccion INT NOT NULL AUTO_INCREMENT PRIMARY KEY,
+  IdIdentificador INT NOT NULL,
+  IdFraccion INT NOT NULL,
+  IdClavePedimento INT NULL,
+  TipoOperacion VARCHAR(1) NULL,
+  Complemento1 VARCHAR(50) NULL,
+  Complemento2 VARCHAR(50) NULL,
+  Complemento3 VARCHAR(50) NULL,
+  Origin CHAR(1) NULL,
+  IdProcessingFile INT NULL
+);
+
 -- Staging rows of the UpdateMaterialDescriptionSpanish file (MaterialType NULL: the material's own type)
 CREATE TABLE IF NOT EXISTS DataMassLoading_UpdateMaterialDescriptionSpanish (
   IdDataMassLoading_UpdateMaterialDescriptionSpanish INT NOT NULL AUTO_INCREMENT PRIMARY KEY,
@@ -288,6 +316,14 @@ BEGIN
   INSERT INTO DataMassLoading_PartsGroup (IdProcessingFile, Name, MaterialNumber, Revision, Deleted)
   VALUES (IdProcessingFile, GroupName, PartNumber, Revision, Deleted);
 END //
+-- Upload of an IdentificadoresXFraccion file (layout Fraccion, Identificador, ValorIdentificador: the identifier's
+-- first complement)
+CREATE OR REPLACE PROCEDURE ST_DataMassLoading_IdentificadoresXFraccion(IN Fraccion VARCHAR(20), IN Identificador VARCHAR(3),
+  IN ValorIdentificador VARCHAR(50), IN IdProcessingFile INT)
+BEGIN
+  INSERT INTO DataMassLoading_IdentificadoresXFraccion (IdProcessingFile, Fraccion, ClaveIdentificador, Complemento1)
+  VALUES (IdProcessingFile, Fraccion, Identificador, ValorIdentificador);
+END //
 DELIMITER ;
 
 -- A production line and a part of the seeded company, for a parts-by-line file to name
@@ -304,3 +340,18 @@ INSERT IGNORE INTO ST_Layout (IdLayout, Description, Descripcion, PathFileLayout
 INSERT IGNORE INTO ST_LayoutDetail (IdLayoutDetail, IdLayout, SheetName, Cell, `Table`, Field, SQLType, OrderField) VALUES
   (2401, 2402, 'Lines', 'A', 'Line', 'Number', 'varchar', 1),
   (2402, 2402, 'Lines', 'B', 'Line', 'Description', 'varchar', 2);
+-- Two processing files of the seeded company: a parts-by-line file processed (its good row and its bad one) and a
+-- target quantities file not started
+INSERT IGNORE INTO ProcessingFiles (IdProcessingFile, ProcessStatusType, IdCompany, IdTableByProcessType, IdProcessParent,
+  UploaderUser, ProcessingFileLengthKB, TotalRecords, ProcessedRecords, Hits, Culture, UploadDateUTC, LastStatusChangedUTC,
+  LastModificationDateUTC) VALUES
+  (2401, 'Completed', 1, 5, 5, 'admin', 1, 2, 2, 1, 'es-MX', '2026-11-02 16:00:00', '2026-11-02 16:01:00', '2026-11-02 16:01:00'),
+  (2402, 'Pending', 1, 6, 6, 'admin', 1, 1, 0, 0, 'es-MX', '2026-11-05 17:00:00', NULL, '2026-11-05 17:00:00');
+INSERT IGNORE INTO ProcessingFilesDetails (IdProcessingFilesDetails, IdProcessingFile, IdTableByProcessType, ProcessStatusType,
+  ProcessingFileLengthKB, TotalRecords, ProcessedRecords, Hits) VALUES
+  (2401, 2401, 5, 'Completed', 1, 2, 2, 1), (2402, 2402, 6, 'Pending', 1, 1, 0, 0);
+INSERT IGNORE INTO DataMassLoading_PartsByProductionLine (IdDataMassLoading_PartsByProductionLine, IdProcessingFile, LineNumber,
+  MaterialNumber, IdLine, IdParte, IsValid, LogMessage) VALUES
+  (2401, 2401, 'L-24A', 'P-24001', 2401, 2401, 1, NULL), (2402, 2401, 'L-99', 'P-24001', NULL, 2401, 0, 'Número de línea inválido :L-99<br> ');
+INSERT IGNORE INTO DataMassLoading_MaterialTargetQuantities (IdDataMassLoading_MaterialTargetQuantities, IdProcessingFile,
+  MaterialNumber, TargetQuantity) VALUES (2401, 2402, 'P-24001', '200');
