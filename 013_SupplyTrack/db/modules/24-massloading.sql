@@ -139,6 +139,25 @@ CREATE TABLE IF NOT EXISTS GT_IdentificadoresXFraccion (
   IdProcessingFile INT NULL
 );
 
+-- Staging rows of the IdentificadoresXMaterial file (TipoMaterial NULL: the material's own type)
+CREATE TABLE IF NOT EXISTS DataMassLoading_IdentificadoresXMaterial (
+  IdDataMassLoading_IdentificadoresXMaterial INT NOT NULL AUTO_INCREMENT PRIMARY KEY,
+  IdProcessingFile INT NOT NULL,
+  NumeroMaterial VARCHAR(50) NULL,
+  TipoMaterial VARCHAR(5) NULL,
+  ClaveIdentificador VARCHAR(5) NULL,
+  Complemento1 VARCHAR(100) NULL,
+  Complemento2 VARCHAR(100) NULL,
+  Complemento3 VARCHAR(100) NULL,
+  ClavePedimento VARCHAR(5) NULL,
+  Deleted CHAR(1) NULL,
+  Empresa VARCHAR(50) NULL,
+  IdParte INT NULL,
+  IdIdentificador INT NULL,
+  IsValid TINYINT(1) NULL,
+  LogMessage TEXT NULL
+);
+
 -- Staging rows of the UpdateMaterialDescriptionSpanish file (MaterialType NULL: the material's own type)
 CREATE TABLE IF NOT EXISTS DataMassLoading_UpdateMaterialDescriptionSpanish (
   IdDataMassLoading_UpdateMaterialDescriptionSpanish INT NOT NULL AUTO_INCREMENT PRIMARY KEY,
@@ -323,6 +342,13 @@ CREATE OR REPLACE PROCEDURE ST_DataMassLoading_IdentificadoresXFraccion(IN Fracc
 BEGIN
   INSERT INTO DataMassLoading_IdentificadoresXFraccion (IdProcessingFile, Fraccion, ClaveIdentificador, Complemento1)
   VALUES (IdProcessingFile, Fraccion, Identificador, ValorIdentificador);
+END //
+-- Upload of an IdentificadoresXMaterial file (layout MaterialNumber, AlowIDKey, Deleted, Empresa)
+CREATE OR REPLACE PROCEDURE ST_DataMassLoading_IdentificadoresXMaterial(IN MaterialNumber VARCHAR(50), IN AlowIDKey VARCHAR(5),
+  IN Deleted CHAR(1), IN Empresa VARCHAR(50), IN IdProcessingFile INT)
+BEGIN
+  INSERT INTO DataMassLoading_IdentificadoresXMaterial (IdProcessingFile, NumeroMaterial, ClaveIdentificador, Deleted, Empresa)
+  VALUES (IdProcessingFile, MaterialNumber, AlowIDKey, Deleted, Empresa);
 END //
 DELIMITER ;
 
