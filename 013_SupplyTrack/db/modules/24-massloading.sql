@@ -217,6 +217,19 @@ CREATE TABLE IF NOT EXISTS ST_MaterialGroupHistoric (
 );
 ALTER TABLE Parte ADD COLUMN IF NOT EXISTS IdGroup INT NULL;
 
+-- The pedimento files sent to the customs agency (TransferGaldaRioFileBLL): when, sent or not, the tries, the agency's
+-- answer and transaction id
+CREATE TABLE IF NOT EXISTS ST_TransferGaldaRioFile (
+  IdEnvio INT NOT NULL AUTO_INCREMENT PRIMARY KEY,
+  IdPrepedimento INT NOT NULL,
+  Fecha DATETIME NOT NULL,
+  Enviado TINYINT(1) NULL,
+  Intentos INT NOT NULL DEFAULT 1,
+  Resultado VARCHAR(1000) NULL,
+  IDTransaccion VARCHAR(50) NULL,
+  IdSchedule INT NULL
+);
+
 -- The log of the files a company transferred (ConsultaBitacoraTransferencias): SAAI M3 files, payments (PAGO) and
 -- payment requests (S.PAGO), with who sent them, when and the pedimento they were for
 CREATE TABLE IF NOT EXISTS GT_BitacoraTransferencias (
@@ -349,6 +362,26 @@ CREATE OR REPLACE PROCEDURE ST_DataMassLoading_IdentificadoresXMaterial(IN Mater
 BEGIN
   INSERT INTO DataMassLoading_IdentificadoresXMaterial (IdProcessingFile, NumeroMaterial, ClaveIdentificador, Deleted, Empresa)
   VALUES (IdProcessingFile, MaterialNumber, AlowIDKey, Deleted, Empresa);
+END //
+-- TransferGaldaRioFile (the report's data): the company's pedimento sends, by pedimento number, transaction, patent,
+-- customs, result, sent or not and send dates (NULL: any)
+CREATE OR REPLACE PROCEDURE ST_SelectTransferGaldaRioFile(IN idCompany INT, IN culture VARCHAR(10), IN Screen TINYINT,
+  IN Estado VARCHAR(100), IN IDTransaccion VARCHAR(50), IN Pedimento VARCHAR(30), IN Enviado TINYINT, IN Patente VARCHAR(10),
+  IN Aduana VARCHAR(10), IN FechaEnvio DATETIME, IN FechaEnvioF DATETIME)
+BEGIN
+  SELECT p.NumeroPedimento, p.Patente, p.ClaveAduana AS Aduana, t.Intentos, t.Resultado AS Estatus, t.Resultado AS Mensaje,
+         t.Fecha, t.IDTransaccion, t.Enviado
+  FROM ST_TransferGaldaRioFile t JOIN GT_Prepedimento p ON p.IdPrepedimento = t.IdPrepedimento
+  WHERE p.IdCompany = idCompany
+    AND (Estado IS NULL OR t.Resultado LIKE CONCAT('%', Estado, '%'))
+    AND (IDTransaccion IS NULL OR t.IDTransaccion = IDTransaccion)
+    AND (Pedimento IS NULL OR p.NumeroPedimento LIKE CONCAT('%', Pedimento, '%'))
+    AND (Enviado IS NULL OR t.Enviado = Enviado)
+    AND (Patente IS NULL OR p.Patente = Patente)
+    AND (Aduana IS NULL OR p.ClaveAduana = Aduana)
+    AND (FechaEnvio IS NULL OR t.Fecha >= FechaEnvio)
+    AND (FechaEnvioF IS NULL OR t.Fecha < DATE_ADD(FechaEnvioF, INTERVAL 1 DAY))
+  ORDER BY t.Fecha DESC;
 END //
 DELIMITER ;
 
