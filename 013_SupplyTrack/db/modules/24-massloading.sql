@@ -230,6 +230,50 @@ CREATE TABLE IF NOT EXISTS ST_TransferGaldaRioFile (
   IdSchedule INT NULL
 );
 
+-- The customs value worksheets (Pag_HojaCalculo): a pre-pedimento's (IdPrepedimento) or a company's template of a regime
+-- (IsTemplate, IdRegimen, IdCompany)
+CREATE TABLE IF NOT EXISTS ST_HojaCalculo (
+  IdHojaCalculo INT NOT NULL AUTO_INCREMENT PRIMARY KEY,
+  IdRegimen INT NULL,
+  IdPrepedimento INT NULL,
+  IdCompany INT NULL,
+  IsTemplate TINYINT(1) NOT NULL DEFAULT 0,
+  ImporterCompanyName VARCHAR(200) NULL,
+  ImporterLastName VARCHAR(100) NULL,
+  ImporterMothersLastName VARCHAR(100) NULL,
+  ImporterName VARCHAR(100) NULL,
+  ImporterStreet VARCHAR(200) NULL,
+  ImporterExtNumber VARCHAR(20) NULL,
+  ImporterIntNumber VARCHAR(20) NULL,
+  ImporterRFC VARCHAR(20) NULL,
+  ImporterZipCode VARCHAR(10) NULL,
+  ImporterLocation VARCHAR(100) NULL,
+  IsNationalTrading TINYINT(1) NOT NULL DEFAULT 0,
+  IsLinkagePrice TINYINT(1) NOT NULL DEFAULT 0,
+  IsRestricted TINYINT(1) NOT NULL DEFAULT 0,
+  IsConsideration TINYINT(1) NOT NULL DEFAULT 0,
+  IsRoyalty TINYINT(1) NOT NULL DEFAULT 0,
+  NoRelatedExpenses INT NOT NULL DEFAULT 0,
+  Freight INT NOT NULL DEFAULT 0,
+  BuildingExpenses INT NOT NULL DEFAULT 0,
+  Contributions INT NOT NULL DEFAULT 0,
+  Dividends INT NOT NULL DEFAULT 0,
+  IsNotTrading TINYINT(1) NOT NULL DEFAULT 0,
+  IsNotNationalDestiny TINYINT(1) NOT NULL DEFAULT 0,
+  ExistsLinkage TINYINT(1) NOT NULL DEFAULT 0,
+  ExistsRestriction TINYINT(1) NOT NULL DEFAULT 0,
+  ExistsConsideration TINYINT(1) NOT NULL DEFAULT 0,
+  IsIdenticalMethod TINYINT(1) NOT NULL DEFAULT 0,
+  IsSimilarMethod TINYINT(1) NOT NULL DEFAULT 0,
+  IsUnitaryPriceMethod TINYINT(1) NOT NULL DEFAULT 0,
+  IsRebuiltMethod TINYINT(1) NOT NULL DEFAULT 0,
+  IsLawMethod TINYINT(1) NOT NULL DEFAULT 0,
+  RepresentativeName VARCHAR(200) NULL,
+  RepresentativeRFC VARCHAR(20) NULL,
+  ReviewedBy VARCHAR(50) NULL,
+  ReviewedDate DATETIME NULL
+);
+
 -- The log of the files a company transferred (ConsultaBitacoraTransferencias): SAAI M3 files, payments (PAGO) and
 -- payment requests (S.PAGO), with who sent them, when and the pedimento they were for
 CREATE TABLE IF NOT EXISTS GT_BitacoraTransferencias (
@@ -382,6 +426,32 @@ BEGIN
     AND (FechaEnvio IS NULL OR t.Fecha >= FechaEnvio)
     AND (FechaEnvioF IS NULL OR t.Fecha < DATE_ADD(FechaEnvioF, INTERVAL 1 DAY))
   ORDER BY t.Fecha DESC;
+END //
+-- clsPrepedimento.ConsultarHojaCalculoValorAduana (Pag_HojaCalculo): the pre-pedimento's customs value worksheet data,
+-- eight result sets: heading (price paid, freight, insurance, packing, other increments, customs value, patent), goods,
+-- invoices, suppliers, identifiers, signature, annex, goods again
+CREATE OR REPLACE PROCEDURE GT_HojaCalculoValorAduana(IN idPrepedimento INT, IN fechaElaboracion VARCHAR(20),
+  IN userLogin VARCHAR(50))
+BEGIN
+  DECLARE precio DECIMAL(18,2) DEFAULT COALESCE((SELECT SUM(d.CantidadUMC * d.PrecioUnitario) FROM FacturaXPedimento x
+    JOIN FacturaDetalle d ON d.IdFactura = x.IdFactura WHERE x.IdPrepedimento = idPrepedimento), 0);
+  SELECT precio AS PrecioPagado, precio AS PrecioPagado1, COALESCE(p.Seguros, 0) AS Seguros, COALESCE(p.Fletes, 0) AS Fletes,
+         COALESCE(p.Embalajes, 0) AS Embalajes, COALESCE(p.OtrosIncrementables, 0) AS OtrosIncrementables,
+         precio + COALESCE(p.Seguros, 0) + COALESCE(p.Fletes, 0) + COALESCE(p.Embalajes, 0) + COALESCE(p.OtrosIncrementables, 0) AS ValorAduana,
+         p.Patente AS Patente_Numero, p.NumeroPedimento, fechaElaboracion AS FechaElaboracion, userLogin AS Usuario
+  FROM GT_Prepedimento p WHERE p.IdPrepedimento = idPrepedimento;
+  SELECT p.NumeroParteCompania AS NumeroParte, d.Descripcion, d.CantidadUMC AS Cantidad, d.PrecioUnitario FROM FacturaDetalle d
+    LEFT JOIN Parte p ON p.IdParte = d.IdParte JOIN FacturaXPedimento x ON x.IdFactura = d.IdFactura WHERE x.IdPrepedimento = idPrepedimento;
+  SELECT f.NumeroFactura, f.FechaFactura, f.Total FROM Factura f
+    JOIN FacturaXPedimento x ON x.IdFactura = f.IdFactura WHERE x.IdPrepedimento = idPrepedimento;
+  SELECT DISTINCT e.NumeroEntidad, e.RazonSocial, e.RFC FROM Factura f JOIN FacturaXPedimento x ON x.IdFactura = f.IdFactura
+    JOIN GT_ENTIDADES e ON e.IdEntidad = f.IdProveedor WHERE x.IdPrepedimento = idPrepedimento;
+  SELECT i.Clave, i.Descripcion FROM GT_IdentificadoresXPedimento ip JOIN GT_Identificadores i ON i.IdIdentificador = ip.IdIdentificador
+    WHERE ip.IdPrepedimento = idPrepedimento;
+  SELECT userLogin AS Usuario, fechaElaboracion AS FechaElaboracion;
+  SELECT p.NumeroPedimento, p.ClaveAduana FROM GT_Prepedimento p WHERE p.IdPrepedimento = idPrepedimento;
+  SELECT p.NumeroParteCompania AS NumeroParte, d.Descripcion, d.CantidadUMC AS Cantidad FROM FacturaDetalle d
+    LEFT JOIN Parte p ON p.IdParte = d.IdParte JOIN FacturaXPedimento x ON x.IdFactura = d.IdFactura WHERE x.IdPrepedimento = idPrepedimento;
 END //
 DELIMITER ;
 

@@ -1,0 +1,127 @@
+<%@ Page Language="C#" AutoEventWireup="true" MasterPageFile="~/Masters/MasterDefault.master" Inherits="SupplyTrack.WEB.Forms.Pag_HojaCalculo" %>
+<%-- Pag_HojaCalculo (module 24, opened from the pre-pedimento with IdPrepedimento, or with Template for a regime's
+     template): the customs value worksheet (importer, seller, goods, valuation method, price paid, adjustments,
+     declaration) filled from the pre-pedimento, confirmed and kept; printed. --%>
+<%@ Register TagPrefix="dramwind" Namespace="DrameTec.Window" Assembly="DrameTec" %>
+<asp:Content ID="Content1" ContentPlaceHolderID="ContentPlaceHolder1" runat="server">
+    <asp:ScriptManager ID="ScriptManager1" runat="server" />
+    <asp:Label ID="lblTitleHojaCalculo" runat="server" />
+    <asp:Button ID="btnPrint" runat="server" OnClick="btnPrint_Click" CausesValidation="false" />
+    <asp:HiddenField ID="hdnIdOrder" runat="server" />
+    <div id="lblRegimen" runat="server"></div>
+    <asp:DropDownList ID="ddlRegimen" runat="server" AutoPostBack="true" OnSelectedIndexChanged="ddlRegimen_SelectedIndexChanged" />
+    <asp:RequiredFieldValidator ID="RFVRegimen" runat="server" ControlToValidate="ddlRegimen" />
+    <div id="lblReview" runat="server"></div>
+    <table id="tblDatosImportadorExportador" runat="server"><tr><td></td></tr></table>
+    <div id="divDatosImportadorExportador" runat="server"></div>
+    <input type="hidden" id="txtDesplegarDatosImportadorExportador" runat="server" />
+    <asp:TextBox ID="txtDatosImportadorPaterno" runat="server" />
+    <asp:TextBox ID="txtDatosImportadorMaterno" runat="server" />
+    <asp:TextBox ID="txtDatosImportadorNombres" runat="server" />
+    <asp:TextBox ID="txtDatosImportadorRazonSocial" runat="server" />
+    <asp:TextBox ID="txtDatosImportadorCalle" runat="server" />
+    <asp:TextBox ID="txtDatosImportadorExt" runat="server" />
+    <asp:TextBox ID="txtDatosImportadorRFC" runat="server" />
+    <asp:TextBox ID="txtDatosImportadorZipCode" runat="server" />
+    <asp:TextBox ID="txtDatosImportadorMunicipio" runat="server" />
+    <table id="tblDatosVendedor" runat="server"><tr><td></td></tr></table>
+    <div id="divDatosVendedor" runat="server"></div>
+    <input type="hidden" id="txtDatosVendedor" runat="server" />
+    <table><tr id="Tr20" runat="server"><td></td></tr></table>
+    <asp:GridView ID="grdVendedor" runat="server" AutoGenerateColumns="true" OnPageIndexChanging="grdVendedor_PageIndexChanging" />
+    <table id="tblMercancia" runat="server"><tr><td></td></tr></table>
+    <div id="divMercancia" runat="server"></div>
+    <input type="hidden" id="txtMercancia" runat="server" />
+    <table><tr id="Tr1" runat="server"><td></td></tr></table>
+    <asp:GridView ID="grdMercancia" runat="server" AutoGenerateColumns="true" OnPageIndexChanging="grdMercancia_PageIndexChanging" />
+    <table id="tblDeterminacionMetodo" runat="server"><tr><td></td></tr></table>
+    <div id="divDeterminacionMetodo" runat="server"></div>
+    <input type="hidden" id="txtDeterminacionMetodo" runat="server" />
+    <asp:RadioButton ID="rdbDMCompraVentaY" runat="server" />
+    <asp:RadioButton ID="rdbDMCompraVentaN" runat="server" />
+    <asp:RadioButton ID="rdbDMVinculacionY" runat="server" />
+    <asp:RadioButton ID="rdbDMVinculacionN" runat="server" />
+    <asp:RadioButton ID="rdbDMRestriccionesY" runat="server" />
+    <asp:RadioButton ID="rdbDMRestriccionesN" runat="server" />
+    <asp:RadioButton ID="rdbDMContraprestacionesY" runat="server" />
+    <asp:RadioButton ID="rdbDMContraprestacionesN" runat="server" />
+    <asp:RadioButton ID="rdbDMRegaliasY" runat="server" />
+    <asp:RadioButton ID="rdbDMRegaliasN" runat="server" />
+    <table id="tblPrecioPagado" runat="server"><tr><td></td></tr></table>
+    <div id="divPrecioPagado" runat="server"></div>
+    <input type="hidden" id="txtPrecioPagado" runat="server" />
+    <asp:TextBox ID="txtPrecioPagarPagoDirecto" runat="server" />
+    <asp:TextBox ID="txtPrecioPagarContraprestaciones" runat="server" />
+    <table id="tblAjustesIncrementables" runat="server"><tr><td></td></tr></table>
+    <div id="divAjustesIncrementables" runat="server"></div>
+    <input type="hidden" id="txtAjustesIncrementables" runat="server" />
+    <asp:TextBox ID="txtAIComisiones" runat="server" />
+    <asp:TextBox ID="txtAIFletes" runat="server" />
+    <asp:TextBox ID="txtAICargaDescarga" runat="server" />
+    <asp:TextBox ID="txtAIMaterialesAportados" runat="server" />
+    <asp:TextBox ID="txtAITecnologiaAportada" runat="server" />
+    <asp:TextBox ID="txtAIRegalias" runat="server" />
+    <asp:TextBox ID="txtAIReversiones" runat="server" />
+    <asp:TextBox ID="txtAIEnvases" runat="server" />
+    <table id="tblNoIncrementables" runat="server"><tr><td></td></tr></table>
+    <div id="divNoIncrementables" runat="server"></div>
+    <input type="hidden" id="txtNoIncrementables" runat="server" />
+    <asp:TextBox ID="txtNIGastosNoRel" runat="server" />
+    <asp:RangeValidator ID="RangeValidator10" runat="server" ControlToValidate="txtNIGastosNoRel" MinimumValue="0" MaximumValue="999999999" Type="Double" />
+    <asp:TextBox ID="txtNIFletesSeguros" runat="server" />
+    <asp:RangeValidator ID="RangeValidator11" runat="server" ControlToValidate="txtNIFletesSeguros" MinimumValue="0" MaximumValue="999999999" Type="Double" />
+    <asp:TextBox ID="txtNIGastosConst" runat="server" />
+    <asp:RangeValidator ID="RangeValidator12" runat="server" ControlToValidate="txtNIGastosConst" MinimumValue="0" MaximumValue="999999999" Type="Double" />
+    <asp:TextBox ID="txtNIContribuciones" runat="server" />
+    <asp:RangeValidator ID="RangeValidator13" runat="server" ControlToValidate="txtNIContribuciones" MinimumValue="0" MaximumValue="999999999" Type="Double" />
+    <asp:TextBox ID="txtNIDividendos" runat="server" />
+    <asp:RangeValidator ID="RangeValidator14" runat="server" ControlToValidate="txtNIDividendos" MinimumValue="0" MaximumValue="999999999" Type="Double" />
+    <table id="tblValorAduanaValorTransaccion" runat="server"><tr><td></td></tr></table>
+    <div id="divValorAduanaValorTransaccion" runat="server"></div>
+    <input type="hidden" id="txtValorAduanaValorTransaccion" runat="server" />
+    <asp:TextBox ID="txtVAVTPrecioPagado" runat="server" />
+    <asp:TextBox ID="txtVAVTAjustesIncrementables" runat="server" />
+    <table id="tblDeterminacionValorValida" runat="server"><tr><td></td></tr></table>
+    <div id="divDeterminacionValorValida" runat="server"></div>
+    <input type="hidden" id="txtDeterminacionValorValida" runat="server" />
+    <table><tr id="Tr2" runat="server"><td></td></tr></table>
+    <asp:GridView ID="grdDeterminacionValor" runat="server" AutoGenerateColumns="true" OnPageIndexChanging="grdDeterminacionValor_PageIndexChanging" />
+    <table id="tblMetodosDifValorTransaccion" runat="server"><tr><td></td></tr></table>
+    <div id="divMetodosDifValorTransaccion" runat="server"></div>
+    <input type="hidden" id="txtMetodosDifValorTransaccion" runat="server" />
+    <asp:TextBox ID="txtMDifValTrValorAduana" runat="server" />
+    <table id="tblValorTransaccion" runat="server"><tr><td></td></tr></table>
+    <div id="divValorTransaccion" runat="server"></div>
+    <input type="hidden" id="txtValorTransaccion" runat="server" />
+    <asp:CheckBox ID="chkTratoCompraVenta" runat="server" />
+    <asp:CheckBox ID="chkExpoTerrNac" runat="server" />
+    <asp:CheckBox ID="chkVinculacionPrecio" runat="server" />
+    <asp:CheckBox ID="chkRestriccionesEnajenacion" runat="server" />
+    <asp:CheckBox ID="chkContraprestaciones" runat="server" />
+    <table id="tblDeterminacionValorAduana" runat="server"><tr><td></td></tr></table>
+    <div id="divDeterminacionValorAduana" runat="server"></div>
+    <input type="hidden" id="txtDeterminacionValorAduana" runat="server" />
+    <asp:CheckBox ID="chkIsIdenticalMethod" runat="server" />
+    <asp:CheckBox ID="chkIsSimilarMethod" runat="server" />
+    <asp:CheckBox ID="chkIsUnitaryPriceMethod" runat="server" />
+    <asp:CheckBox ID="chkIsRebuiltMethod" runat="server" />
+    <asp:CheckBox ID="chkIsLawMethod" runat="server" />
+    <table id="tblSuscritoDeclaracionVeridica" runat="server"><tr><td></td></tr></table>
+    <div id="divSuscritoDeclaracionVeridica" runat="server"></div>
+    <input type="hidden" id="txtSuscritoDeclaracionVeridica" runat="server" />
+    <asp:TextBox ID="txtDeclaracionVeridicaRazonSocial" runat="server" />
+    <asp:TextBox ID="txtDeclaracionVeridicaRFC" runat="server" />
+    <div id="lblDeclaracionVeridicaPatAgAd" runat="server"></div>
+    <asp:TextBox ID="txtDeclaracionVeridicaPatAgAd" runat="server" />
+    <asp:Button ID="btnAplicar" runat="server" OnClick="btnApply_Click" />
+    <asp:Button ID="btnRestablecer" runat="server" OnClick="btnRestablecer_Click" CausesValidation="false" />
+    <dramwind:Dialog ID="dlgPrint" runat="server">
+        <asp:RadioButton ID="rdbPDF" runat="server" GroupName="format" />
+        <asp:RadioButton ID="rdbWord" runat="server" GroupName="format" />
+        <asp:Button ID="btnContinuar" runat="server" OnClick="btnDlgPrintContinue_Click" CausesValidation="false" />
+    </dramwind:Dialog>
+    <dramwind:Dialog ID="dlgConfirmHC" runat="server">
+        <asp:Button ID="btnDlgConfirmHCAceptar" runat="server" OnClick="btnDlgConfirmHCAceptar_Click" />
+        <asp:Button ID="btnDlgConfirmHCCancelar" runat="server" OnClick="btnDlgConfirmHCCancelar_Click" CausesValidation="false" />
+    </dramwind:Dialog>
+</asp:Content>
