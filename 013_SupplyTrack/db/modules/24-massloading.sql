@@ -274,6 +274,33 @@ CREATE TABLE IF NOT EXISTS ST_HojaCalculo (
   ReviewedDate DATETIME NULL
 );
 
+-- The rows a release events file load leaves for checking (Pag_AddReleaseOrderEvents' load, Pop_ErrorsResultsLayoutLoaded)
+CREATE TABLE IF NOT EXISTS ST_TemporalLoadRelease (
+  IdTemporalLoadRelease INT NOT NULL AUTO_INCREMENT PRIMARY KEY,
+  IdLoad INT NOT NULL,
+  ReleaseNumber VARCHAR(50) NULL,
+  IsValidDate TINYINT(1) NOT NULL DEFAULT 1,
+  IsValidQuantity TINYINT(1) NOT NULL DEFAULT 1,
+  IsValidAccumulated TINYINT(1) NOT NULL DEFAULT 1,
+  IsValidType TINYINT(1) NOT NULL DEFAULT 1,
+  IsValidTime TINYINT(1) NOT NULL DEFAULT 1
+);
+
+-- The transfers between bank accounts (Transferencias, clsTransferencias.Aplicar): from a charge account to a deposit
+-- account, the deposit type, amount, currency, operation folio (one per charge account), date, hour and comments
+CREATE TABLE IF NOT EXISTS ST_Transferencias (
+  IdTransferencia INT NOT NULL AUTO_INCREMENT PRIMARY KEY,
+  IdCuentaBancariaOrigen INT NOT NULL,
+  IdCuentaBancariaDestino INT NOT NULL,
+  IdTipoDeposito INT NULL,
+  ImporteDeclarado DECIMAL(18,2) NOT NULL,
+  IdMoneda INT NULL,
+  FolioOperacion VARCHAR(50) NOT NULL,
+  Fecha DATETIME NULL,
+  Comentarios VARCHAR(500) NULL,
+  UNIQUE KEY UQ_TransferenciaFolio (IdCuentaBancariaOrigen, FolioOperacion)
+);
+
 -- The log of the files a company transferred (ConsultaBitacoraTransferencias): SAAI M3 files, payments (PAGO) and
 -- payment requests (S.PAGO), with who sent them, when and the pedimento they were for
 CREATE TABLE IF NOT EXISTS GT_BitacoraTransferencias (
@@ -453,6 +480,27 @@ BEGIN
   SELECT p.NumeroParteCompania AS NumeroParte, d.Descripcion, d.CantidadUMC AS Cantidad FROM FacturaDetalle d
     LEFT JOIN Parte p ON p.IdParte = d.IdParte JOIN FacturaXPedimento x ON x.IdFactura = d.IdFactura WHERE x.IdPrepedimento = idPrepedimento;
 END //
+-- clsTransferencias.Aplicar: a new transfer (IdTransferencia NULL) or the update of one (Fecha yyyyMMdd, Hora HH:mm);
+-- returns its id
+CREATE OR REPLACE PROCEDURE ST_AplicaTransferencias(IN IdTransferencia INT, IN IdCuentaBancariaOrigen INT,
+  IN IdCuentaBancariaDestino INT, IN IdTipoDeposito INT, IN ImporteDeclarado DECIMAL(18,2), IN IdMoneda INT,
+  IN FolioOperacion VARCHAR(50), IN Fecha VARCHAR(8), IN Hora VARCHAR(5), IN Comentarios VARCHAR(500))
+BEGIN
+  DECLARE cuando DATETIME DEFAULT STR_TO_DATE(CONCAT(COALESCE(Fecha, DATE_FORMAT(NOW(), '%Y%m%d')), ' ', COALESCE(Hora, '00:00')), '%Y%m%d %H:%i');
+  IF IdTransferencia IS NULL OR IdTransferencia <= 0 THEN
+    INSERT INTO ST_Transferencias (IdCuentaBancariaOrigen, IdCuentaBancariaDestino, IdTipoDeposito, ImporteDeclarado, IdMoneda,
+      FolioOperacion, Fecha, Comentarios)
+    VALUES (IdCuentaBancariaOrigen, IdCuentaBancariaDestino, IdTipoDeposito, ImporteDeclarado, IdMoneda, FolioOperacion, cuando,
+      Comentarios);
+    SELECT LAST_INSERT_ID() AS IdTransferencia;
+  ELSE
+    UPDATE ST_Transferencias t SET t.IdCuentaBancariaOrigen = IdCuentaBancariaOrigen, t.IdCuentaBancariaDestino = IdCuentaBancariaDestino,
+      t.IdTipoDeposito = IdTipoDeposito, t.ImporteDeclarado = ImporteDeclarado, t.IdMoneda = IdMoneda,
+      t.FolioOperacion = FolioOperacion, t.Fecha = cuando, t.Comentarios = Comentarios
+    WHERE t.IdTransferencia = IdTransferencia;
+    SELECT IdTransferencia;
+  END IF;
+END //
 DELIMITER ;
 
 -- A production line and a part of the seeded company, for a parts-by-line file to name
@@ -484,3 +532,6 @@ INSERT IGNORE INTO DataMassLoading_PartsByProductionLine (IdDataMassLoading_Part
   (2401, 2401, 'L-24A', 'P-24001', 2401, 2401, 1, NULL), (2402, 2401, 'L-99', 'P-24001', NULL, 2401, 0, 'Número de línea inválido :L-99<br> ');
 INSERT IGNORE INTO DataMassLoading_MaterialTargetQuantities (IdDataMassLoading_MaterialTargetQuantities, IdProcessingFile,
   MaterialNumber, TargetQuantity) VALUES (2401, 2402, 'P-24001', '200');
+-- A release events load (2401) with a good row and one of a bad date and quantity
+INSERT IGNORE INTO ST_TemporalLoadRelease (IdTemporalLoadRelease, IdLoad, ReleaseNumber, IsValidDate, IsValidQuantity) VALUES
+  (2401, 2401, 'REL-2401', 1, 1), (2402, 2401, 'REL-2402', 0, 0);

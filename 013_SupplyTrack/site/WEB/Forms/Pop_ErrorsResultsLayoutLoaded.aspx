@@ -14,11 +14,11 @@
             <Columns>
                 <asp:BoundField DataField="ReleaseNumber" />
                 <asp:TemplateField><ItemTemplate>
-                    <asp:Label ID="lblIsValidDate" runat="server" Visible="false" />
-                    <asp:Label ID="lblIsValidQuantity" runat="server" Visible="false" />
-                    <asp:Label ID="lblIsValidAccumulated" runat="server" Visible="false" />
-                    <asp:Label ID="lblIsValidType" runat="server" Visible="false" />
-                    <asp:Label ID="lblIsValidTime" runat="server" Visible="false" />
+                    <asp:Label ID="lblIsValidDate" runat="server" Visible="false" Text='<%# Eval("IsValidDate") %>' />
+                    <asp:Label ID="lblIsValidQuantity" runat="server" Visible="false" Text='<%# Eval("IsValidQuantity") %>' />
+                    <asp:Label ID="lblIsValidAccumulated" runat="server" Visible="false" Text='<%# Eval("IsValidAccumulated") %>' />
+                    <asp:Label ID="lblIsValidType" runat="server" Visible="false" Text='<%# Eval("IsValidType") %>' />
+                    <asp:Label ID="lblIsValidTime" runat="server" Visible="false" Text='<%# Eval("IsValidTime") %>' />
                     <asp:Label ID="lblErrores" runat="server" />
                 </ItemTemplate></asp:TemplateField>
             </Columns>
