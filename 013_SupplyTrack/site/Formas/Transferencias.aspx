@@ -4,7 +4,7 @@
 <%@ Register TagPrefix="uc" TagName="PageLayout" Src="~/WEB/Sections/PageLayout.ascx" %>
 <asp:Content ID="Content1" ContentPlaceHolderID="ContentPlaceHolder1" runat="server">
     <asp:ValidationSummary ID="valError" runat="server" />
-    <asp:Button ID="btnCancelar" runat="server" />
+    <asp:Button ID="btnCancelar" runat="server" CausesValidation="false" />
     <asp:Label ID="Label7" runat="server" />
     <asp:Label ID="Label8" runat="server" />
     <asp:RadioButtonList ID="Radiobuttonlist1" runat="server" />
@@ -12,7 +12,7 @@
     <asp:ValidationSummary ID="custErrorSumary" runat="server" />
     <asp:Label ID="lblTipoDeposito" runat="server" />
     <asp:DropDownList ID="cmbTipoDeposito" runat="server" />
-    <asp:RangeValidator ID="RangeValidator3" runat="server" ControlToValidate="txtMinutos" MinimumValue="0" MaximumValue="999999999" Type="Double" />
+    <asp:RangeValidator ID="RangeValidator3" runat="server" ControlToValidate="cmbTipoDeposito" MinimumValue="0" MaximumValue="999999999" Type="Integer" />
     <input type="hidden" id="txtIdEmbarcador" runat="server" />
     <input type="hidden" id="IdCliente" runat="server" />
     <input type="hidden" id="TipoDesplegarEntidadE" runat="server" />
@@ -26,13 +26,13 @@
     <table><tr id="trTiposEntidades" runat="server"><td></td></tr></table>
     <table id="tblTiposEntidadesE" runat="server"><tr><td></td></tr></table>
     <div id="lblTipoEntidadR" runat="server"></div>
-    <asp:RadioButtonList ID="radlTiposEntidadesR" runat="server" OnSelectedIndexChanged="radlTiposEntidadesR_SelectedIndexChanged" />
+    <asp:RadioButtonList ID="radlTiposEntidadesR" runat="server" AutoPostBack="true" OnSelectedIndexChanged="radlTiposEntidadesR_SelectedIndexChanged" />
     <table id="tblTiposEntidadesR" runat="server"><tr><td></td></tr></table>
     <div id="lblTipoEntidadE" runat="server"></div>
-    <asp:RadioButtonList ID="radlTiposEntidadesE" runat="server" OnSelectedIndexChanged="radlTiposEntidadesE_SelectedIndexChanged" />
+    <asp:RadioButtonList ID="radlTiposEntidadesE" runat="server" AutoPostBack="true" OnSelectedIndexChanged="radlTiposEntidadesE_SelectedIndexChanged" />
     <table><tr id="CombosSeleccion" runat="server"><td></td></tr></table>
-    <asp:DropDownList ID="cmbReceptores" runat="server" OnSelectedIndexChanged="cmbReceptores_SelectedIndexChanged" />
-    <asp:DropDownList ID="cmbEmbarcadores" runat="server" OnSelectedIndexChanged="cmbEmbarcadores_SelectedIndexChanged" />
+    <asp:DropDownList ID="cmbReceptores" runat="server" AutoPostBack="true" OnSelectedIndexChanged="cmbReceptores_SelectedIndexChanged" />
+    <asp:DropDownList ID="cmbEmbarcadores" runat="server" AutoPostBack="true" OnSelectedIndexChanged="cmbEmbarcadores_SelectedIndexChanged" />
     <div id="lblDatosReceptor" runat="server"></div>
     <div id="lblDatosEmisor" runat="server"></div>
     <asp:Label ID="lblCuentaCompania" runat="server" />
@@ -41,7 +41,7 @@
     <asp:Label ID="lblCuentaProveedor" runat="server" />
     <asp:TextBox ID="txtCuentaProveedor" runat="server" />
     <input type="button" id="btnAbrirCuentaProveedor" runat="server" />
-    <asp:RequiredFieldValidator ID="RequiredFieldValidator3" runat="server" ControlToValidate="txtImporteDeclarado" />
+    <asp:RequiredFieldValidator ID="RequiredFieldValidator3" runat="server" ControlToValidate="txtCuentaProveedor" />
     <asp:Label ID="lblBancoCompania" runat="server" />
     <asp:DropDownList ID="cmbBancoCompania" runat="server" />
     <asp:Label ID="lblBancoProveedor" runat="server" />
@@ -83,23 +83,23 @@
     </asp:DataGrid>
     <asp:Label ID="lblImporteDeclarado" runat="server" />
     <asp:TextBox ID="txtImporteDeclarado" runat="server" />
-    <asp:CompareValidator ID="validaimporte" runat="server" ControlToValidate="txtImporteDeclarado" Operator="DataTypeCheck" Type="String" />
+    <asp:CompareValidator ID="validaimporte" runat="server" ControlToValidate="txtImporteDeclarado" Operator="DataTypeCheck" Type="Double" />
     <asp:RequiredFieldValidator ID="RequiredFieldValidator4" runat="server" ControlToValidate="txtImporteDeclarado" />
     <asp:Label ID="lblMoneda" runat="server" />
     <asp:DropDownList ID="cmbMoneda" runat="server" />
     <asp:Label ID="lblFolioOperacion" runat="server" />
     <asp:TextBox ID="txtFolioOperacion" runat="server" />
-    <asp:RequiredFieldValidator ID="RequiredFieldValidator1" runat="server" ControlToValidate="txtImporteDeclarado" />
+    <asp:RequiredFieldValidator ID="RequiredFieldValidator1" runat="server" ControlToValidate="txtFolioOperacion" />
     <asp:Label ID="lblFecha" runat="server" />
     <input type="text" id="txtFecha" runat="server" />
     <input type="button" id="btnbtnFechaFechaCPTE" runat="server" />
-    <asp:RequiredFieldValidator ID="RequiredFieldValidator2" runat="server" ControlToValidate="txtImporteDeclarado" />
-    <asp:CompareValidator ID="compFecha" runat="server" ControlToValidate="txtFecha" Operator="DataTypeCheck" Type="String" />
+    <asp:RequiredFieldValidator ID="RequiredFieldValidator2" runat="server" ControlToValidate="txtFecha" />
+    <asp:CompareValidator ID="compFecha" runat="server" ControlToValidate="txtFecha" Operator="DataTypeCheck" Type="Date" />
     <asp:Label ID="lblHoras" runat="server" />
     <asp:TextBox ID="txtHoras" runat="server" />
     <asp:TextBox ID="txtMinutos" runat="server" />
-    <asp:RangeValidator ID="RangeValidator1" runat="server" ControlToValidate="txtMinutos" MinimumValue="0" MaximumValue="999999999" Type="Double" />
-    <asp:RangeValidator ID="RangeValidator2" runat="server" ControlToValidate="txtMinutos" MinimumValue="0" MaximumValue="999999999" Type="Double" />
+    <asp:RangeValidator ID="RangeValidator1" runat="server" ControlToValidate="txtHoras" MinimumValue="0" MaximumValue="23" Type="Integer" />
+    <asp:RangeValidator ID="RangeValidator2" runat="server" ControlToValidate="txtMinutos" MinimumValue="0" MaximumValue="59" Type="Integer" />
     <asp:Button ID="btnAplicar" runat="server" OnClick="btnAplicar_Click" />
     <asp:Label ID="lblComentarios" runat="server" />
     <asp:TextBox ID="txtComentarios" runat="server" />
