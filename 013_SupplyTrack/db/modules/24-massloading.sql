@@ -158,6 +158,25 @@ CREATE TABLE IF NOT EXISTS DataMassLoading_IdentificadoresXMaterial (
   LogMessage TEXT NULL
 );
 
+-- Staging rows of the PermisosXMaterial file (Tipo NULL: the material's own type)
+CREATE TABLE IF NOT EXISTS DataMassLoading_PermisosXMaterial (
+  IdDataMassLoading_PermisosXMaterial INT NOT NULL AUTO_INCREMENT PRIMARY KEY,
+  IdProcessingFile INT NOT NULL,
+  NumeroMaterial VARCHAR(50) NULL,
+  Tipo CHAR(1) NULL,
+  ClavePermiso VARCHAR(50) NULL,
+  NumeroPermiso VARCHAR(50) NULL,
+  FirmaDescargo VARCHAR(50) NULL,
+  ValorComercialDolares VARCHAR(30) NULL,
+  CantidadUMTUMC VARCHAR(30) NULL,
+  Deleted CHAR(1) NULL,
+  Empresa VARCHAR(50) NULL,
+  IdParte INT NULL,
+  IdPermiso INT NULL,
+  IsValid TINYINT(1) NULL,
+  LogMessage TEXT NULL
+);
+
 -- Staging rows of the UpdateMaterialDescriptionSpanish file (MaterialType NULL: the material's own type)
 CREATE TABLE IF NOT EXISTS DataMassLoading_UpdateMaterialDescriptionSpanish (
   IdDataMassLoading_UpdateMaterialDescriptionSpanish INT NOT NULL AUTO_INCREMENT PRIMARY KEY,
@@ -500,6 +519,13 @@ BEGIN
     WHERE t.IdTransferencia = IdTransferencia;
     SELECT IdTransferencia;
   END IF;
+END //
+-- Upload of a PermisosXMaterial file (layout MaterialNumber, AllowPermisosKey, Deleted, Empresa)
+CREATE OR REPLACE PROCEDURE ST_DataMassLoading_PermisosXMaterial(IN MaterialNumber VARCHAR(50), IN AllowPermisosKey VARCHAR(50),
+  IN Deleted CHAR(1), IN Empresa VARCHAR(50), IN IdProcessingFile INT)
+BEGIN
+  INSERT INTO DataMassLoading_PermisosXMaterial (IdProcessingFile, NumeroMaterial, ClavePermiso, Deleted, Empresa)
+  VALUES (IdProcessingFile, MaterialNumber, AllowPermisosKey, Deleted, Empresa);
 END //
 DELIMITER ;
 
