@@ -1,0 +1,563 @@
+-- Module 24 (data mass loading and transfers): the rights its pages check and the menu's options (GT_OBJECTS, granted
+-- to the seeded administrator's group 1), the process types of the mass loading (ProcessParent, in Spanish and English)
+-- and their tables (TablesByProcessType: the process each uploaded .csv feeds), the upload procedures of the staging
+-- tables, and a few rows of what the pages list. Re-runnable.
+
+-- Pages (Type P, the menu's Role) and the rights inside them (Type R). The ids the pages check: 1556 (start, pause,
+-- cancel and delete one's own processing files), Pag_GroupMassUpdate 1580, GroupMassUpdateHistory 1579 (or 1471),
+-- TransferGaldaRioFile 1600 (module 04's row), Pag_HojaCalculo 1793 (the pre-pedimento's worksheet popup); the pages
+-- that check none get ids of module 24 (12401-12405). The test page LoadRuleValidation signs its caller in from its query
+-- string (login, password, idEntityLogin, idCompanySite) and has no menu option.
+INSERT IGNORE INTO GT_OBJECTS (IdObject, IdObjectP, Type, Nombre, Name, Url) VALUES
+  (12401, NULL, 'P', 'Carga masiva de datos', 'Data mass loading', '/WEB/Forms/Pag_DataMassLoading.aspx'),
+  (1556, 12401, 'R', 'Iniciar, pausar y cancelar cargas masivas', 'Start, pause and cancel mass loadings', NULL),
+  (12402, NULL, 'P', 'Buscar cargas masivas', 'Search data mass loadings', '/WEB/Forms/Pag_SearchDataMassLoading.aspx'),
+  (12403, NULL, 'P', 'Layouts genéricos', 'Generic layouts', '/WEB/Forms/Pag_GenericLayout.aspx'),
+  (1580, NULL, 'P', 'Actualización masiva por grupo', 'Group mass update', '/WEB/Forms/Pag_GroupMassUpdate.aspx'),
+  (1579, NULL, 'P', 'Historial de actualización masiva por grupo', 'Group mass update history', '/WEB/Reports/GroupMassUpdateHistory.aspx'),
+  (12404, NULL, 'P', 'Transferencias', 'Transfers', '/Formas/Transferencias.aspx'),
+  (12405, NULL, 'P', 'Bitácora de transferencias', 'Transfers log', '/Formas/ConsultaBitacoraTransferencias.aspx'),
+  (1793, NULL, 'R', 'Hoja de cálculo del valor en aduana', 'Customs value worksheet', NULL);
+INSERT IGNORE INTO GT_OBJECTSXGROUPS (IdGroup, IdObject) VALUES
+  (1, 12401), (1, 1556), (1, 12402), (1, 12403), (1, 1580), (1, 1579), (1, 1600), (1, 12404), (1, 12405), (1, 1793);
+
+-- The process types a user picks in Pag_DataMassLoading (ProcessTypeDAL.SelectProcessTypeLng), one row per culture
+CREATE TABLE IF NOT EXISTS ProcessParent (
+  IdProcessParent INT NOT NULL,
+  Culture VARCHAR(10) NOT NULL,
+  ProcessParentDescription VARCHAR(100) NOT NULL,
+  PRIMARY KEY (IdProcessParent, Culture)
+);
+
+-- The tables of each process type, in the order of the upload's switch (Pag_DataMassLoading's saveFile); 15,
+-- InvoiceDetail, is the one whose start updates the invoices' weights (Start_OnClick). LayoutFile: the layout the
+-- grid's download gives.
+INSERT IGNORE INTO TablesByProcessType (IdTableByProcessType, IdProcessParent, ProcessType, LayoutFile) VALUES
+  (1, 1, 'Actual_BOM', NULL), (2, 2, 'InventoryAdjusments', NULL), (3, 3, 'ConsumptionOrders', NULL),
+  (4, 4, 'MaterialVariances', NULL), (5, 5, 'PartsByProductionLine', NULL), (6, 6, 'MaterialTargetQuantities', NULL),
+  (7, 7, 'PartsGroup', NULL), (8, 8, 'MaterialGroup', NULL), (9, 9, 'ConsumptionsByInvoice', NULL),
+  (10, 10, 'PermisosXMaterial', NULL), (11, 11, 'IdentificadoresXMaterial', NULL), (12, 12, 'RelInvoicesToPedimento', NULL),
+  (13, 13, 'EntryNumbers', NULL), (14, 14, 'Invoice', NULL), (15, 14, 'InvoiceDetail', NULL),
+  (16, 15, 'UpdateMaterialDescriptionSpanish', NULL), (17, 16, 'MaterialSubstitute', NULL), (18, 17, 'Standard_BOM', NULL),
+  (19, 18, 'Materials', NULL), (20, 19, 'MaterialsXSupplierCustomer', NULL), (21, 20, 'Order', NULL),
+  (22, 20, 'OrderDetail', NULL), (23, 21, 'InventarioFisico', NULL), (24, 22, 'ConsumptionsByScrap', NULL),
+  (25, 23, 'UnitsOfMeasure', NULL), (26, 24, 'UOMConversions', NULL), (27, 25, 'PrepedimentoHeader', NULL),
+  (28, 26, 'TransferProof', NULL), (29, 26, 'TransferProofDetail', NULL), (30, 26, 'TransferProofSettling', NULL),
+  (31, 27, 'Partidas', NULL), (32, 28, 'Entities', NULL), (33, 29, 'Locations', NULL), (34, 30, 'ComentariosXPartida', NULL),
+  (35, 31, 'InfoLayoutSAAIM3FTP', NULL), (36, 32, 'InvoiceXImportExportForm', NULL), (37, 33, 'FacturaPedimentoA24', NULL),
+  (38, 34, 'NumerosPedimento', NULL), (39, 35, 'IdentificadoresXFraccion', NULL), (40, 36, 'NormasXFraccion', NULL),
+  (41, 37, 'FraccionesxMateriales', NULL);
+INSERT IGNORE INTO ProcessParent (IdProcessParent, Culture, ProcessParentDescription) VALUES
+  (1, 'en-US', 'Actual BOM'), (1, 'es-MX', 'BOM real'),
+  (2, 'en-US', 'Inventory adjustments'), (2, 'es-MX', 'Ajustes de inventario'),
+  (3, 'en-US', 'Consumption orders'), (3, 'es-MX', 'Órdenes de consumo'),
+  (4, 'en-US', 'Material variances'), (4, 'es-MX', 'Variaciones de materiales'),
+  (5, 'en-US', 'Parts by production line'), (5, 'es-MX', 'Partes por línea de producción'),
+  (6, 'en-US', 'Material target quantities'), (6, 'es-MX', 'Cantidades objetivo de materiales'),
+  (7, 'en-US', 'Parts groups'), (7, 'es-MX', 'Grupos de partes'),
+  (8, 'en-US', 'Material groups'), (8, 'es-MX', 'Grupos de materiales'),
+  (9, 'en-US', 'Consumptions by invoice'), (9, 'es-MX', 'Consumos por factura'),
+  (10, 'en-US', 'Permits by material'), (10, 'es-MX', 'Permisos por material'),
+  (11, 'en-US', 'Identifiers by material'), (11, 'es-MX', 'Identificadores por material'),
+  (12, 'en-US', 'Invoices to pedimentos'), (12, 'es-MX', 'Facturas a pedimentos'),
+  (13, 'en-US', 'Entry numbers'), (13, 'es-MX', 'Números de entrada'),
+  (14, 'en-US', 'Invoices'), (14, 'es-MX', 'Facturas'),
+  (15, 'en-US', 'Material descriptions in Spanish'), (15, 'es-MX', 'Descripciones de materiales en español'),
+  (16, 'en-US', 'Material substitutes'), (16, 'es-MX', 'Sustitutos de materiales'),
+  (17, 'en-US', 'Standard BOM'), (17, 'es-MX', 'BOM estándar'),
+  (18, 'en-US', 'Materials'), (18, 'es-MX', 'Materiales'),
+  (19, 'en-US', 'Materials by supplier or customer'), (19, 'es-MX', 'Materiales por proveedor o cliente'),
+  (20, 'en-US', 'Orders'), (20, 'es-MX', 'Órdenes'),
+  (21, 'en-US', 'Physical inventory'), (21, 'es-MX', 'Inventario físico'),
+  (22, 'en-US', 'Consumptions by scrap'), (22, 'es-MX', 'Consumos por scrap'),
+  (23, 'en-US', 'Units of measure'), (23, 'es-MX', 'Unidades de medida'),
+  (24, 'en-US', 'Unit of measure conversions'), (24, 'es-MX', 'Conversiones de unidades de medida'),
+  (25, 'en-US', 'Prepedimento headers'), (25, 'es-MX', 'Encabezados de prepedimento'),
+  (26, 'en-US', 'Transfer proofs'), (26, 'es-MX', 'Constancias de transferencia'),
+  (27, 'en-US', 'Pedimento items'), (27, 'es-MX', 'Partidas'),
+  (28, 'en-US', 'Entities'), (28, 'es-MX', 'Entidades'),
+  (29, 'en-US', 'Locations'), (29, 'es-MX', 'Ubicaciones'),
+  (30, 'en-US', 'Comments by item'), (30, 'es-MX', 'Comentarios por partida'),
+  (31, 'en-US', 'SAAI M3 FTP layout'), (31, 'es-MX', 'Layout SAAI M3 FTP'),
+  (32, 'en-US', 'Invoices by pedimento'), (32, 'es-MX', 'Facturas por pedimento'),
+  (33, 'en-US', 'Annex 24 invoices'), (33, 'es-MX', 'Facturas del anexo 24'),
+  (34, 'en-US', 'Pedimento numbers'), (34, 'es-MX', 'Números de pedimento'),
+  (35, 'en-US', 'Identifiers by HTS code'), (35, 'es-MX', 'Identificadores por fracción'),
+  (36, 'en-US', 'Standards by HTS code'), (36, 'es-MX', 'Normas por fracción'),
+  (37, 'en-US', 'HTS codes by material'), (37, 'es-MX', 'Fracciones por material');
+
+-- Staging rows of the MaterialTargetQuantities file: IsValid NULL until the process has taken the row
+CREATE TABLE IF NOT EXISTS DataMassLoading_MaterialTargetQuantities (
+  IdDataMassLoading_MaterialTargetQuantities INT NOT NULL AUTO_INCREMENT PRIMARY KEY,
+  IdProcessingFile INT NOT NULL,
+  MaterialNumber VARCHAR(50) NULL,
+  TargetQuantity VARCHAR(50) NULL,
+  IdParte INT NULL,
+  IsValid TINYINT(1) NULL,
+  LogMessage TEXT NULL
+);
+
+-- Staging rows of the PartsGroup file (a part put in a material group)
+CREATE TABLE IF NOT EXISTS DataMassLoading_PartsGroup (
+  IdPartsGroup INT NOT NULL AUTO_INCREMENT PRIMARY KEY,
+  IdProcessingFile INT NOT NULL,
+  Name VARCHAR(100) NULL,
+  MaterialNumber VARCHAR(50) NULL,
+  Revision VARCHAR(20) NULL,
+  Deleted CHAR(1) NULL,
+  IdParte INT NULL,
+  IdMaterialGroup INT NULL,
+  IsValid TINYINT(1) NULL,
+  LogMessage TEXT NULL
+);
+
+-- Staging rows of the IdentificadoresXFraccion file, and the identifiers each HTS code carries (per pedimento key and
+-- operation, NULL: all; Origin D: from a mass loading)
+CREATE TABLE IF NOT EXISTS DataMassLoading_IdentificadoresXFraccion (
+  IdDataMassLoading_IdentificadoresXFraccion INT NOT NULL AUTO_INCREMENT PRIMARY KEY,
+  IdProcessingFile INT NOT NULL,
+  Fraccion VARCHAR(20) NULL,
+  ClaveIdentificador VARCHAR(3) NULL,
+  Complemento1 VARCHAR(50) NULL,
+  Complemento2 VARCHAR(50) NULL,
+  Complemento3 VARCHAR(50) NULL,
+  ClavePedimento VARCHAR(3) NULL,
+  TipoOperacion VARCHAR(1) NULL,
+  IsValid TINYINT(1) NULL,
+  LogMessage TEXT NULL
+);
+CREATE TABLE IF NOT EXISTS GT_IdentificadoresXFraccion (
+  IdIdentificadorXFraccion INT NOT NULL AUTO_INCREMENT PRIMARY KEY,
+  IdIdentificador INT NOT NULL,
+  IdFraccion INT NOT NULL,
+  IdClavePedimento INT NULL,
+  TipoOperacion VARCHAR(1) NULL,
+  Complemento1 VARCHAR(50) NULL,
+  Complemento2 VARCHAR(50) NULL,
+  Complemento3 VARCHAR(50) NULL,
+  Origin CHAR(1) NULL,
+  IdProcessingFile INT NULL
+);
+
+-- Staging rows of the IdentificadoresXMaterial file (TipoMaterial NULL: the material's own type)
+CREATE TABLE IF NOT EXISTS DataMassLoading_IdentificadoresXMaterial (
+  IdDataMassLoading_IdentificadoresXMaterial INT NOT NULL AUTO_INCREMENT PRIMARY KEY,
+  IdProcessingFile INT NOT NULL,
+  NumeroMaterial VARCHAR(50) NULL,
+  TipoMaterial VARCHAR(5) NULL,
+  ClaveIdentificador VARCHAR(5) NULL,
+  Complemento1 VARCHAR(100) NULL,
+  Complemento2 VARCHAR(100) NULL,
+  Complemento3 VARCHAR(100) NULL,
+  ClavePedimento VARCHAR(5) NULL,
+  Deleted CHAR(1) NULL,
+  Empresa VARCHAR(50) NULL,
+  IdParte INT NULL,
+  IdIdentificador INT NULL,
+  IsValid TINYINT(1) NULL,
+  LogMessage TEXT NULL
+);
+
+-- Staging rows of the PermisosXMaterial file (Tipo NULL: the material's own type)
+CREATE TABLE IF NOT EXISTS DataMassLoading_PermisosXMaterial (
+  IdDataMassLoading_PermisosXMaterial INT NOT NULL AUTO_INCREMENT PRIMARY KEY,
+  IdProcessingFile INT NOT NULL,
+  NumeroMaterial VARCHAR(50) NULL,
+  Tipo CHAR(1) NULL,
+  ClavePermiso VARCHAR(50) NULL,
+  NumeroPermiso VARCHAR(50) NULL,
+  FirmaDescargo VARCHAR(50) NULL,
+  ValorComercialDolares VARCHAR(30) NULL,
+  CantidadUMTUMC VARCHAR(30) NULL,
+  Deleted CHAR(1) NULL,
+  Empresa VARCHAR(50) NULL,
+  IdParte INT NULL,
+  IdPermiso INT NULL,
+  IsValid TINYINT(1) NULL,
+  LogMessage TEXT NULL
+);
+
+-- Staging rows of the UpdateMaterialDescriptionSpanish file (MaterialType NULL: the material's own type)
+CREATE TABLE IF NOT EXISTS DataMassLoading_UpdateMaterialDescriptionSpanish (
+  IdDataMassLoading_UpdateMaterialDescriptionSpanish INT NOT NULL AUTO_INCREMENT PRIMARY KEY,
+  IdProcessingFile INT NOT NULL,
+  MaterialNumber VARCHAR(100) NULL,
+  MaterialType CHAR(1) NULL,
+  SpanishDescription VARCHAR(500) NULL,
+  IsValid TINYINT(1) NULL,
+  LogMessage TEXT NULL
+);
+
+-- The group mass update (Pag_GroupMassUpdate): a material group's tariff configuration, its HTS code by country, its
+-- identifiers and permits, the history of its changes (GroupMassUpdateHistory) and the group of each material
+CREATE TABLE IF NOT EXISTS ST_MaterialGroupTarifa (
+  IdFraccionesXMaterialGroup INT NOT NULL AUTO_INCREMENT PRIMARY KEY,
+  IdMaterialGroup INT NOT NULL,
+  IdFraccion INT NULL,
+  IdTipoMaterial INT NULL,
+  IdUMT INT NULL,
+  IdPais INT NULL,
+  IdPartType INT NULL,
+  IdTipoMaterialML INT NULL,
+  Description VARCHAR(500) NULL
+);
+CREATE TABLE IF NOT EXISTS ST_GroupHTSCode (
+  IdMaterialGroup INT NOT NULL,
+  IdPais INT NOT NULL,
+  IdHTSCode INT NOT NULL,
+  Blocked TINYINT(1) NOT NULL DEFAULT 0,
+  PRIMARY KEY (IdMaterialGroup, IdPais)
+);
+CREATE TABLE IF NOT EXISTS ST_IdentificadoresXGrupo (
+  IdIdentificadoresXMaterialGroup INT NOT NULL AUTO_INCREMENT PRIMARY KEY,
+  IdMaterialGroup INT NOT NULL,
+  IdIdentificador INT NOT NULL,
+  Complemento1 VARCHAR(100) NULL,
+  Complemento2 VARCHAR(100) NULL,
+  Complemento3 VARCHAR(100) NULL
+);
+CREATE TABLE IF NOT EXISTS ST_PermisosXMaterialGroup (
+  IdPermisosXMaterialGroup INT NOT NULL AUTO_INCREMENT PRIMARY KEY,
+  IdMaterialGroup INT NOT NULL,
+  IdPermiso INT NOT NULL
+);
+CREATE TABLE IF NOT EXISTS ST_MaterialGroupHistoric (
+  IdMaterialGroupHistoric INT NOT NULL AUTO_INCREMENT PRIMARY KEY,
+  IdMaterialGroup INT NOT NULL,
+  IdMaterial INT NULL,
+  IdDetalleFactura INT NULL,
+  IdFraccionOld INT NULL, IdFraccionNew INT NULL,
+  IdTipoMaterialOld INT NULL, IdTipoMaterialNew INT NULL,
+  IdUMTOld INT NULL, IdUMTNew INT NULL,
+  IdPaisOld INT NULL, IdPaisNew INT NULL,
+  IdTipoMaterialMLOld INT NULL, IdTipoMaterialMLNew INT NULL,
+  UserLogin VARCHAR(50) NULL,
+  ModifiedDate DATETIME NOT NULL
+);
+ALTER TABLE Parte ADD COLUMN IF NOT EXISTS IdGroup INT NULL;
+
+-- The pedimento files sent to the customs agency (TransferGaldaRioFileBLL): when, sent or not, the tries, the agency's
+-- answer and transaction id
+CREATE TABLE IF NOT EXISTS ST_TransferGaldaRioFile (
+  IdEnvio INT NOT NULL AUTO_INCREMENT PRIMARY KEY,
+  IdPrepedimento INT NOT NULL,
+  Fecha DATETIME NOT NULL,
+  Enviado TINYINT(1) NULL,
+  Intentos INT NOT NULL DEFAULT 1,
+  Resultado VARCHAR(1000) NULL,
+  IDTransaccion VARCHAR(50) NULL,
+  IdSchedule INT NULL
+);
+
+-- The customs value worksheets (Pag_HojaCalculo): a pre-pedimento's (IdPrepedimento) or a company's template of a regime
+-- (IsTemplate, IdRegimen, IdCompany)
+CREATE TABLE IF NOT EXISTS ST_HojaCalculo (
+  IdHojaCalculo INT NOT NULL AUTO_INCREMENT PRIMARY KEY,
+  IdRegimen INT NULL,
+  IdPrepedimento INT NULL,
+  IdCompany INT NULL,
+  IsTemplate TINYINT(1) NOT NULL DEFAULT 0,
+  ImporterCompanyName VARCHAR(200) NULL,
+  ImporterLastName VARCHAR(100) NULL,
+  ImporterMothersLastName VARCHAR(100) NULL,
+  ImporterName VARCHAR(100) NULL,
+  ImporterStreet VARCHAR(200) NULL,
+  ImporterExtNumber VARCHAR(20) NULL,
+  ImporterIntNumber VARCHAR(20) NULL,
+  ImporterRFC VARCHAR(20) NULL,
+  ImporterZipCode VARCHAR(10) NULL,
+  ImporterLocation VARCHAR(100) NULL,
+  IsNationalTrading TINYINT(1) NOT NULL DEFAULT 0,
+  IsLinkagePrice TINYINT(1) NOT NULL DEFAULT 0,
+  IsRestricted TINYINT(1) NOT NULL DEFAULT 0,
+  IsConsideration TINYINT(1) NOT NULL DEFAULT 0,
+  IsRoyalty TINYINT(1) NOT NULL DEFAULT 0,
+  NoRelatedExpenses INT NOT NULL DEFAULT 0,
+  Freight INT NOT NULL DEFAULT 0,
+  BuildingExpenses INT NOT NULL DEFAULT 0,
+  Contributions INT NOT NULL DEFAULT 0,
+  Dividends INT NOT NULL DEFAULT 0,
+  IsNotTrading TINYINT(1) NOT NULL DEFAULT 0,
+  IsNotNationalDestiny TINYINT(1) NOT NULL DEFAULT 0,
+  ExistsLinkage TINYINT(1) NOT NULL DEFAULT 0,
+  ExistsRestriction TINYINT(1) NOT NULL DEFAULT 0,
+  ExistsConsideration TINYINT(1) NOT NULL DEFAULT 0,
+  IsIdenticalMethod TINYINT(1) NOT NULL DEFAULT 0,
+  IsSimilarMethod TINYINT(1) NOT NULL DEFAULT 0,
+  IsUnitaryPriceMethod TINYINT(1) NOT NULL DEFAULT 0,
+  IsRebuiltMethod TINYINT(1) NOT NULL DEFAULT 0,
+  IsLawMethod TINYINT(1) NOT NULL DEFAULT 0,
+  RepresentativeName VARCHAR(200) NULL,
+  RepresentativeRFC VARCHAR(20) NULL,
+  ReviewedBy VARCHAR(50) NULL,
+  ReviewedDate DATETIME NULL
+);
+
+-- The rows a release events file load leaves for checking (Pag_AddReleaseOrderEvents' load, Pop_ErrorsResultsLayoutLoaded)
+CREATE TABLE IF NOT EXISTS ST_TemporalLoadRelease (
+  IdTemporalLoadRelease INT NOT NULL AUTO_INCREMENT PRIMARY KEY,
+  IdLoad INT NOT NULL,
+  ReleaseNumber VARCHAR(50) NULL,
+  IsValidDate TINYINT(1) NOT NULL DEFAULT 1,
+  IsValidQuantity TINYINT(1) NOT NULL DEFAULT 1,
+  IsValidAccumulated TINYINT(1) NOT NULL DEFAULT 1,
+  IsValidType TINYINT(1) NOT NULL DEFAULT 1,
+  IsValidTime TINYINT(1) NOT NULL DEFAULT 1
+);
+
+-- The transfers between bank accounts (Transferencias, clsTransferencias.Aplicar): from a charge account to a deposit
+-- account, the deposit type, amount, currency, operation folio (one per charge account), date, hour and comments
+CREATE TABLE IF NOT EXISTS ST_Transferencias (
+  IdTransferencia INT NOT NULL AUTO_INCREMENT PRIMARY KEY,
+  IdCuentaBancariaOrigen INT NOT NULL,
+  IdCuentaBancariaDestino INT NOT NULL,
+  IdTipoDeposito INT NULL,
+  ImporteDeclarado DECIMAL(18,2) NOT NULL,
+  IdMoneda INT NULL,
+  FolioOperacion VARCHAR(50) NOT NULL,
+  Fecha DATETIME NULL,
+  Comentarios VARCHAR(500) NULL,
+  UNIQUE KEY UQ_TransferenciaFolio (IdCuentaBancariaOrigen, FolioOperacion)
+);
+
+-- The log of the files a company transferred (ConsultaBitacoraTransferencias): SAAI M3 files, payments (PAGO) and
+-- payment requests (S.PAGO), with who sent them, when and the pedimento they were for
+CREATE TABLE IF NOT EXISTS GT_BitacoraTransferencias (
+  IdBitacora INT NOT NULL AUTO_INCREMENT PRIMARY KEY,
+  IdCompania INT NOT NULL,
+  Fecha DATETIME NOT NULL,
+  Usuario VARCHAR(50) NOT NULL,
+  Archivo VARCHAR(200) NOT NULL,
+  Tipo VARCHAR(10) NOT NULL,
+  Pedimento VARCHAR(30) NULL
+);
+
+-- The generic layouts (Pag_GenericLayout): each Excel layout a company loads, its file to download, and the cells of
+-- each sheet with the table and field the value goes to
+CREATE TABLE IF NOT EXISTS ST_Layout (
+  IdLayout INT NOT NULL AUTO_INCREMENT PRIMARY KEY,
+  Description VARCHAR(200) NOT NULL,
+  Descripcion VARCHAR(200) NULL,
+  PathFileLayout VARCHAR(300) NULL,
+  Active TINYINT(1) NOT NULL DEFAULT 1
+);
+CREATE TABLE IF NOT EXISTS ST_LayoutDetail (
+  IdLayoutDetail INT NOT NULL AUTO_INCREMENT PRIMARY KEY,
+  IdLayout INT NOT NULL,
+  SheetName VARCHAR(100) NOT NULL,
+  Cell VARCHAR(10) NOT NULL,
+  `Table` VARCHAR(100) NOT NULL,
+  Field VARCHAR(100) NOT NULL,
+  SQLType VARCHAR(30) NOT NULL,
+  Optional TINYINT(1) NOT NULL DEFAULT 0,
+  DefaultValue VARCHAR(100) NULL,
+  DescripcionError VARCHAR(200) NULL,
+  OrderField INT NOT NULL DEFAULT 0,
+  IsDataSerie TINYINT(1) NOT NULL DEFAULT 0,
+  IdSerie INT NULL,
+  IdLayoutForeignKey INT NULL,
+  SQLTypeFK VARCHAR(30) NULL,
+  ValidateUniqueSerieValue TINYINT(1) NOT NULL DEFAULT 0
+);
+
+DELIMITER //
+-- Upload (Pag_DataMassLoading's saveFile, Bulk.BulkInsert) of a PartsByProductionLine file: one staging row
+-- (columns PartNumber, ProductionLine of the layout)
+CREATE OR REPLACE PROCEDURE ST_DataMassLoading_PartsByProductionLines(IN PartNumber VARCHAR(50),
+  IN ProductionLine VARCHAR(50), IN IdProcessingFile INT)
+BEGIN
+  INSERT INTO DataMassLoading_PartsByProductionLine (IdProcessingFile, LineNumber, MaterialNumber)
+  VALUES (IdProcessingFile, ProductionLine, PartNumber);
+END //
+-- Upload of a MaterialTargetQuantities file (layout MaterialNumber, Amount)
+CREATE OR REPLACE PROCEDURE ST_DataMassLoading_MaterialTargetQuantities(IN MaterialNumber VARCHAR(50), IN Amount DECIMAL(18,5),
+  IN IdProcessingFile INT)
+BEGIN
+  INSERT INTO DataMassLoading_MaterialTargetQuantities (IdProcessingFile, MaterialNumber, TargetQuantity)
+  VALUES (IdProcessingFile, MaterialNumber, CAST(Amount AS CHAR));
+END //
+-- Upload of an UpdateMaterialDescriptionSpanish file (layout MaterialNumber, Descripcion)
+CREATE OR REPLACE PROCEDURE ST_DataMassLoading_UpdateMaterialDescriptionSpanish(IN MaterialNumber VARCHAR(100),
+  IN Descripcion VARCHAR(500), IN IdProcessingFile INT)
+BEGIN
+  INSERT INTO DataMassLoading_UpdateMaterialDescriptionSpanish (IdProcessingFile, MaterialNumber, SpanishDescription)
+  VALUES (IdProcessingFile, MaterialNumber, Descripcion);
+END //
+-- MaterialGroupBLL.UpdateInformacionArancelariaMaterialGroup: the group's tariff data (type of material, HTS code and
+-- its country; Parte keeps no tariff unit) given to the group's materials; a value not given (NULL) leaves theirs
+CREATE OR REPLACE PROCEDURE UpdateInformacionArancelariaMaterialGroup(IN IdMaterialGroup INT, IN IdTipoMaterialNew INT,
+  IN IdFraccionNew INT, IN IdUMTNew INT, IN IdPais INT)
+BEGIN
+  UPDATE Parte p LEFT JOIN GT_Fracciones f ON f.IdFraccion = IdFraccionNew
+  SET p.IdTipoMaterial = COALESCE(IdTipoMaterialNew, p.IdTipoMaterial),
+      p.Fraccion = COALESCE(f.Fraccion, p.Fraccion), p.DescripcionFraccion = COALESCE(f.Descripcion, p.DescripcionFraccion),
+      p.IdPais = CASE WHEN f.IdFraccion IS NULL THEN p.IdPais ELSE COALESCE(IdPais, p.IdPais) END
+  WHERE p.IdGroup = IdMaterialGroup;
+END //
+-- GroupMassUpdateHistory (MaterialGroupHistoricBLL.GetMaterialGroupHistory): the changes of the group (NULL: all) made
+-- between the dates (text as the filter gives them: dd/MM/yyyy, MM/dd/yyyy in en-US), with the group, types of material, HTS codes, units and countries before and after by name
+CREATE OR REPLACE PROCEDURE ST_GetMaterialGroupHistory(IN StartDate VARCHAR(30), IN EndDate VARCHAR(30), IN IdGroupMaterial INT,
+  IN Culture TEXT)
+BEGIN
+  DECLARE fmt VARCHAR(10) DEFAULT CASE WHEN Culture = 'en-US' THEN '%m/%d/%Y' ELSE '%d/%m/%Y' END;
+  DECLARE fromDate DATETIME DEFAULT STR_TO_DATE(NULLIF(StartDate, ''), fmt);
+  DECLARE toDate DATETIME DEFAULT STR_TO_DATE(NULLIF(EndDate, ''), fmt);
+  SELECT g.Name AS GroupName, NULL AS InvoiceNumber, NULL AS InvoiceItem, p.NumeroParteCompania AS MaterialNumber,
+         tmo.Nombre AS OldMaterialType, tmn.Nombre AS NewMaterialType, fo.Fraccion AS OldHTSCode, fn.Fraccion AS NewHTSCode,
+         uo.Nombre AS OldTUM, un.Nombre AS NewTUM, po.Nombre AS OldCountry, pn.Nombre AS NewCountry, h.UserLogin AS `User`,
+         h.ModifiedDate
+  FROM ST_MaterialGroupHistoric h JOIN MaterialGroup g ON g.IdMaterial = h.IdMaterialGroup
+    LEFT JOIN Parte p ON p.IdParte = h.IdMaterial
+    LEFT JOIN GT_CATALOGOS tmo ON tmo.IdCatalogo = h.IdTipoMaterialOld LEFT JOIN GT_CATALOGOS tmn ON tmn.IdCatalogo = h.IdTipoMaterialNew
+    LEFT JOIN GT_Fracciones fo ON fo.IdFraccion = h.IdFraccionOld LEFT JOIN GT_Fracciones fn ON fn.IdFraccion = h.IdFraccionNew
+    LEFT JOIN GT_CATALOGOS uo ON uo.IdCatalogo = h.IdUMTOld LEFT JOIN GT_CATALOGOS un ON un.IdCatalogo = h.IdUMTNew
+    LEFT JOIN GT_CATALOGOS po ON po.IdCatalogo = h.IdPaisOld LEFT JOIN GT_CATALOGOS pn ON pn.IdCatalogo = h.IdPaisNew
+  WHERE (IdGroupMaterial IS NULL OR IdGroupMaterial <= 0 OR h.IdMaterialGroup = IdGroupMaterial)
+    AND (fromDate IS NULL OR h.ModifiedDate >= fromDate)
+    AND (toDate IS NULL OR h.ModifiedDate < DATE_ADD(toDate, INTERVAL 1 DAY))
+  ORDER BY h.ModifiedDate, h.IdMaterialGroupHistoric;
+END //
+-- clsPrepedimento.ConsultarBitacoraTransferencias: the company's transfers of a kind (NULL: all), between the dates
+-- (yyyyMMdd, NULL: open) and whose file name holds the text given
+CREATE OR REPLACE PROCEDURE GT_ConsultarBitacoraTransferencias(IN idCompania INT, IN fechaInicial VARCHAR(8),
+  IN fechaFinal VARCHAR(8), IN tipo VARCHAR(10), IN archivo VARCHAR(200), IN culture VARCHAR(10))
+BEGIN
+  SELECT b.Fecha, b.Usuario, b.Archivo, b.Tipo, b.Pedimento
+  FROM GT_BitacoraTransferencias b
+  WHERE b.IdCompania = idCompania
+    AND (tipo IS NULL OR b.Tipo = tipo)
+    AND (fechaInicial IS NULL OR b.Fecha >= STR_TO_DATE(fechaInicial, '%Y%m%d'))
+    AND (fechaFinal IS NULL OR b.Fecha < DATE_ADD(STR_TO_DATE(fechaFinal, '%Y%m%d'), INTERVAL 1 DAY))
+    AND (archivo IS NULL OR b.Archivo LIKE CONCAT('%', archivo, '%'))
+  ORDER BY b.Fecha DESC;
+END //
+-- Upload of a PartsGroup file (layout GroupName, PartNumber, Revision, Deleted)
+CREATE OR REPLACE PROCEDURE ST_DataMassLoading_PartsGroup(IN GroupName VARCHAR(100), IN PartNumber VARCHAR(50),
+  IN Revision VARCHAR(20), IN Deleted CHAR(1), IN IdProcessingFile INT)
+BEGIN
+  INSERT INTO DataMassLoading_PartsGroup (IdProcessingFile, Name, MaterialNumber, Revision, Deleted)
+  VALUES (IdProcessingFile, GroupName, PartNumber, Revision, Deleted);
+END //
+-- Upload of an IdentificadoresXFraccion file (layout Fraccion, Identificador, ValorIdentificador: the identifier's
+-- first complement)
+CREATE OR REPLACE PROCEDURE ST_DataMassLoading_IdentificadoresXFraccion(IN Fraccion VARCHAR(20), IN Identificador VARCHAR(3),
+  IN ValorIdentificador VARCHAR(50), IN IdProcessingFile INT)
+BEGIN
+  INSERT INTO DataMassLoading_IdentificadoresXFraccion (IdProcessingFile, Fraccion, ClaveIdentificador, Complemento1)
+  VALUES (IdProcessingFile, Fraccion, Identificador, ValorIdentificador);
+END //
+-- Upload of an IdentificadoresXMaterial file (layout MaterialNumber, AlowIDKey, Deleted, Empresa)
+CREATE OR REPLACE PROCEDURE ST_DataMassLoading_IdentificadoresXMaterial(IN MaterialNumber VARCHAR(50), IN AlowIDKey VARCHAR(5),
+  IN Deleted CHAR(1), IN Empresa VARCHAR(50), IN IdProcessingFile INT)
+BEGIN
+  INSERT INTO DataMassLoading_IdentificadoresXMaterial (IdProcessingFile, NumeroMaterial, ClaveIdentificador, Deleted, Empresa)
+  VALUES (IdProcessingFile, MaterialNumber, AlowIDKey, Deleted, Empresa);
+END //
+-- TransferGaldaRioFile (the report's data): the company's pedimento sends, by pedimento number, transaction, patent,
+-- customs, result, sent or not and send dates (NULL: any)
+CREATE OR REPLACE PROCEDURE ST_SelectTransferGaldaRioFile(IN idCompany INT, IN culture VARCHAR(10), IN Screen TINYINT,
+  IN Estado VARCHAR(100), IN IDTransaccion VARCHAR(50), IN Pedimento VARCHAR(30), IN Enviado TINYINT, IN Patente VARCHAR(10),
+  IN Aduana VARCHAR(10), IN FechaEnvio DATETIME, IN FechaEnvioF DATETIME)
+BEGIN
+  SELECT p.NumeroPedimento, p.Patente, p.ClaveAduana AS Aduana, t.Intentos, t.Resultado AS Estatus, t.Resultado AS Mensaje,
+         t.Fecha, t.IDTransaccion, t.Enviado
+  FROM ST_TransferGaldaRioFile t JOIN GT_Prepedimento p ON p.IdPrepedimento = t.IdPrepedimento
+  WHERE p.IdCompany = idCompany
+    AND (Estado IS NULL OR t.Resultado LIKE CONCAT('%', Estado, '%'))
+    AND (IDTransaccion IS NULL OR t.IDTransaccion = IDTransaccion)
+    AND (Pedimento IS NULL OR p.NumeroPedimento LIKE CONCAT('%', Pedimento, '%'))
+    AND (Enviado IS NULL OR t.Enviado = Enviado)
+    AND (Patente IS NULL OR p.Patente = Patente)
+    AND (Aduana IS NULL OR p.ClaveAduana = Aduana)
+    AND (FechaEnvio IS NULL OR t.Fecha >= FechaEnvio)
+    AND (FechaEnvioF IS NULL OR t.Fecha < DATE_ADD(FechaEnvioF, INTERVAL 1 DAY))
+  ORDER BY t.Fecha DESC;
+END //
+-- clsPrepedimento.ConsultarHojaCalculoValorAduana (Pag_HojaCalculo): the pre-pedimento's customs value worksheet data,
+-- eight result sets: heading (price paid, freight, insurance, packing, other increments, customs value, patent), goods,
+-- invoices, suppliers, identifiers, signature, annex, goods again
+CREATE OR REPLACE PROCEDURE GT_HojaCalculoValorAduana(IN idPrepedimento INT, IN fechaElaboracion VARCHAR(20),
+  IN userLogin VARCHAR(50))
+BEGIN
+  DECLARE precio DECIMAL(18,2) DEFAULT COALESCE((SELECT SUM(d.CantidadUMC * d.PrecioUnitario) FROM FacturaXPedimento x
+    JOIN FacturaDetalle d ON d.IdFactura = x.IdFactura WHERE x.IdPrepedimento = idPrepedimento), 0);
+  SELECT precio AS PrecioPagado, precio AS PrecioPagado1, COALESCE(p.Seguros, 0) AS Seguros, COALESCE(p.Fletes, 0) AS Fletes,
+         COALESCE(p.Embalajes, 0) AS Embalajes, COALESCE(p.OtrosIncrementables, 0) AS OtrosIncrementables,
+         precio + COALESCE(p.Seguros, 0) + COALESCE(p.Fletes, 0) + COALESCE(p.Embalajes, 0) + COALESCE(p.OtrosIncrementables, 0) AS ValorAduana,
+         p.Patente AS Patente_Numero, p.NumeroPedimento, fechaElaboracion AS FechaElaboracion, userLogin AS Usuario
+  FROM GT_Prepedimento p WHERE p.IdPrepedimento = idPrepedimento;
+  SELECT p.NumeroParteCompania AS NumeroParte, d.Descripcion, d.CantidadUMC AS Cantidad, d.PrecioUnitario FROM FacturaDetalle d
+    LEFT JOIN Parte p ON p.IdParte = d.IdParte JOIN FacturaXPedimento x ON x.IdFactura = d.IdFactura WHERE x.IdPrepedimento = idPrepedimento;
+  SELECT f.NumeroFactura, f.FechaFactura, f.Total FROM Factura f
+    JOIN FacturaXPedimento x ON x.IdFactura = f.IdFactura WHERE x.IdPrepedimento = idPrepedimento;
+  SELECT DISTINCT e.NumeroEntidad, e.RazonSocial, e.RFC FROM Factura f JOIN FacturaXPedimento x ON x.IdFactura = f.IdFactura
+    JOIN GT_ENTIDADES e ON e.IdEntidad = f.IdProveedor WHERE x.IdPrepedimento = idPrepedimento;
+  SELECT i.Clave, i.Descripcion FROM GT_IdentificadoresXPedimento ip JOIN GT_Identificadores i ON i.IdIdentificador = ip.IdIdentificador
+    WHERE ip.IdPrepedimento = idPrepedimento;
+  SELECT userLogin AS Usuario, fechaElaboracion AS FechaElaboracion;
+  SELECT p.NumeroPedimento, p.ClaveAduana FROM GT_Prepedimento p WHERE p.IdPrepedimento = idPrepedimento;
+  SELECT p.NumeroParteCompania AS NumeroParte, d.Descripcion, d.CantidadUMC AS Cantidad FROM FacturaDetalle d
+    LEFT JOIN Parte p ON p.IdParte = d.IdParte JOIN FacturaXPedimento x ON x.IdFactura = d.IdFactura WHERE x.IdPrepedimento = idPrepedimento;
+END //
+-- clsTransferencias.Aplicar: a new transfer (IdTransferencia NULL) or the update of one (Fecha yyyyMMdd, Hora HH:mm);
+-- returns its id
+CREATE OR REPLACE PROCEDURE ST_AplicaTransferencias(IN IdTransferencia INT, IN IdCuentaBancariaOrigen INT,
+  IN IdCuentaBancariaDestino INT, IN IdTipoDeposito INT, IN ImporteDeclarado DECIMAL(18,2), IN IdMoneda INT,
+  IN FolioOperacion VARCHAR(50), IN Fecha VARCHAR(8), IN Hora VARCHAR(5), IN Comentarios VARCHAR(500))
+BEGIN
+  DECLARE cuando DATETIME DEFAULT STR_TO_DATE(CONCAT(COALESCE(Fecha, DATE_FORMAT(NOW(), '%Y%m%d')), ' ', COALESCE(Hora, '00:00')), '%Y%m%d %H:%i');
+  IF IdTransferencia IS NULL OR IdTransferencia <= 0 THEN
+    INSERT INTO ST_Transferencias (IdCuentaBancariaOrigen, IdCuentaBancariaDestino, IdTipoDeposito, ImporteDeclarado, IdMoneda,
+      FolioOperacion, Fecha, Comentarios)
+    VALUES (IdCuentaBancariaOrigen, IdCuentaBancariaDestino, IdTipoDeposito, ImporteDeclarado, IdMoneda, FolioOperacion, cuando,
+      Comentarios);
+    SELECT LAST_INSERT_ID() AS IdTransferencia;
+  ELSE
+    UPDATE ST_Transferencias t SET t.IdCuentaBancariaOrigen = IdCuentaBancariaOrigen, t.IdCuentaBancariaDestino = IdCuentaBancariaDestino,
+      t.IdTipoDeposito = IdTipoDeposito, t.ImporteDeclarado = ImporteDeclarado, t.IdMoneda = IdMoneda,
+      t.FolioOperacion = FolioOperacion, t.Fecha = cuando, t.Comentarios = Comentarios
+    WHERE t.IdTransferencia = IdTransferencia;
+    SELECT IdTransferencia;
+  END IF;
+END //
+-- Upload of a PermisosXMaterial file (layout MaterialNumber, AllowPermisosKey, Deleted, Empresa)
+CREATE OR REPLACE PROCEDURE ST_DataMassLoading_PermisosXMaterial(IN MaterialNumber VARCHAR(50), IN AllowPermisosKey VARCHAR(50),
+  IN Deleted CHAR(1), IN Empresa VARCHAR(50), IN IdProcessingFile INT)
+BEGIN
+  INSERT INTO DataMassLoading_PermisosXMaterial (IdProcessingFile, NumeroMaterial, ClavePermiso, Deleted, Empresa)
+  VALUES (IdProcessingFile, MaterialNumber, AllowPermisosKey, Deleted, Empresa);
+END //
+DELIMITER ;
+
+-- A production line and a part of the seeded company, for a parts-by-line file to name
+INSERT IGNORE INTO Line (IdLine, IdCompany, Number, Description) VALUES (2401, 1, 'L-24A', 'Línea 24A');
+INSERT IGNORE INTO Parte (IdParte, IdCompania, NumeroParteCompania, Tipo, DescParte, IdGroup) VALUES (2401, 1, 'P-24001', 'P', 'Parte 24001', 1);
+-- Two transfers of the seeded company in its log
+INSERT IGNORE INTO GT_BitacoraTransferencias (IdBitacora, IdCompania, Fecha, Usuario, Archivo, Tipo, Pedimento) VALUES
+  (2401, 1, '2026-11-03 10:15:00', 'admin', 'M3924001.001', 'SAAIM3', '26 24 3924 6000001'),
+  (2402, 1, '2026-11-04 12:30:00', 'admin', 'PAGO24002.txt', 'PAGO', '26 24 3924 6000002');
+-- Two generic layouts and the cells of the first
+INSERT IGNORE INTO ST_Layout (IdLayout, Description, Descripcion, PathFileLayout) VALUES
+  (2401, 'Import-Export Form', 'Pedimento', '~/Layout/ImportExportForm.xlsx'),
+  (2402, 'Production lines', 'Líneas de producción', '~/Layout/ProductionLines.xlsx');
+INSERT IGNORE INTO ST_LayoutDetail (IdLayoutDetail, IdLayout, SheetName, Cell, `Table`, Field, SQLType, OrderField) VALUES
+  (2401, 2402, 'Lines', 'A', 'Line', 'Number', 'varchar', 1),
+  (2402, 2402, 'Lines', 'B', 'Line', 'Description', 'varchar', 2);
+-- Two processing files of the seeded company: a parts-by-line file processed (its good row and its bad one) and a
+-- target quantities file not started
+INSERT IGNORE INTO ProcessingFiles (IdProcessingFile, ProcessStatusType, IdCompany, IdTableByProcessType, IdProcessParent,
+  UploaderUser, ProcessingFileLengthKB, TotalRecords, ProcessedRecords, Hits, Culture, UploadDateUTC, LastStatusChangedUTC,
+  LastModificationDateUTC) VALUES
+  (2401, 'Completed', 1, 5, 5, 'admin', 1, 2, 2, 1, 'es-MX', '2026-11-02 16:00:00', '2026-11-02 16:01:00', '2026-11-02 16:01:00'),
+  (2402, 'Pending', 1, 6, 6, 'admin', 1, 1, 0, 0, 'es-MX', '2026-11-05 17:00:00', NULL, '2026-11-05 17:00:00');
+INSERT IGNORE INTO ProcessingFilesDetails (IdProcessingFilesDetails, IdProcessingFile, IdTableByProcessType, ProcessStatusType,
+  ProcessingFileLengthKB, TotalRecords, ProcessedRecords, Hits) VALUES
+  (2401, 2401, 5, 'Completed', 1, 2, 2, 1), (2402, 2402, 6, 'Pending', 1, 1, 0, 0);
+INSERT IGNORE INTO DataMassLoading_PartsByProductionLine (IdDataMassLoading_PartsByProductionLine, IdProcessingFile, LineNumber,
+  MaterialNumber, IdLine, IdParte, IsValid, LogMessage) VALUES
+  (2401, 2401, 'L-24A', 'P-24001', 2401, 2401, 1, NULL), (2402, 2401, 'L-99', 'P-24001', NULL, 2401, 0, 'Número de línea inválido :L-99<br> ');
+INSERT IGNORE INTO DataMassLoading_MaterialTargetQuantities (IdDataMassLoading_MaterialTargetQuantities, IdProcessingFile,
+  MaterialNumber, TargetQuantity) VALUES (2401, 2402, 'P-24001', '200');
+-- A release events load (2401) with a good row and one of a bad date and quantity
+INSERT IGNORE INTO ST_TemporalLoadRelease (IdTemporalLoadRelease, IdLoad, ReleaseNumber, IsValidDate, IsValidQuantity) VALUES
+  (2401, 2401, 'REL-2401', 1, 1), (2402, 2401, 'REL-2402', 0, 0);
