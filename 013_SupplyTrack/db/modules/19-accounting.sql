@@ -206,7 +206,8 @@ BEGIN
          c.IdPais, c.IdEstado, c.IdCiudad, c.Telefono, c.Fax, c.Email,
          CASE WHEN c.Activo = 1 THEN 'True' ELSE 'False' END AS Activo, c.ResponsableCuenta, c.IdMoneda,
          c.MinimumBalance, c.DayBalance, c.ClaveBanco, c.PECE, c.IdEntidad, e.RazonSocial, e.RFC AS TaxID,
-         m.Codigo AS Moneda
+         m.Codigo AS Moneda,
+         IFNULL((SELECT mv.Saldo FROM ST_Movimiento mv WHERE mv.IdCuenta = c.IdCuenta ORDER BY mv.Fecha DESC, mv.IdMovimiento DESC LIMIT 1), 0) AS Saldo
   FROM ST_CuentasBancarias c
     JOIN GT_ENTIDADES e ON e.IdEntidad = c.IdEntidad
     LEFT JOIN GT_CATALOGOS b ON b.IdCatalogo = c.IdBanco

@@ -70,14 +70,14 @@
     <asp:DataGrid ID="grdClientes" runat="server" AutoGenerateColumns="false" OnSelectedIndexChanged="grdClientes_SelectedIndexChanged">
         <Columns>
             <asp:BoundColumn DataField="IdCuenta" /><asp:BoundColumn DataField="NumeroCuenta" /><asp:BoundColumn DataField="Banco" />
-            <asp:BoundColumn DataField="Sucursal" /><asp:BoundColumn DataField="RazonSocial" /><asp:TemplateColumn />
+            <asp:BoundColumn DataField="Sucursal" /><asp:BoundColumn DataField="RazonSocial" /><asp:BoundColumn DataField="Saldo" />
             <asp:BoundColumn DataField="Moneda" /><asp:BoundColumn DataField="IdBanco" /><asp:ButtonColumn CommandName="Select" />
         </Columns>
     </asp:DataGrid>
     <asp:DataGrid ID="grdProveedores" runat="server" AutoGenerateColumns="false" OnSelectedIndexChanged="grdProveedores_SelectedIndexChanged">
         <Columns>
             <asp:BoundColumn DataField="IdCuenta" /><asp:BoundColumn DataField="NumeroCuenta" /><asp:BoundColumn DataField="Banco" />
-            <asp:BoundColumn DataField="Sucursal" /><asp:BoundColumn DataField="RazonSocial" /><asp:TemplateColumn />
+            <asp:BoundColumn DataField="Sucursal" /><asp:BoundColumn DataField="RazonSocial" /><asp:BoundColumn DataField="Saldo" />
             <asp:BoundColumn DataField="Moneda" /><asp:BoundColumn DataField="IdBanco" /><asp:ButtonColumn CommandName="Select" />
         </Columns>
     </asp:DataGrid>
