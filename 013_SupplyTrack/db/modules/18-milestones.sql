@@ -1,0 +1,36 @@
+-- Module 18 (milestones, tasks, notifications and exceptions): the rights its pages check and the menu's options
+-- (GT_OBJECTS, granted to the seeded administrator's group 1), the module's own tables and a few rows of what its
+-- pages list. Re-runnable.
+
+-- Pages (Type P, the menu's Role) and the rights inside them (Type R). The ids the pages check: Pag_Comment 1200 (1187
+-- hides its search: not granted), Pag_EventManagement 1165, Pag_Milestone 1339 (edit), Pag_AddNotificationsCopy 1263
+-- (1264: every user's copies), Pop_WorkSchedule 1358-1362 (by the entity's type); the pages that check none get ids
+-- of module 18 (11801-11813).
+INSERT IGNORE INTO GT_OBJECTS (IdObject, IdObjectP, Type, Nombre, Name, Url) VALUES
+  (11801, NULL, 'P', 'Causas de excepción', 'Exception causes', '/WEB/Forms/Pag_AddCauses.aspx'),
+  (1263, NULL, 'P', 'Copias de notificaciones', 'Notification copies', '/WEB/Forms/Pag_AddNotificationsCopy.aspx'),
+  (1264, 1263, 'R', 'Copias de notificaciones de todos los usuarios', 'Every user''s notification copies', NULL),
+  (1200, NULL, 'P', 'Comentarios', 'Comments', '/WEB/Forms/Pag_Comment.aspx'),
+  (1187, 1200, 'R', 'Comentarios sin búsqueda', 'Comments without search', NULL),
+  (1165, NULL, 'P', 'Administración de eventos', 'Event management', '/WEB/Forms/Pag_EventManagement.aspx'),
+  (1339, NULL, 'P', 'Hitos', 'Milestones', '/WEB/Forms/Pag_Milestone.aspx'),
+  (11802, NULL, 'P', 'Configuración de hitos de la compañía', 'Company milestone configuration', '/WEB/Forms/Pag_MilestoneConfiguration.aspx'),
+  (11803, NULL, 'P', 'Configuración de hitos por proveedor o cliente', 'Supplier or customer milestone configuration', '/WEB/Forms/Pag_MilestoneConfiguration.aspx?Custom=1'),
+  (11804, NULL, 'P', 'Descripciones de hitos', 'Milestone descriptions', '/WEB/Forms/Pag_MilestoneConfigurationDescription.aspx'),
+  (11805, NULL, 'P', 'Layout de configuración de hitos', 'Milestone configuration layout', '/WEB/Forms/Pag_MilestoneConfigurationLayout.aspx'),
+  (11806, NULL, 'P', 'Confirmación de hitos', 'Milestone confirmation', '/WEB/Forms/Pag_MilestoneConfirmation.aspx'),
+  (11807, NULL, 'P', 'Administración de hitos', 'Milestone management', '/WEB/Forms/Pag_MilestoneManagement.aspx'),
+  (11808, NULL, 'P', 'Configuración de notificaciones', 'Notification configuration', '/WEB/Forms/Pag_NotificationConfiguration.aspx'),
+  (11809, NULL, 'P', 'Ventana de servicio', 'Service window', '/WEB/Forms/Pag_ServiceWindow.aspx'),
+  (11810, NULL, 'P', 'Ventana de sincronización', 'Sync window', '/WEB/Forms/Pag_SyncWindow.aspx'),
+  (11811, NULL, 'P', 'Tarea programada', 'Scheduled task', '/WEB/Forms/Pag_TaskEdit.aspx'),
+  (11812, NULL, 'P', 'Buscar tareas programadas', 'Search scheduled tasks', '/WEB/Forms/Pag_TaskSearch.aspx'),
+  (1358, NULL, 'R', 'Horario de trabajo de ubicaciones', 'Locations'' work schedule', NULL),
+  (1359, NULL, 'R', 'Horario de trabajo de proveedores', 'Suppliers'' work schedule', NULL),
+  (1360, NULL, 'R', 'Horario de trabajo de maquiladoras', 'Maquiladoras'' work schedule', NULL),
+  (1361, NULL, 'R', 'Horario de trabajo de transportistas', 'Carriers'' work schedule', NULL),
+  (1362, NULL, 'R', 'Horario de trabajo de agentes aduanales', 'Customs brokers'' work schedule', NULL);
+INSERT IGNORE INTO GT_OBJECTSXGROUPS (IdGroup, IdObject) VALUES
+  (1, 11801), (1, 1263), (1, 1264), (1, 1200), (1, 1165), (1, 1339), (1, 11802), (1, 11803), (1, 11804), (1, 11805),
+  (1, 11806), (1, 11807), (1, 11808), (1, 11809), (1, 11810), (1, 11811), (1, 11812), (1, 1358), (1, 1359), (1, 1360),
+  (1, 1361), (1, 1362);

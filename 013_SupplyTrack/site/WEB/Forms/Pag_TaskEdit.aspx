@@ -1,0 +1,38 @@
+<%@ Page Language="C#" AutoEventWireup="true" MasterPageFile="~/Masters/MasterDefault.master" Inherits="SupplyTrack.WEB.Forms.Pag_TaskEdit" %>
+<%-- Pag_TaskEdit (module 18): a scheduled task (?IdTask=N; none: a new one): its code, data, schedule and limits, saved by
+     Apply; its run counters and log below; Execute opens Pag_TaskExecute. --%>
+<%@ Register TagPrefix="uc" TagName="NumberField" Src="~/WEB/UserControls/NumberField.ascx" %>
+<%@ Register TagPrefix="uc" TagName="DateTimePicker" Src="~/WEB/UserControls/DateTimePicker.ascx" %>
+<asp:Content ID="Content1" ContentPlaceHolderID="ContentPlaceHolder1" runat="server">
+    <asp:Image ID="imgStatus" runat="server" /> <asp:Label ID="lblStatus" runat="server" />
+    <table>
+        <tr><td>TaskCode</td><td><asp:TextBox ID="valTaskCode" runat="server" /></td></tr>
+        <tr><td>TaskData</td><td><asp:TextBox ID="valTaskData" runat="server" /></td></tr>
+        <tr><td>NextExecutionDateUTC</td><td><uc:DateTimePicker ID="valNextExecutionDateUTC" runat="server" /></td></tr>
+        <tr><td>AdditionAmount</td><td><uc:NumberField ID="valAdditionAmount" runat="server" />
+            <asp:DropDownList ID="valAdditionUnit" runat="server"><asp:ListItem Value="MONTH" /><asp:ListItem Value="DAY" /><asp:ListItem Value="HOUR" /><asp:ListItem Value="MIN" /><asp:ListItem Value="SEC" /></asp:DropDownList></td></tr>
+        <tr><td>HoursRangeUTC</td><td><asp:TextBox ID="valHoursRangeUTC" runat="server" /></td></tr>
+        <tr><td>RecoverySeconds</td><td><uc:NumberField ID="valRecoverySeconds" runat="server" /></td></tr>
+        <tr><td>MaxBusyMinutes</td><td><uc:NumberField ID="valMaxBusyMinutes" runat="server" /></td></tr>
+        <tr><td>MaxErrors</td><td><uc:NumberField ID="valMaxErrors" runat="server" /></td></tr>
+        <tr><td>Active</td><td><asp:CheckBox ID="valActive" runat="server" /></td></tr>
+    </table>
+    <asp:Button ID="btnApply" runat="server" Text="Apply" OnClick="btnApply_Click" />
+    <asp:Button ID="btnExecute" runat="server" Text="Execute" OnClick="btnExecute_Click" />
+    <asp:Label ID="lblActionError" runat="server" />
+    <asp:PlaceHolder ID="phDetails" runat="server">
+        <asp:Label ID="lblCountExecutions" runat="server" /> <asp:Label ID="lblCountErrors" runat="server" />
+        <asp:Label ID="lblBusyStartDateUTC" runat="server" /> <asp:Label ID="lblSecondsPerBusyAvg" runat="server" />
+        <asp:Label ID="lblLastTickDateUTC" runat="server" /> <asp:Label ID="lblSecondsPerTickAvg" runat="server" />
+        <asp:Label ID="lblLastExecutionDateUTC" runat="server" /> <asp:Label ID="lblLastExecutionError" runat="server" />
+        <asp:TextBox ID="lblLastExecutionMessage" runat="server" TextMode="MultiLine" ReadOnly="true" />
+        <asp:GridView ID="grdLog" runat="server" AutoGenerateColumns="false">
+            <Columns>
+                <asp:BoundField DataField="ExecutionDateUTC" />
+                <asp:TemplateField><ItemTemplate><%# time((DateTime)Eval("ExecutionDateUTC"), (DateTime?)Eval("EndDateUTC")) %></ItemTemplate></asp:TemplateField>
+                <asp:TemplateField><ItemTemplate><%# format(Eval("Error")) %></ItemTemplate></asp:TemplateField>
+                <asp:TemplateField><ItemTemplate><%# format(Eval("ResultMessage")) %></ItemTemplate></asp:TemplateField>
+            </Columns>
+        </asp:GridView>
+    </asp:PlaceHolder>
+</asp:Content>
