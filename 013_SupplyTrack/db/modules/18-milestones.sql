@@ -34,3 +34,15 @@ INSERT IGNORE INTO GT_OBJECTSXGROUPS (IdGroup, IdObject) VALUES
   (1, 11801), (1, 1263), (1, 1264), (1, 1200), (1, 1165), (1, 1339), (1, 11802), (1, 11803), (1, 11804), (1, 11805),
   (1, 11806), (1, 11807), (1, 11808), (1, 11809), (1, 11810), (1, 11811), (1, 11812), (1, 1358), (1, 1359), (1, 1360),
   (1, 1361), (1, 1362);
+
+-- The addresses that get a copy of a user's notifications in a company (Pag_AddNotificationsCopy)
+CREATE TABLE IF NOT EXISTS ST_NotificationsCopy (
+  Login VARCHAR(50) NOT NULL,
+  IdCompany INT NOT NULL,
+  CopyMail VARCHAR(1000) NOT NULL,
+  Active BIT NOT NULL DEFAULT 1,
+  PRIMARY KEY (Login, IdCompany)
+);
+INSERT IGNORE INTO ST_NotificationsCopy (Login, IdCompany, CopyMail, Active) VALUES
+  ('jperez', 1, 'jperez.copy@supplytrack.example', 1),
+  ('operador', 1, 'supervisor@supplytrack.example', 0);
