@@ -7,5 +7,8 @@ namespace SupplyTrack.Objects
     [Serializable]
     public class CriterioEvaluacion
     {
+        // the fields Pag_AddCauses binds its criteria list to (DataValueField, DataTextField)
+        public int IdCriterioEvaluacion { get; set; }
+        public string Description { get; set; }
     }
 }

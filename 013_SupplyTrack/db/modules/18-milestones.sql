@@ -46,3 +46,22 @@ CREATE TABLE IF NOT EXISTS ST_NotificationsCopy (
 INSERT IGNORE INTO ST_NotificationsCopy (Login, IdCompany, CopyMail, Active) VALUES
   ('jperez', 1, 'jperez.copy@supplytrack.example', 1),
   ('operador', 1, 'supervisor@supplytrack.example', 0);
+
+-- The evaluation criteria of the exception causes, and each cause's description by language (Pag_AddCauses)
+CREATE TABLE IF NOT EXISTS ST_CriterioEvaluacion (
+  IdCriterioEvaluacion INT PRIMARY KEY,
+  Descripcion VARCHAR(200) NOT NULL,
+  Description VARCHAR(200) NOT NULL
+);
+INSERT IGNORE INTO ST_CriterioEvaluacion (IdCriterioEvaluacion, Descripcion, Description) VALUES
+  (1, 'Tiempo', 'Time'), (2, 'Calidad', 'Quality');
+CREATE TABLE IF NOT EXISTS ST_CausaLng (
+  IdCausaLng INT AUTO_INCREMENT PRIMARY KEY,
+  IdCausa INT NOT NULL,
+  Culture VARCHAR(10) NOT NULL,
+  Description VARCHAR(500) NOT NULL,
+  UNIQUE KEY (IdCausa, Culture)
+);
+INSERT IGNORE INTO ST_CausaLng (IdCausa, Culture, Description) VALUES
+  (1, 'es-MX', 'Retraso del proveedor'), (1, 'en-US', 'Supplier delay'),
+  (2, 'es-MX', 'Documentacion incompleta'), (2, 'en-US', 'Incomplete documents');
