@@ -2563,3 +2563,12 @@ CREATE TABLE IF NOT EXISTS GT_RelacionCatalogos (
   IdCatalogoH INT NOT NULL,
   PRIMARY KEY (IdCatalogoP, IdCatalogoH)
 );
+-- The notifications' templates (module 18's Pop_Notifications writes them; the business events' notifications read
+-- their recipients and contents by IdNotificationTemplate)
+CREATE TABLE IF NOT EXISTS ST_NotificationTemplate (
+  IdNotificationTemplate INT AUTO_INCREMENT PRIMARY KEY,
+  TemplateCode VARCHAR(100) NULL,
+  ModifiedDate DATETIME NULL,
+  Active TINYINT(1) NOT NULL DEFAULT 1,
+  IdNotificationTemplateFather INT NULL
+);

@@ -7,6 +7,9 @@ namespace SupplyTrack.Objects
     [Serializable]
     public class BusinessEvent
     {
+        // the columns of Pag_NotificationConfiguration's grid: whether the event has notifications, its document type's name
+        public bool HasNotification { get; set; }
+        public string DocumentType { get; set; }
         public bool Active { get; set; }
         public string EventCode { get; set; }
         public int IdBusinessEvent { get; set; } = -1;

@@ -166,7 +166,7 @@ namespace SupplyTrack.WEB.Forms
             MilestoneConfig milstConfig;
             //end
 
-            object[] milestones = lista as object[];
+            object[] milestones = lista as object[] ?? (lista as System.Collections.ArrayList)?.ToArray(); // Mono's JSON reader gives an ArrayList
             int con = 1;
             bool isMove = false;
                         
@@ -220,7 +220,7 @@ namespace SupplyTrack.WEB.Forms
                                     else
                                         if (entry.Key.Equals("children"))
                                         {
-                                            object[] childs = entry.Value as object[];
+                                            object[] childs = entry.Value as object[] ?? (entry.Value as System.Collections.ArrayList)?.ToArray(); // Mono's JSON reader gives an ArrayList
                                             foreach (object c in childs)
                                             {
                                                 Dictionary<string, object> itemChild = c as Dictionary<string, object>;
@@ -280,7 +280,7 @@ namespace SupplyTrack.WEB.Forms
             IList<MilestoneConfig> lsMilestoneConfig = new List<MilestoneConfig>();
             MilestoneConfig milstConfig;
 
-            object[] milestones = lista as object[];
+            object[] milestones = lista as object[] ?? (lista as System.Collections.ArrayList)?.ToArray(); // Mono's JSON reader gives an ArrayList
             int consecutive = 1;
 
             foreach (object m in milestones)
@@ -302,7 +302,7 @@ namespace SupplyTrack.WEB.Forms
                     else
                         if (entry.Key.Equals("children"))
                         {
-                            object[] childs = entry.Value as object[];
+                            object[] childs = entry.Value as object[] ?? (entry.Value as System.Collections.ArrayList)?.ToArray(); // Mono's JSON reader gives an ArrayList
                             foreach (object c in childs)
                             {
                                 Dictionary<string, object> itemChild = c as Dictionary<string, object>;

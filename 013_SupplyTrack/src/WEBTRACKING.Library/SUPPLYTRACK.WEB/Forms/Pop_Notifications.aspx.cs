@@ -733,7 +733,7 @@ namespace SupplyTrack.WEB.Forms
             NotificationRecipient _objNotRcpt;
             NotificationContent _objNotContent;
 
-            object[] _arrayNotifications = notifications as object[];
+            object[] _arrayNotifications = notifications as object[] ?? (notifications as System.Collections.ArrayList)?.ToArray(); // Mono's JSON reader gives an ArrayList
             bool isCustomUpdated = false;
 
             if (IdMC != null && IdSupCust != null)
@@ -931,7 +931,7 @@ namespace SupplyTrack.WEB.Forms
                     }
 
                     // Content
-                    object[] _notContent = _notification["Content"] as object[];
+                    object[] _notContent = _notification["Content"] as object[] ?? (_notification["Content"] as System.Collections.ArrayList)?.ToArray(); // Mono's JSON reader gives an ArrayList
 
                     foreach (object content in _notContent)
                     {
