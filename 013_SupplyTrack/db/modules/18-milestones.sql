@@ -65,3 +65,26 @@ CREATE TABLE IF NOT EXISTS ST_CausaLng (
 INSERT IGNORE INTO ST_CausaLng (IdCausa, Culture, Description) VALUES
   (1, 'es-MX', 'Retraso del proveedor'), (1, 'en-US', 'Supplier delay'),
   (2, 'es-MX', 'Documentacion incompleta'), (2, 'en-US', 'Incomplete documents');
+
+-- The disputes of an exception: the review requested with its reason, the reviewer's comment, open while Active
+CREATE TABLE IF NOT EXISTS ST_ExceptionDispute (
+  IdExceptionDispute INT AUTO_INCREMENT PRIMARY KEY,
+  IdException INT NOT NULL,
+  IdCompany INT NOT NULL,
+  Reason VARCHAR(200) NULL,
+  Requester VARCHAR(50) NULL,
+  RequestDate DATETIME NULL,
+  ReviewComment VARCHAR(200) NULL,
+  ReviewedBy VARCHAR(50) NULL,
+  ReviewDate DATETIME NULL,
+  Approved TINYINT(1) NULL,
+  IdFactorActor INT NULL,
+  IdFactorEntity INT NULL,
+  Active TINYINT(1) NOT NULL DEFAULT 1
+);
+-- an exception of module 09's max/min request 9001 (under shipment) to dispute
+INSERT IGNORE INTO ST_ExceptionTrack (IdException, Compania, DocumentType, IdDocument, IdCausa, Critico, Status, Fecha, Observaciones, Login, CreatedBy) VALUES
+  (1801, 1, 'MaxMinEvent', 9001, 9901, 0, 'A', '2026-11-29 12:00:00', 'Llegaron 80 de 100 piezas', 'admin', 'admin');
+INSERT IGNORE INTO ST_ExceptionDispute (IdExceptionDispute, IdException, IdCompany, Reason, Requester, RequestDate, Active) VALUES
+  (1, 1801, 1, 'El proveedor envió las 100 piezas', 'jperez', '2026-11-30 10:00:00', 1),
+  (2, 401, 1, 'Revisión anterior', 'operador', '2026-11-20 09:00:00', 0);

@@ -27,6 +27,7 @@ namespace SupplyTrack.DAL
         /// <returns></returns>
         public IList<Causa> SelectCausaAll()
         {
+            if (mapper == null) mapper = Mapper.Instance();
             return mapper.QueryForList<Causa>("SelectCausaAll", null);
         }
         /// <summary>
