@@ -82,9 +82,16 @@ CREATE TABLE IF NOT EXISTS ST_ExceptionDispute (
   IdFactorEntity INT NULL,
   Active TINYINT(1) NOT NULL DEFAULT 1
 );
--- an exception of module 09's max/min request 9001 (under shipment) to dispute
+-- an exception of module 09's max/min request 9002 (under shipment) to dispute
 INSERT IGNORE INTO ST_ExceptionTrack (IdException, Compania, DocumentType, IdDocument, IdCausa, Critico, Status, Fecha, Observaciones, Login, CreatedBy) VALUES
-  (1801, 1, 'MaxMinEvent', 9001, 9901, 0, 'A', '2026-11-29 12:00:00', 'Llegaron 80 de 100 piezas', 'admin', 'admin');
+  (1801, 1, 'MaxMinEvent', 9002, 9901, 0, 'A', '2026-11-29 12:00:00', 'Llegaron 80 de 100 piezas', 'admin', 'admin');
 INSERT IGNORE INTO ST_ExceptionDispute (IdExceptionDispute, IdException, IdCompany, Reason, Requester, RequestDate, Active) VALUES
   (1, 1801, 1, 'El proveedor envió las 100 piezas', 'jperez', '2026-11-30 10:00:00', 1),
   (2, 401, 1, 'Revisión anterior', 'operador', '2026-11-20 09:00:00', 0);
+
+-- The company's inbound milestones customised for supplier 9001 (IdMilestoneConfigCustom: the company's milestone),
+-- which Pag_MilestoneManagement offers for that supplier's documents
+INSERT IGNORE INTO ST_MilestoneConfig (IdMilestoneConfig, IdCompany, IdSupplierCustomer, IdMilestoneConfigCustom, Code, Descripcion,
+    Description, IdMilestoneStatus, Consecutive, IsBase, Exception, Enabled, Inbound, Active) VALUES
+  (1801, 1, 9001, 1, 'ARR', 'Arribo a puerto', 'Port arrival', 1, 1, 1, 0, 1, 1, 1),
+  (1802, 1, 9001, 3, 'DLV', 'Entrega final', 'Final delivery', 2, 3, 1, 0, 1, 1, 1);
