@@ -95,3 +95,35 @@ INSERT IGNORE INTO ST_MilestoneConfig (IdMilestoneConfig, IdCompany, IdSupplierC
     Description, IdMilestoneStatus, Consecutive, IsBase, Exception, Enabled, Inbound, Active) VALUES
   (1801, 1, 9001, 1, 'ARR', 'Arribo a puerto', 'Port arrival', 1, 1, 1, 0, 1, 1, 1),
   (1802, 1, 9001, 3, 'DLV', 'Entrega final', 'Final delivery', 2, 3, 1, 0, 1, 1, 1);
+
+-- The milestones of documents (by their ST_DocumentReference row and the configuration they fulfil), and the
+-- milestones programmed after another one (source -> target, hours after it)
+CREATE TABLE IF NOT EXISTS ST_Milestone (
+  IdMilestone INT AUTO_INCREMENT PRIMARY KEY,
+  IdMilestoneConfig INT NOT NULL,
+  IdDocumentReference INT NOT NULL,
+  MilestoneCode VARCHAR(50) NULL,
+  Description VARCHAR(200) NULL,
+  Exception TINYINT(1) NOT NULL DEFAULT 0,
+  ExecutionDate DATETIME NULL,
+  IdConfirmation INT NULL,
+  IdException INT NULL,
+  IdSupplierCustomerTarget INT NULL,
+  Responsible VARCHAR(50) NULL,
+  Manual TINYINT(1) NOT NULL DEFAULT 0,
+  PendingSynchronization TINYINT(1) NOT NULL DEFAULT 0,
+  Status VARCHAR(20) NULL,
+  Notes VARCHAR(500) NULL
+);
+CREATE TABLE IF NOT EXISTS ST_MilestoneConfigProgram (
+  IdMilestoneConfigProgram INT AUTO_INCREMENT PRIMARY KEY,
+  IdMilestoneConfigSource INT NOT NULL,
+  IdMilestoneConfigTarget INT NOT NULL,
+  HoursAfterAmount DECIMAL(10,2) NULL,
+  HoursBeforeDeliveryDate DECIMAL(10,2) NULL,
+  Active TINYINT(1) NOT NULL DEFAULT 1,
+  Description VARCHAR(200) NULL
+);
+INSERT IGNORE INTO ST_MilestoneConfigProgram (IdMilestoneConfigProgram, IdMilestoneConfigSource, IdMilestoneConfigTarget, HoursAfterAmount, Active, Description) VALUES
+  (1, 1, 3, 48, 1, 'Entrega 48 h después del arribo'),
+  (2, 1, 2, 24, 0, 'Retraso si no hay arribo en 24 h');
