@@ -127,3 +127,14 @@ CREATE TABLE IF NOT EXISTS ST_MilestoneConfigProgram (
 INSERT IGNORE INTO ST_MilestoneConfigProgram (IdMilestoneConfigProgram, IdMilestoneConfigSource, IdMilestoneConfigTarget, HoursAfterAmount, Active, Description) VALUES
   (1, 1, 3, 48, 1, 'Entrega 48 h después del arribo'),
   (2, 1, 2, 24, 0, 'Retraso si no hay arribo en 24 h');
+
+-- The users responsible of a milestone of the company (IdMilestoneConfig) or of its customisation (IdMilestoneConfigCustom)
+CREATE TABLE IF NOT EXISTS ST_MilestoneResponsible (
+  IdMilestoneResponsible INT AUTO_INCREMENT PRIMARY KEY,
+  IdMilestoneConfig INT NULL,
+  IdMilestoneConfigCustom INT NULL,
+  Login VARCHAR(50) NOT NULL,
+  Active TINYINT(1) NOT NULL DEFAULT 1
+);
+INSERT IGNORE INTO ST_MilestoneResponsible (IdMilestoneResponsible, IdMilestoneConfig, Login, Active) VALUES
+  (1, 1, 'jperez', 1), (2, 3, 'operador', 1);
