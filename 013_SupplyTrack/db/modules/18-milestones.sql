@@ -138,3 +138,14 @@ CREATE TABLE IF NOT EXISTS ST_MilestoneResponsible (
 );
 INSERT IGNORE INTO ST_MilestoneResponsible (IdMilestoneResponsible, IdMilestoneConfig, Login, Active) VALUES
   (1, 1, 'jperez', 1), (2, 3, 'operador', 1);
+
+-- The causes an exception milestone may have (one of them the default), with their cause factor
+CREATE TABLE IF NOT EXISTS ST_MilestoneConfigCause (
+  IdMilestoneConfigCause INT AUTO_INCREMENT PRIMARY KEY,
+  IdMilestoneConfig INT NOT NULL,
+  IdCausa INT NOT NULL,
+  IdCauseFactor INT NULL,
+  DefaultCause TINYINT(1) NOT NULL DEFAULT 0
+);
+INSERT IGNORE INTO ST_MilestoneConfigCause (IdMilestoneConfigCause, IdMilestoneConfig, IdCausa, IdCauseFactor, DefaultCause) VALUES
+  (1, 2, 1, NULL, 1), (2, 2, 2, NULL, 0);

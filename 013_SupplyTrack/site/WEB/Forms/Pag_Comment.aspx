@@ -1,0 +1,56 @@
+<%@ Page Language="C#" AutoEventWireup="true" MasterPageFile="~/Masters/MasterDefault.master" Inherits="SupplyTrack.WEB.Forms.Pag_Comment" %>
+<%-- Pag_Comment (module 18): the comments of a document picked by type and search box (?IdOrder=N, IdBL, IdInvoice... open it on one): typed and added, listed. --%>
+<%@ Register TagPrefix="dramcomb" Namespace="DrameTec.Combobox" Assembly="DrameTec" %>
+<%@ Register TagPrefix="uc" TagName="SupplyTrackSearchOrder" Src="~/WEB/UserControls/SupplyTrackSearchOrder.ascx" %>
+<%@ Register TagPrefix="uc" TagName="SupplyTrackSearchInvoice" Src="~/WEB/UserControls/SupplyTrackSearchInvoice.ascx" %>
+<%@ Register TagPrefix="uc" TagName="SupplyTrackSearchBL" Src="~/WEB/UserControls/SupplyTrackSearchBL.ascx" %>
+<%@ Register TagPrefix="uc" TagName="SupplyTrackSearchWMSReception" Src="~/WEB/UserControls/SupplyTrackSearchWMSReception.ascx" %>
+<%@ Register TagPrefix="uc" TagName="SupplyTrackSearchYMSReception" Src="~/WEB/UserControls/SupplyTrackSearchYMSReception.ascx" %>
+<%@ Register TagPrefix="uc" TagName="SupplyTrackSearchCargoRelease" Src="~/WEB/UserControls/SupplyTrackSearchCargoRelease.ascx" %>
+<%@ Register TagPrefix="uc" TagName="SupplyTrackSearchPedimento" Src="~/WEB/UserControls/SupplyTrackSearchPedimento.ascx" %>
+<%@ Register TagPrefix="uc" TagName="SupplyTrackSearchRelease" Src="~/WEB/UserControls/SupplyTrackSearchRelease.ascx" %>
+<%@ Register TagPrefix="uc" TagName="SupplyTrackSearchWWithdrawal" Src="~/WEB/UserControls/SupplyTrackSearchWWithdrawal.ascx" %>
+<%@ Register TagPrefix="uc" TagName="SupplyTrackSearchBLMaster" Src="~/WEB/UserControls/SupplyTrackSearchBLMaster.ascx" %>
+<%@ Register TagPrefix="dramflyo" Namespace="DrameTec.Flyout2" Assembly="DrameTec" %>
+<asp:Content ID="Content1" ContentPlaceHolderID="ContentPlaceHolder1" runat="server">
+    <asp:ScriptManager ID="ScriptManager1" runat="server" />
+    <asp:UpdatePanel ID="udpComment" runat="server" OnLoad="udpComment_Load"><ContentTemplate></ContentTemplate></asp:UpdatePanel>
+    <asp:Button ID="btnClearFields" runat="server" OnClick="btnClearFields_Click" />
+    <asp:Button ID="btnFullScreen" runat="server" OnClick="btnFullScreen_Click" />
+    <input type="button" id="btnExitFullScreen" runat="server" />
+    <input type="button" id="btnClose" runat="server" />
+    <table id="tblCtl" runat="server"><tr><td></td></tr></table>
+    <dramcomb:Combobox ID="cmbDocumentType" runat="server" OnChange="cmbDocumentType_Change" />
+    <dramcomb:Option ID="Option1" runat="server" />
+    <dramcomb:Option ID="Option2" runat="server" />
+    <dramcomb:Option ID="Option3" runat="server" />
+    <dramcomb:Option ID="Option4" runat="server" />
+    <dramcomb:Option ID="Option5" runat="server" />
+    <dramcomb:Option ID="Option6" runat="server" />
+    <dramcomb:Option ID="Option7" runat="server" />
+    <dramcomb:Option ID="Option8" runat="server" />
+    <dramcomb:Option ID="Option9" runat="server" />
+    <dramcomb:Option ID="Option10" runat="server" />
+    <dramcomb:Option ID="Option11" runat="server" />
+    <dramcomb:Option ID="Option12" runat="server" />
+    <uc:SupplyTrackSearchOrder ID="soOrder" runat="server" />
+    <uc:SupplyTrackSearchInvoice ID="siInvoice" runat="server" />
+    <uc:SupplyTrackSearchBL ID="sbBL" runat="server" />
+    <uc:SupplyTrackSearchWMSReception ID="srReception" runat="server" />
+    <uc:SupplyTrackSearchYMSReception ID="syYMSReception" runat="server" />
+    <uc:SupplyTrackSearchCargoRelease ID="scCargoRelease" runat="server" />
+    <uc:SupplyTrackSearchPedimento ID="spPedimento" runat="server" />
+    <uc:SupplyTrackSearchRelease ID="srRelease" runat="server" />
+    <uc:SupplyTrackSearchWWithdrawal ID="swWithdrawal" runat="server" />
+    <uc:SupplyTrackSearchBLMaster ID="sbBLMaster" runat="server" />
+    <asp:Label ID="lblComment" runat="server" />
+    <asp:TextBox ID="txtComment" runat="server" />
+    <asp:CheckBox ID="chbOutdatedPackaging" runat="server" />
+    <asp:Button ID="btnAddComment" runat="server" OnClick="btnAddComment_Click" />
+    <asp:Button ID="btnBuscar" runat="server" OnClick="btnBuscar_Click" />
+    <div id="divHere" runat="server"></div>
+    <asp:GridView ID="grdComments" runat="server" AutoGenerateColumns="true" OnRowCommand="grdComments_RowCommand" />
+    <dramflyo:Flyout ID="Flyout" runat="server" />
+    <asp:UpdatePanel ID="udpMessages" runat="server"><ContentTemplate></ContentTemplate></asp:UpdatePanel>
+    <asp:Label ID="lblErrors" runat="server" />
+</asp:Content>

@@ -1,0 +1,23 @@
+<%@ Page Language="C#" AutoEventWireup="true" MasterPageFile="~/Masters/MasterDefault.master" Inherits="SupplyTrack.WEB.Forms.Pop_ExcepcionesPremium" %>
+<%-- Pop_ExcepcionesPremium (module 18): the premium exceptions of a part and supplier (?IdSupplier=N&IdParte=N, from PartesProveedor). --%>
+<%@ Register TagPrefix="uc" TagName="SupplyTrackSearchEntity" Src="~/WEB/UserControls/SupplyTrackSearchEntity.ascx" %>
+<%@ Register TagPrefix="uc" TagName="SupplyTrackSearchQuote" Src="~/WEB/UserControls/SupplyTrackSearchQuote.ascx" %>
+<%@ Register TagPrefix="ajax" Namespace="AjaxControlToolkit" Assembly="AjaxControlToolkit" %>
+<asp:Content ID="Content1" ContentPlaceHolderID="ContentPlaceHolder1" runat="server">
+    <asp:ScriptManager ID="scriptManager" runat="server" />
+    <asp:Label ID="lblEncabezado" runat="server" />
+    <input type="button" id="btnCerrar" runat="server" />
+    <asp:Label ID="lblServiceValue" runat="server" />
+    <asp:Label ID="lblAnexo" runat="server" />
+    <asp:UpdatePanel ID="updFilds" runat="server"><ContentTemplate></ContentTemplate></asp:UpdatePanel>
+    <uc:SupplyTrackSearchEntity ID="STSupplier" runat="server" />
+    <uc:SupplyTrackSearchQuote ID="STQuote" runat="server" />
+    <table id="tablemiss" runat="server"><tr><td></td></tr></table>
+    <asp:Button ID="btnSearch" runat="server" OnClick="btnSearch_Click" />
+    <asp:GridView ID="grdAddPremiumException" runat="server" AutoGenerateColumns="true" OnRowDataBound="grdAddPremiumException_RowDataBound" />
+    <asp:Button ID="btnApply" runat="server" Onclicked="btnApply_clicked" />
+    <asp:GridView ID="grdQuoteDetail" runat="server" AutoGenerateColumns="true" OnSelectedIndexChanged="grdQuoteDetail_SelectedIndexChanged" />
+    <asp:Button ID="btnDelete" runat="server" OnClick="btnDelete_Click" />
+    <ajax:ModalPopupExtender ID="ModalProgress" runat="server" />
+    <asp:Panel ID="pnlPopup" runat="server" />
+</asp:Content>

@@ -1,0 +1,38 @@
+<%@ Page Language="C#" AutoEventWireup="true" MasterPageFile="~/Masters/MasterDefault.master" Inherits="SupplyTrack.WEB.Forms.Pop_ExceptionCause" %>
+<%-- Pop_ExceptionCause (module 18): the exception causes of a milestone (?IdMilestoneConfig=N): listed, added and removed. --%>
+<asp:Content ID="Content1" ContentPlaceHolderID="ContentPlaceHolder1" runat="server">
+    <asp:ScriptManager ID="scm1" runat="server" />
+    <div id="lblTitle" runat="server"></div>
+    <asp:Label ID="lblDefaultRequired" runat="server" />
+    <asp:Label ID="lblMilestone" runat="server" />
+    <asp:GridView ID="grdExceptionCauses" runat="server" AutoGenerateColumns="false" ShowFooter="true" OnRowEditing="grdExceptionCauses_RowEditing" OnRowDataBound="grdExceptionCauses_OnRowDataBound" OnRowUpdating="grdExceptionCauses_RowUpdating" OnRowDeleting="grdExceptionCauses_RowDeleting" OnRowCancelingEdit="grdExceptionCauses_RowCancelingEdit" OnSelectedIndexChanging="grdExceptionCauses_SelectedIndexChanging">
+        <Columns>
+            <asp:TemplateField><ItemTemplate><asp:HiddenField ID="hdfIdMilestoneConfigCause" runat="server" Value='<%# Eval("IdMilestoneConfigCause") %>' /></ItemTemplate>
+                <EditItemTemplate><asp:HiddenField ID="hdfIdMilestoneConfigCause" runat="server" Value='<%# Eval("IdMilestoneConfigCause") %>' /></EditItemTemplate></asp:TemplateField>
+            <asp:TemplateField><ItemTemplate><%# Eval("CauseDescription") %> / <%# Eval("CauseFactorDescription") %> <%# Eval("DefaultCause") %></ItemTemplate></asp:TemplateField>
+            <asp:TemplateField>
+                <EditItemTemplate>
+                    <asp:HiddenField ID="hdfIdCause" runat="server" Value='<%# Eval("IdCausa") %>' /><asp:DropDownList ID="ddpDescCausa" runat="server" />
+                    <asp:HiddenField ID="hdfIdCauseFactor" runat="server" Value='<%# Eval("IdCauseFactor") %>' /><asp:DropDownList ID="ddpDescCausaFactor" runat="server" />
+                    <asp:HiddenField ID="hdfIsDefault" runat="server" Value='<%# Eval("DefaultCause") %>' /><asp:DropDownList ID="ddpIsDefault" runat="server"><asp:ListItem Value="False" /><asp:ListItem Value="True" /></asp:DropDownList>
+                </EditItemTemplate>
+                <FooterTemplate>
+                    <asp:DropDownList ID="ddpAddDescCausa" runat="server" /><asp:DropDownList ID="ddpAddDescCausaFactor" runat="server" />
+                    <asp:DropDownList ID="ddpAddIsDefault" runat="server"><asp:ListItem Value="False" /><asp:ListItem Value="True" /></asp:DropDownList>
+                </FooterTemplate>
+            </asp:TemplateField>
+            <asp:TemplateField>
+                <ItemTemplate><asp:Button ID="btnExceptionEdit" runat="server" CommandName="Edit" Text="..." />
+                    <asp:ImageButton ID="btnExceptionDelete" runat="server" CommandName="Delete" CommandArgument='<%# Eval("IdMilestoneConfigCause") %>' AlternateText="X" /></ItemTemplate>
+                <EditItemTemplate><asp:Button ID="btnExceptionUpdate" runat="server" CommandName="Update" Text="OK" /><asp:Button ID="btnExceptionCancel" runat="server" CommandName="Cancel" Text="X" /></EditItemTemplate>
+                <FooterTemplate><asp:Button ID="btnExceptionAdd" runat="server" CommandName="Select" Text="+" /></FooterTemplate>
+            </asp:TemplateField>
+        </Columns>
+        <EmptyDataTemplate>
+            <asp:DropDownList ID="ddlCause" runat="server" /><asp:DropDownList ID="ddlCauseFactor" runat="server" />
+            <asp:DropDownList ID="ddlIsDefault" runat="server"><asp:ListItem Value="False" /><asp:ListItem Value="True" /></asp:DropDownList>
+            <asp:Button ID="btnAddNewItem" runat="server" Text="+" OnClick="btnAddNewItem_Click" />
+        </EmptyDataTemplate>
+    </asp:GridView>
+    <asp:Label ID="lblMessage" runat="server" />
+</asp:Content>

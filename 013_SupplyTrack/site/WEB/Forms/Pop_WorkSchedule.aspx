@@ -1,0 +1,24 @@
+<%@ Page Language="C#" AutoEventWireup="true" MasterPageFile="~/Masters/MasterDefault.master" Inherits="SupplyTrack.WEB.Forms.Pop_WorkSchedule" %>
+<%-- Pop_WorkSchedule (module 18): the work schedule of an entity or location (?idEntity=N or ?idLocation=N), by year. --%>
+<%@ Register TagPrefix="dramcale" Namespace="DrameTec.Calendar2" Assembly="DrameTec" %>
+<%@ Register TagPrefix="ajax" Namespace="AjaxControlToolkit" Assembly="AjaxControlToolkit" %>
+<asp:Content ID="Content1" ContentPlaceHolderID="ContentPlaceHolder1" runat="server">
+    <asp:ScriptManager ID="sm" runat="server" />
+    <input type="button" id="btnClose" runat="server" />
+    <asp:UpdatePanel ID="udpMessage" runat="server"><ContentTemplate></ContentTemplate></asp:UpdatePanel>
+    <asp:Label ID="lblMessage" runat="server" />
+    <asp:Label ID="lblLocation" runat="server" />
+    <asp:UpdatePanel ID="udpWorkDays" runat="server"><ContentTemplate></ContentTemplate></asp:UpdatePanel>
+    <asp:CheckBoxList ID="cklWorkDays" runat="server" />
+    <asp:UpdatePanel ID="udpYear" runat="server"><ContentTemplate></ContentTemplate></asp:UpdatePanel>
+    <asp:DropDownList ID="ddlYear" runat="server" OnSelectedIndexChanged="ddlYear_OnSelectedIndexChanged" />
+    <asp:UpdatePanel ID="udpCalendar" runat="server"><ContentTemplate></ContentTemplate></asp:UpdatePanel>
+    <dramcale:Calendar ID="calWorkSchedule" runat="server" />
+    <asp:CustomValidator ID="cusHolidays" runat="server" />
+    <asp:UpdatePanel ID="udpApply" runat="server"><ContentTemplate></ContentTemplate></asp:UpdatePanel>
+    <asp:Button ID="btnApply" runat="server" OnClick="btnApply_Click" />
+    <asp:Button ID="btnNextFromActual" runat="server" OnClick="btnNextFromActual_Click" />
+    <asp:HiddenField ID="hdnIdWorkSchedule" runat="server" />
+    <ajax:ModalPopupExtender ID="ModalProgress" runat="server" />
+    <asp:Panel ID="pnlPopup" runat="server" />
+</asp:Content>
