@@ -34,19 +34,49 @@
     <uc:SupplyTrackSearchRelease ID="srRelease" runat="server" />
     <uc:SupplyTrackSearchWWithdrawal ID="swWithdrawal" runat="server" />
     <uc:SupplyTrackSearchBLMaster ID="sbBLMaster" runat="server" />
-    <asp:RadioButtonList ID="rblOptions" runat="server" OnSelectedIndexChanged="rblOptions_SelectedIndexChanged" />
+    <asp:RadioButtonList ID="rblOptions" runat="server" AutoPostBack="true" OnSelectedIndexChanged="rblOptions_SelectedIndexChanged" />
     <uc:SupplyTrackSearchPartModel ID="searchPartModelNo" runat="server" />
     <asp:TextBox ID="txtInitialDate" runat="server" />
-    <ajax:MaskedEditExtender ID="mskInitialDate" runat="server" />
-    <ajax:MaskedEditValidator ID="vldInitialDate" runat="server" />
+    <ajax:MaskedEditExtender ID="mskInitialDate" runat="server" TargetControlID="txtInitialDate" Mask="99/99/9999" MaskType="Date" />
+    <ajax:MaskedEditValidator ID="vldInitialDate" runat="server" ControlExtender="mskInitialDate" ControlToValidate="txtInitialDate" />
     <dramcale:Calendar ID="cldrInitialDate" runat="server" />
     <asp:TextBox ID="txtFinalDate" runat="server" />
-    <ajax:MaskedEditExtender ID="mskFinalDate" runat="server" />
-    <ajax:MaskedEditValidator ID="vldFinalDate" runat="server" />
+    <ajax:MaskedEditExtender ID="mskFinalDate" runat="server" TargetControlID="txtFinalDate" Mask="99/99/9999" MaskType="Date" />
+    <ajax:MaskedEditValidator ID="vldFinalDate" runat="server" ControlExtender="mskFinalDate" ControlToValidate="txtFinalDate" />
     <dramcale:Calendar ID="cldrFinalDate" runat="server" />
     <asp:Button ID="btnBuscar" runat="server" OnClick="btnBuscar_Click" />
     <div id="divHere" runat="server"></div>
-    <asp:GridView ID="grdEventManagement" runat="server" AutoGenerateColumns="true" OnRowDataBound="grdEventManagement_RowDataBound" OnRowCommand="grdEventManagement_RowCommand" />
+    <asp:GridView ID="grdEventManagement" runat="server" AutoGenerateColumns="false" OnRowDataBound="grdEventManagement_RowDataBound" OnRowCommand="grdEventManagement_RowCommand" >
+        <Columns>
+            <asp:TemplateField><ItemTemplate></ItemTemplate></asp:TemplateField>
+            <asp:TemplateField><ItemTemplate></ItemTemplate></asp:TemplateField>
+            <asp:TemplateField><ItemTemplate></ItemTemplate></asp:TemplateField>
+            <asp:TemplateField><ItemTemplate><asp:Label ID="lnkPickupDateRelease" runat="server" /><asp:Button ID="lnkPickupRelease" runat="server" /></ItemTemplate></asp:TemplateField>
+            <asp:TemplateField><ItemTemplate></ItemTemplate></asp:TemplateField>
+            <asp:TemplateField><ItemTemplate><a id="lnkInvoice" runat="server"></a><asp:Label ID="lblInvoice" runat="server" Visible="false" /></ItemTemplate></asp:TemplateField>
+            <asp:TemplateField><ItemTemplate></ItemTemplate></asp:TemplateField>
+            <asp:TemplateField><ItemTemplate></ItemTemplate></asp:TemplateField>
+            <asp:TemplateField><ItemTemplate><a id="lnkBL" runat="server"></a><asp:Label ID="lblBL" runat="server" Visible="false" /></ItemTemplate></asp:TemplateField>
+            <asp:TemplateField><ItemTemplate><a id="lnkBLMaster" runat="server"></a><asp:Label ID="lblBLMaster" runat="server" Visible="false" /></ItemTemplate></asp:TemplateField>
+            <asp:TemplateField><ItemTemplate></ItemTemplate></asp:TemplateField>
+            <asp:TemplateField><ItemTemplate></ItemTemplate></asp:TemplateField>
+            <asp:TemplateField><ItemTemplate><a id="lnkYMS" runat="server"></a><asp:Label ID="lblYMS" runat="server" Visible="false" /></ItemTemplate></asp:TemplateField>
+            <asp:TemplateField><ItemTemplate></ItemTemplate></asp:TemplateField>
+            <asp:TemplateField><ItemTemplate><a id="lnkWMS" runat="server"></a><asp:Label ID="lblWMS" runat="server" Visible="false" /></ItemTemplate></asp:TemplateField>
+            <asp:TemplateField><ItemTemplate></ItemTemplate></asp:TemplateField>
+            <asp:TemplateField><ItemTemplate></ItemTemplate></asp:TemplateField>
+            <asp:TemplateField><ItemTemplate><a id="lnkCR" runat="server"></a><asp:Label ID="lblCR" runat="server" Visible="false" /></ItemTemplate></asp:TemplateField>
+            <asp:TemplateField><ItemTemplate><asp:Label ID="lnkPickupDateCargoRelease" runat="server" /><asp:Button ID="lnkPickupCargoRelease" runat="server" /></ItemTemplate></asp:TemplateField>
+            <asp:TemplateField><ItemTemplate></ItemTemplate></asp:TemplateField>
+            <asp:TemplateField><ItemTemplate></ItemTemplate></asp:TemplateField>
+            <asp:TemplateField><ItemTemplate><a id="lnkWW" runat="server"></a><asp:Label ID="lblWW" runat="server" Visible="false" /></ItemTemplate></asp:TemplateField>
+            <asp:TemplateField><ItemTemplate><a id="lnkPrepedimento" runat="server"></a><asp:Label ID="lblPrepedimento" runat="server" Visible="false" /><asp:Label ID="lbllnkPrepedimento" runat="server" /></ItemTemplate></asp:TemplateField>
+            <asp:TemplateField><ItemTemplate></ItemTemplate></asp:TemplateField>
+            <asp:TemplateField><ItemTemplate></ItemTemplate></asp:TemplateField>
+            <asp:TemplateField><ItemTemplate><asp:Label ID="lblIdReleaseDetail" runat="server" /></ItemTemplate></asp:TemplateField>
+            <asp:TemplateField><ItemTemplate><asp:Label ID="lblIdCargoReleaseDetail" runat="server" /></ItemTemplate></asp:TemplateField>
+        </Columns>
+    </asp:GridView>
     <dramflyo:Flyout ID="Flyout" runat="server" />
     <ajax:ModalPopupExtender ID="ModalProgress" runat="server" />
     <asp:Panel ID="pnlPopup" runat="server" />
