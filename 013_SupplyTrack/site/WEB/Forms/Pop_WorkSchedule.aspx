@@ -9,9 +9,9 @@
     <asp:Label ID="lblMessage" runat="server" />
     <asp:Label ID="lblLocation" runat="server" />
     <asp:UpdatePanel ID="udpWorkDays" runat="server"><ContentTemplate></ContentTemplate></asp:UpdatePanel>
-    <asp:CheckBoxList ID="cklWorkDays" runat="server" />
+    <asp:CheckBoxList ID="cklWorkDays" runat="server" RepeatDirection="Horizontal"><asp:ListItem Value="0" /><asp:ListItem Value="1" /><asp:ListItem Value="2" /><asp:ListItem Value="3" /><asp:ListItem Value="4" /><asp:ListItem Value="5" /><asp:ListItem Value="6" /></asp:CheckBoxList>
     <asp:UpdatePanel ID="udpYear" runat="server"><ContentTemplate></ContentTemplate></asp:UpdatePanel>
-    <asp:DropDownList ID="ddlYear" runat="server" OnSelectedIndexChanged="ddlYear_OnSelectedIndexChanged" />
+    <asp:DropDownList ID="ddlYear" runat="server" AutoPostBack="true" OnSelectedIndexChanged="ddlYear_OnSelectedIndexChanged" />
     <asp:UpdatePanel ID="udpCalendar" runat="server"><ContentTemplate></ContentTemplate></asp:UpdatePanel>
     <dramcale:Calendar ID="calWorkSchedule" runat="server" />
     <asp:CustomValidator ID="cusHolidays" runat="server" />
