@@ -14,9 +14,50 @@
     <uc:SupplyTrackSearchQuote ID="STQuote" runat="server" />
     <table id="tablemiss" runat="server"><tr><td></td></tr></table>
     <asp:Button ID="btnSearch" runat="server" OnClick="btnSearch_Click" />
-    <asp:GridView ID="grdAddPremiumException" runat="server" AutoGenerateColumns="true" OnRowDataBound="grdAddPremiumException_RowDataBound" />
+    <asp:GridView ID="grdAddPremiumException" runat="server" AutoGenerateColumns="false" OnRowDataBound="grdAddPremiumException_RowDataBound">
+        <Columns>
+            <asp:TemplateField><ItemTemplate><asp:Label ID="lblIdQuoteDetail" runat="server" Text='<%# Eval("IdQuoteDetail") %>' /></ItemTemplate></asp:TemplateField>
+            <asp:TemplateField><ItemTemplate></ItemTemplate></asp:TemplateField>
+            <asp:TemplateField><ItemTemplate></ItemTemplate></asp:TemplateField>
+            <asp:TemplateField><ItemTemplate></ItemTemplate></asp:TemplateField>
+            <asp:TemplateField><ItemTemplate></ItemTemplate></asp:TemplateField>
+            <asp:TemplateField><ItemTemplate></ItemTemplate></asp:TemplateField>
+            <asp:TemplateField><ItemTemplate></ItemTemplate></asp:TemplateField>
+            <asp:TemplateField><ItemTemplate></ItemTemplate></asp:TemplateField>
+            <asp:TemplateField><ItemTemplate></ItemTemplate></asp:TemplateField>
+            <asp:TemplateField><ItemTemplate></ItemTemplate></asp:TemplateField>
+            <asp:TemplateField><ItemTemplate></ItemTemplate></asp:TemplateField>
+            <asp:TemplateField><ItemTemplate></ItemTemplate></asp:TemplateField>
+            <asp:TemplateField><ItemTemplate></ItemTemplate></asp:TemplateField>
+            <asp:TemplateField><ItemTemplate></ItemTemplate></asp:TemplateField>
+            <asp:TemplateField><ItemTemplate></ItemTemplate></asp:TemplateField>
+            <asp:TemplateField><ItemTemplate></ItemTemplate></asp:TemplateField>
+            <asp:TemplateField><ItemTemplate><asp:CheckBox ID="chkSelect" runat="server" /></ItemTemplate></asp:TemplateField>
+        </Columns>
+    </asp:GridView>
     <asp:Button ID="btnApply" runat="server" Onclicked="btnApply_clicked" />
-    <asp:GridView ID="grdQuoteDetail" runat="server" AutoGenerateColumns="true" OnSelectedIndexChanged="grdQuoteDetail_SelectedIndexChanged" />
+    <asp:GridView ID="grdQuoteDetail" runat="server" AutoGenerateColumns="false" OnSelectedIndexChanged="grdQuoteDetail_SelectedIndexChanged" OnRowDataBound="RowDataBounded">
+        <Columns>
+            <asp:TemplateField><ItemTemplate><asp:Label ID="lblIdQuoteDetail" runat="server" Text='<%# Eval("IdQuoteDetail") %>' /></ItemTemplate></asp:TemplateField>
+            <asp:TemplateField><ItemTemplate></ItemTemplate></asp:TemplateField>
+            <asp:TemplateField><ItemTemplate></ItemTemplate></asp:TemplateField>
+            <asp:TemplateField><ItemTemplate></ItemTemplate></asp:TemplateField>
+            <asp:TemplateField><ItemTemplate></ItemTemplate></asp:TemplateField>
+            <asp:TemplateField><ItemTemplate></ItemTemplate></asp:TemplateField>
+            <asp:TemplateField><ItemTemplate></ItemTemplate></asp:TemplateField>
+            <asp:TemplateField><ItemTemplate></ItemTemplate></asp:TemplateField>
+            <asp:TemplateField><ItemTemplate></ItemTemplate></asp:TemplateField>
+            <asp:TemplateField><ItemTemplate></ItemTemplate></asp:TemplateField>
+            <asp:TemplateField><ItemTemplate></ItemTemplate></asp:TemplateField>
+            <asp:TemplateField><ItemTemplate></ItemTemplate></asp:TemplateField>
+            <asp:TemplateField><ItemTemplate></ItemTemplate></asp:TemplateField>
+            <asp:TemplateField><ItemTemplate></ItemTemplate></asp:TemplateField>
+            <asp:TemplateField><ItemTemplate></ItemTemplate></asp:TemplateField>
+            <asp:TemplateField><ItemTemplate><asp:CheckBox ID="chkSelect" runat="server" /></ItemTemplate></asp:TemplateField>
+            <asp:TemplateField><ItemTemplate></ItemTemplate></asp:TemplateField>
+            <asp:TemplateField><ItemTemplate><asp:CheckBox ID="chkDelete" runat="server" /></ItemTemplate></asp:TemplateField>
+        </Columns>
+    </asp:GridView>
     <asp:Button ID="btnDelete" runat="server" OnClick="btnDelete_Click" />
     <ajax:ModalPopupExtender ID="ModalProgress" runat="server" />
     <asp:Panel ID="pnlPopup" runat="server" />
