@@ -1,17 +1,31 @@
 <%@ Page Language="C#" AutoEventWireup="true" MasterPageFile="~/Masters/MasterDefault.master" Inherits="SupplyTrack.WEB.Forms.Pag_MilestoneConfigurationDescription" %>
-<%-- Pag_MilestoneConfigurationDescription (module 18) --%>
+<%-- Pag_MilestoneConfigurationDescription (module 18): the milestones' descriptions for a supplier (inbound) or customer
+     (outbound) picked in the box: each row edited to the supplier's own description or the company's. --%>
 <%@ Register TagPrefix="uc" TagName="SupplyTrackAutocompleteAdd" Src="~/WEB/UserControls/SupplyTrackAutocompleteAdd.ascx" %>
 <%@ Register TagPrefix="ajax" Namespace="AjaxControlToolkit" Assembly="AjaxControlToolkit" %>
 <asp:Content ID="Content1" ContentPlaceHolderID="ContentPlaceHolder1" runat="server">
     <asp:ScriptManager ID="scm1" runat="server" />
     <div id="lblTitle" runat="server"></div>
-    <asp:RadioButtonList ID="rblTipoOperacion" runat="server" OnChanged="rblTipoOperacion_Changed" />
+    <asp:RadioButtonList ID="rblTipoOperacion" runat="server" AutoPostBack="true" RepeatDirection="Horizontal" OnSelectedIndexChanged="rblTipoOperacion_Changed"><asp:ListItem Value="1" Selected="True" /><asp:ListItem Value="2" /></asp:RadioButtonList>
     <asp:Label ID="lblSupplierCustomer" runat="server" />
-    <uc:SupplyTrackAutocompleteAdd ID="acSupplierCustomer" runat="server" />
+    <uc:SupplyTrackAutocompleteAdd ID="acSupplierCustomer" runat="server" OnSelect="SearchbySupplierCustomer" />
     <asp:Label ID="lblMessageInoundOutBound" runat="server" />
-    <table><tr id="trGridEditDescriptions" runat="server"><td></td></tr></table>
-    <asp:UpdatePanel ID="UpdateGridItems" runat="server"><ContentTemplate></ContentTemplate></asp:UpdatePanel>
-    <asp:GridView ID="grdDescriptions" runat="server" AutoGenerateColumns="true" OnRowDataBound="grdDescriptions_Databound" OnRowEditing="grdDescriptions_RowEditing" OnRowCancelingEdit="grdDescriptions_RowCancelingEdit" OnRowUpdating="grdDescriptions_RowUpdating" OnPageIndexChanging="grdDescriptions_PageIndexChanging" />
+    <table><tr id="trGridEditDescriptions" runat="server"><td>
+    <asp:UpdatePanel ID="UpdateGridItems" runat="server"><ContentTemplate>
+    <asp:GridView ID="grdDescriptions" runat="server" AutoGenerateColumns="false" AllowPaging="true" PageSize="20" OnRowDataBound="grdDescriptions_Databound" OnRowEditing="grdDescriptions_RowEditing" OnRowCancelingEdit="grdDescriptions_RowCancelingEdit" OnRowUpdating="grdDescriptions_RowUpdating" OnPageIndexChanging="grdDescriptions_PageIndexChanging">
+        <Columns>
+            <asp:TemplateField><ItemTemplate><asp:Label ID="lblMilestone" runat="server" /><asp:Label ID="lblIdMilestoneConfigCustom" runat="server" Visible="false" /></ItemTemplate>
+                <EditItemTemplate><asp:Label ID="lblMilestoneEdit" runat="server" /><asp:Label ID="lblIdMilestoneConfigCustomEdit" runat="server" Visible="false" /></EditItemTemplate></asp:TemplateField>
+            <asp:TemplateField><ItemTemplate><asp:CheckBox ID="chkSameAsCompany" runat="server" /></ItemTemplate>
+                <EditItemTemplate><asp:CheckBox ID="chkSameAsCompanyEdit" runat="server" /></EditItemTemplate></asp:TemplateField>
+            <asp:TemplateField><ItemTemplate><asp:Label ID="lblDescription" runat="server" /></ItemTemplate>
+                <EditItemTemplate><asp:TextBox ID="txtDescription" runat="server" />
+                    <asp:Button ID="btnApplyItem" runat="server" CommandName="Update" CommandArgument='<%# Eval("IdMilestoneConfig") %>' Text="OK" /></EditItemTemplate></asp:TemplateField>
+            <asp:CommandField ShowEditButton="true" />
+        </Columns>
+    </asp:GridView>
+    </ContentTemplate></asp:UpdatePanel>
+    </td></tr></table>
     <ajax:ModalPopupExtender ID="ModalProgress" runat="server" />
     <asp:Panel ID="pnlPopup" runat="server" />
 </asp:Content>
