@@ -2627,3 +2627,12 @@ CREATE TABLE IF NOT EXISTS ST_Port (
 -- Module 15: a freight rate table's unit of charge, route type and the transport supplier's contract (Tabuladores)
 ALTER TABLE GT_Tabulador ADD COLUMN IF NOT EXISTS IdUC INT NULL, ADD COLUMN IF NOT EXISTS IdTipoRuta INT NULL,
   ADD COLUMN IF NOT EXISTS IdContrato INT NULL;
+-- The notifications' templates (module 18's Pop_Notifications writes them; the business events' notifications read
+-- their recipients and contents by IdNotificationTemplate)
+CREATE TABLE IF NOT EXISTS ST_NotificationTemplate (
+  IdNotificationTemplate INT AUTO_INCREMENT PRIMARY KEY,
+  TemplateCode VARCHAR(100) NULL,
+  ModifiedDate DATETIME NULL,
+  Active TINYINT(1) NOT NULL DEFAULT 1,
+  IdNotificationTemplateFather INT NULL
+);

@@ -1,0 +1,151 @@
+-- Module 18 (milestones, tasks, notifications and exceptions): the rights its pages check and the menu's options
+-- (GT_OBJECTS, granted to the seeded administrator's group 1), the module's own tables and a few rows of what its
+-- pages list. Re-runnable.
+
+-- Pages (Type P, the menu's Role) and the rights inside them (Type R). The ids the pages check: Pag_Comment 1200 (1187
+-- hides its search: not granted), Pag_EventManagement 1165, Pag_Milestone 1339 (edit), Pag_AddNotificationsCopy 1263
+-- (1264: every user's copies), Pop_WorkSchedule 1358-1362 (by the entity's type); the pages that check none get ids
+-- of module 18 (11801-11813).
+INSERT IGNORE INTO GT_OBJECTS (IdObject, IdObjectP, Type, Nombre, Name, Url) VALUES
+  (11801, NULL, 'P', 'Causas de excepción', 'Exception causes', '/WEB/Forms/Pag_AddCauses.aspx'),
+  (1263, NULL, 'P', 'Copias de notificaciones', 'Notification copies', '/WEB/Forms/Pag_AddNotificationsCopy.aspx'),
+  (1264, 1263, 'R', 'Copias de notificaciones de todos los usuarios', 'Every user''s notification copies', NULL),
+  (1200, NULL, 'P', 'Comentarios', 'Comments', '/WEB/Forms/Pag_Comment.aspx'),
+  (1187, 1200, 'R', 'Comentarios sin búsqueda', 'Comments without search', NULL),
+  (1165, NULL, 'P', 'Administración de eventos', 'Event management', '/WEB/Forms/Pag_EventManagement.aspx'),
+  (1339, NULL, 'P', 'Hitos', 'Milestones', '/WEB/Forms/Pag_Milestone.aspx'),
+  (11802, NULL, 'P', 'Configuración de hitos de la compañía', 'Company milestone configuration', '/WEB/Forms/Pag_MilestoneConfiguration.aspx'),
+  (11803, NULL, 'P', 'Configuración de hitos por proveedor o cliente', 'Supplier or customer milestone configuration', '/WEB/Forms/Pag_MilestoneConfiguration.aspx?Custom=1'),
+  (11804, NULL, 'P', 'Descripciones de hitos', 'Milestone descriptions', '/WEB/Forms/Pag_MilestoneConfigurationDescription.aspx'),
+  (11805, NULL, 'P', 'Layout de configuración de hitos', 'Milestone configuration layout', '/WEB/Forms/Pag_MilestoneConfigurationLayout.aspx'),
+  (11806, NULL, 'P', 'Confirmación de hitos', 'Milestone confirmation', '/WEB/Forms/Pag_MilestoneConfirmation.aspx'),
+  (11807, NULL, 'P', 'Administración de hitos', 'Milestone management', '/WEB/Forms/Pag_MilestoneManagement.aspx'),
+  (11808, NULL, 'P', 'Configuración de notificaciones', 'Notification configuration', '/WEB/Forms/Pag_NotificationConfiguration.aspx'),
+  (11809, NULL, 'P', 'Ventana de servicio', 'Service window', '/WEB/Forms/Pag_ServiceWindow.aspx'),
+  (11810, NULL, 'P', 'Ventana de sincronización', 'Sync window', '/WEB/Forms/Pag_SyncWindow.aspx'),
+  (11811, NULL, 'P', 'Tarea programada', 'Scheduled task', '/WEB/Forms/Pag_TaskEdit.aspx'),
+  (11812, NULL, 'P', 'Buscar tareas programadas', 'Search scheduled tasks', '/WEB/Forms/Pag_TaskSearch.aspx'),
+  (1358, NULL, 'R', 'Horario de trabajo de ubicaciones', 'Locations'' work schedule', NULL),
+  (1359, NULL, 'R', 'Horario de trabajo de proveedores', 'Suppliers'' work schedule', NULL),
+  (1360, NULL, 'R', 'Horario de trabajo de maquiladoras', 'Maquiladoras'' work schedule', NULL),
+  (1361, NULL, 'R', 'Horario de trabajo de transportistas', 'Carriers'' work schedule', NULL),
+  (1362, NULL, 'R', 'Horario de trabajo de agentes aduanales', 'Customs brokers'' work schedule', NULL);
+INSERT IGNORE INTO GT_OBJECTSXGROUPS (IdGroup, IdObject) VALUES
+  (1, 11801), (1, 1263), (1, 1264), (1, 1200), (1, 1165), (1, 1339), (1, 11802), (1, 11803), (1, 11804), (1, 11805),
+  (1, 11806), (1, 11807), (1, 11808), (1, 11809), (1, 11810), (1, 11811), (1, 11812), (1, 1358), (1, 1359), (1, 1360),
+  (1, 1361), (1, 1362);
+
+-- The addresses that get a copy of a user's notifications in a company (Pag_AddNotificationsCopy)
+CREATE TABLE IF NOT EXISTS ST_NotificationsCopy (
+  Login VARCHAR(50) NOT NULL,
+  IdCompany INT NOT NULL,
+  CopyMail VARCHAR(1000) NOT NULL,
+  Active BIT NOT NULL DEFAULT 1,
+  PRIMARY KEY (Login, IdCompany)
+);
+INSERT IGNORE INTO ST_NotificationsCopy (Login, IdCompany, CopyMail, Active) VALUES
+  ('jperez', 1, 'jperez.copy@supplytrack.example', 1),
+  ('operador', 1, 'supervisor@supplytrack.example', 0);
+
+-- The evaluation criteria of the exception causes, and each cause's description by language (Pag_AddCauses)
+CREATE TABLE IF NOT EXISTS ST_CriterioEvaluacion (
+  IdCriterioEvaluacion INT PRIMARY KEY,
+  Descripcion VARCHAR(200) NOT NULL,
+  Description VARCHAR(200) NOT NULL
+);
+INSERT IGNORE INTO ST_CriterioEvaluacion (IdCriterioEvaluacion, Descripcion, Description) VALUES
+  (1, 'Tiempo', 'Time'), (2, 'Calidad', 'Quality');
+CREATE TABLE IF NOT EXISTS ST_CausaLng (
+  IdCausaLng INT AUTO_INCREMENT PRIMARY KEY,
+  IdCausa INT NOT NULL,
+  Culture VARCHAR(10) NOT NULL,
+  Description VARCHAR(500) NOT NULL,
+  UNIQUE KEY (IdCausa, Culture)
+);
+INSERT IGNORE INTO ST_CausaLng (IdCausa, Culture, Description) VALUES
+  (1, 'es-MX', 'Retraso del proveedor'), (1, 'en-US', 'Supplier delay'),
+  (2, 'es-MX', 'Documentacion incompleta'), (2, 'en-US', 'Incomplete documents');
+
+-- The disputes of an exception: the review requested with its reason, the reviewer's comment, open while Active
+CREATE TABLE IF NOT EXISTS ST_ExceptionDispute (
+  IdExceptionDispute INT AUTO_INCREMENT PRIMARY KEY,
+  IdException INT NOT NULL,
+  IdCompany INT NOT NULL,
+  Reason VARCHAR(200) NULL,
+  Requester VARCHAR(50) NULL,
+  RequestDate DATETIME NULL,
+  ReviewComment VARCHAR(200) NULL,
+  ReviewedBy VARCHAR(50) NULL,
+  ReviewDate DATETIME NULL,
+  Approved TINYINT(1) NULL,
+  IdFactorActor INT NULL,
+  IdFactorEntity INT NULL,
+  Active TINYINT(1) NOT NULL DEFAULT 1
+);
+-- an exception of module 09's max/min request 9002 (under shipment) to dispute
+INSERT IGNORE INTO ST_ExceptionTrack (IdException, Compania, DocumentType, IdDocument, IdCausa, Critico, Status, Fecha, Observaciones, Login, CreatedBy) VALUES
+  (1801, 1, 'MaxMinEvent', 9002, 9901, 0, 'A', '2026-11-29 12:00:00', 'Llegaron 80 de 100 piezas', 'admin', 'admin');
+INSERT IGNORE INTO ST_ExceptionDispute (IdExceptionDispute, IdException, IdCompany, Reason, Requester, RequestDate, Active) VALUES
+  (1, 1801, 1, 'El proveedor envió las 100 piezas', 'jperez', '2026-11-30 10:00:00', 1),
+  (2, 401, 1, 'Revisión anterior', 'operador', '2026-11-20 09:00:00', 0);
+
+-- The company's inbound milestones customised for supplier 9001 (IdMilestoneConfigCustom: the company's milestone),
+-- which Pag_MilestoneManagement offers for that supplier's documents
+INSERT IGNORE INTO ST_MilestoneConfig (IdMilestoneConfig, IdCompany, IdSupplierCustomer, IdMilestoneConfigCustom, Code, Descripcion,
+    Description, IdMilestoneStatus, Consecutive, IsBase, Exception, Enabled, Inbound, Active) VALUES
+  (1801, 1, 9001, 1, 'ARR', 'Arribo a puerto', 'Port arrival', 1, 1, 1, 0, 1, 1, 1),
+  (1802, 1, 9001, 3, 'DLV', 'Entrega final', 'Final delivery', 2, 3, 1, 0, 1, 1, 1);
+
+-- The milestones of documents (by their ST_DocumentReference row and the configuration they fulfil), and the
+-- milestones programmed after another one (source -> target, hours after it)
+CREATE TABLE IF NOT EXISTS ST_Milestone (
+  IdMilestone INT AUTO_INCREMENT PRIMARY KEY,
+  IdMilestoneConfig INT NOT NULL,
+  IdDocumentReference INT NOT NULL,
+  MilestoneCode VARCHAR(50) NULL,
+  Description VARCHAR(200) NULL,
+  Exception TINYINT(1) NOT NULL DEFAULT 0,
+  ExecutionDate DATETIME NULL,
+  IdConfirmation INT NULL,
+  IdException INT NULL,
+  IdSupplierCustomerTarget INT NULL,
+  Responsible VARCHAR(50) NULL,
+  Manual TINYINT(1) NOT NULL DEFAULT 0,
+  PendingSynchronization TINYINT(1) NOT NULL DEFAULT 0,
+  Status VARCHAR(20) NULL,
+  Notes VARCHAR(500) NULL
+);
+CREATE TABLE IF NOT EXISTS ST_MilestoneConfigProgram (
+  IdMilestoneConfigProgram INT AUTO_INCREMENT PRIMARY KEY,
+  IdMilestoneConfigSource INT NOT NULL,
+  IdMilestoneConfigTarget INT NOT NULL,
+  HoursAfterAmount DECIMAL(10,2) NULL,
+  HoursBeforeDeliveryDate DECIMAL(10,2) NULL,
+  Active TINYINT(1) NOT NULL DEFAULT 1,
+  Description VARCHAR(200) NULL
+);
+INSERT IGNORE INTO ST_MilestoneConfigProgram (IdMilestoneConfigProgram, IdMilestoneConfigSource, IdMilestoneConfigTarget, HoursAfterAmount, Active, Description) VALUES
+  (1, 1, 3, 48, 1, 'Entrega 48 h después del arribo'),
+  (2, 1, 2, 24, 0, 'Retraso si no hay arribo en 24 h');
+
+-- The users responsible of a milestone of the company (IdMilestoneConfig) or of its customisation (IdMilestoneConfigCustom)
+CREATE TABLE IF NOT EXISTS ST_MilestoneResponsible (
+  IdMilestoneResponsible INT AUTO_INCREMENT PRIMARY KEY,
+  IdMilestoneConfig INT NULL,
+  IdMilestoneConfigCustom INT NULL,
+  Login VARCHAR(50) NOT NULL,
+  Active TINYINT(1) NOT NULL DEFAULT 1
+);
+INSERT IGNORE INTO ST_MilestoneResponsible (IdMilestoneResponsible, IdMilestoneConfig, Login, Active) VALUES
+  (1, 1, 'jperez', 1), (2, 3, 'operador', 1);
+
+-- The causes an exception milestone may have (one of them the default), with their cause factor
+CREATE TABLE IF NOT EXISTS ST_MilestoneConfigCause (
+  IdMilestoneConfigCause INT AUTO_INCREMENT PRIMARY KEY,
+  IdMilestoneConfig INT NOT NULL,
+  IdCausa INT NOT NULL,
+  IdCauseFactor INT NULL,
+  DefaultCause TINYINT(1) NOT NULL DEFAULT 0
+);
+INSERT IGNORE INTO ST_MilestoneConfigCause (IdMilestoneConfigCause, IdMilestoneConfig, IdCausa, IdCauseFactor, DefaultCause) VALUES
+  (1, 2, 1, NULL, 1), (2, 2, 2, NULL, 0);
