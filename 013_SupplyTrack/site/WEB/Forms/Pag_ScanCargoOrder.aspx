@@ -1,0 +1,31 @@
+<%@ Page Language="C#" AutoEventWireup="true" MasterPageFile="~/Masters/MasterDefault.master" Inherits="SupplyTrack.WEB.Forms.Pag_ScanCargoOrder" %>
+<%@ Register TagPrefix="ajax" Namespace="AjaxControlToolkit" Assembly="AjaxControlToolkit" %>
+<%-- Pag_ScanCargoOrder (module 16): a cargo order's packages, scanned as entry detail-item-package --%>
+<asp:Content ID="Content1" ContentPlaceHolderID="ContentPlaceHolder1" runat="server">
+    <asp:ScriptManager ID="ScriptManager1" runat="server" />
+    <asp:Panel ID="pnlPopup" runat="server" />
+    <ajax:ModalPopupExtender ID="ModalProgress" runat="server" TargetControlID="pnlPopup" />
+    <asp:Label ID="lblTitulo" runat="server" />
+    <asp:Label ID="lblSearchCargoOrder" runat="server" />
+    <asp:TextBox ID="txtSearchCargoOrderAutoComplete" runat="server" />
+    <asp:HiddenField ID="hdfIdcargoOrderAutoComplete" runat="server" />
+    <asp:Button ID="btnSelectCargoOrder" runat="server" OnClick="btnSelectCargoOrder_OnClick" />
+    <asp:UpdatePanel ID="UpdatePanel1" runat="server"><ContentTemplate>
+    <asp:Label ID="lblScannedItem" runat="server" />
+    <asp:TextBox ID="txtScannedItem" runat="server" />
+    <asp:Button ID="btnScannedItem" runat="server" OnClick="btnScannedItem_OnClick" />
+    <asp:Label ID="lblError" runat="server" />
+    <asp:GridView ID="grdScannedItems" runat="server" AutoGenerateColumns="false" OnRowDataBound="grdScannedItems_OnRowDataBound" OnRowCommand="grdScannedItems_RowCommand">
+        <Columns>
+            <asp:TemplateField><ItemTemplate><asp:Label ID="lblIdPortEntryDetail" runat="server" Text='<%# Eval("IdPortEntryDetail") %>' /></ItemTemplate></asp:TemplateField>
+            <asp:BoundField DataField="NumeroEntrada" />
+            <asp:TemplateField><ItemTemplate><asp:Label ID="lblItem" runat="server" Text='<%# Eval("Item") %>' /></ItemTemplate></asp:TemplateField>
+            <asp:TemplateField><ItemTemplate><asp:Label ID="lblBulto" runat="server" Text='<%# Eval("NoBulto") %>' /></ItemTemplate></asp:TemplateField>
+            <asp:BoundField DataField="NumeroFactura" />
+            <asp:BoundField DataField="GrossWeightKg" />
+            <asp:TemplateField><ItemTemplate><asp:Label ID="lblBultoEsc" runat="server" Text='<%# Eval("Escaneado") %>' /></ItemTemplate></asp:TemplateField>
+            <asp:TemplateField><ItemTemplate><asp:LinkButton ID="lkbScan" runat="server" CommandName="Scan" Text='<%# Eval("NoBulto") %>' /></ItemTemplate></asp:TemplateField>
+        </Columns>
+    </asp:GridView>
+    </ContentTemplate></asp:UpdatePanel>
+</asp:Content>
