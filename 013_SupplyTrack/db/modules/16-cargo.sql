@@ -22,3 +22,9 @@ INSERT IGNORE INTO GT_OBJECTS (IdObject, IdObjectP, Type, Nombre, Name, Url) VAL
 INSERT IGNORE INTO GT_OBJECTSXGROUPS (IdGroup, IdObject) VALUES
   (1, 1071), (1, 1072), (1, 1073), (1, 1074), (1, 1538), (1, 1737), (1, 1738), (1, 1748), (1, 1755), (1, 1758), (1, 1759),
   (1, 11601), (1, 11602), (1, 11603), (1, 11604);
+-- The company settings the cargo release and cargo order pages read (SettingsDAL): containers required in a cross dock
+-- release, locations restricted by user, the cargo order monitor's refresh time (ms) and its count of last scanned orders
+ALTER TABLE Settings ADD COLUMN IF NOT EXISTS ContainerRequiredInCrossDock TINYINT(1) NOT NULL DEFAULT 0;
+ALTER TABLE Settings ADD COLUMN IF NOT EXISTS RestrictLocationsByUserInCrossDock TINYINT(1) NOT NULL DEFAULT 0;
+ALTER TABLE Settings ADD COLUMN IF NOT EXISTS TimeRefreshCOM INT NOT NULL DEFAULT 60000;
+ALTER TABLE Settings ADD COLUMN IF NOT EXISTS LastCargoOrderScan INT NOT NULL DEFAULT 10;

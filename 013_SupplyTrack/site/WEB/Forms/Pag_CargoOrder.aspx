@@ -1,0 +1,186 @@
+<%@ Page Language="C#" AutoEventWireup="true" MasterPageFile="~/Masters/MasterDefault.master" Inherits="SupplyTrack.WEB.Forms.Pag_CargoOrder" %>
+<%@ Register TagPrefix="uc" TagName="SupplyTrackAutocompleteAdd" Src="~/WEB/UserControls/SupplyTrackAutocompleteAdd.ascx" %>
+<%@ Register TagPrefix="dramcale" Namespace="DrameTec.Calendar2" Assembly="DrameTec" %>
+<%@ Register TagPrefix="ajax" Namespace="AjaxControlToolkit" Assembly="AjaxControlToolkit" %>
+<%@ Register TagPrefix="dramwind" Namespace="DrameTec.Window" Assembly="DrameTec" %>
+<%@ Register TagPrefix="uc" TagName="ModalProgress" Src="~/WEB/Sections/ModalProgress.ascx" %>
+<%-- Pag_CargoOrder (module 16) --%>
+<asp:Content ID="Content1" ContentPlaceHolderID="ContentPlaceHolder1" runat="server">
+    <asp:ScriptManager ID="ScriptManager1" runat="server" />
+    <asp:UpdatePanel ID="updCabecera" runat="server"><ContentTemplate></ContentTemplate></asp:UpdatePanel>
+    <asp:Label ID="lblTitulo" runat="server" />
+    <asp:Button ID="btnBuscar" runat="server" OnClick="btnBuscar_Click" />
+    <asp:Button ID="btnNuevo" runat="server" />
+    <asp:Button ID="btnLimpiarCampos" runat="server" />
+    <asp:Button ID="btnImprimir" runat="server" />
+    <asp:HiddenField ID="hdnIdCargoOrder" runat="server" />
+    <asp:HiddenField ID="hdnLineaTransporte" runat="server" />
+    <asp:HiddenField ID="hdnPlacas" runat="server" />
+    <asp:HiddenField ID="hdnTransportType" runat="server" />
+    <asp:Label ID="lblNumeroOrdenCarga" runat="server" />
+    <asp:UpdatePanel ID="UpdatePanel2" runat="server"><ContentTemplate></ContentTemplate></asp:UpdatePanel>
+    <asp:TextBox ID="txtNumeroOrdenCarga" runat="server" />
+    <asp:CheckBox ID="chkOrdenCarga" runat="server" />
+    <asp:Label ID="lblOrdenCarga" runat="server" />
+    <asp:RequiredFieldValidator ID="RequiredFolio" runat="server" ControlToValidate="ddlMonedaFlete" />
+    <asp:Label ID="lblOficina" runat="server" />
+    <asp:TextBox ID="txtOficina" runat="server" />
+    <input type="hidden" id="txtIdOficina" runat="server" />
+    <asp:RequiredFieldValidator ID="RequiredOficina" runat="server" ControlToValidate="txtOficina" />
+    <asp:Button ID="btnOficina" runat="server" OnChange="btnOficina_Change" OnClick="btnOficina_Click" />
+    <asp:Label ID="lblTipoOperacion" runat="server" />
+    <asp:RadioButtonList ID="rblOperacion" runat="server" />
+    <asp:Label ID="lblOficinaRazonSocial" runat="server" />
+    <asp:Label ID="lblDOficinaRazonSocial" runat="server" />
+    <asp:Label ID="lblDestinoFinal" runat="server" />
+    <asp:Button ID="btnEditDestinoFinal" runat="server" />
+    <input type="hidden" id="txtIdDestinoFinal" runat="server" />
+    <input type="hidden" id="txtRazonSocialDestinoFinal" runat="server" />
+    <input type="hidden" id="txtRFCDestinoFinal" runat="server" />
+    <asp:Button ID="btnAplicarDestinoFinal" runat="server" />
+    <asp:Label ID="lblRFCOficina" runat="server" />
+    <asp:Label ID="lblDRFCOficina" runat="server" />
+    <asp:Label ID="lblDomicilioDestino" runat="server" />
+    <asp:Label ID="lblDDomicilioDestino" runat="server" />
+    <asp:Label ID="lblDomicilioOficina" runat="server" />
+    <asp:Label ID="lblDDomicilioOficina" runat="server" />
+    <asp:Label ID="lblCiudadDestino" runat="server" />
+    <asp:Label ID="lblDCiudadDestino" runat="server" />
+    <input type="hidden" id="hdnIdCiudadDestino" runat="server" />
+    <asp:Label ID="lblCiudadOficina" runat="server" />
+    <asp:Label ID="lblDCiudadOficina" runat="server" />
+    <asp:Label ID="lblEstadoDestino" runat="server" />
+    <asp:Label ID="lblDEstadoDestino" runat="server" />
+    <asp:Label ID="lblEstadoOficina" runat="server" />
+    <asp:Label ID="lblDEstadoOficina" runat="server" />
+    <asp:Label ID="lblPaisDestino" runat="server" />
+    <asp:Label ID="lblDPaisDestino" runat="server" />
+    <asp:Label ID="lblPaisOficina" runat="server" />
+    <asp:Label ID="lblDPaisOficina" runat="server" />
+    <asp:Label ID="lblTranshipment" runat="server" />
+    <asp:RadioButtonList ID="rblTranshipment" runat="server" />
+    <asp:HiddenField ID="rblTranshipmentStatus" runat="server" />
+    <asp:Label ID="lblNumeroTalonGuia" runat="server" />
+    <asp:TextBox ID="txtNumeroTalonGuia" runat="server" />
+    <div id="lblWarning2" runat="server"></div>
+    <asp:Label ID="lblTransportista" runat="server" />
+    <asp:TextBox ID="txtCarrier" runat="server" />
+    <asp:Label ID="lblTipoTransporte" runat="server" />
+    <asp:DropDownList ID="ddlTipoTransporte" runat="server" />
+    <asp:RequiredFieldValidator ID="RequiredFieldValidator1" runat="server" ControlToValidate="txtCPEditarDestino" />
+    <asp:Label ID="lblPlacasVehiculo" runat="server" />
+    <asp:TextBox ID="txtPlacasVehiculo" runat="server" />
+    <asp:Label ID="lblFleteGuiaPagadoHasta" runat="server" />
+    <asp:TextBox ID="txtFleteGuiaPagadoHasta" runat="server" />
+    <input type="hidden" id="txtIdFleteGuiaPagadoHasta" runat="server" />
+    <div id="lblWarning1" runat="server"></div>
+    <asp:Button ID="btnComparaDestinoFlete" runat="server" OnClick="btnComparaDestinoFlete_Click" />
+    <asp:Label ID="lblTransbordo" runat="server" />
+    <asp:RadioButtonList ID="rblTransbordo" runat="server" OnSelectedIndexChanged="rblTransbordo_OnSelectedIndexChanged" />
+    <asp:HiddenField ID="rblTransbordoStatus" runat="server" />
+    <asp:Label ID="lblCostoFlete" runat="server" />
+    <asp:TextBox ID="txtCostoFlete" runat="server" />
+    <asp:Label ID="lblMonedaFlete" runat="server" />
+    <asp:DropDownList ID="ddlMonedaFlete" runat="server" />
+    <asp:RegularExpressionValidator ID="ValidaCostoFlete" runat="server" ControlToValidate="txtCostoFlete" ValidationExpression=".*" />
+    <asp:Label ID="lblCargoType" runat="server" />
+    <asp:DropDownList ID="ddlCargoType" runat="server" />
+    <asp:Label ID="lblTipoFlete" runat="server" />
+    <asp:DropDownList ID="ddlTipoFlete" runat="server" />
+    <asp:RequiredFieldValidator ID="RequiredTipoFlete" runat="server" ControlToValidate="ddlTipoFlete" />
+    <asp:Label ID="lblEquipo" runat="server" />
+    <uc:SupplyTrackAutocompleteAdd ID="txtEquipment" runat="server" />
+    <asp:Label ID="lblFacturarA" runat="server" />
+    <asp:RadioButtonList ID="rdlFacturarA" runat="server" />
+    <asp:Label ID="lblNumeroEquipo" runat="server" />
+    <asp:TextBox ID="txtNumeroEquipo" runat="server" />
+    <asp:RequiredFieldValidator ID="RequiredNumeroEquipo" runat="server" ControlToValidate="txtNumeroEquipo" />
+    <asp:Label ID="lblEntregarA" runat="server" />
+    <asp:RadioButtonList ID="rdlEntregarA" runat="server" />
+    <asp:Label ID="lblBoxType" runat="server" />
+    <asp:DropDownList ID="ddlBoxType" runat="server" />
+    <asp:Label ID="lblTransfer" runat="server" />
+    <asp:TextBox ID="txtTransfer" runat="server" />
+    <asp:Label ID="lblSellos" runat="server" />
+    <asp:Button ID="btnSellos" runat="server" OnClick="btnSellos_Click" />
+    <asp:Label ID="lblFechaSalida" runat="server" />
+    <asp:TextBox ID="txtFecha" runat="server" />
+    <dramcale:Calendar ID="calStartDate" runat="server" />
+    <ajax:MaskedEditExtender ID="meeCreatedDate" runat="server" TargetControlID="txtFecha" Mask="99/99/9999" MaskType="Date" />
+    <ajax:MaskedEditValidator ID="mevETA" runat="server" ControlExtender="meeCreatedDate" ControlToValidate="txtFecha" />
+    <asp:RequiredFieldValidator ID="RequiredFechaSalida" runat="server" ControlToValidate="txtFecha" />
+    <asp:Label ID="lblOperador" runat="server" />
+    <asp:TextBox ID="txtOperador" runat="server" />
+    <asp:Label ID="lblETA" runat="server" />
+    <asp:TextBox ID="txtETA" runat="server" />
+    <dramcale:Calendar ID="calETA" runat="server" />
+    <ajax:MaskedEditExtender ID="mskETA" runat="server" TargetControlID="txtETA" Mask="99/99/9999" MaskType="Date" />
+    <ajax:MaskedEditValidator ID="vldETA" runat="server" ControlExtender="mskETA" ControlToValidate="txtETA" />
+    <asp:Label ID="lblDocAdjuntos" runat="server" />
+    <input type="button" id="btnImagen" runat="server" />
+    <asp:Label ID="lblInstrucciones" runat="server" />
+    <textarea id="txaInstrucciones" runat="server"></textarea>
+    <asp:Label ID="lblErrorCO" runat="server" />
+    <table><tr id="Tr28" runat="server"><td></td></tr></table>
+    <asp:Button ID="btnAplicar" runat="server" OnClick="btnAplicar_OnClick" />
+    <asp:HiddenField ID="hdnIdSTEPOPD" runat="server" />
+    <asp:UpdatePanel ID="updEquiposPOPD" runat="server"><ContentTemplate></ContentTemplate></asp:UpdatePanel>
+    <asp:GridView ID="grdEquipmentPOPD" runat="server" AutoGenerateColumns="true" OnRowCommand="grdEquipmentPOPD_RowCommand" OnRowDataBound="grdEquipmentPOPD_RowDataBound" />
+    <table id="Table1" runat="server"><tr><td></td></tr></table>
+    <input type="hidden" id="txtDesplegarDetalles" runat="server" />
+    <div id="divGrdDetalles" runat="server"></div>
+    <table><tr id="Tr29" runat="server"><td></td></tr></table>
+    <asp:UpdatePanel ID="UpdatePanel1" runat="server"><ContentTemplate></ContentTemplate></asp:UpdatePanel>
+    <asp:GridView ID="grdDetalles" runat="server" AutoGenerateColumns="true" OnRowDataBound="grdDetalles_RowDataBound" />
+    <asp:Button ID="btnAddEntryDetail" runat="server" OnClick="btnAddEntryDetail_Click" />
+    <asp:Label ID="lblAddEntryDetail" runat="server" />
+    <table><tr id="Tr1" runat="server"><td></td></tr></table>
+    <asp:Button ID="btnCerrar" runat="server" OnClick="btnCerrar_Click" />
+    <asp:Button ID="btnAbrir" runat="server" OnClick="btnAbrir_Click" />
+    <asp:Button ID="btnCloseWindow" runat="server" OnClick="btnCloseWindow_Click" />
+    <asp:UpdatePanel ID="UpdEditarDestinoFinal" runat="server"><ContentTemplate></ContentTemplate></asp:UpdatePanel>
+    <dramwind:Dialog ID="dlgEditarDestinoFinal" runat="server" />
+    <asp:Panel ID="panelEditarDestinoFinal" runat="server" />
+    <asp:RadioButtonList ID="rdlListaDestinoFinal" runat="server" OnSelectedIndexChanged="rdlListaDestinoFinal_SelectedIndexChanged" />
+    <asp:Label ID="lblPaisEditarDestino" runat="server" />
+    <uc:SupplyTrackAutocompleteAdd ID="txtPaisEditarDestino" runat="server" />
+    <asp:Label ID="lblEstadoEditarDestino" runat="server" />
+    <uc:SupplyTrackAutocompleteAdd ID="txtEstadoEditarDestino" runat="server" />
+    <asp:Label ID="lblCiudadEditarDestino" runat="server" />
+    <uc:SupplyTrackAutocompleteAdd ID="txtCiudadEditarDestino" runat="server" />
+    <asp:Label ID="lblDomicilioEditarDestino" runat="server" />
+    <asp:TextBox ID="txtDomicilioEditarDestino" runat="server" />
+    <input type="hidden" id="txtRFCEditarDestino" runat="server" />
+    <input type="hidden" id="txtRazonSocialEditarDestino" runat="server" />
+    <asp:Label ID="lblCPEditarDestino" runat="server" />
+    <asp:TextBox ID="txtCPEditarDestino" runat="server" />
+    <input type="button" id="btnAplicarEditarDestino" runat="server" OnClick="btnAplicarEditarDestino_Click" />
+    <input type="button" id="btnCancelarEditarDestino" runat="server" />
+    <asp:UpdatePanel ID="udpSeals" runat="server"><ContentTemplate></ContentTemplate></asp:UpdatePanel>
+    <dramwind:Dialog ID="dlgSeals" runat="server" />
+    <asp:GridView ID="grdSeals" runat="server" AutoGenerateColumns="true" OnPageIndexChanging="grdSeals_PageIndexChanging" OnRowDeleting="grdSeals_RowDeleting" />
+    <asp:Button ID="btnApplySeal" runat="server" OnClick="btnApplySeal_Click" />
+    <asp:HiddenField ID="hdnRegistroContenedor" runat="server" />
+    <asp:HiddenField ID="hdnIdContainer" runat="server" />
+    <dramwind:Dialog ID="dlgAddEntryDetails" runat="server" />
+    <table><tr id="Tr4" runat="server"><td></td></tr></table>
+    <asp:Label ID="lblNumeroTraficoDetalles" runat="server" />
+    <uc:SupplyTrackAutocompleteAdd ID="txtShipment" runat="server" />
+    <table><tr id="Tr3" runat="server"><td></td></tr></table>
+    <asp:GridView ID="grdDetallesEntradas" runat="server" AutoGenerateColumns="true" OnPageIndexChanging="grdDetallesEntradas_OnPageIndexChanging" OnPageIndexChanged="grdDetallesEntradas_OnPageIndexChanged" />
+    <table><tr id="Tr2" runat="server"><td></td></tr></table>
+    <asp:Button ID="btnApplyEntryDetail" runat="server" OnClick="btnApplyEntryDetail_Click" />
+    <asp:UpdatePanel ID="updConfirmarCerrar" runat="server"><ContentTemplate></ContentTemplate></asp:UpdatePanel>
+    <dramwind:Dialog ID="dlgConfirmarCerrar" runat="server" />
+    <asp:Button ID="btnCancelClose" runat="server" OnClick="btnCancelClose_Click" />
+    <asp:Button ID="btnContinueClose" runat="server" OnClick="btnContinueClose_Click" />
+    <asp:UpdatePanel ID="updAdvertenciaTransbordo" runat="server"><ContentTemplate></ContentTemplate></asp:UpdatePanel>
+    <dramwind:Dialog ID="dlgAdvertenciaTransbordo" runat="server" />
+    <asp:Button ID="dlgBtnAceptar" runat="server" OnClick="dlgBtnAceptar_Click" />
+    <dramwind:Dialog ID="dlgConfirmDeleteDetail" runat="server" />
+    <asp:Label ID="lblCargoOrderDelete_dlg" runat="server" />
+    <asp:HiddenField ID="hdnIdCargoOrderDetail" runat="server" />
+    <asp:Button ID="btnApplyCD" runat="server" />
+    <input type="button" id="btnCancelDelete" runat="server" />
+    <uc:ModalProgress ID="ModalProgress1" runat="server" />
+</asp:Content>

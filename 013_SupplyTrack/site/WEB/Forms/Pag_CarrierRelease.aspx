@@ -1,0 +1,89 @@
+<%@ Page Language="C#" AutoEventWireup="true" MasterPageFile="~/Masters/MasterDefault.master" Inherits="SupplyTrack.WEB.Forms.Pag_CarrierRelease" %>
+<%@ Register TagPrefix="uc" TagName="SupplyTrackSearchRelease" Src="~/WEB/UserControls/SupplyTrackSearchRelease.ascx" %>
+<%@ Register TagPrefix="dramcale" Namespace="DrameTec.Calendar2" Assembly="DrameTec" %>
+<%@ Register TagPrefix="ajax" Namespace="AjaxControlToolkit" Assembly="AjaxControlToolkit" %>
+<%@ Register TagPrefix="uc" TagName="SupplyTrackSearchEntity" Src="~/WEB/UserControls/SupplyTrackSearchEntity.ascx" %>
+<%@ Register TagPrefix="uc" TagName="SupplyTrackSearchPartModel" Src="~/WEB/UserControls/SupplyTrackSearchPartModel.ascx" %>
+<%@ Register TagPrefix="uc" TagName="SupplyTrackSearchCargoRelease" Src="~/WEB/UserControls/SupplyTrackSearchCargoRelease.ascx" %>
+<%@ Register TagPrefix="uc" TagName="SupplyTrackSearchOrder" Src="~/WEB/UserControls/SupplyTrackSearchOrder.ascx" %>
+<%@ Register TagPrefix="uc" TagName="SupplyTrackSearchInvoice" Src="~/WEB/UserControls/SupplyTrackSearchInvoice.ascx" %>
+<%@ Register TagPrefix="uc" TagName="SupplyTrackSearchLocation" Src="~/WEB/UserControls/SupplyTrackSearchLocation.ascx" %>
+<%-- Pag_CarrierRelease (module 16) --%>
+<asp:Content ID="Content1" ContentPlaceHolderID="ContentPlaceHolder1" runat="server">
+    <asp:ScriptManager ID="ScriptManager1" runat="server" />
+    <div id="h1Title" runat="server"></div>
+    <asp:Button ID="btnClearFields" runat="server" />
+    <asp:Label ID="lblErrors" runat="server" />
+    <table><tr id="trRadioButtonRelease" runat="server"><td></td></tr></table>
+    <asp:RadioButtonList ID="rblPickupType" runat="server" OnSelectedIndexChanged="rblPickupType_OnSelectedIndexChanged" />
+    <asp:HiddenField ID="hdnRelease_Cargo" runat="server" />
+    <table><tr id="trOptions" runat="server"><td></td></tr></table>
+    <asp:RadioButtonList ID="rblOptions" runat="server" OnSelectedIndexChanged="rblOptions_OnSelectedIndexChanged" />
+    <table><tr id="trFilters" runat="server"><td></td></tr></table>
+    <uc:SupplyTrackSearchRelease ID="ctrlSearchRelease" runat="server" />
+    <asp:TextBox ID="txtReleaseDate" runat="server" />
+    <dramcale:Calendar ID="dteRelease" runat="server" />
+    <ajax:MaskedEditExtender ID="meeReleaseDate" runat="server" TargetControlID="txtReleaseDate" Mask="99/99/9999" MaskType="Date" />
+    <uc:SupplyTrackSearchEntity ID="ctrlSearchSupplier" runat="server" />
+    <asp:TextBox ID="txtConfirmedDate" runat="server" />
+    <dramcale:Calendar ID="dteConfirmed" runat="server" />
+    <ajax:MaskedEditExtender ID="MaskedEditExtender1" runat="server" TargetControlID="txtConfirmedDate" Mask="99/99/9999" MaskType="Date" />
+    <uc:SupplyTrackSearchPartModel ID="ctrlSearchPartModel" runat="server" />
+    <asp:TextBox ID="txtDescription" runat="server" />
+    <asp:DropDownList ID="cmbFilterCarrier" runat="server" />
+    <asp:TextBox ID="txtUbicacion" runat="server" />
+    <asp:Button ID="btnValUbicacion" runat="server" OnClick="btnValUbicacion_Click" />
+    <input type="button" id="btnUbicacionEmb" runat="server" />
+    <asp:Label ID="lblDestinyLocationDesc" runat="server" />
+    <asp:HiddenField ID="hdnIdUbicacionDestino" runat="server" />
+    <asp:CheckBox ID="chkOnlyEditable" runat="server" />
+    <asp:Button ID="btnApplyFilter" runat="server" OnClick="btnApplyFilter_OnClick" />
+    <asp:Label ID="lblNoChecked" runat="server" />
+    <table><tr id="trFiltersWarehouse" runat="server"><td></td></tr></table>
+    <uc:SupplyTrackSearchCargoRelease ID="scCargoRelease" runat="server" />
+    <asp:TextBox ID="txtCargoReleaseDate" runat="server" />
+    <dramcale:Calendar ID="dteCargoRelease" runat="server" />
+    <ajax:MaskedEditExtender ID="meeCargoReleaseDate" runat="server" TargetControlID="txtCargoReleaseDate" Mask="99/99/9999" MaskType="Date" />
+    <uc:SupplyTrackSearchEntity ID="ctrlSearchSupplierCargoRelease" runat="server" />
+    <asp:TextBox ID="txtConfirmedDateCargoRelease" runat="server" />
+    <dramcale:Calendar ID="dteConfirmedCargoRelease" runat="server" />
+    <ajax:MaskedEditExtender ID="MaskedEditExtender3" runat="server" TargetControlID="txtConfirmedDateCargoRelease" Mask="99/99/9999" MaskType="Date" />
+    <uc:SupplyTrackSearchPartModel ID="ctrlSearchPartModelCargoRelease" runat="server" />
+    <asp:TextBox ID="txtDescriptionCargoRelease" runat="server" />
+    <asp:DropDownList ID="cmbFilterCarrierCargoRelease" runat="server" />
+    <asp:TextBox ID="txtUbicacionCargoRelease" runat="server" />
+    <asp:Button ID="btnValUbicacionCargoRelease" runat="server" OnClick="btnValUbicacionCargoRelease_Click" />
+    <input type="button" id="btnUbicacionEmbCargoRelease" runat="server" />
+    <asp:Label ID="lblDestinyLocationDescCargoRelease" runat="server" />
+    <asp:HiddenField ID="hdnIdUbicacionDestinoCargoRelease" runat="server" />
+    <asp:CheckBox ID="chkOnlyEditableCargoRelease" runat="server" />
+    <asp:Button ID="btnApplyFilterCargoRelease" runat="server" OnClick="btnApplyFilterCargoRelease_OnClick" />
+    <table><tr id="trFiltersOrderClosed" runat="server"><td></td></tr></table>
+    <uc:SupplyTrackSearchOrder ID="ctrlSearchOrder" runat="server" />
+    <uc:SupplyTrackSearchInvoice ID="ctrlSearchInvoice" runat="server" />
+    <uc:SupplyTrackSearchEntity ID="ctrlSearchSupplierOrderClosed" runat="server" />
+    <uc:SupplyTrackSearchLocation ID="ctrlSearchLocationOrderClosed" runat="server" />
+    <asp:DropDownList ID="ddlCarrierOrderClosed" runat="server" />
+    <asp:TextBox ID="txtDeliveryDate" runat="server" />
+    <dramcale:Calendar ID="calDeliveryDate" runat="server" />
+    <ajax:MaskedEditExtender ID="meeDeliveryDate" runat="server" TargetControlID="txtDeliveryDate" Mask="99/99/9999" MaskType="Date" />
+    <asp:Button ID="btnApplyFilterOrderClosed" runat="server" OnClick="btnApplyFilterOrderClosed_OnClick" />
+    <table><tr id="trException" runat="server"><td></td></tr></table>
+    <asp:DropDownList ID="ddlCausa" runat="server" />
+    <asp:CompareValidator ID="cmvCausa" runat="server" ControlToValidate="ddlCausa" Operator="DataTypeCheck" Type="String" />
+    <asp:DropDownList ID="DropDownCauseFactor" runat="server" />
+    <asp:CompareValidator ID="CmvCauseFactor" runat="server" ControlToValidate="DropDownCauseFactor" Operator="DataTypeCheck" Type="String" />
+    <asp:CheckBox ID="chkCritical" runat="server" />
+    <asp:TextBox ID="txtObservations" runat="server" />
+    <asp:Button ID="btnApply" runat="server" OnClick="btnApply_Click" />
+    <asp:Button ID="btnCancel" runat="server" />
+    <asp:Label ID="lblMessageCritical" runat="server" />
+    <table><tr id="trGrid" runat="server"><td></td></tr></table>
+    <asp:GridView ID="grdCarrierRelease" runat="server" AutoGenerateColumns="true" OnRowEditing="grdCarrierRelease_RowEditing" OnRowUpdating="grdCarrierRelease_RowUpdating" OnRowCancelingEdit="grdCarrierRelease_RowCancelingEdit" OnPageIndexChanging="grdCarrierRelease_PageIndexChanging" OnRowDataBound="grdCarrierRelease_RowDataBound" />
+    <table><tr id="trGridCargoRelease" runat="server"><td></td></tr></table>
+    <asp:GridView ID="grdCarrierCargoRelease" runat="server" AutoGenerateColumns="true" OnRowCancelingEdit="grdCarrierCargoRelease_RowCancelingEdit" OnRowEditing="grdCarrierCargoRelease_RowEditing" OnRowUpdating="grdCarrierCargoRelease_RowUpdating" OnPageIndexChanging="grdCarrierCargoRelease_PageIndexChanging" OnRowCommand="grdCarrierCargoRelease_RowCommand" OnRowDataBound="grdCarrierCargoRelease_RowDataBound" />
+    <table><tr id="trGridOrderClosed" runat="server"><td></td></tr></table>
+    <asp:GridView ID="grdCarrierOrderClosed" runat="server" AutoGenerateColumns="true" OnPageIndexChanging="grdCarrierOrderClosed_PageIndexChanging" OnRowDataBound="grdCarrierOrderClosed_RowDataBound" OnRowCancelingEdit="grdCarrierOrderClosed_RowCancelingEdit" OnRowEditing="grdCarrierOrderClosed_RowEditing" OnRowUpdating="grdCarrierOrderClosed_RowUpdating" />
+    <asp:Button ID="ButtonApply" runat="server" OnClick="ButtonApply_Click" />
+    <asp:Button ID="ButtonApplyCargoRelease" runat="server" OnClick="ButtonApplyCargoRelease_Click" />
+</asp:Content>
