@@ -28,3 +28,83 @@ ALTER TABLE Settings ADD COLUMN IF NOT EXISTS ContainerRequiredInCrossDock TINYI
 ALTER TABLE Settings ADD COLUMN IF NOT EXISTS RestrictLocationsByUserInCrossDock TINYINT(1) NOT NULL DEFAULT 0;
 ALTER TABLE Settings ADD COLUMN IF NOT EXISTS TimeRefreshCOM INT NOT NULL DEFAULT 60000;
 ALTER TABLE Settings ADD COLUMN IF NOT EXISTS LastCargoOrderScan INT NOT NULL DEFAULT 10;
+-- Number patterns (NumberPatternDAL): the prefix and length of the numbers a company gives a kind of document (a cargo
+-- release: CargoReleaseType 0), and whether they are given automatically; none seeded (the number is typed)
+CREATE TABLE IF NOT EXISTS ST_NumberPattern (
+  IdNumberPattern INT NOT NULL AUTO_INCREMENT PRIMARY KEY,
+  IdCompany INT NOT NULL,
+  CargoReleaseType INT NULL,
+  EntityType INT NULL,
+  InvoiceType INT NULL,
+  Prefix VARCHAR(20) NOT NULL DEFAULT '',
+  NumberLength INT NOT NULL DEFAULT 6,
+  StartNumber BIGINT NULL,
+  Automatic TINYINT(1) NOT NULL DEFAULT 0
+);
+-- A cargo release's own data (Pag_AddCargoRelease): carrier, PRO and tracking numbers, driver, customer, weight and
+-- packages, transport type, currency, route, ITN, remarks, who made it, its status (A open, F closed) and operation
+ALTER TABLE CargoRelease
+  ADD COLUMN IF NOT EXISTS Login VARCHAR(50) NULL,
+  ADD COLUMN IF NOT EXISTS IdTransportSupplier INT NOT NULL DEFAULT -1,
+  ADD COLUMN IF NOT EXISTS PRONumber VARCHAR(50) NULL,
+  ADD COLUMN IF NOT EXISTS TrackingNumber VARCHAR(50) NULL,
+  ADD COLUMN IF NOT EXISTS Driver VARCHAR(100) NULL,
+  ADD COLUMN IF NOT EXISTS DriverLicense VARCHAR(50) NULL,
+  ADD COLUMN IF NOT EXISTS EntryNumber VARCHAR(50) NULL,
+  ADD COLUMN IF NOT EXISTS IdCustomer INT NULL,
+  ADD COLUMN IF NOT EXISTS Weight DOUBLE NULL,
+  ADD COLUMN IF NOT EXISTS UnitOfMeasure INT NULL,
+  ADD COLUMN IF NOT EXISTS Bundles INT NULL,
+  ADD COLUMN IF NOT EXISTS IdPackageType INT NULL,
+  ADD COLUMN IF NOT EXISTS PackingList TINYINT(1) NOT NULL DEFAULT 0,
+  ADD COLUMN IF NOT EXISTS IdTransportType INT NOT NULL DEFAULT -1,
+  ADD COLUMN IF NOT EXISTS IdCurrency INT NOT NULL DEFAULT -1,
+  ADD COLUMN IF NOT EXISTS IdLogisticRoute INT NOT NULL DEFAULT -1,
+  ADD COLUMN IF NOT EXISTS ITN VARCHAR(30) NULL,
+  ADD COLUMN IF NOT EXISTS TipoOperacion CHAR(1) NULL,
+  ADD COLUMN IF NOT EXISTS IdentificadorTransporte VARCHAR(50) NULL,
+  ADD COLUMN IF NOT EXISTS Remarks VARCHAR(1000) NULL,
+  ADD COLUMN IF NOT EXISTS DocumentStatus CHAR(1) NOT NULL DEFAULT 'A',
+  ADD COLUMN IF NOT EXISTS ReShipped TINYINT(1) NOT NULL DEFAULT 0;
+UPDATE CargoRelease SET Login = 'admin', PRONumber = CONCAT('PRO-', IdCargoRelease), TipoOperacion = '1' WHERE IdCargoRelease IN (9001, 9002) AND Login IS NULL;
+-- The locations a cargo release goes to (RelCargoReleaseDestinationDAL)
+CREATE TABLE IF NOT EXISTS RelCargoReleaseDestination (
+  IdCargoRelease INT NOT NULL,
+  IdDestinationLocation INT NOT NULL,
+  PRIMARY KEY (IdCargoRelease, IdDestinationLocation)
+);
+INSERT IGNORE INTO RelCargoReleaseDestination (IdCargoRelease, IdDestinationLocation) VALUES (9001, 9003), (9002, 9003);
+-- A cargo release's lines (CargoReleaseDetailsDAL): the part or model, quantities required, shipped and missing, the
+-- release line or packing list line it comes from, its carrier and status (A authorized, P pending)
+CREATE TABLE IF NOT EXISTS CargoReleaseDetail (
+  IdCargoReleaseDetail INT NOT NULL AUTO_INCREMENT PRIMARY KEY,
+  IdCargoRelease INT NOT NULL,
+  Item INT NOT NULL DEFAULT 1,
+  IdPart INT NOT NULL DEFAULT -1,
+  IdModel INT NOT NULL DEFAULT -1,
+  IdSupplier INT NOT NULL DEFAULT -1,
+  IdCustomer INT NOT NULL DEFAULT -1,
+  IdDestinationLocation INT NOT NULL DEFAULT -1,
+  IdReleaseDetail INT NOT NULL DEFAULT -1,
+  IdPackingListDetail INT NOT NULL DEFAULT -1,
+  IdInvoiceDetail INT NOT NULL DEFAULT -1,
+  EquipmentNumber VARCHAR(50) NULL,
+  Description VARCHAR(500) NULL,
+  RequiredQuantity DECIMAL(18,6) NOT NULL DEFAULT 0,
+  ShippedQuantity DECIMAL(18,6) NOT NULL DEFAULT 0,
+  MissingQuantity DECIMAL(18,6) NOT NULL DEFAULT 0,
+  IdCarrier INT NULL,
+  Remarks VARCHAR(500) NULL,
+  Status CHAR(1) NOT NULL DEFAULT 'A'
+);
+-- A cargo order's containers (ST_Container of module 03, ContainerDAL.SelectContainerByIdCargoOrder)
+ALTER TABLE ST_Container ADD COLUMN IF NOT EXISTS IdCargoOrder INT NULL;
+ALTER TABLE CargoReleaseDetail ADD COLUMN IF NOT EXISTS IdPackingList INT NOT NULL DEFAULT 0;
+-- The cross dock settings the cargo release pages read (SettingsDAL): a transport document and an invoice made on a
+-- cross dock, the cross dock sent to the external web service, the release's default carrier, the purchase invoice's
+-- item updated
+ALTER TABLE Settings ADD COLUMN IF NOT EXISTS CreateTransportDocumentOnCrossDock TINYINT(1) NOT NULL DEFAULT 0;
+ALTER TABLE Settings ADD COLUMN IF NOT EXISTS CreateInvoiceInCrossDock TINYINT(1) NOT NULL DEFAULT 0;
+ALTER TABLE Settings ADD COLUMN IF NOT EXISTS SendCrossDockToExternalWebService TINYINT(1) NOT NULL DEFAULT 0;
+ALTER TABLE Settings ADD COLUMN IF NOT EXISTS DefaultCarrierOnRelease TINYINT(1) NOT NULL DEFAULT 0;
+ALTER TABLE Settings ADD COLUMN IF NOT EXISTS UpdatePurchaseInvoiceItem TINYINT(1) NOT NULL DEFAULT 0;

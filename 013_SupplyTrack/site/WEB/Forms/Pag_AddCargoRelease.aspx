@@ -10,7 +10,7 @@
     <asp:ScriptManager ID="ScriptManager1" runat="server" />
     <uc:MerchandiseRequestNotificationWindow ID="stwMerchandiseRequest" runat="server" />
     <dramwind:Window ID="wdwApply" runat="server" />
-    <asp:UpdatePanel ID="udpApply" runat="server"><ContentTemplate></ContentTemplate></asp:UpdatePanel>
+    <asp:UpdatePanel ID="udpApply" runat="server" UpdateMode="Conditional"><ContentTemplate></ContentTemplate></asp:UpdatePanel>
     <asp:Label ID="lblBLL" runat="server" />
     <asp:HiddenField ID="idCargoRelease" runat="server" />
     <asp:HiddenField ID="lstDestination" runat="server" />
@@ -37,7 +37,7 @@
     <asp:TextBox ID="txtRemarks" runat="server" />
     <asp:Button ID="btnContinue" runat="server" OnClick="btnContinue_Click" />
     <input type="button" id="btnCancel" runat="server" />
-    <asp:UpdatePanel ID="udpCargoRelease" runat="server"><ContentTemplate></ContentTemplate></asp:UpdatePanel>
+    <asp:UpdatePanel ID="udpCargoRelease" runat="server" UpdateMode="Conditional"><ContentTemplate></ContentTemplate></asp:UpdatePanel>
     <div id="lblTitle" runat="server"></div>
     <asp:Button ID="btnNew" runat="server" OnClick="btnNew_Click" />
     <asp:Button ID="btnSearch" runat="server" OnClick="btnSearch_Click" />
@@ -111,8 +111,8 @@
     <asp:CheckBox ID="chkPackingList" runat="server" />
     <asp:Label ID="lblSelectAddFile" runat="server" />
     <asp:Button ID="btnAddFile" runat="server" />
-    <asp:DropDownList ID="ddlTransportTypes" runat="server" />
-    <asp:DropDownList ID="ddlCurrency" runat="server" />
+    <asp:DropDownList ID="ddlTransportTypes" runat="server" AppendDataBoundItems="true" />
+    <asp:DropDownList ID="ddlCurrency" runat="server" AppendDataBoundItems="true" />
     <asp:CompareValidator ID="cmvCurrency" runat="server" ControlToValidate="ddlCurrency" Operator="NotEqual" ValueToCompare="-1" />
     <asp:DropDownList ID="ddlTransportType" runat="server" />
     <asp:CompareValidator ID="cmvTransportType" runat="server" ControlToValidate="ddlTransportType" Operator="NotEqual" ValueToCompare="-1" />
@@ -171,12 +171,12 @@
     <asp:HiddenField ID="hdnIdCargoreleaseDetail" runat="server" />
     <dramflyo:Flyout ID="Flyout" runat="server" />
     <asp:Panel ID="Temp" runat="server" />
-    <asp:UpdatePanel ID="UpdContainers" runat="server"><ContentTemplate></ContentTemplate></asp:UpdatePanel>
+    <asp:UpdatePanel ID="UpdContainers" runat="server" UpdateMode="Conditional"><ContentTemplate></ContentTemplate></asp:UpdatePanel>
     <dramwind:Dialog ID="dlgContainer" runat="server" />
     <asp:GridView ID="grdContainers" runat="server" AutoGenerateColumns="false" ShowFooter="true" DataKeyNames="IdContainer" OnRowCommand="grdContainers_RowCommand" OnRowDeleting="grdContainers_RowDeleting">
         <Columns>
             <asp:TemplateField>
-                <ItemTemplate><asp:Label ID="grdlblContainers" runat="server" Text='<%# Eval("Number") %>' /><asp:TextBox ID="grdtxtContainersE" runat="server" Visible="false" /><asp:DropDownList ID="ddlEquipmentTypeDlgE" runat="server" Visible="false" /></ItemTemplate>
+                <ItemTemplate><asp:Label ID="lblddlContainers" runat="server" Text='<%# Eval("Nombre") %>' /><asp:Label ID="grdlblContainers" runat="server" Text='<%# Eval("container") %>' /><asp:TextBox ID="grdtxtContainersE" runat="server" Visible="false" /><asp:DropDownList ID="ddlEquipmentTypeDlgE" runat="server" Visible="false" /></ItemTemplate>
                 <FooterTemplate><asp:DropDownList ID="ddlEquipmentTypeDlg" runat="server" /><asp:TextBox ID="grdtxtContainers" runat="server" /><asp:Button ID="btnSeals" runat="server" CommandName="btnSealsOnFotter" /><asp:Button ID="btnAddContainers" runat="server" OnClick="btnAddContainer_Click" /></FooterTemplate>
             </asp:TemplateField>
             <asp:TemplateField><ItemTemplate><asp:Button ID="btnEditContainer" runat="server" /><asp:Button ID="btnDeleteContainers" runat="server" CommandName="Delete" /></ItemTemplate></asp:TemplateField>
@@ -184,7 +184,7 @@
     </asp:GridView>
     <asp:Button ID="btnApplyContainer" runat="server" OnClick="btnApplyContainer_Click" />
     <asp:HiddenField ID="hdnLstContainers" runat="server" />
-    <asp:UpdatePanel ID="udpSeals" runat="server"><ContentTemplate></ContentTemplate></asp:UpdatePanel>
+    <asp:UpdatePanel ID="udpSeals" runat="server" UpdateMode="Conditional"><ContentTemplate></ContentTemplate></asp:UpdatePanel>
     <dramwind:Dialog ID="dlgSeals" runat="server" />
     <asp:GridView ID="grdSeals" runat="server" AutoGenerateColumns="false" ShowFooter="true" DataKeyNames="IdSealXContainer" OnRowDeleting="grdSeals_RowDeleting">
         <Columns>

@@ -7,7 +7,7 @@
 <%-- Pag_CargoOrder (module 16) --%>
 <asp:Content ID="Content1" ContentPlaceHolderID="ContentPlaceHolder1" runat="server">
     <asp:ScriptManager ID="ScriptManager1" runat="server" />
-    <asp:UpdatePanel ID="updCabecera" runat="server"><ContentTemplate></ContentTemplate></asp:UpdatePanel>
+    <asp:UpdatePanel ID="updCabecera" runat="server" UpdateMode="Conditional"><ContentTemplate></ContentTemplate></asp:UpdatePanel>
     <asp:Label ID="lblTitulo" runat="server" />
     <asp:Button ID="btnBuscar" runat="server" OnClick="btnBuscar_Click" />
     <asp:Button ID="btnNuevo" runat="server" />
@@ -18,7 +18,7 @@
     <asp:HiddenField ID="hdnPlacas" runat="server" />
     <asp:HiddenField ID="hdnTransportType" runat="server" />
     <asp:Label ID="lblNumeroOrdenCarga" runat="server" />
-    <asp:UpdatePanel ID="UpdatePanel2" runat="server"><ContentTemplate></ContentTemplate></asp:UpdatePanel>
+    <asp:UpdatePanel ID="UpdatePanel2" runat="server" UpdateMode="Conditional"><ContentTemplate></ContentTemplate></asp:UpdatePanel>
     <asp:TextBox ID="txtNumeroOrdenCarga" runat="server" />
     <asp:CheckBox ID="chkOrdenCarga" runat="server" />
     <asp:Label ID="lblOrdenCarga" runat="server" />
@@ -124,13 +124,13 @@
     <table><tr id="Tr28" runat="server"><td></td></tr></table>
     <asp:Button ID="btnAplicar" runat="server" OnClick="btnAplicar_OnClick" />
     <asp:HiddenField ID="hdnIdSTEPOPD" runat="server" />
-    <asp:UpdatePanel ID="updEquiposPOPD" runat="server"><ContentTemplate></ContentTemplate></asp:UpdatePanel>
+    <asp:UpdatePanel ID="updEquiposPOPD" runat="server" UpdateMode="Conditional"><ContentTemplate></ContentTemplate></asp:UpdatePanel>
     <asp:GridView ID="grdEquipmentPOPD" runat="server" AutoGenerateColumns="true" OnRowCommand="grdEquipmentPOPD_RowCommand" OnRowDataBound="grdEquipmentPOPD_RowDataBound" />
     <table id="Table1" runat="server"><tr><td></td></tr></table>
     <input type="hidden" id="txtDesplegarDetalles" runat="server" />
     <div id="divGrdDetalles" runat="server"></div>
     <table><tr id="Tr29" runat="server"><td></td></tr></table>
-    <asp:UpdatePanel ID="UpdatePanel1" runat="server"><ContentTemplate></ContentTemplate></asp:UpdatePanel>
+    <asp:UpdatePanel ID="UpdatePanel1" runat="server" UpdateMode="Conditional"><ContentTemplate></ContentTemplate></asp:UpdatePanel>
     <asp:GridView ID="grdDetalles" runat="server" AutoGenerateColumns="true" OnRowDataBound="grdDetalles_RowDataBound" />
     <asp:Button ID="btnAddEntryDetail" runat="server" OnClick="btnAddEntryDetail_Click" />
     <asp:Label ID="lblAddEntryDetail" runat="server" />
@@ -138,7 +138,7 @@
     <asp:Button ID="btnCerrar" runat="server" OnClick="btnCerrar_Click" />
     <asp:Button ID="btnAbrir" runat="server" OnClick="btnAbrir_Click" />
     <asp:Button ID="btnCloseWindow" runat="server" OnClick="btnCloseWindow_Click" />
-    <asp:UpdatePanel ID="UpdEditarDestinoFinal" runat="server"><ContentTemplate></ContentTemplate></asp:UpdatePanel>
+    <asp:UpdatePanel ID="UpdEditarDestinoFinal" runat="server" UpdateMode="Conditional"><ContentTemplate></ContentTemplate></asp:UpdatePanel>
     <dramwind:Dialog ID="dlgEditarDestinoFinal" runat="server" />
     <asp:Panel ID="panelEditarDestinoFinal" runat="server" />
     <asp:RadioButtonList ID="rdlListaDestinoFinal" runat="server" OnSelectedIndexChanged="rdlListaDestinoFinal_SelectedIndexChanged" />
@@ -156,7 +156,7 @@
     <asp:TextBox ID="txtCPEditarDestino" runat="server" />
     <input type="button" id="btnAplicarEditarDestino" runat="server" OnClick="btnAplicarEditarDestino_Click" />
     <input type="button" id="btnCancelarEditarDestino" runat="server" />
-    <asp:UpdatePanel ID="udpSeals" runat="server"><ContentTemplate></ContentTemplate></asp:UpdatePanel>
+    <asp:UpdatePanel ID="udpSeals" runat="server" UpdateMode="Conditional"><ContentTemplate></ContentTemplate></asp:UpdatePanel>
     <dramwind:Dialog ID="dlgSeals" runat="server" />
     <asp:GridView ID="grdSeals" runat="server" AutoGenerateColumns="true" OnPageIndexChanging="grdSeals_PageIndexChanging" OnRowDeleting="grdSeals_RowDeleting" />
     <asp:Button ID="btnApplySeal" runat="server" OnClick="btnApplySeal_Click" />
@@ -170,11 +170,11 @@
     <asp:GridView ID="grdDetallesEntradas" runat="server" AutoGenerateColumns="true" OnPageIndexChanging="grdDetallesEntradas_OnPageIndexChanging" OnPageIndexChanged="grdDetallesEntradas_OnPageIndexChanged" />
     <table><tr id="Tr2" runat="server"><td></td></tr></table>
     <asp:Button ID="btnApplyEntryDetail" runat="server" OnClick="btnApplyEntryDetail_Click" />
-    <asp:UpdatePanel ID="updConfirmarCerrar" runat="server"><ContentTemplate></ContentTemplate></asp:UpdatePanel>
+    <asp:UpdatePanel ID="updConfirmarCerrar" runat="server" UpdateMode="Conditional"><ContentTemplate></ContentTemplate></asp:UpdatePanel>
     <dramwind:Dialog ID="dlgConfirmarCerrar" runat="server" />
     <asp:Button ID="btnCancelClose" runat="server" OnClick="btnCancelClose_Click" />
     <asp:Button ID="btnContinueClose" runat="server" OnClick="btnContinueClose_Click" />
-    <asp:UpdatePanel ID="updAdvertenciaTransbordo" runat="server"><ContentTemplate></ContentTemplate></asp:UpdatePanel>
+    <asp:UpdatePanel ID="updAdvertenciaTransbordo" runat="server" UpdateMode="Conditional"><ContentTemplate></ContentTemplate></asp:UpdatePanel>
     <dramwind:Dialog ID="dlgAdvertenciaTransbordo" runat="server" />
     <asp:Button ID="dlgBtnAceptar" runat="server" OnClick="dlgBtnAceptar_Click" />
     <dramwind:Dialog ID="dlgConfirmDeleteDetail" runat="server" />

@@ -5,7 +5,7 @@
 <%-- Pag_SearchCargoRelease (module 16) --%>
 <asp:Content ID="Content1" ContentPlaceHolderID="ContentPlaceHolder1" runat="server">
     <asp:ScriptManager ID="ScriptManager1" runat="server" />
-    <asp:UpdatePanel ID="UpdatePanel1" runat="server"><ContentTemplate></ContentTemplate></asp:UpdatePanel>
+    <asp:UpdatePanel ID="UpdatePanel1" runat="server" UpdateMode="Conditional"><ContentTemplate></ContentTemplate></asp:UpdatePanel>
     <div id="lblTitle" runat="server"></div>
     <asp:Button ID="btnNew" runat="server" OnClick="btnNew_Click" />
     <asp:Button ID="btnNewSearch" runat="server" OnClick="btnNewSearch_Click" />
@@ -108,7 +108,7 @@
     <ajax:MaskedEditValidator ID="mevInvoiceDate" runat="server" ControlExtender="meeInvoiceDate" ControlToValidate="txtInvoiceDate" />
     <asp:TextBox ID="txtPedimento" runat="server" />
     <asp:Button ID="btnSearch" runat="server" OnClick="btnSearch_Click" />
-    <asp:UpdatePanel ID="udpSearchCargoRelease" runat="server"><ContentTemplate></ContentTemplate></asp:UpdatePanel>
+    <asp:UpdatePanel ID="udpSearchCargoRelease" runat="server" UpdateMode="Conditional"><ContentTemplate></ContentTemplate></asp:UpdatePanel>
     <table id="tblCargoRelease" runat="server"><tr><td></td></tr></table>
     <table><tr id="trGridCargorelease" runat="server"><td></td></tr></table>
     <asp:GridView ID="grdCargoReleaseFC" runat="server" AutoGenerateColumns="false" AllowPaging="true" OnPageIndexChanging="grdCargoReleaseFC_PageIndexChanging" OnRowDataBound="grdCargoReleaseFC_RowDataBound">

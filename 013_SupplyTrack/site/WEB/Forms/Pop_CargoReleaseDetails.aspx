@@ -6,7 +6,7 @@
     <div id="lblTitle" runat="server"></div>
     <asp:HiddenField ID="IdCargoReleaseDetail" runat="server" />
     <asp:HiddenField ID="IdLocation" runat="server" />
-    <asp:UpdatePanel ID="udpDetail" runat="server"><ContentTemplate></ContentTemplate></asp:UpdatePanel>
+    <asp:UpdatePanel ID="udpDetail" runat="server" UpdateMode="Conditional"><ContentTemplate></ContentTemplate></asp:UpdatePanel>
     <asp:Label ID="lblItem" runat="server" />
     <asp:Label ID="lblItemData" runat="server" />
     <asp:Label ID="lblRequiredQuantity" runat="server" />
@@ -23,10 +23,10 @@
     <asp:Label ID="lblUMCData" runat="server" />
     <asp:Label ID="lblPendingQuantity" runat="server" />
     <asp:Label ID="lblPendingQuantityData" runat="server" />
-    <asp:UpdatePanel ID="udpMessage" runat="server"><ContentTemplate></ContentTemplate></asp:UpdatePanel>
+    <asp:UpdatePanel ID="udpMessage" runat="server" UpdateMode="Conditional"><ContentTemplate></ContentTemplate></asp:UpdatePanel>
     <asp:Label ID="lblMessage" runat="server" />
     <input type="button" id="btnAddWarehouse" runat="server" />
-    <asp:UpdatePanel ID="udpGrids" runat="server"><ContentTemplate></ContentTemplate></asp:UpdatePanel>
+    <asp:UpdatePanel ID="udpGrids" runat="server" UpdateMode="Conditional"><ContentTemplate></ContentTemplate></asp:UpdatePanel>
     <asp:Label ID="lblWithoutPackageTitle" runat="server" />
     <table id="WithoutPackageTable" runat="server"><tr><td></td></tr></table>
     <asp:GridView ID="grdWithoutMerchandize" runat="server" AutoGenerateColumns="false" OnRowDataBound="grdWithoutMerchandize_RowDataBound">

@@ -10,7 +10,7 @@
     <asp:HiddenField ID="TxtCustomerHeader" runat="server" />
     <div id="lblTitle" runat="server"></div>
     <asp:Button ID="btnNewSearch" runat="server" OnClick="btnNewSearch_Click" />
-    <asp:UpdatePanel ID="udpHeader" runat="server"><ContentTemplate></ContentTemplate></asp:UpdatePanel>
+    <asp:UpdatePanel ID="udpHeader" runat="server" UpdateMode="Conditional"><ContentTemplate></ContentTemplate></asp:UpdatePanel>
     <asp:RadioButton ID="rdbPart" runat="server" />
     <asp:RadioButton ID="rdbModel" runat="server" />
     <asp:HiddenField ID="hdnPartModelId" runat="server" />
@@ -76,9 +76,9 @@
     <asp:Label ID="lblShippedQtyInfo" runat="server" />
     <asp:Label ID="lblPendingQty" runat="server" />
     <asp:Label ID="lblPendingQtyInfo" runat="server" />
-    <asp:UpdatePanel ID="udpMessage" runat="server"><ContentTemplate></ContentTemplate></asp:UpdatePanel>
+    <asp:UpdatePanel ID="udpMessage" runat="server" UpdateMode="Conditional"><ContentTemplate></ContentTemplate></asp:UpdatePanel>
     <asp:Label ID="lblMessage" runat="server" />
-    <asp:UpdatePanel ID="udpGrids" runat="server"><ContentTemplate></ContentTemplate></asp:UpdatePanel>
+    <asp:UpdatePanel ID="udpGrids" runat="server" UpdateMode="Conditional"><ContentTemplate></ContentTemplate></asp:UpdatePanel>
     <asp:Button ID="btnSearch" runat="server" OnClick="btnSearch_Click" />
     <asp:Label ID="lblWithoutPackageTitle" runat="server" />
     <table id="WithoutPackageTable" runat="server"><tr><td></td></tr></table>
