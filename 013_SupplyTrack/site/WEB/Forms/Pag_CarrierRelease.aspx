@@ -35,7 +35,7 @@
     <asp:Button ID="btnValUbicacion" runat="server" OnClick="btnValUbicacion_Click" />
     <input type="button" id="btnUbicacionEmb" runat="server" />
     <asp:Label ID="lblDestinyLocationDesc" runat="server" />
-    <asp:HiddenField ID="hdnIdUbicacionDestino" runat="server" />
+    <asp:HiddenField ID="hdnIdUbicacionDestino" runat="server" Value="-1" />
     <asp:CheckBox ID="chkOnlyEditable" runat="server" />
     <asp:Button ID="btnApplyFilter" runat="server" OnClick="btnApplyFilter_OnClick" />
     <asp:Label ID="lblNoChecked" runat="server" />
@@ -55,7 +55,7 @@
     <asp:Button ID="btnValUbicacionCargoRelease" runat="server" OnClick="btnValUbicacionCargoRelease_Click" />
     <input type="button" id="btnUbicacionEmbCargoRelease" runat="server" />
     <asp:Label ID="lblDestinyLocationDescCargoRelease" runat="server" />
-    <asp:HiddenField ID="hdnIdUbicacionDestinoCargoRelease" runat="server" />
+    <asp:HiddenField ID="hdnIdUbicacionDestinoCargoRelease" runat="server" Value="-1" />
     <asp:CheckBox ID="chkOnlyEditableCargoRelease" runat="server" />
     <asp:Button ID="btnApplyFilterCargoRelease" runat="server" OnClick="btnApplyFilterCargoRelease_OnClick" />
     <table><tr id="trFiltersOrderClosed" runat="server"><td></td></tr></table>

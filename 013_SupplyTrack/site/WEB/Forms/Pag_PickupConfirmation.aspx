@@ -28,7 +28,7 @@
     <asp:Button ID="btnValUbicacion" runat="server" OnClick="btnValUbicacion_Click" />
     <input type="button" id="btnUbicacionEmb" runat="server" />
     <asp:Label ID="lblDestinyLocationDesc" runat="server" />
-    <asp:HiddenField ID="hdnIdUbicacionDestino" runat="server" />
+    <asp:HiddenField ID="hdnIdUbicacionDestino" runat="server" Value="-1" />
     <asp:CheckBox ID="chkOnlyEditable" runat="server" />
     <asp:Button ID="btnApplyFilter" runat="server" />
     <asp:Button ID="btnClearFilter" runat="server" OnClick="btnClearFilter_OnClick" />
@@ -50,7 +50,7 @@
     <asp:Button ID="btnValUbicacionCargoRelease" runat="server" OnClick="btnValUbicacionCargoRelease_Click" />
     <input type="button" id="btnUbicacionEmbCargoRelease" runat="server" />
     <asp:Label ID="lblDestinyLocationDescCargoRelease" runat="server" />
-    <asp:HiddenField ID="hdnIdUbicacionDestinoCargoRelease" runat="server" />
+    <asp:HiddenField ID="hdnIdUbicacionDestinoCargoRelease" runat="server" Value="-1" />
     <asp:CheckBox ID="chkOnlyEditableCargoRelease" runat="server" />
     <asp:Button ID="btnApplyFilterCargoRelease" runat="server" OnClick="btnApplyFilterCargoRelease_OnClick" />
     <asp:Button ID="btnClearFilterCargoRelease" runat="server" OnClick="btnClearFilterCargoRelease_OnClick" />

@@ -1,0 +1,69 @@
+// Module 16 (cargo releases, pickups and cargo orders) through the running site: a cargo release typed into its page
+// (location, destination, container, carrier, number, PRO number, driver) is stored and found again by its number;
+// applying a new cargo release that has no container yet gets the page's own message.
+using System;
+using System.Collections.Generic;
+using MySqlConnector;
+using SupplyTrack.Tests.Start;
+using Xunit;
+
+namespace SupplyTrack.Tests.Modules
+{
+    [Collection("Site")]
+    public class Module16CargoTests
+    {
+        const string NewCargoRelease = "/WEB/Forms/Pag_AddCargoRelease.aspx?TipoOperacion=1";
+        readonly SiteFixture site;
+
+        public Module16CargoTests(SiteFixture site)
+        {
+            this.site = site;
+        }
+
+        static object Scalar(string sql)
+        {
+            using (var cn = new MySqlConnection(SiteFixture.Db))
+            {
+                cn.Open();
+                using (var cmd = new MySqlCommand(sql, cn)) return cmd.ExecuteScalar();
+            }
+        }
+
+        [Fact]
+        public void ACargoReleaseIsStoredAndFound()
+        {
+            string number = "CR-T" + DateTime.Now.Ticks % 100000000;
+            var c = new SiteClient(site);
+            c.Get(NewCargoRelease);
+            c.Post(new Dictionary<string, string> { { "txtLocationNumber", "PLANTA01" }, { "btnLocationNumber", "x" } });
+            c.Post(new Dictionary<string, string> { { "txtDestination", "NLD01" }, { "btnDestination", "x" } });
+            c.Post(new Dictionary<string, string> { { "ddlEquipmentTypeDlg", "10311" }, { "grdtxtContainers", "TRLR1601" }, { "btnAddContainers", "x" } });
+            c.Post(new Dictionary<string, string> { { "txtCarrier$txtAutoCompleteAdd", "TRANS001 / Transportes Rapidos" }, { "txtCarrier$hfdId", "9003" },
+                                                         { "txtCargoReleaseNumber", number }, { "txtPRONumber", "PRO-1601" }, { "txtDriver", "Juan Lopez" },
+                                                         { "btnApply", "x" } });
+            int id = Convert.ToInt32(Scalar("SELECT IdCargoRelease FROM CargoRelease WHERE Number = '" + number + "'"));
+            Assert.Equal("Juan Lopez", Scalar("SELECT Driver FROM CargoRelease WHERE IdCargoRelease = " + id));
+            Assert.Equal(2, Convert.ToInt32(Scalar("SELECT IdDestinationLocation FROM RelCargoReleaseDestination WHERE IdCargoRelease = " + id)));
+            Assert.Equal("TRLR1601", Scalar("SELECT Container FROM ST_Container WHERE IdCargoRelease = " + id));
+
+            c.Get("/WEB/Forms/Pag_SearchCargoRelease.aspx");
+            c.Post(new Dictionary<string, string> { { "txtCargoReleaseNumber", number }, { "btnSearch", "x" } });
+            Assert.Contains("Pag_AddCargoRelease.aspx?idCargoRelease=" + id, c.Html);
+
+            c.Get("/WEB/Forms/Pag_AddCargoRelease.aspx?idCargoRelease=" + id);
+            Assert.Contains(number, c.Html);
+            Assert.Contains("PRO-1601", c.Html);
+            Assert.Contains("NLD01", c.Html);
+        }
+
+        [Fact]
+        public void ACargoReleaseWithoutContainersGetsThePagesMessage()
+        {
+            var c = new SiteClient(site);
+            c.Get(NewCargoRelease);
+            c.Post(new Dictionary<string, string> { { "txtCargoReleaseNumber", "CR-NONE" }, { "btnApply", "x" } });
+            Assert.Matches("lblExceptions\">[^<]+<", c.Html);
+            Assert.Equal(0, Convert.ToInt32(Scalar("SELECT COUNT(*) FROM CargoRelease WHERE Number = 'CR-NONE'")));
+        }
+    }
+}
