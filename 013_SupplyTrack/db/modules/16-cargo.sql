@@ -108,3 +108,5 @@ ALTER TABLE Settings ADD COLUMN IF NOT EXISTS CreateInvoiceInCrossDock TINYINT(1
 ALTER TABLE Settings ADD COLUMN IF NOT EXISTS SendCrossDockToExternalWebService TINYINT(1) NOT NULL DEFAULT 0;
 ALTER TABLE Settings ADD COLUMN IF NOT EXISTS DefaultCarrierOnRelease TINYINT(1) NOT NULL DEFAULT 0;
 ALTER TABLE Settings ADD COLUMN IF NOT EXISTS UpdatePurchaseInvoiceItem TINYINT(1) NOT NULL DEFAULT 0;
+-- The carrier given to a release event (Pag_CarrierRelease, CarrierReleaseDAL.UpdateCarrier)
+ALTER TABLE ST_ReleaseDetail ADD COLUMN IF NOT EXISTS IdCarrier INT NULL;

@@ -83,7 +83,17 @@
     <table><tr id="trGridCargoRelease" runat="server"><td></td></tr></table>
     <asp:GridView ID="grdCarrierCargoRelease" runat="server" AutoGenerateColumns="true" OnRowCancelingEdit="grdCarrierCargoRelease_RowCancelingEdit" OnRowEditing="grdCarrierCargoRelease_RowEditing" OnRowUpdating="grdCarrierCargoRelease_RowUpdating" OnPageIndexChanging="grdCarrierCargoRelease_PageIndexChanging" OnRowCommand="grdCarrierCargoRelease_RowCommand" OnRowDataBound="grdCarrierCargoRelease_RowDataBound" />
     <table><tr id="trGridOrderClosed" runat="server"><td></td></tr></table>
-    <asp:GridView ID="grdCarrierOrderClosed" runat="server" AutoGenerateColumns="true" OnPageIndexChanging="grdCarrierOrderClosed_PageIndexChanging" OnRowDataBound="grdCarrierOrderClosed_RowDataBound" OnRowCancelingEdit="grdCarrierOrderClosed_RowCancelingEdit" OnRowEditing="grdCarrierOrderClosed_RowEditing" OnRowUpdating="grdCarrierOrderClosed_RowUpdating" />
+    <asp:GridView ID="grdCarrierOrderClosed" runat="server" AutoGenerateColumns="false" OnPageIndexChanging="grdCarrierOrderClosed_PageIndexChanging" OnRowDataBound="grdCarrierOrderClosed_RowDataBound" OnRowCancelingEdit="grdCarrierOrderClosed_RowCancelingEdit" OnRowEditing="grdCarrierOrderClosed_RowEditing" OnRowUpdating="grdCarrierOrderClosed_RowUpdating">
+        <Columns>
+            <asp:TemplateField />
+            <asp:TemplateField />
+            <asp:TemplateField />
+            <asp:TemplateField />
+            <asp:TemplateField />
+            <asp:TemplateField />
+            <asp:TemplateField />
+        </Columns>
+    </asp:GridView>
     <asp:Button ID="ButtonApply" runat="server" OnClick="ButtonApply_Click" />
     <asp:Button ID="ButtonApplyCargoRelease" runat="server" OnClick="ButtonApplyCargoRelease_Click" />
 </asp:Content>
