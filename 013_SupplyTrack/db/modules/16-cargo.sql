@@ -110,3 +110,43 @@ ALTER TABLE Settings ADD COLUMN IF NOT EXISTS DefaultCarrierOnRelease TINYINT(1)
 ALTER TABLE Settings ADD COLUMN IF NOT EXISTS UpdatePurchaseInvoiceItem TINYINT(1) NOT NULL DEFAULT 0;
 -- The carrier given to a release event (Pag_CarrierRelease, CarrierReleaseDAL.UpdateCarrier)
 ALTER TABLE ST_ReleaseDetail ADD COLUMN IF NOT EXISTS IdCarrier INT NULL;
+-- Cargo order scanning (Pag_ScanCargoOrder, the cargo order monitor): a cargo order's lines are port entry package lines
+-- (ST_PortEntryDetail, Quantity packages each); each package scanned as entry detail-item-package is kept in
+-- ST_CargoOrderScan; an order is open (Status 'O') until closed ('C')
+ALTER TABLE CargoOrder
+  ADD COLUMN IF NOT EXISTS Status CHAR(1) NOT NULL DEFAULT 'O',
+  ADD COLUMN IF NOT EXISTS IdDestinoFinal INT NULL;
+ALTER TABLE CargoOrderDetail
+  ADD COLUMN IF NOT EXISTS IdPortEntryDetail INT NULL,
+  ADD COLUMN IF NOT EXISTS CreationDate DATETIME NOT NULL DEFAULT CURRENT_TIMESTAMP;
+CREATE TABLE IF NOT EXISTS ST_CargoOrderScan (
+  IdCargoOrder INT NOT NULL,
+  IdPortEntryDetail INT NOT NULL,
+  Item INT NOT NULL,
+  NoBulto INT NOT NULL,
+  ScanDate DATETIME NOT NULL DEFAULT CURRENT_TIMESTAMP,
+  PRIMARY KEY (IdCargoOrder, IdPortEntryDetail, NoBulto)
+);
+UPDATE CargoOrderDetail SET IdPortEntryDetail = IdCargoOrderDetail WHERE IdCargoOrderDetail IN (1, 2) AND IdPortEntryDetail IS NULL;
+UPDATE CargoOrder SET IdOfficeLocation = 9003 WHERE IdCargoOrder IN (1, 2) AND IdOfficeLocation = -1;
+DELIMITER //
+-- Pag_ScanCargoOrder: each package of a cargo order's port entry lines (1 to the line's Quantity), scanned or not
+CREATE OR REPLACE PROCEDURE GetScannedItems(IN IdCargoOrder INT)
+BEGIN
+  WITH RECURSIVE n (NoBulto) AS (SELECT 1 UNION ALL SELECT NoBulto + 1 FROM n WHERE NoBulto < 10000)
+  SELECT d.IdPortEntryDetail, e.Number AS NumeroEntrada, pd.Item, n.NoBulto, d.NumeroFactura, pd.GrossWeightKg,
+         CASE WHEN s.NoBulto IS NULL THEN 'False' ELSE 'True' END AS Escaneado
+  FROM CargoOrderDetail d
+    JOIN ST_PortEntryDetail pd ON pd.IdPortEntryDetail = d.IdPortEntryDetail
+    JOIN ST_PortEntry e ON e.IdPortEntry = pd.IdPortEntry
+    JOIN n ON n.NoBulto <= pd.Quantity
+    LEFT JOIN ST_CargoOrderScan s ON s.IdCargoOrder = d.IdCargoOrder AND s.IdPortEntryDetail = d.IdPortEntryDetail AND s.NoBulto = n.NoBulto
+  WHERE d.IdCargoOrder = IdCargoOrder
+  ORDER BY d.IdPortEntryDetail, n.NoBulto;
+END //
+-- Pag_ScanCargoOrder: a package of the cargo order scanned
+CREATE OR REPLACE PROCEDURE UpdateScannedItem(IN IdCargoOrder INT, IN Item INT, IN NoBulto INT, IN IdPortEntryDetail INT)
+BEGIN
+  INSERT IGNORE INTO ST_CargoOrderScan (IdCargoOrder, IdPortEntryDetail, Item, NoBulto) VALUES (IdCargoOrder, IdPortEntryDetail, Item, NoBulto);
+END //
+DELIMITER ;
