@@ -150,3 +150,12 @@ BEGIN
   INSERT IGNORE INTO ST_CargoOrderScan (IdCargoOrder, IdPortEntryDetail, Item, NoBulto) VALUES (IdCargoOrder, IdPortEntryDetail, Item, NoBulto);
 END //
 DELIMITER ;
+DELIMITER //
+-- clsUbicacion.BuscaUbicacionesCompañiaActual (Pag_CargoOrder's final destinations): the current company's own locations
+CREATE OR REPLACE PROCEDURE GT_BuscarUbicacionesCompaniaActual(IN Culture VARCHAR(10), IN IdCompania INT)
+BEGIN
+  SELECT u.IdUbicacion, u.NumeroUbicacion, u.Descripcion, COALESCE(u.Domicilio, '') AS Domicilio, COALESCE(u.Ciudad, '') AS Ciudad,
+         COALESCE(u.Estado, '') AS Estado, '' AS Pais, u.CP
+  FROM GT_UBICACIONES u WHERE u.IdEntidad = IdCompania AND u.Activo = 1 ORDER BY u.NumeroUbicacion;
+END //
+DELIMITER ;
