@@ -159,3 +159,14 @@ BEGIN
   FROM GT_UBICACIONES u WHERE u.IdEntidad = IdCompania AND u.Activo = 1 ORDER BY u.NumeroUbicacion;
 END //
 DELIMITER ;
+DELIMITER //
+-- clsUbicacion.BuscarUbicacionesShipment (Pag_CargoOrder's final destinations of the shipments it carries): the
+-- locations of the shipment's company, where its final destination leg ends
+CREATE OR REPLACE PROCEDURE GT_BuscarUbicacionesShipment(IN IdShipment INT, IN Culture VARCHAR(10))
+BEGIN
+  SELECT u.IdUbicacion, u.NumeroUbicacion, u.Descripcion, COALESCE(u.Domicilio, '') AS Domicilio, COALESCE(u.Ciudad, '') AS Ciudad,
+         COALESCE(u.Estado, '') AS Estado, '' AS Pais, u.CP
+  FROM ST_ShipmentTrafico s JOIN GT_UBICACIONES u ON u.IdEntidad = s.IdCompany
+  WHERE s.IdShipmentTrafico = IdShipment AND u.Activo = 1 ORDER BY u.NumeroUbicacion;
+END //
+DELIMITER ;
