@@ -1,0 +1,172 @@
+-- Module 16 (cargo releases, pickups and cargo orders): the rights of its pages, the tables and procedures of cargo
+-- releases, pickups and cargo order scanning, and a few seed rows. CargoRelease, CargoOrder, CargoOrderDetail,
+-- ST_PickupRequest and ST_PortEntry* are in schema.sql / seed.sql. Re-runnable.
+-- The rights the module's pages check (ids from the pages' own IsInRole calls; 11601-11604 for the pages that check
+-- none) and their grant to the seeded administrator's group
+INSERT IGNORE INTO GT_OBJECTS (IdObject, IdObjectP, Type, Nombre, Name, Url) VALUES
+  (1071, NULL, 'P', 'Liberacion de carga', 'Cargo release', '/WEB/Forms/Pag_CargoReleaseMenu.aspx'),
+  (1072, NULL, 'R', 'Liberacion de carga-Nueva', 'Cargo release-New', NULL),
+  (1073, NULL, 'P', 'Liberacion de carga-Consultar', 'Cargo release-Search', '/WEB/Forms/Pag_SearchCargoRelease.aspx'),
+  (1074, NULL, 'R', 'Liberacion de carga-Borrar', 'Cargo release-Delete', NULL),
+  (1538, NULL, 'R', 'Liberacion de carga-Editar cerrada', 'Cargo release-Edit closed', NULL),
+  (1737, NULL, 'P', 'Orden de carga', 'Cargo order', '/WEB/Forms/Pag_SearchCargoOrder.aspx'),
+  (1738, NULL, 'R', 'Orden de carga-Cerrar', 'Cargo order-Close', NULL),
+  (1748, NULL, 'R', 'Orden de carga-Editar', 'Cargo order-Edit', NULL),
+  (1755, NULL, 'P', 'Escanear orden de carga', 'Scan cargo order', '/WEB/Forms/Pag_ScanCargoOrder.aspx'),
+  (1758, NULL, 'R', 'Monitor de ordenes de carga-Escanear', 'Cargo order monitor-Scan', NULL),
+  (1759, NULL, 'R', 'Escanear orden de carga-Bulto', 'Scan cargo order-Package', NULL),
+  (11601, NULL, 'P', 'Monitor de ordenes de carga', 'Cargo order monitor', '/WEB/Forms/Pag_CargoOrderMonitor.aspx'),
+  (11602, NULL, 'P', 'Liberacion del transportista', 'Carrier release', '/WEB/Forms/Pag_CarrierRelease.aspx'),
+  (11603, NULL, 'P', 'Confirmacion de recoleccion', 'Pickup confirmation', '/WEB/Forms/Pag_PickupConfirmation.aspx'),
+  (11604, NULL, 'P', 'Solicitudes de recoleccion', 'Pickup requests', '/WEB/Forms/Pag_PickupRequest.aspx');
+INSERT IGNORE INTO GT_OBJECTSXGROUPS (IdGroup, IdObject) VALUES
+  (1, 1071), (1, 1072), (1, 1073), (1, 1074), (1, 1538), (1, 1737), (1, 1738), (1, 1748), (1, 1755), (1, 1758), (1, 1759),
+  (1, 11601), (1, 11602), (1, 11603), (1, 11604);
+-- The company settings the cargo release and cargo order pages read (SettingsDAL): containers required in a cross dock
+-- release, locations restricted by user, the cargo order monitor's refresh time (ms) and its count of last scanned orders
+ALTER TABLE Settings ADD COLUMN IF NOT EXISTS ContainerRequiredInCrossDock TINYINT(1) NOT NULL DEFAULT 0;
+ALTER TABLE Settings ADD COLUMN IF NOT EXISTS RestrictLocationsByUserInCrossDock TINYINT(1) NOT NULL DEFAULT 0;
+ALTER TABLE Settings ADD COLUMN IF NOT EXISTS TimeRefreshCOM INT NOT NULL DEFAULT 60000;
+ALTER TABLE Settings ADD COLUMN IF NOT EXISTS LastCargoOrderScan INT NOT NULL DEFAULT 10;
+-- Number patterns (NumberPatternDAL): the prefix and length of the numbers a company gives a kind of document (a cargo
+-- release: CargoReleaseType 0), and whether they are given automatically; none seeded (the number is typed)
+CREATE TABLE IF NOT EXISTS ST_NumberPattern (
+  IdNumberPattern INT NOT NULL AUTO_INCREMENT PRIMARY KEY,
+  IdCompany INT NOT NULL,
+  CargoReleaseType INT NULL,
+  EntityType INT NULL,
+  InvoiceType INT NULL,
+  Prefix VARCHAR(20) NOT NULL DEFAULT '',
+  NumberLength INT NOT NULL DEFAULT 6,
+  StartNumber BIGINT NULL,
+  Automatic TINYINT(1) NOT NULL DEFAULT 0
+);
+-- A cargo release's own data (Pag_AddCargoRelease): carrier, PRO and tracking numbers, driver, customer, weight and
+-- packages, transport type, currency, route, ITN, remarks, who made it, its status (A open, F closed) and operation
+ALTER TABLE CargoRelease
+  ADD COLUMN IF NOT EXISTS Login VARCHAR(50) NULL,
+  ADD COLUMN IF NOT EXISTS IdTransportSupplier INT NOT NULL DEFAULT -1,
+  ADD COLUMN IF NOT EXISTS PRONumber VARCHAR(50) NULL,
+  ADD COLUMN IF NOT EXISTS TrackingNumber VARCHAR(50) NULL,
+  ADD COLUMN IF NOT EXISTS Driver VARCHAR(100) NULL,
+  ADD COLUMN IF NOT EXISTS DriverLicense VARCHAR(50) NULL,
+  ADD COLUMN IF NOT EXISTS EntryNumber VARCHAR(50) NULL,
+  ADD COLUMN IF NOT EXISTS IdCustomer INT NULL,
+  ADD COLUMN IF NOT EXISTS Weight DOUBLE NULL,
+  ADD COLUMN IF NOT EXISTS UnitOfMeasure INT NULL,
+  ADD COLUMN IF NOT EXISTS Bundles INT NULL,
+  ADD COLUMN IF NOT EXISTS IdPackageType INT NULL,
+  ADD COLUMN IF NOT EXISTS PackingList TINYINT(1) NOT NULL DEFAULT 0,
+  ADD COLUMN IF NOT EXISTS IdTransportType INT NOT NULL DEFAULT -1,
+  ADD COLUMN IF NOT EXISTS IdCurrency INT NOT NULL DEFAULT -1,
+  ADD COLUMN IF NOT EXISTS IdLogisticRoute INT NOT NULL DEFAULT -1,
+  ADD COLUMN IF NOT EXISTS ITN VARCHAR(30) NULL,
+  ADD COLUMN IF NOT EXISTS TipoOperacion CHAR(1) NULL,
+  ADD COLUMN IF NOT EXISTS IdentificadorTransporte VARCHAR(50) NULL,
+  ADD COLUMN IF NOT EXISTS Remarks VARCHAR(1000) NULL,
+  ADD COLUMN IF NOT EXISTS DocumentStatus CHAR(1) NOT NULL DEFAULT 'A',
+  ADD COLUMN IF NOT EXISTS ReShipped TINYINT(1) NOT NULL DEFAULT 0;
+UPDATE CargoRelease SET Login = 'admin', PRONumber = CONCAT('PRO-', IdCargoRelease), TipoOperacion = '1' WHERE IdCargoRelease IN (9001, 9002) AND Login IS NULL;
+-- The locations a cargo release goes to (RelCargoReleaseDestinationDAL)
+CREATE TABLE IF NOT EXISTS RelCargoReleaseDestination (
+  IdCargoRelease INT NOT NULL,
+  IdDestinationLocation INT NOT NULL,
+  PRIMARY KEY (IdCargoRelease, IdDestinationLocation)
+);
+INSERT IGNORE INTO RelCargoReleaseDestination (IdCargoRelease, IdDestinationLocation) VALUES (9001, 9003), (9002, 9003);
+-- A cargo release's lines (CargoReleaseDetailsDAL): the part or model, quantities required, shipped and missing, the
+-- release line or packing list line it comes from, its carrier and status (A authorized, P pending)
+CREATE TABLE IF NOT EXISTS CargoReleaseDetail (
+  IdCargoReleaseDetail INT NOT NULL AUTO_INCREMENT PRIMARY KEY,
+  IdCargoRelease INT NOT NULL,
+  Item INT NOT NULL DEFAULT 1,
+  IdPart INT NOT NULL DEFAULT -1,
+  IdModel INT NOT NULL DEFAULT -1,
+  IdSupplier INT NOT NULL DEFAULT -1,
+  IdCustomer INT NOT NULL DEFAULT -1,
+  IdDestinationLocation INT NOT NULL DEFAULT -1,
+  IdReleaseDetail INT NOT NULL DEFAULT -1,
+  IdPackingListDetail INT NOT NULL DEFAULT -1,
+  IdInvoiceDetail INT NOT NULL DEFAULT -1,
+  EquipmentNumber VARCHAR(50) NULL,
+  Description VARCHAR(500) NULL,
+  RequiredQuantity DECIMAL(18,6) NOT NULL DEFAULT 0,
+  ShippedQuantity DECIMAL(18,6) NOT NULL DEFAULT 0,
+  MissingQuantity DECIMAL(18,6) NOT NULL DEFAULT 0,
+  IdCarrier INT NULL,
+  Remarks VARCHAR(500) NULL,
+  Status CHAR(1) NOT NULL DEFAULT 'A'
+);
+-- A cargo order's containers (ST_Container of module 03, ContainerDAL.SelectContainerByIdCargoOrder)
+ALTER TABLE ST_Container ADD COLUMN IF NOT EXISTS IdCargoOrder INT NULL;
+ALTER TABLE CargoReleaseDetail ADD COLUMN IF NOT EXISTS IdPackingList INT NOT NULL DEFAULT 0;
+-- The cross dock settings the cargo release pages read (SettingsDAL): a transport document and an invoice made on a
+-- cross dock, the cross dock sent to the external web service, the release's default carrier, the purchase invoice's
+-- item updated
+ALTER TABLE Settings ADD COLUMN IF NOT EXISTS CreateTransportDocumentOnCrossDock TINYINT(1) NOT NULL DEFAULT 0;
+ALTER TABLE Settings ADD COLUMN IF NOT EXISTS CreateInvoiceInCrossDock TINYINT(1) NOT NULL DEFAULT 0;
+ALTER TABLE Settings ADD COLUMN IF NOT EXISTS SendCrossDockToExternalWebService TINYINT(1) NOT NULL DEFAULT 0;
+ALTER TABLE Settings ADD COLUMN IF NOT EXISTS DefaultCarrierOnRelease TINYINT(1) NOT NULL DEFAULT 0;
+ALTER TABLE Settings ADD COLUMN IF NOT EXISTS UpdatePurchaseInvoiceItem TINYINT(1) NOT NULL DEFAULT 0;
+-- The carrier given to a release event (Pag_CarrierRelease, CarrierReleaseDAL.UpdateCarrier)
+ALTER TABLE ST_ReleaseDetail ADD COLUMN IF NOT EXISTS IdCarrier INT NULL;
+-- Cargo order scanning (Pag_ScanCargoOrder, the cargo order monitor): a cargo order's lines are port entry package lines
+-- (ST_PortEntryDetail, Quantity packages each); each package scanned as entry detail-item-package is kept in
+-- ST_CargoOrderScan; an order is open (Status 'O') until closed ('C')
+ALTER TABLE CargoOrder
+  ADD COLUMN IF NOT EXISTS Status CHAR(1) NOT NULL DEFAULT 'O',
+  ADD COLUMN IF NOT EXISTS IdDestinoFinal INT NULL;
+ALTER TABLE CargoOrderDetail
+  ADD COLUMN IF NOT EXISTS IdPortEntryDetail INT NULL,
+  ADD COLUMN IF NOT EXISTS CreationDate DATETIME NOT NULL DEFAULT CURRENT_TIMESTAMP;
+CREATE TABLE IF NOT EXISTS ST_CargoOrderScan (
+  IdCargoOrder INT NOT NULL,
+  IdPortEntryDetail INT NOT NULL,
+  Item INT NOT NULL,
+  NoBulto INT NOT NULL,
+  ScanDate DATETIME NOT NULL DEFAULT CURRENT_TIMESTAMP,
+  PRIMARY KEY (IdCargoOrder, IdPortEntryDetail, NoBulto)
+);
+UPDATE CargoOrderDetail SET IdPortEntryDetail = IdCargoOrderDetail WHERE IdCargoOrderDetail IN (1, 2) AND IdPortEntryDetail IS NULL;
+UPDATE CargoOrder SET IdOfficeLocation = 9003 WHERE IdCargoOrder IN (1, 2) AND IdOfficeLocation = -1;
+DELIMITER //
+-- Pag_ScanCargoOrder: each package of a cargo order's port entry lines (1 to the line's Quantity), scanned or not
+CREATE OR REPLACE PROCEDURE GetScannedItems(IN IdCargoOrder INT)
+BEGIN
+  WITH RECURSIVE n (NoBulto) AS (SELECT 1 UNION ALL SELECT NoBulto + 1 FROM n WHERE NoBulto < 10000)
+  SELECT d.IdPortEntryDetail, e.Number AS NumeroEntrada, pd.Item, n.NoBulto, d.NumeroFactura, pd.GrossWeightKg,
+         CASE WHEN s.NoBulto IS NULL THEN 'False' ELSE 'True' END AS Escaneado
+  FROM CargoOrderDetail d
+    JOIN ST_PortEntryDetail pd ON pd.IdPortEntryDetail = d.IdPortEntryDetail
+    JOIN ST_PortEntry e ON e.IdPortEntry = pd.IdPortEntry
+    JOIN n ON n.NoBulto <= pd.Quantity
+    LEFT JOIN ST_CargoOrderScan s ON s.IdCargoOrder = d.IdCargoOrder AND s.IdPortEntryDetail = d.IdPortEntryDetail AND s.NoBulto = n.NoBulto
+  WHERE d.IdCargoOrder = IdCargoOrder
+  ORDER BY d.IdPortEntryDetail, n.NoBulto;
+END //
+-- Pag_ScanCargoOrder: a package of the cargo order scanned
+CREATE OR REPLACE PROCEDURE UpdateScannedItem(IN IdCargoOrder INT, IN Item INT, IN NoBulto INT, IN IdPortEntryDetail INT)
+BEGIN
+  INSERT IGNORE INTO ST_CargoOrderScan (IdCargoOrder, IdPortEntryDetail, Item, NoBulto) VALUES (IdCargoOrder, IdPortEntryDetail, Item, NoBulto);
+END //
+DELIMITER ;
+DELIMITER //
+-- clsUbicacion.BuscaUbicacionesCompañiaActual (Pag_CargoOrder's final destinations): the current company's own locations
+CREATE OR REPLACE PROCEDURE GT_BuscarUbicacionesCompaniaActual(IN Culture VARCHAR(10), IN IdCompania INT)
+BEGIN
+  SELECT u.IdUbicacion, u.NumeroUbicacion, u.Descripcion, COALESCE(u.Domicilio, '') AS Domicilio, COALESCE(u.Ciudad, '') AS Ciudad,
+         COALESCE(u.Estado, '') AS Estado, '' AS Pais, u.CP
+  FROM GT_UBICACIONES u WHERE u.IdEntidad = IdCompania AND u.Activo = 1 ORDER BY u.NumeroUbicacion;
+END //
+DELIMITER ;
+DELIMITER //
+-- clsUbicacion.BuscarUbicacionesShipment (Pag_CargoOrder's final destinations of the shipments it carries): the
+-- locations of the shipment's company, where its final destination leg ends
+CREATE OR REPLACE PROCEDURE GT_BuscarUbicacionesShipment(IN IdShipment INT, IN Culture VARCHAR(10))
+BEGIN
+  SELECT u.IdUbicacion, u.NumeroUbicacion, u.Descripcion, COALESCE(u.Domicilio, '') AS Domicilio, COALESCE(u.Ciudad, '') AS Ciudad,
+         COALESCE(u.Estado, '') AS Estado, '' AS Pais, u.CP
+  FROM ST_ShipmentTrafico s JOIN GT_UBICACIONES u ON u.IdEntidad = s.IdCompany
+  WHERE s.IdShipmentTrafico = IdShipment AND u.Activo = 1 ORDER BY u.NumeroUbicacion;
+END //
+DELIMITER ;
