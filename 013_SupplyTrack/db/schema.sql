@@ -2563,3 +2563,14 @@ CREATE TABLE IF NOT EXISTS GT_RelacionCatalogos (
   IdCatalogoH INT NOT NULL,
   PRIMARY KEY (IdCatalogoP, IdCatalogoH)
 );
+-- A yard (YMS) reception's maker, driver, receiver, guard house, condition (1 good), remarks and addressees, whether it
+-- was closed and received in the warehouse (modules 17 and the YMS search box)
+ALTER TABLE YMSReception ADD COLUMN IF NOT EXISTS Login VARCHAR(50) NULL;
+ALTER TABLE YMSReception ADD COLUMN IF NOT EXISTS DriverName VARCHAR(100) NULL;
+ALTER TABLE YMSReception ADD COLUMN IF NOT EXISTS Receiver VARCHAR(100) NULL;
+ALTER TABLE YMSReception ADD COLUMN IF NOT EXISTS IdCatGuardHouse INT NULL;
+ALTER TABLE YMSReception ADD COLUMN IF NOT EXISTS `Condition` TINYINT(1) NOT NULL DEFAULT 1;
+ALTER TABLE YMSReception ADD COLUMN IF NOT EXISTS Remarks VARCHAR(500) NULL;
+ALTER TABLE YMSReception ADD COLUMN IF NOT EXISTS SendTo VARCHAR(500) NULL;
+ALTER TABLE YMSReception ADD COLUMN IF NOT EXISTS Closed TINYINT(1) NOT NULL DEFAULT 0;
+ALTER TABLE YMSReception ADD COLUMN IF NOT EXISTS WMSReceived TINYINT(1) NOT NULL DEFAULT 0;

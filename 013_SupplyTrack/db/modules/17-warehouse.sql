@@ -1,0 +1,97 @@
+-- Module 17 (warehouse and yard, WMS and YMS): the rights its pages check and the menu's options (GT_OBJECTS, granted
+-- to the seeded administrator's group 1), the module's own tables and a few rows of what its pages list. Re-runnable.
+
+-- Pages (Type P, the menu's Role) and the rights inside them (Type R). The ids the pages check: WMS receptions 860
+-- (859 save, 1274 reject lines, 1475 receive without order), YMS receptions 1059 (1060, 1061), WMS relocation 1072,
+-- warehouse withdrawals 1075 (1076, 1078), WMS locations 1007-1009 (and the +9 of each kind), YMS locations 1004-1006
+-- (ObjectRol), the cross-dock report 1471; the pages that check none get ids of module 17 (11701-11706).
+INSERT IGNORE INTO GT_OBJECTS (IdObject, IdObjectP, Type, Nombre, Name, Url) VALUES
+  (860, NULL, 'P', 'Recepción de almacén (WMS)', 'Warehouse reception (WMS)', '/WEB/Forms/Pag_WMSReceptionPending.aspx'),
+  (859, 860, 'R', 'Guardar recepciones', 'Save receptions', NULL),
+  (1274, 860, 'R', 'Rechazar líneas de recepción', 'Reject reception lines', NULL),
+  (1475, 860, 'R', 'Recibir sin orden', 'Receive without order', NULL),
+  (1059, NULL, 'P', 'Recepción de patio (YMS)', 'Yard reception (YMS)', '/WEB/Forms/Pag_YMSReceptionPending.aspx'),
+  (1060, 1059, 'R', 'Guardar recepciones de patio', 'Save yard receptions', NULL),
+  (1061, 1059, 'R', 'Borrar recepciones de patio', 'Delete yard receptions', NULL),
+  (1072, NULL, 'P', 'Reubicación WMS', 'WMS relocation', '/WEB/Forms/Pag_WMSRelocation.aspx'),
+  (1075, NULL, 'P', 'Salidas de almacén', 'Warehouse withdrawals', '/WEB/Forms/Pag_SearchWWithdrawal.aspx'),
+  (1076, 1075, 'R', 'Guardar salidas de almacén', 'Save warehouse withdrawals', NULL),
+  (1078, 1075, 'R', 'Borrar salidas de almacén', 'Delete warehouse withdrawals', NULL),
+  (1004, NULL, 'P', 'Ubicaciones de patio', 'Yard locations', '/WEB/Forms/Pag_AddYMSLocation.aspx'),
+  (1005, 1004, 'R', 'Modificar ubicaciones de patio', 'Update yard locations', NULL),
+  (1006, 1004, 'R', 'Borrar ubicaciones de patio', 'Delete yard locations', NULL),
+  (1007, NULL, 'P', 'Ubicaciones de almacén', 'Warehouse locations', '/WEB/Forms/Pag_AddWMSLocation.aspx'),
+  (1008, 1007, 'R', 'Modificar ubicaciones de almacén', 'Update warehouse locations', NULL),
+  (1009, 1007, 'R', 'Borrar ubicaciones de almacén', 'Delete warehouse locations', NULL),
+  (1471, NULL, 'P', 'Reporte de cross dock', 'Cross-dock report', '/WEB/Reports/WMSCrossDockReport.aspx'),
+  (11701, NULL, 'P', 'Menú de recepciones WMS', 'WMS receptions menu', '/WEB/Forms/Pag_WMSReceptionMenu.aspx'),
+  (11702, NULL, 'P', 'Menú de recepciones YMS', 'YMS receptions menu', '/WEB/Forms/Pag_YMSReceptionMenu.aspx'),
+  (11703, NULL, 'P', 'Menú de salidas de almacén', 'Warehouse withdrawals menu', '/WEB/Forms/Pag_WWithdrawalMenu.aspx'),
+  (11704, NULL, 'P', 'Reporte de inventario', 'Inventory report', '/WEB/Reports/InventoryReport.aspx'),
+  (11705, NULL, 'P', 'Ubicaciones de almacenamiento por ubicación', 'Storage locations by location', '/Formas/UbicacionesAlmacenamientoXUbicacion.aspx'),
+  (11706, NULL, 'P', 'Confirmación WMS móvil', 'WMS mobile confirmation', '/WEB/Forms/Pag_WMSConfirmationMobile.aspx');
+INSERT IGNORE INTO GT_OBJECTSXGROUPS (IdGroup, IdObject) VALUES
+  (1, 860), (1, 859), (1, 1274), (1, 1475), (1, 1059), (1, 1060), (1, 1061), (1, 1072), (1, 1075), (1, 1076),
+  (1, 1078), (1, 1004), (1, 1005), (1, 1006), (1, 1007), (1, 1008), (1, 1009), (1, 1471), (1, 11701), (1, 11702),
+  (1, 11703), (1, 11704), (1, 11705), (1, 11706);
+
+-- A yard (YMS) and a warehouse (WMS) location of the company, managed by the seeded administrator
+INSERT IGNORE INTO GT_UBICACIONES (IdUbicacion, IdEntidad, NumeroUbicacion, Descripcion, Domicilio, Ciudad, Estado, CP, YMS, WMS, LocationManager, Activo) VALUES
+  (11701, 1, 'PATIO01', 'Patio de recepción', 'Av. Industrial 100', 'Monterrey', 'Nuevo León', '64000', 1, 0, 'admin', 1),
+  (11702, 1, 'ALM01', 'Almacén general', 'Av. Industrial 100', 'Monterrey', 'Nuevo León', '64000', 0, 1, 'admin', 1);
+
+-- The guard houses of a yard location (CatGuardHouseDAL) and the yard's own places (YMSLocationDAL)
+CREATE TABLE IF NOT EXISTS ST_CatGuardHouse (
+  IdCatalog INT NOT NULL AUTO_INCREMENT PRIMARY KEY,
+  IdLocation INT NOT NULL,
+  Descripcion VARCHAR(100) NOT NULL,
+  Description VARCHAR(100) NOT NULL,
+  Active TINYINT(1) NOT NULL DEFAULT 1
+);
+CREATE TABLE IF NOT EXISTS ST_YMSLocation (
+  IdYMSLocation INT NOT NULL AUTO_INCREMENT PRIMARY KEY,
+  IdLocation INT NOT NULL,
+  IdYMSLocationP INT NULL,
+  Code VARCHAR(50) NOT NULL,
+  Description VARCHAR(200) NULL,
+  ERPCode VARCHAR(50) NULL,
+  CanRecive TINYINT(1) NOT NULL DEFAULT 1
+);
+-- The transports (tractor, box, container) that came in with a yard reception (YMSInOutDAL): IdEquipment the type
+-- (ST_CatEquipmentType), Identifier its plates or number, Loaded, and when it went out
+CREATE TABLE IF NOT EXISTS ST_YMSInOut (
+  IdYMSInOut INT NOT NULL AUTO_INCREMENT PRIMARY KEY,
+  IdYMSReception INT NOT NULL,
+  IdEquipment INT NULL,
+  Identifier VARCHAR(50) NULL,
+  Loaded TINYINT(1) NOT NULL DEFAULT 0,
+  `Out` TINYINT(1) NOT NULL DEFAULT 0,
+  DateIn DATETIME NULL,
+  DateOut DATETIME NULL
+);
+-- The equipments (of a packing list / BL master) received in a yard reception, at a place of the yard
+CREATE TABLE IF NOT EXISTS ST_YMSReceptionDetail (
+  IdYMSReceptionDetail INT NOT NULL AUTO_INCREMENT PRIMARY KEY,
+  IdYMSReception INT NOT NULL,
+  IdYMSLocation INT NULL,
+  IdPackingList INT NULL,
+  IdBLMaster INT NULL,
+  TransportType VARCHAR(50) NULL,
+  TransportSupplier VARCHAR(100) NULL,
+  TrackingNumber VARCHAR(50) NULL,
+  EquipmentNumber VARCHAR(50) NULL,
+  EquipmentDescription VARCHAR(100) NULL,
+  Brand VARCHAR(50) NULL,
+  SerialNumber VARCHAR(50) NULL,
+  Active TINYINT(1) NOT NULL DEFAULT 1
+);
+INSERT IGNORE INTO ST_CatGuardHouse (IdCatalog, IdLocation, Descripcion, Description) VALUES
+  (11701, 11701, 'Caseta norte', 'North guard house'), (11702, 11701, 'Caseta sur', 'South guard house');
+INSERT IGNORE INTO ST_YMSLocation (IdYMSLocation, IdLocation, Code, Description) VALUES
+  (11701, 11701, 'A-01', 'Andén 1'), (11702, 11701, 'A-02', 'Andén 2');
+-- Two yard receptions at PATIO01
+INSERT IGNORE INTO YMSReception (IdYMSReception, IdCompany, Date, IdLocation, Login, DriverName, Receiver, IdCatGuardHouse, Remarks) VALUES
+  (11701, 1, '2026-12-01 09:00:00', 11701, 'admin', 'Juan Pérez', 'Vigilante 1', 11701, 'Caja de materia prima'),
+  (11702, 1, '2026-12-02 10:30:00', 11701, 'admin', 'Luis Gómez', 'Vigilante 2', 11702, 'Contenedor de refacciones');
+INSERT IGNORE INTO ST_YMSInOut (IdYMSInOut, IdYMSReception, IdEquipment, Identifier, Loaded, DateIn) VALUES
+  (11701, 11701, 2, 'TRK-1001', 1, '2026-12-01 09:00:00'), (11702, 11702, 1, 'MSCU1234567', 1, '2026-12-02 10:30:00');
