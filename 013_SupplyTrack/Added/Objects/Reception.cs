@@ -18,10 +18,10 @@ namespace SupplyTrack.Objects
         public int IdReception { get; set; } = -1;
         public string ImportExportFormNumber { get; set; }
         public string Login { get; set; }
-        public IList<SupplyTrack.Objects.BLPackage> LstBLPackage { get; set; }
+        public IList<SupplyTrack.Objects.BLPackage> LstBLPackage { get; set; } = new List<SupplyTrack.Objects.BLPackage>();
         public IList<SupplyTrack.Objects.DocumentoTransporte> LstDocumentoTransporte { get; set; }
         public List<SupplyTrack.Objects.PackingListDetail> LstPackingListDetail { get; set; }
-        public IList<SupplyTrack.Objects.ReceptionDetail> LstReceptionDetails { get; set; }
+        public IList<SupplyTrack.Objects.ReceptionDetail> LstReceptionDetails { get; set; } = new List<SupplyTrack.Objects.ReceptionDetail>();
         public string Number { get; set; }
         public DateTime? PaymentDate { get; set; }
         public string Remarks { get; set; }
