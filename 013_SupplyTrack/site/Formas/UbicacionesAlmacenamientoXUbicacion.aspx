@@ -1,0 +1,22 @@
+<%@ Page Language="C#" AutoEventWireup="true" MasterPageFile="~/Masters/MasterDefault.master" Inherits="SupplyTrack.Formas.UbicacionesAlmacenamientoXUbicacion" %>
+<%-- UbicacionesAlmacenamientoXUbicacion (module 17). --%>
+<asp:Content ID="Content1" ContentPlaceHolderID="ContentPlaceHolder1" runat="server">
+    <asp:Label ID="lblUbicacion" runat="server" />
+    <asp:TextBox ID="txtClave" runat="server" />
+    <asp:RequiredFieldValidator ID="reqClave" runat="server" ControlToValidate="txtClave" />
+    <asp:TextBox ID="txtDescripcion" runat="server" />
+    <asp:RequiredFieldValidator ID="reqDescripcion" runat="server" ControlToValidate="txtDescripcion" />
+    <asp:TextBox ID="txtDescription" runat="server" />
+    <asp:RequiredFieldValidator ID="reqDescription" runat="server" ControlToValidate="txtDescription" />
+    <asp:CheckBox ID="chkActivo" runat="server" />
+    <asp:ValidationSummary ID="valError" runat="server" />
+    <asp:CustomValidator ID="cust" runat="server" />
+    <asp:Button ID="btnNuevo" runat="server" OnClick="btnNuevo_Click" />
+    <asp:Button ID="btnAplicar" runat="server" OnClick="btnAplicar_Click" />
+    <asp:Button ID="btnBuscar" runat="server" OnClick="btnBuscar_Click" />
+    <input type="button" id="btnCerrar" runat="server" />
+    <asp:Label ID="lblResultado" runat="server" />
+    <asp:DataGrid ID="grdUbicacionesAlmacenamiento" runat="server" AutoGenerateColumns="false" OnSelectedIndexChanged="grdUbicacionesAlmacenamiento_SelectedIndexChanged">
+      <Columns><asp:ButtonColumn CommandName="Select" /><asp:BoundColumn /><asp:BoundColumn /><asp:BoundColumn /></Columns>
+    </asp:DataGrid>
+</asp:Content>

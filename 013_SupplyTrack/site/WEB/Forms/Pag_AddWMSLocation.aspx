@@ -1,0 +1,76 @@
+<%@ Page Language="C#" AutoEventWireup="true" MasterPageFile="~/Masters/MasterDefault.master" Inherits="SupplyTrack.WEB.Forms.Pag_AddWMSLocation" %>
+<%@ Register TagPrefix="ajax" Namespace="AjaxControlToolkit" Assembly="AjaxControlToolkit" %>
+<%-- Pag_AddWMSLocation (module 17). --%>
+<asp:Content ID="Content1" ContentPlaceHolderID="ContentPlaceHolder1" runat="server">
+    <asp:ScriptManager ID="ScriptManager1" runat="server" />
+    <asp:UpdatePanel ID="udpAddConfigurationWMS" runat="server"><ContentTemplate></ContentTemplate></asp:UpdatePanel>
+    <div id="lblTitle" runat="server"></div>
+    <asp:HiddenField ID="idLocation" runat="server" />
+    <asp:HiddenField ID="lstWMSLocation" runat="server" />
+    <asp:Button ID="btnNew" runat="server" OnClick="btnNew_Click" />
+    <asp:Button ID="btnClose" runat="server" />
+    <asp:Label ID="lblParentLocation" runat="server" />
+    <asp:TextBox ID="txtParentLocation" runat="server" />
+    <asp:RequiredFieldValidator ID="RequiredtxtLocation" runat="server" ControlToValidate="txtParentLocation" />
+    <asp:Label ID="lblCanReceive" runat="server" />
+    <asp:CheckBox ID="chkCanReceive" runat="server" OnClick="chkCanReceive_Click" />
+    <asp:Label ID="lblCode" runat="server" />
+    <asp:TextBox ID="txtCode" runat="server" />
+    <asp:RequiredFieldValidator ID="RequiredtxtCode" runat="server" ControlToValidate="txtERPCode" />
+    <asp:Label ID="lblAutomaticGeneration" runat="server" />
+    <asp:CheckBox ID="chkAutomaticGeneration" runat="server" OnCheckedChanged="chkAutomaticGeneration_CheckedChanged" />
+    <asp:Label ID="lblERPCode" runat="server" />
+    <asp:TextBox ID="txtERPCode" runat="server" />
+    <div id="divGenerationLabel" runat="server"></div>
+    <asp:Label ID="lblSubffix" runat="server" />
+    <div id="divGenerationText" runat="server"></div>
+    <asp:TextBox ID="txtRangeA" runat="server" />
+    <asp:Label ID="lblTo" runat="server" />
+    <asp:TextBox ID="txtRangeB" runat="server" />
+    <ajax:MaskedEditExtender ID="vldRangeA" runat="server" />
+    <ajax:MaskedEditExtender ID="vldRangeB" runat="server" />
+    <asp:RequiredFieldValidator ID="rfvRangeA" runat="server" ControlToValidate="txtRangeA" />
+    <asp:RequiredFieldValidator ID="rfvRangeB" runat="server" ControlToValidate="txtRangeB" />
+    <asp:Label ID="lblDescription" runat="server" />
+    <asp:TextBox ID="txtDescription" runat="server" />
+    <asp:RequiredFieldValidator ID="RequiredtxtDescription" runat="server" ControlToValidate="txtDescription" />
+    <asp:Label ID="lblDefault" runat="server" />
+    <asp:CheckBox ID="chkDefault" runat="server" />
+    <table><tr id="trStatus" runat="server"><td></td></tr></table>
+    <asp:Label ID="lblStatus" runat="server" />
+    <asp:RadioButtonList ID="rblStatus" runat="server" />
+    <asp:RequiredFieldValidator ID="rfvStatus" runat="server" ControlToValidate="rblStatus" />
+    <asp:Button ID="btnApply" runat="server" OnClick="btnApply_Click" />
+    <asp:Button ID="btnCreateCopy" runat="server" OnClick="btnCreateCopy_Click" />
+    <asp:Button ID="btnDelete" runat="server" OnClick="btnDelete_Click" />
+    <asp:Button ID="btnPostBack" runat="server" OnClick="btnPostBack_Click" />
+    <asp:Panel ID="pnlTrvLocation" runat="server" />
+    <asp:Literal ID="treYMSLocation" runat="server" />
+    <table id="tblPartModel" runat="server"><tr><td></td></tr></table>
+    <asp:RadioButton ID="rdbParte" runat="server" OnClick="rdbParte_Click" />
+    <asp:RadioButton ID="rdbModelo" runat="server" OnClick="rdbModelo_Click" />
+    <asp:TextBox ID="txtNumParteModelo" runat="server" />
+    <asp:Button ID="btnValidatePartClient" runat="server" OnClick="btnValidatePartClient_Click" />
+    <input type="button" id="btnSearchPart" runat="server" />
+    <input type="button" id="btnSearchModel" runat="server" />
+    <asp:Button ID="btnValidatePartServer" runat="server" OnClick="btnValidatePartServer_Click" />
+    <asp:Label ID="lblNumParteModelo" runat="server" />
+    <asp:Label ID="lblHorrors" runat="server" />
+    <asp:Label ID="lblTitle1" runat="server" />
+    <table><tr id="trModel" runat="server"><td></td></tr></table>
+    <asp:GridView ID="grdModel" runat="server" AutoGenerateColumns="true" />
+    <table><tr id="trParts" runat="server"><td></td></tr></table>
+    <asp:GridView ID="grdPart" runat="server" AutoGenerateColumns="true" />
+    <asp:Button ID="btnApplyRel" runat="server" OnClick="btnApplyRel_Click" />
+    <asp:Button ID="btnDeleteRel" runat="server" OnClick="btnDeleteRel_Click" />
+    <asp:Label ID="lblExceptions" runat="server" />
+    <asp:HiddenField ID="hdnIdWMSLocation" runat="server" />
+    <asp:HiddenField ID="hdnIdWMSCode" runat="server" />
+    <asp:HiddenField ID="hdnIsUpdate" runat="server" />
+    <asp:HiddenField ID="hdnIdWMSLocationP" runat="server" />
+    <asp:HiddenField ID="hdnPart" runat="server" />
+    <asp:HiddenField ID="hdnModel" runat="server" />
+    <asp:Label ID="lblHeaderMessages" runat="server" />
+    <ajax:ModalPopupExtender ID="ModalProgress" runat="server" />
+    <asp:Panel ID="pnlPopup" runat="server" />
+</asp:Content>

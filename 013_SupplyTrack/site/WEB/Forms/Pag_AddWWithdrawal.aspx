@@ -1,0 +1,106 @@
+<%@ Page Language="C#" AutoEventWireup="true" MasterPageFile="~/Masters/MasterDefault.master" Inherits="SupplyTrack.WEB.Pag_AddWWithdrawal" %>
+<%@ Register TagPrefix="uc" TagName="MerchandiseRequestNotificationWindow" Src="~/WEB/UserControls/MerchandiseRequestNotificationWindow.ascx" %>
+<%@ Register TagPrefix="dramwind" Namespace="DrameTec.Window" Assembly="DrameTec" %>
+<%@ Register TagPrefix="uc" TagName="SupplyTrackTimeZoneControl" Src="~/WEB/UserControls/SupplyTrackTimeZoneControl.ascx" %>
+<%@ Register TagPrefix="webc" Namespace="WebControlsEx" Assembly="WebControlsEx" %>
+<%@ Register TagPrefix="dramflyo" Namespace="DrameTec.Flyout2" Assembly="DrameTec" %>
+<%-- Pag_AddWWithdrawal (module 17). --%>
+<asp:Content ID="Content1" ContentPlaceHolderID="ContentPlaceHolder1" runat="server">
+    <asp:ScriptManager ID="ScriptManager1" runat="server" />
+    <uc:MerchandiseRequestNotificationWindow ID="stwMerchandiseRequest" runat="server" />
+    <dramwind:Window ID="wdwApply" runat="server" />
+    <asp:UpdatePanel ID="udpApply" runat="server"><ContentTemplate></ContentTemplate></asp:UpdatePanel>
+    <asp:Label ID="lblBLL" runat="server" />
+    <asp:RadioButton ID="rdbMissingMaterial" runat="server" OnClick="rdbMissingMaterial_Click" />
+    <asp:RadioButton ID="rdbFullMaterial" runat="server" OnClick="rdbFullMaterial_Click" />
+    <asp:Label ID="lblAmountRequired" runat="server" />
+    <asp:Label ID="lblAmountRequiredData" runat="server" />
+    <asp:Label ID="lblAmountShipped" runat="server" />
+    <asp:Label ID="lblAmountShippedDataM" runat="server" />
+    <asp:Label ID="lblAmountShippedDataF" runat="server" />
+    <asp:Label ID="lblAmountPending" runat="server" />
+    <asp:Label ID="lblAmountPendingDataM" runat="server" />
+    <asp:Label ID="lblAmountPendingDataF" runat="server" />
+    <asp:Label ID="lblAmountMissing" runat="server" />
+    <asp:Label ID="lblAmountMissingDataM" runat="server" />
+    <asp:Label ID="lblAmountMissingDataF" runat="server" />
+    <asp:Label ID="lblAmountAvailable" runat="server" />
+    <asp:Label ID="lblAmountAvailableData" runat="server" />
+    <asp:Label ID="lblAmountAvailableAfter" runat="server" />
+    <asp:Label ID="lblAmountAvailableAfterDataM" runat="server" />
+    <asp:Label ID="lblAmountAvailableAfterDataF" runat="server" />
+    <asp:Label ID="lblRemarks" runat="server" />
+    <asp:TextBox ID="txtRemarks" runat="server" />
+    <asp:Button ID="btnContinue" runat="server" OnClick="btnContinue_Click" />
+    <input type="button" id="btnCancel" runat="server" />
+    <asp:UpdatePanel ID="udpWWithdrawal" runat="server"><ContentTemplate></ContentTemplate></asp:UpdatePanel>
+    <div id="lblTitle" runat="server"></div>
+    <asp:HiddenField ID="idWWithdrawal" runat="server" />
+    <asp:Button ID="btnNew" runat="server" OnClick="btnNew_Click" />
+    <asp:Button ID="btnSearch" runat="server" OnClick="btnSearch_Click" />
+    <input type="button" id="btnPrint" runat="server" />
+    <asp:Button ID="btnSendNotification" runat="server" OnClick="btnSendNotification_Click" />
+    <asp:Button ID="btnEventManagement" runat="server" />
+    <asp:Label ID="lblEntity" runat="server" />
+    <asp:Label ID="lblEntityData" runat="server" />
+    <asp:Label ID="lblCompanyName" runat="server" />
+    <asp:Label ID="lblCompanyNameData" runat="server" />
+    <asp:Label ID="lblLocationNumber" runat="server" />
+    <asp:TextBox ID="txtLocationNumber" runat="server" />
+    <asp:HiddenField ID="hdnLocationNumber" runat="server" />
+    <asp:Button ID="btnLocationNumber" runat="server" OnClick="btnLocationNumber_Click" />
+    <input type="button" id="btnSearchLocationNumber" runat="server" />
+    <asp:RequiredFieldValidator ID="rfvLocationNumber" runat="server" ControlToValidate="txtLocationNumber" />
+    <asp:RequiredFieldValidator ID="rfvLocation" runat="server" ControlToValidate="txtLocationNumber" />
+    <asp:Label ID="lblType" runat="server" />
+    <asp:Label ID="lblTypeData" runat="server" />
+    <asp:Label ID="lblAddress" runat="server" />
+    <asp:Label ID="lblAddressData" runat="server" />
+    <asp:Label ID="lblCity" runat="server" />
+    <asp:Label ID="lblCityData" runat="server" />
+    <asp:Label ID="lblState" runat="server" />
+    <asp:Label ID="lblStateData" runat="server" />
+    <asp:Label ID="lblCountry" runat="server" />
+    <asp:Label ID="lblCountryData" runat="server" />
+    <asp:Label ID="lblWWithdrawalNumber" runat="server" />
+    <asp:TextBox ID="txtWWithdrawalNumber" runat="server" />
+    <asp:RequiredFieldValidator ID="rfvWWithdrawalNumber" runat="server" ControlToValidate="txtWWithdrawalNumber" />
+    <asp:RegularExpressionValidator ID="revWWithdrawalNumber" runat="server" ControlToValidate="txtWWithdrawalNumber" ValidationExpression=".*" />
+    <uc:SupplyTrackTimeZoneControl ID="stTimeZoneControl" runat="server" />
+    <asp:Label ID="lblCostCenter" runat="server" />
+    <webc:DropDownListEx ID="ddlCostCenter" runat="server" />
+    <asp:Button ID="btnValidateCostCenter" runat="server" OnClick="btnValidateCostCenter_Click" />
+    <input type="button" id="btnSearchCostCenter" runat="server" />
+    <asp:Label ID="lblCreatedBy" runat="server" />
+    <asp:Label ID="lblCreatedByData" runat="server" />
+    <asp:Label ID="lblStatus" runat="server" />
+    <asp:Label ID="lblComments" runat="server" />
+    <asp:TextBox ID="txtComments" runat="server" />
+    <asp:Label ID="lblExceptions" runat="server" />
+    <asp:Button ID="btnApply" runat="server" OnClick="btnApply_Click" />
+    <input type="button" id="btnAddMerchandiseWarehouse" runat="server" />
+    <div id="div1" runat="server"></div>
+    <asp:Label ID="lblDetails" runat="server" />
+    <table id="SecondTable" runat="server"><tr><td></td></tr></table>
+    <asp:GridView ID="grdDetailsGroup" runat="server" AutoGenerateColumns="false" OnRowDataBound="grdDetailsGroup_RowDataBound" OnDataBound="grdDetailsGroup_DataBound" OnPreRender="grdDetailsGroup_PreRender">
+      <Columns>
+        <asp:TemplateField><ItemTemplate><asp:CheckBox ID="chkDelete" runat="server" /><asp:Button ID="btnSeeDetails" runat="server" /><asp:Label ID="lblContentComments" runat="server" /><asp:Label ID="lblComments" runat="server" /><asp:Button ID="btnComments" runat="server" /><asp:Panel ID="pnlComments" runat="server" /><asp:Label ID="lblPendingQuantity" runat="server" /><asp:Label ID="lblRequiredQuantity" runat="server" /><asp:TextBox ID="txtRequiredQuantity" runat="server" /></ItemTemplate></asp:TemplateField>
+        <asp:TemplateField />
+        <asp:TemplateField />
+        <asp:TemplateField />
+        <asp:TemplateField />
+        <asp:TemplateField />
+        <asp:TemplateField />
+      </Columns>
+    </asp:GridView>
+    <asp:Button ID="btnDeleteDetail" runat="server" OnClick="btnDeleteDetail_Click" />
+    <asp:Button ID="btnDeleteWWithdrawal" runat="server" OnClick="btnDeleteWWithdrawal_Click" />
+    <asp:Button ID="btnCloseWWithdrawal" runat="server" OnClick="btnCloseWWithdrawal_Click" />
+    <asp:Button ID="btnApplyDetails" runat="server" OnClick="btnApplyDetails_Click" />
+    <asp:Button ID="btnCancelDetail" runat="server" OnClick="btnCancelDetail_Click" />
+    <asp:Button ID="btnAddMerchandise" runat="server" OnClick="btnAddMerchandise_Click" />
+    <asp:HiddenField ID="hdnIdWWithdrawal" runat="server" />
+    <asp:HiddenField ID="hdnStatus" runat="server" />
+    <dramflyo:Flyout ID="Flyout" runat="server" />
+    <asp:Panel ID="Temp" runat="server" />
+</asp:Content>

@@ -1,0 +1,7 @@
+<%@ Page Language="C#" AutoEventWireup="true" MasterPageFile="~/Masters/MasterDefault.master" Inherits="SupplyTrack.WEB.Forms.Pag_WMSReceptionMenu" %>
+<%-- Pag_WMSReceptionMenu (module 17). --%>
+<asp:Content ID="Content1" ContentPlaceHolderID="ContentPlaceHolder1" runat="server">
+    <asp:Label ID="lblTitulo" runat="server" />
+    <asp:Button ID="ButtonNuevo" runat="server" OnClick="ButtonNuevo_Click" />
+    <asp:Button ID="ButtonConsultar" runat="server" OnClick="ButtonConsultar_Click" />
+</asp:Content>

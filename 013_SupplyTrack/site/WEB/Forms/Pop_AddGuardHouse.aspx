@@ -1,0 +1,27 @@
+<%@ Page Language="C#" AutoEventWireup="true" MasterPageFile="~/Masters/MasterDefault.master" Inherits="SupplyTrack.WEB.Forms.Pop_AddGuardHouse" %>
+<%@ Register TagPrefix="ajax" Namespace="AjaxControlToolkit" Assembly="AjaxControlToolkit" %>
+<%-- Pop_AddGuardHouse (module 17). --%>
+<asp:Content ID="Content1" ContentPlaceHolderID="ContentPlaceHolder1" runat="server">
+    <asp:ScriptManager ID="ScriptManager1" runat="server" />
+    <asp:UpdatePanel ID="udpAddYMSReception" runat="server"><ContentTemplate></ContentTemplate></asp:UpdatePanel>
+    <div id="lblTitle" runat="server"></div>
+    <asp:HiddenField ID="idLocation" runat="server" />
+    <asp:Button ID="btnNew" runat="server" OnClick="btnNew_Click" />
+    <asp:Button ID="btnClose" runat="server" />
+    <asp:Label ID="lblDescriptionEspanish" runat="server" />
+    <asp:TextBox ID="txtDescriptionEspanish" runat="server" />
+    <asp:RequiredFieldValidator ID="rfvDescriptionEspanish" runat="server" ControlToValidate="txtDescriptionEspanish" />
+    <asp:Label ID="lblDescriptionEnglish" runat="server" />
+    <asp:TextBox ID="txtDescriptionEnglish" runat="server" />
+    <asp:RequiredFieldValidator ID="rfvDescriptionEnglish" runat="server" ControlToValidate="txtDescriptionEnglish" />
+    <asp:Button ID="btnSearch" runat="server" OnClick="btnSearch_Click" />
+    <asp:Button ID="btnApply" runat="server" OnClick="btnApply_Click" />
+    <asp:Button ID="btnDelete" runat="server" OnClick="btnDelete_Click" />
+    <table><tr id="trGridStatus" runat="server"><td></td></tr></table>
+    <asp:Label ID="lblTransportEquipment" runat="server" />
+    <asp:GridView ID="grdGuardHouse" runat="server" AutoGenerateColumns="true" />
+    <asp:Label ID="lblHeaderMessages" runat="server" />
+    <asp:HiddenField ID="hdnIdCatalog" runat="server" />
+    <ajax:ModalPopupExtender ID="ModalProgress" runat="server" />
+    <asp:Panel ID="pnlPopup" runat="server" />
+</asp:Content>

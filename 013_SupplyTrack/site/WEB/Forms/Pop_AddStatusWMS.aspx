@@ -1,0 +1,16 @@
+<%@ Page Language="C#" AutoEventWireup="true" MasterPageFile="~/Masters/MasterDefault.master" Inherits="SupplyTrack.WEB.Forms.Pop_AddStatusWMS" %>
+<%@ Register TagPrefix="webc" Namespace="WebControlsEx" Assembly="WebControlsEx" %>
+<%@ Register TagPrefix="obougrid" Namespace="Obout.Grid" Assembly="Obout" %>
+<%@ Register TagPrefix="ajax" Namespace="AjaxControlToolkit" Assembly="AjaxControlToolkit" %>
+<%-- Pop_AddStatusWMS (module 17). --%>
+<asp:Content ID="Content1" ContentPlaceHolderID="ContentPlaceHolder1" runat="server">
+    <asp:ScriptManager ID="Manager" runat="server" />
+    <div id="lblTitulo" runat="server"></div>
+    <asp:UpdatePanel ID="udpGrdPaymentPeriods" runat="server"><ContentTemplate></ContentTemplate></asp:UpdatePanel>
+    <asp:Label ID="lblMessages" runat="server" />
+    <asp:Label ID="lblLanguage" runat="server" />
+    <webc:DropDownListEx ID="cmbLanguage" runat="server" OnSelectedIndexChanged="cmbLanguage_SelectedIndexChanged" />
+    <obougrid:Grid ID="grdStatusWMS" runat="server" OnInsertCommand="grdStatusWMS_InsertCommand" OnRebind="grdStatusWMS_Rebind" OnUpdateCommand="grdStatusWMS_UpdateCommand" OnSelectedIndexChanged="grdStatusWMS_SelectedIndexChanged" OnDeleteCommand="grdStatusWMS_DeleteCommand" />
+    <ajax:ModalPopupExtender ID="ModalProgress" runat="server" />
+    <asp:Panel ID="pnlPopup" runat="server" />
+</asp:Content>

@@ -1,0 +1,44 @@
+<%@ Page Language="C#" AutoEventWireup="true" MasterPageFile="~/Masters/MasterDefault.master" Inherits="SupplyTrack.WEB.Forms.Pop_InventoryCharts" %>
+<%@ Register TagPrefix="ajax" Namespace="AjaxControlToolkit" Assembly="AjaxControlToolkit" %>
+<%@ Register TagPrefix="dramcale" Namespace="DrameTec.Calendar2" Assembly="DrameTec" %>
+<%@ Register TagPrefix="dundcharwebc" Namespace="Dundas.Charting.WebControl" Assembly="Dundas.Charting" %>
+<%-- Pop_InventoryCharts (module 17). --%>
+<asp:Content ID="Content1" ContentPlaceHolderID="ContentPlaceHolder1" runat="server">
+    <asp:ScriptManager ID="scriptManager" runat="server" />
+    <div id="h1" runat="server"></div>
+    <asp:Button ID="btnClearFields" runat="server" OnClick="btnClearFields_Click" />
+    <input type="button" id="btnClose" runat="server" />
+    <asp:UpdatePanel ID="udpMessages" runat="server"><ContentTemplate></ContentTemplate></asp:UpdatePanel>
+    <asp:Label ID="lblMessages" runat="server" />
+    <asp:Label ID="lblSupplierCustomerText" runat="server" />
+    <asp:Label ID="lblSupplierCustomerData" runat="server" />
+    <asp:Label ID="lblPartModelText" runat="server" />
+    <asp:Label ID="lblPartModelData" runat="server" />
+    <asp:Label ID="lblLocation" runat="server" />
+    <asp:UpdatePanel ID="udpFilterParameters" runat="server"><ContentTemplate></ContentTemplate></asp:UpdatePanel>
+    <asp:TextBox ID="txtInitialDate" runat="server" />
+    <ajax:MaskedEditExtender ID="meeInitialDate" runat="server" />
+    <dramcale:Calendar ID="calInitialDate" runat="server" />
+    <ajax:MaskedEditValidator ID="mevInitialDate" runat="server" />
+    <asp:TextBox ID="txtEndDate" runat="server" />
+    <ajax:MaskedEditExtender ID="meeEndDate" runat="server" />
+    <dramcale:Calendar ID="calEndDate" runat="server" />
+    <ajax:MaskedEditValidator ID="mevEndDate" runat="server" />
+    <asp:TextBox ID="txtInitialTime" runat="server" />
+    <ajax:MaskedEditExtender ID="meeInitialTime" runat="server" />
+    <ajax:MaskedEditValidator ID="mevInitialTime" runat="server" />
+    <asp:TextBox ID="txtEndTime" runat="server" />
+    <ajax:MaskedEditExtender ID="meeEndTime" runat="server" />
+    <ajax:MaskedEditValidator ID="mevEndTime" runat="server" />
+    <asp:Button ID="btnUpdate" runat="server" OnClick="btnUpdate_Click" />
+    <asp:UpdatePanel ID="udpChartType" runat="server"><ContentTemplate></ContentTemplate></asp:UpdatePanel>
+    <asp:RadioButtonList ID="rblChartType" runat="server" OnSelectedIndexChanged="rblChartType_SelectedIndexChanged" />
+    <asp:UpdatePanel ID="udpChart" runat="server"><ContentTemplate></ContentTemplate></asp:UpdatePanel>
+    <dundcharwebc:Chart ID="crtInventoryBehavior" runat="server" OnPrePaint="crtInventoryBehavior_PrePaint" />
+    <asp:Panel ID="pnlReleaseChart" runat="server" />
+    <dundcharwebc:Chart ID="crtReleaseInventoryLevels" runat="server" OnPrePaint="crtReleaseInventoryLevels_PrePaint" />
+    <asp:GridView ID="grdReleaseFirstEvents" runat="server" AutoGenerateColumns="true" />
+    <asp:GridView ID="grdReleaseForecastEvents" runat="server" AutoGenerateColumns="true" />
+    <ajax:ModalPopupExtender ID="ModalProgress" runat="server" />
+    <asp:Panel ID="pnlPopup" runat="server" />
+</asp:Content>

@@ -1,0 +1,80 @@
+<%@ Page Language="C#" AutoEventWireup="true" MasterPageFile="~/Masters/MasterDefault.master" Inherits="SupplyTrack.WEB.Forms.Pop_SearchMerchandiseWWithdrawal" %>
+<%@ Register TagPrefix="dramcale" Namespace="DrameTec.Calendar2" Assembly="DrameTec" %>
+<%@ Register TagPrefix="ajax" Namespace="AjaxControlToolkit" Assembly="AjaxControlToolkit" %>
+<%@ Register TagPrefix="webc" Namespace="WebControlsEx" Assembly="WebControlsEx" %>
+<%-- Pop_SearchMerchandiseWWithdrawal (module 17). --%>
+<asp:Content ID="Content1" ContentPlaceHolderID="ContentPlaceHolder1" runat="server">
+    <asp:ScriptManager ID="ScriptManager1" runat="server" />
+    <asp:UpdatePanel ID="udpHeader" runat="server"><ContentTemplate></ContentTemplate></asp:UpdatePanel>
+    <asp:RadioButton ID="rdbPart" runat="server" />
+    <asp:RadioButton ID="rdbModel" runat="server" />
+    <asp:HiddenField ID="hdnPartModelId" runat="server" />
+    <asp:TextBox ID="txtPartModel" runat="server" />
+    <div id="divValidatePart" runat="server"></div>
+    <asp:Button ID="btnValidatePart" runat="server" OnClick="btnValidatePart_Click" />
+    <div id="divValidateModel" runat="server"></div>
+    <asp:Button ID="btnValidateModel" runat="server" OnClick="btnValidateModel_Click" />
+    <div id="divSearchPart" runat="server"></div>
+    <input type="button" id="btnSearchPart" runat="server" />
+    <div id="divSearchModel" runat="server"></div>
+    <input type="button" id="btnSearchModel" runat="server" />
+    <asp:Label ID="lblPartModelDescription" runat="server" />
+    <asp:Label ID="lblReception" runat="server" />
+    <asp:TextBox ID="txtReception" runat="server" />
+    <div id="divSupplier" runat="server"></div>
+    <asp:Label ID="lblSupplier" runat="server" />
+    <div id="divCustomer" runat="server"></div>
+    <asp:Label ID="lblCustomer" runat="server" />
+    <asp:HiddenField ID="hdnIdSupplier" runat="server" />
+    <asp:HiddenField ID="hdnIdCustomer" runat="server" />
+    <asp:TextBox ID="txtSupplierCustomer" runat="server" />
+    <div id="divValidateSupplier" runat="server"></div>
+    <asp:Button ID="btnValidateSupplier" runat="server" OnClick="btnValidateSupplier_Click" />
+    <div id="divValidateCustomer" runat="server"></div>
+    <asp:Button ID="btnValidateCustomer" runat="server" OnClick="btnValidateCustomer_Click" />
+    <div id="divSearchSupplier" runat="server"></div>
+    <input type="button" id="btnSearchSupplier" runat="server" />
+    <div id="divSearchCustomer" runat="server"></div>
+    <input type="button" id="btnSearchCustomer" runat="server" />
+    <asp:Label ID="lblSupplierCustomerDescription" runat="server" />
+    <asp:Label ID="lblDate" runat="server" />
+    <asp:TextBox ID="txtDate" runat="server" />
+    <dramcale:Calendar ID="calDate" runat="server" />
+    <ajax:MaskedEditExtender ID="meeDate" runat="server" />
+    <ajax:MaskedEditValidator ID="mevDate" runat="server" />
+    <asp:Label ID="lblDateFormat" runat="server" />
+    <asp:RadioButton ID="rdbDesc" runat="server" />
+    <asp:RadioButton ID="rdbAsc" runat="server" />
+    <asp:Label ID="lblInvoice" runat="server" />
+    <asp:TextBox ID="txtInvoice" runat="server" />
+    <asp:Label ID="lblOrder" runat="server" />
+    <asp:TextBox ID="txtOrder" runat="server" />
+    <asp:Label ID="lblRelease" runat="server" />
+    <asp:TextBox ID="txtRelease" runat="server" />
+    <asp:Label ID="lblStatus" runat="server" />
+    <webc:DropDownListEx ID="ddlStatus" runat="server" />
+    <asp:Label ID="lblCum" runat="server" />
+    <asp:Label ID="lblCumInfo" runat="server" />
+    <asp:Label ID="lblWMSLocation" runat="server" />
+    <webc:DropDownListEx ID="ddlWMSLocation" runat="server" />
+    <asp:Label ID="lblShippedQty" runat="server" />
+    <asp:Label ID="lblShippedQtyInfo" runat="server" />
+    <asp:Label ID="lblPendingQty" runat="server" />
+    <asp:Label ID="lblPendingQtyInfo" runat="server" />
+    <asp:UpdatePanel ID="udpMessage" runat="server"><ContentTemplate></ContentTemplate></asp:UpdatePanel>
+    <asp:Label ID="lblMessage" runat="server" />
+    <asp:UpdatePanel ID="udpGrids" runat="server"><ContentTemplate></ContentTemplate></asp:UpdatePanel>
+    <asp:Button ID="btnSearch" runat="server" OnClick="btnSearch_Click" />
+    <asp:Label ID="lblWithoutPackageTitle" runat="server" />
+    <table id="WithoutPackageTable" runat="server"><tr><td></td></tr></table>
+    <asp:GridView ID="grdWithoutMerchandise" runat="server" AutoGenerateColumns="true" OnRowDataBound="grdWithoutMerchandise_RowDataBound" OnPageIndexChanging="grdWithoutMerchandise_PageIndexChanging" />
+    <asp:Label ID="lblPackagesTitle" runat="server" />
+    <table id="PackagesTable" runat="server"><tr><td></td></tr></table>
+    <asp:GridView ID="grdPackagesFC" runat="server" AutoGenerateColumns="true" OnPageIndexChanging="grdPackagesFC_PageIndexChanging" />
+    <asp:GridView ID="grdPackages" runat="server" AutoGenerateColumns="true" OnRowDataBound="grdPackages_RowDataBound" OnRowCommand="grdPackages_RowCommand" OnPreRender="grdPackages_PreRender" />
+    <asp:Button ID="btnAdd" runat="server" OnClick="btnAdd_Click" />
+    <asp:Button ID="btnAddAndClose" runat="server" />
+    <asp:HiddenField ID="hdnMercanciaAgregada" runat="server" />
+    <ajax:ModalPopupExtender ID="ModalProgress" runat="server" />
+    <asp:Panel ID="pnlPopup" runat="server" />
+</asp:Content>

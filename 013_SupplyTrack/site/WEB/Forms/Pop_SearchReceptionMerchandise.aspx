@@ -1,0 +1,136 @@
+<%@ Page Language="C#" AutoEventWireup="true" MasterPageFile="~/Masters/MasterDefault.master" Inherits="SupplyTrack.WEB.Forms.Pop_SearchReceptionMerchandise" %>
+<%@ Register TagPrefix="ajax" Namespace="AjaxControlToolkit" Assembly="AjaxControlToolkit" %>
+<%-- Pop_SearchReceptionMerchandise (module 17). --%>
+<asp:Content ID="Content1" ContentPlaceHolderID="ContentPlaceHolder1" runat="server">
+    <asp:ScriptManager ID="ScriptManager1" runat="server" />
+    <div id="lblTitulo" runat="server"></div>
+    <asp:Button ID="btnClearFields" runat="server" OnClick="btnClearFields_Click" />
+    <asp:UpdatePanel ID="udpMessage" runat="server"><ContentTemplate></ContentTemplate></asp:UpdatePanel>
+    <asp:Label ID="lblMessage" runat="server" />
+    <asp:Label ID="lblNumber" runat="server" />
+    <asp:Label ID="lbl_Number" runat="server" />
+    <asp:Label ID="lblCompanyName" runat="server" />
+    <asp:Label ID="lbl_CompanyName" runat="server" />
+    <asp:Label ID="lblLocation" runat="server" />
+    <asp:Label ID="lbl_Location" runat="server" />
+    <asp:Label ID="lblType" runat="server" />
+    <asp:Label ID="lbl_Type" runat="server" />
+    <asp:Label ID="lblAddress" runat="server" />
+    <asp:Label ID="lbl_Address" runat="server" />
+    <asp:Label ID="lblCityZipCode" runat="server" />
+    <asp:Label ID="lbl_CityZipCode" runat="server" />
+    <asp:Label ID="lblEstate" runat="server" />
+    <asp:Label ID="lbl_Estate" runat="server" />
+    <asp:Label ID="lblCountry" runat="server" />
+    <asp:Label ID="lbl_Country" runat="server" />
+    <asp:Label ID="lblReceiveBy" runat="server" />
+    <asp:Label ID="lblYMSLocation" runat="server" />
+    <asp:UpdatePanel ID="udpHeaderCombos" runat="server"><ContentTemplate></ContentTemplate></asp:UpdatePanel>
+    <ajax:DropDownExtender ID="ddeYMSLocation" runat="server" />
+    <asp:TextBox ID="txtYMSLocation" runat="server" />
+    <asp:HiddenField ID="hdnYMSLocation" runat="server" />
+    <asp:Panel ID="pnlYMSLocation" runat="server" />
+    <asp:TreeView ID="tvYMSLocation" runat="server" />
+    <input type="text" id="txtBLMaster" runat="server" />
+    <input type="hidden" id="hdnIdBLMaster" runat="server" />
+    <asp:Label ID="lblGuide" runat="server" />
+    <input type="text" id="txtWayBillNumber" runat="server" />
+    <input type="hidden" id="hdnIdTransportDocument" runat="server" />
+    <asp:Label ID="lblSellOrder" runat="server" />
+    <input type="text" id="txtSaleOrderNumber" runat="server" />
+    <input type="hidden" id="hdnIdSaleOrder" runat="server" />
+    <asp:Label ID="lblEquipment" runat="server" />
+    <input type="text" id="txtPackingListNumber" runat="server" />
+    <input type="hidden" id="hdnIdPackingList" runat="server" />
+    <input type="hidden" id="hdnStateReceived" runat="server" />
+    <asp:Label ID="lblPart" runat="server" />
+    <input type="text" id="txtPartNumber" runat="server" />
+    <input type="hidden" id="hdnIdPart" runat="server" />
+    <asp:Label ID="lblBuyInvoice" runat="server" />
+    <input type="text" id="txtPurchaseInvoiceNumber" runat="server" />
+    <input type="hidden" id="hdnIdPurchaseInvoice" runat="server" />
+    <asp:Label ID="lblModel" runat="server" />
+    <input type="text" id="txtModelNumber" runat="server" />
+    <input type="hidden" id="hdnIdModel" runat="server" />
+    <asp:Label ID="lblSellInvoice" runat="server" />
+    <input type="text" id="txtSaleInvoiceNumber" runat="server" />
+    <input type="hidden" id="hdnIdSaleInvoice" runat="server" />
+    <asp:Label ID="lblSupplier" runat="server" />
+    <input type="text" id="txtSupplierNumber" runat="server" />
+    <input type="hidden" id="hdnIdSupplier" runat="server" />
+    <asp:Label ID="lblBuyOrder" runat="server" />
+    <input type="text" id="txtPurchaseOrderNumber" runat="server" />
+    <input type="hidden" id="hdnIdPurchaseOrder" runat="server" />
+    <asp:Label ID="lblCustomer" runat="server" />
+    <input type="text" id="txtCustomerNumber" runat="server" />
+    <input type="hidden" id="hdnIdCustomer" runat="server" />
+    <input type="text" id="txtReleaseNumber" runat="server" />
+    <input type="hidden" id="hdnIdRelease" runat="server" />
+    <asp:Button ID="btnSearch" runat="server" OnClick="btnSearch_Click" />
+    <asp:UpdatePanel ID="udpFirst" runat="server"><ContentTemplate></ContentTemplate></asp:UpdatePanel>
+    <asp:Label ID="lblTransitTittle" runat="server" />
+    <table id="TransitTable" runat="server"><tr><td></td></tr></table>
+    <table><tr><td id="tr_grd1_3" runat="server"></td></tr></table>
+    <asp:GridView ID="grd1_3" runat="server" AutoGenerateColumns="false" OnPageIndexChanging="grd1_3_PageIndexChanging">
+      <Columns>
+        <asp:TemplateField><ItemTemplate><asp:DropDownList ID="ddlStorehousesAll" runat="server" /><asp:CheckBox ID="chkReceive" runat="server" /><asp:TextBox ID="txtTrackingNumber" runat="server" /><asp:TextBox ID="txtControlNumber" runat="server" /><asp:DropDownList ID="ddlCOO" runat="server" /><asp:DropDownList ID="ddlPackage" runat="server" /><asp:TextBox ID="txtBundle" runat="server" /><asp:TextBox ID="txtWeight" runat="server" /><asp:TextBox ID="txtPercentWeight" runat="server" /><asp:TextBox ID="txtReceivedQuantity" runat="server" /><asp:Label ID="lblIdInvoice" runat="server" /><asp:CheckBox ID="chkInspection" runat="server" /><asp:DropDownList ID="ddlStorehouse" runat="server" /><asp:Label ID="lblIdPackingListDetail" runat="server" /><asp:Label ID="lblIdYMSLocation" runat="server" /><asp:Label ID="lblIdBLPackage" runat="server" /><asp:Label ID="lblInEquipment" runat="server" /><asp:Label ID="lblIdInvoiceDetail" runat="server" /><asp:Panel ID="pnlInvoices" runat="server" /><asp:HiddenField ID="hdnInvoiceId" runat="server" /><asp:Label ID="lblIdPackageContent" runat="server" /><asp:CheckBox ID="chkInspectionAll" runat="server" /><asp:Button ID="btnFilter" runat="server" /><asp:Label ID="lblIdentifierSerial" runat="server" /><asp:Label ID="lblNumber" runat="server" /><asp:Label ID="lblSerialNumber" runat="server" /><asp:Button ID="btnSee" runat="server" /><asp:Panel ID="pnlFilter" runat="server" /><asp:Button ID="btnOrdersSee" runat="server" /><asp:Button ID="btnReleasesSee" runat="server" /><asp:Button ID="btnInvoicesSee" runat="server" /><asp:TextBox ID="txtNumber" runat="server" /><asp:TextBox ID="txtSerialNumber" runat="server" /></ItemTemplate></asp:TemplateField>
+        <asp:TemplateField />
+        <asp:TemplateField />
+        <asp:TemplateField />
+      </Columns>
+    </asp:GridView>
+    <div id="grid1_4" runat="server"></div>
+    <asp:GridView ID="grdTransit" runat="server" AutoGenerateColumns="false" OnRowDataBound="grdTransit_RowDataBound" OnPreRender="grdTransit_PreRender">
+      <Columns>
+        <asp:TemplateField><ItemTemplate><asp:DropDownList ID="ddlStorehousesAll" runat="server" /><asp:CheckBox ID="chkReceive" runat="server" /><asp:TextBox ID="txtTrackingNumber" runat="server" /><asp:TextBox ID="txtControlNumber" runat="server" /><asp:DropDownList ID="ddlCOO" runat="server" /><asp:DropDownList ID="ddlPackage" runat="server" /><asp:TextBox ID="txtBundle" runat="server" /><asp:TextBox ID="txtWeight" runat="server" /><asp:TextBox ID="txtPercentWeight" runat="server" /><asp:TextBox ID="txtReceivedQuantity" runat="server" /><asp:Label ID="lblIdInvoice" runat="server" /><asp:CheckBox ID="chkInspection" runat="server" /><asp:DropDownList ID="ddlStorehouse" runat="server" /><asp:Label ID="lblIdPackingListDetail" runat="server" /><asp:Label ID="lblIdYMSLocation" runat="server" /><asp:Label ID="lblIdBLPackage" runat="server" /><asp:Label ID="lblInEquipment" runat="server" /><asp:Label ID="lblIdInvoiceDetail" runat="server" /><asp:Panel ID="pnlInvoices" runat="server" /><asp:HiddenField ID="hdnInvoiceId" runat="server" /><asp:Label ID="lblIdPackageContent" runat="server" /><asp:CheckBox ID="chkInspectionAll" runat="server" /><asp:Button ID="btnFilter" runat="server" /><asp:Label ID="lblIdentifierSerial" runat="server" /><asp:Label ID="lblNumber" runat="server" /><asp:Label ID="lblSerialNumber" runat="server" /><asp:Button ID="btnSee" runat="server" /><asp:Panel ID="pnlFilter" runat="server" /><asp:Button ID="btnOrdersSee" runat="server" /><asp:Button ID="btnReleasesSee" runat="server" /><asp:Button ID="btnInvoicesSee" runat="server" /><asp:TextBox ID="txtNumber" runat="server" /><asp:TextBox ID="txtSerialNumber" runat="server" /></ItemTemplate></asp:TemplateField>
+        <asp:TemplateField />
+        <asp:TemplateField />
+        <asp:TemplateField />
+        <asp:TemplateField />
+        <asp:TemplateField />
+        <asp:TemplateField />
+        <asp:TemplateField />
+        <asp:TemplateField />
+        <asp:TemplateField />
+        <asp:TemplateField />
+        <asp:TemplateField />
+        <asp:TemplateField />
+        <asp:TemplateField />
+        <asp:TemplateField />
+        <asp:TemplateField />
+        <asp:TemplateField />
+        <asp:TemplateField />
+        <asp:TemplateField />
+        <asp:TemplateField />
+        <asp:TemplateField />
+        <asp:TemplateField />
+        <asp:TemplateField />
+        <asp:TemplateField />
+      </Columns>
+    </asp:GridView>
+    <asp:Label ID="lblPackageInTransit" runat="server" />
+    <table id="TablePackageinTransit" runat="server"><tr><td></td></tr></table>
+    <asp:GridView ID="grd2_3" runat="server" AutoGenerateColumns="false" OnPageIndexChanging="grd2_3_PageIndexChanging">
+      <Columns>
+        <asp:TemplateField><ItemTemplate><asp:DropDownList ID="ddlStorehousesAll" runat="server" /><asp:CheckBox ID="chkReceive" runat="server" /><asp:TextBox ID="txtTrackingNumber" runat="server" /><asp:TextBox ID="txtControlNumber" runat="server" /><asp:DropDownList ID="ddlCOO" runat="server" /><asp:DropDownList ID="ddlPackage" runat="server" /><asp:TextBox ID="txtBundle" runat="server" /><asp:TextBox ID="txtWeight" runat="server" /><asp:TextBox ID="txtPercentWeight" runat="server" /><asp:TextBox ID="txtReceivedQuantity" runat="server" /><asp:Label ID="lblIdInvoice" runat="server" /><asp:CheckBox ID="chkInspection" runat="server" /><asp:DropDownList ID="ddlStorehouse" runat="server" /><asp:Label ID="lblIdPackingListDetail" runat="server" /><asp:Label ID="lblIdYMSLocation" runat="server" /><asp:Label ID="lblIdBLPackage" runat="server" /><asp:Label ID="lblInEquipment" runat="server" /><asp:Label ID="lblIdInvoiceDetail" runat="server" /><asp:Panel ID="pnlInvoices" runat="server" /><asp:HiddenField ID="hdnInvoiceId" runat="server" /><asp:Label ID="lblIdPackageContent" runat="server" /><asp:CheckBox ID="chkInspectionAll" runat="server" /><asp:Button ID="btnFilter" runat="server" /><asp:Label ID="lblIdentifierSerial" runat="server" /><asp:Label ID="lblNumber" runat="server" /><asp:Label ID="lblSerialNumber" runat="server" /><asp:Button ID="btnSee" runat="server" /><asp:Panel ID="pnlFilter" runat="server" /><asp:Button ID="btnOrdersSee" runat="server" /><asp:Button ID="btnReleasesSee" runat="server" /><asp:Button ID="btnInvoicesSee" runat="server" /><asp:TextBox ID="txtNumber" runat="server" /><asp:TextBox ID="txtSerialNumber" runat="server" /></ItemTemplate></asp:TemplateField>
+        <asp:TemplateField />
+        <asp:TemplateField />
+        <asp:TemplateField />
+      </Columns>
+    </asp:GridView>
+    <asp:GridView ID="grdPackageinTransit" runat="server" AutoGenerateColumns="false" OnRowDataBound="grdPackageinTransit_RowDataBound" OnRowCommand="grdPackageinTransit_RowCommand" OnPreRender="grdPackageinTransit_PreRender">
+      <Columns>
+        <asp:TemplateField><ItemTemplate><asp:DropDownList ID="ddlStorehousesAll" runat="server" /><asp:CheckBox ID="chkReceive" runat="server" /><asp:TextBox ID="txtTrackingNumber" runat="server" /><asp:TextBox ID="txtControlNumber" runat="server" /><asp:DropDownList ID="ddlCOO" runat="server" /><asp:DropDownList ID="ddlPackage" runat="server" /><asp:TextBox ID="txtBundle" runat="server" /><asp:TextBox ID="txtWeight" runat="server" /><asp:TextBox ID="txtPercentWeight" runat="server" /><asp:TextBox ID="txtReceivedQuantity" runat="server" /><asp:Label ID="lblIdInvoice" runat="server" /><asp:CheckBox ID="chkInspection" runat="server" /><asp:DropDownList ID="ddlStorehouse" runat="server" /><asp:Label ID="lblIdPackingListDetail" runat="server" /><asp:Label ID="lblIdYMSLocation" runat="server" /><asp:Label ID="lblIdBLPackage" runat="server" /><asp:Label ID="lblInEquipment" runat="server" /><asp:Label ID="lblIdInvoiceDetail" runat="server" /><asp:Panel ID="pnlInvoices" runat="server" /><asp:HiddenField ID="hdnInvoiceId" runat="server" /><asp:Label ID="lblIdPackageContent" runat="server" /><asp:CheckBox ID="chkInspectionAll" runat="server" /><asp:Button ID="btnFilter" runat="server" /><asp:Label ID="lblIdentifierSerial" runat="server" /><asp:Label ID="lblNumber" runat="server" /><asp:Label ID="lblSerialNumber" runat="server" /><asp:Button ID="btnSee" runat="server" /><asp:Panel ID="pnlFilter" runat="server" /><asp:Button ID="btnOrdersSee" runat="server" /><asp:Button ID="btnReleasesSee" runat="server" /><asp:Button ID="btnInvoicesSee" runat="server" /><asp:TextBox ID="txtNumber" runat="server" /><asp:TextBox ID="txtSerialNumber" runat="server" /></ItemTemplate></asp:TemplateField>
+        <asp:TemplateField />
+        <asp:TemplateField />
+        <asp:TemplateField />
+        <asp:TemplateField />
+        <asp:TemplateField />
+        <asp:TemplateField />
+      </Columns>
+    </asp:GridView>
+    <asp:UpdatePanel ID="udpGeneralButtons" runat="server"><ContentTemplate></ContentTemplate></asp:UpdatePanel>
+    <asp:Button ID="btnApply" runat="server" OnClick="btnApply_Click" />
+    <ajax:ModalPopupExtender ID="ModalProgress" runat="server" />
+    <asp:Panel ID="pnlPopup" runat="server" />
+</asp:Content>

@@ -1,0 +1,81 @@
+<%@ Page Language="C#" AutoEventWireup="true" MasterPageFile="~/Masters/MasterDefault.master" Inherits="SupplyTrack.WEB.Forms.Pop_WWithdrawalDetails" %>
+<%@ Register TagPrefix="ajax" Namespace="AjaxControlToolkit" Assembly="AjaxControlToolkit" %>
+<%-- Pop_WWithdrawalDetails (module 17). --%>
+<asp:Content ID="Content1" ContentPlaceHolderID="ContentPlaceHolder1" runat="server">
+    <asp:ScriptManager ID="ScriptManager1" runat="server" />
+    <div id="lblTitle" runat="server"></div>
+    <asp:HiddenField ID="IdWWithdrawalDetail" runat="server" />
+    <asp:HiddenField ID="IdLocation" runat="server" />
+    <asp:UpdatePanel ID="udpDetail" runat="server"><ContentTemplate></ContentTemplate></asp:UpdatePanel>
+    <asp:Label ID="lblItem" runat="server" />
+    <asp:Label ID="lblItemData" runat="server" />
+    <asp:Label ID="lblRequiredQuantity" runat="server" />
+    <asp:Label ID="lblRequiredQuantityData" runat="server" />
+    <asp:Label ID="lblPartModel" runat="server" />
+    <asp:Label ID="lblPartModelData" runat="server" />
+    <asp:Label ID="lblShippedQuantity" runat="server" />
+    <asp:Label ID="lblShippedQuantityData" runat="server" />
+    <asp:Label ID="lblDescription" runat="server" />
+    <asp:Label ID="lblDescriptionData" runat="server" />
+    <asp:Label ID="lblMissingQuantity" runat="server" />
+    <asp:Label ID="lblMissingQuantityData" runat="server" />
+    <asp:Label ID="lblUMC" runat="server" />
+    <asp:Label ID="lblUMCData" runat="server" />
+    <asp:Label ID="lblPendingQuantity" runat="server" />
+    <asp:Label ID="lblPendingQuantityData" runat="server" />
+    <asp:UpdatePanel ID="udpMessage" runat="server"><ContentTemplate></ContentTemplate></asp:UpdatePanel>
+    <asp:Label ID="lblMessage" runat="server" />
+    <input type="button" id="btnAddWarehouse" runat="server" />
+    <asp:UpdatePanel ID="udpGrids" runat="server"><ContentTemplate></ContentTemplate></asp:UpdatePanel>
+    <asp:Label ID="lblWithoutPackageTitle" runat="server" />
+    <table id="WithoutPackageTable" runat="server"><tr><td></td></tr></table>
+    <asp:GridView ID="grdWithoutMerchandize" runat="server" AutoGenerateColumns="false" OnRowDataBound="grdWithoutMerchandize_RowDataBound">
+      <Columns>
+        <asp:TemplateField><ItemTemplate><asp:Button ID="btnSee" runat="server" /><asp:Button ID="btnFilter" runat="server" /><asp:Button ID="btnSeeOrders" runat="server" /><asp:Button ID="btnSeeRelease" runat="server" /><asp:Button ID="btnSeeInvoices" runat="server" /><asp:TextBox ID="txtNumberFilter" runat="server" /><asp:Label ID="lblIdBLPackage" runat="server" /><asp:Label ID="lblIdReception" runat="server" /><asp:Label ID="lblIdWMSLocation" runat="server" /><asp:Label ID="lblIdStatusWMS" runat="server" /></ItemTemplate></asp:TemplateField>
+        <asp:TemplateField />
+        <asp:TemplateField />
+        <asp:TemplateField />
+        <asp:TemplateField />
+        <asp:TemplateField />
+        <asp:TemplateField />
+        <asp:TemplateField />
+        <asp:TemplateField />
+        <asp:TemplateField />
+        <asp:TemplateField />
+        <asp:TemplateField />
+        <asp:TemplateField />
+      </Columns>
+    </asp:GridView>
+    <asp:Label ID="lblPackagesTitle" runat="server" />
+    <table id="PackagesTable" runat="server"><tr><td></td></tr></table>
+    <asp:GridView ID="grdPackagesFC" runat="server" AutoGenerateColumns="false" OnPageIndexChanging="grdPackagesFC_PageIndexChanging">
+      <Columns>
+        <asp:TemplateField><ItemTemplate><asp:Button ID="btnSee" runat="server" /><asp:Button ID="btnFilter" runat="server" /><asp:Button ID="btnSeeOrders" runat="server" /><asp:Button ID="btnSeeRelease" runat="server" /><asp:Button ID="btnSeeInvoices" runat="server" /><asp:TextBox ID="txtNumberFilter" runat="server" /><asp:Label ID="lblIdBLPackage" runat="server" /><asp:Label ID="lblIdReception" runat="server" /><asp:Label ID="lblIdWMSLocation" runat="server" /><asp:Label ID="lblIdStatusWMS" runat="server" /></ItemTemplate></asp:TemplateField>
+        <asp:TemplateField />
+        <asp:TemplateField />
+        <asp:TemplateField />
+        <asp:TemplateField />
+        <asp:TemplateField />
+        <asp:TemplateField />
+        <asp:TemplateField />
+        <asp:TemplateField />
+      </Columns>
+    </asp:GridView>
+    <asp:GridView ID="grdPackages" runat="server" AutoGenerateColumns="false" OnRowDataBound="grdPackages_RowDataBound" OnRowCommand="grdPackages_RowCommand" OnPreRender="grdPackages_PreRender">
+      <Columns>
+        <asp:TemplateField><ItemTemplate><asp:Button ID="btnSee" runat="server" /><asp:Button ID="btnFilter" runat="server" /><asp:Button ID="btnSeeOrders" runat="server" /><asp:Button ID="btnSeeRelease" runat="server" /><asp:Button ID="btnSeeInvoices" runat="server" /><asp:TextBox ID="txtNumberFilter" runat="server" /><asp:Label ID="lblIdBLPackage" runat="server" /><asp:Label ID="lblIdReception" runat="server" /><asp:Label ID="lblIdWMSLocation" runat="server" /><asp:Label ID="lblIdStatusWMS" runat="server" /></ItemTemplate></asp:TemplateField>
+        <asp:TemplateField />
+        <asp:TemplateField />
+        <asp:TemplateField />
+        <asp:TemplateField />
+        <asp:TemplateField />
+        <asp:TemplateField />
+        <asp:TemplateField />
+        <asp:TemplateField />
+      </Columns>
+    </asp:GridView>
+    <asp:Button ID="btnRefresh" runat="server" OnClick="btnRefresh_Click" />
+    <asp:Label ID="lblRefresh" runat="server" />
+    <ajax:ModalPopupExtender ID="ModalProgress" runat="server" />
+    <asp:Panel ID="pnlPopup" runat="server" />
+</asp:Content>

@@ -1,0 +1,46 @@
+<%@ Page Language="C#" AutoEventWireup="true" MasterPageFile="~/Masters/MasterDefault.master" Inherits="SupplyTrack.WEB.Forms.Pop_WmsRejection" %>
+<%@ Register TagPrefix="uc" TagName="SupplyTrackSearchPartModel" Src="~/WEB/UserControls/SupplyTrackSearchPartModel.ascx" %>
+<%@ Register TagPrefix="dramcale" Namespace="DrameTec.Calendar2" Assembly="DrameTec" %>
+<%@ Register TagPrefix="uc" TagName="SupplyTrackSearchLocation" Src="~/WEB/UserControls/SupplyTrackSearchLocation.ascx" %>
+<%-- Pop_WmsRejection (module 17). --%>
+<asp:Content ID="Content1" ContentPlaceHolderID="ContentPlaceHolder1" runat="server">
+    <asp:ScriptManager ID="ScriptManager1" runat="server" />
+    <asp:Label ID="lblRejectionLine" runat="server" />
+    <asp:Label ID="lblRejectionWMS" runat="server" />
+    <uc:SupplyTrackSearchPartModel ID="CtrlSearchPartModel" runat="server" />
+    <asp:Label ID="lblDate" runat="server" />
+    <asp:TextBox ID="txtDate" runat="server" />
+    <dramcale:Calendar ID="CalendarDate" runat="server" />
+    <asp:Label ID="lblPart" runat="server" />
+    <asp:Label ID="lblPartDesc" runat="server" />
+    <asp:Label ID="lbl_Qty" runat="server" />
+    <asp:TextBox ID="txt_Qty" runat="server" />
+    <asp:RequiredFieldValidator ID="requiredQty" runat="server" ControlToValidate="txt_Qty" />
+    <asp:Label ID="lblDescription" runat="server" />
+    <asp:Label ID="lblDescDesc" runat="server" />
+    <asp:Label ID="lblLocationRej" runat="server" />
+    <asp:DropDownList ID="ddlLocation" runat="server" />
+    <asp:RadioButton ID="rbPlant" runat="server" />
+    <asp:RadioButton ID="rbReturn" runat="server" />
+    <div id="dvLine" runat="server"></div>
+    <asp:Label ID="lblLine" runat="server" />
+    <asp:DropDownList ID="ddlLine" runat="server" />
+    <uc:SupplyTrackSearchLocation ID="CtrlSearchLocation" runat="server" />
+    <asp:Label ID="lblLocal" runat="server" />
+    <asp:DropDownList ID="ddlLocal" runat="server" />
+    <asp:Label ID="lblOrder" runat="server" />
+    <asp:TextBox ID="txtOrder" runat="server" />
+    <asp:Label ID="lblObservations" runat="server" />
+    <asp:DropDownList ID="ddlObservations" runat="server" />
+    <asp:UpdatePanel ID="UpdatePanel1" runat="server"><ContentTemplate></ContentTemplate></asp:UpdatePanel>
+    <asp:Label ID="Label1" runat="server" />
+    <asp:DropDownList ID="ddlCostCenter" runat="server" OnChanged="ddlCostCenter_Changed" />
+    <asp:Label ID="Label2" runat="server" />
+    <asp:DropDownList ID="ddlSubAccount" runat="server" OnChanged="ddlSubAccount_Changed" />
+    <asp:Label ID="Label3" runat="server" />
+    <asp:DropDownList ID="ddlAccount" runat="server" />
+    <div id="lblComments" runat="server"></div>
+    <asp:TextBox ID="txtComment" runat="server" />
+    <asp:Label ID="lblMessages" runat="server" />
+    <asp:Button ID="btnApply" runat="server" OnClick="btnApply_Click" />
+</asp:Content>

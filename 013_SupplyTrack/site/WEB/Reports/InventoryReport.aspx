@@ -1,0 +1,11 @@
+<%@ Page Language="C#" AutoEventWireup="true" MasterPageFile="~/Masters/MasterDefault.master" Inherits="SupplyTrack.Objects.InventoryReport" %>
+<%@ Register TagPrefix="uc" TagName="AbstractReport" Src="~/WEB/Controls/AbstractReport.ascx" %>
+<%-- InventoryReport (module 17). --%>
+<asp:Content ID="Content1" ContentPlaceHolderID="ContentPlaceHolder1" runat="server">
+    <uc:AbstractReport ID="AbstractReport1" runat="server" />
+    <asp:DropDownList ID="ddl_month" runat="server" />
+    <input type="radio" id="rdFromSAP" runat="server" />
+    <asp:TextBox ID="txtYear" runat="server" />
+    <input type="radio" id="rdRawMaterial" runat="server" />
+    <asp:TextBox ID="txtNumberPart" runat="server" />
+</asp:Content>
