@@ -95,3 +95,6 @@ INSERT IGNORE INTO YMSReception (IdYMSReception, IdCompany, Date, IdLocation, Lo
   (11702, 1, '2026-12-02 10:30:00', 11701, 'admin', 'Luis Gómez', 'Vigilante 2', 11702, 'Contenedor de refacciones');
 INSERT IGNORE INTO ST_YMSInOut (IdYMSInOut, IdYMSReception, IdEquipment, Identifier, Loaded, DateIn) VALUES
   (11701, 11701, 2, 'TRK-1001', 1, '2026-12-01 09:00:00'), (11702, 11702, 1, 'MSCU1234567', 1, '2026-12-02 10:30:00');
+-- Two cost centers a warehouse withdrawal is charged to
+INSERT IGNORE INTO CostCenter (IdCostCenter, IdCompany, CostCenterNumber, Description) VALUES
+  (11701, 1, 'CC-PROD', 'Producción'), (11702, 1, 'CC-MANT', 'Mantenimiento');

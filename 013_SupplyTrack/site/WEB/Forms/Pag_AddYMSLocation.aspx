@@ -28,8 +28,8 @@
     <asp:TextBox ID="txtRangeA" runat="server" />
     <asp:Label ID="lblTo" runat="server" />
     <asp:TextBox ID="txtRangeB" runat="server" />
-    <ajax:MaskedEditExtender ID="vldRangeA" runat="server" />
-    <ajax:MaskedEditExtender ID="vldRangeB" runat="server" />
+    <ajax:MaskedEditExtender ID="vldRangeA" runat="server" TargetControlID="txtRangeA" />
+    <ajax:MaskedEditExtender ID="vldRangeB" runat="server" TargetControlID="txtRangeB" />
     <asp:RequiredFieldValidator ID="rfvRangeA" runat="server" ControlToValidate="txtRangeA" />
     <asp:RequiredFieldValidator ID="rfvRangeB" runat="server" ControlToValidate="txtRangeB" />
     <asp:Label ID="lblDescription" runat="server" />

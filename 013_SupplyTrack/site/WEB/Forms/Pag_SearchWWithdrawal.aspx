@@ -63,13 +63,13 @@
     <asp:TextBox ID="txtRelease" runat="server" />
     <asp:Label ID="lblDate" runat="server" />
     <asp:TextBox ID="txtInitialDate" runat="server" />
-    <ajax:MaskedEditExtender ID="MaskedEditExtender1" runat="server" />
-    <ajax:MaskedEditValidator ID="MaskedEditValidator1" runat="server" />
+    <ajax:MaskedEditExtender ID="MaskedEditExtender1" runat="server" TargetControlID="txtInitialDate" />
+    <ajax:MaskedEditValidator ID="MaskedEditValidator1" runat="server" ControlToValidate="txtInitialDate" ControlExtender="MaskedEditExtender1" />
     <dramcale:Calendar ID="calInitialDate" runat="server" />
     <asp:Label ID="lblAl" runat="server" />
     <asp:TextBox ID="txtEndDate" runat="server" />
-    <ajax:MaskedEditExtender ID="MaskedEditExtender2" runat="server" />
-    <ajax:MaskedEditValidator ID="MaskedEditValidator2" runat="server" />
+    <ajax:MaskedEditExtender ID="MaskedEditExtender2" runat="server" TargetControlID="txtEndDate" />
+    <ajax:MaskedEditValidator ID="MaskedEditValidator2" runat="server" ControlToValidate="txtEndDate" ControlExtender="MaskedEditExtender2" />
     <dramcale:Calendar ID="calEndDate" runat="server" />
     <asp:Label ID="lblDateFormat" runat="server" />
     <asp:Label ID="lblCity" runat="server" />

@@ -64,7 +64,7 @@
     <asp:TextBox ID="txtImportExportForm" runat="server" />
     <asp:TextBox ID="txtPaymentDate" runat="server" />
     <dramcale:Calendar ID="calPaymentDate" runat="server" />
-    <ajax:MaskedEditExtender ID="meePaymentDate" runat="server" />
+    <ajax:MaskedEditExtender ID="meePaymentDate" runat="server" TargetControlID="txtPaymentDate" />
     <table><tr id="trImage" runat="server"><td></td></tr></table>
     <input type="button" id="btnAttachedFiles" runat="server" />
     <asp:Button ID="btnApply" runat="server" OnClick="btnApply_Click" />

@@ -17,19 +17,19 @@
     <asp:Label ID="lblLocation" runat="server" />
     <asp:UpdatePanel ID="udpFilterParameters" runat="server"><ContentTemplate></ContentTemplate></asp:UpdatePanel>
     <asp:TextBox ID="txtInitialDate" runat="server" />
-    <ajax:MaskedEditExtender ID="meeInitialDate" runat="server" />
+    <ajax:MaskedEditExtender ID="meeInitialDate" runat="server" TargetControlID="txtInitialDate" />
     <dramcale:Calendar ID="calInitialDate" runat="server" />
-    <ajax:MaskedEditValidator ID="mevInitialDate" runat="server" />
+    <ajax:MaskedEditValidator ID="mevInitialDate" runat="server" ControlToValidate="txtInitialDate" ControlExtender="meeInitialDate" />
     <asp:TextBox ID="txtEndDate" runat="server" />
-    <ajax:MaskedEditExtender ID="meeEndDate" runat="server" />
+    <ajax:MaskedEditExtender ID="meeEndDate" runat="server" TargetControlID="txtEndDate" />
     <dramcale:Calendar ID="calEndDate" runat="server" />
-    <ajax:MaskedEditValidator ID="mevEndDate" runat="server" />
+    <ajax:MaskedEditValidator ID="mevEndDate" runat="server" ControlToValidate="txtEndDate" ControlExtender="meeEndDate" />
     <asp:TextBox ID="txtInitialTime" runat="server" />
-    <ajax:MaskedEditExtender ID="meeInitialTime" runat="server" />
-    <ajax:MaskedEditValidator ID="mevInitialTime" runat="server" />
+    <ajax:MaskedEditExtender ID="meeInitialTime" runat="server" TargetControlID="txtInitialTime" />
+    <ajax:MaskedEditValidator ID="mevInitialTime" runat="server" ControlToValidate="txtInitialTime" ControlExtender="meeInitialTime" />
     <asp:TextBox ID="txtEndTime" runat="server" />
-    <ajax:MaskedEditExtender ID="meeEndTime" runat="server" />
-    <ajax:MaskedEditValidator ID="mevEndTime" runat="server" />
+    <ajax:MaskedEditExtender ID="meeEndTime" runat="server" TargetControlID="txtEndTime" />
+    <ajax:MaskedEditValidator ID="mevEndTime" runat="server" ControlToValidate="txtEndTime" ControlExtender="meeEndTime" />
     <asp:Button ID="btnUpdate" runat="server" OnClick="btnUpdate_Click" />
     <asp:UpdatePanel ID="udpChartType" runat="server"><ContentTemplate></ContentTemplate></asp:UpdatePanel>
     <asp:RadioButtonList ID="rblChartType" runat="server" OnSelectedIndexChanged="rblChartType_SelectedIndexChanged" />

@@ -40,8 +40,8 @@
     <asp:Label ID="lblDate" runat="server" />
     <asp:TextBox ID="txtDate" runat="server" />
     <dramcale:Calendar ID="calDate" runat="server" />
-    <ajax:MaskedEditExtender ID="meeDate" runat="server" />
-    <ajax:MaskedEditValidator ID="mevDate" runat="server" />
+    <ajax:MaskedEditExtender ID="meeDate" runat="server" TargetControlID="txtDate" />
+    <ajax:MaskedEditValidator ID="mevDate" runat="server" ControlToValidate="txtDate" ControlExtender="meeDate" />
     <asp:Label ID="lblDateFormat" runat="server" />
     <asp:RadioButton ID="rdbDesc" runat="server" />
     <asp:RadioButton ID="rdbAsc" runat="server" />
