@@ -2585,7 +2585,8 @@ ALTER TABLE Reception ADD COLUMN IF NOT EXISTS PaymentDate DATETIME NULL;
 ALTER TABLE Reception ADD COLUMN IF NOT EXISTS Status CHAR(1) NOT NULL DEFAULT 'O';
 ALTER TABLE Reception ADD COLUMN IF NOT EXISTS IdReceptionReverse INT NULL;
 -- The company's warehouse settings (module 17): show the WMS fields, receive without a transport document, receive the
--- lines of different invoices in one reception
+-- lines of different invoices in one reception, put the received packages in the default storage place
 ALTER TABLE Settings ADD COLUMN IF NOT EXISTS WMSFieldsVisible TINYINT(1) NOT NULL DEFAULT 1;
 ALTER TABLE Settings ADD COLUMN IF NOT EXISTS AllowWMSWithoutTransportDocument TINYINT(1) NOT NULL DEFAULT 1;
 ALTER TABLE Settings ADD COLUMN IF NOT EXISTS WMSReceiveFromDifferentInvoices TINYINT(1) NOT NULL DEFAULT 1;
+ALTER TABLE Settings ADD COLUMN IF NOT EXISTS DefaultStorehouse TINYINT(1) NOT NULL DEFAULT 0;

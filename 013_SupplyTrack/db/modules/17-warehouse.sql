@@ -98,3 +98,70 @@ INSERT IGNORE INTO ST_YMSInOut (IdYMSInOut, IdYMSReception, IdEquipment, Identif
 -- Two cost centers a warehouse withdrawal is charged to
 INSERT IGNORE INTO CostCenter (IdCostCenter, IdCompany, CostCenterNumber, Description) VALUES
   (11701, 1, 'CC-PROD', 'Producción'), (11702, 1, 'CC-MANT', 'Mantenimiento');
+
+-- The storage places of a location (UbicacionesAlmacenamientoXUbicacion: key, Spanish and English description, active)
+CREATE TABLE IF NOT EXISTS GT_UbicacionesAlmacenamiento (
+  IdUbicacionAlmacenamiento INT NOT NULL AUTO_INCREMENT PRIMARY KEY,
+  IdUbicacion INT NOT NULL,
+  Clave VARCHAR(50) NOT NULL,
+  Descripcion VARCHAR(200) NULL,
+  Description VARCHAR(200) NULL,
+  Activo TINYINT(1) NOT NULL DEFAULT 1
+);
+INSERT IGNORE INTO GT_UbicacionesAlmacenamiento (IdUbicacionAlmacenamiento, IdUbicacion, Clave, Descripcion, Description) VALUES
+  (11701, 11702, 'R01-N1', 'Rack 1 nivel 1', 'Rack 1 level 1'), (11702, 11702, 'R01-N2', 'Rack 1 nivel 2', 'Rack 1 level 2');
+DELIMITER //
+-- GT_ConsultarUbicacionXId (clsUbicacion.ConsultarUbicacionXId): one location with its entity
+CREATE OR REPLACE PROCEDURE GT_ConsultarUbicacionXId(IN IdUbicacion INT, IN Culture VARCHAR(10))
+BEGIN
+  SELECT u.IdUbicacion, u.IdEntidad, u.NumeroUbicacion, COALESCE(u.Descripcion, u.NumeroUbicacion) AS Descripcion,
+         u.Domicilio, u.Ciudad, u.Estado, u.CP, e.RazonSocial
+  FROM GT_UBICACIONES u JOIN GT_ENTIDADES e ON e.IdEntidad = u.IdEntidad
+  WHERE u.IdUbicacion = IdUbicacion;
+END //
+-- GT_ConsultarUbicacionesAlmacenamientoXUbicacion: the location's storage places by key and descriptions (a part of
+-- them; NULL: any) and active flag
+CREATE OR REPLACE PROCEDURE GT_ConsultarUbicacionesAlmacenamientoXUbicacion(IN IdUbicacion INT, IN Clave VARCHAR(50),
+  IN Descripcion VARCHAR(200), IN Description VARCHAR(200), IN Activo TINYINT)
+BEGIN
+  SELECT a.IdUbicacionAlmacenamiento, a.Clave, a.Descripcion, a.Description, a.Activo
+  FROM GT_UbicacionesAlmacenamiento a
+  WHERE a.IdUbicacion = IdUbicacion AND a.Activo = Activo
+    AND (Clave IS NULL OR a.Clave LIKE CONCAT('%', Clave, '%'))
+    AND (Descripcion IS NULL OR a.Descripcion LIKE CONCAT('%', Descripcion, '%'))
+    AND (Description IS NULL OR a.Description LIKE CONCAT('%', Description, '%'))
+  ORDER BY a.Clave;
+END //
+-- GT_AplicarUbicacionesAlmacenamientoXUbicacion: saves a storage place (new when the id is not positive); its id
+CREATE OR REPLACE PROCEDURE GT_AplicarUbicacionesAlmacenamientoXUbicacion(IN IdUbicacionAlmacenamiento INT, IN IdUbicacion INT,
+  IN Clave VARCHAR(50), IN Descripcion VARCHAR(200), IN Description VARCHAR(200), IN Activo TINYINT)
+BEGIN
+  IF IdUbicacionAlmacenamiento > 0 THEN
+    UPDATE GT_UbicacionesAlmacenamiento a SET a.Clave = Clave, a.Descripcion = Descripcion, a.Description = Description,
+           a.Activo = Activo
+    WHERE a.IdUbicacionAlmacenamiento = IdUbicacionAlmacenamiento;
+    SELECT IdUbicacionAlmacenamiento;
+  ELSE
+    INSERT INTO GT_UbicacionesAlmacenamiento (IdUbicacion, Clave, Descripcion, Description, Activo)
+    VALUES (IdUbicacion, Clave, Descripcion, Description, Activo);
+    SELECT LAST_INSERT_ID();
+  END IF;
+END //
+DELIMITER ;
+
+-- The storage places of a warehouse location (WMSLocationDAL): code, parent, status its merchandise takes, whether it
+-- receives and whether it holds rejected merchandise
+CREATE TABLE IF NOT EXISTS ST_WMSLocation (
+  IdWMSLocation INT NOT NULL AUTO_INCREMENT PRIMARY KEY,
+  IdLocation INT NOT NULL,
+  IdWMSLocationP INT NULL,
+  Code VARCHAR(50) NOT NULL,
+  Description VARCHAR(200) NULL,
+  ERPCode VARCHAR(50) NULL,
+  IdStatusWMS INT NULL,
+  CanRecive TINYINT(1) NOT NULL DEFAULT 1,
+  Predeterminado TINYINT(1) NOT NULL DEFAULT 0,
+  Rejected TINYINT(1) NOT NULL DEFAULT 0
+);
+INSERT IGNORE INTO ST_WMSLocation (IdWMSLocation, IdLocation, Code, Description, IdStatusWMS, Predeterminado, Rejected) VALUES
+  (11701, 11702, 'R01-N1', 'Rack 1 nivel 1', 1, 1, 0), (11702, 11702, 'REJ-01', 'Rechazos', 2, 0, 1);

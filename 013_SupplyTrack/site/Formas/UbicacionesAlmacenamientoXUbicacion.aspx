@@ -17,6 +17,6 @@
     <input type="button" id="btnCerrar" runat="server" />
     <asp:Label ID="lblResultado" runat="server" />
     <asp:DataGrid ID="grdUbicacionesAlmacenamiento" runat="server" AutoGenerateColumns="false" OnSelectedIndexChanged="grdUbicacionesAlmacenamiento_SelectedIndexChanged">
-      <Columns><asp:ButtonColumn CommandName="Select" /><asp:BoundColumn /><asp:BoundColumn /><asp:BoundColumn /></Columns>
+      <Columns><asp:ButtonColumn CommandName="Select" DataTextField="IdUbicacionAlmacenamiento" /><asp:BoundColumn DataField="Clave" /><asp:BoundColumn DataField="Descripcion" /><asp:BoundColumn DataField="Description" /></Columns>
     </asp:DataGrid>
 </asp:Content>

@@ -67,11 +67,53 @@
     <asp:Button ID="btnSearch" runat="server" OnClick="btnSearch_Click" />
     <asp:Label ID="lblWithoutPackageTitle" runat="server" />
     <table id="WithoutPackageTable" runat="server"><tr><td></td></tr></table>
-    <asp:GridView ID="grdWithoutMerchandise" runat="server" AutoGenerateColumns="true" OnRowDataBound="grdWithoutMerchandise_RowDataBound" OnPageIndexChanging="grdWithoutMerchandise_PageIndexChanging" />
+    <asp:GridView ID="grdWithoutMerchandise" runat="server" AutoGenerateColumns="false" OnRowDataBound="grdWithoutMerchandise_RowDataBound" OnPageIndexChanging="grdWithoutMerchandise_PageIndexChanging">
+      <Columns>
+        <asp:TemplateField><ItemTemplate><asp:Button ID="btnSee" runat="server" /><asp:Label ID="lblIdBLPackage" runat="server" /><asp:Label ID="lblIdReception" runat="server" /><asp:Label ID="lblIdWMSLocation" runat="server" /><asp:Label ID="lblIdStatusWMS" runat="server" /><asp:Button ID="btnFilter" runat="server" /><asp:Button ID="btnSeeOrders" runat="server" /><asp:Button ID="btnSeeRelease" runat="server" /><asp:Button ID="btnSeeInvoices" runat="server" /><asp:CheckBox ID="ckbAdd" runat="server" /><asp:TextBox ID="txtQuantity" runat="server" /><asp:Label ID="lblIdReceptionDetail" runat="server" /><asp:Label ID="lblIdStorageWMS" runat="server" /><asp:CheckBox ID="ckbSerialNumber" runat="server" /><asp:Label ID="lblIdSerialNumber" runat="server" /><asp:Label ID="lblIdYMSLocation" runat="server" /><asp:Label ID="lblInEquipment" runat="server" /><asp:CheckBox ID="ckbIdentifier" runat="server" /><asp:Label ID="lblIdPackageIdentifier" runat="server" /><asp:TextBox ID="txtNumberFilter" runat="server" /></ItemTemplate></asp:TemplateField>
+        <asp:TemplateField />
+        <asp:TemplateField />
+        <asp:TemplateField />
+        <asp:TemplateField />
+        <asp:TemplateField />
+        <asp:TemplateField />
+        <asp:TemplateField />
+        <asp:TemplateField />
+        <asp:TemplateField />
+        <asp:TemplateField />
+        <asp:TemplateField />
+        <asp:TemplateField />
+        <asp:TemplateField />
+        <asp:TemplateField />
+      </Columns>
+    </asp:GridView>
     <asp:Label ID="lblPackagesTitle" runat="server" />
     <table id="PackagesTable" runat="server"><tr><td></td></tr></table>
-    <asp:GridView ID="grdPackagesFC" runat="server" AutoGenerateColumns="true" OnPageIndexChanging="grdPackagesFC_PageIndexChanging" />
-    <asp:GridView ID="grdPackages" runat="server" AutoGenerateColumns="true" OnRowDataBound="grdPackages_RowDataBound" OnRowCommand="grdPackages_RowCommand" OnPreRender="grdPackages_PreRender" />
+    <asp:GridView ID="grdPackagesFC" runat="server" AutoGenerateColumns="false" OnPageIndexChanging="grdPackagesFC_PageIndexChanging">
+      <Columns>
+        <asp:TemplateField><ItemTemplate><asp:Button ID="btnSee" runat="server" /><asp:Label ID="lblIdBLPackage" runat="server" /><asp:Label ID="lblIdReception" runat="server" /><asp:Label ID="lblIdWMSLocation" runat="server" /><asp:Label ID="lblIdStatusWMS" runat="server" /><asp:Button ID="btnFilter" runat="server" /><asp:Button ID="btnSeeOrders" runat="server" /><asp:Button ID="btnSeeRelease" runat="server" /><asp:Button ID="btnSeeInvoices" runat="server" /><asp:CheckBox ID="ckbAdd" runat="server" /><asp:TextBox ID="txtQuantity" runat="server" /><asp:Label ID="lblIdReceptionDetail" runat="server" /><asp:Label ID="lblIdStorageWMS" runat="server" /><asp:CheckBox ID="ckbSerialNumber" runat="server" /><asp:Label ID="lblIdSerialNumber" runat="server" /><asp:Label ID="lblIdYMSLocation" runat="server" /><asp:Label ID="lblInEquipment" runat="server" /><asp:CheckBox ID="ckbIdentifier" runat="server" /><asp:Label ID="lblIdPackageIdentifier" runat="server" /><asp:TextBox ID="txtNumberFilter" runat="server" /></ItemTemplate></asp:TemplateField>
+        <asp:TemplateField />
+        <asp:TemplateField />
+        <asp:TemplateField />
+        <asp:TemplateField />
+        <asp:TemplateField />
+        <asp:TemplateField />
+        <asp:TemplateField />
+        <asp:TemplateField />
+      </Columns>
+    </asp:GridView>
+    <asp:GridView ID="grdPackages" runat="server" AutoGenerateColumns="false" OnRowDataBound="grdPackages_RowDataBound" OnRowCommand="grdPackages_RowCommand" OnPreRender="grdPackages_PreRender">
+      <Columns>
+        <asp:TemplateField><ItemTemplate><asp:Button ID="btnSee" runat="server" /><asp:Label ID="lblIdBLPackage" runat="server" /><asp:Label ID="lblIdReception" runat="server" /><asp:Label ID="lblIdWMSLocation" runat="server" /><asp:Label ID="lblIdStatusWMS" runat="server" /><asp:Button ID="btnFilter" runat="server" /><asp:Button ID="btnSeeOrders" runat="server" /><asp:Button ID="btnSeeRelease" runat="server" /><asp:Button ID="btnSeeInvoices" runat="server" /><asp:CheckBox ID="ckbAdd" runat="server" /><asp:TextBox ID="txtQuantity" runat="server" /><asp:Label ID="lblIdReceptionDetail" runat="server" /><asp:Label ID="lblIdStorageWMS" runat="server" /><asp:CheckBox ID="ckbSerialNumber" runat="server" /><asp:Label ID="lblIdSerialNumber" runat="server" /><asp:Label ID="lblIdYMSLocation" runat="server" /><asp:Label ID="lblInEquipment" runat="server" /><asp:CheckBox ID="ckbIdentifier" runat="server" /><asp:Label ID="lblIdPackageIdentifier" runat="server" /><asp:TextBox ID="txtNumberFilter" runat="server" /></ItemTemplate></asp:TemplateField>
+        <asp:TemplateField />
+        <asp:TemplateField />
+        <asp:TemplateField />
+        <asp:TemplateField />
+        <asp:TemplateField />
+        <asp:TemplateField />
+        <asp:TemplateField />
+        <asp:TemplateField />
+      </Columns>
+    </asp:GridView>
     <asp:Button ID="btnAdd" runat="server" OnClick="btnAdd_Click" />
     <asp:Button ID="btnAddAndClose" runat="server" />
     <asp:HiddenField ID="hdnMercanciaAgregada" runat="server" />
