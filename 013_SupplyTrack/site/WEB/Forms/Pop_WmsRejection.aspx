@@ -34,9 +34,9 @@
     <asp:DropDownList ID="ddlObservations" runat="server" />
     <asp:UpdatePanel ID="UpdatePanel1" runat="server"><ContentTemplate></ContentTemplate></asp:UpdatePanel>
     <asp:Label ID="Label1" runat="server" />
-    <asp:DropDownList ID="ddlCostCenter" runat="server" OnChanged="ddlCostCenter_Changed" />
+    <asp:DropDownList ID="ddlCostCenter" runat="server" AutoPostBack="true" OnSelectedIndexChanged="ddlCostCenter_Changed" />
     <asp:Label ID="Label2" runat="server" />
-    <asp:DropDownList ID="ddlSubAccount" runat="server" OnChanged="ddlSubAccount_Changed" />
+    <asp:DropDownList ID="ddlSubAccount" runat="server" AutoPostBack="true" OnSelectedIndexChanged="ddlSubAccount_Changed" />
     <asp:Label ID="Label3" runat="server" />
     <asp:DropDownList ID="ddlAccount" runat="server" />
     <div id="lblComments" runat="server"></div>
