@@ -8,6 +8,8 @@ namespace SupplyTrack.Objects
     public class Reception : Generic
     {
         public string CompanyNumber { get; set; }
+        /// <summary>The company (entity) whose location received it (Pop_SearchReception's column).</summary>
+        public string Entity { get; set; }
         public DateTime? CurrentTime { get; set; }
         public string CustomsBroker { get; set; }
         public DateTime? Date { get; set; }
