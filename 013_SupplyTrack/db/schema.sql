@@ -2636,3 +2636,30 @@ CREATE TABLE IF NOT EXISTS ST_NotificationTemplate (
   Active TINYINT(1) NOT NULL DEFAULT 1,
   IdNotificationTemplateFather INT NULL
 );
+-- A yard (YMS) reception's maker, driver, receiver, guard house, condition (1 good), remarks and addressees, whether it
+-- was closed and received in the warehouse (modules 17 and the YMS search box)
+ALTER TABLE YMSReception ADD COLUMN IF NOT EXISTS Login VARCHAR(50) NULL;
+ALTER TABLE YMSReception ADD COLUMN IF NOT EXISTS DriverName VARCHAR(100) NULL;
+ALTER TABLE YMSReception ADD COLUMN IF NOT EXISTS Receiver VARCHAR(100) NULL;
+ALTER TABLE YMSReception ADD COLUMN IF NOT EXISTS IdCatGuardHouse INT NULL;
+ALTER TABLE YMSReception ADD COLUMN IF NOT EXISTS `Condition` TINYINT(1) NOT NULL DEFAULT 1;
+ALTER TABLE YMSReception ADD COLUMN IF NOT EXISTS Remarks VARCHAR(500) NULL;
+ALTER TABLE YMSReception ADD COLUMN IF NOT EXISTS SendTo VARCHAR(500) NULL;
+ALTER TABLE YMSReception ADD COLUMN IF NOT EXISTS Closed TINYINT(1) NOT NULL DEFAULT 0;
+ALTER TABLE YMSReception ADD COLUMN IF NOT EXISTS WMSReceived TINYINT(1) NOT NULL DEFAULT 0;
+-- A warehouse (WMS) reception's maker, remarks, operation (1 import), customs broker and pedimento, payment date,
+-- status (O open, C closed) and the reception it reverses (module 17)
+ALTER TABLE Reception ADD COLUMN IF NOT EXISTS Login VARCHAR(50) NULL;
+ALTER TABLE Reception ADD COLUMN IF NOT EXISTS Remarks VARCHAR(500) NULL;
+ALTER TABLE Reception ADD COLUMN IF NOT EXISTS TipoOperacion CHAR(1) NOT NULL DEFAULT '1';
+ALTER TABLE Reception ADD COLUMN IF NOT EXISTS CustomsBroker VARCHAR(100) NULL;
+ALTER TABLE Reception ADD COLUMN IF NOT EXISTS ImportExportFormNumber VARCHAR(50) NULL;
+ALTER TABLE Reception ADD COLUMN IF NOT EXISTS PaymentDate DATETIME NULL;
+ALTER TABLE Reception ADD COLUMN IF NOT EXISTS Status CHAR(1) NOT NULL DEFAULT 'O';
+ALTER TABLE Reception ADD COLUMN IF NOT EXISTS IdReceptionReverse INT NULL;
+-- The company's warehouse settings (module 17): show the WMS fields, receive without a transport document, receive the
+-- lines of different invoices in one reception, put the received packages in the default storage place
+ALTER TABLE Settings ADD COLUMN IF NOT EXISTS WMSFieldsVisible TINYINT(1) NOT NULL DEFAULT 1;
+ALTER TABLE Settings ADD COLUMN IF NOT EXISTS AllowWMSWithoutTransportDocument TINYINT(1) NOT NULL DEFAULT 1;
+ALTER TABLE Settings ADD COLUMN IF NOT EXISTS WMSReceiveFromDifferentInvoices TINYINT(1) NOT NULL DEFAULT 1;
+ALTER TABLE Settings ADD COLUMN IF NOT EXISTS DefaultStorehouse TINYINT(1) NOT NULL DEFAULT 0;
