@@ -2563,3 +2563,15 @@ CREATE TABLE IF NOT EXISTS GT_RelacionCatalogos (
   IdCatalogoH INT NOT NULL,
   PRIMARY KEY (IdCatalogoP, IdCatalogoH)
 );
+-- Stored files (BinaryFileDAL through SqlMap_BinaryFile.config): the content of each attached file by its GUID
+CREATE TABLE IF NOT EXISTS ST_BinaryFile (
+  IdBinaryFile INT AUTO_INCREMENT PRIMARY KEY,
+  FileGUID VARCHAR(50) NOT NULL UNIQUE,
+  FileName VARCHAR(260) NOT NULL,
+  FileType VARCHAR(100) NULL,
+  FileLength INT NOT NULL DEFAULT 0,
+  FileData LONGBLOB NULL,
+  Downloads INT NOT NULL DEFAULT 0,
+  LastDownload DATETIME NULL,
+  CreationDate DATETIME NOT NULL DEFAULT CURRENT_TIMESTAMP
+);

@@ -1,0 +1,21 @@
+<%@ Page Language="C#" AutoEventWireup="true" Inherits="SupplyTrack.Formas.ConsultarDocumento" %>
+<%-- ConsultarDocumento (module 22): documents, images and record keeping page --%>
+<!DOCTYPE html>
+<html>
+<head runat="server"><title>SupplyTrack</title></head>
+<body>
+<form id="Form1" runat="server">
+    <table id="Table1" runat="server"><tr><td></td></tr></table>
+    <asp:Label ID="lblTitulo" runat="server" />
+    <input type="button" id="btnClose" runat="server" />
+    <asp:Label ID="lblNumero" runat="server" />
+    <asp:TextBox ID="txtClave" runat="server" />
+    <asp:RequiredFieldValidator ID="reqEstado" runat="server" ControlToValidate="txtClave" />
+    <asp:Button ID="btnBuscar" runat="server" OnClick="btnBuscar_Click" />
+    <asp:ValidationSummary ID="valError" runat="server" />
+    <asp:CustomValidator ID="custError" runat="server" />
+    <asp:Label ID="lblMensajes" runat="server" />
+    <asp:DataGrid ID="grdDocumento" runat="server" OnSelectedIndexChanged="grdDocumento_SelectedIndexChanged" />
+</form>
+</body>
+</html>

@@ -1,0 +1,24 @@
+<%@ Page Language="C#" AutoEventWireup="true" MasterPageFile="~/Masters/MasterDefault.master" Inherits="SupplyTrack.Forms.Imagenes" %>
+<%-- Imagenes (module 22): documents, images and record keeping page --%>
+<asp:Content ID="Content1" ContentPlaceHolderID="ContentPlaceHolder1" runat="server">
+    <asp:Button ID="btnNuevo" runat="server" OnClick="btnNuevo_Click" />
+    <input type="button" id="btnCerrar" runat="server" />
+    <asp:Label ID="lblSelectFile" runat="server" />
+    <asp:FileUpload ID="FileUploadImage" runat="server" />
+    <asp:RequiredFieldValidator ID="rfvFileUploadImage" runat="server" ControlToValidate="FileUploadImage" />
+    <asp:Label ID="lblFormato" runat="server" />
+    <asp:Label ID="lblDescripcion" runat="server" />
+    <asp:TextBox ID="txtDescripcion" runat="server" />
+    <asp:RequiredFieldValidator ID="reqDescripcion" runat="server" ControlToValidate="txtDescripcion" />
+    <asp:ValidationSummary ID="valError" runat="server" />
+    <asp:Label ID="lbMessageError" runat="server" />
+    <asp:DataGrid ID="grdImagenes" runat="server" />
+    <asp:Label ID="lblMensajes" runat="server" />
+    <asp:Button ID="btnGuardar" runat="server" OnClick="btnGuardar_Click" />
+    <asp:Button ID="btnEliminar" runat="server" OnClick="btnEliminar_Click" />
+    <input type="hidden" id="txtRuta" runat="server" />
+    <input type="hidden" id="txtDesplegar" runat="server" />
+    <asp:CustomValidator ID="cusError" runat="server" />
+    <asp:Label ID="lblError" runat="server" />
+    <div id="divImagen" runat="server"></div>
+</asp:Content>

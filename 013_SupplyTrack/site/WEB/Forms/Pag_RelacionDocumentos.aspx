@@ -1,0 +1,8 @@
+<%@ Page Language="C#" AutoEventWireup="true" MasterPageFile="~/Masters/MasterDefault.master" Inherits="SupplyTrack.WEB.Forms.Pag_RelacionDocumentos" %>
+<%-- Pag_RelacionDocumentos (module 22): documents, images and record keeping page --%>
+<%@ Register TagPrefix="uc" TagName="ReportRelacionDocumentos" Src="~/WEB/Controls/ReportRelacionDocumentos.ascx" %>
+<asp:Content ID="Content1" ContentPlaceHolderID="ContentPlaceHolder1" runat="server">
+    <asp:ScriptManager ID="ScriptManager1" runat="server" />
+    <uc:ReportRelacionDocumentos ID="ctrlReportRelacionDocumentos" runat="server" />
+    <asp:Label ID="lblErrorGenerarReporte" runat="server" />
+</asp:Content>

@@ -1,0 +1,25 @@
+<%@ Page Language="C#" AutoEventWireup="true" MasterPageFile="~/Masters/MasterDefault.master" Inherits="SupplyTrack.WEB.Forms.Pag_SearchListDocuments" %>
+<%-- Pag_SearchListDocuments (module 22): documents, images and record keeping page --%>
+<%@ Register TagPrefix="dramcale" Namespace="DrameTec.Calendar2" Assembly="DrameTec" %>
+<%@ Register TagPrefix="ajax" Namespace="AjaxControlToolkit" Assembly="AjaxControlToolkit" %>
+<%@ Register TagPrefix="uc" TagName="SupplyTrackAutocompleteAdd" Src="~/WEB/UserControls/SupplyTrackAutocompleteAdd.ascx" %>
+<asp:Content ID="Content1" ContentPlaceHolderID="ContentPlaceHolder1" runat="server">
+    <asp:ScriptManager ID="ScriptManager1" runat="server" />
+    <asp:Label ID="lblTitleSearchListDocuments" runat="server" />
+    <asp:Button ID="btnNew" runat="server" OnClick="btnNew_Click" />
+    <asp:Button ID="btnNewSearch" runat="server" OnClick="btnNewSearch_Click" />
+    <asp:HiddenField ID="hdnIdOrder" runat="server" />
+    <asp:TextBox ID="txtFolio" runat="server" />
+    <asp:TextBox ID="txtReleaseDate" runat="server" />
+    <dramcale:Calendar ID="dteInvoiceDate" runat="server" />
+    <ajax:MaskedEditExtender ID="mskInvoiceDate" runat="server" />
+    <ajax:MaskedEditValidator ID="vldInvoiceDate" runat="server" />
+    <asp:DropDownList ID="ddlBroker" runat="server" />
+    <asp:TextBox ID="txtClearance" runat="server" />
+    <asp:DropDownList ID="ddlDispatch" runat="server" />
+    <uc:SupplyTrackAutocompleteAdd ID="txtCarrier" runat="server" />
+    <asp:DropDownList ID="ddlOperationType" runat="server" />
+    <asp:Button ID="btnSearch" runat="server" OnClick="btnSearch_Click" />
+    <table><tr id="Tr20" runat="server"><td></td></tr></table>
+    <asp:GridView ID="grdListDocument" runat="server" AutoGenerateColumns="true" OnRowDataBound="grdListDocument_RowDataBound" OnRowCommand="grdListDocument_RowCommand" OnPageIndexChanging="grdListDocument_PageIndexChanging" />
+</asp:Content>

@@ -1,0 +1,45 @@
+<%@ Page Language="C#" AutoEventWireup="true" MasterPageFile="~/Masters/MasterDefault.master" Inherits="SupplyTrack.WEB.Forms.Pag_TransferProof" %>
+<%-- Pag_TransferProof (module 22): documents, images and record keeping page --%>
+<%@ Register TagPrefix="dramcale" Namespace="DrameTec.Calendar2" Assembly="DrameTec" %>
+<%@ Register TagPrefix="ajax" Namespace="AjaxControlToolkit" Assembly="AjaxControlToolkit" %>
+<%@ Register TagPrefix="uc" TagName="SupplyTrackAutocompleteAdd" Src="~/WEB/UserControls/SupplyTrackAutocompleteAdd.ascx" %>
+<asp:Content ID="Content1" ContentPlaceHolderID="ContentPlaceHolder1" runat="server">
+    <asp:ScriptManager ID="ScriptManager1" runat="server" />
+    <div id="lblTitulo" runat="server"></div>
+    <asp:Button ID="btnSearchTransfer" runat="server" />
+    <asp:Button ID="btnClearFields" runat="server" OnClick="btnClearFields_Click" />
+    <asp:HiddenField ID="hdnIdTransfer" runat="server" />
+    <asp:Label ID="lblFolio" runat="server" />
+    <asp:TextBox ID="txtFolio" runat="server" />
+    <asp:RequiredFieldValidator ID="rfvFolio" runat="server" ControlToValidate="txtFolio" />
+    <asp:RegularExpressionValidator ID="revFolio" runat="server" ControlToValidate="txtFolio" ValidationExpression=".*" />
+    <asp:Label ID="lblArace" runat="server" />
+    <asp:TextBox ID="txtArace" runat="server" />
+    <asp:RequiredFieldValidator ID="rfvArace" runat="server" ControlToValidate="txtArace" />
+    <asp:RegularExpressionValidator ID="revArace" runat="server" ControlToValidate="txtArace" ValidationExpression=".*" />
+    <asp:Label ID="lblPeriod" runat="server" />
+    <asp:DropDownList ID="ddlMonth" runat="server" />
+    <asp:CompareValidator ID="cvMonth" runat="server" ControlToValidate="ddlMonth" Operator="DataTypeCheck" Type="String" />
+    <asp:TextBox ID="txtYear" runat="server" />
+    <asp:RequiredFieldValidator ID="rfvYear" runat="server" ControlToValidate="txtYear" />
+    <asp:RegularExpressionValidator ID="revYear" runat="server" ControlToValidate="txtYear" ValidationExpression=".*" />
+    <asp:Label ID="lblIssueDate" runat="server" />
+    <asp:TextBox ID="txtExpeditionDate" runat="server" />
+    <dramcale:Calendar ID="calExpDate" runat="server" />
+    <asp:RequiredFieldValidator ID="rfvDate" runat="server" ControlToValidate="rblType" />
+    <ajax:MaskedEditExtender ID="meeExpDate" runat="server" />
+    <ajax:MaskedEditValidator ID="vldDate" runat="server" />
+    <asp:Label ID="lblCustomer" runat="server" />
+    <uc:SupplyTrackAutocompleteAdd ID="acCustomerReq" runat="server" />
+    <asp:Label ID="lblType" runat="server" />
+    <asp:RadioButtonList ID="rblType" runat="server" />
+    <asp:Label ID="lblImage" runat="server" />
+    <asp:Button ID="btnAttachedFiles" runat="server" />
+    <asp:Button ID="btnApply" runat="server" OnClick="btnApply_Click" />
+    <asp:Label ID="lblMessageError" runat="server" />
+    <asp:Label ID="lblCountResults" runat="server" />
+    <table><tr id="trDetailResult" runat="server"><td></td></tr></table>
+    <asp:GridView ID="grdDetail" runat="server" AutoGenerateColumns="true" OnRowDataBound="grdDetail_RowDataBound" OnRowDeleting="grdDetail_RowDeleting" OnPageIndexChanging="grdDetail_PageIndexChanging" OnSelectedIndexChanging="grdDetail_SelectedIndexChanging" />
+    <asp:Button ID="btnSaldar" runat="server" OnClick="btnSaldar_Click" />
+    <asp:Label ID="lblMessage" runat="server" />
+</asp:Content>

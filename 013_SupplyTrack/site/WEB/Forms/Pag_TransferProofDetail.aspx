@@ -1,0 +1,33 @@
+<%@ Page Language="C#" AutoEventWireup="true" MasterPageFile="~/Masters/MasterDefault.master" Inherits="SupplyTrack.WEB.Forms.Pag_TransferProofDetail" %>
+<%-- Pag_TransferProofDetail (module 22): documents, images and record keeping page --%>
+<%@ Register TagPrefix="uc" TagName="SupplyTrackAutocompleteAdd" Src="~/WEB/UserControls/SupplyTrackAutocompleteAdd.ascx" %>
+<asp:Content ID="Content1" ContentPlaceHolderID="ContentPlaceHolder1" runat="server">
+    <asp:ScriptManager ID="ScriptManager1" runat="server" />
+    <div id="lblTitulo" runat="server"></div>
+    <asp:Button ID="btnNew" runat="server" OnClick="btnNew_Click" />
+    <asp:Button ID="btnSearch" runat="server" OnClick="btnSearch_Click" />
+    <asp:HiddenField ID="hdnIdTransfer" runat="server" />
+    <asp:HiddenField ID="hdnIdDetail" runat="server" />
+    <asp:Label ID="lblFolio" runat="server" />
+    <a id="tpFolio" runat="server"></a>
+    <asp:Label ID="lblPeriod" runat="server" />
+    <asp:Label ID="lblDatePeriod" runat="server" />
+    <asp:Label ID="lblDestiny" runat="server" />
+    <asp:DropDownList ID="ddlDestiny" runat="server" />
+    <asp:CompareValidator ID="cvDestiny" runat="server" ControlToValidate="ddlDestiny" Operator="DataTypeCheck" Type="String" />
+    <asp:Label ID="lblCantidad" runat="server" />
+    <asp:TextBox ID="txtQuantity" runat="server" />
+    <asp:RequiredFieldValidator ID="rfvQty" runat="server" ControlToValidate="txtQuantity" />
+    <asp:Label ID="lblPartModel" runat="server" />
+    <uc:SupplyTrackAutocompleteAdd ID="acPart" runat="server" />
+    <asp:Label ID="lblQuantity" runat="server" />
+    <asp:Label ID="lblQuantityResult" runat="server" />
+    <asp:Button ID="btnApply" runat="server" OnClick="btnApply_Click" />
+    <asp:Label ID="lblMessageError" runat="server" />
+    <asp:Label ID="lblCountResults" runat="server" />
+    <asp:GridView ID="grdResult" runat="server" AutoGenerateColumns="true" OnRowDataBound="grdResult_RowDataBound" OnRowDeleting="grdResult_RowDeleting" OnPageIndexChanging="grdResult_PageIndexChanging" />
+    <asp:Label ID="lblReferenceTitle" runat="server" />
+    <asp:Label ID="lblCountReferences" runat="server" />
+    <asp:GridView ID="grdReferences" runat="server" AutoGenerateColumns="true" OnPageIndexChanging="grdReferences_PageIndexChanging" OnRowCommand="grdReferences_RowCommand" OnRowDeleting="grdReferences_RowDeleting" />
+    <asp:Label ID="lblReferencesMessagesError" runat="server" />
+</asp:Content>

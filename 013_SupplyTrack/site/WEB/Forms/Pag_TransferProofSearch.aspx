@@ -1,0 +1,64 @@
+<%@ Page Language="C#" AutoEventWireup="true" MasterPageFile="~/Masters/MasterDefault.master" Inherits="SupplyTrack.WEB.Forms.Pag_TransferProofSearch" %>
+<%-- Pag_TransferProofSearch (module 22): documents, images and record keeping page --%>
+<%@ Register TagPrefix="dramcale" Namespace="DrameTec.Calendar2" Assembly="DrameTec" %>
+<%@ Register TagPrefix="ajax" Namespace="AjaxControlToolkit" Assembly="AjaxControlToolkit" %>
+<%@ Register TagPrefix="uc" TagName="SupplyTrackAutocompleteNoRequired" Src="~/WEB/UserControls/SupplyTrackAutocompleteNoRequired.ascx" %>
+<%@ Register TagPrefix="uc" TagName="SupplyTrackAutocompleteAdd" Src="~/WEB/UserControls/SupplyTrackAutocompleteAdd.ascx" %>
+<%@ Register TagPrefix="obougrid" Namespace="Obout.Grid" Assembly="Obout" %>
+<asp:Content ID="Content1" ContentPlaceHolderID="ContentPlaceHolder1" runat="server">
+    <asp:ScriptManager ID="ScriptManager1" runat="server" />
+    <div id="lblTitulo" runat="server"></div>
+    <asp:Button ID="btnNew" runat="server" OnClick="btnNew_Click" />
+    <asp:Button ID="btnClearFields" runat="server" OnClick="btnClearFields_Click" />
+    <asp:Label ID="lblFolio" runat="server" />
+    <asp:TextBox ID="txtFolio" runat="server" />
+    <asp:Label ID="lblExpeditionDate" runat="server" />
+    <asp:TextBox ID="txtFrom" runat="server" />
+    <dramcale:Calendar ID="calFrom" runat="server" />
+    <ajax:MaskedEditExtender ID="mmeFrom" runat="server" />
+    <asp:TextBox ID="txtTo" runat="server" />
+    <dramcale:Calendar ID="calTo" runat="server" />
+    <ajax:MaskedEditExtender ID="meeTo" runat="server" />
+    <asp:Label ID="lblPeriod" runat="server" />
+    <asp:TextBox ID="txtPeriodFrom" runat="server" />
+    <dramcale:Calendar ID="calPeriodFrom" runat="server" />
+    <ajax:MaskedEditExtender ID="meePEriodFrom" runat="server" />
+    <asp:TextBox ID="txtToPeriod" runat="server" />
+    <dramcale:Calendar ID="calToPeriod" runat="server" />
+    <ajax:MaskedEditExtender ID="meeToPeriod" runat="server" />
+    <asp:Label ID="lblType" runat="server" />
+    <asp:RadioButtonList ID="rblType" runat="server" />
+    <asp:Label ID="lblCustomer" runat="server" />
+    <uc:SupplyTrackAutocompleteNoRequired ID="acCustomer" runat="server" />
+    <asp:Label ID="lblSearch" runat="server" />
+    <asp:RadioButtonList ID="rblSearch" runat="server" />
+    <table><tr id="trDetails" runat="server"><td></td></tr></table>
+    <asp:Label ID="lblDestino" runat="server" />
+    <asp:DropDownList ID="ddlDestiny" runat="server" />
+    <asp:Label ID="lblQuantity" runat="server" />
+    <asp:TextBox ID="txtQuantityInit" runat="server" />
+    <asp:Label ID="lblToQuantity" runat="server" />
+    <asp:TextBox ID="txtQuantityEnd" runat="server" />
+    <asp:Label ID="lblPartModel" runat="server" />
+    <uc:SupplyTrackAutocompleteAdd ID="acPart" runat="server" />
+    <asp:RadioButtonList ID="rblQuantity" runat="server" />
+    <asp:Label ID="lblDocument" runat="server" />
+    <asp:TextBox ID="txtDocument" runat="server" />
+    <asp:Button ID="btnTool" runat="server" />
+    <asp:Label ID="lblImpoExpoDate" runat="server" />
+    <asp:TextBox ID="txtFromPedimento" runat="server" />
+    <dramcale:Calendar ID="calFromPedimento" runat="server" />
+    <ajax:MaskedEditExtender ID="mmeFromPedimento" runat="server" />
+    <asp:TextBox ID="txtToPedimento" runat="server" />
+    <dramcale:Calendar ID="calToPedimento" runat="server" />
+    <ajax:MaskedEditExtender ID="mmeToPedimento" runat="server" />
+    <asp:Button ID="btnSearch" runat="server" OnClick="btnSearch_Click" />
+    <asp:Label ID="lblMessageError" runat="server" />
+    <asp:Label ID="lblCountResults" runat="server" />
+    <table><tr id="trHeaderResult" runat="server"><td></td></tr></table>
+    <obougrid:Grid ID="grdHeader" runat="server" OnRowDataBound="grdHeader_RowDataBound" OnRowDeleting="grdHeader_RowDeleting" OnPageIndexChanging="grdHeader_PageIndexChanging" />
+    <obougrid:GridTemplate ID="griTempTPFolio" runat="server" />
+    <obougrid:GridTemplate ID="griTempActions" runat="server" />
+    <table><tr id="trDetailResult" runat="server"><td></td></tr></table>
+    <asp:GridView ID="grdDetail" runat="server" AutoGenerateColumns="true" OnRowDataBound="grdDetail_RowDataBound" OnRowDeleting="grdDetail_RowDeleting" OnPageIndexChanging="grdDetail_PageIndexChanging" />
+</asp:Content>

@@ -1,0 +1,19 @@
+<%@ Page Language="C#" AutoEventWireup="true" MasterPageFile="~/Masters/MasterDefault.master" Inherits="SupplyTrack.WEB.Reports.TransferProofReport" %>
+<%-- TransferProofReport (module 22): documents, images and record keeping page --%>
+<%@ Register TagPrefix="uc" TagName="AlternativeAbstractReport" Src="~/WEB/Controls/AlternativeAbstractReport.ascx" %>
+<%@ Register TagPrefix="dramcale" Namespace="DrameTec.Calendar2" Assembly="DrameTec" %>
+<%@ Register TagPrefix="ajax" Namespace="AjaxControlToolkit" Assembly="AjaxControlToolkit" %>
+<asp:Content ID="Content1" ContentPlaceHolderID="ContentPlaceHolder1" runat="server">
+    <asp:ScriptManager ID="ScriptManager1" runat="server" />
+    <uc:AlternativeAbstractReport ID="AbstractReport1" runat="server" />
+    <asp:TextBox ID="txtInitDate" runat="server" />
+    <dramcale:Calendar ID="cldInitDate" runat="server" />
+    <ajax:MaskedEditExtender ID="mskInvoiceInitDate" runat="server" />
+    <ajax:MaskedEditValidator ID="mskValidatorInvoiceDateFrom" runat="server" />
+    <asp:RequiredFieldValidator ID="reqTxtInitDate" runat="server" ControlToValidate="txtInitDate" />
+    <asp:TextBox ID="txtEndDate" runat="server" />
+    <dramcale:Calendar ID="cldEndDate" runat="server" />
+    <ajax:MaskedEditExtender ID="mskEndDate" runat="server" />
+    <ajax:MaskedEditValidator ID="mskValidatorEndDate" runat="server" />
+    <asp:RequiredFieldValidator ID="reqTxtEndDate" runat="server" ControlToValidate="txtEndDate" />
+</asp:Content>
