@@ -23,12 +23,12 @@
     <asp:TextBox ID="txtFechaInicial" runat="server" />
     <dramcale:Calendar ID="CalendarFecIni" runat="server" />
     <asp:CompareValidator ID="compFechaInicial" runat="server" ControlToValidate="txtFechaInicial" Operator="DataTypeCheck" Type="String" />
-    <ajax:MaskedEditExtender ID="MaskedEditExtender1" runat="server" />
-    <ajax:MaskedEditValidator ID="MaskedEditValidator1" runat="server" />
+    <ajax:MaskedEditExtender ID="MaskedEditExtender1" runat="server" TargetControlID="txtFechaInicial" Mask="99/99/9999" MaskType="Date" />
+    <ajax:MaskedEditValidator ID="MaskedEditValidator1" runat="server" ControlToValidate="txtFechaInicial" ControlExtender="MaskedEditExtender1" />
     <asp:TextBox ID="txtFechaFinal" runat="server" />
     <dramcale:Calendar ID="CalendarFecFin" runat="server" />
-    <ajax:MaskedEditExtender ID="MaskedEditExtender2" runat="server" />
-    <ajax:MaskedEditValidator ID="MaskedEditValidator2" runat="server" />
+    <ajax:MaskedEditExtender ID="MaskedEditExtender2" runat="server" TargetControlID="txtFechaFinal" Mask="99/99/9999" MaskType="Date" />
+    <ajax:MaskedEditValidator ID="MaskedEditValidator2" runat="server" ControlToValidate="txtFechaFinal" ControlExtender="MaskedEditExtender2" />
     <asp:CompareValidator ID="compFechaFinal" runat="server" ControlToValidate="txtFechaFinal" Operator="DataTypeCheck" Type="String" />
     <asp:Button ID="btnBuscar" runat="server" OnClick="btnBuscar_Click" />
     <asp:Label ID="lblResultado" runat="server" />

@@ -18,8 +18,8 @@
     <table id="tblFechaCreacion" runat="server"><tr><td></td></tr></table>
     <asp:TextBox ID="txtFechaElaboracion" runat="server" />
     <dramcale:Calendar ID="dteIssueDate" runat="server" />
-    <ajax:MaskedEditExtender ID="meeIssueDate" runat="server" />
-    <ajax:MaskedEditValidator ID="mevIssueDate" runat="server" />
+    <ajax:MaskedEditExtender ID="meeIssueDate" runat="server" TargetControlID="txtFechaElaboracion" Mask="99/99/9999" MaskType="Date" />
+    <ajax:MaskedEditValidator ID="mevIssueDate" runat="server" ControlToValidate="txtFechaElaboracion" ControlExtender="meeIssueDate" />
     <table id="tblValoracionDistinta" runat="server"><tr><td></td></tr></table>
     <asp:RadioButton ID="BaseGravableYes" runat="server" />
     <asp:RadioButton ID="BaseGravableNo" runat="server" />

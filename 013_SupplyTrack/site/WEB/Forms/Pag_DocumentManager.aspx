@@ -14,72 +14,110 @@
     <input type="button" id="Button1" runat="server" />
     <div id="lblTitulo" runat="server"></div>
     <asp:Label ID="lblMessage" runat="server" />
-    <asp:DropDownList ID="ddlDocType" runat="server" OnSelectedIndexChanged="ddlDocType_SelectedIndexChanged" />
+    <asp:DropDownList ID="ddlDocType" runat="server" AutoPostBack="true" OnSelectedIndexChanged="ddlDocType_SelectedIndexChanged" />
     <div id="lblDocs" runat="server"></div>
-    <uc:SupplyTrackAutocompleteAdd ID="acPurchaseInvoice" runat="server" />
-    <uc:SupplyTrackAutocompleteAdd ID="acPurchaseOrder" runat="server" />
-    <uc:SupplyTrackAutocompleteAdd ID="acTransportDocument" runat="server" />
-    <uc:SupplyTrackAutocompleteAdd ID="acYMSReception" runat="server" />
-    <uc:SupplyTrackAutocompleteAdd ID="acWMSReception" runat="server" />
-    <uc:SupplyTrackAutocompleteAdd ID="acPurchaseQuote" runat="server" />
-    <uc:SupplyTrackAutocompleteAdd ID="acLogisticPurchaseOrder" runat="server" />
-    <uc:SupplyTrackAutocompleteAdd ID="acCargoRelease" runat="server" />
-    <uc:SupplyTrackAutocompleteAdd ID="acLogisticBilling" runat="server" />
-    <uc:SupplyTrackAutocompleteAdd ID="acImportExport" runat="server" />
-    <uc:SupplyTrackAutocompleteAdd ID="acOriginCertificate" runat="server" />
-    <uc:SupplyTrackAutocompleteAdd ID="acSaleOrder" runat="server" />
-    <uc:SupplyTrackAutocompleteAdd ID="acSaleInvoice" runat="server" />
-    <uc:SupplyTrackAutocompleteAdd ID="acAffidavitOrigin" runat="server" />
-    <uc:SupplyTrackAutocompleteAdd ID="acExtraCharges" runat="server" />
-    <uc:SupplyTrackAutocompleteAdd ID="acValueManifest" runat="server" />
+    <uc:SupplyTrackAutocompleteAdd ID="acPurchaseInvoice" runat="server" OnSelect="Document_Select" />
+    <uc:SupplyTrackAutocompleteAdd ID="acPurchaseOrder" runat="server" OnSelect="Document_Select" />
+    <uc:SupplyTrackAutocompleteAdd ID="acTransportDocument" runat="server" OnSelect="Document_Select" />
+    <uc:SupplyTrackAutocompleteAdd ID="acYMSReception" runat="server" OnSelect="Document_Select" />
+    <uc:SupplyTrackAutocompleteAdd ID="acWMSReception" runat="server" OnSelect="Document_Select" />
+    <uc:SupplyTrackAutocompleteAdd ID="acPurchaseQuote" runat="server" OnSelect="Document_Select" />
+    <uc:SupplyTrackAutocompleteAdd ID="acLogisticPurchaseOrder" runat="server" OnSelect="Document_Select" />
+    <uc:SupplyTrackAutocompleteAdd ID="acCargoRelease" runat="server" OnSelect="Document_Select" />
+    <uc:SupplyTrackAutocompleteAdd ID="acLogisticBilling" runat="server" OnSelect="Document_Select" />
+    <uc:SupplyTrackAutocompleteAdd ID="acImportExport" runat="server" OnSelect="Document_Select" />
+    <uc:SupplyTrackAutocompleteAdd ID="acOriginCertificate" runat="server" OnSelect="Document_Select" />
+    <uc:SupplyTrackAutocompleteAdd ID="acSaleOrder" runat="server" OnSelect="Document_Select" />
+    <uc:SupplyTrackAutocompleteAdd ID="acSaleInvoice" runat="server" OnSelect="Document_Select" />
+    <uc:SupplyTrackAutocompleteAdd ID="acAffidavitOrigin" runat="server" OnSelect="Document_Select" />
+    <uc:SupplyTrackAutocompleteAdd ID="acExtraCharges" runat="server" OnSelect="Document_Select" />
+    <uc:SupplyTrackAutocompleteAdd ID="acValueManifest" runat="server" OnSelect="Document_Select" />
     <asp:DropDownList ID="ddlAttachments" runat="server" />
     <asp:Label ID="lblInvoiceNumber" runat="server" />
     <uc:SupplyTrackAutocompleteAdd ID="aInv" runat="server" />
     <uc:SupplyTrackAutocompleteInvoiceByPedimento ID="aInvPed" runat="server" />
     <uc:SupplyTrackAutocompleteAdd ID="aInvAFI" runat="server" />
-    <asp:RadioButtonList ID="rblAllDocs" runat="server" />
+    <asp:RadioButtonList ID="rblAllDocs" runat="server"><asp:ListItem Value="N" Selected="True" /><asp:ListItem Value="S" /></asp:RadioButtonList>
     <asp:Label ID="lblInvoiceDate" runat="server" />
     <asp:TextBox ID="txtFechaInicial" runat="server" />
-    <ajax:MaskedEditExtender ID="MaskedEditExtender1" runat="server" />
-    <%-- UNKNOWN TYPE DrameTec.Calendar2.DateChangedEventHandler CalendarFecSalidaIni_DateChanged --%>
-    <dramcale:Calendar ID="CalendarFecSalidaIni" runat="server" />
-    <ajax:MaskedEditValidator ID="MaskedEditValidator1" runat="server" />
+    <ajax:MaskedEditExtender ID="MaskedEditExtender1" runat="server" TargetControlID="txtFechaInicial" Mask="99/99/9999" MaskType="Date" />
+        <dramcale:Calendar ID="CalendarFecSalidaIni" runat="server" />
+    <ajax:MaskedEditValidator ID="MaskedEditValidator1" runat="server" ControlToValidate="txtFechaInicial" ControlExtender="MaskedEditExtender1" />
     <asp:Label ID="lblContainer" runat="server" />
     <uc:SupplyTrackAutocompleteAdd ID="aContainers" runat="server" />
     <table><tr id="trCheckBoxFilter" runat="server"><td></td></tr></table>
     <asp:Label ID="lblGetAttachments" runat="server" />
     <asp:CheckBoxList ID="cblFilters" runat="server" OnSelectedIndexChanged="cblFilters_SelectedIndexChanged" />
     <asp:Label ID="lblNotRelatedDocuments" runat="server" />
-    <obougrid:Grid ID="obgDocuments" runat="server" OnRowDataBound="obgDocuments_RowDataBound" />
-    <obougrid:GridTemplate ID="DocNumber" runat="server" />
-    <obougrid:GridTemplate ID="DocType" runat="server" />
-    <obougrid:GridTemplate ID="Remove" runat="server" />
-    <obougrid:GridTemplate ID="IdDocument" runat="server" />
-    <obougrid:GridTemplate ID="DocTypeCode" runat="server" />
-    <obougrid:GridTemplate ID="Generate" runat="server" />
+    <obougrid:Grid ID="obgDocuments" runat="server" AutoGenerateColumns="false" OnRowDataBound="obgDocuments_RowDataBound">
+      <Columns>
+        <obougrid:Column DataField="DocumentNumber"><TemplateSettings TemplateId="DocNumber" /></obougrid:Column>
+        <obougrid:Column DataField="DocumentString"><TemplateSettings TemplateId="DocType" /></obougrid:Column>
+        <obougrid:Column DataField="DocumentID"><TemplateSettings TemplateId="Remove" /></obougrid:Column>
+        <obougrid:Column DataField="DocumentID"><TemplateSettings TemplateId="IdDocument" /></obougrid:Column>
+        <obougrid:Column DataField="DocumentType_String"><TemplateSettings TemplateId="DocTypeCode" /></obougrid:Column>
+        <obougrid:Column DataField="DocumentID"><TemplateSettings TemplateId="Generate" /></obougrid:Column>
+      </Columns>
+      <Templates>
+        <obougrid:GridTemplate ID="DocNumber" runat="server"><Template><asp:LinkButton ID="lkbDocument" runat="server" Text='<%# Container.Value %>' /></Template></obougrid:GridTemplate>
+        <obougrid:GridTemplate ID="DocType" runat="server"><Template><asp:Label ID="lblDocType" runat="server" Text='<%# Container.Value %>' /></Template></obougrid:GridTemplate>
+        <obougrid:GridTemplate ID="Remove" runat="server"><Template><asp:CheckBox ID="cbRemove" runat="server" /><asp:HiddenField ID="hdnIdDoc" runat="server" Value='<%# Container.Value %>' /><asp:HiddenField ID="hdnDocType" runat="server" Value='<%# DataBinder.Eval(Container.DataItem, "DocumentType_String") %>' /></Template></obougrid:GridTemplate>
+        <obougrid:GridTemplate ID="IdDocument" runat="server"><Template><asp:Label ID="lblIdDocument" runat="server" Text='<%# Container.Value %>' /></Template></obougrid:GridTemplate>
+        <obougrid:GridTemplate ID="DocTypeCode" runat="server"><Template><asp:Label ID="lblDocTypeCode" runat="server" Text='<%# Container.Value %>' /></Template></obougrid:GridTemplate>
+        <obougrid:GridTemplate ID="Generate" runat="server"><Template><asp:CheckBox ID="cbGenerate" runat="server" /><asp:HiddenField ID="hdnIdDoc2" runat="server" Value='<%# Container.Value %>' /><asp:HiddenField ID="hdnDocType2" runat="server" Value='<%# DataBinder.Eval(Container.DataItem, "DocumentType_String") %>' /></Template></obougrid:GridTemplate>
+      </Templates>
+    </obougrid:Grid>
     <asp:UpdatePanel ID="udpButtons1" runat="server"><ContentTemplate></ContentTemplate></asp:UpdatePanel>
     <asp:Button ID="btnRemoveDocuments" runat="server" OnClick="btnRemoveDocuments_Click" />
     <asp:Button ID="btnGenerateDocuments" runat="server" OnClick="btnGenerateDocuments_Click" />
     <asp:UpdatePanel ID="upControls" runat="server"><ContentTemplate></ContentTemplate></asp:UpdatePanel>
-    <asp:GridView ID="grdDocumentsFiles" runat="server" AutoGenerateColumns="true" OnRowDataBound="grdDocumentsFiles_RowDataBound" />
+    <asp:GridView ID="grdDocumentsFiles" runat="server" AutoGenerateColumns="false" OnRowDataBound="grdDocumentsFiles_RowDataBound">
+        <Columns>
+            <asp:BoundField DataField="AttachedType_String" />
+            <asp:BoundField DataField="Description" />
+            <asp:TemplateField><ItemTemplate><asp:Button ID="btnFile" runat="server" Text='<%# Eval("FileName") %>' OnClientClick="return false;" /></ItemTemplate></asp:TemplateField>
+            <asp:BoundField DataField="DocumentNumber" />
+            <asp:TemplateField><ItemTemplate><asp:Label ID="lblId" runat="server" Text='<%# Eval("IdAttachedFile") %>' /></ItemTemplate></asp:TemplateField>
+            <asp:TemplateField><ItemTemplate><asp:Label ID="lblFileGUID" runat="server" Text='<%# Eval("FileGUID") %>' /></ItemTemplate></asp:TemplateField>
+        </Columns>
+    </asp:GridView>
     <asp:Label ID="lblVUCEMMessages" runat="server" />
     <asp:Label ID="lblTransferenceMessages" runat="server" />
-    <obougrid:Grid ID="grdDocFiles" runat="server" OnRowDataBound="grdDocFiles_RowDataBound" />
-    <obougrid:GridTemplate ID="Clasification" runat="server" />
-    <obougrid:GridTemplate ID="Description" runat="server" />
-    <obougrid:GridTemplate ID="FileName" runat="server" />
-    <obougrid:GridTemplate ID="HeaderSelectTemplate" runat="server" />
-    <obougrid:GridTemplate ID="Select" runat="server" />
-    <obougrid:GridTemplate ID="IdAttachedFile" runat="server" />
-    <obougrid:GridTemplate ID="FileGUID" runat="server" />
-    <obougrid:GridTemplate ID="Code" runat="server" />
-    <obougrid:GridTemplate ID="DocumentID" runat="server" />
-    <obougrid:GridTemplate ID="NumeroDocumento" runat="server" />
-    <obougrid:GridTemplate ID="StatusVUCEM" runat="server" />
-    <obougrid:GridTemplate ID="eDocument" runat="server" />
-    <obougrid:GridTemplate ID="XMLDownloadRequest" runat="server" />
-    <obougrid:GridTemplate ID="XMLDownload" runat="server" />
-    <obougrid:GridTemplate ID="AcuseDownload" runat="server" />
+    <obougrid:Grid ID="grdDocFiles" runat="server" AutoGenerateColumns="false" OnRowDataBound="grdDocFiles_RowDataBound">
+      <Columns>
+        <obougrid:Column DataField="AttachedType_String"><TemplateSettings TemplateId="Clasification" /></obougrid:Column>
+        <obougrid:Column DataField="Description"><TemplateSettings TemplateId="Description" /></obougrid:Column>
+        <obougrid:Column DataField="FileName"><TemplateSettings TemplateId="FileName" /></obougrid:Column>
+        <obougrid:Column DataField="NumeroDocumento"><TemplateSettings TemplateId="NumeroDocumento" /></obougrid:Column>
+        <obougrid:Column DataField="eDocument"><TemplateSettings TemplateId="eDocument" /></obougrid:Column>
+        <obougrid:Column DataField="StatusDigitalization"><TemplateSettings TemplateId="StatusVUCEM" /></obougrid:Column>
+        <obougrid:Column DataField="IdAttachedFile"><TemplateSettings TemplateId="XMLDownloadRequest" /></obougrid:Column>
+        <obougrid:Column DataField="IdAttachedFile"><TemplateSettings TemplateId="XMLDownload" /></obougrid:Column>
+        <obougrid:Column DataField="IdAttachedFile"><TemplateSettings TemplateId="AcuseDownload" /></obougrid:Column>
+        <obougrid:Column DataField="FileGUID"><TemplateSettings TemplateId="Select" /></obougrid:Column>
+        <obougrid:Column DataField="IdAttachedFile"><TemplateSettings TemplateId="IdAttachedFile" /></obougrid:Column>
+        <obougrid:Column DataField="FileGUID"><TemplateSettings TemplateId="FileGUID" /></obougrid:Column>
+        <obougrid:Column DataField="Code"><TemplateSettings TemplateId="Code" /></obougrid:Column>
+        <obougrid:Column DataField="DocumentID"><TemplateSettings TemplateId="DocumentID" /></obougrid:Column>
+      </Columns>
+      <Templates>
+        <obougrid:GridTemplate ID="Clasification" runat="server"><Template><%# Container.Value %></Template></obougrid:GridTemplate>
+        <obougrid:GridTemplate ID="Description" runat="server"><Template><%# Container.Value %></Template></obougrid:GridTemplate>
+        <obougrid:GridTemplate ID="FileName" runat="server"><Template><a href='<%# "Pag_DownloadFile.aspx?GUID=" + DataBinder.Eval(Container.DataItem, "FileGUID") %>'><%# Container.Value %></a></Template></obougrid:GridTemplate>
+        <obougrid:GridTemplate ID="NumeroDocumento" runat="server"><Template><%# Container.Value %></Template></obougrid:GridTemplate>
+        <obougrid:GridTemplate ID="eDocument" runat="server"><Template><%# Container.Value %></Template></obougrid:GridTemplate>
+        <obougrid:GridTemplate ID="StatusVUCEM" runat="server"><Template><%# Container.Value %></Template></obougrid:GridTemplate>
+        <obougrid:GridTemplate ID="XMLDownloadRequest" runat="server"><Template><asp:LinkButton ID="lkbXMLDownloadRequest" runat="server" CommandArgument='<%# Container.Value %>' OnClick="lkbXMLDownloadRequest_Click" /></Template></obougrid:GridTemplate>
+        <obougrid:GridTemplate ID="XMLDownload" runat="server"><Template><asp:LinkButton ID="lkbXMLDownload" runat="server" CommandArgument='<%# Container.Value %>' OnClick="lkbXMLDownload_Click" /></Template></obougrid:GridTemplate>
+        <obougrid:GridTemplate ID="AcuseDownload" runat="server"><Template><asp:LinkButton ID="lkbAcuseDownload" runat="server" CommandArgument='<%# Container.Value %>' OnClick="lkbAcuseDownload_OnClick" /></Template></obougrid:GridTemplate>
+        <obougrid:GridTemplate ID="Select" runat="server"><Template><asp:CheckBox ID="cbSelect" runat="server" /><asp:HiddenField ID="hdnGUID" runat="server" Value='<%# Container.Value %>' /></Template></obougrid:GridTemplate>
+        <obougrid:GridTemplate ID="IdAttachedFile" runat="server"><Template><asp:HiddenField ID="hdnIdAttachedFile" runat="server" Value='<%# Container.Value %>' /></Template></obougrid:GridTemplate>
+        <obougrid:GridTemplate ID="FileGUID" runat="server"><Template><%# Container.Value %></Template></obougrid:GridTemplate>
+        <obougrid:GridTemplate ID="Code" runat="server"><Template><%# Container.Value %></Template></obougrid:GridTemplate>
+        <obougrid:GridTemplate ID="DocumentID" runat="server"><Template><%# Container.Value %></Template></obougrid:GridTemplate>
+        <obougrid:GridTemplate ID="HeaderSelectTemplate" runat="server"><Template></Template></obougrid:GridTemplate>
+      </Templates>
+    </obougrid:Grid>
     <asp:Button ID="btnZip" runat="server" OnClick="btnZip_Click" />
     <asp:Button ID="btnDigitalizar" runat="server" OnClick="btnDigitalizar_Click" />
     <asp:Button ID="btnDigitalizarFielPedimento" runat="server" OnClick="btnDigitalizarFielPedimento_Click" />

@@ -12,8 +12,8 @@
     <asp:TextBox ID="txtFolio" runat="server" />
     <asp:TextBox ID="txtReleaseDate" runat="server" />
     <dramcale:Calendar ID="dteInvoiceDate" runat="server" />
-    <ajax:MaskedEditExtender ID="mskInvoiceDate" runat="server" />
-    <ajax:MaskedEditValidator ID="vldInvoiceDate" runat="server" />
+    <ajax:MaskedEditExtender ID="mskInvoiceDate" runat="server" TargetControlID="txtReleaseDate" Mask="99/99/9999" MaskType="Date" />
+    <ajax:MaskedEditValidator ID="vldInvoiceDate" runat="server" ControlToValidate="txtReleaseDate" ControlExtender="mskInvoiceDate" />
     <asp:DropDownList ID="ddlBroker" runat="server" />
     <asp:TextBox ID="txtClearance" runat="server" />
     <asp:DropDownList ID="ddlDispatch" runat="server" />

@@ -27,8 +27,8 @@
     <asp:TextBox ID="txtExpeditionDate" runat="server" />
     <dramcale:Calendar ID="calExpDate" runat="server" />
     <asp:RequiredFieldValidator ID="rfvDate" runat="server" ControlToValidate="rblType" />
-    <ajax:MaskedEditExtender ID="meeExpDate" runat="server" />
-    <ajax:MaskedEditValidator ID="vldDate" runat="server" />
+    <ajax:MaskedEditExtender ID="meeExpDate" runat="server" TargetControlID="txtExpeditionDate" Mask="99/99/9999" MaskType="Date" />
+    <ajax:MaskedEditValidator ID="vldDate" runat="server" ControlToValidate="txtExpeditionDate" ControlExtender="meeExpDate" />
     <asp:Label ID="lblCustomer" runat="server" />
     <uc:SupplyTrackAutocompleteAdd ID="acCustomerReq" runat="server" />
     <asp:Label ID="lblType" runat="server" />

@@ -15,17 +15,17 @@
     <asp:Label ID="lblExpeditionDate" runat="server" />
     <asp:TextBox ID="txtFrom" runat="server" />
     <dramcale:Calendar ID="calFrom" runat="server" />
-    <ajax:MaskedEditExtender ID="mmeFrom" runat="server" />
+    <ajax:MaskedEditExtender ID="mmeFrom" runat="server" TargetControlID="txtFrom" Mask="99/99/9999" MaskType="Date" />
     <asp:TextBox ID="txtTo" runat="server" />
     <dramcale:Calendar ID="calTo" runat="server" />
-    <ajax:MaskedEditExtender ID="meeTo" runat="server" />
+    <ajax:MaskedEditExtender ID="meeTo" runat="server" TargetControlID="txtTo" Mask="99/99/9999" MaskType="Date" />
     <asp:Label ID="lblPeriod" runat="server" />
     <asp:TextBox ID="txtPeriodFrom" runat="server" />
     <dramcale:Calendar ID="calPeriodFrom" runat="server" />
-    <ajax:MaskedEditExtender ID="meePEriodFrom" runat="server" />
+    <ajax:MaskedEditExtender ID="meePEriodFrom" runat="server" TargetControlID="txtPeriodFrom" Mask="99/99/9999" MaskType="Date" />
     <asp:TextBox ID="txtToPeriod" runat="server" />
     <dramcale:Calendar ID="calToPeriod" runat="server" />
-    <ajax:MaskedEditExtender ID="meeToPeriod" runat="server" />
+    <ajax:MaskedEditExtender ID="meeToPeriod" runat="server" TargetControlID="txtToPeriod" Mask="99/99/9999" MaskType="Date" />
     <asp:Label ID="lblType" runat="server" />
     <asp:RadioButtonList ID="rblType" runat="server" />
     <asp:Label ID="lblCustomer" runat="server" />
@@ -48,10 +48,10 @@
     <asp:Label ID="lblImpoExpoDate" runat="server" />
     <asp:TextBox ID="txtFromPedimento" runat="server" />
     <dramcale:Calendar ID="calFromPedimento" runat="server" />
-    <ajax:MaskedEditExtender ID="mmeFromPedimento" runat="server" />
+    <ajax:MaskedEditExtender ID="mmeFromPedimento" runat="server" TargetControlID="txtFromPedimento" Mask="99/99/9999" MaskType="Date" />
     <asp:TextBox ID="txtToPedimento" runat="server" />
     <dramcale:Calendar ID="calToPedimento" runat="server" />
-    <ajax:MaskedEditExtender ID="mmeToPedimento" runat="server" />
+    <ajax:MaskedEditExtender ID="mmeToPedimento" runat="server" TargetControlID="txtToPedimento" Mask="99/99/9999" MaskType="Date" />
     <asp:Button ID="btnSearch" runat="server" OnClick="btnSearch_Click" />
     <asp:Label ID="lblMessageError" runat="server" />
     <asp:Label ID="lblCountResults" runat="server" />

@@ -8,12 +8,12 @@
     <uc:AlternativeAbstractReport ID="AbstractReport1" runat="server" />
     <asp:TextBox ID="txtInitDate" runat="server" />
     <dramcale:Calendar ID="cldInitDate" runat="server" />
-    <ajax:MaskedEditExtender ID="mskInvoiceInitDate" runat="server" />
-    <ajax:MaskedEditValidator ID="mskValidatorInvoiceDateFrom" runat="server" />
+    <ajax:MaskedEditExtender ID="mskInvoiceInitDate" runat="server" TargetControlID="txtInitDate" Mask="99/99/9999" MaskType="Date" />
+    <ajax:MaskedEditValidator ID="mskValidatorInvoiceDateFrom" runat="server" ControlToValidate="txtInitDate" ControlExtender="mskInvoiceInitDate" />
     <asp:RequiredFieldValidator ID="reqTxtInitDate" runat="server" ControlToValidate="txtInitDate" />
     <asp:TextBox ID="txtEndDate" runat="server" />
     <dramcale:Calendar ID="cldEndDate" runat="server" />
-    <ajax:MaskedEditExtender ID="mskEndDate" runat="server" />
-    <ajax:MaskedEditValidator ID="mskValidatorEndDate" runat="server" />
+    <ajax:MaskedEditExtender ID="mskEndDate" runat="server" TargetControlID="txtEndDate" Mask="99/99/9999" MaskType="Date" />
+    <ajax:MaskedEditValidator ID="mskValidatorEndDate" runat="server" ControlToValidate="txtEndDate" ControlExtender="mskEndDate" />
     <asp:RequiredFieldValidator ID="reqTxtEndDate" runat="server" ControlToValidate="txtEndDate" />
 </asp:Content>
