@@ -71,3 +71,41 @@ INSERT IGNORE INTO ST_AttachedFile (IdAttachedFile, DocumentType, DocumentID, Id
 
 -- The attachment type keys whose files the company relates to invoices (SettingsBLL.SelectAttachmentFileInvoice)
 ALTER TABLE Settings ADD COLUMN IF NOT EXISTS AttachmentFileInvoice VARCHAR(500) NULL;
+
+-- Transfer proofs (constancias de transferencia de mercancías) of the company to its customers: header, lines and
+-- the lines' destinations; the customers that issue them (GT_ENTIDADES.EmitsCTM)
+ALTER TABLE GT_ENTIDADES ADD COLUMN IF NOT EXISTS EmitsCTM TINYINT(1) NOT NULL DEFAULT 0;
+UPDATE GT_ENTIDADES SET EmitsCTM = 1 WHERE IdEntidad = 901;
+CREATE TABLE IF NOT EXISTS ST_TransferProof (
+  IdTransferProof INT AUTO_INCREMENT PRIMARY KEY,
+  IdCompany INT NOT NULL,
+  IdCustomer INT NOT NULL,             -- GT_ENTIDADES
+  Number VARCHAR(50) NOT NULL,
+  AdministrationCode VARCHAR(20) NULL, -- the ARACE that issues it
+  IssueDate DATETIME NOT NULL,
+  PeriodStartDate DATETIME NOT NULL,
+  PeriodEndDate DATETIME NOT NULL,
+  IsComplementary TINYINT(1) NOT NULL DEFAULT 0,
+  Active TINYINT(1) NOT NULL DEFAULT 1
+);
+CREATE TABLE IF NOT EXISTS ST_TransferProofDestination (
+  IdTransferProofDestination INT PRIMARY KEY,
+  Code VARCHAR(10) NOT NULL,
+  Description VARCHAR(100) NOT NULL,
+  AppliesDocument TINYINT(1) NOT NULL DEFAULT 0,
+  AppliesPedimento TINYINT(1) NOT NULL DEFAULT 0,
+  Active TINYINT(1) NOT NULL DEFAULT 1
+);
+CREATE TABLE IF NOT EXISTS ST_TransferProofDetail (
+  IdTransferProofDetail INT AUTO_INCREMENT PRIMARY KEY,
+  IdTransferProof INT NOT NULL,
+  Item INT NOT NULL,
+  IdTransferProofDestination INT NOT NULL,
+  IdPart INT NOT NULL,                 -- GT_Partes
+  Quantity DECIMAL(18,4) NOT NULL,
+  IdMeasureUnit INT NULL,
+  ReferenceDocument VARCHAR(50) NULL
+);
+INSERT IGNORE INTO ST_TransferProof (IdTransferProof, IdCompany, IdCustomer, Number, AdministrationCode, IssueDate, PeriodStartDate, PeriodEndDate, IsComplementary) VALUES
+  (12201, 1, 901, 'CTM-2026-001', '080', '2026-02-10', '2026-01-01', '2026-01-31', 0),
+  (12202, 1, 901, 'CTM-2026-002', '080', '2026-03-10', '2026-02-01', '2026-02-28', 1);

@@ -2,12 +2,13 @@
 <%-- Pag_TransferProof (module 22): documents, images and record keeping page --%>
 <%@ Register TagPrefix="dramcale" Namespace="DrameTec.Calendar2" Assembly="DrameTec" %>
 <%@ Register TagPrefix="ajax" Namespace="AjaxControlToolkit" Assembly="AjaxControlToolkit" %>
+<%@ Register TagPrefix="uc" TagName="SupplyTrackAutocompleteNoRequired" Src="~/WEB/UserControls/SupplyTrackAutocompleteNoRequired.ascx" %>
 <%@ Register TagPrefix="uc" TagName="SupplyTrackAutocompleteAdd" Src="~/WEB/UserControls/SupplyTrackAutocompleteAdd.ascx" %>
 <asp:Content ID="Content1" ContentPlaceHolderID="ContentPlaceHolder1" runat="server">
     <asp:ScriptManager ID="ScriptManager1" runat="server" />
     <div id="lblTitulo" runat="server"></div>
-    <asp:Button ID="btnSearchTransfer" runat="server" />
-    <asp:Button ID="btnClearFields" runat="server" OnClick="btnClearFields_Click" />
+    <asp:Button ID="btnSearchTransfer" runat="server" OnClick="btnNew_Click" CausesValidation="false" />
+    <asp:Button ID="btnClearFields" runat="server" OnClick="btnClearFields_Click" CausesValidation="false" />
     <asp:HiddenField ID="hdnIdTransfer" runat="server" />
     <asp:Label ID="lblFolio" runat="server" />
     <asp:TextBox ID="txtFolio" runat="server" />
@@ -18,28 +19,49 @@
     <asp:RequiredFieldValidator ID="rfvArace" runat="server" ControlToValidate="txtArace" />
     <asp:RegularExpressionValidator ID="revArace" runat="server" ControlToValidate="txtArace" ValidationExpression=".*" />
     <asp:Label ID="lblPeriod" runat="server" />
-    <asp:DropDownList ID="ddlMonth" runat="server" />
-    <asp:CompareValidator ID="cvMonth" runat="server" ControlToValidate="ddlMonth" Operator="DataTypeCheck" Type="String" />
+    <asp:DropDownList ID="ddlMonth" runat="server"><asp:ListItem Value="1">1</asp:ListItem><asp:ListItem Value="2">2</asp:ListItem><asp:ListItem Value="3">3</asp:ListItem><asp:ListItem Value="4">4</asp:ListItem><asp:ListItem Value="5">5</asp:ListItem><asp:ListItem Value="6">6</asp:ListItem><asp:ListItem Value="7">7</asp:ListItem><asp:ListItem Value="8">8</asp:ListItem><asp:ListItem Value="9">9</asp:ListItem><asp:ListItem Value="10">10</asp:ListItem><asp:ListItem Value="11">11</asp:ListItem><asp:ListItem Value="12">12</asp:ListItem></asp:DropDownList>
+    <asp:CompareValidator ID="cvMonth" runat="server" ControlToValidate="ddlMonth" Operator="DataTypeCheck" Type="Integer" />
     <asp:TextBox ID="txtYear" runat="server" />
     <asp:RequiredFieldValidator ID="rfvYear" runat="server" ControlToValidate="txtYear" />
     <asp:RegularExpressionValidator ID="revYear" runat="server" ControlToValidate="txtYear" ValidationExpression=".*" />
     <asp:Label ID="lblIssueDate" runat="server" />
     <asp:TextBox ID="txtExpeditionDate" runat="server" />
     <dramcale:Calendar ID="calExpDate" runat="server" />
-    <asp:RequiredFieldValidator ID="rfvDate" runat="server" ControlToValidate="rblType" />
+    <asp:RequiredFieldValidator ID="rfvDate" runat="server" ControlToValidate="txtExpeditionDate" />
     <ajax:MaskedEditExtender ID="meeExpDate" runat="server" TargetControlID="txtExpeditionDate" Mask="99/99/9999" MaskType="Date" />
     <ajax:MaskedEditValidator ID="vldDate" runat="server" ControlToValidate="txtExpeditionDate" ControlExtender="meeExpDate" />
     <asp:Label ID="lblCustomer" runat="server" />
     <uc:SupplyTrackAutocompleteAdd ID="acCustomerReq" runat="server" />
     <asp:Label ID="lblType" runat="server" />
-    <asp:RadioButtonList ID="rblType" runat="server" />
+    <asp:RadioButtonList ID="rblType" runat="server"><asp:ListItem Value="O" Selected="True">O</asp:ListItem><asp:ListItem Value="C">C</asp:ListItem></asp:RadioButtonList>
     <asp:Label ID="lblImage" runat="server" />
     <asp:Button ID="btnAttachedFiles" runat="server" />
     <asp:Button ID="btnApply" runat="server" OnClick="btnApply_Click" />
     <asp:Label ID="lblMessageError" runat="server" />
     <asp:Label ID="lblCountResults" runat="server" />
     <table><tr id="trDetailResult" runat="server"><td></td></tr></table>
-    <asp:GridView ID="grdDetail" runat="server" AutoGenerateColumns="true" OnRowDataBound="grdDetail_RowDataBound" OnRowDeleting="grdDetail_RowDeleting" OnPageIndexChanging="grdDetail_PageIndexChanging" OnSelectedIndexChanging="grdDetail_SelectedIndexChanging" />
+    <asp:GridView ID="grdDetail" runat="server" AutoGenerateColumns="false" ShowFooter="true" OnRowDataBound="grdDetail_RowDataBound" OnRowDeleting="grdDetail_RowDeleting" OnPageIndexChanging="grdDetail_PageIndexChanging" OnSelectedIndexChanging="grdDetail_SelectedIndexChanging">
+        <Columns>
+            <asp:TemplateField>
+                <ItemTemplate><asp:CheckBox ID="cbSettle" runat="server" /><asp:Label ID="lblIdTransferProofDetail" runat="server" Text='<%# Eval("IdTransferProofDetail") %>' /><a id="btnEditD" runat="server"><%# Eval("Item") %></a></ItemTemplate>
+                <FooterTemplate><asp:Button ID="btnAddD" runat="server" CommandName="Select" CausesValidation="false" /></FooterTemplate>
+            </asp:TemplateField>
+            <asp:TemplateField>
+                <ItemTemplate><a id="tpPartModel" runat="server"><%# Eval("PartNumber") %></a></ItemTemplate>
+                <FooterTemplate><uc:SupplyTrackAutocompleteNoRequired ID="txtPartModel" runat="server" /></FooterTemplate>
+            </asp:TemplateField>
+            <asp:TemplateField>
+                <ItemTemplate><%# Eval("DestinationCode") %></ItemTemplate>
+                <FooterTemplate><asp:DropDownList ID="ddlDestiny" runat="server" /></FooterTemplate>
+            </asp:TemplateField>
+            <asp:TemplateField>
+                <ItemTemplate><%# Eval("QuantityText") %></ItemTemplate>
+                <FooterTemplate><asp:TextBox ID="txtquantity" runat="server" /></FooterTemplate>
+            </asp:TemplateField>
+            <asp:CommandField ShowDeleteButton="true" />
+        </Columns>
+        <EmptyDataTemplate><asp:DropDownList ID="ddlDestiny" runat="server" /><uc:SupplyTrackAutocompleteNoRequired ID="txtPartModel" runat="server" /><asp:TextBox ID="txtQty" runat="server" /><asp:Button ID="btnAddNewItem" runat="server" OnClick="btnAddNewItem_Click" CausesValidation="false" /></EmptyDataTemplate>
+    </asp:GridView>
     <asp:Button ID="btnSaldar" runat="server" OnClick="btnSaldar_Click" />
     <asp:Label ID="lblMessage" runat="server" />
 </asp:Content>
