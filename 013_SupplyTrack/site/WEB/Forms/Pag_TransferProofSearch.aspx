@@ -27,11 +27,11 @@
     <dramcale:Calendar ID="calToPeriod" runat="server" />
     <ajax:MaskedEditExtender ID="meeToPeriod" runat="server" TargetControlID="txtToPeriod" Mask="99/99/9999" MaskType="Date" />
     <asp:Label ID="lblType" runat="server" />
-    <asp:RadioButtonList ID="rblType" runat="server" />
+    <asp:RadioButtonList ID="rblType" runat="server"><asp:ListItem Value="A" Selected="True">A</asp:ListItem><asp:ListItem Value="O">O</asp:ListItem><asp:ListItem Value="C">C</asp:ListItem></asp:RadioButtonList>
     <asp:Label ID="lblCustomer" runat="server" />
     <uc:SupplyTrackAutocompleteNoRequired ID="acCustomer" runat="server" />
     <asp:Label ID="lblSearch" runat="server" />
-    <asp:RadioButtonList ID="rblSearch" runat="server" />
+    <asp:RadioButtonList ID="rblSearch" runat="server"><asp:ListItem Value="C" Selected="True">C</asp:ListItem><asp:ListItem Value="D">D</asp:ListItem></asp:RadioButtonList>
     <table><tr id="trDetails" runat="server"><td></td></tr></table>
     <asp:Label ID="lblDestino" runat="server" />
     <asp:DropDownList ID="ddlDestiny" runat="server" />
@@ -56,9 +56,29 @@
     <asp:Label ID="lblMessageError" runat="server" />
     <asp:Label ID="lblCountResults" runat="server" />
     <table><tr id="trHeaderResult" runat="server"><td></td></tr></table>
-    <obougrid:Grid ID="grdHeader" runat="server" OnRowDataBound="grdHeader_RowDataBound" OnRowDeleting="grdHeader_RowDeleting" OnPageIndexChanging="grdHeader_PageIndexChanging" />
-    <obougrid:GridTemplate ID="griTempTPFolio" runat="server" />
-    <obougrid:GridTemplate ID="griTempActions" runat="server" />
+    <obougrid:Grid ID="grdHeader" runat="server" AutoGenerateColumns="false">
+      <Columns>
+        <obougrid:Column DataField="Number"><TemplateSettings TemplateId="griTempTPFolio" /></obougrid:Column>
+        <obougrid:Column DataField="CustomerName" />
+        <obougrid:Column DataField="IssueDateText" />
+        <obougrid:Column DataField="PeriodText" />
+        <obougrid:Column DataField="ProofType" />
+        <obougrid:Column DataField="IdTransferProof"><TemplateSettings TemplateId="griTempActions" /></obougrid:Column>
+      </Columns>
+      <Templates>
+        <obougrid:GridTemplate ID="griTempTPFolio" runat="server"><Template><a href='<%# DataBinder.Eval(Container.DataItem, "EditURL") %>'><%# Container.Value %></a></Template></obougrid:GridTemplate>
+        <obougrid:GridTemplate ID="griTempActions" runat="server"><Template><%# Container.Value %></Template></obougrid:GridTemplate>
+      </Templates>
+    </obougrid:Grid>
     <table><tr id="trDetailResult" runat="server"><td></td></tr></table>
-    <asp:GridView ID="grdDetail" runat="server" AutoGenerateColumns="true" OnRowDataBound="grdDetail_RowDataBound" OnRowDeleting="grdDetail_RowDeleting" OnPageIndexChanging="grdDetail_PageIndexChanging" />
+    <asp:GridView ID="grdDetail" runat="server" AutoGenerateColumns="false" OnRowDataBound="grdDetail_RowDataBound" OnRowDeleting="grdDetail_RowDeleting" OnPageIndexChanging="grdDetail_PageIndexChanging">
+        <Columns>
+            <asp:TemplateField><ItemTemplate><a id="tpNumber" runat="server"><%# Eval("TransferProofNumber") %></a></ItemTemplate></asp:TemplateField>
+            <asp:TemplateField><ItemTemplate><a id="btnEditD" runat="server"><%# Eval("Item") %></a><asp:Label ID="lblIdTransferProofDetail" runat="server" Text='<%# Eval("IdTransferProofDetail") %>' /></ItemTemplate></asp:TemplateField>
+            <asp:TemplateField><ItemTemplate><a id="tpPartModel" runat="server"><%# Eval("PartNumber") %></a></ItemTemplate></asp:TemplateField>
+            <asp:BoundField DataField="DestinationCode" />
+            <asp:BoundField DataField="QuantityText" />
+            <asp:CommandField ShowDeleteButton="true" />
+        </Columns>
+    </asp:GridView>
 </asp:Content>
