@@ -26,7 +26,7 @@
     <asp:ValidationSummary ID="ValidationSummary1" runat="server" />
     <asp:CustomValidator ID="cust" runat="server" />
     <table id="tblGrid" runat="server"><tr><td></td></tr></table>
-    <asp:DataGrid ID="grdDetalleCI" runat="server" />
+    <asp:DataGrid ID="grdDetalleCI" runat="server" AutoGenerateColumns="false" ShowFooter="true"><Columns><asp:TemplateColumn><ItemTemplate><asp:CheckBox ID="chkEnviar" runat="server" /></ItemTemplate></asp:TemplateColumn><asp:TemplateColumn><ItemTemplate><asp:LinkButton ID="lnkEditar" runat="server" CommandName="Edit" /></ItemTemplate></asp:TemplateColumn><asp:TemplateColumn><ItemTemplate><asp:TextBox ID="txtInstruccion" runat="server" /></ItemTemplate><FooterTemplate><asp:TextBox ID="txtInstruccionNueva" runat="server" /></FooterTemplate></asp:TemplateColumn><asp:BoundColumn DataField="IdInstruccion" /><asp:BoundColumn DataField="Estatus" /><asp:TemplateColumn><ItemTemplate><asp:CheckBox ID="chkEliminar" runat="server" /></ItemTemplate></asp:TemplateColumn></Columns></asp:DataGrid>
     <asp:Button ID="btnAplicar" runat="server" OnClick="btnAplicar_Click" />
     <asp:Button ID="btnEliminar" runat="server" OnClick="btnEliminar_Click" />
     <div id="lblProceso" runat="server"></div>

@@ -32,8 +32,8 @@
     <asp:CompareValidator ID="compFechaFinal" runat="server" ControlToValidate="txtFechaFinal" Operator="DataTypeCheck" Type="String" />
     <asp:Button ID="btnBuscar" runat="server" OnClick="btnBuscar_Click" />
     <asp:Label ID="lblResultado" runat="server" />
-    <asp:DataGrid ID="grdInstruccionesRecibidas" runat="server" />
-    <asp:DataGrid ID="grdInstruccionesGeneradas" runat="server" />
+    <asp:DataGrid ID="grdInstruccionesRecibidas" runat="server" AutoGenerateColumns="false"><Columns><asp:TemplateColumn><ItemTemplate><asp:LinkButton ID="lnkReferenciaR" runat="server" /><asp:TextBox ID="txtTipoReferenciaR" runat="server" /></ItemTemplate></asp:TemplateColumn><asp:TemplateColumn><ItemTemplate><asp:Label ID="lblInstruccionR" runat="server" /><asp:Repeater ID="repAvancesR" runat="server" /></ItemTemplate></asp:TemplateColumn><asp:TemplateColumn><ItemTemplate></ItemTemplate></asp:TemplateColumn></Columns></asp:DataGrid>
+    <asp:DataGrid ID="grdInstruccionesGeneradas" runat="server" AutoGenerateColumns="false"><Columns><asp:TemplateColumn><ItemTemplate><asp:LinkButton ID="lnkReferenciaG" runat="server" /><asp:TextBox ID="txtTipoReferenciaG" runat="server" /></ItemTemplate></asp:TemplateColumn><asp:TemplateColumn><ItemTemplate><asp:Label ID="lblInstruccionG" runat="server" /><asp:Repeater ID="repAvancesG" runat="server" /></ItemTemplate></asp:TemplateColumn><asp:TemplateColumn><ItemTemplate><asp:LinkButton ID="lnkAgregar" runat="server" /><asp:LinkButton ID="lnkCerrar" runat="server" /></ItemTemplate></asp:TemplateColumn></Columns></asp:DataGrid>
     <asp:ValidationSummary ID="val" runat="server" />
     <asp:CustomValidator ID="cust" runat="server" />
     <input type="hidden" id="txtAreaVisible" runat="server" />
