@@ -109,3 +109,17 @@ CREATE TABLE IF NOT EXISTS ST_TransferProofDetail (
 INSERT IGNORE INTO ST_TransferProof (IdTransferProof, IdCompany, IdCustomer, Number, AdministrationCode, IssueDate, PeriodStartDate, PeriodEndDate, IsComplementary) VALUES
   (12201, 1, 901, 'CTM-2026-001', '080', '2026-02-10', '2026-01-01', '2026-01-31', 0),
   (12202, 1, 901, 'CTM-2026-002', '080', '2026-03-10', '2026-02-01', '2026-02-28', 1);
+
+-- The FTP servers that receive the company's record keeping files, by dispatching entity
+CREATE TABLE IF NOT EXISTS ST_RecordKeepingConfigFTP (
+  IdRecordKeepingConfigFTP INT AUTO_INCREMENT PRIMARY KEY,
+  IdEntidadDespacho INT NOT NULL,      -- GT_ENTIDADES
+  IdCompany INT NOT NULL,
+  URLServerFTP VARCHAR(200) NOT NULL,
+  UserFTP VARCHAR(50) NOT NULL,
+  PasswordFTP VARCHAR(50) NOT NULL,
+  Protocolo INT NOT NULL DEFAULT 1
+);
+INSERT IGNORE INTO ST_RecordKeepingConfigFTP (IdRecordKeepingConfigFTP, IdEntidadDespacho, IdCompany, URLServerFTP, UserFTP, PasswordFTP, Protocolo) VALUES
+  (12201, 1, 1, 'ftp://127.0.0.1/expediente', 'expediente', 'expediente1', 1),
+  (12202, 9103, 1, 'ftp://127.0.0.1/agencia', 'agencia', 'agencia1', 1);
