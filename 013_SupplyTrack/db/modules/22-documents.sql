@@ -123,3 +123,22 @@ CREATE TABLE IF NOT EXISTS ST_RecordKeepingConfigFTP (
 INSERT IGNORE INTO ST_RecordKeepingConfigFTP (IdRecordKeepingConfigFTP, IdEntidadDespacho, IdCompany, URLServerFTP, UserFTP, PasswordFTP, Protocolo) VALUES
   (12201, 1, 1, 'ftp://127.0.0.1/expediente', 'expediente', 'expediente1', 1),
   (12202, 9103, 1, 'ftp://127.0.0.1/agencia', 'agencia', 'agencia1', 1);
+
+-- Whether the printed purchase order shows the company's message (ImpresionDocumentos, Tipo O)
+ALTER TABLE Settings ADD COLUMN IF NOT EXISTS ShowMessageOrderReport TINYINT(1) NOT NULL DEFAULT 0;
+
+-- clsOrdenesCompra.ConsultarDatosImpresion (ImpresionDocumentos, Tipo O): the printed purchase order's header
+-- (Encabezado) and lines (Detalle); the times it was printed (OrdenCompraDAL.UpdateNumberOfPrints)
+ALTER TABLE ST_OrdenCompra ADD COLUMN IF NOT EXISTS NumberOfPrints INT NOT NULL DEFAULT 0;
+DELIMITER //
+CREATE OR REPLACE PROCEDURE ST_ConsultarDatosImpresionOrden(IN idOrden INT, IN culture VARCHAR(10), IN showMessage TINYINT)
+BEGIN
+  SELECT o.IdOrden, o.NumeroOrden, o.Tipo, o.FechaOrden, c.RazonSocial AS Compania, p.RazonSocial AS Proveedor, showMessage AS ShowMessage
+  FROM ST_OrdenCompra o LEFT JOIN GT_ENTIDADES c ON c.IdEntidad = o.IdCompania LEFT JOIN GT_ENTIDADES p ON p.IdEntidad = o.IdProveedor
+  WHERE o.IdOrden = idOrden;
+  SELECT d.Item, x.NumeroParteCompania AS NumeroParte, d.NumeroParteXProveedor, d.CantidadUMC, d.PrecioUnitario,
+         d.CantidadUMC * d.PrecioUnitario AS Importe
+  FROM ST_PartesXOrdenCompra d LEFT JOIN Parte x ON x.IdParte = d.IdParte
+  WHERE d.IdOrden = idOrden ORDER BY d.Item;
+END //
+DELIMITER ;
