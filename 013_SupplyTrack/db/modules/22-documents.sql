@@ -142,3 +142,39 @@ BEGIN
   WHERE d.IdOrden = idOrden ORDER BY d.Item;
 END //
 DELIMITER ;
+
+-- Images of documents (clsImagenes, the Imagenes popup: ?Tipo=origin table&Id=document): the file zipped, by origin
+-- table (DetallesTablasOrigen) and document; two of part MP-901
+CREATE TABLE IF NOT EXISTS ST_Imagenes (
+  IdImagen INT AUTO_INCREMENT PRIMARY KEY,
+  TipoDocumento INT NOT NULL,
+  IdDocumento INT NOT NULL,
+  Descripcion VARCHAR(200) NULL,
+  Archivo VARCHAR(260) NOT NULL,
+  Documento LONGBLOB NULL,
+  Activo TINYINT(1) NOT NULL DEFAULT 1,
+  Fecha DATETIME NOT NULL DEFAULT CURRENT_TIMESTAMP
+);
+INSERT IGNORE INTO ST_Imagenes (IdImagen, TipoDocumento, IdDocumento, Descripcion, Archivo) VALUES
+  (12201, 3, 901, 'Vista frontal', 'pieza-frente.jpg'), (12202, 3, 901, 'Vista lateral', 'pieza-lado.jpg');
+DELIMITER //
+CREATE OR REPLACE PROCEDURE ST_InsertarImagen(IN TipoDocumento INT, IN IdDocumento INT, IN Descripcion VARCHAR(200), IN Archivo VARCHAR(260), IN Documento LONGBLOB)
+BEGIN
+  INSERT INTO ST_Imagenes (TipoDocumento, IdDocumento, Descripcion, Archivo, Documento) VALUES (TipoDocumento, IdDocumento, Descripcion, Archivo, Documento);
+  SELECT LAST_INSERT_ID();
+END //
+CREATE OR REPLACE PROCEDURE ST_EliminarImagen(IN IdImagen INT)
+BEGIN
+  UPDATE ST_Imagenes SET Activo = 0 WHERE ST_Imagenes.IdImagen = IdImagen;
+END //
+-- the document's images: the grid shows the description (0), the id (1) and a check to delete (2)
+CREATE OR REPLACE PROCEDURE ST_ConsultarImagenes(IN TipoDocumento INT, IN IdDocumento INT)
+BEGIN
+  SELECT i.Descripcion, i.IdImagen, i.Archivo FROM ST_Imagenes i
+  WHERE i.Activo = 1 AND i.TipoDocumento = TipoDocumento AND i.IdDocumento = IdDocumento ORDER BY i.IdImagen;
+END //
+CREATE OR REPLACE PROCEDURE ST_ConsultarImagen(IN IdImagen INT)
+BEGIN
+  SELECT i.IdImagen, i.Descripcion, i.Archivo, i.Documento FROM ST_Imagenes i WHERE i.IdImagen = IdImagen;
+END //
+DELIMITER ;

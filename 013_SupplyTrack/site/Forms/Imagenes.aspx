@@ -12,7 +12,14 @@
     <asp:RequiredFieldValidator ID="reqDescripcion" runat="server" ControlToValidate="txtDescripcion" />
     <asp:ValidationSummary ID="valError" runat="server" />
     <asp:Label ID="lbMessageError" runat="server" />
-    <asp:DataGrid ID="grdImagenes" runat="server" />
+    <asp:DataGrid ID="grdImagenes" runat="server" AutoGenerateColumns="false">
+        <Columns>
+            <asp:BoundColumn DataField="Descripcion" />
+            <asp:BoundColumn DataField="IdImagen" />
+            <asp:TemplateColumn><ItemTemplate> <asp:CheckBox ID="chkEliminar" runat="server" /></ItemTemplate></asp:TemplateColumn>
+            <asp:BoundColumn DataField="Archivo" />
+        </Columns>
+    </asp:DataGrid>
     <asp:Label ID="lblMensajes" runat="server" />
     <asp:Button ID="btnGuardar" runat="server" OnClick="btnGuardar_Click" />
     <asp:Button ID="btnEliminar" runat="server" OnClick="btnEliminar_Click" />
