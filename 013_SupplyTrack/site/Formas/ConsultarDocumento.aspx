@@ -15,7 +15,13 @@
     <asp:ValidationSummary ID="valError" runat="server" />
     <asp:CustomValidator ID="custError" runat="server" />
     <asp:Label ID="lblMensajes" runat="server" />
-    <asp:DataGrid ID="grdDocumento" runat="server" OnSelectedIndexChanged="grdDocumento_SelectedIndexChanged" />
+    <asp:DataGrid ID="grdDocumento" runat="server" AutoGenerateColumns="false" AllowPaging="true" OnSelectedIndexChanged="grdDocumento_SelectedIndexChanged">
+        <Columns>
+            <asp:BoundColumn DataField="IDREFERENCIA" />
+            <asp:ButtonColumn DataTextField="REFERENCIA" CommandName="Select" />
+            <asp:BoundColumn DataField="DESCRIPCION" />
+        </Columns>
+    </asp:DataGrid>
 </form>
 </body>
 </html>

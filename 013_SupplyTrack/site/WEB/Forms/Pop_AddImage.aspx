@@ -4,7 +4,7 @@
     <asp:ScriptManager ID="ScriptManager1" runat="server" />
     <asp:HiddenField ID="hdnIdRecord" runat="server" />
     <div id="lblTitulo" runat="server"></div>
-    <input type="button" id="btnNew" runat="server" OnClick="btnNew_Click" />
+    <input type="button" id="btnNew" runat="server" onserverclick="btnNew_Click" />
     <table><tr id="trLoad" runat="server"><td></td></tr></table>
     <div id="divEditPopUp" runat="server"></div>
     <asp:Label ID="lblFileUploadImage" runat="server" />
@@ -13,13 +13,19 @@
     <asp:Label ID="lblDescription" runat="server" />
     <asp:TextBox ID="txtDescription" runat="server" />
     <asp:Button ID="btnCargar" runat="server" OnClick="btnCargar_Click" />
-    <input type="button" id="btnCancel" runat="server" OnClick="btnCancel_Click" />
+    <input type="button" id="btnCancel" runat="server" onserverclick="btnCancel_Click" />
     <asp:Label ID="lbMessageError" runat="server" />
     <asp:HiddenField ID="hdnIdDocument" runat="server" />
     <asp:HiddenField ID="hdnIdDocumentType" runat="server" />
     <asp:HiddenField ID="hdnMessageRejectedFiles" runat="server" />
     <asp:HiddenField ID="hdnLstIdImages" runat="server" />
     <asp:Label ID="lblMessages" runat="server" />
-    <asp:GridView ID="grdImage" runat="server" AutoGenerateColumns="true" />
+    <asp:GridView ID="grdImage" runat="server" AutoGenerateColumns="false" DataKeyNames="IdCatalog">
+        <Columns>
+            <asp:BoundField DataField="Description" />
+            <asp:TemplateField><ItemTemplate><asp:LinkButton ID="lnkArchivo" runat="server" Text='<%# Eval("Archivo") %>' CommandArgument='<%# Eval("IdCatalog") %>' OnClick="DescargarDocumento_Click" /></ItemTemplate></asp:TemplateField>
+            <asp:TemplateField><ItemTemplate><asp:CheckBox ID="cbDelete" runat="server" /></ItemTemplate></asp:TemplateField>
+        </Columns>
+    </asp:GridView>
     <asp:Button ID="btnDelete" runat="server" OnClick="btnDelete_Click" />
 </asp:Content>
