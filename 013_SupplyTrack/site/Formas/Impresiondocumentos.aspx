@@ -1,0 +1,80 @@
+<%@ Page Language="C#" AutoEventWireup="true" MasterPageFile="~/Masters/MasterDefault.master" Inherits="SupplyTrack.Formas.ImpresionDocumentos" %>
+<%-- ImpresionDocumentos (module 22): documents, images and record keeping page --%>
+<%@ Register TagPrefix="dramcale" Namespace="DrameTec.Calendar2" Assembly="DrameTec" %>
+<%@ Register TagPrefix="ajax" Namespace="AjaxControlToolkit" Assembly="AjaxControlToolkit" %>
+<asp:Content ID="Content1" ContentPlaceHolderID="ContentPlaceHolder1" runat="server">
+    <asp:ScriptManager ID="scriptManager" runat="server" />
+    <asp:CompareValidator ID="compFecha" runat="server" ControlToValidate="cboEmbarcador" Operator="DataTypeCheck" Type="String" />
+    <table id="tblImpresionCO" runat="server"><tr><td></td></tr></table>
+    <asp:DropDownList ID="cboIdioma" runat="server" />
+    <asp:DropDownList ID="cboClasificacionArancelaria" runat="server" />
+    <asp:RadioButtonList ID="rdbProducerPrint" runat="server" />
+    <asp:Label ID="lbUnKnownImporter" runat="server" />
+    <asp:CheckBox ID="chkUnKnownImporter" runat="server" />
+    <table><tr id="trSelectAutomotiveDefault" runat="server"><td></td></tr></table>
+    <asp:CheckBox ID="chkSelectAutomotiveDefault" runat="server" />
+    <asp:CheckBox ID="chkSignature" runat="server" OnCheckedChange="chkSignature_CheckedChange" />
+    <table id="tblFechaElaboracion" runat="server"><tr><td></td></tr></table>
+    <table id="tblFechaCreacion" runat="server"><tr><td></td></tr></table>
+    <asp:TextBox ID="txtFechaElaboracion" runat="server" />
+    <dramcale:Calendar ID="dteIssueDate" runat="server" />
+    <ajax:MaskedEditExtender ID="meeIssueDate" runat="server" TargetControlID="txtFechaElaboracion" Mask="99/99/9999" MaskType="Date" />
+    <ajax:MaskedEditValidator ID="mevIssueDate" runat="server" ControlToValidate="txtFechaElaboracion" ControlExtender="meeIssueDate" />
+    <table id="tblValoracionDistinta" runat="server"><tr><td></td></tr></table>
+    <asp:RadioButton ID="BaseGravableYes" runat="server" />
+    <asp:RadioButton ID="BaseGravableNo" runat="server" />
+    <asp:GridView ID="grdMetodoDistinto" runat="server" AutoGenerateColumns="true" />
+    <table id="tblDocumentoTransporte" runat="server"><tr><td></td></tr></table>
+    <asp:DropDownList ID="cboEmbarcador" runat="server" />
+    <asp:DropDownList ID="cboReceptor" runat="server" />
+    <table id="tblFactura" runat="server"><tr><td></td></tr></table>
+    <table id="tblFormat" runat="server"><tr><td></td></tr></table>
+    <asp:RadioButton ID="rbUSFormat" runat="server" />
+    <table><tr id="BrazilFormat" runat="server"><td></td></tr></table>
+    <div id="FullInvoice" runat="server"></div>
+    <asp:RadioButton ID="rbFullInvoiceFormatDefault" runat="server" />
+    <table><tr id="BrazilFormatUS" runat="server"><td></td></tr></table>
+    <asp:Label ID="lblFullInvoiceUS" runat="server" />
+    <asp:RadioButton ID="rbFullInvoiceFormatUS" runat="server" />
+    <asp:RadioButton ID="rbComercialFormat" runat="server" />
+    <asp:RadioButton ID="rbPackingList" runat="server" />
+    <asp:Label ID="lblVirtualInvoiceMX" runat="server" />
+    <asp:RadioButton ID="rbVirtualInvoiceMX" runat="server" />
+    <table id="tblSettings" runat="server"><tr><td></td></tr></table>
+    <asp:CheckBox ID="chkDesglosarImpuestos" runat="server" />
+    <table><tr id="trNoDutiable" runat="server"><td></td></tr></table>
+    <asp:CheckBox ID="cbNonDutiable" runat="server" />
+    <table id="tblFiles" runat="server"><tr><td></td></tr></table>
+    <asp:CheckBoxList ID="cbFiles" runat="server" />
+    <table><tr id="trForm" runat="server"><td></td></tr></table>
+    <asp:DropDownList ID="ddlForm" runat="server" />
+    <table id="tblPackingList" runat="server"><tr><td></td></tr></table>
+    <asp:CheckBox ID="chkIdentifiers" runat="server" />
+    <table id="tblDeterminacionMetodo" runat="server"><tr><td></td></tr></table>
+    <asp:CheckBox ID="chkResp1Si" runat="server" />
+    <asp:CheckBox ID="chkResp1No" runat="server" />
+    <asp:RadioButtonList ID="rblRespuesta2" runat="server" />
+    <asp:RadioButtonList ID="rblRespuesta3" runat="server" />
+    <asp:RadioButtonList ID="rblRespuesta4" runat="server" />
+    <asp:RadioButtonList ID="rblRespuesta5" runat="server" />
+    <table id="tblValorTransaccion" runat="server"><tr><td></td></tr></table>
+    <asp:Label ID="Label1" runat="server" />
+    <asp:RadioButtonList ID="rblVTRespuesta" runat="server" />
+    <table id="tblMetValAduana" runat="server"><tr><td></td></tr></table>
+    <table><tr id="trMetodoV" runat="server"><td></td></tr></table>
+    <asp:Label ID="lblMetodoV" runat="server" />
+    <table><tr id="trResMetodoV" runat="server"><td></td></tr></table>
+    <asp:RadioButtonList ID="rblMetRespuesta" runat="server" />
+    <asp:Label ID="lblUnansweredQuestions" runat="server" />
+    <table id="tblImportExportFull" runat="server"><tr><td></td></tr></table>
+    <asp:RadioButtonList ID="rblImportExportFull" runat="server" />
+    <table><tr id="trNotExistsRate" runat="server"><td></td></tr></table>
+    <asp:Label ID="lblNotExistsRate" runat="server" />
+    <asp:HyperLink ID="hlCreateRate" runat="server" />
+    <table><tr id="trFormat" runat="server"><td></td></tr></table>
+    <asp:RadioButtonList ID="rblFormat" runat="server" />
+    <asp:UpdatePanel ID="updPage" runat="server"><ContentTemplate></ContentTemplate></asp:UpdatePanel>
+    <asp:Button ID="btnContinuar" runat="server" OnClick="btnContinuar_Click" />
+    <asp:CustomValidator ID="cust" runat="server" />
+    <asp:ValidationSummary ID="ValidationSummary" runat="server" />
+</asp:Content>
