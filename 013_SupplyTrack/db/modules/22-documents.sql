@@ -39,23 +39,6 @@ INSERT IGNORE INTO GT_OBJECTSXGROUPS (IdGroup, IdObject) VALUES
   (1, 1281), (1, 1282), (1, 1283), (1, 1284), (1, 1285), (1, 1286), (1, 1287), (1, 1288), (1, 1289), (1, 1290),
   (1, 1291), (1, 1292), (1, 1293);
 
--- DocumentReferenceDAL.GetDocumentReference: the reference (ST_DocumentReference) of the document, made when it has none
-DELIMITER //
-CREATE OR REPLACE PROCEDURE ST_GetDocumentReference(IN pPO INT, IN pPI INT, IN pTD INT, IN pPed INT, IN pSI INT, IN pSO INT)
-BEGIN
-  DECLARE vId INT;
-  SELECT MIN(r.IdDocumentReference) INTO vId FROM ST_DocumentReference r
-  WHERE r.IdPurchaseOrder <=> pPO AND r.IdPurchaseInvoice <=> pPI AND r.IdTransportDocument <=> pTD
-    AND r.IdPedimento <=> pPed AND r.IdSalesInvoice <=> pSI AND r.IdSalesOrder <=> pSO;
-  IF vId IS NULL THEN
-    INSERT INTO ST_DocumentReference (IdPurchaseOrder, IdPurchaseInvoice, IdTransportDocument, IdPedimento, IdSalesInvoice, IdSalesOrder)
-    VALUES (pPO, pPI, pTD, pPed, pSI, pSO);
-    SET vId = LAST_INSERT_ID();
-  END IF;
-  SELECT vId;
-END //
-DELIMITER ;
-
 -- The files a purchase order takes (Pag_AttachFile?DocType=POR) and two attached to order OC-9001
 INSERT IGNORE INTO ST_AttachmentType (IdAttachmentType, TypeKey, DisplayName, DisplayNameEn, MaximumCount) VALUES
   (12201, 'Order', 'Orden de compra firmada', 'Signed purchase order', 0),
