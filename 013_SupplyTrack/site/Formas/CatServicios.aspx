@@ -1,0 +1,52 @@
+<%@ Page Language="C#" AutoEventWireup="true" Inherits="SupplyTrack.Formas.CatServicios" %>
+<%@ Register TagPrefix="uc" TagName="PageLayout" Src="~/WEB/Sections/PageLayout.ascx" %>
+<%-- CatServicios (module 21). --%>
+<!DOCTYPE html>
+<html>
+<head runat="server"><title>SupplyTrack</title></head>
+<body>
+<form id="form1" runat="server">
+    <asp:ScriptManager ID="ScriptManager1" runat="server" />
+    <uc:PageLayout ID="pageContent" runat="server" />
+    <table><tr><td id="tdCeldaIzq" runat="server"></td></tr></table>
+    <asp:UpdatePanel ID="UpdatePanel1" runat="server"><ContentTemplate></ContentTemplate></asp:UpdatePanel>
+    <asp:HiddenField ID="hiddenIdServicio" runat="server" />
+    <asp:Button ID="btnNuevo" runat="server" OnClick="btnNuevo_Click" />
+    <asp:Button ID="btnClearFields" runat="server" OnClick="btnClearFields_Click" />
+    <asp:Button ID="btnCerrar" runat="server" />
+    <asp:TextBox ID="txtNumeroServicio" runat="server" />
+    <asp:RequiredFieldValidator ID="reqNumeroServicio" runat="server" ControlToValidate="txtNumeroServicio" />
+    <asp:DropDownList ID="cmbLenguaje" runat="server" />
+    <asp:TextBox ID="txtName" runat="server" />
+    <asp:RequiredFieldValidator ID="rfvName" runat="server" ControlToValidate="txtName" />
+    <asp:TextBox ID="txtDescripcionEs" runat="server" />
+    <asp:RequiredFieldValidator ID="reqDescripcion" runat="server" ControlToValidate="txtDescripcionEs" />
+    <asp:DropDownList ID="cmbAnexo" runat="server" />
+    <asp:CompareValidator ID="compAnexo" runat="server" ControlToValidate="cmbAnexo" Operator="DataTypeCheck" Type="String" />
+    <asp:DropDownList ID="cmbClasificacion" runat="server" />
+    <asp:DropDownList ID="cmbTipoTransporte" runat="server" />
+    <asp:CheckBoxList ID="chkDocConciliar" runat="server" />
+    <asp:CheckBox ID="chkActivo" runat="server" />
+    <asp:Button ID="btnAplicar" runat="server" OnClick="btnAplicar_Click" />
+    <asp:Button ID="btnBuscar" runat="server" OnClick="btnBuscar_Click" />
+    <asp:Label ID="lblMensajes" runat="server" />
+    <table id="tblEncabezado" runat="server"><tr><td></td></tr></table>
+    <asp:DataGrid ID="grdServicios" runat="server" OnItemCreated="grdServicios_ItemCreated" OnSelectedIndexChanged="grdServicios_SelectedIndexChanged" OnItemDataBound="grdServicios_ItemDataBound" OnPageIndexChanged="grdServicios_PageIndexChanged" AutoGenerateColumns="false">
+        <Columns>
+            <asp:ButtonColumn CommandName="Select" />
+            <asp:BoundColumn DataField="IdCatalog" />
+            <asp:BoundColumn DataField="ServiceNumber" />
+            <asp:BoundColumn DataField="Name" />
+            <asp:BoundColumn DataField="Description" />
+            <asp:BoundColumn DataField="AnnexType" />
+            <asp:BoundColumn DataField="IdAnnex" />
+            <asp:BoundColumn DataField="Active" />
+            <asp:BoundColumn DataField="Classification" />
+        </Columns>
+    </asp:DataGrid>
+    <asp:ValidationSummary ID="valCatalogos" runat="server" />
+    <asp:CustomValidator ID="custError" runat="server" />
+    <table><tr><td id="tdCeldaDer" runat="server"></td></tr></table>
+</form>
+</body>
+</html>

@@ -1,0 +1,44 @@
+<%@ Page Language="C#" AutoEventWireup="true" Inherits="SupplyTrack.Forms.Codigos" %>
+<%-- Codigos (module 21). --%>
+<!DOCTYPE html>
+<html>
+<head runat="server"><title>SupplyTrack</title></head>
+<body>
+<form id="Form1" runat="server">
+    <asp:ScriptManager ID="scriptManager1" runat="server" />
+    <asp:Label ID="lblCodigos" runat="server" />
+    <asp:Button ID="btnNuevo" runat="server" OnClick="btnNuevo_Click" />
+    <input type="button" id="btnCerrar" runat="server" />
+    <asp:UpdatePanel ID="udpFields" runat="server"><ContentTemplate></ContentTemplate></asp:UpdatePanel>
+    <asp:Label ID="lblCatalogo" runat="server" />
+    <asp:Label ID="lblNombreCatalogo" runat="server" />
+    <table><tr id="trPais" runat="server"><td></td></tr></table>
+    <asp:DropDownList ID="cboPais" runat="server" />
+    <asp:CompareValidator ID="compPais" runat="server" ControlToValidate="cboPais" Operator="DataTypeCheck" Type="String" />
+    <asp:TextBox ID="txtCodigo" runat="server" />
+    <asp:RequiredFieldValidator ID="reqCodigo" runat="server" ControlToValidate="txtCodigo" />
+    <asp:TextBox ID="txtNombre" runat="server" />
+    <asp:RequiredFieldValidator ID="reqNombre" runat="server" ControlToValidate="txtNombre" />
+    <asp:TextBox ID="txtDescripcion" runat="server" />
+    <asp:RequiredFieldValidator ID="reqDescripcion" runat="server" ControlToValidate="txtDescripcion" />
+    <asp:TextBox ID="txtName" runat="server" />
+    <asp:RequiredFieldValidator ID="reqName" runat="server" ControlToValidate="txtName" />
+    <asp:TextBox ID="txtDescription" runat="server" />
+    <asp:RequiredFieldValidator ID="reqDescription" runat="server" ControlToValidate="txtDescription" />
+    <asp:CheckBox ID="chkActivo" runat="server" />
+    <asp:Label ID="lblOfficialAnnex22" runat="server" />
+    <asp:CheckBox ID="chkOfficialAnnex22" runat="server" />
+    <asp:UpdatePanel ID="udpMessages" runat="server"><ContentTemplate></ContentTemplate></asp:UpdatePanel>
+    <asp:ValidationSummary ID="valCatalogos" runat="server" />
+    <asp:CustomValidator ID="cust" runat="server" />
+    <asp:Button ID="btnAplicar" runat="server" OnClick="btnAplicar_Click" />
+    <asp:Button ID="btnBuscar" runat="server" OnClick="btnBuscar_Click" />
+    <asp:UpdatePanel ID="udpGrid" runat="server" OnLoad="udpGrid_Load"><ContentTemplate></ContentTemplate></asp:UpdatePanel>
+    <asp:Label ID="lblResultado" runat="server" />
+    <asp:DataGrid ID="grdCodigos" runat="server" OnSelectedIndexChanged="grdCodigos_SelectedIndexChanged" OnItemCreated="grdCodigos_ItemCreated" />
+    <asp:Label ID="lblMsg" runat="server" />
+    <asp:Label ID="lblTipo" runat="server" />
+    <asp:RequiredFieldValidator ID="Requiredfieldvalidator2" runat="server" ControlToValidate="txtDescripcion" />
+</form>
+</body>
+</html>

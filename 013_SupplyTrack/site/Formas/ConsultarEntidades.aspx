@@ -1,0 +1,21 @@
+<%@ Page Language="C#" AutoEventWireup="true" Inherits="SupplyTrack.Formas.ConsultarEntidades" %>
+<%-- ConsultarEntidades (module 21). --%>
+<!DOCTYPE html>
+<html>
+<head runat="server"><title>SupplyTrack</title></head>
+<body>
+<form id="Form1" runat="server">
+    <table><tr><td id="tdCeldaIzq" runat="server"></td></tr></table>
+    <table><tr id="trTitulo" runat="server"><td></td></tr></table>
+    <table><tr id="trInterface" runat="server"><td></td></tr></table>
+    <input type="button" id="lnkNuevo" runat="server" />
+    <input type="button" id="lnkConsultar" runat="server" />
+    <table><tr><td id="tdCeldaDer" runat="server"></td></tr></table>
+    <asp:Label ID="LabelSubtitulo" runat="server" />
+    <asp:Label ID="lblTitulo" runat="server" />
+    <input type="button" id="btnNuevo" runat="server" />
+    <input type="button" id="btnConsultar" runat="server" />
+    <asp:Label ID="lblError" runat="server" />
+</form>
+</body>
+</html>

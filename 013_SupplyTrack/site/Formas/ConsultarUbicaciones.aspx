@@ -1,0 +1,20 @@
+<%@ Page Language="C#" AutoEventWireup="true" MasterPageFile="~/Masters/MasterDefault.master" Inherits="SupplyTrack.Formas.ConsultarUbicaciones" %>
+<%@ Register TagPrefix="obougrid" Namespace="Obout.Grid" Assembly="Obout" %>
+<%-- ConsultarUbicaciones (module 21). --%>
+<asp:Content ID="Content1" ContentPlaceHolderID="ContentPlaceHolder1" runat="server">
+    <asp:ScriptManager ID="scriptManager" runat="server" />
+    <asp:Button ID="btnClearFields" runat="server" OnClick="btnClearFields_Click" />
+    <asp:UpdatePanel ID="updParameters" runat="server"><ContentTemplate></ContentTemplate></asp:UpdatePanel>
+    <asp:TextBox ID="txtNumero" runat="server" />
+    <asp:TextBox ID="txtRazonSocial" runat="server" />
+    <asp:TextBox ID="txtDescripcion" runat="server" />
+    <asp:TextBox ID="txtCiudad" runat="server" />
+    <asp:TextBox ID="txtEstado" runat="server" />
+    <asp:TextBox ID="txtPais" runat="server" />
+    <asp:UpdatePanel ID="updResults" runat="server"><ContentTemplate></ContentTemplate></asp:UpdatePanel>
+    <asp:CustomValidator ID="custError" runat="server" />
+    <asp:ValidationSummary ID="ValidationSummary1" runat="server" />
+    <asp:Label ID="lblMensajes" runat="server" />
+    <asp:Button ID="btnBuscar" runat="server" OnClick="btnBuscar_Click" />
+    <obougrid:Grid ID="grdUbicaciones" runat="server" />
+</asp:Content>

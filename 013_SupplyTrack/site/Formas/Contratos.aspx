@@ -1,0 +1,60 @@
+<%@ Page Language="C#" AutoEventWireup="true" Inherits="SupplyTrack.Forms.Contratos" %>
+<%@ Register TagPrefix="uc" TagName="SupplyTrackAutocompleteAdd" Src="~/WEB/UserControls/SupplyTrackAutocompleteAdd.ascx" %>
+<%@ Register TagPrefix="dramcale" Namespace="DrameTec.Calendar2" Assembly="DrameTec" %>
+<%@ Register TagPrefix="ajax" Namespace="AjaxControlToolkit" Assembly="AjaxControlToolkit" %>
+<%-- Contratos (module 21). --%>
+<!DOCTYPE html>
+<html>
+<head runat="server"><title>SupplyTrack</title></head>
+<body>
+<form id="Form1" runat="server">
+    <asp:ScriptManager ID="scriptManager" runat="server" />
+    <asp:CompareValidator ID="compFechaInicial" runat="server" ControlToValidate="txtFechaInicial" Operator="DataTypeCheck" Type="String" />
+    <asp:Button ID="btnNuevo" runat="server" OnClick="btnNuevo_Click" />
+    <asp:Button ID="btnClearFields" runat="server" OnClick="btnClearFields_Click" />
+    <asp:UpdatePanel ID="updData" runat="server"><ContentTemplate></ContentTemplate></asp:UpdatePanel>
+    <asp:Label ID="lblTipoEntidad" runat="server" />
+    <asp:Label ID="lblRazonSocial" runat="server" />
+    <asp:TextBox ID="txtNumero" runat="server" />
+    <asp:RequiredFieldValidator ID="reqNumero" runat="server" ControlToValidate="txtNumero" />
+    <uc:SupplyTrackAutocompleteAdd ID="txtAutoCompBuyer" runat="server" />
+    <asp:DropDownList ID="cmbIncoterm" runat="server" />
+    <table><tr id="trEntregado" runat="server"><td></td></tr></table>
+    <table><tr id="trTipoEntidad" runat="server"><td></td></tr></table>
+    <asp:DropDownList ID="cmbTipoEntidad" runat="server" />
+    <table><tr id="trEntidad" runat="server"><td></td></tr></table>
+    <asp:Label ID="lblEntidad" runat="server" />
+    <input type="text" id="txtProveedor" runat="server" />
+    <asp:Button ID="btnDetalleProveedor" runat="server" />
+    <input type="button" id="btnProveedores" runat="server" />
+    <table><tr id="trUbicaciones" runat="server"><td></td></tr></table>
+    <asp:DropDownList ID="cmbUbicacionesCompania" runat="server" />
+    <asp:DropDownList ID="cmbFormaPago" runat="server" />
+    <asp:DropDownList ID="cmbMoneda" runat="server" />
+    <asp:TextBox ID="txtFechaInicial" runat="server" />
+    <dramcale:Calendar ID="cldInitialDate" runat="server" />
+    <ajax:MaskedEditExtender ID="meeInitialDate" runat="server" />
+    <asp:RequiredFieldValidator ID="reqFechaInicial" runat="server" ControlToValidate="txtFechaInicial" />
+    <ajax:MaskedEditValidator ID="mevInitialDate" runat="server" />
+    <asp:TextBox ID="txtFechaFinal" runat="server" />
+    <dramcale:Calendar ID="cldFinalDate" runat="server" />
+    <ajax:MaskedEditExtender ID="meeFinalDate" runat="server" />
+    <asp:RequiredFieldValidator ID="reqFechaFinal" runat="server" ControlToValidate="txtFechaFinal" />
+    <ajax:MaskedEditValidator ID="mevFinalDate" runat="server" />
+    <asp:CompareValidator ID="compFechaFinal" runat="server" ControlToValidate="txtFechaFinal" Operator="DataTypeCheck" Type="String" />
+    <asp:CheckBox ID="chkActivo" runat="server" />
+    <asp:Label ID="lbltype" runat="server" />
+    <asp:RadioButton ID="rdbBusinnes" runat="server" />
+    <asp:RadioButton ID="rdbCorporate" runat="server" />
+    <asp:UpdatePanel ID="udpButtons" runat="server"><ContentTemplate></ContentTemplate></asp:UpdatePanel>
+    <asp:ValidationSummary ID="valTabulador" runat="server" />
+    <asp:CustomValidator ID="cust" runat="server" />
+    <asp:Button ID="btnAplicar" runat="server" OnClick="btnAplicar_Click" />
+    <asp:Button ID="btnBuscar" runat="server" OnClick="btnBuscar_Click" />
+    <asp:UpdatePanel ID="updGrid" runat="server"><ContentTemplate></ContentTemplate></asp:UpdatePanel>
+    <asp:Label ID="lblResultado" runat="server" />
+    <table id="tblContracts" runat="server"><tr><td></td></tr></table>
+    <asp:DataGrid ID="grdContratos" runat="server" OnSelectedIndexChanged="grdContratos_SelectedIndexChanged" OnItemCreated="grdContratos_ItemCreated" />
+</form>
+</body>
+</html>

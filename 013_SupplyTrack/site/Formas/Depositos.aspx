@@ -1,0 +1,74 @@
+<%@ Page Language="C#" AutoEventWireup="true" MasterPageFile="~/Masters/MasterDefault.master" Inherits="SupplyTrack.Formas.Depositos" %>
+<%@ Register TagPrefix="dramcale" Namespace="DrameTec.Calendar2" Assembly="DrameTec" %>
+<%@ Register TagPrefix="ajax" Namespace="AjaxControlToolkit" Assembly="AjaxControlToolkit" %>
+<%@ Register TagPrefix="dramwind" Namespace="DrameTec.Window" Assembly="DrameTec" %>
+<%-- Depositos (module 21). --%>
+<asp:Content ID="Content1" ContentPlaceHolderID="ContentPlaceHolder1" runat="server">
+    <asp:ScriptManager ID="scriptManager1" runat="server" />
+    <table><tr><td id="tdCeldaIzq" runat="server"></td></tr></table>
+    <asp:UpdatePanel ID="udpFields" runat="server" OnLoad="udpFields_Load"><ContentTemplate></ContentTemplate></asp:UpdatePanel>
+    <asp:Button ID="btnNuevo" runat="server" OnClick="btnNuevo_Click" />
+    <asp:Button ID="ButtonConsultar" runat="server" OnClick="ButtonConsultar_Click" />
+    <asp:Button ID="btnClearFields" runat="server" OnClick="btnClearFields_Click" />
+    <input type="hidden" id="txtIdCuenta" runat="server" />
+    <input type="text" id="txtCuenta" runat="server" />
+    <asp:Button ID="btnConsultarCuenta" runat="server" OnClick="btnConsultarCuenta_Click" />
+    <input type="button" id="btnConsultarCuentas" runat="server" />
+    <asp:RequiredFieldValidator ID="reqCuenta" runat="server" ControlToValidate="txtCuenta" />
+    <asp:DropDownList ID="cboTipo" runat="server" />
+    <asp:CompareValidator ID="compTipo" runat="server" ControlToValidate="cboTipo" Operator="DataTypeCheck" Type="String" />
+    <asp:Label ID="lblBanco" runat="server" />
+    <asp:TextBox ID="txtReferencia" runat="server" />
+    <asp:RequiredFieldValidator ID="reqReferencia" runat="server" ControlToValidate="txtReferencia" />
+    <asp:Label ID="lblSucursal" runat="server" />
+    <table id="tblFechaHora" runat="server"><tr><td></td></tr></table>
+    <asp:TextBox ID="txtFecha" runat="server" />
+    <dramcale:Calendar ID="calFecha" runat="server" />
+    <ajax:MaskedEditExtender ID="meeDate" runat="server" />
+    <ajax:MaskedEditValidator ID="mevDate" runat="server" />
+    <asp:TextBox ID="txtHora" runat="server" />
+    <table id="tblRangoFechas" runat="server"><tr><td></td></tr></table>
+    <asp:TextBox ID="txtFromDate" runat="server" />
+    <dramcale:Calendar ID="CalendarFromDate" runat="server" />
+    <asp:CompareValidator ID="CompareFromDate" runat="server" ControlToValidate="txtFromDate" Operator="DataTypeCheck" Type="String" />
+    <ajax:MaskedEditExtender ID="MaskEditFromDate" runat="server" />
+    <ajax:MaskedEditValidator ID="MaskedEditValidFromDate" runat="server" />
+    <asp:TextBox ID="txtToDate" runat="server" />
+    <dramcale:Calendar ID="CalendarToDate" runat="server" />
+    <asp:CompareValidator ID="CompareToDate" runat="server" ControlToValidate="txtToDate" Operator="DataTypeCheck" Type="String" />
+    <ajax:MaskedEditExtender ID="MaskedEditToDate" runat="server" />
+    <ajax:MaskedEditValidator ID="MaskedEditValidToDate" runat="server" />
+    <asp:RequiredFieldValidator ID="reqFecha" runat="server" ControlToValidate="txtFecha" />
+    <asp:CompareValidator ID="compFecha" runat="server" ControlToValidate="txtFecha" Operator="DataTypeCheck" Type="String" />
+    <asp:RequiredFieldValidator ID="reqHora" runat="server" ControlToValidate="txtHora" />
+    <asp:RegularExpressionValidator ID="regHora" runat="server" ControlToValidate="txtHora" ValidationExpression=".*" />
+    <asp:Label ID="lblRazonSocial" runat="server" />
+    <asp:TextBox ID="txtImporte" runat="server" />
+    <asp:Label ID="lblMoneda" runat="server" />
+    <asp:RequiredFieldValidator ID="reqImporte" runat="server" ControlToValidate="txtImporte" />
+    <asp:CompareValidator ID="compImporte" runat="server" ControlToValidate="txtImporte" Operator="DataTypeCheck" Type="String" />
+    <asp:TextBox ID="txtConcepto" runat="server" />
+    <asp:RequiredFieldValidator ID="reqConcepto" runat="server" ControlToValidate="txtConcepto" />
+    <table><tr id="trImagen" runat="server"><td></td></tr></table>
+    <input type="button" id="btnImagen" runat="server" />
+    <asp:ValidationSummary ID="ValidationSummary" runat="server" />
+    <asp:CustomValidator ID="cust" runat="server" />
+    <asp:Button ID="btnAplicar" runat="server" OnClick="btnAplicar_Click" />
+    <asp:Button ID="btnBuscar" runat="server" OnClick="btnBuscar_Click" />
+    <asp:Button ID="btnEliminar" runat="server" OnClick="btnEliminar_Click" />
+    <asp:UpdatePanel ID="udpGrid" runat="server" OnLoad="udpGrid_Load"><ContentTemplate></ContentTemplate></asp:UpdatePanel>
+    <asp:Label ID="lblResultado" runat="server" />
+    <asp:Label ID="lblidmovimiento" runat="server" />
+    <div id="EncabezadoGrid" runat="server"></div>
+    <asp:DataGrid ID="grdDepositos" runat="server" OnSelectedIndexChanged="grdDepositos_SelectedIndexChanged" OnItemCreated="grdDepositos_ItemCreated" />
+    <asp:Label ID="lblMessage" runat="server" />
+    <asp:UpdatePanel ID="updMinBalanceReached" runat="server"><ContentTemplate></ContentTemplate></asp:UpdatePanel>
+    <dramwind:Dialog ID="popMinimumBalanceReached" runat="server" />
+    <asp:Label ID="lblHeaderMinimumBalancePopup" runat="server" />
+    <asp:Label ID="lblMinimumBalance" runat="server" />
+    <asp:Label ID="lblMinimumBalanceValue" runat="server" />
+    <asp:Label ID="lblCurrentBalance" runat="server" />
+    <asp:Label ID="lblCurrentBalanceValue" runat="server" />
+    <div id="lblProceso" runat="server"></div>
+    <table><tr><td id="tdCeldaDer" runat="server"></td></tr></table>
+</asp:Content>

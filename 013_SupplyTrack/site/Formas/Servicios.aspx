@@ -1,0 +1,36 @@
+<%@ Page Language="C#" AutoEventWireup="true" Inherits="SupplyTrack.Formas.Servicios" %>
+<%-- Servicios (module 21). --%>
+<!DOCTYPE html>
+<html>
+<head runat="server"><title>SupplyTrack</title></head>
+<body>
+<form id="Form1" runat="server">
+    <asp:ScriptManager ID="scriptManager" runat="server" />
+    <asp:ValidationSummary ID="valServicios" runat="server" />
+    <asp:Button ID="btnNuevo" runat="server" OnClick="btnNuevo_Click" />
+    <asp:Button ID="btnClearFields" runat="server" OnClick="btnClearFields_Click" />
+    <input type="button" id="btnCerrar" runat="server" />
+    <asp:UpdatePanel ID="updData" runat="server"><ContentTemplate></ContentTemplate></asp:UpdatePanel>
+    <asp:Label ID="lblRazonSocial" runat="server" />
+    <asp:DropDownList ID="cboTipoTransporte" runat="server" />
+    <asp:CompareValidator ID="compTipoTransporte" runat="server" ControlToValidate="cboTipoTransporte" Operator="DataTypeCheck" Type="String" />
+    <asp:TextBox ID="txtEjecutivo" runat="server" />
+    <asp:RequiredFieldValidator ID="reqEjecutivo" runat="server" ControlToValidate="txtEjecutivo" />
+    <asp:TextBox ID="txtTelefono" runat="server" />
+    <asp:RequiredFieldValidator ID="reqTelefono" runat="server" ControlToValidate="txtTelefono" />
+    <asp:TextBox ID="txtEmail" runat="server" />
+    <asp:RequiredFieldValidator ID="reqEmail" runat="server" ControlToValidate="txtEmail" />
+    <asp:RegularExpressionValidator ID="regEmail" runat="server" ControlToValidate="txtEmail" ValidationExpression=".*" />
+    <asp:CheckBox ID="chkActivo" runat="server" />
+    <asp:Button ID="btnAplicar" runat="server" OnClick="btnAplicar_Click" />
+    <asp:Button ID="btnBuscar" runat="server" OnClick="btnBuscar_Click" />
+    <input type="hidden" id="txtIdServicio" runat="server" />
+    <asp:CustomValidator ID="cust" runat="server" />
+    <input type="hidden" id="txtBusqueda" runat="server" />
+    <asp:Label ID="lblResultado" runat="server" />
+    <asp:UpdatePanel ID="updGrid" runat="server"><ContentTemplate></ContentTemplate></asp:UpdatePanel>
+    <table id="tblServices" runat="server"><tr><td></td></tr></table>
+    <asp:DataGrid ID="grdServicios" runat="server" OnSelectedIndexChanged="grdServicios_SelectedIndexChanged" />
+</form>
+</body>
+</html>

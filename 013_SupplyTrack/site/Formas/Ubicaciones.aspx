@@ -1,0 +1,90 @@
+<%@ Page Language="C#" AutoEventWireup="true" MasterPageFile="~/Masters/MasterDefault.master" Inherits="SupplyTrack.Forms.Ubicaciones" %>
+<%@ Register TagPrefix="webc" Namespace="WebControlsEx" Assembly="WebControlsEx" %>
+<%@ Register TagPrefix="ajax" Namespace="AjaxControlToolkit" Assembly="AjaxControlToolkit" %>
+<%-- Ubicaciones (module 21). --%>
+<asp:Content ID="Content1" ContentPlaceHolderID="ContentPlaceHolder1" runat="server">
+    <asp:ScriptManager ID="ScriptManager1" runat="server" />
+    <asp:Button ID="btnNuevo" runat="server" OnClick="btnNuevo_Click" />
+    <asp:Button ID="btnClearFields" runat="server" OnClick="btnClearFields_Click" />
+    <input type="button" id="btnCerrar" runat="server" />
+    <asp:UpdatePanel ID="updData" runat="server"><ContentTemplate></ContentTemplate></asp:UpdatePanel>
+    <div id="workdiv1" runat="server"></div>
+    <div id="lblIndicacion" runat="server"></div>
+    <asp:Label ID="lblMensaje" runat="server" />
+    <asp:Label ID="lblTipoEntidad" runat="server" />
+    <asp:Label ID="lblRazonSocial" runat="server" />
+    <asp:DropDownList ID="cboTipoUbicacion" runat="server" />
+    <asp:CompareValidator ID="compTipoUbicacion" runat="server" ControlToValidate="cboTipoUbicacion" Operator="DataTypeCheck" Type="String" />
+    <asp:TextBox ID="txtNumero" runat="server" />
+    <asp:RequiredFieldValidator ID="RequiredFieldValidator1" runat="server" ControlToValidate="txtDomicilio" />
+    <asp:CheckBox ID="chkConsecutivo" runat="server" />
+    <asp:TextBox ID="txtDescripcion" runat="server" />
+    <asp:RequiredFieldValidator ID="reqDescripcion" runat="server" ControlToValidate="txtDescripcion" />
+    <asp:TextBox ID="txtDomicilio" runat="server" />
+    <asp:TextBox ID="txtStreet" runat="server" />
+    <asp:RequiredFieldValidator ID="rfvStreet" runat="server" ControlToValidate="txtStreet" />
+    <asp:TextBox ID="txtNumExt" runat="server" />
+    <asp:RequiredFieldValidator ID="rfvNumExt" runat="server" ControlToValidate="txtNumExt" />
+    <asp:TextBox ID="txtNumInt" runat="server" />
+    <asp:TextBox ID="txtNeighbord" runat="server" />
+    <asp:DropDownList ID="cboPais" runat="server" OnSelectedIndexChanged="cboPais_SelectedIndexChanged" />
+    <asp:CompareValidator ID="compPais" runat="server" ControlToValidate="cboPais" Operator="DataTypeCheck" Type="String" />
+    <asp:UpdatePanel ID="updStates" runat="server"><ContentTemplate></ContentTemplate></asp:UpdatePanel>
+    <asp:TextBox ID="txtEstado" runat="server" />
+    <asp:DropDownList ID="cboEstado" runat="server" OnSelectedIndexChanged="cboEstado_SelectedIndexChanged" />
+    <asp:RequiredFieldValidator ID="reqEstado" runat="server" ControlToValidate="txtEstado" />
+    <asp:UpdatePanel ID="updCities" runat="server"><ContentTemplate></ContentTemplate></asp:UpdatePanel>
+    <asp:DropDownList ID="cboCiudad" runat="server" />
+    <asp:CompareValidator ID="compCiudad" runat="server" ControlToValidate="cboCiudad" Operator="DataTypeCheck" Type="String" />
+    <asp:TextBox ID="txtCP" runat="server" />
+    <asp:DropDownList ID="cboAduana" runat="server" />
+    <webc:DropDownListEx ID="ddlTimeZone" runat="server" />
+    <asp:CheckBox ID="chkCanReceive" runat="server" OnCheckedChanged="chkCanReceive_CheckedChanged" />
+    <asp:CheckBox ID="chkNacional" runat="server" />
+    <table><tr id="trActivateYMS" runat="server"><td></td></tr></table>
+    <asp:CheckBox ID="chkActivateYMS" runat="server" />
+    <asp:TextBox ID="txtTimeLimit" runat="server" />
+    <ajax:MaskedEditExtender ID="meeHour" runat="server" />
+    <ajax:MaskedEditValidator ID="mevHour" runat="server" />
+    <asp:CheckBox ID="chkBank" runat="server" />
+    <table><tr id="trActivateWMS" runat="server"><td></td></tr></table>
+    <asp:CheckBox ID="chkActivateWMS" runat="server" OnCheckedChanged="chkActivateWMS_CheckedChanged" />
+    <asp:CheckBox ID="chkActivo" runat="server" />
+    <table><tr id="trAutomaticRelease" runat="server"><td></td></tr></table>
+    <asp:Label ID="lblRecintoFiscal" runat="server" />
+    <asp:CheckBox ID="chkRecintoFiscal" runat="server" />
+    <asp:CheckBox ID="chkAutoReleaseConfirmation" runat="server" />
+    <table><tr id="trInspection" runat="server"><td></td></tr></table>
+    <asp:CheckBox ID="chkInspection" runat="server" OnCheckedChanged="chkInspection_CheckedChanged" />
+    <input type="hidden" id="txtIdUbicacion" runat="server" />
+    <input type="hidden" id="paisentidad" runat="server" />
+    <asp:Button ID="btnAplicar" runat="server" OnClick="btnAplicar_Click" />
+    <asp:Button ID="btnSearch" runat="server" OnClick="btnSearch_Click" />
+    <asp:Button ID="btnInspection" runat="server" OnClick="btnInspection_Click" />
+    <asp:Button ID="btnYMS" runat="server" OnClick="btnYMS_Click" />
+    <asp:Button ID="btnWMS" runat="server" OnClick="btnWMS_Click" />
+    <asp:Button ID="btnStorehouse" runat="server" OnClick="btnStorehouse_Click" />
+    <asp:Button ID="btnAdministradores" runat="server" OnClick="btnAdministradores_Click" />
+    <input type="button" id="btnCaseta" runat="server" />
+    <asp:Button ID="btnMovementNotice" runat="server" />
+    <asp:Button ID="btnShipmentType" runat="server" />
+    <div id="lblLinkRegreso" runat="server"></div>
+    <asp:Label ID="lblMensajes1" runat="server" />
+    <asp:CustomValidator ID="cust" runat="server" />
+    <asp:UpdatePanel ID="updGrid" runat="server"><ContentTemplate></ContentTemplate></asp:UpdatePanel>
+    <table id="EncabezadoGrid" runat="server"><tr><td></td></tr></table>
+    <asp:DataGrid ID="grdUbicaciones" runat="server" OnSelectedIndexChanged="grdUbicaciones_SelectedIndexChanged" />
+    <asp:CheckBox ID="Checkbox1" runat="server" />
+    <input type="text" id="txtFechaFactura" runat="server" />
+    <div id="divmain" runat="server"></div>
+    <asp:TextBox ID="txtNombre" runat="server" />
+    <asp:DropDownList ID="cboTipoAdministrador" runat="server" />
+    <asp:TextBox ID="txtTelefono" runat="server" />
+    <asp:TextBox ID="txtEmail" runat="server" />
+    <asp:RequiredFieldValidator ID="reqFechaInicial" runat="server" ControlToValidate="txtFechaInicial" />
+    <asp:CompareValidator ID="compFechaFinal" runat="server" ControlToValidate="txtFechaFinal" Operator="DataTypeCheck" Type="String" />
+    <table><tr><td id="tdMenu" runat="server"></td></tr></table>
+    <table id="tblUbicaciones" runat="server"><tr><td></td></tr></table>
+    <input type="text" id="txtFechaInicial" runat="server" />
+    <input type="text" id="txtFechaFinal" runat="server" />
+</asp:Content>

@@ -1,0 +1,41 @@
+<%@ Page Language="C#" AutoEventWireup="true" MasterPageFile="~/Masters/MasterDefault.master" Inherits="SupplyTrack.Forms.Carriers" %>
+<%@ Register TagPrefix="uc" TagName="PageLayout" Src="~/WEB/Sections/PageLayout.ascx" %>
+<%-- Carriers (module 21). --%>
+<asp:Content ID="Content1" ContentPlaceHolderID="ContentPlaceHolder1" runat="server">
+    <asp:ScriptManager ID="scriptManager" runat="server" />
+    <uc:PageLayout ID="pageContent" runat="server" />
+    <table><tr><td id="tdCeldaIzq" runat="server"></td></tr></table>
+    <asp:Button ID="btnNuevo" runat="server" OnClick="btnNuevo_Click" />
+    <asp:Button ID="btnClearFields" runat="server" OnClick="btnClearFields_Click" />
+    <input type="button" id="btnCerrar" runat="server" OnServerClick="btnCerrar_ServerClick" />
+    <asp:UpdatePanel ID="udpData" runat="server"><ContentTemplate></ContentTemplate></asp:UpdatePanel>
+    <asp:TextBox ID="txtCarrier" runat="server" />
+    <asp:RequiredFieldValidator ID="RequiredFieldValidator1" runat="server" ControlToValidate="txtCarrier" />
+    <input type="hidden" id="txtIdCarrier" runat="server" />
+    <asp:ListBox ID="lstTiposTransportes" runat="server" />
+    <asp:Button ID="btnAgregar" runat="server" OnClick="btnAgregar_Click" />
+    <asp:Button ID="btnAgregarT" runat="server" OnClick="btnAgregarT_Click" />
+    <asp:Button ID="btnQuitar" runat="server" OnClick="btnQuitar_Click" />
+    <asp:ListBox ID="lstTiposTransporteCarrier" runat="server" />
+    <asp:TextBox ID="txtIATA" runat="server" />
+    <asp:DropDownList ID="cmbPaises" runat="server" />
+    <asp:TextBox ID="txtAduana" runat="server" />
+    <asp:TextBox ID="txtURL" runat="server" />
+    <asp:RegularExpressionValidator ID="RegularExpressionValidator1" runat="server" ControlToValidate="txtAduana" ValidationExpression=".*" />
+    <asp:TextBox ID="txtLogo" runat="server" />
+    <asp:CheckBox ID="chkActivo" runat="server" />
+    <table><tr><td id="tdLogo" runat="server"></td></tr></table>
+    <asp:ValidationSummary ID="valError" runat="server" />
+    <asp:Button ID="btnAplicar" runat="server" OnClick="btnAplicar_Click" />
+    <asp:Button ID="btnBuscar" runat="server" OnClick="btnBuscar_Click" />
+    <asp:Label ID="lblResultado" runat="server" />
+    <asp:UpdatePanel ID="udpGrid" runat="server"><ContentTemplate></ContentTemplate></asp:UpdatePanel>
+    <asp:DataGrid ID="grdCarriers" runat="server" OnSelectedIndexChanged="grdCarriers_SelectedIndexChanged" />
+    <div id="Div1" runat="server"></div>
+    <asp:CustomValidator ID="custError" runat="server" />
+    <table><tr><td id="tdCeldaDer" runat="server"></td></tr></table>
+    <table><tr><td id="tdMenu" runat="server"></td></tr></table>
+    <input type="file" id="File1" runat="server" />
+    <div id="lblProceso" runat="server"></div>
+    <div id="Div2" runat="server"></div>
+</asp:Content>

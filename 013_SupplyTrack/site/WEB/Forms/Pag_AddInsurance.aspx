@@ -1,0 +1,46 @@
+<%@ Page Language="C#" AutoEventWireup="true" MasterPageFile="~/Masters/MasterDefault.master" Inherits="SupplyTrack.WEB.Forms.Pag_AddInsurance" %>
+<%@ Register TagPrefix="webc" Namespace="WebControlsEx" Assembly="WebControlsEx" %>
+<%@ Register TagPrefix="dramcale" Namespace="DrameTec.Calendar2" Assembly="DrameTec" %>
+<%@ Register TagPrefix="obougrid" Namespace="Obout.Grid" Assembly="Obout" %>
+<%-- Pag_AddInsurance (module 21). --%>
+<asp:Content ID="Content1" ContentPlaceHolderID="ContentPlaceHolder1" runat="server">
+    <webc:DropDownListEx ID="DropDownListCurrency" runat="server" />
+    <asp:DropDownList ID="DropDownListInsuranceType" runat="server" />
+    <asp:Label ID="LabelError" runat="server" />
+    <asp:TextBox ID="TextBoxAmount" runat="server" />
+    <asp:TextBox ID="TextBoxDateTo" runat="server" />
+    <asp:TextBox ID="TextBoxDateFrom" runat="server" />
+    <asp:TextBox ID="TextBoxInsuranceDescription" runat="server" />
+    <asp:TextBox ID="TextBoxInsuranceNumber" runat="server" />
+    <asp:TextBox ID="TextBoxMinimum" runat="server" />
+    <asp:TextBox ID="TextBoxSupplier" runat="server" />
+    <asp:Button ID="btnAddToCoverage" runat="server" />
+    <asp:Button ID="btnApply" runat="server" />
+    <asp:Button ID="btnCreateSCMInvoice" runat="server" />
+    <asp:Button ID="btnDelete" runat="server" OnClick="btnDelete_Click" />
+    <asp:Button ID="btnNew" runat="server" />
+    <input type="button" id="btnOpenSearchSupplier" runat="server" />
+    <asp:Button ID="btnRemoveFromCoverage" runat="server" />
+    <asp:Button ID="btnSCMInvoice" runat="server" />
+    <asp:Button ID="btnSearch" runat="server" />
+    <asp:Button ID="btnValidateSupplier" runat="server" OnClick="btnValidateSupplier_Click" />
+    <dramcale:Calendar ID="calendarDateFrom" runat="server" />
+    <dramcale:Calendar ID="calendarDateTo" runat="server" />
+    <asp:CheckBoxList ID="cklIncoterms" runat="server" />
+    <asp:CompareValidator ID="cmvCurrency" runat="server" ControlToValidate="ddlCoverage" Operator="DataTypeCheck" Type="String" />
+    <asp:DropDownList ID="ddlCoverage" runat="server" />
+    <div id="divGlobalCoverage" runat="server"></div>
+    <div id="divInvoices" runat="server"></div>
+    <obougrid:Grid ID="grdCoveredInvoices" runat="server" />
+    <obougrid:Grid ID="grdNotCoveredInvoices" runat="server" />
+    <asp:GridView ID="grdSCMInvoice" runat="server" AutoGenerateColumns="true" OnRowDataBound="grdSCMInvoice_RowDataBound" />
+    <asp:HiddenField ID="hdnIdInsuranceSupplier" runat="server" />
+    <asp:Label ID="lblMinimum" runat="server" />
+    <asp:Label ID="lblSupplierName" runat="server" />
+    <asp:RadioButtonList ID="rblMaterialsInvoiceNationality" runat="server" />
+    <asp:RadioButtonList ID="rblMaterialsInvoiceType" runat="server" />
+    <asp:RadioButtonList ID="rdlAmountType" runat="server" />
+    <asp:RequiredFieldValidator ID="rfvMaterialsInvoiceNationality" runat="server" ControlToValidate="rblMaterialsInvoiceNationality" />
+    <asp:RequiredFieldValidator ID="rfvMaterialsInvoiceType" runat="server" ControlToValidate="rblMaterialsInvoiceType" />
+    <table><tr id="trCoverage" runat="server"><td></td></tr></table>
+</asp:Content>

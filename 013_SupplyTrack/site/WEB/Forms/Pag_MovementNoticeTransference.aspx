@@ -1,0 +1,19 @@
+<%@ Page Language="C#" AutoEventWireup="true" MasterPageFile="~/Masters/MasterDefault.master" Inherits="SupplyTrack.WEB.Forms.Pag_MovementNoticeTransference" %>
+<%@ Register TagPrefix="dramwind" Namespace="DrameTec.Window" Assembly="DrameTec" %>
+<%-- Pag_MovementNoticeTransference (module 21). --%>
+<asp:Content ID="Content1" ContentPlaceHolderID="ContentPlaceHolder1" runat="server">
+    <asp:Label ID="lblTitleDischargeForDestruction" runat="server" />
+    <asp:Label ID="Label1" runat="server" />
+    <asp:FileUpload ID="txtUploadFile" runat="server" />
+    <asp:RequiredFieldValidator ID="RequiredFieldValidatorUpload" runat="server" ControlToValidate="txtUploadFile" />
+    <asp:Label ID="Label2" runat="server" />
+    <asp:DropDownList ID="ddlFileType" runat="server" />
+    <asp:CompareValidator ID="CompareValidator3" runat="server" ControlToValidate="ddlFileType" Operator="DataTypeCheck" Type="String" />
+    <asp:Button ID="btnStartTransfer" runat="server" OnClick="btnStartTransfer_Click" />
+    <asp:CustomValidator ID="lblMessage" runat="server" />
+    <asp:Label ID="lblMensajes" runat="server" />
+    <dramwind:Dialog ID="dlgAduanas" runat="server" />
+    <asp:GridView ID="grdCustoms" runat="server" AutoGenerateColumns="true" OnRowDataBound="grdCustoms_RowDataBound" OnPageIndexChanging="grdCustoms_PageIndexChanging" />
+    <asp:Button ID="btnApplyMsg" runat="server" OnClick="btnApplyMsg_Click" />
+    <asp:Button ID="btnCancelMsg" runat="server" OnClick="btnCancelMsg_Click" />
+</asp:Content>

@@ -1,0 +1,21 @@
+<%@ Page Language="C#" AutoEventWireup="true" MasterPageFile="~/Masters/MasterDefault.master" Inherits="SupplyTrack.WEB.Forms.Pag_SearchCompaniesCorporate" %>
+<%-- Pag_SearchCompaniesCorporate (module 21). --%>
+<asp:Content ID="Content1" ContentPlaceHolderID="ContentPlaceHolder1" runat="server">
+    <asp:ScriptManager ID="ScriptManager1" runat="server" />
+    <asp:Label ID="lblTitle" runat="server" />
+    <asp:Button ID="btnNew" runat="server" OnClick="btnNew_Click" />
+    <asp:Button ID="btnClear" runat="server" OnClick="btnClear_Click" />
+    <asp:Label ID="lblCorporateNumber" runat="server" />
+    <asp:TextBox ID="txtCorporateNumber" runat="server" />
+    <asp:Label ID="lblNumberCompany" runat="server" />
+    <asp:TextBox ID="txtNumberNameCompany" runat="server" />
+    <asp:Label ID="lblCorporateName" runat="server" />
+    <asp:TextBox ID="txtCorporateName" runat="server" />
+    <asp:Label ID="lblCompanyName" runat="server" />
+    <asp:TextBox ID="txtCompanyName" runat="server" />
+    <asp:Label ID="lblActive" runat="server" />
+    <asp:CheckBox ID="chkActive" runat="server" />
+    <asp:Label ID="lblExceptions" runat="server" />
+    <asp:Button ID="btnSearch" runat="server" />
+    <asp:GridView ID="grdCorporateResult" runat="server" AutoGenerateColumns="true" OnItemCommand="grdCorporateResult_ItemCommand" />
+</asp:Content>

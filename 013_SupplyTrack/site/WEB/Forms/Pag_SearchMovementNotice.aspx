@@ -1,0 +1,34 @@
+<%@ Page Language="C#" AutoEventWireup="true" MasterPageFile="~/Masters/MasterDefault.master" Inherits="SupplyTrack.WEB.Forms.Pag_SearchMovementNotice" %>
+<%@ Register TagPrefix="dramcale" Namespace="DrameTec.Calendar2" Assembly="DrameTec" %>
+<%@ Register TagPrefix="ajax" Namespace="AjaxControlToolkit" Assembly="AjaxControlToolkit" %>
+<%@ Register TagPrefix="dramwind" Namespace="DrameTec.Window" Assembly="DrameTec" %>
+<%-- Pag_SearchMovementNotice (module 21). --%>
+<asp:Content ID="Content1" ContentPlaceHolderID="ContentPlaceHolder1" runat="server">
+    <asp:ScriptManager ID="ScriptManager" runat="server" />
+    <asp:Label ID="lblTitleDischargeForDestruction" runat="server" />
+    <asp:Button ID="btnNew" runat="server" OnClick="btnNew_Click" />
+    <asp:Button ID="btnClear" runat="server" OnClick="btnClear_Click" />
+    <asp:TextBox ID="txtFolioOfNotice" runat="server" />
+    <asp:Label ID="Label2" runat="server" />
+    <asp:TextBox ID="txtCreationDate" runat="server" />
+    <dramcale:Calendar ID="calCreationDate" runat="server" />
+    <ajax:MaskedEditExtender ID="meeInitialDate" runat="server" />
+    <asp:DropDownList ID="ddlOperationType" runat="server" />
+    <asp:Label ID="Label3" runat="server" />
+    <asp:DropDownList ID="ddlTransferType" runat="server" />
+    <asp:Label ID="Label1" runat="server" />
+    <asp:TextBox ID="txtControlNumber" runat="server" />
+    <asp:Button ID="btnSearch" runat="server" OnClick="btnSearch_Click" />
+    <asp:Label ID="lblRecords" runat="server" />
+    <asp:GridView ID="grdMovementNotices" runat="server" AutoGenerateColumns="true" OnRowDataBound="grdMovementNotices_OnRowDataBound" />
+    <asp:Label ID="lblMsgRespuesta" runat="server" />
+    <asp:Timer ID="timerRespuesta" runat="server" Ontick="timerRespuesta_tick" />
+    <table id="tblValidateGenerateFile" runat="server"><tr><td></td></tr></table>
+    <asp:CustomValidator ID="custError" runat="server" />
+    <asp:Button ID="btnValidate" runat="server" OnClick="btnValidate_Click" />
+    <asp:Button ID="btnGenerateFile" runat="server" OnClick="btnGenerateFile_Click" />
+    <dramwind:Dialog ID="dlgMovementType" runat="server" />
+    <asp:GridView ID="grdMovementType" runat="server" AutoGenerateColumns="true" OnRowDataBound="grdMovementType_RowDataBound" OnPageIndexChange="grdMovementType_PageIndexChange" />
+    <asp:Button ID="btnApplyMsg" runat="server" OnClick="btnApplyMsg_Click" />
+    <asp:Button ID="btnCancelMsg" runat="server" OnClick="btnCancelMsg_Click" />
+</asp:Content>

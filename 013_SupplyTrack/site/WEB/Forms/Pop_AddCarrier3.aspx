@@ -1,0 +1,15 @@
+<%@ Page Language="C#" AutoEventWireup="true" MasterPageFile="~/Masters/MasterDefault.master" Inherits="SupplyTrack.WEB.Forms.Pop_AddCarrier3" %>
+<%@ Register TagPrefix="obougrid" Namespace="Obout.Grid" Assembly="Obout" %>
+<%-- Pop_AddCarrier3 (module 21). --%>
+<asp:Content ID="Content1" ContentPlaceHolderID="ContentPlaceHolder1" runat="server">
+    <asp:Label ID="Label1" runat="server" />
+    <asp:Label ID="lblMessages" runat="server" />
+    <asp:TextBox ID="lblName" runat="server" />
+    <asp:RequiredFieldValidator ID="RequiredFieldValidator1" runat="server" ControlToValidate="lblShortName" />
+    <asp:TextBox ID="lblShortName" runat="server" />
+    <asp:RequiredFieldValidator ID="RequiredFieldValidator2" runat="server" ControlToValidate="lblShortName" />
+    <asp:TextBox ID="lblUrlPage" runat="server" />
+    <asp:RegularExpressionValidator ID="regPgWeb1" runat="server" ControlToValidate="lblUrlPage" ValidationExpression=".*" />
+    <asp:Button ID="Apply" runat="server" OnClick="Apply_Click" />
+    <obougrid:Grid ID="grdCarrier3" runat="server" />
+</asp:Content>

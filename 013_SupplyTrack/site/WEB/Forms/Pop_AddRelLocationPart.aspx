@@ -1,0 +1,58 @@
+<%@ Page Language="C#" AutoEventWireup="true" MasterPageFile="~/Masters/MasterDefault.master" Inherits="SupplyTrack.WEB.Forms.Pop_AddRelLocationPart" %>
+<%@ Register TagPrefix="ajax" Namespace="AjaxControlToolkit" Assembly="AjaxControlToolkit" %>
+<%-- Pop_AddRelLocationPart (module 21). --%>
+<asp:Content ID="Content1" ContentPlaceHolderID="ContentPlaceHolder1" runat="server">
+    <asp:ScriptManager ID="ScriptManager1" runat="server" />
+    <asp:UpdatePanel ID="udpRelLocationPart" runat="server"><ContentTemplate></ContentTemplate></asp:UpdatePanel>
+    <div id="lblTitulo" runat="server"></div>
+    <asp:HiddenField ID="nPart" runat="server" />
+    <asp:HiddenField ID="nModel" runat="server" />
+    <asp:HiddenField ID="idSupplier" runat="server" />
+    <asp:HiddenField ID="idCustomer" runat="server" />
+    <asp:HiddenField ID="idLocation" runat="server" />
+    <asp:Button ID="btnNew" runat="server" OnClick="btnNew_Click" />
+    <input type="button" id="btnCerrar" runat="server" />
+    <asp:Label ID="lblNumero" runat="server" />
+    <asp:Label ID="lblRNum" runat="server" />
+    <asp:Label ID="lblRazonSoc" runat="server" />
+    <asp:Label ID="lblRRazonSoc" runat="server" />
+    <asp:Label ID="lblNumUbicacion" runat="server" />
+    <asp:TextBox ID="txtNumUbicacion" runat="server" />
+    <asp:Button ID="btnValidateLocation" runat="server" OnClick="btnValidateLocation_Click" />
+    <input type="button" id="btnSearchDestinationLocation" runat="server" />
+    <asp:Label ID="lblTipo" runat="server" />
+    <asp:Label ID="lblRTipo" runat="server" />
+    <asp:Label ID="lblDomicilio" runat="server" />
+    <asp:Label ID="lblRDomicilio" runat="server" />
+    <asp:Label ID="lblCiudad" runat="server" />
+    <asp:Label ID="lblRCiudad" runat="server" />
+    <asp:Label ID="lblEstado" runat="server" />
+    <asp:Label ID="lblREstado" runat="server" />
+    <asp:Label ID="lblPais" runat="server" />
+    <asp:Label ID="lblRPais" runat="server" />
+    <asp:HiddenField ID="hdnDestinationId" runat="server" />
+    <asp:HiddenField ID="hdnDestinationLocationNumber" runat="server" />
+    <asp:HiddenField ID="hdnDestinationLocationId" runat="server" />
+    <asp:RadioButton ID="rdbParte" runat="server" OnCheckedChanged="rdbParte_CheckedChanged" />
+    <asp:RadioButton ID="rdbModelo" runat="server" OnCheckedChanged="rdbModelo_CheckedChanged" />
+    <asp:TextBox ID="txtNumParteModelo" runat="server" />
+    <asp:Button ID="btnValidatePartClient" runat="server" OnClick="btnValidatePartClient_Click" />
+    <input type="button" id="btnSearchPart" runat="server" />
+    <input type="button" id="btnSearchModel" runat="server" />
+    <asp:Button ID="btnValidatePartServer" runat="server" OnClick="btnValidatePartServer_Click" />
+    <asp:Label ID="lblMessage" runat="server" />
+    <asp:Label ID="lblTitle1" runat="server" />
+    <asp:Panel ID="pnlGrdProvsParte" runat="server" />
+    <asp:GridView ID="grdPartsSupplier" runat="server" AutoGenerateColumns="true" />
+    <asp:Panel ID="pnlGrdClientsModelo" runat="server" />
+    <asp:GridView ID="grdModelCustomer" runat="server" AutoGenerateColumns="true" />
+    <asp:Button ID="btnAplicar" runat="server" OnClick="btnAplicar_Click" />
+    <asp:Label ID="lblTitle2" runat="server" />
+    <asp:Panel ID="pnlGridParteUbicacion" runat="server" />
+    <asp:GridView ID="grdPartLocation" runat="server" AutoGenerateColumns="true" />
+    <asp:Panel ID="pnlGridModeloUbicacion" runat="server" />
+    <asp:GridView ID="grdModelLocation" runat="server" AutoGenerateColumns="true" />
+    <asp:Button ID="btnEliminar" runat="server" OnClick="btnEliminar_Click" />
+    <ajax:ModalPopupExtender ID="ModalProgress" runat="server" />
+    <asp:Panel ID="pnlPopup" runat="server" />
+</asp:Content>

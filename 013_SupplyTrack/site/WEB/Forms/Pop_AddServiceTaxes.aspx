@@ -1,0 +1,11 @@
+<%@ Page Language="C#" AutoEventWireup="true" MasterPageFile="~/Masters/MasterDefault.master" Inherits="SupplyTrack.WEB.Forms.Pop_AddServiceTaxes" %>
+<%@ Register TagPrefix="obougrid" Namespace="Obout.Grid" Assembly="Obout" %>
+<%-- Pop_AddServiceTaxes (module 21). --%>
+<asp:Content ID="Content1" ContentPlaceHolderID="ContentPlaceHolder1" runat="server">
+    <asp:Label ID="lblMsgError" runat="server" />
+    <obougrid:Grid ID="grdAddSupplierTaxes" runat="server" />
+    <obougrid:GridTemplate ID="SelectTax" runat="server" />
+    <obougrid:GridTemplate ID="TaxOverTaxNormalView" runat="server" />
+    <asp:Panel ID="pnlAddTaxes" runat="server" />
+    <input type="button" id="btnAddTaxesToDetail" runat="server" />
+</asp:Content>

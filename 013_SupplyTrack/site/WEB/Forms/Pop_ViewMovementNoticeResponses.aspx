@@ -1,0 +1,10 @@
+<%@ Page Language="C#" AutoEventWireup="true" MasterPageFile="~/Masters/MasterDefault.master" Inherits="SupplyTrack.WEB.Forms.Pop_ViewMovementNoticeResponses" %>
+<%-- Pop_ViewMovementNoticeResponses (module 21). --%>
+<asp:Content ID="Content1" ContentPlaceHolderID="ContentPlaceHolder1" runat="server">
+    <asp:Label ID="lblTitleViewResponseValidator" runat="server" />
+    <input type="button" id="btnClose" runat="server" />
+    <asp:Label ID="lblViewResponseValidatorFileName" runat="server" />
+    <asp:Label ID="lblViewResponseValidatorSendDate" runat="server" />
+    <asp:GridView ID="grdValidatorResponses" runat="server" AutoGenerateColumns="true" OnRowDataBound="grdValidatorResponses_RowDataBound" />
+    <asp:Label ID="lblErrorMessage" runat="server" />
+</asp:Content>

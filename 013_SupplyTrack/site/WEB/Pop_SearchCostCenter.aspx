@@ -1,0 +1,9 @@
+<%@ Page Language="C#" AutoEventWireup="true" MasterPageFile="~/Masters/MasterDefault.master" Inherits="SupplyTrack.Pop_SearchCostCenter" %>
+<%@ Register TagPrefix="obougrid" Namespace="Obout.Grid" Assembly="Obout" %>
+<%-- Pop_SearchCostCenter (module 21). --%>
+<asp:Content ID="Content1" ContentPlaceHolderID="ContentPlaceHolder1" runat="server">
+    <asp:ScriptManager ID="scriptManager1" runat="server" />
+    <div id="lblTitulo" runat="server"></div>
+    <asp:Label ID="lblExceptions" runat="server" />
+    <obougrid:Grid ID="grdCostCenter" runat="server" OnRebind="grdCostCenter_Rebind" OnUpdateCommand="grdCostCenter_UpdateCommand" OnInsertCommand="grdCostCenter_InsertCommand" />
+</asp:Content>

@@ -1,0 +1,30 @@
+<%@ Page Language="C#" AutoEventWireup="true" MasterPageFile="~/Masters/MasterDefault.master" Inherits="SupplyTrack.WEB.Reports.MovementNoticeReport" %>
+<%@ Register TagPrefix="uc" TagName="AbstractReport" Src="~/WEB/Controls/AbstractReport.ascx" %>
+<%@ Register TagPrefix="uc" TagName="SupplyTrackAutocompleteAdd" Src="~/WEB/UserControls/SupplyTrackAutocompleteAdd.ascx" %>
+<%@ Register TagPrefix="dramcale" Namespace="DrameTec.Calendar2" Assembly="DrameTec" %>
+<%@ Register TagPrefix="ajax" Namespace="AjaxControlToolkit" Assembly="AjaxControlToolkit" %>
+<%-- MovementNoticeReport (module 21). --%>
+<asp:Content ID="Content1" ContentPlaceHolderID="ContentPlaceHolder1" runat="server">
+    <asp:ScriptManager ID="ScriptManager1" runat="server" />
+    <uc:AbstractReport ID="AbstractReport1" runat="server" />
+    <asp:TextBox ID="txtFolioAviso" runat="server" />
+    <asp:TextBox ID="txtNoControl" runat="server" />
+    <uc:SupplyTrackAutocompleteAdd ID="txtUbicacionOrigen" runat="server" />
+    <uc:SupplyTrackAutocompleteAdd ID="txtUbicacionDestino" runat="server" />
+    <asp:TextBox ID="dtpFechaInicioN" runat="server" />
+    <dramcale:Calendar ID="calInitialDateN" runat="server" />
+    <ajax:MaskedEditExtender ID="meeInitialDateN" runat="server" />
+    <ajax:MaskedEditValidator ID="mevInitialDateN" runat="server" />
+    <asp:TextBox ID="dtpFechaFinN" runat="server" />
+    <dramcale:Calendar ID="calEndDateN" runat="server" />
+    <ajax:MaskedEditExtender ID="meeEndDateN" runat="server" />
+    <ajax:MaskedEditValidator ID="mevEndDateN" runat="server" />
+    <asp:TextBox ID="dtpFechaInicioL" runat="server" />
+    <dramcale:Calendar ID="calInitialDateL" runat="server" />
+    <ajax:MaskedEditExtender ID="meeInitialDateL" runat="server" />
+    <ajax:MaskedEditValidator ID="mevInitialDateL" runat="server" />
+    <asp:TextBox ID="dtpFechaFinL" runat="server" />
+    <dramcale:Calendar ID="calEndDateL" runat="server" />
+    <ajax:MaskedEditExtender ID="meeEndDateL" runat="server" />
+    <ajax:MaskedEditValidator ID="mevEndDateL" runat="server" />
+</asp:Content>

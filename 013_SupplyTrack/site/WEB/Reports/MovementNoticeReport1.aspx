@@ -1,0 +1,19 @@
+<%@ Page Language="C#" AutoEventWireup="true" MasterPageFile="~/Masters/MasterDefault.master" Inherits="SupplyTrack.WEB.Reports.MovementNoticeReport1" %>
+<%@ Register TagPrefix="uc" TagName="AbstractReport" Src="~/WEB/Controls/AbstractReport.ascx" %>
+<%@ Register TagPrefix="dramcale" Namespace="DrameTec.Calendar2" Assembly="DrameTec" %>
+<%@ Register TagPrefix="ajax" Namespace="AjaxControlToolkit" Assembly="AjaxControlToolkit" %>
+<%-- MovementNoticeReport1 (module 21). --%>
+<asp:Content ID="Content1" ContentPlaceHolderID="ContentPlaceHolder1" runat="server">
+    <asp:ScriptManager ID="ScriptManager1" runat="server" />
+    <uc:AbstractReport ID="AbstractReport1" runat="server" />
+    <asp:DropDownList ID="ddlOperationType" runat="server" />
+    <asp:TextBox ID="dtpFechaInicio" runat="server" />
+    <dramcale:Calendar ID="calInitialDate" runat="server" />
+    <ajax:MaskedEditExtender ID="meeInitialDate" runat="server" />
+    <ajax:MaskedEditValidator ID="mevInitialDate" runat="server" />
+    <asp:TextBox ID="dtpFechaFinal" runat="server" />
+    <dramcale:Calendar ID="calEndDate" runat="server" />
+    <ajax:MaskedEditExtender ID="meeEndDate" runat="server" />
+    <ajax:MaskedEditValidator ID="mevEndDate" runat="server" />
+    <asp:DropDownList ID="ddlTransferType" runat="server" />
+</asp:Content>
