@@ -975,7 +975,7 @@ BEGIN
     AND (numeroCorporativo IS NULL OR numeroCorporativo IN ('', '%') OR e.NumeroEntidad LIKE numeroCorporativo)
     AND (razonSocial IS NULL OR razonSocial IN ('', '%', '%%') OR e.RazonSocial LIKE razonSocial)
     AND (NombreCorto IS NULL OR NombreCorto IN ('', '%', '%%') OR e.NombreCorto LIKE NombreCorto)
-    AND (RFC IS NULL OR RFC = '' OR e.RFC = RFC)
+    AND (RFC IS NULL OR RFC IN ('', '%', '%%') OR e.RFC LIKE RFC)
     AND (tipo IS NULL OR tipo IN ('', 'X') OR e.Tipo = tipo)
     AND (activo IS NULL OR e.Activo = activo)
     AND (idPais IS NULL OR idPais <= 0 OR e.IdPais = idPais)

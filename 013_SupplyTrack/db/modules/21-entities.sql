@@ -151,3 +151,19 @@ CREATE TABLE IF NOT EXISTS ST_NumberPattern (
   StartNumber BIGINT NULL,
   Automatic TINYINT(1) NOT NULL DEFAULT 0
 );
+
+-- Business lines (giros, GT_CATALOGOS domain 49, as the entities page reads them)
+INSERT IGNORE INTO GT_CATALOGOS (IdCatalogo, IdDominio, Nombre, Name, Activo) VALUES
+  (210201, 49, 'Manufactura', 'Manufacturing', 1),
+  (210202, 49, 'Comercio', 'Trade', 1);
+
+-- Street addresses of entities and locations (AddressDAL)
+CREATE TABLE IF NOT EXISTS ST_Address (
+  IdAddress INT NOT NULL AUTO_INCREMENT PRIMARY KEY,
+  IdEntity INT NULL,
+  IdLocation INT NULL,
+  Street VARCHAR(200) NULL,
+  ExtNumber VARCHAR(20) NULL,
+  IntNumber VARCHAR(20) NULL,
+  Neighborhood VARCHAR(100) NULL
+);

@@ -15,7 +15,7 @@
     <asp:Button ID="bntNuevaBusqueda" runat="server" OnClick="bntNuevaBusqueda_Click" />
     <input type="button" id="btnClose" runat="server" />
     <asp:Label ID="lblError" runat="server" />
-    <table><tr id="trTipos" runat="server"><td></td></tr></table>
+    <table><tr id="trTipos" runat="server"><td>
     <asp:RadioButtonList ID="radlTiposEntidades" runat="server" OnSelectedIndexChanged="radlTiposEntidades_SelectedIndexChanged">
         <asp:ListItem Value="C" />
         <asp:ListItem Value="P" />
@@ -27,6 +27,7 @@
         <asp:ListItem Value="M" />
         <asp:ListItem Value="X" />
     </asp:RadioButtonList>
+    </td></tr></table>
     <asp:TextBox ID="txtNumeroEntidad" runat="server" />
     <asp:Label ID="lblNumeroEntidad" runat="server" />
     <asp:RequiredFieldValidator ID="reqNumeroEntidad" runat="server" ControlToValidate="txtNumeroEntidad" />
@@ -160,7 +161,7 @@
             <asp:BoundColumn DataField="NumeroEntidad" />
             <asp:BoundColumn DataField="NumeroCorporativo" />
             <asp:BoundColumn DataField="RazonSocial" />
-            <asp:BoundColumn DataField="URLLogo" />
+            <asp:BoundColumn />
             <asp:HyperLinkColumn DataNavigateUrlField="IDENTIDAD" DataNavigateUrlFormatString="Ubicaciones.aspx?IdEntidad={0}&amp;Refresh=0" />
             <asp:HyperLinkColumn />
             <asp:HyperLinkColumn />
