@@ -167,3 +167,40 @@ CREATE TABLE IF NOT EXISTS ST_Address (
   IntNumber VARCHAR(20) NULL,
   Neighborhood VARCHAR(100) NULL
 );
+
+-- Location types (GT_CATALOGOS domain 14, as the locations page reads them)
+INSERT IGNORE INTO GT_CATALOGOS (IdCatalogo, IdDominio, Nombre, Name, Activo) VALUES
+  (210301, 14, 'Planta', 'Plant', 1),
+  (210302, 14, 'Almacén', 'Warehouse', 1);
+
+DELIMITER //
+-- clsUbicacion.ConsultarNumeroUbicacion (the locations page): an entity's location of that number, if any
+CREATE OR REPLACE PROCEDURE GT_ConsultarNumeroUbicacion(IN IdEntidad INT, IN NumeroUbicacion VARCHAR(50))
+BEGIN
+  SELECT u.IdUbicacion, u.NumeroUbicacion FROM GT_UBICACIONES u
+  WHERE u.IdEntidad = IdEntidad AND u.NumeroUbicacion = NumeroUbicacion;
+END //
+
+-- clsUbicacion.Aplicar (the locations page): adds (IdUbicacion NULL) or changes an entity's location; returns its id
+CREATE OR REPLACE PROCEDURE GT_AplicarUbicaciones(IN IdUbicacion INT, IN IdTipoUbicacion INT, IN IdEntidad INT,
+  IN NumeroUbicacion VARCHAR(50), IN Descripcion VARCHAR(200), IN Domicilio VARCHAR(300), IN IdCiudad INT, IN Estado VARCHAR(100),
+  IN Ciudad VARCHAR(100), IN IdPais INT, IN IdEstado INT, IN CP VARCHAR(10), IN Activo TINYINT, IN Nacional TINYINT,
+  IN IdAduana INT, IN YMS TINYINT, IN WMS TINYINT, IN TimeLimit DATETIME, IN Bank TINYINT, IN CanReceive TINYINT,
+  IN IdTimeZone INT, IN Inspection TINYINT, IN AutoReleaseFinalConfirmation TINYINT, IN RecintoFiscal TINYINT)
+BEGIN
+  IF IdUbicacion IS NULL OR IdUbicacion <= 0 THEN
+    INSERT INTO GT_UBICACIONES (IdEntidad, IdTipoUbicacion, NumeroUbicacion, Descripcion, Domicilio, IdCiudad, Ciudad, IdEstado,
+      Estado, IdPais, CP, Activo, Nacional, IdAduana, YMS, WMS)
+    VALUES (IdEntidad, IdTipoUbicacion, NumeroUbicacion, Descripcion, Domicilio, IdCiudad, Ciudad, IdEstado, Estado, IdPais, CP,
+      IFNULL(Activo, 1), IFNULL(Nacional, 0), IdAduana, IFNULL(YMS, 0), IFNULL(WMS, 0));
+    SELECT LAST_INSERT_ID();
+  ELSE
+    UPDATE GT_UBICACIONES u SET u.IdTipoUbicacion = IdTipoUbicacion, u.NumeroUbicacion = NumeroUbicacion,
+      u.Descripcion = Descripcion, u.Domicilio = Domicilio, u.IdCiudad = IdCiudad, u.Ciudad = Ciudad, u.IdEstado = IdEstado,
+      u.Estado = Estado, u.IdPais = IdPais, u.CP = CP, u.Activo = IFNULL(Activo, u.Activo), u.Nacional = IFNULL(Nacional, 0),
+      u.IdAduana = IdAduana, u.YMS = IFNULL(YMS, 0), u.WMS = IFNULL(WMS, 0)
+    WHERE u.IdUbicacion = IdUbicacion;
+    SELECT IdUbicacion;
+  END IF;
+END //
+DELIMITER ;

@@ -44,8 +44,8 @@
     <table><tr id="trActivateYMS" runat="server"><td></td></tr></table>
     <asp:CheckBox ID="chkActivateYMS" runat="server" />
     <asp:TextBox ID="txtTimeLimit" runat="server" />
-    <ajax:MaskedEditExtender ID="meeHour" runat="server" />
-    <ajax:MaskedEditValidator ID="mevHour" runat="server" />
+    <ajax:MaskedEditExtender ID="meeHour" runat="server" TargetControlID="txtTimeLimit" Mask="99:99" MaskType="Time" />
+    <ajax:MaskedEditValidator ID="mevHour" runat="server" ControlToValidate="txtTimeLimit" ControlExtender="meeHour" />
     <asp:CheckBox ID="chkBank" runat="server" />
     <table><tr id="trActivateWMS" runat="server"><td></td></tr></table>
     <asp:CheckBox ID="chkActivateWMS" runat="server" OnCheckedChanged="chkActivateWMS_CheckedChanged" />
@@ -73,7 +73,41 @@
     <asp:CustomValidator ID="cust" runat="server" />
     <asp:UpdatePanel ID="updGrid" runat="server"><ContentTemplate></ContentTemplate></asp:UpdatePanel>
     <table id="EncabezadoGrid" runat="server"><tr><td></td></tr></table>
-    <asp:DataGrid ID="grdUbicaciones" runat="server" OnSelectedIndexChanged="grdUbicaciones_SelectedIndexChanged" />
+    <asp:DataGrid ID="grdUbicaciones" runat="server" OnSelectedIndexChanged="grdUbicaciones_SelectedIndexChanged" AutoGenerateColumns="false">
+        <Columns>
+            <asp:ButtonColumn CommandName="Select" />
+            <asp:BoundColumn DataField="NumeroUbicacion" />
+            <asp:TemplateColumn><ItemTemplate><asp:Label ID="lblActive" runat="server" Text='<%# Eval("Activo").ToString() == "1" || Eval("Activo").ToString() == "True" %>' /><asp:Label ID="lblAutoFinalConfirmation" runat="server" Text="False" /><asp:Label ID="lblNational" runat="server" /></ItemTemplate></asp:TemplateColumn>
+            <asp:BoundColumn DataField="Descripcion" />
+            <asp:BoundColumn />
+            <asp:BoundColumn />
+            <asp:BoundColumn DataField="IdUbicacion" />
+            <asp:BoundColumn />
+            <asp:BoundColumn DataField="Domicilio" />
+            <asp:BoundColumn />
+            <asp:BoundColumn DataField="Estado" />
+            <asp:BoundColumn />
+            <asp:BoundColumn DataField="CP" />
+            <asp:BoundColumn />
+            <asp:BoundColumn />
+            <asp:BoundColumn />
+            <asp:BoundColumn />
+            <asp:BoundColumn />
+            <asp:BoundColumn />
+            <asp:BoundColumn />
+            <asp:BoundColumn />
+            <asp:BoundColumn />
+            <asp:BoundColumn />
+            <asp:HyperLinkColumn />
+            <asp:HyperLinkColumn />
+            <asp:BoundColumn />
+            <asp:BoundColumn />
+            <asp:BoundColumn />
+            <asp:BoundColumn />
+            <asp:BoundColumn />
+            <asp:BoundColumn />
+        </Columns>
+    </asp:DataGrid>
     <asp:CheckBox ID="Checkbox1" runat="server" />
     <input type="text" id="txtFechaFactura" runat="server" />
     <div id="divmain" runat="server"></div>
