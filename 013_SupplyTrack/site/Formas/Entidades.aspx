@@ -163,9 +163,9 @@
             <asp:BoundColumn DataField="RazonSocial" />
             <asp:BoundColumn />
             <asp:HyperLinkColumn DataNavigateUrlField="IDENTIDAD" DataNavigateUrlFormatString="Ubicaciones.aspx?IdEntidad={0}&amp;Refresh=0" />
+            <asp:HyperLinkColumn DataNavigateUrlField="IDENTIDAD" DataNavigateUrlFormatString="Contratos.aspx?IdEntidad={0}" />
             <asp:HyperLinkColumn />
-            <asp:HyperLinkColumn />
-            <asp:HyperLinkColumn />
+            <asp:HyperLinkColumn DataNavigateUrlField="IDENTIDAD" DataNavigateUrlFormatString="Servicios.aspx?IdEntidad={0}" />
             <asp:BoundColumn DataField="IDENTIDAD" />
             <asp:BoundColumn DataField="Dir1" />
             <asp:BoundColumn DataField="Dir2" />
