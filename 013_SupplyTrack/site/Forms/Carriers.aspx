@@ -30,7 +30,19 @@
     <asp:Button ID="btnBuscar" runat="server" OnClick="btnBuscar_Click" />
     <asp:Label ID="lblResultado" runat="server" />
     <asp:UpdatePanel ID="udpGrid" runat="server"><ContentTemplate></ContentTemplate></asp:UpdatePanel>
-    <asp:DataGrid ID="grdCarriers" runat="server" OnSelectedIndexChanged="grdCarriers_SelectedIndexChanged" />
+    <asp:DataGrid ID="grdCarriers" runat="server" OnSelectedIndexChanged="grdCarriers_SelectedIndexChanged" AutoGenerateColumns="false">
+        <Columns>
+            <asp:ButtonColumn CommandName="Select" />
+            <asp:BoundColumn DataField="IdCatalogo" />
+            <asp:BoundColumn DataField="Nombre" />
+            <asp:BoundColumn DataField="StringVar1" />
+            <asp:BoundColumn DataField="StringVar2" />
+            <asp:BoundColumn DataField="StringVar3" />
+            <asp:BoundColumn />
+            <asp:BoundColumn DataField="Activo" />
+            <asp:BoundColumn DataField="Descripcion" />
+        </Columns>
+    </asp:DataGrid>
     <div id="Div1" runat="server"></div>
     <asp:CustomValidator ID="custError" runat="server" />
     <table><tr><td id="tdCeldaDer" runat="server"></td></tr></table>

@@ -1,0 +1,78 @@
+// Module 21 (entities, locations and other catalogues) through the running site: a supplier typed into the entities page is
+// kept with its street address and found by part of its name, then a location typed into its locations page is kept and
+// listed; a second supplier with the same short name gives the page's own message.
+using System.Collections.Generic;
+using MySqlConnector;
+using SupplyTrack.Tests.Start;
+using Xunit;
+
+namespace SupplyTrack.Tests.Modules
+{
+    [Collection("Site")]
+    public class Module21EntitiesTests
+    {
+        readonly SiteFixture site;
+
+        public Module21EntitiesTests(SiteFixture site)
+        {
+            this.site = site;
+        }
+
+        static object Scalar(string sql)
+        {
+            using (var db = new MySqlConnection(SiteFixture.Db))
+            {
+                db.Open();
+                return new MySqlCommand(sql, db).ExecuteScalar();
+            }
+        }
+
+        static Dictionary<string, string> Supplier(string number, string name, string shortName)
+        {
+            return new Dictionary<string, string> { { "txtNumeroEntidad", number }, { "txtRazonSocial", name },
+                { "txtNombreCorto", shortName }, { "txtRFC", "TST210101AAA" }, { "txtDir1", "Av. Prueba 21" },
+                { "txtStreet", "Av. Prueba" }, { "txtNumExt", "21" }, { "txtTelefono1", "8180002121" }, { "txtContacto", "Contacto 21" },
+                { "txtEmail", "t21@example.mx" }, { "cboGiros", "210201" }, { "chkActivo", "on" }, { "btnAplicar", "Aplicar" } };
+        }
+
+        [Fact]
+        public void SupplierIsAddedWithALocationAndFound()
+        {
+            Scalar("DELETE a FROM ST_Address a JOIN GT_ENTIDADES e ON e.IdEntidad = a.IdEntity WHERE e.NombreCorto = 'TST21'");
+            Scalar("DELETE u FROM GT_UBICACIONES u JOIN GT_ENTIDADES e ON e.IdEntidad = u.IdEntidad WHERE e.NombreCorto = 'TST21'");
+            Scalar("DELETE FROM GT_ENTIDADES WHERE NombreCorto = 'TST21'");
+            var c = new SiteClient(site);
+            c.Get("/Formas/Entidades.aspx?Tipo=P");
+            c.Post(Supplier("T21-01", "Proveedora de Prueba 21", "TST21"));
+            object id = Scalar("SELECT IdEntidad FROM GT_ENTIDADES WHERE NombreCorto = 'TST21' AND Tipo = 'P' AND NumeroEntidad = 'T21-01'");
+            Assert.NotNull(id);
+            Assert.Equal("Av. Prueba", Scalar("SELECT Street FROM ST_Address WHERE IdEntity = " + id));
+
+            c.Get("/Formas/Entidades.aspx?Tipo=P");
+            c.Post(new Dictionary<string, string> { { "txtRazonSocial", "de Prueba 21" }, { "chkActivo", "on" }, { "btnBuscar", "Buscar" } });
+            Assert.Contains("T21-01", c.Html);
+
+            c.Get("/Formas/Ubicaciones.aspx?IdEntidad=" + id + "&Refresh=0");
+            c.Post(new Dictionary<string, string> { { "txtNumero", "UB-21" }, { "cboTipoUbicacion", "210301" },
+                { "txtDescripcion", "Planta de prueba 21" }, { "txtDomicilio", "Carretera 21 km 1" }, { "txtStreet", "Carretera 21" },
+                { "txtNumExt", "1" }, { "txtEstado", "Nuevo Leon" }, { "chkActivo", "on" }, { "btnAplicar", "Aplicar" } });
+            Assert.Equal(1L, System.Convert.ToInt64(Scalar("SELECT COUNT(*) FROM GT_UBICACIONES WHERE IdEntidad = " + id +
+                " AND NumeroUbicacion = 'UB-21' AND Descripcion = 'Planta de prueba 21'")));
+            Assert.Contains("Planta de prueba 21", c.Html);
+        }
+
+        [Fact]
+        public void RepeatedShortNameGivesThePagesMessage()
+        {
+            Scalar("DELETE a FROM ST_Address a JOIN GT_ENTIDADES e ON e.IdEntidad = a.IdEntity WHERE e.NombreCorto = 'TST21B'");
+            Scalar("DELETE FROM GT_ENTIDADES WHERE NombreCorto = 'TST21B'");
+            var c = new SiteClient(site);
+            c.Get("/Formas/Entidades.aspx?Tipo=P");
+            c.Post(Supplier("T21-02", "Proveedora de Prueba 21 B", "TST21B"));
+            c.Get("/Formas/Entidades.aspx?Tipo=P");
+            c.Post(Supplier("T21-03", "Proveedora de Prueba 21 C", "TST21B"));
+            Assert.Matches("id=\"[^\"]*_cust\"[^>]*>[^<]+<", c.Html);
+            Assert.Equal(1L, System.Convert.ToInt64(Scalar("SELECT COUNT(*) FROM GT_ENTIDADES WHERE NombreCorto = 'TST21B'")));
+        }
+    }
+}
