@@ -205,3 +205,38 @@ BEGIN
   END IF;
 END //
 DELIMITER ;
+
+-- The catalogue entries an entity is related to (the entities page's sectors, GT_CATALOGOS domain 16)
+CREATE TABLE IF NOT EXISTS GT_CATALOGOSXENTIDAD (
+  IdEntidad INT NOT NULL,
+  IdCatalogo INT NOT NULL,
+  IdDominio INT NOT NULL,
+  PRIMARY KEY (IdEntidad, IdCatalogo)
+);
+
+DELIMITER //
+-- clsEntidad.EliminarRelacionesCatalogosXEntidad / InsertarCatalogoXEntidad (the entities page's sectors)
+CREATE OR REPLACE PROCEDURE GT_EliminarRelacionesCatalogosXEntidad(IN IdEntidad INT, IN IdDominio INT)
+BEGIN
+  DELETE FROM GT_CATALOGOSXENTIDAD WHERE GT_CATALOGOSXENTIDAD.IdEntidad = IdEntidad AND GT_CATALOGOSXENTIDAD.IdDominio = IdDominio;
+END //
+
+CREATE OR REPLACE PROCEDURE GT_InsertarCatalogoXEntidad(IN IdEntidad INT, IN IdCatalogo INT, IN IdDominio INT)
+BEGIN
+  INSERT IGNORE INTO GT_CATALOGOSXENTIDAD (IdEntidad, IdCatalogo, IdDominio) VALUES (IdEntidad, IdCatalogo, IdDominio);
+END //
+
+-- clsEntidad.ConsultarCatalogosXEntidades: the entries of a domain an entity is related to
+CREATE OR REPLACE PROCEDURE GT_ConsultarCatalogosXEntidades(IN IdEntidad INT, IN IdDominio INT)
+BEGIN
+  SELECT x.IdCatalogo, c.Nombre, c.Name FROM GT_CATALOGOSXENTIDAD x JOIN GT_CATALOGOS c ON c.IdCatalogo = x.IdCatalogo
+  WHERE x.IdEntidad = IdEntidad AND x.IdDominio = IdDominio;
+END //
+DELIMITER ;
+
+-- Entities' DUNS numbers (DUNSXEntidadDAL)
+CREATE TABLE IF NOT EXISTS ST_DUNSXEntidad (
+  IdDUNSXEntidad INT NOT NULL AUTO_INCREMENT PRIMARY KEY,
+  DUNS VARCHAR(20) NOT NULL,
+  IdEntidad INT NOT NULL
+);

@@ -191,7 +191,7 @@
             <asp:HyperLinkColumn />
             <asp:HyperLinkColumn />
             <asp:BoundColumn />
-            <asp:BoundColumn />
+            <asp:BoundColumn DataField="Productor" />
             <asp:BoundColumn DataField="NombreCorto" />
             <asp:BoundColumn />
             <asp:BoundColumn />
@@ -207,7 +207,7 @@
             <asp:BoundColumn />
             <asp:BoundColumn />
             <asp:BoundColumn />
-            <asp:BoundColumn />
+            <asp:BoundColumn DataField="IsDummy" />
         </Columns>
     </asp:DataGrid>
     <table><tr><td id="tdCeldaDer" runat="server"></td></tr></table>
