@@ -35,7 +35,20 @@
     <asp:Button ID="btnBuscar" runat="server" OnClick="btnBuscar_Click" />
     <asp:UpdatePanel ID="udpGrid" runat="server" OnLoad="udpGrid_Load"><ContentTemplate></ContentTemplate></asp:UpdatePanel>
     <asp:Label ID="lblResultado" runat="server" />
-    <asp:DataGrid ID="grdCodigos" runat="server" OnSelectedIndexChanged="grdCodigos_SelectedIndexChanged" OnItemCreated="grdCodigos_ItemCreated" />
+    <asp:DataGrid ID="grdCodigos" runat="server" OnSelectedIndexChanged="grdCodigos_SelectedIndexChanged" OnItemCreated="grdCodigos_ItemCreated" AutoGenerateColumns="false">
+        <Columns>
+            <asp:ButtonColumn CommandName="Select" />
+            <asp:BoundColumn />
+            <asp:BoundColumn />
+            <asp:BoundColumn />
+            <asp:BoundColumn />
+            <asp:BoundColumn />
+            <asp:BoundColumn />
+            <asp:BoundColumn />
+            <asp:BoundColumn />
+            <asp:BoundColumn />
+        </Columns>
+    </asp:DataGrid>
     <asp:Label ID="lblMsg" runat="server" />
     <asp:Label ID="lblTipo" runat="server" />
     <asp:RequiredFieldValidator ID="Requiredfieldvalidator2" runat="server" ControlToValidate="txtDescripcion" />

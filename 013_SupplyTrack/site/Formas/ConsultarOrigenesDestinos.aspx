@@ -4,6 +4,17 @@
     <input type="button" id="btnNuevo" runat="server" />
     <asp:Label ID="lblMensajes" runat="server" />
     <table id="EncabezadoGrid" runat="server"><tr><td></td></tr></table>
-    <asp:DataGrid ID="grdOrigenesDestinos" runat="server" OnSelectedIndexChanged="grdOrigenesDestinos_SelectedIndexChanged" />
+    <asp:DataGrid ID="grdOrigenesDestinos" runat="server" OnSelectedIndexChanged="grdOrigenesDestinos_SelectedIndexChanged" AutoGenerateColumns="false">
+        <Columns>
+            <asp:BoundColumn />
+            <asp:BoundColumn />
+            <asp:BoundColumn />
+            <asp:BoundColumn />
+            <asp:ButtonColumn CommandName="Select" />
+            <asp:BoundColumn />
+            <asp:BoundColumn />
+            <asp:BoundColumn />
+        </Columns>
+    </asp:DataGrid>
     <asp:CustomValidator ID="cust" runat="server" />
 </asp:Content>

@@ -54,7 +54,20 @@
     <asp:UpdatePanel ID="updGrid" runat="server"><ContentTemplate></ContentTemplate></asp:UpdatePanel>
     <asp:Label ID="lblResultado" runat="server" />
     <table id="tblContracts" runat="server"><tr><td></td></tr></table>
-    <asp:DataGrid ID="grdContratos" runat="server" OnSelectedIndexChanged="grdContratos_SelectedIndexChanged" OnItemCreated="grdContratos_ItemCreated" />
+    <asp:DataGrid ID="grdContratos" runat="server" OnSelectedIndexChanged="grdContratos_SelectedIndexChanged" OnItemCreated="grdContratos_ItemCreated" AutoGenerateColumns="false">
+        <Columns>
+            <asp:ButtonColumn CommandName="Select" />
+            <asp:BoundColumn />
+            <asp:BoundColumn />
+            <asp:BoundColumn />
+            <asp:BoundColumn />
+            <asp:BoundColumn />
+            <asp:BoundColumn />
+            <asp:BoundColumn />
+            <asp:BoundColumn />
+            <asp:BoundColumn />
+        </Columns>
+    </asp:DataGrid>
 </form>
 </body>
 </html>

@@ -60,7 +60,25 @@
     <asp:Label ID="lblResultado" runat="server" />
     <asp:Label ID="lblidmovimiento" runat="server" />
     <div id="EncabezadoGrid" runat="server"></div>
-    <asp:DataGrid ID="grdDepositos" runat="server" OnSelectedIndexChanged="grdDepositos_SelectedIndexChanged" OnItemCreated="grdDepositos_ItemCreated" />
+    <asp:DataGrid ID="grdDepositos" runat="server" OnSelectedIndexChanged="grdDepositos_SelectedIndexChanged" OnItemCreated="grdDepositos_ItemCreated" AutoGenerateColumns="false">
+        <Columns>
+            <asp:ButtonColumn CommandName="Select" />
+            <asp:BoundColumn />
+            <asp:BoundColumn />
+            <asp:BoundColumn />
+            <asp:BoundColumn />
+            <asp:BoundColumn />
+            <asp:BoundColumn />
+            <asp:BoundColumn />
+            <asp:BoundColumn />
+            <asp:BoundColumn />
+            <asp:BoundColumn />
+            <asp:BoundColumn />
+            <asp:BoundColumn />
+            <asp:BoundColumn />
+            <asp:BoundColumn />
+        </Columns>
+    </asp:DataGrid>
     <asp:Label ID="lblMessage" runat="server" />
     <asp:UpdatePanel ID="updMinBalanceReached" runat="server"><ContentTemplate></ContentTemplate></asp:UpdatePanel>
     <dramwind:Dialog ID="popMinimumBalanceReached" runat="server" />

@@ -30,7 +30,18 @@
     <asp:Label ID="lblResultado" runat="server" />
     <asp:UpdatePanel ID="updGrid" runat="server"><ContentTemplate></ContentTemplate></asp:UpdatePanel>
     <table id="tblServices" runat="server"><tr><td></td></tr></table>
-    <asp:DataGrid ID="grdServicios" runat="server" OnSelectedIndexChanged="grdServicios_SelectedIndexChanged" />
+    <asp:DataGrid ID="grdServicios" runat="server" OnSelectedIndexChanged="grdServicios_SelectedIndexChanged" AutoGenerateColumns="false">
+        <Columns>
+            <asp:ButtonColumn CommandName="Select" />
+            <asp:BoundColumn />
+            <asp:BoundColumn />
+            <asp:BoundColumn />
+            <asp:BoundColumn />
+            <asp:BoundColumn />
+            <asp:BoundColumn />
+            <asp:BoundColumn />
+        </Columns>
+    </asp:DataGrid>
 </form>
 </body>
 </html>

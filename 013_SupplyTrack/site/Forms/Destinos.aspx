@@ -44,7 +44,24 @@
     <div id="lblProceso" runat="server"></div>
     <div id="EncabezadoGrid" runat="server"></div>
     <table id="tblGrid" runat="server"><tr><td></td></tr></table>
-    <asp:DataGrid ID="grdDestinos" runat="server" OnSelectedIndexChanged="grdDestinos_SelectedIndexChanged" />
+    <asp:DataGrid ID="grdDestinos" runat="server" OnSelectedIndexChanged="grdDestinos_SelectedIndexChanged" AutoGenerateColumns="false">
+        <Columns>
+            <asp:ButtonColumn CommandName="Select" />
+            <asp:BoundColumn />
+            <asp:BoundColumn />
+            <asp:BoundColumn />
+            <asp:BoundColumn />
+            <asp:BoundColumn />
+            <asp:BoundColumn />
+            <asp:BoundColumn />
+            <asp:BoundColumn />
+            <asp:BoundColumn />
+            <asp:BoundColumn />
+            <asp:BoundColumn />
+            <asp:BoundColumn />
+            <asp:BoundColumn />
+        </Columns>
+    </asp:DataGrid>
     <table><tr><td id="tdCeldaDer" runat="server"></td></tr></table>
     <asp:HiddenField ID="hdnIdPais" runat="server" />
     <asp:HiddenField ID="hdnPuerto" runat="server" />
