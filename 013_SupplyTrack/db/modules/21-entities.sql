@@ -240,3 +240,59 @@ CREATE TABLE IF NOT EXISTS ST_DUNSXEntidad (
   DUNS VARCHAR(20) NOT NULL,
   IdEntidad INT NOT NULL
 );
+
+-- An entity's contracts (clsContrato): number, dates, buyer, incoterm, payment form and currency
+CREATE TABLE IF NOT EXISTS ST_Contratos (
+  IdContrato INT NOT NULL AUTO_INCREMENT PRIMARY KEY,
+  IdEntidad INT NOT NULL,
+  Numero VARCHAR(50) NOT NULL,
+  FechaInicial DATETIME NULL,
+  FechaFinal DATETIME NULL,
+  Activo TINYINT(1) NOT NULL DEFAULT 1,
+  Comprador VARCHAR(50) NULL,
+  IdIncoterm INT NULL,
+  IdFormaPago INT NULL,
+  IdMoneda INT NULL
+);
+
+DELIMITER //
+-- clsContrato.Consultar: an entity's contracts by number (a prefix) and dates
+CREATE OR REPLACE PROCEDURE ST_ConsultarContratos(IN idEntidad INT, IN numero VARCHAR(50), IN fechaInicial DATETIME,
+  IN fechaFinal DATETIME, IN activo TINYINT, IN culture VARCHAR(10))
+BEGIN
+  SELECT c.IdContrato, c.IdEntidad, c.Numero, DATE_FORMAT(c.FechaInicial, '%d/%m/%Y') AS FechaInicial,
+         DATE_FORMAT(c.FechaFinal, '%d/%m/%Y') AS FechaFinal, c.Activo, c.Comprador, c.IdIncoterm, c.IdFormaPago, c.IdMoneda
+  FROM ST_Contratos c
+  WHERE (idEntidad IS NULL OR c.IdEntidad = idEntidad)
+    AND (numero IS NULL OR numero IN ('', '%') OR c.Numero LIKE numero)
+    AND (fechaInicial IS NULL OR c.FechaInicial >= fechaInicial)
+    AND (fechaFinal IS NULL OR c.FechaFinal <= fechaFinal)
+    AND (activo IS NULL OR c.Activo = activo)
+  ORDER BY c.Numero;
+END //
+
+-- clsContrato.Aplicar: adds (idContrato NULL) or changes a contract (the page gives the dates as yyyyMMdd); returns its id
+CREATE OR REPLACE PROCEDURE ST_AplicarContratos(IN idContrato INT, IN idEntidad INT, IN numero VARCHAR(50), IN fechaInicial VARCHAR(20),
+  IN fechaFinal VARCHAR(20), IN activo TINYINT, IN Comprador VARCHAR(50), IN idIncoterm INT, IN idFormaPago INT, IN idMoneda INT)
+BEGIN
+  IF idContrato IS NULL OR idContrato <= 0 THEN
+    INSERT INTO ST_Contratos (IdEntidad, Numero, FechaInicial, FechaFinal, Activo, Comprador, IdIncoterm, IdFormaPago, IdMoneda)
+      VALUES (idEntidad, numero, STR_TO_DATE(NULLIF(fechaInicial, ''), '%Y%m%d'), STR_TO_DATE(NULLIF(fechaFinal, ''), '%Y%m%d'), IFNULL(activo, 1), Comprador, idIncoterm, idFormaPago, idMoneda);
+    SELECT LAST_INSERT_ID();
+  ELSE
+    UPDATE ST_Contratos c SET c.Numero = numero, c.FechaInicial = STR_TO_DATE(NULLIF(fechaInicial, ''), '%Y%m%d'),
+      c.FechaFinal = STR_TO_DATE(NULLIF(fechaFinal, ''), '%Y%m%d'),
+      c.Activo = IFNULL(activo, c.Activo), c.Comprador = Comprador, c.IdIncoterm = idIncoterm, c.IdFormaPago = idFormaPago,
+      c.IdMoneda = idMoneda
+    WHERE c.IdContrato = idContrato;
+    SELECT idContrato;
+  END IF;
+END //
+DELIMITER ;
+
+-- The entities a contract is for (ContratoDAL.InsertContratoXEntidad)
+CREATE TABLE IF NOT EXISTS ST_ContratoXEntidad (
+  IdContrato INT NOT NULL,
+  IdEntidad INT NOT NULL,
+  PRIMARY KEY (IdContrato, IdEntidad)
+);

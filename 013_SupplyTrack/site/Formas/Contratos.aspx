@@ -33,14 +33,14 @@
     <asp:DropDownList ID="cmbMoneda" runat="server" />
     <asp:TextBox ID="txtFechaInicial" runat="server" />
     <dramcale:Calendar ID="cldInitialDate" runat="server" />
-    <ajax:MaskedEditExtender ID="meeInitialDate" runat="server" />
+    <ajax:MaskedEditExtender ID="meeInitialDate" runat="server" TargetControlID="txtFechaInicial" Mask="99/99/9999" MaskType="Date" />
     <asp:RequiredFieldValidator ID="reqFechaInicial" runat="server" ControlToValidate="txtFechaInicial" />
-    <ajax:MaskedEditValidator ID="mevInitialDate" runat="server" />
+    <ajax:MaskedEditValidator ID="mevInitialDate" runat="server" ControlToValidate="txtFechaInicial" ControlExtender="meeInitialDate" />
     <asp:TextBox ID="txtFechaFinal" runat="server" />
     <dramcale:Calendar ID="cldFinalDate" runat="server" />
-    <ajax:MaskedEditExtender ID="meeFinalDate" runat="server" />
+    <ajax:MaskedEditExtender ID="meeFinalDate" runat="server" TargetControlID="txtFechaFinal" Mask="99/99/9999" MaskType="Date" />
     <asp:RequiredFieldValidator ID="reqFechaFinal" runat="server" ControlToValidate="txtFechaFinal" />
-    <ajax:MaskedEditValidator ID="mevFinalDate" runat="server" />
+    <ajax:MaskedEditValidator ID="mevFinalDate" runat="server" ControlToValidate="txtFechaFinal" ControlExtender="meeFinalDate" />
     <asp:CompareValidator ID="compFechaFinal" runat="server" ControlToValidate="txtFechaFinal" Operator="DataTypeCheck" Type="String" />
     <asp:CheckBox ID="chkActivo" runat="server" />
     <asp:Label ID="lbltype" runat="server" />
@@ -54,18 +54,18 @@
     <asp:UpdatePanel ID="updGrid" runat="server"><ContentTemplate></ContentTemplate></asp:UpdatePanel>
     <asp:Label ID="lblResultado" runat="server" />
     <table id="tblContracts" runat="server"><tr><td></td></tr></table>
-    <asp:DataGrid ID="grdContratos" runat="server" OnSelectedIndexChanged="grdContratos_SelectedIndexChanged" OnItemCreated="grdContratos_ItemCreated" AutoGenerateColumns="false">
+    <asp:DataGrid ID="grdContratos" runat="server" OnSelectedIndexChanged="grdContratos_SelectedIndexChanged" OnItemCreated="grdContratos_ItemCreated" AutoGenerateColumns="false" DataKeyField="IdContrato">
         <Columns>
             <asp:ButtonColumn CommandName="Select" />
+            <asp:BoundColumn DataField="Numero" />
+            <asp:BoundColumn DataField="FechaInicial" />
+            <asp:BoundColumn DataField="FechaFinal" />
             <asp:BoundColumn />
-            <asp:BoundColumn />
-            <asp:BoundColumn />
-            <asp:BoundColumn />
-            <asp:BoundColumn />
-            <asp:BoundColumn />
-            <asp:BoundColumn />
-            <asp:BoundColumn />
-            <asp:BoundColumn />
+            <asp:BoundColumn DataField="Activo" />
+            <asp:BoundColumn DataField="Comprador" />
+            <asp:BoundColumn DataField="IdIncoterm" />
+            <asp:BoundColumn DataField="IdFormaPago" />
+            <asp:BoundColumn DataField="IdMoneda" />
         </Columns>
     </asp:DataGrid>
 </form>

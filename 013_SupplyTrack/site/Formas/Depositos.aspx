@@ -24,8 +24,8 @@
     <table id="tblFechaHora" runat="server"><tr><td></td></tr></table>
     <asp:TextBox ID="txtFecha" runat="server" />
     <dramcale:Calendar ID="calFecha" runat="server" />
-    <ajax:MaskedEditExtender ID="meeDate" runat="server" />
-    <ajax:MaskedEditValidator ID="mevDate" runat="server" />
+    <ajax:MaskedEditExtender ID="meeDate" runat="server" TargetControlID="txtFecha" Mask="99/99/9999" MaskType="Date" />
+    <ajax:MaskedEditValidator ID="mevDate" runat="server" ControlToValidate="txtFecha" ControlExtender="meeDate" />
     <asp:TextBox ID="txtHora" runat="server" />
     <table id="tblRangoFechas" runat="server"><tr><td></td></tr></table>
     <asp:TextBox ID="txtFromDate" runat="server" />

@@ -13,18 +13,18 @@
     <uc:SupplyTrackAutocompleteAdd ID="txtUbicacionDestino" runat="server" />
     <asp:TextBox ID="dtpFechaInicioN" runat="server" />
     <dramcale:Calendar ID="calInitialDateN" runat="server" />
-    <ajax:MaskedEditExtender ID="meeInitialDateN" runat="server" />
-    <ajax:MaskedEditValidator ID="mevInitialDateN" runat="server" />
+    <ajax:MaskedEditExtender ID="meeInitialDateN" runat="server" TargetControlID="dtpFechaInicioN" Mask="99/99/9999" MaskType="Date" />
+    <ajax:MaskedEditValidator ID="mevInitialDateN" runat="server" ControlToValidate="dtpFechaInicioN" ControlExtender="meeInitialDateN" />
     <asp:TextBox ID="dtpFechaFinN" runat="server" />
     <dramcale:Calendar ID="calEndDateN" runat="server" />
-    <ajax:MaskedEditExtender ID="meeEndDateN" runat="server" />
-    <ajax:MaskedEditValidator ID="mevEndDateN" runat="server" />
+    <ajax:MaskedEditExtender ID="meeEndDateN" runat="server" TargetControlID="dtpFechaFinN" Mask="99/99/9999" MaskType="Date" />
+    <ajax:MaskedEditValidator ID="mevEndDateN" runat="server" ControlToValidate="dtpFechaFinN" ControlExtender="meeEndDateN" />
     <asp:TextBox ID="dtpFechaInicioL" runat="server" />
     <dramcale:Calendar ID="calInitialDateL" runat="server" />
-    <ajax:MaskedEditExtender ID="meeInitialDateL" runat="server" />
-    <ajax:MaskedEditValidator ID="mevInitialDateL" runat="server" />
+    <ajax:MaskedEditExtender ID="meeInitialDateL" runat="server" TargetControlID="dtpFechaInicioL" Mask="99/99/9999" MaskType="Date" />
+    <ajax:MaskedEditValidator ID="mevInitialDateL" runat="server" ControlToValidate="dtpFechaInicioL" ControlExtender="meeInitialDateL" />
     <asp:TextBox ID="dtpFechaFinL" runat="server" />
     <dramcale:Calendar ID="calEndDateL" runat="server" />
-    <ajax:MaskedEditExtender ID="meeEndDateL" runat="server" />
-    <ajax:MaskedEditValidator ID="mevEndDateL" runat="server" />
+    <ajax:MaskedEditExtender ID="meeEndDateL" runat="server" TargetControlID="dtpFechaFinL" Mask="99/99/9999" MaskType="Date" />
+    <ajax:MaskedEditValidator ID="mevEndDateL" runat="server" ControlToValidate="dtpFechaFinL" ControlExtender="meeEndDateL" />
 </asp:Content>

@@ -9,11 +9,11 @@
     <asp:DropDownList ID="ddlOperationType" runat="server" />
     <asp:TextBox ID="dtpFechaInicio" runat="server" />
     <dramcale:Calendar ID="calInitialDate" runat="server" />
-    <ajax:MaskedEditExtender ID="meeInitialDate" runat="server" />
-    <ajax:MaskedEditValidator ID="mevInitialDate" runat="server" />
+    <ajax:MaskedEditExtender ID="meeInitialDate" runat="server" TargetControlID="dtpFechaInicio" Mask="99/99/9999" MaskType="Date" />
+    <ajax:MaskedEditValidator ID="mevInitialDate" runat="server" ControlToValidate="dtpFechaInicio" ControlExtender="meeInitialDate" />
     <asp:TextBox ID="dtpFechaFinal" runat="server" />
     <dramcale:Calendar ID="calEndDate" runat="server" />
-    <ajax:MaskedEditExtender ID="meeEndDate" runat="server" />
-    <ajax:MaskedEditValidator ID="mevEndDate" runat="server" />
+    <ajax:MaskedEditExtender ID="meeEndDate" runat="server" TargetControlID="dtpFechaFinal" Mask="99/99/9999" MaskType="Date" />
+    <ajax:MaskedEditValidator ID="mevEndDate" runat="server" ControlToValidate="dtpFechaFinal" ControlExtender="meeEndDate" />
     <asp:DropDownList ID="ddlTransferType" runat="server" />
 </asp:Content>
