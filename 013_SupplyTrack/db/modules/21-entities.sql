@@ -260,8 +260,9 @@ DELIMITER //
 CREATE OR REPLACE PROCEDURE ST_ConsultarContratos(IN idEntidad INT, IN numero VARCHAR(50), IN fechaInicial DATETIME,
   IN fechaFinal DATETIME, IN activo TINYINT, IN culture VARCHAR(10))
 BEGIN
-  SELECT c.IdContrato, c.IdEntidad, c.Numero, DATE_FORMAT(c.FechaInicial, '%d/%m/%Y') AS FechaInicial,
-         DATE_FORMAT(c.FechaFinal, '%d/%m/%Y') AS FechaFinal, c.Activo, c.Comprador, c.IdIncoterm, c.IdFormaPago, c.IdMoneda
+  SELECT c.IdContrato, c.IdEntidad, c.Numero,
+         DATE_FORMAT(c.FechaInicial, CASE WHEN culture LIKE 'es%' THEN '%d/%m/%Y' ELSE '%m/%d/%Y' END) AS FechaInicial,
+         DATE_FORMAT(c.FechaFinal, CASE WHEN culture LIKE 'es%' THEN '%d/%m/%Y' ELSE '%m/%d/%Y' END) AS FechaFinal, c.Activo, c.Comprador, c.IdIncoterm, c.IdFormaPago, c.IdMoneda
   FROM ST_Contratos c
   WHERE (idEntidad IS NULL OR c.IdEntidad = idEntidad)
     AND (numero IS NULL OR numero IN ('', '%') OR c.Numero LIKE numero)
@@ -271,17 +272,22 @@ BEGIN
   ORDER BY c.Numero;
 END //
 
--- clsContrato.Aplicar: adds (idContrato NULL) or changes a contract (the page gives the dates as yyyyMMdd); returns its id
+-- A date the contracts page gives as text: yyyyMMdd, or as typed in the page's culture (MM/dd/yyyy, else dd/MM/yyyy)
+CREATE OR REPLACE FUNCTION ST_FechaTexto(f VARCHAR(20)) RETURNS DATETIME DETERMINISTIC
+  RETURN CASE WHEN f IS NULL OR f = '' THEN NULL WHEN f REGEXP '^[0-9]{8}$' THEN STR_TO_DATE(f, '%Y%m%d')
+              ELSE COALESCE(STR_TO_DATE(f, '%m/%d/%Y'), STR_TO_DATE(f, '%d/%m/%Y')) END //
+
+-- clsContrato.Aplicar: adds (idContrato NULL) or changes a contract; returns its id
 CREATE OR REPLACE PROCEDURE ST_AplicarContratos(IN idContrato INT, IN idEntidad INT, IN numero VARCHAR(50), IN fechaInicial VARCHAR(20),
   IN fechaFinal VARCHAR(20), IN activo TINYINT, IN Comprador VARCHAR(50), IN idIncoterm INT, IN idFormaPago INT, IN idMoneda INT)
 BEGIN
   IF idContrato IS NULL OR idContrato <= 0 THEN
     INSERT INTO ST_Contratos (IdEntidad, Numero, FechaInicial, FechaFinal, Activo, Comprador, IdIncoterm, IdFormaPago, IdMoneda)
-      VALUES (idEntidad, numero, STR_TO_DATE(NULLIF(fechaInicial, ''), '%Y%m%d'), STR_TO_DATE(NULLIF(fechaFinal, ''), '%Y%m%d'), IFNULL(activo, 1), Comprador, idIncoterm, idFormaPago, idMoneda);
+      VALUES (idEntidad, numero, ST_FechaTexto(fechaInicial), ST_FechaTexto(fechaFinal), IFNULL(activo, 1), Comprador, idIncoterm, idFormaPago, idMoneda);
     SELECT LAST_INSERT_ID();
   ELSE
-    UPDATE ST_Contratos c SET c.Numero = numero, c.FechaInicial = STR_TO_DATE(NULLIF(fechaInicial, ''), '%Y%m%d'),
-      c.FechaFinal = STR_TO_DATE(NULLIF(fechaFinal, ''), '%Y%m%d'),
+    UPDATE ST_Contratos c SET c.Numero = numero, c.FechaInicial = ST_FechaTexto(fechaInicial),
+      c.FechaFinal = ST_FechaTexto(fechaFinal),
       c.Activo = IFNULL(activo, c.Activo), c.Comprador = Comprador, c.IdIncoterm = idIncoterm, c.IdFormaPago = idFormaPago,
       c.IdMoneda = idMoneda
     WHERE c.IdContrato = idContrato;
