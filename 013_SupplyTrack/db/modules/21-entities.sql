@@ -302,3 +302,10 @@ CREATE TABLE IF NOT EXISTS ST_ContratoXEntidad (
   IdEntidad INT NOT NULL,
   PRIMARY KEY (IdContrato, IdEntidad)
 );
+
+-- The document types a service is reconciled with (RelCatServiceCatDocumentDAL)
+CREATE TABLE IF NOT EXISTS ST_RelCatServiceCatDocument (
+  IdService INT NOT NULL,
+  IdDocumentType INT NOT NULL,
+  PRIMARY KEY (IdService, IdDocumentType)
+);
