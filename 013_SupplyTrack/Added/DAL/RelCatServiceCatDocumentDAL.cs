@@ -14,6 +14,7 @@ namespace SupplyTrack.DAL
             insertString = "InsertObjectRelCatServiceCatDocument";
             updateString = "UpdateObjectRelCatServiceCatDocument";
             physicalDeleteString = "PhysicalDeleteRelCatServiceCatDocument";
+            physicalDeleteObjectString = "PhysicalDeleteRelCatServiceCatDocument"; // the services page deletes a service's documents by the object
         }
     }
 }

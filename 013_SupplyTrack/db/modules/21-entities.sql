@@ -309,3 +309,32 @@ CREATE TABLE IF NOT EXISTS ST_RelCatServiceCatDocument (
   IdDocumentType INT NOT NULL,
   PRIMARY KEY (IdService, IdDocumentType)
 );
+
+-- The movement notices' catalogue entries (MovementNoticeLngDAL: category, type, order, text in Spanish and English)
+CREATE TABLE IF NOT EXISTS ST_MovementNoticeLng (
+  IdMovementNoticeLng INT NOT NULL PRIMARY KEY,
+  Category VARCHAR(50) NOT NULL,
+  Type VARCHAR(5) NULL,
+  Sequence VARCHAR(10) NULL,
+  Descripcion VARCHAR(200) NOT NULL,
+  Description VARCHAR(200) NOT NULL,
+  Active TINYINT(1) NOT NULL DEFAULT 1
+);
+INSERT IGNORE INTO ST_MovementNoticeLng (IdMovementNoticeLng, Category, Type, Sequence, Descripcion, Description) VALUES
+  (1, 'TipoDomicilio', 'L', '1', 'Planta', 'Plant'),
+  (2, 'TipoDomicilio', 'L', '2', 'Bodega', 'Warehouse');
+
+-- A location's movement notice data (MovementNoticeLocationDAL): patent, address type, validity, who prepares it
+CREATE TABLE IF NOT EXISTS ST_MovementNoticeLocation (
+  IdMovementNoticeLocation INT NOT NULL AUTO_INCREMENT PRIMARY KEY,
+  IdUbicacion INT NOT NULL,
+  IdCompany INT NOT NULL,
+  IdPatente INT NULL,
+  IdAddressType INT NULL,
+  StartDateValidity DATETIME NULL,
+  EndDateValidity DATETIME NULL,
+  NameElaborate VARCHAR(200) NULL,
+  CURP VARCHAR(20) NULL,
+  Acknowledgement VARCHAR(50) NULL,
+  ClavePlanta VARCHAR(20) NULL
+);
