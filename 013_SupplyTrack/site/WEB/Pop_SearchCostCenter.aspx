@@ -5,5 +5,10 @@
     <asp:ScriptManager ID="scriptManager1" runat="server" />
     <div id="lblTitulo" runat="server"></div>
     <asp:Label ID="lblExceptions" runat="server" />
-    <obougrid:Grid ID="grdCostCenter" runat="server" OnRebind="grdCostCenter_Rebind" OnUpdateCommand="grdCostCenter_UpdateCommand" OnInsertCommand="grdCostCenter_InsertCommand" />
+    <obougrid:Grid ID="grdCostCenter" runat="server" OnRebind="grdCostCenter_Rebind" OnUpdateCommand="grdCostCenter_UpdateCommand" OnInsertCommand="grdCostCenter_InsertCommand" AutoGenerateColumns="false">
+      <Columns>
+        <obougrid:Column DataField="Name" />
+        <obougrid:Column DataField="Description" />
+      </Columns>
+    </obougrid:Grid>
 </asp:Content>

@@ -11,5 +11,10 @@
     <asp:TextBox ID="lblUrlPage" runat="server" />
     <asp:RegularExpressionValidator ID="regPgWeb1" runat="server" ControlToValidate="lblUrlPage" ValidationExpression=".*" />
     <asp:Button ID="Apply" runat="server" OnClick="Apply_Click" />
-    <obougrid:Grid ID="grdCarrier3" runat="server" />
+    <obougrid:Grid ID="grdCarrier3" runat="server" AutoGenerateColumns="false">
+      <Columns>
+        <obougrid:Column DataField="NombreCorto" />
+        <obougrid:Column DataField="UrlPage" />
+      </Columns>
+    </obougrid:Grid>
 </asp:Content>

@@ -12,7 +12,15 @@
     <input type="button" id="btnAddCarrierNumbersToGrid" runat="server" />
     <asp:Label ID="lblCarrierType" runat="server" />
     <webc:DropDownListEx ID="cmbCarrierType" runat="server" OnIndexChanged="cmbCarrierType_IndexChanged" />
-    <obougrid:Grid ID="grdCarrierDoc" runat="server" />
+    <obougrid:Grid ID="grdCarrierDoc" runat="server" AutoGenerateColumns="false">
+      <Columns>
+        <obougrid:Column DataField="FechaSalida" />
+        <obougrid:Column DataField="ProveedorTransporte" />
+        <obougrid:Column DataField="TipoTransporte" />
+        <obougrid:Column DataField="TotalCollect" />
+        <obougrid:Column DataField="TotalPrepaid" />
+      </Columns>
+    </obougrid:Grid>
     <obougrid:GridTemplate ID="DateTemplate" runat="server" />
     <ajax:ModalPopupExtender ID="ModalProgress" runat="server" />
     <asp:Panel ID="pnlPopup" runat="server" />

@@ -5,5 +5,16 @@
     <asp:Label ID="lblMsgError" runat="server" />
     <asp:TextBox ID="txtPedimentNumbers" runat="server" />
     <input type="button" id="btnAddPrepedimentNumbersToGrid" runat="server" />
-    <obougrid:Grid ID="grdPedimentExpo" runat="server" />
+    <obougrid:Grid ID="grdPedimentExpo" runat="server" AutoGenerateColumns="false">
+      <Columns>
+        <obougrid:Column DataField="Referencia" />
+        <obougrid:Column DataField="NumeroPedimento" />
+        <obougrid:Column DataField="ClavePedimento" />
+        <obougrid:Column DataField="Regimen" />
+        <obougrid:Column DataField="AduanaDespacho" />
+        <obougrid:Column DataField="EntidadDespacho" />
+        <obougrid:Column DataField="FechaPago" />
+        <obougrid:Column DataField="FechaPresentacion" />
+      </Columns>
+    </obougrid:Grid>
 </asp:Content>

@@ -5,6 +5,17 @@
     <asp:Label ID="lblMsgError" runat="server" />
     <asp:TextBox ID="txtPedimentNumbers" runat="server" />
     <input type="button" id="btnAddPrepedimentNumbersToGrid" runat="server" />
-    <obougrid:Grid ID="grdPedimentImpo" runat="server" />
+    <obougrid:Grid ID="grdPedimentImpo" runat="server" AutoGenerateColumns="false">
+      <Columns>
+        <obougrid:Column DataField="Referencia" />
+        <obougrid:Column DataField="NumeroPedimento" />
+        <obougrid:Column DataField="ClavePedimento" />
+        <obougrid:Column DataField="Regimen" />
+        <obougrid:Column DataField="AduanaDespacho" />
+        <obougrid:Column DataField="EntidadDespacho" />
+        <obougrid:Column DataField="FechaPago" />
+        <obougrid:Column DataField="FechaPresentacion" />
+      </Columns>
+    </obougrid:Grid>
     <obougrid:GridTemplate ID="DateTemplate" runat="server" />
 </asp:Content>

@@ -10,5 +10,10 @@
     <asp:Label ID="lblMessages" runat="server" />
     <asp:Label ID="lblLanguage" runat="server" />
     <webc:DropDownListEx ID="cmbLanguage" runat="server" OnSelectedIndexChanged="cmbLanguage_SelectedIndexChanged" />
-    <obougrid:Grid ID="grdIncoterms" runat="server" OnRebind="grdIncoterms_Rebind" OnUpdateCommand="grdIncoterms_UpdateCommand" OnInsertCommand="grdIncoterms_InsertCommand" />
+    <obougrid:Grid ID="grdIncoterms" runat="server" OnRebind="grdIncoterms_Rebind" OnUpdateCommand="grdIncoterms_UpdateCommand" OnInsertCommand="grdIncoterms_InsertCommand" AutoGenerateColumns="false">
+      <Columns>
+        <obougrid:Column DataField="Name" />
+        <obougrid:Column DataField="Description" />
+      </Columns>
+    </obougrid:Grid>
 </asp:Content>

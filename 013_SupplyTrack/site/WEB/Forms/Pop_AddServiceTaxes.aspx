@@ -3,7 +3,13 @@
 <%-- Pop_AddServiceTaxes (module 21). --%>
 <asp:Content ID="Content1" ContentPlaceHolderID="ContentPlaceHolder1" runat="server">
     <asp:Label ID="lblMsgError" runat="server" />
-    <obougrid:Grid ID="grdAddSupplierTaxes" runat="server" />
+    <obougrid:Grid ID="grdAddSupplierTaxes" runat="server" AutoGenerateColumns="false">
+      <Columns>
+        <obougrid:Column DataField="Name" />
+        <obougrid:Column DataField="Rate" />
+        <obougrid:Column DataField="TaxOverTax" />
+      </Columns>
+    </obougrid:Grid>
     <obougrid:GridTemplate ID="SelectTax" runat="server" />
     <obougrid:GridTemplate ID="TaxOverTaxNormalView" runat="server" />
     <asp:Panel ID="pnlAddTaxes" runat="server" />

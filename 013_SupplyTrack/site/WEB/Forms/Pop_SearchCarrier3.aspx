@@ -4,5 +4,10 @@
 <asp:Content ID="Content1" ContentPlaceHolderID="ContentPlaceHolder1" runat="server">
     <div id="lblTitulo" runat="server"></div>
     <asp:Label ID="lblMessages" runat="server" />
-    <obougrid:Grid ID="grdCarrier3" runat="server" />
+    <obougrid:Grid ID="grdCarrier3" runat="server" AutoGenerateColumns="false">
+      <Columns>
+        <obougrid:Column DataField="NombreCorto" />
+        <obougrid:Column DataField="UrlPage" />
+      </Columns>
+    </obougrid:Grid>
 </asp:Content>

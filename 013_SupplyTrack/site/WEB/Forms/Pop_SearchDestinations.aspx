@@ -7,7 +7,16 @@
     <asp:UpdatePanel ID="udpConsultarOrigenesDestinos" runat="server"><ContentTemplate></ContentTemplate></asp:UpdatePanel>
     <div id="lblTitle" runat="server"></div>
     <asp:Label ID="lblMessages" runat="server" />
-    <obougrid:Grid ID="grdOriginsDestinations" runat="server" />
+    <obougrid:Grid ID="grdOriginsDestinations" runat="server" AutoGenerateColumns="false">
+      <Columns>
+        <obougrid:Column DataField="Locode" />
+        <obougrid:Column DataField="Country" />
+        <obougrid:Column DataField="State" />
+        <obougrid:Column DataField="City" />
+        <obougrid:Column DataField="Name" />
+        <obougrid:Column DataField="Iata" />
+      </Columns>
+    </obougrid:Grid>
     <asp:HiddenField ID="hdnIdPais" runat="server" />
     <asp:HiddenField ID="hdnPuerto" runat="server" />
     <ajax:ModalPopupExtender ID="ModalProgress" runat="server" />

@@ -4,5 +4,18 @@
 <asp:Content ID="Content1" ContentPlaceHolderID="ContentPlaceHolder1" runat="server">
     <div id="lblTitulo" runat="server"></div>
     <asp:Label ID="lblMessages" runat="server" />
-    <obougrid:Grid ID="grdLocations" runat="server" />
+    <obougrid:Grid ID="grdLocations" runat="server" AutoGenerateColumns="false">
+      <Columns>
+        <obougrid:Column DataField="NumeroEntidad" />
+        <obougrid:Column DataField="RazonSocial" />
+        <obougrid:Column DataField="TipoEntidad" />
+        <obougrid:Column DataField="NumeroUbicacion" />
+        <obougrid:Column DataField="Descripcion" />
+        <obougrid:Column DataField="Domicilio" />
+        <obougrid:Column DataField="Ciudad" />
+        <obougrid:Column DataField="Estado" />
+        <obougrid:Column DataField="Pais" />
+        <obougrid:Column DataField="CP" />
+      </Columns>
+    </obougrid:Grid>
 </asp:Content>
