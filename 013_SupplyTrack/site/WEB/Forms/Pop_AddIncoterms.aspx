@@ -5,7 +5,7 @@
 <asp:Content ID="Content1" ContentPlaceHolderID="ContentPlaceHolder1" runat="server">
     <asp:ScriptManager ID="Manager" runat="server" />
     <div id="lblTitulo" runat="server"></div>
-    <asp:UpdateProgress ID="pgsGrdPaymentPeriods" runat="server" />
+    <asp:UpdateProgress ID="pgsGrdPaymentPeriods" runat="server"><ProgressTemplate></ProgressTemplate></asp:UpdateProgress>
     <asp:UpdatePanel ID="udpGrdPaymentPeriods" runat="server"><ContentTemplate></ContentTemplate></asp:UpdatePanel>
     <asp:Label ID="lblMessages" runat="server" />
     <asp:Label ID="lblLanguage" runat="server" />
