@@ -969,14 +969,14 @@ CREATE OR REPLACE PROCEDURE GT_ConsultarEntidad(IN idEntidad INT, IN numeroEntid
 BEGIN
   SELECT e.IdEntidad AS IDENTIDAD, e.IdEntidadP, e.NumeroEntidad, e.Tipo, e.RazonSocial, e.NombreCorto, e.RFC,
          e.Dir1, e.Dir2, e.Telefono1, e.Contacto, e.Activo, e.Ciudad, e.Estado, e.Pais, e.CP, e.IdPais,
-         e.NumeroEntidad AS NumeroCorporativo
+         e.NumeroEntidad AS NumeroCorporativo, e.IdEstado, e.IdCiudad, e.Productor, e.IsDummy
   FROM GT_ENTIDADES e
   WHERE (idEntidad IS NULL OR e.IdEntidad = idEntidad)
     AND (numeroEntidad IS NULL OR numeroEntidad IN ('', '%') OR e.NumeroEntidad LIKE numeroEntidad)
     AND (numeroCorporativo IS NULL OR numeroCorporativo IN ('', '%') OR e.NumeroEntidad LIKE numeroCorporativo)
     AND (razonSocial IS NULL OR razonSocial IN ('', '%', '%%') OR e.RazonSocial LIKE razonSocial)
     AND (NombreCorto IS NULL OR NombreCorto IN ('', '%', '%%') OR e.NombreCorto LIKE NombreCorto)
-    AND (RFC IS NULL OR RFC = '' OR e.RFC = RFC)
+    AND (RFC IS NULL OR RFC IN ('', '%', '%%') OR e.RFC LIKE RFC)
     AND (tipo IS NULL OR tipo IN ('', 'X') OR e.Tipo = tipo)
     AND (activo IS NULL OR e.Activo = activo)
     AND (idPais IS NULL OR idPais <= 0 OR e.IdPais = idPais)

@@ -1,0 +1,340 @@
+-- Module 21 (entities, locations, carriers, services and other catalogues): the rights its pages check, the tables
+-- and statements' data they keep, and a few seed rows.
+
+-- Rights: the numbers the pages check (named 'Derecho n': no file names them), PermissionType's 2-21 (README) for the
+-- entity searches, and 12101 for the menu pages that check none
+INSERT IGNORE INTO GT_OBJECTS (IdObject, IdObjectP, Type, Nombre, Name, Url) VALUES
+  (2, NULL, 'R', 'Derecho 2', 'Right 2', NULL),
+  (3, NULL, 'R', 'Derecho 3', 'Right 3', NULL),
+  (4, NULL, 'R', 'Derecho 4', 'Right 4', NULL),
+  (5, NULL, 'R', 'Derecho 5', 'Right 5', NULL),
+  (6, NULL, 'R', 'Derecho 6', 'Right 6', NULL),
+  (7, NULL, 'R', 'Derecho 7', 'Right 7', NULL),
+  (8, NULL, 'R', 'Derecho 8', 'Right 8', NULL),
+  (9, NULL, 'R', 'Derecho 9', 'Right 9', NULL),
+  (10, NULL, 'R', 'Derecho 10', 'Right 10', NULL),
+  (12, NULL, 'R', 'Derecho 12', 'Right 12', NULL),
+  (13, NULL, 'R', 'Derecho 13', 'Right 13', NULL),
+  (14, NULL, 'R', 'Derecho 14', 'Right 14', NULL),
+  (15, NULL, 'R', 'Derecho 15', 'Right 15', NULL),
+  (16, NULL, 'R', 'Derecho 16', 'Right 16', NULL),
+  (17, NULL, 'R', 'Derecho 17', 'Right 17', NULL),
+  (19, NULL, 'R', 'Derecho 19', 'Right 19', NULL),
+  (20, NULL, 'R', 'Derecho 20', 'Right 20', NULL),
+  (21, NULL, 'R', 'Derecho 21', 'Right 21', NULL),
+  (683, NULL, 'R', 'Derecho 683', 'Right 683', NULL),
+  (684, NULL, 'R', 'Derecho 684', 'Right 684', NULL),
+  (685, NULL, 'R', 'Derecho 685', 'Right 685', NULL),
+  (722, NULL, 'R', 'Derecho 722', 'Right 722', NULL),
+  (723, NULL, 'R', 'Derecho 723', 'Right 723', NULL),
+  (724, NULL, 'R', 'Derecho 724', 'Right 724', NULL),
+  (725, NULL, 'R', 'Derecho 725', 'Right 725', NULL),
+  (726, NULL, 'R', 'Derecho 726', 'Right 726', NULL),
+  (728, NULL, 'R', 'Derecho 728', 'Right 728', NULL),
+  (729, NULL, 'R', 'Derecho 729', 'Right 729', NULL),
+  (730, NULL, 'R', 'Derecho 730', 'Right 730', NULL),
+  (731, NULL, 'R', 'Derecho 731', 'Right 731', NULL),
+  (732, NULL, 'R', 'Derecho 732', 'Right 732', NULL),
+  (733, NULL, 'R', 'Derecho 733', 'Right 733', NULL),
+  (734, NULL, 'R', 'Derecho 734', 'Right 734', NULL),
+  (735, NULL, 'R', 'Derecho 735', 'Right 735', NULL),
+  (736, NULL, 'R', 'Derecho 736', 'Right 736', NULL),
+  (737, NULL, 'R', 'Derecho 737', 'Right 737', NULL),
+  (792, NULL, 'R', 'Derecho 792', 'Right 792', NULL),
+  (793, NULL, 'R', 'Derecho 793', 'Right 793', NULL),
+  (819, NULL, 'R', 'Derecho 819', 'Right 819', NULL),
+  (820, NULL, 'R', 'Derecho 820', 'Right 820', NULL),
+  (821, NULL, 'R', 'Derecho 821', 'Right 821', NULL),
+  (822, NULL, 'R', 'Derecho 822', 'Right 822', NULL),
+  (878, NULL, 'R', 'Derecho 878', 'Right 878', NULL),
+  (879, NULL, 'R', 'Derecho 879', 'Right 879', NULL),
+  (880, NULL, 'R', 'Derecho 880', 'Right 880', NULL),
+  (881, NULL, 'R', 'Derecho 881', 'Right 881', NULL),
+  (883, NULL, 'R', 'Derecho 883', 'Right 883', NULL),
+  (884, NULL, 'R', 'Derecho 884', 'Right 884', NULL),
+  (885, NULL, 'R', 'Derecho 885', 'Right 885', NULL),
+  (886, NULL, 'R', 'Derecho 886', 'Right 886', NULL),
+  (887, NULL, 'R', 'Derecho 887', 'Right 887', NULL),
+  (888, NULL, 'R', 'Derecho 888', 'Right 888', NULL),
+  (889, NULL, 'R', 'Derecho 889', 'Right 889', NULL),
+  (890, NULL, 'R', 'Derecho 890', 'Right 890', NULL),
+  (947, NULL, 'R', 'Derecho 947', 'Right 947', NULL),
+  (948, NULL, 'R', 'Derecho 948', 'Right 948', NULL),
+  (974, NULL, 'R', 'Derecho 974', 'Right 974', NULL),
+  (975, NULL, 'R', 'Derecho 975', 'Right 975', NULL),
+  (976, NULL, 'R', 'Derecho 976', 'Right 976', NULL),
+  (984, NULL, 'R', 'Derecho 984', 'Right 984', NULL),
+  (1004, NULL, 'R', 'Derecho 1004', 'Right 1004', NULL),
+  (1007, NULL, 'R', 'Derecho 1007', 'Right 1007', NULL),
+  (1010, NULL, 'R', 'Derecho 1010', 'Right 1010', NULL),
+  (1011, NULL, 'R', 'Derecho 1011', 'Right 1011', NULL),
+  (1012, NULL, 'R', 'Derecho 1012', 'Right 1012', NULL),
+  (1013, NULL, 'R', 'Derecho 1013', 'Right 1013', NULL),
+  (1016, NULL, 'R', 'Derecho 1016', 'Right 1016', NULL),
+  (1019, NULL, 'R', 'Derecho 1019', 'Right 1019', NULL),
+  (1020, NULL, 'R', 'Derecho 1020', 'Right 1020', NULL),
+  (1021, NULL, 'R', 'Derecho 1021', 'Right 1021', NULL),
+  (1022, NULL, 'R', 'Derecho 1022', 'Right 1022', NULL),
+  (1025, NULL, 'R', 'Derecho 1025', 'Right 1025', NULL),
+  (1028, NULL, 'R', 'Derecho 1028', 'Right 1028', NULL),
+  (1029, NULL, 'R', 'Derecho 1029', 'Right 1029', NULL),
+  (1030, NULL, 'R', 'Derecho 1030', 'Right 1030', NULL),
+  (1031, NULL, 'R', 'Derecho 1031', 'Right 1031', NULL),
+  (1034, NULL, 'R', 'Derecho 1034', 'Right 1034', NULL),
+  (1037, NULL, 'R', 'Derecho 1037', 'Right 1037', NULL),
+  (1039, NULL, 'R', 'Derecho 1039', 'Right 1039', NULL),
+  (1040, NULL, 'R', 'Derecho 1040', 'Right 1040', NULL),
+  (1043, NULL, 'R', 'Derecho 1043', 'Right 1043', NULL),
+  (1046, NULL, 'R', 'Derecho 1046', 'Right 1046', NULL),
+  (1047, NULL, 'R', 'Derecho 1047', 'Right 1047', NULL),
+  (1048, NULL, 'R', 'Derecho 1048', 'Right 1048', NULL),
+  (1049, NULL, 'R', 'Derecho 1049', 'Right 1049', NULL),
+  (1052, NULL, 'R', 'Derecho 1052', 'Right 1052', NULL),
+  (1055, NULL, 'R', 'Derecho 1055', 'Right 1055', NULL),
+  (1056, NULL, 'R', 'Derecho 1056', 'Right 1056', NULL),
+  (1057, NULL, 'R', 'Derecho 1057', 'Right 1057', NULL),
+  (1082, NULL, 'R', 'Derecho 1082', 'Right 1082', NULL),
+  (1083, NULL, 'R', 'Derecho 1083', 'Right 1083', NULL),
+  (1084, NULL, 'R', 'Derecho 1084', 'Right 1084', NULL),
+  (1087, NULL, 'R', 'Derecho 1087', 'Right 1087', NULL),
+  (1168, NULL, 'R', 'Derecho 1168', 'Right 1168', NULL),
+  (1169, NULL, 'R', 'Derecho 1169', 'Right 1169', NULL),
+  (1170, NULL, 'R', 'Derecho 1170', 'Right 1170', NULL),
+  (1199, NULL, 'R', 'Derecho 1199', 'Right 1199', NULL),
+  (1320, NULL, 'R', 'Derecho 1320', 'Right 1320', NULL),
+  (1352, NULL, 'R', 'Derecho 1352', 'Right 1352', NULL),
+  (1353, NULL, 'R', 'Derecho 1353', 'Right 1353', NULL),
+  (1354, NULL, 'R', 'Derecho 1354', 'Right 1354', NULL),
+  (1355, NULL, 'R', 'Derecho 1355', 'Right 1355', NULL),
+  (1356, NULL, 'R', 'Derecho 1356', 'Right 1356', NULL),
+  (1357, NULL, 'R', 'Derecho 1357', 'Right 1357', NULL),
+  (1382, NULL, 'R', 'Derecho 1382', 'Right 1382', NULL),
+  (1383, NULL, 'R', 'Derecho 1383', 'Right 1383', NULL),
+  (1384, NULL, 'R', 'Derecho 1384', 'Right 1384', NULL),
+  (1385, NULL, 'R', 'Derecho 1385', 'Right 1385', NULL),
+  (1386, NULL, 'R', 'Derecho 1386', 'Right 1386', NULL),
+  (1387, NULL, 'R', 'Derecho 1387', 'Right 1387', NULL),
+  (1388, NULL, 'R', 'Derecho 1388', 'Right 1388', NULL),
+  (1590, NULL, 'R', 'Derecho 1590', 'Right 1590', NULL),
+  (1591, NULL, 'R', 'Derecho 1591', 'Right 1591', NULL),
+  (1681, NULL, 'R', 'Derecho 1681', 'Right 1681', NULL),
+  (1730, NULL, 'R', 'Derecho 1730', 'Right 1730', NULL),
+  (1731, NULL, 'R', 'Derecho 1731', 'Right 1731', NULL),
+  (1732, NULL, 'R', 'Derecho 1732', 'Right 1732', NULL),
+  (1733, NULL, 'R', 'Derecho 1733', 'Right 1733', NULL),
+  (1734, NULL, 'R', 'Derecho 1734', 'Right 1734', NULL),
+  (1735, NULL, 'R', 'Derecho 1735', 'Right 1735', NULL),
+  (1767, NULL, 'R', 'Derecho 1767', 'Right 1767', NULL),
+  (1772, NULL, 'R', 'Derecho 1772', 'Right 1772', NULL),
+  (12101, NULL, 'P', 'Referencias', 'References', '/Formas/Referencias.aspx'),
+  (12102, NULL, 'P', 'Reporte de avisos de movimiento', 'Movement notice report', '/WEB/Reports/MovementNoticeReport.aspx');
+INSERT IGNORE INTO GT_OBJECTSXGROUPS (IdGroup, IdObject) VALUES
+  (1, 2), (1, 3), (1, 4), (1, 5), (1, 6), (1, 7), (1, 8), (1, 9), (1, 10), (1, 12), (1, 13), (1, 14), (1, 15), (1, 16), (1, 17), (1, 19), (1, 20), (1, 21), (1, 683), (1, 684), (1, 685), (1, 722), (1, 723), (1, 724), (1, 725), (1, 726), (1, 728), (1, 729), (1, 730), (1, 731), (1, 732), (1, 733), (1, 734), (1, 735), (1, 736), (1, 737), (1, 792), (1, 793), (1, 819), (1, 820), (1, 821), (1, 822), (1, 878), (1, 879), (1, 880), (1, 881), (1, 883), (1, 884), (1, 885), (1, 886), (1, 887), (1, 888), (1, 889), (1, 890), (1, 947), (1, 948), (1, 974), (1, 975), (1, 976), (1, 984), (1, 1004), (1, 1007), (1, 1010), (1, 1011), (1, 1012), (1, 1013), (1, 1016), (1, 1019), (1, 1020), (1, 1021), (1, 1022), (1, 1025), (1, 1028), (1, 1029), (1, 1030), (1, 1031), (1, 1034), (1, 1037), (1, 1039), (1, 1040), (1, 1043), (1, 1046), (1, 1047), (1, 1048), (1, 1049), (1, 1052), (1, 1055), (1, 1056), (1, 1057), (1, 1082), (1, 1083), (1, 1084), (1, 1087), (1, 1168), (1, 1169), (1, 1170), (1, 1199), (1, 1320), (1, 1352), (1, 1353), (1, 1354), (1, 1355), (1, 1356), (1, 1357), (1, 1382), (1, 1383), (1, 1384), (1, 1385), (1, 1386), (1, 1387), (1, 1388), (1, 1590), (1, 1591), (1, 1681), (1, 1730), (1, 1731), (1, 1732), (1, 1733), (1, 1734), (1, 1735), (1, 1767), (1, 1772), (1, 12101), (1, 12102);
+
+-- The entity types the entities page offers (CatalogoBLL.SelectTypeEntity: GT_CATALOGOS domain 2101, chosen here; the
+-- type's letter in StringVar1)
+INSERT IGNORE INTO GT_CATALOGOS (IdCatalogo, IdDominio, Nombre, Name, StringVar1, Activo) VALUES
+  (210101, 2101, 'Proveedor', 'Supplier', 'P', 1),
+  (210102, 2101, 'Cliente', 'Customer', 'L', 1),
+  (210103, 2101, 'Transportista', 'Carrier', 'T', 1);
+
+-- Number patterns (NumberPatternBLL.SearchPatternFor): a company's automatic numbering of an object type (the enums'
+-- values; 0 where the pattern is not of that kind). No rows: the numbers are typed.
+CREATE TABLE IF NOT EXISTS ST_NumberPattern (
+  IdNumberPattern INT NOT NULL AUTO_INCREMENT PRIMARY KEY,
+  IdCompany INT NOT NULL,
+  EntityType INT NOT NULL DEFAULT 0,
+  InvoiceType INT NOT NULL DEFAULT 0,
+  CargoReleaseType INT NOT NULL DEFAULT 0,
+  PedimentoObjectType INT NOT NULL DEFAULT 0,
+  Prefix VARCHAR(20) NULL,
+  NumberLength INT NOT NULL DEFAULT 6,
+  StartNumber BIGINT NULL,
+  Automatic TINYINT(1) NOT NULL DEFAULT 0
+);
+
+-- Business lines (giros, GT_CATALOGOS domain 49, as the entities page reads them)
+INSERT IGNORE INTO GT_CATALOGOS (IdCatalogo, IdDominio, Nombre, Name, Activo) VALUES
+  (210201, 49, 'Manufactura', 'Manufacturing', 1),
+  (210202, 49, 'Comercio', 'Trade', 1);
+
+-- Street addresses of entities and locations (AddressDAL)
+CREATE TABLE IF NOT EXISTS ST_Address (
+  IdAddress INT NOT NULL AUTO_INCREMENT PRIMARY KEY,
+  IdEntity INT NULL,
+  IdLocation INT NULL,
+  Street VARCHAR(200) NULL,
+  ExtNumber VARCHAR(20) NULL,
+  IntNumber VARCHAR(20) NULL,
+  Neighborhood VARCHAR(100) NULL
+);
+
+-- Location types (GT_CATALOGOS domain 14, as the locations page reads them)
+INSERT IGNORE INTO GT_CATALOGOS (IdCatalogo, IdDominio, Nombre, Name, Activo) VALUES
+  (210301, 14, 'Planta', 'Plant', 1),
+  (210302, 14, 'Almacén', 'Warehouse', 1);
+
+DELIMITER //
+-- clsUbicacion.ConsultarNumeroUbicacion (the locations page): an entity's location of that number, if any
+CREATE OR REPLACE PROCEDURE GT_ConsultarNumeroUbicacion(IN IdEntidad INT, IN NumeroUbicacion VARCHAR(50))
+BEGIN
+  SELECT u.IdUbicacion, u.NumeroUbicacion FROM GT_UBICACIONES u
+  WHERE u.IdEntidad = IdEntidad AND u.NumeroUbicacion = NumeroUbicacion;
+END //
+
+-- clsUbicacion.Aplicar (the locations page): adds (IdUbicacion NULL) or changes an entity's location; returns its id
+CREATE OR REPLACE PROCEDURE GT_AplicarUbicaciones(IN IdUbicacion INT, IN IdTipoUbicacion INT, IN IdEntidad INT,
+  IN NumeroUbicacion VARCHAR(50), IN Descripcion VARCHAR(200), IN Domicilio VARCHAR(300), IN IdCiudad INT, IN Estado VARCHAR(100),
+  IN Ciudad VARCHAR(100), IN IdPais INT, IN IdEstado INT, IN CP VARCHAR(10), IN Activo TINYINT, IN Nacional TINYINT,
+  IN IdAduana INT, IN YMS TINYINT, IN WMS TINYINT, IN TimeLimit DATETIME, IN Bank TINYINT, IN CanReceive TINYINT,
+  IN IdTimeZone INT, IN Inspection TINYINT, IN AutoReleaseFinalConfirmation TINYINT, IN RecintoFiscal TINYINT)
+BEGIN
+  IF IdUbicacion IS NULL OR IdUbicacion <= 0 THEN
+    INSERT INTO GT_UBICACIONES (IdEntidad, IdTipoUbicacion, NumeroUbicacion, Descripcion, Domicilio, IdCiudad, Ciudad, IdEstado,
+      Estado, IdPais, CP, Activo, Nacional, IdAduana, YMS, WMS)
+    VALUES (IdEntidad, IdTipoUbicacion, NumeroUbicacion, Descripcion, Domicilio, IdCiudad, Ciudad, IdEstado, Estado, IdPais, CP,
+      IFNULL(Activo, 1), IFNULL(Nacional, 0), IdAduana, IFNULL(YMS, 0), IFNULL(WMS, 0));
+    SELECT LAST_INSERT_ID();
+  ELSE
+    UPDATE GT_UBICACIONES u SET u.IdTipoUbicacion = IdTipoUbicacion, u.NumeroUbicacion = NumeroUbicacion,
+      u.Descripcion = Descripcion, u.Domicilio = Domicilio, u.IdCiudad = IdCiudad, u.Ciudad = Ciudad, u.IdEstado = IdEstado,
+      u.Estado = Estado, u.IdPais = IdPais, u.CP = CP, u.Activo = IFNULL(Activo, u.Activo), u.Nacional = IFNULL(Nacional, 0),
+      u.IdAduana = IdAduana, u.YMS = IFNULL(YMS, 0), u.WMS = IFNULL(WMS, 0)
+    WHERE u.IdUbicacion = IdUbicacion;
+    SELECT IdUbicacion;
+  END IF;
+END //
+DELIMITER ;
+
+-- The catalogue entries an entity is related to (the entities page's sectors, GT_CATALOGOS domain 16)
+CREATE TABLE IF NOT EXISTS GT_CATALOGOSXENTIDAD (
+  IdEntidad INT NOT NULL,
+  IdCatalogo INT NOT NULL,
+  IdDominio INT NOT NULL,
+  PRIMARY KEY (IdEntidad, IdCatalogo)
+);
+
+DELIMITER //
+-- clsEntidad.EliminarRelacionesCatalogosXEntidad / InsertarCatalogoXEntidad (the entities page's sectors)
+CREATE OR REPLACE PROCEDURE GT_EliminarRelacionesCatalogosXEntidad(IN IdEntidad INT, IN IdDominio INT)
+BEGIN
+  DELETE FROM GT_CATALOGOSXENTIDAD WHERE GT_CATALOGOSXENTIDAD.IdEntidad = IdEntidad AND GT_CATALOGOSXENTIDAD.IdDominio = IdDominio;
+END //
+
+CREATE OR REPLACE PROCEDURE GT_InsertarCatalogoXEntidad(IN IdEntidad INT, IN IdCatalogo INT, IN IdDominio INT)
+BEGIN
+  INSERT IGNORE INTO GT_CATALOGOSXENTIDAD (IdEntidad, IdCatalogo, IdDominio) VALUES (IdEntidad, IdCatalogo, IdDominio);
+END //
+
+-- clsEntidad.ConsultarCatalogosXEntidades: the entries of a domain an entity is related to
+CREATE OR REPLACE PROCEDURE GT_ConsultarCatalogosXEntidades(IN IdEntidad INT, IN IdDominio INT)
+BEGIN
+  SELECT x.IdCatalogo, c.Nombre, c.Name FROM GT_CATALOGOSXENTIDAD x JOIN GT_CATALOGOS c ON c.IdCatalogo = x.IdCatalogo
+  WHERE x.IdEntidad = IdEntidad AND x.IdDominio = IdDominio;
+END //
+DELIMITER ;
+
+-- Entities' DUNS numbers (DUNSXEntidadDAL)
+CREATE TABLE IF NOT EXISTS ST_DUNSXEntidad (
+  IdDUNSXEntidad INT NOT NULL AUTO_INCREMENT PRIMARY KEY,
+  DUNS VARCHAR(20) NOT NULL,
+  IdEntidad INT NOT NULL
+);
+
+-- An entity's contracts (clsContrato): number, dates, buyer, incoterm, payment form and currency
+CREATE TABLE IF NOT EXISTS ST_Contratos (
+  IdContrato INT NOT NULL AUTO_INCREMENT PRIMARY KEY,
+  IdEntidad INT NOT NULL,
+  Numero VARCHAR(50) NOT NULL,
+  FechaInicial DATETIME NULL,
+  FechaFinal DATETIME NULL,
+  Activo TINYINT(1) NOT NULL DEFAULT 1,
+  Comprador VARCHAR(50) NULL,
+  IdIncoterm INT NULL,
+  IdFormaPago INT NULL,
+  IdMoneda INT NULL
+);
+
+DELIMITER //
+-- clsContrato.Consultar: an entity's contracts by number (a prefix) and dates
+CREATE OR REPLACE PROCEDURE ST_ConsultarContratos(IN idEntidad INT, IN numero VARCHAR(50), IN fechaInicial DATETIME,
+  IN fechaFinal DATETIME, IN activo TINYINT, IN culture VARCHAR(10))
+BEGIN
+  SELECT c.IdContrato, c.IdEntidad, c.Numero,
+         DATE_FORMAT(c.FechaInicial, CASE WHEN culture LIKE 'es%' THEN '%d/%m/%Y' ELSE '%m/%d/%Y' END) AS FechaInicial,
+         DATE_FORMAT(c.FechaFinal, CASE WHEN culture LIKE 'es%' THEN '%d/%m/%Y' ELSE '%m/%d/%Y' END) AS FechaFinal, c.Activo, c.Comprador, c.IdIncoterm, c.IdFormaPago, c.IdMoneda
+  FROM ST_Contratos c
+  WHERE (idEntidad IS NULL OR c.IdEntidad = idEntidad)
+    AND (numero IS NULL OR numero IN ('', '%') OR c.Numero LIKE numero)
+    AND (fechaInicial IS NULL OR c.FechaInicial >= fechaInicial)
+    AND (fechaFinal IS NULL OR c.FechaFinal <= fechaFinal)
+    AND (activo IS NULL OR c.Activo = activo)
+  ORDER BY c.Numero;
+END //
+
+-- A date the contracts page gives as text: yyyyMMdd, or as typed in the page's culture (MM/dd/yyyy, else dd/MM/yyyy)
+CREATE OR REPLACE FUNCTION ST_FechaTexto(f VARCHAR(20)) RETURNS DATETIME DETERMINISTIC
+  RETURN CASE WHEN f IS NULL OR f = '' THEN NULL WHEN f REGEXP '^[0-9]{8}$' THEN STR_TO_DATE(f, '%Y%m%d')
+              ELSE COALESCE(STR_TO_DATE(f, '%m/%d/%Y'), STR_TO_DATE(f, '%d/%m/%Y')) END //
+
+-- clsContrato.Aplicar: adds (idContrato NULL) or changes a contract; returns its id
+CREATE OR REPLACE PROCEDURE ST_AplicarContratos(IN idContrato INT, IN idEntidad INT, IN numero VARCHAR(50), IN fechaInicial VARCHAR(20),
+  IN fechaFinal VARCHAR(20), IN activo TINYINT, IN Comprador VARCHAR(50), IN idIncoterm INT, IN idFormaPago INT, IN idMoneda INT)
+BEGIN
+  IF idContrato IS NULL OR idContrato <= 0 THEN
+    INSERT INTO ST_Contratos (IdEntidad, Numero, FechaInicial, FechaFinal, Activo, Comprador, IdIncoterm, IdFormaPago, IdMoneda)
+      VALUES (idEntidad, numero, ST_FechaTexto(fechaInicial), ST_FechaTexto(fechaFinal), IFNULL(activo, 1), Comprador, idIncoterm, idFormaPago, idMoneda);
+    SELECT LAST_INSERT_ID();
+  ELSE
+    UPDATE ST_Contratos c SET c.Numero = numero, c.FechaInicial = ST_FechaTexto(fechaInicial),
+      c.FechaFinal = ST_FechaTexto(fechaFinal),
+      c.Activo = IFNULL(activo, c.Activo), c.Comprador = Comprador, c.IdIncoterm = idIncoterm, c.IdFormaPago = idFormaPago,
+      c.IdMoneda = idMoneda
+    WHERE c.IdContrato = idContrato;
+    SELECT idContrato;
+  END IF;
+END //
+DELIMITER ;
+
+-- The entities a contract is for (ContratoDAL.InsertContratoXEntidad)
+CREATE TABLE IF NOT EXISTS ST_ContratoXEntidad (
+  IdContrato INT NOT NULL,
+  IdEntidad INT NOT NULL,
+  PRIMARY KEY (IdContrato, IdEntidad)
+);
+
+-- The document types a service is reconciled with (RelCatServiceCatDocumentDAL)
+CREATE TABLE IF NOT EXISTS ST_RelCatServiceCatDocument (
+  IdService INT NOT NULL,
+  IdDocumentType INT NOT NULL,
+  PRIMARY KEY (IdService, IdDocumentType)
+);
+
+-- The movement notices' catalogue entries (MovementNoticeLngDAL: category, type, order, text in Spanish and English)
+CREATE TABLE IF NOT EXISTS ST_MovementNoticeLng (
+  IdMovementNoticeLng INT NOT NULL PRIMARY KEY,
+  Category VARCHAR(50) NOT NULL,
+  Type VARCHAR(5) NULL,
+  Sequence VARCHAR(10) NULL,
+  Descripcion VARCHAR(200) NOT NULL,
+  Description VARCHAR(200) NOT NULL,
+  Active TINYINT(1) NOT NULL DEFAULT 1
+);
+INSERT IGNORE INTO ST_MovementNoticeLng (IdMovementNoticeLng, Category, Type, Sequence, Descripcion, Description) VALUES
+  (1, 'TipoDomicilio', 'L', '1', 'Planta', 'Plant'),
+  (2, 'TipoDomicilio', 'L', '2', 'Bodega', 'Warehouse');
+
+-- A location's movement notice data (MovementNoticeLocationDAL): patent, address type, validity, who prepares it
+CREATE TABLE IF NOT EXISTS ST_MovementNoticeLocation (
+  IdMovementNoticeLocation INT NOT NULL AUTO_INCREMENT PRIMARY KEY,
+  IdUbicacion INT NOT NULL,
+  IdCompany INT NOT NULL,
+  IdPatente INT NULL,
+  IdAddressType INT NULL,
+  StartDateValidity DATETIME NULL,
+  EndDateValidity DATETIME NULL,
+  NameElaborate VARCHAR(200) NULL,
+  CURP VARCHAR(20) NULL,
+  Acknowledgement VARCHAR(50) NULL,
+  ClavePlanta VARCHAR(20) NULL
+);
