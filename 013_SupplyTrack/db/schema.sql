@@ -2700,3 +2700,16 @@ ALTER TABLE GT_UBICACIONES ADD COLUMN IF NOT EXISTS Nacional TINYINT(1) NOT NULL
 -- module 21 (services catalogue): a service's classification (0 other charges, 1 fees, 2 taxes) and transport mode
 ALTER TABLE CatService ADD COLUMN IF NOT EXISTS Classification INT NOT NULL DEFAULT 0;
 ALTER TABLE CatService ADD COLUMN IF NOT EXISTS IdTransportMode INT NULL;
+-- The number patterns of the company's entities, invoices, cargo releases and pedimento objects (NumberPatternBLL)
+CREATE TABLE IF NOT EXISTS ST_NumberPattern (
+  IdNumberPattern INT NOT NULL AUTO_INCREMENT PRIMARY KEY,
+  IdCompany INT NOT NULL,
+  EntityType INT NULL,
+  InvoiceType INT NULL,
+  CargoReleaseType INT NULL,
+  PedimentoObjectType INT NULL,
+  Prefix VARCHAR(20) NOT NULL DEFAULT '',
+  NumberLength INT NOT NULL DEFAULT 6,
+  StartNumber BIGINT NULL,
+  Automatic TINYINT(1) NOT NULL DEFAULT 0
+);

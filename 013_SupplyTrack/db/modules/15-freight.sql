@@ -80,15 +80,6 @@ CREATE TABLE IF NOT EXISTS ST_ViasXRutaLogistica (
   PRIMARY KEY (IdRutaLogistica, Orden)
 );
 -- A transport supplier's contracts (the freight rate tables name the one they belong to)
-CREATE TABLE IF NOT EXISTS ST_Contrato (
-  IdContrato INT NOT NULL AUTO_INCREMENT PRIMARY KEY,
-  IdEntidad INT NOT NULL,
-  Numero VARCHAR(50) NOT NULL,
-  FechaInicial DATETIME NULL,
-  FechaFinal DATETIME NULL,
-  Activo TINYINT(1) NOT NULL DEFAULT 1
-);
-
 DELIMITER //
 -- clsRutasLogisticas.Aplicar: a new route (idRutaLogistica NULL) or the route typed again; its id
 CREATE OR REPLACE PROCEDURE ST_AplicarRutaLogistica(IN idRutaLogistica INT, IN idTipoTransporte INT, IN idOrigen INT,
@@ -224,16 +215,6 @@ BEGIN
     AND (valida IS NULL OR t.Valida = valida) AND (activo IS NULL OR activo = 0 OR t.Activo = 1)
     AND (numReferencia IS NULL OR t.NumReferencia LIKE CONCAT(numReferencia, '%'))
   ORDER BY t.NumReferencia;
-END //
--- clsContrato.Consultar: a transport supplier's contracts (ST_Contrato) by number and dates
-CREATE OR REPLACE PROCEDURE ST_ConsultarContratos(IN idEntidad INT, IN activo TINYINT, IN culture VARCHAR(10),
-  IN numero VARCHAR(50), IN fechaInicial VARCHAR(20), IN fechaFinal VARCHAR(20))
-BEGIN
-  SELECT c.IdContrato, c.IdEntidad, c.Numero, c.FechaInicial, c.FechaFinal, c.Activo
-  FROM ST_Contrato c
-  WHERE (idEntidad IS NULL OR c.IdEntidad = idEntidad) AND (activo IS NULL OR activo = 0 OR c.Activo = 1)
-    AND (numero IS NULL OR c.Numero LIKE CONCAT(numero, '%'))
-  ORDER BY c.Numero;
 END //
 DELIMITER ;
 

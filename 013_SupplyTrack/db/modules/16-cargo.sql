@@ -28,19 +28,6 @@ ALTER TABLE Settings ADD COLUMN IF NOT EXISTS ContainerRequiredInCrossDock TINYI
 ALTER TABLE Settings ADD COLUMN IF NOT EXISTS RestrictLocationsByUserInCrossDock TINYINT(1) NOT NULL DEFAULT 0;
 ALTER TABLE Settings ADD COLUMN IF NOT EXISTS TimeRefreshCOM INT NOT NULL DEFAULT 60000;
 ALTER TABLE Settings ADD COLUMN IF NOT EXISTS LastCargoOrderScan INT NOT NULL DEFAULT 10;
--- Number patterns (NumberPatternDAL): the prefix and length of the numbers a company gives a kind of document (a cargo
--- release: CargoReleaseType 0), and whether they are given automatically; none seeded (the number is typed)
-CREATE TABLE IF NOT EXISTS ST_NumberPattern (
-  IdNumberPattern INT NOT NULL AUTO_INCREMENT PRIMARY KEY,
-  IdCompany INT NOT NULL,
-  CargoReleaseType INT NULL,
-  EntityType INT NULL,
-  InvoiceType INT NULL,
-  Prefix VARCHAR(20) NOT NULL DEFAULT '',
-  NumberLength INT NOT NULL DEFAULT 6,
-  StartNumber BIGINT NULL,
-  Automatic TINYINT(1) NOT NULL DEFAULT 0
-);
 -- A cargo release's own data (Pag_AddCargoRelease): carrier, PRO and tracking numbers, driver, customer, weight and
 -- packages, transport type, currency, route, ITN, remarks, who made it, its status (A open, F closed) and operation
 ALTER TABLE CargoRelease

@@ -138,21 +138,6 @@ INSERT IGNORE INTO GT_CATALOGOS (IdCatalogo, IdDominio, Nombre, Name, StringVar1
   (210102, 2101, 'Cliente', 'Customer', 'L', 1),
   (210103, 2101, 'Transportista', 'Carrier', 'T', 1);
 
--- Number patterns (NumberPatternBLL.SearchPatternFor): a company's automatic numbering of an object type (the enums'
--- values; 0 where the pattern is not of that kind). No rows: the numbers are typed.
-CREATE TABLE IF NOT EXISTS ST_NumberPattern (
-  IdNumberPattern INT NOT NULL AUTO_INCREMENT PRIMARY KEY,
-  IdCompany INT NOT NULL,
-  EntityType INT NOT NULL DEFAULT 0,
-  InvoiceType INT NOT NULL DEFAULT 0,
-  CargoReleaseType INT NOT NULL DEFAULT 0,
-  PedimentoObjectType INT NOT NULL DEFAULT 0,
-  Prefix VARCHAR(20) NULL,
-  NumberLength INT NOT NULL DEFAULT 6,
-  StartNumber BIGINT NULL,
-  Automatic TINYINT(1) NOT NULL DEFAULT 0
-);
-
 -- Business lines (giros, GT_CATALOGOS domain 49, as the entities page reads them)
 INSERT IGNORE INTO GT_CATALOGOS (IdCatalogo, IdDominio, Nombre, Name, Activo) VALUES
   (210201, 49, 'Manufactura', 'Manufacturing', 1),
