@@ -14,6 +14,7 @@ namespace SupplyTrack.DAL
             insertString = "InsertObjectRelUbicacionTax";
             updateString = "UpdateObjectRelUbicacionTax";
             physicalDeleteString = "PhysicalDeleteRelUbicacionTax";
+            physicalDeleteObjectString = "PhysicalDeleteRelUbicacionTax";
         }
     }
 }

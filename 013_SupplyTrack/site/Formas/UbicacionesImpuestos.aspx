@@ -21,14 +21,14 @@
     <table id="tblEncabezado" runat="server"><tr><td></td></tr></table>
     <asp:DataGrid ID="grdImpuestoUbicacion" runat="server" OnPageIndexChanged="grdImpuestoUbicacion_PageIndexChanged" OnItemDataBound="grdImpuestoUbicacion_ItemDataBound" OnSelectedIndexChanged="grdImpuestoUbicacion_SelectedIndexChanged" OnUpdateCommand="grdImpuestoUbicacion_UpdateCommand" AutoGenerateColumns="false">
         <Columns>
-            <asp:ButtonColumn CommandName="Select" />
-            <asp:BoundColumn />
-            <asp:BoundColumn />
-            <asp:BoundColumn />
-            <asp:BoundColumn />
-            <asp:BoundColumn />
-            <asp:BoundColumn />
-            <asp:BoundColumn />
+            <asp:ButtonColumn CommandName="Select" Text="&gt;" />
+            <asp:BoundColumn DataField="IdTax" />
+            <asp:BoundColumn DataField="Name" />
+            <asp:BoundColumn DataField="Rate" />
+            <asp:BoundColumn DataField="TaxOverTax" Visible="false" />
+            <asp:TemplateColumn><ItemTemplate><asp:CheckBox ID="chkTaxOverTax" runat="server" Enabled="false" /></ItemTemplate></asp:TemplateColumn>
+            <asp:TemplateColumn><ItemTemplate><asp:CheckBox ID="chkDefault" runat="server" Enabled="false" /></ItemTemplate></asp:TemplateColumn>
+            <asp:TemplateColumn><ItemTemplate><asp:Button ID="btnDelete" runat="server" CommandName="Update" Text="X" /></ItemTemplate></asp:TemplateColumn>
         </Columns>
     </asp:DataGrid>
     <asp:CustomValidator ID="custError" runat="server" />
