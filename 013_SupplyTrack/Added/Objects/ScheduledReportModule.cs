@@ -9,5 +9,7 @@ namespace SupplyTrack.Objects
     {
         public string Culture { get; set; }
         public int IdModule { get; set; } = -1;
+        /// <summary>The module's name in the culture, the text ScheduleReport's module list shows.</summary>
+        public string ModuleName { get; set; }
     }
 }
