@@ -1,0 +1,77 @@
+// Module 26 (reports and test pages) through the running site: the reports page lists the reports of a module and
+// produces the export report from the seeded export pedimentos (through the report stand-in), or says there is nothing
+// to report for a pedimento that does not exist; a report scheduled in ScheduleReport is kept with its receivers and listed.
+using System.Collections.Generic;
+using MySqlConnector;
+using SupplyTrack.Tests.Start;
+using Xunit;
+
+namespace SupplyTrack.Tests.Modules
+{
+    [Collection("Site")]
+    public class Module26ReportsTests
+    {
+        readonly SiteFixture site;
+
+        public Module26ReportsTests(SiteFixture site)
+        {
+            this.site = site;
+        }
+
+        static object Scalar(string sql)
+        {
+            using (var cn = new MySqlConnection(SiteFixture.Db))
+            {
+                cn.Open();
+                using (var cmd = new MySqlCommand(sql, cn)) return cmd.ExecuteScalar();
+            }
+        }
+
+        // Formas/Reportes.aspx with the export module (22) and its export report chosen
+        static SiteClient ExportReport(SiteFixture site)
+        {
+            var c = new SiteClient(site);
+            c.Get("/Formas/Reportes.aspx");
+            c.Post(new Dictionary<string, string> { { "cmbModulos", "22" } }, "cmbModulos");
+            Assert.Contains("value=\"rptExportReport\"", c.Html);
+            c.Post(new Dictionary<string, string> { { "cmbReportes", "rptExportReport" } }, "cmbReportes");
+            return c;
+        }
+
+        [Fact]
+        public void TheExportReportIsProducedFromTheSeededPedimentos()
+        {
+            var c = ExportReport(site);
+            c.Post(new Dictionary<string, string> { { "rptExportReport$txtDate", "01/11/2026" }, { "rptExportReport$txtDateEnd", "30/11/2026" },
+                { "rblFormatos", "0" }, { "btnGenerar", "Generar" } });
+            Assert.Contains("ExportReport.rpt", c.Html);
+            Assert.Contains("<column name=\"pedimento\">6001002</column>", c.Html);
+            Assert.Contains("EXP-7002", c.Html);
+        }
+
+        [Fact]
+        public void AnUnknownPedimentoHasNothingToReport()
+        {
+            var c = ExportReport(site);
+            c.Post(new Dictionary<string, string> { { "rptExportReport$txtPedimento", "9999999" }, { "rblFormatos", "0" }, { "btnGenerar", "Generar" } });
+            Assert.Contains("No information to create the report", c.Html);
+        }
+
+        [Fact]
+        public void AScheduledReportIsKeptAndListed()
+        {
+            Scalar("DELETE c, r FROM ST_ScheduledReportConfig c LEFT JOIN ST_ReportReceiver r ON r.IdScheduledReportConfig = c.IdScheduledReportConfig WHERE c.ExecutionHour = 6 AND c.ExecutionMinute = 45");
+            var c = new SiteClient(site);
+            c.Get("/WEB/Reports/ScheduleReport.aspx");
+            c.Post(new Dictionary<string, string> { { "ddlModule", "2" } }, "ddlModule");
+            c.Post(new Dictionary<string, string> { { "ddlReport", "3" } }, "ddlReport");
+            c.Post(new Dictionary<string, string> { { "ddlHours", "6" }, { "ddlMinutes", "45" }, { "ddlTimeZone", "America/Mexico_City" },
+                { "dtpStartDate$txtDate", "15/12/2026" }, { "dtpEndDate$txtDate", "31/12/2027" }, { "fqReport$rblFrecuency", "1" },
+                { "fqReport$txtEachDays", "2" }, { "rblAttachment", "1" }, { "chkActive", "on" },
+                { "txtAdditionalEMails", "aduanas@supplytrack.test" }, { "btnSchedule", "OK" } });
+            Assert.Equal("PDF", Scalar("SELECT AttachmentType FROM ST_ScheduledReportConfig WHERE IdReport = 3 AND ExecutionHour = 6 AND ExecutionMinute = 45 AND EachValue = 2"));
+            Assert.Equal("aduanas@supplytrack.test", Scalar("SELECT r.ReceiverEmail FROM ST_ReportReceiver r JOIN ST_ScheduledReportConfig c ON c.IdScheduledReportConfig = r.IdScheduledReportConfig WHERE c.ExecutionHour = 6 AND c.ExecutionMinute = 45"));
+            Assert.Contains("06:45(UTC-06:00)", c.Html);
+        }
+    }
+}
