@@ -99,3 +99,40 @@ INSERT IGNORE INTO ST_ScheduledReportConfig (IdScheduledReportConfig, IdReport, 
   (2, 2, 1, 'admin', 9, 30, 'America/Mexico_City', '2026-01-01', '2027-12-31', 1, 1, NULL, 'PDF', 1, '2026-12-12 09:30:00');
 INSERT IGNORE INTO ST_ReportReceiver (IdScheduledReportConfig, ReceiverEmail)
   SELECT 1, 'planeacion@supplytrack.test' FROM DUAL WHERE NOT EXISTS (SELECT 1 FROM ST_ReportReceiver WHERE IdScheduledReportConfig = 1);
+
+-- INEGIComplementaryReport (PedimentoBLL.GetInformationForINEGI): the company's pedimentos paid in the period with their
+-- values summed from their invoices (SAT_PedimentoFactura); -1 (or null) filters nothing. The customs office and the
+-- pedimento code are catalogue ids the SAT pedimento keeps no link to, so they filter nothing; SAT_Pedimento keeps no
+-- added value (0).
+DELIMITER //
+CREATE OR REPLACE PROCEDURE ST_INEGIComplementaryReport(IN PedimentoNumber VARCHAR(20), IN IdPatent INT, IN IdCustoms INT,
+  IN IdPedimentoCode INT, IN StartDate DATETIME, IN EndDate DATETIME, IN IdCompany INT, IN type VARCHAR(5),
+  IN ExchangeRate DECIMAL(18,6), IN ToExchangeRate DECIMAL(18,6), IN AddedValue DECIMAL(18,2), IN ToAddedValue DECIMAL(18,2),
+  IN DollarValue DECIMAL(18,2), IN ToDollarValue DECIMAL(18,2), IN CommercialValue DECIMAL(18,2), IN ToCommercialValue DECIMAL(18,2),
+  IN CustomsValue DECIMAL(18,2), IN ToCustomsValue DECIMAL(18,2), IN TaxesPaid DECIMAL(18,2), IN ToTaxesPaid DECIMAL(18,2),
+  IN Culture VARCHAR(10))
+BEGIN
+  SELECT * FROM (
+    SELECT p.NumeroPedimento AS PedimentoNumber, p.PatenteAduanal AS Patent, p.AduanaDespacho AS Customs,
+           p.ClaveDocumento AS PedimentoCode, p.FechaPago AS PaymentDate,
+           CASE p.ClaveTipoOperacion WHEN '1' THEN 'IMP' WHEN '2' THEN 'EXP' END AS PedimentoType,
+           CAST(COALESCE(SUM(f.ValorAduana) / NULLIF(SUM(f.ValorDolares), 0), 0) AS DECIMAL(18,6)) AS ExchangeRate,
+           CAST(0 AS DECIMAL(18,2)) AS AddedValue, CAST(COALESCE(SUM(f.ValorDolares), 0) AS DECIMAL(18,2)) AS DollarValue,
+           CAST(COALESCE(SUM(f.Cantidad * f.PrecioUnitario), 0) AS DECIMAL(18,2)) AS CommercialValue,
+           CAST(COALESCE(SUM(f.ValorAduana), 0) AS DECIMAL(18,2)) AS CustomsValue, CAST(COALESCE(p.Impuestos, 0) AS DECIMAL(18,2)) AS TaxesPaid
+    FROM SAT_Pedimento p LEFT JOIN SAT_PedimentoFactura f ON f.IdSATPedimento = p.IdSATPedimento
+    WHERE p.IdCompany = IdCompany
+      AND (PedimentoNumber IS NULL OR p.NumeroPedimento = PedimentoNumber)
+      AND (IdPatent IS NULL OR IdPatent <= 0 OR p.PatenteAduanal = (SELECT pa.Numero FROM GT_Patentes pa WHERE pa.IdPatente = IdPatent))
+      AND (StartDate IS NULL OR p.FechaPago >= StartDate) AND (EndDate IS NULL OR p.FechaPago < EndDate + INTERVAL 1 DAY)
+      AND (type IS NULL OR type = '' OR p.ClaveTipoOperacion = type)
+    GROUP BY p.IdSATPedimento, p.NumeroPedimento, p.PatenteAduanal, p.AduanaDespacho, p.ClaveDocumento, p.FechaPago, p.ClaveTipoOperacion, p.Impuestos
+  ) r
+  WHERE (ExchangeRate IS NULL OR ExchangeRate < 0 OR r.ExchangeRate >= ExchangeRate) AND (ToExchangeRate IS NULL OR ToExchangeRate < 0 OR r.ExchangeRate <= ToExchangeRate)
+    AND (DollarValue IS NULL OR DollarValue < 0 OR r.DollarValue >= DollarValue) AND (ToDollarValue IS NULL OR ToDollarValue < 0 OR r.DollarValue <= ToDollarValue)
+    AND (CommercialValue IS NULL OR CommercialValue < 0 OR r.CommercialValue >= CommercialValue) AND (ToCommercialValue IS NULL OR ToCommercialValue < 0 OR r.CommercialValue <= ToCommercialValue)
+    AND (CustomsValue IS NULL OR CustomsValue < 0 OR r.CustomsValue >= CustomsValue) AND (ToCustomsValue IS NULL OR ToCustomsValue < 0 OR r.CustomsValue <= ToCustomsValue)
+    AND (TaxesPaid IS NULL OR TaxesPaid < 0 OR r.TaxesPaid >= TaxesPaid) AND (ToTaxesPaid IS NULL OR ToTaxesPaid < 0 OR r.TaxesPaid <= ToTaxesPaid)
+  ORDER BY r.PaymentDate, r.PedimentoNumber;
+END //
+DELIMITER ;
