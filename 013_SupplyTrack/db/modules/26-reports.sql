@@ -1,0 +1,138 @@
+-- Module 26 (reports and test pages): the rights its pages check and the menu's options (GT_OBJECTS, granted to the
+-- seeded administrator's group 1), the invoices' ERP statuses the reports page filters by, the regions the part list
+-- test reads, the scheduled reports, and a few rows of each. Re-runnable.
+
+-- Pages (Type P, the menu's Role) and rights (Type R). The ids the pages check: Formas/Reportes 1471 (all reports),
+-- its export report control 1545, AnualReport 1589, ScheduleReport 1567; the pages that check none get ids of module 26
+-- (12601-12605). TestPage and TestMilestoneConfig sign their caller in from the query string (login, password,
+-- idCompanySite), not from the session, so they have no menu option.
+INSERT IGNORE INTO GT_OBJECTS (IdObject, IdObjectP, Type, Nombre, Name, Url) VALUES
+  (1471, NULL, 'P', 'Reportes', 'Reports', '/Formas/Reportes.aspx'),
+  (1545, 1471, 'R', 'Reporte de exportaciones', 'Export report', NULL),
+  (1589, NULL, 'P', 'Reporte anual', 'Anual report', '/WEB/Reports/AnualReport.aspx'),
+  (1567, NULL, 'P', 'Programar reportes', 'Schedule reports', '/WEB/Reports/ScheduleReport.aspx'),
+  (12601, NULL, 'P', 'Reporte complementario INEGI', 'INEGI complementary report', '/WEB/Reports/INEGIComplementaryReport.aspx'),
+  (12602, NULL, 'P', 'Prueba', 'Test', '/Test/Prueba.aspx'),
+  (12603, NULL, 'P', 'Prueba de lista de partes', 'Part list test', '/WEB/Forms/Pag_TestListPart.aspx'),
+  (12604, NULL, 'P', 'Prueba de velocidad', 'Speed test', '/Test/SpeedTest.aspx'),
+  (12605, NULL, 'P', 'Prueba de servicios web externos', 'External web services test', '/WEB/Forms/WebServiceExternalTest.aspx');
+INSERT IGNORE INTO GT_OBJECTSXGROUPS (IdGroup, IdObject) VALUES
+  (1, 1471), (1, 1545), (1, 1589), (1, 1567), (1, 12601), (1, 12602), (1, 12603), (1, 12604), (1, 12605);
+
+-- The ERP statuses of invoices (StatusInvoiceERPDAL.SelectStatus: the reports page's invoice status filter)
+CREATE TABLE IF NOT EXISTS ST_StatusInvoicesERP (
+  IdStatusInvoicesERP INT NOT NULL PRIMARY KEY,
+  Nombre VARCHAR(100) NOT NULL,
+  Name VARCHAR(100) NOT NULL
+);
+INSERT IGNORE INTO ST_StatusInvoicesERP (IdStatusInvoicesERP, Nombre, Name) VALUES
+  (1, 'Registrada', 'Registered'), (2, 'Pagada', 'Paid'), (3, 'Cancelada', 'Cancelled');
+
+-- Regions and their countries (RegionDAL: the part list test page reads them)
+CREATE TABLE IF NOT EXISTS ST_Region (
+  IdRegion INT NOT NULL PRIMARY KEY,
+  Nombre VARCHAR(100) NOT NULL,
+  Name VARCHAR(100) NOT NULL
+);
+CREATE TABLE IF NOT EXISTS ST_CountryRegion (
+  IdRegion INT NOT NULL,
+  IdCountry INT NOT NULL,
+  PRIMARY KEY (IdRegion, IdCountry)
+);
+INSERT IGNORE INTO ST_Region (IdRegion, Nombre, Name) VALUES (1, 'Norteamérica', 'North America'), (2, 'Europa', 'Europe');
+INSERT IGNORE INTO ST_CountryRegion (IdRegion, IdCountry) VALUES (1, 1), (1, 2), (2, 3);
+
+-- Scheduled reports (ScheduleReport): the modules and the reports that can be scheduled, the schedules (time, time zone,
+-- frequency, attachment type, next execution), their receivers and the filters kept with them
+CREATE TABLE IF NOT EXISTS ST_ReportModule (
+  IdModule INT NOT NULL PRIMARY KEY,
+  Nombre VARCHAR(100) NOT NULL,
+  Name VARCHAR(100) NOT NULL
+);
+CREATE TABLE IF NOT EXISTS ST_ScheduledReport (
+  IdReport INT NOT NULL PRIMARY KEY,
+  IdModule INT NOT NULL,
+  ReportName VARCHAR(100) NOT NULL,
+  Descripcion VARCHAR(200) NOT NULL,
+  Description VARCHAR(200) NOT NULL,
+  DataSourceStoredProcedure VARCHAR(100) NULL
+);
+CREATE TABLE IF NOT EXISTS ST_ScheduledReportConfig (
+  IdScheduledReportConfig INT NOT NULL AUTO_INCREMENT PRIMARY KEY,
+  IdReport INT NOT NULL,
+  IdCompany INT NULL,
+  Login VARCHAR(50) NULL,
+  ExecutionHour INT NOT NULL,
+  ExecutionMinute INT NOT NULL,
+  ExecutionTimeZoneUTC VARCHAR(100) NULL,
+  StartDateUTC DATETIME NULL,
+  EndDateUTC DATETIME NULL,
+  IdReportFrecuency INT NOT NULL,
+  EachValue INT NOT NULL DEFAULT 0,
+  FrecuencyValues VARCHAR(100) NULL,
+  AttachmentType VARCHAR(20) NULL,
+  Active TINYINT(1) NOT NULL DEFAULT 1,
+  NextExecutionUTC DATETIME NULL,
+  LastExecutionUTC DATETIME NULL,
+  LastExecutionResult VARCHAR(500) NULL
+);
+CREATE TABLE IF NOT EXISTS ST_ReportReceiver (
+  IdScheduledReportConfig INT NOT NULL,
+  ReceiverEmail VARCHAR(200) NOT NULL
+);
+CREATE TABLE IF NOT EXISTS ST_ScheduledReportConfigParameters (
+  IdScheduledReportConfigParameter INT NOT NULL AUTO_INCREMENT PRIMARY KEY,
+  IdScheduledReportConfig INT NOT NULL,
+  ParameterName VARCHAR(100) NOT NULL,
+  ParameterValue VARCHAR(500) NULL,
+  ParameterDataType VARCHAR(50) NULL,
+  ParameterResourceName VARCHAR(100) NULL
+);
+INSERT IGNORE INTO ST_ReportModule (IdModule, Nombre, Name) VALUES (1, 'Inventarios', 'Inventories'), (2, 'Comercio exterior', 'Foreign trade');
+INSERT IGNORE INTO ST_ScheduledReport (IdReport, IdModule, ReportName, Descripcion, Description, DataSourceStoredProcedure) VALUES
+  (1, 1, 'TargetInventoryVsPhysicalInventory', 'Inventario objetivo', 'Target inventory', 'ST_TargetInventoryReport'),
+  (2, 2, 'HTSConfigurationReport', 'Bitácora de configuración de fracciones', 'HTS configuration log', NULL),
+  (3, 2, 'CertificateOfOriginResponse', 'Bitácora de certificados de origen', 'Certificate of origin log', NULL);
+INSERT IGNORE INTO ST_ScheduledReportConfig (IdScheduledReportConfig, IdReport, IdCompany, Login, ExecutionHour, ExecutionMinute,
+  ExecutionTimeZoneUTC, StartDateUTC, EndDateUTC, IdReportFrecuency, EachValue, FrecuencyValues, AttachmentType, Active, NextExecutionUTC) VALUES
+  (1, 1, 1, 'admin', 8, 0, 'America/Mexico_City', '2026-01-01', '2027-12-31', 1, 7, NULL, 'EXCEL', 1, '2026-12-14 08:00:00'),
+  (2, 2, 1, 'admin', 9, 30, 'America/Mexico_City', '2026-01-01', '2027-12-31', 1, 1, NULL, 'PDF', 1, '2026-12-12 09:30:00');
+INSERT IGNORE INTO ST_ReportReceiver (IdScheduledReportConfig, ReceiverEmail)
+  SELECT 1, 'planeacion@supplytrack.test' FROM DUAL WHERE NOT EXISTS (SELECT 1 FROM ST_ReportReceiver WHERE IdScheduledReportConfig = 1);
+
+-- INEGIComplementaryReport (PedimentoBLL.GetInformationForINEGI): the company's pedimentos paid in the period with their
+-- values summed from their invoices (SAT_PedimentoFactura); -1 (or null) filters nothing. The customs office and the
+-- pedimento code are catalogue ids the SAT pedimento keeps no link to, so they filter nothing; SAT_Pedimento keeps no
+-- added value (0).
+DELIMITER //
+CREATE OR REPLACE PROCEDURE ST_INEGIComplementaryReport(IN PedimentoNumber VARCHAR(20), IN IdPatent INT, IN IdCustoms INT,
+  IN IdPedimentoCode INT, IN StartDate DATETIME, IN EndDate DATETIME, IN IdCompany INT, IN type VARCHAR(5),
+  IN ExchangeRate DECIMAL(18,6), IN ToExchangeRate DECIMAL(18,6), IN AddedValue DECIMAL(18,2), IN ToAddedValue DECIMAL(18,2),
+  IN DollarValue DECIMAL(18,2), IN ToDollarValue DECIMAL(18,2), IN CommercialValue DECIMAL(18,2), IN ToCommercialValue DECIMAL(18,2),
+  IN CustomsValue DECIMAL(18,2), IN ToCustomsValue DECIMAL(18,2), IN TaxesPaid DECIMAL(18,2), IN ToTaxesPaid DECIMAL(18,2),
+  IN Culture VARCHAR(10))
+BEGIN
+  SELECT * FROM (
+    SELECT p.NumeroPedimento AS PedimentoNumber, p.PatenteAduanal AS Patent, p.AduanaDespacho AS Customs,
+           p.ClaveDocumento AS PedimentoCode, p.FechaPago AS PaymentDate,
+           CASE p.ClaveTipoOperacion WHEN '1' THEN 'IMP' WHEN '2' THEN 'EXP' END AS PedimentoType,
+           CAST(COALESCE(SUM(f.ValorAduana) / NULLIF(SUM(f.ValorDolares), 0), 0) AS DECIMAL(18,6)) AS ExchangeRate,
+           CAST(0 AS DECIMAL(18,2)) AS AddedValue, CAST(COALESCE(SUM(f.ValorDolares), 0) AS DECIMAL(18,2)) AS DollarValue,
+           CAST(COALESCE(SUM(f.Cantidad * f.PrecioUnitario), 0) AS DECIMAL(18,2)) AS CommercialValue,
+           CAST(COALESCE(SUM(f.ValorAduana), 0) AS DECIMAL(18,2)) AS CustomsValue, CAST(COALESCE(p.Impuestos, 0) AS DECIMAL(18,2)) AS TaxesPaid
+    FROM SAT_Pedimento p LEFT JOIN SAT_PedimentoFactura f ON f.IdSATPedimento = p.IdSATPedimento
+    WHERE p.IdCompany = IdCompany
+      AND (PedimentoNumber IS NULL OR p.NumeroPedimento = PedimentoNumber)
+      AND (IdPatent IS NULL OR IdPatent <= 0 OR p.PatenteAduanal = (SELECT pa.Numero FROM GT_Patentes pa WHERE pa.IdPatente = IdPatent))
+      AND (StartDate IS NULL OR p.FechaPago >= StartDate) AND (EndDate IS NULL OR p.FechaPago < EndDate + INTERVAL 1 DAY)
+      AND (type IS NULL OR type = '' OR p.ClaveTipoOperacion = type)
+    GROUP BY p.IdSATPedimento, p.NumeroPedimento, p.PatenteAduanal, p.AduanaDespacho, p.ClaveDocumento, p.FechaPago, p.ClaveTipoOperacion, p.Impuestos
+  ) r
+  WHERE (ExchangeRate IS NULL OR ExchangeRate < 0 OR r.ExchangeRate >= ExchangeRate) AND (ToExchangeRate IS NULL OR ToExchangeRate < 0 OR r.ExchangeRate <= ToExchangeRate)
+    AND (DollarValue IS NULL OR DollarValue < 0 OR r.DollarValue >= DollarValue) AND (ToDollarValue IS NULL OR ToDollarValue < 0 OR r.DollarValue <= ToDollarValue)
+    AND (CommercialValue IS NULL OR CommercialValue < 0 OR r.CommercialValue >= CommercialValue) AND (ToCommercialValue IS NULL OR ToCommercialValue < 0 OR r.CommercialValue <= ToCommercialValue)
+    AND (CustomsValue IS NULL OR CustomsValue < 0 OR r.CustomsValue >= CustomsValue) AND (ToCustomsValue IS NULL OR ToCustomsValue < 0 OR r.CustomsValue <= ToCustomsValue)
+    AND (TaxesPaid IS NULL OR TaxesPaid < 0 OR r.TaxesPaid >= TaxesPaid) AND (ToTaxesPaid IS NULL OR ToTaxesPaid < 0 OR r.TaxesPaid <= ToTaxesPaid)
+  ORDER BY r.PaymentDate, r.PedimentoNumber;
+END //
+DELIMITER ;
