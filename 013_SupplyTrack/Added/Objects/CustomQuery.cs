@@ -18,6 +18,8 @@ namespace SupplyTrack.Objects
         public int IdCustomQuery { get; set; }
         public string LoginCreatedBy { get; set; }
         public string ModifiedBy { get; set; }
+        /// <summary>When the query was last saved (Pag_CustomQuery's grid).</summary>
+        public DateTime ModifiedDate { get; set; }
         public int indexTable { get; set; }
         public System.Data.DataTable table { get; set; }
     }

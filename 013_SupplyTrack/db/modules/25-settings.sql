@@ -1,0 +1,134 @@
+-- Module 25 (administration and settings): the rights its pages check and the menu's options (GT_OBJECTS, granted to
+-- the seeded administrator's group 1), the module's own tables (web-service settings, custom queries, external
+-- applications, certifications) and a few rows of what its pages list. Re-runnable.
+
+-- Pages (Type P, the menu's Role) and the rights inside them (Type R). The ids the pages check: ConfigurarServicioWeb
+-- 995, Pag_CompanySettings 1401 (its sections 1479-1517, 1707, 1708, 1800, 1801), Pag_CustomQuery 1330 (1331 create and
+-- edit queries), Pag_DatabaseUpdates 1337, Pag_GeneralSettings 1565 (1586, 1587 invoice number patterns), Pag_SATFielAdd
+-- 1509 (module 20's row; 1783 inside it); the pages that check none get ids of module 25 (12501-12506).
+INSERT IGNORE INTO GT_OBJECTS (IdObject, IdObjectP, Type, Nombre, Name, Url) VALUES
+  (995, NULL, 'P', 'Configurar servicio web', 'Web service settings', '/Formas/ConfigurarServicioWeb.aspx'),
+  (1401, NULL, 'P', 'Configuración de la compañía', 'Company settings', '/WEB/Forms/Pag_CompanySettings.aspx'),
+  (1330, NULL, 'P', 'Consultas personalizadas', 'Custom queries', '/WEB/Forms/Pag_CustomQuery.aspx'),
+  (1331, 1330, 'R', 'Crear y editar consultas personalizadas', 'Create and edit custom queries', '/WEB/Forms/Pag_CustomQueryEdit.aspx'),
+  (1337, NULL, 'P', 'Actualizaciones de base de datos', 'Database updates', '/WEB/Forms/Pag_DatabaseUpdates.aspx'),
+  (1565, NULL, 'P', 'Configuración general', 'General settings', '/WEB/Forms/Pag_GeneralSettings.aspx'),
+  (1586, 1565, 'R', 'Cambiar patrones de facturas relacionadas', 'Change related invoice patterns', NULL),
+  (1587, 1565, 'R', 'Borrar patrones de facturas relacionadas', 'Delete related invoice patterns', NULL),
+  (1783, 1509, 'R', 'Derecho 1783', 'Right 1783', NULL),
+  (12501, NULL, 'P', 'Configuración de la aplicación', 'Application settings', '/WEB/Forms/Pag_AppSettings.aspx'),
+  (12502, NULL, 'P', 'Certificaciones de la compañía', 'Company certification', '/WEB/Forms/Pag_CompanyCertification.aspx'),
+  (12503, NULL, 'P', 'Configuración personalizada', 'Custom settings', '/WEB/Forms/Pag_CustomSettings.aspx'),
+  (12504, NULL, 'P', 'Aplicaciones externas', 'External applications', '/WEB/Forms/Pag_ExternalApplication.aspx'),
+  (12505, NULL, 'P', 'Configuración de consulta de RFC', 'RFC consultation settings', '/WEB/Forms/Pag_RFCConsultationSettings.aspx'),
+  (12506, NULL, 'P', 'Buscar FIEL del SAT', 'Search SAT FIEL', '/WEB/Forms/Pag_SATFielSearch.aspx');
+INSERT IGNORE INTO GT_OBJECTS (IdObject, IdObjectP, Type, Nombre, Name, Url)
+  SELECT n, 1401, 'R', CONCAT('Sección ', n), CONCAT('Section ', n), NULL FROM (SELECT 1479 AS n UNION SELECT 1480 UNION SELECT 1481
+  UNION SELECT 1482 UNION SELECT 1483 UNION SELECT 1484 UNION SELECT 1485 UNION SELECT 1486 UNION SELECT 1487 UNION SELECT 1488
+  UNION SELECT 1489 UNION SELECT 1490 UNION SELECT 1491 UNION SELECT 1492 UNION SELECT 1493 UNION SELECT 1494 UNION SELECT 1495
+  UNION SELECT 1496 UNION SELECT 1497 UNION SELECT 1498 UNION SELECT 1499 UNION SELECT 1500 UNION SELECT 1501 UNION SELECT 1502
+  UNION SELECT 1503 UNION SELECT 1504 UNION SELECT 1512 UNION SELECT 1513 UNION SELECT 1516 UNION SELECT 1517 UNION SELECT 1707
+  UNION SELECT 1708 UNION SELECT 1800 UNION SELECT 1801) r;
+INSERT IGNORE INTO GT_OBJECTSXGROUPS (IdGroup, IdObject)
+  SELECT 1, IdObject FROM GT_OBJECTS WHERE IdObject IN (995, 1401, 1330, 1331, 1337, 1565, 1586, 1587, 1509, 1783)
+    OR IdObject BETWEEN 12501 AND 12599 OR (IdObjectP = 1401 AND Type = 'R');
+
+-- Settings read back where they are used: the modified date of the database settings (Pag_AppSettings' grid)
+ALTER TABLE AppSettings ADD COLUMN IF NOT EXISTS ModifiedDateUTC DATETIME NULL;
+
+-- The web service's settings of each company (ConfigurarServicioWeb: clsPrepedimento.ConsultarConfiguracionServicioWeb
+-- and AplicarConfiguracionServicioWeb): whether the web service hands over only the paid pedimentos
+CREATE TABLE IF NOT EXISTS GT_ConfiguracionServicioWeb (
+  IdCompania INT NOT NULL PRIMARY KEY,
+  Pagados TINYINT(1) NOT NULL DEFAULT 0
+);
+INSERT IGNORE INTO GT_ConfiguracionServicioWeb (IdCompania, Pagados) VALUES (1, 0);
+
+DELIMITER //
+CREATE OR REPLACE PROCEDURE GT_ConsultarConfiguracionServicioWeb(IN idCompania INT)
+BEGIN
+  SELECT CASE WHEN COALESCE(MAX(c.Pagados), 0) = 1 THEN 'True' ELSE 'False' END AS Pagados
+  FROM GT_ConfiguracionServicioWeb c WHERE c.IdCompania = idCompania;
+END //
+CREATE OR REPLACE PROCEDURE GT_AplicarConfiguracionServicioWeb(IN idCompania INT, IN pagados TINYINT)
+BEGIN
+  INSERT INTO GT_ConfiguracionServicioWeb (IdCompania, Pagados) VALUES (idCompania, pagados)
+  ON DUPLICATE KEY UPDATE Pagados = pagados;
+END //
+DELIMITER ;
+
+-- The companies that use a SAT e.firma (Pag_SATFielAdd: FielDAL.InsertFIELCompany, EntidadDAL.SelectCompaniesByFIEL)
+CREATE TABLE IF NOT EXISTS ST_FIELXCompany (
+  IdFIEL INT NOT NULL,
+  IdCompany INT NOT NULL,
+  PRIMARY KEY (IdFIEL, IdCompany)
+);
+INSERT IGNORE INTO ST_FIELXCompany (IdFIEL, IdCompany) VALUES (401, 1), (402, 1);
+
+-- Custom queries (Pag_CustomQuery, Pag_CustomQueryEdit, Pag_CustomQueryResults: CustomQueryDAL) written over the public
+-- names of the data dictionary (ST_DDTable, ST_DDColumn: CustomQueryTableDAL), which CustomQueryBLL.ValidateQuery
+-- turns into the database's names before ST_CustomQueryResults runs them; the massive updates' log
+CREATE TABLE IF NOT EXISTS ST_CustomQuery (
+  IdCustomQuery INT NOT NULL AUTO_INCREMENT PRIMARY KEY,
+  DisplayName VARCHAR(100) NOT NULL,
+  Description VARCHAR(500) NULL,
+  Content TEXT NOT NULL,
+  CreatedBy VARCHAR(50) NOT NULL,
+  CreatedDate DATETIME NOT NULL,
+  ModifiedBy VARCHAR(50) NULL,
+  ModifiedDate DATETIME NULL
+);
+CREATE TABLE IF NOT EXISTS ST_CustomQueryUpdateLog (
+  IdCustomQueryUpdateLog INT NOT NULL AUTO_INCREMENT PRIMARY KEY,
+  Login VARCHAR(50) NOT NULL,
+  UpdatedData VARCHAR(1000) NULL,
+  UpdateDate DATETIME NOT NULL
+);
+CREATE TABLE IF NOT EXISTS ST_DDTable (
+  IdDDTable INT NOT NULL PRIMARY KEY,
+  PublicCode VARCHAR(50) NOT NULL,
+  PrivateCode VARCHAR(100) NOT NULL,
+  Descripcion VARCHAR(200) NULL,
+  Description VARCHAR(200) NULL
+);
+CREATE TABLE IF NOT EXISTS ST_DDColumn (
+  IdDDColumn INT NOT NULL PRIMARY KEY,
+  IdDDTable INT NOT NULL,
+  PublicCode VARCHAR(50) NOT NULL,
+  PrivateCode VARCHAR(100) NOT NULL,
+  Descripcion VARCHAR(200) NULL,
+  Description VARCHAR(200) NULL,
+  PrimaryKey TINYINT(1) NOT NULL DEFAULT 0,
+  CanUpdate TINYINT(1) NOT NULL DEFAULT 0
+);
+INSERT IGNORE INTO ST_DDTable (IdDDTable, PublicCode, PrivateCode, Descripcion, Description) VALUES
+  (1, 'Companies', 'GT_ENTIDADES', 'Entidades (compañías, clientes y proveedores)', 'Entities (companies, customers and suppliers)'),
+  (2, 'Locations', 'GT_UBICACIONES', 'Ubicaciones de las entidades', 'The entities'' locations');
+INSERT IGNORE INTO ST_DDColumn (IdDDColumn, IdDDTable, PublicCode, PrivateCode, Descripcion, Description, PrimaryKey, CanUpdate) VALUES
+  (1, 1, 'CompanyId', 'IdEntidad', 'Identificador', 'Identifier', 1, 0),
+  (2, 1, 'Number', 'NumeroEntidad', 'Número', 'Number', 0, 0),
+  (3, 1, 'Name', 'RazonSocial', 'Razón social', 'Company name', 0, 1),
+  (4, 1, 'TaxId', 'RFC', 'RFC', 'Tax id (RFC)', 0, 1),
+  (5, 2, 'LocationId', 'IdUbicacion', 'Identificador', 'Identifier', 1, 0),
+  (6, 2, 'Location', 'Descripcion', 'Descripción', 'Description', 0, 1),
+  (7, 2, 'City', 'Ciudad', 'Ciudad', 'City', 0, 1);
+INSERT IGNORE INTO ST_CustomQuery (IdCustomQuery, DisplayName, Description, Content, CreatedBy, CreatedDate, ModifiedBy, ModifiedDate) VALUES
+  (1, 'Compañías', 'Número, nombre y RFC de las entidades', 'SELECT Number, Name, TaxId FROM Companies', 'admin', '2026-01-05', 'admin', '2026-01-05'),
+  (2, 'Ubicaciones', 'Ubicaciones y su ciudad', 'SELECT Location, City FROM Locations', 'admin', '2026-01-06', 'admin', '2026-01-06');
+
+DELIMITER //
+CREATE OR REPLACE PROCEDURE ST_CustomQueryResults(IN ContentQuery TEXT)
+BEGIN
+  SET @customQuery = ContentQuery;
+  PREPARE stmtCustomQuery FROM @customQuery;
+  EXECUTE stmtCustomQuery;
+  DEALLOCATE PREPARE stmtCustomQuery;
+END //
+CREATE OR REPLACE PROCEDURE ST_UpdateTableInfo(IN updateCommand TEXT)
+BEGIN
+  SET @updateCommand = updateCommand;
+  PREPARE stmtUpdateTable FROM @updateCommand;
+  EXECUTE stmtUpdateTable;
+  DEALLOCATE PREPARE stmtUpdateTable;
+END //
+DELIMITER ;

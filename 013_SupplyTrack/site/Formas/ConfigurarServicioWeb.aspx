@@ -1,0 +1,13 @@
+<%@ Page Language="C#" AutoEventWireup="true" MasterPageFile="~/Masters/MasterDefault.master" Inherits="SupplyTrack.Formas.ConfigurarServicioWeb" %>
+<%-- ConfigurarServicioWeb (module 25): TODO --%>
+<asp:Content ID="Content1" ContentPlaceHolderID="ContentPlaceHolder1" runat="server">
+    <table><tr><td id="tdCeldaIzq" runat="server"></td></tr></table>
+    <asp:DropDownList ID="cmbUbicacionesCompania" runat="server" />
+    <asp:CheckBox ID="chkSAAIM3" runat="server" />
+    <asp:CheckBox ID="chkAutorizados" runat="server" />
+    <asp:CheckBox ID="chkPagados" runat="server" />
+    <asp:Button ID="btnAplicar" runat="server" OnClick="btnAplicar_Click" />
+    <asp:ValidationSummary ID="ValidationSummary" runat="server" />
+    <asp:CustomValidator ID="cust" runat="server" />
+    <table><tr><td id="tdCeldaDer" runat="server"></td></tr></table>
+</asp:Content>

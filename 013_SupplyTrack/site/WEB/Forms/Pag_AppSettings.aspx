@@ -1,0 +1,57 @@
+<%@ Page Language="C#" AutoEventWireup="true" MasterPageFile="~/Masters/MasterDefault.master" Inherits="SupplyTrack.WEB.Forms.Pag_AppSettings" %>
+<%-- Pag_AppSettings (module 25): the settings kept in the database (AppSettings), searched, added, changed and deleted. --%>
+<asp:Content ID="Content1" ContentPlaceHolderID="ContentPlaceHolder1" runat="server">
+    <asp:ScriptManager ID="scmPrincipal" runat="server" />
+    <asp:Label ID="lblTitle" runat="server" />
+    <asp:Label ID="lblSearch" runat="server" />
+    <asp:TextBox ID="txtSearch" runat="server" />
+    <asp:Label ID="lblCategory" runat="server" />
+    <asp:DropDownList ID="ddlCategory" runat="server" />
+    <asp:Label ID="lblActive" runat="server" />
+    <asp:RadioButtonList ID="rblActive" runat="server">
+        <asp:ListItem Value="1" /><asp:ListItem Value="0" /><asp:ListItem Value="-1" Selected="True" />
+    </asp:RadioButtonList>
+    <asp:Button ID="btnSearch" runat="server" OnClick="btnSearch_Click" />
+    <asp:UpdatePanel ID="udpGrdResults" runat="server"><ContentTemplate>
+    <asp:Label ID="lblResults" runat="server" />
+    <asp:GridView ID="grdResults" runat="server" AutoGenerateColumns="false" ShowFooter="true" DataKeyNames="IdAppSettings" AllowPaging="true"
+        OnPageIndexChanging="grdResultsPageIndexChanged" OnRowEditing="grdResultsRowEdit" OnRowCancelingEdit="grdResultsCancelCommand"
+        OnRowUpdating="grdResultsRowUpdating" OnRowDeleting="grdResultsRowDeleting">
+        <Columns>
+            <asp:TemplateField>
+                <ItemTemplate><%# Eval("Category") %></ItemTemplate>
+                <FooterTemplate><asp:TextBox ID="txtAddCategory" runat="server" Visible="false" /></FooterTemplate>
+            </asp:TemplateField>
+            <asp:TemplateField>
+                <ItemTemplate><%# Eval("Key") %></ItemTemplate>
+                <FooterTemplate><asp:TextBox ID="txtAddKey" runat="server" Visible="false" /></FooterTemplate>
+            </asp:TemplateField>
+            <asp:TemplateField>
+                <ItemTemplate><%# Eval("Type") %></ItemTemplate>
+                <FooterTemplate><asp:DropDownList ID="ddlAddType" runat="server" Visible="false">
+                    <asp:ListItem Value="System.String" /><asp:ListItem Value="System.Int32" /><asp:ListItem Value="System.Boolean" /><asp:ListItem Value="System.Decimal" />
+                </asp:DropDownList></FooterTemplate>
+            </asp:TemplateField>
+            <asp:TemplateField>
+                <ItemTemplate><%# Eval("Description") %></ItemTemplate>
+                <FooterTemplate><asp:TextBox ID="txtAddDescription" runat="server" Visible="false" /></FooterTemplate>
+            </asp:TemplateField>
+            <asp:TemplateField>
+                <ItemTemplate><%# Eval("Value") %></ItemTemplate>
+                <EditItemTemplate><asp:TextBox ID="txtValue" runat="server" Text='<%# Bind("Value") %>' /><asp:Label ID="lblValueError" runat="server" Visible="false" /></EditItemTemplate>
+                <FooterTemplate><asp:Label ID="lblAddError" runat="server" Visible="false" /></FooterTemplate>
+            </asp:TemplateField>
+            <asp:TemplateField>
+                <ItemTemplate><asp:CheckBox ID="chkActive" runat="server" Checked='<%# Eval("Active") %>' Enabled="false" /></ItemTemplate>
+                <EditItemTemplate><asp:CheckBox ID="chkActive" runat="server" Checked='<%# Bind("Active") %>' /></EditItemTemplate>
+            </asp:TemplateField>
+            <asp:BoundField DataField="ModifiedDateShort" ReadOnly="true" />
+            <asp:TemplateField>
+                <ItemTemplate><asp:Button ID="btnEdit" runat="server" CommandName="Edit" Text="Edit" /><asp:Button ID="btnDelete" runat="server" CommandName="Delete" Text="Delete" /></ItemTemplate>
+                <EditItemTemplate><asp:Button ID="btnUpdate" runat="server" CommandName="Update" Text="Update" /><asp:Button ID="btnCancel" runat="server" CommandName="Cancel" Text="Cancel" /></EditItemTemplate>
+                <FooterTemplate><asp:Button ID="btnAdd" runat="server" OnClick="btnAdd_Click" Text="+" /><asp:Button ID="btnInsert" runat="server" OnClick="btnInsert_Click" Visible="false" Text="Insert" /><asp:Button ID="btnAddCancel" runat="server" OnClick="btnAddCancel_Click" Visible="false" Text="Cancel" /></FooterTemplate>
+            </asp:TemplateField>
+        </Columns>
+    </asp:GridView>
+    </ContentTemplate></asp:UpdatePanel>
+</asp:Content>

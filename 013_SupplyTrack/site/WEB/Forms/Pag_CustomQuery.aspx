@@ -1,0 +1,44 @@
+<%@ Page Language="C#" AutoEventWireup="true" MasterPageFile="~/Masters/MasterDefault.master" Inherits="SupplyTrack.WEB.Forms.Pag_CustomQuery" %>
+<%@ Register TagPrefix="dramcale" Namespace="DrameTec.Calendar2" Assembly="DrameTec" %>
+<%@ Register TagPrefix="ajax" Namespace="AjaxControlToolkit" Assembly="AjaxControlToolkit" %>
+<%-- Pag_CustomQuery (module 25): the custom queries found by name, description and dates; each is run, edited or deleted. --%>
+<asp:Content ID="Content1" ContentPlaceHolderID="ContentPlaceHolder1" runat="server">
+    <asp:ScriptManager ID="ScriptManager1" runat="server" />
+    <div id="lblTitulo" runat="server"></div>
+    <asp:Button ID="btnNew" runat="server" OnClick="btnNew_Click" />
+    <asp:Label ID="lblName" runat="server" />
+    <asp:TextBox ID="txtName" runat="server" />
+    <asp:Label ID="lblModifiedDate" runat="server" />
+    <asp:TextBox ID="txtModifiedFrom" runat="server" />
+    <dramcale:Calendar ID="calModFrom" runat="server" />
+    <ajax:MaskedEditExtender ID="mmeModFrom" runat="server" />
+    <asp:TextBox ID="txtModifiedTo" runat="server" />
+    <dramcale:Calendar ID="calModTo" runat="server" />
+    <ajax:MaskedEditExtender ID="meeModTo" runat="server" />
+    <asp:Label ID="lblDescription" runat="server" />
+    <asp:TextBox ID="txtDescription" runat="server" />
+    <asp:Label ID="lblCreationDate" runat="server" />
+    <asp:TextBox ID="txtCreationFrom" runat="server" />
+    <dramcale:Calendar ID="calCreaFrom" runat="server" />
+    <ajax:MaskedEditExtender ID="meeCreaFrom" runat="server" />
+    <asp:TextBox ID="txtCreaTo" runat="server" />
+    <dramcale:Calendar ID="calCreaTo" runat="server" />
+    <ajax:MaskedEditExtender ID="meeCreaTo" runat="server" />
+    <asp:Button ID="btnSearch" runat="server" OnClick="btnSearch_Click" />
+    <asp:Label ID="lblExceptions" runat="server" />
+    <asp:UpdatePanel ID="upResult" runat="server"><ContentTemplate></ContentTemplate></asp:UpdatePanel>
+    <asp:Label ID="lblResoultsCounts" runat="server" />
+    <table><tr id="trResults" runat="server"><td></td></tr></table>
+    <asp:GridView ID="grdQueries" runat="server" AutoGenerateColumns="false" AllowPaging="true" DataKeyNames="IdCustomQuery" OnRowDataBound="grdQueries_RowDataBound" OnRowCommand="grdQueries_RowCommand" OnPageIndexChanging="grdQueries_PageIndexChanging">
+        <Columns>
+            <asp:BoundField DataField="IdCustomQuery" />
+            <asp:BoundField DataField="DisplayName" />
+            <asp:BoundField DataField="Description" />
+            <asp:BoundField DataField="ModifiedBy" />
+            <asp:BoundField DataField="ModifiedDate" />
+            <asp:TemplateField><ItemTemplate><asp:LinkButton ID="lbExecute" runat="server" Text='<%# Eval("DisplayName") %>' /></ItemTemplate></asp:TemplateField>
+            <asp:TemplateField><ItemTemplate><asp:Button ID="btnEdit" runat="server" OnClick="btnEdit_Click" CommandArgument='<%# Eval("IdCustomQuery") %>' Text="Edit" /></ItemTemplate></asp:TemplateField>
+            <asp:TemplateField><ItemTemplate><asp:Button ID="btnCustomQuery" runat="server" CommandName="DeleteQuery" CommandArgument='<%# Eval("IdCustomQuery") %>' Text="Delete" /></ItemTemplate></asp:TemplateField>
+        </Columns>
+    </asp:GridView>
+</asp:Content>

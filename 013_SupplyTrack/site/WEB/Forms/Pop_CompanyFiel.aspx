@@ -1,0 +1,27 @@
+<%@ Page Language="C#" AutoEventWireup="true" MasterPageFile="~/Masters/MasterDefault.master" Inherits="SupplyTrack.WEB.Forms.Pop_CompanyFiel" %>
+<%@ Register TagPrefix="ajax" Namespace="AjaxControlToolkit" Assembly="AjaxControlToolkit" %>
+<%-- Pop_CompanyFiel (module 25): the SAT e.firmas (FIEL) a company uses, found by code and RFC (query string IdEntidad). --%>
+<asp:Content ID="Content1" ContentPlaceHolderID="ContentPlaceHolder1" runat="server">
+    <asp:ScriptManager ID="ScriptManager1" runat="server" />
+    <asp:UpdatePanel ID="upFieles" runat="server"><ContentTemplate></ContentTemplate></asp:UpdatePanel>
+    <div id="lblTitulo" runat="server"></div>
+    <asp:Button ID="btnClearFields" runat="server" OnClick="btnClearFields_Click" />
+    <input type="button" id="btnClose" runat="server" />
+    <asp:Label ID="lblClave" runat="server" />
+    <asp:TextBox ID="txtClave" runat="server" />
+    <asp:Label ID="lblRFC" runat="server" />
+    <asp:TextBox ID="txtRFC" runat="server" />
+    <asp:CheckBox ID="chbActivo" runat="server" Checked="true" />
+    <asp:Label ID="lblActivo" runat="server" />
+    <asp:Button ID="btnBuscar" runat="server" OnClick="btnBuscar_Click" />
+    <asp:GridView ID="gvFieles" runat="server" AutoGenerateColumns="false" AllowPaging="true" OnPageIndexChanging="gvFieles_PageIndexChanging">
+        <Columns>
+            <asp:BoundField DataField="Code" />
+            <asp:BoundField DataField="RFC" />
+            <asp:BoundField DataField="Name" />
+            <asp:CheckBoxField DataField="Active" />
+        </Columns>
+    </asp:GridView>
+    <ajax:ModalPopupExtender ID="ModalProgress" runat="server" />
+    <asp:Panel ID="pnlPopup" runat="server" />
+</asp:Content>
