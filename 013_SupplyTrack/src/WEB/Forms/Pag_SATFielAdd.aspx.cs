@@ -533,7 +533,7 @@ namespace SupplyTrack.WEB.Forms
         {
             gvCompanies.DataSource = companies;
             gvCompanies.DataBind();
-            if (companies.Count > 0)
+            if (companies != null && companies.Count > 0)
             {
                 btnDelComp.Visible = true;
             }
