@@ -1,4 +1,5 @@
-// Written for the build: no first-commit file holds ExternalUser; its members are the ones its callers use.
+// Written for the build: no first-commit file holds ExternalUser; its members are the ones its callers use. Its table (module 25) is
+// named after the class, as ExternalApplicationDAL's object queries and commands map it; the id is its key, given by the database.
 using System;
 using System.Collections.Generic;
 
@@ -12,6 +13,7 @@ namespace SupplyTrack.Objects
         public bool Active { get; set; }
         public DateTime? EndDateUTC { get; set; }
         public int? IdExternalApplication { get; set; }
+        [Brimelor.Shared.ORM.DataAccess.PrimaryKey, Brimelor.Shared.ORM.DataAccess.NotInsert]
         public int IdExternalUser { get; set; }
         public DateTime? StartDateUTC { get; set; }
         public string UserName { get; set; }

@@ -132,3 +132,45 @@ BEGIN
   DEALLOCATE PREPARE stmtUpdateTable;
 END //
 DELIMITER ;
+
+-- External applications that call the web services, and their users (Pag_ExternalApplication: ExternalApplicationDAL's
+-- object queries and commands, tables named after the classes); access runs from StartDateUTC to EndDateUTC
+CREATE TABLE IF NOT EXISTS ExternalApplication (
+  IdExternalApplication INT NOT NULL AUTO_INCREMENT PRIMARY KEY,
+  ApplicationID VARCHAR(50) NOT NULL,
+  ApplicationName VARCHAR(200) NULL,
+  SymmetricKey VARCHAR(200) NULL,
+  StartDateUTC DATETIME NULL,
+  EndDateUTC DATETIME NULL,
+  Active TINYINT(1) NOT NULL DEFAULT 1
+);
+CREATE TABLE IF NOT EXISTS ExternalUser (
+  IdExternalUser INT NOT NULL AUTO_INCREMENT PRIMARY KEY,
+  IdExternalApplication INT NULL,
+  UserName VARCHAR(100) NOT NULL,
+  AccessCode VARCHAR(200) NULL,
+  IdUser VARCHAR(50) NULL,
+  StartDateUTC DATETIME NULL,
+  EndDateUTC DATETIME NULL,
+  Active TINYINT(1) NOT NULL DEFAULT 1
+);
+INSERT IGNORE INTO ExternalApplication (IdExternalApplication, ApplicationID, ApplicationName, SymmetricKey, StartDateUTC, EndDateUTC, Active) VALUES
+  (1, 'ERP-NORTE', 'ERP de Cliente Norte', 'c2VjcmV0by1ub3J0ZQ==', '2026-01-01', '2027-12-31', 1),
+  (2, 'WMS-BAJIO', 'WMS de Transportes del Bajío', 'c2VjcmV0by1iYWppbw==', '2026-01-01', '2027-06-30', 1);
+INSERT IGNORE INTO ExternalUser (IdExternalUser, IdExternalApplication, UserName, AccessCode, IdUser, StartDateUTC, EndDateUTC, Active) VALUES
+  (1, 1, 'erp.norte', 'norte2026', 'admin', '2026-01-01', '2027-12-31', 1),
+  (2, 2, 'wms.bajio', 'bajio2026', 'admin', '2026-01-01', '2027-06-30', 1);
+
+-- The RFCs whose documents a company consults (Pag_RFCConsultationSettings: RFCConsultXUserDAL; the active ones are the
+-- document manager's list, Pag_DocumentManager)
+CREATE TABLE IF NOT EXISTS ST_RFCConsultXUser (
+  IdRFCConsultXUser INT NOT NULL AUTO_INCREMENT PRIMARY KEY,
+  IdCompania INT NOT NULL,
+  RFC VARCHAR(20) NOT NULL,
+  Name VARCHAR(200) NULL,
+  UserLogin VARCHAR(50) NULL,
+  Active TINYINT(1) NOT NULL DEFAULT 1
+);
+INSERT IGNORE INTO ST_RFCConsultXUser (IdRFCConsultXUser, IdCompania, RFC, Name, UserLogin, Active) VALUES
+  (1, 1, 'SDE010101AB1', 'SupplyTrack Demo, S.A. de C.V.', 'admin', 1),
+  (2, 1, 'CNO010101AB1', 'Cliente Norte, S.A. de C.V.', 'admin', 1);

@@ -1,0 +1,54 @@
+<%@ Page Language="C#" AutoEventWireup="true" MasterPageFile="~/Masters/MasterDefault.master" Inherits="SupplyTrack.WEB.Forms.Pag_ExternalApplication" %>
+<%@ Register TagPrefix="uc" TagName="DateTimePicker" Src="~/WEB/UserControls/DateTimePicker.ascx" %>
+<%-- Pag_ExternalApplication (module 25): the external applications that call the web services (id, name, key, validity)
+     and their users, listed, added, changed and deleted. --%>
+<asp:Content ID="Content1" ContentPlaceHolderID="ContentPlaceHolder1" runat="server">
+    <asp:Label ID="lblErrorMessage" runat="server" />
+    <asp:Panel ID="pnlAppList" runat="server">
+        <asp:GridView ID="grdApps" runat="server" AutoGenerateColumns="false">
+            <Columns>
+                <asp:BoundField DataField="ApplicationID" />
+                <asp:BoundField DataField="ApplicationName" />
+                <asp:BoundField DataField="StartDateUTC" />
+                <asp:BoundField DataField="EndDateUTC" />
+                <asp:CheckBoxField DataField="Active" />
+                <asp:TemplateField><ItemTemplate><asp:Button ID="btnAppEdit" runat="server" OnClick="btnAppEdit_Click" CommandArgument='<%# Eval("IdExternalApplication") %>' Text="Edit" /></ItemTemplate></asp:TemplateField>
+            </Columns>
+        </asp:GridView>
+        <asp:Button ID="btnAppNew" runat="server" OnClick="btnAppNew_Click" Text="New" />
+    </asp:Panel>
+    <asp:Panel ID="pnlAppEdit" runat="server">
+        <asp:TextBox ID="txtAppID" runat="server" />
+        <asp:TextBox ID="txtAppName" runat="server" />
+        <asp:DropDownList ID="ddlAppEntity" runat="server" />
+        <asp:TextBox ID="txtAppSymKey" runat="server" />
+        <uc:DateTimePicker ID="dtpAppStart" runat="server" />
+        <uc:DateTimePicker ID="dtpAppEnd" runat="server" />
+        <asp:CheckBox ID="chkAppActive" runat="server" />
+        <asp:Button ID="btnAppApply" runat="server" OnClick="btnAppApply_Click" Text="Apply" />
+        <asp:Button ID="btnAppDelete" runat="server" OnClick="btnAppDelete_Click" Text="Delete" />
+        <asp:Button ID="btnAppCancel" runat="server" OnClick="btnAppCancel_Click" Text="Cancel" />
+        <asp:GridView ID="grdUsers" runat="server" AutoGenerateColumns="false">
+            <Columns>
+                <asp:BoundField DataField="UserName" />
+                <asp:BoundField DataField="IdUser" />
+                <asp:BoundField DataField="StartDateUTC" />
+                <asp:BoundField DataField="EndDateUTC" />
+                <asp:CheckBoxField DataField="Active" />
+                <asp:TemplateField><ItemTemplate><asp:Button ID="btnUserEdit" runat="server" OnClick="btnUserEdit_Click" CommandArgument='<%# Eval("IdExternalUser") %>' Text="Edit" /></ItemTemplate></asp:TemplateField>
+            </Columns>
+        </asp:GridView>
+        <asp:Button ID="btnUserNew" runat="server" OnClick="btnUserNew_Click" Text="New" />
+    </asp:Panel>
+    <asp:Panel ID="pnlUserEdit" runat="server">
+        <asp:TextBox ID="txtUserName" runat="server" />
+        <asp:TextBox ID="txtUserCode" runat="server" />
+        <asp:DropDownList ID="ddlUserOwner" runat="server" />
+        <uc:DateTimePicker ID="dtpUserStart" runat="server" />
+        <uc:DateTimePicker ID="dtpUserEnd" runat="server" />
+        <asp:CheckBox ID="chkUserActive" runat="server" />
+        <asp:Button ID="btnUserApply" runat="server" OnClick="btnUserApply_Click" Text="Apply" />
+        <asp:Button ID="btnUserDelete" runat="server" OnClick="btnUserDelete_Click" Text="Delete" />
+        <asp:Button ID="btnUserCancel" runat="server" OnClick="btnUserCancel_Click" Text="Cancel" />
+    </asp:Panel>
+</asp:Content>

@@ -1,0 +1,32 @@
+<%@ Page Language="C#" AutoEventWireup="true" MasterPageFile="~/Masters/MasterDefault.master" Inherits="SupplyTrack.WEB.Forms.Pag_RFCConsultationSettings" %>
+<%-- Pag_RFCConsultationSettings (module 25): the RFCs whose documents the company consults (the document manager's list),
+     added, changed, found and deleted. --%>
+<asp:Content ID="Content1" ContentPlaceHolderID="ContentPlaceHolder1" runat="server">
+    <asp:ScriptManager ID="ScriptManager1" runat="server" />
+    <asp:Label ID="Label1" runat="server" />
+    <asp:Button ID="btnNew" runat="server" OnClick="btnNew_Click" />
+    <asp:UpdatePanel ID="udpDatos" runat="server" UpdateMode="Conditional"><ContentTemplate>
+    <asp:HiddenField ID="hdnIdRFCConsult" runat="server" Value="-1" />
+    <asp:Label ID="lblSearchRFCName" runat="server" />
+    <asp:TextBox ID="txtRFCName" runat="server" />
+    <asp:Label ID="lblSearchRFC" runat="server" />
+    <asp:TextBox ID="txtRFC" runat="server" />
+    <asp:Label ID="Label2" runat="server" />
+    <asp:CheckBox ID="chkActive" runat="server" Checked="true" />
+    <asp:Label ID="lblError" runat="server" />
+    <asp:Button ID="btnAplicarRFC" runat="server" OnClick="btnApplyRFC_Click" />
+    <asp:Button ID="btnSearchRFC" runat="server" OnClick="btnSearchRFC_Click" />
+    </ContentTemplate></asp:UpdatePanel>
+    <asp:UpdatePanel ID="udpRFC" runat="server" UpdateMode="Conditional"><ContentTemplate>
+    <asp:GridView ID="grdRFC" runat="server" AutoGenerateColumns="false" AllowPaging="true" DataKeyNames="IdRFCConsultXUser"
+        OnPageIndexChanging="grdRFC_PageIndexChanging" OnRowCommand="grdRFC_RowCommand" OnRowDeleting="grdRFC_RowDeleting">
+        <Columns>
+            <asp:TemplateField><ItemTemplate><asp:LinkButton ID="lnkSelect" runat="server" CommandName="SelectSetting" CommandArgument='<%# Eval("IdRFCConsultXUser") %>' Text='<%# Eval("RFC") %>' /></ItemTemplate></asp:TemplateField>
+            <asp:BoundField DataField="Name" />
+            <asp:CheckBoxField DataField="Active" />
+            <asp:BoundField DataField="UserLogin" />
+            <asp:CommandField ShowDeleteButton="true" />
+        </Columns>
+    </asp:GridView>
+    </ContentTemplate></asp:UpdatePanel>
+</asp:Content>
