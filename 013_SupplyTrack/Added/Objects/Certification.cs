@@ -7,5 +7,8 @@ namespace SupplyTrack.Objects
     [Serializable]
     public class Certification
     {
+        /// <summary>Pag_CompanyCertification's drop-down binds these two.</summary>
+        public int IdCertification { get; set; }
+        public string Description { get; set; }
     }
 }

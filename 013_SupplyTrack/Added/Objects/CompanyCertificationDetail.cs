@@ -8,6 +8,8 @@ namespace SupplyTrack.Objects
     public class CompanyCertificationDetail
     {
         public int IdClave { get; set; }
+        /// <summary>The pedimento key (Pag_CompanyCertification's code column).</summary>
+        public string Code { get; set; }
         public int IdCompanyCertification { get; set; }
         public int Temporality { get; set; }
     }

@@ -174,3 +174,32 @@ CREATE TABLE IF NOT EXISTS ST_RFCConsultXUser (
 INSERT IGNORE INTO ST_RFCConsultXUser (IdRFCConsultXUser, IdCompania, RFC, Name, UserLogin, Active) VALUES
   (1, 1, 'SDE010101AB1', 'SupplyTrack Demo, S.A. de C.V.', 'admin', 1),
   (2, 1, 'CNO010101AB1', 'Cliente Norte, S.A. de C.V.', 'admin', 1);
+
+-- Certifications a company holds (Pag_CompanyCertification: CompanyCertificationDAL): the kinds of certification, the
+-- company's periods and, for each, the temporality of the pedimento keys (GT_ClavesPedimento)
+CREATE TABLE IF NOT EXISTS ST_Certification (
+  IdCertification INT NOT NULL PRIMARY KEY,
+  Code VARCHAR(20) NOT NULL,
+  Descripcion VARCHAR(200) NOT NULL,
+  Description VARCHAR(200) NOT NULL
+);
+CREATE TABLE IF NOT EXISTS ST_CompanyCertification (
+  IdCompanyCertification INT NOT NULL AUTO_INCREMENT PRIMARY KEY,
+  IdCompany INT NOT NULL,
+  IdCertification INT NOT NULL,
+  StartDate DATETIME NOT NULL,
+  EndDate DATETIME NULL,
+  Active TINYINT(1) NOT NULL DEFAULT 1
+);
+CREATE TABLE IF NOT EXISTS ST_CompanyCertificationDetail (
+  IdCompanyCertification INT NOT NULL,
+  IdClave INT NOT NULL,
+  Temporality INT NOT NULL DEFAULT 0,
+  PRIMARY KEY (IdCompanyCertification, IdClave)
+);
+INSERT IGNORE INTO ST_Certification (IdCertification, Code, Descripcion, Description) VALUES
+  (1, 'IVA-IEPS', 'Certificación en materia de IVA e IEPS', 'VAT and IEPS certification'),
+  (2, 'OEA', 'Operador Económico Autorizado', 'Authorized Economic Operator');
+INSERT IGNORE INTO ST_CompanyCertification (IdCompanyCertification, IdCompany, IdCertification, StartDate, EndDate, Active) VALUES
+  (1, 1, 1, '2025-01-01', '2025-12-31', 1),
+  (2, 1, 2, '2026-01-01', NULL, 1);

@@ -1,0 +1,41 @@
+<%@ Page Language="C#" AutoEventWireup="true" MasterPageFile="~/Masters/MasterDefault.master" Inherits="SupplyTrack.WEB.Forms.Pag_CompanyCertification" %>
+<%@ Register TagPrefix="dramcale" Namespace="DrameTec.Calendar2" Assembly="DrameTec" %>
+<%@ Register TagPrefix="ajax" Namespace="AjaxControlToolkit" Assembly="AjaxControlToolkit" %>
+<%-- Pag_CompanyCertification (module 25): the company's certifications (period, active) with the temporality of each pedimento key. --%>
+<asp:Content ID="Content1" ContentPlaceHolderID="ContentPlaceHolder1" runat="server">
+    <asp:ScriptManager ID="ScriptManager1" runat="server" />
+    <asp:Label ID="lblTitle" runat="server" />
+    <asp:Button ID="btnNew" runat="server" OnClick="OnClicK_New" CausesValidation="false" />
+    <asp:Button ID="btnClearFields" runat="server" OnClick="OnClicK_Clear" CausesValidation="false" />
+    <asp:HiddenField ID="hdnIdCompanyCertification" runat="server" Value="-1" />
+    <asp:Label ID="lblCertification" runat="server" />
+    <asp:DropDownList ID="ddlCertification" runat="server" />
+    <asp:RequiredFieldValidator ID="rfvCertification" runat="server" ControlToValidate="ddlCertification" InitialValue="-1" />
+    <asp:Label ID="lblActive" runat="server" />
+    <asp:CheckBox ID="chkActive" runat="server" Checked="true" />
+    <asp:Label ID="Label1" runat="server" />
+    <asp:TextBox ID="txtStartDate" runat="server" />
+    <dramcale:Calendar ID="dteStartDate" runat="server" />
+    <ajax:MaskedEditExtender ID="meeInitialDate" runat="server" TargetControlID="txtStartDate" Mask="99/99/9999" MaskType="Date" />
+    <asp:RequiredFieldValidator ID="rfvStartDate" runat="server" ControlToValidate="txtStartDate" />
+    <asp:Label ID="lblEndDate" runat="server" />
+    <asp:TextBox ID="txtEndDate" runat="server" />
+    <dramcale:Calendar ID="dteEndDate" runat="server" />
+    <asp:GridView ID="grdCodes" runat="server" AutoGenerateColumns="false">
+        <Columns>
+            <asp:BoundField DataField="Code" />
+            <asp:TemplateField><ItemTemplate><asp:HiddenField ID="IdClave" runat="server" Value='<%# Eval("IdClave") %>' /><asp:TextBox ID="Temporality" runat="server" Text='<%# Eval("Temporality") %>' /></ItemTemplate></asp:TemplateField>
+        </Columns>
+    </asp:GridView>
+    <asp:Label ID="lblError" runat="server" />
+    <asp:Button ID="btnApply" runat="server" OnClick="OnClicK_Apply" />
+    <asp:Button ID="btnSearch" runat="server" OnClick="OnClicK_Search" CausesValidation="false" />
+    <asp:GridView ID="grdCompanyCertification" runat="server" AutoGenerateColumns="false" OnSelectedIndexChanged="grdCompanyCertification_OnSelectedIndexChanged">
+        <Columns>
+            <asp:CommandField ShowSelectButton="true" />
+            <asp:BoundField DataField="Code" />
+            <asp:BoundField DataField="StartDate" DataFormatString="{0:MM/dd/yyyy}" />
+            <asp:BoundField DataField="EndDate" DataFormatString="{0:MM/dd/yyyy}" />
+        </Columns>
+    </asp:GridView>
+</asp:Content>
