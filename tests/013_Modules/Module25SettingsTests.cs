@@ -1,0 +1,86 @@
+// Module 25 (administration and settings) through the running site: a custom query typed into Pag_CustomQueryEdit is
+// saved over the data dictionary's public names and run by Pag_CustomQueryResults, and found again by
+// Pag_CustomQuery; a query with an asterisk gets the page's own message and is not saved; a database setting changed in
+// Pag_AppSettings is read back by the sign-in (DEV_IP_LIST: an address list without 127.0.0.1 refuses it).
+using System.Collections.Generic;
+using MySqlConnector;
+using SupplyTrack.Tests.Start;
+using Xunit;
+
+namespace SupplyTrack.Tests.Modules
+{
+    [Collection("Site")]
+    public class Module25SettingsTests
+    {
+        readonly SiteFixture site;
+
+        public Module25SettingsTests(SiteFixture site)
+        {
+            this.site = site;
+        }
+
+        static object Scalar(string sql)
+        {
+            using (var cn = new MySqlConnection(SiteFixture.Db))
+            {
+                cn.Open();
+                using (var cmd = new MySqlCommand(sql, cn)) return cmd.ExecuteScalar();
+            }
+        }
+
+        [Fact]
+        public void ACustomQueryIsSavedRunAndFound()
+        {
+            Scalar("DELETE FROM ST_CustomQuery WHERE DisplayName = 'Proveedores PROV'");
+            var c = new SiteClient(site);
+            c.Get("/WEB/Forms/Pag_CustomQueryEdit.aspx");
+            c.Post(new Dictionary<string, string> { { "txtName", "Proveedores PROV" }, { "txtDescription", "Entidades cuyo número empieza con PROV" },
+                { "txtSQL", "SELECT Number, Name FROM Companies WHERE Number LIKE 'PROV%'" }, { "btnApply", "Apply" } });
+            Assert.Contains("Pag_CustomQueryResults.aspx?Id=", c.Url);
+            Assert.Equal(1L, System.Convert.ToInt64(Scalar("SELECT COUNT(*) FROM ST_CustomQuery WHERE DisplayName = 'Proveedores PROV' AND CreatedBy = 'admin'")));
+            string html = System.Net.WebUtility.HtmlDecode(c.Html);
+            Assert.Contains("PROV001", html);
+            Assert.Contains("Aceros del Norte, S.A. de C.V.", html);
+            Assert.DoesNotContain("ST001", html);
+
+            c.Get("/WEB/Forms/Pag_CustomQuery.aspx");
+            c.Post(new Dictionary<string, string> { { "txtName", "PROV" }, { "btnSearch", "Search" } });
+            Assert.Contains("Proveedores PROV", System.Net.WebUtility.HtmlDecode(c.Html));
+        }
+
+        [Fact]
+        public void AQueryWithAnAsteriskIsRefused()
+        {
+            var c = new SiteClient(site);
+            c.Get("/WEB/Forms/Pag_CustomQueryEdit.aspx");
+            c.Post(new Dictionary<string, string> { { "txtName", "Todo" }, { "txtDescription", "Todas las columnas" },
+                { "txtSQL", "SELECT * FROM Companies" }, { "btnApply", "Apply" } });
+            Assert.Contains("Pag_CustomQueryEdit.aspx", c.Url);
+            Assert.Matches("id=\"[^\"]*lblMsg\"[^>]*>[^<]+<", c.Html);
+            Assert.Equal(0L, System.Convert.ToInt64(Scalar("SELECT COUNT(*) FROM ST_CustomQuery WHERE DisplayName = 'Todo'")));
+        }
+
+        [Fact]
+        public void ADatabaseSettingIsReadBackByTheSignIn()
+        {
+            var c = new SiteClient(site);
+            try
+            {
+                c.Get("/WEB/Forms/Pag_AppSettings.aspx");
+                c.Post(new Dictionary<string, string> { { "txtSearch", "DEV_IP" }, { "btnSearch", "Search" } });
+                c.Post(new Dictionary<string, string> { { "btnEdit", "Edit" } });
+                c.Post(new Dictionary<string, string> { { "txtValue", "10.0.0.9" }, { "btnUpdate", "Update" } });
+                Assert.Equal("10.0.0.9", Scalar("SELECT Value FROM AppSettings WHERE [Key] = 'DEV_IP_LIST'"));
+                Assert.Contains(">10.0.0.9<", c.Html.Replace(" ", ""));
+
+                var other = new SiteClient(site);
+                Assert.Contains("/WEB/Public/SignIn.aspx", other.Url); // refused: 127.0.0.1 is not in the list
+            }
+            finally
+            {
+                Scalar("UPDATE AppSettings SET Value = '127.0.0.1', Active = 1 WHERE [Key] = 'DEV_IP_LIST'");
+            }
+            Assert.Contains("Bienvenida.aspx", new SiteClient(site).Url);
+        }
+    }
+}
