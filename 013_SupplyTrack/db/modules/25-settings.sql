@@ -203,3 +203,64 @@ INSERT IGNORE INTO ST_Certification (IdCertification, Code, Descripcion, Descrip
 INSERT IGNORE INTO ST_CompanyCertification (IdCompanyCertification, IdCompany, IdCertification, StartDate, EndDate, Active) VALUES
   (1, 1, 1, '2025-01-01', '2025-12-31', 1),
   (2, 1, 2, '2026-01-01', NULL, 1);
+
+-- The number sequences of the general settings (Pag_GeneralSettings): pedimento numbers and references by patent and
+-- customs office (PatternType: the PedimentoObjectType code), the folios of the lists of documents, the movement
+-- notices of a company and the cargo orders of an office (the traffic numbers' patterns are module 13's)
+CREATE TABLE IF NOT EXISTS ST_PedimentoNumberPattern (
+  IdPedimentoNumberPattern INT NOT NULL AUTO_INCREMENT PRIMARY KEY,
+  IdPatente INT NOT NULL,
+  IdCustoms INT NOT NULL,
+  PatternType CHAR(1) NOT NULL,
+  Prefix VARCHAR(20) NULL,
+  SecuenceLength INT NULL,
+  InitialValue BIGINT NOT NULL DEFAULT 1,
+  UseDML TINYINT(1) NOT NULL DEFAULT 0,
+  Active TINYINT(1) NOT NULL DEFAULT 1
+);
+CREATE TABLE IF NOT EXISTS ST_ListDocNumberPattern (
+  IdListDocNumberPattern INT NOT NULL AUTO_INCREMENT PRIMARY KEY,
+  IdPatente INT NOT NULL,
+  IdAduana INT NOT NULL,
+  CAAT VARCHAR(20) NULL,
+  Prefix VARCHAR(20) NULL,
+  SequenceLength INT NULL,
+  InitialValue BIGINT NOT NULL DEFAULT 1,
+  StartNumber BIGINT NOT NULL DEFAULT 1,
+  Active TINYINT(1) NOT NULL DEFAULT 1
+);
+CREATE TABLE IF NOT EXISTS ST_MovementNoticeNumberPattern (
+  IdMovementNoticeNumberPattern INT NOT NULL AUTO_INCREMENT PRIMARY KEY,
+  IdCompany INT NOT NULL,
+  Prefix VARCHAR(20) NULL,
+  SequenceLength INT NULL,
+  InitialValue BIGINT NOT NULL DEFAULT 1,
+  Active TINYINT(1) NOT NULL DEFAULT 1
+);
+CREATE TABLE IF NOT EXISTS ST_CargoOrderNumberPattern (
+  IdCargoOrderNumberPattern INT NOT NULL AUTO_INCREMENT PRIMARY KEY,
+  IdOfficeLocation INT NOT NULL,
+  OperationType CHAR(1) NOT NULL,
+  Prefix VARCHAR(20) NULL,
+  SequenceLength INT NULL,
+  InitialValue BIGINT NOT NULL DEFAULT 1,
+  Active TINYINT(1) NOT NULL DEFAULT 1
+);
+INSERT IGNORE INTO ST_MovementNoticeNumberPattern (IdMovementNoticeNumberPattern, IdCompany, Prefix, SequenceLength, InitialValue, Active) VALUES
+  (1, 1, '10', 6, 1, 1);
+
+-- The users who administer a location (office): only they set its traffic number pattern (Pag_GeneralSettings:
+-- clsUbicacion.CheckUserLocationAdmin)
+CREATE TABLE IF NOT EXISTS GT_UsuariosAdminUbicacion (
+  Login VARCHAR(50) NOT NULL,
+  IdUbicacion INT NOT NULL,
+  PRIMARY KEY (Login, IdUbicacion)
+);
+INSERT IGNORE INTO GT_UsuariosAdminUbicacion (Login, IdUbicacion) VALUES ('admin', 1), ('admin', 2);
+
+DELIMITER //
+CREATE OR REPLACE PROCEDURE GT_CheckUserLocationAdmin(IN Login VARCHAR(50), IN IdUbicacion INT)
+BEGIN
+  SELECT COUNT(*) FROM GT_UsuariosAdminUbicacion a WHERE a.Login = Login AND a.IdUbicacion = IdUbicacion;
+END //
+DELIMITER ;
