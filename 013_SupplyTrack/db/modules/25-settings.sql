@@ -264,3 +264,11 @@ BEGIN
   SELECT COUNT(*) FROM GT_UsuariosAdminUbicacion a WHERE a.Login = Login AND a.IdUbicacion = IdUbicacion;
 END //
 DELIMITER ;
+
+-- The price tolerance of a company's invoices by currency (Pag_CompanySettings: TolerancePriceDAL)
+CREATE TABLE IF NOT EXISTS ST_TolerancePrice (
+  IdCompany INT NOT NULL,
+  IdCurrency INT NOT NULL,
+  TolerancePriceValue DECIMAL(18,4) NOT NULL DEFAULT 0,
+  PRIMARY KEY (IdCompany, IdCurrency)
+);
