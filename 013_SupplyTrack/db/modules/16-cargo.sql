@@ -157,3 +157,79 @@ BEGIN
   WHERE s.IdShipmentTrafico = IdShipment AND u.Activo = 1 ORDER BY u.NumeroUbicacion;
 END //
 DELIMITER ;
+DELIMITER //
+-- Pag_CargoOrder: a cargo order's lines (the port entry lines it carries) with their entry number, invoice, packages,
+-- gross weight and value
+CREATE OR REPLACE PROCEDURE ST_SelectCargoOrderDetail(IN IdCargoOrder INT, IN OperationType VARCHAR(1))
+BEGIN
+  SELECT d.IdCargoOrderDetail, COALESCE(e.Number, '') AS NumeroEntrada, d.NumeroFactura, d.Bultos, d.PesoBruto, d.Valor
+  FROM CargoOrderDetail d
+    LEFT JOIN ST_PortEntryDetail pd ON pd.IdPortEntryDetail = d.IdPortEntryDetail
+    LEFT JOIN ST_PortEntry e ON e.IdPortEntry = pd.IdPortEntry
+  WHERE d.IdCargoOrder = IdCargoOrder
+  ORDER BY d.IdCargoOrderDetail;
+END //
+DELIMITER ;
+-- A cargo order built on its page (Pag_CargoOrder): freight type, cost and currency, freight paid to, transfer and
+-- transhipment, equipment, cargo and box type, ETA and the final destination's own data
+ALTER TABLE CargoOrder
+  ADD COLUMN IF NOT EXISTS IdFreightType INT NOT NULL DEFAULT -1,
+  ADD COLUMN IF NOT EXISTS AmountFreight DECIMAL(18,2) NOT NULL DEFAULT 0,
+  ADD COLUMN IF NOT EXISTS IdCurrency INT NOT NULL DEFAULT -1,
+  ADD COLUMN IF NOT EXISTS IdFreightPaidTo INT NULL,
+  ADD COLUMN IF NOT EXISTS Transbordo TINYINT(1) NOT NULL DEFAULT 0,
+  ADD COLUMN IF NOT EXISTS Transhipment TINYINT(1) NOT NULL DEFAULT 0,
+  ADD COLUMN IF NOT EXISTS IdEquipment INT NULL,
+  ADD COLUMN IF NOT EXISTS Transfer VARCHAR(50) NULL,
+  ADD COLUMN IF NOT EXISTS ETA DATETIME NULL,
+  ADD COLUMN IF NOT EXISTS IdCargoType INT NOT NULL DEFAULT -1,
+  ADD COLUMN IF NOT EXISTS IdBoxType INT NOT NULL DEFAULT -1,
+  ADD COLUMN IF NOT EXISTS DFRazonSocial VARCHAR(200) NULL,
+  ADD COLUMN IF NOT EXISTS DFTaxId VARCHAR(30) NULL,
+  ADD COLUMN IF NOT EXISTS DFDireccion VARCHAR(300) NULL,
+  ADD COLUMN IF NOT EXISTS DFCiudad INT NOT NULL DEFAULT -1,
+  ADD COLUMN IF NOT EXISTS DFCodigoPostal VARCHAR(10) NULL,
+  ADD COLUMN IF NOT EXISTS DFEstado INT NOT NULL DEFAULT -1,
+  ADD COLUMN IF NOT EXISTS DFPais INT NOT NULL DEFAULT -1;
+-- The cargo order numbers an office gives by operation (1 import, 2 export; CargoOrderNumberPatternDAL): prefix, digits
+-- and first number
+CREATE TABLE IF NOT EXISTS ST_CargoOrderNumberPattern (
+  IdCargoOrderNumberPattern INT NOT NULL AUTO_INCREMENT PRIMARY KEY,
+  IdOfficeLocation INT NOT NULL,
+  OperationType CHAR(1) NOT NULL,
+  Prefix VARCHAR(20) NULL,
+  SequenceLength INT NULL,
+  InitialValue BIGINT NOT NULL DEFAULT 1,
+  Active TINYINT(1) NOT NULL DEFAULT 1
+);
+INSERT IGNORE INTO ST_CargoOrderNumberPattern (IdCargoOrderNumberPattern, IdOfficeLocation, OperationType, Prefix, SequenceLength, InitialValue, Active) VALUES
+  (1, 9003, '1', 'OCI-', 5, 1, 1), (2, 9003, '2', 'OCE-', 5, 1, 1);
+DELIMITER //
+-- Pag_SearchCargoOrder: the company's cargo orders of the operation, by the filters given (NULL / -1 / 'T': any)
+CREATE OR REPLACE PROCEDURE ST_SearchCargoOrder(IN IdCompany INT, IN CargoOrderNumber VARCHAR(50), IN IdOfficeLocation INT,
+  IN OperationType VARCHAR(1), IN IdDestinoFinal INT, IN Carrier VARCHAR(150), IN EquipmentNumber VARCHAR(50), IN PlatesVehicle VARCHAR(20),
+  IN IdEquipment INT, IN Operator VARCHAR(100), IN GuideNumber VARCHAR(50), IN IdFreightPaidTo INT, IN OutDate DATETIME,
+  IN OutDateTo DATETIME, IN IdFreightType INT, IN AmountFreight DECIMAL(18,2), IN AmountFreightTo DECIMAL(18,2), IN IdCurrency INT,
+  IN BillTo VARCHAR(1), IN DetiverTo VARCHAR(1), IN DeliverInstructions VARCHAR(500), IN Transfer VARCHAR(50),
+  IN TrackingNumber VARCHAR(50), IN EntryNumber VARCHAR(50), IN IdFactura INT, IN Transbordo VARCHAR(1), IN ETA DATETIME, IN PDADF INT)
+BEGIN
+  SELECT o.IdCargoOrder, o.CargoOrderNumber, COALESCE(u.NumeroUbicacion, '') AS Office, o.OutDate, o.Carrier, o.Operator,
+         o.PlatesVehicle, o.GuideNumber, o.AmountFreight, o.Status
+  FROM CargoOrder o LEFT JOIN GT_UBICACIONES u ON u.IdUbicacion = o.IdOfficeLocation
+  WHERE o.IdCompany = IdCompany AND o.OperationType = OperationType
+    AND (CargoOrderNumber IS NULL OR o.CargoOrderNumber LIKE CONCAT('%', CargoOrderNumber, '%'))
+    AND (IdOfficeLocation <= 0 OR o.IdOfficeLocation = IdOfficeLocation)
+    AND (Carrier IS NULL OR o.Carrier LIKE CONCAT('%', Carrier, '%'))
+    AND (EquipmentNumber IS NULL OR o.EquipmentNumber = EquipmentNumber)
+    AND (PlatesVehicle IS NULL OR o.PlatesVehicle = PlatesVehicle)
+    AND (Operator IS NULL OR o.Operator LIKE CONCAT('%', Operator, '%'))
+    AND (GuideNumber IS NULL OR o.GuideNumber = GuideNumber)
+    AND (OutDate IS NULL OR o.OutDate >= OutDate) AND (OutDateTo IS NULL OR o.OutDate < OutDateTo + INTERVAL 1 DAY)
+    AND (IdFreightType <= 0 OR o.IdFreightType = IdFreightType) AND (IdCurrency <= 0 OR o.IdCurrency = IdCurrency)
+    AND (AmountFreight < 0 OR o.AmountFreight >= AmountFreight) AND (AmountFreightTo < 0 OR o.AmountFreight <= AmountFreightTo)
+    AND (BillTo IS NULL OR BillTo IN ('', 'T') OR o.BillTo = BillTo)
+    AND (DetiverTo IS NULL OR DetiverTo IN ('', 'T') OR o.DeliverTo = DetiverTo)
+    AND (Transbordo IS NULL OR Transbordo IN ('', 'T') OR o.Transbordo = (Transbordo = 'Y'))
+  ORDER BY o.IdCargoOrder DESC;
+END //
+DELIMITER ;

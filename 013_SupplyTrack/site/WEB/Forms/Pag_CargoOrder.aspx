@@ -29,7 +29,7 @@
     <asp:RequiredFieldValidator ID="RequiredOficina" runat="server" ControlToValidate="txtOficina" />
     <asp:Button ID="btnOficina" runat="server" OnChange="btnOficina_Change" OnClick="btnOficina_Click" />
     <asp:Label ID="lblTipoOperacion" runat="server" />
-    <asp:RadioButtonList ID="rblOperacion" runat="server" />
+    <asp:RadioButtonList ID="rblOperacion" runat="server"><asp:ListItem Value="I" Text="I" /><asp:ListItem Value="O" Text="O" /></asp:RadioButtonList>
     <asp:Label ID="lblOficinaRazonSocial" runat="server" />
     <asp:Label ID="lblDOficinaRazonSocial" runat="server" />
     <asp:Label ID="lblDestinoFinal" runat="server" />
@@ -58,7 +58,7 @@
     <asp:Label ID="lblPaisOficina" runat="server" />
     <asp:Label ID="lblDPaisOficina" runat="server" />
     <asp:Label ID="lblTranshipment" runat="server" />
-    <asp:RadioButtonList ID="rblTranshipment" runat="server" />
+    <asp:RadioButtonList ID="rblTranshipment" runat="server"><asp:ListItem Value="Y" Text="Y" /><asp:ListItem Value="N" Text="N" /></asp:RadioButtonList>
     <asp:HiddenField ID="rblTranshipmentStatus" runat="server" />
     <asp:Label ID="lblNumeroTalonGuia" runat="server" />
     <asp:TextBox ID="txtNumeroTalonGuia" runat="server" />
@@ -76,7 +76,7 @@
     <div id="lblWarning1" runat="server"></div>
     <asp:Button ID="btnComparaDestinoFlete" runat="server" OnClick="btnComparaDestinoFlete_Click" />
     <asp:Label ID="lblTransbordo" runat="server" />
-    <asp:RadioButtonList ID="rblTransbordo" runat="server" OnSelectedIndexChanged="rblTransbordo_OnSelectedIndexChanged" />
+    <asp:RadioButtonList ID="rblTransbordo" runat="server" OnSelectedIndexChanged="rblTransbordo_OnSelectedIndexChanged"><asp:ListItem Value="Y" Text="Y" /><asp:ListItem Value="N" Text="N" /></asp:RadioButtonList>
     <asp:HiddenField ID="rblTransbordoStatus" runat="server" />
     <asp:Label ID="lblCostoFlete" runat="server" />
     <asp:TextBox ID="txtCostoFlete" runat="server" />
@@ -91,12 +91,12 @@
     <asp:Label ID="lblEquipo" runat="server" />
     <uc:SupplyTrackAutocompleteAdd ID="txtEquipment" runat="server" />
     <asp:Label ID="lblFacturarA" runat="server" />
-    <asp:RadioButtonList ID="rdlFacturarA" runat="server" />
+    <asp:RadioButtonList ID="rdlFacturarA" runat="server"><asp:ListItem Value="C" Text="C" /><asp:ListItem Value="A" Text="A" /></asp:RadioButtonList>
     <asp:Label ID="lblNumeroEquipo" runat="server" />
     <asp:TextBox ID="txtNumeroEquipo" runat="server" />
     <asp:RequiredFieldValidator ID="RequiredNumeroEquipo" runat="server" ControlToValidate="txtNumeroEquipo" />
     <asp:Label ID="lblEntregarA" runat="server" />
-    <asp:RadioButtonList ID="rdlEntregarA" runat="server" />
+    <asp:RadioButtonList ID="rdlEntregarA" runat="server"><asp:ListItem Value="C" Text="C" /><asp:ListItem Value="A" Text="A" /></asp:RadioButtonList>
     <asp:Label ID="lblBoxType" runat="server" />
     <asp:DropDownList ID="ddlBoxType" runat="server" />
     <asp:Label ID="lblTransfer" runat="server" />
@@ -125,7 +125,7 @@
     <asp:Button ID="btnAplicar" runat="server" OnClick="btnAplicar_OnClick" />
     <asp:HiddenField ID="hdnIdSTEPOPD" runat="server" />
     <asp:UpdatePanel ID="updEquiposPOPD" runat="server" UpdateMode="Conditional"><ContentTemplate></ContentTemplate></asp:UpdatePanel>
-    <asp:GridView ID="grdEquipmentPOPD" runat="server" AutoGenerateColumns="true" OnRowCommand="grdEquipmentPOPD_RowCommand" OnRowDataBound="grdEquipmentPOPD_RowDataBound" />
+    <asp:GridView ID="grdEquipmentPOPD" runat="server" AutoGenerateColumns="true" DataKeyNames="IdShipmentEquipment" OnRowCommand="grdEquipmentPOPD_RowCommand" OnRowDataBound="grdEquipmentPOPD_RowDataBound" />
     <table id="Table1" runat="server"><tr><td></td></tr></table>
     <input type="hidden" id="txtDesplegarDetalles" runat="server" />
     <div id="divGrdDetalles" runat="server"></div>
@@ -158,7 +158,13 @@
     <input type="button" id="btnCancelarEditarDestino" runat="server" />
     <asp:UpdatePanel ID="udpSeals" runat="server" UpdateMode="Conditional"><ContentTemplate></ContentTemplate></asp:UpdatePanel>
     <dramwind:Dialog ID="dlgSeals" runat="server" />
-    <asp:GridView ID="grdSeals" runat="server" AutoGenerateColumns="true" OnPageIndexChanging="grdSeals_PageIndexChanging" OnRowDeleting="grdSeals_RowDeleting" />
+    <asp:GridView ID="grdSeals" runat="server" AutoGenerateColumns="false" DataKeyNames="IdSealXContainer" ShowFooter="true" OnPageIndexChanging="grdSeals_PageIndexChanging" OnRowDeleting="grdSeals_RowDeleting">
+        <Columns>
+            <asp:TemplateField><ItemTemplate><asp:Label ID="grdlblSeal" runat="server" Text='<%# Eval("Seal") %>' /></ItemTemplate><FooterTemplate><asp:TextBox ID="grdtxtSeal" runat="server" /></FooterTemplate></asp:TemplateField>
+            <asp:CommandField ShowDeleteButton="true" />
+            <asp:TemplateField><ItemTemplate><asp:Label ID="grdSealLabelContainer" runat="server" Text='<%# Eval("RegisterContainer") %>' /></ItemTemplate></asp:TemplateField>
+        </Columns>
+    </asp:GridView>
     <asp:Button ID="btnApplySeal" runat="server" OnClick="btnApplySeal_Click" />
     <asp:HiddenField ID="hdnRegistroContenedor" runat="server" />
     <asp:HiddenField ID="hdnIdContainer" runat="server" />

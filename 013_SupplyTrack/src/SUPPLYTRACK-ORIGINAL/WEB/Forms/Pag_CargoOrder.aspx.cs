@@ -2474,7 +2474,7 @@ namespace SupplyTrack.WEB.Forms
                 popdObj = popdBLL.SelectShipmentTraficoPOPDByIdShipmentTrafico(idShipmentTrafico);
             }
 
-            bool? transhipment = (IdOrder > 0) ? popdObj.Transhipment : false;
+            bool? transhipment = (IdOrder > 0 && popdObj != null) ? popdObj.Transhipment : false;
 
             if (!string.IsNullOrEmpty(transhipment.ToString()) && IdShipment > 0)
             {
