@@ -233,3 +233,29 @@ BEGIN
   ORDER BY o.IdCargoOrder DESC;
 END //
 DELIMITER ;
+-- Pickups of release events (Pag_CarrierRelease, Pag_PickupConfirmation): when an event was finally authorized (only
+-- then its carrier is chosen), the company's default carrier, the events a pickup request groups and each pickup's
+-- confirmation (date, packages and package type confirmed; IdPreBLPackage is the event or cargo release line picked up)
+ALTER TABLE ST_ReleaseDetail ADD COLUMN IF NOT EXISTS FinalAuthorizationDate DATETIME NULL;
+ALTER TABLE Settings ADD COLUMN IF NOT EXISTS DefaultCarrier INT NULL;
+CREATE TABLE IF NOT EXISTS ST_PickupRequestDetail (
+  IdPickupRequest INT NOT NULL,
+  IdReleaseDetail INT NOT NULL DEFAULT 0,
+  IdCargoReleaseDetail INT NOT NULL DEFAULT 0,
+  PRIMARY KEY (IdPickupRequest, IdReleaseDetail, IdCargoReleaseDetail)
+);
+CREATE TABLE IF NOT EXISTS ST_PickupConfirmation (
+  IdPickupConfirmation INT NOT NULL AUTO_INCREMENT PRIMARY KEY,
+  IdPickupRequest INT NOT NULL,
+  IdPreBLPackage INT NOT NULL,
+  TypeEvent CHAR(1) NOT NULL DEFAULT 'R',
+  PickupConfirmationDate DATETIME NULL,
+  ConfirmedQty INT NOT NULL DEFAULT 0,
+  IdPackTypeConfirmed INT NOT NULL DEFAULT -1,
+  Date DATETIME NOT NULL,
+  Login VARCHAR(50) NULL
+);
+-- Two authorized release events (of module 08's releases REL-9001 and REL-9002) waiting for a carrier
+INSERT IGNORE INTO ST_ReleaseDetail (IdReleaseDetail, IdRelease, IdReleaseDetailP, Item, Date, Quantity, Firm, Status, CreatedBy, FinalAuthorizationDate) VALUES
+  (9001, 9001, -1, 1, '2026-12-20 09:00:00', 100, 1, 'A', 'admin', '2026-12-10 12:00:00'),
+  (9002, 9002, -1, 1, '2026-12-21 09:00:00', 250, 1, 'A', 'admin', '2026-12-10 12:00:00');

@@ -79,7 +79,26 @@
     <asp:Button ID="btnCancel" runat="server" />
     <asp:Label ID="lblMessageCritical" runat="server" />
     <table><tr id="trGrid" runat="server"><td></td></tr></table>
-    <asp:GridView ID="grdCarrierRelease" runat="server" AutoGenerateColumns="true" OnRowEditing="grdCarrierRelease_RowEditing" OnRowUpdating="grdCarrierRelease_RowUpdating" OnRowCancelingEdit="grdCarrierRelease_RowCancelingEdit" OnPageIndexChanging="grdCarrierRelease_PageIndexChanging" OnRowDataBound="grdCarrierRelease_RowDataBound" />
+    <asp:GridView ID="grdCarrierRelease" runat="server" AutoGenerateColumns="false" OnRowEditing="grdCarrierRelease_RowEditing" OnRowUpdating="grdCarrierRelease_RowUpdating" OnRowCancelingEdit="grdCarrierRelease_RowCancelingEdit" OnPageIndexChanging="grdCarrierRelease_PageIndexChanging" OnRowDataBound="grdCarrierRelease_RowDataBound">
+        <Columns>
+            <asp:TemplateField><ItemTemplate><%# Eval("IdReleaseDetail") %></ItemTemplate></asp:TemplateField>
+            <asp:TemplateField><ItemTemplate><%# Eval("IdRelease") %></ItemTemplate></asp:TemplateField>
+            <asp:TemplateField><ItemTemplate><%# Eval("IdCarrier") %><asp:Label ID="lblIdCarrier" runat="server" Visible="false" Text='<%# Eval("IdCarrier") %>' /></ItemTemplate></asp:TemplateField>
+            <asp:TemplateField><ItemTemplate><asp:Button ID="BtnEx" runat="server" /></ItemTemplate></asp:TemplateField>
+            <asp:TemplateField><ItemTemplate><%# Eval("ReleaseNumber") %></ItemTemplate></asp:TemplateField>
+            <asp:TemplateField><ItemTemplate><%# Eval("ReleaseDate") %></ItemTemplate></asp:TemplateField>
+            <asp:TemplateField><ItemTemplate><%# Eval("NumeroParteCompania") %></ItemTemplate></asp:TemplateField>
+            <asp:TemplateField><ItemTemplate><%# Eval("DescParte") %></ItemTemplate></asp:TemplateField>
+            <asp:TemplateField><ItemTemplate><%# Eval("Proveedor") %></ItemTemplate></asp:TemplateField>
+            <asp:TemplateField><ItemTemplate><%# Eval("CompaniaDestino") %></ItemTemplate></asp:TemplateField>
+            <asp:TemplateField><ItemTemplate><%# Eval("PackQty") %></ItemTemplate></asp:TemplateField>
+            <asp:TemplateField><ItemTemplate><asp:Label ID="lblCarrierName" runat="server" Text='<%# Eval("CarrierName") %>' /></ItemTemplate></asp:TemplateField>
+            <asp:TemplateField><ItemTemplate><asp:DropDownList ID="cmbSelectCarrier" runat="server" DataSource='<%# FillCarriers(false) %>' DataTextField="RazonSocial" DataValueField="IdEntidad" /></ItemTemplate></asp:TemplateField>
+            <asp:TemplateField><ItemTemplate><asp:Button ID="btnEdit" runat="server" CommandName="Edit" /><asp:Label ID="lblMessageEdit" runat="server" Visible="false" /></ItemTemplate><EditItemTemplate><asp:Button ID="btnUpdate" runat="server" CommandName="Update" /><asp:Button ID="btnCancelEdit" runat="server" CommandName="Cancel" /></EditItemTemplate></asp:TemplateField>
+            <asp:TemplateField><ItemTemplate><asp:Label ID="lblPickupRequest" runat="server" Text='<%# Eval("IdPickupRequest") %>' /></ItemTemplate></asp:TemplateField>
+            <asp:TemplateField><ItemTemplate><asp:CheckBox ID="CheckBoxSelect" runat="server" /></ItemTemplate></asp:TemplateField>
+        </Columns>
+    </asp:GridView>
     <table><tr id="trGridCargoRelease" runat="server"><td></td></tr></table>
     <asp:GridView ID="grdCarrierCargoRelease" runat="server" AutoGenerateColumns="true" OnRowCancelingEdit="grdCarrierCargoRelease_RowCancelingEdit" OnRowEditing="grdCarrierCargoRelease_RowEditing" OnRowUpdating="grdCarrierCargoRelease_RowUpdating" OnPageIndexChanging="grdCarrierCargoRelease_PageIndexChanging" OnRowCommand="grdCarrierCargoRelease_RowCommand" OnRowDataBound="grdCarrierCargoRelease_RowDataBound" />
     <table><tr id="trGridOrderClosed" runat="server"><td></td></tr></table>

@@ -9,7 +9,7 @@
 <asp:Content ID="Content1" ContentPlaceHolderID="ContentPlaceHolder1" runat="server">
     <asp:ScriptManager ID="ScriptManager1" runat="server" />
     <asp:Label ID="lblErrors" runat="server" />
-    <asp:RadioButtonList ID="rblSelectReleaseCargo" runat="server" OnSelectedIndexChanged="rblSelectReleaseCargo_OnSelectedIndexChanged" />
+    <asp:RadioButtonList ID="rblSelectReleaseCargo" runat="server" OnSelectedIndexChanged="rblSelectReleaseCargo_OnSelectedIndexChanged"><asp:ListItem Value="Release" Text="Release" Selected="True" /><asp:ListItem Value="CargoRelease" Text="CargoRelease" /></asp:RadioButtonList>
     <table id="tbl_Release" runat="server"><tr><td></td></tr></table>
     <uc:SupplyTrackSearchRelease ID="ctrlSearchRelease" runat="server" />
     <asp:TextBox ID="txtReleaseDate" runat="server" />
@@ -55,7 +55,38 @@
     <asp:Button ID="btnApplyFilterCargoRelease" runat="server" OnClick="btnApplyFilterCargoRelease_OnClick" />
     <asp:Button ID="btnClearFilterCargoRelease" runat="server" OnClick="btnClearFilterCargoRelease_OnClick" />
     <table><tr id="trGrdRelease" runat="server"><td></td></tr></table>
-    <asp:GridView ID="grdCarrierRelease" runat="server" AutoGenerateColumns="true" OnPageIndexChanging="grdCarrierRelease_PageIndexChanging" OnRowCancelingEdit="grdCarrierRelease_RowCancelingEdit" OnRowCommand="grdCarrierRelease_RowCommand" OnRowDataBound="grdCarrierRelease_RowDataBound" OnRowEditing="grdCarrierRelease_RowEditing" OnRowUpdating="grdCarrierRelease_RowUpdating" />
+    <asp:GridView ID="grdCarrierRelease" runat="server" AutoGenerateColumns="false" OnPageIndexChanging="grdCarrierRelease_PageIndexChanging" OnRowCancelingEdit="grdCarrierRelease_RowCancelingEdit" OnRowCommand="grdCarrierRelease_RowCommand" OnRowDataBound="grdCarrierRelease_RowDataBound" OnRowEditing="grdCarrierRelease_RowEditing" OnRowUpdating="grdCarrierRelease_RowUpdating" >
+        <Columns>
+            <asp:TemplateField><ItemTemplate><%# Eval("IdPickupConfirmation") %></ItemTemplate></asp:TemplateField>
+            <asp:TemplateField><ItemTemplate><%# Eval("IdPreBLPackage") %><asp:Label ID="lblPreBL" runat="server" Text='<%# Eval("IdPreBLPackage") %>' /></ItemTemplate></asp:TemplateField>
+            <asp:TemplateField><ItemTemplate><%# Eval("IdPackType") %></ItemTemplate></asp:TemplateField>
+            <asp:TemplateField><ItemTemplate><%# Eval("IdReleaseDetail") %></ItemTemplate></asp:TemplateField>
+            <asp:TemplateField><ItemTemplate><%# Eval("IdRelease") %></ItemTemplate></asp:TemplateField>
+            <asp:TemplateField><ItemTemplate><%# Eval("IdCarrier") %></ItemTemplate></asp:TemplateField>
+            <asp:TemplateField><ItemTemplate><%# Eval("PickupConfirmationDate") %><asp:Label ID="lblPickConfirmationDate" runat="server" Text='<%# Eval("PickupConfirmationDate") %>' /></ItemTemplate></asp:TemplateField>
+            <asp:TemplateField><ItemTemplate><asp:Button ID="BtnEx" runat="server" /></ItemTemplate></asp:TemplateField>
+            <asp:TemplateField><ItemTemplate><asp:Label ID="lblPickupNumber" runat="server" /></ItemTemplate></asp:TemplateField>
+            <asp:TemplateField><ItemTemplate><asp:Label ID="LabelLinkRelease" runat="server" /></ItemTemplate></asp:TemplateField>
+            <asp:TemplateField><ItemTemplate><asp:LinkButton ID="IntNumeroFactura" runat="server" Text='<%# Eval("IntNumeroFactura") %>' /></ItemTemplate></asp:TemplateField>
+            <asp:TemplateField><ItemTemplate><%# Eval("ReleaseDate") %></ItemTemplate></asp:TemplateField>
+            <asp:TemplateField><ItemTemplate><%# Eval("NumeroParteCompania") %></ItemTemplate></asp:TemplateField>
+            <asp:TemplateField><ItemTemplate><%# Eval("PartSupplier") %></ItemTemplate></asp:TemplateField>
+            <asp:TemplateField><ItemTemplate><%# Eval("DescParte") %></ItemTemplate></asp:TemplateField>
+            <asp:TemplateField><ItemTemplate><%# Eval("Proveedor") %></ItemTemplate></asp:TemplateField>
+            <asp:TemplateField><ItemTemplate><%# Eval("CompaniaDestino") %></ItemTemplate></asp:TemplateField>
+            <asp:TemplateField><ItemTemplate><%# Eval("ConfirmedDate") %></ItemTemplate></asp:TemplateField>
+            <asp:TemplateField><ItemTemplate><%# Eval("PackQty") %></ItemTemplate></asp:TemplateField>
+            <asp:TemplateField><ItemTemplate><%# Eval("PackType") %></ItemTemplate></asp:TemplateField>
+            <asp:TemplateField><ItemTemplate><%# Eval("PickupConfirmationDate") %></ItemTemplate><EditItemTemplate><asp:TextBox ID="txtConfirmation" runat="server" /></EditItemTemplate></asp:TemplateField>
+            <asp:TemplateField><ItemTemplate><asp:Label ID="lblQtyPackConfirmation" runat="server" Text='<%# Eval("ConfirmedQty") %>' /></ItemTemplate><EditItemTemplate><asp:TextBox ID="txtQtyPackConfirmation" runat="server" Text='<%# Eval("ConfirmedQty") %>' /></EditItemTemplate></asp:TemplateField>
+            <asp:TemplateField><ItemTemplate><%# Eval("PackTypeConfirmed") %></ItemTemplate><EditItemTemplate><asp:DropDownList ID="ddlPackageType" runat="server" DataSource='<%# LoadPackageType() %>' DataTextField="Name" DataValueField="IdCatalog" /></EditItemTemplate></asp:TemplateField>
+            <asp:TemplateField><ItemTemplate><asp:Button ID="btnEdit" runat="server" CommandName="Edit" /><asp:Label ID="lblMessageEdit" runat="server" Visible="false" /></ItemTemplate><EditItemTemplate><asp:Button ID="btnUpdate" runat="server" CommandName="Update" /><asp:Button ID="btnCancelEdit" runat="server" CommandName="Cancel" /></EditItemTemplate></asp:TemplateField>
+            <asp:TemplateField><ItemTemplate><asp:CheckBox ID="cbConfirm" runat="server" /></ItemTemplate></asp:TemplateField>
+            <asp:TemplateField><ItemTemplate><asp:Label ID="lblPackType" runat="server" Text='<%# Eval("IdPackTypeConfirmed") %>' /></ItemTemplate></asp:TemplateField>
+            <asp:TemplateField><ItemTemplate><asp:Label ID="lblPickupRequest" runat="server" Text='<%# Eval("IdPickupRequest") %>' /></ItemTemplate></asp:TemplateField>
+            <asp:TemplateField><ItemTemplate><%# Eval("IdInvoice") %></ItemTemplate></asp:TemplateField>
+        </Columns>
+    </asp:GridView>
     <table><tr id="trGrdCargoRelease" runat="server"><td></td></tr></table>
     <asp:GridView ID="grdCarrierCargoRelease" runat="server" AutoGenerateColumns="true" OnRowCancelingEdit="grdCarrierCargoRelease_RowCancelingEdit" OnRowEditing="grdCarrierCargoRelease_RowEditing" OnRowUpdating="grdCarrierCargoRelease_RowUpdating" OnPageIndexChanging="grdCarrierCargoRelease_PageIndexChanging" OnRowCommand="grdCarrierCargoRelease_RowCommand" OnRowDataBound="grdCarrierCargoRelease_RowDataBound" />
     <asp:Button ID="btnConfirm" runat="server" OnClick="btnConfirm_OnClick" />
