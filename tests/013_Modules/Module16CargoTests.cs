@@ -1,6 +1,7 @@
 // Module 16 (cargo releases, pickups and cargo orders) through the running site: a cargo release typed into its page
 // (location, destination, container, carrier, number, PRO number, driver) is stored and found again by its number;
-// applying a new cargo release that has no container yet gets the page's own message.
+// applying a new cargo release that has no container yet gets the page's own message; a cargo order typed into its page
+// (office, operator, guide, departure, freight) takes its number from the office's pattern and is found by its operator.
 using System;
 using System.Collections.Generic;
 using MySqlConnector;
@@ -64,6 +65,25 @@ namespace SupplyTrack.Tests.Modules
             c.Post(new Dictionary<string, string> { { "txtCargoReleaseNumber", "CR-NONE" }, { "btnApply", "x" } });
             Assert.Matches("lblExceptions\">[^<]+<", c.Html);
             Assert.Equal(0, Convert.ToInt32(Scalar("SELECT COUNT(*) FROM CargoRelease WHERE Number = 'CR-NONE'")));
+        }
+
+        [Fact]
+        public void ACargoOrderIsBuiltAndFound()
+        {
+            string operador = "Operador T" + DateTime.Now.Ticks % 100000000;
+            var c = new SiteClient(site);
+            c.Get("/WEB/Forms/Pag_CargoOrder.aspx?OperationType=1");
+            c.Post(new Dictionary<string, string> { { "txtOficina", "PLANTA01" }, { "txtIdOficina", "9003" }, { "btnOficina", "x" } });
+            c.Post(new Dictionary<string, string> { { "txtOperador", operador }, { "txtNumeroTalonGuia", "G-T16" }, { "txtFecha", "15/12/2026" },
+                                                         { "ddlTipoFlete", "1" }, { "ddlTipoTransporte", "1" }, { "ddlMonedaFlete", "1" }, { "txtCostoFlete", "1500" },
+                                                         { "rdlFacturarA", "C" }, { "rdlEntregarA", "A" }, { "btnAplicar", "x" } });
+            string number = (string)Scalar("SELECT CargoOrderNumber FROM CargoOrder WHERE Operator = '" + operador + "' ORDER BY IdCargoOrder DESC LIMIT 1");
+            Assert.StartsWith("OCI-", number);
+            Assert.Contains(number, c.Html);
+
+            c.Get("/WEB/Forms/Pag_SearchCargoOrder.aspx?OperationType=1");
+            c.Post(new Dictionary<string, string> { { "txtOperador", operador }, { "btnBuscar", "x" } });
+            Assert.Contains(number, c.Html);
         }
     }
 }
