@@ -2713,3 +2713,13 @@ CREATE TABLE IF NOT EXISTS ST_NumberPattern (
   StartNumber BIGINT NULL,
   Automatic TINYINT(1) NOT NULL DEFAULT 0
 );
+-- The number patterns of an office's cargo orders by operation type (Pag_CargoOrder, module 16; the general settings, module 25)
+CREATE TABLE IF NOT EXISTS ST_CargoOrderNumberPattern (
+  IdCargoOrderNumberPattern INT NOT NULL AUTO_INCREMENT PRIMARY KEY,
+  IdOfficeLocation INT NOT NULL,
+  OperationType CHAR(1) NOT NULL,
+  Prefix VARCHAR(20) NULL,
+  SequenceLength INT NULL,
+  InitialValue BIGINT NOT NULL DEFAULT 1,
+  Active TINYINT(1) NOT NULL DEFAULT 1
+);

@@ -193,15 +193,6 @@ ALTER TABLE CargoOrder
   ADD COLUMN IF NOT EXISTS DFPais INT NOT NULL DEFAULT -1;
 -- The cargo order numbers an office gives by operation (1 import, 2 export; CargoOrderNumberPatternDAL): prefix, digits
 -- and first number
-CREATE TABLE IF NOT EXISTS ST_CargoOrderNumberPattern (
-  IdCargoOrderNumberPattern INT NOT NULL AUTO_INCREMENT PRIMARY KEY,
-  IdOfficeLocation INT NOT NULL,
-  OperationType CHAR(1) NOT NULL,
-  Prefix VARCHAR(20) NULL,
-  SequenceLength INT NULL,
-  InitialValue BIGINT NOT NULL DEFAULT 1,
-  Active TINYINT(1) NOT NULL DEFAULT 1
-);
 INSERT IGNORE INTO ST_CargoOrderNumberPattern (IdCargoOrderNumberPattern, IdOfficeLocation, OperationType, Prefix, SequenceLength, InitialValue, Active) VALUES
   (1, 9003, '1', 'OCI-', 5, 1, 1), (2, 9003, '2', 'OCE-', 5, 1, 1);
 DELIMITER //

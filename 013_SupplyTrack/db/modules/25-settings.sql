@@ -237,15 +237,6 @@ CREATE TABLE IF NOT EXISTS ST_MovementNoticeNumberPattern (
   InitialValue BIGINT NOT NULL DEFAULT 1,
   Active TINYINT(1) NOT NULL DEFAULT 1
 );
-CREATE TABLE IF NOT EXISTS ST_CargoOrderNumberPattern (
-  IdCargoOrderNumberPattern INT NOT NULL AUTO_INCREMENT PRIMARY KEY,
-  IdOfficeLocation INT NOT NULL,
-  OperationType CHAR(1) NOT NULL,
-  Prefix VARCHAR(20) NULL,
-  SequenceLength INT NULL,
-  InitialValue BIGINT NOT NULL DEFAULT 1,
-  Active TINYINT(1) NOT NULL DEFAULT 1
-);
 INSERT IGNORE INTO ST_MovementNoticeNumberPattern (IdMovementNoticeNumberPattern, IdCompany, Prefix, SequenceLength, InitialValue, Active) VALUES
   (1, 1, '10', 6, 1, 1);
 
