@@ -1,5 +1,6 @@
 // Written for the build: no first-commit file holds Comprobante; its members are the ones its callers use.
 using System;
+using System.Xml.Serialization;
 using System.Collections.Generic;
 
 namespace SupplyTrack.Objects
@@ -14,10 +15,13 @@ namespace SupplyTrack.Objects
         public SupplyTrack.Objects.FacturaCove factura { get; set; }
         public DateTime fechaExpedicion { get; set; }
         public SupplyTrack.Objects.FirmaElectronica firmaElectronica { get; set; }
+        [XmlElement("mercancias")]
         public SupplyTrack.Objects.Mercancia[] mercancias { get; set; }
         public string numeroFacturaOriginal { get; set; }
         public string observaciones { get; set; }
+        [XmlElement("patenteAduanal")]
         public string[] patenteAduanal { get; set; }
+        [XmlElement("rfcConsulta")]
         public string[] rfcConsulta { get; set; }
         public int tipoFigura { get; set; }
         public string tipoOperacion { get; set; }

@@ -7,6 +7,9 @@ namespace SupplyTrack.Objects
     public partial class FacturaDetalle
     {
         public string eDocument { get; set; }
+        public string StatusCOVE { get; set; }
+        public string NumeroEntidad { get; set; }
+        public string RazonSocial { get; set; }
         public int IdCostoHistorico { get; set; } = -1;
         public int IdEstadoTitulo { get; set; } = -1;
     }

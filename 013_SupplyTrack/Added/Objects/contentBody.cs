@@ -1,10 +1,12 @@
 // Written for the build: no first-commit file holds contentBody; its members are the ones its callers use.
 using System;
+using System.Xml.Serialization;
 using System.Collections.Generic;
 
 namespace SupplyTrack.Objects
 {
     [Serializable]
+    [XmlType(Namespace = "http://schemas.xmlsoap.org/soap/envelope/")]
     public class contentBody
     {
         public SupplyTrack.Objects.SolicitarConsultarRespuestaCoveServicio solicitarConsultarRespuestaCoveServicio { get; set; }

@@ -386,3 +386,93 @@ CREATE TABLE IF NOT EXISTS GT_PermisosXPartida (
   ValorComercialDolares DECIMAL(18,2) NULL,
   CantidadUMTUMC DECIMAL(18,6) NULL
 );
+
+-- COVE requests (Pag_AsignarAgenteAduanal): the RFCs that may consult the company's COVEs at VUCEM
+CREATE TABLE IF NOT EXISTS ST_RFCConsultXUser (
+  IdRFCConsultXUser INT AUTO_INCREMENT PRIMARY KEY,
+  IdCompania INT NOT NULL,
+  RFC VARCHAR(20) NOT NULL,
+  Name VARCHAR(200) NULL,
+  UserLogin VARCHAR(50) NULL,
+  Active TINYINT(1) NOT NULL DEFAULT 1
+);
+INSERT IGNORE INTO ST_RFCConsultXUser (IdRFCConsultXUser, IdCompania, RFC, Name, UserLogin, Active) VALUES
+  (2001, 1, 'AAF970303CC3', 'Agencia Aduanal Fronteriza', 'admin', 1),
+  (2002, 1, 'SDE010101AB1', 'SupplyTrack Demo', 'admin', 1);
+-- an invoice's COVE (Pag_AsignarAgenteAduanal, EnvelopeCOVEBLL): StatusCOVE 1 requested (RequestCOVE: VUCEM's operation
+-- number), 2 answered (eDocument: the COVE), 3 with errors, 4 deleted
+ALTER TABLE Factura ADD COLUMN IF NOT EXISTS StatusCOVE INT NULL;
+ALTER TABLE Factura ADD COLUMN IF NOT EXISTS RequestCOVE INT NULL;
+ALTER TABLE Factura ADD COLUMN IF NOT EXISTS DateRequestCOVE DATETIME NULL;
+ALTER TABLE Factura ADD COLUMN IF NOT EXISTS UserRequestCOVE VARCHAR(50) NULL;
+ALTER TABLE Factura ADD COLUMN IF NOT EXISTS CoveReqQty INT NOT NULL DEFAULT 0;
+ALTER TABLE Factura ADD COLUMN IF NOT EXISTS COVExML TINYINT(1) NOT NULL DEFAULT 0;
+ALTER TABLE Factura ADD COLUMN IF NOT EXISTS Sello TEXT NULL;
+ALTER TABLE Factura ADD COLUMN IF NOT EXISTS Subdivided TINYINT(1) NOT NULL DEFAULT 0;
+ALTER TABLE Factura ADD COLUMN IF NOT EXISTS NumeroRelacionFacturas VARCHAR(50) NULL;
+ALTER TABLE Factura ADD COLUMN IF NOT EXISTS Adenda VARCHAR(50) NULL;
+-- the filters the page writes in SQL Server's words (len(eDocument) = 0)
+CREATE FUNCTION IF NOT EXISTS LEN(s TEXT) RETURNS INT DETERMINISTIC RETURN CHAR_LENGTH(s);
+-- the XML sent to VUCEM and its answer, per invoice (COVEFilesDAL)
+CREATE TABLE IF NOT EXISTS ST_COVEFiles (
+  IdCOVEFile INT AUTO_INCREMENT PRIMARY KEY,
+  IdFactura INT NOT NULL,
+  XMLSent LONGTEXT NULL,
+  XMLResponse LONGTEXT NULL
+);
+-- VUCEM's acknowledgment of a COVE (AcuseCOVEDAL)
+CREATE TABLE IF NOT EXISTS ST_AcuseCOVE (
+  IdAcuseCOVE INT AUTO_INCREMENT PRIMARY KEY,
+  IdFactura INT NOT NULL,
+  NumeroCOVE VARCHAR(30) NULL,
+  Adenda VARCHAR(30) NULL,
+  FechaRegistro DATETIME NULL,
+  SelloDigital TEXT NULL,
+  CadenaOriginal TEXT NULL,
+  RFCsolicitante VARCHAR(20) NULL,
+  Solicitante VARCHAR(200) NULL,
+  Leyenda VARCHAR(500) NULL,
+  FechaModificacion DATETIME NULL,
+  UsuarioModificacion VARCHAR(50) NULL
+);
+-- the COVE's own data as sent (COVEInfoDAL): the main fields
+CREATE TABLE IF NOT EXISTS ST_COVEInfo (
+  IdCOVEInfo INT AUTO_INCREMENT PRIMARY KEY,
+  IdFactura INT NOT NULL,
+  COVE VARCHAR(30) NULL,
+  TipoOperacion VARCHAR(10) NULL,
+  RelacionFacturas TINYINT(1) NOT NULL DEFAULT 0,
+  NumeroFactura VARCHAR(50) NULL,
+  TipoFigura VARCHAR(10) NULL,
+  FechaExpedicion DATETIME NULL,
+  Observaciones VARCHAR(1000) NULL,
+  RFCConsulta VARCHAR(200) NULL,
+  Patente VARCHAR(10) NULL,
+  IdentificadorProveedor VARCHAR(50) NULL,
+  RazonSocialProveedor VARCHAR(200) NULL,
+  IdentificadorDestinatario VARCHAR(50) NULL,
+  RazonSocialDestinatario VARCHAR(200) NULL,
+  Subdivision TINYINT(1) NOT NULL DEFAULT 0
+);
+-- a remittance of the open pedimento 6000603 carrying invoice PRO-10911 (Pag_AsignarAgenteAduanal?IdRemesa=20001)
+INSERT IGNORE INTO GT_Remesa (IdRemesa, IdPrepedimento, Number, FechaRemesa, UserCreated) VALUES (20001, 603, 1, '2026-03-05 09:00:00', 'admin');
+INSERT IGNORE INTO GT_RemesaFactura (IdRemesaFactura, IdRemesa, IdFactura) VALUES (20001, 20001, 10911);
+INSERT IGNORE INTO GT_RemesaDetail (IdRemesaDetail, IdRemesa, IdInvoice, IdInvoiceDetail, Quantity) VALUES (20001, 20001, 10911, 10911, 200);
+-- the customs broker's e.firma (ST_FIEL 403, module 04) files COVEs as importer (5) and exporter (4) with its VUCEM password
+UPDATE ST_FIEL SET TipoFiguraImpo = 5, TipoFiguraExpo = 4, PasswordWS = COALESCE(PasswordWS, 'ws403') WHERE IdFIEL = 403 AND TipoFiguraImpo = 0;
+CREATE TABLE IF NOT EXISTS ST_COVEInfoDetail (
+  IdCOVEInfoDetail INT AUTO_INCREMENT PRIMARY KEY,
+  IdCOVEInfo INT NOT NULL,
+  DescripcionMercancia VARCHAR(500) NULL,
+  UMC VARCHAR(10) NULL,
+  CantidadUMC DECIMAL(18,4) NULL,
+  Moneda VARCHAR(5) NULL,
+  ValorUnitario DECIMAL(18,6) NULL,
+  Total DECIMAL(18,4) NULL,
+  TotalDolares DECIMAL(18,4) NULL
+);
+-- whether COVE answers are simulated from files instead of asking VUCEM (no: the VUCEM stand-in answers)
+ALTER TABLE Settings ADD COLUMN IF NOT EXISTS SimulateResponseForCOVE TINYINT(1) NOT NULL DEFAULT 0;
+-- the invoices PRO-10911/10912 (supplier Aceros del Norte to the company) are issued and received in Mexico: the COVE's
+-- issuer and addressee countries (FacturaCongelado)
+UPDATE Factura SET EmisorIdPais = 1, ReceptorIdPais = 1 WHERE IdFactura IN (10911, 10912) AND EmisorIdPais IS NULL;

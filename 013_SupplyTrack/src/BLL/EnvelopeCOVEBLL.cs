@@ -1465,7 +1465,7 @@ namespace SupplyTrack.BLL
         {
             try
             {
-                string appPath = ServerPath + "\\Recursos\\Plantillas\\CoveV2.xsl";
+                string appPath = (ServerPath + "\\Recursos\\Plantillas\\CoveV2.xsl").Replace('\\', Path.DirectorySeparatorChar);
                 if (File.Exists(appPath))
                 {
                     XmlSerializerNamespaces ns = new XmlSerializerNamespaces();

@@ -222,6 +222,7 @@ namespace SupplyTrack.BLL
 
             var sr = new StreamReader(response.GetResponseStream(), Encoding.UTF8);
             string data = sr.ReadToEnd();
+            response.Close();
             try
             {
                 objXmlDocument.LoadXml(data);
