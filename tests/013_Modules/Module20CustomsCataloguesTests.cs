@@ -1,7 +1,11 @@
 // Module 20 (customs catalogues) through the running site: an aduana typed into the customs offices page is kept with
 // its country (GT_RelacionCatalogos) and found by its key, then changed through the list's "Select"; a search with no
-// criteria gives the page's own message.
+// criteria gives the page's own message. An invoice's COVE is requested from Pag_AsignarAgenteAduanal through the VUCEM
+// stand-in (stubs/VucemServer, started here) and its number stored and shown.
 using System.Collections.Generic;
+using System.Net;
+using System.Net.Sockets;
+using System.Threading;
 using MySqlConnector;
 using SupplyTrack.Tests.Start;
 using Xunit;
@@ -48,6 +52,37 @@ namespace SupplyTrack.Tests.Modules
             c.Post(new Dictionary<string, string> { { "txtName", "Test customs 20 changed" }, { "chkActivo", "on" }, { "btnAplicar", "Aplicar" } });
             Assert.Equal("Test customs 20 changed", Scalar("SELECT Name FROM GT_CATALOGOS WHERE IdDominio = 44 AND StringVar1 = '920'"));
             Assert.Contains("Test customs 20 changed", c.Html);
+        }
+
+        [Fact]
+        public void CoveOfInvoiceIsRequestedThroughVucem()
+        {
+            var free = new TcpListener(IPAddress.Loopback, 0);
+            free.Start();
+            int port = ((IPEndPoint)free.LocalEndpoint).Port;
+            free.Stop();
+            new Thread(() => Vucem.Server.Program.Main(new[] { "--port", port.ToString() })) { IsBackground = true }.Start();
+            foreach (string ws in new[] { "RecibirCoveService", "ConsultarRespuestaCoveService" })
+            {
+                Scalar("INSERT INTO AppSettings (`Key`, Value, Description, Type, Category, Active) VALUES ('" + ws + "', '" + ws
+                    + "', 'VUCEM', 'string', 'WebServiceExternal', 1) ON DUPLICATE KEY UPDATE Value = VALUES(Value), Active = 1");
+                Scalar("INSERT INTO WebServiceExternal (Name, URL) VALUES ('" + ws + "', 'http://127.0.0.1:" + port + "/VUCEM/" + ws
+                    + "') ON DUPLICATE KEY UPDATE URL = VALUES(URL)");
+            }
+            Scalar("UPDATE Factura SET StatusCOVE = NULL, EDocument = NULL WHERE IdFactura = 10912");
+
+            var c = new SiteClient(site);
+            c.Get("/WEB/Forms/Pag_AsignarAgenteAduanal.aspx");
+            c.Post(new Dictionary<string, string> { { "TxtInvoiceNumber", "PRO-10912" }, { "btnBuscar", "Buscar" } });
+            Assert.Contains("PRO-10912", c.Html);
+            c.Post(new Dictionary<string, string>
+            {
+                { "grdAsignarAgenteAduanal$ctl02$chkRequestCOVE", "on" }, { "ddlAgenteAduanal", "3901" }, { "ddlFiel", "403" }, { "btnRequestCOVE", "COVE" }
+            });
+            string cove = (string)Scalar("SELECT EDocument FROM Factura WHERE IdFactura = 10912 AND StatusCOVE = 2");
+            Assert.StartsWith("COVE", cove);
+            Assert.Contains(cove, c.Html);
+            Assert.Equal(cove, Scalar("SELECT NumeroCOVE FROM ST_AcuseCOVE WHERE IdFactura = 10912 ORDER BY IdAcuseCOVE DESC LIMIT 1"));
         }
 
         [Fact]
