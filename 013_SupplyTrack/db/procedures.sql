@@ -1083,3 +1083,16 @@ BEGIN
      OR ((IdUbicacion IS NULL OR IdUbicacion <= 0) AND u.NumeroUbicacion = NumeroUbicacion);
 END //
 DELIMITER ;
+
+DELIMITER //
+-- clsUbicacion.ConsultarUbicacionXId: a location with its entity (UbicacionesImpuestos, the prepedimento and packing
+-- list pages read its description, entity and address)
+CREATE OR REPLACE PROCEDURE GT_ConsultarUbicacionXId(IN IdUbicacion INT, IN Culture VARCHAR(10))
+BEGIN
+  SELECT u.IdUbicacion, u.IdEntidad, u.NumeroUbicacion, u.Descripcion, COALESCE(u.Domicilio, '') AS Domicilio,
+         COALESCE(u.Ciudad, '') AS Ciudad, COALESCE(u.Estado, '') AS Estado, COALESCE(u.CP, '') AS CP, u.IdAduana, u.Activo,
+         e.NumeroEntidad, e.RazonSocial, e.Tipo
+  FROM GT_UBICACIONES u LEFT JOIN GT_ENTIDADES e ON e.IdEntidad = u.IdEntidad
+  WHERE u.IdUbicacion = IdUbicacion;
+END //
+DELIMITER ;
