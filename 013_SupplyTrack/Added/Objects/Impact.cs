@@ -8,5 +8,7 @@ namespace SupplyTrack.Objects
     public class Impact
     {
         public string Culture { get; set; }
+        public string DisplayName { get; set; }
+        public int IDImpact { get; set; }
     }
 }

@@ -8,5 +8,7 @@ namespace SupplyTrack.Objects
     public class OcurrenceProbability
     {
         public string Culture { get; set; }
+        public string DisplayName { get; set; }
+        public int IDOcurrenceProbability { get; set; }
     }
 }

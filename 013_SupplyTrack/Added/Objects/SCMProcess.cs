@@ -10,5 +10,6 @@ namespace SupplyTrack.Objects
         public string Actor { get; set; }
         public string Culture { get; set; }
         public int IDSCMProcess { get; set; }
+        public string DisplayName { get; set; }
     }
 }

@@ -281,3 +281,26 @@ CREATE TABLE IF NOT EXISTS ST_SsPKYKCase (
 -- an exception raised on the new DODA 402 (its problem-solving popup Pop_6sPKYK?IDExc=401, opened from Pop_ViewExceptions)
 INSERT IGNORE INTO ST_ExceptionTrack (IdException, Compania, DocumentType, IdDocument, IdCausa, Critico, Status, Fecha, Observaciones, Login, CreatedBy) VALUES
   (401, 1, 'DODA', 402, 2, 1, 'A', '2026-02-12 10:00', 'Documentación incompleta del DODA', 'admin', 'admin');
+
+-- the problem-solving catalogues of an exception's case (Pop_6sPKYK): supply chain processes, probabilities of
+-- occurrence and impacts
+CREATE TABLE IF NOT EXISTS ST_SCMProcess (
+  IDSCMProcess INT AUTO_INCREMENT PRIMARY KEY,
+  Nombre VARCHAR(100) NOT NULL,
+  Name VARCHAR(100) NULL,
+  Actor VARCHAR(100) NULL
+);
+CREATE TABLE IF NOT EXISTS ST_OcurrenceProbability (
+  IDOcurrenceProbability INT AUTO_INCREMENT PRIMARY KEY,
+  Nombre VARCHAR(100) NOT NULL,
+  Name VARCHAR(100) NULL
+);
+CREATE TABLE IF NOT EXISTS ST_Impact (
+  IDImpact INT AUTO_INCREMENT PRIMARY KEY,
+  Nombre VARCHAR(100) NOT NULL,
+  Name VARCHAR(100) NULL
+);
+INSERT IGNORE INTO ST_SCMProcess (IDSCMProcess, Nombre, Name, Actor) VALUES
+  (1, 'Despacho aduanal', 'Customs clearance', 'Agente aduanal'), (2, 'Transporte', 'Transportation', 'Transportista');
+INSERT IGNORE INTO ST_OcurrenceProbability (IDOcurrenceProbability, Nombre, Name) VALUES (1, 'Baja', 'Low'), (2, 'Alta', 'High');
+INSERT IGNORE INTO ST_Impact (IDImpact, Nombre, Name) VALUES (1, 'Menor', 'Minor'), (2, 'Mayor', 'Major');

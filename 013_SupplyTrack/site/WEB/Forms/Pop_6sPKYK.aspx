@@ -1,6 +1,9 @@
 <%@ Page Language="C#" AutoEventWireup="true" MasterPageFile="~/Masters/MasterDefault.master" Inherits="SupplyTrack.WEB.Forms.Pop_6sPKYK" %>
 <%@ Register TagPrefix="ajax" Namespace="AjaxControlToolkit" Assembly="AjaxControlToolkit" %>
 <%@ Register TagPrefix="dramwind" Namespace="DrameTec.Window" Assembly="DrameTec" %>
+<%@ Register TagPrefix="uc" TagName="UserName" Src="~/WEB/UserControls/SupplyTrackAutoCompleteUserName.ascx" %>
+<%@ Register TagPrefix="uc" TagName="UserNameList" Src="~/WEB/UserControls/SupplyTrackAutoCompleteUserNameList.ascx" %>
+<%@ Register TagPrefix="uc" TagName="AutocompleteAdd" Src="~/WEB/UserControls/SupplyTrackAutocompleteAdd.ascx" %>
 <asp:Content ID="Content1" ContentPlaceHolderID="ContentPlaceHolder1" runat="server">
     <asp:ScriptManager ID="scriptM" runat="server" />
     <input type="button" id="btnClose" runat="server" />
@@ -10,7 +13,22 @@
     <asp:Label ID="lblInfo" runat="server" />
     <asp:UpdatePanel ID="pnlProcessSolution" runat="server" UpdateMode="Conditional"><ContentTemplate></ContentTemplate></asp:UpdatePanel>
     <table id="tblProcessSolution" runat="server"><tr><td></td></tr></table>
-    <asp:GridView ID="grdProcess" runat="server" AutoGenerateColumns="true" />
+    <%-- a case's processes: 0 id, 1 process, 2 occurrence, 3 impact, 4 risk, 5 owner, 6 parties, 7-10 the columns the code shows or hides by state --%>
+    <asp:GridView ID="grdProcess" runat="server" AutoGenerateColumns="false" ShowFooter="true">
+      <Columns>
+        <asp:TemplateField><ItemTemplate><asp:Label ID="lblID" runat="server" Text='<%# Eval("IDCaseProcess") %>' /></ItemTemplate></asp:TemplateField>
+        <asp:TemplateField><ItemTemplate><%# Eval("DisplayNameSCMProcess") %></ItemTemplate><EditItemTemplate><asp:DropDownList ID="ddlProcess" runat="server" /><asp:CompareValidator ID="vldProcess" runat="server" ControlToValidate="ddlProcess" Operator="NotEqual" ValueToCompare="-1" /></EditItemTemplate><FooterTemplate><asp:DropDownList ID="ddlProcess" runat="server" /><asp:CompareValidator ID="vldProcess" runat="server" ControlToValidate="ddlProcess" Operator="NotEqual" ValueToCompare="-1" /></FooterTemplate></asp:TemplateField>
+        <asp:TemplateField><ItemTemplate><%# Eval("DisplayNameOcurrenceProb") %></ItemTemplate><EditItemTemplate><asp:DropDownList ID="ddlOccrrProb" runat="server" /></EditItemTemplate><FooterTemplate><asp:DropDownList ID="ddlOccrrProb" runat="server" /></FooterTemplate></asp:TemplateField>
+        <asp:TemplateField><ItemTemplate><%# Eval("DisplayNameImpact") %></ItemTemplate><EditItemTemplate><asp:DropDownList ID="ddlImpact" runat="server" /></EditItemTemplate><FooterTemplate><asp:DropDownList ID="ddlImpact" runat="server" /></FooterTemplate></asp:TemplateField>
+        <asp:TemplateField><ItemTemplate><%# Eval("Risk") %></ItemTemplate><EditItemTemplate><asp:Image ID="imgSemaphore" runat="server" /></EditItemTemplate><FooterTemplate><asp:Image ID="imgSemaphore" runat="server" /></FooterTemplate></asp:TemplateField>
+        <asp:TemplateField><ItemTemplate><%# Eval("UserName") %></ItemTemplate><EditItemTemplate><uc:UserName ID="txtProceOw" runat="server" /></EditItemTemplate><FooterTemplate><uc:UserName ID="txtProceOw" runat="server" /></FooterTemplate></asp:TemplateField>
+        <asp:TemplateField><ItemTemplate><uc:UserNameList ID="AutoComInvolvedProcess" runat="server" /></ItemTemplate><EditItemTemplate><uc:UserNameList ID="AutoComInvolvedProcess" runat="server" /></EditItemTemplate><FooterTemplate><uc:UserNameList ID="AutoComInvolvedProcess" runat="server" /></FooterTemplate></asp:TemplateField>
+        <asp:BoundField DataField="Happened" />
+        <asp:BoundField DataField="Afected" />
+        <asp:BoundField DataField="Actor" />
+        <asp:BoundField DataField="Date" />
+      </Columns>
+    </asp:GridView>
     <asp:Button ID="btnNewProcess" runat="server" OnClick="btnNewProcess_Click" />
     <asp:Label ID="lblSolutionG" runat="server" />
     <table id="tblSolution" runat="server"><tr><td></td></tr></table>
