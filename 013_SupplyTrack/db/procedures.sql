@@ -1075,7 +1075,8 @@ DELIMITER //
 CREATE OR REPLACE PROCEDURE ST_ConsultarDatosUbicacion(IN NumeroUbicacion VARCHAR(50), IN IdUbicacion INT, IN Tipo INT,
   IN Culture VARCHAR(10))
 BEGIN
-  SELECT u.IdUbicacion, u.IdEntidad, u.NumeroUbicacion, u.Descripcion, COALESCE(u.Domicilio, '') AS Domicilio,
+  SELECT u.IdUbicacion, u.IdEntidad, u.NumeroUbicacion, COALESCE(u.Descripcion, u.NumeroUbicacion) AS Descripcion,
+         COALESCE(u.Domicilio, '') AS Domicilio,
          COALESCE(u.CP, '') AS CP, COALESCE(u.Ciudad, '') AS Ciudad, COALESCE(u.Estado, '') AS Estado,
          '' AS Pais
   FROM GT_UBICACIONES u
@@ -1089,7 +1090,8 @@ DELIMITER //
 -- list pages read its description, entity and address)
 CREATE OR REPLACE PROCEDURE GT_ConsultarUbicacionXId(IN IdUbicacion INT, IN Culture VARCHAR(10))
 BEGIN
-  SELECT u.IdUbicacion, u.IdEntidad, u.NumeroUbicacion, u.Descripcion, COALESCE(u.Domicilio, '') AS Domicilio,
+  SELECT u.IdUbicacion, u.IdEntidad, u.NumeroUbicacion, COALESCE(u.Descripcion, u.NumeroUbicacion) AS Descripcion,
+         COALESCE(u.Domicilio, '') AS Domicilio,
          COALESCE(u.Ciudad, '') AS Ciudad, COALESCE(u.Estado, '') AS Estado, COALESCE(u.CP, '') AS CP, u.IdAduana, u.Activo,
          e.NumeroEntidad, e.RazonSocial, e.Tipo
   FROM GT_UBICACIONES u LEFT JOIN GT_ENTIDADES e ON e.IdEntidad = u.IdEntidad

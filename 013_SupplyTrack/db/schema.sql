@@ -2723,3 +2723,12 @@ CREATE TABLE IF NOT EXISTS ST_CargoOrderNumberPattern (
   InitialValue BIGINT NOT NULL DEFAULT 1,
   Active TINYINT(1) NOT NULL DEFAULT 1
 );
+-- The RFCs a company consults VUCEM for (the RFC consultation settings, module 25; the COVE request, module 20)
+CREATE TABLE IF NOT EXISTS ST_RFCConsultXUser (
+  IdRFCConsultXUser INT NOT NULL AUTO_INCREMENT PRIMARY KEY,
+  IdCompania INT NOT NULL,
+  RFC VARCHAR(20) NOT NULL,
+  Name VARCHAR(200) NULL,
+  UserLogin VARCHAR(50) NULL,
+  Active TINYINT(1) NOT NULL DEFAULT 1
+);

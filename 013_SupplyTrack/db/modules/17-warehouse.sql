@@ -111,14 +111,6 @@ CREATE TABLE IF NOT EXISTS GT_UbicacionesAlmacenamiento (
 INSERT IGNORE INTO GT_UbicacionesAlmacenamiento (IdUbicacionAlmacenamiento, IdUbicacion, Clave, Descripcion, Description) VALUES
   (11701, 11702, 'R01-N1', 'Rack 1 nivel 1', 'Rack 1 level 1'), (11702, 11702, 'R01-N2', 'Rack 1 nivel 2', 'Rack 1 level 2');
 DELIMITER //
--- GT_ConsultarUbicacionXId (clsUbicacion.ConsultarUbicacionXId): one location with its entity
-CREATE OR REPLACE PROCEDURE GT_ConsultarUbicacionXId(IN IdUbicacion INT, IN Culture VARCHAR(10))
-BEGIN
-  SELECT u.IdUbicacion, u.IdEntidad, u.NumeroUbicacion, COALESCE(u.Descripcion, u.NumeroUbicacion) AS Descripcion,
-         u.Domicilio, u.Ciudad, u.Estado, u.CP, e.RazonSocial
-  FROM GT_UBICACIONES u JOIN GT_ENTIDADES e ON e.IdEntidad = u.IdEntidad
-  WHERE u.IdUbicacion = IdUbicacion;
-END //
 -- GT_ConsultarUbicacionesAlmacenamientoXUbicacion: the location's storage places by key and descriptions (a part of
 -- them; NULL: any) and active flag
 CREATE OR REPLACE PROCEDURE GT_ConsultarUbicacionesAlmacenamientoXUbicacion(IN IdUbicacion INT, IN Clave VARCHAR(50),

@@ -388,14 +388,6 @@ CREATE TABLE IF NOT EXISTS GT_PermisosXPartida (
 );
 
 -- COVE requests (Pag_AsignarAgenteAduanal): the RFCs that may consult the company's COVEs at VUCEM
-CREATE TABLE IF NOT EXISTS ST_RFCConsultXUser (
-  IdRFCConsultXUser INT AUTO_INCREMENT PRIMARY KEY,
-  IdCompania INT NOT NULL,
-  RFC VARCHAR(20) NOT NULL,
-  Name VARCHAR(200) NULL,
-  UserLogin VARCHAR(50) NULL,
-  Active TINYINT(1) NOT NULL DEFAULT 1
-);
 INSERT IGNORE INTO ST_RFCConsultXUser (IdRFCConsultXUser, IdCompania, RFC, Name, UserLogin, Active) VALUES
   (2001, 1, 'AAF970303CC3', 'Agencia Aduanal Fronteriza', 'admin', 1),
   (2002, 1, 'SDE010101AB1', 'SupplyTrack Demo', 'admin', 1);

@@ -163,14 +163,6 @@ INSERT IGNORE INTO ExternalUser (IdExternalUser, IdExternalApplication, UserName
 
 -- The RFCs whose documents a company consults (Pag_RFCConsultationSettings: RFCConsultXUserDAL; the active ones are the
 -- document manager's list, Pag_DocumentManager)
-CREATE TABLE IF NOT EXISTS ST_RFCConsultXUser (
-  IdRFCConsultXUser INT NOT NULL AUTO_INCREMENT PRIMARY KEY,
-  IdCompania INT NOT NULL,
-  RFC VARCHAR(20) NOT NULL,
-  Name VARCHAR(200) NULL,
-  UserLogin VARCHAR(50) NULL,
-  Active TINYINT(1) NOT NULL DEFAULT 1
-);
 INSERT IGNORE INTO ST_RFCConsultXUser (IdRFCConsultXUser, IdCompania, RFC, Name, UserLogin, Active) VALUES
   (1, 1, 'SDE010101AB1', 'SupplyTrack Demo, S.A. de C.V.', 'admin', 1),
   (2, 1, 'CNO010101AB1', 'Cliente Norte, S.A. de C.V.', 'admin', 1);
