@@ -229,3 +229,24 @@ BEGIN
     AND EXISTS (SELECT 1 FROM ST_PortEntry p WHERE p.IdShipmentTrafico = s.IdShipmentTrafico);
 END //
 DELIMITER ;
+
+-- The customs clearances (desaduanamientos) of a shipment's pedimentos: by remittance (IdRemesa, consolidated
+-- pedimentos), by pedimento (IdPrepedimento alone), by DODA or by partial shipment (Pag_CustomsClearance)
+CREATE TABLE IF NOT EXISTS ST_Desaduanamiento (
+  IdDesaduanamiento INT NOT NULL AUTO_INCREMENT PRIMARY KEY,
+  IdRemesa INT NULL,
+  IdPrepedimento INT NULL,
+  IdDODA INT NULL,
+  IdPartialShipment INT NULL,
+  TrackingNumber VARCHAR(50) NULL,
+  IntegrationNumber VARCHAR(50) NULL,
+  FechaDesaduanamiento DATETIME NOT NULL,
+  Login VARCHAR(50) NULL,
+  FechaCreacion DATETIME NOT NULL,
+  FechaModificacion DATETIME NULL,
+  Active TINYINT(1) NOT NULL DEFAULT 1
+);
+-- the second remittance of the seeded pedimento 901 (shipment TR-0001's invoice 9002) cleared, and pedimento 902
+INSERT IGNORE INTO ST_Desaduanamiento (IdDesaduanamiento, IdRemesa, IdPrepedimento, TrackingNumber, FechaDesaduanamiento, Login, FechaCreacion) VALUES
+  (1, 10302, 901, 'TR-0001', '2026-01-13 09:30', 'admin', '2026-01-13'),
+  (2, NULL, 902, NULL, '2026-02-11 12:00', 'admin', '2026-02-11');
