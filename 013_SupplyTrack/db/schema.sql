@@ -2636,3 +2636,45 @@ CREATE TABLE IF NOT EXISTS ST_NotificationTemplate (
   Active TINYINT(1) NOT NULL DEFAULT 1,
   IdNotificationTemplateFather INT NULL
 );
+-- The US customs catalogs of a partial shipment's USA data (Pop_USAShipment) and the company's USA defaults
+-- (Pag_CompanySettings): the US ports by code and city (entry, arrival, destination), the foreign ports of lading, the
+-- entry types, invoice types and transport types (CodeUSA: the US mode of transport code), in Spanish and English
+CREATE TABLE IF NOT EXISTS ST_CountryPortCode (
+  IdCountryPortCode INT NOT NULL AUTO_INCREMENT PRIMARY KEY,
+  Code INT NOT NULL,
+  IdCity INT NULL,
+  City VARCHAR(100) NOT NULL
+);
+CREATE TABLE IF NOT EXISTS ST_PortLading (
+  IdPortLading INT NOT NULL AUTO_INCREMENT PRIMARY KEY,
+  Code VARCHAR(10) NOT NULL,
+  Name VARCHAR(100) NOT NULL
+);
+CREATE TABLE IF NOT EXISTS ST_USAEntryType (
+  IdEntryType INT NOT NULL AUTO_INCREMENT PRIMARY KEY,
+  Code VARCHAR(5) NOT NULL,
+  Descripcion VARCHAR(100) NOT NULL,
+  Description VARCHAR(100) NOT NULL
+);
+CREATE TABLE IF NOT EXISTS ST_USAInvoiceType (
+  IdInvoiceType INT NOT NULL AUTO_INCREMENT PRIMARY KEY,
+  Code VARCHAR(5) NOT NULL,
+  Descripcion VARCHAR(100) NOT NULL,
+  Description VARCHAR(100) NOT NULL
+);
+CREATE TABLE IF NOT EXISTS ST_USATransportType (
+  IdTransportType INT NOT NULL AUTO_INCREMENT PRIMARY KEY,
+  CodeUSA INT NOT NULL,
+  Descripcion VARCHAR(100) NOT NULL,
+  Description VARCHAR(100) NOT NULL,
+  Active TINYINT(1) NOT NULL DEFAULT 1
+);
+ALTER TABLE Settings
+  ADD COLUMN IF NOT EXISTS IdDefaultPortEntryCodeImp INT NOT NULL DEFAULT -1, ADD COLUMN IF NOT EXISTS IdDefaultPortEntryCodeExp INT NOT NULL DEFAULT -1,
+  ADD COLUMN IF NOT EXISTS IdDefaultPortArrivalCodeImp INT NOT NULL DEFAULT -1, ADD COLUMN IF NOT EXISTS IdDefaultPortArrivalCodeExp INT NOT NULL DEFAULT -1,
+  ADD COLUMN IF NOT EXISTS IdDefaultPortLadingImp INT NOT NULL DEFAULT -1, ADD COLUMN IF NOT EXISTS IdDefaultPortLadingExp INT NOT NULL DEFAULT -1,
+  ADD COLUMN IF NOT EXISTS IdDefaultInvoiceTypeImp INT NOT NULL DEFAULT -1, ADD COLUMN IF NOT EXISTS IdDefaultInvoiceTypeExp INT NOT NULL DEFAULT -1,
+  ADD COLUMN IF NOT EXISTS IdDefaultPortDestinationImp INT NOT NULL DEFAULT -1, ADD COLUMN IF NOT EXISTS IdDefaultPortDestinationExp INT NOT NULL DEFAULT -1,
+  ADD COLUMN IF NOT EXISTS IdDefaultEntryTypeImp INT NOT NULL DEFAULT -1, ADD COLUMN IF NOT EXISTS IdDefaultEntryTypeExp INT NOT NULL DEFAULT -1,
+  ADD COLUMN IF NOT EXISTS ConsigneeIdEntidad_Imp INT NOT NULL DEFAULT -1, ADD COLUMN IF NOT EXISTS ConsigneeIdEntidad_Exp INT NOT NULL DEFAULT -1,
+  ADD COLUMN IF NOT EXISTS PersonInChargeIMP VARCHAR(100) NULL, ADD COLUMN IF NOT EXISTS PersonInChargeEXP VARCHAR(100) NULL;

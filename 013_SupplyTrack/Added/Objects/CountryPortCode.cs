@@ -9,5 +9,7 @@ namespace SupplyTrack.Objects
     {
         public int Code { get; set; }
         public int IdCity { get; set; } = -1;
+        public int IdCountryPortCode { get; set; } = -1;
+        public string CodeCity { get; set; }
     }
 }

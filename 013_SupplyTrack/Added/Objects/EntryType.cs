@@ -5,8 +5,8 @@ using System.Collections.Generic;
 namespace SupplyTrack.Objects
 {
     [Serializable]
-    public class EntryType
+    public class EntryType : Brimelor.Shared.ORM.CodeDesc
     {
-        public string Culture { get; set; }
+        public int IdEntryType { get; set; } = -1;
     }
 }

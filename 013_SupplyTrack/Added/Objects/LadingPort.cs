@@ -7,5 +7,7 @@ namespace SupplyTrack.Objects
     [Serializable]
     public class LadingPort
     {
+        public int IdPortLading { get; set; } = -1;
+        public string PortCodeName { get; set; }
     }
 }

@@ -10,6 +10,7 @@ namespace SupplyTrack.Objects
         public string Culture { get; set; }
         public string Code { get; set; }
         public int CodeUSA { get; set; }
+        public string Description { get; set; }
         public int IdTransportType { get; set; } = -1;
         public bool? IsAir { get; set; }
         public bool Active { get; set; }

@@ -250,3 +250,19 @@ CREATE TABLE IF NOT EXISTS ST_Desaduanamiento (
 INSERT IGNORE INTO ST_Desaduanamiento (IdDesaduanamiento, IdRemesa, IdPrepedimento, TrackingNumber, FechaDesaduanamiento, Login, FechaCreacion) VALUES
   (1, 10302, 901, 'TR-0001', '2026-01-13 09:30', 'admin', '2026-01-13'),
   (2, NULL, 902, NULL, '2026-02-11 12:00', 'admin', '2026-02-11');
+
+-- The US customs catalogs (tables in schema.sql): two of each, and the demo company's USA defaults (exports: Laredo
+-- entry and arrival, lading at Nuevo Laredo, type 01 entry and commercial invoice)
+INSERT IGNORE INTO ST_CountryPortCode (IdCountryPortCode, Code, City) VALUES (1, 2304, 'Laredo, TX'), (2, 2402, 'El Paso, TX');
+INSERT IGNORE INTO ST_PortLading (IdPortLading, Code, Name) VALUES (1, '20195', 'Nuevo Laredo'), (2, '20199', 'Ciudad Juárez');
+INSERT IGNORE INTO ST_USAEntryType (IdEntryType, Code, Descripcion, Description) VALUES
+  (1, '01', 'Consumo', 'Consumption'), (2, '11', 'Consumo informal', 'Informal consumption');
+INSERT IGNORE INTO ST_USAInvoiceType (IdInvoiceType, Code, Descripcion, Description) VALUES
+  (1, 'C', 'Factura comercial', 'Commercial invoice'), (2, 'P', 'Factura pro forma', 'Pro forma invoice');
+INSERT IGNORE INTO ST_USATransportType (IdTransportType, CodeUSA, Descripcion, Description) VALUES
+  (1, 30, 'Camión', 'Truck'), (2, 20, 'Ferrocarril', 'Rail');
+UPDATE Settings SET IdDefaultPortEntryCodeExp = 1, IdDefaultPortArrivalCodeExp = 1, IdDefaultPortLadingExp = 1,
+  IdDefaultPortDestinationExp = 2, IdDefaultEntryTypeExp = 1, IdDefaultInvoiceTypeExp = 1, PersonInChargeEXP = 'Juan Pérez'
+WHERE IdCompany = 1 AND IdDefaultPortEntryCodeExp = -1;
+-- the pedimento a partial shipment goes out with
+ALTER TABLE ST_PartialShipment ADD COLUMN IF NOT EXISTS IdPrepedimento INT NOT NULL DEFAULT -1;

@@ -6,7 +6,7 @@
     <asp:ScriptManager ID="ScriptManager1" runat="server" />
     <asp:Label ID="lblTitle" runat="server" />
     <input type="text" id="btnClose" runat="server" />
-    <asp:HiddenField ID="hdnIdUSAShipment" runat="server" />
+    <asp:HiddenField ID="hdnIdUSAShipment" runat="server" Value="-1" />
     <asp:Label ID="lblEntryPort" runat="server" />
     <asp:DropDownList ID="ddlEntryPort" runat="server" />
     <asp:Label ID="lblArrivalDate" runat="server" />
