@@ -1,6 +1,7 @@
 // Module 13 (shipments, shipping notices, clearance and port entry) through the running site: a shipping notice typed
 // into Pag_AddShippingNotice is stored with the next folio and found by Pag_SearchShipping_Notice; a shipment typed into
-// Pag_Shipment is stored and shown again; a shipment dated after today gets the page's own message and is not stored.
+// Pag_Shipment is stored and shown again; a shipment dated after today gets the page's own message and is not stored;
+// a remittance of the seeded shipment TR-0001 found in Pag_CustomsClearance is cleared on the date picked.
 using System.Collections.Generic;
 using MySqlConnector;
 using SupplyTrack.Tests.Start;
@@ -83,6 +84,19 @@ namespace SupplyTrack.Tests.Modules
             var c = TypeShipment(site, "TR-T13-02", "01/01/2099", "2099-01-01");
             Assert.Contains("past", Error(c)); // CreatedDateCantBePastToday, as the page's culture words it
             Assert.Equal(0L, System.Convert.ToInt64(Scalar("SELECT COUNT(*) FROM ST_ShipmentTrafico WHERE TrackingNumber = 'TR-T13-02'")));
+        }
+
+        [Fact]
+        public void AShipmentsRemittanceIsCleared()
+        {
+            Scalar("DELETE FROM ST_Desaduanamiento WHERE IdRemesa = 10301");
+            var c = new SiteClient(site);
+            c.Get("/WEB/Forms/Pag_CustomsClearance.aspx");
+            c.Post(new Dictionary<string, string> { { "txtNumeroTrafico", "TR-0001" }, { "btnSearch", "" } });
+            Assert.Contains("<td>10301</td>", c.Html);
+            c.Post(new Dictionary<string, string> { { "ctl01$chkSeleccion", "on" }, { "calFechaDesaduanamiento", "2026-12-10" }, { "btnApply", "" } });
+            Assert.Equal("2026-12-10", ((System.DateTime)Scalar("SELECT FechaDesaduanamiento FROM ST_Desaduanamiento WHERE IdRemesa = 10301")).ToString("yyyy-MM-dd"));
+            Assert.Contains("value=\"10/12/2026 00:00\"", c.Html);
         }
     }
 }

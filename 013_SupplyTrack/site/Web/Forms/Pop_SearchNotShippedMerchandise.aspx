@@ -74,18 +74,18 @@
     <asp:UpdatePanel ID="udpMessage" runat="server" UpdateMode="Conditional"><ContentTemplate></ContentTemplate></asp:UpdatePanel>
     <asp:Label ID="lblMessage" runat="server" />
     <asp:UpdatePanel ID="udpGrids" runat="server" UpdateMode="Conditional"><ContentTemplate></ContentTemplate></asp:UpdatePanel>
-    <asp:Button ID="btnSearch" runat="server" />
+    <asp:Button ID="btnSearch" runat="server" OnClick="btnSearch_Click" />
     <asp:Label ID="lblWithoutPackageTitle" runat="server" />
     <table id="CrossDockingTable" runat="server"><tr><td></td></tr></table>
-    <asp:GridView ID="grdCrossDocking" runat="server" AutoGenerateColumns="true" />
+    <asp:GridView ID="grdCrossDocking" runat="server" AutoGenerateColumns="false"><Columns><asp:BoundField DataField="CargoReleaseNumber" /><asp:BoundField DataField="PackingListNumber" /><asp:BoundField DataField="TrackingNumber" /><asp:BoundField DataField="CargoReleaseDate" /><asp:BoundField DataField="Destination" /><asp:BoundField DataField="EquipmentNumber" /><asp:BoundField DataField="TransportSupplier" /><asp:BoundField DataField="Pedimento" /><asp:BoundField DataField="BlMaster" /><asp:BoundField DataField="State" /><asp:TemplateField><ItemTemplate><asp:CheckBox ID="ckbAdd" runat="server" /><asp:Label ID="lblIdPackingList" runat="server" Text='<%# Eval("IdPackingList") %>' /><asp:Label ID="lblIdCargoRelease" runat="server" Text='<%# Eval("IdCargoRelease") %>' /></ItemTemplate></asp:TemplateField></Columns></asp:GridView>
     <table id="WithoutPackageTable" runat="server"><tr><td></td></tr></table>
-    <asp:GridView ID="grdWithoutMerchandizeFC" runat="server" AutoGenerateColumns="true" OnPageIndexChanging="grdWithoutMerchandizeFC_PageIndexChanging" />
-    <asp:GridView ID="grdWithoutMerchandize" runat="server" AutoGenerateColumns="true" />
+    <asp:GridView ID="grdWithoutMerchandizeFC" runat="server" AutoGenerateColumns="false" OnPageIndexChanging="grdWithoutMerchandizeFC_PageIndexChanging"><Columns><asp:BoundField DataField="ReleaseNumber" /></Columns></asp:GridView>
+    <asp:GridView ID="grdWithoutMerchandize" runat="server" AutoGenerateColumns="false"><Columns><asp:BoundField DataField="ETA" /><asp:BoundField DataField="StorehouseName" /><asp:BoundField DataField="SupplierCustomer" /><asp:BoundField DataField="OrderNumber" /><asp:BoundField DataField="ReleaseNumber" /><asp:BoundField DataField="InvoiceNumber" /><asp:BoundField DataField="PartModelNumber" /><asp:BoundField DataField="PartModelDescription" /><asp:BoundField DataField="ItemNumber" /><asp:BoundField DataField="ReceivedQuantity" /><asp:BoundField DataField="PackageTypeName" /><asp:BoundField DataField="IdStatusWMS" /><asp:BoundField DataField="IdWMSLocation" /><asp:BoundField DataField="QuantityWithoutStorage" /><asp:TemplateField><ItemTemplate><asp:CheckBox ID="ckbAdd" runat="server" /><asp:TextBox ID="txtQuantity" runat="server" /><asp:Label ID="lblIdReceptionDetail" runat="server" Text='<%# Eval("IdReceptionDetail") %>' /><asp:Label ID="lblIdStorageWMS" runat="server" Text='<%# Eval("IdStorageWMS") %>' /><asp:Label ID="lblIdCargoReleaseDetail" runat="server" Text='<%# Eval("IdCargoReleaseDetail") %>' /></ItemTemplate></asp:TemplateField></Columns></asp:GridView>
     <asp:Label ID="lblPackagesTitle" runat="server" />
     <table id="PackagesTable" runat="server"><tr><td></td></tr></table>
-    <asp:GridView ID="grdPackagesFC" runat="server" AutoGenerateColumns="true" OnPageIndexChanging="grdPackagesFC_PageIndexChanging" />
-    <asp:GridView ID="grdPackages" runat="server" AutoGenerateColumns="true" />
-    <asp:Button ID="btnAdd" runat="server" />
+    <asp:GridView ID="grdPackagesFC" runat="server" AutoGenerateColumns="false" OnPageIndexChanging="grdPackagesFC_PageIndexChanging"><Columns><asp:BoundField DataField="IdCargoRelease" /></Columns></asp:GridView>
+    <asp:GridView ID="grdPackages" runat="server" AutoGenerateColumns="false" OnRowCommand="grdPackages_RowCommand"><Columns><asp:BoundField DataField="IdReception" /><asp:BoundField DataField="IdDestinationLocation" /><asp:BoundField DataField="Quantity" /><asp:BoundField DataField="Identifier" /><asp:BoundField DataField="IdPackageType" /><asp:BoundField DataField="SerialNumber" /><asp:BoundField DataField="IdStatusWMS" /><asp:BoundField DataField="PackageQuantity" /><asp:TemplateField><ItemTemplate><asp:CheckBox ID="ckbAdd" runat="server" /><asp:TextBox ID="txtQuantity" runat="server" /><asp:Label ID="lblIdBLPackage" runat="server" Text='<%# Eval("IdBLPackage") %>' /><asp:Label ID="lblIdWMSLocation" runat="server" Text='<%# Eval("IdWMSLocation") %>' /><asp:Label ID="lblIdCargoRelease" runat="server" Text='<%# Eval("IdCargoRelease") %>' /><asp:Label ID="lblIdDestinationLocation" runat="server" Text='<%# Eval("IdDestinationLocation") %>' /><asp:Label ID="lblIdStatusWMS" runat="server" Text='<%# Eval("IdStatusWMS") %>' /></ItemTemplate></asp:TemplateField></Columns></asp:GridView>
+    <asp:Button ID="btnAdd" runat="server" OnClick="btnAdd_Click" />
     <ajax:ModalPopupExtender ID="ModalProgress" runat="server" />
     <asp:Panel ID="pnlPopup" runat="server" />
 </asp:Content>
