@@ -91,13 +91,13 @@ CREATE TABLE IF NOT EXISTS ST_ShippingSchedule (
   Sun TINYINT(1) NOT NULL DEFAULT 0
 );
 
--- Seed: two shipping notices of the demo company (1) and a shipping schedule
+-- Seed: two shipping notices of the demo company (1) and the shipping windows of the seeded max/min origin 9001
 INSERT IGNORE INTO ST_ShippingNotice (IdShippingNotice, IdCompany, Folio, ShippingDate, EntryNumber, DriverName, Comment, CreatedDate) VALUES
   (1, 1, '0000000001', '2026-11-02', 'EN-1001', 'Juan Pérez', 'Primer aviso', '2026-11-02'),
   (2, 1, '0000000002', '2026-11-09', 'EN-1002', 'Ana López', 'Segundo aviso', '2026-11-09');
 INSERT IGNORE INTO ST_ShippingSchedule (IdShippingSchedule, IdRelMaxMinConfigLocation, StartTime, EndTime, Mon, Wed, Fri) VALUES
-  (1, 1, '2026-01-01 08:00', '2026-01-01 14:00', 1, 1, 1),
-  (2, 1, '2026-01-01 15:00', '2026-01-01 18:00', 1, 0, 1);
+  (1, 9001, '2026-01-01 08:00', '2026-01-01 14:00', 1, 1, 1),
+  (2, 9001, '2026-01-01 15:00', '2026-01-01 18:00', 1, 0, 1);
 
 -- The company's setting Pag_AddShippingNotice reads when a notice's lines change: send the sales order to the notice
 ALTER TABLE Settings ADD COLUMN IF NOT EXISTS TransmitSalesOrderToShippingNotice TINYINT(1) NOT NULL DEFAULT 0;
@@ -266,3 +266,15 @@ UPDATE Settings SET IdDefaultPortEntryCodeExp = 1, IdDefaultPortArrivalCodeExp =
 WHERE IdCompany = 1 AND IdDefaultPortEntryCodeExp = -1;
 -- the pedimento a partial shipment goes out with
 ALTER TABLE ST_PartialShipment ADD COLUMN IF NOT EXISTS IdPrepedimento INT NOT NULL DEFAULT -1;
+
+-- The changes of a shipping notice's line (who, when, what), as Pop_HistoryShippingNotice lists them; two of line 1
+CREATE TABLE IF NOT EXISTS ST_ShippingNoticeHistory (
+  IdShippingNoticeHistory INT NOT NULL AUTO_INCREMENT PRIMARY KEY,
+  IdShippingNoticeDetail INT NOT NULL,
+  Date DATETIME NOT NULL,
+  Description VARCHAR(500) NULL,
+  Login VARCHAR(50) NULL
+);
+INSERT IGNORE INTO ST_ShippingNoticeHistory (IdShippingNoticeHistory, IdShippingNoticeDetail, Date, Description, Login) VALUES
+  (1, 1, '2026-11-02 10:00', 'Cantidad enviada: 10', 'admin'),
+  (2, 1, '2026-11-03 12:30', 'Cantidad enviada: 12', 'admin');

@@ -2,5 +2,11 @@
 <%@ Register TagPrefix="obougrid" Namespace="Obout.Grid" Assembly="Obout" %>
 <asp:Content ID="Content1" ContentPlaceHolderID="ContentPlaceHolder1" runat="server">
     <asp:Button ID="btnPrint" runat="server" />
-    <obougrid:Grid ID="grdHistory" runat="server" />
+    <obougrid:Grid ID="grdHistory" runat="server">
+      <Columns>
+        <obougrid:Column DataField="Date" />
+        <obougrid:Column DataField="Login" />
+        <obougrid:Column DataField="Description" />
+      </Columns>
+    </obougrid:Grid>
 </asp:Content>
