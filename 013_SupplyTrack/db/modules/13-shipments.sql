@@ -278,3 +278,21 @@ CREATE TABLE IF NOT EXISTS ST_ShippingNoticeHistory (
 INSERT IGNORE INTO ST_ShippingNoticeHistory (IdShippingNoticeHistory, IdShippingNoticeDetail, Date, Description, Login) VALUES
   (1, 1, '2026-11-02 10:00', 'Cantidad enviada: 10', 'admin'),
   (2, 1, '2026-11-03 12:30', 'Cantidad enviada: 12', 'admin');
+-- how the partial shipment was made (Pop_PartialShipments' "created by" choice)
+ALTER TABLE ST_PartialShipment ADD COLUMN IF NOT EXISTS CreatedBy VARCHAR(50) NULL;
+-- the pedimento items a partial shipment carries (Pop_PartialShipments' merchandise)
+CREATE TABLE IF NOT EXISTS ST_PartialShipmentDetail (
+  IdPartialShipmentDetail INT NOT NULL AUTO_INCREMENT PRIMARY KEY,
+  IdPartialShipment INT NOT NULL,
+  IdPrepedimento INT NULL,
+  IdDetallePrepedimento INT NULL,
+  IdRemesa INT NULL,
+  IdDetalleFactura INT NULL,
+  NumeroParte VARCHAR(50) NULL,
+  Descripcion VARCHAR(250) NULL,
+  NumeroFactura VARCHAR(50) NULL,
+  CantidadUMC DECIMAL(18,4) NOT NULL DEFAULT 0,
+  Value DECIMAL(18,4) NOT NULL DEFAULT 0,
+  GrossWeight DECIMAL(18,4) NOT NULL DEFAULT 0,
+  Active TINYINT(1) NOT NULL DEFAULT 1
+);
