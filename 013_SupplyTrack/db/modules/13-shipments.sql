@@ -296,3 +296,25 @@ CREATE TABLE IF NOT EXISTS ST_PartialShipmentDetail (
   GrossWeight DECIMAL(18,4) NOT NULL DEFAULT 0,
   Active TINYINT(1) NOT NULL DEFAULT 1
 );
+
+-- The rights the popups check: complement a purchase (1714) or sale (1715) partial shipment (Pop_ComplementShipment),
+-- add a port entry's detail (1728, Pop_AddEntryDetail)
+INSERT IGNORE INTO GT_OBJECTS (IdObject, IdObjectP, Type, Nombre, Name, Url) VALUES
+  (1714, 1648, 'R', 'Complementar embarques de compra', 'Complement purchase shipments', NULL),
+  (1715, 1648, 'R', 'Complementar embarques de venta', 'Complement sale shipments', NULL),
+  (1728, 1727, 'R', 'Agregar detalle de entrada a puerto', 'Add port entry detail', NULL);
+INSERT IGNORE INTO GT_OBJECTSXGROUPS (IdGroup, IdObject) VALUES (1, 1714), (1, 1715), (1, 1728);
+-- a partial shipment's export complement (the EEI's exporter, USPPI, consignee, ports, transport and filing option)
+CREATE TABLE IF NOT EXISTS ST_ComplementShipment (
+  IdComplementShipment INT NOT NULL AUTO_INCREMENT PRIMARY KEY,
+  IdPartialShipment INT NOT NULL,
+  IdExporter INT NOT NULL DEFAULT -1,
+  USPPI VARCHAR(50) NULL,
+  ExportDate DATETIME NULL,
+  IdConsignee INT NOT NULL DEFAULT -1,
+  IdExportPort INT NOT NULL DEFAULT -1,
+  IdTransportType INT NOT NULL DEFAULT -1,
+  PortUnloading INT NOT NULL DEFAULT -1,
+  FilingOption INT NOT NULL DEFAULT 0,
+  SEDLabel VARCHAR(50) NULL
+);
