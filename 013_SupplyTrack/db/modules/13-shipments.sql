@@ -91,13 +91,13 @@ CREATE TABLE IF NOT EXISTS ST_ShippingSchedule (
   Sun TINYINT(1) NOT NULL DEFAULT 0
 );
 
--- Seed: two shipping notices of the demo company (1) and a shipping schedule
+-- Seed: two shipping notices of the demo company (1) and the shipping windows of the seeded max/min origin 9001
 INSERT IGNORE INTO ST_ShippingNotice (IdShippingNotice, IdCompany, Folio, ShippingDate, EntryNumber, DriverName, Comment, CreatedDate) VALUES
   (1, 1, '0000000001', '2026-11-02', 'EN-1001', 'Juan Pérez', 'Primer aviso', '2026-11-02'),
   (2, 1, '0000000002', '2026-11-09', 'EN-1002', 'Ana López', 'Segundo aviso', '2026-11-09');
 INSERT IGNORE INTO ST_ShippingSchedule (IdShippingSchedule, IdRelMaxMinConfigLocation, StartTime, EndTime, Mon, Wed, Fri) VALUES
-  (1, 1, '2026-01-01 08:00', '2026-01-01 14:00', 1, 1, 1),
-  (2, 1, '2026-01-01 15:00', '2026-01-01 18:00', 1, 0, 1);
+  (1, 9001, '2026-01-01 08:00', '2026-01-01 14:00', 1, 1, 1),
+  (2, 9001, '2026-01-01 15:00', '2026-01-01 18:00', 1, 0, 1);
 
 -- The company's setting Pag_AddShippingNotice reads when a notice's lines change: send the sales order to the notice
 ALTER TABLE Settings ADD COLUMN IF NOT EXISTS TransmitSalesOrderToShippingNotice TINYINT(1) NOT NULL DEFAULT 0;
@@ -229,3 +229,92 @@ BEGIN
     AND EXISTS (SELECT 1 FROM ST_PortEntry p WHERE p.IdShipmentTrafico = s.IdShipmentTrafico);
 END //
 DELIMITER ;
+
+-- The customs clearances (desaduanamientos) of a shipment's pedimentos: by remittance (IdRemesa, consolidated
+-- pedimentos), by pedimento (IdPrepedimento alone), by DODA or by partial shipment (Pag_CustomsClearance)
+CREATE TABLE IF NOT EXISTS ST_Desaduanamiento (
+  IdDesaduanamiento INT NOT NULL AUTO_INCREMENT PRIMARY KEY,
+  IdRemesa INT NULL,
+  IdPrepedimento INT NULL,
+  IdDODA INT NULL,
+  IdPartialShipment INT NULL,
+  TrackingNumber VARCHAR(50) NULL,
+  IntegrationNumber VARCHAR(50) NULL,
+  FechaDesaduanamiento DATETIME NOT NULL,
+  Login VARCHAR(50) NULL,
+  FechaCreacion DATETIME NOT NULL,
+  FechaModificacion DATETIME NULL,
+  Active TINYINT(1) NOT NULL DEFAULT 1
+);
+-- the second remittance of the seeded pedimento 901 (shipment TR-0001's invoice 9002) cleared, and pedimento 902
+INSERT IGNORE INTO ST_Desaduanamiento (IdDesaduanamiento, IdRemesa, IdPrepedimento, TrackingNumber, FechaDesaduanamiento, Login, FechaCreacion) VALUES
+  (1, 10302, 901, 'TR-0001', '2026-01-13 09:30', 'admin', '2026-01-13'),
+  (2, NULL, 902, NULL, '2026-02-11 12:00', 'admin', '2026-02-11');
+
+-- The US customs catalogs (tables in schema.sql): two of each, and the demo company's USA defaults (exports: Laredo
+-- entry and arrival, lading at Nuevo Laredo, type 01 entry and commercial invoice)
+INSERT IGNORE INTO ST_CountryPortCode (IdCountryPortCode, Code, City) VALUES (1, 2304, 'Laredo, TX'), (2, 2402, 'El Paso, TX');
+INSERT IGNORE INTO ST_PortLading (IdPortLading, Code, Name) VALUES (1, '20195', 'Nuevo Laredo'), (2, '20199', 'Ciudad Juárez');
+INSERT IGNORE INTO ST_USAEntryType (IdEntryType, Code, Descripcion, Description) VALUES
+  (1, '01', 'Consumo', 'Consumption'), (2, '11', 'Consumo informal', 'Informal consumption');
+INSERT IGNORE INTO ST_USAInvoiceType (IdInvoiceType, Code, Descripcion, Description) VALUES
+  (1, 'C', 'Factura comercial', 'Commercial invoice'), (2, 'P', 'Factura pro forma', 'Pro forma invoice');
+INSERT IGNORE INTO ST_USATransportType (IdTransportType, CodeUSA, Descripcion, Description) VALUES
+  (1, 30, 'Camión', 'Truck'), (2, 20, 'Ferrocarril', 'Rail');
+UPDATE Settings SET IdDefaultPortEntryCodeExp = 1, IdDefaultPortArrivalCodeExp = 1, IdDefaultPortLadingExp = 1,
+  IdDefaultPortDestinationExp = 2, IdDefaultEntryTypeExp = 1, IdDefaultInvoiceTypeExp = 1, PersonInChargeEXP = 'Juan Pérez'
+WHERE IdCompany = 1 AND IdDefaultPortEntryCodeExp = -1;
+-- the pedimento a partial shipment goes out with
+ALTER TABLE ST_PartialShipment ADD COLUMN IF NOT EXISTS IdPrepedimento INT NOT NULL DEFAULT -1;
+
+-- The changes of a shipping notice's line (who, when, what), as Pop_HistoryShippingNotice lists them; two of line 1
+CREATE TABLE IF NOT EXISTS ST_ShippingNoticeHistory (
+  IdShippingNoticeHistory INT NOT NULL AUTO_INCREMENT PRIMARY KEY,
+  IdShippingNoticeDetail INT NOT NULL,
+  Date DATETIME NOT NULL,
+  Description VARCHAR(500) NULL,
+  Login VARCHAR(50) NULL
+);
+INSERT IGNORE INTO ST_ShippingNoticeHistory (IdShippingNoticeHistory, IdShippingNoticeDetail, Date, Description, Login) VALUES
+  (1, 1, '2026-11-02 10:00', 'Cantidad enviada: 10', 'admin'),
+  (2, 1, '2026-11-03 12:30', 'Cantidad enviada: 12', 'admin');
+-- how the partial shipment was made (Pop_PartialShipments' "created by" choice)
+ALTER TABLE ST_PartialShipment ADD COLUMN IF NOT EXISTS CreatedBy VARCHAR(50) NULL;
+-- the pedimento items a partial shipment carries (Pop_PartialShipments' merchandise)
+CREATE TABLE IF NOT EXISTS ST_PartialShipmentDetail (
+  IdPartialShipmentDetail INT NOT NULL AUTO_INCREMENT PRIMARY KEY,
+  IdPartialShipment INT NOT NULL,
+  IdPrepedimento INT NULL,
+  IdDetallePrepedimento INT NULL,
+  IdRemesa INT NULL,
+  IdDetalleFactura INT NULL,
+  NumeroParte VARCHAR(50) NULL,
+  Descripcion VARCHAR(250) NULL,
+  NumeroFactura VARCHAR(50) NULL,
+  CantidadUMC DECIMAL(18,4) NOT NULL DEFAULT 0,
+  Value DECIMAL(18,4) NOT NULL DEFAULT 0,
+  GrossWeight DECIMAL(18,4) NOT NULL DEFAULT 0,
+  Active TINYINT(1) NOT NULL DEFAULT 1
+);
+
+-- The rights the popups check: complement a purchase (1714) or sale (1715) partial shipment (Pop_ComplementShipment),
+-- add a port entry's detail (1728, Pop_AddEntryDetail)
+INSERT IGNORE INTO GT_OBJECTS (IdObject, IdObjectP, Type, Nombre, Name, Url) VALUES
+  (1714, 1648, 'R', 'Complementar embarques de compra', 'Complement purchase shipments', NULL),
+  (1715, 1648, 'R', 'Complementar embarques de venta', 'Complement sale shipments', NULL),
+  (1728, 1727, 'R', 'Agregar detalle de entrada a puerto', 'Add port entry detail', NULL);
+INSERT IGNORE INTO GT_OBJECTSXGROUPS (IdGroup, IdObject) VALUES (1, 1714), (1, 1715), (1, 1728);
+-- a partial shipment's export complement (the EEI's exporter, USPPI, consignee, ports, transport and filing option)
+CREATE TABLE IF NOT EXISTS ST_ComplementShipment (
+  IdComplementShipment INT NOT NULL AUTO_INCREMENT PRIMARY KEY,
+  IdPartialShipment INT NOT NULL,
+  IdExporter INT NOT NULL DEFAULT -1,
+  USPPI VARCHAR(50) NULL,
+  ExportDate DATETIME NULL,
+  IdConsignee INT NOT NULL DEFAULT -1,
+  IdExportPort INT NOT NULL DEFAULT -1,
+  IdTransportType INT NOT NULL DEFAULT -1,
+  PortUnloading INT NOT NULL DEFAULT -1,
+  FilingOption INT NOT NULL DEFAULT 0,
+  SEDLabel VARCHAR(50) NULL
+);
