@@ -304,3 +304,79 @@ BEGIN
   WHERE e.IdEntidad = IdEntidad;
 END //
 DELIMITER ;
+
+-- The packing list form's equipment (clsDocumentoTransporte.AplicarPackingList): its payment type (C collect, P
+-- prepaid), currency, amount, serial number, state and packages count
+ALTER TABLE ST_PackingList ADD COLUMN IF NOT EXISTS TipoPago CHAR(1) NULL, ADD COLUMN IF NOT EXISTS IdMoneda INT NULL,
+  ADD COLUMN IF NOT EXISTS TotalImporte DOUBLE NULL, ADD COLUMN IF NOT EXISTS EntidadFederativa VARCHAR(50) NULL,
+  ADD COLUMN IF NOT EXISTS Bultos INT NULL;
+ALTER TABLE ST_DocumentoTransporte ADD COLUMN IF NOT EXISTS RutaAceptada TINYINT(1) NULL;
+
+DELIMITER //
+-- clsDocumentoTransporte.AplicarPackingList (PackingList's "add equipment"): adds the document's equipment (IdPackingList
+-- NULL) or changes it; its id
+CREATE OR REPLACE PROCEDURE ST_AplicarPackingList(IN IdPackingList INT, IN IdDocumentoTransporte INT, IN IdEquipo INT,
+  IN TotalImporteDeclarado FLOAT, IN TotalImporteDeclaradoUSD FLOAT, IN TotalImporte FLOAT, IN TotalImporteUSD FLOAT,
+  IN IdMoneda INT, IN NumeroEquipo VARCHAR(50), IN IdTabulador INT, IN TipoPago CHAR(1), IN NumeroSerie VARCHAR(50),
+  IN EntidadFederativa VARCHAR(50), IN Bultos INT, IN Flete FLOAT, IN idCargoType INT, IN idServiceType INT)
+BEGIN
+  IF IdPackingList IS NULL OR IdPackingList <= 0 THEN
+    INSERT INTO ST_PackingList (IdCompany, IdTransportDocument, PackingListNumber, IdEquipmentType, EquipmentNumber, SerialNumber,
+      TipoPago, IdMoneda, TotalImporte, EntidadFederativa, Bultos)
+    SELECT d.IdCompania, d.IdDocumentoTransporte, NumeroEquipo, IdEquipo, NumeroEquipo, NumeroSerie, TipoPago, IdMoneda,
+      TotalImporte, EntidadFederativa, Bultos
+    FROM ST_DocumentoTransporte d WHERE d.IdDocumentoTransporte = IdDocumentoTransporte;
+    SELECT LAST_INSERT_ID();
+  ELSE
+    UPDATE ST_PackingList p SET p.IdEquipmentType = IdEquipo, p.EquipmentNumber = NumeroEquipo, p.SerialNumber = NumeroSerie,
+      p.TipoPago = TipoPago, p.IdMoneda = IdMoneda, p.TotalImporte = TotalImporte, p.EntidadFederativa = EntidadFederativa,
+      p.Bultos = Bultos
+    WHERE p.IdPackingList = IdPackingList;
+    SELECT IdPackingList;
+  END IF;
+END //
+
+-- clsDocumentoTransporte.ConsultarPackingListXDocumento (PackingList's equipment grid): the document's equipment in the
+-- grid's columns
+CREATE OR REPLACE PROCEDURE ST_ConsultarPackingListXDocumento(IN IdDocumentoTransporte INT, IN culture VARCHAR(10))
+BEGIN
+  SELECT p.IdPackingList, p.IdEquipmentType AS IdEquipo, p.EquipmentNumber AS NumeroEquipo,
+         CASE WHEN culture LIKE 'en%' THEN COALESCE(e.Name, e.Nombre) ELSE e.Nombre END AS Equipo,
+         NULL AS ImporteDeclarado, NULL AS ImporteDeclaradoUSD, p.TotalImporte, m.Nombre AS Moneda, NULL AS TotalImporteUSD,
+         COALESCE(p.IdMoneda, -1) AS IdMoneda, NULL AS IdTabulador, p.TipoPago, p.SerialNumber AS NumeroSerie,
+         p.EntidadFederativa, p.Bultos
+  FROM ST_PackingList p LEFT JOIN GT_CATALOGOS e ON e.IdCatalogo = p.IdEquipmentType LEFT JOIN GT_CATALOGOS m ON m.IdCatalogo = p.IdMoneda
+  WHERE p.IdTransportDocument = IdDocumentoTransporte AND p.Active = 1
+  ORDER BY p.IdPackingList;
+END //
+
+-- clsDocumentoTransporte.ConsultarPackingList (PackingList's lines grid): the invoice lines loaded in the document's
+-- equipment
+CREATE OR REPLACE PROCEDURE ST_ConsultarPackingList(IN IdDocumentoTransporte INT, IN culture VARCHAR(10))
+BEGIN
+  SELECT l.IdPackingListDetail, l.IdPackingList, p.EquipmentNumber AS NumeroEquipo, pa.NumeroParteCompania AS NumeroParte,
+         pa.DescParte AS Descripcion, l.Quantity AS Cantidad, NULL AS EntregarEn, f.IdProveedor, f.NumeroFactura, 0 AS Recibida
+  FROM ST_PackingListDetail l JOIN ST_PackingList p ON p.IdPackingList = l.IdPackingList LEFT JOIN Parte pa ON pa.IdParte = l.IdPart
+  LEFT JOIN FacturaDetalle fd ON fd.IdDetalleFactura = l.IdDetalleFactura LEFT JOIN Factura f ON f.IdFactura = fd.IdFactura
+  WHERE p.IdTransportDocument = IdDocumentoTransporte AND p.Active = 1
+  ORDER BY p.IdPackingList, l.IdPackingListDetail;
+END //
+
+-- clsDocumentoTransporte.IsPackingListTipoPago: the document's equipment of a payment type
+CREATE OR REPLACE PROCEDURE ST_ConsultarPackingListPorTipoPago(IN IdDocumentoTransporte INT, IN TipoPago CHAR(1))
+BEGIN
+  SELECT p.IdPackingList FROM ST_PackingList p
+  WHERE p.IdTransportDocument = IdDocumentoTransporte AND p.TipoPago = TipoPago AND p.Active = 1;
+END //
+
+-- clsDocumentoTransporte.ActualizarDocumentoTransporteRutaAceptada / ActualizarTotalPrepaidCollect
+CREATE OR REPLACE PROCEDURE ST_ActualizarDocumentoTransporteRutaAceptada(IN IdDocumentoTransporte INT, IN Aceptada TINYINT)
+BEGIN
+  UPDATE ST_DocumentoTransporte d SET d.RutaAceptada = Aceptada WHERE d.IdDocumentoTransporte = IdDocumentoTransporte;
+END //
+CREATE OR REPLACE PROCEDURE ST_ActualizarTotalPrepaidCollect(IN IdDocumentoTransporte INT, IN totalPrepaid FLOAT, IN totalCollect FLOAT)
+BEGIN
+  UPDATE ST_DocumentoTransporte d SET d.TotalPrepaid = totalPrepaid, d.TotalCollect = totalCollect
+  WHERE d.IdDocumentoTransporte = IdDocumentoTransporte;
+END //
+DELIMITER ;

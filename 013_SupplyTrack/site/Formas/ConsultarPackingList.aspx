@@ -24,7 +24,7 @@
     <div id="lblTipoEntidadE" runat="server"></div>
     <asp:RadioButtonList ID="radTiposEntidadesE" runat="server" OnSelectedIndexChanged="radTiposEntidadesE_SelectedIndexChanged" />
     <input type="hidden" id="txtDesplegarEntidadE" runat="server" />
-    <input type="hidden" id="txtIdProveedorCliente" runat="server" />
+    <input type="hidden" id="txtIdProveedorCliente" runat="server" value="-1" />
     <input type="text" id="txtEntidad" runat="server" />
     <input type="button" id="btnEntidades" runat="server" OnServerClick="btnEntidades_ServerClick" />
     <asp:DropDownList ID="cmbProveedoresTrans" runat="server" />
@@ -66,8 +66,8 @@
     <ajax:MaskedEditValidator ID="MaskedEditValidator3" runat="server" ControlToValidate="txtFecETAFin" ControlExtender="MaskedEditExtender3" />
     <asp:CheckBox ID="cheActivo" runat="server" />
     <asp:CheckBox ID="cheArribanHoy" runat="server" />
-    <input type="hidden" id="txtIdOrigen" runat="server" />
-    <input type="hidden" id="txtIdDestino" runat="server" />
+    <input type="hidden" id="txtIdOrigen" runat="server" value="-1" />
+    <input type="hidden" id="txtIdDestino" runat="server" value="-1" />
     <input type="button" id="btnNuevo2" runat="server" />
     <asp:Button ID="btnBuscar" runat="server" OnClick="btnBuscar_Click" />
     <asp:UpdatePanel ID="UpdatePanel1" runat="server"><ContentTemplate></ContentTemplate></asp:UpdatePanel>

@@ -173,7 +173,32 @@
     <asp:Label ID="lblMensajeEquipos" runat="server" />
     <div id="EncabezadoGrid2" runat="server"></div>
     <asp:DataGrid ID="grdEquipos" runat="server" OnSelectedIndexChanged="grdEquipos_SelectedIndexChanged" OnItemDataBound="grdEquipos_ItemDataBound" OnPreRender="grdEquipos_PreRender"  AutoGenerateColumns="false">
-        <Columns><asp:BoundColumn /><asp:BoundColumn /><asp:BoundColumn /><asp:BoundColumn /><asp:BoundColumn /><asp:BoundColumn /><asp:BoundColumn /><asp:BoundColumn /><asp:BoundColumn /><asp:BoundColumn /><asp:BoundColumn /><asp:BoundColumn /><asp:BoundColumn /><asp:BoundColumn /><asp:BoundColumn /><asp:BoundColumn /><asp:BoundColumn /><asp:BoundColumn /><asp:BoundColumn /><asp:BoundColumn /><asp:BoundColumn /><asp:BoundColumn /></Columns>
+        <Columns>
+            <asp:ButtonColumn CommandName="Select" />
+            <asp:BoundColumn DataField="IdPackingList" />
+            <asp:BoundColumn DataField="IdEquipo" />
+            <asp:BoundColumn DataField="NumeroEquipo" />
+            <asp:BoundColumn DataField="Equipo" />
+            <asp:BoundColumn DataField="ImporteDeclarado" />
+            <asp:BoundColumn DataField="ImporteDeclaradoUSD" />
+            <asp:TemplateColumn><ItemTemplate> <asp:Label ID="lblTotalImporte" runat="server" Text='<%# Eval("TotalImporte") %>' /> <asp:HyperLink ID="hlkTotalImporte" runat="server" /> </ItemTemplate></asp:TemplateColumn>
+            <asp:BoundColumn DataField="Moneda" />
+            <asp:BoundColumn DataField="TotalImporteUSD" />
+            <asp:BoundColumn DataField="IdMoneda" />
+            <asp:BoundColumn DataField="IdTabulador" />
+            <asp:TemplateColumn><ItemTemplate> <asp:HyperLink ID="hlkImporte" runat="server" /> </ItemTemplate></asp:TemplateColumn>
+            <asp:TemplateColumn><ItemTemplate> <asp:Label ID="lblImporteUSD" runat="server" Text='<%# Eval("TotalImporteUSD") %>' /> </ItemTemplate></asp:TemplateColumn>
+            <asp:BoundColumn DataField="TotalImporte" />
+            <asp:BoundColumn DataField="TotalImporteUSD" />
+            <asp:BoundColumn DataField="TipoPago" />
+            <asp:BoundColumn DataField="NumeroSerie" />
+            <asp:BoundColumn DataField="EntidadFederativa" />
+            <asp:BoundColumn DataField="Bultos" />
+            <asp:BoundColumn />
+            <asp:HyperLinkColumn />
+            <asp:BoundColumn />
+            <asp:TemplateColumn><ItemTemplate><asp:HyperLink ID="hlkQuotation" runat="server" /></ItemTemplate></asp:TemplateColumn>
+        </Columns>
     </asp:DataGrid>
     <asp:Button ID="btnEliminarEquipos" runat="server" OnClick="btnEliminarEquipos_Click" />
     <asp:LinkButton ID="lnkLigarFactura" runat="server" OnClick="lnkLigarFactura_Click" />

@@ -348,6 +348,11 @@ namespace SupplyTrack.Formas
 
             #endregion
 
+            // The equipment is kept (as DocumentoTransporte's AplicarEquipo does): the page only listed it
+            txtIdPackingList.Value = clsDocumentoTransporte.AplicarPackingList(ApplicationSettings.ConnectionString, iIdPackingList, iIdDocumento, int.Parse(cmbEquipos.SelectedValue),
+                fImporteDeclaradoEquipo, fImporteDeclaradoUSDEquipo, fTotalImporteEquipo, fTotalImporteUSDEquipo, int.Parse(ddlBLCurrency.SelectedValue), txtNumeroEquipo.Text.Trim(),
+                iIdTabulador, cmbTipoPago.SelectedValue, txtNumeroSerie.Text.Trim(), txtEntidadFederativa.Text.Trim(), iBultos, 0, int.Parse(cmbTiposCarga.SelectedValue), int.Parse(cmbTiposServicios.SelectedValue)).ToString();
+
             #region  Grid Packing List
 
             if (grdEquipos.SelectedIndex < 0)
