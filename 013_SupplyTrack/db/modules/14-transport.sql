@@ -380,3 +380,34 @@ BEGIN
   WHERE d.IdDocumentoTransporte = IdDocumentoTransporte;
 END //
 DELIMITER ;
+
+-- The packages of a packing list as BLPackageDAL keeps them: a group of like packages (a package type, how many, from a
+-- package setting) whose identifiers (ST_PackageIdentifier.IdBLPackage; IdIdentifierP the package holding it) each
+-- hold the parts of ST_PackageContent (Total: pieces in each package)
+CREATE TABLE IF NOT EXISTS ST_BLPackage (
+  IdBLPackage INT NOT NULL AUTO_INCREMENT PRIMARY KEY,
+  IdPackingList INT NOT NULL,
+  IdPackageSetting INT NULL,
+  IdPackageType INT NULL,
+  Quantity INT NOT NULL DEFAULT 1,
+  BulkQuantity INT NOT NULL DEFAULT 0,
+  Level INT NOT NULL DEFAULT 1,
+  GrossWeight DECIMAL(18,4) NOT NULL DEFAULT 0,
+  NetWeight DECIMAL(18,4) NOT NULL DEFAULT 0,
+  Active TINYINT(1) NOT NULL DEFAULT 1
+);
+CREATE TABLE IF NOT EXISTS ST_PackageContent (
+  IdPackageContent INT NOT NULL AUTO_INCREMENT PRIMARY KEY,
+  IdBLPackage INT NOT NULL,
+  IdPart INT NULL,
+  IdInvoiceDetail INT NULL,
+  Total INT NOT NULL DEFAULT 0
+);
+ALTER TABLE ST_PackageIdentifier ADD COLUMN IF NOT EXISTS IdBLPackage INT NULL, ADD COLUMN IF NOT EXISTS IdIdentifierP INT NULL,
+  ADD COLUMN IF NOT EXISTS IdPackingListDetail INT NULL;
+INSERT IGNORE INTO ST_BLPackage (IdBLPackage, IdPackingList, IdPackageType, Quantity, GrossWeight, NetWeight) VALUES
+  (9001, 9001, 1, 1, 12, 10), (9002, 9001, 2, 1, 30, 25);
+INSERT IGNORE INTO ST_PackageContent (IdPackageContent, IdBLPackage, IdPart, IdInvoiceDetail, Total) VALUES
+  (9001, 9001, 901, 1911, 10), (9002, 9002, 902, 1912, 5);
+UPDATE ST_PackageIdentifier SET IdBLPackage = IdPackageIdentifier, IdPackingListDetail = IdPackageIdentifier
+WHERE IdPackageIdentifier IN (9001, 9002) AND IdBLPackage IS NULL;
