@@ -177,7 +177,7 @@ END //
 
 -- clsDocumentoTransporte.Consultar by guide (the transport document and packing list searches, "by number"): the
 -- company's transport documents whose number holds the typed text (of the user's carrier when the user is one), in
--- the grid's columns, then their shippers and receivers (none kept yet: empty, with the relation's column)
+-- the grid's columns (Equipo: the numbers of its packing lists' equipment), then their shippers and receivers (none kept yet: empty, with the relation's column)
 CREATE OR REPLACE PROCEDURE ST_ConsultarDocumentosTransporteXGuia(IN Guia VARCHAR(50), IN culture VARCHAR(10),
   IN idCompania INT, IN idTransportista INT, IN IdProveedor INT)
 BEGIN
@@ -185,7 +185,9 @@ BEGIN
          d.TipoTransporte, d.Guia1, NULL AS Embarcador, NULL AS Operacion,
          DATE_FORMAT(d.FechaSalida, '%d/%m/%Y') AS FechaSalida, t.RazonSocial AS Transportista, t.NumeroEntidad AS Carrier,
          NULL AS Origen, NULL AS Destino, NULL AS FechaETA, NULL AS FechaRTA, NULL AS UbicacionDestino, NULL AS Receptor,
-         0 AS TotalCollect, 0 AS TotalPrepaid, NULL AS Equipo, NULL AS UMC, NULL AS Plantilla,
+         0 AS TotalCollect, 0 AS TotalPrepaid,
+         (SELECT GROUP_CONCAT(p.EquipmentNumber) FROM ST_PackingList p WHERE p.IdTransportDocument = d.IdDocumentoTransporte AND p.Active = 1) AS Equipo,
+         NULL AS UMC, NULL AS Plantilla,
          (SELECT MIN(m.BLMasterNumber) FROM ST_RelBLMaster r JOIN ST_BLMaster m ON m.IdBLMaster = r.IdBLMaster
           WHERE r.IdDocumentoTransporte = d.IdDocumentoTransporte) AS BLMasterNumber
   FROM ST_DocumentoTransporte d LEFT JOIN GT_ENTIDADES t ON t.IdEntidad = d.IdTransportista
@@ -411,3 +413,64 @@ INSERT IGNORE INTO ST_PackageContent (IdPackageContent, IdBLPackage, IdPart, IdI
   (9001, 9001, 901, 1911, 10), (9002, 9002, 902, 1912, 5);
 UPDATE ST_PackageIdentifier SET IdBLPackage = IdPackageIdentifier, IdPackingListDetail = IdPackageIdentifier
 WHERE IdPackageIdentifier IN (9001, 9002) AND IdBLPackage IS NULL;
+
+DELIMITER //
+-- clsDocumentoTransporte.ConsultarUbicacionesDestinoXDocumentoTransporte (opening a document in PackingList): the receiver
+-- locations whose merchandise is still to be received (recibida 0), with whether the location is a yard or a warehouse
+-- (none kept: a warehouse); none when the document has no packing list lines
+CREATE OR REPLACE PROCEDURE ST_ConsultarUbicacionesDestinoXDocumentoTransporte(IN idDocumentoTransporte INT, IN culture VARCHAR(10),
+  IN recibida TINYINT)
+BEGIN
+  SELECT u.IdUbicacion, l.NumeroUbicacion, l.Descripcion, 0 AS YMS, 1 AS WMS
+  FROM ST_UbicacionesXDocumentoTransporte u LEFT JOIN GT_UBICACIONES l ON l.IdUbicacion = u.IdUbicacion
+  WHERE u.IdDocumentoTransporte = idDocumentoTransporte AND u.Tipo = 'R' AND COALESCE(recibida, 0) = 0
+    AND EXISTS (SELECT 1 FROM ST_PackingList p JOIN ST_PackingListDetail d ON d.IdPackingList = p.IdPackingList
+                WHERE p.IdTransportDocument = idDocumentoTransporte);
+END //
+
+-- clsDocumentoTransporte.Consultar(id) (opening a document in PackingList): the document, its shippers, its receivers (in
+-- the columns of the form's location grids) and its final location
+CREATE OR REPLACE PROCEDURE ST_ConsultarDocumentoTransporteXId(IN IdDocumentoTransporte INT, IN culture VARCHAR(10))
+BEGIN
+  SELECT d.IdDocumentoTransporte, d.Guia1, d.Guia2, d.Guia3, COALESCE(d.TipoOperacion, 1) AS TipoOperacion, d.IdTransportista,
+         '' AS Preembarcador, '' AS LugarEntrega, '' AS LugarRecepcion, '' AS Notificar1, '' AS Notificar2, '' AS NumeroOriginal,
+         '' AS DatosEmbarque, NULL AS IdRutaLogistica, NULL AS FechaRTA, d.FechaSalida, DATE_FORMAT(d.FechaSalida, '%H') AS HoraS,
+         DATE_FORMAT(d.FechaSalida, '%i') AS MinutoS, d.FechaETA, d.Activo, d.IdMoneda, NULL AS IdPatenteExpo, NULL AS IdPatenteImpo,
+         NULL AS IdAduanaExpo, NULL AS ContactoEmbarcador, NULL AS ContactoReceptor
+  FROM ST_DocumentoTransporte d WHERE d.IdDocumentoTransporte = IdDocumentoTransporte;
+  SELECT e.NumeroEntidad, e.Tipo AS TipoEntidad, e.RazonSocial, l.NumeroUbicacion, l.Descripcion, l.Domicilio, NULL AS CP, l.Ciudad,
+         l.Estado, NULL AS Pais, u.IdEntidad, u.IdUbicacion
+  FROM ST_UbicacionesXDocumentoTransporte u JOIN GT_ENTIDADES e ON e.IdEntidad = u.IdEntidad LEFT JOIN GT_UBICACIONES l ON l.IdUbicacion = u.IdUbicacion
+  WHERE u.IdDocumentoTransporte = IdDocumentoTransporte AND u.Tipo = 'E';
+  SELECT e.NumeroEntidad, e.Tipo AS TipoEntidad, e.RazonSocial, l.NumeroUbicacion, l.Descripcion, l.Domicilio, NULL AS CP, l.Ciudad,
+         l.Estado, NULL AS Pais, u.IdEntidad, u.IdUbicacion
+  FROM ST_UbicacionesXDocumentoTransporte u JOIN GT_ENTIDADES e ON e.IdEntidad = u.IdEntidad LEFT JOIN GT_UBICACIONES l ON l.IdUbicacion = u.IdUbicacion
+  WHERE u.IdDocumentoTransporte = IdDocumentoTransporte AND u.Tipo = 'R';
+  SELECT '' AS NumeroEntidad, '' AS TipoEntidad, '' AS RazonSocial, '' AS NumeroUbicacion, '' AS Descripcion, '' AS Domicilio, '' AS CP,
+         '' AS Ciudad, '' AS Estado, '' AS Pais, 0 AS IdEntidad, 0 AS IdUbicacion FROM DUAL WHERE 1 = 0;
+END //
+
+-- clsDocumentoTransporte.ConsultarFacturasXLigar: the invoices of the shippers' and receivers' entities that can be
+-- loaded (none kept yet: empty, in the combo's columns)
+CREATE OR REPLACE PROCEDURE ST_ConsultarFacturasXLigar(IN proveedores VARCHAR(2000), IN clientes VARCHAR(2000), IN TipoOperacion INT)
+BEGIN
+  SELECT 0 AS IdFactura, '' AS NumeroFactura FROM DUAL WHERE 1 = 0;
+END //
+
+-- clsDocumentoTransporte.ConsultarCargosXDocumento: the document's extra charges (none kept: empty)
+CREATE OR REPLACE PROCEDURE ST_ConsultarCargosXDocumento(IN IdDocumento INT, IN culture VARCHAR(10), IN Perfil CHAR(1))
+BEGIN
+  SELECT 0 AS IdCargoXDocumento FROM DUAL WHERE 1 = 0;
+END //
+
+-- clsDocumentoTransporte.ConsultarDocumentoTransporteRutaAceptada
+CREATE OR REPLACE PROCEDURE ST_ConsultarDocumentoTransporteRutaAceptada(IN IdDocumentoTransporte INT)
+BEGIN
+  SELECT COALESCE(d.RutaAceptada, 0) AS RutaAceptada FROM ST_DocumentoTransporte d WHERE d.IdDocumentoTransporte = IdDocumentoTransporte;
+END //
+-- clsDocumentoTransporte.IsTransportDocumentRelatedToSCMInvoice: the service invoice lines that bill the document (none kept)
+CREATE OR REPLACE PROCEDURE ST_ConsultarRelDetalleFacturaServicioDocumento(IN idDocumentoTransporte INT)
+BEGIN
+  SELECT 0 AS IdDetalleFactura FROM DUAL WHERE 1 = 0;
+END //
+DELIMITER ;

@@ -219,7 +219,33 @@
     <asp:Label ID="lblMercanciaRecibida" runat="server" />
     <div id="EncabezadoGrid" runat="server"></div>
     <asp:DataGrid ID="grdPackingList" runat="server" OnDeleteCommand="grdPackingList_DeleteCommand" OnSelectedIndexChanged="grdPackingList_SelectedIndexChanged" OnItemDataBound="grdPackingList_ItemDataBound"  AutoGenerateColumns="false">
-        <Columns><asp:BoundColumn /><asp:BoundColumn /><asp:BoundColumn /><asp:BoundColumn /><asp:BoundColumn /><asp:BoundColumn /><asp:BoundColumn /><asp:BoundColumn /><asp:BoundColumn /><asp:BoundColumn /><asp:BoundColumn /><asp:BoundColumn /><asp:BoundColumn /><asp:BoundColumn /><asp:BoundColumn /><asp:BoundColumn /><asp:BoundColumn /><asp:BoundColumn /><asp:BoundColumn /><asp:BoundColumn /><asp:BoundColumn /><asp:BoundColumn /><asp:BoundColumn /></Columns>
+        <Columns>
+            <asp:ButtonColumn CommandName="Select" />
+            <asp:BoundColumn DataField="IdPackingListDetail" />
+            <asp:BoundColumn DataField="NumeroEquipo" />
+            <asp:BoundColumn DataField="NumeroParte" />
+            <asp:BoundColumn DataField="Descripcion" />
+            <asp:BoundColumn DataField="Cantidad" />
+            <asp:BoundColumn DataField="EntregarEn" />
+            <asp:BoundColumn />
+            <asp:HyperLinkColumn />
+            <asp:BoundColumn />
+            <asp:BoundColumn />
+            <asp:BoundColumn />
+            <asp:BoundColumn />
+            <asp:BoundColumn />
+            <asp:BoundColumn />
+            <asp:BoundColumn />
+            <asp:BoundColumn />
+            <asp:BoundColumn />
+            <asp:BoundColumn />
+            <asp:BoundColumn />
+            <asp:BoundColumn DataField="NumeroFactura" />
+            <asp:TemplateColumn><ItemTemplate><asp:CheckBox ID="chkEliminar" runat="server" /></ItemTemplate></asp:TemplateColumn>
+            <asp:ButtonColumn CommandName="Delete" />
+            <asp:BoundColumn />
+            <asp:BoundColumn DataField="Recibida" />
+        </Columns>
     </asp:DataGrid>
     <input type="button" id="btnEmpaques" runat="server" />
     <asp:Button ID="btnEliminarPL" runat="server" OnClick="btnEliminarPL_Click" />
