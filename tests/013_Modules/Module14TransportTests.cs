@@ -3,7 +3,8 @@
 // search; an unknown carrier number gets the page's own message and stores nothing; a transport document typed into the
 // packing list form (shipper and receiver locations, departure, carrier, guide number) is stored with its shippers and
 // receivers and found by its number in the transport document and packing list searches; a serial number typed for a
-// package of the seeded packing list is stored and shown again.
+// package of the seeded packing list is stored and shown again; an equipment typed for a new transport document in the
+// packing list form is kept as its packing list, opens in its packages popup and shows in the packing list search.
 using System.Collections.Generic;
 using MySqlConnector;
 using SupplyTrack.Tests.Start;
@@ -98,6 +99,28 @@ namespace SupplyTrack.Tests.Modules
             Assert.Equal("SN-T14-2", Scalar("SELECT SerialNumber FROM ST_PackageIdentifier WHERE IdPackageIdentifier = 9002"));
             c.Get("/WEB/Forms/Pop_AddPackageSerialNumbers.aspx?controlClientId=btnPackageSeries&IdPackingList=9001");
             Assert.Contains("value=\"SN-T14-2\"", c.Html);
+        }
+
+        [Fact]
+        public void APackingListIsCreatedAndFound()
+        {
+            Scalar("DELETE FROM ST_PackingList WHERE EquipmentNumber = 'CAJA-T14-1'; DELETE FROM ST_UbicacionesXDocumentoTransporte WHERE IdDocumentoTransporte IN (SELECT IdDocumentoTransporte FROM ST_DocumentoTransporte WHERE Guia1 = 'BL-T14-PL'); DELETE FROM ST_DocumentoTransporte WHERE Guia1 = 'BL-T14-PL'");
+            var c = new SiteClient(site);
+            c.Get("/Formas/PackingList.aspx?IdTipoTransporte=3");
+            c.Post(new Dictionary<string, string> { { "txtUbicacionEmb", "UBPROV001" }, { "btnValUbicacionEmb", "x" } });
+            c.Post(new Dictionary<string, string> { { "txtUbicacionRec", "CLN01" }, { "btnValUbicacionRec", "x" } });
+            c.Post(new Dictionary<string, string> { { "txtFechaS", "2026-12-16" }, { "txtHoraS", "9" }, { "txtMinutoS", "15" }, { "btnSiguienteDG", "OK" } });
+            c.Post(new Dictionary<string, string> { { "cmbProveedoresTransporte", "9003" }, { "txtGuia1", "BL-T14-PL" }, { "txtTotalCollect", "0" }, { "txtTotalPrepaid", "0" }, { "btnSiguienteDI", "OK" } });
+            c.Post(new Dictionary<string, string> { { "cmbEquipos", "10312" }, { "cmbTipoPago", "C" }, { "txtNumeroEquipo", "CAJA-T14-1" }, { "txtTotalImporteEquipo", "1500" }, { "ddlBLCurrency", "1901" }, { "txtNumeroSerie", "SER-T14-1" }, { "btnAgregarEquipo", "OK" } });
+            var id = System.Convert.ToInt32(Scalar("SELECT p.IdPackingList FROM ST_PackingList p JOIN ST_DocumentoTransporte d ON d.IdDocumentoTransporte = p.IdTransportDocument WHERE d.Guia1 = 'BL-T14-PL' AND p.EquipmentNumber = 'CAJA-T14-1' AND p.IdEquipmentType = 10312 AND p.SerialNumber = 'SER-T14-1' AND p.TipoPago = 'C'"));
+            Assert.Contains("Pop_PackingListSettings.aspx?idPackingList=" + id + "&amp;", c.Html);
+
+            c.Get("/WEB/Forms/Pop_PackingListSettings.aspx?idPackingList=" + id + "&PackingListNumber=BL-T14-PL");
+            Assert.Contains(">CAJA-T14-1<", c.Html);
+            var s = new SiteClient(site);
+            s.Get("/Formas/ConsultarPackingList.aspx");
+            s.Post(new Dictionary<string, string> { { "txtNumeroGuia", "BL-T14-PL" }, { "radGuia", "radGuia" }, { "txtTipoConsulta", "G" }, { "btnBuscar", "OK" } });
+            Assert.Contains(">CAJA-T14-1<", s.Html);
         }
     }
 }
