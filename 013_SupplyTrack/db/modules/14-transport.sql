@@ -177,7 +177,7 @@ END //
 
 -- clsDocumentoTransporte.Consultar by guide (the transport document and packing list searches, "by number"): the
 -- company's transport documents whose number holds the typed text (of the user's carrier when the user is one), in
--- the grid's columns, then their shippers and receivers (none kept yet: empty, with the relation's column)
+-- the grid's columns (Equipo: the numbers of its packing lists' equipment), then their shippers and receivers (none kept yet: empty, with the relation's column)
 CREATE OR REPLACE PROCEDURE ST_ConsultarDocumentosTransporteXGuia(IN Guia VARCHAR(50), IN culture VARCHAR(10),
   IN idCompania INT, IN idTransportista INT, IN IdProveedor INT)
 BEGIN
@@ -185,7 +185,9 @@ BEGIN
          d.TipoTransporte, d.Guia1, NULL AS Embarcador, NULL AS Operacion,
          DATE_FORMAT(d.FechaSalida, '%d/%m/%Y') AS FechaSalida, t.RazonSocial AS Transportista, t.NumeroEntidad AS Carrier,
          NULL AS Origen, NULL AS Destino, NULL AS FechaETA, NULL AS FechaRTA, NULL AS UbicacionDestino, NULL AS Receptor,
-         0 AS TotalCollect, 0 AS TotalPrepaid, NULL AS Equipo, NULL AS UMC, NULL AS Plantilla,
+         0 AS TotalCollect, 0 AS TotalPrepaid,
+         (SELECT GROUP_CONCAT(p.EquipmentNumber) FROM ST_PackingList p WHERE p.IdTransportDocument = d.IdDocumentoTransporte AND p.Active = 1) AS Equipo,
+         NULL AS UMC, NULL AS Plantilla,
          (SELECT MIN(m.BLMasterNumber) FROM ST_RelBLMaster r JOIN ST_BLMaster m ON m.IdBLMaster = r.IdBLMaster
           WHERE r.IdDocumentoTransporte = d.IdDocumentoTransporte) AS BLMasterNumber
   FROM ST_DocumentoTransporte d LEFT JOIN GT_ENTIDADES t ON t.IdEntidad = d.IdTransportista
@@ -302,5 +304,173 @@ BEGIN
          e.pgWeb1, e.pgWeb1 AS pgWeb2, p.RazonSocial AS Padre
   FROM GT_ENTIDADES e LEFT JOIN GT_ENTIDADES p ON p.IdEntidad = e.IdEntidadP
   WHERE e.IdEntidad = IdEntidad;
+END //
+DELIMITER ;
+
+-- The packing list form's equipment (clsDocumentoTransporte.AplicarPackingList): its payment type (C collect, P
+-- prepaid), currency, amount, serial number, state and packages count
+ALTER TABLE ST_PackingList ADD COLUMN IF NOT EXISTS TipoPago CHAR(1) NULL, ADD COLUMN IF NOT EXISTS IdMoneda INT NULL,
+  ADD COLUMN IF NOT EXISTS TotalImporte DOUBLE NULL, ADD COLUMN IF NOT EXISTS EntidadFederativa VARCHAR(50) NULL,
+  ADD COLUMN IF NOT EXISTS Bultos INT NULL;
+ALTER TABLE ST_DocumentoTransporte ADD COLUMN IF NOT EXISTS RutaAceptada TINYINT(1) NULL;
+
+DELIMITER //
+-- clsDocumentoTransporte.AplicarPackingList (PackingList's "add equipment"): adds the document's equipment (IdPackingList
+-- NULL) or changes it; its id
+CREATE OR REPLACE PROCEDURE ST_AplicarPackingList(IN IdPackingList INT, IN IdDocumentoTransporte INT, IN IdEquipo INT,
+  IN TotalImporteDeclarado FLOAT, IN TotalImporteDeclaradoUSD FLOAT, IN TotalImporte FLOAT, IN TotalImporteUSD FLOAT,
+  IN IdMoneda INT, IN NumeroEquipo VARCHAR(50), IN IdTabulador INT, IN TipoPago CHAR(1), IN NumeroSerie VARCHAR(50),
+  IN EntidadFederativa VARCHAR(50), IN Bultos INT, IN Flete FLOAT, IN idCargoType INT, IN idServiceType INT)
+BEGIN
+  IF IdPackingList IS NULL OR IdPackingList <= 0 THEN
+    INSERT INTO ST_PackingList (IdCompany, IdTransportDocument, PackingListNumber, IdEquipmentType, EquipmentNumber, SerialNumber,
+      TipoPago, IdMoneda, TotalImporte, EntidadFederativa, Bultos)
+    SELECT d.IdCompania, d.IdDocumentoTransporte, NumeroEquipo, IdEquipo, NumeroEquipo, NumeroSerie, TipoPago, IdMoneda,
+      TotalImporte, EntidadFederativa, Bultos
+    FROM ST_DocumentoTransporte d WHERE d.IdDocumentoTransporte = IdDocumentoTransporte;
+    SELECT LAST_INSERT_ID();
+  ELSE
+    UPDATE ST_PackingList p SET p.IdEquipmentType = IdEquipo, p.EquipmentNumber = NumeroEquipo, p.SerialNumber = NumeroSerie,
+      p.TipoPago = TipoPago, p.IdMoneda = IdMoneda, p.TotalImporte = TotalImporte, p.EntidadFederativa = EntidadFederativa,
+      p.Bultos = Bultos
+    WHERE p.IdPackingList = IdPackingList;
+    SELECT IdPackingList;
+  END IF;
+END //
+
+-- clsDocumentoTransporte.ConsultarPackingListXDocumento (PackingList's equipment grid): the document's equipment in the
+-- grid's columns
+CREATE OR REPLACE PROCEDURE ST_ConsultarPackingListXDocumento(IN IdDocumentoTransporte INT, IN culture VARCHAR(10))
+BEGIN
+  SELECT p.IdPackingList, p.IdEquipmentType AS IdEquipo, p.EquipmentNumber AS NumeroEquipo,
+         CASE WHEN culture LIKE 'en%' THEN COALESCE(e.Name, e.Nombre) ELSE e.Nombre END AS Equipo,
+         NULL AS ImporteDeclarado, NULL AS ImporteDeclaradoUSD, p.TotalImporte, m.Nombre AS Moneda, NULL AS TotalImporteUSD,
+         COALESCE(p.IdMoneda, -1) AS IdMoneda, NULL AS IdTabulador, p.TipoPago, p.SerialNumber AS NumeroSerie,
+         p.EntidadFederativa, p.Bultos
+  FROM ST_PackingList p LEFT JOIN GT_CATALOGOS e ON e.IdCatalogo = p.IdEquipmentType LEFT JOIN GT_CATALOGOS m ON m.IdCatalogo = p.IdMoneda
+  WHERE p.IdTransportDocument = IdDocumentoTransporte AND p.Active = 1
+  ORDER BY p.IdPackingList;
+END //
+
+-- clsDocumentoTransporte.ConsultarPackingList (PackingList's lines grid): the invoice lines loaded in the document's
+-- equipment
+CREATE OR REPLACE PROCEDURE ST_ConsultarPackingList(IN IdDocumentoTransporte INT, IN culture VARCHAR(10))
+BEGIN
+  SELECT l.IdPackingListDetail, l.IdPackingList, p.EquipmentNumber AS NumeroEquipo, pa.NumeroParteCompania AS NumeroParte,
+         pa.DescParte AS Descripcion, l.Quantity AS Cantidad, NULL AS EntregarEn, f.IdProveedor, f.NumeroFactura, 0 AS Recibida
+  FROM ST_PackingListDetail l JOIN ST_PackingList p ON p.IdPackingList = l.IdPackingList LEFT JOIN Parte pa ON pa.IdParte = l.IdPart
+  LEFT JOIN FacturaDetalle fd ON fd.IdDetalleFactura = l.IdDetalleFactura LEFT JOIN Factura f ON f.IdFactura = fd.IdFactura
+  WHERE p.IdTransportDocument = IdDocumentoTransporte AND p.Active = 1
+  ORDER BY p.IdPackingList, l.IdPackingListDetail;
+END //
+
+-- clsDocumentoTransporte.IsPackingListTipoPago: the document's equipment of a payment type
+CREATE OR REPLACE PROCEDURE ST_ConsultarPackingListPorTipoPago(IN IdDocumentoTransporte INT, IN TipoPago CHAR(1))
+BEGIN
+  SELECT p.IdPackingList FROM ST_PackingList p
+  WHERE p.IdTransportDocument = IdDocumentoTransporte AND p.TipoPago = TipoPago AND p.Active = 1;
+END //
+
+-- clsDocumentoTransporte.ActualizarDocumentoTransporteRutaAceptada / ActualizarTotalPrepaidCollect
+CREATE OR REPLACE PROCEDURE ST_ActualizarDocumentoTransporteRutaAceptada(IN IdDocumentoTransporte INT, IN Aceptada TINYINT)
+BEGIN
+  UPDATE ST_DocumentoTransporte d SET d.RutaAceptada = Aceptada WHERE d.IdDocumentoTransporte = IdDocumentoTransporte;
+END //
+CREATE OR REPLACE PROCEDURE ST_ActualizarTotalPrepaidCollect(IN IdDocumentoTransporte INT, IN totalPrepaid FLOAT, IN totalCollect FLOAT)
+BEGIN
+  UPDATE ST_DocumentoTransporte d SET d.TotalPrepaid = totalPrepaid, d.TotalCollect = totalCollect
+  WHERE d.IdDocumentoTransporte = IdDocumentoTransporte;
+END //
+DELIMITER ;
+
+-- The packages of a packing list as BLPackageDAL keeps them: a group of like packages (a package type, how many, from a
+-- package setting) whose identifiers (ST_PackageIdentifier.IdBLPackage; IdIdentifierP the package holding it) each
+-- hold the parts of ST_PackageContent (Total: pieces in each package)
+CREATE TABLE IF NOT EXISTS ST_BLPackage (
+  IdBLPackage INT NOT NULL AUTO_INCREMENT PRIMARY KEY,
+  IdPackingList INT NOT NULL,
+  IdPackageSetting INT NULL,
+  IdPackageType INT NULL,
+  Quantity INT NOT NULL DEFAULT 1,
+  BulkQuantity INT NOT NULL DEFAULT 0,
+  Level INT NOT NULL DEFAULT 1,
+  GrossWeight DECIMAL(18,4) NOT NULL DEFAULT 0,
+  NetWeight DECIMAL(18,4) NOT NULL DEFAULT 0,
+  Active TINYINT(1) NOT NULL DEFAULT 1
+);
+CREATE TABLE IF NOT EXISTS ST_PackageContent (
+  IdPackageContent INT NOT NULL AUTO_INCREMENT PRIMARY KEY,
+  IdBLPackage INT NOT NULL,
+  IdPart INT NULL,
+  IdInvoiceDetail INT NULL,
+  Total INT NOT NULL DEFAULT 0
+);
+ALTER TABLE ST_PackageIdentifier ADD COLUMN IF NOT EXISTS IdBLPackage INT NULL, ADD COLUMN IF NOT EXISTS IdIdentifierP INT NULL,
+  ADD COLUMN IF NOT EXISTS IdPackingListDetail INT NULL;
+INSERT IGNORE INTO ST_BLPackage (IdBLPackage, IdPackingList, IdPackageType, Quantity, GrossWeight, NetWeight) VALUES
+  (9001, 9001, 1, 1, 12, 10), (9002, 9001, 2, 1, 30, 25);
+INSERT IGNORE INTO ST_PackageContent (IdPackageContent, IdBLPackage, IdPart, IdInvoiceDetail, Total) VALUES
+  (9001, 9001, 901, 1911, 10), (9002, 9002, 902, 1912, 5);
+UPDATE ST_PackageIdentifier SET IdBLPackage = IdPackageIdentifier, IdPackingListDetail = IdPackageIdentifier
+WHERE IdPackageIdentifier IN (9001, 9002) AND IdBLPackage IS NULL;
+
+DELIMITER //
+-- clsDocumentoTransporte.ConsultarUbicacionesDestinoXDocumentoTransporte (opening a document in PackingList): the receiver
+-- locations whose merchandise is still to be received (recibida 0), with whether the location is a yard or a warehouse
+-- (none kept: a warehouse); none when the document has no packing list lines
+CREATE OR REPLACE PROCEDURE ST_ConsultarUbicacionesDestinoXDocumentoTransporte(IN idDocumentoTransporte INT, IN culture VARCHAR(10),
+  IN recibida TINYINT)
+BEGIN
+  SELECT u.IdUbicacion, l.NumeroUbicacion, l.Descripcion, 0 AS YMS, 1 AS WMS
+  FROM ST_UbicacionesXDocumentoTransporte u LEFT JOIN GT_UBICACIONES l ON l.IdUbicacion = u.IdUbicacion
+  WHERE u.IdDocumentoTransporte = idDocumentoTransporte AND u.Tipo = 'R' AND COALESCE(recibida, 0) = 0
+    AND EXISTS (SELECT 1 FROM ST_PackingList p JOIN ST_PackingListDetail d ON d.IdPackingList = p.IdPackingList
+                WHERE p.IdTransportDocument = idDocumentoTransporte);
+END //
+
+-- clsDocumentoTransporte.Consultar(id) (opening a document in PackingList): the document, its shippers, its receivers (in
+-- the columns of the form's location grids) and its final location
+CREATE OR REPLACE PROCEDURE ST_ConsultarDocumentoTransporteXId(IN IdDocumentoTransporte INT, IN culture VARCHAR(10))
+BEGIN
+  SELECT d.IdDocumentoTransporte, d.Guia1, d.Guia2, d.Guia3, COALESCE(d.TipoOperacion, 1) AS TipoOperacion, d.IdTransportista,
+         '' AS Preembarcador, '' AS LugarEntrega, '' AS LugarRecepcion, '' AS Notificar1, '' AS Notificar2, '' AS NumeroOriginal,
+         '' AS DatosEmbarque, NULL AS IdRutaLogistica, NULL AS FechaRTA, d.FechaSalida, DATE_FORMAT(d.FechaSalida, '%H') AS HoraS,
+         DATE_FORMAT(d.FechaSalida, '%i') AS MinutoS, d.FechaETA, d.Activo, d.IdMoneda, NULL AS IdPatenteExpo, NULL AS IdPatenteImpo,
+         NULL AS IdAduanaExpo, NULL AS ContactoEmbarcador, NULL AS ContactoReceptor
+  FROM ST_DocumentoTransporte d WHERE d.IdDocumentoTransporte = IdDocumentoTransporte;
+  SELECT e.NumeroEntidad, e.Tipo AS TipoEntidad, e.RazonSocial, l.NumeroUbicacion, l.Descripcion, l.Domicilio, NULL AS CP, l.Ciudad,
+         l.Estado, NULL AS Pais, u.IdEntidad, u.IdUbicacion
+  FROM ST_UbicacionesXDocumentoTransporte u JOIN GT_ENTIDADES e ON e.IdEntidad = u.IdEntidad LEFT JOIN GT_UBICACIONES l ON l.IdUbicacion = u.IdUbicacion
+  WHERE u.IdDocumentoTransporte = IdDocumentoTransporte AND u.Tipo = 'E';
+  SELECT e.NumeroEntidad, e.Tipo AS TipoEntidad, e.RazonSocial, l.NumeroUbicacion, l.Descripcion, l.Domicilio, NULL AS CP, l.Ciudad,
+         l.Estado, NULL AS Pais, u.IdEntidad, u.IdUbicacion
+  FROM ST_UbicacionesXDocumentoTransporte u JOIN GT_ENTIDADES e ON e.IdEntidad = u.IdEntidad LEFT JOIN GT_UBICACIONES l ON l.IdUbicacion = u.IdUbicacion
+  WHERE u.IdDocumentoTransporte = IdDocumentoTransporte AND u.Tipo = 'R';
+  SELECT '' AS NumeroEntidad, '' AS TipoEntidad, '' AS RazonSocial, '' AS NumeroUbicacion, '' AS Descripcion, '' AS Domicilio, '' AS CP,
+         '' AS Ciudad, '' AS Estado, '' AS Pais, 0 AS IdEntidad, 0 AS IdUbicacion FROM DUAL WHERE 1 = 0;
+END //
+
+-- clsDocumentoTransporte.ConsultarFacturasXLigar: the invoices of the shippers' and receivers' entities that can be
+-- loaded (none kept yet: empty, in the combo's columns)
+CREATE OR REPLACE PROCEDURE ST_ConsultarFacturasXLigar(IN proveedores VARCHAR(2000), IN clientes VARCHAR(2000), IN TipoOperacion INT)
+BEGIN
+  SELECT 0 AS IdFactura, '' AS NumeroFactura FROM DUAL WHERE 1 = 0;
+END //
+
+-- clsDocumentoTransporte.ConsultarCargosXDocumento: the document's extra charges (none kept: empty)
+CREATE OR REPLACE PROCEDURE ST_ConsultarCargosXDocumento(IN IdDocumento INT, IN culture VARCHAR(10), IN Perfil CHAR(1))
+BEGIN
+  SELECT 0 AS IdCargoXDocumento FROM DUAL WHERE 1 = 0;
+END //
+
+-- clsDocumentoTransporte.ConsultarDocumentoTransporteRutaAceptada
+CREATE OR REPLACE PROCEDURE ST_ConsultarDocumentoTransporteRutaAceptada(IN IdDocumentoTransporte INT)
+BEGIN
+  SELECT COALESCE(d.RutaAceptada, 0) AS RutaAceptada FROM ST_DocumentoTransporte d WHERE d.IdDocumentoTransporte = IdDocumentoTransporte;
+END //
+-- clsDocumentoTransporte.IsTransportDocumentRelatedToSCMInvoice: the service invoice lines that bill the document (none kept)
+CREATE OR REPLACE PROCEDURE ST_ConsultarRelDetalleFacturaServicioDocumento(IN idDocumentoTransporte INT)
+BEGIN
+  SELECT 0 AS IdDetalleFactura FROM DUAL WHERE 1 = 0;
 END //
 DELIMITER ;
