@@ -165,3 +165,63 @@ CREATE TABLE IF NOT EXISTS ST_WMSLocation (
 );
 INSERT IGNORE INTO ST_WMSLocation (IdWMSLocation, IdLocation, Code, Description, IdStatusWMS, Predeterminado, Rejected) VALUES
   (11701, 11702, 'R01-N1', 'Rack 1 nivel 1', 1, 1, 0), (11702, 11702, 'REJ-01', 'Rechazos', 2, 0, 1);
+
+-- Merchandise received into a warehouse reception (Pop_SearchReceptionMerchandise): a packing list line reaching its
+-- receiver location is pending until a reception takes it in; what the reception typed for it (tracking and control
+-- numbers, packages, weight, origin) stays on the line
+ALTER TABLE ST_PackingListDetail ADD COLUMN IF NOT EXISTS Recibida TINYINT(1) NOT NULL DEFAULT 0;
+ALTER TABLE ST_PackingListDetail ADD COLUMN IF NOT EXISTS DateRTA DATETIME NULL;
+ALTER TABLE ST_PackingListDetail ADD COLUMN IF NOT EXISTS TrackingNumber VARCHAR(50) NULL;
+ALTER TABLE ST_PackingListDetail ADD COLUMN IF NOT EXISTS ControlNumber VARCHAR(50) NULL;
+ALTER TABLE ST_PackingListDetail ADD COLUMN IF NOT EXISTS PackagesQuantity INT NULL;
+ALTER TABLE ST_PackingListDetail ADD COLUMN IF NOT EXISTS GrossWeight DECIMAL(18,4) NULL;
+ALTER TABLE ST_PackingListDetail ADD COLUMN IF NOT EXISTS PackagePercentWeight DECIMAL(18,4) NULL;
+ALTER TABLE ST_PackingListDetail ADD COLUMN IF NOT EXISTS IdPackageType INT NULL;
+ALTER TABLE ST_PackingListDetail ADD COLUMN IF NOT EXISTS CountryOfOrigin INT NULL;
+-- The lines of a warehouse reception (ReceptionDetailDAL): the packing list line received, its quantity, the storehouse
+-- and status it came in with, and the storage place (ST_WMSLocation) it is placed at or relocated to
+CREATE TABLE IF NOT EXISTS ReceptionDetail (
+  IdReceptionDetail INT NOT NULL AUTO_INCREMENT PRIMARY KEY,
+  IdReception INT NOT NULL,
+  IdPackingListDetail INT NOT NULL,
+  QuantityCUM DECIMAL(18,4) NOT NULL DEFAULT 0,
+  Difference DECIMAL(18,4) NOT NULL DEFAULT 0,
+  QuantityWithoutStorage DECIMAL(18,4) NOT NULL DEFAULT 0,
+  IdStatusWMS INT NULL,
+  IdStorehouse INT NULL,
+  IdYMSLocation INT NULL,
+  IdWMSLocation INT NULL,
+  Inspection TINYINT(1) NOT NULL DEFAULT 0,
+  WithoutInspection TINYINT(1) NOT NULL DEFAULT 0,
+  WithoutPackage TINYINT(1) NOT NULL DEFAULT 1
+);
+-- The packages of a transport document (BLPackageDAL): none are seeded, the seeded merchandise comes as packing list lines
+CREATE TABLE IF NOT EXISTS ST_BLPackage (
+  IdBLPackage INT NOT NULL AUTO_INCREMENT PRIMARY KEY,
+  IdPackingList INT NOT NULL,
+  IdPackageType INT NULL,
+  PackageQuantity DECIMAL(18,4) NOT NULL DEFAULT 0,
+  IdYMSLocation INT NULL,
+  InEquipment TINYINT(1) NOT NULL DEFAULT 0,
+  IdReception INT NULL
+);
+-- Two storehouses of ALM01, and a packing list (BL-11701 to ALM01) of the seeded invoice AN-1911 with two lines pending
+INSERT IGNORE INTO ST_Storehouse (IdStorehouse, IdLocation, StorehouseName, IdStatusWMS, IsDefault) VALUES
+  (11701, 11702, 'Materia prima', 1, 1), (11702, 11702, 'Refacciones', 1, 0);
+INSERT IGNORE INTO ST_DocumentoTransporte (IdDocumentoTransporte, IdCompania, Guia1, TipoTransporte) VALUES
+  (11701, 1, 'BL-11701', 'Terrestre');
+INSERT IGNORE INTO ST_UbicacionesXDocumentoTransporte (IdDocumentoTransporte, Tipo, IdEntidad, IdUbicacion) VALUES
+  (11701, 'E', 9001, 9001), (11701, 'R', 1, 11702);
+INSERT IGNORE INTO ST_PackingList (IdPackingList, IdCompany, IdTransportDocument, PackingListNumber, IdEquipmentType, EquipmentNumber) VALUES
+  (11701, 1, 11701, 'PL-11701', 10312, 'CAJA-53-117');
+INSERT IGNORE INTO ST_PackingListDetail (IdPackingListDetail, IdPackingList, IdDetalleFactura, IdPart, Quantity, QtyWhitoutPackage) VALUES
+  (11701, 11701, 1911, 901, 20, 20), (11702, 11701, 1912, 902, 10, 10);
+-- Whether the company's receptions, relocations and withdrawals change the inventory (SettingsDAL.SelectInventoryModificationFlag)
+ALTER TABLE Settings ADD COLUMN IF NOT EXISTS AlterInventory TINYINT(1) NOT NULL DEFAULT 1;
+-- The stock an inventory row had after each warehouse movement (InventoryHistoricalMovementDAL)
+CREATE TABLE IF NOT EXISTS ST_InventoryHistoricalMovement (
+  IdInventoryHistoricalMovement INT NOT NULL AUTO_INCREMENT PRIMARY KEY,
+  IdInventory INT NOT NULL,
+  Stock DECIMAL(18,5) NOT NULL DEFAULT 0,
+  Date DATETIME NOT NULL
+);

@@ -53,7 +53,7 @@
     <asp:Label ID="lblReceive" runat="server" />
     <asp:Label ID="lblLogin" runat="server" />
     <asp:Label ID="lblStatus" runat="server" />
-    <asp:UpdatePanel ID="udpCriticalStatus" runat="server"><ContentTemplate></ContentTemplate></asp:UpdatePanel>
+    <asp:UpdatePanel ID="udpCriticalStatus" runat="server" UpdateMode="Conditional"><ContentTemplate></ContentTemplate></asp:UpdatePanel>
     <asp:Label ID="lblCritical" runat="server" />
     <asp:Label ID="lblCurrentDate" runat="server" />
     <asp:TextBox ID="txtCurrentDate" runat="server" />
@@ -70,7 +70,7 @@
     <asp:Button ID="btnApply" runat="server" OnClick="btnApply_Click" />
     <asp:Button ID="btnSearch" runat="server" OnClick="btnSearch_Click" />
     <asp:Button ID="btnSearchInOrders" runat="server" OnClick="btnSearchInOrders_Click" />
-    <asp:UpdatePanel ID="udpReception" runat="server"><ContentTemplate></ContentTemplate></asp:UpdatePanel>
+    <asp:UpdatePanel ID="udpReception" runat="server" UpdateMode="Conditional"><ContentTemplate></ContentTemplate></asp:UpdatePanel>
     <div id="divWRP" runat="server"></div>
     <asp:Label ID="lblReceivedTitle" runat="server" />
     <asp:Label ID="lblCounter1" runat="server" />
@@ -81,7 +81,8 @@
     </asp:GridView>
     <asp:GridView ID="grdReceived" runat="server" AutoGenerateColumns="false" OnRowDataBound="grdReceived_RowDataBound" OnPreRender="grdReceived_PreRender"  DataKeyNames="IdException">
       <Columns>
-        <asp:TemplateField><ItemTemplate><asp:Label ID="lblIdReceptionDetail" runat="server" Text='<%# Eval("IdReceptionDetail") %>' /><asp:Label ID="lblIdPackingListDetail" runat="server" /><asp:Label ID="lblPackage" runat="server" /><asp:Label ID="lblCountryOfOrigin" runat="server" /><asp:Label ID="lblTrackingNumber" runat="server" /><asp:Label ID="lblControlNumber" runat="server" /><asp:Label ID="lblBundle" runat="server" /><asp:Label ID="lblWeight" runat="server" /><asp:CheckBox ID="chkReceivedDelete" runat="server" /><asp:LinkButton ID="lbRejection" runat="server" /></ItemTemplate></asp:TemplateField>
+        <asp:TemplateField />
+        <asp:TemplateField><ItemTemplate><asp:Label ID="lblIdReceptionDetail" runat="server" Text='<%# Eval("IdReceptionDetail") %>' /><asp:Label ID="lblIdPackingListDetail" runat="server" Text='<%# Eval("IdPackingListDetail") %>' /><asp:Label ID="lblIdInvoice" runat="server" Text='<%# Eval("IdInvoice") %>' /><uc:ManualException ID="btnExceptionDetail" runat="server" /><asp:Button ID="btnPendingJustification" runat="server" Visible="false" /><asp:Label ID="lblPackage" runat="server" /><asp:Label ID="lblCountryOfOrigin" runat="server" /><asp:Label ID="lblTrackingNumber" runat="server" /><asp:Label ID="lblControlNumber" runat="server" /><asp:Label ID="lblBundle" runat="server" /><asp:Label ID="lblWeight" runat="server" /><asp:CheckBox ID="chkReceivedDelete" runat="server" /><asp:LinkButton ID="lbRejection" runat="server" /></ItemTemplate></asp:TemplateField>
         <asp:TemplateField />
         <asp:TemplateField />
         <asp:TemplateField />
@@ -92,18 +93,17 @@
         <asp:TemplateField />
         <asp:TemplateField />
         <asp:TemplateField />
+        <asp:BoundField DataField="SupplierCustomer" />
         <asp:TemplateField />
         <asp:TemplateField />
+        <asp:BoundField DataField="InvoiceNumber" />
+        <asp:BoundField DataField="PartModelNumber" />
+        <asp:BoundField DataField="PartModelDescription" />
         <asp:TemplateField />
         <asp:TemplateField />
-        <asp:TemplateField />
-        <asp:TemplateField />
-        <asp:TemplateField />
-        <asp:TemplateField />
-        <asp:TemplateField />
-        <asp:TemplateField />
-        <asp:TemplateField />
-        <asp:TemplateField />
+        <asp:BoundField DataField="QuantityCUM" />
+        <asp:BoundField DataField="Difference" />
+        <asp:BoundField DataField="StorehouseName" />
         <asp:TemplateField />
         <asp:TemplateField />
         <asp:TemplateField />
@@ -124,8 +124,8 @@
     </asp:GridView>
     <asp:GridView ID="grdReceivedPackage" runat="server" AutoGenerateColumns="false" OnRowDataBound="grdReceivedPackage_RowDataBound" OnPreRender="grdReceivedPackage_PreRender">
       <Columns>
-        <asp:TemplateField><ItemTemplate><asp:Label ID="lblIdBLPackage" runat="server" Text='<%# Eval("IdBLPackage") %>' /><asp:Label ID="lblIdYMSLocation" runat="server" /><asp:Label ID="lblInEquipment" runat="server" /><asp:TextBox ID="txtNumber" runat="server" /><asp:TextBox ID="txtSerialNumber" runat="server" /><asp:CheckBox ID="ckbDelete" runat="server" /></ItemTemplate></asp:TemplateField>
         <asp:TemplateField />
+        <asp:TemplateField><ItemTemplate><asp:Label ID="lblIdBLPackage" runat="server" Text='<%# Eval("IdBLPackage") %>' /><asp:Label ID="lblIdYMSLocation" runat="server" /><asp:Label ID="lblInEquipment" runat="server" /><asp:TextBox ID="txtNumber" runat="server" /><asp:TextBox ID="txtSerialNumber" runat="server" /><asp:CheckBox ID="ckbDelete" runat="server" /></ItemTemplate></asp:TemplateField>
         <asp:TemplateField />
         <asp:TemplateField />
         <asp:TemplateField />
