@@ -33,7 +33,7 @@ namespace SupplyTrack.Objects
         public bool LORMETOComplete { get; set; }
         public IList<SupplyTrack.Objects.LORMETO> LstLORMETO { get; set; }
         public IList<SupplyTrack.Objects.Pedimento> LstPedimento { get; set; }
-        public IList<SupplyTrack.Objects.RelPackageIdentifierSerialNumber> LstRPISerialNumber { get; set; }
+        public IList<SupplyTrack.Objects.RelPackageIdentifierSerialNumber> LstRPISerialNumber { get; set; } = new List<SupplyTrack.Objects.RelPackageIdentifierSerialNumber>();
         public int NumberOfPackages { get; set; }
         public string OrderNumber { get; set; }
         public decimal PackedQuantity { get; set; }

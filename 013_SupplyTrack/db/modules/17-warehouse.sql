@@ -164,7 +164,8 @@ CREATE TABLE IF NOT EXISTS ST_WMSLocation (
   Rejected TINYINT(1) NOT NULL DEFAULT 0
 );
 INSERT IGNORE INTO ST_WMSLocation (IdWMSLocation, IdLocation, Code, Description, IdStatusWMS, Predeterminado, Rejected) VALUES
-  (11701, 11702, 'R01-N1', 'Rack 1 nivel 1', 1, 1, 0), (11702, 11702, 'REJ-01', 'Rechazos', 2, 0, 1);
+  (11701, 11702, 'R01-N1', 'Rack 1 nivel 1', 1, 1, 0), (11702, 11702, 'REJ-01', 'Rechazos', 2, 0, 1),
+  (11703, 11702, 'R01-N2', 'Rack 1 nivel 2', 1, 0, 0);
 
 -- Merchandise received into a warehouse reception (Pop_SearchReceptionMerchandise): a packing list line reaching its
 -- receiver location is pending until a reception takes it in; what the reception typed for it (tracking and control
@@ -178,8 +179,8 @@ ALTER TABLE ST_PackingListDetail ADD COLUMN IF NOT EXISTS GrossWeight DECIMAL(18
 ALTER TABLE ST_PackingListDetail ADD COLUMN IF NOT EXISTS PackagePercentWeight DECIMAL(18,4) NULL;
 ALTER TABLE ST_PackingListDetail ADD COLUMN IF NOT EXISTS IdPackageType INT NULL;
 ALTER TABLE ST_PackingListDetail ADD COLUMN IF NOT EXISTS CountryOfOrigin INT NULL;
--- The lines of a warehouse reception (ReceptionDetailDAL): the packing list line received, its quantity, the storehouse
--- and status it came in with, and the storage place (ST_WMSLocation) it is placed at or relocated to
+-- The lines of a warehouse reception (ReceptionDetailDAL): the packing list line received, its quantity (and the part of it
+-- not placed yet), the storehouse and status it came in with
 CREATE TABLE IF NOT EXISTS ReceptionDetail (
   IdReceptionDetail INT NOT NULL AUTO_INCREMENT PRIMARY KEY,
   IdReception INT NOT NULL,
@@ -190,7 +191,6 @@ CREATE TABLE IF NOT EXISTS ReceptionDetail (
   IdStatusWMS INT NULL,
   IdStorehouse INT NULL,
   IdYMSLocation INT NULL,
-  IdWMSLocation INT NULL,
   Inspection TINYINT(1) NOT NULL DEFAULT 0,
   WithoutInspection TINYINT(1) NOT NULL DEFAULT 0,
   WithoutPackage TINYINT(1) NOT NULL DEFAULT 1
@@ -224,4 +224,21 @@ CREATE TABLE IF NOT EXISTS ST_InventoryHistoricalMovement (
   IdInventory INT NOT NULL,
   Stock DECIMAL(18,5) NOT NULL DEFAULT 0,
   Date DATETIME NOT NULL
+);
+-- Merchandise placed at a storage place (StorageWMSDAL, Pag_WMSRelocation): a quantity of a reception line put at a
+-- place of the warehouse, what of it is still there (InStock), and the storage it was moved from (IdStorageWMSP)
+CREATE TABLE IF NOT EXISTS ST_StorageWMS (
+  IdStorageWMS INT NOT NULL AUTO_INCREMENT PRIMARY KEY,
+  IdStorageWMSP INT NULL,
+  IdReceptionDetail INT NULL,
+  IdPackingListDetail INT NULL,
+  IdBLPackage INT NULL,
+  IdPackageIdentifier INT NULL,
+  IdLocation INT NOT NULL,
+  IdWMSLocation INT NOT NULL,
+  IdStatusWMS INT NULL,
+  Quantity DECIMAL(18,4) NOT NULL DEFAULT 0,
+  InStock DECIMAL(18,4) NOT NULL DEFAULT 0,
+  Date DATETIME NULL,
+  Login VARCHAR(50) NULL
 );

@@ -51,9 +51,9 @@
     <asp:Label ID="lblCityZipCode" runat="server" />
     <asp:Label ID="lbl_CityZipCode" runat="server" />
     <asp:Label ID="lblGoods" runat="server" />
-    <asp:RadioButton ID="rbAll" runat="server" />
-    <asp:RadioButton ID="rbAssigned" runat="server" />
-    <asp:RadioButton ID="rbWithoutAssign" runat="server" />
+    <asp:RadioButton ID="rbAll" runat="server" GroupName="rbGoods" Checked="true" />
+    <asp:RadioButton ID="rbAssigned" runat="server" GroupName="rbGoods" />
+    <asp:RadioButton ID="rbWithoutAssign" runat="server" GroupName="rbGoods" />
     <asp:Label ID="lblEstate" runat="server" />
     <asp:Label ID="lbl_Estate" runat="server" />
     <asp:Label ID="lblCountry" runat="server" />
@@ -83,24 +83,24 @@
         <asp:TemplateField />
       </Columns>
     </asp:GridView>
-    <asp:GridView ID="grdChangeWithoutPackageContent" runat="server" AutoGenerateColumns="false">
+    <asp:GridView ID="grdChangeWithoutPackageContent" runat="server" AutoGenerateColumns="false" OnRowDataBound="grdChangeWithoutPackage_RowDataBound">
       <Columns>
-        <asp:TemplateField><ItemTemplate><asp:CheckBox ID="cbAsign" runat="server" /><asp:TextBox ID="txtQuantity" runat="server" /><asp:Label ID="lblIdReceptionDetail" runat="server" /><asp:Label ID="lblIdStorageWMS" runat="server" /><asp:HiddenField ID="hdnWMSLocation" runat="server" /><asp:Label ID="lblIdParte" runat="server" /><asp:Label ID="lblIdBLPackage" runat="server" /><asp:Label ID="lblIdWMSLocation" runat="server" /><asp:Label ID="lblIdYMSLocation" runat="server" /><asp:Label ID="lblInEquipment" runat="server" /><asp:Label ID="lblIdStatusWMS" runat="server" /><asp:Label ID="lblIdReception" runat="server" /><asp:Label ID="lblIdPackageIdentifier" runat="server" /><asp:CheckBox ID="ckbUnpack" runat="server" /><asp:HiddenField ID="hdnWMSLocationAll" runat="server" /><asp:TextBox ID="txtWMSLocationAll" runat="server" /><asp:CheckBox ID="ckbUnpackAll" runat="server" /><asp:TextBox ID="txtWMSLocation" runat="server" /><asp:Label ID="lblLORMETOComplete" runat="server" /><asp:Label ID="lblReceptionNumber" runat="server" /><asp:Button ID="btnFilter" runat="server" /><asp:Button ID="btnUnpack" runat="server" /><asp:Button ID="btnStorageIdentifier" runat="server" /><asp:Panel ID="pnlData" runat="server" /><asp:Button ID="btnSee" runat="server" /><asp:Panel ID="pnlIdentifier" runat="server" /><asp:TextBox ID="txtNumber" runat="server" /><asp:TextBox ID="txtSerialNumber" runat="server" /></ItemTemplate></asp:TemplateField>
+        <asp:TemplateField><HeaderTemplate><asp:TreeView ID="tvWMSLocationAll" runat="server" /><asp:HiddenField ID="hdnWMSLocationAll" runat="server" /><asp:TextBox ID="txtWMSLocationAll" runat="server" /></HeaderTemplate><ItemTemplate><asp:CheckBox ID="cbAsign" runat="server" /><asp:TextBox ID="txtQuantity" runat="server" /><asp:Label ID="lblIdReceptionDetail" runat="server" Text='<%# Eval("IdReceptionDetail") %>' /><asp:Label ID="lblIdStorageWMS" runat="server" Text='<%# Eval("IdStorageWMS") %>' /><asp:HiddenField ID="hdnWMSLocation" runat="server" /><asp:Label ID="lblIdParte" runat="server" Text='<%# Eval("IdPart") %>' /><asp:Label ID="lblIdBLPackage" runat="server" /><asp:Label ID="lblIdWMSLocation" runat="server" /><asp:Label ID="lblIdYMSLocation" runat="server" /><asp:Label ID="lblInEquipment" runat="server" /><asp:Label ID="lblIdStatusWMS" runat="server" /><asp:Label ID="lblIdReception" runat="server" /><asp:Label ID="lblIdPackageIdentifier" runat="server" /><asp:CheckBox ID="ckbUnpack" runat="server" /><asp:HiddenField ID="hdnWMSLocationAll" runat="server" /><asp:TextBox ID="txtWMSLocationAll" runat="server" /><asp:CheckBox ID="ckbUnpackAll" runat="server" /><asp:TextBox ID="txtWMSLocation" runat="server" /><asp:Label ID="lblLORMETOComplete" runat="server" /><asp:Label ID="lblReceptionNumber" runat="server" /><asp:Button ID="btnFilter" runat="server" /><asp:Button ID="btnUnpack" runat="server" /><asp:Button ID="btnStorageIdentifier" runat="server" /><asp:Panel ID="pnlData" runat="server" /><asp:Button ID="btnSee" runat="server" /><asp:Panel ID="pnlIdentifier" runat="server" /><asp:TextBox ID="txtNumber" runat="server" /><asp:TextBox ID="txtSerialNumber" runat="server" /><asp:TreeView ID="tvWMSLocation" runat="server" /></ItemTemplate></asp:TemplateField>
+        <asp:TemplateField />
+        <asp:BoundField DataField="SupplierCustomer" />
         <asp:TemplateField />
         <asp:TemplateField />
         <asp:TemplateField />
+        <asp:BoundField DataField="InvoiceNumber" />
+        <asp:TemplateField />
+        <asp:BoundField DataField="PartModelNumber" />
+        <asp:BoundField DataField="PartModelDescription" />
+        <asp:BoundField DataField="ReceivedQuantity" />
         <asp:TemplateField />
         <asp:TemplateField />
+        <asp:BoundField DataField="StorehouseName" />
         <asp:TemplateField />
-        <asp:TemplateField />
-        <asp:TemplateField />
-        <asp:TemplateField />
-        <asp:TemplateField />
-        <asp:TemplateField />
-        <asp:TemplateField />
-        <asp:TemplateField />
-        <asp:TemplateField />
-        <asp:TemplateField />
+        <asp:BoundField DataField="IdWMSLocation" />
         <asp:TemplateField />
         <asp:TemplateField />
       </Columns>
