@@ -1,8 +1,10 @@
 // Module 17 (warehouse and yard, WMS and YMS) through the running site: a yard reception typed into
 // Pag_AddYMSReception at the yard location PATIO01 (11701) is stored with its transport and found by its receiver in
 // Pag_SearchYMSReception; a warehouse reception opened in Pag_WMSReception at ALM01 (11702) is stored, and the same
-// number again at that location gets the page's own message.
+// number again at that location gets the page's own message; the pending packing list line of MP-902 is received into
+// a reception (Pop_SearchReceptionMerchandise), placed at R01-N1 and part of it relocated to R01-N2 (Pag_WMSRelocation).
 using System.Collections.Generic;
+using System.Text.RegularExpressions;
 using MySqlConnector;
 using SupplyTrack.Tests.Start;
 using Xunit;
@@ -62,6 +64,37 @@ namespace SupplyTrack.Tests.Modules
             c.Post(new Dictionary<string, string> { { "txtReceptionNumber", "REC-T17" }, { "btnApply", "Apply" } });
             Assert.Contains("WMS reception number already exists", c.Html);
             Assert.Equal(1L, System.Convert.ToInt64(Scalar("SELECT COUNT(*) FROM Reception WHERE Number = 'REC-T17'")));
+        }
+
+        [Fact]
+        public void MerchandiseIsReceivedPlacedAndRelocated()
+        {
+            Scalar("DELETE FROM ST_StorageWMS WHERE IdPackingListDetail = 11702; DELETE FROM ReceptionDetail WHERE IdPackingListDetail = 11702;"
+                + " UPDATE ST_PackingListDetail SET Recibida = 0 WHERE IdPackingListDetail = 11702; DELETE FROM Reception WHERE Number = 'REC-T17B'");
+            var c = new SiteClient(site);
+            c.Get("/WEB/Forms/Pag_WMSReception.aspx?TipoOperacion=1&idLocation=11702");
+            c.Post(new Dictionary<string, string> { { "txtReceptionNumber", "REC-T17B" }, { "btnApply", "Apply" } });
+            object id = Scalar("SELECT IdReception FROM Reception WHERE Number = 'REC-T17B'");
+
+            var p = new SiteClient(site);
+            p.Get("/WEB/Forms/Pop_SearchReceptionMerchandise.aspx?controlClientId=btnReload&idWMSReception=" + id + "&idLocation=11702&idCurrentInvoice=-2147483648");
+            p.Post(new Dictionary<string, string> { { "btnSearch", "Search" } });
+            string row = "ctl00$ContentPlaceHolder1$grdTransit$" + Regex.Match(p.Html, "grdTransit_(ctl\\d+)_lblIdPackingListDetail[^\"]*\">11702<").Groups[1].Value + "$";
+            p.Post(new Dictionary<string, string> { { row + "chkReceive", "on" }, { row + "txtReceivedQuantity", "10" }, { row + "ddlStorehouse", "11702" }, { "btnApply", "Receive" } });
+            Assert.Equal(10m, Scalar("SELECT QuantityCUM FROM ReceptionDetail WHERE IdPackingListDetail = 11702 AND IdStorehouse = 11702 AND IdReception = " + id));
+            c.Post(new Dictionary<string, string> { { "btnReload", "Reload" } });
+            Assert.Contains("MP-902", c.Html);
+
+            var r = new SiteClient(site);
+            string line = "ctl00$ContentPlaceHolder1$grdChangeWithoutPackageContent$ctl02$";
+            r.Get("/WEB/Forms/Pag_WMSRelocation.aspx?idLocation=11702&idWMSReception=" + id);
+            r.Post(new Dictionary<string, string> { { "rbGoods", "rbWithoutAssign" }, { "btnSearch", "Search" } });
+            r.Post(new Dictionary<string, string> { { line + "cbAsign", "on" }, { line + "txtQuantity", "10" }, { line + "hdnWMSLocation", "11701" }, { "btnApply", "Apply" } });
+            r.Post(new Dictionary<string, string> { { "rbGoods", "rbAssigned" }, { "btnSearch", "Search" } });
+            r.Post(new Dictionary<string, string> { { line + "cbAsign", "on" }, { line + "txtQuantity", "4" }, { line + "hdnWMSLocation", "11703" }, { "btnApply", "Apply" } });
+            Assert.Equal(6m, Scalar("SELECT SUM(InStock) FROM ST_StorageWMS WHERE IdPackingListDetail = 11702 AND IdWMSLocation = 11701"));
+            Assert.Equal(4m, Scalar("SELECT SUM(InStock) FROM ST_StorageWMS WHERE IdPackingListDetail = 11702 AND IdWMSLocation = 11703"));
+            Assert.Contains("4.0000", r.Html);
         }
     }
 }
