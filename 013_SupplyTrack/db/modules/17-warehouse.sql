@@ -242,3 +242,12 @@ CREATE TABLE IF NOT EXISTS ST_StorageWMS (
   Date DATETIME NULL,
   Login VARCHAR(50) NULL
 );
+-- The placed merchandise a withdrawal line took (RelWWithdrawalDetailReceptionDetailDAL): the reception line, the storage
+-- it came from and how much
+CREATE TABLE IF NOT EXISTS ST_RelWWithdrawalDetailReceptionDetail (
+  IdRelWWithdrawalDetailReceptionDetail INT NOT NULL AUTO_INCREMENT PRIMARY KEY,
+  IdWWithdrawalDetail INT NOT NULL,
+  IdReceptionDetail INT NOT NULL,
+  IdStorageWMS INT NULL,
+  Quantity DECIMAL(18,4) NOT NULL DEFAULT 0
+);

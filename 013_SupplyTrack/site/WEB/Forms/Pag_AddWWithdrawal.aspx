@@ -84,13 +84,13 @@
     <table id="SecondTable" runat="server"><tr><td></td></tr></table>
     <asp:GridView ID="grdDetailsGroup" runat="server" AutoGenerateColumns="false" OnRowDataBound="grdDetailsGroup_RowDataBound" OnDataBound="grdDetailsGroup_DataBound" OnPreRender="grdDetailsGroup_PreRender">
       <Columns>
-        <asp:TemplateField><ItemTemplate><asp:CheckBox ID="chkDelete" runat="server" /><asp:Button ID="btnSeeDetails" runat="server" /><asp:Label ID="lblContentComments" runat="server" /><asp:Label ID="lblComments" runat="server" /><asp:Button ID="btnComments" runat="server" /><asp:Panel ID="pnlComments" runat="server" /><asp:Label ID="lblPendingQuantity" runat="server" /><asp:Label ID="lblRequiredQuantity" runat="server" /><asp:TextBox ID="txtRequiredQuantity" runat="server" /></ItemTemplate></asp:TemplateField>
+        <asp:BoundField DataField="IdPackinglist" />
+        <asp:BoundField DataField="EquipmentNumber" />
+        <asp:TemplateField><ItemTemplate><asp:GridView ID="grdDetails" runat="server" AutoGenerateColumns="false" DataSource='<%# Eval("LstWWithdrawalDetails") %>' OnRowDataBound="grdDetails_RowDataBound"><Columns><asp:BoundField DataField="Item" /><asp:BoundField DataField="PartModelNumber" /><asp:BoundField DataField="PartModelDescription" /><asp:BoundField DataField="SupplierCustomer" /><asp:BoundField DataField="RequiredQuantity" /><asp:BoundField DataField="ShippedQuantity" /><asp:TemplateField><ItemTemplate><asp:Label ID="lblPendingQuantity" runat="server" Text='<%# Eval("PendingQuantity") %>' /></ItemTemplate></asp:TemplateField></Columns></asp:GridView></ItemTemplate></asp:TemplateField>
+        <asp:TemplateField><ItemTemplate><asp:CheckBox ID="chkDelete" runat="server" /><asp:Button ID="btnSeeDetails" runat="server" /><asp:Label ID="lblContentComments" runat="server" /><asp:Label ID="lblComments" runat="server" /><asp:Button ID="btnComments" runat="server" /><asp:Panel ID="pnlComments" runat="server" /><asp:Label ID="lblPendingQuantity" runat="server" /><asp:Label ID="lblRequiredQuantity" runat="server" /><asp:TextBox ID="txtRequiredQuantity" runat="server" /><asp:GridView ID="grdDelete" runat="server" AutoGenerateColumns="false"><Columns><asp:TemplateField><ItemTemplate></ItemTemplate></asp:TemplateField></Columns></asp:GridView></ItemTemplate></asp:TemplateField>
         <asp:TemplateField />
-        <asp:TemplateField />
-        <asp:TemplateField />
-        <asp:TemplateField />
-        <asp:TemplateField />
-        <asp:TemplateField />
+        <asp:TemplateField><ItemTemplate><asp:GridView ID="grdSeeComments" runat="server" AutoGenerateColumns="false" OnRowDataBound="grdSeeComments_RowDataBound"><Columns><asp:TemplateField><ItemTemplate></ItemTemplate></asp:TemplateField></Columns></asp:GridView></ItemTemplate></asp:TemplateField>
+        <asp:TemplateField><ItemTemplate><asp:GridView ID="grdSee" runat="server" AutoGenerateColumns="false"><Columns><asp:TemplateField><ItemTemplate></ItemTemplate></asp:TemplateField></Columns></asp:GridView><asp:GridView ID="grdEditar" runat="server" AutoGenerateColumns="false" OnRowDataBound="grdEditar_RowDataBound"><Columns><asp:TemplateField><ItemTemplate></ItemTemplate></asp:TemplateField></Columns></asp:GridView></ItemTemplate></asp:TemplateField>
       </Columns>
     </asp:GridView>
     <asp:Button ID="btnDeleteDetail" runat="server" OnClick="btnDeleteDetail_Click" />

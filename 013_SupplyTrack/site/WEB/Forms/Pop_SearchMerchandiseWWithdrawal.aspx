@@ -69,16 +69,16 @@
     <table id="WithoutPackageTable" runat="server"><tr><td></td></tr></table>
     <asp:GridView ID="grdWithoutMerchandise" runat="server" AutoGenerateColumns="false" OnRowDataBound="grdWithoutMerchandise_RowDataBound" OnPageIndexChanging="grdWithoutMerchandise_PageIndexChanging">
       <Columns>
-        <asp:TemplateField><ItemTemplate><asp:Button ID="btnSee" runat="server" /><asp:Label ID="lblIdBLPackage" runat="server" /><asp:Label ID="lblIdReception" runat="server" /><asp:Label ID="lblIdWMSLocation" runat="server" /><asp:Label ID="lblIdStatusWMS" runat="server" /><asp:Button ID="btnFilter" runat="server" /><asp:Button ID="btnSeeOrders" runat="server" /><asp:Button ID="btnSeeRelease" runat="server" /><asp:Button ID="btnSeeInvoices" runat="server" /><asp:CheckBox ID="ckbAdd" runat="server" /><asp:TextBox ID="txtQuantity" runat="server" /><asp:Label ID="lblIdReceptionDetail" runat="server" /><asp:Label ID="lblIdStorageWMS" runat="server" /><asp:CheckBox ID="ckbSerialNumber" runat="server" /><asp:Label ID="lblIdSerialNumber" runat="server" /><asp:Label ID="lblIdYMSLocation" runat="server" /><asp:Label ID="lblInEquipment" runat="server" /><asp:CheckBox ID="ckbIdentifier" runat="server" /><asp:Label ID="lblIdPackageIdentifier" runat="server" /><asp:TextBox ID="txtNumberFilter" runat="server" /></ItemTemplate></asp:TemplateField>
+        <asp:TemplateField><ItemTemplate><asp:Button ID="btnSee" runat="server" /><asp:Label ID="lblIdBLPackage" runat="server" /><asp:Label ID="lblIdReception" runat="server" /><asp:Label ID="lblIdWMSLocation" runat="server" /><asp:Label ID="lblIdStatusWMS" runat="server" Text='<%# Eval("IdStatusWMS") %>' /><asp:Button ID="btnFilter" runat="server" /><asp:Button ID="btnSeeOrders" runat="server" /><asp:Button ID="btnSeeRelease" runat="server" /><asp:Button ID="btnSeeInvoices" runat="server" /><asp:CheckBox ID="ckbAdd" runat="server" /><asp:TextBox ID="txtQuantity" runat="server" /><asp:Label ID="lblIdReceptionDetail" runat="server" Text='<%# Eval("IdReceptionDetail") %>' /><asp:Label ID="lblIdStorageWMS" runat="server" Text='<%# Eval("IdStorageWMS") %>' /><asp:Label ID="lblIdYMSLocation" runat="server" /><asp:Label ID="lblInEquipment" runat="server" /><asp:CheckBox ID="ckbIdentifier" runat="server" /><asp:Label ID="lblIdPackageIdentifier" runat="server" /><asp:TextBox ID="txtNumberFilter" runat="server" /><asp:GridView ID="grdSerialNumbers" runat="server" AutoGenerateColumns="false" DataSource='<%# Eval("LstRPISerialNumber") %>' OnRowDataBound="grdSerialNumbers_RowDataBound"><Columns><asp:BoundField DataField="SerialNumber" /><asp:TemplateField><ItemTemplate><asp:CheckBox ID="ckbSerialNumber" runat="server" /><asp:Label ID="lblIdSerialNumber" runat="server" Text='<%# Eval("IdSerialNumber") %>' /></ItemTemplate></asp:TemplateField></Columns></asp:GridView></ItemTemplate></asp:TemplateField>
+        <asp:TemplateField />
+        <asp:BoundField DataField="SupplierCustomer" />
         <asp:TemplateField />
         <asp:TemplateField />
+        <asp:BoundField DataField="InvoiceNumber" />
+        <asp:BoundField DataField="PartModelNumber" />
+        <asp:BoundField DataField="PartModelDescription" />
         <asp:TemplateField />
-        <asp:TemplateField />
-        <asp:TemplateField />
-        <asp:TemplateField />
-        <asp:TemplateField />
-        <asp:TemplateField />
-        <asp:TemplateField />
+        <asp:BoundField DataField="ReceivedQuantity" />
         <asp:TemplateField />
         <asp:TemplateField />
         <asp:TemplateField />
