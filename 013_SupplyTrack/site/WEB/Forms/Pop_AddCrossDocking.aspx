@@ -7,13 +7,29 @@
     <asp:ScriptManager ID="ScriptManager1" runat="server" />
     <asp:UpdatePanel ID="udpCrossDocking" runat="server"><ContentTemplate></ContentTemplate></asp:UpdatePanel>
     <div id="lblTitulo" runat="server"></div>
-    <obougrid:Grid ID="grdCrossDocking" runat="server" OnRowDataBound="grdCrossDocking_RowDataBound" />
-    <obougrid:GridTemplate ID="AddTemplate" runat="server" />
-    <obougrid:GridTemplate ID="equipmentNumberTemplate" runat="server" />
+    <obougrid:Grid ID="grdCrossDocking" runat="server" AutoGenerateColumns="false" OnRowDataBound="grdCrossDocking_RowDataBound">
+      <Columns>
+        <obougrid:Column DataField="EquipmentNumber" />
+        <obougrid:Column DataField="EquipmentType" />
+        <obougrid:Column DataField="TrackingNumber" />
+        <obougrid:Column DataField="BlMaster" />
+        <obougrid:Column DataField="TransportSupplier" />
+        <obougrid:Column DataField="YMSLocation" />
+        <obougrid:Column DataField="Origin" />
+        <obougrid:Column DataField="Destination" />
+        <obougrid:Column DataField="Pedimento" />
+        <obougrid:Column DataField="NewEquipmentNumber"><TemplateSettings TemplateId="equipmentNumberTemplate" /></obougrid:Column>
+        <obougrid:Column DataField="IdPackingList"><TemplateSettings TemplateId="AddTemplate" /></obougrid:Column>
+      </Columns>
+      <Templates>
+        <obougrid:GridTemplate ID="equipmentNumberTemplate" runat="server"><Template><asp:TextBox ID="txtNewEquipmentNumber" runat="server" Text='<%# Container.Value %>' /><asp:DropDownList ID="ddlPaymentType" runat="server" /></Template></obougrid:GridTemplate>
+        <obougrid:GridTemplate ID="AddTemplate" runat="server"><Template><asp:CheckBox ID="ckbAdd" runat="server" /></Template></obougrid:GridTemplate>
+      </Templates>
+    </obougrid:Grid>
     <asp:Label ID="lblMessage" runat="server" />
     <asp:Label ID="lblDestiny" runat="server" />
     <webc:DropDownListEx ID="ddlDestiny" runat="server" />
-    <asp:CompareValidator ID="cvDestiny" runat="server" ControlToValidate="?" Operator="DataTypeCheck" Type="String" />
+    <asp:CompareValidator ID="cvDestiny" runat="server" ControlToValidate="ddlDestiny" Operator="NotEqual" ValueToCompare="-1" />
     <asp:Button ID="btnApply" runat="server" OnClick="btnApply_Click" />
     <ajax:ModalPopupExtender ID="ModalProgress" runat="server" />
     <asp:Panel ID="pnlPopup" runat="server" />
