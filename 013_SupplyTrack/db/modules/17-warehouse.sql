@@ -251,3 +251,33 @@ CREATE TABLE IF NOT EXISTS ST_RelWWithdrawalDetailReceptionDetail (
   IdStorageWMS INT NULL,
   Quantity DECIMAL(18,4) NOT NULL DEFAULT 0
 );
+-- Rejected merchandise (WMSRejectionDAL, Pop_WmsRejection): of a reception line put at a rejects place of the warehouse
+-- (Type W) or found on a production line (Type L, with its area, observation and the cost center, sub account and account
+-- it is charged to)
+CREATE TABLE IF NOT EXISTS ST_WMSRejection (
+  IdRejection INT NOT NULL AUTO_INCREMENT PRIMARY KEY,
+  IdCompany INT NOT NULL,
+  Type CHAR(1) NOT NULL,
+  IdPart INT NOT NULL,
+  IdOrder INT NULL,
+  Quantity DECIMAL(18,4) NOT NULL DEFAULT 0,
+  Date DATETIME NULL,
+  Login VARCHAR(50) NULL,
+  Comments VARCHAR(500) NULL,
+  Plant TINYINT(1) NOT NULL DEFAULT 0,
+  Returned TINYINT(1) NOT NULL DEFAULT 0,
+  IdWMSLocation INT NULL,
+  IdLine INT NULL,
+  IdLocal INT NULL,
+  IdObservation INT NULL,
+  IdCostCenter INT NULL,
+  IdSubAccount INT NULL,
+  IdAccount INT NULL
+);
+-- The areas where a line rejection is found (GT_CATALOGOS domain 11701) and its observations (domain 11702); an account
+-- and sub account of the cost center CC-PROD
+INSERT IGNORE INTO GT_CATALOGOS (IdCatalogo, IdDominio, Codigo, Nombre, Name) VALUES
+  (1170101, 11701, 'REC', 'Andén de recibo', 'Receiving dock'), (1170102, 11701, 'ENS', 'Ensamble', 'Assembly'),
+  (1170201, 11702, 'DAN', 'Material dañado', 'Damaged material'), (1170202, 11702, 'ESP', 'Fuera de especificación', 'Out of specification');
+INSERT IGNORE INTO LedgerAccount (IdLedgerAccount, IdCompany, Number) VALUES (11701, 1, '5101-001');
+INSERT IGNORE INTO SubLedgerAccount (IdSubLedgerAccount, IdLedgerAccount, IdCostCenter, IdCompany, Number) VALUES (11701, 11701, 11701, 1, '5101-001-01');

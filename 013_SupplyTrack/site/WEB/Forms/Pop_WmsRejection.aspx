@@ -19,26 +19,26 @@
     <asp:Label ID="lblDescription" runat="server" />
     <asp:Label ID="lblDescDesc" runat="server" />
     <asp:Label ID="lblLocationRej" runat="server" />
-    <asp:DropDownList ID="ddlLocation" runat="server" />
-    <asp:RadioButton ID="rbPlant" runat="server" />
-    <asp:RadioButton ID="rbReturn" runat="server" />
+    <asp:DropDownList ID="ddlLocation" runat="server" DataTextField="Code" DataValueField="IdWMSLocation" />
+    <asp:RadioButton ID="rbPlant" runat="server" OnCheckedChanged="rbPlantChanged" />
+    <asp:RadioButton ID="rbReturn" runat="server" OnCheckedChanged="rbReturnChanged" />
     <div id="dvLine" runat="server"></div>
     <asp:Label ID="lblLine" runat="server" />
-    <asp:DropDownList ID="ddlLine" runat="server" />
+    <asp:DropDownList ID="ddlLine" runat="server" DataTextField="Descripcion" DataValueField="Line" />
     <uc:SupplyTrackSearchLocation ID="CtrlSearchLocation" runat="server" />
     <asp:Label ID="lblLocal" runat="server" />
-    <asp:DropDownList ID="ddlLocal" runat="server" />
+    <asp:DropDownList ID="ddlLocal" runat="server" DataTextField="Descripcion" DataValueField="Local" />
     <asp:Label ID="lblOrder" runat="server" />
     <asp:TextBox ID="txtOrder" runat="server" />
     <asp:Label ID="lblObservations" runat="server" />
-    <asp:DropDownList ID="ddlObservations" runat="server" />
+    <asp:DropDownList ID="ddlObservations" runat="server" DataTextField="Descripcion" DataValueField="Observations" />
     <asp:UpdatePanel ID="UpdatePanel1" runat="server"><ContentTemplate></ContentTemplate></asp:UpdatePanel>
     <asp:Label ID="Label1" runat="server" />
-    <asp:DropDownList ID="ddlCostCenter" runat="server" AutoPostBack="true" OnSelectedIndexChanged="ddlCostCenter_Changed" />
+    <asp:DropDownList ID="ddlCostCenter" runat="server" AutoPostBack="true" OnSelectedIndexChanged="ddlCostCenter_Changed" DataTextField="Descripcion" DataValueField="IdCostCenter" />
     <asp:Label ID="Label2" runat="server" />
-    <asp:DropDownList ID="ddlSubAccount" runat="server" AutoPostBack="true" OnSelectedIndexChanged="ddlSubAccount_Changed" />
+    <asp:DropDownList ID="ddlSubAccount" runat="server" AutoPostBack="true" OnSelectedIndexChanged="ddlSubAccount_Changed" DataTextField="Descripcion" DataValueField="IdSubAccount" AppendDataBoundItems="true" />
     <asp:Label ID="Label3" runat="server" />
-    <asp:DropDownList ID="ddlAccount" runat="server" />
+    <asp:DropDownList ID="ddlAccount" runat="server" DataTextField="Descripcion" DataValueField="IdAccount" AppendDataBoundItems="true" />
     <div id="lblComments" runat="server"></div>
     <asp:TextBox ID="txtComment" runat="server" />
     <asp:Label ID="lblMessages" runat="server" />
