@@ -386,18 +386,6 @@ DELIMITER ;
 -- The packages of a packing list as BLPackageDAL keeps them: a group of like packages (a package type, how many, from a
 -- package setting) whose identifiers (ST_PackageIdentifier.IdBLPackage; IdIdentifierP the package holding it) each
 -- hold the parts of ST_PackageContent (Total: pieces in each package)
-CREATE TABLE IF NOT EXISTS ST_BLPackage (
-  IdBLPackage INT NOT NULL AUTO_INCREMENT PRIMARY KEY,
-  IdPackingList INT NOT NULL,
-  IdPackageSetting INT NULL,
-  IdPackageType INT NULL,
-  Quantity INT NOT NULL DEFAULT 1,
-  BulkQuantity INT NOT NULL DEFAULT 0,
-  Level INT NOT NULL DEFAULT 1,
-  GrossWeight DECIMAL(18,4) NOT NULL DEFAULT 0,
-  NetWeight DECIMAL(18,4) NOT NULL DEFAULT 0,
-  Active TINYINT(1) NOT NULL DEFAULT 1
-);
 CREATE TABLE IF NOT EXISTS ST_PackageContent (
   IdPackageContent INT NOT NULL AUTO_INCREMENT PRIMARY KEY,
   IdBLPackage INT NOT NULL,

@@ -188,15 +188,6 @@ CREATE TABLE IF NOT EXISTS ReceptionDetail (
   WithoutPackage TINYINT(1) NOT NULL DEFAULT 1
 );
 -- The packages of a transport document (BLPackageDAL): none are seeded, the seeded merchandise comes as packing list lines
-CREATE TABLE IF NOT EXISTS ST_BLPackage (
-  IdBLPackage INT NOT NULL AUTO_INCREMENT PRIMARY KEY,
-  IdPackingList INT NOT NULL,
-  IdPackageType INT NULL,
-  PackageQuantity DECIMAL(18,4) NOT NULL DEFAULT 0,
-  IdYMSLocation INT NULL,
-  InEquipment TINYINT(1) NOT NULL DEFAULT 0,
-  IdReception INT NULL
-);
 -- Two storehouses of ALM01, and a packing list (BL-11701 to ALM01) of the seeded invoice AN-1911 with two lines pending
 INSERT IGNORE INTO ST_Storehouse (IdStorehouse, IdLocation, StorehouseName, IdStatusWMS, IsDefault) VALUES
   (11701, 11702, 'Materia prima', 1, 1), (11702, 11702, 'Refacciones', 1, 0);
