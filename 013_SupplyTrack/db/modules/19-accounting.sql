@@ -130,6 +130,14 @@ INSERT IGNORE INTO GT_CATALOGOS (IdCatalogo, IdDominio, Codigo, Nombre, Name, De
   (1901, 2, 'MXN', 'Peso mexicano', 'Mexican peso', 'Moneda de México', 'Currency of Mexico', '484', 'MXN', 'MX', 1),
   (1902, 2, 'USD', 'Dólar americano', 'US dollar', 'Moneda de Estados Unidos', 'Currency of the United States', '840', 'USD', 'US', 1);
 UPDATE GT_ENTIDADES SET IdPais = 1 WHERE IdEntidad = 1 AND IdPais IS NULL;
+-- The months ConciliacionBancaria lists (domain 59, StringVar1 the month's number)
+INSERT IGNORE INTO GT_CATALOGOS (IdCatalogo, IdDominio, Codigo, Nombre, Name, StringVar1, Activo) VALUES
+  (1961, 59, '01', 'Enero', 'January', '01', 1), (1962, 59, '02', 'Febrero', 'February', '02', 1),
+  (1963, 59, '03', 'Marzo', 'March', '03', 1), (1964, 59, '04', 'Abril', 'April', '04', 1),
+  (1965, 59, '05', 'Mayo', 'May', '05', 1), (1966, 59, '06', 'Junio', 'June', '06', 1),
+  (1967, 59, '07', 'Julio', 'July', '07', 1), (1968, 59, '08', 'Agosto', 'August', '08', 1),
+  (1969, 59, '09', 'Septiembre', 'September', '09', 1), (1970, 59, '10', 'Octubre', 'October', '10', 1),
+  (1971, 59, '11', 'Noviembre', 'November', '11', 1), (1972, 59, '12', 'Diciembre', 'December', '12', 1);
 
 -- Two accounts of the company (ids 1901, 1902) and an authorization of the patent 3945 on the first
 INSERT IGNORE INTO ST_CuentasBancarias (IdCuenta, IdEntidad, IdBanco, Sucursal, NumeroCuenta, ABA, SWIFT, Ejecutivo, Domicilio,
@@ -205,7 +213,7 @@ BEGIN
   SELECT c.IdCuenta, c.IdBanco, b.Nombre AS Banco, c.Sucursal, c.NumeroCuenta, c.ABA, c.SWIFT, c.Ejecutivo, c.Domicilio,
          c.IdPais, c.IdEstado, c.IdCiudad, c.Telefono, c.Fax, c.Email,
          CASE WHEN c.Activo = 1 THEN 'True' ELSE 'False' END AS Activo, c.ResponsableCuenta, c.IdMoneda,
-         c.MinimumBalance, c.DayBalance, c.ClaveBanco, c.PECE, c.IdEntidad, e.RazonSocial, e.RFC AS TaxID,
+         c.MinimumBalance, c.DayBalance, c.ClaveBanco, c.PECE, c.IdEntidad, e.RazonSocial, e.RFC AS TaxID, e.RFC,
          m.Codigo AS Moneda,
          IFNULL((SELECT mv.Saldo FROM ST_Movimiento mv WHERE mv.IdCuenta = c.IdCuenta ORDER BY mv.Fecha DESC, mv.IdMovimiento DESC LIMIT 1), 0) AS Saldo
   FROM ST_CuentasBancarias c
@@ -801,17 +809,21 @@ INSERT IGNORE INTO ST_BankStatement (IdBankStatement, IdFile, OperationDate, Ref
   (1901, 1901, '2026-01-31', 'SALDO', 'Saldo anterior', 0, 0, 0, 25000, NULL, NULL, NULL, NULL, NULL),
   (1902, 1901, '2026-02-03', 'DEP-0203', 'Depósito cliente', 1, 12000, 0, 37000, NULL, NULL, NULL, NULL, NULL),
   (1903, 1901, '2026-02-10', 'PECE-6000902', 'Pago de pedimento 6000902', 2, 0, 4800, 32200, '6000902', '3901', '240', '0', 902);
+-- Pedimento 902's contributions (header level; the cuotas of module 03), which its payment above matches
+INSERT IGNORE INTO GT_ContribucionesXPedimentoSAAIM3 (IdContribucionesXPedimento, IdPrepedimento, IdPartida, IdCuota, IdFormaPago, Importe, TipoTasa, Tasa) VALUES
+  (1901, 902, NULL, 10301, 0, 335.00, '4', 0.0080), (1902, 902, NULL, 10302, 0, 4465.00, '1', 16.0000);
 
 DELIMITER //
 -- clsCuentasBancarias.ConsultarDatosImpresionConciliacionBancaria: an account's statement of a month (or, with day, from
--- the day after that day of the month before to that day): the heading with the opening balance, the lines (the
--- opening balance first, then each movement's amount, deposits less withdrawals), and their patents and customs offices
+-- the day after that day of the month before to that day; the page passes the month's last day): the heading with the
+-- opening balance, the lines (the opening balance first, then each movement's amount, deposits less withdrawals; an
+-- empty one is stored as -1), and their patents and customs offices
 CREATE OR REPLACE PROCEDURE ST_ConsultarDatosImpresionConciliacionBancaria(IN idCuenta INT, IN mes INT, IN anio INT,
   IN idCompania INT, IN culture VARCHAR(10), IN day INT)
 BEGIN
   DECLARE mesIni DATE DEFAULT MAKEDATE(anio, 1) + INTERVAL (mes - 1) MONTH;
   DECLARE hasta DATE DEFAULT CASE WHEN day IS NULL THEN LAST_DAY(mesIni) ELSE LEAST(LAST_DAY(mesIni), mesIni + INTERVAL (day - 1) DAY) END;
-  DECLARE desde DATE DEFAULT CASE WHEN day IS NULL THEN mesIni ELSE hasta - INTERVAL 1 MONTH + INTERVAL 1 DAY END;
+  DECLARE desde DATE DEFAULT CASE WHEN day IS NULL OR hasta = LAST_DAY(mesIni) THEN mesIni ELSE hasta - INTERVAL 1 MONTH + INTERVAL 1 DAY END;
   DECLARE saldo DECIMAL(18,2) DEFAULT COALESCE((SELECT s.Balance FROM ST_BankStatement s JOIN ST_BankStatementFile f ON f.IdFile = s.IdFile
       WHERE f.IdAccount = idCuenta AND s.OperationDate < desde ORDER BY s.OperationDate DESC, s.IdBankStatement DESC LIMIT 1), 0);
   SELECT c.IdCuenta, c.NumeroCuenta AS Cuenta_NumeroCuenta, b.Nombre AS Cuenta_Banco, e.RazonSocial AS Cuenta_Entidad,
@@ -821,16 +833,16 @@ BEGIN
   SELECT desde AS Fecha, NULL AS Referencia, CASE WHEN culture LIKE 'en%' THEN 'Opening balance' ELSE 'Saldo inicial' END AS Descripcion,
          saldo AS Importe, NULL AS Pedimento, NULL AS Patente, NULL AS Aduana, saldo AS Saldo
   UNION ALL
-  SELECT s.OperationDate, s.ReferenceNumber, s.Description, COALESCE(s.Deposits, 0) - COALESCE(s.Withdrawal, 0),
+  SELECT s.OperationDate, s.ReferenceNumber, s.Description, GREATEST(COALESCE(s.Deposits, 0), 0) - GREATEST(COALESCE(s.Withdrawal, 0), 0),
          s.ImportExportNumber, s.Patent, s.CustomOffice, s.Balance
   FROM ST_BankStatement s JOIN ST_BankStatementFile f ON f.IdFile = s.IdFile
   WHERE f.IdAccount = idCuenta AND s.OperationDate >= desde AND s.OperationDate < hasta + INTERVAL 1 DAY
   ORDER BY 1;
-  SELECT s.Patent AS Patente, COUNT(*) AS Pagos, SUM(COALESCE(s.Withdrawal, 0)) AS Importe
+  SELECT s.Patent AS Patente, COUNT(*) AS Pagos, SUM(GREATEST(COALESCE(s.Withdrawal, 0), 0)) AS Importe
   FROM ST_BankStatement s JOIN ST_BankStatementFile f ON f.IdFile = s.IdFile
   WHERE f.IdAccount = idCuenta AND s.OperationDate >= desde AND s.OperationDate < hasta + INTERVAL 1 DAY AND s.Patent IS NOT NULL
   GROUP BY s.Patent;
-  SELECT s.CustomOffice AS Aduana, COUNT(*) AS Pagos, SUM(COALESCE(s.Withdrawal, 0)) AS Importe
+  SELECT s.CustomOffice AS Aduana, COUNT(*) AS Pagos, SUM(GREATEST(COALESCE(s.Withdrawal, 0), 0)) AS Importe
   FROM ST_BankStatement s JOIN ST_BankStatementFile f ON f.IdFile = s.IdFile
   WHERE f.IdAccount = idCuenta AND s.OperationDate >= desde AND s.OperationDate < hasta + INTERVAL 1 DAY AND s.CustomOffice IS NOT NULL
   GROUP BY s.CustomOffice;

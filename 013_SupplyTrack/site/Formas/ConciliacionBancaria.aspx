@@ -12,7 +12,7 @@
     <asp:Button ID="btnConsultarCuenta" runat="server" OnClick="btnConsultarCuenta_Click" />
     <input type="button" id="btnConsultarCuentas" runat="server" />
     <asp:RequiredFieldValidator ID="reqCuenta" runat="server" ControlToValidate="txtCuenta" Text="*" />
-    <asp:RadioButtonList ID="rblType" runat="server" />
+    <asp:RadioButtonList ID="rblType" runat="server"><asp:ListItem Value="M" Selected="True" /><asp:ListItem Value="B" /></asp:RadioButtonList>
     <input type="hidden" id="txtDay" runat="server" />
     <input type="hidden" id="txtMinimumBalance" runat="server" />
     <input type="hidden" id="txtMoneda" runat="server" />
@@ -30,7 +30,9 @@
     <table><tr><td id="tdCeldaDer" runat="server"></td></tr></table>
     <asp:Label ID="lblMessage" runat="server" />
     <dundgaugwebc:GaugeContainer ID="BalanceGaugeContainer" runat="server" />
-    <asp:GridView ID="grdBalance" runat="server" AutoGenerateColumns="true" />
+    <asp:GridView ID="grdBalance" runat="server" AutoGenerateColumns="false">
+        <Columns><asp:TemplateField><ItemTemplate><asp:Button ID="btnCharts" runat="server" CausesValidation="false" /></ItemTemplate></asp:TemplateField></Columns>
+    </asp:GridView>
     <table><tr id="trReportResult" runat="server"><td></td></tr></table>
     <asp:GridView ID="grdResultReport" runat="server" AutoGenerateColumns="true" />
     <asp:Label ID="lblStartBalance" runat="server" />
