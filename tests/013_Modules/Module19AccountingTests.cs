@@ -2,7 +2,9 @@
 // CuentasBancarias is stored and listed, and a customs broker's patent authorized on it in its Autorizaciones popup is
 // stored and shown; an account number the company already has gets the page's own message; an exchange rate typed into
 // TipoCambio is stored, and one whose dates overlap it is refused with the page's message; the landed cost of the seeded
-// purchase invoice AN-1911 (its value and its share of its pedimento's charges) is shown by document and by part.
+// purchase invoice AN-1911 (its value and its share of its pedimento's charges) is shown by document and by part; the
+// seeded February statement of account 9876543210 is reported by month and its payment of pedimento 6000902 matches the
+// pedimento's contributions.
 using System;
 using System.Collections.Generic;
 using System.Text.RegularExpressions;
@@ -99,6 +101,24 @@ namespace SupplyTrack.Tests.Modules
             c.Post(new Dictionary<string, string> { { "grpLevel", "rdbPartLevel" } });
             Assert.Contains("MP-901", c.Html);
             Assert.Contains("18.67647", c.Html);   // 12.5 plus the line's share of the charges per unit
+        }
+
+        [Fact]
+        public void ASeededPedimentoPaymentIsConciliatedWithTheBankStatement()
+        {
+            var c = new SiteClient(site);
+            c.Get("/Formas/ConciliacionBancaria.aspx");
+            c.Post(new Dictionary<string, string> { { "txtCuenta", "9876543210" }, { "btnConsultarCuenta", "x" } });
+            c.Post(new Dictionary<string, string> { { "rblType", "M" }, { "cboMes", "02" }, { "txtA\u00f1o", "2026" }, { "btnReport", "x" } });
+            Assert.Contains("25,000.00", c.Html);   // the balance the month opens with
+            Assert.Matches("PECE-6000902</td><td>[^<]*</td><td>-4800.00</td><td>6000902</td>", c.Html);
+
+            c.Get("/WEB/Forms/Pag_BankConciliation.aspx");
+            c.Post(new Dictionary<string, string> { { "ddlAccount", "1902" } }, "ddlAccount");
+            string file = Regex.Match(c.Html, "__doPostBack\\(&#39;([^&]*lnkFile)&#39;[^>]*>estado-1902-202602").Groups[1].Value;
+            c.Post(new Dictionary<string, string>(), file);
+            // the withdrawal (not red) and the pedimento's contributions beside it
+            Assert.Matches("<td>240</td><td>4800.00</td>.*?6000902</a></span></td><td><span id=\"[^\"]*lblAmount[^\"]*\">4800.00</span>", c.Html);
         }
     }
 }
