@@ -565,7 +565,8 @@ BEGIN
 END //
 
 -- clsPartes.ConsultarCostoHistoricoXParte: a part's historical costs by supplier (-1: all) valid in the dates (yyyyMMdd),
--- with the materials (VM) and added value (VA) of their cost structure
+-- with the materials (VM) and added value (VA) of their cost structure, and Diferencia ('True': the structure does not
+-- add up to the cost; the grid shows both values in red)
 CREATE OR REPLACE PROCEDURE GT_ConsultarCostoHistoricoXParte(IN IdParte INT, IN IdEntidad INT, IN VigenciaIni VARCHAR(8),
   IN VigenciaFin VARCHAR(8), IN Culture VARCHAR(10))
 BEGIN
@@ -574,7 +575,8 @@ BEGIN
          DATE_FORMAT(h.VigenciaFin, fmt) AS VigenciaFin, CAST(h.Costo AS DECIMAL(18,5)) AS Costo,
          CAST(COALESCE(SUM(CASE WHEN k.StringVar1 = 'VM' THEN s.Importe END), 0) AS DECIMAL(18,5)) AS ValorMateriales,
          CAST(COALESCE(SUM(CASE WHEN k.StringVar1 = 'VA' THEN s.Importe END), 0) AS DECIMAL(18,5)) AS ValorAgregado,
-         CASE WHEN Culture LIKE 'en%' THEN COALESCE(m.Name, m.Nombre) ELSE m.Nombre END AS Moneda, h.IdEntidad, h.IdMoneda
+         CASE WHEN Culture LIKE 'en%' THEN COALESCE(m.Name, m.Nombre) ELSE m.Nombre END AS Moneda, h.IdEntidad, h.IdMoneda,
+         CASE WHEN COUNT(s.IdEstructuraCostos) > 0 AND SUM(s.Importe) <> h.Costo THEN 'True' ELSE 'False' END AS Diferencia
   FROM GT_CostoHistorico h
   LEFT JOIN GT_ENTIDADES e ON e.IdEntidad = h.IdEntidad
   LEFT JOIN GT_CATALOGOS m ON m.IdCatalogo = h.IdMoneda

@@ -51,6 +51,7 @@
             <asp:TemplateColumn><ItemTemplate> <asp:CheckBox ID="chkEliminar" runat="server" /></ItemTemplate></asp:TemplateColumn>
             <asp:BoundColumn DataField="IdEntidad" />
             <asp:BoundColumn DataField="IdMoneda" />
+            <asp:BoundColumn DataField="Diferencia" Visible="false" />
         </Columns>
     </asp:DataGrid>
     <input type="hidden" id="txtIdCostoEstandar" runat="server" />

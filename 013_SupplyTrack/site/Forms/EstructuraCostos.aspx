@@ -1,0 +1,41 @@
+<%@ Page Language="C#" AutoEventWireup="true" Inherits="SupplyTrack.Formas.EstructuraCostos" %>
+<%-- EstructuraCostos (module 19), at the path CostosHistoricos (Forms/) opens it by: a copy of Formas/EstructuraCostos.aspx. --%>
+<!DOCTYPE html>
+<html>
+<head runat="server"><title>SupplyTrack</title></head>
+<body>
+<form id="Form1" runat="server">
+    <asp:ScriptManager ID="ScriptManager1" runat="server" />
+    <asp:DataGrid ID="grdEstructuraCostos" runat="server" AutoGenerateColumns="false" DataKeyField="IdEstructuraCostos" OnSelectedIndexChanged="grdEstructuraCostos_SelectedIndexChanged">
+        <Columns>
+            <asp:ButtonColumn CommandName="Select" />
+            <asp:BoundColumn DataField="Tipo" />
+            <asp:BoundColumn DataField="IdConcepto" />
+            <asp:BoundColumn DataField="Concepto" />
+            <asp:BoundColumn DataField="ValorMateriales" DataFormatString="{0:0.00000}" />
+            <asp:BoundColumn DataField="ValorAgregado" DataFormatString="{0:0.00000}" />
+            <asp:BoundColumn DataField="ValorModelo" DataFormatString="{0:0.00000}" />
+            <asp:TemplateColumn><ItemTemplate><asp:CheckBox ID="chkEliminar" runat="server" /></ItemTemplate></asp:TemplateColumn>
+        </Columns>
+    </asp:DataGrid>
+    <asp:Button ID="btnNuevo" runat="server" CausesValidation="false" OnClick="btnNuevo_Click" />
+    <input type="button" id="btnCerrar" runat="server" />
+    <asp:DropDownList ID="cboTipo" runat="server" AutoPostBack="true" OnSelectedIndexChanged="cboTipo_SelectedIndexChanged" />
+    <asp:CompareValidator ID="compTipo" runat="server" ControlToValidate="cboTipo" ValueToCompare="-1" Operator="NotEqual" Text="*" />
+    <asp:DropDownList ID="cboConcepto" runat="server" />
+    <asp:CompareValidator ID="compConcepto" runat="server" ControlToValidate="cboConcepto" ValueToCompare="-1" Operator="NotEqual" Text="*" />
+    <asp:TextBox ID="txtImporte" runat="server" />
+    <asp:RequiredFieldValidator ID="reqImporte" runat="server" ControlToValidate="txtImporte" Text="*" />
+    <asp:CompareValidator ID="compImporte" runat="server" ControlToValidate="txtImporte" Operator="DataTypeCheck" Type="String" Text="*" />
+    <asp:ValidationSummary ID="ValidationSummary" runat="server" />
+    <asp:CustomValidator ID="cust" runat="server" />
+    <asp:Button ID="btnAplicar" runat="server" OnClick="btnAplicar_Click" />
+    <asp:Button ID="btnEliminar" runat="server" CausesValidation="false" OnClick="btnEliminar_Click" />
+    <table id="tblEncabezado" runat="server"><tr><td></td></tr></table>
+    <asp:Label ID="lblNumeroParte" runat="server" />
+    <asp:Label ID="lblVigencia" runat="server" />
+    <asp:Label ID="lblValorModelo" runat="server" />
+    <asp:UpdatePanel ID="UpdatePanel1" runat="server" UpdateMode="Conditional"><ContentTemplate></ContentTemplate></asp:UpdatePanel>
+</form>
+</body>
+</html>
