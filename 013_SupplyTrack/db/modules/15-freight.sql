@@ -216,17 +216,42 @@ BEGIN
     AND (numReferencia IS NULL OR t.NumReferencia LIKE CONCAT(numReferencia, '%'))
   ORDER BY t.NumReferencia;
 END //
+-- clsRutasLogisticas.ConsultarTabulador (ActivaValidacion: whether a validated rate table keeps its state and date)
+CREATE OR REPLACE PROCEDURE ST_ConsultarTabulador(IN idTabulador INT, IN culture VARCHAR(10))
+BEGIN
+  SELECT t.IdTabulador, t.NumReferencia, t.IdRutaLogistica, t.IdProveedorTransporte, t.Activo, t.Valida, t.Fecha
+  FROM GT_Tabulador t WHERE t.IdTabulador = idTabulador;
+END //
+-- clsRutasLogisticas.ConsultarPackingListXTabulador: the packing lists charged by a rate table (no packing list names one
+-- here: an empty list, so a validated rate table can be changed)
+CREATE OR REPLACE PROCEDURE ST_ConsultarPackingListXTabulador(IN idTabulador INT)
+BEGIN
+  SELECT t.IdTabulador FROM GT_Tabulador t WHERE t.IdTabulador = idTabulador AND 1 = 0;
+END //
 DELIMITER ;
 
 -- Seed: ports, the distance units (GT_CATALOGOS domain 15) and two routes
+-- The kinds of unit of the freight rate tables (domain 67, module TAB in StringVar2; StringVar1 D distance, P weight): a
+-- unit (domain 15) names its kind in IdCatalogoP and StringVar3. The road cargo types (32) and service types (42) (IdCatalogoP
+-- the transport type, their name in StringVar1) and the route types (53) a rate table is made of.
+INSERT IGNORE INTO GT_CATALOGOS (IdCatalogo, IdDominio, IdCatalogoP, Codigo, Nombre, Name, StringVar1, StringVar2, Activo) VALUES
+  (71511, 67, NULL, 'DIS', 'Distancia', 'Distance', 'D', 'TAB', 1),
+  (71512, 67, NULL, 'PES', 'Peso', 'Weight', 'P', 'TAB', 1),
+  (71521, 32, 3, 'CG', 'Carga general', 'General cargo', 'Carga general', NULL, 1),
+  (71522, 32, 3, 'CR', 'Carga refrigerada', 'Refrigerated cargo', 'Carga refrigerada', NULL, 1),
+  (71531, 42, 3, 'FTL', 'Caja completa', 'Full truckload', 'Caja completa', NULL, 1),
+  (71532, 42, 3, 'LTL', 'Carga consolidada', 'Less than truckload', 'Carga consolidada', NULL, 1),
+  (71541, 53, NULL, 'SEN', 'Sencillo', 'One way', NULL, NULL, 1),
+  (71542, 53, NULL, 'RED', 'Redondo', 'Round trip', NULL, NULL, 1);
 INSERT IGNORE INTO ST_Port (IdPort, Name, LOCODE, City, State, Country) VALUES
   (1501, 'Nuevo Laredo', 'MXNLD', 'Nuevo Laredo', 'Tamaulipas', 'México'),
   (1502, 'Monterrey', 'MXMTY', 'Monterrey', 'Nuevo León', 'México'),
   (1503, 'Laredo', 'USLRD', 'Laredo', 'Texas', 'Estados Unidos'),
   (1504, 'Manzanillo', 'MXZLO', 'Manzanillo', 'Colima', 'México');
-INSERT IGNORE INTO GT_CATALOGOS (IdCatalogo, IdDominio, Codigo, Nombre, Name, StringVar4, Activo) VALUES
-  (71501, 15, 'KM', 'Kilómetro', 'Kilometer', 'D', 1),
-  (71502, 15, 'MI', 'Milla', 'Mile', 'D', 1);
+INSERT IGNORE INTO GT_CATALOGOS (IdCatalogo, IdDominio, IdCatalogoP, Codigo, Nombre, Name, StringVar3, StringVar4, Activo) VALUES
+  (71501, 15, 71511, 'KM', 'Kilómetro', 'Kilometer', '71511', 'D', 1),
+  (71502, 15, 71511, 'MI', 'Milla', 'Mile', '71511', 'D', 1),
+  (71503, 15, 71512, 'TON', 'Tonelada', 'Ton', '71512', 'P', 1);
 INSERT IGNORE INTO ST_RutaLogistica (IdRutaLogistica, IdCompany, Numero, IdTipoTransporte, IdOrigen, CPOrigen, IdDestinoFinal,
   CPDestinoFinal, Distancia, IdUMDistancia, Activo, VisibleForEveryone) VALUES
   (1501, 1, 'RL-1501', 3, 1503, '78040', 1502, '64000', 240, 71501, 1, 0),

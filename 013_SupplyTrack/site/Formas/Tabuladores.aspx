@@ -40,30 +40,30 @@
     <input type="hidden" id="txtIdEntidad" runat="server" />
     <asp:Label ID="lblEntidad" runat="server" />
     <input type="hidden" id="txtIdProveedor" runat="server" />
-    <asp:DropDownList ID="cboProveedorTransporte" runat="server" OnSelectedIndexChanged="cboProveedorTransporte_SelectedIndexChanged" />
+    <asp:DropDownList ID="cboProveedorTransporte" runat="server" AutoPostBack="true" CausesValidation="false" OnSelectedIndexChanged="cboProveedorTransporte_SelectedIndexChanged" />
     <input type="button" id="btnProveedores" runat="server" />
-    <asp:CustomValidator ID="custProveedor" runat="server" OnServerValidate="custProveedor_ServerValidate" />
+    <asp:CustomValidator ID="custProveedor" runat="server" ValidationGroup="Tabulador" OnServerValidate="custProveedor_ServerValidate" />
     <asp:DropDownList ID="cboEquipo" runat="server" OnSelectedIndexChanged="cboEquipo_SelectedIndexChanged" />
     <input type="button" id="btnEquipos" runat="server" />
-    <asp:CompareValidator ID="cmvEquipo" runat="server" ControlToValidate="cboEquipo" Operator="NotEqual" ValueToCompare="-1" ErrorMessage="*" />
+    <asp:CompareValidator ID="cmvEquipo" runat="server" ValidationGroup="Tabulador" ControlToValidate="cboEquipo" Operator="NotEqual" ValueToCompare="-1" ErrorMessage="*" />
     <asp:DropDownList ID="cboTipoCarga" runat="server" />
     <input type="button" id="btnCarga" runat="server" />
-    <asp:CompareValidator ID="cmvTipoCarga" runat="server" ControlToValidate="cboTipoCarga" Operator="NotEqual" ValueToCompare="-1" ErrorMessage="*" />
-    <asp:DropDownList ID="cboTipoUnidadMedida" runat="server" OnSelectedIndexChanged="cboTipoUnidadMedida_SelectedIndexChanged" />
-    <asp:CompareValidator ID="cmvTipoUnidadMedida" runat="server" ControlToValidate="cboTipoUnidadMedida" Operator="NotEqual" ValueToCompare="-1" ErrorMessage="*" />
+    <asp:CompareValidator ID="cmvTipoCarga" runat="server" ValidationGroup="Tabulador" ControlToValidate="cboTipoCarga" Operator="NotEqual" ValueToCompare="-1" ErrorMessage="*" />
+    <asp:DropDownList ID="cboTipoUnidadMedida" runat="server" AutoPostBack="true" CausesValidation="false" OnSelectedIndexChanged="cboTipoUnidadMedida_SelectedIndexChanged" />
+    <asp:CompareValidator ID="cmvTipoUnidadMedida" runat="server" ValidationGroup="Tabulador" ControlToValidate="cboTipoUnidadMedida" Operator="NotEqual" ValueToCompare="-1" ErrorMessage="*" />
     <asp:DropDownList ID="cboTipoRuta" runat="server" />
-    <asp:CompareValidator ID="cmvTipoRuta" runat="server" ControlToValidate="cboTipoRuta" Operator="NotEqual" ValueToCompare="-1" ErrorMessage="*" />
-    <asp:DropDownList ID="cboUC" runat="server" OnSelectedIndexChanged="cboUC_SelectedIndexChanged" />
-    <asp:CompareValidator ID="cmvUM" runat="server" ControlToValidate="cboUC" Operator="NotEqual" ValueToCompare="-1" ErrorMessage="*" />
-    <asp:Button ID="lnkSiguienteTab" runat="server" OnClick="lnkSiguienteTab_Click" />
+    <asp:CompareValidator ID="cmvTipoRuta" runat="server" ValidationGroup="Tabulador" ControlToValidate="cboTipoRuta" Operator="NotEqual" ValueToCompare="-1" ErrorMessage="*" />
+    <asp:DropDownList ID="cboUC" runat="server" AutoPostBack="true" CausesValidation="false" OnSelectedIndexChanged="cboUC_SelectedIndexChanged" />
+    <asp:CompareValidator ID="cmvUM" runat="server" ValidationGroup="Tabulador" ControlToValidate="cboUC" Operator="NotEqual" ValueToCompare="-1" ErrorMessage="*" />
+    <asp:Button ID="lnkSiguienteTab" runat="server" ValidationGroup="Tabulador" OnClick="lnkSiguienteTab_Click" />
     <table><tr id="trCostos" runat="server"><td></td></tr></table>
     <div id="divCostos" runat="server"></div>
     <asp:TextBox ID="txtNumReferencia" runat="server" />
     <asp:TextBox ID="txtFecha" runat="server" />
     <ajax:MaskedEditExtender ID="meeDate" runat="server" TargetControlID="txtFecha" Mask="99/99/9999" MaskType="Date" />
-    <dramcale:Calendar ID="cldOrderDate" runat="server" />
+    <dramcale:Calendar ID="cldOrderDate" runat="server" TextBoxId="txtFecha" />
     <ajax:MaskedEditValidator ID="mevDate" runat="server" ControlExtender="meeDate" ControlToValidate="txtFecha" />
-    <asp:RequiredFieldValidator ID="reqFecha" runat="server" ControlToValidate="txtFecha" />
+    <asp:RequiredFieldValidator ID="reqFecha" runat="server" Enabled="false" ControlToValidate="txtFecha" />
     <asp:CompareValidator ID="compFecha" runat="server" ControlToValidate="txtFecha" Operator="DataTypeCheck" Type="Date" ErrorMessage="*" />
     <asp:TextBox ID="txtTiempoTransito" runat="server" />
     <asp:DropDownList ID="cboUMTiempo" runat="server" />
@@ -76,14 +76,14 @@
     <asp:DropDownList ID="cboMoneda" runat="server" />
     <input type="button" id="btnMoneda" runat="server" />
     <asp:CompareValidator ID="cmvMoneda" runat="server" ControlToValidate="cboMoneda" Operator="NotEqual" ValueToCompare="-1" ErrorMessage="*" />
-    <asp:DropDownList ID="cboTipoRango" runat="server" OnSelectedIndexChanged="cboTipoRango_SelectedIndexChanged" />
+    <asp:DropDownList ID="cboTipoRango" runat="server" AutoPostBack="true" CausesValidation="false" OnSelectedIndexChanged="cboTipoRango_SelectedIndexChanged" />
     <asp:CustomValidator ID="cuvTipoRango" runat="server" OnServerValidate="cuvTipoRango_ServerValidate" />
     <asp:TextBox ID="txtMontoMinimo" runat="server" />
     <asp:CompareValidator ID="compMontoMinimo" runat="server" ControlToValidate="txtMontoMinimo" Operator="DataTypeCheck" Type="Double" ErrorMessage="*" />
-    <asp:HiddenField ID="hdnActive" runat="server" />
+    <asp:HiddenField ID="hdnActive" runat="server" Value="True" />
     <asp:Label ID="lblSelectRangeToAddCost" runat="server" />
-    <table id="tblGrdCosts" runat="server"><tr><td></td></tr></table>
-    <asp:GridView ID="grdCostos" runat="server" AutoGenerateColumns="false" OnRowDeleting="grdCostos_RowDeleting" OnRowDataBound="grdCostos_RowDataBound">
+    <table id="tblGrdCosts" runat="server"><tr><td>
+    <asp:GridView ID="grdCostos" runat="server" DataSource='<%# Costs %>' AutoGenerateColumns="false" OnRowDeleting="grdCostos_RowDeleting" OnRowDataBound="grdCostos_RowDataBound">
         <Columns>
             <asp:TemplateField><ItemTemplate>
                 <asp:HiddenField ID="hdnID" runat="server" Value='<%# Eval("Id") %>' />
@@ -103,9 +103,10 @@
             <asp:TemplateField><ItemTemplate><asp:Button ID="btnDelete" runat="server" CommandName="Delete" CausesValidation="false" Text="X" /></ItemTemplate></asp:TemplateField>
         </Columns>
     </asp:GridView>
-    <asp:Button ID="btnAgregarRango" runat="server" OnClick="btnAgregarRango_Click" />
+    <asp:Button ID="btnAgregarRango" runat="server" ValidationGroup="AddRange" OnClick="btnAgregarRango_Click" />
+    </td></tr></table>
     <table id="Table2" runat="server"><tr><td></td></tr></table>
-    <asp:GridView ID="grdCargosExtra" runat="server" AutoGenerateColumns="false" OnRowDataBound="grdCargosExtra_RowDataBound" OnRowDeleting="grdCargosExtra_RowDeleting">
+    <asp:GridView ID="grdCargosExtra" runat="server" DataSource='<%# Surcharges %>' AutoGenerateColumns="false" OnRowDataBound="grdCargosExtra_RowDataBound" OnRowDeleting="grdCargosExtra_RowDeleting">
         <Columns>
             <asp:TemplateField><ItemTemplate>
                 <asp:HiddenField ID="hdnID" runat="server" Value='<%# Eval("Id") %>' />
@@ -117,7 +118,7 @@
                 <asp:CustomValidator ID="custPuerto" runat="server" />
             </ItemTemplate></asp:TemplateField>
             <asp:TemplateField><ItemTemplate><asp:TextBox ID="txtCargoExtra" runat="server" Text='<%# Eval("Costo") %>' /></ItemTemplate></asp:TemplateField>
-            <asp:TemplateField><ItemTemplate><asp:DropDownList ID="cboTipo" runat="server" /></ItemTemplate></asp:TemplateField>
+            <asp:TemplateField><ItemTemplate><asp:DropDownList ID="cboTipo" runat="server" AppendDataBoundItems="true" DataSource='<%# dtTiposCargo() %>' DataTextField="Nombre" DataValueField="Clave"><asp:ListItem Value="-1" Text="(------)" /></asp:DropDownList></ItemTemplate></asp:TemplateField>
             <asp:BoundField DataField="Total" />
             <asp:TemplateField><ItemTemplate><asp:Button ID="btnDelete" runat="server" CommandName="Delete" CausesValidation="false" Text="X" /></ItemTemplate></asp:TemplateField>
         </Columns>
