@@ -14,6 +14,7 @@ namespace SupplyTrack.Objects
         public string Origin { get; set; }
         public string Proveedor { get; set; }
         public string QuoteNumber { get; set; }
+        public string Service { get; set; }
         public bool Selected { get; set; }
     }
 }

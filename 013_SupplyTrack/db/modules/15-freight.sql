@@ -233,7 +233,8 @@ DELIMITER ;
 -- Seed: ports, the distance units (GT_CATALOGOS domain 15) and two routes
 -- The kinds of unit of the freight rate tables (domain 67, module TAB in StringVar2; StringVar1 D distance, P weight): a
 -- unit (domain 15) names its kind in IdCatalogoP and StringVar3. The road cargo types (32) and service types (42) (IdCatalogoP
--- the transport type, their name in StringVar1) and the route types (53) a rate table is made of.
+-- the transport type, their name in StringVar1) and the route types (53) a rate table is made of; the cost types of a quote's
+-- line (73), and its transit time units (domain 15, StringVar3 the kind the quote page names, 1149620).
 INSERT IGNORE INTO GT_CATALOGOS (IdCatalogo, IdDominio, IdCatalogoP, Codigo, Nombre, Name, StringVar1, StringVar2, Activo) VALUES
   (71511, 67, NULL, 'DIS', 'Distancia', 'Distance', 'D', 'TAB', 1),
   (71512, 67, NULL, 'PES', 'Peso', 'Weight', 'P', 'TAB', 1),
@@ -242,7 +243,9 @@ INSERT IGNORE INTO GT_CATALOGOS (IdCatalogo, IdDominio, IdCatalogoP, Codigo, Nom
   (71531, 42, 3, 'FTL', 'Caja completa', 'Full truckload', 'Caja completa', NULL, 1),
   (71532, 42, 3, 'LTL', 'Carga consolidada', 'Less than truckload', 'Carga consolidada', NULL, 1),
   (71541, 53, NULL, 'SEN', 'Sencillo', 'One way', NULL, NULL, 1),
-  (71542, 53, NULL, 'RED', 'Redondo', 'Round trip', NULL, NULL, 1);
+  (71542, 53, NULL, 'RED', 'Redondo', 'Round trip', NULL, NULL, 1),
+  (71551, 73, NULL, 'FIJ', 'Fijo', 'Fixed', NULL, NULL, 1),
+  (71552, 73, NULL, 'VAR', 'Variable', 'Variable', NULL, NULL, 1);
 INSERT IGNORE INTO ST_Port (IdPort, Name, LOCODE, City, State, Country) VALUES
   (1501, 'Nuevo Laredo', 'MXNLD', 'Nuevo Laredo', 'Tamaulipas', 'México'),
   (1502, 'Monterrey', 'MXMTY', 'Monterrey', 'Nuevo León', 'México'),
@@ -251,7 +254,9 @@ INSERT IGNORE INTO ST_Port (IdPort, Name, LOCODE, City, State, Country) VALUES
 INSERT IGNORE INTO GT_CATALOGOS (IdCatalogo, IdDominio, IdCatalogoP, Codigo, Nombre, Name, StringVar3, StringVar4, Activo) VALUES
   (71501, 15, 71511, 'KM', 'Kilómetro', 'Kilometer', '71511', 'D', 1),
   (71502, 15, 71511, 'MI', 'Milla', 'Mile', '71511', 'D', 1),
-  (71503, 15, 71512, 'TON', 'Tonelada', 'Ton', '71512', 'P', 1);
+  (71503, 15, 71512, 'TON', 'Tonelada', 'Ton', '71512', 'P', 1),
+  (71504, 15, NULL, 'DIA', 'Día', 'Day', '1149620', 'T', 1),
+  (71505, 15, NULL, 'HR', 'Hora', 'Hour', '1149620', 'T', 1);
 INSERT IGNORE INTO ST_RutaLogistica (IdRutaLogistica, IdCompany, Numero, IdTipoTransporte, IdOrigen, CPOrigen, IdDestinoFinal,
   CPDestinoFinal, Distancia, IdUMDistancia, Activo, VisibleForEveryone) VALUES
   (1501, 1, 'RL-1501', 3, 1503, '78040', 1502, '64000', 240, 71501, 1, 0),

@@ -81,7 +81,7 @@
     <img id="img1" runat="server" alt="" />
     <asp:Label ID="Label1" runat="server" />
     <table><tr id="trFilterControls" runat="server"><td></td></tr></table>
-    <asp:DropDownList ID="ddlFilterService" runat="server" DataTextField="IdService" DataValueField="IdService" AppendDataBoundItems="true"><asp:ListItem Value="-1">(------)</asp:ListItem></asp:DropDownList>
+    <asp:DropDownList ID="ddlFilterService" runat="server" DataTextField="Service" DataValueField="IdService" AppendDataBoundItems="true"><asp:ListItem Value="-1">(------)</asp:ListItem></asp:DropDownList>
     <uc:SupplyTrackAutocompleteNoRequired ID="acOrigin" runat="server" />
     <uc:SupplyTrackAutoCompleteRoutes ID="ctrlRoute" runat="server" />
     <uc:SupplyTrackAutocompleteNoRequired ID="acDestination" runat="server" />
@@ -92,7 +92,21 @@
     <asp:DropDownList ID="ddlFilterUsageType" runat="server" DataTextField="Nombre" DataValueField="IdCatalogo" AppendDataBoundItems="true"><asp:ListItem Value="-1">(------)</asp:ListItem></asp:DropDownList>
     <asp:Button ID="btnFilters" runat="server" OnClick="btnFilters_Click" />
     <asp:UpdatePanel ID="UpdateGrdiDetails" runat="server" UpdateMode="Conditional"><ContentTemplate></ContentTemplate></asp:UpdatePanel>
-    <asp:GridView ID="grdListDetail" runat="server" AutoGenerateColumns="true" OnRowDataBound="grdListDetail_RowDataBound" OnPageIndexChanging="grdListDetail_PageIndexChanging" />
+    <asp:GridView ID="grdListDetail" runat="server" AutoGenerateColumns="false" AllowPaging="true" PageSize="20" DataKeyNames="IdQuoteDetail" OnRowDataBound="grdListDetail_RowDataBound" OnPageIndexChanging="grdListDetail_PageIndexChanging"><Columns>
+        <asp:TemplateField><ItemTemplate><asp:LinkButton ID="lbVariance" runat="server" Visible="false" /><asp:Label ID="lblVariance" runat="server" Visible="false" /></ItemTemplate></asp:TemplateField>
+        <asp:BoundField DataField="Item" />
+        <asp:BoundField DataField="NumberLibrary" />
+        <asp:BoundField DataField="Service" />
+        <asp:BoundField DataField="Origin" />
+        <asp:BoundField DataField="Destination" />
+        <asp:BoundField DataField="LogisticRoute" />
+        <asp:BoundField DataField="Equipment" />
+        <asp:BoundField DataField="ChargeType" />
+        <asp:BoundField DataField="MeasureType" />
+        <asp:BoundField DataField="Cost" />
+        <asp:TemplateField><ItemTemplate><asp:Label ID="lblPremium" runat="server" /><asp:Image ID="imgSupplier" runat="server" /></ItemTemplate></asp:TemplateField>
+        <asp:TemplateField><ItemTemplate><asp:Button ID="btnEdit" runat="server" CausesValidation="false" CommandArgument='<%# Eval("IdQuoteDetail") %>' OnClick="btnEdit_Click" /><asp:Label ID="LabelEdit" runat="server" /><asp:LinkButton ID="lnkCopy" runat="server" CausesValidation="false" CommandArgument='<%# Eval("IdQuoteDetail") %>' OnClick="btnSameItem_Click" /></ItemTemplate></asp:TemplateField>
+    </Columns></asp:GridView>
     <asp:UpdatePanel ID="UpdateMessage" runat="server" UpdateMode="Conditional"><ContentTemplate></ContentTemplate></asp:UpdatePanel>
     <asp:Label ID="lblError" runat="server" />
     <asp:UpdatePanel ID="Updatebuttons" runat="server" UpdateMode="Conditional"><ContentTemplate></ContentTemplate></asp:UpdatePanel>
@@ -107,7 +121,40 @@
     <dramwind:Dialog ID="dlgAddDetail" runat="server" />
     <asp:UpdatePanel ID="UpdateAddDetail" runat="server" UpdateMode="Conditional"><ContentTemplate></ContentTemplate></asp:UpdatePanel>
     <asp:HiddenField ID="hdnQuoteDetail" runat="server" />
-    <asp:GridView ID="grdQuote" runat="server" AutoGenerateColumns="true" />
+    <%-- grdQuote: one row holding the line being typed: its quote, options and costs grids (Controls 1, 3 and 7 of the cell) and the route's map image (Controls 5) --%>
+    <asp:GridView ID="grdQuote" runat="server" AutoGenerateColumns="false"><Columns><asp:TemplateField><ItemTemplate>
+            <asp:GridView ID="grdQuoteDetail" runat="server" AutoGenerateColumns="false"><Columns>
+                <asp:TemplateField><ItemTemplate><asp:TextBox ID="txtItem" runat="server" /></ItemTemplate></asp:TemplateField>
+                <asp:TemplateField><ItemTemplate><asp:DropDownList ID="ddlNumberLibrary" runat="server" /></ItemTemplate></asp:TemplateField>
+                <asp:TemplateField><ItemTemplate><asp:DropDownList ID="ddlService" runat="server" DataTextField="Service" DataValueField="IdService" AppendDataBoundItems="true" AutoPostBack="true" CausesValidation="false" OnSelectedIndexChanged="ddlService_selectedIndexChanged"><asp:ListItem Value="-1">(------)</asp:ListItem></asp:DropDownList></ItemTemplate></asp:TemplateField>
+                <asp:TemplateField><ItemTemplate><asp:DropDownList ID="ddlQuote" runat="server" DataTextField="Name" DataValueField="IdCatalog" AppendDataBoundItems="true"><asp:ListItem Value="-1">(------)</asp:ListItem></asp:DropDownList></ItemTemplate></asp:TemplateField>
+                <asp:TemplateField><ItemTemplate><asp:DropDownList ID="ddlTransport" runat="server" DataTextField="Name" DataValueField="IdCatalog" AppendDataBoundItems="true" AutoPostBack="true" CausesValidation="false" OnSelectedIndexChanged="ddlTransport_selectedIndexChanged"><asp:ListItem Value="-1">(------)</asp:ListItem></asp:DropDownList><asp:HiddenField ID="hdnTrasnport" runat="server" /></ItemTemplate></asp:TemplateField>
+                <asp:TemplateField><ItemTemplate><uc:SupplyTrackAutocompleteNoRequired ID="AutoCompleteOrigin" runat="server" /></ItemTemplate></asp:TemplateField>
+                <asp:TemplateField><ItemTemplate><uc:SupplyTrackAutocompleteNoRequired ID="AutoCompleteDestination" runat="server" /></ItemTemplate></asp:TemplateField>
+                <asp:TemplateField><ItemTemplate><uc:SupplyTrackAutoCompleteRoutes ID="AutoCompleteRoutes" runat="server" /></ItemTemplate></asp:TemplateField>
+            </Columns></asp:GridView>
+            <asp:GridView ID="grdQuoteOptions" runat="server" AutoGenerateColumns="false"><Columns>
+                <asp:TemplateField><ItemTemplate><asp:DropDownList ID="ddlTypeRoute" runat="server" DataTextField="Nombre" DataValueField="IdCatalogo" AppendDataBoundItems="true"><asp:ListItem Value="-1">(------)</asp:ListItem></asp:DropDownList><asp:CompareValidator ID="validateTypeRoute" runat="server" ControlToValidate="ddlTypeRoute" Operator="NotEqual" ValueToCompare="-1" Enabled="false" ErrorMessage="*" /></ItemTemplate></asp:TemplateField>
+                <asp:TemplateField><ItemTemplate><asp:DropDownList ID="ddlLineNavy" runat="server" DataTextField="Nombre" DataValueField="IdCarrier3" AppendDataBoundItems="true"><asp:ListItem Value="-1">(------)</asp:ListItem></asp:DropDownList></ItemTemplate></asp:TemplateField>
+                <asp:TemplateField><ItemTemplate><asp:TextBox ID="TransitTime" runat="server" /><asp:DropDownList ID="ddlMeasuramentTime" runat="server" DataTextField="Nombre" DataValueField="IdCatalogo" AppendDataBoundItems="true"><asp:ListItem Value="-1">(------)</asp:ListItem></asp:DropDownList><asp:CompareValidator ID="validateMeasuramentUnit" runat="server" ControlToValidate="ddlMeasuramentTime" Operator="NotEqual" ValueToCompare="-1" Enabled="false" ErrorMessage="*" /></ItemTemplate></asp:TemplateField>
+                <asp:TemplateField><ItemTemplate><asp:DropDownList ID="ddlEquipment" runat="server" DataTextField="Nombre" DataValueField="IdCatalogo" AppendDataBoundItems="true" AutoPostBack="true" CausesValidation="false" OnSelectedIndexChanged="ddlEquipment_selectedIndexChanged"><asp:ListItem Value="-1">(------)</asp:ListItem></asp:DropDownList><asp:CompareValidator ID="validateEquipment" runat="server" ControlToValidate="ddlEquipment" Operator="NotEqual" ValueToCompare="-1" Enabled="false" ErrorMessage="*" /></ItemTemplate></asp:TemplateField>
+                <asp:TemplateField><ItemTemplate><asp:TextBox ID="txtQuantityW" runat="server" /><asp:DropDownList ID="dropWUM" runat="server" DataTextField="Nombre" DataValueField="IdCatalogo" AppendDataBoundItems="true"><asp:ListItem Value="-1">(------)</asp:ListItem></asp:DropDownList><asp:Label ID="lblQuantityW" runat="server" /></ItemTemplate></asp:TemplateField>
+                <asp:TemplateField><ItemTemplate><asp:TextBox ID="txtQuantityV" runat="server" /><asp:DropDownList ID="dropVUM" runat="server" DataTextField="Nombre" DataValueField="IdCatalogo" AppendDataBoundItems="true"><asp:ListItem Value="-1">(------)</asp:ListItem></asp:DropDownList><asp:Label ID="lblQuantityV" runat="server" /></ItemTemplate></asp:TemplateField>
+                <asp:TemplateField><ItemTemplate><asp:DropDownList ID="ddlCharge" runat="server" DataTextField="Nombre" DataValueField="IdCatalogo" AppendDataBoundItems="true"><asp:ListItem Value="-1">(------)</asp:ListItem></asp:DropDownList><asp:CompareValidator ID="validateCharge" runat="server" ControlToValidate="ddlCharge" Operator="NotEqual" ValueToCompare="-1" Enabled="false" ErrorMessage="*" /></ItemTemplate></asp:TemplateField>
+                <asp:TemplateField><ItemTemplate><asp:DropDownList ID="ddlMeasurament" runat="server" DataTextField="Nombre" DataValueField="IdCatalogo" AppendDataBoundItems="true"><asp:ListItem Value="-1">(------)</asp:ListItem></asp:DropDownList></ItemTemplate></asp:TemplateField>
+                <asp:TemplateField><ItemTemplate><asp:DropDownList ID="ddlMeasuramentUnit" runat="server" DataTextField="Nombre" DataValueField="IdCatalogo" AppendDataBoundItems="true"><asp:ListItem Value="-1">(------)</asp:ListItem></asp:DropDownList></ItemTemplate></asp:TemplateField>
+            </Columns></asp:GridView>
+            <asp:Image ID="imgMap" runat="server" />
+            <asp:GridView ID="grdQuoteCosts" runat="server" AutoGenerateColumns="false"><Columns>
+                <asp:TemplateField><ItemTemplate><asp:TextBox ID="txtCost" runat="server" /><asp:CheckBox ID="cbTimeVariance" runat="server" /><a id="lnkEdit" runat="server"></a></ItemTemplate></asp:TemplateField>
+                <asp:TemplateField><ItemTemplate><asp:Label ID="lblCurrencyValue" runat="server" /></ItemTemplate></asp:TemplateField>
+                <asp:TemplateField><ItemTemplate><asp:DropDownList ID="ddlTypeCost" runat="server" DataTextField="Nombre" DataValueField="IdCatalogo" AppendDataBoundItems="true"><asp:ListItem Value="-1">(------)</asp:ListItem></asp:DropDownList></ItemTemplate></asp:TemplateField>
+                <asp:TemplateField><ItemTemplate><asp:TextBox ID="txtInitialRange" runat="server" /></ItemTemplate></asp:TemplateField>
+                <asp:TemplateField><ItemTemplate><asp:TextBox ID="txtFinalRange" runat="server" /></ItemTemplate></asp:TemplateField>
+                <asp:TemplateField><ItemTemplate><asp:TextBox ID="txtMinimum" runat="server" /><asp:RadioButton ID="rdbUM" runat="server" GroupName="MinimumType" /><asp:RadioButton ID="rdbCost" runat="server" GroupName="MinimumType" /></ItemTemplate></asp:TemplateField>
+                <asp:TemplateField><ItemTemplate><asp:CheckBox ID="chkPremium" runat="server" /></ItemTemplate></asp:TemplateField>
+            </Columns></asp:GridView>
+    </ItemTemplate></asp:TemplateField></Columns></asp:GridView>
     <asp:HiddenField ID="hdnInitialParameters" runat="server" />
     <asp:Label ID="lblError2" runat="server" />
     <asp:Button ID="btnSave" runat="server" OnClick="btnSave_Click" />
