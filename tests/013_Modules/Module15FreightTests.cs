@@ -1,7 +1,8 @@
 // Module 15 (freight quotes, routes and rates) through the running site: a quote's header typed into Pag_Quote is
 // stored and shown again, and Pag_CopyQuote makes a new quote of it and closes it; a logistic route typed into
 // RutasLogisticas is stored and found by ConsultarRutaLogistica; a surcharge rate typed in Pag_SurchargeRate is stored,
-// and a month that already has one gets the page's own message; a value rate whose period overlaps another is refused.
+// and a month that already has one gets the page's own message; a value rate whose period overlaps another is refused;
+// a line typed into a quote over a logistic route is stored and listed.
 using System.Collections.Generic;
 using MySqlConnector;
 using SupplyTrack.Tests.Start;
@@ -108,6 +109,24 @@ namespace SupplyTrack.Tests.Modules
             c.Post(new Dictionary<string, string> { { "txtStartDate", "01/03/2026" }, { "dteStartDate", "2026-03-01" }, { "txtRate", "15" }, { "btnApply", "OK" } }); // 10% runs to 30/06/2026
             Assert.Equal("Inválido valor tarifa", Label(c, "lblErrors"));
             Assert.Equal(0L, System.Convert.ToInt64(Scalar("SELECT COUNT(*) FROM ST_SalesInvoiceRate WHERE Rate = 15")));
+        }
+
+        [Fact]
+        public void AQuoteGetsALineOverALogisticRoute()
+        {
+            Scalar("DELETE FROM ST_ServiceQuoteDetail WHERE IdQuote = 9102");
+            var c = new SiteClient(site);
+            c.Get("/WEB/Forms/Pag_Quote.aspx?IdQuote=9102"); // a seeded quote of Logística Global del Bajío
+            c.Post(new Dictionary<string, string> { { "btnAddDetail", "OK" } });
+            c.Post(new Dictionary<string, string> { { "ddlService", "1101" } }, "ddlService"); // Maniobras: its annex
+            c.Post(new Dictionary<string, string> {
+                { "txtItem", "10" }, { "AutoCompleteRoutes$hfdId", "1501" }, { "AutoCompleteRoutes$txtAutoCompleteAdd", "RL-1501" },
+                { "ddlTypeRoute", "71541" }, { "TransitTime", "2" }, { "ddlMeasuramentTime", "71504" }, { "ddlEquipment", "10311" },
+                { "ddlCharge", "71521" }, { "ddlMeasurament", "71511" }, { "ddlMeasuramentUnit", "71501" }, { "txtCost", "4.50" },
+                { "ddlTypeCost", "71552" }, { "txtFinalRange", "240" }, { "txtMinimum", "500" }, { "btnSave", "OK" } });
+            Assert.Equal(1L, System.Convert.ToInt64(Scalar("SELECT COUNT(*) FROM ST_ServiceQuoteDetail WHERE IdQuote = 9102 AND IdService = 1101 AND IdLogisticRoute = 1501 AND IdEquipment = 10311 AND Cost = 4.5 AND RankFinal = 240")));
+            Assert.Contains(">RL-1501<", c.Html); // the quote's lines
+            Assert.Contains(">Maniobras<", c.Html);
         }
     }
 }
