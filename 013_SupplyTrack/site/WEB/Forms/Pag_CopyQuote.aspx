@@ -3,6 +3,7 @@
 <%@ Register TagPrefix="dramcale" Namespace="DrameTec.Calendar2" Assembly="DrameTec" %>
 <%@ Register TagPrefix="ajax" Namespace="AjaxControlToolkit" Assembly="AjaxControlToolkit" %>
 <%@ Register TagPrefix="uc" TagName="SupplyTrackAutocompleteAdd" Src="~/WEB/UserControls/SupplyTrackAutocompleteAdd.ascx" %>
+<%@ Register TagPrefix="uc" TagName="SupplyTrackSearchPort" Src="~/WEB/UserControls/SupplyTrackSearchPort.ascx" %>
 <asp:Content ID="Content1" ContentPlaceHolderID="ContentPlaceHolder1" runat="server">
     <asp:ScriptManager ID="ScriptManager1" runat="server" />
     <asp:Label ID="lblTitle" runat="server" />
@@ -75,7 +76,38 @@
     <asp:Label ID="lblMess" runat="server" />
     <asp:ValidationSummary ID="ValidationSummary1" runat="server" />
     <asp:Panel ID="pnlGridView" runat="server" />
-    <asp:GridView ID="grdQuote" runat="server" AutoGenerateColumns="false" OnRowCancelingEdit="grdQuote_CancelingEdit" OnRowUpdating="grdQuote_RowUpdating" OnRowEditing="grdQuote_RowEditing" OnRowDeleting="grdQuote_RowDeleting" />
+    <%-- grdQuote: the copy's lines, one column per ColumnQuote (Item 0 ... Id 28): the value's label and the control that edits it --%>
+    <asp:GridView ID="grdQuote" runat="server" AutoGenerateColumns="false" OnRowCancelingEdit="grdQuote_CancelingEdit" OnRowUpdating="grdQuote_RowUpdating" OnRowEditing="grdQuote_RowEditing" OnRowDeleting="grdQuote_RowDeleting"><Columns>
+        <asp:TemplateField><ItemTemplate><asp:Label ID="lblItem" runat="server" /><asp:TextBox ID="txtItem" runat="server" Visible="false" /></ItemTemplate></asp:TemplateField>
+        <asp:TemplateField><ItemTemplate><asp:Label ID="lblService" runat="server" /><asp:DropDownList Visible="false" ID="ddlService" runat="server" DataTextField="Service" DataValueField="IdService" AppendDataBoundItems="true" AutoPostBack="true" CausesValidation="false" OnSelectedIndexChanged="ddlService_selectedIndexChanged"><asp:ListItem Value="-1">(------)</asp:ListItem></asp:DropDownList></ItemTemplate></asp:TemplateField>
+        <asp:TemplateField><ItemTemplate><asp:Label ID="lblAnnex" runat="server" /><asp:DropDownList Visible="false" ID="ddlQuote" runat="server" DataTextField="Name" DataValueField="IdCatalog" AppendDataBoundItems="true"><asp:ListItem Value="-1">(------)</asp:ListItem></asp:DropDownList></ItemTemplate></asp:TemplateField>
+        <asp:TemplateField><ItemTemplate><asp:Label ID="lblTransport" runat="server" /><asp:DropDownList Visible="false" ID="ddlTransport" runat="server" DataTextField="Name" DataValueField="IdCatalog" AppendDataBoundItems="true"><asp:ListItem Value="-1">(------)</asp:ListItem></asp:DropDownList></ItemTemplate></asp:TemplateField>
+        <asp:TemplateField><ItemTemplate><asp:Label ID="lblOrigin" runat="server" /><uc:SupplyTrackSearchPort ID="searchOrigin" runat="server" Visible="false" /></ItemTemplate></asp:TemplateField>
+        <asp:TemplateField><ItemTemplate><asp:Label ID="lblDestination" runat="server" /><uc:SupplyTrackSearchPort ID="searchDestination" runat="server" Visible="false" /></ItemTemplate></asp:TemplateField>
+        <asp:TemplateField><ItemTemplate><input type="button" id="btnViewMapMenu" runat="server" visible="false" /></ItemTemplate></asp:TemplateField>
+        <asp:TemplateField><ItemTemplate><asp:Label ID="lblTypeRoute" runat="server" /><asp:DropDownList Visible="false" ID="ddlTypeRoute" runat="server" DataTextField="Nombre" DataValueField="IdCatalogo" AppendDataBoundItems="true"><asp:ListItem Value="-1">(------)</asp:ListItem></asp:DropDownList></ItemTemplate></asp:TemplateField>
+        <asp:TemplateField><ItemTemplate><asp:Label ID="lblNavyLine" runat="server" /><asp:DropDownList Visible="false" ID="ddlLineNavy" runat="server" DataTextField="Nombre" DataValueField="IdCarrier3" AppendDataBoundItems="true"><asp:ListItem Value="-1">(------)</asp:ListItem></asp:DropDownList></ItemTemplate></asp:TemplateField>
+        <asp:TemplateField><ItemTemplate><asp:Label ID="lblTransitTime" runat="server" /><asp:TextBox ID="TransitTime" runat="server" Visible="false" /><asp:Label ID="lblMeasuramentTime" runat="server" /><asp:DropDownList Visible="false" ID="ddlMeasuramentTime" runat="server" DataTextField="Nombre" DataValueField="IdCatalogo" AppendDataBoundItems="true"><asp:ListItem Value="-1">(------)</asp:ListItem></asp:DropDownList></ItemTemplate></asp:TemplateField>
+        <asp:TemplateField><ItemTemplate><asp:Label ID="lblEquipment" runat="server" /><asp:DropDownList Visible="false" ID="ddlEquipment" runat="server" DataTextField="Nombre" DataValueField="IdCatalogo" AppendDataBoundItems="true"><asp:ListItem Value="-1">(------)</asp:ListItem></asp:DropDownList></ItemTemplate></asp:TemplateField>
+        <asp:TemplateField><ItemTemplate><asp:Label ID="lblChargeType" runat="server" /><asp:DropDownList Visible="false" ID="ddlCharge" runat="server" DataTextField="Nombre" DataValueField="IdCatalogo" AppendDataBoundItems="true"><asp:ListItem Value="-1">(------)</asp:ListItem></asp:DropDownList></ItemTemplate></asp:TemplateField>
+        <asp:TemplateField><ItemTemplate><asp:Label ID="lblQuantity" runat="server" /><asp:TextBox ID="txtQuantity" runat="server" Visible="false" /></ItemTemplate></asp:TemplateField>
+        <asp:TemplateField><ItemTemplate><asp:Label ID="lblMeasurament" runat="server" /><asp:DropDownList Visible="false" ID="ddlMeasurament" runat="server" DataTextField="Nombre" DataValueField="IdCatalogo" AppendDataBoundItems="true"><asp:ListItem Value="-1">(------)</asp:ListItem></asp:DropDownList></ItemTemplate></asp:TemplateField>
+        <asp:TemplateField><ItemTemplate><asp:Label ID="lblMeasuramentUnit" runat="server" /><asp:DropDownList Visible="false" ID="ddlMeasuramentUnit" runat="server" DataTextField="Nombre" DataValueField="IdCatalogo" AppendDataBoundItems="true"><asp:ListItem Value="-1">(------)</asp:ListItem></asp:DropDownList></ItemTemplate></asp:TemplateField>
+        <asp:TemplateField><ItemTemplate><asp:Label ID="lblCost" runat="server" /><asp:TextBox ID="txtCost" runat="server" Visible="false" /></ItemTemplate></asp:TemplateField>
+        <asp:TemplateField><ItemTemplate><asp:Label ID="lblTypeCost" runat="server" /><asp:DropDownList Visible="false" ID="ddlTypeCost" runat="server" DataTextField="Nombre" DataValueField="IdCatalogo" AppendDataBoundItems="true"><asp:ListItem Value="-1">(------)</asp:ListItem></asp:DropDownList></ItemTemplate></asp:TemplateField>
+        <asp:TemplateField><ItemTemplate><asp:Label ID="lblInitialRange" runat="server" /><asp:TextBox ID="txtInitialRange" runat="server" Visible="false" /></ItemTemplate></asp:TemplateField>
+        <asp:TemplateField><ItemTemplate><asp:Label ID="lblFinalRange" runat="server" /><asp:TextBox ID="txtFinalRange" runat="server" Visible="false" /></ItemTemplate></asp:TemplateField>
+        <asp:TemplateField><ItemTemplate><asp:Label ID="lblRangeUnitMeasurement" runat="server" /><asp:DropDownList Visible="false" ID="ddlRangeUnitMeasurement" runat="server" DataTextField="Nombre" DataValueField="IdCatalogo" AppendDataBoundItems="true"><asp:ListItem Value="-1">(------)</asp:ListItem></asp:DropDownList></ItemTemplate></asp:TemplateField>
+        <asp:TemplateField><ItemTemplate><asp:Label ID="lblMinimum" runat="server" /><asp:TextBox ID="txtMinimum" runat="server" Visible="false" /></ItemTemplate></asp:TemplateField>
+        <asp:TemplateField><ItemTemplate><asp:Label ID="lblMinUnitMeasurement" runat="server" /><asp:DropDownList Visible="false" ID="ddlMinUnitMeasurement" runat="server" DataTextField="Nombre" DataValueField="IdCatalogo" AppendDataBoundItems="true"><asp:ListItem Value="-1">(------)</asp:ListItem></asp:DropDownList></ItemTemplate></asp:TemplateField>
+        <asp:TemplateField><ItemTemplate><asp:CheckBox ID="chkPremium" runat="server" Visible="false" /><asp:Label ID="lblPremium0" runat="server" /></ItemTemplate></asp:TemplateField>
+        <asp:TemplateField><ItemTemplate><asp:CheckBox ID="chkDelete" runat="server" /></ItemTemplate></asp:TemplateField>
+        <asp:TemplateField><ItemTemplate><asp:Button ID="lkbEdit" runat="server" CommandName="Edit" CausesValidation="false" /></ItemTemplate></asp:TemplateField>
+        <asp:TemplateField><ItemTemplate><asp:Button ID="lkbUpdate" runat="server" CommandName="Update" CausesValidation="false" /></ItemTemplate></asp:TemplateField>
+        <asp:TemplateField><ItemTemplate><asp:Button ID="lkbCancel" runat="server" CommandName="Cancel" CausesValidation="false" /></ItemTemplate></asp:TemplateField>
+        <asp:TemplateField><ItemTemplate><asp:Button ID="lkbDelete" runat="server" CommandName="Delete" CausesValidation="false" /></ItemTemplate></asp:TemplateField>
+        <asp:TemplateField><ItemTemplate><asp:Label ID="lblId" runat="server" /></ItemTemplate></asp:TemplateField>
+    </Columns></asp:GridView>
     <asp:Label ID="lblTotal" runat="server" />
     <asp:Label ID="lblTotalS" runat="server" />
     <asp:Label ID="lblPremium" runat="server" />
