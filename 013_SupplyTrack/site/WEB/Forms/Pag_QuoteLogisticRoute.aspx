@@ -43,6 +43,7 @@
                             <asp:BoundField DataField="Service" />
                             <asp:BoundField DataField="Range" />
                             <asp:BoundField DataField="UnitPrice" />
+                            <asp:TemplateField><ItemTemplate><asp:LinkButton ID="lbVariance" runat="server" Visible="false" /><asp:Label ID="lblVariance" runat="server" Visible="false" /></ItemTemplate></asp:TemplateField>
                             <asp:BoundField DataField="Minimum" />
                             <asp:BoundField DataField="SubTotal" />
                         </Columns>
