@@ -2791,3 +2791,16 @@ CREATE TABLE IF NOT EXISTS ST_BLPackage (
   IdReception INT NULL,
   Active TINYINT(1) NOT NULL DEFAULT 1
 );
+-- Contracts of an entity (Contratos, module 21; the freight rate tables of a transport supplier, module 15)
+CREATE TABLE IF NOT EXISTS ST_Contratos (
+  IdContrato INT NOT NULL AUTO_INCREMENT PRIMARY KEY,
+  IdEntidad INT NOT NULL,
+  Numero VARCHAR(50) NOT NULL,
+  FechaInicial DATETIME NULL,
+  FechaFinal DATETIME NULL,
+  Activo TINYINT(1) NOT NULL DEFAULT 1,
+  Comprador VARCHAR(50) NULL,
+  IdIncoterm INT NULL,
+  IdFormaPago INT NULL,
+  IdMoneda INT NULL
+);

@@ -295,3 +295,6 @@ CREATE TABLE IF NOT EXISTS ST_CargoExtraTabulador (
 );
 INSERT IGNORE INTO ST_CostoTabulador (Id, IdTabulador, IdServicio, IdAnexo, De, Hasta, Costo) VALUES
   (1501, 1501, 1101, NULL, 0, 0, 1200), (1502, 1502, 1101, NULL, 0, 0, 1450);
+-- The contract of transport supplier 9003 that its freight rate tables name (Tabuladores)
+INSERT IGNORE INTO ST_Contratos (IdContrato, IdEntidad, Numero, FechaInicial, FechaFinal, Activo) VALUES
+  (1501, 9003, 'CT-1501', '2026-01-01', '2026-12-31', 1);

@@ -227,18 +227,6 @@ CREATE TABLE IF NOT EXISTS ST_DUNSXEntidad (
 );
 
 -- An entity's contracts (clsContrato): number, dates, buyer, incoterm, payment form and currency
-CREATE TABLE IF NOT EXISTS ST_Contratos (
-  IdContrato INT NOT NULL AUTO_INCREMENT PRIMARY KEY,
-  IdEntidad INT NOT NULL,
-  Numero VARCHAR(50) NOT NULL,
-  FechaInicial DATETIME NULL,
-  FechaFinal DATETIME NULL,
-  Activo TINYINT(1) NOT NULL DEFAULT 1,
-  Comprador VARCHAR(50) NULL,
-  IdIncoterm INT NULL,
-  IdFormaPago INT NULL,
-  IdMoneda INT NULL
-);
 
 DELIMITER //
 -- clsContrato.Consultar: an entity's contracts by number (a prefix) and dates
