@@ -251,3 +251,13 @@ CREATE TABLE IF NOT EXISTS ST_InvoiceDetailCFD (
   IdDetalleFactura INT NULL,
   Service TINYINT(1) NOT NULL DEFAULT 0
 );
+
+-- Seed: the fiscal address of the supplier whose CFDIs are loaded (Proveedora del Norte, RFC PNO010101AA1), the
+-- location Pag_LoadCfdi's purchase invoice takes from the CFDI's DomicilioFiscal (street and postal code)
+INSERT IGNORE INTO GT_UBICACIONES (IdUbicacion, IdEntidad, NumeroUbicacion, Descripcion, Domicilio, Ciudad, Estado, CP, Activo) VALUES
+  (1203, 9301, 'PNO01', 'Planta Proveedora del Norte', 'Av. Ruiz Cortines 2100', 'Monterrey', 'Nuevo León', '64440', 1);
+-- and a purchase invoice of that supplier (serie A, number 1260) that a loaded CFDI of the same folio is linked to
+INSERT IGNORE INTO Factura (IdFactura, NumeroFactura, IdCompania, IdMoneda, Estatus, IdCliente, FechaFactura, Tipo, Activo, Compra,
+  IdProveedor, IdUbicacionProveedor, IdUbicacionCliente, IdUbicacion, IdEntidadDestino, IdIncoterm, FactorMoneda, TipoCambio,
+  IndicadorEstado, ModoCreacion, Login, Subtotal, Impuestos, Total, ValorDolar) VALUES
+  (1203, '1260', 1, 1, 0, 1, '2026-12-01', 'C', 1, 1, 9301, 1203, 1, 1, 1, 1, 1, 17.5, 'O', 'F', 'admin', 1000, 160, 1160, 66.29);

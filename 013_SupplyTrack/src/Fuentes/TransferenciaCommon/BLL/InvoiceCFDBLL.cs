@@ -190,7 +190,7 @@ namespace SupplyTrack.BLL
                 SupplyTrack.Objects.FacturaCompra oFacturaCompra = BLLFactura.Select(IdInvoice);
                 bool exito = false;
 
-                string XSD = System.Web.HttpContext.Current.Server.MapPath("~\\Servicios\\XSD\\PurchaseInvoice.xsd");
+                string XSD = System.Web.HttpContext.Current.Server.MapPath("~/Servicios/XSD/PurchaseInvoice.xsd");
 
                 exito = XMLUtilities.ValidateXML(XSD, objXMLDoc);
                 if (exito)

@@ -45,7 +45,7 @@ namespace SupplyTrack.Servicios
         public string ValidatePurchaseInvoice(XmlDocument XMLPurchaseInvoice, string pInvoiceNumber, int idFactura, int idSupplier, int idCompany)
         {
             string message = string.Empty;
-            bool result = XMLUtilities.ValidateXML(Server.MapPath("~\\Servicios\\XSD\\PurchaseInvoice.xsd"), XMLPurchaseInvoice);
+            bool result = XMLUtilities.ValidateXML(Server.MapPath("~/Servicios/XSD/PurchaseInvoice.xsd"), XMLPurchaseInvoice);
 
             if (result)
             {
@@ -145,7 +145,7 @@ namespace SupplyTrack.Servicios
                     //VALIDAR XML
                     try
                     {
-                        Valid = XMLUtilities.ValidateXML(Server.MapPath("~\\Servicios\\XSD\\PurchaseInvoice.xsd"), XMLPurchaseInvoice);
+                        Valid = XMLUtilities.ValidateXML(Server.MapPath("~/Servicios/XSD/PurchaseInvoice.xsd"), XMLPurchaseInvoice);
                         if (!Valid)
                             return ReturnXmlWithResult(resultXDocument, Resources.LogMessages.InvalidXML, idLogWebService);
                     }
@@ -249,7 +249,7 @@ namespace SupplyTrack.Servicios
         {
             XmlDocument XMLLogs = XMLUtilities.ToXmlDocument(XDocumentLog);
             XmlDataDocument log = new XmlDataDocument();
-            log.DataSet.ReadXmlSchema(Server.MapPath("~\\Servicios\\XSD\\PurchaseInvoice.xsd"));
+            log.DataSet.ReadXmlSchema(Server.MapPath("~/Servicios/XSD/PurchaseInvoice.xsd"));
             log.LoadXml(XMLLogs.InnerXml);
 
             Objects.Settings object_Settings = getSettingsObject();
