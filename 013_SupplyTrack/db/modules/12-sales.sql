@@ -261,3 +261,7 @@ INSERT IGNORE INTO Factura (IdFactura, NumeroFactura, IdCompania, IdMoneda, Esta
   IdProveedor, IdUbicacionProveedor, IdUbicacionCliente, IdUbicacion, IdEntidadDestino, IdIncoterm, FactorMoneda, TipoCambio,
   IndicadorEstado, ModoCreacion, Login, Subtotal, Impuestos, Total, ValorDolar) VALUES
   (1203, '1260', 1, 1, 0, 1, '2026-12-01', 'C', 1, 1, 9301, 1203, 1, 1, 1, 1, 1, 17.5, 'O', 'F', 'admin', 1000, 160, 1160, 66.29);
+-- The document types a loaded CFDI's files are attached to (AttachedFileBLL, by DocumentGeneralType's name and number):
+-- the purchase invoice (Invoicing 198) and the services invoice (InvoicingScm 199)
+INSERT IGNORE INTO ST_DocumentType (IdDocumentType, Code, Nombre, Name) VALUES
+  (198, 'Invoicing', 'Factura', 'Invoice'), (199, 'InvoicingScm', 'Factura de servicios', 'Services invoice');
