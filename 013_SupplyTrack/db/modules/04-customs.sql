@@ -304,3 +304,124 @@ INSERT IGNORE INTO ST_SCMProcess (IDSCMProcess, Nombre, Name, Actor) VALUES
   (1, 'Despacho aduanal', 'Customs clearance', 'Agente aduanal'), (2, 'Transporte', 'Transportation', 'Transportista');
 INSERT IGNORE INTO ST_OcurrenceProbability (IDOcurrenceProbability, Nombre, Name) VALUES (1, 'Baja', 'Low'), (2, 'Alta', 'High');
 INSERT IGNORE INTO ST_Impact (IDImpact, Nombre, Name) VALUES (1, 'Menor', 'Minor'), (2, 'Mayor', 'Major');
+-- Value manifests by pedimento (Pag_ValueManifestByPed, NManifestacionValorBLL): the manifest, its totals, the RFCs
+-- that may consult it, its COVEs with their invoices, its VUCEM files (request, answer, acuse), the send confirmations
+-- and VUCEM's messages. The acuse goes to ST_MVDatosAcuse (schema.sql).
+CREATE TABLE IF NOT EXISTS ST_NManifestacionValor (
+  IdNManifestacionValor INT AUTO_INCREMENT PRIMARY KEY,
+  IdImportadorExportador INT NOT NULL,
+  OperationType INT NOT NULL DEFAULT 1,
+  IdFIELXUser INT NOT NULL,
+  IdPedimento INT NULL,
+  NumeroPedimento VARCHAR(20) NULL,
+  Patente VARCHAR(4) NULL,
+  Aduana VARCHAR(3) NULL,
+  FechaPagoP DATETIME NULL,
+  TipoCambioP DECIMAL(18,6) NULL,
+  ValorAduanaP DECIMAL(18,3) NULL,
+  OperationNumber VARCHAR(30) NULL,
+  eDocument VARCHAR(30) NULL,
+  Estatus VARCHAR(30) NULL,
+  Certificado TEXT NULL,
+  CadenaOriginal TEXT NULL,
+  Firma TEXT NULL,
+  CreatedBy VARCHAR(50) NULL,
+  CreatedDateML DATETIME NOT NULL DEFAULT CURRENT_TIMESTAMP,
+  ModifiedDateML DATETIME NOT NULL DEFAULT CURRENT_TIMESTAMP
+);
+CREATE TABLE IF NOT EXISTS ST_MVValorAduana (
+  IdMVValorAduana INT AUTO_INCREMENT PRIMARY KEY,
+  IdNManifestacionValor INT NOT NULL,
+  totalPrecioPagado DECIMAL(18,3) NOT NULL DEFAULT 0,
+  totalPrecioPorPagar DECIMAL(18,3) NOT NULL DEFAULT 0,
+  totalIncrementables DECIMAL(18,3) NOT NULL DEFAULT 0,
+  totalDecrementables DECIMAL(18,3) NOT NULL DEFAULT 0,
+  totalValorAduana DECIMAL(18,3) NOT NULL DEFAULT 0,
+  CreatedDateML DATETIME NOT NULL DEFAULT CURRENT_TIMESTAMP,
+  ModifiedDateML DATETIME NOT NULL DEFAULT CURRENT_TIMESTAMP
+);
+CREATE TABLE IF NOT EXISTS ST_MVPersonaConsulta (
+  IdMVPersonaConsulta INT AUTO_INCREMENT PRIMARY KEY,
+  IdNManifestacionValor INT NOT NULL,
+  RFC VARCHAR(20) NOT NULL,
+  Nombre VARCHAR(200) NULL,
+  IdMVTipoFigura INT NULL
+);
+CREATE TABLE IF NOT EXISTS ST_MVInformacionCove (
+  IdMVInformacionCove INT AUTO_INCREMENT PRIMARY KEY,
+  IdNManifestacionValor INT NOT NULL,
+  Cove VARCHAR(30) NULL,
+  IdFactura INT NULL,
+  IdMetodoValoracion INT NULL,
+  IdMVINCOTERM INT NULL,
+  IdMVINCOTERMCOVE INT NULL,
+  ExisteVinculacion TINYINT(1) NOT NULL DEFAULT 0,
+  IdProveedor INT NULL,
+  IdMoneda INT NULL,
+  Total DECIMAL(18,4) NULL,
+  TotalDolares DECIMAL(18,4) NULL,
+  CreatedDateML DATETIME NOT NULL DEFAULT CURRENT_TIMESTAMP,
+  ModifiedDateML DATETIME NOT NULL DEFAULT CURRENT_TIMESTAMP
+);
+CREATE TABLE IF NOT EXISTS ST_MVInformacionCoveXFactura (
+  IdMVInformacionCoveXFactura INT AUTO_INCREMENT PRIMARY KEY,
+  IdMVInformacionCove INT NOT NULL,
+  IdFactura INT NULL,
+  IdCOVEInfo INT NULL,
+  NumeroFactura VARCHAR(50) NULL
+);
+CREATE TABLE IF NOT EXISTS ST_MVFiles (
+  IdMVFiles INT AUTO_INCREMENT PRIMARY KEY,
+  IdNManifestacionValor INT NOT NULL,
+  XMLRequest LONGTEXT NULL,
+  XMLResponse LONGTEXT NULL,
+  XMLAcuse LONGTEXT NULL
+);
+CREATE TABLE IF NOT EXISTS ST_MVLog (
+  IdMVLog INT AUTO_INCREMENT PRIMARY KEY,
+  IdNManifestacionValor INT NOT NULL,
+  ConfirmationUser VARCHAR(50) NOT NULL,
+  ConfirmationDate DATETIME NOT NULL DEFAULT CURRENT_TIMESTAMP
+);
+CREATE TABLE IF NOT EXISTS ST_MVMensajesSAT (
+  IdMVMensajesSAT INT AUTO_INCREMENT PRIMARY KEY,
+  IdNManifestacionValor INT NOT NULL,
+  IdWebServiceExternal INT NULL,
+  CodigoError VARCHAR(20) NULL,
+  DescripcionError VARCHAR(2000) NULL,
+  CreatedDateML DATETIME NOT NULL DEFAULT CURRENT_TIMESTAMP
+);
+-- ST_UpdateMVValorAduana (MVValorAduanaBLL.GetValorAduanaTotalsByIdNManifestacionValor): a manifest's totals; with no
+-- price, increment or decrement lines yet, its COVEs' totals are the price paid and the customs value
+DELIMITER //
+CREATE OR REPLACE PROCEDURE ST_UpdateMVValorAduana(IN IdNManifestacionValor INT)
+BEGIN
+  SELECT COALESCE(SUM(c.Total), 0) AS totalPrecioPagado, 0 AS totalPrecioPorPagar, 0 AS totalIncrementables,
+         0 AS totalDecrementables, COALESCE(SUM(c.Total), 0) AS totalValorAduana
+  FROM ST_MVInformacionCove c WHERE c.IdNManifestacionValor = IdNManifestacionValor;
+END //
+DELIMITER ;
+-- the admin's e.firma for value manifests: the customs broker's seeded key and certificate (ST_FIEL 403)
+INSERT IGNORE INTO ST_FIELXUser (IdFIELXUser, UserLogin, IdCompany, RFC, Name, KeyFile, KeyFileName, CertificateFile,
+  CertificateFileName, PasswordFiel, PasswordWS, Active)
+SELECT 10401, 'admin', 1, f.RFC, f.Name, f.KeyFile, f.KeyFileName, f.CertificateFile, f.CertificateFileName, f.Password, 'ws403', 1
+FROM ST_FIEL f WHERE f.IdFIEL = 403;
+-- two value manifests of the seeded pedimentos 6000901 and 6000902 (Pag_SearchValueManifestByPed lists them)
+INSERT IGNORE INTO ST_NManifestacionValor (IdNManifestacionValor, IdImportadorExportador, OperationType, IdFIELXUser, IdPedimento,
+  NumeroPedimento, Patente, Aduana, FechaPagoP, TipoCambioP, ValorAduanaP, OperationNumber, eDocument, Estatus, CreatedBy) VALUES
+  (401, 1, 1, 10401, 901, '6000901', '3901', '240', '2026-01-12', 17.5, 0, '90401', 'MNVA0400000401', 'Aceptado', 'P'),
+  (402, 1, 1, 10401, 902, '6000902', '3901', '240', '2026-02-10', 17.2, 0, NULL, NULL, NULL, 'P');
+INSERT IGNORE INTO ST_MVValorAduana (IdMVValorAduana, IdNManifestacionValor) VALUES (401, 401), (402, 402);
+INSERT IGNORE INTO ST_FIELXUserRFCConsult (IdFIELXUserRFCConsult, IdFIELXUser, RFC, Nombre, IdMVTipoFigura) VALUES
+  (10401, 10401, 'SDE010101AB1', 'SupplyTrack Demo, S.A. de C.V.', 2);
+-- Value manifests are sent to VUCEM (NManifestacionValorBLL.RegistroManifestacionSAT asks AutomateRequestMVStatus); the
+-- VUCEM rows (addressed in seed-external.sql) wrap the request in its SOAP envelope and check the envelope
+INSERT INTO AppSettings ([Key], Value, Description, Type, Category, Active) VALUES
+  ('AutomateRequestMVStatus', 'true', 'Send value manifests to VUCEM', 'bool', 'WebServiceExternal', 1),
+  ('URLRutaTemporalCFDI', 'Temp', 'Temporary folder of certificates', 'string', 'General', 1)
+ON DUPLICATE KEY UPDATE Active = 1;
+INSERT INTO WebServiceExternal (Name, XsltPath, XsdPath) VALUES
+  ('WSSENTMV', '~/Recursos/Plantillas/ManifestacionValorSoap.xsl', '~/Recursos/Plantillas/ManifestacionValorSoap.xsd'),
+  ('WSSTATUSMV', '~/Recursos/Plantillas/ManifestacionValorSoap.xsl', '~/Recursos/Plantillas/ManifestacionValorSoap.xsd'),
+  ('WSACUSEMV', '~/Recursos/Plantillas/ManifestacionValorSoap.xsl', '~/Recursos/Plantillas/ManifestacionValorSoap.xsd')
+ON DUPLICATE KEY UPDATE XsltPath = VALUES(XsltPath), XsdPath = VALUES(XsdPath);
