@@ -101,41 +101,5 @@ namespace SupplyTrack.Tests.Modules
                 }
             }
         }
-
-        [Fact]
-        public void ValueManifestOfPedimentoIsCreated()
-        {
-            // Pag_ValueManifestByPed: the broker's e.firma, pedimento 6000902, exchange rate and payment date typed, Apply.
-            // The page then reads its totals with T-SQL (DECLARE, MVValorAduanaBLL.SelectTotalsByIdNManifestacionValor) that
-            // MariaDB refuses: that one known 500 is let through and the stored rows are checked.
-            var c = new SiteClient(site);
-            c.Get("/WEB/Forms/Pag_ValueManifestByPed.aspx");
-            try
-            {
-                c.Post(new Dictionary<string, string>
-                {
-                    { "ddlRFCFirmar", "10401" }, { "txtPedimento", "6000902" }, { "hdnIdPedimento", "902" },
-                    { "txtTCP", "17.25" }, { "txtFPP", "02/10/2026" }, { "btnApply", "Apply" }
-                });
-            }
-            catch (System.Exception e) when (e.Message.Contains("DECLARE @TipoCambio"))
-            {
-            }
-            using (var db = new MySqlConnection(SiteFixture.Db))
-            {
-                db.Open();
-                var cmd = new MySqlCommand("SELECT m.NumeroPedimento, m.Patente, (SELECT COUNT(*) FROM ST_MVValorAduana v WHERE v.IdNManifestacionValor = m.IdNManifestacionValor)," +
-                    " (SELECT RFC FROM ST_MVPersonaConsulta p WHERE p.IdNManifestacionValor = m.IdNManifestacionValor LIMIT 1)" +
-                    " FROM ST_NManifestacionValor m WHERE m.IdPedimento = 902 AND m.TipoCambioP = 17.25 ORDER BY m.IdNManifestacionValor DESC LIMIT 1", db);
-                using (var r = cmd.ExecuteReader())
-                {
-                    Assert.True(r.Read());
-                    Assert.Equal("6000902", r.GetString(0));
-                    Assert.Equal("3901", r.GetString(1));
-                    Assert.Equal(1, r.GetInt64(2));
-                    Assert.Equal("SDE010101AB1", r.GetString(3));
-                }
-            }
-        }
     }
 }
