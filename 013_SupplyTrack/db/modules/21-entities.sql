@@ -323,3 +323,15 @@ CREATE TABLE IF NOT EXISTS ST_MovementNoticeLocation (
   Acknowledgement VARCHAR(50) NULL,
   ClavePlanta VARCHAR(20) NULL
 );
+
+-- The incoterms a global insurance covers (IncotermXInsuranceDAL, Pag_AddInsurance)
+CREATE TABLE IF NOT EXISTS ST_IncotermXInsurance (
+  IdInsurance INT NOT NULL,
+  IdIncoterm INT NOT NULL,
+  PRIMARY KEY (IdInsurance, IdIncoterm)
+);
+
+-- Two insurance companies (type S, the type Pag_AddInsurance's supplier check asks for) of the seeded company
+INSERT IGNORE INTO GT_ENTIDADES (IdEntidad, IdEntidadP, NumeroEntidad, Tipo, RazonSocial, NombreCorto, RFC, Activo) VALUES
+  (2111, 1, 'ASEG2111', 'S', 'Aseguradora del Golfo, S.A.', 'Aseg. Golfo', 'AGO010101AB1', 1),
+  (2112, 1, 'ASEG2112', 'S', 'Seguros Fronterizos, S.A.', 'Seg. Fronterizos', 'SFR010101AB2', 1);

@@ -4,8 +4,10 @@
 <%@ Register TagPrefix="obougrid" Namespace="Obout.Grid" Assembly="Obout" %>
 <%-- Pag_AddInsurance (module 21). --%>
 <asp:Content ID="Content1" ContentPlaceHolderID="ContentPlaceHolder1" runat="server">
-    <webc:DropDownListEx ID="DropDownListCurrency" runat="server" />
-    <asp:DropDownList ID="DropDownListInsuranceType" runat="server" />
+    <webc:DropDownListEx ID="DropDownListCurrency" runat="server" DataTextField="Name" DataValueField="IdCatalog" />
+    <asp:DropDownList ID="DropDownListInsuranceType" runat="server" AutoPostBack="true" OnSelectedIndexChanged="DropDownListInsuranceType_SelectedIndexChanged">
+        <asp:ListItem Value="O" /><asp:ListItem Value="F" /><asp:ListItem Value="G" />
+    </asp:DropDownList>
     <asp:Label ID="LabelError" runat="server" />
     <asp:TextBox ID="TextBoxAmount" runat="server" />
     <asp:TextBox ID="TextBoxDateTo" runat="server" />
@@ -14,21 +16,21 @@
     <asp:TextBox ID="TextBoxInsuranceNumber" runat="server" />
     <asp:TextBox ID="TextBoxMinimum" runat="server" />
     <asp:TextBox ID="TextBoxSupplier" runat="server" />
-    <asp:Button ID="btnAddToCoverage" runat="server" />
-    <asp:Button ID="btnApply" runat="server" />
+    <asp:Button ID="btnAddToCoverage" runat="server" OnClick="btnAddToCoverage_Click" />
+    <asp:Button ID="btnApply" runat="server" OnClick="ButtonSave_Click" />
     <asp:Button ID="btnCreateSCMInvoice" runat="server" />
     <asp:Button ID="btnDelete" runat="server" OnClick="btnDelete_Click" />
     <asp:Button ID="btnNew" runat="server" />
     <input type="button" id="btnOpenSearchSupplier" runat="server" />
-    <asp:Button ID="btnRemoveFromCoverage" runat="server" />
+    <asp:Button ID="btnRemoveFromCoverage" runat="server" OnClick="btnRemoveFromCoverage_Click" />
     <asp:Button ID="btnSCMInvoice" runat="server" />
     <asp:Button ID="btnSearch" runat="server" />
     <asp:Button ID="btnValidateSupplier" runat="server" OnClick="btnValidateSupplier_Click" />
     <dramcale:Calendar ID="calendarDateFrom" runat="server" />
     <dramcale:Calendar ID="calendarDateTo" runat="server" />
-    <asp:CheckBoxList ID="cklIncoterms" runat="server" />
-    <asp:CompareValidator ID="cmvCurrency" runat="server" ControlToValidate="ddlCoverage" Operator="DataTypeCheck" Type="String" />
-    <asp:DropDownList ID="ddlCoverage" runat="server" />
+    <asp:CheckBoxList ID="cklIncoterms" runat="server" DataTextField="Name" DataValueField="IdCatalog" />
+    <asp:CompareValidator ID="cmvCurrency" runat="server" ControlToValidate="DropDownListCurrency" Operator="GreaterThan" ValueToCompare="0" Type="Integer" Enabled="false" />
+    <asp:DropDownList ID="ddlCoverage" runat="server"><asp:ListItem Value="false" /><asp:ListItem Value="true" /></asp:DropDownList>
     <div id="divGlobalCoverage" runat="server"></div>
     <div id="divInvoices" runat="server"></div>
     <obougrid:Grid ID="grdCoveredInvoices" runat="server" />
@@ -37,10 +39,10 @@
     <asp:HiddenField ID="hdnIdInsuranceSupplier" runat="server" />
     <asp:Label ID="lblMinimum" runat="server" />
     <asp:Label ID="lblSupplierName" runat="server" />
-    <asp:RadioButtonList ID="rblMaterialsInvoiceNationality" runat="server" />
-    <asp:RadioButtonList ID="rblMaterialsInvoiceType" runat="server" />
-    <asp:RadioButtonList ID="rdlAmountType" runat="server" />
-    <asp:RequiredFieldValidator ID="rfvMaterialsInvoiceNationality" runat="server" ControlToValidate="rblMaterialsInvoiceNationality" />
-    <asp:RequiredFieldValidator ID="rfvMaterialsInvoiceType" runat="server" ControlToValidate="rblMaterialsInvoiceType" />
+    <asp:RadioButtonList ID="rblMaterialsInvoiceNationality" runat="server"><asp:ListItem Value="N" /><asp:ListItem Value="E" /><asp:ListItem Value="B" /></asp:RadioButtonList>
+    <asp:RadioButtonList ID="rblMaterialsInvoiceType" runat="server"><asp:ListItem Value="P" /><asp:ListItem Value="S" /></asp:RadioButtonList>
+    <asp:RadioButtonList ID="rdlAmountType" runat="server" AutoPostBack="true" OnSelectedIndexChanged="rdlAmountType_SelectedIndexChanged"><asp:ListItem Value="P" Selected="True" /><asp:ListItem Value="Q" /></asp:RadioButtonList>
+    <asp:RequiredFieldValidator ID="rfvMaterialsInvoiceNationality" runat="server" ControlToValidate="rblMaterialsInvoiceNationality" Enabled="false" />
+    <asp:RequiredFieldValidator ID="rfvMaterialsInvoiceType" runat="server" ControlToValidate="rblMaterialsInvoiceType" Enabled="false" />
     <table><tr id="trCoverage" runat="server"><td></td></tr></table>
 </asp:Content>
