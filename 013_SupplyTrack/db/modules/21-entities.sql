@@ -335,3 +335,25 @@ CREATE TABLE IF NOT EXISTS ST_IncotermXInsurance (
 INSERT IGNORE INTO GT_ENTIDADES (IdEntidad, IdEntidadP, NumeroEntidad, Tipo, RazonSocial, NombreCorto, RFC, Activo) VALUES
   (2111, 1, 'ASEG2111', 'S', 'Aseguradora del Golfo, S.A.', 'Aseg. Golfo', 'AGO010101AB1', 1),
   (2112, 1, 'ASEG2112', 'S', 'Seguros Fronterizos, S.A.', 'Seg. Fronterizos', 'SFR010101AB2', 1);
+
+-- Corporate groups (CorporateDAL) and the companies in each (CorporateCompanyDAL), with two corporates
+CREATE TABLE IF NOT EXISTS ST_Corporate (
+  IdCorporate INT NOT NULL AUTO_INCREMENT PRIMARY KEY,
+  CorporateName VARCHAR(200) NOT NULL,
+  CorporateNumber VARCHAR(50) NOT NULL,
+  Active TINYINT(1) NOT NULL DEFAULT 1,
+  CreatedDate DATETIME NULL,
+  ModifiedDate DATETIME NULL,
+  ModifiedUser VARCHAR(50) NULL
+);
+CREATE TABLE IF NOT EXISTS ST_CorporateCompany (
+  IdCorporateCompany INT NOT NULL AUTO_INCREMENT PRIMARY KEY,
+  IdCorporate INT NOT NULL,
+  IdCompany INT NOT NULL,
+  CreationDate DATETIME NULL,
+  ModifiedDate DATETIME NULL,
+  ModifiedUser VARCHAR(50) NULL
+);
+INSERT IGNORE INTO ST_Corporate (IdCorporate, CorporateName, CorporateNumber, Active, CreatedDate, ModifiedUser) VALUES
+  (2101, 'Grupo Industrial del Norte', 'CORP2101', 1, '2026-01-05', 'admin'),
+  (2102, 'Grupo Logístico del Bajío', 'CORP2102', 1, '2026-01-05', 'admin');

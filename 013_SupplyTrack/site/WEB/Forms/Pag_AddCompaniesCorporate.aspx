@@ -32,5 +32,11 @@
     <asp:Button ID="btnAdd" runat="server" OnClick="btnAdd_Click" />
     <asp:Label ID="lblError" runat="server" />
     <table><tr id="Tr1" runat="server"><td></td></tr></table>
-    <asp:GridView ID="grdCompanies" runat="server" AutoGenerateColumns="true" />
+    <asp:GridView ID="grdCompanies" runat="server" AutoGenerateColumns="false" AllowPaging="true" OnRowDeleting="gridDelete" OnPageIndexChanging="OnPageIndexChanging">
+        <Columns>
+            <asp:TemplateField><ItemTemplate><asp:HiddenField ID="HFIdCorpCompany" runat="server" Value='<%# Eval("ID") %>' /></ItemTemplate></asp:TemplateField>
+            <asp:BoundField DataField="Value" />
+            <asp:CommandField ShowDeleteButton="true" />
+        </Columns>
+    </asp:GridView>
 </asp:Content>

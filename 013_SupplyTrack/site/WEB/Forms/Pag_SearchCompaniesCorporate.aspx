@@ -16,6 +16,12 @@
     <asp:Label ID="lblActive" runat="server" />
     <asp:CheckBox ID="chkActive" runat="server" />
     <asp:Label ID="lblExceptions" runat="server" />
-    <asp:Button ID="btnSearch" runat="server" />
-    <asp:GridView ID="grdCorporateResult" runat="server" AutoGenerateColumns="true" OnItemCommand="grdCorporateResult_ItemCommand" />
+    <asp:Button ID="btnSearch" runat="server" OnClick="btnBuscar_OnClick" />
+    <asp:GridView ID="grdCorporateResult" runat="server" AutoGenerateColumns="false" AllowPaging="true" OnRowCommand="grdCorporateResult_ItemCommand" OnPageIndexChanging="OnPageIndexChanging">
+        <Columns>
+            <asp:TemplateField><ItemTemplate><asp:LinkButton ID="lnkCorporate" runat="server" CommandName="ViewCorp" CommandArgument='<%# Eval("IdCorporate") %>' Text='<%# Eval("CorporateNumber") %>' /></ItemTemplate></asp:TemplateField>
+            <asp:BoundField DataField="CorporateName" />
+            <asp:CheckBoxField DataField="Active" />
+        </Columns>
+    </asp:GridView>
 </asp:Content>
