@@ -11,5 +11,7 @@ namespace SupplyTrack.Objects
     public class PedimentoImpo : Pedimento
     {
         public int IdPedimentoContributionRelatedToSCM { get; set; } = -1;
+        // The name of the entity that dispatched it (the references popups' grid column)
+        public string EntidadDespacho { get; set; }
     }
 }
