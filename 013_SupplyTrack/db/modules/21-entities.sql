@@ -357,3 +357,34 @@ CREATE TABLE IF NOT EXISTS ST_CorporateCompany (
 INSERT IGNORE INTO ST_Corporate (IdCorporate, CorporateName, CorporateNumber, Active, CreatedDate, ModifiedUser) VALUES
   (2101, 'Grupo Industrial del Norte', 'CORP2101', 1, '2026-01-05', 'admin'),
   (2102, 'Grupo Logístico del Bajío', 'CORP2102', 1, '2026-01-05', 'admin');
+
+-- Movement notices (avisos de traslado, MovementNoticeDAL) between two locations, with their catalogue entries
+-- (operation, transfer and movement types) and two notices of the seeded company
+INSERT IGNORE INTO ST_MovementNoticeLng (IdMovementNoticeLng, Category, Type, Sequence, Descripcion, Description) VALUES
+  (2101, 'TipoOperacion', 'M', '1', 'Entrada', 'Entry'),
+  (2102, 'TipoOperacion', 'M', '2', 'Salida', 'Exit'),
+  (2103, 'TipoTraslado', 'M', '1', 'Traslado entre plantas', 'Transfer between plants'),
+  (2104, 'TipoTraslado', 'M', '2', 'Traslado a submaquila', 'Transfer to submaquila'),
+  (2105, 'TipoMovimiento', 'M', '1', 'Alta', 'New'),
+  (2106, 'TipoMovimiento', 'M', '2', 'Baja', 'Removal');
+CREATE TABLE IF NOT EXISTS ST_MovementNotice (
+  IdMovementNotice INT NOT NULL AUTO_INCREMENT PRIMARY KEY,
+  IdCompany INT NOT NULL,
+  Folio VARCHAR(50) NULL,
+  ControlNumber VARCHAR(50) NULL,
+  CreationDate DATETIME NULL,
+  MovementDate DATETIME NULL,
+  IdOperationType INT NULL,
+  IdMovementNoticeType INT NULL,
+  IdMovementType INT NULL,
+  IdOriginLocation INT NULL,
+  IdDestinationLocation INT NULL,
+  IdPatente INT NULL,
+  Acknowledgement VARCHAR(50) NULL,
+  NameElaborate VARCHAR(200) NULL,
+  CURP VARCHAR(20) NULL
+);
+INSERT IGNORE INTO ST_MovementNotice (IdMovementNotice, IdCompany, Folio, ControlNumber, CreationDate, IdOperationType,
+  IdMovementNoticeType, IdMovementType, IdOriginLocation, IdDestinationLocation, NameElaborate) VALUES
+  (2101, 1, 'AT-2101', 'CN2101', '2026-02-10', 2102, 2103, 2105, 1, 2, 'admin'),
+  (2102, 1, 'AT-2102', 'CN2102', '2026-03-05', 2101, 2103, NULL, 2, 1, 'admin');

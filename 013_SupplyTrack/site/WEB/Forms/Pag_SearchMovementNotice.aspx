@@ -20,7 +20,18 @@
     <asp:TextBox ID="txtControlNumber" runat="server" />
     <asp:Button ID="btnSearch" runat="server" OnClick="btnSearch_Click" />
     <asp:Label ID="lblRecords" runat="server" />
-    <asp:GridView ID="grdMovementNotices" runat="server" AutoGenerateColumns="true" OnRowDataBound="grdMovementNotices_OnRowDataBound" />
+    <asp:GridView ID="grdMovementNotices" runat="server" AutoGenerateColumns="false" AllowPaging="true" DataKeyNames="IdMovementNotice" OnRowDataBound="grdMovementNotices_OnRowDataBound" OnPageIndexChanging="grdMovementNotice_PageIndexChange">
+        <Columns>
+            <asp:BoundField DataField="Folio" />
+            <asp:BoundField DataField="ControlNumber" />
+            <asp:BoundField DataField="CreationDate" />
+            <asp:BoundField DataField="TipoOperacion" />
+            <asp:BoundField DataField="TipoTraslado" />
+            <asp:BoundField DataField="UbicacionOrigen" />
+            <asp:BoundField DataField="UbicacionDestino" />
+            <asp:TemplateField><ItemTemplate><asp:CheckBox ID="chkSelect" runat="server" Checked='<%# Eval("chk") %>' /></ItemTemplate></asp:TemplateField>
+        </Columns>
+    </asp:GridView>
     <asp:Label ID="lblMsgRespuesta" runat="server" />
     <asp:Timer ID="timerRespuesta" runat="server" Ontick="timerRespuesta_tick" />
     <table id="tblValidateGenerateFile" runat="server"><tr><td></td></tr></table>
