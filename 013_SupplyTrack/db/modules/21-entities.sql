@@ -388,3 +388,51 @@ INSERT IGNORE INTO ST_MovementNotice (IdMovementNotice, IdCompany, Folio, Contro
   IdMovementNoticeType, IdMovementType, IdOriginLocation, IdDestinationLocation, NameElaborate) VALUES
   (2101, 1, 'AT-2101', 'CN2101', '2026-02-10', 2102, 2103, 2105, 1, 2, 'admin'),
   (2102, 1, 'AT-2102', 'CN2102', '2026-03-05', 2101, 2103, NULL, 2, 1, 'admin');
+
+-- The movement notice reports (EXEC text): ST_HeadersMovementNoticeReport (MovementNoticeReport) gives the company's
+-- notices of the folios (comma list), control number, origin and destination locations and notice (N: created) and
+-- release (L: moved) dates given; ST_GetMovementNoticeReportData (MovementNoticeReport1) those created between the dates,
+-- of the operation and transfer types given (0: any), with the types' text in the culture and the dates in the SQL
+-- Server style given (103 dd/mm/yyyy, else mm/dd/yyyy)
+DELIMITER //
+CREATE OR REPLACE PROCEDURE ST_HeadersMovementNoticeReport(IN CompanyReport INT, IN avisos VARCHAR(4000), IN nocontrol VARCHAR(50),
+  IN idUbOrigen INT, IN idUbDestino INT, IN fechaInicialN DATETIME, IN fechaFinalN DATETIME, IN fechaInicialL DATETIME,
+  IN fechaFinalL DATETIME)
+BEGIN
+  SELECT n.IdMovementNotice, n.Folio, n.ControlNumber, n.CreationDate, n.MovementDate, o.NumeroUbicacion AS UbicacionOrigen,
+         d.NumeroUbicacion AS UbicacionDestino, n.Acknowledgement, n.NameElaborate
+  FROM ST_MovementNotice n
+  LEFT JOIN GT_UBICACIONES o ON o.IdUbicacion = n.IdOriginLocation
+  LEFT JOIN GT_UBICACIONES d ON d.IdUbicacion = n.IdDestinationLocation
+  WHERE n.IdCompany = CompanyReport
+    AND (avisos IS NULL OR avisos = '' OR FIND_IN_SET(n.Folio, REPLACE(avisos, ' ', '')) > 0)
+    AND (nocontrol IS NULL OR nocontrol = '' OR n.ControlNumber = nocontrol)
+    AND (idUbOrigen IS NULL OR idUbOrigen <= 0 OR n.IdOriginLocation = idUbOrigen)
+    AND (idUbDestino IS NULL OR idUbDestino <= 0 OR n.IdDestinationLocation = idUbDestino)
+    AND (fechaInicialN IS NULL OR n.CreationDate >= fechaInicialN)
+    AND (fechaFinalN IS NULL OR n.CreationDate < DATE_ADD(fechaFinalN, INTERVAL 1 DAY))
+    AND (fechaInicialL IS NULL OR n.MovementDate >= fechaInicialL)
+    AND (fechaFinalL IS NULL OR n.MovementDate < DATE_ADD(fechaFinalL, INTERVAL 1 DAY))
+  ORDER BY n.CreationDate, n.Folio;
+END //
+CREATE OR REPLACE PROCEDURE ST_GetMovementNoticeReportData(IN culture VARCHAR(10), IN formatoFecha INT, IN fechaInicial DATETIME,
+  IN fechaFinal DATETIME, IN idOperationType INT, IN idMovementNoticeType INT, IN idCompany INT)
+BEGIN
+  SELECT n.Folio, n.ControlNumber,
+         DATE_FORMAT(n.CreationDate, CASE WHEN formatoFecha = 103 THEN '%d/%m/%Y' ELSE '%m/%d/%Y' END) AS CreationDate,
+         CASE WHEN culture LIKE 'es%' THEN op.Descripcion ELSE op.Description END AS TipoOperacion,
+         CASE WHEN culture LIKE 'es%' THEN tr.Descripcion ELSE tr.Description END AS TipoTraslado,
+         o.NumeroUbicacion AS UbicacionOrigen, d.NumeroUbicacion AS UbicacionDestino
+  FROM ST_MovementNotice n
+  LEFT JOIN ST_MovementNoticeLng op ON op.IdMovementNoticeLng = n.IdOperationType
+  LEFT JOIN ST_MovementNoticeLng tr ON tr.IdMovementNoticeLng = n.IdMovementNoticeType
+  LEFT JOIN GT_UBICACIONES o ON o.IdUbicacion = n.IdOriginLocation
+  LEFT JOIN GT_UBICACIONES d ON d.IdUbicacion = n.IdDestinationLocation
+  WHERE n.IdCompany = idCompany
+    AND (fechaInicial IS NULL OR n.CreationDate >= fechaInicial)
+    AND (fechaFinal IS NULL OR n.CreationDate < DATE_ADD(fechaFinal, INTERVAL 1 DAY))
+    AND (idOperationType IS NULL OR idOperationType <= 0 OR n.IdOperationType = idOperationType)
+    AND (idMovementNoticeType IS NULL OR idMovementNoticeType <= 0 OR n.IdMovementNoticeType = idMovementNoticeType)
+  ORDER BY n.CreationDate, n.Folio;
+END //
+DELIMITER ;
