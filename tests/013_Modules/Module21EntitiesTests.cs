@@ -1,6 +1,7 @@
 // Module 21 (entities, locations and other catalogues) through the running site: a supplier typed into the entities page is
 // kept with its street address and found by part of its name, then a location typed into its locations page is kept and
-// listed; a second supplier with the same short name gives the page's own message.
+// listed; a second supplier with the same short name gives the page's own message; an insurance typed into its page
+// with an insurance company found by its number is kept and listed by the insurance search.
 using System.Collections.Generic;
 using MySqlConnector;
 using SupplyTrack.Tests.Start;
@@ -73,6 +74,21 @@ namespace SupplyTrack.Tests.Modules
             c.Post(Supplier("T21-03", "Proveedora de Prueba 21 C", "TST21B"));
             Assert.Matches("id=\"[^\"]*_cust\"[^>]*>[^<]+<", c.Html);
             Assert.Equal(1L, System.Convert.ToInt64(Scalar("SELECT COUNT(*) FROM GT_ENTIDADES WHERE NombreCorto = 'TST21B'")));
+        }
+
+        [Fact]
+        public void InsuranceIsAddedAndFound()
+        {
+            Scalar("DELETE FROM ST_Insurance WHERE InsuranceNumber = 'POL-T21'");
+            var c = new SiteClient(site);
+            c.Get("/WEB/Forms/Pag_AddInsurance.aspx");
+            c.Post(new Dictionary<string, string> { { "TextBoxSupplier", "ASEG2111" }, { "btnValidateSupplier", "x" } });
+            c.Post(new Dictionary<string, string> { { "TextBoxInsuranceNumber", "POL-T21" }, { "TextBoxInsuranceDescription", "Poliza T21" },
+                { "TextBoxDateFrom", "2026-01-01" }, { "TextBoxDateTo", "2026-12-31" }, { "rdlAmountType", "P" }, { "TextBoxAmount", "0.5" },
+                { "DropDownListInsuranceType", "O" }, { "ddlCoverage", "false" }, { "btnApply", "x" } });
+            Assert.Equal(2111L, System.Convert.ToInt64(Scalar("SELECT IdInsuranceSupplier FROM ST_Insurance WHERE InsuranceNumber = 'POL-T21'")));
+            c.Get("/WEB/Forms/Pop_SearchInsurance.aspx");
+            Assert.Contains("POL-T21", c.Html);
         }
     }
 }

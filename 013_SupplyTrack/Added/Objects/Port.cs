@@ -14,5 +14,8 @@ namespace SupplyTrack.Objects
         public string Name { get; set; }
         public string State { get; set; }
         public int IdCity { get; set; }
+        // Pop_SearchDestinations' grid: the IATA code column and the key the selected row hands back
+        public string Iata { get; set; }
+        public int IdDestination { get { return IdPort; } }
     }
 }
