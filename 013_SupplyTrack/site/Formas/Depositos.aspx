@@ -31,13 +31,13 @@
     <asp:TextBox ID="txtFromDate" runat="server" />
     <dramcale:Calendar ID="CalendarFromDate" runat="server" />
     <asp:CompareValidator ID="CompareFromDate" runat="server" ControlToValidate="txtFromDate" Operator="DataTypeCheck" Type="String" />
-    <ajax:MaskedEditExtender ID="MaskEditFromDate" runat="server" />
-    <ajax:MaskedEditValidator ID="MaskedEditValidFromDate" runat="server" />
+    <ajax:MaskedEditExtender ID="MaskEditFromDate" runat="server" TargetControlID="txtFromDate" Mask="99/99/9999" MaskType="Date" />
+    <ajax:MaskedEditValidator ID="MaskedEditValidFromDate" runat="server" ControlToValidate="txtFromDate" ControlExtender="MaskEditFromDate" />
     <asp:TextBox ID="txtToDate" runat="server" />
     <dramcale:Calendar ID="CalendarToDate" runat="server" />
     <asp:CompareValidator ID="CompareToDate" runat="server" ControlToValidate="txtToDate" Operator="DataTypeCheck" Type="String" />
-    <ajax:MaskedEditExtender ID="MaskedEditToDate" runat="server" />
-    <ajax:MaskedEditValidator ID="MaskedEditValidToDate" runat="server" />
+    <ajax:MaskedEditExtender ID="MaskedEditToDate" runat="server" TargetControlID="txtToDate" Mask="99/99/9999" MaskType="Date" />
+    <ajax:MaskedEditValidator ID="MaskedEditValidToDate" runat="server" ControlToValidate="txtToDate" ControlExtender="MaskedEditToDate" />
     <asp:RequiredFieldValidator ID="reqFecha" runat="server" ControlToValidate="txtFecha" />
     <asp:CompareValidator ID="compFecha" runat="server" ControlToValidate="txtFecha" Operator="DataTypeCheck" Type="String" />
     <asp:RequiredFieldValidator ID="reqHora" runat="server" ControlToValidate="txtHora" />
