@@ -1083,3 +1083,18 @@ BEGIN
      OR ((IdUbicacion IS NULL OR IdUbicacion <= 0) AND u.NumeroUbicacion = NumeroUbicacion);
 END //
 DELIMITER ;
+
+-- clsDestinos.ConsultarFuncionesLOCODE (Destinos, ConsultarOrigenesDestinos): the LOCODE functions, active or not, with
+-- their text in the culture (DescripcionCodigo: "code - text"), or (the other overload) the one of the transport type
+DELIMITER //
+CREATE OR REPLACE PROCEDURE ST_ConsultarFuncionesLOCODE(IN activo TINYINT, IN culture VARCHAR(10), IN idTipoTransporte INT)
+BEGIN
+  SELECT f.Codigo, CASE WHEN culture LIKE 'en%' THEN f.Description ELSE f.Descripcion END AS Descripcion,
+         CONCAT(f.Codigo, ' - ', CASE WHEN culture LIKE 'en%' THEN f.Description ELSE f.Descripcion END) AS DescripcionCodigo,
+         f.IdTipoTransporte, f.Activo
+  FROM ST_FuncionesLOCODE f
+  WHERE (activo IS NULL OR f.Activo = activo)
+    AND (idTipoTransporte IS NULL OR f.IdTipoTransporte = idTipoTransporte)
+  ORDER BY f.Codigo;
+END //
+DELIMITER ;

@@ -2713,3 +2713,15 @@ CREATE TABLE IF NOT EXISTS ST_NumberPattern (
   StartNumber BIGINT NULL,
   Automatic TINYINT(1) NOT NULL DEFAULT 0
 );
+-- The UN/LOCODE functions of a place (port, rail, road, airport...), each with the transport type it serves
+-- (clsDestinos: the destinations pages of module 21 and the LOCODE functions catalogue of module 20)
+CREATE TABLE IF NOT EXISTS ST_FuncionesLOCODE (
+  Codigo VARCHAR(5) NOT NULL PRIMARY KEY,
+  Descripcion VARCHAR(100) NOT NULL,
+  Description VARCHAR(100) NOT NULL,
+  IdTipoTransporte INT NULL,
+  Activo TINYINT(1) NOT NULL DEFAULT 1
+);
+INSERT IGNORE INTO ST_FuncionesLOCODE (Codigo, Descripcion, Description, IdTipoTransporte) VALUES
+  ('1', 'Puerto', 'Port', 1), ('2', 'Terminal ferroviaria', 'Rail terminal', 2), ('3', 'Terminal carretera', 'Road terminal', 3),
+  ('4', 'Aeropuerto', 'Airport', 4), ('B', 'Cruce fronterizo', 'Border crossing', NULL);
