@@ -1099,5 +1099,17 @@ BEGIN
          e.NumeroEntidad, e.RazonSocial, e.Tipo
   FROM GT_UBICACIONES u LEFT JOIN GT_ENTIDADES e ON e.IdEntidad = u.IdEntidad
   WHERE u.IdUbicacion = IdUbicacion;
+-- clsDestinos.ConsultarFuncionesLOCODE (Destinos, ConsultarOrigenesDestinos): the LOCODE functions, active or not, with
+-- their text in the culture (DescripcionCodigo: "code - text"), or (the other overload) the one of the transport type
+DELIMITER //
+CREATE OR REPLACE PROCEDURE ST_ConsultarFuncionesLOCODE(IN activo TINYINT, IN culture VARCHAR(10), IN idTipoTransporte INT)
+BEGIN
+  SELECT f.Codigo, CASE WHEN culture LIKE 'en%' THEN f.Description ELSE f.Descripcion END AS Descripcion,
+         CONCAT(f.Codigo, ' - ', CASE WHEN culture LIKE 'en%' THEN f.Description ELSE f.Descripcion END) AS DescripcionCodigo,
+         f.IdTipoTransporte, f.Activo
+  FROM ST_FuncionesLOCODE f
+  WHERE (activo IS NULL OR f.Activo = activo)
+    AND (idTipoTransporte IS NULL OR f.IdTipoTransporte = idTipoTransporte)
+  ORDER BY f.Codigo;
 END //
 DELIMITER ;
