@@ -1099,6 +1099,9 @@ BEGIN
          e.NumeroEntidad, e.RazonSocial, e.Tipo
   FROM GT_UBICACIONES u LEFT JOIN GT_ENTIDADES e ON e.IdEntidad = u.IdEntidad
   WHERE u.IdUbicacion = IdUbicacion;
+END //
+DELIMITER ;
+
 -- clsDestinos.ConsultarFuncionesLOCODE (Destinos, ConsultarOrigenesDestinos): the LOCODE functions, active or not, with
 -- their text in the culture (DescripcionCodigo: "code - text"), or (the other overload) the one of the transport type
 DELIMITER //
