@@ -4,19 +4,19 @@ using System.Linq;
 using MySqlConnector;
 using SupplyTrack.Objects;
 using SupplyTrack.Tests.Logic;
+using SupplyTrack.Tests.Start;
 using Xunit;
 
 namespace SupplyTrack.Tests.BLL
 {
     /// <summary>
-    /// 013's BLLs on MariaDB as the program runs them: the tables of 013_SupplyTrack/db/schema.sql, and the site's map
+    /// 013's BLLs on MariaDB as the program runs them: the database of 013_SupplyTrack/db, and the site's map
     /// files (each registered in 013_SupplyTrack/site/SqlMap.config) listed in the application's SqlMap.config, the one
     /// Mapper.Instance() reads (shared with the 007 tests, see Logic007Data).
     /// </summary>
     internal static class BllData
     {
         public static readonly string Root = Path.GetFullPath(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "../../.."));
-        private static bool schema;
         private static readonly Random random = new Random();
 
         public static LoginInfo Login(int idCompany)
@@ -41,17 +41,7 @@ namespace SupplyTrack.Tests.BLL
             Logic007Data.EnsureMapper(); // the application's SqlMap.config, with Maps
             lock (typeof(Logic007Data))
             {
-                if (!schema)
-                {
-                    Execute(File.ReadAllText(Path.Combine(Root, "013_SupplyTrack/db/schema.sql")));
-                    // db/procedures.sql is written for the mariadb client (DELIMITER //): each block is one statement
-                    foreach (string block in File.ReadAllText(Path.Combine(Root, "013_SupplyTrack/db/procedures.sql")).Split(new[] { "//" }, StringSplitOptions.None))
-                    {
-                        string sql = string.Join("\n", Array.FindAll(block.Split('\n'), l => !l.TrimStart().StartsWith("DELIMITER")));
-                        if (sql.Contains("CREATE")) Execute(sql);
-                    }
-                    schema = true;
-                }
+                SiteFixture.LoadDatabase(); // the tables, procedures and seed rows, as the site has them
                 string site = File.ReadAllText(Path.Combine(Root, "013_SupplyTrack/site/SqlMap.config"));
                 foreach (string map in maps)
                 {

@@ -34,26 +34,40 @@ namespace SupplyTrack.Tests.Start
             state = Path.Combine(Path.GetTempPath(), "supplytrack-013-host-" + port);
             site = Path.Combine(Path.GetTempPath(), "supplytrack-013-site-" + port);
 
-            var cs = new MySqlConnectionStringBuilder(Db);
-            var files = new List<string>();
-            foreach (string f in new[] { "schema", "procedures", "seed" })
-                files.Add(Path.Combine(Root, "013_SupplyTrack/db/" + f + ".sql"));
-            string modules = Path.Combine(Root, "013_SupplyTrack/db/modules");
-            if (Directory.Exists(modules))
-            {
-                string[] names = Directory.GetFiles(modules, "*.sql");
-                Array.Sort(names, StringComparer.Ordinal);
-                files.AddRange(names);
-            }
-            foreach (string f in files)
-                Run("mariadb", "-h " + cs.Server + " -P " + cs.Port + " -u " + cs.UserID + " -p" + cs.Password + " " + cs.Database,
-                    File.ReadAllText(f));
+            LoadDatabase();
 
             Run("cp", "-r " + Path.Combine(Root, "013_SupplyTrack/site") + " " + site, null);
             Run("bash", "-c \"mkdir -p '" + site + "/bin' && cp -rf '" + AppDomain.CurrentDomain.BaseDirectory + "'/. '" + site + "/bin/'\"", null);
             File.WriteAllText(Path.Combine(site, "start.config"), "<appSettings><add key=\"DirSitio\" value=\"" + BaseUrl
                 + "\" /><add key=\"BRIMELORSite\" value=\"" + BaseUrl + "\" /></appSettings>");
             Run("bash", "scripts/start-host.sh " + site + " " + port + " " + state, null);
+        }
+
+        static bool loaded;
+
+        /// <summary>Loads 013_SupplyTrack/db into SUPPLYTRACK_DB as scripts/start.sh does, once for the run: the
+        /// fixtures and the BLL tests run side by side, and two loads at once deadlock.</summary>
+        public static void LoadDatabase()
+        {
+            lock (typeof(SiteFixture))
+            {
+                if (loaded) return;
+                var cs = new MySqlConnectionStringBuilder(Db);
+                var files = new List<string>();
+                foreach (string f in new[] { "schema", "procedures", "seed" })
+                    files.Add(Path.Combine(Root, "013_SupplyTrack/db/" + f + ".sql"));
+                string modules = Path.Combine(Root, "013_SupplyTrack/db/modules");
+                if (Directory.Exists(modules))
+                {
+                    string[] names = Directory.GetFiles(modules, "*.sql");
+                    Array.Sort(names, StringComparer.Ordinal);
+                    files.AddRange(names);
+                }
+                foreach (string f in files)
+                    Run("mariadb", "-h " + cs.Server + " -P " + cs.Port + " -u " + cs.UserID + " -p" + cs.Password + " " + cs.Database,
+                        File.ReadAllText(f));
+                loaded = true;
+            }
         }
 
         public static string Run(string file, string args, string input)
