@@ -1090,13 +1090,14 @@ DELIMITER ;
 
 DELIMITER //
 -- clsUbicacion.ConsultarUbicacionXId: a location with its entity (UbicacionesImpuestos, the prepedimento and packing
--- list pages read its description, entity and address)
+-- list pages read its description, entity and address; the letters of instructions its kind's and country's names,
+-- which GT_UBICACIONES does not keep)
 CREATE OR REPLACE PROCEDURE GT_ConsultarUbicacionXId(IN IdUbicacion INT, IN Culture VARCHAR(10))
 BEGIN
   SELECT u.IdUbicacion, u.IdEntidad, u.NumeroUbicacion, COALESCE(u.Descripcion, u.NumeroUbicacion) AS Descripcion,
          COALESCE(u.Domicilio, '') AS Domicilio,
          COALESCE(u.Ciudad, '') AS Ciudad, COALESCE(u.Estado, '') AS Estado, COALESCE(u.CP, '') AS CP, u.IdAduana, u.Activo,
-         e.NumeroEntidad, e.RazonSocial, e.Tipo
+         e.NumeroEntidad, e.RazonSocial, e.Tipo, '' AS NombreTipoUbicacion, '' AS NombrePais
   FROM GT_UBICACIONES u LEFT JOIN GT_ENTIDADES e ON e.IdEntidad = u.IdEntidad
   WHERE u.IdUbicacion = IdUbicacion;
 END //

@@ -161,3 +161,302 @@ BEGIN
   SELECT i.IdImagen, i.Descripcion, i.Archivo, i.Documento FROM ST_Imagenes i WHERE i.IdImagen = IdImagen;
 END //
 DELIMITER ;
+
+-- Letters of instructions (cartas de instrucciones: CartaInstrucciones, ConsultarCI, RegistrarAvancesCI): the letter
+-- to a location of an entity, its numbered instructions (Estatus N new, R received, P in process, T finished, C
+-- closed), the users it is sent to and the progress recorded on each instruction (Avance in %, a reference document:
+-- TipoReferencia O order, F invoice, DT transport document)
+CREATE TABLE IF NOT EXISTS GT_CartaInstrucciones (
+  IdCartaInstrucciones INT AUTO_INCREMENT PRIMARY KEY,
+  IdCompania INT NOT NULL,
+  Numero INT NOT NULL,
+  FechaHora DATETIME NOT NULL,
+  Tipo VARCHAR(2) NOT NULL,            -- I import, E export, C change of location, M handling of goods
+  Elaboro VARCHAR(50) NOT NULL,        -- GT_USERS
+  IdUbicacion INT NOT NULL,            -- GT_UBICACIONES
+  Activo TINYINT(1) NOT NULL DEFAULT 1
+);
+CREATE TABLE IF NOT EXISTS GT_Instrucciones (
+  IdInstruccion INT AUTO_INCREMENT PRIMARY KEY,
+  IdCartaInstrucciones INT NOT NULL,
+  Numero INT NOT NULL,
+  Instruccion VARCHAR(2000) NOT NULL,
+  Estatus CHAR(1) NOT NULL DEFAULT 'N'
+);
+CREATE TABLE IF NOT EXISTS GT_UsuariosXCartaInstrucciones (
+  IdCartaInstrucciones INT NOT NULL,
+  Login VARCHAR(50) NOT NULL,
+  PRIMARY KEY (IdCartaInstrucciones, Login)
+);
+CREATE TABLE IF NOT EXISTS GT_AvancesXInstruccion (
+  IdAvance INT AUTO_INCREMENT PRIMARY KEY,
+  IdInstruccion INT NOT NULL,
+  Fecha DATETIME NOT NULL,
+  Login VARCHAR(50) NOT NULL,
+  Avance INT NOT NULL,
+  Nota VARCHAR(1000) NULL,
+  TipoReferencia VARCHAR(2) NULL,
+  IdReferencia INT NULL
+);
+-- The kinds of entity a letter goes to (catalogue domain 26: StringVar1 is GT_ENTIDADES.Tipo)
+INSERT IGNORE INTO GT_CATALOGOS (IdCatalogo, IdDominio, Codigo, Nombre, Name, StringVar1, Activo) VALUES
+  (12201, 26, 'L', 'Cliente', 'Customer', 'L', 1), (12202, 26, 'P', 'Proveedor', 'Supplier', 'P', 1),
+  (12203, 26, 'T', 'Transportista', 'Carrier', 'T', 1);
+-- The supplier Aceros del Norte's contact (who a letter to its plant goes to)
+UPDATE GT_ENTIDADES SET Contacto = 'admin' WHERE IdEntidad = 9001 AND Contacto IS NULL;
+-- Two letters to the Nuevo Laredo warehouse, sent to admin; the first instruction already half done
+INSERT IGNORE INTO GT_CartaInstrucciones (IdCartaInstrucciones, IdCompania, Numero, FechaHora, Tipo, Elaboro, IdUbicacion) VALUES
+  (12201, 1, 1, '2026-03-02 09:00', 'I', 'admin', 2), (12202, 1, 2, '2026-03-05 16:30', 'E', 'admin', 2);
+INSERT IGNORE INTO GT_Instrucciones (IdInstruccion, IdCartaInstrucciones, Numero, Instruccion, Estatus) VALUES
+  (12201, 12201, 1, 'Recibir la lámina de la orden OC-9001 y revisar empaques', 'P'),
+  (12202, 12201, 2, 'Separar las tapas dañadas', 'N'),
+  (12203, 12202, 1, 'Cargar la caja del embarque de exportación', 'N');
+INSERT IGNORE INTO GT_UsuariosXCartaInstrucciones (IdCartaInstrucciones, Login) VALUES (12201, 'admin'), (12202, 'admin');
+INSERT IGNORE INTO GT_AvancesXInstruccion (IdAvance, IdInstruccion, Fecha, Login, Avance, Nota, TipoReferencia, IdReferencia) VALUES
+  (12201, 12201, '2026-03-03 10:15', 'admin', 50, 'Recibida la mitad', NULL, NULL);
+
+DELIMITER //
+-- clsCartaInstrucciones: a letter saved (a new one takes the company's next number), read, its instructions and users
+CREATE OR REPLACE PROCEDURE GT_AplicarCartaInstrucciones(IN IdCartaInstrucciones INT, IN Numero INT, IN FechaHora VARCHAR(20),
+  IN Tipo VARCHAR(2), IN Elaboro VARCHAR(50), IN IdCompania INT, IN IdUbicacion INT, IN Activo TINYINT)
+BEGIN
+  DECLARE vId INT DEFAULT IdCartaInstrucciones;
+  IF vId IS NULL THEN
+    INSERT INTO GT_CartaInstrucciones (IdCompania, Numero, FechaHora, Tipo, Elaboro, IdUbicacion, Activo)
+    SELECT IdCompania, COALESCE(MAX(c.Numero), 0) + 1, STR_TO_DATE(FechaHora, '%Y%m%d %H:%i'), Tipo, Elaboro, IdUbicacion, COALESCE(Activo, 1)
+    FROM GT_CartaInstrucciones c WHERE c.IdCompania = IdCompania;
+    SET vId = LAST_INSERT_ID();
+  ELSE
+    UPDATE GT_CartaInstrucciones c SET c.FechaHora = STR_TO_DATE(FechaHora, '%Y%m%d %H:%i'), c.Tipo = Tipo, c.Elaboro = Elaboro,
+      c.IdUbicacion = IdUbicacion, c.Activo = COALESCE(Activo, 1)
+    WHERE c.IdCartaInstrucciones = vId;
+  END IF;
+  SELECT c.IdCartaInstrucciones, c.Numero FROM GT_CartaInstrucciones c WHERE c.IdCartaInstrucciones = vId;
+END //
+-- the letter (0: with its location's entity and address), the users of its location with those it is sent to (1) and
+-- its instructions (2)
+CREATE OR REPLACE PROCEDURE GT_ConsultarCartaInstrucciones(IN IdCartaInstrucciones INT, IN Culture VARCHAR(10))
+BEGIN
+  SELECT c.IdCartaInstrucciones, c.Numero,
+         DATE_FORMAT(c.FechaHora, CASE WHEN Culture LIKE 'en%' THEN '%m/%d/%Y' ELSE '%d/%m/%Y' END) AS Fecha,
+         DATE_FORMAT(c.FechaHora, '%H:%i') AS Hora, c.Tipo, c.Elaboro, COALESCE(us.UserName, c.Elaboro) AS NombreElaboro,
+         e.Tipo AS TipoEntidad, COALESCE(CASE WHEN Culture LIKE 'en%' THEN k.Name ELSE k.Nombre END, e.Tipo) AS DescripcionTipoEntidad,
+         e.IdEntidad, e.RazonSocial AS EntidadUbicacion, u.IdUbicacion,
+         CONCAT(u.Descripcion, ' - ', COALESCE(u.Ciudad, '')) AS DescripcionUbicacion, u.NumeroUbicacion,
+         '' AS NombreTipoUbicacion, COALESCE(u.Domicilio, '') AS Domicilio, COALESCE(u.Ciudad, '') AS Ciudad,
+         COALESCE(u.Estado, '') AS Estado, '' AS NombrePais, COALESCE(u.CP, '') AS CP
+  FROM GT_CartaInstrucciones c
+    JOIN GT_UBICACIONES u ON u.IdUbicacion = c.IdUbicacion
+    JOIN GT_ENTIDADES e ON e.IdEntidad = u.IdEntidad
+    LEFT JOIN GT_CATALOGOS k ON k.IdDominio = 26 AND k.StringVar1 = e.Tipo
+    LEFT JOIN GT_USERS us ON us.Login = c.Elaboro
+  WHERE c.IdCartaInstrucciones = IdCartaInstrucciones;
+  SELECT x.Login, COALESCE(us.UserName, x.Login) AS UserName, us.Email, MAX(x.Enviar) = 1 AS Enviar
+  FROM (SELECT a.Login, 0 AS Enviar FROM GT_UsuariosAdminUbicacion a JOIN GT_CartaInstrucciones c ON c.IdUbicacion = a.IdUbicacion
+        WHERE c.IdCartaInstrucciones = IdCartaInstrucciones
+        UNION ALL SELECT d.Login, 1 FROM GT_UsuariosXCartaInstrucciones d WHERE d.IdCartaInstrucciones = IdCartaInstrucciones) x
+    LEFT JOIN GT_USERS us ON us.Login = x.Login
+  GROUP BY x.Login, us.UserName, us.Email ORDER BY 2;
+  SELECT i.Numero, i.IdInstruccion, i.Instruccion, i.Estatus FROM GT_Instrucciones i
+  WHERE i.IdCartaInstrucciones = IdCartaInstrucciones ORDER BY i.Numero;
+END //
+CREATE OR REPLACE PROCEDURE GT_ConsultarDetalleCartaInstrucciones(IN IdCartaInstrucciones INT)
+BEGIN
+  SELECT i.Numero, i.IdInstruccion, i.Instruccion, i.Estatus FROM GT_Instrucciones i
+  WHERE i.IdCartaInstrucciones = IdCartaInstrucciones ORDER BY i.Numero;
+END //
+-- a new instruction (the letter's next number) or the new text of one; returns its id
+CREATE OR REPLACE PROCEDURE GT_AplicarDetalleCartaInstrucciones(IN IdInstruccion INT, IN IdCartaInstrucciones INT,
+  IN Instruccion VARCHAR(2000), IN Estatus CHAR(1))
+BEGIN
+  IF IdInstruccion IS NULL THEN
+    INSERT INTO GT_Instrucciones (IdCartaInstrucciones, Numero, Instruccion, Estatus)
+    SELECT IdCartaInstrucciones, COALESCE(MAX(i.Numero), 0) + 1, Instruccion, COALESCE(Estatus, 'N')
+    FROM GT_Instrucciones i WHERE i.IdCartaInstrucciones = IdCartaInstrucciones;
+    SELECT LAST_INSERT_ID();
+  ELSE
+    UPDATE GT_Instrucciones i SET i.Instruccion = Instruccion WHERE i.IdInstruccion = IdInstruccion;
+    SELECT IdInstruccion;
+  END IF;
+END //
+CREATE OR REPLACE PROCEDURE GT_EliminarInstrucciones(IN IdInstrucciones VARCHAR(4000))
+BEGIN
+  DELETE FROM GT_AvancesXInstruccion WHERE FIND_IN_SET(IdInstruccion, IdInstrucciones) > 0;
+  DELETE FROM GT_Instrucciones WHERE FIND_IN_SET(IdInstruccion, IdInstrucciones) > 0;
+END //
+CREATE OR REPLACE PROCEDURE GT_AplicarUsuariosXCartaInstrucciones(IN IdCartaInstrucciones INT, IN Login VARCHAR(50))
+BEGIN
+  INSERT IGNORE INTO GT_UsuariosXCartaInstrucciones (IdCartaInstrucciones, Login) VALUES (IdCartaInstrucciones, Login);
+END //
+CREATE OR REPLACE PROCEDURE GT_EliminarUsuariosXCartaInstrucciones(IN IdCartaInstrucciones INT)
+BEGIN
+  DELETE FROM GT_UsuariosXCartaInstrucciones WHERE GT_UsuariosXCartaInstrucciones.IdCartaInstrucciones = IdCartaInstrucciones;
+END //
+-- clsAcceso.ConsultarContactoyAdministradoresUbicacion: the users who administer a location and its entity's contact
+CREATE OR REPLACE PROCEDURE GT_ConsultarContactoyAdministradoresUbicacion(IN idUbicacion INT)
+BEGIN
+  SELECT us.Login, us.UserName, us.Email FROM GT_USERS us
+  WHERE us.Login IN (SELECT a.Login FROM GT_UsuariosAdminUbicacion a WHERE a.IdUbicacion = idUbicacion)
+     OR us.Login IN (SELECT e.Contacto FROM GT_UBICACIONES u JOIN GT_ENTIDADES e ON e.IdEntidad = u.IdEntidad WHERE u.IdUbicacion = idUbicacion);
+END //
+-- clsEntidad.ConsultarEntidadesHijas: the entities under one (of a kind, active or not)
+CREATE OR REPLACE PROCEDURE GT_ConsultarEntidadesHijas(IN IdEntidadP INT, IN tipo VARCHAR(10), IN activo TINYINT)
+BEGIN
+  SELECT e.IdEntidad, e.NumeroEntidad, e.RazonSocial, e.Tipo, e.Activo FROM GT_ENTIDADES e
+  WHERE e.IdEntidadP = IdEntidadP AND (tipo IS NULL OR e.Tipo = tipo) AND (activo IS NULL OR activo = 0 OR e.Activo = 1)
+  ORDER BY e.RazonSocial;
+END //
+
+-- A letter's instructions with their progress (ConsultarCI: those received by the user, 0 and 1, and those the user
+-- made, 2 and 3; -1 and empty criteria are no filter; dates yyyyMMdd; Estatus a list of statuses)
+CREATE OR REPLACE PROCEDURE GT_ConsultarInstrucciones(IN IdCompania INT, IN TipoEntidad VARCHAR(10), IN IdEntidad INT,
+  IN IdUbicacion INT, IN Numero VARCHAR(20), IN FechaIni VARCHAR(8), IN FechaFin VARCHAR(8), IN Tipo VARCHAR(2),
+  IN Estatus VARCHAR(50), IN Login VARCHAR(50), IN RecibirInstrucciones TINYINT, IN Culture VARCHAR(10))
+BEGIN
+  CREATE OR REPLACE TEMPORARY TABLE tmpCI AS
+  SELECT c.IdCartaInstrucciones, CAST(c.Numero AS CHAR(20)) AS Numero,
+         DATE_FORMAT(c.FechaHora, CASE WHEN Culture LIKE 'en%' THEN '%m/%d/%Y %H:%i' ELSE '%d/%m/%Y %H:%i' END) AS FechaInstruccion,
+         e.RazonSocial AS EntidadUbicacion, c.Tipo, COALESCE(us.UserName, c.Elaboro) AS Elaboro,
+         CONCAT(u.Descripcion, ' - ', COALESCE(u.Ciudad, '')) AS Ubicacion, i.IdInstruccion, CAST(i.Instruccion AS CHAR(4000)) AS Instruccion,
+         i.Estatus, i.Numero AS NumeroInstruccion, c.Elaboro AS LoginElaboro,
+         EXISTS (SELECT 1 FROM GT_UsuariosXCartaInstrucciones d WHERE d.IdCartaInstrucciones = c.IdCartaInstrucciones AND d.Login = Login) AS Recibida
+  FROM GT_CartaInstrucciones c
+    JOIN GT_Instrucciones i ON i.IdCartaInstrucciones = c.IdCartaInstrucciones
+    JOIN GT_UBICACIONES u ON u.IdUbicacion = c.IdUbicacion
+    JOIN GT_ENTIDADES e ON e.IdEntidad = u.IdEntidad
+    LEFT JOIN GT_USERS us ON us.Login = c.Elaboro
+  WHERE c.IdCompania = IdCompania AND c.Activo = 1
+    AND (TipoEntidad IS NULL OR TipoEntidad = '-1' OR e.Tipo = TipoEntidad)
+    AND (IdEntidad IS NULL OR IdEntidad = -1 OR e.IdEntidad = IdEntidad)
+    AND (IdUbicacion IS NULL OR IdUbicacion = -1 OR c.IdUbicacion = IdUbicacion)
+    AND (Numero IS NULL OR Numero = '' OR CAST(c.Numero AS CHAR(20)) = Numero)
+    AND (FechaIni IS NULL OR FechaIni = '' OR c.FechaHora >= STR_TO_DATE(FechaIni, '%Y%m%d'))
+    AND (FechaFin IS NULL OR FechaFin = '' OR c.FechaHora < STR_TO_DATE(FechaFin, '%Y%m%d') + INTERVAL 1 DAY)
+    AND (Tipo IS NULL OR Tipo = '-1' OR c.Tipo = Tipo)
+    AND (Estatus IS NULL OR Estatus = '' OR FIND_IN_SET(i.Estatus, Estatus) > 0);
+  SELECT t.IdCartaInstrucciones, t.Numero, t.FechaInstruccion, t.EntidadUbicacion, t.Tipo, t.Elaboro, t.Ubicacion,
+         t.IdInstruccion, t.Instruccion, t.Estatus
+  FROM tmpCI t WHERE t.Recibida = 1 ORDER BY t.IdCartaInstrucciones, t.NumeroInstruccion;
+  CALL GT_AvancesDeInstrucciones(1);
+  SELECT t.IdCartaInstrucciones, t.Numero, t.FechaInstruccion, t.EntidadUbicacion, t.Tipo, t.Elaboro, t.Ubicacion,
+         t.IdInstruccion, t.Instruccion, t.Estatus
+  FROM tmpCI t WHERE t.LoginElaboro = Login ORDER BY t.IdCartaInstrucciones, t.NumeroInstruccion;
+  CALL GT_AvancesDeInstrucciones(0);
+  DROP TEMPORARY TABLE tmpCI;
+END //
+-- the progress of the instructions in tmpCI (received ones, or those the user made): Referencia is what the search's
+-- links show (an order's and invoice's number end in 1, a purchase; a transport document's ends in ",its transport type")
+CREATE OR REPLACE PROCEDURE GT_AvancesDeInstrucciones(IN Recibidas TINYINT)
+BEGIN
+  SELECT a.IdAvance, a.IdInstruccion, DATE_FORMAT(a.Fecha, '%d/%m/%Y %H:%i') AS Fecha, COALESCE(us.UserName, a.Login) AS Registro,
+         a.Avance, COALESCE(a.Nota, '') AS Nota, COALESCE(a.TipoReferencia, '') AS TipoReferencia, a.IdReferencia,
+         COALESCE(CASE a.TipoReferencia WHEN 'O' THEN CONCAT(o.NumeroOrden, '1') WHEN 'F' THEN CONCAT(f.NumeroFactura, '1')
+           WHEN 'DT' THEN CONCAT(dt.Guia1, ',', COALESCE(dt.IdTipoTransporte, '')) END, '') AS Referencia
+  FROM GT_AvancesXInstruccion a
+    LEFT JOIN GT_USERS us ON us.Login = a.Login
+    LEFT JOIN ST_OrdenCompra o ON a.TipoReferencia = 'O' AND o.IdOrden = a.IdReferencia
+    LEFT JOIN Factura f ON a.TipoReferencia = 'F' AND f.IdFactura = a.IdReferencia
+    LEFT JOIN ST_DocumentoTransporte dt ON a.TipoReferencia = 'DT' AND dt.IdDocumentoTransporte = a.IdReferencia
+  WHERE a.IdInstruccion IN (SELECT t.IdInstruccion FROM tmpCI t WHERE (Recibidas = 1 AND t.Recibida = 1) OR (Recibidas = 0))
+  ORDER BY a.IdInstruccion, a.Fecha;
+END //
+CREATE OR REPLACE PROCEDURE GT_ActualizaEstatusInstruccion(IN IdInstruccion INT, IN Estatus CHAR(1))
+BEGIN
+  UPDATE GT_Instrucciones i SET i.Estatus = Estatus WHERE i.IdInstruccion = IdInstruccion;
+END //
+
+-- RegistrarAvancesCI: an instruction with its letter (0) and its progress (1)
+CREATE OR REPLACE PROCEDURE GT_ConsultarInstruccionXId(IN IdInstruccion INT, IN Culture VARCHAR(10))
+BEGIN
+  SELECT i.IdInstruccion, c.Numero, DATE_FORMAT(c.FechaHora, CASE WHEN Culture LIKE 'en%' THEN '%m/%d/%Y %H:%i' ELSE '%d/%m/%Y %H:%i' END) AS FechaInstruccion,
+         c.Tipo, COALESCE(us.UserName, c.Elaboro) AS Elaboro, e.RazonSocial AS EntidadUbicacion,
+         CONCAT(u.Descripcion, ' - ', COALESCE(u.Ciudad, '')) AS Ubicacion, i.Estatus, i.Instruccion
+  FROM GT_Instrucciones i
+    JOIN GT_CartaInstrucciones c ON c.IdCartaInstrucciones = i.IdCartaInstrucciones
+    JOIN GT_UBICACIONES u ON u.IdUbicacion = c.IdUbicacion
+    JOIN GT_ENTIDADES e ON e.IdEntidad = u.IdEntidad
+    LEFT JOIN GT_USERS us ON us.Login = c.Elaboro
+  WHERE i.IdInstruccion = IdInstruccion;
+  CALL GT_AvancesDeInstruccion(IdInstruccion, Culture);
+END //
+-- an instruction's progress: the date as shown and as the edit row's date and time boxes take it, who recorded it, the
+-- percentage, the note and the reference document (its kind and number)
+CREATE OR REPLACE PROCEDURE GT_AvancesDeInstruccion(IN IdInstruccion INT, IN Culture VARCHAR(10))
+BEGIN
+  SELECT a.IdAvance, a.IdInstruccion,
+         DATE_FORMAT(a.Fecha, CASE WHEN Culture LIKE 'en%' THEN '%m/%d/%Y %H:%i' ELSE '%d/%m/%Y %H:%i' END) AS Fecha,
+         DATE_FORMAT(a.Fecha, CASE WHEN Culture LIKE 'en%' THEN '%m/%d/%Y' ELSE '%d/%m/%Y' END) AS FechaCorta,
+         DATE_FORMAT(a.Fecha, '%H:%i') AS Hora, COALESCE(us.UserName, a.Login) AS Registro, a.Avance, COALESCE(a.Nota, '') AS Nota,
+         COALESCE(a.TipoReferencia, '') AS TipoReferencia, a.IdReferencia,
+         COALESCE(CASE a.TipoReferencia WHEN 'O' THEN o.NumeroOrden WHEN 'F' THEN f.NumeroFactura WHEN 'DT' THEN dt.Guia1 END, '') AS Referencia
+  FROM GT_AvancesXInstruccion a
+    LEFT JOIN GT_USERS us ON us.Login = a.Login
+    LEFT JOIN ST_OrdenCompra o ON a.TipoReferencia = 'O' AND o.IdOrden = a.IdReferencia
+    LEFT JOIN Factura f ON a.TipoReferencia = 'F' AND f.IdFactura = a.IdReferencia
+    LEFT JOIN ST_DocumentoTransporte dt ON a.TipoReferencia = 'DT' AND dt.IdDocumentoTransporte = a.IdReferencia
+  WHERE a.IdInstruccion = IdInstruccion ORDER BY a.Fecha, a.IdAvance;
+END //
+CREATE OR REPLACE PROCEDURE GT_ConsultarAvancesXInstruccion(IN IdInstruccion INT, IN Culture VARCHAR(10))
+BEGIN
+  CALL GT_AvancesDeInstruccion(IdInstruccion, Culture);
+  SELECT i.Estatus FROM GT_Instrucciones i WHERE i.IdInstruccion = IdInstruccion;
+END //
+-- the instruction's status after its progress changes: T at 100 %, P with any progress, else N
+CREATE OR REPLACE PROCEDURE GT_EstatusXAvances(IN IdInstruccion INT)
+BEGIN
+  UPDATE GT_Instrucciones i
+  SET i.Estatus = (SELECT CASE WHEN MAX(a.Avance) >= 100 THEN 'T' WHEN COUNT(*) > 0 THEN 'P' ELSE 'N' END
+                   FROM GT_AvancesXInstruccion a WHERE a.IdInstruccion = IdInstruccion)
+  WHERE i.IdInstruccion = IdInstruccion AND i.Estatus <> 'C';
+END //
+-- a new progress entry (IdAvance null: date yyyyMMdd HH:mm, the user's login) or the new values of one
+CREATE OR REPLACE PROCEDURE GT_AplicarAvancesXInstruccion(IN IdAvance INT, IN IdInstruccion INT, IN Fecha VARCHAR(20),
+  IN Login VARCHAR(50), IN Avance INT, IN Nota VARCHAR(1000), IN TipoReferencia VARCHAR(2), IN IdReferencia INT)
+BEGIN
+  DECLARE vInstruccion INT DEFAULT IdInstruccion;
+  IF IdAvance IS NULL THEN
+    INSERT INTO GT_AvancesXInstruccion (IdInstruccion, Fecha, Login, Avance, Nota, TipoReferencia, IdReferencia)
+    VALUES (IdInstruccion, STR_TO_DATE(Fecha, '%Y%m%d %H:%i'), Login, Avance, Nota, NULLIF(TipoReferencia, ''), IdReferencia);
+  ELSE
+    SELECT a.IdInstruccion INTO vInstruccion FROM GT_AvancesXInstruccion a WHERE a.IdAvance = IdAvance;
+    UPDATE GT_AvancesXInstruccion a SET a.Fecha = STR_TO_DATE(Fecha, '%Y%m%d %H:%i'), a.Avance = Avance, a.Nota = Nota,
+      a.TipoReferencia = NULLIF(TipoReferencia, ''), a.IdReferencia = IdReferencia
+    WHERE a.IdAvance = IdAvance;
+  END IF;
+  CALL GT_EstatusXAvances(vInstruccion);
+END //
+CREATE OR REPLACE PROCEDURE GT_EliminarAvancesXInstruccion(IN IdInstruccion INT, IN IdAvances VARCHAR(4000))
+BEGIN
+  DELETE FROM GT_AvancesXInstruccion WHERE GT_AvancesXInstruccion.IdInstruccion = IdInstruccion AND FIND_IN_SET(IdAvance, IdAvances) > 0;
+  CALL GT_EstatusXAvances(IdInstruccion);
+END //
+-- the document a progress entry refers to, by its kind (O order, F invoice, DT transport document) and number
+CREATE OR REPLACE PROCEDURE GT_ConsultarIDReferencia(IN TipoReferencia VARCHAR(2), IN Referencia VARCHAR(50), IN Culture VARCHAR(10))
+BEGIN
+  SELECT o.IdOrden AS IdReferencia, o.NumeroOrden AS Referencia FROM ST_OrdenCompra o WHERE TipoReferencia = 'O' AND o.NumeroOrden = Referencia
+  UNION ALL SELECT f.IdFactura, f.NumeroFactura FROM Factura f WHERE TipoReferencia = 'F' AND f.NumeroFactura = Referencia
+  UNION ALL SELECT dt.IdDocumentoTransporte, dt.Guia1 FROM ST_DocumentoTransporte dt WHERE TipoReferencia = 'DT' AND dt.Guia1 = Referencia;
+END //
+DELIMITER ;
+
+-- clsDocumentoTransporte.ConsultarDatosImpresionInstruccionesEmbarque (ImpresionDocumentos, Tipo IE: the shipping
+-- instruction letter of a transport document, which the packing list prints): the document with its carrier and the
+-- company (Encabezado), the shipper and receivers (PerfilesAduaneros), its equipment and invoices (none kept here)
+DELIMITER //
+CREATE OR REPLACE PROCEDURE ST_ConsultarDatosImpresionInstruccionesEmbarque(IN idDocumentoTransporte INT, IN idCompania INT, IN culture VARCHAR(10))
+BEGIN
+  SELECT d.IdDocumentoTransporte, d.Guia1, d.Guia2, d.TipoTransporte, d.FechaSalida, d.FechaETA, t.RazonSocial AS Transportista,
+         c.RazonSocial AS Compania, c.RFC AS RFCCompania, c.Dir1 AS DomicilioCompania
+  FROM ST_DocumentoTransporte d
+    LEFT JOIN GT_ENTIDADES t ON t.IdEntidad = d.IdTransportista
+    LEFT JOIN GT_ENTIDADES c ON c.IdEntidad = idCompania
+  WHERE d.IdDocumentoTransporte = idDocumentoTransporte;
+  SELECT x.Tipo, e.RazonSocial, e.RFC, u.Descripcion AS Ubicacion, u.Domicilio, u.Ciudad, u.Estado, u.CP
+  FROM ST_UbicacionesXDocumentoTransporte x
+    LEFT JOIN GT_ENTIDADES e ON e.IdEntidad = x.IdEntidad
+    LEFT JOIN GT_UBICACIONES u ON u.IdUbicacion = x.IdUbicacion
+  WHERE x.IdDocumentoTransporte = idDocumentoTransporte;
+  SELECT CAST(NULL AS CHAR(50)) AS Equipo, CAST(NULL AS CHAR(50)) AS Placas FROM DUAL WHERE 1 = 0;
+  SELECT CAST(NULL AS CHAR(50)) AS NumeroFactura, CAST(NULL AS DATETIME) AS FechaFactura FROM DUAL WHERE 1 = 0;
+END //
+DELIMITER ;
