@@ -460,3 +460,36 @@ BEGIN
   SELECT CAST(NULL AS CHAR(50)) AS NumeroFactura, CAST(NULL AS DATETIME) AS FechaFactura FROM DUAL WHERE 1 = 0;
 END //
 DELIMITER ;
+
+-- Pag_GenerateRKDocumentsForHistoricOperations: the paid pedimentos (GT_Prepedimento) and the invoices whose record keeping
+-- files are still to be generated: those with no active attached file of that kind (ST_AttachedFile, PED by the
+-- attachment type's key; INV by the attachment type's id)
+DELIMITER //
+CREATE OR REPLACE PROCEDURE ST_PedimentosSinArchivoRK(IN TypeKey VARCHAR(50))
+BEGIN
+  SELECT p.IdPrepedimento, p.NumeroPedimento, p.FechaPago FROM GT_Prepedimento p
+  WHERE p.FechaPago <= NOW()
+    AND (TypeKey IS NULL OR NOT EXISTS (SELECT 1 FROM ST_AttachedFile a JOIN ST_AttachmentType t ON t.IdAttachmentType = a.IdAttachmentType
+                     WHERE a.DocumentType = 'PED' AND a.DocumentID = p.IdPrepedimento AND a.Active = 1 AND t.TypeKey = TypeKey))
+  ORDER BY p.IdPrepedimento;
+END //
+-- Step 0: every kind (0 the paid pedimentos, 1 complete pedimento, 2 simplified pedimento, 3 consolidated notice, 4 list
+-- of documents, 5 DODA, 6 calculation sheet, 7 value manifest, 8 digital XML response, 9 DODA XML request, 10 DODA
+-- response); step n: kind n alone
+CREATE OR REPLACE PROCEDURE ST_GetDocumentsRKForHistoricOperations(IN Step INT)
+BEGIN
+  DECLARE i INT DEFAULT CASE WHEN COALESCE(Step, 0) = 0 THEN 0 ELSE Step END;
+  WHILE i <= CASE WHEN COALESCE(Step, 0) = 0 THEN 10 ELSE Step END DO
+    CALL ST_PedimentosSinArchivoRK(ELT(i + 1, NULL, 'PedimentoCompleto', 'PedimentoSimplificado', 'AvisoConsolidado', 'ListaDocumentos',
+      'DODA', 'HojaCalculo', 'ManifestacionValor', 'AcuseDigitalizacion', 'XMLSolicitudDODA', 'XMLRespuestaDODA'));
+    SET i = i + 1;
+  END WHILE;
+END //
+CREATE OR REPLACE PROCEDURE GetDocumentsRKForHistoricInvoices(IN tipo INT)
+BEGIN
+  SELECT f.IdFactura, f.NumeroFactura FROM Factura f
+  WHERE f.Activo = 1 AND f.IndicadorEstado = 'C'
+    AND NOT EXISTS (SELECT 1 FROM ST_AttachedFile a WHERE a.DocumentType = 'INV' AND a.DocumentID = f.IdFactura AND a.IdAttachmentType = tipo AND a.Active = 1)
+  ORDER BY f.IdFactura;
+END //
+DELIMITER ;
