@@ -1,8 +1,11 @@
 // Module 22 (documents, images and record keeping) through the running site: a transfer proof typed into
 // Pag_TransferProof is stored and found by Pag_TransferProofSearch; an empty number gets the BLL's own message and a
 // customer that issues no transfer proofs is refused; the document manager lists a purchase order's attached files and
-// Pag_DownloadFile hands one back.
+// Pag_DownloadFile hands one back; the progress typed on an instruction of a letter of instructions (RegistrarAvancesCI)
+// is stored and shown, a reference document that does not exist gets the page's own message; a letter typed into
+// CartaInstrucciones is stored and found by ConsultarCI.
 using System.Collections.Generic;
+using System.Linq;
 using MySqlConnector;
 using SupplyTrack.Tests.Start;
 using Xunit;
@@ -90,6 +93,61 @@ namespace SupplyTrack.Tests.Modules
 
             c.Get("/WEB/Forms/Pag_DownloadFile.aspx?GUID=c2200000-0000-0000-0000-000000000002");
             Assert.Equal("OC-9001 anexo", c.Html);
+        }
+        // the footer row's Agregar link of RegistrarAvancesCI (its name depends on the number of rows)
+        static string FooterLink(SiteClient c, string id)
+        {
+            return System.Text.RegularExpressions.Regex.Match(c.Html, "__doPostBack\\(&#39;([^&]*\\$" + id + ")&#39;|__doPostBack\\('([^']*\\$" + id + ")'").Groups
+                .Cast<System.Text.RegularExpressions.Group>().Skip(1).First(g => g.Success).Value;
+        }
+
+        [Fact]
+        public void AnInstructionsProgressIsRecordedAndShown()
+        {
+            Scalar("DELETE FROM GT_AvancesXInstruccion WHERE Nota LIKE 'Avance T22%'");
+            var c = new SiteClient(site);
+            c.Get("/Formas/RegistrarAvancesCI.aspx?IdInstruccion=12203");
+            c.Post(new Dictionary<string, string> { { "txtAvanceNuevo", "30" }, { "txtNotaNueva", "Avance T22 caja cargada" },
+                { "cboTipoReferenciaNuevo", "O" }, { "txtReferenciaNuevo", "OC-9001" } }, FooterLink(c, "lnkAgregar"));
+            Assert.Equal(1L, System.Convert.ToInt64(Scalar("SELECT COUNT(*) FROM GT_AvancesXInstruccion WHERE IdInstruccion = 12203 AND Avance = 30 AND Nota = 'Avance T22 caja cargada' AND TipoReferencia = 'O' AND IdReferencia = 9001 AND Login = 'admin'")));
+            Assert.Equal("P", Scalar("SELECT Estatus FROM GT_Instrucciones WHERE IdInstruccion = 12203"));
+            Assert.Contains("Avance T22 caja cargada", c.Html);
+            Assert.Contains("OC-9001", c.Html);
+        }
+
+        [Fact]
+        public void AReferenceThatDoesNotExistGetsThePagesMessage()
+        {
+            long before = System.Convert.ToInt64(Scalar("SELECT COUNT(*) FROM GT_AvancesXInstruccion"));
+            var c = new SiteClient(site);
+            c.Get("/Formas/RegistrarAvancesCI.aspx?IdInstruccion=12202");
+            c.Post(new Dictionary<string, string> { { "txtAvanceNuevo", "10" }, { "txtNotaNueva", "Avance T22 sin factura" },
+                { "cboTipoReferenciaNuevo", "F" }, { "txtReferenciaNuevo", "NO-EXISTE-22" } }, FooterLink(c, "lnkAgregar"));
+            Assert.Matches("Documento? no existe?s?", c.Html);
+            Assert.Equal(before, System.Convert.ToInt64(Scalar("SELECT COUNT(*) FROM GT_AvancesXInstruccion")));
+        }
+
+        [Fact]
+        public void ALetterOfInstructionsIsWrittenAndFound()
+        {
+            Scalar("DELETE FROM GT_Instrucciones WHERE Instruccion = 'Instrucción T22: descargar en el andén 3'");
+            var c = new SiteClient(site);
+            c.Get("/Formas/CartaInstrucciones.aspx");
+            c.Post(new Dictionary<string, string> { { "cboTipoEntidad", "P" } }, "cboTipoEntidad");
+            c.Post(new Dictionary<string, string> { { "cboEntidad", "9001" } }, "cboEntidad");
+            c.Post(new Dictionary<string, string> { { "cboUbicacion", "9001" } }, "cboUbicacion");
+            c.Post(new Dictionary<string, string> { { "cboTipo", "I" }, { "chkEnviar", "on" }, { "txtInstruccionNueva", "Instrucción T22: descargar en el andén 3" } },
+                FooterLink(c, "lnkAgregar"));
+            object letter = Scalar("SELECT i.IdCartaInstrucciones FROM GT_Instrucciones i WHERE i.Instruccion = 'Instrucción T22: descargar en el andén 3'");
+            Assert.NotNull(letter);
+            Assert.Equal(1L, System.Convert.ToInt64(Scalar("SELECT COUNT(*) FROM GT_CartaInstrucciones c JOIN GT_UsuariosXCartaInstrucciones u ON u.IdCartaInstrucciones = c.IdCartaInstrucciones AND u.Login = 'admin' WHERE c.IdCartaInstrucciones = " + letter + " AND c.IdUbicacion = 9001 AND c.Tipo = 'I'")));
+            string number = Scalar("SELECT Numero FROM GT_CartaInstrucciones WHERE IdCartaInstrucciones = " + letter).ToString();
+
+            var s = new SiteClient(site);
+            s.Get("/Formas/ConsultarCI.aspx");
+            s.Post(new Dictionary<string, string> { { "txtNumero", number }, { "btnBuscar", "OK" } });
+            Assert.Contains("Instrucción T22: descargar en el andén 3", System.Net.WebUtility.HtmlDecode(s.Html));
+            Assert.Contains("CartaInstrucciones.aspx?IdCI=" + letter, s.Html);
         }
     }
 }
