@@ -17,7 +17,7 @@
             <asp:BoundColumn DataField="Descripcion" />
             <asp:BoundColumn DataField="IdImagen" />
             <asp:TemplateColumn><ItemTemplate> <asp:CheckBox ID="chkEliminar" runat="server" /></ItemTemplate></asp:TemplateColumn>
-            <asp:BoundColumn DataField="Archivo" />
+            <asp:HyperLinkColumn DataTextField="Archivo" DataNavigateUrlField="IdImagen" DataNavigateUrlFormatString="VisorImagenes.aspx?IdImagen={0}" Target="_blank" />
         </Columns>
     </asp:DataGrid>
     <asp:Label ID="lblMensajes" runat="server" />
