@@ -1,6 +1,7 @@
 -- Module 22 (documents, images and record keeping): the rights its pages check and the menu's options (GT_OBJECTS,
 -- granted to the seeded administrator's group 1), the document reference procedure the attach-file page runs, the
--- attachment types of purchase orders, and a few rows of what the pages list. Re-runnable.
+-- attachment types of purchase orders, transfer proofs, images, the letters of instructions and their progress, the
+-- record keeping counts of historic operations, and a few rows of what the pages list. Re-runnable.
 
 -- Pages (Type P, the menu's Role) and the rights inside them (Type R). The ids the pages check: CartaInstrucciones and
 -- ConsultarCI 785 (805 apply, 806 search), ImpresionDocumentos 977 and 1515, Pag_DocumentManager's buttons 1613, 1614,
@@ -204,9 +205,9 @@ INSERT IGNORE INTO GT_CATALOGOS (IdCatalogo, IdDominio, Codigo, Nombre, Name, St
   (12203, 26, 'T', 'Transportista', 'Carrier', 'T', 1);
 -- The supplier Aceros del Norte's contact (who a letter to its plant goes to)
 UPDATE GT_ENTIDADES SET Contacto = 'admin' WHERE IdEntidad = 9001 AND Contacto IS NULL;
--- Two letters to the Nuevo Laredo warehouse, sent to admin; the first instruction already half done
+-- Two letters to the supplier's plant, sent to admin; the first instruction already half done
 INSERT IGNORE INTO GT_CartaInstrucciones (IdCartaInstrucciones, IdCompania, Numero, FechaHora, Tipo, Elaboro, IdUbicacion) VALUES
-  (12201, 1, 1, '2026-03-02 09:00', 'I', 'admin', 2), (12202, 1, 2, '2026-03-05 16:30', 'E', 'admin', 2);
+  (12201, 1, 1, '2026-03-02 09:00', 'I', 'admin', 9001), (12202, 1, 2, '2026-03-05 16:30', 'E', 'admin', 9001);
 INSERT IGNORE INTO GT_Instrucciones (IdInstruccion, IdCartaInstrucciones, Numero, Instruccion, Estatus) VALUES
   (12201, 12201, 1, 'Recibir la lámina de la orden OC-9001 y revisar empaques', 'P'),
   (12202, 12201, 2, 'Separar las tapas dañadas', 'N'),
