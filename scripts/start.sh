@@ -2,7 +2,7 @@
 # Starts the SupplyTrack web application (part 013) on 127.0.0.1: builds the solution, starts MariaDB
 # (scripts/start-mariadb.sh) and loads 013_SupplyTrack/db/*.sql into the database supplytrack, fills the site's bin/
 # from 013's build output, starts the host (scripts/start-host.sh: nginx + Mono's fastcgi-mono-server4) on the site
-# folder 013_SupplyTrack/site with the stand-ins of VUCEM, ANAM and the tariff services (stubs/) beside it, and prints
+# folder 013_SupplyTrack/site with the stand-ins of VUCEM, ANAM and the tariff services (stubs/) and a mail server beside it, and prints
 # the address and the seeded user.
 # Usage: scripts/start.sh [PORT]   (PORT defaults to 8080; MariaDB runs on 127.0.0.1:3307, data in /tmp/supplytrack-mariadb)
 # Stop it with: scripts/stop.sh. SUPPLYTRACK_DB_PORT, SUPPLYTRACK_DB_DIR and SUPPLYTRACK_STATE (the folder of the host's and
@@ -35,7 +35,7 @@ cp -f 013_SupplyTrack/bin/Debug/*.pdb "$site/bin/" 2>/dev/null || true
 # satellite assemblies (the pages' English strings: bin/en/SupplyTrack.resources.dll)
 for d in 013_SupplyTrack/bin/Debug/*/; do [ -f "$d/SupplyTrack.resources.dll" ] && cp -rf "$d" "$site/bin/"; done
 
-echo "== Starting the stand-ins of the outside services on 127.0.0.1 (VUCEM :$((PORT + 1)), ANAM :$((PORT + 2)), tariffs :$((PORT + 3)))"
+echo "== Starting the stand-ins of the outside services on 127.0.0.1 (VUCEM :$((PORT + 1)), ANAM :$((PORT + 2)), tariffs :$((PORT + 3)), mail :$((PORT + 4)))"
 services=$STATE-services
 mkdir -p "$services"
 "$root/scripts/stop-services.sh" "$services"
@@ -45,6 +45,9 @@ for s in VucemServer AnamServer TariffServer; do
   echo $! >"$services/$s.pid"
   i=$((i + 1))
 done
+# the mail server the notifications go to (SMTPServer/MailPort): Debian's aiosmtpd, keeping each message in a Maildir
+nohup /usr/bin/python3 -m aiosmtpd -n -l 127.0.0.1:$((PORT + 4)) -c aiosmtpd.handlers.Mailbox "$services/mail" >"$services/aiosmtpd.log" 2>&1 &
+echo $! >"$services/aiosmtpd.pid"
 
 # The site's own address (the tick's URL, the portal's sign-in redirect) and those of the stand-ins, for this port,
 # over Web.config's values.
@@ -58,6 +61,7 @@ cat >"$site/start.config" <<XML
   <add key="SupplyTrack_VU_ConsultarPedimentoCompleto_ConsultarPedimentoCompletoService" value="http://127.0.0.1:$((PORT + 1))/VUCEM/ConsultarPedimentoCompletoService" />
   <add key="SupplyTrack_VU_ConsultarPartida_ConsultarPartidaService" value="http://127.0.0.1:$((PORT + 1))/VUCEM/ConsultarPartidaService" />
   <add key="HTSWebService" value="http://127.0.0.1:$((PORT + 3))/HTSWebService" />
+  <add key="MailPort" value="$((PORT + 4))" />
 </appSettings>
 XML
 mkdir -p /tmp/supplytrack-site/temp /tmp/supplytrack-site/imports /tmp/supplytrack-site/log
