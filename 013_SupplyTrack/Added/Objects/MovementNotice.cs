@@ -21,7 +21,7 @@ namespace SupplyTrack.Objects
         public string DestinationLocationProgramNumber { get; set; }
         public string DestinationLocationRazonSocial { get; set; }
         public string DestinationLocationRFC { get; set; }
-        public List<SupplyTrack.Objects.MovementNoticeDetail> Details { get; set; }
+        public List<SupplyTrack.Objects.MovementNoticeDetail> Details { get; set; } = new List<SupplyTrack.Objects.MovementNoticeDetail>();
         public string FirmaElectronica { get; set; }
         public string Folio { get; set; }
         public int IdCompany { get; set; } = -1;

@@ -424,3 +424,141 @@ BEGIN
   ORDER BY n.CreationDate, n.Folio;
 END //
 DELIMITER ;
+
+-- A carrier's transport services (clsServiciosTransporte, the Servicios page an entity's row opens): transport type,
+-- executive, phone and mail; two services of the seeded carrier 902
+CREATE TABLE IF NOT EXISTS GT_SERVICIOSTRANSPORTE (
+  IdServicio INT NOT NULL AUTO_INCREMENT PRIMARY KEY,
+  IdEntidad INT NOT NULL,
+  IdTipoTransporte INT NOT NULL,
+  Ejecutivo VARCHAR(100) NOT NULL,
+  Telefono VARCHAR(50) NULL,
+  Email VARCHAR(100) NULL,
+  Activo TINYINT(1) NOT NULL DEFAULT 1
+);
+INSERT IGNORE INTO GT_SERVICIOSTRANSPORTE (IdServicio, IdEntidad, IdTipoTransporte, Ejecutivo, Telefono, Email, Activo) VALUES
+  (2101, 902, 3, 'Laura Garza', '8181002101', 'lgarza@example.mx', 1),
+  (2102, 902, 4, 'Jorge Treviño', '8181002102', 'jtrevino@example.mx', 1);
+
+DELIMITER //
+-- clsServiciosTransporte.Aplicar: adds (IdServicio NULL) or changes a service; returns its id
+CREATE OR REPLACE PROCEDURE GT_AplicarServiciosTransporte(IN IdServicio INT, IN IdEntidad INT, IN IdTipoTransporte INT,
+  IN Ejecutivo VARCHAR(100), IN Telefono VARCHAR(50), IN Email VARCHAR(100), IN Activo TINYINT)
+BEGIN
+  IF IdServicio IS NULL OR IdServicio <= 0 THEN
+    INSERT INTO GT_SERVICIOSTRANSPORTE (IdEntidad, IdTipoTransporte, Ejecutivo, Telefono, Email, Activo)
+      VALUES (IdEntidad, IdTipoTransporte, Ejecutivo, Telefono, Email, IFNULL(Activo, 1));
+    SELECT LAST_INSERT_ID();
+  ELSE
+    UPDATE GT_SERVICIOSTRANSPORTE s SET s.IdTipoTransporte = IdTipoTransporte, s.Ejecutivo = Ejecutivo, s.Telefono = Telefono,
+      s.Email = Email, s.Activo = IFNULL(Activo, s.Activo)
+    WHERE s.IdServicio = IdServicio;
+    SELECT IdServicio;
+  END IF;
+END //
+
+-- clsServiciosTransporte.Consultar: an entity's services, of a transport type and an executive (a prefix) when given
+-- (TodosTiposTransporte: every type), active or not, with the type's name in the culture (the page's grid columns)
+CREATE OR REPLACE PROCEDURE GT_ConsultarServiciosTransporte(IN IdEntidad INT, IN IdTipoTransporte INT, IN Ejecutivo VARCHAR(100),
+  IN Activo TINYINT, IN TodosTiposTransporte TINYINT, IN Culture VARCHAR(10))
+BEGIN
+  SELECT CASE WHEN Culture LIKE 'en%' THEN COALESCE(c.Name, c.Nombre) ELSE c.Nombre END AS TipoTransporte, s.Ejecutivo,
+         s.Telefono, s.Email, s.IdServicio, s.IdTipoTransporte, s.Activo
+  FROM GT_SERVICIOSTRANSPORTE s LEFT JOIN GT_CATALOGOS c ON c.IdCatalogo = s.IdTipoTransporte
+  WHERE s.IdEntidad = IdEntidad
+    AND (IdTipoTransporte IS NULL OR IdTipoTransporte <= 0 OR s.IdTipoTransporte = IdTipoTransporte)
+    AND (Ejecutivo IS NULL OR Ejecutivo = '' OR s.Ejecutivo LIKE CONCAT(Ejecutivo, '%'))
+    AND (Activo IS NULL OR s.Activo = Activo)
+  ORDER BY TipoTransporte, s.Ejecutivo;
+END //
+DELIMITER ;
+
+-- The codes a catalogue entry has for each country (clsCodigo, the Codigos page: type I standard, A customs, O other),
+-- with its names and descriptions in Spanish and English; two customs codes of the land and sea transport types
+CREATE TABLE IF NOT EXISTS ST_Codigos (
+  IdCodigo INT NOT NULL AUTO_INCREMENT PRIMARY KEY,
+  IdCatalogo INT NOT NULL,
+  IdPais INT NULL,
+  Codigo VARCHAR(50) NOT NULL,
+  Nombre VARCHAR(200) NULL,
+  Name VARCHAR(200) NULL,
+  Descripcion VARCHAR(400) NULL,
+  Description VARCHAR(400) NULL,
+  Tipo CHAR(1) NOT NULL,
+  Activo TINYINT(1) NOT NULL DEFAULT 1,
+  OfficialAnnex22 TINYINT(1) NOT NULL DEFAULT 0,
+  UNIQUE KEY UQ_Codigos (IdCatalogo, IdPais, Codigo, Tipo)
+);
+INSERT IGNORE INTO ST_Codigos (IdCodigo, IdCatalogo, IdPais, Codigo, Nombre, Name, Descripcion, Description, Tipo, Activo, OfficialAnnex22) VALUES
+  (2101, 3, 1, '7', 'Carretero', 'Road', 'Transporte carretero', 'Road transport', 'A', 1, 1),
+  (2102, 4, 1, '1', 'Marítimo', 'Sea', 'Transporte marítimo', 'Sea transport', 'A', 1, 1);
+
+DELIMITER //
+-- clsCodigo.Aplicar: adds (idCodigo NULL) or changes a code; returns its id (a repeated code: SQL Server's 2627)
+CREATE OR REPLACE PROCEDURE ST_AplicarCodigo(IN idCodigo INT, IN idCatalogo INT, IN idPais INT, IN codigo VARCHAR(50),
+  IN nombre VARCHAR(200), IN name VARCHAR(200), IN descripcion VARCHAR(400), IN description VARCHAR(400), IN tipo CHAR(1),
+  IN activo TINYINT, IN OfficialAnnex22 TINYINT)
+BEGIN
+  IF idCodigo IS NULL OR idCodigo <= 0 THEN
+    INSERT INTO ST_Codigos (IdCatalogo, IdPais, Codigo, Nombre, Name, Descripcion, Description, Tipo, Activo, OfficialAnnex22)
+      VALUES (idCatalogo, idPais, codigo, nombre, name, descripcion, description, tipo, IFNULL(activo, 1), IFNULL(OfficialAnnex22, 0));
+    SELECT LAST_INSERT_ID();
+  ELSE
+    UPDATE ST_Codigos c SET c.IdPais = idPais, c.Codigo = codigo, c.Nombre = nombre, c.Name = name, c.Descripcion = descripcion,
+      c.Description = description, c.Activo = IFNULL(activo, c.Activo), c.OfficialAnnex22 = IFNULL(OfficialAnnex22, 0)
+    WHERE c.IdCodigo = idCodigo;
+    SELECT idCodigo;
+  END IF;
+END //
+
+-- clsCatalogos.ConsultarDominio (the Codigos page's label): a domain's id and the resource key of its singular name
+CREATE OR REPLACE PROCEDURE GT_ConsultarDominio(IN idDominio INT)
+BEGIN
+  SELECT idDominio AS IdDominio, CASE idDominio WHEN 1 THEN 'Pais' WHEN 3 THEN 'TipoTransporte' ELSE 'Catalogo' END AS EtiquetaSingular;
+END //
+
+-- clsDestinos.Consultar (ConsultarOrigenesDestinos, from the destinations' ports): the active ports whose name is like the
+-- one given, in the page's grid order (LOCODE, country, state, city, port, functions, IATA, id)
+CREATE OR REPLACE PROCEDURE ST_ConsultarDestinosXTipoTransporte(IN idTipoTransporte INT, IN idPais INT, IN nombre VARCHAR(100),
+  IN activo TINYINT, IN culture VARCHAR(10))
+BEGIN
+  SELECT p.LOCODE, p.Country AS Pais, p.State AS Estado, p.City AS Ciudad, p.Name AS Puerto, CAST(NULL AS CHAR(10)) AS Funciones,
+         CAST(NULL AS CHAR(10)) AS IATA, p.IdPort AS ID, p.IdPort AS IdDestino
+  FROM ST_Port p
+  WHERE (activo IS NULL OR p.Active = activo)
+    AND (nombre IS NULL OR p.Name LIKE nombre OR p.LOCODE LIKE nombre)
+  ORDER BY p.Name;
+END //
+DELIMITER ;
+
+-- Movement notices recorded from the customs file (Pag_MovementNoticeTransference): the notice's customs office, its
+-- goods lines (ST_MovementNoticeDetail), the file sent for each (RelatedFileMovementNoticeDAL) and the attachment type
+-- the file is kept under; the movement types as the file writes them (A new, B removal)
+ALTER TABLE ST_MovementNotice ADD COLUMN IF NOT EXISTS IdCustoms INT NULL;
+UPDATE ST_MovementNoticeLng SET Sequence = 'A' WHERE IdMovementNoticeLng = 2105;
+UPDATE ST_MovementNoticeLng SET Sequence = 'B' WHERE IdMovementNoticeLng = 2106;
+CREATE TABLE IF NOT EXISTS ST_MovementNoticeDetail (
+  IdMovementNoticeDetail INT NOT NULL AUTO_INCREMENT PRIMARY KEY,
+  IdMovementNotice INT NOT NULL,
+  Sequence INT NULL,
+  IdPart INT NULL,
+  IdMeasurementUnit INT NULL,
+  Quantity DECIMAL(18,6) NULL,
+  DollarValue DECIMAL(18,6) NULL
+);
+CREATE TABLE IF NOT EXISTS ST_RelatedFileMovementNotice (
+  IdRelatedFileMovementNotice INT NOT NULL AUTO_INCREMENT PRIMARY KEY,
+  IdMovementNotice INT NOT NULL,
+  FileNameGenerated VARCHAR(260) NULL,
+  SendDate DATETIME NULL,
+  Error TINYINT(1) NOT NULL DEFAULT 0,
+  XmlValidatorResponse TEXT NULL
+);
+INSERT IGNORE INTO ST_AttachmentType (IdAttachmentType, TypeKey, DisplayName, DisplayNameEn, MaximumCount) VALUES
+  (2101, 'Movement Notice', 'Aviso de traslado', 'Movement notice', 0),
+  (2102, 'Movement Notice Acknowledgment', 'Acuse del aviso de traslado', 'Movement notice acknowledgment', 0);
+-- The customs unit of measure code 1 (kilo) of the kilogram, which the file's goods lines name
+INSERT IGNORE INTO ST_Codigos (IdCodigo, IdCatalogo, IdPais, Codigo, Nombre, Name, Descripcion, Description, Tipo, Activo, OfficialAnnex22) VALUES
+  (2103, 70701, 1, '1', 'Kilo', 'Kilo', 'Kilogramo', 'Kilogram', 'A', 1, 1);
+-- The document type the notice's file is attached under (DocumentGeneralType.MovementNotice)
+INSERT IGNORE INTO ST_DocumentType (IdDocumentType, Code, Nombre, Name) VALUES (2101, 'MovementNotice', 'Aviso de traslado', 'Movement notice');

@@ -7,13 +7,22 @@
     <asp:FileUpload ID="txtUploadFile" runat="server" />
     <asp:RequiredFieldValidator ID="RequiredFieldValidatorUpload" runat="server" ControlToValidate="txtUploadFile" />
     <asp:Label ID="Label2" runat="server" />
-    <asp:DropDownList ID="ddlFileType" runat="server" />
+    <asp:DropDownList ID="ddlFileType" runat="server">
+        <asp:ListItem Value="AvisoTraslado" />
+        <asp:ListItem Value="AcuseValidacion" />
+    </asp:DropDownList>
     <asp:CompareValidator ID="CompareValidator3" runat="server" ControlToValidate="ddlFileType" Operator="DataTypeCheck" Type="String" />
     <asp:Button ID="btnStartTransfer" runat="server" OnClick="btnStartTransfer_Click" />
     <asp:CustomValidator ID="lblMessage" runat="server" />
     <asp:Label ID="lblMensajes" runat="server" />
     <dramwind:Dialog ID="dlgAduanas" runat="server" />
-    <asp:GridView ID="grdCustoms" runat="server" AutoGenerateColumns="true" OnRowDataBound="grdCustoms_RowDataBound" OnPageIndexChanging="grdCustoms_PageIndexChanging" />
+    <asp:GridView ID="grdCustoms" runat="server" AutoGenerateColumns="false" AllowPaging="true" OnRowDataBound="grdCustoms_RowDataBound" OnPageIndexChanging="grdCustoms_PageIndexChanging">
+        <Columns>
+            <asp:BoundField DataField="Folio" />
+            <asp:BoundField DataField="Patente" />
+            <asp:TemplateField><ItemTemplate><asp:DropDownList ID="ddlCustoms" runat="server" /></ItemTemplate></asp:TemplateField>
+        </Columns>
+    </asp:GridView>
     <asp:Button ID="btnApplyMsg" runat="server" OnClick="btnApplyMsg_Click" />
     <asp:Button ID="btnCancelMsg" runat="server" OnClick="btnCancelMsg_Click" />
 </asp:Content>

@@ -53,7 +53,7 @@ namespace SupplyTrack.WEB.Forms
                 /// Aqui obtenemos el nombre del archivo adjunto dentro del server
                 string serverFileName = Server.MapPath("../../SAAIM3/" + Path.GetFileName(hpf.FileName));
                 ////Obtenemos la extencion del archivo Adjunto
-                string fileExtension = serverFileName.Substring(serverFileName.LastIndexOf(@"\"));
+                string fileExtension = serverFileName.Substring(serverFileName.LastIndexOf(Path.DirectorySeparatorChar));
                 string[] split = fileExtension.Split('.');
                 string _extension = split[split.Length - 1].ToLower();
 
