@@ -1036,17 +1036,39 @@ END //
 DELIMITER ;
 
 DELIMITER //
--- clsCodigo.Consultar (Pag_SearchShipment's countries: idDominio, culture; the other overloads pass idCatalogo, tipo,
--- activo): the general catalog's entries (GT_CATALOGOS) of a domain, or the one asked for
-CREATE OR REPLACE PROCEDURE ST_ConsultarCodigo(IN idCatalogo INT, IN tipo CHAR(10), IN activo TINYINT, IN culture VARCHAR(10), IN idDominio INT)
+-- clsCodigo.Consultar (Pag_SearchShipment's countries: idDominio, culture): the general catalog's entries (GT_CATALOGOS)
+-- of a domain, or the one asked for; the other overloads (a code type, or the official Annex 22 mark, given: the Codigos
+-- page, the prepedimento's transport codes, the discharges' units) the codes of ST_Codigos (module 21) of the catalogue
+-- entry, country, domain and code, name and description prefixes given, with the country's name
+CREATE OR REPLACE PROCEDURE ST_ConsultarCodigo(IN idCatalogo INT, IN tipo CHAR(10), IN activo TINYINT, IN culture VARCHAR(10), IN idDominio INT,
+  IN idPais INT, IN codigo VARCHAR(60), IN nombre VARCHAR(210), IN name VARCHAR(210), IN descripcion VARCHAR(410),
+  IN description VARCHAR(410), IN OfficialAnnex22 TINYINT)
 BEGIN
-  SELECT c.IdCatalogo, c.IdDominio, c.Codigo, c.Nombre, COALESCE(c.Name, c.Nombre) AS Name, c.Descripcion,
-         c.Description, c.StringVar1, c.Activo
-  FROM GT_CATALOGOS c
-  WHERE (idCatalogo IS NULL OR c.IdCatalogo = idCatalogo)
-    AND (idDominio IS NULL OR c.IdDominio = idDominio)
-    AND (activo IS NULL OR c.Activo = activo)
-  ORDER BY c.Nombre;
+  IF tipo IS NULL AND OfficialAnnex22 IS NULL THEN
+    SELECT c.IdCatalogo, c.IdDominio, c.Codigo, c.Nombre, COALESCE(c.Name, c.Nombre) AS Name, c.Descripcion,
+           c.Description, c.StringVar1, c.Activo
+    FROM GT_CATALOGOS c
+    WHERE (idCatalogo IS NULL OR c.IdCatalogo = idCatalogo)
+      AND (idDominio IS NULL OR c.IdDominio = idDominio)
+      AND (activo IS NULL OR c.Activo = activo)
+    ORDER BY c.Nombre;
+  ELSE
+    SELECT x.IdCodigo, x.IdPais, CASE WHEN culture LIKE 'en%' THEN COALESCE(p.Name, p.Nombre) ELSE p.Nombre END AS Pais, x.Codigo,
+           x.Nombre, x.Descripcion, x.Name, x.Description, x.Activo, x.OfficialAnnex22, x.IdCatalogo, x.Tipo
+    FROM ST_Codigos x JOIN GT_CATALOGOS c ON c.IdCatalogo = x.IdCatalogo LEFT JOIN GT_CATALOGOS p ON p.IdCatalogo = x.IdPais
+    WHERE (idCatalogo IS NULL OR x.IdCatalogo = idCatalogo)
+      AND (idDominio IS NULL OR c.IdDominio = idDominio)
+      AND (idPais IS NULL OR x.IdPais = idPais)
+      AND (tipo IS NULL OR x.Tipo = tipo)
+      AND (codigo IS NULL OR x.Codigo LIKE codigo)
+      AND (nombre IS NULL OR x.Nombre LIKE nombre)
+      AND (name IS NULL OR x.Name LIKE name)
+      AND (descripcion IS NULL OR x.Descripcion LIKE descripcion)
+      AND (description IS NULL OR x.Description LIKE description)
+      AND (activo IS NULL OR x.Activo = activo)
+      AND (OfficialAnnex22 IS NULL OR OfficialAnnex22 = 0 OR x.OfficialAnnex22 = 1)
+    ORDER BY x.Codigo;
+  END IF;
 END //
 DELIMITER ;
 

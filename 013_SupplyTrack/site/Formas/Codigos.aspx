@@ -25,7 +25,7 @@
     <asp:RequiredFieldValidator ID="reqName" runat="server" ControlToValidate="txtName" />
     <asp:TextBox ID="txtDescription" runat="server" />
     <asp:RequiredFieldValidator ID="reqDescription" runat="server" ControlToValidate="txtDescription" />
-    <asp:CheckBox ID="chkActivo" runat="server" />
+    <asp:CheckBox ID="chkActivo" runat="server" Checked="true" />
     <asp:Label ID="lblOfficialAnnex22" runat="server" />
     <asp:CheckBox ID="chkOfficialAnnex22" runat="server" />
     <asp:UpdatePanel ID="udpMessages" runat="server"><ContentTemplate></ContentTemplate></asp:UpdatePanel>
@@ -35,18 +35,18 @@
     <asp:Button ID="btnBuscar" runat="server" OnClick="btnBuscar_Click" />
     <asp:UpdatePanel ID="udpGrid" runat="server" OnLoad="udpGrid_Load"><ContentTemplate></ContentTemplate></asp:UpdatePanel>
     <asp:Label ID="lblResultado" runat="server" />
-    <asp:DataGrid ID="grdCodigos" runat="server" OnSelectedIndexChanged="grdCodigos_SelectedIndexChanged" OnItemCreated="grdCodigos_ItemCreated" AutoGenerateColumns="false">
+    <asp:DataGrid ID="grdCodigos" runat="server" OnSelectedIndexChanged="grdCodigos_SelectedIndexChanged" OnItemCreated="grdCodigos_ItemCreated" DataKeyField="IdCodigo" AutoGenerateColumns="false" AllowPaging="true">
         <Columns>
             <asp:ButtonColumn CommandName="Select" />
-            <asp:BoundColumn />
-            <asp:BoundColumn />
-            <asp:BoundColumn />
-            <asp:BoundColumn />
-            <asp:BoundColumn />
-            <asp:BoundColumn />
-            <asp:BoundColumn />
-            <asp:BoundColumn />
-            <asp:BoundColumn />
+            <asp:BoundColumn DataField="IdPais" />
+            <asp:BoundColumn DataField="Pais" />
+            <asp:BoundColumn DataField="Codigo" />
+            <asp:BoundColumn DataField="Nombre" />
+            <asp:BoundColumn DataField="Descripcion" />
+            <asp:BoundColumn DataField="Name" />
+            <asp:BoundColumn DataField="Description" />
+            <asp:BoundColumn DataField="Activo" />
+            <asp:BoundColumn DataField="OfficialAnnex22" />
         </Columns>
     </asp:DataGrid>
     <asp:Label ID="lblMsg" runat="server" />

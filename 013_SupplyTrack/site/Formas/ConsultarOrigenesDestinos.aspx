@@ -4,16 +4,16 @@
     <input type="button" id="btnNuevo" runat="server" />
     <asp:Label ID="lblMensajes" runat="server" />
     <table id="EncabezadoGrid" runat="server"><tr><td></td></tr></table>
-    <asp:DataGrid ID="grdOrigenesDestinos" runat="server" OnSelectedIndexChanged="grdOrigenesDestinos_SelectedIndexChanged" AutoGenerateColumns="false">
+    <asp:DataGrid ID="grdOrigenesDestinos" runat="server" OnSelectedIndexChanged="grdOrigenesDestinos_SelectedIndexChanged" DataKeyField="IdDestino" AutoGenerateColumns="false">
         <Columns>
-            <asp:BoundColumn />
-            <asp:BoundColumn />
-            <asp:BoundColumn />
-            <asp:BoundColumn />
-            <asp:ButtonColumn CommandName="Select" />
-            <asp:BoundColumn />
-            <asp:BoundColumn />
-            <asp:BoundColumn />
+            <asp:BoundColumn DataField="LOCODE" />
+            <asp:BoundColumn DataField="Pais" />
+            <asp:BoundColumn DataField="Estado" />
+            <asp:BoundColumn DataField="Ciudad" />
+            <asp:ButtonColumn DataTextField="Puerto" CommandName="Select" />
+            <asp:BoundColumn DataField="Funciones" />
+            <asp:BoundColumn DataField="IATA" />
+            <asp:BoundColumn DataField="ID" />
         </Columns>
     </asp:DataGrid>
     <asp:CustomValidator ID="cust" runat="server" />

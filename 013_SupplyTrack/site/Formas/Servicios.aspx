@@ -30,16 +30,16 @@
     <asp:Label ID="lblResultado" runat="server" />
     <asp:UpdatePanel ID="updGrid" runat="server"><ContentTemplate></ContentTemplate></asp:UpdatePanel>
     <table id="tblServices" runat="server"><tr><td></td></tr></table>
-    <asp:DataGrid ID="grdServicios" runat="server" OnSelectedIndexChanged="grdServicios_SelectedIndexChanged" AutoGenerateColumns="false">
+    <asp:DataGrid ID="grdServicios" runat="server" OnSelectedIndexChanged="grdServicios_SelectedIndexChanged" AutoGenerateColumns="false" AllowPaging="true">
         <Columns>
             <asp:ButtonColumn CommandName="Select" />
-            <asp:BoundColumn />
-            <asp:BoundColumn />
-            <asp:BoundColumn />
-            <asp:BoundColumn />
-            <asp:BoundColumn />
-            <asp:BoundColumn />
-            <asp:BoundColumn />
+            <asp:BoundColumn DataField="TipoTransporte" />
+            <asp:BoundColumn DataField="Ejecutivo" />
+            <asp:BoundColumn DataField="Telefono" />
+            <asp:BoundColumn DataField="Email" />
+            <asp:BoundColumn DataField="IdServicio" />
+            <asp:BoundColumn DataField="IdTipoTransporte" />
+            <asp:BoundColumn DataField="Activo" />
         </Columns>
     </asp:DataGrid>
 </form>

@@ -100,28 +100,7 @@ namespace MELTEMEX.SupplyTrack.Clases
                 if (!idPais.Equals(Int32.MinValue)) prms[1].Value = idPais;
                 if (!nombre.Equals(String.Empty)) prms[2].Value = '%' + nombre + '%';
 
-                SqlConnection cn = new SqlConnection(CNet);
-                SqlCommand cmd = new SqlCommand();
-                cmd.CommandType = CommandType.StoredProcedure;
-                cmd.Connection = cn;
-                cmd.CommandText = "ST_ConsultarDestinosXTipoTransporte";
-                cmd.Parameters.AddRange(prms);
-                cmd.CommandTimeout = 600;
-                DataSet ds = new DataSet();
-                SqlDataAdapter da = new SqlDataAdapter(cmd);
-                try
-                {
-                    cn.Open();
-                    da.Fill(ds);
-                    cn.Close();
-                }
-                catch (Exception ex)
-                {
-                    if (cn.State == System.Data.ConnectionState.Open) cn.Close();
-                    throw ex;
-                }
-
-                return ds;
+                return SqlHelper.ExecuteDataset(CNet, CommandType.StoredProcedure, "ST_ConsultarDestinosXTipoTransporte", prms);
             }
             catch (Exception ex) { throw ex; }
         }
