@@ -11,9 +11,10 @@
     <asp:TextBox ID="txtCarrierNumbers" runat="server" />
     <input type="button" id="btnAddCarrierNumbersToGrid" runat="server" />
     <asp:Label ID="lblCarrierType" runat="server" />
-    <webc:DropDownListEx ID="cmbCarrierType" runat="server" OnIndexChanged="cmbCarrierType_IndexChanged" />
+    <webc:DropDownListEx ID="cmbCarrierType" runat="server" AutoPostBack="true" OnSelectedIndexChanged="cmbCarrierType_IndexChanged" />
     <obougrid:Grid ID="grdCarrierDoc" runat="server" AutoGenerateColumns="false">
       <Columns>
+        <obougrid:Column DataField="Guia1" />
         <obougrid:Column DataField="FechaSalida" />
         <obougrid:Column DataField="ProveedorTransporte" />
         <obougrid:Column DataField="TipoTransporte" />
