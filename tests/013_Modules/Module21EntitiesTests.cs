@@ -1,7 +1,8 @@
 // Module 21 (entities, locations and other catalogues) through the running site: a supplier typed into the entities page is
 // kept with its street address and found by part of its name, then a location typed into its locations page is kept and
 // listed; a second supplier with the same short name gives the page's own message; an insurance typed into its page
-// with an insurance company found by its number is kept and listed by the insurance search.
+// with an insurance company found by its number is kept and listed by the insurance search; a transport service typed into
+// a carrier's services page is kept and found by its executive.
 using System.Collections.Generic;
 using MySqlConnector;
 using SupplyTrack.Tests.Start;
@@ -89,6 +90,21 @@ namespace SupplyTrack.Tests.Modules
             Assert.Equal(2111L, System.Convert.ToInt64(Scalar("SELECT IdInsuranceSupplier FROM ST_Insurance WHERE InsuranceNumber = 'POL-T21'")));
             c.Get("/WEB/Forms/Pop_SearchInsurance.aspx");
             Assert.Contains("POL-T21", c.Html);
+        }
+
+        [Fact]
+        public void CarrierServiceIsAddedAndFound()
+        {
+            Scalar("DELETE FROM GT_SERVICIOSTRANSPORTE WHERE Ejecutivo = 'Ejecutivo T21'");
+            var c = new SiteClient(site);
+            c.Get("/Formas/Servicios.aspx?IdEntidad=902");
+            c.Post(new Dictionary<string, string> { { "cboTipoTransporte", "3" }, { "txtEjecutivo", "Ejecutivo T21" },
+                { "txtTelefono", "8180002121" }, { "txtEmail", "t21@example.mx" }, { "chkActivo", "on" }, { "btnAplicar", "x" } });
+            Assert.Equal(1L, System.Convert.ToInt64(Scalar("SELECT COUNT(*) FROM GT_SERVICIOSTRANSPORTE WHERE IdEntidad = 902" +
+                " AND IdTipoTransporte = 3 AND Ejecutivo = 'Ejecutivo T21' AND Email = 't21@example.mx'")));
+            c.Post(new Dictionary<string, string> { { "cboTipoTransporte", "-1" }, { "txtEjecutivo", "Ejecutivo T2" }, { "btnBuscar", "x" } });
+            Assert.Contains("Ejecutivo T21", c.Html);
+            Assert.DoesNotContain("Laura Garza", c.Html);
         }
     }
 }

@@ -43,15 +43,51 @@
     <asp:Label ID="lblMessage" runat="server" />
     <asp:Label ID="lblTitle1" runat="server" />
     <asp:Panel ID="pnlGrdProvsParte" runat="server" />
-    <asp:GridView ID="grdPartsSupplier" runat="server" AutoGenerateColumns="true" />
+    <asp:GridView ID="grdPartsSupplier" runat="server" AutoGenerateColumns="false">
+        <Columns>
+            <asp:BoundField DataField="NumberPart" />
+            <asp:BoundField DataField="DescriptionPart" />
+            <asp:BoundField DataField="NumberSupplier" />
+            <asp:BoundField DataField="Supplier" />
+            <asp:TemplateField><ItemTemplate><asp:TextBox ID="txtFrequencyParts" runat="server" /><asp:Label ID="idPart" runat="server" /><asp:Label ID="idSupplier" runat="server" /></ItemTemplate></asp:TemplateField>
+        </Columns>
+    </asp:GridView>
     <asp:Panel ID="pnlGrdClientsModelo" runat="server" />
-    <asp:GridView ID="grdModelCustomer" runat="server" AutoGenerateColumns="true" />
+    <asp:GridView ID="grdModelCustomer" runat="server" AutoGenerateColumns="false">
+        <Columns>
+            <asp:BoundField DataField="NumberModel" />
+            <asp:BoundField DataField="DescriptionModel" />
+            <asp:BoundField DataField="NumberCustomer" />
+            <asp:BoundField DataField="Customer" />
+            <asp:TemplateField><ItemTemplate><asp:TextBox ID="txtFrequencyModels" runat="server" /><asp:Label ID="idModel" runat="server" /><asp:Label ID="idCustomer" runat="server" /></ItemTemplate></asp:TemplateField>
+        </Columns>
+    </asp:GridView>
     <asp:Button ID="btnAplicar" runat="server" OnClick="btnAplicar_Click" />
     <asp:Label ID="lblTitle2" runat="server" />
     <asp:Panel ID="pnlGridParteUbicacion" runat="server" />
-    <asp:GridView ID="grdPartLocation" runat="server" AutoGenerateColumns="true" />
+    <asp:GridView ID="grdPartLocation" runat="server" AutoGenerateColumns="false">
+        <Columns>
+            <asp:BoundField DataField="NumberLocation" />
+            <asp:BoundField DataField="NumberPart" />
+            <asp:BoundField DataField="DescriptionPart" />
+            <asp:BoundField DataField="NumberSupplier" />
+            <asp:BoundField DataField="Supplier" />
+            <asp:BoundField DataField="Frequency" />
+            <asp:TemplateField><ItemTemplate><asp:CheckBox ID="chkDeletePart" runat="server" /><asp:Label ID="idPartLocation" runat="server" /><asp:Label ID="idSupplierLocation" runat="server" /></ItemTemplate></asp:TemplateField>
+        </Columns>
+    </asp:GridView>
     <asp:Panel ID="pnlGridModeloUbicacion" runat="server" />
-    <asp:GridView ID="grdModelLocation" runat="server" AutoGenerateColumns="true" />
+    <asp:GridView ID="grdModelLocation" runat="server" AutoGenerateColumns="false">
+        <Columns>
+            <asp:BoundField DataField="NumberLocation" />
+            <asp:BoundField DataField="NumberModel" />
+            <asp:BoundField DataField="DescriptionModel" />
+            <asp:BoundField DataField="NumberCustomer" />
+            <asp:BoundField DataField="Customer" />
+            <asp:BoundField DataField="Frequency" />
+            <asp:TemplateField><ItemTemplate><asp:CheckBox ID="chkDeleteModel" runat="server" /><asp:Label ID="idModelLocation" runat="server" /><asp:Label ID="idCustomerLocation" runat="server" /></ItemTemplate></asp:TemplateField>
+        </Columns>
+    </asp:GridView>
     <asp:Button ID="btnEliminar" runat="server" OnClick="btnEliminar_Click" />
     <ajax:ModalPopupExtender ID="ModalProgress" runat="server" />
     <asp:Panel ID="pnlPopup" runat="server" />
