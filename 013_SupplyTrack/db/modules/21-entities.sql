@@ -562,3 +562,41 @@ INSERT IGNORE INTO ST_Codigos (IdCodigo, IdCatalogo, IdPais, Codigo, Nombre, Nam
   (2103, 70701, 1, '1', 'Kilo', 'Kilo', 'Kilogramo', 'Kilogram', 'A', 1, 1);
 -- The document type the notice's file is attached under (DocumentGeneralType.MovementNotice)
 INSERT IGNORE INTO ST_DocumentType (IdDocumentType, Code, Nombre, Name) VALUES (2101, 'MovementNotice', 'Aviso de traslado', 'Movement notice');
+
+-- A pedimento's suppliers or buyers and its addressees as declared (Pop_EditarProveedorCompradorDestinatario:
+-- PrepedimentoProveedorCompradorDAL, PrepedimentoDatosDestinatarioDAL), one of each for pedimento 603
+CREATE TABLE IF NOT EXISTS ST_PrepedimentoProveedorComprador (
+  IdPrepedimentoProveedorComprador INT NOT NULL AUTO_INCREMENT PRIMARY KEY,
+  IdPrepedimento INT NOT NULL,
+  RazonSocial VARCHAR(200) NULL,
+  TaxId VARCHAR(30) NULL,
+  Direccion VARCHAR(300) NULL,
+  ExtNumber VARCHAR(20) NULL,
+  IntNumber VARCHAR(20) NULL,
+  Neighborhood VARCHAR(100) NULL,
+  CP VARCHAR(10) NULL,
+  IdPais INT NULL,
+  IdEstado INT NULL,
+  IdCiudad INT NULL,
+  Vinculacion TINYINT(1) NOT NULL DEFAULT 0
+);
+CREATE TABLE IF NOT EXISTS ST_PrepedimentoDatosDestinatario (
+  IdPrepedimentoDatosDestinatario INT NOT NULL AUTO_INCREMENT PRIMARY KEY,
+  IdPrepedimento INT NOT NULL,
+  RazonSocial VARCHAR(200) NULL,
+  RFC VARCHAR(30) NULL,
+  Direccion VARCHAR(300) NULL,
+  ExtNumber VARCHAR(20) NULL,
+  IntNumber VARCHAR(20) NULL,
+  Neighborhood VARCHAR(100) NULL,
+  CP VARCHAR(10) NULL,
+  IdPais INT NULL,
+  IdEstado INT NULL,
+  IdCiudad INT NULL
+);
+INSERT IGNORE INTO ST_PrepedimentoProveedorComprador (IdPrepedimentoProveedorComprador, IdPrepedimento, RazonSocial, TaxId, Direccion,
+  ExtNumber, CP, IdPais, Vinculacion) VALUES
+  (2101, 603, 'Steel Supply Inc.', 'SSI990101', 'Main St.', '100', '78040', 2, 0);
+INSERT IGNORE INTO ST_PrepedimentoDatosDestinatario (IdPrepedimentoDatosDestinatario, IdPrepedimento, RazonSocial, RFC, Direccion,
+  ExtNumber, CP, IdPais) VALUES
+  (2101, 603, 'Distribuidora del Norte, S.A. de C.V.', 'DNO010101AA1', 'Av. Juárez', '21', '64000', 1);
