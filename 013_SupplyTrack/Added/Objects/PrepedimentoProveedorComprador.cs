@@ -23,5 +23,7 @@ namespace SupplyTrack.Objects
         public string RazonSocial { get; set; }
         public string TaxId { get; set; }
         public bool Vinculacion { get; set; }
+        /// <summary>The link as the popup's grid shows it (SI / NO).</summary>
+        public string VinculacionText { get { return Vinculacion ? "SI" : "NO"; } }
     }
 }

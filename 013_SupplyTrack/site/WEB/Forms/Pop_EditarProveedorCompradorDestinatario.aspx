@@ -36,7 +36,19 @@
     <asp:Label ID="lblVinculacionProveedorComprador" runat="server" />
     <asp:CheckBox ID="chkVinculacionProveedorComprador" runat="server" />
     <asp:Button ID="btnApplyProveedorComprador" runat="server" OnClick="btnApplyProveedorComprador_OnClick" />
-    <obougrid:Grid ID="grdProveedorComprador" runat="server" OnDelete="grdProveedorComprador_Delete" OnSelect="grdProveedorComprador_Select" />
+    <obougrid:Grid ID="grdProveedorComprador" runat="server" AutoGenerateColumns="false" OnDelete="grdProveedorComprador_Delete" OnSelect="grdProveedorComprador_Select">
+      <Columns>
+        <obougrid:Column DataField="IdPrepedimentoProveedorComprador" />
+        <obougrid:Column DataField="RazonSocial" />
+        <obougrid:Column DataField="TaxId" />
+        <obougrid:Column DataField="Direccion" />
+        <obougrid:Column DataField="ExtNumber" />
+        <obougrid:Column DataField="IntNumber" />
+        <obougrid:Column DataField="Neighborhood" />
+        <obougrid:Column DataField="CP" />
+        <obougrid:Column DataField="VinculacionText" />
+      </Columns>
+    </obougrid:Grid>
     <obougrid:GridTemplate ID="IdPrepedimentoProveedorComprador" runat="server" />
     <obougrid:GridTemplate ID="EliminarProveedorComprador" runat="server" />
     <table><tr id="trDestinatario" runat="server"><td></td></tr></table>
@@ -70,7 +82,19 @@
     <asp:Label ID="lblCPDesinatario" runat="server" />
     <asp:TextBox ID="txtCPDesinatario" runat="server" />
     <asp:Button ID="btnApplyDestinatario" runat="server" OnClick="btnApplyDestinatario_OnClick" />
-    <obougrid:Grid ID="grdDestinatario" runat="server" OnDelete="grdDestinatario_Delete" OnSelect="grdDestinatario_Select" />
+    <obougrid:Grid ID="grdDestinatario" runat="server" AutoGenerateColumns="false" OnDelete="grdDestinatario_Delete" OnSelect="grdDestinatario_Select">
+      <Columns>
+        <obougrid:Column DataField="IdPrepedimentoDatosDestinatario" />
+        <obougrid:Column DataField="RazonSocial" />
+        <obougrid:Column DataField="RFC" />
+        <obougrid:Column DataField="Direccion" />
+        <obougrid:Column DataField="ExtNumber" />
+        <obougrid:Column DataField="IntNumber" />
+        <obougrid:Column DataField="Neighborhood" />
+        <obougrid:Column DataField="CP" />
+        <obougrid:Column DataField="Pais" />
+      </Columns>
+    </obougrid:Grid>
     <obougrid:GridTemplate ID="IdPrepedimentoDatosDestinatario" runat="server" />
     <obougrid:GridTemplate ID="EliminarDestinatario" runat="server" />
     <ajax:ModalPopupExtender ID="MP" runat="server" />
