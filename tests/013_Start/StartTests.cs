@@ -97,7 +97,8 @@ namespace SupplyTrack.Tests.Start
         }
     }
 
-    public class StartTests : IClassFixture<SiteFixture>
+    [Collection("Site")] // the run's one host, shared with the module tests
+    public class StartTests
     {
         const string Hash = "C063C70BEB61708E9C54129EC4ED0762BDCA34B9"; // the seeded user's password hash (seed.sql)
         readonly SiteFixture site;
