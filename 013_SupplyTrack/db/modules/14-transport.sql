@@ -84,6 +84,15 @@ INSERT IGNORE INTO ST_UbicacionesXDocumentoTransporte (IdDocumentoTransporte, Ti
 INSERT IGNORE INTO GT_CATALOGOS (IdCatalogo, IdDominio, Codigo, Nombre, Name, Activo) VALUES
   (11401001, 11401, 'R', 'Retornable', 'Returnable', 1),
   (11401002, 11401, 'D', 'Desechable', 'Disposable', 1);
+-- The reasons of a LORMETO (merchandise lost, over, damaged... at a reception: GT_CATALOGOS domain 11402, CatLORMETOConceptDAL)
+INSERT IGNORE INTO GT_CATALOGOS (IdCatalogo, IdDominio, Codigo, Nombre, Name, Activo) VALUES
+  (11402001, 11402, 'F', 'Faltante', 'Missing', 1),
+  (11402002, 11402, 'S', 'Sobrante', 'Over', 1),
+  (11402003, 11402, 'D', 'Dañado', 'Damaged', 1);
+-- The defect types of a PPM (parts per million defective at a reception: GT_CATALOGOS domain 11403, CatPPMConceptDAL)
+INSERT IGNORE INTO GT_CATALOGOS (IdCatalogo, IdDominio, Codigo, Nombre, Name, Activo) VALUES
+  (11403001, 11403, 'C', 'Defecto cosmético', 'Cosmetic defect', 1),
+  (11403002, 11403, 'F', 'Defecto funcional', 'Functional defect', 1);
 
 -- A packing list (PackingListDAL): the equipment (domain 13) of a transport document that carries its packages, with the
 -- equipment's number and seals; ReShipped when it is shipped again from a cargo release
@@ -462,3 +471,38 @@ BEGIN
   SELECT 0 AS IdDetalleFactura FROM DUAL WHERE 1 = 0;
 END //
 DELIMITER ;
+
+-- The packages a reception took in (RelReceptionPackageContentDAL: a package group's content received, what of it came and
+-- the difference) that a LORMETO (Pop_AddLORMETOWhitPackage) justifies
+CREATE TABLE IF NOT EXISTS ST_RelReceptionPackageContent (
+  IdRelReceptionPackageContent INT NOT NULL AUTO_INCREMENT PRIMARY KEY,
+  IdReception INT NOT NULL,
+  IdBLPackage INT NOT NULL,
+  IdPackageContent INT NOT NULL,
+  IdYMSLocation INT NULL,
+  InEquipment TINYINT(1) NOT NULL DEFAULT 1,
+  ReceivedQuantity DECIMAL(18,5) NOT NULL DEFAULT 0,
+  Difference DECIMAL(18,5) NOT NULL DEFAULT 0,
+  JustifiedQuantity DECIMAL(18,5) NOT NULL DEFAULT 0
+);
+INSERT IGNORE INTO ST_RelReceptionPackageContent (IdRelReceptionPackageContent, IdReception, IdBLPackage, IdPackageContent,
+  ReceivedQuantity, Difference) VALUES (9001, 9001, 9001, 9001, 8, 2), (9002, 9001, 9002, 9002, 5, 0);
+-- A LORMETO (DRMDAL): merchandise of a package (or one serial number of it) that a reception found missing, over or damaged,
+-- its reason (domain 11402), the quantity justified and whether it waits to be sent again
+CREATE TABLE IF NOT EXISTS ST_LORMETO (
+  IdLORMETO INT NOT NULL AUTO_INCREMENT PRIMARY KEY,
+  IdRelReceptionPackageContent INT NULL,
+  IdReceptionDetail INT NULL,
+  IdPackageIdentifier INT NULL,
+  IdPackingListDetail INT NULL,
+  IdSerialNumber INT NULL,
+  IdCatLORMETOConcept INT NULL,
+  Quantity DECIMAL(18,5) NOT NULL DEFAULT 0,
+  Difference DECIMAL(18,5) NOT NULL DEFAULT 0,
+  Remarks VARCHAR(500) NULL,
+  Forward TINYINT(1) NOT NULL DEFAULT 0
+);
+-- Package settings of the parts the seeded packing list carries (ST_PackageSettings, db/schema.sql): a box of 5 pieces of
+-- MP-902 and of 10 of MP-901 from supplier PROV001 (Pop_PackingListSettings' packages, Pop_AddPackages)
+INSERT IGNORE INTO ST_PackageSettings (IdPackageSetting, SettingNumber, IdSupplier, IdPart, IdPackageType, Total, IdUMC) VALUES
+  (1401, 1, 9001, 902, 1, 5, 102), (1402, 1, 9001, 901, 1, 10, 102);
