@@ -48,5 +48,6 @@ namespace SupplyTrack.Objects
         public bool Pounds { get; set; }
         public bool SerialNumber { get; set; }
         public string UMPackage { get; set; }
+        public string FullDescription { get; set; }
     }
 }

@@ -506,3 +506,27 @@ CREATE TABLE IF NOT EXISTS ST_LORMETO (
 -- MP-902 and of 10 of MP-901 from supplier PROV001 (Pop_PackingListSettings' packages, Pop_AddPackages)
 INSERT IGNORE INTO ST_PackageSettings (IdPackageSetting, SettingNumber, IdSupplier, IdPart, IdPackageType, Total, IdUMC) VALUES
   (1401, 1, 9001, 902, 1, 5, 102), (1402, 1, 9001, 901, 1, 10, 102);
+-- A packing list's totals (PackingListBLL.UpdateTotals) and the invoice and order each package content comes from
+-- (RelPackageContentInvoiceOrderDAL)
+ALTER TABLE ST_PackingList ADD COLUMN IF NOT EXISTS TotalWeight DECIMAL(18,4) NOT NULL DEFAULT 0,
+  ADD COLUMN IF NOT EXISTS TotalVolume DECIMAL(18,4) NOT NULL DEFAULT 0;
+CREATE TABLE IF NOT EXISTS ST_RelPackageContentInvoiceOrder (
+  IdRelPackageContentInvoiceOrder INT NOT NULL AUTO_INCREMENT PRIMARY KEY,
+  IdPackageContent INT NOT NULL,
+  IdInvoice INT NULL,
+  IdOrder INT NULL,
+  IdRelease INT NULL
+);
+DELIMITER //
+-- clsDocumentoTransporte.ActualizaFleteEstimado (PackingListBLL.UpdateTotals, after a packing list's packages change): the
+-- estimated freight of the equipment from its route's rates; no freight rates are kept for an equipment: nothing to change
+CREATE OR REPLACE PROCEDURE ST_ActualizaFleteEstimado(IN idPackingList INT)
+BEGIN
+  SELECT idPackingList AS IdPackingList FROM DUAL WHERE 1 = 0;
+END //
+DELIMITER ;
+-- A second equipment of the seeded documents with a line still to pack (5 pieces of MP-902), for packing by its settings
+INSERT IGNORE INTO ST_PackingList (IdPackingList, IdCompany, IdTransportDocument, PackingListNumber, IdEquipmentType, EquipmentNumber)
+VALUES (9003, 1, 9002, 'PL-9003', 10312, 'CAJA-53-003');
+INSERT IGNORE INTO ST_PackingListDetail (IdPackingListDetail, IdPackingList, IdDetalleFactura, IdPart, Quantity, QtyWhitoutPackage)
+VALUES (9003, 9003, 1912, 902, 5, 5);

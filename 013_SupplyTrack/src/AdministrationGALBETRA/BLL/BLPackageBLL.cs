@@ -648,7 +648,7 @@ namespace SupplyTrack.BLL
             OrdenDetalle od = this.SelectOrdenDetalle(packingListDetail.IdOrderDetail);
             RelPackageContentInvoiceOrder relPCIO = new RelPackageContentInvoiceOrder();
             relPCIO.IdInvoice = fd.IdFactura;
-            relPCIO.IdOrder = od.IdOrden;
+            relPCIO.IdOrder = od != null ? od.IdOrden : -1; // a line with no purchase order has no order line
             relPCIO.IdRelease = packingListDetail.IdRelease;
 
             if (packingListDetail.IdYMSLocation > 0)
