@@ -4,7 +4,9 @@
 // packing list form (shipper and receiver locations, departure, carrier, guide number) is stored with its shippers and
 // receivers and found by its number in the transport document and packing list searches; a serial number typed for a
 // package of the seeded packing list is stored and shown again; an equipment typed for a new transport document in the
-// packing list form is kept as its packing list, opens in its packages popup and shows in the packing list search.
+// packing list form is kept as its packing list, opens in its packages popup and shows in the packing list search; a
+// packing list's line is packed by its package setting (prefix and first number typed) and its new package takes a serial
+// number.
 using System.Collections.Generic;
 using MySqlConnector;
 using SupplyTrack.Tests.Start;
@@ -121,6 +123,34 @@ namespace SupplyTrack.Tests.Modules
             s.Get("/Formas/ConsultarPackingList.aspx");
             s.Post(new Dictionary<string, string> { { "txtNumeroGuia", "BL-T14-PL" }, { "radGuia", "radGuia" }, { "txtTipoConsulta", "G" }, { "btnBuscar", "OK" } });
             Assert.Contains(">CAJA-T14-1<", s.Html);
+        }
+        [Fact]
+        public void APackingListLineIsPackedAndItsPackageTakesASerialNumber()
+        {
+            Scalar("DELETE FROM ST_RelPackageContentInvoiceOrder WHERE IdPackageContent IN (SELECT c.IdPackageContent FROM ST_PackageContent c JOIN ST_BLPackage b ON b.IdBLPackage = c.IdBLPackage WHERE b.IdPackingList = 9003); " +
+                "DELETE FROM ST_PackageContent WHERE IdBLPackage IN (SELECT IdBLPackage FROM ST_BLPackage WHERE IdPackingList = 9003); " +
+                "DELETE FROM ST_PackageIdentifier WHERE IdPackingList = 9003; DELETE FROM ST_BLPackage WHERE IdPackingList = 9003; " +
+                "UPDATE ST_PackingListDetail SET QtyWhitoutPackage = 5 WHERE IdPackingListDetail = 9003");
+            var c = new SiteClient(site);
+            c.Get("/WEB/Forms/Pop_PackingListSettings.aspx?idPackingList=9003&PackingListNumber=PL-9003");
+            Assert.Contains("value=\"1401\">", c.Html);
+            c.Post(new Dictionary<string, string> { { "ctl02$chkPack", "on" }, { "ctl02$txtPack", "5" }, { "btnGenPackages", "OK" } });
+            var popup = System.Text.RegularExpressions.Regex.Match(c.Html, "window.open\\('(Pop_AddPackages.aspx[^']*)'").Groups[1].Value;
+            Assert.Contains("ListaPLD=9003&ListaPLS=1401&Qtys=5", popup);
+
+            var p = new SiteClient(site);
+            p.Get("/WEB/Forms/" + System.Net.WebUtility.HtmlDecode(popup));
+            p.Post(new Dictionary<string, string> { { "txtPrefix", "CJ-T14-" }, { "txtStartsIn", "7" }, { "btnGenPackages", "OK" } });
+            Assert.Equal(1L, System.Convert.ToInt64(Scalar("SELECT COUNT(*) FROM ST_PackageIdentifier i JOIN ST_BLPackage b ON b.IdBLPackage = i.IdBLPackage WHERE i.IdPackingList = 9003 AND i.Number = 'CJ-T14-7' AND i.IdPart = 902 AND i.Quantity = 5 AND b.IdPackageSetting = 1401")));
+            Assert.Equal(0m, System.Convert.ToDecimal(Scalar("SELECT QtyWhitoutPackage FROM ST_PackingListDetail WHERE IdPackingListDetail = 9003")));
+            c.Get("/WEB/Forms/Pop_PackingListSettings.aspx?idPackingList=9003&PackingListNumber=PL-9003");
+            Assert.Contains("CJ-T14-7", c.Html);
+
+            var s = new SiteClient(site);
+            s.Get("/WEB/Forms/Pop_AddPackageSerialNumbers.aspx?controlClientId=btnPackageSeries&IdPackingList=9003");
+            Assert.Contains(">CJ-T14-7<", s.Html);
+            s.Post(new Dictionary<string, string> { { "ctl02$txtSerialNumber", "SN-T14-7" }, { "btnApply", "OK" } });
+            Assert.Equal("SN-T14-7", Scalar("SELECT SerialNumber FROM ST_PackageIdentifier WHERE IdPackingList = 9003 AND Number = 'CJ-T14-7'"));
         }
     }
 }
