@@ -1008,13 +1008,15 @@ DELIMITER ;
 
 DELIMITER //
 -- clsUbicacion.Consultar (module 08's order search and others): the active locations of an entity (its own or those of
--- the entities under it), filtered by the search fields given; DescripcionyCiudad is what the drop-downs show
+-- the entities under it), filtered by the search fields given; DescripcionyCiudad is what the drop-downs show (the pedimento's location
+-- list of Prepedimento also shows the location's number: DescripcionyCiudadyNumero)
 CREATE OR REPLACE PROCEDURE GT_ConsultarUbicaciones(IN IdEntidad INT, IN IdTipoUbicacion INT, IN NumeroUbicacion VARCHAR(50),
   IN Descripcion VARCHAR(200), IN Domicilio VARCHAR(300), IN IdCiudad INT, IN Estado VARCHAR(100), IN IdPais INT, IN CP VARCHAR(10),
   IN Activo TINYINT, IN Culture VARCHAR(10))
 BEGIN
   SELECT u.IdUbicacion, u.IdEntidad, u.NumeroUbicacion, u.Descripcion, u.Domicilio, u.Ciudad, u.Estado, u.CP, u.Activo,
-         CONCAT(u.Descripcion, ' - ', COALESCE(u.Ciudad, '')) AS DescripcionyCiudad
+         CONCAT(u.Descripcion, ' - ', COALESCE(u.Ciudad, '')) AS DescripcionyCiudad,
+         CONCAT(u.Descripcion, ' - ', COALESCE(u.Ciudad, ''), ' (', COALESCE(u.NumeroUbicacion, ''), ')') AS DescripcionyCiudadyNumero
   FROM GT_UBICACIONES u JOIN GT_ENTIDADES e ON e.IdEntidad = u.IdEntidad
   WHERE (IdEntidad IS NULL OR u.IdEntidad = IdEntidad OR e.IdEntidadP = IdEntidad)
     AND (Activo IS NULL OR u.Activo = Activo)
@@ -1026,11 +1028,14 @@ DELIMITER ;
 
 DELIMITER //
 -- clsEntidad.Consultar(cNet, IdEntidad, culture) (module 08's order shipment status page, the company's name; the packing
--- list's operation type, from its shipper's and receiver's countries): an entity
+-- list's operation type, from its shipper's and receiver's countries): an entity; with the street (Dir1), state, city
+-- (-1: none) and CURP the pedimento's header keeps of its importer/exporter and customs broker (Prepedimento)
 CREATE OR REPLACE PROCEDURE GT_ConsultarEntidadXIdEntidad(IN IdEntidad INT, IN culture VARCHAR(10))
 BEGIN
   SELECT e.IdEntidad, e.IdEntidadP, e.NumeroEntidad, e.Tipo, e.RazonSocial, e.NombreCorto, e.RFC, e.Dir1, e.Activo,
-         e.Dir2, e.Telefono1, e.pgWeb1, CAST(NULL AS CHAR(200)) AS pgWeb2, e.Contacto, CAST(NULL AS CHAR(100)) AS email, culture AS culture, e.Ciudad, e.Estado, e.Pais, e.CP, e.IdPais
+         e.Dir2, e.Telefono1, e.pgWeb1, CAST(NULL AS CHAR(200)) AS pgWeb2, e.Contacto, CAST(NULL AS CHAR(100)) AS email, culture AS culture, e.Ciudad, e.Estado, e.Pais, e.CP, e.IdPais,
+         e.Dir1 AS Street, CAST('' AS CHAR(20)) AS ExtNumber, CAST('' AS CHAR(20)) AS IntNumber, CAST('' AS CHAR(100)) AS Neigh,
+         COALESCE(e.IdEstado, -1) AS IdEstado, COALESCE(e.IdCiudad, -1) AS IdCiudad, e.CURP
   FROM GT_ENTIDADES e WHERE e.IdEntidad = IdEntidad;
 END //
 DELIMITER ;
@@ -1090,14 +1095,18 @@ DELIMITER ;
 
 DELIMITER //
 -- clsUbicacion.ConsultarUbicacionXId: a location with its entity (UbicacionesImpuestos, the prepedimento and packing
--- list pages read its description, entity and address)
+-- list pages read its description, entity and address; Prepedimento also its country, state, city and location type)
 CREATE OR REPLACE PROCEDURE GT_ConsultarUbicacionXId(IN IdUbicacion INT, IN Culture VARCHAR(10))
 BEGIN
   SELECT u.IdUbicacion, u.IdEntidad, u.NumeroUbicacion, COALESCE(u.Descripcion, u.NumeroUbicacion) AS Descripcion,
          COALESCE(u.Domicilio, '') AS Domicilio,
          COALESCE(u.Ciudad, '') AS Ciudad, COALESCE(u.Estado, '') AS Estado, COALESCE(u.CP, '') AS CP, u.IdAduana, u.Activo,
-         e.NumeroEntidad, e.RazonSocial, e.Tipo
+         e.NumeroEntidad, e.RazonSocial, e.Tipo,
+         COALESCE(u.IdPais, -1) AS IdPais, COALESCE(u.IdEstado, -1) AS IdEstado, COALESCE(u.IdCiudad, -1) AS IdCiudad,
+         COALESCE(p.Nombre, '') AS NombrePais, COALESCE(t.Nombre, '') AS NombreTipoUbicacion
   FROM GT_UBICACIONES u LEFT JOIN GT_ENTIDADES e ON e.IdEntidad = u.IdEntidad
+    LEFT JOIN GT_CATALOGOS p ON p.IdCatalogo = u.IdPais
+    LEFT JOIN GT_CATALOGOS t ON t.IdCatalogo = u.IdTipoUbicacion
   WHERE u.IdUbicacion = IdUbicacion;
 END //
 DELIMITER ;

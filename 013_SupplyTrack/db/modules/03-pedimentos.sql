@@ -691,3 +691,176 @@ UPDATE GT_PartidasXPedimentoSAAIM3 SET IdFraccion = 10302 WHERE IdPartida = 1030
 INSERT IGNORE INTO WebForms (IdWebForm, WebFormName) VALUES
   (10301, 'IdentificadoresXPedimento.aspx'), (10302, 'Pop_PartidasXPedimento.aspx'), (10303, 'Prepedimento.aspx'),
   (10304, 'Pop_LinkInvoicePedimento.aspx'), (10305, 'ComentariosXPartida.aspx');
+
+-- The header Prepedimento.aspx stores (clsPrepedimento.AplicarPrepedimento): the importer/exporter, the goods' and the
+-- pedimento's locations, exchange rate, transports, entry customs, weight, packages, values and the user who typed it
+ALTER TABLE GT_Prepedimento
+  ADD COLUMN IF NOT EXISTS IdEntidadOperacion INT NULL,
+  ADD COLUMN IF NOT EXISTS IdUbicacion INT NULL,
+  ADD COLUMN IF NOT EXISTS IdUbicacionPedimento INT NULL,
+  ADD COLUMN IF NOT EXISTS TipoCambio DECIMAL(18,4) NULL,
+  ADD COLUMN IF NOT EXISTS MultiUbicacion TINYINT(1) NOT NULL DEFAULT 0,
+  ADD COLUMN IF NOT EXISTS IdDestinoOrigen INT NULL,
+  ADD COLUMN IF NOT EXISTS IdTransporteEntrada INT NULL,
+  ADD COLUMN IF NOT EXISTS IdTransporteArribo INT NULL,
+  ADD COLUMN IF NOT EXISTS IdTransporteSalida INT NULL,
+  ADD COLUMN IF NOT EXISTS IdAduanaES INT NULL,
+  ADD COLUMN IF NOT EXISTS PesoBruto DECIMAL(18,4) NULL,
+  ADD COLUMN IF NOT EXISTS Bultos INT NULL,
+  ADD COLUMN IF NOT EXISTS ElectronicPayment TINYINT(1) NOT NULL DEFAULT 0,
+  ADD COLUMN IF NOT EXISTS ValorDolares DECIMAL(18,4) NULL,
+  ADD COLUMN IF NOT EXISTS ValorComercial DECIMAL(18,4) NULL,
+  ADD COLUMN IF NOT EXISTS ValorAduana DECIMAL(18,4) NULL,
+  ADD COLUMN IF NOT EXISTS IncrementablesM3 DECIMAL(18,4) NULL,
+  ADD COLUMN IF NOT EXISTS ValorSeguros INT NULL,
+  ADD COLUMN IF NOT EXISTS FechaVencimiento DATETIME NULL,
+  ADD COLUMN IF NOT EXISTS FechaExtraccion DATETIME NULL,
+  ADD COLUMN IF NOT EXISTS Observaciones VARCHAR(500) NULL,
+  ADD COLUMN IF NOT EXISTS MarcasBultos VARCHAR(500) NULL,
+  ADD COLUMN IF NOT EXISTS PartnerPedimentoNumber VARCHAR(50) NULL,
+  ADD COLUMN IF NOT EXISTS IdRFCFacturacionXAduana INT NULL,
+  ADD COLUMN IF NOT EXISTS IdRecintoFiscalizado INT NULL,
+  ADD COLUMN IF NOT EXISTS Login VARCHAR(50) NULL,
+  ADD COLUMN IF NOT EXISTS CreationDate DATETIME NULL;
+
+DELIMITER //
+-- clsPrepedimento.AplicarPrepedimento (Prepedimento's btnAplicarEncabezado): adds the pedimento's header (idPrepedimento
+-- NULL) or changes it, and returns its id. The company is the importer/exporter's (the entity itself when it is the
+-- company, else its parent); the patent's number and the customs office's code are copied from their catalogues; the
+-- entities' and locations' snapshot fields the caller also passes are not kept apart (the header points to the rows).
+CREATE OR REPLACE PROCEDURE GT_AplicarPrepedimento(
+  IN idPrepedimento INT, IN tipoOperacion VARCHAR(250), IN referencia VARCHAR(250), IN idEntidadOperacion INT,
+  IN idEntidadDespacho INT, IN idUbicacion INT, IN tipoCambio DECIMAL(18,4), IN activo TINYINT,
+  IN numeroPedimento VARCHAR(250), IN idClavePedimento INT, IN idRegimen INT, IN idPatente INT,
+  IN idAduanaDespacho INT, IN fechaPago VARCHAR(250), IN IdUbicacionPedimento INT, IN DateExtraction VARCHAR(250),
+  IN multiLocation TINYINT, IN idDestinoOrigen INT, IN idTransporteEntrada INT, IN idTransporteArribo INT,
+  IN idTransporteSalida INT, IN idAduana INT, IN fechaPresentacion VARCHAR(250), IN pesoBruto DECIMAL(18,4),
+  IN valorUSD DECIMAL(18,4), IN fechaVencimiento VARCHAR(250), IN Observaciones VARCHAR(500),
+  IN incrementables DECIMAL(18,4), IN valorComercial DECIMAL(18,4), IN valorAduana DECIMAL(18,4), IN seguros INT,
+  IN fletes INT, IN embalajes INT, IN otrosIncrementables INT, IN marcasBultos VARCHAR(500), IN CreatedBy CHAR(1),
+  IN IdPedimentoARectificar INT, IN FechaOriginal VARCHAR(250), IN PartnerPedimentoNumber VARCHAR(250),
+  IN Login VARCHAR(250), IN bulks INT, IN ElectronicPayment TINYINT, IN fechaPagoRectificacion VARCHAR(250),
+  IN EntidadOperacionRazonSocial VARCHAR(250), IN EntidadOperacionNumeroEntidad VARCHAR(250),
+  IN EntidadOperacionRFC VARCHAR(250), IN EntidadOperacionTelefono VARCHAR(250),
+  IN EntidadOperacionContacto VARCHAR(250), IN EntidadOperacionEmail VARCHAR(250), IN EntidadOperacionIdPais INT,
+  IN EntidadOperacionIdEstado INT, IN EntidadOperacionIdCiudad INT, IN EntidadOperacionCurp VARCHAR(250),
+  IN UbicacionMercanciaNumeroUbicacion VARCHAR(250), IN UbicacionMercanciaTipoUbicacion VARCHAR(250),
+  IN UbicacionMercanciaDescripcion VARCHAR(250), IN UbicacionMercanciaDireccion VARCHAR(250),
+  IN UbicacionMercanciaCP VARCHAR(250), IN UbicacionMercanciaIdPais INT, IN UbicacionMercanciaIdEstado INT,
+  IN UbicacionMercanciaIdCiudad INT, IN UbicacionPedimentoNumeroUbicacion VARCHAR(250),
+  IN UbicacionPedimentoTipoUbicacion VARCHAR(250), IN UbicacionPedimentoDescripcion VARCHAR(250),
+  IN UbicacionPedimentoDireccion VARCHAR(250), IN UbicacionPedimentoCP VARCHAR(250), IN UbicacionPedimentoIdPais INT,
+  IN UbicacionPedimentoIdEstado INT, IN UbicacionPedimentoIdCiudad INT, IN EntidadDespachoRazonSocial VARCHAR(250),
+  IN EntidadDespachoNumeroEntidad VARCHAR(250), IN EntidadDespachoRFC VARCHAR(250),
+  IN EntidadDespachoDireccion VARCHAR(250), IN EntidadDespachoTelefono VARCHAR(250),
+  IN EntidadDespachoContacto VARCHAR(250), IN EntidadDespachoEmail VARCHAR(250), IN EntidadDespachoIdPais INT,
+  IN EntidadDespachoIdEstado INT, IN EntidadDespachoIdCiudad INT, IN AgenteAduanalNombre VARCHAR(250),
+  IN AgenteAduanalRFC VARCHAR(250), IN AgenteAduanalCurp VARCHAR(250), IN EntidadOperacionStreet VARCHAR(250),
+  IN EntidadOperacionExtNumber VARCHAR(250), IN EntidadOperacionIntNumber VARCHAR(250),
+  IN EntidadOperacionNeighborhood VARCHAR(250), IN IdPedimentoSat INT, IN IdRFCFacturacionXAduana INT,
+  IN IdRecintoFiscalizado INT, IN EntidadOperacionEstado VARCHAR(250), IN EntidadOperacionCiudad VARCHAR(250),
+  IN UbicacionMercanciaEstado VARCHAR(250), IN UbicacionMercanciaCiudad VARCHAR(250),
+  IN UbicacionPedimentoEstado VARCHAR(250), IN UbicacionPedimentoCiudad VARCHAR(250),
+  IN EntidadDespachoEstado VARCHAR(250), IN EntidadDespachoCiudad VARCHAR(250),
+  IN EntidadDespachoCodigoPostal VARCHAR(250), IN EntidadOperacionCodigoPostal VARCHAR(250), IN ValorSeguros INT)
+BEGIN
+  DECLARE vIdCompany INT;
+  DECLARE vPatente VARCHAR(4);
+  DECLARE vClaveAduana VARCHAR(3);
+  SELECT COALESCE(CASE WHEN e.Tipo = 'C' THEN e.IdEntidad ELSE e.IdEntidadP END, 1) INTO vIdCompany
+    FROM GT_ENTIDADES e WHERE e.IdEntidad = idEntidadOperacion;
+  SELECT MAX(p.Numero) INTO vPatente FROM GT_PATENTES p WHERE p.IdPatente = idPatente;
+  SELECT MAX(LEFT(c.StringVar1, 3)) INTO vClaveAduana FROM GT_CATALOGOS c WHERE c.IdCatalogo = idAduanaDespacho;
+  IF idPrepedimento IS NULL OR idPrepedimento <= 0 THEN
+    INSERT INTO GT_Prepedimento (IdCompany, TipoOperacion, IdClavePedimento, IdPrepedimentoRectificado, Rectificacion,
+        FechaPresentacion, FechaPago, FechaOriginal, NumeroPedimento, IdAduanaDespacho, ClaveAduana, IdPatente, Patente,
+        FechaEntrada, Referencia, IdEntidadDespacho, IdRegimen, Activo, CreatedBy, IdEntidadOperacion, IdUbicacion,
+        IdUbicacionPedimento, TipoCambio, MultiUbicacion, IdDestinoOrigen, IdTransporteEntrada, IdTransporteArribo,
+        IdTransporteSalida, IdAduanaES, PesoBruto, Bultos, ElectronicPayment, ValorDolares, ValorComercial, ValorAduana,
+        IncrementablesM3, ValorSeguros, Seguros, Fletes, Embalajes, OtrosIncrementables, FechaVencimiento, FechaExtraccion,
+        Observaciones, MarcasBultos, PartnerPedimentoNumber, IdRFCFacturacionXAduana, IdRecintoFiscalizado, Login, CreationDate)
+      VALUES (COALESCE(vIdCompany, 1), CAST(tipoOperacion AS INT), idClavePedimento, IdPedimentoARectificar,
+        IdPedimentoARectificar IS NOT NULL, COALESCE(fechaPresentacion, NOW()), COALESCE(fechaPagoRectificacion, fechaPago),
+        FechaOriginal, numeroPedimento, idAduanaDespacho, vClaveAduana, idPatente, vPatente, fechaPresentacion, referencia,
+        idEntidadDespacho, idRegimen, COALESCE(activo, 1), COALESCE(CreatedBy, 'U'), idEntidadOperacion, idUbicacion,
+        IdUbicacionPedimento, tipoCambio, COALESCE(multiLocation, 0), idDestinoOrigen, idTransporteEntrada,
+        idTransporteArribo, idTransporteSalida, idAduana, pesoBruto, bulks, COALESCE(ElectronicPayment, 0), valorUSD,
+        valorComercial, valorAduana, incrementables, ValorSeguros, seguros, fletes, embalajes, otrosIncrementables,
+        fechaVencimiento, DateExtraction, Observaciones, marcasBultos, PartnerPedimentoNumber, IdRFCFacturacionXAduana,
+        IdRecintoFiscalizado, Login, NOW());
+    SELECT LAST_INSERT_ID();
+  ELSE
+    UPDATE GT_Prepedimento g SET g.IdClavePedimento = idClavePedimento, g.FechaPago = COALESCE(fechaPagoRectificacion, fechaPago),
+        g.FechaOriginal = FechaOriginal, g.NumeroPedimento = numeroPedimento, g.IdAduanaDespacho = idAduanaDespacho,
+        g.ClaveAduana = vClaveAduana, g.IdPatente = idPatente, g.Patente = vPatente,
+        g.FechaPresentacion = COALESCE(fechaPresentacion, g.FechaPresentacion), g.FechaEntrada = fechaPresentacion,
+        g.Referencia = referencia, g.IdEntidadDespacho = idEntidadDespacho, g.IdRegimen = idRegimen,
+        g.Activo = COALESCE(activo, g.Activo), g.IdEntidadOperacion = idEntidadOperacion, g.IdUbicacion = idUbicacion,
+        g.IdUbicacionPedimento = IdUbicacionPedimento, g.TipoCambio = tipoCambio, g.MultiUbicacion = COALESCE(multiLocation, 0),
+        g.IdDestinoOrigen = idDestinoOrigen, g.IdTransporteEntrada = idTransporteEntrada, g.IdTransporteArribo = idTransporteArribo,
+        g.IdTransporteSalida = idTransporteSalida, g.IdAduanaES = idAduana, g.PesoBruto = pesoBruto, g.Bultos = bulks,
+        g.ElectronicPayment = COALESCE(ElectronicPayment, 0), g.ValorDolares = valorUSD, g.ValorComercial = valorComercial,
+        g.ValorAduana = valorAduana, g.IncrementablesM3 = incrementables, g.ValorSeguros = ValorSeguros, g.Seguros = seguros,
+        g.Fletes = fletes, g.Embalajes = embalajes, g.OtrosIncrementables = otrosIncrementables,
+        g.FechaVencimiento = fechaVencimiento, g.FechaExtraccion = DateExtraction, g.Observaciones = Observaciones,
+        g.MarcasBultos = marcasBultos, g.PartnerPedimentoNumber = PartnerPedimentoNumber,
+        g.IdRFCFacturacionXAduana = IdRFCFacturacionXAduana, g.IdRecintoFiscalizado = IdRecintoFiscalizado
+      WHERE g.IdPrepedimento = idPrepedimento;
+    SELECT idPrepedimento;
+  END IF;
+END //
+
+-- clsPrepedimento.ST_InsertarIdentificadoresXPedimentoEncabezado (a new pedimento's header): a rectification takes the
+-- header identifiers of the pedimento it rectifies; returns the pedimento's header identifiers
+CREATE OR REPLACE PROCEDURE ST_InsertarIdentificadoresXPedimentoEncabezado(IN IdPrepedimento INT)
+BEGIN
+  INSERT INTO GT_IdentificadoresXPedimento (IdPrepedimento, IdPartida, Identificador, Complemento1, IdIdentificador,
+      Complemento2, Complemento3, Origen)
+    SELECT p.IdPrepedimento, NULL, o.Identificador, o.Complemento1, o.IdIdentificador, o.Complemento2, o.Complemento3, o.Origen
+    FROM GT_Prepedimento p JOIN GT_IdentificadoresXPedimento o ON o.IdPrepedimento = p.IdPrepedimentoRectificado AND o.IdPartida IS NULL
+    WHERE p.IdPrepedimento = IdPrepedimento
+      AND NOT EXISTS (SELECT 1 FROM GT_IdentificadoresXPedimento x WHERE x.IdPrepedimento = p.IdPrepedimento AND x.IdPartida IS NULL);
+  SELECT i.IdIdentificadoresXPedimento, i.Identificador, i.Complemento1, i.Complemento2, i.Complemento3
+  FROM GT_IdentificadoresXPedimento i WHERE i.IdPrepedimento = IdPrepedimento AND i.IdPartida IS NULL;
+END //
+
+-- clsPrepedimento.ConsultarRegimenesXClavePedimento (Prepedimento, a pedimento key picked): the regimes (GT_CATALOGOS
+-- domain 38, code in StringVar1) of the operation: imports' codes begin with I, exports' with E
+CREATE OR REPLACE PROCEDURE GT_ConsultarRegimenesXClavePedimento(IN idClavePedimento INT, IN tipoOperacion VARCHAR(10), IN culture VARCHAR(10))
+BEGIN
+  SELECT c.IdCatalogo, c.StringVar1 AS Clave, IF(culture LIKE 'en%', COALESCE(c.Name, c.Nombre), c.Nombre) AS Nombre
+  FROM GT_CATALOGOS c
+  WHERE c.IdDominio = 38 AND c.Activo = 1 AND c.StringVar1 LIKE CONCAT(IF(TRIM(tipoOperacion) = '2', 'E', 'I'), '%')
+  ORDER BY c.StringVar1;
+END //
+DELIMITER ;
+-- The seeded customs broker (9103, who dispatches the module's pedimentos) is Mexican: the header of a pedimento keeps
+-- its country
+UPDATE GT_ENTIDADES SET IdPais = 1 WHERE IdEntidad = 9103 AND IdPais IS NULL;
+
+-- The RFCs a customs broker bills a pedimento with (RFCFacturacionXAduanaDAL; Prepedimento's ddlRFCFacturacion): of the
+-- broker (IdEntidad) or of one of its patents (IdEntidadesXPatente)
+CREATE TABLE IF NOT EXISTS GT_RFCFacturacionXAduana (
+  IdRFCFacturacionXAduana INT AUTO_INCREMENT PRIMARY KEY,
+  IdEntidad INT NULL,
+  IdEntidadesXPatente INT NULL,
+  RFCFacturacion VARCHAR(20) NOT NULL,
+  IdCompania INT NULL,
+  Activo TINYINT(1) NOT NULL DEFAULT 1
+);
+INSERT IGNORE INTO GT_RFCFacturacionXAduana (IdRFCFacturacionXAduana, IdEntidad, IdEntidadesXPatente, RFCFacturacion, IdCompania) VALUES
+  (10301, 9103, NULL, 'AAF010101AB1', 1),
+  (10302, NULL, 9101, 'PEGJ700101AB1', 1);
+-- Patent 3420 of the seeded customs broker clears at Nuevo Laredo (240), where the seeded pedimentos are
+INSERT INTO GT_ADUANASXPATENTE (IdPatente, IdAduana)
+  SELECT 9101, 240 FROM DUAL WHERE NOT EXISTS (SELECT 1 FROM GT_ADUANASXPATENTE WHERE IdPatente = 9101 AND IdAduana = 240);
+-- The pedimento numbers a patent's DML hands out (NumeroPedimentoDMLDAL): NumeroPedimentoUsado marks the number of a
+-- stored pedimento as used
+CREATE TABLE IF NOT EXISTS GT_NumeroPedimentoDML (
+  IdNumeroPedimentoDML INT AUTO_INCREMENT PRIMARY KEY,
+  IdPatente INT NOT NULL,
+  IdAduana INT NULL,
+  Numero VARCHAR(20) NOT NULL,
+  Usado TINYINT(1) NOT NULL DEFAULT 0,
+  IdPrepedimento INT NULL
+);

@@ -27,17 +27,17 @@
     <table><tr id="trMsgeErrorGLOSA" runat="server"><td></td></tr></table>
     <asp:Label ID="lblMsgErrorFromGLOSA" runat="server" />
     <asp:ValidationSummary ID="valError" runat="server" />
-    <asp:UpdatePanel ID="UdpCustError" runat="server"><ContentTemplate></ContentTemplate></asp:UpdatePanel>
+    <asp:UpdatePanel ID="UdpCustError" runat="server" UpdateMode="Conditional"><ContentTemplate></ContentTemplate></asp:UpdatePanel>
     <asp:CustomValidator ID="custError" runat="server" />
     <asp:PlaceHolder ID="placeError" runat="server" />
     <asp:Label ID="LabelMessage" runat="server" />
     <asp:Repeater ID="errorMessages" runat="server" />
-    <asp:UpdatePanel ID="UpdatetxtReferencia" runat="server"><ContentTemplate></ContentTemplate></asp:UpdatePanel>
+    <asp:UpdatePanel ID="UpdatetxtReferencia" runat="server" UpdateMode="Conditional"><ContentTemplate></ContentTemplate></asp:UpdatePanel>
     <asp:TextBox ID="txtReferencia" runat="server" />
     <asp:RegularExpressionValidator ID="revReferencia" runat="server" ControlToValidate="txtReferencia" ValidationExpression=".*" />
     <table id="tblDatosAutorizacion" runat="server"><tr><td></td></tr></table>
     <asp:Label ID="lblEstatus" runat="server" />
-    <asp:UpdatePanel ID="UpdatePaneLink" runat="server"><ContentTemplate></ContentTemplate></asp:UpdatePanel>
+    <asp:UpdatePanel ID="UpdatePaneLink" runat="server" UpdateMode="Conditional"><ContentTemplate></ContentTemplate></asp:UpdatePanel>
     <input type="button" id="lnkAutorizadoONo" runat="server" />
     <input type="button" id="btnImagen" runat="server" />
     <asp:Label ID="lblDatosAutorizacion" runat="server" />
@@ -49,7 +49,7 @@
     <asp:Label ID="lblConsolidado" runat="server" />
     <input type="button" id="btnViewViewDocumentaryAuditReport" runat="server" />
     <input type="button" id="btnOpenViewResponseValidator" runat="server" />
-    <asp:UpdatePanel ID="updImportadorExportador" runat="server"><ContentTemplate></ContentTemplate></asp:UpdatePanel>
+    <asp:UpdatePanel ID="updImportadorExportador" runat="server" UpdateMode="Conditional"><ContentTemplate></ContentTemplate></asp:UpdatePanel>
     <table id="Table1" runat="server"><tr><td></td></tr></table>
     <div id="lblImportadorExportador" runat="server"></div>
     <input type="hidden" id="txtDesplegarDatosImportadorExportador" runat="server" />
@@ -136,7 +136,7 @@
     <asp:CompareValidator ID="cvRFCFacturacion" runat="server" ControlToValidate="ddlRFCFacturacion" Operator="DataTypeCheck" Type="String" />
     <div id="Div4" runat="server"></div>
     <table id="Table3" runat="server"><tr><td></td></tr></table>
-    <asp:UpdatePanel ID="UpdatePanelCode" runat="server"><ContentTemplate></ContentTemplate></asp:UpdatePanel>
+    <asp:UpdatePanel ID="UpdatePanelCode" runat="server" UpdateMode="Conditional"><ContentTemplate></ContentTemplate></asp:UpdatePanel>
     <asp:CustomValidator ID="custErrorPanelCode" runat="server" />
     <input type="hidden" id="txtDesplegarDatosEncabezado" runat="server" />
     <asp:HiddenField ID="hdDestino" runat="server" />
@@ -194,7 +194,7 @@
     <div id="lblSeguros" runat="server"></div>
     <asp:Label ID="lblSegurosTxt" runat="server" />
     <div id="lblValorDolar" runat="server"></div>
-    <asp:UpdatePanel ID="updValorDolar" runat="server"><ContentTemplate></ContentTemplate></asp:UpdatePanel>
+    <asp:UpdatePanel ID="updValorDolar" runat="server" UpdateMode="Conditional"><ContentTemplate></ContentTemplate></asp:UpdatePanel>
     <asp:Label ID="lblValorDolarTxt" runat="server" />
     <asp:TextBox ID="txtTransporteArribo" runat="server" />
     <asp:DropDownList ID="cmbClavesTransporteArribo" runat="server" />
@@ -208,7 +208,7 @@
     <div id="lblFletes" runat="server"></div>
     <asp:Label ID="lblFletesTxt" runat="server" />
     <div id="lblValorComercial" runat="server"></div>
-    <asp:UpdatePanel ID="updValorComercial" runat="server"><ContentTemplate></ContentTemplate></asp:UpdatePanel>
+    <asp:UpdatePanel ID="updValorComercial" runat="server" UpdateMode="Conditional"><ContentTemplate></ContentTemplate></asp:UpdatePanel>
     <asp:Label ID="lblValorComercialTxt" runat="server" />
     <asp:HiddenField ID="lblValorComercialhidden" runat="server" />
     <asp:Label ID="lblSalida" runat="server" />
@@ -232,7 +232,7 @@
     <div id="lblOtrosIncrementables" runat="server"></div>
     <asp:Label ID="lblOtrosIncrementablesTxt" runat="server" />
     <div id="lblValorAduana" runat="server"></div>
-    <asp:UpdatePanel ID="updValorAduana" runat="server"><ContentTemplate></ContentTemplate></asp:UpdatePanel>
+    <asp:UpdatePanel ID="updValorAduana" runat="server" UpdateMode="Conditional"><ContentTemplate></ContentTemplate></asp:UpdatePanel>
     <asp:Label ID="lblValorAduanaTxt" runat="server" />
     <div id="lblDateOriginal" runat="server"></div>
     <table id="tblDateOrignal" runat="server"><tr><td></td></tr></table>
@@ -300,7 +300,7 @@
     <asp:DataGrid ID="grdTotalesContribuciones" runat="server" />
     <asp:CheckBox ID="chkElectronicPayment" runat="server" />
     <asp:Label ID="lblUseElectronicPayment" runat="server" />
-    <asp:UpdatePanel ID="UpdatePanel2" runat="server"><ContentTemplate></ContentTemplate></asp:UpdatePanel>
+    <asp:UpdatePanel ID="UpdatePanel2" runat="server" UpdateMode="Conditional"><ContentTemplate></ContentTemplate></asp:UpdatePanel>
     <input type="button" id="btnCalcularContribuciones" runat="server" OnServerClick="btnCalcularContribuciones_Click" />
     <table id="Table6" runat="server"><tr><td></td></tr></table>
     <img id="btnRectificacion" runat="server" alt="" />
@@ -320,7 +320,7 @@
     <asp:DataGrid ID="grdDescargos" runat="server" />
     <input type="button" id="btnAddRecord512" runat="server" />
     <table id="Table2" runat="server"><tr><td></td></tr></table>
-    <asp:UpdatePanel ID="updPartidasResumen" runat="server"><ContentTemplate></ContentTemplate></asp:UpdatePanel>
+    <asp:UpdatePanel ID="updPartidasResumen" runat="server" UpdateMode="Conditional"><ContentTemplate></ContentTemplate></asp:UpdatePanel>
     <input type="hidden" id="txtDesplegarPartidas" runat="server" />
     <table id="Table9" runat="server"><tr><td></td></tr></table>
     <div id="lblNumeroTrafico" runat="server"></div>
@@ -342,7 +342,7 @@
     <asp:Button ID="btnAddEmbarque" runat="server" OnClick="btnAddEmbarque_Click" />
     <asp:HiddenField ID="hdnIdEmbarque" runat="server" />
     <asp:HiddenField ID="hdnIdParteMetodoVal" runat="server" />
-    <asp:UpdatePanel ID="upDetails" runat="server"><ContentTemplate></ContentTemplate></asp:UpdatePanel>
+    <asp:UpdatePanel ID="upDetails" runat="server" UpdateMode="Conditional"><ContentTemplate></ContentTemplate></asp:UpdatePanel>
     <table id="tblGrdDetalleTrafico" runat="server"><tr><td></td></tr></table>
     <asp:DataGrid ID="grdDetalleTrafico" runat="server" />
     <asp:Label ID="lblerrorMessagesGrid" runat="server" />
@@ -353,7 +353,43 @@
     <table><tr><td id="tdPartidas" runat="server"></td></tr></table>
     <table id="tblGrdPartidas" runat="server"><tr><td></td></tr></table>
     <asp:DataGrid ID="grdPartidasResumen" runat="server" />
-    <asp:DataGrid ID="grdPartidas" runat="server" OnItemCommand="grdPartidas_ItemCommand" OnDeleteCommand="grdPartidas_DeleteCommand" OnEditCommand="grdPartidas_EditCommand" OnCancelCommand="grdPartidas_CancelCommand" OnUpdateCommand="grdPartidas_UpdateCommand" />
+    <asp:DataGrid ID="grdPartidas" runat="server" OnItemCommand="grdPartidas_ItemCommand" OnDeleteCommand="grdPartidas_DeleteCommand" OnEditCommand="grdPartidas_EditCommand" OnCancelCommand="grdPartidas_CancelCommand" OnUpdateCommand="grdPartidas_UpdateCommand" AutoGenerateColumns="false">
+      <Columns>
+        <asp:TemplateColumn><ItemTemplate></ItemTemplate></asp:TemplateColumn>
+        <asp:TemplateColumn><ItemTemplate></ItemTemplate></asp:TemplateColumn>
+        <asp:TemplateColumn><ItemTemplate><asp:LinkButton ID="lnkFraccion" runat="server" /></ItemTemplate></asp:TemplateColumn>
+        <asp:TemplateColumn><ItemTemplate></ItemTemplate></asp:TemplateColumn>
+        <asp:TemplateColumn><ItemTemplate></ItemTemplate></asp:TemplateColumn>
+        <asp:TemplateColumn><ItemTemplate></ItemTemplate></asp:TemplateColumn>
+        <asp:TemplateColumn><ItemTemplate></ItemTemplate></asp:TemplateColumn>
+        <asp:TemplateColumn><ItemTemplate></ItemTemplate></asp:TemplateColumn>
+        <asp:TemplateColumn><ItemTemplate></ItemTemplate></asp:TemplateColumn>
+        <asp:TemplateColumn><ItemTemplate></ItemTemplate></asp:TemplateColumn>
+        <asp:TemplateColumn><ItemTemplate></ItemTemplate></asp:TemplateColumn>
+        <asp:TemplateColumn><ItemTemplate></ItemTemplate></asp:TemplateColumn>
+        <asp:TemplateColumn><ItemTemplate></ItemTemplate></asp:TemplateColumn>
+        <asp:TemplateColumn><ItemTemplate></ItemTemplate></asp:TemplateColumn>
+        <asp:TemplateColumn><ItemTemplate></ItemTemplate></asp:TemplateColumn>
+        <asp:TemplateColumn><ItemTemplate></ItemTemplate></asp:TemplateColumn>
+        <asp:TemplateColumn><ItemTemplate></ItemTemplate></asp:TemplateColumn>
+        <asp:TemplateColumn><ItemTemplate></ItemTemplate></asp:TemplateColumn>
+        <asp:TemplateColumn><ItemTemplate></ItemTemplate></asp:TemplateColumn>
+        <asp:TemplateColumn><ItemTemplate></ItemTemplate></asp:TemplateColumn>
+        <asp:TemplateColumn><ItemTemplate><asp:DropDownList ID="cmbFormasPago" runat="server" /></ItemTemplate></asp:TemplateColumn>
+        <asp:TemplateColumn><ItemTemplate></ItemTemplate></asp:TemplateColumn>
+        <asp:TemplateColumn><ItemTemplate></ItemTemplate></asp:TemplateColumn>
+        <asp:TemplateColumn><ItemTemplate></ItemTemplate></asp:TemplateColumn>
+        <asp:TemplateColumn><ItemTemplate></ItemTemplate></asp:TemplateColumn>
+        <asp:TemplateColumn><ItemTemplate><asp:ImageButton ID="btnEditPartida" runat="server" CommandName="Edit" /><asp:ImageButton ID="btnDeleteGrd" runat="server" CommandName="Delete" /></ItemTemplate></asp:TemplateColumn>
+        <asp:EditCommandColumn />
+        <asp:TemplateColumn><ItemTemplate></ItemTemplate></asp:TemplateColumn>
+        <asp:TemplateColumn><ItemTemplate></ItemTemplate></asp:TemplateColumn>
+        <asp:TemplateColumn><ItemTemplate></ItemTemplate></asp:TemplateColumn>
+        <asp:TemplateColumn><ItemTemplate></ItemTemplate></asp:TemplateColumn>
+        <asp:TemplateColumn><ItemTemplate></ItemTemplate></asp:TemplateColumn>
+        <asp:TemplateColumn><ItemTemplate></ItemTemplate></asp:TemplateColumn>
+      </Columns>
+    </asp:DataGrid>
     <input type="button" id="btnVerPartidas" runat="server" />
     <input type="button" id="btnDetallesContribuciones" runat="server" />
     <input type="button" id="btnAddIdentificadoresXFraccion" runat="server" />
@@ -375,14 +411,38 @@
     <asp:HiddenField ID="hdnPedimentoDataStatus" runat="server" />
     <asp:HiddenField ID="hdnXMLResultSIS" runat="server" />
     <table id="tblGrdDetalles" runat="server"><tr><td></td></tr></table>
-    <asp:DataGrid ID="grdDetalles" runat="server" />
+    <asp:DataGrid ID="grdDetalles" runat="server" AutoGenerateColumns="false" ShowFooter="true">
+      <Columns>
+        <asp:BoundColumn DataField="IdDetallePrepedimento" />
+        <asp:BoundColumn DataField="IdFactura" />
+        <asp:HyperLinkColumn DataTextField="NumeroFactura" DataNavigateUrlField="IdFactura" DataNavigateUrlFormatString="Facturas.aspx?TipoFactura=TipoFactura&amp;IdFactura={0}" Target="_blank" />
+        <asp:BoundColumn DataField="Item" />
+        <asp:BoundColumn DataField="Fraccion" />
+        <asp:BoundColumn DataField="Parte" />
+        <asp:BoundColumn DataField="Descripcion" />
+        <asp:BoundColumn DataField="PaisOrigen" />
+        <asp:BoundColumn DataField="CertificadoOrigen" />
+        <asp:BoundColumn DataField="CantidadUMC" />
+        <asp:BoundColumn DataField="UMC" />
+        <asp:BoundColumn DataField="CantidadUMT" />
+        <asp:BoundColumn DataField="UMT" />
+        <asp:BoundColumn DataField="PrecioUnitario" />
+        <asp:BoundColumn DataField="ImporteUSD" />
+        <asp:BoundColumn DataField="ValorComercial" />
+        <asp:BoundColumn DataField="ValorAduana" />
+        <asp:BoundColumn DataField="ValorAgregado" />
+        <asp:BoundColumn DataField="Tasa" />
+        <asp:BoundColumn DataField="Seccion" />
+        <asp:BoundColumn DataField="TipoFactura" />
+      </Columns>
+    </asp:DataGrid>
     <asp:Label ID="lblErrorDischarge" runat="server" />
     <asp:Button ID="btnEliminar" runat="server" OnClick="btnEliminar_Click" />
     <asp:Button ID="btnLinkInvoices" runat="server" />
     <asp:Button ID="btnUnLinkInvoices" runat="server" />
     <asp:Button ID="btnBlockDischarge" runat="server" OnClick="btnBlockDischarge_Click" />
     <asp:Button ID="btnUnblockDischarge" runat="server" OnClick="btnUnblockDischarge_Click" />
-    <asp:UpdatePanel ID="updAuditoriaBrimelor" runat="server"><ContentTemplate></ContentTemplate></asp:UpdatePanel>
+    <asp:UpdatePanel ID="updAuditoriaBrimelor" runat="server" UpdateMode="Conditional"><ContentTemplate></ContentTemplate></asp:UpdatePanel>
     <table id="tblAuditoria" runat="server"><tr><td></td></tr></table>
     <div id="Div1" runat="server"></div>
     <input type="hidden" id="txtDesplegarAuditoria" runat="server" />
@@ -431,7 +491,7 @@
     <dramwind:Dialog ID="dlgSaveBankFields" runat="server" />
     <asp:Button ID="btnContinueBankFields" runat="server" OnClick="btnContinueBankFields_Click" />
     <asp:Button ID="btnCancelBankFields" runat="server" OnClick="btnCancelBankFields_Click" />
-    <asp:UpdatePanel ID="updatePanelRemesas" runat="server"><ContentTemplate></ContentTemplate></asp:UpdatePanel>
+    <asp:UpdatePanel ID="updatePanelRemesas" runat="server" UpdateMode="Conditional"><ContentTemplate></ContentTemplate></asp:UpdatePanel>
     <asp:CustomValidator ID="cusErrorRemesas" runat="server" />
     <table id="TableRemesas" runat="server"><tr><td></td></tr></table>
     <div id="DivRemesas" runat="server"></div>
@@ -447,7 +507,7 @@
     <asp:Label ID="lblNoDataRemesasDetail" runat="server" />
     <asp:Button ID="btnAddInvoice" runat="server" OnClick="btnAddInvoice_Click" />
     <uc:SupplyTrackAutocompleteAdd ID="txtAutocomplete2" runat="server" />
-    <asp:UpdatePanel ID="udpBotones" runat="server"><ContentTemplate></ContentTemplate></asp:UpdatePanel>
+    <asp:UpdatePanel ID="udpBotones" runat="server" UpdateMode="Conditional"><ContentTemplate></ContentTemplate></asp:UpdatePanel>
     <table><tr><td id="tdAutorizar" runat="server"></td></tr></table>
     <input type="button" id="btnGenerateSAAIM3" runat="server" />
     <asp:Button ID="btnEspejoSAAIM3" runat="server" />
@@ -497,11 +557,11 @@
     <ajax:MaskedEditValidator ID="mevModulacionDate" runat="server" ControlExtender="meeModulacionDate" ControlToValidate="txtFechaModulacion" />
     <asp:Button ID="btnContinuarFP" runat="server" OnClick="btnContinuarFP_Click" />
     <dramwind:Dialog ID="dlgIncompleteDocumentation" runat="server" />
-    <asp:UpdatePanel ID="upnlIncompleteDocumentation" runat="server"><ContentTemplate></ContentTemplate></asp:UpdatePanel>
+    <asp:UpdatePanel ID="upnlIncompleteDocumentation" runat="server" UpdateMode="Conditional"><ContentTemplate></ContentTemplate></asp:UpdatePanel>
     <asp:Button ID="btnAcceptToClose" runat="server" />
     <asp:Button ID="btnCancelToClose" runat="server" />
     <dramwind:Dialog ID="dlgTopeFraccionAutorizada" runat="server" />
-    <asp:UpdatePanel ID="UpdatePanel1" runat="server"><ContentTemplate></ContentTemplate></asp:UpdatePanel>
+    <asp:UpdatePanel ID="UpdatePanel1" runat="server" UpdateMode="Conditional"><ContentTemplate></ContentTemplate></asp:UpdatePanel>
     <asp:Button ID="Button1" runat="server" />
     <asp:Button ID="Button2" runat="server" />
     <dramwind:Dialog ID="rectificarPanel" runat="server" />
@@ -634,7 +694,7 @@
     <asp:RequiredFieldValidator ID="RequiredFieldValidator5" runat="server" ControlToValidate="txtPrevalidatorCode" />
     <asp:Button ID="Button11" runat="server" />
     <asp:Button ID="Button12" runat="server" />
-    <asp:UpdatePanel ID="udpDlgAgente" runat="server"><ContentTemplate></ContentTemplate></asp:UpdatePanel>
+    <asp:UpdatePanel ID="udpDlgAgente" runat="server" UpdateMode="Conditional"><ContentTemplate></ContentTemplate></asp:UpdatePanel>
     <dramwind:Dialog ID="dlgEditarAgente" runat="server" />
     <asp:Label ID="lblEditarAgenteNombre" runat="server" />
     <asp:TextBox ID="txtEditarAgenteNombre" runat="server" />
@@ -669,21 +729,21 @@
     <asp:Button ID="btnAcceptEditHeader" runat="server" OnClick="btnAcceptEditHeader_Click" />
     <asp:Button ID="btnCancelEditHeader" runat="server" />
     <asp:Button ID="btnResetHeader" runat="server" OnClick="btnResetHeader_Click" />
-    <asp:UpdatePanel ID="UpdTrackingNumber" runat="server"><ContentTemplate></ContentTemplate></asp:UpdatePanel>
+    <asp:UpdatePanel ID="UpdTrackingNumber" runat="server" UpdateMode="Conditional"><ContentTemplate></ContentTemplate></asp:UpdatePanel>
     <dramwind:Dialog ID="dlgTrackingNumber" runat="server" />
     <asp:GridView ID="grdTrackingNumber" runat="server" AutoGenerateColumns="true" OnRowDeleting="grdTrackingNumber_RowDeleting" OnRowEditing="grdTrackingNumber_RowEditing" OnRowCancelingEdit="grdTrackingNumber_RowCancelingEdit" OnRowUpdating="grdTrackingNumber_RowUpdating" />
-    <asp:UpdatePanel ID="UpdEmbarques" runat="server"><ContentTemplate></ContentTemplate></asp:UpdatePanel>
+    <asp:UpdatePanel ID="UpdEmbarques" runat="server" UpdateMode="Conditional"><ContentTemplate></ContentTemplate></asp:UpdatePanel>
     <dramwind:Dialog ID="dlgEmbarques" runat="server" />
     <asp:HiddenField ID="hdnGrdIdDetallePrepedimento" runat="server" />
     <asp:HiddenField ID="hdnShowDlgEmbarque" runat="server" />
     <asp:GridView ID="grdEmbarques" runat="server" AutoGenerateColumns="true" />
     <asp:Button ID="btnAplicarEmbarques" runat="server" OnClick="btnAplicarEmbarques_OnClick" />
     <dramwind:Dialog ID="dlgEmbarquesRemesas" runat="server" />
-    <asp:UpdatePanel ID="UpdEmbarquesRemesas" runat="server"><ContentTemplate></ContentTemplate></asp:UpdatePanel>
+    <asp:UpdatePanel ID="UpdEmbarquesRemesas" runat="server" UpdateMode="Conditional"><ContentTemplate></ContentTemplate></asp:UpdatePanel>
     <asp:HiddenField ID="hdnIdRemesaEmbarques" runat="server" />
     <asp:GridView ID="grdEmbarquesRemesas" runat="server" AutoGenerateColumns="true" />
     <asp:Button ID="btnAplicarEmbarquesRemesas" runat="server" OnClick="btnAplicarEmbarquesRemesas_OnClick" />
-    <asp:UpdatePanel ID="UpdShipments" runat="server"><ContentTemplate></ContentTemplate></asp:UpdatePanel>
+    <asp:UpdatePanel ID="UpdShipments" runat="server" UpdateMode="Conditional"><ContentTemplate></ContentTemplate></asp:UpdatePanel>
     <dramwind:Dialog ID="dlgShipments" runat="server" />
     <asp:Label ID="Label5" runat="server" />
     <asp:HiddenField ID="hdnShowDlgShipments" runat="server" />

@@ -1005,7 +1005,7 @@ namespace MELTEMEX.SupplyTrack.Clases
                 arrParams[37] = new SqlParameter("@IdPedimentoARectificar", IdPedimentoARectificar);
                 arrParams[38] = new SqlParameter("@FechaOriginal", SqlDbType.VarChar);
 
-                arrParams[39] = new SqlParameter("@PartnerPedimentoNumber ", SqlDbType.VarChar);
+                arrParams[39] = new SqlParameter("@PartnerPedimentoNumber", SqlDbType.VarChar);
                 arrParams[40] = new SqlParameter("@Login", SqlDbType.VarChar);
                 arrParams[41] = new SqlParameter("@bulks", SqlDbType.Int);
                 arrParams[42] = new SqlParameter("@ElectronicPayment", SqlDbType.Bit);

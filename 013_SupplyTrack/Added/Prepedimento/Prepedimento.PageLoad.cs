@@ -1,0 +1,62 @@
+// Written for the build: Prepedimento.Page_Load. The page's code-behind is split over many fragments (src/SupplyTrack/Formas/
+// Prepedimento*.aspx.cs, src/WEB/Forms/Prepedimento*.aspx.cs, src/App_Code/Formas/Prepedimentico.cs, ...) and none holds its
+// Page_Load, so the page opened empty: no culture's strings (LocRM, which every message reads), no ViewState keys the
+// handlers read (IdPrepedimento "" for a new one, IdTipoOperacion, IdPaisOperacion), hidden ids of the header's entities and
+// locations not set to the "-1" AplicarPrepedimento parses, no lists. It does what the fragments expect of the first load:
+// - every request: the culture (Cultura, PrePedimento.3);
+// - first load: the keys above from the query string (ConsultarPrepedimentos opens Prepedimento.aspx?IdTipoOperacion=N
+//   &Consolidado=0|1&Nuevo=1 for a new one, ?IdPrepedimento=N&IdTipoOperacion=N for a stored one); for a new one the
+//   session's last pedimento (IdPrepedimentoSession, which btnAplicarEncabezado_Click would update) is forgotten; the
+//   hidden fields as the fragments' incializarHdn* set them; the title (ConfiguracionImpoExpo, EsPedimento); the key,
+//   regime, patent and customs lists empty ("(---)") until the importer and the customs broker are validated; the
+//   pedimento's locations (llenarcmbUbicacionPedimento) and the destination, transport and entry customs lists
+//   (CargarCombosHeader); for a stored one its header (ConsultarPrepedimento) and the popups' links (atributosBotones);
+//   then the user's rights (VerifyUserRights). The operation country is Mexico (1, the countries catalogue's id the
+//   seeded customs brokers and patents carry).
+using System;
+using SupplyTrack.Objects.Others;
+
+namespace SupplyTrack.Formas
+{
+    public partial class Prepedimento
+    {
+        protected void Page_Load(object sender, EventArgs e)
+        {
+            Cultura();
+            if (IsPostBack)
+                return;
+
+            bool nuevo = string.IsNullOrEmpty(Request.QueryString["IdPrepedimento"]);
+            ViewState["IdPrepedimento"] = nuevo ? string.Empty : IdPrepedimento.ToString();
+            ViewState["IdTipoOperacion"] = IdTipoOperacion > 0 ? IdTipoOperacion.ToString() : "1";
+            if (ViewState["IdPaisOperacion"] == null)
+                ViewState["IdPaisOperacion"] = "1";
+            ViewState["Transferencia"] = "False";
+            if (nuevo)
+                Session["IdPrepedimento"] = null;
+
+            incializarHdnEntidadOperacion();
+            incializarHdnEntidadDespacho();
+            incializarHdnUbicacionMercancia();
+            incializarHdnUbicacionPedimento();
+            incializarHdnAgente();
+            hdTransporteArribo.Value = hdTransporteEntrada.Value = hdTransporteSalida.Value = hdAduanaES.Value = hdDestino.Value = "-1";
+            cheActivo.Checked = true;
+
+            ConfiguracionImpoExpo();
+            EsPedimento();
+            FillObjects.LimpiarCombo(cmbClavesPedimentos);
+            ConsultarRegimenes();
+            ConsultarPatentes();
+            llenarcmbUbicacionPedimento();
+            CargarCombosHeader(nuevo);
+            if (!nuevo)
+            {
+                txtIdPrepedimento.Value = IdPrepedimento.ToString();
+                ConsultarPrepedimento();
+                atributosBotones();
+            }
+            VerifyUserRights();
+        }
+    }
+}
