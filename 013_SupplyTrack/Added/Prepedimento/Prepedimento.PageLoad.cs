@@ -7,7 +7,8 @@
 // - first load: the keys above from the query string (ConsultarPrepedimentos opens Prepedimento.aspx?IdTipoOperacion=N
 //   &Consolidado=0|1&Nuevo=1 for a new one, ?IdPrepedimento=N&IdTipoOperacion=N for a stored one); for a new one the
 //   session's last pedimento (IdPrepedimentoSession, which btnAplicarEncabezado_Click would update) is forgotten; the
-//   hidden fields as the fragments' incializarHdn* set them; the title (ConfiguracionImpoExpo, EsPedimento); the key,
+//   hidden fields as the fragments' incializarHdn* set them, the consolidated flag (hdConsolidado, which the Consolidado
+//   property reads: "False" unless the query string asks for a consolidated one); the title (ConfiguracionImpoExpo, EsPedimento); the key,
 //   regime, patent and customs lists empty ("(---)") until the importer and the customs broker are validated; the
 //   pedimento's locations (llenarcmbUbicacionPedimento) and the destination, transport and entry customs lists
 //   (CargarCombosHeader); for a stored one its header (ConsultarPrepedimento) and the popups' links (atributosBotones);
@@ -42,6 +43,7 @@ namespace SupplyTrack.Formas
             incializarHdnAgente();
             hdTransporteArribo.Value = hdTransporteEntrada.Value = hdTransporteSalida.Value = hdAduanaES.Value = hdDestino.Value = "-1";
             cheActivo.Checked = true;
+            hdConsolidado.Value = Request.QueryString["Consolidado"] == "1" ? "True" : "False";
 
             ConfiguracionImpoExpo();
             EsPedimento();

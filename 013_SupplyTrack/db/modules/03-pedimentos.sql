@@ -864,3 +864,18 @@ CREATE TABLE IF NOT EXISTS GT_NumeroPedimentoDML (
   Usado TINYINT(1) NOT NULL DEFAULT 0,
   IdPrepedimento INT NULL
 );
+-- The bonded warehouses (recintos fiscalizados) of a customs office a pedimento's goods are cleared in (RecintoFiscalizadoDAL;
+-- Prepedimento's ddlRecintoFiscalizado, by the customs office picked)
+CREATE TABLE IF NOT EXISTS GT_RecintoFiscalizado (
+  IdRecintoFiscalizado INT AUTO_INCREMENT PRIMARY KEY,
+  IdAduana INT NOT NULL,
+  Clave VARCHAR(10) NOT NULL,
+  Nombre VARCHAR(200) NULL,
+  Activo TINYINT(1) NOT NULL DEFAULT 1
+);
+INSERT IGNORE INTO GT_RecintoFiscalizado (IdRecintoFiscalizado, IdAduana, Clave, Nombre) VALUES
+  (10301, 240, '011', 'Recinto fiscalizado Puente II'),
+  (10302, 240, '068', 'Recinto fiscalizado Terminal Ferroviaria');
+-- Whether a pedimento stored on Prepedimento gets the CR identifier (its bonded warehouse) by itself
+-- (SettingsDAL.SelectAgregarIdentificadorCR, PedimentoBLL.AgregarIdentificadorRecintoFiscalizado); off unless set
+ALTER TABLE Settings ADD COLUMN IF NOT EXISTS AgregarIdentificadorCR TINYINT(1) NOT NULL DEFAULT 0;
