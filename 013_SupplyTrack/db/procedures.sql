@@ -934,21 +934,51 @@ BEGIN
   ORDER BY f.NumeroFactura, d.Item;
 END //
 
--- clsPrepedimento.ConsultarPrepedimento (AuditoriaIncrementables): a pedimento and its incrementables, as SupplyTrack holds
--- them (...ST) and as the SAT holds them (the newest SAT_Pedimento of its patente, number and aduana: the pedimento's M3
--- file); the factor is the incrementables over the dollar value of its items
+-- clsPrepedimento.ConsultarPrepedimento (AuditoriaIncrementables; the Prepedimento page's header): a pedimento and its
+-- incrementables, as SupplyTrack holds them (...ST) and as the SAT holds them (the newest SAT_Pedimento of its patente,
+-- number and aduana: the pedimento's M3 file); the factor is the incrementables over the dollar value of its items.
+-- For the Prepedimento page also its header (ids the page looks its lists up with, flags as 'True'/'False', dates as
+-- dd/mm/yyyy as the page's date fields take them, values as 0 when none), then its rates and contributions (second
+-- result), its contributions' totals by form of payment (third), the pedimentos that rectify it (eighth) and its
+-- contributions by key and form of payment (ninth)
 CREATE OR REPLACE PROCEDURE GT_ConsultarPrepedimento(IN idPrepedimento INT, IN culture VARCHAR(10))
 BEGIN
-  SELECT p.IdPrepedimento, p.Patente, p.NumeroPedimento, p.ClaveAduana, p.FechaPago,
-         p.Seguros AS SegurosST, e.TotalSeguros AS Seguros, p.Fletes AS FletesST, e.TotalFletes AS Fletes,
-         p.Embalajes AS EmbalajesST, e.TotalEmbalajes AS Embalajes,
-         p.OtrosIncrementables AS OtrosIncrementablesST, e.TotalOtrosIncrementables AS OtrosIncrementables,
+  SELECT p.IdPrepedimento, p.Patente, p.NumeroPedimento, p.ClaveAduana, DATE_FORMAT(p.FechaPago, '%d/%m/%Y') AS FechaPago,
+         p.Seguros AS SegurosST, COALESCE(e.TotalSeguros, p.Seguros, 0) AS Seguros, p.Fletes AS FletesST,
+         COALESCE(e.TotalFletes, p.Fletes, 0) AS Fletes, p.Embalajes AS EmbalajesST, COALESCE(e.TotalEmbalajes, p.Embalajes, 0) AS Embalajes,
+         p.OtrosIncrementables AS OtrosIncrementablesST, COALESCE(e.TotalOtrosIncrementables, p.OtrosIncrementables, 0) AS OtrosIncrementables,
          COALESCE(p.Seguros, 0) + COALESCE(p.Fletes, 0) + COALESCE(p.Embalajes, 0) + COALESCE(p.OtrosIncrementables, 0) AS IncrementablesST,
          COALESCE(e.TotalSeguros, 0) + COALESCE(e.TotalFletes, 0) + COALESCE(e.TotalEmbalajes, 0) + COALESCE(e.TotalOtrosIncrementables, 0) AS Incrementables,
-         ROUND((COALESCE(p.Seguros, 0) + COALESCE(p.Fletes, 0) + COALESCE(p.Embalajes, 0) + COALESCE(p.OtrosIncrementables, 0))
-               / NULLIF(v.Valor, 0), 4) AS FactorIncrementablesST,
-         ROUND((COALESCE(e.TotalSeguros, 0) + COALESCE(e.TotalFletes, 0) + COALESCE(e.TotalEmbalajes, 0) + COALESCE(e.TotalOtrosIncrementables, 0))
-               / NULLIF(v.Valor, 0), 4) AS FactorIncrementables
+         COALESCE(ROUND((COALESCE(p.Seguros, 0) + COALESCE(p.Fletes, 0) + COALESCE(p.Embalajes, 0) + COALESCE(p.OtrosIncrementables, 0))
+               / NULLIF(v.Valor, 0), 4), 0) AS FactorIncrementablesST,
+         COALESCE(ROUND((COALESCE(e.TotalSeguros, 0) + COALESCE(e.TotalFletes, 0) + COALESCE(e.TotalEmbalajes, 0) + COALESCE(e.TotalOtrosIncrementables, 0))
+               / NULLIF(v.Valor, 0), 4), 0) AS FactorIncrementables,
+         p.TipoOperacion, p.Referencia, IF(p.Autorizado = 1, 'True', 'False') AS Autorizado, 'False' AS RelatedToSCM,
+         IF(p.MultiUbicacion = 1, 'True', 'False') AS MultiUbicacion, IF(p.Consolidated = 1, 'True', 'False') AS Consolidated,
+         IF(p.Estatus = 'C', 'True', 'False') AS Cerrado, '' AS StatusCBS,
+         IF(EXISTS (SELECT 1 FROM GT_Prepedimento r WHERE r.IdPrepedimentoRectificado = p.IdPrepedimento), 'True', 'False') AS Rectificado,
+         IF(p.Rectificacion = 1, 'True', 'False') AS Rectificacion,
+         (SELECT MAX(r.IdPrepedimento) FROM GT_Prepedimento r WHERE r.IdPrepedimentoRectificado = p.IdPrepedimento) AS IdPedimentoActual,
+         (SELECT MAX(r.NumeroPedimento) FROM GT_Prepedimento r WHERE r.IdPrepedimentoRectificado = p.IdPrepedimento) AS PedimentoActual,
+         p.IdPrepedimentoRectificado AS IdPedimentoRectificacion, o.NumeroPedimento AS PedimentoRectificacion, '' AS MotivoRectificacion,
+         COALESCE(p.IdEntidadOperacion, -1) AS IdEntidadOperacion, eo.RFC AS RFCEntidadOperacion, p.IdEntidadDespacho,
+         p.IdUbicacion, p.IdUbicacionPedimento, p.IdClavePedimento, p.IdRegimen, p.IdPatente, p.IdAduanaDespacho,
+         p.IdRecintoFiscalizado, ad.StringVar1 AS AduanaPrincipal, es.StringVar1 AS AduanaES, p.IdDestinoOrigen,
+         de.Codigo AS DestinoOrigen, p.IdTransporteEntrada, te.Nombre AS TransporteEntrada, p.IdTransporteArribo,
+         ta.Nombre AS TransporteArribo, p.IdTransporteSalida, ts.Nombre AS TransporteSalida, p.PesoBruto, p.Bultos AS Bulks,
+         DATE_FORMAT(p.FechaPresentacion, '%d/%m/%Y') AS FechaPresentacion, DATE_FORMAT(p.FechaOriginal, '%d/%m/%Y') AS FechaOriginal,
+         '' AS FechaPagoRectificacion, DATE_FORMAT(p.FechaVencimiento, '%d/%m/%Y') AS FechaVencimiento,
+         DATE_FORMAT(p.FechaExtraccion, '%d/%m/%Y') AS DateExtraction, COALESCE(p.TipoCambio, 0) AS TipoCambio,
+         COALESCE(p.ValorDolares, v.Valor, 0) AS ValorUSD, COALESCE(v.Valor, 0) AS ValorUSDST,
+         COALESCE(p.ValorComercial, 0) AS ValorComercial, COALESCE(p.ValorComercial, 0) AS ValorComercialST,
+         COALESCE(p.ValorAduana, 0) AS ValorAduana, COALESCE(p.ValorAduana, 0) AS ValorAduanaST, COALESCE(p.ValorSeguros, 0) AS ValorSeguros,
+         0 AS Decrementables, 0 AS ADV, 0 AS ADVST, p.MarcasBultos, p.Observaciones, p.PartnerPedimentoNumber,
+         IF(p.Activo = 1, 'True', 'False') AS Activo, p.Estatus, COALESCE(p.CreatedBy, 'U') AS CreatedBy,
+         p.ElectronicAcknowledgePedComplete, IF(p.ElectronicPayment = 1, 'True', 'False') AS Electronico,
+         CASE p.TipoOperacion WHEN 1 THEN 'IMP' ELSE 'EXP' END AS Operacion,
+         '' AS Banco, '' AS CodigoBanco, '' AS Caja, '' AS Turno, '' AS LineaCaptura, '' AS NumeroTransaccionSAT,
+         '' AS FechaPagoBanco, '' AS HoraPagoBanco, 0 AS ImportePagoPECE, 0 AS PagoEfectivo, 0 AS PagoTotal,
+         '' AS FechaAutorizacion, '' AS NombreAutorizo, '' AS MotiveAuthorize
   FROM GT_Prepedimento p
     LEFT JOIN (SELECT d.IdPrepedimento, SUM(d.ValorDolares) AS Valor FROM GT_DetallePrepedimento d GROUP BY d.IdPrepedimento) v
       ON v.IdPrepedimento = p.IdPrepedimento
@@ -956,7 +986,39 @@ BEGIN
         WHERE n.PatenteAduanal = p.Patente AND n.NumeroPedimento = p.NumeroPedimento AND n.AduanaDespacho = p.ClaveAduana
         ORDER BY n.ModifiedDate DESC, n.IdSATPedimento DESC LIMIT 1)
     LEFT JOIN SAT_PedimentoEncabezado e ON e.IdSATPedimento = s.IdSATPedimento
+    LEFT JOIN GT_Prepedimento o ON o.IdPrepedimento = p.IdPrepedimentoRectificado
+    LEFT JOIN GT_ENTIDADES eo ON eo.IdEntidad = p.IdEntidadOperacion
+    LEFT JOIN GT_CATALOGOS ad ON ad.IdCatalogo = p.IdAduanaDespacho
+    LEFT JOIN GT_CATALOGOS es ON es.IdCatalogo = p.IdAduanaES
+    LEFT JOIN GT_CATALOGOS de ON de.IdCatalogo = p.IdDestinoOrigen
+    LEFT JOIN GT_CATALOGOS te ON te.IdCatalogo = p.IdTransporteEntrada
+    LEFT JOIN GT_CATALOGOS ta ON ta.IdCatalogo = p.IdTransporteArribo
+    LEFT JOIN GT_CATALOGOS ts ON ts.IdCatalogo = p.IdTransporteSalida
   WHERE p.IdPrepedimento = idPrepedimento;
+  SELECT c.IdPartida, cu.Clave AS Contribucion, c.TipoTasa, c.Tasa, CAST(c.IdFormaPago AS CHAR) AS FormaPago, c.Importe
+  FROM GT_ContribucionesXPedimentoSAAIM3 c JOIN GT_Cuotas cu ON cu.IdCuota = c.IdCuota
+  WHERE c.IdPrepedimento = idPrepedimento AND c.IdPartida IS NULL
+  ORDER BY cu.Clave;
+  SELECT CAST(c.IdFormaPago AS CHAR) AS FormaPago, SUM(c.Importe) AS Importe
+  FROM GT_ContribucionesXPedimentoSAAIM3 c WHERE c.IdPrepedimento = idPrepedimento
+  GROUP BY c.IdFormaPago;
+  -- results 3 to 6 are not read by the page
+  SELECT idPrepedimento AS IdPrepedimento FROM DUAL WHERE 1 = 0;
+  SELECT idPrepedimento AS IdPrepedimento FROM DUAL WHERE 1 = 0;
+  SELECT idPrepedimento AS IdPrepedimento FROM DUAL WHERE 1 = 0;
+  SELECT idPrepedimento AS IdPrepedimento FROM DUAL WHERE 1 = 0;
+  -- 7: its rectification history, a row per pedimento and the one that rectifies it (none: the pedimento alone)
+  SELECT p.IdPrepedimento AS IdPedimento1, p.NumeroPedimento AS Pedimento1, k.Clave AS ClavePedimento1,
+         r.IdPrepedimento AS IdPedimento2, r.NumeroPedimento AS Pedimento2, DATE_FORMAT(r.FechaPago, '%d/%m/%Y') AS FechaPago2
+  FROM GT_Prepedimento p LEFT JOIN GT_ClavesPedimento k ON k.IdClave = p.IdClavePedimento
+    LEFT JOIN GT_Prepedimento r ON r.IdPrepedimentoRectificado = p.IdPrepedimento
+  WHERE p.IdPrepedimento = idPrepedimento OR p.IdPrepedimento = (SELECT q.IdPrepedimentoRectificado FROM GT_Prepedimento q WHERE q.IdPrepedimento = idPrepedimento)
+  ORDER BY p.IdPrepedimento;
+  -- 8: its contributions by key and form of payment (0: cash)
+  SELECT cu.Clave, c.IdFormaPago AS FormaPago, SUM(c.Importe) AS Importe
+  FROM GT_ContribucionesXPedimentoSAAIM3 c JOIN GT_Cuotas cu ON cu.IdCuota = c.IdCuota
+  WHERE c.IdPrepedimento = idPrepedimento
+  GROUP BY cu.Clave, c.IdFormaPago ORDER BY cu.Clave;
 END //
 
 DELIMITER ;

@@ -307,7 +307,17 @@
     <input type="hidden" id="txtDesplegarRectificacion" runat="server" />
     <input type="button" id="btnViewTaxesDifferences" runat="server" />
     <table id="tblGrdHistorialRectification" runat="server"><tr><td></td></tr></table>
-    <asp:DataGrid ID="grdHistorialRectificacion" runat="server" />
+    <asp:DataGrid ID="grdHistorialRectificacion" runat="server" AutoGenerateColumns="false">
+      <Columns>
+        <asp:HyperLinkColumn DataTextField="Pedimento1" DataNavigateUrlField="IdPedimento1" DataNavigateUrlFormatString="Prepedimento.aspx?IdPrepedimento={0}" />
+        <asp:BoundColumn DataField="ClavePedimento1" />
+        <asp:HyperLinkColumn DataTextField="Pedimento2" DataNavigateUrlField="IdPedimento2" DataNavigateUrlFormatString="Prepedimento.aspx?IdPrepedimento={0}" />
+        <asp:BoundColumn DataField="FechaPago2" />
+        <asp:TemplateColumn><ItemTemplate><asp:DropDownList ID="cmbClavesPedimentosRectificado" runat="server" /></ItemTemplate></asp:TemplateColumn>
+        <asp:BoundColumn DataField="IdPedimento1" Visible="false" />
+        <asp:BoundColumn DataField="IdPedimento2" Visible="false" />
+      </Columns>
+    </asp:DataGrid>
     <table id="tblGrdDiferencias" runat="server"><tr><td></td></tr></table>
     <asp:DataGrid ID="grdDiferencias" runat="server" />
     <table><tr id="trMotivoRectificacion" runat="server"><td></td></tr></table>
