@@ -939,7 +939,7 @@ END //
 -- number and aduana: the pedimento's M3 file); the factor is the incrementables over the dollar value of its items.
 -- For the Prepedimento page also its header (ids the page looks its lists up with, flags as 'True'/'False', dates as
 -- dd/mm/yyyy as the page's date fields take them, values as 0 when none), then its rates and contributions (second
--- result), its contributions' totals by form of payment (third), the pedimentos that rectify it (eighth) and its
+-- result), its contributions' totals by key and form of payment (third), the pedimentos that rectify it (eighth) and its
 -- contributions by key and form of payment (ninth)
 CREATE OR REPLACE PROCEDURE GT_ConsultarPrepedimento(IN idPrepedimento INT, IN culture VARCHAR(10))
 BEGIN
@@ -999,9 +999,9 @@ BEGIN
   FROM GT_ContribucionesXPedimentoSAAIM3 c JOIN GT_Cuotas cu ON cu.IdCuota = c.IdCuota
   WHERE c.IdPrepedimento = idPrepedimento AND c.IdPartida IS NULL
   ORDER BY cu.Clave;
-  SELECT CAST(c.IdFormaPago AS CHAR) AS FormaPago, SUM(c.Importe) AS Importe
-  FROM GT_ContribucionesXPedimentoSAAIM3 c WHERE c.IdPrepedimento = idPrepedimento
-  GROUP BY c.IdFormaPago;
+  SELECT cu.Clave AS Contribucion, CAST(c.IdFormaPago AS CHAR) AS FormaPago, SUM(c.Importe) AS Importe
+  FROM GT_ContribucionesXPedimentoSAAIM3 c JOIN GT_Cuotas cu ON cu.IdCuota = c.IdCuota WHERE c.IdPrepedimento = idPrepedimento
+  GROUP BY cu.Clave, c.IdFormaPago;
   -- results 3 to 6 are not read by the page
   SELECT idPrepedimento AS IdPrepedimento FROM DUAL WHERE 1 = 0;
   SELECT idPrepedimento AS IdPrepedimento FROM DUAL WHERE 1 = 0;

@@ -1,7 +1,8 @@
 // Module 03 (pedimentos and prepedimentos) through the host: an observation typed into the observations catalogue is
 // stored and listed, its empty name gives the page's own message, the pedimentos search finds a seeded pedimento by the
 // number typed, the pedimentos and deleted-pedimentos reports list the seeded ones, and an identifier typed on a
-// pedimento's header is stored and listed (none chosen gives the page's own message).
+// pedimento's header is stored and listed (none chosen gives the page's own message); a new pedimento typed on
+// Prepedimento (importer, customs broker, patent, customs office, location, key, number) is stored and found by the search.
 using System.Collections.Generic;
 using MySqlConnector;
 using SupplyTrack.Tests.Start;
@@ -97,6 +98,27 @@ namespace SupplyTrack.Tests.Modules
             c.Get("/Formas/IdentificadoresXPedimento.aspx?IdPrepedimento=902&Level=Header");
             c.Post(new Dictionary<string, string> { { "ddlIdentifierCode", "-1" }, { "txtComplemento1", "x" }, { "btnApply", "x" } });
             Assert.Matches("id=\"lblMsg\"[^>]*>(Select item identifier|Seleccione partida identificador)<", c.Html);
+        }
+
+        [Fact]
+        public void NewPedimentoTypedIsStoredAndFound()
+        {
+            string number = (6100000 + System.DateTime.Now.Ticks % 899999).ToString();
+            var c = new SiteClient(site);
+            c.Get("/Formas/Prepedimento.aspx?IdTipoOperacion=1&Consolidado=0&Nuevo=1");
+            c.Post(new Dictionary<string, string> { { "txtNumImpoExpo", "ST001" }, { "btnValImpoExpo", "x" } });
+            c.Post(new Dictionary<string, string> { { "txtNumEntidadDespacho", "AA3420" }, { "hdnnumDespacho", "AA3420" }, { "btnValEntidadDespacho", "x" } });
+            c.Post(new Dictionary<string, string> { { "cmbPatentes", "9101" } }, "cmbPatentes");
+            c.Post(new Dictionary<string, string> { { "txtNumUbicacionMerc", "MTY01" }, { "hdnNumUbicacionMerc", "MTY01" }, { "btnValUbicacionMerc", "x" } });
+            c.Post(new Dictionary<string, string> { { "cmbAduanas", "240" } }, "cmbAduanas");
+            c.Post(new Dictionary<string, string> { { "cmbClavesPedimentos", "1" }, { "txtNumero", number }, { "txtReferencia", "REF-" + number },
+                { "txtFechaPago", "03/11/2026" }, { "txtTipoCambio", "17.25" }, { "btnAplicarEncabezado", "x" } });
+            Assert.Equal(1L, System.Convert.ToInt64(Scalar("SELECT COUNT(*) FROM GT_Prepedimento WHERE NumeroPedimento = '" + number
+                + "' AND Referencia = 'REF-" + number + "' AND IdEntidadOperacion = 1 AND IdEntidadDespacho = 9103 AND Patente = '3420'"
+                + " AND ClaveAduana = '240' AND IdClavePedimento = 1 AND TipoOperacion = 1 AND FechaPago = '2026-03-11'")));
+            c.Get("/Formas/ConsultarPrepedimentos.aspx");
+            c.Post(new Dictionary<string, string> { { "txtNumeroPedimento", number }, { "cheActivo", "on" }, { "btnBuscar", "Buscar" } });
+            Assert.Contains("REF-" + number, c.Html);
         }
     }
 }

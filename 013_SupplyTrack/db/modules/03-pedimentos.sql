@@ -880,3 +880,29 @@ INSERT IGNORE INTO GT_RecintoFiscalizado (IdRecintoFiscalizado, IdAduana, Clave,
 -- Whether a pedimento stored on Prepedimento gets the CR identifier (its bonded warehouse) by itself
 -- (SettingsDAL.SelectAgregarIdentificadorCR, PedimentoBLL.AgregarIdentificadorRecintoFiscalizado); off unless set
 ALTER TABLE Settings ADD COLUMN IF NOT EXISTS AgregarIdentificadorCR TINYINT(1) NOT NULL DEFAULT 0;
+-- Whether a stored pedimento shows its payment requisition (SettingsDAL.SelectShowPaymentRequisition); off unless set
+ALTER TABLE Settings ADD COLUMN IF NOT EXISTS ShowPaymentRequisition TINYINT(1) NOT NULL DEFAULT 0;
+
+DELIMITER //
+-- clsPrepedimento.ConsultarPartidasXPrepedimentoResumen (Prepedimento, a stored pedimento): its partidas' summary
+CREATE OR REPLACE PROCEDURE ConsultarPartidasXPrepedimentoResumen(IN IdPedimento INT, IN idPaisOperacion INT, IN Culture VARCHAR(10))
+BEGIN
+  SELECT x.IdPartida, x.NumeroPartida AS Partida, x.Fraccion, x.Descripcion, x.CantidadUMC, x.CantidadUMT, x.PrecioUnitario,
+         x.ValorUSD, x.ValorComercial, x.ValorAduana, x.TipoTasa, x.Tasa
+  FROM GT_PartidasXPedimentoSAAIM3 x WHERE x.IdPrepedimento = IdPedimento ORDER BY x.NumeroPartida;
+END //
+DELIMITER ;
+-- The original pedimentos a pedimento discharges (its 512 records, PrepedimentoDescargoDAL; Prepedimento lists them)
+CREATE TABLE IF NOT EXISTS GT_PrepedimentoDescargo (
+  IdPrepedimentoDescargo INT AUTO_INCREMENT PRIMARY KEY,
+  IdPrepedimento INT NOT NULL,
+  NumeroPedimentoOriginal INT NOT NULL,
+  IdPatenteOriginal INT NULL,
+  IdAduanaOriginal INT NULL,
+  IdClaveOriginal INT NULL,
+  IdFraccionOriginal INT NULL,
+  IdUnidadMedidaOriginal INT NULL,
+  CantidadDescargada DECIMAL(18,4) NULL,
+  FechaOperacionOriginal DATETIME NULL,
+  Activo TINYINT(1) NOT NULL DEFAULT 1
+);

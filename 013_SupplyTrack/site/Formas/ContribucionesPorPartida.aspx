@@ -5,10 +5,33 @@
 <head runat="server"><title>SupplyTrack</title></head>
 <body>
 <form id="ContribucionesPorPrepedimento" runat="server">
-    <asp:Button ID="btnNew" runat="server" />
+    <asp:Button ID="btnNew" runat="server" OnClick="New_Contribucion" />
     <input type="button" id="btnCerrar" runat="server" />
     <div id="EncabezadoGrid" runat="server"></div>
-    <asp:GridView ID="grdContribuciones" runat="server" AutoGenerateColumns="true" OnPageIndexChanging="grdContribuciones_PageIndexChanging" OnRowEditing="grdContribuciones_RowEditing" OnRowUpdating="grdContribuciones_RowUpdating" OnRowCancelingEdit="grdContribuciones_RowCancelingEdit" OnRowDeleting="grdContribuciones_RowDeleting" OnRowCommand="grdContribuciones_RowCommand" />
+    <asp:GridView ID="grdContribuciones" runat="server" AutoGenerateColumns="false" DataKeyNames="IdContribucionesXPedimento,IdPartida,IdCuota,IdTasasXPedimentoSAAIM3" OnPageIndexChanging="grdContribuciones_PageIndexChanging" OnRowEditing="grdContribuciones_RowEditing" OnRowUpdating="grdContribuciones_RowUpdating" OnRowCancelingEdit="grdContribuciones_RowCancelingEdit" OnRowDeleting="grdContribuciones_RowDeleting" OnRowCommand="grdContribuciones_RowCommand">
+      <Columns>
+        <asp:TemplateField><ItemTemplate><%# Eval("IdPartida") %></ItemTemplate>
+          <EditItemTemplate><asp:DropDownList ID="ddlPedimentoItems" runat="server" DataSource='<%# lstPartidasXPedimentos() %>' DataTextField="Value" DataValueField="ID" /></EditItemTemplate>
+          <FooterTemplate><asp:DropDownList ID="ddlPedimentoItemsN" runat="server" DataSource='<%# lstPartidasXPedimentos() %>' DataTextField="Value" DataValueField="ID" /></FooterTemplate></asp:TemplateField>
+        <asp:TemplateField><ItemTemplate><%# Eval("Contribucion") %></ItemTemplate>
+          <EditItemTemplate><asp:DropDownList ID="ddlTaxes" runat="server" DataSource='<%# lstTaxesNivelPartida() %>' DataTextField="Value" DataValueField="ID" /></EditItemTemplate>
+          <FooterTemplate><asp:DropDownList ID="ddlTaxesN" runat="server" DataSource='<%# lstTaxesNivelPartida() %>' DataTextField="Value" DataValueField="ID" /></FooterTemplate></asp:TemplateField>
+        <asp:TemplateField><ItemTemplate><%# Eval("FormaPago") %></ItemTemplate>
+          <EditItemTemplate><asp:DropDownList ID="ddlPaymentsForms" runat="server" DataSource='<%# lstPaymentForm() %>' DataTextField="Value" DataValueField="ID" /></EditItemTemplate>
+          <FooterTemplate><asp:DropDownList ID="ddlPaymentsFormsN" runat="server" DataSource='<%# lstPaymentForm() %>' DataTextField="Value" DataValueField="ID" /></FooterTemplate></asp:TemplateField>
+        <asp:TemplateField><ItemTemplate><%# Eval("Importe") %></ItemTemplate>
+          <EditItemTemplate><asp:TextBox ID="txtAmount" runat="server" Text='<%# Eval("Importe") %>' /></EditItemTemplate>
+          <FooterTemplate><asp:TextBox ID="txtAmountN" runat="server" /></FooterTemplate></asp:TemplateField>
+        <asp:TemplateField><ItemTemplate><%# Eval("Tasa") %></ItemTemplate>
+          <EditItemTemplate><asp:TextBox ID="txtTaxValue" runat="server" Text='<%# Eval("Tasa") %>' /></EditItemTemplate>
+          <FooterTemplate><asp:TextBox ID="txtTaxValueN" runat="server" /></FooterTemplate></asp:TemplateField>
+        <asp:TemplateField><ItemTemplate><%# Eval("TipoTasa") %></ItemTemplate>
+          <EditItemTemplate><asp:TextBox ID="txtRateType" runat="server" Text='<%# Eval("TipoTasa") %>' /></EditItemTemplate>
+          <FooterTemplate><asp:TextBox ID="txtRateTypeN" runat="server" /></FooterTemplate></asp:TemplateField>
+        <asp:TemplateField><FooterTemplate><asp:LinkButton ID="lnkAddNew" runat="server" CommandName="AddNew" /><asp:LinkButton ID="lnkCancelNew" runat="server" CommandName="CancelNew" /></FooterTemplate></asp:TemplateField>
+        <asp:CommandField ShowEditButton="true" ShowDeleteButton="true" />
+      </Columns>
+    </asp:GridView>
     <asp:GridView ID="grdContribucionesEditable" runat="server" AutoGenerateColumns="true" OnRowDataBound="grdContribucionesEditable_RowDataBound" />
     <asp:CustomValidator ID="custError" runat="server" />
     <asp:Label ID="lblMensajes" runat="server" />
