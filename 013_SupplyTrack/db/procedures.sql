@@ -1179,15 +1179,13 @@ DELIMITER ;
 
 DELIMITER //
 -- clsUbicacion.ConsultarUbicacionXId: a location with its entity (UbicacionesImpuestos, the prepedimento and packing
--- list pages read its description, entity and address; the letters of instructions its kind's and country's names,
--- which GT_UBICACIONES does not keep)
--- list pages read its description, entity and address; Prepedimento also its country, state, city and location type)
+-- list pages read its description, entity and address; Prepedimento also its country, state, city and location type,
+-- the letters of instructions its kind's and country's names)
 CREATE OR REPLACE PROCEDURE GT_ConsultarUbicacionXId(IN IdUbicacion INT, IN Culture VARCHAR(10))
 BEGIN
   SELECT u.IdUbicacion, u.IdEntidad, u.NumeroUbicacion, COALESCE(u.Descripcion, u.NumeroUbicacion) AS Descripcion,
          COALESCE(u.Domicilio, '') AS Domicilio,
          COALESCE(u.Ciudad, '') AS Ciudad, COALESCE(u.Estado, '') AS Estado, COALESCE(u.CP, '') AS CP, u.IdAduana, u.Activo,
-         e.NumeroEntidad, e.RazonSocial, e.Tipo, '' AS NombreTipoUbicacion, '' AS NombrePais
          e.NumeroEntidad, e.RazonSocial, e.Tipo,
          COALESCE(u.IdPais, -1) AS IdPais, COALESCE(u.IdEstado, -1) AS IdEstado, COALESCE(u.IdCiudad, -1) AS IdCiudad,
          COALESCE(p.Nombre, '') AS NombrePais, COALESCE(t.Nombre, '') AS NombreTipoUbicacion
