@@ -14,7 +14,7 @@
     <asp:RegularExpressionValidator ID="revQuantity" runat="server" ControlToValidate="txtQuantity" ValidationExpression=".*" />
     <asp:UpdatePanel ID="udpBL" runat="server"><ContentTemplate></ContentTemplate></asp:UpdatePanel>
     <asp:HiddenField ID="hdnIdDocumentoTransporte" runat="server" />
-    <uc:SupplyTrackSearchBL ID="ssBL" runat="server" OnCleared="ssBL_Cleared" />
+    <uc:SupplyTrackSearchBL ID="ssBL" runat="server" OnCleared="ssBL_Cleared" OnValidated="ssBL_Validated" />
     <asp:Image ID="imgDocumentRelatedToAnotherInvoice" runat="server" />
     <asp:CompareValidator ID="cvBL" runat="server" ControlToValidate="txtItem" Operator="DataTypeCheck" Type="String" />
     <asp:TextBox ID="txtUnitPrice" runat="server" />

@@ -14,11 +14,11 @@
     <uc:ServiceDetailCommonControl ID="common" runat="server" />
     <asp:TextBox ID="txtCargoReleaseNumber" runat="server" />
     <asp:UpdatePanel ID="udpStorageLocation" runat="server"><ContentTemplate></ContentTemplate></asp:UpdatePanel>
-    <uc:SupplyTrackSearchLocation ID="slLocation" runat="server" />
+    <uc:SupplyTrackSearchLocation ID="slLocation" runat="server" OnValidated="slLocation_Validated" />
     <asp:UpdatePanel ID="udpInvoice" runat="server"><ContentTemplate></ContentTemplate></asp:UpdatePanel>
-    <uc:SupplyTrackSearchInvoice ID="siInvoice" runat="server" />
+    <uc:SupplyTrackSearchInvoice ID="siInvoice" runat="server" OnValidated="siInvoice_Validated" />
     <asp:UpdatePanel ID="udpBL" runat="server"><ContentTemplate></ContentTemplate></asp:UpdatePanel>
-    <uc:SupplyTrackSearchBL ID="sblBL" runat="server" />
+    <uc:SupplyTrackSearchBL ID="sblBL" runat="server" OnValidated="sblBL_Validated" />
     <asp:Button ID="btnSearch" runat="server" />
     <asp:UpdatePanel ID="udpGrdCargoReleases" runat="server"><ContentTemplate></ContentTemplate></asp:UpdatePanel>
     <obougrid:Grid ID="grdCargoReleases" runat="server" AutoGenerateColumns="false">

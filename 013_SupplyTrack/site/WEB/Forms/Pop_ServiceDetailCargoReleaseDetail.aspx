@@ -14,11 +14,11 @@
     <uc:ServiceDetailCommonControl ID="common" runat="server" />
     <asp:TextBox ID="txtCargoReleaseNumber" runat="server" />
     <asp:UpdatePanel ID="udpStorageLocation" runat="server"><ContentTemplate></ContentTemplate></asp:UpdatePanel>
-    <uc:SupplyTrackSearchLocation ID="slLocation" runat="server" />
+    <uc:SupplyTrackSearchLocation ID="slLocation" runat="server" OnValidated="slLocation_Validated" />
     <asp:UpdatePanel ID="udpInvoice" runat="server"><ContentTemplate></ContentTemplate></asp:UpdatePanel>
-    <uc:SupplyTrackSearchInvoice ID="siInvoice" runat="server" />
+    <uc:SupplyTrackSearchInvoice ID="siInvoice" runat="server" OnValidated="siInvoice_Validated" />
     <asp:UpdatePanel ID="udpBL" runat="server"><ContentTemplate></ContentTemplate></asp:UpdatePanel>
-    <uc:SupplyTrackSearchBL ID="sblBL" runat="server" />
+    <uc:SupplyTrackSearchBL ID="sblBL" runat="server" OnValidated="sblBL_Validated" />
     <asp:Button ID="btnSearch" runat="server" OnClick="btnSearch_Click" />
     <asp:UpdatePanel ID="udpGrdCargoReleases" runat="server"><ContentTemplate></ContentTemplate></asp:UpdatePanel>
     <obougrid:Grid ID="grdCargoReleases" runat="server" AutoGenerateColumns="false">
@@ -36,8 +36,8 @@
       </Templates>
     </obougrid:Grid>
     <asp:UpdatePanel ID="udpApply" runat="server"><ContentTemplate></ContentTemplate></asp:UpdatePanel>
-    <asp:Button ID="btnAddAndClose" runat="server" />
-    <asp:Button ID="btnAddAndClearFields" runat="server" />
+    <asp:Button ID="btnAddAndClose" runat="server" OnClick="btnAdd_Click" />
+    <asp:Button ID="btnAddAndClearFields" runat="server" OnClick="btnAdd_Click" />
     <ajax:ModalPopupExtender ID="ModalProgress" runat="server" />
     <asp:Panel ID="pnlPopup" runat="server" />
 </asp:Content>

@@ -8,7 +8,7 @@
     <asp:Label ID="lblMessage" runat="server" />
     <uc:ServiceDetailCommonControl ID="common" runat="server" />
     <asp:UpdatePanel ID="udpInvoice" runat="server"><ContentTemplate></ContentTemplate></asp:UpdatePanel>
-    <uc:SupplyTrackSearchInvoice ID="ssInvoice" runat="server" />
+    <uc:SupplyTrackSearchInvoice ID="ssInvoice" runat="server" OnValidated="ssInvoice_Validated" />
     <asp:UpdatePanel ID="udpInvoices" runat="server"><ContentTemplate></ContentTemplate></asp:UpdatePanel>
     <obougrid:Grid ID="grdPIToRelate" runat="server" AutoGenerateColumns="false" Onupdate="grdPIToRelate_update" Ondelete="grdPIToRelate_delete">
       <Columns>
@@ -23,6 +23,6 @@
     <asp:TextBox ID="txtPurchaseInvoicesCount" runat="server" />
     <asp:CustomValidator ID="cusPurchaseInvoicesCount" runat="server" />
     <asp:UpdatePanel ID="udpApply" runat="server"><ContentTemplate></ContentTemplate></asp:UpdatePanel>
-    <asp:Button ID="btnAddAndClose" runat="server" />
-    <asp:Button ID="btnAddAndClearFields" runat="server" />
+    <asp:Button ID="btnAddAndClose" runat="server" OnClick="btnAdd_Click" />
+    <asp:Button ID="btnAddAndClearFields" runat="server" OnClick="btnAdd_Click" />
 </asp:Content>

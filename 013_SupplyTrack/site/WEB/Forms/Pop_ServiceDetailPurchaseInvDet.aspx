@@ -8,7 +8,7 @@
     <asp:Label ID="lblMessage" runat="server" />
     <uc:ServiceDetailCommonControl ID="common" runat="server" />
     <asp:UpdatePanel ID="udpInvoice" runat="server"><ContentTemplate></ContentTemplate></asp:UpdatePanel>
-    <uc:SupplyTrackSearchInvoice ID="ssInvoice" runat="server" OnCleared="ssInvoice_Cleared" />
+    <uc:SupplyTrackSearchInvoice ID="ssInvoice" runat="server" OnCleared="ssInvoice_Cleared" OnValidated="ssInvoice_Validated" />
     <asp:Image ID="imgDocumentRelatedToAnotherInvoice" runat="server" />
     <asp:UpdatePanel ID="udpInvoices" runat="server"><ContentTemplate></ContentTemplate></asp:UpdatePanel>
     <obougrid:Grid ID="grdPIParts" runat="server" AutoGenerateColumns="false" Onupdate="grdPIParts_update" Ondelete="grdPIParts_delete">
@@ -23,6 +23,6 @@
     <asp:TextBox ID="txtPurchaseInvoicesCount" runat="server" />
     <asp:CustomValidator ID="cusPurchaseInvoicesCount" runat="server" />
     <asp:UpdatePanel ID="udpApply" runat="server"><ContentTemplate></ContentTemplate></asp:UpdatePanel>
-    <asp:Button ID="btnAddAndClose" runat="server" />
-    <asp:Button ID="btnAddAndClearFields" runat="server" />
+    <asp:Button ID="btnAddAndClose" runat="server" OnClick="btnAdd_Click" />
+    <asp:Button ID="btnAddAndClearFields" runat="server" OnClick="btnAdd_Click" />
 </asp:Content>

@@ -11,11 +11,11 @@
     <asp:Label ID="lblMessage" runat="server" />
     <uc:ServiceDetailCommonControl ID="common" runat="server" />
     <asp:UpdatePanel ID="udpStorageLocation" runat="server"><ContentTemplate></ContentTemplate></asp:UpdatePanel>
-    <uc:SupplyTrackSearchLocation ID="slStorageLocation" runat="server" OnCleared="slStorageLocation_Cleared" />
+    <uc:SupplyTrackSearchLocation ID="slStorageLocation" runat="server" OnCleared="slStorageLocation_Cleared" OnValidated="slStorageLocation_Validated" />
     <asp:UpdatePanel ID="udpWMSReception" runat="server"><ContentTemplate></ContentTemplate></asp:UpdatePanel>
-    <uc:SupplyTrackSearchWMSReception ID="swrReception" runat="server" />
+    <uc:SupplyTrackSearchWMSReception ID="swrReception" runat="server" OnValidated="swrReception_Validated" />
     <asp:UpdatePanel ID="udpInvoice" runat="server"><ContentTemplate></ContentTemplate></asp:UpdatePanel>
-    <uc:SupplyTrackSearchInvoice ID="siInvoice" runat="server" />
+    <uc:SupplyTrackSearchInvoice ID="siInvoice" runat="server" OnValidated="siInvoice_Validated" />
     <asp:CheckBox ID="ckbMerchandiseInStockOnly" runat="server" />
     <obougrid:Grid ID="grdReceivedWithoutPackage" runat="server" AutoGenerateColumns="false" OnRowDataBound="grdReceivedWithoutPackage_RowDataBound">
       <Columns>
@@ -41,8 +41,8 @@
     </obougrid:Grid>
     <asp:ObjectDataSource ID="odsReceivedPackages" runat="server" OnSelecting="odsReceivedPackages_Selecting" />
     <asp:UpdatePanel ID="udpAdd" runat="server"><ContentTemplate></ContentTemplate></asp:UpdatePanel>
-    <asp:Button ID="btnAddAndClose" runat="server" />
-    <asp:Button ID="btnAddAndClearFields" runat="server" />
+    <asp:Button ID="btnAddAndClose" runat="server" OnClick="btnAdd_Click" />
+    <asp:Button ID="btnAddAndClearFields" runat="server" OnClick="btnAdd_Click" />
     <asp:HiddenField ID="hdnWP" runat="server" />
     <asp:HiddenField ID="hdnP" runat="server" />
     <asp:HiddenField ID="hdnCWP" runat="server" />

@@ -8,7 +8,7 @@
     <asp:Label ID="lblMessage" runat="server" />
     <uc:ServiceDetailCommonControl ID="common" runat="server" />
     <asp:UpdatePanel ID="udpInvoice" runat="server"><ContentTemplate></ContentTemplate></asp:UpdatePanel>
-    <uc:SupplyTrackSearchTPSInvoice ID="ssInvoice" runat="server" />
+    <uc:SupplyTrackSearchTPSInvoice ID="ssInvoice" runat="server" OnValidated="ssInvoice_Validated" />
     <asp:UpdatePanel ID="udpInvoices" runat="server"><ContentTemplate></ContentTemplate></asp:UpdatePanel>
     <obougrid:Grid ID="grdRelatedTPSInvoice" runat="server" AutoGenerateColumns="false" Onupdate="grdRelatedTPSInvoice_update" Ondelete="grdRelatedTPSInvoice_delete">
       <Columns>
@@ -24,7 +24,7 @@
     <asp:HiddenField ID="hdnTPSInvoicesCount" runat="server" />
     <asp:CustomValidator ID="cusTPSInvoicesCount" runat="server" />
     <asp:UpdatePanel ID="udpApply" runat="server"><ContentTemplate></ContentTemplate></asp:UpdatePanel>
-    <asp:Button ID="btnAddAndClose" runat="server" />
-    <asp:Button ID="btnAddAndClearFields" runat="server" />
+    <asp:Button ID="btnAddAndClose" runat="server" OnClick="btnAdd_Click" />
+    <asp:Button ID="btnAddAndClearFields" runat="server" OnClick="btnAdd_Click" />
     <asp:Button ID="btnTPSNationality" runat="server" OnClick="btnTPSNationality_Click" />
 </asp:Content>
