@@ -58,6 +58,9 @@ INSERT IGNORE INTO Factura (IdFactura, NumeroFactura, IdCompania, Compra, IdMone
   EmisorIdPais, ReceptorIdPais) VALUES
   (1101, 'SCM-1101', 1, 1, 2, 0, 'S', 'A', '2026-11-20', 9001, 9001, 1, 'O', 1, 0, 1500.00, 1740.00, 9101, 1, 1),
   (1102, 'SCM-1102', 1, 1, 1, 0, 'S', 'A', '2026-11-25', 9002, 9002, 1, 'O', 1, 0, 820.00, 951.20, NULL, 1, 1);
+-- their customer (the company), destination, incoterm, currency factor and who made them, which approving one checks
+UPDATE Factura SET IdCliente = 1, IdEntidadDestino = 1, IdUbicacion = 1, IdIncoterm = 1101, FactorMoneda = 1, Login = 'admin'
+WHERE IdFactura IN (1101, 1102) AND IdCliente IS NULL;
 INSERT IGNORE INTO ST_TPSInvoiceDetail (IdTPSInvoiceDetail, IdTPSInvoice, Item, IdServicio, IdAnexo, Cantidad, PrecioUnitario, Total, Impuesto, Comentarios) VALUES
   (1101, 9101, 10, 1, NULL, 1, 1500.00, 1500.00, 240.00, NULL),
   (1102, 9101, 20, 2, NULL, 2, 100.00, 200.00, 32.00, NULL);
@@ -82,3 +85,27 @@ INSERT IGNORE INTO GT_DocumentImage (IdDocumentImage, IdCompany, Class, Nombre, 
 INSERT IGNORE INTO CatService (IdService, IdCompany, IdAnnex, ServiceNumber, Name, Description, Active) VALUES
   (1101, 1, 10301, 'SRV-MAN', 'Maniobras', 'Maniobras de carga y descarga', 1),
   (1102, 1, 10301, 'SRV-ALM', 'Almacenaje', 'Almacenaje por día', 1);
+
+-- The documents a service line of an invoice bills (RelFacturaDetalleServicioDocumentoDAL; IdTipoDocumento 1 import and 2
+-- export pedimento, 3 BL; IdCargoExtra the document's charge it bills, IdTPSInvoice the TPS invoice behind it)
+CREATE TABLE IF NOT EXISTS RelFacturaDetalleServicioDocumento (
+  IdRelFacturaDetalleServicioDocumento INT NOT NULL AUTO_INCREMENT PRIMARY KEY,
+  IdDetalleServicio INT NOT NULL,
+  IdTipoDocumento INT NOT NULL,
+  IdDocumento INT NOT NULL,
+  IdCargoExtra INT NULL,
+  IdTPSInvoice INT NULL,
+  IdCargoRelease INT NULL,
+  IdReception INT NULL,
+  IdInsurance INT NULL,
+  ValorEstimado DECIMAL(18,4) NOT NULL DEFAULT 0,
+  Module VARCHAR(10) NULL,
+  Login VARCHAR(50) NULL,
+  Activo TINYINT(1) NOT NULL DEFAULT 1
+);
+-- SCM-1101's freight line bills the seeded BL-9001 (quoted at 1450), so the carrier invoice approval lists it pending
+INSERT IGNORE INTO InvoiceServiceDetail (IdInvoiceServiceDetail, IdInvoice, Item, IdService, IdAnnex, IdCurrency, Quantity, UnitaryPrice,
+  Amount, Tax, Total, TotalServiceCurrency, ExchangeRate, CurrencyConversion, Comments) VALUES
+  (1101, 1101, 10, 1101, 10301, 2, 1, 1500.00, 1500.00, 240.00, 1740.00, 1740.00, 1, 1, 'Flete BL-9001');
+INSERT IGNORE INTO RelFacturaDetalleServicioDocumento (IdRelFacturaDetalleServicioDocumento, IdDetalleServicio, IdTipoDocumento, IdDocumento,
+  ValorEstimado, Module, Login) VALUES (1101, 1101, 3, 9001, 1450.00, 'SCM', 'admin');

@@ -11,7 +11,7 @@
     <asp:UpdatePanel ID="udpCarrier" runat="server"><ContentTemplate></ContentTemplate></asp:UpdatePanel>
     <asp:TextBox ID="txtCarrier" runat="server" />
     <asp:HiddenField ID="hdnCarrier" runat="server" />
-    <asp:Button ID="btnCarrier" runat="server" />
+    <asp:Button ID="btnCarrier" runat="server" OnClick="btnValidateCarrier_Click" />
     <input type="button" id="btnSearchCarrier" runat="server" />
     <asp:RequiredFieldValidator ID="rfvCarrier" runat="server" ControlToValidate="txtCarrier" />
     <asp:Label ID="lblCarrierDescription" runat="server" />
@@ -25,14 +25,57 @@
     <dramcale:Calendar ID="calFinalDate" runat="server" DatePickerMode="true" TextBoxId="txtFinalDate" />
     <ajax:MaskedEditExtender ID="meeFinalDate" runat="server" TargetControlID="txtFinalDate" Mask="99/99/9999" MaskType="Date" />
     <ajax:MaskedEditValidator ID="mevFinalDate" runat="server" ControlExtender="meeFinalDate" ControlToValidate="txtFinalDate" />
-    <asp:RadioButton ID="rdbPending" runat="server" />
-    <asp:RadioButton ID="rdbApproved" runat="server" />
-    <asp:RadioButton ID="rdbRejected" runat="server" />
-    <asp:RadioButton ID="rdbWithoutDocuments" runat="server" />
-    <asp:RadioButton ID="rdbAll" runat="server" />
-    <asp:RadioButtonList ID="rblInvoiceType" runat="server" />
+    <asp:RadioButton ID="rdbPending" runat="server" GroupName="Status" Checked="true" />
+    <asp:RadioButton ID="rdbApproved" runat="server" GroupName="Status" />
+    <asp:RadioButton ID="rdbRejected" runat="server" GroupName="Status" />
+    <asp:RadioButton ID="rdbWithoutDocuments" runat="server" GroupName="Status" />
+    <asp:RadioButton ID="rdbAll" runat="server" GroupName="Status" />
+    <asp:RadioButtonList ID="rblInvoiceType" runat="server">
+      <asp:ListItem Value="A" Selected="True" />
+      <asp:ListItem Value="S" />
+      <asp:ListItem Value="E" />
+    </asp:RadioButtonList>
     <asp:Button ID="btnSearch" runat="server" OnClick="btnSearch_Click" />
     <asp:UpdatePanel ID="udpGrid" runat="server"><ContentTemplate></ContentTemplate></asp:UpdatePanel>
-    <asp:GridView ID="grdSCMInvoces" runat="server" AutoGenerateColumns="true" OnPageIndexChanging="grdSCMInvoces_PageIndexChanging" OnRowDataBound="grdSCMInvoces_RowDataBound" />
+    <asp:GridView ID="grdSCMInvoces" runat="server" AutoGenerateColumns="false" AllowPaging="true" PageSize="20" DataKeyNames="IdSCMInvoice"
+        OnPageIndexChanging="grdSCMInvoces_PageIndexChanging" OnRowDataBound="grdSCMInvoces_RowDataBound" OnDataBound="grdSCMInvoices_DataBound">
+      <Columns>
+        <asp:TemplateField><ItemTemplate><asp:Label ID="lblIdSCM" runat="server" Text='<%# Eval("IdSCMInvoice") %>' /></ItemTemplate></asp:TemplateField>
+        <asp:TemplateField><ItemTemplate><asp:LinkButton ID="lkbInvoice" runat="server" Text='<%# Eval("SCMInvoiceNumber") %>' /></ItemTemplate></asp:TemplateField>
+        <asp:BoundField DataField="Supplier" />
+        <asp:BoundField DataField="SCMDate" DataFormatString="{0:d}" />
+        <asp:BoundField DataField="SCMTotal" />
+        <asp:BoundField DataField="BLEstimatedTotal" />
+        <asp:BoundField DataField="Difference" />
+        <asp:TemplateField>
+          <ItemTemplate>
+            <asp:GridView ID="grdBls" runat="server" AutoGenerateColumns="false" DataSource='<%# Eval("LstSCMRelatedDocument") %>' OnRowDataBound="grdBls_RowDataBound">
+              <Columns>
+                <asp:TemplateField><ItemTemplate><asp:LinkButton ID="lkbRelatedBL" runat="server" Text='<%# Eval("BLMasterNumber") %>' /></ItemTemplate></asp:TemplateField>
+                <asp:TemplateField><ItemTemplate><asp:LinkButton ID="lkbRelatedPedimento" runat="server" Text='<%# Eval("IdPrepedimento") %>' /></ItemTemplate></asp:TemplateField>
+                <asp:TemplateField><ItemTemplate>
+                  <asp:GridView ID="grdOrders" runat="server" AutoGenerateColumns="false" DataSource='<%# Eval("LstOrden") %>' OnRowDataBound="grdOrders_RowDataBound">
+                    <Columns><asp:TemplateField><ItemTemplate><asp:LinkButton ID="lkbPurcharseOrder" runat="server" Text='<%# Eval("NumeroOrden") %>' /></ItemTemplate></asp:TemplateField></Columns>
+                  </asp:GridView>
+                </ItemTemplate></asp:TemplateField>
+                <asp:TemplateField><ItemTemplate>
+                  <asp:GridView ID="grdInvoices" runat="server" AutoGenerateColumns="false" DataSource='<%# Eval("LstInvoice") %>' OnRowDataBound="grdInvoices_RowDataBound">
+                    <Columns><asp:TemplateField><ItemTemplate><asp:LinkButton ID="lkbPurcharseInvoice" runat="server" Text='<%# Eval("NumeroFactura") %>' /></ItemTemplate></asp:TemplateField></Columns>
+                  </asp:GridView>
+                </ItemTemplate></asp:TemplateField>
+              </Columns>
+            </asp:GridView>
+          </ItemTemplate>
+        </asp:TemplateField>
+        <asp:TemplateField>
+          <ItemTemplate>
+            <asp:DropDownList ID="ddlStatusIndicator" runat="server">
+              <asp:ListItem Value="3" /><asp:ListItem Value="1" /><asp:ListItem Value="2" /><asp:ListItem Value="4" />
+            </asp:DropDownList>
+          </ItemTemplate>
+        </asp:TemplateField>
+        <asp:TemplateField><ItemTemplate><asp:TextBox ID="txtRemarks" runat="server" Text='<%# Eval("Remarks") %>' /></ItemTemplate></asp:TemplateField>
+      </Columns>
+    </asp:GridView>
     <asp:Button ID="btnApply" runat="server" OnClick="btnApply_Click" />
 </asp:Content>
