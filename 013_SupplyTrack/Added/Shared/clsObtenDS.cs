@@ -39,15 +39,9 @@ namespace MELTEMEX.SupplyTrack.Clases
         /// <summary>The value of the scalar function called with the three values.</summary>
         public object executeScalarFunction(string function, string connectionString, int value1, int value2, int value3)
         {
-            using (SqlConnection connection = new SqlConnection(connectionString))
-            using (SqlCommand command = new SqlCommand("SELECT dbo." + function + "(@p1, @p2, @p3)", connection))
-            {
-                command.Parameters.AddWithValue("@p1", value1);
-                command.Parameters.AddWithValue("@p2", value2);
-                command.Parameters.AddWithValue("@p3", value3);
-                connection.Open();
-                return command.ExecuteScalar();
-            }
+            // run on the database the program uses (MariaDB), as SqlHelper runs the procedures
+            return Microsoft.ApplicationBlocks.Data.SqlHelper.ExecuteScalar(connectionString, CommandType.Text, "SELECT dbo." + function + "(@p1, @p2, @p3)",
+                new SqlParameter("@p1", value1), new SqlParameter("@p2", value2), new SqlParameter("@p3", value3));
         }
 
         public DataSet LeerXMLEnDataSet(string path)

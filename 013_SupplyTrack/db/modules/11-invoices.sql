@@ -109,3 +109,34 @@ INSERT IGNORE INTO InvoiceServiceDetail (IdInvoiceServiceDetail, IdInvoice, Item
   (1101, 1101, 10, 1101, 10301, 2, 1, 1500.00, 1500.00, 240.00, 1740.00, 1740.00, 1, 1, 'Flete BL-9001');
 INSERT IGNORE INTO RelFacturaDetalleServicioDocumento (IdRelFacturaDetalleServicioDocumento, IdDetalleServicio, IdTipoDocumento, IdDocumento,
   ValorEstimado, Module, Login) VALUES (1101, 1101, 3, 9001, 1450.00, 'SCM', 'admin');
+
+-- FacturaBLL.isDocumentRelatedToAnotherInvoiceOfTheSameSupplier (the service line popups): whether a service line of
+-- another active invoice of the same supplier as invoice idInvoiceException already bills the document
+DELIMITER //
+CREATE OR REPLACE FUNCTION ST_IsDocumentRelatedToSCMInvoice(idDocument INT, idDocumentType INT, idInvoiceException INT) RETURNS TINYINT(1)
+READS SQL DATA
+BEGIN
+  RETURN EXISTS (SELECT 1 FROM RelFacturaDetalleServicioDocumento r
+                 JOIN InvoiceServiceDetail d ON d.IdInvoiceServiceDetail = r.IdDetalleServicio
+                 JOIN Factura f ON f.IdFactura = d.IdInvoice AND f.Activo = 1
+                 JOIN Factura x ON x.IdFactura = idInvoiceException
+                 WHERE r.Activo = 1 AND r.IdDocumento = idDocument AND r.IdTipoDocumento = idDocumentType
+                   AND f.IdFactura <> idInvoiceException AND f.IdProveedor = x.IdProveedor);
+END //
+DELIMITER ;
+
+-- The receptions (and their packages) a storage service line bills (InvoiceServiceDetailBLL)
+CREATE TABLE IF NOT EXISTS ST_RelServiceInvoiceDetailReceptionDetail (
+  IdServiceInvoiceDetail INT NOT NULL,
+  IdReceptionDetail INT NOT NULL,
+  PRIMARY KEY (IdServiceInvoiceDetail, IdReceptionDetail)
+);
+CREATE TABLE IF NOT EXISTS ST_RelServiceInvoiceDetailReceptionPackage (
+  IdServiceInvoiceDetail INT NOT NULL,
+  IdRelReceptionPackageContent INT NOT NULL,
+  PRIMARY KEY (IdServiceInvoiceDetail, IdRelReceptionPackageContent)
+);
+-- The kinds of document the seeded services bill: handling (1101) BLs, pedimentos and cargo releases; storage (1102)
+-- receptions and storage too
+INSERT IGNORE INTO ST_RelCatServiceCatDocument (IdService, IdDocumentType) VALUES
+  (1101, 1), (1101, 2), (1101, 3), (1101, 4), (1102, 3), (1102, 4), (1102, 5), (1102, 6);
