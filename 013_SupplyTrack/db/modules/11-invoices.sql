@@ -136,7 +136,8 @@ CREATE TABLE IF NOT EXISTS ST_RelServiceInvoiceDetailReceptionPackage (
   IdRelReceptionPackageContent INT NOT NULL,
   PRIMARY KEY (IdServiceInvoiceDetail, IdRelReceptionPackageContent)
 );
--- The kinds of document the seeded services bill: handling (1101) BLs, pedimentos and cargo releases; storage (1102)
--- receptions and storage too
+-- The kinds of document the seeded services bill (1 import and 2 export pedimento, 3 BL, 4 purchase invoice, 5 storage
+-- reception, 7 TPS invoice, 8 cargo release): handling (1101) all but storage, storage (1102) BLs, invoices, receptions
+-- and cargo releases
 INSERT IGNORE INTO ST_RelCatServiceCatDocument (IdService, IdDocumentType) VALUES
-  (1101, 1), (1101, 2), (1101, 3), (1101, 4), (1102, 3), (1102, 4), (1102, 5), (1102, 6);
+  (1101, 1), (1101, 2), (1101, 3), (1101, 4), (1101, 7), (1101, 8), (1102, 3), (1102, 4), (1102, 5), (1102, 8);

@@ -19,7 +19,7 @@
     <uc:SupplyTrackSearchInvoice ID="siInvoice" runat="server" OnValidated="siInvoice_Validated" />
     <asp:UpdatePanel ID="udpBL" runat="server"><ContentTemplate></ContentTemplate></asp:UpdatePanel>
     <uc:SupplyTrackSearchBL ID="sblBL" runat="server" OnValidated="sblBL_Validated" />
-    <asp:Button ID="btnSearch" runat="server" />
+    <asp:Button ID="btnSearch" runat="server" OnClick="btnSearch_Click" />
     <asp:UpdatePanel ID="udpGrdCargoReleases" runat="server"><ContentTemplate></ContentTemplate></asp:UpdatePanel>
     <obougrid:Grid ID="grdCargoReleases" runat="server" AutoGenerateColumns="false">
       <Columns>
@@ -35,8 +35,8 @@
     </obougrid:Grid>
     <asp:HiddenField ID="hdnSelectedCargoReleases" runat="server" />
     <asp:UpdatePanel ID="udpApply" runat="server"><ContentTemplate></ContentTemplate></asp:UpdatePanel>
-    <asp:Button ID="btnAddAndClose" runat="server" />
-    <asp:Button ID="btnAddAndClearFields" runat="server" />
+    <asp:Button ID="btnAddAndClose" runat="server" OnClick="btnAdd_Click" />
+    <asp:Button ID="btnAddAndClearFields" runat="server" OnClick="btnAdd_Click" />
     <ajax:ModalPopupExtender ID="ModalProgress" runat="server" />
     <asp:Panel ID="pnlPopup" runat="server" />
 </asp:Content>
