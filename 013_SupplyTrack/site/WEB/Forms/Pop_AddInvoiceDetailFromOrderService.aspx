@@ -2,8 +2,8 @@
 <%@ Register TagPrefix="obougrid" Namespace="Obout.Grid" Assembly="Obout" %>
 <%@ Register TagPrefix="dramspli" Namespace="DrameTec.Splitter2" Assembly="DrameTec.Splitter2" %>
 <asp:Content ID="Content1" ContentPlaceHolderID="ContentPlaceHolder1" runat="server">
-    <asp:GridView ID="grdPurchaseOrderDetails" runat="server" AutoGenerateColumns="true" OnOnRowDataBound="grdPurchaseOrderDetails_OnRowDataBound" />
-    <asp:GridView ID="grdPurchaseOrderDetailsSelected" runat="server" AutoGenerateColumns="true" OnOnRowDataBound="grdPurchaseOrderDetailsSelected_OnRowDataBound" />
+    <asp:GridView ID="grdPurchaseOrderDetails" runat="server" AutoGenerateColumns="true" OnRowDataBound="grdPurchaseOrderDetails_OnRowDataBound" />
+    <asp:GridView ID="grdPurchaseOrderDetailsSelected" runat="server" AutoGenerateColumns="true" OnRowDataBound="grdPurchaseOrderDetailsSelected_OnRowDataBound" />
     <obougrid:Grid ID="grdPurchaseOrders" runat="server" AutoGenerateColumns="false" OnSelect="grdPurchaseOrders_Select">
       <Columns>
       </Columns>
