@@ -1,7 +1,8 @@
 // Module 11 (purchase SCM invoices, TPS and service invoices) through the running site: an SCM invoice typed into
 // Pag_AddPurchaseInvoice (supplier, customer and destination looked up by their numbers) is stored and found by
 // Pag_SearchSCMInvoice; a second invoice of the same supplier, serie and number gets the page's own message; a TPS
-// invoice typed into Pag_AddTPSInvoice is stored and found by Pag_SearchTPSInvoice.
+// invoice typed into Pag_AddTPSInvoice is stored and found by Pag_SearchTPSInvoice; the seeded SCM-1101, which bills
+// BL-9001, is approved in Pag_CarrierInvoiceApproval.
 using System;
 using System.Collections.Generic;
 using MySqlConnector;
@@ -93,6 +94,21 @@ namespace SupplyTrack.Tests.Modules
             s.Post(new Dictionary<string, string> { { "txtInvoiceNumber", "TPS-T11" }, { "__EVENTARGUMENT", "Search" } }, "UpdatePanelResults");
             Assert.Contains(">TPS-T11<", s.Html);
             Assert.Contains(">CTL-T11<", s.Html);
+        }
+
+        [Fact]
+        public void AnScmInvoiceBillingABLIsApproved()
+        {
+            Scalar("UPDATE Factura SET Status = '0', Motivo = NULL WHERE IdFactura = 1101");
+            var c = new SiteClient(site);
+            c.Get("/WEB/Pag_CarrierInvoiceApproval.aspx");
+            Assert.Contains(">SCM-1101<", c.Html); // pending, with the BL it bills
+            Assert.Contains(">BL-9001<", c.Html);
+            c.Post(new Dictionary<string, string> {
+                { "grdSCMInvoces$ctl02$ddlStatusIndicator", "1" }, { "grdSCMInvoces$ctl02$txtRemarks", "Flete conforme" }, { "btnApply", "Ok" } });
+            Assert.Equal("1", Convert.ToString(Scalar("SELECT Status FROM Factura WHERE IdFactura = 1101")));
+            Assert.Equal("Flete conforme", Convert.ToString(Scalar("SELECT Motivo FROM Factura WHERE IdFactura = 1101")));
+            Assert.DoesNotContain(">SCM-1101<", c.Html); // no longer pending
         }
     }
 }
