@@ -3,6 +3,15 @@
     <asp:ScriptManager ID="sm" runat="server" />
     <asp:UpdatePanel ID="upGeneral" runat="server"><ContentTemplate></ContentTemplate></asp:UpdatePanel>
     <input type="button" id="btnClose" runat="server" />
-    <asp:GridView ID="grdOrdersService" runat="server" AutoGenerateColumns="true" />
+    <asp:GridView ID="grdOrdersService" runat="server" AutoGenerateColumns="false">
+      <Columns>
+        <asp:TemplateField><ItemTemplate><asp:CheckBox ID="cbSelect" runat="server" />
+          <asp:Label ID="lblIdOrder" runat="server" /><asp:Label ID="lblIdOrderDetail" runat="server" Text='<%# Eval("IdOrderDetail") %>' />
+          <asp:Label ID="lblIdQuote" runat="server" Text='<%# Eval("IdQuote") %>' /><asp:Label ID="lblIdQuoteDetail" runat="server" Text='<%# Eval("IdQuoteDetail") %>' /></ItemTemplate></asp:TemplateField>
+        <asp:BoundField DataField="QuoteNumber" />
+        <asp:BoundField DataField="Service" />
+        <asp:BoundField DataField="Cost" />
+      </Columns>
+    </asp:GridView>
     <asp:Button ID="btnApply" runat="server" OnClick="btnApply_Click" />
 </asp:Content>
