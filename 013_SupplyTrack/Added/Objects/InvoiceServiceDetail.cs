@@ -29,6 +29,7 @@ namespace SupplyTrack.Objects
         public List<SupplyTrack.Objects.TPSInvoice> TPSInvoices { get; set; }
         public decimal UnitaryPrice { get; set; }
         public string Buyer { get; set; }
+        public string ContractDescription { get; set; }
         public decimal CurrencyConversion { get; set; }
         public decimal ExchangeRate { get; set; }
         public int IdContract { get; set; }
