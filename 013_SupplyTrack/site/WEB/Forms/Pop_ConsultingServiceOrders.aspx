@@ -18,7 +18,7 @@
     <asp:TextBox ID="txtOrdenCompra" runat="server" />
     <input type="button" id="btnOrdenCompra" runat="server" OnServerClick="btnOrdenCompra_ServerClick" />
     <input type="hidden" id="txtIdOrdenCompra" runat="server" />
-    <asp:DropDownList ID="cmbModCreacion" runat="server" />
+    <asp:DropDownList ID="cmbModCreacion" runat="server"><asp:ListItem Value="" /></asp:DropDownList>
     <table><tr id="tdFecOrdenIni" runat="server"><td></td></tr></table>
     <asp:TextBox ID="txtFecOrdenIni" runat="server" />
     <dramcale:Calendar ID="CalendarFecOrdenIni" runat="server" DatePickerMode="true" TextBoxId="txtFecOrdenIni" />
