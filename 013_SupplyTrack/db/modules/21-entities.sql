@@ -276,12 +276,7 @@ CREATE TABLE IF NOT EXISTS ST_ContratoXEntidad (
   PRIMARY KEY (IdContrato, IdEntidad)
 );
 
--- The document types a service is reconciled with (RelCatServiceCatDocumentDAL)
-CREATE TABLE IF NOT EXISTS ST_RelCatServiceCatDocument (
-  IdService INT NOT NULL,
-  IdDocumentType INT NOT NULL,
-  PRIMARY KEY (IdService, IdDocumentType)
-);
+-- ST_RelCatServiceCatDocument: in schema.sql (modules 11 and 21)
 
 -- The movement notices' catalogue entries (MovementNoticeLngDAL: category, type, order, text in Spanish and English)
 CREATE TABLE IF NOT EXISTS ST_MovementNoticeLng (
