@@ -4,7 +4,9 @@
 -- Pages (Type P, the menu's Role) and the rights inside them (Type R). The ids the pages check: WMS receptions 860
 -- (859 save, 1274 reject lines, 1475 receive without order), YMS receptions 1059 (1060, 1061), WMS relocation 1072,
 -- warehouse withdrawals 1075 (1076, 1078), WMS locations 1007-1009 (and the +9 of each kind), YMS locations 1004-1006
--- (ObjectRol), the cross-dock report 1471; the pages that check none get ids of module 17 (11701-11706).
+-- (ObjectRol), the cross-dock report 1471; the pages that check none get ids of module 17 (11701-11704). Not in the
+-- menu: UbicacionesAlmacenamientoXUbicacion, a location's popup (IdUbicacion from the locations page), and
+-- Pag_WMSConfirmationMobile, reached only with the reception the mobile reception page (not in the source) keeps.
 INSERT IGNORE INTO GT_OBJECTS (IdObject, IdObjectP, Type, Nombre, Name, Url) VALUES
   (860, NULL, 'P', 'Recepción de almacén (WMS)', 'Warehouse reception (WMS)', '/WEB/Forms/Pag_WMSReceptionPending.aspx'),
   (859, 860, 'R', 'Guardar recepciones', 'Save receptions', NULL),
@@ -27,13 +29,11 @@ INSERT IGNORE INTO GT_OBJECTS (IdObject, IdObjectP, Type, Nombre, Name, Url) VAL
   (11701, NULL, 'P', 'Menú de recepciones WMS', 'WMS receptions menu', '/WEB/Forms/Pag_WMSReceptionMenu.aspx'),
   (11702, NULL, 'P', 'Menú de recepciones YMS', 'YMS receptions menu', '/WEB/Forms/Pag_YMSReceptionMenu.aspx'),
   (11703, NULL, 'P', 'Menú de salidas de almacén', 'Warehouse withdrawals menu', '/WEB/Forms/Pag_WWithdrawalMenu.aspx'),
-  (11704, NULL, 'P', 'Reporte de inventario', 'Inventory report', '/WEB/Reports/InventoryReport.aspx'),
-  (11705, NULL, 'P', 'Ubicaciones de almacenamiento por ubicación', 'Storage locations by location', '/Formas/UbicacionesAlmacenamientoXUbicacion.aspx'),
-  (11706, NULL, 'P', 'Confirmación WMS móvil', 'WMS mobile confirmation', '/WEB/Forms/Pag_WMSConfirmationMobile.aspx');
+  (11704, NULL, 'P', 'Reporte de inventario', 'Inventory report', '/WEB/Reports/InventoryReport.aspx');
 INSERT IGNORE INTO GT_OBJECTSXGROUPS (IdGroup, IdObject) VALUES
   (1, 860), (1, 859), (1, 1274), (1, 1475), (1, 1059), (1, 1060), (1, 1061), (1, 1072), (1, 1075), (1, 1076),
   (1, 1078), (1, 1004), (1, 1005), (1, 1006), (1, 1007), (1, 1008), (1, 1009), (1, 1471), (1, 11701), (1, 11702),
-  (1, 11703), (1, 11704), (1, 11705), (1, 11706);
+  (1, 11703), (1, 11704);
 
 -- A yard (YMS) and a warehouse (WMS) location of the company, managed by the seeded administrator
 INSERT IGNORE INTO GT_UBICACIONES (IdUbicacion, IdEntidad, NumeroUbicacion, Descripcion, Domicilio, Ciudad, Estado, CP, YMS, WMS, LocationManager, Activo) VALUES
@@ -195,8 +195,11 @@ INSERT IGNORE INTO ST_DocumentoTransporte (IdDocumentoTransporte, IdCompania, Gu
   (11701, 1, 'BL-11701', 'Terrestre');
 INSERT IGNORE INTO ST_UbicacionesXDocumentoTransporte (IdDocumentoTransporte, Tipo, IdEntidad, IdUbicacion) VALUES
   (11701, 'E', 9001, 9001), (11701, 'R', 1, 11702);
-INSERT IGNORE INTO ST_PackingList (IdPackingList, IdCompany, IdTransportDocument, PackingListNumber, IdEquipmentType, EquipmentNumber) VALUES
-  (11701, 1, 11701, 'PL-11701', 10312, 'CAJA-53-117');
+-- and a second equipment of it (PL-11702, empty): both listed for cross-docking (Pop_AddCrossDocking) with their
+-- freight payment (TipoPago: P prepaid, C collect)
+INSERT IGNORE INTO ST_PackingList (IdPackingList, IdCompany, IdTransportDocument, PackingListNumber, IdEquipmentType, EquipmentNumber, TipoPago) VALUES
+  (11701, 1, 11701, 'PL-11701', 10312, 'CAJA-53-117', 'P'), (11702, 1, 11701, 'PL-11702', 10312, 'CAJA-53-118', 'C');
+UPDATE ST_PackingList SET TipoPago = 'P' WHERE IdPackingList = 11701 AND TipoPago IS NULL;
 INSERT IGNORE INTO ST_PackingListDetail (IdPackingListDetail, IdPackingList, IdDetalleFactura, IdPart, Quantity, QtyWhitoutPackage) VALUES
   (11701, 11701, 1911, 901, 20, 20), (11702, 11701, 1912, 902, 10, 10);
 -- Whether the company's receptions, relocations and withdrawals change the inventory (SettingsDAL.SelectInventoryModificationFlag)
