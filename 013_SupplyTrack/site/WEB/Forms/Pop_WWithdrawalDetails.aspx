@@ -31,7 +31,7 @@
     <table id="WithoutPackageTable" runat="server"><tr><td></td></tr></table>
     <asp:GridView ID="grdWithoutMerchandize" runat="server" AutoGenerateColumns="false" OnRowDataBound="grdWithoutMerchandize_RowDataBound">
       <Columns>
-        <asp:TemplateField><ItemTemplate><asp:Button ID="btnSee" runat="server" /><asp:Button ID="btnFilter" runat="server" /><asp:Button ID="btnSeeOrders" runat="server" /><asp:Button ID="btnSeeRelease" runat="server" /><asp:Button ID="btnSeeInvoices" runat="server" /><asp:TextBox ID="txtNumberFilter" runat="server" /><asp:Label ID="lblIdBLPackage" runat="server" /><asp:Label ID="lblIdReception" runat="server" /><asp:Label ID="lblIdWMSLocation" runat="server" /><asp:Label ID="lblIdStatusWMS" runat="server" /></ItemTemplate></asp:TemplateField>
+        <asp:TemplateField><ItemTemplate><asp:Button ID="btnSee" runat="server" /><asp:Button ID="btnFilter" runat="server" /><asp:Button ID="btnSeeOrders" runat="server" /><asp:Button ID="btnSeeRelease" runat="server" /><asp:Button ID="btnSeeInvoices" runat="server" /><asp:TextBox ID="txtNumberFilter" runat="server" /><asp:Label ID="lblIdBLPackage" runat="server" /><asp:Label ID="lblIdReception" runat="server" /><asp:Label ID="lblIdWMSLocation" runat="server" /><asp:Label ID="lblIdStatusWMS" runat="server" /><asp:GridView ID="grdSerialNumbers" runat="server" AutoGenerateColumns="false" DataSource='<%# Eval("LstRPISerialNumber") %>' OnRowDataBound="grdSerialNumbers_RowDataBound"><Columns><asp:BoundField DataField="SerialNumber" /><asp:TemplateField /></Columns></asp:GridView></ItemTemplate></asp:TemplateField>
         <asp:TemplateField />
         <asp:TemplateField />
         <asp:TemplateField />
