@@ -2,7 +2,8 @@
 // Pag_AddYMSReception at the yard location PATIO01 (11701) is stored with its transport and found by its receiver in
 // Pag_SearchYMSReception; a warehouse reception opened in Pag_WMSReception at ALM01 (11702) is stored, and the same
 // number again at that location gets the page's own message; the pending packing list line of MP-902 is received into
-// a reception (Pop_SearchReceptionMerchandise), placed at R01-N1 and part of it relocated to R01-N2 (Pag_WMSRelocation).
+// a reception (Pop_SearchReceptionMerchandise), placed at R01-N1 and part of it relocated to R01-N2 (Pag_WMSRelocation);
+// the cross-dock popup lists the equipments going to ALM01 with their freight payment.
 using System.Collections.Generic;
 using System.Text.RegularExpressions;
 using MySqlConnector;
@@ -95,6 +96,15 @@ namespace SupplyTrack.Tests.Modules
             Assert.Equal(6m, Scalar("SELECT SUM(InStock) FROM ST_StorageWMS WHERE IdPackingListDetail = 11702 AND IdWMSLocation = 11701"));
             Assert.Equal(4m, Scalar("SELECT SUM(InStock) FROM ST_StorageWMS WHERE IdPackingListDetail = 11702 AND IdWMSLocation = 11703"));
             Assert.Contains("4.0000", r.Html);
+        }
+
+        [Fact]
+        public void TheCrossDockPopupListsTheEquipmentsGoingToTheLocation()
+        {
+            var c = new SiteClient(site);
+            c.Get("/WEB/Forms/Pop_AddCrossDocking.aspx?idCargoRelease=1&idLocation=11702");
+            Assert.Contains("CAJA-53-118", c.Html);
+            Assert.Matches("selected=\"selected\" value=\"[PC]\"", c.Html);
         }
     }
 }
