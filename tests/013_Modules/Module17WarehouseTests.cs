@@ -1,9 +1,10 @@
 // Module 17 (warehouse and yard, WMS and YMS) through the running site: a yard reception typed into
 // Pag_AddYMSReception at the yard location PATIO01 (11701) is stored with its transport and found by its receiver in
-// Pag_SearchYMSReception; a warehouse reception opened in Pag_WMSReception at ALM01 (11702) is stored, and the same
-// number again at that location gets the page's own message; the pending packing list line of MP-902 is received into
-// a reception (Pop_SearchReceptionMerchandise), placed at R01-N1 and part of it relocated to R01-N2 (Pag_WMSRelocation);
-// the cross-dock popup lists the equipments going to ALM01 with their freight payment.
+// Pag_SearchYMSReception, and an equipment in transit to it put at the yard's place A-01 is found there; a warehouse
+// reception opened in Pag_WMSReception at ALM01 (11702) is stored, and the same number again at that location gets the
+// page's own message; the pending packing list line of MP-902 is received into a reception
+// (Pop_SearchReceptionMerchandise), placed at R01-N1 and part of it relocated to R01-N2 (Pag_WMSRelocation); the
+// cross-dock popup lists the equipments going to ALM01 with their freight payment.
 using System.Collections.Generic;
 using System.Text.RegularExpressions;
 using MySqlConnector;
@@ -50,6 +51,28 @@ namespace SupplyTrack.Tests.Modules
             s.Post(new Dictionary<string, string> { { "txtReceivedby", "T17" }, { "btnSearch", "Search" } });
             Assert.Contains(">" + id + "<", s.Html);
             Assert.Contains("Chofer T17", s.Html);
+        }
+
+        [Fact]
+        public void AnEquipmentInTransitIsPutAtAPlaceOfTheYardAndFoundThere()
+        {
+            Scalar("DELETE FROM ST_YMSReceptionDetail WHERE IdPackingList = 11703; UPDATE ST_PackingList SET ReceptionYMS = 0 WHERE IdPackingList = 11703");
+            var c = new SiteClient(site);
+            c.Get("/WEB/Forms/Pag_AddYMSReception.aspx?IdLocation=11701");
+            c.Post(new Dictionary<string, string> { { "__EVENTARGUMENT", "11703" } }, "btnValidateAddEquipment");
+            Assert.Contains("CAJA-53-119", c.Html);
+            c.Post(new Dictionary<string, string> {
+                { "txtDriverName", "Chofer T17B" }, { "txtReceivedData", "Vigilante T17B" }, { "cmbGuardHouse", "11701" },
+                { "ddlTypeTransport", "2" }, { "txtTransportIdentifier", "TRK-T17B" }, { "ddlYMSLocation", "11701" }, { "btnApply", "Apply" } });
+            object id = Scalar("SELECT d.IdYMSReception FROM ST_YMSReceptionDetail d JOIN YMSReception r ON r.IdYMSReception = d.IdYMSReception"
+                + " WHERE d.IdPackingList = 11703 AND d.IdYMSLocation = 11701 AND r.IdLocation = 11701 AND r.Receiver = 'Vigilante T17B'");
+            Assert.NotNull(id);
+
+            var s = new SiteClient(site);
+            s.Get("/WEB/Forms/Pag_SearchYMSReception.aspx");
+            s.Post(new Dictionary<string, string> { { "txtLocationNumber", "PATIO01" }, { "btnValidateLocation", "Validate" } });
+            s.Post(new Dictionary<string, string> { { "cmbYMSLocation", "11701" }, { "txtEquipmentNumber", "CAJA-53-119" }, { "btnSearch", "Search" } });
+            Assert.Contains(">" + id + "<", s.Html);
         }
 
         [Fact]

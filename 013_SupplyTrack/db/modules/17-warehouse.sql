@@ -200,6 +200,16 @@ INSERT IGNORE INTO ST_UbicacionesXDocumentoTransporte (IdDocumentoTransporte, Ti
 INSERT IGNORE INTO ST_PackingList (IdPackingList, IdCompany, IdTransportDocument, PackingListNumber, IdEquipmentType, EquipmentNumber, TipoPago) VALUES
   (11701, 1, 11701, 'PL-11701', 10312, 'CAJA-53-117', 'P'), (11702, 1, 11701, 'PL-11702', 10312, 'CAJA-53-118', 'C');
 UPDATE ST_PackingList SET TipoPago = 'P' WHERE IdPackingList = 11701 AND TipoPago IS NULL;
+-- Whether a yard reception took the equipment in (YMSReceptionBLL: an equipment is received in the yard once)
+ALTER TABLE ST_PackingList ADD COLUMN IF NOT EXISTS ReceptionYMS TINYINT(1) NOT NULL DEFAULT 0;
+-- An equipment in transit to the yard PATIO01 (BL-11702, PL-11703), which a yard reception receives at a place of the yard
+-- (Pop_SearchEquipmentsInTransit, Pag_AddYMSReception)
+INSERT IGNORE INTO ST_DocumentoTransporte (IdDocumentoTransporte, IdCompania, Guia1, TipoTransporte) VALUES
+  (11702, 1, 'BL-11702', 'Terrestre');
+INSERT IGNORE INTO ST_UbicacionesXDocumentoTransporte (IdDocumentoTransporte, Tipo, IdEntidad, IdUbicacion) VALUES
+  (11702, 'E', 9001, 9001), (11702, 'R', 1, 11701);
+INSERT IGNORE INTO ST_PackingList (IdPackingList, IdCompany, IdTransportDocument, PackingListNumber, IdEquipmentType, EquipmentNumber, TipoPago) VALUES
+  (11703, 1, 11702, 'PL-11703', 10312, 'CAJA-53-119', 'P');
 INSERT IGNORE INTO ST_PackingListDetail (IdPackingListDetail, IdPackingList, IdDetalleFactura, IdPart, Quantity, QtyWhitoutPackage) VALUES
   (11701, 11701, 1911, 901, 20, 20), (11702, 11701, 1912, 902, 10, 10);
 -- Whether the company's receptions, relocations and withdrawals change the inventory (SettingsDAL.SelectInventoryModificationFlag)

@@ -96,14 +96,14 @@
         <asp:BoundField DataField="TransportType" />
         <asp:BoundField DataField="TransportSupplier" />
         <asp:BoundField DataField="TrackingNumber" />
-        <asp:BoundField DataField="BLMasterNumber" />
+        <asp:BoundField DataField="BlMaster" />
         <asp:BoundField DataField="ETA" />
         <asp:BoundField DataField="EquipmentNumber" />
         <asp:BoundField DataField="EquipmentDescription" />
         <asp:TemplateField><ItemTemplate><table><tr id="trLblBrand" runat="server"><td></td></tr><tr id="trTxtBrand" runat="server"><td><asp:TextBox ID="txtBrand" runat="server" Text='<%# Eval("Brand") %>' /></td></tr></table></ItemTemplate></asp:TemplateField>
         <asp:TemplateField><ItemTemplate><table><tr id="trLblSerialNumber" runat="server"><td></td></tr><tr id="trTxtSerialNumber" runat="server"><td><asp:TextBox ID="txtSerialNumber" runat="server" Text='<%# Eval("SerialNumber") %>' /></td></tr></table></ItemTemplate></asp:TemplateField>
         <asp:TemplateField><ItemTemplate><asp:CheckBox ID="chkReceived" runat="server" AutoPostBack="true" OnCheckedChanged="chkReceived_CheckedChanged" /></ItemTemplate></asp:TemplateField>
-        <asp:TemplateField><HeaderTemplate><asp:DropDownList ID="ddlYMSLocationAll" runat="server" /></HeaderTemplate><ItemTemplate><table><tr id="trLblYMSLocation" runat="server"><td></td></tr><tr id="trDdlYMSLocation" runat="server"><td><webc:DropDownListEx ID="ddlYMSLocation" runat="server" /><asp:RequiredFieldValidator ID="rfvYMSLocation" runat="server" ControlToValidate="ddlYMSLocation" /><asp:CompareValidator ID="cmvYMSLocation" runat="server" ControlToValidate="ddlYMSLocation" ValueToCompare="-1" Operator="NotEqual" /></td></tr></table></ItemTemplate></asp:TemplateField>
+        <asp:TemplateField><HeaderTemplate><table><tr id="trDdlYMSLocation" runat="server"><td><asp:DropDownList ID="ddlYMSLocationAll" runat="server" DataTextField="Code" DataValueField="IdYMSLocation" /></td></tr></table></HeaderTemplate><ItemTemplate><table><tr id="trLblYMSLocation" runat="server"><td></td></tr><tr id="trDdlYMSLocation" runat="server"><td><webc:DropDownListEx ID="ddlYMSLocation" runat="server" /><asp:RequiredFieldValidator ID="rfvYMSLocation" runat="server" ControlToValidate="ddlYMSLocation" /><asp:CompareValidator ID="cmvYMSLocation" runat="server" ControlToValidate="ddlYMSLocation" ValueToCompare="-1" Operator="NotEqual" /></td></tr></table></ItemTemplate></asp:TemplateField>
         <asp:TemplateField><ItemTemplate><asp:CheckBox ID="chkDelete" runat="server" /></ItemTemplate></asp:TemplateField>
       </Columns>
     </asp:GridView>

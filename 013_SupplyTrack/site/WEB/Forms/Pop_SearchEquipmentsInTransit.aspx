@@ -17,7 +17,16 @@
     <asp:Literal ID="Literal8" runat="server" />
     <asp:Literal ID="Literal9" runat="server" />
     <asp:UpdatePanel ID="udpGrdPaymentTerms" runat="server"><ContentTemplate></ContentTemplate></asp:UpdatePanel>
-    <obougrid:Grid ID="grdEquipmentsInTransit" runat="server" />
+    <obougrid:Grid ID="grdEquipmentsInTransit" runat="server" AutoGenerateColumns="false">
+      <Columns>
+        <obougrid:Column DataField="IdPackingList" />
+        <obougrid:Column DataField="TransportType" />
+        <obougrid:Column DataField="TransportSupplier" />
+        <obougrid:Column DataField="TrackingNumber" />
+        <obougrid:Column DataField="EquipmentNumber" />
+        <obougrid:Column DataField="EquipmentType" />
+      </Columns>
+    </obougrid:Grid>
     <obougrid:GridTemplate ID="tmpTransportType" runat="server" />
     <obougrid:GridTemplate ID="tmpTransportSupplier" runat="server" />
     <obougrid:GridTemplate ID="tmpTrackingNumber" runat="server" />
