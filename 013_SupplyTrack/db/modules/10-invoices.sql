@@ -297,3 +297,50 @@ UPDATE Settings SET WeightMeasureUnits = 'Kilogram,Kilogramo', WeightMeasureUnit
   WHERE WeightMeasureUnits IS NULL;
 -- the step between the line numbers of an invoice made from proformas (Pop_AddPreformaInvoices): 10, 20, ...
 ALTER TABLE Settings ADD COLUMN IF NOT EXISTS IncrementoItemOrden INT NOT NULL DEFAULT 10;
+-- the ERP statuses of an invoice's lines (FacturaDetalle.IdStatusInvoiceDetailERP, Enums.InvoiceDetailStatusERP 1-8):
+-- the purchase invoice form shows the one its lines add up to (SelectStatusFacturaERP)
+CREATE TABLE IF NOT EXISTS ST_StatusInvoiceDetailERP (
+  IdStatusInvoiceDetailERP INT NOT NULL PRIMARY KEY,
+  Nombre VARCHAR(100) NOT NULL,
+  Name VARCHAR(100) NOT NULL
+);
+INSERT IGNORE INTO ST_StatusInvoiceDetailERP (IdStatusInvoiceDetailERP, Nombre, Name) VALUES
+  (1, 'Bitacora de eventos', 'Log events'), (2, 'En espera', 'Waiting'), (3, 'Enviada', 'Sent'), (4, 'Aceptada por el hub', 'Accepted by the hub'),
+  (5, 'Rechazada por el hub', 'Failed at the hub'), (6, 'Fallo en la cola', 'Failed in the queue'), (7, 'Aceptada por el ERP', 'Accepted by the ERP'),
+  (8, 'Rechazada por el ERP', 'Failed at the ERP');
+
+-- The invoice lines a certificate of origin can take (ConsultaPorParteFacturas through
+-- clsPartes.CertificadOrigenConsultarPartesFacturas): when the company exports (Importable 0) the lines of its invoices to
+-- the importers IdRelacionComercial lists (comma separated), else those of the exporter's (supplier's) invoices; by part
+-- and invoice number when typed, without the lines the certificate (IdDocumento) already holds. A blanket certificate
+-- (Vigente 1) takes parts, not invoice lines: one row a part, with no line (0). The columns the page's grid reads by
+-- position: the line, the invoice, the part, the plant's and the other's part number, description, quantity, unit, the
+-- tariff item's id and code, and the commercial relation (the detail's IdImpoExpo).
+DELIMITER //
+CREATE OR REPLACE PROCEDURE GT_CertificadoOrigenConsultarPartesFacturas(IN IdCompania INT, IN IdRelacionComercial VARCHAR(4000),
+  IN NumeroParte VARCHAR(50), IN NumeroDocumento VARCHAR(50), IN IdDocumento INT, IN Vigente TINYINT, IN Importable TINYINT,
+  IN Culture VARCHAR(10))
+BEGIN
+  SELECT CASE WHEN Vigente = 1 THEN 0 ELSE MIN(d.IdDetalleFactura) END AS IdDetalleFactura,
+         CASE WHEN Vigente = 1 THEN '' ELSE MIN(f.NumeroFactura) END AS Factura, p.IdParte, p.NumeroParteCompania AS NumeroPartePlanta,
+         COALESCE((SELECT MIN(pp.NumeroParteProveedor) FROM GT_PartesProveedor pp WHERE pp.IdParte = p.IdParte
+                   AND FIND_IN_SET(pp.IdEntidad, IdRelacionComercial) > 0), '') AS NumeroParte,
+         CASE WHEN Culture LIKE 'en%' THEN COALESCE(p.DescParteIngles, p.DescParte) ELSE p.DescParte END AS Descripcion,
+         SUM(d.CantidadUMC) AS Cantidad, MIN(u.Nombre) AS UMC, COALESCE(MIN(d.IdFraccion), 0) AS IdFraccion, p.Fraccion,
+         CAST(SUBSTRING_INDEX(IdRelacionComercial, ',', 1) AS INT) AS IdImpoExpo
+  FROM FacturaDetalle d
+    JOIN Factura f ON f.IdFactura = d.IdFactura
+    JOIN Parte p ON p.IdParte = d.IdParte
+    LEFT JOIN GT_CATALOGOS u ON u.IdCatalogo = d.IdUMC
+  WHERE f.IdCompania = IdCompania
+    AND ((Importable = 0 AND FIND_IN_SET(f.IdCliente, IdRelacionComercial) > 0)
+      OR (Importable = 1 AND FIND_IN_SET(f.IdProveedor, IdRelacionComercial) > 0))
+    AND (COALESCE(NumeroParte, '') = '' OR p.NumeroParteCompania LIKE CONCAT('%', NumeroParte, '%'))
+    AND (COALESCE(NumeroDocumento, '') = '' OR f.NumeroFactura LIKE CONCAT('%', NumeroDocumento, '%'))
+    AND NOT EXISTS (SELECT 1 FROM ST_CertificadoOrigenDetalle c WHERE c.IdCertificadoOrigen = IdDocumento
+                    AND (c.IdDetalleFactura = d.IdDetalleFactura OR (Vigente = 1 AND c.IdParte = p.IdParte)))
+  GROUP BY CASE WHEN Vigente = 1 THEN 0 ELSE d.IdDetalleFactura END, p.IdParte, p.NumeroParteCompania, p.DescParte,
+           p.DescParteIngles, p.Fraccion
+  ORDER BY 2, 4;
+END //
+DELIMITER ;

@@ -5,15 +5,15 @@
     <input type="button" id="btnClose" runat="server" />
     <asp:DataGrid ID="grdParte" runat="server" AutoGenerateColumns="false">
         <Columns>
-            <asp:BoundColumn DataField="IdNumeroParte" Visible="false" />
+            <asp:BoundColumn DataField="IdDetalleFactura" Visible="false" />
             <asp:BoundColumn DataField="Factura" />
-            <asp:BoundColumn DataField="IdFactura" Visible="false" />
+            <asp:BoundColumn DataField="IdParte" Visible="false" />
             <asp:BoundColumn DataField="NumeroPartePlanta" />
             <asp:BoundColumn DataField="NumeroParte" />
             <asp:BoundColumn DataField="Descripcion" />
             <asp:BoundColumn DataField="Cantidad" />
             <asp:BoundColumn DataField="UMC" />
-            <asp:BoundColumn DataField="IdDetalleFactura" Visible="false" />
+            <asp:BoundColumn DataField="IdFraccion" Visible="false" />
             <asp:BoundColumn DataField="Fraccion" />
             <asp:TemplateColumn><ItemTemplate><asp:DropDownList ID="cboCriterioPreferencial" runat="server" /></ItemTemplate></asp:TemplateColumn>
             <asp:TemplateColumn><ItemTemplate><asp:DropDownList ID="cboProductor" runat="server" /></ItemTemplate></asp:TemplateColumn>
@@ -27,7 +27,7 @@
             <asp:TemplateColumn><ItemTemplate><asp:TextBox ID="txtTraceValue" runat="server" /></ItemTemplate></asp:TemplateColumn>
             <asp:TemplateColumn><ItemTemplate><asp:DropDownList ID="cmbCurrency" runat="server" /></ItemTemplate></asp:TemplateColumn>
             <asp:TemplateColumn><ItemTemplate><asp:CheckBox ID="chkAgregar" runat="server" /></ItemTemplate></asp:TemplateColumn>
-            <asp:BoundColumn DataField="Cantidad" Visible="false" />
+            <asp:BoundColumn DataField="IdImpoExpo" Visible="false" />
         </Columns>
     </asp:DataGrid>
     <asp:ValidationSummary ID="ValidationSummary1" runat="server" />
