@@ -3,7 +3,9 @@
 // into Pag_FacturasLite (its supplier and destination picked as the page's autocompletes give them) is stored open
 // and shown back with its number; an item typed into its popup Pop_AddEditItemLite is stored with its amount, the
 // invoice's totals are worked out and the invoice shows it; the items of invoice INV-10901 are linked to the partidas
-// of pedimento 901 in Pop_LinkInvoiceImportExport and listed as linked.
+// of pedimento 901 in Pop_LinkInvoiceImportExport and listed as linked; a commercial (purchase) invoice typed into the form
+// the menu's Facturas sends to is stored open and shown back, and an item typed into Pop_AddEditInvoiceItem is stored
+// with its amount and the invoice's totals worked out.
 using System.Collections.Generic;
 using System.Text.RegularExpressions;
 using MySqlConnector;
@@ -116,6 +118,35 @@ namespace SupplyTrack.Tests.Modules
             Assert.Equal("10301,10302", System.Convert.ToString(Scalar("SELECT GROUP_CONCAT(IdPartida ORDER BY IdDetallePrepedimento) FROM GT_DetallePrepedimento WHERE IdDetallePrepedimento IN (10901, 10902)")));
             c.Get("/Web/Forms/Pop_LinkInvoiceImportExport.aspx?IdPrepedimento=901&Unlink=1");
             Assert.Contains("INV-10901", c.Html);
+        }
+
+        [Fact]
+        public void ACommercialInvoiceIsCreatedFromFacturasWithAnItem()
+        {
+            Scalar("DELETE d FROM FacturaDetalle d JOIN Factura f ON f.IdFactura = d.IdFactura WHERE f.NumeroFactura = 'CI-TEST-1'; DELETE FROM Factura WHERE NumeroFactura = 'CI-TEST-1'");
+            var c = new SiteClient(site);
+            c.Get("/Formas/Facturas.aspx?TipoFactura=C");
+            Assert.Contains("Pag_AddPurchaseInvoice.aspx", c.Url);
+            // supplier location UBPROV001 of PROV001 (9001) and destination MTY01 (1), as the page's autocompletes give them
+            c.Post(new Dictionary<string, string> { { "txtInvoiceNumber", "CI-TEST-1" }, { "txtSupplierLocation", "UBPROV001" },
+                { "hdnSupplierLocationId", "9001" }, { "hdnSupplierId", "9001" }, { "hdnSupplierLocationNumber", "UBPROV001" },
+                { "txtDestinationLocation", "MTY01" }, { "hdnDestinationLocationId", "1" }, { "hdnDestinationId", "1" },
+                { "cmbCurrency", "2" }, { "cmbPaymentTerms", "10301" }, { "cmbIncoterm", "1" }, { "txtCurrencyFactor", "1" },
+                { "txtCurrencyChange", "18.5000" }, { "txtAdvances", "0" }, { "txtObservations", "Factura comercial de prueba" }, { "btnAply", "OK" } });
+            Assert.Equal(1L, System.Convert.ToInt64(Scalar("SELECT COUNT(*) FROM Factura WHERE NumeroFactura = 'CI-TEST-1' AND Compra = 1 AND Tipo = 'C' AND IdProveedor = 9001 AND IdUbicacion = 1 AND IdMoneda = 2 AND IndicadorEstado = 'O'")));
+            Assert.Contains("CI-TEST-1", c.Html);
+            string id = System.Convert.ToString(Scalar("SELECT IdFactura FROM Factura WHERE NumeroFactura = 'CI-TEST-1'"));
+            c.Get("/WEB/Forms/Pop_AddEditInvoiceItem.aspx?IdInvoice=" + id);
+            // part MP-902 (902) as the part autocomplete gives it, 100 pieces (70703) at 2.50; the page saves through its taxes
+            // grid's update command and answers its grid with "AddDetail" as an exception (the grid's callback shows it)
+            Record.Exception(() => c.Post(new Dictionary<string, string> { { "txtItem", "1" }, { "txtPartModel", "MP-902" }, { "hdnIdPartModel", "902" },
+                { "txtPartModelDescription", "Tornillo hexagonal 1/4" }, { "ddlCMU", "70703" }, { "txtCMUQuantity", "100" }, { "ddlPMU", "70703" },
+                { "txtPMUQuantity", "100" }, { "txtUnitaryPrice", "2.50" }, { "txtHtscode", "73181599" }, { "cmbUMT", "70703" },
+                { "txtCantidadUMT", "100" }, { "ddlCOO", "1" }, { "txtWeight", "12" }, { "txtNetWeight", "10" },
+                { "grdTaxes", "update|ItemType=AddDetail&Taxes=[]" } }));
+            Assert.Contains("AddDetail", c.Html);
+            Assert.Equal(250m, System.Convert.ToDecimal(Scalar("SELECT Importe FROM FacturaDetalle WHERE IdFactura = " + id + " AND IdParte = 902 AND CantidadUMC = 100")));
+            Assert.Equal(250m, System.Convert.ToDecimal(Scalar("SELECT Total FROM Factura WHERE IdFactura = " + id)));
         }
     }
 }
