@@ -88,6 +88,11 @@ INSERT IGNORE INTO ST_ExceptionTrack (IdException, Compania, DocumentType, IdDoc
 INSERT IGNORE INTO ST_ExceptionDispute (IdExceptionDispute, IdException, IdCompany, Reason, Requester, RequestDate, Active) VALUES
   (1, 1801, 1, 'El proveedor envió las 100 piezas', 'jperez', '2026-11-30 10:00:00', 1),
   (2, 401, 1, 'Revisión anterior', 'operador', '2026-11-20 09:00:00', 0);
+-- a supplier delay on purchase order 9001 (POR) whose open dispute is reviewed in Pop_DisputeException (&DocType=POR&IdDispute=3)
+INSERT IGNORE INTO ST_ExceptionTrack (IdException, Compania, DocumentType, IdDocument, IdCausa, Critico, Status, Fecha, Observaciones, Login, CreatedBy) VALUES
+  (1802, 1, 'POR', 9001, 1, 1, 'A', '2026-12-01 08:00:00', 'La orden llegó 3 días tarde', 'admin', 'admin');
+INSERT IGNORE INTO ST_ExceptionDispute (IdExceptionDispute, IdException, IdCompany, Reason, Requester, RequestDate, Active) VALUES
+  (3, 1802, 1, 'El retraso fue de la aduana, no del proveedor', 'jperez', '2026-12-02 09:30:00', 1);
 
 -- The company's inbound milestones customised for supplier 9001 (IdMilestoneConfigCustom: the company's milestone),
 -- which Pag_MilestoneManagement offers for that supplier's documents

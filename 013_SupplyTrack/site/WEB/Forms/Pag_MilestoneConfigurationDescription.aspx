@@ -1,6 +1,7 @@
 <%@ Page Language="C#" AutoEventWireup="true" MasterPageFile="~/Masters/MasterDefault.master" Inherits="SupplyTrack.WEB.Forms.Pag_MilestoneConfigurationDescription" %>
 <%-- Pag_MilestoneConfigurationDescription (module 18): the milestones' descriptions for a supplier (inbound) or customer
-     (outbound) picked in the box: each row edited to the supplier's own description or the company's. --%>
+     (outbound) picked in the box: each row edited to the supplier's own description or the company's. The row's Update (the command field's: Mono's grid takes
+     an Update button's CommandArgument as the row's index) applies it; btnApplyItem only carries the milestone's id. --%>
 <%@ Register TagPrefix="uc" TagName="SupplyTrackAutocompleteAdd" Src="~/WEB/UserControls/SupplyTrackAutocompleteAdd.ascx" %>
 <%@ Register TagPrefix="ajax" Namespace="AjaxControlToolkit" Assembly="AjaxControlToolkit" %>
 <asp:Content ID="Content1" ContentPlaceHolderID="ContentPlaceHolder1" runat="server">
@@ -20,7 +21,7 @@
                 <EditItemTemplate><asp:CheckBox ID="chkSameAsCompanyEdit" runat="server" /></EditItemTemplate></asp:TemplateField>
             <asp:TemplateField><ItemTemplate><asp:Label ID="lblDescription" runat="server" /></ItemTemplate>
                 <EditItemTemplate><asp:TextBox ID="txtDescription" runat="server" />
-                    <asp:Button ID="btnApplyItem" runat="server" CommandName="Update" CommandArgument='<%# Eval("IdMilestoneConfig") %>' Text="OK" /></EditItemTemplate></asp:TemplateField>
+                    <asp:Button ID="btnApplyItem" runat="server" CommandArgument='<%# Eval("IdMilestoneConfig") %>' Visible="false" /></EditItemTemplate></asp:TemplateField>
             <asp:CommandField ShowEditButton="true" />
         </Columns>
     </asp:GridView>
