@@ -154,3 +154,45 @@ CREATE TABLE IF NOT EXISTS ST_MilestoneConfigCause (
 );
 INSERT IGNORE INTO ST_MilestoneConfigCause (IdMilestoneConfigCause, IdMilestoneConfig, IdCausa, IdCauseFactor, DefaultCause) VALUES
   (1, 2, 1, NULL, 1), (2, 2, 2, NULL, 0);
+
+-- The authorised tariff items of the company under rule 8 (FraccionAutorizada: Pag_CatalogoRegla8va of module 20 lists
+-- them) with the quantity, dollar value and date at which Pop_NotificacionRegla8va (?IdFraccionAutorizada=N) has the
+-- user told; the right 1581 (module 20) opens it
+CREATE TABLE IF NOT EXISTS ST_FraccionAutorizada (
+  IdFraccionAutorizada INT AUTO_INCREMENT PRIMARY KEY,
+  IdCompania INT NOT NULL,
+  NumeroAutorizacion VARCHAR(50) NOT NULL,
+  IdCountry INT NOT NULL DEFAULT 193,
+  IdFraccion INT NOT NULL DEFAULT -1,
+  HTSCode VARCHAR(20) NOT NULL,
+  Descripcion VARCHAR(500) NULL,
+  Cantidad DECIMAL(18,4) NOT NULL DEFAULT 0,
+  IdUMC INT NOT NULL DEFAULT -1,
+  CUM VARCHAR(20) NULL,
+  ValorDolaresFactura DECIMAL(18,4) NOT NULL DEFAULT 0,
+  FechaInicio DATETIME NULL,
+  FechaFin DATETIME NULL,
+  CantidadNotificacion DECIMAL(18,4) NULL,
+  ValorDolaresNotificacion DECIMAL(18,4) NULL,
+  FechaNotificacion DATETIME NULL,
+  Activo TINYINT(1) NOT NULL DEFAULT 1
+);
+INSERT IGNORE INTO ST_FraccionAutorizada (IdFraccionAutorizada, IdCompania, NumeroAutorizacion, HTSCode, Descripcion, Cantidad,
+    CUM, ValorDolaresFactura, FechaInicio, FechaFin, CantidadNotificacion, ValorDolaresNotificacion, FechaNotificacion, Activo) VALUES
+  (1801, 1, 'R8-2026-0001', '98020019', 'Partes para arneses automotrices', 50000, 'KG', 250000, '2026-01-01', '2026-12-31', 45000, NULL, NULL, 1),
+  (1802, 1, 'R8-2026-0002', '98020007', 'Insumos para fabricación de plásticos', 12000, 'PZA', 80000, '2026-03-01', '2027-02-28', NULL, 70000, '2027-01-31', 0);
+
+-- The quote lines of a supplier that a part bought from it may use at a premium (Pop_ExcepcionesPremium, opened from
+-- PartesProveedor with ?IdSupplier=N&IdParte=N): part 901 from supplier 9101, two lines of its quote 9102, one of them
+-- already a premium exception
+CREATE TABLE IF NOT EXISTS ST_PremiumExceptionPxS (
+  IdPartxSupplier INT NOT NULL,
+  IdQuoteDetail INT NOT NULL,
+  PRIMARY KEY (IdPartxSupplier, IdQuoteDetail)
+);
+INSERT IGNORE INTO GT_PartesProveedor (IdParteProveedor, IdParte, IdEntidad, NumeroParteProveedor, Tipo, Activo) VALUES
+  (1801, 901, 9101, 'LGB-901', 'P', 1);
+INSERT IGNORE INTO ST_ServiceQuoteDetail (IdQuoteDetail, IdQuote, Item, IdService, IdOrigin, IdDestination, Quantity, Cost, Premium, TransitTime) VALUES
+  (1801, 9102, 1, 1101, 1501, 1502, 1, 3500, 500, 24),
+  (1802, 9102, 2, 1102, 1503, 1502, 1, 1800, 0, 48);
+INSERT IGNORE INTO ST_PremiumExceptionPxS (IdPartxSupplier, IdQuoteDetail) VALUES (1801, 1801);

@@ -10,46 +10,46 @@
     <asp:Label ID="lblServiceValue" runat="server" />
     <asp:Label ID="lblAnexo" runat="server" />
     <asp:UpdatePanel ID="updFilds" runat="server"><ContentTemplate></ContentTemplate></asp:UpdatePanel>
-    <uc:SupplyTrackSearchEntity ID="STSupplier" runat="server" />
-    <uc:SupplyTrackSearchQuote ID="STQuote" runat="server" />
+    <uc:SupplyTrackSearchEntity ID="STSupplier" runat="server" OnValidated="STSupplierValidated_Control" OnCleared="STSupplierCleared_Control" />
+    <uc:SupplyTrackSearchQuote ID="STQuote" runat="server" OnValidated="STQuoteValidated_Control" OnCleared="STQuoteCleared_Control" />
     <table id="tablemiss" runat="server"><tr><td></td></tr></table>
     <asp:Button ID="btnSearch" runat="server" OnClick="btnSearch_Click" />
     <asp:GridView ID="grdAddPremiumException" runat="server" AutoGenerateColumns="false" OnRowDataBound="grdAddPremiumException_RowDataBound">
         <Columns>
             <asp:TemplateField><ItemTemplate><asp:Label ID="lblIdQuoteDetail" runat="server" Text='<%# Eval("IdQuoteDetail") %>' /></ItemTemplate></asp:TemplateField>
+            <asp:BoundField DataField="QuoteNumber" />
+            <asp:BoundField DataField="Item" />
+            <asp:BoundField DataField="Proveedor" />
+            <asp:BoundField DataField="Service" />
+            <asp:BoundField DataField="Origin" />
+            <asp:BoundField DataField="Destination" />
             <asp:TemplateField><ItemTemplate></ItemTemplate></asp:TemplateField>
             <asp:TemplateField><ItemTemplate></ItemTemplate></asp:TemplateField>
             <asp:TemplateField><ItemTemplate></ItemTemplate></asp:TemplateField>
+            <asp:BoundField DataField="TransitTime" />
             <asp:TemplateField><ItemTemplate></ItemTemplate></asp:TemplateField>
             <asp:TemplateField><ItemTemplate></ItemTemplate></asp:TemplateField>
             <asp:TemplateField><ItemTemplate></ItemTemplate></asp:TemplateField>
-            <asp:TemplateField><ItemTemplate></ItemTemplate></asp:TemplateField>
-            <asp:TemplateField><ItemTemplate></ItemTemplate></asp:TemplateField>
-            <asp:TemplateField><ItemTemplate></ItemTemplate></asp:TemplateField>
-            <asp:TemplateField><ItemTemplate></ItemTemplate></asp:TemplateField>
-            <asp:TemplateField><ItemTemplate></ItemTemplate></asp:TemplateField>
-            <asp:TemplateField><ItemTemplate></ItemTemplate></asp:TemplateField>
-            <asp:TemplateField><ItemTemplate></ItemTemplate></asp:TemplateField>
-            <asp:TemplateField><ItemTemplate></ItemTemplate></asp:TemplateField>
+            <asp:BoundField DataField="Cost" />
             <asp:TemplateField><ItemTemplate></ItemTemplate></asp:TemplateField>
             <asp:TemplateField><ItemTemplate><asp:CheckBox ID="chkSelect" runat="server" /></ItemTemplate></asp:TemplateField>
         </Columns>
     </asp:GridView>
-    <asp:Button ID="btnApply" runat="server" Onclicked="btnApply_clicked" />
+    <asp:Button ID="btnApply" runat="server" OnClick="btnApply_clicked" />
     <asp:GridView ID="grdQuoteDetail" runat="server" AutoGenerateColumns="false" OnSelectedIndexChanged="grdQuoteDetail_SelectedIndexChanged" OnRowDataBound="RowDataBounded">
         <Columns>
             <asp:TemplateField><ItemTemplate><asp:Label ID="lblIdQuoteDetail" runat="server" Text='<%# Eval("IdQuoteDetail") %>' /></ItemTemplate></asp:TemplateField>
             <asp:TemplateField><ItemTemplate></ItemTemplate></asp:TemplateField>
+            <asp:BoundField DataField="QuoteNumber" />
+            <asp:BoundField DataField="Item" />
+            <asp:BoundField DataField="Proveedor" />
+            <asp:BoundField DataField="Service" />
+            <asp:BoundField DataField="Origin" />
+            <asp:BoundField DataField="Destination" />
             <asp:TemplateField><ItemTemplate></ItemTemplate></asp:TemplateField>
             <asp:TemplateField><ItemTemplate></ItemTemplate></asp:TemplateField>
             <asp:TemplateField><ItemTemplate></ItemTemplate></asp:TemplateField>
-            <asp:TemplateField><ItemTemplate></ItemTemplate></asp:TemplateField>
-            <asp:TemplateField><ItemTemplate></ItemTemplate></asp:TemplateField>
-            <asp:TemplateField><ItemTemplate></ItemTemplate></asp:TemplateField>
-            <asp:TemplateField><ItemTemplate></ItemTemplate></asp:TemplateField>
-            <asp:TemplateField><ItemTemplate></ItemTemplate></asp:TemplateField>
-            <asp:TemplateField><ItemTemplate></ItemTemplate></asp:TemplateField>
-            <asp:TemplateField><ItemTemplate></ItemTemplate></asp:TemplateField>
+            <asp:BoundField DataField="TransitTime" />
             <asp:TemplateField><ItemTemplate></ItemTemplate></asp:TemplateField>
             <asp:TemplateField><ItemTemplate></ItemTemplate></asp:TemplateField>
             <asp:TemplateField><ItemTemplate></ItemTemplate></asp:TemplateField>
