@@ -97,9 +97,9 @@ INSERT IGNORE INTO ST_ExceptionDispute (IdExceptionDispute, IdException, IdCompa
 -- The company's inbound milestones customised for supplier 9001 (IdMilestoneConfigCustom: the company's milestone),
 -- which Pag_MilestoneManagement offers for that supplier's documents
 INSERT IGNORE INTO ST_MilestoneConfig (IdMilestoneConfig, IdCompany, IdSupplierCustomer, IdMilestoneConfigCustom, Code, Descripcion,
-    Description, IdMilestoneStatus, Consecutive, IsBase, Exception, Enabled, Inbound, Active) VALUES
-  (1801, 1, 9001, 1, 'ARR', 'Arribo a puerto', 'Port arrival', 1, 1, 1, 0, 1, 1, 1),
-  (1802, 1, 9001, 3, 'DLV', 'Entrega final', 'Final delivery', 2, 3, 1, 0, 1, 1, 1);
+    Description, IdMilestoneStatus, IdDocumentType, Consecutive, IsBase, Exception, Enabled, Inbound, Active) VALUES
+  (1801, 1, 9001, 1, 'ARR', 'Arribo a puerto', 'Port arrival', 1, 1, 1, 1, 0, 1, 1, 1),
+  (1802, 1, 9001, 3, 'DLV', 'Entrega final', 'Final delivery', 2, 1, 3, 1, 0, 1, 1, 1);
 
 -- The milestones of documents (by their ST_DocumentReference row and the configuration they fulfil), and the
 -- milestones programmed after another one (source -> target, hours after it)
