@@ -196,3 +196,13 @@ INSERT IGNORE INTO ST_ServiceQuoteDetail (IdQuoteDetail, IdQuote, Item, IdServic
   (1801, 9102, 1, 1101, 1501, 1502, 1, 3500, 500, 24),
   (1802, 9102, 2, 1102, 1503, 1502, 1, 1800, 0, 48);
 INSERT IGNORE INTO ST_PremiumExceptionPxS (IdPartxSupplier, IdQuoteDetail) VALUES (1801, 1801);
+
+-- A milestone's confirmation asked of the supplier for a document (Pag_MilestoneManagement's "send approvals"): the
+-- columns the confirmations carry beside the shared table's three (schema.sql)
+ALTER TABLE ST_MilestoneConfirmation ADD COLUMN IF NOT EXISTS GuidMilestoneConfirmation VARCHAR(36) NULL;
+ALTER TABLE ST_MilestoneConfirmation ADD COLUMN IF NOT EXISTS Status VARCHAR(20) NOT NULL DEFAULT 'Pending';
+ALTER TABLE ST_MilestoneConfirmation ADD COLUMN IF NOT EXISTS IdCause INT NULL;
+ALTER TABLE ST_MilestoneConfirmation ADD COLUMN IF NOT EXISTS CreatedDate DATETIME NULL;
+ALTER TABLE ST_MilestoneConfirmation ADD COLUMN IF NOT EXISTS Active TINYINT(1) NOT NULL DEFAULT 1;
+ALTER TABLE ST_MilestoneConfirmation ADD COLUMN IF NOT EXISTS IdSourceMilestone INT NULL;
+ALTER TABLE ST_MilestoneConfirmation ADD COLUMN IF NOT EXISTS LastReminderDate DATETIME NULL;
