@@ -17,7 +17,7 @@ namespace SupplyTrack.Objects
         public bool Thursday { get; set; }
         public bool Tuesday { get; set; }
         public bool Wednesday { get; set; }
-        public IList<SupplyTrack.Objects.WorkScheduleHoliday> WorkScheduleHolidays { get; set; }
+        public IList<SupplyTrack.Objects.WorkScheduleHoliday> WorkScheduleHolidays { get; set; } = new List<SupplyTrack.Objects.WorkScheduleHoliday>();
         public int Year { get; set; }
     }
 }
