@@ -88,13 +88,18 @@ INSERT IGNORE INTO ST_ExceptionTrack (IdException, Compania, DocumentType, IdDoc
 INSERT IGNORE INTO ST_ExceptionDispute (IdExceptionDispute, IdException, IdCompany, Reason, Requester, RequestDate, Active) VALUES
   (1, 1801, 1, 'El proveedor envió las 100 piezas', 'jperez', '2026-11-30 10:00:00', 1),
   (2, 401, 1, 'Revisión anterior', 'operador', '2026-11-20 09:00:00', 0);
+-- a supplier delay on purchase order 9001 (POR) whose open dispute is reviewed in Pop_DisputeException (&DocType=POR&IdDispute=3)
+INSERT IGNORE INTO ST_ExceptionTrack (IdException, Compania, DocumentType, IdDocument, IdCausa, Critico, Status, Fecha, Observaciones, Login, CreatedBy) VALUES
+  (1802, 1, 'POR', 9001, 1, 1, 'A', '2026-12-01 08:00:00', 'La orden llegó 3 días tarde', 'admin', 'admin');
+INSERT IGNORE INTO ST_ExceptionDispute (IdExceptionDispute, IdException, IdCompany, Reason, Requester, RequestDate, Active) VALUES
+  (3, 1802, 1, 'El retraso fue de la aduana, no del proveedor', 'jperez', '2026-12-02 09:30:00', 1);
 
 -- The company's inbound milestones customised for supplier 9001 (IdMilestoneConfigCustom: the company's milestone),
 -- which Pag_MilestoneManagement offers for that supplier's documents
 INSERT IGNORE INTO ST_MilestoneConfig (IdMilestoneConfig, IdCompany, IdSupplierCustomer, IdMilestoneConfigCustom, Code, Descripcion,
-    Description, IdMilestoneStatus, Consecutive, IsBase, Exception, Enabled, Inbound, Active) VALUES
-  (1801, 1, 9001, 1, 'ARR', 'Arribo a puerto', 'Port arrival', 1, 1, 1, 0, 1, 1, 1),
-  (1802, 1, 9001, 3, 'DLV', 'Entrega final', 'Final delivery', 2, 3, 1, 0, 1, 1, 1);
+    Description, IdMilestoneStatus, IdDocumentType, Consecutive, IsBase, Exception, Enabled, Inbound, Active) VALUES
+  (1801, 1, 9001, 1, 'ARR', 'Arribo a puerto', 'Port arrival', 1, 1, 1, 1, 0, 1, 1, 1),
+  (1802, 1, 9001, 3, 'DLV', 'Entrega final', 'Final delivery', 2, 1, 3, 1, 0, 1, 1, 1);
 
 -- The milestones of documents (by their ST_DocumentReference row and the configuration they fulfil), and the
 -- milestones programmed after another one (source -> target, hours after it)
@@ -149,3 +154,55 @@ CREATE TABLE IF NOT EXISTS ST_MilestoneConfigCause (
 );
 INSERT IGNORE INTO ST_MilestoneConfigCause (IdMilestoneConfigCause, IdMilestoneConfig, IdCausa, IdCauseFactor, DefaultCause) VALUES
   (1, 2, 1, NULL, 1), (2, 2, 2, NULL, 0);
+
+-- The authorised tariff items of the company under rule 8 (FraccionAutorizada: Pag_CatalogoRegla8va of module 20 lists
+-- them) with the quantity, dollar value and date at which Pop_NotificacionRegla8va (?IdFraccionAutorizada=N) has the
+-- user told; the right 1581 (module 20) opens it
+CREATE TABLE IF NOT EXISTS ST_FraccionAutorizada (
+  IdFraccionAutorizada INT AUTO_INCREMENT PRIMARY KEY,
+  IdCompania INT NOT NULL,
+  NumeroAutorizacion VARCHAR(50) NOT NULL,
+  IdCountry INT NOT NULL DEFAULT 193,
+  IdFraccion INT NOT NULL DEFAULT -1,
+  HTSCode VARCHAR(20) NOT NULL,
+  Descripcion VARCHAR(500) NULL,
+  Cantidad DECIMAL(18,4) NOT NULL DEFAULT 0,
+  IdUMC INT NOT NULL DEFAULT -1,
+  CUM VARCHAR(20) NULL,
+  ValorDolaresFactura DECIMAL(18,4) NOT NULL DEFAULT 0,
+  FechaInicio DATETIME NULL,
+  FechaFin DATETIME NULL,
+  CantidadNotificacion DECIMAL(18,4) NULL,
+  ValorDolaresNotificacion DECIMAL(18,4) NULL,
+  FechaNotificacion DATETIME NULL,
+  Activo TINYINT(1) NOT NULL DEFAULT 1
+);
+INSERT IGNORE INTO ST_FraccionAutorizada (IdFraccionAutorizada, IdCompania, NumeroAutorizacion, HTSCode, Descripcion, Cantidad,
+    CUM, ValorDolaresFactura, FechaInicio, FechaFin, CantidadNotificacion, ValorDolaresNotificacion, FechaNotificacion, Activo) VALUES
+  (1801, 1, 'R8-2026-0001', '98020019', 'Partes para arneses automotrices', 50000, 'KG', 250000, '2026-01-01', '2026-12-31', 45000, NULL, NULL, 1),
+  (1802, 1, 'R8-2026-0002', '98020007', 'Insumos para fabricación de plásticos', 12000, 'PZA', 80000, '2026-03-01', '2027-02-28', NULL, 70000, '2027-01-31', 0);
+
+-- The quote lines of a supplier that a part bought from it may use at a premium (Pop_ExcepcionesPremium, opened from
+-- PartesProveedor with ?IdSupplier=N&IdParte=N): part 901 from supplier 9101, two lines of its quote 9102, one of them
+-- already a premium exception
+CREATE TABLE IF NOT EXISTS ST_PremiumExceptionPxS (
+  IdPartxSupplier INT NOT NULL,
+  IdQuoteDetail INT NOT NULL,
+  PRIMARY KEY (IdPartxSupplier, IdQuoteDetail)
+);
+INSERT IGNORE INTO GT_PartesProveedor (IdParteProveedor, IdParte, IdEntidad, NumeroParteProveedor, Tipo, Activo) VALUES
+  (1801, 901, 9101, 'LGB-901', 'P', 1);
+INSERT IGNORE INTO ST_ServiceQuoteDetail (IdQuoteDetail, IdQuote, Item, IdService, IdOrigin, IdDestination, Quantity, Cost, Premium, TransitTime) VALUES
+  (1801, 9102, 1, 1101, 1501, 1502, 1, 3500, 500, 24),
+  (1802, 9102, 2, 1102, 1503, 1502, 1, 1800, 0, 48);
+INSERT IGNORE INTO ST_PremiumExceptionPxS (IdPartxSupplier, IdQuoteDetail) VALUES (1801, 1801);
+
+-- A milestone's confirmation asked of the supplier for a document (Pag_MilestoneManagement's "send approvals"): the
+-- columns the confirmations carry beside the shared table's three (schema.sql)
+ALTER TABLE ST_MilestoneConfirmation ADD COLUMN IF NOT EXISTS GuidMilestoneConfirmation VARCHAR(36) NULL;
+ALTER TABLE ST_MilestoneConfirmation ADD COLUMN IF NOT EXISTS Status VARCHAR(20) NOT NULL DEFAULT 'Pending';
+ALTER TABLE ST_MilestoneConfirmation ADD COLUMN IF NOT EXISTS IdCause INT NULL;
+ALTER TABLE ST_MilestoneConfirmation ADD COLUMN IF NOT EXISTS CreatedDate DATETIME NULL;
+ALTER TABLE ST_MilestoneConfirmation ADD COLUMN IF NOT EXISTS Active TINYINT(1) NOT NULL DEFAULT 1;
+ALTER TABLE ST_MilestoneConfirmation ADD COLUMN IF NOT EXISTS IdSourceMilestone INT NULL;
+ALTER TABLE ST_MilestoneConfirmation ADD COLUMN IF NOT EXISTS LastReminderDate DATETIME NULL;
