@@ -12,4 +12,36 @@
     <asp:CheckBoxList ID="chkParts" runat="server" />
     <asp:Label ID="lblCount" runat="server" />
     <asp:Button ID="btnDownloadLayout" runat="server" OnClick="btnDownloadLayout_OnClick" />
+    <script type="text/javascript">
+        // The calls the code-behind wires (LoadParts on each line, SavePart on each part's box) to its page methods.
+        function pageMethod(name, param, done) {
+            var x = new XMLHttpRequest();
+            x.open('POST', location.pathname + '/' + name, true);
+            x.setRequestHeader('Content-Type', 'application/json; charset=utf-8');
+            x.onload = function () { if (done) done(JSON.parse(x.responseText).d); };
+            x.send(JSON.stringify({ param: JSON.stringify(param) }));
+        }
+        function selectedLine() { return parseInt(document.getElementById('<%= lstProductionLine.ClientID %>').value, 10); }
+        function partBoxes() { return document.getElementById('<%= chkParts.ClientID %>').getElementsByTagName('input'); }
+        function showCount() {
+            pageMethod('PartCountWS', selectedLine(), function (n) {
+                var l = document.getElementById('<%= lblCount.ClientID %>'); l.innerHTML = l.innerHTML.replace(/\d+/, n);
+            });
+        }
+        function LoadParts() {
+            if (isNaN(selectedLine())) return;
+            pageMethod('LoadPartWS', selectedLine(), function (ids) {
+                var b = partBoxes();
+                for (var i = 0; i < b.length; i++) b[i].checked = !!ids && ids.indexOf(parseInt(b[i].value, 10)) >= 0;
+                showCount();
+            });
+        }
+        function SavePart(box) {
+            var b = box.value == '-1' ? Array.prototype.slice.call(partBoxes(), 1) : [box];
+            for (var i = 0; i < b.length; i++) {
+                b[i].checked = box.checked;
+                pageMethod(box.checked ? 'SavePartWS' : 'DeletePartWS', [selectedLine(), parseInt(b[i].value, 10)], showCount);
+            }
+        }
+    </script>
 </asp:Content>
