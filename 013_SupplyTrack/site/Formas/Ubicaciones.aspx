@@ -98,7 +98,7 @@
             <asp:BoundColumn />
             <asp:BoundColumn />
             <asp:BoundColumn />
-            <asp:HyperLinkColumn />
+            <asp:HyperLinkColumn DataNavigateUrlField="IdUbicacion" DataNavigateUrlFormatString="UbicacionesAlmacenamientoXUbicacion.aspx?IdUbicacion={0}" DataTextField="NumeroUbicacion" Target="_blank" />
             <asp:HyperLinkColumn />
             <asp:BoundColumn />
             <asp:BoundColumn />
