@@ -2221,16 +2221,6 @@ ALTER TABLE FacturaDetalle ADD COLUMN IF NOT EXISTS NetWeight DECIMAL(18,4) NOT 
 ALTER TABLE FacturaDetalle ADD COLUMN IF NOT EXISTS Descripcion VARCHAR(250) NULL;
 ALTER TABLE FacturaDetalle ADD COLUMN IF NOT EXISTS DescripcionEN VARCHAR(250) NULL;
 ALTER TABLE FacturaDetalle ADD COLUMN IF NOT EXISTS IdFraccion INT NULL;
--- Currency factors against the dollar in a period (FactorMonedaDAL; module 10's invoices read the current one)
-CREATE TABLE IF NOT EXISTS ST_FactorMoneda (
-  IdFactorMoneda INT NOT NULL AUTO_INCREMENT PRIMARY KEY,
-  IdMoneda INT NOT NULL,                 -- CatCurrency
-  Factor DECIMAL(18,6) NOT NULL,
-  FechaInicial DATETIME NULL,
-  FechaFinal DATETIME NULL
-);
-INSERT IGNORE INTO ST_FactorMoneda (IdFactorMoneda, IdMoneda, Factor, FechaInicial) VALUES
-  (1, 1, 0.054054, '2026-01-01'), (2, 2, 1, '2026-01-01');
 -- Module 10: an invoice's amounts (FacturaCompraBLL.CalculateInvoice) and its service lines (FacturaDetalleServicioDAL)
 ALTER TABLE Factura ADD COLUMN IF NOT EXISTS ValorMateriales DECIMAL(18,4) NOT NULL DEFAULT 0;
 ALTER TABLE Factura ADD COLUMN IF NOT EXISTS ValorServicios DECIMAL(18,4) NOT NULL DEFAULT 0;

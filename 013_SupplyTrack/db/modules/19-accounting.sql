@@ -146,11 +146,13 @@ INSERT IGNORE INTO ST_CuentasBancarias (IdCuenta, IdEntidad, IdBanco, Sucursal, 
    1, 1921, 1931, '81 8100 0000', 'cuentas@supplytrack.mx', 1, 'admin', 1901, 50000, 1, '002', '00201'),
   (1902, 1, 1912, 'San Pedro', '9876543210', '021000021', 'BCMRMXMM', 'Jorge Treviño', 'Calzada del Valle 200, San Pedro',
    1, 1921, 1931, '81 8200 0000', 'dolares@supplytrack.mx', 1, 'admin', 1902, 10000, 15, '012', '01201');
--- The countries of the currencies and two factors of the dollar
+-- The countries of the currencies, two factors of the dollar and one of the peso (the invoices' current factor: the
+-- last one begun, ST_ConsultarFactorMoneda and SelectExchangeFM)
 INSERT IGNORE INTO GT_RelacionCatalogos (IdCatalogoP, IdCatalogoH) VALUES (1901, 1), (1902, 2);
 INSERT IGNORE INTO GT_FactorMoneda (IdFactorMoneda, IdMoneda, Factor, FechaInicial, FechaFinal) VALUES
   (1901, 1902, 1.000000, '2026-01-01', '2026-01-31'),
-  (1902, 1902, 1.000000, '2026-02-01', '2026-02-28');
+  (1902, 1902, 1.000000, '2026-02-01', '2026-02-28'),
+  (1903, 1901, 0.054054, '2026-01-01', '2026-02-28');
 -- The accounts of the imports of patent 3901 (the seeded pedimentos 901 and 902) and of patent 3420's
 INSERT IGNORE INTO ST_GLBatchJournalConfiguration (IdRow, Patente, TipoOperacion, Company, PayingCompany, CurrencyCode, Vendor,
   DocumentType, GLAccount1, DebitCredit1, ItemText, GLAccount2, DebitCredit2, TaxCode, CostCenter, VatTaxCode, DebitCredit3, SalesTaxCode) VALUES
@@ -409,6 +411,15 @@ END //
 CREATE OR REPLACE PROCEDURE GT_EliminarFactorMoneda(IN idFactorMoneda INT)
 BEGIN
   DELETE FROM GT_FactorMoneda WHERE GT_FactorMoneda.IdFactorMoneda = idFactorMoneda;
+END //
+
+-- clsFacturas.ConsultarFactorMoneda (the invoices of OldFacturas, module 10): the factor typed in FactorMoneda for the
+-- currency (GT_CATALOGOS domain 2) in force on the invoice's date (yyyyMMdd; today when none): the last one begun by then
+CREATE OR REPLACE PROCEDURE ST_ConsultarFactorMoneda(IN idMoneda INT, IN fecha VARCHAR(8))
+BEGIN
+  SELECT f.Factor FROM GT_FactorMoneda f
+  WHERE f.IdMoneda = idMoneda AND f.FechaInicial <= COALESCE(CAST(NULLIF(fecha, '') AS DATE), CURDATE())
+  ORDER BY f.FechaInicial DESC LIMIT 1;
 END //
 DELIMITER ;
 
