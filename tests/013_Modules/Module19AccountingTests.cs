@@ -1,7 +1,8 @@
 // Module 19 (landed cost, accounting, banking and currencies) through the running site: a bank account typed into
 // CuentasBancarias is stored and listed, and a customs broker's patent authorized on it in its Autorizaciones popup is
 // stored and shown; an account number the company already has gets the page's own message; an exchange rate typed into
-// TipoCambio is stored, and one whose dates overlap it is refused with the page's message; the landed cost of the seeded
+// TipoCambio is stored, and one whose dates overlap it is refused with the page's message; a currency factor typed into
+// FactorMoneda is the one a pedimento's decrementables take for the currency; the landed cost of the seeded
 // purchase invoice AN-1911 (its value and its share of its pedimento's charges) is shown by document and by part; the
 // seeded February statement of account 9876543210 is reported by month and its payment of pedimento 6000902 matches the
 // pedimento's contributions.
@@ -86,6 +87,29 @@ namespace SupplyTrack.Tests.Modules
                 { "txtFechaFinal", "04/15/" + year }, { "txtTipoCambio", "17.40" }, { "btnAplicar", "x" } });
             Assert.Matches("ValidationSummary\"[^>]*>\\s*<ul><li>[^<]+</li>", c.Html);
             Assert.Equal(1L, Convert.ToInt64(Scalar("SELECT COUNT(*) FROM TipoCambio WHERE IdMonedaOrigen = 1902 AND YEAR(FechaInicial) = " + year)));
+        }
+
+        [Fact]
+        public void ACurrencyFactorTypedInFactorMonedaIsTheOneTheInvoicesRead()
+        {
+            string today = DateTime.Today.ToString("MM/dd/yyyy", System.Globalization.CultureInfo.InvariantCulture);
+            var c = new SiteClient(site);
+            c.Get("/Formas/FactorMoneda.aspx");
+            c.Post(new Dictionary<string, string> { { "cboMoneda", "1902" }, { "txtFactor", "1.0123" }, { "txtFechaInicial", today },
+                { "txtFechaFinal", today }, { "btnAplicar", "x" } });
+            object id = Scalar("SELECT IdFactorMoneda FROM GT_FactorMoneda WHERE IdMoneda = 1902 AND Factor = 1.0123 AND FechaInicial = CURDATE()");
+            Assert.NotNull(id);
+            try
+            {
+                // the dollar of the invoices' currencies (CatCurrency 2) takes it in the decrementables of a pedimento
+                c.Get("/Formas/Decrementables.aspx?IdPrepedimento=604");
+                c.Post(new Dictionary<string, string> { { "cmbCurrency", "2" } }, "cmbCurrency");
+                Assert.Matches("value=\"1.012300\" name=\"txtCurrencyConversion\"", c.Html);
+            }
+            finally
+            {
+                Scalar("DELETE FROM GT_FactorMoneda WHERE IdFactorMoneda = " + id);
+            }
         }
 
         [Fact]

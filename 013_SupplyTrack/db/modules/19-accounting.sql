@@ -688,6 +688,25 @@ INSERT IGNORE INTO GT_IncrementablesXPrepedimento (Id, IdPrepedimento, Increment
   (1901, 902, 'F', 'Flete Laredo - Monterrey', 'TB-1901', '2026-02-05', 350.00, 1902, 1),
   (1902, 902, 'S', 'Seguro de la carga', 'SA-1902', '2026-02-05', 40.00, 1902, 1);
 
+-- Decrementables of a pedimento (Decrementables, opened from the Prepedimento page; DecrementablesDAL): one row a pedimento,
+-- in a currency of CatCurrency with the factor the page gives it (SelectExchangeFM)
+CREATE TABLE IF NOT EXISTS GT_DecrementablesXPrepedimento (
+  IdDecrementablesXPrepedimento INT AUTO_INCREMENT PRIMARY KEY,
+  IdPrepedimento INT NOT NULL,
+  DecrementablesXFletes DECIMAL(18,4) NULL,
+  DecrementablesXSeguros DECIMAL(18,4) NULL,
+  DecrementablesXCarga DECIMAL(18,4) NULL,
+  DecrementablesXDescarga DECIMAL(18,4) NULL,
+  OtrosDecrementables DECIMAL(18,4) NULL,
+  Fecha DATETIME NULL,
+  IdMoneda INT NULL,                     -- CatCurrency
+  FactorMoneda DOUBLE NOT NULL DEFAULT 0
+);
+INSERT IGNORE INTO GT_DecrementablesXPrepedimento (IdDecrementablesXPrepedimento, IdPrepedimento, DecrementablesXFletes,
+  DecrementablesXSeguros, DecrementablesXCarga, DecrementablesXDescarga, OtrosDecrementables, Fecha, IdMoneda, FactorMoneda) VALUES
+  (1901, 901, 120.00, 15.00, NULL, 30.00, NULL, '2026-01-10', 2, 1),
+  (1902, 902, 80.00, NULL, 25.00, NULL, 10.00, '2026-02-05', 2, 1);
+
 DELIMITER //
 -- clsPrepedimento.ConsultarIncrementablesXPrepedimento
 CREATE OR REPLACE PROCEDURE GT_ConsultarIncrementablesXPrepedimento(IN idPrepedimento INT, IN culture VARCHAR(10))

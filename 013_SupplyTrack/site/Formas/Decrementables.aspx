@@ -22,29 +22,29 @@
     <asp:RegularExpressionValidator ID="regDecrementablesXFletes" runat="server" ControlToValidate="txtDecrementablesXFletes" ValidationExpression=".*" Text="*" />
     <asp:Label ID="lblDecrementablesXSeguros" runat="server" />
     <asp:TextBox ID="txtDecrementablesXSeguros" runat="server" />
-    <asp:RegularExpressionValidator ID="RegularExpressionValidator1" runat="server" ControlToValidate="txtCurrencyConversion" ValidationExpression=".*" Text="*" />
+    <asp:RegularExpressionValidator ID="RegularExpressionValidator1" runat="server" ControlToValidate="txtDecrementablesXSeguros" ValidationExpression=".*" Text="*" />
     <asp:Label ID="lblDecrementablesXCarga" runat="server" />
     <asp:TextBox ID="txtDecrementablesXCarga" runat="server" />
-    <asp:RegularExpressionValidator ID="RegularExpressionValidator2" runat="server" ControlToValidate="txtCurrencyConversion" ValidationExpression=".*" Text="*" />
+    <asp:RegularExpressionValidator ID="RegularExpressionValidator2" runat="server" ControlToValidate="txtDecrementablesXCarga" ValidationExpression=".*" Text="*" />
     <asp:Label ID="lblDecrementablesXDescarga" runat="server" />
     <asp:TextBox ID="txtDecrementablesXDescarga" runat="server" />
-    <asp:RegularExpressionValidator ID="RegularExpressionValidator3" runat="server" ControlToValidate="txtCurrencyConversion" ValidationExpression=".*" Text="*" />
+    <asp:RegularExpressionValidator ID="RegularExpressionValidator3" runat="server" ControlToValidate="txtDecrementablesXDescarga" ValidationExpression=".*" Text="*" />
     <asp:Label ID="lblOtrosDecrementables" runat="server" />
     <asp:TextBox ID="txtOtrosDecrementables" runat="server" />
-    <asp:RegularExpressionValidator ID="RegularExpressionValidator4" runat="server" ControlToValidate="txtCurrencyConversion" ValidationExpression=".*" Text="*" />
+    <asp:RegularExpressionValidator ID="RegularExpressionValidator4" runat="server" ControlToValidate="txtOtrosDecrementables" ValidationExpression=".*" Text="*" />
     <asp:Label ID="lblInvoiceDate" runat="server" />
     <asp:TextBox ID="txtDate" runat="server" />
     <dramcale:Calendar ID="calDate" runat="server" DatePickerMode="true" TextBoxId="txtDate" />
     <ajax:MaskedEditExtender ID="meeDate" runat="server" TargetControlID="txtDate" Mask="99/99/9999" MaskType="Date" />
-    <asp:RequiredFieldValidator ID="reqFecha" runat="server" ControlToValidate="txtOtrosDecrementables" Text="*" />
-    <asp:CompareValidator ID="compFecha" runat="server" ControlToValidate="txtOtrosDecrementables" Operator="DataTypeCheck" Type="String" Text="*" />
+    <asp:RequiredFieldValidator ID="reqFecha" runat="server" ControlToValidate="txtDate" Text="*" />
+    <asp:CompareValidator ID="compFecha" runat="server" ControlToValidate="txtDate" Operator="DataTypeCheck" Type="Date" Text="*" />
     <asp:Label ID="lblCurrency" runat="server" />
-    <webc:DropDownListEx ID="cmbCurrency" runat="server" OnSelectedIndexChanged="cmbCurrency_SelectedIndexChanged" />
-    <asp:CompareValidator ID="compMoneda" runat="server" ControlToValidate="txtDecrementablesXDescarga" Operator="DataTypeCheck" Type="String" Text="*" />
+    <webc:DropDownListEx ID="cmbCurrency" runat="server" AutoPostBack="true" OnSelectedIndexChanged="cmbCurrency_SelectedIndexChanged" />
+    <asp:CompareValidator ID="compMoneda" runat="server" ControlToValidate="cmbCurrency" Operator="NotEqual" ValueToCompare="-1" Text="*" />
     <asp:Label ID="lblCurrencyConversion" runat="server" />
     <asp:TextBox ID="txtCurrencyConversion" runat="server" />
     <asp:RequiredFieldValidator ID="reqFactorMoneda" runat="server" ControlToValidate="txtCurrencyConversion" Text="*" />
-    <asp:CompareValidator ID="compFactorMoneda" runat="server" ControlToValidate="txtDecrementablesXCarga" Operator="DataTypeCheck" Type="String" Text="*" />
+    <asp:CompareValidator ID="compFactorMoneda" runat="server" ControlToValidate="txtCurrencyConversion" Operator="DataTypeCheck" Type="Double" Text="*" />
     <asp:Button ID="btnApply" runat="server" OnClick="btnApply_OnClick" />
     <asp:Button ID="btnDelete" runat="server" CausesValidation="false" OnClick="btnDelete_OnClick" />
     <asp:UpdatePanel ID="UpdatePanel1" runat="server" UpdateMode="Conditional"><ContentTemplate></ContentTemplate></asp:UpdatePanel>
