@@ -688,6 +688,17 @@ INSERT IGNORE INTO GT_IncrementablesXPrepedimento (Id, IdPrepedimento, Increment
   (1901, 902, 'F', 'Flete Laredo - Monterrey', 'TB-1901', '2026-02-05', 350.00, 1902, 1),
   (1902, 902, 'S', 'Seguro de la carga', 'SA-1902', '2026-02-05', 40.00, 1902, 1);
 
+-- Advance payments of an invoice (Pop_AddAdvancedPayment, opened from the invoice pages; AdvancedPaymentDAL)
+CREATE TABLE IF NOT EXISTS ST_AdvancedPayment (
+  IdAdvancedPayment INT AUTO_INCREMENT PRIMARY KEY,
+  IdFactura INT NOT NULL,               -- Factura
+  Reference VARCHAR(100) NOT NULL,
+  Quantity DECIMAL(18,4) NOT NULL,
+  Date DATETIME NULL
+);
+INSERT IGNORE INTO ST_AdvancedPayment (IdAdvancedPayment, IdFactura, Reference, Quantity, Date) VALUES
+  (1901, 1911, 'ANT-1911-A', 500.00, '2026-01-05'), (1902, 1911, 'ANT-1911-B', 250.00, '2026-01-07');
+
 -- Decrementables of a pedimento (Decrementables, opened from the Prepedimento page; DecrementablesDAL): one row a pedimento,
 -- in a currency of CatCurrency with the factor the page gives it (SelectExchangeFM)
 CREATE TABLE IF NOT EXISTS GT_DecrementablesXPrepedimento (
