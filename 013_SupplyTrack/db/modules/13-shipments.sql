@@ -318,3 +318,14 @@ CREATE TABLE IF NOT EXISTS ST_ComplementShipment (
   FilingOption INT NOT NULL DEFAULT 0,
   SEDLabel VARCHAR(50) NULL
 );
+-- what Pop_PartialShipments types into a new partial shipment besides the columns above (vehicle data, comments, bulks,
+-- the entry number picked, the carrier typed by name, the login that saved it) and its items' number and TUM quantity
+ALTER TABLE ST_PartialShipment ADD COLUMN IF NOT EXISTS DatosVehiculo VARCHAR(200) NULL;
+ALTER TABLE ST_PartialShipment ADD COLUMN IF NOT EXISTS Comentario VARCHAR(500) NULL;
+ALTER TABLE ST_PartialShipment ADD COLUMN IF NOT EXISTS Bultos BIGINT NULL;
+ALTER TABLE ST_PartialShipment ADD COLUMN IF NOT EXISTS IdEntryNumber INT NOT NULL DEFAULT -1;
+ALTER TABLE ST_PartialShipment ADD COLUMN IF NOT EXISTS NombreTransportista VARCHAR(200) NULL;
+ALTER TABLE ST_PartialShipment ADD COLUMN IF NOT EXISTS Login VARCHAR(50) NULL;
+ALTER TABLE ST_PartialShipmentDetail ADD COLUMN IF NOT EXISTS Item INT NOT NULL DEFAULT 0;
+ALTER TABLE ST_PartialShipmentDetail ADD COLUMN IF NOT EXISTS CantidadUMT DECIMAL(18,4) NOT NULL DEFAULT 0;
+ALTER TABLE ST_PartialShipmentDetail ADD COLUMN IF NOT EXISTS IdRemesaDetail INT NULL;

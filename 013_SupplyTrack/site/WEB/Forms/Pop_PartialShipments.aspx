@@ -14,7 +14,7 @@
     <asp:UpdatePanel ID="upCreatedBy" runat="server" UpdateMode="Conditional"><ContentTemplate></ContentTemplate></asp:UpdatePanel>
     <table><tr id="trCreatedBy" runat="server"><td></td></tr></table>
     <asp:Label ID="lblCreatedBy" runat="server" />
-    <asp:RadioButtonList ID="rblCreatedBy" runat="server" />
+    <asp:RadioButtonList ID="rblCreatedBy" runat="server"><asp:ListItem Value="P" Text="<%$ Resources:SupplyTrack, PedimentNumber %>" /><asp:ListItem Value="F" Text="<%$ Resources:SupplyTrack, InvoiceNumber %>" /></asp:RadioButtonList>
     <asp:HiddenField ID="hdnSelectedRB" runat="server" />
     <asp:Button ID="btnContinueCB" runat="server" OnClick="btnContinueCB_Click" />
     <asp:UpdatePanel ID="udpForm" runat="server" UpdateMode="Conditional"><ContentTemplate></ContentTemplate></asp:UpdatePanel>
@@ -79,11 +79,11 @@
     <asp:Button ID="btnPedimento" runat="server" OnClick="btnPedimento_OnClick" />
     <asp:Label ID="lblRemesa" runat="server" />
     <asp:DropDownList ID="ddlRemesa" runat="server" OnSelectedIndexChanged="ddlRemesa_SelectedIndexChanged" />
-    <asp:HiddenField ID="hdnIdRemesaSelected" runat="server" />
+    <asp:HiddenField ID="hdnIdRemesaSelected" runat="server" Value="-1" />
     <asp:CompareValidator ID="cvDdlRemesa" runat="server" ControlToValidate="ddlRemesa" Operator="DataTypeCheck" Type="String" />
     <asp:HiddenField ID="hdnIdPartialShipment" runat="server" Value="-1" />
-    <asp:HiddenField ID="hdnIdPrepedimento" runat="server" />
-    <asp:HiddenField ID="hdnIdEntryNumber" runat="server" />
+    <asp:HiddenField ID="hdnIdPrepedimento" runat="server" Value="-1" />
+    <asp:HiddenField ID="hdnIdEntryNumber" runat="server" Value="-1" />
     <asp:Label ID="lblError" runat="server" />
     <dramwind:Dialog ID="dlgEditarUbicacionTransportista" runat="server" />
     <asp:Label ID="lblEditTransportistaRazonSocial" runat="server" />
@@ -108,7 +108,27 @@
     <asp:Label ID="lblMerchandise" runat="server" />
     <asp:Label ID="lblNoMerchandise" runat="server" />
     <table><tr id="Tr1" runat="server"><td></td></tr></table>
-    <asp:GridView ID="grdMerchandise" runat="server" AutoGenerateColumns="true" OnPageIndexChanging="grdMerchandise_PageIndexChanging" OnRowDataBound="grdMerchandise_RowDataBound" />
+    <asp:GridView ID="grdMerchandise" runat="server" AutoGenerateColumns="false" AllowPaging="true" PageSize="20" DataKeyNames="IdPartialShipmentDetail,IdDetalleFactura,IdDetallePrepedimento,IdRemesaDetail" OnPageIndexChanging="grdMerchandise_PageIndexChanging" OnRowDataBound="grdMerchandise_RowDataBound">
+      <Columns>
+        <asp:TemplateField>
+          <HeaderTemplate><asp:CheckBox ID="chkAll" runat="server" AutoPostBack="true" OnCheckedChanged="chkAll_OnCheckedChanged" /></HeaderTemplate>
+          <ItemTemplate><asp:CheckBox ID="grdchkActive" runat="server" Checked='<%# Eval("Active") %>' AutoPostBack="true" OnCheckedChanged="chk_OnCheckedChanged" /></ItemTemplate>
+        </asp:TemplateField>
+        <asp:TemplateField>
+          <HeaderTemplate><asp:Label ID="grdlblInvoiceNumberHeader" runat="server" Text="<%$ Resources:SupplyTrack, InvoiceNumber %>" /></HeaderTemplate>
+          <ItemTemplate><asp:Label ID="grdlblNumero" runat="server" Text='<%# Eval("NumeroPedimento") ?? Eval("NumeroFactura") %>' /></ItemTemplate>
+        </asp:TemplateField>
+        <asp:TemplateField><ItemTemplate><asp:Label ID="grdlblItem" runat="server" Text='<%# Eval("Item") %>' /></ItemTemplate></asp:TemplateField>
+        <asp:TemplateField><ItemTemplate><asp:Label ID="grdlblDescripcion" runat="server" Text='<%# Eval("Descripcion") %>' /></ItemTemplate></asp:TemplateField>
+        <asp:TemplateField>
+          <ItemTemplate><asp:Label ID="grdlblCMUQuantity" runat="server" Text='<%# Eval("CantidadUMC") %>' /><asp:TextBox ID="grdtxtCMUQuantity" runat="server" Text='<%# Eval("CantidadUMC") %>' /><asp:RegularExpressionValidator ID="ReggrdtxtCMUQuantity" runat="server" ControlToValidate="grdtxtCMUQuantity" ValidationExpression="^\d+(\.\d+)?$" /></ItemTemplate>
+        </asp:TemplateField>
+        <asp:BoundField DataField="NumeroParte" />
+        <asp:TemplateField>
+          <ItemTemplate><asp:Label ID="grdlblTUMQuantity" runat="server" Text='<%# Eval("CantidadUMT") %>' /><asp:TextBox ID="grdtxtTUMQuantity" runat="server" Text='<%# Eval("CantidadUMT") %>' /><asp:RegularExpressionValidator ID="ReggrdtxtTUMQuantity" runat="server" ControlToValidate="grdtxtTUMQuantity" ValidationExpression="^\d+(\.\d+)?$" /></ItemTemplate>
+        </asp:TemplateField>
+      </Columns>
+    </asp:GridView>
     <asp:UpdateProgress ID="UpdateProgress1" runat="server"><ProgressTemplate><span></span></ProgressTemplate></asp:UpdateProgress>
     <asp:UpdatePanel ID="UdpBtns" runat="server" UpdateMode="Conditional"><ContentTemplate></ContentTemplate></asp:UpdatePanel>
     <asp:Button ID="btnApply" runat="server" OnClick="btnApply_OnClick" />
@@ -162,8 +182,8 @@
       </Columns>
     </asp:GridView>
     <asp:Button ID="btnApplySeal" runat="server" OnClick="btnApplySeal_Click" />
-    <asp:HiddenField ID="hdnRegistroContenedor" runat="server" />
-    <asp:HiddenField ID="hdnIdContainer" runat="server" />
+    <asp:HiddenField ID="hdnRegistroContenedor" runat="server" Value="-1" />
+    <asp:HiddenField ID="hdnIdContainer" runat="server" Value="-1" />
     <asp:UpdatePanel ID="UdpSendShipment" runat="server" UpdateMode="Conditional"><ContentTemplate></ContentTemplate></asp:UpdatePanel>
     <dramwind:Dialog ID="dlgSendShipment" runat="server" />
     <asp:Label ID="lblMissigFields" runat="server" />
@@ -228,7 +248,7 @@
     <asp:UpdatePanel ID="UpdShipments" runat="server" UpdateMode="Conditional"><ContentTemplate></ContentTemplate></asp:UpdatePanel>
     <dramwind:Dialog ID="dlgShipments" runat="server" />
     <asp:Label ID="Label5" runat="server" />
-    <asp:HiddenField ID="hdnShowDlgShipments" runat="server" />
+    <asp:HiddenField ID="hdnShowDlgShipments" runat="server" Value="0" />
     <asp:GridView ID="grdShipments" runat="server" AutoGenerateColumns="true" OnSelectedIndexChanged="grdShipments_SelectedIndexChanged" OnRowDataBound="grdShipments_RowDataBound" />
     <uc:ModalProgress ID="ModalProgress1" runat="server" />
 </asp:Content>
