@@ -1,7 +1,8 @@
 // Module 13 (shipments, shipping notices, clearance and port entry) through the running site: a shipping notice typed
 // into Pag_AddShippingNotice is stored with the next folio and found by Pag_SearchShipping_Notice; a shipment typed into
 // Pag_Shipment is stored and shown again; a shipment dated after today gets the page's own message and is not stored;
-// a remittance of the seeded shipment TR-0001 found in Pag_CustomsClearance is cleared on the date picked.
+// a remittance of the seeded shipment TR-0001 found in Pag_CustomsClearance is cleared on the date picked; a partial
+// shipment built in Pop_PartialShipments from pedimento 603's items is stored, found in Pag_SearchShipment and reopened.
 using System.Collections.Generic;
 using MySqlConnector;
 using SupplyTrack.Tests.Start;
@@ -97,6 +98,30 @@ namespace SupplyTrack.Tests.Modules
             c.Post(new Dictionary<string, string> { { "ctl01$chkSeleccion", "on" }, { "calFechaDesaduanamiento", "2026-12-10" }, { "btnApply", "" } });
             Assert.Equal("2026-12-10", ((System.DateTime)Scalar("SELECT FechaDesaduanamiento FROM ST_Desaduanamiento WHERE IdRemesa = 10301")).ToString("yyyy-MM-dd"));
             Assert.Contains("value=\"10/12/2026 00:00\"", c.Html);
+        }
+        [Fact]
+        public void APartialShipmentIsBuiltFoundAndReopened()
+        {
+            Scalar("DELETE FROM ST_PartialShipmentDetail WHERE IdDetallePrepedimento IN (603, 604)");
+            Scalar("DELETE FROM ST_PartialShipment WHERE PlateNumber = 'PLT-T13-01'");
+            var c = new SiteClient(site);
+            c.Get("/Web/Forms/Pop_PartialShipments.aspx?Nuevo=1&Compra=1");
+            c.Post(new Dictionary<string, string> { { "rblCreatedBy", "P" }, { "btnContinueCB", "" } });
+            c.Post(new Dictionary<string, string> { { "hdfAcIdPedimento", "603" }, { "acPedimento", "6000603" }, { "btnPedimento", "" } });
+            c.Post(new Dictionary<string, string> { { "ctl02$grdchkActive", "on" }, { "ctl03$grdchkActive", "on" },
+                { "txtPlateNumber", "PLT-T13-01" }, { "txtVehicleModel", "Kenworth T680" }, { "txtSerieNo", "SN-T13" }, { "btnApply", "" } });
+            object id = Scalar("SELECT IdPartialShipment FROM ST_PartialShipment WHERE PlateNumber = 'PLT-T13-01' AND Compra = 1 AND CreatedBy = 'P'");
+            Assert.True(id != null, Error(c));
+            Assert.Equal(2L, System.Convert.ToInt64(Scalar("SELECT COUNT(*) FROM ST_PartialShipmentDetail WHERE IdPartialShipment = " + id)));
+
+            var s = new SiteClient(site);
+            s.Get("/Web/Forms/Pag_SearchShipment.aspx?Compra=1");
+            s.Post(new Dictionary<string, string> { { "txtPlateNumber", "PLT-T13-01" }, { "btnSearch", "" } });
+            Assert.Contains("PLT-T13-01", s.Html);
+            s.Post(new Dictionary<string, string> { { "grdPartialShipment", "select|IdPartialShipment=" + id } });
+            Assert.Contains("Pop_PartialShipments.aspx?IdPartialShipment=" + id, s.Url);
+            Assert.Contains("value=\"PLT-T13-01\"", s.Html);
+            Assert.Contains("Tornillo hexagonal 1/4", s.Html);
         }
     }
 }

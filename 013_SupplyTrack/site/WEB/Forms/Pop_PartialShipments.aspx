@@ -15,7 +15,7 @@
     <table><tr id="trCreatedBy" runat="server"><td></td></tr></table>
     <asp:Label ID="lblCreatedBy" runat="server" />
     <asp:RadioButtonList ID="rblCreatedBy" runat="server"><asp:ListItem Value="P" Text="<%$ Resources:SupplyTrack, PedimentNumber %>" /><asp:ListItem Value="F" Text="<%$ Resources:SupplyTrack, InvoiceNumber %>" /></asp:RadioButtonList>
-    <asp:HiddenField ID="hdnSelectedRB" runat="server" />
+    <asp:HiddenField ID="hdnSelectedRB" runat="server" Value="N" />
     <asp:Button ID="btnContinueCB" runat="server" OnClick="btnContinueCB_Click" />
     <asp:UpdatePanel ID="udpForm" runat="server" UpdateMode="Conditional"><ContentTemplate></ContentTemplate></asp:UpdatePanel>
     <asp:Label ID="lblPartIINumber" runat="server" />
@@ -133,14 +133,14 @@
     <asp:UpdatePanel ID="UdpBtns" runat="server" UpdateMode="Conditional"><ContentTemplate></ContentTemplate></asp:UpdatePanel>
     <asp:Button ID="btnApply" runat="server" OnClick="btnApply_OnClick" />
     <asp:Button ID="btnDelete" runat="server" OnClick="btnDelete_OnClick" />
-    <asp:Button ID="btnUSAShipment" runat="server" />
+    <asp:Button ID="btnUSAShipment" runat="server" OnClientClick="window.open('Pop_USAShipment.aspx?IdPartialShipment=' + document.getElementById('ctl00_ContentPlaceHolder1_hdnIdPartialShipment').value,'USAShipment','width=800,height=600,scrollbars=yes,resizable=yes'); return false;" />
     <asp:Button ID="btnSendToBroker" runat="server" OnClick="btnSendToBroker_OnClick" />
     <asp:Button ID="btnRequestITN" runat="server" OnClick="btnRequestITN_OnClick" />
     <asp:Button ID="btnOpenShipment" runat="server" OnClick="btnOpenShipment_Click" />
     <asp:Button ID="btnITNLog" runat="server" OnClick="btnITNLog_OnClick" />
     <asp:Button ID="btnLiberacionMercancia" runat="server" />
     <asp:Button ID="btnSentToOPTIMA" runat="server" />
-    <asp:Button ID="btnComplementShipment" runat="server" />
+    <asp:Button ID="btnComplementShipment" runat="server" OnClientClick="window.open('Pop_ComplementShipment.aspx?IdPartialShipment=' + document.getElementById('ctl00_ContentPlaceHolder1_hdnIdPartialShipment').value + (location.search.indexOf('Compra=1') &gt;= 0 ? '&amp;Compra=1' : ''),'ComplementShipment','width=800,height=600,scrollbars=yes,resizable=yes'); return false;" />
     <asp:Button ID="btnDescargarXMLITN" runat="server" OnClick="btnDescargarXMLITN_OnClick" />
     <asp:Button ID="btnDescargarXMLRBS" runat="server" />
     <asp:Button ID="btnEnvioEmailXMLITN" runat="server" />
