@@ -9,13 +9,17 @@
 // - digitalization (SATDocumentoVUCEM): registroDigitalizarDocumento acknowledges with a numeroOperacion,
 //   consultaDigitalizarDocumento answers the eDocument; both in MTOM multipart, as the client reads them.
 // - manifestación de valor (NManifestacionValorBLL over WebServiceExternalBLL): registroManifestacion acknowledges with
-//   a numeroOperacion; consultaManifestacion answers, by that numeroOperacion, the estatus and eDocument, and by the
-//   eDocument the acuse; errors as codigoError / descripcionError, the elements the client reads.
+//   a numeroOperacion; consultaManifestacion answers, by that numeroOperacion or the eDocument, the estatus, eDocument
+//   and the acuse (signer from the e.firma's certificate, importer's name from the COVEs received, the window's seal); errors as codigoError / descripcionError, the elements the client reads.
 // Answers carry their service namespace; the clients strip namespaces and read the element names.
 using System;
 using System.Collections.Generic;
 using System.Globalization;
 using System.Linq;
+using System.Security.Cryptography;
+using System.Security.Cryptography.X509Certificates;
+using System.Text;
+using System.Text.RegularExpressions;
 using System.Xml;
 using System.Xml.Linq;
 
@@ -257,6 +261,10 @@ namespace Vucem.Server
                     if (!string.IsNullOrEmpty(adendado))
                         resultado.NumeroAdenda = "ADEN" + store.NextOperation().ToString("D9");
                 }
+                resultado.TipoOperacion = Child(comprobante, "tipoOperacion");
+                foreach (var parte in new[] { Element(comprobante, "emisor"), Element(comprobante, "destinatario") })
+                    if (!string.IsNullOrEmpty(Child(parte, "identificacion")))
+                        resultado.Partes[Child(parte, "identificacion")] = Child(parte, "nombre") ?? string.Empty;
                 received.Resultados.Add(resultado);
             }
             if (received.Resultados.Count == 0)
@@ -399,13 +407,30 @@ namespace Vucem.Server
                 return Reply.Envelope(answer);
             }
             long operacion = store.NextOperation();
-            store.Manifestaciones[operacion] = new Manifestacion
+            // the signer (solicitante) is the e.firma's certificate holder: its RFC (x500UniqueIdentifier) and name
+            string rfcSolicitante = user, nombreSolicitante = user;
+            try
+            {
+                var certificado = new X509Certificate2(Convert.FromBase64String(Child(firma, "certificado")));
+                nombreSolicitante = certificado.GetNameInfo(X509NameType.SimpleName, false);
+                var rfc = Regex.Match(certificado.Subject, @"(?:2\.5\.4\.45|x500UniqueIdentifier)=([A-Z&Ñ]{3,4}[0-9]{6}[A-Z0-9]{3})");
+                if (rfc.Success) rfcSolicitante = rfc.Groups[1].Value;
+            }
+            catch (Exception) { }
+            var manifestacion = new Manifestacion
             {
                 User = user,
                 Received = DateTime.Now,
                 EDocument = "MNVA" + store.NextOperation().ToString("D9"),
-                Rfc = Child(Element(informacion, "importador-exportador"), "rfc")
+                Rfc = Child(Element(informacion, "importador-exportador"), "rfc"),
+                RfcSolicitante = rfcSolicitante,
+                NombreSolicitante = nombreSolicitante,
+                CadenaOriginal = Child(firma, "cadenaOriginal"),
+                Firma = Child(firma, "firma")
             };
+            manifestacion.Coves.AddRange(Element(informacion, "datosManifestacionValor").Elements()
+                .Where(e => e.Name.LocalName == "informacionCove").Select(c => Child(c, "cove")).Where(c => !string.IsNullOrEmpty(c)));
+            store.Manifestaciones[operacion] = manifestacion;
             response.Add(new XElement(ns + "mensaje", "La manifestación de valor fue recibida."), new XElement(ns + "numeroOperacion", operacion));
             return Reply.Envelope(answer);
         }
@@ -432,10 +457,26 @@ namespace Vucem.Server
             response.Add(new XElement(ns + "numeroOperacion", found.Value.Key),
                          new XElement(ns + "estatus", "Aceptado"),
                          new XElement(ns + "eDocument", manifestacion.EDocument));
-            if (!string.IsNullOrEmpty(eDocument))
-                response.Add(new XElement(ns + "acuse",
-                    new XElement(ns + "rfcImportadorExportador", manifestacion.Rfc),
-                    new XElement(ns + "fechaRegistro", XmlConvert.ToString(manifestacion.Received, "yyyy-MM-ddTHH:mm:ss"))));
+            // the acuse: who sent it, for whom, when, its COVEs, and the window's seal over the cadena original received
+            var coves = store.Coves.Values.SelectMany(c => c.Resultados).Where(r => r.EDocument != null && manifestacion.Coves.Contains(r.EDocument)).ToList();
+            string nombreImportador = coves.Select(r => r.Partes.TryGetValue(manifestacion.Rfc ?? string.Empty, out var n) ? n : null)
+                .FirstOrDefault(n => !string.IsNullOrEmpty(n))
+                ?? (string.Equals(manifestacion.Rfc, manifestacion.RfcSolicitante, StringComparison.OrdinalIgnoreCase) ? manifestacion.NombreSolicitante : manifestacion.Rfc);
+            string tipo = coves.Select(r => r.TipoOperacion).FirstOrDefault(t => !string.IsNullOrEmpty(t)) ?? string.Empty;
+            string sello;
+            using (var sha = SHA256.Create())
+                sello = Convert.ToBase64String(sha.ComputeHash(Encoding.UTF8.GetBytes(manifestacion.CadenaOriginal + "|" + found.Value.Key + "|" + manifestacion.EDocument)));
+            response.Add(new XElement(ns + "acuse",
+                new XElement(ns + "rfcSolicitante", manifestacion.RfcSolicitante),
+                new XElement(ns + "nombreORazonSocialSolicitante", manifestacion.NombreSolicitante),
+                new XElement(ns + "rfcImportador", manifestacion.Rfc),
+                new XElement(ns + "nombreORazonSocialImportador", nombreImportador),
+                new XElement(ns + "fechaYHoraRecepcion", XmlConvert.ToString(manifestacion.Received, "yyyy-MM-ddTHH:mm:ss")),
+                new XElement(ns + "operacion", tipo.EndsWith("EXP", StringComparison.OrdinalIgnoreCase) ? "Exportación" : "Importación"),
+                new XElement(ns + "coves", string.Join(",", manifestacion.Coves)),
+                new XElement(ns + "selloDigitalSolicitante", manifestacion.Firma),
+                new XElement(ns + "selloDigitalVentanilla", sello),
+                new XElement(ns + "cadenaOriginal", manifestacion.CadenaOriginal)));
             return Reply.Envelope(answer);
         }
 

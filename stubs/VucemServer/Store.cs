@@ -56,7 +56,9 @@ namespace Vucem.Server
 
     internal class CoveResult
     {
-        public string Factura, EDocument, NumeroAdenda;
+        public string Factura, EDocument, NumeroAdenda, TipoOperacion;
+        // the COVE's parties as sent (emisor, destinatario): RFC or tax id -> name, which the value manifest's acuse names
+        public readonly Dictionary<string, string> Partes = new Dictionary<string, string>(StringComparer.OrdinalIgnoreCase);
         public readonly List<string> Errores = new List<string>();
     }
 
@@ -68,7 +70,8 @@ namespace Vucem.Server
 
     internal class Manifestacion
     {
-        public string User, EDocument, Rfc;
+        public string User, EDocument, Rfc, RfcSolicitante, NombreSolicitante, CadenaOriginal, Firma;
+        public readonly List<string> Coves = new List<string>();
         public DateTime Received;
     }
 }

@@ -400,6 +400,45 @@ BEGIN
          0 AS totalDecrementables, COALESCE(SUM(c.Total), 0) AS totalValorAduana
   FROM ST_MVInformacionCove c WHERE c.IdNManifestacionValor = IdNManifestacionValor;
 END //
+-- MVValorAduanaBLL.SelectTotalsByIdNManifestacionValor (its T-SQL text as a procedure): the manifest's totals in pesos,
+-- each at the pedimento's exchange rate, both cut (not rounded) to 3 decimals as ROUND(x, 3, 1) does
+CREATE OR REPLACE PROCEDURE ST_SelectTotalsByIdNManifestacionValor(IN IdNManifestacionValor INT)
+BEGIN
+  DECLARE TipoCambio DECIMAL(16,3);
+  SELECT TRUNCATE(COALESCE(m.TipoCambioP, 1), 3) INTO TipoCambio FROM ST_NManifestacionValor m
+  WHERE m.IdNManifestacionValor = IdNManifestacionValor;
+  SELECT v.IdMVValorAduana, v.IdNManifestacionValor,
+         CAST(TRUNCATE(v.totalPrecioPagado * TipoCambio, 3) AS DECIMAL(18,3)) AS totalPrecioPagado,
+         CAST(TRUNCATE(v.totalPrecioPorPagar * TipoCambio, 3) AS DECIMAL(18,3)) AS totalPrecioPorPagar,
+         CAST(TRUNCATE(v.totalIncrementables * TipoCambio, 3) AS DECIMAL(18,3)) AS totalIncrementables,
+         CAST(TRUNCATE(v.totalDecrementables * TipoCambio, 3) AS DECIMAL(18,3)) AS totalDecrementables,
+         CAST(TRUNCATE(v.totalValorAduana * TipoCambio, 3) AS DECIMAL(18,3)) AS totalValorAduana,
+         v.CreatedDateML, v.ModifiedDateML
+  FROM ST_MVValorAduana v WHERE v.IdNManifestacionValor = IdNManifestacionValor;
+END //
+-- NManifestacionValorDAL.GetAuditoria: the manifest's values beside the pedimento's (commercial value: price paid and
+-- to pay; customs value), its increment and decrement lines by A22 key (ClaveA22, Importe), the pedimento's
+-- increments and its decrements: no table keeps the manifest's lines nor the pedimento's decrements yet
+-- (ST_UpdateMVValorAduana counts none), so those sets come back empty
+CREATE OR REPLACE PROCEDURE ST_GetAuditoriaMV(IN IdNManifestacionValor INT, IN Culture VARCHAR(10))
+BEGIN
+  SELECT m.IdNManifestacionValor,
+         TRUNCATE((COALESCE(v.totalPrecioPagado, 0) + COALESCE(v.totalPrecioPorPagar, 0)) * COALESCE(m.TipoCambioP, 1), 3) AS ValorComercialMV,
+         TRUNCATE(COALESCE(v.totalValorAduana, 0) * COALESCE(m.TipoCambioP, 1), 3) AS ValorAduanaMV,
+         p.ValorComercial, COALESCE(p.ValorAduana, m.ValorAduanaP) AS ValorAduana
+  FROM ST_NManifestacionValor m
+  LEFT JOIN ST_MVValorAduana v ON v.IdNManifestacionValor = m.IdNManifestacionValor
+  LEFT JOIN GT_PREPEDIMENTO p ON p.IdPrepedimento = m.IdPedimento
+  WHERE m.IdNManifestacionValor = IdNManifestacionValor;
+  SELECT CAST(NULL AS CHAR(20)) AS ClaveA22, CAST(NULL AS DECIMAL(18,3)) AS Importe FROM DUAL WHERE 1 = 0;
+  SELECT CAST(NULL AS CHAR(20)) AS ClaveA22, CAST(NULL AS DECIMAL(18,3)) AS Importe FROM DUAL WHERE 1 = 0;
+  SELECT p.Fletes, p.Seguros, p.Embalajes, p.OtrosIncrementables
+  FROM ST_NManifestacionValor m JOIN GT_PREPEDIMENTO p ON p.IdPrepedimento = m.IdPedimento
+  WHERE m.IdNManifestacionValor = IdNManifestacionValor;
+  SELECT CAST(NULL AS DECIMAL(18,3)) AS DecrementablesXFletes, CAST(NULL AS DECIMAL(18,3)) AS DecrementablesXSeguros,
+         CAST(NULL AS DECIMAL(18,3)) AS DecrementablesXCarga, CAST(NULL AS DECIMAL(18,3)) AS DecrementablesXDescarga,
+         CAST(NULL AS DECIMAL(18,3)) AS OtrosDecrementables FROM DUAL WHERE 1 = 0;
+END //
 DELIMITER ;
 -- the admin's e.firma for value manifests: the customs broker's seeded key and certificate (ST_FIEL 403)
 INSERT IGNORE INTO ST_FIELXUser (IdFIELXUser, UserLogin, IdCompany, RFC, Name, KeyFile, KeyFileName, CertificateFile,

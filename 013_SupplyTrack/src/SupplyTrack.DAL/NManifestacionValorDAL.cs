@@ -131,17 +131,7 @@ namespace SupplyTrack.DAL
             if (mapper == null)
                 mapper = Mapper.Instance();
                               
-                using (ISqlMapSession session = mapper.OpenConnection())
-                {
-                    using (SqlCommand command = new SqlCommand("dbo.ST_GetAuditoriaMV", (SqlConnection)session.Connection))
-                    {
-                        command.CommandType = CommandType.StoredProcedure;
-                        command.Parameters.Add(new SqlParameter("@IdNManifestacionValor", SqlDbType.Int)).Value = IdNManifestacionValor;
-                        command.Parameters.Add(new SqlParameter("@Culture", SqlDbType.VarChar)).Value = culture;
-                        SqlDataAdapter adapter = new SqlDataAdapter(command);
-                        adapter.Fill(ds);
-                    }
-                }
+                ds = SupplyTrack.Tools.DataSetHelper.ExecuteDataset(SupplyTrack.Tools.ApplicationSettings.ConnectionString, CommandType.StoredProcedure, "ST_GetAuditoriaMV", new SqlParameter("@IdNManifestacionValor", IdNManifestacionValor), new SqlParameter("@Culture", culture));
         return ds;
         }
     }   

@@ -90,7 +90,7 @@ namespace SupplyTrack.BLL
                                     FROM ST_MVValorAduana 
                                     WHERE IdNManifestacionValor = @IdNManifestacionValor";
 
-                DataSet ds = DataSetHelper.ExecuteDataset(ApplicationSettings.ConnectionString, CommandType.Text, strSQL, sqlParams);
+                DataSet ds = DataSetHelper.ExecuteDataset(ApplicationSettings.ConnectionString, CommandType.StoredProcedure, "ST_SelectTotalsByIdNManifestacionValor", sqlParams); // strSQL as a procedure (db/modules/04-customs.sql)
                 return ds;
             }
             catch (Exception exp)
