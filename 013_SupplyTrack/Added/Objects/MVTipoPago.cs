@@ -8,5 +8,7 @@ namespace SupplyTrack.Objects
     public class MVTipoPago
     {
         public string Clave { get; set; }
+        public int IdMVTipoPago { get; set; }
+        public string Descripcion { get; set; }
     }
 }

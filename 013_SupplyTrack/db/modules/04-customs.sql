@@ -464,3 +464,91 @@ INSERT INTO WebServiceExternal (Name, XsltPath, XsdPath) VALUES
   ('WSSTATUSMV', '~/Recursos/Plantillas/ManifestacionValorSoap.xsl', '~/Recursos/Plantillas/ManifestacionValorSoap.xsd'),
   ('WSACUSEMV', '~/Recursos/Plantillas/ManifestacionValorSoap.xsl', '~/Recursos/Plantillas/ManifestacionValorSoap.xsd')
 ON DUPLICATE KEY UPDATE XsltPath = VALUES(XsltPath), XsdPath = VALUES(XsdPath);
+-- A value manifest's COVE lines (Pag_ValueManifestByPed): the pedimentos of each COVE (MVPedimentos, written when the
+-- COVE is added), the prices paid typed in its dialog (MVPrecioPagado, with VUCEM's payment kinds ST_MVTipoPago and
+-- their names ST_MVTipoPagoLng), prices to pay, compensations, increments and decrements (read for the cadena original)
+CREATE TABLE IF NOT EXISTS ST_MVPedimentos (
+  IdMVPedimentos INT AUTO_INCREMENT PRIMARY KEY,
+  IdMVInformacionCove INT NOT NULL,
+  IdPedimento INT NULL,
+  NumeroPedimento VARCHAR(20) NULL,
+  Aduana VARCHAR(3) NULL,
+  Patente VARCHAR(4) NULL,
+  CreatedDateML DATETIME NOT NULL DEFAULT CURRENT_TIMESTAMP,
+  ModifiedDateML DATETIME NOT NULL DEFAULT CURRENT_TIMESTAMP
+);
+CREATE TABLE IF NOT EXISTS ST_MVTipoPago (
+  IdMVTipoPago INT PRIMARY KEY,
+  Clave VARCHAR(20) NOT NULL,
+  DescripcionDefault VARCHAR(100) NULL
+);
+CREATE TABLE IF NOT EXISTS ST_MVTipoPagoLng (
+  IdMVTipoPago INT NOT NULL,
+  Culture VARCHAR(10) NOT NULL,
+  Descripcion VARCHAR(100) NULL,
+  PRIMARY KEY (IdMVTipoPago, Culture)
+);
+INSERT IGNORE INTO ST_MVTipoPago (IdMVTipoPago, Clave, DescripcionDefault) VALUES
+  (1, 'FORPAG.TE', 'Transferencia electrónica'), (2, 'FORPAG.LC', 'Carta de crédito'), (3, 'FORPAG.OT', 'Otro');
+INSERT IGNORE INTO ST_MVTipoPagoLng (IdMVTipoPago, Culture, Descripcion) VALUES
+  (1, 'es-MX', 'Transferencia electrónica'), (1, 'en-US', 'Wire transfer'), (2, 'es-MX', 'Carta de crédito'),
+  (2, 'en-US', 'Letter of credit'), (3, 'es-MX', 'Otro'), (3, 'en-US', 'Other');
+CREATE TABLE IF NOT EXISTS ST_MVPrecioPagado (
+  IdMVPrecioPagado INT AUTO_INCREMENT PRIMARY KEY,
+  IdMVInformacionCove INT NOT NULL,
+  FechaPago DATETIME NOT NULL,
+  Total DECIMAL(18,3) NULL,
+  IdTipoPago INT NOT NULL,
+  Especifique VARCHAR(200) NULL,
+  IdTipoMoneda INT NOT NULL,
+  TipoCambio DECIMAL(18,6) NOT NULL DEFAULT 1,
+  CreatedDateML DATETIME NOT NULL DEFAULT CURRENT_TIMESTAMP,
+  ModifiedDateML DATETIME NOT NULL DEFAULT CURRENT_TIMESTAMP
+);
+CREATE TABLE IF NOT EXISTS ST_MVPrecioPorPagar (
+  IdMVPrecioPorPagar INT AUTO_INCREMENT PRIMARY KEY,
+  IdMVInformacionCove INT NOT NULL,
+  FechaPago DATETIME NULL,
+  Total DECIMAL(18,3) NULL,
+  SituacionNoFechaPago VARCHAR(200) NULL,
+  IdTipoPago INT NOT NULL,
+  Especifique VARCHAR(200) NULL,
+  IdTipoMoneda INT NOT NULL,
+  TipoCambio DECIMAL(18,6) NOT NULL DEFAULT 1
+);
+CREATE TABLE IF NOT EXISTS ST_MVCompensoPago (
+  IdMVCompensoPago INT AUTO_INCREMENT PRIMARY KEY,
+  IdMVInformacionCove INT NOT NULL,
+  Fecha DATETIME NULL,
+  Motivo VARCHAR(200) NULL,
+  PrestacionMercancia VARCHAR(200) NULL,
+  IdTipoPago INT NOT NULL,
+  Especifique VARCHAR(200) NULL,
+  CreatedDateML DATETIME NOT NULL DEFAULT CURRENT_TIMESTAMP,
+  ModifiedDateML DATETIME NOT NULL DEFAULT CURRENT_TIMESTAMP
+);
+CREATE TABLE IF NOT EXISTS ST_MVIncrementables (
+  IdMVIncrementables INT AUTO_INCREMENT PRIMARY KEY,
+  IdMVInformacionCove INT NOT NULL,
+  IdTipoIncrementable INT NULL,
+  FechaErogacion DATETIME NULL,
+  Importe DECIMAL(18,3) NOT NULL DEFAULT 0,
+  IdTipoMoneda INT NOT NULL,
+  TipoCambio DECIMAL(18,6) NOT NULL DEFAULT 1,
+  aCargoImportador TINYINT NOT NULL DEFAULT 0
+);
+CREATE TABLE IF NOT EXISTS ST_MVDecrementables (
+  IdMVDecrementables INT AUTO_INCREMENT PRIMARY KEY,
+  IdMVInformacionCove INT NOT NULL,
+  IdTipoDecrementable INT NULL,
+  FechaErogacion DATETIME NULL,
+  Importe DECIMAL(18,3) NOT NULL DEFAULT 0,
+  IdTipoMoneda INT NOT NULL,
+  TipoCambio DECIMAL(18,6) NOT NULL DEFAULT 1,
+  CreatedDateML DATETIME NOT NULL DEFAULT CURRENT_TIMESTAMP,
+  ModifiedDateML DATETIME NOT NULL DEFAULT CURRENT_TIMESTAMP
+);
+-- the COVE that VUCEM gave invoice AN-1911 of pedimento 6000901 (as the COVE job leaves it in ST_COVEInfo, module 20's
+-- table): a value manifest of that pedimento takes it as its COVE line
+INSERT IGNORE INTO ST_COVEInfo (IdCOVEInfo, IdFactura, COVE, TipoOperacion, NumeroFactura, TipoFigura, FechaExpedicion, Patente)
+VALUES (10401, 1911, 'COVE260001911', 'TOCE.IMP', 'AN-1911', '5', '2026-01-10 10:00:00', '3901');

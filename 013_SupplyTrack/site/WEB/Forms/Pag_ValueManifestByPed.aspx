@@ -60,7 +60,17 @@
     <asp:Button ID="btnApply" runat="server" OnClick="btnApply_OnClick" />
     <dramwind:Dialog ID="dlgPrecioPagado" runat="server" />
     <asp:UpdatePanel ID="UpdatePanelPrecioPagado" runat="server" UpdateMode="Conditional"><ContentTemplate></ContentTemplate></asp:UpdatePanel>
-    <asp:GridView ID="grddlgPrecioPagado" runat="server" AutoGenerateColumns="true" OnPageIndexChanging="grddlgPrecioPagado_OnPageIndexChanging" OnRowCommand="grddlgPrecioPagado_RowCommand" OnRowDeleting="grddlgPrecioPagado_OnRowDeleting" />
+    <asp:GridView ID="grddlgPrecioPagado" runat="server" AutoGenerateColumns="false" ShowFooter="true" DataKeyNames="IdMVPrecioPagado" OnPageIndexChanging="grddlgPrecioPagado_OnPageIndexChanging" OnRowCommand="grddlgPrecioPagado_RowCommand" OnRowDeleting="grddlgPrecioPagado_OnRowDeleting">
+      <Columns>
+        <asp:TemplateField><ItemTemplate><%# Eval("FechaPago") %></ItemTemplate><FooterTemplate><asp:TextBox ID="txtdlgPrecioPagadoFechaPago" runat="server" /></FooterTemplate></asp:TemplateField>
+        <asp:TemplateField><ItemTemplate><%# Eval("Total") %></ItemTemplate><FooterTemplate><asp:TextBox ID="txtdlgPrecioPagadoTotal" runat="server" /></FooterTemplate></asp:TemplateField>
+        <asp:TemplateField><ItemTemplate><%# Eval("TipoPago") %></ItemTemplate><FooterTemplate><asp:DropDownList ID="ddldlgPrecioPagadoTipoPago" runat="server" /></FooterTemplate></asp:TemplateField>
+        <asp:TemplateField><ItemTemplate><%# Eval("Especifique") %></ItemTemplate><FooterTemplate><asp:TextBox ID="txtdlgPrecioPagadoEspecifique" runat="server" /></FooterTemplate></asp:TemplateField>
+        <asp:TemplateField><ItemTemplate><%# Eval("TipoMoneda") %></ItemTemplate><FooterTemplate><asp:DropDownList ID="ddldlgPrecioPagadoTipoMoneda" runat="server" /></FooterTemplate></asp:TemplateField>
+        <asp:TemplateField><ItemTemplate><%# Eval("TipoCambio") %></ItemTemplate><FooterTemplate><asp:TextBox ID="txtdlgPrecioPagadoTipoCambio" runat="server" /></FooterTemplate></asp:TemplateField>
+        <asp:TemplateField><ItemTemplate><asp:LinkButton ID="lkbDelete" runat="server" CommandName="Delete" /></ItemTemplate><FooterTemplate><asp:Button ID="btnAddPrecioPagado" runat="server" CommandName="AddPrecioPagado" /></FooterTemplate></asp:TemplateField>
+      </Columns>
+    </asp:GridView>
     <dramwind:Dialog ID="dlgPrecioPorPagar" runat="server" />
     <asp:UpdatePanel ID="UpdatePanelPrecioPorPagar" runat="server" UpdateMode="Conditional"><ContentTemplate></ContentTemplate></asp:UpdatePanel>
     <asp:GridView ID="grddlgPrecioPorPagar" runat="server" AutoGenerateColumns="true" OnPageIndexChanging="grddlgPrecioPorPagar_OnPageIndexChanging" OnRowCommand="grddlgPrecioPorPagar_RowCommand" OnRowDeleting="grddlgPrecioPorPagar_OnRowDeleting" />
