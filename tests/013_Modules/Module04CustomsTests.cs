@@ -2,8 +2,12 @@
 // customs broker's SAAI M3 FTP folder typed into Pag_ConfigFTPSAAIM3 is stored and listed, the crossing notices are
 // found by pedimento in Pag_SearchAVC, Pag_SearchAVC refuses a validity date before the emission date, and
 // Pag_GenerateValidationFile writes the SAAI M3 file of pedimento 6000901 (named after its patent, register 800 signed
-// with the broker's e.firma).
+// with the broker's e.firma); a value manifest of pedimento 6000901 with a typed price paid goes to the VUCEM stand-in
+// (stubs/VucemServer, started here) and keeps its eDocument and acuse.
 using System.Collections.Generic;
+using System.Net;
+using System.Net.Sockets;
+using System.Threading;
 using MySqlConnector;
 using SupplyTrack.Tests.Start;
 using Xunit;
@@ -100,6 +104,54 @@ namespace SupplyTrack.Tests.Modules
                     Assert.True(r.GetInt64(2) >= 1);
                 }
             }
+        }
+        static object Scalar(string sql)
+        {
+            using (var db = new MySqlConnection(SiteFixture.Db))
+            {
+                db.Open();
+                return new MySqlCommand(sql, db).ExecuteScalar();
+            }
+        }
+
+        [Fact]
+        public void ValueManifestWithPricePaidGoesToVucem()
+        {
+            var free = new TcpListener(IPAddress.Loopback, 0);
+            free.Start();
+            int port = ((IPEndPoint)free.LocalEndpoint).Port;
+            free.Stop();
+            new Thread(() => Vucem.Server.Program.Main(new[] { "--port", port.ToString() })) { IsBackground = true }.Start();
+            foreach (var ws in new[] { "WSSENTMV/IngresoManifestacionService", "WSSTATUSMV/ConsultaManifestacionService" })
+                Scalar("UPDATE WebServiceExternal SET URL = 'http://127.0.0.1:" + port + "/VUCEM/" + ws.Split('/')[1] + "' WHERE Name = '" + ws.Split('/')[0] + "'");
+
+            var c = new SiteClient(site);
+            c.Get("/WEB/Forms/Pag_ValueManifestByPed.aspx");
+            c.Post(new Dictionary<string, string>
+            {
+                { "txtPedimento", "6000901" }, { "hdnIdPedimento", "901" }, { "txtTCP", "17.25" }, { "txtFPP", "01/12/2026" },
+                { "ddlRFCFirmar", "10401" }, { "btnApply", "" }
+            });
+            int id = System.Convert.ToInt32(Scalar("SELECT MAX(IdNManifestacionValor) FROM ST_NManifestacionValor WHERE IdPedimento = 901"));
+            int line = System.Convert.ToInt32(Scalar("SELECT IdMVInformacionCove FROM ST_MVInformacionCove WHERE IdNManifestacionValor = " + id + " AND Cove = 'COVE260001911'"));
+            Scalar("UPDATE ST_MVInformacionCove SET IdMVINCOTERM = 2 WHERE IdMVInformacionCove = " + line); // picked in the COVE table (a page method)
+
+            c.Get("/WEB/Forms/Pag_ValueManifestByPed.aspx?Id=" + id);
+            c.Post(new Dictionary<string, string> { { "hdnIdMVInformacionCove", line.ToString() }, { "btnOpenPrecioPagado", "" } });
+            c.Post(new Dictionary<string, string>
+            {
+                { "txtdlgPrecioPagadoFechaPago", "01/10/2026" }, { "txtdlgPrecioPagadoTotal", "1500.50" }, { "ddldlgPrecioPagadoTipoPago", "1" },
+                { "txtdlgPrecioPagadoEspecifique", "SPEI" }, { "ddldlgPrecioPagadoTipoMoneda", "1902" }, { "btnAddPrecioPagado", "" }
+            });
+            Assert.Contains("25,883.625", c.Html); // 1500.50 USD at 17.25, cut to 3 decimals
+            c.Post(new Dictionary<string, string> { { "btnSendConfirmation", "" } });
+
+            string eDocument = (string)Scalar("SELECT eDocument FROM ST_NManifestacionValor WHERE IdNManifestacionValor = " + id + " AND Estatus = 'Aceptado'");
+            Assert.StartsWith("MNVA", eDocument);
+            Assert.Contains(eDocument, c.Html);
+            string cadena = (string)Scalar("SELECT cadenaOriginal FROM ST_MVDatosAcuse WHERE IdNManifestacionValor = " + id + " AND rfcSolicitante = 'AAF970303CC3'");
+            Assert.Contains("|COVE260001911|FCA|0|6000901|3901|240|", cadena);
+            Assert.Contains("|1500.500|FORPAG.TE|SPEI|USD|", cadena);
         }
     }
 }
