@@ -9,6 +9,7 @@ namespace SupplyTrack.Objects
     {
         public string Code { get; set; }
         public string Culture { get; set; }
+        public string Description { get; set; }
         public int IdCatalogo { get; set; } = -1;
         public int IdMainCode { get; set; } = -1;
     }

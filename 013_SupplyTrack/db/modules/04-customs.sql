@@ -552,3 +552,22 @@ CREATE TABLE IF NOT EXISTS ST_MVDecrementables (
 -- table): a value manifest of that pedimento takes it as its COVE line
 INSERT IGNORE INTO ST_COVEInfo (IdCOVEInfo, IdFactura, COVE, TipoOperacion, NumeroFactura, TipoFigura, FechaExpedicion, Patente)
 VALUES (10401, 1911, 'COVE260001911', 'TOCE.IMP', 'AN-1911', '5', '2026-01-10 10:00:00', '3901');
+-- US Customs (MAIN) codes of units of measure (Tipo U) and package types (Tipo P), and the one each catalogue unit or
+-- package type maps to (Pop_MAINCodes?IdCatalogo=..&IdDominio=15|27; UnitMeasureBLL writes it too)
+CREATE TABLE IF NOT EXISTS ST_MainCode (
+  IdMainCode INT PRIMARY KEY,
+  Tipo CHAR(1) NOT NULL,
+  Code VARCHAR(10) NOT NULL,
+  Descripcion VARCHAR(100) NOT NULL,
+  Description VARCHAR(100) NOT NULL
+);
+CREATE TABLE IF NOT EXISTS ST_MainCodeXCatalogo (
+  IdCatalogo INT NOT NULL,
+  Tipo CHAR(1) NOT NULL,
+  IdMainCode INT NOT NULL,
+  PRIMARY KEY (IdCatalogo, Tipo)
+);
+INSERT IGNORE INTO ST_MainCode (IdMainCode, Tipo, Code, Descripcion, Description) VALUES
+  (10401, 'U', 'KG', 'Kilogramo', 'Kilogram'), (10402, 'U', 'LB', 'Libra', 'Pound'), (10403, 'U', 'PCS', 'Pieza', 'Piece'),
+  (10411, 'P', 'BOX', 'Caja', 'Box'), (10412, 'P', 'PLT', 'Tarima', 'Pallet');
+INSERT IGNORE INTO ST_MainCodeXCatalogo (IdCatalogo, Tipo, IdMainCode) VALUES (70701, 'U', 10401), (70702, 'U', 10402);

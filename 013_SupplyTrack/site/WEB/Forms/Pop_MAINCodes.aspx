@@ -7,9 +7,16 @@
     <asp:Label ID="lblCatalogValue" runat="server" />
     <asp:Label ID="lblMainCode" runat="server" />
     <asp:DropDownList ID="ddlMainCode" runat="server" />
-    <asp:Button ID="btnApply" runat="server" />
-    <asp:Button ID="btnUpdate" runat="server" />
+    <asp:Button ID="btnApply" runat="server" OnClick="btnApply_OnClick" />
+    <asp:Button ID="btnUpdate" runat="server" OnClick="btnUpdate_OnClick" Visible="false" />
     <asp:Label ID="lblErrorMessage" runat="server" />
     <asp:Label ID="lblRecordsNotFound" runat="server" />
-    <asp:DataGrid ID="grdMainCode" runat="server" />
+    <asp:DataGrid ID="grdMainCode" runat="server" AutoGenerateColumns="false" OnSelectedIndexChanged="grdMainCode_SelectedIndexChanged" OnDeleteCommand="grdMainCode_DeleteCommand" OnItemDataBound="grdMainCode_ItemDataBound">
+      <Columns>
+        <asp:ButtonColumn CommandName="Select" ButtonType="PushButton" />
+        <asp:BoundColumn DataField="IdCatalogo" />
+        <asp:BoundColumn DataField="Description" />
+        <asp:ButtonColumn CommandName="Delete" ButtonType="PushButton" />
+      </Columns>
+    </asp:DataGrid>
 </asp:Content>
