@@ -571,3 +571,34 @@ INSERT IGNORE INTO ST_MainCode (IdMainCode, Tipo, Code, Descripcion, Description
   (10401, 'U', 'KG', 'Kilogramo', 'Kilogram'), (10402, 'U', 'LB', 'Libra', 'Pound'), (10403, 'U', 'PCS', 'Pieza', 'Piece'),
   (10411, 'P', 'BOX', 'Caja', 'Box'), (10412, 'P', 'PLT', 'Tarima', 'Pallet');
 INSERT IGNORE INTO ST_MainCodeXCatalogo (IdCatalogo, Tipo, IdMainCode) VALUES (70701, 'U', 10401), (70702, 'U', 10402);
+-- MVMetodoValoracionBLL.SearchMetodoValoracion (Pag_SearchValueManifestByPed): the company's value manifests by pedimento,
+-- operation number, eDocument, status, COVE, invoice, supplier, valuation method or relationship (each when given)
+DELIMITER //
+CREATE OR REPLACE PROCEDURE ST_SearchNManifestacionValor(IN Supplier TEXT, IN IdSupplier INT, IN OperationType TEXT,
+  IN ExistsVinculation TEXT, IN Invoice TEXT, IN IdFactura INT, IN OperationNumber TEXT, IN eDocument TEXT, IN Estatus TEXT,
+  IN Pedimento TEXT, IN IdPedimento INT, IN IdMVMetodoValoracion INT, IN IdImportadorExportador INT, IN COVE TEXT,
+  IN CreatedBy TEXT)
+BEGIN
+  SELECT m.IdNManifestacionValor, m.NumeroPedimento, m.Patente, m.Aduana, m.FechaPagoP, m.TipoCambioP, m.OperationNumber,
+         m.eDocument, m.Estatus, GROUP_CONCAT(DISTINCT c.Cove) AS COVE, m.CreatedDateML
+  FROM ST_NManifestacionValor m
+  LEFT JOIN ST_MVInformacionCove c ON c.IdNManifestacionValor = m.IdNManifestacionValor
+  LEFT JOIN ST_MVInformacionCoveXFactura f ON f.IdMVInformacionCove = c.IdMVInformacionCove
+  WHERE m.IdImportadorExportador = IdImportadorExportador
+    AND (CreatedBy IS NULL OR m.CreatedBy = CreatedBy)
+    AND (IdPedimento IS NULL OR IdPedimento <= 0 OR m.IdPedimento = IdPedimento)
+    AND (Pedimento IS NULL OR m.NumeroPedimento LIKE CONCAT('%', Pedimento, '%'))
+    AND (OperationNumber IS NULL OR m.OperationNumber = OperationNumber)
+    AND (eDocument IS NULL OR m.eDocument = eDocument)
+    AND (Estatus IS NULL OR m.Estatus LIKE CONCAT('%', Estatus, '%'))
+    AND (COVE IS NULL OR c.Cove = COVE)
+    AND (IdFactura IS NULL OR IdFactura <= 0 OR f.IdFactura = IdFactura)
+    AND (Invoice IS NULL OR f.NumeroFactura LIKE CONCAT('%', Invoice, '%'))
+    AND (IdSupplier IS NULL OR IdSupplier <= 0 OR c.IdProveedor = IdSupplier)
+    AND (IdMVMetodoValoracion IS NULL OR IdMVMetodoValoracion <= 0 OR c.IdMetodoValoracion = IdMVMetodoValoracion)
+    AND (ExistsVinculation IS NULL OR ExistsVinculation NOT IN ('0', '1') OR c.ExisteVinculacion = ExistsVinculation)
+  GROUP BY m.IdNManifestacionValor, m.NumeroPedimento, m.Patente, m.Aduana, m.FechaPagoP, m.TipoCambioP, m.OperationNumber,
+           m.eDocument, m.Estatus, m.CreatedDateML
+  ORDER BY m.IdNManifestacionValor DESC;
+END //
+DELIMITER ;
