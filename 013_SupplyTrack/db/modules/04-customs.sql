@@ -400,6 +400,45 @@ BEGIN
          0 AS totalDecrementables, COALESCE(SUM(c.Total), 0) AS totalValorAduana
   FROM ST_MVInformacionCove c WHERE c.IdNManifestacionValor = IdNManifestacionValor;
 END //
+-- MVValorAduanaBLL.SelectTotalsByIdNManifestacionValor (its T-SQL text as a procedure): the manifest's totals in pesos,
+-- each at the pedimento's exchange rate, both cut (not rounded) to 3 decimals as ROUND(x, 3, 1) does
+CREATE OR REPLACE PROCEDURE ST_SelectTotalsByIdNManifestacionValor(IN IdNManifestacionValor INT)
+BEGIN
+  DECLARE TipoCambio DECIMAL(16,3);
+  SELECT TRUNCATE(COALESCE(m.TipoCambioP, 1), 3) INTO TipoCambio FROM ST_NManifestacionValor m
+  WHERE m.IdNManifestacionValor = IdNManifestacionValor;
+  SELECT v.IdMVValorAduana, v.IdNManifestacionValor,
+         CAST(TRUNCATE(v.totalPrecioPagado * TipoCambio, 3) AS DECIMAL(18,3)) AS totalPrecioPagado,
+         CAST(TRUNCATE(v.totalPrecioPorPagar * TipoCambio, 3) AS DECIMAL(18,3)) AS totalPrecioPorPagar,
+         CAST(TRUNCATE(v.totalIncrementables * TipoCambio, 3) AS DECIMAL(18,3)) AS totalIncrementables,
+         CAST(TRUNCATE(v.totalDecrementables * TipoCambio, 3) AS DECIMAL(18,3)) AS totalDecrementables,
+         CAST(TRUNCATE(v.totalValorAduana * TipoCambio, 3) AS DECIMAL(18,3)) AS totalValorAduana,
+         v.CreatedDateML, v.ModifiedDateML
+  FROM ST_MVValorAduana v WHERE v.IdNManifestacionValor = IdNManifestacionValor;
+END //
+-- NManifestacionValorDAL.GetAuditoria: the manifest's values beside the pedimento's (commercial value: price paid and
+-- to pay; customs value), its increment and decrement lines by A22 key (ClaveA22, Importe), the pedimento's
+-- increments and its decrements: no table keeps the manifest's lines nor the pedimento's decrements yet
+-- (ST_UpdateMVValorAduana counts none), so those sets come back empty
+CREATE OR REPLACE PROCEDURE ST_GetAuditoriaMV(IN IdNManifestacionValor INT, IN Culture VARCHAR(10))
+BEGIN
+  SELECT m.IdNManifestacionValor,
+         TRUNCATE((COALESCE(v.totalPrecioPagado, 0) + COALESCE(v.totalPrecioPorPagar, 0)) * COALESCE(m.TipoCambioP, 1), 3) AS ValorComercialMV,
+         TRUNCATE(COALESCE(v.totalValorAduana, 0) * COALESCE(m.TipoCambioP, 1), 3) AS ValorAduanaMV,
+         p.ValorComercial, COALESCE(p.ValorAduana, m.ValorAduanaP) AS ValorAduana
+  FROM ST_NManifestacionValor m
+  LEFT JOIN ST_MVValorAduana v ON v.IdNManifestacionValor = m.IdNManifestacionValor
+  LEFT JOIN GT_PREPEDIMENTO p ON p.IdPrepedimento = m.IdPedimento
+  WHERE m.IdNManifestacionValor = IdNManifestacionValor;
+  SELECT CAST(NULL AS CHAR(20)) AS ClaveA22, CAST(NULL AS DECIMAL(18,3)) AS Importe FROM DUAL WHERE 1 = 0;
+  SELECT CAST(NULL AS CHAR(20)) AS ClaveA22, CAST(NULL AS DECIMAL(18,3)) AS Importe FROM DUAL WHERE 1 = 0;
+  SELECT p.Fletes, p.Seguros, p.Embalajes, p.OtrosIncrementables
+  FROM ST_NManifestacionValor m JOIN GT_PREPEDIMENTO p ON p.IdPrepedimento = m.IdPedimento
+  WHERE m.IdNManifestacionValor = IdNManifestacionValor;
+  SELECT CAST(NULL AS DECIMAL(18,3)) AS DecrementablesXFletes, CAST(NULL AS DECIMAL(18,3)) AS DecrementablesXSeguros,
+         CAST(NULL AS DECIMAL(18,3)) AS DecrementablesXCarga, CAST(NULL AS DECIMAL(18,3)) AS DecrementablesXDescarga,
+         CAST(NULL AS DECIMAL(18,3)) AS OtrosDecrementables FROM DUAL WHERE 1 = 0;
+END //
 DELIMITER ;
 -- the admin's e.firma for value manifests: the customs broker's seeded key and certificate (ST_FIEL 403)
 INSERT IGNORE INTO ST_FIELXUser (IdFIELXUser, UserLogin, IdCompany, RFC, Name, KeyFile, KeyFileName, CertificateFile,
@@ -425,3 +464,141 @@ INSERT INTO WebServiceExternal (Name, XsltPath, XsdPath) VALUES
   ('WSSTATUSMV', '~/Recursos/Plantillas/ManifestacionValorSoap.xsl', '~/Recursos/Plantillas/ManifestacionValorSoap.xsd'),
   ('WSACUSEMV', '~/Recursos/Plantillas/ManifestacionValorSoap.xsl', '~/Recursos/Plantillas/ManifestacionValorSoap.xsd')
 ON DUPLICATE KEY UPDATE XsltPath = VALUES(XsltPath), XsdPath = VALUES(XsdPath);
+-- A value manifest's COVE lines (Pag_ValueManifestByPed): the pedimentos of each COVE (MVPedimentos, written when the
+-- COVE is added), the prices paid typed in its dialog (MVPrecioPagado, with VUCEM's payment kinds ST_MVTipoPago and
+-- their names ST_MVTipoPagoLng), prices to pay, compensations, increments and decrements (read for the cadena original)
+CREATE TABLE IF NOT EXISTS ST_MVPedimentos (
+  IdMVPedimentos INT AUTO_INCREMENT PRIMARY KEY,
+  IdMVInformacionCove INT NOT NULL,
+  IdPedimento INT NULL,
+  NumeroPedimento VARCHAR(20) NULL,
+  Aduana VARCHAR(3) NULL,
+  Patente VARCHAR(4) NULL,
+  CreatedDateML DATETIME NOT NULL DEFAULT CURRENT_TIMESTAMP,
+  ModifiedDateML DATETIME NOT NULL DEFAULT CURRENT_TIMESTAMP
+);
+CREATE TABLE IF NOT EXISTS ST_MVTipoPago (
+  IdMVTipoPago INT PRIMARY KEY,
+  Clave VARCHAR(20) NOT NULL,
+  DescripcionDefault VARCHAR(100) NULL
+);
+CREATE TABLE IF NOT EXISTS ST_MVTipoPagoLng (
+  IdMVTipoPago INT NOT NULL,
+  Culture VARCHAR(10) NOT NULL,
+  Descripcion VARCHAR(100) NULL,
+  PRIMARY KEY (IdMVTipoPago, Culture)
+);
+INSERT IGNORE INTO ST_MVTipoPago (IdMVTipoPago, Clave, DescripcionDefault) VALUES
+  (1, 'FORPAG.TE', 'Transferencia electrónica'), (2, 'FORPAG.LC', 'Carta de crédito'), (3, 'FORPAG.OT', 'Otro');
+INSERT IGNORE INTO ST_MVTipoPagoLng (IdMVTipoPago, Culture, Descripcion) VALUES
+  (1, 'es-MX', 'Transferencia electrónica'), (1, 'en-US', 'Wire transfer'), (2, 'es-MX', 'Carta de crédito'),
+  (2, 'en-US', 'Letter of credit'), (3, 'es-MX', 'Otro'), (3, 'en-US', 'Other');
+CREATE TABLE IF NOT EXISTS ST_MVPrecioPagado (
+  IdMVPrecioPagado INT AUTO_INCREMENT PRIMARY KEY,
+  IdMVInformacionCove INT NOT NULL,
+  FechaPago DATETIME NOT NULL,
+  Total DECIMAL(18,3) NULL,
+  IdTipoPago INT NOT NULL,
+  Especifique VARCHAR(200) NULL,
+  IdTipoMoneda INT NOT NULL,
+  TipoCambio DECIMAL(18,6) NOT NULL DEFAULT 1,
+  CreatedDateML DATETIME NOT NULL DEFAULT CURRENT_TIMESTAMP,
+  ModifiedDateML DATETIME NOT NULL DEFAULT CURRENT_TIMESTAMP
+);
+CREATE TABLE IF NOT EXISTS ST_MVPrecioPorPagar (
+  IdMVPrecioPorPagar INT AUTO_INCREMENT PRIMARY KEY,
+  IdMVInformacionCove INT NOT NULL,
+  FechaPago DATETIME NULL,
+  Total DECIMAL(18,3) NULL,
+  SituacionNoFechaPago VARCHAR(200) NULL,
+  IdTipoPago INT NOT NULL,
+  Especifique VARCHAR(200) NULL,
+  IdTipoMoneda INT NOT NULL,
+  TipoCambio DECIMAL(18,6) NOT NULL DEFAULT 1
+);
+CREATE TABLE IF NOT EXISTS ST_MVCompensoPago (
+  IdMVCompensoPago INT AUTO_INCREMENT PRIMARY KEY,
+  IdMVInformacionCove INT NOT NULL,
+  Fecha DATETIME NULL,
+  Motivo VARCHAR(200) NULL,
+  PrestacionMercancia VARCHAR(200) NULL,
+  IdTipoPago INT NOT NULL,
+  Especifique VARCHAR(200) NULL,
+  CreatedDateML DATETIME NOT NULL DEFAULT CURRENT_TIMESTAMP,
+  ModifiedDateML DATETIME NOT NULL DEFAULT CURRENT_TIMESTAMP
+);
+CREATE TABLE IF NOT EXISTS ST_MVIncrementables (
+  IdMVIncrementables INT AUTO_INCREMENT PRIMARY KEY,
+  IdMVInformacionCove INT NOT NULL,
+  IdTipoIncrementable INT NULL,
+  FechaErogacion DATETIME NULL,
+  Importe DECIMAL(18,3) NOT NULL DEFAULT 0,
+  IdTipoMoneda INT NOT NULL,
+  TipoCambio DECIMAL(18,6) NOT NULL DEFAULT 1,
+  aCargoImportador TINYINT NOT NULL DEFAULT 0
+);
+CREATE TABLE IF NOT EXISTS ST_MVDecrementables (
+  IdMVDecrementables INT AUTO_INCREMENT PRIMARY KEY,
+  IdMVInformacionCove INT NOT NULL,
+  IdTipoDecrementable INT NULL,
+  FechaErogacion DATETIME NULL,
+  Importe DECIMAL(18,3) NOT NULL DEFAULT 0,
+  IdTipoMoneda INT NOT NULL,
+  TipoCambio DECIMAL(18,6) NOT NULL DEFAULT 1,
+  CreatedDateML DATETIME NOT NULL DEFAULT CURRENT_TIMESTAMP,
+  ModifiedDateML DATETIME NOT NULL DEFAULT CURRENT_TIMESTAMP
+);
+-- the COVE that VUCEM gave invoice AN-1911 of pedimento 6000901 (as the COVE job leaves it in ST_COVEInfo, module 20's
+-- table): a value manifest of that pedimento takes it as its COVE line
+INSERT IGNORE INTO ST_COVEInfo (IdCOVEInfo, IdFactura, COVE, TipoOperacion, NumeroFactura, TipoFigura, FechaExpedicion, Patente)
+VALUES (10401, 1911, 'COVE260001911', 'TOCE.IMP', 'AN-1911', '5', '2026-01-10 10:00:00', '3901');
+-- US Customs (MAIN) codes of units of measure (Tipo U) and package types (Tipo P), and the one each catalogue unit or
+-- package type maps to (Pop_MAINCodes?IdCatalogo=..&IdDominio=15|27; UnitMeasureBLL writes it too)
+CREATE TABLE IF NOT EXISTS ST_MainCode (
+  IdMainCode INT PRIMARY KEY,
+  Tipo CHAR(1) NOT NULL,
+  Code VARCHAR(10) NOT NULL,
+  Descripcion VARCHAR(100) NOT NULL,
+  Description VARCHAR(100) NOT NULL
+);
+CREATE TABLE IF NOT EXISTS ST_MainCodeXCatalogo (
+  IdCatalogo INT NOT NULL,
+  Tipo CHAR(1) NOT NULL,
+  IdMainCode INT NOT NULL,
+  PRIMARY KEY (IdCatalogo, Tipo)
+);
+INSERT IGNORE INTO ST_MainCode (IdMainCode, Tipo, Code, Descripcion, Description) VALUES
+  (10401, 'U', 'KG', 'Kilogramo', 'Kilogram'), (10402, 'U', 'LB', 'Libra', 'Pound'), (10403, 'U', 'PCS', 'Pieza', 'Piece'),
+  (10411, 'P', 'BOX', 'Caja', 'Box'), (10412, 'P', 'PLT', 'Tarima', 'Pallet');
+INSERT IGNORE INTO ST_MainCodeXCatalogo (IdCatalogo, Tipo, IdMainCode) VALUES (70701, 'U', 10401), (70702, 'U', 10402);
+-- MVMetodoValoracionBLL.SearchMetodoValoracion (Pag_SearchValueManifestByPed): the company's value manifests by pedimento,
+-- operation number, eDocument, status, COVE, invoice, supplier, valuation method or relationship (each when given)
+DELIMITER //
+CREATE OR REPLACE PROCEDURE ST_SearchNManifestacionValor(IN Supplier TEXT, IN IdSupplier INT, IN OperationType TEXT,
+  IN ExistsVinculation TEXT, IN Invoice TEXT, IN IdFactura INT, IN OperationNumber TEXT, IN eDocument TEXT, IN Estatus TEXT,
+  IN Pedimento TEXT, IN IdPedimento INT, IN IdMVMetodoValoracion INT, IN IdImportadorExportador INT, IN COVE TEXT,
+  IN CreatedBy TEXT)
+BEGIN
+  SELECT m.IdNManifestacionValor, m.NumeroPedimento, m.Patente, m.Aduana, m.FechaPagoP, m.TipoCambioP, m.OperationNumber,
+         m.eDocument, m.Estatus, GROUP_CONCAT(DISTINCT c.Cove) AS COVE, m.CreatedDateML
+  FROM ST_NManifestacionValor m
+  LEFT JOIN ST_MVInformacionCove c ON c.IdNManifestacionValor = m.IdNManifestacionValor
+  LEFT JOIN ST_MVInformacionCoveXFactura f ON f.IdMVInformacionCove = c.IdMVInformacionCove
+  WHERE m.IdImportadorExportador = IdImportadorExportador
+    AND (CreatedBy IS NULL OR m.CreatedBy = CreatedBy)
+    AND (IdPedimento IS NULL OR IdPedimento <= 0 OR m.IdPedimento = IdPedimento)
+    AND (Pedimento IS NULL OR m.NumeroPedimento LIKE CONCAT('%', Pedimento, '%'))
+    AND (OperationNumber IS NULL OR m.OperationNumber = OperationNumber)
+    AND (eDocument IS NULL OR m.eDocument = eDocument)
+    AND (Estatus IS NULL OR m.Estatus LIKE CONCAT('%', Estatus, '%'))
+    AND (COVE IS NULL OR c.Cove = COVE)
+    AND (IdFactura IS NULL OR IdFactura <= 0 OR f.IdFactura = IdFactura)
+    AND (Invoice IS NULL OR f.NumeroFactura LIKE CONCAT('%', Invoice, '%'))
+    AND (IdSupplier IS NULL OR IdSupplier <= 0 OR c.IdProveedor = IdSupplier)
+    AND (IdMVMetodoValoracion IS NULL OR IdMVMetodoValoracion <= 0 OR c.IdMetodoValoracion = IdMVMetodoValoracion)
+    AND (ExistsVinculation IS NULL OR ExistsVinculation NOT IN ('0', '1') OR c.ExisteVinculacion = ExistsVinculation)
+  GROUP BY m.IdNManifestacionValor, m.NumeroPedimento, m.Patente, m.Aduana, m.FechaPagoP, m.TipoCambioP, m.OperationNumber,
+           m.eDocument, m.Estatus, m.CreatedDateML
+  ORDER BY m.IdNManifestacionValor DESC;
+END //
+DELIMITER ;
