@@ -2813,3 +2813,23 @@ CREATE TABLE IF NOT EXISTS ST_RelCatServiceCatDocument (
   IdDocumentType INT NOT NULL,
   PRIMARY KEY (IdService, IdDocumentType)
 );
+
+-- the COVE's own data as sent (COVEInfoDAL): the main fields; a value manifest takes its COVE lines from it (modules 04 and 20)
+CREATE TABLE IF NOT EXISTS ST_COVEInfo (
+  IdCOVEInfo INT AUTO_INCREMENT PRIMARY KEY,
+  IdFactura INT NOT NULL,
+  COVE VARCHAR(30) NULL,
+  TipoOperacion VARCHAR(10) NULL,
+  RelacionFacturas TINYINT(1) NOT NULL DEFAULT 0,
+  NumeroFactura VARCHAR(50) NULL,
+  TipoFigura VARCHAR(10) NULL,
+  FechaExpedicion DATETIME NULL,
+  Observaciones VARCHAR(1000) NULL,
+  RFCConsulta VARCHAR(200) NULL,
+  Patente VARCHAR(10) NULL,
+  IdentificadorProveedor VARCHAR(50) NULL,
+  RazonSocialProveedor VARCHAR(200) NULL,
+  IdentificadorDestinatario VARCHAR(50) NULL,
+  RazonSocialDestinatario VARCHAR(200) NULL,
+  Subdivision TINYINT(1) NOT NULL DEFAULT 0
+);

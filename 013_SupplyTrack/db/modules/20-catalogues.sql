@@ -427,25 +427,7 @@ CREATE TABLE IF NOT EXISTS ST_AcuseCOVE (
   FechaModificacion DATETIME NULL,
   UsuarioModificacion VARCHAR(50) NULL
 );
--- the COVE's own data as sent (COVEInfoDAL): the main fields
-CREATE TABLE IF NOT EXISTS ST_COVEInfo (
-  IdCOVEInfo INT AUTO_INCREMENT PRIMARY KEY,
-  IdFactura INT NOT NULL,
-  COVE VARCHAR(30) NULL,
-  TipoOperacion VARCHAR(10) NULL,
-  RelacionFacturas TINYINT(1) NOT NULL DEFAULT 0,
-  NumeroFactura VARCHAR(50) NULL,
-  TipoFigura VARCHAR(10) NULL,
-  FechaExpedicion DATETIME NULL,
-  Observaciones VARCHAR(1000) NULL,
-  RFCConsulta VARCHAR(200) NULL,
-  Patente VARCHAR(10) NULL,
-  IdentificadorProveedor VARCHAR(50) NULL,
-  RazonSocialProveedor VARCHAR(200) NULL,
-  IdentificadorDestinatario VARCHAR(50) NULL,
-  RazonSocialDestinatario VARCHAR(200) NULL,
-  Subdivision TINYINT(1) NOT NULL DEFAULT 0
-);
+-- ST_COVEInfo: in schema.sql (modules 04 and 20)
 -- a remittance of the open pedimento 6000603 carrying invoice PRO-10911 (Pag_AsignarAgenteAduanal?IdRemesa=20001)
 INSERT IGNORE INTO GT_Remesa (IdRemesa, IdPrepedimento, Number, FechaRemesa, UserCreated) VALUES (20001, 603, 1, '2026-03-05 09:00:00', 'admin');
 INSERT IGNORE INTO GT_RemesaFactura (IdRemesaFactura, IdRemesa, IdFactura) VALUES (20001, 20001, 10911);
