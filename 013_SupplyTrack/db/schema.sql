@@ -2823,3 +2823,21 @@ CREATE TABLE IF NOT EXISTS ST_RelCatServiceCatDocument (
   IdDocumentType INT NOT NULL,
   PRIMARY KEY (IdService, IdDocumentType)
 );
+-- A pedimento key as the pedimento keys catalogue (module 20, ClavesPedimento) keeps it: its country, operation type
+-- (1 import, 2 export, 3 both), descriptions, term (quantity and D days / M months), validity and legal basis
+ALTER TABLE GT_ClavesPedimento
+  ADD COLUMN IF NOT EXISTS IdPais INT NULL,
+  ADD COLUMN IF NOT EXISTS TipoOperacion INT NULL,
+  ADD COLUMN IF NOT EXISTS Descripcion VARCHAR(250) NULL,
+  ADD COLUMN IF NOT EXISTS Description VARCHAR(250) NULL,
+  ADD COLUMN IF NOT EXISTS CantidadTemporalidad INT NULL,
+  ADD COLUMN IF NOT EXISTS PeriodoTemporalidad VARCHAR(1) NULL,
+  ADD COLUMN IF NOT EXISTS FechaInicial DATE NULL,
+  ADD COLUMN IF NOT EXISTS FechaFinal DATE NULL,
+  ADD COLUMN IF NOT EXISTS Fundamento VARCHAR(500) NULL,
+  ADD COLUMN IF NOT EXISTS FundamentoEn VARCHAR(500) NULL,
+  ADD COLUMN IF NOT EXISTS Activo TINYINT(1) NOT NULL DEFAULT 1,
+  ADD COLUMN IF NOT EXISTS National TINYINT(1) NOT NULL DEFAULT 0,
+  ADD COLUMN IF NOT EXISTS Consolidated TINYINT(1) NOT NULL DEFAULT 0,
+  ADD COLUMN IF NOT EXISTS Virtual TINYINT(1) NOT NULL DEFAULT 0,
+  ADD COLUMN IF NOT EXISTS ActivoFijo TINYINT(1) NOT NULL DEFAULT 0;

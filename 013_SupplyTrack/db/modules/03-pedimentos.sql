@@ -400,8 +400,21 @@ END //
 CREATE OR REPLACE PROCEDURE GT_ConsultarClavesPedimento(IN idPais INT, IN clave VARCHAR(3), IN tipoOperacion INT,
   IN descripcion VARCHAR(250), IN description VARCHAR(250), IN activo TINYINT, IN culture VARCHAR(10), IN Consolidated TINYINT)
 BEGIN
-  SELECT c.IdClave, c.Clave FROM GT_ClavesPedimento c
+  -- the pedimento keys catalogue (module 20) lists these columns in this order (its grid's cells 1-17)
+  SELECT c.IdClave, c.IdPais, COALESCE(CASE WHEN culture LIKE 'en%' THEN p.Name ELSE p.Nombre END, '') AS Pais, c.Clave,
+         c.TipoOperacion, c.Descripcion, c.Description, c.CantidadTemporalidad, c.PeriodoTemporalidad,
+         DATE_FORMAT(c.FechaInicial, IF(culture LIKE 'en%', '%m/%d/%Y', '%d/%m/%Y')) AS FechaInicial,
+         DATE_FORMAT(c.FechaFinal, IF(culture LIKE 'en%', '%m/%d/%Y', '%d/%m/%Y')) AS FechaFinal,
+         c.Fundamento, c.FundamentoEn, IF(c.Activo = 1, 'True', 'False') AS Activo, IF(c.National = 1, 'True', 'False') AS National,
+         IF(c.Consolidated = 1, 'True', 'False') AS Consolidated, IF(c.Virtual = 1, 'True', 'False') AS Virtual,
+         IF(c.ActivoFijo = 1, 'True', 'False') AS ActivoFijo
+  FROM GT_ClavesPedimento c LEFT JOIN GT_CATALOGOS p ON p.IdCatalogo = c.IdPais
   WHERE (clave IS NULL OR clave = '' OR c.Clave = clave)
+    AND (idPais IS NULL OR c.IdPais IS NULL OR c.IdPais = idPais)
+    AND (tipoOperacion IS NULL OR c.TipoOperacion IS NULL OR c.TipoOperacion = tipoOperacion OR c.TipoOperacion = 3)
+    AND (descripcion IS NULL OR c.Descripcion LIKE descripcion)
+    AND (description IS NULL OR c.Description LIKE description)
+    AND (activo IS NULL OR activo = 0 OR c.Activo = 1)
   ORDER BY c.Clave;
 END //
 -- clsPrepedimento.ConsultarDetalleXPrepedimento: the invoice items of a pedimento (of one partida when idPartida is

@@ -471,3 +471,102 @@ UPDATE Factura SET EmisorIdPais = 1, ReceptorIdPais = 1 WHERE IdFactura IN (1091
 -- the units of measure (domain 15) Pag_CatalogoRegla8va lists name themselves with their description: none is NULL
 UPDATE GT_CATALOGOS SET Descripcion = COALESCE(Descripcion, ''), Description = COALESCE(Description, '')
 WHERE IdDominio = 15 AND (Descripcion IS NULL OR Description IS NULL);
+
+-- The pedimento keys catalogue (ClavesPedimento; GT_ClavesPedimento's columns are in schema.sql): the regimes (domain
+-- 38) and annexes (domain 34) a key applies to, the identifiers a key carries (AgregarIdentificadores) with their
+-- complements, and the keys of a customs profile (AgregarClavesPedimento)
+CREATE TABLE IF NOT EXISTS GT_CatalogosXClavePedimento (
+  IdClave INT NOT NULL,
+  IdCatalogo INT NOT NULL,
+  PRIMARY KEY (IdClave, IdCatalogo)
+);
+CREATE TABLE IF NOT EXISTS GT_IdentificadoresXClavePedimento (
+  IdClave INT NOT NULL,
+  IdIdentificador INT NOT NULL,
+  TipoOperacion VARCHAR(10) NOT NULL DEFAULT '',
+  IdCompania INT NOT NULL DEFAULT 0,
+  Complemento1 VARCHAR(250) NULL,
+  Complemento2 VARCHAR(250) NULL,
+  Complemento3 VARCHAR(250) NULL,
+  PRIMARY KEY (IdClave, IdIdentificador, TipoOperacion, IdCompania)
+);
+DELIMITER //
+-- clsCatalogos.ConsultarRegimenesXPais: a country's regimes (domain 38; a regime with no country serves every one)
+CREATE OR REPLACE PROCEDURE GT_ConsultarRegimenesXPais(IN idPais INT, IN tipoOperacion VARCHAR(10), IN activo TINYINT, IN culture VARCHAR(10))
+BEGIN
+  SELECT r.IdCatalogo, CASE WHEN culture LIKE 'en%' THEN COALESCE(r.Name, r.Nombre) ELSE r.Nombre END AS Nombre,
+         CONCAT(COALESCE(r.Codigo, ''), ' - ', CASE WHEN culture LIKE 'en%' THEN COALESCE(r.Name, r.Nombre) ELSE r.Nombre END) AS Regimen
+  FROM GT_CATALOGOS r
+  WHERE r.IdDominio = 38 AND (idPais IS NULL OR r.IdCatalogoP IS NULL OR r.IdCatalogoP = idPais)
+    AND (activo IS NULL OR activo = 0 OR r.Activo = 1);
+END //
+-- clsCatalogos.AplicarClavesPedimento: adds (idClave NULL) or changes a pedimento key and returns its id; -1 when
+-- another key with the same code and country is valid in the same period
+CREATE OR REPLACE PROCEDURE GT_AplicarClavesPedimento(IN idClave INT, IN idPais INT, IN clave VARCHAR(3), IN descripcion VARCHAR(250),
+  IN description VARCHAR(250), IN tipoOperacion INT, IN cantidadTemporalidad INT, IN periodoTemporalidad VARCHAR(1),
+  IN fechaInicial VARCHAR(8), IN fechaFinal VARCHAR(8), IN fundamento VARCHAR(500), IN fundamentoEn VARCHAR(500),
+  IN activo TINYINT, IN National TINYINT, IN Consolidated TINYINT, IN Virtual TINYINT, IN ActivoFijo TINYINT)
+BEGIN
+  DECLARE fi DATE DEFAULT STR_TO_DATE(fechaInicial, '%Y%m%d');
+  DECLARE ff DATE DEFAULT STR_TO_DATE(fechaFinal, '%Y%m%d');
+  IF EXISTS (SELECT 1 FROM GT_ClavesPedimento k WHERE k.Clave = clave AND k.IdPais = idPais
+             AND (idClave IS NULL OR k.IdClave <> idClave)
+             AND (k.FechaFinal IS NULL OR fi IS NULL OR k.FechaFinal >= fi) AND (ff IS NULL OR k.FechaInicial IS NULL OR k.FechaInicial <= ff)) THEN
+    SELECT -1;
+  ELSE
+    IF idClave IS NULL THEN
+      SET idClave = (SELECT COALESCE(MAX(k.IdClave), 0) + 1 FROM GT_ClavesPedimento k);
+      INSERT INTO GT_ClavesPedimento (IdClave, Clave) VALUES (idClave, clave);
+    END IF;
+    UPDATE GT_ClavesPedimento k SET k.IdPais = idPais, k.Clave = clave, k.Descripcion = descripcion, k.Description = description,
+      k.TipoOperacion = tipoOperacion, k.CantidadTemporalidad = cantidadTemporalidad, k.PeriodoTemporalidad = periodoTemporalidad,
+      k.FechaInicial = fi, k.FechaFinal = ff, k.Fundamento = fundamento, k.FundamentoEn = fundamentoEn, k.Activo = COALESCE(activo, 1),
+      k.National = COALESCE(National, 0), k.Consolidated = COALESCE(Consolidated, 0), k.Virtual = COALESCE(Virtual, 0),
+      k.ActivoFijo = COALESCE(ActivoFijo, 0)
+    WHERE k.IdClave = idClave;
+    SELECT idClave;
+  END IF;
+END //
+CREATE OR REPLACE PROCEDURE GT_EliminarCatalogosXClavePedimento(IN idClave INT)
+BEGIN
+  DELETE FROM GT_CatalogosXClavePedimento WHERE GT_CatalogosXClavePedimento.IdClave = idClave;
+END //
+CREATE OR REPLACE PROCEDURE GT_AplicarCatalogosXClavePedimento(IN idClave INT, IN idCatalogo INT)
+BEGIN
+  INSERT IGNORE INTO GT_CatalogosXClavePedimento (IdClave, IdCatalogo) VALUES (idClave, idCatalogo);
+END //
+-- clsCatalogos.ConsultarCatalogosXClavePedimento: the regimes and annexes of a key (of one domain when given)
+CREATE OR REPLACE PROCEDURE GT_ConsultarCatalogosXClavePedimento(IN idClave INT, IN idDominio INT, IN tipoOperacion VARCHAR(10), IN culture VARCHAR(10))
+BEGIN
+  SELECT c.IdCatalogo, c.IdDominio, c.Codigo, CASE WHEN culture LIKE 'en%' THEN COALESCE(c.Name, c.Nombre) ELSE c.Nombre END AS Nombre
+  FROM GT_CatalogosXClavePedimento x JOIN GT_CATALOGOS c ON c.IdCatalogo = x.IdCatalogo
+  WHERE x.IdClave = idClave AND (idDominio IS NULL OR c.IdDominio = idDominio);
+END //
+-- clsCatalogos.ConsultarIdentificadoresXClavePedimento: the identifiers of a key for the company (its grid's cells:
+-- IdClave, IdIdentificador, Clave, Descripcion, the three complements, TipoOperacion)
+CREATE OR REPLACE PROCEDURE GT_ConsultarIdentificadoresXClavePedimento(IN idClave INT, IN culture VARCHAR(10), IN IdCompania INT)
+BEGIN
+  SELECT x.IdClave, x.IdIdentificador, i.Clave,
+         CASE WHEN culture LIKE 'en%' THEN COALESCE(i.Description, i.Descripcion) ELSE i.Descripcion END AS Descripcion,
+         x.Complemento1, x.Complemento2, x.Complemento3, x.TipoOperacion
+  FROM GT_IdentificadoresXClavePedimento x JOIN GT_Identificadores i ON i.IdIdentificador = x.IdIdentificador
+  WHERE x.IdClave = idClave AND (IdCompania IS NULL OR x.IdCompania IN (0, IdCompania))
+  ORDER BY i.Clave;
+END //
+-- clsCatalogos.AplicarIdentificadoresXClavePedimento (AgregarIdentificadores)
+CREATE OR REPLACE PROCEDURE GT_AplicarIdentificadoresXClavePedimento(IN idClave INT, IN idIdentificador INT, IN tipoOperacion VARCHAR(10), IN IdCompania INT)
+BEGIN
+  INSERT IGNORE INTO GT_IdentificadoresXClavePedimento (IdClave, IdIdentificador, TipoOperacion, IdCompania)
+  VALUES (idClave, idIdentificador, COALESCE(tipoOperacion, ''), COALESCE(IdCompania, 0));
+END //
+-- clsCatalogos.AplicarClavesPedimentoXPerfilAduanero (AgregarClavesPedimento)
+CREATE OR REPLACE PROCEDURE GT_AplicarClavesPedimentoXPerfilAduanero(IN idPerfil INT, IN idClave INT)
+BEGIN
+  INSERT IGNORE INTO GT_ClavesPedimentoXPerfilAduanero (IdPerfil, IdClave) VALUES (idPerfil, idClave);
+END //
+DELIMITER ;
+-- the seeded keys A1, IN and V1 are Mexico's (import, temporary import, virtual export) from 2020
+UPDATE GT_ClavesPedimento SET IdPais = 1, TipoOperacion = 1, Descripcion = 'Importación o exportación definitiva', Description = 'Definitive import or export', FechaInicial = '2020-01-01' WHERE IdClave = 1 AND IdPais IS NULL;
+UPDATE GT_ClavesPedimento SET IdPais = 1, TipoOperacion = 1, Descripcion = 'Importación temporal IMMEX', Description = 'IMMEX temporary import', FechaInicial = '2020-01-01' WHERE IdClave = 2 AND IdPais IS NULL;
+UPDATE GT_ClavesPedimento SET IdPais = 1, TipoOperacion = 2, Descripcion = 'Operación virtual', Description = 'Virtual operation', FechaInicial = '2020-01-01', Virtual = 1 WHERE IdClave = 902 AND IdPais IS NULL;
+INSERT IGNORE INTO GT_CatalogosXClavePedimento (IdClave, IdCatalogo) VALUES (1, 7);

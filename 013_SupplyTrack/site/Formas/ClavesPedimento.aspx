@@ -43,24 +43,17 @@
     <asp:UpdatePanel ID="updIdentificadores" runat="server"><ContentTemplate></ContentTemplate></asp:UpdatePanel>
     <asp:DataGrid ID="grdIdentificadores" runat="server" OnItemCreated="grdIdentificadores_ItemCreated" OnEditCommand="grdIdentificadores_EditCommand" OnCancelCommand="grdIdentificadores_CancelCommand" OnUpdateCommand="grdIdentificadores_UpdateCommand" OnDeleteCommand="grdIdentificadores_DeleteCommand" AutoGenerateColumns="false">
         <Columns>
-            <asp:ButtonColumn CommandName="Select" />
-            <asp:BoundColumn />
-            <asp:TemplateColumn><ItemTemplate><asp:TextBox ID="txtComplemento1" runat="server" /><asp:TextBox ID="txtComplemento2" runat="server" /><asp:TextBox ID="txtComplemento3" runat="server" /></ItemTemplate></asp:TemplateColumn>
-            <asp:BoundColumn />
-            <asp:BoundColumn />
-            <asp:BoundColumn />
-            <asp:BoundColumn />
-            <asp:BoundColumn />
-            <asp:BoundColumn />
-            <asp:BoundColumn />
-            <asp:BoundColumn />
-            <asp:BoundColumn />
-            <asp:BoundColumn />
-            <asp:BoundColumn />
-            <asp:BoundColumn />
-            <asp:BoundColumn />
-            <asp:BoundColumn />
-            <asp:BoundColumn />
+            <asp:BoundColumn DataField="IdClave" ReadOnly="true" />
+            <asp:BoundColumn DataField="IdIdentificador" ReadOnly="true" />
+            <asp:BoundColumn DataField="Clave" ReadOnly="true" />
+            <asp:BoundColumn DataField="Descripcion" ReadOnly="true" />
+            <asp:TemplateColumn><ItemTemplate><%# Eval("Complemento1") %></ItemTemplate><EditItemTemplate><asp:TextBox ID="txtComplemento1" runat="server" Text='<%# Eval("Complemento1") %>' /></EditItemTemplate></asp:TemplateColumn>
+            <asp:TemplateColumn><ItemTemplate><%# Eval("Complemento2") %></ItemTemplate><EditItemTemplate><asp:TextBox ID="txtComplemento2" runat="server" Text='<%# Eval("Complemento2") %>' /></EditItemTemplate></asp:TemplateColumn>
+            <asp:TemplateColumn><ItemTemplate><%# Eval("Complemento3") %></ItemTemplate><EditItemTemplate><asp:TextBox ID="txtComplemento3" runat="server" Text='<%# Eval("Complemento3") %>' /></EditItemTemplate></asp:TemplateColumn>
+            <asp:BoundColumn DataField="TipoOperacion" ReadOnly="true" />
+            <asp:BoundColumn DataField="TipoOperacion" ReadOnly="true" />
+            <asp:EditCommandColumn EditText="Edit" UpdateText="Update" CancelText="Cancel" />
+            <asp:ButtonColumn CommandName="Delete" Text="Delete" />
         </Columns>
     </asp:DataGrid>
     <input type="button" id="btnIdentificadores" runat="server" />
@@ -71,31 +64,31 @@
     <asp:CheckBox ID="chkVirtual" runat="server" />
     <asp:CheckBox ID="chkFixedAsset" runat="server" />
     <asp:Button ID="btnAplicar" runat="server" OnClick="btnAplicar_Click" />
-    <asp:Button ID="btnBuscar" runat="server" OnClick="btnBuscar_Click" />
+    <asp:Button ID="btnBuscar" runat="server" OnClick="btnBuscar_Click" CausesValidation="false" />
     <asp:Button ID="CargarIdentificadores" runat="server" />
     <input type="hidden" id="txtCerrar" runat="server" />
     <asp:Label ID="lblResultado" runat="server" />
     <div id="lnkPerfilesAduaneros" runat="server"></div>
-    <asp:DataGrid ID="grdClaves" runat="server" OnSelectedIndexChanged="grdClaves_SelectedIndexChanged" OnItemCreated="grdClaves_ItemCreated" AutoGenerateColumns="false">
+    <asp:DataGrid ID="grdClaves" runat="server" DataKeyField="IdClave" OnSelectedIndexChanged="grdClaves_SelectedIndexChanged" OnItemCreated="grdClaves_ItemCreated" AutoGenerateColumns="false">
         <Columns>
             <asp:ButtonColumn CommandName="Select" />
-            <asp:BoundColumn />
-            <asp:BoundColumn />
-            <asp:BoundColumn />
-            <asp:BoundColumn />
-            <asp:BoundColumn />
-            <asp:BoundColumn />
-            <asp:BoundColumn />
-            <asp:BoundColumn />
-            <asp:BoundColumn />
-            <asp:BoundColumn />
-            <asp:BoundColumn />
-            <asp:BoundColumn />
-            <asp:BoundColumn />
-            <asp:BoundColumn />
-            <asp:BoundColumn />
-            <asp:BoundColumn />
-            <asp:BoundColumn />
+            <asp:BoundColumn DataField="IdPais" />
+            <asp:BoundColumn DataField="Pais" />
+            <asp:BoundColumn DataField="Clave" />
+            <asp:BoundColumn DataField="TipoOperacion" />
+            <asp:BoundColumn DataField="Descripcion" />
+            <asp:BoundColumn DataField="Description" />
+            <asp:BoundColumn DataField="CantidadTemporalidad" />
+            <asp:BoundColumn DataField="PeriodoTemporalidad" />
+            <asp:BoundColumn DataField="FechaInicial" />
+            <asp:BoundColumn DataField="FechaFinal" />
+            <asp:BoundColumn DataField="Fundamento" />
+            <asp:BoundColumn DataField="FundamentoEn" />
+            <asp:BoundColumn DataField="Activo" />
+            <asp:BoundColumn DataField="National" />
+            <asp:BoundColumn DataField="Consolidated" />
+            <asp:BoundColumn DataField="Virtual" />
+            <asp:BoundColumn DataField="ActivoFijo" />
         </Columns>
     </asp:DataGrid>
     <div id="btnPerfilesAduaneros" runat="server"></div>
