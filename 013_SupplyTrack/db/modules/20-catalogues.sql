@@ -292,9 +292,12 @@ END //
 CREATE OR REPLACE PROCEDURE GT_ConsultarIdentificadoresParaAgregar(IN idPais INT, IN idClave INT, IN tipoOperacion VARCHAR(10),
   IN culture VARCHAR(10), IN idCompany INT)
 BEGIN
-  SELECT i.IdIdentificador, i.Clave, CASE WHEN culture LIKE 'en%' THEN COALESCE(i.Description, i.Descripcion) ELSE i.Descripcion END AS Descripcion
+  SELECT i.IdIdentificador, i.Clave, CASE WHEN culture LIKE 'en%' THEN COALESCE(i.Description, i.Descripcion) ELSE i.Descripcion END AS Descripcion,
+         i.Nivel, CASE WHEN culture LIKE 'en%' THEN COALESCE(i.ComplementoEn, i.Complemento) ELSE i.Complemento END AS Complemento
   FROM GT_Identificadores i
   WHERE i.Activo = 1 AND (idPais IS NULL OR i.IdPais IS NULL OR i.IdPais = idPais)
+    AND i.IdIdentificador NOT IN (SELECT x.IdIdentificador FROM GT_IdentificadoresXClavePedimento x
+                                  WHERE x.IdClave = idClave AND x.IdCompania IN (0, idCompany))
   ORDER BY i.Clave;
 END //
 -- clsCatalogos.ConsultarPerfilesAduaneros: the customs profiles (domain 46) by name

@@ -8,12 +8,12 @@
     <input type="button" id="btnClose" runat="server" />
     <asp:DataGrid ID="grdIdentificadores" runat="server" DataKeyField="IdIdentificador" AutoGenerateColumns="false">
         <Columns>
-            <asp:BoundColumn />
-            <asp:BoundColumn />
-            <asp:BoundColumn />
-            <asp:BoundColumn />
-            <asp:TemplateColumn><ItemTemplate><asp:CheckBox ID="chkExportacion" runat="server" /><asp:CheckBox ID="chkImportacion" runat="server" /></ItemTemplate></asp:TemplateColumn>
-            <asp:BoundColumn />
+            <asp:BoundColumn DataField="Clave" />
+            <asp:BoundColumn DataField="Descripcion" />
+            <asp:BoundColumn DataField="Nivel" />
+            <asp:BoundColumn DataField="Complemento" />
+            <asp:TemplateColumn><ItemTemplate><asp:CheckBox ID="chkImportacion" runat="server" /></ItemTemplate></asp:TemplateColumn>
+            <asp:TemplateColumn><ItemTemplate><asp:CheckBox ID="chkExportacion" runat="server" /></ItemTemplate></asp:TemplateColumn>
         </Columns>
     </asp:DataGrid>
     <asp:CustomValidator ID="cust" runat="server" />

@@ -50,7 +50,7 @@
             <asp:TemplateColumn><ItemTemplate><%# Eval("Complemento1") %></ItemTemplate><EditItemTemplate><asp:TextBox ID="txtComplemento1" runat="server" Text='<%# Eval("Complemento1") %>' /></EditItemTemplate></asp:TemplateColumn>
             <asp:TemplateColumn><ItemTemplate><%# Eval("Complemento2") %></ItemTemplate><EditItemTemplate><asp:TextBox ID="txtComplemento2" runat="server" Text='<%# Eval("Complemento2") %>' /></EditItemTemplate></asp:TemplateColumn>
             <asp:TemplateColumn><ItemTemplate><%# Eval("Complemento3") %></ItemTemplate><EditItemTemplate><asp:TextBox ID="txtComplemento3" runat="server" Text='<%# Eval("Complemento3") %>' /></EditItemTemplate></asp:TemplateColumn>
-            <asp:BoundColumn DataField="TipoOperacion" ReadOnly="true" />
+            <asp:BoundColumn DataField="TipoOperacion" ReadOnly="true" Visible="false" />
             <asp:BoundColumn DataField="TipoOperacion" ReadOnly="true" />
             <asp:EditCommandColumn EditText="Edit" UpdateText="Update" CancelText="Cancel" />
             <asp:ButtonColumn CommandName="Delete" Text="Delete" />
