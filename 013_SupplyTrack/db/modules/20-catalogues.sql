@@ -284,8 +284,9 @@ END //
 -- clsCatalogos.ConsultarClavesPedimentoParaAgregar: the pedimento keys a customs profile does not allow yet
 CREATE OR REPLACE PROCEDURE GT_ConsultarClavesPedimentoParaAgregar(IN idPais INT, IN idPerfil INT, IN culture VARCHAR(10))
 BEGIN
-  SELECT k.IdClave, k.Clave, k.Clave AS Nombre FROM GT_ClavesPedimento k
-  WHERE k.IdClave NOT IN (SELECT x.IdClave FROM GT_ClavesPedimentoXPerfilAduanero x WHERE x.IdPerfil = idPerfil)
+  SELECT k.IdClave, k.Clave, COALESCE(CASE WHEN culture LIKE 'en%' THEN k.Description ELSE k.Descripcion END, k.Clave) AS Nombre
+  FROM GT_ClavesPedimento k
+  WHERE (idPais IS NULL OR k.IdPais IS NULL OR k.IdPais = idPais) AND k.Activo = 1 AND k.IdClave NOT IN (SELECT x.IdClave FROM GT_ClavesPedimentoXPerfilAduanero x WHERE x.IdPerfil = idPerfil)
   ORDER BY k.Clave;
 END //
 -- clsCatalogos.ConsultarIdentificadoresParaAgregar: the identifiers a pedimento key does not carry yet
@@ -304,9 +305,12 @@ END //
 CREATE OR REPLACE PROCEDURE GT_ConsultarPerfilesAduaneros(IN idPais INT, IN nombre VARCHAR(200), IN name VARCHAR(200),
   IN descripcion VARCHAR(500), IN description VARCHAR(500), IN activo TINYINT, IN culture VARCHAR(10))
 BEGIN
-  SELECT p.IdCatalogo AS IdPerfil, p.IdCatalogoP AS IdPais, p.Nombre AS Perfil, p.Nombre, p.Name, p.Descripcion, p.Description,
-         CASE WHEN p.Activo = 1 THEN 'True' ELSE 'False' END AS Activo
-  FROM GT_CATALOGOS p
+  -- the customs profiles page's grid cells 1-9: IdPais, Pais, IdIdentificador (StringVar2), Identificador, names, descriptions, Activo
+  SELECT p.IdCatalogo AS IdPerfil, p.IdCatalogoP AS IdPais, COALESCE(CASE WHEN culture LIKE 'en%' THEN c.Name ELSE c.Nombre END, '') AS Pais,
+         COALESCE(p.StringVar2, '-1') AS IdIdentificador, COALESCE(i.Clave, '') AS Identificador, p.Nombre AS Perfil, p.Nombre, p.Name,
+         p.Descripcion, p.Description, CASE WHEN p.Activo = 1 THEN 'True' ELSE 'False' END AS Activo
+  FROM GT_CATALOGOS p LEFT JOIN GT_CATALOGOS c ON c.IdCatalogo = p.IdCatalogoP
+    LEFT JOIN GT_Identificadores i ON i.IdIdentificador = p.StringVar2
   WHERE p.IdDominio = 46 AND (idPais IS NULL OR p.IdCatalogoP = idPais)
     AND (nombre IS NULL OR p.Nombre LIKE nombre) AND (name IS NULL OR p.Name LIKE name)
     AND (activo IS NULL OR activo = 0 OR p.Activo = 1)
@@ -573,3 +577,37 @@ UPDATE GT_ClavesPedimento SET IdPais = 1, TipoOperacion = 1, Descripcion = 'Impo
 UPDATE GT_ClavesPedimento SET IdPais = 1, TipoOperacion = 1, Descripcion = 'Importación temporal IMMEX', Description = 'IMMEX temporary import', FechaInicial = '2020-01-01' WHERE IdClave = 2 AND IdPais IS NULL;
 UPDATE GT_ClavesPedimento SET IdPais = 1, TipoOperacion = 2, Descripcion = 'Operación virtual', Description = 'Virtual operation', FechaInicial = '2020-01-01', Virtual = 1 WHERE IdClave = 902 AND IdPais IS NULL;
 INSERT IGNORE INTO GT_CatalogosXClavePedimento (IdClave, IdCatalogo) VALUES (1, 7);
+
+-- The customs profiles page (PerfilesAduaneros): a profile is a GT_CATALOGOS row of domain 46 (its country as
+-- IdCatalogoP, its identifier's id in StringVar2) with the pedimento keys of GT_ClavesPedimentoXPerfilAduanero
+DELIMITER //
+-- clsCatalogos.AplicarPerfilesAduaneros: adds (idPerfil NULL) or changes a profile and returns its id
+CREATE OR REPLACE PROCEDURE GT_AplicarPerfilesAduaneros(IN idPerfil INT, IN idPais INT, IN idIdentificador INT, IN nombre VARCHAR(200),
+  IN name VARCHAR(200), IN descripcion VARCHAR(500), IN description VARCHAR(500), IN activo TINYINT)
+BEGIN
+  IF idPerfil IS NULL THEN
+    INSERT INTO GT_CATALOGOS (IdDominio, IdCatalogoP, Nombre, Name, Descripcion, Description, StringVar2, Activo)
+    VALUES (46, idPais, nombre, name, descripcion, description, IF(idIdentificador = -1, NULL, idIdentificador), COALESCE(activo, 1));
+    SET idPerfil = LAST_INSERT_ID();
+  ELSE
+    UPDATE GT_CATALOGOS c SET c.IdCatalogoP = idPais, c.Nombre = nombre, c.Name = name, c.Descripcion = descripcion,
+      c.Description = description, c.StringVar2 = IF(idIdentificador = -1, NULL, idIdentificador), c.Activo = COALESCE(activo, 1)
+    WHERE c.IdCatalogo = idPerfil AND c.IdDominio = 46;
+  END IF;
+  SELECT idPerfil;
+END //
+-- clsCatalogos.ConsultarClavesPedimentoXPerfilAduanero: the keys of a profile (grid: Clave, Descripcion, the delete box)
+CREATE OR REPLACE PROCEDURE GT_ConsultarClavesPedimentoXPerfilAduanero(IN idPerfil INT, IN culture VARCHAR(10))
+BEGIN
+  SELECT k.IdClave, k.Clave, COALESCE(CASE WHEN culture LIKE 'en%' THEN k.Description ELSE k.Descripcion END, '') AS Descripcion
+  FROM GT_ClavesPedimentoXPerfilAduanero x JOIN GT_ClavesPedimento k ON k.IdClave = x.IdClave
+  WHERE x.IdPerfil = idPerfil ORDER BY k.Clave;
+END //
+-- clsCatalogos.EliminarClavesPedimentoXPerfilAduanero: takes the listed keys ("1,2,") off a profile
+CREATE OR REPLACE PROCEDURE GT_EliminarClavesPedimentoXPerfilAduanero(IN idPerfil INT, IN claves VARCHAR(4000))
+BEGIN
+  DELETE FROM GT_ClavesPedimentoXPerfilAduanero
+  WHERE GT_ClavesPedimentoXPerfilAduanero.IdPerfil = idPerfil AND FIND_IN_SET(GT_ClavesPedimentoXPerfilAduanero.IdClave, claves);
+END //
+DELIMITER ;
+INSERT IGNORE INTO GT_ClavesPedimentoXPerfilAduanero (IdPerfil, IdClave) VALUES (20012, 1);

@@ -24,18 +24,11 @@
     <asp:TextBox ID="txtDescription" runat="server" />
     <asp:RequiredFieldValidator ID="reqDescription" runat="server" ControlToValidate="txtDescription" />
     <div id="ClavesHeader" runat="server"></div>
-    <asp:DataGrid ID="grdClaves" runat="server" AutoGenerateColumns="false">
+    <asp:DataGrid ID="grdClaves" runat="server" DataKeyField="IdClave" AutoGenerateColumns="false">
         <Columns>
-            <asp:BoundColumn />
-            <asp:BoundColumn />
-            <asp:BoundColumn />
-            <asp:BoundColumn />
-            <asp:BoundColumn />
-            <asp:BoundColumn />
-            <asp:BoundColumn />
-            <asp:BoundColumn />
-            <asp:BoundColumn />
-            <asp:BoundColumn />
+            <asp:BoundColumn DataField="Clave" />
+            <asp:BoundColumn DataField="Descripcion" />
+            <asp:TemplateColumn><ItemTemplate><asp:CheckBox ID="chkEliminar" runat="server" /></ItemTemplate></asp:TemplateColumn>
         </Columns>
     </asp:DataGrid>
     <input type="button" id="btnClaves" runat="server" />
@@ -43,22 +36,22 @@
     <asp:ValidationSummary ID="valError" runat="server" />
     <asp:CustomValidator ID="cust" runat="server" />
     <asp:Button ID="btnAplicar" runat="server" OnClick="btnAplicar_Click" />
-    <asp:Button ID="btnBuscar" runat="server" OnClick="btnBuscar_Click" />
+    <asp:Button ID="btnBuscar" runat="server" OnClick="btnBuscar_Click" CausesValidation="false" />
     <asp:Button ID="CargarClavesPedimento" runat="server" />
     <asp:Label ID="lblResultado" runat="server" />
     <div id="EncabezadoGrid" runat="server"></div>
-    <asp:DataGrid ID="grdPerfiles" runat="server" OnSelectedIndexChanged="grdPerfiles_SelectedIndexChanged" AutoGenerateColumns="false">
+    <asp:DataGrid ID="grdPerfiles" runat="server" DataKeyField="IdPerfil" OnSelectedIndexChanged="grdPerfiles_SelectedIndexChanged" AutoGenerateColumns="false">
         <Columns>
             <asp:ButtonColumn CommandName="Select" />
-            <asp:BoundColumn />
-            <asp:BoundColumn />
-            <asp:BoundColumn />
-            <asp:BoundColumn />
-            <asp:BoundColumn />
-            <asp:BoundColumn />
-            <asp:BoundColumn />
-            <asp:BoundColumn />
-            <asp:BoundColumn />
+            <asp:BoundColumn DataField="IdPais" />
+            <asp:BoundColumn DataField="Pais" />
+            <asp:BoundColumn DataField="IdIdentificador" />
+            <asp:BoundColumn DataField="Identificador" />
+            <asp:BoundColumn DataField="Nombre" />
+            <asp:BoundColumn DataField="Name" />
+            <asp:BoundColumn DataField="Descripcion" />
+            <asp:BoundColumn DataField="Description" />
+            <asp:BoundColumn DataField="Activo" />
         </Columns>
     </asp:DataGrid>
     <table><tr><td id="tdCeldaDer" runat="server"></td></tr></table>
