@@ -611,3 +611,49 @@ BEGIN
 END //
 DELIMITER ;
 INSERT IGNORE INTO GT_ClavesPedimentoXPerfilAduanero (IdPerfil, IdClave) VALUES (20012, 1);
+-- The customs forms catalogue (FormasAduaneras): a country's forms with their operation type (1 import, 2 export,
+-- 3 both), descriptions, date in force and address
+CREATE TABLE IF NOT EXISTS GT_FormasAduaneras (
+  IdFormaAduanera INT NOT NULL AUTO_INCREMENT PRIMARY KEY,
+  IdPais INT NOT NULL,
+  Nombre VARCHAR(100) NOT NULL,
+  TipoOperacion INT NULL,
+  Descripcion VARCHAR(500) NULL,
+  Description VARCHAR(500) NULL,
+  FechaEntradaVigencia DATE NULL,
+  URL VARCHAR(500) NULL,
+  Activo TINYINT(1) NOT NULL DEFAULT 1
+);
+DELIMITER //
+-- clsCatalogos.AplicarFormasAduaneras: adds (idFormaAduanera NULL) or changes a form and returns its id
+CREATE OR REPLACE PROCEDURE GT_AplicarFormasAduaneras(IN idFormaAduanera INT, IN idPais INT, IN nombre VARCHAR(100), IN tipoOperacion INT,
+  IN descripcion VARCHAR(500), IN description VARCHAR(500), IN fechaEntradaVigencia VARCHAR(8), IN url VARCHAR(500), IN activo TINYINT)
+BEGIN
+  IF idFormaAduanera IS NULL THEN
+    INSERT INTO GT_FormasAduaneras (IdPais, Nombre, TipoOperacion, Descripcion, Description, FechaEntradaVigencia, URL, Activo)
+    VALUES (idPais, nombre, tipoOperacion, descripcion, description, STR_TO_DATE(fechaEntradaVigencia, '%Y%m%d'), url, COALESCE(activo, 1));
+    SET idFormaAduanera = LAST_INSERT_ID();
+  ELSE
+    UPDATE GT_FormasAduaneras f SET f.IdPais = idPais, f.Nombre = nombre, f.TipoOperacion = tipoOperacion, f.Descripcion = descripcion,
+      f.Description = description, f.FechaEntradaVigencia = STR_TO_DATE(fechaEntradaVigencia, '%Y%m%d'), f.URL = url, f.Activo = COALESCE(activo, 1)
+    WHERE f.IdFormaAduanera = idFormaAduanera;
+  END IF;
+  SELECT idFormaAduanera;
+END //
+-- clsCatalogos.ConsultarFormasAduaneras: the forms by country and name (its grid's cells 1-10)
+CREATE OR REPLACE PROCEDURE GT_ConsultarFormasAduaneras(IN idPais INT, IN nombre VARCHAR(110), IN activo TINYINT, IN culture VARCHAR(10))
+BEGIN
+  SELECT f.IdFormaAduanera, f.IdPais, COALESCE(CASE WHEN culture LIKE 'en%' THEN p.Name ELSE p.Nombre END, '') AS Pais, f.Nombre,
+         f.TipoOperacion, CASE f.TipoOperacion WHEN 1 THEN IF(culture LIKE 'en%', 'Import', 'Importación')
+           WHEN 2 THEN IF(culture LIKE 'en%', 'Export', 'Exportación') ELSE IF(culture LIKE 'en%', 'Both', 'Ambos') END AS TipoOperacionTexto,
+         f.Descripcion, f.Description, DATE_FORMAT(f.FechaEntradaVigencia, IF(culture LIKE 'en%', '%m/%d/%Y', '%d/%m/%Y')) AS FechaEntradaVigencia,
+         COALESCE(f.URL, '') AS URL, IF(f.Activo = 1, 'True', 'False') AS Activo
+  FROM GT_FormasAduaneras f LEFT JOIN GT_CATALOGOS p ON p.IdCatalogo = f.IdPais
+  WHERE (idPais IS NULL OR idPais = -1 OR f.IdPais = idPais) AND (nombre IS NULL OR f.Nombre LIKE nombre)
+    AND (activo IS NULL OR activo = 0 OR f.Activo = 1)
+  ORDER BY f.Nombre;
+END //
+DELIMITER ;
+INSERT IGNORE INTO GT_FormasAduaneras (IdFormaAduanera, IdPais, Nombre, TipoOperacion, Descripcion, Description, FechaEntradaVigencia, URL) VALUES
+  (2001, 1, 'Pedimento', 3, 'Formato de pedimento', 'Pedimento form', '2020-01-01', 'http://127.0.0.1/formas/pedimento'),
+  (2002, 1, 'Manifestación de valor', 1, 'Manifestación de valor en aduana', 'Customs value declaration', '2020-01-01', NULL);

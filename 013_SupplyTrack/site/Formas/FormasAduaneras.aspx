@@ -29,24 +29,24 @@
     <asp:ValidationSummary ID="valError" runat="server" />
     <asp:CustomValidator ID="cust" runat="server" />
     <asp:Button ID="btnAplicar" runat="server" OnClick="btnAplicar_Click" />
-    <asp:Button ID="btnBuscar" runat="server" OnClick="btnBuscar_Click" />
+    <asp:Button ID="btnBuscar" runat="server" OnClick="btnBuscar_Click" CausesValidation="false" />
     <asp:Label ID="lblResultado" runat="server" />
     <div id="lblProceso" runat="server"></div>
     <table id="tblGrid" runat="server"><tr><td></td></tr></table>
-    <asp:DataGrid ID="grdFormasAduaneras" runat="server" OnSelectedIndexChanged="grdFormasAduaneras_SelectedIndexChanged" OnItemCreated="grdFormasAduaneras_ItemCreated1" AutoGenerateColumns="false">
+    <asp:DataGrid ID="grdFormasAduaneras" runat="server" DataKeyField="IdFormaAduanera" OnSelectedIndexChanged="grdFormasAduaneras_SelectedIndexChanged" OnItemCreated="grdFormasAduaneras_ItemCreated1" AutoGenerateColumns="false">
         <Columns>
             <asp:ButtonColumn CommandName="Select" />
-            <asp:BoundColumn />
-            <asp:BoundColumn />
-            <asp:BoundColumn />
-            <asp:BoundColumn />
-            <asp:TemplateColumn><ItemTemplate><asp:Label ID="lblTipoOperacion" runat="server" /></ItemTemplate></asp:TemplateColumn>
-            <asp:BoundColumn />
-            <asp:BoundColumn />
-            <asp:BoundColumn />
-            <asp:BoundColumn />
-            <asp:BoundColumn />
-            <asp:BoundColumn />
+            <asp:BoundColumn DataField="IdPais" />
+            <asp:BoundColumn DataField="Pais" />
+            <asp:BoundColumn DataField="Nombre" />
+            <asp:BoundColumn DataField="TipoOperacion" />
+            <asp:TemplateColumn><ItemTemplate><asp:Label ID="lblTipoOperacion" runat="server" Text='<%# Eval("TipoOperacionTexto") %>' /></ItemTemplate></asp:TemplateColumn>
+            <asp:BoundColumn DataField="Descripcion" />
+            <asp:BoundColumn DataField="Description" />
+            <asp:BoundColumn DataField="FechaEntradaVigencia" />
+            <asp:TemplateColumn><ItemTemplate><asp:HyperLink ID="hypURL" runat="server" Text='<%# Eval("URL") %>' NavigateUrl='<%# Eval("URL") %>' /></ItemTemplate></asp:TemplateColumn>
+            <asp:BoundColumn DataField="Activo" />
+            <asp:TemplateColumn><ItemTemplate><asp:Button ID="btnImage" runat="server" /></ItemTemplate></asp:TemplateColumn>
         </Columns>
     </asp:DataGrid>
     <table><tr><td id="tdCeldaDer" runat="server"></td></tr></table>
