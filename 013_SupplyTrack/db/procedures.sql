@@ -1199,14 +1199,22 @@ DELIMITER ;
 -- clsDestinos.ConsultarFuncionesLOCODE (Destinos, ConsultarOrigenesDestinos): the LOCODE functions, active or not, with
 -- their text in the culture (DescripcionCodigo: "code - text"), or (the other overload) the one of the transport type
 DELIMITER //
-CREATE OR REPLACE PROCEDURE ST_ConsultarFuncionesLOCODE(IN activo TINYINT, IN culture VARCHAR(10), IN idTipoTransporte INT)
+-- (the LOCODE functions catalogue, module 20's FuncionesLOCODE, also searches by code and descriptions, all transport
+-- types for -1, and lists both descriptions, the transport type's name and Activo as True/False; activo 0: all)
+CREATE OR REPLACE PROCEDURE ST_ConsultarFuncionesLOCODE(IN activo TINYINT, IN culture VARCHAR(10), IN idTipoTransporte INT,
+  IN codigo VARCHAR(5), IN descripcion VARCHAR(100), IN description VARCHAR(100))
 BEGIN
   SELECT f.Codigo, CASE WHEN culture LIKE 'en%' THEN f.Description ELSE f.Descripcion END AS Descripcion,
          CONCAT(f.Codigo, ' - ', CASE WHEN culture LIKE 'en%' THEN f.Description ELSE f.Descripcion END) AS DescripcionCodigo,
-         f.IdTipoTransporte, f.Activo
-  FROM ST_FuncionesLOCODE f
-  WHERE (activo IS NULL OR f.Activo = activo)
-    AND (idTipoTransporte IS NULL OR f.IdTipoTransporte = idTipoTransporte)
+         f.IdTipoTransporte, f.Activo, f.Descripcion AS DescripcionEs, f.Description,
+         COALESCE(CASE WHEN culture LIKE 'en%' THEN t.Name ELSE t.Nombre END, '') AS TipoTransporte,
+         IF(f.Activo = 1, 'True', 'False') AS ActivoTexto
+  FROM ST_FuncionesLOCODE f LEFT JOIN GT_CATALOGOS t ON t.IdCatalogo = f.IdTipoTransporte
+  WHERE (activo IS NULL OR activo = 0 OR f.Activo = 1)
+    AND (idTipoTransporte IS NULL OR idTipoTransporte = -1 OR f.IdTipoTransporte = idTipoTransporte)
+    AND (codigo IS NULL OR codigo = '' OR f.Codigo LIKE CONCAT(codigo, '%'))
+    AND (descripcion IS NULL OR descripcion = '' OR f.Descripcion LIKE CONCAT('%', descripcion, '%'))
+    AND (description IS NULL OR description = '' OR f.Description LIKE CONCAT('%', description, '%'))
   ORDER BY f.Codigo;
 END //
 DELIMITER ;

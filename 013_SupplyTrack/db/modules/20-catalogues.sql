@@ -657,3 +657,15 @@ DELIMITER ;
 INSERT IGNORE INTO GT_FormasAduaneras (IdFormaAduanera, IdPais, Nombre, TipoOperacion, Descripcion, Description, FechaEntradaVigencia, URL) VALUES
   (2001, 1, 'Pedimento', 3, 'Formato de pedimento', 'Pedimento form', '2020-01-01', 'http://127.0.0.1/formas/pedimento'),
   (2002, 1, 'Manifestación de valor', 1, 'Manifestación de valor en aduana', 'Customs value declaration', '2020-01-01', NULL);
+-- The LOCODE functions catalogue (FuncionesLOCODE): clsDestinos.AplicarFuncionesLOCODE adds a function or changes the
+-- one of that code (ST_ConsultarFuncionesLOCODE is in procedures.sql)
+DELIMITER //
+CREATE OR REPLACE PROCEDURE ST_AplicarFuncionesLOCODE(IN codigo VARCHAR(5), IN descripcion VARCHAR(100), IN description VARCHAR(100),
+  IN idTipoTransporte INT, IN activo TINYINT)
+BEGIN
+  INSERT INTO ST_FuncionesLOCODE (Codigo, Descripcion, Description, IdTipoTransporte, Activo)
+  VALUES (codigo, descripcion, description, IF(idTipoTransporte = -1, NULL, idTipoTransporte), COALESCE(activo, 1))
+  ON DUPLICATE KEY UPDATE Descripcion = VALUES(Descripcion), Description = VALUES(Description),
+    IdTipoTransporte = VALUES(IdTipoTransporte), Activo = VALUES(Activo);
+END //
+DELIMITER ;

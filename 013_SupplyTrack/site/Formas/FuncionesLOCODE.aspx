@@ -18,7 +18,7 @@
     <asp:CheckBox ID="chkActivo" runat="server" />
     <asp:CustomValidator ID="cust" runat="server" />
     <asp:Button ID="btnAplicar" runat="server" OnClick="btnAplicar_Click" />
-    <asp:Button ID="btnBuscar" runat="server" OnClick="btnBuscar_Click" />
+    <asp:Button ID="btnBuscar" runat="server" OnClick="btnBuscar_Click" CausesValidation="false" />
     <asp:Label ID="lblResultado" runat="server" />
     <div id="lblProceso" runat="server"></div>
     <asp:UpdatePanel ID="udpGrid" runat="server" OnLoad="udpGrid_Load"><ContentTemplate></ContentTemplate></asp:UpdatePanel>
@@ -26,12 +26,12 @@
     <asp:DataGrid ID="grdFunciones" runat="server" OnSelectedIndexChanged="grdFunciones_SelectedIndexChanged" OnItemCreated="grdFunciones_ItemCreated1" AutoGenerateColumns="false">
         <Columns>
             <asp:ButtonColumn CommandName="Select" />
-            <asp:BoundColumn />
-            <asp:BoundColumn />
-            <asp:BoundColumn />
-            <asp:BoundColumn />
-            <asp:BoundColumn />
-            <asp:BoundColumn />
+            <asp:BoundColumn DataField="Codigo" />
+            <asp:BoundColumn DataField="DescripcionEs" />
+            <asp:BoundColumn DataField="Description" />
+            <asp:BoundColumn DataField="IdTipoTransporte" />
+            <asp:BoundColumn DataField="TipoTransporte" />
+            <asp:BoundColumn DataField="ActivoTexto" />
         </Columns>
     </asp:DataGrid>
     <table><tr><td id="tdCeldaDer" runat="server"></td></tr></table>
