@@ -207,6 +207,14 @@ CREATE TABLE IF NOT EXISTS ST_Tax (
   Rate DECIMAL(9,4) NOT NULL DEFAULT 0,  -- percent
   TaxOverTax TINYINT(1) NOT NULL DEFAULT 0
 );
+-- what the taxes catalogue (module 20, Impuestos) also keeps: rounding, in force (Active, LogicalDeleteObjectTax), a
+-- template tax, and the dates it is in effect
+ALTER TABLE ST_Tax
+  ADD COLUMN IF NOT EXISTS Rounding TINYINT(1) NOT NULL DEFAULT 0,
+  ADD COLUMN IF NOT EXISTS Active TINYINT(1) NOT NULL DEFAULT 1,
+  ADD COLUMN IF NOT EXISTS Template TINYINT(1) NOT NULL DEFAULT 1,
+  ADD COLUMN IF NOT EXISTS InitialEffectiveDate DATETIME NULL,
+  ADD COLUMN IF NOT EXISTS FinalEffectiveDate DATETIME NULL;
 INSERT IGNORE INTO ST_Tax (IdTax, Name, Rate, TaxOverTax) VALUES (1, 'IVA 16%', 16, 0), (2, 'IVA 0%', 0, 0);
 CREATE TABLE IF NOT EXISTS ST_TaxXInvoiceDetail (
   IdTaxXInvoiceDetail INT NOT NULL AUTO_INCREMENT PRIMARY KEY,

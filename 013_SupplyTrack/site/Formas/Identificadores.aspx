@@ -39,7 +39,7 @@
     <asp:ValidationSummary ID="valError" runat="server" />
     <asp:CustomValidator ID="cust" runat="server" />
     <asp:Button ID="btnAplicar" runat="server" OnClick="btnAplicar_Click" />
-    <asp:Button ID="btnBuscar" runat="server" OnClick="btnBuscar_Click" />
+    <asp:Button ID="btnBuscar" runat="server" OnClick="btnBuscar_Click" CausesValidation="false" />
     <asp:Label ID="lblResultado" runat="server" />
     <div id="EncabezadoGrid" runat="server"></div>
     <asp:DataGrid ID="grdIdentificadores" runat="server" DataKeyField="IdIdentificador" OnSelectedIndexChanged="grdIdentificadores_SelectedIndexChanged" AutoGenerateColumns="false">

@@ -28,20 +28,20 @@
     <dramcale:Calendar ID="cldFinalDate" runat="server" />
     <ajax:MaskedEditExtender ID="meeFinalDate" runat="server" TargetControlID="txtFechaFinal" Mask="99/99/9999" MaskType="Date" />
     <asp:Button ID="btnAplicar" runat="server" OnClick="btnAplicar_Click" />
-    <asp:Button ID="btnBuscar" runat="server" OnClick="btnBuscar_Click" />
+    <asp:Button ID="btnBuscar" runat="server" OnClick="btnBuscar_Click" CausesValidation="false" />
     <asp:Label ID="lblMensajes" runat="server" />
     <table id="tblGrid" runat="server"><tr><td></td></tr></table>
     <asp:DataGrid ID="grdImpuestos" runat="server" OnSelectedIndexChanged="grdImpuestos_SelectedIndexChanged" OnPageIndexChanged="grdImpuestos_PageIndexChanged" OnItemDataBound="grdImpuestos_ItemDataBound" OnItemCreated="grdImpuestos_ItemCreated" AutoGenerateColumns="false">
         <Columns>
             <asp:ButtonColumn CommandName="Select" />
-            <asp:BoundColumn />
-            <asp:BoundColumn />
-            <asp:BoundColumn />
-            <asp:BoundColumn />
-            <asp:BoundColumn />
-            <asp:BoundColumn />
-            <asp:BoundColumn />
-            <asp:BoundColumn />
+            <asp:BoundColumn DataField="IdTax" />
+            <asp:BoundColumn DataField="Name" />
+            <asp:BoundColumn DataField="Rate" />
+            <asp:BoundColumn DataField="Rounding" />
+            <asp:BoundColumn DataField="InitialEffectiveDate" />
+            <asp:BoundColumn DataField="FinalEffectiveDate" />
+            <asp:BoundColumn DataField="TaxOverTax" />
+            <asp:BoundColumn DataField="Active" />
         </Columns>
     </asp:DataGrid>
     <asp:CustomValidator ID="custError" runat="server" />

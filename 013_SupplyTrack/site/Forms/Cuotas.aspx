@@ -64,6 +64,6 @@
         </Columns>
     </asp:DataGrid>
     <asp:Button ID="btnAplicar" runat="server" OnClick="btnAplicar_Click" />
-    <asp:Button ID="btnBuscar" runat="server" OnClick="btnBuscar_Click" />
+    <asp:Button ID="btnBuscar" runat="server" OnClick="btnBuscar_Click" CausesValidation="false" />
     <table><tr><td id="tdCeldaDer" runat="server"></td></tr></table>
 </asp:Content>

@@ -29,7 +29,7 @@
     <asp:CustomValidator ID="cust" runat="server" />
     <input type="hidden" id="txtIdTratado" runat="server" />
     <asp:Button ID="btnAplicar" runat="server" OnClick="btnAplicar_Click" />
-    <asp:Button ID="btnBuscar" runat="server" OnClick="btnBuscar_Click" />
+    <asp:Button ID="btnBuscar" runat="server" OnClick="btnBuscar_Click" CausesValidation="false" />
     <asp:Button ID="btnSalir" runat="server" OnClick="btnSalir_Click" />
     <asp:Label ID="lblResultado" runat="server" />
     <table id="tblGrid" runat="server"><tr><td></td></tr></table>

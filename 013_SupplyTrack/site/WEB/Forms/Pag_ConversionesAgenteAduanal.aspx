@@ -33,7 +33,7 @@
     <asp:Label ID="lblDefault" runat="server" />
     <asp:CheckBox ID="chkDefault" runat="server" />
     <asp:Button ID="btnAplicar" runat="server" OnClick="btnAplicar_Click" />
-    <asp:Button ID="btnBuscar" runat="server" OnClick="btnBuscar_Click" />
+    <asp:Button ID="btnBuscar" runat="server" OnClick="btnBuscar_Click" CausesValidation="false" />
     <asp:Label ID="lblErrorConversiones" runat="server" />
     <asp:GridView ID="grdConversiones" runat="server" AutoGenerateColumns="true" OnRowDataBound="grdConversiones_RowDataBound" OnSelectedIndexChanged="grdConversiones_SelectedIndexChanged" />
     <uc:ModalProgress ID="ModalProgress1" runat="server" />
