@@ -2841,3 +2841,17 @@ ALTER TABLE GT_ClavesPedimento
   ADD COLUMN IF NOT EXISTS Consolidated TINYINT(1) NOT NULL DEFAULT 0,
   ADD COLUMN IF NOT EXISTS Virtual TINYINT(1) NOT NULL DEFAULT 0,
   ADD COLUMN IF NOT EXISTS ActivoFijo TINYINT(1) NOT NULL DEFAULT 0;
+-- A contribution as the quotas catalogue (module 20, Cuotas) keeps it: descriptions, levels (1 pedimento, 2 partida,
+-- 3 ...: the checked ones run together), customs and numeric codes, the amount or rate it applies (TipoAplicacion),
+-- its currency, operation type (1 import, 2 export, 3 both) and country
+ALTER TABLE GT_Cuotas
+  ADD COLUMN IF NOT EXISTS Descripcion VARCHAR(250) NULL,
+  ADD COLUMN IF NOT EXISTS Description VARCHAR(250) NULL,
+  ADD COLUMN IF NOT EXISTS Nivel VARCHAR(10) NULL,
+  ADD COLUMN IF NOT EXISTS CodigoAduana VARCHAR(10) NULL,
+  ADD COLUMN IF NOT EXISTS CodigoNumerico VARCHAR(10) NULL,
+  ADD COLUMN IF NOT EXISTS Aplicacion DECIMAL(18,6) NULL,
+  ADD COLUMN IF NOT EXISTS IdMoneda INT NULL,
+  ADD COLUMN IF NOT EXISTS TipoOperacion INT NULL,
+  ADD COLUMN IF NOT EXISTS IdPais INT NULL,
+  ADD COLUMN IF NOT EXISTS Activo TINYINT(1) NOT NULL DEFAULT 1;

@@ -455,8 +455,15 @@ DELIMITER //
 CREATE OR REPLACE PROCEDURE ST_ConsultarCuotas(IN clave VARCHAR(20), IN descripcion VARCHAR(250), IN description VARCHAR(250),
   IN idPais INT, IN activo TINYINT, IN codigoAduana VARCHAR(10), IN codigoNumerico VARCHAR(10))
 BEGIN
-  SELECT q.IdCuota, q.Clave, q.TipoAplicacion FROM GT_Cuotas q
-  WHERE (clave IS NULL OR clave = '' OR q.Clave = clave)
+  -- the quotas catalogue (module 20, Cuotas) lists these columns in this order (its grid's cells 1-13); it passes
+  -- clave and codigoAduana as 'X%', descripcion and description as '%x%'
+  SELECT q.IdCuota, q.Clave, q.CodigoAduana, q.CodigoNumerico, q.Nivel, q.Descripcion, q.Description, q.TipoAplicacion,
+         q.Aplicacion, q.IdMoneda, q.TipoOperacion, q.IdPais, IF(q.Activo = 1, 'True', 'False') AS Activo
+  FROM GT_Cuotas q
+  WHERE (clave IS NULL OR clave = '' OR q.Clave LIKE clave)
+    AND (descripcion IS NULL OR q.Descripcion LIKE descripcion) AND (description IS NULL OR q.Description LIKE description)
+    AND (idPais IS NULL OR q.IdPais IS NULL OR q.IdPais = idPais) AND (activo IS NULL OR activo = 0 OR q.Activo = 1)
+    AND (codigoAduana IS NULL OR q.CodigoAduana LIKE codigoAduana) AND (codigoNumerico IS NULL OR q.CodigoNumerico = codigoNumerico)
   ORDER BY q.Clave;
 END //
 DELIMITER ;

@@ -669,3 +669,22 @@ BEGIN
     IdTipoTransporte = VALUES(IdTipoTransporte), Activo = VALUES(Activo);
 END //
 DELIMITER ;
+-- The quotas catalogue (Cuotas; GT_Cuotas's columns are in schema.sql, ST_ConsultarCuotas in 03-pedimentos.sql):
+-- clsCuotas.Aplicar adds (idCuota NULL) or changes a contribution and returns its id
+DELIMITER //
+CREATE OR REPLACE PROCEDURE ST_AplicarCuotas(IN idCuota INT, IN clave VARCHAR(20), IN descripcion VARCHAR(250), IN description VARCHAR(250),
+  IN nivel VARCHAR(10), IN codigoAduana VARCHAR(10), IN codigoNumerico VARCHAR(10), IN tipoAplicacion CHAR(1), IN aplicacion DECIMAL(18,6),
+  IN idMoneda INT, IN tipoOperacion INT, IN idPais INT, IN activo TINYINT)
+BEGIN
+  IF idCuota IS NULL THEN
+    SET idCuota = (SELECT COALESCE(MAX(q.IdCuota), 0) + 1 FROM GT_Cuotas q);
+    INSERT INTO GT_Cuotas (IdCuota, Clave) VALUES (idCuota, clave);
+  END IF;
+  UPDATE GT_Cuotas q SET q.Clave = clave, q.Descripcion = descripcion, q.Description = description, q.Nivel = nivel,
+    q.CodigoAduana = codigoAduana, q.CodigoNumerico = codigoNumerico, q.TipoAplicacion = tipoAplicacion, q.Aplicacion = aplicacion,
+    q.IdMoneda = IF(idMoneda = -1, NULL, idMoneda), q.TipoOperacion = tipoOperacion, q.IdPais = IF(idPais = -1, NULL, idPais),
+    q.Activo = COALESCE(activo, 1)
+  WHERE q.IdCuota = idCuota;
+  SELECT idCuota;
+END //
+DELIMITER ;

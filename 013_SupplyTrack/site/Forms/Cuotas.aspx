@@ -21,7 +21,7 @@
     <asp:TextBox ID="txtDescription" runat="server" />
     <asp:RequiredFieldValidator ID="reqDescription" runat="server" ControlToValidate="txtDescription" />
     <asp:Label ID="lblVariablesAplicacion" runat="server" />
-    <asp:DropDownList ID="cboTipoAplicacion" runat="server" />
+    <asp:DropDownList ID="cboTipoAplicacion" runat="server"><asp:ListItem Value="P">P</asp:ListItem><asp:ListItem Value="E">E</asp:ListItem></asp:DropDownList>
     <asp:TextBox ID="txtAplicacion" runat="server" />
     <asp:RequiredFieldValidator ID="reqAplicacion" runat="server" ControlToValidate="txtAplicacion" />
     <select id="cboMoneda" runat="server"></select>
@@ -48,19 +48,19 @@
     <asp:DataGrid ID="grdCuotas" runat="server" OnSelectedIndexChanged="grdCuotas_SelectedIndexChanged" OnItemCreated="grdCuotas_ItemCreated" AutoGenerateColumns="false">
         <Columns>
             <asp:ButtonColumn CommandName="Select" />
-            <asp:BoundColumn />
-            <asp:BoundColumn />
-            <asp:BoundColumn />
-            <asp:BoundColumn />
-            <asp:BoundColumn />
-            <asp:BoundColumn />
-            <asp:BoundColumn />
-            <asp:BoundColumn />
-            <asp:BoundColumn />
-            <asp:BoundColumn />
-            <asp:BoundColumn />
-            <asp:BoundColumn />
-            <asp:BoundColumn />
+            <asp:BoundColumn DataField="IdCuota" />
+            <asp:BoundColumn DataField="Clave" />
+            <asp:BoundColumn DataField="CodigoAduana" />
+            <asp:BoundColumn DataField="CodigoNumerico" />
+            <asp:BoundColumn DataField="Nivel" />
+            <asp:BoundColumn DataField="Descripcion" />
+            <asp:BoundColumn DataField="Description" />
+            <asp:BoundColumn DataField="TipoAplicacion" />
+            <asp:BoundColumn DataField="Aplicacion" />
+            <asp:BoundColumn DataField="IdMoneda" />
+            <asp:BoundColumn DataField="TipoOperacion" />
+            <asp:BoundColumn DataField="IdPais" />
+            <asp:BoundColumn DataField="Activo" />
         </Columns>
     </asp:DataGrid>
     <asp:Button ID="btnAplicar" runat="server" OnClick="btnAplicar_Click" />
