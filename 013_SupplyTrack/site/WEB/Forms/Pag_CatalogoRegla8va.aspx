@@ -61,10 +61,21 @@
     <asp:HiddenField ID="hdnDescription" runat="server" />
     <asp:Label ID="lblError" runat="server" />
     <asp:Button ID="btnApply" runat="server" OnClick="btnApply_OnClick" />
-    <asp:Button ID="btnSearch" runat="server" OnClick="btnSearch_OnClick" />
+    <asp:Button ID="btnSearch" runat="server" OnClick="btnSearch_OnClick" CausesValidation="false" />
     <asp:UpdatePanel ID="udpGrid" runat="server"><ContentTemplate></ContentTemplate></asp:UpdatePanel>
     <table><tr id="Tr1" runat="server"><td></td></tr></table>
-    <asp:GridView ID="grdFraccionAutorizada" runat="server" AutoGenerateColumns="true" OnRowDataBound="grdFraccionAutorizada_RowDataBound" OnRowCommand="grdFraccionAutorizada_RowCommand" />
+    <asp:GridView ID="grdFraccionAutorizada" runat="server" AutoGenerateColumns="false" DataKeyNames="IdFraccionAutorizada" OnRowDataBound="grdFraccionAutorizada_RowDataBound" OnRowCommand="grdFraccionAutorizada_RowCommand">
+        <Columns>
+            <asp:TemplateField><ItemTemplate><asp:LinkButton ID="lnkSelect" runat="server" CommandName="Select" CommandArgument='<%# Eval("IdFraccionAutorizada") %>' Text='<%# Eval("NumeroAutorizacion") %>' /></ItemTemplate></asp:TemplateField>
+            <asp:BoundField DataField="HTSCode" />
+            <asp:TemplateField><ItemTemplate><asp:Label ID="grdlblStartDate" runat="server" Text='<%# Eval("FechaInicio", "{0:d}") %>' /></ItemTemplate></asp:TemplateField>
+            <asp:TemplateField><ItemTemplate><asp:Label ID="grdlblEndDate" runat="server" Text='<%# Eval("FechaFin", "{0:d}") %>' /></ItemTemplate></asp:TemplateField>
+            <asp:TemplateField><ItemTemplate><asp:Label ID="grdlblCUM" runat="server" Text='<%# Eval("CUM") %>' /></ItemTemplate></asp:TemplateField>
+            <asp:TemplateField><ItemTemplate><asp:Label ID="grdlblCantidad" runat="server" Text='<%# Eval("Cantidad") %>' /></ItemTemplate></asp:TemplateField>
+            <asp:TemplateField><ItemTemplate><asp:Label ID="grdlblValue_Dollars" runat="server" Text='<%# Eval("ValorDolaresFactura") %>' /></ItemTemplate></asp:TemplateField>
+            <asp:TemplateField><ItemTemplate><asp:Label ID="grdlblDescription" runat="server" Text='<%# Eval("Descripcion") %>' /></ItemTemplate></asp:TemplateField>
+        </Columns>
+    </asp:GridView>
     <dramwind:Dialog ID="dlgDelete" runat="server" />
     <asp:Button ID="btnCancelDelete" runat="server" OnClick="btnCancelDelete_Click" />
     <asp:Button ID="btnAcceptDelete" runat="server" OnClick="btnAcceptDelete_Click" />
