@@ -716,3 +716,18 @@ INSERT IGNORE INTO ST_FraccionAutorizada (IdFraccionAutorizada, IdCompania, IdFr
   FechaInicio, FechaFin, IdUMC, Cantidad, ValorDolaresFactura, Descripcion) VALUES
   (20081, 1, 20081, '98020001', 1, 'R8-2026-001', '2026-01-01', '2026-12-31', 70701, 1000, 25000, 'MATERIAL ELECTRICO'),
   (20082, 1, 20082, '98020019', 1, 'R8-2026-002', '2026-01-01', '2026-12-31', 70703, 500, 12000, 'PARTES AUTOMOTRICES');
+-- The customs broker conversions (Pag_ConversionesAgenteAduanal): the factor a customs broker converts a part's unit by
+-- (ConversionesUnidadesMedidaDAL's *CustomBrokerConversion statements, Maps/CustomBrokerConversion.xml)
+CREATE TABLE IF NOT EXISTS ST_ConversionesAgenteAduanal (
+  IdConversion INT NOT NULL AUTO_INCREMENT PRIMARY KEY,
+  IdCustomsBroker INT NOT NULL,
+  IdParte INT NOT NULL,
+  IdUnidadOrigen INT NOT NULL,
+  IdUnidadDestino INT NOT NULL,
+  Factor DECIMAL(18,6) NOT NULL,
+  IsDefault TINYINT(1) NOT NULL DEFAULT 0,
+  Activo TINYINT(1) NOT NULL DEFAULT 1
+);
+INSERT IGNORE INTO ST_ConversionesAgenteAduanal (IdConversion, IdCustomsBroker, IdParte, IdUnidadOrigen, IdUnidadDestino, Factor, IsDefault) VALUES
+  (2001, 9103, 901, 70702, 10325, 0.453592, 1),
+  (2002, 9103, 902, 70703, 10326, 1, 1);

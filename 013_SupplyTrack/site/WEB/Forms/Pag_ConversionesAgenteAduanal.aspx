@@ -7,7 +7,7 @@
     <asp:Label ID="lblTitle" runat="server" />
     <asp:Button ID="btnClear" runat="server" OnClick="btnClear_Click" />
     <asp:UpdatePanel ID="udpForm" runat="server"><ContentTemplate></ContentTemplate></asp:UpdatePanel>
-    <asp:HiddenField ID="hdnIdConversion" runat="server" />
+    <asp:HiddenField ID="hdnIdConversion" runat="server" Value="-1" />
     <asp:Label ID="lblOrigen" runat="server" />
     <asp:DropDownList ID="ddlOrigen" runat="server" />
     <asp:RequiredFieldValidator ID="rfvOrigen" runat="server" ControlToValidate="ddlOrigen" />
@@ -20,12 +20,12 @@
     <asp:CompareValidator ID="cvFactor" runat="server" ControlToValidate="txtFactor" Operator="DataTypeCheck" Type="String" />
     <asp:Label ID="lblAgenteAduanal" runat="server" />
     <asp:TextBox ID="txtAgenteAduanal" runat="server" />
-    <asp:HiddenField ID="hdnIdAgenteAduanal" runat="server" />
+    <asp:HiddenField ID="hdnIdAgenteAduanal" runat="server" Value="-1" />
     <asp:RequiredFieldValidator ID="rfvAgenteAduanal" runat="server" ControlToValidate="txtAgenteAduanal" />
     <asp:CustomValidator ID="cvAgenteAduanal" runat="server" />
     <asp:Label ID="lblParte" runat="server" />
     <asp:TextBox ID="txtParte" runat="server" />
-    <asp:HiddenField ID="hdnIdParte" runat="server" />
+    <asp:HiddenField ID="hdnIdParte" runat="server" Value="-1" />
     <asp:RequiredFieldValidator ID="rfvParte" runat="server" ControlToValidate="txtParte" />
     <asp:CustomValidator ID="cvParte" runat="server" />
     <asp:Label ID="lblActivo" runat="server" />
@@ -35,6 +35,17 @@
     <asp:Button ID="btnAplicar" runat="server" OnClick="btnAplicar_Click" />
     <asp:Button ID="btnBuscar" runat="server" OnClick="btnBuscar_Click" CausesValidation="false" />
     <asp:Label ID="lblErrorConversiones" runat="server" />
-    <asp:GridView ID="grdConversiones" runat="server" AutoGenerateColumns="true" OnRowDataBound="grdConversiones_RowDataBound" OnSelectedIndexChanged="grdConversiones_SelectedIndexChanged" />
+    <asp:GridView ID="grdConversiones" runat="server" AutoGenerateColumns="false" OnRowDataBound="grdConversiones_RowDataBound" OnSelectedIndexChanged="grdConversiones_SelectedIndexChanged">
+        <Columns>
+            <asp:CommandField ShowSelectButton="true" />
+            <asp:TemplateField><ItemTemplate><asp:Label ID="lblGrdIdConversion" runat="server" Text='<%# Eval("IdConversion") %>' /></ItemTemplate></asp:TemplateField>
+            <asp:TemplateField><ItemTemplate><asp:Label ID="lblGrdAgenteAduanal" runat="server" /></ItemTemplate></asp:TemplateField>
+            <asp:TemplateField><ItemTemplate><asp:Label ID="lblGrdParte" runat="server" /></ItemTemplate></asp:TemplateField>
+            <asp:TemplateField><ItemTemplate><asp:Label ID="lblGrdSourceUnit" runat="server" /></ItemTemplate></asp:TemplateField>
+            <asp:TemplateField><ItemTemplate><asp:Label ID="lblGrdTargetUnit" runat="server" /></ItemTemplate></asp:TemplateField>
+            <asp:BoundField DataField="Factor" />
+            <asp:TemplateField><ItemTemplate><asp:CheckBox ID="chkGrdActive" runat="server" Enabled="false" /></ItemTemplate></asp:TemplateField>
+        </Columns>
+    </asp:GridView>
     <uc:ModalProgress ID="ModalProgress1" runat="server" />
 </asp:Content>
