@@ -1,8 +1,10 @@
 // Module 20 (customs catalogues) through the running site: an aduana typed into the customs offices page is kept with
 // its country (GT_RelacionCatalogos) and found by its key, then changed through the list's "Select"; a search with no
-// criteria gives the page's own message. An invoice's COVE is requested from Pag_AsignarAgenteAduanal through the VUCEM
+// criteria gives the page's own message. A pedimento key typed into the pedimento keys page is kept with its country,
+// term, regime and annex, found by its code and changed through the list's "Select". An invoice's COVE is requested from Pag_AsignarAgenteAduanal through the VUCEM
 // stand-in (stubs/VucemServer, started here) and its number stored and shown.
 using System.Collections.Generic;
+using System.Text.RegularExpressions;
 using System.Net;
 using System.Net.Sockets;
 using System.Threading;
@@ -52,6 +54,33 @@ namespace SupplyTrack.Tests.Modules
             c.Post(new Dictionary<string, string> { { "txtName", "Test customs 20 changed" }, { "chkActivo", "on" }, { "btnAplicar", "Aplicar" } });
             Assert.Equal("Test customs 20 changed", Scalar("SELECT Name FROM GT_CATALOGOS WHERE IdDominio = 44 AND StringVar1 = '920'"));
             Assert.Contains("Test customs 20 changed", c.Html);
+        }
+
+        [Fact]
+        public void PedimentoKeyIsKeptFoundAndChanged()
+        {
+            Scalar("DELETE x FROM GT_CatalogosXClavePedimento x JOIN GT_ClavesPedimento k ON k.IdClave = x.IdClave WHERE k.Clave = 'K21'");
+            Scalar("DELETE FROM GT_ClavesPedimento WHERE Clave = 'K21'");
+            var c = new SiteClient(site);
+            c.Get("/Formas/ClavesPedimento.aspx");
+            string regime = Regex.Match(c.Html, "chklRegimenes\\$0\" value=\"(\\d+)\"").Groups[1].Value;
+            string annex = Regex.Match(c.Html, "chklAnexos\\$0\" value=\"(\\d+)\"").Groups[1].Value;
+            c.Post(new Dictionary<string, string> { { "cboPais", "1" }, { "txtClave", "K21" }, { "cboTipoOperacion", "1" },
+                { "txtDescripcion", "Clave de prueba 21" }, { "txtDescription", "Test key 21" }, { "txtCantidadTemporalidad", "18" },
+                { "cboPeriodoTemporalidad", "M" }, { "txtFechaInicial", "01/01/2026" }, { "chklRegimenes$0", regime }, { "chklAnexos$0", annex },
+                { "chkActivo", "on" }, { "btnAplicar", "Aplicar" } });
+            Assert.Equal(2L, System.Convert.ToInt64(Scalar(
+                "SELECT COUNT(*) FROM GT_ClavesPedimento k JOIN GT_CatalogosXClavePedimento x ON x.IdClave = k.IdClave " +
+                "WHERE k.Clave = 'K21' AND k.IdPais = 1 AND k.Description = 'Test key 21' AND k.CantidadTemporalidad = 18 AND k.PeriodoTemporalidad = 'M'")));
+
+            c.Get("/Formas/ClavesPedimento.aspx");
+            c.Post(new Dictionary<string, string> { { "txtClave", "K21" }, { "btnBuscar", "Buscar" } });
+            Assert.Contains("Test key 21", c.Html);
+
+            c.Post(new Dictionary<string, string> { { "__EVENTARGUMENT", "" } }, Regex.Match(c.Html, "[\\w$]*grdClaves\\$ctl\\d+\\$ctl00").Value); // the row's "Select"
+            c.Post(new Dictionary<string, string> { { "txtDescription", "Test key 21 changed" }, { "btnAplicar", "Aplicar" } });
+            Assert.Equal("Test key 21 changed", Scalar("SELECT Description FROM GT_ClavesPedimento WHERE Clave = 'K21'"));
+            Assert.Contains("Test key 21 changed", c.Html);
         }
 
         [Fact]
