@@ -688,27 +688,9 @@ BEGIN
   SELECT idCuota;
 END //
 DELIMITER ;
--- The Rule 8 catalogue (Pag_CatalogoRegla8va): the company's authorized 9802 fractions with their authorization number,
--- validity, unit, quantity and dollar value (FraccionAutorizadaDAL, Maps/FraccionAutorizada.xml), and two 9802
--- fractions of Mexico (the catalogue's country 1) to authorize
-CREATE TABLE IF NOT EXISTS ST_FraccionAutorizada (
-  IdFraccionAutorizada INT NOT NULL AUTO_INCREMENT PRIMARY KEY,
-  IdCompania INT NOT NULL,
-  IdFraccion INT NOT NULL,
-  HTSCode VARCHAR(20) NOT NULL,
-  IdCountry INT NOT NULL,
-  NumeroAutorizacion VARCHAR(50) NOT NULL,
-  FechaInicio DATETIME NULL,
-  FechaFin DATETIME NULL,
-  IdUMC INT NOT NULL,
-  Cantidad DECIMAL(18,4) NOT NULL DEFAULT 0,
-  ValorDolaresFactura DECIMAL(18,4) NOT NULL DEFAULT 0,
-  Descripcion VARCHAR(500) NULL,
-  CantidadNotificacion DECIMAL(18,4) NULL,
-  ValorDolaresNotificacion DECIMAL(18,4) NULL,
-  FechaNotificacion DATETIME NULL,
-  Activo TINYINT(1) NOT NULL DEFAULT 1
-);
+-- The Rule 8 catalogue (Pag_CatalogoRegla8va): the company's authorized 9802 fractions (ST_FraccionAutorizada, module 18's
+-- db file; FraccionAutorizadaDAL, Maps/FraccionAutorizada.xml), two 9802 fractions of Mexico (the catalogue's country 1)
+-- to authorize, two authorized ones, and module 18's rows given the catalogue's Mexico (1, not 193) and their unit's id
 INSERT IGNORE INTO GT_Fracciones (IdFraccion, IdPais, Fraccion, Descripcion, Activo) VALUES
   (20081, 1, '98020001', 'Mercancías para la industria eléctrica (Regla 8a)', 1),
   (20082, 1, '98020019', 'Mercancías para la industria automotriz (Regla 8a)', 1);
@@ -716,6 +698,8 @@ INSERT IGNORE INTO ST_FraccionAutorizada (IdFraccionAutorizada, IdCompania, IdFr
   FechaInicio, FechaFin, IdUMC, Cantidad, ValorDolaresFactura, Descripcion) VALUES
   (20081, 1, 20081, '98020001', 1, 'R8-2026-001', '2026-01-01', '2026-12-31', 70701, 1000, 25000, 'MATERIAL ELECTRICO'),
   (20082, 1, 20082, '98020019', 1, 'R8-2026-002', '2026-01-01', '2026-12-31', 70703, 500, 12000, 'PARTES AUTOMOTRICES');
+UPDATE ST_FraccionAutorizada f SET f.IdCountry = 1 WHERE f.IdCountry = 193;
+UPDATE ST_FraccionAutorizada f JOIN GT_CATALOGOS u ON u.IdDominio = 15 AND u.Codigo = f.CUM SET f.IdUMC = u.IdCatalogo WHERE f.IdUMC = -1;
 -- The customs broker conversions (Pag_ConversionesAgenteAduanal): the factor a customs broker converts a part's unit by
 -- (ConversionesUnidadesMedidaDAL's *CustomBrokerConversion statements, Maps/CustomBrokerConversion.xml)
 CREATE TABLE IF NOT EXISTS ST_ConversionesAgenteAduanal (
