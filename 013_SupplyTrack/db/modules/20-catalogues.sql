@@ -284,26 +284,33 @@ END //
 -- clsCatalogos.ConsultarClavesPedimentoParaAgregar: the pedimento keys a customs profile does not allow yet
 CREATE OR REPLACE PROCEDURE GT_ConsultarClavesPedimentoParaAgregar(IN idPais INT, IN idPerfil INT, IN culture VARCHAR(10))
 BEGIN
-  SELECT k.IdClave, k.Clave, k.Clave AS Nombre FROM GT_ClavesPedimento k
-  WHERE k.IdClave NOT IN (SELECT x.IdClave FROM GT_ClavesPedimentoXPerfilAduanero x WHERE x.IdPerfil = idPerfil)
+  SELECT k.IdClave, k.Clave, COALESCE(CASE WHEN culture LIKE 'en%' THEN k.Description ELSE k.Descripcion END, k.Clave) AS Nombre
+  FROM GT_ClavesPedimento k
+  WHERE (idPais IS NULL OR k.IdPais IS NULL OR k.IdPais = idPais) AND k.Activo = 1 AND k.IdClave NOT IN (SELECT x.IdClave FROM GT_ClavesPedimentoXPerfilAduanero x WHERE x.IdPerfil = idPerfil)
   ORDER BY k.Clave;
 END //
 -- clsCatalogos.ConsultarIdentificadoresParaAgregar: the identifiers a pedimento key does not carry yet
 CREATE OR REPLACE PROCEDURE GT_ConsultarIdentificadoresParaAgregar(IN idPais INT, IN idClave INT, IN tipoOperacion VARCHAR(10),
   IN culture VARCHAR(10), IN idCompany INT)
 BEGIN
-  SELECT i.IdIdentificador, i.Clave, CASE WHEN culture LIKE 'en%' THEN COALESCE(i.Description, i.Descripcion) ELSE i.Descripcion END AS Descripcion
+  SELECT i.IdIdentificador, i.Clave, CASE WHEN culture LIKE 'en%' THEN COALESCE(i.Description, i.Descripcion) ELSE i.Descripcion END AS Descripcion,
+         i.Nivel, CASE WHEN culture LIKE 'en%' THEN COALESCE(i.ComplementoEn, i.Complemento) ELSE i.Complemento END AS Complemento
   FROM GT_Identificadores i
   WHERE i.Activo = 1 AND (idPais IS NULL OR i.IdPais IS NULL OR i.IdPais = idPais)
+    AND i.IdIdentificador NOT IN (SELECT x.IdIdentificador FROM GT_IdentificadoresXClavePedimento x
+                                  WHERE x.IdClave = idClave AND x.IdCompania IN (0, idCompany))
   ORDER BY i.Clave;
 END //
 -- clsCatalogos.ConsultarPerfilesAduaneros: the customs profiles (domain 46) by name
 CREATE OR REPLACE PROCEDURE GT_ConsultarPerfilesAduaneros(IN idPais INT, IN nombre VARCHAR(200), IN name VARCHAR(200),
   IN descripcion VARCHAR(500), IN description VARCHAR(500), IN activo TINYINT, IN culture VARCHAR(10))
 BEGIN
-  SELECT p.IdCatalogo AS IdPerfil, p.IdCatalogoP AS IdPais, p.Nombre AS Perfil, p.Nombre, p.Name, p.Descripcion, p.Description,
-         CASE WHEN p.Activo = 1 THEN 'True' ELSE 'False' END AS Activo
-  FROM GT_CATALOGOS p
+  -- the customs profiles page's grid cells 1-9: IdPais, Pais, IdIdentificador (StringVar2), Identificador, names, descriptions, Activo
+  SELECT p.IdCatalogo AS IdPerfil, p.IdCatalogoP AS IdPais, COALESCE(CASE WHEN culture LIKE 'en%' THEN c.Name ELSE c.Nombre END, '') AS Pais,
+         COALESCE(p.StringVar2, '-1') AS IdIdentificador, COALESCE(i.Clave, '') AS Identificador, p.Nombre AS Perfil, p.Nombre, p.Name,
+         p.Descripcion, p.Description, CASE WHEN p.Activo = 1 THEN 'True' ELSE 'False' END AS Activo
+  FROM GT_CATALOGOS p LEFT JOIN GT_CATALOGOS c ON c.IdCatalogo = p.IdCatalogoP
+    LEFT JOIN GT_Identificadores i ON i.IdIdentificador = p.StringVar2
   WHERE p.IdDominio = 46 AND (idPais IS NULL OR p.IdCatalogoP = idPais)
     AND (nombre IS NULL OR p.Nombre LIKE nombre) AND (name IS NULL OR p.Name LIKE name)
     AND (activo IS NULL OR activo = 0 OR p.Activo = 1)
@@ -453,3 +460,240 @@ UPDATE Factura SET EmisorIdPais = 1, ReceptorIdPais = 1 WHERE IdFactura IN (1091
 -- the units of measure (domain 15) Pag_CatalogoRegla8va lists name themselves with their description: none is NULL
 UPDATE GT_CATALOGOS SET Descripcion = COALESCE(Descripcion, ''), Description = COALESCE(Description, '')
 WHERE IdDominio = 15 AND (Descripcion IS NULL OR Description IS NULL);
+
+-- The pedimento keys catalogue (ClavesPedimento; GT_ClavesPedimento's columns are in schema.sql): the regimes (domain
+-- 38) and annexes (domain 34) a key applies to, the identifiers a key carries (AgregarIdentificadores) with their
+-- complements, and the keys of a customs profile (AgregarClavesPedimento)
+CREATE TABLE IF NOT EXISTS GT_CatalogosXClavePedimento (
+  IdClave INT NOT NULL,
+  IdCatalogo INT NOT NULL,
+  PRIMARY KEY (IdClave, IdCatalogo)
+);
+CREATE TABLE IF NOT EXISTS GT_IdentificadoresXClavePedimento (
+  IdClave INT NOT NULL,
+  IdIdentificador INT NOT NULL,
+  TipoOperacion VARCHAR(10) NOT NULL DEFAULT '',
+  IdCompania INT NOT NULL DEFAULT 0,
+  Complemento1 VARCHAR(250) NULL,
+  Complemento2 VARCHAR(250) NULL,
+  Complemento3 VARCHAR(250) NULL,
+  PRIMARY KEY (IdClave, IdIdentificador, TipoOperacion, IdCompania)
+);
+DELIMITER //
+-- clsCatalogos.ConsultarRegimenesXPais: a country's regimes (domain 38; a regime with no country serves every one)
+CREATE OR REPLACE PROCEDURE GT_ConsultarRegimenesXPais(IN idPais INT, IN tipoOperacion VARCHAR(10), IN activo TINYINT, IN culture VARCHAR(10))
+BEGIN
+  SELECT r.IdCatalogo, CASE WHEN culture LIKE 'en%' THEN COALESCE(r.Name, r.Nombre) ELSE r.Nombre END AS Nombre,
+         CONCAT(COALESCE(r.Codigo, ''), ' - ', CASE WHEN culture LIKE 'en%' THEN COALESCE(r.Name, r.Nombre) ELSE r.Nombre END) AS Regimen
+  FROM GT_CATALOGOS r
+  WHERE r.IdDominio = 38 AND (idPais IS NULL OR r.IdCatalogoP IS NULL OR r.IdCatalogoP = idPais)
+    AND (activo IS NULL OR activo = 0 OR r.Activo = 1);
+END //
+-- clsCatalogos.AplicarClavesPedimento: adds (idClave NULL) or changes a pedimento key and returns its id; -1 when
+-- another key with the same code and country is valid in the same period
+CREATE OR REPLACE PROCEDURE GT_AplicarClavesPedimento(IN idClave INT, IN idPais INT, IN clave VARCHAR(3), IN descripcion VARCHAR(250),
+  IN description VARCHAR(250), IN tipoOperacion INT, IN cantidadTemporalidad INT, IN periodoTemporalidad VARCHAR(1),
+  IN fechaInicial VARCHAR(8), IN fechaFinal VARCHAR(8), IN fundamento VARCHAR(500), IN fundamentoEn VARCHAR(500),
+  IN activo TINYINT, IN National TINYINT, IN Consolidated TINYINT, IN Virtual TINYINT, IN ActivoFijo TINYINT)
+BEGIN
+  DECLARE fi DATE DEFAULT STR_TO_DATE(fechaInicial, '%Y%m%d');
+  DECLARE ff DATE DEFAULT STR_TO_DATE(fechaFinal, '%Y%m%d');
+  IF EXISTS (SELECT 1 FROM GT_ClavesPedimento k WHERE k.Clave = clave AND k.IdPais = idPais
+             AND (idClave IS NULL OR k.IdClave <> idClave)
+             AND (k.FechaFinal IS NULL OR fi IS NULL OR k.FechaFinal >= fi) AND (ff IS NULL OR k.FechaInicial IS NULL OR k.FechaInicial <= ff)) THEN
+    SELECT -1;
+  ELSE
+    IF idClave IS NULL THEN
+      SET idClave = (SELECT COALESCE(MAX(k.IdClave), 0) + 1 FROM GT_ClavesPedimento k);
+      INSERT INTO GT_ClavesPedimento (IdClave, Clave) VALUES (idClave, clave);
+    END IF;
+    UPDATE GT_ClavesPedimento k SET k.IdPais = idPais, k.Clave = clave, k.Descripcion = descripcion, k.Description = description,
+      k.TipoOperacion = tipoOperacion, k.CantidadTemporalidad = cantidadTemporalidad, k.PeriodoTemporalidad = periodoTemporalidad,
+      k.FechaInicial = fi, k.FechaFinal = ff, k.Fundamento = fundamento, k.FundamentoEn = fundamentoEn, k.Activo = COALESCE(activo, 1),
+      k.National = COALESCE(National, 0), k.Consolidated = COALESCE(Consolidated, 0), k.Virtual = COALESCE(Virtual, 0),
+      k.ActivoFijo = COALESCE(ActivoFijo, 0)
+    WHERE k.IdClave = idClave;
+    SELECT idClave;
+  END IF;
+END //
+CREATE OR REPLACE PROCEDURE GT_EliminarCatalogosXClavePedimento(IN idClave INT)
+BEGIN
+  DELETE FROM GT_CatalogosXClavePedimento WHERE GT_CatalogosXClavePedimento.IdClave = idClave;
+END //
+CREATE OR REPLACE PROCEDURE GT_AplicarCatalogosXClavePedimento(IN idClave INT, IN idCatalogo INT)
+BEGIN
+  INSERT IGNORE INTO GT_CatalogosXClavePedimento (IdClave, IdCatalogo) VALUES (idClave, idCatalogo);
+END //
+-- clsCatalogos.ConsultarCatalogosXClavePedimento: the regimes and annexes of a key (of one domain when given)
+CREATE OR REPLACE PROCEDURE GT_ConsultarCatalogosXClavePedimento(IN idClave INT, IN idDominio INT, IN tipoOperacion VARCHAR(10), IN culture VARCHAR(10))
+BEGIN
+  SELECT c.IdCatalogo, c.IdDominio, c.Codigo, CASE WHEN culture LIKE 'en%' THEN COALESCE(c.Name, c.Nombre) ELSE c.Nombre END AS Nombre
+  FROM GT_CatalogosXClavePedimento x JOIN GT_CATALOGOS c ON c.IdCatalogo = x.IdCatalogo
+  WHERE x.IdClave = idClave AND (idDominio IS NULL OR c.IdDominio = idDominio);
+END //
+-- clsCatalogos.ConsultarIdentificadoresXClavePedimento: the identifiers of a key for the company (its grid's cells:
+-- IdClave, IdIdentificador, Clave, Descripcion, the three complements, TipoOperacion)
+CREATE OR REPLACE PROCEDURE GT_ConsultarIdentificadoresXClavePedimento(IN idClave INT, IN culture VARCHAR(10), IN IdCompania INT)
+BEGIN
+  SELECT x.IdClave, x.IdIdentificador, i.Clave,
+         CASE WHEN culture LIKE 'en%' THEN COALESCE(i.Description, i.Descripcion) ELSE i.Descripcion END AS Descripcion,
+         x.Complemento1, x.Complemento2, x.Complemento3, x.TipoOperacion
+  FROM GT_IdentificadoresXClavePedimento x JOIN GT_Identificadores i ON i.IdIdentificador = x.IdIdentificador
+  WHERE x.IdClave = idClave AND (IdCompania IS NULL OR x.IdCompania IN (0, IdCompania))
+  ORDER BY i.Clave;
+END //
+-- clsCatalogos.AplicarIdentificadoresXClavePedimento (AgregarIdentificadores)
+CREATE OR REPLACE PROCEDURE GT_AplicarIdentificadoresXClavePedimento(IN idClave INT, IN idIdentificador INT, IN tipoOperacion VARCHAR(10), IN IdCompania INT)
+BEGIN
+  INSERT IGNORE INTO GT_IdentificadoresXClavePedimento (IdClave, IdIdentificador, TipoOperacion, IdCompania)
+  VALUES (idClave, idIdentificador, COALESCE(tipoOperacion, ''), COALESCE(IdCompania, 0));
+END //
+-- clsCatalogos.AplicarClavesPedimentoXPerfilAduanero (AgregarClavesPedimento)
+CREATE OR REPLACE PROCEDURE GT_AplicarClavesPedimentoXPerfilAduanero(IN idPerfil INT, IN idClave INT)
+BEGIN
+  INSERT IGNORE INTO GT_ClavesPedimentoXPerfilAduanero (IdPerfil, IdClave) VALUES (idPerfil, idClave);
+END //
+DELIMITER ;
+-- the seeded keys A1, IN and V1 are Mexico's (import, temporary import, virtual export) from 2020
+UPDATE GT_ClavesPedimento SET IdPais = 1, TipoOperacion = 1, Descripcion = 'Importación o exportación definitiva', Description = 'Definitive import or export', FechaInicial = '2020-01-01' WHERE IdClave = 1 AND IdPais IS NULL;
+UPDATE GT_ClavesPedimento SET IdPais = 1, TipoOperacion = 1, Descripcion = 'Importación temporal IMMEX', Description = 'IMMEX temporary import', FechaInicial = '2020-01-01' WHERE IdClave = 2 AND IdPais IS NULL;
+UPDATE GT_ClavesPedimento SET IdPais = 1, TipoOperacion = 2, Descripcion = 'Operación virtual', Description = 'Virtual operation', FechaInicial = '2020-01-01', Virtual = 1 WHERE IdClave = 902 AND IdPais IS NULL;
+INSERT IGNORE INTO GT_CatalogosXClavePedimento (IdClave, IdCatalogo) VALUES (1, 7);
+
+-- The customs profiles page (PerfilesAduaneros): a profile is a GT_CATALOGOS row of domain 46 (its country as
+-- IdCatalogoP, its identifier's id in StringVar2) with the pedimento keys of GT_ClavesPedimentoXPerfilAduanero
+DELIMITER //
+-- clsCatalogos.AplicarPerfilesAduaneros: adds (idPerfil NULL) or changes a profile and returns its id
+CREATE OR REPLACE PROCEDURE GT_AplicarPerfilesAduaneros(IN idPerfil INT, IN idPais INT, IN idIdentificador INT, IN nombre VARCHAR(200),
+  IN name VARCHAR(200), IN descripcion VARCHAR(500), IN description VARCHAR(500), IN activo TINYINT)
+BEGIN
+  IF idPerfil IS NULL THEN
+    INSERT INTO GT_CATALOGOS (IdDominio, IdCatalogoP, Nombre, Name, Descripcion, Description, StringVar2, Activo)
+    VALUES (46, idPais, nombre, name, descripcion, description, IF(idIdentificador = -1, NULL, idIdentificador), COALESCE(activo, 1));
+    SET idPerfil = LAST_INSERT_ID();
+  ELSE
+    UPDATE GT_CATALOGOS c SET c.IdCatalogoP = idPais, c.Nombre = nombre, c.Name = name, c.Descripcion = descripcion,
+      c.Description = description, c.StringVar2 = IF(idIdentificador = -1, NULL, idIdentificador), c.Activo = COALESCE(activo, 1)
+    WHERE c.IdCatalogo = idPerfil AND c.IdDominio = 46;
+  END IF;
+  SELECT idPerfil;
+END //
+-- clsCatalogos.ConsultarClavesPedimentoXPerfilAduanero: the keys of a profile (grid: Clave, Descripcion, the delete box)
+CREATE OR REPLACE PROCEDURE GT_ConsultarClavesPedimentoXPerfilAduanero(IN idPerfil INT, IN culture VARCHAR(10))
+BEGIN
+  SELECT k.IdClave, k.Clave, COALESCE(CASE WHEN culture LIKE 'en%' THEN k.Description ELSE k.Descripcion END, '') AS Descripcion
+  FROM GT_ClavesPedimentoXPerfilAduanero x JOIN GT_ClavesPedimento k ON k.IdClave = x.IdClave
+  WHERE x.IdPerfil = idPerfil ORDER BY k.Clave;
+END //
+-- clsCatalogos.EliminarClavesPedimentoXPerfilAduanero: takes the listed keys ("1,2,") off a profile
+CREATE OR REPLACE PROCEDURE GT_EliminarClavesPedimentoXPerfilAduanero(IN idPerfil INT, IN claves VARCHAR(4000))
+BEGIN
+  DELETE FROM GT_ClavesPedimentoXPerfilAduanero
+  WHERE GT_ClavesPedimentoXPerfilAduanero.IdPerfil = idPerfil AND FIND_IN_SET(GT_ClavesPedimentoXPerfilAduanero.IdClave, claves);
+END //
+DELIMITER ;
+INSERT IGNORE INTO GT_ClavesPedimentoXPerfilAduanero (IdPerfil, IdClave) VALUES (20012, 1);
+-- The customs forms catalogue (FormasAduaneras): a country's forms with their operation type (1 import, 2 export,
+-- 3 both), descriptions, date in force and address
+CREATE TABLE IF NOT EXISTS GT_FormasAduaneras (
+  IdFormaAduanera INT NOT NULL AUTO_INCREMENT PRIMARY KEY,
+  IdPais INT NOT NULL,
+  Nombre VARCHAR(100) NOT NULL,
+  TipoOperacion INT NULL,
+  Descripcion VARCHAR(500) NULL,
+  Description VARCHAR(500) NULL,
+  FechaEntradaVigencia DATE NULL,
+  URL VARCHAR(500) NULL,
+  Activo TINYINT(1) NOT NULL DEFAULT 1
+);
+DELIMITER //
+-- clsCatalogos.AplicarFormasAduaneras: adds (idFormaAduanera NULL) or changes a form and returns its id
+CREATE OR REPLACE PROCEDURE GT_AplicarFormasAduaneras(IN idFormaAduanera INT, IN idPais INT, IN nombre VARCHAR(100), IN tipoOperacion INT,
+  IN descripcion VARCHAR(500), IN description VARCHAR(500), IN fechaEntradaVigencia VARCHAR(8), IN url VARCHAR(500), IN activo TINYINT)
+BEGIN
+  IF idFormaAduanera IS NULL THEN
+    INSERT INTO GT_FormasAduaneras (IdPais, Nombre, TipoOperacion, Descripcion, Description, FechaEntradaVigencia, URL, Activo)
+    VALUES (idPais, nombre, tipoOperacion, descripcion, description, STR_TO_DATE(fechaEntradaVigencia, '%Y%m%d'), url, COALESCE(activo, 1));
+    SET idFormaAduanera = LAST_INSERT_ID();
+  ELSE
+    UPDATE GT_FormasAduaneras f SET f.IdPais = idPais, f.Nombre = nombre, f.TipoOperacion = tipoOperacion, f.Descripcion = descripcion,
+      f.Description = description, f.FechaEntradaVigencia = STR_TO_DATE(fechaEntradaVigencia, '%Y%m%d'), f.URL = url, f.Activo = COALESCE(activo, 1)
+    WHERE f.IdFormaAduanera = idFormaAduanera;
+  END IF;
+  SELECT idFormaAduanera;
+END //
+-- clsCatalogos.ConsultarFormasAduaneras: the forms by country and name (its grid's cells 1-10)
+CREATE OR REPLACE PROCEDURE GT_ConsultarFormasAduaneras(IN idPais INT, IN nombre VARCHAR(110), IN activo TINYINT, IN culture VARCHAR(10))
+BEGIN
+  SELECT f.IdFormaAduanera, f.IdPais, COALESCE(CASE WHEN culture LIKE 'en%' THEN p.Name ELSE p.Nombre END, '') AS Pais, f.Nombre,
+         f.TipoOperacion, CASE f.TipoOperacion WHEN 1 THEN IF(culture LIKE 'en%', 'Import', 'Importación')
+           WHEN 2 THEN IF(culture LIKE 'en%', 'Export', 'Exportación') ELSE IF(culture LIKE 'en%', 'Both', 'Ambos') END AS TipoOperacionTexto,
+         f.Descripcion, f.Description, DATE_FORMAT(f.FechaEntradaVigencia, IF(culture LIKE 'en%', '%m/%d/%Y', '%d/%m/%Y')) AS FechaEntradaVigencia,
+         COALESCE(f.URL, '') AS URL, IF(f.Activo = 1, 'True', 'False') AS Activo
+  FROM GT_FormasAduaneras f LEFT JOIN GT_CATALOGOS p ON p.IdCatalogo = f.IdPais
+  WHERE (idPais IS NULL OR idPais = -1 OR f.IdPais = idPais) AND (nombre IS NULL OR f.Nombre LIKE nombre)
+    AND (activo IS NULL OR activo = 0 OR f.Activo = 1)
+  ORDER BY f.Nombre;
+END //
+DELIMITER ;
+INSERT IGNORE INTO GT_FormasAduaneras (IdFormaAduanera, IdPais, Nombre, TipoOperacion, Descripcion, Description, FechaEntradaVigencia, URL) VALUES
+  (2001, 1, 'Pedimento', 3, 'Formato de pedimento', 'Pedimento form', '2020-01-01', 'http://127.0.0.1/formas/pedimento'),
+  (2002, 1, 'Manifestación de valor', 1, 'Manifestación de valor en aduana', 'Customs value declaration', '2020-01-01', NULL);
+-- The LOCODE functions catalogue (FuncionesLOCODE): clsDestinos.AplicarFuncionesLOCODE adds a function or changes the
+-- one of that code (ST_ConsultarFuncionesLOCODE is in procedures.sql)
+DELIMITER //
+CREATE OR REPLACE PROCEDURE ST_AplicarFuncionesLOCODE(IN codigo VARCHAR(5), IN descripcion VARCHAR(100), IN description VARCHAR(100),
+  IN idTipoTransporte INT, IN activo TINYINT)
+BEGIN
+  INSERT INTO ST_FuncionesLOCODE (Codigo, Descripcion, Description, IdTipoTransporte, Activo)
+  VALUES (codigo, descripcion, description, IF(idTipoTransporte = -1, NULL, idTipoTransporte), COALESCE(activo, 1))
+  ON DUPLICATE KEY UPDATE Descripcion = VALUES(Descripcion), Description = VALUES(Description),
+    IdTipoTransporte = VALUES(IdTipoTransporte), Activo = VALUES(Activo);
+END //
+DELIMITER ;
+-- The quotas catalogue (Cuotas; GT_Cuotas's columns are in schema.sql, ST_ConsultarCuotas in 03-pedimentos.sql):
+-- clsCuotas.Aplicar adds (idCuota NULL) or changes a contribution and returns its id
+DELIMITER //
+CREATE OR REPLACE PROCEDURE ST_AplicarCuotas(IN idCuota INT, IN clave VARCHAR(20), IN descripcion VARCHAR(250), IN description VARCHAR(250),
+  IN nivel VARCHAR(10), IN codigoAduana VARCHAR(10), IN codigoNumerico VARCHAR(10), IN tipoAplicacion CHAR(1), IN aplicacion DECIMAL(18,6),
+  IN idMoneda INT, IN tipoOperacion INT, IN idPais INT, IN activo TINYINT)
+BEGIN
+  IF idCuota IS NULL THEN
+    SET idCuota = (SELECT COALESCE(MAX(q.IdCuota), 0) + 1 FROM GT_Cuotas q);
+    INSERT INTO GT_Cuotas (IdCuota, Clave) VALUES (idCuota, clave);
+  END IF;
+  UPDATE GT_Cuotas q SET q.Clave = clave, q.Descripcion = descripcion, q.Description = description, q.Nivel = nivel,
+    q.CodigoAduana = codigoAduana, q.CodigoNumerico = codigoNumerico, q.TipoAplicacion = tipoAplicacion, q.Aplicacion = aplicacion,
+    q.IdMoneda = IF(idMoneda = -1, NULL, idMoneda), q.TipoOperacion = tipoOperacion, q.IdPais = IF(idPais = -1, NULL, idPais),
+    q.Activo = COALESCE(activo, 1)
+  WHERE q.IdCuota = idCuota;
+  SELECT idCuota;
+END //
+DELIMITER ;
+-- The Rule 8 catalogue (Pag_CatalogoRegla8va): the company's authorized 9802 fractions (ST_FraccionAutorizada, module 18's
+-- db file; FraccionAutorizadaDAL, Maps/FraccionAutorizada.xml), two 9802 fractions of Mexico (the catalogue's country 1)
+-- to authorize, two authorized ones, and module 18's rows given the catalogue's Mexico (1, not 193) and their unit's id
+INSERT IGNORE INTO GT_Fracciones (IdFraccion, IdPais, Fraccion, Descripcion, Activo) VALUES
+  (20081, 1, '98020001', 'Mercancías para la industria eléctrica (Regla 8a)', 1),
+  (20082, 1, '98020019', 'Mercancías para la industria automotriz (Regla 8a)', 1);
+INSERT IGNORE INTO ST_FraccionAutorizada (IdFraccionAutorizada, IdCompania, IdFraccion, HTSCode, IdCountry, NumeroAutorizacion,
+  FechaInicio, FechaFin, IdUMC, Cantidad, ValorDolaresFactura, Descripcion) VALUES
+  (20081, 1, 20081, '98020001', 1, 'R8-2026-001', '2026-01-01', '2026-12-31', 70701, 1000, 25000, 'MATERIAL ELECTRICO'),
+  (20082, 1, 20082, '98020019', 1, 'R8-2026-002', '2026-01-01', '2026-12-31', 70703, 500, 12000, 'PARTES AUTOMOTRICES');
+UPDATE ST_FraccionAutorizada f SET f.IdCountry = 1 WHERE f.IdCountry = 193;
+UPDATE ST_FraccionAutorizada f JOIN GT_CATALOGOS u ON u.IdDominio = 15 AND u.Codigo = f.CUM SET f.IdUMC = u.IdCatalogo WHERE f.IdUMC = -1;
+-- The customs broker conversions (Pag_ConversionesAgenteAduanal): the factor a customs broker converts a part's unit by
+-- (ConversionesUnidadesMedidaDAL's *CustomBrokerConversion statements, Maps/CustomBrokerConversion.xml)
+CREATE TABLE IF NOT EXISTS ST_ConversionesAgenteAduanal (
+  IdConversion INT NOT NULL AUTO_INCREMENT PRIMARY KEY,
+  IdCustomsBroker INT NOT NULL,
+  IdParte INT NOT NULL,
+  IdUnidadOrigen INT NOT NULL,
+  IdUnidadDestino INT NOT NULL,
+  Factor DECIMAL(18,6) NOT NULL,
+  IsDefault TINYINT(1) NOT NULL DEFAULT 0,
+  Activo TINYINT(1) NOT NULL DEFAULT 1
+);
+INSERT IGNORE INTO ST_ConversionesAgenteAduanal (IdConversion, IdCustomsBroker, IdParte, IdUnidadOrigen, IdUnidadDestino, Factor, IsDefault) VALUES
+  (2001, 9103, 901, 70702, 10325, 0.453592, 1),
+  (2002, 9103, 902, 70703, 10326, 1, 1);
