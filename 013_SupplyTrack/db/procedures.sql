@@ -511,16 +511,7 @@ BEGIN
   ORDER BY 4;
 END //
 
--- clsCatalogos.ConsultarCatalogosXClavePedimento: the entries of a domain (38: the regímenes) with their clave
-CREATE OR REPLACE PROCEDURE GT_ConsultarCatalogosXClavePedimento(IN idClave INT, IN idDominio INT, IN culture VARCHAR(10),
-  IN tipoOperacion VARCHAR(10))
-BEGIN
-  SELECT c.IdCatalogo, c.StringVar1 AS Clave,
-         CASE WHEN culture = 'en-US' THEN COALESCE(c.Name, c.Nombre) ELSE c.Nombre END AS Nombre
-  FROM GT_CATALOGOS c
-  WHERE c.IdDominio = idDominio AND c.Activo = 1
-  ORDER BY c.StringVar1;
-END //
+-- clsCatalogos.ConsultarCatalogosXClavePedimento: in db/modules/20-catalogues.sql
 
 DELIMITER ;
 

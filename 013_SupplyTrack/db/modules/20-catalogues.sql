@@ -524,12 +524,17 @@ CREATE OR REPLACE PROCEDURE GT_AplicarCatalogosXClavePedimento(IN idClave INT, I
 BEGIN
   INSERT IGNORE INTO GT_CatalogosXClavePedimento (IdClave, IdCatalogo) VALUES (idClave, idCatalogo);
 END //
--- clsCatalogos.ConsultarCatalogosXClavePedimento: the regimes and annexes of a key (of one domain when given)
-CREATE OR REPLACE PROCEDURE GT_ConsultarCatalogosXClavePedimento(IN idClave INT, IN idDominio INT, IN tipoOperacion VARCHAR(10), IN culture VARCHAR(10))
+-- clsCatalogos.ConsultarCatalogosXClavePedimento: the regimes and annexes of a key (of one domain when given); with no
+-- key (the report filters, the validation file), the active entries of the domain (38: the regímenes) with their clave
+CREATE OR REPLACE PROCEDURE GT_ConsultarCatalogosXClavePedimento(IN idClave INT, IN idDominio INT, IN culture VARCHAR(10), IN tipoOperacion VARCHAR(10))
 BEGIN
-  SELECT c.IdCatalogo, c.IdDominio, c.Codigo, CASE WHEN culture LIKE 'en%' THEN COALESCE(c.Name, c.Nombre) ELSE c.Nombre END AS Nombre
-  FROM GT_CatalogosXClavePedimento x JOIN GT_CATALOGOS c ON c.IdCatalogo = x.IdCatalogo
-  WHERE x.IdClave = idClave AND (idDominio IS NULL OR c.IdDominio = idDominio);
+  SELECT c.IdCatalogo, c.IdDominio, c.Codigo, c.StringVar1 AS Clave,
+         CASE WHEN culture LIKE 'en%' THEN COALESCE(c.Name, c.Nombre) ELSE c.Nombre END AS Nombre
+  FROM GT_CATALOGOS c
+  WHERE (idDominio IS NULL OR c.IdDominio = idDominio)
+    AND ((idClave IS NOT NULL AND idClave > 0 AND c.IdCatalogo IN (SELECT x.IdCatalogo FROM GT_CatalogosXClavePedimento x WHERE x.IdClave = idClave))
+      OR ((idClave IS NULL OR idClave <= 0) AND c.Activo = 1))
+  ORDER BY c.StringVar1, c.IdCatalogo;
 END //
 -- clsCatalogos.ConsultarIdentificadoresXClavePedimento: the identifiers of a key for the company (its grid's cells:
 -- IdClave, IdIdentificador, Clave, Descripcion, the three complements, TipoOperacion)
