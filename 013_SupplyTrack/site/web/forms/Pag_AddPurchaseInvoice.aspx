@@ -393,10 +393,51 @@
     <asp:CheckBox ID="chkDeleteAll" runat="server" />
     <obougrid:Grid ID="grdPurchaseInvoiceItems" runat="server" AutoGenerateColumns="false" OnUpdate="grdPurchaseInvoiceItems_Update" OnDelete="grdPurchaseInvoiceItems_Delete" Onrebind="grdPurchaseInvoiceItems_rebind" OnRowDataBound="grdPurchaseInvoiceItems_RowDataBound">
       <Columns>
-        <obougrid:Column DataField="NumeroParteCompania" />
+        <obougrid:Column DataField="IdParte" Visible="false" />
+        <obougrid:Column><TemplateSettings TemplateId="ExceptionTemplate" /></obougrid:Column>
+        <obougrid:Column Visible="false" />
+        <obougrid:Column Visible="false" />
+        <obougrid:Column DataField="IdDetalleFactura" Visible="false" />
+        <obougrid:Column DataField="Item"><TemplateSettings TemplateId="ItemTemplate" /></obougrid:Column>
+        <obougrid:Column DataField="ReferenceNumber" />
+        <obougrid:Column><TemplateSettings TemplateId="OrderTemplate" /></obougrid:Column>
+        <obougrid:Column DataField="NumeroParteCompania"><TemplateSettings TemplateId="PartTemplate" /></obougrid:Column>
+        <obougrid:Column DataField="ReleaseReference"><TemplateSettings TemplateId="lnkReleaseTemplate" /></obougrid:Column>
+        <obougrid:Column DataField="Fraccion"><TemplateSettings TemplateId="FraccionTemplate" /></obougrid:Column>
+        <obougrid:Column><TemplateSettings TemplateId="SupplierPartTemplate" /></obougrid:Column>
+        <obougrid:Column DataField="Descripcion"><TemplateSettings TemplateId="DescripcionTemplate" /></obougrid:Column>
+        <obougrid:Column><TemplateSettings TemplateId="USFraccionTemplate" /></obougrid:Column>
+        <obougrid:Column><TemplateSettings TemplateId="Hazmat" /></obougrid:Column>
+        <obougrid:Column DataField="CantidadUMP"><TemplateSettings TemplateId="CantidadUMPTemplate" /></obougrid:Column>
+        <obougrid:Column DataField="UMP"><TemplateSettings TemplateId="UMPTemplate" /></obougrid:Column>
+        <obougrid:Column DataField="eDocument"><TemplateSettings TemplateId="eDocumentTemplate" /></obougrid:Column>
+        <obougrid:Column DataField="Bulks" />
+        <obougrid:Column DataField="NetWeight" />
+        <obougrid:Column DataField="TotalWeight" />
+        <obougrid:Column DataField="UMT"><TemplateSettings TemplateId="UMTTemplate" /></obougrid:Column>
+        <obougrid:Column DataField="CantidadUMC"><TemplateSettings TemplateId="CantidadUMCTemplate" /></obougrid:Column>
+        <obougrid:Column DataField="UMC"><TemplateSettings TemplateId="UMCTemplate" /></obougrid:Column>
+        <obougrid:Column DataField="CantidadUMT" />
+        <obougrid:Column DataField="PrecioUnitario"><TemplateSettings TemplateId="PrecioUnitarioTemplate" /></obougrid:Column>
+        <obougrid:Column DataField="Importe"><TemplateSettings TemplateId="ImporteTemplate" /></obougrid:Column>
+        <obougrid:Column DataField="Impuesto"><TemplateSettings TemplateId="ImpuestoTemplate" /></obougrid:Column>
+        <obougrid:Column DataField="IdCountryOfOrigin" Visible="false"><TemplateSettings TemplateId="PaisOrigen" /></obougrid:Column>
+        <obougrid:Column Visible="false"><TemplateSettings TemplateId="CategoriaItem" /></obougrid:Column>
+        <obougrid:Column><TemplateSettings TemplateId="NotesTemplate" /></obougrid:Column>
+        <obougrid:Column><TemplateSettings TemplateId="EditMode" /></obougrid:Column>
+        <obougrid:Column><TemplateSettings TemplateId="DeleteMode" /></obougrid:Column>
+        <obougrid:Column />
+        <obougrid:Column />
+        <obougrid:Column DataField="StatusERPDescription" />
+        <obougrid:Column DataField="Total"><TemplateSettings TemplateId="TotalColumnTemplate" /></obougrid:Column>
+        <obougrid:Column DataField="IdFactura" Visible="false" />
+        <obougrid:Column DataField="AcronymStatusInvoiceDetailERP" Visible="false" />
+        <obougrid:Column><TemplateSettings TemplateId="showDetailMode" /></obougrid:Column>
+        <obougrid:Column DataField="IdDetalleFactura" Visible="false"><TemplateSettings TemplateId="IdDetalleFacturaMultiDelete" /></obougrid:Column>
+        <obougrid:Column><TemplateSettings TemplateId="MultiDeleteMode" /></obougrid:Column>
       </Columns>
       <Templates>
-        <obougrid:GridTemplate ID="ExceptionTemplate" runat="server"><Template><%# Container.Value %></Template></obougrid:GridTemplate>
+        <obougrid:GridTemplate ID="ExceptionTemplate" runat="server"><Template><asp:Button ID="exceptionDetail" runat="server" /></Template></obougrid:GridTemplate>
         <obougrid:GridTemplate ID="SupplierPartTemplate" runat="server"><Template><%# Container.Value %></Template></obougrid:GridTemplate>
         <obougrid:GridTemplate ID="DescripcionTemplate" runat="server"><Template><%# Container.Value %></Template></obougrid:GridTemplate>
         <obougrid:GridTemplate ID="CantidadUMPTemplate" runat="server"><Template><%# Container.Value %></Template></obougrid:GridTemplate>
@@ -410,18 +451,18 @@
         <obougrid:GridTemplate ID="TotalColumnTemplate" runat="server"><Template><%# Container.Value %></Template></obougrid:GridTemplate>
         <obougrid:GridTemplate ID="PaisOrigen" runat="server"><Template><%# Container.Value %></Template></obougrid:GridTemplate>
         <obougrid:GridTemplate ID="CategoriaItem" runat="server"><Template><%# Container.Value %></Template></obougrid:GridTemplate>
-        <obougrid:GridTemplate ID="FraccionTemplate" runat="server"><Template><%# Container.Value %></Template></obougrid:GridTemplate>
+        <obougrid:GridTemplate ID="FraccionTemplate" runat="server"><Template><a id="lnkHTSCode" runat="server"><%# Container.Value %></a><asp:Label ID="lblHTSCode" runat="server" /></Template></obougrid:GridTemplate>
         <obougrid:GridTemplate ID="USFraccionTemplate" runat="server"><Template><%# Container.Value %></Template></obougrid:GridTemplate>
-        <obougrid:GridTemplate ID="PartTemplate" runat="server"><Template><%# Container.Value %></Template></obougrid:GridTemplate>
-        <obougrid:GridTemplate ID="ItemTemplate" runat="server"><Template><%# Container.Value %></Template></obougrid:GridTemplate>
-        <obougrid:GridTemplate ID="OrderTemplate" runat="server"><Template><%# Container.Value %></Template></obougrid:GridTemplate>
-        <obougrid:GridTemplate ID="EditMode" runat="server"><Template><%# Container.Value %></Template></obougrid:GridTemplate>
-        <obougrid:GridTemplate ID="DeleteMode" runat="server"><Template><%# Container.Value %></Template></obougrid:GridTemplate>
-        <obougrid:GridTemplate ID="showDetailMode" runat="server"><Template><%# Container.Value %></Template></obougrid:GridTemplate>
-        <obougrid:GridTemplate ID="MultiDeleteMode" runat="server"><Template><%# Container.Value %></Template></obougrid:GridTemplate>
+        <obougrid:GridTemplate ID="PartTemplate" runat="server"><Template><input type="button" id="lnkPart" runat="server" value="<%# Container.Value %>" /></Template></obougrid:GridTemplate>
+        <obougrid:GridTemplate ID="ItemTemplate" runat="server"><Template><input type="button" id="btnItem" runat="server" /></Template></obougrid:GridTemplate>
+        <obougrid:GridTemplate ID="OrderTemplate" runat="server"><Template><input type="button" id="btnOrder" runat="server" /><input type="button" id="grid_link" runat="server" /></Template></obougrid:GridTemplate>
+        <obougrid:GridTemplate ID="EditMode" runat="server"><Template><asp:Button ID="btnEdit" runat="server" /></Template></obougrid:GridTemplate>
+        <obougrid:GridTemplate ID="DeleteMode" runat="server"><Template><asp:Button ID="btnDelete" runat="server" /></Template></obougrid:GridTemplate>
+        <obougrid:GridTemplate ID="showDetailMode" runat="server"><Template><asp:Button ID="btnDetailMode" runat="server" /></Template></obougrid:GridTemplate>
+        <obougrid:GridTemplate ID="MultiDeleteMode" runat="server"><Template><asp:CheckBox ID="chkMultiDelete" runat="server" /></Template></obougrid:GridTemplate>
         <obougrid:GridTemplate ID="IdDetalleFacturaMultiDelete" runat="server"><Template><%# Container.Value %></Template></obougrid:GridTemplate>
-        <obougrid:GridTemplate ID="lnkReleaseTemplate" runat="server"><Template><%# Container.Value %></Template></obougrid:GridTemplate>
-        <obougrid:GridTemplate ID="NotesTemplate" runat="server"><Template><%# Container.Value %></Template></obougrid:GridTemplate>
+        <obougrid:GridTemplate ID="lnkReleaseTemplate" runat="server"><Template><%# Container.Value %><img id="imgWarning" runat="server" alt="" /><input type="button" id="lnkRelease" runat="server" /><asp:Button ID="btnRelease" runat="server" /><input type="button" id="lnkMaxMinEvent" runat="server" /><asp:Button ID="btnMaxMinEvent" runat="server" /><asp:Panel ID="pnlRelease" runat="server"><asp:GridView ID="grdRelease" runat="server" /><asp:GridView ID="grdMaxMinEvent" runat="server" /></asp:Panel></Template></obougrid:GridTemplate>
+        <obougrid:GridTemplate ID="NotesTemplate" runat="server"><Template><asp:Button ID="lnkNotesDetail" runat="server" /></Template></obougrid:GridTemplate>
         <obougrid:GridTemplate ID="eDocumentTemplate" runat="server"><Template><%# Container.Value %></Template></obougrid:GridTemplate>
         <obougrid:GridTemplate ID="Hazmat" runat="server"><Template><%# Container.Value %></Template></obougrid:GridTemplate>
       </Templates>
