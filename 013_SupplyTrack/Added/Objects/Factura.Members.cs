@@ -119,7 +119,7 @@ namespace SupplyTrack.Objects
         public string NumeroCertificadoOrigen { get; set; }
         public string NumeroClienteProveedor { get; set; }
         public string NumeroExportadorConfiable { get; set; }
-        public string NumeroFactura { get; set; }
+        public string NumeroFactura { get; set; } = string.Empty;
         public string NumeroRelacionFacturas { get; set; }
         public string NumeroUbicacionClienteProveedor { get; set; }
         public string Observaciones { get; set; }
