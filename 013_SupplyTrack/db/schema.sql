@@ -2228,16 +2228,6 @@ ALTER TABLE Factura ADD COLUMN IF NOT EXISTS Subtotal DECIMAL(18,4) NOT NULL DEF
 ALTER TABLE Factura ADD COLUMN IF NOT EXISTS Impuestos DECIMAL(18,4) NOT NULL DEFAULT 0;
 ALTER TABLE Factura ADD COLUMN IF NOT EXISTS Total DECIMAL(18,4) NOT NULL DEFAULT 0;
 ALTER TABLE Factura ADD COLUMN IF NOT EXISTS ValorDolar DECIMAL(18,4) NOT NULL DEFAULT 0;
-CREATE TABLE IF NOT EXISTS FacturaDetalleServicio (
-  IdDetalleFacturaServicio INT NOT NULL AUTO_INCREMENT PRIMARY KEY,
-  IdFactura INT NOT NULL,
-  IdServicio INT NOT NULL,               -- CatService
-  Cantidad DECIMAL(18,4) NOT NULL DEFAULT 0,
-  PrecioUnitario DECIMAL(18,6) NOT NULL DEFAULT 0,
-  Importe DECIMAL(18,4) NOT NULL DEFAULT 0,
-  Impuesto DECIMAL(18,4) NOT NULL DEFAULT 0,
-  Observaciones VARCHAR(500) NULL
-);
 -- Module 05 (GLOSA and customs audit): a pedimento's incrementables as SupplyTrack computed them from its invoices
 -- (AuditoriaIncrementables compares them with the ones the SAT holds, SAT_PedimentoEncabezado)
 ALTER TABLE GT_Prepedimento
