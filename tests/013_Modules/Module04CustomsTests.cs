@@ -123,7 +123,13 @@ namespace SupplyTrack.Tests.Modules
             free.Stop();
             new Thread(() => Vucem.Server.Program.Main(new[] { "--port", port.ToString() })) { IsBackground = true }.Start();
             foreach (var ws in new[] { "WSSENTMV/IngresoManifestacionService", "WSSTATUSMV/ConsultaManifestacionService" })
-                Scalar("UPDATE WebServiceExternal SET URL = 'http://127.0.0.1:" + port + "/VUCEM/" + ws.Split('/')[1] + "' WHERE Name = '" + ws.Split('/')[0] + "'");
+            {
+                string name = ws.Split('/')[0]; // the rows scripts/start.sh loads from db/seed-external.sql
+                Scalar("INSERT INTO AppSettings (`Key`, Value, Description, Type, Category, Active) VALUES ('" + name + "', '" + name
+                    + "', 'VUCEM', 'string', 'WebServiceExternal', 1) ON DUPLICATE KEY UPDATE Value = VALUES(Value), Active = 1");
+                Scalar("INSERT INTO WebServiceExternal (Name, URL) VALUES ('" + name + "', 'http://127.0.0.1:" + port + "/VUCEM/" + ws.Split('/')[1]
+                    + "') ON DUPLICATE KEY UPDATE URL = VALUES(URL)");
+            }
 
             var c = new SiteClient(site);
             c.Get("/WEB/Forms/Pag_ValueManifestByPed.aspx");
