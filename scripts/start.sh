@@ -35,7 +35,7 @@ cp -f 013_SupplyTrack/bin/Debug/*.pdb "$site/bin/" 2>/dev/null || true
 # satellite assemblies (the pages' English strings: bin/en/SupplyTrack.resources.dll)
 for d in 013_SupplyTrack/bin/Debug/*/; do [ -f "$d/SupplyTrack.resources.dll" ] && cp -rf "$d" "$site/bin/"; done
 
-echo "== Starting the stand-ins of the outside services on 127.0.0.1 (VUCEM :$((PORT + 1)), ANAM :$((PORT + 2)), tariffs :$((PORT + 3)), mail :$((PORT + 4)))"
+echo "== Starting the stand-ins of the outside services on 127.0.0.1 (VUCEM :$((PORT + 1)), ANAM :$((PORT + 2)), tariffs :$((PORT + 3)), mail :$((PORT + 4)), portal :$((PORT + 5)))"
 services=$STATE-services
 mkdir -p "$services"
 "$root/scripts/stop-services.sh" "$services"
@@ -48,6 +48,10 @@ done
 # the mail server the notifications go to (SMTPServer/MailPort): Debian's aiosmtpd, keeping each message in a Maildir
 nohup /usr/bin/python3 -m aiosmtpd -n -l 127.0.0.1:$((PORT + 4)) -c aiosmtpd.handlers.Mailbox "$services/mail" >"$services/aiosmtpd.log" 2>&1 &
 echo $! >"$services/aiosmtpd.pid"
+# the portal's pieces at BRIMELORSite (the notification center's inbox, its sign-in, style sheet and avatars): stubs/NotificationCenter
+nohup mono stubs/NotificationCenter/bin/Debug/NotificationCenter.exe --port $((PORT + 5)) --site "http://127.0.0.1:$PORT" --store "$services/inbox" \
+  >"$services/NotificationCenter.log" 2>&1 &
+echo $! >"$services/NotificationCenter.pid"
 
 # The site's own address (the tick's URL, the portal's sign-in redirect) and those of the stand-ins, for this port,
 # over Web.config's values.
@@ -56,7 +60,7 @@ cat >"$site/start.config" <<XML
 <!-- Written by scripts/start.sh for port $PORT. -->
 <appSettings>
   <add key="DirSitio" value="http://127.0.0.1:$PORT" />
-  <add key="BRIMELORSite" value="http://127.0.0.1:$PORT" />
+  <add key="BRIMELORSite" value="http://127.0.0.1:$((PORT + 5))" />
   <add key="SupplyTrack_VU_ListarPedimentos_ListarPedimentosService" value="http://127.0.0.1:$((PORT + 1))/VUCEM/ListarPedimentosService" />
   <add key="SupplyTrack_VU_ConsultarPedimentoCompleto_ConsultarPedimentoCompletoService" value="http://127.0.0.1:$((PORT + 1))/VUCEM/ConsultarPedimentoCompletoService" />
   <add key="SupplyTrack_VU_ConsultarPartida_ConsultarPartidaService" value="http://127.0.0.1:$((PORT + 1))/VUCEM/ConsultarPartidaService" />
