@@ -15,7 +15,7 @@
     <table><tr id="trPedimentoNum" runat="server"><td></td></tr></table>
     <div id="lblSecPedimentoNumber" runat="server"></div>
     <input type="hidden" id="txtShowPedimentosNumber" runat="server" />
-    <asp:RadioButtonList ID="rblPedimentoNumber" runat="server" OnIndexChanged="rblPedimentoNumber_IndexChanged" />
+    <asp:RadioButtonList ID="rblPedimentoNumber" runat="server" AutoPostBack="true" OnSelectedIndexChanged="rblPedimentoNumber_IndexChanged"><asp:ListItem Value="true" /><asp:ListItem Value="false" Selected="True" /></asp:RadioButtonList>
     <asp:Label ID="lblPatentPN" runat="server" />
     <asp:DropDownList ID="ddlPatentPN" runat="server" OnSelectedIndexChanged="ddlPatentPN_SelectedIndexChanged" />
     <asp:RequiredFieldValidator ID="rfvddlPatentPN" runat="server" ControlToValidate="ddlPatentPN" ValidationGroup="PN" InitialValue="-1" />
@@ -34,7 +34,15 @@
     <asp:Label ID="lblErrorPN" runat="server" />
     <asp:CustomValidator ID="custPN" runat="server" />
     <asp:Button ID="btnApplyPN" runat="server" ValidationGroup="PN" OnClick="btnApplyPN_OnClick" />
-    <asp:GridView ID="grdPedimentoNumber" runat="server" AutoGenerateColumns="true" OnRowDataBound="grdPedimentoNumber_RowDataBound" OnRowCommand="grdPedimentoNumber_RowCommand" OnPageIndexChanging="grdPedimentoNumber_PageIndexChanging" />
+    <asp:GridView ID="grdPedimentoNumber" runat="server" AutoGenerateColumns="false" OnRowDataBound="grdPedimentoNumber_RowDataBound" OnRowCommand="grdPedimentoNumber_RowCommand" OnPageIndexChanging="grdPedimentoNumber_PageIndexChanging">
+        <Columns>
+            <asp:TemplateField><ItemTemplate><asp:LinkButton ID="grdlblSelectPN" runat="server" CommandName="SelectPN" CommandArgument='<%# Eval("IdPedimentoNumberPattern") %>' Text='<%# Eval("Prefix") %>' CausesValidation="false" /></ItemTemplate></asp:TemplateField>
+            <asp:BoundField DataField="SecuenceLength" />
+            <asp:BoundField DataField="InitialValue" />
+            <asp:BoundField DataField="UseDML" />
+            <asp:TemplateField><ItemTemplate><asp:Button ID="grdbtnDeletePN" runat="server" CommandName="DeletePN" CommandArgument='<%# Eval("IdPedimentoNumberPattern") %>' Text="X" CausesValidation="false" /></ItemTemplate></asp:TemplateField>
+        </Columns>
+    </asp:GridView>
     <table><tr id="PedimentoRef" runat="server"><td></td></tr></table>
     <table id="Table2" runat="server"><tr><td></td></tr></table>
     <table><tr id="trPedimentoRef" runat="server"><td></td></tr></table>
@@ -58,7 +66,14 @@
     <asp:Label ID="lblErrorPR" runat="server" />
     <asp:CustomValidator ID="custPR" runat="server" />
     <asp:Button ID="btnApplyPR" runat="server" ValidationGroup="PR" OnClick="btnApplyPR_OnClick" />
-    <asp:GridView ID="grdPedimentoReference" runat="server" AutoGenerateColumns="true" OnRowDataBound="grdPedimentoReference_RowDataBound" OnRowCommand="grdPedimentoReference_RowCommand" OnPageIndexChanging="grdPedimentoReference_PageIndexChanging" />
+    <asp:GridView ID="grdPedimentoReference" runat="server" AutoGenerateColumns="false" OnRowDataBound="grdPedimentoReference_RowDataBound" OnRowCommand="grdPedimentoReference_RowCommand" OnPageIndexChanging="grdPedimentoReference_PageIndexChanging">
+        <Columns>
+            <asp:TemplateField><ItemTemplate><asp:LinkButton ID="grdlblSelectPR" runat="server" CommandName="SelectPR" CommandArgument='<%# Eval("IdPedimentoNumberPattern") %>' Text='<%# Eval("Prefix") %>' CausesValidation="false" /></ItemTemplate></asp:TemplateField>
+            <asp:BoundField DataField="SecuenceLength" />
+            <asp:BoundField DataField="InitialValue" />
+            <asp:TemplateField><ItemTemplate><asp:Button ID="grdbtnDeletePR" runat="server" CommandName="DeletePR" CommandArgument='<%# Eval("IdPedimentoNumberPattern") %>' Text="X" CausesValidation="false" /></ItemTemplate></asp:TemplateField>
+        </Columns>
+    </asp:GridView>
     <table><tr id="tr1111" runat="server"><td></td></tr></table>
     <table id="tblInvoiceSequence" runat="server"><tr><td></td></tr></table>
     <table><tr id="tr2" runat="server"><td></td></tr></table>
@@ -70,7 +85,7 @@
     <asp:DropDownList ID="ddlMaterialType" runat="server" />
     <asp:RequiredFieldValidator ID="RequiredFieldValidator1" runat="server" ControlToValidate="ddlMaterialType" ValidationGroup="IN" InitialValue="-1" />
     <asp:Label ID="lblOperationType" runat="server" />
-    <asp:RadioButtonList ID="rblOperationType" runat="server" />
+    <asp:RadioButtonList ID="rblOperationType" runat="server"><asp:ListItem Value="C" Selected="True" /><asp:ListItem Value="V" /></asp:RadioButtonList>
     <table><tr id="Tr5" runat="server"><td></td></tr></table>
     <table><tr id="Tr6" runat="server"><td></td></tr></table>
     <asp:Label ID="lblSequenceLengthIN" runat="server" />
@@ -154,7 +169,16 @@
     <table><tr id="Tr19" runat="server"><td></td></tr></table>
     <asp:Button ID="btnApplyFD" runat="server" ValidationGroup="FD" OnClick="btnApplyFD_OnClick" />
     <table><tr id="Tr20" runat="server"><td></td></tr></table>
-    <asp:GridView ID="grdFolioDocuments" runat="server" AutoGenerateColumns="true" OnRowDataBound="grdFolioDocuments_RowDataBound" OnRowCommand="grdFolioDocuments_RowCommand" OnPageIndexChanging="grdFolioDocuments_PageIndexChanging" />
+    <asp:GridView ID="grdFolioDocuments" runat="server" AutoGenerateColumns="false" OnRowDataBound="grdFolioDocuments_RowDataBound" OnRowCommand="grdFolioDocuments_RowCommand" OnPageIndexChanging="grdFolioDocuments_PageIndexChanging">
+        <Columns>
+            <asp:TemplateField><ItemTemplate><asp:LinkButton ID="grdlblSelectFD" runat="server" CommandName="SelectFD" CommandArgument='<%# Eval("IdListDocNumberPattern") %>' Text='<%# Eval("Prefix") %>' CausesValidation="false" /></ItemTemplate></asp:TemplateField>
+            <asp:BoundField DataField="CAAT" />
+            <asp:BoundField DataField="SequenceLength" />
+            <asp:BoundField DataField="InitialValue" />
+            <asp:TemplateField><ItemTemplate><asp:CheckBox ID="cbActiveLD" runat="server" Enabled="false" /></ItemTemplate></asp:TemplateField>
+            <asp:TemplateField><ItemTemplate><asp:Button ID="grdbtnDeleteFD" runat="server" CommandName="DeleteFD" CommandArgument='<%# Eval("IdListDocNumberPattern") %>' Text="X" CausesValidation="false" /></ItemTemplate></asp:TemplateField>
+        </Columns>
+    </asp:GridView>
     <table><tr id="lblSecFoliosCargoOrder" runat="server"><td></td></tr></table>
     <table id="Table6" runat="server"><tr><td></td></tr></table>
     <table><tr id="tr23" runat="server"><td></td></tr></table>
@@ -167,7 +191,7 @@
     <input type="hidden" id="txtIdOfficeLocationCO" runat="server" />
     <asp:RequiredFieldValidator ID="RequiredFieldValidator7" runat="server" ControlToValidate="txtOfficeLocationCO" ValidationGroup="CO" />
     <asp:Label ID="lblOperationTypeCO" runat="server" />
-    <asp:RadioButtonList ID="rblOperationTypeCO" runat="server" />
+    <asp:RadioButtonList ID="rblOperationTypeCO" runat="server"><asp:ListItem Value="1" Selected="True" /><asp:ListItem Value="2" /></asp:RadioButtonList>
     <asp:Label ID="lblSequenceLengthCO" runat="server" />
     <asp:TextBox ID="txtSequenceLengthCO" runat="server" />
     <asp:RequiredFieldValidator ID="RequiredFieldValidator8" runat="server" ControlToValidate="txtSequenceLengthCO" ValidationGroup="CO" />
@@ -184,7 +208,16 @@
     <table><tr id="Tr26" runat="server"><td></td></tr></table>
     <asp:Button ID="btnApplyCO" runat="server" ValidationGroup="CO" OnClick="btnApplyCO_OnClick" />
     <table><tr id="Tr27" runat="server"><td></td></tr></table>
-    <asp:GridView ID="grdCargoOrder" runat="server" AutoGenerateColumns="true" OnRowDataBound="grdCargoOrder_RowDataBound" OnRowCommand="grdCargoOrder_RowCommand" OnPageIndexChanging="grdCargoOrder_PageIndexChanging" />
+    <asp:GridView ID="grdCargoOrder" runat="server" AutoGenerateColumns="false" OnRowDataBound="grdCargoOrder_RowDataBound" OnRowCommand="grdCargoOrder_RowCommand" OnPageIndexChanging="grdCargoOrder_PageIndexChanging">
+        <Columns>
+            <asp:TemplateField><ItemTemplate><asp:LinkButton ID="lkbSelectCO" runat="server" CommandName="SelectCO" CommandArgument='<%# Eval("IdCargoOrderNumberPattern") %>' Text='<%# Eval("Prefix") %>' CausesValidation="false" /></ItemTemplate></asp:TemplateField>
+            <asp:BoundField DataField="OperationType" />
+            <asp:BoundField DataField="SequenceLength" />
+            <asp:BoundField DataField="InitialValue" />
+            <asp:TemplateField><ItemTemplate><asp:CheckBox ID="cbActiveCO" runat="server" Enabled="false" /></ItemTemplate></asp:TemplateField>
+            <asp:TemplateField><ItemTemplate><asp:Button ID="lkbDeleteCO" runat="server" CommandName="DeleteCO" CommandArgument='<%# Eval("IdCargoOrderNumberPattern") %>' Text="X" CausesValidation="false" /></ItemTemplate></asp:TemplateField>
+        </Columns>
+    </asp:GridView>
     <table><tr id="lblSecTraficoNumber" runat="server"><td></td></tr></table>
     <table id="Table7" runat="server"><tr><td></td></tr></table>
     <table><tr id="tr31" runat="server"><td></td></tr></table>
