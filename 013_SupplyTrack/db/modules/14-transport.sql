@@ -366,9 +366,18 @@ END //
 CREATE OR REPLACE PROCEDURE ST_ConsultarPackingList(IN IdDocumentoTransporte INT, IN culture VARCHAR(10))
 BEGIN
   SELECT l.IdPackingListDetail, l.IdPackingList, p.EquipmentNumber AS NumeroEquipo, pa.NumeroParteCompania AS NumeroParte,
-         pa.DescParte AS Descripcion, l.Quantity AS Cantidad, NULL AS EntregarEn, f.IdProveedor, f.NumeroFactura, 0 AS Recibida
+         pa.DescParte AS Descripcion, l.Quantity AS Cantidad, r.NumeroUbicacion AS EntregarEn, NULL AS CargoRelease,
+         f.IdProveedor, e.RazonSocial AS Proveedor, NULL AS Orden, f.NumeroFactura, um.Nombre AS UMC,
+         l.Quantity * COALESCE(fd.PrecioUnitario, 0) AS Importe, m.CodigoISO3 AS Moneda,
+         CASE WHEN fd.CantidadUMC > 0 THEN fd.NetWeight * l.Quantity / fd.CantidadUMC ELSE NULL END AS PesoNeto,
+         -1 AS IdPartesXOrdenCompra, l.Recibida
   FROM ST_PackingListDetail l JOIN ST_PackingList p ON p.IdPackingList = l.IdPackingList LEFT JOIN Parte pa ON pa.IdParte = l.IdPart
   LEFT JOIN FacturaDetalle fd ON fd.IdDetalleFactura = l.IdDetalleFactura LEFT JOIN Factura f ON f.IdFactura = fd.IdFactura
+  LEFT JOIN GT_ENTIDADES e ON e.IdEntidad = f.IdProveedor LEFT JOIN GT_CATALOGOS um ON um.IdCatalogo = fd.IdUMC
+  LEFT JOIN CatCurrency m ON m.IdCatalog = f.IdMoneda
+  LEFT JOIN (SELECT u.IdDocumentoTransporte, MIN(g.NumeroUbicacion) AS NumeroUbicacion FROM ST_UbicacionesXDocumentoTransporte u
+             JOIN GT_UBICACIONES g ON g.IdUbicacion = u.IdUbicacion WHERE u.Tipo = 'R' GROUP BY u.IdDocumentoTransporte) r
+    ON r.IdDocumentoTransporte = p.IdTransportDocument
   WHERE p.IdTransportDocument = IdDocumentoTransporte AND p.Active = 1
   ORDER BY p.IdPackingList, l.IdPackingListDetail;
 END //
@@ -451,7 +460,111 @@ END //
 -- loaded (none kept yet: empty, in the combo's columns)
 CREATE OR REPLACE PROCEDURE ST_ConsultarFacturasXLigar(IN proveedores VARCHAR(2000), IN clientes VARCHAR(2000), IN TipoOperacion INT)
 BEGIN
-  SELECT 0 AS IdFactura, '' AS NumeroFactura FROM DUAL WHERE 1 = 0;
+  SELECT f.IdFactura, f.NumeroFactura
+  FROM Factura f
+  WHERE f.Activo = 1
+    AND ((f.Compra = 1 AND FIND_IN_SET(f.IdProveedor, proveedores) > 0) OR (f.Compra = 0 AND FIND_IN_SET(f.IdCliente, clientes) > 0))
+    AND EXISTS (SELECT 1 FROM FacturaDetalle fd WHERE fd.IdFactura = f.IdFactura
+                AND fd.CantidadUMC > (SELECT COALESCE(SUM(l.Quantity), 0) FROM ST_PackingListDetail l WHERE l.IdDetalleFactura = fd.IdDetalleFactura))
+  ORDER BY f.NumeroFactura;
+END //
+
+-- clsDocumentoTransporte.ConsultarDetalleFacturasParaPL (PackingList, an invoice picked to load): its lines with a
+-- quantity still to load, in the columns of the form's invoice lines grid (what is loaded: the packing list lines of it)
+CREATE OR REPLACE PROCEDURE ST_ConsultarDetalleFacturasParaPL(IN IdFactura INT)
+BEGIN
+  SELECT fd.IdDetalleFactura, NULL AS Orden, p.NumeroParteCompania AS Parte, fd.CantidadUMC AS CantidadFacturada,
+         u.Nombre AS UMC, COALESCE(x.Embarcada, 0) AS CantidadEmbarcada, fd.CantidadUMC - COALESCE(x.Embarcada, 0) AS CantidadPorEmbarcar,
+         pt.Description AS Empaque, NULL AS CantXEmpaque, fd.Bulks AS Empaques, fd.IdUMC AS IdUMP, fd.Descripcion,
+         fd.IdFactura, fd.CantidadUMC - COALESCE(x.Embarcada, 0) AS CantidadUMP, fd.CantidadUMC * fd.PrecioUnitario AS CostoTotal,
+         fd.PrecioUnitario, fd.NetWeight AS PesoNeto, fd.TotalWeight AS PesoBruto, NULL AS IdZona,
+         CASE WHEN fd.CantidadUMC > 0 THEN fd.TotalWeight / fd.CantidadUMC ELSE 0 END AS PesoUnitario,
+         fd.IdUMC, fd.TotalWeight AS GrossWeight, NULL AS TareaEquipo, NULL AS PesoBrutoEquipo, NULL AS VolumenEquipo
+  FROM FacturaDetalle fd
+  LEFT JOIN Parte p ON p.IdParte = fd.IdParte
+  LEFT JOIN GT_CATALOGOS u ON u.IdCatalogo = fd.IdUMC
+  LEFT JOIN PackageType pt ON pt.IdPackageType = fd.IdPackageType AND pt.Culture = 'es-MX'
+  LEFT JOIN (SELECT l.IdDetalleFactura, SUM(l.Quantity) AS Embarcada FROM ST_PackingListDetail l GROUP BY l.IdDetalleFactura) x
+    ON x.IdDetalleFactura = fd.IdDetalleFactura
+  WHERE fd.IdFactura = IdFactura AND fd.CantidadUMC > COALESCE(x.Embarcada, 0)
+  ORDER BY fd.Item;
+END //
+
+-- clsDocumentoTransporte.ConsultarUbicacionesXRuta (PackingList, once its route is picked): the locations the
+-- merchandise can be delivered to, of the entities given ("IdEntidad," list: the shippers' and the final location's)
+CREATE OR REPLACE PROCEDURE ST_ConsultarUbicacionesXRuta(IN entidades VARCHAR(2000), IN IdRuta INT)
+BEGIN
+  SELECT u.IdUbicacion, CONCAT(u.NumeroUbicacion, ' - ', COALESCE(u.Descripcion, '')) AS Descripcion
+  FROM GT_UBICACIONES u
+  WHERE FIND_IN_SET(u.IdEntidad, entidades) > 0 AND COALESCE(u.Activo, 1) = 1
+  ORDER BY u.NumeroUbicacion;
+END //
+
+-- clsRutasLogisticas.ConsultarTiempoMaximoXRuta (PackingList and DocumentoTransporte, the route's step: the ETA): the
+-- longest transit time in hours (HorasTransito) of the route's freight rate tables (of the document's carrier when it
+-- has one; TiempoTransito in days D, weeks S or hours), else the route's own transit time
+CREATE OR REPLACE PROCEDURE ST_ConsultarTiempoMaximoXRuta(IN IdRuta INT, IN IdDocumentoTransporte INT)
+BEGIN
+  SELECT COALESCE((SELECT MAX(t.TiempoTransito * CASE t.UMTiempo WHEN 'D' THEN 24 WHEN 'S' THEN 168 ELSE 1 END)
+                   FROM GT_Tabulador t
+                   WHERE t.IdRutaLogistica = r.IdRutaLogistica AND t.Activo = 1
+                     AND (IdDocumentoTransporte IS NULL OR t.IdProveedorTransporte = COALESCE((SELECT d.IdTransportista FROM ST_DocumentoTransporte d
+                          WHERE d.IdDocumentoTransporte = IdDocumentoTransporte), t.IdProveedorTransporte))),
+                  r.TransitTime) AS HorasTransito
+  FROM ST_RutaLogistica r WHERE r.IdRutaLogistica = IdRuta;
+END //
+
+-- clsDocumentoTransporte.CalcularFecha (PackingList, the ETA from the departure): a date ("yyyyMMdd HH:mm") plus an
+-- interval (TipoIntervalo H hours, D days, M minutes) and a time difference in hours
+CREATE OR REPLACE PROCEDURE GT_CalcularFecha(IN TipoIntervalo VARCHAR(2), IN Intervalo FLOAT, IN FechaIni VARCHAR(30), IN DifereciaHorario INT)
+BEGIN
+  SELECT DATE_ADD(STR_TO_DATE(FechaIni, '%Y%m%d %H:%i'),
+                  INTERVAL ROUND(COALESCE(Intervalo, 0) * CASE TipoIntervalo WHEN 'D' THEN 1440 WHEN 'M' THEN 1 ELSE 60 END
+                                 + COALESCE(DifereciaHorario, 0) * 60) MINUTE) AS Fecha;
+END //
+
+-- clsNotificaciones.ConsultarBitacoraNotificaciones (PackingList, an invoice linked to an equipment): the notifications
+-- logged for the invoice (no notification log is kept: none, so the form goes on as for an invoice not notified yet)
+CREATE OR REPLACE PROCEDURE GT_ConsultarBitacoraNotificaciones(IN idFactura INT)
+BEGIN
+  SELECT idFactura AS IdFactura FROM DUAL WHERE 1 = 0;
+END //
+
+-- clsFacturas.Consultar / ConsultarFacturaXId (PackingList and DocumentoTransporte, an invoice linked to an equipment:
+-- whether it is a purchase, Compra; the invoice form): the invoices by the filters given (NULL: any)
+CREATE OR REPLACE PROCEDURE ST_ConsultarFacturas(IN IdFactura INT, IN IdProveedor INT, IN IdCompania INT, IN NumeroFactura VARCHAR(50),
+  IN FechaFactura VARCHAR(30), IN IdIncoterm INT, IN IdUbicacionEnviara INT, IN IdCondicionesPago INT, IN IdMoneda INT,
+  IN TipoCambio FLOAT, IN FactorMoneda FLOAT, IN IdBanco INT, IN Login VARCHAR(50), IN FleteOtros FLOAT, IN Activo TINYINT,
+  IN Compra INT, IN culture VARCHAR(10), IN NumeroParte VARCHAR(50), IN NumeroOrden VARCHAR(50))
+BEGIN
+  SELECT f.IdFactura, f.NumeroFactura, f.IdCompania, f.IdProveedor, e.RazonSocial AS Proveedor, f.IdCliente, f.FechaFactura,
+         f.IdMoneda, f.TipoCambio, f.FactorMoneda, f.IdIncoterm, f.Tipo, f.Compra, f.Activo
+  FROM Factura f LEFT JOIN GT_ENTIDADES e ON e.IdEntidad = f.IdProveedor
+  WHERE (IdFactura IS NULL OR f.IdFactura = IdFactura)
+    AND (IdProveedor IS NULL OR f.IdProveedor = IdProveedor)
+    AND (IdCompania IS NULL OR f.IdCompania = IdCompania)
+    AND (NumeroFactura IS NULL OR f.NumeroFactura LIKE NumeroFactura)
+    AND (IdMoneda IS NULL OR f.IdMoneda = IdMoneda)
+    AND (Activo IS NULL OR f.Activo = Activo)
+    AND (Compra IS NULL OR f.Compra = Compra)
+    AND (NumeroParte IS NULL OR EXISTS (SELECT 1 FROM FacturaDetalle fd JOIN Parte p ON p.IdParte = fd.IdParte
+                                        WHERE fd.IdFactura = f.IdFactura AND p.NumeroParteCompania LIKE CONCAT(NumeroParte, '%')))
+  ORDER BY f.NumeroFactura;
+END //
+
+-- clsDocumentoTransporte.InsertarDetallePackingList (PackingList's "link to equipment"): a line of the equipment for an
+-- invoice line; its part comes from the invoice line, its quantity is the quantity typed to ship (cantidadUMC), all of
+-- it still without package; the new line's id
+CREATE OR REPLACE PROCEDURE ST_InsertarDetallePackingList(IN IdPackingList INT, IN IdDetalleFactura INT, IN IdTipoEmpaque INT,
+  IN IdUnidadMedida INT, IN IdParte INT, IN Cantidad FLOAT, IN PrecioTotal FLOAT, IN IdUbicacion INT, IN CantidadEmpaques INT,
+  IN CantidadXEmpaque FLOAT, IN PesoNeto FLOAT, IN PesoBruto FLOAT, IN idDetalleOrden INT, IN idDetallePrepedimento INT,
+  IN IdUbicacionOrigen INT, IN PesoUnitario FLOAT, IN idUMC INT, IN cantidadUMC FLOAT, IN cantidadSinEmpaque FLOAT,
+  IN altoParte FLOAT, IN anchoParte FLOAT, IN largoParte FLOAT, IN IdReleaseDetail INT, IN idMaxMinEvent INT, IN idLocationUnpack INT)
+BEGIN
+  INSERT INTO ST_PackingListDetail (IdPackingList, IdDetalleFactura, IdPart, Quantity, QtyWhitoutPackage)
+  SELECT IdPackingList, fd.IdDetalleFactura, fd.IdParte, cantidadUMC, cantidadSinEmpaque
+  FROM FacturaDetalle fd WHERE fd.IdDetalleFactura = IdDetalleFactura;
+  SELECT LAST_INSERT_ID();
 END //
 
 -- clsDocumentoTransporte.ConsultarCargosXDocumento: the document's extra charges (none kept: empty)

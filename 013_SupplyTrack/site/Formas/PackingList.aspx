@@ -112,10 +112,10 @@
     <input type="text" id="txtUbicacionFinal" runat="server" />
     <asp:Button ID="btnValUbicacionFinal" runat="server" OnClick="btnValUbicacionFinal_Click" />
     <input type="button" id="btnUbicacionFinal" runat="server" />
-    <asp:CheckBox ID="ckbSameLocation" runat="server" OnCheckedChanged="ckbSameLocation_CheckedChanged" />
+    <asp:CheckBox ID="ckbSameLocation" runat="server" AutoPostBack="true" OnCheckedChanged="ckbSameLocation_CheckedChanged" />
     <asp:Label ID="lblErrorUbicacionFinal" runat="server" />
     <asp:DataGrid ID="grdUbicacionFinal" runat="server"  AutoGenerateColumns="false">
-        <Columns><asp:BoundColumn /><asp:BoundColumn /><asp:BoundColumn /><asp:BoundColumn /><asp:BoundColumn /><asp:BoundColumn /><asp:BoundColumn /><asp:BoundColumn /><asp:BoundColumn /><asp:BoundColumn /></Columns>
+        <Columns><asp:BoundColumn DataField="NumeroEntidad" /><asp:BoundColumn DataField="TipoEntidad" /><asp:BoundColumn DataField="RazonSocial" /><asp:BoundColumn DataField="NumeroUbicacion" /><asp:BoundColumn DataField="Descripcion" /><asp:BoundColumn DataField="Domicilio" /><asp:BoundColumn DataField="CP" /><asp:BoundColumn DataField="Ciudad" /><asp:BoundColumn DataField="Estado" /><asp:BoundColumn DataField="Pais" /><asp:BoundColumn DataField="IdEntidad" /><asp:BoundColumn DataField="IdUbicacion" /></Columns>
     </asp:DataGrid>
     <table><tr><td id="trPatentes" runat="server"></td></tr></table>
     <asp:DropDownList ID="cmbPatentesExportacion" runat="server" OnSelectedIndexChanged="cmbPatentesExportacion_SelectedIndexChanged"><asp:ListItem Value="-1" /></asp:DropDownList>
@@ -195,7 +195,7 @@
             <asp:BoundColumn DataField="EntidadFederativa" />
             <asp:BoundColumn DataField="Bultos" />
             <asp:BoundColumn />
-            <asp:HyperLinkColumn />
+            <asp:TemplateColumn><ItemTemplate><asp:HyperLink ID="hlkEmpaques" runat="server" /></ItemTemplate></asp:TemplateColumn>
             <asp:BoundColumn />
             <asp:TemplateColumn><ItemTemplate><asp:HyperLink ID="hlkQuotation" runat="server" /></ItemTemplate></asp:TemplateColumn>
         </Columns>
@@ -203,11 +203,11 @@
     <asp:Button ID="btnEliminarEquipos" runat="server" OnClick="btnEliminarEquipos_Click" />
     <asp:LinkButton ID="lnkLigarFactura" runat="server" OnClick="lnkLigarFactura_Click" />
     <table><tr><td id="trFacturas" runat="server"></td></tr></table>
-    <asp:DropDownList ID="cmbFacturas" runat="server" OnSelectedIndexChanged="cmbFacturas_SelectedIndexChanged" />
+    <asp:DropDownList ID="cmbFacturas" runat="server" AutoPostBack="true" OnSelectedIndexChanged="cmbFacturas_SelectedIndexChanged" />
     <table><tr id="trGridFacturas" runat="server"><td></td></tr></table>
     <asp:Label ID="lblMensajesFactura" runat="server" />
     <asp:DataGrid ID="grdDetalleFactura" runat="server" OnItemDataBound="grdDetalleFactura_ItemDataBound"  AutoGenerateColumns="false">
-        <Columns><asp:BoundColumn /><asp:BoundColumn /><asp:BoundColumn /><asp:BoundColumn /><asp:BoundColumn /><asp:BoundColumn /><asp:BoundColumn /><asp:BoundColumn /><asp:BoundColumn /><asp:BoundColumn /><asp:BoundColumn /><asp:BoundColumn /><asp:BoundColumn /><asp:BoundColumn /><asp:BoundColumn /><asp:BoundColumn /><asp:BoundColumn /><asp:BoundColumn /><asp:BoundColumn /><asp:BoundColumn /><asp:BoundColumn /></Columns>
+        <Columns><asp:BoundColumn DataField="IdDetalleFactura" /><asp:BoundColumn DataField="Orden" /><asp:BoundColumn DataField="Parte" /><asp:BoundColumn DataField="CantidadFacturada" /><asp:BoundColumn DataField="UMC" /><asp:BoundColumn DataField="CantidadEmbarcada" /><asp:BoundColumn DataField="CantidadPorEmbarcar" /><asp:TemplateColumn><ItemTemplate> <asp:TextBox ID="txtPesoNeto" runat="server" Text='<%# Eval("CantidadPorEmbarcar") %>' /></ItemTemplate></asp:TemplateColumn><asp:BoundColumn DataField="Empaque" /><asp:BoundColumn DataField="CantXEmpaque" /><asp:TemplateColumn><ItemTemplate> <asp:TextBox ID="txtCantidad" runat="server" Text='<%# Eval("Empaques") %>' /></ItemTemplate></asp:TemplateColumn><asp:BoundColumn DataField="IdUMP" /><asp:BoundColumn DataField="Descripcion" /><asp:BoundColumn DataField="IdFactura" /><asp:BoundColumn DataField="CantidadUMP" /><asp:BoundColumn DataField="CostoTotal" /><asp:BoundColumn DataField="PrecioUnitario" /><asp:TemplateColumn><ItemTemplate> <asp:TextBox ID="txtLargo" runat="server" Text='<%# Eval("PesoNeto") %>' /></ItemTemplate></asp:TemplateColumn><asp:TemplateColumn><ItemTemplate> <asp:TextBox ID="txtAncho" runat="server" Text='<%# Eval("PesoBruto") %>' /></ItemTemplate></asp:TemplateColumn><asp:BoundColumn DataField="IdZona" /><asp:TemplateColumn><ItemTemplate> <asp:TextBox ID="txtValorMercancia" runat="server" Text='<%# Eval("PesoUnitario") %>' /></ItemTemplate></asp:TemplateColumn><asp:TemplateColumn><ItemTemplate> <asp:CheckBox ID="chkOk" runat="server" /></ItemTemplate></asp:TemplateColumn><asp:BoundColumn DataField="IdUMC" /><asp:BoundColumn DataField="GrossWeight" /><asp:BoundColumn DataField="TareaEquipo" /><asp:BoundColumn DataField="PesoBrutoEquipo" /><asp:BoundColumn DataField="VolumenEquipo" /></Columns>
     </asp:DataGrid>
     <table><tr id="trLigarFactura0" runat="server"><td></td></tr></table>
     <asp:DropDownList ID="cmbUbicacionOrigen" runat="server" />
@@ -220,28 +220,28 @@
     <div id="EncabezadoGrid" runat="server"></div>
     <asp:DataGrid ID="grdPackingList" runat="server" OnDeleteCommand="grdPackingList_DeleteCommand" OnSelectedIndexChanged="grdPackingList_SelectedIndexChanged" OnItemDataBound="grdPackingList_ItemDataBound"  AutoGenerateColumns="false">
         <Columns>
-            <asp:ButtonColumn CommandName="Select" />
             <asp:BoundColumn DataField="IdPackingListDetail" />
-            <asp:BoundColumn DataField="NumeroEquipo" />
-            <asp:BoundColumn DataField="NumeroParte" />
-            <asp:BoundColumn DataField="Descripcion" />
-            <asp:BoundColumn DataField="Cantidad" />
             <asp:BoundColumn DataField="EntregarEn" />
-            <asp:BoundColumn />
-            <asp:HyperLinkColumn />
-            <asp:BoundColumn />
-            <asp:BoundColumn />
-            <asp:BoundColumn />
-            <asp:BoundColumn />
-            <asp:BoundColumn />
-            <asp:BoundColumn />
-            <asp:BoundColumn />
-            <asp:BoundColumn />
-            <asp:BoundColumn />
-            <asp:BoundColumn />
-            <asp:BoundColumn />
+            <asp:BoundColumn DataField="NumeroEquipo" />
+            <asp:BoundColumn DataField="CargoRelease" />
+            <asp:BoundColumn DataField="Proveedor" />
+            <asp:BoundColumn DataField="Orden" />
             <asp:BoundColumn DataField="NumeroFactura" />
+            <asp:BoundColumn DataField="NumeroParte" />
+            <asp:TemplateColumn><ItemTemplate><asp:HyperLink ID="hlkImagen" runat="server" /></ItemTemplate></asp:TemplateColumn>
+            <asp:BoundColumn DataField="Cantidad" />
+            <asp:BoundColumn DataField="UMC" />
+            <asp:BoundColumn DataField="Descripcion" />
+            <asp:BoundColumn DataField="IdPackingList" />
+            <asp:BoundColumn DataField="IdProveedor" />
+            <asp:BoundColumn DataField="Importe" />
+            <asp:BoundColumn DataField="Moneda" />
+            <asp:BoundColumn DataField="PesoNeto" />
+            <asp:ButtonColumn CommandName="Select" />
+            <asp:BoundColumn />
+            <asp:BoundColumn DataField="IdPartesXOrdenCompra" />
             <asp:TemplateColumn><ItemTemplate><asp:CheckBox ID="chkEliminar" runat="server" /></ItemTemplate></asp:TemplateColumn>
+            <asp:BoundColumn />
             <asp:ButtonColumn CommandName="Delete" />
             <asp:BoundColumn />
             <asp:BoundColumn DataField="Recibida" />

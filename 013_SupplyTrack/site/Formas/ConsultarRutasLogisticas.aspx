@@ -1,0 +1,1 @@
+ConsultarRutaLogistica.aspx

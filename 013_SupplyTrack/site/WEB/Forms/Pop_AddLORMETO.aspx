@@ -1,0 +1,1 @@
+Pag_AddLORMETO.aspx
