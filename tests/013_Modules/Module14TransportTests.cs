@@ -6,7 +6,8 @@
 // package of the seeded packing list is stored and shown again; an equipment typed for a new transport document in the
 // packing list form is kept as its packing list, opens in its packages popup and shows in the packing list search; a
 // packing list's line is packed by its package setting (prefix and first number typed) and its new package takes a serial
-// number.
+// number; a LORMETO typed for the seeded reception line (2 pieces missing, its reason and remarks) in the reception's popup
+// is stored and listed.
 using System.Collections.Generic;
 using MySqlConnector;
 using SupplyTrack.Tests.Start;
@@ -151,6 +152,18 @@ namespace SupplyTrack.Tests.Modules
             Assert.Contains(">CJ-T14-7<", s.Html);
             s.Post(new Dictionary<string, string> { { "ctl02$txtSerialNumber", "SN-T14-7" }, { "btnApply", "OK" } });
             Assert.Equal("SN-T14-7", Scalar("SELECT SerialNumber FROM ST_PackageIdentifier WHERE IdPackingList = 9003 AND Number = 'CJ-T14-7'"));
+        }
+        [Fact]
+        public void ALORMETOIsTypedForAReceptionLine()
+        {
+            Scalar("DELETE FROM ST_LORMETO WHERE IdReceptionDetail = 1401");
+            var c = new SiteClient(site);
+            c.Get("/WEB/Forms/Pop_AddLORMETO.aspx?IdReceptionDetail=1401&lormeto=1");
+            Assert.Contains(">MP-901<", c.Html);
+            c.Post(new Dictionary<string, string> { { "ctl02$cmbStatusMerchandise", "21" } }, "ctl02$cmbStatusMerchandise");
+            c.Post(new Dictionary<string, string> { { "cmbReason", "11402001" }, { "txtComments", "Faltaron 2 piezas T14" }, { "ctl02$txtGrdDifference", "2" }, { "btnApply", "OK" } });
+            Assert.Equal(-2m, System.Convert.ToDecimal(Scalar("SELECT Quantity FROM ST_LORMETO WHERE IdReceptionDetail = 1401 AND IdPackingListDetail = 9001 AND IdCatLORMETOConcept = 11402001 AND Remarks = 'Faltaron 2 piezas T14'")));
+            Assert.Contains("Faltaron 2 piezas T14", c.Html);
         }
     }
 }
