@@ -2855,3 +2855,19 @@ ALTER TABLE GT_Cuotas
   ADD COLUMN IF NOT EXISTS TipoOperacion INT NULL,
   ADD COLUMN IF NOT EXISTS IdPais INT NULL,
   ADD COLUMN IF NOT EXISTS Activo TINYINT(1) NOT NULL DEFAULT 1;
+-- The lines of a warehouse reception (modules 11, 14, 17) (ReceptionDetailDAL): the packing list line received, its quantity (and the part of it
+-- not placed yet), the storehouse and status it came in with
+CREATE TABLE IF NOT EXISTS ReceptionDetail (
+  IdReceptionDetail INT NOT NULL AUTO_INCREMENT PRIMARY KEY,
+  IdReception INT NOT NULL,
+  IdPackingListDetail INT NOT NULL,
+  QuantityCUM DECIMAL(18,4) NOT NULL DEFAULT 0,
+  Difference DECIMAL(18,4) NOT NULL DEFAULT 0,
+  QuantityWithoutStorage DECIMAL(18,4) NOT NULL DEFAULT 0,
+  IdStatusWMS INT NULL,
+  IdStorehouse INT NULL,
+  IdYMSLocation INT NULL,
+  Inspection TINYINT(1) NOT NULL DEFAULT 0,
+  WithoutInspection TINYINT(1) NOT NULL DEFAULT 0,
+  WithoutPackage TINYINT(1) NOT NULL DEFAULT 1
+);

@@ -645,21 +645,6 @@ INSERT IGNORE INTO ST_PackingListDetail (IdPackingListDetail, IdPackingList, IdD
 VALUES (9003, 9003, 1912, 902, 5, 5);
 -- A reception line of the seeded packing list PL-9001 for Pag_AddLORMETO (a reception's popup, opened by
 -- Pag_WMSReception as Pop_AddLORMETO.aspx?IdReceptionDetail=1401&lormeto=1): reception REC-9001 (db/seed.sql) took 13
--- of the 15 pieces of MP-901 of line 9001, 2 missing to justify. ReceptionDetail is module 17's table (db/modules/17-warehouse.sql,
--- loaded after this file): created here as it is there, so the row can be seeded
-CREATE TABLE IF NOT EXISTS ReceptionDetail (
-  IdReceptionDetail INT NOT NULL AUTO_INCREMENT PRIMARY KEY,
-  IdReception INT NOT NULL,
-  IdPackingListDetail INT NOT NULL,
-  QuantityCUM DECIMAL(18,4) NOT NULL DEFAULT 0,
-  Difference DECIMAL(18,4) NOT NULL DEFAULT 0,
-  QuantityWithoutStorage DECIMAL(18,4) NOT NULL DEFAULT 0,
-  IdStatusWMS INT NULL,
-  IdStorehouse INT NULL,
-  IdYMSLocation INT NULL,
-  Inspection TINYINT(1) NOT NULL DEFAULT 0,
-  WithoutInspection TINYINT(1) NOT NULL DEFAULT 0,
-  WithoutPackage TINYINT(1) NOT NULL DEFAULT 1
-);
+-- of the 15 pieces of MP-901 of line 9001, 2 missing to justify. (ReceptionDetail: in schema.sql)
 INSERT IGNORE INTO ReceptionDetail (IdReceptionDetail, IdReception, IdPackingListDetail, QuantityCUM, Difference, QuantityWithoutStorage)
 VALUES (1401, 9001, 9001, 13, -2, 13);

@@ -119,6 +119,7 @@ BEGIN
          o.City AS CiudadOrigen, o.Name AS NombreOrigen,
          r.IdDestinoFinal, r.CPDestinoFinal, d.LOCODE AS CodigosDestino, d.Country AS PaisDestino, d.State AS EstadoDestino,
          d.City AS CiudadDestino, d.Name AS NombreDestino,
+         o.LOCODE AS LOCODEOrigen, NULL AS IATAOrigen, d.LOCODE AS LOCODEDestino, NULL AS IATADestino,
          r.Distancia, r.IdUMDistancia,
          CASE WHEN culture = 'en-US' THEN COALESCE(u.Name, u.Nombre) ELSE u.Nombre END AS UMDistancia,
          u.IdCatalogoP AS IdTipoUMDistancia,

@@ -171,22 +171,7 @@ ALTER TABLE ST_PackingListDetail ADD COLUMN IF NOT EXISTS GrossWeight DECIMAL(18
 ALTER TABLE ST_PackingListDetail ADD COLUMN IF NOT EXISTS PackagePercentWeight DECIMAL(18,4) NULL;
 ALTER TABLE ST_PackingListDetail ADD COLUMN IF NOT EXISTS IdPackageType INT NULL;
 ALTER TABLE ST_PackingListDetail ADD COLUMN IF NOT EXISTS CountryOfOrigin INT NULL;
--- The lines of a warehouse reception (ReceptionDetailDAL): the packing list line received, its quantity (and the part of it
--- not placed yet), the storehouse and status it came in with
-CREATE TABLE IF NOT EXISTS ReceptionDetail (
-  IdReceptionDetail INT NOT NULL AUTO_INCREMENT PRIMARY KEY,
-  IdReception INT NOT NULL,
-  IdPackingListDetail INT NOT NULL,
-  QuantityCUM DECIMAL(18,4) NOT NULL DEFAULT 0,
-  Difference DECIMAL(18,4) NOT NULL DEFAULT 0,
-  QuantityWithoutStorage DECIMAL(18,4) NOT NULL DEFAULT 0,
-  IdStatusWMS INT NULL,
-  IdStorehouse INT NULL,
-  IdYMSLocation INT NULL,
-  Inspection TINYINT(1) NOT NULL DEFAULT 0,
-  WithoutInspection TINYINT(1) NOT NULL DEFAULT 0,
-  WithoutPackage TINYINT(1) NOT NULL DEFAULT 1
-);
+-- ReceptionDetail: in schema.sql
 -- The packages of a transport document (BLPackageDAL): none are seeded, the seeded merchandise comes as packing list lines
 -- Two storehouses of ALM01, and a packing list (BL-11701 to ALM01) of the seeded invoice AN-1911 with two lines pending
 INSERT IGNORE INTO ST_Storehouse (IdStorehouse, IdLocation, StorehouseName, IdStatusWMS, IsDefault) VALUES
