@@ -20,5 +20,8 @@ namespace SupplyTrack.Objects
         public char Origin { get; set; }
         public string TipoOperacion { get; set; }
         public int IdPrepedimento { get; set; }
+        public int IdPartida { get; set; } = -1;
+        public string Fraccion { get; set; }
+        public string ClaveIdentificador { get; set; }
     }
 }

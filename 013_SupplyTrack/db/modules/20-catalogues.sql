@@ -676,16 +676,16 @@ BEGIN
 END //
 DELIMITER ;
 -- The Rule 8 catalogue (Pag_CatalogoRegla8va): the company's authorized 9802 fractions (ST_FraccionAutorizada, module 18's
--- db file; FraccionAutorizadaDAL, Maps/FraccionAutorizada.xml), two 9802 fractions of Mexico (the catalogue's country 1)
--- to authorize, two authorized ones, and module 18's rows given the catalogue's Mexico (1, not 193) and their unit's id
+-- db file; FraccionAutorizadaDAL, Maps/FraccionAutorizada.xml), two 9802 fractions of Mexico (country 193)
+-- to authorize, two authorized ones, and module 18's rows given their unit's id. Mexico is country 193 here, as the page
+-- sends it (desplegarDatosTarifa, the row's "Select") and module 18's table defaults it
 INSERT IGNORE INTO GT_Fracciones (IdFraccion, IdPais, Fraccion, Descripcion, Activo) VALUES
-  (20081, 1, '98020001', 'Mercancías para la industria eléctrica (Regla 8a)', 1),
-  (20082, 1, '98020019', 'Mercancías para la industria automotriz (Regla 8a)', 1);
+  (20081, 193, '98020001', 'Mercancías para la industria eléctrica (Regla 8a)', 1),
+  (20082, 193, '98020019', 'Mercancías para la industria automotriz (Regla 8a)', 1);
 INSERT IGNORE INTO ST_FraccionAutorizada (IdFraccionAutorizada, IdCompania, IdFraccion, HTSCode, IdCountry, NumeroAutorizacion,
   FechaInicio, FechaFin, IdUMC, Cantidad, ValorDolaresFactura, Descripcion) VALUES
-  (20081, 1, 20081, '98020001', 1, 'R8-2026-001', '2026-01-01', '2026-12-31', 70701, 1000, 25000, 'MATERIAL ELECTRICO'),
-  (20082, 1, 20082, '98020019', 1, 'R8-2026-002', '2026-01-01', '2026-12-31', 70703, 500, 12000, 'PARTES AUTOMOTRICES');
-UPDATE ST_FraccionAutorizada f SET f.IdCountry = 1 WHERE f.IdCountry = 193;
+  (20081, 1, 20081, '98020001', 193, 'R8-2026-001', '2026-01-01', '2026-12-31', 70701, 1000, 25000, 'MATERIAL ELECTRICO'),
+  (20082, 1, 20082, '98020019', 193, 'R8-2026-002', '2026-01-01', '2026-12-31', 70703, 500, 12000, 'PARTES AUTOMOTRICES');
 UPDATE ST_FraccionAutorizada f JOIN GT_CATALOGOS u ON u.IdDominio = 15 AND u.Codigo = f.CUM SET f.IdUMC = u.IdCatalogo WHERE f.IdUMC = -1;
 -- The customs broker conversions (Pag_ConversionesAgenteAduanal): the factor a customs broker converts a part's unit by
 -- (ConversionesUnidadesMedidaDAL's *CustomBrokerConversion statements, Maps/CustomBrokerConversion.xml)
@@ -702,3 +702,193 @@ CREATE TABLE IF NOT EXISTS ST_ConversionesAgenteAduanal (
 INSERT IGNORE INTO ST_ConversionesAgenteAduanal (IdConversion, IdCustomsBroker, IdParte, IdUnidadOrigen, IdUnidadDestino, Factor, IsDefault) VALUES
   (2001, 9103, 901, 70702, 10325, 0.453592, 1),
   (2002, 9103, 902, 70703, 10326, 1, 1);
+
+-- The tariff updates (ActualizacionesTarifa) bring from the tariff service (007's Tarifa client) the treaty rates, the
+-- PROSEC rates, the non-tariff restrictions (with the standards and annexes) and the descriptions of the fractions of
+-- the company's parts; the restrictions page (Restricciones) lists them by part. Restriction types: 1 certificates,
+-- 2 permits, 3 standards (NOMs), 4 quotas, 5 prohibitions, 6 authorizations, 7 annexes (the page's columns in order).
+CREATE TABLE IF NOT EXISTS GT_FraccionesTratados (
+  IdFraccionTratado INT NOT NULL AUTO_INCREMENT PRIMARY KEY,
+  Fraccion VARCHAR(20) NOT NULL,
+  IdPais INT NULL,
+  IdPaisTratado INT NULL,
+  ClaveTratado VARCHAR(20) NULL,
+  Tratado VARCHAR(200) NULL,
+  Tasa DECIMAL(9,4) NULL,
+  VigenciaIni DATE NULL,
+  VigenciaFin DATE NULL,
+  IdTipo INT NULL,
+  Activo TINYINT(1) NOT NULL DEFAULT 1
+);
+CREATE TABLE IF NOT EXISTS GT_Prosec (
+  IdProsec INT NOT NULL AUTO_INCREMENT PRIMARY KEY,
+  Fraccion VARCHAR(20) NOT NULL,
+  Numero VARCHAR(50) NOT NULL,
+  Tasa DECIMAL(9,4) NULL,
+  FechaOficial DATE NULL,
+  FechaHasta DATE NULL,
+  Descripcion VARCHAR(500) NULL,
+  Activo TINYINT(1) NOT NULL DEFAULT 1
+);
+CREATE TABLE IF NOT EXISTS GT_FraccionesXRestricciones (
+  IdFraccionXRestriccion INT NOT NULL AUTO_INCREMENT PRIMARY KEY,
+  Fraccion VARCHAR(20) NOT NULL,
+  Tipo INT NOT NULL,
+  Descripcion VARCHAR(1000) NULL,
+  ClaveAnexo VARCHAR(20) NULL,
+  Justificacion VARCHAR(1000) NULL,
+  Secretaria VARCHAR(100) NULL,
+  SecretariaLink VARCHAR(300) NULL,
+  Publicacion VARCHAR(100) NULL,
+  Activo TINYINT(1) NOT NULL DEFAULT 1
+);
+-- two restrictions of the screw's fraction (P07-TORNILLO, 73181599) as a tariff update leaves them
+INSERT IGNORE INTO GT_FraccionesXRestricciones (IdFraccionXRestriccion, Fraccion, Tipo, Descripcion, ClaveAnexo, Justificacion, Secretaria,
+  SecretariaLink, Publicacion) VALUES
+  (2001, '73181599', 3, 'NOM-050-SCFI-2004 Información comercial', '', 'Etiquetado', '', '', '2004-06-01'),
+  (2002, '73181599', 2, 'Permiso previo de importación (acero)', '', 'Acuerdo SE', 'SE', '', '2020-01-01');
+
+DELIMITER //
+-- clsPartes.ConsultarFracciones: the fractions of the company's parts (and their suppliers' numbers) of the country
+CREATE OR REPLACE PROCEDURE GT_ConsultarFracciones(IN IdPais INT, IN IdCompania INT)
+BEGIN
+  SELECT DISTINCT x.Fraccion FROM (
+    SELECT p.Fraccion, p.IdPais FROM Parte p WHERE p.IdCompania = IdCompania
+    UNION ALL
+    SELECT pp.Fraccion, pp.IdPais FROM GT_PartesProveedor pp JOIN Parte p ON p.IdParte = pp.IdParte WHERE p.IdCompania = IdCompania
+  ) x
+  WHERE x.Fraccion IS NOT NULL AND x.Fraccion <> '' AND (IdPais IS NULL OR IdPais <= 0 OR x.IdPais IS NULL OR x.IdPais = IdPais)
+  ORDER BY x.Fraccion;
+END //
+CREATE OR REPLACE PROCEDURE GT_EliminarFraccionesTratados()
+BEGIN
+  DELETE FROM GT_FraccionesTratados;
+END //
+-- one treaty rate of a fraction; the treaty's country by its ISO key (Codigo or ISO3 in StringVar1): its key back when
+-- there is no such country, else nothing
+CREATE OR REPLACE PROCEDURE GT_ActualizarTratados(IN ClaveISOPais VARCHAR(10), IN Tratado VARCHAR(200), IN Fraccion VARCHAR(20),
+  IN Tasa DECIMAL(9,4), IN VigenciaIni VARCHAR(10), IN VigenciaFin VARCHAR(10), IN IdTipo INT, IN Activo TINYINT, IN IdPais INT,
+  IN ClaveTratado VARCHAR(20))
+BEGIN
+  DECLARE v_pais INT DEFAULT NULL;
+  SELECT MIN(c.IdCatalogo) INTO v_pais FROM GT_CATALOGOS c
+  WHERE c.IdDominio = 1 AND (c.Codigo = ClaveISOPais OR c.StringVar1 = ClaveISOPais);
+  IF v_pais IS NULL THEN
+    SELECT ClaveISOPais AS PaisNoEncontrado;
+  ELSE
+    INSERT INTO GT_FraccionesTratados (Fraccion, IdPais, IdPaisTratado, ClaveTratado, Tratado, Tasa, VigenciaIni, VigenciaFin, IdTipo, Activo)
+    VALUES (Fraccion, IdPais, v_pais, ClaveTratado, Tratado, Tasa, VigenciaIni, VigenciaFin, IdTipo, COALESCE(Activo, 1));
+    SELECT '' AS PaisNoEncontrado;
+  END IF;
+END //
+CREATE OR REPLACE PROCEDURE GT_EliminarProsec()
+BEGIN
+  DELETE FROM GT_Prosec;
+END //
+CREATE OR REPLACE PROCEDURE GT_ActualizarProsec(IN Fraccion VARCHAR(20), IN Numero VARCHAR(50), IN Tasa DECIMAL(9,4),
+  IN FechaOficial VARCHAR(10), IN FechaHasta VARCHAR(10), IN Descripcion VARCHAR(500), IN Activo TINYINT)
+BEGIN
+  INSERT INTO GT_Prosec (Fraccion, Numero, Tasa, FechaOficial, FechaHasta, Descripcion, Activo)
+  VALUES (Fraccion, Numero, Tasa, FechaOficial, FechaHasta, Descripcion, COALESCE(Activo, 1));
+END //
+CREATE OR REPLACE PROCEDURE GT_EliminarFraccionesXRestricciones()
+BEGIN
+  DELETE FROM GT_FraccionesXRestricciones;
+END //
+CREATE OR REPLACE PROCEDURE GT_ActualizarRestricciones(IN Fraccion VARCHAR(20), IN Tipo INT, IN Descripcion VARCHAR(1000),
+  IN ClaveAnexo VARCHAR(20), IN Justificacion VARCHAR(1000), IN Secretaria VARCHAR(100), IN SecretariaLink VARCHAR(300),
+  IN Publicacion VARCHAR(100), IN Activo TINYINT)
+BEGIN
+  INSERT INTO GT_FraccionesXRestricciones (Fraccion, Tipo, Descripcion, ClaveAnexo, Justificacion, Secretaria, SecretariaLink, Publicacion, Activo)
+  VALUES (Fraccion, Tipo, Descripcion, ClaveAnexo, Justificacion, Secretaria, SecretariaLink, Publicacion, COALESCE(Activo, 1));
+END //
+-- clsPartes.ConsultaGeneralRestricciones (Restricciones, from PartesFraccion's "restrictions" view) and
+-- ConsultarRestriccionesXParte (?Ventana=1&IdParte=): the company's parts whose fraction has restrictions, one row a
+-- part with its restrictions of each type
+CREATE OR REPLACE PROCEDURE GT_ConsultaGeneralRestricciones(IN IdPais INT, IN NumeroParte VARCHAR(50), IN NumParteProveedor VARCHAR(50),
+  IN Fraccion VARCHAR(20), IN Sector VARCHAR(50), IN IdCompania INT)
+BEGIN
+  SELECT p.IdParte, p.NumeroParteCompania AS NumParte, p.DescParte, um.Nombre AS UMP, p.Fraccion, f.Descripcion AS DescripcionFraccion,
+         umt.Nombre AS UMT,
+         GROUP_CONCAT(CASE WHEN r.Tipo = 1 THEN r.Descripcion END SEPARATOR '; ') AS Certificados,
+         GROUP_CONCAT(CASE WHEN r.Tipo = 2 THEN r.Descripcion END SEPARATOR '; ') AS Permisos,
+         GROUP_CONCAT(CASE WHEN r.Tipo = 3 THEN r.Descripcion END SEPARATOR '; ') AS Normas,
+         GROUP_CONCAT(CASE WHEN r.Tipo = 4 THEN r.Descripcion END SEPARATOR '; ') AS Cupos,
+         GROUP_CONCAT(CASE WHEN r.Tipo = 5 THEN r.Descripcion END SEPARATOR '; ') AS Prohibiciones,
+         GROUP_CONCAT(CASE WHEN r.Tipo = 6 THEN r.Descripcion END SEPARATOR '; ') AS Autorizaciones,
+         GROUP_CONCAT(CASE WHEN r.Tipo = 7 THEN r.Descripcion END SEPARATOR '; ') AS Anexos
+  FROM Parte p
+  JOIN GT_FraccionesXRestricciones r ON r.Fraccion = p.Fraccion AND r.Activo = 1
+  LEFT JOIN GT_Fracciones f ON f.IdFraccion = (SELECT MIN(x.IdFraccion) FROM GT_Fracciones x WHERE x.Fraccion = p.Fraccion)
+  LEFT JOIN GT_CATALOGOS um ON um.IdCatalogo = p.IdUMP
+  LEFT JOIN GT_CATALOGOS umt ON umt.IdCatalogo = f.IdUMT
+  WHERE p.IdCompania = IdCompania
+    AND (IdPais IS NULL OR IdPais <= 0 OR p.IdPais IS NULL OR p.IdPais = IdPais)
+    AND (NumeroParte IS NULL OR NumeroParte = '' OR p.NumeroParteCompania LIKE CONCAT('%', NumeroParte, '%'))
+    AND (Fraccion IS NULL OR Fraccion = '' OR p.Fraccion LIKE CONCAT(Fraccion, '%'))
+  GROUP BY p.IdParte, p.NumeroParteCompania, p.DescParte, um.Nombre, p.Fraccion, f.Descripcion, umt.Nombre
+  ORDER BY p.NumeroParteCompania;
+END //
+CREATE OR REPLACE PROCEDURE GT_ConsultarRestriccionesXParte(IN IdParte INT)
+BEGIN
+  SELECT p.IdParte, p.NumeroParteCompania AS NumParte, p.DescParte, um.Nombre AS UMP, p.Fraccion, f.Descripcion AS DescripcionFraccion,
+         umt.Nombre AS UMT,
+         GROUP_CONCAT(CASE WHEN r.Tipo = 1 THEN r.Descripcion END SEPARATOR '; ') AS Certificados,
+         GROUP_CONCAT(CASE WHEN r.Tipo = 2 THEN r.Descripcion END SEPARATOR '; ') AS Permisos,
+         GROUP_CONCAT(CASE WHEN r.Tipo = 3 THEN r.Descripcion END SEPARATOR '; ') AS Normas,
+         GROUP_CONCAT(CASE WHEN r.Tipo = 4 THEN r.Descripcion END SEPARATOR '; ') AS Cupos,
+         GROUP_CONCAT(CASE WHEN r.Tipo = 5 THEN r.Descripcion END SEPARATOR '; ') AS Prohibiciones,
+         GROUP_CONCAT(CASE WHEN r.Tipo = 6 THEN r.Descripcion END SEPARATOR '; ') AS Autorizaciones,
+         GROUP_CONCAT(CASE WHEN r.Tipo = 7 THEN r.Descripcion END SEPARATOR '; ') AS Anexos
+  FROM Parte p
+  JOIN GT_FraccionesXRestricciones r ON r.Fraccion = p.Fraccion AND r.Activo = 1
+  LEFT JOIN GT_Fracciones f ON f.IdFraccion = (SELECT MIN(x.IdFraccion) FROM GT_Fracciones x WHERE x.Fraccion = p.Fraccion)
+  LEFT JOIN GT_CATALOGOS um ON um.IdCatalogo = p.IdUMP
+  LEFT JOIN GT_CATALOGOS umt ON umt.IdCatalogo = f.IdUMT
+  WHERE p.IdParte = IdParte
+  GROUP BY p.IdParte, p.NumeroParteCompania, p.DescParte, um.Nombre, p.Fraccion, f.Descripcion, umt.Nombre;
+END //
+DELIMITER ;
+
+-- The standards (NOMs and their permits) each fraction calls for, per pedimento key and operation (NULL: all), that
+-- Pop_AddNormasXFraccion (?IdPrepedimento=) offers on the pedimento's partidas of that fraction (NormasXFraccionDAL):
+-- the permit to declare, or the identifier to declare with the exception typed in its first complement
+CREATE TABLE IF NOT EXISTS GT_NormasXFraccion (
+  IdNormaXFraccion INT NOT NULL AUTO_INCREMENT PRIMARY KEY,
+  IdPermiso INT NULL,
+  IdFraccion INT NOT NULL,
+  IdClavePedimento INT NULL,
+  TipoOperacion VARCHAR(1) NULL,
+  NumeroPermiso VARCHAR(50) NULL,
+  IdIdentificador INT NULL,
+  Complemento1 VARCHAR(50) NULL,
+  Complemento2 VARCHAR(50) NULL,
+  Complemento3 VARCHAR(50) NULL,
+  Origin CHAR(1) NULL,
+  IdProcessingFile INT NULL
+);
+-- the steel sheet's fraction of pedimento 901's partida 1 (module 03's seed) calls for a permit and a standard
+-- (exception identifier EN); both its fractions carry an identifier (Pop_AddIdentificadoresXFraccion)
+INSERT IGNORE INTO GT_Identificadores (IdIdentificador, Clave, Descripcion, Activo) VALUES
+  (2001, 'EN', 'No aplicación de NOM', 1);
+INSERT IGNORE INTO GT_NormasXFraccion (IdNormaXFraccion, IdPermiso, IdFraccion, IdClavePedimento, TipoOperacion, NumeroPermiso,
+  IdIdentificador, Complemento1, Complemento2, Complemento3, Origin) VALUES
+  (2001, 10101, 10301, NULL, NULL, 'SE-2026-0001', 2001, NULL, 'NOM-050', NULL, 'M');
+-- (GT_IdentificadoresXFraccion is module 24's table too, which loads after this file: the same CREATE as there, for
+-- schema.sql)
+CREATE TABLE IF NOT EXISTS GT_IdentificadoresXFraccion (
+  IdIdentificadorXFraccion INT NOT NULL AUTO_INCREMENT PRIMARY KEY,
+  IdIdentificador INT NOT NULL,
+  IdFraccion INT NOT NULL,
+  IdClavePedimento INT NULL,
+  TipoOperacion VARCHAR(1) NULL,
+  Complemento1 VARCHAR(50) NULL,
+  Complemento2 VARCHAR(50) NULL,
+  Complemento3 VARCHAR(50) NULL,
+  Origin CHAR(1) NULL,
+  IdProcessingFile INT NULL
+);
+INSERT IGNORE INTO GT_IdentificadoresXFraccion (IdIdentificadorXFraccion, IdIdentificador, IdFraccion, IdClavePedimento, TipoOperacion,
+  Complemento1, Complemento2, Complemento3, Origin) VALUES
+  (2001, 10304, 10301, NULL, NULL, 'TLCAN', NULL, NULL, 'M'),
+  (2002, 10302, 10302, NULL, '1', NULL, NULL, NULL, 'M');

@@ -47,7 +47,7 @@
     <asp:Label ID="LblDescripcion" runat="server" />
     <asp:TextBox ID="TxtDescripcion" runat="server" />
     <asp:RequiredFieldValidator ID="RqdDescripcion" runat="server" ControlToValidate="TxtDescripcion" />
-    <asp:HiddenField ID="hdnIdFraccionAutorizada" runat="server" />
+    <asp:HiddenField ID="hdnIdFraccionAutorizada" runat="server" Value="-1" />
     <asp:HiddenField ID="hdnNumeroAutorizacion" runat="server" />
     <asp:HiddenField ID="hdnFechaInicio" runat="server" />
     <asp:HiddenField ID="hdnFechaFin" runat="server" />
