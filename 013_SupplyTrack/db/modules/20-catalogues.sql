@@ -372,9 +372,9 @@ BEGIN
     INSERT INTO GT_PerfilesAduanerosXEntidad (IdEntidad, IdPerfil, Autorizacion, FechaAutorizacion, IdSector)
     VALUES (idEntidad, idPerfil, autorizacion, STR_TO_DATE(fechaAutorizacion, '%Y%m%d'), idSector);
   ELSE
-    UPDATE GT_PerfilesAduanerosXEntidad SET IdPerfil = idPerfil, Autorizacion = autorizacion,
-      FechaAutorizacion = STR_TO_DATE(fechaAutorizacion, '%Y%m%d'), IdSector = idSector
-    WHERE IdPerfilXEntidad = idPerfilXEntidad;
+    UPDATE GT_PerfilesAduanerosXEntidad x SET x.IdPerfil = idPerfil, x.Autorizacion = autorizacion,
+      x.FechaAutorizacion = STR_TO_DATE(fechaAutorizacion, '%Y%m%d'), x.IdSector = idSector
+    WHERE x.IdPerfilXEntidad = idPerfilXEntidad;
   END IF;
 END //
 -- clsEntidad.EliminarPerfilesAduanerosXEntidad: the profiles of a comma-separated list of ids
