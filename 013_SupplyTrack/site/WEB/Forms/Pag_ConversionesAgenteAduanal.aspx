@@ -10,10 +10,10 @@
     <asp:HiddenField ID="hdnIdConversion" runat="server" Value="-1" />
     <asp:Label ID="lblOrigen" runat="server" />
     <asp:DropDownList ID="ddlOrigen" runat="server" />
-    <asp:RequiredFieldValidator ID="rfvOrigen" runat="server" ControlToValidate="ddlOrigen" />
+    <asp:RequiredFieldValidator ID="rfvOrigen" runat="server" ControlToValidate="ddlOrigen" InitialValue="-1" />
     <asp:Label ID="lblDestino" runat="server" />
     <asp:DropDownList ID="ddlDestino" runat="server" />
-    <asp:RequiredFieldValidator ID="rfvDestino" runat="server" ControlToValidate="ddlDestino" />
+    <asp:RequiredFieldValidator ID="rfvDestino" runat="server" ControlToValidate="ddlDestino" InitialValue="-1" />
     <asp:Label ID="lblFactor" runat="server" />
     <asp:TextBox ID="txtFactor" runat="server" />
     <asp:RequiredFieldValidator ID="rfvFactor" runat="server" ControlToValidate="txtFactor" />
