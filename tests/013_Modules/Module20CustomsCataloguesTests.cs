@@ -122,5 +122,20 @@ namespace SupplyTrack.Tests.Modules
             c.Post(new Dictionary<string, string> { { "cboPais", "-1" }, { "btnBuscar", "x" } });
             Assert.Matches("id=\"cust\"[^>]*>[^<]+<", c.Html);
         }
+
+        [Fact]
+        public void RuleEightFractionReturnedFromTheTariffIsAdded()
+        {
+            Scalar("DELETE FROM ST_FraccionAutorizada WHERE NumeroAutorizacion = 'R8-TEST-20'");
+            var c = new SiteClient(site);
+            string state = "";
+            foreach (char ch in "R8-TEST-20|75|01/01/2026|01/12/2026|3000") state += ((int)ch).ToString("X2");
+            c.Get("/WEB/Forms/Pag_CatalogoRegla8va.aspx?Fraccion=98020019&Descripcion=Automotriz&EstadoPagina=" + state + "&ClaveUnidadMedida=");
+            c.Post(new Dictionary<string, string> { { "TxtDescripcion", "arneses de prueba" }, { "ddlCUM", "70703" }, { "btnApply", "x" } });
+            Assert.Equal(1L, System.Convert.ToInt64(Scalar(
+                "SELECT COUNT(*) FROM ST_FraccionAutorizada WHERE NumeroAutorizacion = 'R8-TEST-20' AND HTSCode = '98020019' AND IdFraccion = 20082 " +
+                "AND IdCountry = 193 AND Cantidad = 75 AND Descripcion = 'ARNESES DE PRUEBA'")));
+            Assert.Contains("R8-TEST-20", c.Html);
+        }
     }
 }
