@@ -2871,3 +2871,16 @@ CREATE TABLE IF NOT EXISTS ReceptionDetail (
   WithoutInspection TINYINT(1) NOT NULL DEFAULT 0,
   WithoutPackage TINYINT(1) NOT NULL DEFAULT 1
 );
+-- The identifiers a tariff fraction carries (modules 20 and 24)
+CREATE TABLE IF NOT EXISTS GT_IdentificadoresXFraccion (
+  IdIdentificadorXFraccion INT NOT NULL AUTO_INCREMENT PRIMARY KEY,
+  IdIdentificador INT NOT NULL,
+  IdFraccion INT NOT NULL,
+  IdClavePedimento INT NULL,
+  TipoOperacion VARCHAR(1) NULL,
+  Complemento1 VARCHAR(50) NULL,
+  Complemento2 VARCHAR(50) NULL,
+  Complemento3 VARCHAR(50) NULL,
+  Origin CHAR(1) NULL,
+  IdProcessingFile INT NULL
+);

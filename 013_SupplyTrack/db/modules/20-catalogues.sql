@@ -874,20 +874,7 @@ INSERT IGNORE INTO GT_Identificadores (IdIdentificador, Clave, Descripcion, Acti
 INSERT IGNORE INTO GT_NormasXFraccion (IdNormaXFraccion, IdPermiso, IdFraccion, IdClavePedimento, TipoOperacion, NumeroPermiso,
   IdIdentificador, Complemento1, Complemento2, Complemento3, Origin) VALUES
   (2001, 10101, 10301, NULL, NULL, 'SE-2026-0001', 2001, NULL, 'NOM-050', NULL, 'M');
--- (GT_IdentificadoresXFraccion is module 24's table too, which loads after this file: the same CREATE as there, for
--- schema.sql)
-CREATE TABLE IF NOT EXISTS GT_IdentificadoresXFraccion (
-  IdIdentificadorXFraccion INT NOT NULL AUTO_INCREMENT PRIMARY KEY,
-  IdIdentificador INT NOT NULL,
-  IdFraccion INT NOT NULL,
-  IdClavePedimento INT NULL,
-  TipoOperacion VARCHAR(1) NULL,
-  Complemento1 VARCHAR(50) NULL,
-  Complemento2 VARCHAR(50) NULL,
-  Complemento3 VARCHAR(50) NULL,
-  Origin CHAR(1) NULL,
-  IdProcessingFile INT NULL
-);
+-- (GT_IdentificadoresXFraccion: in schema.sql)
 INSERT IGNORE INTO GT_IdentificadoresXFraccion (IdIdentificadorXFraccion, IdIdentificador, IdFraccion, IdClavePedimento, TipoOperacion,
   Complemento1, Complemento2, Complemento3, Origin) VALUES
   (2001, 10304, 10301, NULL, NULL, 'TLCAN', NULL, NULL, 'M'),

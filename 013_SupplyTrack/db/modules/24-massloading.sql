@@ -126,18 +126,7 @@ CREATE TABLE IF NOT EXISTS DataMassLoading_IdentificadoresXFraccion (
   IsValid TINYINT(1) NULL,
   LogMessage TEXT NULL
 );
-CREATE TABLE IF NOT EXISTS GT_IdentificadoresXFraccion (
-  IdIdentificadorXFraccion INT NOT NULL AUTO_INCREMENT PRIMARY KEY,
-  IdIdentificador INT NOT NULL,
-  IdFraccion INT NOT NULL,
-  IdClavePedimento INT NULL,
-  TipoOperacion VARCHAR(1) NULL,
-  Complemento1 VARCHAR(50) NULL,
-  Complemento2 VARCHAR(50) NULL,
-  Complemento3 VARCHAR(50) NULL,
-  Origin CHAR(1) NULL,
-  IdProcessingFile INT NULL
-);
+-- GT_IdentificadoresXFraccion: in schema.sql
 
 -- Staging rows of the IdentificadoresXMaterial file (TipoMaterial NULL: the material's own type)
 CREATE TABLE IF NOT EXISTS DataMassLoading_IdentificadoresXMaterial (
