@@ -27,6 +27,7 @@ namespace SupplyTrack.Objects
         public bool CustomizedResponsible { get; set; }
         public string DocumentType { get; set; }
         public int IdMilestoneStatus { get; set; }
+        public string StatusCode { get; set; }
         public bool? IsBase { get; set; }
         public System.DateTime ModifiedDate { get; set; }
         public int? ReminderIntervalHours { get; set; }

@@ -206,3 +206,34 @@ ALTER TABLE ST_MilestoneConfirmation ADD COLUMN IF NOT EXISTS CreatedDate DATETI
 ALTER TABLE ST_MilestoneConfirmation ADD COLUMN IF NOT EXISTS Active TINYINT(1) NOT NULL DEFAULT 1;
 ALTER TABLE ST_MilestoneConfirmation ADD COLUMN IF NOT EXISTS IdSourceMilestone INT NULL;
 ALTER TABLE ST_MilestoneConfirmation ADD COLUMN IF NOT EXISTS LastReminderDate DATETIME NULL;
+
+-- The business events linked to a milestone of the configuration (Pag_MilestoneConfigurationLayout's event rows), active
+-- or not: milestone 1 (port arrival) is linked to the pickup request sent
+CREATE TABLE IF NOT EXISTS ST_BusinessEventXMilestoneConfig (
+  IdBusinessEvent INT NOT NULL,
+  IdMilestoneConfig INT NOT NULL,
+  Active TINYINT(1) NOT NULL DEFAULT 1,
+  PRIMARY KEY (IdBusinessEvent, IdMilestoneConfig)
+);
+INSERT IGNORE INTO ST_BusinessEventXMilestoneConfig (IdBusinessEvent, IdMilestoneConfig, Active) VALUES (9301, 1, 1), (9302, 1, 0);
+
+-- The work schedule of an entity (Pop_WorkSchedule?idEntity=N; ST_WorkSchedule of schema.sql keeps a location's): the
+-- entity whose year it is (NULL: a location's), and the schedule of supplier 9001 (Aceros del Norte) for 2026 with two holidays
+ALTER TABLE ST_WorkSchedule ADD COLUMN IF NOT EXISTS IdEntity INT NULL;
+INSERT IGNORE INTO ST_WorkSchedule (IdWorkSchedule, IdLocation, IdEntity, WorkScheduleYear, Sunday, Monday, Tuesday, Wednesday, Thursday, Friday, Saturday) VALUES
+  (1801, -1, 9001, 2026, 0, 1, 1, 1, 1, 1, 1);
+INSERT IGNORE INTO ST_WorkScheduleHoliday (IdWorkSchedule, Date) VALUES (1801, '2026-09-16'), (1801, '2026-12-25');
+
+-- The causatives a max/min event's exception (module 09's MaxMinEvent, document type 223) may have in its dispute
+-- (Pop_DisputeException&DocType=MaxMinEvent): the supplier (the default) or the carrier
+INSERT IGNORE INTO ST_DynamicActorsXDocumentType (IdDynamicActor, IdDocumentType, IsDefault) VALUES (1, 223, 1), (2, 223, 0);
+
+-- A notification of the company's port arrival (milestone 1) to the traffic notices list (9301), with its Spanish and
+-- English content: the layout page offers its template, Pop_Notifications?IdMilestoneConfig=1 shows it
+INSERT IGNORE INTO ST_NotificationTemplate (IdNotificationTemplate, TemplateCode, ModifiedDate, Active) VALUES
+  (1801, 'ARR_NOTICE', '2026-12-01 09:00:00', 1);
+INSERT IGNORE INTO ST_NotificationRecipient (IdNotificationRecipient, IdNotificationTemplate, IdDistributionList, IdMilestoneConfig, SendEmail, SendInbox, SendUpdate, Active) VALUES
+  (1801, 1801, 9301, 1, 1, 1, 0, 1);
+INSERT IGNORE INTO ST_NotificationContent (IdNotificationContent, IdNotificationTemplate, Culture, Subject, Body, IsDefault, Active, ModifiedDate) VALUES
+  (1801, 1801, 'es-MX', 'Arribo a puerto', 'La orden llegó a puerto', 1, 1, '2026-12-01 09:00:00'),
+  (1802, 1801, 'en-US', 'Port arrival', 'The order arrived at the port', 0, 1, '2026-12-01 09:00:00');

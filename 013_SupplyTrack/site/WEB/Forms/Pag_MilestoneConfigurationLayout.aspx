@@ -1,7 +1,9 @@
 <%@ Page Language="C#" AutoEventWireup="true" MasterPageFile="~/Masters/MasterDefault.master" Inherits="SupplyTrack.WEB.Forms.Pag_MilestoneConfigurationLayout" %>
 <%-- Pag_MilestoneConfigurationLayout (module 18): the milestone configuration of a company and transaction type as a layout: its rows edited, added, downloaded and uploaded. The company picked and
-     searched lists its milestones (read only: the rows' edit, notification, cause and event sub-grids have no markup yet);
-     a row typed below them is added to the company's configuration. --%>
+     searched lists its milestones; each row is edited in place (plhRowUpdate) or removed, and its sections list and add
+     its notification recipients, its exception causes and its events (SectionPanel: grdNotification, grdExceptionCauses,
+     grdEvent); a row typed below them is added to the company's configuration. --%>
+<%@ Register TagPrefix="uc" TagName="SectionPanel" Src="~/WEB/UserControls/SectionPanel.ascx" %>
 <%@ Register TagPrefix="uc" TagName="SupplyTrackAutoCompleteUserName" Src="~/WEB/UserControls/SupplyTrackAutoCompleteUserName.ascx" %>
 <%@ Register TagPrefix="ajax" Namespace="AjaxControlToolkit" Assembly="AjaxControlToolkit" %>
 <asp:Content ID="Content1" ContentPlaceHolderID="ContentPlaceHolder1" runat="server">
@@ -11,18 +13,128 @@
     <asp:Label ID="lblDdlCompany" runat="server" />
     <asp:DropDownList ID="drpListCompany" runat="server" AutoPostBack="true" OnSelectedIndexChanged="drpListCompany_OnChanged" />
     <asp:Label ID="lblTypeTransaction" runat="server" />
-    <asp:DropDownList ID="drpListTypeTransaction" runat="server" />
+    <asp:DropDownList ID="drpListTypeTransaction" runat="server"><asp:ListItem Value="-1" Text="<%$ Resources:SupplyTrack, AllItemsCmb %>" /><asp:ListItem Value="1" Text="<%$ Resources:SupplyTrack, Inbound %>" /><asp:ListItem Value="2" Text="<%$ Resources:SupplyTrack, Outbound %>" /></asp:DropDownList>
     <asp:Button ID="BtnSearch" runat="server" OnClick="btnSearch_OnClick" CausesValidation="false" />
     <asp:UpdatePanel ID="UpdatePanel2" runat="server" UpdateMode="Conditional"><ContentTemplate>
     <asp:PlaceHolder ID="phResults" runat="server" />
     <asp:Repeater ID="rpterMilestoneConfiguration" runat="server"><ItemTemplate>
         <asp:PlaceHolder ID="plhRowOnlyRead" runat="server">
+            <asp:HiddenField ID="hdfIdMilestoneConfig" runat="server" Value='<%# Eval("IdMilestoneConfig") %>' />
+            <asp:HiddenField ID="hdfIdCompany" runat="server" Value='<%# Eval("IdCompany") %>' />
+            <asp:HiddenField ID="hdfIdSupplier" runat="server" Value='<%# hdfIdSupplier.Value %>' />
+            <asp:HiddenField ID="hdfLogin" runat="server" />
             <asp:Label ID="lblConsecutive" runat="server" Text='<%# Eval("Consecutive") %>' />
             <asp:Label ID="lblCode" runat="server" Text='<%# Eval("Code") %>' />
             <asp:Label ID="lblDisplayDescription" runat="server" Text='<%# Eval("Description") %>' />
-            <asp:Label ID="lblTradException" runat="server" Text='<%# Eval("Exception") %>' />
-            <asp:Label ID="lblStatus" runat="server" Text='<%# Eval("IdMilestoneStatus") %>' />
+            <asp:Label ID="lblTradException" runat="server" Text='<%# GetGlobalResourceObject("SupplyTrack", true.Equals(Eval("Exception")) ? "Yes" : "No") %>' />
+            <asp:Label ID="lblStatus" runat="server" Text='<%# Eval("StatusCode") %>' />
             <asp:Label ID="lblDocumentType" runat="server" Text='<%# Eval("DocumentType") %>' />
+            <asp:Label ID="lblLoginResponsible" runat="server" />
+        </asp:PlaceHolder>
+        <asp:PlaceHolder ID="plhRowUpdate" runat="server" Visible="false">
+            <asp:TextBox ID="txtConsecutive" runat="server" />
+            <asp:TextBox ID="txtCode" runat="server" />
+            <asp:TextBox ID="txtDisplayDescription" runat="server" />
+            <asp:DropDownList ID="ddpTradException" runat="server"><asp:ListItem Value="True" Text="<%$ Resources:SupplyTrack, Yes %>" /><asp:ListItem Value="False" Text="<%$ Resources:SupplyTrack, No %>" /></asp:DropDownList>
+            <asp:DropDownList ID="ddpStatus" runat="server" />
+            <asp:DropDownList ID="ddpDocumentType" runat="server" />
+            <uc:SupplyTrackAutoCompleteUserName ID="txtLoginResponsible" runat="server" />
+        </asp:PlaceHolder>
+        <asp:ImageButton ID="btnEdit" runat="server" OnClick="btnEdit_OnClick" CausesValidation="false" />
+        <asp:ImageButton ID="btnUpdate" runat="server" OnClick="btnUpdate_OnClick" CausesValidation="false" />
+        <asp:ImageButton ID="btCancel" runat="server" OnClick="btCancel_OnClick" CausesValidation="false" />
+        <asp:ImageButton ID="btnDelete" runat="server" OnClick="btnDelete_OnClick" CausesValidation="false" />
+        <asp:PlaceHolder ID="plhMilestonConfigurationDetail" runat="server">
+        <uc:SectionPanel ID="spNotification" runat="server" OnLoadContent="notification_LoadContent"><Content>
+            <asp:GridView ID="grdNotification" runat="server" AutoGenerateColumns="false" ShowFooter="true"
+                OnRowEditing="grdNotification_RowEditing" OnRowUpdating="grdNotification_RowUpdating" OnRowDeleting="grdNotification_RowDeleting"
+                OnSelectedIndexChanging="grdNotification_SelectedIndexChanging" OnRowDataBound="grdNotification_OnRowDataBound" OnRowCancelingEdit="grdNotification_RowCancelingEdit">
+                <Columns>
+                    <asp:TemplateField>
+                        <ItemTemplate><%# Eval("CodeNotificationTemplate") %></ItemTemplate>
+                        <EditItemTemplate><asp:DropDownList ID="ddpCode" runat="server" /><asp:HiddenField ID="hdfEditCode" runat="server" Value='<%# Eval("IdNotificationTemplate") %>' /></EditItemTemplate>
+                        <FooterTemplate><asp:DropDownList ID="ddpAddCode" runat="server" /></FooterTemplate>
+                    </asp:TemplateField>
+                    <asp:TemplateField>
+                        <ItemTemplate><%# Eval("NameDistributionList") %></ItemTemplate>
+                        <EditItemTemplate><asp:DropDownList ID="ddpNameDistributionList" runat="server" /><asp:HiddenField ID="hdfNameDistributionList" runat="server" Value='<%# Eval("IdDistributionList") %>' /></EditItemTemplate>
+                        <FooterTemplate><asp:DropDownList ID="ddpAddNameDistributionList" runat="server" /></FooterTemplate>
+                    </asp:TemplateField>
+                    <asp:TemplateField>
+                        <ItemTemplate><%# Eval("NameCausa") %></ItemTemplate>
+                        <EditItemTemplate><asp:DropDownList ID="ddpNameCausa" runat="server" /><asp:HiddenField ID="hdfNameCausa" runat="server" Value='<%# Eval("IdCausa") %>' /></EditItemTemplate>
+                        <FooterTemplate><asp:DropDownList ID="ddpAddNameCausa" runat="server" /></FooterTemplate>
+                    </asp:TemplateField>
+                    <asp:TemplateField>
+                        <ItemTemplate><%# Eval("NameBussinesEvent") %></ItemTemplate>
+                        <EditItemTemplate><asp:DropDownList ID="ddpNameBussinesEvent" runat="server" /><asp:HiddenField ID="hdfNameBussinesEvent" runat="server" Value='<%# Eval("IdBussinesEvent") %>' /></EditItemTemplate>
+                        <FooterTemplate><asp:DropDownList ID="ddpAddNameBussinesEvent" runat="server" /></FooterTemplate>
+                    </asp:TemplateField>
+                    <asp:TemplateField>
+                        <ItemTemplate><%# Eval("Active") %></ItemTemplate>
+                        <EditItemTemplate><asp:DropDownList ID="ddpActive" runat="server"><asp:ListItem Value="True" Text="<%$ Resources:SupplyTrack, Yes %>" /><asp:ListItem Value="False" Text="<%$ Resources:SupplyTrack, No %>" /></asp:DropDownList><asp:HiddenField ID="hdfActive" runat="server" Value='<%# Eval("Active") %>' /></EditItemTemplate>
+                        <FooterTemplate><asp:DropDownList ID="ddpAddActive" runat="server"><asp:ListItem Value="True" Text="<%$ Resources:SupplyTrack, Yes %>" /><asp:ListItem Value="False" Text="<%$ Resources:SupplyTrack, No %>" /></asp:DropDownList></FooterTemplate>
+                    </asp:TemplateField>
+                    <asp:TemplateField>
+                        <ItemTemplate><asp:ImageButton ID="btnEdit" runat="server" CommandName="Edit" CausesValidation="false" /><asp:ImageButton ID="btnDelete" runat="server" CommandName="Delete" CommandArgument='<%# Eval("IdNotificationRecipient") %>' CausesValidation="false" /></ItemTemplate>
+                        <EditItemTemplate><asp:Button ID="btnApplyItem" runat="server" CommandName="Update" CommandArgument='<%# Eval("IdNotificationRecipient") %>' CausesValidation="false" /><asp:ImageButton ID="btnCancelItem" runat="server" CommandName="Cancel" CausesValidation="false" /></EditItemTemplate>
+                        <FooterTemplate><asp:ImageButton ID="btnAddItem" runat="server" CommandName="Select" CausesValidation="false" /></FooterTemplate>
+                    </asp:TemplateField>
+                </Columns>
+            </asp:GridView>
+        </Content></uc:SectionPanel>
+        <uc:SectionPanel ID="spExceptionCauses" runat="server" OnLoadContent="ExceptionCauses_LoadContent"><Content>
+            <asp:GridView ID="grdExceptionCauses" runat="server" AutoGenerateColumns="false" ShowFooter="true"
+                OnRowEditing="grdExceptionCauses_RowEditing" OnRowUpdating="grdExceptionCauses_RowUpdating" OnRowDeleting="grdExceptionCauses_RowDeleting"
+                OnSelectedIndexChanging="grdExceptionCauses_SelectedIndexChanging" OnRowDataBound="grdExceptionCauses_OnRowDataBound" OnRowCancelingEdit="grdExceptionCauses_RowCancelingEdit">
+                <Columns>
+                    <asp:TemplateField>
+                        <ItemTemplate><asp:HiddenField ID="hdfIdMilestoneConfigCause" runat="server" Value='<%# Eval("IdMilestoneConfigCause") %>' /><%# Eval("CauseDescription") %></ItemTemplate>
+                        <EditItemTemplate><asp:HiddenField ID="hdfIdMilestoneConfigCause" runat="server" Value='<%# Eval("IdMilestoneConfigCause") %>' /><asp:DropDownList ID="ddpDescCausa" runat="server" /><asp:HiddenField ID="hdfIdCause" runat="server" Value='<%# Eval("IdCausa") %>' /></EditItemTemplate>
+                        <FooterTemplate><asp:DropDownList ID="ddpAddDescCausa" runat="server" /></FooterTemplate>
+                    </asp:TemplateField>
+                    <asp:TemplateField>
+                        <ItemTemplate><%# Eval("CauseFactorDescription") %></ItemTemplate>
+                        <EditItemTemplate><asp:DropDownList ID="ddpDescCausaFactor" runat="server" /><asp:HiddenField ID="hdfIdCauseFactor" runat="server" Value='<%# Eval("IdCauseFactor") %>' /></EditItemTemplate>
+                        <FooterTemplate><asp:DropDownList ID="ddpAddDescCausaFactor" runat="server" /></FooterTemplate>
+                    </asp:TemplateField>
+                    <asp:TemplateField>
+                        <ItemTemplate><%# Eval("DefaultCause") %></ItemTemplate>
+                        <EditItemTemplate><asp:DropDownList ID="ddpIsDefault" runat="server"><asp:ListItem Value="True" Text="<%$ Resources:SupplyTrack, Yes %>" /><asp:ListItem Value="False" Text="<%$ Resources:SupplyTrack, No %>" /></asp:DropDownList><asp:HiddenField ID="hdfIsDefault" runat="server" Value='<%# Eval("DefaultCause") %>' /></EditItemTemplate>
+                        <FooterTemplate><asp:DropDownList ID="ddpAddIsDefault" runat="server"><asp:ListItem Value="True" Text="<%$ Resources:SupplyTrack, Yes %>" /><asp:ListItem Value="False" Text="<%$ Resources:SupplyTrack, No %>" /></asp:DropDownList></FooterTemplate>
+                    </asp:TemplateField>
+                    <asp:TemplateField>
+                        <ItemTemplate><asp:ImageButton ID="btnExceptionEdit" runat="server" CommandName="Edit" CausesValidation="false" /><asp:ImageButton ID="btnExceptionDelete" runat="server" CommandName="Delete" CommandArgument='<%# Eval("IdMilestoneConfigCause") %>' CausesValidation="false" /></ItemTemplate>
+                        <EditItemTemplate><asp:ImageButton ID="btnExceptionApplyItem" runat="server" CommandName="Update" CausesValidation="false" /><asp:ImageButton ID="btnExceptionCancel" runat="server" CommandName="Cancel" CausesValidation="false" /></EditItemTemplate>
+                        <FooterTemplate><asp:ImageButton ID="btnExceptionAdd" runat="server" CommandName="Select" CausesValidation="false" /></FooterTemplate>
+                    </asp:TemplateField>
+                </Columns>
+            </asp:GridView>
+        </Content></uc:SectionPanel>
+        <uc:SectionPanel ID="spEvent" runat="server" OnLoadContent="Event_LoadContent"><Content>
+            <asp:GridView ID="grdEvent" runat="server" AutoGenerateColumns="false" ShowFooter="true"
+                OnRowEditing="grdEvent_RowEditing" OnRowUpdating="grdEvent_RowUpdating" OnRowDeleting="grdEvent_RowDeleting"
+                OnSelectedIndexChanging="grdEvent_SelectedIndexChanging" OnRowDataBound="grdEvent_OnRowDataBound" OnRowCancelingEdit="grdEvent_RowCancelingEdit">
+                <Columns>
+                    <asp:TemplateField>
+                        <ItemTemplate><%# Eval("EventCode") %></ItemTemplate>
+                        <EditItemTemplate><asp:DropDownList ID="ddpEventCode" runat="server" /><asp:HiddenField ID="hdfEventCode" runat="server" Value='<%# Eval("IdBusinessEvent") %>' /></EditItemTemplate>
+                        <FooterTemplate><asp:DropDownList ID="ddpAddEventCode" runat="server" /><asp:DropDownList ID="ddpEventAddActive" runat="server"><asp:ListItem Value="True" Text="<%$ Resources:SupplyTrack, Yes %>" /><asp:ListItem Value="False" Text="<%$ Resources:SupplyTrack, No %>" /></asp:DropDownList></FooterTemplate>
+                    </asp:TemplateField>
+                    <asp:TemplateField><ItemTemplate><%# Eval("Description") %></ItemTemplate></asp:TemplateField>
+                    <asp:TemplateField><ItemTemplate><%# Eval("EventClass") %></ItemTemplate></asp:TemplateField>
+                    <asp:TemplateField>
+                        <ItemTemplate><%# Eval("Active") %></ItemTemplate>
+                        <EditItemTemplate><asp:DropDownList ID="ddpEventActive" runat="server"><asp:ListItem Value="True" Text="<%$ Resources:SupplyTrack, Yes %>" /><asp:ListItem Value="False" Text="<%$ Resources:SupplyTrack, No %>" /></asp:DropDownList><asp:HiddenField ID="hdfEventActive" runat="server" Value='<%# Eval("Active") %>' /></EditItemTemplate>
+                    </asp:TemplateField>
+                    <asp:TemplateField>
+                        <ItemTemplate><asp:ImageButton ID="btnEventEdit" runat="server" CommandName="Edit" CausesValidation="false" /><asp:ImageButton ID="btnEventDelete" runat="server" CommandName="Delete" CommandArgument='<%# Eval("IdBusinessEvent") %>' CausesValidation="false" /></ItemTemplate>
+                        <EditItemTemplate><asp:Button ID="btnEventApplyItem" runat="server" CommandName="Update" CausesValidation="false" /><asp:ImageButton ID="btnEventCancel" runat="server" CommandName="Cancel" CausesValidation="false" /></EditItemTemplate>
+                        <FooterTemplate><asp:ImageButton ID="btnEventAdd" runat="server" CommandName="Select" CausesValidation="false" /></FooterTemplate>
+                    </asp:TemplateField>
+                </Columns>
+            </asp:GridView>
+        </Content></uc:SectionPanel>
         </asp:PlaceHolder>
     </ItemTemplate></asp:Repeater>
     </ContentTemplate></asp:UpdatePanel>
@@ -36,7 +148,7 @@
     <asp:RequiredFieldValidator ID="validatorCode" runat="server" ControlToValidate="txtInsertCode" />
     <asp:TextBox ID="txtInsertDisplayDescription" runat="server" />
     <asp:RequiredFieldValidator ID="validatorDescription" runat="server" ControlToValidate="txtInsertDisplayDescription" />
-    <asp:DropDownList ID="ddpInsertTradException" runat="server"><asp:ListItem Value="">---</asp:ListItem><asp:ListItem Value="False" /><asp:ListItem Value="True" /></asp:DropDownList>
+    <asp:DropDownList ID="ddpInsertTradException" runat="server"><asp:ListItem Value="">---</asp:ListItem><asp:ListItem Value="True" Text="<%$ Resources:SupplyTrack, Yes %>" /><asp:ListItem Value="False" Text="<%$ Resources:SupplyTrack, No %>" /></asp:DropDownList>
     <asp:DropDownList ID="ddpInsertStatus" runat="server" />
     <asp:DropDownList ID="ddpInsertDocumentType" runat="server" />
     <uc:SupplyTrackAutoCompleteUserName ID="txtInsertLoginResponsible" runat="server" />

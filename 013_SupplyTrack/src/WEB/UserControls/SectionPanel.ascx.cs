@@ -22,6 +22,7 @@ namespace SupplyTrack.WEB.UserControls
 
         protected override void OnInit( EventArgs e )
         {
+            this.CreateControlCollection(); // the templates are set after the control tree is built: instantiate them now
             this.ShowContent = false;
         }
 
