@@ -237,3 +237,15 @@ INSERT IGNORE INTO ST_NotificationRecipient (IdNotificationRecipient, IdNotifica
 INSERT IGNORE INTO ST_NotificationContent (IdNotificationContent, IdNotificationTemplate, Culture, Subject, Body, IsDefault, Active, ModifiedDate) VALUES
   (1801, 1801, 'es-MX', 'Arribo a puerto', 'La orden llegó a puerto', 1, 1, '2026-12-01 09:00:00'),
   (1802, 1801, 'en-US', 'Port arrival', 'The order arrived at the port', 0, 1, '2026-12-01 09:00:00');
+
+-- The cost of a quote line by period (Pop_VarianceInTime?IdQuoteDetail=N): quote line 1801 (the premium route above)
+-- costs 3500 in the first half of 2026 and 3800 in the second
+CREATE TABLE IF NOT EXISTS ST_ServiceQuoteDetailCostVariance (
+  IdServiceQuoteDetailCostVariance INT AUTO_INCREMENT PRIMARY KEY,
+  IdQuoteDetail INT NOT NULL,
+  DateStart DATETIME NOT NULL,
+  DateEnd DATETIME NOT NULL,
+  Cost DECIMAL(18,4) NOT NULL DEFAULT 0
+);
+INSERT IGNORE INTO ST_ServiceQuoteDetailCostVariance (IdServiceQuoteDetailCostVariance, IdQuoteDetail, DateStart, DateEnd, Cost) VALUES
+  (1801, 1801, '2026-01-01', '2026-06-30', 3500), (1802, 1801, '2026-07-01', '2026-12-31', 3800);

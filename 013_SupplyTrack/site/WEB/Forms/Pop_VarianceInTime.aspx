@@ -1,5 +1,6 @@
 <%@ Page Language="C#" AutoEventWireup="true" MasterPageFile="~/Masters/MasterDefault.master" Inherits="SupplyTrack.WEB.Forms.Pop_VarianceInTime" %>
-<%-- Pop_VarianceInTime (module 18) --%>
+<%-- Pop_VarianceInTime (module 18): the costs of a quote line by period (?IdQuoteDetail=N&History=Y from the quotes' logistic
+     routes; &Temp=1: those of a new line, kept in the session): listed, picked to change (Select), added and removed (cbDelete). --%>
 <%@ Register TagPrefix="dramcale" Namespace="DrameTec.Calendar2" Assembly="DrameTec" %>
 <%@ Register TagPrefix="ajax" Namespace="AjaxControlToolkit" Assembly="AjaxControlToolkit" %>
 <asp:Content ID="Content1" ContentPlaceHolderID="ContentPlaceHolder1" runat="server">
@@ -33,9 +34,9 @@
     <ajax:MaskedEditExtender ID="meeSearchEnd" runat="server" TargetControlID="txtSearchEnd" Mask="99/99/9999" MaskType="Date" />
     <ajax:MaskedEditValidator ID="mevSearchEnd" runat="server" ControlExtender="meeSearchEnd" ControlToValidate="txtSearchEnd" />
     <asp:Button ID="btnSearchHistory" runat="server" OnClick="btnSearchHistory_Click" />
-    <asp:GridView ID="grdCost" runat="server" AutoGenerateColumns="true" OnSelectedIndexChanged="grdCost_SelectedIndexChanged" />
+    <asp:GridView ID="grdCost" runat="server" AutoGenerateColumns="false" DataKeyNames="IdServiceQuoteDetailCostVariance" OnSelectedIndexChanged="grdCost_SelectedIndexChanged"><Columns><asp:BoundField DataField="DateStart" /><asp:BoundField DataField="DateEnd" /><asp:BoundField DataField="Cost" /><asp:TemplateField><ItemTemplate><asp:CheckBox ID="cbDelete" runat="server" /></ItemTemplate></asp:TemplateField><asp:CommandField ShowSelectButton="true" /></Columns></asp:GridView>
     <asp:Button ID="btnDelete" runat="server" OnClick="btnDelete_Click" />
     <table><tr id="trGridTemp" runat="server"><td></td></tr></table>
-    <asp:GridView ID="grdTemp" runat="server" AutoGenerateColumns="true" OnSelectedIndexChanged="grdTemp_SelectedIndexChanged" />
+    <asp:GridView ID="grdTemp" runat="server" AutoGenerateColumns="false" DataKeyNames="IdTemp" OnSelectedIndexChanged="grdTemp_SelectedIndexChanged"><Columns><asp:BoundField DataField="DateStart" /><asp:BoundField DataField="DateEnd" /><asp:BoundField DataField="Cost" /><asp:TemplateField><ItemTemplate><asp:CheckBox ID="cbDelete" runat="server" /></ItemTemplate></asp:TemplateField><asp:CommandField ShowSelectButton="true" /></Columns></asp:GridView>
     <asp:Button ID="btnDeleteTemp" runat="server" OnClick="btnDeleteTemp_Click" />
 </asp:Content>
