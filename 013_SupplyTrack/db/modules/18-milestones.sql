@@ -249,3 +249,9 @@ CREATE TABLE IF NOT EXISTS ST_ServiceQuoteDetailCostVariance (
 );
 INSERT IGNORE INTO ST_ServiceQuoteDetailCostVariance (IdServiceQuoteDetailCostVariance, IdQuoteDetail, DateStart, DateEnd, Cost) VALUES
   (1801, 1801, '2026-01-01', '2026-06-30', 3500), (1802, 1801, '2026-07-01', '2026-12-31', 3800);
+
+-- An exception's causative (Pop_ViewExceptions' row: the dynamic actor, user and entity it blames; ST_ExceptionTrack of
+-- schema.sql keeps the exception)
+ALTER TABLE ST_ExceptionTrack ADD COLUMN IF NOT EXISTS IdFactorActor INT NULL;
+ALTER TABLE ST_ExceptionTrack ADD COLUMN IF NOT EXISTS IdFactorUser VARCHAR(50) NULL;
+ALTER TABLE ST_ExceptionTrack ADD COLUMN IF NOT EXISTS IdFactorEntity INT NULL;
