@@ -2296,12 +2296,16 @@ CREATE TABLE IF NOT EXISTS ST_ExceptionTrack (
   Fecha DATETIME NULL,
   Observaciones VARCHAR(1000) NULL,
   Login VARCHAR(50) NULL,
-  CreatedBy VARCHAR(50) NULL
+  CreatedBy VARCHAR(50) NULL,
+  IdFactorActor INT NULL,
+  IdFactorUser VARCHAR(50) NULL,
+  IdFactorEntity INT NULL
 );
--- Working days of a location by year (WorkSchedule, WorkScheduleDAL) and its holidays (WorkScheduleHolidayDAL)
+-- Working days of a location (or of an entity: IdEntity) by year (WorkSchedule, WorkScheduleDAL) and its holidays (WorkScheduleHolidayDAL)
 CREATE TABLE IF NOT EXISTS ST_WorkSchedule (
   IdWorkSchedule INT NOT NULL AUTO_INCREMENT PRIMARY KEY,
   IdLocation INT NOT NULL,
+  IdEntity INT NULL,
   WorkScheduleYear INT NOT NULL,
   Sunday TINYINT(1) NOT NULL DEFAULT 0,
   Monday TINYINT(1) NOT NULL DEFAULT 1,

@@ -219,7 +219,6 @@ INSERT IGNORE INTO ST_BusinessEventXMilestoneConfig (IdBusinessEvent, IdMileston
 
 -- The work schedule of an entity (Pop_WorkSchedule?idEntity=N; ST_WorkSchedule of schema.sql keeps a location's): the
 -- entity whose year it is (NULL: a location's), and the schedule of supplier 9001 (Aceros del Norte) for 2026 with two holidays
-ALTER TABLE ST_WorkSchedule ADD COLUMN IF NOT EXISTS IdEntity INT NULL;
 INSERT IGNORE INTO ST_WorkSchedule (IdWorkSchedule, IdLocation, IdEntity, WorkScheduleYear, Sunday, Monday, Tuesday, Wednesday, Thursday, Friday, Saturday) VALUES
   (1801, -1, 9001, 2026, 0, 1, 1, 1, 1, 1, 1);
 INSERT IGNORE INTO ST_WorkScheduleHoliday (IdWorkSchedule, Date) VALUES (1801, '2026-09-16'), (1801, '2026-12-25');
@@ -252,6 +251,3 @@ INSERT IGNORE INTO ST_ServiceQuoteDetailCostVariance (IdServiceQuoteDetailCostVa
 
 -- An exception's causative (Pop_ViewExceptions' row: the dynamic actor, user and entity it blames; ST_ExceptionTrack of
 -- schema.sql keeps the exception)
-ALTER TABLE ST_ExceptionTrack ADD COLUMN IF NOT EXISTS IdFactorActor INT NULL;
-ALTER TABLE ST_ExceptionTrack ADD COLUMN IF NOT EXISTS IdFactorUser VARCHAR(50) NULL;
-ALTER TABLE ST_ExceptionTrack ADD COLUMN IF NOT EXISTS IdFactorEntity INT NULL;
