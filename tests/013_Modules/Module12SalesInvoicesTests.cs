@@ -1,7 +1,7 @@
 // Module 12 (sales invoices, CFDI and foreign trade complement) through the running site: a sale invoice typed into
 // Pag_AddSaleInvoice (its customer and destination validated by their location number) is stored and shown again by
-// its id; its foreign trade complement typed into Pop_CFDIComplementoComercioExterior is stored with its issuer and
-// receiver; a supplier's CFD folio range typed into Pag_AddFoliosCFD is stored and listed, and a range whose final
+// its id and applied again; its foreign trade complement typed into Pop_CFDIComplementoComercioExterior is stored with its issuer and
+// receiver; a supplier's CFD folio range typed into Pag_AddFoliosCFD is stored and listed with its approval, and a range whose final
 // folio is below its initial one gets the page's own message.
 using System.Collections.Generic;
 using System.Text.RegularExpressions;
@@ -56,6 +56,9 @@ namespace SupplyTrack.Tests.Modules
             c.Get("/WEB/Forms/Pag_AddSaleInvoice.aspx?IdInvoice=" + id);
             Assert.Contains("value=\"FV-TEST-1\"", c.Html);
             Assert.Contains("value=\"Prueba de modulo 12\"", c.Html);
+            // applied again with a new exchange rate: the open invoice is checked for a repeated number and recalculated
+            c.Post(new Dictionary<string, string> { { "txtCurrencyChange", "18.25" }, { "btnApply", "OK" } });
+            Assert.Equal(18.25m, System.Convert.ToDecimal(Scalar("SELECT TipoCambio FROM Factura WHERE IdFactura = " + id)));
 
             c.Get("/WEB/Forms/Pop_CFDIComplementoComercioExterior.aspx?IdInvoice=" + id + "&IdUbicacionCompania=1&IdUbicacionCliente=1201&IdUbicacion=1201");
             Assert.Equal("FV-TEST-1", Label(c, "lblInvoiceNumber"));
@@ -82,6 +85,7 @@ namespace SupplyTrack.Tests.Modules
             var c = ApplyFolios(site, "2001", "2500", "TST");
             Assert.Equal(1L, System.Convert.ToInt64(Scalar("SELECT COUNT(*) FROM ST_FoliosCFD WHERE Serie = 'TST' AND IdEntidad = 9301 AND InitialFolio = 2001 AND FinalFolio = 2500 AND ApprovalNumber = 77001")));
             Assert.Contains(">2001<", c.Html);
+            Assert.Contains(">77001<", c.Html);
         }
 
         [Fact]
