@@ -265,7 +265,8 @@ INSERT IGNORE INTO Factura (IdFactura, NumeroFactura, IdCompania, IdMoneda, Esta
 -- the purchase invoice (Invoicing 198) and the services invoice (InvoicingScm 199)
 INSERT IGNORE INTO ST_DocumentType (IdDocumentType, Code, Nombre, Name) VALUES
   (198, 'Invoicing', 'Factura', 'Invoice'), (199, 'InvoicingScm', 'Factura de servicios', 'Services invoice');
--- The CFDI load of Pag_LoadCfdi runs the PurchaseInvoice service inside the page: its web service log entry is the
--- page's path (LogWebService needs the ST_WebService row of the path it is called from)
+-- The CFDI load of Pag_LoadCfdi runs the PurchaseInvoice service inside the page: LogWebService needs the ST_WebService
+-- row of the path it is called from, which WebServiceClass.InserLogWebService writes as DirSitio up to its last '/'
+-- followed by the page's path (DirSitio http://127.0.0.1:PORT: 'http:/' + '/WEB/Forms/Pag_LoadCfdi.aspx')
 INSERT IGNORE INTO ST_WebService (IdWebService, WebServiceName, Name, Url, DisplayName, Active) VALUES
-  (1201, 'PurchaseInvoiceWS', 'PurchaseInvoice', '/WEB/Forms/Pag_LoadCfdi.aspx', 'Facturas de compra CFDI', 1);
+  (1201, 'PurchaseInvoiceWS', 'PurchaseInvoice', 'http://WEB/Forms/Pag_LoadCfdi.aspx', 'Facturas de compra CFDI', 1);
