@@ -1,7 +1,8 @@
 // Module 25 (administration and settings) through the running site: a custom query typed into Pag_CustomQueryEdit is
 // saved over the data dictionary's public names and run by Pag_CustomQueryResults, and found again by
 // Pag_CustomQuery; a query with an asterisk gets the page's own message and is not saved; a database setting changed in
-// Pag_AppSettings is read back by the sign-in (DEV_IP_LIST: an address list without 127.0.0.1 refuses it).
+// Pag_AppSettings is read back by the sign-in (DEV_IP_LIST: an address list without 127.0.0.1 refuses it); a price
+// tolerance typed into Pag_CompanySettings is kept by currency and listed, and its quantity tolerance read back.
 using System.Collections.Generic;
 using MySqlConnector;
 using SupplyTrack.Tests.Start;
@@ -81,6 +82,21 @@ namespace SupplyTrack.Tests.Modules
                 Scalar("UPDATE AppSettings SET Value = '127.0.0.1', Active = 1 WHERE [Key] = 'DEV_IP_LIST'");
             }
             Assert.Contains("Bienvenida.aspx", new SiteClient(site).Url);
+        }
+
+        [Fact]
+        public void ACompanyToleranceIsKeptAndReadBack()
+        {
+            Scalar("DELETE FROM ST_TolerancePrice WHERE IdCompany = 1");
+            var c = new SiteClient(site);
+            c.Get("/WEB/Forms/Pag_CompanySettings.aspx");
+            c.Post(new Dictionary<string, string> { { "ddlCurrency", "2" }, { "txtPriceTolerance", "7.25" }, { "btnApplyTolerances", "" } });
+            Assert.Equal(7.25m, System.Convert.ToDecimal(Scalar("SELECT TolerancePriceValue FROM ST_TolerancePrice WHERE IdCompany = 1 AND IdCurrency = 2")));
+            Assert.Matches(">7\\.2500</td><td>USD<", c.Html);
+
+            c.Post(new Dictionary<string, string> { { "txtQtyTolerance", "4" }, { "btnApplyQuantity", "" } });
+            c.Get("/WEB/Forms/Pag_CompanySettings.aspx");
+            Assert.Matches("<input[^>]*value=\"4\\.0000\"[^>]*txtQtyTolerance|<input[^>]*txtQtyTolerance[^>]*value=\"4\\.0000\"", c.Html);
         }
     }
 }

@@ -1,5 +1,5 @@
 <%@ Page Language="C#" AutoEventWireup="true" MasterPageFile="~/Masters/MasterDefault.master" Inherits="SupplyTrack.Formas.ConfigurarServicioWeb" %>
-<%-- ConfigurarServicioWeb (module 25): TODO --%>
+<%-- ConfigurarServicioWeb (module 25): the web service's settings of the company (whether it hands over only the paid pedimentos). --%>
 <asp:Content ID="Content1" ContentPlaceHolderID="ContentPlaceHolder1" runat="server">
     <table><tr><td id="tdCeldaIzq" runat="server"></td></tr></table>
     <asp:DropDownList ID="cmbUbicacionesCompania" runat="server" />
