@@ -602,3 +602,39 @@ BEGIN
   ORDER BY m.IdNManifestacionValor DESC;
 END //
 DELIMITER ;
+-- The SAAI M3 attachment types (TransferenciaSAAIM3's list, AttachmentTypeBLL.SelectSAAIM3Attachments: IsSAAIM3; the page
+-- reads 73 a desist file, 74 a delete file, 75 the validator's answer .err/.cla; PedimentoBLL attaches a generated
+-- validation file under the key SAAIM3)
+ALTER TABLE ST_AttachmentType ADD COLUMN IF NOT EXISTS IsSAAIM3 TINYINT(1) NOT NULL DEFAULT 0;
+INSERT IGNORE INTO ST_AttachmentType (IdAttachmentType, TypeKey, DisplayName, DisplayNameEn, MaximumCount, IsSAAIM3) VALUES
+  (72, 'SAAIM3', 'Archivo SAAI M3', 'SAAI M3 file', 0, 1),
+  (73, 'SAAIM3Desist', 'Archivo de desistimiento SAAI M3', 'SAAI M3 desist file', 0, 1),
+  (74, 'SAAIM3Delete', 'Archivo de eliminación SAAI M3', 'SAAI M3 delete file', 0, 1),
+  (75, 'SAAIM3Response', 'Respuesta del validador (ERR/CLA)', 'Validator answer (ERR/CLA)', 0, 1);
+-- The printed DODA (formas/Impresiondocumentos.aspx?Tipo=RD&Id=, ReportDODA): its header, pedimentos, containers, carta
+-- porte folios and the text of its two-dimensional code (the QR: the report fills its image URL, certificate and seal)
+DELIMITER //
+CREATE OR REPLACE PROCEDURE ST_DODAReport(IN culture VARCHAR(10), IN IdDoda INT)
+BEGIN
+  SELECT d.IdDoda, d.IntegrationNumber, d.TransactionNumber, d.FastID, d.CAAT, d.TransporteID, d.NumeroGafeteUnico,
+         COALESCE(d.FechaEmision, d.CreatedDateML) AS FechaEmision, COALESCE(t.Numero, '') AS Patente,
+         COALESCE(a.StringVar1, a.Codigo, '') AS Section,
+         (SELECT COUNT(DISTINCT x.IdPrepedimento) FROM dodadetail x WHERE x.IdDODA = d.IdDoda AND x.Active = 1) AS NoTotalPedimentos,
+         (SELECT GROUP_CONCAT(DISTINCT x.PedimentNumber ORDER BY x.PedimentNumber SEPARATOR ', ') FROM dodadetail x
+           WHERE x.IdDODA = d.IdDoda AND x.Active = 1) AS Pedimentos,
+         (SELECT GROUP_CONCAT(DISTINCT k.Container SEPARATOR ', ') FROM ST_Container k WHERE k.IdDODA = d.IdDoda AND k.Active = 1) AS Container,
+         '' AS Seals,
+         (SELECT GROUP_CONCAT(f.Folio SEPARATOR ', ') FROM CartaPorteByDODA f WHERE f.IdDoda = d.IdDoda AND f.Active = 1) AS CodigoFiscal,
+         CONCAT('M|', COALESCE(d.IntegrationNumber, d.TransactionNumber, CAST(d.IdDoda AS CHAR)), '|', COALESCE(t.Numero, ''), '|',
+                COALESCE(a.StringVar1, a.Codigo, ''), '|', COALESCE(d.FastID, ''), '|', DATE_FORMAT(COALESCE(d.FechaEmision, d.CreatedDateML), '%d/%m/%Y')) AS CodigoBarras,
+         CAST('' AS CHAR(2000)) AS CodigoBarrasURL,
+         CONCAT('||', COALESCE(a.StringVar1, a.Codigo, ''), '|', COALESCE(t.Numero, ''), '|',
+                (SELECT COUNT(DISTINCT x.IdPrepedimento) FROM dodadetail x WHERE x.IdDODA = d.IdDoda AND x.Active = 1), '|',
+                COALESCE(d.FastID, ''), '||') AS CadenaOriginal,
+         CAST('' AS CHAR(100)) AS CertificadoRepresentante, CAST('' AS CHAR(2000)) AS SelloRepresentante, '' AS SelloSat
+  FROM ST_DODA d
+  LEFT JOIN GT_PATENTES t ON t.IdPatente = d.IdPatent
+  LEFT JOIN GT_CATALOGOS a ON a.IdCatalogo = d.IdCustoms
+  WHERE d.IdDoda = IdDoda;
+END //
+DELIMITER ;

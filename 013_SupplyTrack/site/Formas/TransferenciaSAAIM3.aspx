@@ -13,7 +13,7 @@
     <div id="lblDatosEntidadDespacho" runat="server"></div>
     <asp:UpdatePanel ID="udpPatenteAduana" runat="server" UpdateMode="Conditional"><ContentTemplate></ContentTemplate></asp:UpdatePanel>
     <asp:Label ID="lblPatente" runat="server" />
-    <asp:DropDownList ID="ddlPatente" runat="server" OnSelectedIndexChanged="ddlPatente_OnSelectedIndexChanged" />
+    <asp:DropDownList ID="ddlPatente" runat="server" AutoPostBack="true" OnSelectedIndexChanged="ddlPatente_OnSelectedIndexChanged" />
     <asp:CompareValidator ID="cmpDdlPatente" runat="server" ControlToValidate="ddlPatente" Operator="DataTypeCheck" Type="String" />
     <asp:RequiredFieldValidator ID="reqDdlPatente" runat="server" ControlToValidate="ddlPatente" />
     <asp:Label ID="lblAduana" runat="server" />
@@ -23,7 +23,7 @@
     <asp:FileUpload ID="txtUploadFile" runat="server" />
     <asp:RequiredFieldValidator ID="RequiredFieldValidatorUpload" runat="server" ControlToValidate="txtUploadFile" />
     <asp:Label ID="lblAttachmentType" runat="server" />
-    <asp:DropDownList ID="ddlAttachmentType" runat="server" OnSelectedIndexChanged="ddlAttachmentType_OnSelectedIndexChanged" />
+    <asp:DropDownList ID="ddlAttachmentType" runat="server" AutoPostBack="true" OnSelectedIndexChanged="ddlAttachmentType_OnSelectedIndexChanged" />
     <asp:CompareValidator ID="cvAttachmentType" runat="server" ControlToValidate="ddlAttachmentType" Operator="DataTypeCheck" Type="String" />
     <asp:Button ID="btnSubirArchivo" runat="server" OnClick="btnSubirArchivo_Click" />
     <asp:Button ID="btnClearList" runat="server" OnClick="btnClearList_Click" />

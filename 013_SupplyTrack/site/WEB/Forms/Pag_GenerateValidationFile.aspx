@@ -4,6 +4,8 @@
      SAAI M3 validation file (ValidationType=1) or opening file (2) is generated with the prevalidator's code. --%>
 <asp:Content ID="Content1" ContentPlaceHolderID="ContentPlaceHolder1" runat="server">
     <asp:ScriptManager ID="scm1" runat="server" />
+    <%-- the file generated (RegisterStartupScript "DownLoadFile"), downloaded as the document manager does --%>
+    <script type="text/javascript">function DownLoadFile(guid) { window.open('Pag_DownloadFile.aspx?GUID=' + guid, 'DownloadFile', 'width=800,height=600,location=no,menubar=no,status=no,toolbar=no,scrollbars=yes,resizable=yes'); }</script>
     <asp:Label ID="lblTitle" runat="server" />
     <asp:Button ID="btnClear" runat="server" Text="X" OnClick="btnClear_Click" CausesValidation="false" />
     <asp:Label ID="lblBrokerNumber" runat="server" />
