@@ -449,8 +449,11 @@ FROM ST_FIEL f WHERE f.IdFIEL = 403;
 INSERT IGNORE INTO ST_NManifestacionValor (IdNManifestacionValor, IdImportadorExportador, OperationType, IdFIELXUser, IdPedimento,
   NumeroPedimento, Patente, Aduana, FechaPagoP, TipoCambioP, ValorAduanaP, OperationNumber, eDocument, Estatus, CreatedBy) VALUES
   (401, 1, 1, 10401, 901, '6000901', '3901', '240', '2026-01-12', 17.5, 0, '90401', 'MNVA0400000401', 'Aceptado', 'P'),
-  (402, 1, 1, 10401, 902, '6000902', '3901', '240', '2026-02-10', 17.2, 0, NULL, NULL, NULL, 'P');
-INSERT IGNORE INTO ST_MVValorAduana (IdMVValorAduana, IdNManifestacionValor) VALUES (401, 401), (402, 402);
+  (402, 1, 1, 10401, 902, '6000902', '3901', '240', '2026-02-10', 17.2, 0, NULL, NULL, NULL, 'P'),
+  -- two made as value manifests of their own (CreatedBy V: Pag_SearchValueManifest lists these)
+  (10411, 1, 1, 10401, 901, '6000901', '3901', '240', '2026-01-12', 17.5, 0, '90411', 'MNVA0400010411', 'Aceptado', 'V'),
+  (10412, 1, 1, 10401, 902, '6000902', '3901', '240', '2026-02-10', 17.2, 0, NULL, NULL, NULL, 'V');
+INSERT IGNORE INTO ST_MVValorAduana (IdMVValorAduana, IdNManifestacionValor) VALUES (401, 401), (402, 402), (10411, 10411), (10412, 10412);
 INSERT IGNORE INTO ST_FIELXUserRFCConsult (IdFIELXUserRFCConsult, IdFIELXUser, RFC, Nombre, IdMVTipoFigura) VALUES
   (10401, 10401, 'SDE010101AB1', 'SupplyTrack Demo, S.A. de C.V.', 2);
 -- Value manifests are sent to VUCEM (NManifestacionValorBLL.RegistroManifestacionSAT asks AutomateRequestMVStatus); the
@@ -636,5 +639,27 @@ BEGIN
   LEFT JOIN GT_PATENTES t ON t.IdPatente = d.IdPatent
   LEFT JOIN GT_CATALOGOS a ON a.IdCatalogo = d.IdCustoms
   WHERE d.IdDoda = IdDoda;
+END //
+DELIMITER ;
+-- Pag_ManifestacionValorXPeriodo (Modo getProveedoresPatentes): the suppliers of the company's invoices on its pedimentos
+-- paid in the period under the regime, and those pedimentos' patents
+DELIMITER //
+CREATE OR REPLACE PROCEDURE ST_ManifestacionValorXPeriodoPedimento(IN Modo VARCHAR(50), IN IdCompany INT, IN FechaInicial DATETIME,
+  IN FechaFinal DATETIME, IN IdRegimen INT)
+BEGIN
+  SELECT DISTINCT f.IdProveedor, e.RazonSocial
+  FROM GT_Prepedimento p
+  JOIN FacturaXPedimento x ON x.IdPrepedimento = p.IdPrepedimento
+  JOIN Factura f ON f.IdFactura = x.IdFactura
+  JOIN GT_ENTIDADES e ON e.IdEntidad = f.IdProveedor
+  WHERE p.IdCompany = IdCompany AND COALESCE(p.FechaPago, p.FechaEntrada) BETWEEN FechaInicial AND FechaFinal
+    AND (IdRegimen IS NULL OR IdRegimen <= 0 OR p.IdRegimen = IdRegimen)
+  ORDER BY e.RazonSocial;
+  SELECT DISTINCT t.IdPatente, t.Numero AS Patente
+  FROM GT_Prepedimento p
+  JOIN GT_PATENTES t ON t.IdPatente = p.IdPatente
+  WHERE p.IdCompany = IdCompany AND COALESCE(p.FechaPago, p.FechaEntrada) BETWEEN FechaInicial AND FechaFinal
+    AND (IdRegimen IS NULL OR IdRegimen <= 0 OR p.IdRegimen = IdRegimen)
+  ORDER BY t.Numero;
 END //
 DELIMITER ;

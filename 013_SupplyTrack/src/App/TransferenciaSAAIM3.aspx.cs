@@ -668,7 +668,7 @@ namespace SupplyTrack.Formas
             {
                 string fileName = Server.MapPath("../SAAIM3/" + Path.GetFileName(hpf.FileName));
 
-                string fileType = fileName.Substring(fileName.LastIndexOf("\\"));
+                string fileType = fileName.Substring(fileName.LastIndexOf(Path.DirectorySeparatorChar));
                 string[] fileTypes = fileType.Split(new char[] { '.' });
                 string type = fileTypes[fileTypes.Length - 1].ToLower();
 
