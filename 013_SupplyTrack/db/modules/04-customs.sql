@@ -614,6 +614,12 @@ INSERT IGNORE INTO ST_AttachmentType (IdAttachmentType, TypeKey, DisplayName, Di
   (73, 'SAAIM3Desist', 'Archivo de desistimiento SAAI M3', 'SAAI M3 desist file', 0, 1),
   (74, 'SAAIM3Delete', 'Archivo de eliminación SAAI M3', 'SAAI M3 delete file', 0, 1),
   (75, 'SAAIM3Response', 'Respuesta del validador (ERR/CLA)', 'Validator answer (ERR/CLA)', 0, 1);
+-- and the payment files (TransferenciaPagos, AttachmentTypeBLL.SelectPaymentFileAttachments: IsPaymentFile; the page checks
+-- a requisition E-file against PaymentRequisition and a bank's answer A-file against PaymentConfirmation)
+ALTER TABLE ST_AttachmentType ADD COLUMN IF NOT EXISTS IsPaymentFile TINYINT(1) NOT NULL DEFAULT 0;
+INSERT IGNORE INTO ST_AttachmentType (IdAttachmentType, TypeKey, DisplayName, DisplayNameEn, MaximumCount, IsPaymentFile) VALUES
+  (76, 'PaymentRequisition', 'Archivo de solicitud de pago', 'Payment requisition file', 0, 1),
+  (77, 'PaymentConfirmation', 'Archivo de respuesta de pago', 'Payment confirmation file', 0, 1);
 -- The printed DODA (formas/Impresiondocumentos.aspx?Tipo=RD&Id=, ReportDODA): its header, pedimentos, containers, carta
 -- porte folios and the text of its two-dimensional code (the QR: the report fills its image URL, certificate and seal)
 DELIMITER //
