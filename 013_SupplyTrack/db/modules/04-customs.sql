@@ -162,20 +162,79 @@ INSERT IGNORE INTO ST_MVINCOTERM (IdMVINCOTERM, Clave, Descripcion, Description)
   (1, 'EXW', 'En fábrica', 'Ex works'), (2, 'FCA', 'Franco transportista', 'Free carrier'),
   (3, 'DAP', 'Entregada en lugar', 'Delivered at place'), (4, 'DDP', 'Entregada derechos pagados', 'Delivered duty paid');
 
+-- The value manifests by period (Pag_ManifestacionValorXPeriodo: dates, regime, supplier and patent) and two of them
+CREATE TABLE IF NOT EXISTS ST_ManifestacionValorXPeriodo (
+  IdManifestacionValorXPeriodo INT AUTO_INCREMENT PRIMARY KEY,
+  FechaInicial DATETIME NOT NULL,
+  FechaFinal DATETIME NOT NULL,
+  IdRegimenXPeriodo INT NOT NULL,
+  IdProveedorXPeriodo INT NOT NULL,
+  IdCompany INT NOT NULL,
+  IdPatente INT NULL,
+  CreatedDate DATETIME NOT NULL DEFAULT CURRENT_TIMESTAMP
+);
+INSERT IGNORE INTO ST_ManifestacionValorXPeriodo (IdManifestacionValorXPeriodo, FechaInicial, FechaFinal, IdRegimenXPeriodo,
+  IdProveedorXPeriodo, IdCompany, IdPatente) VALUES
+  (401, '2026-01-01', '2026-01-31', 7, 9001, 1, 3901), (402, '2026-02-01', '2026-02-28', 7, 9001, 1, 3901);
 -- The invoices a value manifest by period covers (Pop_FacturasManifestacionValor, clsPrepedimento
--- .ConsultarManifestacionValorXPeriodo): the company's purchase invoices of the period (or of a saved manifest) with
--- their currency
+-- .ConsultarManifestacionValorXPeriodo): with PopUp or a saved manifest, the company's purchase invoices of the period
+-- with their currency; for the page (Pag_ManifestacionValorXPeriodo's information step) five tables: the pedimentos of
+-- the period, regime, patent and supplier, the supplier's data, the importer's (the company's), the invoices of those
+-- pedimentos and each pedimento's total
 DELIMITER //
 CREATE OR REPLACE PROCEDURE GT_ManifestacionValorXPeriodo(IN IdCompany INT, IN IdManifestacionValorXPeriodo INT,
   IN FechaInicial DATETIME, IN FechaFinal DATETIME, IN IdRegimen INT, IN IdProveedor INT, IN PopUp TINYINT, IN IdPatente INT)
 BEGIN
-  SELECT f.IdFactura, f.NumeroFactura, f.FechaFactura, COALESCE(m.Codigo, 'USD') AS Moneda
-  FROM Factura f
-  LEFT JOIN GT_CATALOGOS m ON m.IdCatalogo = f.IdMoneda AND m.IdDominio = 2
-  WHERE f.IdCompania = IdCompany
-    AND (FechaInicial IS NULL OR FechaInicial = '0001-01-01' OR f.FechaFactura >= FechaInicial)
-    AND (FechaFinal IS NULL OR FechaFinal = '0001-01-01' OR f.FechaFactura <= FechaFinal)
-  ORDER BY f.FechaFactura, f.NumeroFactura;
+  IF COALESCE(PopUp, 0) = 1 OR COALESCE(IdManifestacionValorXPeriodo, 0) > 0 THEN
+    SELECT f.IdFactura, f.NumeroFactura, f.FechaFactura, COALESCE(m.Codigo, 'USD') AS Moneda,
+           COALESCE((SELECT SUM(d.Importe) FROM FacturaDetalle d WHERE d.IdFactura = f.IdFactura), 0) AS Total, '' AS TotalLetra
+    FROM Factura f
+    LEFT JOIN GT_CATALOGOS m ON m.IdCatalogo = f.IdMoneda AND m.IdDominio = 2
+    WHERE f.IdCompania = IdCompany
+      AND (FechaInicial IS NULL OR FechaInicial = '0001-01-01' OR f.FechaFactura >= FechaInicial)
+      AND (FechaFinal IS NULL OR FechaFinal = '0001-01-01' OR f.FechaFactura <= FechaFinal)
+      AND (IdProveedor IS NULL OR IdProveedor <= 0 OR f.IdProveedor = IdProveedor)
+    ORDER BY f.FechaFactura, f.NumeroFactura;
+  ELSE
+    SELECT DISTINCT p.IdPrepedimento, f.IdProveedor, p.NumeroPedimento
+    FROM GT_Prepedimento p
+    JOIN FacturaXPedimento x ON x.IdPrepedimento = p.IdPrepedimento
+    JOIN Factura f ON f.IdFactura = x.IdFactura
+    WHERE p.IdCompany = IdCompany AND COALESCE(p.FechaPago, p.FechaEntrada) BETWEEN FechaInicial AND FechaFinal
+      AND (IdRegimen IS NULL OR IdRegimen <= 0 OR p.IdRegimen = IdRegimen)
+      AND (IdPatente IS NULL OR IdPatente <= 0 OR p.IdPatente = IdPatente)
+      AND (IdProveedor IS NULL OR IdProveedor <= 0 OR f.IdProveedor = IdProveedor)
+    ORDER BY p.IdPrepedimento;
+    SELECT 0 AS IdManifestacionValor, e.IdEntidad AS IdProveedor, e.RazonSocial AS ProveedorRazonSocial, COALESCE(e.Dir1, '') AS ProveedorCalle,
+           '' AS ProveedorNumExt, '' AS ProveedorNumInt, COALESCE(e.CP, '') AS ProveedorCP, COALESCE(e.IdPais, -1) AS ProveedorIdPais,
+           COALESCE(e.IdEstado, -1) AS ProveedorIdEstado, COALESCE(e.IdCiudad, -1) AS ProveedorIdCiudad,
+           COALESCE(e.Telefono1, '') AS ProveedorTelefono, COALESCE(e.Email, '') AS ProveedorEmail
+    FROM GT_ENTIDADES e WHERE e.IdEntidad = IdProveedor;
+    SELECT e.RazonSocial AS Importador_RazonSocial, e.RFC AS Importador_RFC, COALESCE(e.Dir1, '') AS ImportadorCalle, '' AS ImportadorNumExt,
+           '' AS ImportadorNumInt, '' AS ImportadorColonia, COALESCE(e.CP, '') AS Importador_CodigoPostal, COALESCE(e.IdPais, -1) AS ImportadorIdPais,
+           COALESCE(e.IdEstado, -1) AS Importador_IdEstado, COALESCE(e.IdCiudad, -1) AS Importador_IdCiudad,
+           COALESCE(e.Telefono1, '') AS Importador_Telefono, COALESCE(e.Email, '') AS Importador_Email
+    FROM GT_ENTIDADES e WHERE e.IdEntidad = IdCompany;
+    SELECT x.IdPrepedimento, f.IdFactura, f.NumeroFactura, f.FechaFactura, f.IdMoneda
+    FROM GT_Prepedimento p
+    JOIN FacturaXPedimento x ON x.IdPrepedimento = p.IdPrepedimento
+    JOIN Factura f ON f.IdFactura = x.IdFactura
+    WHERE p.IdCompany = IdCompany AND COALESCE(p.FechaPago, p.FechaEntrada) BETWEEN FechaInicial AND FechaFinal
+      AND (IdRegimen IS NULL OR IdRegimen <= 0 OR p.IdRegimen = IdRegimen)
+      AND (IdPatente IS NULL OR IdPatente <= 0 OR p.IdPatente = IdPatente)
+      AND (IdProveedor IS NULL OR IdProveedor <= 0 OR f.IdProveedor = IdProveedor)
+    ORDER BY x.IdPrepedimento, f.FechaFactura;
+    SELECT x.IdPrepedimento, 0 AS Id, COALESCE(SUM(d.Importe), 0) AS Total, '' AS TotalLetra
+    FROM GT_Prepedimento p
+    JOIN FacturaXPedimento x ON x.IdPrepedimento = p.IdPrepedimento
+    JOIN Factura f ON f.IdFactura = x.IdFactura
+    LEFT JOIN FacturaDetalle d ON d.IdFactura = f.IdFactura
+    WHERE p.IdCompany = IdCompany AND COALESCE(p.FechaPago, p.FechaEntrada) BETWEEN FechaInicial AND FechaFinal
+      AND (IdRegimen IS NULL OR IdRegimen <= 0 OR p.IdRegimen = IdRegimen)
+      AND (IdPatente IS NULL OR IdPatente <= 0 OR p.IdPatente = IdPatente)
+      AND (IdProveedor IS NULL OR IdProveedor <= 0 OR f.IdProveedor = IdProveedor)
+    GROUP BY x.IdPrepedimento;
+  END IF;
 END //
 DELIMITER ;
 

@@ -81,9 +81,9 @@
     </obougrid:Grid>
     <asp:Label ID="lblVinculacion" runat="server" />
     <asp:Label ID="lblExisteVinculacionImportadorVendedor" runat="server" />
-    <asp:CheckBoxList ID="rblSiNo1" runat="server" />
+    <asp:CheckBoxList ID="rblSiNo1" runat="server"><asp:ListItem Value="1" /><asp:ListItem Value="0" /></asp:CheckBoxList>
     <asp:Label ID="lblInfluyoValorTransaccion" runat="server" />
-    <asp:CheckBoxList ID="rblSiNo2" runat="server" />
+    <asp:CheckBoxList ID="rblSiNo2" runat="server"><asp:ListItem Value="1" /><asp:ListItem Value="0" /></asp:CheckBoxList>
     <table><tr id="c1" runat="server"><td></td></tr></table>
     <asp:Label ID="lblC" runat="server" />
     <asp:Label ID="lblDatosImportador" runat="server" />
@@ -143,7 +143,7 @@
     <table><tr id="e2" runat="server"><td></td></tr></table>
     <asp:Button ID="btnVerFactura" runat="server" />
     <asp:Label ID="lblMetodoValoracion" runat="server" />
-    <asp:CheckBoxList ID="rblMetodoValoracion" runat="server" />
+    <asp:CheckBoxList ID="rblMetodoValoracion" runat="server"><asp:ListItem Value="1" /><asp:ListItem Value="0" /></asp:CheckBoxList>
     <asp:CheckBox ID="cblMetodoValoracionAplicado1" runat="server" />
     <asp:TextBox ID="txtMetodoValoracionAplicado1" runat="server" />
     <asp:CheckBox ID="cblMetodoValoracionAplicado2" runat="server" />
@@ -169,7 +169,7 @@
     <table><tr id="ValorTransaccionMercancias2" runat="server"><td></td></tr></table>
     <asp:Button ID="btnVerTotales" runat="server" />
     <asp:Label ID="lblInformacionArt66" runat="server" />
-    <asp:CheckBoxList ID="cblInformacionArt66" runat="server" />
+    <asp:CheckBoxList ID="cblInformacionArt66" runat="server"><asp:ListItem Value="1" /><asp:ListItem Value="2" /><asp:ListItem Value="3" /><asp:ListItem Value="4" /></asp:CheckBoxList>
     <asp:Label ID="lblAnexarDocManifestacionValor" runat="server" />
     <asp:Label ID="lblNumerarAnexos" runat="server" />
     <asp:Label ID="lblConceptosPrevistosArt66" runat="server" />
@@ -202,9 +202,9 @@
     <asp:TextBox ID="txtNoAnexarDocumentacionArt66ConceptoCargo3" runat="server" />
     <asp:Label ID="lblInformacionArt65" runat="server" />
     <asp:Label ID="lblPrecioPagadoComprendeImporteConceptosArt65" runat="server" />
-    <asp:CheckBoxList ID="rblPrecioPagadoComprendeImporteConceptosArt65" runat="server" />
+    <asp:CheckBoxList ID="rblPrecioPagadoComprendeImporteConceptosArt65" runat="server"><asp:ListItem Value="1" /><asp:ListItem Value="0" /></asp:CheckBoxList>
     <asp:Label ID="lblAcompanarFacturasOtrosDocumentosManifestacionValor" runat="server" />
-    <asp:CheckBoxList ID="rblAcompanarFacturasOtrosDocumentosManifestacionValor" runat="server" />
+    <asp:CheckBoxList ID="rblAcompanarFacturasOtrosDocumentosManifestacionValor" runat="server"><asp:ListItem Value="1" /><asp:ListItem Value="0" /></asp:CheckBoxList>
     <asp:CheckBox ID="chkSiAnexaDocumentacionArt65" runat="server" OnCheckedChanged="chkSiAnexaDocumentacionArt65_OnCheckedChanged" />
     <asp:Label ID="lblSiAnexaDocumentacionArt65NumerarAnexosYRelacionarlos" runat="server" />
     <asp:Label ID="lblSiAnexaDocumentacionArt65ConceptosPrevistosArt65" runat="server" />
@@ -239,7 +239,7 @@
     <asp:Label ID="lblOtrosMetodos" runat="server" />
     <div id="divOtrosMetodos" runat="server"></div>
     <asp:Label ID="lblBaseGravableCompraventaExportacionTerritorioNacional" runat="server" />
-    <asp:CheckBoxList ID="rblBaseGravableCompraventaExportacionTerritorioNacional" runat="server" />
+    <asp:CheckBoxList ID="rblBaseGravableCompraventaExportacionTerritorioNacional" runat="server"><asp:ListItem Value="1" /><asp:ListItem Value="0" /></asp:CheckBoxList>
     <asp:Label ID="lblArt67y71" runat="server" />
     <asp:Label ID="lblNumerarAnexosYRelacionarlosArt67y71" runat="server" />
     <asp:Label ID="lblMercanciasArt67y71" runat="server" />
@@ -252,7 +252,7 @@
     <asp:TextBox ID="txtMetodoValorArt67y71" runat="server" />
     <asp:TextBox ID="txtMotivoArt67y71" runat="server" />
     <asp:Label ID="lblDocumentosValorAduana" runat="server" />
-    <asp:CheckBoxList ID="rblDocumentosValorAduana" runat="server" />
+    <asp:CheckBoxList ID="rblDocumentosValorAduana" runat="server"><asp:ListItem Value="1" /><asp:ListItem Value="0" /></asp:CheckBoxList>
     <asp:Label ID="lblNoDesignadoDocumentoAnexado" runat="server" />
     <asp:Label ID="lblMercanciaRelaciona" runat="server" />
     <asp:TextBox ID="txtNoDesignadoDocumentoAnexado" runat="server" />
@@ -261,9 +261,9 @@
     <asp:Label ID="lblImportacionTemporal" runat="server" />
     <div id="divImportacionTemporal" runat="server"></div>
     <asp:Label ID="lblValorDeterminadoProvisional" runat="server" />
-    <asp:CheckBoxList ID="rblValorDeterminadoProvisional" runat="server" />
+    <asp:CheckBoxList ID="rblValorDeterminadoProvisional" runat="server"><asp:ListItem Value="1" /><asp:ListItem Value="0" /></asp:CheckBoxList>
     <asp:Label ID="lblAnexaDocumentacionConstaValorMercancia" runat="server" />
-    <asp:CheckBoxList ID="rblAnexaDocumentacionConstaValorMercancia" runat="server" />
+    <asp:CheckBoxList ID="rblAnexaDocumentacionConstaValorMercancia" runat="server"><asp:ListItem Value="1" /><asp:ListItem Value="0" /></asp:CheckBoxList>
     <asp:Label ID="lblTipoMercancia" runat="server" />
     <asp:Label ID="lblValorProvisional" runat="server" />
     <asp:TextBox ID="txtTipoMercancia1" runat="server" />
@@ -276,7 +276,7 @@
     <asp:Label ID="lblPeriocidadManifestacion" runat="server" />
     <div id="divPeriocidadManifestacion" runat="server"></div>
     <asp:Label ID="lblPorOperacionPeriodo" runat="server" />
-    <asp:CheckBoxList ID="rblPorOperacionPeriodo" runat="server" />
+    <asp:CheckBoxList ID="rblPorOperacionPeriodo" runat="server"><asp:ListItem Value="1" /><asp:ListItem Value="0" /></asp:CheckBoxList>
     <asp:Label ID="lblRepresentanteLegalRFC" runat="server" />
     <asp:TextBox ID="txtRepresentanteLegalRFC" runat="server" />
     <asp:Label ID="lblRepresentanteLegalFecha" runat="server" />
@@ -291,6 +291,11 @@
     <div id="divManifestaciones" runat="server"></div>
     <obougrid:Grid ID="GrdManifestaciones" runat="server" AutoGenerateColumns="false">
       <Columns>
+        <obougrid:Column DataField="IdManifestacionValorXPeriodo" />
+        <obougrid:Column DataField="FechaInicial" />
+        <obougrid:Column DataField="FechaFinal" />
+        <obougrid:Column DataField="Regimen" />
+        <obougrid:Column DataField="ProveedorRazonSocial" />
       </Columns>
     </obougrid:Grid>
     <dramwind:Dialog ID="dlgConfirmChanges" runat="server" />

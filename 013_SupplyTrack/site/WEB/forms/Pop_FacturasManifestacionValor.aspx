@@ -5,10 +5,17 @@
     <asp:Label ID="lblTitle" runat="server" />
     <obougrid:Grid ID="grdDatosFacturas" runat="server" AutoGenerateColumns="false">
       <Columns>
+        <obougrid:Column DataField="NumeroFactura" />
+        <obougrid:Column DataField="FechaFactura" />
+        <obougrid:Column DataField="Moneda" />
       </Columns>
     </obougrid:Grid>
     <obougrid:Grid ID="grdTotales" runat="server" AutoGenerateColumns="false">
       <Columns>
+        <obougrid:Column DataField="NumeroFactura" />
+        <obougrid:Column DataField="Moneda" />
+        <obougrid:Column DataField="Total" />
+        <obougrid:Column DataField="TotalLetra" />
       </Columns>
     </obougrid:Grid>
 </asp:Content>
