@@ -224,7 +224,7 @@ BEGIN
       AND (IdPatente IS NULL OR IdPatente <= 0 OR p.IdPatente = IdPatente)
       AND (IdProveedor IS NULL OR IdProveedor <= 0 OR f.IdProveedor = IdProveedor)
     ORDER BY x.IdPrepedimento, f.FechaFactura;
-    SELECT x.IdPrepedimento, 0 AS Id, COALESCE(SUM(d.Importe), 0) AS Total, '' AS TotalLetra
+    SELECT x.IdPrepedimento, 0 AS Id, COALESCE(SUM(d.Importe), 0) AS Total, '' AS TotalLetra, MAX(f.IdMoneda) AS IdMoneda
     FROM GT_Prepedimento p
     JOIN FacturaXPedimento x ON x.IdPrepedimento = p.IdPrepedimento
     JOIN Factura f ON f.IdFactura = x.IdFactura
@@ -728,3 +728,38 @@ BEGIN
   ORDER BY t.Numero;
 END //
 DELIMITER ;
+-- A value manifest by period saved (Pag_ManifestacionValorXPeriodo's accept): one manifest per pedimento of the period
+-- with its supplier, importer and answers, its invoices and its totals
+CREATE TABLE IF NOT EXISTS ST_ManifestacionValorPeriodo (
+  IdManifestacionValor INT AUTO_INCREMENT PRIMARY KEY,
+  IdManifestacionValorXPeriodo INT NULL,
+  IdRegimen INT NULL,
+  IdPrepedimento INT NULL,
+  IdCompany INT NOT NULL,
+  IdProveedor INT NULL,
+  ProveedorRazonSocial VARCHAR(250) NULL,
+  ImportadorRazonSocial VARCHAR(250) NULL,
+  ImportadorRFC VARCHAR(20) NULL,
+  Pedimento VARCHAR(30) NULL,
+  FechaPedimento DATETIME NULL,
+  Trafico VARCHAR(50) NULL,
+  VinculacionImportadorVendedor TINYINT(1) NOT NULL DEFAULT 0,
+  ReviewedBy VARCHAR(50) NULL,
+  ReviewedDate DATETIME NULL
+);
+CREATE TABLE IF NOT EXISTS ST_ManifestacionValorFacturas (
+  IdManifestacionValorFacturas INT AUTO_INCREMENT PRIMARY KEY,
+  IdManifestacionValor INT NOT NULL,
+  IdProveedor INT NULL,
+  IdFactura INT NOT NULL,
+  NumeroFactura VARCHAR(50) NULL,
+  FechaFactura DATETIME NULL
+);
+CREATE TABLE IF NOT EXISTS ST_ManifestacionValorTotal (
+  IdManifestacionValorTotal INT AUTO_INCREMENT PRIMARY KEY,
+  IdManifestacionValor INT NOT NULL,
+  IdProveedor INT NULL,
+  Total DECIMAL(18,4) NOT NULL DEFAULT 0,
+  TotalLetra VARCHAR(500) NULL,
+  IdMoneda INT NULL
+);
