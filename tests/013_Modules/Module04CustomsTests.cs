@@ -3,7 +3,8 @@
 // found by pedimento in Pag_SearchAVC, Pag_SearchAVC refuses a validity date before the emission date, and
 // Pag_GenerateValidationFile writes the SAAI M3 file of pedimento 6000901 (named after its patent, register 800 signed
 // with the broker's e.firma); a value manifest of pedimento 6000901 with a typed price paid goes to the VUCEM stand-in
-// (stubs/VucemServer, started here) and keeps its eDocument and acuse.
+// (stubs/VucemServer, started here) and keeps its eDocument and acuse; value manifests by period are found by their
+// dates, and a new one of January to March for supplier 9001 and patent 3901 is saved with pedimento 6000901.
 using System.Collections.Generic;
 using System.Net;
 using System.Net.Sockets;
@@ -105,6 +106,25 @@ namespace SupplyTrack.Tests.Modules
                 }
             }
         }
+        [Fact]
+        public void ValueManifestsByPeriodAreFoundAndANewOneIsSaved()
+        {
+            var c = new SiteClient(site);
+            c.Get("/WEB/Reports/Pag_ManifestacionValorXPeriodo.aspx");
+            c.Post(new Dictionary<string, string> { { "txtFechaInicial", "01/01/2026" }, { "txtFechaFinal", "03/31/2026" }, { "btnBuscar", "" } });
+            Assert.Contains("Aceros del Norte", c.Html); // the two seeded manifests of January and February
+
+            c.Get("/WEB/Reports/Pag_ManifestacionValorXPeriodo.aspx?Modo=nuevaMV");
+            c.Post(new Dictionary<string, string> { { "txtFechaInicial", "01/01/2026" }, { "txtFechaFinal", "03/31/2026" }, { "ddlRegimen", "7" } }, "ddlRegimen");
+            c.Post(new Dictionary<string, string> { { "ddlProveedor", "9001" }, { "ddlPatente", "3901" }, { "btnBuscarInformacion", "" } });
+            Assert.Contains("Pop_FacturasManifestacionValor.aspx?&amp;fI=01/01/2026", c.Html);
+            c.Post(new Dictionary<string, string> { { "btnAceptar", "" } });
+            Assert.Contains("Modo=consultarMV", c.Url);
+            Assert.Equal(1L, System.Convert.ToInt64(Scalar("SELECT COUNT(*) FROM ST_ManifestacionValorPeriodo v JOIN ST_ManifestacionValorXPeriodo p"
+                + " ON p.IdManifestacionValorXPeriodo = v.IdManifestacionValorXPeriodo WHERE v.IdPrepedimento = 901 AND p.IdManifestacionValorXPeriodo = "
+                + c.Url.Substring(c.Url.LastIndexOf('=') + 1))));
+        }
+
         static object Scalar(string sql)
         {
             using (var db = new MySqlConnection(SiteFixture.Db))
