@@ -162,20 +162,79 @@ INSERT IGNORE INTO ST_MVINCOTERM (IdMVINCOTERM, Clave, Descripcion, Description)
   (1, 'EXW', 'En fábrica', 'Ex works'), (2, 'FCA', 'Franco transportista', 'Free carrier'),
   (3, 'DAP', 'Entregada en lugar', 'Delivered at place'), (4, 'DDP', 'Entregada derechos pagados', 'Delivered duty paid');
 
+-- The value manifests by period (Pag_ManifestacionValorXPeriodo: dates, regime, supplier and patent) and two of them
+CREATE TABLE IF NOT EXISTS ST_ManifestacionValorXPeriodo (
+  IdManifestacionValorXPeriodo INT AUTO_INCREMENT PRIMARY KEY,
+  FechaInicial DATETIME NOT NULL,
+  FechaFinal DATETIME NOT NULL,
+  IdRegimenXPeriodo INT NOT NULL,
+  IdProveedorXPeriodo INT NOT NULL,
+  IdCompany INT NOT NULL,
+  IdPatente INT NULL,
+  CreatedDate DATETIME NOT NULL DEFAULT CURRENT_TIMESTAMP
+);
+INSERT IGNORE INTO ST_ManifestacionValorXPeriodo (IdManifestacionValorXPeriodo, FechaInicial, FechaFinal, IdRegimenXPeriodo,
+  IdProveedorXPeriodo, IdCompany, IdPatente) VALUES
+  (401, '2026-01-01', '2026-01-31', 7, 9001, 1, 3901), (402, '2026-02-01', '2026-02-28', 7, 9001, 1, 3901);
 -- The invoices a value manifest by period covers (Pop_FacturasManifestacionValor, clsPrepedimento
--- .ConsultarManifestacionValorXPeriodo): the company's purchase invoices of the period (or of a saved manifest) with
--- their currency
+-- .ConsultarManifestacionValorXPeriodo): with PopUp or a saved manifest, the company's purchase invoices of the period
+-- with their currency; for the page (Pag_ManifestacionValorXPeriodo's information step) five tables: the pedimentos of
+-- the period, regime, patent and supplier, the supplier's data, the importer's (the company's), the invoices of those
+-- pedimentos and each pedimento's total
 DELIMITER //
 CREATE OR REPLACE PROCEDURE GT_ManifestacionValorXPeriodo(IN IdCompany INT, IN IdManifestacionValorXPeriodo INT,
   IN FechaInicial DATETIME, IN FechaFinal DATETIME, IN IdRegimen INT, IN IdProveedor INT, IN PopUp TINYINT, IN IdPatente INT)
 BEGIN
-  SELECT f.IdFactura, f.NumeroFactura, f.FechaFactura, COALESCE(m.Codigo, 'USD') AS Moneda
-  FROM Factura f
-  LEFT JOIN GT_CATALOGOS m ON m.IdCatalogo = f.IdMoneda AND m.IdDominio = 2
-  WHERE f.IdCompania = IdCompany
-    AND (FechaInicial IS NULL OR FechaInicial = '0001-01-01' OR f.FechaFactura >= FechaInicial)
-    AND (FechaFinal IS NULL OR FechaFinal = '0001-01-01' OR f.FechaFactura <= FechaFinal)
-  ORDER BY f.FechaFactura, f.NumeroFactura;
+  IF COALESCE(PopUp, 0) = 1 OR COALESCE(IdManifestacionValorXPeriodo, 0) > 0 THEN
+    SELECT f.IdFactura, f.NumeroFactura, f.FechaFactura, COALESCE(m.Codigo, 'USD') AS Moneda,
+           COALESCE((SELECT SUM(d.Importe) FROM FacturaDetalle d WHERE d.IdFactura = f.IdFactura), 0) AS Total, '' AS TotalLetra
+    FROM Factura f
+    LEFT JOIN GT_CATALOGOS m ON m.IdCatalogo = f.IdMoneda AND m.IdDominio = 2
+    WHERE f.IdCompania = IdCompany
+      AND (FechaInicial IS NULL OR FechaInicial = '0001-01-01' OR f.FechaFactura >= FechaInicial)
+      AND (FechaFinal IS NULL OR FechaFinal = '0001-01-01' OR f.FechaFactura <= FechaFinal)
+      AND (IdProveedor IS NULL OR IdProveedor <= 0 OR f.IdProveedor = IdProveedor)
+    ORDER BY f.FechaFactura, f.NumeroFactura;
+  ELSE
+    SELECT DISTINCT p.IdPrepedimento, f.IdProveedor, p.NumeroPedimento
+    FROM GT_Prepedimento p
+    JOIN FacturaXPedimento x ON x.IdPrepedimento = p.IdPrepedimento
+    JOIN Factura f ON f.IdFactura = x.IdFactura
+    WHERE p.IdCompany = IdCompany AND COALESCE(p.FechaPago, p.FechaEntrada) BETWEEN FechaInicial AND FechaFinal
+      AND (IdRegimen IS NULL OR IdRegimen <= 0 OR p.IdRegimen = IdRegimen)
+      AND (IdPatente IS NULL OR IdPatente <= 0 OR p.IdPatente = IdPatente)
+      AND (IdProveedor IS NULL OR IdProveedor <= 0 OR f.IdProveedor = IdProveedor)
+    ORDER BY p.IdPrepedimento;
+    SELECT 0 AS IdManifestacionValor, e.IdEntidad AS IdProveedor, e.RazonSocial AS ProveedorRazonSocial, COALESCE(e.Dir1, '') AS ProveedorCalle,
+           '' AS ProveedorNumExt, '' AS ProveedorNumInt, COALESCE(e.CP, '') AS ProveedorCP, COALESCE(e.IdPais, -1) AS ProveedorIdPais,
+           COALESCE(e.IdEstado, -1) AS ProveedorIdEstado, COALESCE(e.IdCiudad, -1) AS ProveedorIdCiudad,
+           COALESCE(e.Telefono1, '') AS ProveedorTelefono, COALESCE(e.Email, '') AS ProveedorEmail
+    FROM GT_ENTIDADES e WHERE e.IdEntidad = IdProveedor;
+    SELECT e.RazonSocial AS Importador_RazonSocial, e.RFC AS Importador_RFC, COALESCE(e.Dir1, '') AS ImportadorCalle, '' AS ImportadorNumExt,
+           '' AS ImportadorNumInt, '' AS ImportadorColonia, COALESCE(e.CP, '') AS Importador_CodigoPostal, COALESCE(e.IdPais, -1) AS ImportadorIdPais,
+           COALESCE(e.IdEstado, -1) AS Importador_IdEstado, COALESCE(e.IdCiudad, -1) AS Importador_IdCiudad,
+           COALESCE(e.Telefono1, '') AS Importador_Telefono, COALESCE(e.Email, '') AS Importador_Email
+    FROM GT_ENTIDADES e WHERE e.IdEntidad = IdCompany;
+    SELECT x.IdPrepedimento, f.IdFactura, f.NumeroFactura, f.FechaFactura, f.IdMoneda
+    FROM GT_Prepedimento p
+    JOIN FacturaXPedimento x ON x.IdPrepedimento = p.IdPrepedimento
+    JOIN Factura f ON f.IdFactura = x.IdFactura
+    WHERE p.IdCompany = IdCompany AND COALESCE(p.FechaPago, p.FechaEntrada) BETWEEN FechaInicial AND FechaFinal
+      AND (IdRegimen IS NULL OR IdRegimen <= 0 OR p.IdRegimen = IdRegimen)
+      AND (IdPatente IS NULL OR IdPatente <= 0 OR p.IdPatente = IdPatente)
+      AND (IdProveedor IS NULL OR IdProveedor <= 0 OR f.IdProveedor = IdProveedor)
+    ORDER BY x.IdPrepedimento, f.FechaFactura;
+    SELECT x.IdPrepedimento, 0 AS Id, COALESCE(SUM(d.Importe), 0) AS Total, '' AS TotalLetra, MAX(f.IdMoneda) AS IdMoneda
+    FROM GT_Prepedimento p
+    JOIN FacturaXPedimento x ON x.IdPrepedimento = p.IdPrepedimento
+    JOIN Factura f ON f.IdFactura = x.IdFactura
+    LEFT JOIN FacturaDetalle d ON d.IdFactura = f.IdFactura
+    WHERE p.IdCompany = IdCompany AND COALESCE(p.FechaPago, p.FechaEntrada) BETWEEN FechaInicial AND FechaFinal
+      AND (IdRegimen IS NULL OR IdRegimen <= 0 OR p.IdRegimen = IdRegimen)
+      AND (IdPatente IS NULL OR IdPatente <= 0 OR p.IdPatente = IdPatente)
+      AND (IdProveedor IS NULL OR IdProveedor <= 0 OR f.IdProveedor = IdProveedor)
+    GROUP BY x.IdPrepedimento;
+  END IF;
 END //
 DELIMITER ;
 
@@ -449,8 +508,11 @@ FROM ST_FIEL f WHERE f.IdFIEL = 403;
 INSERT IGNORE INTO ST_NManifestacionValor (IdNManifestacionValor, IdImportadorExportador, OperationType, IdFIELXUser, IdPedimento,
   NumeroPedimento, Patente, Aduana, FechaPagoP, TipoCambioP, ValorAduanaP, OperationNumber, eDocument, Estatus, CreatedBy) VALUES
   (401, 1, 1, 10401, 901, '6000901', '3901', '240', '2026-01-12', 17.5, 0, '90401', 'MNVA0400000401', 'Aceptado', 'P'),
-  (402, 1, 1, 10401, 902, '6000902', '3901', '240', '2026-02-10', 17.2, 0, NULL, NULL, NULL, 'P');
-INSERT IGNORE INTO ST_MVValorAduana (IdMVValorAduana, IdNManifestacionValor) VALUES (401, 401), (402, 402);
+  (402, 1, 1, 10401, 902, '6000902', '3901', '240', '2026-02-10', 17.2, 0, NULL, NULL, NULL, 'P'),
+  -- two made as value manifests of their own (CreatedBy V: Pag_SearchValueManifest lists these)
+  (10411, 1, 1, 10401, 901, '6000901', '3901', '240', '2026-01-12', 17.5, 0, '90411', 'MNVA0400010411', 'Aceptado', 'V'),
+  (10412, 1, 1, 10401, 902, '6000902', '3901', '240', '2026-02-10', 17.2, 0, NULL, NULL, NULL, 'V');
+INSERT IGNORE INTO ST_MVValorAduana (IdMVValorAduana, IdNManifestacionValor) VALUES (401, 401), (402, 402), (10411, 10411), (10412, 10412);
 INSERT IGNORE INTO ST_FIELXUserRFCConsult (IdFIELXUserRFCConsult, IdFIELXUser, RFC, Nombre, IdMVTipoFigura) VALUES
   (10401, 10401, 'SDE010101AB1', 'SupplyTrack Demo, S.A. de C.V.', 2);
 -- Value manifests are sent to VUCEM (NManifestacionValorBLL.RegistroManifestacionSAT asks AutomateRequestMVStatus); the
@@ -602,3 +664,102 @@ BEGIN
   ORDER BY m.IdNManifestacionValor DESC;
 END //
 DELIMITER ;
+-- The SAAI M3 attachment types (TransferenciaSAAIM3's list, AttachmentTypeBLL.SelectSAAIM3Attachments: IsSAAIM3; the page
+-- reads 73 a desist file, 74 a delete file, 75 the validator's answer .err/.cla; PedimentoBLL attaches a generated
+-- validation file under the key SAAIM3)
+ALTER TABLE ST_AttachmentType ADD COLUMN IF NOT EXISTS IsSAAIM3 TINYINT(1) NOT NULL DEFAULT 0;
+INSERT IGNORE INTO ST_AttachmentType (IdAttachmentType, TypeKey, DisplayName, DisplayNameEn, MaximumCount, IsSAAIM3) VALUES
+  (72, 'SAAIM3', 'Archivo SAAI M3', 'SAAI M3 file', 0, 1),
+  (73, 'SAAIM3Desist', 'Archivo de desistimiento SAAI M3', 'SAAI M3 desist file', 0, 1),
+  (74, 'SAAIM3Delete', 'Archivo de eliminación SAAI M3', 'SAAI M3 delete file', 0, 1),
+  (75, 'SAAIM3Response', 'Respuesta del validador (ERR/CLA)', 'Validator answer (ERR/CLA)', 0, 1);
+-- and the payment files (TransferenciaPagos, AttachmentTypeBLL.SelectPaymentFileAttachments: IsPaymentFile; the page checks
+-- a requisition E-file against PaymentRequisition and a bank's answer A-file against PaymentConfirmation)
+ALTER TABLE ST_AttachmentType ADD COLUMN IF NOT EXISTS IsPaymentFile TINYINT(1) NOT NULL DEFAULT 0;
+INSERT IGNORE INTO ST_AttachmentType (IdAttachmentType, TypeKey, DisplayName, DisplayNameEn, MaximumCount, IsPaymentFile) VALUES
+  (76, 'PaymentRequisition', 'Archivo de solicitud de pago', 'Payment requisition file', 0, 1),
+  (77, 'PaymentConfirmation', 'Archivo de respuesta de pago', 'Payment confirmation file', 0, 1);
+-- The printed DODA (formas/Impresiondocumentos.aspx?Tipo=RD&Id=, ReportDODA): its header, pedimentos, containers, carta
+-- porte folios and the text of its two-dimensional code (the QR: the report fills its image URL, certificate and seal)
+DELIMITER //
+CREATE OR REPLACE PROCEDURE ST_DODAReport(IN culture VARCHAR(10), IN IdDoda INT)
+BEGIN
+  SELECT d.IdDoda, d.IntegrationNumber, d.TransactionNumber, d.FastID, d.CAAT, d.TransporteID, d.NumeroGafeteUnico,
+         COALESCE(d.FechaEmision, d.CreatedDateML) AS FechaEmision, COALESCE(t.Numero, '') AS Patente,
+         COALESCE(a.StringVar1, a.Codigo, '') AS Section,
+         (SELECT COUNT(DISTINCT x.IdPrepedimento) FROM dodadetail x WHERE x.IdDODA = d.IdDoda AND x.Active = 1) AS NoTotalPedimentos,
+         (SELECT GROUP_CONCAT(DISTINCT x.PedimentNumber ORDER BY x.PedimentNumber SEPARATOR ', ') FROM dodadetail x
+           WHERE x.IdDODA = d.IdDoda AND x.Active = 1) AS Pedimentos,
+         (SELECT GROUP_CONCAT(DISTINCT k.Container SEPARATOR ', ') FROM ST_Container k WHERE k.IdDODA = d.IdDoda AND k.Active = 1) AS Container,
+         '' AS Seals,
+         (SELECT GROUP_CONCAT(f.Folio SEPARATOR ', ') FROM CartaPorteByDODA f WHERE f.IdDoda = d.IdDoda AND f.Active = 1) AS CodigoFiscal,
+         CONCAT('M|', COALESCE(d.IntegrationNumber, d.TransactionNumber, CAST(d.IdDoda AS CHAR)), '|', COALESCE(t.Numero, ''), '|',
+                COALESCE(a.StringVar1, a.Codigo, ''), '|', COALESCE(d.FastID, ''), '|', DATE_FORMAT(COALESCE(d.FechaEmision, d.CreatedDateML), '%d/%m/%Y')) AS CodigoBarras,
+         CAST('' AS CHAR(2000)) AS CodigoBarrasURL,
+         CONCAT('||', COALESCE(a.StringVar1, a.Codigo, ''), '|', COALESCE(t.Numero, ''), '|',
+                (SELECT COUNT(DISTINCT x.IdPrepedimento) FROM dodadetail x WHERE x.IdDODA = d.IdDoda AND x.Active = 1), '|',
+                COALESCE(d.FastID, ''), '||') AS CadenaOriginal,
+         CAST('' AS CHAR(100)) AS CertificadoRepresentante, CAST('' AS CHAR(2000)) AS SelloRepresentante, '' AS SelloSat
+  FROM ST_DODA d
+  LEFT JOIN GT_PATENTES t ON t.IdPatente = d.IdPatent
+  LEFT JOIN GT_CATALOGOS a ON a.IdCatalogo = d.IdCustoms
+  WHERE d.IdDoda = IdDoda;
+END //
+DELIMITER ;
+-- Pag_ManifestacionValorXPeriodo (Modo getProveedoresPatentes): the suppliers of the company's invoices on its pedimentos
+-- paid in the period under the regime, and those pedimentos' patents
+DELIMITER //
+CREATE OR REPLACE PROCEDURE ST_ManifestacionValorXPeriodoPedimento(IN Modo VARCHAR(50), IN IdCompany INT, IN FechaInicial DATETIME,
+  IN FechaFinal DATETIME, IN IdRegimen INT)
+BEGIN
+  SELECT DISTINCT f.IdProveedor, e.RazonSocial
+  FROM GT_Prepedimento p
+  JOIN FacturaXPedimento x ON x.IdPrepedimento = p.IdPrepedimento
+  JOIN Factura f ON f.IdFactura = x.IdFactura
+  JOIN GT_ENTIDADES e ON e.IdEntidad = f.IdProveedor
+  WHERE p.IdCompany = IdCompany AND COALESCE(p.FechaPago, p.FechaEntrada) BETWEEN FechaInicial AND FechaFinal
+    AND (IdRegimen IS NULL OR IdRegimen <= 0 OR p.IdRegimen = IdRegimen)
+  ORDER BY e.RazonSocial;
+  SELECT DISTINCT t.IdPatente, t.Numero AS Patente
+  FROM GT_Prepedimento p
+  JOIN GT_PATENTES t ON t.IdPatente = p.IdPatente
+  WHERE p.IdCompany = IdCompany AND COALESCE(p.FechaPago, p.FechaEntrada) BETWEEN FechaInicial AND FechaFinal
+    AND (IdRegimen IS NULL OR IdRegimen <= 0 OR p.IdRegimen = IdRegimen)
+  ORDER BY t.Numero;
+END //
+DELIMITER ;
+-- A value manifest by period saved (Pag_ManifestacionValorXPeriodo's accept): one manifest per pedimento of the period
+-- with its supplier, importer and answers, its invoices and its totals
+CREATE TABLE IF NOT EXISTS ST_ManifestacionValorPeriodo (
+  IdManifestacionValor INT AUTO_INCREMENT PRIMARY KEY,
+  IdManifestacionValorXPeriodo INT NULL,
+  IdRegimen INT NULL,
+  IdPrepedimento INT NULL,
+  IdCompany INT NOT NULL,
+  IdProveedor INT NULL,
+  ProveedorRazonSocial VARCHAR(250) NULL,
+  ImportadorRazonSocial VARCHAR(250) NULL,
+  ImportadorRFC VARCHAR(20) NULL,
+  Pedimento VARCHAR(30) NULL,
+  FechaPedimento DATETIME NULL,
+  Trafico VARCHAR(50) NULL,
+  VinculacionImportadorVendedor TINYINT(1) NOT NULL DEFAULT 0,
+  ReviewedBy VARCHAR(50) NULL,
+  ReviewedDate DATETIME NULL
+);
+CREATE TABLE IF NOT EXISTS ST_ManifestacionValorFacturas (
+  IdManifestacionValorFacturas INT AUTO_INCREMENT PRIMARY KEY,
+  IdManifestacionValor INT NOT NULL,
+  IdProveedor INT NULL,
+  IdFactura INT NOT NULL,
+  NumeroFactura VARCHAR(50) NULL,
+  FechaFactura DATETIME NULL
+);
+CREATE TABLE IF NOT EXISTS ST_ManifestacionValorTotal (
+  IdManifestacionValorTotal INT AUTO_INCREMENT PRIMARY KEY,
+  IdManifestacionValor INT NOT NULL,
+  IdProveedor INT NULL,
+  Total DECIMAL(18,4) NOT NULL DEFAULT 0,
+  TotalLetra VARCHAR(500) NULL,
+  IdMoneda INT NULL
+);
