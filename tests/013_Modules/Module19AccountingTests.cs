@@ -5,7 +5,9 @@
 // FactorMoneda is the one a pedimento's decrementables take for the currency; the landed cost of the seeded
 // purchase invoice AN-1911 (its value and its share of its pedimento's charges) is shown by document and by part; the
 // seeded February statement of account 9876543210 is reported by month and its payment of pedimento 6000902 matches the
-// pedimento's contributions.
+// pedimento's contributions; the GL batch journal of 27-30 March 2026 lists the paid pedimentos with their patent's
+// configured accounts, is refused with the page's message while the export pedimento 6000604 (no configuration) has blank
+// accounts, and once they are typed into the grid is produced (the Excel report) and the typed accounts are kept.
 using System;
 using System.Collections.Generic;
 using System.Text.RegularExpressions;
@@ -143,6 +145,43 @@ namespace SupplyTrack.Tests.Modules
             c.Post(new Dictionary<string, string>(), file);
             // the withdrawal (not red) and the pedimento's contributions beside it
             Assert.Matches("<td>240</td><td>4800.00</td>.*?6000902</a></span></td><td><span id=\"[^\"]*lblAmount[^\"]*\">4800.00</span>", c.Html);
+        }
+
+        [Fact]
+        public void TheGLBatchJournalIsProducedWithTheAccountsTypedForAPedimentoWithoutConfiguration()
+        {
+            const string kept = "DELETE FROM ST_GLBatchJournal WHERE Patente = '3420' AND Pedimento = '6000604'";
+            // what is typed for the export pedimento 6000604 (patent 3420 has accounts for its imports only), by grid column
+            var accounts = new Dictionary<string, string> { { "12", "ST01" }, { "13", "ST01" }, { "14", "MXN" }, { "15", "100342" },
+                { "16", "KR" }, { "17", "510020" }, { "18", "D" }, { "19", "Impuestos de exportación" }, { "20", "210020" }, { "21", "C" },
+                { "22", "V0" }, { "23", "CC3000" }, { "24", "IVA0" }, { "25", "D" }, { "26", "S0" } };
+            Scalar(kept);
+            try
+            {
+                var c = new SiteClient(site);
+                c.Get("/WEB/Forms/Pag_GLBatchJournal.aspx");
+                c.Post(new Dictionary<string, string> { { "txtFechaInicial", "27/03/2026" }, { "txtFechaFinal", "30/03/2026" },
+                    { "RadioButtonListOption", "1" }, { "btnSearch", "x" } });
+                Assert.Contains("value=\"CC2000\"", c.Html);   // the import 6000603 takes patent 3420's configured cost center
+                c.Post(new Dictionary<string, string> { { "btnGenerate", "x" } });
+                Assert.Contains("Llenar vac&#237;o tabla campos", c.Html);
+                Assert.Equal(0L, Convert.ToInt64(Scalar("SELECT COUNT(*) FROM ST_GLBatchJournal WHERE Pedimento = '6000604'")));
+
+                var typed = new Dictionary<string, string> { { "btnGenerate", "x" } };
+                foreach (Match m in Regex.Matches(c.Html, "name=\"([^\"]*EditableGrid_cell_(\\d+)_\\d+)\" value=\"\""))
+                    typed[m.Groups[1].Value] = accounts[m.Groups[2].Value];
+                Assert.Equal(15, typed.Count - 1);
+                c.Post(typed);
+                Assert.Contains("Tipo=GLBJ", c.Url);
+                Assert.Contains("<column name=\"Pedimento\">6000604</column>", c.Html);
+                Assert.Contains("<column name=\"CostCenter\">CC3000</column>", c.Html);
+                Assert.Equal("510020 CC3000 admin", Scalar("SELECT CONCAT_WS(' ', GLAccount1, CostCenter, ReportUser) FROM ST_GLBatchJournal "
+                    + "WHERE Patente = '3420' AND Pedimento = '6000604' AND Aduana = '240'"));
+            }
+            finally
+            {
+                Scalar(kept);
+            }
         }
     }
 }
