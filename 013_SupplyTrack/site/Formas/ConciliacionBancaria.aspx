@@ -1,14 +1,16 @@
 <%@ Page Language="C#" AutoEventWireup="true" MasterPageFile="~/Masters/MasterDefault.master" Inherits="SupplyTrack.Formas.ConciliacionBancaria" %>
 <%@ Register TagPrefix="dundgaugwebc" Namespace="Dundas.Gauges.WebControl" Assembly="Dundas.Gauges.WebControl" %>
-<%-- ConciliacionBancaria (module 19): the plainest markup binding the controls and handlers its code-behind uses. --%>
+<%-- ConciliacionBancaria (module 19): the plainest markup binding the controls and handlers its code-behind uses. 
+     The account fields keep their own ids: ConsultarCuentas (opened without Login) writes the picked account into
+     window.opener's txtIdCuenta, txtCuenta, lblBanco, lblSucursal, lblRazonSocial, lblMoneda and lblTaxID. --%>
 <asp:Content ID="Content1" ContentPlaceHolderID="ContentPlaceHolder1" runat="server">
     <asp:ScriptManager ID="scriptManager1" runat="server" />
     <table><tr><td id="tdCeldaIzq" runat="server"></td></tr></table>
     <asp:UpdatePanel ID="udpFields" runat="server" UpdateMode="Conditional"><ContentTemplate></ContentTemplate></asp:UpdatePanel>
     <div id="h1Titulo" runat="server"></div>
     <asp:Button ID="btnPrintReport" runat="server" />
-    <input type="hidden" id="txtIdCuenta" runat="server" />
-    <input type="text" id="txtCuenta" runat="server" />
+    <input type="hidden" id="txtIdCuenta" runat="server" ClientIDMode="Static" />
+    <input type="text" id="txtCuenta" runat="server" ClientIDMode="Static" />
     <asp:Button ID="btnConsultarCuenta" runat="server" OnClick="btnConsultarCuenta_Click" />
     <input type="button" id="btnConsultarCuentas" runat="server" />
     <asp:RequiredFieldValidator ID="reqCuenta" runat="server" ControlToValidate="txtCuenta" Text="*" />
@@ -17,15 +19,15 @@
     <input type="hidden" id="txtMinimumBalance" runat="server" />
     <input type="hidden" id="txtMoneda" runat="server" />
     <input type="hidden" id="txtEndBalance" runat="server" />
-    <asp:Label ID="lblBanco" runat="server" />
+    <asp:Label ID="lblBanco" runat="server" ClientIDMode="Static" />
     <asp:DropDownList ID="cboMes" runat="server" />
-    <asp:Label ID="lblSucursal" runat="server" />
+    <asp:Label ID="lblSucursal" runat="server" ClientIDMode="Static" />
     <asp:TextBox ID="txtAño" runat="server" />
     <asp:RequiredFieldValidator ID="reqAño" runat="server" ControlToValidate="txtAño" Text="*" />
     <asp:RangeValidator ID="idRangetxtAnio" runat="server" ControlToValidate="txtCuenta" MinimumValue="0" MaximumValue="999999999" Type="Double" Text="*" />
-    <asp:Label ID="lblRazonSocial" runat="server" />
-    <asp:Label ID="lblTaxID" runat="server" />
-    <asp:Label ID="lblMoneda" runat="server" />
+    <asp:Label ID="lblRazonSocial" runat="server" ClientIDMode="Static" />
+    <asp:Label ID="lblTaxID" runat="server" ClientIDMode="Static" />
+    <asp:Label ID="lblMoneda" runat="server" ClientIDMode="Static" />
     <asp:Button ID="btnReport" runat="server" OnClick="btnReport_Click" />
     <table><tr><td id="tdCeldaDer" runat="server"></td></tr></table>
     <asp:Label ID="lblMessage" runat="server" />

@@ -12,7 +12,7 @@
     <asp:Label ID="lblResultado" runat="server" />
     <asp:DataGrid ID="grdCuentas" runat="server" AutoGenerateColumns="false" DataKeyField="IdCuenta">
         <Columns>
-            <asp:TemplateColumn><ItemTemplate><asp:LinkButton ID="lnkCuenta" runat="server" CommandName="Select" CausesValidation="false" Text='<%# Eval("NumeroCuenta") %>' /></ItemTemplate></asp:TemplateColumn>
+            <asp:TemplateColumn><ItemTemplate><asp:LinkButton ID="lnkCuenta" runat="server" CommandName="SeleccionarCuenta" CausesValidation="false" Text='<%# Eval("NumeroCuenta") %>' /></ItemTemplate></asp:TemplateColumn>
             <asp:BoundColumn DataField="Banco" />
             <asp:BoundColumn DataField="Sucursal" />
             <asp:BoundColumn DataField="RazonSocial" />

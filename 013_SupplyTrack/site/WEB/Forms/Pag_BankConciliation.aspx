@@ -15,6 +15,8 @@
     <asp:Label ID="lblSucursal" runat="server" />
     <asp:Label ID="lblRazonSocial" runat="server" />
     <asp:Label ID="lblMoneda" runat="server" />
+    <%-- ConsultarCuentas writes the picked account's tax id here too --%>
+    <asp:Label ID="lblTaxID" runat="server" />
     <asp:FileUpload ID="uplBankConcilitaion" runat="server" />
     <asp:Button ID="btnUpload" runat="server" CausesValidation="false" OnClick="btnUpload_Click" />
     <asp:Label ID="FileExist" runat="server" />
