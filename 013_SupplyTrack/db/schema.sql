@@ -1074,7 +1074,11 @@ CREATE TABLE IF NOT EXISTS ST_AttachmentType (
   TypeKey VARCHAR(50) NOT NULL,         -- the kind of file: PortEntry, Image, ...
   DisplayName VARCHAR(100) NOT NULL,    -- es
   DisplayNameEn VARCHAR(100) NOT NULL,
-  MaximumCount INT NOT NULL DEFAULT 0
+  MaximumCount INT NOT NULL DEFAULT 0,
+  IsCFDI TINYINT(1) NOT NULL DEFAULT 0,         -- a CFDI's XML, its PDF (module 12's CFDI load)
+  IsCFDIPDF TINYINT(1) NOT NULL DEFAULT 0,
+  IsSAAIM3 TINYINT(1) NOT NULL DEFAULT 0,       -- a SAAI M3 file, a payment file (module 04's transfers)
+  IsPaymentFile TINYINT(1) NOT NULL DEFAULT 0
 );
 CREATE TABLE IF NOT EXISTS ST_AttachmentTypeXDocument (
   IdAttachmentType INT NOT NULL,

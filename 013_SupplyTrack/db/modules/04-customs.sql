@@ -667,7 +667,6 @@ DELIMITER ;
 -- The SAAI M3 attachment types (TransferenciaSAAIM3's list, AttachmentTypeBLL.SelectSAAIM3Attachments: IsSAAIM3; the page
 -- reads 73 a desist file, 74 a delete file, 75 the validator's answer .err/.cla; PedimentoBLL attaches a generated
 -- validation file under the key SAAIM3)
-ALTER TABLE ST_AttachmentType ADD COLUMN IF NOT EXISTS IsSAAIM3 TINYINT(1) NOT NULL DEFAULT 0;
 INSERT IGNORE INTO ST_AttachmentType (IdAttachmentType, TypeKey, DisplayName, DisplayNameEn, MaximumCount, IsSAAIM3) VALUES
   (72, 'SAAIM3', 'Archivo SAAI M3', 'SAAI M3 file', 0, 1),
   (73, 'SAAIM3Desist', 'Archivo de desistimiento SAAI M3', 'SAAI M3 desist file', 0, 1),
@@ -675,7 +674,6 @@ INSERT IGNORE INTO ST_AttachmentType (IdAttachmentType, TypeKey, DisplayName, Di
   (75, 'SAAIM3Response', 'Respuesta del validador (ERR/CLA)', 'Validator answer (ERR/CLA)', 0, 1);
 -- and the payment files (TransferenciaPagos, AttachmentTypeBLL.SelectPaymentFileAttachments: IsPaymentFile; the page checks
 -- a requisition E-file against PaymentRequisition and a bank's answer A-file against PaymentConfirmation)
-ALTER TABLE ST_AttachmentType ADD COLUMN IF NOT EXISTS IsPaymentFile TINYINT(1) NOT NULL DEFAULT 0;
 INSERT IGNORE INTO ST_AttachmentType (IdAttachmentType, TypeKey, DisplayName, DisplayNameEn, MaximumCount, IsPaymentFile) VALUES
   (76, 'PaymentRequisition', 'Archivo de solicitud de pago', 'Payment requisition file', 0, 1),
   (77, 'PaymentConfirmation', 'Archivo de respuesta de pago', 'Payment confirmation file', 0, 1);

@@ -228,8 +228,6 @@ END //
 DELIMITER ;
 
 -- The kinds of file a loaded CFDI comes as (ST_AttachmentType): its XML (IsCFDI) and its PDF (IsCFDIPDF), Pag_LoadCfdi's lists
-ALTER TABLE ST_AttachmentType ADD COLUMN IF NOT EXISTS IsCFDI TINYINT(1) NOT NULL DEFAULT 0;
-ALTER TABLE ST_AttachmentType ADD COLUMN IF NOT EXISTS IsCFDIPDF TINYINT(1) NOT NULL DEFAULT 0;
 INSERT IGNORE INTO ST_AttachmentType (IdAttachmentType, TypeKey, DisplayName, DisplayNameEn, MaximumCount, IsCFDI, IsCFDIPDF) VALUES
   (1201, 'CFDI', 'CFDI (XML)', 'CFDI (XML)', 1, 1, 0),
   (1202, 'CFDI', 'CFDI (PDF)', 'CFDI (PDF)', 1, 0, 1);
