@@ -16,5 +16,15 @@
     <asp:ValidationSummary ID="ValidationSummary1" runat="server" />
     <asp:Label ID="lblMensajes" runat="server" />
     <asp:Button ID="btnBuscar" runat="server" OnClick="btnBuscar_Click" />
-    <obougrid:Grid ID="grdUbicaciones" runat="server" />
+    <obougrid:Grid ID="grdUbicaciones" runat="server" AutoGenerateColumns="false">
+      <Columns>
+        <obougrid:Column DataField="IdUbicacion" Visible="false" />
+        <obougrid:Column DataField="NumeroEntidad" />
+        <obougrid:Column DataField="RazonSocial" />
+        <obougrid:Column DataField="TipoEntidad" />
+        <obougrid:Column DataField="NumeroUbicacion" />
+        <obougrid:Column DataField="Descripcion" />
+        <obougrid:Column DataField="CiudadEstadoPais" />
+      </Columns>
+    </obougrid:Grid>
 </asp:Content>
