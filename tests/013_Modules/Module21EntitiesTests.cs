@@ -2,7 +2,8 @@
 // kept with its street address and found by part of its name, then a location typed into its locations page is kept and
 // listed; a second supplier with the same short name gives the page's own message; an insurance typed into its page
 // with an insurance company found by its number is kept and listed by the insurance search; a transport service typed into
-// a carrier's services page is kept and found by its executive.
+// a carrier's services page is kept and found by its executive; a service typed into the services catalogue is kept and
+// found by part of its name.
 using System.Collections.Generic;
 using MySqlConnector;
 using SupplyTrack.Tests.Start;
@@ -105,6 +106,23 @@ namespace SupplyTrack.Tests.Modules
             c.Post(new Dictionary<string, string> { { "cboTipoTransporte", "-1" }, { "txtEjecutivo", "Ejecutivo T2" }, { "btnBuscar", "x" } });
             Assert.Contains("Ejecutivo T21", c.Html);
             Assert.DoesNotContain("Laura Garza", c.Html);
+        }
+
+        [Fact]
+        public void CatalogueServiceIsAddedAndFoundByName()
+        {
+            Scalar("DELETE FROM CatService WHERE ServiceNumber = 'SRV-T21'");
+            var c = new SiteClient(site);
+            c.Get("/Formas/CatServicios.aspx");
+            c.Post(new Dictionary<string, string> { { "txtNumeroServicio", "SRV-T21" }, { "cmbLenguaje", "es" },
+                { "txtName", "Maniobras de prueba T21" }, { "txtDescripcionEs", "Maniobras de descarga T21" }, { "cmbAnexo", "10302" },
+                { "cmbClasificacion", "0" }, { "chkActivo", "on" }, { "btnAplicar", "Aplicar" } });
+            Assert.Equal(1L, System.Convert.ToInt64(Scalar("SELECT COUNT(*) FROM CatService WHERE ServiceNumber = 'SRV-T21'" +
+                " AND Name = 'Maniobras de prueba T21' AND IdAnnex = 10302")));
+            c.Get("/Formas/CatServicios.aspx");
+            c.Post(new Dictionary<string, string> { { "txtName", "de prueba T21" }, { "chkActivo", "on" }, { "btnBuscar", "Buscar" } });
+            Assert.Contains("SRV-T21", c.Html);
+            Assert.DoesNotContain("SRV-MAN", c.Html);
         }
     }
 }
