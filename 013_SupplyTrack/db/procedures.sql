@@ -1139,7 +1139,8 @@ CREATE OR REPLACE PROCEDURE GT_BuscarUbicaciones(IN IdCompania INT, IN IdEntidad
   IN Descripcion VARCHAR(200), IN Ciudad VARCHAR(100), IN Estado VARCHAR(100), IN Pais VARCHAR(100), IN Culture VARCHAR(10))
 BEGIN
   SELECT u.IdUbicacion, u.IdEntidad, u.NumeroUbicacion, u.Descripcion, u.Domicilio, u.Ciudad, u.Estado, u.CP, u.Activo,
-         e.RazonSocial, e.NumeroEntidad, e.RFC, e.Pais, e.Tipo AS TipoEntidad
+         e.RazonSocial, e.NumeroEntidad, e.RFC, e.Pais, e.Tipo AS TipoEntidad,
+         CONCAT_WS(', ', NULLIF(u.Ciudad, ''), NULLIF(u.Estado, ''), NULLIF(e.Pais, '')) AS CiudadEstadoPais
   FROM GT_UBICACIONES u JOIN GT_ENTIDADES e ON e.IdEntidad = u.IdEntidad
   WHERE (IdUbicacion IS NULL OR IdUbicacion <= 0 OR u.IdUbicacion = IdUbicacion)
     AND (IdEntidad IS NULL OR IdEntidad <= 0 OR u.IdEntidad = IdEntidad)
