@@ -14,6 +14,7 @@ namespace SupplyTrack.Objects
         public string LogMessage { get; set; }
         public string MaterialNumber { get; set; }
         public string Type { get; set; }
+        public int IdDataMassLoading_FraccionesxMateriales { get; set; }
         public bool CanDeleted { get; set; }
         public string Status { get; set; }
     }

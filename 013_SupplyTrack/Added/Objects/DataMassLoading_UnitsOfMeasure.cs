@@ -18,6 +18,7 @@ namespace SupplyTrack.Objects
         public string UMCodeEnglish { get; set; }
         public string UMCodeSpanish { get; set; }
         public string UMType { get; set; }
+        public int IdDataMassLoadingUnitsOfMeasure { get; set; }
         public string USCustomsCode { get; set; }
         public bool CanDeleted { get; set; }
         public int FillAll { get; set; }

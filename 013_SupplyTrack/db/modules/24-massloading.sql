@@ -177,6 +177,37 @@ CREATE TABLE IF NOT EXISTS DataMassLoading_UpdateMaterialDescriptionSpanish (
   LogMessage TEXT NULL
 );
 
+-- Staging rows of the FraccionesxMateriales file: the material (Type P: the layout's PartNumber, M: its MaterialNumber),
+-- its Mexican HTS code (the layout's Fraccion) and the code's country
+CREATE TABLE IF NOT EXISTS DataMassLoading_FraccionesxMateriales (
+  IdDataMassLoading_FraccionesxMateriales INT NOT NULL AUTO_INCREMENT PRIMARY KEY,
+  IdProcessingFile INT NOT NULL,
+  MaterialNumber VARCHAR(50) NULL,
+  Type CHAR(1) NULL,
+  HTS VARCHAR(20) NULL,
+  Country VARCHAR(5) NULL,
+  IsValid TINYINT(1) NULL,
+  LogMessage TEXT NULL
+);
+
+-- Staging rows of the UnitsOfMeasure file: the unit's code (English and Spanish) and its description in both languages
+-- (the layout's Unidad and Nombre), its kind and its customs codes (none in the layout)
+CREATE TABLE IF NOT EXISTS DataMassLoading_UnitsOfMeasure (
+  IdDataMassLoadingUnitsOfMeasure INT NOT NULL AUTO_INCREMENT PRIMARY KEY,
+  IdProcessingFile INT NOT NULL,
+  UMCodeEnglish VARCHAR(255) NULL,
+  UMCodeSpanish VARCHAR(255) NULL,
+  DescriptionEnglish VARCHAR(500) NULL,
+  DescriptionSpanish VARCHAR(500) NULL,
+  UMType VARCHAR(2) NULL,
+  MXCustomsCode VARCHAR(50) NULL,
+  COVECode VARCHAR(5) NULL,
+  USCustomsCode VARCHAR(3) NULL,
+  FDACode VARCHAR(3) NULL,
+  IsValid TINYINT(1) NULL,
+  LogMessage TEXT NULL
+);
+
 -- The group mass update (Pag_GroupMassUpdate): a material group's tariff configuration, its HTS code by country, its
 -- identifiers and permits, the history of its changes (GroupMassUpdateHistory) and the group of each material
 CREATE TABLE IF NOT EXISTS ST_MaterialGroupTarifa (
@@ -515,6 +546,22 @@ CREATE OR REPLACE PROCEDURE ST_DataMassLoading_PermisosXMaterial(IN MaterialNumb
 BEGIN
   INSERT INTO DataMassLoading_PermisosXMaterial (IdProcessingFile, NumeroMaterial, ClavePermiso, Deleted, Empresa)
   VALUES (IdProcessingFile, MaterialNumber, AllowPermisosKey, Deleted, Empresa);
+END //
+-- Upload of a FraccionesxMateriales file (layout Fraccion, PartNumber, MaterialNumber: a part's number or a model's;
+-- the HTS code is Mexico's, as the Materials file's MexicanHTS)
+CREATE OR REPLACE PROCEDURE ST_DataMassLoading_FraccionesxMateriales(IN Fraccion VARCHAR(20), IN PartNumber VARCHAR(50),
+  IN MaterialNumber VARCHAR(50), IN IdProcessingFile INT)
+BEGIN
+  INSERT INTO DataMassLoading_FraccionesxMateriales (IdProcessingFile, MaterialNumber, Type, HTS, Country)
+  VALUES (IdProcessingFile, COALESCE(PartNumber, MaterialNumber),
+    CASE WHEN PartNumber IS NOT NULL THEN 'P' WHEN MaterialNumber IS NOT NULL THEN 'M' END, Fraccion, 'MX');
+END //
+-- Upload of a UnitsOfMeasure file (layout Unidad, Nombre: the unit's code and its name, the same in both languages)
+CREATE OR REPLACE PROCEDURE ST_DataMassLoading_UnitsOfMeasure(IN Unidad VARCHAR(255), IN Nombre VARCHAR(500),
+  IN IdProcessingFile INT)
+BEGIN
+  INSERT INTO DataMassLoading_UnitsOfMeasure (IdProcessingFile, UMCodeEnglish, UMCodeSpanish, DescriptionEnglish, DescriptionSpanish)
+  VALUES (IdProcessingFile, Unidad, Unidad, Nombre, Nombre);
 END //
 DELIMITER ;
 
