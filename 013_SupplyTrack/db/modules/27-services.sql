@@ -1,0 +1,74 @@
+-- 27 web services (issue 52): the tables, procedures and rows that only the web services under Servicios/,
+-- Servicios/V2/ and Reportes/ (and the autocompletes and handlers) use.
+
+-- The services' own addresses, which each call is logged against (WebServiceClass.InserLogWebService: LogWebService
+-- takes the IdWebService of the row whose Url is DirSitio up to its last "/" followed by the request's path). With the
+-- site at the root of its address (DirSitio http://127.0.0.1:PORT) that is "http:/" + "/Servicios/X.asmx", whatever the port.
+INSERT INTO ST_WebService (WebServiceName, Url, DisplayName, Active) SELECT 'ReporteCoberturas', 'http://Reportes/ReporteCoberturas.asmx', 'ReporteCoberturas', 1 FROM DUAL
+  WHERE NOT EXISTS (SELECT 1 FROM ST_WebService WHERE Url = 'http://Reportes/ReporteCoberturas.asmx');
+INSERT INTO ST_WebService (WebServiceName, Url, DisplayName, Active) SELECT 'BillOfMaterials', 'http://Servicios/BillOfMaterials.asmx', 'BillOfMaterials', 1 FROM DUAL
+  WHERE NOT EXISTS (SELECT 1 FROM ST_WebService WHERE Url = 'http://Servicios/BillOfMaterials.asmx');
+INSERT INTO ST_WebService (WebServiceName, Url, DisplayName, Active) SELECT 'CargoReleaseWS', 'http://Servicios/CargoReleaseWS.asmx', 'CargoReleaseWS', 1 FROM DUAL
+  WHERE NOT EXISTS (SELECT 1 FROM ST_WebService WHERE Url = 'http://Servicios/CargoReleaseWS.asmx');
+INSERT INTO ST_WebService (WebServiceName, Url, DisplayName, Active) SELECT 'CostCenterWS', 'http://Servicios/CostCenterWS.asmx', 'CostCenterWS', 1 FROM DUAL
+  WHERE NOT EXISTS (SELECT 1 FROM ST_WebService WHERE Url = 'http://Servicios/CostCenterWS.asmx');
+INSERT INTO ST_WebService (WebServiceName, Url, DisplayName, Active) SELECT 'Empaque', 'http://Servicios/Empaque.asmx', 'Empaque', 1 FROM DUAL
+  WHERE NOT EXISTS (SELECT 1 FROM ST_WebService WHERE Url = 'http://Servicios/Empaque.asmx');
+INSERT INTO ST_WebService (WebServiceName, Url, DisplayName, Active) SELECT 'ExchangeRate', 'http://Servicios/ExchangeRate.asmx', 'ExchangeRate', 1 FROM DUAL
+  WHERE NOT EXISTS (SELECT 1 FROM ST_WebService WHERE Url = 'http://Servicios/ExchangeRate.asmx');
+INSERT INTO ST_WebService (WebServiceName, Url, DisplayName, Active) SELECT 'FamiliesAndGroups', 'http://Servicios/FamiliesAndGroups.asmx', 'FamiliesAndGroups', 1 FROM DUAL
+  WHERE NOT EXISTS (SELECT 1 FROM ST_WebService WHERE Url = 'http://Servicios/FamiliesAndGroups.asmx');
+INSERT INTO ST_WebService (WebServiceName, Url, DisplayName, Active) SELECT 'InventoryLevel', 'http://Servicios/InventoryLevel.asmx', 'InventoryLevel', 1 FROM DUAL
+  WHERE NOT EXISTS (SELECT 1 FROM ST_WebService WHERE Url = 'http://Servicios/InventoryLevel.asmx');
+INSERT INTO ST_WebService (WebServiceName, Url, DisplayName, Active) SELECT 'InventoryReport', 'http://Servicios/InventoryReport.asmx', 'InventoryReport', 1 FROM DUAL
+  WHERE NOT EXISTS (SELECT 1 FROM ST_WebService WHERE Url = 'http://Servicios/InventoryReport.asmx');
+INSERT INTO ST_WebService (WebServiceName, Url, DisplayName, Active) SELECT 'InvoiceDelivery', 'http://Servicios/InvoiceDelivery.asmx', 'InvoiceDelivery', 1 FROM DUAL
+  WHERE NOT EXISTS (SELECT 1 FROM ST_WebService WHERE Url = 'http://Servicios/InvoiceDelivery.asmx');
+INSERT INTO ST_WebService (WebServiceName, Url, DisplayName, Active) SELECT 'Invoice_Broker', 'http://Servicios/Invoice_Broker.asmx', 'Invoice_Broker', 1 FROM DUAL
+  WHERE NOT EXISTS (SELECT 1 FROM ST_WebService WHERE Url = 'http://Servicios/Invoice_Broker.asmx');
+INSERT INTO ST_WebService (WebServiceName, Url, DisplayName, Active) SELECT 'LedgerAccounts', 'http://Servicios/LedgerAccounts.asmx', 'LedgerAccounts', 1 FROM DUAL
+  WHERE NOT EXISTS (SELECT 1 FROM ST_WebService WHERE Url = 'http://Servicios/LedgerAccounts.asmx');
+INSERT INTO ST_WebService (WebServiceName, Url, DisplayName, Active) SELECT 'MeasurementUnit', 'http://Servicios/MeasurementUnit.asmx', 'MeasurementUnit', 1 FROM DUAL
+  WHERE NOT EXISTS (SELECT 1 FROM ST_WebService WHERE Url = 'http://Servicios/MeasurementUnit.asmx');
+INSERT INTO ST_WebService (WebServiceName, Url, DisplayName, Active) SELECT 'MovementNotice', 'http://Servicios/MovementNotice.asmx', 'MovementNotice', 1 FROM DUAL
+  WHERE NOT EXISTS (SELECT 1 FROM ST_WebService WHERE Url = 'http://Servicios/MovementNotice.asmx');
+INSERT INTO ST_WebService (WebServiceName, Url, DisplayName, Active) SELECT 'PartsAndModels', 'http://Servicios/PartsAndModels.asmx', 'PartsAndModels', 1 FROM DUAL
+  WHERE NOT EXISTS (SELECT 1 FROM ST_WebService WHERE Url = 'http://Servicios/PartsAndModels.asmx');
+INSERT INTO ST_WebService (WebServiceName, Url, DisplayName, Active) SELECT 'Parts_Supplier', 'http://Servicios/Parts_Supplier.asmx', 'Parts_Supplier', 1 FROM DUAL
+  WHERE NOT EXISTS (SELECT 1 FROM ST_WebService WHERE Url = 'http://Servicios/Parts_Supplier.asmx');
+INSERT INTO ST_WebService (WebServiceName, Url, DisplayName, Active) SELECT 'PaymentBalance', 'http://Servicios/PaymentBalance.asmx', 'PaymentBalance', 1 FROM DUAL
+  WHERE NOT EXISTS (SELECT 1 FROM ST_WebService WHERE Url = 'http://Servicios/PaymentBalance.asmx');
+INSERT INTO ST_WebService (WebServiceName, Url, DisplayName, Active) SELECT 'PaymentTerms', 'http://Servicios/PaymentTerms.asmx', 'PaymentTerms', 1 FROM DUAL
+  WHERE NOT EXISTS (SELECT 1 FROM ST_WebService WHERE Url = 'http://Servicios/PaymentTerms.asmx');
+INSERT INTO ST_WebService (WebServiceName, Url, DisplayName, Active) SELECT 'PedimentoByInboundControlNumber', 'http://Servicios/PedimentoByInboundControlNumber.asmx', 'PedimentoByInboundControlNumber', 1 FROM DUAL
+  WHERE NOT EXISTS (SELECT 1 FROM ST_WebService WHERE Url = 'http://Servicios/PedimentoByInboundControlNumber.asmx');
+INSERT INTO ST_WebService (WebServiceName, Url, DisplayName, Active) SELECT 'PurchaseInvoice', 'http://Servicios/PurchaseInvoice.asmx', 'PurchaseInvoice', 1 FROM DUAL
+  WHERE NOT EXISTS (SELECT 1 FROM ST_WebService WHERE Url = 'http://Servicios/PurchaseInvoice.asmx');
+INSERT INTO ST_WebService (WebServiceName, Url, DisplayName, Active) SELECT 'PurchaseOrder', 'http://Servicios/PurchaseOrder.asmx', 'PurchaseOrder', 1 FROM DUAL
+  WHERE NOT EXISTS (SELECT 1 FROM ST_WebService WHERE Url = 'http://Servicios/PurchaseOrder.asmx');
+INSERT INTO ST_WebService (WebServiceName, Url, DisplayName, Active) SELECT 'PurchaseOrderService', 'http://Servicios/PurchaseOrderService.asmx', 'PurchaseOrderService', 1 FROM DUAL
+  WHERE NOT EXISTS (SELECT 1 FROM ST_WebService WHERE Url = 'http://Servicios/PurchaseOrderService.asmx');
+INSERT INTO ST_WebService (WebServiceName, Url, DisplayName, Active) SELECT 'QADReceptionRecord', 'http://Servicios/QADReceptionRecord.asmx', 'QADReceptionRecord', 1 FROM DUAL
+  WHERE NOT EXISTS (SELECT 1 FROM ST_WebService WHERE Url = 'http://Servicios/QADReceptionRecord.asmx');
+INSERT INTO ST_WebService (WebServiceName, Url, DisplayName, Active) SELECT 'QualityRejection', 'http://Servicios/QualityRejection.asmx', 'QualityRejection', 1 FROM DUAL
+  WHERE NOT EXISTS (SELECT 1 FROM ST_WebService WHERE Url = 'http://Servicios/QualityRejection.asmx');
+INSERT INTO ST_WebService (WebServiceName, Url, DisplayName, Active) SELECT 'ReleaseHeaderDetail', 'http://Servicios/ReleaseHeaderDetail.asmx', 'ReleaseHeaderDetail', 1 FROM DUAL
+  WHERE NOT EXISTS (SELECT 1 FROM ST_WebService WHERE Url = 'http://Servicios/ReleaseHeaderDetail.asmx');
+INSERT INTO ST_WebService (WebServiceName, Url, DisplayName, Active) SELECT 'SalesInvoice', 'http://Servicios/SalesInvoice.asmx', 'SalesInvoice', 1 FROM DUAL
+  WHERE NOT EXISTS (SELECT 1 FROM ST_WebService WHERE Url = 'http://Servicios/SalesInvoice.asmx');
+INSERT INTO ST_WebService (WebServiceName, Url, DisplayName, Active) SELECT 'SalesOrder', 'http://Servicios/SalesOrder.asmx', 'SalesOrder', 1 FROM DUAL
+  WHERE NOT EXISTS (SELECT 1 FROM ST_WebService WHERE Url = 'http://Servicios/SalesOrder.asmx');
+INSERT INTO ST_WebService (WebServiceName, Url, DisplayName, Active) SELECT 'SupplierLocation', 'http://Servicios/SupplierLocation.asmx', 'SupplierLocation', 1 FROM DUAL
+  WHERE NOT EXISTS (SELECT 1 FROM ST_WebService WHERE Url = 'http://Servicios/SupplierLocation.asmx');
+INSERT INTO ST_WebService (WebServiceName, Url, DisplayName, Active) SELECT 'Suppliers_ActiveCompanies', 'http://Servicios/Suppliers_ActiveCompanies.asmx', 'Suppliers_ActiveCompanies', 1 FROM DUAL
+  WHERE NOT EXISTS (SELECT 1 FROM ST_WebService WHERE Url = 'http://Servicios/Suppliers_ActiveCompanies.asmx');
+INSERT INTO ST_WebService (WebServiceName, Url, DisplayName, Active) SELECT 'TrackingWS', 'http://Servicios/TrackingWS.asmx', 'TrackingWS', 1 FROM DUAL
+  WHERE NOT EXISTS (SELECT 1 FROM ST_WebService WHERE Url = 'http://Servicios/TrackingWS.asmx');
+INSERT INTO ST_WebService (WebServiceName, Url, DisplayName, Active) SELECT 'ConsumptionByCountryOfOrigin', 'http://Servicios/V2/ConsumptionByCountryOfOrigin.asmx', 'ConsumptionByCountryOfOrigin', 1 FROM DUAL
+  WHERE NOT EXISTS (SELECT 1 FROM ST_WebService WHERE Url = 'http://Servicios/V2/ConsumptionByCountryOfOrigin.asmx');
+INSERT INTO ST_WebService (WebServiceName, Url, DisplayName, Active) SELECT 'WMSHeaderDetail', 'http://Servicios/WMSHeaderDetail.asmx', 'WMSHeaderDetail', 1 FROM DUAL
+  WHERE NOT EXISTS (SELECT 1 FROM ST_WebService WHERE Url = 'http://Servicios/WMSHeaderDetail.asmx');
+INSERT INTO ST_WebService (WebServiceName, Url, DisplayName, Active) SELECT 'WMSReceptionWS', 'http://Servicios/WMSReceptionWS.asmx', 'WMSReceptionWS', 1 FROM DUAL
+  WHERE NOT EXISTS (SELECT 1 FROM ST_WebService WHERE Url = 'http://Servicios/WMSReceptionWS.asmx');
+INSERT INTO ST_WebService (WebServiceName, Url, DisplayName, Active) SELECT 'YMSReceptionWS', 'http://Servicios/YMSReceptionWS.asmx', 'YMSReceptionWS', 1 FROM DUAL
+  WHERE NOT EXISTS (SELECT 1 FROM ST_WebService WHERE Url = 'http://Servicios/YMSReceptionWS.asmx');
