@@ -1,0 +1,150 @@
+// The web services and handlers through the running site, called as their callers call them: a partner posts its
+// document by SOAP without a sign-in (ExchangeRate), the pages' browser calls the lookups and autocompletes by JSON
+// (Catalogos, Supplier) and opens the handlers' images (BarCode, HandlerImage).
+using System;
+using System.IO;
+using System.IO.Compression;
+using System.Linq;
+using System.Net;
+using System.Text;
+using MySqlConnector;
+using SupplyTrack.Tests.Start;
+using Xunit;
+
+namespace SupplyTrack.Tests.Services
+{
+    [Collection("Site")]
+    public class ServicesThroughHostTests
+    {
+        const string Hash = "C063C70BEB61708E9C54129EC4ED0762BDCA34B9"; // the seeded user's password hash (seed.sql)
+        readonly SiteFixture site;
+        readonly CookieContainer cookies = new CookieContainer();
+
+        public ServicesThroughHostTests(SiteFixture site)
+        {
+            this.site = site;
+        }
+
+        static object Scalar(string sql)
+        {
+            using (var cn = new MySqlConnection(SiteFixture.Db))
+            {
+                cn.Open();
+                using (var cmd = new MySqlCommand(sql, cn)) return cmd.ExecuteScalar();
+            }
+        }
+
+        string Send(string path, string contentType, string body, out string type, out byte[] bytes, string soapAction = null)
+        {
+            var request = (HttpWebRequest)WebRequest.Create(site.BaseUrl + path);
+            request.CookieContainer = cookies;
+            if (body != null)
+            {
+                request.Method = "POST";
+                request.ContentType = contentType;
+                if (soapAction != null) request.Headers.Add("SOAPAction", soapAction);
+                byte[] data = Encoding.UTF8.GetBytes(body);
+                using (Stream s = request.GetRequestStream()) s.Write(data, 0, data.Length);
+            }
+            HttpWebResponse response;
+            try { response = (HttpWebResponse)request.GetResponse(); }
+            catch (WebException e) when (e.Response != null) { response = (HttpWebResponse)e.Response; }
+            using (response)
+            using (var ms = new MemoryStream())
+            {
+                response.GetResponseStream().CopyTo(ms);
+                bytes = ms.ToArray();
+                type = response.ContentType;
+                Assert.True(response.StatusCode == HttpStatusCode.OK, path + ": " + (int)response.StatusCode + " " + Encoding.UTF8.GetString(bytes));
+                return Encoding.UTF8.GetString(bytes);
+            }
+        }
+
+        string SignIn()
+        {
+            string type; byte[] bytes;
+            return Send("/WEB/Public/SignIn.aspx?company=1&login=admin&hash=" + Hash + "&auto=true", null, null, out type, out bytes);
+        }
+
+        string Json(string path, string body)
+        {
+            string type; byte[] bytes;
+            return Send(path, "application/json; charset=utf-8", body, out type, out bytes);
+        }
+
+        string UpdateExchangeRate(string rate, string password)
+        {
+            const string ns = "urn:brimelor:BELVIREL.WS.ExchangeRate";
+            string type; byte[] bytes;
+            return Send("/Servicios/ExchangeRate.asmx", "text/xml; charset=utf-8",
+                "<?xml version=\"1.0\" encoding=\"utf-8\"?><soap:Envelope xmlns:soap=\"http://schemas.xmlsoap.org/soap/envelope/\"><soap:Body>"
+                + "<UpdateExchangeRate xmlns=\"" + ns + "\"><XmlERDocument><root xmlns=\"\"><ExchangeRates>"
+                + "<ExchangeRate><TipoCambioOrigen>USD</TipoCambioOrigen><TipoCambioDestino>MXN</TipoCambioDestino><TipoCambio>" + rate + "</TipoCambio></ExchangeRate>"
+                + "<ExchangeRate><TipoCambioOrigen>QQQ</TipoCambioOrigen><TipoCambioDestino>MXN</TipoCambioDestino><TipoCambio>1</TipoCambio></ExchangeRate>"
+                + "</ExchangeRates></root></XmlERDocument><Login>admin</Login><Password>" + password + "</Password><mails></mails></UpdateExchangeRate>"
+                + "</soap:Body></soap:Envelope>", out type, out bytes, "\"" + ns + "/UpdateExchangeRate\"");
+        }
+
+        [Fact]
+        public void APartnersExchangeRatesAreStoredWithoutASignIn()
+        {
+            const string today = "SELECT TipoDeCambio FROM TipoCambio WHERE IdMonedaOrigen = (SELECT IdCatalogo FROM GT_CATALOGOS WHERE IdDominio = 2 AND StringVar2 = 'USD' LIMIT 1)"
+                + " AND IdMonedaDestino = (SELECT IdCatalogo FROM GT_CATALOGOS WHERE IdDominio = 2 AND StringVar2 = 'MXN' LIMIT 1) AND DATE(FechaInicial) = CURDATE() ORDER BY IdTipoCambio DESC LIMIT 1";
+            object before = Scalar(today);
+            Assert.Contains("<Result>No autorizado</Result>", UpdateExchangeRate("19.5", "wrong")); // the service's own refusal
+            Assert.Equal(before, Scalar(today));
+
+            string answer = UpdateExchangeRate("18.25", Hash); // a new rate of the day, and a currency the catalogue lacks
+            Assert.Equal(18.25m, Convert.ToDecimal(Scalar(today)));
+            Assert.Contains("<TipoCambioOrigen>QQQ</TipoCambioOrigen>", answer);
+            Assert.Contains("<LogText>", answer);
+
+            Assert.Contains("<LogText>Updated</LogText>", UpdateExchangeRate("18.75", Hash)); // sent again the same day: updated
+            Assert.Equal(18.75m, Convert.ToDecimal(Scalar(today)));
+        }
+
+        [Fact]
+        public void TheCountryAndStateLookupsAnswerTheirJsonCalls()
+        {
+            SignIn();
+            string countries = Json("/Reportes/Autocomplete/Catalogos.asmx/GetListCountry", "{\"value\":\"{\\\"Value\\\":\\\"Méx\\\"}\"}");
+            Assert.Contains("\"ID\":1,\"Value\":\"México\"", countries);
+            string states = Json("/Reportes/Autocomplete/Catalogos.asmx/GetListState", "{\"value\":\"{\\\"Value\\\":\\\"Nuevo\\\"}\"}");
+            Assert.Contains("\"Value\":\"Nuevo León\"", states);
+        }
+
+        [Fact]
+        public void TheSupplierAutocompleteFindsBySupplierNameAndRfc()
+        {
+            SignIn();
+            string found = Json("/Reportes/Autocomplete/Supplier.asmx/GetListSupplierWithRFC", "{\"value\":\"ANO990101\"}");
+            Assert.Contains("\"Value\":\"PROV001 - Aceros del Norte, S.A. de C.V. - ANO990101AA1\"", found);
+            Assert.Equal("{\"d\":[]}", Json("/Reportes/Autocomplete/Supplier.asmx/GetListSupplierWithRFC", "{\"value\":\"no such supplier\"}"));
+        }
+
+        [Fact]
+        public void TheBarcodeHandlerDrawsTheCodeAndTheImageHandlerGivesItBack()
+        {
+            SignIn();
+            string type; byte[] png;
+            Send("/Servicios/BarCode.ashx?c=ST-0001&f=CODE_128&iw=240&ih=60", null, null, out type, out png);
+            Assert.Equal("image/png", type);
+            Assert.Equal(new byte[] { 0x89, (byte)'P', (byte)'N', (byte)'G' }, png.Take(4).ToArray());
+
+            // the image as the pages hand it to HandlerImage: its bytes written "b-b-b", gzipped after their length, in base64
+            byte[] text = Encoding.UTF8.GetBytes(string.Join("-", png.Select(b => b.ToString())));
+            byte[] packed;
+            using (var ms = new MemoryStream())
+            {
+                ms.Write(BitConverter.GetBytes(text.Length), 0, 4);
+                using (var zip = new GZipStream(ms, CompressionMode.Compress, true)) zip.Write(text, 0, text.Length);
+                packed = ms.ToArray();
+            }
+            string image = Convert.ToBase64String(packed).Replace("/", "-").Replace("+", "_").Replace("=", "*");
+            byte[] back;
+            Send("/WEB/UserControls/HandlerImage.ashx?Image=" + image, null, null, out type, out back);
+            Assert.StartsWith("image/", type);
+            Assert.Equal(new byte[] { 0x89, (byte)'P', (byte)'N', (byte)'G' }, back.Take(4).ToArray());
+        }
+    }
+}
