@@ -72,3 +72,17 @@ INSERT INTO ST_WebService (WebServiceName, Url, DisplayName, Active) SELECT 'WMS
   WHERE NOT EXISTS (SELECT 1 FROM ST_WebService WHERE Url = 'http://Servicios/WMSReceptionWS.asmx');
 INSERT INTO ST_WebService (WebServiceName, Url, DisplayName, Active) SELECT 'YMSReceptionWS', 'http://Servicios/YMSReceptionWS.asmx', 'YMSReceptionWS', 1 FROM DUAL
   WHERE NOT EXISTS (SELECT 1 FROM ST_WebService WHERE Url = 'http://Servicios/YMSReceptionWS.asmx');
+
+-- The ledger accounts and sub-accounts each cost center is charged to, and its warehouses (locations), as the CostCenterWS
+-- web service stores them (CostCenterXAccountXSubAccountDAL, CostCenterXWarehouseDAL)
+CREATE TABLE IF NOT EXISTS ST_CostCenterXAccountXSubAccount (
+  IdCostCenterXAccountXSubAccount INT NOT NULL AUTO_INCREMENT PRIMARY KEY,
+  IdCostCenter INT NOT NULL,
+  IdLedgerAccount INT NOT NULL,
+  IdSubLedgerAccount INT NOT NULL
+);
+CREATE TABLE IF NOT EXISTS ST_CostCenterXWarehouse (
+  IdCostCenterXWarehouse INT NOT NULL AUTO_INCREMENT PRIMARY KEY,
+  IdCostCenter INT NOT NULL,
+  IdWarehouse INT NOT NULL
+);
