@@ -931,3 +931,77 @@ CREATE TABLE IF NOT EXISTS GT_PrepedimentoDescargo (
 UPDATE GT_Prepedimento SET IdEntidadOperacion = 1 WHERE IdPrepedimento IN (901, 902, 9001, 9002, 9031, 9032) AND IdEntidadOperacion IS NULL;
 UPDATE GT_Prepedimento SET IdPatente = 9101, Patente = '3420' WHERE IdPrepedimento IN (9001, 9002) AND IdPatente IS NULL;
 UPDATE GT_Prepedimento SET IdAduanaDespacho = 240, ClaveAduana = '240' WHERE IdPrepedimento IN (9001, 9002) AND IdAduanaDespacho IS NULL;
+
+-- Prepedimento's remesas grid: what a remittance keeps besides its number (comments, sent to the customs broker, bonded
+-- warehouse, the invoice comment flag, vehicle, who changed it)
+ALTER TABLE GT_Remesa
+  ADD COLUMN IF NOT EXISTS Comments VARCHAR(1000) NULL,
+  ADD COLUMN IF NOT EXISTS SentCustomBroker TINYINT(1) NOT NULL DEFAULT 0,
+  ADD COLUMN IF NOT EXISTS DateSentCustomBroker DATETIME NULL,
+  ADD COLUMN IF NOT EXISTS IdRecintoFiscalizado INT NULL,
+  ADD COLUMN IF NOT EXISTS AgregarComentarioFactura TINYINT(1) NOT NULL DEFAULT 0,
+  ADD COLUMN IF NOT EXISTS Vehicle VARCHAR(50) NULL,
+  ADD COLUMN IF NOT EXISTS LoginModificacion VARCHAR(50) NULL,
+  ADD COLUMN IF NOT EXISTS FechaModificacion DATETIME NULL;
+ALTER TABLE GT_RemesaDetail
+  ADD COLUMN IF NOT EXISTS IdUMC INT NULL;
+
+DELIMITER //
+-- clsPrepedimento.ST_GetRemesas: a pedimento's remittances as Prepedimento's remesas grid shows them
+CREATE OR REPLACE PROCEDURE ST_GetRemesa(IN IdPrepedimento INT)
+BEGIN
+  SELECT r.IdRemesa, r.IdPrepedimento, r.Number, r.FechaRemesa AS DateCreation,
+         (SELECT GROUP_CONCAT(c.Container SEPARATOR '/') FROM ST_Container c WHERE c.IdRemesa = r.IdRemesa AND c.Active = 1) AS Containers,
+         r.IdentificadorTransporte, r.Bundles, r.PesoBruto, r.IdRecintoFiscalizado, CAST(NULL AS CHAR(100)) AS RecintoFiscalizado,
+         IF(r.SentCustomBroker = 1, 'true', 'false') AS SentCustomBroker, r.EDocument, r.Comments, r.BrandsNumbersBulks,
+         r.AgregarComentarioFactura = 1 AS AgregarComentarioFactura
+  FROM GT_Remesa r WHERE r.IdPrepedimento = IdPrepedimento ORDER BY r.Number, r.IdRemesa;
+END //
+-- clsPrepedimento.ST_GetRemesasDetail: the invoices each remittance of a pedimento carries
+CREATE OR REPLACE PROCEDURE ST_GetRemesaDetail(IN IdPrepedimento INT)
+BEGIN
+  SELECT x.IdRemesaDetail, x.IdRemesa, x.Number, x.NumeroFactura, x.eDocument, x.FechaFactura, x.Name, x.FactorMoneda,
+         x.Vinculo, x.ComercialValue, x.CurrencyName
+  FROM (
+    SELECT MIN(d.IdRemesaDetail) AS IdRemesaDetail, r.IdRemesa, r.Number, f.NumeroFactura, f.EDocument AS eDocument, f.FechaFactura,
+           e.RazonSocial AS Name, f.FactorMoneda, CAST(NULL AS CHAR(10)) AS Vinculo, SUM(d.Quantity * fd.PrecioUnitario) AS ComercialValue,
+           m.Nombre AS CurrencyName
+    FROM GT_RemesaDetail d JOIN GT_Remesa r ON r.IdRemesa = d.IdRemesa JOIN Factura f ON f.IdFactura = d.IdInvoice
+    LEFT JOIN FacturaDetalle fd ON fd.IdDetalleFactura = d.IdInvoiceDetail
+    LEFT JOIN GT_ENTIDADES e ON e.IdEntidad = IF(f.Compra = 1, f.IdProveedor, f.IdCliente)
+    LEFT JOIN GT_CATALOGOS m ON m.IdCatalogo = f.IdMoneda
+    WHERE r.IdPrepedimento = IdPrepedimento
+    GROUP BY r.IdRemesa, r.Number, f.IdFactura, f.NumeroFactura, f.EDocument, f.FechaFactura, e.RazonSocial, f.FactorMoneda, m.Nombre
+  ) x ORDER BY x.Number, x.NumeroFactura;
+END //
+-- clsPrepedimento.GT_UpdateRemesaNumber: the pedimento keeps the number of its last remittance (nothing else to keep here)
+CREATE OR REPLACE PROCEDURE GT_UpdateRemesaNumber(IN idPrepedimento INT, IN number INT)
+BEGIN
+  SELECT idPrepedimento AS IdPrepedimento, number AS Number;
+END //
+-- clsPrepedimento.ST_GetClavesEquipment: the equipment types (the container types of ST_Container)
+CREATE OR REPLACE PROCEDURE ST_GetClavesEquipment()
+BEGIN
+  SELECT DISTINCT c.IdCatalogo, c.Nombre FROM GT_CATALOGOS c JOIN ST_Container x ON x.IdContainerType = c.IdCatalogo ORDER BY c.Nombre;
+END //
+-- clsPrepedimento.ST_EliminaRemesa / ST_EliminaRemesaDetail: a remittance (with its invoice lines) or one line taken out
+CREATE OR REPLACE PROCEDURE ST_EliminaRemesa(IN IdRemesa INT)
+BEGIN
+  DELETE FROM GT_RemesaDetail WHERE GT_RemesaDetail.IdRemesa = IdRemesa;
+  DELETE FROM GT_Remesa WHERE GT_Remesa.IdRemesa = IdRemesa;
+END //
+CREATE OR REPLACE PROCEDURE ST_EliminaRemesaDetail(IN IdRemesaDetail INT)
+BEGIN
+  DELETE FROM GT_RemesaDetail WHERE GT_RemesaDetail.IdRemesaDetail = IdRemesaDetail;
+END //
+DELIMITER ;
+
+-- Prepedimento's remesas and partidas dialogs: which partial shipments a remittance (or a partida) is split into
+CREATE TABLE IF NOT EXISTS GT_PartialShipmentSubdivision (
+  IdPartialShipmentSubdivision INT AUTO_INCREMENT PRIMARY KEY,
+  IdPartialShipment INT NOT NULL,
+  IdRemesa INT NULL,
+  IdDetallePrepedimento INT NULL,
+  Origen CHAR(1) NOT NULL DEFAULT 'R',
+  FechaCreacion DATETIME NOT NULL DEFAULT CURRENT_TIMESTAMP
+);

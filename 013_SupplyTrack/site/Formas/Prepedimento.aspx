@@ -505,7 +505,43 @@
     <asp:CustomValidator ID="cusErrorRemesas" runat="server" />
     <table id="TableRemesas" runat="server"><tr><td></td></tr></table>
     <div id="DivRemesas" runat="server"></div>
-    <asp:DataGrid ID="grdRemesas" runat="server" OnCommand="grdRemesas_Command" />
+    <asp:DataGrid ID="grdRemesas" runat="server" AutoGenerateColumns="false" OnItemCommand="grdRemesas_Command" OnItemDataBound="grdRemesa_ItemDataBound"
+        OnEditCommand="grdRemesa_Edit" OnCancelCommand="grdRemesa_CancelCommand" OnDeleteCommand="grdRemesa_DeleteCommand" OnUpdateCommand="grdRemesa_UpdateCommand">
+      <Columns>
+        <asp:TemplateColumn><ItemTemplate><asp:HiddenField ID="IdRemesaHidden" runat="server" Value='<%# Eval("IdRemesa") %>' /></ItemTemplate>
+          <EditItemTemplate><asp:HiddenField ID="IdRemesaHidden" runat="server" Value='<%# Eval("IdRemesa") %>' /></EditItemTemplate></asp:TemplateColumn>
+        <asp:BoundColumn DataField="IdRemesa" ReadOnly="true" Visible="false" />
+        <asp:BoundColumn DataField="IdPrepedimento" ReadOnly="true" Visible="false" />
+        <asp:TemplateColumn><ItemTemplate><asp:Label ID="lblRemesaNumber" runat="server" Text='<%# Eval("Number") %>' /></ItemTemplate>
+          <EditItemTemplate><asp:TextBox ID="txtRemesaNumber" runat="server" Text='<%# Eval("Number") %>' /></EditItemTemplate></asp:TemplateColumn>
+        <asp:BoundColumn DataField="DateCreation" ReadOnly="true" />
+        <asp:TemplateColumn><ItemTemplate><asp:Label ID="lblContainerRemesa" runat="server" Text='<%# Eval("Containers") %>' /></ItemTemplate></asp:TemplateColumn>
+        <asp:TemplateColumn><ItemTemplate><asp:Label ID="lblTransportIDRemesa" runat="server" Text='<%# Eval("IdentificadorTransporte") %>' /></ItemTemplate>
+          <EditItemTemplate><asp:Label ID="lblTransportIDRemesaEdit" runat="server" Text='<%# Eval("IdentificadorTransporte") %>' /></EditItemTemplate></asp:TemplateColumn>
+        <asp:TemplateColumn><ItemTemplate><asp:Label ID="lblBundles" runat="server" Text='<%# Eval("Bundles") %>' /></ItemTemplate>
+          <EditItemTemplate><asp:TextBox ID="txtBundles" runat="server" Text='<%# Eval("Bundles") %>' /></EditItemTemplate></asp:TemplateColumn>
+        <asp:TemplateColumn><ItemTemplate><asp:Label ID="lblGrossWeight" runat="server" Text='<%# Eval("PesoBruto") %>' /></ItemTemplate>
+          <EditItemTemplate><asp:TextBox ID="txtGrossWeight" runat="server" Text='<%# Eval("PesoBruto") %>' /></EditItemTemplate></asp:TemplateColumn>
+        <asp:TemplateColumn><ItemTemplate><asp:Label ID="lblRecintoFiscalizado" runat="server" Text='<%# Eval("RecintoFiscalizado") %>' /></ItemTemplate>
+          <EditItemTemplate><asp:DropDownList ID="ddlRecintoFiscalizadoRemesa" runat="server" /></EditItemTemplate></asp:TemplateColumn>
+        <asp:BoundColumn DataField="SentCustomBroker" ReadOnly="true" />
+        <asp:BoundColumn DataField="EDocument" ReadOnly="true" />
+        <asp:TemplateColumn><ItemTemplate><asp:Button ID="btnRequestCOVERemesa" runat="server" /></ItemTemplate></asp:TemplateColumn>
+        <asp:TemplateColumn><ItemTemplate><asp:CheckBox ID="chBoxSelectRemesa" runat="server" /><asp:CheckBox ID="chBoxSelectComentarioFactura" runat="server" Enabled="false" Checked='<%# Eval("AgregarComentarioFactura").Equals(true) %>' /></ItemTemplate>
+          <EditItemTemplate><asp:CheckBox ID="chBoxSelectRemesa" runat="server" /><asp:CheckBox ID="chBoxSelectComentarioFactura" runat="server" Checked='<%# Eval("AgregarComentarioFactura").Equals(true) %>' /></EditItemTemplate></asp:TemplateColumn>
+        <asp:BoundColumn DataField="Comments" ReadOnly="true" />
+        <asp:TemplateColumn><ItemTemplate><asp:Button ID="btnPrintRemesa" runat="server" /><asp:Button ID="btnRemesaComments" runat="server" /><asp:HiddenField ID="hdnRemesaComment" runat="server" Value='<%# Eval("Comments") %>' />
+            <asp:Button ID="btnBrandsNumbersBulks" runat="server" /><asp:HiddenField ID="hdnBrandsNumbersBulks" runat="server" Value='<%# Eval("BrandsNumbersBulks") %>' />
+            <asp:Button ID="btnEmbarquesRemesas" runat="server" CommandName="Embarques" CommandArgument='<%# Eval("IdRemesa") %>' /></ItemTemplate>
+          <EditItemTemplate><asp:Button ID="btnPrintRemesa" runat="server" /><asp:Button ID="btnRemesaComments" runat="server" /><asp:HiddenField ID="hdnRemesaComment" runat="server" Value='<%# Eval("Comments") %>' />
+            <asp:Button ID="btnBrandsNumbersBulks" runat="server" /><asp:HiddenField ID="hdnBrandsNumbersBulks" runat="server" Value='<%# Eval("BrandsNumbersBulks") %>' /></EditItemTemplate></asp:TemplateColumn>
+        <asp:TemplateColumn><ItemTemplate><asp:Button ID="btnEditRemesa" runat="server" CommandName="Edit" /></ItemTemplate>
+          <EditItemTemplate><asp:Button ID="btnUpdateRemesa" runat="server" CommandName="Update" /><asp:Button ID="btnCancelRemesa" runat="server" CommandName="Cancel" /><asp:Button ID="btnEmbarquesRemesasEdit" runat="server" CommandName="Embarques" /></EditItemTemplate></asp:TemplateColumn>
+        <asp:TemplateColumn><ItemTemplate><asp:Button ID="btnDeleteRemesa" runat="server" CommandName="Delete" /></ItemTemplate>
+          <EditItemTemplate><asp:Button ID="btnDeleteRemesa" runat="server" CommandName="Delete" /></EditItemTemplate></asp:TemplateColumn>
+        <asp:TemplateColumn><ItemTemplate><asp:CheckBox ID="chBoxSelectModuleRemesa" runat="server" /></ItemTemplate></asp:TemplateColumn>
+      </Columns>
+    </asp:DataGrid>
     <asp:Label ID="lblNoDataRemesas" runat="server" />
     <asp:Label ID="lblMjeError" runat="server" />
     <asp:Button ID="btnNewRemesa" runat="server" OnClick="btnNewRemesa_Click" />
@@ -513,7 +549,25 @@
     <asp:Button ID="btnCloseRemesa" runat="server" />
     <asp:Button ID="btnOpenRemesas" runat="server" />
     <asp:Label ID="lblInvoiceRemesaDetail" runat="server" />
-    <asp:DataGrid ID="grdRemesasDetail" runat="server" />
+    <asp:DataGrid ID="grdRemesasDetail" runat="server" AutoGenerateColumns="false" OnItemDataBound="grdRemesaDetail_ItemDataBound"
+        OnEditCommand="grdRemesaDetail_Edit" OnCancelCommand="grdRemesaDetail_CancelCommand" OnDeleteCommand="grdRemesaDetail_DeleteCommand">
+      <Columns>
+        <asp:TemplateColumn><ItemTemplate><asp:HiddenField ID="hdIdRemesaDetail" runat="server" Value='<%# Eval("IdRemesaDetail") %>' /></ItemTemplate></asp:TemplateColumn>
+        <asp:TemplateColumn><ItemTemplate><asp:HiddenField ID="hdIdRemesa" runat="server" Value='<%# Eval("IdRemesa") %>' /></ItemTemplate></asp:TemplateColumn>
+        <asp:BoundColumn DataField="Number" ReadOnly="true" />
+        <asp:TemplateColumn><ItemTemplate><asp:LinkButton ID="lkbInvoiceRemesa" runat="server" Text='<%# Eval("NumeroFactura") %>' /></ItemTemplate></asp:TemplateColumn>
+        <asp:BoundColumn DataField="eDocument" ReadOnly="true" />
+        <asp:BoundColumn DataField="FechaFactura" ReadOnly="true" />
+        <asp:BoundColumn DataField="Name" ReadOnly="true" />
+        <asp:BoundColumn DataField="FactorMoneda" ReadOnly="true" />
+        <asp:BoundColumn DataField="Vinculo" ReadOnly="true" />
+        <asp:BoundColumn DataField="ComercialValue" ReadOnly="true" />
+        <asp:BoundColumn DataField="CurrencyName" ReadOnly="true" />
+        <asp:TemplateColumn><ItemTemplate><asp:Button ID="btnEditRemesaDetail" runat="server" CommandName="Edit" Visible="false" /></ItemTemplate></asp:TemplateColumn>
+        <asp:TemplateColumn><ItemTemplate><asp:Button ID="btnDeleteRemesaDetail" runat="server" CommandName="Delete" Visible="false" /></ItemTemplate></asp:TemplateColumn>
+        <asp:TemplateColumn><ItemTemplate><asp:Button ID="btnOpenPopAddInvoicesToRemesas" runat="server" Visible="false" /></ItemTemplate></asp:TemplateColumn>
+      </Columns>
+    </asp:DataGrid>
     <asp:Label ID="lblNoDataRemesasDetail" runat="server" />
     <asp:Button ID="btnAddInvoice" runat="server" OnClick="btnAddInvoice_Click" />
     <uc:SupplyTrackAutocompleteAdd ID="txtAutocomplete2" runat="server" />

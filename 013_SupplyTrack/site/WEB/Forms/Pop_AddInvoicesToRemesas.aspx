@@ -30,10 +30,66 @@
     <asp:CustomValidator ID="custError" runat="server" />
     <asp:UpdatePanel ID="udpDetalle" runat="server"><ContentTemplate></ContentTemplate></asp:UpdatePanel>
     <asp:HiddenField ID="rowSelectedIndex" runat="server" />
-    <asp:GridView ID="grdFacturas" runat="server" AutoGenerateColumns="true" OnRowDataBound="grdFacturas_RowDataBound" />
+    <asp:GridView ID="grdFacturas" runat="server" AutoGenerateColumns="false" OnRowDataBound="grdFacturas_RowDataBound">
+      <Columns>
+        <asp:TemplateField><ItemTemplate>
+          <asp:HiddenField ID="hdnIdFactura" runat="server" Value='<%# Eval("IdFactura") %>' />
+          <asp:LinkButton ID="lblInvoiceNumber" runat="server" Text='<%# Eval("NumeroFactura") %>' />
+          <asp:LinkButton ID="lblShipmentNumber" runat="server" Text='<%# Eval("PartialShipmentNumber") %>' />
+          <asp:DropDownList ID="ddlRemesaFactura" runat="server" onchange="var r=this.parentNode.querySelectorAll('input[id$=hdnSelectedIdRemesa]');for(var i=0;i&lt;r.length;i++){r[i].value=this.value;}" />
+          <asp:GridView ID="grdDetalleFactura" runat="server" AutoGenerateColumns="false" OnRowDataBound="grdDetalleFacturas_RowDataBound"
+              OnRowCommand="grdDetalleFacturas_RowCommand" OnRowEditing="grdDetalleFacturas_RowEditing" OnRowCancelingEdit="grdDetalleFacturas_RowCancelingEdit" OnRowUpdating="grdDetalleFacturas_RowUpdating">
+            <Columns>
+              <asp:TemplateField><ItemTemplate>
+                <asp:HiddenField ID="hdnIdFacturaSub" runat="server" Value='<%# Eval("IdFactura") %>' />
+                <asp:HiddenField ID="hdnIdDetalleFactura" runat="server" Value='<%# Eval("IdDetalleFactura") %>' />
+                <asp:HiddenField ID="hdnIdRemesa" runat="server" Value='<%# Eval("IdRemesa") %>' />
+                <asp:HiddenField ID="hdnIdRemesaDetail" runat="server" Value='<%# Eval("IdRemesaDetail") %>' />
+                <asp:HiddenField ID="hdnIdPartialShipmentDetail" runat="server" Value='<%# Eval("IdPartialShipmentDetail") %>' />
+                <asp:HiddenField ID="hdnIsddlRemesaDetailEnabled" runat="server" />
+                <asp:HiddenField ID="hdnIsSubdivided" runat="server" />
+                <asp:Label ID="lblIdRemesaDetail" runat="server" Visible="false" Text='<%# Eval("IdRemesaDetail") %>' />
+                <asp:Label ID="lblIdParte" runat="server" Visible="false" Text='<%# Eval("IdParte") %>' />
+                <asp:DropDownList ID="ddlRemesaDetail" runat="server" onchange="this.nextSibling.value=this.value;" /><asp:HiddenField ID="hdnSelectedIdRemesa" runat="server" />
+              </ItemTemplate></asp:TemplateField>
+              <asp:TemplateField><ItemTemplate><asp:Label ID="lblItem" runat="server" Text='<%# Eval("Item") %>' /></ItemTemplate></asp:TemplateField>
+              <asp:TemplateField><ItemTemplate><asp:LinkButton ID="lkbNumeroParteCompania" runat="server" Text='<%# Eval("NumeroParteCompania") %>' /></ItemTemplate></asp:TemplateField>
+              <asp:TemplateField><ItemTemplate><asp:Label ID="lblDescParteIngles" runat="server" Text='<%# Eval("DescParteIngles") %>' /></ItemTemplate></asp:TemplateField>
+              <asp:TemplateField><ItemTemplate><asp:Label ID="lblCantidadUMP" runat="server" Text='<%# Eval("CantidadUMP") %>' /><asp:Label ID="lblPUM" runat="server" Text='<%# Eval("PUM") %>' /></ItemTemplate></asp:TemplateField>
+              <asp:TemplateField><ItemTemplate>
+                <asp:Label ID="lblCantidadUMC" runat="server" Text='<%# Eval("CantidadUMC") %>' />
+                <asp:TextBox ID="txtCantidadUMCFactura" runat="server" Visible="false" />
+                <asp:RequiredFieldValidator ID="rfvCantidadUMCFactura" runat="server" ControlToValidate="txtCantidadUMCFactura" Enabled="false" />
+                <asp:Label ID="lblUMC" runat="server" Text='<%# Eval("CUM") %>' />
+              </ItemTemplate></asp:TemplateField>
+              <asp:TemplateField><ItemTemplate>
+                <asp:TextBox ID="txtCantidadUMC" runat="server" />
+                <asp:RequiredFieldValidator ID="rfvCantidadUMC" runat="server" ControlToValidate="txtCantidadUMC" Enabled="false" />
+                <asp:RequiredFieldValidator ID="rfv2CantidadUMC" runat="server" ControlToValidate="txtCantidadUMC" Enabled="false" />
+                <asp:DropDownList ID="ddlUMC" runat="server" />
+                <asp:RequiredFieldValidator ID="rfvUMC" runat="server" ControlToValidate="ddlUMC" InitialValue="-1" Enabled="false" />
+                <asp:RequiredFieldValidator ID="rfv2UMC" runat="server" ControlToValidate="ddlUMC" InitialValue="-1" Enabled="false" />
+                <asp:Button ID="btnException" runat="server" />
+              </ItemTemplate></asp:TemplateField>
+              <asp:TemplateField><ItemTemplate><asp:Label ID="lblTotal" runat="server" Text='<%# Eval("Total") %>' /></ItemTemplate></asp:TemplateField>
+              <asp:TemplateField><ItemTemplate>
+                <asp:Button ID="btnDeleteRelInvoiceDetailToRemesa" runat="server" CommandName="DeleteInvoiceDetail" Visible="false" />
+                <asp:Button ID="btnEdit" runat="server" CommandName="Edit" />
+              </ItemTemplate></asp:TemplateField>
+            </Columns>
+          </asp:GridView>
+        </ItemTemplate></asp:TemplateField>
+      </Columns>
+    </asp:GridView>
     <dramwind:Dialog ID="dlgShipments" runat="server" />
     <asp:Label ID="Label1" runat="server" />
     <asp:HiddenField ID="hdnShowDlgShipments" runat="server" />
-    <asp:GridView ID="grdShipments" runat="server" AutoGenerateColumns="true" OnSelectedIndexChanged="grdShipments_SelectedIndexChanged" OnRowDataBound="grdShipments_RowDataBound" />
+    <asp:GridView ID="grdShipments" runat="server" AutoGenerateColumns="false" OnSelectedIndexChanged="grdShipments_SelectedIndexChanged" OnRowDataBound="grdShipments_RowDataBound">
+      <Columns>
+        <asp:TemplateField><ItemTemplate><asp:HiddenField ID="IdPartialShipment" runat="server" Value='<%# Eval("IdPartialShipment") %>' />
+          <asp:HyperLink ID="ShipmentNumber" runat="server" Text='<%# Eval("IdPartialShipment") %>' /></ItemTemplate></asp:TemplateField>
+        <asp:CommandField ShowSelectButton="true" />
+      </Columns>
+    </asp:GridView>
     <uc:ModalProgress ID="modal" runat="server" />
 </asp:Content>
