@@ -5,6 +5,7 @@
 <%@ Register TagPrefix="dramcale" Namespace="DrameTec.Calendar2" Assembly="DrameTec" %>
 <%@ Register TagPrefix="dramwind" Namespace="DrameTec.Window" Assembly="DrameTec" %>
 <%@ Register TagPrefix="uc" TagName="SupplyTrackAutocompleteAdd" Src="~/WEB/UserControls/SupplyTrackAutocompleteAdd.ascx" %>
+<%@ Register TagPrefix="uc" TagName="SupplyTrackAutoCompleteRemesas" Src="~/WEB/UserControls/SupplyTrackAutoCompleteRemesas.ascx" %>
 <%@ Register TagPrefix="uc" TagName="SupplyTrackURLDocument" Src="~/WEB/UserControls/SupplyTrackURLDocument.ascx" %>
 <%@ Register TagPrefix="dramflyo" Namespace="DrameTec.Flyout2" Assembly="DrameTec" %>
 <%-- Prepedimento (module 03). --%>
@@ -550,12 +551,16 @@
     <asp:Button ID="btnOpenRemesas" runat="server" />
     <asp:Label ID="lblInvoiceRemesaDetail" runat="server" />
     <asp:DataGrid ID="grdRemesasDetail" runat="server" AutoGenerateColumns="false" OnItemDataBound="grdRemesaDetail_ItemDataBound"
-        OnEditCommand="grdRemesaDetail_Edit" OnCancelCommand="grdRemesaDetail_CancelCommand" OnDeleteCommand="grdRemesaDetail_DeleteCommand">
+        OnEditCommand="grdRemesaDetail_Edit" OnCancelCommand="grdRemesaDetail_CancelCommand" OnDeleteCommand="grdRemesaDetail_DeleteCommand" OnUpdateCommand="grdRemesaDetail_UpdateCommand">
       <Columns>
-        <asp:TemplateColumn><ItemTemplate><asp:HiddenField ID="hdIdRemesaDetail" runat="server" Value='<%# Eval("IdRemesaDetail") %>' /></ItemTemplate></asp:TemplateColumn>
-        <asp:TemplateColumn><ItemTemplate><asp:HiddenField ID="hdIdRemesa" runat="server" Value='<%# Eval("IdRemesa") %>' /></ItemTemplate></asp:TemplateColumn>
-        <asp:BoundColumn DataField="Number" ReadOnly="true" />
-        <asp:TemplateColumn><ItemTemplate><asp:LinkButton ID="lkbInvoiceRemesa" runat="server" Text='<%# Eval("NumeroFactura") %>' /></ItemTemplate></asp:TemplateColumn>
+        <asp:TemplateColumn><ItemTemplate><asp:HiddenField ID="hdIdRemesaDetail" runat="server" Value='<%# Eval("IdRemesaDetail") %>' /></ItemTemplate>
+          <EditItemTemplate><asp:HiddenField ID="hdIdRemesaDetail" runat="server" Value='<%# Eval("IdRemesaDetail") %>' /></EditItemTemplate></asp:TemplateColumn>
+        <asp:TemplateColumn><ItemTemplate><asp:HiddenField ID="hdIdRemesa" runat="server" Value='<%# Eval("IdRemesa") %>' /></ItemTemplate>
+          <EditItemTemplate><asp:HiddenField ID="hdIdRemesa" runat="server" Value='<%# Eval("IdRemesa") %>' /></EditItemTemplate></asp:TemplateColumn>
+        <asp:TemplateColumn><ItemTemplate><asp:Label ID="lblRemesaDetailNumber" runat="server" Text='<%# Eval("Number") %>' /></ItemTemplate>
+          <EditItemTemplate><uc:SupplyTrackAutoCompleteRemesas ID="txtRemesasNumber" runat="server" /></EditItemTemplate></asp:TemplateColumn>
+        <asp:TemplateColumn><ItemTemplate><asp:LinkButton ID="lkbInvoiceRemesa" runat="server" Text='<%# Eval("NumeroFactura") %>' /></ItemTemplate>
+          <EditItemTemplate><uc:SupplyTrackAutoCompleteRemesas ID="txtInvoiceRemesa" runat="server" /></EditItemTemplate></asp:TemplateColumn>
         <asp:BoundColumn DataField="eDocument" ReadOnly="true" />
         <asp:BoundColumn DataField="FechaFactura" ReadOnly="true" />
         <asp:BoundColumn DataField="Name" ReadOnly="true" />
@@ -563,7 +568,8 @@
         <asp:BoundColumn DataField="Vinculo" ReadOnly="true" />
         <asp:BoundColumn DataField="ComercialValue" ReadOnly="true" />
         <asp:BoundColumn DataField="CurrencyName" ReadOnly="true" />
-        <asp:TemplateColumn><ItemTemplate><asp:Button ID="btnEditRemesaDetail" runat="server" CommandName="Edit" Visible="false" /></ItemTemplate></asp:TemplateColumn>
+        <asp:TemplateColumn><ItemTemplate><asp:Button ID="btnEditRemesaDetail" runat="server" CommandName="Edit" Visible="false" /></ItemTemplate>
+          <EditItemTemplate><asp:Button ID="btnUpdateRemesaDetail" runat="server" CommandName="Update" /><asp:Button ID="btnCancelRemesaDetail" runat="server" CommandName="Cancel" /></EditItemTemplate></asp:TemplateColumn>
         <asp:TemplateColumn><ItemTemplate><asp:Button ID="btnDeleteRemesaDetail" runat="server" CommandName="Delete" Visible="false" /></ItemTemplate></asp:TemplateColumn>
         <asp:TemplateColumn><ItemTemplate><asp:Button ID="btnOpenPopAddInvoicesToRemesas" runat="server" Visible="false" /></ItemTemplate></asp:TemplateColumn>
       </Columns>
