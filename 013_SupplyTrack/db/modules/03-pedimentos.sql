@@ -289,7 +289,8 @@ CREATE OR REPLACE PROCEDURE ST_ReporteRemesas(IN IdCompany INT, IN OperationType
 BEGIN
   SELECT p.NumeroPedimento AS "Pedimento", p.Patente AS "Patente", p.ClaveAduana AS "Aduana", r.Number AS "Remesa",
          DATE_FORMAT(r.FechaRemesa, '%d/%m/%Y %H:%i') AS "Fecha de remesa",
-         (SELECT GROUP_CONCAT(f.NumeroFactura SEPARATOR ', ') FROM GT_RemesaFactura rf JOIN Factura f ON f.IdFactura = rf.IdFactura
+         (SELECT GROUP_CONCAT(f.NumeroFactura SEPARATOR ', ') FROM (SELECT IdRemesa, IdFactura FROM GT_RemesaFactura
+            UNION SELECT IdRemesa, IdInvoice FROM GT_RemesaDetail) rf JOIN Factura f ON f.IdFactura = rf.IdFactura
           WHERE rf.IdRemesa = r.IdRemesa) AS "Facturas",
          r.EDocument AS "COVE", r.Seals AS "Sellos", r.IdentificadorTransporte AS "Transporte", r.PesoBruto AS "Peso bruto",
          r.Bundles AS "Bultos"
@@ -301,7 +302,8 @@ BEGIN
     AND (Pedimento IS NULL OR Pedimento = '' OR p.NumeroPedimento LIKE CONCAT('%', Pedimento, '%'))
     AND (Patente IS NULL OR Patente = '' OR p.Patente = Patente)
     AND (COVE IS NULL OR COVE = '' OR r.EDocument LIKE CONCAT('%', COVE, '%'))
-    AND (Factura IS NULL OR Factura = '' OR EXISTS (SELECT 1 FROM GT_RemesaFactura rf JOIN Factura f ON f.IdFactura = rf.IdFactura
+    AND (Factura IS NULL OR Factura = '' OR EXISTS (SELECT 1 FROM (SELECT IdRemesa, IdFactura FROM GT_RemesaFactura
+         UNION SELECT IdRemesa, IdInvoice FROM GT_RemesaDetail) rf JOIN Factura f ON f.IdFactura = rf.IdFactura
          WHERE rf.IdRemesa = r.IdRemesa AND f.NumeroFactura LIKE CONCAT('%', Factura, '%')))
     AND (FechaRemesaInicial IS NULL OR r.FechaRemesa >= FechaRemesaInicial)
     AND (FechaRemesaFinal IS NULL OR r.FechaRemesa < DATE_ADD(FechaRemesaFinal, INTERVAL 1 DAY))
