@@ -11,12 +11,12 @@
             <asp:TemplateField>
                 <ItemTemplate><%# Eval("Contribucion") %></ItemTemplate>
                 <EditItemTemplate><asp:DropDownList ID="ddlTaxes" runat="server" /></EditItemTemplate>
-                <FooterTemplate><asp:DropDownList ID="ddlTaxesN" runat="server" /></FooterTemplate>
+                <FooterTemplate><asp:DropDownList ID="ddlTaxesN" runat="server" DataSource='<%# lstTaxesNivelPartida() %>' DataTextField="Value" DataValueField="ID" /></FooterTemplate>
             </asp:TemplateField>
             <asp:TemplateField>
                 <ItemTemplate><%# Eval("FormaPago") %></ItemTemplate>
                 <EditItemTemplate><asp:DropDownList ID="ddlPaymentsForms" runat="server" /></EditItemTemplate>
-                <FooterTemplate><asp:DropDownList ID="ddlPaymentsFormsN" runat="server" /></FooterTemplate>
+                <FooterTemplate><asp:DropDownList ID="ddlPaymentsFormsN" runat="server" DataSource='<%# lstPaymentForm() %>' DataTextField="Value" DataValueField="ID" /></FooterTemplate>
             </asp:TemplateField>
             <asp:TemplateField>
                 <ItemTemplate><%# Eval("Importe") %></ItemTemplate>
