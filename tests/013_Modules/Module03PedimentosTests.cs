@@ -2,7 +2,8 @@
 // stored and listed, its empty name gives the page's own message, the pedimentos search finds a seeded pedimento by the
 // number typed, the pedimentos and deleted-pedimentos reports list the seeded ones, and an identifier typed on a
 // pedimento's header is stored and listed (none chosen gives the page's own message); a new pedimento typed on
-// Prepedimento (importer, customs broker, patent, customs office, location, key, number) is stored and found by the search.
+// Prepedimento (importer, customs broker, patent, customs office, location, key, number) is stored and found by the search,
+// and a remittance typed in Prepedimento's remesas row is stored and listed.
 using System.Collections.Generic;
 using MySqlConnector;
 using SupplyTrack.Tests.Start;
@@ -119,6 +120,20 @@ namespace SupplyTrack.Tests.Modules
             c.Get("/Formas/ConsultarPrepedimentos.aspx");
             c.Post(new Dictionary<string, string> { { "txtNumeroPedimento", number }, { "cheActivo", "on" }, { "btnBuscar", "Buscar" } });
             Assert.Contains("REF-" + number, c.Html);
+        }
+
+        [Fact]
+        public void RemittanceTypedOnThePedimentoIsStoredAndListed()
+        {
+            var c = new SiteClient(site);
+            c.Get("/Formas/Prepedimento.aspx?IdPrepedimento=902&IdTipoOperacion=1");
+            c.Post(new Dictionary<string, string> { { "btnNewRemesa", "x" } });
+            string number = (System.Convert.ToInt64(Scalar("SELECT IFNULL(MAX(Number), 0) FROM GT_Remesa WHERE IdPrepedimento = 902")) + 1).ToString();
+            c.Post(new Dictionary<string, string> { { "txtRemesaNumber", number }, { "txtBundles", "5" }, { "txtGrossWeight", "400.5" },
+                { "btnUpdateRemesa", "x" } });
+            Assert.Equal(1L, System.Convert.ToInt64(Scalar("SELECT COUNT(*) FROM GT_Remesa WHERE IdPrepedimento = 902 AND Number = " + number
+                + " AND Bundles = 5 AND PesoBruto = 400.5")));
+            Assert.Matches("id=\"[^\"]*lblRemesaNumber[^\"]*\">" + number + "<", c.Html);
         }
     }
 }
