@@ -267,15 +267,19 @@ CREATE TABLE IF NOT EXISTS GT_Remesa (
   Bundles INT NULL,
   UserCreated VARCHAR(50) NULL
 );
-CREATE TABLE IF NOT EXISTS GT_RemesaFactura (
-  IdRemesaFactura INT AUTO_INCREMENT PRIMARY KEY,
+-- the invoice lines a remittance carries (RemesaDetail; its invoices are those of its lines)
+CREATE TABLE IF NOT EXISTS GT_RemesaDetail (
+  IdRemesaDetail INT AUTO_INCREMENT PRIMARY KEY,
   IdRemesa INT NOT NULL,
-  IdFactura INT NOT NULL
+  IdInvoice INT NOT NULL,
+  IdInvoiceDetail INT NOT NULL,
+  Quantity DECIMAL(18,4) NOT NULL DEFAULT 0,
+  IdPartialShipmentDetail INT NULL
 );
 INSERT IGNORE INTO GT_Remesa (IdRemesa, IdPrepedimento, Number, FechaRemesa, Seals, IdentificadorTransporte, EDocument, PesoBruto, Bundles, UserCreated) VALUES
   (10301, 901, 1, '2026-01-12 10:00:00', 'SEAL-301', 'TRK-7781', 'COVE26A10301', 1250.500, 12, 'admin'),
   (10302, 901, 2, '2026-01-12 15:30:00', 'SEAL-302', 'TRK-7790', 'COVE26A10302', 830.000, 8, 'admin');
-INSERT IGNORE INTO GT_RemesaFactura (IdRemesaFactura, IdRemesa, IdFactura) VALUES (10301, 10301, 9001), (10302, 10302, 9002);
+INSERT IGNORE INTO GT_RemesaDetail (IdRemesaDetail, IdRemesa, IdInvoice, IdInvoiceDetail, Quantity) VALUES (10301, 10301, 9001, 9001, 500), (10302, 10302, 9002, 9002, 40);
 
 DELIMITER //
 -- clsPedimentos.GetRemesas (Pag_ReporteRemesas): the company's remittances with their pedimento and invoices, by
@@ -289,8 +293,7 @@ CREATE OR REPLACE PROCEDURE ST_ReporteRemesas(IN IdCompany INT, IN OperationType
 BEGIN
   SELECT p.NumeroPedimento AS "Pedimento", p.Patente AS "Patente", p.ClaveAduana AS "Aduana", r.Number AS "Remesa",
          DATE_FORMAT(r.FechaRemesa, '%d/%m/%Y %H:%i') AS "Fecha de remesa",
-         (SELECT GROUP_CONCAT(f.NumeroFactura SEPARATOR ', ') FROM (SELECT IdRemesa, IdFactura FROM GT_RemesaFactura
-            UNION SELECT IdRemesa, IdInvoice FROM GT_RemesaDetail) rf JOIN Factura f ON f.IdFactura = rf.IdFactura
+         (SELECT GROUP_CONCAT(f.NumeroFactura SEPARATOR ', ') FROM (SELECT DISTINCT IdRemesa, IdInvoice AS IdFactura FROM GT_RemesaDetail) rf JOIN Factura f ON f.IdFactura = rf.IdFactura
           WHERE rf.IdRemesa = r.IdRemesa) AS "Facturas",
          r.EDocument AS "COVE", r.Seals AS "Sellos", r.IdentificadorTransporte AS "Transporte", r.PesoBruto AS "Peso bruto",
          r.Bundles AS "Bultos"
@@ -302,8 +305,7 @@ BEGIN
     AND (Pedimento IS NULL OR Pedimento = '' OR p.NumeroPedimento LIKE CONCAT('%', Pedimento, '%'))
     AND (Patente IS NULL OR Patente = '' OR p.Patente = Patente)
     AND (COVE IS NULL OR COVE = '' OR r.EDocument LIKE CONCAT('%', COVE, '%'))
-    AND (Factura IS NULL OR Factura = '' OR EXISTS (SELECT 1 FROM (SELECT IdRemesa, IdFactura FROM GT_RemesaFactura
-         UNION SELECT IdRemesa, IdInvoice FROM GT_RemesaDetail) rf JOIN Factura f ON f.IdFactura = rf.IdFactura
+    AND (Factura IS NULL OR Factura = '' OR EXISTS (SELECT 1 FROM (SELECT DISTINCT IdRemesa, IdInvoice AS IdFactura FROM GT_RemesaDetail) rf JOIN Factura f ON f.IdFactura = rf.IdFactura
          WHERE rf.IdRemesa = r.IdRemesa AND f.NumeroFactura LIKE CONCAT('%', Factura, '%')))
     AND (FechaRemesaInicial IS NULL OR r.FechaRemesa >= FechaRemesaInicial)
     AND (FechaRemesaFinal IS NULL OR r.FechaRemesa < DATE_ADD(FechaRemesaFinal, INTERVAL 1 DAY))
@@ -686,14 +688,6 @@ ALTER TABLE GT_Remesa
   ADD COLUMN IF NOT EXISTS IdPartialShipment INT NULL,
   ADD COLUMN IF NOT EXISTS BrandsNumbersBulks VARCHAR(500) NULL,
   ADD COLUMN IF NOT EXISTS FechaModulacion DATETIME NULL;
-CREATE TABLE IF NOT EXISTS GT_RemesaDetail (
-  IdRemesaDetail INT AUTO_INCREMENT PRIMARY KEY,
-  IdRemesa INT NOT NULL,
-  IdInvoice INT NOT NULL,
-  IdInvoiceDetail INT NOT NULL,
-  Quantity DECIMAL(18,4) NOT NULL DEFAULT 0,
-  IdPartialShipmentDetail INT NULL
-);
 
 DELIMITER //
 -- clsPrepedimento.ConsultarUMAnexo22: the units of measure of Annex 22 (GT_CATALOGOS domain 34) with their description

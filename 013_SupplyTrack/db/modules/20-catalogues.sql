@@ -437,7 +437,6 @@ CREATE TABLE IF NOT EXISTS ST_AcuseCOVE (
 -- ST_COVEInfo: in schema.sql (modules 04 and 20)
 -- a remittance of the open pedimento 6000603 carrying invoice PRO-10911 (Pag_AsignarAgenteAduanal?IdRemesa=20001)
 INSERT IGNORE INTO GT_Remesa (IdRemesa, IdPrepedimento, Number, FechaRemesa, UserCreated) VALUES (20001, 603, 1, '2026-03-05 09:00:00', 'admin');
-INSERT IGNORE INTO GT_RemesaFactura (IdRemesaFactura, IdRemesa, IdFactura) VALUES (20001, 20001, 10911);
 INSERT IGNORE INTO GT_RemesaDetail (IdRemesaDetail, IdRemesa, IdInvoice, IdInvoiceDetail, Quantity) VALUES (20001, 20001, 10911, 10911, 200);
 -- the customs broker's e.firma (ST_FIEL 403, module 04) files COVEs as importer (5) and exporter (4) with its VUCEM password
 UPDATE ST_FIEL SET TipoFiguraImpo = 5, TipoFiguraExpo = 4, PasswordWS = COALESCE(PasswordWS, 'ws403') WHERE IdFIEL = 403 AND TipoFiguraImpo = 0;
