@@ -108,6 +108,19 @@ INSERT IGNORE INTO ST_RecordKeepingConfigFTP (IdRecordKeepingConfigFTP, IdEntida
   (12201, 1, 1, 'ftp://127.0.0.1/expediente', 'expediente', 'expediente1', 1),
   (12202, 9103, 1, 'ftp://127.0.0.1/agencia', 'agencia', 'agencia1', 1);
 
+-- The reports and pages a document is shown in (URLDocumentBLL, Pop_DocumentReports?type=X&id=N): by document type and
+-- report code, {0} standing for the document's id
+CREATE TABLE IF NOT EXISTS ST_URLDocument (
+  IdURLDocument INT AUTO_INCREMENT PRIMARY KEY,
+  DocumentType VARCHAR(50) NOT NULL,
+  ReportCode VARCHAR(20) NOT NULL,
+  URL VARCHAR(500) NOT NULL,
+  ShowInList TINYINT(1) NOT NULL DEFAULT 1
+);
+INSERT IGNORE INTO ST_URLDocument (IdURLDocument, DocumentType, ReportCode, URL, ShowInList) VALUES
+  (12201, 'POR', 'PDF', '/Formas/ImpresionDocumentos.aspx?Tipo=O&Id={0}', 1),
+  (12202, 'POR', 'FILES', '/WEB/Forms/Pag_AttachFile.aspx?DocType=POR&Id={0}', 1);
+
 -- Whether the printed purchase order shows the company's message (ImpresionDocumentos, Tipo O)
 ALTER TABLE Settings ADD COLUMN IF NOT EXISTS ShowMessageOrderReport TINYINT(1) NOT NULL DEFAULT 0;
 

@@ -3,6 +3,10 @@
 <%@ Register TagPrefix="obougrid" Namespace="Obout.Grid" Assembly="Obout" %>
 <asp:Content ID="Content1" ContentPlaceHolderID="ContentPlaceHolder1" runat="server">
     <asp:Literal ID="lblTitle" runat="server" />
-    <obougrid:Grid ID="grdLinks" runat="server" />
+    <obougrid:Grid ID="grdLinks" runat="server" AutoGenerateColumns="false">
+      <Columns>
+        <obougrid:Column DataField="URL" />
+      </Columns>
+    </obougrid:Grid>
     <obougrid:GridTemplate ID="a1" runat="server" />
 </asp:Content>
