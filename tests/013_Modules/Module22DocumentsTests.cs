@@ -93,6 +93,9 @@ namespace SupplyTrack.Tests.Modules
 
             c.Get("/WEB/Forms/Pag_DownloadFile.aspx?GUID=c2200000-0000-0000-0000-000000000002");
             Assert.Equal("OC-9001 anexo", c.Html);
+
+            c.Get("/WEB/Forms/Pop_DocumentReports.aspx?type=POR&id=9001");
+            Assert.Contains("/Formas/ImpresionDocumentos.aspx?Tipo=O&amp;Id=9001", c.Html);
         }
         // the footer row's Agregar link of RegistrarAvancesCI (its name depends on the number of rows)
         static string FooterLink(SiteClient c, string id)
