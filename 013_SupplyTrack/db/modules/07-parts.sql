@@ -421,8 +421,10 @@ BEGIN
     p.Vehiculo = COALESCE(Vehiculo, 0), p.AGranel = COALESCE(AGranel, 0), p.Commodity = COALESCE(Commodity, 0), p.Alto = Alto,
     p.Ancho = Ancho, p.Largo = Largo, p.NivelCritico = NULLIF(NivelCritico, -1), p.LineStopper = COALESCE(LineStopper, 0),
     p.Grupo = NULLIF(Grupo, -1), p.Familia = NULLIF(Familia, -1), p.SensitiveMaterial = COALESCE(SensitiveMaterial, 0), p.ECCN = ECCN,
-    p.TipoLicencia = NULLIF(TipoLicencia, -1), p.HTSNonDutiable = HTSNonDutiable, p.ValorNonDutiable = ValorNonDutiable,
-    p.ValorDutiable = ValorDutiable, p.Hazmat = COALESCE(Hazmat, 0)
+    p.TipoLicencia = NULLIF(TipoLicencia, -1), p.HTSNonDutiable = HTSNonDutiable,
+    -- the form passes decimal.MinValue for an empty value (it reaches here as the lowest DECIMAL(18,6)): none kept
+    p.ValorNonDutiable = CASE WHEN ValorNonDutiable <= -999999999999 THEN NULL ELSE ValorNonDutiable END,
+    p.ValorDutiable = CASE WHEN ValorDutiable <= -999999999999 THEN NULL ELSE ValorDutiable END, p.Hazmat = COALESCE(Hazmat, 0)
   WHERE p.IdParte = vId;
   SELECT vId;
 END //
@@ -677,6 +679,14 @@ END //
 CREATE OR REPLACE PROCEDURE GT_EliminarPartesUMT(IN IdParte INT)
 BEGIN
   DELETE FROM GT_PartesUMT WHERE GT_PartesUMT.IdParte = IdParte;
+END //
+-- clsFacturas.ActualizarFraccionDetalles (the part form, after its tariff unit is kept): the invoice lines of the part;
+-- FacturaDetalle keeps no fraction of its own (its lines read the part's), so there is nothing to copy to them
+CREATE OR REPLACE PROCEDURE ST_ActualizaFraccionDetalleFactura(IN IdParte INT)
+BEGIN
+  SELECT d.IdDetalleFactura, d.IdFactura, d.IdParte, p.Fraccion
+  FROM FacturaDetalle d JOIN Parte p ON p.IdParte = d.IdParte
+  WHERE d.IdParte = IdParte;
 END //
 DELIMITER ;
 

@@ -224,6 +224,21 @@
     <asp:ValidationSummary ID="valCatalogos" runat="server" />
     <oboulist:ListBox ID="ListBox1" runat="server" />
     <asp:Label ID="lblUMT" runat="server" />
+    <%-- What the code's startup scripts and links call: the part's popups, opened with the query strings they read --%>
+    <script type="text/javascript">
+        function idParte() { return document.getElementById('<%= txtIdParte.ClientID %>').value; }
+        function openPop(url, name) { window.open(url, name, 'width=800,height=600,top=100,left=100,location=no,menubar=no,status=no,toolbar=no,scrollbars=yes,resizable=yes'); }
+        function PartesProveedor() {
+            var ump = document.getElementById('<%= cmbUMP.ClientID %>'), model = document.getElementById('<%= radTipo.ClientID %>_1');
+            openPop('../Forms/PartesProveedor.aspx?TipoVentana=M&Tipo=' + (model && model.checked ? 'Modelo' : 'Parte') + '&IdParte=' + idParte()
+                + '&IdUMP=' + ump.value + '&UMP=' + encodeURIComponent(ump.selectedIndex >= 0 ? ump.options[ump.selectedIndex].text : ''), 'PartesProveedor');
+        }
+        function ParteCatalogos(idDominio) { openPop('../Forms/ParteCatalogos.aspx?IdParte=' + idParte() + '&IdDominio=' + idDominio, 'ParteCatalogos'); }
+        function OpenPopHTSSummary(id) { openPop('../WEB/Forms/Pop_HTSSummary.aspx?IdPart=' + id, 'HTSSummary'); }
+        function btnPermissions_onClick() { openPop('../WEB/Forms/Pop_PermisosXMaterial.aspx?IdParte=' + idParte(), 'Permisos'); }
+        function btnIdentifiers_onClick() { openPop('../WEB/Forms/Pop_IdentificadoresXMaterial.aspx?IdParte=' + idParte(), 'Identificadores'); }
+        function btnFDA_onClick() { openPop('../WEB/Forms/Pop_FDAClassification.aspx?IdParte=' + idParte(), 'FDA'); }
+    </script>
 </form>
 </body>
 </html>
