@@ -658,9 +658,11 @@ CREATE TABLE IF NOT EXISTS GT_PartesUMT (
 );
 DELIMITER //
 -- clsPartes.EliminarCatalogosXParte / AplicarCatalogosXParte (the part form's business units and production lines)
+-- (the form saves again the lines, domain 25, and families, 24, it shows; the business units, 28, kept by ParteCatalogos stay)
 CREATE OR REPLACE PROCEDURE GT_EliminarCatalogosXParte(IN IdParte INT)
 BEGIN
-  DELETE FROM GT_CatalogosXParte WHERE GT_CatalogosXParte.IdParte = IdParte;
+  DELETE FROM GT_CatalogosXParte WHERE GT_CatalogosXParte.IdParte = IdParte
+    AND GT_CatalogosXParte.IdCatalogo IN (SELECT c.IdCatalogo FROM GT_CATALOGOS c WHERE c.IdDominio IN (24, 25));
 END //
 CREATE OR REPLACE PROCEDURE GT_AplicarCatalogosXParte(IN IdParte INT, IN IdCatalogo INT, IN IdDominio INT)
 BEGIN
