@@ -54,7 +54,7 @@ namespace SupplyTrack.WEB.Forms
                 string filePath = MapPath("~/SSIS/TempLoadConversionFactor/Excel_Files/" + Path.GetFileName(FileUploadExcel.PostedFile.FileName));
 
                 //--Tomando el nombre del archivo
-                string fileName = filePath.Substring(filePath.LastIndexOf("\\"));
+                string fileName = filePath.Substring(filePath.LastIndexOf(Path.DirectorySeparatorChar));
                 fileName = fileName.Remove(0, 1);
 
                 if (!InvalidFileExtension(fileName))
