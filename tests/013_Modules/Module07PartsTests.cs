@@ -1,7 +1,8 @@
 // Module 07 (parts, BOM, tariff classification and units) through the running site: a supplier's part typed into the
 // part's suppliers page is kept with its fraction and listed by the parts-by-fraction report; an element added to a
 // model's bill of materials is kept and shown in its tree; a part added through the part form (ConsultarPartes' "New") is
-// found by the part search; an empty part search gives the page's own message.
+// found by the part search; a fraction changed on the part form is listed by the part's HTS history; an empty part search
+// gives the page's own message.
 using System.Collections.Generic;
 using MySqlConnector;
 using SupplyTrack.Tests.Start;
@@ -80,6 +81,24 @@ namespace SupplyTrack.Tests.Modules
             c.Get("/Formas/ConsultarPartes.aspx");
             c.Post(new Dictionary<string, string> { { "txtNumeroParte", "P07-BUJE" }, { "btnBusqueda", "x" } });
             Assert.Contains("Buje de bronce 1/2", c.Html);
+        }
+
+        [Fact]
+        public void FractionChangedOnThePartFormIsListedByItsHistory()
+        {
+            Scalar("UPDATE Parte SET Fraccion = NULL, IdPais = NULL WHERE IdParte = 70704");
+            Scalar("DELETE FROM RelMaterialHTSCode WHERE IdPartModel = 70704");
+            var c = new SiteClient(site);
+            c.Get("/Formas/ConsultarPartes.aspx");
+            c.Post(new Dictionary<string, string> { { "txtNumeroParte", "P07-ARANDELA" }, { "btnBusqueda", "x" } });
+            c.Post(new Dictionary<string, string> { { "__EVENTARGUMENT", "" } }, "grdPartes$ctl01$ctl00"); // the part picked: its form
+            c.Post(new Dictionary<string, string> { { "cmbPaises", "1" } }, "cmbPaises"); // the country picked (the form shows its fraction)
+            c.Post(new Dictionary<string, string> { { "txtDescripcionIngles", "Flat washer 1/4" }, { "cmbUMP", "70703" },
+                { "txtFraccion", "73181599" }, { "btnAplicar", "Aplicar" } }); // the English description and unit the form requires
+            Assert.Equal("73181599", Scalar("SELECT Fraccion FROM Parte WHERE IdParte = 70704"));
+
+            c.Get("/WEB/Forms/Pop_HistoricHTS.aspx?IdPart=70704"); // as the form's HTS history button opens it
+            Assert.Contains("73181599", c.Html);
         }
 
         [Fact]

@@ -42,7 +42,7 @@
     <input type="button" id="btnUMPS" runat="server" />
     <asp:RangeValidator ID="ranUMP" runat="server" ControlToValidate="cmbUMP" MinimumValue="0" MaximumValue="999999999" Type="Double" />
     <table><tr id="tr2" runat="server"><td></td></tr></table>
-    <asp:DropDownList ID="cmbPaises" runat="server" OnSelectedIndexChanged="cmbPaises_SelectedIndexChanged" />
+    <asp:DropDownList ID="cmbPaises" runat="server" AutoPostBack="true" OnSelectedIndexChanged="cmbPaises_SelectedIndexChanged" />
     <input type="button" id="btnPaises" runat="server" OnClick="btnPaises_Click" />
     <table><tr id="tr3" runat="server"><td></td></tr></table>
     <input type="text" id="txtFraccion" runat="server" />
