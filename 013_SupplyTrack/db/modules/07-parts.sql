@@ -287,7 +287,7 @@ BEGIN
       AND (NumParteCompania IS NULL OR NumParteCompania = '' OR p.NumeroParteCompania LIKE CONCAT('%', NumParteCompania, '%'))
       AND (NumParteProveedor IS NULL OR NumParteProveedor = '')
     UNION ALL
-    SELECT '', pp.NumeroParteProveedor, p.DescParte, p.Tipo, um.Nombre, pp.Fraccion, COALESCE(pp.DescripcionFraccion, f.Descripcion),
+    SELECT '', pp.NumeroParteProveedor, p.DescParte, p.Tipo, um.Nombre, pp.Fraccion, COALESCE(NULLIF(pp.DescripcionFraccion, ''), f.Descripcion),
            umt.Nombre, f.Arancel, '', '', p.IdParte, pp.IdPais
     FROM GT_PartesProveedor pp JOIN Parte p ON p.IdParte = pp.IdParte
     LEFT JOIN GT_Fracciones f ON f.Fraccion = pp.Fraccion AND f.IdPais = pp.IdPais
