@@ -71,6 +71,8 @@ XML
 mkdir -p /tmp/supplytrack-site/temp /tmp/supplytrack-site/imports /tmp/supplytrack-site/log
 # where the SAAI M3, payment and movement notice uploads are kept (Server.MapPath("../SAAIM3/"), as the pages write it)
 mkdir -p "$site/SAAIM3"
+# and the conversion factor files Pag_LoadFactorConversion saves for its SSIS package
+mkdir -p "$site/SSIS/TempLoadConversionFactor/Excel_Files"
 
 echo "== Starting the host"
 export SUPPLYTRACK_DB="${SUPPLYTRACK_DB:-Server=127.0.0.1;Port=$DB_PORT;Database=supplytrack;User Id=supplytrack;Password=supplytrack;}"
