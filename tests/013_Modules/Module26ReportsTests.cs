@@ -1,6 +1,7 @@
 // Module 26 (reports and test pages) through the running site: the reports page lists the reports of a module and
 // produces the export report from the seeded export pedimentos (through the report stand-in), or says there is nothing
-// to report for a pedimento that does not exist; a report scheduled in ScheduleReport is kept with its receivers and listed.
+// to report for a pedimento that does not exist; a report scheduled in ScheduleReport is kept with its receivers and listed;
+// a report asked on screen is left in the session and shown by Pag_ScreenReport.
 using System.Collections.Generic;
 using MySqlConnector;
 using SupplyTrack.Tests.Start;
@@ -72,6 +73,21 @@ namespace SupplyTrack.Tests.Modules
             Assert.Equal("PDF", Scalar("SELECT AttachmentType FROM ST_ScheduledReportConfig WHERE IdReport = 3 AND ExecutionHour = 6 AND ExecutionMinute = 45 AND EachValue = 2"));
             Assert.Equal("aduanas@supplytrack.test", Scalar("SELECT r.ReceiverEmail FROM ST_ReportReceiver r JOIN ST_ScheduledReportConfig c ON c.IdScheduledReportConfig = r.IdScheduledReportConfig WHERE c.ExecutionHour = 6 AND c.ExecutionMinute = 45"));
             Assert.Contains("06:45(UTC-06:00)", c.Html);
+        }
+
+        [Fact]
+        public void AReportAskedOnScreenOpensInTheScreenReportPage()
+        {
+            var c = new SiteClient(site);
+            c.Get("/Formas/Reportes.aspx");
+            c.Post(new Dictionary<string, string> { { "cmbModulos", "25" } }, "cmbModulos");
+            c.Post(new Dictionary<string, string> { { "cmbReportes", "84" } }, "cmbReportes");
+            c.Post(new Dictionary<string, string> { { "rptInvoiceDischarge$txtDOFromDate", "01/01/2026" }, { "rptInvoiceDischarge$txtDOToDate", "12/12/2026" },
+                { "rblFormatos", "4" }, { "btnGenerar", "Generar" } });
+            Assert.Contains("Pag_ScreenReport.aspx", c.Html);
+            c.Get("/Formas/Pag_ScreenReport.aspx");
+            Assert.Contains("EXP-901", c.Html);
+            Assert.Contains("6000901", c.Html);
         }
     }
 }

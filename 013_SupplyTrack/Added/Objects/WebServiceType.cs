@@ -39,6 +39,7 @@ namespace SupplyTrack.Objects
         PedimentoByInboundControlNumber,
         Pedimentos,
         PrePackingLists,
+        PurchaseInvoice,
         PurchaseOrders,
         Quotations,
         ReleaseOrders,

@@ -3,12 +3,13 @@
 -- test reads, the scheduled reports, and a few rows of each. Re-runnable.
 
 -- Pages (Type P, the menu's Role) and rights (Type R). The ids the pages check: Formas/Reportes 1471 (all reports),
--- its export report control 1545, AnualReport 1589, ScheduleReport 1567; the pages that check none get ids of module 26
+-- its export report control 1545, its web service log control 1511, AnualReport 1589, ScheduleReport 1567; the pages that check none get ids of module 26
 -- (12601-12605). TestPage and TestMilestoneConfig sign their caller in from the query string (login, password,
 -- idCompanySite), not from the session, so they have no menu option.
 INSERT IGNORE INTO GT_OBJECTS (IdObject, IdObjectP, Type, Nombre, Name, Url) VALUES
   (1471, NULL, 'P', 'Reportes', 'Reports', '/Formas/Reportes.aspx'),
   (1545, 1471, 'R', 'Reporte de exportaciones', 'Export report', NULL),
+  (1511, 1471, 'R', 'Bitácora de servicios web', 'Web service log', NULL),
   (1589, NULL, 'P', 'Reporte anual', 'Anual report', '/WEB/Reports/AnualReport.aspx'),
   (1567, NULL, 'P', 'Programar reportes', 'Schedule reports', '/WEB/Reports/ScheduleReport.aspx'),
   (12601, NULL, 'P', 'Reporte complementario INEGI', 'INEGI complementary report', '/WEB/Reports/INEGIComplementaryReport.aspx'),
@@ -17,7 +18,7 @@ INSERT IGNORE INTO GT_OBJECTS (IdObject, IdObjectP, Type, Nombre, Name, Url) VAL
   (12604, NULL, 'P', 'Prueba de velocidad', 'Speed test', '/Test/SpeedTest.aspx'),
   (12605, NULL, 'P', 'Prueba de servicios web externos', 'External web services test', '/WEB/Forms/WebServiceExternalTest.aspx');
 INSERT IGNORE INTO GT_OBJECTSXGROUPS (IdGroup, IdObject) VALUES
-  (1, 1471), (1, 1545), (1, 1589), (1, 1567), (1, 12601), (1, 12602), (1, 12603), (1, 12604), (1, 12605);
+  (1, 1471), (1, 1545), (1, 1511), (1, 1589), (1, 1567), (1, 12601), (1, 12602), (1, 12603), (1, 12604), (1, 12605);
 
 -- The ERP statuses of invoices (StatusInvoiceERPDAL.SelectStatus: the reports page's invoice status filter)
 CREATE TABLE IF NOT EXISTS ST_StatusInvoicesERP (
@@ -136,3 +137,111 @@ BEGIN
   ORDER BY r.PaymentDate, r.PedimentoNumber;
 END //
 DELIMITER ;
+
+-- AnualReport (GT_AnualReport, 24 data sets DataSet1..DataSet24): the company's foreign trade of the period from its SAT
+-- pedimentos and their invoices, the company given (IdCompany > 0) or every company of its RFC (IdCompany -1, RFC).
+-- The report's layout (AnualReport.rdlc) is not in the first commit: the columns are named after the report's
+-- parameters (GenerateParameters). Keys: IN/AF temporary imports (AF active fixed), A1 definitive, F4/F5 change of
+-- regime; operation 1 import, 2 export; values in MXN (ValorAduana), USD (ValorDolares) and thousands of each.
+DELIMITER //
+CREATE OR REPLACE PROCEDURE GT_AnualReport(IN IdCompanySession INT, IN IdCompany INT, IN RFC VARCHAR(20),
+  IN FechaInicial DATETIME, IN FechaFinal DATETIME)
+BEGIN
+  CREATE OR REPLACE TEMPORARY TABLE tmpAnualReport AS
+    SELECT p.IdSATPedimento, p.PatenteAduanal AS Patent, p.NumeroPedimento AS Pediment, p.AduanaDespacho AS Customs,
+           p.ClaveDocumento AS Clave, p.ClaveTipoOperacion AS Operation, p.FechaPago,
+           CASE WHEN p.ClaveTipoOperacion = '2' THEN 'EXP'
+                WHEN p.ClaveDocumento IN ('F4', 'F5') THEN 'CR'
+                WHEN p.ClaveDocumento IN ('IN', 'AF', 'H2', 'BO') THEN 'IT' ELSE 'ID' END AS Regime,
+           CASE WHEN p.ClaveDocumento = 'AF' THEN 'AF' ELSE 'MP' END AS Annex,
+           CASE WHEN p.ClaveDocumento = 'AF' THEN 'II' ELSE 'I' END AS Section,
+           f.NumeroFactura AS Invoice, f.FechaFactura AS InvoiceDate, f.NumeroParte AS PartNumber, f.Descripcion AS PartDescription2,
+           f.Fraccion AS FraccionHTS, f.UMC AS KeyUMT, f.Cantidad AS Quantity,
+           CAST(f.Cantidad * f.PrecioUnitario AS DECIMAL(18,2)) AS ComercialValue, f.ValorDolares AS ValueDollars, f.ValorAduana AS ValueCustoms
+    FROM SAT_Pedimento p JOIN SAT_PedimentoFactura f ON f.IdSATPedimento = p.IdSATPedimento
+    WHERE (p.IdCompany = IdCompany OR (IdCompany <= 0 AND p.RfcContribuyente = RFC))
+      AND p.FechaPago >= FechaInicial AND p.FechaPago < FechaFinal + INTERVAL 1 DAY;
+
+  -- 1 general data of the company
+  SELECT e.RazonSocial AS Company, e.RFC AS OrderSupplierTaxID, e.Dir1 AS RecipientAddress, e.CP, e.Pais AS Country,
+         e.Estado AS State, e.Telefono1 AS Telephone, e.Fax, 'IMMEX' AS Profile, e.NombreCorto AS Sector
+  FROM GT_ENTIDADES e WHERE e.IdEntidad = CASE WHEN IdCompany > 0 THEN IdCompany ELSE IdCompanySession END;
+  -- 2 period of the report
+  SELECT FechaInicial AS FromDate, FechaFinal AS ToDate;
+  -- 3, 4 trade balance in thousands of pesos and of dollars
+  SELECT CAST(SUM(CASE WHEN Regime <> 'EXP' THEN ValueCustoms ELSE 0 END) / 1000 AS DECIMAL(18,3)) AS TotalImportaciones,
+         CAST(SUM(CASE WHEN Regime = 'EXP' THEN ValueCustoms ELSE 0 END) / 1000 AS DECIMAL(18,3)) AS TotalExport,
+         CAST(SUM(CASE WHEN Regime = 'EXP' THEN ValueCustoms ELSE -ValueCustoms END) / 1000 AS DECIMAL(18,3)) AS Saldo
+  FROM tmpAnualReport;
+  SELECT CAST(SUM(CASE WHEN Regime <> 'EXP' THEN ValueDollars ELSE 0 END) / 1000 AS DECIMAL(18,3)) AS TotalImportaciones,
+         CAST(SUM(CASE WHEN Regime = 'EXP' THEN ValueDollars ELSE 0 END) / 1000 AS DECIMAL(18,3)) AS TotalExport,
+         CAST(SUM(CASE WHEN Regime = 'EXP' THEN ValueDollars ELSE -ValueDollars END) / 1000 AS DECIMAL(18,3)) AS Saldo
+  FROM tmpAnualReport;
+  -- 5-10 imports by regime and annex, by pedimento
+  SELECT Patent, Pediment, Customs, Section, Clave, Annex, SUM(ComercialValue) AS ComercialValue, SUM(ValueDollars) AS ValueDollars, SUM(ValueCustoms) AS ValueCustoms
+  FROM tmpAnualReport WHERE Regime = 'IT' AND Annex = 'MP' GROUP BY Patent, Pediment, Customs, Section, Clave, Annex ORDER BY Pediment;
+  SELECT Patent, Pediment, Customs, Section, Clave, Annex, SUM(ComercialValue) AS ComercialValue, SUM(ValueDollars) AS ValueDollars, SUM(ValueCustoms) AS ValueCustoms
+  FROM tmpAnualReport WHERE Regime = 'IT' AND Annex = 'AF' GROUP BY Patent, Pediment, Customs, Section, Clave, Annex ORDER BY Pediment;
+  SELECT Patent, Pediment, Customs, Section, Clave, Annex, SUM(ComercialValue) AS ComercialValue, SUM(ValueDollars) AS ValueDollars, SUM(ValueCustoms) AS ValueCustoms
+  FROM tmpAnualReport WHERE Regime = 'ID' AND Annex = 'MP' GROUP BY Patent, Pediment, Customs, Section, Clave, Annex ORDER BY Pediment;
+  SELECT Patent, Pediment, Customs, Section, Clave, Annex, SUM(ComercialValue) AS ComercialValue, SUM(ValueDollars) AS ValueDollars, SUM(ValueCustoms) AS ValueCustoms
+  FROM tmpAnualReport WHERE Regime = 'ID' AND Annex = 'AF' GROUP BY Patent, Pediment, Customs, Section, Clave, Annex ORDER BY Pediment;
+  SELECT Patent, Pediment, Customs, Section, Clave, Annex, SUM(ComercialValue) AS ComercialValue, SUM(ValueDollars) AS ValueDollars, SUM(ValueCustoms) AS ValueCustoms
+  FROM tmpAnualReport WHERE Regime = 'CR' AND Annex = 'MP' GROUP BY Patent, Pediment, Customs, Section, Clave, Annex ORDER BY Pediment;
+  SELECT Patent, Pediment, Customs, Section, Clave, Annex, SUM(ComercialValue) AS ComercialValue, SUM(ValueDollars) AS ValueDollars, SUM(ValueCustoms) AS ValueCustoms
+  FROM tmpAnualReport WHERE Regime = 'CR' AND Annex = 'AF' GROUP BY Patent, Pediment, Customs, Section, Clave, Annex ORDER BY Pediment;
+  -- 11, 12 direct (own pedimentos) and indirect (virtual, V-keys) imports of annex 1
+  SELECT Patent, Pediment, Customs, Clave, SUM(ValueCustoms) AS ValueCustoms, SUM(ValueDollars) AS ValueCustomsUSD
+  FROM tmpAnualReport WHERE Regime <> 'EXP' AND Clave NOT LIKE 'V%' GROUP BY Patent, Pediment, Customs, Clave ORDER BY Pediment;
+  SELECT Patent, Pediment, Customs, Clave, SUM(ValueCustoms) AS ValueCustoms, SUM(ValueDollars) AS ValueCustomsUSD
+  FROM tmpAnualReport WHERE Regime <> 'EXP' AND Clave LIKE 'V%' GROUP BY Patent, Pediment, Customs, Clave ORDER BY Pediment;
+  -- 13 exports by pedimento
+  SELECT Patent, Pediment, Customs, Section, Clave, Annex, SUM(ComercialValue) AS ComercialValue, SUM(ValueDollars) AS ValueDollars, SUM(ValueCustoms) AS ValueCustoms
+  FROM tmpAnualReport WHERE Regime = 'EXP' GROUP BY Patent, Pediment, Customs, Section, Clave, Annex ORDER BY Pediment;
+  -- 14 imports by regime and annex (temporary total, active fixed, raw material, definitive, change of regime)
+  SELECT SUM(CASE WHEN Regime = 'IT' THEN ValueCustoms ELSE 0 END) AS TotalImportacionesTemporales,
+         SUM(CASE WHEN Regime = 'IT' AND Annex = 'AF' THEN ValueCustoms ELSE 0 END) AS ImportacionesTemporalesAF,
+         SUM(CASE WHEN Regime = 'IT' AND Annex = 'MP' THEN ValueCustoms ELSE 0 END) AS ImportacionesTempRawMaterial,
+         SUM(CASE WHEN Regime = 'ID' AND Annex = 'AF' THEN ValueCustoms ELSE 0 END) AS ImportacionesDefinitivasAF,
+         SUM(CASE WHEN Regime = 'ID' AND Annex = 'MP' THEN ValueCustoms ELSE 0 END) AS ImportacionesDefRawMaterial,
+         SUM(CASE WHEN Regime = 'CR' AND Annex = 'AF' THEN ValueCustoms ELSE 0 END) AS CambioRegimenAF,
+         SUM(CASE WHEN Regime = 'CR' AND Annex = 'MP' THEN ValueCustoms ELSE 0 END) AS CambioRegimenRawMaterial
+  FROM tmpAnualReport;
+  -- 15, 16 imported and exported parts
+  SELECT PartNumber, PartDescription2, FraccionHTS AS RateDescription, KeyUMT AS UnitOfMeasure, SUM(Quantity) AS Quantity, SUM(ValueDollars) AS CustomsValueUSD
+  FROM tmpAnualReport WHERE Regime <> 'EXP' GROUP BY PartNumber, PartDescription2, FraccionHTS, KeyUMT ORDER BY PartNumber;
+  SELECT PartNumber, PartDescription2, FraccionHTS AS RateDescription, KeyUMT AS UnitOfMeasure, SUM(Quantity) AS Quantity, SUM(ValueDollars) AS CustomsValueUSD
+  FROM tmpAnualReport WHERE Regime = 'EXP' GROUP BY PartNumber, PartDescription2, FraccionHTS, KeyUMT ORDER BY PartNumber;
+  -- 17 goods produced (the exported parts) by tariff item, 18 their sales (no domestic sales are kept: 0)
+  SELECT FraccionHTS, KeyUMT, SUM(Quantity) AS ProducedGoods, SUM(Quantity) AS TotalGoods
+  FROM tmpAnualReport WHERE Regime = 'EXP' GROUP BY FraccionHTS, KeyUMT ORDER BY FraccionHTS;
+  SELECT CAST(0 AS DECIMAL(18,2)) AS DomesticSales, COALESCE(SUM(ValueCustoms), 0) AS Export, COALESCE(SUM(ValueCustoms), 0) AS TotalSales,
+         CAST(CASE WHEN SUM(ValueCustoms) > 0 THEN 100 ELSE 0 END AS DECIMAL(5,2)) AS PorcentajeExportacion
+  FROM tmpAnualReport WHERE Regime = 'EXP';
+  -- 19-22 imports and exports by customs office and by patent
+  SELECT Customs, COUNT(DISTINCT IdSATPedimento) AS Pediment, SUM(ValueCustoms) AS ValueCustoms, SUM(ValueDollars) AS ValueDollars
+  FROM tmpAnualReport WHERE Regime <> 'EXP' GROUP BY Customs ORDER BY Customs;
+  SELECT Patent, COUNT(DISTINCT IdSATPedimento) AS Pediment, SUM(ValueCustoms) AS ValueCustoms, SUM(ValueDollars) AS ValueDollars
+  FROM tmpAnualReport WHERE Regime <> 'EXP' GROUP BY Patent ORDER BY Patent;
+  SELECT Customs, COUNT(DISTINCT IdSATPedimento) AS Pediment, SUM(ValueCustoms) AS ValueCustoms, SUM(ValueDollars) AS ValueDollars
+  FROM tmpAnualReport WHERE Regime = 'EXP' GROUP BY Customs ORDER BY Customs;
+  SELECT Patent, COUNT(DISTINCT IdSATPedimento) AS Pediment, SUM(ValueCustoms) AS ValueCustoms, SUM(ValueDollars) AS ValueDollars
+  FROM tmpAnualReport WHERE Regime = 'EXP' GROUP BY Patent ORDER BY Patent;
+  -- 23, 24 import and export invoices
+  SELECT Pediment, Invoice, InvoiceDate, SUM(ComercialValue) AS ComercialValue, SUM(ValueDollars) AS ValueDollars, SUM(ValueCustoms) AS ValueCustoms
+  FROM tmpAnualReport WHERE Regime <> 'EXP' GROUP BY Pediment, Invoice, InvoiceDate ORDER BY InvoiceDate, Invoice;
+  SELECT Pediment, Invoice, InvoiceDate, SUM(ComercialValue) AS ComercialValue, SUM(ValueDollars) AS ValueDollars, SUM(ValueCustoms) AS ValueCustoms
+  FROM tmpAnualReport WHERE Regime = 'EXP' GROUP BY Pediment, Invoice, InvoiceDate ORDER BY InvoiceDate, Invoice;
+  DROP TEMPORARY TABLE tmpAnualReport;
+END //
+DELIMITER ;
+
+-- The documentary audit report (Formas/Reportes.aspx, rptDocumentaryAudit): the import and export forms' document types
+-- (the codes DocumentGeneralType Pedimento/PedimentoExportacion give), the documents their audit asks for (signed
+-- receipt, merchandise photographs) and one received for the seeded import form 6000901
+INSERT IGNORE INTO ST_DocumentType (IdDocumentType, Code, Nombre, Name) VALUES
+  (2601, 'Pedimento', 'Pedimento', 'Import/export form'), (2602, 'PedimentoExportacion', 'Pedimento de exportación', 'Export form');
+INSERT IGNORE INTO ST_DocumentaryAudit (IdDocumentaryAudit, IdCompany, IdDocumentType, IdAttachmentType, Active) VALUES
+  (2601, 1, 2601, 1, 1), (2602, 1, 2601, 2, 1), (2603, 1, 2602, 1, 1);
+INSERT IGNORE INTO ST_AttachedFile (IdAttachedFile, DocumentType, DocumentID, IdAttachmentType, FileName, FileGUID, Active) VALUES
+  (2601, 'Pedimento', '901', 1, 'acuse-6000901.pdf', 'f2601000-0000-0000-0000-000000000901', 1);

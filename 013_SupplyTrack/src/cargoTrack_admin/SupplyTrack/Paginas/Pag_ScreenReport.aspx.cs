@@ -351,7 +351,7 @@ namespace SupplyTrack.Formas
                                 else
                                 {
                                     //Code to display columns according to the App_GlobalResources 
-                                    System.Resources.ResourceManager rc = new System.Resources.ResourceManager("Resources.SupplyTrack", System.Reflection.Assembly.Load("App_GlobalResources"));
+                                    System.Resources.ResourceManager rc = new System.Resources.ResourceManager("Resources.SupplyTrack", typeof(Resources.SupplyTrack).Assembly);
                                     string ColumnHeaderName = rc.GetString(tc.Text);
                                     if (!string.IsNullOrEmpty(ColumnHeaderName))
                                     {
