@@ -33,7 +33,7 @@
     <asp:Label ID="lblFacturasCompraVenta" runat="server" />
     <asp:ValidationSummary ID="ValidationSummary1" runat="server" />
     <table><tr id="trTipoFactura" runat="server"><td></td></tr></table>
-    <asp:RadioButtonList ID="rbtnTipoFactura" runat="server" OnSelectedIndexChanged="rbtnTipoFactura_SelectedIndexChanged" />
+    <asp:RadioButtonList ID="rbtnTipoFactura" runat="server" OnSelectedIndexChanged="rbtnTipoFactura_SelectedIndexChanged"><asp:ListItem Value="Venta" /><asp:ListItem Value="Compra" /></asp:RadioButtonList>
     <input type="hidden" id="txtIdFactura" runat="server" />
     <input type="hidden" id="txtTipoFactura" runat="server" />
     <input type="hidden" id="txtNuevo" runat="server" />
@@ -202,7 +202,7 @@
     <input type="button" id="btnRegresarRU" runat="server" />
     <asp:Button ID="btnOrdenAutomatica" runat="server" OnClick="btnOrdenAutomatica_Click" />
     <asp:Button ID="btnDocumentoTransporte" runat="server" OnClick="btnDocumentoTransporte_Click" />
-    <asp:RadioButtonList ID="radlDocumentoTransporte" runat="server" />
+    <asp:RadioButtonList ID="radlDocumentoTransporte" runat="server"><asp:ListItem Value="N" /><asp:ListItem Value="E" /></asp:RadioButtonList>
     <div id="divLinea" runat="server"></div>
     <asp:Label ID="lblMensajes" runat="server" />
     <asp:Label ID="lblFactura" runat="server" />
