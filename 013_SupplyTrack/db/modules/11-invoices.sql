@@ -144,3 +144,31 @@ INSERT IGNORE INTO ST_RelCatServiceCatDocument (IdService, IdDocumentType) VALUE
 -- Two open service orders (Tipo 'S') of the seeded suppliers, whose services an SCM invoice bills
 INSERT IGNORE INTO ST_OrdenCompra (IdOrden, IdCompania, NumeroOrden, Tipo, IdProveedor, IdCliente, FechaOrden, Abierta, Activo) VALUES
   (1101, 1, 'OS-1101', 'S', 9001, 1, '2026-11-10', 1, 1), (1102, 1, 'OS-1102', 'S', 9002, 1, '2026-11-12', 1, 1);
+-- The order lines a service line of an invoice bills (FacturaDetalleServicioDAL.InsertFacturaServicioXOrdenServicio,
+-- FacturaDetalleOrdenDetalleDAL.SelectLogisticInvoiceDetailOrderDetail): the line, the order line and the quantity billed
+CREATE TABLE IF NOT EXISTS ST_InvoiceServiceDetailXOrderDetail (
+  IdInvoiceServiceDetailXOrderDetail INT NOT NULL AUTO_INCREMENT PRIMARY KEY,
+  IdDetalleFacturaServicio INT NOT NULL,
+  IdPartesXOrdenCompra INT NOT NULL,
+  Cantidad DECIMAL(18,4) NOT NULL DEFAULT 0,
+  FechaAplicacion DATETIME NULL
+);
+-- The service orders' lines: a service order line's part has the number of the service it orders (SRV-MAN, SRV-ALM)
+INSERT IGNORE INTO Parte (IdParte, IdCompania, NumeroParteCompania, Tipo, DescParte, Activo) VALUES
+  (1101, 1, 'SRV-MAN', 'P', 'Maniobras de carga y descarga', 1), (1102, 1, 'SRV-ALM', 'P', 'Almacenaje por día', 1);
+INSERT IGNORE INTO ST_PartesXOrdenCompra (IdPartesXOrdenCompra, IdOrden, Item, IdParte, CantidadUMC, PrecioUnitario) VALUES
+  (1101, 1101, 10, 1101, 4, 350), (1102, 1101, 20, 1102, 30, 45), (1103, 1102, 10, 1101, 2, 300);
+-- A BL's surcharges (BLSurchargesDAL: SCMInvoiceBLBLL, FacturaCompraBLL.CreateInvoiceFromBL): the service and annex
+-- charged, its currency and amount; IdServiceDetail the SCM invoice's service line that billed it (NULL: not yet billed)
+CREATE TABLE IF NOT EXISTS ST_BLSurcharges (
+  IdBLSurcharge INT NOT NULL AUTO_INCREMENT PRIMARY KEY,
+  IdBL INT NOT NULL,
+  IdService INT NOT NULL,
+  IdAnnex INT NOT NULL,
+  IdCurrency INT NOT NULL,
+  Amount DECIMAL(18,4) NOT NULL DEFAULT 0,
+  Type VARCHAR(20) NULL,
+  IdServiceDetail INT NULL
+);
+INSERT IGNORE INTO ST_BLSurcharges (IdBLSurcharge, IdBL, IdService, IdAnnex, IdCurrency, Amount, Type) VALUES
+  (1101, 9001, 1101, 10301, 2, 350.00, 'Maniobras');

@@ -3,6 +3,22 @@
     <asp:ScriptManager ID="sm" runat="server" />
     <input type="button" id="btnClose" runat="server" />
     <asp:Panel ID="pnlGridView" runat="server" />
-    <asp:GridView ID="grdQuote" runat="server" AutoGenerateColumns="true" OnRowDataBound="grdQuote_RowDataBound" />
+    <asp:GridView ID="grdQuote" runat="server" AutoGenerateColumns="false" OnRowDataBound="grdQuote_RowDataBound">
+      <Columns>
+        <asp:TemplateField><ItemTemplate><asp:TextBox ID="txtItem" runat="server" /></ItemTemplate></asp:TemplateField>
+        <asp:TemplateField><ItemTemplate><asp:DropDownList ID="ddlQuote" runat="server" DataTextField="Name" DataValueField="IdCatalog" /></ItemTemplate></asp:TemplateField>
+        <asp:TemplateField><ItemTemplate><asp:DropDownList ID="ddlService" runat="server" DataTextField="Service" DataValueField="IdService" /></ItemTemplate></asp:TemplateField>
+        <asp:TemplateField><ItemTemplate><asp:DropDownList ID="ddlTransport" runat="server" DataTextField="Name" DataValueField="IdCatalog" /></ItemTemplate></asp:TemplateField>
+        <asp:TemplateField><ItemTemplate><asp:DropDownList ID="ddlLineNavy" runat="server" DataTextField="Nombre" DataValueField="IdCarrier3" /></ItemTemplate></asp:TemplateField>
+        <asp:TemplateField><ItemTemplate><asp:TextBox ID="TransitTime" runat="server" /></ItemTemplate></asp:TemplateField>
+        <asp:TemplateField><ItemTemplate><asp:DropDownList ID="ddlEquipment" runat="server" DataTextField="Nombre" DataValueField="IdCatalogo" /></ItemTemplate></asp:TemplateField>
+        <asp:TemplateField><ItemTemplate><asp:DropDownList ID="ddlCharge" runat="server" DataTextField="Nombre" DataValueField="IdCatalogo" /></ItemTemplate></asp:TemplateField>
+        <asp:TemplateField><ItemTemplate><asp:DropDownList ID="ddlMeasurament" runat="server" DataTextField="Nombre" DataValueField="IdCatalogo" /></ItemTemplate></asp:TemplateField>
+        <asp:TemplateField><ItemTemplate><asp:TextBox ID="txtCost" runat="server" /></ItemTemplate></asp:TemplateField>
+        <asp:TemplateField><ItemTemplate><asp:TextBox ID="txtQuantity" runat="server" /></ItemTemplate></asp:TemplateField>
+        <asp:TemplateField><ItemTemplate><asp:DropDownList ID="ddlTypeCost" runat="server" DataTextField="Nombre" DataValueField="IdCatalogo" /></ItemTemplate></asp:TemplateField>
+        <asp:TemplateField><ItemTemplate><asp:DropDownList ID="ddlCurrency" runat="server" DataTextField="Name" DataValueField="IdCatalog" /></ItemTemplate></asp:TemplateField>
+      </Columns>
+    </asp:GridView>
     <asp:Button ID="btnApply" runat="server" OnClick="btnApply_Click" />
 </asp:Content>

@@ -57,8 +57,8 @@
     <ajax:MaskedEditExtender ID="MaskedEditExtenderFecEntFin" runat="server" TargetControlID="txtFecEntFin" Mask="99/99/9999" MaskType="Date" />
     <ajax:MaskedEditValidator ID="MaskedEditValidator3" runat="server" ControlExtender="MaskedEditExtenderFecEntFin" ControlToValidate="txtFecEntFin" />
     <asp:CompareValidator ID="CompareFecEntrada" runat="server" ControlToValidate="txtFecEntIni" Operator="DataTypeCheck" Type="String" />
-    <asp:DropDownList ID="ddlAccount" runat="server" OnSelectedIndexChanged="ddlAccount_SelectedIndexChanged" />
-    <asp:DropDownList ID="ddlSubAccount" runat="server" />
+    <asp:DropDownList ID="ddlAccount" runat="server" OnSelectedIndexChanged="ddlAccount_SelectedIndexChanged"><asp:ListItem Value="-1" Text="" /></asp:DropDownList>
+    <asp:DropDownList ID="ddlSubAccount" runat="server"><asp:ListItem Value="-1" Text="" /></asp:DropDownList>
     <asp:Label ID="Label1" runat="server" />
     <asp:TextBox ID="txtArea" runat="server" />
     <asp:Label ID="lblPetitioner" runat="server" />
@@ -70,9 +70,50 @@
     <asp:UpdatePanel ID="udpGrid" runat="server"><ContentTemplate></ContentTemplate></asp:UpdatePanel>
     <asp:Label ID="lblMensajes" runat="server" />
     <div id="EncabezadoGrid" runat="server"></div>
-    <asp:DataGrid ID="grdOrdenesCompra" runat="server" OnSelectedIndexChanged="grdOrdenesCompra_SelectedIndexChanged" OnPageIndexChanged="grdOrdenesCompra_PageIndexChanged" />
+    <asp:DataGrid ID="grdOrdenesCompra" runat="server" AutoGenerateColumns="false" OnSelectedIndexChanged="grdOrdenesCompra_SelectedIndexChanged" OnPageIndexChanged="grdOrdenesCompra_PageIndexChanged">
+      <Columns>
+        <asp:BoundColumn DataField="IdOrden" />
+        <asp:ButtonColumn CommandName="Select" />
+        <asp:BoundColumn DataField="Numero" />
+        <asp:BoundColumn DataField="Tipo" />
+        <asp:BoundColumn DataField="FechaOrden" />
+        <asp:BoundColumn DataField="Comprador" />
+        <asp:BoundColumn DataField="NumComprador" />
+        <asp:BoundColumn DataField="Proveedor" />
+        <asp:BoundColumn DataField="NumProveedor" />
+        <asp:BoundColumn DataField="FechaEntrega" />
+        <asp:BoundColumn DataField="Comprador" />
+        <asp:BoundColumn DataField="Clave" />
+        <asp:TemplateColumn />
+      </Columns>
+    </asp:DataGrid>
     <asp:UpdatePanel ID="udpDetalles" runat="server"><ContentTemplate></ContentTemplate></asp:UpdatePanel>
     <table id="tblgrdDetalle" runat="server"><tr><td></td></tr></table>
-    <asp:DataGrid ID="grdDetalleOrden" runat="server" />
+    <asp:DataGrid ID="grdDetalleOrden" runat="server" AutoGenerateColumns="false">
+      <Columns>
+        <asp:BoundColumn DataField="IdPartesXOrdenCompra" />
+        <asp:BoundColumn DataField="Item" />
+        <asp:TemplateColumn />
+        <asp:TemplateColumn />
+        <asp:TemplateColumn />
+        <asp:TemplateColumn />
+        <asp:TemplateColumn />
+        <asp:TemplateColumn />
+        <asp:TemplateColumn />
+        <asp:TemplateColumn />
+        <asp:TemplateColumn />
+        <asp:TemplateColumn />
+        <asp:TemplateColumn />
+        <asp:TemplateColumn />
+        <asp:TemplateColumn />
+        <asp:TemplateColumn />
+        <asp:TemplateColumn />
+        <asp:TemplateColumn />
+        <asp:TemplateColumn />
+        <asp:TemplateColumn />
+        <asp:TemplateColumn />
+        <asp:TemplateColumn><ItemTemplate><asp:CheckBox ID="cbSelect" runat="server" /></ItemTemplate></asp:TemplateColumn>
+      </Columns>
+    </asp:DataGrid>
     <asp:Button ID="btnApply" runat="server" OnClick="btnApply_Click" />
 </asp:Content>
