@@ -18,6 +18,7 @@ namespace SupplyTrack.Objects
         public decimal TotalImpuesto { get; set; }
         public string accesorios { get; set; }
         public string Fraccion { get; set; }
+        public string DescFraccion { get; set; }
         public int? idItemCategory { get; set; }
         public bool Vehiculo { get; set; }
     }
