@@ -1,5 +1,5 @@
 // Obout.Grid: a working replacement of the Obout Grid, written from what SupplyTrack (013) calls.
-// It binds to a data source (filtered by FilterExpression), builds a row per record of the current page (templates
+// It binds to a data source (a list of objects as a table of their properties; filtered by FilterExpression), builds a row per record of the current page (templates
 // instantiated in their cells), raises RowDataBound, renders an HTML table, and reads back the record posted in its
 // hidden field ("update|insert|delete|select|page" + '|' + url-encoded fields) to raise the matching server event.
 using System;
@@ -227,7 +227,29 @@ namespace Obout.Grid
             if (source is DataTable dt) source = dt.DefaultView;
             if (source is DataView dv && !string.IsNullOrEmpty(FilterExpression)) source = new DataView(dv.Table, FilterExpression, dv.Sort, DataViewRowState.CurrentRows);
             if (source is IListSource ls) source = ls.GetList();
+            if (source is IEnumerable list && !(source is DataView)) return AsTable(list) ?? list;
             return source as IEnumerable;
+        }
+
+        // A list of objects is bound as a table of their properties, as the pages' row handlers read it (DataRowView).
+        private DataView AsTable(IEnumerable list)
+        {
+            Type type = null;
+            foreach (Type i in list.GetType().GetInterfaces())
+                if (i.IsGenericType && i.GetGenericTypeDefinition() == typeof(IEnumerable<>)) type = i.GetGenericArguments()[0];
+            if (type == null) foreach (object item in list) { type = item?.GetType(); break; }
+            if (type == null || type.IsPrimitive || type == typeof(string) || typeof(DataRowView).IsAssignableFrom(type) || typeof(IDictionary).IsAssignableFrom(type)) return null;
+            var table = new DataTable();
+            PropertyDescriptorCollection props = TypeDescriptor.GetProperties(type);
+            foreach (PropertyDescriptor p in props)
+                table.Columns.Add(p.Name, Nullable.GetUnderlyingType(p.PropertyType) ?? p.PropertyType);
+            foreach (object item in list)
+            {
+                DataRow row = table.NewRow();
+                foreach (PropertyDescriptor p in props) row[p.Name] = p.GetValue(item) ?? DBNull.Value;
+                table.Rows.Add(row);
+            }
+            return string.IsNullOrEmpty(FilterExpression) ? table.DefaultView : new DataView(table, FilterExpression, null, DataViewRowState.CurrentRows);
         }
 
         protected override void RenderContents(HtmlTextWriter writer)

@@ -158,7 +158,7 @@ namespace SupplyTrack.WEB.Forms
                     ddlPaymentType.Items.Add(new ListItem(LocRM.GetString("Prepagado"), "P"));
                     ddlPaymentType.Items.Add(new ListItem(LocRM.GetString("PorCobrar"), "C"));
 
-                    ddlPaymentType.SelectedValue = (((PackingList)e.Row.DataItem).PaymentType ?? string.Empty).Trim();
+                    ddlPaymentType.SelectedValue = (((DataRowView)e.Row.DataItem)["PaymentType"] as string ?? string.Empty).Trim();
                 }       
             }
             catch (SupplyTrackValidationException ex)
