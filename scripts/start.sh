@@ -65,6 +65,7 @@ cat >"$site/start.config" <<XML
   <add key="SupplyTrack_VU_ConsultarPedimentoCompleto_ConsultarPedimentoCompletoService" value="http://127.0.0.1:$((PORT + 1))/VUCEM/ConsultarPedimentoCompletoService" />
   <add key="SupplyTrack_VU_ConsultarPartida_ConsultarPartidaService" value="http://127.0.0.1:$((PORT + 1))/VUCEM/ConsultarPartidaService" />
   <add key="HTSWebService" value="http://127.0.0.1:$((PORT + 3))/HTSWebService" />
+  <add key="TarifaWebService" value="http://127.0.0.1:$((PORT + 3))/TarifaObrilio/Tarifa.asmx" />
   <add key="MailPort" value="$((PORT + 4))" />
 </appSettings>
 XML

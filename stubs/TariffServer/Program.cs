@@ -1,7 +1,7 @@
 // TariffServer: plain stand-in for the tariff services the project calls (not their vendors' code), written from its
 // clients. One HttpListener on 127.0.0.1 answers three services, whatever the path:
 //  - the Tarifa web service (SOAP 1.1, namespace http://tempuri.org/; 007 TarifaSoapClient, which
-//    WebServiceTool.CreateWSTarifa points at http://www.tariffs.example/TarifaObrilio/Tarifa.asmx): ConsultarFracciones,
+//    WebServiceTool.CreateWSTarifa, at the TarifaWebService setting): ConsultarFracciones,
 //    ConsultarTratados, ConsultarProsec, ConsultarRestricciones, ConsultarNormas, ConsultarAnexos (each takes
 //    Fracciones, a list like '84713001','85044099') and ConsultarFactorMoneda; each answers a DataSet of one table with
 //    the columns ActualizacionesTarifa and FraccionBLL read;

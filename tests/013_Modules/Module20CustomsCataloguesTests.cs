@@ -2,7 +2,8 @@
 // its country (GT_RelacionCatalogos) and found by its key, then changed through the list's "Select"; a search with no
 // criteria gives the page's own message. A pedimento key typed into the pedimento keys page is kept with its country,
 // term, regime and annex, found by its code and changed through the list's "Select". An invoice's COVE is requested from Pag_AsignarAgenteAduanal through the VUCEM
-// stand-in (stubs/VucemServer, started here) and its number stored and shown.
+// stand-in (stubs/VucemServer, started here) and its number stored and shown. The tariff updates page stores the treaties
+// the tariff service (stubs/TariffServer, started here at the site's TarifaWebService) gives for the company's fracciones.
 using System.Collections.Generic;
 using System.Text.RegularExpressions;
 using System.Net;
@@ -112,6 +113,22 @@ namespace SupplyTrack.Tests.Modules
             Assert.StartsWith("COVE", cove);
             Assert.Contains(cove, c.Html);
             Assert.Equal(cove, Scalar("SELECT NumeroCOVE FROM ST_AcuseCOVE WHERE IdFactura = 10912 ORDER BY IdAcuseCOVE DESC LIMIT 1"));
+        }
+
+        [Fact]
+        public void TariffUpdateStoresTheTreatiesOfTheTariffService()
+        {
+            new Thread(() => Tariff.Server.Program.Main(new[] { "--port", site.TariffPort.ToString() })) { IsBackground = true }.Start();
+            string data = "{\"fracciones\":[{\"Fraccion\":\"73181599\",\"Tratados\":[{\"ClaveISOPais\":\"USA\",\"Tratado\":\"TLCAN\","
+                + "\"ClaveTratado\":\"TL\",\"Tasa\":0,\"VigenciaIni\":\"2020-01-01\",\"Activo\":\"1\"}]}]}";
+            for (int i = 0; ; i++)
+                try { new WebClient().UploadString("http://127.0.0.1:" + site.TariffPort + "/TariffServer/Load", data); break; }
+                catch (WebException) when (i < 20) { Thread.Sleep(500); }
+            var c = new SiteClient(site);
+            c.Get("/Forms/ActualizacionesTarifa.aspx");
+            c.Post(new Dictionary<string, string>(), "btnActualizarTratados");
+            Assert.Contains("Registros actualizados: 1", c.Html);
+            Assert.Equal("TLCAN", Scalar("SELECT Tratado FROM GT_FraccionesTratados WHERE Fraccion = '73181599' AND ClaveTratado = 'TL' AND Activo = 1"));
         }
 
         [Fact]

@@ -22,6 +22,8 @@ namespace SupplyTrack.Tests.Start
         public static readonly string Db = Environment.GetEnvironmentVariable("SUPPLYTRACK_DB")
             ?? "Server=127.0.0.1;Port=3307;Database=supplytrack;User Id=supplytrack;Password=supplytrack;";
         public readonly string BaseUrl;
+        /// <summary>Where the site's Tarifa client (TarifaWebService) looks for the tariff stand-in a test starts.</summary>
+        public readonly int TariffPort;
         readonly string state, site;
 
         public SiteFixture()
@@ -30,6 +32,10 @@ namespace SupplyTrack.Tests.Start
             listener.Start();
             int port = ((IPEndPoint)listener.LocalEndpoint).Port;
             listener.Stop();
+            var tariff = new TcpListener(IPAddress.Loopback, 0);
+            tariff.Start();
+            TariffPort = ((IPEndPoint)tariff.LocalEndpoint).Port;
+            tariff.Stop();
             BaseUrl = "http://127.0.0.1:" + port;
             state = Path.Combine(Path.GetTempPath(), "supplytrack-013-host-" + port);
             site = Path.Combine(Path.GetTempPath(), "supplytrack-013-site-" + port);
@@ -39,7 +45,8 @@ namespace SupplyTrack.Tests.Start
             Run("cp", "-r " + Path.Combine(Root, "013_SupplyTrack/site") + " " + site, null);
             Run("bash", "-c \"mkdir -p '" + site + "/bin' && cp -rf '" + AppDomain.CurrentDomain.BaseDirectory + "'/. '" + site + "/bin/'\"", null);
             File.WriteAllText(Path.Combine(site, "start.config"), "<appSettings><add key=\"DirSitio\" value=\"" + BaseUrl
-                + "\" /><add key=\"BRIMELORSite\" value=\"" + BaseUrl + "\" /></appSettings>");
+                + "\" /><add key=\"BRIMELORSite\" value=\"" + BaseUrl + "\" /><add key=\"TarifaWebService\" value=\"http://127.0.0.1:" + TariffPort
+                + "/TarifaObrilio/Tarifa.asmx\" /></appSettings>");
             Run("bash", "scripts/start-host.sh " + site + " " + port + " " + state, null);
         }
 

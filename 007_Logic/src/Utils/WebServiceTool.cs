@@ -56,7 +56,7 @@ namespace SupplyTrack.Tools
     
         public static TarifaSoapClient CreateWSTarifa()
         {
-            String path = "http://www.tariffs.example/TarifaObrilio/Tarifa.asmx";
+            String path = System.Configuration.ConfigurationManager.AppSettings["TarifaWebService"] ?? "http://www.tariffs.example/TarifaObrilio/Tarifa.asmx";
             return new TarifaSoapClient(CreateBinding(path), CreateEndpointAddress(path));
         }
         public static WSGetCompaniesInformationByUser.GetCompaniesInformationByUserSoapClient GetCompanies()
