@@ -29,5 +29,6 @@ namespace SupplyTrack.Objects
         public decimal UnitValue { get; set; }
         public int IdInvoiceDetail { get; set; }
         public string Part { get; set; }
+        public List<InvoiceXPurchaseOrder> lstOrders { get; set; } = new List<InvoiceXPurchaseOrder>();
     }
 }
