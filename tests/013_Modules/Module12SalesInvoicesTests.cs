@@ -2,7 +2,8 @@
 // Pag_AddSaleInvoice (its customer and destination validated by their location number) is stored and shown again by
 // its id and applied again; its foreign trade complement typed into Pop_CFDIComplementoComercioExterior is stored with its issuer and
 // receiver; a supplier's CFD folio range typed into Pag_AddFoliosCFD is stored and listed with its approval, and a range whose final
-// folio is below its initial one gets the page's own message.
+// folio is below its initial one gets the page's own message; a loaded CFDI is completed on Pag_CompleteInvoiceCFDI as a purchase
+// invoice in the peso of the CFDIs and the page shows its lines again.
 using System.Collections.Generic;
 using System.Text.RegularExpressions;
 using MySqlConnector;
@@ -66,6 +67,28 @@ namespace SupplyTrack.Tests.Modules
                 { "txtTipoCambio", "17.25" }, { "txtNumeroExportadorConfiable", "EXP-77" }, { "txtObservaciones", "Reubicacion" }, { "btnGuardar", "OK" } });
             Assert.Equal(1L, System.Convert.ToInt64(Scalar("SELECT COUNT(*) FROM ST_ComercioExterior c JOIN ST_ReceptorCFDI r ON r.IdComercioExterior = c.IdComercioExterior WHERE c.IdFactura = " + id + " AND c.MotivoTraslado = '02' AND c.NumeroExportadorConfiable = 'EXP-77' AND r.IdEntidad = 901")));
             Assert.Contains("value=\"EXP-77\"", c.Html);
+        }
+
+        [Fact]
+        public void ALoadedCFDIIsCompletedInThePesoAndShowsItsLines()
+        {
+            // the CFDI 1203 (A-120 of Proveedora del Norte, one line without part) as its load left it: still to complete
+            Scalar("DELETE FROM Factura WHERE IdFactura IN (SELECT IdInvoice FROM ST_InvoiceCFD WHERE IdInvoiceCFD = 1203)");
+            Scalar("UPDATE ST_InvoiceCFD SET IdInvoice = NULL WHERE IdInvoiceCFD = 1203");
+            Scalar("UPDATE ST_InvoiceDetailCFD SET IdDetalleFactura = NULL WHERE IdInvoiceCFD = 1203");
+            var c = new SiteClient(site);
+            c.Get("/WEB/Forms/Pag_LoadCfdi.aspx");
+            Assert.Contains(">120<", c.Html);
+            // its Edit link opens the completion page, which takes the CFDI's peso
+            c.Get("/WEB/Forms/Pag_CompleteInvoiceCFDI.aspx?IdInvoiceCFD=1203");
+            Assert.Matches("<option[^>]*selected[^>]*value=\"1901\"|<option[^>]*value=\"1901\"[^>]*selected", c.Html);
+            c.Post(new Dictionary<string, string> { { "txtDestinationLocation", "ALM01" }, { "btnValidateDestination", "OK" } });
+            var terms = Regex.Match(c.Html, "<select[^>]*cmbPaymentTerms\"[^>]*>.*?<option[^>]*value=\"(-1)\"[^>]*>[^<]*</option>\\s*<option[^>]*value=\"([^\"]+)\"", RegexOptions.Singleline).Groups[2].Value;
+            c.Post(new Dictionary<string, string> { { "ddlInvoiceType", "C" }, { "cmbPaymentTerms", terms }, { "cmbIncoterm", "1201" }, { "txtAdvances", "0" },
+                { "txtControlNumber", "CN-120" }, { "txtObservations", "Factura A-120 del CFDI" }, { "chkActive", "on" }, { "btnApply", "OK" } });
+            Assert.Equal(1L, System.Convert.ToInt64(Scalar("SELECT COUNT(*) FROM ST_InvoiceCFD c JOIN Factura f ON f.IdFactura = c.IdInvoice WHERE c.IdInvoiceCFD = 1203 AND f.NumeroFactura = '120' AND f.Serie = 'A' AND f.Compra = 1 AND f.IdProveedor = 9301 AND f.IdMoneda = 1901 AND f.IdIncoterm = 1201 AND f.NoControl = 'CN-120'")));
+            // the page it opens again shows the CFDI's lines
+            Assert.Contains("Tornillo hexagonal 1/2", c.Html);
         }
 
         static SiteClient ApplyFolios(SiteFixture site, string initial, string final, string serie)

@@ -88,7 +88,7 @@ INSERT IGNORE INTO CatMotivoTraslado (Codigo, Descripcion, DescripcionEn) VALUES
   ('03', 'Envío de mercancías objeto de contrato de consignación', 'Shipment of consigned goods'),
   ('99', 'Otros', 'Others');
 
--- Seed: two folio ranges of a seeded supplier and two CFDIs loaded by the administrator, still to complete (74: the
+-- Seed: two folio ranges of a seeded supplier and three CFDIs loaded by the administrator, still to complete (74: the
 -- one Pag_CompleteInvoiceCFDI opens when no IdInvoiceCFD is given)
 INSERT IGNORE INTO ST_FoliosCFD (IdFoliosCFD, IdCompany, IdEntidad, InitialFolio, FinalFolio, Serie, ApprovalDate, ApprovalYear, ApprovalNumber, Vigencia)
 SELECT 1201, 1, IdEntidad, 1, 500, 'A', '2026-01-05', 2026, 120001, '2027-12-31' FROM GT_ENTIDADES WHERE Tipo = 'P' ORDER BY IdEntidad LIMIT 1;
@@ -96,7 +96,8 @@ INSERT IGNORE INTO ST_FoliosCFD (IdFoliosCFD, IdCompany, IdEntidad, InitialFolio
 SELECT 1202, 1, IdEntidad, 501, 1000, 'B', '2026-02-10', 2026, 120002, '2027-12-31' FROM GT_ENTIDADES WHERE Tipo = 'P' ORDER BY IdEntidad LIMIT 1;
 INSERT IGNORE INTO ST_InvoiceCFD (IdInvoiceCFD, IdInvoice, InvoiceNumber, Serie, Supplier, Company, Date, Currency, SubTotal, Impuestos, Total, Login, Service) VALUES
   (74, NULL, '1201', 'A', 'PNO010101AA1', 'SDE010101AB1', '2026-03-02', 'MXN', 1000, 160, 1160, 'admin', 0),
-  (1202, NULL, '1202', 'A', 'PNO010101AA1', 'SDE010101AB1', '2026-03-03', 'USD', 500, 0, 500, 'admin', 1);
+  (1202, NULL, '1202', 'A', 'PNO010101AA1', 'SDE010101AB1', '2026-03-03', 'USD', 500, 0, 500, 'admin', 1),
+  (1203, NULL, '120', 'A', 'PNO010101AA1', 'SDE010101AB1', '2026-03-04', 'MXN', 2500, 400, 2900, 'admin', 0);
 
 -- Invoice number patterns (ST_InvoiceNumberPattern, as module 11 has it): a company's automatic numbering of its
 -- purchase (C) or sales (V) invoices of a material type (-1: any); none seeded: invoice numbers are typed
@@ -233,7 +234,7 @@ INSERT IGNORE INTO ST_AttachmentType (IdAttachmentType, TypeKey, DisplayName, Di
   (1202, 'CFDI', 'CFDI (PDF)', 'CFDI (PDF)', 1, 0, 1);
 
 -- The lines of a loaded CFDI (InvoiceDetailCFD): its conceptos (quantity, unit, description, unit value, amount, tax),
--- the part they were matched to and the invoice line they became; none seeded (the CFDIs above are headers only)
+-- the part they were matched to and the invoice line they became
 CREATE TABLE IF NOT EXISTS ST_InvoiceDetailCFD (
   IdInvoiceDetailCFD INT NOT NULL AUTO_INCREMENT PRIMARY KEY,
   IdInvoiceCFD INT NOT NULL,
@@ -249,6 +250,10 @@ CREATE TABLE IF NOT EXISTS ST_InvoiceDetailCFD (
   IdDetalleFactura INT NULL,
   Service TINYINT(1) NOT NULL DEFAULT 0
 );
+-- and the lines of the CFDI 1203 (folio A-120), whose load found no part for its second line: still to complete
+INSERT IGNORE INTO ST_InvoiceDetailCFD (IdInvoiceDetailCFD, IdInvoiceCFD, Item, Description, Quantity, Unidad, UnitValue, Importe) VALUES
+  (1201, 1203, 1, 'Tornillo hexagonal 1/4', 10, 'Pieza', 150, 1500),
+  (1202, 1203, 2, 'Tornillo hexagonal 1/2', 4, 'Pieza', 250, 1000);
 
 -- Seed: the fiscal address of the supplier whose CFDIs are loaded (Proveedora del Norte, RFC PNO010101AA1), the
 -- location Pag_LoadCfdi's purchase invoice takes from the CFDI's DomicilioFiscal (street and postal code)
