@@ -56,7 +56,7 @@
             <asp:ButtonColumn CommandName="Delete" Text="Delete" />
         </Columns>
     </asp:DataGrid>
-    <input type="button" id="btnIdentificadores" runat="server" />
+    <input type="button" id="btnIdentificadores" runat="server" onclick="window.open('AgregarIdentificadores.aspx?IdPais=' + document.getElementById('ctl00_ContentPlaceHolder1_cboPais').value + '&IdClave=' + document.getElementById('ctl00_ContentPlaceHolder1_txtIdClave').value + '&TipoOperacion=' + document.getElementById('ctl00_ContentPlaceHolder1_cboTipoOperacion').value, '_blank', 'width=800,height=600,scrollbars=yes,resizable=yes');" />
     <asp:CheckBox ID="IdChkNational" runat="server" />
     <asp:CheckBox ID="chkActivo" runat="server" />
     <asp:ValidationSummary ID="valError" runat="server" />

@@ -42,7 +42,7 @@
             <asp:TemplateColumn><ItemTemplate><asp:CheckBox ID="chkEliminar" runat="server" /></ItemTemplate></asp:TemplateColumn>
         </Columns>
     </asp:DataGrid>
-    <input type="button" id="btnAduanas" runat="server" />
+    <input type="button" id="btnAduanas" runat="server" onclick="window.open('AgregarAduanas.aspx?IdPais=' + document.getElementById('ctl00_ContentPlaceHolder1_cboPais').value + '&IdPatente=' + document.getElementById('ctl00_ContentPlaceHolder1_txtIdPatente').value, '_blank', 'width=800,height=600,scrollbars=yes,resizable=yes');" />
     <asp:Button ID="btnDelete" runat="server" OnClick="btnDelete_Click" />
     <asp:Label ID="lblSendToCustomBroker" runat="server" />
     <asp:CheckBox ID="chkSendToCustomBroker" runat="server" />

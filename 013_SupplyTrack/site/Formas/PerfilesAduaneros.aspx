@@ -31,7 +31,7 @@
             <asp:TemplateColumn><ItemTemplate><asp:CheckBox ID="chkEliminar" runat="server" /></ItemTemplate></asp:TemplateColumn>
         </Columns>
     </asp:DataGrid>
-    <input type="button" id="btnClaves" runat="server" />
+    <input type="button" id="btnClaves" runat="server" onclick="window.open('AgregarClavesPedimento.aspx?IdPais=' + document.getElementById('ctl00_ContentPlaceHolder1_cboPais').value + '&IdPerfil=' + document.getElementById('ctl00_ContentPlaceHolder1_txtIdPerfil').value, '_blank', 'width=800,height=600,scrollbars=yes,resizable=yes');" />
     <asp:CheckBox ID="chkActivo" runat="server" />
     <asp:ValidationSummary ID="valError" runat="server" />
     <asp:CustomValidator ID="cust" runat="server" />
