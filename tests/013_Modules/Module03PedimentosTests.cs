@@ -3,7 +3,8 @@
 // number typed, the pedimentos and deleted-pedimentos reports list the seeded ones, and an identifier typed on a
 // pedimento's header is stored and listed (none chosen gives the page's own message); a new pedimento typed on
 // Prepedimento (importer, customs broker, patent, customs office, location, key, number) is stored and found by the search,
-// and a remittance typed in Prepedimento's remesas row is stored and listed.
+// and a remittance typed in Prepedimento's remesas row is stored and listed; an invoice found by its number in
+// Pop_AddInvoicesToRemesas is put, line by line, into the remittance chosen for it.
 using System.Collections.Generic;
 using MySqlConnector;
 using SupplyTrack.Tests.Start;
@@ -134,6 +135,28 @@ namespace SupplyTrack.Tests.Modules
             Assert.Equal(1L, System.Convert.ToInt64(Scalar("SELECT COUNT(*) FROM GT_Remesa WHERE IdPrepedimento = 902 AND Number = " + number
                 + " AND Bundles = 5 AND PesoBruto = 400.5")));
             Assert.Matches("id=\"[^\"]*lblRemesaNumber[^\"]*\">" + number + "<", c.Html);
+        }
+
+        [Fact]
+        public void InvoiceFoundBySearchIsPutIntoTheRemittance()
+        {
+            Scalar("DELETE FROM GT_RemesaDetail WHERE IdInvoice = 10321");
+            long number = System.Convert.ToInt64(Scalar("SELECT IFNULL(MAX(Number), 0) + 1 FROM GT_Remesa WHERE IdPrepedimento = 902"));
+            Scalar("INSERT INTO GT_Remesa (IdPrepedimento, Number, FechaRemesa, UserCreated) VALUES (902, " + number + ", NOW(), 'admin')");
+            string idRemesa = Scalar("SELECT MAX(IdRemesa) FROM GT_Remesa WHERE IdPrepedimento = 902 AND Number = " + number).ToString();
+            var c = new SiteClient(site);
+            c.Get("/WEB/Forms/Pop_AddInvoicesToRemesas.aspx?IdPrepedimento=902");
+            c.Post(new Dictionary<string, string> { { "txtInvoiceNumber", "FAC-10321" }, { "btnSearch", "x" } });
+            Assert.Contains("FAC-10321", c.Html);
+            var lines = new Dictionary<string, string>();
+            foreach (System.Text.RegularExpressions.Match m in System.Text.RegularExpressions.Regex.Matches(c.Html, "name=\"([^\"]*\\$hdnSelectedIdRemesa)\""))
+                lines[m.Groups[1].Value] = idRemesa;
+            Assert.Equal(2, lines.Count);
+            lines["btnAddAndClose"] = "x";
+            c.Post(lines);
+            Assert.Contains("WindowClose()", c.Html);
+            Assert.Equal(2L, System.Convert.ToInt64(Scalar("SELECT COUNT(*) FROM GT_RemesaDetail WHERE IdRemesa = " + idRemesa
+                + " AND IdInvoice = 10321 AND ((IdInvoiceDetail = 10321 AND Quantity = 120) OR (IdInvoiceDetail = 10322 AND Quantity = 800))")));
         }
     }
 }

@@ -4,6 +4,9 @@
 // handlers read (IdPrepedimento "" for a new one, IdTipoOperacion, IdPaisOperacion), hidden ids of the header's entities and
 // locations not set to the "-1" AplicarPrepedimento parses, no lists. It does what the fragments expect of the first load:
 // - every request: the culture (Cultura, PrePedimento.3);
+// - a postback from the invoice (traffic) list popup, which names Funcion=DesplegarDetalleXFactura (DesplegarDetalleXTrafico)
+//   and no fragment handles: the picked number goes to txtNumeroFactura (txtNumeroTrafico) and btnValFactura_Click
+//   (btnValNumeroTrafico_Click) shows its detail;
 // - first load: the keys above from the query string (ConsultarPrepedimentos opens Prepedimento.aspx?IdTipoOperacion=N
 //   &Consolidado=0|1&Nuevo=1 for a new one, ?IdPrepedimento=N&IdTipoOperacion=N for a stored one); for a new one the
 //   session's last pedimento (IdPrepedimentoSession, which btnAplicarEncabezado_Click would update) is forgotten; the
@@ -25,7 +28,22 @@ namespace SupplyTrack.Formas
         {
             Cultura();
             if (IsPostBack)
+            {
+                // the invoice (traffic) picked in ConsultarFacturasSinPrepedimento (ConsultarTraficosSinPrepedimento), which
+                // posts back Funcion with "id|number": its detail is shown as the invoice's (traffic's) validate button does
+                string[] picked = (Request.Params[postEventArgumentID] ?? "").Split('|');
+                if (Request.Params[postEventSourceID] == "DesplegarDetalleXFactura" && picked.Length > 1)
+                {
+                    txtNumeroFactura.Value = picked[1].Trim();
+                    btnValFactura_Click(btnValFactura, EventArgs.Empty);
+                }
+                else if (Request.Params[postEventSourceID] == "DesplegarDetalleXTrafico" && picked.Length > 1)
+                {
+                    txtNumeroTrafico.Value = picked[1].Trim();
+                    btnValNumeroTrafico_Click(btnValNumeroTrafico, EventArgs.Empty);
+                }
                 return;
+            }
 
             bool nuevo = string.IsNullOrEmpty(Request.QueryString["IdPrepedimento"]);
             ViewState["IdPrepedimento"] = nuevo ? string.Empty : IdPrepedimento.ToString();

@@ -1001,3 +1001,51 @@ CREATE TABLE IF NOT EXISTS GT_PartialShipmentSubdivision (
   Origen CHAR(1) NOT NULL DEFAULT 'R',
   FechaCreacion DATETIME NOT NULL DEFAULT CURRENT_TIMESTAMP
 );
+
+-- Pop_AddInvoicesToRemesas' searches: purchase invoices no remittance carries yet, one found by its number, one by the
+-- traffic that carries it (TR-10321) and one by the partial shipment its lines go in (10321)
+INSERT IGNORE INTO Factura (IdFactura, NumeroFactura, IdCompania, IdMoneda, Estatus, FechaFactura, Tipo, Compra, IdProveedor, IndicadorEstado) VALUES
+  (10321, 'FAC-10321', 1, 1, 1, '2026-03-16', 'F', 1, 9001, 'O'),
+  (10322, 'FAC-10322', 1, 1, 1, '2026-03-17', 'F', 1, 9001, 'O'),
+  (10323, 'FAC-10323', 1, 1, 1, '2026-03-18', 'F', 1, 9001, 'O');
+INSERT IGNORE INTO FacturaDetalle (IdDetalleFactura, IdFactura, Item, IdParte, CantidadUMC, IdUMC, PrecioUnitario, Importe, Total, Descripcion) VALUES
+  (10321, 10321, 1, 901, 120, 10326, 2.5, 300, 300, 'Lámina de acero'),
+  (10322, 10321, 2, 902, 800, 10326, 0.1, 80, 80, 'Tornillo'),
+  (10323, 10322, 1, 901, 60, 10326, 2.5, 150, 150, 'Lámina de acero'),
+  (10324, 10323, 1, 902, 500, 10326, 0.1, 50, 50, 'Tornillo');
+INSERT IGNORE INTO ST_ShipmentTrafico (IdShipmentTrafico, TrackingNumber, IdCompany, IdShipmentOf, Inbound, OperationType, Status, CreatedDate) VALUES
+  (10321, 'TR-10321', 1, 1, 'I', 'I', 1, '2026-03-17');
+INSERT IGNORE INTO ST_InvoiceXShipmentTrafico (IdInvoiceXShipmentTrafico, IdShipmentTrafico, IdInvoice) VALUES (10321, 10321, 10322);
+INSERT IGNORE INTO ST_PartialShipment (IdPartialShipment, IdCompania, ShipmentNumber, PlateNumber, IdentificadorTransporte, Compra, Modulated, CreatedDate, IdPrepedimento) VALUES
+  (10321, 1, 10321, 'NL-4521', 'TRK-10321', 1, 0, '2026-03-18', -1);
+INSERT IGNORE INTO ST_PartialShipmentDetail (IdPartialShipmentDetail, IdPartialShipment, IdDetalleFactura, NumeroFactura, CantidadUMC, Active, Item) VALUES
+  (10321, 10321, 10324, 'FAC-10323', 500, 1, 1);
+
+-- The number of the last remittance a pedimento was given (GT_UpdateRemesaNumber keeps it, SelectRemesaNumber reads it:
+-- Prepedimento numbers the next one from it when the company numbers its remittances itself)
+ALTER TABLE GT_Prepedimento ADD COLUMN IF NOT EXISTS NumeroRemesa INT NOT NULL DEFAULT 0;
+
+DELIMITER //
+-- clsPrepedimento.GT_UpdateRemesaNumber (Prepedimento, a remittance stored from the remesas grid's new row): the
+-- pedimento keeps the number of the remittance last given to it
+CREATE OR REPLACE PROCEDURE GT_UpdateRemesaNumber(IN idPrepedimento INT, IN number INT)
+BEGIN
+  UPDATE GT_Prepedimento SET NumeroRemesa = number WHERE GT_Prepedimento.IdPrepedimento = idPrepedimento;
+END //
+-- FacturaDetalleBLL.SelectCantidadDisponibleUMCFacturaDetalleToRemesa (Pop_AddInvoicesToRemesas): how much of an invoice
+-- line no remittance carries yet, in the unit the factor converts the line's unit to
+CREATE OR REPLACE FUNCTION SelectCantidadDisponibleUMCFacturaDetalleToRemesa(IDFACTURA INT, IDDETALLEFACTURA INT, Factor DECIMAL(18,6))
+RETURNS DECIMAL(18,4) READS SQL DATA
+BEGIN
+  RETURN IFNULL((SELECT (fd.CantidadUMC - IFNULL((SELECT SUM(d.Quantity) FROM GT_RemesaDetail d WHERE d.IdInvoiceDetail = fd.IdDetalleFactura), 0)) * Factor
+                 FROM FacturaDetalle fd WHERE fd.IdDetalleFactura = IDDETALLEFACTURA AND fd.IdFactura = IDFACTURA), 0);
+END //
+-- FacturaDetalleBLL.ExisteDetalleFacturaEnRemesaXPrepedimento: the remittance line of the pedimento that carries the
+-- invoice line (0: none)
+CREATE OR REPLACE FUNCTION ExisteDetalleFacturaEnRemesaXPrepedimento(IdPrepedimento INT, IdDetalleFactura INT)
+RETURNS INT READS SQL DATA
+BEGIN
+  RETURN IFNULL((SELECT MIN(d.IdRemesaDetail) FROM GT_RemesaDetail d JOIN GT_Remesa r ON r.IdRemesa = d.IdRemesa
+                 WHERE r.IdPrepedimento = IdPrepedimento AND d.IdInvoiceDetail = IdDetalleFactura), 0);
+END //
+DELIMITER ;

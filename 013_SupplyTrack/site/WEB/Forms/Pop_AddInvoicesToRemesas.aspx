@@ -10,7 +10,7 @@
     <div id="lblTitulo" runat="server"></div>
     <asp:HiddenField ID="hdnIdPrepedimento" runat="server" />
     <asp:Label ID="lblBusqueda" runat="server" />
-    <asp:RadioButtonList ID="rblTipoBusqueda" runat="server" OnSelectedIndexChanged="rblTipoBusqueda_SelectedIndexChanged" />
+    <asp:RadioButtonList ID="rblTipoBusqueda" runat="server" AutoPostBack="true" RepeatDirection="Horizontal" OnSelectedIndexChanged="rblTipoBusqueda_SelectedIndexChanged"><asp:ListItem Value="F" Selected="True" Text="<%$ Resources:SupplyTrack, Invoice %>" /><asp:ListItem Value="T" Text="<%$ Resources:SupplyTrack, Traffic %>" /><asp:ListItem Value="E" Text="<%$ Resources:SupplyTrack, Shipment %>" /></asp:RadioButtonList>
     <div id="BuscarPorFactura" runat="server"></div>
     <uc:SupplyTrackAutoCompleteRemesasWebFormFolder ID="txtRemesasNumber" runat="server" />
     <asp:TextBox ID="txtInvoiceNumber" runat="server" />
@@ -26,8 +26,9 @@
     <asp:Button ID="btnSearch" runat="server" OnClick="btnSearch_Click" />
     <asp:Button ID="btnAddAndClose" runat="server" OnClick="btnAddAndClose_Click" />
     <asp:Button ID="btnCancel" runat="server" OnClick="btnCancel_Click" />
-    <asp:UpdatePanel ID="IdMEssageError" runat="server"><ContentTemplate></ContentTemplate></asp:UpdatePanel>
+    <asp:UpdatePanel ID="IdMEssageError" runat="server" UpdateMode="Conditional"><ContentTemplate>
     <asp:CustomValidator ID="custError" runat="server" />
+    </ContentTemplate></asp:UpdatePanel>
     <asp:UpdatePanel ID="udpDetalle" runat="server"><ContentTemplate></ContentTemplate></asp:UpdatePanel>
     <asp:HiddenField ID="rowSelectedIndex" runat="server" />
     <asp:GridView ID="grdFacturas" runat="server" AutoGenerateColumns="false" OnRowDataBound="grdFacturas_RowDataBound">

@@ -1022,7 +1022,7 @@ namespace SupplyTrack.WEB.Forms
             IList<FacturaDetalle> lstFacturaDetalleOriginal = new List<FacturaDetalle>();
             string Clave = pedimentoBLL.SelectClavePedimentoByIdPedimento(IdPrepedimento);
 
-            if (rblTipoBusqueda.SelectedValue == "F")
+            if (rblTipoBusqueda.SelectedValue == "F" || rblTipoBusqueda.SelectedValue == "E")
             {
 
                 if (ByShipment == true)

@@ -1320,8 +1320,8 @@ namespace SupplyTrack.BLL
             param[0] = new SqlParameter("@IdFactura", IdFactura);
 
             return DataSetHelper.ExecuteDataset(ApplicationSettings.ConnectionString, CommandType.Text, @"SELECT DF.IDDETALLEFACTURA 
-                FROM ST_DETALLEFACTURA DF 
-                INNER JOIN ST_FACTURAS F 
+                FROM FacturaDetalle DF 
+                INNER JOIN Factura F 
                 ON DF.IDFACTURA = F.IDFACTURA 
                 WHERE F.IDFACTURA = @IdFactura 
                 AND dbo.SelectCantidadDisponibleUMCFacturaDetalleToRemesa(@IdFactura,DF.IDDETALLEFACTURA,1) > 0", param);
