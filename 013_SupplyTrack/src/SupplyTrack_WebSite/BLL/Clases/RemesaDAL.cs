@@ -204,7 +204,7 @@ namespace SupplyTrack.DAL
             p_Parameters[0].Value = IdPrepedimento;
             try
             {
-                return DataSetHelper.ExecuteDataset(ApplicationSettings.ConnectionString, CommandType.Text, @"SELECT NUMBER FROM ST_REMESA 
+                return DataSetHelper.ExecuteDataset(ApplicationSettings.ConnectionString, CommandType.Text, @"SELECT NUMBER FROM GT_Remesa 
 					WHERE IDPREPEDIMENTO = @IdPrepedimento ORDER BY NUMBER ASC", p_Parameters);
             }
             catch (System.Exception exc)
