@@ -1003,7 +1003,7 @@ CREATE TABLE IF NOT EXISTS GT_PartialShipmentSubdivision (
 );
 
 -- Pop_AddInvoicesToRemesas' searches: purchase invoices no remittance carries yet, one found by its number, one by the
--- traffic that carries it (TR-10321) and one by the partial shipment its lines go in (10321)
+-- traffic that carries it (TR-10321) and one for a partial shipment to carry (ST_PartialShipment is module 13's, loaded later)
 INSERT IGNORE INTO Factura (IdFactura, NumeroFactura, IdCompania, IdMoneda, Estatus, FechaFactura, Tipo, Compra, IdProveedor, IndicadorEstado) VALUES
   (10321, 'FAC-10321', 1, 1, 1, '2026-03-16', 'F', 1, 9001, 'O'),
   (10322, 'FAC-10322', 1, 1, 1, '2026-03-17', 'F', 1, 9001, 'O'),
@@ -1016,10 +1016,6 @@ INSERT IGNORE INTO FacturaDetalle (IdDetalleFactura, IdFactura, Item, IdParte, C
 INSERT IGNORE INTO ST_ShipmentTrafico (IdShipmentTrafico, TrackingNumber, IdCompany, IdShipmentOf, Inbound, OperationType, Status, CreatedDate) VALUES
   (10321, 'TR-10321', 1, 1, 'I', 'I', 1, '2026-03-17');
 INSERT IGNORE INTO ST_InvoiceXShipmentTrafico (IdInvoiceXShipmentTrafico, IdShipmentTrafico, IdInvoice) VALUES (10321, 10321, 10322);
-INSERT IGNORE INTO ST_PartialShipment (IdPartialShipment, IdCompania, ShipmentNumber, PlateNumber, IdentificadorTransporte, Compra, Modulated, CreatedDate, IdPrepedimento) VALUES
-  (10321, 1, 10321, 'NL-4521', 'TRK-10321', 1, 0, '2026-03-18', -1);
-INSERT IGNORE INTO ST_PartialShipmentDetail (IdPartialShipmentDetail, IdPartialShipment, IdDetalleFactura, NumeroFactura, CantidadUMC, Active, Item) VALUES
-  (10321, 10321, 10324, 'FAC-10323', 500, 1, 1);
 
 -- The number of the last remittance a pedimento was given (GT_UpdateRemesaNumber keeps it, SelectRemesaNumber reads it:
 -- Prepedimento numbers the next one from it when the company numbers its remittances itself)
