@@ -970,11 +970,6 @@ BEGIN
     GROUP BY r.IdRemesa, r.Number, f.IdFactura, f.NumeroFactura, f.EDocument, f.FechaFactura, e.RazonSocial, f.FactorMoneda, m.Nombre
   ) x ORDER BY x.Number, x.NumeroFactura;
 END //
--- clsPrepedimento.GT_UpdateRemesaNumber: the pedimento keeps the number of its last remittance (nothing else to keep here)
-CREATE OR REPLACE PROCEDURE GT_UpdateRemesaNumber(IN idPrepedimento INT, IN number INT)
-BEGIN
-  SELECT idPrepedimento AS IdPrepedimento, number AS Number;
-END //
 -- clsPrepedimento.ST_GetClavesEquipment: the equipment types (the container types of ST_Container)
 CREATE OR REPLACE PROCEDURE ST_GetClavesEquipment()
 BEGIN
