@@ -761,3 +761,356 @@ CREATE TABLE IF NOT EXISTS ST_ManifestacionValorTotal (
   TotalLetra VARCHAR(500) NULL,
   IdMoneda INT NULL
 );
+
+-- SAAI M3 files imported (TransferenciaSAAIM3, clsPrepedimento's SAAI M3 operations): a file's pedimento (500/501/506/
+-- 511/701) is stored or updated in GT_Prepedimento, its invoices (505) linked, its identifiers (507/554), rates (509/556),
+-- contributions (510/557) and differences (702) kept, its partidas (551, 558 observations) stored with a pedimento line
+-- each, its discharges (512) in GT_PrepedimentoDescargo, its guides (503), transport (502), containers (504) and seals (516).
+-- The partidas' observations and the containers' type are kept beside the shared tables' columns
+ALTER TABLE GT_PartidasXPedimentoSAAIM3 ADD COLUMN IF NOT EXISTS Observaciones VARCHAR(1000) NULL;
+ALTER TABLE GT_ContenedoresXPedimento ADD COLUMN IF NOT EXISTS TipoContenedor VARCHAR(5) NULL;
+-- the file's transport data (502: carrier, its country, the vehicle's id, packages) and the seals of its vehicles (516)
+CREATE TABLE IF NOT EXISTS SAAIM3_502_DatosTransporte (
+  IdR502 INT AUTO_INCREMENT PRIMARY KEY,
+  IdPrepedimento INT NOT NULL,
+  NumeroPedimento VARCHAR(20) NULL,
+  RFC VARCHAR(13) NULL,
+  Curp VARCHAR(18) NULL,
+  RazonSocial VARCHAR(250) NULL,
+  Pais VARCHAR(3) NULL,
+  IdentificacionTransporte VARCHAR(50) NULL,
+  TotalBultos DECIMAL(18,2) NOT NULL DEFAULT 0,
+  DomicilioTransportista VARCHAR(500) NULL
+);
+CREATE TABLE IF NOT EXISTS SAAIM3_516_Candados (
+  IdR516 INT AUTO_INCREMENT PRIMARY KEY,
+  IdPrepedimento INT NOT NULL,
+  NumeroPedimento VARCHAR(20) NULL,
+  IdentificadorTransporte VARCHAR(50) NULL,
+  Seal VARCHAR(50) NULL
+);
+-- the fractions a SAAI M3 file's partida added to the catalogue, and the pedimento that added them (Automatic): the import
+-- raises the business event of each one not yet notified (FraccionBLL.TriggerImportExportFormHTSCodeAutomaticallyCreated)
+CREATE TABLE IF NOT EXISTS GT_FraccionesXCreador (
+  IdFraccionesXCreador INT AUTO_INCREMENT PRIMARY KEY,
+  IdFraccion INT NOT NULL,
+  IdPrepedimento INT NULL,
+  Automatic TINYINT(1) NOT NULL DEFAULT 1,
+  Notified TINYINT(1) NOT NULL DEFAULT 0,
+  CreationDate DATETIME NOT NULL DEFAULT CURRENT_TIMESTAMP
+);
+-- the differences of contributions a rectification declares (702)
+CREATE TABLE IF NOT EXISTS GT_DiferenciasContribucionXPedimentoSAAIM3 (
+  IdDiferenciaContribucion INT AUTO_INCREMENT PRIMARY KEY,
+  IdPrepedimento INT NOT NULL,
+  IdCuota INT NULL,
+  Contribucion VARCHAR(10) NULL,
+  FormaPago VARCHAR(10) NULL,
+  Importe DECIMAL(18,2) NOT NULL DEFAULT 0
+);
+
+DELIMITER //
+-- clsPrepedimento.InsertarPedimentoSAAIM3: the pedimento of a 501 record (with its 506 dates, 511 observations and, for a
+-- rectification, its 701 original): its patent (GT_PATENTES), clave (GT_ClavesPedimento), aduanas (catalogue 44) and
+-- transports (catalogue 3) looked up by their codes; a pedimento of that number, patent, aduana, company and operation
+-- is updated (PedimentoNuevo False; the rates, contributions, identifiers, guides, transport, containers and seals an
+-- earlier file gave are dropped, the file gives them again), else one is added (True). Mensaje names what was not found.
+CREATE OR REPLACE PROCEDURE GT_AplicarPedimentoSAAIM3(IN idEntidadOperacion INT, IN idEntidadDespacho INT,
+  IN numeroPedimento VARCHAR(20), IN patente VARCHAR(4), IN aduanaDespacho VARCHAR(3), IN tipoOperacion VARCHAR(2),
+  IN aduanaES VARCHAR(3), IN rfcEntidadOperacion VARCHAR(13), IN curpAgenteAduanal VARCHAR(18), IN tipoCambio DECIMAL(18,6),
+  IN fletes INT, IN seguros INT, IN embalajes INT, IN otrosIncrementables INT, IN pesoBruto DECIMAL(18,4),
+  IN transporteEntrada VARCHAR(5), IN transporteArribo VARCHAR(5), IN transporteSalida VARCHAR(5), IN destinoOrigen VARCHAR(5),
+  IN archivo VARCHAR(250), IN login VARCHAR(50), IN idCompania INT, IN fechaPresentacion VARCHAR(8), IN fechaPago VARCHAR(8),
+  IN observaciones VARCHAR(500), IN clavePedimento VARCHAR(3), IN referencia VARCHAR(50), IN rectificacion TINYINT,
+  IN numeroPedimentoOriginal VARCHAR(20), IN patenteOriginal VARCHAR(4), IN aduanaDespachoOriginal VARCHAR(3),
+  IN fechaPagoRectificacion VARCHAR(8), IN trackingNumber VARCHAR(50), IN RFCFacturacion VARCHAR(13),
+  IN DecrementablesXFletes DECIMAL(18,2), IN DecrementablesXSeguros DECIMAL(18,2), IN DecrementablesXCarga DECIMAL(18,2),
+  IN DecrementablesXDescarga DECIMAL(18,2), IN OtrosDecrementables DECIMAL(18,2))
+proc: BEGIN
+  DECLARE vIdPatente INT;
+  DECLARE vIdClave INT;
+  DECLARE vIdAduana INT;
+  DECLARE vIdAduanaES INT;
+  DECLARE vIdPais INT;
+  DECLARE vIdOriginal INT;
+  DECLARE vIdPrepedimento INT;
+  DECLARE vFechaPago DATETIME;
+  DECLARE vFechaEntrada DATETIME;
+  SELECT MAX(t.IdPatente) INTO vIdPatente FROM GT_PATENTES t
+    WHERE t.Numero = patente AND t.Activo = 1 AND (t.IdCompany IS NULL OR t.IdCompany = idCompania);
+  IF vIdPatente IS NULL THEN
+    SELECT 'ErrorPatente' AS Mensaje, 0 AS IdPrepedimento, 0 AS IdPaisOperacion, 'False' AS PedimentoNuevo;
+    LEAVE proc;
+  END IF;
+  SELECT k.IdClave INTO vIdClave FROM GT_ClavesPedimento k WHERE k.Clave = clavePedimento AND k.Activo = 1
+    ORDER BY k.IdPais IS NULL, k.IdClave LIMIT 1;
+  IF vIdClave IS NULL OR numeroPedimento IS NULL OR numeroPedimento NOT REGEXP '^[0-9]{7}$' THEN
+    SELECT 'ErrorPedimento' AS Mensaje, 0 AS IdPrepedimento, 0 AS IdPaisOperacion, 'False' AS PedimentoNuevo;
+    LEAVE proc;
+  END IF;
+  SELECT MIN(c.IdCatalogo) INTO vIdAduana FROM GT_CATALOGOS c WHERE c.IdDominio = 44 AND c.StringVar1 = aduanaDespacho;
+  SELECT MIN(c.IdCatalogo) INTO vIdAduanaES FROM GT_CATALOGOS c WHERE c.IdDominio = 44 AND c.StringVar1 = aduanaES;
+  SELECT COALESCE(MAX(e.IdPais), 1) INTO vIdPais FROM GT_ENTIDADES e WHERE e.IdEntidad = idCompania;
+  IF rectificacion = 1 THEN
+    SELECT MIN(o.IdPrepedimento) INTO vIdOriginal FROM GT_Prepedimento o
+      WHERE o.NumeroPedimento = numeroPedimentoOriginal AND o.Patente = patenteOriginal
+        AND (o.ClaveAduana = aduanaDespachoOriginal OR LEFT(o.ClaveAduana, 2) = LEFT(aduanaDespachoOriginal, 2))
+        AND o.IdCompany = idCompania;
+    IF vIdOriginal IS NULL THEN
+      SELECT 'ErrorPedimentoOriginal' AS Mensaje, 0 AS IdPrepedimento, 0 AS IdPaisOperacion, 'False' AS PedimentoNuevo;
+      LEAVE proc;
+    END IF;
+  END IF;
+  SET vFechaPago = COALESCE(STR_TO_DATE(NULLIF(IF(rectificacion = 1, fechaPagoRectificacion, fechaPago), ''), '%Y%m%d'),
+                            STR_TO_DATE(NULLIF(fechaPago, ''), '%Y%m%d'), NOW());
+  SET vFechaEntrada = STR_TO_DATE(NULLIF(fechaPresentacion, ''), '%Y%m%d');
+  SELECT MIN(p.IdPrepedimento) INTO vIdPrepedimento FROM GT_Prepedimento p
+    WHERE p.NumeroPedimento = numeroPedimento AND p.Patente = patente AND p.ClaveAduana = aduanaDespacho
+      AND p.IdCompany = idCompania AND p.TipoOperacion = CAST(tipoOperacion AS INT) AND COALESCE(p.Estatus, '') <> 'E';
+  IF vIdPrepedimento IS NULL THEN
+    INSERT INTO GT_Prepedimento (IdCompany, TipoOperacion, IdClavePedimento, IdPrepedimentoRectificado, Rectificacion,
+        FechaPresentacion, FechaPago, FechaOriginal, NumeroPedimento, IdAduanaDespacho, ClaveAduana, IdPatente, Patente,
+        FechaEntrada, Referencia, IdEntidadDespacho, Activo, CreatedBy, IdEntidadOperacion, TipoCambio, MultiUbicacion,
+        IdTransporteEntrada, IdTransporteArribo, IdTransporteSalida, IdAduanaES, PesoBruto, Fletes, Seguros, Embalajes,
+        OtrosIncrementables, Observaciones, Login, CreationDate)
+      VALUES (idCompania, CAST(tipoOperacion AS INT), vIdClave, vIdOriginal, COALESCE(rectificacion, 0),
+        COALESCE(vFechaEntrada, vFechaPago), vFechaPago, NULL, numeroPedimento, vIdAduana, aduanaDespacho, vIdPatente, patente,
+        vFechaEntrada, NULLIF(referencia, ''), idEntidadDespacho, 1, 'S', idEntidadOperacion, tipoCambio, 0,
+        (SELECT MIN(c.IdCatalogo) FROM GT_CATALOGOS c WHERE c.IdDominio = 3 AND c.StringVar1 = transporteEntrada),
+        (SELECT MIN(c.IdCatalogo) FROM GT_CATALOGOS c WHERE c.IdDominio = 3 AND c.StringVar1 = transporteArribo),
+        (SELECT MIN(c.IdCatalogo) FROM GT_CATALOGOS c WHERE c.IdDominio = 3 AND c.StringVar1 = transporteSalida),
+        vIdAduanaES, pesoBruto, fletes, seguros, embalajes, otrosIncrementables, NULLIF(observaciones, ''), login, NOW());
+    SELECT '' AS Mensaje, LAST_INSERT_ID() AS IdPrepedimento, vIdPais AS IdPaisOperacion, 'True' AS PedimentoNuevo;
+  ELSE
+    UPDATE GT_Prepedimento g SET g.IdClavePedimento = vIdClave, g.IdPrepedimentoRectificado = COALESCE(vIdOriginal, g.IdPrepedimentoRectificado),
+        g.Rectificacion = COALESCE(rectificacion, g.Rectificacion), g.FechaPago = vFechaPago,
+        g.FechaPresentacion = COALESCE(vFechaEntrada, g.FechaPresentacion), g.FechaEntrada = COALESCE(vFechaEntrada, g.FechaEntrada),
+        g.IdAduanaDespacho = COALESCE(vIdAduana, g.IdAduanaDespacho), g.IdPatente = vIdPatente,
+        g.Referencia = COALESCE(NULLIF(referencia, ''), g.Referencia), g.IdEntidadDespacho = idEntidadDespacho,
+        g.TipoCambio = tipoCambio, g.IdAduanaES = COALESCE(vIdAduanaES, g.IdAduanaES), g.PesoBruto = pesoBruto,
+        g.Fletes = fletes, g.Seguros = seguros, g.Embalajes = embalajes, g.OtrosIncrementables = otrosIncrementables,
+        g.Observaciones = COALESCE(NULLIF(observaciones, ''), g.Observaciones)
+      WHERE g.IdPrepedimento = vIdPrepedimento;
+    -- what the file gives again replaces what an earlier file gave
+    DELETE FROM GT_TasasXPedimentoSAAIM3 WHERE IdPrepedimento = vIdPrepedimento;
+    DELETE FROM GT_ContribucionesXPedimentoSAAIM3 WHERE IdPrepedimento = vIdPrepedimento;
+    DELETE FROM GT_DiferenciasContribucionXPedimentoSAAIM3 WHERE IdPrepedimento = vIdPrepedimento;
+    DELETE FROM GT_IdentificadoresXPedimento WHERE IdPrepedimento = vIdPrepedimento AND Origen = 'S';
+    DELETE FROM GT_GuiasXPedimento WHERE IdPrepedimento = vIdPrepedimento;
+    DELETE FROM GT_ContenedoresXPedimento WHERE IdPrepedimento = vIdPrepedimento;
+    DELETE FROM SAAIM3_502_DatosTransporte WHERE IdPrepedimento = vIdPrepedimento;
+    DELETE FROM SAAIM3_516_Candados WHERE IdPrepedimento = vIdPrepedimento;
+    SELECT '' AS Mensaje, vIdPrepedimento AS IdPrepedimento, vIdPais AS IdPaisOperacion, 'False' AS PedimentoNuevo;
+  END IF;
+END //
+
+-- clsPrepedimento.InsertarFacturaPedimentoSAAIM3: a 505 invoice of the pedimento: the company's invoice of that number
+-- whose supplier (import) or customer (export) has the RFC given is linked to the pedimento (idFactura 0: none such);
+-- Mensaje ErrorIdMoneda when the currency's ISO code is not in the catalogue
+CREATE OR REPLACE PROCEDURE GT_InsertarFacturaPedimentoSAAIM3(IN idCompania INT, IN idPrepedimento INT,
+  IN numeroFactura VARCHAR(50), IN fecha VARCHAR(8), IN incoterm VARCHAR(5), IN moneda VARCHAR(3), IN valorFactura DECIMAL(18,4),
+  IN factorMoneda DECIMAL(18,8), IN valorUSD DECIMAL(18,4), IN rfcProveedorCliente VARCHAR(13), IN razonSocial VARCHAR(250),
+  IN idPaisOperacion INT, IN RFCCompania VARCHAR(13))
+proc: BEGIN
+  DECLARE vIdMoneda INT;
+  DECLARE vIdFactura INT;
+  SELECT MIN(m.IdCatalog) INTO vIdMoneda FROM catcurrency m WHERE m.CodigoISO3 = moneda OR m.CodigoISO2 = moneda;
+  IF vIdMoneda IS NULL THEN
+    SELECT 0 AS idFactura, 'ErrorIdMoneda' AS Mensaje;
+    LEAVE proc;
+  END IF;
+  SELECT MIN(f.IdFactura) INTO vIdFactura FROM Factura f
+    LEFT JOIN GT_ENTIDADES s ON s.IdEntidad = f.IdProveedor
+    LEFT JOIN GT_ENTIDADES c ON c.IdEntidad = f.IdCliente
+  WHERE f.IdCompania = idCompania AND (f.NumeroFactura = numeroFactura OR f.EDocument = numeroFactura)
+    AND (s.RFC = rfcProveedorCliente OR c.RFC = rfcProveedorCliente);
+  IF vIdFactura IS NOT NULL AND NOT EXISTS (SELECT 1 FROM FacturaXPedimento x WHERE x.IdFactura = vIdFactura AND x.IdPrepedimento = idPrepedimento) THEN
+    INSERT INTO FacturaXPedimento (IdFactura, IdPrepedimento) VALUES (vIdFactura, idPrepedimento);
+  END IF;
+  SELECT COALESCE(vIdFactura, 0) AS idFactura, '' AS Mensaje;
+END //
+
+-- clsPrepedimento.InsertarTasaXPedimentoSAAIM3 (as db/procedures.sql has it, and the SAAI M3 import's form): a rate of the
+-- pedimento (IdPartida NULL: the header's, 509) or of a partida (556); the import gives the contribution's code (its
+-- numeric code or its id) instead of the quota id
+CREATE OR REPLACE PROCEDURE GT_InsertarTasaXPedimentoSAAIM3(IN idPrepedimento INT, IN idPartida INT, IN idCuota INT,
+  IN tipoTasa VARCHAR(10), IN tasa DECIMAL(18,4), IN idPaisOperacion INT, IN tipoOperacion INT, IN actDetalles TINYINT,
+  IN idTasasXPedimento INT, IN formaPago VARCHAR(10), IN contribucion VARCHAR(10))
+BEGIN
+  INSERT INTO GT_TasasXPedimentoSAAIM3 (IdPrepedimento, IdPartida, IdCuota, TipoTasa, Tasa, FormaPago)
+  VALUES (idPrepedimento, idPartida, COALESCE(idCuota, (SELECT MIN(q.IdCuota) FROM GT_Cuotas q
+            WHERE q.CodigoNumerico = contribucion OR q.IdCuota = contribucion OR q.Clave = contribucion), 0),
+          tipoTasa, tasa, formaPago);
+END //
+
+-- clsPrepedimento.InsertarContribucionXPedimentoSAAIM3 (likewise): a contribution paid of the pedimento (510) or a partida (557)
+CREATE OR REPLACE PROCEDURE GT_InsertarContribucionXPedimentoSAAIM3(IN idPrepedimento INT, IN idPartida INT, IN idCuota INT,
+  IN formaPago VARCHAR(10), IN importe DECIMAL(18,2), IN idPaisOperacion INT, IN tipoTasa VARCHAR(10), IN tasa DECIMAL(18,4),
+  IN idTasasXPedimento INT, IN contribucion VARCHAR(10))
+BEGIN
+  INSERT INTO GT_ContribucionesXPedimentoSAAIM3 (IdPrepedimento, IdPartida, IdCuota, IdFormaPago, Importe, TipoTasa, Tasa)
+  VALUES (idPrepedimento, idPartida, COALESCE(idCuota, (SELECT MIN(q.IdCuota) FROM GT_Cuotas q
+            WHERE q.CodigoNumerico = contribucion OR q.IdCuota = contribucion OR q.Clave = contribucion), 0),
+          formaPago, importe, tipoTasa, tasa);
+END //
+
+-- clsPrepedimento.InsertarDiferenciasContribucionXPedimentoSAAIM3: a 702 difference of a contribution
+CREATE OR REPLACE PROCEDURE GT_InsertarDiferenciasContribucionXPedimentoSAAIM3(IN idPrepedimento INT, IN contribucion VARCHAR(10),
+  IN formaPago VARCHAR(10), IN importe DECIMAL(18,2), IN idPaisOperacion INT)
+BEGIN
+  INSERT INTO GT_DiferenciasContribucionXPedimentoSAAIM3 (IdPrepedimento, IdCuota, Contribucion, FormaPago, Importe)
+  VALUES (idPrepedimento, (SELECT MIN(q.IdCuota) FROM GT_Cuotas q WHERE q.CodigoNumerico = contribucion OR q.IdCuota = contribucion),
+          contribucion, formaPago, importe);
+END //
+
+-- clsPrepedimento.InsertaPartidaSAAIM3: a 551 partida of the pedimento (a partida of that number is replaced): its
+-- fraction, valuation method, countries (catalogue 1 by their 3-letter code) and units (Annex 22, catalogue 34 by
+-- code); a fraction not in the catalogue is added to it (GT_FraccionesXCreador); Mensaje ErrorUnidadDeMedidaUMC/UMT when
+-- a unit is not in the catalogue
+CREATE OR REPLACE PROCEDURE GT_InsertarPartidaXPedimentoSAAIM3(IN idPrepedimento INT, IN numeroPartida INT,
+  IN fraccion VARCHAR(10), IN descripcion VARCHAR(250), IN subdivision INT, IN vinculacion INT, IN metodoValoracion VARCHAR(5),
+  IN umc VARCHAR(5), IN cantidadUMC DECIMAL(18,4), IN umt VARCHAR(5), IN cantidadUMT DECIMAL(18,4),
+  IN paisVendedorComprador VARCHAR(3), IN paisOrigenDestino VARCHAR(3), IN valorAduana DECIMAL(18,2), IN valorUSD DECIMAL(18,2),
+  IN valorComercial DECIMAL(18,2), IN precioUnitario DECIMAL(18,6), IN valorAgregado DECIMAL(18,2))
+proc: BEGIN
+  DECLARE vIdUMC INT;
+  DECLARE vIdUMT INT;
+  DECLARE vIdPartida INT;
+  SELECT MIN(c.IdCatalogo) INTO vIdUMC FROM GT_CATALOGOS c WHERE c.IdDominio = 34 AND c.Codigo = umc AND c.Activo = 1;
+  SELECT MIN(c.IdCatalogo) INTO vIdUMT FROM GT_CATALOGOS c WHERE c.IdDominio = 34 AND c.Codigo = umt AND c.Activo = 1;
+  IF vIdUMT IS NULL THEN
+    SELECT 0 AS IdPartida, 0 AS IdUMT, 'ErrorUnidadDeMedidaUMT' AS Mensaje;
+    LEAVE proc;
+  END IF;
+  IF vIdUMC IS NULL THEN
+    SELECT 0 AS IdPartida, vIdUMT AS IdUMT, 'ErrorUnidadDeMedidaUMC' AS Mensaje;
+    LEAVE proc;
+  END IF;
+  IF NOT EXISTS (SELECT 1 FROM GT_Fracciones f WHERE f.Fraccion = fraccion) THEN
+    INSERT INTO GT_Fracciones (IdPais, Fraccion, Descripcion, IdUMT, Arancel, Activo) VALUES (193, fraccion, descripcion, vIdUMT, 0, 1);
+    INSERT INTO GT_FraccionesXCreador (IdFraccion, IdPrepedimento, Automatic, Notified) VALUES (LAST_INSERT_ID(), idPrepedimento, 1, 0);
+  END IF;
+  SELECT MIN(x.IdPartida) INTO vIdPartida FROM GT_PartidasXPedimentoSAAIM3 x
+    WHERE x.IdPrepedimento = idPrepedimento AND x.NumeroPartida = numeroPartida;
+  IF vIdPartida IS NULL THEN
+    INSERT INTO GT_PartidasXPedimentoSAAIM3 (IdPrepedimento, NumeroPartida) VALUES (idPrepedimento, numeroPartida);
+    SET vIdPartida = LAST_INSERT_ID();
+  END IF;
+  UPDATE GT_PartidasXPedimentoSAAIM3 x SET x.Fraccion = fraccion, x.Descripcion = descripcion,
+      x.IdFraccion = (SELECT MIN(f.IdFraccion) FROM GT_Fracciones f WHERE f.Fraccion = fraccion),
+      x.Subdivision = subdivision, x.Vinculacion = vinculacion,
+      x.IdMetodoValoracion = (SELECT MIN(c.IdCatalogo) FROM GT_CATALOGOS c WHERE c.IdDominio = 10303 AND c.Codigo = metodoValoracion),
+      x.IdPaisVendedorComprador = (SELECT MIN(c.IdCatalogo) FROM GT_CATALOGOS c WHERE c.IdDominio = 1 AND (c.StringVar1 = paisVendedorComprador OR c.Codigo = paisVendedorComprador)),
+      x.IdPaisOrigenDestino = (SELECT MIN(c.IdCatalogo) FROM GT_CATALOGOS c WHERE c.IdDominio = 1 AND (c.StringVar1 = paisOrigenDestino OR c.Codigo = paisOrigenDestino)),
+      x.CantidadUMC = cantidadUMC, x.IdUMC = vIdUMC, x.CantidadUMT = cantidadUMT, x.IdUMT = vIdUMT,
+      x.PrecioUnitario = precioUnitario, x.ValorComercial = valorComercial, x.ValorUSD = valorUSD,
+      x.ValorAduana = valorAduana, x.ValorAgregado = COALESCE(valorAgregado, 0)
+    WHERE x.IdPartida = vIdPartida;
+  SELECT vIdPartida AS IdPartida, vIdUMT AS IdUMT, '' AS Mensaje;
+END //
+
+-- clsPrepedimento.ActualizarPartidaSAAIM3: a partida's observations (its 558 records)
+CREATE OR REPLACE PROCEDURE GT_ActualizarPartidaSAAIM3(IN idPartida INT, IN observaciones VARCHAR(1000))
+BEGIN
+  UPDATE GT_PartidasXPedimentoSAAIM3 x SET x.Observaciones = NULLIF(observaciones, '') WHERE x.IdPartida = idPartida;
+END //
+
+-- clsPrepedimento.InsertarIdentificadorXPedimentoSAAIM3: an identifier of the pedimento (507) or of a partida (554), from
+-- the file (origen S); one already there with that key and first complement is not repeated
+CREATE OR REPLACE PROCEDURE GT_InsertarIdentificadorXPedimentoSAAIM3(IN idPrepedimento INT, IN idPartida INT,
+  IN identificador VARCHAR(3), IN complemento1 VARCHAR(50), IN complemento2 VARCHAR(50), IN idPaisOperacion INT,
+  IN actDetalles TINYINT, IN complemento3 VARCHAR(50), IN origen CHAR(1))
+BEGIN
+  IF NOT EXISTS (SELECT 1 FROM GT_IdentificadoresXPedimento x WHERE x.IdPrepedimento = idPrepedimento
+      AND x.IdPartida <=> idPartida AND x.Identificador = identificador AND x.Complemento1 <=> NULLIF(complemento1, '')) THEN
+    INSERT INTO GT_IdentificadoresXPedimento (IdPrepedimento, IdPartida, Identificador, Complemento1, Complemento2, Complemento3,
+        IdIdentificador, Origen)
+      VALUES (idPrepedimento, idPartida, identificador, NULLIF(complemento1, ''), NULLIF(complemento2, ''), NULLIF(complemento3, ''),
+        (SELECT MIN(i.IdIdentificador) FROM GT_Identificadores i WHERE i.Clave = identificador), COALESCE(origen, 'S'));
+  END IF;
+END //
+
+-- clsPrepedimento.AplicarDetallePrepedimento (SAAI M3, no traffic): each partida of the pedimento takes as its pedimento
+-- lines the lines of the pedimento's invoices (FacturaXPedimento, its 505 records) of the partida's fraction that are on
+-- no pedimento line yet; a partida none fits stays to be linked by hand (Prepedimento)
+CREATE OR REPLACE PROCEDURE GT_AplicarDetallePrepedimentoSAAIM(IN IdPrepedimento INT)
+BEGIN
+  INSERT INTO GT_DetallePrepedimento (IdPrepedimento, NumeroPartida, IdPartida, IdDetalleFactura, NumeroFactura, FechaFactura,
+      IdParte, Descripcion, Fraccion, Cantidad, CantidadUMT, SaldoActual, PrecioUnitario, ValorDolares, ValorComercial, ValorAduana)
+    SELECT x.IdPrepedimento, x.NumeroPartida, x.IdPartida, d.IdDetalleFactura, f.NumeroFactura, f.FechaFactura, d.IdParte,
+           COALESCE(d.Descripcion, x.Descripcion), x.Fraccion, d.CantidadUMC,
+           IF(x.CantidadUMC > 0, d.CantidadUMC * x.CantidadUMT / x.CantidadUMC, 0), d.CantidadUMC, d.PrecioUnitario,
+           COALESCE(d.Total, d.Importe, 0) * COALESCE(f.FactorMoneda, 1), COALESCE(d.Total, d.Importe, 0), 0
+    FROM GT_PartidasXPedimentoSAAIM3 x
+      JOIN FacturaXPedimento fx ON fx.IdPrepedimento = x.IdPrepedimento
+      JOIN Factura f ON f.IdFactura = fx.IdFactura
+      JOIN FacturaDetalle d ON d.IdFactura = f.IdFactura AND d.IdFraccion = x.IdFraccion
+    WHERE x.IdPrepedimento = IdPrepedimento
+      AND NOT EXISTS (SELECT 1 FROM GT_DetallePrepedimento p WHERE p.IdDetalleFactura = d.IdDetalleFactura);
+END //
+
+-- clsPrepedimento.ActualizarDetallePrepedimentoSAAIM3: the pedimento lines take again their partida's fraction and values
+CREATE OR REPLACE PROCEDURE GT_ActualizarDetallePrepedimentoSAAIM3(IN idPrepedimento INT)
+BEGIN
+  UPDATE GT_DetallePrepedimento d JOIN GT_PartidasXPedimentoSAAIM3 x
+      ON x.IdPrepedimento = d.IdPrepedimento AND x.NumeroPartida = d.NumeroPartida
+    SET d.IdPartida = x.IdPartida, d.Fraccion = x.Fraccion, d.Descripcion = COALESCE(d.Descripcion, x.Descripcion)
+  WHERE d.IdPrepedimento = idPrepedimento;
+END //
+
+-- clsPrepedimento.ActualizarPedimentoSAAIM3 (a pedimento's 801 or the next 500): its totals from its partidas, and who
+-- it is for: its partidas with no pedimento line of an invoice line (QtyDetails), who authorized it, its number and operation
+CREATE OR REPLACE PROCEDURE GT_ActualizarPedimentoSAAIM3(IN idPrepedimento INT, IN tipoOperacion VARCHAR(2))
+BEGIN
+  UPDATE GT_Prepedimento g SET
+      g.ValorDolares = (SELECT COALESCE(SUM(x.ValorUSD), 0) FROM GT_PartidasXPedimentoSAAIM3 x WHERE x.IdPrepedimento = g.IdPrepedimento),
+      g.ValorComercial = (SELECT COALESCE(SUM(x.ValorComercial), 0) FROM GT_PartidasXPedimentoSAAIM3 x WHERE x.IdPrepedimento = g.IdPrepedimento),
+      g.ValorAduana = (SELECT COALESCE(SUM(x.ValorAduana), 0) FROM GT_PartidasXPedimentoSAAIM3 x WHERE x.IdPrepedimento = g.IdPrepedimento)
+    WHERE g.IdPrepedimento = idPrepedimento;
+  SELECT (SELECT COUNT(*) FROM GT_PartidasXPedimentoSAAIM3 x WHERE x.IdPrepedimento = g.IdPrepedimento AND NOT EXISTS (SELECT 1
+            FROM GT_DetallePrepedimento d WHERE d.IdPartida = x.IdPartida AND d.IdDetalleFactura IS NOT NULL)) AS QtyDetails,
+         IF(g.Autorizado = 1, COALESCE(g.Login, ''), '') AS Autorizo, g.NumeroPedimento, g.IdPrepedimento AS IdPrePedimento,
+         g.TipoOperacion
+  FROM GT_Prepedimento g WHERE g.IdPrepedimento = idPrepedimento;
+END //
+
+-- clsPrepedimento.InsertarDescargosXPedimentoSAAIM3 (ST_CreatePedimentoDescargo): an original pedimento the pedimento
+-- discharges (512): the original's patent, aduana, clave, fraction and unit by their codes
+CREATE OR REPLACE PROCEDURE ST_CreatePedimentoDescargo(IN idPrepedimento INT, IN numeroPedimentoOriginal VARCHAR(20),
+  IN numeroPatenteOriginal VARCHAR(4), IN seccionAduaneraOriginal VARCHAR(3), IN claveDocumentoOriginal VARCHAR(3),
+  IN fechaOperacionOriginal DATETIME, IN fraccionArancelariaOriginal VARCHAR(10), IN unidadMedidaOriginal INT,
+  IN cantidadMercanciaDescargada DECIMAL(18,4), IN IdPrepedimentoDescargo INT, IN Active TINYINT, IN AnioPedimentoOriginal VARCHAR(4))
+BEGIN
+  INSERT INTO GT_PrepedimentoDescargo (IdPrepedimento, NumeroPedimentoOriginal, IdPatenteOriginal, IdAduanaOriginal,
+      IdClaveOriginal, IdFraccionOriginal, IdUnidadMedidaOriginal, CantidadDescargada, FechaOperacionOriginal, Activo)
+    VALUES (idPrepedimento, CAST(numeroPedimentoOriginal AS INT),
+      (SELECT MIN(t.IdPatente) FROM GT_PATENTES t WHERE t.Numero = numeroPatenteOriginal),
+      (SELECT MIN(c.IdCatalogo) FROM GT_CATALOGOS c WHERE c.IdDominio = 44 AND c.StringVar1 = seccionAduaneraOriginal),
+      (SELECT MIN(k.IdClave) FROM GT_ClavesPedimento k WHERE k.Clave = claveDocumentoOriginal),
+      (SELECT MIN(f.IdFraccion) FROM GT_Fracciones f WHERE f.Fraccion = fraccionArancelariaOriginal),
+      (SELECT MIN(c.IdCatalogo) FROM GT_CATALOGOS c WHERE c.IdDominio = 34 AND c.Codigo = CAST(unidadMedidaOriginal AS CHAR)),
+      cantidadMercanciaDescargada, fechaOperacionOriginal, COALESCE(Active, 1));
+END //
+
+-- clsPrepedimento.ConsultarDetallesTraficoDisponiblesXPartida (a pedimento whose observations name its traffic): the
+-- lines of the traffic's invoices (ST_ShipmentTrafico by its number) of the partida's fraction not yet on a pedimento line
+CREATE OR REPLACE PROCEDURE GT_ConsultarDetallesTraficoDisponibles(IN idCompania INT, IN trafico VARCHAR(50),
+  IN idPrepedimento INT, IN tipoOperacion VARCHAR(2), IN idPaisOperacion INT, IN fechaPago VARCHAR(8), IN idPartida INT)
+BEGIN
+  SELECT f.IdFactura, d.IdDetalleFactura, d.Item, 0 AS IdDetalleRecepcion, d.IdParte, d.CantidadActual AS CantidadUMC,
+         COALESCE(d.IdUMC, 0) AS IdUMC, COALESCE(d.IdUMC, 0) AS IdUMP, d.PrecioUnitario, 1 AS FactorUMCaUMP,
+         COALESCE(f.FactorMoneda, 1) AS FactorMoneda, NULL AS IdMetodoValoracion, x.IdFraccion,
+         COALESCE(x.IdPaisVendedorComprador, 0) AS IdPaisVendedorComprador, COALESCE(x.IdPaisOrigenDestino, 0) AS IdPaisOrigenDestino,
+         NULL AS IdTratado, NULL AS IdCertificadoOrigen, 0 AS IdParteProveedor, COALESCE(d.ValorAgregadoUnitario, 0) AS ValorAgregadoUnitario
+  FROM ST_ShipmentTrafico t
+    JOIN ST_InvoiceXShipmentTrafico i ON i.IdShipmentTrafico = t.IdShipmentTrafico
+    JOIN Factura f ON f.IdFactura = i.IdInvoice
+    JOIN FacturaDetalle d ON d.IdFactura = f.IdFactura
+    JOIN GT_PartidasXPedimentoSAAIM3 x ON x.IdPartida = idPartida AND x.IdFraccion = d.IdFraccion
+  WHERE t.TrackingNumber = trafico AND t.IdCompany = idCompania AND d.CantidadActual > 0
+    AND NOT EXISTS (SELECT 1 FROM GT_DetallePrepedimento p WHERE p.IdDetalleFactura = d.IdDetalleFactura)
+  ORDER BY f.IdFactura, d.Item;
+END //
+DELIMITER ;
+-- the document type a SAAI M3 file is attached to its pedimentos under (AttachedFileBLL.AttachFile, AttachmentsPedimento)
+INSERT IGNORE INTO ST_DocumentType (IdDocumentType, Code, Nombre, Name) VALUES (401, 'AttachmentsPedimento', 'Anexos del pedimento', 'Import/export form attachments');

@@ -14,12 +14,12 @@
     <asp:UpdatePanel ID="udpPatenteAduana" runat="server" UpdateMode="Conditional"><ContentTemplate></ContentTemplate></asp:UpdatePanel>
     <asp:Label ID="lblPatente" runat="server" />
     <asp:DropDownList ID="ddlPatente" runat="server" AutoPostBack="true" OnSelectedIndexChanged="ddlPatente_OnSelectedIndexChanged" />
-    <asp:CompareValidator ID="cmpDdlPatente" runat="server" ControlToValidate="ddlPatente" Operator="DataTypeCheck" Type="String" />
-    <asp:RequiredFieldValidator ID="reqDdlPatente" runat="server" ControlToValidate="ddlPatente" />
+    <asp:CompareValidator ID="cmpDdlPatente" runat="server" Enabled="false" ControlToValidate="ddlPatente" Operator="DataTypeCheck" Type="String" />
+    <asp:RequiredFieldValidator ID="reqDdlPatente" runat="server" Enabled="false" ControlToValidate="ddlPatente" />
     <asp:Label ID="lblAduana" runat="server" />
     <asp:DropDownList ID="ddlAduana" runat="server" />
-    <asp:CompareValidator ID="cmpDdlAduana" runat="server" ControlToValidate="ddlAduana" Operator="DataTypeCheck" Type="String" />
-    <asp:RequiredFieldValidator ID="reqDdlAduana" runat="server" ControlToValidate="ddlAduana" />
+    <asp:CompareValidator ID="cmpDdlAduana" runat="server" Enabled="false" ControlToValidate="ddlAduana" Operator="DataTypeCheck" Type="String" />
+    <asp:RequiredFieldValidator ID="reqDdlAduana" runat="server" Enabled="false" ControlToValidate="ddlAduana" />
     <asp:FileUpload ID="txtUploadFile" runat="server" />
     <asp:RequiredFieldValidator ID="RequiredFieldValidatorUpload" runat="server" ControlToValidate="txtUploadFile" />
     <asp:Label ID="lblAttachmentType" runat="server" />
