@@ -4,10 +4,16 @@
 // Pag_GenerateValidationFile writes the SAAI M3 file of pedimento 6000901 (named after its patent, register 800 signed
 // with the broker's e.firma); a value manifest of pedimento 6000901 with a typed price paid goes to the VUCEM stand-in
 // (stubs/VucemServer, started here) and keeps its eDocument and acuse; value manifests by period are found by their
-// dates, and a new one of January to March for supplier 9001 and patent 3901 is saved with pedimento 6000901.
+// dates, and a new one of January to March for supplier 9001 and patent 3901 is saved with pedimento 6000901; a SAAI M3
+// file of a new pedimento 6000921, uploaded in TransferenciaSAAIM3 for the customs broker AA3420, is imported (its partidas,
+// identifiers, contributions and invoice stored) and the pedimento opens in Prepedimento.
+using System;
 using System.Collections.Generic;
+using System.IO;
 using System.Net;
 using System.Net.Sockets;
+using System.Text;
+using System.Text.RegularExpressions;
 using System.Threading;
 using MySqlConnector;
 using SupplyTrack.Tests.Start;
@@ -178,6 +184,113 @@ namespace SupplyTrack.Tests.Modules
             string cadena = (string)Scalar("SELECT cadenaOriginal FROM ST_MVDatosAcuse WHERE IdNManifestacionValor = " + id + " AND rfcSolicitante = 'AAF970303CC3'");
             Assert.Contains("|COVE260001911|FCA|0|6000901|3901|240|", cadena);
             Assert.Contains("|1500.500|FORPAG.TE|SPEI|USD|", cadena);
+        }
+
+        [Fact]
+        public void SaaiM3FileIsImported()
+        {
+            string file = string.Join("\r\n", new[]
+            {
+                "500|1|3901|6000921|240||",
+                "501|3901|6000921|240|1|IN|240||SDE010101AB1||19.000000|0|0|0|0||850.5|7|7|7||SupplyTrack Demo, S.A. de C.V.|||||||MEX|SDE010101AB1|",
+                "503|6000921|GUIA6000921|M|",
+                "505|6000921|05012026|AN-1912||USD|1200.00|1200.00|||ANO990101AA1|Aceros del Norte, S.A. de C.V.|",
+                "506|6000921|1|13012026|",
+                "506|6000921|2|12012026|",
+                "507|6000921|IM|2024-1234|||",
+                "509|6000921|10301|0.0080|4|",
+                "510|6000921|10301|0|180|",
+                "551|6000921|72091601|1||Lamina de acero rolada en frio|2.500000|22800.00|22500.00|1200.00|480.0000|6|480.0000|6||1|1||||USA|USA|",
+                "554|6000921|72091601|1|TL|USA|||",
+                "558|6000921|72091601|1|1|Lamina segun factura AN-1912|",
+                "551|6000921|73181501|2||Tornillo hexagonal 1/4|0.100000|1900.00|1880.00|100.00|1000.0000|6|2.5000|6||1|1||||USA|USA|",
+                "801|m3901021.345|1|20|010|"
+            }) + "\r\n";
+            var cookies = new CookieContainer();
+            string html = Send(cookies, "/WEB/Public/SignIn.aspx?company=1&login=admin&hash=C063C70BEB61708E9C54129EC4ED0762BDCA34B9&auto=true", null, null);
+            html = Send(cookies, "/Formas/TransferenciaSAAIM3.aspx", null, null);
+            html = Send(cookies, "/Formas/TransferenciaSAAIM3.aspx", Form(html, new Dictionary<string, string>
+                { { "txtNumEntidadDespacho", "AA3420" }, { "btnValEntidadDespacho", "Validate" } }), null);
+            Assert.Contains("AAF970303CC3", html); // the broker's data shown
+            html = Send(cookies, "/Formas/TransferenciaSAAIM3.aspx", Form(html, new Dictionary<string, string>
+                { { "ddlAttachmentType", "72" }, { "btnSubirArchivo", "Transfer" } }),
+                Tuple.Create(Regex.Match(html, "name=\"([^\"]*\\$txtUploadFile)\"").Groups[1].Value, "m3901021.345", file));
+            Assert.Matches("lblMensajes\"[^>]*>[^<]*6000921", html); // "Pedimento 6000921 transferido"
+
+            long id = Convert.ToInt64(Scalar("SELECT IdPrepedimento FROM GT_Prepedimento WHERE NumeroPedimento = '6000921' AND Patente = '3901' AND ClaveAduana = '240'"));
+            Assert.Equal(2L, Convert.ToInt64(Scalar("SELECT COUNT(*) FROM GT_PartidasXPedimentoSAAIM3 WHERE IdPrepedimento = " + id)));
+            Assert.Equal("Lamina segun factura AN-1912", Scalar("SELECT Observaciones FROM GT_PartidasXPedimentoSAAIM3 WHERE IdPrepedimento = " + id + " AND NumeroPartida = 1"));
+            Assert.Equal(24700m, Convert.ToDecimal(Scalar("SELECT ValorAduana FROM GT_Prepedimento WHERE IdPrepedimento = " + id)));
+            Assert.Equal(2L, Convert.ToInt64(Scalar("SELECT COUNT(*) FROM GT_IdentificadoresXPedimento WHERE IdPrepedimento = " + id + " AND Origen = 'S'")));
+            Assert.Equal(180m, Convert.ToDecimal(Scalar("SELECT SUM(Importe) FROM GT_ContribucionesXPedimentoSAAIM3 WHERE IdPrepedimento = " + id)));
+            Assert.Equal(1912L, Convert.ToInt64(Scalar("SELECT IdFactura FROM FacturaXPedimento WHERE IdPrepedimento = " + id)));
+
+            var c = new SiteClient(site);
+            c.Get("/Formas/Prepedimento.aspx?IdPrepedimento=" + id + "&IdTipoOperacion=1");
+            Assert.Contains("6000921", c.Html);
+            Assert.Contains("73181501", c.Html);
+        }
+
+        // the page's form as rendered (its inputs and the selected options), with the fields typed (by the end of their names)
+        static string Form(string html, IDictionary<string, string> typed)
+        {
+            var fields = new Dictionary<string, string>();
+            foreach (Match m in Regex.Matches(html, "<input([^>]*)>", RegexOptions.IgnoreCase))
+            {
+                Match name = Regex.Match(m.Groups[1].Value, "name=\"([^\"]*)\""), type = Regex.Match(m.Groups[1].Value, "type=\"([^\"]*)\"");
+                Match value = Regex.Match(m.Groups[1].Value, "value=\"([^\"]*)\"");
+                if (name.Success && !Regex.IsMatch(type.Groups[1].Value, "submit|button|file|checkbox|radio"))
+                    fields[name.Groups[1].Value] = WebUtility.HtmlDecode(value.Groups[1].Value);
+            }
+            foreach (Match m in Regex.Matches(html, "<select[^>]*name=\"([^\"]*)\"[^>]*>(.*?)</select>", RegexOptions.Singleline))
+            {
+                Match option = Regex.Match(m.Groups[2].Value, "<option[^>]*selected[^>]*value=\"([^\"]*)\"");
+                if (!option.Success) option = Regex.Match(m.Groups[2].Value, "<option[^>]*value=\"([^\"]*)\"");
+                if (option.Success) fields[m.Groups[1].Value] = option.Groups[1].Value;
+            }
+            foreach (var t in typed)
+            {
+                Match full = Regex.Match(html, "name=\"([^\"]*\\$" + t.Key + ")\"");
+                fields[full.Success ? full.Groups[1].Value : t.Key] = t.Value;
+            }
+            var body = new StringBuilder();
+            foreach (var f in fields) body.Append(WebUtility.UrlEncode(f.Key) + "=" + WebUtility.UrlEncode(f.Value) + "&");
+            return body.ToString();
+        }
+
+        // a GET, a form post, or the form posted as multipart/form-data with a file (field name, file name, content)
+        string Send(CookieContainer cookies, string path, string form, Tuple<string, string, string> file)
+        {
+            var request = (HttpWebRequest)WebRequest.Create(site.BaseUrl + path);
+            request.CookieContainer = cookies;
+            if (form != null)
+            {
+                request.Method = "POST";
+                byte[] data;
+                if (file == null)
+                {
+                    request.ContentType = "application/x-www-form-urlencoded";
+                    data = Encoding.UTF8.GetBytes(form);
+                }
+                else
+                {
+                    string boundary = Guid.NewGuid().ToString("N");
+                    var body = new StringBuilder();
+                    foreach (string pair in form.Split(new[] { '&' }, StringSplitOptions.RemoveEmptyEntries))
+                    {
+                        string[] kv = pair.Split('=');
+                        body.Append("--" + boundary + "\r\nContent-Disposition: form-data; name=\"" + WebUtility.UrlDecode(kv[0]) + "\"\r\n\r\n" + WebUtility.UrlDecode(kv[1]) + "\r\n");
+                    }
+                    body.Append("--" + boundary + "\r\nContent-Disposition: form-data; name=\"" + file.Item1 + "\"; filename=\"" + file.Item2
+                        + "\"\r\nContent-Type: application/octet-stream\r\n\r\n" + file.Item3 + "\r\n--" + boundary + "--\r\n");
+                    request.ContentType = "multipart/form-data; boundary=" + boundary;
+                    data = Encoding.UTF8.GetBytes(body.ToString());
+                }
+                using (Stream s = request.GetRequestStream()) s.Write(data, 0, data.Length);
+            }
+            using (var response = (HttpWebResponse)request.GetResponse())
+            using (var reader = new StreamReader(response.GetResponseStream(), Encoding.UTF8))
+                return reader.ReadToEnd();
         }
     }
 }

@@ -1114,3 +1114,109 @@ END //
 DELIMITER ;
 -- the document type a SAAI M3 file is attached to its pedimentos under (AttachedFileBLL.AttachFile, AttachmentsPedimento)
 INSERT IGNORE INTO ST_DocumentType (IdDocumentType, Code, Nombre, Name) VALUES (401, 'AttachmentsPedimento', 'Anexos del pedimento', 'Import/export form attachments');
+
+-- The status of a pedimento against the SAT's (Pop_GeneralPedimentoStatus: SATPedimentoBLL.GeneraStatusPedimento runs
+-- ST_CreatePedimentoFromSAT, GLOSABLL reads the status and its checks): one status per patent, number and section
+-- (G green: SupplyTrack's pedimento agrees with the SAT's, Y yellow: it differs, R red: one of them is missing) and one
+-- line per check (IdResource: 1 in the SAT, 2 in SupplyTrack, 3 clave, 4 operation, 5 payment date, 6 importer's RFC)
+CREATE TABLE IF NOT EXISTS ST_PedimentoStatus (
+  IdStatus INT AUTO_INCREMENT PRIMARY KEY,
+  Patente VARCHAR(4) NOT NULL,
+  Pedimento VARCHAR(7) NOT NULL,
+  SeccionAduanera VARCHAR(3) NOT NULL,
+  RevisionDate DATETIME NOT NULL,
+  Status CHAR(1) NOT NULL,
+  IdPedimento INT NULL,
+  UNIQUE KEY UQ_PedimentoStatus (Patente, Pedimento, SeccionAduanera)
+);
+CREATE TABLE IF NOT EXISTS ST_PedimentoStatusDetail (
+  IdStatusDetail INT AUTO_INCREMENT PRIMARY KEY,
+  IdStatus INT NOT NULL,
+  IdResource INT NOT NULL,
+  Status CHAR(1) NOT NULL,
+  Texto VARCHAR(250) NOT NULL,
+  Text VARCHAR(250) NOT NULL
+);
+
+DELIMITER //
+-- SATPedimentoDAL.ST_CreatePedimentoFromSAT: the SAT's pedimento (SAT_Pedimento, the newest version, of the file given
+-- when IdFile is set) beside SupplyTrack's (the one given, else the company's of that patent, number and section); with
+-- CommitChanges a pedimento the SAT has and SupplyTrack lacks is created from the SAT's data, and with
+-- ReplacePedimentoFromSAT SupplyTrack's takes the SAT's clave, operation and payment date. The status is written again.
+CREATE OR REPLACE PROCEDURE ST_CreatePedimentoFromSAT(IN IdFile INT, IN NumeroPedimento VARCHAR(7), IN Patente VARCHAR(4),
+  IN Aduana VARCHAR(3), IN IdPrepedimento INT, IN IdEntidadOperacion INT, IN IdUbicacionPedimento INT, IN CommitChanges TINYINT,
+  IN ReplacePedimentoFromSAT TINYINT)
+BEGIN
+  DECLARE vIdSAT INT;
+  DECLARE vIdPed INT;
+  DECLARE vIdStatus INT;
+  DECLARE vStatus CHAR(1);
+  DECLARE vClaveSAT VARCHAR(3);
+  DECLARE vTipoSAT VARCHAR(1);
+  DECLARE vPagoSAT DATETIME;
+  DECLARE vRfcSAT VARCHAR(13);
+  DECLARE vClave VARCHAR(3);
+  DECLARE vTipo INT;
+  DECLARE vPago DATETIME;
+  DECLARE vRfc VARCHAR(13);
+  SELECT s.IdSATPedimento, s.ClaveDocumento, s.ClaveTipoOperacion, s.FechaPago, s.RfcContribuyente
+    INTO vIdSAT, vClaveSAT, vTipoSAT, vPagoSAT, vRfcSAT
+  FROM SAT_Pedimento s
+  WHERE s.PatenteAduanal = Patente AND s.NumeroPedimento = NumeroPedimento AND s.AduanaDespacho = Aduana
+    AND (IdFile IS NULL OR IdFile <= 0 OR s.IdGLOSAFilesLoaded = IdFile)
+  ORDER BY s.ModifiedDate DESC, s.IdSATPedimento DESC LIMIT 1;
+  IF IdPrepedimento IS NOT NULL AND IdPrepedimento > 0 THEN
+    SET vIdPed = IdPrepedimento;
+  ELSE
+    SELECT MIN(p.IdPrepedimento) INTO vIdPed FROM GT_Prepedimento p
+      WHERE p.Patente = Patente AND p.NumeroPedimento = NumeroPedimento AND p.ClaveAduana = Aduana
+        AND (IdEntidadOperacion IS NULL OR IdEntidadOperacion <= 0 OR p.IdCompany = IdEntidadOperacion
+             OR p.IdEntidadOperacion = IdEntidadOperacion) AND COALESCE(p.Estatus, '') <> 'E';
+  END IF;
+  IF vIdPed IS NULL AND vIdSAT IS NOT NULL AND CommitChanges = 1 THEN
+    INSERT INTO GT_Prepedimento (IdCompany, TipoOperacion, IdClavePedimento, FechaPresentacion, FechaPago, NumeroPedimento,
+        IdAduanaDespacho, ClaveAduana, IdPatente, Patente, IdEntidadOperacion, IdUbicacionPedimento, Activo, CreatedBy, CreationDate)
+      VALUES (COALESCE(NULLIF(IdEntidadOperacion, 0), 1), COALESCE(CAST(vTipoSAT AS INT), 1),
+        COALESCE((SELECT MIN(k.IdClave) FROM GT_ClavesPedimento k WHERE k.Clave = vClaveSAT), 0), COALESCE(vPagoSAT, NOW()),
+        COALESCE(vPagoSAT, NOW()), NumeroPedimento, (SELECT MIN(c.IdCatalogo) FROM GT_CATALOGOS c WHERE c.IdDominio = 44 AND c.StringVar1 = Aduana),
+        Aduana, (SELECT MIN(t.IdPatente) FROM GT_PATENTES t WHERE t.Numero = Patente), Patente, NULLIF(IdEntidadOperacion, 0),
+        NULLIF(IdUbicacionPedimento, 0), 1, 'G', NOW());
+    SET vIdPed = LAST_INSERT_ID();
+  ELSEIF vIdPed IS NOT NULL AND vIdSAT IS NOT NULL AND ReplacePedimentoFromSAT = 1 THEN
+    UPDATE GT_Prepedimento p SET p.TipoOperacion = COALESCE(CAST(vTipoSAT AS INT), p.TipoOperacion),
+        p.IdClavePedimento = COALESCE((SELECT MIN(k.IdClave) FROM GT_ClavesPedimento k WHERE k.Clave = vClaveSAT), p.IdClavePedimento),
+        p.FechaPago = COALESCE(vPagoSAT, p.FechaPago)
+      WHERE p.IdPrepedimento = vIdPed;
+  END IF;
+  SELECT k.Clave, p.TipoOperacion, p.FechaPago, e.RFC INTO vClave, vTipo, vPago, vRfc
+  FROM GT_Prepedimento p LEFT JOIN GT_ClavesPedimento k ON k.IdClave = p.IdClavePedimento
+    LEFT JOIN GT_ENTIDADES e ON e.IdEntidad = COALESCE(p.IdEntidadOperacion, p.IdCompany)
+  WHERE p.IdPrepedimento = vIdPed;
+  SET vStatus = CASE WHEN vIdSAT IS NULL OR vIdPed IS NULL THEN 'R'
+    WHEN vClave <=> vClaveSAT AND CAST(vTipo AS CHAR) <=> vTipoSAT AND DATE(vPago) <=> DATE(vPagoSAT)
+         AND (vRfcSAT IS NULL OR vRfc <=> vRfcSAT) THEN 'G' ELSE 'Y' END;
+  INSERT INTO ST_PedimentoStatus (Patente, Pedimento, SeccionAduanera, RevisionDate, Status, IdPedimento)
+    VALUES (Patente, NumeroPedimento, Aduana, NOW(), vStatus, vIdPed)
+    ON DUPLICATE KEY UPDATE RevisionDate = NOW(), Status = vStatus, IdPedimento = vIdPed;
+  SELECT s.IdStatus INTO vIdStatus FROM ST_PedimentoStatus s
+    WHERE s.Patente = Patente AND s.Pedimento = NumeroPedimento AND s.SeccionAduanera = Aduana;
+  DELETE FROM ST_PedimentoStatusDetail WHERE IdStatus = vIdStatus;
+  INSERT INTO ST_PedimentoStatusDetail (IdStatus, IdResource, Status, Texto, Text) VALUES
+    (vIdStatus, 1, IF(vIdSAT IS NULL, 'R', 'G'), 'Pedimento en el SAT', 'Pedimento at the SAT'),
+    (vIdStatus, 2, IF(vIdPed IS NULL, 'R', 'G'), 'Pedimento en SupplyTrack', 'Pedimento in SupplyTrack');
+  IF vIdSAT IS NOT NULL AND vIdPed IS NOT NULL THEN
+    INSERT INTO ST_PedimentoStatusDetail (IdStatus, IdResource, Status, Texto, Text) VALUES
+      (vIdStatus, 3, IF(vClave <=> vClaveSAT, 'G', 'Y'), CONCAT('Clave de pedimento: ', COALESCE(vClave, ''), ' / SAT ', COALESCE(vClaveSAT, '')),
+        CONCAT('Pedimento key: ', COALESCE(vClave, ''), ' / SAT ', COALESCE(vClaveSAT, ''))),
+      (vIdStatus, 4, IF(CAST(vTipo AS CHAR) <=> vTipoSAT, 'G', 'Y'), CONCAT('Tipo de operación: ', COALESCE(vTipo, ''), ' / SAT ', COALESCE(vTipoSAT, '')),
+        CONCAT('Operation type: ', COALESCE(vTipo, ''), ' / SAT ', COALESCE(vTipoSAT, ''))),
+      (vIdStatus, 5, IF(DATE(vPago) <=> DATE(vPagoSAT), 'G', 'Y'), CONCAT('Fecha de pago: ', COALESCE(DATE_FORMAT(vPago, '%d/%m/%Y'), ''), ' / SAT ', COALESCE(DATE_FORMAT(vPagoSAT, '%d/%m/%Y'), '')),
+        CONCAT('Payment date: ', COALESCE(DATE_FORMAT(vPago, '%m/%d/%Y'), ''), ' / SAT ', COALESCE(DATE_FORMAT(vPagoSAT, '%m/%d/%Y'), ''))),
+      (vIdStatus, 6, IF(vRfcSAT IS NULL OR vRfc <=> vRfcSAT, 'G', 'Y'), CONCAT('RFC del importador/exportador: ', COALESCE(vRfc, ''), ' / SAT ', COALESCE(vRfcSAT, '')),
+        CONCAT('Importer/exporter RFC: ', COALESCE(vRfc, ''), ' / SAT ', COALESCE(vRfcSAT, '')));
+  END IF;
+  SELECT vStatus AS PedimentoStatus, COALESCE(vIdPed, 0) AS IdPedimento, Patente AS Patente, NumeroPedimento AS NumeroPedimento,
+         Aduana AS SeccionAduanera, COALESCE(IdFile, 0) AS IdField, IF(vStatus = 'G', 1, 0) AS PedimentoOK,
+         CASE vStatus WHEN 'R' THEN IF(vIdSAT IS NULL, 'El SAT no tiene el pedimento', 'SupplyTrack no tiene el pedimento') ELSE '' END AS ErrorMsg;
+END //
+DELIMITER ;
