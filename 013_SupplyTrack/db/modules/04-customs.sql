@@ -1220,3 +1220,9 @@ BEGIN
          CASE vStatus WHEN 'R' THEN IF(vIdSAT IS NULL, 'El SAT no tiene el pedimento', 'SupplyTrack no tiene el pedimento') ELSE '' END AS ErrorMsg;
 END //
 DELIMITER ;
+-- the SAT's versions of the seeded pedimentos 6000901 (paid a day later than SupplyTrack says) and 6000902 (as SupplyTrack
+-- has it), which Pop_GeneralPedimentoStatus compares
+INSERT IGNORE INTO SAT_Pedimento (IdSATPedimento, PatenteAduanal, NumeroPedimento, AduanaDespacho, ClaveDocumento,
+  ClaveTipoOperacion, RfcContribuyente, DataSource, IdCompany, FechaPago) VALUES
+  (401, '3901', '6000901', '240', 'IN', '1', 'SDE010101AB1', 'G', 1, '2026-01-13'),
+  (402, '3901', '6000902', '240', 'IN', '1', 'SDE010101AB1', 'G', 1, '2026-02-10');
