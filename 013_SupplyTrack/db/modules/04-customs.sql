@@ -848,8 +848,8 @@ proc: BEGIN
     SELECT 'ErrorPedimento' AS Mensaje, 0 AS IdPrepedimento, 0 AS IdPaisOperacion, 'False' AS PedimentoNuevo;
     LEAVE proc;
   END IF;
-  SELECT MIN(c.IdCatalogo) INTO vIdAduana FROM GT_CATALOGOS c WHERE c.IdDominio = 44 AND c.StringVar1 = aduanaDespacho;
-  SELECT MIN(c.IdCatalogo) INTO vIdAduanaES FROM GT_CATALOGOS c WHERE c.IdDominio = 44 AND c.StringVar1 = aduanaES;
+  SELECT MAX(c.IdCatalogo) INTO vIdAduana FROM GT_CATALOGOS c WHERE c.IdDominio = 44 AND c.StringVar1 = aduanaDespacho;
+  SELECT MAX(c.IdCatalogo) INTO vIdAduanaES FROM GT_CATALOGOS c WHERE c.IdDominio = 44 AND c.StringVar1 = aduanaES;
   SELECT COALESCE(MAX(e.IdPais), 1) INTO vIdPais FROM GT_ENTIDADES e WHERE e.IdEntidad = idCompania;
   IF rectificacion = 1 THEN
     SELECT MIN(o.IdPrepedimento) INTO vIdOriginal FROM GT_Prepedimento o
@@ -1085,7 +1085,7 @@ BEGIN
       IdClaveOriginal, IdFraccionOriginal, IdUnidadMedidaOriginal, CantidadDescargada, FechaOperacionOriginal, Activo)
     VALUES (idPrepedimento, CAST(numeroPedimentoOriginal AS INT),
       (SELECT MIN(t.IdPatente) FROM GT_PATENTES t WHERE t.Numero = numeroPatenteOriginal),
-      (SELECT MIN(c.IdCatalogo) FROM GT_CATALOGOS c WHERE c.IdDominio = 44 AND c.StringVar1 = seccionAduaneraOriginal),
+      (SELECT MAX(c.IdCatalogo) FROM GT_CATALOGOS c WHERE c.IdDominio = 44 AND c.StringVar1 = seccionAduaneraOriginal),
       (SELECT MIN(k.IdClave) FROM GT_ClavesPedimento k WHERE k.Clave = claveDocumentoOriginal),
       (SELECT MIN(f.IdFraccion) FROM GT_Fracciones f WHERE f.Fraccion = fraccionArancelariaOriginal),
       (SELECT MIN(c.IdCatalogo) FROM GT_CATALOGOS c WHERE c.IdDominio = 34 AND c.Codigo = CAST(unidadMedidaOriginal AS CHAR)),
@@ -1178,7 +1178,7 @@ BEGIN
         IdAduanaDespacho, ClaveAduana, IdPatente, Patente, IdEntidadOperacion, IdUbicacionPedimento, Activo, CreatedBy, CreationDate)
       VALUES (COALESCE(NULLIF(IdEntidadOperacion, 0), 1), COALESCE(CAST(vTipoSAT AS INT), 1),
         COALESCE((SELECT MIN(k.IdClave) FROM GT_ClavesPedimento k WHERE k.Clave = vClaveSAT), 0), COALESCE(vPagoSAT, NOW()),
-        COALESCE(vPagoSAT, NOW()), NumeroPedimento, (SELECT MIN(c.IdCatalogo) FROM GT_CATALOGOS c WHERE c.IdDominio = 44 AND c.StringVar1 = Aduana),
+        COALESCE(vPagoSAT, NOW()), NumeroPedimento, (SELECT MAX(c.IdCatalogo) FROM GT_CATALOGOS c WHERE c.IdDominio = 44 AND c.StringVar1 = Aduana),
         Aduana, (SELECT MIN(t.IdPatente) FROM GT_PATENTES t WHERE t.Numero = Patente), Patente, NULLIF(IdEntidadOperacion, 0),
         NULLIF(IdUbicacionPedimento, 0), 1, 'G', NOW());
     SET vIdPed = LAST_INSERT_ID();
