@@ -1113,7 +1113,10 @@ BEGIN
 END //
 DELIMITER ;
 -- the document type a SAAI M3 file is attached to its pedimentos under (AttachedFileBLL.AttachFile, AttachmentsPedimento)
-INSERT IGNORE INTO ST_DocumentType (IdDocumentType, Code, Nombre, Name) VALUES (401, 'AttachmentsPedimento', 'Anexos del pedimento', 'Import/export form attachments');
+-- and the one the payment files are attached under (TransferenciaPagos, GALDARIO: the pedimento)
+INSERT IGNORE INTO ST_DocumentType (IdDocumentType, Code, Nombre, Name) VALUES
+  (401, 'AttachmentsPedimento', 'Anexos del pedimento', 'Import/export form attachments'),
+  (402, 'GALDARIO', 'Pedimento (archivos de pago)', 'Import/export form (payment files)');
 
 -- The status of a pedimento against the SAT's (Pop_GeneralPedimentoStatus: SATPedimentoBLL.GeneraStatusPedimento runs
 -- ST_CreatePedimentoFromSAT, GLOSABLL reads the status and its checks): one status per patent, number and section
@@ -1226,3 +1229,123 @@ INSERT IGNORE INTO SAT_Pedimento (IdSATPedimento, PatenteAduanal, NumeroPediment
   ClaveTipoOperacion, RfcContribuyente, DataSource, IdCompany, FechaPago) VALUES
   (401, '3901', '6000901', '240', 'IN', '1', 'SDE010101AB1', 'G', 1, '2026-01-13'),
   (402, '3901', '6000902', '240', 'IN', '1', 'SDE010101AB1', 'G', 1, '2026-02-10');
+
+-- The payment files of the pedimentos (TransferenciaPagos): a bank's payment requisition (E file: registers 10, the
+-- bank, pedimento, account and total, and 20, each contribution and its payment form) and its confirmation (A file:
+-- register 30, the bank's cash desk, operation, electronic signature, date and shift; 40, a rejection). What each
+-- pedimento's requisition and payment said is kept beside it.
+CREATE TABLE IF NOT EXISTS GT_PagoPedimentoSAAIM3 (
+  IdPrepedimento INT NOT NULL PRIMARY KEY,
+  IdBanco INT NULL,
+  ClaveBanco VARCHAR(5) NULL,
+  Cuenta VARCHAR(10) NULL,
+  PagoTotal DECIMAL(18,2) NULL,
+  PagoEfectivo DECIMAL(18,2) NULL,
+  ArchivoSolicitud VARCHAR(50) NULL,
+  LoginSolicitud VARCHAR(50) NULL,
+  FechaSolicitud DATETIME NULL,
+  IdCuenta INT NULL,
+  Caja INT NULL,
+  Operacion VARCHAR(20) NULL,
+  FirmaElectronica VARCHAR(20) NULL,
+  FechaPago DATETIME NULL,
+  Turno VARCHAR(2) NULL,
+  NumeroTransaccionSAT VARCHAR(30) NULL,
+  ArchivoPago VARCHAR(50) NULL,
+  LoginPago VARCHAR(50) NULL,
+  LineaCaptura VARCHAR(30) NULL,
+  FechaModulacion DATETIME NULL,
+  LoginModulacion VARCHAR(50) NULL
+);
+-- the invoices whose goods a paid pedimento released (PedimentoDAL.LiberarMercanciaFacturas)
+CREATE TABLE IF NOT EXISTS ST_FacturaModulacion (
+  IdFactura INT NOT NULL PRIMARY KEY,
+  IdPrepedimento INT NOT NULL,
+  FechaModulacion DATETIME NOT NULL,
+  LoginModulacion VARCHAR(50) NULL
+);
+-- the company's Banamex account (ST_CuentasBancarias 1901) is authorized for the payments of the patent 3901 too
+INSERT IGNORE INTO ST_AutorizacionesCuentasBancarias (IdAutorizacion, IdCuenta, IdPatente, FechaInicial, FechaFinal, IsDefault)
+  VALUES (401, 1901, 3901, '2026-01-01', NULL, 1);
+
+DELIMITER //
+-- clsPrepedimento.ActualizarSolicitudPago (a register 10 and its 20s): the company's pedimento of that patent, number
+-- and aduana (its 2 digits) takes the bank (catalogue 9 by its number), account, total and cash paid of the requisition;
+-- IdPrepedimento NULL: no such pedimento, IdBanco NULL: the bank is not in the catalogue
+CREATE OR REPLACE PROCEDURE GT_ActualizarSolicitudPagoPedimentoSAAIM3(IN aduanaDespacho VARCHAR(3), IN patente VARCHAR(4),
+  IN numeroPedimento VARCHAR(7), IN numeroBanco VARCHAR(5), IN cuenta VARCHAR(10), IN pagoTotal DECIMAL(18,2),
+  IN pagoEfectivo DECIMAL(18,2), IN login VARCHAR(50), IN archivo VARCHAR(50), IN idCompania INT, IN IsPECEActive TINYINT)
+BEGIN
+  DECLARE vIdPrepedimento INT;
+  DECLARE vIdBanco INT;
+  SELECT MIN(p.IdPrepedimento) INTO vIdPrepedimento FROM GT_Prepedimento p
+    WHERE p.NumeroPedimento = numeroPedimento AND p.Patente = patente AND LEFT(p.ClaveAduana, 2) = LEFT(aduanaDespacho, 2)
+      AND p.IdCompany = idCompania AND COALESCE(p.Estatus, '') <> 'E';
+  SELECT MIN(c.IdCatalogo) INTO vIdBanco FROM GT_CATALOGOS c
+    WHERE c.IdDominio = 9 AND c.Activo = 1 AND c.StringVar1 REGEXP '^[0-9]+$' AND CAST(c.StringVar1 AS INT) = CAST(numeroBanco AS INT);
+  IF vIdPrepedimento IS NOT NULL AND vIdBanco IS NOT NULL THEN
+    INSERT INTO GT_PagoPedimentoSAAIM3 (IdPrepedimento, IdBanco, ClaveBanco, Cuenta, PagoTotal, PagoEfectivo, ArchivoSolicitud,
+        LoginSolicitud, FechaSolicitud)
+      VALUES (vIdPrepedimento, vIdBanco, numeroBanco, cuenta, pagoTotal, pagoEfectivo, archivo, login, NOW())
+      ON DUPLICATE KEY UPDATE IdBanco = vIdBanco, ClaveBanco = numeroBanco, Cuenta = cuenta, PagoTotal = pagoTotal,
+        PagoEfectivo = pagoEfectivo, ArchivoSolicitud = archivo, LoginSolicitud = login, FechaSolicitud = NOW();
+    UPDATE GT_Prepedimento g SET g.ElectronicPayment = 1 WHERE g.IdPrepedimento = vIdPrepedimento;
+  END IF;
+  SELECT vIdPrepedimento AS IdPrepedimento, vIdBanco AS IdBanco;
+END //
+
+-- clsPrepedimento.ActualizarPago (a register 30): the pedimento's payment by the bank its requisition named, through an
+-- account of the company at that bank authorized for the pedimento's patent: its payment date, cash desk, operation,
+-- signature and shift are kept and the pedimento is paid on that date. IdBanco NULL: no requisition was sent;
+-- IdCuenta NULL: no authorized account at that bank (Banco names it)
+CREATE OR REPLACE PROCEDURE GT_ActualizarPagoPedimentoSAAIM3(IN aduanaDespacho VARCHAR(3), IN patente VARCHAR(4),
+  IN numeroPedimento VARCHAR(7), IN caja INT, IN operacion VARCHAR(20), IN electronico VARCHAR(20), IN fechaPago VARCHAR(20),
+  IN turno VARCHAR(2), IN login VARCHAR(50), IN archivo VARCHAR(50), IN idCompania INT, IN culture VARCHAR(10),
+  IN NumeroTransaccionSAT VARCHAR(30), IN IsPECEActive TINYINT)
+BEGIN
+  DECLARE vIdPrepedimento INT;
+  DECLARE vIdPatente INT;
+  DECLARE vIdBanco INT;
+  DECLARE vIdCuenta INT;
+  DECLARE vFecha DATETIME;
+  SELECT MIN(p.IdPrepedimento) INTO vIdPrepedimento FROM GT_Prepedimento p
+    WHERE p.NumeroPedimento = numeroPedimento AND p.Patente = patente AND LEFT(p.ClaveAduana, 2) = LEFT(aduanaDespacho, 2)
+      AND p.IdCompany = idCompania AND COALESCE(p.Estatus, '') <> 'E';
+  SELECT p.IdPatente INTO vIdPatente FROM GT_Prepedimento p WHERE p.IdPrepedimento = vIdPrepedimento;
+  SELECT x.IdBanco INTO vIdBanco FROM GT_PagoPedimentoSAAIM3 x WHERE x.IdPrepedimento = vIdPrepedimento;
+  SELECT MIN(c.IdCuenta) INTO vIdCuenta FROM ST_CuentasBancarias c
+    JOIN ST_AutorizacionesCuentasBancarias a ON a.IdCuenta = c.IdCuenta
+  WHERE c.IdEntidad = idCompania AND c.IdBanco = vIdBanco AND c.Activo = 1 AND a.IdPatente = vIdPatente
+    AND a.FechaInicial <= CURDATE() AND (a.FechaFinal IS NULL OR a.FechaFinal >= CURDATE());
+  SET vFecha = COALESCE(STR_TO_DATE(fechaPago, '%Y%m%d %H:%i:%s'), STR_TO_DATE(LEFT(fechaPago, 8), '%Y%m%d'));
+  IF vIdPrepedimento IS NOT NULL AND vIdBanco IS NOT NULL AND vIdCuenta IS NOT NULL THEN
+    UPDATE GT_PagoPedimentoSAAIM3 x SET x.IdCuenta = vIdCuenta, x.Caja = caja, x.Operacion = operacion,
+        x.FirmaElectronica = electronico, x.FechaPago = vFecha, x.Turno = turno,
+        x.NumeroTransaccionSAT = NULLIF(NumeroTransaccionSAT, ''), x.ArchivoPago = archivo, x.LoginPago = login
+      WHERE x.IdPrepedimento = vIdPrepedimento;
+    UPDATE GT_Prepedimento g SET g.FechaPago = COALESCE(vFecha, g.FechaPago) WHERE g.IdPrepedimento = vIdPrepedimento;
+  END IF;
+  SELECT vIdPrepedimento AS IdPrepedimento, vIdBanco AS IdBanco, vIdCuenta AS IdCuenta,
+         (SELECT IF(culture LIKE 'en%', COALESCE(b.Name, b.Nombre), b.Nombre) FROM GT_CATALOGOS b WHERE b.IdCatalogo = vIdBanco) AS Banco;
+END //
+
+-- clsPrepedimento.UpdateBancoFromClave (a PECE confirmation): the bank of the pedimento's requisition by its key
+CREATE OR REPLACE PROCEDURE GT_UpdateBancoFromClave(IN NumeroPedimento VARCHAR(7), IN ClaveBanco VARCHAR(5))
+BEGIN
+  UPDATE GT_PagoPedimentoSAAIM3 x JOIN GT_Prepedimento p ON p.IdPrepedimento = x.IdPrepedimento
+    SET x.ClaveBanco = ClaveBanco,
+        x.IdBanco = COALESCE((SELECT MIN(c.IdCatalogo) FROM GT_CATALOGOS c WHERE c.IdDominio = 9 AND c.StringVar1 REGEXP '^[0-9]+$'
+                      AND CAST(c.StringVar1 AS INT) = CAST(LEFT(ClaveBanco, 3) AS INT)), x.IdBanco)
+  WHERE p.NumeroPedimento = NumeroPedimento;
+END //
+DELIMITER ;
+-- the printed forms a paid pedimento's documents got attached (TransferenciaPagos: AttachedFileDODA, AttachedFileAVC,
+-- AttachedFileListDocument, AttachedFileMV, AttachedFileRemesa): Kind DODA, AVC, RDD (list of documents), MV (value
+-- manifest) or REM (remittance), the document's id, the attached file and the pedimento
+CREATE TABLE IF NOT EXISTS ST_AttachedFileRK (
+  IdAttachedFileRK INT AUTO_INCREMENT PRIMARY KEY,
+  Kind VARCHAR(4) NOT NULL,
+  IdDocument INT NOT NULL,
+  IdAttachedFile INT NOT NULL,
+  IdPrepedimento INT NULL
+);
