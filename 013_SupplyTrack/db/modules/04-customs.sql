@@ -930,29 +930,7 @@ proc: BEGIN
   SELECT COALESCE(vIdFactura, 0) AS idFactura, '' AS Mensaje;
 END //
 
--- clsPrepedimento.InsertarTasaXPedimentoSAAIM3 (as db/procedures.sql has it, and the SAAI M3 import's form): a rate of the
--- pedimento (IdPartida NULL: the header's, 509) or of a partida (556); the import gives the contribution's code (its
--- numeric code or its id) instead of the quota id
-CREATE OR REPLACE PROCEDURE GT_InsertarTasaXPedimentoSAAIM3(IN idPrepedimento INT, IN idPartida INT, IN idCuota INT,
-  IN tipoTasa VARCHAR(10), IN tasa DECIMAL(18,4), IN idPaisOperacion INT, IN tipoOperacion INT, IN actDetalles TINYINT,
-  IN idTasasXPedimento INT, IN formaPago VARCHAR(10), IN contribucion VARCHAR(10))
-BEGIN
-  INSERT INTO GT_TasasXPedimentoSAAIM3 (IdPrepedimento, IdPartida, IdCuota, TipoTasa, Tasa, FormaPago)
-  VALUES (idPrepedimento, idPartida, COALESCE(idCuota, (SELECT MIN(q.IdCuota) FROM GT_Cuotas q
-            WHERE q.CodigoNumerico = contribucion OR q.IdCuota = contribucion OR q.Clave = contribucion), 0),
-          tipoTasa, tasa, formaPago);
-END //
 
--- clsPrepedimento.InsertarContribucionXPedimentoSAAIM3 (likewise): a contribution paid of the pedimento (510) or a partida (557)
-CREATE OR REPLACE PROCEDURE GT_InsertarContribucionXPedimentoSAAIM3(IN idPrepedimento INT, IN idPartida INT, IN idCuota INT,
-  IN formaPago VARCHAR(10), IN importe DECIMAL(18,2), IN idPaisOperacion INT, IN tipoTasa VARCHAR(10), IN tasa DECIMAL(18,4),
-  IN idTasasXPedimento INT, IN contribucion VARCHAR(10))
-BEGIN
-  INSERT INTO GT_ContribucionesXPedimentoSAAIM3 (IdPrepedimento, IdPartida, IdCuota, IdFormaPago, Importe, TipoTasa, Tasa)
-  VALUES (idPrepedimento, idPartida, COALESCE(idCuota, (SELECT MIN(q.IdCuota) FROM GT_Cuotas q
-            WHERE q.CodigoNumerico = contribucion OR q.IdCuota = contribucion OR q.Clave = contribucion), 0),
-          formaPago, importe, tipoTasa, tasa);
-END //
 
 -- clsPrepedimento.InsertarDiferenciasContribucionXPedimentoSAAIM3: a 702 difference of a contribution
 CREATE OR REPLACE PROCEDURE GT_InsertarDiferenciasContribucionXPedimentoSAAIM3(IN idPrepedimento INT, IN contribucion VARCHAR(10),
