@@ -84,7 +84,10 @@ namespace Microsoft.ApplicationBlocks.Data
                     {
                         if (p == null || p.Direction == ParameterDirection.ReturnValue) continue;
                         string name = p.ParameterName.StartsWith("@") ? p.ParameterName : "@" + p.ParameterName;
-                        command.Parameters.Add(new MySqlParameter(name, ToMySqlValue(p.Value)));
+                        // a text given to a date parameter is read in the current culture, as SqlClient converts it
+                        bool date = p.SqlDbType == SqlDbType.DateTime || p.SqlDbType == SqlDbType.Date || p.SqlDbType == SqlDbType.SmallDateTime;
+                        command.Parameters.Add(new MySqlParameter(name, date && p.Value is string typed && typed.Length > 0
+                            ? DateTime.Parse(typed, System.Globalization.CultureInfo.CurrentCulture) : ToMySqlValue(p.Value)));
                     }
                     if (commandType == CommandType.StoredProcedure && commandParameters != null)
                     {
