@@ -170,6 +170,19 @@ INSERT IGNORE INTO ST_PackageTypeTemplate (IdCatalog, IdPackageType, IdCompany, 
   (9001, 1, 1, 'es-MX', 'Caja chica', 11401002, 0.5, 30, 20, 20),
   (9002, 2, 1, 'es-MX', 'Tarima estándar', 11401001, 25, 120, 100, 15);
 
+-- The log of the notifications sent (MensajeCorreo: GT_AplicarBitacoraNotificaciones writes it, GT_ConsultarBitacoraNotificaciones
+-- reads an invoice's)
+CREATE TABLE IF NOT EXISTS MensajeCorreo (
+  IdMensajeCorreo INT NOT NULL AUTO_INCREMENT PRIMARY KEY,
+  Modulo VARCHAR(10) NOT NULL,
+  IdDocumento VARCHAR(50) NULL,
+  Login VARCHAR(50) NULL,
+  Remitente VARCHAR(200) NULL,
+  Asunto VARCHAR(500) NULL,
+  Resultado VARCHAR(4000) NULL,
+  Destinatarios VARCHAR(4000) NULL,
+  Fecha DATETIME NOT NULL
+);
 DELIMITER //
 -- clsDocumentoTransporte.PantallaConsultaDT (the search pages of transport documents and packing lists): the
 -- transport types (domain 3), the company's entities, the carriers (entities of type T) and the equipment (domain 13)
@@ -265,16 +278,19 @@ BEGIN
     SELECT -1;
   ELSEIF id IS NULL OR id <= 0 THEN
     INSERT INTO ST_DocumentoTransporte (IdCompania, Guia1, Guia2, Guia3, TipoTransporte, IdTipoTransporte, TipoOperacion,
-      IdTransportista, FechaSalida, FechaETA, TotalCollect, TotalPrepaid, IdMoneda, CreatedBy, DateCreated, Activo)
+      IdTransportista, FechaSalida, FechaETA, TotalCollect, TotalPrepaid, IdMoneda, CreatedBy, DateCreated, Activo,
+      IdRutaLogistica, IdEntidadFinal, IdUbicacionFinal)
     VALUES (idCompania, COALESCE(Guia1, ''), Guia2, Guia3, tipo, IdTipoTransporte, TipoOperacion, IdTransportista,
       STR_TO_DATE(FechaSalida, '%Y%m%d %H:%i'), STR_TO_DATE(FechaETA, '%Y%m%d %H:%i'), COALESCE(TotalCollect, 0),
-      COALESCE(TotalPrepaid, 0), IdMoneda, createdBy, NOW(), 1);
+      COALESCE(TotalPrepaid, 0), IdMoneda, createdBy, NOW(), 1, NULLIF(IdRutaLogistica, -1), NULLIF(IdEntidadFinal, -1),
+      NULLIF(IdUbicacionFinal, -1));
     SELECT LAST_INSERT_ID();
   ELSE
     UPDATE ST_DocumentoTransporte d SET d.Guia1 = COALESCE(Guia1, ''), d.Guia2 = Guia2, d.Guia3 = Guia3,
       d.TipoOperacion = TipoOperacion, d.IdTransportista = IdTransportista, d.FechaSalida = STR_TO_DATE(FechaSalida, '%Y%m%d %H:%i'),
       d.FechaETA = STR_TO_DATE(FechaETA, '%Y%m%d %H:%i'), d.TotalCollect = COALESCE(TotalCollect, 0),
-      d.TotalPrepaid = COALESCE(TotalPrepaid, 0), d.IdMoneda = IdMoneda
+      d.TotalPrepaid = COALESCE(TotalPrepaid, 0), d.IdMoneda = IdMoneda, d.IdRutaLogistica = NULLIF(IdRutaLogistica, -1),
+      d.IdEntidadFinal = NULLIF(IdEntidadFinal, -1), d.IdUbicacionFinal = NULLIF(IdUbicacionFinal, -1)
     WHERE d.IdDocumentoTransporte = id;
     SELECT id;
   END IF;
@@ -321,7 +337,15 @@ DELIMITER ;
 ALTER TABLE ST_PackingList ADD COLUMN IF NOT EXISTS TipoPago CHAR(1) NULL, ADD COLUMN IF NOT EXISTS IdMoneda INT NULL,
   ADD COLUMN IF NOT EXISTS TotalImporte DOUBLE NULL, ADD COLUMN IF NOT EXISTS EntidadFederativa VARCHAR(50) NULL,
   ADD COLUMN IF NOT EXISTS Bultos INT NULL;
+-- and the cargo and service types the transport document page picks for it (its idCargoType, idServiceType)
+ALTER TABLE ST_PackingList ADD COLUMN IF NOT EXISTS IdTipoCarga INT NULL, ADD COLUMN IF NOT EXISTS IdTipoServicio INT NULL;
 ALTER TABLE ST_DocumentoTransporte ADD COLUMN IF NOT EXISTS RutaAceptada TINYINT(1) NULL;
+-- The document's logistic route, final location (its entity and location) and arrival by route, which the transport
+-- document and packing list forms save (clsDocumentoTransporte.Aplicar) and read back (Consultar); the third carrier and
+-- the ship or flight the transport document page keeps (DocumentoTransporteDAL.UpdateCarrier3_Ship)
+ALTER TABLE ST_DocumentoTransporte ADD COLUMN IF NOT EXISTS IdRutaLogistica INT NULL, ADD COLUMN IF NOT EXISTS IdEntidadFinal INT NULL,
+  ADD COLUMN IF NOT EXISTS IdUbicacionFinal INT NULL, ADD COLUMN IF NOT EXISTS IdCarrier3 INT NULL,
+  ADD COLUMN IF NOT EXISTS NameShip VARCHAR(100) NULL, ADD COLUMN IF NOT EXISTS IdShip INT NULL;
 
 DELIMITER //
 -- clsDocumentoTransporte.AplicarPackingList (PackingList's "add equipment"): adds the document's equipment (IdPackingList
@@ -333,15 +357,15 @@ CREATE OR REPLACE PROCEDURE ST_AplicarPackingList(IN IdPackingList INT, IN IdDoc
 BEGIN
   IF IdPackingList IS NULL OR IdPackingList <= 0 THEN
     INSERT INTO ST_PackingList (IdCompany, IdTransportDocument, PackingListNumber, IdEquipmentType, EquipmentNumber, SerialNumber,
-      TipoPago, IdMoneda, TotalImporte, EntidadFederativa, Bultos)
+      TipoPago, IdMoneda, TotalImporte, EntidadFederativa, Bultos, IdTipoCarga, IdTipoServicio)
     SELECT d.IdCompania, d.IdDocumentoTransporte, NumeroEquipo, IdEquipo, NumeroEquipo, NumeroSerie, TipoPago, IdMoneda,
-      TotalImporte, EntidadFederativa, Bultos
+      TotalImporte, EntidadFederativa, Bultos, NULLIF(idCargoType, -1), NULLIF(idServiceType, -1)
     FROM ST_DocumentoTransporte d WHERE d.IdDocumentoTransporte = IdDocumentoTransporte;
     SELECT LAST_INSERT_ID();
   ELSE
     UPDATE ST_PackingList p SET p.IdEquipmentType = IdEquipo, p.EquipmentNumber = NumeroEquipo, p.SerialNumber = NumeroSerie,
       p.TipoPago = TipoPago, p.IdMoneda = IdMoneda, p.TotalImporte = TotalImporte, p.EntidadFederativa = EntidadFederativa,
-      p.Bultos = Bultos
+      p.Bultos = Bultos, p.IdTipoCarga = NULLIF(idCargoType, -1), p.IdTipoServicio = NULLIF(idServiceType, -1)
     WHERE p.IdPackingList = IdPackingList;
     SELECT IdPackingList;
   END IF;
@@ -361,12 +385,26 @@ BEGIN
   ORDER BY p.IdPackingList;
 END //
 
+-- clsDocumentoTransporte.ConsultarPackingListXDocumentoQuoted (DocumentoTransporte's equipment grid): the same, with the
+-- cargo and service type of each equipment (the grid's last columns, which selecting an equipment puts back in its lists)
+CREATE OR REPLACE PROCEDURE ST_ConsultarPackingListXDocumentoQuoted(IN IdDocumentoTransporte INT, IN culture VARCHAR(10))
+BEGIN
+  SELECT p.IdPackingList, p.IdEquipmentType AS IdEquipo, p.EquipmentNumber AS NumeroEquipo,
+         CASE WHEN culture LIKE 'en%' THEN COALESCE(e.Name, e.Nombre) ELSE e.Nombre END AS Equipo,
+         NULL AS ImporteDeclarado, NULL AS ImporteDeclaradoUSD, p.TotalImporte, m.Nombre AS Moneda, NULL AS TotalImporteUSD,
+         COALESCE(p.IdMoneda, -1) AS IdMoneda, NULL AS IdTabulador, p.TipoPago, p.SerialNumber AS NumeroSerie,
+         p.EntidadFederativa, p.Bultos, COALESCE(p.IdTipoCarga, -1) AS IdTipoCarga, COALESCE(p.IdTipoServicio, -1) AS IdTipoServicio
+  FROM ST_PackingList p LEFT JOIN GT_CATALOGOS e ON e.IdCatalogo = p.IdEquipmentType LEFT JOIN GT_CATALOGOS m ON m.IdCatalogo = p.IdMoneda
+  WHERE p.IdTransportDocument = IdDocumentoTransporte AND p.Active = 1
+  ORDER BY p.IdPackingList;
+END //
+
 -- clsDocumentoTransporte.ConsultarPackingList (PackingList's lines grid): the invoice lines loaded in the document's
 -- equipment
 CREATE OR REPLACE PROCEDURE ST_ConsultarPackingList(IN IdDocumentoTransporte INT, IN culture VARCHAR(10))
 BEGIN
   SELECT l.IdPackingListDetail, l.IdPackingList, p.EquipmentNumber AS NumeroEquipo, pa.NumeroParteCompania AS NumeroParte,
-         pa.DescParte AS Descripcion, l.Quantity AS Cantidad, r.NumeroUbicacion AS EntregarEn, NULL AS CargoRelease,
+         pa.DescParte AS Descripcion, l.Quantity AS Cantidad, r.NumeroUbicacion AS EntregarEn, NULL AS CargoRelease, -1 AS IdCargoRelease,
          f.IdProveedor, e.RazonSocial AS Proveedor, NULL AS Orden, f.NumeroFactura, um.Nombre AS UMC,
          l.Quantity * COALESCE(fd.PrecioUnitario, 0) AS Importe, m.CodigoISO3 AS Moneda,
          CASE WHEN fd.CantidadUMC > 0 THEN fd.NetWeight * l.Quantity / fd.CantidadUMC ELSE NULL END AS PesoNeto,
@@ -434,13 +472,22 @@ BEGIN
                 WHERE p.IdTransportDocument = idDocumentoTransporte);
 END //
 
+-- clsDocumentoTransporte.ExistenciaRecepcionesBL (DocumentoTransporte, before a BL is changed or deleted): 1 when a
+-- reception took in a line of one of its packing lists, else 0
+CREATE OR REPLACE PROCEDURE ST_ConsultarExistenciaRecepcionesBL(IN IdBL INT)
+BEGIN
+  SELECT CASE WHEN EXISTS (SELECT 1 FROM ReceptionDetail r JOIN ST_PackingListDetail l ON l.IdPackingListDetail = r.IdPackingListDetail
+                           JOIN ST_PackingList p ON p.IdPackingList = l.IdPackingList WHERE p.IdTransportDocument = IdBL)
+              THEN 1 ELSE 0 END AS Resultado;
+END //
+
 -- clsDocumentoTransporte.Consultar(id) (opening a document in PackingList): the document, its shippers, its receivers (in
--- the columns of the form's location grids) and its final location
+-- the columns of the form's location grids) and its final location (with its route)
 CREATE OR REPLACE PROCEDURE ST_ConsultarDocumentoTransporteXId(IN IdDocumentoTransporte INT, IN culture VARCHAR(10))
 BEGIN
   SELECT d.IdDocumentoTransporte, d.Guia1, d.Guia2, d.Guia3, COALESCE(d.TipoOperacion, 1) AS TipoOperacion, d.IdTransportista,
          '' AS Preembarcador, '' AS LugarEntrega, '' AS LugarRecepcion, '' AS Notificar1, '' AS Notificar2, '' AS NumeroOriginal,
-         '' AS DatosEmbarque, NULL AS IdRutaLogistica, NULL AS FechaRTA, d.FechaSalida, DATE_FORMAT(d.FechaSalida, '%H') AS HoraS,
+         '' AS DatosEmbarque, d.IdRutaLogistica, NULL AS FechaRTA, d.FechaSalida, DATE_FORMAT(d.FechaSalida, '%H') AS HoraS,
          DATE_FORMAT(d.FechaSalida, '%i') AS MinutoS, d.FechaETA, d.Activo, d.IdMoneda, NULL AS IdPatenteExpo, NULL AS IdPatenteImpo,
          NULL AS IdAduanaExpo, NULL AS ContactoEmbarcador, NULL AS ContactoReceptor
   FROM ST_DocumentoTransporte d WHERE d.IdDocumentoTransporte = IdDocumentoTransporte;
@@ -452,8 +499,10 @@ BEGIN
          l.Estado, NULL AS Pais, u.IdEntidad, u.IdUbicacion
   FROM ST_UbicacionesXDocumentoTransporte u JOIN GT_ENTIDADES e ON e.IdEntidad = u.IdEntidad LEFT JOIN GT_UBICACIONES l ON l.IdUbicacion = u.IdUbicacion
   WHERE u.IdDocumentoTransporte = IdDocumentoTransporte AND u.Tipo = 'R';
-  SELECT '' AS NumeroEntidad, '' AS TipoEntidad, '' AS RazonSocial, '' AS NumeroUbicacion, '' AS Descripcion, '' AS Domicilio, '' AS CP,
-         '' AS Ciudad, '' AS Estado, '' AS Pais, 0 AS IdEntidad, 0 AS IdUbicacion FROM DUAL WHERE 1 = 0;
+  SELECT e.NumeroEntidad, e.Tipo AS TipoEntidad, e.RazonSocial, l.NumeroUbicacion, l.Descripcion, l.Domicilio, NULL AS CP, l.Ciudad,
+         l.Estado, NULL AS Pais, d.IdEntidadFinal AS IdEntidad, d.IdUbicacionFinal AS IdUbicacion
+  FROM ST_DocumentoTransporte d JOIN GT_ENTIDADES e ON e.IdEntidad = d.IdEntidadFinal LEFT JOIN GT_UBICACIONES l ON l.IdUbicacion = d.IdUbicacionFinal
+  WHERE d.IdDocumentoTransporte = IdDocumentoTransporte AND d.IdUbicacionFinal IS NOT NULL;
 END //
 
 -- clsDocumentoTransporte.ConsultarFacturasXLigar: the invoices of the shippers' and receivers' entities that can be
@@ -524,10 +573,24 @@ BEGIN
 END //
 
 -- clsNotificaciones.ConsultarBitacoraNotificaciones (PackingList, an invoice linked to an equipment): the notifications
--- logged for the invoice (no notification log is kept: none, so the form goes on as for an invoice not notified yet)
+-- logged for the invoice (MensajeCorreo, modules FC purchase and FV sale invoice, as EnviarNotificacionFactura logs them)
 CREATE OR REPLACE PROCEDURE GT_ConsultarBitacoraNotificaciones(IN idFactura INT)
 BEGIN
-  SELECT idFactura AS IdFactura FROM DUAL WHERE 1 = 0;
+  SELECT m.IdMensajeCorreo, m.Modulo, m.IdDocumento, m.Fecha
+  FROM MensajeCorreo m WHERE m.Modulo IN ('FC', 'FV') AND m.IdDocumento = CAST(idFactura AS CHAR)
+  ORDER BY m.IdMensajeCorreo;
+END //
+
+-- clsNotificaciones.AplicarBitacoraNotificaciones (every page and BLL that sends a notification: DT transport document,
+-- FC/FV invoice, CR cargo release, RU/RW reception, PP pre-pedimento, CI instruction letter, CO certificate of origin,
+-- CU user, releases and max-min events): logs the notification sent "en la tabla MensajeCorreo" (DocumentoTransporte's
+-- own words): the module, the document (its id as text; a user's login for CU), who sent it, the sender's address, the
+-- subject, the mail server's answer and the recipients (a comma list), with the time
+CREATE OR REPLACE PROCEDURE GT_AplicarBitacoraNotificaciones(IN modulo VARCHAR(10), IN idDocumento VARCHAR(50), IN login VARCHAR(50),
+  IN remitente VARCHAR(200), IN asunto VARCHAR(500), IN resultado VARCHAR(4000), IN destinatarios VARCHAR(4000))
+BEGIN
+  INSERT INTO MensajeCorreo (Modulo, IdDocumento, Login, Remitente, Asunto, Resultado, Destinatarios, Fecha)
+  VALUES (modulo, idDocumento, login, remitente, asunto, resultado, destinatarios, NOW());
 END //
 
 -- clsFacturas.Consultar / ConsultarFacturaXId (PackingList and DocumentoTransporte, an invoice linked to an equipment:
@@ -648,3 +711,6 @@ VALUES (9003, 9003, 1912, 902, 5, 5);
 -- of the 15 pieces of MP-901 of line 9001, 2 missing to justify. (ReceptionDetail: in schema.sql)
 INSERT IGNORE INTO ReceptionDetail (IdReceptionDetail, IdReception, IdPackingListDetail, QuantityCUM, Difference, QuantityWithoutStorage)
 VALUES (1401, 9001, 9001, 13, -2, 13);
+-- What a reception line's LORMETOs justify of its difference (DRMBLL.Insert adds each LORMETO's quantity and checks it
+-- against the difference; Pag_AddLORMETO shows it; ReceptionDetailBLL.Select marks the line complete when they match)
+ALTER TABLE ReceptionDetail ADD COLUMN IF NOT EXISTS JustifiedQuantity DECIMAL(18,4) NOT NULL DEFAULT 0;

@@ -1,11 +1,15 @@
-<%@ Page Language="C#" AutoEventWireup="true" MasterPageFile="~/Masters/MasterDefault.master" Inherits="SupplyTrack.Formas.DocumentoTransporte" %>
+<%@ Page Language="C#" AutoEventWireup="true" Inherits="SupplyTrack.Formas.DocumentoTransporte" %>
 <%@ Register TagPrefix="uc" TagName="PageLayout" Src="~/WEB/Sections/PageLayout.ascx" %>
 <%@ Register TagPrefix="uc" TagName="ManualException" Src="~/WEB/UserControls/ManualException.ascx" %>
 <%@ Register TagPrefix="ajax" Namespace="AjaxControlToolkit" Assembly="AjaxControlToolkit" %>
 <%@ Register TagPrefix="uc" TagName="SupplyTrackTimeZoneControl" Src="~/WEB/UserControls/SupplyTrackTimeZoneControl.ascx" %>
 <%@ Register TagPrefix="uc" TagName="SupplyTrackSearchCarrier3" Src="~/WEB/UserControls/SupplyTrackSearchCarrier3.ascx" %>
 <%@ Register TagPrefix="dramwind" Namespace="DrameTec.Window" Assembly="DrameTec" %>
-<asp:Content ID="Content1" ContentPlaceHolderID="ContentPlaceHolder1" runat="server">
+<!DOCTYPE html>
+<html>
+<head runat="server"><title>SupplyTrack</title></head>
+<body>
+<form id="DocumentoTransporte" runat="server">
     <asp:ScriptManager ID="scriptManager1" runat="server" />
     <uc:PageLayout ID="pageContent" runat="server" />
     <asp:Label ID="lbllnkEntidades" runat="server" />
@@ -125,10 +129,10 @@
     <table><tr id="trFiltrarPor" runat="server"><td></td></tr></table>
     <table id="Table2" runat="server"><tr><td></td></tr></table>
     <div id="lblFiltrarPor" runat="server"></div>
-    <asp:RadioButtonList ID="radFiltrarPor" runat="server" />
+    <asp:RadioButtonList ID="radFiltrarPor" runat="server" OnSelectedIndexChanged="radFiltrarPor_SelectedIndexChanged" />
     <input type="hidden" id="txtDesplegarFiltrarPor" runat="server" />
     <asp:UpdatePanel ID="udpCarrier" runat="server"><ContentTemplate></ContentTemplate></asp:UpdatePanel>
-    <asp:DropDownList ID="cmbProveedoresTransporte" runat="server" />
+    <asp:DropDownList ID="cmbProveedoresTransporte" runat="server" OnSelectedIndexChanged="cmbProveedoresTransporte_SelectedIndexChanged" />
     <input type="button" id="btnTransportista" runat="server" />
     <asp:Label ID="lblGuia1" runat="server" />
     <asp:TextBox ID="txtGuia1" runat="server" />
@@ -225,8 +229,8 @@
     <div id="lblDatosTabulador" runat="server"></div>
     <table><tr id="trPackingList" runat="server"><td></td></tr></table>
     <div id="lblPackingList" runat="server"></div>
-    <asp:Button ID="btnNuevoEquipo" runat="server" />
-    <asp:Button ID="btnAgregarEquipo" runat="server" />
+    <asp:Button ID="btnNuevoEquipo" runat="server" OnClick="btnNuevoEquipo_Click" />
+    <asp:Button ID="btnAgregarEquipo" runat="server" OnClick="btnAgregarEquipo_Click" />
     <asp:Button ID="btnLinkToCargoRelease" runat="server" OnClick="btnLinkToCargoRelease_Click" />
     <asp:Button ID="btnUpdate" runat="server" OnClick="btnUpdate_Click" />
     <asp:Button ID="btnRefresh" runat="server" OnClick="btnRefresh_Click" />
@@ -236,12 +240,40 @@
     <asp:Label ID="lblMensajeEquipos" runat="server" />
     <table id="tblgrdEquipos" runat="server"><tr><td></td></tr></table>
     <asp:DataGrid ID="grdEquipos" runat="server" OnPreRender="grdEquipos_PreRender" OnSelectedIndexChanged="grdEquipos_SelectedIndexChanged" OnItemDataBound="grdEquipos_ItemDataBound"  AutoGenerateColumns="false">
-        <Columns><asp:BoundColumn /><asp:BoundColumn /><asp:BoundColumn /><asp:BoundColumn /><asp:BoundColumn /><asp:BoundColumn /><asp:BoundColumn /><asp:BoundColumn /><asp:BoundColumn /><asp:BoundColumn /><asp:BoundColumn /><asp:BoundColumn /><asp:BoundColumn /><asp:BoundColumn /><asp:BoundColumn /><asp:BoundColumn /><asp:BoundColumn /><asp:BoundColumn /><asp:BoundColumn /><asp:BoundColumn /><asp:BoundColumn /><asp:BoundColumn /></Columns>
+        <Columns>
+            <asp:ButtonColumn CommandName="Select" />
+            <asp:BoundColumn DataField="IdPackingList" />
+            <asp:BoundColumn DataField="IdEquipo" />
+            <asp:BoundColumn DataField="NumeroEquipo" />
+            <asp:BoundColumn DataField="Equipo" />
+            <asp:BoundColumn DataField="ImporteDeclarado" />
+            <asp:BoundColumn DataField="ImporteDeclaradoUSD" />
+            <asp:TemplateColumn><ItemTemplate> <asp:Label ID="lblTotalImporte" runat="server" Text='<%# Eval("TotalImporte") %>' /> <asp:HyperLink ID="hlkTotalImporte" runat="server" /> </ItemTemplate></asp:TemplateColumn>
+            <asp:BoundColumn DataField="Moneda" />
+            <asp:BoundColumn DataField="TotalImporteUSD" />
+            <asp:BoundColumn DataField="IdMoneda" />
+            <asp:BoundColumn DataField="IdTabulador" />
+            <asp:TemplateColumn><ItemTemplate> <asp:HyperLink ID="hlkImporte" runat="server" /> </ItemTemplate></asp:TemplateColumn>
+            <asp:TemplateColumn><ItemTemplate> <asp:Label ID="lblImporteUSD" runat="server" Text='<%# Eval("TotalImporteUSD") %>' /> </ItemTemplate></asp:TemplateColumn>
+            <asp:BoundColumn DataField="TotalImporte" />
+            <asp:BoundColumn DataField="TotalImporteUSD" />
+            <asp:BoundColumn DataField="TipoPago" />
+            <asp:BoundColumn DataField="NumeroSerie" />
+            <asp:BoundColumn DataField="EntidadFederativa" />
+            <asp:BoundColumn DataField="Bultos" />
+            <asp:BoundColumn />
+            <asp:TemplateColumn><ItemTemplate><asp:HyperLink ID="hlkEmpaques" runat="server" /></ItemTemplate></asp:TemplateColumn>
+            <asp:BoundColumn />
+            <asp:TemplateColumn><ItemTemplate><asp:HyperLink ID="hlkQuotation" runat="server" /></ItemTemplate></asp:TemplateColumn>
+            <asp:BoundColumn />
+            <asp:BoundColumn DataField="IdTipoCarga" />
+            <asp:BoundColumn DataField="IdTipoServicio" />
+        </Columns>
     </asp:DataGrid>
     <asp:Button ID="btnEliminarEquipos" runat="server" OnClick="btnEliminarEquipos_Click" />
     <table><tr id="trFacturas" runat="server"><td></td></tr></table>
-    <asp:LinkButton ID="lnkLigarFactura" runat="server" />
-    <asp:DropDownList ID="cmbFacturas" runat="server" />
+    <asp:LinkButton ID="lnkLigarFactura" runat="server" OnClick="lnkLigarFactura_Click" />
+    <asp:DropDownList ID="cmbFacturas" runat="server" AutoPostBack="true" OnSelectedIndexChanged="cmbFacturas_SelectedIndexChanged" />
     <table><tr id="trGridFacturas" runat="server"><td></td></tr></table>
     <asp:Label ID="lblMensajesFactura" runat="server" />
     <asp:DataGrid ID="grdDetalleFactura" runat="server" OnItemDataBound="grdDetalleFactura_ItemDataBound" />
@@ -249,7 +281,7 @@
     <asp:DropDownList ID="cmbUbicacionOrigen" runat="server" />
     <table><tr id="trLigarFactura" runat="server"><td></td></tr></table>
     <asp:DropDownList ID="cmbUbicacionesEntrega" runat="server" />
-    <asp:Button ID="btnLigarFactura" runat="server" />
+    <asp:Button ID="btnLigarFactura" runat="server" OnClick="btnLigarFactura_Click" />
     <table><tr id="trLigarFacturaDestinationData" runat="server"><td></td></tr></table>
     <div id="lblUbicacionEntrega" runat="server"></div>
     <asp:Label ID="lblMensajePackingList" runat="server" />
@@ -266,7 +298,7 @@
     <table id="Table3" runat="server"><tr><td></td></tr></table>
     <asp:UpdatePanel ID="udpSurchargesData" runat="server"><ContentTemplate></ContentTemplate></asp:UpdatePanel>
     <div id="lblCargosExtra" runat="server"></div>
-    <asp:Button ID="btnNuevoCargo" runat="server" />
+    <asp:Button ID="btnNuevoCargo" runat="server" OnClick="btnNuevoCargo_Click" />
     <asp:Button ID="btnAddService" runat="server" />
     <asp:Button ID="btnAddServiceOrder" runat="server" />
     <asp:UpdatePanel ID="udpShipmentDataGrid" runat="server"><ContentTemplate></ContentTemplate></asp:UpdatePanel>
@@ -287,8 +319,8 @@
     <asp:Label ID="lblMoneda" runat="server" />
     <table><tr id="tblMostrarOcultarTodo" runat="server"><td></td></tr></table>
     <asp:UpdatePanel ID="udpButtons2" runat="server"><ContentTemplate></ContentTemplate></asp:UpdatePanel>
-    <asp:Button ID="btnAplicar" runat="server" />
-    <asp:Button ID="btnCloseSend" runat="server" />
+    <asp:Button ID="btnAplicar" runat="server" OnClick="btnAplicar_Click" />
+    <asp:Button ID="btnCloseSend" runat="server" OnClick="btnCloseSend_Click" />
     <asp:Button ID="btnRecepción" runat="server" OnClick="btnRecepción_Click" />
     <input type="button" id="btnRegresarAFactura" runat="server" />
     <input type="button" id="btnCartaInstrucciones" runat="server" />
@@ -310,4 +342,6 @@
     <asp:TextBox ID="txtObservations" runat="server" />
     <asp:Button ID="btnAddForums" runat="server" />
     <asp:Label ID="lblMessageCritical" runat="server" />
-</asp:Content>
+</form>
+</body>
+</html>
