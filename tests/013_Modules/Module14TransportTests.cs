@@ -7,7 +7,10 @@
 // packing list form is kept as its packing list, opens in its packages popup and shows in the packing list search; a
 // packing list's line is packed by its package setting (prefix and first number typed) and its new package takes a serial
 // number; a LORMETO typed for the seeded reception line (2 pieces missing, its reason and remarks) in the reception's popup
-// is stored and listed.
+// is stored, listed and kept as the line's justified quantity; a new packing list's route is picked in the route search
+// its form opens (ConsultarRutasLogisticas) and is stored with the document and its final location; a transport document
+// started from its search's "new" (DocumentoTransporte) takes its shipper, receiver, departure, carrier and guide, is
+// stored and opens again from the search's link with them.
 using System.Collections.Generic;
 using MySqlConnector;
 using SupplyTrack.Tests.Start;
@@ -156,7 +159,7 @@ namespace SupplyTrack.Tests.Modules
         [Fact]
         public void ALORMETOIsTypedForAReceptionLine()
         {
-            Scalar("DELETE FROM ST_LORMETO WHERE IdReceptionDetail = 1401");
+            Scalar("DELETE FROM ST_LORMETO WHERE IdReceptionDetail = 1401; UPDATE ReceptionDetail SET JustifiedQuantity = 0 WHERE IdReceptionDetail = 1401");
             var c = new SiteClient(site);
             c.Get("/WEB/Forms/Pop_AddLORMETO.aspx?IdReceptionDetail=1401&lormeto=1");
             Assert.Contains(">MP-901<", c.Html);
@@ -164,6 +167,57 @@ namespace SupplyTrack.Tests.Modules
             c.Post(new Dictionary<string, string> { { "cmbReason", "11402001" }, { "txtComments", "Faltaron 2 piezas T14" }, { "ctl02$txtGrdDifference", "2" }, { "btnApply", "OK" } });
             Assert.Equal(-2m, System.Convert.ToDecimal(Scalar("SELECT Quantity FROM ST_LORMETO WHERE IdReceptionDetail = 1401 AND IdPackingListDetail = 9001 AND IdCatLORMETOConcept = 11402001 AND Remarks = 'Faltaron 2 piezas T14'")));
             Assert.Contains("Faltaron 2 piezas T14", c.Html);
+            Assert.Equal(-2m, System.Convert.ToDecimal(Scalar("SELECT JustifiedQuantity FROM ReceptionDetail WHERE IdReceptionDetail = 1401")));
+        }
+
+        [Fact]
+        public void ANewPackingListGetsItsRoute()
+        {
+            Scalar("DELETE FROM ST_UbicacionesXDocumentoTransporte WHERE IdDocumentoTransporte IN (SELECT IdDocumentoTransporte FROM ST_DocumentoTransporte WHERE Guia1 = 'BL-T14-RT'); DELETE FROM ST_DocumentoTransporte WHERE Guia1 = 'BL-T14-RT'");
+            var c = new SiteClient(site);
+            c.Get("/Formas/PackingList.aspx?IdTipoTransporte=3");
+            c.Post(new Dictionary<string, string> { { "txtUbicacionEmb", "UBPROV001" }, { "btnValUbicacionEmb", "x" } });
+            c.Post(new Dictionary<string, string> { { "txtUbicacionRec", "CLN01" }, { "btnValUbicacionRec", "x" } });
+            c.Post(new Dictionary<string, string> { { "txtFechaS", "12/18/2026" }, { "txtHoraS", "7" }, { "txtMinutoS", "0" }, { "btnSiguienteDG", "OK" } });
+            c.Post(new Dictionary<string, string> { { "cmbProveedoresTransporte", "9003" }, { "txtGuia1", "BL-T14-RT" }, { "txtTotalCollect", "0" }, { "txtTotalPrepaid", "0" }, { "btnSiguienteDI", "OK" } });
+            c.Post(new Dictionary<string, string> { { "txtUbicacionRec", "CLN01" }, { "btnValUbicacionFinal", "x" } });
+
+            var popup = System.Text.RegularExpressions.Regex.Match(System.Net.WebUtility.HtmlDecode(c.Html), "window.open\\('(ConsultarRutasLogisticas.aspx[^']*)'").Groups[1].Value;
+            Assert.Contains("CtlRetorno=txtIdRutaNueva", popup);
+            var r = new SiteClient(site);
+            r.Get("/Formas/" + popup);
+            Assert.Contains(">RL-1501<", r.Html);
+            r.Post(new Dictionary<string, string>(), System.Text.RegularExpressions.Regex.Match(r.Html, "__doPostBack\\(&#39;([^&]*grdRutas[^&]*)&#39;").Groups[1].Value);
+            Assert.Contains("getElementById('txtIdRutaNueva').value=1501", r.Html);
+
+            c.Post(new Dictionary<string, string> { { "txtIdRutaNueva", "1501" } }, "__Page");
+            c.Post(new Dictionary<string, string> { { "btnSiguienteRT", "OK" } });
+            Assert.Equal(1501, System.Convert.ToInt32(Scalar("SELECT IdRutaLogistica FROM ST_DocumentoTransporte WHERE Guia1 = 'BL-T14-RT' AND IdUbicacionFinal = 1201")));
+            Assert.Contains("RL-1501", c.Html);
+        }
+
+        [Fact]
+        public void TheTransportDocumentPageStoresAndOpensADocument()
+        {
+            Scalar("DELETE FROM ST_UbicacionesXDocumentoTransporte WHERE IdDocumentoTransporte IN (SELECT IdDocumentoTransporte FROM ST_DocumentoTransporte WHERE Guia1 = 'BL-T14-DT'); DELETE FROM ST_DocumentoTransporte WHERE Guia1 = 'BL-T14-DT'");
+            var c = new SiteClient(site);
+            c.Get("/Formas/ConsultarDocumentoTransporte.aspx");
+            c.Post(new Dictionary<string, string> { { "cmbTiposDocumentoN", "3" }, { "lnkCreate", "OK" } });
+            Assert.Contains("DocumentoTransporte.aspx?IdTipoTransporte=3", c.Url);
+            c.Post(new Dictionary<string, string> { { "txtUbicacionEmb", "UBPROV001" }, { "btnValUbicacionEmb", "x" } });
+            c.Post(new Dictionary<string, string> { { "txtUbicacionRec", "CLN01" }, { "btnValUbicacionRec", "x" } });
+            c.Post(new Dictionary<string, string> { { "tzShipmentDate$txtTime", "2026-12-17 08:45" }, { "btnSiguienteDG", "OK" } });
+            c.Post(new Dictionary<string, string> { { "cmbProveedoresTransporte", "9003" }, { "txtGuia1", "BL-T14-DT" }, { "txtTotalCollect", "0" }, { "txtTotalPrepaid", "0" }, { "btnSiguienteDI", "OK" } });
+            var id = System.Convert.ToInt32(Scalar("SELECT IdDocumentoTransporte FROM ST_DocumentoTransporte WHERE Guia1 = 'BL-T14-DT' AND IdTransportista = 9003 AND FechaSalida = '2026-12-17 08:45'"));
+
+            var s = new SiteClient(site);
+            s.Get("/Formas/ConsultarDocumentoTransporte.aspx");
+            s.Post(new Dictionary<string, string> { { "txtNumeroGuia", "BL-T14-DT" }, { "radGuia", "radGuia" }, { "txtTipoConsulta", "G" }, { "btnBuscar", "OK" } });
+            Assert.Contains("DocumentoTransporte.aspx?IdDocumentoTransporte=" + id + "&amp;IdTipoTransporte=3\">BL-T14-DT<", s.Html);
+            s.Get("/Formas/DocumentoTransporte.aspx?IdDocumentoTransporte=" + id + "&IdTipoTransporte=3");
+            Assert.Contains("value=\"BL-T14-DT\"", s.Html);
+            Assert.Contains(">UBPROV001<", s.Html);
+            Assert.Contains(">CLN01<", s.Html);
         }
     }
 }
