@@ -385,13 +385,13 @@ BEGIN
   ORDER BY p.IdPackingList;
 END //
 
--- clsDocumentoTransporte.ConsultarPackingListXDocumentoQuoted (DocumentoTransporte's equipment grid): the same, with the
--- cargo and service type of each equipment (the grid's last columns, which selecting an equipment puts back in its lists)
+-- clsDocumentoTransporte.ConsultarPackingListXDocumentoQuoted (DocumentoTransporte's equipment grid): the same (an amount
+-- not typed: 0, which the page's totals add up), with the cargo and service type of each equipment (the grid's last columns, which selecting an equipment puts back in its lists)
 CREATE OR REPLACE PROCEDURE ST_ConsultarPackingListXDocumentoQuoted(IN IdDocumentoTransporte INT, IN culture VARCHAR(10))
 BEGIN
   SELECT p.IdPackingList, p.IdEquipmentType AS IdEquipo, p.EquipmentNumber AS NumeroEquipo,
          CASE WHEN culture LIKE 'en%' THEN COALESCE(e.Name, e.Nombre) ELSE e.Nombre END AS Equipo,
-         NULL AS ImporteDeclarado, NULL AS ImporteDeclaradoUSD, p.TotalImporte, m.Nombre AS Moneda, NULL AS TotalImporteUSD,
+         NULL AS ImporteDeclarado, NULL AS ImporteDeclaradoUSD, COALESCE(p.TotalImporte, 0) AS TotalImporte, m.Nombre AS Moneda, NULL AS TotalImporteUSD,
          COALESCE(p.IdMoneda, -1) AS IdMoneda, NULL AS IdTabulador, p.TipoPago, p.SerialNumber AS NumeroSerie,
          p.EntidadFederativa, p.Bultos, COALESCE(p.IdTipoCarga, -1) AS IdTipoCarga, COALESCE(p.IdTipoServicio, -1) AS IdTipoServicio
   FROM ST_PackingList p LEFT JOIN GT_CATALOGOS e ON e.IdCatalogo = p.IdEquipmentType LEFT JOIN GT_CATALOGOS m ON m.IdCatalogo = p.IdMoneda
@@ -408,7 +408,8 @@ BEGIN
          f.IdProveedor, e.RazonSocial AS Proveedor, NULL AS Orden, f.NumeroFactura, um.Nombre AS UMC,
          l.Quantity * COALESCE(fd.PrecioUnitario, 0) AS Importe, m.CodigoISO3 AS Moneda,
          CASE WHEN fd.CantidadUMC > 0 THEN fd.NetWeight * l.Quantity / fd.CantidadUMC ELSE NULL END AS PesoNeto,
-         -1 AS IdPartesXOrdenCompra, l.Recibida
+         -1 AS IdPartesXOrdenCompra, l.Recibida, l.IdPackingListDetail AS IdDetallePackingList, l.IdDetalleFactura, -1 AS IdRelease,
+         NULL AS IdMaxMinEvent
   FROM ST_PackingListDetail l JOIN ST_PackingList p ON p.IdPackingList = l.IdPackingList LEFT JOIN Parte pa ON pa.IdParte = l.IdPart
   LEFT JOIN FacturaDetalle fd ON fd.IdDetalleFactura = l.IdDetalleFactura LEFT JOIN Factura f ON f.IdFactura = fd.IdFactura
   LEFT JOIN GT_ENTIDADES e ON e.IdEntidad = f.IdProveedor LEFT JOIN GT_CATALOGOS um ON um.IdCatalogo = fd.IdUMC

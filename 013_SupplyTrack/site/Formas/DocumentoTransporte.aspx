@@ -288,7 +288,34 @@
     <asp:Label ID="lblMercanciaRecibida" runat="server" />
     <table id="tblgrdPackingList" runat="server"><tr><td></td></tr></table>
     <asp:DataGrid ID="grdPackingList" runat="server" OnDeleteCommand="grdPackingList_DeleteCommand" OnSelectedIndexChanged="grdPackingList_SelectedIndexChanged" OnItemDataBound="grdPackingList_ItemDataBound"  AutoGenerateColumns="false">
-        <Columns><asp:BoundColumn /><asp:BoundColumn /><asp:BoundColumn /><asp:BoundColumn /><asp:BoundColumn /><asp:BoundColumn /><asp:BoundColumn /><asp:BoundColumn /><asp:BoundColumn /><asp:BoundColumn /><asp:BoundColumn /><asp:BoundColumn /><asp:BoundColumn /><asp:BoundColumn /><asp:BoundColumn /><asp:BoundColumn /><asp:BoundColumn /><asp:BoundColumn /><asp:BoundColumn /><asp:BoundColumn /><asp:BoundColumn /><asp:BoundColumn /></Columns>
+        <Columns>
+            <asp:TemplateColumn><ItemTemplate><uc:ManualException ID="btnExceptionDetail" runat="server" /></ItemTemplate></asp:TemplateColumn>
+            <asp:BoundColumn DataField="IdDetallePackingList" />
+            <asp:BoundColumn DataField="EntregarEn" />
+            <asp:BoundColumn DataField="NumeroEquipo" />
+            <asp:BoundColumn DataField="CargoRelease" />
+            <asp:BoundColumn DataField="Proveedor" />
+            <asp:BoundColumn DataField="Orden" />
+            <asp:TemplateColumn><ItemTemplate> <a id="aRelease" runat="server" href="#"></a> <asp:Label ID="lblNoRelease" runat="server" Visible="false" /> </ItemTemplate></asp:TemplateColumn>
+            <asp:TemplateColumn><ItemTemplate><asp:LinkButton ID="lkbMaxMinEvent" runat="server" /></ItemTemplate></asp:TemplateColumn>
+            <asp:BoundColumn DataField="NumeroFactura" />
+            <asp:BoundColumn DataField="NumeroParte" />
+            <asp:BoundColumn DataField="Descripcion" />
+            <asp:HyperLinkColumn />
+            <asp:BoundColumn DataField="Cantidad" />
+            <asp:BoundColumn DataField="UMC" />
+            <asp:BoundColumn DataField="Importe" />
+            <asp:BoundColumn DataField="Moneda" />
+            <asp:BoundColumn DataField="PesoNeto" />
+            <asp:ButtonColumn CommandName="Select" />
+            <asp:BoundColumn DataField="NumeroFactura" />
+            <asp:BoundColumn DataField="IdPartesXOrdenCompra" />
+            <asp:TemplateColumn><ItemTemplate><asp:CheckBox ID="chkEliminar" runat="server" /></ItemTemplate></asp:TemplateColumn>
+            <asp:BoundColumn DataField="Recibida" />
+            <asp:BoundColumn />
+            <asp:TemplateColumn><ItemTemplate><asp:CheckBox ID="ckbException" runat="server" /></ItemTemplate></asp:TemplateColumn>
+            <asp:BoundColumn DataField="IdDetalleFactura" />
+        </Columns>
     </asp:DataGrid>
     <input type="button" id="btnEmpaques" runat="server" />
     <asp:Button ID="btnEliminarPL" runat="server" OnClick="btnEliminarPL_Click" />
