@@ -5,14 +5,16 @@
 // NullReferenceException), no location tables in ViewState (tblEmbarcadores, tblReceptores, tblUbicacionFinal, which the
 // location handlers read and extend), no transport type and no lists. ConsultarDocumentoTransporte (the menu's search,
 // right 784) opens it as DocumentoTransporte.aspx?IdTipoTransporte=N for a new document and
-// ?IdDocumentoTransporte=N&IdTipoTransporte=N for a stored one. It does what the fragments expect of the first load, as
-// the packing-list page (PackingList.Page_Load, "the copy of this page") does it, with this page's own methods:
-// - every request: the culture and LocRM; a route picked in ConsultarRutasLogisticas (which
-//   posts its id back as the argument of btnRefreshRoute, the controlClientId ActualizaScriptRuta opens it with; opened
-//   with CtlRetorno alone it writes it into txtIdRutaNueva) is shown and taken (DesplegarDatosRuta, which moves it to txtIdRuta);
-// - first load: the rights (Restricciones); the empty location tables (GenerarTabla); the transport
-//   type's logo and guide names (ConsultarAtributosTipoDocumento) and lists (PantallaEdicionDT: services, cargo types,
-//   currencies, equipments; the BL currency); the carriers' filter; for a new document only the general data section open
+// ?IdDocumentoTransporte=N&IdTipoTransporte=N for a stored one (its markup is a plain page, as PackingList's: the code
+// finds its controls by their own ids, e.g. FindControl("btnRefreshRoute"), and the popups write back into them). It
+// does what the fragments expect of the first load, as the packing-list page (PackingList.Page_Load, "the copy of this
+// page") does it, with this page's own methods:
+// - every request: the culture and LocRM; a route picked in ConsultarRutasLogisticas (which posts its id back as the
+//   argument of btnRefreshRoute, the controlClientId ActualizaScriptRuta opens it with; opened with CtlRetorno alone it
+//   writes it into txtIdRutaNueva) is shown and taken (DesplegarDatosRuta, which moves it to txtIdRuta);
+// - first load: the rights (Restricciones); the empty location tables (GenerarTabla); the transport type's logo and
+//   guide names (ConsultarAtributosTipoDocumento) and lists (PantallaEdicionDT: services, cargo types, currencies,
+//   equipments; the BL currency); the carriers' filter; for a new document only the general data section open
 //   (the next sections open as btnSiguienteDG/DI/RT go on) and the user's default location (DesplegarUbicacionDefault);
 //   for a stored one its shippers, receivers and final location, carrier, guides, dates, route, equipments, packing list,
 //   invoices, extra charges and summary (clsDocumentoTransporte.Consultar, as PackingList.ConsultarDocumento reads it).
