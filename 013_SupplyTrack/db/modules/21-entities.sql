@@ -138,6 +138,11 @@ INSERT IGNORE INTO GT_CATALOGOS (IdCatalogo, IdDominio, Nombre, Name, StringVar1
   (210102, 2101, 'Cliente', 'Customer', 'L', 1),
   (210103, 2101, 'Transportista', 'Carrier', 'T', 1);
 
+-- Air transport in the transport types (GT_CATALOGOS domain 3, "Tipos de Transporte"): its name, AIR, is what the
+-- air/sea carriers search box and its popups (Pop_SearchCarrier3, Pop_AddCarrier3) read of a transport document's type
+INSERT IGNORE INTO GT_CATALOGOS (IdCatalogo, IdDominio, Codigo, Nombre, Name, Activo) VALUES
+  (210401, 3, 'A', 'Aéreo', 'AIR', 1);
+
 -- Business lines (giros, GT_CATALOGOS domain 49, as the entities page reads them)
 INSERT IGNORE INTO GT_CATALOGOS (IdCatalogo, IdDominio, Nombre, Name, Activo) VALUES
   (210201, 49, 'Manufactura', 'Manufacturing', 1),
