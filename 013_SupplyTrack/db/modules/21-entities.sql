@@ -600,3 +600,10 @@ INSERT IGNORE INTO ST_PrepedimentoProveedorComprador (IdPrepedimentoProveedorCom
 INSERT IGNORE INTO ST_PrepedimentoDatosDestinatario (IdPrepedimentoDatosDestinatario, IdPrepedimento, RazonSocial, RFC, Direccion,
   ExtNumber, CP, IdPais) VALUES
   (2101, 603, 'Distribuidora del Norte, S.A. de C.V.', 'DNO010101AA1', 'Av. Juárez', '21', '64000', 1);
+
+-- Two paid customs documents (one import, one export) dispatched for the supplier Aceros del Norte (9001), which a
+-- service invoice of that supplier reconciles (Pop_AddImpoReferences, Pop_AddExpoReferences of the SCM invoice)
+INSERT IGNORE INTO GT_Prepedimento (IdPrepedimento, IdCompany, TipoOperacion, IdClavePedimento, FechaPresentacion, FechaPago,
+  NumeroPedimento, Referencia, IdEntidadDespacho) VALUES
+  (2101, 1, 1, 1, '2026-04-06', '2026-04-06', '26 24 3420 6002101', 'REF-2101', 9001),
+  (2102, 1, 2, 1, '2026-04-08', '2026-04-08', '26 24 3420 6002102', 'REF-2102', 9001);
