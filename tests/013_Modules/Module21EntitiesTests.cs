@@ -3,7 +3,8 @@
 // listed; a second supplier with the same short name gives the page's own message; an insurance typed into its page
 // with an insurance company found by its number is kept and listed by the insurance search; a transport service typed into
 // a carrier's services page is kept and found by its executive; a service typed into the services catalogue is kept and
-// found by part of its name.
+// found by part of its name; an air carrier typed into the carrier popup a transport document of air transport opens is kept
+// with that type and listed by the search popup, and the same short name again gives the popup's own message.
 using System.Collections.Generic;
 using MySqlConnector;
 using SupplyTrack.Tests.Start;
@@ -123,6 +124,27 @@ namespace SupplyTrack.Tests.Modules
             c.Post(new Dictionary<string, string> { { "txtName", "de prueba T21" }, { "chkActivo", "on" }, { "btnBuscar", "Buscar" } });
             Assert.Contains("SRV-T21", c.Html);
             Assert.DoesNotContain("SRV-MAN", c.Html);
+        }
+
+        [Fact]
+        public void AirCarrierIsAddedFromATransportDocumentAndFound()
+        {
+            Scalar("DELETE FROM ST_Carrier3 WHERE NombreCorto = 'AIRT21'");
+            var c = new SiteClient(site);
+            c.Get("/Formas/DocumentoTransporte.aspx?IdTipoTransporte=210401");
+            Assert.Contains("Pop_AddCarrier3.aspx?controlClientId=", c.Html);
+            var carrier = new Dictionary<string, string> { { "lblName", "Carga Aerea T21" }, { "lblShortName", "AIRT21" },
+                { "lblUrlPage", "www.t21.example.mx" }, { "Apply", "Aplicar" } };
+            c.Get("/WEB/Forms/Pop_AddCarrier3.aspx?controlClientId=x");
+            c.Post(carrier);
+            Assert.Equal(210401L, System.Convert.ToInt64(Scalar("SELECT Tipo FROM ST_Carrier3 WHERE NombreCorto = 'AIRT21' AND Nombre = 'Carga Aerea T21'")));
+            c.Get("/WEB/Forms/Pop_SearchCarrier3.aspx?controlClientId=x");
+            Assert.Contains("AIRT21", c.Html);
+            Assert.DoesNotContain("MAERSK", c.Html);
+            c.Get("/WEB/Forms/Pop_AddCarrier3.aspx?controlClientId=x");
+            c.Post(carrier);
+            Assert.Contains("Already Carrier 3 Exist", c.Html);
+            Assert.Equal(1L, System.Convert.ToInt64(Scalar("SELECT COUNT(*) FROM ST_Carrier3 WHERE NombreCorto = 'AIRT21'")));
         }
     }
 }
