@@ -33,8 +33,22 @@
     <asp:DropDownList ID="ddlCoverage" runat="server"><asp:ListItem Value="false" /><asp:ListItem Value="true" /></asp:DropDownList>
     <div id="divGlobalCoverage" runat="server"></div>
     <div id="divInvoices" runat="server"></div>
-    <obougrid:Grid ID="grdCoveredInvoices" runat="server" />
-    <obougrid:Grid ID="grdNotCoveredInvoices" runat="server" />
+    <obougrid:Grid ID="grdCoveredInvoices" runat="server" AutoGenerateColumns="false">
+      <Columns>
+        <obougrid:Column DataField="IdFactura" Visible="false" />
+        <obougrid:Column DataField="NumeroFactura" />
+        <obougrid:Column DataField="Serie" />
+        <obougrid:Column DataField="FechaFactura" />
+      </Columns>
+    </obougrid:Grid>
+    <obougrid:Grid ID="grdNotCoveredInvoices" runat="server" AutoGenerateColumns="false">
+      <Columns>
+        <obougrid:Column DataField="IdFactura" Visible="false" />
+        <obougrid:Column DataField="NumeroFactura" />
+        <obougrid:Column DataField="Serie" />
+        <obougrid:Column DataField="FechaFactura" />
+      </Columns>
+    </obougrid:Grid>
     <asp:GridView ID="grdSCMInvoice" runat="server" AutoGenerateColumns="true" OnRowDataBound="grdSCMInvoice_RowDataBound" />
     <asp:HiddenField ID="hdnIdInsuranceSupplier" runat="server" />
     <asp:Label ID="lblMinimum" runat="server" />
