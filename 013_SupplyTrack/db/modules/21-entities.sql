@@ -607,3 +607,88 @@ INSERT IGNORE INTO GT_Prepedimento (IdPrepedimento, IdCompany, TipoOperacion, Id
   NumeroPedimento, Referencia, IdEntidadDespacho) VALUES
   (2101, 1, 1, 1, '2026-04-06', '2026-04-06', '26 24 3420 6002101', 'REF-2101', 9001),
   (2102, 1, 2, 1, '2026-04-08', '2026-04-08', '26 24 3420 6002102', 'REF-2102', 9001);
+
+-- The destinations page (Forms/Destinos.aspx, clsDestinos): a destination is a port (ST_Port, which the ports search and
+-- the origins and destinations search list) in a city of the catalogue (GT_CATALOGOS: city -> state -> country by
+-- IdCatalogoP), with its IATA code, its names in Spanish and English and its coordinates (ST_PortDestino) and the UN/LOCODE
+-- functions it has, official or not (ST_FuncionesLOCODEXOrigenDestino)
+CREATE TABLE IF NOT EXISTS ST_PortDestino (
+  IdPort INT NOT NULL PRIMARY KEY,
+  IATA VARCHAR(10) NULL,
+  Nombre VARCHAR(100) NULL,
+  Name VARCHAR(100) NULL,
+  Latitud VARCHAR(20) NULL,
+  Longitud VARCHAR(20) NULL
+);
+CREATE TABLE IF NOT EXISTS ST_FuncionesLOCODEXOrigenDestino (
+  IdDestino INT NOT NULL,
+  Codigo VARCHAR(5) NOT NULL,
+  Oficial TINYINT(1) NOT NULL DEFAULT 1,
+  PRIMARY KEY (IdDestino, Codigo)
+);
+DELIMITER //
+-- clsDestinos.Aplicar: keeps a destination (new when idDestino is null) and gives its id
+CREATE OR REPLACE PROCEDURE ST_AplicarDestinos(IN idDestino INT, IN idCiudad INT, IN LOCODE VARCHAR(10), IN nombre VARCHAR(100),
+  IN IATA VARCHAR(10), IN activo TINYINT, IN name VARCHAR(100), IN latitud VARCHAR(20), IN longitud VARCHAR(20))
+BEGIN
+  DECLARE vId INT DEFAULT idDestino;
+  DECLARE vCiudad, vEstado, vPais VARCHAR(200);
+  SELECT c.Nombre, e.Nombre, p.Nombre INTO vCiudad, vEstado, vPais
+  FROM GT_CATALOGOS c LEFT JOIN GT_CATALOGOS e ON e.IdCatalogo = c.IdCatalogoP LEFT JOIN GT_CATALOGOS p ON p.IdCatalogo = e.IdCatalogoP
+  WHERE c.IdCatalogo = idCiudad;
+  IF vId IS NULL OR vId <= 0 THEN
+    INSERT INTO ST_Port (Name, LOCODE, City, State, Country, IdCity, Active)
+    VALUES (nombre, NULLIF(LOCODE, ''), vCiudad, vEstado, vPais, idCiudad, COALESCE(activo, 1));
+    SET vId = LAST_INSERT_ID();
+  ELSE
+    UPDATE ST_Port SET Name = nombre, LOCODE = NULLIF(LOCODE, ''), City = vCiudad, State = vEstado, Country = vPais,
+      IdCity = idCiudad, Active = COALESCE(activo, 1) WHERE IdPort = vId;
+  END IF;
+  REPLACE INTO ST_PortDestino (IdPort, IATA, Nombre, Name, Latitud, Longitud)
+  VALUES (vId, NULLIF(IATA, ''), nombre, name, latitud, longitud);
+  SELECT vId;
+END //
+-- clsDestinos.Consultar (the destinations page's search): the destinations of the country, state, city, LOCODE, names,
+-- IATA code, coordinates and functions given (any when not given), active or not, in the page's grid order
+CREATE OR REPLACE PROCEDURE ST_ConsultarDestinos(IN idPais INT, IN idEstado INT, IN idCiudad INT, IN LOCODE VARCHAR(20),
+  IN nombre VARCHAR(110), IN IATA VARCHAR(10), IN activo TINYINT, IN culture VARCHAR(10), IN funcionesOficiales VARCHAR(100),
+  IN funcionesSinRegistro VARCHAR(100), IN name VARCHAR(110), IN latitud VARCHAR(30), IN longitud VARCHAR(30))
+BEGIN
+  SELECT pa.IdCatalogo AS IdPais, COALESCE(pa.Nombre, p.Country) AS Pais, es.IdCatalogo AS IdEstado, COALESCE(es.Nombre, p.State) AS Estado,
+         p.IdCity AS IdCiudad, COALESCE(ci.Nombre, p.City) AS Ciudad, p.LOCODE, d.IATA, COALESCE(d.Nombre, p.Name) AS Nombre,
+         COALESCE(d.Name, p.Name) AS Name, p.Active AS Activo, d.Latitud, d.Longitud, p.IdPort AS IdDestino
+  FROM ST_Port p
+  LEFT JOIN ST_PortDestino d ON d.IdPort = p.IdPort
+  LEFT JOIN GT_CATALOGOS ci ON ci.IdCatalogo = p.IdCity
+  LEFT JOIN GT_CATALOGOS es ON es.IdCatalogo = ci.IdCatalogoP
+  LEFT JOIN GT_CATALOGOS pa ON pa.IdCatalogo = es.IdCatalogoP
+  WHERE (activo IS NULL OR p.Active = activo)
+    AND (idPais IS NULL OR pa.IdCatalogo = idPais)
+    AND (idEstado IS NULL OR es.IdCatalogo = idEstado)
+    AND (idCiudad IS NULL OR p.IdCity = idCiudad)
+    AND (LOCODE IS NULL OR p.LOCODE LIKE LOCODE)
+    AND (nombre IS NULL OR COALESCE(d.Nombre, p.Name) LIKE nombre)
+    AND (name IS NULL OR COALESCE(d.Name, p.Name) LIKE name)
+    AND (IATA IS NULL OR d.IATA = IATA)
+    AND (latitud IS NULL OR d.Latitud LIKE latitud)
+    AND (longitud IS NULL OR d.Longitud LIKE longitud)
+    AND (funcionesOficiales IS NULL OR EXISTS (SELECT 1 FROM ST_FuncionesLOCODEXOrigenDestino f WHERE f.IdDestino = p.IdPort
+         AND f.Oficial = 1 AND FIND_IN_SET(f.Codigo, funcionesOficiales) > 0))
+    AND (funcionesSinRegistro IS NULL OR EXISTS (SELECT 1 FROM ST_FuncionesLOCODEXOrigenDestino f WHERE f.IdDestino = p.IdPort
+         AND f.Oficial = 0 AND FIND_IN_SET(f.Codigo, funcionesSinRegistro) > 0))
+  ORDER BY Pais, Estado, Ciudad, Nombre;
+END //
+-- clsDestinos: a destination's UN/LOCODE functions (read, removed, added one by one)
+CREATE OR REPLACE PROCEDURE ST_ConsultarFuncionesLOCODEXOrigenDestino(IN idDestino INT)
+BEGIN
+  SELECT f.IdDestino, f.Codigo, f.Oficial FROM ST_FuncionesLOCODEXOrigenDestino f WHERE f.IdDestino = idDestino ORDER BY f.Codigo;
+END //
+CREATE OR REPLACE PROCEDURE ST_EliminarFuncionesLOCODEXOrigenDestino(IN idDestino INT)
+BEGIN
+  DELETE FROM ST_FuncionesLOCODEXOrigenDestino WHERE ST_FuncionesLOCODEXOrigenDestino.IdDestino = idDestino;
+END //
+CREATE OR REPLACE PROCEDURE ST_AplicarFuncionesLOCODEXOrigenDestino(IN idDestino INT, IN codigo VARCHAR(5), IN oficial TINYINT)
+BEGIN
+  REPLACE INTO ST_FuncionesLOCODEXOrigenDestino (IdDestino, Codigo, Oficial) VALUES (idDestino, codigo, COALESCE(oficial, 1));
+END //
+DELIMITER ;

@@ -44,22 +44,22 @@
     <div id="lblProceso" runat="server"></div>
     <div id="EncabezadoGrid" runat="server"></div>
     <table id="tblGrid" runat="server"><tr><td></td></tr></table>
-    <asp:DataGrid ID="grdDestinos" runat="server" OnSelectedIndexChanged="grdDestinos_SelectedIndexChanged" AutoGenerateColumns="false">
+    <asp:DataGrid ID="grdDestinos" runat="server" OnSelectedIndexChanged="grdDestinos_SelectedIndexChanged" AutoGenerateColumns="false" DataKeyField="IdDestino">
         <Columns>
             <asp:ButtonColumn CommandName="Select" />
-            <asp:BoundColumn />
-            <asp:BoundColumn />
-            <asp:BoundColumn />
-            <asp:BoundColumn />
-            <asp:BoundColumn />
-            <asp:BoundColumn />
-            <asp:BoundColumn />
-            <asp:BoundColumn />
-            <asp:BoundColumn />
-            <asp:BoundColumn />
-            <asp:BoundColumn />
-            <asp:BoundColumn />
-            <asp:BoundColumn />
+            <asp:BoundColumn DataField="IdPais" />
+            <asp:BoundColumn DataField="Pais" />
+            <asp:BoundColumn DataField="IdEstado" />
+            <asp:BoundColumn DataField="Estado" />
+            <asp:BoundColumn DataField="IdCiudad" />
+            <asp:BoundColumn DataField="Ciudad" />
+            <asp:BoundColumn DataField="LOCODE" />
+            <asp:BoundColumn DataField="IATA" />
+            <asp:BoundColumn DataField="Nombre" />
+            <asp:BoundColumn DataField="Name" />
+            <asp:BoundColumn DataField="Activo" />
+            <asp:BoundColumn DataField="Latitud" />
+            <asp:BoundColumn DataField="Longitud" />
         </Columns>
     </asp:DataGrid>
     <table><tr><td id="tdCeldaDer" runat="server"></td></tr></table>
