@@ -692,3 +692,83 @@ BEGIN
   REPLACE INTO ST_FuncionesLOCODEXOrigenDestino (IdDestino, Codigo, Oficial) VALUES (idDestino, codigo, COALESCE(oficial, 1));
 END //
 DELIMITER ;
+
+-- The deposits page (Formas/Depositos.aspx, clsCuentasBancarias): deposits (D) and withdrawals (R) of a bank account
+-- (ST_Movimiento of module 19), each with the account's balance after it (the latest one's is the account's balance, as
+-- ST_ConsultarCuentasBancarias reads it)
+DELIMITER //
+-- clsCuentasBancarias.AplicarMovimiento: keeps a movement (new when idMovimiento is null; fecha yyyyMMdd HH:mm:ss) and
+-- gives its id
+CREATE OR REPLACE PROCEDURE ST_AplicarMovimientoCuentas(IN idMovimiento INT, IN idCuenta INT, IN idPedimento INT,
+  IN referencia VARCHAR(50), IN fecha VARCHAR(30), IN importe DECIMAL(18,2), IN concepto VARCHAR(200), IN login VARCHAR(50),
+  IN tipo CHAR(1))
+BEGIN
+  DECLARE vId INT DEFAULT idMovimiento;
+  DECLARE vSaldo DECIMAL(18,2);
+  DECLARE vSigno INT DEFAULT CASE WHEN tipo = 'R' THEN -1 ELSE 1 END;
+  IF vId IS NULL OR vId <= 0 THEN
+    SELECT COALESCE((SELECT m.Saldo FROM ST_Movimiento m WHERE m.IdCuenta = idCuenta AND m.Activo = 1
+                     ORDER BY m.Fecha DESC, m.IdMovimiento DESC LIMIT 1), 0) INTO vSaldo;
+    SELECT COALESCE(MAX(x.IdMovimiento), 0) + 1 INTO vId FROM ST_Movimiento x;
+    INSERT INTO ST_Movimiento (IdMovimiento, IdCuenta, Fecha, Tipo, Referencia, Concepto, Importe, Saldo, Login, Activo)
+    VALUES (vId, idCuenta, STR_TO_DATE(fecha, '%Y%m%d %H:%i:%s'), tipo, referencia, concepto, importe, vSaldo + vSigno * importe, login, 1);
+  ELSE
+    UPDATE ST_Movimiento m SET m.Saldo = m.Saldo - (CASE WHEN m.Tipo = 'R' THEN -1 ELSE 1 END) * m.Importe + vSigno * importe,
+      m.Fecha = STR_TO_DATE(fecha, '%Y%m%d %H:%i:%s'), m.Tipo = tipo, m.Referencia = referencia, m.Concepto = concepto,
+      m.Importe = importe, m.Login = login
+    WHERE m.IdMovimiento = vId;
+  END IF;
+  SELECT vId;
+END //
+-- clsCuentasBancarias.EliminarMovimiento: a movement is cancelled
+CREATE OR REPLACE PROCEDURE ST_EliminarMovimientoCuentas(IN idMovimiento INT, IN eliminarImagenes TINYINT)
+BEGIN
+  UPDATE ST_Movimiento SET Activo = 0 WHERE ST_Movimiento.IdMovimiento = idMovimiento;
+END //
+-- clsCuentasBancarias.ConsultarSaldoMinimo: the account, when its balance is under its minimum balance
+CREATE OR REPLACE PROCEDURE ST_ConsultarSaldoMinimo(IN idCuenta INT, IN activo TINYINT)
+BEGIN
+  SELECT c.IdCuenta, s.Saldo, c.MinimumBalance
+  FROM ST_CuentasBancarias c
+  JOIN (SELECT COALESCE((SELECT m.Saldo FROM ST_Movimiento m WHERE m.IdCuenta = idCuenta AND m.Activo = 1
+                         ORDER BY m.Fecha DESC, m.IdMovimiento DESC LIMIT 1), 0) AS Saldo) s
+  WHERE c.IdCuenta = idCuenta AND (activo IS NULL OR c.Activo = activo) AND c.MinimumBalance IS NOT NULL
+    AND s.Saldo < c.MinimumBalance;
+END //
+-- clsCuentasBancarias.ConsultarMovimientos (the deposits page's search): the active movements of the account,
+-- reference, day (yyyyMMdd), type, id and dates given, in the page's grid order; the date as the culture writes it
+CREATE OR REPLACE PROCEDURE ST_ConsultarMovimientosCuentas(IN idCuenta VARCHAR(20), IN referencia VARCHAR(50), IN fecha VARCHAR(8),
+  IN tipo VARCHAR(1), IN culture VARCHAR(10), IN idmovimiento INT, IN fechaInical DATETIME, IN fechaFinal DATETIME)
+BEGIN
+  SELECT c.NumeroCuenta, b.Nombre AS Banco, e.RazonSocial AS Entidad,
+         CASE WHEN m.Tipo = 'R' THEN (CASE WHEN culture LIKE 'es%' THEN 'Retiro' ELSE 'Withdrawal' END)
+              ELSE (CASE WHEN culture LIKE 'es%' THEN 'Depósito' ELSE 'Deposit' END) END AS TipoMovimiento,
+         m.Referencia, DATE_FORMAT(m.Fecha, CASE WHEN culture LIKE 'es%' THEN '%d/%m/%Y %H:%i' ELSE '%m/%d/%Y %H:%i' END) AS Fecha,
+         m.Importe, mo.Codigo AS Moneda, CAST(NULL AS CHAR(10)) AS Imagen, m.IdCuenta, c.Sucursal, e.RazonSocial, m.Tipo,
+         m.Concepto, m.IdMovimiento, m.Saldo
+  FROM ST_Movimiento m
+  JOIN ST_CuentasBancarias c ON c.IdCuenta = m.IdCuenta
+  LEFT JOIN GT_ENTIDADES e ON e.IdEntidad = c.IdEntidad
+  LEFT JOIN GT_CATALOGOS b ON b.IdCatalogo = c.IdBanco
+  LEFT JOIN GT_CATALOGOS mo ON mo.IdCatalogo = c.IdMoneda
+  WHERE m.Activo = 1
+    AND (idCuenta IS NULL OR m.IdCuenta = idCuenta)
+    AND (referencia IS NULL OR m.Referencia LIKE CONCAT('%', referencia, '%'))
+    AND (fecha IS NULL OR DATE(m.Fecha) = STR_TO_DATE(fecha, '%Y%m%d'))
+    AND (tipo IS NULL OR m.Tipo = tipo)
+    AND (idmovimiento IS NULL OR m.IdMovimiento = idmovimiento)
+    AND (fechaInical IS NULL OR m.Fecha >= fechaInical)
+    AND (fechaFinal IS NULL OR m.Fecha < fechaFinal + INTERVAL 1 DAY)
+  ORDER BY m.Fecha DESC, m.IdMovimiento DESC;
+END //
+-- clsNotificaciones.ConsultarDestinatariosFinances: who a finance notification (a deposit or withdrawal, DW; a balance
+-- under its minimum, BA) goes to: the user who made the movement, when the company's notification settings name
+-- recipients for it (actores: their actors, comma separated)
+CREATE OR REPLACE PROCEDURE GT_ConsultarDestinatariosFinances(IN id INT, IN actores VARCHAR(500), IN login VARCHAR(50),
+  IN idCompany INT, IN modulo VARCHAR(10))
+BEGIN
+  SELECT u.Email, COALESCE(u.IdiomaNotificacion, 'es') AS IdiomaNotificacion
+  FROM GT_USERS u
+  WHERE u.Login = login AND u.Email IS NOT NULL AND REPLACE(COALESCE(actores, ''), ',', '') <> '';
+END //
+DELIMITER ;

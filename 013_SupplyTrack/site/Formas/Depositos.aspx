@@ -6,7 +6,7 @@
 <asp:Content ID="Content1" ContentPlaceHolderID="ContentPlaceHolder1" runat="server">
     <asp:ScriptManager ID="scriptManager1" runat="server" />
     <table><tr><td id="tdCeldaIzq" runat="server"></td></tr></table>
-    <asp:UpdatePanel ID="udpFields" runat="server" OnLoad="udpFields_Load"><ContentTemplate></ContentTemplate></asp:UpdatePanel>
+    <asp:UpdatePanel ID="udpFields" runat="server" UpdateMode="Conditional" OnLoad="udpFields_Load"><ContentTemplate></ContentTemplate></asp:UpdatePanel>
     <asp:Button ID="btnNuevo" runat="server" OnClick="btnNuevo_Click" />
     <asp:Button ID="ButtonConsultar" runat="server" OnClick="ButtonConsultar_Click" />
     <asp:Button ID="btnClearFields" runat="server" OnClick="btnClearFields_Click" />
@@ -60,27 +60,27 @@
     <asp:Label ID="lblResultado" runat="server" />
     <asp:Label ID="lblidmovimiento" runat="server" />
     <div id="EncabezadoGrid" runat="server"></div>
-    <asp:DataGrid ID="grdDepositos" runat="server" OnSelectedIndexChanged="grdDepositos_SelectedIndexChanged" OnItemCreated="grdDepositos_ItemCreated" AutoGenerateColumns="false">
+    <asp:DataGrid ID="grdDepositos" runat="server" OnSelectedIndexChanged="grdDepositos_SelectedIndexChanged" OnItemCreated="grdDepositos_ItemCreated" AutoGenerateColumns="false" DataKeyField="IdMovimiento">
         <Columns>
             <asp:ButtonColumn CommandName="Select" />
-            <asp:BoundColumn />
-            <asp:BoundColumn />
-            <asp:BoundColumn />
-            <asp:BoundColumn />
-            <asp:BoundColumn />
-            <asp:BoundColumn />
-            <asp:BoundColumn />
-            <asp:BoundColumn />
-            <asp:BoundColumn />
-            <asp:BoundColumn />
-            <asp:BoundColumn />
-            <asp:BoundColumn />
-            <asp:BoundColumn />
-            <asp:BoundColumn />
+            <asp:BoundColumn DataField="NumeroCuenta" />
+            <asp:BoundColumn DataField="Banco" />
+            <asp:BoundColumn DataField="Entidad" />
+            <asp:BoundColumn DataField="TipoMovimiento" />
+            <asp:BoundColumn DataField="Referencia" />
+            <asp:BoundColumn DataField="Fecha" />
+            <asp:BoundColumn DataField="Importe" />
+            <asp:BoundColumn DataField="Moneda" />
+            <asp:BoundColumn DataField="Imagen" />
+            <asp:BoundColumn DataField="IdCuenta" />
+            <asp:BoundColumn DataField="Sucursal" />
+            <asp:BoundColumn DataField="RazonSocial" />
+            <asp:BoundColumn DataField="Tipo" />
+            <asp:BoundColumn DataField="Concepto" />
         </Columns>
     </asp:DataGrid>
     <asp:Label ID="lblMessage" runat="server" />
-    <asp:UpdatePanel ID="updMinBalanceReached" runat="server"><ContentTemplate></ContentTemplate></asp:UpdatePanel>
+    <asp:UpdatePanel ID="updMinBalanceReached" runat="server" UpdateMode="Conditional"><ContentTemplate></ContentTemplate></asp:UpdatePanel>
     <dramwind:Dialog ID="popMinimumBalanceReached" runat="server" />
     <asp:Label ID="lblHeaderMinimumBalancePopup" runat="server" />
     <asp:Label ID="lblMinimumBalance" runat="server" />
