@@ -772,3 +772,18 @@ BEGIN
   WHERE u.Login = login AND u.Email IS NOT NULL AND REPLACE(COALESCE(actores, ''), ',', '') <> '';
 END //
 DELIMITER ;
+
+-- An entity's punctuations (PunctuationEntidadDAL): a manual one given on Pag_PunctuateSupplier for a cause, under the
+-- cause's evaluation criterion, with its event and who gave it
+CREATE TABLE IF NOT EXISTS ST_PunctuationEntidad (
+  IdPunctuation INT NOT NULL AUTO_INCREMENT PRIMARY KEY,
+  IdEntidad INT NOT NULL,
+  IdCriterioEvaluacion INT NULL,
+  Punctuation INT NOT NULL DEFAULT 0,
+  Fecha DATETIME NULL,
+  Codigo VARCHAR(50) NULL,
+  Evento VARCHAR(100) NULL,
+  Login VARCHAR(50) NULL,
+  ManualCreation TINYINT(1) NOT NULL DEFAULT 0,
+  IdOrden INT NULL
+);
