@@ -787,3 +787,22 @@ CREATE TABLE IF NOT EXISTS ST_PunctuationEntidad (
   ManualCreation TINYINT(1) NOT NULL DEFAULT 0,
   IdOrden INT NULL
 );
+
+-- The parts of a supplier (and the models of a customer) inspected at a location every so many receptions
+-- (Pop_AddRelLocationPart, from the locations page; PackingListDetailBLL and BLPackageBLL count the receptions)
+CREATE TABLE IF NOT EXISTS ST_RelPartLocationSupplier (
+  IdLocation INT NOT NULL,
+  IdPart INT NOT NULL,
+  IdSupplier INT NOT NULL,
+  Frequency INT NOT NULL DEFAULT 1,
+  ReceptionCounter INT NOT NULL DEFAULT 0,
+  PRIMARY KEY (IdLocation, IdPart, IdSupplier)
+);
+CREATE TABLE IF NOT EXISTS ST_RelModelLocationCustomer (
+  IdLocation INT NOT NULL,
+  IdModel INT NOT NULL,
+  IdCustomer INT NOT NULL,
+  Frequency INT NOT NULL DEFAULT 1,
+  ReceptionCounter INT NOT NULL DEFAULT 0,
+  PRIMARY KEY (IdLocation, IdModel, IdCustomer)
+);
