@@ -5,6 +5,8 @@
     <input type="button" id="btnClose" runat="server" />
     <asp:Label ID="lblViewResponseValidatorFileName" runat="server" />
     <asp:Label ID="lblViewResponseValidatorSendDate" runat="server" />
-    <asp:GridView ID="grdValidatorResponses" runat="server" AutoGenerateColumns="true" OnRowDataBound="grdValidatorResponses_RowDataBound" />
+    <asp:GridView ID="grdValidatorResponses" runat="server" AutoGenerateColumns="true" OnRowDataBound="grdValidatorResponses_RowDataBound">
+        <Columns><asp:TemplateField><ItemTemplate><asp:Image ID="imgException" runat="server" /></ItemTemplate></asp:TemplateField></Columns>
+    </asp:GridView>
     <asp:Label ID="lblErrorMessage" runat="server" />
 </asp:Content>
