@@ -138,6 +138,11 @@ INSERT IGNORE INTO GT_CATALOGOS (IdCatalogo, IdDominio, Nombre, Name, StringVar1
   (210102, 2101, 'Cliente', 'Customer', 'L', 1),
   (210103, 2101, 'Transportista', 'Carrier', 'T', 1);
 
+-- Air transport in the transport types (GT_CATALOGOS domain 3, "Tipos de Transporte"): its name, AIR, is what the
+-- air/sea carriers search box and its popups (Pop_SearchCarrier3, Pop_AddCarrier3) read of a transport document's type
+INSERT IGNORE INTO GT_CATALOGOS (IdCatalogo, IdDominio, Codigo, Nombre, Name, Activo) VALUES
+  (210401, 3, 'A', 'Aéreo', 'AIR', 1);
+
 -- Business lines (giros, GT_CATALOGOS domain 49, as the entities page reads them)
 INSERT IGNORE INTO GT_CATALOGOS (IdCatalogo, IdDominio, Nombre, Name, Activo) VALUES
   (210201, 49, 'Manufactura', 'Manufacturing', 1),
@@ -595,3 +600,209 @@ INSERT IGNORE INTO ST_PrepedimentoProveedorComprador (IdPrepedimentoProveedorCom
 INSERT IGNORE INTO ST_PrepedimentoDatosDestinatario (IdPrepedimentoDatosDestinatario, IdPrepedimento, RazonSocial, RFC, Direccion,
   ExtNumber, CP, IdPais) VALUES
   (2101, 603, 'Distribuidora del Norte, S.A. de C.V.', 'DNO010101AA1', 'Av. Juárez', '21', '64000', 1);
+
+-- Two paid customs documents (one import, one export) dispatched for the supplier Aceros del Norte (9001), which a
+-- service invoice of that supplier reconciles (Pop_AddImpoReferences, Pop_AddExpoReferences of the SCM invoice)
+INSERT IGNORE INTO GT_Prepedimento (IdPrepedimento, IdCompany, TipoOperacion, IdClavePedimento, FechaPresentacion, FechaPago,
+  NumeroPedimento, Referencia, IdEntidadDespacho) VALUES
+  (2101, 1, 1, 1, '2026-04-06', '2026-04-06', '26 24 3420 6002101', 'REF-2101', 9001),
+  (2102, 1, 2, 1, '2026-04-08', '2026-04-08', '26 24 3420 6002102', 'REF-2102', 9001);
+
+-- The destinations page (Forms/Destinos.aspx, clsDestinos): a destination is a port (ST_Port, which the ports search and
+-- the origins and destinations search list) in a city of the catalogue (GT_CATALOGOS: city -> state -> country by
+-- IdCatalogoP), with its IATA code, its names in Spanish and English and its coordinates (ST_PortDestino) and the UN/LOCODE
+-- functions it has, official or not (ST_FuncionesLOCODEXOrigenDestino)
+CREATE TABLE IF NOT EXISTS ST_PortDestino (
+  IdPort INT NOT NULL PRIMARY KEY,
+  IATA VARCHAR(10) NULL,
+  Nombre VARCHAR(100) NULL,
+  Name VARCHAR(100) NULL,
+  Latitud VARCHAR(20) NULL,
+  Longitud VARCHAR(20) NULL
+);
+CREATE TABLE IF NOT EXISTS ST_FuncionesLOCODEXOrigenDestino (
+  IdDestino INT NOT NULL,
+  Codigo VARCHAR(5) NOT NULL,
+  Oficial TINYINT(1) NOT NULL DEFAULT 1,
+  PRIMARY KEY (IdDestino, Codigo)
+);
+DELIMITER //
+-- clsDestinos.Aplicar: keeps a destination (new when idDestino is null) and gives its id
+CREATE OR REPLACE PROCEDURE ST_AplicarDestinos(IN idDestino INT, IN idCiudad INT, IN LOCODE VARCHAR(10), IN nombre VARCHAR(100),
+  IN IATA VARCHAR(10), IN activo TINYINT, IN name VARCHAR(100), IN latitud VARCHAR(20), IN longitud VARCHAR(20))
+BEGIN
+  DECLARE vId INT DEFAULT idDestino;
+  DECLARE vCiudad, vEstado, vPais VARCHAR(200);
+  SELECT c.Nombre, e.Nombre, p.Nombre INTO vCiudad, vEstado, vPais
+  FROM GT_CATALOGOS c LEFT JOIN GT_CATALOGOS e ON e.IdCatalogo = c.IdCatalogoP LEFT JOIN GT_CATALOGOS p ON p.IdCatalogo = e.IdCatalogoP
+  WHERE c.IdCatalogo = idCiudad;
+  IF vId IS NULL OR vId <= 0 THEN
+    INSERT INTO ST_Port (Name, LOCODE, City, State, Country, IdCity, Active)
+    VALUES (nombre, NULLIF(LOCODE, ''), vCiudad, vEstado, vPais, idCiudad, COALESCE(activo, 1));
+    SET vId = LAST_INSERT_ID();
+  ELSE
+    UPDATE ST_Port SET Name = nombre, LOCODE = NULLIF(LOCODE, ''), City = vCiudad, State = vEstado, Country = vPais,
+      IdCity = idCiudad, Active = COALESCE(activo, 1) WHERE IdPort = vId;
+  END IF;
+  REPLACE INTO ST_PortDestino (IdPort, IATA, Nombre, Name, Latitud, Longitud)
+  VALUES (vId, NULLIF(IATA, ''), nombre, name, latitud, longitud);
+  SELECT vId;
+END //
+-- clsDestinos.Consultar (the destinations page's search): the destinations of the country, state, city, LOCODE, names,
+-- IATA code, coordinates and functions given (any when not given), active or not, in the page's grid order
+CREATE OR REPLACE PROCEDURE ST_ConsultarDestinos(IN idPais INT, IN idEstado INT, IN idCiudad INT, IN LOCODE VARCHAR(20),
+  IN nombre VARCHAR(110), IN IATA VARCHAR(10), IN activo TINYINT, IN culture VARCHAR(10), IN funcionesOficiales VARCHAR(100),
+  IN funcionesSinRegistro VARCHAR(100), IN name VARCHAR(110), IN latitud VARCHAR(30), IN longitud VARCHAR(30))
+BEGIN
+  SELECT pa.IdCatalogo AS IdPais, COALESCE(pa.Nombre, p.Country) AS Pais, es.IdCatalogo AS IdEstado, COALESCE(es.Nombre, p.State) AS Estado,
+         p.IdCity AS IdCiudad, COALESCE(ci.Nombre, p.City) AS Ciudad, p.LOCODE, d.IATA, COALESCE(d.Nombre, p.Name) AS Nombre,
+         COALESCE(d.Name, p.Name) AS Name, p.Active AS Activo, d.Latitud, d.Longitud, p.IdPort AS IdDestino
+  FROM ST_Port p
+  LEFT JOIN ST_PortDestino d ON d.IdPort = p.IdPort
+  LEFT JOIN GT_CATALOGOS ci ON ci.IdCatalogo = p.IdCity
+  LEFT JOIN GT_CATALOGOS es ON es.IdCatalogo = ci.IdCatalogoP
+  LEFT JOIN GT_CATALOGOS pa ON pa.IdCatalogo = es.IdCatalogoP
+  WHERE (activo IS NULL OR p.Active = activo)
+    AND (idPais IS NULL OR pa.IdCatalogo = idPais)
+    AND (idEstado IS NULL OR es.IdCatalogo = idEstado)
+    AND (idCiudad IS NULL OR p.IdCity = idCiudad)
+    AND (LOCODE IS NULL OR p.LOCODE LIKE LOCODE)
+    AND (nombre IS NULL OR COALESCE(d.Nombre, p.Name) LIKE nombre)
+    AND (name IS NULL OR COALESCE(d.Name, p.Name) LIKE name)
+    AND (IATA IS NULL OR d.IATA = IATA)
+    AND (latitud IS NULL OR d.Latitud LIKE latitud)
+    AND (longitud IS NULL OR d.Longitud LIKE longitud)
+    AND (funcionesOficiales IS NULL OR EXISTS (SELECT 1 FROM ST_FuncionesLOCODEXOrigenDestino f WHERE f.IdDestino = p.IdPort
+         AND f.Oficial = 1 AND FIND_IN_SET(f.Codigo, funcionesOficiales) > 0))
+    AND (funcionesSinRegistro IS NULL OR EXISTS (SELECT 1 FROM ST_FuncionesLOCODEXOrigenDestino f WHERE f.IdDestino = p.IdPort
+         AND f.Oficial = 0 AND FIND_IN_SET(f.Codigo, funcionesSinRegistro) > 0))
+  ORDER BY Pais, Estado, Ciudad, Nombre;
+END //
+-- clsDestinos: a destination's UN/LOCODE functions (read, removed, added one by one)
+CREATE OR REPLACE PROCEDURE ST_ConsultarFuncionesLOCODEXOrigenDestino(IN idDestino INT)
+BEGIN
+  SELECT f.IdDestino, f.Codigo, f.Oficial FROM ST_FuncionesLOCODEXOrigenDestino f WHERE f.IdDestino = idDestino ORDER BY f.Codigo;
+END //
+CREATE OR REPLACE PROCEDURE ST_EliminarFuncionesLOCODEXOrigenDestino(IN idDestino INT)
+BEGIN
+  DELETE FROM ST_FuncionesLOCODEXOrigenDestino WHERE ST_FuncionesLOCODEXOrigenDestino.IdDestino = idDestino;
+END //
+CREATE OR REPLACE PROCEDURE ST_AplicarFuncionesLOCODEXOrigenDestino(IN idDestino INT, IN codigo VARCHAR(5), IN oficial TINYINT)
+BEGIN
+  REPLACE INTO ST_FuncionesLOCODEXOrigenDestino (IdDestino, Codigo, Oficial) VALUES (idDestino, codigo, COALESCE(oficial, 1));
+END //
+DELIMITER ;
+
+-- The deposits page (Formas/Depositos.aspx, clsCuentasBancarias): deposits (D) and withdrawals (R) of a bank account
+-- (ST_Movimiento of module 19), each with the account's balance after it (the latest one's is the account's balance, as
+-- ST_ConsultarCuentasBancarias reads it)
+DELIMITER //
+-- clsCuentasBancarias.AplicarMovimiento: keeps a movement (new when idMovimiento is null; fecha yyyyMMdd HH:mm:ss) and
+-- gives its id
+CREATE OR REPLACE PROCEDURE ST_AplicarMovimientoCuentas(IN idMovimiento INT, IN idCuenta INT, IN idPedimento INT,
+  IN referencia VARCHAR(50), IN fecha VARCHAR(30), IN importe DECIMAL(18,2), IN concepto VARCHAR(200), IN login VARCHAR(50),
+  IN tipo CHAR(1))
+BEGIN
+  DECLARE vId INT DEFAULT idMovimiento;
+  DECLARE vSaldo DECIMAL(18,2);
+  DECLARE vSigno INT DEFAULT CASE WHEN tipo = 'R' THEN -1 ELSE 1 END;
+  IF vId IS NULL OR vId <= 0 THEN
+    SELECT COALESCE((SELECT m.Saldo FROM ST_Movimiento m WHERE m.IdCuenta = idCuenta AND m.Activo = 1
+                     ORDER BY m.Fecha DESC, m.IdMovimiento DESC LIMIT 1), 0) INTO vSaldo;
+    SELECT COALESCE(MAX(x.IdMovimiento), 0) + 1 INTO vId FROM ST_Movimiento x;
+    INSERT INTO ST_Movimiento (IdMovimiento, IdCuenta, Fecha, Tipo, Referencia, Concepto, Importe, Saldo, Login, Activo)
+    VALUES (vId, idCuenta, STR_TO_DATE(fecha, '%Y%m%d %H:%i:%s'), tipo, referencia, concepto, importe, vSaldo + vSigno * importe, login, 1);
+  ELSE
+    UPDATE ST_Movimiento m SET m.Saldo = m.Saldo - (CASE WHEN m.Tipo = 'R' THEN -1 ELSE 1 END) * m.Importe + vSigno * importe,
+      m.Fecha = STR_TO_DATE(fecha, '%Y%m%d %H:%i:%s'), m.Tipo = tipo, m.Referencia = referencia, m.Concepto = concepto,
+      m.Importe = importe, m.Login = login
+    WHERE m.IdMovimiento = vId;
+  END IF;
+  SELECT vId;
+END //
+-- clsCuentasBancarias.EliminarMovimiento: a movement is cancelled
+CREATE OR REPLACE PROCEDURE ST_EliminarMovimientoCuentas(IN idMovimiento INT, IN eliminarImagenes TINYINT)
+BEGIN
+  UPDATE ST_Movimiento SET Activo = 0 WHERE ST_Movimiento.IdMovimiento = idMovimiento;
+END //
+-- clsCuentasBancarias.ConsultarSaldoMinimo: the account, when its balance is under its minimum balance
+CREATE OR REPLACE PROCEDURE ST_ConsultarSaldoMinimo(IN idCuenta INT, IN activo TINYINT)
+BEGIN
+  SELECT c.IdCuenta, s.Saldo, c.MinimumBalance
+  FROM ST_CuentasBancarias c
+  JOIN (SELECT COALESCE((SELECT m.Saldo FROM ST_Movimiento m WHERE m.IdCuenta = idCuenta AND m.Activo = 1
+                         ORDER BY m.Fecha DESC, m.IdMovimiento DESC LIMIT 1), 0) AS Saldo) s
+  WHERE c.IdCuenta = idCuenta AND (activo IS NULL OR c.Activo = activo) AND c.MinimumBalance IS NOT NULL
+    AND s.Saldo < c.MinimumBalance;
+END //
+-- clsCuentasBancarias.ConsultarMovimientos (the deposits page's search): the active movements of the account,
+-- reference, day (yyyyMMdd), type, id and dates given, in the page's grid order; the date as the culture writes it
+CREATE OR REPLACE PROCEDURE ST_ConsultarMovimientosCuentas(IN idCuenta VARCHAR(20), IN referencia VARCHAR(50), IN fecha VARCHAR(8),
+  IN tipo VARCHAR(1), IN culture VARCHAR(10), IN idmovimiento INT, IN fechaInical DATETIME, IN fechaFinal DATETIME)
+BEGIN
+  SELECT c.NumeroCuenta, b.Nombre AS Banco, e.RazonSocial AS Entidad,
+         CASE WHEN m.Tipo = 'R' THEN (CASE WHEN culture LIKE 'es%' THEN 'Retiro' ELSE 'Withdrawal' END)
+              ELSE (CASE WHEN culture LIKE 'es%' THEN 'Depósito' ELSE 'Deposit' END) END AS TipoMovimiento,
+         m.Referencia, DATE_FORMAT(m.Fecha, CASE WHEN culture LIKE 'es%' THEN '%d/%m/%Y %H:%i' ELSE '%m/%d/%Y %H:%i' END) AS Fecha,
+         m.Importe, mo.Codigo AS Moneda, CAST(NULL AS CHAR(10)) AS Imagen, m.IdCuenta, c.Sucursal, e.RazonSocial, m.Tipo,
+         m.Concepto, m.IdMovimiento, m.Saldo
+  FROM ST_Movimiento m
+  JOIN ST_CuentasBancarias c ON c.IdCuenta = m.IdCuenta
+  LEFT JOIN GT_ENTIDADES e ON e.IdEntidad = c.IdEntidad
+  LEFT JOIN GT_CATALOGOS b ON b.IdCatalogo = c.IdBanco
+  LEFT JOIN GT_CATALOGOS mo ON mo.IdCatalogo = c.IdMoneda
+  WHERE m.Activo = 1
+    AND (idCuenta IS NULL OR m.IdCuenta = idCuenta)
+    AND (referencia IS NULL OR m.Referencia LIKE CONCAT('%', referencia, '%'))
+    AND (fecha IS NULL OR DATE(m.Fecha) = STR_TO_DATE(fecha, '%Y%m%d'))
+    AND (tipo IS NULL OR m.Tipo = tipo)
+    AND (idmovimiento IS NULL OR m.IdMovimiento = idmovimiento)
+    AND (fechaInical IS NULL OR m.Fecha >= fechaInical)
+    AND (fechaFinal IS NULL OR m.Fecha < fechaFinal + INTERVAL 1 DAY)
+  ORDER BY m.Fecha DESC, m.IdMovimiento DESC;
+END //
+-- clsNotificaciones.ConsultarDestinatariosFinances: who a finance notification (a deposit or withdrawal, DW; a balance
+-- under its minimum, BA) goes to: the user who made the movement, when the company's notification settings name
+-- recipients for it (actores: their actors, comma separated)
+CREATE OR REPLACE PROCEDURE GT_ConsultarDestinatariosFinances(IN id INT, IN actores VARCHAR(500), IN login VARCHAR(50),
+  IN idCompany INT, IN modulo VARCHAR(10))
+BEGIN
+  SELECT u.Email, COALESCE(u.IdiomaNotificacion, 'es') AS IdiomaNotificacion
+  FROM GT_USERS u
+  WHERE u.Login = login AND u.Email IS NOT NULL AND REPLACE(COALESCE(actores, ''), ',', '') <> '';
+END //
+DELIMITER ;
+
+-- An entity's punctuations (PunctuationEntidadDAL): a manual one given on Pag_PunctuateSupplier for a cause, under the
+-- cause's evaluation criterion, with its event and who gave it
+CREATE TABLE IF NOT EXISTS ST_PunctuationEntidad (
+  IdPunctuation INT NOT NULL AUTO_INCREMENT PRIMARY KEY,
+  IdEntidad INT NOT NULL,
+  IdCriterioEvaluacion INT NULL,
+  Punctuation INT NOT NULL DEFAULT 0,
+  Fecha DATETIME NULL,
+  Codigo VARCHAR(50) NULL,
+  Evento VARCHAR(100) NULL,
+  Login VARCHAR(50) NULL,
+  ManualCreation TINYINT(1) NOT NULL DEFAULT 0,
+  IdOrden INT NULL
+);
+
+-- The parts of a supplier (and the models of a customer) inspected at a location every so many receptions
+-- (Pop_AddRelLocationPart, from the locations page; PackingListDetailBLL and BLPackageBLL count the receptions)
+CREATE TABLE IF NOT EXISTS ST_RelPartLocationSupplier (
+  IdLocation INT NOT NULL,
+  IdPart INT NOT NULL,
+  IdSupplier INT NOT NULL,
+  Frequency INT NOT NULL DEFAULT 1,
+  ReceptionCounter INT NOT NULL DEFAULT 0,
+  PRIMARY KEY (IdLocation, IdPart, IdSupplier)
+);
+CREATE TABLE IF NOT EXISTS ST_RelModelLocationCustomer (
+  IdLocation INT NOT NULL,
+  IdModel INT NOT NULL,
+  IdCustomer INT NOT NULL,
+  Frequency INT NOT NULL DEFAULT 1,
+  ReceptionCounter INT NOT NULL DEFAULT 0,
+  PRIMARY KEY (IdLocation, IdModel, IdCustomer)
+);
