@@ -9,7 +9,7 @@
 // finds its controls by their own ids, e.g. FindControl("btnRefreshRoute"), and the popups write back into them). It
 // does what the fragments expect of the first load, as the packing-list page (PackingList.Page_Load, "the copy of this
 // page") does it, with this page's own methods:
-// - every request: the culture and LocRM; a route picked in ConsultarRutasLogisticas (which posts its id back as the
+// - every request: the culture and LocRM; the transport type's name in Session["TTransporte"]; a route picked in ConsultarRutasLogisticas (which posts its id back as the
 //   argument of btnRefreshRoute, the controlClientId ActualizaScriptRuta opens it with; opened with CtlRetorno alone it
 //   writes it into txtIdRutaNueva) is shown and taken (DesplegarDatosRuta, which moves it to txtIdRuta);
 // - first load: the rights (Restricciones); the empty location tables (GenerarTabla); the transport type's logo and
@@ -38,6 +38,8 @@ namespace SupplyTrack.Formas
                 System.Threading.Thread.CurrentThread.CurrentCulture = CultureInfo.CreateSpecificCulture(Session["culture"].ToString());
                 System.Threading.Thread.CurrentThread.CurrentUICulture = new CultureInfo(Session["culture"].ToString());
                 LocRM = new ResourceManager(ConfigurationSettings.AppSettings["AppStrings"], Assembly.GetExecutingAssembly());
+                // the transport type's name (AIR, SEA), which searchCarrier3 and its popups read and nothing else sets
+                Session["TTransporte"] = (new SupplyTrack.BLL.CatalogoBLL(getLoginInfo()).Select(IdTransportType) ?? new SupplyTrack.Objects.Catalogo()).Name;
 
                 if (IsPostBack)
                 {

@@ -772,7 +772,6 @@ namespace SupplyTrack.Formas
             // CODEGEN: llamada requerida por el diseñador de Web Forms
             //
             InitializeComponent();
-            Session["TTransporte"] = (new SupplyTrack.BLL.CatalogoBLL(getLoginInfo()).Select(IdTransportType) ?? new Catalogo()).Name; // the transport type (AIR, SEA) searchCarrier3 and its popups read
             base.OnInit(e);
         }
 
