@@ -186,9 +186,9 @@
             <asp:BoundColumn DataField="Estado" />
             <asp:BoundColumn />
             <asp:BoundColumn />
+            <asp:HyperLinkColumn DataNavigateUrlField="IDENTIDAD" DataNavigateUrlFormatString="Patentes.aspx?IdEntidad={0}" />
             <asp:HyperLinkColumn />
-            <asp:HyperLinkColumn />
-            <asp:HyperLinkColumn />
+            <asp:HyperLinkColumn DataNavigateUrlField="IDENTIDAD" DataNavigateUrlFormatString="PerfilAduaneroEntidad.aspx?IdEntidad={0}" />
             <asp:HyperLinkColumn />
             <asp:BoundColumn />
             <asp:BoundColumn DataField="Productor" />

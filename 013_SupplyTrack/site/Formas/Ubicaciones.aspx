@@ -99,7 +99,7 @@
             <asp:BoundColumn />
             <asp:BoundColumn />
             <asp:HyperLinkColumn DataNavigateUrlField="IdUbicacion" DataNavigateUrlFormatString="UbicacionesAlmacenamientoXUbicacion.aspx?IdUbicacion={0}" DataTextField="NumeroUbicacion" Target="_blank" />
-            <asp:HyperLinkColumn />
+            <asp:HyperLinkColumn DataNavigateUrlField="IdUbicacion" DataNavigateUrlFormatString="UbicacionesImpuestos.aspx?IdUbicacion={0}" Target="_blank" />
             <asp:BoundColumn />
             <asp:BoundColumn />
             <asp:BoundColumn />
