@@ -245,3 +245,11 @@ INSERT IGNORE INTO ST_DocumentaryAudit (IdDocumentaryAudit, IdCompany, IdDocumen
   (2601, 1, 2601, 1, 1), (2602, 1, 2601, 2, 1), (2603, 1, 2602, 1, 1);
 INSERT IGNORE INTO ST_AttachedFile (IdAttachedFile, DocumentType, DocumentID, IdAttachmentType, FileName, FileGUID, Active) VALUES
   (2601, 'Pedimento', '901', 1, 'acuse-6000901.pdf', 'f2601000-0000-0000-0000-000000000901', 1);
+
+-- The regularization by model report (Formas/Reportes.aspx, rptRegularizationByModelForecast): the company's scenario of
+-- the preset Present (no claves: it takes every import), the finished good PT-903's unit (piece, the unit the discharge
+-- engine reads its bill of materials in) and its bill of materials in MaterialStructure, as ST_MaterialStructure has it
+INSERT IGNORE INTO DischargeScenario (IdScenario, IdCompany, Name, PresetCode, Active) VALUES (2601, 1, 'Presente', 'Present', 1);
+UPDATE Parte SET IdUMP = 102 WHERE IdParte = 903 AND IdUMP IS NULL;
+INSERT IGNORE INTO MaterialStructure (IdMaterialStructure, IdCompany, IdPartModelParent, IdPartModel, Item, RequiredQty, ScrapQty, WasteQty, IdUM, StartDate) VALUES
+  (2601, 1, 903, 901, 10, 2.5, 0, 0, 102, '2026-01-01'), (2602, 1, 903, 902, 20, 12, 0, 0, 102, '2026-01-01');

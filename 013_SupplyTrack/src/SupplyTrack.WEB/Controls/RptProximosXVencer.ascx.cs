@@ -173,6 +173,7 @@ namespace SupplyTrack.WEB.Controls
                     formatForReporting = "WORD";
                     break;
                 case ReportFormat.EXCEL:
+                case ReportFormat.Excel:
                     formatForReporting = "Excel";
                     break;
                 case ReportFormat.PDF:

@@ -91,6 +91,7 @@ namespace SupplyTrack.Tools
             switch (format)
             {
                 case ReportFormat.XLS:
+                case ReportFormat.Excel:
                     return CrystalDecisions.Shared.ExportFormatType.Excel;
                 case ReportFormat.DOC:
                     return CrystalDecisions.Shared.ExportFormatType.WordForWindows;
@@ -150,6 +151,7 @@ namespace SupplyTrack.Tools
                 case ReportFormat.PDF:
                     return "PDF";
                 case ReportFormat.XLS:
+                case ReportFormat.Excel:
                     return "Excel";
                 case ReportFormat.DOC:
                     return "WORD";

@@ -90,7 +90,7 @@ namespace SupplyTrack.WEB.Controls
         public override PreparedReport GeneratePreparedReport(ReportFormat format)
         {
             DataSet dataSet = GenerateDataSource();
-            if (format == ReportFormat.CSW)
+            if (format == ReportFormat.Csv)
             {
                 return new CustomPreparedReport(ReportTitle, "text/plain", "txt",
                                               delegate(Stream output)
@@ -158,12 +158,12 @@ namespace SupplyTrack.WEB.Controls
 
         public override ReportFormat? GetDefaultFormat()
         {
-            return ReportFormat.CSW;
+            return ReportFormat.Csv;
         }
 
         public override ReportFormat[] GetAvailableFormats()
         {
-            return new[] { ReportFormat.DataEmbedded, ReportFormat.CSW, ReportFormat.TablePointAscii };
+            return new[] { ReportFormat.Excel, ReportFormat.Csv, ReportFormat.PlainText };
         }
 
         public override IDictionary<string, object> GenerateParameters()

@@ -255,6 +255,7 @@ namespace SupplyTrack.WEB.Controls
                 case ReportFormat.PDF:
                     return "PDF";
                 case ReportFormat.EXCEL:
+                case ReportFormat.Excel:
                     return "Excel";
                 case ReportFormat.WORD:
                     return "WORD";

@@ -217,7 +217,7 @@ namespace SupplyTrack.WEB.Controls {
 
         public override Tools.ReportFormat[] GetAvailableFormats() {
             return new Tools.ReportFormat[] {
-                Tools.ReportFormat.EXCEL,
+                Tools.ReportFormat.Excel,
                 default(Tools.ReportFormat),
                 Tools.ReportFormat.EXCELDATAONLY,
                 Tools.ReportFormat.PDFPORT,
