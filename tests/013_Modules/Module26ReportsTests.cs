@@ -1,7 +1,8 @@
 // Module 26 (reports and test pages) through the running site: the reports page lists the reports of a module and
 // produces the export report from the seeded export pedimentos (through the report stand-in), or says there is nothing
 // to report for a pedimento that does not exist; a report scheduled in ScheduleReport is kept with its receivers and listed;
-// a report asked on screen is left in the session and shown by Pag_ScreenReport.
+// a report asked on screen is left in the session and shown by Pag_ScreenReport; a report asked as Excel comes out as a
+// workbook (the initial inventory report) or is handed to the report stand-in as Excel (the export report).
 using System.Collections.Generic;
 using MySqlConnector;
 using SupplyTrack.Tests.Start;
@@ -88,6 +89,24 @@ namespace SupplyTrack.Tests.Modules
             c.Get("/Formas/Pag_ScreenReport.aspx");
             Assert.Contains("EXP-901", c.Html);
             Assert.Contains("6000901", c.Html);
+        }
+
+        [Fact]
+        public void AReportAskedAsExcelComesOutAsExcel()
+        {
+            var c = new SiteClient(site);
+            c.Get("/Formas/Reportes.aspx");
+            c.Post(new Dictionary<string, string> { { "cmbModulos", "23" } }, "cmbModulos");
+            c.Post(new Dictionary<string, string> { { "cmbReportes", "rptInitialInventory" } }, "cmbReportes");
+            c.Post(new Dictionary<string, string> { { "rptInitialInventory$dtpPaymentDate$txtDate", "11/30/2026" }, { "rblFormatos", "1" }, { "btnGenerar", "Generar" } });
+            Assert.StartsWith("PK", c.Html);
+            Assert.Contains("xl/worksheets/sheet1.xml", c.Html);
+
+            c = ExportReport(site);
+            c.Post(new Dictionary<string, string> { { "rptExportReport$txtDate", "01/11/2026" }, { "rptExportReport$txtDateEnd", "30/11/2026" },
+                { "rblFormatos", "1" }, { "btnGenerar", "Generar" } });
+            Assert.Contains("<report format=\"Excel\"", c.Html);
+            Assert.Contains("<column name=\"pedimento\">6001002</column>", c.Html);
         }
     }
 }

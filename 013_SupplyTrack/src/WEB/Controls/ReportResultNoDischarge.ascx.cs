@@ -198,6 +198,7 @@ namespace SupplyTrack.WEB.Controls
 					break;
 
 				case ReportFormat.Pdf:
+				case ReportFormat.PDF:
 					formato = "PDF";
 					break;
 				case ReportFormat.Png:

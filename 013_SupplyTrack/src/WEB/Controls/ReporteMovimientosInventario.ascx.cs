@@ -164,6 +164,7 @@ namespace SupplyTrack.WEB.Controls
                     return "Excel";
 
                 case ReportFormat.Pdf:
+                case ReportFormat.PDF:
                     return "PDF";
                 case ReportFormat.PNG:
                     return "PNG";

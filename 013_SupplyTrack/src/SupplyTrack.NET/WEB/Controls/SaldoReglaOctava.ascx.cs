@@ -160,6 +160,7 @@ namespace SupplyTrack.WEB.Controls
                     reportFormat = "WORD";
                     break;
                 case ReportFormat.Excel97:
+                case ReportFormat.Excel:
                     reportFormat = "Excel";
                     break;
                 case ReportFormat.PDF:
