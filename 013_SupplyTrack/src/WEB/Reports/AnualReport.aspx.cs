@@ -80,12 +80,12 @@ namespace SupplyTrack.WEB.Reports
 
         public static ReportFormat[] GetAvailableFormats()
         {
-            return new ReportFormat[] { ReportFormat.Pdf, default(ReportFormat), ReportFormat.Excel, ReportFormat.Word, ReportFormat.HTML, ReportFormat.XML };
+            return new ReportFormat[] { ReportFormat.Pdf, default(ReportFormat), ReportFormat.XLS, ReportFormat.DOC, ReportFormat.HTML, ReportFormat.XML };
         }
 
         public static ReportFormat GetDefaultFormat()
         {
-            return ReportFormat.Word;
+            return ReportFormat.DOC;
         }
 
         public static DataSet GenerateDataSource(Dictionary<string,object> fields)
