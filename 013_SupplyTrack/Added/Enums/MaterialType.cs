@@ -4,16 +4,18 @@ using System.Collections.Generic;
 
 namespace SupplyTrack.Enums
 {
+    // an enum: ParteModelo.MaterialType returns MaterialType.RM_TOOLS etc., which as instance properties of a class bound to
+    // the getter itself (endless recursion)
     [Serializable]
-    public class MaterialType
+    public enum MaterialType
     {
-        public SupplyTrack.Enums.MaterialType FG_NA { get; set; }
-        public SupplyTrack.Enums.MaterialType FG_SEMITERMINADO { get; set; }
-        public SupplyTrack.Enums.MaterialType FG_TERMINADO { get; set; }
-        public static SupplyTrack.Enums.MaterialType RawMaterial { get; set; }
-        public SupplyTrack.Enums.MaterialType RM_MATERIA_PRIMA { get; set; }
-        public SupplyTrack.Enums.MaterialType RM_MISCELANEOUS { get; set; }
-        public SupplyTrack.Enums.MaterialType RM_SPARE_PARTS { get; set; }
-        public SupplyTrack.Enums.MaterialType RM_TOOLS { get; set; }
+        FG_NA,
+        FG_SEMITERMINADO,
+        FG_TERMINADO,
+        RawMaterial,
+        RM_MATERIA_PRIMA,
+        RM_MISCELANEOUS,
+        RM_SPARE_PARTS,
+        RM_TOOLS,
     }
 }
