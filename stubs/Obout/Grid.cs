@@ -246,7 +246,11 @@ namespace Obout.Grid
             foreach (object item in list)
             {
                 DataRow row = table.NewRow();
-                foreach (PropertyDescriptor p in props) row[p.Name] = p.GetValue(item) ?? DBNull.Value;
+                foreach (PropertyDescriptor p in props)
+                {
+                    try { row[p.Name] = p.GetValue(item) ?? DBNull.Value; }
+                    catch (Exception) { row[p.Name] = DBNull.Value; } // a property whose getter fails on this object is left empty
+                }
                 table.Rows.Add(row);
             }
             return string.IsNullOrEmpty(FilterExpression) ? table.DefaultView : new DataView(table, FilterExpression, null, DataViewRowState.CurrentRows);
