@@ -291,10 +291,10 @@ INSERT IGNORE INTO GT_USUARIOSXENTIDADES (Login, IdEntidad) VALUES ('planner1', 
 -- What the shared search boxes find (two of each): two suppliers and a carrier of the company, a location of each
 -- supplier and a plant of the company (with its yard), two parts, invoices, BLs, incoterms, purchase orders with a
 -- line each, releases, WMS and YMS receptions, cargo releases and pedimentos
-INSERT IGNORE INTO GT_ENTIDADES (IdEntidad, IdEntidadP, NumeroEntidad, Tipo, RazonSocial, NombreCorto, RFC, Dir1, Ciudad, Estado, Pais, CP, Activo) VALUES
-  (9001, 1, 'PROV001', 'P', 'Aceros del Norte, S.A. de C.V.', 'Aceros Norte', 'ANO990101AA1', 'Av. Acero 10', 'Monterrey', 'Nuevo León', 'México', '64000', 1),
-  (9002, 1, 'PROV002', 'P', 'Plásticos Industriales, S.A. de C.V.', 'Plásticos', 'PIN980202BB2', 'Calle Resina 22', 'Saltillo', 'Coahuila', 'México', '25000', 1),
-  (9003, 1, 'TRANS001', 'T', 'Transportes Rápidos, S.A. de C.V.', 'Transportes', 'TRA970303CC3', 'Carretera 57 km 5', 'San Luis Potosí', 'San Luis Potosí', 'México', '78000', 1);
+INSERT IGNORE INTO GT_ENTIDADES (IdEntidad, IdEntidadP, NumeroEntidad, Tipo, RazonSocial, NombreCorto, RFC, Dir1, Ciudad, Estado, Pais, IdPais, CP, Activo) VALUES
+  (9001, 1, 'PROV001', 'P', 'Aceros del Norte, S.A. de C.V.', 'Aceros Norte', 'ANO990101AA1', 'Av. Acero 10', 'Monterrey', 'Nuevo León', 'México', 1, '64000', 1),
+  (9002, 1, 'PROV002', 'P', 'Plásticos Industriales, S.A. de C.V.', 'Plásticos', 'PIN980202BB2', 'Calle Resina 22', 'Saltillo', 'Coahuila', 'México', 1, '25000', 1),
+  (9003, 1, 'TRANS001', 'T', 'Transportes Rápidos, S.A. de C.V.', 'Transportes', 'TRA970303CC3', 'Carretera 57 km 5', 'San Luis Potosí', 'San Luis Potosí', 'México', 1, '78000', 1);
 INSERT IGNORE INTO GT_UBICACIONES (IdUbicacion, IdEntidad, NumeroUbicacion, Descripcion, Domicilio, Ciudad, Estado, CP, YMS, WMS, LocationManager, Activo) VALUES
   (9001, 9001, 'UBPROV001', 'Planta Aceros del Norte', 'Av. Acero 10', 'Monterrey', 'Nuevo León', '64000', 0, 0, NULL, 1),
   (9002, 9002, 'UBPROV002', 'Bodega Plásticos Industriales', 'Calle Resina 22', 'Saltillo', 'Coahuila', '25000', 0, 0, NULL, 1),
