@@ -2,7 +2,7 @@
 // Pag_AddPurchaseInvoice (supplier, customer and destination looked up by their numbers) is stored and found by
 // Pag_SearchSCMInvoice; a second invoice of the same supplier, serie and number gets the page's own message; a TPS
 // invoice typed into Pag_AddTPSInvoice is stored and found by Pag_SearchTPSInvoice; the seeded SCM-1101, which bills
-// BL-9001, is approved in Pag_CarrierInvoiceApproval.
+// BL-9001, is approved in Pag_CarrierInvoiceApproval; an SCM invoice typed with its buyer is approved on its own page.
 using System;
 using System.Collections.Generic;
 using MySqlConnector;
@@ -31,7 +31,7 @@ namespace SupplyTrack.Tests.Modules
         }
 
         // an SCM invoice of supplier location UBPROV001 (Aceros del Norte) to the plant MTY01, dated today
-        static SiteClient TypeScmInvoice(SiteFixture site, string number, string serie)
+        static SiteClient TypeScmInvoice(SiteFixture site, string number, string serie, string buyer = null)
         {
             var c = new SiteClient(site);
             c.Get("/WEB/Forms/Pag_AddPurchaseInvoice.aspx?SCM=1");
@@ -43,7 +43,8 @@ namespace SupplyTrack.Tests.Modules
                 { "txtInvoiceNumber", number }, { "txtSerie", serie }, { "txtInvoiceDate", today.ToString("dd/MM/yyyy") },
                 { "dteInvoice", today.ToString("yyyy-MM-dd") }, { "cmbCurrency", "2" }, { "txtCurrencyFactor", "1" },
                 { "txtCurrencyChange", "17.25" }, { "cmbPaymentTerms", "10302" }, { "txtAdvances", "0" },
-                { "txtObservations", "Flete y maniobras" }, { "chkActive", "on" }, { "btnAply", "Ok" } });
+                { "txtObservations", "Flete y maniobras" }, { "chkActive", "on" }, { "btnAply", "Ok" },
+                { "txtAutoCompBuyer$txtAutoCompleteAdd", buyer == null ? "" : "Administrador SupplyTrack" }, { "txtAutoCompBuyer$hfdId", buyer ?? "0" } });
             return c;
         }
 
@@ -109,6 +110,19 @@ namespace SupplyTrack.Tests.Modules
             Assert.Equal("1", Convert.ToString(Scalar("SELECT Status FROM Factura WHERE IdFactura = 1101")));
             Assert.Equal("Flete conforme", Convert.ToString(Scalar("SELECT Motivo FROM Factura WHERE IdFactura = 1101")));
             Assert.DoesNotContain(">SCM-1101<", c.Html); // no longer pending
+        }
+
+        [Fact]
+        public void AnScmInvoiceWithItsBuyerIsApproved()
+        {
+            Scalar("DELETE FROM Factura WHERE NumeroFactura = 'SCM-A11'");
+            TypeScmInvoice(site, "SCM-A11", "A", "admin"); // the buyer picked in the buyer box is the invoice's Login
+            int id = Convert.ToInt32(Scalar("SELECT IdFactura FROM Factura WHERE NumeroFactura = 'SCM-A11' AND Login = 'admin'"));
+            var c = new SiteClient(site);
+            c.Get("/WEB/Forms/Pag_AddPurchaseInvoice.aspx?SCM=1&IdInvoice=" + id);
+            c.Post(new Dictionary<string, string> { { "txtComments", "Flete conforme" }, { "btnAuthorize", "Ok" } });
+            Assert.Equal("1", Convert.ToString(Scalar("SELECT Status FROM Factura WHERE IdFactura = " + id)));
+            Assert.Equal("admin", Convert.ToString(Scalar("SELECT AutorizadoPor FROM Factura WHERE IdFactura = " + id)));
         }
     }
 }

@@ -1,5 +1,6 @@
 // Written for the build: a purchase invoice read by its id comes with its part lines (Detalles) and service lines
-// (DetallesServicios, which Pag_AddPurchaseInvoice totals), as the original map's
+// (DetallesServicios with their taxes, which Pag_AddPurchaseInvoice totals and CalculateInvoice recalculates), each part line
+// with the order lines it bills (DetallesOrdenes, which the page's rows read), as the original map's
 // nested list gave them (the IBatisNet stand-in has no nested selects); Pop_AddPreformaInvoices makes an invoice from
 // the lines of the proformas it reads this way.
 using SupplyTrack.DAL;
@@ -14,8 +15,10 @@ namespace SupplyTrack.BLL
             FacturaCompra invoice = base.Select(id);
             if (invoice != null && invoice.Detalles == null)
                 invoice.Detalles = new FacturaDetalleCompraDAL { Map = mapper }.Select(new FacturaDetalleFinder { IdFactura = id });
+            if (invoice != null)
+                foreach (FacturaDetalleCompra detail in invoice.Detalles) detail.DetallesOrdenes = detail.DetallesOrdenes ?? SelectRelationsPurchaseOrdersDetails(detail.IdDetalleFactura, -1, false);
             if (invoice != null && invoice.DetallesServicios == null)
-                invoice.DetallesServicios = new FacturaDetalleServicioDAL { Map = mapper }.Select(new FacturaDetalleFinder { IdFactura = id });
+                invoice.DetallesServicios = SelectServiceDetails(id);
             return invoice;
         }
     }

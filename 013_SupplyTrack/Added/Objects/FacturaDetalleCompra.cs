@@ -21,5 +21,7 @@ namespace SupplyTrack.Objects
         public string DescFraccion { get; set; }
         public int? idItemCategory { get; set; }
         public bool Vehiculo { get; set; }
+        public IList<SupplyTrack.Objects.Release> lstRelease { get; set; } = new List<SupplyTrack.Objects.Release>();
+        public IList<SupplyTrack.Objects.MaxMinEvent> lstMaxMinEvent { get; set; } = new List<SupplyTrack.Objects.MaxMinEvent>();
     }
 }

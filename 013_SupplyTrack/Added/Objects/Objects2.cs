@@ -133,6 +133,7 @@ namespace SupplyTrack.Objects
         public int TypeCost { get; set; }
         public int IdMeasureUnitMin { get; set; } = -1;
         public int IdOrderDetail { get; set; } = -1;
+        public int IdOrder { get; set; } = -1;
         public string AnnexType { get; set; }
         public int Quantity { get; set; }
         public int IdMeasureUnitRank { get; set; } = -1;

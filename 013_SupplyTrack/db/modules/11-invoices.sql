@@ -172,3 +172,78 @@ CREATE TABLE IF NOT EXISTS ST_BLSurcharges (
 );
 INSERT IGNORE INTO ST_BLSurcharges (IdBLSurcharge, IdBL, IdService, IdAnnex, IdCurrency, Amount, Type) VALUES
   (1101, 9001, 1101, 10301, 2, 350.00, 'Maniobras');
+
+-- The order lines a purchase invoice's part line bills (FacturaDetalleOrdenDetalleDAL, InvoiceXPurchaseOrder's table
+-- ST_FacturaXOrdenCompra): the invoice line, the order line, the quantity billed and shipped, and the release line or
+-- max-min event behind it. A reopened invoice shows each part line's orders (Pag_AddPurchaseInvoice), approving it rates
+-- the supplier on them (SupplierPunctuation, FacturaDetalleDAL.SelectAllFromInvoice).
+CREATE TABLE IF NOT EXISTS ST_FacturaXOrdenCompra (
+  IdFacturaXOrdenCompra INT NOT NULL AUTO_INCREMENT PRIMARY KEY,
+  IdDetalleFactura INT NOT NULL,
+  IdPartesXOrdenCompra INT NOT NULL,
+  Cantidad DECIMAL(18,4) NOT NULL DEFAULT 0,
+  CantidadEmbarcadaUMP DECIMAL(18,4) NOT NULL DEFAULT 0,
+  FechaAplicacion DATETIME NULL,
+  IdReleaseDetail INT NULL,
+  IdMaxMinEvent INT NULL
+);
+
+-- A BL's route and final location (Packing.xml SelectObjectDocumentoTransporte: Pop_OrdersServiceBL finds the authorized
+-- quote lines of the route's origin and destination; Pag_PurchaseInvoiceOrderServiceBL). ST_DocumentoTransporte is
+-- db/schema.sql's: these two columns belong there.
+ALTER TABLE ST_DocumentoTransporte ADD COLUMN IF NOT EXISTS IdRutaLogistica INT NULL, ADD COLUMN IF NOT EXISTS IdUbicacionFinal INT NULL;
+-- the seeded BL-9001 (road, in US dollars) goes by the seeded road route RL-1501 (module 15: Nuevo Laredo 1503 to Monterrey 1502)
+UPDATE ST_DocumentoTransporte SET IdRutaLogistica = 1501, IdUbicacionFinal = 1 WHERE IdDocumentoTransporte = 9001 AND IdRutaLogistica IS NULL;
+UPDATE ST_DocumentoTransporte SET IdMoneda = 2 WHERE IdDocumentoTransporte = 9001 AND IdMoneda IS NULL;
+-- An authorized quote of the BL's route, each of its lines ordered on a line of the service order OS-1101 (the services
+-- Pop_OrdersServiceBL offers for the BL)
+INSERT IGNORE INTO ST_ServiceQuote (IdQuote, IdCompany, QuoteNumber, IdSupplier, IdCurrency, Date, DateStart, DateEnd, DateAuthorized, IdOrder) VALUES
+  (1101, 1, 'COT-1101', 9001, 2, '2026-11-01', '2026-11-01', '2027-11-01', '2026-11-02', 1101);
+INSERT IGNORE INTO ST_ServiceQuoteDetail (IdQuoteDetail, IdQuote, Item, IdService, IdOrigin, IdDestination, IdTransport, Quantity, Cost,
+  Premium, IdOrderDetail, AnnexType, TypeCost, IdCurrency) VALUES
+  (1101, 1101, 1, 1101, 1503, 1502, 3, 4, 350, 0, 1101, '10301', 1, 2),
+  (1102, 1101, 2, 1102, 1503, 1502, 3, 30, 45, 0, 1102, '10301', 1, 2);
+
+-- A BL's charges (CargoExtraDAL: Pop_OrdersServiceBL, Pop_ConsultingServiceOrders add the service order lines chosen for
+-- the BL; Pag_PurchaseInvoiceOrderServiceBL bills them): the BL and its packing list, the service, annex, currency, the
+-- amount and quantity ordered against the quoted ones, the cost type and the order line
+CREATE TABLE IF NOT EXISTS ST_CargoExtraDocumento (
+  IdCargoExtraDocumento INT NOT NULL AUTO_INCREMENT PRIMARY KEY,
+  IdDocumentoTransporte INT NOT NULL,
+  IdPackingList INT NULL,
+  IdServicio INT NULL,
+  IdAnexo INT NULL,
+  IdMoneda INT NULL,
+  Monto DECIMAL(18,4) NOT NULL DEFAULT 0,
+  MontoOriginal DECIMAL(18,4) NOT NULL DEFAULT 0,
+  Total DECIMAL(18,4) NOT NULL DEFAULT 0,
+  Quantity DECIMAL(18,4) NOT NULL DEFAULT 0,
+  OriginalQuantity DECIMAL(18,4) NOT NULL DEFAULT 0,
+  IdTypeCost INT NULL,
+  IdOrderDetail INT NULL,
+  IdInvoiceDetailService INT NULL,
+  Activo TINYINT(1) NOT NULL DEFAULT 1
+);
+
+-- The insurances a BL travels under (InsuranceXBillLadingDAL: DocumentoTransporteBLL, Pag_PurchaseInvoiceOrderServiceBL)
+CREATE TABLE IF NOT EXISTS ST_InsuranceXBillLading (
+  IdInsuranceXBillLading INT NOT NULL AUTO_INCREMENT PRIMARY KEY,
+  IdDocumentoTransporte INT NOT NULL,
+  IdInsurance INT NOT NULL
+);
+
+-- clsOrdenesCompra.ConsultarOrdenXId (Pop_ConsultingServiceOrders): an order's header, then its lines (the line id first)
+DELIMITER //
+CREATE OR REPLACE PROCEDURE ST_ConsultarOrdenXId(IN idOrden INT, IN culture VARCHAR(10))
+BEGIN
+  SELECT o.IdOrden, o.NumeroOrden, o.Tipo, o.IdProveedor, p.NumeroEntidad AS NumeroProveedor, p.RazonSocial AS Proveedor,
+         o.IdCliente, o.FechaOrden, o.Abierta, o.Activo
+  FROM ST_OrdenCompra o LEFT JOIN GT_ENTIDADES p ON p.IdEntidad = o.IdProveedor
+  WHERE o.IdOrden = idOrden;
+  SELECT d.IdPartesXOrdenCompra, d.IdOrden, d.Item, d.IdParte, x.NumeroParteCompania, x.DescParte, d.CantidadUMC,
+         d.PrecioUnitario, d.CantidadUMC * d.PrecioUnitario AS Importe, d.NumeroParteXProveedor
+  FROM ST_PartesXOrdenCompra d LEFT JOIN Parte x ON x.IdParte = d.IdParte
+  WHERE d.IdOrden = idOrden
+  ORDER BY d.Item;
+END //
+DELIMITER ;
