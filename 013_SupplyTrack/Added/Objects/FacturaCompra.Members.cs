@@ -12,7 +12,7 @@ namespace SupplyTrack.Objects
         public decimal ImpuestoSobreImpuesto { get; set; }
         public int LinkedDocsDetail { get; set; }
         public int LinkedDocsHeader { get; set; }
-        public IList<RelRetentionInvoice> LstRetentions { get; set; }
+        public IList<RelRetentionInvoice> LstRetentions { get; set; } = new List<RelRetentionInvoice>();
         public string RefServicioAlmacen { get; set; }
         public string DCliente { get; set; }
         public string DProveedor { get; set; }

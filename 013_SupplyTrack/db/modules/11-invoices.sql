@@ -247,3 +247,12 @@ BEGIN
   ORDER BY d.Item;
 END //
 DELIMITER ;
+-- The carrier's (TRANS001) office that bills the BLs it carries (Pag_PurchaseInvoiceOrderServiceBL's supplier: the invoice of a
+-- BL's services is the carrier's), with the default tax of its invoices' service lines
+INSERT IGNORE INTO GT_UBICACIONES (IdUbicacion, IdEntidad, NumeroUbicacion, Descripcion, Domicilio, Ciudad, Estado, CP, IdPais, Activo) VALUES
+  (1101, 9003, 'TRANS001-MTY', 'Transportes Rápidos Monterrey', 'Av. Constitución 100', 'Monterrey', 'Nuevo León', '64000', 1, 1);
+INSERT IGNORE INTO ST_TaxXLocation (IdLocation, IdTax, IsDefault) VALUES (1101, 1, 1);
+
+-- The amount each tax of an invoice line comes to (FacturaCompraBLL.CalculateServicesDetails/CalculatePartsDetails write it
+-- when the invoice is recalculated: RelFacturaDetalleTaxDAL.Update); ST_TaxXInvoiceDetail is module 10's table
+ALTER TABLE ST_TaxXInvoiceDetail ADD COLUMN IF NOT EXISTS Importe DECIMAL(18,4) NOT NULL DEFAULT 0;

@@ -41,7 +41,7 @@
     <asp:HiddenField ID="hdnCustomerId" runat="server" />
     <asp:TextBox ID="txtSupplierLocation" runat="server" />
     <asp:HiddenField ID="hdnSupplierLocationNumber" runat="server" />
-    <asp:Button ID="btnValidateSupplierLocation" runat="server" />
+    <asp:Button ID="btnValidateSupplierLocation" runat="server" OnClick="btnValidateSupplierLocation_Click1" />
     <input type="button" id="btnOpenSearchSupplierLocation" runat="server" />
     <asp:Button ID="btnDeleteSupplier" runat="server" />
     <asp:RequiredFieldValidator ID="rfvSupplierLocation" runat="server" ControlToValidate="txtSupplierLocation" />
@@ -179,6 +179,17 @@
     <asp:Image ID="Image1" runat="server" />
     <asp:Panel ID="pnlPartsDetails" runat="server" />
     <div id="tblServiceDetail" runat="server"></div>
-    <asp:GridView ID="grdServiceDetails" runat="server" AutoGenerateColumns="true" OnRowDataBound="grdServiceDetails_RowDataBound" />
+    <asp:GridView ID="grdServiceDetails" runat="server" AutoGenerateColumns="false" OnRowDataBound="grdServiceDetails_RowDataBound">
+      <Columns>
+        <asp:TemplateField><ItemTemplate><asp:CheckBox ID="chkSelected" runat="server" Checked="true" /></ItemTemplate></asp:TemplateField>
+        <asp:TemplateField><ItemTemplate><asp:Label ID="lblItem" runat="server" Text='<%# Eval("Item") %>' /></ItemTemplate></asp:TemplateField>
+        <asp:BoundField DataField="NumeroServicio" />
+        <asp:BoundField DataField="Descripcion" />
+        <asp:TemplateField><ItemTemplate><asp:TextBox ID="txtQuantity" runat="server" Text='<%# Eval("Cantidad") %>' /></ItemTemplate></asp:TemplateField>
+        <asp:TemplateField><ItemTemplate><asp:TextBox ID="txtUnitaryPrice" runat="server" Text='<%# Eval("PrecioUnitario") %>' /></ItemTemplate></asp:TemplateField>
+        <asp:TemplateField><ItemTemplate><asp:TextBox ID="txtComments" runat="server" Text='<%# Eval("Observaciones") %>' /></ItemTemplate></asp:TemplateField>
+        <asp:TemplateField Visible="false"><ItemTemplate><asp:Label ID="lblIdAnexo" runat="server" Text='<%# Eval("IdAnexo") %>' /><asp:Label ID="lblIdChargeDocument" runat="server" Text='<%# Eval("IdChargeDocument") %>' /></ItemTemplate></asp:TemplateField>
+      </Columns>
+    </asp:GridView>
     <asp:Button ID="btnApply" runat="server" OnClick="btnApply_Click" />
 </asp:Content>
