@@ -7,7 +7,10 @@
 <%@ Register TagPrefix="dramwind" Namespace="DrameTec.Window" Assembly="DrameTec" %>
 <!DOCTYPE html>
 <html>
-<head runat="server"><title>SupplyTrack</title></head>
+<head runat="server"><title>SupplyTrack</title>
+    <%-- the BL's service orders (OpenOrdersServices, which the page's code calls with the document's id) --%>
+    <script type="text/javascript">function OpenOrdersServices(id) { window.open('../WEB/Forms/Pop_OrdersServiceBL.aspx?IdDocumentoTransporte=' + id, 'OrdersServiceBL'); }</script>
+</head>
 <body>
 <form id="DocumentoTransporte" runat="server">
     <asp:ScriptManager ID="scriptManager1" runat="server" />
