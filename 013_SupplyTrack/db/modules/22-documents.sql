@@ -53,6 +53,14 @@ INSERT IGNORE INTO ST_AttachedFile (IdAttachedFile, DocumentType, DocumentID, Id
   (12201, 'POR', 9001, 12201, 'OC-9001-firmada.txt', 'c2200000-0000-0000-0000-000000000001', 'Orden firmada'),
   (12202, 'POR', 9001, 12201, 'OC-9001-anexo.txt', 'c2200000-0000-0000-0000-000000000002', 'Anexo');
 
+-- The files a sales order takes (ConsultaOrdenesCompra?TipoOrden=V opens Pag_AttachFile?DocType=SOR, the sales
+-- order's document code, ST_DocumentType 14 as DocumentGeneralType.SOR)
+INSERT IGNORE INTO ST_DocumentType (IdDocumentType, Code, Nombre, Name) VALUES (14, 'SOR', 'Orden de venta', 'Sales order');
+INSERT IGNORE INTO ST_AttachmentType (IdAttachmentType, TypeKey, DisplayName, DisplayNameEn, MaximumCount) VALUES
+  (12203, 'SalesOrder', 'Orden de venta del cliente', 'Customer sales order', 0);
+INSERT IGNORE INTO ST_AttachmentTypeXDocument (IdAttachmentType, DocCode, IdCompany, Mandatory, NotificationDefault) VALUES
+  (12203, 'SOR', NULL, 0, 0), (12202, 'SOR', NULL, 0, 0);
+
 -- The attachment type keys whose files the company relates to invoices (SettingsBLL.SelectAttachmentFileInvoice)
 ALTER TABLE Settings ADD COLUMN IF NOT EXISTS AttachmentFileInvoice VARCHAR(500) NULL;
 

@@ -526,7 +526,7 @@ namespace SupplyTrack.Forms
                                         Button btnImagen;
                                         btnImagen = (Button)e.Item.Cells[1].FindControl("btnImage");
                                         String _resultado = "javascript:var w =window.open('../Web/Forms/Pag_AttachFile.aspx?DocType="
-                                                            + DocumentGeneralType.SalesOrder + "&Id=" + (e.Item.DataItem as DataRowView)[0].ToString();
+                                                            + DocumentGeneralType.SOR + "&Id=" + (e.Item.DataItem as DataRowView)[0].ToString();
                                         btnImagen.OnClientClick = _resultado + "',null,'width=800,height=600,"
                                                                 + "location=no,menubar=no,status=no,toolbar=no,scrollbars=yes,resizable=yes');return false;";
                                     }
