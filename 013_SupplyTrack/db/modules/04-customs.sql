@@ -761,3 +761,569 @@ CREATE TABLE IF NOT EXISTS ST_ManifestacionValorTotal (
   TotalLetra VARCHAR(500) NULL,
   IdMoneda INT NULL
 );
+
+-- SAAI M3 files imported (TransferenciaSAAIM3, clsPrepedimento's SAAI M3 operations): a file's pedimento (500/501/506/
+-- 511/701) is stored or updated in GT_Prepedimento, its invoices (505) linked, its identifiers (507/554), rates (509/556),
+-- contributions (510/557) and differences (702) kept, its partidas (551, 558 observations) stored with a pedimento line
+-- each, its discharges (512) in GT_PrepedimentoDescargo, its guides (503), transport (502), containers (504) and seals (516).
+-- The partidas' observations and the containers' type are kept beside the shared tables' columns
+ALTER TABLE GT_PartidasXPedimentoSAAIM3 ADD COLUMN IF NOT EXISTS Observaciones VARCHAR(1000) NULL;
+ALTER TABLE GT_ContenedoresXPedimento ADD COLUMN IF NOT EXISTS TipoContenedor VARCHAR(5) NULL;
+-- the file's transport data (502: carrier, its country, the vehicle's id, packages) and the seals of its vehicles (516)
+CREATE TABLE IF NOT EXISTS SAAIM3_502_DatosTransporte (
+  IdR502 INT AUTO_INCREMENT PRIMARY KEY,
+  IdPrepedimento INT NOT NULL,
+  NumeroPedimento VARCHAR(20) NULL,
+  RFC VARCHAR(13) NULL,
+  Curp VARCHAR(18) NULL,
+  RazonSocial VARCHAR(250) NULL,
+  Pais VARCHAR(3) NULL,
+  IdentificacionTransporte VARCHAR(50) NULL,
+  TotalBultos DECIMAL(18,2) NOT NULL DEFAULT 0,
+  DomicilioTransportista VARCHAR(500) NULL
+);
+CREATE TABLE IF NOT EXISTS SAAIM3_516_Candados (
+  IdR516 INT AUTO_INCREMENT PRIMARY KEY,
+  IdPrepedimento INT NOT NULL,
+  NumeroPedimento VARCHAR(20) NULL,
+  IdentificadorTransporte VARCHAR(50) NULL,
+  Seal VARCHAR(50) NULL
+);
+-- the fractions a SAAI M3 file's partida added to the catalogue, and the pedimento that added them (Automatic): the import
+-- raises the business event of each one not yet notified (FraccionBLL.TriggerImportExportFormHTSCodeAutomaticallyCreated)
+CREATE TABLE IF NOT EXISTS GT_FraccionesXCreador (
+  IdFraccionesXCreador INT AUTO_INCREMENT PRIMARY KEY,
+  IdFraccion INT NOT NULL,
+  IdPrepedimento INT NULL,
+  Automatic TINYINT(1) NOT NULL DEFAULT 1,
+  Notified TINYINT(1) NOT NULL DEFAULT 0,
+  CreationDate DATETIME NOT NULL DEFAULT CURRENT_TIMESTAMP
+);
+-- the differences of contributions a rectification declares (702)
+CREATE TABLE IF NOT EXISTS GT_DiferenciasContribucionXPedimentoSAAIM3 (
+  IdDiferenciaContribucion INT AUTO_INCREMENT PRIMARY KEY,
+  IdPrepedimento INT NOT NULL,
+  IdCuota INT NULL,
+  Contribucion VARCHAR(10) NULL,
+  FormaPago VARCHAR(10) NULL,
+  Importe DECIMAL(18,2) NOT NULL DEFAULT 0
+);
+
+DELIMITER //
+-- clsPrepedimento.InsertarPedimentoSAAIM3: the pedimento of a 501 record (with its 506 dates, 511 observations and, for a
+-- rectification, its 701 original): its patent (GT_PATENTES), clave (GT_ClavesPedimento), aduanas (catalogue 44) and
+-- transports (catalogue 3) looked up by their codes; a pedimento of that number, patent, aduana, company and operation
+-- is updated (PedimentoNuevo False; the rates, contributions, identifiers, guides, transport, containers and seals an
+-- earlier file gave are dropped, the file gives them again), else one is added (True). Mensaje names what was not found.
+CREATE OR REPLACE PROCEDURE GT_AplicarPedimentoSAAIM3(IN idEntidadOperacion INT, IN idEntidadDespacho INT,
+  IN numeroPedimento VARCHAR(20), IN patente VARCHAR(4), IN aduanaDespacho VARCHAR(3), IN tipoOperacion VARCHAR(2),
+  IN aduanaES VARCHAR(3), IN rfcEntidadOperacion VARCHAR(13), IN curpAgenteAduanal VARCHAR(18), IN tipoCambio DECIMAL(18,6),
+  IN fletes INT, IN seguros INT, IN embalajes INT, IN otrosIncrementables INT, IN pesoBruto DECIMAL(18,4),
+  IN transporteEntrada VARCHAR(5), IN transporteArribo VARCHAR(5), IN transporteSalida VARCHAR(5), IN destinoOrigen VARCHAR(5),
+  IN archivo VARCHAR(250), IN login VARCHAR(50), IN idCompania INT, IN fechaPresentacion VARCHAR(8), IN fechaPago VARCHAR(8),
+  IN observaciones VARCHAR(500), IN clavePedimento VARCHAR(3), IN referencia VARCHAR(50), IN rectificacion TINYINT,
+  IN numeroPedimentoOriginal VARCHAR(20), IN patenteOriginal VARCHAR(4), IN aduanaDespachoOriginal VARCHAR(3),
+  IN fechaPagoRectificacion VARCHAR(8), IN trackingNumber VARCHAR(50), IN RFCFacturacion VARCHAR(13),
+  IN DecrementablesXFletes DECIMAL(18,2), IN DecrementablesXSeguros DECIMAL(18,2), IN DecrementablesXCarga DECIMAL(18,2),
+  IN DecrementablesXDescarga DECIMAL(18,2), IN OtrosDecrementables DECIMAL(18,2))
+proc: BEGIN
+  DECLARE vIdPatente INT;
+  DECLARE vIdClave INT;
+  DECLARE vIdAduana INT;
+  DECLARE vIdAduanaES INT;
+  DECLARE vIdPais INT;
+  DECLARE vIdOriginal INT;
+  DECLARE vIdPrepedimento INT;
+  DECLARE vFechaPago DATETIME;
+  DECLARE vFechaEntrada DATETIME;
+  SELECT MAX(t.IdPatente) INTO vIdPatente FROM GT_PATENTES t
+    WHERE t.Numero = patente AND t.Activo = 1 AND (t.IdCompany IS NULL OR t.IdCompany = idCompania);
+  IF vIdPatente IS NULL THEN
+    SELECT 'ErrorPatente' AS Mensaje, 0 AS IdPrepedimento, 0 AS IdPaisOperacion, 'False' AS PedimentoNuevo;
+    LEAVE proc;
+  END IF;
+  SELECT k.IdClave INTO vIdClave FROM GT_ClavesPedimento k WHERE k.Clave = clavePedimento AND k.Activo = 1
+    ORDER BY k.IdPais IS NULL, k.IdClave LIMIT 1;
+  IF vIdClave IS NULL OR numeroPedimento IS NULL OR numeroPedimento NOT REGEXP '^[0-9]{7}$' THEN
+    SELECT 'ErrorPedimento' AS Mensaje, 0 AS IdPrepedimento, 0 AS IdPaisOperacion, 'False' AS PedimentoNuevo;
+    LEAVE proc;
+  END IF;
+  SELECT MAX(c.IdCatalogo) INTO vIdAduana FROM GT_CATALOGOS c WHERE c.IdDominio = 44 AND c.StringVar1 = aduanaDespacho;
+  SELECT MAX(c.IdCatalogo) INTO vIdAduanaES FROM GT_CATALOGOS c WHERE c.IdDominio = 44 AND c.StringVar1 = aduanaES;
+  SELECT COALESCE(MAX(e.IdPais), 1) INTO vIdPais FROM GT_ENTIDADES e WHERE e.IdEntidad = idCompania;
+  IF rectificacion = 1 THEN
+    SELECT MIN(o.IdPrepedimento) INTO vIdOriginal FROM GT_Prepedimento o
+      WHERE o.NumeroPedimento = numeroPedimentoOriginal AND o.Patente = patenteOriginal
+        AND (o.ClaveAduana = aduanaDespachoOriginal OR LEFT(o.ClaveAduana, 2) = LEFT(aduanaDespachoOriginal, 2))
+        AND o.IdCompany = idCompania;
+    IF vIdOriginal IS NULL THEN
+      SELECT 'ErrorPedimentoOriginal' AS Mensaje, 0 AS IdPrepedimento, 0 AS IdPaisOperacion, 'False' AS PedimentoNuevo;
+      LEAVE proc;
+    END IF;
+  END IF;
+  SET vFechaPago = COALESCE(STR_TO_DATE(NULLIF(IF(rectificacion = 1, fechaPagoRectificacion, fechaPago), ''), '%Y%m%d'),
+                            STR_TO_DATE(NULLIF(fechaPago, ''), '%Y%m%d'), NOW());
+  SET vFechaEntrada = STR_TO_DATE(NULLIF(fechaPresentacion, ''), '%Y%m%d');
+  SELECT MIN(p.IdPrepedimento) INTO vIdPrepedimento FROM GT_Prepedimento p
+    WHERE p.NumeroPedimento = numeroPedimento AND p.Patente = patente AND p.ClaveAduana = aduanaDespacho
+      AND p.IdCompany = idCompania AND p.TipoOperacion = CAST(tipoOperacion AS INT) AND COALESCE(p.Estatus, '') <> 'E';
+  IF vIdPrepedimento IS NULL THEN
+    INSERT INTO GT_Prepedimento (IdCompany, TipoOperacion, IdClavePedimento, IdPrepedimentoRectificado, Rectificacion,
+        FechaPresentacion, FechaPago, FechaOriginal, NumeroPedimento, IdAduanaDespacho, ClaveAduana, IdPatente, Patente,
+        FechaEntrada, Referencia, IdEntidadDespacho, Activo, CreatedBy, IdEntidadOperacion, TipoCambio, MultiUbicacion,
+        IdTransporteEntrada, IdTransporteArribo, IdTransporteSalida, IdAduanaES, PesoBruto, Fletes, Seguros, Embalajes,
+        OtrosIncrementables, Observaciones, Login, CreationDate)
+      VALUES (idCompania, CAST(tipoOperacion AS INT), vIdClave, vIdOriginal, COALESCE(rectificacion, 0),
+        COALESCE(vFechaEntrada, vFechaPago), vFechaPago, NULL, numeroPedimento, vIdAduana, aduanaDespacho, vIdPatente, patente,
+        vFechaEntrada, NULLIF(referencia, ''), idEntidadDespacho, 1, 'S', idEntidadOperacion, tipoCambio, 0,
+        (SELECT MIN(c.IdCatalogo) FROM GT_CATALOGOS c WHERE c.IdDominio = 3 AND c.StringVar1 = transporteEntrada),
+        (SELECT MIN(c.IdCatalogo) FROM GT_CATALOGOS c WHERE c.IdDominio = 3 AND c.StringVar1 = transporteArribo),
+        (SELECT MIN(c.IdCatalogo) FROM GT_CATALOGOS c WHERE c.IdDominio = 3 AND c.StringVar1 = transporteSalida),
+        vIdAduanaES, pesoBruto, fletes, seguros, embalajes, otrosIncrementables, NULLIF(observaciones, ''), login, NOW());
+    SELECT '' AS Mensaje, LAST_INSERT_ID() AS IdPrepedimento, vIdPais AS IdPaisOperacion, 'True' AS PedimentoNuevo;
+  ELSE
+    UPDATE GT_Prepedimento g SET g.IdClavePedimento = vIdClave, g.IdPrepedimentoRectificado = COALESCE(vIdOriginal, g.IdPrepedimentoRectificado),
+        g.Rectificacion = COALESCE(rectificacion, g.Rectificacion), g.FechaPago = vFechaPago,
+        g.FechaPresentacion = COALESCE(vFechaEntrada, g.FechaPresentacion), g.FechaEntrada = COALESCE(vFechaEntrada, g.FechaEntrada),
+        g.IdAduanaDespacho = COALESCE(vIdAduana, g.IdAduanaDespacho), g.IdPatente = vIdPatente,
+        g.Referencia = COALESCE(NULLIF(referencia, ''), g.Referencia), g.IdEntidadDespacho = idEntidadDespacho,
+        g.TipoCambio = tipoCambio, g.IdAduanaES = COALESCE(vIdAduanaES, g.IdAduanaES), g.PesoBruto = pesoBruto,
+        g.Fletes = fletes, g.Seguros = seguros, g.Embalajes = embalajes, g.OtrosIncrementables = otrosIncrementables,
+        g.Observaciones = COALESCE(NULLIF(observaciones, ''), g.Observaciones)
+      WHERE g.IdPrepedimento = vIdPrepedimento;
+    -- what the file gives again replaces what an earlier file gave
+    DELETE FROM GT_TasasXPedimentoSAAIM3 WHERE IdPrepedimento = vIdPrepedimento;
+    DELETE FROM GT_ContribucionesXPedimentoSAAIM3 WHERE IdPrepedimento = vIdPrepedimento;
+    DELETE FROM GT_DiferenciasContribucionXPedimentoSAAIM3 WHERE IdPrepedimento = vIdPrepedimento;
+    DELETE FROM GT_IdentificadoresXPedimento WHERE IdPrepedimento = vIdPrepedimento AND Origen = 'S';
+    DELETE FROM GT_GuiasXPedimento WHERE IdPrepedimento = vIdPrepedimento;
+    DELETE FROM GT_ContenedoresXPedimento WHERE IdPrepedimento = vIdPrepedimento;
+    DELETE FROM SAAIM3_502_DatosTransporte WHERE IdPrepedimento = vIdPrepedimento;
+    DELETE FROM SAAIM3_516_Candados WHERE IdPrepedimento = vIdPrepedimento;
+    SELECT '' AS Mensaje, vIdPrepedimento AS IdPrepedimento, vIdPais AS IdPaisOperacion, 'False' AS PedimentoNuevo;
+  END IF;
+END //
+
+-- clsPrepedimento.InsertarFacturaPedimentoSAAIM3: a 505 invoice of the pedimento: the company's invoice of that number
+-- whose supplier (import) or customer (export) has the RFC given is linked to the pedimento (idFactura 0: none such);
+-- Mensaje ErrorIdMoneda when the currency's ISO code is not in the catalogue
+CREATE OR REPLACE PROCEDURE GT_InsertarFacturaPedimentoSAAIM3(IN idCompania INT, IN idPrepedimento INT,
+  IN numeroFactura VARCHAR(50), IN fecha VARCHAR(8), IN incoterm VARCHAR(5), IN moneda VARCHAR(3), IN valorFactura DECIMAL(18,4),
+  IN factorMoneda DECIMAL(18,8), IN valorUSD DECIMAL(18,4), IN rfcProveedorCliente VARCHAR(13), IN razonSocial VARCHAR(250),
+  IN idPaisOperacion INT, IN RFCCompania VARCHAR(13))
+proc: BEGIN
+  DECLARE vIdMoneda INT;
+  DECLARE vIdFactura INT;
+  SELECT MIN(m.IdCatalog) INTO vIdMoneda FROM catcurrency m WHERE m.CodigoISO3 = moneda OR m.CodigoISO2 = moneda;
+  IF vIdMoneda IS NULL THEN
+    SELECT 0 AS idFactura, 'ErrorIdMoneda' AS Mensaje;
+    LEAVE proc;
+  END IF;
+  SELECT MIN(f.IdFactura) INTO vIdFactura FROM Factura f
+    LEFT JOIN GT_ENTIDADES s ON s.IdEntidad = f.IdProveedor
+    LEFT JOIN GT_ENTIDADES c ON c.IdEntidad = f.IdCliente
+  WHERE f.IdCompania = idCompania AND (f.NumeroFactura = numeroFactura OR f.EDocument = numeroFactura)
+    AND (s.RFC = rfcProveedorCliente OR c.RFC = rfcProveedorCliente);
+  IF vIdFactura IS NOT NULL AND NOT EXISTS (SELECT 1 FROM FacturaXPedimento x WHERE x.IdFactura = vIdFactura AND x.IdPrepedimento = idPrepedimento) THEN
+    INSERT INTO FacturaXPedimento (IdFactura, IdPrepedimento) VALUES (vIdFactura, idPrepedimento);
+  END IF;
+  SELECT COALESCE(vIdFactura, 0) AS idFactura, '' AS Mensaje;
+END //
+
+
+
+-- clsPrepedimento.InsertarDiferenciasContribucionXPedimentoSAAIM3: a 702 difference of a contribution
+CREATE OR REPLACE PROCEDURE GT_InsertarDiferenciasContribucionXPedimentoSAAIM3(IN idPrepedimento INT, IN contribucion VARCHAR(10),
+  IN formaPago VARCHAR(10), IN importe DECIMAL(18,2), IN idPaisOperacion INT)
+BEGIN
+  INSERT INTO GT_DiferenciasContribucionXPedimentoSAAIM3 (IdPrepedimento, IdCuota, Contribucion, FormaPago, Importe)
+  VALUES (idPrepedimento, (SELECT MIN(q.IdCuota) FROM GT_Cuotas q WHERE q.CodigoNumerico = contribucion OR q.IdCuota = contribucion),
+          contribucion, formaPago, importe);
+END //
+
+-- clsPrepedimento.InsertaPartidaSAAIM3: a 551 partida of the pedimento (a partida of that number is replaced): its
+-- fraction, valuation method, countries (catalogue 1 by their 3-letter code) and units (Annex 22, catalogue 34 by
+-- code); a fraction not in the catalogue is added to it (GT_FraccionesXCreador); Mensaje ErrorUnidadDeMedidaUMC/UMT when
+-- a unit is not in the catalogue
+CREATE OR REPLACE PROCEDURE GT_InsertarPartidaXPedimentoSAAIM3(IN idPrepedimento INT, IN numeroPartida INT,
+  IN fraccion VARCHAR(10), IN descripcion VARCHAR(250), IN subdivision INT, IN vinculacion INT, IN metodoValoracion VARCHAR(5),
+  IN umc VARCHAR(5), IN cantidadUMC DECIMAL(18,4), IN umt VARCHAR(5), IN cantidadUMT DECIMAL(18,4),
+  IN paisVendedorComprador VARCHAR(3), IN paisOrigenDestino VARCHAR(3), IN valorAduana DECIMAL(18,2), IN valorUSD DECIMAL(18,2),
+  IN valorComercial DECIMAL(18,2), IN precioUnitario DECIMAL(18,6), IN valorAgregado DECIMAL(18,2))
+proc: BEGIN
+  DECLARE vIdUMC INT;
+  DECLARE vIdUMT INT;
+  DECLARE vIdPartida INT;
+  SELECT MIN(c.IdCatalogo) INTO vIdUMC FROM GT_CATALOGOS c WHERE c.IdDominio = 34 AND c.Codigo = umc AND c.Activo = 1;
+  SELECT MIN(c.IdCatalogo) INTO vIdUMT FROM GT_CATALOGOS c WHERE c.IdDominio = 34 AND c.Codigo = umt AND c.Activo = 1;
+  IF vIdUMT IS NULL THEN
+    SELECT 0 AS IdPartida, 0 AS IdUMT, 'ErrorUnidadDeMedidaUMT' AS Mensaje;
+    LEAVE proc;
+  END IF;
+  IF vIdUMC IS NULL THEN
+    SELECT 0 AS IdPartida, vIdUMT AS IdUMT, 'ErrorUnidadDeMedidaUMC' AS Mensaje;
+    LEAVE proc;
+  END IF;
+  IF NOT EXISTS (SELECT 1 FROM GT_Fracciones f WHERE f.Fraccion = fraccion) THEN
+    INSERT INTO GT_Fracciones (IdPais, Fraccion, Descripcion, IdUMT, Arancel, Activo) VALUES (193, fraccion, descripcion, vIdUMT, 0, 1);
+    INSERT INTO GT_FraccionesXCreador (IdFraccion, IdPrepedimento, Automatic, Notified) VALUES (LAST_INSERT_ID(), idPrepedimento, 1, 0);
+  END IF;
+  SELECT MIN(x.IdPartida) INTO vIdPartida FROM GT_PartidasXPedimentoSAAIM3 x
+    WHERE x.IdPrepedimento = idPrepedimento AND x.NumeroPartida = numeroPartida;
+  IF vIdPartida IS NULL THEN
+    INSERT INTO GT_PartidasXPedimentoSAAIM3 (IdPrepedimento, NumeroPartida) VALUES (idPrepedimento, numeroPartida);
+    SET vIdPartida = LAST_INSERT_ID();
+  END IF;
+  UPDATE GT_PartidasXPedimentoSAAIM3 x SET x.Fraccion = fraccion, x.Descripcion = descripcion,
+      x.IdFraccion = (SELECT MIN(f.IdFraccion) FROM GT_Fracciones f WHERE f.Fraccion = fraccion),
+      x.Subdivision = subdivision, x.Vinculacion = vinculacion,
+      x.IdMetodoValoracion = (SELECT MIN(c.IdCatalogo) FROM GT_CATALOGOS c WHERE c.IdDominio = 10303 AND c.Codigo = metodoValoracion),
+      x.IdPaisVendedorComprador = (SELECT MIN(c.IdCatalogo) FROM GT_CATALOGOS c WHERE c.IdDominio = 1 AND (c.StringVar1 = paisVendedorComprador OR c.Codigo = paisVendedorComprador)),
+      x.IdPaisOrigenDestino = (SELECT MIN(c.IdCatalogo) FROM GT_CATALOGOS c WHERE c.IdDominio = 1 AND (c.StringVar1 = paisOrigenDestino OR c.Codigo = paisOrigenDestino)),
+      x.CantidadUMC = cantidadUMC, x.IdUMC = vIdUMC, x.CantidadUMT = cantidadUMT, x.IdUMT = vIdUMT,
+      x.PrecioUnitario = precioUnitario, x.ValorComercial = valorComercial, x.ValorUSD = valorUSD,
+      x.ValorAduana = valorAduana, x.ValorAgregado = COALESCE(valorAgregado, 0)
+    WHERE x.IdPartida = vIdPartida;
+  SELECT vIdPartida AS IdPartida, vIdUMT AS IdUMT, '' AS Mensaje;
+END //
+
+-- clsPrepedimento.ActualizarPartidaSAAIM3: a partida's observations (its 558 records)
+CREATE OR REPLACE PROCEDURE GT_ActualizarPartidaSAAIM3(IN idPartida INT, IN observaciones VARCHAR(1000))
+BEGIN
+  UPDATE GT_PartidasXPedimentoSAAIM3 x SET x.Observaciones = NULLIF(observaciones, '') WHERE x.IdPartida = idPartida;
+END //
+
+-- clsPrepedimento.InsertarIdentificadorXPedimentoSAAIM3: an identifier of the pedimento (507) or of a partida (554), from
+-- the file (origen S); one already there with that key and first complement is not repeated
+CREATE OR REPLACE PROCEDURE GT_InsertarIdentificadorXPedimentoSAAIM3(IN idPrepedimento INT, IN idPartida INT,
+  IN identificador VARCHAR(3), IN complemento1 VARCHAR(50), IN complemento2 VARCHAR(50), IN idPaisOperacion INT,
+  IN actDetalles TINYINT, IN complemento3 VARCHAR(50), IN origen CHAR(1))
+BEGIN
+  IF NOT EXISTS (SELECT 1 FROM GT_IdentificadoresXPedimento x WHERE x.IdPrepedimento = idPrepedimento
+      AND x.IdPartida <=> idPartida AND x.Identificador = identificador AND x.Complemento1 <=> NULLIF(complemento1, '')) THEN
+    INSERT INTO GT_IdentificadoresXPedimento (IdPrepedimento, IdPartida, Identificador, Complemento1, Complemento2, Complemento3,
+        IdIdentificador, Origen)
+      VALUES (idPrepedimento, idPartida, identificador, NULLIF(complemento1, ''), NULLIF(complemento2, ''), NULLIF(complemento3, ''),
+        (SELECT MIN(i.IdIdentificador) FROM GT_Identificadores i WHERE i.Clave = identificador), COALESCE(origen, 'S'));
+  END IF;
+END //
+
+-- clsPrepedimento.AplicarDetallePrepedimento (SAAI M3, no traffic): each partida of the pedimento takes as its pedimento
+-- lines the lines of the pedimento's invoices (FacturaXPedimento, its 505 records) of the partida's fraction that are on
+-- no pedimento line yet; a partida none fits stays to be linked by hand (Prepedimento)
+CREATE OR REPLACE PROCEDURE GT_AplicarDetallePrepedimentoSAAIM(IN IdPrepedimento INT)
+BEGIN
+  INSERT INTO GT_DetallePrepedimento (IdPrepedimento, NumeroPartida, IdPartida, IdDetalleFactura, NumeroFactura, FechaFactura,
+      IdParte, Descripcion, Fraccion, Cantidad, CantidadUMT, SaldoActual, PrecioUnitario, ValorDolares, ValorComercial, ValorAduana)
+    SELECT x.IdPrepedimento, x.NumeroPartida, x.IdPartida, d.IdDetalleFactura, f.NumeroFactura, f.FechaFactura, d.IdParte,
+           COALESCE(d.Descripcion, x.Descripcion), x.Fraccion, d.CantidadUMC,
+           IF(x.CantidadUMC > 0, d.CantidadUMC * x.CantidadUMT / x.CantidadUMC, 0), d.CantidadUMC, d.PrecioUnitario,
+           COALESCE(d.Total, d.Importe, 0) * COALESCE(f.FactorMoneda, 1), COALESCE(d.Total, d.Importe, 0), 0
+    FROM GT_PartidasXPedimentoSAAIM3 x
+      JOIN FacturaXPedimento fx ON fx.IdPrepedimento = x.IdPrepedimento
+      JOIN Factura f ON f.IdFactura = fx.IdFactura
+      JOIN FacturaDetalle d ON d.IdFactura = f.IdFactura AND d.IdFraccion = x.IdFraccion
+    WHERE x.IdPrepedimento = IdPrepedimento
+      AND NOT EXISTS (SELECT 1 FROM GT_DetallePrepedimento p WHERE p.IdDetalleFactura = d.IdDetalleFactura);
+END //
+
+-- clsPrepedimento.ActualizarDetallePrepedimentoSAAIM3: the pedimento lines take again their partida's fraction and values
+CREATE OR REPLACE PROCEDURE GT_ActualizarDetallePrepedimentoSAAIM3(IN idPrepedimento INT)
+BEGIN
+  UPDATE GT_DetallePrepedimento d JOIN GT_PartidasXPedimentoSAAIM3 x
+      ON x.IdPrepedimento = d.IdPrepedimento AND x.NumeroPartida = d.NumeroPartida
+    SET d.IdPartida = x.IdPartida, d.Fraccion = x.Fraccion, d.Descripcion = COALESCE(d.Descripcion, x.Descripcion)
+  WHERE d.IdPrepedimento = idPrepedimento;
+END //
+
+-- clsPrepedimento.ActualizarPedimentoSAAIM3 (a pedimento's 801 or the next 500): its totals from its partidas, and who
+-- it is for: its partidas with no pedimento line of an invoice line (QtyDetails), who authorized it, its number and operation
+CREATE OR REPLACE PROCEDURE GT_ActualizarPedimentoSAAIM3(IN idPrepedimento INT, IN tipoOperacion VARCHAR(2))
+BEGIN
+  UPDATE GT_Prepedimento g SET
+      g.ValorDolares = (SELECT COALESCE(SUM(x.ValorUSD), 0) FROM GT_PartidasXPedimentoSAAIM3 x WHERE x.IdPrepedimento = g.IdPrepedimento),
+      g.ValorComercial = (SELECT COALESCE(SUM(x.ValorComercial), 0) FROM GT_PartidasXPedimentoSAAIM3 x WHERE x.IdPrepedimento = g.IdPrepedimento),
+      g.ValorAduana = (SELECT COALESCE(SUM(x.ValorAduana), 0) FROM GT_PartidasXPedimentoSAAIM3 x WHERE x.IdPrepedimento = g.IdPrepedimento)
+    WHERE g.IdPrepedimento = idPrepedimento;
+  SELECT (SELECT COUNT(*) FROM GT_PartidasXPedimentoSAAIM3 x WHERE x.IdPrepedimento = g.IdPrepedimento AND NOT EXISTS (SELECT 1
+            FROM GT_DetallePrepedimento d WHERE d.IdPartida = x.IdPartida AND d.IdDetalleFactura IS NOT NULL)) AS QtyDetails,
+         IF(g.Autorizado = 1, COALESCE(g.Login, ''), '') AS Autorizo, g.NumeroPedimento, g.IdPrepedimento AS IdPrePedimento,
+         g.TipoOperacion
+  FROM GT_Prepedimento g WHERE g.IdPrepedimento = idPrepedimento;
+END //
+
+-- clsPrepedimento.InsertarDescargosXPedimentoSAAIM3 (ST_CreatePedimentoDescargo): an original pedimento the pedimento
+-- discharges (512): the original's patent, aduana, clave, fraction and unit by their codes
+CREATE OR REPLACE PROCEDURE ST_CreatePedimentoDescargo(IN idPrepedimento INT, IN numeroPedimentoOriginal VARCHAR(20),
+  IN numeroPatenteOriginal VARCHAR(4), IN seccionAduaneraOriginal VARCHAR(3), IN claveDocumentoOriginal VARCHAR(3),
+  IN fechaOperacionOriginal DATETIME, IN fraccionArancelariaOriginal VARCHAR(10), IN unidadMedidaOriginal INT,
+  IN cantidadMercanciaDescargada DECIMAL(18,4), IN IdPrepedimentoDescargo INT, IN Active TINYINT, IN AnioPedimentoOriginal VARCHAR(4))
+BEGIN
+  INSERT INTO GT_PrepedimentoDescargo (IdPrepedimento, NumeroPedimentoOriginal, IdPatenteOriginal, IdAduanaOriginal,
+      IdClaveOriginal, IdFraccionOriginal, IdUnidadMedidaOriginal, CantidadDescargada, FechaOperacionOriginal, Activo)
+    VALUES (idPrepedimento, CAST(numeroPedimentoOriginal AS INT),
+      (SELECT MIN(t.IdPatente) FROM GT_PATENTES t WHERE t.Numero = numeroPatenteOriginal),
+      (SELECT MAX(c.IdCatalogo) FROM GT_CATALOGOS c WHERE c.IdDominio = 44 AND c.StringVar1 = seccionAduaneraOriginal),
+      (SELECT MIN(k.IdClave) FROM GT_ClavesPedimento k WHERE k.Clave = claveDocumentoOriginal),
+      (SELECT MIN(f.IdFraccion) FROM GT_Fracciones f WHERE f.Fraccion = fraccionArancelariaOriginal),
+      (SELECT MIN(c.IdCatalogo) FROM GT_CATALOGOS c WHERE c.IdDominio = 34 AND c.Codigo = CAST(unidadMedidaOriginal AS CHAR)),
+      cantidadMercanciaDescargada, fechaOperacionOriginal, COALESCE(Active, 1));
+END //
+
+-- clsPrepedimento.ConsultarDetallesTraficoDisponiblesXPartida (a pedimento whose observations name its traffic): the
+-- lines of the traffic's invoices (ST_ShipmentTrafico by its number) of the partida's fraction not yet on a pedimento line
+CREATE OR REPLACE PROCEDURE GT_ConsultarDetallesTraficoDisponibles(IN idCompania INT, IN trafico VARCHAR(50),
+  IN idPrepedimento INT, IN tipoOperacion VARCHAR(2), IN idPaisOperacion INT, IN fechaPago VARCHAR(8), IN idPartida INT)
+BEGIN
+  SELECT f.IdFactura, d.IdDetalleFactura, d.Item, 0 AS IdDetalleRecepcion, d.IdParte, d.CantidadActual AS CantidadUMC,
+         COALESCE(d.IdUMC, 0) AS IdUMC, COALESCE(d.IdUMC, 0) AS IdUMP, d.PrecioUnitario, 1 AS FactorUMCaUMP,
+         COALESCE(f.FactorMoneda, 1) AS FactorMoneda, NULL AS IdMetodoValoracion, x.IdFraccion,
+         COALESCE(x.IdPaisVendedorComprador, 0) AS IdPaisVendedorComprador, COALESCE(x.IdPaisOrigenDestino, 0) AS IdPaisOrigenDestino,
+         NULL AS IdTratado, NULL AS IdCertificadoOrigen, 0 AS IdParteProveedor, COALESCE(d.ValorAgregadoUnitario, 0) AS ValorAgregadoUnitario
+  FROM ST_ShipmentTrafico t
+    JOIN ST_InvoiceXShipmentTrafico i ON i.IdShipmentTrafico = t.IdShipmentTrafico
+    JOIN Factura f ON f.IdFactura = i.IdInvoice
+    JOIN FacturaDetalle d ON d.IdFactura = f.IdFactura
+    JOIN GT_PartidasXPedimentoSAAIM3 x ON x.IdPartida = idPartida AND x.IdFraccion = d.IdFraccion
+  WHERE t.TrackingNumber = trafico AND t.IdCompany = idCompania AND d.CantidadActual > 0
+    AND NOT EXISTS (SELECT 1 FROM GT_DetallePrepedimento p WHERE p.IdDetalleFactura = d.IdDetalleFactura)
+  ORDER BY f.IdFactura, d.Item;
+END //
+DELIMITER ;
+-- the document type a SAAI M3 file is attached to its pedimentos under (AttachedFileBLL.AttachFile, AttachmentsPedimento)
+-- and the one the payment files are attached under (TransferenciaPagos, GALDARIO: the pedimento)
+INSERT IGNORE INTO ST_DocumentType (IdDocumentType, Code, Nombre, Name) VALUES
+  (401, 'AttachmentsPedimento', 'Anexos del pedimento', 'Import/export form attachments'),
+  (402, 'GALDARIO', 'Pedimento (archivos de pago)', 'Import/export form (payment files)');
+
+-- The status of a pedimento against the SAT's (Pop_GeneralPedimentoStatus: SATPedimentoBLL.GeneraStatusPedimento runs
+-- ST_CreatePedimentoFromSAT, GLOSABLL reads the status and its checks): one status per patent, number and section
+-- (G green: SupplyTrack's pedimento agrees with the SAT's, Y yellow: it differs, R red: one of them is missing) and one
+-- line per check (IdResource: 1 in the SAT, 2 in SupplyTrack, 3 clave, 4 operation, 5 payment date, 6 importer's RFC)
+CREATE TABLE IF NOT EXISTS ST_PedimentoStatus (
+  IdStatus INT AUTO_INCREMENT PRIMARY KEY,
+  Patente VARCHAR(4) NOT NULL,
+  Pedimento VARCHAR(7) NOT NULL,
+  SeccionAduanera VARCHAR(3) NOT NULL,
+  RevisionDate DATETIME NOT NULL,
+  Status CHAR(1) NOT NULL,
+  IdPedimento INT NULL,
+  UNIQUE KEY UQ_PedimentoStatus (Patente, Pedimento, SeccionAduanera)
+);
+CREATE TABLE IF NOT EXISTS ST_PedimentoStatusDetail (
+  IdStatusDetail INT AUTO_INCREMENT PRIMARY KEY,
+  IdStatus INT NOT NULL,
+  IdResource INT NOT NULL,
+  Status CHAR(1) NOT NULL,
+  Texto VARCHAR(250) NOT NULL,
+  Text VARCHAR(250) NOT NULL
+);
+
+DELIMITER //
+-- SATPedimentoDAL.ST_CreatePedimentoFromSAT: the SAT's pedimento (SAT_Pedimento, the newest version, of the file given
+-- when IdFile is set) beside SupplyTrack's (the one given, else the company's of that patent, number and section); with
+-- CommitChanges a pedimento the SAT has and SupplyTrack lacks is created from the SAT's data, and with
+-- ReplacePedimentoFromSAT SupplyTrack's takes the SAT's clave, operation and payment date. The status is written again.
+CREATE OR REPLACE PROCEDURE ST_CreatePedimentoFromSAT(IN IdFile INT, IN NumeroPedimento VARCHAR(7), IN Patente VARCHAR(4),
+  IN Aduana VARCHAR(3), IN IdPrepedimento INT, IN IdEntidadOperacion INT, IN IdUbicacionPedimento INT, IN CommitChanges TINYINT,
+  IN ReplacePedimentoFromSAT TINYINT)
+BEGIN
+  DECLARE vIdSAT INT;
+  DECLARE vIdPed INT;
+  DECLARE vIdStatus INT;
+  DECLARE vStatus CHAR(1);
+  DECLARE vClaveSAT VARCHAR(3);
+  DECLARE vTipoSAT VARCHAR(1);
+  DECLARE vPagoSAT DATETIME;
+  DECLARE vRfcSAT VARCHAR(13);
+  DECLARE vClave VARCHAR(3);
+  DECLARE vTipo INT;
+  DECLARE vPago DATETIME;
+  DECLARE vRfc VARCHAR(13);
+  SELECT s.IdSATPedimento, s.ClaveDocumento, s.ClaveTipoOperacion, s.FechaPago, s.RfcContribuyente
+    INTO vIdSAT, vClaveSAT, vTipoSAT, vPagoSAT, vRfcSAT
+  FROM SAT_Pedimento s
+  WHERE s.PatenteAduanal = Patente AND s.NumeroPedimento = NumeroPedimento AND s.AduanaDespacho = Aduana
+    AND (IdFile IS NULL OR IdFile <= 0 OR s.IdGLOSAFilesLoaded = IdFile)
+  ORDER BY s.ModifiedDate DESC, s.IdSATPedimento DESC LIMIT 1;
+  IF IdPrepedimento IS NOT NULL AND IdPrepedimento > 0 THEN
+    SET vIdPed = IdPrepedimento;
+  ELSE
+    SELECT MIN(p.IdPrepedimento) INTO vIdPed FROM GT_Prepedimento p
+      WHERE p.Patente = Patente AND p.NumeroPedimento = NumeroPedimento AND p.ClaveAduana = Aduana
+        AND (IdEntidadOperacion IS NULL OR IdEntidadOperacion <= 0 OR p.IdCompany = IdEntidadOperacion
+             OR p.IdEntidadOperacion = IdEntidadOperacion) AND COALESCE(p.Estatus, '') <> 'E';
+  END IF;
+  IF vIdPed IS NULL AND vIdSAT IS NOT NULL AND CommitChanges = 1 THEN
+    INSERT INTO GT_Prepedimento (IdCompany, TipoOperacion, IdClavePedimento, FechaPresentacion, FechaPago, NumeroPedimento,
+        IdAduanaDespacho, ClaveAduana, IdPatente, Patente, IdEntidadOperacion, IdUbicacionPedimento, Activo, CreatedBy, CreationDate)
+      VALUES (COALESCE(NULLIF(IdEntidadOperacion, 0), 1), COALESCE(CAST(vTipoSAT AS INT), 1),
+        COALESCE((SELECT MIN(k.IdClave) FROM GT_ClavesPedimento k WHERE k.Clave = vClaveSAT), 0), COALESCE(vPagoSAT, NOW()),
+        COALESCE(vPagoSAT, NOW()), NumeroPedimento, (SELECT MAX(c.IdCatalogo) FROM GT_CATALOGOS c WHERE c.IdDominio = 44 AND c.StringVar1 = Aduana),
+        Aduana, (SELECT MIN(t.IdPatente) FROM GT_PATENTES t WHERE t.Numero = Patente), Patente, NULLIF(IdEntidadOperacion, 0),
+        NULLIF(IdUbicacionPedimento, 0), 1, 'G', NOW());
+    SET vIdPed = LAST_INSERT_ID();
+  ELSEIF vIdPed IS NOT NULL AND vIdSAT IS NOT NULL AND ReplacePedimentoFromSAT = 1 THEN
+    UPDATE GT_Prepedimento p SET p.TipoOperacion = COALESCE(CAST(vTipoSAT AS INT), p.TipoOperacion),
+        p.IdClavePedimento = COALESCE((SELECT MIN(k.IdClave) FROM GT_ClavesPedimento k WHERE k.Clave = vClaveSAT), p.IdClavePedimento),
+        p.FechaPago = COALESCE(vPagoSAT, p.FechaPago)
+      WHERE p.IdPrepedimento = vIdPed;
+  END IF;
+  SELECT k.Clave, p.TipoOperacion, p.FechaPago, e.RFC INTO vClave, vTipo, vPago, vRfc
+  FROM GT_Prepedimento p LEFT JOIN GT_ClavesPedimento k ON k.IdClave = p.IdClavePedimento
+    LEFT JOIN GT_ENTIDADES e ON e.IdEntidad = COALESCE(p.IdEntidadOperacion, p.IdCompany)
+  WHERE p.IdPrepedimento = vIdPed;
+  SET vStatus = CASE WHEN vIdSAT IS NULL OR vIdPed IS NULL THEN 'R'
+    WHEN vClave <=> vClaveSAT AND CAST(vTipo AS CHAR) <=> vTipoSAT AND DATE(vPago) <=> DATE(vPagoSAT)
+         AND (vRfcSAT IS NULL OR vRfc <=> vRfcSAT) THEN 'G' ELSE 'Y' END;
+  INSERT INTO ST_PedimentoStatus (Patente, Pedimento, SeccionAduanera, RevisionDate, Status, IdPedimento)
+    VALUES (Patente, NumeroPedimento, Aduana, NOW(), vStatus, vIdPed)
+    ON DUPLICATE KEY UPDATE RevisionDate = NOW(), Status = vStatus, IdPedimento = vIdPed;
+  SELECT s.IdStatus INTO vIdStatus FROM ST_PedimentoStatus s
+    WHERE s.Patente = Patente AND s.Pedimento = NumeroPedimento AND s.SeccionAduanera = Aduana;
+  DELETE FROM ST_PedimentoStatusDetail WHERE IdStatus = vIdStatus;
+  INSERT INTO ST_PedimentoStatusDetail (IdStatus, IdResource, Status, Texto, Text) VALUES
+    (vIdStatus, 1, IF(vIdSAT IS NULL, 'R', 'G'), 'Pedimento en el SAT', 'Pedimento at the SAT'),
+    (vIdStatus, 2, IF(vIdPed IS NULL, 'R', 'G'), 'Pedimento en SupplyTrack', 'Pedimento in SupplyTrack');
+  IF vIdSAT IS NOT NULL AND vIdPed IS NOT NULL THEN
+    INSERT INTO ST_PedimentoStatusDetail (IdStatus, IdResource, Status, Texto, Text) VALUES
+      (vIdStatus, 3, IF(vClave <=> vClaveSAT, 'G', 'Y'), CONCAT('Clave de pedimento: ', COALESCE(vClave, ''), ' / SAT ', COALESCE(vClaveSAT, '')),
+        CONCAT('Pedimento key: ', COALESCE(vClave, ''), ' / SAT ', COALESCE(vClaveSAT, ''))),
+      (vIdStatus, 4, IF(CAST(vTipo AS CHAR) <=> vTipoSAT, 'G', 'Y'), CONCAT('Tipo de operación: ', COALESCE(vTipo, ''), ' / SAT ', COALESCE(vTipoSAT, '')),
+        CONCAT('Operation type: ', COALESCE(vTipo, ''), ' / SAT ', COALESCE(vTipoSAT, ''))),
+      (vIdStatus, 5, IF(DATE(vPago) <=> DATE(vPagoSAT), 'G', 'Y'), CONCAT('Fecha de pago: ', COALESCE(DATE_FORMAT(vPago, '%d/%m/%Y'), ''), ' / SAT ', COALESCE(DATE_FORMAT(vPagoSAT, '%d/%m/%Y'), '')),
+        CONCAT('Payment date: ', COALESCE(DATE_FORMAT(vPago, '%m/%d/%Y'), ''), ' / SAT ', COALESCE(DATE_FORMAT(vPagoSAT, '%m/%d/%Y'), ''))),
+      (vIdStatus, 6, IF(vRfcSAT IS NULL OR vRfc <=> vRfcSAT, 'G', 'Y'), CONCAT('RFC del importador/exportador: ', COALESCE(vRfc, ''), ' / SAT ', COALESCE(vRfcSAT, '')),
+        CONCAT('Importer/exporter RFC: ', COALESCE(vRfc, ''), ' / SAT ', COALESCE(vRfcSAT, '')));
+  END IF;
+  SELECT vStatus AS PedimentoStatus, COALESCE(vIdPed, 0) AS IdPedimento, Patente AS Patente, NumeroPedimento AS NumeroPedimento,
+         Aduana AS SeccionAduanera, COALESCE(IdFile, 0) AS IdField, IF(vStatus = 'G', 1, 0) AS PedimentoOK,
+         CASE vStatus WHEN 'R' THEN IF(vIdSAT IS NULL, 'El SAT no tiene el pedimento', 'SupplyTrack no tiene el pedimento') ELSE '' END AS ErrorMsg;
+END //
+DELIMITER ;
+-- the SAT's versions of the seeded pedimentos 6000901 (paid a day later than SupplyTrack says) and 6000902 (as SupplyTrack
+-- has it), which Pop_GeneralPedimentoStatus compares
+INSERT IGNORE INTO SAT_Pedimento (IdSATPedimento, PatenteAduanal, NumeroPedimento, AduanaDespacho, ClaveDocumento,
+  ClaveTipoOperacion, RfcContribuyente, DataSource, IdCompany, FechaPago) VALUES
+  (401, '3901', '6000901', '240', 'IN', '1', 'SDE010101AB1', 'G', 1, '2026-01-13'),
+  (402, '3901', '6000902', '240', 'IN', '1', 'SDE010101AB1', 'G', 1, '2026-02-10');
+
+-- The payment files of the pedimentos (TransferenciaPagos): a bank's payment requisition (E file: registers 10, the
+-- bank, pedimento, account and total, and 20, each contribution and its payment form) and its confirmation (A file:
+-- register 30, the bank's cash desk, operation, electronic signature, date and shift; 40, a rejection). What each
+-- pedimento's requisition and payment said is kept beside it.
+CREATE TABLE IF NOT EXISTS GT_PagoPedimentoSAAIM3 (
+  IdPrepedimento INT NOT NULL PRIMARY KEY,
+  IdBanco INT NULL,
+  ClaveBanco VARCHAR(5) NULL,
+  Cuenta VARCHAR(10) NULL,
+  PagoTotal DECIMAL(18,2) NULL,
+  PagoEfectivo DECIMAL(18,2) NULL,
+  ArchivoSolicitud VARCHAR(50) NULL,
+  LoginSolicitud VARCHAR(50) NULL,
+  FechaSolicitud DATETIME NULL,
+  IdCuenta INT NULL,
+  Caja INT NULL,
+  Operacion VARCHAR(20) NULL,
+  FirmaElectronica VARCHAR(20) NULL,
+  FechaPago DATETIME NULL,
+  Turno VARCHAR(2) NULL,
+  NumeroTransaccionSAT VARCHAR(30) NULL,
+  ArchivoPago VARCHAR(50) NULL,
+  LoginPago VARCHAR(50) NULL,
+  LineaCaptura VARCHAR(30) NULL,
+  FechaModulacion DATETIME NULL,
+  LoginModulacion VARCHAR(50) NULL
+);
+-- the invoices whose goods a paid pedimento released (PedimentoDAL.LiberarMercanciaFacturas)
+CREATE TABLE IF NOT EXISTS ST_FacturaModulacion (
+  IdFactura INT NOT NULL PRIMARY KEY,
+  IdPrepedimento INT NOT NULL,
+  FechaModulacion DATETIME NOT NULL,
+  LoginModulacion VARCHAR(50) NULL
+);
+-- the company's Banamex account (ST_CuentasBancarias 1901) is authorized for the payments of the patent 3901 too
+INSERT IGNORE INTO ST_AutorizacionesCuentasBancarias (IdAutorizacion, IdCuenta, IdPatente, FechaInicial, FechaFinal, IsDefault)
+  VALUES (401, 1901, 3901, '2026-01-01', NULL, 1);
+
+DELIMITER //
+-- clsPrepedimento.ActualizarSolicitudPago (a register 10 and its 20s): the company's pedimento of that patent, number
+-- and aduana (its 2 digits) takes the bank (catalogue 9 by its number), account, total and cash paid of the requisition;
+-- IdPrepedimento NULL: no such pedimento, IdBanco NULL: the bank is not in the catalogue
+CREATE OR REPLACE PROCEDURE GT_ActualizarSolicitudPagoPedimentoSAAIM3(IN aduanaDespacho VARCHAR(3), IN patente VARCHAR(4),
+  IN numeroPedimento VARCHAR(7), IN numeroBanco VARCHAR(5), IN cuenta VARCHAR(10), IN pagoTotal DECIMAL(18,2),
+  IN pagoEfectivo DECIMAL(18,2), IN login VARCHAR(50), IN archivo VARCHAR(50), IN idCompania INT, IN IsPECEActive TINYINT)
+BEGIN
+  DECLARE vIdPrepedimento INT;
+  DECLARE vIdBanco INT;
+  SELECT MIN(p.IdPrepedimento) INTO vIdPrepedimento FROM GT_Prepedimento p
+    WHERE p.NumeroPedimento = numeroPedimento AND p.Patente = patente AND LEFT(p.ClaveAduana, 2) = LEFT(aduanaDespacho, 2)
+      AND p.IdCompany = idCompania AND COALESCE(p.Estatus, '') <> 'E';
+  SELECT MIN(c.IdCatalogo) INTO vIdBanco FROM GT_CATALOGOS c
+    WHERE c.IdDominio = 9 AND c.Activo = 1 AND c.StringVar1 REGEXP '^[0-9]+$' AND CAST(c.StringVar1 AS INT) = CAST(numeroBanco AS INT);
+  IF vIdPrepedimento IS NOT NULL AND vIdBanco IS NOT NULL THEN
+    INSERT INTO GT_PagoPedimentoSAAIM3 (IdPrepedimento, IdBanco, ClaveBanco, Cuenta, PagoTotal, PagoEfectivo, ArchivoSolicitud,
+        LoginSolicitud, FechaSolicitud)
+      VALUES (vIdPrepedimento, vIdBanco, numeroBanco, cuenta, pagoTotal, pagoEfectivo, archivo, login, NOW())
+      ON DUPLICATE KEY UPDATE IdBanco = vIdBanco, ClaveBanco = numeroBanco, Cuenta = cuenta, PagoTotal = pagoTotal,
+        PagoEfectivo = pagoEfectivo, ArchivoSolicitud = archivo, LoginSolicitud = login, FechaSolicitud = NOW();
+    UPDATE GT_Prepedimento g SET g.ElectronicPayment = 1 WHERE g.IdPrepedimento = vIdPrepedimento;
+  END IF;
+  SELECT vIdPrepedimento AS IdPrepedimento, vIdBanco AS IdBanco;
+END //
+
+-- clsPrepedimento.ActualizarPago (a register 30): the pedimento's payment by the bank its requisition named, through an
+-- account of the company at that bank authorized for the pedimento's patent: its payment date, cash desk, operation,
+-- signature and shift are kept and the pedimento is paid on that date. IdBanco NULL: no requisition was sent;
+-- IdCuenta NULL: no authorized account at that bank (Banco names it)
+CREATE OR REPLACE PROCEDURE GT_ActualizarPagoPedimentoSAAIM3(IN aduanaDespacho VARCHAR(3), IN patente VARCHAR(4),
+  IN numeroPedimento VARCHAR(7), IN caja INT, IN operacion VARCHAR(20), IN electronico VARCHAR(20), IN fechaPago VARCHAR(20),
+  IN turno VARCHAR(2), IN login VARCHAR(50), IN archivo VARCHAR(50), IN idCompania INT, IN culture VARCHAR(10),
+  IN NumeroTransaccionSAT VARCHAR(30), IN IsPECEActive TINYINT)
+BEGIN
+  DECLARE vIdPrepedimento INT;
+  DECLARE vIdPatente INT;
+  DECLARE vIdBanco INT;
+  DECLARE vIdCuenta INT;
+  DECLARE vFecha DATETIME;
+  SELECT MIN(p.IdPrepedimento) INTO vIdPrepedimento FROM GT_Prepedimento p
+    WHERE p.NumeroPedimento = numeroPedimento AND p.Patente = patente AND LEFT(p.ClaveAduana, 2) = LEFT(aduanaDespacho, 2)
+      AND p.IdCompany = idCompania AND COALESCE(p.Estatus, '') <> 'E';
+  SELECT p.IdPatente INTO vIdPatente FROM GT_Prepedimento p WHERE p.IdPrepedimento = vIdPrepedimento;
+  SELECT x.IdBanco INTO vIdBanco FROM GT_PagoPedimentoSAAIM3 x WHERE x.IdPrepedimento = vIdPrepedimento;
+  SELECT MIN(c.IdCuenta) INTO vIdCuenta FROM ST_CuentasBancarias c
+    JOIN ST_AutorizacionesCuentasBancarias a ON a.IdCuenta = c.IdCuenta
+  WHERE c.IdEntidad = idCompania AND c.IdBanco = vIdBanco AND c.Activo = 1 AND a.IdPatente = vIdPatente
+    AND a.FechaInicial <= CURDATE() AND (a.FechaFinal IS NULL OR a.FechaFinal >= CURDATE());
+  SET vFecha = COALESCE(STR_TO_DATE(fechaPago, '%Y%m%d %H:%i:%s'), STR_TO_DATE(LEFT(fechaPago, 8), '%Y%m%d'));
+  IF vIdPrepedimento IS NOT NULL AND vIdBanco IS NOT NULL AND vIdCuenta IS NOT NULL THEN
+    UPDATE GT_PagoPedimentoSAAIM3 x SET x.IdCuenta = vIdCuenta, x.Caja = caja, x.Operacion = operacion,
+        x.FirmaElectronica = electronico, x.FechaPago = vFecha, x.Turno = turno,
+        x.NumeroTransaccionSAT = NULLIF(NumeroTransaccionSAT, ''), x.ArchivoPago = archivo, x.LoginPago = login
+      WHERE x.IdPrepedimento = vIdPrepedimento;
+    UPDATE GT_Prepedimento g SET g.FechaPago = COALESCE(vFecha, g.FechaPago) WHERE g.IdPrepedimento = vIdPrepedimento;
+  END IF;
+  SELECT vIdPrepedimento AS IdPrepedimento, vIdBanco AS IdBanco, vIdCuenta AS IdCuenta,
+         (SELECT IF(culture LIKE 'en%', COALESCE(b.Name, b.Nombre), b.Nombre) FROM GT_CATALOGOS b WHERE b.IdCatalogo = vIdBanco) AS Banco;
+END //
+
+-- clsPrepedimento.UpdateBancoFromClave (a PECE confirmation): the bank of the pedimento's requisition by its key
+CREATE OR REPLACE PROCEDURE GT_UpdateBancoFromClave(IN NumeroPedimento VARCHAR(7), IN ClaveBanco VARCHAR(5))
+BEGIN
+  UPDATE GT_PagoPedimentoSAAIM3 x JOIN GT_Prepedimento p ON p.IdPrepedimento = x.IdPrepedimento
+    SET x.ClaveBanco = ClaveBanco,
+        x.IdBanco = COALESCE((SELECT MIN(c.IdCatalogo) FROM GT_CATALOGOS c WHERE c.IdDominio = 9 AND c.StringVar1 REGEXP '^[0-9]+$'
+                      AND CAST(c.StringVar1 AS INT) = CAST(LEFT(ClaveBanco, 3) AS INT)), x.IdBanco)
+  WHERE p.NumeroPedimento = NumeroPedimento;
+END //
+DELIMITER ;
+-- the printed forms a paid pedimento's documents got attached (TransferenciaPagos: AttachedFileDODA, AttachedFileAVC,
+-- AttachedFileListDocument, AttachedFileMV, AttachedFileRemesa): Kind DODA, AVC, RDD (list of documents), MV (value
+-- manifest) or REM (remittance), the document's id, the attached file and the pedimento
+CREATE TABLE IF NOT EXISTS ST_AttachedFileRK (
+  IdAttachedFileRK INT AUTO_INCREMENT PRIMARY KEY,
+  Kind VARCHAR(4) NOT NULL,
+  IdDocument INT NOT NULL,
+  IdAttachedFile INT NOT NULL,
+  IdPrepedimento INT NULL
+);
