@@ -101,6 +101,44 @@ CREATE TABLE IF NOT EXISTS ST_TransferProofDetail (
 INSERT IGNORE INTO ST_TransferProof (IdTransferProof, IdCompany, IdCustomer, Number, AdministrationCode, IssueDate, PeriodStartDate, PeriodEndDate, IsComplementary) VALUES
   (12201, 1, 901, 'CTM-2026-001', '080', '2026-02-10', '2026-01-01', '2026-01-31', 0),
   (12202, 1, 901, 'CTM-2026-002', '080', '2026-03-10', '2026-02-01', '2026-02-28', 1);
+-- where the goods of a proof go, and the lines of CTM-2026-001: one settled by invoice EXP-901, one still pending
+INSERT IGNORE INTO ST_TransferProofDestination (IdTransferProofDestination, Code, Description, AppliesDocument, AppliesPedimento) VALUES
+  (1, 'EXP', 'Exportación', 1, 1), (2, 'NAC', 'Mercado nacional', 1, 0);
+INSERT IGNORE INTO ST_TransferProofDetail (IdTransferProofDetail, IdTransferProof, Item, IdTransferProofDestination, IdPart, Quantity, IdMeasureUnit, ReferenceDocument) VALUES
+  (12201, 12201, 1, 1, 901, 120, NULL, 'EXP-901'), (12202, 12201, 2, 2, 902, 35, NULL, NULL);
+
+-- TransferProofReport (DataSetHelper, by name: IdCompany, FechaInicial, FechaFinal; no date is no limit): the company's
+-- proofs issued in the dates, a row a line (DataSet1: number, customer, date, period, type O ordinary / C
+-- complementary, model, destination, quantity and what is pending: all of a line no invoice has taken yet), and the
+-- invoices that took the lines (DataSet2: the line's reference document, the invoice's customer and date)
+DELIMITER //
+CREATE OR REPLACE PROCEDURE ST_Constancias_De_Transferencia_Report(IN IdCompany INT, IN FechaInicial DATETIME, IN FechaFinal DATETIME)
+BEGIN
+  SELECT t.IdTransferProof, t.Number AS Folio, e.NumeroEntidad AS ClaveCliente, e.RazonSocial AS NombreCliente, t.IssueDate AS Fecha,
+         CONCAT(DATE_FORMAT(t.PeriodStartDate, '%d/%m/%Y'), ' - ', DATE_FORMAT(t.PeriodEndDate, '%d/%m/%Y')) AS Periodo,
+         CASE WHEN t.IsComplementary = 1 THEN 'C' ELSE 'O' END AS Tipo, d.Item, p.NumeroParteCompania AS Modelo,
+         x.Description AS Destino, d.Quantity AS CantidadModelo,
+         CASE WHEN f.IdFactura IS NULL THEN d.Quantity ELSE 0 END AS CantidadPendiente
+  FROM ST_TransferProof t
+    JOIN GT_ENTIDADES e ON e.IdEntidad = t.IdCustomer
+    LEFT JOIN ST_TransferProofDetail d ON d.IdTransferProof = t.IdTransferProof
+    LEFT JOIN Parte p ON p.IdParte = d.IdPart
+    LEFT JOIN ST_TransferProofDestination x ON x.IdTransferProofDestination = d.IdTransferProofDestination
+    LEFT JOIN Factura f ON f.NumeroFactura = d.ReferenceDocument AND f.IdCompania = t.IdCompany
+  WHERE t.Active = 1 AND t.IdCompany = IdCompany
+    AND (FechaInicial IS NULL OR t.IssueDate >= FechaInicial) AND (FechaFinal IS NULL OR t.IssueDate < FechaFinal + INTERVAL 1 DAY)
+  ORDER BY t.IssueDate, t.Number, d.Item;
+  SELECT t.IdTransferProof, t.Number AS Folio, d.Item, f.NumeroFactura, c.NumeroEntidad AS ClaveClienteRelacionado,
+         f.FechaFactura, d.Quantity AS CantidadTomada
+  FROM ST_TransferProof t
+    JOIN ST_TransferProofDetail d ON d.IdTransferProof = t.IdTransferProof
+    JOIN Factura f ON f.NumeroFactura = d.ReferenceDocument AND f.IdCompania = t.IdCompany
+    LEFT JOIN GT_ENTIDADES c ON c.IdEntidad = f.IdCliente
+  WHERE t.Active = 1 AND t.IdCompany = IdCompany
+    AND (FechaInicial IS NULL OR t.IssueDate >= FechaInicial) AND (FechaFinal IS NULL OR t.IssueDate < FechaFinal + INTERVAL 1 DAY)
+  ORDER BY t.IssueDate, t.Number, d.Item;
+END //
+DELIMITER ;
 
 -- The FTP servers that receive the company's record keeping files, by dispatching entity
 CREATE TABLE IF NOT EXISTS ST_RecordKeepingConfigFTP (
