@@ -3,7 +3,8 @@
 // customer that issues no transfer proofs is refused; the document manager lists a purchase order's attached files and
 // Pag_DownloadFile hands one back; the progress typed on an instruction of a letter of instructions (RegistrarAvancesCI)
 // is stored and shown, a reference document that does not exist gets the page's own message; a letter typed into
-// CartaInstrucciones is stored and found by ConsultarCI.
+// CartaInstrucciones is stored and found by ConsultarCI; the transfer proof report hands a proof's lines, what is pending
+// and the invoice that took a line to the report stand-in.
 using System.Collections.Generic;
 using System.Linq;
 using MySqlConnector;
@@ -97,6 +98,18 @@ namespace SupplyTrack.Tests.Modules
             c.Get("/WEB/Forms/Pop_DocumentReports.aspx?type=POR&id=9001");
             Assert.Contains("/Formas/ImpresionDocumentos.aspx?Tipo=O&amp;Id=9001", c.Html);
         }
+        [Fact]
+        public void TheTransferProofReportHandsItsDataToTheReportStandIn()
+        {
+            var c = new SiteClient(site);
+            c.Get("/WEB/Reports/TransferProofReport.aspx");
+            c.Post(new Dictionary<string, string> { { "txtInitDate", "01/01/2026" }, { "txtEndDate", "02/12/2026" }, { "btnGenerate", "OK" } });
+            Assert.Contains("TransferProofReport.rdlc", c.Html);
+            Assert.Contains("<field name=\"Folio\">CTM-2026-001</field>", c.Html);
+            Assert.Contains("<field name=\"CantidadPendiente\">35.0000</field>", c.Html);
+            Assert.Contains("<field name=\"NumeroFactura\">EXP-901</field>", c.Html);
+        }
+
         // the footer row's Agregar link of RegistrarAvancesCI (its name depends on the number of rows)
         static string FooterLink(SiteClient c, string id)
         {

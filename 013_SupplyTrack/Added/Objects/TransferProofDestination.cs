@@ -10,5 +10,6 @@ namespace SupplyTrack.Objects
         public int IdTransferProofDestination { get; set; } = -1;
         public bool AppliesDocument { get; set; }
         public bool AppliesPedimento { get; set; }
+        public string CodeDescription { get; set; }
     }
 }
