@@ -2,7 +2,8 @@
 // saved over the data dictionary's public names and run by Pag_CustomQueryResults, and found again by
 // Pag_CustomQuery; a query with an asterisk gets the page's own message and is not saved; a database setting changed in
 // Pag_AppSettings is read back by the sign-in (DEV_IP_LIST: an address list without 127.0.0.1 refuses it); a price
-// tolerance typed into Pag_CompanySettings is kept by currency and listed, and its quantity tolerance read back.
+// tolerance typed into Pag_CompanySettings is kept by currency and listed, and its quantity tolerance read back; an
+// external application and its user are added, changed and deleted in Pag_ExternalApplication (006's object commands).
 using System.Collections.Generic;
 using MySqlConnector;
 using SupplyTrack.Tests.Start;
@@ -97,6 +98,37 @@ namespace SupplyTrack.Tests.Modules
             c.Post(new Dictionary<string, string> { { "txtQtyTolerance", "4" }, { "btnApplyQuantity", "" } });
             c.Get("/WEB/Forms/Pag_CompanySettings.aspx");
             Assert.Matches("<input[^>]*value=\"4\\.0000\"[^>]*txtQtyTolerance|<input[^>]*txtQtyTolerance[^>]*value=\"4\\.0000\"", c.Html);
+        }
+
+        [Fact]
+        public void AnExternalApplicationAndItsUserAreKept()
+        {
+            Scalar("DELETE FROM ExternalUser WHERE UserName = 'tms.sur'");
+            Scalar("DELETE FROM ExternalApplication WHERE ApplicationID = 'TMS-SUR'");
+            var c = new SiteClient(site);
+            c.Get("/WEB/Forms/Pag_ExternalApplication.aspx");
+            Assert.Contains("ERP-NORTE", c.Html);
+            c.Post(new Dictionary<string, string> { { "btnAppNew", "New" } });
+            c.Post(new Dictionary<string, string> { { "txtAppID", "TMS-SUR" }, { "btnAppApply", "Apply" } });
+            Assert.Matches("id=\"[^\"]*lblErrorMessage\"[^>]*>[^<]+<", c.Html); // no dates: the page's own message, nothing stored
+            Assert.Equal(0L, System.Convert.ToInt64(Scalar("SELECT COUNT(*) FROM ExternalApplication WHERE ApplicationID = 'TMS-SUR'")));
+
+            c.Post(new Dictionary<string, string> { { "txtAppName", "TMS del Sur" }, { "txtAppSymKey", "c2VjcmV0by1zdXI=" },
+                { "dtpAppStart$txtDate", "01/02/2026" }, { "dtpAppEnd$txtDate", "31/12/2027" }, { "btnAppApply", "Apply" } });
+            object id = Scalar("SELECT IdExternalApplication FROM ExternalApplication WHERE ApplicationID = 'TMS-SUR' AND ApplicationName = 'TMS del Sur'");
+            Assert.NotNull(id);
+            c.Post(new Dictionary<string, string> { { "btnUserNew", "New" } });
+            c.Post(new Dictionary<string, string> { { "txtUserName", "tms.sur" }, { "txtUserCode", "sur2026" }, { "ddlUserOwner", "admin" },
+                { "dtpUserStart$txtDate", "01/02/2026" }, { "dtpUserEnd$txtDate", "30/06/2027" }, { "btnUserApply", "Apply" } });
+            Assert.Equal(id, Scalar("SELECT IdExternalApplication FROM ExternalUser WHERE UserName = 'tms.sur' AND AccessCode = 'sur2026' AND IdUser = 'admin'"));
+
+            c.Post(new Dictionary<string, string> { { "btnUserDelete", "Delete" } });
+            Assert.Equal(0L, System.Convert.ToInt64(Scalar("SELECT COUNT(*) FROM ExternalUser WHERE UserName = 'tms.sur'")));
+            c.Post(new Dictionary<string, string> { { "txtAppName", "TMS del Sureste" }, { "btnAppApply", "Apply" } });
+            Assert.Equal("TMS del Sureste", Scalar("SELECT ApplicationName FROM ExternalApplication WHERE IdExternalApplication = " + id));
+            c.Post(new Dictionary<string, string> { { "btnAppDelete", "Delete" } });
+            Assert.Equal(0L, System.Convert.ToInt64(Scalar("SELECT COUNT(*) FROM ExternalApplication WHERE ApplicationID = 'TMS-SUR'")));
+            Assert.DoesNotContain("TMS-SUR", c.Html);
         }
     }
 }

@@ -24,8 +24,11 @@ namespace Brimelor.Shared.ORM.DataAccess
 			builder.ColumnList(values);
 			builder.Literal(") VALUES (");
 			builder.ValuesList(values);
-			builder.Literal(")");
-			return new DataCommand(connection, builder).ExecuteUpdate();
+			builder.Literal("); SELECT @@IDENTITY");
+			object id = new DataCommand(connection, builder).ExecuteScalar<object>();
+			// the key the database gives (a key left out of the insert) goes back to the item, as the callers read it after inserting
+			foreach (MappedProperty key in map.GetPrimaryKeyProperties()) if (!key.CanInsert && id != null && id != System.DBNull.Value) key.SetValue(item, id);
+			return 1;
 		}
 
 		public int ExecuteUpdateByPrimaryKey(T item)

@@ -4,6 +4,8 @@ using System.Data.SqlClient;
 using System.Data;
 using System.Reflection;
 using System.Text;
+using System.Linq;
+using Microsoft.ApplicationBlocks.Data;
 
 namespace Brimelor.Shared.ORM.DataAccess
 {
@@ -233,7 +235,7 @@ namespace Brimelor.Shared.ORM.DataAccess
                 {
                     try
                     {
-                        return cmd.ExecuteNonQuery();
+                        return SqlHelper.ExecuteNonQuery(Connection.ConnectionString, CommandType.Text, cmd.CommandText, cmd.Parameters.Cast<SqlParameter>().ToArray());
                     }
                     catch(SqlException e)
                     {
@@ -288,7 +290,7 @@ namespace Brimelor.Shared.ORM.DataAccess
                 {
                     try
                     {
-                        obj = cmd.ExecuteScalar();
+                        obj = SqlHelper.ExecuteScalar(Connection.ConnectionString, CommandType.Text, cmd.CommandText, cmd.Parameters.Cast<SqlParameter>().ToArray());
                     }
                     catch (SqlException e)
                     {
@@ -363,7 +365,7 @@ namespace Brimelor.Shared.ORM.DataAccess
                 {
                     lock (cmd.Connection)
                     {
-                        using (var reader = new ObjectReader<T>(cmd))
+                        using (var reader = new ObjectReader<T>(cmd, Connection.ConnectionString))
                         {
                             var first = reader.ReadNext();
                             if (reader.ReadNext() != null)
@@ -395,7 +397,7 @@ namespace Brimelor.Shared.ORM.DataAccess
                 {
                     lock (cmd.Connection)
                     {
-                        using (var reader = new ObjectReader<T>(cmd))
+                        using (var reader = new ObjectReader<T>(cmd, Connection.ConnectionString))
                         {
                             var list = new List<T>();
                             var item = reader.ReadNext();
@@ -427,7 +429,7 @@ namespace Brimelor.Shared.ORM.DataAccess
                 {
                     lock (cmd.Connection)
                     {
-                        var rdr = new ObjectReader<T>(cmd);
+                        var rdr = new ObjectReader<T>(cmd, Connection.ConnectionString);
                         return rdr;
                     }
                 }
@@ -456,7 +458,7 @@ namespace Brimelor.Shared.ORM.DataAccess
                 {
                     lock (cmd.Connection)
                     {
-                        var rdr = new ObjectReader<T>(cmd);
+                        var rdr = new ObjectReader<T>(cmd, Connection.ConnectionString);
                         using (rdr)
                         {
                             foreach (T element in rdr)

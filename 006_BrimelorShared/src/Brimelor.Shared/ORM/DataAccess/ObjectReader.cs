@@ -4,6 +4,8 @@ using System.Reflection;
 using System.Data;
 using System.Collections.Generic;
 using System.Collections;
+using System.Linq;
+using Microsoft.ApplicationBlocks.Data;
 
 namespace Brimelor.Shared.ORM.DataAccess
 {
@@ -15,7 +17,7 @@ namespace Brimelor.Shared.ORM.DataAccess
 
         private readonly SqlCommand command;
 
-        private readonly SqlDataReader reader;
+        private readonly IDataReader reader;
 
         private readonly ConstructorInfo ctr;
 
@@ -23,12 +25,12 @@ namespace Brimelor.Shared.ORM.DataAccess
 
         private T current;
 
-        internal ObjectReader(SqlCommand command)
+        internal ObjectReader(SqlCommand command, string connectionString)
         {
             var type = typeof(T);
 
             this.command = command;
-            this.reader = command.ExecuteReader();
+            this.reader = SqlHelper.ExecuteDataset(connectionString, CommandType.Text, command.CommandText, command.Parameters.Cast<SqlParameter>().ToArray()).CreateDataReader();
 
             props = map_columns(type, reader);
 
@@ -105,7 +107,7 @@ namespace Brimelor.Shared.ORM.DataAccess
             command.Dispose();
         }
 
-        private static PropertyInfo[] map_columns(Type type, SqlDataReader reader)
+        private static PropertyInfo[] map_columns(Type type, IDataReader reader)
         {
             int count = reader.FieldCount;
             if (count == -1)

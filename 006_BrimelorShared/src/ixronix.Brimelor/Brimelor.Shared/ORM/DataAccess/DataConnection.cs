@@ -43,7 +43,7 @@ namespace Brimelor.Shared.ORM.DataAccess
 
 			public SqlCommand create_command(string commandText, IDictionary<string, object> parameters, int timeout)
 			{
-				SqlConnection currentConnection = get_connection();
+				SqlConnection currentConnection = new SqlConnection(); // never opened: DataCommand and ObjectReader run the command on MariaDB through SqlHelper
 
 				SqlCommand result;
 				if (transaction == null)
