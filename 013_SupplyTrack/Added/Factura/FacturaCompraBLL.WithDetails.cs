@@ -14,6 +14,8 @@ namespace SupplyTrack.BLL
             FacturaCompra invoice = base.Select(id);
             if (invoice != null && invoice.Detalles == null)
                 invoice.Detalles = new FacturaDetalleCompraDAL { Map = mapper }.Select(new FacturaDetalleFinder { IdFactura = id });
+            foreach (FacturaDetalleCompra detail in invoice?.Detalles ?? new FacturaDetalleCompra[0])
+                detail.DetallesOrdenes = detail.DetallesOrdenes ?? SelectRelationsPurchaseOrdersDetails(detail.IdDetalleFactura, -1, false);
             if (invoice != null && invoice.DetallesServicios == null)
                 invoice.DetallesServicios = new FacturaDetalleServicioDAL { Map = mapper }.Select(new FacturaDetalleFinder { IdFactura = id });
             return invoice;

@@ -8,5 +8,6 @@ namespace SupplyTrack.Objects
     public partial class FacturaDetalle
     {
         public IList<Release> LstRelease { get; set; }
+        public IList<MaxMinEvent> LstMaxMinEvent { get; set; } = new List<MaxMinEvent>();
     }
 }

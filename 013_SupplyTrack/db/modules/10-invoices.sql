@@ -352,3 +352,10 @@ BEGIN
   ORDER BY 2, 4;
 END //
 DELIMITER ;
+
+-- the module's seeded purchase invoices of supplier 9001 (Mexico) to the company (1, Mexico) with their issuer's and
+-- receiver's country and their customer, as the purchase invoice form saves them and reads them back when it opens one
+-- (Show_Supplier reads the issuer's country)
+UPDATE Factura SET EmisorIdPais = COALESCE(EmisorIdPais, 1), ReceptorIdPais = COALESCE(ReceptorIdPais, 1),
+  IdCliente = COALESCE(IdCliente, 1), IdUbicacionCliente = COALESCE(IdUbicacionCliente, 1)
+  WHERE IdFactura IN (9310, 10911, 10912, 10913, 10921, 10922);
