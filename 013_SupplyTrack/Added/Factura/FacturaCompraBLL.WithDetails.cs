@@ -16,7 +16,7 @@ namespace SupplyTrack.BLL
                 invoice.Detalles = new FacturaDetalleCompraDAL { Map = mapper }.Select(new FacturaDetalleFinder { IdFactura = id });
             foreach (FacturaDetalleCompra detail in invoice?.Detalles ?? new FacturaDetalleCompra[0])
                 detail.DetallesOrdenes = detail.DetallesOrdenes ?? SelectRelationsPurchaseOrdersDetails(detail.IdDetalleFactura, -1, false);
-            if (invoice != null && invoice.DetallesServicios == null)
+            if (invoice != null && (invoice.DetallesServicios == null || invoice.DetallesServicios.Count == 0))
                 invoice.DetallesServicios = new FacturaDetalleServicioDAL { Map = mapper }.Select(new FacturaDetalleFinder { IdFactura = id });
             return invoice;
         }

@@ -359,3 +359,55 @@ DELIMITER ;
 UPDATE Factura SET EmisorIdPais = COALESCE(EmisorIdPais, 1), ReceptorIdPais = COALESCE(ReceptorIdPais, 1),
   IdCliente = COALESCE(IdCliente, 1), IdUbicacionCliente = COALESCE(IdUbicacionCliente, 1)
   WHERE IdFactura IN (9310, 10911, 10912, 10913, 10921, 10922);
+
+-- OldFacturas (the old invoices form, clsFacturas): an invoice's extra charges (the charges of catalogue domain 61 with
+-- their amounts), its lines as its detail grid shows them (with what of each line went on a packing list, module 14's
+-- ST_PackingListDetail), what of it is still to ship, and whether a line is on a packing list
+CREATE TABLE IF NOT EXISTS GT_CargosAdicionales (
+  IdCargoAdicional INT NOT NULL AUTO_INCREMENT PRIMARY KEY,
+  IdFactura INT NOT NULL,
+  IdCargo INT NOT NULL,                  -- GT_CATALOGOS, domain 61
+  Importe DECIMAL(18,4) NOT NULL DEFAULT 0
+);
+DELIMITER //
+CREATE OR REPLACE PROCEDURE ST_ConsultarCargosAdicionales(IN IdFactura INT)
+BEGIN
+  SELECT c.IdCargoAdicional, c.IdFactura, c.IdCargo, c.Importe FROM GT_CargosAdicionales c WHERE c.IdFactura = IdFactura;
+END //
+CREATE OR REPLACE PROCEDURE GT_AplicarCargoAdicional(IN IdCargoAdicional INT, IN IdFactura INT, IN IdCargo INT, IN Importe DECIMAL(18,4))
+BEGIN
+  INSERT INTO GT_CargosAdicionales (IdFactura, IdCargo, Importe) VALUES (IdFactura, IdCargo, COALESCE(Importe, 0));
+  SELECT LAST_INSERT_ID();
+END //
+CREATE OR REPLACE PROCEDURE ST_EliminarCargosAdicionales(IN IdFactura INT)
+BEGIN
+  DELETE FROM GT_CargosAdicionales WHERE GT_CargosAdicionales.IdFactura = IdFactura;
+END //
+CREATE OR REPLACE PROCEDURE ST_ConsultarDetalleFactura(IN IdFactura INT, IN Usuario VARCHAR(50), IN culture VARCHAR(10))
+BEGIN
+  SELECT d.IdDetalleFactura, d.Item, '' AS NumeroOrden, COALESCE(fr.Fraccion, p.Fraccion) AS Fraccion,
+         p.NumeroParteCompania AS NumeroParte,
+         CASE WHEN culture LIKE 'en%' THEN COALESCE(d.DescripcionEN, d.Descripcion) ELSE d.Descripcion END AS Descripcion,
+         d.CantidadUMC AS CantidadUMP, u.Nombre AS UMP, d.CantidadUMC, u.Nombre AS UMC, d.PrecioUnitario,
+         d.Importe AS ValorMateriales, COALESCE(d.ValorAgregadoUnitario, 0) * d.CantidadUMC AS ValorAgregado, d.Importe,
+         COALESCE(d.Impuesto, 0) AS Impuesto, d.Total, '' AS ReleaseNumber, d.IdParte, NULL AS IdOrdenCompra,
+         (SELECT SUM(l.Quantity) FROM ST_PackingListDetail l WHERE l.IdDetalleFactura = d.IdDetalleFactura) AS CantidadEmbarcadaUMP,
+         COALESCE((SELECT CAST(MIN(l.IdPackingList) AS CHAR) FROM ST_PackingListDetail l WHERE l.IdDetalleFactura = d.IdDetalleFactura), '') AS Numero
+  FROM FacturaDetalle d
+    LEFT JOIN Parte p ON p.IdParte = d.IdParte
+    LEFT JOIN GT_Fracciones fr ON fr.IdFraccion = d.IdFraccion
+    LEFT JOIN GT_CATALOGOS u ON u.IdCatalogo = d.IdUMC
+  WHERE d.IdFactura = IdFactura
+  ORDER BY d.Item;
+END //
+CREATE OR REPLACE PROCEDURE ST_ValidaFacturaEmbarcada(IN idfactura INT)
+BEGIN
+  SELECT COALESCE(SUM(d.CantidadUMC - COALESCE((SELECT SUM(l.Quantity) FROM ST_PackingListDetail l
+                                               WHERE l.IdDetalleFactura = d.IdDetalleFactura), 0)), 0) AS Restante
+  FROM FacturaDetalle d WHERE d.IdFactura = idfactura;
+END //
+CREATE OR REPLACE PROCEDURE ST_ConsultaDetalleFacturaPackinkList(IN IdDetalleFactura INT)
+BEGIN
+  SELECT l.IdPackingListDetail, l.IdPackingList FROM ST_PackingListDetail l WHERE l.IdDetalleFactura = IdDetalleFactura;
+END //
+DELIMITER ;

@@ -142,7 +142,13 @@
     <asp:CheckBox ID="chkActivo" runat="server" />
     <table><tr><td id="tdObsBoton" runat="server"></td></tr></table>
     <table><tr><td id="tdCargosAdicionales" runat="server"></td></tr></table>
-    <asp:DataGrid ID="grdCargosAdicionales" runat="server" />
+    <asp:DataGrid ID="grdCargosAdicionales" runat="server" AutoGenerateColumns="false">
+        <Columns>
+            <asp:BoundColumn DataField="IdCatalogo" Visible="false" />
+            <asp:BoundColumn DataField="Nombre" />
+            <asp:TemplateColumn><ItemTemplate><asp:TextBox ID="txtImporteCargo" runat="server" /></ItemTemplate></asp:TemplateColumn>
+        </Columns>
+    </asp:DataGrid>
     <table><tr id="trImagen" runat="server"><td></td></tr></table>
     <input type="button" id="btnImagen" runat="server" />
     <asp:ValidationSummary ID="valErrores" runat="server" />
@@ -158,10 +164,56 @@
     <input type="button" id="btnDesplegarBuscarParte" runat="server" />
     <input type="hidden" id="txtNumeroOrdenBandera" runat="server" />
     <table><tr><td id="tdDetallesALigar" runat="server"></td></tr></table>
-    <asp:DataGrid ID="grdDetallesAAgregar" runat="server" />
+    <asp:DataGrid ID="grdDetallesAAgregar" runat="server" AutoGenerateColumns="false">
+        <Columns>
+            <asp:BoundColumn DataField="IdOrdenCompra" Visible="false" />
+            <asp:BoundColumn DataField="NumeroOrden" />
+            <asp:BoundColumn DataField="Item" />
+            <asp:BoundColumn DataField="NumeroParte" />
+            <asp:BoundColumn DataField="Descripcion" />
+            <asp:BoundColumn DataField="FechaEntrega" DataFormatString="{0:d}" />
+            <asp:BoundColumn DataField="CantidadOrdenada" />
+            <asp:BoundColumn DataField="CantidadPendiente" />
+            <asp:BoundColumn DataField="UMP" />
+            <asp:TemplateColumn><ItemTemplate><asp:TextBox ID="txtFacturar" runat="server" /></ItemTemplate></asp:TemplateColumn>
+            <asp:BoundColumn DataField="UMC" />
+            <asp:TemplateColumn><ItemTemplate><asp:TextBox ID="txtPrecioUnitario" runat="server" Text='<%# DataBinder.Eval(Container.DataItem, "PrecioUnitario") %>' /></ItemTemplate></asp:TemplateColumn>
+            <asp:TemplateColumn><ItemTemplate><asp:TextBox ID="txtValorAgregadoGrid" runat="server" /></ItemTemplate></asp:TemplateColumn>
+            <asp:BoundColumn DataField="ReleaseNumber" />
+            <asp:TemplateColumn><ItemTemplate><asp:CheckBox ID="chkAgregarDetalle" runat="server" /></ItemTemplate></asp:TemplateColumn>
+            <asp:BoundColumn DataField="IdPartesXOrdenCompra" Visible="false" />
+            <asp:BoundColumn DataField="IdParte" Visible="false" />
+            <asp:BoundColumn DataField="IdUMP" Visible="false" />
+            <asp:BoundColumn DataField="IdUMC" Visible="false" />
+            <asp:BoundColumn DataField="FactorConversion" Visible="false" />
+        </Columns>
+    </asp:DataGrid>
     <table><tr><td id="tdDetalleFactura" runat="server"></td></tr></table>
     <asp:Label ID="lblMensajeDetalleFactura" runat="server" />
-    <asp:DataGrid ID="grdDetalleFactura" runat="server" />
+    <asp:DataGrid ID="grdDetalleFactura" runat="server" AutoGenerateColumns="false">
+        <Columns>
+            <asp:BoundColumn DataField="IdDetalleFactura" Visible="false" />
+            <asp:BoundColumn DataField="Item" />
+            <asp:BoundColumn DataField="NumeroOrden" />
+            <asp:BoundColumn DataField="Fraccion" />
+            <asp:BoundColumn DataField="NumeroParte" />
+            <asp:BoundColumn DataField="Descripcion" />
+            <asp:BoundColumn DataField="CantidadUMP" />
+            <asp:BoundColumn DataField="UMP" />
+            <asp:BoundColumn DataField="CantidadUMC" />
+            <asp:BoundColumn DataField="UMC" />
+            <asp:BoundColumn DataField="PrecioUnitario" />
+            <asp:BoundColumn DataField="ValorMateriales" />
+            <asp:BoundColumn DataField="ValorAgregado" />
+            <asp:BoundColumn DataField="Importe" Visible="false" />
+            <asp:BoundColumn DataField="Impuesto" Visible="false" />
+            <asp:BoundColumn DataField="Total" />
+            <asp:BoundColumn DataField="ReleaseNumber" />
+            <asp:BoundColumn DataField="IdParte" Visible="false" />
+            <asp:BoundColumn DataField="IdOrdenCompra" Visible="false" />
+            <asp:ButtonColumn CommandName="Delete" />
+        </Columns>
+    </asp:DataGrid>
     <asp:Label ID="lblNumeroParteModeloCompania" runat="server" />
     <asp:Label ID="lblParteProveedorCliente" runat="server" />
     <table><tr><td id="tdValorAgregadoEncabezado" runat="server"></td></tr></table>
@@ -207,7 +259,42 @@
     <asp:Label ID="lblMensajes" runat="server" />
     <asp:Label ID="lblFactura" runat="server" />
     <div id="EncabezadoGrid" runat="server"></div>
-    <asp:DataGrid ID="grdFacturas" runat="server" OnSelectedIndexChanged="grdFacturas_SelectedIndexChanged" />
+    <asp:DataGrid ID="grdFacturas" runat="server" AutoGenerateColumns="false" OnSelectedIndexChanged="grdFacturas_SelectedIndexChanged">
+        <Columns>
+            <asp:ButtonColumn CommandName="Select" />
+            <asp:BoundColumn DataField="NumeroFactura" />
+            <asp:BoundColumn DataField="Proveedor" />
+            <asp:BoundColumn DataField="FechaFactura" DataFormatString="{0:d}" />
+            <asp:BoundColumn />
+            <asp:BoundColumn />
+            <asp:BoundColumn />
+            <asp:BoundColumn />
+            <asp:BoundColumn />
+            <asp:BoundColumn DataField="IdProveedor" Visible="false" />
+            <asp:BoundColumn DataField="IdMoneda" Visible="false" />
+            <asp:BoundColumn DataField="IdIncoterm" Visible="false" />
+            <asp:BoundColumn Visible="false" />
+            <asp:BoundColumn Visible="false" />
+            <asp:BoundColumn Visible="false" />
+            <asp:BoundColumn DataField="IdFactura" Visible="false" />
+            <asp:BoundColumn DataField="TipoCambio" Visible="false" />
+            <asp:BoundColumn DataField="FactorMoneda" Visible="false" />
+            <asp:HyperLinkColumn />
+            <asp:BoundColumn DataField="Activo" Visible="false" />
+            <asp:HyperLinkColumn />
+            <asp:BoundColumn DataField="Activo" Visible="false" />
+            <asp:BoundColumn Visible="false" />
+            <asp:BoundColumn Visible="false" />
+            <asp:BoundColumn Visible="false" />
+            <asp:BoundColumn DataField="IdCliente" Visible="false" />
+            <asp:BoundColumn Visible="false" />
+            <asp:BoundColumn DataField="Tipo" Visible="false" />
+            <asp:BoundColumn Visible="false" />
+            <asp:BoundColumn Visible="false" />
+            <asp:BoundColumn Visible="false" />
+            <asp:BoundColumn Visible="false" />
+        </Columns>
+    </asp:DataGrid>
     <table><tr><td id="tdCeldaDer" runat="server"></td></tr></table>
     <div id="lblProceso" runat="server"></div>
     <input type="hidden" id="txtDesplegar" runat="server" />
