@@ -5,7 +5,9 @@
 // invoice's totals are worked out and the invoice shows it; the items of invoice INV-10901 are linked to the partidas
 // of pedimento 901 in Pop_LinkInvoiceImportExport and listed as linked; a commercial (purchase) invoice typed into the form
 // the menu's Facturas sends to is stored open and shown back, and an item typed into Pop_AddEditInvoiceItem is stored
-// with its amount and the invoice's totals worked out.
+// with its amount and the invoice's totals worked out; an invoice is made from two proformas picked in
+// Pop_AddPreformaInvoices, saved in the purchase invoice form with their lines and listed with them in
+// Pop_MessageInvoiceFromProformas.
 using System.Collections.Generic;
 using System.Text.RegularExpressions;
 using MySqlConnector;
@@ -147,6 +149,37 @@ namespace SupplyTrack.Tests.Modules
             Assert.Contains("AddDetail", c.Html);
             Assert.Equal(250m, System.Convert.ToDecimal(Scalar("SELECT Importe FROM FacturaDetalle WHERE IdFactura = " + id + " AND IdParte = 902 AND CantidadUMC = 100")));
             Assert.Equal(250m, System.Convert.ToDecimal(Scalar("SELECT Total FROM Factura WHERE IdFactura = " + id)));
+        }
+
+        [Fact]
+        public void AnInvoiceIsMadeFromTwoProformas()
+        {
+            Scalar("DELETE x FROM ST_InvoiceXProforma x JOIN Factura f ON f.IdFactura = x.IdFactura WHERE f.NumeroFactura = 'CI-PRO-T'; DELETE d FROM FacturaDetalle d JOIN Factura f ON f.IdFactura = d.IdFactura WHERE f.NumeroFactura = 'CI-PRO-T'; DELETE FROM Factura WHERE NumeroFactura = 'CI-PRO-T'");
+            var c = new SiteClient(site);
+            // the proformas of supplier location UBPROV001 (PRO-10911 and PRO-10912), both picked
+            c.Get("/WEB/Forms/Pop_AddPreformaInvoices.aspx");
+            c.Post(new Dictionary<string, string> { { "txtSupplierNumber", "UBPROV001" }, { "btnValidateSupplier", "OK" } });
+            c.Post(new Dictionary<string, string> { { "btnSearch", "OK" } });
+            Assert.Contains("PRO-10912", c.Html);
+            c.Post(new Dictionary<string, string>(), "ctl00$ContentPlaceHolder1$grdInvoices$ctl02$lnkAddInvoice");
+            c.Post(new Dictionary<string, string>(), "ctl00$ContentPlaceHolder1$grdInvoices$ctl02$lnkAddInvoice");
+            c.Post(new Dictionary<string, string> { { "btnCreateFromBLs", "OK" } });
+            // the popup sends its opener to the purchase invoice form with the invoice made from their lines
+            string url = Regex.Match(c.Html, "window\\.opener\\.location\\.href='([^']*)'").Groups[1].Value;
+            Assert.Contains("NewFromProforma=", url);
+            c.Get("/WEB/Forms/" + url);
+            Assert.Contains("Tornillo hexagonal 1/4", c.Html);
+            // customer location ALM01 (11702) of the company, as the page's autocomplete gives it
+            c.Post(new Dictionary<string, string> { { "txtInvoiceNumber", "CI-PRO-T" }, { "txtCustomerLocation", "ALM01" },
+                { "hdnCustomerLocationId", "11702" }, { "hdnCustomerId", "1" }, { "hdnCustomerLocationNumber", "ALM01" },
+                { "cmbPaymentTerms", "10301" }, { "cmbIncoterm", "1" }, { "txtCurrencyChange", "18.5000" }, { "btnAply", "OK" } });
+            string id = System.Convert.ToString(Scalar("SELECT IdFactura FROM Factura WHERE NumeroFactura = 'CI-PRO-T' AND Compra = 1 AND IdProveedor = 9001 AND Login = 'admin'"));
+            Assert.False(string.IsNullOrEmpty(id));
+            Assert.Equal(800m, System.Convert.ToDecimal(Scalar("SELECT SUM(Importe) FROM FacturaDetalle WHERE IdFactura = " + id)));
+            Assert.Equal("10911,10912", System.Convert.ToString(Scalar("SELECT GROUP_CONCAT(IdFacturaProforma ORDER BY IdFacturaProforma) FROM ST_InvoiceXProforma WHERE IdFactura = " + id)));
+            c.Get("/WEB/Forms/Pop_MessageInvoiceFromProformas.aspx?IdInvoice=" + id);
+            Assert.Contains("PRO-10911", c.Html);
+            Assert.Contains("PRO-10912", c.Html);
         }
     }
 }
