@@ -4,7 +4,7 @@
 // and shown back with its number; an item typed into its popup Pop_AddEditItemLite is stored with its amount, the
 // invoice's totals are worked out and the invoice shows it; the items of invoice INV-10901 are linked to the partidas
 // of pedimento 901 in Pop_LinkInvoiceImportExport and listed as linked; a commercial (purchase) invoice typed into the form
-// the menu's Facturas sends to is stored open and shown back, and an item typed into Pop_AddEditInvoiceItem is stored
+// the menu's Facturas sends to (with its buyer) is stored open and shown back, and an item typed into Pop_AddEditInvoiceItem is stored
 // with its amount and the invoice's totals worked out; an invoice is made from two proformas picked in
 // Pop_AddPreformaInvoices, saved in the purchase invoice form with their lines and listed with them in
 // Pop_MessageInvoiceFromProformas.
@@ -134,8 +134,9 @@ namespace SupplyTrack.Tests.Modules
                 { "hdnSupplierLocationId", "9001" }, { "hdnSupplierId", "9001" }, { "hdnSupplierLocationNumber", "UBPROV001" },
                 { "txtDestinationLocation", "MTY01" }, { "hdnDestinationLocationId", "1" }, { "hdnDestinationId", "1" },
                 { "cmbCurrency", "2" }, { "cmbPaymentTerms", "10301" }, { "cmbIncoterm", "1" }, { "txtCurrencyFactor", "1" },
-                { "txtCurrencyChange", "18.5000" }, { "txtAdvances", "0" }, { "txtObservations", "Factura comercial de prueba" }, { "btnAply", "OK" } });
-            Assert.Equal(1L, System.Convert.ToInt64(Scalar("SELECT COUNT(*) FROM Factura WHERE NumeroFactura = 'CI-TEST-1' AND Compra = 1 AND Tipo = 'C' AND IdProveedor = 9001 AND IdUbicacion = 1 AND IdMoneda = 2 AND IndicadorEstado = 'O'")));
+                { "txtCurrencyChange", "18.5000" }, { "txtAdvances", "0" }, { "txtObservations", "Factura comercial de prueba" },
+                { "txtAutoCompBuyer$txtAutoCompleteAdd", "Administrador SupplyTrack" }, { "txtAutoCompBuyer$hfdId", "admin" }, { "btnAply", "OK" } });
+            Assert.Equal(1L, System.Convert.ToInt64(Scalar("SELECT COUNT(*) FROM Factura WHERE NumeroFactura = 'CI-TEST-1' AND Compra = 1 AND Tipo = 'C' AND IdProveedor = 9001 AND IdUbicacion = 1 AND IdMoneda = 2 AND IndicadorEstado = 'O' AND Login = 'admin'")));
             Assert.Contains("CI-TEST-1", c.Html);
             string id = System.Convert.ToString(Scalar("SELECT IdFactura FROM Factura WHERE NumeroFactura = 'CI-TEST-1'"));
             c.Get("/WEB/Forms/Pop_AddEditInvoiceItem.aspx?IdInvoice=" + id);
