@@ -17,7 +17,7 @@ namespace SupplyTrack.BLL
                 invoice.Detalles = new FacturaDetalleCompraDAL { Map = mapper }.Select(new FacturaDetalleFinder { IdFactura = id });
             if (invoice != null)
                 foreach (FacturaDetalleCompra detail in invoice.Detalles) detail.DetallesOrdenes = detail.DetallesOrdenes ?? SelectRelationsPurchaseOrdersDetails(detail.IdDetalleFactura, -1, false);
-            if (invoice != null && invoice.DetallesServicios == null)
+            if (invoice != null && (invoice.DetallesServicios == null || invoice.DetallesServicios.Count == 0))
                 invoice.DetallesServicios = SelectServiceDetails(id);
             return invoice;
         }

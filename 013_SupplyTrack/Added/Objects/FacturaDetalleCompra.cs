@@ -22,6 +22,5 @@ namespace SupplyTrack.Objects
         public int? idItemCategory { get; set; }
         public bool Vehiculo { get; set; }
         public IList<SupplyTrack.Objects.Release> lstRelease { get; set; } = new List<SupplyTrack.Objects.Release>();
-        public IList<SupplyTrack.Objects.MaxMinEvent> lstMaxMinEvent { get; set; } = new List<SupplyTrack.Objects.MaxMinEvent>();
     }
 }
