@@ -7,7 +7,7 @@ namespace SupplyTrack.Objects
 {
     public partial class FacturaDetalle
     {
-        public IList<Release> LstRelease { get; set; }
+        public IList<Release> LstRelease { get; set; } = new List<Release>();
         public IList<MaxMinEvent> LstMaxMinEvent { get; set; } = new List<MaxMinEvent>();
     }
 }

@@ -21,6 +21,5 @@ namespace SupplyTrack.Objects
         public string DescFraccion { get; set; }
         public int? idItemCategory { get; set; }
         public bool Vehiculo { get; set; }
-        public IList<SupplyTrack.Objects.Release> lstRelease { get; set; } = new List<SupplyTrack.Objects.Release>();
     }
 }
