@@ -20,6 +20,7 @@ namespace SupplyTrack.Objects
         public string Estado { get; set; }
         public string ExtNumber { get; set; }
         public int IdProcessingFile { get; set; } = -1;
+        public int IdDataMassLoadingLocation { get; set; }
         public string Inspection { get; set; }
         public string IntNumber { get; set; }
         public string IsRecintoFiscal { get; set; }

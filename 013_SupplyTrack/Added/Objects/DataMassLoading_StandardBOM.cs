@@ -10,6 +10,7 @@ namespace SupplyTrack.Objects
         public string BaseQuantity { get; set; }
         public string EndDate { get; set; }
         public int IdProcessingFile { get; set; } = -1;
+        public int IdDataMassLoading_StandardBOM { get; set; }
         public bool IsValid { get; set; }
         public string Item { get; set; }
         public string ItemDisplay { get; set; }

@@ -50,7 +50,7 @@ namespace SupplyTrack.Objects
         public EntityObjectType EntityType { get; set; }
         public string Neighborhood { get; set; }
         public int IdCurrency { get; set; }
-        public string Type { get; set; }
+        public string Type { get { return type ?? (Tipo == '\0' ? null : Tipo.ToString()); } set { type = value; } } string type; // the entity's type letter (InsertEntidad), Tipo's when not set
         public int NumeroCI { get; set; }
         public bool ByInvitation { get; set; }
         public string ExtNumber { get; set; }

@@ -15,6 +15,7 @@ namespace SupplyTrack.Objects
     {
         public int IdDataMassLoading_Entities { get; set; }
         public int IdProcessingFile { get; set; }
+        public int IdDataMassLoadingEntities { get; set; }
         public string Tipo { get; set; }
         public string NumeroGafeteUnico { get; set; }
         public string NumeroEntidad { get; set; }

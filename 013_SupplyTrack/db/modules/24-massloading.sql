@@ -597,3 +597,152 @@ INSERT IGNORE INTO DataMassLoading_MaterialTargetQuantities (IdDataMassLoading_M
 -- A release events load (2401) with a good row and one of a bad date and quantity
 INSERT IGNORE INTO ST_TemporalLoadRelease (IdTemporalLoadRelease, IdLoad, ReleaseNumber, IsValidDate, IsValidQuantity) VALUES
   (2401, 2401, 'REL-2401', 1, 1), (2402, 2401, 'REL-2402', 0, 0);
+
+-- Staging rows of the Entities file (the layout's Clave: the entity's number, Nombre: its corporate name, and the
+-- columns EntitiesProcessFile checks: type, short name, RFC, street, numbers, neighborhood, zip code, business line,
+-- default invoice type, country, state, city, phone, active)
+CREATE TABLE IF NOT EXISTS DataMassLoading_Entities (
+  IdDataMassLoading_Entities INT NOT NULL AUTO_INCREMENT PRIMARY KEY,
+  IdProcessingFile INT NOT NULL,
+  Tipo VARCHAR(5) NULL,
+  NumeroEntidad VARCHAR(50) NULL,
+  RazonSocial VARCHAR(200) NULL,
+  NombreCorto VARCHAR(100) NULL,
+  RFC VARCHAR(20) NULL,
+  Dir1 VARCHAR(200) NULL,
+  ExtNumber VARCHAR(20) NULL,
+  IntNumber VARCHAR(20) NULL,
+  Neighborhood VARCHAR(100) NULL,
+  CP VARCHAR(10) NULL,
+  Giro VARCHAR(100) NULL,
+  DefaultInvoiceType VARCHAR(100) NULL,
+  Pais VARCHAR(50) NULL,
+  Estado VARCHAR(100) NULL,
+  Ciudad VARCHAR(100) NULL,
+  Telefono1 VARCHAR(30) NULL,
+  Activo VARCHAR(1) NULL,
+  IsValid TINYINT(1) NULL,
+  LogMessage TEXT NULL
+);
+DELIMITER //
+-- Upload of an Entities file (layout Clave, Nombre, Tipo, NombreCorto, RFC, Calle, NumeroExterior, NumeroInterior, Colonia,
+-- CP, Giro, TipoFactura, Pais, Estado, Ciudad, Telefono, Activo)
+CREATE OR REPLACE PROCEDURE ST_DataMassLoading_Entidades(IN Clave VARCHAR(50), IN Nombre VARCHAR(200), IN Tipo VARCHAR(5),
+  IN NombreCorto VARCHAR(100), IN RFC VARCHAR(20), IN Calle VARCHAR(200), IN NumeroExterior VARCHAR(20),
+  IN NumeroInterior VARCHAR(20), IN Colonia VARCHAR(100), IN CP VARCHAR(10), IN Giro VARCHAR(100), IN TipoFactura VARCHAR(100),
+  IN Pais VARCHAR(50), IN Estado VARCHAR(100), IN Ciudad VARCHAR(100), IN Telefono VARCHAR(30), IN Activo VARCHAR(1),
+  IN IdProcessingFile INT)
+BEGIN
+  INSERT INTO DataMassLoading_Entities (IdProcessingFile, NumeroEntidad, RazonSocial, Tipo, NombreCorto, RFC, Dir1, ExtNumber,
+    IntNumber, Neighborhood, CP, Giro, DefaultInvoiceType, Pais, Estado, Ciudad, Telefono1, Activo)
+  VALUES (IdProcessingFile, Clave, Nombre, Tipo, NombreCorto, RFC, Calle, NumeroExterior, NumeroInterior, Colonia, CP, Giro,
+    TipoFactura, Pais, Estado, Ciudad, Telefono, Activo);
+END //
+DELIMITER ;
+
+-- Staging rows of the Locations file (the layout's Clave: the location's number, Descripcion, and the columns
+-- LocationsProcessFile checks: type, entity, street, numbers, neighborhood, zip code, country, state, city, aduana, active)
+CREATE TABLE IF NOT EXISTS DataMassLoading_Locations (
+  IdDataMassLoading_Locations INT NOT NULL AUTO_INCREMENT PRIMARY KEY,
+  IdProcessingFile INT NOT NULL,
+  TipoUbicacion VARCHAR(100) NULL,
+  Entidad VARCHAR(50) NULL,
+  NumeroUbicacion VARCHAR(50) NULL,
+  Descripcion VARCHAR(200) NULL,
+  Domicilio VARCHAR(200) NULL,
+  ExtNumber VARCHAR(20) NULL,
+  IntNumber VARCHAR(20) NULL,
+  Neighborhood VARCHAR(100) NULL,
+  CP VARCHAR(10) NULL,
+  Pais VARCHAR(50) NULL,
+  Estado VARCHAR(100) NULL,
+  Ciudad VARCHAR(100) NULL,
+  Aduana VARCHAR(10) NULL,
+  Activo VARCHAR(1) NULL,
+  Nacional VARCHAR(1) NULL,
+  YMS VARCHAR(1) NULL,
+  WMS VARCHAR(1) NULL,
+  TimeLimit VARCHAR(30) NULL,
+  Bank VARCHAR(1) NULL,
+  CanReceive VARCHAR(1) NULL,
+  Inspection VARCHAR(1) NULL,
+  AutoReleaseFinalConfirmation VARCHAR(1) NULL,
+  IsRecintoFiscal VARCHAR(1) NULL,
+  IsValid TINYINT(1) NULL,
+  LogMessage TEXT NULL
+);
+DELIMITER //
+-- Upload of a Locations file (layout Clave, Descripcion, TipoUbicacion, Entidad, Calle, NumeroExterior, NumeroInterior,
+-- Colonia, CP, Pais, Estado, Ciudad, Aduana, Activo)
+CREATE OR REPLACE PROCEDURE ST_DataMassLoading_Ubicaciones(IN Clave VARCHAR(50), IN Descripcion VARCHAR(200),
+  IN TipoUbicacion VARCHAR(100), IN Entidad VARCHAR(50), IN Calle VARCHAR(200), IN NumeroExterior VARCHAR(20),
+  IN NumeroInterior VARCHAR(20), IN Colonia VARCHAR(100), IN CP VARCHAR(10), IN Pais VARCHAR(50), IN Estado VARCHAR(100),
+  IN Ciudad VARCHAR(100), IN Aduana VARCHAR(10), IN Activo VARCHAR(1), IN IdProcessingFile INT)
+BEGIN
+  INSERT INTO DataMassLoading_Locations (IdProcessingFile, NumeroUbicacion, Descripcion, TipoUbicacion, Entidad, Domicilio,
+    ExtNumber, IntNumber, Neighborhood, CP, Pais, Estado, Ciudad, Aduana, Activo)
+  VALUES (IdProcessingFile, Clave, Descripcion, TipoUbicacion, Entidad, Calle, NumeroExterior, NumeroInterior, Colonia, CP,
+    Pais, Estado, Ciudad, Aduana, Activo);
+END //
+DELIMITER ;
+
+-- Staging rows of the Standard_BOM file (StandardBOMProcessFile): the model (PartModelParent), the material and its type
+-- (P part, M model), the quantities, the item, its unit and the dates, as text
+CREATE TABLE IF NOT EXISTS DataMassLoading_StandardBOM (
+  IdDataMassLoading_StandardBOM INT NOT NULL AUTO_INCREMENT PRIMARY KEY,
+  IdProcessingFile INT NOT NULL,
+  PartModelParent VARCHAR(50) NULL,
+  PartModel VARCHAR(50) NULL,
+  MaterialType VARCHAR(5) NULL,
+  RequiredQuantity VARCHAR(30) NULL,
+  WasteQuantity VARCHAR(30) NULL,
+  ScrapQuantity VARCHAR(30) NULL,
+  Item VARCHAR(10) NULL,
+  ItemDisplay VARCHAR(10) NULL,
+  UOM VARCHAR(20) NULL,
+  UOMBase VARCHAR(20) NULL,
+  BaseQuantity VARCHAR(30) NULL,
+  StartDate VARCHAR(30) NULL,
+  EndDate VARCHAR(30) NULL,
+  TRP CHAR(1) NULL,
+  Deleted CHAR(1) NULL,
+  IsValid TINYINT(1) NULL,
+  LogMessage TEXT NULL
+);
+DELIMITER //
+-- Upload of a Standard_BOM file (layout PartNumber: the model, Material, QuantityRequired, Scrap, TRP, Deleted,
+-- MaterialType, StartDate, Item, UOM)
+CREATE OR REPLACE PROCEDURE ST_DataMassLoading_StandardBOM(IN PartNumber VARCHAR(50), IN Material VARCHAR(50),
+  IN QuantityRequired DECIMAL(18,6), IN Scrap DECIMAL(18,6), IN TRP CHAR(1), IN Deleted CHAR(1), IN MaterialType VARCHAR(5),
+  IN StartDate VARCHAR(30), IN Item VARCHAR(10), IN UOM VARCHAR(20), IN IdProcessingFile INT)
+BEGIN
+  INSERT INTO DataMassLoading_StandardBOM (IdProcessingFile, PartModelParent, PartModel, RequiredQuantity, ScrapQuantity, TRP,
+    Deleted, MaterialType, StartDate, Item, UOM)
+  VALUES (IdProcessingFile, PartNumber, Material, CAST(QuantityRequired AS CHAR), CAST(Scrap AS CHAR), TRP, Deleted,
+    MaterialType, StartDate, Item, UOM);
+END //
+DELIMITER ;
+
+-- Staging rows of the MaterialGroup file (MaterialGroupProcessFile): the group's name, its description in a culture
+-- (es-MX, en-US) and the material the layout names
+CREATE TABLE IF NOT EXISTS DataMassLoading_MaterialGroup (
+  IdDataMassLoading_MaterialGroup INT NOT NULL AUTO_INCREMENT PRIMARY KEY,
+  IdProcessingFile INT NOT NULL,
+  Name VARCHAR(100) NULL,
+  MaterialNumber VARCHAR(50) NULL,
+  Deleted CHAR(1) NULL,
+  Description VARCHAR(200) NULL,
+  Culture VARCHAR(10) NULL,
+  IdMaterialGroup INT NULL,
+  IsValid TINYINT(1) NULL,
+  LogMessage TEXT NULL
+);
+DELIMITER //
+-- Upload of a MaterialGroup file (layout GroupName, MaterialNumber, Deleted, Description, Culture)
+CREATE OR REPLACE PROCEDURE ST_DataMassLoading_MaterialGroup(IN GroupName VARCHAR(100), IN MaterialNumber VARCHAR(50),
+  IN Deleted CHAR(1), IN Description VARCHAR(200), IN Culture VARCHAR(10), IN IdProcessingFile INT)
+BEGIN
+  INSERT INTO DataMassLoading_MaterialGroup (IdProcessingFile, Name, MaterialNumber, Deleted, Description, Culture)
+  VALUES (IdProcessingFile, GroupName, MaterialNumber, Deleted, Description, Culture);
+END //
+DELIMITER ;

@@ -371,6 +371,8 @@ namespace SupplyTrack.WEB.Forms
                                         records_bulk.Add(new Tuple<string, string>("GroupName", "VARCHAR"));
                                         records_bulk.Add(new Tuple<string, string>("MaterialNumber", "VARCHAR"));
                                         records_bulk.Add(new Tuple<string, string>("Deleted", "CHAR"));
+                                        records_bulk.Add(new Tuple<string, string>("Description", "VARCHAR"));
+                                        records_bulk.Add(new Tuple<string, string>("Culture", "VARCHAR"));
                                         break;
                                     case "ConsumptionsByInvoice":
                                         sqlCommand = "ST_DataMassLoading_ActualBOMConsumptionByInvoice";
@@ -490,6 +492,10 @@ namespace SupplyTrack.WEB.Forms
                                         records_bulk.Add(new Tuple<string, string>("Scrap", "decimal"));
                                         records_bulk.Add(new Tuple<string, string>("TRP", "CHAR"));
                                         records_bulk.Add(new Tuple<string, string>("Deleted", "CHAR"));
+                                        records_bulk.Add(new Tuple<string, string>("MaterialType", "VARCHAR"));
+                                        records_bulk.Add(new Tuple<string, string>("StartDate", "VARCHAR"));
+                                        records_bulk.Add(new Tuple<string, string>("Item", "VARCHAR"));
+                                        records_bulk.Add(new Tuple<string, string>("UOM", "VARCHAR"));
                                         break;
                                     case "Materials":
                                         sqlCommand = "ST_DataMassLoading_Material";
@@ -623,11 +629,38 @@ namespace SupplyTrack.WEB.Forms
                                         sqlCommand = "ST_DataMassLoading_Entidades";
                                         records_bulk.Add(new Tuple<string, string>("Clave", "VARCHAR"));
                                         records_bulk.Add(new Tuple<string, string>("Nombre", "VARCHAR"));
+                                        records_bulk.Add(new Tuple<string, string>("Tipo", "VARCHAR"));
+                                        records_bulk.Add(new Tuple<string, string>("NombreCorto", "VARCHAR"));
+                                        records_bulk.Add(new Tuple<string, string>("RFC", "VARCHAR"));
+                                        records_bulk.Add(new Tuple<string, string>("Calle", "VARCHAR"));
+                                        records_bulk.Add(new Tuple<string, string>("NumeroExterior", "VARCHAR"));
+                                        records_bulk.Add(new Tuple<string, string>("NumeroInterior", "VARCHAR"));
+                                        records_bulk.Add(new Tuple<string, string>("Colonia", "VARCHAR"));
+                                        records_bulk.Add(new Tuple<string, string>("CP", "VARCHAR"));
+                                        records_bulk.Add(new Tuple<string, string>("Giro", "VARCHAR"));
+                                        records_bulk.Add(new Tuple<string, string>("TipoFactura", "VARCHAR"));
+                                        records_bulk.Add(new Tuple<string, string>("Pais", "VARCHAR"));
+                                        records_bulk.Add(new Tuple<string, string>("Estado", "VARCHAR"));
+                                        records_bulk.Add(new Tuple<string, string>("Ciudad", "VARCHAR"));
+                                        records_bulk.Add(new Tuple<string, string>("Telefono", "VARCHAR"));
+                                        records_bulk.Add(new Tuple<string, string>("Activo", "VARCHAR"));
                                         break;
                                     case "Locations":
                                         sqlCommand = "ST_DataMassLoading_Ubicaciones";
                                         records_bulk.Add(new Tuple<string, string>("Clave", "VARCHAR"));
                                         records_bulk.Add(new Tuple<string, string>("Descripcion", "VARCHAR"));
+                                        records_bulk.Add(new Tuple<string, string>("TipoUbicacion", "VARCHAR"));
+                                        records_bulk.Add(new Tuple<string, string>("Entidad", "VARCHAR"));
+                                        records_bulk.Add(new Tuple<string, string>("Calle", "VARCHAR"));
+                                        records_bulk.Add(new Tuple<string, string>("NumeroExterior", "VARCHAR"));
+                                        records_bulk.Add(new Tuple<string, string>("NumeroInterior", "VARCHAR"));
+                                        records_bulk.Add(new Tuple<string, string>("Colonia", "VARCHAR"));
+                                        records_bulk.Add(new Tuple<string, string>("CP", "VARCHAR"));
+                                        records_bulk.Add(new Tuple<string, string>("Pais", "VARCHAR"));
+                                        records_bulk.Add(new Tuple<string, string>("Estado", "VARCHAR"));
+                                        records_bulk.Add(new Tuple<string, string>("Ciudad", "VARCHAR"));
+                                        records_bulk.Add(new Tuple<string, string>("Aduana", "VARCHAR"));
+                                        records_bulk.Add(new Tuple<string, string>("Activo", "VARCHAR"));
                                         break;
                                     case "Partidas":
                                         sqlCommand = "ST_DataMassLoading_Partidas";
