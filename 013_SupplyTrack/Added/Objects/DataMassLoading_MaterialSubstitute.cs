@@ -8,6 +8,7 @@ namespace SupplyTrack.Objects
     public class DataMassLoading_MaterialSubstitute
     {
         public string EndDate { get; set; }
+        public int IdDataMassLoading_MaterialSubstitute { get; set; }
         public bool IsValid { get; set; }
         public string LogMessage { get; set; }
         public string MaterialNumber { get; set; }

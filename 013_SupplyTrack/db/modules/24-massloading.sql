@@ -746,3 +746,35 @@ BEGIN
   VALUES (IdProcessingFile, GroupName, MaterialNumber, Deleted, Description, Culture);
 END //
 DELIMITER ;
+
+-- Staging rows of the MaterialSubstitute file (MaterialSubstituteProcessFile): the model, the material of its BOM (the
+-- layout's MaterialReference) and the element's start date, the substitute (SubstituteMaterial) and its type (P part,
+-- M model), its quantities
+CREATE TABLE IF NOT EXISTS DataMassLoading_MaterialSubstitute (
+  IdDataMassLoading_MaterialSubstitute INT NOT NULL AUTO_INCREMENT PRIMARY KEY,
+  IdProcessingFile INT NOT NULL,
+  ModelNumber VARCHAR(50) NULL,
+  MaterialNumber VARCHAR(50) NULL,
+  StartDate VARCHAR(30) NULL,
+  EndDate VARCHAR(30) NULL,
+  MaterialSubstituteNumber VARCHAR(50) NULL,
+  MaterialSubstituteType VARCHAR(5) NULL,
+  RequiredQty DECIMAL(18,6) NOT NULL DEFAULT 0,
+  ScrapQty DECIMAL(18,6) NOT NULL DEFAULT 0,
+  WasteQty DECIMAL(18,6) NOT NULL DEFAULT 0,
+  Priority INT NOT NULL DEFAULT 1,
+  IsValid TINYINT(1) NULL,
+  LogMessage TEXT NULL
+);
+DELIMITER //
+-- Upload of a MaterialSubstitute file (layout MaterialReference, SubstituteMaterial, ModelNumber, StartDate, SubstituteType,
+-- RequiredQty)
+CREATE OR REPLACE PROCEDURE ST_DataMassLoading_MaterialSubstitute(IN MaterialReference VARCHAR(50),
+  IN SubstituteMaterial VARCHAR(50), IN ModelNumber VARCHAR(50), IN StartDate VARCHAR(30), IN SubstituteType VARCHAR(5),
+  IN RequiredQty DECIMAL(18,6), IN IdProcessingFile INT)
+BEGIN
+  INSERT INTO DataMassLoading_MaterialSubstitute (IdProcessingFile, MaterialNumber, MaterialSubstituteNumber, ModelNumber,
+    StartDate, MaterialSubstituteType, RequiredQty)
+  VALUES (IdProcessingFile, MaterialReference, SubstituteMaterial, ModelNumber, StartDate, SubstituteType, COALESCE(RequiredQty, 0));
+END //
+DELIMITER ;

@@ -483,6 +483,10 @@ namespace SupplyTrack.WEB.Forms
                                         sqlCommand = "ST_DataMassLoading_MaterialSubstitute";
                                         records_bulk.Add(new Tuple<string, string>("MaterialReference", "VARCHAR"));
                                         records_bulk.Add(new Tuple<string, string>("SubstituteMaterial", "VARCHAR"));
+                                        records_bulk.Add(new Tuple<string, string>("ModelNumber", "VARCHAR"));
+                                        records_bulk.Add(new Tuple<string, string>("StartDate", "VARCHAR"));
+                                        records_bulk.Add(new Tuple<string, string>("SubstituteType", "VARCHAR"));
+                                        records_bulk.Add(new Tuple<string, string>("RequiredQty", "decimal"));
                                         break;
                                     case "Standard_BOM":
                                         sqlCommand = "ST_DataMassLoading_StandardBOM";
