@@ -9,6 +9,7 @@ namespace SupplyTrack.Objects
     {
         public string EndDate { get; set; }
         public int IdDataMassLoading_MaterialSubstitute { get; set; }
+        public int IdProcessingFile { get; set; }
         public bool IsValid { get; set; }
         public string LogMessage { get; set; }
         public string MaterialNumber { get; set; }
