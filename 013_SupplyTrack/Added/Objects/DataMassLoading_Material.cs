@@ -12,6 +12,7 @@ namespace SupplyTrack.Objects
         public string EnglishDescription { get; set; }
         public string High { get; set; }
         public int IdProcessingFile { get; set; } = -1;
+        public int IdDataMassLoading_Material { get; set; }
         public bool IsValid { get; set; }
         public string Length { get; set; }
         public string LogMessage { get; set; }

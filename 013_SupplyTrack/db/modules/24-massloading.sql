@@ -778,3 +778,48 @@ BEGIN
   VALUES (IdProcessingFile, MaterialReference, SubstituteMaterial, ModelNumber, StartDate, SubstituteType, COALESCE(RequiredQty, 0));
 END //
 DELIMITER ;
+
+-- Staging rows of the Materials file (MaterialProcessFile): the company's number, the material's type (P part, M model)
+-- and number, its descriptions, unit (PUM), country of origin, Mexican HTS code and sizes and weights, as text
+CREATE TABLE IF NOT EXISTS DataMassLoading_Material (
+  IdDataMassLoading_Material INT NOT NULL AUTO_INCREMENT PRIMARY KEY,
+  IdProcessingFile INT NOT NULL,
+  Company VARCHAR(50) NULL,
+  Type VARCHAR(5) NULL,
+  MaterialNumber VARCHAR(50) NULL,
+  SpanishDescription VARCHAR(500) NULL,
+  EnglishDescription VARCHAR(500) NULL,
+  PUM VARCHAR(20) NULL,
+  Country VARCHAR(10) NULL,
+  MexicanHTS VARCHAR(20) NULL,
+  USHTS VARCHAR(20) NULL,
+  High VARCHAR(30) NULL,
+  Width VARCHAR(30) NULL,
+  Length VARCHAR(30) NULL,
+  NetWeight VARCHAR(30) NULL,
+  Weight VARCHAR(30) NULL,
+  ProcurementType VARCHAR(20) NULL,
+  SupplierPartNumber VARCHAR(50) NULL,
+  Deleted CHAR(1) NULL,
+  IsValid TINYINT(1) NULL,
+  LogMessage TEXT NULL
+);
+DELIMITER //
+-- Upload of a Materials file (layout MaterialNumber, IntercompanyMaterialSupplierCustomer, SupplierPartNumber, Description,
+-- TypeResearch, CountryResearch: the country of origin, Classification, DescriptionSpanish, DescriptionEnglish, Category,
+-- NorteAmericano, Udm: the unit, Umc, Good, UpgUsd, UpgMnx, the two dates of the last price change, Deleted, and the
+-- company's number, the material's type and its Mexican HTS code)
+CREATE OR REPLACE PROCEDURE ST_DataMassLoading_Material(IN MaterialNumber VARCHAR(50),
+  IN IntercompanyMaterialSupplierCustomer VARCHAR(50), IN SupplierPartNumber VARCHAR(50), IN Description VARCHAR(500),
+  IN TypeResearch VARCHAR(50), IN CountryResearch VARCHAR(10), IN Classification CHAR(1), IN DescriptionSpanish VARCHAR(500),
+  IN DescriptionEnglish VARCHAR(500), IN Category VARCHAR(50), IN NorteAmericano CHAR(1), IN Udm VARCHAR(20), IN Umc CHAR(5),
+  IN Good VARCHAR(50), IN UpgUsd DECIMAL(18,6), IN UpgMnx DECIMAL(18,6), IN FechaUltimaModificacionDolares DATETIME,
+  IN FechaUltimaModificacionMN DATETIME, IN Deleted CHAR(1), IN Company VARCHAR(50), IN Type VARCHAR(5), IN MexicanHTS VARCHAR(20),
+  IN IdProcessingFile INT)
+BEGIN
+  INSERT INTO DataMassLoading_Material (IdProcessingFile, Company, Type, MaterialNumber, SpanishDescription, EnglishDescription,
+    PUM, Country, MexicanHTS, SupplierPartNumber, Deleted)
+  VALUES (IdProcessingFile, Company, Type, MaterialNumber, COALESCE(DescriptionSpanish, Description), DescriptionEnglish, Udm,
+    CountryResearch, MexicanHTS, SupplierPartNumber, Deleted);
+END //
+DELIMITER ;

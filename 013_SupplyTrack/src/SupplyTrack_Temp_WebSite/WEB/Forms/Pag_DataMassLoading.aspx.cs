@@ -522,6 +522,9 @@ namespace SupplyTrack.WEB.Forms
                                         records_bulk.Add(new Tuple<string, string>("FechaUltimaModificacionDolares", "datetime"));
                                         records_bulk.Add(new Tuple<string, string>("FechaUltimaModificacionMN", "datetime"));
                                         records_bulk.Add(new Tuple<string, string>("Deleted", "CHAR"));
+                                        records_bulk.Add(new Tuple<string, string>("Company", "VARCHAR"));
+                                        records_bulk.Add(new Tuple<string, string>("Type", "VARCHAR"));
+                                        records_bulk.Add(new Tuple<string, string>("MexicanHTS", "VARCHAR"));
                                         break;
                                     case "MaterialsXSupplierCustomer":
                                         sqlCommand = "ST_DataMassLoading_MaterialsSupplierCustomer";
