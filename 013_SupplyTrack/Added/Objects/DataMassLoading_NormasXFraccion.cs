@@ -15,6 +15,7 @@ namespace SupplyTrack.Objects
         public string Complemento3 { get; set; }
         public string Fraccion { get; set; }
         public int IdProcessingFile { get; set; } = -1;
+        public int IdDataMassLoading_NormasXFraccion { get; set; }
         public bool IsValid { get; set; }
         public string LogMessage { get; set; }
         public string NumeroPermiso { get; set; }

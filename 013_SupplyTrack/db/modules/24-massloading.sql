@@ -823,3 +823,32 @@ BEGIN
     CountryResearch, MexicanHTS, SupplierPartNumber, Deleted);
 END //
 DELIMITER ;
+
+-- Staging rows of the NormasXFraccion file (NormasXFraccionProcessFile): the HTS code, the standard's permit key (the
+-- layout's Norma), the identifier declared with it and its complements, the permit's number, the pedimento key and
+-- operation (NULL: all)
+CREATE TABLE IF NOT EXISTS DataMassLoading_NormasXFraccion (
+  IdDataMassLoading_NormasXFraccion INT NOT NULL AUTO_INCREMENT PRIMARY KEY,
+  IdProcessingFile INT NOT NULL,
+  Fraccion VARCHAR(20) NULL,
+  ClavePermiso VARCHAR(50) NULL,
+  NumeroPermiso VARCHAR(50) NULL,
+  ClaveIdentificador VARCHAR(5) NULL,
+  Complemento1 VARCHAR(50) NULL,
+  Complemento2 VARCHAR(50) NULL,
+  Complemento3 VARCHAR(50) NULL,
+  ClavePedimento VARCHAR(5) NULL,
+  TipoOperacion VARCHAR(1) NULL,
+  IsValid TINYINT(1) NULL,
+  LogMessage TEXT NULL
+);
+DELIMITER //
+-- Upload of a NormasXFraccion file (layout Fraccion, Norma: the permit's key, Identificador, NumeroPermiso, Complemento)
+CREATE OR REPLACE PROCEDURE ST_DataMassLoading_NormasXFraccion(IN Fraccion VARCHAR(20), IN Norma VARCHAR(50),
+  IN Identificador VARCHAR(5), IN NumeroPermiso VARCHAR(50), IN Complemento VARCHAR(50), IN IdProcessingFile INT)
+BEGIN
+  INSERT INTO DataMassLoading_NormasXFraccion (IdProcessingFile, Fraccion, ClavePermiso, ClaveIdentificador, NumeroPermiso,
+    Complemento1)
+  VALUES (IdProcessingFile, Fraccion, Norma, Identificador, NumeroPermiso, Complemento);
+END //
+DELIMITER ;

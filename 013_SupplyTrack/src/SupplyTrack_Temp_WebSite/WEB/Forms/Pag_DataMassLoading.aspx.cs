@@ -767,6 +767,9 @@ namespace SupplyTrack.WEB.Forms
                                         sqlCommand = "ST_DataMassLoading_NormasXFraccion";
                                         records_bulk.Add(new Tuple<string, string>("Fraccion", "VARCHAR"));
                                         records_bulk.Add(new Tuple<string, string>("Norma", "VARCHAR"));
+                                        records_bulk.Add(new Tuple<string, string>("Identificador", "VARCHAR"));
+                                        records_bulk.Add(new Tuple<string, string>("NumeroPermiso", "VARCHAR"));
+                                        records_bulk.Add(new Tuple<string, string>("Complemento", "VARCHAR"));
                                         break;
                                     default:
                                         sqlCommand = "ST_DataMassLoading_FraccionesxMateriales";
