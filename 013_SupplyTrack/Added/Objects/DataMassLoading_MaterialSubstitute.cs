@@ -8,6 +8,8 @@ namespace SupplyTrack.Objects
     public class DataMassLoading_MaterialSubstitute
     {
         public string EndDate { get; set; }
+        public int IdDataMassLoading_MaterialSubstitute { get; set; }
+        public int IdProcessingFile { get; set; }
         public bool IsValid { get; set; }
         public string LogMessage { get; set; }
         public string MaterialNumber { get; set; }
