@@ -2,7 +2,8 @@
 // produces the export report from the seeded export pedimentos (through the report stand-in), or says there is nothing
 // to report for a pedimento that does not exist; a report scheduled in ScheduleReport is kept with its receivers and listed;
 // a report asked on screen is left in the session and shown by Pag_ScreenReport; a report asked as Excel comes out as a
-// workbook (the initial inventory report) or is handed to the report stand-in as Excel (the export report).
+// workbook (the initial inventory report) or is handed to the report stand-in as Excel (the export report); the anual
+// report is produced from its layout's data sets; a test page opens for the user its query string names.
 using System.Collections.Generic;
 using MySqlConnector;
 using SupplyTrack.Tests.Start;
@@ -107,6 +108,26 @@ namespace SupplyTrack.Tests.Modules
                 { "rblFormatos", "1" }, { "btnGenerar", "Generar" } });
             Assert.Contains("<report format=\"Excel\"", c.Html);
             Assert.Contains("<column name=\"pedimento\">6001002</column>", c.Html);
+        }
+
+        [Fact]
+        public void TheAnualReportIsProducedFromItsLayout()
+        {
+            var c = new SiteClient(site);
+            c.Get("/WEB/Reports/AnualReport.aspx");
+            c.Post(new Dictionary<string, string> { { "txtFromStatusDate", "01/01/2026" }, { "txtToStatusDate", "12/12/2026" },
+                { "ddlFormat", "PDF" }, { "btnGenerate", "Generate report" } });
+            Assert.Contains("AnualReport.rdlc", c.Html);
+            Assert.Contains("<table name=\"DataSet24\">", c.Html);
+            Assert.Contains("<field name=\"Pediment\">6001002</field>", c.Html);
+        }
+
+        [Fact]
+        public void ATestPageOpensForTheUserOfItsQueryString()
+        {
+            var c = new SiteClient(site);
+            c.Get("/Test/TestMilestoneConfig.aspx?login=admin&password=supplytrack&idCompanySite=1");
+            Assert.Contains("btnProcess", c.Html);
         }
     }
 }
