@@ -256,3 +256,10 @@ INSERT IGNORE INTO ST_TaxXLocation (IdLocation, IdTax, IsDefault) VALUES (1101, 
 -- The amount each tax of an invoice line comes to (FacturaCompraBLL.CalculateServicesDetails/CalculatePartsDetails write it
 -- when the invoice is recalculated: RelFacturaDetalleTaxDAL.Update); ST_TaxXInvoiceDetail is module 10's table
 ALTER TABLE ST_TaxXInvoiceDetail ADD COLUMN IF NOT EXISTS Importe DECIMAL(18,4) NOT NULL DEFAULT 0;
+
+-- An annex's classification within its type (PN own national, PI own international, TN third-party national, TI
+-- third-party international): a service line typed on the SCM invoice (Out_AddPurchaseInvoiceServiceDetails) takes the
+-- PN annex of its service's annex type
+ALTER TABLE GT_Annexe ADD COLUMN IF NOT EXISTS Clasificacion CHAR(2) NULL;
+UPDATE GT_Annexe SET Clasificacion = 'PN' WHERE IdAnnexe = 10301 AND Clasificacion IS NULL;
+UPDATE GT_Annexe SET Clasificacion = 'TN' WHERE IdAnnexe = 10302 AND Clasificacion IS NULL;

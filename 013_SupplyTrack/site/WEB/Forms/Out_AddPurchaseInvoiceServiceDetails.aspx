@@ -44,12 +44,12 @@
     <asp:HiddenField ID="hdnAddIdContract" runat="server" />
     <uc:SupplyTrackAutocompleteAdd ID="txtAutoCompBuyer" runat="server" />
     <webc:DropDownListEx ID="ddlTransportType" runat="server" />
-    <obougrid:Grid ID="grdBL" runat="server" AutoGenerateColumns="false" Onupdate="grdBL_update">
+    <obougrid:Grid ID="grdBL" runat="server" AutoGenerateColumns="false" OnUpdateCommand="grdBL_update">
       <Columns>
       </Columns>
     </obougrid:Grid>
-    <asp:HiddenField ID="hdnIdDocumentoTransporte" runat="server" />
-    <asp:HiddenField ID="hdnIdSurcharge" runat="server" />
+    <asp:HiddenField ID="hdnIdDocumentoTransporte" runat="server" Value="-1" />
+    <asp:HiddenField ID="hdnIdSurcharge" runat="server" Value="-1" />
     <asp:TextBox ID="txtAddQuantity" runat="server" />
     <asp:RegularExpressionValidator ID="revAddQuantity" runat="server" ControlToValidate="txtAddQuantity" ValidationExpression=".*" />
     <asp:TextBox ID="txtAddUnitPrice" runat="server" />
@@ -57,6 +57,11 @@
     <asp:TextBox ID="txtComments" runat="server" />
     <obougrid:Grid ID="grdSupplierTaxes" runat="server" AutoGenerateColumns="false">
       <Columns>
+        <obougrid:Column DataField="IdTax"><TemplateSettings TemplateId="SelectTax" /></obougrid:Column>
+        <obougrid:Column DataField="Name"><TemplateSettings TemplateId="NameNormalView" /></obougrid:Column>
+        <obougrid:Column DataField="Rate"><TemplateSettings TemplateId="RateNormalView" /></obougrid:Column>
+        <obougrid:Column DataField="TaxOverTax"><TemplateSettings TemplateId="TaxOverTaxNormalView" /></obougrid:Column>
+        <obougrid:Column DataField="InitialEffectiveDate" DataFormatString="{0:d}" />
       </Columns>
       <Templates>
         <obougrid:GridTemplate ID="SelectTax" runat="server"><Template><%# Container.Value %></Template></obougrid:GridTemplate>
@@ -78,7 +83,7 @@
     <asp:Label ID="lblEditQuantity" runat="server" />
     <asp:Label ID="lblEditUnitPrice" runat="server" />
     <asp:Label ID="lblEditSum" runat="server" />
-    <obougrid:Grid ID="grdEditTaxes" runat="server" AutoGenerateColumns="false" Onupdate="grdEditTaxes_update" Ondelete="grdEditTaxes_delete">
+    <obougrid:Grid ID="grdEditTaxes" runat="server" AutoGenerateColumns="false" OnUpdateCommand="grdEditTaxes_update" OnDeleteCommand="grdEditTaxes_delete">
       <Columns>
         <obougrid:Column DataField="Name" />
         <obougrid:Column DataField="Rate" />
@@ -104,7 +109,7 @@
     <asp:Label ID="lblAddImpoQuantity" runat="server" />
     <asp:Label ID="lblAddImpoUnitPrice" runat="server" />
     <asp:Label ID="lblAddImpoTotal" runat="server" />
-    <obougrid:Grid ID="grdEditImpoDoc" runat="server" AutoGenerateColumns="false" Onupdate="grdEditImpoDoc_update" Ondelete="grdEditImpoDoc_delete">
+    <obougrid:Grid ID="grdEditImpoDoc" runat="server" AutoGenerateColumns="false" OnUpdateCommand="grdEditImpoDoc_update" OnDeleteCommand="grdEditImpoDoc_delete">
       <Columns>
         <obougrid:Column DataField="Referencia" />
         <obougrid:Column DataField="NumeroPedimento" />
@@ -134,7 +139,7 @@
     <asp:Label ID="lblAddExpoQuantity" runat="server" />
     <asp:Label ID="lblAddExpoUnitPrice" runat="server" />
     <asp:Label ID="lblAddExpoTotal" runat="server" />
-    <obougrid:Grid ID="grdEditExpoDoc" runat="server" AutoGenerateColumns="false" Onupdate="grdEditExpoDoc_update" Ondelete="grdEditExpoDoc_delete">
+    <obougrid:Grid ID="grdEditExpoDoc" runat="server" AutoGenerateColumns="false" OnUpdateCommand="grdEditExpoDoc_update" OnDeleteCommand="grdEditExpoDoc_delete">
       <Columns>
         <obougrid:Column DataField="Referencia" />
         <obougrid:Column DataField="NumeroPedimento" />
@@ -163,7 +168,7 @@
     <asp:Label ID="lblAddInvoiceQuantity" runat="server" />
     <asp:Label ID="lblAddInvoiceUnitPrice" runat="server" />
     <asp:Label ID="lblAddInvoiceTotal" runat="server" />
-    <obougrid:Grid ID="grdEditInvoiceDoc" runat="server" AutoGenerateColumns="false" Onupdate="grdEditInvoiceDoc_update" Ondelete="grdEditInvoiceDoc_delete">
+    <obougrid:Grid ID="grdEditInvoiceDoc" runat="server" AutoGenerateColumns="false" OnUpdateCommand="grdEditInvoiceDoc_update" OnDeleteCommand="grdEditInvoiceDoc_delete">
       <Columns>
         <obougrid:Column DataField="NumeroFactura" />
         <obougrid:Column DataField="DProveedor" />
@@ -192,7 +197,7 @@
     <asp:Label ID="lblAddCarrierQuantity" runat="server" />
     <asp:Label ID="lblAddCarrierUnitPrice" runat="server" />
     <asp:Label ID="lblAddCarrierTotal" runat="server" />
-    <obougrid:Grid ID="grdEditCarrierDoc" runat="server" AutoGenerateColumns="false" Onupdate="grdEditCarrierDoc_update" Ondelete="grdEditCarrierDoc_delete">
+    <obougrid:Grid ID="grdEditCarrierDoc" runat="server" AutoGenerateColumns="false" OnUpdateCommand="grdEditCarrierDoc_update" OnDeleteCommand="grdEditCarrierDoc_delete">
       <Columns>
         <obougrid:Column DataField="TipoTransporte" />
         <obougrid:Column DataField="Guia1" />
@@ -212,8 +217,9 @@
     <div id="lblTitle" runat="server"></div>
     <input type="button" id="btnClose" runat="server" />
     <asp:Label ID="lblGralMessage" runat="server" />
-    <obougrid:Grid ID="grdPurchaseInvoiceItems" runat="server" AutoGenerateColumns="false" Onupdate="grdPurchaseInvoiceItems_update" Ondelete="grdPurchaseInvoiceItems_delete" OnRowDataBound="grdPurchaseInvoiceItems_RowDataBound">
+    <obougrid:Grid ID="grdPurchaseInvoiceItems" runat="server" AutoGenerateColumns="false" OnUpdateCommand="grdPurchaseInvoiceItems_update" OnDeleteCommand="grdPurchaseInvoiceItems_delete" OnRowDataBound="grdPurchaseInvoiceItems_RowDataBound">
       <Columns>
+        <obougrid:Column DataField="IdDetalleFacturaServicio"><TemplateSettings TemplateId="EditMode" /></obougrid:Column>
         <obougrid:Column DataField="Item" />
         <obougrid:Column DataField="Anexo" />
         <obougrid:Column DataField="NumeroServicio" />
@@ -223,10 +229,20 @@
         <obougrid:Column DataField="PrecioUnitario" />
         <obougrid:Column DataField="Importe" />
         <obougrid:Column DataField="Observaciones" />
+        <obougrid:Column DataField="IdServicio" Visible="false" />
+        <obougrid:Column DataField="IdAnexo" Visible="false" />
+        <obougrid:Column DataField="IdContrato" Visible="false" />
+        <obougrid:Column DataField="Comprador" Visible="false" />
+        <obougrid:Column DataField="Impuesto" Visible="false" />
+        <obougrid:Column DataField="ImportDocumentsEnabled" Visible="false" />
+        <obougrid:Column DataField="ExportDocumentsEnabled" Visible="false" />
+        <obougrid:Column DataField="PurchaseInvoiceEnabled" Visible="false" />
+        <obougrid:Column DataField="TransportDocumentsEnabled" Visible="false" />
+        <obougrid:Column DataField="TaxesEnabled" Visible="false" />
       </Columns>
       <Templates>
         <obougrid:GridTemplate ID="newRecord" runat="server"><Template><%# Container.Value %></Template></obougrid:GridTemplate>
-        <obougrid:GridTemplate ID="EditMode" runat="server"><Template><%# Container.Value %></Template></obougrid:GridTemplate>
+        <obougrid:GridTemplate ID="EditMode" runat="server"><Template><span runat="server"><span runat="server"><span runat="server"><input type="button" id="btnEditInvoiceItem" runat="server" /><input type="button" id="btnEditImpoDoc" runat="server" /><input type="button" id="btnEditExpoDoc" runat="server" /><input type="button" id="btnEditInvoiceDoc" runat="server" /></span></span></span></Template></obougrid:GridTemplate>
       </Templates>
     </obougrid:Grid>
 </asp:Content>

@@ -94,17 +94,17 @@
         <asp:BoundColumn DataField="IdPartesXOrdenCompra" />
         <asp:BoundColumn DataField="Item" />
         <asp:TemplateColumn />
+        <asp:BoundColumn DataField="NumeroParteCompania" />
+        <asp:BoundColumn DataField="DescParte" />
+        <asp:TemplateColumn />
+        <asp:BoundColumn DataField="CantidadUMC" DataFormatString="{0:N2}" />
         <asp:TemplateColumn />
         <asp:TemplateColumn />
         <asp:TemplateColumn />
         <asp:TemplateColumn />
         <asp:TemplateColumn />
-        <asp:TemplateColumn />
-        <asp:TemplateColumn />
-        <asp:TemplateColumn />
-        <asp:TemplateColumn />
-        <asp:TemplateColumn />
-        <asp:TemplateColumn />
+        <asp:BoundColumn DataField="PrecioUnitario" DataFormatString="{0:N2}" />
+        <asp:BoundColumn DataField="Importe" DataFormatString="{0:N2}" />
         <asp:TemplateColumn />
         <asp:TemplateColumn />
         <asp:TemplateColumn />

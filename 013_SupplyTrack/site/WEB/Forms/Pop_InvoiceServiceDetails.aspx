@@ -6,7 +6,7 @@
     <asp:ScriptManager ID="sm" runat="server" />
     <input type="button" id="btnClose" runat="server" />
     <asp:Label ID="lblMessage" runat="server" />
-    <obougrid:Grid ID="grdServiceItems" runat="server" AutoGenerateColumns="false" Onupdate="grdServiceItems_update" Ondelete="grdServiceItems_delete" OnOnRowDataBound="grdServiceItems_OnRowDataBound">
+    <obougrid:Grid ID="grdServiceItems" runat="server" AutoGenerateColumns="false" OnUpdateCommand="grdServiceItems_update" OnDeleteCommand="grdServiceItems_delete" OnRowDataBound="grdServiceItems_OnRowDataBound">
       <Columns>
         <obougrid:Column DataField="ContractDescription" />
       </Columns>
@@ -28,7 +28,7 @@
     <asp:DropDownList ID="ddl" runat="server" />
     <dramwind:Window ID="wdwTaxes" runat="server" />
     <asp:UpdatePanel ID="udpTaxes" runat="server"><ContentTemplate></ContentTemplate></asp:UpdatePanel>
-    <obougrid:Grid ID="grdTaxes" runat="server" AutoGenerateColumns="false" Onupdate="grdTaxes_update" Ondelete="grdTaxes_delete">
+    <obougrid:Grid ID="grdTaxes" runat="server" AutoGenerateColumns="false" OnUpdateCommand="grdTaxes_update" OnDeleteCommand="grdTaxes_delete">
       <Columns>
       </Columns>
       <Templates>

@@ -14,7 +14,7 @@
     <asp:Image ID="imgDocumentRelatedToAnotherInvoice" runat="server" />
     <asp:CompareValidator ID="cvBL" runat="server" ControlToValidate="ssBL" Operator="GreaterThan" Type="Integer" ValueToCompare="0" />
     <table id="tblBLsToRelate" runat="server"><tr><td></td></tr></table>
-    <obougrid:Grid ID="grdBLsToRelate" runat="server" AutoGenerateColumns="false" Onupdate="grdBLsToRelate_update" Ondelete="grdBLsToRelate_delete">
+    <obougrid:Grid ID="grdBLsToRelate" runat="server" AutoGenerateColumns="false" OnUpdateCommand="grdBLsToRelate_update" OnDeleteCommand="grdBLsToRelate_delete">
       <Columns>
       </Columns>
       <Templates>

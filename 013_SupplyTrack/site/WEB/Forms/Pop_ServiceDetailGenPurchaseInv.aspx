@@ -10,7 +10,7 @@
     <asp:UpdatePanel ID="udpInvoice" runat="server"><ContentTemplate></ContentTemplate></asp:UpdatePanel>
     <uc:SupplyTrackSearchInvoice ID="ssInvoice" runat="server" OnValidated="ssInvoice_Validated" />
     <asp:UpdatePanel ID="udpInvoices" runat="server"><ContentTemplate></ContentTemplate></asp:UpdatePanel>
-    <obougrid:Grid ID="grdPIToRelate" runat="server" AutoGenerateColumns="false" Onupdate="grdPIToRelate_update" Ondelete="grdPIToRelate_delete">
+    <obougrid:Grid ID="grdPIToRelate" runat="server" AutoGenerateColumns="false" OnUpdateCommand="grdPIToRelate_update" OnDeleteCommand="grdPIToRelate_delete">
       <Columns>
       </Columns>
       <Templates>

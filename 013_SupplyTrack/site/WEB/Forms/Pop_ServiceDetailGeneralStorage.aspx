@@ -13,7 +13,7 @@
     <asp:UpdatePanel ID="udpWMSReception" runat="server"><ContentTemplate></ContentTemplate></asp:UpdatePanel>
     <uc:SupplyTrackSearchWMSReception ID="swrReception" runat="server" OnValidated="swrReception_Validated" />
     <asp:UpdatePanel ID="udpReceptions" runat="server"><ContentTemplate></ContentTemplate></asp:UpdatePanel>
-    <obougrid:Grid ID="grdWHRToRelate" runat="server" AutoGenerateColumns="false" Onupdate="grdWHRToRelate_update" Ondelete="grdWHRToRelate_delete">
+    <obougrid:Grid ID="grdWHRToRelate" runat="server" AutoGenerateColumns="false" OnUpdateCommand="grdWHRToRelate_update" OnDeleteCommand="grdWHRToRelate_delete">
       <Columns>
       </Columns>
       <Templates>

@@ -9,7 +9,7 @@
     <uc:ServiceDetailCommonControl ID="common" runat="server" />
     <asp:CompareValidator ID="cvPedimento" runat="server" ControlToValidate="ddlContribuciones" Operator="DataTypeCheck" Type="String" />
     <asp:DropDownList ID="ddlContribuciones" runat="server" OnSelectedIndexChanged="ddlContribuciones_SelectedIndexChanged" />
-    <obougrid:Grid ID="grdPedimentosToRelate" runat="server" AutoGenerateColumns="false" Onupdate="grdPedimentosToRelate_update" Ondelete="grdPedimentosToRelate_delete">
+    <obougrid:Grid ID="grdPedimentosToRelate" runat="server" AutoGenerateColumns="false" OnUpdateCommand="grdPedimentosToRelate_update" OnDeleteCommand="grdPedimentosToRelate_delete">
       <Columns>
       </Columns>
     </obougrid:Grid>

@@ -10,7 +10,7 @@
     <asp:UpdatePanel ID="udpInvoice" runat="server"><ContentTemplate></ContentTemplate></asp:UpdatePanel>
     <uc:SupplyTrackSearchTPSInvoice ID="ssInvoice" runat="server" OnValidated="ssInvoice_Validated" />
     <asp:UpdatePanel ID="udpInvoices" runat="server"><ContentTemplate></ContentTemplate></asp:UpdatePanel>
-    <obougrid:Grid ID="grdRelatedTPSInvoice" runat="server" AutoGenerateColumns="false" Onupdate="grdRelatedTPSInvoice_update" Ondelete="grdRelatedTPSInvoice_delete">
+    <obougrid:Grid ID="grdRelatedTPSInvoice" runat="server" AutoGenerateColumns="false" OnUpdateCommand="grdRelatedTPSInvoice_update" OnDeleteCommand="grdRelatedTPSInvoice_delete">
       <Columns>
       </Columns>
       <Templates>
