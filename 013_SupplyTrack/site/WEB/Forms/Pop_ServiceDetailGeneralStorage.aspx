@@ -15,6 +15,9 @@
     <asp:UpdatePanel ID="udpReceptions" runat="server"><ContentTemplate></ContentTemplate></asp:UpdatePanel>
     <obougrid:Grid ID="grdWHRToRelate" runat="server" AutoGenerateColumns="false" OnUpdateCommand="grdWHRToRelate_update" OnDeleteCommand="grdWHRToRelate_delete">
       <Columns>
+        <obougrid:Column DataField="IdReception"><TemplateSettings TemplateId="tmpDeleteInvoiceDetail" /></obougrid:Column>
+        <obougrid:Column DataField="Number"><TemplateSettings TemplateId="tplReceptionNumber" /></obougrid:Column>
+        <obougrid:Column DataField="Date" DataFormatString="{0:d}" />
       </Columns>
       <Templates>
         <obougrid:GridTemplate ID="tplReceptionNumber" runat="server"><Template><%# Container.Value %></Template></obougrid:GridTemplate>

@@ -6,7 +6,7 @@
     <asp:GridView ID="grdOrdersService" runat="server" AutoGenerateColumns="false">
       <Columns>
         <asp:TemplateField><ItemTemplate><asp:CheckBox ID="cbSelect" runat="server" />
-          <asp:Label ID="lblIdOrder" runat="server" /><asp:Label ID="lblIdOrderDetail" runat="server" Text='<%# Eval("IdOrderDetail") %>' />
+          <asp:Label ID="lblIdOrder" runat="server" Text='<%# Eval("IdOrder") %>' /><asp:Label ID="lblIdOrderDetail" runat="server" Text='<%# Eval("IdOrderDetail") %>' />
           <asp:Label ID="lblIdQuote" runat="server" Text='<%# Eval("IdQuote") %>' /><asp:Label ID="lblIdQuoteDetail" runat="server" Text='<%# Eval("IdQuoteDetail") %>' /></ItemTemplate></asp:TemplateField>
         <asp:BoundField DataField="QuoteNumber" />
         <asp:BoundField DataField="Service" />
