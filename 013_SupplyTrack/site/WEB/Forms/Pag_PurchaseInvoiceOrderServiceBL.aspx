@@ -91,7 +91,7 @@
     <input type="button" id="btnOpenSearchCarrier" runat="server" />
     <asp:TextBox ID="txtDestinationLocation" runat="server" />
     <asp:HiddenField ID="hdnDestinationLocationNumber" runat="server" />
-    <asp:Button ID="btnValidateDestination" runat="server" />
+    <asp:Button ID="btnValidateDestination" runat="server" OnClick="btnValidateDestination_Click1" />
     <input type="button" id="btnSearchDestinationLocation" runat="server" />
     <asp:RequiredFieldValidator ID="rfvDestinationLocation" runat="server" ControlToValidate="txtDestinationLocation" />
     <asp:Label ID="lblCarrierName" runat="server" />
