@@ -2,9 +2,13 @@
 // Pag_AddPurchaseInvoice (supplier, customer and destination looked up by their numbers) is stored and found by
 // Pag_SearchSCMInvoice; a second invoice of the same supplier, serie and number gets the page's own message; a TPS
 // invoice typed into Pag_AddTPSInvoice is stored and found by Pag_SearchTPSInvoice; the seeded SCM-1101, which bills
-// BL-9001, is approved in Pag_CarrierInvoiceApproval; an SCM invoice typed with its buyer is approved on its own page.
+// BL-9001, is approved in Pag_CarrierInvoiceApproval; an SCM invoice typed with its buyer is approved on its own page;
+// service lines are added to an SCM invoice with their tax: typed on its services page, from a BL, a pedimento, a cargo
+// release, a storage reception and a service order; a service order's lines become a BL's charges
+// (Pop_ConsultingServiceOrders), and a BL's service orders become a purchase invoice (Pag_PurchaseInvoiceOrderServiceBL).
 using System;
 using System.Collections.Generic;
+using System.Net;
 using MySqlConnector;
 using SupplyTrack.Tests.Start;
 using Xunit;
@@ -105,8 +109,11 @@ namespace SupplyTrack.Tests.Modules
             c.Get("/WEB/Pag_CarrierInvoiceApproval.aspx");
             Assert.Contains(">SCM-1101<", c.Html); // pending, with the BL it bills
             Assert.Contains(">BL-9001<", c.Html);
+            // its row: other pending invoices (the service line tests' of today) may come before it
+            string row = "grdSCMInvoces$ctl" + (2 + System.Text.RegularExpressions.Regex.Matches(
+                c.Html.Substring(0, c.Html.IndexOf(">SCM-1101<")), "\\$ddlStatusIndicator\"").Count).ToString("00") + "$";
             c.Post(new Dictionary<string, string> {
-                { "grdSCMInvoces$ctl02$ddlStatusIndicator", "1" }, { "grdSCMInvoces$ctl02$txtRemarks", "Flete conforme" }, { "btnApply", "Ok" } });
+                { row + "ddlStatusIndicator", "1" }, { row + "txtRemarks", "Flete conforme" }, { "btnApply", "Ok" } });
             Assert.Equal("1", Convert.ToString(Scalar("SELECT Status FROM Factura WHERE IdFactura = 1101")));
             Assert.Equal("Flete conforme", Convert.ToString(Scalar("SELECT Motivo FROM Factura WHERE IdFactura = 1101")));
             Assert.DoesNotContain(">SCM-1101<", c.Html); // no longer pending
@@ -123,6 +130,140 @@ namespace SupplyTrack.Tests.Modules
             c.Post(new Dictionary<string, string> { { "txtComments", "Flete conforme" }, { "btnAuthorize", "Ok" } });
             Assert.Equal("1", Convert.ToString(Scalar("SELECT Status FROM Factura WHERE IdFactura = " + id)));
             Assert.Equal("admin", Convert.ToString(Scalar("SELECT AutorizadoPor FROM Factura WHERE IdFactura = " + id)));
+        }
+            // a new SCM invoice of the test, its id; its service lines and their documents go first
+        static int NewScmInvoice(SiteFixture site, string number, out SiteClient c)
+        {
+            Scalar("DELETE r FROM RelFacturaDetalleServicioDocumento r JOIN InvoiceServiceDetail d ON d.IdInvoiceServiceDetail = r.IdDetalleServicio " +
+                   "JOIN Factura f ON f.IdFactura = d.IdInvoice WHERE f.NumeroFactura = '" + number + "'");
+            Scalar("DELETE d FROM InvoiceServiceDetail d JOIN Factura f ON f.IdFactura = d.IdInvoice WHERE f.NumeroFactura = '" + number + "'");
+            Scalar("DELETE FROM Factura WHERE NumeroFactura = '" + number + "'");
+            c = TypeScmInvoice(site, number, "S");
+            return Convert.ToInt32(Scalar("SELECT IdFactura FROM Factura WHERE NumeroFactura = '" + number + "'"));
+        }
+
+        // the shared fields of a Pop_ServiceDetail* popup: the service by its number (its annex and the supplier's IVA 16%
+        // come with it), quantity, price and currency
+        static void TypeServiceLine(SiteClient c, string service, string quantity, string price, Dictionary<string, string> more)
+        {
+            c.Post(new Dictionary<string, string> { { "common$txtServiceNumber", service }, { "common$btnValidateService", "Ok" } });
+            var fields = new Dictionary<string, string> { { "common$txtQuantity", quantity }, { "common$txtUnitPrice", price },
+                { "common$ddlCurrency", "2" }, { "common$txtCurrencyConversion", "1" }, { "common$txtExchangeRate", "17.25" },
+                { "btnAddAndClose", "Ok" } };
+            foreach (var f in more) fields[f.Key] = f.Value;
+            c.Post(fields);
+        }
+
+        static object Line(int invoice, string column) =>
+            Scalar("SELECT " + column + " FROM InvoiceServiceDetail d LEFT JOIN RelFacturaDetalleServicioDocumento r ON r.IdDetalleServicio = d.IdInvoiceServiceDetail " +
+                   "WHERE d.IdInvoice = " + invoice);
+
+        [Fact]
+        public void AServiceLineTypedWithItsTaxIsStored()
+        {
+            int id = NewScmInvoice(site, "SCM-S11", out SiteClient c);
+            c.Get("/WEB/Forms/Out_AddPurchaseInvoiceServiceDetails.aspx");
+            Assert.Contains(">IVA 16%<", c.Html); // the supplier location's taxes
+            c.Post(new Dictionary<string, string> { { "txtAddServiceNumber", "SRV-MAN" }, { "btnValidateServiceClient", "Ok" } });
+            Assert.Contains(">Maniobras<", c.Html);
+            c.Post(new Dictionary<string, string> { { "txtAddItem", "10" }, { "txtAddQuantity", "2" }, { "txtAddUnitPrice", "150.50" },
+                { "txtComments", "Maniobra de descarga" },
+                { "grdPurchaseInvoiceItems", "update|ItemType=Add&Taxes=" + WebUtility.UrlEncode("1|IVA 16%|16.0000|False|01/01/2000|") } });
+            Assert.Equal(48.16m, Convert.ToDecimal(Scalar("SELECT Tax FROM InvoiceServiceDetail WHERE IdInvoice = " + id +
+                " AND IdService = 1101 AND IdAnnex = 10301 AND Amount = 301")));
+            Assert.Equal(349.16m, Convert.ToDecimal(Scalar("SELECT Total FROM Factura WHERE IdFactura = " + id)));
+            Assert.Contains(">SRV-MAN<", c.Html); // listed with its service's number
+        }
+
+        [Fact]
+        public void AServiceLineFromABLIsBilledToIt()
+        {
+            int id = NewScmInvoice(site, "SCM-B11", out SiteClient c);
+            c.Get("/WEB/Forms/Pop_ServiceDetailBL.aspx?IdInvoice=" + id);
+            c.Post(new Dictionary<string, string> { { "ssBL$txtReferenceNumber", "BL-9002" }, { "ssBL$ValidateButton", "Ok" } });
+            TypeServiceLine(c, "SRV-MAN", "1", "1450", new Dictionary<string, string>());
+            Assert.Equal("3/9002/232.0000", Convert.ToString(Line(id, "CONCAT(r.IdTipoDocumento, '/', r.IdDocumento, '/', d.Tax)")));
+        }
+
+        [Fact]
+        public void AServiceLineFromAPedimentoIsBilledToIt()
+        {
+            int id = NewScmInvoice(site, "SCM-P11", out SiteClient c);
+            c.Get("/WEB/Forms/Pop_ServiceDetailPedimento.aspx?IdInvoice=" + id + "&OpenedFromInvoicePage=1&selectedIdPedimentos=");
+            c.Post(new Dictionary<string, string> { { "ssPedimento$txtReferenceNumber", "6000901" }, { "ssPedimento$ValidateButton", "Ok" } });
+            TypeServiceLine(c, "SRV-MAN", "1", "800", new Dictionary<string, string>());
+            Assert.Equal("1/901/128.0000", Convert.ToString(Line(id, "CONCAT(r.IdTipoDocumento, '/', r.IdDocumento, '/', d.Tax)")));
+        }
+
+        [Fact]
+        public void AServiceLineFromACargoReleaseIsBilledToIt()
+        {
+            int id = NewScmInvoice(site, "SCM-C11", out SiteClient c);
+            c.Get("/WEB/Forms/Pop_ServiceDetailCargoRelease.aspx?IdInvoice=" + id);
+            c.Post(new Dictionary<string, string> { { "txtCargoReleaseNumber", "CR-9001" }, { "btnSearch", "Ok" } });
+            Assert.Contains(">CR-9001<", c.Html);
+            c.Post(new Dictionary<string, string> { { "grdSelectedCargoReleases", "update|Selected=9001" }, { "hdnSelectedCargoReleases", "9001" } });
+            Assert.DoesNotContain(">CR-9002<", c.Html); // only the one chosen
+            TypeServiceLine(c, "SRV-ALM", "3", "45", new Dictionary<string, string>());
+            Assert.Equal("8/9001/21.6000", Convert.ToString(Line(id, "CONCAT(r.IdTipoDocumento, '/', r.IdDocumento, '/', d.Tax)")));
+        }
+
+        [Fact]
+        public void AStorageServiceLineIsBilledToItsReception()
+        {
+            int id = NewScmInvoice(site, "SCM-R11", out SiteClient c);
+            c.Get("/WEB/Forms/Pop_ServiceDetailGeneralStorage.aspx?IdInvoice=" + id);
+            c.Post(new Dictionary<string, string> { { "swrReception$txtReferenceNumber", "REC-9001" }, { "swrReception$ValidateButton", "Ok" } });
+            Assert.Contains(">REC-9001<", c.Html);
+            TypeServiceLine(c, "SRV-ALM", "10", "45", new Dictionary<string, string>());
+            Assert.Equal("5/9001/72.0000", Convert.ToString(Line(id, "CONCAT(r.IdTipoDocumento, '/', r.IdReception, '/', d.Tax)")));
+        }
+
+        [Fact]
+        public void AServiceLineFromAServiceOrderIsBilledToItsLine()
+        {
+            int id = NewScmInvoice(site, "SCM-O11", out SiteClient c);
+            c.Get("/WEB/Forms/Pop_AddInvoiceDetailFromOrderService.aspx?idSupplier=9001&idInvoice=" + id);
+            c.Post(new Dictionary<string, string> { { "grdPurchaseOrders", "select|IdOrder=1101" } });
+            c.Post(new Dictionary<string, string> { { "grdPurchaseOrderDetails$ctl02$cbSelect_grdPurchaseOrderDetails", "on" } },
+                "grdPurchaseOrderDetails$ctl02$cbSelect_grdPurchaseOrderDetails");
+            c.Post(new Dictionary<string, string>(), "SaveOrderItems");
+            Assert.Equal(1101, Convert.ToInt32(Scalar("SELECT x.IdPartesXOrdenCompra FROM ST_InvoiceServiceDetailXOrderDetail x " +
+                "JOIN InvoiceServiceDetail d ON d.IdInvoiceServiceDetail = x.IdDetalleFacturaServicio WHERE d.IdInvoice = " + id)));
+            Assert.True(Convert.ToDecimal(Scalar("SELECT Tax FROM InvoiceServiceDetail WHERE IdService = 1101 AND IdInvoice = " + id)) > 0);
+        }
+
+        [Fact]
+        public void AServiceOrdersLinesBecomeABLsCharges()
+        {
+            Scalar("DELETE FROM ST_CargoExtraDocumento WHERE IdDocumentoTransporte = 9002");
+            var c = new SiteClient(site);
+            c.Get("/WEB/Forms/Pop_ConsultingServiceOrders.aspx?IdDocumentoTransporte=9002&IdPackingList=&ctrlRefresh=btnRefresh");
+            c.Post(new Dictionary<string, string> { { "chkActivo", "on" }, { "txtOrdenCompra", "OS-1101" }, { "btnBusqueda", "Ok" } });
+            Assert.Contains(">OS-1101<", c.Html);
+            c.Post(new Dictionary<string, string>(), "ctl00$ContentPlaceHolder1$grdOrdenesCompra$ctl01$ctl00");
+            Assert.Contains(">SRV-ALM<", c.Html); // the order's lines, by their service
+            c.Post(new Dictionary<string, string> { { "grdDetalleOrden$ctl02$cbSelect", "on" }, { "btnApply", "Ok" } });
+            Assert.Equal("1102/1350.0000/10301", Convert.ToString(Scalar("SELECT CONCAT(IdServicio, '/', Monto, '/', IdAnexo) FROM ST_CargoExtraDocumento " +
+                "WHERE IdDocumentoTransporte = 9002 AND IdOrderDetail = 1102 AND IdPackingList IS NULL")));
+        }
+
+        [Fact]
+        public void ABLsServiceOrdersBecomeAPurchaseInvoice()
+        {
+            Scalar("DELETE FROM Factura WHERE NumeroFactura = 'BLS-T11'");
+            var c = new SiteClient(site);
+            c.Get("/WEB/Forms/Pop_OrdersServiceBL.aspx?IdDocumentoTransporte=9001");
+            c.Post(new Dictionary<string, string> { { "grdOrdersService$ctl02$cbSelect", "on" }, { "grdOrdersService$ctl03$cbSelect", "on" }, { "btnApply", "Ok" } });
+            c.Get("/WEB/Forms/Pag_PurchaseInvoiceOrderServiceBL.aspx?IdDocumentoTransporte=9001");
+            Assert.Contains(">SRV-ALM<", c.Html);
+            c.Post(new Dictionary<string, string> { { "txtSupplierLocation", "TRANS001-MTY" }, { "btnValidateSupplierLocation", "Ok" } });
+            c.Post(new Dictionary<string, string> { { "txtInvoiceNumber", "BLS-T11" }, { "txtControlNumber", "CTL-T11" },
+                { "txtInvoiceDate", DateTime.Today.ToString("dd/MM/yyyy") }, { "txtCurrencyChange", "17.25" }, { "btnApply", "Ok" } });
+            int id = Convert.ToInt32(Scalar("SELECT IdFactura FROM Factura WHERE NumeroFactura = 'BLS-T11' AND IdProveedor = 9003"));
+            Assert.Equal(3190m, Convert.ToDecimal(Scalar("SELECT Total FROM Factura WHERE IdFactura = " + id)));
+            Assert.Equal(2L, Convert.ToInt64(Scalar("SELECT COUNT(*) FROM ST_CargoExtraDocumento c JOIN InvoiceServiceDetail d " +
+                "ON d.IdInvoiceServiceDetail = c.IdInvoiceDetailService WHERE d.IdInvoice = " + id)));
         }
     }
 }
