@@ -13,8 +13,11 @@
     <asp:UpdatePanel ID="udpWMSReception" runat="server"><ContentTemplate></ContentTemplate></asp:UpdatePanel>
     <uc:SupplyTrackSearchWMSReception ID="swrReception" runat="server" OnValidated="swrReception_Validated" />
     <asp:UpdatePanel ID="udpReceptions" runat="server"><ContentTemplate></ContentTemplate></asp:UpdatePanel>
-    <obougrid:Grid ID="grdWHRToRelate" runat="server" AutoGenerateColumns="false" Onupdate="grdWHRToRelate_update" Ondelete="grdWHRToRelate_delete">
+    <obougrid:Grid ID="grdWHRToRelate" runat="server" AutoGenerateColumns="false" OnUpdateCommand="grdWHRToRelate_update" OnDeleteCommand="grdWHRToRelate_delete">
       <Columns>
+        <obougrid:Column DataField="IdReception"><TemplateSettings TemplateId="tmpDeleteInvoiceDetail" /></obougrid:Column>
+        <obougrid:Column DataField="Number"><TemplateSettings TemplateId="tplReceptionNumber" /></obougrid:Column>
+        <obougrid:Column DataField="Date" DataFormatString="{0:d}" />
       </Columns>
       <Templates>
         <obougrid:GridTemplate ID="tplReceptionNumber" runat="server"><Template><%# Container.Value %></Template></obougrid:GridTemplate>
