@@ -4,9 +4,16 @@
 // Pag_DownloadFile hands one back; the progress typed on an instruction of a letter of instructions (RegistrarAvancesCI)
 // is stored and shown, a reference document that does not exist gets the page's own message; a letter typed into
 // CartaInstrucciones is stored and found by ConsultarCI; the transfer proof report hands a proof's lines, what is pending
-// and the invoice that took a line to the report stand-in.
+// and the invoice that took a line to the report stand-in; an image attached to a purchase order through Pag_AttachFile is
+// stored zipped, its page opens and lists it, and it is downloaded; the images of a part are listed in Imagenes and shown
+// by VisorImagenes; a purchase order and a transport document's shipping instructions print through ImpresionDocumentos.
+using System;
 using System.Collections.Generic;
+using System.IO;
 using System.Linq;
+using System.Net;
+using System.Text;
+using System.Text.RegularExpressions;
 using MySqlConnector;
 using SupplyTrack.Tests.Start;
 using Xunit;
@@ -164,6 +171,108 @@ namespace SupplyTrack.Tests.Modules
             s.Post(new Dictionary<string, string> { { "txtNumero", number }, { "btnBuscar", "OK" } });
             Assert.Contains("Instrucción T22: descargar en el andén 3", System.Net.WebUtility.HtmlDecode(s.Html));
             Assert.Contains("CartaInstrucciones.aspx?IdCI=" + letter, s.Html);
+        }
+
+        // A browser of its own for the multipart post of a file (SiteClient posts forms url-encoded): raw bytes back.
+        static byte[] Http(CookieContainer cookies, string url, byte[] body, string contentType)
+        {
+            byte[] answer = HttpOnce(cookies, url, body, contentType);
+            string text = Encoding.UTF8.GetString(answer);
+            if (text.Contains("<title>Error 500</title>") && SiteClient.MonoAbortFailures.Any(text.Contains))
+                answer = HttpOnce(cookies, url, body, contentType);
+            return answer;
+        }
+
+        static byte[] HttpOnce(CookieContainer cookies, string url, byte[] body, string contentType)
+        {
+            var request = (HttpWebRequest)WebRequest.Create(url);
+            request.CookieContainer = cookies;
+            if (body != null)
+            {
+                request.Method = "POST";
+                request.ContentType = contentType;
+                using (Stream s = request.GetRequestStream()) s.Write(body, 0, body.Length);
+            }
+            using (var response = (HttpWebResponse)request.GetResponse())
+            using (var memory = new MemoryStream())
+            {
+                response.GetResponseStream().CopyTo(memory);
+                return memory.ToArray();
+            }
+        }
+
+        // the page's hidden fields and selected options, as a browser posts them
+        static Dictionary<string, string> Form(string html)
+        {
+            var form = new Dictionary<string, string>();
+            foreach (Match m in Regex.Matches(html, "<input[^>]*type=\"hidden\"[^>]*>"))
+                form[Regex.Match(m.Value, "name=\"([^\"]*)\"").Groups[1].Value] = WebUtility.HtmlDecode(Regex.Match(m.Value, "value=\"([^\"]*)\"").Groups[1].Value);
+            return form;
+        }
+
+        static readonly byte[] Png = Convert.FromBase64String("iVBORw0KGgoAAAANSUhEUgAAAAQAAAADCAIAAAA7ljmRAAAAEElEQVR4nGM4IScHRww4OQD1xwwxB+utmQAAAABJRU5ErkJggg==");
+
+        [Fact]
+        public void AnImageAttachedToAnOrderIsKeptZippedAndItsPageOpens()
+        {
+            Scalar("DELETE b, f FROM ST_AttachedFile f JOIN ST_BinaryFile b ON b.FileGUID = f.FileGUID WHERE f.FileName = 'sello-t22.png'");
+            const string P = "ctl00$ContentPlaceHolder1$";
+            string page = site.BaseUrl + "/WEB/Forms/Pag_AttachFile.aspx?DocType=POR&Id=9001";
+            var cookies = new CookieContainer();
+            Http(cookies, site.BaseUrl + "/WEB/Public/SignIn.aspx?company=1&login=admin&hash=C063C70BEB61708E9C54129EC4ED0762BDCA34B9&auto=true", null, null);
+            var form = Form(Encoding.UTF8.GetString(Http(cookies, page, null, null)));
+            form["__EVENTTARGET"] = P + "btnNew";
+            string html = Encoding.UTF8.GetString(Http(cookies, page, Encoding.UTF8.GetBytes(string.Join("&", form.Select(f => WebUtility.UrlEncode(f.Key) + "=" + WebUtility.UrlEncode(f.Value)))),
+                "application/x-www-form-urlencoded"));
+            Assert.Contains("multipart/form-data", html);
+
+            form = Form(html);
+            form[P + "ddlDocumentType"] = "12202";
+            form[P + "txtDescription"] = "Sello T22";
+            form[P + "btnApply"] = "";
+            string boundary = Guid.NewGuid().ToString("N");
+            var body = new MemoryStream();
+            Action<string> write = t => { byte[] b = Encoding.UTF8.GetBytes(t); body.Write(b, 0, b.Length); };
+            foreach (var f in form)
+                write("--" + boundary + "\r\nContent-Disposition: form-data; name=\"" + f.Key + "\"\r\n\r\n" + f.Value + "\r\n");
+            write("--" + boundary + "\r\nContent-Disposition: form-data; name=\"" + P + "fuFile\"; filename=\"sello-t22.png\"\r\nContent-Type: image/png\r\n\r\n");
+            body.Write(Png, 0, Png.Length);
+            write("\r\n--" + boundary + "--\r\n");
+            html = Encoding.UTF8.GetString(Http(cookies, page, body.ToArray(), "multipart/form-data; boundary=" + boundary));
+            Assert.DoesNotContain("<title>Error 500</title>", html);
+
+            string guid = (string)Scalar("SELECT FileGUID FROM ST_AttachedFile WHERE FileName = 'sello-t22.png' AND DocumentType = 'POR' AND DocumentID = 9001 AND IdAttachmentType = 12202 AND Description = 'Sello T22'");
+            Assert.NotNull(guid);
+            Assert.Equal("504B0304", Scalar("SELECT HEX(LEFT(FileData, 4)) FROM ST_BinaryFile WHERE FileGUID = '" + guid + "' AND FileType = 'image/png'"));
+
+            var c = new SiteClient(site);
+            c.Get("/WEB/Forms/Pag_AttachFile.aspx?DocType=POR&Id=9001");
+            Assert.Contains(">sello-t22.png</a>", c.Html);
+            byte[] image = Http(cookies, site.BaseUrl + "/WEB/Forms/Pag_DownloadFile.aspx?GUID=" + guid, null, null);
+            Assert.Equal(new byte[] { 0xFF, 0xD8 }, image.Take(2).ToArray()); // the page keeps a PNG as its JPEG thumbnail
+        }
+
+        [Fact]
+        public void APartsImagesAreListedAndShown()
+        {
+            var c = new SiteClient(site);
+            c.Get("/Forms/Imagenes.aspx?Tipo=3&Id=901");
+            Assert.Contains("Vista frontal", c.Html);
+            Assert.Contains("VisorImagenes.aspx?IdImagen=12201", c.Html);
+            var cookies = new CookieContainer();
+            Http(cookies, site.BaseUrl + "/WEB/Public/SignIn.aspx?company=1&login=admin&hash=C063C70BEB61708E9C54129EC4ED0762BDCA34B9&auto=true", null, null);
+            byte[] image = Http(cookies, site.BaseUrl + "/Forms/VisorImagenes.aspx?IdImagen=12201", null, null);
+            Assert.Equal(new byte[] { 0xFF, 0xD8 }, image.Take(2).ToArray());
+        }
+
+        [Fact]
+        public void AnOrderAndAShippingInstructionsLetterPrint()
+        {
+            long prints = Convert.ToInt64(Scalar("SELECT NumberOfPrints FROM ST_OrdenCompra WHERE IdOrden = 9001"));
+            var c = new SiteClient(site);
+            c.Get("/Formas/ImpresionDocumentos.aspx?Tipo=O&Id=9001");
+            Assert.Equal(prints + 1, Convert.ToInt64(Scalar("SELECT NumberOfPrints FROM ST_OrdenCompra WHERE IdOrden = 9001")));
+            c.Get("/Formas/ImpresionDocumentos.aspx?Tipo=IE&Id=9001");
         }
     }
 }
