@@ -411,3 +411,107 @@ BEGIN
   SELECT l.IdPackingListDetail, l.IdPackingList FROM ST_PackingListDetail l WHERE l.IdDetalleFactura = IdDetalleFactura;
 END //
 DELIMITER ;
+
+-- OldFacturas' save (clsFacturas.Aplicar): a new invoice (no IdFactura) or the changes of one, the purchase (Compra 1)
+-- from the supplier or the sale (Compra 0) to the customer the page's entity is, with its location (IdUbicacionProveedor),
+-- sent to IdUbicacionEnviara, invoice date yyyyMMdd, payment terms, bank, freight and others (Fletes), active, dollar
+-- value, notes and type; returns its id. Another of the company's invoices of the same number and entity is an error
+-- (the page says the information is repeated).
+DELIMITER //
+CREATE OR REPLACE PROCEDURE ST_AplicaFactura(IN IdFactura INT, IN IdProveedor INT, IN IdCompania INT, IN NumeroFactura VARCHAR(50),
+  IN FechaFactura VARCHAR(30), IN IdIncoterm INT, IN IdUbicacionEnviara INT, IN IdCondicionesPago INT, IN IdMoneda INT,
+  IN TipoCambio FLOAT, IN FactorMoneda FLOAT, IN IdBanco INT, IN Login VARCHAR(50), IN FleteOtros FLOAT, IN Activo TINYINT,
+  IN ValorDolar FLOAT, IN IdLugarIncoterm INT, IN Observaciones VARCHAR(1000), IN Compra INT, IN tipo VARCHAR(1),
+  IN IdTransportista INT, IN IdUbicacionProveedor INT)
+BEGIN
+  DECLARE vId INT DEFAULT IdFactura;
+  IF EXISTS (SELECT 1 FROM Factura f WHERE f.IdCompania = IdCompania AND f.NumeroFactura = NumeroFactura
+             AND f.Compra = COALESCE(Compra, 0) AND (vId IS NULL OR f.IdFactura <> vId)
+             AND CASE WHEN COALESCE(Compra, 0) = 1 THEN f.IdProveedor ELSE f.IdCliente END <=> IdProveedor) THEN
+    SIGNAL SQLSTATE '45000' SET MESSAGE_TEXT = 'Factura repetida';
+  END IF;
+  IF vId IS NULL OR vId <= 0 THEN
+    INSERT INTO Factura (NumeroFactura, IdCompania, IdMoneda, Estatus, FechaFactura, Tipo, Compra, Activo, IdProveedor,
+      IdUbicacionProveedor, IdCliente, IdUbicacionCliente, IdUbicacion, IdIncoterm, FactorMoneda, TipoCambio, Fletes,
+      IdFormaPago, IdBanco, Login, Observaciones, IdTransportista, ValorDolar, IndicadorEstado, ModoCreacion, Elaboro, CreationDate)
+    VALUES (NumeroFactura, IdCompania, IdMoneda, 0, COALESCE(STR_TO_DATE(FechaFactura, '%Y%m%d'), CURDATE()),
+      COALESCE(NULLIF(tipo, ''), 'F'), COALESCE(Compra, 0), COALESCE(Activo, 1),
+      CASE WHEN COALESCE(Compra, 0) = 1 THEN IdProveedor ELSE IdCompania END,
+      CASE WHEN COALESCE(Compra, 0) = 1 THEN IdUbicacionProveedor END,
+      CASE WHEN COALESCE(Compra, 0) = 1 THEN IdCompania ELSE IdProveedor END,
+      CASE WHEN COALESCE(Compra, 0) = 1 THEN NULL ELSE IdUbicacionProveedor END,
+      IdUbicacionEnviara, IdIncoterm, COALESCE(FactorMoneda, 1), COALESCE(TipoCambio, 0), COALESCE(FleteOtros, 0),
+      IdCondicionesPago, IdBanco, Login, Observaciones, IdTransportista, COALESCE(ValorDolar, 0), 'O', 'F', Login, NOW());
+    SET vId = LAST_INSERT_ID();
+  ELSE
+    UPDATE Factura f SET f.NumeroFactura = NumeroFactura, f.IdMoneda = IdMoneda,
+      f.FechaFactura = COALESCE(STR_TO_DATE(FechaFactura, '%Y%m%d'), f.FechaFactura), f.Tipo = COALESCE(NULLIF(tipo, ''), f.Tipo),
+      f.Activo = COALESCE(Activo, f.Activo),
+      f.IdProveedor = CASE WHEN f.Compra = 1 THEN IdProveedor ELSE f.IdProveedor END,
+      f.IdUbicacionProveedor = CASE WHEN f.Compra = 1 THEN IdUbicacionProveedor ELSE f.IdUbicacionProveedor END,
+      f.IdCliente = CASE WHEN f.Compra = 1 THEN f.IdCliente ELSE IdProveedor END,
+      f.IdUbicacionCliente = CASE WHEN f.Compra = 1 THEN f.IdUbicacionCliente ELSE IdUbicacionProveedor END,
+      f.IdUbicacion = IdUbicacionEnviara, f.IdIncoterm = IdIncoterm, f.FactorMoneda = COALESCE(FactorMoneda, f.FactorMoneda),
+      f.TipoCambio = COALESCE(TipoCambio, f.TipoCambio), f.Fletes = COALESCE(FleteOtros, 0), f.IdFormaPago = IdCondicionesPago,
+      f.IdBanco = IdBanco, f.Login = Login, f.Observaciones = Observaciones, f.IdTransportista = IdTransportista,
+      f.ValorDolar = COALESCE(ValorDolar, f.ValorDolar)
+    WHERE f.IdFactura = vId;
+  END IF;
+  SELECT vId;
+END //
+
+-- OldFacturas' lines (clsFacturas.AplicarDetalle): a line of the invoice with its part, unit price, quantities, value
+-- added per unit, description and unit; a new line without item takes the next (the invoice's last + 10). Its amount
+-- and total are price by quantity, and the invoice's materials, subtotal and total those of its lines with its freight
+-- and others. Returns the line's id.
+CREATE OR REPLACE PROCEDURE ST_AplicaDetalleFactura(IN idDetalleFactura INT, IN idFactura INT, IN item INT, IN idParte INT,
+  IN precioUnitario FLOAT, IN cantidadUMP FLOAT, IN cantidadUMC FLOAT, IN valorAgregadoUnitario FLOAT, IN descripcion VARCHAR(500),
+  IN idUMC INT, IN idUMP INT, IN ReleaseNumber VARCHAR(50))
+BEGIN
+  DECLARE vId INT DEFAULT idDetalleFactura;
+  DECLARE vImporte DECIMAL(18,4) DEFAULT ROUND(COALESCE(precioUnitario, 0) * COALESCE(cantidadUMC, 0), 4);
+  IF vId IS NULL OR vId <= 0 THEN
+    INSERT INTO FacturaDetalle (IdFactura, Item, IdParte, CantidadUMC, CantidadActual, IdUMC, PrecioUnitario, Importe, Impuesto,
+      ValorAgregadoUnitario, Total, Descripcion)
+    VALUES (idFactura, COALESCE(item, (SELECT COALESCE(MAX(d.Item), 0) + 10 FROM FacturaDetalle d WHERE d.IdFactura = idFactura)),
+      idParte, COALESCE(cantidadUMC, 0), COALESCE(cantidadUMC, 0), NULLIF(idUMC, -1), COALESCE(precioUnitario, 0), vImporte, 0,
+      COALESCE(valorAgregadoUnitario, 0), vImporte, descripcion);
+    SET vId = LAST_INSERT_ID();
+  ELSE
+    UPDATE FacturaDetalle d SET d.Item = COALESCE(item, d.Item), d.IdParte = idParte, d.CantidadUMC = COALESCE(cantidadUMC, 0),
+      d.IdUMC = NULLIF(idUMC, -1), d.PrecioUnitario = COALESCE(precioUnitario, 0), d.Importe = vImporte,
+      d.ValorAgregadoUnitario = COALESCE(valorAgregadoUnitario, 0), d.Total = vImporte + COALESCE(d.Impuesto, 0), d.Descripcion = descripcion
+    WHERE d.IdDetalleFactura = vId;
+  END IF;
+  UPDATE Factura f SET
+    f.ValorMateriales = (SELECT COALESCE(SUM(d.Importe), 0) FROM FacturaDetalle d WHERE d.IdFactura = idFactura),
+    f.Impuestos = (SELECT COALESCE(SUM(d.Impuesto), 0) FROM FacturaDetalle d WHERE d.IdFactura = idFactura),
+    f.Subtotal = f.ValorMateriales + f.ValorServicios,
+    f.Total = f.Subtotal + f.Impuestos + f.Fletes,
+    f.ValorDolar = f.Total * COALESCE(f.FactorMoneda, 1)
+  WHERE f.IdFactura = idFactura;
+  SELECT vId;
+END //
+DELIMITER ;
+
+-- OldFacturas' line typed by part (clsPartes.ConsultarXNumero): the company's active part of that plant number, or the
+-- one the entity (the invoice's supplier or customer) knows by that number, with its description in the user's
+-- language, its purchase unit (UMP) and the unit the entity sells or buys it in (UMC, else the UMP; -1 none)
+DELIMITER //
+CREATE OR REPLACE PROCEDURE GT_ConsultarPartesXNumero(IN NumeroParte VARCHAR(50), IN IdCompania INT, IN IdEntidad INT,
+  IN Culture VARCHAR(10), IN Compra TINYINT)
+BEGIN
+  SELECT p.IdParte, p.NumeroParteCompania AS NumeroParte, COALESCE(pp.NumeroParteProveedor, '') AS NumeroParteProveedor,
+         CASE WHEN Culture LIKE 'en%' THEN COALESCE(p.DescParteIngles, p.DescParte) ELSE p.DescParte END AS DescParte,
+         COALESCE(pp.IdUnidadMedida, p.IdUMP, -1) AS IdUMC, COALESCE(p.IdUMP, -1) AS IdUMP, p.Fraccion
+  FROM Parte p
+    LEFT JOIN GT_PartesProveedor pp ON pp.IdParte = p.IdParte AND pp.IdEntidad = IdEntidad
+  WHERE p.IdCompania = IdCompania AND p.Activo = 1
+    AND (p.NumeroParteCompania = NumeroParte OR pp.NumeroParteProveedor = NumeroParte)
+  ORDER BY CASE WHEN p.NumeroParteCompania = NumeroParte THEN 0 ELSE 1 END
+  LIMIT 1;
+END //
+DELIMITER ;
+-- supplier 9001's number and unit (pieces) of part MP-902, that the old invoice form's lines take
+INSERT IGNORE INTO GT_PartesProveedor (IdParteProveedor, IdParte, IdEntidad, NumeroParteProveedor, IdUnidadMedida) VALUES
+  (11001, 902, 9001, 'AN-TH-14', 70703);

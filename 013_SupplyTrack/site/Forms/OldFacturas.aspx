@@ -16,12 +16,12 @@
     <div id="lblMensajeDetalleOrdenOrden" runat="server"></div>
     <asp:LinkButton ID="lnkNuevo" runat="server" />
     <asp:LinkButton ID="lnkConsulta" runat="server" />
-    <asp:RequiredFieldValidator ID="reqItem" runat="server" ControlToValidate="txtItem" />
-    <asp:RequiredFieldValidator ID="reqPartePlanta" runat="server" ControlToValidate="txtPartePlanta" />
-    <asp:RequiredFieldValidator ID="reqParteproveedor" runat="server" ControlToValidate="txtParteProveedor" />
-    <asp:RequiredFieldValidator ID="reqCantidadUMP" runat="server" ControlToValidate="txtCantidadUMP" />
-    <asp:RequiredFieldValidator ID="reqCantidadUMC" runat="server" ControlToValidate="txtCantidadUMC" />
-    <asp:RequiredFieldValidator ID="reqPrecio" runat="server" ControlToValidate="txtPrecioUnitarioN" />
+    <asp:RequiredFieldValidator ID="reqItem" runat="server" ValidationGroup="Detalle" ControlToValidate="txtItem" />
+    <asp:RequiredFieldValidator ID="reqPartePlanta" runat="server" ValidationGroup="Detalle" ControlToValidate="txtPartePlanta" />
+    <asp:RequiredFieldValidator ID="reqParteproveedor" runat="server" ValidationGroup="Detalle" ControlToValidate="txtParteProveedor" />
+    <asp:RequiredFieldValidator ID="reqCantidadUMP" runat="server" ValidationGroup="Detalle" ControlToValidate="txtCantidadUMP" />
+    <asp:RequiredFieldValidator ID="reqCantidadUMC" runat="server" ValidationGroup="Detalle" ControlToValidate="txtCantidadUMC" />
+    <asp:RequiredFieldValidator ID="reqPrecio" runat="server" ValidationGroup="Detalle" ControlToValidate="txtPrecioUnitarioN" />
     <img id="Img1" runat="server" alt="" />
     <uc:PageLayout ID="pageContent" runat="server" />
     <table><tr><td id="tdCeldaIzq" runat="server"></td></tr></table>
@@ -219,24 +219,24 @@
     <table><tr><td id="tdValorAgregadoEncabezado" runat="server"></td></tr></table>
     <table><tr><td id="tdReleaseNumberHeader" runat="server"></td></tr></table>
     <asp:TextBox ID="txtItem" runat="server" />
-    <asp:RegularExpressionValidator ID="regItem" runat="server" ControlToValidate="txtItem" ValidationExpression=".*" />
+    <asp:RegularExpressionValidator ID="regItem" runat="server" ValidationGroup="Detalle" ControlToValidate="txtItem" ValidationExpression=".*" />
     <asp:TextBox ID="txtPartePlanta" runat="server" />
     <asp:TextBox ID="txtParteProveedor" runat="server" />
     <input type="text" id="txtDescripcionParte" runat="server" />
     <asp:TextBox ID="txtCantidadUMP" runat="server" />
-    <asp:RangeValidator ID="ranCantidadUMP" runat="server" ControlToValidate="txtCantidadUMP" MinimumValue="0" MaximumValue="999999999" Type="Double" />
+    <asp:RangeValidator ID="ranCantidadUMP" runat="server" ValidationGroup="Detalle" ControlToValidate="txtCantidadUMP" MinimumValue="0" MaximumValue="999999999" Type="Double" />
     <input type="text" id="txtUMP" runat="server" />
     <asp:TextBox ID="txtCantidadUMC" runat="server" />
-    <asp:RangeValidator ID="ranCantidadUMC" runat="server" ControlToValidate="txtCantidadUMC" MinimumValue="0" MaximumValue="999999999" Type="Double" />
+    <asp:RangeValidator ID="ranCantidadUMC" runat="server" ValidationGroup="Detalle" ControlToValidate="txtCantidadUMC" MinimumValue="0" MaximumValue="999999999" Type="Double" />
     <input type="text" id="txtUMC" runat="server" />
     <asp:TextBox ID="txtPrecioUnitarioN" runat="server" />
-    <asp:RangeValidator ID="ranPrecioUnitarioN" runat="server" ControlToValidate="txtPrecioUnitarioN" MinimumValue="0" MaximumValue="999999999" Type="Double" />
+    <asp:RangeValidator ID="ranPrecioUnitarioN" runat="server" ValidationGroup="Detalle" ControlToValidate="txtPrecioUnitarioN" MinimumValue="0" MaximumValue="999999999" Type="Double" />
     <table><tr><td id="tdValorAgregadoTexto" runat="server"></td></tr></table>
     <asp:TextBox ID="txtValorAgregado" runat="server" />
     <table><tr><td id="tdReleaseNumberData" runat="server"></td></tr></table>
     <asp:TextBox ID="txtReleaseNumber" runat="server" />
     <input type="button" id="btnCancelarDetalle" runat="server" />
-    <asp:Button ID="btnAplicarDetalle" runat="server" OnClick="btnAplicarDetalle_Click" />
+    <asp:Button ID="btnAplicarDetalle" runat="server" ValidationGroup="Detalle" OnClick="btnAplicarDetalle_Click" />
     <asp:CustomValidator ID="custError" runat="server" />
     <table id="tblBotones" runat="server"><tr><td></td></tr></table>
     <asp:CheckBox ID="cheFacturaSimilar" runat="server" />
