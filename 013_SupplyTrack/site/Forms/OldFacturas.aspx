@@ -79,7 +79,7 @@
     <table><tr><td id="tdCompradorVendedor" runat="server"></td></tr></table>
     <img id="imgCompradorVendedor" runat="server" alt="" />
     <asp:Label ID="lblCompradorVendedor" runat="server" />
-    <asp:DropDownList ID="cmbLogin" runat="server" />
+    <asp:DropDownList ID="cmbLogin" runat="server"><asp:ListItem Value="-1" /></asp:DropDownList>
     <asp:CompareValidator ID="CompareValidator2" runat="server" ControlToValidate="cmbEntidad" Operator="DataTypeCheck" Type="String" />
     <table><tr id="trMoneda" runat="server"><td></td></tr></table>
     <img id="imgMoneda" runat="server" alt="" />
@@ -117,11 +117,11 @@
     <asp:HyperLink ID="lnkGuia" runat="server" />
     <input type="button" id="btnTransportista" runat="server" />
     <table><tr id="trEntidad" runat="server"><td></td></tr></table>
-    <asp:DropDownList ID="cmbEntidad" runat="server" OnSelectedIndexChanged="cmbEntidad_SelectedIndexChanged" />
+    <asp:DropDownList ID="cmbEntidad" runat="server" OnSelectedIndexChanged="cmbEntidad_SelectedIndexChanged"><asp:ListItem Value="-1" /></asp:DropDownList>
     <asp:CompareValidator ID="cmpEntidad" runat="server" ControlToValidate="cmbEntidad" Operator="DataTypeCheck" Type="String" />
     <asp:TextBox ID="txtValorTotal" runat="server" />
     <table><tr id="trUbicacion" runat="server"><td></td></tr></table>
-    <asp:DropDownList ID="cmbUbicacion" runat="server" OnSelectedIndexChanged="cmbUbicacion_SelectedIndexChanged" />
+    <asp:DropDownList ID="cmbUbicacion" runat="server" OnSelectedIndexChanged="cmbUbicacion_SelectedIndexChanged"><asp:ListItem Value="-1" /></asp:DropDownList>
     <asp:CompareValidator ID="CompareValidator6" runat="server" ControlToValidate="cmbEntidad" Operator="DataTypeCheck" Type="String" />
     <asp:TextBox ID="txtValorDolar" runat="server" />
     <table><tr id="trFletes" runat="server"><td></td></tr></table>
@@ -139,7 +139,7 @@
     <div id="divObservaciones" runat="server"></div>
     <textarea id="txtObserv" runat="server"></textarea>
     <img id="imgActivo" runat="server" alt="" />
-    <asp:CheckBox ID="chkActivo" runat="server" />
+    <asp:CheckBox ID="chkActivo" runat="server" Checked="true" />
     <table><tr><td id="tdObsBoton" runat="server"></td></tr></table>
     <table><tr><td id="tdCargosAdicionales" runat="server"></td></tr></table>
     <asp:DataGrid ID="grdCargosAdicionales" runat="server" AutoGenerateColumns="false">
@@ -261,7 +261,7 @@
     <div id="EncabezadoGrid" runat="server"></div>
     <asp:DataGrid ID="grdFacturas" runat="server" AutoGenerateColumns="false" OnSelectedIndexChanged="grdFacturas_SelectedIndexChanged">
         <Columns>
-            <asp:ButtonColumn CommandName="Select" />
+            <asp:TemplateColumn><ItemTemplate><asp:LinkButton ID="lnkSeleccionar" runat="server" CommandName="Select" /></ItemTemplate></asp:TemplateColumn>
             <asp:BoundColumn DataField="NumeroFactura" />
             <asp:BoundColumn DataField="Proveedor" />
             <asp:BoundColumn DataField="FechaFactura" DataFormatString="{0:d}" />
@@ -279,9 +279,9 @@
             <asp:BoundColumn DataField="IdFactura" Visible="false" />
             <asp:BoundColumn DataField="TipoCambio" Visible="false" />
             <asp:BoundColumn DataField="FactorMoneda" Visible="false" />
-            <asp:HyperLinkColumn />
+            <asp:TemplateColumn><ItemTemplate><asp:HyperLink ID="lnkDetalle" runat="server" /></ItemTemplate></asp:TemplateColumn>
             <asp:BoundColumn DataField="Activo" Visible="false" />
-            <asp:HyperLinkColumn />
+            <asp:TemplateColumn><ItemTemplate><asp:HyperLink ID="lnkImagen" runat="server" /></ItemTemplate></asp:TemplateColumn>
             <asp:BoundColumn DataField="Activo" Visible="false" />
             <asp:BoundColumn Visible="false" />
             <asp:BoundColumn Visible="false" />
