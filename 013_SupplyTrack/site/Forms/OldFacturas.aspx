@@ -265,17 +265,17 @@
             <asp:BoundColumn DataField="NumeroFactura" />
             <asp:BoundColumn DataField="Proveedor" />
             <asp:BoundColumn DataField="FechaFactura" DataFormatString="{0:d}" />
-            <asp:BoundColumn />
-            <asp:BoundColumn />
-            <asp:BoundColumn />
-            <asp:BoundColumn />
-            <asp:BoundColumn />
+            <asp:BoundColumn DataField="Moneda" />
+            <asp:BoundColumn DataField="Incoterm" />
+            <asp:BoundColumn DataField="ValorFactura" />
+            <asp:BoundColumn DataField="FleteOtros" />
+            <asp:BoundColumn DataField="ValorTotal" />
             <asp:BoundColumn DataField="IdProveedor" Visible="false" />
             <asp:BoundColumn DataField="IdMoneda" Visible="false" />
             <asp:BoundColumn DataField="IdIncoterm" Visible="false" />
-            <asp:BoundColumn Visible="false" />
-            <asp:BoundColumn Visible="false" />
-            <asp:BoundColumn Visible="false" />
+            <asp:BoundColumn DataField="IdUbicacionEnviara" Visible="false" />
+            <asp:BoundColumn DataField="IdBanco" Visible="false" />
+            <asp:BoundColumn DataField="IdCondicionesPago" Visible="false" />
             <asp:BoundColumn DataField="IdFactura" Visible="false" />
             <asp:BoundColumn DataField="TipoCambio" Visible="false" />
             <asp:BoundColumn DataField="FactorMoneda" Visible="false" />
@@ -283,16 +283,16 @@
             <asp:BoundColumn DataField="Activo" Visible="false" />
             <asp:TemplateColumn><ItemTemplate><asp:HyperLink ID="lnkImagen" runat="server" /></ItemTemplate></asp:TemplateColumn>
             <asp:BoundColumn DataField="Activo" Visible="false" />
-            <asp:BoundColumn Visible="false" />
-            <asp:BoundColumn Visible="false" />
-            <asp:BoundColumn Visible="false" />
-            <asp:BoundColumn DataField="IdCliente" Visible="false" />
-            <asp:BoundColumn Visible="false" />
+            <asp:BoundColumn DataField="ValorDolar" Visible="false" />
+            <asp:BoundColumn DataField="Observaciones" Visible="false" />
+            <asp:BoundColumn DataField="IdTipoEntidad" Visible="false" />
+            <asp:BoundColumn DataField="IdEntidad" Visible="false" />
+            <asp:BoundColumn DataField="Login" Visible="false" />
             <asp:BoundColumn DataField="Tipo" Visible="false" />
+            <asp:BoundColumn DataField="NumeroProveedor" Visible="false" />
+            <asp:BoundColumn DataField="IdTransportista" Visible="false" />
             <asp:BoundColumn Visible="false" />
-            <asp:BoundColumn Visible="false" />
-            <asp:BoundColumn Visible="false" />
-            <asp:BoundColumn Visible="false" />
+            <asp:BoundColumn DataField="IdUbicacionProveedor" Visible="false" />
         </Columns>
     </asp:DataGrid>
     <table><tr><td id="tdCeldaDer" runat="server"></td></tr></table>
