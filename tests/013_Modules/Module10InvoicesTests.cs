@@ -7,7 +7,9 @@
 // the menu's Facturas sends to (with its buyer) is stored open and shown back, and an item typed into Pop_AddEditInvoiceItem is stored
 // with its amount and the invoice's totals worked out; an invoice is made from two proformas picked in
 // Pop_AddPreformaInvoices, saved in the purchase invoice form with their lines and listed with them in
-// Pop_MessageInvoiceFromProformas.
+// Pop_MessageInvoiceFromProformas, the invoice's total that of their lines; an old invoice typed into OldFacturas (its
+// supplier by number, where it is sent) is stored with a line typed by part number, and its total is the line's; the
+// invoices report generated for an invoice number lists it.
 using System.Collections.Generic;
 using System.Text.RegularExpressions;
 using MySqlConnector;
@@ -177,10 +179,46 @@ namespace SupplyTrack.Tests.Modules
             string id = System.Convert.ToString(Scalar("SELECT IdFactura FROM Factura WHERE NumeroFactura = 'CI-PRO-T' AND Compra = 1 AND IdProveedor = 9001 AND Login = 'admin'"));
             Assert.False(string.IsNullOrEmpty(id));
             Assert.Equal(800m, System.Convert.ToDecimal(Scalar("SELECT SUM(Importe) FROM FacturaDetalle WHERE IdFactura = " + id)));
+            Assert.Equal(800m, System.Convert.ToDecimal(Scalar("SELECT Total FROM Factura WHERE IdFactura = " + id)));
             Assert.Equal("10911,10912", System.Convert.ToString(Scalar("SELECT GROUP_CONCAT(IdFacturaProforma ORDER BY IdFacturaProforma) FROM ST_InvoiceXProforma WHERE IdFactura = " + id)));
             c.Get("/WEB/Forms/Pop_MessageInvoiceFromProformas.aspx?IdInvoice=" + id);
             Assert.Contains("PRO-10911", c.Html);
             Assert.Contains("PRO-10912", c.Html);
+        }
+        [Fact]
+        public void AnOldInvoiceIsStoredWithALine()
+        {
+            Scalar("DELETE d FROM FacturaDetalle d JOIN Factura f ON f.IdFactura = d.IdFactura WHERE f.NumeroFactura = 'OLD-TEST-1'; DELETE FROM Factura WHERE NumeroFactura = 'OLD-TEST-1'");
+            var c = new SiteClient(site);
+            c.Get("/Forms/OldFacturas.aspx?TipoFactura=C");
+            c.Post(new Dictionary<string, string> { { "btnNuevo", "Nuevo" } });
+            c.Post(new Dictionary<string, string> { { "txtProveedor", "PROV001" }, { "btnDetalleProveedor", "OK" } });
+            // sent to customer 901's plant (1201)
+            c.Post(new Dictionary<string, string> { { "cmbTipoEntidad", "L" } }, "cmbTipoEntidad");
+            c.Post(new Dictionary<string, string> { { "cmbEntidad", "901" } }, "cmbEntidad");
+            c.Post(new Dictionary<string, string> { { "txtFolio", "OLD-TEST-1" }, { "txtFechaFactura", "10/12/2026" }, { "cboMoneda", "1902" },
+                { "cboIncoterm", "1201" }, { "txtFactorMoneda", "1" }, { "txtTipoCambio", "18.50" }, { "cmbUbicacionProveedor", "9001" },
+                { "cmbUbicacion", "1201" }, { "txtObserv", "Factura de compra antigua" }, { "rbtnlTipo", "C" }, { "btnAplicar", "Aplicar" } });
+            string id = System.Convert.ToString(Scalar("SELECT IdFactura FROM Factura WHERE NumeroFactura = 'OLD-TEST-1' AND Compra = 1 AND IdProveedor = 9001 AND IdUbicacionProveedor = 9001 AND IdUbicacion = 1201 AND IdMoneda = 1902"));
+            Assert.False(string.IsNullOrEmpty(id));
+            // a line of part MP-902: 100 pieces at 2.50
+            c.Post(new Dictionary<string, string> { { "txtItem", "10" }, { "txtPartePlanta", "MP-902" }, { "txtParteProveedor", "MP-902" },
+                { "txtCantidadUMP", "100" }, { "txtCantidadUMC", "100" }, { "txtPrecioUnitarioN", "2.50" }, { "btnAplicarDetalle", "OK" } });
+            Assert.Equal(250m, System.Convert.ToDecimal(Scalar("SELECT Importe FROM FacturaDetalle WHERE IdFactura = " + id + " AND IdParte = 902 AND CantidadUMC = 100")));
+            Assert.Equal(250m, System.Convert.ToDecimal(Scalar("SELECT Total FROM Factura WHERE IdFactura = " + id)));
+            Assert.Contains("Tornillo hexagonal 1/4", c.Html);
+        }
+
+        [Fact]
+        public void TheInvoicesReportListsAnInvoice()
+        {
+            var c = new SiteClient(site);
+            c.Get("/WEB/Reports/Pag_ReporteFacturas.aspx?Compra=1");
+            // the advanced search opened (its filters are cleared while it is closed) and the invoice number typed
+            c.Post(new Dictionary<string, string> { { "hdnBusquedaAvanzada", "1" }, { "txtNumeroFactura", "INV-10913" }, { "btnGenerate", "OK" } });
+            Assert.Contains(">INV-10913<", c.Html);
+            Assert.Contains(">800.0000<", c.Html);
+            Assert.DoesNotContain(">PRO-10911<", c.Html);
         }
     }
 }
