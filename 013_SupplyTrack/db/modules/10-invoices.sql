@@ -496,14 +496,16 @@ DELIMITER ;
 
 -- OldFacturas' line typed by part (clsPartes.ConsultarXNumero): the company's active part of that plant number, or the
 -- one the entity (the invoice's supplier or customer) knows by that number, with its description in the user's
--- language, its purchase unit (UMP) and the unit the entity sells or buys it in (UMC, else the UMP; -1 none)
+-- language, its purchase unit (UMP) and the unit the entity sells or buys it in (UMC, else the UMP, else the unit another
+-- entity trades it in; -1 none)
 DELIMITER //
 CREATE OR REPLACE PROCEDURE GT_ConsultarPartesXNumero(IN NumeroParte VARCHAR(50), IN IdCompania INT, IN IdEntidad INT,
   IN Culture VARCHAR(10), IN Compra TINYINT)
 BEGIN
   SELECT p.IdParte, p.NumeroParteCompania AS NumeroParte, COALESCE(pp.NumeroParteProveedor, '') AS NumeroParteProveedor,
          CASE WHEN Culture LIKE 'en%' THEN COALESCE(p.DescParteIngles, p.DescParte) ELSE p.DescParte END AS DescParte,
-         COALESCE(pp.IdUnidadMedida, p.IdUMP, -1) AS IdUMC, COALESCE(p.IdUMP, -1) AS IdUMP, p.Fraccion
+         COALESCE(pp.IdUnidadMedida, p.IdUMP, (SELECT MIN(x.IdUnidadMedida) FROM GT_PartesProveedor x WHERE x.IdParte = p.IdParte), -1) AS IdUMC,
+         COALESCE(p.IdUMP, -1) AS IdUMP, p.Fraccion
   FROM Parte p
     LEFT JOIN GT_PartesProveedor pp ON pp.IdParte = p.IdParte AND pp.IdEntidad = IdEntidad
   WHERE p.IdCompania = IdCompania AND p.Activo = 1
