@@ -16,12 +16,12 @@
     <div id="lblMensajeDetalleOrdenOrden" runat="server"></div>
     <asp:LinkButton ID="lnkNuevo" runat="server" />
     <asp:LinkButton ID="lnkConsulta" runat="server" />
-    <asp:RequiredFieldValidator ID="reqItem" runat="server" ControlToValidate="txtItem" />
-    <asp:RequiredFieldValidator ID="reqPartePlanta" runat="server" ControlToValidate="txtPartePlanta" />
-    <asp:RequiredFieldValidator ID="reqParteproveedor" runat="server" ControlToValidate="txtParteProveedor" />
-    <asp:RequiredFieldValidator ID="reqCantidadUMP" runat="server" ControlToValidate="txtCantidadUMP" />
-    <asp:RequiredFieldValidator ID="reqCantidadUMC" runat="server" ControlToValidate="txtCantidadUMC" />
-    <asp:RequiredFieldValidator ID="reqPrecio" runat="server" ControlToValidate="txtPrecioUnitarioN" />
+    <asp:RequiredFieldValidator ID="reqItem" runat="server" ValidationGroup="Detalle" ControlToValidate="txtItem" />
+    <asp:RequiredFieldValidator ID="reqPartePlanta" runat="server" ValidationGroup="Detalle" ControlToValidate="txtPartePlanta" />
+    <asp:RequiredFieldValidator ID="reqParteproveedor" runat="server" ValidationGroup="Detalle" ControlToValidate="txtParteProveedor" />
+    <asp:RequiredFieldValidator ID="reqCantidadUMP" runat="server" ValidationGroup="Detalle" ControlToValidate="txtCantidadUMP" />
+    <asp:RequiredFieldValidator ID="reqCantidadUMC" runat="server" ValidationGroup="Detalle" ControlToValidate="txtCantidadUMC" />
+    <asp:RequiredFieldValidator ID="reqPrecio" runat="server" ValidationGroup="Detalle" ControlToValidate="txtPrecioUnitarioN" />
     <img id="Img1" runat="server" alt="" />
     <uc:PageLayout ID="pageContent" runat="server" />
     <table><tr><td id="tdCeldaIzq" runat="server"></td></tr></table>
@@ -79,7 +79,7 @@
     <table><tr><td id="tdCompradorVendedor" runat="server"></td></tr></table>
     <img id="imgCompradorVendedor" runat="server" alt="" />
     <asp:Label ID="lblCompradorVendedor" runat="server" />
-    <asp:DropDownList ID="cmbLogin" runat="server" />
+    <asp:DropDownList ID="cmbLogin" runat="server"><asp:ListItem Value="-1" /></asp:DropDownList>
     <asp:CompareValidator ID="CompareValidator2" runat="server" ControlToValidate="cmbEntidad" Operator="DataTypeCheck" Type="String" />
     <table><tr id="trMoneda" runat="server"><td></td></tr></table>
     <img id="imgMoneda" runat="server" alt="" />
@@ -117,11 +117,11 @@
     <asp:HyperLink ID="lnkGuia" runat="server" />
     <input type="button" id="btnTransportista" runat="server" />
     <table><tr id="trEntidad" runat="server"><td></td></tr></table>
-    <asp:DropDownList ID="cmbEntidad" runat="server" OnSelectedIndexChanged="cmbEntidad_SelectedIndexChanged" />
+    <asp:DropDownList ID="cmbEntidad" runat="server" OnSelectedIndexChanged="cmbEntidad_SelectedIndexChanged"><asp:ListItem Value="-1" /></asp:DropDownList>
     <asp:CompareValidator ID="cmpEntidad" runat="server" ControlToValidate="cmbEntidad" Operator="DataTypeCheck" Type="String" />
     <asp:TextBox ID="txtValorTotal" runat="server" />
     <table><tr id="trUbicacion" runat="server"><td></td></tr></table>
-    <asp:DropDownList ID="cmbUbicacion" runat="server" OnSelectedIndexChanged="cmbUbicacion_SelectedIndexChanged" />
+    <asp:DropDownList ID="cmbUbicacion" runat="server" OnSelectedIndexChanged="cmbUbicacion_SelectedIndexChanged"><asp:ListItem Value="-1" /></asp:DropDownList>
     <asp:CompareValidator ID="CompareValidator6" runat="server" ControlToValidate="cmbEntidad" Operator="DataTypeCheck" Type="String" />
     <asp:TextBox ID="txtValorDolar" runat="server" />
     <table><tr id="trFletes" runat="server"><td></td></tr></table>
@@ -139,7 +139,7 @@
     <div id="divObservaciones" runat="server"></div>
     <textarea id="txtObserv" runat="server"></textarea>
     <img id="imgActivo" runat="server" alt="" />
-    <asp:CheckBox ID="chkActivo" runat="server" />
+    <asp:CheckBox ID="chkActivo" runat="server" Checked="true" />
     <table><tr><td id="tdObsBoton" runat="server"></td></tr></table>
     <table><tr><td id="tdCargosAdicionales" runat="server"></td></tr></table>
     <asp:DataGrid ID="grdCargosAdicionales" runat="server" AutoGenerateColumns="false">
@@ -219,24 +219,24 @@
     <table><tr><td id="tdValorAgregadoEncabezado" runat="server"></td></tr></table>
     <table><tr><td id="tdReleaseNumberHeader" runat="server"></td></tr></table>
     <asp:TextBox ID="txtItem" runat="server" />
-    <asp:RegularExpressionValidator ID="regItem" runat="server" ControlToValidate="txtItem" ValidationExpression=".*" />
+    <asp:RegularExpressionValidator ID="regItem" runat="server" ValidationGroup="Detalle" ControlToValidate="txtItem" ValidationExpression=".*" />
     <asp:TextBox ID="txtPartePlanta" runat="server" />
     <asp:TextBox ID="txtParteProveedor" runat="server" />
     <input type="text" id="txtDescripcionParte" runat="server" />
     <asp:TextBox ID="txtCantidadUMP" runat="server" />
-    <asp:RangeValidator ID="ranCantidadUMP" runat="server" ControlToValidate="txtCantidadUMP" MinimumValue="0" MaximumValue="999999999" Type="Double" />
+    <asp:RangeValidator ID="ranCantidadUMP" runat="server" ValidationGroup="Detalle" ControlToValidate="txtCantidadUMP" MinimumValue="0" MaximumValue="999999999" Type="Double" />
     <input type="text" id="txtUMP" runat="server" />
     <asp:TextBox ID="txtCantidadUMC" runat="server" />
-    <asp:RangeValidator ID="ranCantidadUMC" runat="server" ControlToValidate="txtCantidadUMC" MinimumValue="0" MaximumValue="999999999" Type="Double" />
+    <asp:RangeValidator ID="ranCantidadUMC" runat="server" ValidationGroup="Detalle" ControlToValidate="txtCantidadUMC" MinimumValue="0" MaximumValue="999999999" Type="Double" />
     <input type="text" id="txtUMC" runat="server" />
     <asp:TextBox ID="txtPrecioUnitarioN" runat="server" />
-    <asp:RangeValidator ID="ranPrecioUnitarioN" runat="server" ControlToValidate="txtPrecioUnitarioN" MinimumValue="0" MaximumValue="999999999" Type="Double" />
+    <asp:RangeValidator ID="ranPrecioUnitarioN" runat="server" ValidationGroup="Detalle" ControlToValidate="txtPrecioUnitarioN" MinimumValue="0" MaximumValue="999999999" Type="Double" />
     <table><tr><td id="tdValorAgregadoTexto" runat="server"></td></tr></table>
     <asp:TextBox ID="txtValorAgregado" runat="server" />
     <table><tr><td id="tdReleaseNumberData" runat="server"></td></tr></table>
     <asp:TextBox ID="txtReleaseNumber" runat="server" />
     <input type="button" id="btnCancelarDetalle" runat="server" />
-    <asp:Button ID="btnAplicarDetalle" runat="server" OnClick="btnAplicarDetalle_Click" />
+    <asp:Button ID="btnAplicarDetalle" runat="server" ValidationGroup="Detalle" OnClick="btnAplicarDetalle_Click" />
     <asp:CustomValidator ID="custError" runat="server" />
     <table id="tblBotones" runat="server"><tr><td></td></tr></table>
     <asp:CheckBox ID="cheFacturaSimilar" runat="server" />
@@ -261,38 +261,38 @@
     <div id="EncabezadoGrid" runat="server"></div>
     <asp:DataGrid ID="grdFacturas" runat="server" AutoGenerateColumns="false" OnSelectedIndexChanged="grdFacturas_SelectedIndexChanged">
         <Columns>
-            <asp:ButtonColumn CommandName="Select" />
+            <asp:TemplateColumn><ItemTemplate><asp:LinkButton ID="lnkSeleccionar" runat="server" CommandName="Select" /></ItemTemplate></asp:TemplateColumn>
             <asp:BoundColumn DataField="NumeroFactura" />
             <asp:BoundColumn DataField="Proveedor" />
             <asp:BoundColumn DataField="FechaFactura" DataFormatString="{0:d}" />
-            <asp:BoundColumn />
-            <asp:BoundColumn />
-            <asp:BoundColumn />
-            <asp:BoundColumn />
-            <asp:BoundColumn />
+            <asp:BoundColumn DataField="Moneda" />
+            <asp:BoundColumn DataField="Incoterm" />
+            <asp:BoundColumn DataField="ValorFactura" />
+            <asp:BoundColumn DataField="FleteOtros" />
+            <asp:BoundColumn DataField="ValorTotal" />
             <asp:BoundColumn DataField="IdProveedor" Visible="false" />
             <asp:BoundColumn DataField="IdMoneda" Visible="false" />
             <asp:BoundColumn DataField="IdIncoterm" Visible="false" />
-            <asp:BoundColumn Visible="false" />
-            <asp:BoundColumn Visible="false" />
-            <asp:BoundColumn Visible="false" />
+            <asp:BoundColumn DataField="IdUbicacionEnviara" Visible="false" />
+            <asp:BoundColumn DataField="IdBanco" Visible="false" />
+            <asp:BoundColumn DataField="IdCondicionesPago" Visible="false" />
             <asp:BoundColumn DataField="IdFactura" Visible="false" />
             <asp:BoundColumn DataField="TipoCambio" Visible="false" />
             <asp:BoundColumn DataField="FactorMoneda" Visible="false" />
-            <asp:HyperLinkColumn />
+            <asp:TemplateColumn><ItemTemplate><asp:HyperLink ID="lnkDetalle" runat="server" /></ItemTemplate></asp:TemplateColumn>
             <asp:BoundColumn DataField="Activo" Visible="false" />
-            <asp:HyperLinkColumn />
+            <asp:TemplateColumn><ItemTemplate><asp:HyperLink ID="lnkImagen" runat="server" /></ItemTemplate></asp:TemplateColumn>
             <asp:BoundColumn DataField="Activo" Visible="false" />
-            <asp:BoundColumn Visible="false" />
-            <asp:BoundColumn Visible="false" />
-            <asp:BoundColumn Visible="false" />
-            <asp:BoundColumn DataField="IdCliente" Visible="false" />
-            <asp:BoundColumn Visible="false" />
+            <asp:BoundColumn DataField="ValorDolar" Visible="false" />
+            <asp:BoundColumn DataField="Observaciones" Visible="false" />
+            <asp:BoundColumn DataField="IdTipoEntidad" Visible="false" />
+            <asp:BoundColumn DataField="IdEntidad" Visible="false" />
+            <asp:BoundColumn DataField="Login" Visible="false" />
             <asp:BoundColumn DataField="Tipo" Visible="false" />
+            <asp:BoundColumn DataField="NumeroProveedor" Visible="false" />
+            <asp:BoundColumn DataField="IdTransportista" Visible="false" />
             <asp:BoundColumn Visible="false" />
-            <asp:BoundColumn Visible="false" />
-            <asp:BoundColumn Visible="false" />
-            <asp:BoundColumn Visible="false" />
+            <asp:BoundColumn DataField="IdUbicacionProveedor" Visible="false" />
         </Columns>
     </asp:DataGrid>
     <table><tr><td id="tdCeldaDer" runat="server"></td></tr></table>
