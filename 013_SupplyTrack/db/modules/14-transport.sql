@@ -595,22 +595,39 @@ BEGIN
 END //
 
 -- clsFacturas.Consultar / ConsultarFacturaXId (PackingList and DocumentoTransporte, an invoice linked to an equipment:
--- whether it is a purchase, Compra; the invoice form): the invoices by the filters given (NULL: any)
+-- whether it is a purchase, Compra; OldFacturas' search grid): the invoices by the filters given (NULL: any); Compra
+-- '1' (or 'Compra', 'C') purchases, '0' (or 'Venta') sales. Each with the columns OldFacturas' grid keeps: its supplier
+-- (a purchase) or customer (a sale) as IdProveedor with name and number, currency and incoterm (CatCurrency, CatIncoterm,
+-- or the catalogue entry the old form picks them from), value, freight and others, total, where it is sent (the
+-- location, its entity and the entity's type), bank, payment terms, dollar value, notes, buyer, type, carrier and the
+-- supplier's or customer's location.
 CREATE OR REPLACE PROCEDURE ST_ConsultarFacturas(IN IdFactura INT, IN IdProveedor INT, IN IdCompania INT, IN NumeroFactura VARCHAR(50),
   IN FechaFactura VARCHAR(30), IN IdIncoterm INT, IN IdUbicacionEnviara INT, IN IdCondicionesPago INT, IN IdMoneda INT,
   IN TipoCambio FLOAT, IN FactorMoneda FLOAT, IN IdBanco INT, IN Login VARCHAR(50), IN FleteOtros FLOAT, IN Activo TINYINT,
-  IN Compra INT, IN culture VARCHAR(10), IN NumeroParte VARCHAR(50), IN NumeroOrden VARCHAR(50))
+  IN Compra VARCHAR(10), IN culture VARCHAR(10), IN NumeroParte VARCHAR(50), IN NumeroOrden VARCHAR(50))
 BEGIN
-  SELECT f.IdFactura, f.NumeroFactura, f.IdCompania, f.IdProveedor, e.RazonSocial AS Proveedor, f.IdCliente, f.FechaFactura,
-         f.IdMoneda, f.TipoCambio, f.FactorMoneda, f.IdIncoterm, f.Tipo, f.Compra, f.Activo
-  FROM Factura f LEFT JOIN GT_ENTIDADES e ON e.IdEntidad = f.IdProveedor
+  SELECT f.IdFactura, f.NumeroFactura, f.IdCompania,
+         CASE WHEN f.Compra = 1 THEN f.IdProveedor ELSE f.IdCliente END AS IdProveedor, e.RazonSocial AS Proveedor,
+         e.NumeroEntidad AS NumeroProveedor, f.IdCliente, f.FechaFactura, f.IdMoneda, COALESCE(m.CodigoISO3, gm.Nombre) AS Moneda,
+         f.IdIncoterm, COALESCE(i.Name, gi.Nombre) AS Incoterm, f.Subtotal AS ValorFactura, f.Fletes AS FleteOtros,
+         f.Total AS ValorTotal, f.IdUbicacion AS IdUbicacionEnviara, f.IdBanco, f.IdFormaPago AS IdCondicionesPago, f.TipoCambio,
+         f.FactorMoneda, f.ValorDolar, f.Observaciones, d.Tipo AS IdTipoEntidad, u.IdEntidad, f.Login, f.Tipo, f.IdTransportista,
+         CASE WHEN f.Compra = 1 THEN f.IdUbicacionProveedor ELSE f.IdUbicacionCliente END AS IdUbicacionProveedor, f.Compra, f.Activo
+  FROM Factura f
+    LEFT JOIN GT_ENTIDADES e ON e.IdEntidad = CASE WHEN f.Compra = 1 THEN f.IdProveedor ELSE f.IdCliente END
+    LEFT JOIN CatCurrency m ON m.IdCatalog = f.IdMoneda
+    LEFT JOIN CatIncoterm i ON i.IdCatalog = f.IdIncoterm
+    LEFT JOIN GT_CATALOGOS gm ON gm.IdCatalogo = f.IdMoneda AND m.IdCatalog IS NULL
+    LEFT JOIN GT_CATALOGOS gi ON gi.IdCatalogo = f.IdIncoterm AND i.IdCatalog IS NULL
+    LEFT JOIN GT_UBICACIONES u ON u.IdUbicacion = f.IdUbicacion
+    LEFT JOIN GT_ENTIDADES d ON d.IdEntidad = u.IdEntidad
   WHERE (IdFactura IS NULL OR f.IdFactura = IdFactura)
-    AND (IdProveedor IS NULL OR f.IdProveedor = IdProveedor)
+    AND (IdProveedor IS NULL OR CASE WHEN f.Compra = 1 THEN f.IdProveedor ELSE f.IdCliente END = IdProveedor)
     AND (IdCompania IS NULL OR f.IdCompania = IdCompania)
     AND (NumeroFactura IS NULL OR f.NumeroFactura LIKE NumeroFactura)
     AND (IdMoneda IS NULL OR f.IdMoneda = IdMoneda)
     AND (Activo IS NULL OR f.Activo = Activo)
-    AND (Compra IS NULL OR f.Compra = Compra)
+    AND (Compra IS NULL OR Compra = '' OR f.Compra = CASE WHEN Compra IN ('1', 'Compra', 'C') THEN 1 ELSE 0 END)
     AND (NumeroParte IS NULL OR EXISTS (SELECT 1 FROM FacturaDetalle fd JOIN Parte p ON p.IdParte = fd.IdParte
                                         WHERE fd.IdFactura = f.IdFactura AND p.NumeroParteCompania LIKE CONCAT(NumeroParte, '%')))
   ORDER BY f.NumeroFactura;
