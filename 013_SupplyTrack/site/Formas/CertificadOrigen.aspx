@@ -62,7 +62,7 @@
     <asp:Label ID="lblEstadoExportador" runat="server" />
     <asp:Label ID="lblPaisExportador" runat="server" />
     <table id="tbImportadoresImportacion" runat="server"><tr><td>
-    <asp:DropDownList ID="cmbImportador" runat="server" AutoPostBack="true" OnSelectedIndexChanged="cmbImportador_SelectedIndexChanged" />
+    <asp:DropDownList ID="cmbImportador" runat="server" AutoPostBack="true" OnSelectedIndexChanged="cmbImportador_SelectedIndexChanged"><asp:ListItem Value="-1">(---)</asp:ListItem></asp:DropDownList>
     <input type="button" id="btnImportador" runat="server" />
     <asp:CompareValidator ID="compImportador" runat="server" ControlToValidate="cmbImportador" Operator="NotEqual" ValueToCompare="-1" />
     <asp:Label ID="lblNumeroImportador" runat="server" />
