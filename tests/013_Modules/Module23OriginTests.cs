@@ -1,7 +1,8 @@
 // Module 23 (certificates of origin and affidavits) through the running site: an affidavit of origin typed into
 // AffidavitOrigen for a supplier is stored and found by ConsultarAffidavitOrigen; a certificate of origin typed into
 // CertificadOrigen (importer, treaty, legal representative) is stored and found by ConsultarCertificadoOrigen; an
-// affidavit without a reference gets the page's own required-field message and is not stored.
+// affidavit without a reference gets the page's own required-field message and is not stored; a certificate's options
+// (OpcionesCO) open it for changes (its validity dates typed as their mask shows them), which are stored and read back; the certificates of origin log lists a file's rows.
 using System.Collections.Generic;
 using MySqlConnector;
 using SupplyTrack.Tests.Start;
@@ -74,6 +75,34 @@ namespace SupplyTrack.Tests.Modules
             c.Post(new Dictionary<string, string> { { "txtReferencia", "" }, { "btnAplicar", "OK" } });
             Assert.Matches("id=\"reqReferencia\"[^>]*>[^<]+<", c.Html);
             Assert.Equal(before, Count("SELECT COUNT(*) FROM ST_AffidavitOrigin"));
+        }
+
+        [Fact]
+        public void ACertificatesOptionsAreStoredAndReRead()
+        {
+            Count("UPDATE ST_CertificadoOrigen SET RepresCargo = 'Gerente de comercio exterior', NumHojas = 1 WHERE IdCertificadoOrigen = 12301");
+            var c = new SiteClient(site);
+            c.Get("/Formas/OpcionesCO.aspx?Id=12301");
+            c.Post(new Dictionary<string, string>(), "lnkModificar");
+            c.Post(new Dictionary<string, string> { { "txtFechaIni", "01/01/2026" }, { "txtFechaFin", "12/31/2026" }, { "txtCargo", "Directora T23" },
+                { "txtNumHojas", "2" }, { "btnAplicar", "OK" } });
+            Assert.Equal(1L, Count("SELECT COUNT(*) FROM ST_CertificadoOrigen WHERE IdCertificadoOrigen = 12301 AND RepresCargo = 'Directora T23' AND NumHojas = 2"));
+
+            var s = new SiteClient(site);
+            s.Get("/Formas/OpcionesCO.aspx?Id=12301");
+            s.Post(new Dictionary<string, string>(), "lnkModificar");
+            Assert.Matches("<input(?=[^>]*name=\"txtCargo\")(?=[^>]*value=\"Directora T23\")", s.Html);
+        }
+
+        [Fact]
+        public void TheCertificateOfOriginLogListsAFilesRows()
+        {
+            var c = new SiteClient(site);
+            c.Get("/WEB/Reports/Pag_CertificateOfOriginReportLog.aspx");
+            c.Post(new Dictionary<string, string> { { "txtFileName", "co_enero" }, { "ddlFormat", "PDF" }, { "btnGenerate", "x" } });
+            Assert.StartsWith("<?xml", c.Html);
+            Assert.Contains("<field name=\"PartNumber\">ARN-200</field>", c.Html);
+            Assert.Contains("<field name=\"LogMessage\">Parte no encontrada</field>", c.Html);
         }
     }
 }

@@ -168,6 +168,15 @@ INSERT IGNORE INTO ST_CertificateOfOriginLog (IdLog, IdCompany, FileName, LoadDa
   (12301, 1, 'co_enero.xlsx', '2026-01-10', 'ARN-100', '123456789', 1, 1, 'CO-2026-001', 1, '2026-01-01', '2026-12-31', 1, 'Cargado'),
   (12302, 1, 'co_enero.xlsx', '2026-01-10', 'ARN-200', '123456789', 1, 2, 'CO-2026-003', 1, '2026-01-01', '2026-12-31', 0, 'Parte no encontrada');
 
+-- The detail's catalogues of the T-MEC (20021): preference criteria, producer, costing method (NC takes a period), other instances
+INSERT IGNORE INTO GT_CATALOGOS (IdCatalogo, IdDominio, IdCatalogoP, Codigo, Nombre, Name, StringVar1, Activo) VALUES
+  (230101, 2301, 20021, 'A', 'A', 'A', NULL, 1), (230102, 2301, 20021, 'B', 'B', 'B', NULL, 1),
+  (230103, 2301, 20021, 'C', 'C', 'C', NULL, 1), (230104, 2301, 20021, 'D', 'D', 'D', NULL, 1),
+  (230201, 2302, 20021, '1', 'Sí', 'Yes', NULL, 1), (230202, 2302, 20021, '2', 'No (1)', 'No (1)', NULL, 1),
+  (230203, 2302, 20021, '3', 'No (2)', 'No (2)', NULL, 1), (230204, 2302, 20021, '4', 'No (3)', 'No (3)', NULL, 1),
+  (230301, 48, 20021, 'NC', 'Costo neto', 'Net cost', '1', 1), (230302, 48, 20021, 'NO', 'Valor de transacción', 'Transaction value', '0', 1),
+  (230401, 2303, 20021, 'ACU', 'Acumulación', 'Accumulation', NULL, 1), (230402, 2303, 20021, 'DM', 'De minimis', 'De minimis', NULL, 1);
+
 DELIMITER //
 -- clsCertificadOrigen.Aplicar: inserts (IdCertificadoOrigen NULL) or updates a certificate; FechaIni/FechaFin/FechaFirma
 -- come as yyyyMMdd; returns its id
@@ -322,15 +331,24 @@ BEGIN
   SELECT LAST_INSERT_ID();
 END //
 
--- clsCertificadOrigen.ConsultarCatalogosCO: the detail's catalogues of a treaty, one table each (preference criteria,
--- producer, costing method, countries of origin, other instances; GT_CATALOGOS domains 46, 47, 48, 1 and 49)
+-- clsCertificadOrigen.ConsultarCatalogosCO: the detail's catalogues of a treaty, one table each: preference criteria
+-- (GT_CATALOGOS domain 2301), producer (2302), costing method (48), countries of origin (1), other instances (2303);
+-- IdCatalogoCOP is the entry's id (the value of the detail's lists, ConsultaPorParteFacturas reads it), IndicarPeriodo
+-- ('True'/'False', StringVar1 '1') whether a costing method takes a period. An entry of a treaty has it as IdCatalogoP
+-- (NULL: every treaty).
 CREATE OR REPLACE PROCEDURE GT_ConsultarCatalogosCO(IN culture VARCHAR(10), IN idTratado INT)
 BEGIN
-  SELECT c.IdCatalogo, CASE WHEN culture LIKE 'en%' THEN COALESCE(c.Name, c.Nombre) ELSE c.Nombre END AS Nombre FROM GT_CATALOGOS c WHERE c.IdDominio = 46 AND c.Activo = 1;
-  SELECT c.IdCatalogo, CASE WHEN culture LIKE 'en%' THEN COALESCE(c.Name, c.Nombre) ELSE c.Nombre END AS Nombre FROM GT_CATALOGOS c WHERE c.IdDominio = 47 AND c.Activo = 1;
-  SELECT c.IdCatalogo, CASE WHEN culture LIKE 'en%' THEN COALESCE(c.Name, c.Nombre) ELSE c.Nombre END AS Nombre FROM GT_CATALOGOS c WHERE c.IdDominio = 48 AND c.Activo = 1;
-  SELECT c.IdCatalogo, CASE WHEN culture LIKE 'en%' THEN COALESCE(c.Name, c.Nombre) ELSE c.Nombre END AS Nombre FROM GT_CATALOGOS c WHERE c.IdDominio = 1 AND c.Activo = 1;
-  SELECT c.IdCatalogo, CASE WHEN culture LIKE 'en%' THEN COALESCE(c.Name, c.Nombre) ELSE c.Nombre END AS Nombre FROM GT_CATALOGOS c WHERE c.IdDominio = 49 AND c.Activo = 1;
+  SELECT c.IdCatalogo AS IdCatalogoCOP, c.IdCatalogo, CASE WHEN culture LIKE 'en%' THEN COALESCE(c.Name, c.Nombre) ELSE c.Nombre END AS Nombre
+    FROM GT_CATALOGOS c WHERE c.IdDominio = 2301 AND c.Activo = 1 AND (c.IdCatalogoP IS NULL OR c.IdCatalogoP = idTratado) ORDER BY c.Codigo;
+  SELECT c.IdCatalogo AS IdCatalogoCOP, c.IdCatalogo, CASE WHEN culture LIKE 'en%' THEN COALESCE(c.Name, c.Nombre) ELSE c.Nombre END AS Nombre
+    FROM GT_CATALOGOS c WHERE c.IdDominio = 2302 AND c.Activo = 1 AND (c.IdCatalogoP IS NULL OR c.IdCatalogoP = idTratado) ORDER BY c.Codigo;
+  SELECT c.IdCatalogo AS IdCatalogoCOP, c.IdCatalogo, CASE WHEN culture LIKE 'en%' THEN COALESCE(c.Name, c.Nombre) ELSE c.Nombre END AS Nombre,
+      CASE WHEN c.StringVar1 = '1' THEN 'True' ELSE 'False' END AS IndicarPeriodo
+    FROM GT_CATALOGOS c WHERE c.IdDominio = 48 AND c.Activo = 1 AND (c.IdCatalogoP IS NULL OR c.IdCatalogoP = idTratado) ORDER BY c.Codigo;
+  SELECT c.IdCatalogo AS IdCatalogoCOP, c.IdCatalogo, CASE WHEN culture LIKE 'en%' THEN COALESCE(c.Name, c.Nombre) ELSE c.Nombre END AS Nombre
+    FROM GT_CATALOGOS c WHERE c.IdDominio = 1 AND c.Activo = 1 ORDER BY Nombre;
+  SELECT c.IdCatalogo AS IdCatalogoCOP, c.IdCatalogo, CASE WHEN culture LIKE 'en%' THEN COALESCE(c.Name, c.Nombre) ELSE c.Nombre END AS Nombre
+    FROM GT_CATALOGOS c WHERE c.IdDominio = 2303 AND c.Activo = 1 AND (c.IdCatalogoP IS NULL OR c.IdCatalogoP = idTratado) ORDER BY c.Codigo;
 END //
 
 -- CertificateOfOriginConfigBLL.CertificateOfOriginLogReport: the log rows of the company by the report filter's values
