@@ -351,6 +351,16 @@ BEGIN
     FROM GT_CATALOGOS c WHERE c.IdDominio = 2303 AND c.Activo = 1 AND (c.IdCatalogoP IS NULL OR c.IdCatalogoP = idTratado) ORDER BY c.Codigo;
 END //
 
+-- clsCertificadOrigen.ConsultarIdiomasFormatosCO: the languages a certificate's format prints in (ImpresionDocumentos,
+-- Tipo=CO, opened from OpcionesCO), the session's language first
+CREATE OR REPLACE PROCEDURE ST_ConsultarIdiomasFormatosCO(IN idCertificadoOrigen INT, IN culture VARCHAR(10))
+BEGIN
+  SELECT l.Cultura, l.Nombre FROM (
+    SELECT 'es-MX' AS Cultura, 'Español' AS Nombre, CASE WHEN culture LIKE 'es%' THEN 0 ELSE 1 END AS Orden
+    UNION ALL SELECT 'en-US', 'English', CASE WHEN culture LIKE 'en%' THEN 0 ELSE 1 END) l
+  ORDER BY l.Orden, l.Cultura DESC;
+END //
+
 -- CertificateOfOriginConfigBLL.CertificateOfOriginLogReport: the log rows of the company by the report filter's values
 CREATE OR REPLACE PROCEDURE ST_CertificateOfOriginConfigReport(IN FileName VARCHAR(200), IN PartNumber VARCHAR(50), IN StartDate DATETIME,
   IN EndDate DATETIME, IN CertificateOrigin VARCHAR(50), IN DUNSNumber VARCHAR(20), IN EffectiveDate DATE, IN TerminationDate DATE,
