@@ -250,9 +250,11 @@ BEGIN
   ORDER BY c.Numero;
 END //
 
--- A date the contracts page gives as text: yyyyMMdd, or as typed in the page's culture (MM/dd/yyyy, else dd/MM/yyyy)
+-- A date the contracts page gives as text: yyyyMMdd, or as typed in the page's culture (MM/dd/yyyy, else dd/MM/yyyy); the
+-- typed date as clsContrato's SmallDateTime parameter hands it over (yyyy-MM-dd hh:mm:ss)
 CREATE OR REPLACE FUNCTION ST_FechaTexto(f VARCHAR(20)) RETURNS DATETIME DETERMINISTIC
   RETURN CASE WHEN f IS NULL OR f = '' THEN NULL WHEN f REGEXP '^[0-9]{8}$' THEN STR_TO_DATE(f, '%Y%m%d')
+              WHEN f REGEXP '^[0-9]{4}-[0-9]{2}-[0-9]{2}' THEN CAST(f AS DATETIME)
               ELSE COALESCE(STR_TO_DATE(f, '%m/%d/%Y'), STR_TO_DATE(f, '%d/%m/%Y')) END //
 
 -- clsContrato.Aplicar: adds (idContrato NULL) or changes a contract; returns its id
