@@ -4,8 +4,16 @@
 // with an insurance company found by its number is kept and listed by the insurance search; a transport service typed into
 // a carrier's services page is kept and found by its executive; a service typed into the services catalogue is kept and
 // found by part of its name; an air carrier typed into the carrier popup a transport document of air transport opens is kept
-// with that type and listed by the search popup, and the same short name again gives the popup's own message.
+// with that type and listed by the search popup, and the same short name again gives the popup's own message; a contract
+// typed for an entity is kept with its dates and listed; a corporate typed is kept with a company added to it and found; a
+// carrier typed with its transport type is kept and found by name; the entity search popup lists the entities of the type
+// its opener asks for; a movement notices file uploaded is recorded (its notices and lines) and a notice is reported.
+using System;
 using System.Collections.Generic;
+using System.IO;
+using System.Net;
+using System.Text;
+using System.Text.RegularExpressions;
 using MySqlConnector;
 using SupplyTrack.Tests.Start;
 using Xunit;
@@ -145,6 +153,153 @@ namespace SupplyTrack.Tests.Modules
             c.Post(carrier);
             Assert.Contains("Already Carrier 3 Exist", c.Html);
             Assert.Equal(1L, System.Convert.ToInt64(Scalar("SELECT COUNT(*) FROM ST_Carrier3 WHERE NombreCorto = 'AIRT21'")));
+        }
+
+        [Fact]
+        public void ContractIsKeptWithItsDatesAndListed()
+        {
+            Scalar("DELETE x FROM ST_ContratoXEntidad x JOIN ST_Contratos k ON k.IdContrato = x.IdContrato WHERE k.Numero = 'CTR-T21'");
+            Scalar("DELETE FROM ST_Contratos WHERE Numero = 'CTR-T21'");
+            var c = new SiteClient(site);
+            c.Get("/Formas/Contratos.aspx?IdEntidad=9001");
+            c.Post(new Dictionary<string, string> { { "txtNumero", "CTR-T21" }, { "txtFechaInicial", "03/01/2026" },
+                { "txtFechaFinal", "02/28/2027" }, { "cmbMoneda", "1901" }, { "chkActivo", "on" }, { "btnAplicar", "Aplicar" } });
+            Assert.Equal("2026-03-01/2027-02-28", Scalar("SELECT CONCAT(DATE(FechaInicial), '/', DATE(FechaFinal)) FROM ST_Contratos" +
+                " WHERE Numero = 'CTR-T21' AND IdEntidad = 9001 AND IdMoneda = 1901"));
+            c.Get("/Formas/Contratos.aspx?IdEntidad=9001");
+            c.Post(new Dictionary<string, string> { { "txtNumero", "CTR-T21" }, { "chkActivo", "on" }, { "btnBuscar", "x" } });
+            Assert.Contains("CTR-T21", c.Html);
+            Assert.Contains("03/01/2026", c.Html);
+        }
+
+        [Fact]
+        public void CorporateIsKeptWithACompanyAndFound()
+        {
+            Scalar("DELETE x FROM ST_CorporateCompany x JOIN ST_Corporate k ON k.IdCorporate = x.IdCorporate WHERE k.CorporateNumber = 'CORP-T21'");
+            Scalar("DELETE FROM ST_Corporate WHERE CorporateNumber = 'CORP-T21'");
+            var c = new SiteClient(site);
+            c.Get("/WEB/Forms/Pag_AddCompaniesCorporate.aspx");
+            c.Post(new Dictionary<string, string> { { "txtCorporateNumber", "CORP-T21" }, { "txtCorporateName", "Corporativo de Prueba T21" },
+                { "chkActive", "on" }, { "btnApply", "x" } });
+            object id = Scalar("SELECT IdCorporate FROM ST_Corporate WHERE CorporateNumber = 'CORP-T21'");
+            Assert.NotNull(id);
+            c.Post(new Dictionary<string, string> { { "btnCompanies", "x" } });
+            c.Post(new Dictionary<string, string> { { "txtNumberNameCompany", "PROV001" }, { "hdnIdNumberNameCompany", "9001" }, { "btnAdd", "x" } });
+            Assert.Equal(1L, Convert.ToInt64(Scalar("SELECT COUNT(*) FROM ST_CorporateCompany WHERE IdCorporate = " + id + " AND IdCompany = 9001")));
+            Assert.Contains("PROV001", c.Html);
+            c.Get("/WEB/Forms/Pag_SearchCompaniesCorporate.aspx");
+            c.Post(new Dictionary<string, string> { { "txtCorporateName", "Corporativo de Prueba" }, { "chkActive", "on" }, { "btnSearch", "x" } });
+            Assert.Contains("CORP-T21", c.Html);
+        }
+
+        [Fact]
+        public void CarrierIsKeptWithItsTransportTypeAndFound()
+        {
+            Scalar("DELETE r FROM GT_RelacionCatalogos r JOIN GT_CATALOGOS k ON k.IdCatalogo = r.IdCatalogoP WHERE k.Nombre = 'Fletes de Prueba T21'");
+            Scalar("DELETE FROM GT_CATALOGOS WHERE Nombre = 'Fletes de Prueba T21'");
+            var c = new SiteClient(site);
+            c.Get("/Forms/Carriers.aspx");
+            c.Post(new Dictionary<string, string> { { "lstTiposTransportes", "3" }, { "btnAgregar", "" } });
+            c.Post(new Dictionary<string, string> { { "txtCarrier", "Fletes de Prueba T21" }, { "txtIATA", "FPT" }, { "cmbPaises", "1" },
+                { "chkActivo", "on" }, { "btnAplicar", "Aplicar" } });
+            object id = Scalar("SELECT IdCatalogo FROM GT_CATALOGOS WHERE Nombre = 'Fletes de Prueba T21' AND StringVar1 = 'FPT'");
+            Assert.NotNull(id);
+            Assert.Equal(1L, Convert.ToInt64(Scalar("SELECT COUNT(*) FROM GT_RelacionCatalogos WHERE IdCatalogoP = " + id + " AND IdCatalogoH = 3")));
+            c.Get("/Forms/Carriers.aspx");
+            c.Post(new Dictionary<string, string> { { "txtCarrier", "Fletes de Prueba" }, { "chkActivo", "on" }, { "btnBuscar", "Search" } });
+            Assert.Contains("Fletes de Prueba T21", c.Html);
+        }
+
+        [Fact]
+        public void EntitySearchPopupListsTheTypeItsOpenerAsks()
+        {
+            var c = new SiteClient(site);
+            c.Get("/WEB/Forms/Pop_SearchEntity.aspx?controlClientId=ctl00_ContentPlaceHolder1_btnCustomer&Param=L");
+            Assert.Contains("CL901", c.Html);
+            Assert.DoesNotContain("PROV001", c.Html);
+            Assert.Contains("__doPostBack('ctl00$ContentPlaceHolder1$btnCustomer'", c.Html);
+            c.Get("/WEB/Forms/Pop_SearchEntity.aspx?controlClientId=x_btnSupplier&Param=P&filterParam=PROV00");
+            Assert.Contains("PROV001", c.Html);
+            Assert.DoesNotContain("CL901", c.Html);
+        }
+
+        // The movement notices file (SAT's layout: a header, per notice its 2101, 2102, goods 2110 and 2198 blocks, a trailer
+        // with the count of notices and of lines), uploaded as the browser posts a file box
+        const string NoticesFile =
+            "2100|SDE010101AB1|01032026|1\r\n" +
+            "2101|SDE010101AB1|AT-T21-01|A\r\n" +
+            "2102|SDE010101AB1|AT-T21-01|1|1|IM|PRG-001|MTY01|SDE010101AB1|IM|PRG-002|NLD01|01032026\r\n" +
+            "2110|SDE010101AB1|AT-T21-01|1|Tornillo hexagonal 1/4|1|500|125.50\r\n" +
+            "2198|SDE010101AB1|AT-T21-01|3945|RUMM800101MNLZRR09|X|X\r\n" +
+            "2101|SDE010101AB1|AT-T21-02|A\r\n" +
+            "2102|SDE010101AB1|AT-T21-02|1|1|IM|PRG-001|NLD01|SDE010101AB1|IM|PRG-002|MTY01|02032026\r\n" +
+            "2110|SDE010101AB1|AT-T21-02|1|Tornillo hexagonal 1/4|1|20|80.00\r\n" +
+            "2198|SDE010101AB1|AT-T21-02|3945|RUMM800101MNLZRR09|X|X\r\n" +
+            "2199|2|8\r\n";
+
+        string SendForm(CookieContainer cookies, string path, string data, string contentType)
+        {
+            var request = (HttpWebRequest)WebRequest.Create(site.BaseUrl + path);
+            request.CookieContainer = cookies;
+            if (data != null)
+            {
+                request.Method = "POST";
+                request.ContentType = contentType;
+                byte[] bytes = Encoding.UTF8.GetBytes(data);
+                using (Stream s = request.GetRequestStream()) s.Write(bytes, 0, bytes.Length);
+            }
+            HttpWebResponse response;
+            try { response = (HttpWebResponse)request.GetResponse(); }
+            catch (WebException e) when (e.Response != null) { response = (HttpWebResponse)e.Response; }
+            using (response)
+            using (var reader = new StreamReader(response.GetResponseStream(), Encoding.UTF8))
+                return reader.ReadToEnd();
+        }
+
+        [Fact]
+        public void MovementNoticesFileIsRecordedAndReported()
+        {
+            Scalar("DELETE d FROM ST_MovementNoticeDetail d JOIN ST_MovementNotice n ON n.IdMovementNotice = d.IdMovementNotice WHERE n.Folio LIKE 'AT-T21-%'");
+            Scalar("DELETE r FROM ST_RelatedFileMovementNotice r JOIN ST_MovementNotice n ON n.IdMovementNotice = r.IdMovementNotice WHERE n.Folio LIKE 'AT-T21-%'");
+            Scalar("DELETE FROM ST_MovementNotice WHERE Folio LIKE 'AT-T21-%'");
+            const string page = "/WEB/Forms/Pag_MovementNoticeTransference.aspx";
+            var cookies = new CookieContainer();
+            SendForm(cookies, "/WEB/Public/SignIn.aspx?company=1&login=admin&hash=C063C70BEB61708E9C54129EC4ED0762BDCA34B9&auto=true", null, null);
+            string html = SendForm(cookies, page, null, null);
+            string boundary = Guid.NewGuid().ToString("N");
+            var body = new StringBuilder();
+            Action<string, string> field = (name, value) => body.Append("--" + boundary + "\r\nContent-Disposition: form-data; name=\"" + name + "\"\r\n\r\n" + value + "\r\n");
+            foreach (Match m in Regex.Matches(html, "<input type=\"hidden\" name=\"(__V[^\"]+|__EVENTVALIDATION)\" id=\"[^\"]*\" value=\"([^\"]*)\""))
+                field(m.Groups[1].Value, WebUtility.HtmlDecode(m.Groups[2].Value));
+            field(Regex.Match(html, "name=\"([^\"]*\\$ddlFileType)\"").Groups[1].Value, "AvisoTraslado");
+            field(Regex.Match(html, "name=\"([^\"]*\\$btnStartTransfer)\"").Groups[1].Value, "");
+            body.Append("--" + boundary + "\r\nContent-Disposition: form-data; name=\"" + Regex.Match(html, "name=\"([^\"]*\\$txtUploadFile)\"").Groups[1].Value
+                + "\"; filename=\"avisos_t21.txt\"\r\nContent-Type: text/plain\r\n\r\n" + NoticesFile + "\r\n--" + boundary + "--\r\n");
+            html = SendForm(cookies, page, body.ToString(), "multipart/form-data; boundary=" + boundary);
+            Assert.Contains("AT-T21-02", html);
+
+            // each notice's customs office picked in the dialog's grid, then applied
+            var form = new StringBuilder();
+            foreach (Match m in Regex.Matches(html, "<input type=\"hidden\" name=\"(__V[^\"]+|__EVENTVALIDATION)\" id=\"[^\"]*\" value=\"([^\"]*)\""))
+                form.Append(WebUtility.UrlEncode(m.Groups[1].Value) + "=" + WebUtility.UrlEncode(WebUtility.HtmlDecode(m.Groups[2].Value)) + "&");
+            foreach (Match m in Regex.Matches(html, "name=\"([^\"]*\\$ddlCustoms)\""))
+                form.Append(WebUtility.UrlEncode(m.Groups[1].Value) + "=9&");
+            form.Append(WebUtility.UrlEncode(Regex.Match(html, "name=\"([^\"]*\\$btnApplyMsg)\"").Groups[1].Value) + "=x");
+            SendForm(cookies, page, form.ToString(), "application/x-www-form-urlencoded");
+            Assert.Equal("2/2", Scalar("SELECT CONCAT(COUNT(DISTINCT n.IdMovementNotice), '/', COUNT(d.IdMovementNoticeDetail)) FROM ST_MovementNotice n" +
+                " JOIN ST_MovementNoticeDetail d ON d.IdMovementNotice = n.IdMovementNotice WHERE n.Folio LIKE 'AT-T21-%' AND n.IdCustoms = 9"));
+            Assert.Equal(1L, Convert.ToInt64(Scalar("SELECT COUNT(*) FROM ST_MovementNotice n JOIN GT_UBICACIONES o ON o.IdUbicacion = n.IdOriginLocation" +
+                " JOIN GT_UBICACIONES t ON t.IdUbicacion = n.IdDestinationLocation WHERE n.Folio = 'AT-T21-01' AND o.NumeroUbicacion = 'MTY01'" +
+                " AND t.NumeroUbicacion = 'NLD01' AND DATE(n.MovementDate) = '2026-03-01'")));
+
+            var c = new SiteClient(site);
+            c.Get("/WEB/Forms/Pag_SearchMovementNotice.aspx");
+            c.Post(new Dictionary<string, string> { { "txtFolioOfNotice", "AT-T21-02" }, { "btnSearch", "x" } });
+            Assert.Contains("AT-T21-02", c.Html);
+            c.Get("/WEB/Reports/MovementNoticeReport.aspx");
+            c.Post(new Dictionary<string, string> { { "ddlFormat", "PDF" }, { "txtFolioAviso", "AT-T21-01" }, { "btnGenerate", "x" } });
+            Assert.Contains("<field name=\"Folio\">AT-T21-01</field>", c.Html);
+            Assert.Contains("<field name=\"UbicacionDestino\">NLD01</field>", c.Html);
         }
     }
 }
