@@ -82,12 +82,13 @@ CREATE TABLE IF NOT EXISTS GT_PuertosXAduana (
 );
 
 DELIMITER //
--- clsCatalogos.ConsultarAduanas: the aduanas (domain 44) of a country, by key (StringVar1), Spanish or English name
+-- clsCatalogos.ConsultarAduanas: the aduanas (domain 44) of a country, by key (StringVar1), Spanish or English name (Aduana: key and name, as the locations page lists them)
 CREATE OR REPLACE PROCEDURE GT_ConsultarAduanas(IN idPais INT, IN clave VARCHAR(50), IN nombre VARCHAR(200),
   IN name VARCHAR(200), IN activo TINYINT, IN culture VARCHAR(10))
 BEGIN
   SELECT a.IdCatalogo AS IdAduana, p.IdCatalogo AS IdPais, p.Nombre AS Pais, a.StringVar1 AS Clave, a.Nombre, a.Name,
-         CASE WHEN a.Activo = 1 THEN 'True' ELSE 'False' END AS Activo
+         CASE WHEN a.Activo = 1 THEN 'True' ELSE 'False' END AS Activo,
+         CONCAT(a.StringVar1, ' - ', CASE WHEN culture = 'en-US' THEN COALESCE(a.Name, a.Nombre) ELSE a.Nombre END) AS Aduana
   FROM GT_CATALOGOS a
   LEFT JOIN GT_CATALOGOS p ON p.IdCatalogo = COALESCE((SELECT MIN(r.IdCatalogoP) FROM GT_RelacionCatalogos r
     JOIN GT_CATALOGOS c ON c.IdCatalogo = r.IdCatalogoP AND c.IdDominio = 1 WHERE r.IdCatalogoH = a.IdCatalogo), a.IdCatalogoP)
@@ -158,7 +159,7 @@ END //
 CREATE OR REPLACE PROCEDURE GT_ConsultarTratados(IN nombre VARCHAR(200), IN name VARCHAR(200), IN activo TINYINT,
   IN paises VARCHAR(500), IN descripcion VARCHAR(500), IN description VARCHAR(500))
 BEGIN
-  SELECT t.IdCatalogo AS IdTratado, t.Nombre, t.Name, CASE WHEN t.Activo = 1 THEN 'True' ELSE 'False' END AS Activo,
+  SELECT t.IdCatalogo AS IdTratado, t.IdCatalogo, t.Nombre, t.Name, CASE WHEN t.Activo = 1 THEN 'True' ELSE 'False' END AS Activo,
          t.Descripcion, t.Description
   FROM GT_CATALOGOS t
   WHERE t.IdDominio = 45 AND (nombre IS NULL OR nombre = '' OR t.Nombre LIKE CONCAT('%', nombre, '%'))

@@ -476,7 +476,8 @@ END //
 DELIMITER ;
 
 -- The codes a catalogue entry has for each country (clsCodigo, the Codigos page: type I standard, A customs, O other),
--- with its names and descriptions in Spanish and English; two customs codes of the land and sea transport types
+-- with its names and descriptions in Spanish and English; two customs codes of the land and sea transport types and the
+-- seeded countries' standard codes (Entidades checks an entity's country by its code: MEX)
 CREATE TABLE IF NOT EXISTS ST_Codigos (
   IdCodigo INT NOT NULL AUTO_INCREMENT PRIMARY KEY,
   IdCatalogo INT NOT NULL,
@@ -493,7 +494,11 @@ CREATE TABLE IF NOT EXISTS ST_Codigos (
 );
 INSERT IGNORE INTO ST_Codigos (IdCodigo, IdCatalogo, IdPais, Codigo, Nombre, Name, Descripcion, Description, Tipo, Activo, OfficialAnnex22) VALUES
   (2101, 3, 1, '7', 'Carretero', 'Road', 'Transporte carretero', 'Road transport', 'A', 1, 1),
-  (2102, 4, 1, '1', 'Marítimo', 'Sea', 'Transporte marítimo', 'Sea transport', 'A', 1, 1);
+  (2102, 4, 1, '1', 'Marítimo', 'Sea', 'Transporte marítimo', 'Sea transport', 'A', 1, 1),
+  (2103, 1, 1, 'MEX', 'México', 'Mexico', 'México', 'Mexico', 'I', 1, 0),
+  (2104, 2, 2, 'USA', 'Estados Unidos', 'United States', 'Estados Unidos', 'United States', 'I', 1, 0),
+  (2105, 201, 201, 'USA', 'Estados Unidos', 'United States', 'Estados Unidos', 'United States', 'I', 1, 0),
+  (2106, 202, 202, 'CHN', 'China', 'China', 'China', 'China', 'I', 1, 0);
 
 DELIMITER //
 -- clsCodigo.Aplicar: adds (idCodigo NULL) or changes a code; returns its id (a repeated code: SQL Server's 2627)
