@@ -715,3 +715,7 @@ VALUES (1401, 9001, 9001, 13, -2, 13);
 -- What a reception line's LORMETOs justify of its difference (DRMBLL.Insert adds each LORMETO's quantity and checks it
 -- against the difference; Pag_AddLORMETO shows it; ReceptionDetailBLL.Select marks the line complete when they match)
 ALTER TABLE ReceptionDetail ADD COLUMN IF NOT EXISTS JustifiedQuantity DECIMAL(18,4) NOT NULL DEFAULT 0;
+-- The seeded document BL-9001 has a route and a final location (db/modules/11-invoices.sql) but no final entity: the final
+-- location's entity, so that PackingList.aspx?IdDocumentoTransporte=9001 shows its final location with its route
+UPDATE ST_DocumentoTransporte d JOIN GT_UBICACIONES u ON u.IdUbicacion = d.IdUbicacionFinal SET d.IdEntidadFinal = u.IdEntidad
+WHERE d.IdDocumentoTransporte = 9001 AND d.IdEntidadFinal IS NULL;

@@ -99,8 +99,8 @@
     <table><tr id="Consulta8" runat="server"><td></td></tr></table>
     <asp:CheckBox ID="cheActivo" runat="server" />
     <asp:CheckBox ID="cheArribanHoy" runat="server" />
-    <input type="hidden" id="txtIdOrigen" runat="server" />
-    <input type="hidden" id="txtIdDestino" runat="server" />
+    <input type="hidden" id="txtIdOrigen" runat="server" value="-1" />
+    <input type="hidden" id="txtIdDestino" runat="server" value="-1" />
     <asp:Button ID="btnBuscar" runat="server" OnClick="btnBuscar_Click" />
     <div id="divGrdDT" runat="server"></div>
     <asp:Label ID="lblMensaje" runat="server" />

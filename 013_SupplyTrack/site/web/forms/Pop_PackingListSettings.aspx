@@ -1,0 +1,72 @@
+<%@ Page Language="C#" AutoEventWireup="true" MasterPageFile="~/Masters/MasterDefault.master" Inherits="SupplyTrack.WEB.Forms.Pop_PackingListSettings" %>
+<%@ Register TagPrefix="ajax" Namespace="AjaxControlToolkit" Assembly="AjaxControlToolkit" %>
+<%@ Register TagPrefix="webc" Namespace="WebControlsEx" Assembly="WebControlsEx" %>
+<%@ Register TagPrefix="dramflyo" Namespace="DrameTec.Flyout2" Assembly="DrameTec" %>
+<asp:Content ID="Content1" ContentPlaceHolderID="ContentPlaceHolder1" runat="server">
+    <asp:ScriptManager ID="ScriptManager1" runat="server" />
+    <asp:UpdatePanel ID="udpPage" runat="server"><ContentTemplate></ContentTemplate></asp:UpdatePanel>
+    <div id="lblTitulo" runat="server"></div>
+    <input type="button" id="btnClose" runat="server" />
+    <asp:Label ID="lblPackingListNumber" runat="server" />
+    <asp:Label ID="lblTransportDocument" runat="server" />
+    <asp:TextBox ID="txtPackingListNumber" runat="server" />
+    <asp:Label ID="lbl_TransportDocument" runat="server" />
+    <asp:Label ID="lblEquipmentNumber" runat="server" />
+    <asp:Label ID="lbl_EquipmentNumber" runat="server" />
+    <asp:Label ID="lblEquipment" runat="server" />
+    <asp:Label ID="lbl_Equipment" runat="server" />
+    <asp:Label ID="lblPackagelessMerchandize" runat="server" />
+    <table id="PackageslessTable" runat="server"><tr><td></td></tr></table>
+    <asp:GridView ID="grdPackagelessMerchandise" runat="server" AutoGenerateColumns="false" OnPageIndexChanging="grdPackagelessMerchandise_PageIndexChanging" OnRowDataBound="grdPackagelessMerchandise_RowDataBound" OnRowUpdating="grdPackagelessMerchandise_RowUpdating">
+        <Columns>
+            <asp:BoundField />
+            <asp:BoundField DataField="InvoiceNumber" />
+            <asp:BoundField />
+            <asp:BoundField DataField="PartModelNumber" />
+            <asp:BoundField DataField="PartModelDescription" />
+            <asp:BoundField DataField="NetWeight" />
+            <asp:BoundField DataField="QtyWhitoutPackage" />
+            <asp:BoundField />
+            <asp:TemplateField><ItemTemplate><webc:DropDownListEx ID="ddlPack" runat="server" /></ItemTemplate></asp:TemplateField>
+            <asp:TemplateField><ItemTemplate><asp:DropDownList ID="ddlFinalLocation" runat="server" DataTextField="FullDescription" DataValueField="IdUbicacion" /><asp:Label ID="lblIdLocation" runat="server" /></ItemTemplate></asp:TemplateField>
+            <asp:TemplateField><ItemTemplate><asp:CheckBox ID="chkPack" runat="server" /><asp:TextBox ID="txtPack" runat="server" Text='<%# Eval("QtyWhitoutPackage") %>' /><asp:Label ID="lblIdPackingListDetail" runat="server" Text='<%# Eval("IdPackingListDetail") %>' /></ItemTemplate></asp:TemplateField>
+        </Columns>
+    </asp:GridView>
+    <asp:Button ID="btnGenPackages" runat="server" OnClick="btnGenPackages_Click" />
+    <asp:Button ID="btnAddToSelectedPackage" runat="server" OnClick="btnAddToSelectedPackage_Click" />
+    <asp:Label ID="lblMessage" runat="server" />
+    <asp:Label ID="lblPackages" runat="server" />
+    <asp:Panel ID="pnlPackages" runat="server" />
+    <table id="PackagesTable" runat="server"><tr><td></td></tr></table>
+    <asp:GridView ID="grdPackages" runat="server" AutoGenerateColumns="false" OnRowDataBound="grdPackages_RowDataBound" OnRowCommand="grdPackages_RowCommand" OnPageIndexChanging="grdPackages_PageIndexChanging" OnRowUpdating="grdPackages_RowUpdating">
+        <Columns>
+            <asp:BoundField DataField="Quantity" />
+            <asp:TemplateField><ItemTemplate><asp:Label ID="lblSee" runat="server" /><asp:Image ID="btnIdentifiers" runat="server" Visible="false" /><asp:Label ID="lblIdentSerial" runat="server" Visible="false" /><asp:GridView ID="grdIdentifierSerial" runat="server" AutoGenerateColumns="false" ShowFooter="true" OnRowDataBound="grdIdentifierSerial_RowDataBound" OnRowCommand="grdIdentifierSerial_RowCommand" OnPageIndexChanging="grdIdentifierSerial_PageIndexChanging">
+                <Columns><asp:TemplateField><ItemTemplate><%# Eval("Number") %></ItemTemplate><FooterTemplate><asp:TextBox ID="txtIdentifier" runat="server" /></FooterTemplate></asp:TemplateField>
+                <asp:TemplateField><ItemTemplate><%# Eval("SerialNumber") %></ItemTemplate><FooterTemplate><asp:TextBox ID="txtSerialNumber" runat="server" /><asp:Button ID="btnFilter" runat="server" CommandName="FilterIdentifier" /></FooterTemplate></asp:TemplateField>
+                <asp:TemplateField><ItemTemplate><asp:CheckBox ID="chkDelete" runat="server" /><asp:Label ID="lblIdPackageIdentifier" runat="server" Text='<%# Eval("IdPackageIdentifier") %>' /></ItemTemplate></asp:TemplateField></Columns>
+            </asp:GridView></ItemTemplate></asp:TemplateField>
+            <asp:BoundField DataField="IdPackageType" />
+            <asp:BoundField />
+            <asp:BoundField />
+            <asp:BoundField />
+            <asp:BoundField DataField="NetWeight" />
+            <asp:BoundField DataField="GrossWeight" />
+            <asp:BoundField />
+            <asp:TemplateField><ItemTemplate><asp:DropDownList ID="ddlFinalLocation" runat="server" DataTextField="FullDescription" DataValueField="IdUbicacion" /><asp:Label ID="lblIdFinalLocation" runat="server" Text='<%# Eval("IdFinalLocation") %>' /></ItemTemplate></asp:TemplateField>
+            <asp:TemplateField><ItemTemplate><asp:Label ID="lblBLPackage" runat="server" Text='<%# Eval("IdBLPackage") %>' /></ItemTemplate></asp:TemplateField>
+            <asp:TemplateField><ItemTemplate><asp:CheckBox ID="chkDelete" runat="server" /><asp:Button ID="btnDeleteIdentifier" runat="server" CommandName="DeleteIdentifier" /></ItemTemplate></asp:TemplateField>
+            <asp:TemplateField><ItemTemplate><asp:Button ID="btnUndoSearch" runat="server" CommandName="UndoSearch" Visible="false" /></ItemTemplate></asp:TemplateField>
+            <asp:TemplateField><ItemTemplate><asp:CheckBox ID="chkSelect" runat="server" /><asp:CheckBox ID="chkPack" runat="server" /></ItemTemplate></asp:TemplateField>
+        </Columns>
+    </asp:GridView>
+    <asp:Button ID="btnUpdate" runat="server" OnClick="btnUpdate_Click" />
+    <asp:Button ID="btnNewPackage" runat="server" OnClick="btnNewPackage_Click" />
+    <asp:Button ID="btnDelete" runat="server" OnClick="btnDelete_Click" />
+    <asp:DropDownList ID="ddl" runat="server" />
+    <asp:Button ID="btnReload" runat="server" OnClick="btnReload_Click" />
+    <ajax:ModalPopupExtender ID="ModalProgress" runat="server" />
+    <asp:Panel ID="pnlPopup" runat="server" />
+    <dramflyo:Flyout ID="Flyout" runat="server" />
+    <asp:Panel ID="Temp" runat="server" />
+</asp:Content>
