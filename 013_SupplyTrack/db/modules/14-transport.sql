@@ -199,15 +199,24 @@ END //
 
 -- clsDocumentoTransporte.Consultar by guide (the transport document and packing list searches, "by number"): the
 -- company's transport documents whose number holds the typed text (of the user's carrier when the user is one), in
--- the grid's columns (Equipo: the numbers of its packing lists' equipment), then their shippers and receivers (none kept yet: empty, with the relation's column)
+-- the grid's columns (Embarcador, Receptor: its shippers' and receivers' names; Origen, Destino: its route's ports;
+-- UbicacionDestino: its final location; Equipo: the numbers of its packing lists' equipment), then its shippers and
+-- receivers (the relations' rows)
 CREATE OR REPLACE PROCEDURE ST_ConsultarDocumentosTransporteXGuia(IN Guia VARCHAR(50), IN culture VARCHAR(10),
   IN idCompania INT, IN idTransportista INT, IN IdProveedor INT)
 BEGIN
   SELECT d.IdDocumentoTransporte, CONCAT(d.IdDocumentoTransporte, '&IdTipoTransporte=', COALESCE(d.IdTipoTransporte, 3)) AS Liga,
-         d.TipoTransporte, d.Guia1, NULL AS Embarcador, NULL AS Operacion,
+         d.TipoTransporte, d.Guia1,
+         (SELECT GROUP_CONCAT(e.RazonSocial) FROM ST_UbicacionesXDocumentoTransporte u JOIN GT_ENTIDADES e ON e.IdEntidad = u.IdEntidad
+          WHERE u.IdDocumentoTransporte = d.IdDocumentoTransporte AND u.Tipo = 'E') AS Embarcador, NULL AS Operacion,
          DATE_FORMAT(d.FechaSalida, '%d/%m/%Y') AS FechaSalida, t.RazonSocial AS Transportista, t.NumeroEntidad AS Carrier,
-         NULL AS Origen, NULL AS Destino, NULL AS FechaETA, NULL AS FechaRTA, NULL AS UbicacionDestino, NULL AS Receptor,
-         0 AS TotalCollect, 0 AS TotalPrepaid,
+         (SELECT o.Name FROM ST_RutaLogistica r JOIN ST_Port o ON o.IdPort = r.IdOrigen WHERE r.IdRutaLogistica = d.IdRutaLogistica) AS Origen,
+         (SELECT o.Name FROM ST_RutaLogistica r JOIN ST_Port o ON o.IdPort = r.IdDestinoFinal WHERE r.IdRutaLogistica = d.IdRutaLogistica) AS Destino,
+         DATE_FORMAT(d.FechaETA, '%d/%m/%Y %H:%i') AS FechaETA, NULL AS FechaRTA,
+         (SELECT l.NumeroUbicacion FROM GT_UBICACIONES l WHERE l.IdUbicacion = d.IdUbicacionFinal) AS UbicacionDestino,
+         (SELECT GROUP_CONCAT(e.RazonSocial) FROM ST_UbicacionesXDocumentoTransporte u JOIN GT_ENTIDADES e ON e.IdEntidad = u.IdEntidad
+          WHERE u.IdDocumentoTransporte = d.IdDocumentoTransporte AND u.Tipo = 'R') AS Receptor,
+         COALESCE(d.TotalCollect, 0) AS TotalCollect, COALESCE(d.TotalPrepaid, 0) AS TotalPrepaid,
          (SELECT GROUP_CONCAT(p.EquipmentNumber) FROM ST_PackingList p WHERE p.IdTransportDocument = d.IdDocumentoTransporte AND p.Active = 1) AS Equipo,
          NULL AS UMC, NULL AS Plantilla,
          (SELECT MIN(m.BLMasterNumber) FROM ST_RelBLMaster r JOIN ST_BLMaster m ON m.IdBLMaster = r.IdBLMaster
@@ -216,8 +225,14 @@ BEGIN
   WHERE d.Activo = 1 AND d.IdCompania = idCompania AND d.Guia1 LIKE CONCAT('%', Guia, '%')
     AND (COALESCE(idTransportista, -1) <= 0 OR d.IdTransportista = idTransportista)
   ORDER BY d.Guia1;
-  SELECT 0 AS IdDocumentoTransporte, '' AS Embarcador FROM DUAL WHERE 1 = 0;
-  SELECT 0 AS IdDocumentoTransporte, '' AS Receptor FROM DUAL WHERE 1 = 0;
+  SELECT u.IdDocumentoTransporte, e.RazonSocial AS Embarcador
+  FROM ST_UbicacionesXDocumentoTransporte u JOIN GT_ENTIDADES e ON e.IdEntidad = u.IdEntidad
+  JOIN ST_DocumentoTransporte d ON d.IdDocumentoTransporte = u.IdDocumentoTransporte
+  WHERE u.Tipo = 'E' AND d.Activo = 1 AND d.IdCompania = idCompania AND d.Guia1 LIKE CONCAT('%', Guia, '%');
+  SELECT u.IdDocumentoTransporte, e.RazonSocial AS Receptor
+  FROM ST_UbicacionesXDocumentoTransporte u JOIN GT_ENTIDADES e ON e.IdEntidad = u.IdEntidad
+  JOIN ST_DocumentoTransporte d ON d.IdDocumentoTransporte = u.IdDocumentoTransporte
+  WHERE u.Tipo = 'R' AND d.Activo = 1 AND d.IdCompania = idCompania AND d.Guia1 LIKE CONCAT('%', Guia, '%');
 END //
 
 -- clsDocumentoTransporte.PantallaEdicionDT (the transport document and packing list forms): the user's locations it
