@@ -2,5 +2,12 @@
 <%@ Register TagPrefix="obougrid" Namespace="Obout.Grid" Assembly="Obout" %>
 <asp:Content ID="Content1" ContentPlaceHolderID="ContentPlaceHolder1" runat="server">
     <asp:Label ID="lblMessages" runat="server" />
-    <obougrid:Grid ID="grdBLs" runat="server" />
+    <obougrid:Grid ID="grdBLs" runat="server" AutoGenerateColumns="false">
+      <Columns>
+        <obougrid:Column DataField="IdDocumentoTransporte" Visible="false" />
+        <obougrid:Column DataField="Guia1" />
+        <obougrid:Column DataField="TipoTransporte" />
+        <obougrid:Column DataField="FechaSalida" />
+      </Columns>
+    </obougrid:Grid>
 </asp:Content>
