@@ -734,3 +734,81 @@ ALTER TABLE ReceptionDetail ADD COLUMN IF NOT EXISTS JustifiedQuantity DECIMAL(1
 -- location's entity, so that PackingList.aspx?IdDocumentoTransporte=9001 shows its final location with its route
 UPDATE ST_DocumentoTransporte d JOIN GT_UBICACIONES u ON u.IdUbicacion = d.IdUbicacionFinal SET d.IdEntidadFinal = u.IdEntidad
 WHERE d.IdDocumentoTransporte = 9001 AND d.IdEntidadFinal IS NULL;
+DELIMITER //
+-- clsDocumentoTransporte.Consultar by fields (the transport document searches' "by fields", and their first search when an
+-- invoice or a cargo release opens them): the company's documents of the transport type, entity (a shipper or receiver of
+-- it), carrier, route origin and destination port, part or invoice number of a packing list line, equipment type,
+-- operation, departure and ETA range (text dates: yyyy-mm-dd or the user's culture's), arriving today, in transit (1: a
+-- line not received or none) or received (2), active or not; in the columns and result sets of the search by number.
+-- Orders, releases, invoice series and dates and SCM are not kept with a document: not filtered.
+CREATE OR REPLACE PROCEDURE ST_ConsultarDocumentosTransporte(IN IdTipoTransporte INT, IN IdEmbarcador INT, IN IdReceptor INT,
+  IN IdTransportista INT, IN IdOrigen INT, IN IdDestino INT, IN Parte VARCHAR(100), IN ArribanHoy TINYINT, IN Estatus INT,
+  IN culture VARCHAR(10), IN IdEquipo INT, IN TipoOperacion INT, IN Factura VARCHAR(100), IN Activo TINYINT, IN IdCarrier INT,
+  IN idCompania INT, IN Orden VARCHAR(100), IN FechaSalidaIni VARCHAR(30), IN FechaSalidaFin VARCHAR(30),
+  IN FechaETAIni VARCHAR(30), IN FechaETAFin VARCHAR(30), IN `Release` VARCHAR(100), IN scmRelated TINYINT,
+  IN Serie VARCHAR(50), IN invoiceDate DATETIME, IN ReleaseReference VARCHAR(100))
+BEGIN
+  DECLARE fmt VARCHAR(10) DEFAULT CASE WHEN culture LIKE 'en%' THEN '%m/%d/%Y' ELSE '%d/%m/%Y' END;
+  DECLARE salIni DATE DEFAULT COALESCE(STR_TO_DATE(NULLIF(FechaSalidaIni, ''), '%Y-%m-%d'), STR_TO_DATE(NULLIF(FechaSalidaIni, ''), fmt));
+  DECLARE salFin DATE DEFAULT COALESCE(STR_TO_DATE(NULLIF(FechaSalidaFin, ''), '%Y-%m-%d'), STR_TO_DATE(NULLIF(FechaSalidaFin, ''), fmt));
+  DECLARE etaIni DATE DEFAULT COALESCE(STR_TO_DATE(NULLIF(FechaETAIni, ''), '%Y-%m-%d'), STR_TO_DATE(NULLIF(FechaETAIni, ''), fmt));
+  DECLARE etaFin DATE DEFAULT COALESCE(STR_TO_DATE(NULLIF(FechaETAFin, ''), '%Y-%m-%d'), STR_TO_DATE(NULLIF(FechaETAFin, ''), fmt));
+  DROP TEMPORARY TABLE IF EXISTS tmpDocumentosTransporte;
+  CREATE TEMPORARY TABLE tmpDocumentosTransporte (IdDocumentoTransporte INT PRIMARY KEY);
+  INSERT INTO tmpDocumentosTransporte
+  SELECT d.IdDocumentoTransporte FROM ST_DocumentoTransporte d
+  LEFT JOIN ST_RutaLogistica r ON r.IdRutaLogistica = d.IdRutaLogistica
+  WHERE d.IdCompania = idCompania AND d.Activo = COALESCE(Activo, 1)
+    AND (IdTipoTransporte IS NULL OR d.IdTipoTransporte = IdTipoTransporte)
+    AND (IdTransportista IS NULL OR d.IdTransportista = IdTransportista)
+    AND (IdCarrier IS NULL OR d.IdCarrier3 = IdCarrier)
+    AND (TipoOperacion IS NULL OR d.TipoOperacion = TipoOperacion)
+    AND (IdOrigen IS NULL OR r.IdOrigen = IdOrigen)
+    AND (IdDestino IS NULL OR r.IdDestinoFinal = IdDestino)
+    AND (IdEmbarcador IS NULL OR EXISTS (SELECT 1 FROM ST_UbicacionesXDocumentoTransporte u
+         WHERE u.IdDocumentoTransporte = d.IdDocumentoTransporte AND u.IdEntidad = IdEmbarcador))
+    AND (IdReceptor IS NULL OR EXISTS (SELECT 1 FROM ST_UbicacionesXDocumentoTransporte u
+         WHERE u.IdDocumentoTransporte = d.IdDocumentoTransporte AND u.Tipo = 'R' AND u.IdEntidad = IdReceptor))
+    AND (NULLIF(Parte, '') IS NULL OR EXISTS (SELECT 1 FROM ST_PackingList p JOIN ST_PackingListDetail l ON l.IdPackingList = p.IdPackingList
+         JOIN Parte pa ON pa.IdParte = l.IdPart WHERE p.IdTransportDocument = d.IdDocumentoTransporte AND pa.NumeroParteCompania LIKE CONCAT('%', Parte, '%')))
+    AND (NULLIF(Factura, '') IS NULL OR EXISTS (SELECT 1 FROM ST_PackingList p JOIN ST_PackingListDetail l ON l.IdPackingList = p.IdPackingList
+         JOIN FacturaDetalle fd ON fd.IdDetalleFactura = l.IdDetalleFactura JOIN Factura f ON f.IdFactura = fd.IdFactura
+         WHERE p.IdTransportDocument = d.IdDocumentoTransporte AND f.NumeroFactura LIKE CONCAT('%', Factura, '%')))
+    AND (IdEquipo IS NULL OR EXISTS (SELECT 1 FROM ST_PackingList p WHERE p.IdTransportDocument = d.IdDocumentoTransporte
+         AND p.Active = 1 AND p.IdEquipmentType = IdEquipo))
+    AND (salIni IS NULL OR DATE(d.FechaSalida) >= salIni) AND (salFin IS NULL OR DATE(d.FechaSalida) <= salFin)
+    AND (etaIni IS NULL OR DATE(d.FechaETA) >= etaIni) AND (etaFin IS NULL OR DATE(d.FechaETA) <= etaFin)
+    AND (COALESCE(ArribanHoy, 0) = 0 OR DATE(d.FechaETA) = CURDATE())
+    AND (Estatus IS NULL
+         OR (Estatus = 1 AND NOT EXISTS (SELECT 1 FROM ST_PackingList p JOIN ST_PackingListDetail l ON l.IdPackingList = p.IdPackingList
+             WHERE p.IdTransportDocument = d.IdDocumentoTransporte AND l.Recibida = 1))
+         OR (Estatus = 2 AND EXISTS (SELECT 1 FROM ST_PackingList p JOIN ST_PackingListDetail l ON l.IdPackingList = p.IdPackingList
+             WHERE p.IdTransportDocument = d.IdDocumentoTransporte AND l.Recibida = 1)));
+  SELECT d.IdDocumentoTransporte, CONCAT(d.IdDocumentoTransporte, '&IdTipoTransporte=', COALESCE(d.IdTipoTransporte, 3)) AS Liga,
+         d.TipoTransporte, d.Guia1,
+         (SELECT GROUP_CONCAT(e.RazonSocial) FROM ST_UbicacionesXDocumentoTransporte u JOIN GT_ENTIDADES e ON e.IdEntidad = u.IdEntidad
+          WHERE u.IdDocumentoTransporte = d.IdDocumentoTransporte AND u.Tipo = 'E') AS Embarcador, NULL AS Operacion,
+         DATE_FORMAT(d.FechaSalida, '%d/%m/%Y') AS FechaSalida, t.RazonSocial AS Transportista, t.NumeroEntidad AS Carrier,
+         (SELECT o.Name FROM ST_RutaLogistica r JOIN ST_Port o ON o.IdPort = r.IdOrigen WHERE r.IdRutaLogistica = d.IdRutaLogistica) AS Origen,
+         (SELECT o.Name FROM ST_RutaLogistica r JOIN ST_Port o ON o.IdPort = r.IdDestinoFinal WHERE r.IdRutaLogistica = d.IdRutaLogistica) AS Destino,
+         DATE_FORMAT(d.FechaETA, '%d/%m/%Y %H:%i') AS FechaETA, NULL AS FechaRTA,
+         (SELECT l.NumeroUbicacion FROM GT_UBICACIONES l WHERE l.IdUbicacion = d.IdUbicacionFinal) AS UbicacionDestino,
+         (SELECT GROUP_CONCAT(e.RazonSocial) FROM ST_UbicacionesXDocumentoTransporte u JOIN GT_ENTIDADES e ON e.IdEntidad = u.IdEntidad
+          WHERE u.IdDocumentoTransporte = d.IdDocumentoTransporte AND u.Tipo = 'R') AS Receptor,
+         COALESCE(d.TotalCollect, 0) AS TotalCollect, COALESCE(d.TotalPrepaid, 0) AS TotalPrepaid,
+         (SELECT GROUP_CONCAT(p.EquipmentNumber) FROM ST_PackingList p WHERE p.IdTransportDocument = d.IdDocumentoTransporte AND p.Active = 1) AS Equipo,
+         NULL AS UMC, NULL AS Plantilla,
+         (SELECT MIN(m.BLMasterNumber) FROM ST_RelBLMaster b JOIN ST_BLMaster m ON m.IdBLMaster = b.IdBLMaster
+          WHERE b.IdDocumentoTransporte = d.IdDocumentoTransporte) AS BLMasterNumber
+  FROM tmpDocumentosTransporte x JOIN ST_DocumentoTransporte d ON d.IdDocumentoTransporte = x.IdDocumentoTransporte
+  LEFT JOIN GT_ENTIDADES t ON t.IdEntidad = d.IdTransportista
+  ORDER BY d.FechaSalida DESC, d.Guia1;
+  SELECT u.IdDocumentoTransporte, e.RazonSocial AS Embarcador
+  FROM tmpDocumentosTransporte x JOIN ST_UbicacionesXDocumentoTransporte u ON u.IdDocumentoTransporte = x.IdDocumentoTransporte
+  JOIN GT_ENTIDADES e ON e.IdEntidad = u.IdEntidad WHERE u.Tipo = 'E';
+  SELECT u.IdDocumentoTransporte, e.RazonSocial AS Receptor
+  FROM tmpDocumentosTransporte x JOIN ST_UbicacionesXDocumentoTransporte u ON u.IdDocumentoTransporte = x.IdDocumentoTransporte
+  JOIN GT_ENTIDADES e ON e.IdEntidad = u.IdEntidad WHERE u.Tipo = 'R';
+  DROP TEMPORARY TABLE IF EXISTS tmpDocumentosTransporte;
+END //
+DELIMITER ;
