@@ -183,6 +183,9 @@ CREATE TABLE IF NOT EXISTS MensajeCorreo (
   Destinatarios VARCHAR(4000) NULL,
   Fecha DATETIME NOT NULL
 );
+-- Whether an SCM invoice was made for the transport document (the "by invoice" search, ConsultarDocumentoTransporteFactura,
+-- leaves out what is invoiced already); a flag of the document, as its searches return it
+ALTER TABLE ST_DocumentoTransporte ADD COLUMN IF NOT EXISTS Invoiced TINYINT(1) NOT NULL DEFAULT 0;
 DELIMITER //
 -- clsDocumentoTransporte.PantallaConsultaDT (the search pages of transport documents and packing lists): the
 -- transport types (domain 3), the company's entities, the carriers (entities of type T) and the equipment (domain 13)
@@ -220,7 +223,7 @@ BEGIN
          (SELECT GROUP_CONCAT(p.EquipmentNumber) FROM ST_PackingList p WHERE p.IdTransportDocument = d.IdDocumentoTransporte AND p.Active = 1) AS Equipo,
          NULL AS UMC, NULL AS Plantilla,
          (SELECT MIN(m.BLMasterNumber) FROM ST_RelBLMaster r JOIN ST_BLMaster m ON m.IdBLMaster = r.IdBLMaster
-          WHERE r.IdDocumentoTransporte = d.IdDocumentoTransporte) AS BLMasterNumber
+          WHERE r.IdDocumentoTransporte = d.IdDocumentoTransporte) AS BLMasterNumber, d.Invoiced
   FROM ST_DocumentoTransporte d LEFT JOIN GT_ENTIDADES t ON t.IdEntidad = d.IdTransportista
   WHERE d.Activo = 1 AND d.IdCompania = idCompania AND d.Guia1 LIKE CONCAT('%', Guia, '%')
     AND (COALESCE(idTransportista, -1) <= 0 OR d.IdTransportista = idTransportista)
@@ -738,7 +741,7 @@ DELIMITER //
 -- clsDocumentoTransporte.Consultar by fields (the transport document searches' "by fields", and their first search when an
 -- invoice or a cargo release opens them): the company's documents of the transport type, entity (a shipper or receiver of
 -- it), carrier, route origin and destination port, part or invoice number of a packing list line, equipment type,
--- operation, departure and ETA range (text dates: yyyy-mm-dd or the user's culture's), arriving today, in transit (1: a
+-- operation, departure and ETA range (text dates: yyyy-mm-dd, yyyymmdd or the user's culture's), arriving today, in transit (1: a
 -- line not received or none) or received (2), active or not; in the columns and result sets of the search by number.
 -- Orders, releases, invoice series and dates and SCM are not kept with a document: not filtered.
 CREATE OR REPLACE PROCEDURE ST_ConsultarDocumentosTransporte(IN IdTipoTransporte INT, IN IdEmbarcador INT, IN IdReceptor INT,
@@ -749,10 +752,10 @@ CREATE OR REPLACE PROCEDURE ST_ConsultarDocumentosTransporte(IN IdTipoTransporte
   IN Serie VARCHAR(50), IN invoiceDate DATETIME, IN ReleaseReference VARCHAR(100))
 BEGIN
   DECLARE fmt VARCHAR(10) DEFAULT CASE WHEN culture LIKE 'en%' THEN '%m/%d/%Y' ELSE '%d/%m/%Y' END;
-  DECLARE salIni DATE DEFAULT COALESCE(STR_TO_DATE(NULLIF(FechaSalidaIni, ''), '%Y-%m-%d'), STR_TO_DATE(NULLIF(FechaSalidaIni, ''), fmt));
-  DECLARE salFin DATE DEFAULT COALESCE(STR_TO_DATE(NULLIF(FechaSalidaFin, ''), '%Y-%m-%d'), STR_TO_DATE(NULLIF(FechaSalidaFin, ''), fmt));
-  DECLARE etaIni DATE DEFAULT COALESCE(STR_TO_DATE(NULLIF(FechaETAIni, ''), '%Y-%m-%d'), STR_TO_DATE(NULLIF(FechaETAIni, ''), fmt));
-  DECLARE etaFin DATE DEFAULT COALESCE(STR_TO_DATE(NULLIF(FechaETAFin, ''), '%Y-%m-%d'), STR_TO_DATE(NULLIF(FechaETAFin, ''), fmt));
+  DECLARE salIni DATE DEFAULT COALESCE(STR_TO_DATE(NULLIF(FechaSalidaIni, ''), '%Y-%m-%d'), IF(FechaSalidaIni REGEXP '^[0-9]{8}$', STR_TO_DATE(FechaSalidaIni, '%Y%m%d'), NULL), STR_TO_DATE(NULLIF(FechaSalidaIni, ''), fmt));
+  DECLARE salFin DATE DEFAULT COALESCE(STR_TO_DATE(NULLIF(FechaSalidaFin, ''), '%Y-%m-%d'), IF(FechaSalidaFin REGEXP '^[0-9]{8}$', STR_TO_DATE(FechaSalidaFin, '%Y%m%d'), NULL), STR_TO_DATE(NULLIF(FechaSalidaFin, ''), fmt));
+  DECLARE etaIni DATE DEFAULT COALESCE(STR_TO_DATE(NULLIF(FechaETAIni, ''), '%Y-%m-%d'), IF(FechaETAIni REGEXP '^[0-9]{8}$', STR_TO_DATE(FechaETAIni, '%Y%m%d'), NULL), STR_TO_DATE(NULLIF(FechaETAIni, ''), fmt));
+  DECLARE etaFin DATE DEFAULT COALESCE(STR_TO_DATE(NULLIF(FechaETAFin, ''), '%Y-%m-%d'), IF(FechaETAFin REGEXP '^[0-9]{8}$', STR_TO_DATE(FechaETAFin, '%Y%m%d'), NULL), STR_TO_DATE(NULLIF(FechaETAFin, ''), fmt));
   DROP TEMPORARY TABLE IF EXISTS tmpDocumentosTransporte;
   CREATE TEMPORARY TABLE tmpDocumentosTransporte (IdDocumentoTransporte INT PRIMARY KEY);
   INSERT INTO tmpDocumentosTransporte
@@ -799,7 +802,7 @@ BEGIN
          (SELECT GROUP_CONCAT(p.EquipmentNumber) FROM ST_PackingList p WHERE p.IdTransportDocument = d.IdDocumentoTransporte AND p.Active = 1) AS Equipo,
          NULL AS UMC, NULL AS Plantilla,
          (SELECT MIN(m.BLMasterNumber) FROM ST_RelBLMaster b JOIN ST_BLMaster m ON m.IdBLMaster = b.IdBLMaster
-          WHERE b.IdDocumentoTransporte = d.IdDocumentoTransporte) AS BLMasterNumber
+          WHERE b.IdDocumentoTransporte = d.IdDocumentoTransporte) AS BLMasterNumber, d.Invoiced
   FROM tmpDocumentosTransporte x JOIN ST_DocumentoTransporte d ON d.IdDocumentoTransporte = x.IdDocumentoTransporte
   LEFT JOIN GT_ENTIDADES t ON t.IdEntidad = d.IdTransportista
   ORDER BY d.FechaSalida DESC, d.Guia1;
@@ -810,5 +813,33 @@ BEGIN
   FROM tmpDocumentosTransporte x JOIN ST_UbicacionesXDocumentoTransporte u ON u.IdDocumentoTransporte = x.IdDocumentoTransporte
   JOIN GT_ENTIDADES e ON e.IdEntidad = u.IdEntidad WHERE u.Tipo = 'R';
   DROP TEMPORARY TABLE IF EXISTS tmpDocumentosTransporte;
+END //
+DELIMITER ;
+DELIMITER //
+-- clsDocumentoTransporte.ConsultarDatosBLCargoRelease (a cargo release opens the transport document searches and forms
+-- with IdCargoRelease): its pickup location as the shipper, its destinations as the receivers and the first as the
+-- final location (in the columns of the forms' location grids), its carrier, and the cargo release itself
+CREATE OR REPLACE PROCEDURE ST_ConsultarInfoBLCargoRelease(IN idCargoRelease INT)
+BEGIN
+  SELECT e.NumeroEntidad, e.Tipo AS TipoEntidad, e.RazonSocial, l.NumeroUbicacion, l.Descripcion, l.Domicilio, l.CP, l.Ciudad,
+         l.Estado, e.Pais, l.IdEntidad, l.IdUbicacion, COALESCE(l.IdPais, e.IdPais) AS IdPais
+  FROM CargoRelease c JOIN GT_UBICACIONES l ON l.IdUbicacion = c.IdLocation JOIN GT_ENTIDADES e ON e.IdEntidad = l.IdEntidad
+  WHERE c.IdCargoRelease = idCargoRelease;
+  SELECT e.NumeroEntidad, e.Tipo AS TipoEntidad, e.RazonSocial, l.NumeroUbicacion, l.Descripcion, l.Domicilio, l.CP, l.Ciudad,
+         l.Estado, e.Pais, l.IdEntidad, l.IdUbicacion, COALESCE(l.IdPais, e.IdPais) AS IdPais
+  FROM RelCargoReleaseDestination r JOIN GT_UBICACIONES l ON l.IdUbicacion = r.IdDestinationLocation
+  JOIN GT_ENTIDADES e ON e.IdEntidad = l.IdEntidad
+  WHERE r.IdCargoRelease = idCargoRelease ORDER BY l.NumeroUbicacion;
+  SELECT e.NumeroEntidad, e.Tipo AS TipoEntidad, e.RazonSocial, l.NumeroUbicacion, l.Descripcion, l.Domicilio, l.CP, l.Ciudad,
+         l.Estado, e.Pais, l.IdEntidad, l.IdUbicacion, COALESCE(l.IdPais, e.IdPais) AS IdPais
+  FROM RelCargoReleaseDestination r JOIN GT_UBICACIONES l ON l.IdUbicacion = r.IdDestinationLocation
+  JOIN GT_ENTIDADES e ON e.IdEntidad = l.IdEntidad
+  WHERE r.IdCargoRelease = idCargoRelease ORDER BY l.NumeroUbicacion LIMIT 1;
+  SELECT t.IdEntidad AS IdTransportista, t.NumeroEntidad, t.RazonSocial
+  FROM CargoRelease c JOIN GT_ENTIDADES t ON t.IdEntidad = c.IdTransportSupplier
+  WHERE c.IdCargoRelease = idCargoRelease;
+  SELECT c.IdCargoRelease, c.Number, c.PRONumber, c.TrackingNumber, c.Driver, c.IdTransportType, c.IdCurrency, c.IdLogisticRoute,
+         c.TipoOperacion, c.Weight, c.Bundles
+  FROM CargoRelease c WHERE c.IdCargoRelease = idCargoRelease;
 END //
 DELIMITER ;

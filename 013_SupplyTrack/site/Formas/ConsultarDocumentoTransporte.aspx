@@ -97,7 +97,7 @@
     <ajax:MaskedEditExtender ID="MaskedEditExtender3" runat="server" TargetControlID="txtFecETAFin" />
     <ajax:MaskedEditValidator ID="MaskedEditValidator3" runat="server" ControlToValidate="txtFecETAFin" ControlExtender="MaskedEditExtender3" />
     <table><tr id="Consulta8" runat="server"><td></td></tr></table>
-    <asp:CheckBox ID="cheActivo" runat="server" />
+    <asp:CheckBox ID="cheActivo" runat="server" Checked="true" />
     <asp:CheckBox ID="cheArribanHoy" runat="server" />
     <input type="hidden" id="txtIdOrigen" runat="server" value="-1" />
     <input type="hidden" id="txtIdDestino" runat="server" value="-1" />

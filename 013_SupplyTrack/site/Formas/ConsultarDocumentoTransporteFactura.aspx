@@ -69,10 +69,10 @@
     <dramcale:Calendar ID="CalendarFecETAFin" runat="server" />
     <ajax:MaskedEditExtender ID="MaskedEditExtender3" runat="server" TargetControlID="txtFecETAFin" />
     <ajax:MaskedEditValidator ID="MaskedEditValidator3" runat="server" ControlToValidate="txtFecETAFin" ControlExtender="MaskedEditExtender3" />
-    <asp:CheckBox ID="cheActivo" runat="server" />
+    <asp:CheckBox ID="cheActivo" runat="server" Checked="true" />
     <asp:CheckBox ID="cheArribanHoy" runat="server" />
-    <input type="hidden" id="txtIdOrigen" runat="server" />
-    <input type="hidden" id="txtIdDestino" runat="server" />
+    <input type="hidden" id="txtIdOrigen" runat="server" value="-1" />
+    <input type="hidden" id="txtIdDestino" runat="server" value="-1" />
     <asp:Button ID="btnBuscar" runat="server" />
     <asp:UpdatePanel ID="udpGrdDocs" runat="server"><ContentTemplate></ContentTemplate></asp:UpdatePanel>
     <asp:Label ID="lblMensaje" runat="server" />
