@@ -298,33 +298,7 @@ namespace MELTEMEX.SupplyTrack.Clases
             if (ReleaseReference != string.Empty)
                 parametros[25].Value = ReleaseReference;
 
-            SqlConnection cnn = new SqlConnection(ApplicationSettings.ConnectionString);
-
-            SqlCommand cmd = new SqlCommand();
-            cmd.CommandType = CommandType.StoredProcedure;
-            cmd.Connection = cnn;
-            cmd.CommandText = "ST_ConsultarDocumentosTransporte";
-
-            cmd.Parameters.AddRange(parametros);
-
-            cmd.CommandTimeout = 600;
-
-            DataSet ds = new DataSet();
-            SqlDataAdapter da = new SqlDataAdapter(cmd);
-            try
-            {
-                cnn.Open();
-                da.Fill(ds);
-                cnn.Close();
-            }
-            catch (Exception ex)
-            {
-                if (cnn.State == ConnectionState.Open)
-                    cnn.Close();
-
-                throw ex;
-            }
-            return ds;
+            return SqlHelper.ExecuteDataset(CNet, CommandType.StoredProcedure, "ST_ConsultarDocumentosTransporte", parametros);
         }
 
         public static DataSet PantallaConsultaDT(string CNet, int IdCompania, int IdEntidadP, string culture)
