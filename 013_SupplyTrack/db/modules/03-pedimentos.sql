@@ -422,17 +422,21 @@ BEGIN
   ORDER BY c.Clave;
 END //
 -- clsPrepedimento.ConsultarDetalleXPrepedimento: the invoice items of a pedimento (of one partida when idPartida is
--- given), ordered by partida (Seccion): columns 9 and 10 are the item's fraction and its partida's
+-- given), ordered by partida (Seccion): columns 9 and 10 are the item's fraction and its partida's; the units are its
+-- partida's; no line is left out of the totals by the EB rule (IsEBRule) nor blocked for discharges
 CREATE OR REPLACE PROCEDURE GT_ConsultarDetallePrepedimento(IN idPrepedimento INT, IN idPartida INT, IN culture VARCHAR(10))
 BEGIN
   SELECT d.IdDetallePrepedimento, f.IdFactura, d.NumeroFactura, d.NumeroPartida AS Item, d.Fraccion,
          pa.NumeroParteCompania AS Parte, d.Descripcion, '' AS PaisOrigen, d.NumeroPermiso AS CertificadoOrigen,
          d.Fraccion AS FraccionFactura, IFNULL(x.Fraccion, d.Fraccion) AS FraccionPartida,
-         d.Cantidad AS CantidadUMC, '' AS UMC, d.Cantidad AS CantidadUMCPedimento, '' AS UMCPedimento,
-         d.CantidadUMT, '' AS UMT, d.PrecioUnitario, d.ValorDolares AS ImporteUSD, d.ValorComercial, d.ValorAduana,
-         0.00 AS ValorAgregado, d.NumeroPartida AS Seccion, IFNULL(x.Tasa, 0) AS Tasa, 'C' AS TipoFactura
+         d.Cantidad AS CantidadUMC, IFNULL(uc.Nombre, '') AS UMC, d.Cantidad AS CantidadUMCPedimento, IFNULL(uc.Nombre, '') AS UMCPedimento,
+         d.CantidadUMT, IFNULL(ut.Nombre, '') AS UMT, d.PrecioUnitario, d.ValorDolares AS ImporteUSD, d.ValorComercial, d.ValorAduana,
+         0.00 AS ValorAgregado, d.NumeroPartida AS Seccion, IFNULL(x.Tasa, 0) AS Tasa, 'C' AS TipoFactura,
+         'False' AS IsEBRule, '0' AS BlockDischarge, f.EDocument, f.IdProveedor
   FROM GT_DetallePrepedimento d
     LEFT JOIN GT_PartidasXPedimentoSAAIM3 x ON x.IdPrepedimento = d.IdPrepedimento AND x.NumeroPartida = d.NumeroPartida
+    LEFT JOIN GT_CATALOGOS uc ON uc.IdCatalogo = x.IdUMC
+    LEFT JOIN GT_CATALOGOS ut ON ut.IdCatalogo = x.IdUMT
     LEFT JOIN Parte pa ON pa.IdParte = d.IdParte
     LEFT JOIN Factura f ON f.NumeroFactura = d.NumeroFactura AND f.IdCompania = (SELECT p.IdCompany FROM GT_Prepedimento p WHERE p.IdPrepedimento = d.IdPrepedimento)
   WHERE d.IdPrepedimento = idPrepedimento AND (idPartida IS NULL OR x.IdPartida = idPartida)
@@ -1003,11 +1007,11 @@ INSERT IGNORE INTO Factura (IdFactura, NumeroFactura, IdCompania, IdMoneda, Esta
   (10321, 'FAC-10321', 1, 1, 1, '2026-03-16', 'F', 1, 9001, 'O'),
   (10322, 'FAC-10322', 1, 1, 1, '2026-03-17', 'F', 1, 9001, 'O'),
   (10323, 'FAC-10323', 1, 1, 1, '2026-03-18', 'F', 1, 9001, 'O');
-INSERT IGNORE INTO FacturaDetalle (IdDetalleFactura, IdFactura, Item, IdParte, CantidadUMC, IdUMC, PrecioUnitario, Importe, Total, Descripcion) VALUES
-  (10321, 10321, 1, 901, 120, 10326, 2.5, 300, 300, 'Lámina de acero'),
-  (10322, 10321, 2, 902, 800, 10326, 0.1, 80, 80, 'Tornillo'),
-  (10323, 10322, 1, 901, 60, 10326, 2.5, 150, 150, 'Lámina de acero'),
-  (10324, 10323, 1, 902, 500, 10326, 0.1, 50, 50, 'Tornillo');
+INSERT IGNORE INTO FacturaDetalle (IdDetalleFactura, IdFactura, Item, IdParte, CantidadUMC, IdUMC, PrecioUnitario, Importe, Total, Descripcion, IdFraccion) VALUES
+  (10321, 10321, 1, 901, 120, 10326, 2.5, 300, 300, 'Lámina de acero', 10301),
+  (10322, 10321, 2, 902, 800, 10326, 0.1, 80, 80, 'Tornillo', 10302),
+  (10323, 10322, 1, 901, 60, 10326, 2.5, 150, 150, 'Lámina de acero', 10301),
+  (10324, 10323, 1, 902, 500, 10326, 0.1, 50, 50, 'Tornillo', 10302);
 INSERT IGNORE INTO ST_ShipmentTrafico (IdShipmentTrafico, TrackingNumber, IdCompany, IdShipmentOf, Inbound, OperationType, Status, CreatedDate) VALUES
   (10321, 'TR-10321', 1, 1, 'I', 'I', 1, '2026-03-17');
 INSERT IGNORE INTO ST_InvoiceXShipmentTrafico (IdInvoiceXShipmentTrafico, IdShipmentTrafico, IdInvoice) VALUES (10321, 10321, 10322);
@@ -1040,3 +1044,184 @@ BEGIN
                  WHERE r.IdPrepedimento = IdPrepedimento AND d.IdInvoiceDetail = IdDetalleFactura), 0);
 END //
 DELIMITER ;
+
+-- The unit of measure the pedimento's weights are in (Prepedimento reads it before an invoice's or traffic's lines are
+-- shown): the Annex 22 kilogram (GT_CATALOGOS 10325). Module 25 adds the column too (both IF NOT EXISTS).
+ALTER TABLE Settings ADD COLUMN IF NOT EXISTS DefaultUnitMeasureKg INT NULL;
+UPDATE Settings SET DefaultUnitMeasureKg = 10325 WHERE IdCompany = 1 AND DefaultUnitMeasureKg IS NULL;
+
+DELIMITER //
+-- clsPrepedimento.ConsultarDetalleTraficoParaPrepedimento and PedimentoBLL.ConsultarDetalleParaPrepedimentoXFactura
+-- (Prepedimento, a traffic or an invoice typed or picked): 1) the goods' locations of the invoices found (one row each),
+-- 2) their lines as grdDetalleTrafico shows them (traffic, invoice, fraction, part, quantities and units, country, rates,
+-- the ids the partidas are made from), 3) the mistakes (FacturaInexistente: no such invoice of the company).
+-- The invoices are the company's active ones by id or number, or those the traffic (ST_ShipmentTrafico) carries.
+CREATE OR REPLACE PROCEDURE ST_ConsultarDetalleTraficoParaPrepedimento(IN idCompania INT, IN idEntidadOperacion INT,
+  IN idTrafico INT, IN trafico VARCHAR(50), IN idFactura INT, IN factura VARCHAR(50), IN idUbicacion INT, IN login VARCHAR(50),
+  IN tipoOperacion VARCHAR(10), IN fechaPago VARCHAR(20), IN culture VARCHAR(10), IN idPaisOperacion INT, IN code VARCHAR(10),
+  IN multiLocation TINYINT)
+BEGIN
+  CREATE OR REPLACE TEMPORARY TABLE tmpDetTraf AS
+    SELECT f.IdFactura, f.NumeroFactura, f.EDocument, f.Tipo, f.IdUbicacion, f.IdProveedor, f.FactorMoneda,
+           (SELECT MIN(t.TrackingNumber) FROM ST_InvoiceXShipmentTrafico x JOIN ST_ShipmentTrafico t ON t.IdShipmentTrafico = x.IdShipmentTrafico
+            WHERE x.IdInvoice = f.IdFactura) AS Trafico
+    FROM Factura f
+    WHERE f.IdCompania = idCompania AND f.Activo = 1
+      AND (idFactura IS NULL OR idFactura <= 0 OR f.IdFactura = idFactura)
+      AND (factura IS NULL OR factura = '' OR f.NumeroFactura = factura)
+      AND (((idTrafico IS NULL OR idTrafico <= 0) AND (trafico IS NULL OR trafico = ''))
+           OR EXISTS (SELECT 1 FROM ST_InvoiceXShipmentTrafico x JOIN ST_ShipmentTrafico t ON t.IdShipmentTrafico = x.IdShipmentTrafico
+                      WHERE x.IdInvoice = f.IdFactura AND (t.IdShipmentTrafico = idTrafico OR t.TrackingNumber = trafico)))
+      AND ((idFactura IS NOT NULL AND idFactura > 0) OR (factura IS NOT NULL AND factura <> '')
+           OR (idTrafico IS NOT NULL AND idTrafico > 0) OR (trafico IS NOT NULL AND trafico <> ''));
+  SELECT DISTINCT IFNULL(t.IdUbicacion, IF(idUbicacion > 0, idUbicacion, NULL)) AS IdUbicacion FROM tmpDetTraf t;
+  SELECT IFNULL(t.Trafico, IFNULL(NULLIF(trafico, ''), t.NumeroFactura)) AS Trafico, d.Item, t.IdFactura, t.NumeroFactura,
+         t.EDocument, t.Tipo AS TipoFactura, COALESCE(fr.Fraccion, p.Fraccion) AS Fraccion, d.IdDetalleFactura,
+         p.NumeroParteCompania AS NumeroParte,
+         CASE WHEN culture LIKE 'en%' THEN COALESCE(d.DescripcionEN, d.Descripcion, p.DescParteIngles, p.DescParte)
+              ELSE COALESCE(d.Descripcion, p.DescParte) END AS Descripcion,
+         d.CantidadUMC, d.IdUMC, IFNULL(fr.IdUMT, d.IdUMC) AS IdUMT,
+         CASE WHEN fr.IdUMT IS NULL OR fr.IdUMT = d.IdUMC THEN d.CantidadUMC ELSE d.NetWeight END AS CantidadUMT,
+         NULL AS CertificadoOrigen, p.IdPais AS IdPaisOrigen, d.IdDetalleFactura AS IdDetFactConsol,
+         IFNULL(d.IdParte, 0) AS IdParte, IFNULL(d.IdParte, 0) AS IdParteProveedor, NULL AS IdDocumento,
+         1 AS FactorUMCaUMP, t.FactorMoneda, NULL AS IdPaisVendedor, NULL AS IdTratado, NULL AS IdSector, NULL AS IdCertificadoOrigen,
+         NULL AS NumeroPartida, d.PrecioUnitario, t.IdProveedor, d.ValorAgregadoUnitario,
+         (SELECT MIN(c.IdCatalogo) FROM GT_CATALOGOS c WHERE c.IdDominio = 10303 AND c.Codigo = '1') AS IdMetodoValoracion
+  FROM tmpDetTraf t JOIN FacturaDetalle d ON d.IdFactura = t.IdFactura
+  LEFT JOIN Parte p ON p.IdParte = d.IdParte
+  LEFT JOIN GT_Fracciones fr ON fr.IdFraccion = d.IdFraccion
+  ORDER BY t.NumeroFactura, d.Item;
+  SELECT 'FacturaInexistente' AS Mistake FROM DUAL
+  WHERE NOT EXISTS (SELECT 1 FROM tmpDetTraf) AND ((idFactura IS NOT NULL AND idFactura > 0) OR (factura IS NOT NULL AND factura <> ''));
+  DROP TEMPORARY TABLE tmpDetTraf;
+END //
+CREATE OR REPLACE PROCEDURE ST_ConsultarDetalleParaPrepedimentoXFactura(IN idCompania INT, IN idEntidadOperacion INT,
+  IN idFactura INT, IN factura VARCHAR(50), IN idUbicacion INT, IN tipoOperacion VARCHAR(10), IN culture VARCHAR(10),
+  IN idPaisOperacion INT, IN code VARCHAR(10), IN multiLocation TINYINT)
+BEGIN
+  CALL ST_ConsultarDetalleTraficoParaPrepedimento(idCompania, idEntidadOperacion, NULL, NULL, idFactura, factura, idUbicacion, NULL,
+    tipoOperacion, NULL, culture, idPaisOperacion, code, multiLocation);
+END //
+-- clsPedimentos.ObtenerTasaTratados / ObtenerTasaSector / ObtenerTasaIgiIge (Prepedimento's lines, the rates offered):
+-- no treaty rate (0) nor sector rate (none) is kept for a part; the IGI/IGE is the fraction's tariff
+CREATE OR REPLACE PROCEDURE GT_ObtenerTasaTratados(IN IdParte INT, IN Fraccion VARCHAR(20))
+BEGIN
+  SELECT 0 AS Tasa;
+END //
+CREATE OR REPLACE PROCEDURE GT_ObtenerTasaSector(IN IdParte INT, IN Fraccion VARCHAR(20))
+BEGIN
+  SELECT NULL AS Tasa;
+END //
+CREATE OR REPLACE PROCEDURE GT_ObtenerTasaIgiIge(IN Fraccion VARCHAR(20), IN TipoOperacion VARCHAR(10))
+BEGIN
+  SELECT MAX(f.Arancel) AS Tasa FROM GT_Fracciones f WHERE f.Fraccion = Fraccion AND f.Activo = 1;
+END //
+-- clsCatalogos.ConsultaCatalogoCodigoAduana (Prepedimento's lines, the country of origin): a domain's entries (1: the
+-- countries) with their customs code and name
+CREATE OR REPLACE PROCEDURE GT_ConsultaCatalogoCodigoAduana(IN idDominio INT, IN activo TINYINT)
+BEGIN
+  SELECT c.IdCatalogo, c.Codigo, c.Nombre, c.Name, c.StringVar1, CONCAT(IFNULL(c.StringVar1, c.Codigo), ' - ', c.Nombre) AS StringVar2
+  FROM GT_CATALOGOS c WHERE c.IdDominio = idDominio AND (activo IS NULL OR c.Activo = activo) ORDER BY c.Nombre;
+END //
+DELIMITER ;
+
+DELIMITER //
+-- clsPartes.ConsultarIdFraccion (Prepedimento, the lines made partidas): the fraction typed, of the operation's country
+-- first (the seeded Mexican fractions carry 193 or 1)
+CREATE OR REPLACE PROCEDURE GT_ConsultarIdFraccion(IN Fraccion VARCHAR(20), IN IdPais INT)
+BEGIN
+  SELECT f.IdFraccion, f.Fraccion, f.Descripcion, f.IdUMT, f.Arancel FROM GT_Fracciones f
+  WHERE f.Fraccion = Fraccion AND f.Activo = 1 ORDER BY (f.IdPais = IdPais) DESC, f.IdFraccion LIMIT 1;
+END //
+DELIMITER ;
+
+DELIMITER //
+-- clsPrepedimento.AplicarDetallePrepedimento2 (Prepedimento's btnAgregarDetalle, each invoice line checked): the line
+-- becomes a pedimento line (GT_DetallePrepedimento) in the partida of the pedimento with its fraction, units, valuation
+-- method, country of origin and rate (a new partida, numbered after the last, when none has them); the partida adds up
+-- its lines' quantities and values (commercial value in pesos at the exchange rate) and the invoice is linked to the
+-- pedimento (FacturaXPedimento). Returns the pedimento line's id. The caller names the invoice's quantity
+-- "@CantidadUMCFactura " (a space at the end), which SqlHelper does not match to a parameter of that name: the
+-- procedure's CantidadFactura stays NULL and the value is taken from cantidadUMC.
+CREATE OR REPLACE PROCEDURE GT_AplicarDetallePrepedimento_(IN idPrepedimento INT, IN idFactura INT, IN item INT,
+  IN idDetalleFactura INT, IN idDetalleRecepcion INT, IN seccion INT, IN idParte INT, IN cantidadUMC DECIMAL(18,4),
+  IN cantidadUMT DECIMAL(18,4), IN idUMC INT, IN idUMT INT, IN idUMP INT, IN precioUnitario DECIMAL(18,6),
+  IN factorUMCaUMP FLOAT, IN factorMoneda FLOAT, IN idMetodoValoracion INT, IN idFraccionReal INT, IN identificador VARCHAR(5),
+  IN tasa FLOAT, IN idPaisVendedorComprador INT, IN idPaisOrigenDestino INT, IN idTratado INT, IN idSector INT,
+  IN idDetalleCertificadoOrigen INT, IN idParteProveedor INT, IN tipoCambio FLOAT, IN tipoOperacion VARCHAR(10),
+  IN idPaisOperacion INT, IN valorAgregadoUnitario FLOAT, IN CantidadFactura DECIMAL(18,4), IN IdUMCFactura INT,
+  IN CurrentQuantity DECIMAL(18,4), IN CantidadInicialUMP DECIMAL(18,4), IN EXECFROMDML TINYINT, IN EXECFROMPS TINYINT,
+  IN idPartidaP INT)
+BEGIN
+  DECLARE vIdPartida INT;
+  DECLARE vNumero INT;
+  DECLARE vFraccion VARCHAR(20);
+  DECLARE vTC DECIMAL(18,6) DEFAULT IF(IFNULL(tipoCambio, 0) > 0, tipoCambio, 1);
+  DECLARE vPrecio DECIMAL(18,6);
+  DECLARE vUSD DECIMAL(18,2);
+  -- the page passes Int32.MinValue (or -1) for a list left on none
+  DECLARE vUMC INT DEFAULT IF(idUMC > 0, idUMC, NULL);
+  DECLARE vUMT INT DEFAULT IF(idUMT > 0, idUMT, NULL);
+  DECLARE vMetodo INT DEFAULT IF(idMetodoValoracion > 0, idMetodoValoracion, NULL);
+  DECLARE vPaisVC INT DEFAULT IF(idPaisVendedorComprador > 0, idPaisVendedorComprador, NULL);
+  DECLARE vPaisOD INT DEFAULT IF(idPaisOrigenDestino > 0, idPaisOrigenDestino, NULL);
+  DECLARE vSector INT DEFAULT IF(idSector > 0, idSector, NULL);
+  SELECT f.Fraccion INTO vFraccion FROM GT_Fracciones f WHERE f.IdFraccion = idFraccionReal;
+  SELECT IFNULL(NULLIF(precioUnitario, 0), d.PrecioUnitario) INTO vPrecio FROM FacturaDetalle d WHERE d.IdDetalleFactura = idDetalleFactura;
+  SET vUSD = ROUND(IFNULL(vPrecio, 0) * IFNULL(NULLIF(CantidadFactura, 0), cantidadUMC) * IFNULL(NULLIF(factorMoneda, 0), 1), 2);
+  SELECT MIN(x.IdPartida) INTO vIdPartida FROM GT_PartidasXPedimentoSAAIM3 x
+  WHERE x.IdPrepedimento = idPrepedimento AND x.IdFraccion <=> idFraccionReal AND x.IdUMC <=> vUMC AND x.IdUMT <=> vUMT
+    AND x.IdMetodoValoracion <=> vMetodo AND x.IdPaisOrigenDestino <=> vPaisOD
+    AND x.TipoTasa <=> NULLIF(identificador, '') AND x.Tasa = IFNULL(tasa, 0) AND x.IdSector <=> vSector;
+  IF vIdPartida IS NULL THEN
+    SELECT IFNULL(MAX(x.NumeroPartida), 0) + 1 INTO vNumero FROM GT_PartidasXPedimentoSAAIM3 x WHERE x.IdPrepedimento = idPrepedimento;
+    INSERT INTO GT_PartidasXPedimentoSAAIM3 (IdPrepedimento, NumeroPartida, IdFraccion, Fraccion, Descripcion, IdMetodoValoracion,
+        IdPaisVendedorComprador, IdPaisOrigenDestino, IdUMC, IdUMT, Tasa, TipoTasa, IdSector)
+      VALUES (idPrepedimento, vNumero, idFraccionReal, vFraccion,
+        (SELECT LEFT(f.Descripcion, 250) FROM GT_Fracciones f WHERE f.IdFraccion = idFraccionReal), vMetodo,
+        vPaisVC, vPaisOD, vUMC, vUMT, IFNULL(tasa, 0), NULLIF(identificador, ''), vSector);
+    SET vIdPartida = LAST_INSERT_ID();
+  ELSE
+    SELECT x.NumeroPartida INTO vNumero FROM GT_PartidasXPedimentoSAAIM3 x WHERE x.IdPartida = vIdPartida;
+  END IF;
+  INSERT INTO GT_DetallePrepedimento (IdPrepedimento, NumeroPartida, IdPartida, IdDetalleFactura, NumeroFactura, FechaFactura,
+      IdParte, Descripcion, Fraccion, Cantidad, CantidadUMT, SaldoActual, PrecioUnitario, ValorDolares, ValorComercial, ValorAduana)
+    SELECT idPrepedimento, vNumero, vIdPartida, d.IdDetalleFactura, f.NumeroFactura, f.FechaFactura, IFNULL(NULLIF(idParte, 0), d.IdParte),
+           d.Descripcion, vFraccion, cantidadUMC, cantidadUMT, cantidadUMC, vPrecio, vUSD, ROUND(vUSD * vTC, 2), ROUND(vUSD * vTC, 2)
+    FROM FacturaDetalle d JOIN Factura f ON f.IdFactura = d.IdFactura WHERE d.IdDetalleFactura = idDetalleFactura;
+  SELECT LAST_INSERT_ID() INTO vNumero;
+  UPDATE GT_PartidasXPedimentoSAAIM3 x
+    JOIN (SELECT p.IdPartida, SUM(p.Cantidad) AS Cantidad, SUM(p.CantidadUMT) AS CantidadUMT, SUM(p.ValorDolares) AS USD,
+                 SUM(p.ValorComercial) AS Comercial, SUM(p.ValorAduana) AS Aduana
+          FROM GT_DetallePrepedimento p WHERE p.IdPartida = vIdPartida GROUP BY p.IdPartida) s ON s.IdPartida = x.IdPartida
+    SET x.CantidadUMC = s.Cantidad, x.CantidadUMT = s.CantidadUMT, x.ValorUSD = s.USD, x.ValorComercial = s.Comercial,
+        x.ValorAduana = s.Aduana, x.PrecioUnitario = IF(s.Cantidad > 0, s.Comercial / s.Cantidad, 0)
+  WHERE x.IdPartida = vIdPartida;
+  IF NOT EXISTS (SELECT 1 FROM FacturaXPedimento fx WHERE fx.IdFactura = idFactura AND fx.IdPrepedimento = idPrepedimento) THEN
+    INSERT INTO FacturaXPedimento (IdFactura, IdPrepedimento) VALUES (idFactura, idPrepedimento);
+  END IF;
+  SELECT vNumero AS IdDetallePrepedimento;
+END //
+DELIMITER ;
+
+DELIMITER //
+-- clsPrepedimento.UpdateCalcularPesoBrutoyBultos (Prepedimento, after its invoice lines are added): the pedimento's
+-- gross weight and packages are those of the invoice lines it carries (kept as typed when the lines give none)
+CREATE OR REPLACE PROCEDURE GT_UpdateCalcularPesoBrutoYBultos(IN idPrepedimento INT)
+BEGIN
+  UPDATE GT_Prepedimento p
+    JOIN (SELECT d.IdPrepedimento, SUM(fd.TotalWeight) AS Peso, SUM(fd.Bulks) AS Bultos
+          FROM GT_DetallePrepedimento d JOIN FacturaDetalle fd ON fd.IdDetalleFactura = d.IdDetalleFactura
+          WHERE d.IdPrepedimento = idPrepedimento GROUP BY d.IdPrepedimento) s ON s.IdPrepedimento = p.IdPrepedimento
+    SET p.PesoBruto = IF(s.Peso > 0, s.Peso, p.PesoBruto), p.Bultos = IF(s.Bultos > 0, s.Bultos, p.Bultos)
+  WHERE p.IdPrepedimento = idPrepedimento;
+END //
+DELIMITER ;
+
+-- The customs broker's system Prepedimento sends a pedimento (its remittances, its status) to: none ('', not SIS's web
+-- service), so its buttons for it stay hidden. Module 25 adds the columns too (both IF NOT EXISTS).
+ALTER TABLE Settings ADD COLUMN IF NOT EXISTS CustomBrokerWebService TEXT NULL;
+ALTER TABLE Settings ADD COLUMN IF NOT EXISTS CustomBrokerWebServiceRemesa TEXT NULL;
+ALTER TABLE Settings ADD COLUMN IF NOT EXISTS CustomBrokerWebServiceStatusPedimento TEXT NULL;
+UPDATE Settings SET CustomBrokerWebService = IFNULL(CustomBrokerWebService, ''), CustomBrokerWebServiceRemesa = IFNULL(CustomBrokerWebServiceRemesa, ''),
+  CustomBrokerWebServiceStatusPedimento = IFNULL(CustomBrokerWebServiceStatusPedimento, '') WHERE IdCompany = 1;

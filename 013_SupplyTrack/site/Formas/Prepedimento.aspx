@@ -355,7 +355,52 @@
     <asp:HiddenField ID="hdnIdParteMetodoVal" runat="server" />
     <asp:UpdatePanel ID="upDetails" runat="server" UpdateMode="Conditional"><ContentTemplate></ContentTemplate></asp:UpdatePanel>
     <table id="tblGrdDetalleTrafico" runat="server"><tr><td></td></tr></table>
-    <asp:DataGrid ID="grdDetalleTrafico" runat="server" />
+    <asp:DataGrid ID="grdDetalleTrafico" runat="server" AutoGenerateColumns="false">
+      <Columns>
+        <asp:BoundColumn DataField="Trafico" />
+        <asp:BoundColumn DataField="Item" />
+        <asp:TemplateColumn><ItemTemplate><asp:LinkButton ID="lkbInvoiceTrafico" runat="server" Text='<%# Eval("NumeroFactura") %>' /><asp:Label ID="lblIdFacturaTrafico" runat="server" Visible="false" Text='<%# Eval("IdFactura") %>' /><asp:Label ID="lbleDocumentTrafico" runat="server" Visible="false" Text='<%# Eval("EDocument") %>' /><asp:Label ID="lblShowEDocumentTrafico" runat="server" /></ItemTemplate></asp:TemplateColumn>
+        <asp:TemplateColumn><ItemTemplate><asp:LinkButton ID="lkbShipmentTrafico" runat="server" Text='<%# Eval("IdPartialShipment") %>' /><asp:Label ID="lblIdShipmentTrafico" runat="server" Visible="false" Text='<%# Eval("IdPartialShipment") %>' /></ItemTemplate></asp:TemplateColumn>
+        <asp:HyperLinkColumn DataTextField="Fraccion" />
+        <asp:TemplateColumn><ItemTemplate><asp:TextBox ID="txtFraccion" runat="server" Text='<%# Eval("Fraccion") %>' /></ItemTemplate></asp:TemplateColumn>
+        <asp:BoundColumn DataField="IdDetalleFactura" />
+        <asp:HyperLinkColumn DataTextField="NumeroParte" />
+        <asp:TemplateColumn><ItemTemplate><asp:TextBox ID="txtCantidadUMC" runat="server" Text='<%# Eval("CantidadUMC") %>' /></ItemTemplate></asp:TemplateColumn>
+        <asp:BoundColumn DataField="Descripcion" />
+        <asp:TemplateColumn><ItemTemplate><asp:TextBox ID="txtCantidadUMCPedimento" runat="server" /></ItemTemplate></asp:TemplateColumn>
+        <asp:TemplateColumn><ItemTemplate><asp:DropDownList ID="cmbUMCPredimento" runat="server" DataSource='<%# ConsultarUnidadesMedida() %>' DataValueField="IdCatalogo" DataTextField="Nombre" /></ItemTemplate></asp:TemplateColumn>
+        <asp:TemplateColumn><ItemTemplate><asp:TextBox ID="txtCantidadUMT" runat="server" Text='<%# Eval("CantidadUMT") %>' /></ItemTemplate></asp:TemplateColumn>
+        <asp:TemplateColumn><HeaderTemplate><asp:DropDownList ID="ddlUMTAll" runat="server" Enabled="false" DataSource='<%# ConsultarUnidadesMedida() %>' DataValueField="IdCatalogo" DataTextField="Nombre" /></HeaderTemplate><ItemTemplate><asp:DropDownList ID="cmbUnidadesMedida" runat="server" DataSource='<%# ConsultarUnidadesMedida() %>' DataValueField="IdCatalogo" DataTextField="Nombre" /></ItemTemplate></asp:TemplateColumn>
+        <asp:TemplateColumn><ItemTemplate><asp:DropDownList ID="cmbPaises" runat="server" DataSource='<%# ConsultarPaises() %>' DataValueField="IdCatalogo" DataTextField="StringVar2" /></ItemTemplate></asp:TemplateColumn>
+        <asp:HyperLinkColumn DataTextField="CertificadoOrigen" />
+        <asp:TemplateColumn><ItemTemplate><asp:Label ID="lblIGI_IGE" runat="server" /><input type="radio" id="radIGI_IGE" runat="server" name="radTasa" /><input type="text" id="txtIGI" runat="server" /><input type="radio" id="radTL" runat="server" name="radTasa" /><input type="text" id="txtTL" runat="server" /><input type="radio" id="radAL" runat="server" name="radTasa" /><input type="text" id="txtAL" runat="server" /><input type="radio" id="radPS" runat="server" name="radTasa" /><input type="text" id="txtPS" runat="server" /><asp:DropDownList ID="cmbSectores" runat="server" DataSource='<%# ConsultarSectores() %>' DataValueField="IdCatalogo" DataTextField="StringVar1" /></ItemTemplate></asp:TemplateColumn>
+        <asp:BoundColumn DataField="IdUMT" />
+        <asp:BoundColumn DataField="IdPaisOrigen" />
+        <asp:BoundColumn DataField="IdFactura" />
+        <asp:BoundColumn DataField="IdDetFactConsol" />
+        <asp:BoundColumn DataField="IdParte" />
+        <asp:BoundColumn DataField="IdDocumento" />
+        <asp:BoundColumn DataField="FactorUMCaUMP" />
+        <asp:BoundColumn DataField="FactorMoneda" />
+        <asp:BoundColumn DataField="IdPaisVendedor" />
+        <asp:BoundColumn DataField="IdTratado" />
+        <asp:BoundColumn DataField="IdSector" />
+        <asp:BoundColumn DataField="IdCertificadoOrigen" />
+        <asp:BoundColumn DataField="IdParteProveedor" />
+        <asp:BoundColumn DataField="NumeroPartida" />
+        <asp:BoundColumn DataField="IdUMC" />
+        <asp:BoundColumn DataField="PrecioUnitario" />
+        <asp:BoundColumn DataField="IdProveedor" />
+        <asp:BoundColumn DataField="ValorAgregadoUnitario" />
+        <asp:BoundColumn DataField="NumeroFactura" />
+        <asp:BoundColumn DataField="TipoFactura" />
+        <asp:TemplateColumn><ItemTemplate><asp:Label ID="lblOriginalIdUnit" runat="server" /><asp:Label ID="lblOriginalQty" runat="server" /><asp:Label ID="lblUnitSuggested" runat="server" /><asp:Label ID="lblIdParte" runat="server" /><asp:Label ID="lblIdFacturaParaId" runat="server" /><asp:HiddenField ID="hdUpdateSuggested" runat="server" /></ItemTemplate></asp:TemplateColumn>
+        <asp:TemplateColumn><HeaderTemplate><input type="button" id="btnMetodoValoracionAll" runat="server" /></HeaderTemplate><ItemTemplate><asp:DropDownList ID="cmbMetodoValoracion" runat="server" DataSource='<%# ConsultarMetodoValoracion() %>' DataValueField="IdMetodoValoracion" DataTextField="Nombre" /></ItemTemplate></asp:TemplateColumn>
+        <asp:TemplateColumn><ItemTemplate><asp:CheckBox ID="chkDetalleFactura" runat="server" /></ItemTemplate></asp:TemplateColumn>
+        <asp:BoundColumn DataField="IdMetodoValoracion" />
+        <asp:BoundColumn DataField="IdPartialShipmentDetail" />
+      </Columns>
+    </asp:DataGrid>
     <asp:Label ID="lblerrorMessagesGrid" runat="server" />
     <asp:Label ID="lblLeyendaPS" runat="server" />
     <asp:Button ID="btnActualizarTasas" runat="server" OnClick="btnActualizarTasas_Click" />
@@ -426,15 +471,17 @@
       <Columns>
         <asp:BoundColumn DataField="IdDetallePrepedimento" />
         <asp:BoundColumn DataField="IdFactura" />
-        <asp:HyperLinkColumn DataTextField="NumeroFactura" DataNavigateUrlField="IdFactura" DataNavigateUrlFormatString="Facturas.aspx?TipoFactura=TipoFactura&amp;IdFactura={0}" Target="_blank" />
+        <asp:TemplateColumn><ItemTemplate><asp:LinkButton ID="lkbInvoice" runat="server" Text='<%# Eval("NumeroFactura") %>' /><asp:Label ID="lblIdFactura" runat="server" Visible="false" Text='<%# Eval("IdFactura") %>' /><asp:Label ID="lbleDocument" runat="server" Visible="false" Text='<%# Eval("EDocument") %>' /><asp:Label ID="lblShowEDocument" runat="server" /></ItemTemplate></asp:TemplateColumn>
         <asp:BoundColumn DataField="Item" />
         <asp:BoundColumn DataField="Fraccion" />
-        <asp:BoundColumn DataField="Parte" />
+        <asp:HyperLinkColumn DataTextField="Parte" />
         <asp:BoundColumn DataField="Descripcion" />
         <asp:BoundColumn DataField="PaisOrigen" />
-        <asp:BoundColumn DataField="CertificadoOrigen" />
+        <asp:HyperLinkColumn DataTextField="CertificadoOrigen" />
         <asp:BoundColumn DataField="CantidadUMC" />
         <asp:BoundColumn DataField="UMC" />
+        <asp:BoundColumn DataField="CantidadUMCPedimento" />
+        <asp:BoundColumn DataField="UMCPedimento" />
         <asp:BoundColumn DataField="CantidadUMT" />
         <asp:BoundColumn DataField="UMT" />
         <asp:BoundColumn DataField="PrecioUnitario" />
@@ -444,7 +491,13 @@
         <asp:BoundColumn DataField="ValorAgregado" />
         <asp:BoundColumn DataField="Tasa" />
         <asp:BoundColumn DataField="Seccion" />
+        <asp:BoundColumn DataField="BlockDischarge" />
+        <asp:TemplateColumn><ItemTemplate><asp:Button ID="btnEmbarques" runat="server" OnClick="btnEmbarques_Click" CommandArgument='<%# Eval("IdDetallePrepedimento") %>' /></ItemTemplate></asp:TemplateColumn>
+        <asp:BoundColumn DataField="FraccionFactura" />
+        <asp:BoundColumn DataField="FraccionPartida" />
+        <asp:BoundColumn DataField="IdProveedor" />
         <asp:BoundColumn DataField="TipoFactura" />
+        <asp:TemplateColumn><ItemTemplate><asp:CheckBox ID="cheEliminar" runat="server" /></ItemTemplate></asp:TemplateColumn>
       </Columns>
     </asp:DataGrid>
     <asp:Label ID="lblErrorDischarge" runat="server" />
