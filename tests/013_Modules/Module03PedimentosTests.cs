@@ -4,7 +4,8 @@
 // pedimento's header is stored and listed (none chosen gives the page's own message); a new pedimento typed on
 // Prepedimento (importer, customs broker, patent, customs office, location, key, number) is stored and found by the search,
 // and a remittance typed in Prepedimento's remesas row is stored and listed; an invoice found by its number in
-// Pop_AddInvoicesToRemesas is put, line by line, into the remittance chosen for it.
+// Pop_AddInvoicesToRemesas is put, line by line, into the remittance chosen for it; an invoice typed on a new pedimento
+// shows its lines, and the lines checked become the pedimento's lines in a partida of their fraction.
 using System.Collections.Generic;
 using MySqlConnector;
 using SupplyTrack.Tests.Start;
@@ -157,6 +158,36 @@ namespace SupplyTrack.Tests.Modules
             Assert.Contains("WindowClose()", c.Html);
             Assert.Equal(2L, System.Convert.ToInt64(Scalar("SELECT COUNT(*) FROM GT_RemesaDetail WHERE IdRemesa = " + idRemesa
                 + " AND IdInvoice = 10321 AND ((IdInvoiceDetail = 10321 AND Quantity = 120) OR (IdInvoiceDetail = 10322 AND Quantity = 800))")));
+        }
+
+        [Fact]
+        public void InvoiceLinesPickedBecomeThePedimentoPartidas()
+        {
+            Scalar("DELETE FROM GT_DetallePrepedimento WHERE IdDetalleFactura = 10323");
+            string number = (6400000 + System.DateTime.Now.Ticks % 99999).ToString();
+            var c = new SiteClient(site);
+            c.Get("/Formas/Prepedimento.aspx?IdTipoOperacion=1&Consolidado=0&Nuevo=1");
+            c.Post(new Dictionary<string, string> { { "txtNumImpoExpo", "ST001" }, { "btnValImpoExpo", "x" } });
+            c.Post(new Dictionary<string, string> { { "txtNumEntidadDespacho", "AA3420" }, { "hdnnumDespacho", "AA3420" }, { "btnValEntidadDespacho", "x" } });
+            c.Post(new Dictionary<string, string> { { "cmbPatentes", "9101" } }, "cmbPatentes");
+            c.Post(new Dictionary<string, string> { { "txtNumUbicacionMerc", "MTY01" }, { "hdnNumUbicacionMerc", "MTY01" }, { "btnValUbicacionMerc", "x" } });
+            c.Post(new Dictionary<string, string> { { "cmbAduanas", "240" } }, "cmbAduanas");
+            c.Post(new Dictionary<string, string> { { "cmbClavesPedimentos", "1" }, { "txtNumero", number }, { "txtReferencia", "REF-" + number },
+                { "txtFechaPago", "03/11/2026" }, { "txtTipoCambio", "17.25" }, { "btnAplicarEncabezado", "x" } });
+            c.Post(new Dictionary<string, string> { { "txtNumeroFactura", "FAC-10322" }, { "btnValFactura", "x" } });
+            Assert.Contains("MP-901", c.Html);
+            var lines = new Dictionary<string, string>();
+            foreach (System.Text.RegularExpressions.Match m in System.Text.RegularExpressions.Regex.Matches(c.Html, "name=\"([^\"]*\\$chkDetalleFactura)\""))
+                lines[m.Groups[1].Value] = "on";
+            foreach (System.Text.RegularExpressions.Match m in System.Text.RegularExpressions.Regex.Matches(c.Html, "name=\"([^\"]*\\$cmbPaises)\""))
+                lines[m.Groups[1].Value] = "1";
+            Assert.Equal(2, lines.Count);
+            lines["btnAgregarDetalle"] = "x";
+            c.Post(lines);
+            Assert.Equal(1L, System.Convert.ToInt64(Scalar("SELECT COUNT(*) FROM GT_DetallePrepedimento d JOIN GT_Prepedimento p ON p.IdPrepedimento = d.IdPrepedimento"
+                + " JOIN GT_PartidasXPedimentoSAAIM3 x ON x.IdPartida = d.IdPartida WHERE p.NumeroPedimento = '" + number + "' AND d.IdDetalleFactura = 10323"
+                + " AND d.Cantidad = 60 AND x.Fraccion = '72091601' AND x.IdPaisOrigenDestino = 1 AND x.NumeroPartida = 1")));
+            Assert.Matches(new System.Text.RegularExpressions.Regex("id=\"[^\"]*grdDetalles\".*MP-901", System.Text.RegularExpressions.RegexOptions.Singleline), c.Html);
         }
     }
 }

@@ -226,6 +226,9 @@ INSERT IGNORE INTO GT_CATALOGOS (IdCatalogo, IdDominio, Codigo, Nombre, Name, De
 
 -- The contributions of the seeded pedimento 901 (header level), as SAAIM3 computed them
 INSERT IGNORE INTO GT_Cuotas (IdCuota, Clave, TipoAplicacion) VALUES (10301, 'DTA', 'E'), (10302, 'IVA', 'P'), (10303, 'IGI', 'P');
+-- their SAT codes (Annex 22 appendix 12: 1 DTA, 3 IVA, 6 IGI/IGE), which the contributions' calculation looks them up by
+UPDATE GT_Cuotas SET CodigoAduana = CASE Clave WHEN 'DTA' THEN '1' WHEN 'IVA' THEN '3' WHEN 'IGI' THEN '6' END
+  WHERE IdCuota IN (10301, 10302, 10303) AND CodigoAduana IS NULL;
 INSERT IGNORE INTO GT_TasasXPedimentoSAAIM3 (IdTasasXPedimentoSAAIM3, IdPrepedimento, IdPartida, IdCuota, TipoTasa, Tasa, FormaPago) VALUES
   (10301, 901, NULL, 10301, '4', 0.0080, '0'), (10302, 901, NULL, 10302, '1', 16.0000, '0');
 INSERT IGNORE INTO GT_ContribucionesXPedimentoSAAIM3 (IdContribucionesXPedimento, IdPrepedimento, IdPartida, IdCuota, IdFormaPago, Importe, TipoTasa, Tasa) VALUES
