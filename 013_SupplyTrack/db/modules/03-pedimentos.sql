@@ -1228,3 +1228,20 @@ ALTER TABLE Settings ADD COLUMN IF NOT EXISTS CustomBrokerWebServiceRemesa TEXT 
 ALTER TABLE Settings ADD COLUMN IF NOT EXISTS CustomBrokerWebServiceStatusPedimento TEXT NULL;
 UPDATE Settings SET CustomBrokerWebService = IFNULL(CustomBrokerWebService, ''), CustomBrokerWebServiceRemesa = IFNULL(CustomBrokerWebServiceRemesa, ''),
   CustomBrokerWebServiceStatusPedimento = IFNULL(CustomBrokerWebServiceStatusPedimento, '') WHERE IdCompany = 1;
+
+-- The taxes a fraction pays (FraccionesXImpuesto; PedimentoBLL.fraccionexcenta reads whether its imports are exempt of IVA
+-- when the pedimento's contributions are calculated): none seeded, so every fraction pays IVA
+CREATE TABLE IF NOT EXISTS GT_FraccionesXImpuesto (
+  IdFraccion INT NOT NULL PRIMARY KEY,
+  IVAImpo DECIMAL(9,4) NULL,
+  IVAImpoFF DECIMAL(9,4) NULL,
+  IGImpoFF DECIMAL(9,4) NULL,
+  IVAExpo DECIMAL(9,4) NULL,
+  IVAExpoFF DECIMAL(9,4) NULL,
+  ObsImpuestosImpo VARCHAR(1000) NULL,
+  ObsCuotasCompensatorias VARCHAR(1000) NULL,
+  CuposImportacion VARCHAR(1000) NULL,
+  CuposExportacion VARCHAR(1000) NULL,
+  ObsImpo VARCHAR(1000) NULL,
+  ObsExpo VARCHAR(1000) NULL
+);

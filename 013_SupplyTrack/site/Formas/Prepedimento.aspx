@@ -351,7 +351,7 @@
     <div id="lblNumeroEmbarque" runat="server"></div>
     <asp:TextBox ID="txtNumeroEmbarque" runat="server" />
     <asp:Button ID="btnAddEmbarque" runat="server" OnClick="btnAddEmbarque_Click" />
-    <asp:HiddenField ID="hdnIdEmbarque" runat="server" />
+    <asp:HiddenField ID="hdnIdEmbarque" runat="server" Value="-1" />
     <asp:HiddenField ID="hdnIdParteMetodoVal" runat="server" />
     <asp:UpdatePanel ID="upDetails" runat="server" UpdateMode="Conditional"><ContentTemplate></ContentTemplate></asp:UpdatePanel>
     <table id="tblGrdDetalleTrafico" runat="server"><tr><td></td></tr></table>
