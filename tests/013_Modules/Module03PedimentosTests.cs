@@ -5,7 +5,8 @@
 // Prepedimento (importer, customs broker, patent, customs office, location, key, number) is stored and found by the search,
 // and a remittance typed in Prepedimento's remesas row is stored and listed; an invoice found by its number in
 // Pop_AddInvoicesToRemesas is put, line by line, into the remittance chosen for it; an invoice typed on a new pedimento
-// shows its lines, and the lines checked become the pedimento's lines in a partida of their fraction.
+// shows its lines, the lines checked become the pedimento's lines in a partida of their fraction, and the pedimento's
+// contributions computed on Prepedimento are listed by partida.
 using System.Collections.Generic;
 using MySqlConnector;
 using SupplyTrack.Tests.Start;
@@ -188,6 +189,12 @@ namespace SupplyTrack.Tests.Modules
                 + " JOIN GT_PartidasXPedimentoSAAIM3 x ON x.IdPartida = d.IdPartida WHERE p.NumeroPedimento = '" + number + "' AND d.IdDetalleFactura = 10323"
                 + " AND d.Cantidad = 60 AND x.Fraccion = '72091601' AND x.IdPaisOrigenDestino = 1 AND x.NumeroPartida = 1")));
             Assert.Matches(new System.Text.RegularExpressions.Regex("id=\"[^\"]*grdDetalles\".*MP-901", System.Text.RegularExpressions.RegexOptions.Singleline), c.Html);
+            c.Post(new Dictionary<string, string> { { "btnCalcularContribuciones", "x" } });
+            string idPrepedimento = Scalar("SELECT IdPrepedimento FROM GT_Prepedimento WHERE NumeroPedimento = '" + number + "'").ToString();
+            Assert.Equal(1L, System.Convert.ToInt64(Scalar("SELECT COUNT(*) FROM GT_ContribucionesXPedimentoSAAIM3 c JOIN GT_Cuotas q ON q.IdCuota = c.IdCuota"
+                + " WHERE c.IdPrepedimento = " + idPrepedimento + " AND c.IdPartida IS NOT NULL AND q.Clave = 'IGI'")));
+            c.Get("/Formas/ContribucionesPorPartida.aspx?IdPrepedimento=" + idPrepedimento);
+            Assert.Contains(">IGI<", c.Html);
         }
     }
 }
