@@ -5,7 +5,7 @@
 <asp:Content ID="Content1" ContentPlaceHolderID="ContentPlaceHolder1" runat="server">
     <asp:ScriptManager ID="ScriptManager1" runat="server" />
     <asp:UpdatePanel ID="udpDODA" runat="server" UpdateMode="Conditional"><ContentTemplate></ContentTemplate></asp:UpdatePanel>
-    <asp:Button ID="btnPrint" runat="server" />
+    <asp:Button ID="btnPrint" runat="server" OnClientClick="OpenPrintInvoice(); return false;" />
     <asp:Button ID="btnSearch" runat="server" OnClick="btnSearch_Click" />
     <asp:Button ID="btnNew" runat="server" OnClick="btnNew_Click" />
     <asp:Button ID="btnClear" runat="server" />

@@ -124,7 +124,7 @@ namespace SupplyTrack.WEB.Controls
             {
                 case ReportFormat.Word: return "WORD";
                 case ReportFormat.Excel: return "Excel";
-                case ReportFormat.PDF: return "PDF";
+                case ReportFormat.PDF: case ReportFormat.Pdf: return "PDF";
                 case ReportFormat.PNG: return "PNG";
                 case ReportFormat.ExcelOpenXML: return "EXCELOPENXML";
                 case ReportFormat.WordOpenXML: return "WORDOPENXML";
