@@ -6,7 +6,8 @@
 // (stubs/VucemServer, started here) and keeps its eDocument and acuse; value manifests by period are found by their
 // dates, and a new one of January to March for supplier 9001 and patent 3901 is saved with pedimento 6000901; a SAAI M3
 // file of a new pedimento 6000921, uploaded in TransferenciaSAAIM3 for the customs broker AA3420, is imported (its partidas,
-// identifiers, contributions and invoice stored) and the pedimento opens in Prepedimento.
+// identifiers, contributions and invoice stored) and the pedimento opens in Prepedimento; DODA 401 is found in
+// Pag_SearchDODA and prints with its QR and its e.firma's certificate number.
 using System;
 using System.Collections.Generic;
 using System.IO;
@@ -229,6 +230,21 @@ namespace SupplyTrack.Tests.Modules
             c.Get("/Formas/Prepedimento.aspx?IdPrepedimento=" + id + "&IdTipoOperacion=1");
             Assert.Contains("6000921", c.Html);
             Assert.Contains("73181501", c.Html);
+        }
+
+        [Fact]
+        public void DodaIsFoundAndPrintsWithItsQr()
+        {
+            var c = new SiteClient(site);
+            c.Get("/WEB/Forms/Pag_SearchDODA.aspx");
+            c.Post(new Dictionary<string, string> { { "txtFastId", "FAST401" }, { "btnSearch", "Search" } });
+            Assert.Contains("TX-DODA-401", c.Html);
+            c.Get("/WEB/Forms/Pag_DODA.aspx?IdDODA=401");
+            Assert.Contains("Impresiondocumentos.aspx?Tipo=RD&Id=401", c.Html); // what its print button opens
+            c.Get("/formas/Impresiondocumentos.aspx?Tipo=RD&Id=401");
+            Assert.Contains("M%7CIN2600000401%7C", c.Html); // the QR of its integration number
+            Assert.Contains("f=QR_CODE", c.Html);
+            Assert.Contains("30001000000500003401", c.Html); // its e.firma's certificate number
         }
 
         // the page's form as rendered (its inputs and the selected options), with the fields typed (by the end of their names)
