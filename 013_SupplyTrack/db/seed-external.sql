@@ -75,3 +75,8 @@ ON DUPLICATE KEY UPDATE URL = VALUES(URL);
 INSERT INTO AppSettings ([Key], Value, Description, Type, Category, Active) VALUES
   ('WSUrlManualsModule', 'http://127.0.0.1:__SITE_PORT__/WEB/Public/Manual/Manual.asmx', 'Manual web service (user manuals and help videos)', 'string', 'WebService', 1)
 ON DUPLICATE KEY UPDATE Value = VALUES(Value), Active = 1;
+
+-- The barcode and QR image service a printed DODA links to (URLBarCodeService): this site's Servicios/BarCode.ashx
+INSERT INTO AppSettings ([Key], Value, Description, Type, Category, Active) VALUES
+  ('URLBarCodeService', 'http://127.0.0.1:__SITE_PORT__/Servicios/BarCode.ashx', 'Barcode/QR image service', 'string', 'WebService', 1)
+ON DUPLICATE KEY UPDATE Value = VALUES(Value), Active = 1;
