@@ -2,7 +2,7 @@
 // part's suppliers page is kept with its fraction and listed by the parts-by-fraction report; an element added to a
 // model's bill of materials is kept and shown in its tree; a part added through the part form (ConsultarPartes' "New") is
 // found by the part search; a fraction changed on the part form is listed by the part's HTS history; an empty part search
-// gives the page's own message.
+// gives the page's own message; the parts and models report, picked on the reports page, lists the seeded parts as filtered.
 using System.Collections.Generic;
 using MySqlConnector;
 using SupplyTrack.Tests.Start;
@@ -99,6 +99,21 @@ namespace SupplyTrack.Tests.Modules
 
             c.Get("/WEB/Forms/Pop_HistoricHTS.aspx?IdPart=70704"); // as the form's HTS history button opens it
             Assert.Contains("73181599", c.Html);
+        }
+
+        [Fact]
+        public void PartsAndModelsReportFromTheReportsPageListsTheSeededParts()
+        {
+            var c = new SiteClient(site);
+            c.Get("/Formas/Reportes.aspx");
+            c.Post(new Dictionary<string, string> { { "cmbModulos", "25" } }, "cmbModulos");
+            c.Post(new Dictionary<string, string> { { "cmbReportes", "75" } }, "cmbReportes"); // to WEB/Reports/PartsModelsReport.aspx
+            c.Post(new Dictionary<string, string> { { "rblMaterial", "P" }, { "txtMaterialNumber", "P07-T" }, { "ddlTUM", "70701" },
+                { "txtAmericanHTS", "7318" }, { "ddlFormat", "PDF" }, { "btnGenerate", "Generate report" } });
+            Assert.Contains("PartsModelsReport.rdlc", c.Html);
+            Assert.Contains("<field name=\"MaterialNumber\">P07-TORNILLO</field>", c.Html);
+            Assert.Contains("<field name=\"AmericanHTSCode\">7318152065</field>", c.Html);
+            Assert.DoesNotContain("P07-TUERCA", c.Html);
         }
 
         [Fact]

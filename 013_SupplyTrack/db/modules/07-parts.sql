@@ -699,3 +699,68 @@ CREATE TABLE IF NOT EXISTS PartsInfo (
   PartNumber VARCHAR(50) NOT NULL,
   IdDefaultRoute INT NULL
 );
+
+-- PartsModelsReport (Reportes' report 75, "Parts and models"): the company's parts (Type P) or models (M) with their
+-- descriptions, Mexican HTS code (the part's fraction) and American one (its current HTS code of the United States,
+-- RelMaterialHTSCode), units of purchase (IdUMP), tariff (the fraction's IdUMT) and commerce (IdUMC), material type
+-- (domain 21), weights and status; every filter left empty (NULL, 0, -1) takes all
+ALTER TABLE Parte ADD COLUMN IF NOT EXISTS IdUMC INT NULL;
+UPDATE Parte SET IdTipoMaterial = 5, IdUMC = 70703, PesoNeto = 0.010, Peso = 0.012 WHERE IdParte = 70701 AND IdTipoMaterial IS NULL;
+UPDATE Parte SET IdTipoMaterial = 5, IdUMC = 70703, PesoNeto = 0.005, Peso = 0.006 WHERE IdParte = 70702 AND IdTipoMaterial IS NULL;
+UPDATE Parte SET IdTipoMaterial = 6, IdUMC = 70703, PesoNeto = 2.500, Peso = 3.000 WHERE IdParte = 70703 AND IdTipoMaterial IS NULL;
+INSERT IGNORE INTO GT_Fracciones (IdFraccion, IdPais, Fraccion, Descripcion, IdUMT, Arancel, Activo) VALUES
+  (70703, 2, '7318152065', 'Other screws and bolts, of iron or steel', 70701, 0, 1);
+INSERT IGNORE INTO RelMaterialHTSCode (IdRelMaterialHTSCode, IdPartModel, IdFraccion, DateIni, DateEnd, ChangedBy) VALUES
+  (70704, 70701, 70703, '2026-02-01', NULL, 'admin');
+DELIMITER //
+CREATE OR REPLACE PROCEDURE ST_PartModelReport(IN Type VARCHAR(1), IN MaterialNumber VARCHAR(50), IN DescriptionSpanish VARCHAR(250),
+  IN DescriptionEnglish VARCHAR(250), IN AmericanHTS VARCHAR(20), IN MexicanHTS VARCHAR(20), IN IdMaterialType INT,
+  IN MaterialDescription VARCHAR(200), IN Active VARCHAR(1), IN IdPUM INT, IN PUMDescription VARCHAR(200), IN IdTUM INT,
+  IN TUMDescription VARCHAR(200), IN IdCUM INT, IN CUMDescription VARCHAR(200), IN NetWeight DECIMAL(18,6),
+  IN ToNetWeight DECIMAL(18,6), IN GrossWeight DECIMAL(18,6), IN ToGrossWeight DECIMAL(18,6), IN IdCompany INT,
+  IN Culture VARCHAR(10))
+BEGIN
+  SELECT r.MaterialNumber, r.Type, r.DescriptionSpanish, r.DescriptionEnglish, r.MexicanHTSCode, r.AmericanHTSCode,
+         r.PUM, r.PUMDescription, r.TUM, r.TUMDescription, r.CUM, r.CUMDescription, r.MaterialType, r.MaterialTypeDescription,
+         r.NetWeight, r.GrossWeight, r.Active
+  FROM (
+    SELECT p.NumeroParteCompania AS MaterialNumber, p.Tipo AS Type, p.DescParte AS DescriptionSpanish,
+           p.DescParteIngles AS DescriptionEnglish, p.Fraccion AS MexicanHTSCode,
+           (SELECT f.Fraccion FROM RelMaterialHTSCode h JOIN GT_Fracciones f ON f.IdFraccion = h.IdFraccion
+            WHERE h.IdPartModel = p.IdParte AND h.DateEnd IS NULL AND f.IdPais = 2 LIMIT 1) AS AmericanHTSCode,
+           p.IdUMP, up.Codigo AS PUM, IF(Culture = 'en-US', COALESCE(up.Name, up.Nombre), up.Nombre) AS PUMDescription,
+           ut.IdCatalogo AS IdUMT, ut.Codigo AS TUM, IF(Culture = 'en-US', COALESCE(ut.Name, ut.Nombre), ut.Nombre) AS TUMDescription,
+           p.IdUMC, uc.Codigo AS CUM, IF(Culture = 'en-US', COALESCE(uc.Name, uc.Nombre), uc.Nombre) AS CUMDescription,
+           p.IdTipoMaterial, mt.Codigo AS MaterialType,
+           IF(Culture = 'en-US', COALESCE(mt.Name, mt.Nombre), mt.Nombre) AS MaterialTypeDescription,
+           p.PesoNeto AS NetWeight, p.Peso AS GrossWeight, p.Activo AS Active
+    FROM Parte p
+      LEFT JOIN GT_CATALOGOS up ON up.IdCatalogo = p.IdUMP
+      LEFT JOIN GT_CATALOGOS ut ON ut.IdCatalogo = (SELECT f.IdUMT FROM GT_Fracciones f
+                                                    WHERE f.Fraccion = p.Fraccion AND f.IdPais = p.IdPais LIMIT 1)
+      LEFT JOIN GT_CATALOGOS uc ON uc.IdCatalogo = p.IdUMC
+      LEFT JOIN GT_CATALOGOS mt ON mt.IdCatalogo = p.IdTipoMaterial
+    WHERE p.IdCompania = IdCompany
+  ) r
+  WHERE (Type IS NULL OR Type = '' OR r.Type = Type)
+    AND (MaterialNumber IS NULL OR r.MaterialNumber LIKE CONCAT('%', MaterialNumber, '%'))
+    AND (DescriptionSpanish IS NULL OR r.DescriptionSpanish LIKE CONCAT('%', DescriptionSpanish, '%'))
+    AND (DescriptionEnglish IS NULL OR r.DescriptionEnglish LIKE CONCAT('%', DescriptionEnglish, '%'))
+    AND (AmericanHTS IS NULL OR r.AmericanHTSCode LIKE CONCAT('%', AmericanHTS, '%'))
+    AND (MexicanHTS IS NULL OR r.MexicanHTSCode LIKE CONCAT('%', MexicanHTS, '%'))
+    AND (IdMaterialType IS NULL OR IdMaterialType <= 0 OR r.IdTipoMaterial = IdMaterialType)
+    AND (MaterialDescription IS NULL OR r.MaterialTypeDescription LIKE CONCAT('%', MaterialDescription, '%'))
+    AND (Active IS NULL OR Active = '' OR r.Active = Active)
+    AND (IdPUM IS NULL OR IdPUM <= 0 OR r.IdUMP = IdPUM)
+    AND (PUMDescription IS NULL OR r.PUMDescription LIKE CONCAT('%', PUMDescription, '%'))
+    AND (IdTUM IS NULL OR IdTUM <= 0 OR r.IdUMT = IdTUM)
+    AND (TUMDescription IS NULL OR r.TUMDescription LIKE CONCAT('%', TUMDescription, '%'))
+    AND (IdCUM IS NULL OR IdCUM <= 0 OR r.IdUMC = IdCUM)
+    AND (CUMDescription IS NULL OR r.CUMDescription LIKE CONCAT('%', CUMDescription, '%'))
+    AND (NetWeight IS NULL OR NetWeight < 0 OR r.NetWeight >= NetWeight)
+    AND (ToNetWeight IS NULL OR ToNetWeight < 0 OR r.NetWeight <= ToNetWeight)
+    AND (GrossWeight IS NULL OR GrossWeight < 0 OR r.GrossWeight >= GrossWeight)
+    AND (ToGrossWeight IS NULL OR ToGrossWeight < 0 OR r.GrossWeight <= ToGrossWeight)
+  ORDER BY r.MaterialNumber;
+END //
+DELIMITER ;

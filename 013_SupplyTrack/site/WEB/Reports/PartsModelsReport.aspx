@@ -4,7 +4,7 @@
 <asp:Content ID="Content1" ContentPlaceHolderID="ContentPlaceHolder1" runat="server">
     <asp:ScriptManager ID="ScriptManager1" runat="server" />
     <uc:AbstractReport ID="AbstractReport1" runat="server" />
-    <asp:RadioButtonList ID="rblMaterial" runat="server" />
+    <asp:RadioButtonList ID="rblMaterial" runat="server"><asp:ListItem Value="P" Selected="True" /><asp:ListItem Value="M" /></asp:RadioButtonList>
     <table id="Table1" runat="server"><tr><td></td></tr></table>
     <div id="lblOtrosFiltros" runat="server"></div>
     <input type="hidden" id="txtShowOtrosFiltros" runat="server" />
@@ -29,7 +29,7 @@
     <asp:Label ID="lblDescriptionMaterial" runat="server" />
     <asp:TextBox ID="txtDescriptionMaterial" runat="server" />
     <table><tr id="Tr8" runat="server"><td></td></tr></table>
-    <asp:RadioButtonList ID="rblActive" runat="server" />
+    <asp:RadioButtonList ID="rblActive" runat="server"><asp:ListItem Value="1" Selected="True" /><asp:ListItem Value="0" /></asp:RadioButtonList>
     <table><tr id="Tr1" runat="server"><td></td></tr></table>
     <asp:Label ID="lblPUM" runat="server" />
     <asp:DropDownList ID="ddlPUM" runat="server" />
