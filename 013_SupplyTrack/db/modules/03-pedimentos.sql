@@ -233,6 +233,11 @@ INSERT IGNORE INTO GT_TasasXPedimentoSAAIM3 (IdTasasXPedimentoSAAIM3, IdPrepedim
   (10301, 901, NULL, 10301, '4', 0.0080, '0'), (10302, 901, NULL, 10302, '1', 16.0000, '0');
 INSERT IGNORE INTO GT_ContribucionesXPedimentoSAAIM3 (IdContribucionesXPedimento, IdPrepedimento, IdPartida, IdCuota, IdFormaPago, Importe, TipoTasa, Tasa) VALUES
   (10301, 901, NULL, 10301, 0, 457.00, '4', 0.0080), (10302, 901, NULL, 10302, 0, 9214.00, '1', 16.0000);
+-- The IVA rate a partida's contributions are computed with (ApplicationSettings.CuotaIVA, of rate type TipoTasaIVA 1, a
+-- percentage, as SAAIM3 keeps it above)
+INSERT INTO AppSettings ([Key], Value, Description, Type, Category, Active) VALUES
+  ('CuotaIVA', '16', 'IVA rate (percentage) of a partida', 'decimal', 'Customs', 1)
+ON DUPLICATE KEY UPDATE Value = VALUES(Value), Active = 1;
 
 DELIMITER //
 -- clsPrepedimento.ConsultarDesgloseContribucionesEncabezado / ConsultarDesgloseContribucionesPartida: a pedimento's
