@@ -10,6 +10,7 @@ namespace SupplyTrack.Objects
         public string CustomerNumber { get; set; }
         public string DestinationUnit { get; set; }
         public string Factor { get; set; }
+        public int IdDataMassLoadingUOMConversions { get; set; }
         public int IdProcessingFile { get; set; } = -1;
         public bool IsValid { get; set; }
         public string LogMessage { get; set; }

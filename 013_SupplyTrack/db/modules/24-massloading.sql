@@ -852,3 +852,36 @@ BEGIN
   VALUES (IdProcessingFile, Fraccion, Norma, Identificador, NumeroPermiso, Complemento);
 END //
 DELIMITER ;
+
+-- Staging rows of the UOMConversions file (UOMConversionsProcessFile): the units (domain 15, by name or code), the factor
+-- (the layout's FinalQuantity over its InitialQuantity) and what the conversion is for: a part (PartNumber) or a
+-- supplier's part (with SupplierNumber), a model (the layout's MaterialNumber) or a customer's model (CustomerNumber);
+-- none: every material
+CREATE TABLE IF NOT EXISTS DataMassLoading_UOMConversions (
+  IdDataMassLoadingUOMConversions INT NOT NULL AUTO_INCREMENT PRIMARY KEY,
+  IdProcessingFile INT NOT NULL,
+  OriginUnit VARCHAR(255) NULL,
+  DestinationUnit VARCHAR(255) NULL,
+  Factor VARCHAR(50) NULL,
+  PartNumber VARCHAR(50) NULL,
+  SupplierNumber VARCHAR(50) NULL,
+  ModelNumber VARCHAR(50) NULL,
+  CustomerNumber VARCHAR(50) NULL,
+  IsValid TINYINT(1) NULL,
+  LogMessage TEXT NULL
+);
+
+DELIMITER //
+-- Upload of a UOMConversions file (layout ConversionType, ConversionSystem, PartNumber, MaterialNumber, InitialQuantity,
+-- FinalQuantity, OriginUnit, DestinationUnit, SupplierNumber, CustomerNumber)
+CREATE OR REPLACE PROCEDURE ST_DataMassLoading_UOMConversions(IN ConversionType VARCHAR(50), IN ConversionSystem VARCHAR(50),
+  IN PartNumber VARCHAR(50), IN MaterialNumber VARCHAR(50), IN InitialQuantity DECIMAL(18,6), IN FinalQuantity DECIMAL(18,6),
+  IN OriginUnit VARCHAR(255), IN DestinationUnit VARCHAR(255), IN SupplierNumber VARCHAR(50), IN CustomerNumber VARCHAR(50),
+  IN IdProcessingFile INT)
+BEGIN
+  INSERT INTO DataMassLoading_UOMConversions (IdProcessingFile, OriginUnit, DestinationUnit, Factor, PartNumber, SupplierNumber,
+    ModelNumber, CustomerNumber)
+  VALUES (IdProcessingFile, OriginUnit, DestinationUnit, CAST(FinalQuantity / NULLIF(InitialQuantity, 0) AS VARCHAR(50)),
+    PartNumber, SupplierNumber, MaterialNumber, CustomerNumber);
+END //
+DELIMITER ;

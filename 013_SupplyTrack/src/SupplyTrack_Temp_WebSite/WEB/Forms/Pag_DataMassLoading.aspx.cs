@@ -601,6 +601,10 @@ namespace SupplyTrack.WEB.Forms
                                         records_bulk.Add(new Tuple<string, string>("MaterialNumber", "VARCHAR"));
                                         records_bulk.Add(new Tuple<string, string>("InitialQuantity", "decimal"));
                                         records_bulk.Add(new Tuple<string, string>("FinalQuantity", "decimal"));
+                                        records_bulk.Add(new Tuple<string, string>("OriginUnit", "VARCHAR"));
+                                        records_bulk.Add(new Tuple<string, string>("DestinationUnit", "VARCHAR"));
+                                        records_bulk.Add(new Tuple<string, string>("SupplierNumber", "VARCHAR"));
+                                        records_bulk.Add(new Tuple<string, string>("CustomerNumber", "VARCHAR"));
                                         break;
                                     case "PrepedimentoHeader":
                                         sqlCommand = "ST_DataMassLoading_PrepedimentoHeader";
