@@ -8,6 +8,7 @@ namespace SupplyTrack.Objects
     public partial class DataMassLoading_NumeroPedimento
     {
         public string Aduana { get; set; }
+        public int IdDataMassLoadingPedimentoNumber { get; set; }
         public int IdProcessingFile { get; set; } = -1;
         public bool IsValid { get; set; }
         public string LogMessage { get; set; }

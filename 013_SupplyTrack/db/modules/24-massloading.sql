@@ -885,3 +885,25 @@ BEGIN
     PartNumber, SupplierNumber, MaterialNumber, CustomerNumber);
 END //
 DELIMITER ;
+
+-- Staging rows of the NumerosPedimento file (NumeroPedimentoProcessFile): a pedimento number a patent's DML hands out
+-- (GT_NumeroPedimentoDML), the patent by its number and the customs office by its code (NULL: any)
+CREATE TABLE IF NOT EXISTS DataMassLoading_NumeroPedimento (
+  IdDataMassLoading_NumeroPedimento INT NOT NULL AUTO_INCREMENT PRIMARY KEY,
+  IdProcessingFile INT NOT NULL,
+  NumeroPedimento VARCHAR(20) NULL,
+  FechaPedimento DATETIME NULL,
+  Patente VARCHAR(10) NULL,
+  Aduana VARCHAR(10) NULL,
+  IsValid TINYINT(1) NULL,
+  LogMessage TEXT NULL
+);
+DELIMITER //
+-- Upload of a NumerosPedimento file (layout Pedimento, FecPedimento, Patente, Aduana)
+CREATE OR REPLACE PROCEDURE ST_DataMassLoading_NumeroPedimento(IN Pedimento VARCHAR(20), IN FecPedimento DATETIME,
+  IN Patente VARCHAR(10), IN Aduana VARCHAR(10), IN IdProcessingFile INT)
+BEGIN
+  INSERT INTO DataMassLoading_NumeroPedimento (IdProcessingFile, NumeroPedimento, FechaPedimento, Patente, Aduana)
+  VALUES (IdProcessingFile, Pedimento, FecPedimento, Patente, Aduana);
+END //
+DELIMITER ;

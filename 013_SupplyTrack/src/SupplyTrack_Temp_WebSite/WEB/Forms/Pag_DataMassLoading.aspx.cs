@@ -760,6 +760,8 @@ namespace SupplyTrack.WEB.Forms
                                         sqlCommand = "ST_DataMassLoading_NumeroPedimento";
                                         records_bulk.Add(new Tuple<string, string>("Pedimento", "VARCHAR"));
                                         records_bulk.Add(new Tuple<string, string>("FecPedimento", "datetime"));
+                                        records_bulk.Add(new Tuple<string, string>("Patente", "VARCHAR"));
+                                        records_bulk.Add(new Tuple<string, string>("Aduana", "VARCHAR"));
                                         break;
                                     case "IdentificadoresXFraccion":
                                         sqlCommand = "ST_DataMassLoading_IdentificadoresXFraccion";
