@@ -9,6 +9,7 @@ namespace SupplyTrack.Objects
     {
         public string Aduana { get; set; }
         public string Comentario { get; set; }
+        public int IdDataMassLoading_ComentariosXPartida { get; set; }
         public int IdProcessingFile { get; set; } = -1;
         public bool IsValid { get; set; }
         public string Item { get; set; }

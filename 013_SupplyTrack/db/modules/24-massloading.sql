@@ -907,3 +907,28 @@ BEGIN
   VALUES (IdProcessingFile, Pedimento, FecPedimento, Patente, Aduana);
 END //
 DELIMITER ;
+
+-- Staging rows of the ComentariosXPartida file (ComentariosXPartidaProcessFile): a comment on a partida (Item: its number)
+-- of the pedimento of that number, patent and customs office (by code)
+CREATE TABLE IF NOT EXISTS DataMassLoading_ComentariosXPartida (
+  IdDataMassLoading_ComentariosXPartida INT NOT NULL AUTO_INCREMENT PRIMARY KEY,
+  IdProcessingFile INT NOT NULL,
+  NumeroPedimento VARCHAR(20) NULL,
+  Patente VARCHAR(10) NULL,
+  Aduana VARCHAR(10) NULL,
+  Item VARCHAR(10) NULL,
+  Comentario VARCHAR(4000) NULL,
+  IsValid TINYINT(1) NULL,
+  LogMessage TEXT NULL
+);
+DELIMITER //
+-- Upload of a ComentariosXPartida file (layout Pedimento, Empresa, Partida, CompanyNumber, MaterialNumber, Comment, Deleted,
+-- Patente, Aduana)
+CREATE OR REPLACE PROCEDURE ST_DataMassLoading_ComentariosXPartida(IN Pedimento VARCHAR(20), IN Empresa VARCHAR(50),
+  IN Partida VARCHAR(10), IN CompanyNumber VARCHAR(50), IN MaterialNumber VARCHAR(50), IN Comment VARCHAR(4000),
+  IN Deleted CHAR(1), IN Patente VARCHAR(10), IN Aduana VARCHAR(10), IN IdProcessingFile INT)
+BEGIN
+  INSERT INTO DataMassLoading_ComentariosXPartida (IdProcessingFile, NumeroPedimento, Patente, Aduana, Item, Comentario)
+  VALUES (IdProcessingFile, Pedimento, Patente, Aduana, Partida, Comment);
+END //
+DELIMITER ;

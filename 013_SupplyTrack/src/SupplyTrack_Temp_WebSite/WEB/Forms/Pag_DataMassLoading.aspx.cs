@@ -709,6 +709,8 @@ namespace SupplyTrack.WEB.Forms
                                         records_bulk.Add(new Tuple<string, string>("MaterialNumber", "VARCHAR"));
                                         records_bulk.Add(new Tuple<string, string>("Comment", "VARCHAR"));
                                         records_bulk.Add(new Tuple<string, string>("Deleted", "CHAR"));
+                                        records_bulk.Add(new Tuple<string, string>("Patente", "VARCHAR"));
+                                        records_bulk.Add(new Tuple<string, string>("Aduana", "VARCHAR"));
                                         break;
                                     case "InfoLayoutSAAIM3FTP":
                                         sqlCommand = "ST_DataMassLoading_InfoLayoutSAAIM3FTP";
