@@ -852,3 +852,83 @@ BEGIN
   VALUES (IdProcessingFile, Fraccion, Norma, Identificador, NumeroPermiso, Complemento);
 END //
 DELIMITER ;
+
+-- Staging rows of the UOMConversions file (UOMConversionsProcessFile): the units (domain 15, by name or code), the factor
+-- (the layout's FinalQuantity over its InitialQuantity) and what the conversion is for: a part (PartNumber) or a
+-- supplier's part (with SupplierNumber), a model (the layout's MaterialNumber) or a customer's model (CustomerNumber);
+-- none: every material
+CREATE TABLE IF NOT EXISTS DataMassLoading_UOMConversions (
+  IdDataMassLoadingUOMConversions INT NOT NULL AUTO_INCREMENT PRIMARY KEY,
+  IdProcessingFile INT NOT NULL,
+  OriginUnit VARCHAR(255) NULL,
+  DestinationUnit VARCHAR(255) NULL,
+  Factor VARCHAR(50) NULL,
+  PartNumber VARCHAR(50) NULL,
+  SupplierNumber VARCHAR(50) NULL,
+  ModelNumber VARCHAR(50) NULL,
+  CustomerNumber VARCHAR(50) NULL,
+  IsValid TINYINT(1) NULL,
+  LogMessage TEXT NULL
+);
+
+DELIMITER //
+-- Upload of a UOMConversions file (layout ConversionType, ConversionSystem, PartNumber, MaterialNumber, InitialQuantity,
+-- FinalQuantity, OriginUnit, DestinationUnit, SupplierNumber, CustomerNumber)
+CREATE OR REPLACE PROCEDURE ST_DataMassLoading_UOMConversions(IN ConversionType VARCHAR(50), IN ConversionSystem VARCHAR(50),
+  IN PartNumber VARCHAR(50), IN MaterialNumber VARCHAR(50), IN InitialQuantity DECIMAL(18,6), IN FinalQuantity DECIMAL(18,6),
+  IN OriginUnit VARCHAR(255), IN DestinationUnit VARCHAR(255), IN SupplierNumber VARCHAR(50), IN CustomerNumber VARCHAR(50),
+  IN IdProcessingFile INT)
+BEGIN
+  INSERT INTO DataMassLoading_UOMConversions (IdProcessingFile, OriginUnit, DestinationUnit, Factor, PartNumber, SupplierNumber,
+    ModelNumber, CustomerNumber)
+  VALUES (IdProcessingFile, OriginUnit, DestinationUnit, CAST(FinalQuantity / NULLIF(InitialQuantity, 0) AS VARCHAR(50)),
+    PartNumber, SupplierNumber, MaterialNumber, CustomerNumber);
+END //
+DELIMITER ;
+
+-- Staging rows of the NumerosPedimento file (NumeroPedimentoProcessFile): a pedimento number a patent's DML hands out
+-- (GT_NumeroPedimentoDML), the patent by its number and the customs office by its code (NULL: any)
+CREATE TABLE IF NOT EXISTS DataMassLoading_NumeroPedimento (
+  IdDataMassLoading_NumeroPedimento INT NOT NULL AUTO_INCREMENT PRIMARY KEY,
+  IdProcessingFile INT NOT NULL,
+  NumeroPedimento VARCHAR(20) NULL,
+  FechaPedimento DATETIME NULL,
+  Patente VARCHAR(10) NULL,
+  Aduana VARCHAR(10) NULL,
+  IsValid TINYINT(1) NULL,
+  LogMessage TEXT NULL
+);
+DELIMITER //
+-- Upload of a NumerosPedimento file (layout Pedimento, FecPedimento, Patente, Aduana)
+CREATE OR REPLACE PROCEDURE ST_DataMassLoading_NumeroPedimento(IN Pedimento VARCHAR(20), IN FecPedimento DATETIME,
+  IN Patente VARCHAR(10), IN Aduana VARCHAR(10), IN IdProcessingFile INT)
+BEGIN
+  INSERT INTO DataMassLoading_NumeroPedimento (IdProcessingFile, NumeroPedimento, FechaPedimento, Patente, Aduana)
+  VALUES (IdProcessingFile, Pedimento, FecPedimento, Patente, Aduana);
+END //
+DELIMITER ;
+
+-- Staging rows of the ComentariosXPartida file (ComentariosXPartidaProcessFile): a comment on a partida (Item: its number)
+-- of the pedimento of that number, patent and customs office (by code)
+CREATE TABLE IF NOT EXISTS DataMassLoading_ComentariosXPartida (
+  IdDataMassLoading_ComentariosXPartida INT NOT NULL AUTO_INCREMENT PRIMARY KEY,
+  IdProcessingFile INT NOT NULL,
+  NumeroPedimento VARCHAR(20) NULL,
+  Patente VARCHAR(10) NULL,
+  Aduana VARCHAR(10) NULL,
+  Item VARCHAR(10) NULL,
+  Comentario VARCHAR(4000) NULL,
+  IsValid TINYINT(1) NULL,
+  LogMessage TEXT NULL
+);
+DELIMITER //
+-- Upload of a ComentariosXPartida file (layout Pedimento, Empresa, Partida, CompanyNumber, MaterialNumber, Comment, Deleted,
+-- Patente, Aduana)
+CREATE OR REPLACE PROCEDURE ST_DataMassLoading_ComentariosXPartida(IN Pedimento VARCHAR(20), IN Empresa VARCHAR(50),
+  IN Partida VARCHAR(10), IN CompanyNumber VARCHAR(50), IN MaterialNumber VARCHAR(50), IN Comment VARCHAR(4000),
+  IN Deleted CHAR(1), IN Patente VARCHAR(10), IN Aduana VARCHAR(10), IN IdProcessingFile INT)
+BEGIN
+  INSERT INTO DataMassLoading_ComentariosXPartida (IdProcessingFile, NumeroPedimento, Patente, Aduana, Item, Comentario)
+  VALUES (IdProcessingFile, Pedimento, Patente, Aduana, Partida, Comment);
+END //
+DELIMITER ;

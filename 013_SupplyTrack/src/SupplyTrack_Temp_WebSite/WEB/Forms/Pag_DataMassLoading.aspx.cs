@@ -601,6 +601,10 @@ namespace SupplyTrack.WEB.Forms
                                         records_bulk.Add(new Tuple<string, string>("MaterialNumber", "VARCHAR"));
                                         records_bulk.Add(new Tuple<string, string>("InitialQuantity", "decimal"));
                                         records_bulk.Add(new Tuple<string, string>("FinalQuantity", "decimal"));
+                                        records_bulk.Add(new Tuple<string, string>("OriginUnit", "VARCHAR"));
+                                        records_bulk.Add(new Tuple<string, string>("DestinationUnit", "VARCHAR"));
+                                        records_bulk.Add(new Tuple<string, string>("SupplierNumber", "VARCHAR"));
+                                        records_bulk.Add(new Tuple<string, string>("CustomerNumber", "VARCHAR"));
                                         break;
                                     case "PrepedimentoHeader":
                                         sqlCommand = "ST_DataMassLoading_PrepedimentoHeader";
@@ -705,6 +709,8 @@ namespace SupplyTrack.WEB.Forms
                                         records_bulk.Add(new Tuple<string, string>("MaterialNumber", "VARCHAR"));
                                         records_bulk.Add(new Tuple<string, string>("Comment", "VARCHAR"));
                                         records_bulk.Add(new Tuple<string, string>("Deleted", "CHAR"));
+                                        records_bulk.Add(new Tuple<string, string>("Patente", "VARCHAR"));
+                                        records_bulk.Add(new Tuple<string, string>("Aduana", "VARCHAR"));
                                         break;
                                     case "InfoLayoutSAAIM3FTP":
                                         sqlCommand = "ST_DataMassLoading_InfoLayoutSAAIM3FTP";
@@ -756,6 +762,8 @@ namespace SupplyTrack.WEB.Forms
                                         sqlCommand = "ST_DataMassLoading_NumeroPedimento";
                                         records_bulk.Add(new Tuple<string, string>("Pedimento", "VARCHAR"));
                                         records_bulk.Add(new Tuple<string, string>("FecPedimento", "datetime"));
+                                        records_bulk.Add(new Tuple<string, string>("Patente", "VARCHAR"));
+                                        records_bulk.Add(new Tuple<string, string>("Aduana", "VARCHAR"));
                                         break;
                                     case "IdentificadoresXFraccion":
                                         sqlCommand = "ST_DataMassLoading_IdentificadoresXFraccion";
