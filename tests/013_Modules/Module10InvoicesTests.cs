@@ -9,7 +9,9 @@
 // Pop_AddPreformaInvoices, saved in the purchase invoice form with their lines and listed with them in
 // Pop_MessageInvoiceFromProformas, the invoice's total that of their lines; an old invoice typed into OldFacturas (its
 // supplier by number, where it is sent) is stored with a line typed by part number, and its total is the line's; the
-// invoices report generated for an invoice number lists it.
+// invoices report generated for an invoice number lists it; the invoices of a cargo release are listed in
+// Pop_CreateViewInvoices as the cargo release page opens it; an invoice line picked in ConsultaPorParteFacturas, opened
+// from /Formas/ with CertificadOrigen's query string, is added to the certificate with the criterion picked.
 using System.Collections.Generic;
 using System.Text.RegularExpressions;
 using MySqlConnector;
@@ -219,6 +221,34 @@ namespace SupplyTrack.Tests.Modules
             Assert.Contains(">INV-10913<", c.Html);
             Assert.Contains(">800.0000<", c.Html);
             Assert.DoesNotContain(">PRO-10911<", c.Html);
+        }
+
+        [Fact]
+        public void ACargoReleasesInvoicesAreListed()
+        {
+            var c = new SiteClient(site);
+            c.Get("/WEB/Forms/Pop_CreateViewInvoices.aspx?IdCargoRelease=9002&Type=P");
+            Assert.Contains(">PRO-10911<", c.Html);
+            // a cargo release with no invoice lines: the invoices to make are looked for (the company's default location)
+            c.Get("/WEB/Forms/Pop_CreateViewInvoices.aspx?IdCargoRelease=9001&Type=P");
+            Assert.DoesNotContain(">PRO-10911<", c.Html);
+        }
+
+        [Fact]
+        public void ACertificateTakesAnInvoiceLine()
+        {
+            Scalar("DELETE o FROM ST_OrigenXCertificadoOrigenDetalle o JOIN ST_CertificadoOrigenDetalle d ON d.IdCertificadoOrigenDetalle = o.IdCertificadoOrigenDetalle WHERE d.IdCertificadoOrigen = 12302; DELETE FROM ST_CertificadoOrigenDetalle WHERE IdCertificadoOrigen = 12302");
+            var c = new SiteClient(site);
+            // import certificate CO-2026-002 from supplier 9001, invoice AN-1911 typed, as CertificadOrigen opens the popup
+            // (relative to /Formas/)
+            c.Get("/Formas/ConsultaPorParteFacturas.aspx?IdExportador=9001&IdImportador=1&Vigencia=0&IdTratado=20021&IdCertificado=12302&Parte=&Factura=AN-1911");
+            Assert.Contains("Tornillo hexagonal 1/4", c.Html);
+            Assert.Contains(">Net cost<", c.Html);
+            // the second line (MP-902 of invoice AN-1911) with criterion B
+            c.Post(new Dictionary<string, string> { { "grdParte$ctl02$chkAgregar", "on" }, { "grdParte$ctl02$cboCriterioPreferencial", "230102" },
+                { "btnAgregar", "Agregar" } });
+            Assert.Contains("window.opener.__doPostBack('CargarDetalleCO'", c.Html);
+            Assert.Equal(1L, System.Convert.ToInt64(Scalar("SELECT COUNT(*) FROM ST_CertificadoOrigenDetalle WHERE IdCertificadoOrigen = 12302 AND IdParte = 902 AND IdCriterioPreferen = 230102 AND IdMetodoCosteo = 230301")));
         }
     }
 }

@@ -15,15 +15,15 @@
             <asp:BoundColumn DataField="UMC" />
             <asp:BoundColumn DataField="IdFraccion" Visible="false" />
             <asp:BoundColumn DataField="Fraccion" />
-            <asp:TemplateColumn><ItemTemplate><asp:DropDownList ID="cboCriterioPreferencial" runat="server" /></ItemTemplate></asp:TemplateColumn>
-            <asp:TemplateColumn><ItemTemplate><asp:DropDownList ID="cboProductor" runat="server" /></ItemTemplate></asp:TemplateColumn>
-            <asp:TemplateColumn><ItemTemplate><asp:DropDownList ID="cboMetodoCalculo" runat="server" OnSelectedIndexChanged="cboMetodoCalculo_SelectedIndexChanged" />
+            <asp:TemplateColumn><ItemTemplate><asp:DropDownList ID="cboCriterioPreferencial" runat="server" DataSource='<%# dtCatalogo(0) %>' DataTextField="Nombre" DataValueField="IdCatalogoCOP" /></ItemTemplate></asp:TemplateColumn>
+            <asp:TemplateColumn><ItemTemplate><asp:DropDownList ID="cboProductor" runat="server" DataSource='<%# dtCatalogo(1) %>' DataTextField="Nombre" DataValueField="IdCatalogoCOP" /></ItemTemplate></asp:TemplateColumn>
+            <asp:TemplateColumn><ItemTemplate><asp:DropDownList ID="cboMetodoCalculo" runat="server" DataSource='<%# dtCatalogo(2) %>' DataTextField="Nombre" DataValueField="IdCatalogoCOP" OnSelectedIndexChanged="cboMetodoCalculo_SelectedIndexChanged" />
                 <table id="tblPeriodo" runat="server"><tr><td><asp:TextBox ID="txtFechaInicial" runat="server" /><asp:RequiredFieldValidator ID="reqFechaInicial" runat="server" ControlToValidate="txtFechaInicial" Enabled="false" /></td>
                 <td><asp:TextBox ID="txtFechaFinal" runat="server" /><asp:RequiredFieldValidator ID="reqFechaFinal" runat="server" ControlToValidate="txtFechaFinal" Enabled="false" /></td></tr></table></ItemTemplate></asp:TemplateColumn>
-            <asp:TemplateColumn><ItemTemplate><asp:DropDownList ID="cboPaisOrigen" runat="server" AutoPostBack="true" OnSelectedIndexChanged="cboPaisOrigen_SelectedIndexChanged" /></ItemTemplate></asp:TemplateColumn>
-            <asp:TemplateColumn><ItemTemplate><asp:DropDownList ID="cboOtrasInstancias" runat="server" /></ItemTemplate></asp:TemplateColumn>
-            <asp:TemplateColumn><ItemTemplate><asp:DropDownList ID="cboProductores" runat="server" /></ItemTemplate></asp:TemplateColumn>
-            <asp:TemplateColumn><ItemTemplate><asp:CheckBoxList ID="cblOtrosPaises" runat="server" /></ItemTemplate></asp:TemplateColumn>
+            <asp:TemplateColumn><ItemTemplate><asp:DropDownList ID="cboPaisOrigen" runat="server" DataSource='<%# dtCatalogo(3) %>' DataTextField="Nombre" DataValueField="IdCatalogoCOP" AutoPostBack="true" OnSelectedIndexChanged="cboPaisOrigen_SelectedIndexChanged" /></ItemTemplate></asp:TemplateColumn>
+            <asp:TemplateColumn><ItemTemplate><asp:DropDownList ID="cboOtrasInstancias" runat="server" DataSource='<%# dtCatalogo(4) %>' DataTextField="Nombre" DataValueField="IdCatalogoCOP" /></ItemTemplate></asp:TemplateColumn>
+            <asp:TemplateColumn><ItemTemplate><asp:DropDownList ID="cboProductores" runat="server" DataTextField="RazonSocial" DataValueField="IdEntidad" /></ItemTemplate></asp:TemplateColumn>
+            <asp:TemplateColumn><ItemTemplate><asp:CheckBoxList ID="cblOtrosPaises" runat="server" DataTextField="Description" DataValueField="IdCountry" /></ItemTemplate></asp:TemplateColumn>
             <asp:TemplateColumn><ItemTemplate><asp:TextBox ID="txtTraceValue" runat="server" /></ItemTemplate></asp:TemplateColumn>
             <asp:TemplateColumn><ItemTemplate><asp:DropDownList ID="cmbCurrency" runat="server" /></ItemTemplate></asp:TemplateColumn>
             <asp:TemplateColumn><ItemTemplate><asp:CheckBox ID="chkAgregar" runat="server" /></ItemTemplate></asp:TemplateColumn>
