@@ -226,6 +226,8 @@ namespace SupplyTrack.Tests.Modules
         [Fact]
         public void ACargoReleasesInvoicesAreListed()
         {
+            // cargo release 9002 carries a line of invoice PRO-10911 (CargoReleaseDetail is module 16's table, made after this module's file)
+            Scalar("INSERT IGNORE INTO CargoReleaseDetail (IdCargoReleaseDetail, IdCargoRelease, Item, IdPart, IdSupplier, IdCustomer, IdInvoiceDetail, RequiredQuantity, ShippedQuantity) VALUES (10901, 9002, 1, 901, 9001, 1, 10911, 10, 10)");
             var c = new SiteClient(site);
             c.Get("/WEB/Forms/Pop_CreateViewInvoices.aspx?IdCargoRelease=9002&Type=P");
             Assert.Contains(">PRO-10911<", c.Html);

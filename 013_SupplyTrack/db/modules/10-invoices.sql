@@ -517,11 +517,3 @@ DELIMITER ;
 -- supplier 9001's number and unit (pieces) of part MP-902, that the old invoice form's lines take
 INSERT IGNORE INTO GT_PartesProveedor (IdParteProveedor, IdParte, IdEntidad, NumeroParteProveedor, IdUnidadMedida) VALUES
   (11001, 902, 9001, 'AN-TH-14', 70703);
-
--- Pop_CreateViewInvoices (opened from Pag_AddCargoRelease with ?IdCargoRelease=..&Type=P|S): cargo release 9002 carries
--- a line of invoice PRO-10911 (supplier 9001), so the popup lists that invoice; cargo release 9001 carries none, so the
--- popup looks for the invoices to make (FacturaCompraBLL.GetInvoices: the company's default location, the suppliers of
--- the settings' default supplier location, none seeded)
-INSERT IGNORE INTO CargoReleaseDetail (IdCargoReleaseDetail, IdCargoRelease, Item, IdPart, IdSupplier, IdCustomer, IdInvoiceDetail,
-  RequiredQuantity, ShippedQuantity) VALUES
-  (10901, 9002, 1, 901, 9001, 1, 10911, 10, 10);
