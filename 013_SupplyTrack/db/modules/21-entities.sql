@@ -495,10 +495,10 @@ CREATE TABLE IF NOT EXISTS ST_Codigos (
 INSERT IGNORE INTO ST_Codigos (IdCodigo, IdCatalogo, IdPais, Codigo, Nombre, Name, Descripcion, Description, Tipo, Activo, OfficialAnnex22) VALUES
   (2101, 3, 1, '7', 'Carretero', 'Road', 'Transporte carretero', 'Road transport', 'A', 1, 1),
   (2102, 4, 1, '1', 'Marítimo', 'Sea', 'Transporte marítimo', 'Sea transport', 'A', 1, 1),
-  (2103, 1, 1, 'MEX', 'México', 'Mexico', 'México', 'Mexico', 'I', 1, 0),
-  (2104, 2, 2, 'USA', 'Estados Unidos', 'United States', 'Estados Unidos', 'United States', 'I', 1, 0),
-  (2105, 201, 201, 'USA', 'Estados Unidos', 'United States', 'Estados Unidos', 'United States', 'I', 1, 0),
-  (2106, 202, 202, 'CHN', 'China', 'China', 'China', 'China', 'I', 1, 0);
+  (2111, 1, 1, 'MEX', 'México', 'Mexico', 'México', 'Mexico', 'I', 1, 0),
+  (2112, 2, 2, 'USA', 'Estados Unidos', 'United States', 'Estados Unidos', 'United States', 'I', 1, 0),
+  (2113, 201, 201, 'USA', 'Estados Unidos', 'United States', 'Estados Unidos', 'United States', 'I', 1, 0),
+  (2114, 202, 202, 'CHN', 'China', 'China', 'China', 'China', 'I', 1, 0);
 
 DELIMITER //
 -- clsCodigo.Aplicar: adds (idCodigo NULL) or changes a code; returns its id (a repeated code: SQL Server's 2627)
