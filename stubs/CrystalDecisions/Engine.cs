@@ -1,6 +1,7 @@
 // Plain stand-in for the Crystal Reports engine (CrystalDecisions.CrystalReports.Engine), written from its callers in 007 and 013.
 // The report engine is a renderer and is not rebuilt: a ReportDocument keeps the report file name, the data and the parameter
-// values it is given, and ExportToStream/ExportToDisk write a plain XML document of them (whatever the format asked for).
+// values it is given, and ExportToStream/ExportToDisk write a plain XML document of them: as it is for every format but
+// PortableDocFormat, which gets a plain PDF (iTextSharp, content uncompressed) whose pages carry that XML text line by line.
 // No .rpt file is read: the report's sections, parameter fields and tables are the ones the caller gave it.
 using System;
 using System.Collections;
@@ -13,6 +14,7 @@ using System.Linq;
 using System.Text;
 using System.Xml;
 using CrystalDecisions.Shared;
+using iTextSharp.text.pdf;
 
 namespace CrystalDecisions.CrystalReports.Engine
 {
@@ -100,7 +102,42 @@ namespace CrystalDecisions.CrystalReports.Engine
                 writer.WriteEndElement();
             }
             stream.Position = 0;
-            return stream;
+            if (formatType != ExportFormatType.PortableDocFormat) return stream;
+            var pdf = new MemoryStream();
+            WritePdf(new StreamReader(stream, Encoding.UTF8), pdf);
+            pdf.Position = 0;
+            return pdf;
+        }
+
+        /// <summary>A plain PDF of the lines of a text, one text line per line (not wrapped), as many Letter pages as they take.</summary>
+        private static void WritePdf(TextReader text, Stream output)
+        {
+            var document = new iTextSharp.text.Document(iTextSharp.text.PageSize.Letter);
+            PdfWriter pdf = PdfWriter.GetInstance(document, output);
+            pdf.CloseStream = false;
+            // Content not compressed (stored), so the text stays readable in the bytes: this iTextSharp's Document.Compress is
+            // read-only and its PdfWriter.CompressionLevel setter keeps the default, so the writer's level is set directly.
+            typeof(PdfWriter).GetField("compressionLevel", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic)
+                .SetValue(pdf, PdfStream.NO_COMPRESSION);
+            document.Open();
+            BaseFont font = BaseFont.CreateFont(BaseFont.COURIER, BaseFont.CP1252, BaseFont.NOT_EMBEDDED);
+            PdfContentByte content = pdf.DirectContent;
+            float y = document.Top;
+            for (string line = text.ReadLine(); line != null; line = text.ReadLine())
+            {
+                if (y < document.Bottom)
+                {
+                    document.NewPage();
+                    y = document.Top;
+                }
+                content.BeginText();
+                content.SetFontAndSize(font, 8);
+                content.SetTextMatrix(document.Left, y);
+                content.ShowText(line);
+                content.EndText();
+                y -= 10;
+            }
+            document.Close();
         }
 
         public virtual void ExportToDisk(ExportFormatType formatType, string fileName)

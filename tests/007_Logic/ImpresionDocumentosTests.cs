@@ -1,14 +1,14 @@
 using System.Data;
 using System.IO;
 using System.Linq;
-using System.Xml.Linq;
+using System.Text;
 using CrystalDecisions.Shared;
 using MELTEMEX.SupplyTrack.Clases;
 using Xunit;
 
 namespace SupplyTrack.Tests.Logic
 {
-    /// <summary>clsImpresionDocumentos through the Crystal stand-in, which writes what the report was given as XML.</summary>
+    /// <summary>clsImpresionDocumentos through the Crystal stand-in, which writes what the report was given as XML (in a plain PDF when PDF is asked for).</summary>
     [Collection("Logic007 appSettings")]
     public class ImpresionDocumentosTests
     {
@@ -23,14 +23,14 @@ namespace SupplyTrack.Tests.Logic
             table.Rows.Add("3001234");
 
             byte[] file = clsImpresionDocumentos.CrearArchivo("Reportes/Pedimento.rpt", ds, new[,] { { "Titulo", "Pedimento" } }, ExportFormatType.PortableDocFormat);
-            XElement report = XElement.Load(new MemoryStream(file));
+            string pdf = Encoding.UTF8.GetString(file);
 
-            Assert.Equal("Reportes/Pedimento.rpt", (string)report.Attribute("file"));
-            Assert.Equal("PaperLetter", (string)report.Attribute("paperSize"));
-            Assert.Equal("Pedimento", report.Elements("parameter").Single(p => (string)p.Attribute("name") == "Titulo").Value);
-            Assert.Equal("http://127.0.0.1:8080/CMSModules/Avatars/CMSPages/GetAvatar.aspx?avatarguid=logo-1&width=180&height=60",
-                report.Elements("parameter").Single(p => (string)p.Attribute("name") == "COMPANY_LOGO_URL").Value);
-            Assert.Equal("3001234", report.Element("table").Element("row").Element("column").Value);
+            Assert.StartsWith("%PDF", pdf);
+            Assert.Equal(1, new iTextSharp.text.pdf.PdfReader(file).NumberOfPages);
+            Assert.Contains("file=\"Reportes/Pedimento.rpt\" paperSize=\"PaperLetter\"", pdf);
+            Assert.Contains("<parameter name=\"Titulo\">Pedimento</parameter>", pdf);
+            Assert.Contains("<parameter name=\"COMPANY_LOGO_URL\">http://127.0.0.1:8080/CMSModules/Avatars/CMSPages/GetAvatar.aspx?avatarguid=logo-1&amp;width=180&amp;height=60</parameter>", pdf);
+            Assert.Contains("<column name=\"Numero\">3001234</column>", pdf);
         }
 
         [Fact]

@@ -47,6 +47,7 @@ namespace SupplyTrack.Tests.Modules
             var c = ExportReport(site);
             c.Post(new Dictionary<string, string> { { "rptExportReport$txtDate", "01/11/2026" }, { "rptExportReport$txtDateEnd", "30/11/2026" },
                 { "rblFormatos", "0" }, { "btnGenerar", "Generar" } });
+            Assert.StartsWith("%PDF", c.Html);
             Assert.Contains("ExportReport.rpt", c.Html);
             Assert.Contains("<column name=\"pedimento\">6001002</column>", c.Html);
             Assert.Contains("EXP-7002", c.Html);

@@ -16,7 +16,7 @@ namespace SupplyTrack.Tests.Reports
 {
     /// <summary>
     /// The reports of 013 as its report controls (SupplyTrack.Tools.ReportControl) produce them: Excel and text through
-    /// their prepared-report classes, Crystal through the stand-in engine (which writes the data and parameters it was given).
+    /// their prepared-report classes, Crystal through the stand-in engine (which writes the data and parameters it was given as XML, in a plain PDF for PDF).
     /// </summary>
     public class ReportsTests
     {
@@ -105,11 +105,12 @@ namespace SupplyTrack.Tests.Reports
             try { file = Print(report); }
             finally { HttpContext.Current = null; }
 
-            XElement xml = XElement.Load(new MemoryStream(file));
-            Assert.Equal("PortableDocFormat", (string)xml.Attribute("format"));
-            Assert.Equal("Brimelor", xml.Elements("parameter").Single(p => (string)p.Attribute("name") == "Compania").Value);
-            Assert.Equal("2024", xml.Elements("parameter").Single(p => (string)p.Attribute("name") == "Anio").Value);
-            Assert.Equal("A-100", xml.Element("table").Element("row").Element("column").Value);
+            string pdf = System.Text.Encoding.UTF8.GetString(file);
+            Assert.StartsWith("%PDF", pdf);
+            Assert.Contains("<report format=\"PortableDocFormat\"", pdf);
+            Assert.Contains("<parameter name=\"Compania\">Brimelor</parameter>", pdf);
+            Assert.Contains("<parameter name=\"Anio\">2024</parameter>", pdf);
+            Assert.Contains("<column name=\"Parte\">A-100</column>", pdf);
         }
 
         [Fact]
