@@ -1142,6 +1142,7 @@ namespace SupplyTrack.Formas
                 FileStream outStream = new FileStream(ConfigurationSettings.AppSettings["ReportPath"] + file, FileMode.Create, FileAccess.Write, FileShare.None);
                 PdfReader pdfReader = new PdfReader(pdf);
                 PdfEncryptor.Encrypt(pdfReader, outStream, true, string.Empty, ConfigurationSettings.AppSettings["PDFEncryptPassword"], PdfWriter.AllowPrinting);
+                outStream.Close();
                 FileStream fs = File.Open(ConfigurationSettings.AppSettings["ReportPath"] + file, FileMode.Open);
                 byte[] reportpdf = new byte[fs.Length];
                 fs.Read(reportpdf, 0, Convert.ToInt32(fs.Length));
