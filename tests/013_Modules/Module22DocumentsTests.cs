@@ -272,7 +272,9 @@ namespace SupplyTrack.Tests.Modules
             var c = new SiteClient(site);
             c.Get("/Formas/ImpresionDocumentos.aspx?Tipo=O&Id=9001");
             Assert.Equal(prints + 1, Convert.ToInt64(Scalar("SELECT NumberOfPrints FROM ST_OrdenCompra WHERE IdOrden = 9001")));
+            Assert.StartsWith("%PDF", c.Html);
             c.Get("/Formas/ImpresionDocumentos.aspx?Tipo=IE&Id=9001");
+            Assert.StartsWith("%PDF", c.Html);
         }
     }
 }
