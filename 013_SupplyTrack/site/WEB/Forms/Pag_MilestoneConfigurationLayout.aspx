@@ -6,6 +6,7 @@
 <%@ Register TagPrefix="uc" TagName="SectionPanel" Src="~/WEB/UserControls/SectionPanel.ascx" %>
 <%@ Register TagPrefix="uc" TagName="SupplyTrackAutoCompleteUserName" Src="~/WEB/UserControls/SupplyTrackAutoCompleteUserName.ascx" %>
 <%@ Register TagPrefix="ajax" Namespace="AjaxControlToolkit" Assembly="AjaxControlToolkit" %>
+<%@ Register TagPrefix="st" Namespace="SupplyTrack.WEB.Controls" Assembly="SupplyTrack" %>
 <asp:Content ID="Content1" ContentPlaceHolderID="ContentPlaceHolder1" runat="server">
     <asp:ScriptManager ID="scriptmanager" runat="server" />
     <asp:UpdatePanel ID="UpdatePanel1" runat="server"><ContentTemplate></ContentTemplate></asp:UpdatePanel>
@@ -46,7 +47,7 @@
         <asp:ImageButton ID="btnDelete" runat="server" OnClick="btnDelete_OnClick" CausesValidation="false" />
         <asp:PlaceHolder ID="plhMilestonConfigurationDetail" runat="server">
         <uc:SectionPanel ID="spNotification" runat="server" OnLoadContent="notification_LoadContent"><Content>
-            <asp:GridView ID="grdNotification" runat="server" AutoGenerateColumns="false" ShowFooter="true"
+            <st:RowIndexGridView ID="grdNotification" runat="server" AutoGenerateColumns="false" ShowFooter="true"
                 OnRowEditing="grdNotification_RowEditing" OnRowUpdating="grdNotification_RowUpdating" OnRowDeleting="grdNotification_RowDeleting"
                 OnSelectedIndexChanging="grdNotification_SelectedIndexChanging" OnRowDataBound="grdNotification_OnRowDataBound" OnRowCancelingEdit="grdNotification_RowCancelingEdit">
                 <Columns>
@@ -81,10 +82,10 @@
                         <FooterTemplate><asp:ImageButton ID="btnAddItem" runat="server" CommandName="Select" CausesValidation="false" /></FooterTemplate>
                     </asp:TemplateField>
                 </Columns>
-            </asp:GridView>
+            </st:RowIndexGridView>
         </Content></uc:SectionPanel>
         <uc:SectionPanel ID="spExceptionCauses" runat="server" OnLoadContent="ExceptionCauses_LoadContent"><Content>
-            <asp:GridView ID="grdExceptionCauses" runat="server" AutoGenerateColumns="false" ShowFooter="true"
+            <st:RowIndexGridView ID="grdExceptionCauses" runat="server" AutoGenerateColumns="false" ShowFooter="true"
                 OnRowEditing="grdExceptionCauses_RowEditing" OnRowUpdating="grdExceptionCauses_RowUpdating" OnRowDeleting="grdExceptionCauses_RowDeleting"
                 OnSelectedIndexChanging="grdExceptionCauses_SelectedIndexChanging" OnRowDataBound="grdExceptionCauses_OnRowDataBound" OnRowCancelingEdit="grdExceptionCauses_RowCancelingEdit">
                 <Columns>
@@ -109,10 +110,10 @@
                         <FooterTemplate><asp:ImageButton ID="btnExceptionAdd" runat="server" CommandName="Select" CausesValidation="false" /></FooterTemplate>
                     </asp:TemplateField>
                 </Columns>
-            </asp:GridView>
+            </st:RowIndexGridView>
         </Content></uc:SectionPanel>
         <uc:SectionPanel ID="spEvent" runat="server" OnLoadContent="Event_LoadContent"><Content>
-            <asp:GridView ID="grdEvent" runat="server" AutoGenerateColumns="false" ShowFooter="true"
+            <st:RowIndexGridView ID="grdEvent" runat="server" AutoGenerateColumns="false" ShowFooter="true"
                 OnRowEditing="grdEvent_RowEditing" OnRowUpdating="grdEvent_RowUpdating" OnRowDeleting="grdEvent_RowDeleting"
                 OnSelectedIndexChanging="grdEvent_SelectedIndexChanging" OnRowDataBound="grdEvent_OnRowDataBound" OnRowCancelingEdit="grdEvent_RowCancelingEdit">
                 <Columns>
@@ -133,7 +134,7 @@
                         <FooterTemplate><asp:ImageButton ID="btnEventAdd" runat="server" CommandName="Select" CausesValidation="false" /></FooterTemplate>
                     </asp:TemplateField>
                 </Columns>
-            </asp:GridView>
+            </st:RowIndexGridView>
         </Content></uc:SectionPanel>
         </asp:PlaceHolder>
     </ItemTemplate></asp:Repeater>
