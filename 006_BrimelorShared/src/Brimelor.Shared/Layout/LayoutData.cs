@@ -7,6 +7,7 @@ using System.Data;
 using System.Data.SqlClient;
 using Brimelor.Shared.Tools;
 using System.Collections;
+using Microsoft.ApplicationBlocks.Data;
 
 namespace Brimelor.Shared.Layout
 {
@@ -121,10 +122,8 @@ namespace Brimelor.Shared.Layout
 
                         DataTable dataTable = dataSet.Tables.Add(definitionTable.Name);
 
-                        using (SqlConnection connection = new SqlConnection(connectionString))
+                        using (SqlConnection connection = new SqlConnection()) // never opened: the command runs on MariaDB through SqlHelper
                         {
-                            connection.Open();
-
                             using (SqlCommand command = new SqlCommand(action.CommandText, connection))
                             {
                                 command.CommandTimeout = connection.ConnectionTimeout;
@@ -140,10 +139,7 @@ namespace Brimelor.Shared.Layout
                                     else throw new LayoutException(LayoutResultType.ValueMissing, new LayoutPosition { TableName = definitionTable.Name, ValueName = parameter.Name });
                                 }
 
-                                using (SqlDataAdapter adapter = new SqlDataAdapter(command))
-                                {
-                                    adapter.Fill(dataTable);
-                                }
+                                dataTable.Load(SqlHelper.ExecuteDataset(connectionString, CommandType.Text, command.CommandText, command.Parameters.Cast<SqlParameter>().ToArray()).CreateDataReader());
                             }
                         }
                     }
@@ -155,11 +151,9 @@ namespace Brimelor.Shared.Layout
                 {
                     foreach (LayoutDataRow dataRow in dataTable.Rows)
                     {
-                        using (SqlConnection connection = new SqlConnection(connectionString))
+                        using (SqlConnection connection = new SqlConnection()) // never opened: the values come from BringData's columns
                         {
-                            connection.Open();
-
-                            using (SqlTransaction transaction = connection.BeginTransaction())
+                            using (SqlTransaction transaction = null) // no SQL Server transaction (a value's own Bring action, execute_command, still needs one)
                             {
                                 bool isCommitted = false;
 
@@ -180,8 +174,7 @@ namespace Brimelor.Shared.Layout
                                     }
                                 }
 
-                                if (isCommitted) transaction.Commit();
-                                else transaction.Rollback();
+                                // nothing to commit or roll back: the values were only read
                             }
                         }
                     }
