@@ -2172,7 +2172,7 @@ namespace SupplyTrack.WEB.Forms
         /// </summary>
         public string strStatusInvoice
         {
-            get { return (string)(ViewState["strStatusInvoice"] ?? false); }
+            get { return (string)(ViewState["strStatusInvoice"] ?? string.Empty); }
             set { ViewState["strStatusInvoice"] = value; }
         }
 
@@ -2184,13 +2184,13 @@ namespace SupplyTrack.WEB.Forms
         /// </summary>
         public char strAuthorizedInvoice
         {
-            get { return (char)(ViewState["strAuthorizedInvoice"] ?? false); }
+            get { return (char)(ViewState["strAuthorizedInvoice"] ?? default(char)); }
             set { ViewState["strAuthorizedInvoice"] = value; }
         }
 
         public int grdSerialNumbersPageIndex
         {
-            get { return (int)(ViewState["grdSerialNumbersPageIndex"] ?? false); }
+            get { return (int)(ViewState["grdSerialNumbersPageIndex"] ?? 0); }
             set { ViewState["grdSerialNumbersPageIndex"] = value; }
         }
 
