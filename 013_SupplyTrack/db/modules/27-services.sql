@@ -86,3 +86,13 @@ CREATE TABLE IF NOT EXISTS ST_CostCenterXWarehouse (
   IdCostCenter INT NOT NULL,
   IdWarehouse INT NOT NULL
 );
+
+-- A company's own code and description of each unit of measure (catalogue domain 15), as the MeasurementUnit web
+-- service stores them (DTSMeasurementUnitDAL)
+CREATE TABLE IF NOT EXISTS ST_DTSMeasureUnit (
+  IdDTSMeasureUnit INT NOT NULL AUTO_INCREMENT PRIMARY KEY,
+  IdCompany INT NOT NULL,
+  IdMeasurementUnit INT NOT NULL,
+  Code VARCHAR(50) NULL,
+  Description VARCHAR(200) NULL
+);
