@@ -103,6 +103,27 @@ namespace SupplyTrack.Tests.Services
             Assert.Equal(18.75m, Convert.ToDecimal(Scalar(today)));
         }
 
+        string Lookup(string method, string password)
+        {
+            const string ns = "urn:brimelor:BELVIREL.WS.Suppliers_ActiveCompanies";
+            string type; byte[] bytes;
+            return Send("/Servicios/Suppliers_ActiveCompanies.asmx", "text/xml; charset=utf-8",
+                "<?xml version=\"1.0\" encoding=\"utf-8\"?><soap:Envelope xmlns:soap=\"http://schemas.xmlsoap.org/soap/envelope/\"><soap:Body>"
+                + "<" + method + " xmlns=\"" + ns + "\"><login>admin</login><password>" + password + "</password><mails></mails></" + method + ">"
+                + "</soap:Body></soap:Envelope>", out type, out bytes, "\"" + ns + "/" + method + "\"");
+        }
+
+        [Fact]
+        public void APartnerListsTheActiveCompaniesAndSuppliersWithoutASignIn()
+        {
+            string companies = Lookup("GetActiveCompanies", Hash);
+            Assert.Contains("<ActiveCompany><NumeroCorporativo>ST001</NumeroCorporativo><RazonSocial>SupplyTrack Demo, S.A. de C.V.</RazonSocial><RFC>SDE010101AB1</RFC></ActiveCompany>", companies);
+            string suppliers = Lookup("GetActiveSuppliers", Hash);
+            Assert.Contains("<NumeroCorporativo>PROV001</NumeroCorporativo><RazonSocial>Aceros del Norte, S.A. de C.V.</RazonSocial><NombreCorto>Aceros Norte</NombreCorto><RFC>ANO990101AA1</RFC>", suppliers);
+            Assert.DoesNotContain("ST001", suppliers);
+            Assert.Contains("<Result>No autorizado</Result>", Lookup("GetActiveSuppliers", "wrong")); // the service's own refusal
+        }
+
         [Fact]
         public void TheCountryAndStateLookupsAnswerTheirJsonCalls()
         {
