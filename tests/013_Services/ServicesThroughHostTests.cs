@@ -116,12 +116,13 @@ namespace SupplyTrack.Tests.Services
         [Fact]
         public void APartnerListsTheActiveCompaniesAndSuppliersWithoutASignIn()
         {
+            // a wrong password gets the service's own refusal (asked first: a session that passed keeps its sign-in)
+            Assert.Contains("<Result>No autorizado</Result>", Lookup("GetActiveSuppliers", "wrong"));
             string companies = Lookup("GetActiveCompanies", Hash);
             Assert.Contains("<ActiveCompany><NumeroCorporativo>ST001</NumeroCorporativo><RazonSocial>SupplyTrack Demo, S.A. de C.V.</RazonSocial><RFC>SDE010101AB1</RFC></ActiveCompany>", companies);
             string suppliers = Lookup("GetActiveSuppliers", Hash);
             Assert.Contains("<NumeroCorporativo>PROV001</NumeroCorporativo><RazonSocial>Aceros del Norte, S.A. de C.V.</RazonSocial><NombreCorto>Aceros Norte</NombreCorto><RFC>ANO990101AA1</RFC>", suppliers);
             Assert.DoesNotContain("ST001", suppliers);
-            Assert.Contains("<Result>No autorizado</Result>", Lookup("GetActiveSuppliers", "wrong")); // the service's own refusal
         }
 
         [Fact]
