@@ -932,3 +932,28 @@ BEGIN
   VALUES (IdProcessingFile, Pedimento, Patente, Aduana, Partida, Comment);
 END //
 DELIMITER ;
+
+-- Staging rows of the MaterialVariances file (MaterialVariancesProcessFile): a part (by number), the change of its
+-- quantity (the new amount less the old one) on a work order, in a unit (domain 15, by name or code; else the part's)
+CREATE TABLE IF NOT EXISTS DataMassLoading_MaterialVariances (
+  IdDataMassLoading_MaterialVariances INT NOT NULL AUTO_INCREMENT PRIMARY KEY,
+  IdProcessingFile INT NOT NULL,
+  PartNumber VARCHAR(50) NULL,
+  VarianceQuantity DECIMAL(18,4) NULL,
+  WorkOrder VARCHAR(50) NULL,
+  UnitOfMeasurement VARCHAR(50) NULL,
+  ModifiedDate VARCHAR(30) NULL,
+  IsValid TINYINT(1) NULL,
+  LogMessage TEXT NULL
+);
+DELIMITER //
+-- Upload of a MaterialVariances file (layout MaterialNumber, AmountOld, AmountNew, DateVariation, ModificationType, Deleted,
+-- WorkOrder, UnitOfMeasurement)
+CREATE OR REPLACE PROCEDURE ST_DataMassLoading_MaterialVariances(IN MaterialNumber VARCHAR(50), IN AmountOld DECIMAL(18,4),
+  IN AmountNew DECIMAL(18,4), IN DateVariation DATETIME, IN ModificationType VARCHAR(50), IN Deleted CHAR(1),
+  IN WorkOrder VARCHAR(50), IN UnitOfMeasurement VARCHAR(50), IN IdProcessingFile INT)
+BEGIN
+  INSERT INTO DataMassLoading_MaterialVariances (IdProcessingFile, PartNumber, VarianceQuantity, WorkOrder, UnitOfMeasurement)
+  VALUES (IdProcessingFile, MaterialNumber, AmountNew - COALESCE(AmountOld, 0), WorkOrder, UnitOfMeasurement);
+END //
+DELIMITER ;

@@ -348,6 +348,8 @@ namespace SupplyTrack.WEB.Forms
                                         records_bulk.Add(new Tuple<string, string>("DateVariation", "datetime"));
                                         records_bulk.Add(new Tuple<string, string>("ModificationType", "VARCHAR"));
                                         records_bulk.Add(new Tuple<string, string>("Deleted", "CHAR"));
+                                        records_bulk.Add(new Tuple<string, string>("WorkOrder", "VARCHAR"));
+                                        records_bulk.Add(new Tuple<string, string>("UnitOfMeasurement", "VARCHAR"));
                                         break;
                                     case "PartsByProductionLine":
                                         sqlCommand = "ST_DataMassLoading_PartsByProductionLines";
