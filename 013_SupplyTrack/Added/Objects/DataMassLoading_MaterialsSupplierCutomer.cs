@@ -40,5 +40,6 @@ namespace SupplyTrack.Objects
         public string TransportType { get; set; }
         public decimal Width { get; set; }
         public bool CanDeleted { get; set; }
+        public int IdDataMassLoading_MaterialsSupplierCustomer { get; set; } = -1;
     }
 }

@@ -957,3 +957,36 @@ BEGIN
   VALUES (IdProcessingFile, MaterialNumber, AmountNew - COALESCE(AmountOld, 0), WorkOrder, UnitOfMeasurement);
 END //
 DELIMITER ;
+
+-- Staging rows of the MaterialsXSupplierCustomer file (MaterialsSupplierCutomerProcessFile): a company's material (by
+-- number) as a supplier (P) or customer (L) of it knows it: its number there, unit (by name) and country of origin
+CREATE TABLE IF NOT EXISTS DataMassLoading_MaterialsSupplierCustomer (
+  IdDataMassLoading_MaterialsSupplierCustomer INT NOT NULL AUTO_INCREMENT PRIMARY KEY,
+  IdProcessingFile INT NOT NULL,
+  Company VARCHAR(50) NULL,
+  MaterialNumber VARCHAR(50) NULL,
+  EntityType CHAR(1) NULL,
+  SupplierCustomer VARCHAR(50) NULL,
+  SupplierCustomerMaterialNumber VARCHAR(50) NULL,
+  CUM VARCHAR(50) NULL,
+  Factor INT NOT NULL DEFAULT 1,
+  OriginCountry VARCHAR(10) NULL,
+  IsValid TINYINT(1) NULL,
+  LogMessage TEXT NULL
+);
+DELIMITER //
+-- Upload of a MaterialsXSupplierCustomer file (layout MaterialNumber, RFCSupplierCustomer, SupplierPartNumber, Description,
+-- TypeResearch, CountryResearch, Classification, DescriptionSpanish, DescriptionEnglish, Category, NorteAmericano, Umc,
+-- Deleted, Company, EntityType)
+CREATE OR REPLACE PROCEDURE ST_DataMassLoading_MaterialsSupplierCustomer(IN MaterialNumber VARCHAR(50),
+  IN RFCSupplierCustomer VARCHAR(50), IN SupplierPartNumber VARCHAR(50), IN Description VARCHAR(500),
+  IN TypeResearch VARCHAR(50), IN CountryResearch VARCHAR(10), IN Classification CHAR(1), IN DescriptionSpanish VARCHAR(500),
+  IN DescriptionEnglish VARCHAR(500), IN Category VARCHAR(50), IN NorteAmericano CHAR(1), IN Umc VARCHAR(50),
+  IN Deleted CHAR(1), IN Company VARCHAR(50), IN EntityType CHAR(1), IN IdProcessingFile INT)
+BEGIN
+  INSERT INTO DataMassLoading_MaterialsSupplierCustomer (IdProcessingFile, Company, MaterialNumber, EntityType, SupplierCustomer,
+    SupplierCustomerMaterialNumber, CUM, OriginCountry)
+  VALUES (IdProcessingFile, Company, MaterialNumber, COALESCE(NULLIF(EntityType, ''), 'P'), RFCSupplierCustomer,
+    SupplierPartNumber, NULLIF(Umc, ''), NULLIF(CountryResearch, ''));
+END //
+DELIMITER ;

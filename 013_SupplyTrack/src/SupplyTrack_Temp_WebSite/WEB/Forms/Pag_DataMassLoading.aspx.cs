@@ -543,6 +543,8 @@ namespace SupplyTrack.WEB.Forms
                                         records_bulk.Add(new Tuple<string, string>("NorteAmericano", "CHAR"));
                                         records_bulk.Add(new Tuple<string, string>("Umc", "CHAR"));
                                         records_bulk.Add(new Tuple<string, string>("Deleted", "CHAR"));
+                                        records_bulk.Add(new Tuple<string, string>("Company", "VARCHAR"));
+                                        records_bulk.Add(new Tuple<string, string>("EntityType", "CHAR"));
                                         break;
                                     case "Order":
                                         sqlCommand = "ST_DataMassLoading_Order";
