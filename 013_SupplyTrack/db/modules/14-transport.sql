@@ -200,13 +200,9 @@ BEGIN
   FROM GT_CATALOGOS c WHERE c.IdDominio = 13 AND c.Activo = 1 ORDER BY 2;
 END //
 
--- clsDocumentoTransporte.Consultar by guide (the transport document and packing list searches, "by number"): the
--- company's transport documents whose number holds the typed text (of the user's carrier when the user is one), in
--- the grid's columns (Embarcador, Receptor: its shippers' and receivers' names; Origen, Destino: its route's ports;
--- UbicacionDestino: its final location; Equipo: the numbers of its packing lists' equipment), then its shippers and
--- receivers (the relations' rows)
-CREATE OR REPLACE PROCEDURE ST_ConsultarDocumentosTransporteXGuia(IN Guia VARCHAR(50), IN culture VARCHAR(10),
-  IN idCompania INT, IN idTransportista INT, IN IdProveedor INT)
+-- The transport document searches' grid (ST_ConsultarDocumentosTransporteXGuia and ST_ConsultarDocumentosTransporte):
+-- the documents of tmpDocumentosTransporte in the grid's columns, by number (porGuia 1) or latest departure first
+CREATE OR REPLACE PROCEDURE ST_ConsultarDocumentosTransporteGrid(IN porGuia TINYINT)
 BEGIN
   SELECT d.IdDocumentoTransporte, CONCAT(d.IdDocumentoTransporte, '&IdTipoTransporte=', COALESCE(d.IdTipoTransporte, 3)) AS Liga,
          d.TipoTransporte, d.Guia1,
@@ -224,10 +220,26 @@ BEGIN
          NULL AS UMC, NULL AS Plantilla,
          (SELECT MIN(m.BLMasterNumber) FROM ST_RelBLMaster r JOIN ST_BLMaster m ON m.IdBLMaster = r.IdBLMaster
           WHERE r.IdDocumentoTransporte = d.IdDocumentoTransporte) AS BLMasterNumber, d.Invoiced
-  FROM ST_DocumentoTransporte d LEFT JOIN GT_ENTIDADES t ON t.IdEntidad = d.IdTransportista
+  FROM tmpDocumentosTransporte x JOIN ST_DocumentoTransporte d ON d.IdDocumentoTransporte = x.IdDocumentoTransporte
+  LEFT JOIN GT_ENTIDADES t ON t.IdEntidad = d.IdTransportista
+  ORDER BY CASE WHEN porGuia = 1 THEN NULL ELSE d.FechaSalida END DESC, d.Guia1;
+END //
+
+-- clsDocumentoTransporte.Consultar by guide (the transport document and packing list searches, "by number"): the
+-- company's transport documents whose number holds the typed text (of the user's carrier when the user is one), in
+-- the grid's columns (Embarcador, Receptor: its shippers' and receivers' names; Origen, Destino: its route's ports;
+-- UbicacionDestino: its final location; Equipo: the numbers of its packing lists' equipment), then its shippers and
+-- receivers (the relations' rows)
+CREATE OR REPLACE PROCEDURE ST_ConsultarDocumentosTransporteXGuia(IN Guia VARCHAR(50), IN culture VARCHAR(10),
+  IN idCompania INT, IN idTransportista INT, IN IdProveedor INT)
+BEGIN
+  DROP TEMPORARY TABLE IF EXISTS tmpDocumentosTransporte;
+  CREATE TEMPORARY TABLE tmpDocumentosTransporte (IdDocumentoTransporte INT PRIMARY KEY);
+  INSERT INTO tmpDocumentosTransporte
+  SELECT d.IdDocumentoTransporte FROM ST_DocumentoTransporte d
   WHERE d.Activo = 1 AND d.IdCompania = idCompania AND d.Guia1 LIKE CONCAT('%', Guia, '%')
-    AND (COALESCE(idTransportista, -1) <= 0 OR d.IdTransportista = idTransportista)
-  ORDER BY d.Guia1;
+    AND (COALESCE(idTransportista, -1) <= 0 OR d.IdTransportista = idTransportista);
+  CALL ST_ConsultarDocumentosTransporteGrid(1);
   SELECT u.IdDocumentoTransporte, e.RazonSocial AS Embarcador
   FROM ST_UbicacionesXDocumentoTransporte u JOIN GT_ENTIDADES e ON e.IdEntidad = u.IdEntidad
   JOIN ST_DocumentoTransporte d ON d.IdDocumentoTransporte = u.IdDocumentoTransporte
@@ -804,25 +816,7 @@ BEGIN
              WHERE p.IdTransportDocument = d.IdDocumentoTransporte AND l.Recibida = 1))
          OR (Estatus = 2 AND EXISTS (SELECT 1 FROM ST_PackingList p JOIN ST_PackingListDetail l ON l.IdPackingList = p.IdPackingList
              WHERE p.IdTransportDocument = d.IdDocumentoTransporte AND l.Recibida = 1)));
-  SELECT d.IdDocumentoTransporte, CONCAT(d.IdDocumentoTransporte, '&IdTipoTransporte=', COALESCE(d.IdTipoTransporte, 3)) AS Liga,
-         d.TipoTransporte, d.Guia1,
-         (SELECT GROUP_CONCAT(e.RazonSocial) FROM ST_UbicacionesXDocumentoTransporte u JOIN GT_ENTIDADES e ON e.IdEntidad = u.IdEntidad
-          WHERE u.IdDocumentoTransporte = d.IdDocumentoTransporte AND u.Tipo = 'E') AS Embarcador, NULL AS Operacion,
-         DATE_FORMAT(d.FechaSalida, '%d/%m/%Y') AS FechaSalida, t.RazonSocial AS Transportista, t.NumeroEntidad AS Carrier,
-         (SELECT o.Name FROM ST_RutaLogistica r JOIN ST_Port o ON o.IdPort = r.IdOrigen WHERE r.IdRutaLogistica = d.IdRutaLogistica) AS Origen,
-         (SELECT o.Name FROM ST_RutaLogistica r JOIN ST_Port o ON o.IdPort = r.IdDestinoFinal WHERE r.IdRutaLogistica = d.IdRutaLogistica) AS Destino,
-         DATE_FORMAT(d.FechaETA, '%d/%m/%Y %H:%i') AS FechaETA, NULL AS FechaRTA,
-         (SELECT l.NumeroUbicacion FROM GT_UBICACIONES l WHERE l.IdUbicacion = d.IdUbicacionFinal) AS UbicacionDestino,
-         (SELECT GROUP_CONCAT(e.RazonSocial) FROM ST_UbicacionesXDocumentoTransporte u JOIN GT_ENTIDADES e ON e.IdEntidad = u.IdEntidad
-          WHERE u.IdDocumentoTransporte = d.IdDocumentoTransporte AND u.Tipo = 'R') AS Receptor,
-         COALESCE(d.TotalCollect, 0) AS TotalCollect, COALESCE(d.TotalPrepaid, 0) AS TotalPrepaid,
-         (SELECT GROUP_CONCAT(p.EquipmentNumber) FROM ST_PackingList p WHERE p.IdTransportDocument = d.IdDocumentoTransporte AND p.Active = 1) AS Equipo,
-         NULL AS UMC, NULL AS Plantilla,
-         (SELECT MIN(m.BLMasterNumber) FROM ST_RelBLMaster b JOIN ST_BLMaster m ON m.IdBLMaster = b.IdBLMaster
-          WHERE b.IdDocumentoTransporte = d.IdDocumentoTransporte) AS BLMasterNumber, d.Invoiced
-  FROM tmpDocumentosTransporte x JOIN ST_DocumentoTransporte d ON d.IdDocumentoTransporte = x.IdDocumentoTransporte
-  LEFT JOIN GT_ENTIDADES t ON t.IdEntidad = d.IdTransportista
-  ORDER BY d.FechaSalida DESC, d.Guia1;
+  CALL ST_ConsultarDocumentosTransporteGrid(0);
   SELECT u.IdDocumentoTransporte, e.RazonSocial AS Embarcador
   FROM tmpDocumentosTransporte x JOIN ST_UbicacionesXDocumentoTransporte u ON u.IdDocumentoTransporte = x.IdDocumentoTransporte
   JOIN GT_ENTIDADES e ON e.IdEntidad = u.IdEntidad WHERE u.Tipo = 'E';
