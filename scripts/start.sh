@@ -25,7 +25,7 @@ for f in 013_SupplyTrack/db/{schema,procedures,seed}.sql 013_SupplyTrack/db/modu
   [ -f "$f" ] && mariadb --socket="$DB_DIR/sock" supplytrack <"$f"
 done
 # the outside services' rows, pointed at the stand-ins started below (VUCEM on PORT+1, ANAM on PORT+2, the manuals in this site)
-sed -e "s/__VUCEM_PORT__/$((PORT + 1))/g" -e "s/__ANAM_PORT__/$((PORT + 2))/g" -e "s/__SITE_PORT__/$PORT/g" 013_SupplyTrack/db/seed-external.sql \
+sed -e "s/__VUCEM_PORT__/$((PORT + 1))/g" -e "s/__ANAM_PORT__/$((PORT + 2))/g" -e "s/__SITE_PORT__/$PORT/g" -e "s/__FTP_PORT__/$((PORT + 6))/g" 013_SupplyTrack/db/seed-external.sql \
   | mariadb --socket="$DB_DIR/sock" supplytrack
 
 echo "== Filling $site/bin from 013's build output"
@@ -35,7 +35,7 @@ cp -f 013_SupplyTrack/bin/Debug/*.pdb "$site/bin/" 2>/dev/null || true
 # satellite assemblies (the pages' English strings: bin/en/SupplyTrack.resources.dll)
 for d in 013_SupplyTrack/bin/Debug/*/; do [ -f "$d/SupplyTrack.resources.dll" ] && cp -rf "$d" "$site/bin/"; done
 
-echo "== Starting the stand-ins of the outside services on 127.0.0.1 (VUCEM :$((PORT + 1)), ANAM :$((PORT + 2)), tariffs :$((PORT + 3)), mail :$((PORT + 4)), portal :$((PORT + 5)))"
+echo "== Starting the stand-ins of the outside services on 127.0.0.1 (VUCEM :$((PORT + 1)), ANAM :$((PORT + 2)), tariffs :$((PORT + 3)), mail :$((PORT + 4)), portal :$((PORT + 5)), FTP :$((PORT + 6)))"
 services=$STATE-services
 mkdir -p "$services"
 "$root/scripts/stop-services.sh" "$services"
@@ -52,6 +52,12 @@ echo $! >"$services/aiosmtpd.pid"
 nohup mono stubs/NotificationCenter/bin/Debug/NotificationCenter.exe --port $((PORT + 5)) --site "http://127.0.0.1:$PORT" --store "$services/inbox" \
   >"$services/NotificationCenter.log" 2>&1 &
 echo $! >"$services/NotificationCenter.pid"
+# the SAAI M3 prevalidator's FTP and the customs brokers' FTP folders (the company settings' FTPValidatorURL_*, Pag_ConfigFTPSAAIM3,
+# Pag_CustomBrokerConfigFTP rows): stubs/SaaiValidator on Debian's python3-pyftpdlib, on the sixth port
+nohup /usr/bin/python3 stubs/SaaiValidator/saai_validator.py --port $((PORT + 6)) --root "$services/ftp" \
+  --user validador:valida2026:envios,respuestas --user aafronteriza:aaf2026:saaim3,x30,respuestas \
+  --validator validador:envios:respuestas >"$services/saai_validator.log" 2>&1 &
+echo $! >"$services/saai_validator.pid"
 
 # The site's own address (the tick's URL, the portal's sign-in redirect) and those of the stand-ins, for this port,
 # over Web.config's values.

@@ -80,3 +80,10 @@ ON DUPLICATE KEY UPDATE Value = VALUES(Value), Active = 1;
 INSERT INTO AppSettings ([Key], Value, Description, Type, Category, Active) VALUES
   ('URLBarCodeService', 'http://127.0.0.1:__SITE_PORT__/Servicios/BarCode.ashx', 'Barcode/QR image service', 'string', 'WebService', 1)
 ON DUPLICATE KEY UPDATE Value = VALUES(Value), Active = 1;
+
+-- The prevalidator's and the customs brokers' FTP (module 04's rows, at 127.0.0.1:2121): the FTP stand-in that
+-- scripts/start.sh starts (stubs/SaaiValidator); __FTP_PORT__ is its port.
+UPDATE Settings SET FTPValidatorURL_Upload = REPLACE(FTPValidatorURL_Upload, '127.0.0.1:2121', '127.0.0.1:__FTP_PORT__'),
+  FTPValidatorURL_Download = REPLACE(FTPValidatorURL_Download, '127.0.0.1:2121', '127.0.0.1:__FTP_PORT__');
+UPDATE ST_SAAIM3ConfigFTP SET URLServerFTP = REPLACE(URLServerFTP, '127.0.0.1:2121', '127.0.0.1:__FTP_PORT__');
+UPDATE ST_CustomBrokerConfigFTP SET URLServerFTP = REPLACE(URLServerFTP, '127.0.0.1:2121', '127.0.0.1:__FTP_PORT__');
