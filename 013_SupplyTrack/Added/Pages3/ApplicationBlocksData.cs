@@ -33,7 +33,7 @@ namespace SupplyTrack.ApplicationBlocks.Data
         {
             DataTable table = new DataTable();
             foreach (Tuple<string, string> column in columns)
-                table.Columns.Add(column.Item1.Trim(), ClrType(column.Item2));
+                table.Columns.Add(table.Columns.Contains(column.Item1.Trim()) ? column.Item1.Trim() + table.Columns.Count : column.Item1.Trim(), ClrType(column.Item2));
 
             using (StreamReader reader = new StreamReader(path))
             {

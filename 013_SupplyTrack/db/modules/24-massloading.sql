@@ -990,3 +990,47 @@ BEGIN
     SupplierPartNumber, NULLIF(Umc, ''), NULLIF(CountryResearch, ''));
 END //
 DELIMITER ;
+
+-- Staging rows of the EntryNumbers file (EntryNumberProcessFile): an entry number (the layout's Pedimento) of a
+-- customs broker's patent (NumeroPatente, after the layout's columns) that must be an American one; the rest of the
+-- layout (the pedimento's date, company, keys and totals) is taken and not kept
+CREATE TABLE IF NOT EXISTS DataMassLoading_EntryNumbers (
+  IdDataMassLoadingEntryNumbers INT NOT NULL AUTO_INCREMENT PRIMARY KEY,
+  IdProcessingFile INT NOT NULL,
+  EntryNumber VARCHAR(50) NULL,
+  NumeroPatente VARCHAR(10) NULL,
+  IsValid TINYINT(1) NULL,
+  LogMessage TEXT NULL
+);
+
+-- An American customs broker's patent, whose entry numbers the EntryNumbers file loads
+INSERT IGNORE INTO GT_Patentes (IdPatente, Numero, Nombre, Tipo, IdPais, Pais, Activo) VALUES
+  (2413, '2413', 'Border Customs Brokers Inc.', '1', 2, 'Estados Unidos', 1);
+INSERT IGNORE INTO GT_EntidadesXPatente (IdEntidadesXPatente, IdPatente, IdEntidad, Activo) VALUES (2413, 2413, 1, 1);
+
+DELIMITER //
+-- Upload of an EntryNumbers file (the layout's columns; its second TOTALDTAINCREMENTABLES pair comes under the column
+-- name the page gives it and is not taken)
+CREATE OR REPLACE PROCEDURE ST_DataMassLoading_EntryNumbers(IN Pedimento VARCHAR(50), IN FechaPedimento DATETIME,
+  IN Empresa VARCHAR(50), IN ClaveDoc VARCHAR(10), IN ClaveEstructura VARCHAR(10),
+  IN ComplementoEstructura VARCHAR(50), IN TIPOCAMBIO DECIMAL(18,6), IN PRECIOPAGADOValue DECIMAL(18,6),
+  IN PRECIOPAGADOCurrency VARCHAR(50), IN TOTALVALORESValue DECIMAL(18,6), IN TOTALVALORESCurrency VARCHAR(50),
+  IN TOTALINCREMENTABLESValue DECIMAL(18,6), IN TOTALINCREMENTABLESCurrency VARCHAR(50),
+  IN TOTALDECREMENTABLESValue DECIMAL(18,6), IN TOTALDECREMENTABLESCurrency VARCHAR(50),
+  IN COMPENSACIONESValue DECIMAL(18,6), IN COMPENSACIONESCurrency VARCHAR(50),
+  IN TOTALCONTRIBUCIONESValue DECIMAL(18,6), IN TOTALCONTRIBUCIONESCurrency VARCHAR(50), IN PAIS VARCHAR(50),
+  IN TIPOCAMBIOBASE DECIMAL(18,6), IN TOTALDTAVALORESValue DECIMAL(18,6), IN TOTALDTAVALORESCurrency VARCHAR(50),
+  IN TOTALDTAINCREMENTABLESValue DECIMAL(18,6), IN TOTALDTAINCREMENTABLESCurrency VARCHAR(50),
+  IN COMPENSACIONESDTAValue DECIMAL(18,6), IN COMPENSACIONESDTACurrency VARCHAR(50),
+  IN TOTALDTACONTRIBUCIONESValue DECIMAL(18,6), IN TOTALDTACONTRIBUCIONESCurrency VARCHAR(50),
+  IN TOTALPBVALORESValue DECIMAL(18,6), IN TOTALPBVALORESCurrency VARCHAR(50),
+  IN TOTALPBINCREMENTABLESValue DECIMAL(18,6), IN TOTALPBINCREMENTABLESCurrency VARCHAR(50),
+  IN TOTALPBDECREMENTABLESValue DECIMAL(18,6), IN TOTALPBDECREMENTABLESCurrency VARCHAR(50),
+  IN COMPENSACIONESPBValue DECIMAL(18,6), IN COMPENSACIONESPBCurrency VARCHAR(50),
+  IN TOTALPBCONTRIBUCIONESValue DECIMAL(18,6), IN TOTALPBCONTRIBUCIONESCurrency VARCHAR(50), IN FACTURA VARCHAR(50),
+  IN MONVAL VARCHAR(50), IN NumeroPatente VARCHAR(50), IN IdProcessingFile INT)
+BEGIN
+  INSERT INTO DataMassLoading_EntryNumbers (IdProcessingFile, EntryNumber, NumeroPatente)
+  VALUES (IdProcessingFile, NULLIF(TRIM(Pedimento), ''), NULLIF(TRIM(NumeroPatente), ''));
+END //
+DELIMITER ;

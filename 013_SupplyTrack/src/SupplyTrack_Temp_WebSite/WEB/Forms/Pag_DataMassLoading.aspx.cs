@@ -456,6 +456,7 @@ namespace SupplyTrack.WEB.Forms
                                         records_bulk.Add(new Tuple<string, string>("TOTALPBCONTRIBUCIONESCurrency", "VARCHAR"));
                                         records_bulk.Add(new Tuple<string, string>("FACTURA", "VARCHAR"));
                                         records_bulk.Add(new Tuple<string, string>("MONVAL", "VARCHAR"));
+                                        records_bulk.Add(new Tuple<string, string>("NumeroPatente", "VARCHAR"));
                                         break;
                                     case "Invoice":
                                         sqlCommand = "ST_DataMassLoading_Invoice";
