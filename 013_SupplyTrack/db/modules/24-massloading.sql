@@ -1034,3 +1034,68 @@ BEGIN
   VALUES (IdProcessingFile, NULLIF(TRIM(Pedimento), ''), NULLIF(TRIM(NumeroPatente), ''));
 END //
 DELIMITER ;
+
+-- Staging rows of the Actual_BOM file (MaterialStructureActualProcessFile): a material (the layout's PartNumber, a part
+-- P) of a model (its MaterialNumber, a model M) on an item of a sales order, in a unit of a kind, from a start date,
+-- with the revision, scrap and flex field; the ids the process finds for them and the actual BOM it replaces. The file's
+-- rows are stored only when none of them is wrong.
+CREATE TABLE IF NOT EXISTS DataMassLoading_ActualBOM (
+  IdDataMassLoading_ActualBOM INT NOT NULL AUTO_INCREMENT PRIMARY KEY,
+  IdProcessingFile INT NOT NULL,
+  LineNumber INT NULL,
+  PartNumber VARCHAR(50) NULL,
+  ModelNumber VARCHAR(50) NULL,
+  SalesOrderNumber VARCHAR(50) NULL,
+  Item INT NULL,
+  REV VARCHAR(50) NULL,
+  RequiredQuantity INT NOT NULL DEFAULT 0,
+  Scrap DECIMAL(18,6) NOT NULL DEFAULT 0,
+  UOM VARCHAR(50) NULL,
+  TypeUOM VARCHAR(50) NULL,
+  StartDate VARCHAR(50) NULL,
+  Subassembly TINYINT(1) NOT NULL DEFAULT 0,
+  FlexField VARCHAR(255) NULL,
+  IdPart INT NULL,
+  IdModel INT NULL,
+  IdSalesOrderDetail INT NULL,
+  IdUOM INT NULL,
+  IdPreviousMaterialStructure INT NULL,
+  IsValid TINYINT(1) NULL,
+  LogMessage TEXT NULL
+);
+
+-- What the mass loadings of actual BOMs keep of a BOM line besides schema.sql's columns: the sales order line (or the
+-- sales invoice line) it is for, its revision, unit id, origin ('D' mass loading), flex field, file and date
+ALTER TABLE MaterialStructureActual
+  ADD COLUMN IF NOT EXISTS IdOrderDetail INT NULL,
+  ADD COLUMN IF NOT EXISTS IdInvoiceDetail INT NULL,
+  ADD COLUMN IF NOT EXISTS REV VARCHAR(50) NULL,
+  ADD COLUMN IF NOT EXISTS IdUOM INT NULL,
+  ADD COLUMN IF NOT EXISTS Origin CHAR(1) NULL,
+  ADD COLUMN IF NOT EXISTS FlexField1 VARCHAR(255) NULL,
+  ADD COLUMN IF NOT EXISTS IdProcessingFile INT NULL,
+  ADD COLUMN IF NOT EXISTS ModifiedDate DATETIME NULL;
+
+-- A sales order of the company with its model (M07-ENSAMBLE) on item 1, whose actual BOM the Actual_BOM file loads
+INSERT IGNORE INTO ST_OrdenCompra (IdOrden, IdCompania, NumeroOrden, Tipo, FechaOrden) VALUES (2401, 1, 'SO-2401', 'V', '2026-03-01');
+INSERT IGNORE INTO ST_PartesXOrdenCompra (IdPartesXOrdenCompra, IdOrden, Item, IdParte, CantidadUMC) VALUES (2401, 2401, 1, 70703, 10);
+
+DELIMITER //
+-- Upload of an Actual_BOM file (layout PartNumber, MaterialNumber, Quantity, DestinationCountry, Silicon, MaterialProcessed,
+-- IsValidTariffAssignment, IsValidAlternativeMaterial, GroupItemReference, QuantityItemsForBox, AmountItemsForBox,
+-- SalesOrderNumber, Item, REV, UOM, TypeUOM, StartDate, Subassembly, FlexField, Scrap); LineNumber: the row's place in the file
+CREATE OR REPLACE PROCEDURE ST_DataMassLoading_ActualBOM(IN PartNumber VARCHAR(50), IN MaterialNumber VARCHAR(50),
+  IN Quantity DECIMAL(18,6), IN DestinationCountry VARCHAR(50), IN Silicon VARCHAR(10), IN MaterialProcessed VARCHAR(10),
+  IN IsValidTariffAssignment VARCHAR(10), IN IsValidAlternativeMaterial VARCHAR(10), IN GroupItemReference VARCHAR(50),
+  IN QuantityItemsForBox DECIMAL(18,6), IN AmountItemsForBox DECIMAL(18,6), IN SalesOrderNumber VARCHAR(50),
+  IN Item DECIMAL(18,6), IN REV VARCHAR(50), IN UOM VARCHAR(50), IN TypeUOM VARCHAR(50), IN StartDate VARCHAR(50),
+  IN Subassembly VARCHAR(10), IN FlexField VARCHAR(255), IN Scrap DECIMAL(18,6), IN IdProcessingFile INT)
+BEGIN
+  INSERT INTO DataMassLoading_ActualBOM (IdProcessingFile, LineNumber, PartNumber, ModelNumber, SalesOrderNumber, Item, REV,
+    RequiredQuantity, Scrap, UOM, TypeUOM, StartDate, Subassembly, FlexField)
+  VALUES (IdProcessingFile,
+    (SELECT COUNT(*) + 1 FROM DataMassLoading_ActualBOM b WHERE b.IdProcessingFile = IdProcessingFile),
+    PartNumber, MaterialNumber, SalesOrderNumber, Item, NULLIF(REV, ''), COALESCE(Quantity, 0), COALESCE(Scrap, 0), UOM,
+    TypeUOM, StartDate, CASE WHEN UPPER(Subassembly) IN ('1', 'Y', 'S', 'TRUE') THEN 1 ELSE 0 END, FlexField);
+END //
+DELIMITER ;

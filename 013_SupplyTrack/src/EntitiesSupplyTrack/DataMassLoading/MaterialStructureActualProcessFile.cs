@@ -49,7 +49,7 @@ namespace SupplyTrack.DataMassLoading
             while (objDataMassLoading != null)
             {
                 p.IdProcessingFile = IdProcess;
-                p.ProcessType = "ConsumptionsByInvoice";
+                p.ProcessType = "Actual_BOM";
                 p = dao.SelectProcessingFilesDetail(p);
                 if (ProcessStatusTool.GetEnum(p.ProcessStatusType) == ProcessStatusType.Canceled
                     || ProcessStatusTool.GetEnum(p.ProcessStatusType) == ProcessStatusType.Canceling)

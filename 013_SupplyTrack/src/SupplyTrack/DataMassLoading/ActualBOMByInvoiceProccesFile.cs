@@ -49,7 +49,7 @@ namespace SupplyTrack.DataMassLoading
                 bool saleParameter = false;
                 string salestring = string.Empty;
                 objProFile.IdProcessingFile = this.IdProcess;
-                objProFile.ProcessType = "Actual_BOM";
+                objProFile.ProcessType = "ConsumptionsByInvoice";
                 objProFile = bllProfile.SelectProcessingFilesDetail(objProFile);
                 ProcessStatusType status = ProcessStatusTool.GetEnum(objProFile.ProcessStatusType);
                 if (status == ProcessStatusType.Cancelado || status == ProcessStatusType.Detenido)

@@ -324,6 +324,15 @@ namespace SupplyTrack.WEB.Forms
                                         records_bulk.Add(new Tuple<string, string>("GroupItemReference", "VARCHAR"));
                                         records_bulk.Add(new Tuple<string, string>("QuantityItemsForBox", "decimal"));
                                         records_bulk.Add(new Tuple<string, string>("AmountItemsForBox", "decimal"));
+                                        records_bulk.Add(new Tuple<string, string>("SalesOrderNumber", "VARCHAR"));
+                                        records_bulk.Add(new Tuple<string, string>("Item", "decimal"));
+                                        records_bulk.Add(new Tuple<string, string>("REV", "VARCHAR"));
+                                        records_bulk.Add(new Tuple<string, string>("UOM", "VARCHAR"));
+                                        records_bulk.Add(new Tuple<string, string>("TypeUOM", "VARCHAR"));
+                                        records_bulk.Add(new Tuple<string, string>("StartDate", "VARCHAR"));
+                                        records_bulk.Add(new Tuple<string, string>("Subassembly", "CHAR"));
+                                        records_bulk.Add(new Tuple<string, string>("FlexField", "VARCHAR"));
+                                        records_bulk.Add(new Tuple<string, string>("Scrap", "decimal"));
                                         break;
                                     case "InventoryAdjusments":
                                         sqlCommand = "ST_DataMassLoading_InventoryAdjustment";
