@@ -1099,3 +1099,52 @@ BEGIN
     TypeUOM, StartDate, CASE WHEN UPPER(Subassembly) IN ('1', 'Y', 'S', 'TRUE') THEN 1 ELSE 0 END, FlexField);
 END //
 DELIMITER ;
+
+-- Staging rows of the ConsumptionOrders file (ConsumptionsOrderProcessFile): what a work order of a model (the layout's
+-- MaterialNumber) consumed of a part (its PartNumber) on a date (OrderDate): the product quantity (Quantity), the
+-- incorporated, scrap, wastage and variance quantities, the model's and the part's units, the sales order if any
+CREATE TABLE IF NOT EXISTS DataMassLoading_ConsumptionOrders (
+  IdDataMassLoading_ConsumptionOrders INT NOT NULL AUTO_INCREMENT PRIMARY KEY,
+  IdProcessingFile INT NOT NULL,
+  WorkOrderNumber VARCHAR(50) NULL,
+  SalesOrderNumber VARCHAR(50) NULL,
+  IdSalesOrder INT NULL,
+  ModelNumber VARCHAR(50) NULL,
+  IdModel INT NULL,
+  ModelUnitOfMeasure VARCHAR(50) NULL,
+  IdModelUnitOfMeasure INT NULL,
+  PartNumber VARCHAR(50) NULL,
+  IdPart INT NULL,
+  PartUnitOfMeasure VARCHAR(50) NULL,
+  IdPartUnitOfMeasure INT NULL,
+  ProductQuantity DECIMAL(18,4) NULL,
+  Incorporated DECIMAL(18,4) NULL,
+  Scrap DECIMAL(18,4) NULL,
+  Wastage DECIMAL(18,4) NULL,
+  Variance DECIMAL(18,4) NULL,
+  Date VARCHAR(50) NULL,
+  IsValid TINYINT(1) NULL,
+  LogMessage TEXT NULL
+);
+
+-- What a consumption order loaded from a file keeps besides schema.sql's columns: the model's and the part's units, the file
+ALTER TABLE ST_ConsumptionOrder
+  ADD COLUMN IF NOT EXISTS IdModelUnitOfMeasure INT NULL,
+  ADD COLUMN IF NOT EXISTS IdPartUnitOfMeasure INT NULL,
+  ADD COLUMN IF NOT EXISTS IdProcessingFile INT NULL;
+
+DELIMITER //
+-- Upload of a ConsumptionOrders file (layout PartNumber, MaterialNumber, OrderDate, Quantity, CertificateOfOrigin,
+-- WorkOrderNumber, SalesOrderNumber, ModelUnitOfMeasure, PartUnitOfMeasure, Incorporated, Scrap, Wastage, Variance)
+CREATE OR REPLACE PROCEDURE ST_DataMassLoading_ConsumptionOrders(IN PartNumber VARCHAR(50), IN MaterialNumber VARCHAR(50),
+  IN OrderDate DATETIME, IN Quantity DECIMAL(18,4), IN CertificateOfOrigin VARCHAR(10), IN WorkOrderNumber VARCHAR(50),
+  IN SalesOrderNumber VARCHAR(50), IN ModelUnitOfMeasure VARCHAR(50), IN PartUnitOfMeasure VARCHAR(50),
+  IN Incorporated DECIMAL(18,4), IN Scrap DECIMAL(18,4), IN Wastage DECIMAL(18,4), IN Variance DECIMAL(18,4),
+  IN IdProcessingFile INT)
+BEGIN
+  INSERT INTO DataMassLoading_ConsumptionOrders (IdProcessingFile, WorkOrderNumber, SalesOrderNumber, ModelNumber,
+    ModelUnitOfMeasure, PartNumber, PartUnitOfMeasure, ProductQuantity, Incorporated, Scrap, Wastage, Variance, Date)
+  VALUES (IdProcessingFile, WorkOrderNumber, NULLIF(SalesOrderNumber, ''), MaterialNumber, ModelUnitOfMeasure, PartNumber,
+    PartUnitOfMeasure, Quantity, Incorporated, Scrap, Wastage, Variance, DATE_FORMAT(OrderDate, '%Y-%m-%d'));
+END //
+DELIMITER ;

@@ -348,6 +348,14 @@ namespace SupplyTrack.WEB.Forms
                                         records_bulk.Add(new Tuple<string, string>("OrderDate", "datetime"));
                                         records_bulk.Add(new Tuple<string, string>("Quantity", "decimal"));
                                         records_bulk.Add(new Tuple<string, string>("CertificateOfOrigin", "CHAR"));
+                                        records_bulk.Add(new Tuple<string, string>("WorkOrderNumber", "VARCHAR"));
+                                        records_bulk.Add(new Tuple<string, string>("SalesOrderNumber", "VARCHAR"));
+                                        records_bulk.Add(new Tuple<string, string>("ModelUnitOfMeasure", "VARCHAR"));
+                                        records_bulk.Add(new Tuple<string, string>("PartUnitOfMeasure", "VARCHAR"));
+                                        records_bulk.Add(new Tuple<string, string>("Incorporated", "decimal"));
+                                        records_bulk.Add(new Tuple<string, string>("Scrap", "decimal"));
+                                        records_bulk.Add(new Tuple<string, string>("Wastage", "decimal"));
+                                        records_bulk.Add(new Tuple<string, string>("Variance", "decimal"));
                                         break;
                                     case "MaterialVariances":
                                         sqlCommand = "ST_DataMassLoading_MaterialVariances";
