@@ -8,6 +8,7 @@ namespace SupplyTrack.Objects
     public class DataMassLoading_ConsumptionsByScrap
     {
         public string Company { get; set; }
+        public int IdDataMassLoadingConsumptionsByScrap { get; set; } = -1;
         public string EndDate { get; set; }
         public string FlexField { get; set; }
         public string Identifier { get; set; }

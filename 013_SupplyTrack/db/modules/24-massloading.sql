@@ -1148,3 +1148,65 @@ BEGIN
     PartUnitOfMeasure, Quantity, Incorporated, Scrap, Wastage, Variance, DATE_FORMAT(OrderDate, '%Y-%m-%d'));
 END //
 DELIMITER ;
+
+-- Staging rows of the ConsumptionsByScrap file (ConsumptionsByScrapProcessFile): the material (the layout's PartNumber)
+-- of a model (its MaterialNumber), both of the material type given (P or M), consumed by scrap on an item of a sales
+-- invoice (InvoiceNumber) of the company (its number), the required (Quantity) and scrap quantities in a unit, the
+-- revision date (Date); a sales order and its item, a reference number, start and end dates if any
+CREATE TABLE IF NOT EXISTS DataMassLoading_ConsumptionsByScrap (
+  IdDataMassLoadingConsumptionsByScrap INT NOT NULL AUTO_INCREMENT PRIMARY KEY,
+  IdProcessingFile INT NOT NULL,
+  Company VARCHAR(50) NULL,
+  SalesInvoiceNumber VARCHAR(50) NULL,
+  SalesInvoiceItem VARCHAR(20) NULL,
+  SalesOrderNumber VARCHAR(50) NULL,
+  SalesOrderItem VARCHAR(20) NULL,
+  ReferenceNumber VARCHAR(50) NULL,
+  ModelNumber VARCHAR(50) NULL,
+  Material VARCHAR(50) NULL,
+  MaterialType VARCHAR(10) NULL,
+  RequiredQty VARCHAR(50) NULL,
+  ScrapQty VARCHAR(50) NULL,
+  UOM VARCHAR(50) NULL,
+  RevisionDate VARCHAR(50) NULL,
+  StartDate VARCHAR(50) NULL,
+  EndDate VARCHAR(50) NULL,
+  Identifier VARCHAR(50) NULL,
+  FlexField VARCHAR(255) NULL,
+  IsValid TINYINT(1) NULL,
+  LogMessage TEXT NULL
+);
+
+-- The consumptions by scrap of a material on a sales invoice's item (ConsumptionsByScrap), as the discharge takes them
+CREATE TABLE IF NOT EXISTS ST_ConsumptionsByScrap (
+  IdConsumptionsByScrap INT NOT NULL AUTO_INCREMENT PRIMARY KEY,
+  IdCompany INT NULL,
+  IdInvoiceDetail INT NOT NULL,
+  IdMaterial INT NOT NULL,
+  RequiredQty DECIMAL(18,6) NOT NULL DEFAULT 0,
+  ScrapQty DECIMAL(18,6) NOT NULL DEFAULT 0,
+  IdMeasureUnit INT NULL,
+  Discharged TINYINT(1) NOT NULL DEFAULT 0,
+  IdProcessingFile INT NULL
+);
+
+DELIMITER //
+-- Upload of a ConsumptionsByScrap file (layout InvoiceNumber, Date, PartNumber, MaterialNumber, Quantity, Amount, Silicon,
+-- GrupoArticulo, ValorReferencia, CantidadConversion, QuantityItemsForBox, AmountItemsForBox, Company, SalesInvoiceItem,
+-- MaterialType, ScrapQty, UOM, SalesOrderNumber, SalesOrderItem, ReferenceNumber, StartDate, EndDate, Identifier, FlexField)
+CREATE OR REPLACE PROCEDURE ST_DataMassLoading_ConsumptionsByScrap(IN InvoiceNumber VARCHAR(50), IN Date DATETIME,
+  IN PartNumber VARCHAR(50), IN MaterialNumber VARCHAR(50), IN Quantity DECIMAL(18,6), IN Amount DECIMAL(18,6),
+  IN Silicon VARCHAR(10), IN GrupoArticulo VARCHAR(50), IN ValorReferencia VARCHAR(50), IN CantidadConversion DECIMAL(18,6),
+  IN QuantityItemsForBox DECIMAL(18,6), IN AmountItemsForBox DECIMAL(18,6), IN Company VARCHAR(50),
+  IN SalesInvoiceItem VARCHAR(20), IN MaterialType VARCHAR(10), IN ScrapQty VARCHAR(50), IN UOM VARCHAR(50),
+  IN SalesOrderNumber VARCHAR(50), IN SalesOrderItem VARCHAR(20), IN ReferenceNumber VARCHAR(50), IN StartDate VARCHAR(50),
+  IN EndDate VARCHAR(50), IN Identifier VARCHAR(50), IN FlexField VARCHAR(255), IN IdProcessingFile INT)
+BEGIN
+  INSERT INTO DataMassLoading_ConsumptionsByScrap (IdProcessingFile, Company, SalesInvoiceNumber, SalesInvoiceItem,
+    SalesOrderNumber, SalesOrderItem, ReferenceNumber, ModelNumber, Material, MaterialType, RequiredQty, ScrapQty, UOM,
+    RevisionDate, StartDate, EndDate, Identifier, FlexField)
+  VALUES (IdProcessingFile, Company, InvoiceNumber, SalesInvoiceItem, NULLIF(SalesOrderNumber, ''), NULLIF(SalesOrderItem, ''),
+    NULLIF(ReferenceNumber, ''), MaterialNumber, PartNumber, MaterialType, CAST(Quantity AS VARCHAR(50)), ScrapQty, UOM,
+    DATE_FORMAT(Date, '%Y-%m-%d'), NULLIF(StartDate, ''), NULLIF(EndDate, ''), Identifier, FlexField);
+END //
+DELIMITER ;

@@ -609,6 +609,18 @@ namespace SupplyTrack.WEB.Forms
                                         records_bulk.Add(new Tuple<string, string>("CantidadConversion", "decimal"));
                                         records_bulk.Add(new Tuple<string, string>("QuantityItemsForBox", "decimal"));
                                         records_bulk.Add(new Tuple<string, string>("AmountItemsForBox", "decimal"));
+                                        records_bulk.Add(new Tuple<string, string>("Company", "VARCHAR"));
+                                        records_bulk.Add(new Tuple<string, string>("SalesInvoiceItem", "VARCHAR"));
+                                        records_bulk.Add(new Tuple<string, string>("MaterialType", "CHAR"));
+                                        records_bulk.Add(new Tuple<string, string>("ScrapQty", "VARCHAR"));
+                                        records_bulk.Add(new Tuple<string, string>("UOM", "VARCHAR"));
+                                        records_bulk.Add(new Tuple<string, string>("SalesOrderNumber", "VARCHAR"));
+                                        records_bulk.Add(new Tuple<string, string>("SalesOrderItem", "VARCHAR"));
+                                        records_bulk.Add(new Tuple<string, string>("ReferenceNumber", "VARCHAR"));
+                                        records_bulk.Add(new Tuple<string, string>("StartDate", "VARCHAR"));
+                                        records_bulk.Add(new Tuple<string, string>("EndDate", "VARCHAR"));
+                                        records_bulk.Add(new Tuple<string, string>("Identifier", "VARCHAR"));
+                                        records_bulk.Add(new Tuple<string, string>("FlexField", "VARCHAR"));
                                         break;
                                     case "UnitsOfMeasure":
                                         sqlCommand = "ST_DataMassLoading_UnitsOfMeasure";
