@@ -1210,3 +1210,66 @@ BEGIN
     DATE_FORMAT(Date, '%Y-%m-%d'), NULLIF(StartDate, ''), NULLIF(EndDate, ''), Identifier, FlexField);
 END //
 DELIMITER ;
+
+-- Staging rows of the ConsumptionsByInvoice file (ActualBOMByInvoiceProccesFile): a material (the layout's PartNumber)
+-- of a model (its MaterialNumber) on an item of a sales invoice (InvoiceNumber) and of a sales order, the required
+-- (Quantity) and scrap quantities in a unit, the revision, start and end dates; the ids the process finds for them
+CREATE TABLE IF NOT EXISTS DataMassLoading_ActualBOMConsumptionsByInvoice (
+  IdDataMassLoading_ActualBOMConsumptionsByInvoice INT NOT NULL AUTO_INCREMENT PRIMARY KEY,
+  IdProcessingFile INT NOT NULL,
+  SalesInvoiceNumber VARCHAR(50) NULL,
+  SalesInvoiceItem VARCHAR(20) NULL,
+  SalesOrderNumber VARCHAR(50) NULL,
+  SalesOrderItem VARCHAR(20) NULL,
+  ModelNumber VARCHAR(50) NULL,
+  PartNumber VARCHAR(50) NULL,
+  RequiredQty DECIMAL(18,6) NOT NULL DEFAULT 0,
+  ScrapQty DECIMAL(18,6) NOT NULL DEFAULT 0,
+  UOM VARCHAR(50) NULL,
+  RevisionDate VARCHAR(50) NULL,
+  StartDate VARCHAR(50) NULL,
+  EndDate VARCHAR(50) NULL,
+  Identifier VARCHAR(50) NULL,
+  FlexField VARCHAR(255) NULL,
+  IdModel INT NULL,
+  IdPart INT NULL,
+  IdUOM INT NULL,
+  IdSalesOrder INT NULL,
+  IdSalesOrderItem INT NULL,
+  IdSalesInvoice INT NULL,
+  IdSalesInvoiceItem INT NULL,
+  IsValid TINYINT(1) NULL,
+  LogMessage TEXT NULL
+);
+
+-- Whether the consumption of an actual BOM line was generated, the line used, when it was sent
+ALTER TABLE MaterialStructureActual
+  ADD COLUMN IF NOT EXISTS Consumption TINYINT(1) NOT NULL DEFAULT 0,
+  ADD COLUMN IF NOT EXISTS Used TINYINT(1) NOT NULL DEFAULT 0,
+  ADD COLUMN IF NOT EXISTS DateSent DATETIME NULL;
+
+-- A sales invoice of the company with the model M07-ENSAMBLE on item 1 (10 pieces), whose consumptions the
+-- ConsumptionsByInvoice file loads against sales order SO-2401
+INSERT IGNORE INTO Factura (IdFactura, NumeroFactura, IdCompania, IdMoneda, Tipo, FechaFactura) VALUES (2401, 'SI-2401', 1, 2, 'V', '2026-03-02');
+INSERT IGNORE INTO FacturaDetalle (IdDetalleFactura, IdFactura, Item, IdParte, CantidadUMC) VALUES (2401, 2401, 1, 70703, 10);
+
+DELIMITER //
+-- Upload of a ConsumptionsByInvoice file (layout InvoiceNumber, InvoiceDate, PartNumber, MaterialNumber, Quantity,
+-- DestinationCountry, Silicon, MaterialProcessed, IsValidTariffAssignment, IsValidAlternativeMaterial, SalesInvoiceItem,
+-- SalesOrderNumber, SalesOrderItem, UOM, ScrapQty, RevisionDate, StartDate, EndDate, Identifier, FlexField)
+CREATE OR REPLACE PROCEDURE ST_DataMassLoading_ActualBOMConsumptionByInvoice(IN InvoiceNumber VARCHAR(50),
+  IN InvoiceDate DATETIME, IN PartNumber VARCHAR(50), IN MaterialNumber VARCHAR(50), IN Quantity DECIMAL(18,6),
+  IN DestinationCountry VARCHAR(50), IN Silicon VARCHAR(10), IN MaterialProcessed VARCHAR(10),
+  IN IsValidTariffAssignment VARCHAR(10), IN IsValidAlternativeMaterial VARCHAR(10), IN SalesInvoiceItem VARCHAR(20),
+  IN SalesOrderNumber VARCHAR(50), IN SalesOrderItem VARCHAR(20), IN UOM VARCHAR(50), IN ScrapQty DECIMAL(18,6),
+  IN RevisionDate VARCHAR(50), IN StartDate VARCHAR(50), IN EndDate VARCHAR(50), IN Identifier VARCHAR(50),
+  IN FlexField VARCHAR(255), IN IdProcessingFile INT)
+BEGIN
+  INSERT INTO DataMassLoading_ActualBOMConsumptionsByInvoice (IdProcessingFile, SalesInvoiceNumber, SalesInvoiceItem,
+    SalesOrderNumber, SalesOrderItem, ModelNumber, PartNumber, RequiredQty, ScrapQty, UOM, RevisionDate, StartDate, EndDate,
+    Identifier, FlexField)
+  VALUES (IdProcessingFile, InvoiceNumber, SalesInvoiceItem, SalesOrderNumber, NULLIF(SalesOrderItem, ''), MaterialNumber,
+    PartNumber, COALESCE(Quantity, 0), COALESCE(ScrapQty, 0), UOM, NULLIF(RevisionDate, ''), NULLIF(StartDate, ''),
+    NULLIF(EndDate, ''), Identifier, FlexField);
+END //
+DELIMITER ;

@@ -405,6 +405,16 @@ namespace SupplyTrack.WEB.Forms
                                         records_bulk.Add(new Tuple<string, string>("MaterialProcessed", "CHAR"));
                                         records_bulk.Add(new Tuple<string, string>("IsValidTariffAssignment", "CHAR"));
                                         records_bulk.Add(new Tuple<string, string>("IsValidAlternativeMaterial", "CHAR"));
+                                        records_bulk.Add(new Tuple<string, string>("SalesInvoiceItem", "VARCHAR"));
+                                        records_bulk.Add(new Tuple<string, string>("SalesOrderNumber", "VARCHAR"));
+                                        records_bulk.Add(new Tuple<string, string>("SalesOrderItem", "VARCHAR"));
+                                        records_bulk.Add(new Tuple<string, string>("UOM", "VARCHAR"));
+                                        records_bulk.Add(new Tuple<string, string>("ScrapQty", "decimal"));
+                                        records_bulk.Add(new Tuple<string, string>("RevisionDate", "VARCHAR"));
+                                        records_bulk.Add(new Tuple<string, string>("StartDate", "VARCHAR"));
+                                        records_bulk.Add(new Tuple<string, string>("EndDate", "VARCHAR"));
+                                        records_bulk.Add(new Tuple<string, string>("Identifier", "VARCHAR"));
+                                        records_bulk.Add(new Tuple<string, string>("FlexField", "VARCHAR"));
                                         break;
                                     case "PermisosXMaterial":
                                         sqlCommand = "ST_DataMassLoading_PermisosXMaterial";
