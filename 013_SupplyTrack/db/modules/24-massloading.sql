@@ -990,3 +990,286 @@ BEGIN
     SupplierPartNumber, NULLIF(Umc, ''), NULLIF(CountryResearch, ''));
 END //
 DELIMITER ;
+
+-- Staging rows of the EntryNumbers file (EntryNumberProcessFile): an entry number (the layout's Pedimento) of a
+-- customs broker's patent (NumeroPatente, after the layout's columns) that must be an American one; the rest of the
+-- layout (the pedimento's date, company, keys and totals) is taken and not kept
+CREATE TABLE IF NOT EXISTS DataMassLoading_EntryNumbers (
+  IdDataMassLoadingEntryNumbers INT NOT NULL AUTO_INCREMENT PRIMARY KEY,
+  IdProcessingFile INT NOT NULL,
+  EntryNumber VARCHAR(50) NULL,
+  NumeroPatente VARCHAR(10) NULL,
+  IsValid TINYINT(1) NULL,
+  LogMessage TEXT NULL
+);
+
+-- An American customs broker's patent, whose entry numbers the EntryNumbers file loads
+INSERT IGNORE INTO GT_Patentes (IdPatente, Numero, Nombre, Tipo, IdPais, Pais, Activo) VALUES
+  (2413, '2413', 'Border Customs Brokers Inc.', '1', 2, 'Estados Unidos', 1);
+INSERT IGNORE INTO GT_EntidadesXPatente (IdEntidadesXPatente, IdPatente, IdEntidad, Activo) VALUES (2413, 2413, 1, 1);
+
+DELIMITER //
+-- Upload of an EntryNumbers file (the layout's columns; its second TOTALDTAINCREMENTABLES pair comes under the column
+-- name the page gives it and is not taken)
+CREATE OR REPLACE PROCEDURE ST_DataMassLoading_EntryNumbers(IN Pedimento VARCHAR(50), IN FechaPedimento DATETIME,
+  IN Empresa VARCHAR(50), IN ClaveDoc VARCHAR(10), IN ClaveEstructura VARCHAR(10),
+  IN ComplementoEstructura VARCHAR(50), IN TIPOCAMBIO DECIMAL(18,6), IN PRECIOPAGADOValue DECIMAL(18,6),
+  IN PRECIOPAGADOCurrency VARCHAR(50), IN TOTALVALORESValue DECIMAL(18,6), IN TOTALVALORESCurrency VARCHAR(50),
+  IN TOTALINCREMENTABLESValue DECIMAL(18,6), IN TOTALINCREMENTABLESCurrency VARCHAR(50),
+  IN TOTALDECREMENTABLESValue DECIMAL(18,6), IN TOTALDECREMENTABLESCurrency VARCHAR(50),
+  IN COMPENSACIONESValue DECIMAL(18,6), IN COMPENSACIONESCurrency VARCHAR(50),
+  IN TOTALCONTRIBUCIONESValue DECIMAL(18,6), IN TOTALCONTRIBUCIONESCurrency VARCHAR(50), IN PAIS VARCHAR(50),
+  IN TIPOCAMBIOBASE DECIMAL(18,6), IN TOTALDTAVALORESValue DECIMAL(18,6), IN TOTALDTAVALORESCurrency VARCHAR(50),
+  IN TOTALDTAINCREMENTABLESValue DECIMAL(18,6), IN TOTALDTAINCREMENTABLESCurrency VARCHAR(50),
+  IN COMPENSACIONESDTAValue DECIMAL(18,6), IN COMPENSACIONESDTACurrency VARCHAR(50),
+  IN TOTALDTACONTRIBUCIONESValue DECIMAL(18,6), IN TOTALDTACONTRIBUCIONESCurrency VARCHAR(50),
+  IN TOTALPBVALORESValue DECIMAL(18,6), IN TOTALPBVALORESCurrency VARCHAR(50),
+  IN TOTALPBINCREMENTABLESValue DECIMAL(18,6), IN TOTALPBINCREMENTABLESCurrency VARCHAR(50),
+  IN TOTALPBDECREMENTABLESValue DECIMAL(18,6), IN TOTALPBDECREMENTABLESCurrency VARCHAR(50),
+  IN COMPENSACIONESPBValue DECIMAL(18,6), IN COMPENSACIONESPBCurrency VARCHAR(50),
+  IN TOTALPBCONTRIBUCIONESValue DECIMAL(18,6), IN TOTALPBCONTRIBUCIONESCurrency VARCHAR(50), IN FACTURA VARCHAR(50),
+  IN MONVAL VARCHAR(50), IN NumeroPatente VARCHAR(50), IN IdProcessingFile INT)
+BEGIN
+  INSERT INTO DataMassLoading_EntryNumbers (IdProcessingFile, EntryNumber, NumeroPatente)
+  VALUES (IdProcessingFile, NULLIF(TRIM(Pedimento), ''), NULLIF(TRIM(NumeroPatente), ''));
+END //
+DELIMITER ;
+
+-- Staging rows of the Actual_BOM file (MaterialStructureActualProcessFile): a material (the layout's PartNumber, a part
+-- P) of a model (its MaterialNumber, a model M) on an item of a sales order, in a unit of a kind, from a start date,
+-- with the revision, scrap and flex field; the ids the process finds for them and the actual BOM it replaces. The file's
+-- rows are stored only when none of them is wrong.
+CREATE TABLE IF NOT EXISTS DataMassLoading_ActualBOM (
+  IdDataMassLoading_ActualBOM INT NOT NULL AUTO_INCREMENT PRIMARY KEY,
+  IdProcessingFile INT NOT NULL,
+  LineNumber INT NULL,
+  PartNumber VARCHAR(50) NULL,
+  ModelNumber VARCHAR(50) NULL,
+  SalesOrderNumber VARCHAR(50) NULL,
+  Item INT NULL,
+  REV VARCHAR(50) NULL,
+  RequiredQuantity INT NOT NULL DEFAULT 0,
+  Scrap DECIMAL(18,6) NOT NULL DEFAULT 0,
+  UOM VARCHAR(50) NULL,
+  TypeUOM VARCHAR(50) NULL,
+  StartDate VARCHAR(50) NULL,
+  Subassembly TINYINT(1) NOT NULL DEFAULT 0,
+  FlexField VARCHAR(255) NULL,
+  IdPart INT NULL,
+  IdModel INT NULL,
+  IdSalesOrderDetail INT NULL,
+  IdUOM INT NULL,
+  IdPreviousMaterialStructure INT NULL,
+  IsValid TINYINT(1) NULL,
+  LogMessage TEXT NULL
+);
+
+-- What the mass loadings of actual BOMs keep of a BOM line besides schema.sql's columns: the sales order line (or the
+-- sales invoice line) it is for, its revision, unit id, origin ('D' mass loading), flex field, file and date
+ALTER TABLE MaterialStructureActual
+  ADD COLUMN IF NOT EXISTS IdOrderDetail INT NULL,
+  ADD COLUMN IF NOT EXISTS IdInvoiceDetail INT NULL,
+  ADD COLUMN IF NOT EXISTS REV VARCHAR(50) NULL,
+  ADD COLUMN IF NOT EXISTS IdUOM INT NULL,
+  ADD COLUMN IF NOT EXISTS Origin CHAR(1) NULL,
+  ADD COLUMN IF NOT EXISTS FlexField1 VARCHAR(255) NULL,
+  ADD COLUMN IF NOT EXISTS IdProcessingFile INT NULL,
+  ADD COLUMN IF NOT EXISTS ModifiedDate DATETIME NULL;
+
+-- A sales order of the company with its model (M07-ENSAMBLE) on item 1, whose actual BOM the Actual_BOM file loads
+INSERT IGNORE INTO ST_OrdenCompra (IdOrden, IdCompania, NumeroOrden, Tipo, FechaOrden) VALUES (2401, 1, 'SO-2401', 'V', '2026-03-01');
+INSERT IGNORE INTO ST_PartesXOrdenCompra (IdPartesXOrdenCompra, IdOrden, Item, IdParte, CantidadUMC) VALUES (2401, 2401, 1, 70703, 10);
+
+DELIMITER //
+-- Upload of an Actual_BOM file (layout PartNumber, MaterialNumber, Quantity, DestinationCountry, Silicon, MaterialProcessed,
+-- IsValidTariffAssignment, IsValidAlternativeMaterial, GroupItemReference, QuantityItemsForBox, AmountItemsForBox,
+-- SalesOrderNumber, Item, REV, UOM, TypeUOM, StartDate, Subassembly, FlexField, Scrap); LineNumber: the row's place in the file
+CREATE OR REPLACE PROCEDURE ST_DataMassLoading_ActualBOM(IN PartNumber VARCHAR(50), IN MaterialNumber VARCHAR(50),
+  IN Quantity DECIMAL(18,6), IN DestinationCountry VARCHAR(50), IN Silicon VARCHAR(10), IN MaterialProcessed VARCHAR(10),
+  IN IsValidTariffAssignment VARCHAR(10), IN IsValidAlternativeMaterial VARCHAR(10), IN GroupItemReference VARCHAR(50),
+  IN QuantityItemsForBox DECIMAL(18,6), IN AmountItemsForBox DECIMAL(18,6), IN SalesOrderNumber VARCHAR(50),
+  IN Item DECIMAL(18,6), IN REV VARCHAR(50), IN UOM VARCHAR(50), IN TypeUOM VARCHAR(50), IN StartDate VARCHAR(50),
+  IN Subassembly VARCHAR(10), IN FlexField VARCHAR(255), IN Scrap DECIMAL(18,6), IN IdProcessingFile INT)
+BEGIN
+  INSERT INTO DataMassLoading_ActualBOM (IdProcessingFile, LineNumber, PartNumber, ModelNumber, SalesOrderNumber, Item, REV,
+    RequiredQuantity, Scrap, UOM, TypeUOM, StartDate, Subassembly, FlexField)
+  VALUES (IdProcessingFile,
+    (SELECT COUNT(*) + 1 FROM DataMassLoading_ActualBOM b WHERE b.IdProcessingFile = IdProcessingFile),
+    PartNumber, MaterialNumber, SalesOrderNumber, Item, NULLIF(REV, ''), COALESCE(Quantity, 0), COALESCE(Scrap, 0), UOM,
+    TypeUOM, StartDate, CASE WHEN UPPER(Subassembly) IN ('1', 'Y', 'S', 'TRUE') THEN 1 ELSE 0 END, FlexField);
+END //
+DELIMITER ;
+
+-- Staging rows of the ConsumptionOrders file (ConsumptionsOrderProcessFile): what a work order of a model (the layout's
+-- MaterialNumber) consumed of a part (its PartNumber) on a date (OrderDate): the product quantity (Quantity), the
+-- incorporated, scrap, wastage and variance quantities, the model's and the part's units, the sales order if any
+CREATE TABLE IF NOT EXISTS DataMassLoading_ConsumptionOrders (
+  IdDataMassLoading_ConsumptionOrders INT NOT NULL AUTO_INCREMENT PRIMARY KEY,
+  IdProcessingFile INT NOT NULL,
+  WorkOrderNumber VARCHAR(50) NULL,
+  SalesOrderNumber VARCHAR(50) NULL,
+  IdSalesOrder INT NULL,
+  ModelNumber VARCHAR(50) NULL,
+  IdModel INT NULL,
+  ModelUnitOfMeasure VARCHAR(50) NULL,
+  IdModelUnitOfMeasure INT NULL,
+  PartNumber VARCHAR(50) NULL,
+  IdPart INT NULL,
+  PartUnitOfMeasure VARCHAR(50) NULL,
+  IdPartUnitOfMeasure INT NULL,
+  ProductQuantity DECIMAL(18,4) NULL,
+  Incorporated DECIMAL(18,4) NULL,
+  Scrap DECIMAL(18,4) NULL,
+  Wastage DECIMAL(18,4) NULL,
+  Variance DECIMAL(18,4) NULL,
+  Date VARCHAR(50) NULL,
+  IsValid TINYINT(1) NULL,
+  LogMessage TEXT NULL
+);
+
+-- What a consumption order loaded from a file keeps besides schema.sql's columns: the model's and the part's units, the file
+ALTER TABLE ST_ConsumptionOrder
+  ADD COLUMN IF NOT EXISTS IdModelUnitOfMeasure INT NULL,
+  ADD COLUMN IF NOT EXISTS IdPartUnitOfMeasure INT NULL,
+  ADD COLUMN IF NOT EXISTS IdProcessingFile INT NULL;
+
+DELIMITER //
+-- Upload of a ConsumptionOrders file (layout PartNumber, MaterialNumber, OrderDate, Quantity, CertificateOfOrigin,
+-- WorkOrderNumber, SalesOrderNumber, ModelUnitOfMeasure, PartUnitOfMeasure, Incorporated, Scrap, Wastage, Variance)
+CREATE OR REPLACE PROCEDURE ST_DataMassLoading_ConsumptionOrders(IN PartNumber VARCHAR(50), IN MaterialNumber VARCHAR(50),
+  IN OrderDate DATETIME, IN Quantity DECIMAL(18,4), IN CertificateOfOrigin VARCHAR(10), IN WorkOrderNumber VARCHAR(50),
+  IN SalesOrderNumber VARCHAR(50), IN ModelUnitOfMeasure VARCHAR(50), IN PartUnitOfMeasure VARCHAR(50),
+  IN Incorporated DECIMAL(18,4), IN Scrap DECIMAL(18,4), IN Wastage DECIMAL(18,4), IN Variance DECIMAL(18,4),
+  IN IdProcessingFile INT)
+BEGIN
+  INSERT INTO DataMassLoading_ConsumptionOrders (IdProcessingFile, WorkOrderNumber, SalesOrderNumber, ModelNumber,
+    ModelUnitOfMeasure, PartNumber, PartUnitOfMeasure, ProductQuantity, Incorporated, Scrap, Wastage, Variance, Date)
+  VALUES (IdProcessingFile, WorkOrderNumber, NULLIF(SalesOrderNumber, ''), MaterialNumber, ModelUnitOfMeasure, PartNumber,
+    PartUnitOfMeasure, Quantity, Incorporated, Scrap, Wastage, Variance, DATE_FORMAT(OrderDate, '%Y-%m-%d'));
+END //
+DELIMITER ;
+
+-- Staging rows of the ConsumptionsByScrap file (ConsumptionsByScrapProcessFile): the material (the layout's PartNumber)
+-- of a model (its MaterialNumber), both of the material type given (P or M), consumed by scrap on an item of a sales
+-- invoice (InvoiceNumber) of the company (its number), the required (Quantity) and scrap quantities in a unit, the
+-- revision date (Date); a sales order and its item, a reference number, start and end dates if any
+CREATE TABLE IF NOT EXISTS DataMassLoading_ConsumptionsByScrap (
+  IdDataMassLoadingConsumptionsByScrap INT NOT NULL AUTO_INCREMENT PRIMARY KEY,
+  IdProcessingFile INT NOT NULL,
+  Company VARCHAR(50) NULL,
+  SalesInvoiceNumber VARCHAR(50) NULL,
+  SalesInvoiceItem VARCHAR(20) NULL,
+  SalesOrderNumber VARCHAR(50) NULL,
+  SalesOrderItem VARCHAR(20) NULL,
+  ReferenceNumber VARCHAR(50) NULL,
+  ModelNumber VARCHAR(50) NULL,
+  Material VARCHAR(50) NULL,
+  MaterialType VARCHAR(10) NULL,
+  RequiredQty VARCHAR(50) NULL,
+  ScrapQty VARCHAR(50) NULL,
+  UOM VARCHAR(50) NULL,
+  RevisionDate VARCHAR(50) NULL,
+  StartDate VARCHAR(50) NULL,
+  EndDate VARCHAR(50) NULL,
+  Identifier VARCHAR(50) NULL,
+  FlexField VARCHAR(255) NULL,
+  IsValid TINYINT(1) NULL,
+  LogMessage TEXT NULL
+);
+
+-- The consumptions by scrap of a material on a sales invoice's item (ConsumptionsByScrap), as the discharge takes them
+CREATE TABLE IF NOT EXISTS ST_ConsumptionsByScrap (
+  IdConsumptionsByScrap INT NOT NULL AUTO_INCREMENT PRIMARY KEY,
+  IdCompany INT NULL,
+  IdInvoiceDetail INT NOT NULL,
+  IdMaterial INT NOT NULL,
+  RequiredQty DECIMAL(18,6) NOT NULL DEFAULT 0,
+  ScrapQty DECIMAL(18,6) NOT NULL DEFAULT 0,
+  IdMeasureUnit INT NULL,
+  Discharged TINYINT(1) NOT NULL DEFAULT 0,
+  IdProcessingFile INT NULL
+);
+
+DELIMITER //
+-- Upload of a ConsumptionsByScrap file (layout InvoiceNumber, Date, PartNumber, MaterialNumber, Quantity, Amount, Silicon,
+-- GrupoArticulo, ValorReferencia, CantidadConversion, QuantityItemsForBox, AmountItemsForBox, Company, SalesInvoiceItem,
+-- MaterialType, ScrapQty, UOM, SalesOrderNumber, SalesOrderItem, ReferenceNumber, StartDate, EndDate, Identifier, FlexField)
+CREATE OR REPLACE PROCEDURE ST_DataMassLoading_ConsumptionsByScrap(IN InvoiceNumber VARCHAR(50), IN Date DATETIME,
+  IN PartNumber VARCHAR(50), IN MaterialNumber VARCHAR(50), IN Quantity DECIMAL(18,6), IN Amount DECIMAL(18,6),
+  IN Silicon VARCHAR(10), IN GrupoArticulo VARCHAR(50), IN ValorReferencia VARCHAR(50), IN CantidadConversion DECIMAL(18,6),
+  IN QuantityItemsForBox DECIMAL(18,6), IN AmountItemsForBox DECIMAL(18,6), IN Company VARCHAR(50),
+  IN SalesInvoiceItem VARCHAR(20), IN MaterialType VARCHAR(10), IN ScrapQty VARCHAR(50), IN UOM VARCHAR(50),
+  IN SalesOrderNumber VARCHAR(50), IN SalesOrderItem VARCHAR(20), IN ReferenceNumber VARCHAR(50), IN StartDate VARCHAR(50),
+  IN EndDate VARCHAR(50), IN Identifier VARCHAR(50), IN FlexField VARCHAR(255), IN IdProcessingFile INT)
+BEGIN
+  INSERT INTO DataMassLoading_ConsumptionsByScrap (IdProcessingFile, Company, SalesInvoiceNumber, SalesInvoiceItem,
+    SalesOrderNumber, SalesOrderItem, ReferenceNumber, ModelNumber, Material, MaterialType, RequiredQty, ScrapQty, UOM,
+    RevisionDate, StartDate, EndDate, Identifier, FlexField)
+  VALUES (IdProcessingFile, Company, InvoiceNumber, SalesInvoiceItem, NULLIF(SalesOrderNumber, ''), NULLIF(SalesOrderItem, ''),
+    NULLIF(ReferenceNumber, ''), MaterialNumber, PartNumber, MaterialType, CAST(Quantity AS VARCHAR(50)), ScrapQty, UOM,
+    DATE_FORMAT(Date, '%Y-%m-%d'), NULLIF(StartDate, ''), NULLIF(EndDate, ''), Identifier, FlexField);
+END //
+DELIMITER ;
+
+-- Staging rows of the ConsumptionsByInvoice file (ActualBOMByInvoiceProccesFile): a material (the layout's PartNumber)
+-- of a model (its MaterialNumber) on an item of a sales invoice (InvoiceNumber) and of a sales order, the required
+-- (Quantity) and scrap quantities in a unit, the revision, start and end dates; the ids the process finds for them
+CREATE TABLE IF NOT EXISTS DataMassLoading_ActualBOMConsumptionsByInvoice (
+  IdDataMassLoading_ActualBOMConsumptionsByInvoice INT NOT NULL AUTO_INCREMENT PRIMARY KEY,
+  IdProcessingFile INT NOT NULL,
+  SalesInvoiceNumber VARCHAR(50) NULL,
+  SalesInvoiceItem VARCHAR(20) NULL,
+  SalesOrderNumber VARCHAR(50) NULL,
+  SalesOrderItem VARCHAR(20) NULL,
+  ModelNumber VARCHAR(50) NULL,
+  PartNumber VARCHAR(50) NULL,
+  RequiredQty DECIMAL(18,6) NOT NULL DEFAULT 0,
+  ScrapQty DECIMAL(18,6) NOT NULL DEFAULT 0,
+  UOM VARCHAR(50) NULL,
+  RevisionDate VARCHAR(50) NULL,
+  StartDate VARCHAR(50) NULL,
+  EndDate VARCHAR(50) NULL,
+  Identifier VARCHAR(50) NULL,
+  FlexField VARCHAR(255) NULL,
+  IdModel INT NULL,
+  IdPart INT NULL,
+  IdUOM INT NULL,
+  IdSalesOrder INT NULL,
+  IdSalesOrderItem INT NULL,
+  IdSalesInvoice INT NULL,
+  IdSalesInvoiceItem INT NULL,
+  IsValid TINYINT(1) NULL,
+  LogMessage TEXT NULL
+);
+
+-- Whether the consumption of an actual BOM line was generated, the line used, when it was sent
+ALTER TABLE MaterialStructureActual
+  ADD COLUMN IF NOT EXISTS Consumption TINYINT(1) NOT NULL DEFAULT 0,
+  ADD COLUMN IF NOT EXISTS Used TINYINT(1) NOT NULL DEFAULT 0,
+  ADD COLUMN IF NOT EXISTS DateSent DATETIME NULL;
+
+-- A sales invoice of the company with the model M07-ENSAMBLE on item 1 (10 pieces), whose consumptions the
+-- ConsumptionsByInvoice file loads against sales order SO-2401
+INSERT IGNORE INTO Factura (IdFactura, NumeroFactura, IdCompania, IdMoneda, Tipo, FechaFactura) VALUES (2401, 'SI-2401', 1, 2, 'V', '2026-03-02');
+INSERT IGNORE INTO FacturaDetalle (IdDetalleFactura, IdFactura, Item, IdParte, CantidadUMC) VALUES (2401, 2401, 1, 70703, 10);
+
+DELIMITER //
+-- Upload of a ConsumptionsByInvoice file (layout InvoiceNumber, InvoiceDate, PartNumber, MaterialNumber, Quantity,
+-- DestinationCountry, Silicon, MaterialProcessed, IsValidTariffAssignment, IsValidAlternativeMaterial, SalesInvoiceItem,
+-- SalesOrderNumber, SalesOrderItem, UOM, ScrapQty, RevisionDate, StartDate, EndDate, Identifier, FlexField)
+CREATE OR REPLACE PROCEDURE ST_DataMassLoading_ActualBOMConsumptionByInvoice(IN InvoiceNumber VARCHAR(50),
+  IN InvoiceDate DATETIME, IN PartNumber VARCHAR(50), IN MaterialNumber VARCHAR(50), IN Quantity DECIMAL(18,6),
+  IN DestinationCountry VARCHAR(50), IN Silicon VARCHAR(10), IN MaterialProcessed VARCHAR(10),
+  IN IsValidTariffAssignment VARCHAR(10), IN IsValidAlternativeMaterial VARCHAR(10), IN SalesInvoiceItem VARCHAR(20),
+  IN SalesOrderNumber VARCHAR(50), IN SalesOrderItem VARCHAR(20), IN UOM VARCHAR(50), IN ScrapQty DECIMAL(18,6),
+  IN RevisionDate VARCHAR(50), IN StartDate VARCHAR(50), IN EndDate VARCHAR(50), IN Identifier VARCHAR(50),
+  IN FlexField VARCHAR(255), IN IdProcessingFile INT)
+BEGIN
+  INSERT INTO DataMassLoading_ActualBOMConsumptionsByInvoice (IdProcessingFile, SalesInvoiceNumber, SalesInvoiceItem,
+    SalesOrderNumber, SalesOrderItem, ModelNumber, PartNumber, RequiredQty, ScrapQty, UOM, RevisionDate, StartDate, EndDate,
+    Identifier, FlexField)
+  VALUES (IdProcessingFile, InvoiceNumber, SalesInvoiceItem, SalesOrderNumber, NULLIF(SalesOrderItem, ''), MaterialNumber,
+    PartNumber, COALESCE(Quantity, 0), COALESCE(ScrapQty, 0), UOM, NULLIF(RevisionDate, ''), NULLIF(StartDate, ''),
+    NULLIF(EndDate, ''), Identifier, FlexField);
+END //
+DELIMITER ;

@@ -324,6 +324,15 @@ namespace SupplyTrack.WEB.Forms
                                         records_bulk.Add(new Tuple<string, string>("GroupItemReference", "VARCHAR"));
                                         records_bulk.Add(new Tuple<string, string>("QuantityItemsForBox", "decimal"));
                                         records_bulk.Add(new Tuple<string, string>("AmountItemsForBox", "decimal"));
+                                        records_bulk.Add(new Tuple<string, string>("SalesOrderNumber", "VARCHAR"));
+                                        records_bulk.Add(new Tuple<string, string>("Item", "decimal"));
+                                        records_bulk.Add(new Tuple<string, string>("REV", "VARCHAR"));
+                                        records_bulk.Add(new Tuple<string, string>("UOM", "VARCHAR"));
+                                        records_bulk.Add(new Tuple<string, string>("TypeUOM", "VARCHAR"));
+                                        records_bulk.Add(new Tuple<string, string>("StartDate", "VARCHAR"));
+                                        records_bulk.Add(new Tuple<string, string>("Subassembly", "CHAR"));
+                                        records_bulk.Add(new Tuple<string, string>("FlexField", "VARCHAR"));
+                                        records_bulk.Add(new Tuple<string, string>("Scrap", "decimal"));
                                         break;
                                     case "InventoryAdjusments":
                                         sqlCommand = "ST_DataMassLoading_InventoryAdjustment";
@@ -339,6 +348,14 @@ namespace SupplyTrack.WEB.Forms
                                         records_bulk.Add(new Tuple<string, string>("OrderDate", "datetime"));
                                         records_bulk.Add(new Tuple<string, string>("Quantity", "decimal"));
                                         records_bulk.Add(new Tuple<string, string>("CertificateOfOrigin", "CHAR"));
+                                        records_bulk.Add(new Tuple<string, string>("WorkOrderNumber", "VARCHAR"));
+                                        records_bulk.Add(new Tuple<string, string>("SalesOrderNumber", "VARCHAR"));
+                                        records_bulk.Add(new Tuple<string, string>("ModelUnitOfMeasure", "VARCHAR"));
+                                        records_bulk.Add(new Tuple<string, string>("PartUnitOfMeasure", "VARCHAR"));
+                                        records_bulk.Add(new Tuple<string, string>("Incorporated", "decimal"));
+                                        records_bulk.Add(new Tuple<string, string>("Scrap", "decimal"));
+                                        records_bulk.Add(new Tuple<string, string>("Wastage", "decimal"));
+                                        records_bulk.Add(new Tuple<string, string>("Variance", "decimal"));
                                         break;
                                     case "MaterialVariances":
                                         sqlCommand = "ST_DataMassLoading_MaterialVariances";
@@ -388,6 +405,16 @@ namespace SupplyTrack.WEB.Forms
                                         records_bulk.Add(new Tuple<string, string>("MaterialProcessed", "CHAR"));
                                         records_bulk.Add(new Tuple<string, string>("IsValidTariffAssignment", "CHAR"));
                                         records_bulk.Add(new Tuple<string, string>("IsValidAlternativeMaterial", "CHAR"));
+                                        records_bulk.Add(new Tuple<string, string>("SalesInvoiceItem", "VARCHAR"));
+                                        records_bulk.Add(new Tuple<string, string>("SalesOrderNumber", "VARCHAR"));
+                                        records_bulk.Add(new Tuple<string, string>("SalesOrderItem", "VARCHAR"));
+                                        records_bulk.Add(new Tuple<string, string>("UOM", "VARCHAR"));
+                                        records_bulk.Add(new Tuple<string, string>("ScrapQty", "decimal"));
+                                        records_bulk.Add(new Tuple<string, string>("RevisionDate", "VARCHAR"));
+                                        records_bulk.Add(new Tuple<string, string>("StartDate", "VARCHAR"));
+                                        records_bulk.Add(new Tuple<string, string>("EndDate", "VARCHAR"));
+                                        records_bulk.Add(new Tuple<string, string>("Identifier", "VARCHAR"));
+                                        records_bulk.Add(new Tuple<string, string>("FlexField", "VARCHAR"));
                                         break;
                                     case "PermisosXMaterial":
                                         sqlCommand = "ST_DataMassLoading_PermisosXMaterial";
@@ -456,6 +483,7 @@ namespace SupplyTrack.WEB.Forms
                                         records_bulk.Add(new Tuple<string, string>("TOTALPBCONTRIBUCIONESCurrency", "VARCHAR"));
                                         records_bulk.Add(new Tuple<string, string>("FACTURA", "VARCHAR"));
                                         records_bulk.Add(new Tuple<string, string>("MONVAL", "VARCHAR"));
+                                        records_bulk.Add(new Tuple<string, string>("NumeroPatente", "VARCHAR"));
                                         break;
                                     case "Invoice":
                                         sqlCommand = "ST_DataMassLoading_Invoice";
@@ -591,6 +619,18 @@ namespace SupplyTrack.WEB.Forms
                                         records_bulk.Add(new Tuple<string, string>("CantidadConversion", "decimal"));
                                         records_bulk.Add(new Tuple<string, string>("QuantityItemsForBox", "decimal"));
                                         records_bulk.Add(new Tuple<string, string>("AmountItemsForBox", "decimal"));
+                                        records_bulk.Add(new Tuple<string, string>("Company", "VARCHAR"));
+                                        records_bulk.Add(new Tuple<string, string>("SalesInvoiceItem", "VARCHAR"));
+                                        records_bulk.Add(new Tuple<string, string>("MaterialType", "CHAR"));
+                                        records_bulk.Add(new Tuple<string, string>("ScrapQty", "VARCHAR"));
+                                        records_bulk.Add(new Tuple<string, string>("UOM", "VARCHAR"));
+                                        records_bulk.Add(new Tuple<string, string>("SalesOrderNumber", "VARCHAR"));
+                                        records_bulk.Add(new Tuple<string, string>("SalesOrderItem", "VARCHAR"));
+                                        records_bulk.Add(new Tuple<string, string>("ReferenceNumber", "VARCHAR"));
+                                        records_bulk.Add(new Tuple<string, string>("StartDate", "VARCHAR"));
+                                        records_bulk.Add(new Tuple<string, string>("EndDate", "VARCHAR"));
+                                        records_bulk.Add(new Tuple<string, string>("Identifier", "VARCHAR"));
+                                        records_bulk.Add(new Tuple<string, string>("FlexField", "VARCHAR"));
                                         break;
                                     case "UnitsOfMeasure":
                                         sqlCommand = "ST_DataMassLoading_UnitsOfMeasure";
