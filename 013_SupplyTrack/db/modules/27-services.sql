@@ -96,3 +96,44 @@ CREATE TABLE IF NOT EXISTS ST_DTSMeasureUnit (
   Code VARCHAR(50) NULL,
   Description VARCHAR(200) NULL
 );
+
+-- ==== hf: the WMS, YMS, QAD, quality, release, cargo release, inventory, package, movement notice, discharge and
+-- consumption services
+-- Two rejections of the demo company that QualityRejection.GetQualityRejection lists: one at a warehouse place of an
+-- order's part, one found on a production line with its area, observation, cost center and accounts
+INSERT IGNORE INTO ST_WMSRejection (IdRejection, IdCompany, Type, IdPart, IdOrder, Quantity, Date, Login, Comments, Plant, Returned) VALUES
+  (2701, 1, 'W', 901, 9001, 12, '2026-11-20 10:00:00', 'admin', 'Empaque dañado', 0, 1);
+INSERT IGNORE INTO ST_WMSRejection (IdRejection, IdCompany, Type, IdPart, Quantity, Date, Login, Comments, Plant, Returned, IdLine, IdLocal,
+  IdObservation, IdCostCenter, IdSubAccount, IdAccount) VALUES
+  (2702, 1, 'L', 902, 3, '2026-11-21 16:30:00', 'admin', 'Fuera de tolerancia', 1, 0, 1, 1170102, 1170202, 11701, 11701, 11701);
+-- A warehouse reception of the window WMSHeaderDetail.GetWMSHeadersDetails lists (the service asks for 2011-04-06 to
+-- 2011-07-14), with one line of the demo packing list
+INSERT IGNORE INTO Reception (IdReception, IdCompany, Number, Date, IdLocation, Login, Remarks, TipoOperacion, Status) VALUES
+  (2701, 1, 'REC-2701', '2011-05-10 09:30:00', 9003, 'admin', 'Recibo de prueba', 1, 'C');
+INSERT IGNORE INTO ReceptionDetail (IdReceptionDetail, IdReception, IdPackingListDetail, QuantityCUM, Difference, QuantityWithoutStorage,
+  WithoutInspection, WithoutPackage, JustifiedQuantity) VALUES (2701, 2701, 9001, 15, 0, 15, 1, 0, 0);
+-- Each time a company's data was handed to OBRILIO (LogTransferenceDAL: DischargeResults_OBRILIO, BillOfMaterials_OBRILIO):
+-- the kind of hand-over (OBRILIO_DISCHARGES, OBRILIO_BOM, ...), when, the company's number, and whether OBRILIO confirmed it
+CREATE TABLE IF NOT EXISTS ST_LogTransference (
+  IdLog INT NOT NULL AUTO_INCREMENT PRIMARY KEY,
+  Transference VARCHAR(50) NOT NULL,
+  Date DATETIME NOT NULL,
+  Company VARCHAR(50) NOT NULL,
+  Confirmed TINYINT(1) NOT NULL DEFAULT 0
+);
+-- A demand the discharge could not cover (DischargeResults_OBRILIO lists it with the discharged ones)
+INSERT IGNORE INTO ResultNotDischarge (IdRow, IdCompany, IdCustomer, IdInvoiceDetail, IdMaterial, IdUnit, Reason, RequiredQty, ScrapQty,
+  WasteQty, Rollbacked, ModifiedDate, Type) VALUES (2701, 1, 901, 603, 902, 102, 'Sin saldo', 5, 0, 0, 0, '2026-03-20', 'O');
+-- PhysicalInventory.GetPhysicalInventory (InventoryReportBLL.GetPhysicalInventory): the physical inventory counted at a
+-- location (GT_UBICACIONES) in a year and month, each material with its storage location, description and quantity
+DELIMITER //
+CREATE OR REPLACE PROCEDURE ST_GetPhysicalInventory(IN IdUbicacionOBRILIO INT, IN Year INT, IN Month INT)
+BEGIN
+  SELECT c.NumeroEntidad AS CompanyNumber, u.NumeroUbicacion AS LocationNumber, i.Year, i.Month, i.StorageLocation,
+         COALESCE(p.NumeroParteCompania, i.MaterialNumber) AS MaterialNumber, COALESCE(p.DescParte, '') AS Description, i.Quantity
+  FROM InventoryReport i JOIN GT_ENTIDADES c ON c.IdEntidad = i.IdCompany
+    LEFT JOIN GT_UBICACIONES u ON u.IdUbicacion = i.IdUbicacion LEFT JOIN Parte p ON p.IdParte = i.IdPart
+  WHERE i.IdUbicacion = IdUbicacionOBRILIO AND i.Year = Year AND i.Month = Month AND i.IsTargetInventoryRecord = 0
+  ORDER BY i.StorageLocation, MaterialNumber;
+END //
+DELIMITER ;
