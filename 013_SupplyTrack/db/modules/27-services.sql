@@ -137,3 +137,9 @@ BEGIN
   ORDER BY i.StorageLocation, MaterialNumber;
 END //
 DELIMITER ;
+-- The addresses of PartConversion (its calls are logged against it) and the document type it hands to WSTransfer
+-- (PartConversions: ConversionesUnidadesMedidaBLL.LoadXML; no XSD of its own)
+INSERT INTO ST_WebService (WebServiceName, Url, DisplayName, Active) SELECT 'PartConversion', 'http://Servicios/V2/PartConversion.asmx', 'PartConversion', 1 FROM DUAL
+  WHERE NOT EXISTS (SELECT 1 FROM ST_WebService WHERE Url = 'http://Servicios/V2/PartConversion.asmx');
+INSERT INTO ST_WebService (WebServiceName, Name, Xsd, Xslt, DisplayName, Active) SELECT 'PartConversion', 'PartConversions', '', '', 'Conversiones de unidades', 1 FROM DUAL
+  WHERE NOT EXISTS (SELECT 1 FROM ST_WebService WHERE Name = 'PartConversions');
