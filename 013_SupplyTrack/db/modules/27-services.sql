@@ -143,3 +143,5 @@ INSERT INTO ST_WebService (WebServiceName, Url, DisplayName, Active) SELECT 'Par
   WHERE NOT EXISTS (SELECT 1 FROM ST_WebService WHERE Url = 'http://Servicios/V2/PartConversion.asmx');
 INSERT INTO ST_WebService (WebServiceName, Name, Xsd, Xslt, DisplayName, Active) SELECT 'PartConversion', 'PartConversions', '', '', 'Conversiones de unidades', 1 FROM DUAL
   WHERE NOT EXISTS (SELECT 1 FROM ST_WebService WHERE Name = 'PartConversions');
+-- The control number QAD (the ERP) gives a reception (QADReceptionRecord.UpdateRecordReception)
+ALTER TABLE Reception ADD COLUMN IF NOT EXISTS ERPControl VARCHAR(50) NULL;
