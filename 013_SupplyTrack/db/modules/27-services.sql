@@ -145,3 +145,5 @@ INSERT INTO ST_WebService (WebServiceName, Name, Xsd, Xslt, DisplayName, Active)
   WHERE NOT EXISTS (SELECT 1 FROM ST_WebService WHERE Name = 'PartConversions');
 -- The control number QAD (the ERP) gives a reception (QADReceptionRecord.UpdateRecordReception)
 ALTER TABLE Reception ADD COLUMN IF NOT EXISTS ERPControl VARCHAR(50) NULL;
+-- A storehouse at the yard location PATIO01, where WMSReceptionWS and CargoReleaseWS place the lines they receive
+INSERT IGNORE INTO ST_Storehouse (IdStorehouse, IdLocation, StorehouseName, IsDefault, Active) VALUES (2701, 11701, 'Almacén patio', 1, 1);
