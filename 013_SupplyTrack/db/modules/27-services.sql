@@ -147,3 +147,16 @@ INSERT INTO ST_WebService (WebServiceName, Name, Xsd, Xslt, DisplayName, Active)
 ALTER TABLE Reception ADD COLUMN IF NOT EXISTS ERPControl VARCHAR(50) NULL;
 -- A storehouse at the yard location PATIO01, where WMSReceptionWS and CargoReleaseWS place the lines they receive
 INSERT IGNORE INTO ST_Storehouse (IdStorehouse, IdLocation, StorehouseName, IsDefault, Active) VALUES (2701, 11701, 'Almacén patio', 1, 1);
+-- What the demo reception REC-9001 put away at PLANTA01 (its line of the packing list PL-9001), which CargoReleaseWS releases
+INSERT IGNORE INTO ST_StorageWMS (IdStorageWMS, IdReceptionDetail, IdPackingListDetail, IdLocation, Quantity, InStock, Date, Login) VALUES
+  (2701, 1401, 9001, 9003, 13, 13, '2026-01-22 12:00:00', 'admin');
+-- How much of each reception line (and of its storage) a cargo release's line took (RelCargoReleaseDetailReceptionDetailDAL:
+-- CargoReleaseBLL.AddMerchandise, the CargoReleaseWS web service)
+CREATE TABLE IF NOT EXISTS ST_RelCargoReleaseDetailReceptionDetail (
+  IdRelCargoReleaseDetailReceptionDetail INT NOT NULL AUTO_INCREMENT PRIMARY KEY,
+  IdCargoReleaseDetail INT NOT NULL,
+  IdReceptionDetail INT NOT NULL,
+  IdStorageWMS INT NULL,
+  Quantity DECIMAL(18,4) NOT NULL DEFAULT 0,
+  QuantityReShipped DECIMAL(18,4) NOT NULL DEFAULT 0
+);
