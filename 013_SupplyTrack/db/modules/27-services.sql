@@ -160,3 +160,5 @@ CREATE TABLE IF NOT EXISTS ST_RelCargoReleaseDetailReceptionDetail (
   Quantity DECIMAL(18,4) NOT NULL DEFAULT 0,
   QuantityReShipped DECIMAL(18,4) NOT NULL DEFAULT 0
 );
+-- The demo company lets the web services change its inventory (InventoryLevel.UpdateInventoryLevel)
+UPDATE Settings SET AlterInventoryWS = 1 WHERE IdCompany = 1;
