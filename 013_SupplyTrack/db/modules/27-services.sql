@@ -162,3 +162,10 @@ CREATE TABLE IF NOT EXISTS ST_RelCargoReleaseDetailReceptionDetail (
 );
 -- The demo company lets the web services change its inventory (InventoryLevel.UpdateInventoryLevel)
 UPDATE Settings SET AlterInventoryWS = 1 WHERE IdCompany = 1;
+-- The demo company's movement notice settings (MovementNotice.AddMovementNotice): transfer between plants, movement New,
+-- operation Exit, the customs broker's patent 1 (with its CURP) and customs office
+UPDATE Settings SET IdMovementNoticeType = 2103, MovementType = 1, IdOperationTypeMovementNotice = 2102, IdPatentMovementNotice = 1,
+  IdCustomMovementNotice = 9 WHERE IdCompany = 1 AND IdMovementNoticeType IS NULL;
+UPDATE GT_Patentes SET CURP = 'GOAM800101HNLRRN09' WHERE IdPatente = 1 AND CURP IS NULL;
+INSERT INTO ST_WebService (WebServiceName, Name, Xsd, Xslt, DisplayName, Active) SELECT 'MovementNotice', 'MovementNotice', '', '', 'Avisos de movimiento', 1 FROM DUAL
+  WHERE NOT EXISTS (SELECT 1 FROM ST_WebService WHERE Name = 'MovementNotice');

@@ -86,7 +86,7 @@ namespace SupplyTrack.Servicios
                     WebServiceClass.RegisterLogReceivedInformation(objLoginInfo, idLogWebService, xmlDoc.OuterXml, objWSClass.Name.ToString(), DocNumber);
 
                     string XMLValidationMessage = "";
-                    XMLValidationMessage = MELTEMEX.SupplyTrack.Clases.XMLUtilities.ValidateXML(Server.MapPath("~\\Servicios/XSD/MovementNotice.xsd"), xmlDoc, XMLValidationMessage);
+                    XMLValidationMessage = MELTEMEX.SupplyTrack.Clases.XMLUtilities.ValidateXML(Server.MapPath("~/Servicios/XSD/MovementNotice.xsd"), xmlDoc, XMLValidationMessage);
 
                     if (String.IsNullOrEmpty(XMLValidationMessage))
                     {
@@ -716,7 +716,7 @@ namespace SupplyTrack.Servicios
         {
             XmlDocument xmlDocument = XMLUtilities.ToXmlDocument(XDocumentLog);
             XmlDataDocument xmlTestDocument = new XmlDataDocument();
-            xmlTestDocument.DataSet.ReadXmlSchema(Server.MapPath("~\\Servicios/XSD/MovementNotice.xsd"));
+            xmlTestDocument.DataSet.ReadXmlSchema(Server.MapPath("~/Servicios/XSD/MovementNotice.xsd"));
             xmlTestDocument.LoadXml(xmlDocument.InnerXml);
             Settings settings = getSettingsObject();
 
