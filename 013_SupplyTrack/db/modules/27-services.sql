@@ -96,3 +96,76 @@ CREATE TABLE IF NOT EXISTS ST_DTSMeasureUnit (
   Code VARCHAR(50) NULL,
   Description VARCHAR(200) NULL
 );
+
+-- ==== hf: the WMS, YMS, QAD, quality, release, cargo release, inventory, package, movement notice, discharge and
+-- consumption services
+-- Two rejections of the demo company that QualityRejection.GetQualityRejection lists: one at a warehouse place of an
+-- order's part, one found on a production line with its area, observation, cost center and accounts
+INSERT IGNORE INTO ST_WMSRejection (IdRejection, IdCompany, Type, IdPart, IdOrder, Quantity, Date, Login, Comments, Plant, Returned) VALUES
+  (2701, 1, 'W', 901, 9001, 12, '2026-11-20 10:00:00', 'admin', 'Empaque dañado', 0, 1);
+INSERT IGNORE INTO ST_WMSRejection (IdRejection, IdCompany, Type, IdPart, Quantity, Date, Login, Comments, Plant, Returned, IdLine, IdLocal,
+  IdObservation, IdCostCenter, IdSubAccount, IdAccount) VALUES
+  (2702, 1, 'L', 902, 3, '2026-11-21 16:30:00', 'admin', 'Fuera de tolerancia', 1, 0, 1, 1170102, 1170202, 11701, 11701, 11701);
+-- A warehouse reception of the window WMSHeaderDetail.GetWMSHeadersDetails lists (the service asks for 2011-04-06 to
+-- 2011-07-14), with one line of the demo packing list
+INSERT IGNORE INTO Reception (IdReception, IdCompany, Number, Date, IdLocation, Login, Remarks, TipoOperacion, Status) VALUES
+  (2701, 1, 'REC-2701', '2011-05-10 09:30:00', 9003, 'admin', 'Recibo de prueba', 1, 'C');
+INSERT IGNORE INTO ReceptionDetail (IdReceptionDetail, IdReception, IdPackingListDetail, QuantityCUM, Difference, QuantityWithoutStorage,
+  WithoutInspection, WithoutPackage, JustifiedQuantity) VALUES (2701, 2701, 9001, 15, 0, 15, 1, 0, 0);
+-- Each time a company's data was handed to OBRILIO (LogTransferenceDAL: DischargeResults_OBRILIO, BillOfMaterials_OBRILIO):
+-- the kind of hand-over (OBRILIO_DISCHARGES, OBRILIO_BOM, ...), when, the company's number, and whether OBRILIO confirmed it
+CREATE TABLE IF NOT EXISTS ST_LogTransference (
+  IdLog INT NOT NULL AUTO_INCREMENT PRIMARY KEY,
+  Transference VARCHAR(50) NOT NULL,
+  Date DATETIME NOT NULL,
+  Company VARCHAR(50) NOT NULL,
+  Confirmed TINYINT(1) NOT NULL DEFAULT 0
+);
+-- A demand the discharge could not cover (DischargeResults_OBRILIO lists it with the discharged ones)
+INSERT IGNORE INTO ResultNotDischarge (IdRow, IdCompany, IdCustomer, IdInvoiceDetail, IdMaterial, IdUnit, Reason, RequiredQty, ScrapQty,
+  WasteQty, Rollbacked, ModifiedDate, Type) VALUES (2701, 1, 901, 603, 902, 102, 'Sin saldo', 5, 0, 0, 0, '2026-03-20', 'O');
+-- PhysicalInventory.GetPhysicalInventory (InventoryReportBLL.GetPhysicalInventory): the physical inventory counted at a
+-- location (GT_UBICACIONES) in a year and month, each material with its storage location, description and quantity
+DELIMITER //
+CREATE OR REPLACE PROCEDURE ST_GetPhysicalInventory(IN IdUbicacionOBRILIO INT, IN Year INT, IN Month INT)
+BEGIN
+  SELECT c.NumeroEntidad AS CompanyNumber, u.NumeroUbicacion AS LocationNumber, i.Year, i.Month, i.StorageLocation,
+         COALESCE(p.NumeroParteCompania, i.MaterialNumber) AS MaterialNumber, COALESCE(p.DescParte, '') AS Description, i.Quantity
+  FROM InventoryReport i JOIN GT_ENTIDADES c ON c.IdEntidad = i.IdCompany
+    LEFT JOIN GT_UBICACIONES u ON u.IdUbicacion = i.IdUbicacion LEFT JOIN Parte p ON p.IdParte = i.IdPart
+  WHERE i.IdUbicacion = IdUbicacionOBRILIO AND i.Year = Year AND i.Month = Month AND i.IsTargetInventoryRecord = 0
+  ORDER BY i.StorageLocation, MaterialNumber;
+END //
+DELIMITER ;
+-- The addresses of PartConversion (its calls are logged against it) and the document type it hands to WSTransfer
+-- (PartConversions: ConversionesUnidadesMedidaBLL.LoadXML; no XSD of its own)
+INSERT INTO ST_WebService (WebServiceName, Url, DisplayName, Active) SELECT 'PartConversion', 'http://Servicios/V2/PartConversion.asmx', 'PartConversion', 1 FROM DUAL
+  WHERE NOT EXISTS (SELECT 1 FROM ST_WebService WHERE Url = 'http://Servicios/V2/PartConversion.asmx');
+INSERT INTO ST_WebService (WebServiceName, Name, Xsd, Xslt, DisplayName, Active) SELECT 'PartConversion', 'PartConversions', '', '', 'Conversiones de unidades', 1 FROM DUAL
+  WHERE NOT EXISTS (SELECT 1 FROM ST_WebService WHERE Name = 'PartConversions');
+-- The control number QAD (the ERP) gives a reception (QADReceptionRecord.UpdateRecordReception)
+ALTER TABLE Reception ADD COLUMN IF NOT EXISTS ERPControl VARCHAR(50) NULL;
+-- A storehouse at the yard location PATIO01, where WMSReceptionWS and CargoReleaseWS place the lines they receive
+INSERT IGNORE INTO ST_Storehouse (IdStorehouse, IdLocation, StorehouseName, IsDefault, Active) VALUES (2701, 11701, 'Almacén patio', 1, 1);
+-- What the demo reception REC-9001 put away at PLANTA01 (its line of the packing list PL-9001), which CargoReleaseWS releases
+INSERT IGNORE INTO ST_StorageWMS (IdStorageWMS, IdReceptionDetail, IdPackingListDetail, IdLocation, Quantity, InStock, Date, Login) VALUES
+  (2701, 1401, 9001, 9003, 13, 13, '2026-01-22 12:00:00', 'admin');
+-- How much of each reception line (and of its storage) a cargo release's line took (RelCargoReleaseDetailReceptionDetailDAL:
+-- CargoReleaseBLL.AddMerchandise, the CargoReleaseWS web service)
+CREATE TABLE IF NOT EXISTS ST_RelCargoReleaseDetailReceptionDetail (
+  IdRelCargoReleaseDetailReceptionDetail INT NOT NULL AUTO_INCREMENT PRIMARY KEY,
+  IdCargoReleaseDetail INT NOT NULL,
+  IdReceptionDetail INT NOT NULL,
+  IdStorageWMS INT NULL,
+  Quantity DECIMAL(18,4) NOT NULL DEFAULT 0,
+  QuantityReShipped DECIMAL(18,4) NOT NULL DEFAULT 0
+);
+-- The demo company lets the web services change its inventory (InventoryLevel.UpdateInventoryLevel)
+UPDATE Settings SET AlterInventoryWS = 1 WHERE IdCompany = 1;
+-- The demo company's movement notice settings (MovementNotice.AddMovementNotice): transfer between plants, movement New,
+-- operation Exit, the customs broker's patent 1 (with its CURP) and customs office
+UPDATE Settings SET IdMovementNoticeType = 2103, MovementType = 1, IdOperationTypeMovementNotice = 2102, IdPatentMovementNotice = 1,
+  IdCustomMovementNotice = 9 WHERE IdCompany = 1 AND IdMovementNoticeType IS NULL;
+UPDATE GT_Patentes SET CURP = 'GOAM800101HNLRRN09' WHERE IdPatente = 1 AND CURP IS NULL;
+INSERT INTO ST_WebService (WebServiceName, Name, Xsd, Xslt, DisplayName, Active) SELECT 'MovementNotice', 'MovementNotice', '', '', 'Avisos de movimiento', 1 FROM DUAL
+  WHERE NOT EXISTS (SELECT 1 FROM ST_WebService WHERE Name = 'MovementNotice');
