@@ -1273,3 +1273,39 @@ BEGIN
     NULLIF(EndDate, ''), Identifier, FlexField);
 END //
 DELIMITER ;
+
+-- Staging rows of the InventoryAdjusments file (InventoryAdjustmentProcessFile): a part's adjustment (MaterialNumber,
+-- Quantity in its unit PUM, the adjustment's unit AUM and the factor between them, reference, explanation, class, date
+-- and type); the process stores a good row in ST_InventoryAdjustment
+CREATE TABLE IF NOT EXISTS DataMassLoading_InventoryAdjustments (
+  IdDataMassLoading_InventoryAdjustment INT NOT NULL AUTO_INCREMENT PRIMARY KEY,
+  IdProcessingFile INT NOT NULL,
+  MaterialNumber VARCHAR(50) NULL,
+  Quantity DECIMAL(18,6) NULL,
+  PUM VARCHAR(50) NULL,
+  AUM VARCHAR(50) NULL,
+  ConversionFactor DECIMAL(18,6) NULL,
+  ConversionSupplier VARCHAR(50) NULL,
+  Reference VARCHAR(50) NULL,
+  Explanation VARCHAR(250) NULL,
+  Class VARCHAR(30) NULL,
+  ModifiedDate VARCHAR(50) NULL,
+  AdjustmentType VARCHAR(30) NULL,
+  IsValid TINYINT(1) NULL,
+  LogMessage TEXT NULL
+);
+
+DELIMITER //
+-- Upload of an InventoryAdjusments file (layout MaterialNumber, Quantity, PUM, AUM, ConversionFactor, ConversionSupplier,
+-- Reference, Explanation, Class, ModifiedDate, AdjustmentType)
+CREATE OR REPLACE PROCEDURE ST_DataMassLoading_InventoryAdjustment(IN MaterialNumber VARCHAR(50), IN Quantity DECIMAL(18,6),
+  IN PUM VARCHAR(50), IN AUM VARCHAR(50), IN ConversionFactor DECIMAL(18,6), IN ConversionSupplier VARCHAR(50),
+  IN Reference VARCHAR(50), IN Explanation VARCHAR(250), IN Class VARCHAR(30), IN ModifiedDate VARCHAR(50),
+  IN AdjustmentType VARCHAR(30), IN IdProcessingFile INT)
+BEGIN
+  INSERT INTO DataMassLoading_InventoryAdjustments (IdProcessingFile, MaterialNumber, Quantity, PUM, AUM, ConversionFactor,
+    ConversionSupplier, Reference, Explanation, Class, ModifiedDate, AdjustmentType)
+  VALUES (IdProcessingFile, MaterialNumber, Quantity, PUM, AUM, ConversionFactor, ConversionSupplier, Reference, Explanation,
+    Class, ModifiedDate, AdjustmentType);
+END //
+DELIMITER ;

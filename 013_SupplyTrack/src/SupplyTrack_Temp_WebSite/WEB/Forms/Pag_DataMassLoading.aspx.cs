@@ -337,8 +337,15 @@ namespace SupplyTrack.WEB.Forms
                                     case "InventoryAdjusments":
                                         sqlCommand = "ST_DataMassLoading_InventoryAdjustment";
                                         records_bulk.Add(new Tuple<string, string>("MaterialNumber", "VARCHAR"));
-                                        records_bulk.Add(new Tuple<string, string>("DateOfAdjustment", "datetime"));
-                                        records_bulk.Add(new Tuple<string, string>("QuantitiesAdjustments", "decimal"));
+                                        records_bulk.Add(new Tuple<string, string>("Quantity", "decimal"));
+                                        records_bulk.Add(new Tuple<string, string>("PUM", "VARCHAR"));
+                                        records_bulk.Add(new Tuple<string, string>("AUM", "VARCHAR"));
+                                        records_bulk.Add(new Tuple<string, string>("ConversionFactor", "decimal"));
+                                        records_bulk.Add(new Tuple<string, string>("ConversionSupplier", "VARCHAR"));
+                                        records_bulk.Add(new Tuple<string, string>("Reference", "VARCHAR"));
+                                        records_bulk.Add(new Tuple<string, string>("Explanation", "VARCHAR"));
+                                        records_bulk.Add(new Tuple<string, string>("Class", "VARCHAR"));
+                                        records_bulk.Add(new Tuple<string, string>("ModifiedDate", "VARCHAR"));
                                         records_bulk.Add(new Tuple<string, string>("AdjustmentType", "VARCHAR"));
                                         break;
                                     case "ConsumptionOrders":
