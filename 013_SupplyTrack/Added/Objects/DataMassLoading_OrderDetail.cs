@@ -14,6 +14,7 @@ namespace SupplyTrack.Objects
         public string Comentarios { get; set; }
         public string Descripcion { get; set; }
         public string FechaEntrega { get; set; }
+        public int IdDataMassLoadingOrderDetail { get; set; } = -1;
         public int IdProcessingFile { get; set; } = -1;
         public bool IsValid { get; set; }
         public string Item { get; set; }

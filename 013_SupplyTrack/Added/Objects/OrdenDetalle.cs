@@ -13,7 +13,7 @@ namespace SupplyTrack.Objects
         public decimal CantidadPorFacturarUMC { get; set; }
         public decimal CantidadUMC { get; set; }
         public decimal CantidadUMP { get; set; }
-        public string Comments { get; set; }
+        public string Comments { get; set; } = string.Empty;
         public string CompanyNumber { get; set; }
         public string Descripcion { get; set; }
         public DateTime? FechaEntrega { get; set; }

@@ -1309,3 +1309,60 @@ BEGIN
     Class, ModifiedDate, AdjustmentType);
 END //
 DELIMITER ;
+
+-- Staging rows of the OrderDetail file (OrderDetailProcessFile): a line (item, part or model, quantities in its units,
+-- unit price, description, delivery date) of an order of the company found by its number and its supplier's or
+-- customer's location; the process adds the line to the order (or changes the order's line of that item and part)
+CREATE TABLE IF NOT EXISTS DataMassLoading_OrderDetail (
+  IdDataMassLoadingOrderDetail INT NOT NULL AUTO_INCREMENT PRIMARY KEY,
+  IdProcessingFile INT NOT NULL,
+  NumeroOrden VARCHAR(50) NULL,
+  TipoOperacion VARCHAR(10) NULL,
+  ProveedorCliente VARCHAR(50) NULL,
+  UbicacionProveedorCliente VARCHAR(50) NULL,
+  Item VARCHAR(20) NULL,
+  TipoMaterial VARCHAR(10) NULL,
+  ParteModelo VARCHAR(50) NULL,
+  PrecioUnitario VARCHAR(50) NULL,
+  CantidadUMP VARCHAR(50) NULL,
+  CantidadUMC VARCHAR(50) NULL,
+  CantidadOrden VARCHAR(50) NULL,
+  Descripcion VARCHAR(250) NULL,
+  UMC VARCHAR(50) NULL,
+  UMP VARCHAR(50) NULL,
+  FechaEntrega VARCHAR(50) NULL,
+  CantidadUMCOriginal VARCHAR(50) NULL,
+  Comentarios VARCHAR(500) NULL,
+  IsValid TINYINT(1) NULL,
+  LogMessage TEXT NULL
+);
+
+-- What an order line loaded from a file keeps besides schema.sql's columns: its quantities in the part's and the
+-- order's units and those units, its description and delivery date, and the file it came from
+ALTER TABLE ST_PartesXOrdenCompra
+  ADD COLUMN IF NOT EXISTS CantidadUMP DECIMAL(18,4) NULL,
+  ADD COLUMN IF NOT EXISTS CantidadOrden DECIMAL(18,4) NULL,
+  ADD COLUMN IF NOT EXISTS IdUMP INT NULL,
+  ADD COLUMN IF NOT EXISTS IdUMC INT NULL,
+  ADD COLUMN IF NOT EXISTS Descripcion VARCHAR(250) NULL,
+  ADD COLUMN IF NOT EXISTS FechaEntrega DATETIME NULL,
+  ADD COLUMN IF NOT EXISTS IdProcessingFile INT NULL;
+
+DELIMITER //
+-- Upload of an OrderDetail file (layout NumeroOrden, TipoOperacion, ProveedorCliente, UbicacionProveedorCliente, Item,
+-- TipoMaterial, ParteModelo, PrecioUnitario, CantidadUMP, CantidadUMC, CantidadOrden, Descripcion, UMC, UMP, FechaEntrega,
+-- CantidadUMCOriginal, Comentarios)
+CREATE OR REPLACE PROCEDURE ST_DataMassLoading_OrderDetails(IN NumeroOrden VARCHAR(50), IN TipoOperacion VARCHAR(10),
+  IN ProveedorCliente VARCHAR(50), IN UbicacionProveedorCliente VARCHAR(50), IN Item VARCHAR(20), IN TipoMaterial VARCHAR(10),
+  IN ParteModelo VARCHAR(50), IN PrecioUnitario VARCHAR(50), IN CantidadUMP VARCHAR(50), IN CantidadUMC VARCHAR(50),
+  IN CantidadOrden VARCHAR(50), IN Descripcion VARCHAR(250), IN UMC VARCHAR(50), IN UMP VARCHAR(50), IN FechaEntrega VARCHAR(50),
+  IN CantidadUMCOriginal VARCHAR(50), IN Comentarios VARCHAR(500), IN IdProcessingFile INT)
+BEGIN
+  INSERT INTO DataMassLoading_OrderDetail (IdProcessingFile, NumeroOrden, TipoOperacion, ProveedorCliente,
+    UbicacionProveedorCliente, Item, TipoMaterial, ParteModelo, PrecioUnitario, CantidadUMP, CantidadUMC, CantidadOrden,
+    Descripcion, UMC, UMP, FechaEntrega, CantidadUMCOriginal, Comentarios)
+  VALUES (IdProcessingFile, NumeroOrden, TipoOperacion, ProveedorCliente, UbicacionProveedorCliente, Item, TipoMaterial,
+    ParteModelo, PrecioUnitario, CantidadUMP, CantidadUMC, CantidadOrden, Descripcion, UMC, UMP, FechaEntrega,
+    CantidadUMCOriginal, Comentarios);
+END //
+DELIMITER ;

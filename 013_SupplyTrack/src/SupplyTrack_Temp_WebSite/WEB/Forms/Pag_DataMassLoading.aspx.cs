@@ -590,12 +590,23 @@ namespace SupplyTrack.WEB.Forms
                                         break;
                                     case "OrderDetail":
                                         sqlCommand = "ST_DataMassLoading_OrderDetails";
-                                        records_bulk.Add(new Tuple<string, string>("NumeroOrden", "decimal"));
-                                        records_bulk.Add(new Tuple<string, string>("Material", "VARCHAR"));
-                                        records_bulk.Add(new Tuple<string, string>("Linea", "decimal"));
-                                        records_bulk.Add(new Tuple<string, string>("CantidadOrden", "decimal"));
-                                        records_bulk.Add(new Tuple<string, string>("PrecioUnitarioOrden", "decimal"));
-                                        records_bulk.Add(new Tuple<string, string>("Deleted", "CHAR"));
+                                        records_bulk.Add(new Tuple<string, string>("NumeroOrden", "VARCHAR"));
+                                        records_bulk.Add(new Tuple<string, string>("TipoOperacion", "VARCHAR"));
+                                        records_bulk.Add(new Tuple<string, string>("ProveedorCliente", "VARCHAR"));
+                                        records_bulk.Add(new Tuple<string, string>("UbicacionProveedorCliente", "VARCHAR"));
+                                        records_bulk.Add(new Tuple<string, string>("Item", "VARCHAR"));
+                                        records_bulk.Add(new Tuple<string, string>("TipoMaterial", "VARCHAR"));
+                                        records_bulk.Add(new Tuple<string, string>("ParteModelo", "VARCHAR"));
+                                        records_bulk.Add(new Tuple<string, string>("PrecioUnitario", "VARCHAR"));
+                                        records_bulk.Add(new Tuple<string, string>("CantidadUMP", "VARCHAR"));
+                                        records_bulk.Add(new Tuple<string, string>("CantidadUMC", "VARCHAR"));
+                                        records_bulk.Add(new Tuple<string, string>("CantidadOrden", "VARCHAR"));
+                                        records_bulk.Add(new Tuple<string, string>("Descripcion", "VARCHAR"));
+                                        records_bulk.Add(new Tuple<string, string>("UMC", "VARCHAR"));
+                                        records_bulk.Add(new Tuple<string, string>("UMP", "VARCHAR"));
+                                        records_bulk.Add(new Tuple<string, string>("FechaEntrega", "VARCHAR"));
+                                        records_bulk.Add(new Tuple<string, string>("CantidadUMCOriginal", "VARCHAR"));
+                                        records_bulk.Add(new Tuple<string, string>("Comentarios", "VARCHAR"));
                                         break;
                                     case "InventarioFisico":
                                         sqlCommand = "ST_DataMassLoading_InventarioFisico";
