@@ -11,6 +11,7 @@ namespace SupplyTrack.Objects
         public string Company { get; set; }
         public string Consignment { get; set; }
         public string Description { get; set; }
+        public int IdDataMassLoadingInventarioFisico { get; set; } = -1;
         public int IdProcessingFile { get; set; } = -1;
         public bool IsValid { get; set; }
         public string LogMessage { get; set; }

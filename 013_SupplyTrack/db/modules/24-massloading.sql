@@ -1366,3 +1366,68 @@ BEGIN
     CantidadUMCOriginal, Comentarios);
 END //
 DELIMITER ;
+
+-- Staging rows of the InventarioFisico file (InventarioFisicoProcessFile): a material's counted quantity and amount in a
+-- unit, of a type, at a company's plant (the company found by the number of one of its locations) and storage location,
+-- for a year and month; once the file's rows are checked, its good ones replace the company's physical inventory of that
+-- month (InventoryReport)
+CREATE TABLE IF NOT EXISTS DataMassLoading_InventarioFisico (
+  IdDataMassLoadingInventarioFisico INT NOT NULL AUTO_INCREMENT PRIMARY KEY,
+  IdProcessingFile INT NOT NULL,
+  Company VARCHAR(50) NULL,
+  StorageLocation VARCHAR(50) NULL,
+  MaterialNumber VARCHAR(50) NULL,
+  MaterialType VARCHAR(20) NULL,
+  Description VARCHAR(250) NULL,
+  Quantity VARCHAR(50) NULL,
+  UnitOfMeasurement VARCHAR(50) NULL,
+  Amount VARCHAR(50) NULL,
+  Year VARCHAR(10) NULL,
+  Month VARCHAR(10) NULL,
+  Consignment VARCHAR(50) NULL,
+  SpecialStock VARCHAR(50) NULL,
+  IsValid TINYINT(1) NULL,
+  LogMessage TEXT NULL
+);
+
+-- The material types an inventory row names (CatMaterialTypeDAL.SelectMaterialType, by name): raw material,
+-- semi-finished and finished goods
+CREATE TABLE IF NOT EXISTS CatMaterialType (
+  IdCatalog INT NOT NULL PRIMARY KEY,
+  Name VARCHAR(50) NOT NULL,
+  Description VARCHAR(200) NULL,
+  Active TINYINT(1) NOT NULL DEFAULT 1
+);
+INSERT IGNORE INTO CatMaterialType (IdCatalog, Name, Description, Active) VALUES
+  (2401, 'ROH', 'Raw material', 1), (2402, 'HALB', 'Semi-finished goods', 1), (2403, 'FERT', 'Finished goods', 1);
+-- The company's material types counted as models in its physical inventory (Settings.InventoryReportModelTypes, a
+-- column 25-settings.sql adds too, loaded after this file)
+ALTER TABLE Settings ADD COLUMN IF NOT EXISTS InventoryReportModelTypes VARCHAR(200) NULL;
+UPDATE Settings SET InventoryReportModelTypes = 'FERT' WHERE IdCompany = 1 AND InventoryReportModelTypes IS NULL;
+
+-- What a physical inventory row loaded from a file keeps besides schema.sql's columns: the material's type and unit,
+-- description, amount and consignment quantity, whether it came from SAP or was exploded, and its file
+ALTER TABLE InventoryReport
+  ADD COLUMN IF NOT EXISTS IdMaterialType INT NULL,
+  ADD COLUMN IF NOT EXISTS IdUnitOfMeasurement INT NULL,
+  ADD COLUMN IF NOT EXISTS Description VARCHAR(250) NULL,
+  ADD COLUMN IF NOT EXISTS Amount DECIMAL(18,4) NULL,
+  ADD COLUMN IF NOT EXISTS Consignment DECIMAL(18,4) NULL,
+  ADD COLUMN IF NOT EXISTS IsFromSAP TINYINT(1) NOT NULL DEFAULT 0,
+  ADD COLUMN IF NOT EXISTS IsExploded TINYINT(1) NOT NULL DEFAULT 0,
+  ADD COLUMN IF NOT EXISTS IdProcessingFile INT NULL;
+
+DELIMITER //
+-- Upload of an InventarioFisico file (layout Company, StorageLocation, MaterialNumber, MaterialType, Description, Quantity,
+-- UnitOfMeasurement, Amount, Year, Month, Consignment, SpecialStock)
+CREATE OR REPLACE PROCEDURE ST_DataMassLoading_InventarioFisico(IN Company VARCHAR(50), IN StorageLocation VARCHAR(50),
+  IN MaterialNumber VARCHAR(50), IN MaterialType VARCHAR(20), IN Description VARCHAR(250), IN Quantity VARCHAR(50),
+  IN UnitOfMeasurement VARCHAR(50), IN Amount VARCHAR(50), IN Year VARCHAR(10), IN Month VARCHAR(10),
+  IN Consignment VARCHAR(50), IN SpecialStock VARCHAR(50), IN IdProcessingFile INT)
+BEGIN
+  INSERT INTO DataMassLoading_InventarioFisico (IdProcessingFile, Company, StorageLocation, MaterialNumber, MaterialType,
+    Description, Quantity, UnitOfMeasurement, Amount, Year, Month, Consignment, SpecialStock)
+  VALUES (IdProcessingFile, Company, StorageLocation, MaterialNumber, MaterialType, Description, Quantity, UnitOfMeasurement,
+    Amount, Year, Month, Consignment, SpecialStock);
+END //
+DELIMITER ;

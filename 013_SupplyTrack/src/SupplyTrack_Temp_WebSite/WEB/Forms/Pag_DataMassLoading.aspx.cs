@@ -610,18 +610,18 @@ namespace SupplyTrack.WEB.Forms
                                         break;
                                     case "InventarioFisico":
                                         sqlCommand = "ST_DataMassLoading_InventarioFisico";
-                                        records_bulk.Add(new Tuple<string, string>("PartNumber", "VARCHAR"));
+                                        records_bulk.Add(new Tuple<string, string>("Company", "VARCHAR"));
+                                        records_bulk.Add(new Tuple<string, string>("StorageLocation", "VARCHAR"));
                                         records_bulk.Add(new Tuple<string, string>("MaterialNumber", "VARCHAR"));
-                                        records_bulk.Add(new Tuple<string, string>("Quantity", "decimal"));
-                                        records_bulk.Add(new Tuple<string, string>("DestinationCountry", "VARCHAR"));
-                                        records_bulk.Add(new Tuple<string, string>("Silicon", "CHAR"));
-                                        records_bulk.Add(new Tuple<string, string>("MaterialProcessed", "CHAR"));
-                                        records_bulk.Add(new Tuple<string, string>("IsValidTariffAssignment", "CHAR"));
-                                        records_bulk.Add(new Tuple<string, string>("IsValidAlternativeMaterial", "CHAR"));
-                                        records_bulk.Add(new Tuple<string, string>("GroupItemReference", "VARCHAR"));
-                                        records_bulk.Add(new Tuple<string, string>("Amount", "decimal"));
-                                        records_bulk.Add(new Tuple<string, string>("QuantityItemsForBox", "decimal"));
-                                        records_bulk.Add(new Tuple<string, string>("AmountItemsForBox", "decimal"));
+                                        records_bulk.Add(new Tuple<string, string>("MaterialType", "VARCHAR"));
+                                        records_bulk.Add(new Tuple<string, string>("Description", "VARCHAR"));
+                                        records_bulk.Add(new Tuple<string, string>("Quantity", "VARCHAR"));
+                                        records_bulk.Add(new Tuple<string, string>("UnitOfMeasurement", "VARCHAR"));
+                                        records_bulk.Add(new Tuple<string, string>("Amount", "VARCHAR"));
+                                        records_bulk.Add(new Tuple<string, string>("Year", "VARCHAR"));
+                                        records_bulk.Add(new Tuple<string, string>("Month", "VARCHAR"));
+                                        records_bulk.Add(new Tuple<string, string>("Consignment", "VARCHAR"));
+                                        records_bulk.Add(new Tuple<string, string>("SpecialStock", "VARCHAR"));
                                         break;
                                     case "ConsumptionsByScrap":
                                         sqlCommand = "ST_DataMassLoading_ConsumptionsByScrap";
