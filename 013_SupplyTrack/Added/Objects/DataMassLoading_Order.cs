@@ -19,6 +19,7 @@ namespace SupplyTrack.Objects
         public string FechaOrden { get; set; }
         public string FechaRevision { get; set; }
         public string FormaPago { get; set; }
+        public int IdDataMassLoadingOrder { get; set; } = -1;
         public int IdProcessingFile { get; set; } = -1;
         public string Incoterm { get; set; }
         public bool IsValid { get; set; }

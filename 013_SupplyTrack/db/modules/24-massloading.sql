@@ -1431,3 +1431,90 @@ BEGIN
     Amount, Year, Month, Consignment, SpecialStock);
 END //
 DELIMITER ;
+
+-- Staging rows of the Order file (OrderProcessFile): an order's header (number, purchase 1 or sale 2, open A or closed
+-- C with its validity, dates, the supplier or customer and its location, incoterm, currency, way to pay, the seller's
+-- e-mail, the company and its location, the shipper and its location, requester, requisition, area, revision date and
+-- spot buy cause, remarks); the process adds the order of the company (or changes the one of that number)
+CREATE TABLE IF NOT EXISTS DataMassLoading_Order (
+  IdDataMassLoadingOrder INT NOT NULL AUTO_INCREMENT PRIMARY KEY,
+  IdProcessingFile INT NOT NULL,
+  NumeroOrden VARCHAR(50) NULL,
+  TipoOperacion VARCHAR(10) NULL,
+  TipoOrden VARCHAR(10) NULL,
+  FechaOrden VARCHAR(50) NULL,
+  FechaEntrega VARCHAR(50) NULL,
+  FechaConfirmacion VARCHAR(50) NULL,
+  FechaInicial VARCHAR(50) NULL,
+  FechaFinal VARCHAR(50) NULL,
+  ProveedorCliente VARCHAR(50) NULL,
+  UbicacionProveedorCliente VARCHAR(50) NULL,
+  Incoterm VARCHAR(50) NULL,
+  Moneda VARCHAR(50) NULL,
+  Email VARCHAR(100) NULL,
+  Compania VARCHAR(50) NULL,
+  UbicacionCompania VARCHAR(50) NULL,
+  EntidadEmbarque VARCHAR(50) NULL,
+  UbicacionEmbarque VARCHAR(50) NULL,
+  Solicitante VARCHAR(100) NULL,
+  NoRequisicion VARCHAR(50) NULL,
+  AreaSolicitante VARCHAR(100) NULL,
+  FechaRevision VARCHAR(50) NULL,
+  CausaSpotBuy VARCHAR(100) NULL,
+  FormaPago VARCHAR(50) NULL,
+  Observaciones VARCHAR(500) NULL,
+  IsValid TINYINT(1) NULL,
+  LogMessage TEXT NULL
+);
+
+-- What an order loaded from a file keeps besides schema.sql's columns: the company's, the supplier's or customer's and
+-- the shipping locations, currency, way to pay, dates, seller, remarks, creation mode ('D' mass loading), requisition,
+-- requester and area, spot buy and its cause, and the file it came from
+ALTER TABLE ST_OrdenCompra
+  ADD COLUMN IF NOT EXISTS IdUbicacionCompania INT NULL,
+  ADD COLUMN IF NOT EXISTS IdUbicacionProveedor INT NULL,
+  ADD COLUMN IF NOT EXISTS IdUbicacion INT NULL,
+  ADD COLUMN IF NOT EXISTS IdMoneda INT NULL,
+  ADD COLUMN IF NOT EXISTS IdFormaPago INT NULL,
+  ADD COLUMN IF NOT EXISTS FechaEntrega DATETIME NULL,
+  ADD COLUMN IF NOT EXISTS FechaConfirmacion DATETIME NULL,
+  ADD COLUMN IF NOT EXISTS FechaInicial DATETIME NULL,
+  ADD COLUMN IF NOT EXISTS FechaFinal DATETIME NULL,
+  ADD COLUMN IF NOT EXISTS FechaRevision DATETIME NULL,
+  ADD COLUMN IF NOT EXISTS Login VARCHAR(50) NULL,
+  ADD COLUMN IF NOT EXISTS Observaciones VARCHAR(500) NULL,
+  ADD COLUMN IF NOT EXISTS ModoCreacion CHAR(1) NULL,
+  ADD COLUMN IF NOT EXISTS NoRequisicion VARCHAR(50) NULL,
+  ADD COLUMN IF NOT EXISTS Solicitante VARCHAR(100) NULL,
+  ADD COLUMN IF NOT EXISTS AreaSolicitante VARCHAR(100) NULL,
+  ADD COLUMN IF NOT EXISTS SpotBuy TINYINT(1) NULL,
+  ADD COLUMN IF NOT EXISTS IdCauseSpotBuy INT NULL,
+  ADD COLUMN IF NOT EXISTS IdProcessingFile INT NULL;
+
+-- The ways to pay (domain 7) an order names
+INSERT IGNORE INTO GT_CATALOGOS (IdCatalogo, IdDominio, Codigo, Nombre, Name, Activo) VALUES
+  (24611, 7, 'TRANSF', 'Transferencia', 'Wire transfer', 1), (24612, 7, 'CHEQUE', 'Cheque', 'Check', 1);
+
+DELIMITER //
+-- Upload of an Order file (layout NumeroOrden, TipoOperacion, TipoOrden, FechaOrden, FechaEntrega, FechaConfirmacion,
+-- FechaInicial, FechaFinal, ProveedorCliente, UbicacionProveedorCliente, Incoterm, Moneda, Email, Compania,
+-- UbicacionCompania, EntidadEmbarque, UbicacionEmbarque, Solicitante, NoRequisicion, AreaSolicitante, FechaRevision,
+-- CausaSpotBuy, FormaPago, Observaciones)
+CREATE OR REPLACE PROCEDURE ST_DataMassLoading_Order(IN NumeroOrden VARCHAR(50), IN TipoOperacion VARCHAR(10),
+  IN TipoOrden VARCHAR(10), IN FechaOrden VARCHAR(50), IN FechaEntrega VARCHAR(50), IN FechaConfirmacion VARCHAR(50),
+  IN FechaInicial VARCHAR(50), IN FechaFinal VARCHAR(50), IN ProveedorCliente VARCHAR(50),
+  IN UbicacionProveedorCliente VARCHAR(50), IN Incoterm VARCHAR(50), IN Moneda VARCHAR(50), IN Email VARCHAR(100),
+  IN Compania VARCHAR(50), IN UbicacionCompania VARCHAR(50), IN EntidadEmbarque VARCHAR(50), IN UbicacionEmbarque VARCHAR(50),
+  IN Solicitante VARCHAR(100), IN NoRequisicion VARCHAR(50), IN AreaSolicitante VARCHAR(100), IN FechaRevision VARCHAR(50),
+  IN CausaSpotBuy VARCHAR(100), IN FormaPago VARCHAR(50), IN Observaciones VARCHAR(500), IN IdProcessingFile INT)
+BEGIN
+  INSERT INTO DataMassLoading_Order (IdProcessingFile, NumeroOrden, TipoOperacion, TipoOrden, FechaOrden, FechaEntrega,
+    FechaConfirmacion, FechaInicial, FechaFinal, ProveedorCliente, UbicacionProveedorCliente, Incoterm, Moneda, Email, Compania,
+    UbicacionCompania, EntidadEmbarque, UbicacionEmbarque, Solicitante, NoRequisicion, AreaSolicitante, FechaRevision,
+    CausaSpotBuy, FormaPago, Observaciones)
+  VALUES (IdProcessingFile, NumeroOrden, TipoOperacion, TipoOrden, FechaOrden, FechaEntrega, FechaConfirmacion, FechaInicial,
+    FechaFinal, ProveedorCliente, UbicacionProveedorCliente, Incoterm, Moneda, Email, Compania, UbicacionCompania,
+    EntidadEmbarque, UbicacionEmbarque, Solicitante, NoRequisicion, AreaSolicitante, FechaRevision, CausaSpotBuy, FormaPago,
+    Observaciones);
+END //
+DELIMITER ;

@@ -583,10 +583,30 @@ namespace SupplyTrack.WEB.Forms
                                         break;
                                     case "Order":
                                         sqlCommand = "ST_DataMassLoading_Order";
-                                        records_bulk.Add(new Tuple<string, string>("NumeroOrden", "decimal"));
-                                        records_bulk.Add(new Tuple<string, string>("DocumentoAutorizacion", "VARCHAR"));
-                                        records_bulk.Add(new Tuple<string, string>("TipoDocumentoAutorizacion", "CHAR"));
-                                        records_bulk.Add(new Tuple<string, string>("FechaCompromiso", "datetime"));
+                                        records_bulk.Add(new Tuple<string, string>("NumeroOrden", "VARCHAR"));
+                                        records_bulk.Add(new Tuple<string, string>("TipoOperacion", "VARCHAR"));
+                                        records_bulk.Add(new Tuple<string, string>("TipoOrden", "VARCHAR"));
+                                        records_bulk.Add(new Tuple<string, string>("FechaOrden", "VARCHAR"));
+                                        records_bulk.Add(new Tuple<string, string>("FechaEntrega", "VARCHAR"));
+                                        records_bulk.Add(new Tuple<string, string>("FechaConfirmacion", "VARCHAR"));
+                                        records_bulk.Add(new Tuple<string, string>("FechaInicial", "VARCHAR"));
+                                        records_bulk.Add(new Tuple<string, string>("FechaFinal", "VARCHAR"));
+                                        records_bulk.Add(new Tuple<string, string>("ProveedorCliente", "VARCHAR"));
+                                        records_bulk.Add(new Tuple<string, string>("UbicacionProveedorCliente", "VARCHAR"));
+                                        records_bulk.Add(new Tuple<string, string>("Incoterm", "VARCHAR"));
+                                        records_bulk.Add(new Tuple<string, string>("Moneda", "VARCHAR"));
+                                        records_bulk.Add(new Tuple<string, string>("Email", "VARCHAR"));
+                                        records_bulk.Add(new Tuple<string, string>("Compania", "VARCHAR"));
+                                        records_bulk.Add(new Tuple<string, string>("UbicacionCompania", "VARCHAR"));
+                                        records_bulk.Add(new Tuple<string, string>("EntidadEmbarque", "VARCHAR"));
+                                        records_bulk.Add(new Tuple<string, string>("UbicacionEmbarque", "VARCHAR"));
+                                        records_bulk.Add(new Tuple<string, string>("Solicitante", "VARCHAR"));
+                                        records_bulk.Add(new Tuple<string, string>("NoRequisicion", "VARCHAR"));
+                                        records_bulk.Add(new Tuple<string, string>("AreaSolicitante", "VARCHAR"));
+                                        records_bulk.Add(new Tuple<string, string>("FechaRevision", "VARCHAR"));
+                                        records_bulk.Add(new Tuple<string, string>("CausaSpotBuy", "VARCHAR"));
+                                        records_bulk.Add(new Tuple<string, string>("FormaPago", "VARCHAR"));
+                                        records_bulk.Add(new Tuple<string, string>("Observaciones", "VARCHAR"));
                                         break;
                                     case "OrderDetail":
                                         sqlCommand = "ST_DataMassLoading_OrderDetails";
