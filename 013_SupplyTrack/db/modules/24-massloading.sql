@@ -1390,32 +1390,23 @@ CREATE TABLE IF NOT EXISTS DataMassLoading_InventarioFisico (
   LogMessage TEXT NULL
 );
 
--- The material types an inventory row names (CatMaterialTypeDAL.SelectMaterialType, by name): raw material,
--- semi-finished and finished goods
-CREATE TABLE IF NOT EXISTS CatMaterialType (
-  IdCatalog INT NOT NULL PRIMARY KEY,
-  Name VARCHAR(50) NOT NULL,
-  Description VARCHAR(200) NULL,
-  Active TINYINT(1) NOT NULL DEFAULT 1
-);
-INSERT IGNORE INTO CatMaterialType (IdCatalog, Name, Description, Active) VALUES
-  (2401, 'ROH', 'Raw material', 1), (2402, 'HALB', 'Semi-finished goods', 1), (2403, 'FERT', 'Finished goods', 1);
+-- The material types (catalogue domain 21) an inventory row names (CatMaterialTypeDAL.SelectMaterialType, by code or name):
+-- raw material and finished goods
+INSERT IGNORE INTO GT_CATALOGOS (IdCatalogo, IdDominio, Codigo, Nombre, Name, Activo) VALUES
+  (24621, 21, 'ROH', 'Materia prima', 'Raw material', 1), (24622, 21, 'FERT', 'Producto terminado', 'Finished product', 1);
 -- The company's material types counted as models in its physical inventory (Settings.InventoryReportModelTypes, a
 -- column 25-settings.sql adds too, loaded after this file)
 ALTER TABLE Settings ADD COLUMN IF NOT EXISTS InventoryReportModelTypes VARCHAR(200) NULL;
 UPDATE Settings SET InventoryReportModelTypes = 'FERT' WHERE IdCompany = 1 AND InventoryReportModelTypes IS NULL;
 
 -- What a physical inventory row loaded from a file keeps besides schema.sql's columns: the material's type and unit,
--- description, amount and consignment quantity, whether it came from SAP or was exploded, and its file
-ALTER TABLE InventoryReport
-  ADD COLUMN IF NOT EXISTS IdMaterialType INT NULL,
-  ADD COLUMN IF NOT EXISTS IdUnitOfMeasurement INT NULL,
-  ADD COLUMN IF NOT EXISTS Description VARCHAR(250) NULL,
-  ADD COLUMN IF NOT EXISTS Amount DECIMAL(18,4) NULL,
-  ADD COLUMN IF NOT EXISTS Consignment DECIMAL(18,4) NULL,
-  ADD COLUMN IF NOT EXISTS IsFromSAP TINYINT(1) NOT NULL DEFAULT 0,
-  ADD COLUMN IF NOT EXISTS IsExploded TINYINT(1) NOT NULL DEFAULT 0,
-  ADD COLUMN IF NOT EXISTS IdProcessingFile INT NULL;
+-- amount (and its currency), description and consignment quantity, whether it came from SAP or was exploded (and the
+-- model it was exploded from), and its file
+ALTER TABLE InventoryReport ADD COLUMN IF NOT EXISTS IdMaterialType INT NULL, ADD COLUMN IF NOT EXISTS IdUnitOfMeasurement INT NULL,
+  ADD COLUMN IF NOT EXISTS Amount DECIMAL(18,4) NOT NULL DEFAULT 0, ADD COLUMN IF NOT EXISTS Currency VARCHAR(10) NULL,
+  ADD COLUMN IF NOT EXISTS Description VARCHAR(200) NULL, ADD COLUMN IF NOT EXISTS Consignment DECIMAL(18,4) NOT NULL DEFAULT 0,
+  ADD COLUMN IF NOT EXISTS IsFromSAP TINYINT(1) NOT NULL DEFAULT 0, ADD COLUMN IF NOT EXISTS IsExploded TINYINT(1) NOT NULL DEFAULT 0,
+  ADD COLUMN IF NOT EXISTS IdPartModelParent INT NULL, ADD COLUMN IF NOT EXISTS IdProcessingFile INT NULL;
 
 DELIMITER //
 -- Upload of an InventarioFisico file (layout Company, StorageLocation, MaterialNumber, MaterialType, Description, Quantity,
