@@ -1273,3 +1273,239 @@ BEGIN
     NULLIF(EndDate, ''), Identifier, FlexField);
 END //
 DELIMITER ;
+
+-- Staging rows of the InventoryAdjusments file (InventoryAdjustmentProcessFile): a part's adjustment (MaterialNumber,
+-- Quantity in its unit PUM, the adjustment's unit AUM and the factor between them, reference, explanation, class, date
+-- and type); the process stores a good row in ST_InventoryAdjustment
+CREATE TABLE IF NOT EXISTS DataMassLoading_InventoryAdjustments (
+  IdDataMassLoading_InventoryAdjustment INT NOT NULL AUTO_INCREMENT PRIMARY KEY,
+  IdProcessingFile INT NOT NULL,
+  MaterialNumber VARCHAR(50) NULL,
+  Quantity DECIMAL(18,6) NULL,
+  PUM VARCHAR(50) NULL,
+  AUM VARCHAR(50) NULL,
+  ConversionFactor DECIMAL(18,6) NULL,
+  ConversionSupplier VARCHAR(50) NULL,
+  Reference VARCHAR(50) NULL,
+  Explanation VARCHAR(250) NULL,
+  Class VARCHAR(30) NULL,
+  ModifiedDate VARCHAR(50) NULL,
+  AdjustmentType VARCHAR(30) NULL,
+  IsValid TINYINT(1) NULL,
+  LogMessage TEXT NULL
+);
+
+DELIMITER //
+-- Upload of an InventoryAdjusments file (layout MaterialNumber, Quantity, PUM, AUM, ConversionFactor, ConversionSupplier,
+-- Reference, Explanation, Class, ModifiedDate, AdjustmentType)
+CREATE OR REPLACE PROCEDURE ST_DataMassLoading_InventoryAdjustment(IN MaterialNumber VARCHAR(50), IN Quantity DECIMAL(18,6),
+  IN PUM VARCHAR(50), IN AUM VARCHAR(50), IN ConversionFactor DECIMAL(18,6), IN ConversionSupplier VARCHAR(50),
+  IN Reference VARCHAR(50), IN Explanation VARCHAR(250), IN Class VARCHAR(30), IN ModifiedDate VARCHAR(50),
+  IN AdjustmentType VARCHAR(30), IN IdProcessingFile INT)
+BEGIN
+  INSERT INTO DataMassLoading_InventoryAdjustments (IdProcessingFile, MaterialNumber, Quantity, PUM, AUM, ConversionFactor,
+    ConversionSupplier, Reference, Explanation, Class, ModifiedDate, AdjustmentType)
+  VALUES (IdProcessingFile, MaterialNumber, Quantity, PUM, AUM, ConversionFactor, ConversionSupplier, Reference, Explanation,
+    Class, ModifiedDate, AdjustmentType);
+END //
+DELIMITER ;
+
+-- Staging rows of the OrderDetail file (OrderDetailProcessFile): a line (item, part or model, quantities in its units,
+-- unit price, description, delivery date) of an order of the company found by its number and its supplier's or
+-- customer's location; the process adds the line to the order (or changes the order's line of that item and part)
+CREATE TABLE IF NOT EXISTS DataMassLoading_OrderDetail (
+  IdDataMassLoadingOrderDetail INT NOT NULL AUTO_INCREMENT PRIMARY KEY,
+  IdProcessingFile INT NOT NULL,
+  NumeroOrden VARCHAR(50) NULL,
+  TipoOperacion VARCHAR(10) NULL,
+  ProveedorCliente VARCHAR(50) NULL,
+  UbicacionProveedorCliente VARCHAR(50) NULL,
+  Item VARCHAR(20) NULL,
+  TipoMaterial VARCHAR(10) NULL,
+  ParteModelo VARCHAR(50) NULL,
+  PrecioUnitario VARCHAR(50) NULL,
+  CantidadUMP VARCHAR(50) NULL,
+  CantidadUMC VARCHAR(50) NULL,
+  CantidadOrden VARCHAR(50) NULL,
+  Descripcion VARCHAR(250) NULL,
+  UMC VARCHAR(50) NULL,
+  UMP VARCHAR(50) NULL,
+  FechaEntrega VARCHAR(50) NULL,
+  CantidadUMCOriginal VARCHAR(50) NULL,
+  Comentarios VARCHAR(500) NULL,
+  IsValid TINYINT(1) NULL,
+  LogMessage TEXT NULL
+);
+
+-- What an order line loaded from a file keeps besides schema.sql's columns: its quantities in the part's and the
+-- order's units and those units, its description and delivery date, and the file it came from
+ALTER TABLE ST_PartesXOrdenCompra
+  ADD COLUMN IF NOT EXISTS CantidadUMP DECIMAL(18,4) NULL,
+  ADD COLUMN IF NOT EXISTS CantidadOrden DECIMAL(18,4) NULL,
+  ADD COLUMN IF NOT EXISTS IdUMP INT NULL,
+  ADD COLUMN IF NOT EXISTS IdUMC INT NULL,
+  ADD COLUMN IF NOT EXISTS Descripcion VARCHAR(250) NULL,
+  ADD COLUMN IF NOT EXISTS FechaEntrega DATETIME NULL,
+  ADD COLUMN IF NOT EXISTS IdProcessingFile INT NULL;
+
+DELIMITER //
+-- Upload of an OrderDetail file (layout NumeroOrden, TipoOperacion, ProveedorCliente, UbicacionProveedorCliente, Item,
+-- TipoMaterial, ParteModelo, PrecioUnitario, CantidadUMP, CantidadUMC, CantidadOrden, Descripcion, UMC, UMP, FechaEntrega,
+-- CantidadUMCOriginal, Comentarios)
+CREATE OR REPLACE PROCEDURE ST_DataMassLoading_OrderDetails(IN NumeroOrden VARCHAR(50), IN TipoOperacion VARCHAR(10),
+  IN ProveedorCliente VARCHAR(50), IN UbicacionProveedorCliente VARCHAR(50), IN Item VARCHAR(20), IN TipoMaterial VARCHAR(10),
+  IN ParteModelo VARCHAR(50), IN PrecioUnitario VARCHAR(50), IN CantidadUMP VARCHAR(50), IN CantidadUMC VARCHAR(50),
+  IN CantidadOrden VARCHAR(50), IN Descripcion VARCHAR(250), IN UMC VARCHAR(50), IN UMP VARCHAR(50), IN FechaEntrega VARCHAR(50),
+  IN CantidadUMCOriginal VARCHAR(50), IN Comentarios VARCHAR(500), IN IdProcessingFile INT)
+BEGIN
+  INSERT INTO DataMassLoading_OrderDetail (IdProcessingFile, NumeroOrden, TipoOperacion, ProveedorCliente,
+    UbicacionProveedorCliente, Item, TipoMaterial, ParteModelo, PrecioUnitario, CantidadUMP, CantidadUMC, CantidadOrden,
+    Descripcion, UMC, UMP, FechaEntrega, CantidadUMCOriginal, Comentarios)
+  VALUES (IdProcessingFile, NumeroOrden, TipoOperacion, ProveedorCliente, UbicacionProveedorCliente, Item, TipoMaterial,
+    ParteModelo, PrecioUnitario, CantidadUMP, CantidadUMC, CantidadOrden, Descripcion, UMC, UMP, FechaEntrega,
+    CantidadUMCOriginal, Comentarios);
+END //
+DELIMITER ;
+
+-- Staging rows of the InventarioFisico file (InventarioFisicoProcessFile): a material's counted quantity and amount in a
+-- unit, of a type, at a company's plant (the company found by the number of one of its locations) and storage location,
+-- for a year and month; once the file's rows are checked, its good ones replace the company's physical inventory of that
+-- month (InventoryReport)
+CREATE TABLE IF NOT EXISTS DataMassLoading_InventarioFisico (
+  IdDataMassLoadingInventarioFisico INT NOT NULL AUTO_INCREMENT PRIMARY KEY,
+  IdProcessingFile INT NOT NULL,
+  Company VARCHAR(50) NULL,
+  StorageLocation VARCHAR(50) NULL,
+  MaterialNumber VARCHAR(50) NULL,
+  MaterialType VARCHAR(20) NULL,
+  Description VARCHAR(250) NULL,
+  Quantity VARCHAR(50) NULL,
+  UnitOfMeasurement VARCHAR(50) NULL,
+  Amount VARCHAR(50) NULL,
+  Year VARCHAR(10) NULL,
+  Month VARCHAR(10) NULL,
+  Consignment VARCHAR(50) NULL,
+  SpecialStock VARCHAR(50) NULL,
+  IsValid TINYINT(1) NULL,
+  LogMessage TEXT NULL
+);
+
+-- The material types (catalogue domain 21) an inventory row names (CatMaterialTypeDAL.SelectMaterialType, by code or name):
+-- raw material and finished goods
+INSERT IGNORE INTO GT_CATALOGOS (IdCatalogo, IdDominio, Codigo, Nombre, Name, Activo) VALUES
+  (24621, 21, 'ROH', 'Materia prima', 'Raw material', 1), (24622, 21, 'FERT', 'Producto terminado', 'Finished product', 1);
+-- The company's material types counted as models in its physical inventory (Settings.InventoryReportModelTypes, a
+-- column 25-settings.sql adds too, loaded after this file)
+ALTER TABLE Settings ADD COLUMN IF NOT EXISTS InventoryReportModelTypes VARCHAR(200) NULL;
+UPDATE Settings SET InventoryReportModelTypes = 'FERT' WHERE IdCompany = 1 AND InventoryReportModelTypes IS NULL;
+
+-- What a physical inventory row loaded from a file keeps besides schema.sql's columns: the material's type and unit,
+-- amount (and its currency), description and consignment quantity, whether it came from SAP or was exploded (and the
+-- model it was exploded from), and its file
+ALTER TABLE InventoryReport ADD COLUMN IF NOT EXISTS IdMaterialType INT NULL, ADD COLUMN IF NOT EXISTS IdUnitOfMeasurement INT NULL,
+  ADD COLUMN IF NOT EXISTS Amount DECIMAL(18,4) NOT NULL DEFAULT 0, ADD COLUMN IF NOT EXISTS Currency VARCHAR(10) NULL,
+  ADD COLUMN IF NOT EXISTS Description VARCHAR(200) NULL, ADD COLUMN IF NOT EXISTS Consignment DECIMAL(18,4) NOT NULL DEFAULT 0,
+  ADD COLUMN IF NOT EXISTS IsFromSAP TINYINT(1) NOT NULL DEFAULT 0, ADD COLUMN IF NOT EXISTS IsExploded TINYINT(1) NOT NULL DEFAULT 0,
+  ADD COLUMN IF NOT EXISTS IdPartModelParent INT NULL, ADD COLUMN IF NOT EXISTS IdProcessingFile INT NULL;
+
+DELIMITER //
+-- Upload of an InventarioFisico file (layout Company, StorageLocation, MaterialNumber, MaterialType, Description, Quantity,
+-- UnitOfMeasurement, Amount, Year, Month, Consignment, SpecialStock)
+CREATE OR REPLACE PROCEDURE ST_DataMassLoading_InventarioFisico(IN Company VARCHAR(50), IN StorageLocation VARCHAR(50),
+  IN MaterialNumber VARCHAR(50), IN MaterialType VARCHAR(20), IN Description VARCHAR(250), IN Quantity VARCHAR(50),
+  IN UnitOfMeasurement VARCHAR(50), IN Amount VARCHAR(50), IN Year VARCHAR(10), IN Month VARCHAR(10),
+  IN Consignment VARCHAR(50), IN SpecialStock VARCHAR(50), IN IdProcessingFile INT)
+BEGIN
+  INSERT INTO DataMassLoading_InventarioFisico (IdProcessingFile, Company, StorageLocation, MaterialNumber, MaterialType,
+    Description, Quantity, UnitOfMeasurement, Amount, Year, Month, Consignment, SpecialStock)
+  VALUES (IdProcessingFile, Company, StorageLocation, MaterialNumber, MaterialType, Description, Quantity, UnitOfMeasurement,
+    Amount, Year, Month, Consignment, SpecialStock);
+END //
+DELIMITER ;
+
+-- Staging rows of the Order file (OrderProcessFile): an order's header (number, purchase 1 or sale 2, open A or closed
+-- C with its validity, dates, the supplier or customer and its location, incoterm, currency, way to pay, the seller's
+-- e-mail, the company and its location, the shipper and its location, requester, requisition, area, revision date and
+-- spot buy cause, remarks); the process adds the order of the company (or changes the one of that number)
+CREATE TABLE IF NOT EXISTS DataMassLoading_Order (
+  IdDataMassLoadingOrder INT NOT NULL AUTO_INCREMENT PRIMARY KEY,
+  IdProcessingFile INT NOT NULL,
+  NumeroOrden VARCHAR(50) NULL,
+  TipoOperacion VARCHAR(10) NULL,
+  TipoOrden VARCHAR(10) NULL,
+  FechaOrden VARCHAR(50) NULL,
+  FechaEntrega VARCHAR(50) NULL,
+  FechaConfirmacion VARCHAR(50) NULL,
+  FechaInicial VARCHAR(50) NULL,
+  FechaFinal VARCHAR(50) NULL,
+  ProveedorCliente VARCHAR(50) NULL,
+  UbicacionProveedorCliente VARCHAR(50) NULL,
+  Incoterm VARCHAR(50) NULL,
+  Moneda VARCHAR(50) NULL,
+  Email VARCHAR(100) NULL,
+  Compania VARCHAR(50) NULL,
+  UbicacionCompania VARCHAR(50) NULL,
+  EntidadEmbarque VARCHAR(50) NULL,
+  UbicacionEmbarque VARCHAR(50) NULL,
+  Solicitante VARCHAR(100) NULL,
+  NoRequisicion VARCHAR(50) NULL,
+  AreaSolicitante VARCHAR(100) NULL,
+  FechaRevision VARCHAR(50) NULL,
+  CausaSpotBuy VARCHAR(100) NULL,
+  FormaPago VARCHAR(50) NULL,
+  Observaciones VARCHAR(500) NULL,
+  IsValid TINYINT(1) NULL,
+  LogMessage TEXT NULL
+);
+
+-- What an order loaded from a file keeps besides schema.sql's columns: the company's, the supplier's or customer's and
+-- the shipping locations, currency, way to pay, dates, seller, remarks, creation mode ('D' mass loading), requisition,
+-- requester and area, spot buy and its cause, and the file it came from
+ALTER TABLE ST_OrdenCompra
+  ADD COLUMN IF NOT EXISTS IdUbicacionCompania INT NULL,
+  ADD COLUMN IF NOT EXISTS IdUbicacionProveedor INT NULL,
+  ADD COLUMN IF NOT EXISTS IdUbicacion INT NULL,
+  ADD COLUMN IF NOT EXISTS IdMoneda INT NULL,
+  ADD COLUMN IF NOT EXISTS IdFormaPago INT NULL,
+  ADD COLUMN IF NOT EXISTS FechaEntrega DATETIME NULL,
+  ADD COLUMN IF NOT EXISTS FechaConfirmacion DATETIME NULL,
+  ADD COLUMN IF NOT EXISTS FechaInicial DATETIME NULL,
+  ADD COLUMN IF NOT EXISTS FechaFinal DATETIME NULL,
+  ADD COLUMN IF NOT EXISTS FechaRevision DATETIME NULL,
+  ADD COLUMN IF NOT EXISTS Login VARCHAR(50) NULL,
+  ADD COLUMN IF NOT EXISTS Observaciones VARCHAR(500) NULL,
+  ADD COLUMN IF NOT EXISTS ModoCreacion CHAR(1) NULL,
+  ADD COLUMN IF NOT EXISTS NoRequisicion VARCHAR(50) NULL,
+  ADD COLUMN IF NOT EXISTS Solicitante VARCHAR(100) NULL,
+  ADD COLUMN IF NOT EXISTS AreaSolicitante VARCHAR(100) NULL,
+  ADD COLUMN IF NOT EXISTS SpotBuy TINYINT(1) NULL,
+  ADD COLUMN IF NOT EXISTS IdCauseSpotBuy INT NULL,
+  ADD COLUMN IF NOT EXISTS IdProcessingFile INT NULL;
+
+-- The ways to pay (domain 7) an order names
+INSERT IGNORE INTO GT_CATALOGOS (IdCatalogo, IdDominio, Codigo, Nombre, Name, Activo) VALUES
+  (24611, 7, 'TRANSF', 'Transferencia', 'Wire transfer', 1), (24612, 7, 'CHEQUE', 'Cheque', 'Check', 1);
+
+DELIMITER //
+-- Upload of an Order file (layout NumeroOrden, TipoOperacion, TipoOrden, FechaOrden, FechaEntrega, FechaConfirmacion,
+-- FechaInicial, FechaFinal, ProveedorCliente, UbicacionProveedorCliente, Incoterm, Moneda, Email, Compania,
+-- UbicacionCompania, EntidadEmbarque, UbicacionEmbarque, Solicitante, NoRequisicion, AreaSolicitante, FechaRevision,
+-- CausaSpotBuy, FormaPago, Observaciones)
+CREATE OR REPLACE PROCEDURE ST_DataMassLoading_Order(IN NumeroOrden VARCHAR(50), IN TipoOperacion VARCHAR(10),
+  IN TipoOrden VARCHAR(10), IN FechaOrden VARCHAR(50), IN FechaEntrega VARCHAR(50), IN FechaConfirmacion VARCHAR(50),
+  IN FechaInicial VARCHAR(50), IN FechaFinal VARCHAR(50), IN ProveedorCliente VARCHAR(50),
+  IN UbicacionProveedorCliente VARCHAR(50), IN Incoterm VARCHAR(50), IN Moneda VARCHAR(50), IN Email VARCHAR(100),
+  IN Compania VARCHAR(50), IN UbicacionCompania VARCHAR(50), IN EntidadEmbarque VARCHAR(50), IN UbicacionEmbarque VARCHAR(50),
+  IN Solicitante VARCHAR(100), IN NoRequisicion VARCHAR(50), IN AreaSolicitante VARCHAR(100), IN FechaRevision VARCHAR(50),
+  IN CausaSpotBuy VARCHAR(100), IN FormaPago VARCHAR(50), IN Observaciones VARCHAR(500), IN IdProcessingFile INT)
+BEGIN
+  INSERT INTO DataMassLoading_Order (IdProcessingFile, NumeroOrden, TipoOperacion, TipoOrden, FechaOrden, FechaEntrega,
+    FechaConfirmacion, FechaInicial, FechaFinal, ProveedorCliente, UbicacionProveedorCliente, Incoterm, Moneda, Email, Compania,
+    UbicacionCompania, EntidadEmbarque, UbicacionEmbarque, Solicitante, NoRequisicion, AreaSolicitante, FechaRevision,
+    CausaSpotBuy, FormaPago, Observaciones)
+  VALUES (IdProcessingFile, NumeroOrden, TipoOperacion, TipoOrden, FechaOrden, FechaEntrega, FechaConfirmacion, FechaInicial,
+    FechaFinal, ProveedorCliente, UbicacionProveedorCliente, Incoterm, Moneda, Email, Compania, UbicacionCompania,
+    EntidadEmbarque, UbicacionEmbarque, Solicitante, NoRequisicion, AreaSolicitante, FechaRevision, CausaSpotBuy, FormaPago,
+    Observaciones);
+END //
+DELIMITER ;
