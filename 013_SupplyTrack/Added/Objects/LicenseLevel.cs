@@ -4,12 +4,13 @@ using System.Collections.Generic;
 
 namespace SupplyTrack.Objects
 {
+    // In rank order: BrimelorLicense keeps the greater of two levels (a > b).
     public enum LicenseLevel
     {
-        Advanced,
-        Basic,
-        Elite,
         None,
-        Premier
+        Basic,
+        Advanced,
+        Premier,
+        Elite
     }
 }

@@ -169,3 +169,13 @@ UPDATE Settings SET IdMovementNoticeType = 2103, MovementType = 1, IdOperationTy
 UPDATE GT_Patentes SET CURP = 'GOAM800101HNLRRN09' WHERE IdPatente = 1 AND CURP IS NULL;
 INSERT INTO ST_WebService (WebServiceName, Name, Xsd, Xslt, DisplayName, Active) SELECT 'MovementNotice', 'MovementNotice', '', '', 'Avisos de movimiento', 1 FROM DUAL
   WHERE NOT EXISTS (SELECT 1 FROM ST_WebService WHERE Name = 'MovementNotice');
+-- BrimelorLicense.GetLicenseServiceNumber (LicenceBLL.SelectByLevel; CompanyTransaction, PFacturacionBLL.GetLicence): the
+-- licences by level (BASIC, ADVANCED, PREMIER, ELITE) and the service number each is sold under
+CREATE TABLE IF NOT EXISTS ST_Licence (
+  IdLicence INT NOT NULL AUTO_INCREMENT PRIMARY KEY,
+  Level VARCHAR(20) NOT NULL,
+  ServiceNumber VARCHAR(50) NOT NULL,
+  Active TINYINT(1) NOT NULL DEFAULT 1
+);
+INSERT IGNORE INTO ST_Licence (IdLicence, Level, ServiceNumber) VALUES
+  (2701, 'BASIC', 'ST-LIC-0001'), (2702, 'ADVANCED', 'ST-LIC-0002'), (2703, 'PREMIER', 'ST-LIC-0003'), (2704, 'ELITE', 'ST-LIC-0004');
