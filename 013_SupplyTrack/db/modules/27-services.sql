@@ -179,3 +179,50 @@ CREATE TABLE IF NOT EXISTS ST_Licence (
 );
 INSERT IGNORE INTO ST_Licence (IdLicence, Level, ServiceNumber) VALUES
   (2701, 'BASIC', 'ST-LIC-0001'), (2702, 'ADVANCED', 'ST-LIC-0002'), (2703, 'PREMIER', 'ST-LIC-0003'), (2704, 'ELITE', 'ST-LIC-0004');
+-- WSUser.ConsultCreateEntityByUser (clsAcceso.InsertaUsuarioXEntidadExist, also SalesOrder, WSPurchaseOrder, OrdenVentaBLL):
+-- the user joins the entity unless already in it
+DELIMITER //
+CREATE OR REPLACE PROCEDURE GT_InsertarUsuarioXEntidadExist(IN Login VARCHAR(50), IN IdEntidad INT)
+BEGIN
+  INSERT IGNORE INTO GT_USUARIOSXENTIDADES (Login, IdEntidad) SELECT u.Login, IdEntidad FROM GT_USERS u WHERE u.Login = Login;
+END //
+-- WSUser.CreateUserMLD (UserBLL.createUser: clsAcceso.InsertaUsuarioXEntidad): the new user joins its entity
+CREATE OR REPLACE PROCEDURE GT_InsertarUsuarioXEntidad(IN Login VARCHAR(50), IN IdEntidad INT)
+BEGIN
+  INSERT IGNORE INTO GT_USUARIOSXENTIDADES (Login, IdEntidad) VALUES (Login, IdEntidad);
+END //
+-- WSEntityMLD.ConsultEntity (clsEntidad.ConsultarEntidadesByWS): the entities of the parent entity whose name, address,
+-- postal code and short name hold what is given (an empty one: any)
+CREATE OR REPLACE PROCEDURE GT_ConsultarEntidadesWS(IN razonSocial VARCHAR(200), IN direccion VARCHAR(200), IN codigoPostal VARCHAR(20),
+  IN nombreCorto VARCHAR(50), IN culture VARCHAR(10), IN idEntidadP INT)
+BEGIN
+  SELECT e.IdEntidad, e.NumeroEntidad, e.RazonSocial, COALESCE(e.RFC, '') AS RFC, COALESCE(e.Dir1, '') AS Dir1, COALESCE(e.CP, '') AS CP,
+         COALESCE(s.Nombre, e.Estado, '') AS Estado, COALESCE(IF(culture LIKE 'en%', p.Name, p.Nombre), e.Pais, '') AS Pais,
+         e.Tipo, COALESCE(e.URLLogo, '') AS Logotipo
+  FROM GT_ENTIDADES e LEFT JOIN GT_CATALOGOS s ON s.IdCatalogo = e.IdEstado LEFT JOIN GT_CATALOGOS p ON p.IdCatalogo = e.IdPais
+  WHERE e.Activo = 1 AND (e.IdEntidadP = idEntidadP OR e.IdEntidad = idEntidadP)
+    AND (COALESCE(razonSocial, '') = '' OR e.RazonSocial LIKE CONCAT('%', razonSocial, '%'))
+    AND (COALESCE(direccion, '') = '' OR CONCAT_WS(' ', e.Dir1, e.Dir2) LIKE CONCAT('%', direccion, '%'))
+    AND (COALESCE(codigoPostal, '') = '' OR e.CP = codigoPostal)
+    AND (COALESCE(nombreCorto, '') = '' OR e.NombreCorto LIKE CONCAT('%', nombreCorto, '%'))
+  ORDER BY e.RazonSocial;
+END //
+DELIMITER ;
+-- WSUser.CreateUserMLD (UserBLL.createUser): the profile a user created from another web system gets (code Client)
+INSERT IGNORE INTO GT_GROUPS (IdGroup, Nombre, Descripcion, Name, Description, Code) VALUES
+  (2701, 'Clientes', 'Usuarios de clientes y socios', 'Clients', 'Client and partner users', 'Client');
+-- CompanyTransaction.GetTransactionPerYear: a company's billing of a year when it is known (PFacturacionDAL), else its
+-- purchase orders of the year, open or closed, with their currency (the demo's in dollars) and lines; a closed order of 2025
+CREATE TABLE IF NOT EXISTS ST_PFacturacion (
+  IdPruebaFacturacion INT NOT NULL AUTO_INCREMENT PRIMARY KEY,
+  IdCompania INT NOT NULL,
+  Year INT NOT NULL,
+  MontoPrFact DECIMAL(18,2) NOT NULL DEFAULT 0
+);
+INSERT IGNORE INTO ST_PFacturacion (IdPruebaFacturacion, IdCompania, Year, MontoPrFact) VALUES (2701, 1, 2024, 87500.00);
+ALTER TABLE ST_OrdenCompra ADD COLUMN IF NOT EXISTS IdMoneda INT NULL;
+UPDATE ST_OrdenCompra SET IdMoneda = 1902 WHERE IdOrden IN (9001, 9002, 10801) AND IdMoneda IS NULL;
+INSERT IGNORE INTO ST_OrdenCompra (IdOrden, IdCompania, NumeroOrden, Tipo, IdProveedor, FechaOrden, Abierta, Activo, IdMoneda) VALUES
+  (2701, 1, 'OC-2701', 'P', 9001, '2025-06-10', 0, 1, 1902);
+INSERT IGNORE INTO ST_PartesXOrdenCompra (IdPartesXOrdenCompra, IdOrden, Item, IdParte, CantidadUMC, PrecioUnitario, NumeroParteXProveedor) VALUES
+  (2701, 2701, 1, 9001, 400, 12.5, 'AN-LAM-1'), (2702, 2701, 2, 9002, 2000, 0.75, 'PI-TAP-50');
