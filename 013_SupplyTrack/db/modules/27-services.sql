@@ -226,3 +226,5 @@ INSERT IGNORE INTO ST_OrdenCompra (IdOrden, IdCompania, NumeroOrden, Tipo, IdPro
   (2701, 1, 'OC-2701', 'P', 9001, '2025-06-10', 0, 1, 1902);
 INSERT IGNORE INTO ST_PartesXOrdenCompra (IdPartesXOrdenCompra, IdOrden, Item, IdParte, CantidadUMC, PrecioUnitario, NumeroParteXProveedor) VALUES
   (2701, 2701, 1, 9001, 400, 12.5, 'AN-LAM-1'), (2702, 2701, 2, 9002, 2000, 0.75, 'PI-TAP-50');
+-- GeoLocation.UpdateGeoLocation: the Monterrey port (origin and destination) lies in the catalogue's city of Monterrey
+UPDATE ST_Port SET IdCity = 1931 WHERE IdPort = 1502 AND IdCity IS NULL;
