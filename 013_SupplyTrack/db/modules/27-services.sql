@@ -228,3 +228,10 @@ INSERT IGNORE INTO ST_PartesXOrdenCompra (IdPartesXOrdenCompra, IdOrden, Item, I
   (2701, 2701, 1, 9001, 400, 12.5, 'AN-LAM-1'), (2702, 2701, 2, 9002, 2000, 0.75, 'PI-TAP-50');
 -- GeoLocation.UpdateGeoLocation: the Monterrey port (origin and destination) lies in the catalogue's city of Monterrey
 UPDATE ST_Port SET IdCity = 1931 WHERE IdPort = 1502 AND IdCity IS NULL;
+-- BillOfMaterials_OBRILIO.GetBillOfMaterials: when a BOM element or a substitute of it last changed (those changed since the
+-- last hand-over to OBRILIO are handed over)
+ALTER TABLE MaterialStructure ADD COLUMN IF NOT EXISTS ModifiedDate DATETIME NOT NULL DEFAULT CURRENT_TIMESTAMP ON UPDATE CURRENT_TIMESTAMP;
+ALTER TABLE MaterialSubstitute ADD COLUMN IF NOT EXISTS ModifiedDate DATETIME NOT NULL DEFAULT CURRENT_TIMESTAMP ON UPDATE CURRENT_TIMESTAMP;
+-- A substitute of the demo model's cable (BillOfMaterials_OBRILIO hands it over with its element)
+INSERT IGNORE INTO MaterialSubstitute (IdMaterialSubstitute, IdMaterialStructure, IdPartModel, Priority, RequiredQty, ScrapQty, WasteQty) VALUES
+  (2701, 1, 1003, 1, 2.5, 0.05, 0.01);
