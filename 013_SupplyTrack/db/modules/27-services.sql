@@ -235,3 +235,12 @@ ALTER TABLE MaterialSubstitute ADD COLUMN IF NOT EXISTS ModifiedDate DATETIME NO
 -- A substitute of the demo model's cable (BillOfMaterials_OBRILIO hands it over with its element)
 INSERT IGNORE INTO MaterialSubstitute (IdMaterialSubstitute, IdMaterialStructure, IdPartModel, Priority, RequiredQty, ScrapQty, WasteQty) VALUES
   (2701, 1, 1003, 1, 2.5, 0.05, 0.01);
+-- Parts_Supplier.AddPartsSupplier: the production lines a supplier's part goes to (ParteXProveedorXLineaDAL)
+CREATE TABLE IF NOT EXISTS ST_ParteXProveedorXLinea (
+  IdParteXProveedorXLinea INT NOT NULL AUTO_INCREMENT PRIMARY KEY,
+  IdParteProveedor INT NOT NULL,
+  IdLine INT NOT NULL
+);
+-- Parts_Supplier.AddPartsSupplier: the numeric ISO codes of Mexico and the United States (a supplier's part's country, Pais)
+UPDATE GT_CATALOGOS SET StringVar4 = '484' WHERE IdCatalogo = 1 AND IdDominio = 1 AND StringVar4 IS NULL;
+UPDATE GT_CATALOGOS SET StringVar4 = '840' WHERE IdCatalogo IN (2, 201) AND IdDominio = 1 AND StringVar4 IS NULL;
