@@ -118,7 +118,8 @@ CREATE TABLE IF NOT EXISTS CatBank (
   Active TINYINT(1) NOT NULL DEFAULT 1
 );
 
--- Catalogue entries (GT_CATALOGOS): banks (domain 9), currencies (domain 2), a state of Mexico (domain 23, under the
+-- Catalogue entries (GT_CATALOGOS): banks (domain 9), currencies (domain 2; the dollar under the name the invoices and
+-- the partners' services look it up by), a state of Mexico (domain 23, under the
 -- country 1) and a city of it (domain 10, under the state); the seeded company's country (Mexico)
 INSERT IGNORE INTO GT_CATALOGOS (IdCatalogo, IdDominio, IdCatalogoP, Codigo, Nombre, Name, StringVar1, Activo) VALUES
   (1911, 9, NULL, '002', 'Banamex', 'Banamex', '002', 1),
@@ -128,7 +129,7 @@ INSERT IGNORE INTO GT_CATALOGOS (IdCatalogo, IdDominio, IdCatalogoP, Codigo, Nom
 INSERT IGNORE INTO GT_CATALOGOS (IdCatalogo, IdDominio, Codigo, Nombre, Name, Descripcion, Description, StringVar1, StringVar2,
   StringVar3, Activo) VALUES
   (1901, 2, 'MXN', 'Peso mexicano', 'Mexican peso', 'Moneda de México', 'Currency of Mexico', '484', 'MXN', 'MX', 1),
-  (1902, 2, 'USD', 'Dólar americano', 'US dollar', 'Moneda de Estados Unidos', 'Currency of the United States', '840', 'USD', 'US', 1);
+  (1902, 2, 'USD', 'DOLAR ESTADOUNIDENSE', 'US dollar', 'Moneda de Estados Unidos', 'Currency of the United States', '840', 'USD', 'US', 1);
 UPDATE GT_ENTIDADES SET IdPais = 1 WHERE IdEntidad = 1 AND IdPais IS NULL;
 -- The months ConciliacionBancaria lists (domain 59, StringVar1 the month's number)
 INSERT IGNORE INTO GT_CATALOGOS (IdCatalogo, IdDominio, Codigo, Nombre, Name, StringVar1, Activo) VALUES

@@ -1392,8 +1392,9 @@ CREATE TABLE IF NOT EXISTS DataMassLoading_InventarioFisico (
 
 -- The material types (catalogue domain 21) an inventory row names (CatMaterialTypeDAL.SelectMaterialType, by code or name):
 -- raw material and finished goods
-INSERT IGNORE INTO GT_CATALOGOS (IdCatalogo, IdDominio, Codigo, Nombre, Name, Activo) VALUES
-  (24621, 21, 'ROH', 'Materia prima', 'Raw material', 1), (24622, 21, 'FERT', 'Producto terminado', 'Finished product', 1);
+INSERT IGNORE INTO GT_CATALOGOS (IdCatalogo, IdDominio, Codigo, Nombre, Name, Descripcion, Description, StringVar1, Activo) VALUES
+  (24621, 21, 'ROH', 'Materia prima', 'Raw material', 'Materia prima', 'Raw material', 'ROH', 1),
+  (24622, 21, 'FERT', 'Producto terminado', 'Finished product', 'Producto terminado', 'Finished product', 'FERT', 1);
 -- The company's material types counted as models in its physical inventory (Settings.InventoryReportModelTypes, a
 -- column 25-settings.sql adds too, loaded after this file)
 ALTER TABLE Settings ADD COLUMN IF NOT EXISTS InventoryReportModelTypes VARCHAR(200) NULL;
