@@ -169,3 +169,14 @@ UPDATE Settings SET IdMovementNoticeType = 2103, MovementType = 1, IdOperationTy
 UPDATE GT_Patentes SET CURP = 'GOAM800101HNLRRN09' WHERE IdPatente = 1 AND CURP IS NULL;
 INSERT INTO ST_WebService (WebServiceName, Name, Xsd, Xslt, DisplayName, Active) SELECT 'MovementNotice', 'MovementNotice', '', '', 'Avisos de movimiento', 1 FROM DUAL
   WHERE NOT EXISTS (SELECT 1 FROM ST_WebService WHERE Name = 'MovementNotice');
+-- ==== hi: ConsumptionByCountryOfOrigin.AddConsumption: a consumption order keeps the countries of origin of its model and
+-- its part (catalogue of countries), and the parts equivalent to its part (ConsumptionOrderDetailDAL), each with the day
+-- it was sent
+ALTER TABLE ST_ConsumptionOrder ADD COLUMN IF NOT EXISTS IdCompanyModelCountryOfOrigin INT NULL,
+  ADD COLUMN IF NOT EXISTS IdCompanyPartCountryOfOrigin INT NULL;
+CREATE TABLE IF NOT EXISTS ST_ConsumptionOrderDetail (
+  IdConsumptionOrderDetail INT NOT NULL AUTO_INCREMENT PRIMARY KEY,
+  IdConsumptionOrder INT NOT NULL,
+  IdPartOriginal INT NOT NULL,
+  Date DATETIME NULL
+);

@@ -73,7 +73,7 @@ namespace SupplyTrack.Servicios.V2
 
             IdLogFileQueue = SupplyTrack.Objects.WebServiceClass.InserLogWebService(loginfo, HttpContext.Current.Request.Path, "ConsumptionByCountryOfOrigin");
 
-            string Validate = MELTEMEX.SupplyTrack.Clases.XMLUtilities.ValidateXMLE(Server.MapPath("~\\Servicios\\V2\\ConsumptionsCountryOrigin\\ConsumptionsCountryOrigin.xsd"), xmlDoc);
+            string Validate = MELTEMEX.SupplyTrack.Clases.XMLUtilities.ValidateXMLE(Server.MapPath("~/Servicios/V2/ConsumptionsCountryOrigin/ConsumptionsCountryOrigin.xsd"), xmlDoc);
 
             if (Validate == "Valid")
             {
