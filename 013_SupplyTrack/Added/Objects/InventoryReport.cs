@@ -27,7 +27,7 @@ namespace SupplyTrack.Objects
         public int Month { get; set; }
         public object NumeroParteCompania { get; set; }
         public decimal Quantity { get; set; }
-        public object StorageLocation { get; set; }
+        public string StorageLocation { get; set; }
         public object UnitOfMeasurement { get; set; }
         public int Year { get; set; }
     }

@@ -33,11 +33,11 @@ namespace SupplyTrack.Servicios
             string mensaje = string.Empty;
             List<string> lstMessages = new List<string>(); 
             Objects.LoginInfo objLI = Objects.WebServiceClass.GetLoginInfo(login, password);
-            InventoryReportBLL inventoryReportBLL = new InventoryReportBLL(objLI);
             try
             {
                 if (objLI != null)
                 {
+                    InventoryReportBLL inventoryReportBLL = new InventoryReportBLL(objLI);
                     //Registrar petición
                     idLog = Objects.WebServiceClass.InserLogWebService(objLI, System.Web.HttpContext.Current.Request.Path, xmlDoc.DocumentElement.Name);
 
