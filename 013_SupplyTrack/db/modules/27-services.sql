@@ -197,3 +197,7 @@ INSERT IGNORE INTO GT_CATALOGOS (IdCatalogo, IdDominio, Codigo, Nombre, Name, Ac
   (52101, 21, 'ROH', 'Materia prima', 'Raw material', 1),
   (52102, 21, 'FERT', 'Producto terminado', 'Finished product', 1);
 UPDATE Settings SET InventoryReportModelTypes = 'FERT' WHERE IdCompany = 1 AND InventoryReportModelTypes IS NULL;
+-- ==== hi: Empaque.Package: a package setting keeps the use type, measures and weights the partners send
+ALTER TABLE ST_PackageSettings ADD COLUMN IF NOT EXISTS IdUseType INT NULL, ADD COLUMN IF NOT EXISTS Large DECIMAL(18,5) NULL,
+  ADD COLUMN IF NOT EXISTS Width DECIMAL(18,5) NULL, ADD COLUMN IF NOT EXISTS Height DECIMAL(18,5) NULL,
+  ADD COLUMN IF NOT EXISTS UnitWeight DECIMAL(18,5) NULL, ADD COLUMN IF NOT EXISTS PackageWeight DECIMAL(18,5) NULL;

@@ -178,8 +178,8 @@ namespace SupplyTrack.Servicios
                         }
 
                         WebServiceClass.FinishExecution(idLogWebService);
-                        XMLdoc = WebServiceClass.XMLResult(Resources.LogMessages.InvalidXML);
-                        error = true;
+                        if (error)
+                            XMLdoc = WebServiceClass.XMLResult(Resources.LogMessages.InvalidXML);
                     }
                     else
                     {
