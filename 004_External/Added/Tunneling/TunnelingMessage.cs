@@ -65,7 +65,7 @@ namespace InventoryEngine.Shared.Tunneling
                 writer.Write(ProcessedResponseFactor);
                 byte[] content = Content ?? new byte[0];
                 writer.Write(content.Length);
-                writer.Write(content);
+                if (content.Length > 0) writer.Write(content); // Mono's response stream refuses an empty write (offset out of range)
                 ServiceObject[] objects;
                 lock (service_objects) objects = service_objects.ToArray();
                 writer.Write(objects.Length);

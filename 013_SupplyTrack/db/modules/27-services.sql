@@ -208,3 +208,14 @@ ALTER TABLE ST_OrdenCompra ADD COLUMN IF NOT EXISTS IdUbicacion INT NULL;
 UPDATE ST_OrdenCompra SET IdUbicacion = 9003 WHERE IdOrden IN (9001, 9002) AND IdUbicacion IS NULL;
 INSERT IGNORE INTO GT_UBICACIONES (IdUbicacion, IdEntidad, NumeroUbicacion, Descripcion, Activo) VALUES
   (5201, 9001, 'PROV001', 'Planta Aceros del Norte (liberaciones)', 1);
+-- ==== hi: InventoryEngineSynchronization.ashx (ExternalApplicationDAL.SelectExternalApplicationXEntity): the entities each
+-- external application may synchronize, known to the engine's clients by the entity's guid (the demo company's for both
+-- demo applications)
+ALTER TABLE GT_ENTIDADES ADD COLUMN IF NOT EXISTS ObjectGuid CHAR(36) NULL;
+UPDATE GT_ENTIDADES SET ObjectGuid = '5e3b1c52-0d1a-4c52-9a37-2f6e0c1d0001' WHERE IdEntidad = 1 AND ObjectGuid IS NULL;
+CREATE TABLE IF NOT EXISTS ST_ExternalApplicationXEntity (
+  IdExternalApplicationXEntity INT NOT NULL AUTO_INCREMENT PRIMARY KEY,
+  IdExternalApplication INT NOT NULL,
+  IdEntidad INT NOT NULL
+);
+INSERT IGNORE INTO ST_ExternalApplicationXEntity (IdExternalApplicationXEntity, IdExternalApplication, IdEntidad) VALUES (1, 1, 1), (2, 2, 1);
