@@ -183,20 +183,6 @@ CREATE TABLE IF NOT EXISTS ST_ConsumptionOrderDetail (
 -- ==== hi: InventoryReport.ReceiveInventory: the document type it takes (InventoryReports) and its XSD
 INSERT INTO ST_WebService (WebServiceName, Name, Xsd, Xslt, DisplayName, Active) SELECT 'InventoryReport', 'InventoryReports', '~/Servicios/XSD/InventoryReports.xsd', '', 'Inventario físico', 1 FROM DUAL
   WHERE NOT EXISTS (SELECT 1 FROM ST_WebService WHERE Name = 'InventoryReports');
--- InventoryReport.ReceiveInventory (InventoryReportBLL): a counted material keeps its type, unit, amount, currency,
--- description and consignment, whether SAP sent it and whether it is the explosion of a model (and of which), and gets
--- its id from the database; two material types (catalogue domain 21) a partner's ERP sends, and the demo company's
--- material types counted as models (Settings.InventoryReportModelTypes)
-ALTER TABLE InventoryReport MODIFY IdInventoryReport INT NOT NULL AUTO_INCREMENT;
-ALTER TABLE InventoryReport ADD COLUMN IF NOT EXISTS IdMaterialType INT NULL, ADD COLUMN IF NOT EXISTS IdUnitOfMeasurement INT NULL,
-  ADD COLUMN IF NOT EXISTS Amount DECIMAL(18,4) NOT NULL DEFAULT 0, ADD COLUMN IF NOT EXISTS Currency VARCHAR(10) NULL,
-  ADD COLUMN IF NOT EXISTS Description VARCHAR(200) NULL, ADD COLUMN IF NOT EXISTS Consignment DECIMAL(18,4) NOT NULL DEFAULT 0,
-  ADD COLUMN IF NOT EXISTS IsFromSAP TINYINT(1) NOT NULL DEFAULT 0, ADD COLUMN IF NOT EXISTS IsExploded TINYINT(1) NOT NULL DEFAULT 0,
-  ADD COLUMN IF NOT EXISTS IdPartModelParent INT NULL, ADD COLUMN IF NOT EXISTS IdProcessingFile INT NULL;
-INSERT IGNORE INTO GT_CATALOGOS (IdCatalogo, IdDominio, Codigo, Nombre, Name, Activo) VALUES
-  (52101, 21, 'ROH', 'Materia prima', 'Raw material', 1),
-  (52102, 21, 'FERT', 'Producto terminado', 'Finished product', 1);
-UPDATE Settings SET InventoryReportModelTypes = 'FERT' WHERE IdCompany = 1 AND InventoryReportModelTypes IS NULL;
 -- ==== hi: Empaque.Package: a package setting keeps the use type, measures and weights the partners send
 ALTER TABLE ST_PackageSettings ADD COLUMN IF NOT EXISTS IdUseType INT NULL, ADD COLUMN IF NOT EXISTS Large DECIMAL(18,5) NULL,
   ADD COLUMN IF NOT EXISTS Width DECIMAL(18,5) NULL, ADD COLUMN IF NOT EXISTS Height DECIMAL(18,5) NULL,
