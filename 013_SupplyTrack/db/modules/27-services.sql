@@ -188,10 +188,10 @@ ALTER TABLE ST_PackageSettings ADD COLUMN IF NOT EXISTS IdUseType INT NULL, ADD 
   ADD COLUMN IF NOT EXISTS Width DECIMAL(18,5) NULL, ADD COLUMN IF NOT EXISTS Height DECIMAL(18,5) NULL,
   ADD COLUMN IF NOT EXISTS UnitWeight DECIMAL(18,5) NULL, ADD COLUMN IF NOT EXISTS PackageWeight DECIMAL(18,5) NULL;
 -- ==== hi: ReleaseHeaderDetail.AddReleaseHeaderDetail: a purchase order's delivery location, where its releases go (the
--- demo orders of PROV001 and PROV002 deliver to PLANTA01); the supplier location numbered as its supplier, which the
+-- demo company's purchase orders deliver to PLANTA01); the supplier location numbered as its supplier, which the
 -- service reads a release's events' supplier by
 ALTER TABLE ST_OrdenCompra ADD COLUMN IF NOT EXISTS IdUbicacion INT NULL;
-UPDATE ST_OrdenCompra SET IdUbicacion = 9003 WHERE IdOrden IN (9001, 9002) AND IdUbicacion IS NULL;
+UPDATE ST_OrdenCompra SET IdUbicacion = 9003 WHERE IdCompania = 1 AND Tipo = 'P' AND IdUbicacion IS NULL;
 INSERT IGNORE INTO GT_UBICACIONES (IdUbicacion, IdEntidad, NumeroUbicacion, Descripcion, Activo) VALUES
   (5201, 9001, 'PROV001', 'Planta Aceros del Norte (liberaciones)', 1);
 -- ==== hi: InventoryEngineSynchronization.ashx (ExternalApplicationDAL.SelectExternalApplicationXEntity): the entities each
