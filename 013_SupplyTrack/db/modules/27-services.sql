@@ -244,3 +244,39 @@ CREATE TABLE IF NOT EXISTS ST_ParteXProveedorXLinea (
 -- Parts_Supplier.AddPartsSupplier: the numeric ISO codes of Mexico and the United States (a supplier's part's country, Pais)
 UPDATE GT_CATALOGOS SET StringVar4 = '484' WHERE IdCatalogo = 1 AND IdDominio = 1 AND StringVar4 IS NULL;
 UPDATE GT_CATALOGOS SET StringVar4 = '840' WHERE IdCatalogo IN (2, 201) AND IdDominio = 1 AND StringVar4 IS NULL;
+-- ==== hi: ConsumptionByCountryOfOrigin.AddConsumption: a consumption order keeps the countries of origin of its model and
+-- its part (catalogue of countries), and the parts equivalent to its part (ConsumptionOrderDetailDAL), each with the day
+-- it was sent
+ALTER TABLE ST_ConsumptionOrder ADD COLUMN IF NOT EXISTS IdCompanyModelCountryOfOrigin INT NULL,
+  ADD COLUMN IF NOT EXISTS IdCompanyPartCountryOfOrigin INT NULL;
+CREATE TABLE IF NOT EXISTS ST_ConsumptionOrderDetail (
+  IdConsumptionOrderDetail INT NOT NULL AUTO_INCREMENT PRIMARY KEY,
+  IdConsumptionOrder INT NOT NULL,
+  IdPartOriginal INT NOT NULL,
+  Date DATETIME NULL
+);
+-- ==== hi: InventoryReport.ReceiveInventory: the document type it takes (InventoryReports) and its XSD
+INSERT INTO ST_WebService (WebServiceName, Name, Xsd, Xslt, DisplayName, Active) SELECT 'InventoryReport', 'InventoryReports', '~/Servicios/XSD/InventoryReports.xsd', '', 'Inventario físico', 1 FROM DUAL
+  WHERE NOT EXISTS (SELECT 1 FROM ST_WebService WHERE Name = 'InventoryReports');
+-- ==== hi: Empaque.Package: a package setting keeps the use type, measures and weights the partners send
+ALTER TABLE ST_PackageSettings ADD COLUMN IF NOT EXISTS IdUseType INT NULL, ADD COLUMN IF NOT EXISTS Large DECIMAL(18,5) NULL,
+  ADD COLUMN IF NOT EXISTS Width DECIMAL(18,5) NULL, ADD COLUMN IF NOT EXISTS Height DECIMAL(18,5) NULL,
+  ADD COLUMN IF NOT EXISTS UnitWeight DECIMAL(18,5) NULL, ADD COLUMN IF NOT EXISTS PackageWeight DECIMAL(18,5) NULL;
+-- ==== hi: ReleaseHeaderDetail.AddReleaseHeaderDetail: a purchase order's delivery location, where its releases go (the
+-- demo company's purchase orders deliver to PLANTA01); the supplier location numbered as its supplier, which the
+-- service reads a release's events' supplier by
+ALTER TABLE ST_OrdenCompra ADD COLUMN IF NOT EXISTS IdUbicacion INT NULL;
+UPDATE ST_OrdenCompra SET IdUbicacion = 9003 WHERE IdCompania = 1 AND Tipo = 'P' AND IdUbicacion IS NULL;
+INSERT IGNORE INTO GT_UBICACIONES (IdUbicacion, IdEntidad, NumeroUbicacion, Descripcion, Activo) VALUES
+  (5201, 9001, 'PROV001', 'Planta Aceros del Norte (liberaciones)', 1);
+-- ==== hi: InventoryEngineSynchronization.ashx (ExternalApplicationDAL.SelectExternalApplicationXEntity): the entities each
+-- external application may synchronize, known to the engine's clients by the entity's guid (the demo company's for both
+-- demo applications)
+ALTER TABLE GT_ENTIDADES ADD COLUMN IF NOT EXISTS ObjectGuid CHAR(36) NULL;
+UPDATE GT_ENTIDADES SET ObjectGuid = '5e3b1c52-0d1a-4c52-9a37-2f6e0c1d0001' WHERE IdEntidad = 1 AND ObjectGuid IS NULL;
+CREATE TABLE IF NOT EXISTS ST_ExternalApplicationXEntity (
+  IdExternalApplicationXEntity INT NOT NULL AUTO_INCREMENT PRIMARY KEY,
+  IdExternalApplication INT NOT NULL,
+  IdEntidad INT NOT NULL
+);
+INSERT IGNORE INTO ST_ExternalApplicationXEntity (IdExternalApplicationXEntity, IdExternalApplication, IdEntidad) VALUES (1, 1, 1), (2, 2, 1);
