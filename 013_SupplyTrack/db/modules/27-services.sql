@@ -169,3 +169,9 @@ UPDATE Settings SET IdMovementNoticeType = 2103, MovementType = 1, IdOperationTy
 UPDATE GT_Patentes SET CURP = 'GOAM800101HNLRRN09' WHERE IdPatente = 1 AND CURP IS NULL;
 INSERT INTO ST_WebService (WebServiceName, Name, Xsd, Xslt, DisplayName, Active) SELECT 'MovementNotice', 'MovementNotice', '', '', 'Avisos de movimiento', 1 FROM DUAL
   WHERE NOT EXISTS (SELECT 1 FROM ST_WebService WHERE Name = 'MovementNotice');
+-- PurchaseOrderService.updatePurchaseOrderService: a pre-order's provisional number (the number it had before the ERP gave
+-- it its purchase order number) and when the ERP authorized it; a pre-order of the demo company waiting for its number
+ALTER TABLE ST_OrdenCompra ADD COLUMN IF NOT EXISTS NumeroOrdenProvisional VARCHAR(50) NULL;
+ALTER TABLE ST_OrdenCompra ADD COLUMN IF NOT EXISTS LastTransfer DATETIME NULL;
+INSERT IGNORE INTO ST_OrdenCompra (IdOrden, IdCompania, NumeroOrden, Tipo, IdProveedor, IdIncoterm, FechaOrden, Abierta, Activo, NumeroOrdenProvisional)
+  VALUES (2751, 1, 'PRE-2751', 'P', 9001, 1, '2026-11-20', 1, 1, 'PRE-2751');
