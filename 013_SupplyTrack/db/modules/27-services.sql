@@ -175,3 +175,8 @@ ALTER TABLE ST_OrdenCompra ADD COLUMN IF NOT EXISTS NumeroOrdenProvisional VARCH
 ALTER TABLE ST_OrdenCompra ADD COLUMN IF NOT EXISTS LastTransfer DATETIME NULL;
 INSERT IGNORE INTO ST_OrdenCompra (IdOrden, IdCompania, NumeroOrden, Tipo, IdProveedor, IdIncoterm, FechaOrden, Abierta, Activo, NumeroOrdenProvisional)
   VALUES (2751, 1, 'PRE-2751', 'P', 9001, 1, '2026-11-20', 1, 1, 'PRE-2751');
+-- PedimentoByInboundControlNumber.GetPedimentoByInboundControlNumber: the inbound control number of a purchase invoice of the
+-- demo company that came in by an import pedimento
+UPDATE Factura SET NoControl = 'ICN-1911' WHERE IdFactura = 1911 AND NoControl IS NULL;
+INSERT INTO ST_WebService (WebServiceName, Name, Xsd, Xslt, DisplayName, Active) SELECT 'PedimentoByInboundControlNumber', 'PedimentoByInboundControlNumber', '', '',
+  'Pedimento por número de control de entrada', 1 FROM DUAL WHERE NOT EXISTS (SELECT 1 FROM ST_WebService WHERE Name = 'PedimentoByInboundControlNumber');

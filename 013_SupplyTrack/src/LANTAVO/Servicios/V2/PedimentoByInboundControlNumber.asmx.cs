@@ -69,7 +69,7 @@ namespace SupplyTrack.Servicios {
 
                     string ValidationMsg = "";
 
-                    ValidationMsg = MELTEMEX.SupplyTrack.Clases.XMLUtilities.ValidateXML(Server.MapPath("~\\Servicios\\V2\\XSD\\PedimentoByInboundControlNumber.xsd"), xmlDoc, ValidationMsg);
+                    ValidationMsg = MELTEMEX.SupplyTrack.Clases.XMLUtilities.ValidateXML(Server.MapPath("~/Servicios/XSD/PedimentoByInboundControlNumber.xsd"), xmlDoc, ValidationMsg);
 
                     if (string.IsNullOrEmpty(ValidationMsg)) {
                         foreach (XmlNode XmlNodeRefPar in XmNodeListPar) {
@@ -166,7 +166,7 @@ namespace SupplyTrack.Servicios {
         private void SendNotification(XDocument XDocumentLog) {
             XmlDocument xmlDoc = MELTEMEX.SupplyTrack.Clases.XMLUtilities.ToXmlDocument(XDocumentLog);
             XmlDataDocument xmldoc = new XmlDataDocument();
-            xmldoc.DataSet.ReadXmlSchema(Server.MapPath("~\\Servicios\\V2\\XSD\\PedimentoByInboundControlNumber.xsd"));
+            xmldoc.DataSet.ReadXmlSchema(Server.MapPath("~/Servicios/XSD/PedimentoByInboundControlNumber.xsd"));
             xmldoc.LoadXml(xmlDoc.InnerXml);
 
             Settings objSettings = getSettingsObject();
