@@ -180,3 +180,32 @@ INSERT IGNORE INTO ST_OrdenCompra (IdOrden, IdCompania, NumeroOrden, Tipo, IdPro
 UPDATE Factura SET NoControl = 'ICN-1911' WHERE IdFactura = 1911 AND NoControl IS NULL;
 INSERT INTO ST_WebService (WebServiceName, Name, Xsd, Xslt, DisplayName, Active) SELECT 'PedimentoByInboundControlNumber', 'PedimentoByInboundControlNumber', '', '',
   'Pedimento por número de control de entrada', 1 FROM DUAL WHERE NOT EXISTS (SELECT 1 FROM ST_WebService WHERE Name = 'PedimentoByInboundControlNumber');
+-- PaymentBalance.UpdatePaymentBalance: the payments the ERP made on a purchase invoice (PaymentDAL: reference, amount, date,
+-- document type, the invoice's total, currency and exchange rate as the ERP gave them, the payment's currency and rate),
+-- the payment document types by their acronym, and the ERP's acronym of each invoice status
+CREATE TABLE IF NOT EXISTS ST_PaymentDocumentType (
+  IdPaymentDocumentType INT NOT NULL PRIMARY KEY,
+  Acronym VARCHAR(10) NOT NULL,
+  Nombre VARCHAR(100) NOT NULL,
+  Name VARCHAR(100) NOT NULL,
+  Active TINYINT(1) NOT NULL DEFAULT 1
+);
+INSERT IGNORE INTO ST_PaymentDocumentType (IdPaymentDocumentType, Acronym, Nombre, Name) VALUES
+  (1, 'TR', 'Transferencia', 'Wire transfer'), (2, 'CH', 'Cheque', 'Check'), (3, 'NC', 'Nota de crédito', 'Credit note');
+CREATE TABLE IF NOT EXISTS ST_Payment (
+  IdPayment INT NOT NULL AUTO_INCREMENT PRIMARY KEY,
+  IdInvoice INT NOT NULL,
+  ReferenceNumber VARCHAR(100) NULL,
+  Amount DECIMAL(18,4) NOT NULL DEFAULT 0,
+  Date DATETIME NULL,
+  IdPaymentDocumentType INT NULL,
+  InvoiceTotalAmount DECIMAL(18,4) NOT NULL DEFAULT 0,
+  IdInvoiceCurrency INT NULL,
+  InvoiceCurrencyChange DECIMAL(18,6) NOT NULL DEFAULT 0,
+  InvoiceDate DATETIME NULL,
+  IdPaymentCurrency INT NULL,
+  PaymentCurrencyChange DECIMAL(18,6) NOT NULL DEFAULT 0,
+  Active TINYINT(1) NOT NULL DEFAULT 1
+);
+ALTER TABLE ST_StatusInvoicesERP ADD COLUMN IF NOT EXISTS Acronym VARCHAR(10) NULL;
+UPDATE ST_StatusInvoicesERP SET Acronym = CASE IdStatusInvoicesERP WHEN 1 THEN 'R' WHEN 2 THEN 'P' WHEN 3 THEN 'C' END WHERE Acronym IS NULL;

@@ -410,7 +410,7 @@ namespace SupplyTrack.Servicios
                 case "En": myConsignee = "//PlantillaEn"; break;
             }
 
-            sLogin = ((LoginInfo)Session[2]).Login;
+            sLogin = ((LoginInfo)Session["objLoginInfo"]).Login;
             Country = Company;
 
             if (!destinies.Equals("")) //se manda solo si hay proveedores para mandar notificacion
