@@ -209,3 +209,10 @@ CREATE TABLE IF NOT EXISTS ST_Payment (
 );
 ALTER TABLE ST_StatusInvoicesERP ADD COLUMN IF NOT EXISTS Acronym VARCHAR(10) NULL;
 UPDATE ST_StatusInvoicesERP SET Acronym = CASE IdStatusInvoicesERP WHEN 1 THEN 'R' WHEN 2 THEN 'P' WHEN 3 THEN 'C' END WHERE Acronym IS NULL;
+-- CustomBrokerInvoice_OBRILIO: when a customs broker's invoice to the company was handed to OBRILIO (confirmTransference);
+-- an invoice of the demo company's customs broker not handed over yet
+ALTER TABLE Factura ADD COLUMN IF NOT EXISTS OBRILIOTransferenceDate DATETIME NULL;
+INSERT IGNORE INTO Factura (IdFactura, NumeroFactura, IdCompania, IdMoneda, FechaFactura, Tipo, Compra, IdProveedor, TipoCambio, FactorMoneda,
+  ValorServicios, Subtotal, Impuestos, Retenciones, Total, ValorDolar, NoControl, Observaciones, Login, IdFormaPago, Contrato)
+  VALUES (2753, 'AAF-2753', 1, 2, '2026-11-25', 'C', 1, 9103, 1, 1, 1250, 1250, 200, 25, 1425, 1425, 'CTRL-2753', 'Honorarios del pedimento 6000901',
+  'admin', 10302, 'CT-AAF-01');
