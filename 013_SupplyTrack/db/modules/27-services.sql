@@ -230,3 +230,41 @@ INSERT IGNORE INTO Factura (IdFactura, NumeroFactura, IdCompania, IdMoneda, Fech
 INSERT IGNORE INTO FacturaDetalle (IdDetalleFactura, IdFactura, Item, IdParte, CantidadUMC, IdUMC, PrecioUnitario, Importe, Impuesto, Total, Descripcion) VALUES
   (2754, 2754, 1, 901, 100, 102, 12.5, 1250, 200, 1450, 'Lamina de acero'),
   (2755, 2754, 2, 902, 1000, 102, 0.25, 250, 40, 290, 'Tapon plastico');
+-- SalesOrder.AddSalesOrders (SAPMeasurementUnitDAL): the units of measure of a company's ERP by their code, each the
+-- catalogue's unit (domain 15) it stands for; the demo company's ERP says PC for a piece
+CREATE TABLE IF NOT EXISTS ST_SAPMeasurementUnit (
+  IdSAPMeasurementUnit INT NOT NULL AUTO_INCREMENT PRIMARY KEY,
+  IdCompany INT NOT NULL,
+  Code VARCHAR(20) NOT NULL,
+  IdMeasurementUnit INT NOT NULL
+);
+INSERT IGNORE INTO ST_SAPMeasurementUnit (IdSAPMeasurementUnit, IdCompany, Code, IdMeasurementUnit) VALUES (2755, 1, 'PC', 70703);
+-- SalesOrder.AddSalesOrders: a sales order's (ST_OrdenCompra, Tipo V) customer location, company location and recipient's
+-- location, seller, dates, currency, payment term, whether it is a service order, its cost center and remarks, and its
+-- comments as a chain of blocks of up to 200 characters (CommentBlockDAL: each block knows the one before it)
+ALTER TABLE ST_OrdenCompra ADD COLUMN IF NOT EXISTS IdUbicacionProveedor INT NULL, ADD COLUMN IF NOT EXISTS IdUbicacionCompania INT NULL,
+  ADD COLUMN IF NOT EXISTS IdUbicacion INT NULL, ADD COLUMN IF NOT EXISTS Login VARCHAR(50) NULL, ADD COLUMN IF NOT EXISTS FechaFinal DATETIME NULL,
+  ADD COLUMN IF NOT EXISTS FechaCreacion DATETIME NULL, ADD COLUMN IF NOT EXISTS FechaEntrega DATETIME NULL, ADD COLUMN IF NOT EXISTS IdMoneda INT NULL,
+  ADD COLUMN IF NOT EXISTS IdFormaPago INT NULL, ADD COLUMN IF NOT EXISTS Service TINYINT(1) NOT NULL DEFAULT 0,
+  ADD COLUMN IF NOT EXISTS IdCostCenter INT NULL, ADD COLUMN IF NOT EXISTS Observaciones VARCHAR(1000) NULL, ADD COLUMN IF NOT EXISTS IdCommentBlock INT NULL;
+CREATE TABLE IF NOT EXISTS ST_CommentBlock (
+  IdCommentBlock INT NOT NULL AUTO_INCREMENT PRIMARY KEY,
+  CommentText VARCHAR(200) NOT NULL,
+  IdPrevCommentBlock INT NULL
+);
+-- The customs broker's location a company ships a customer's sales orders to (CustomBrokerbyCustomerDAL: SalesOrder's lines
+-- give their order that ship-to location)
+CREATE TABLE IF NOT EXISTS ST_CustomBrokerbyCustomer (
+  IdCustomBrokerbyCustomer INT NOT NULL AUTO_INCREMENT PRIMARY KEY,
+  IdCompany INT NOT NULL,
+  IdCustomer INT NOT NULL,
+  IdShipToLocation INT NOT NULL,
+  ModifiedDate DATETIME NOT NULL DEFAULT CURRENT_TIMESTAMP
+);
+-- SalesOrder.AddSalesOrders: an order line's purchase unit and quantity, its unit of measure, the quantity confirmed, its
+-- description, delivery date, whether it is blocked, its comments and when the ERP last changed it
+ALTER TABLE ST_PartesXOrdenCompra ADD COLUMN IF NOT EXISTS IdUMC INT NULL, ADD COLUMN IF NOT EXISTS IdUMP INT NULL,
+  ADD COLUMN IF NOT EXISTS CantidadUMP DECIMAL(18,4) NOT NULL DEFAULT 0, ADD COLUMN IF NOT EXISTS CantidadOrden DECIMAL(18,4) NOT NULL DEFAULT 0,
+  ADD COLUMN IF NOT EXISTS Descripcion VARCHAR(250) NULL, ADD COLUMN IF NOT EXISTS FechaEntrega DATETIME NULL,
+  ADD COLUMN IF NOT EXISTS Bloqueado TINYINT(1) NOT NULL DEFAULT 0, ADD COLUMN IF NOT EXISTS IdCommentBlock INT NULL,
+  ADD COLUMN IF NOT EXISTS ModificationDate DATETIME NULL;

@@ -597,7 +597,7 @@ namespace SupplyTrack.Servicios
             }
 
             result.Add(logstw);
-            xDoc.Add(result);
+            xDoc = new XDocument(result);
 
             returnXML = XMLUtilities.ToXmlDocument(xDoc);
             XmlDeclaration xmldecl;
