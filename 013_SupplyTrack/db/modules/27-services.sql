@@ -268,3 +268,25 @@ ALTER TABLE ST_PartesXOrdenCompra ADD COLUMN IF NOT EXISTS IdUMC INT NULL, ADD C
   ADD COLUMN IF NOT EXISTS Descripcion VARCHAR(250) NULL, ADD COLUMN IF NOT EXISTS FechaEntrega DATETIME NULL,
   ADD COLUMN IF NOT EXISTS Bloqueado TINYINT(1) NOT NULL DEFAULT 0, ADD COLUMN IF NOT EXISTS IdCommentBlock INT NULL,
   ADD COLUMN IF NOT EXISTS ModificationDate DATETIME NULL;
+-- PurchaseOrder.AddPurchaseOrders (NumberERPDAL): the number a company's ERP gives another SupplyTrack company (a supplier
+-- that is a company of the site: its purchase order is the other's sales transaction), with that company's and location's numbers
+CREATE TABLE IF NOT EXISTS ST_NumberERP (
+  IdNumberERP INT NOT NULL AUTO_INCREMENT PRIMARY KEY,
+  IdCompany INT NOT NULL,
+  NumberInERP VARCHAR(50) NOT NULL,
+  NumberCompany VARCHAR(50) NOT NULL,
+  NumberLocation VARCHAR(50) NULL
+);
+-- PurchaseOrder.AddPurchaseOrders stores the orders of the companies implemented in SupplyTrack (Settings.CompaniesImplemented:
+-- their ids, comma separated): the demo company is
+UPDATE Settings SET CompaniesImplemented = '1' WHERE IdCompany = 1 AND CompaniesImplemented IS NULL;
+-- PurchaseOrder.AddPurchaseOrders: an order's recipient may be the company itself (type of recipient C, domain 26)
+INSERT IGNORE INTO GT_CATALOGOS (IdCatalogo, IdDominio, Codigo, Nombre, Name, StringVar1, Activo) VALUES (27545, 26, 'C', 'Compañía', 'Company', 'C', 1);
+-- PurchaseOrder.AddPurchaseOrders: a purchase order's (ST_OrdenCompra, Tipo P) authorizer (the login of the employee number
+-- sent), requisition, requesting area and petitioner, revision, printing and start dates, spot buy and its cause, and ledger
+-- accounts
+ALTER TABLE ST_OrdenCompra ADD COLUMN IF NOT EXISTS Authorized VARCHAR(50) NULL, ADD COLUMN IF NOT EXISTS NoRequisicion VARCHAR(50) NULL,
+  ADD COLUMN IF NOT EXISTS AreaSolicitante VARCHAR(100) NULL, ADD COLUMN IF NOT EXISTS Solicitante VARCHAR(50) NULL,
+  ADD COLUMN IF NOT EXISTS FechaRevision DATETIME NULL, ADD COLUMN IF NOT EXISTS FechaImpresion DATETIME NULL, ADD COLUMN IF NOT EXISTS FechaInicial DATETIME NULL,
+  ADD COLUMN IF NOT EXISTS SpotBuy TINYINT(1) NULL, ADD COLUMN IF NOT EXISTS IdCauseSpotBuy INT NULL,
+  ADD COLUMN IF NOT EXISTS IdLedgerAccount INT NULL, ADD COLUMN IF NOT EXISTS IdSubLedgerAccount INT NULL;
