@@ -290,3 +290,12 @@ ALTER TABLE ST_OrdenCompra ADD COLUMN IF NOT EXISTS Authorized VARCHAR(50) NULL,
   ADD COLUMN IF NOT EXISTS FechaRevision DATETIME NULL, ADD COLUMN IF NOT EXISTS FechaImpresion DATETIME NULL, ADD COLUMN IF NOT EXISTS FechaInicial DATETIME NULL,
   ADD COLUMN IF NOT EXISTS SpotBuy TINYINT(1) NULL, ADD COLUMN IF NOT EXISTS IdCauseSpotBuy INT NULL,
   ADD COLUMN IF NOT EXISTS IdLedgerAccount INT NULL, ADD COLUMN IF NOT EXISTS IdSubLedgerAccount INT NULL;
+-- InvoiceFromKentico.TransferSellInvoice: the catalogue entries its sales invoices take by name (the US dollar as the portal
+-- names it, domain 2; a customer's location type, domain 14)
+INSERT IGNORE INTO GT_CATALOGOS (IdCatalogo, IdDominio, Codigo, Nombre, Name, Activo) VALUES
+  (27546, 2, NULL, 'DOLAR ESTADOUNIDENSE', 'US DOLLAR', 1), (27547, 14, 'UC', 'UBICACION CLIENTE', 'CUSTOMER LOCATION', 1);
+-- the customer's location the portal's invoices go to (its entity number as the location's number, of type customer location)
+INSERT IGNORE INTO GT_UBICACIONES (IdUbicacion, IdEntidad, NumeroUbicacion, Descripcion, Domicilio, CP, Activo, IdTipoUbicacion, IdPais, IdEstado, IdCiudad)
+  VALUES (2757, 901, 'CL901', 'CL901', 'Av. Norte 1', '64000', 1, 27547, 1, 1921, 1931);
+-- the number the portal's sales invoices of the demo company take when it has no automatic sales number pattern
+UPDATE Settings SET InvoicePrefix = 'KEN-2758' WHERE IdCompany = 1 AND InvoicePrefix IS NULL;
