@@ -280,3 +280,133 @@ CREATE TABLE IF NOT EXISTS ST_ExternalApplicationXEntity (
   IdEntidad INT NOT NULL
 );
 INSERT IGNORE INTO ST_ExternalApplicationXEntity (IdExternalApplicationXEntity, IdExternalApplication, IdEntidad) VALUES (1, 1, 1), (2, 2, 1);
+-- PurchaseOrderService.updatePurchaseOrderService: a pre-order's provisional number (the number it had before the ERP gave
+-- it its purchase order number) and when the ERP authorized it; a pre-order of the demo company waiting for its number
+ALTER TABLE ST_OrdenCompra ADD COLUMN IF NOT EXISTS NumeroOrdenProvisional VARCHAR(50) NULL;
+ALTER TABLE ST_OrdenCompra ADD COLUMN IF NOT EXISTS LastTransfer DATETIME NULL;
+INSERT IGNORE INTO ST_OrdenCompra (IdOrden, IdCompania, NumeroOrden, Tipo, IdProveedor, IdIncoterm, FechaOrden, Abierta, Activo, NumeroOrdenProvisional)
+  VALUES (2751, 1, 'PRE-2751', 'P', 9001, 1, '2026-11-20', 1, 1, 'PRE-2751');
+-- PedimentoByInboundControlNumber.GetPedimentoByInboundControlNumber: the inbound control number of a purchase invoice of the
+-- demo company that came in by an import pedimento
+UPDATE Factura SET NoControl = 'ICN-1911' WHERE IdFactura = 1911 AND NoControl IS NULL;
+INSERT INTO ST_WebService (WebServiceName, Name, Xsd, Xslt, DisplayName, Active) SELECT 'PedimentoByInboundControlNumber', 'PedimentoByInboundControlNumber', '', '',
+  'Pedimento por número de control de entrada', 1 FROM DUAL WHERE NOT EXISTS (SELECT 1 FROM ST_WebService WHERE Name = 'PedimentoByInboundControlNumber');
+-- PaymentBalance.UpdatePaymentBalance: the payments the ERP made on a purchase invoice (PaymentDAL: reference, amount, date,
+-- document type, the invoice's total, currency and exchange rate as the ERP gave them, the payment's currency and rate),
+-- the payment document types by their acronym, and the ERP's acronym of each invoice status
+CREATE TABLE IF NOT EXISTS ST_PaymentDocumentType (
+  IdPaymentDocumentType INT NOT NULL PRIMARY KEY,
+  Acronym VARCHAR(10) NOT NULL,
+  Nombre VARCHAR(100) NOT NULL,
+  Name VARCHAR(100) NOT NULL,
+  Active TINYINT(1) NOT NULL DEFAULT 1
+);
+INSERT IGNORE INTO ST_PaymentDocumentType (IdPaymentDocumentType, Acronym, Nombre, Name) VALUES
+  (1, 'TR', 'Transferencia', 'Wire transfer'), (2, 'CH', 'Cheque', 'Check'), (3, 'NC', 'Nota de crédito', 'Credit note');
+CREATE TABLE IF NOT EXISTS ST_Payment (
+  IdPayment INT NOT NULL AUTO_INCREMENT PRIMARY KEY,
+  IdInvoice INT NOT NULL,
+  ReferenceNumber VARCHAR(100) NULL,
+  Amount DECIMAL(18,4) NOT NULL DEFAULT 0,
+  Date DATETIME NULL,
+  IdPaymentDocumentType INT NULL,
+  InvoiceTotalAmount DECIMAL(18,4) NOT NULL DEFAULT 0,
+  IdInvoiceCurrency INT NULL,
+  InvoiceCurrencyChange DECIMAL(18,6) NOT NULL DEFAULT 0,
+  InvoiceDate DATETIME NULL,
+  IdPaymentCurrency INT NULL,
+  PaymentCurrencyChange DECIMAL(18,6) NOT NULL DEFAULT 0,
+  Active TINYINT(1) NOT NULL DEFAULT 1
+);
+ALTER TABLE ST_StatusInvoicesERP ADD COLUMN IF NOT EXISTS Acronym VARCHAR(10) NULL;
+UPDATE ST_StatusInvoicesERP SET Acronym = CASE IdStatusInvoicesERP WHEN 1 THEN 'R' WHEN 2 THEN 'P' WHEN 3 THEN 'C' END WHERE Acronym IS NULL;
+-- CustomBrokerInvoice_OBRILIO: when a customs broker's invoice to the company was handed to OBRILIO (confirmTransference);
+-- an invoice of the demo company's customs broker not handed over yet
+ALTER TABLE Factura ADD COLUMN IF NOT EXISTS OBRILIOTransferenceDate DATETIME NULL;
+INSERT IGNORE INTO Factura (IdFactura, NumeroFactura, IdCompania, IdMoneda, FechaFactura, Tipo, Compra, IdProveedor, TipoCambio, FactorMoneda,
+  ValorServicios, Subtotal, Impuestos, Retenciones, Total, ValorDolar, NoControl, Observaciones, Login, IdFormaPago, Contrato)
+  VALUES (2753, 'AAF-2753', 1, 2, '2026-11-25', 'C', 1, 9103, 1, 1, 1250, 1250, 200, 25, 1425, 1425, 'CTRL-2753', 'Honorarios del pedimento 6000901',
+  'admin', 10302, 'CT-AAF-01');
+-- Invoice_Broker.GetInvoces: the catalogue entries an invoice is handed over with (a payment term, domain 7, and an incoterm,
+-- domain 8, under the names of the company's payment conditions and incoterms; the invoice types, domain 69, by their
+-- letter); the city, state and country of the demo company's plant and its supplier's location; a supplier's invoice
+-- of October with two lines
+INSERT IGNORE INTO GT_CATALOGOS (IdCatalogo, IdDominio, Codigo, Nombre, Name, StringVar1, Activo) VALUES
+  (27541, 7, '30', '30 días', '30 days', NULL, 1), (27542, 8, 'FCA', 'FCA', 'FCA', NULL, 1),
+  (27543, 69, 'C', 'FACTURA', 'INVOICE', 'C', 1), (27544, 69, 'R', 'NOTA DE CREDITO', 'CREDIT MEMO', 'R', 1);
+UPDATE GT_UBICACIONES SET IdCiudad = 1931, IdEstado = 1921, IdPais = 1 WHERE IdUbicacion IN (1, 9001) AND IdCiudad IS NULL;
+INSERT IGNORE INTO Factura (IdFactura, NumeroFactura, IdCompania, IdMoneda, FechaFactura, Tipo, Compra, IdProveedor, IdUbicacionProveedor,
+  IdUbicacion, IdIncoterm, IdFormaPago, TipoCambio, FactorMoneda, ValorMateriales, Subtotal, Impuestos, Total, ValorDolar, NoControl, Login)
+  VALUES (2754, 'AN-2754', 1, 2, '2026-10-15', 'C', 1, 9001, 9001, 1, 2, 10302, 1, 1, 1500, 1500, 240, 1740, 1740, 'CTRL-2754', 'admin');
+INSERT IGNORE INTO FacturaDetalle (IdDetalleFactura, IdFactura, Item, IdParte, CantidadUMC, IdUMC, PrecioUnitario, Importe, Impuesto, Total, Descripcion) VALUES
+  (2754, 2754, 1, 901, 100, 102, 12.5, 1250, 200, 1450, 'Lamina de acero'),
+  (2755, 2754, 2, 902, 1000, 102, 0.25, 250, 40, 290, 'Tapon plastico');
+-- SalesOrder.AddSalesOrders (SAPMeasurementUnitDAL): the units of measure of a company's ERP by their code, each the
+-- catalogue's unit (domain 15) it stands for; the demo company's ERP says PC for a piece
+CREATE TABLE IF NOT EXISTS ST_SAPMeasurementUnit (
+  IdSAPMeasurementUnit INT NOT NULL AUTO_INCREMENT PRIMARY KEY,
+  IdCompany INT NOT NULL,
+  Code VARCHAR(20) NOT NULL,
+  IdMeasurementUnit INT NOT NULL
+);
+INSERT IGNORE INTO ST_SAPMeasurementUnit (IdSAPMeasurementUnit, IdCompany, Code, IdMeasurementUnit) VALUES (2755, 1, 'PC', 70703);
+-- SalesOrder.AddSalesOrders: a sales order's (ST_OrdenCompra, Tipo V) customer location, company location and recipient's
+-- location, seller, dates, currency, payment term, whether it is a service order, its cost center and remarks, and its
+-- comments as a chain of blocks of up to 200 characters (CommentBlockDAL: each block knows the one before it)
+ALTER TABLE ST_OrdenCompra ADD COLUMN IF NOT EXISTS IdUbicacionProveedor INT NULL, ADD COLUMN IF NOT EXISTS IdUbicacionCompania INT NULL,
+  ADD COLUMN IF NOT EXISTS IdUbicacion INT NULL, ADD COLUMN IF NOT EXISTS Login VARCHAR(50) NULL, ADD COLUMN IF NOT EXISTS FechaFinal DATETIME NULL,
+  ADD COLUMN IF NOT EXISTS FechaCreacion DATETIME NULL, ADD COLUMN IF NOT EXISTS FechaEntrega DATETIME NULL, ADD COLUMN IF NOT EXISTS IdMoneda INT NULL,
+  ADD COLUMN IF NOT EXISTS IdFormaPago INT NULL, ADD COLUMN IF NOT EXISTS Service TINYINT(1) NOT NULL DEFAULT 0,
+  ADD COLUMN IF NOT EXISTS IdCostCenter INT NULL, ADD COLUMN IF NOT EXISTS Observaciones VARCHAR(1000) NULL, ADD COLUMN IF NOT EXISTS IdCommentBlock INT NULL;
+CREATE TABLE IF NOT EXISTS ST_CommentBlock (
+  IdCommentBlock INT NOT NULL AUTO_INCREMENT PRIMARY KEY,
+  CommentText VARCHAR(200) NOT NULL,
+  IdPrevCommentBlock INT NULL
+);
+-- The customs broker's location a company ships a customer's sales orders to (CustomBrokerbyCustomerDAL: SalesOrder's lines
+-- give their order that ship-to location)
+CREATE TABLE IF NOT EXISTS ST_CustomBrokerbyCustomer (
+  IdCustomBrokerbyCustomer INT NOT NULL AUTO_INCREMENT PRIMARY KEY,
+  IdCompany INT NOT NULL,
+  IdCustomer INT NOT NULL,
+  IdShipToLocation INT NOT NULL,
+  ModifiedDate DATETIME NOT NULL DEFAULT CURRENT_TIMESTAMP
+);
+-- SalesOrder.AddSalesOrders: an order line's purchase unit and quantity, its unit of measure, the quantity confirmed, its
+-- description, delivery date, whether it is blocked, its comments and when the ERP last changed it
+ALTER TABLE ST_PartesXOrdenCompra ADD COLUMN IF NOT EXISTS IdUMC INT NULL, ADD COLUMN IF NOT EXISTS IdUMP INT NULL,
+  ADD COLUMN IF NOT EXISTS CantidadUMP DECIMAL(18,4) NOT NULL DEFAULT 0, ADD COLUMN IF NOT EXISTS CantidadOrden DECIMAL(18,4) NOT NULL DEFAULT 0,
+  ADD COLUMN IF NOT EXISTS Descripcion VARCHAR(250) NULL, ADD COLUMN IF NOT EXISTS FechaEntrega DATETIME NULL,
+  ADD COLUMN IF NOT EXISTS Bloqueado TINYINT(1) NOT NULL DEFAULT 0, ADD COLUMN IF NOT EXISTS IdCommentBlock INT NULL,
+  ADD COLUMN IF NOT EXISTS ModificationDate DATETIME NULL;
+-- PurchaseOrder.AddPurchaseOrders (NumberERPDAL): the number a company's ERP gives another SupplyTrack company (a supplier
+-- that is a company of the site: its purchase order is the other's sales transaction), with that company's and location's numbers
+CREATE TABLE IF NOT EXISTS ST_NumberERP (
+  IdNumberERP INT NOT NULL AUTO_INCREMENT PRIMARY KEY,
+  IdCompany INT NOT NULL,
+  NumberInERP VARCHAR(50) NOT NULL,
+  NumberCompany VARCHAR(50) NOT NULL,
+  NumberLocation VARCHAR(50) NULL
+);
+-- PurchaseOrder.AddPurchaseOrders stores the orders of the companies implemented in SupplyTrack (Settings.CompaniesImplemented:
+-- their ids, comma separated): the demo company is
+UPDATE Settings SET CompaniesImplemented = '1' WHERE IdCompany = 1 AND CompaniesImplemented IS NULL;
+-- PurchaseOrder.AddPurchaseOrders: an order's recipient may be the company itself (type of recipient C, domain 26)
+INSERT IGNORE INTO GT_CATALOGOS (IdCatalogo, IdDominio, Codigo, Nombre, Name, StringVar1, Activo) VALUES (27545, 26, 'C', 'Compañía', 'Company', 'C', 1);
+-- PurchaseOrder.AddPurchaseOrders: a purchase order's (ST_OrdenCompra, Tipo P) authorizer (the login of the employee number
+-- sent), requisition, requesting area and petitioner, revision, printing and start dates, spot buy and its cause, and ledger
+-- accounts
+ALTER TABLE ST_OrdenCompra ADD COLUMN IF NOT EXISTS Authorized VARCHAR(50) NULL, ADD COLUMN IF NOT EXISTS NoRequisicion VARCHAR(50) NULL,
+  ADD COLUMN IF NOT EXISTS AreaSolicitante VARCHAR(100) NULL, ADD COLUMN IF NOT EXISTS Solicitante VARCHAR(50) NULL,
+  ADD COLUMN IF NOT EXISTS FechaRevision DATETIME NULL, ADD COLUMN IF NOT EXISTS FechaImpresion DATETIME NULL, ADD COLUMN IF NOT EXISTS FechaInicial DATETIME NULL,
+  ADD COLUMN IF NOT EXISTS SpotBuy TINYINT(1) NULL, ADD COLUMN IF NOT EXISTS IdCauseSpotBuy INT NULL,
+  ADD COLUMN IF NOT EXISTS IdLedgerAccount INT NULL, ADD COLUMN IF NOT EXISTS IdSubLedgerAccount INT NULL;
+-- InvoiceFromKentico.TransferSellInvoice: the catalogue entries its sales invoices take by name (the US dollar as the portal
+-- names it, domain 2; a customer's location type, domain 14)
+INSERT IGNORE INTO GT_CATALOGOS (IdCatalogo, IdDominio, Codigo, Nombre, Name, Activo) VALUES
+  (27546, 2, NULL, 'DOLAR ESTADOUNIDENSE', 'US DOLLAR', 1), (27547, 14, 'UC', 'UBICACION CLIENTE', 'CUSTOMER LOCATION', 1);
+-- the customer's location the portal's invoices go to (its entity number as the location's number, of type customer location)
+INSERT IGNORE INTO GT_UBICACIONES (IdUbicacion, IdEntidad, NumeroUbicacion, Descripcion, Domicilio, CP, Activo, IdTipoUbicacion, IdPais, IdEstado, IdCiudad)
+  VALUES (2757, 901, 'CL901', 'CL901', 'Av. Norte 1', '64000', 1, 27547, 1, 1921, 1931);
+-- the number the portal's sales invoices of the demo company take when it has no automatic sales number pattern
+UPDATE Settings SET InvoicePrefix = 'KEN-2758' WHERE IdCompany = 1 AND InvoicePrefix IS NULL;
