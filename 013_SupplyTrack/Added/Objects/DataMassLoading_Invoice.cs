@@ -67,6 +67,7 @@ namespace SupplyTrack.Objects
         public string FormaPago { get; set; }
         public string FungeCertificadoOrigen { get; set; }
         public int IdProcessingFile { get; set; } = -1;
+        public int IdDataMassLoading_Factura { get; set; } = -1;
         public string Impuestos { get; set; }
         public string Incoterm { get; set; }
         public bool IsValid { get; set; }

@@ -21,6 +21,8 @@ namespace SupplyTrack.Objects
         public string EntidadClienteProveedor { get; set; }
         public DateTime? FechaRelease { get; set; }
         public string FraccionArancelaria { get; set; }
+        public int IdDataMassLoading_FacturaDetalle { get; set; } = -1;
+        public int IdProcessingFile { get; set; } = -1;
         public decimal? Importe { get; set; }
         public int Impuestos { get; set; }
         public bool IsValid { get; set; }

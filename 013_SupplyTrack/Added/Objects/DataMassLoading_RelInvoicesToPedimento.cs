@@ -17,6 +17,7 @@ namespace SupplyTrack.Objects
         public string Fraccion { get; set; }
         public string Identificador { get; set; }
         public int IdProcessingFile { get; set; } = -1;
+        public int IdDataMassLoadingRelInvoicesToPedimento { get; set; } = -1;
         public bool IsValid { get; set; }
         public int Item { get; set; }
         public string LogMessage { get; set; }

@@ -158,6 +158,8 @@ namespace SupplyTrack.Objects
     [Serializable]
     public partial class DataMassLoading_InvoiceXImportExportForm
     {
+        public int IdDataMassLoading_InvoiceXImportExportForm { get; set; } = -1;
+        public int IdProcessingFile { get; set; } = -1;
         public bool IsValid { get; set; }
         public string LogMessage { get; set; }
         public int FillAll { get; set; }

@@ -1273,3 +1273,49 @@ BEGIN
     NULLIF(EndDate, ''), Identifier, FlexField);
 END //
 DELIMITER ;
+
+-- Staging rows of the Invoice file (InvoiceProcessFile): an invoice header (the layout's Factura, its date, incoterm and
+-- currency; after its columns the invoice type, the operation 1 purchase / 2 sale, the supplier or customer number, the
+-- buyer or seller's e-mail, the company's office entity and location and the way of payment) that becomes a purchase
+-- or sales invoice of the company; the layout's previous invoice number and updated flag are kept as they came
+CREATE TABLE IF NOT EXISTS DataMassLoading_Invoice (
+  IdDataMassLoading_Invoice INT NOT NULL AUTO_INCREMENT PRIMARY KEY,
+  IdProcessingFile INT NOT NULL,
+  NumeroFactura VARCHAR(50) NULL,
+  PreviousFactura VARCHAR(50) NULL,
+  FechaFactura DATETIME NULL,
+  Incoterm VARCHAR(50) NULL,
+  Moneda VARCHAR(50) NULL,
+  FacturaUpdated VARCHAR(10) NULL,
+  TipoFactura CHAR(1) NULL,
+  TipoOpeacion INT NULL,
+  EntidadClienteProveedor VARCHAR(50) NULL,
+  BuyerSeller VARCHAR(100) NULL,
+  EntidadOficina VARCHAR(50) NULL,
+  UbicacionOficina VARCHAR(50) NULL,
+  FormaPago VARCHAR(50) NULL,
+  IsValid TINYINT(1) NULL,
+  LogMessage TEXT NULL
+);
+
+-- The ways of payment (domain 7) an Invoice file names
+INSERT IGNORE INTO GT_CATALOGOS (IdCatalogo, IdDominio, Codigo, Nombre, Name, Descripcion, Description, Activo) VALUES
+  (2490, 7, '99', 'Por definir', 'To be defined', 'Por definir', 'To be defined', 1),
+  (2491, 7, '03', 'Transferencia electrónica', 'Wire transfer', 'Transferencia electrónica', 'Wire transfer', 1);
+
+DELIMITER //
+-- Upload of an Invoice file (layout Factura, PreviousFactura, FechaFactura, IncoTermFactura, MonedaFactura,
+-- FacturaUpdated, TipoFactura, TipoOperacion, EntidadClienteProveedor, BuyerSeller, EntidadOficina, UbicacionOficina,
+-- FormaPago)
+CREATE OR REPLACE PROCEDURE ST_DataMassLoading_Invoice(IN Factura VARCHAR(50), IN PreviousFactura VARCHAR(50),
+  IN FechaFactura DATETIME, IN IncoTermFactura VARCHAR(50), IN MonedaFactura VARCHAR(50), IN FacturaUpdated VARCHAR(10),
+  IN TipoFactura VARCHAR(10), IN TipoOperacion INT, IN EntidadClienteProveedor VARCHAR(50), IN BuyerSeller VARCHAR(100),
+  IN EntidadOficina VARCHAR(50), IN UbicacionOficina VARCHAR(50), IN FormaPago VARCHAR(50), IN IdProcessingFile INT)
+BEGIN
+  INSERT INTO DataMassLoading_Invoice (IdProcessingFile, NumeroFactura, PreviousFactura, FechaFactura, Incoterm, Moneda,
+    FacturaUpdated, TipoFactura, TipoOpeacion, EntidadClienteProveedor, BuyerSeller, EntidadOficina, UbicacionOficina, FormaPago)
+  VALUES (IdProcessingFile, TRIM(Factura), NULLIF(PreviousFactura, ''), FechaFactura, IncoTermFactura, MonedaFactura,
+    FacturaUpdated, UPPER(LEFT(TRIM(TipoFactura), 1)), TipoOperacion, EntidadClienteProveedor, BuyerSeller,
+    EntidadOficina, UbicacionOficina, FormaPago);
+END //
+DELIMITER ;

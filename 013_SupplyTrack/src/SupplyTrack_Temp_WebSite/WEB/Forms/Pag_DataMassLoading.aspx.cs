@@ -437,6 +437,11 @@ namespace SupplyTrack.WEB.Forms
                                         records_bulk.Add(new Tuple<string, string>("FechaTransferenciaM3FTP", "datetime"));
                                         records_bulk.Add(new Tuple<string, string>("Invoice", "VARCHAR"));
                                         records_bulk.Add(new Tuple<string, string>("PorcPed", "decimal"));
+                                        records_bulk.Add(new Tuple<string, string>("Aduana", "VARCHAR"));
+                                        records_bulk.Add(new Tuple<string, string>("Patente", "VARCHAR"));
+                                        records_bulk.Add(new Tuple<string, string>("Item", "int"));
+                                        records_bulk.Add(new Tuple<string, string>("NumeroParte", "VARCHAR"));
+                                        records_bulk.Add(new Tuple<string, string>("CantidadUMCPedimento", "decimal"));
                                         break;
                                     case "EntryNumbers":
                                         sqlCommand = "ST_DataMassLoading_EntryNumbers";
@@ -493,6 +498,13 @@ namespace SupplyTrack.WEB.Forms
                                         records_bulk.Add(new Tuple<string, string>("IncoTermFactura", "VARCHAR"));
                                         records_bulk.Add(new Tuple<string, string>("MonedaFactura", "CHAR"));
                                         records_bulk.Add(new Tuple<string, string>("FacturaUpdated", "CHAR"));
+                                        records_bulk.Add(new Tuple<string, string>("TipoFactura", "CHAR"));
+                                        records_bulk.Add(new Tuple<string, string>("TipoOperacion", "int"));
+                                        records_bulk.Add(new Tuple<string, string>("EntidadClienteProveedor", "VARCHAR"));
+                                        records_bulk.Add(new Tuple<string, string>("BuyerSeller", "VARCHAR"));
+                                        records_bulk.Add(new Tuple<string, string>("EntidadOficina", "VARCHAR"));
+                                        records_bulk.Add(new Tuple<string, string>("UbicacionOficina", "VARCHAR"));
+                                        records_bulk.Add(new Tuple<string, string>("FormaPago", "VARCHAR"));
                                         break;
                                     case "InvoiceDetail":
                                         sqlCommand = "ST_DataMassLoading_InvoiceDetail";
@@ -795,6 +807,11 @@ namespace SupplyTrack.WEB.Forms
                                         records_bulk.Add(new Tuple<string, string>("TotalDtaCompensationsCurrency", "VARCHAR"));
                                         records_bulk.Add(new Tuple<string, string>("TotalDtaContributionsValue", "decimal"));
                                         records_bulk.Add(new Tuple<string, string>("TotalDtaContributionsCurrency", "VARCHAR"));
+                                        records_bulk.Add(new Tuple<string, string>("Patent", "VARCHAR"));
+                                        records_bulk.Add(new Tuple<string, string>("Customs", "VARCHAR"));
+                                        records_bulk.Add(new Tuple<string, string>("OperationType", "CHAR"));
+                                        records_bulk.Add(new Tuple<string, string>("EmailClientSupplier", "VARCHAR"));
+                                        records_bulk.Add(new Tuple<string, string>("TaxIdClientSupplier", "VARCHAR"));
                                         break;
                                     case "FacturaPedimentoA24":
                                         sqlCommand = "ST_DataMassLoading_FacturaPedimentoA24";
