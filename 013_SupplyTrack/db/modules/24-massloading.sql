@@ -1319,3 +1319,69 @@ BEGIN
     EntidadOficina, UbicacionOficina, FormaPago);
 END //
 DELIMITER ;
+
+-- Staging rows of the InvoiceXImportExportForm file (InvoiceXImportExportFormProcessFile): an invoice (the layout's
+-- prefix and invoice number) on a pedimento (its Pedimento; after its columns the pedimento's patent and customs
+-- office, the operation 1 import / 2 export, the supplier's or customer's e-mail and tax id), dated, valued and in the
+-- currency of the layout's pedimento date, paid price and its currency; the customer's country from its Country. The
+-- rest of the layout (the pedimento's keys, exchange rates and totals) is taken and not kept.
+CREATE TABLE IF NOT EXISTS DataMassLoading_InvoiceXImportExportForm (
+  IdDataMassLoading_InvoiceXImportExportForm INT NOT NULL AUTO_INCREMENT PRIMARY KEY,
+  IdProcessingFile INT NOT NULL,
+  InvoiceNumber VARCHAR(50) NULL,
+  ImportExportForm VARCHAR(50) NULL,
+  Patent VARCHAR(10) NULL,
+  Customs VARCHAR(10) NULL,
+  OperationType VARCHAR(10) NULL,
+  InvoiceDate DATETIME NULL,
+  TotalInvoice DECIMAL(18,6) NULL,
+  Currency VARCHAR(10) NULL,
+  EmailClientSupplier VARCHAR(100) NULL,
+  TaxIdClientSupplier VARCHAR(50) NULL,
+  CountryClientSupplier VARCHAR(50) NULL,
+  IsValid TINYINT(1) NULL,
+  LogMessage TEXT NULL
+);
+
+-- The invoices related to their pedimento by the InvoiceXImportExportForm file (Origin D: from a mass loading)
+CREATE TABLE IF NOT EXISTS InvoiceXImportExportForm (
+  IdInvoiceXImportExportForm INT NOT NULL AUTO_INCREMENT PRIMARY KEY,
+  IdInvoice INT NOT NULL,
+  IdImportExportForm INT NOT NULL,
+  Origin CHAR(1) NULL,
+  IdProcessingFile INT NULL,
+  FechaCreacion DATETIME NULL,
+  FechaModificacion DATETIME NULL
+);
+
+-- An import pedimento of the company at its Monterrey location, whose invoices the InvoiceXImportExportForm file loads
+INSERT IGNORE INTO GT_Prepedimento (IdPrepedimento, IdCompany, TipoOperacion, IdClavePedimento, NumeroPedimento, Patente,
+  ClaveAduana, IdUbicacion, FechaPresentacion, FechaPago, Estatus) VALUES
+  (2490, 1, 1, 1, '6002490', '3420', '240', 1, '2026-03-02', '2026-03-02', 'P');
+
+DELIMITER //
+-- Upload of an InvoiceXImportExportForm file (layout Invoice, PrefixInvoice, CompanyNumberPed, Pedimento, DatePed, Hour,
+-- ClaveDoc, ClaveEstructura, ComplementoEstructura, TrackingNumber, ExchangeRate, PriceValue, PriceCurrency, the
+-- pedimento's totals and their currencies, Country, ExchangeRateBase, its DTA totals and their currencies, Patent,
+-- Customs, OperationType, EmailClientSupplier, TaxIdClientSupplier)
+CREATE OR REPLACE PROCEDURE ST_DataMassLoading_InvoiceXImportExportForm(IN Invoice VARCHAR(50), IN PrefixInvoice VARCHAR(20),
+  IN CompanyNumberPed VARCHAR(50), IN Pedimento VARCHAR(50), IN DatePed DATETIME, IN Hour DATETIME, IN ClaveDoc VARCHAR(10),
+  IN ClaveEstructura VARCHAR(10), IN ComplementoEstructura VARCHAR(50), IN TrackingNumber VARCHAR(50),
+  IN ExchangeRate VARCHAR(50), IN PriceValue DECIMAL(18,6), IN PriceCurrency VARCHAR(10),
+  IN TotalValuesValue DECIMAL(18,6), IN TotalValuesCurrency VARCHAR(10), IN TotalIncreasableValue DECIMAL(18,6),
+  IN TotalIncreasableCurrency VARCHAR(10), IN TotalDecreasableValue DECIMAL(18,6), IN TotalDecreasableCurrency VARCHAR(10),
+  IN Compensations VARCHAR(50), IN TotalContributionsValue DECIMAL(18,6), IN TotalContributionsCurrency VARCHAR(10),
+  IN Country VARCHAR(50), IN ExchangeRateBase DECIMAL(18,6), IN TotalDtaValuesValue DECIMAL(18,6),
+  IN TotalDtaValuesCurrency DECIMAL(18,6), IN TotalDtaIncreasableValue VARCHAR(50), IN TotalDtaIncreasableCurrency VARCHAR(10),
+  IN TotalDtaDecreasableValue DECIMAL(18,6), IN TotalDtaDecreasableCurrency VARCHAR(10),
+  IN TotalDtaCompensationsValue DECIMAL(18,6), IN TotalDtaCompensationsCurrency VARCHAR(10),
+  IN TotalDtaContributionsValue DECIMAL(18,6), IN TotalDtaContributionsCurrency VARCHAR(10), IN Patent VARCHAR(10),
+  IN Customs VARCHAR(10), IN OperationType VARCHAR(10), IN EmailClientSupplier VARCHAR(100),
+  IN TaxIdClientSupplier VARCHAR(50), IN IdProcessingFile INT)
+BEGIN
+  INSERT INTO DataMassLoading_InvoiceXImportExportForm (IdProcessingFile, InvoiceNumber, ImportExportForm, Patent, Customs,
+    OperationType, InvoiceDate, TotalInvoice, Currency, EmailClientSupplier, TaxIdClientSupplier, CountryClientSupplier)
+  VALUES (IdProcessingFile, CONCAT(COALESCE(TRIM(PrefixInvoice), ''), TRIM(Invoice)), TRIM(Pedimento), Patent, Customs,
+    OperationType, DatePed, PriceValue, PriceCurrency, EmailClientSupplier, TaxIdClientSupplier, Country);
+END //
+DELIMITER ;
