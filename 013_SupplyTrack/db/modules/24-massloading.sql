@@ -1385,3 +1385,82 @@ BEGIN
     OperationType, DatePed, PriceValue, PriceCurrency, EmailClientSupplier, TaxIdClientSupplier, Country);
 END //
 DELIMITER ;
+
+-- Staging rows of the RelInvoicesToPedimento file (RelInvoiceToPedimento): an item of an invoice (the layout's Invoice;
+-- after its columns the item and its part number) put on a pedimento (its Pedimento, customs office and patent) with the
+-- quantity in the pedimento's commercial unit (CantidadUMCPedimento, also the invoice's quantity taken); the layout's
+-- dates and percentage are kept as they came. Left out of the layout: the pedimento's item, the units, HTS code, country,
+-- rate and its identifier, sector and valuation method (-1: none), which the process then takes from the invoice's item.
+CREATE TABLE IF NOT EXISTS DataMassLoading_RelInvoicesToPedimento (
+  IdDataMassLoadingRelInvoicesToPedimento INT NOT NULL AUTO_INCREMENT PRIMARY KEY,
+  IdProcessingFile INT NOT NULL,
+  NumeroPedimento VARCHAR(50) NULL,
+  FechaPedimento DATETIME NULL,
+  FechaTransferenciaM3FTP DATETIME NULL,
+  Aduana VARCHAR(10) NULL,
+  Patente VARCHAR(10) NULL,
+  SecPartida VARCHAR(10) NULL,
+  NumeroFactura VARCHAR(50) NULL,
+  NumeroClienteProveedor VARCHAR(50) NULL,
+  Item INT NOT NULL DEFAULT 0,
+  NumeroParte VARCHAR(50) NULL,
+  PorcPed DECIMAL(18,6) NULL,
+  CantidadUMCFactura DECIMAL(18,6) NOT NULL DEFAULT 0,
+  CantidadUMCPedimento DECIMAL(18,6) NOT NULL DEFAULT 0,
+  CantidadUMT DECIMAL(18,6) NOT NULL DEFAULT 0,
+  CantidadUMPInicial DECIMAL(18,6) NOT NULL DEFAULT -1,
+  CantidadUMPActual DECIMAL(18,6) NOT NULL DEFAULT -1,
+  UMCPedimento VARCHAR(10) NULL,
+  UMT VARCHAR(10) NULL,
+  UMPlanta VARCHAR(10) NULL,
+  Fraccion VARCHAR(20) NULL,
+  CodigoPaisOrigen VARCHAR(10) NULL,
+  Identificador VARCHAR(5) NULL,
+  Sector VARCHAR(10) NULL,
+  Tasa DECIMAL(18,6) NOT NULL DEFAULT 0,
+  ValuationMethod INT NOT NULL DEFAULT -1,
+  UpdateRelationship TINYINT(1) NOT NULL DEFAULT 0,
+  IsValid TINYINT(1) NULL,
+  LogMessage TEXT NULL
+);
+
+-- A closed purchase invoice of supplier PR903 at the company's Monterrey location with part MP-901 on its item 1 (the
+-- supplier's part PR903-901), which the RelInvoicesToPedimento file puts on pedimento 6002490
+INSERT IGNORE INTO Factura (IdFactura, NumeroFactura, IdCompania, IdMoneda, IdCliente, FechaFactura, Tipo, Compra, IdProveedor,
+  IdUbicacion, IdUbicacionCompania, IndicadorEstado, ModoCreacion) VALUES
+  (2490, 'REL-2490', 1, 1902, 1, '2026-03-01', 'C', 1, 903, 1, 1, 'A', 'F');
+INSERT IGNORE INTO FacturaDetalle (IdDetalleFactura, IdFactura, Item, IdParte, CantidadUMC, PrecioUnitario, Importe, Total,
+  Descripcion) VALUES (2490, 2490, 1, 901, 5, 10, 50, 50, 'MP-901');
+INSERT IGNORE INTO GT_PartesProveedor (IdParteProveedor, IdParte, IdEntidad, NumeroParteProveedor) VALUES (2490, 901, 903, 'PR903-901');
+
+DELIMITER //
+-- Upload of a RelInvoicesToPedimento file (layout Pedimento, FechaPedimento, FechaTransferenciaM3FTP, Invoice, PorcPed,
+-- Aduana, Patente, Item, NumeroParte, CantidadUMCPedimento)
+CREATE OR REPLACE PROCEDURE ST_DataMassLoading_RelInvoicesToPedimento(IN Pedimento VARCHAR(50), IN FechaPedimento DATETIME,
+  IN FechaTransferenciaM3FTP DATETIME, IN Invoice VARCHAR(50), IN PorcPed DECIMAL(18,6), IN Aduana VARCHAR(10),
+  IN Patente VARCHAR(10), IN Item INT, IN NumeroParte VARCHAR(50), IN CantidadUMCPedimento DECIMAL(18,6),
+  IN IdProcessingFile INT)
+BEGIN
+  INSERT INTO DataMassLoading_RelInvoicesToPedimento (IdProcessingFile, NumeroPedimento, FechaPedimento,
+    FechaTransferenciaM3FTP, NumeroFactura, PorcPed, Aduana, Patente, Item, NumeroParte, CantidadUMCFactura,
+    CantidadUMCPedimento)
+  VALUES (IdProcessingFile, TRIM(Pedimento), FechaPedimento, FechaTransferenciaM3FTP, TRIM(Invoice), PorcPed, Aduana,
+    Patente, COALESCE(Item, 0), TRIM(NumeroParte), COALESCE(CantidadUMCPedimento, 0), COALESCE(CantidadUMCPedimento, 0));
+END //
+DELIMITER ;
+
+DELIMITER //
+-- The items of a pedimento added up again from their lines (quantities, value in dollars) after a mass loading put an
+-- invoice's item on it (PedimentoDAL.ActualizarPartidasXPedimentoSAAIM3_DML); the items' ids
+CREATE OR REPLACE PROCEDURE GT_ActualizarPartidasXPedimentoSAAIM3V2_DML(IN pIdPrepedimento INT)
+BEGIN
+  UPDATE GT_PartidasXPedimentoSAAIM3 x
+    JOIN (SELECT d.IdPartida, SUM(d.Cantidad) AS Cantidad, SUM(COALESCE(d.CantidadUMT, 0)) AS CantidadUMT,
+                 SUM(COALESCE(d.ValorDolares, 0)) AS ValorDolares
+          FROM GT_DetallePrepedimento d WHERE d.IdPrepedimento = pIdPrepedimento AND d.IdPartida IS NOT NULL
+          GROUP BY d.IdPartida) t ON t.IdPartida = x.IdPartida
+  SET x.CantidadUMC = t.Cantidad, x.CantidadUMT = t.CantidadUMT, x.ValorUSD = t.ValorDolares
+  WHERE x.IdPrepedimento = pIdPrepedimento;
+  SELECT x.IdPartida FROM GT_PartidasXPedimentoSAAIM3 x WHERE x.IdPrepedimento = pIdPrepedimento ORDER BY x.NumeroPartida;
+END //
+DELIMITER ;
