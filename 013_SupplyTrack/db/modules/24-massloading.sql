@@ -1464,3 +1464,39 @@ BEGIN
   SELECT x.IdPartida FROM GT_PartidasXPedimentoSAAIM3 x WHERE x.IdPrepedimento = pIdPrepedimento ORDER BY x.NumeroPartida;
 END //
 DELIMITER ;
+
+-- Staging rows of the InvoiceDetail file (InvoiceDetailsProcessFile): an item (the layout's CustomerLine) of a company's
+-- invoice (its Invoice) with the part of a purchase invoice (its PartNumber) or the model of a sale (its MaterialNumber,
+-- when no part is given), its quantity, unit price and unit (taken as both the commercial and the plant unit)
+CREATE TABLE IF NOT EXISTS DataMassLoading_InvoiceDetail (
+  IdDataMassLoading_FacturaDetalle INT NOT NULL AUTO_INCREMENT PRIMARY KEY,
+  IdProcessingFile INT NOT NULL,
+  NumeroFactura VARCHAR(50) NULL,
+  PartNumber VARCHAR(50) NULL,
+  MaterialNumber VARCHAR(50) NULL,
+  NumeroMaterial VARCHAR(50) NULL,
+  Item INT NOT NULL DEFAULT 0,
+  CantidadUMC DECIMAL(18,6) NOT NULL DEFAULT 0,
+  CantidadUMP DECIMAL(18,6) NOT NULL DEFAULT 0,
+  PrecioUnitario DECIMAL(18,6) NOT NULL DEFAULT 0,
+  UMC VARCHAR(20) NULL,
+  UMP VARCHAR(20) NULL,
+  IsValid TINYINT(1) NULL,
+  LogMessage TEXT NULL
+);
+
+-- Part P07-TORNILLO bought from supplier PR903 (its part PR903-TORN), which the InvoiceDetail file puts on invoice REL-2490
+INSERT IGNORE INTO GT_PartesProveedor (IdParteProveedor, IdParte, IdEntidad, NumeroParteProveedor) VALUES (2491, 70701, 903, 'PR903-TORN');
+
+DELIMITER //
+-- Upload of an InvoiceDetail file (layout Invoice, PartNumber, MaterialNumber, CustomerLine, Cantidad, Price, Unidad)
+CREATE OR REPLACE PROCEDURE ST_DataMassLoading_InvoiceDetail(IN Invoice VARCHAR(50), IN PartNumber VARCHAR(50),
+  IN MaterialNumber VARCHAR(50), IN CustomerLine DECIMAL(18,6), IN Cantidad DECIMAL(18,6), IN Price DECIMAL(18,6),
+  IN Unidad VARCHAR(20), IN IdProcessingFile INT)
+BEGIN
+  INSERT INTO DataMassLoading_InvoiceDetail (IdProcessingFile, NumeroFactura, PartNumber, MaterialNumber, NumeroMaterial, Item,
+    CantidadUMC, CantidadUMP, PrecioUnitario, UMC, UMP)
+  VALUES (IdProcessingFile, TRIM(Invoice), PartNumber, MaterialNumber, COALESCE(NULLIF(TRIM(PartNumber), ''), TRIM(MaterialNumber)),
+    COALESCE(CustomerLine, 0), COALESCE(Cantidad, 0), COALESCE(Cantidad, 0), COALESCE(Price, 0), TRIM(Unidad), TRIM(Unidad));
+END //
+DELIMITER ;
