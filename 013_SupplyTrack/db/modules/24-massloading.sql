@@ -1313,7 +1313,8 @@ CREATE OR REPLACE PROCEDURE ST_DataMassLoading_Invoice(IN Factura VARCHAR(50), I
   IN EntidadOficina VARCHAR(50), IN UbicacionOficina VARCHAR(50), IN FormaPago VARCHAR(50), IN IdProcessingFile INT)
 BEGIN
   INSERT INTO DataMassLoading_Invoice (IdProcessingFile, NumeroFactura, PreviousFactura, FechaFactura, Incoterm, Moneda,
-    FacturaUpdated, TipoFactura, TipoOpeacion, EntidadClienteProveedor, BuyerSeller, EntidadOficina, UbicacionOficina, FormaPago)
+    FacturaUpdated, TipoFactura, TipoOpeacion, EntidadClienteProveedor, BuyerSeller, EntidadOficina, UbicacionOficina,
+    FormaPago)
   VALUES (IdProcessingFile, TRIM(Factura), NULLIF(PreviousFactura, ''), FechaFactura, IncoTermFactura, MonedaFactura,
     FacturaUpdated, UPPER(LEFT(TRIM(TipoFactura), 1)), TipoOperacion, EntidadClienteProveedor, BuyerSeller,
     EntidadOficina, UbicacionOficina, FormaPago);
@@ -1426,12 +1427,13 @@ CREATE TABLE IF NOT EXISTS DataMassLoading_RelInvoicesToPedimento (
 
 -- A closed purchase invoice of supplier PR903 at the company's Monterrey location with part MP-901 on its item 1 (the
 -- supplier's part PR903-901), which the RelInvoicesToPedimento file puts on pedimento 6002490
-INSERT IGNORE INTO Factura (IdFactura, NumeroFactura, IdCompania, IdMoneda, IdCliente, FechaFactura, Tipo, Compra, IdProveedor,
-  IdUbicacion, IdUbicacionCompania, IndicadorEstado, ModoCreacion) VALUES
+INSERT IGNORE INTO Factura (IdFactura, NumeroFactura, IdCompania, IdMoneda, IdCliente, FechaFactura, Tipo, Compra,
+  IdProveedor, IdUbicacion, IdUbicacionCompania, IndicadorEstado, ModoCreacion) VALUES
   (2490, 'REL-2490', 1, 1902, 1, '2026-03-01', 'C', 1, 903, 1, 1, 'A', 'F');
 INSERT IGNORE INTO FacturaDetalle (IdDetalleFactura, IdFactura, Item, IdParte, CantidadUMC, PrecioUnitario, Importe, Total,
   Descripcion) VALUES (2490, 2490, 1, 901, 5, 10, 50, 50, 'MP-901');
-INSERT IGNORE INTO GT_PartesProveedor (IdParteProveedor, IdParte, IdEntidad, NumeroParteProveedor) VALUES (2490, 901, 903, 'PR903-901');
+INSERT IGNORE INTO GT_PartesProveedor (IdParteProveedor, IdParte, IdEntidad, NumeroParteProveedor) VALUES
+  (2490, 901, 903, 'PR903-901');
 
 DELIMITER //
 -- Upload of a RelInvoicesToPedimento file (layout Pedimento, FechaPedimento, FechaTransferenciaM3FTP, Invoice, PorcPed,
@@ -1485,8 +1487,10 @@ CREATE TABLE IF NOT EXISTS DataMassLoading_InvoiceDetail (
   LogMessage TEXT NULL
 );
 
--- Part P07-TORNILLO bought from supplier PR903 (its part PR903-TORN), which the InvoiceDetail file puts on invoice REL-2490
-INSERT IGNORE INTO GT_PartesProveedor (IdParteProveedor, IdParte, IdEntidad, NumeroParteProveedor) VALUES (2491, 70701, 903, 'PR903-TORN');
+-- Part P07-TORNILLO bought from supplier PR903 (its part PR903-TORN), which the InvoiceDetail file puts on invoice
+-- REL-2490
+INSERT IGNORE INTO GT_PartesProveedor (IdParteProveedor, IdParte, IdEntidad, NumeroParteProveedor) VALUES
+  (2491, 70701, 903, 'PR903-TORN');
 
 DELIMITER //
 -- Upload of an InvoiceDetail file (layout Invoice, PartNumber, MaterialNumber, CustomerLine, Cantidad, Price, Unidad)
@@ -1494,9 +1498,10 @@ CREATE OR REPLACE PROCEDURE ST_DataMassLoading_InvoiceDetail(IN Invoice VARCHAR(
   IN MaterialNumber VARCHAR(50), IN CustomerLine DECIMAL(18,6), IN Cantidad DECIMAL(18,6), IN Price DECIMAL(18,6),
   IN Unidad VARCHAR(20), IN IdProcessingFile INT)
 BEGIN
-  INSERT INTO DataMassLoading_InvoiceDetail (IdProcessingFile, NumeroFactura, PartNumber, MaterialNumber, NumeroMaterial, Item,
-    CantidadUMC, CantidadUMP, PrecioUnitario, UMC, UMP)
-  VALUES (IdProcessingFile, TRIM(Invoice), PartNumber, MaterialNumber, COALESCE(NULLIF(TRIM(PartNumber), ''), TRIM(MaterialNumber)),
-    COALESCE(CustomerLine, 0), COALESCE(Cantidad, 0), COALESCE(Cantidad, 0), COALESCE(Price, 0), TRIM(Unidad), TRIM(Unidad));
+  INSERT INTO DataMassLoading_InvoiceDetail (IdProcessingFile, NumeroFactura, PartNumber, MaterialNumber, NumeroMaterial,
+    Item, CantidadUMC, CantidadUMP, PrecioUnitario, UMC, UMP)
+  VALUES (IdProcessingFile, TRIM(Invoice), PartNumber, MaterialNumber,
+    COALESCE(NULLIF(TRIM(PartNumber), ''), TRIM(MaterialNumber)), COALESCE(CustomerLine, 0), COALESCE(Cantidad, 0),
+    COALESCE(Cantidad, 0), COALESCE(Price, 0), TRIM(Unidad), TRIM(Unidad));
 END //
 DELIMITER ;
