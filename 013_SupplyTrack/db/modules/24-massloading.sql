@@ -1510,3 +1510,235 @@ BEGIN
     Observaciones);
 END //
 DELIMITER ;
+
+-- Staging rows of the Invoice file (InvoiceProcessFile): an invoice header (the layout's Factura, its date, incoterm and
+-- currency; after its columns the invoice type, the operation 1 purchase / 2 sale, the supplier or customer number, the
+-- buyer or seller's e-mail, the company's office entity and location and the way of payment) that becomes a purchase
+-- or sales invoice of the company; the layout's previous invoice number and updated flag are kept as they came
+CREATE TABLE IF NOT EXISTS DataMassLoading_Invoice (
+  IdDataMassLoading_Invoice INT NOT NULL AUTO_INCREMENT PRIMARY KEY,
+  IdProcessingFile INT NOT NULL,
+  NumeroFactura VARCHAR(50) NULL,
+  PreviousFactura VARCHAR(50) NULL,
+  FechaFactura DATETIME NULL,
+  Incoterm VARCHAR(50) NULL,
+  Moneda VARCHAR(50) NULL,
+  FacturaUpdated VARCHAR(10) NULL,
+  TipoFactura CHAR(1) NULL,
+  TipoOpeacion INT NULL,
+  EntidadClienteProveedor VARCHAR(50) NULL,
+  BuyerSeller VARCHAR(100) NULL,
+  EntidadOficina VARCHAR(50) NULL,
+  UbicacionOficina VARCHAR(50) NULL,
+  FormaPago VARCHAR(50) NULL,
+  IsValid TINYINT(1) NULL,
+  LogMessage TEXT NULL
+);
+
+-- The ways of payment (domain 7) an Invoice file names
+INSERT IGNORE INTO GT_CATALOGOS (IdCatalogo, IdDominio, Codigo, Nombre, Name, Descripcion, Description, Activo) VALUES
+  (2490, 7, '99', 'Por definir', 'To be defined', 'Por definir', 'To be defined', 1),
+  (2491, 7, '03', 'Transferencia electrónica', 'Wire transfer', 'Transferencia electrónica', 'Wire transfer', 1);
+
+DELIMITER //
+-- Upload of an Invoice file (layout Factura, PreviousFactura, FechaFactura, IncoTermFactura, MonedaFactura,
+-- FacturaUpdated, TipoFactura, TipoOperacion, EntidadClienteProveedor, BuyerSeller, EntidadOficina, UbicacionOficina,
+-- FormaPago)
+CREATE OR REPLACE PROCEDURE ST_DataMassLoading_Invoice(IN Factura VARCHAR(50), IN PreviousFactura VARCHAR(50),
+  IN FechaFactura DATETIME, IN IncoTermFactura VARCHAR(50), IN MonedaFactura VARCHAR(50), IN FacturaUpdated VARCHAR(10),
+  IN TipoFactura VARCHAR(10), IN TipoOperacion INT, IN EntidadClienteProveedor VARCHAR(50), IN BuyerSeller VARCHAR(100),
+  IN EntidadOficina VARCHAR(50), IN UbicacionOficina VARCHAR(50), IN FormaPago VARCHAR(50), IN IdProcessingFile INT)
+BEGIN
+  INSERT INTO DataMassLoading_Invoice (IdProcessingFile, NumeroFactura, PreviousFactura, FechaFactura, Incoterm, Moneda,
+    FacturaUpdated, TipoFactura, TipoOpeacion, EntidadClienteProveedor, BuyerSeller, EntidadOficina, UbicacionOficina,
+    FormaPago)
+  VALUES (IdProcessingFile, TRIM(Factura), NULLIF(PreviousFactura, ''), FechaFactura, IncoTermFactura, MonedaFactura,
+    FacturaUpdated, UPPER(LEFT(TRIM(TipoFactura), 1)), TipoOperacion, EntidadClienteProveedor, BuyerSeller,
+    EntidadOficina, UbicacionOficina, FormaPago);
+END //
+DELIMITER ;
+
+-- Staging rows of the InvoiceXImportExportForm file (InvoiceXImportExportFormProcessFile): an invoice (the layout's
+-- prefix and invoice number) on a pedimento (its Pedimento; after its columns the pedimento's patent and customs
+-- office, the operation 1 import / 2 export, the supplier's or customer's e-mail and tax id), dated, valued and in the
+-- currency of the layout's pedimento date, paid price and its currency; the customer's country from its Country. The
+-- rest of the layout (the pedimento's keys, exchange rates and totals) is taken and not kept.
+CREATE TABLE IF NOT EXISTS DataMassLoading_InvoiceXImportExportForm (
+  IdDataMassLoading_InvoiceXImportExportForm INT NOT NULL AUTO_INCREMENT PRIMARY KEY,
+  IdProcessingFile INT NOT NULL,
+  InvoiceNumber VARCHAR(50) NULL,
+  ImportExportForm VARCHAR(50) NULL,
+  Patent VARCHAR(10) NULL,
+  Customs VARCHAR(10) NULL,
+  OperationType VARCHAR(10) NULL,
+  InvoiceDate DATETIME NULL,
+  TotalInvoice DECIMAL(18,6) NULL,
+  Currency VARCHAR(10) NULL,
+  EmailClientSupplier VARCHAR(100) NULL,
+  TaxIdClientSupplier VARCHAR(50) NULL,
+  CountryClientSupplier VARCHAR(50) NULL,
+  IsValid TINYINT(1) NULL,
+  LogMessage TEXT NULL
+);
+
+-- The invoices related to their pedimento by the InvoiceXImportExportForm file (Origin D: from a mass loading)
+CREATE TABLE IF NOT EXISTS InvoiceXImportExportForm (
+  IdInvoiceXImportExportForm INT NOT NULL AUTO_INCREMENT PRIMARY KEY,
+  IdInvoice INT NOT NULL,
+  IdImportExportForm INT NOT NULL,
+  Origin CHAR(1) NULL,
+  IdProcessingFile INT NULL,
+  FechaCreacion DATETIME NULL,
+  FechaModificacion DATETIME NULL
+);
+
+-- An import pedimento of the company at its Monterrey location, whose invoices the InvoiceXImportExportForm file loads
+INSERT IGNORE INTO GT_Prepedimento (IdPrepedimento, IdCompany, TipoOperacion, IdClavePedimento, NumeroPedimento, Patente,
+  ClaveAduana, IdUbicacion, FechaPresentacion, FechaPago, Estatus) VALUES
+  (2490, 1, 1, 1, '6002490', '3420', '240', 1, '2026-03-02', '2026-03-02', 'P');
+
+DELIMITER //
+-- Upload of an InvoiceXImportExportForm file (layout Invoice, PrefixInvoice, CompanyNumberPed, Pedimento, DatePed, Hour,
+-- ClaveDoc, ClaveEstructura, ComplementoEstructura, TrackingNumber, ExchangeRate, PriceValue, PriceCurrency, the
+-- pedimento's totals and their currencies, Country, ExchangeRateBase, its DTA totals and their currencies, Patent,
+-- Customs, OperationType, EmailClientSupplier, TaxIdClientSupplier)
+CREATE OR REPLACE PROCEDURE ST_DataMassLoading_InvoiceXImportExportForm(IN Invoice VARCHAR(50), IN PrefixInvoice VARCHAR(20),
+  IN CompanyNumberPed VARCHAR(50), IN Pedimento VARCHAR(50), IN DatePed DATETIME, IN Hour DATETIME, IN ClaveDoc VARCHAR(10),
+  IN ClaveEstructura VARCHAR(10), IN ComplementoEstructura VARCHAR(50), IN TrackingNumber VARCHAR(50),
+  IN ExchangeRate VARCHAR(50), IN PriceValue DECIMAL(18,6), IN PriceCurrency VARCHAR(10),
+  IN TotalValuesValue DECIMAL(18,6), IN TotalValuesCurrency VARCHAR(10), IN TotalIncreasableValue DECIMAL(18,6),
+  IN TotalIncreasableCurrency VARCHAR(10), IN TotalDecreasableValue DECIMAL(18,6), IN TotalDecreasableCurrency VARCHAR(10),
+  IN Compensations VARCHAR(50), IN TotalContributionsValue DECIMAL(18,6), IN TotalContributionsCurrency VARCHAR(10),
+  IN Country VARCHAR(50), IN ExchangeRateBase DECIMAL(18,6), IN TotalDtaValuesValue DECIMAL(18,6),
+  IN TotalDtaValuesCurrency DECIMAL(18,6), IN TotalDtaIncreasableValue VARCHAR(50), IN TotalDtaIncreasableCurrency VARCHAR(10),
+  IN TotalDtaDecreasableValue DECIMAL(18,6), IN TotalDtaDecreasableCurrency VARCHAR(10),
+  IN TotalDtaCompensationsValue DECIMAL(18,6), IN TotalDtaCompensationsCurrency VARCHAR(10),
+  IN TotalDtaContributionsValue DECIMAL(18,6), IN TotalDtaContributionsCurrency VARCHAR(10), IN Patent VARCHAR(10),
+  IN Customs VARCHAR(10), IN OperationType VARCHAR(10), IN EmailClientSupplier VARCHAR(100),
+  IN TaxIdClientSupplier VARCHAR(50), IN IdProcessingFile INT)
+BEGIN
+  INSERT INTO DataMassLoading_InvoiceXImportExportForm (IdProcessingFile, InvoiceNumber, ImportExportForm, Patent, Customs,
+    OperationType, InvoiceDate, TotalInvoice, Currency, EmailClientSupplier, TaxIdClientSupplier, CountryClientSupplier)
+  VALUES (IdProcessingFile, CONCAT(COALESCE(TRIM(PrefixInvoice), ''), TRIM(Invoice)), TRIM(Pedimento), Patent, Customs,
+    OperationType, DatePed, PriceValue, PriceCurrency, EmailClientSupplier, TaxIdClientSupplier, Country);
+END //
+DELIMITER ;
+
+-- Staging rows of the RelInvoicesToPedimento file (RelInvoiceToPedimento): an item of an invoice (the layout's Invoice;
+-- after its columns the item and its part number) put on a pedimento (its Pedimento, customs office and patent) with the
+-- quantity in the pedimento's commercial unit (CantidadUMCPedimento, also the invoice's quantity taken); the layout's
+-- dates and percentage are kept as they came. Left out of the layout: the pedimento's item, the units, HTS code, country,
+-- rate and its identifier, sector and valuation method (-1: none), which the process then takes from the invoice's item.
+CREATE TABLE IF NOT EXISTS DataMassLoading_RelInvoicesToPedimento (
+  IdDataMassLoadingRelInvoicesToPedimento INT NOT NULL AUTO_INCREMENT PRIMARY KEY,
+  IdProcessingFile INT NOT NULL,
+  NumeroPedimento VARCHAR(50) NULL,
+  FechaPedimento DATETIME NULL,
+  FechaTransferenciaM3FTP DATETIME NULL,
+  Aduana VARCHAR(10) NULL,
+  Patente VARCHAR(10) NULL,
+  SecPartida VARCHAR(10) NULL,
+  NumeroFactura VARCHAR(50) NULL,
+  NumeroClienteProveedor VARCHAR(50) NULL,
+  Item INT NOT NULL DEFAULT 0,
+  NumeroParte VARCHAR(50) NULL,
+  PorcPed DECIMAL(18,6) NULL,
+  CantidadUMCFactura DECIMAL(18,6) NOT NULL DEFAULT 0,
+  CantidadUMCPedimento DECIMAL(18,6) NOT NULL DEFAULT 0,
+  CantidadUMT DECIMAL(18,6) NOT NULL DEFAULT 0,
+  CantidadUMPInicial DECIMAL(18,6) NOT NULL DEFAULT -1,
+  CantidadUMPActual DECIMAL(18,6) NOT NULL DEFAULT -1,
+  UMCPedimento VARCHAR(10) NULL,
+  UMT VARCHAR(10) NULL,
+  UMPlanta VARCHAR(10) NULL,
+  Fraccion VARCHAR(20) NULL,
+  CodigoPaisOrigen VARCHAR(10) NULL,
+  Identificador VARCHAR(5) NULL,
+  Sector VARCHAR(10) NULL,
+  Tasa DECIMAL(18,6) NOT NULL DEFAULT 0,
+  ValuationMethod INT NOT NULL DEFAULT -1,
+  UpdateRelationship TINYINT(1) NOT NULL DEFAULT 0,
+  IsValid TINYINT(1) NULL,
+  LogMessage TEXT NULL
+);
+
+-- A closed purchase invoice of supplier PR903 at the company's Monterrey location with part MP-901 on its item 1 (the
+-- supplier's part PR903-901), which the RelInvoicesToPedimento file puts on pedimento 6002490
+INSERT IGNORE INTO Factura (IdFactura, NumeroFactura, IdCompania, IdMoneda, IdCliente, FechaFactura, Tipo, Compra,
+  IdProveedor, IdUbicacion, IdUbicacionCompania, IndicadorEstado, ModoCreacion) VALUES
+  (2490, 'REL-2490', 1, 1902, 1, '2026-03-01', 'C', 1, 903, 1, 1, 'A', 'F');
+INSERT IGNORE INTO FacturaDetalle (IdDetalleFactura, IdFactura, Item, IdParte, CantidadUMC, PrecioUnitario, Importe, Total,
+  Descripcion) VALUES (2490, 2490, 1, 901, 5, 10, 50, 50, 'MP-901');
+INSERT IGNORE INTO GT_PartesProveedor (IdParteProveedor, IdParte, IdEntidad, NumeroParteProveedor) VALUES
+  (2490, 901, 903, 'PR903-901');
+
+DELIMITER //
+-- Upload of a RelInvoicesToPedimento file (layout Pedimento, FechaPedimento, FechaTransferenciaM3FTP, Invoice, PorcPed,
+-- Aduana, Patente, Item, NumeroParte, CantidadUMCPedimento)
+CREATE OR REPLACE PROCEDURE ST_DataMassLoading_RelInvoicesToPedimento(IN Pedimento VARCHAR(50), IN FechaPedimento DATETIME,
+  IN FechaTransferenciaM3FTP DATETIME, IN Invoice VARCHAR(50), IN PorcPed DECIMAL(18,6), IN Aduana VARCHAR(10),
+  IN Patente VARCHAR(10), IN Item INT, IN NumeroParte VARCHAR(50), IN CantidadUMCPedimento DECIMAL(18,6),
+  IN IdProcessingFile INT)
+BEGIN
+  INSERT INTO DataMassLoading_RelInvoicesToPedimento (IdProcessingFile, NumeroPedimento, FechaPedimento,
+    FechaTransferenciaM3FTP, NumeroFactura, PorcPed, Aduana, Patente, Item, NumeroParte, CantidadUMCFactura,
+    CantidadUMCPedimento)
+  VALUES (IdProcessingFile, TRIM(Pedimento), FechaPedimento, FechaTransferenciaM3FTP, TRIM(Invoice), PorcPed, Aduana,
+    Patente, COALESCE(Item, 0), TRIM(NumeroParte), COALESCE(CantidadUMCPedimento, 0), COALESCE(CantidadUMCPedimento, 0));
+END //
+DELIMITER ;
+
+DELIMITER //
+-- The items of a pedimento added up again from their lines (quantities, value in dollars) after a mass loading put an
+-- invoice's item on it (PedimentoDAL.ActualizarPartidasXPedimentoSAAIM3_DML); the items' ids
+CREATE OR REPLACE PROCEDURE GT_ActualizarPartidasXPedimentoSAAIM3V2_DML(IN pIdPrepedimento INT)
+BEGIN
+  UPDATE GT_PartidasXPedimentoSAAIM3 x
+    JOIN (SELECT d.IdPartida, SUM(d.Cantidad) AS Cantidad, SUM(COALESCE(d.CantidadUMT, 0)) AS CantidadUMT,
+                 SUM(COALESCE(d.ValorDolares, 0)) AS ValorDolares
+          FROM GT_DetallePrepedimento d WHERE d.IdPrepedimento = pIdPrepedimento AND d.IdPartida IS NOT NULL
+          GROUP BY d.IdPartida) t ON t.IdPartida = x.IdPartida
+  SET x.CantidadUMC = t.Cantidad, x.CantidadUMT = t.CantidadUMT, x.ValorUSD = t.ValorDolares
+  WHERE x.IdPrepedimento = pIdPrepedimento;
+  SELECT x.IdPartida FROM GT_PartidasXPedimentoSAAIM3 x WHERE x.IdPrepedimento = pIdPrepedimento ORDER BY x.NumeroPartida;
+END //
+DELIMITER ;
+
+-- Staging rows of the InvoiceDetail file (InvoiceDetailsProcessFile): an item (the layout's CustomerLine) of a company's
+-- invoice (its Invoice) with the part of a purchase invoice (its PartNumber) or the model of a sale (its MaterialNumber,
+-- when no part is given), its quantity, unit price and unit (taken as both the commercial and the plant unit)
+CREATE TABLE IF NOT EXISTS DataMassLoading_InvoiceDetail (
+  IdDataMassLoading_FacturaDetalle INT NOT NULL AUTO_INCREMENT PRIMARY KEY,
+  IdProcessingFile INT NOT NULL,
+  NumeroFactura VARCHAR(50) NULL,
+  PartNumber VARCHAR(50) NULL,
+  MaterialNumber VARCHAR(50) NULL,
+  NumeroMaterial VARCHAR(50) NULL,
+  Item INT NOT NULL DEFAULT 0,
+  CantidadUMC DECIMAL(18,6) NOT NULL DEFAULT 0,
+  CantidadUMP DECIMAL(18,6) NOT NULL DEFAULT 0,
+  PrecioUnitario DECIMAL(18,6) NOT NULL DEFAULT 0,
+  UMC VARCHAR(20) NULL,
+  UMP VARCHAR(20) NULL,
+  IsValid TINYINT(1) NULL,
+  LogMessage TEXT NULL
+);
+
+-- Part P07-TORNILLO bought from supplier PR903 (its part PR903-TORN), which the InvoiceDetail file puts on invoice
+-- REL-2490
+INSERT IGNORE INTO GT_PartesProveedor (IdParteProveedor, IdParte, IdEntidad, NumeroParteProveedor) VALUES
+  (2491, 70701, 903, 'PR903-TORN');
+
+DELIMITER //
+-- Upload of an InvoiceDetail file (layout Invoice, PartNumber, MaterialNumber, CustomerLine, Cantidad, Price, Unidad)
+CREATE OR REPLACE PROCEDURE ST_DataMassLoading_InvoiceDetail(IN Invoice VARCHAR(50), IN PartNumber VARCHAR(50),
+  IN MaterialNumber VARCHAR(50), IN CustomerLine DECIMAL(18,6), IN Cantidad DECIMAL(18,6), IN Price DECIMAL(18,6),
+  IN Unidad VARCHAR(20), IN IdProcessingFile INT)
+BEGIN
+  INSERT INTO DataMassLoading_InvoiceDetail (IdProcessingFile, NumeroFactura, PartNumber, MaterialNumber, NumeroMaterial,
+    Item, CantidadUMC, CantidadUMP, PrecioUnitario, UMC, UMP)
+  VALUES (IdProcessingFile, TRIM(Invoice), PartNumber, MaterialNumber,
+    COALESCE(NULLIF(TRIM(PartNumber), ''), TRIM(MaterialNumber)), COALESCE(CustomerLine, 0), COALESCE(Cantidad, 0),
+    COALESCE(Cantidad, 0), COALESCE(Price, 0), TRIM(Unidad), TRIM(Unidad));
+END //
+DELIMITER ;
