@@ -280,3 +280,20 @@ CREATE TABLE IF NOT EXISTS ST_ExternalApplicationXEntity (
   IdEntidad INT NOT NULL
 );
 INSERT IGNORE INTO ST_ExternalApplicationXEntity (IdExternalApplicationXEntity, IdExternalApplication, IdEntidad) VALUES (1, 1, 1), (2, 2, 1);
+-- ==== hj: InventoryEngineSynchronization.ashx SyncWindowOpen / SyncWindowClose (SyncWindowDAL, ResultReportDAL,
+-- SynchronizationDAL.SelectVersionsForObject): a reconciliation window is a row of ST_SyncWindow with the guid the client
+-- closes it by and the companies' ids of a window controlled by RFC; SyncWindowDAL's object queries read it as the view
+-- SyncWindow (open while Pending). A result report the client's engine sends at the close is a ResultReport row known by
+-- its guid, with the server's version of it.
+ALTER TABLE ST_SyncWindow
+  ADD COLUMN IF NOT EXISTS ObjectGuid CHAR(36) NULL,
+  ADD COLUMN IF NOT EXISTS CompaniesIDs VARCHAR(500) NULL;
+CREATE OR REPLACE VIEW SyncWindow AS
+  SELECT IdSyncWindow, ObjectGuid, CAST(Status = 'Pending' AS UNSIGNED) AS Active, IdCompany, Responsible, Status,
+         RequestDataBaseControlBy, CompaniesIDs, OpenDate, CloseDate
+  FROM ST_SyncWindow;
+ALTER TABLE ResultReport
+  ADD COLUMN IF NOT EXISTS ObjectGuid CHAR(36) NULL,
+  ADD COLUMN IF NOT EXISTS ObjectVersion BIGINT NOT NULL DEFAULT 1,
+  ADD COLUMN IF NOT EXISTS SyncNumber INT NULL;
+CREATE UNIQUE INDEX IF NOT EXISTS UX_ResultReport_ObjectGuid ON ResultReport (ObjectGuid);
