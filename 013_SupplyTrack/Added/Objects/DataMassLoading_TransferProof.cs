@@ -11,6 +11,7 @@ namespace SupplyTrack.Objects
         public string CustomerNumber { get; set; }
         public string ExpeditionDate { get; set; }
         public string Folio { get; set; }
+        public int IdDataMassLoadingTransferProof { get; set; } = -1;
         public int IdProcessingFile { get; set; } = -1;
         public string IsComplementary { get; set; }
         public bool IsValid { get; set; }

@@ -12,6 +12,7 @@ namespace SupplyTrack.Objects
         public string Document { get; set; }
         public string FechaPedimento { get; set; }
         public string Folio { get; set; }
+        public int IdDataMassLoadingTransferProofDetail { get; set; } = -1;
         public int IdProcessingFile { get; set; } = -1;
         public bool IsValid { get; set; }
         public string Item { get; set; }

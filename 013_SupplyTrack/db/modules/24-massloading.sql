@@ -1273,3 +1273,84 @@ BEGIN
     NULLIF(EndDate, ''), Identifier, FlexField);
 END //
 DELIMITER ;
+
+-- Staging rows of the TransferProof file (TransferProofProcessFile): a transfer proof's header, its customer (the
+-- entity's number, one that issues transfer proofs), folio, issue date (dd-MM-yyyy or dd/MM/yyyy), period month and
+-- year, whether it is complementary (S/N) and its ADACE, as the file gives them; the process checks them and stores or
+-- changes the company's proof of that folio (ST_TransferProof, module 22)
+CREATE TABLE IF NOT EXISTS DataMassLoading_TransferProof (
+  IdDataMassLoadingTransferProof INT NOT NULL AUTO_INCREMENT PRIMARY KEY,
+  IdProcessingFile INT NOT NULL,
+  CustomerNumber VARCHAR(50) NULL,
+  Folio VARCHAR(100) NULL,
+  ExpeditionDate VARCHAR(50) NULL,
+  PeriodMonth VARCHAR(20) NULL,
+  PeriodYear VARCHAR(20) NULL,
+  IsComplementary VARCHAR(10) NULL,
+  ADACE VARCHAR(100) NULL,
+  IsValid TINYINT(1) NULL,
+  LogMessage TEXT NULL
+);
+
+DELIMITER //
+-- Upload of a TransferProof file (layout CustomerNumber, Folio, ExpeditionDate, PeriodMonth, PeriodYear, IsComplementary,
+-- ADACE)
+CREATE OR REPLACE PROCEDURE ST_DataMassLoading_TransferProof(IN CustomerNumber VARCHAR(50), IN Folio VARCHAR(100),
+  IN ExpeditionDate VARCHAR(50), IN PeriodMonth VARCHAR(20), IN PeriodYear VARCHAR(20), IN IsComplementary VARCHAR(10),
+  IN ADACE VARCHAR(100), IN IdProcessingFile INT)
+BEGIN
+  INSERT INTO DataMassLoading_TransferProof (IdProcessingFile, CustomerNumber, Folio, ExpeditionDate, PeriodMonth,
+    PeriodYear, IsComplementary, ADACE)
+  VALUES (IdProcessingFile, NULLIF(TRIM(CustomerNumber), ''), NULLIF(TRIM(Folio), ''), NULLIF(TRIM(ExpeditionDate), ''),
+    NULLIF(TRIM(PeriodMonth), ''), NULLIF(TRIM(PeriodYear), ''), NULLIF(TRIM(IsComplementary), ''), NULLIF(TRIM(ADACE), ''));
+END //
+DELIMITER ;
+
+-- Staging rows of the TransferProofDetail file (TransferProofDetailProcessFile): a line of a transfer proof (its folio
+-- and item), its destination's code, the model's number, the quantity, and its reference: a document (destination A) or
+-- a pedimento (patent, number, customs office and date dd-MM-yyyy); the process stores or changes the proof's line
+-- (ST_TransferProofDetail) and its reference (ST_TransferProofReference)
+CREATE TABLE IF NOT EXISTS DataMassLoading_TransferProofDetail (
+  IdDataMassLoadingTransferProofDetail INT NOT NULL AUTO_INCREMENT PRIMARY KEY,
+  IdProcessingFile INT NOT NULL,
+  Folio VARCHAR(100) NULL,
+  Item VARCHAR(20) NULL,
+  Destination VARCHAR(20) NULL,
+  ModelNumber VARCHAR(50) NULL,
+  Quantity VARCHAR(30) NULL,
+  Document VARCHAR(100) NULL,
+  Patente VARCHAR(20) NULL,
+  Pedimento VARCHAR(20) NULL,
+  AduanaSeccion VARCHAR(20) NULL,
+  FechaPedimento VARCHAR(50) NULL,
+  IsValid TINYINT(1) NULL,
+  LogMessage TEXT NULL
+);
+
+-- The references of a transfer proof's line: the document or the pedimento (patent, number, customs office, date) that
+-- covers it
+CREATE TABLE IF NOT EXISTS ST_TransferProofReference (
+  IdTransferProofReference INT NOT NULL AUTO_INCREMENT PRIMARY KEY,
+  IdTransferProofDetail INT NOT NULL,
+  Document VARCHAR(50) NULL,
+  Patente VARCHAR(4) NULL,
+  Pedimento VARCHAR(7) NULL,
+  AduanaSeccion VARCHAR(3) NULL,
+  FechaPedimento DATETIME NULL
+);
+
+DELIMITER //
+-- Upload of a TransferProofDetail file (layout Folio, Item, Destination, ModelNumber, Quantity, Document, Patente,
+-- Pedimento, AduanaSeccion, FechaPedimento)
+CREATE OR REPLACE PROCEDURE ST_DataMassLoading_TransferProofDetail(IN Folio VARCHAR(100), IN Item VARCHAR(20),
+  IN Destination VARCHAR(20), IN ModelNumber VARCHAR(50), IN Quantity VARCHAR(30), IN Document VARCHAR(100),
+  IN Patente VARCHAR(20), IN Pedimento VARCHAR(20), IN AduanaSeccion VARCHAR(20), IN FechaPedimento VARCHAR(50),
+  IN IdProcessingFile INT)
+BEGIN
+  INSERT INTO DataMassLoading_TransferProofDetail (IdProcessingFile, Folio, Item, Destination, ModelNumber, Quantity,
+    Document, Patente, Pedimento, AduanaSeccion, FechaPedimento)
+  VALUES (IdProcessingFile, NULLIF(TRIM(Folio), ''), NULLIF(TRIM(Item), ''), NULLIF(TRIM(Destination), ''),
+    NULLIF(TRIM(ModelNumber), ''), NULLIF(TRIM(Quantity), ''), NULLIF(TRIM(Document), ''), NULLIF(TRIM(Patente), ''),
+    NULLIF(TRIM(Pedimento), ''), NULLIF(TRIM(AduanaSeccion), ''), NULLIF(TRIM(FechaPedimento), ''));
+END //
+DELIMITER ;

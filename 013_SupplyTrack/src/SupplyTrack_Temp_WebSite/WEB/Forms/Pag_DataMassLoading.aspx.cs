@@ -659,26 +659,26 @@ namespace SupplyTrack.WEB.Forms
                                         break;
                                     case "TransferProof":
                                         sqlCommand = "ST_DataMassLoading_TransferProof";
-                                        records_bulk.Add(new Tuple<string, string>("Pedimento", "VARCHAR"));
-                                        records_bulk.Add(new Tuple<string, string>("CompanyNumber", "VARCHAR"));
-                                        records_bulk.Add(new Tuple<string, string>("Date", "datetime"));
-                                        records_bulk.Add(new Tuple<string, string>("SourceLocation", "VARCHAR"));
-                                        records_bulk.Add(new Tuple<string, string>("DestinationLocation", "VARCHAR"));
-                                        records_bulk.Add(new Tuple<string, string>("Deleted", "CHAR"));
-                                        records_bulk.Add(new Tuple<string, string>("CompanyReceiver", "VARCHAR"));
+                                        records_bulk.Add(new Tuple<string, string>("CustomerNumber", "VARCHAR"));
+                                        records_bulk.Add(new Tuple<string, string>("Folio", "VARCHAR"));
+                                        records_bulk.Add(new Tuple<string, string>("ExpeditionDate", "VARCHAR"));
+                                        records_bulk.Add(new Tuple<string, string>("PeriodMonth", "VARCHAR"));
+                                        records_bulk.Add(new Tuple<string, string>("PeriodYear", "VARCHAR"));
+                                        records_bulk.Add(new Tuple<string, string>("IsComplementary", "CHAR"));
+                                        records_bulk.Add(new Tuple<string, string>("ADACE", "VARCHAR"));
                                         break;
                                     case "TransferProofDetail":
                                         sqlCommand = "ST_DataMassLoading_TransferProofDetail";
+                                        records_bulk.Add(new Tuple<string, string>("Folio", "VARCHAR"));
+                                        records_bulk.Add(new Tuple<string, string>("Item", "VARCHAR"));
+                                        records_bulk.Add(new Tuple<string, string>("Destination", "VARCHAR"));
+                                        records_bulk.Add(new Tuple<string, string>("ModelNumber", "VARCHAR"));
+                                        records_bulk.Add(new Tuple<string, string>("Quantity", "VARCHAR"));
+                                        records_bulk.Add(new Tuple<string, string>("Document", "VARCHAR"));
+                                        records_bulk.Add(new Tuple<string, string>("Patente", "VARCHAR"));
                                         records_bulk.Add(new Tuple<string, string>("Pedimento", "VARCHAR"));
-                                        records_bulk.Add(new Tuple<string, string>("CompanyNumber", "VARCHAR"));
-                                        records_bulk.Add(new Tuple<string, string>("MaterialNumber", "VARCHAR"));
-                                        records_bulk.Add(new Tuple<string, string>("Partida", "VARCHAR"));
-                                        records_bulk.Add(new Tuple<string, string>("Fecha", "datetime"));
-                                        records_bulk.Add(new Tuple<string, string>("LocationOrigen", "VARCHAR"));
-                                        records_bulk.Add(new Tuple<string, string>("LocationDestino", "VARCHAR"));
-                                        records_bulk.Add(new Tuple<string, string>("Quantity", "decimal"));
-                                        records_bulk.Add(new Tuple<string, string>("StatusQ", "CHAR"));
-                                        records_bulk.Add(new Tuple<string, string>("CompanyReceiver", "VARCHAR"));
+                                        records_bulk.Add(new Tuple<string, string>("AduanaSeccion", "VARCHAR"));
+                                        records_bulk.Add(new Tuple<string, string>("FechaPedimento", "VARCHAR"));
                                         break;
                                     case "Entities":
                                         sqlCommand = "ST_DataMassLoading_Entidades";
