@@ -9,6 +9,7 @@ namespace SupplyTrack.Objects
     {
         public string Automatic { get; set; }
         public string Folio { get; set; }
+        public int IdDataMassLoadingTransferProofSettling { get; set; } = -1;
         public int IdProcessingFile { get; set; } = -1;
         public string InvoiceItem { get; set; }
         public string InvoiceNumber { get; set; }

@@ -1354,3 +1354,94 @@ BEGIN
     NULLIF(TRIM(Pedimento), ''), NULLIF(TRIM(AduanaSeccion), ''), NULLIF(TRIM(FechaPedimento), ''));
 END //
 DELIMITER ;
+
+-- Staging rows of the TransferProofSettling file (TransferProofSettlingProcessFile): a transfer proof's line (its folio
+-- and item) settled against the customer's sales invoices, by hand (Automatic N: the invoice, its item, order and
+-- reference and the quantity) or automatically (S); the settlings of the proofs' lines (ST_TransferProofSettling)
+CREATE TABLE IF NOT EXISTS DataMassLoading_TransferProofSettling (
+  IdDataMassLoadingTransferProofSettling INT NOT NULL AUTO_INCREMENT PRIMARY KEY,
+  IdProcessingFile INT NOT NULL,
+  Folio VARCHAR(100) NULL,
+  Item VARCHAR(20) NULL,
+  Quantity VARCHAR(30) NULL,
+  InvoiceNumber VARCHAR(50) NULL,
+  InvoiceItem VARCHAR(20) NULL,
+  OrderNumber VARCHAR(50) NULL,
+  ReferenceNumber VARCHAR(50) NULL,
+  Automatic VARCHAR(10) NULL,
+  IsValid TINYINT(1) NULL,
+  LogMessage TEXT NULL
+);
+CREATE TABLE IF NOT EXISTS ST_TransferProofSettling (
+  IdTransferProofSettling INT NOT NULL AUTO_INCREMENT PRIMARY KEY,
+  IdTransferProofDetail INT NOT NULL,
+  IdInvoiceDetail INT NOT NULL,
+  SettledQuantity DECIMAL(18,4) NOT NULL
+);
+
+-- A transfer proof of March 2026 to the customer CL901 with a line of part 902, and a line of that part on the
+-- customer's sales invoice FV-1202 of March, which the settling of the proof's line takes
+INSERT IGNORE INTO ST_TransferProof (IdTransferProof, IdCompany, IdCustomer, Number, AdministrationCode, IssueDate, PeriodStartDate, PeriodEndDate, IsComplementary) VALUES
+  (2430, 1, 901, 'CTM-2403-001', '080', '2026-04-05', '2026-03-01', '2026-03-31', 0);
+INSERT IGNORE INTO ST_TransferProofDetail (IdTransferProofDetail, IdTransferProof, Item, IdTransferProofDestination, IdPart, Quantity) VALUES
+  (2430, 2430, 1, 2, 902, 20);
+INSERT IGNORE INTO FacturaDetalle (IdDetalleFactura, IdFactura, Item, IdParte, CantidadUMC) VALUES (24301, 1202, 1, 902, 35);
+
+DELIMITER //
+-- Upload of a TransferProofSettling file (layout Folio, Item, Quantity, InvoiceNumber, InvoiceItem, OrderNumber,
+-- ReferenceNumber, Automatic)
+CREATE OR REPLACE PROCEDURE ST_DataMassLoading_TransferProofSettling(IN Folio VARCHAR(100), IN Item VARCHAR(20),
+  IN Quantity VARCHAR(30), IN InvoiceNumber VARCHAR(50), IN InvoiceItem VARCHAR(20), IN OrderNumber VARCHAR(50),
+  IN ReferenceNumber VARCHAR(50), IN Automatic VARCHAR(10), IN IdProcessingFile INT)
+BEGIN
+  INSERT INTO DataMassLoading_TransferProofSettling (IdProcessingFile, Folio, Item, Quantity, InvoiceNumber, InvoiceItem,
+    OrderNumber, ReferenceNumber, Automatic)
+  VALUES (IdProcessingFile, NULLIF(TRIM(Folio), ''), NULLIF(TRIM(Item), ''), NULLIF(TRIM(Quantity), ''),
+    NULLIF(TRIM(InvoiceNumber), ''), NULLIF(TRIM(InvoiceItem), ''), NULLIF(TRIM(OrderNumber), ''),
+    NULLIF(TRIM(ReferenceNumber), ''), NULLIF(TRIM(Automatic), ''));
+END //
+
+-- The automatic settling of a transfer proof's line: what the line still has unsettled is taken, in invoice date order,
+-- from the lines of the same part on the proof customer's sales invoices of the company (not cancelled, dated up to the
+-- proof's period end) that still have quantity not settled; the settlings made are returned (the invoice's number as
+-- ReferenceDocument, the quantity taken)
+CREATE OR REPLACE PROCEDURE ST_SettleTransferProof(IN pIdTransferProofDetail INT)
+BEGIN
+  DECLARE pending DECIMAL(18,4);
+  DECLARE done INT DEFAULT 0;
+  DECLARE vIdDetalle INT;
+  DECLARE vAvailable DECIMAL(18,4);
+  DECLARE vTake DECIMAL(18,4);
+  DECLARE cur CURSOR FOR
+    SELECT fd.IdDetalleFactura,
+           fd.CantidadUMC - COALESCE((SELECT SUM(s.SettledQuantity) FROM ST_TransferProofSettling s WHERE s.IdInvoiceDetail = fd.IdDetalleFactura), 0)
+    FROM ST_TransferProofDetail d
+      JOIN ST_TransferProof t ON t.IdTransferProof = d.IdTransferProof
+      JOIN Factura f ON f.IdCliente = t.IdCustomer AND f.IdCompania = t.IdCompany AND f.Compra = 0
+           AND COALESCE(f.IndicadorEstado, '') <> 'C' AND f.FechaFactura <= t.PeriodEndDate + INTERVAL 1 DAY
+      JOIN FacturaDetalle fd ON fd.IdFactura = f.IdFactura AND fd.IdParte = d.IdPart
+    WHERE d.IdTransferProofDetail = pIdTransferProofDetail
+    ORDER BY f.FechaFactura, fd.IdDetalleFactura;
+  DECLARE CONTINUE HANDLER FOR NOT FOUND SET done = 1;
+  CREATE TEMPORARY TABLE IF NOT EXISTS tmp_settled (IdTransferProofDetail INT, ReferenceDocument VARCHAR(50), Quantity DECIMAL(18,4));
+  DELETE FROM tmp_settled;
+  SELECT d.Quantity - COALESCE((SELECT SUM(s.SettledQuantity) FROM ST_TransferProofSettling s WHERE s.IdTransferProofDetail = d.IdTransferProofDetail), 0)
+    INTO pending FROM ST_TransferProofDetail d WHERE d.IdTransferProofDetail = pIdTransferProofDetail;
+  OPEN cur;
+  settle: LOOP
+    FETCH cur INTO vIdDetalle, vAvailable;
+    IF done = 1 OR pending IS NULL OR pending <= 0 THEN LEAVE settle; END IF;
+    IF vAvailable > 0 THEN
+      SET vTake = LEAST(vAvailable, pending);
+      INSERT INTO ST_TransferProofSettling (IdTransferProofDetail, IdInvoiceDetail, SettledQuantity)
+      VALUES (pIdTransferProofDetail, vIdDetalle, vTake);
+      INSERT INTO tmp_settled SELECT pIdTransferProofDetail, f.NumeroFactura, vTake
+        FROM FacturaDetalle fd JOIN Factura f ON f.IdFactura = fd.IdFactura WHERE fd.IdDetalleFactura = vIdDetalle;
+      SET pending = pending - vTake;
+    END IF;
+  END LOOP;
+  CLOSE cur;
+  SELECT IdTransferProofDetail, ReferenceDocument, Quantity FROM tmp_settled;
+  DROP TEMPORARY TABLE tmp_settled;
+END //
+DELIMITER ;

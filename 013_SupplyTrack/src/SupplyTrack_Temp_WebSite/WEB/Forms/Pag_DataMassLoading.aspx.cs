@@ -724,25 +724,14 @@ namespace SupplyTrack.WEB.Forms
                                         break;
                                     case "TransferProofSettling":
                                         sqlCommand = "ST_DataMassLoading_TransferProofSettling";
-                                        records_bulk.Add(new Tuple<string, string>("Invoice", "VARCHAR"));
-                                        records_bulk.Add(new Tuple<string, string>("MaterialNumber", "VARCHAR"));
-                                        records_bulk.Add(new Tuple<string, string>("FacturaLine", "decimal"));
-                                        records_bulk.Add(new Tuple<string, string>("ShipDate", "datetime"));
-                                        records_bulk.Add(new Tuple<string, string>("Pedimento", "VARCHAR"));
-                                        records_bulk.Add(new Tuple<string, string>("CompanyNumberPed", "VARCHAR"));
-                                        records_bulk.Add(new Tuple<string, string>("ClaveDoc", "CHAR"));
-                                        records_bulk.Add(new Tuple<string, string>("PedimentoLine", "decimal"));
-                                        records_bulk.Add(new Tuple<string, string>("PedimentoDate", "datetime"));
-                                        records_bulk.Add(new Tuple<string, string>("PedimentoDateOut", "datetime"));
-                                        records_bulk.Add(new Tuple<string, string>("Partida", "VARCHAR"));
-                                        records_bulk.Add(new Tuple<string, string>("Quantity", "decimal"));
-                                        records_bulk.Add(new Tuple<string, string>("InvoiceOut", "VARCHAR"));
-                                        records_bulk.Add(new Tuple<string, string>("ConsInvoice", "VARCHAR"));
-                                        records_bulk.Add(new Tuple<string, string>("ConsInvoiceLine", "decimal"));
-                                        records_bulk.Add(new Tuple<string, string>("ConsInvoiceDate", "datetime"));
-                                        records_bulk.Add(new Tuple<string, string>("ValueInvoice", "decimal"));
-                                        records_bulk.Add(new Tuple<string, string>("TwoShortInvoices", "CHAR"));
-                                        records_bulk.Add(new Tuple<string, string>("CompanyNumber", "VARCHAR"));
+                                        records_bulk.Add(new Tuple<string, string>("Folio", "VARCHAR"));
+                                        records_bulk.Add(new Tuple<string, string>("Item", "VARCHAR"));
+                                        records_bulk.Add(new Tuple<string, string>("Quantity", "VARCHAR"));
+                                        records_bulk.Add(new Tuple<string, string>("InvoiceNumber", "VARCHAR"));
+                                        records_bulk.Add(new Tuple<string, string>("InvoiceItem", "VARCHAR"));
+                                        records_bulk.Add(new Tuple<string, string>("OrderNumber", "VARCHAR"));
+                                        records_bulk.Add(new Tuple<string, string>("ReferenceNumber", "VARCHAR"));
+                                        records_bulk.Add(new Tuple<string, string>("Automatic", "CHAR"));
                                         break;
                                     case "ComentariosXPartida":
                                         sqlCommand = "ST_DataMassLoading_ComentariosXPartida";
