@@ -16,6 +16,7 @@ namespace SupplyTrack.Objects
         public string FacturaFletesNac { get; set; }
         public string GastosComprobados { get; set; }
         public string HonorariosAgenteAduanal { get; set; }
+        public int IdDataMassLoading_InfoLayoutSAAIM3FTP { get; set; } = -1;
         public int IdProcessingFile { get; set; } = -1;
         public bool IsValid { get; set; }
         public string IVAHonorarios { get; set; }

@@ -1445,3 +1445,74 @@ BEGIN
   DROP TEMPORARY TABLE tmp_settled;
 END //
 DELIMITER ;
+
+-- Staging rows of the InfoLayoutSAAIM3FTP file (InfoLayoutSAAIM3FTPProcessFile): a pedimento (number, patent, customs
+-- office) and the amounts of its customs broker's account (advances, fees, national freight, proven expenses, VAT on
+-- fees, expenses abroad, carriage, total, the expenses account and the centralized supplier), as the file gives them;
+-- the process changes them on the pedimento's row of the brokers' SAAI M3 layouts (ST_InfoLayoutSAAIM3FTP)
+CREATE TABLE IF NOT EXISTS DataMassLoading_InfoLayoutSAAIM3FTP (
+  IdDataMassLoading_InfoLayoutSAAIM3FTP INT NOT NULL AUTO_INCREMENT PRIMARY KEY,
+  IdProcessingFile INT NOT NULL,
+  Pedimento VARCHAR(20) NULL,
+  Patente VARCHAR(10) NULL,
+  Aduana VARCHAR(10) NULL,
+  AnticipoMN VARCHAR(30) NULL,
+  AnticipoUSD VARCHAR(30) NULL,
+  HonorariosAgenteAduanal VARCHAR(30) NULL,
+  FacturaFletesNac VARCHAR(100) NULL,
+  MontoFletesNac VARCHAR(30) NULL,
+  GastosComprobados VARCHAR(30) NULL,
+  IVAHonorarios VARCHAR(30) NULL,
+  ErogacionesExtranjero VARCHAR(30) NULL,
+  Acarreos VARCHAR(30) NULL,
+  Total VARCHAR(30) NULL,
+  CuentaGastos VARCHAR(100) NULL,
+  ProveedorCentralizado VARCHAR(100) NULL,
+  IsValid TINYINT(1) NULL,
+  LogMessage TEXT NULL
+);
+
+-- The pedimentos the customs brokers' SAAI M3 layouts brought (by number, patent and customs office) with the amounts of
+-- the broker's account; the file that last changed them
+CREATE TABLE IF NOT EXISTS ST_InfoLayoutSAAIM3FTP (
+  IdInfoLayoutSAAIM3 INT NOT NULL AUTO_INCREMENT PRIMARY KEY,
+  NumeroPedimento VARCHAR(20) NOT NULL,
+  Patente VARCHAR(4) NOT NULL,
+  Aduana VARCHAR(3) NOT NULL,
+  AnticipoMN DECIMAL(18,4) NOT NULL DEFAULT 0,
+  AnticipoUSD DECIMAL(18,4) NOT NULL DEFAULT 0,
+  HonorariosAgenteAduanal DECIMAL(18,4) NOT NULL DEFAULT 0,
+  FacturaFletesNac VARCHAR(40) NULL,
+  MontoFletesNac DECIMAL(18,4) NOT NULL DEFAULT 0,
+  GastosComprobados DECIMAL(18,4) NOT NULL DEFAULT 0,
+  IVAHonorarios DECIMAL(18,4) NOT NULL DEFAULT 0,
+  ErogacionesExtranjero DECIMAL(18,4) NOT NULL DEFAULT 0,
+  AcarreosManiobras DECIMAL(18,4) NOT NULL DEFAULT 0,
+  Total DECIMAL(18,4) NOT NULL DEFAULT 0,
+  CuentaGastos VARCHAR(40) NULL,
+  ProveedorCentralizado VARCHAR(100) NULL,
+  IdProcessingFile INT NULL
+);
+-- The layout row of pedimento 6000901 of patent 3901 at customs office 240, whose amounts the file changes
+INSERT IGNORE INTO ST_InfoLayoutSAAIM3FTP (IdInfoLayoutSAAIM3, NumeroPedimento, Patente, Aduana) VALUES (2431, '6000901', '3901', '240');
+
+DELIMITER //
+-- Upload of an InfoLayoutSAAIM3FTP file (layout Pedimento, Patente, Aduana, AnticipoMN, AnticipoUSD,
+-- HonorariosAgenteAduanal, FacturaFletesNac, MontoFletesNac, GastosComprobados, IVAHonorarios, ErogacionesExtranjero,
+-- Acarreos, Total, CuentaGastos, ProveedorCentralizado)
+CREATE OR REPLACE PROCEDURE ST_DataMassLoading_InfoLayoutSAAIM3FTP(IN Pedimento VARCHAR(20), IN Patente VARCHAR(10),
+  IN Aduana VARCHAR(10), IN AnticipoMN VARCHAR(30), IN AnticipoUSD VARCHAR(30), IN HonorariosAgenteAduanal VARCHAR(30),
+  IN FacturaFletesNac VARCHAR(100), IN MontoFletesNac VARCHAR(30), IN GastosComprobados VARCHAR(30),
+  IN IVAHonorarios VARCHAR(30), IN ErogacionesExtranjero VARCHAR(30), IN Acarreos VARCHAR(30), IN Total VARCHAR(30),
+  IN CuentaGastos VARCHAR(100), IN ProveedorCentralizado VARCHAR(100), IN IdProcessingFile INT)
+BEGIN
+  INSERT INTO DataMassLoading_InfoLayoutSAAIM3FTP (IdProcessingFile, Pedimento, Patente, Aduana, AnticipoMN, AnticipoUSD,
+    HonorariosAgenteAduanal, FacturaFletesNac, MontoFletesNac, GastosComprobados, IVAHonorarios, ErogacionesExtranjero,
+    Acarreos, Total, CuentaGastos, ProveedorCentralizado)
+  VALUES (IdProcessingFile, NULLIF(TRIM(Pedimento), ''), NULLIF(TRIM(Patente), ''), NULLIF(TRIM(Aduana), ''),
+    NULLIF(TRIM(AnticipoMN), ''), NULLIF(TRIM(AnticipoUSD), ''), NULLIF(TRIM(HonorariosAgenteAduanal), ''),
+    NULLIF(TRIM(FacturaFletesNac), ''), NULLIF(TRIM(MontoFletesNac), ''), NULLIF(TRIM(GastosComprobados), ''),
+    NULLIF(TRIM(IVAHonorarios), ''), NULLIF(TRIM(ErogacionesExtranjero), ''), NULLIF(TRIM(Acarreos), ''),
+    NULLIF(TRIM(Total), ''), NULLIF(TRIM(CuentaGastos), ''), NULLIF(TRIM(ProveedorCentralizado), ''));
+END //
+DELIMITER ;

@@ -747,6 +747,21 @@ namespace SupplyTrack.WEB.Forms
                                         break;
                                     case "InfoLayoutSAAIM3FTP":
                                         sqlCommand = "ST_DataMassLoading_InfoLayoutSAAIM3FTP";
+                                        records_bulk.Add(new Tuple<string, string>("Pedimento", "VARCHAR"));
+                                        records_bulk.Add(new Tuple<string, string>("Patente", "VARCHAR"));
+                                        records_bulk.Add(new Tuple<string, string>("Aduana", "VARCHAR"));
+                                        records_bulk.Add(new Tuple<string, string>("AnticipoMN", "VARCHAR"));
+                                        records_bulk.Add(new Tuple<string, string>("AnticipoUSD", "VARCHAR"));
+                                        records_bulk.Add(new Tuple<string, string>("HonorariosAgenteAduanal", "VARCHAR"));
+                                        records_bulk.Add(new Tuple<string, string>("FacturaFletesNac", "VARCHAR"));
+                                        records_bulk.Add(new Tuple<string, string>("MontoFletesNac", "VARCHAR"));
+                                        records_bulk.Add(new Tuple<string, string>("GastosComprobados", "VARCHAR"));
+                                        records_bulk.Add(new Tuple<string, string>("IVAHonorarios", "VARCHAR"));
+                                        records_bulk.Add(new Tuple<string, string>("ErogacionesExtranjero", "VARCHAR"));
+                                        records_bulk.Add(new Tuple<string, string>("Acarreos", "VARCHAR"));
+                                        records_bulk.Add(new Tuple<string, string>("Total", "VARCHAR"));
+                                        records_bulk.Add(new Tuple<string, string>("CuentaGastos", "VARCHAR"));
+                                        records_bulk.Add(new Tuple<string, string>("ProveedorCentralizado", "VARCHAR"));
                                         break;
                                     case "InvoiceXImportExportForm":
                                         sqlCommand = "ST_DataMassLoading_InvoiceXImportExportForm";
