@@ -28,6 +28,7 @@ namespace SupplyTrack.Objects
         public int IdCompany { get; set; } = -1;
         public int? IdCuotaContribucion { get; set; }
         public string Identificador { get; set; }
+        public int IdDataMassLoadingPartidas { get; set; } = -1;
         public int? IdFraccion { get; set; }
         public int? IdIdentificador { get; set; }
         public int IdPrepedimento { get; set; } = -1;

@@ -1516,3 +1516,108 @@ BEGIN
     NULLIF(TRIM(Total), ''), NULLIF(TRIM(CuentaGastos), ''), NULLIF(TRIM(ProveedorCentralizado), ''));
 END //
 DELIMITER ;
+
+-- Staging rows of the Partidas file (PartidasProcessFile): a partida of a pedimento of the company (its number, patent
+-- and customs office), its HTS code, description, subdivision, linkage, valuation method, units and quantities,
+-- countries, values, notes, suggested payment form, identifier with its complements and contribution (payment form,
+-- amount, rate type and rate), as the file gives them; the process checks them against the catalogues and stores or
+-- changes the pedimento's partida of that number (GT_PartidasXPedimentoSAAIM3, by ST_AplicarPartidasDML)
+CREATE TABLE IF NOT EXISTS DataMassLoading_Partidas (
+  IdDataMassLoadingPartidas INT NOT NULL AUTO_INCREMENT PRIMARY KEY,
+  IdProcessingFile INT NOT NULL,
+  NumeroPedimento VARCHAR(100) NULL,
+  Patente VARCHAR(100) NULL,
+  AduanaSeccion VARCHAR(100) NULL,
+  NumeroPartida VARCHAR(100) NULL,
+  Fraccion VARCHAR(100) NULL,
+  Descripcion VARCHAR(500) NULL,
+  Subdivision VARCHAR(100) NULL,
+  Vinculacion VARCHAR(100) NULL,
+  MetodoValoracion VARCHAR(100) NULL,
+  UMC VARCHAR(100) NULL,
+  CantidadUMC VARCHAR(100) NULL,
+  UMT VARCHAR(100) NULL,
+  CantidadUMT VARCHAR(100) NULL,
+  PaisVC VARCHAR(100) NULL,
+  PaisOD VARCHAR(100) NULL,
+  ValorUSDExpo_ValorAduanaImpo VARCHAR(100) NULL,
+  ValorComercial VARCHAR(100) NULL,
+  PrecioUnitario VARCHAR(100) NULL,
+  ValorAgregado VARCHAR(100) NULL,
+  Observaciones VARCHAR(1000) NULL,
+  FormaPagoSugerida VARCHAR(100) NULL,
+  Identificador VARCHAR(100) NULL,
+  Complemento1 VARCHAR(100) NULL,
+  Complemento2 VARCHAR(100) NULL,
+  Complemento3 VARCHAR(100) NULL,
+  Contribucion VARCHAR(100) NULL,
+  FormaPago VARCHAR(100) NULL,
+  Importe VARCHAR(100) NULL,
+  TipoTasa VARCHAR(100) NULL,
+  Tasa VARCHAR(100) NULL,
+  IsValid TINYINT(1) NULL,
+  LogMessage TEXT NULL
+);
+
+DELIMITER //
+-- Upload of a Partidas file (layout NumeroPedimento, Patente, AduanaSeccion, NumeroPartida, Fraccion, Descripcion,
+-- Subdivision, Vinculacion, MetodoValoracion, UMC, CantidadUMC, UMT, CantidadUMT, PaisVC, PaisOD, ValorUSDExpo_ValorAduanaImpo,
+-- ValorComercial, PrecioUnitario, ValorAgregado, Observaciones, FormaPagoSugerida, Identificador, Complemento1, Complemento2,
+-- Complemento3, Contribucion, FormaPago, Importe, TipoTasa, Tasa)
+CREATE OR REPLACE PROCEDURE ST_DataMassLoading_Partidas(IN NumeroPedimento VARCHAR(100), IN Patente VARCHAR(100), IN AduanaSeccion VARCHAR(100), IN NumeroPartida VARCHAR(100),
+  IN Fraccion VARCHAR(100), IN Descripcion VARCHAR(500), IN Subdivision VARCHAR(100), IN Vinculacion VARCHAR(100),
+  IN MetodoValoracion VARCHAR(100), IN UMC VARCHAR(100), IN CantidadUMC VARCHAR(100), IN UMT VARCHAR(100),
+  IN CantidadUMT VARCHAR(100), IN PaisVC VARCHAR(100), IN PaisOD VARCHAR(100), IN ValorUSDExpo_ValorAduanaImpo VARCHAR(100),
+  IN ValorComercial VARCHAR(100), IN PrecioUnitario VARCHAR(100), IN ValorAgregado VARCHAR(100), IN Observaciones VARCHAR(1000),
+  IN FormaPagoSugerida VARCHAR(100), IN Identificador VARCHAR(100), IN Complemento1 VARCHAR(100), IN Complemento2 VARCHAR(100),
+  IN Complemento3 VARCHAR(100), IN Contribucion VARCHAR(100), IN FormaPago VARCHAR(100), IN Importe VARCHAR(100),
+  IN TipoTasa VARCHAR(100), IN Tasa VARCHAR(100), IN IdProcessingFile INT)
+BEGIN
+  INSERT INTO DataMassLoading_Partidas (IdProcessingFile, NumeroPedimento, Patente, AduanaSeccion, NumeroPartida, Fraccion, Descripcion, Subdivision, Vinculacion,
+    MetodoValoracion, UMC, CantidadUMC, UMT, CantidadUMT, PaisVC, PaisOD, ValorUSDExpo_ValorAduanaImpo,
+    ValorComercial, PrecioUnitario, ValorAgregado, Observaciones, FormaPagoSugerida, Identificador, Complemento1, Complemento2,
+    Complemento3, Contribucion, FormaPago, Importe, TipoTasa, Tasa)
+  VALUES (IdProcessingFile, NULLIF(TRIM(NumeroPedimento), ''), NULLIF(TRIM(Patente), ''), NULLIF(TRIM(AduanaSeccion), ''), NULLIF(TRIM(NumeroPartida), ''), NULLIF(TRIM(Fraccion), ''),
+    NULLIF(TRIM(Descripcion), ''), NULLIF(TRIM(Subdivision), ''), NULLIF(TRIM(Vinculacion), ''), NULLIF(TRIM(MetodoValoracion), ''), NULLIF(TRIM(UMC), ''),
+    NULLIF(TRIM(CantidadUMC), ''), NULLIF(TRIM(UMT), ''), NULLIF(TRIM(CantidadUMT), ''), NULLIF(TRIM(PaisVC), ''), NULLIF(TRIM(PaisOD), ''),
+    NULLIF(TRIM(ValorUSDExpo_ValorAduanaImpo), ''), NULLIF(TRIM(ValorComercial), ''), NULLIF(TRIM(PrecioUnitario), ''), NULLIF(TRIM(ValorAgregado), ''), NULLIF(TRIM(Observaciones), ''),
+    NULLIF(TRIM(FormaPagoSugerida), ''), NULLIF(TRIM(Identificador), ''), NULLIF(TRIM(Complemento1), ''), NULLIF(TRIM(Complemento2), ''), NULLIF(TRIM(Complemento3), ''),
+    NULLIF(TRIM(Contribucion), ''), NULLIF(TRIM(FormaPago), ''), NULLIF(TRIM(Importe), ''), NULLIF(TRIM(TipoTasa), ''), NULLIF(TRIM(Tasa), ''));
+END //
+
+-- A partida of a mass loading stored on its pedimento (GT_PartidasXPedimentoSAAIM3): the one of that number changed,
+-- else a new one; the value in dollars is the customs value of an import and the dollar value of an export. Returns
+-- the partida's id.
+CREATE OR REPLACE PROCEDURE ST_AplicarPartidasDML(IN IdPrepedimento INT, IN NumeroPartida INT, IN IdFraccion INT,
+  IN Descripcion VARCHAR(500), IN Subdivision INT, IN Vinculacion INT, IN IdCatalogoMetVal INT, IN IdCatalogoUMC INT,
+  IN CantidadUMC DECIMAL(18,4), IN IdCatalogoUMT INT, IN CantidadUMT DECIMAL(18,4), IN IdCatalogoPaisVC INT,
+  IN IdCatalogoPaisOD INT, IN ValorAduana_USD DECIMAL(18,4), IN ValorComercial DECIMAL(18,4),
+  IN PrecioUnitario DECIMAL(18,6), IN ValorAgregado DECIMAL(18,4), IN Identificador VARCHAR(10), IN IdIdentificador INT,
+  IN Tasa DECIMAL(18,4), IN IdCatalogoFormaPagoSugerida INT, IN IdCatalogoFormaPago INT, IN Observaciones VARCHAR(1000),
+  IN Complemento1 VARCHAR(100), IN Complemento2 VARCHAR(100), IN Complemento3 VARCHAR(100), IN Importe DECIMAL(18,4),
+  IN IdCuotaContribucion INT, IN TipoTasa VARCHAR(2), IN IdEntidadOperacion INT, IN DividirObs INT)
+BEGIN
+  DECLARE vId INT;
+  DECLARE vImpo INT;
+  SELECT CASE WHEN p.TipoOperacion = 1 THEN 1 ELSE 0 END INTO vImpo FROM GT_Prepedimento p WHERE p.IdPrepedimento = IdPrepedimento;
+  SELECT MIN(x.IdPartida) INTO vId FROM GT_PartidasXPedimentoSAAIM3 x
+    WHERE x.IdPrepedimento = IdPrepedimento AND x.NumeroPartida = NumeroPartida;
+  IF vId IS NULL THEN
+    SELECT COALESCE(MAX(x.IdPartida), 0) + 1 INTO vId FROM GT_PartidasXPedimentoSAAIM3 x;
+    INSERT INTO GT_PartidasXPedimentoSAAIM3 (IdPartida, IdPrepedimento, NumeroPartida) VALUES (vId, IdPrepedimento, NumeroPartida);
+  END IF;
+  UPDATE GT_PartidasXPedimentoSAAIM3 x
+  SET x.IdFraccion = IdFraccion, x.Fraccion = (SELECT f.Fraccion FROM GT_Fracciones f WHERE f.IdFraccion = IdFraccion),
+      x.Descripcion = LEFT(Descripcion, 250), x.Subdivision = Subdivision, x.Vinculacion = Vinculacion,
+      x.IdMetodoValoracion = IdCatalogoMetVal, x.IdUMC = IdCatalogoUMC, x.CantidadUMC = COALESCE(CantidadUMC, 0),
+      x.IdUMT = IdCatalogoUMT, x.CantidadUMT = COALESCE(CantidadUMT, 0), x.IdPaisVendedorComprador = IdCatalogoPaisVC,
+      x.IdPaisOrigenDestino = IdCatalogoPaisOD,
+      x.ValorAduana = CASE WHEN vImpo = 1 THEN COALESCE(ValorAduana_USD, 0) ELSE x.ValorAduana END,
+      x.ValorUSD = CASE WHEN vImpo = 1 THEN x.ValorUSD ELSE COALESCE(ValorAduana_USD, 0) END,
+      x.ValorComercial = COALESCE(ValorComercial, 0), x.PrecioUnitario = COALESCE(PrecioUnitario, 0),
+      x.ValorAgregado = COALESCE(ValorAgregado, 0), x.IdFormaPago = COALESCE(IdCatalogoFormaPago, IdCatalogoFormaPagoSugerida),
+      x.Tasa = COALESCE(Tasa, x.Tasa), x.TipoTasa = COALESCE(TipoTasa, x.TipoTasa), x.Observaciones = Observaciones
+  WHERE x.IdPartida = vId;
+  SELECT vId;
+END //
+DELIMITER ;

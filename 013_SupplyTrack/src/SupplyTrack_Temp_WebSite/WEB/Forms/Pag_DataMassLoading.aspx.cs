@@ -719,8 +719,36 @@ namespace SupplyTrack.WEB.Forms
                                         break;
                                     case "Partidas":
                                         sqlCommand = "ST_DataMassLoading_Partidas";
-                                        records_bulk.Add(new Tuple<string, string>("Numero", "VARCHAR"));
+                                        records_bulk.Add(new Tuple<string, string>("NumeroPedimento", "VARCHAR"));
+                                        records_bulk.Add(new Tuple<string, string>("Patente", "VARCHAR"));
+                                        records_bulk.Add(new Tuple<string, string>("AduanaSeccion", "VARCHAR"));
+                                        records_bulk.Add(new Tuple<string, string>("NumeroPartida", "VARCHAR"));
+                                        records_bulk.Add(new Tuple<string, string>("Fraccion", "VARCHAR"));
                                         records_bulk.Add(new Tuple<string, string>("Descripcion", "VARCHAR"));
+                                        records_bulk.Add(new Tuple<string, string>("Subdivision", "VARCHAR"));
+                                        records_bulk.Add(new Tuple<string, string>("Vinculacion", "VARCHAR"));
+                                        records_bulk.Add(new Tuple<string, string>("MetodoValoracion", "VARCHAR"));
+                                        records_bulk.Add(new Tuple<string, string>("UMC", "VARCHAR"));
+                                        records_bulk.Add(new Tuple<string, string>("CantidadUMC", "VARCHAR"));
+                                        records_bulk.Add(new Tuple<string, string>("UMT", "VARCHAR"));
+                                        records_bulk.Add(new Tuple<string, string>("CantidadUMT", "VARCHAR"));
+                                        records_bulk.Add(new Tuple<string, string>("PaisVC", "VARCHAR"));
+                                        records_bulk.Add(new Tuple<string, string>("PaisOD", "VARCHAR"));
+                                        records_bulk.Add(new Tuple<string, string>("ValorUSDExpo_ValorAduanaImpo", "VARCHAR"));
+                                        records_bulk.Add(new Tuple<string, string>("ValorComercial", "VARCHAR"));
+                                        records_bulk.Add(new Tuple<string, string>("PrecioUnitario", "VARCHAR"));
+                                        records_bulk.Add(new Tuple<string, string>("ValorAgregado", "VARCHAR"));
+                                        records_bulk.Add(new Tuple<string, string>("Observaciones", "VARCHAR"));
+                                        records_bulk.Add(new Tuple<string, string>("FormaPagoSugerida", "VARCHAR"));
+                                        records_bulk.Add(new Tuple<string, string>("Identificador", "VARCHAR"));
+                                        records_bulk.Add(new Tuple<string, string>("Complemento1", "VARCHAR"));
+                                        records_bulk.Add(new Tuple<string, string>("Complemento2", "VARCHAR"));
+                                        records_bulk.Add(new Tuple<string, string>("Complemento3", "VARCHAR"));
+                                        records_bulk.Add(new Tuple<string, string>("Contribucion", "VARCHAR"));
+                                        records_bulk.Add(new Tuple<string, string>("FormaPago", "VARCHAR"));
+                                        records_bulk.Add(new Tuple<string, string>("Importe", "VARCHAR"));
+                                        records_bulk.Add(new Tuple<string, string>("TipoTasa", "VARCHAR"));
+                                        records_bulk.Add(new Tuple<string, string>("Tasa", "VARCHAR"));
                                         break;
                                     case "TransferProofSettling":
                                         sqlCommand = "ST_DataMassLoading_TransferProofSettling";
