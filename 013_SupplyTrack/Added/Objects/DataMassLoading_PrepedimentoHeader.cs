@@ -22,6 +22,7 @@ namespace SupplyTrack.Objects
         public string FechaPagoRectificacion { get; set; }
         public string FechaPresentacion { get; set; }
         public string FechaVencimiento { get; set; }
+        public int IdDataMassLoading_PrepedimentoHeader { get; set; } = -1;
         public string Fletes { get; set; }
         public int IdProcessingFile { get; set; } = -1;
         public string Incrementables { get; set; }

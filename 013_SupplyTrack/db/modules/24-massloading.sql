@@ -1621,3 +1621,181 @@ BEGIN
   SELECT vId;
 END //
 DELIMITER ;
+
+-- Staging rows of the PrepedimentoHeader file (PrepedimentoHeaderProcessFile): a pedimento's header (number, patent,
+-- customs office, clearing entity, reference, operation, key, regime, destination, exchange rate, transports, dates,
+-- values and increments, weight, marks, locations, notes, electronic payment key, the rectified pedimento's data,
+-- tracking number, packages and acknowledgement), as the file gives them; the process checks them against the
+-- catalogues and stores the company's pre-pedimento (GT_Prepedimento, by ST_AplicarPrepedimentoDML)
+CREATE TABLE IF NOT EXISTS DataMassLoading_PrepedimentoHeader (
+  IdDataMassLoading_PrepedimentoHeader INT NOT NULL AUTO_INCREMENT PRIMARY KEY,
+  IdProcessingFile INT NOT NULL,
+  NumeroPedimento VARCHAR(100) NULL,
+  Patente VARCHAR(100) NULL,
+  AduanaSeccion VARCHAR(100) NULL,
+  NumeroEntidadDespacho VARCHAR(100) NULL,
+  Referencia VARCHAR(100) NULL,
+  TipoOperacion VARCHAR(100) NULL,
+  ClavePedimento VARCHAR(100) NULL,
+  Regimen VARCHAR(100) NULL,
+  DestinoOrigen VARCHAR(100) NULL,
+  TipoCambio VARCHAR(100) NULL,
+  TransporteEntradaSalida VARCHAR(100) NULL,
+  TransporteArribo VARCHAR(100) NULL,
+  TransporteSalida VARCHAR(100) NULL,
+  FechaPresentacion VARCHAR(100) NULL,
+  FechaPago VARCHAR(100) NULL,
+  FechaVencimiento VARCHAR(100) NULL,
+  ValorComercial VARCHAR(100) NULL,
+  ValorAduana VARCHAR(100) NULL,
+  ValorDolares VARCHAR(100) NULL,
+  Incrementables VARCHAR(100) NULL,
+  Seguros VARCHAR(100) NULL,
+  Fletes VARCHAR(100) NULL,
+  Embalajes VARCHAR(100) NULL,
+  OtrosIncrementables VARCHAR(100) NULL,
+  PesoBruto VARCHAR(100) NULL,
+  MarcasBultos VARCHAR(500) NULL,
+  NumeroUbicacionMercancia VARCHAR(100) NULL,
+  Observaciones VARCHAR(500) NULL,
+  ClavePagoElectronico VARCHAR(100) NULL,
+  NumeroPedimentoOriginal VARCHAR(100) NULL,
+  PatenteAduanalOriginal VARCHAR(100) NULL,
+  AduanaSeccionOriginal VARCHAR(100) NULL,
+  ClaveDocumentoOriginal VARCHAR(100) NULL,
+  FechaOperacionOriginal VARCHAR(100) NULL,
+  FechaPagoRectificacion VARCHAR(100) NULL,
+  MotivoRectificacion VARCHAR(500) NULL,
+  NumeroUbicacionPedimento VARCHAR(100) NULL,
+  TrackingNumber VARCHAR(100) NULL,
+  Bulks VARCHAR(100) NULL,
+  FechaOriginalCambioRegimen_Regularizacion VARCHAR(100) NULL,
+  ElectronicAcknowledgePedComplete VARCHAR(100) NULL,
+  IsValid TINYINT(1) NULL,
+  LogMessage TEXT NULL
+);
+
+-- The goods' destinations a pre-pedimento names (domain 24101, by their SAT code)
+INSERT IGNORE INTO GT_CATALOGOS (IdCatalogo, IdDominio, Codigo, Nombre, StringVar1, Activo) VALUES
+  (24101, 24101, '1', 'Destino interior del país', '1', 1), (24102, 24101, '2', 'Franja o región fronteriza', '2', 1);
+
+DELIMITER //
+-- Upload of a PrepedimentoHeader file (layout NumeroPedimento, Patente, AduanaSeccion, NumeroEntidadDespacho, Referencia, TipoOperacion, ClavePedimento, Regimen,
+-- DestinoOrigen, TipoCambio, TransporteEntradaSalida, TransporteArribo, TransporteSalida, FechaPresentacion, FechaPago, FechaVencimiento,
+-- ValorComercial, ValorAduana, ValorDolares, Incrementables, Seguros, Fletes, Embalajes, OtrosIncrementables,
+-- PesoBruto, MarcasBultos, NumeroUbicacionMercancia, Observaciones, ClavePagoElectronico, NumeroPedimentoOriginal, PatenteAduanalOriginal,
+-- AduanaSeccionOriginal, ClaveDocumentoOriginal, FechaOperacionOriginal, FechaPagoRectificacion, MotivoRectificacion, NumeroUbicacionPedimento, TrackingNumber, Bulks, FechaOriginalCambioRegimen_Regularizacion, ElectronicAcknowledgePedComplete)
+CREATE OR REPLACE PROCEDURE ST_DataMassLoading_PrepedimentoHeader(IN NumeroPedimento VARCHAR(100), IN Patente VARCHAR(100), IN AduanaSeccion VARCHAR(100), IN NumeroEntidadDespacho VARCHAR(100),
+  IN Referencia VARCHAR(100), IN TipoOperacion VARCHAR(100), IN ClavePedimento VARCHAR(100), IN Regimen VARCHAR(100),
+  IN DestinoOrigen VARCHAR(100), IN TipoCambio VARCHAR(100), IN TransporteEntradaSalida VARCHAR(100), IN TransporteArribo VARCHAR(100),
+  IN TransporteSalida VARCHAR(100), IN FechaPresentacion VARCHAR(100), IN FechaPago VARCHAR(100), IN FechaVencimiento VARCHAR(100),
+  IN ValorComercial VARCHAR(100), IN ValorAduana VARCHAR(100), IN ValorDolares VARCHAR(100), IN Incrementables VARCHAR(100),
+  IN Seguros VARCHAR(100), IN Fletes VARCHAR(100), IN Embalajes VARCHAR(100), IN OtrosIncrementables VARCHAR(100),
+  IN PesoBruto VARCHAR(100), IN MarcasBultos VARCHAR(500), IN NumeroUbicacionMercancia VARCHAR(100), IN Observaciones VARCHAR(500),
+  IN ClavePagoElectronico VARCHAR(100), IN NumeroPedimentoOriginal VARCHAR(100), IN PatenteAduanalOriginal VARCHAR(100), IN AduanaSeccionOriginal VARCHAR(100),
+  IN ClaveDocumentoOriginal VARCHAR(100), IN FechaOperacionOriginal VARCHAR(100), IN FechaPagoRectificacion VARCHAR(100), IN MotivoRectificacion VARCHAR(500),
+  IN NumeroUbicacionPedimento VARCHAR(100), IN TrackingNumber VARCHAR(100), IN Bulks VARCHAR(100), IN FechaOriginalCambioRegimen_Regularizacion VARCHAR(100),
+  IN ElectronicAcknowledgePedComplete VARCHAR(100), IN IdProcessingFile INT)
+BEGIN
+  INSERT INTO DataMassLoading_PrepedimentoHeader (IdProcessingFile, NumeroPedimento, Patente, AduanaSeccion, NumeroEntidadDespacho, Referencia, TipoOperacion,
+    ClavePedimento, Regimen, DestinoOrigen, TipoCambio, TransporteEntradaSalida, TransporteArribo,
+    TransporteSalida, FechaPresentacion, FechaPago, FechaVencimiento, ValorComercial, ValorAduana,
+    ValorDolares, Incrementables, Seguros, Fletes, Embalajes, OtrosIncrementables,
+    PesoBruto, MarcasBultos, NumeroUbicacionMercancia, Observaciones, ClavePagoElectronico, NumeroPedimentoOriginal,
+    PatenteAduanalOriginal, AduanaSeccionOriginal, ClaveDocumentoOriginal, FechaOperacionOriginal, FechaPagoRectificacion, MotivoRectificacion,
+    NumeroUbicacionPedimento, TrackingNumber, Bulks, FechaOriginalCambioRegimen_Regularizacion, ElectronicAcknowledgePedComplete)
+  VALUES (IdProcessingFile, NULLIF(TRIM(NumeroPedimento), ''), NULLIF(TRIM(Patente), ''), NULLIF(TRIM(AduanaSeccion), ''), NULLIF(TRIM(NumeroEntidadDespacho), ''),
+    NULLIF(TRIM(Referencia), ''), NULLIF(TRIM(TipoOperacion), ''), NULLIF(TRIM(ClavePedimento), ''), NULLIF(TRIM(Regimen), ''),
+    NULLIF(TRIM(DestinoOrigen), ''), NULLIF(TRIM(TipoCambio), ''), NULLIF(TRIM(TransporteEntradaSalida), ''), NULLIF(TRIM(TransporteArribo), ''),
+    NULLIF(TRIM(TransporteSalida), ''), NULLIF(TRIM(FechaPresentacion), ''), NULLIF(TRIM(FechaPago), ''), NULLIF(TRIM(FechaVencimiento), ''),
+    NULLIF(TRIM(ValorComercial), ''), NULLIF(TRIM(ValorAduana), ''), NULLIF(TRIM(ValorDolares), ''), NULLIF(TRIM(Incrementables), ''),
+    NULLIF(TRIM(Seguros), ''), NULLIF(TRIM(Fletes), ''), NULLIF(TRIM(Embalajes), ''), NULLIF(TRIM(OtrosIncrementables), ''),
+    NULLIF(TRIM(PesoBruto), ''), NULLIF(TRIM(MarcasBultos), ''), NULLIF(TRIM(NumeroUbicacionMercancia), ''), NULLIF(TRIM(Observaciones), ''),
+    NULLIF(TRIM(ClavePagoElectronico), ''), NULLIF(TRIM(NumeroPedimentoOriginal), ''), NULLIF(TRIM(PatenteAduanalOriginal), ''), NULLIF(TRIM(AduanaSeccionOriginal), ''),
+    NULLIF(TRIM(ClaveDocumentoOriginal), ''), NULLIF(TRIM(FechaOperacionOriginal), ''), NULLIF(TRIM(FechaPagoRectificacion), ''), NULLIF(TRIM(MotivoRectificacion), ''),
+    NULLIF(TRIM(NumeroUbicacionPedimento), ''), NULLIF(TRIM(TrackingNumber), ''), NULLIF(TRIM(Bulks), ''), NULLIF(TRIM(FechaOriginalCambioRegimen_Regularizacion), ''),
+    NULLIF(TRIM(ElectronicAcknowledgePedComplete), ''));
+END //
+
+-- A pre-pedimento of a mass loading stored (PedimentoBLL.AplicarPrepedimentoDTML): the one of that id changed, else a
+-- new one of the company (status P, created by D); dates come as dd/MM/yyyy. The header's snapshots of the entities and
+-- locations (the parameters after the header's own columns) are taken and not kept. Returns the pre-pedimento's id.
+CREATE OR REPLACE PROCEDURE ST_AplicarPrepedimentoDML(IN idPrepedimento VARCHAR(500), IN tipoOperacion VARCHAR(500), IN referencia VARCHAR(500), IN idEntidadOperacion VARCHAR(500),
+  IN idEntidadDespacho VARCHAR(500), IN idUbicacion VARCHAR(500), IN tipoCambio VARCHAR(500), IN activo VARCHAR(500),
+  IN numeroPedimento VARCHAR(500), IN idClavePedimento VARCHAR(500), IN idRegimen VARCHAR(500), IN idPatente VARCHAR(500),
+  IN idAduanaDespacho VARCHAR(500), IN fechaPago VARCHAR(500), IN IdUbicacionPedimento VARCHAR(500), IN DateExtraction VARCHAR(500),
+  IN multiLocation VARCHAR(500), IN idDestinoOrigen VARCHAR(500), IN idTransporteEntrada VARCHAR(500), IN idTransporteArribo VARCHAR(500),
+  IN idTransporteSalida VARCHAR(500), IN idAduana VARCHAR(500), IN fechaPresentacion VARCHAR(500), IN pesoBruto VARCHAR(500),
+  IN valorUSD VARCHAR(500), IN fechaVencimiento VARCHAR(500), IN Observaciones VARCHAR(500), IN incrementables VARCHAR(500),
+  IN valorComercial VARCHAR(500), IN valorAduana VARCHAR(500), IN seguros VARCHAR(500), IN fletes VARCHAR(500),
+  IN embalajes VARCHAR(500), IN otrosIncrementables VARCHAR(500), IN marcasBultos VARCHAR(500), IN trackingNumber VARCHAR(500),
+  IN CreatedBy VARCHAR(500), IN IdPedimentoARectificar VARCHAR(500), IN FechaOriginal VARCHAR(500), IN Login VARCHAR(500),
+  IN bulks VARCHAR(500), IN ElectronicPayment VARCHAR(500), IN fechaPagoRectificacion VARCHAR(500), IN EntidadOperacionRazonSocial VARCHAR(500),
+  IN EntidadOperacionNumeroEntidad VARCHAR(500), IN EntidadOperacionRFC VARCHAR(500), IN EntidadOperacionTelefono VARCHAR(500), IN EntidadOperacionContacto VARCHAR(500),
+  IN EntidadOperacionEmail VARCHAR(500), IN EntidadOperacionIdPais VARCHAR(500), IN EntidadOperacionIdEstado VARCHAR(500), IN EntidadOperacionIdCiudad VARCHAR(500),
+  IN EntidadOperacionCurp VARCHAR(500), IN UbicacionMercanciaNumeroUbicacion VARCHAR(500), IN UbicacionMercanciaTipoUbicacion VARCHAR(500), IN UbicacionMercanciaDescripcion VARCHAR(500),
+  IN UbicacionMercanciaDireccion VARCHAR(500), IN UbicacionMercanciaCP VARCHAR(500), IN UbicacionMercanciaIdPais VARCHAR(500), IN UbicacionMercanciaIdEstado VARCHAR(500),
+  IN UbicacionMercanciaIdCiudad VARCHAR(500), IN UbicacionPedimentoNumeroUbicacion VARCHAR(500), IN UbicacionPedimentoTipoUbicacion VARCHAR(500), IN UbicacionPedimentoDescripcion VARCHAR(500),
+  IN UbicacionPedimentoDireccion VARCHAR(500), IN UbicacionPedimentoCP VARCHAR(500), IN UbicacionPedimentoIdPais VARCHAR(500), IN UbicacionPedimentoIdEstado VARCHAR(500),
+  IN UbicacionPedimentoIdCiudad VARCHAR(500), IN EntidadDespachoRazonSocial VARCHAR(500), IN EntidadDespachoNumeroEntidad VARCHAR(500), IN EntidadDespachoRFC VARCHAR(500),
+  IN EntidadDespachoDireccion VARCHAR(500), IN EntidadDespachoTelefono VARCHAR(500), IN EntidadDespachoContacto VARCHAR(500), IN EntidadDespachoEmail VARCHAR(500),
+  IN EntidadDespachoIdPais VARCHAR(500), IN EntidadDespachoIdEstado VARCHAR(500), IN EntidadDespachoIdCiudad VARCHAR(500), IN AgenteAduanalNombre VARCHAR(500),
+  IN AgenteAduanalRFC VARCHAR(500), IN AgenteAduanalCurp VARCHAR(500), IN EntidadOperacionStreet VARCHAR(500), IN EntidadOperacionExtNumber VARCHAR(500),
+  IN EntidadOperacionIntNumber VARCHAR(500), IN EntidadOperacionNeighborhood VARCHAR(500), IN IdPedimentoSat VARCHAR(500), IN DateSAAIM3 VARCHAR(500),
+  IN Transferencia VARCHAR(500), IN TransferenciaOBRILIO VARCHAR(500), IN ElectronicAcknowledgePedComplete VARCHAR(500), IN FechaOperacionOriginal VARCHAR(500),
+  IN IdRegimenReal VARCHAR(500), IN Electronico VARCHAR(500), IN MotivoRectificacion VARCHAR(500), IN NumeroPedimentoOriginal VARCHAR(500),
+  IN PatenteAduanalOriginal VARCHAR(500), IN AduanaSeccionOriginal VARCHAR(500), IN ClaveDocumentoOriginal VARCHAR(500), IN Rectificacion VARCHAR(500),
+  IN Estatus VARCHAR(500), IN Modulado VARCHAR(500), IN EntidadOperacionEstado VARCHAR(500), IN EntidadOperacionCiudad VARCHAR(500),
+  IN UbicacionMercanciaEstado VARCHAR(500), IN UbicacionMercanciaCiudad VARCHAR(500), IN UbicacionPedimentoEstado VARCHAR(500), IN UbicacionPedimentoCiudad VARCHAR(500),
+  IN EntidadDespachoEstado VARCHAR(500), IN EntidadDespachoCiudad VARCHAR(500), IN EntidadDespachoCodigoPostal VARCHAR(500), IN EntidadOperacionCodigoPostal VARCHAR(500))
+BEGIN
+  DECLARE vId INT;
+  SET vId = CASE WHEN idPrepedimento > 0 THEN CAST(idPrepedimento AS SIGNED) ELSE NULL END;
+  IF vId IS NULL OR NOT EXISTS (SELECT 1 FROM GT_Prepedimento g WHERE g.IdPrepedimento = vId) THEN
+    SELECT COALESCE(MAX(g.IdPrepedimento), 0) + 1 INTO vId FROM GT_Prepedimento g;
+    INSERT INTO GT_Prepedimento (IdPrepedimento, IdCompany, TipoOperacion, IdClavePedimento, FechaPresentacion, FechaPago,
+      CreatedBy, Estatus)
+    VALUES (vId, CAST(idEntidadOperacion AS SIGNED), CAST(tipoOperacion AS SIGNED), CAST(idClavePedimento AS SIGNED),
+      COALESCE(STR_TO_DATE(fechaPresentacion, '%d/%m/%Y'), STR_TO_DATE(fechaPago, '%d/%m/%Y')),
+      STR_TO_DATE(fechaPago, '%d/%m/%Y'), 'D', 'P');
+  END IF;
+  -- the parameters read through a derived row, since inside the UPDATE a name the table also has is its column
+  UPDATE GT_Prepedimento p JOIN (SELECT tipoOperacion AS v_tipoOperacion, referencia AS v_referencia, idEntidadOperacion AS v_idEntidadOperacion, idEntidadDespacho AS v_idEntidadDespacho,
+      idUbicacion AS v_idUbicacion, tipoCambio AS v_tipoCambio, activo AS v_activo, numeroPedimento AS v_numeroPedimento,
+      idClavePedimento AS v_idClavePedimento, idRegimen AS v_idRegimen, idPatente AS v_idPatente, idAduanaDespacho AS v_idAduanaDespacho,
+      fechaPago AS v_fechaPago, IdUbicacionPedimento AS v_IdUbicacionPedimento, idDestinoOrigen AS v_idDestinoOrigen, idTransporteEntrada AS v_idTransporteEntrada,
+      idTransporteArribo AS v_idTransporteArribo, idTransporteSalida AS v_idTransporteSalida, idAduana AS v_idAduana, fechaPresentacion AS v_fechaPresentacion,
+      pesoBruto AS v_pesoBruto, valorUSD AS v_valorUSD, fechaVencimiento AS v_fechaVencimiento, Observaciones AS v_Observaciones,
+      incrementables AS v_incrementables, valorComercial AS v_valorComercial, valorAduana AS v_valorAduana, seguros AS v_seguros,
+      fletes AS v_fletes, embalajes AS v_embalajes, otrosIncrementables AS v_otrosIncrementables, marcasBultos AS v_marcasBultos,
+      IdPedimentoARectificar AS v_IdPedimentoARectificar, FechaOriginal AS v_FechaOriginal, bulks AS v_bulks, Rectificacion AS v_Rectificacion) v
+  SET p.TipoOperacion = CAST(v.v_tipoOperacion AS SIGNED), p.Referencia = v.v_referencia,
+      p.IdEntidadOperacion = CAST(v.v_idEntidadOperacion AS SIGNED), p.IdEntidadDespacho = NULLIF(CAST(v.v_idEntidadDespacho AS SIGNED), 0),
+      p.IdUbicacion = NULLIF(CAST(v.v_idUbicacion AS SIGNED), 0), p.TipoCambio = CAST(v.v_tipoCambio AS DECIMAL(18,4)),
+      p.Activo = COALESCE(CAST(v.v_activo AS SIGNED), 1), p.NumeroPedimento = v.v_numeroPedimento,
+      p.IdClavePedimento = CAST(v.v_idClavePedimento AS SIGNED), p.IdRegimen = NULLIF(CAST(v.v_idRegimen AS SIGNED), 0),
+      p.IdPatente = NULLIF(CAST(v.v_idPatente AS SIGNED), 0),
+      p.Patente = (SELECT t.Numero FROM GT_Patentes t WHERE t.IdPatente = CAST(v.v_idPatente AS SIGNED)),
+      p.IdAduanaDespacho = NULLIF(CAST(v.v_idAduanaDespacho AS SIGNED), 0),
+      p.ClaveAduana = (SELECT COALESCE(c.StringVar1, c.Codigo) FROM GT_CATALOGOS c WHERE c.IdCatalogo = CAST(v.v_idAduanaDespacho AS SIGNED)),
+      p.FechaPago = STR_TO_DATE(v.v_fechaPago, '%d/%m/%Y'),
+      p.FechaPresentacion = COALESCE(STR_TO_DATE(v.v_fechaPresentacion, '%d/%m/%Y'), p.FechaPresentacion),
+      p.FechaVencimiento = STR_TO_DATE(v.v_fechaVencimiento, '%d/%m/%Y'),
+      p.IdUbicacionPedimento = NULLIF(CAST(v.v_IdUbicacionPedimento AS SIGNED), 0),
+      p.IdDestinoOrigen = NULLIF(CAST(v.v_idDestinoOrigen AS SIGNED), 0),
+      p.IdTransporteEntrada = NULLIF(CAST(v.v_idTransporteEntrada AS SIGNED), 0),
+      p.IdTransporteArribo = NULLIF(CAST(v.v_idTransporteArribo AS SIGNED), 0),
+      p.IdTransporteSalida = NULLIF(CAST(v.v_idTransporteSalida AS SIGNED), 0), p.IdAduanaES = NULLIF(CAST(v.v_idAduana AS SIGNED), 0),
+      p.PesoBruto = CAST(v.v_pesoBruto AS DECIMAL(18,4)), p.ValorDolares = CAST(v.v_valorUSD AS DECIMAL(18,4)),
+      p.ValorComercial = CAST(v.v_valorComercial AS DECIMAL(18,4)), p.ValorAduana = CAST(v.v_valorAduana AS DECIMAL(18,4)),
+      p.IncrementablesM3 = CAST(v.v_incrementables AS DECIMAL(18,4)), p.Seguros = CAST(v.v_seguros AS DECIMAL(18,2)),
+      p.Fletes = CAST(v.v_fletes AS DECIMAL(18,2)), p.Embalajes = CAST(v.v_embalajes AS DECIMAL(18,2)),
+      p.OtrosIncrementables = CAST(v.v_otrosIncrementables AS DECIMAL(18,2)), p.MarcasBultos = v.v_marcasBultos,
+      p.Observaciones = v.v_Observaciones, p.Bultos = CAST(v.v_bulks AS SIGNED),
+      p.Rectificacion = COALESCE(CAST(v.v_Rectificacion AS SIGNED), 0),
+      p.IdPrepedimentoRectificado = NULLIF(CAST(v.v_IdPedimentoARectificar AS SIGNED), 0),
+      p.FechaOriginal = STR_TO_DATE(v.v_FechaOriginal, '%d/%m/%Y')
+  WHERE p.IdPrepedimento = vId;
+  SELECT vId;
+END //
+DELIMITER ;
