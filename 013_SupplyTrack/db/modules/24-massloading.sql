@@ -1742,3 +1742,529 @@ BEGIN
     COALESCE(Cantidad, 0), COALESCE(Price, 0), TRIM(Unidad), TRIM(Unidad));
 END //
 DELIMITER ;
+
+-- Staging rows of the TransferProof file (TransferProofProcessFile): a transfer proof's header, its customer (the
+-- entity's number, one that issues transfer proofs), folio, issue date (dd-MM-yyyy or dd/MM/yyyy), period month and
+-- year, whether it is complementary (S/N) and its ADACE, as the file gives them; the process checks them and stores or
+-- changes the company's proof of that folio (ST_TransferProof, module 22)
+CREATE TABLE IF NOT EXISTS DataMassLoading_TransferProof (
+  IdDataMassLoadingTransferProof INT NOT NULL AUTO_INCREMENT PRIMARY KEY,
+  IdProcessingFile INT NOT NULL,
+  CustomerNumber VARCHAR(50) NULL,
+  Folio VARCHAR(100) NULL,
+  ExpeditionDate VARCHAR(50) NULL,
+  PeriodMonth VARCHAR(20) NULL,
+  PeriodYear VARCHAR(20) NULL,
+  IsComplementary VARCHAR(10) NULL,
+  ADACE VARCHAR(100) NULL,
+  IsValid TINYINT(1) NULL,
+  LogMessage TEXT NULL
+);
+
+DELIMITER //
+-- Upload of a TransferProof file (layout CustomerNumber, Folio, ExpeditionDate, PeriodMonth, PeriodYear, IsComplementary,
+-- ADACE)
+CREATE OR REPLACE PROCEDURE ST_DataMassLoading_TransferProof(IN CustomerNumber VARCHAR(50), IN Folio VARCHAR(100),
+  IN ExpeditionDate VARCHAR(50), IN PeriodMonth VARCHAR(20), IN PeriodYear VARCHAR(20), IN IsComplementary VARCHAR(10),
+  IN ADACE VARCHAR(100), IN IdProcessingFile INT)
+BEGIN
+  INSERT INTO DataMassLoading_TransferProof (IdProcessingFile, CustomerNumber, Folio, ExpeditionDate, PeriodMonth,
+    PeriodYear, IsComplementary, ADACE)
+  VALUES (IdProcessingFile, NULLIF(TRIM(CustomerNumber), ''), NULLIF(TRIM(Folio), ''), NULLIF(TRIM(ExpeditionDate), ''),
+    NULLIF(TRIM(PeriodMonth), ''), NULLIF(TRIM(PeriodYear), ''), NULLIF(TRIM(IsComplementary), ''), NULLIF(TRIM(ADACE), ''));
+END //
+DELIMITER ;
+
+-- Staging rows of the TransferProofDetail file (TransferProofDetailProcessFile): a line of a transfer proof (its folio
+-- and item), its destination's code, the model's number, the quantity, and its reference: a document (destination A) or
+-- a pedimento (patent, number, customs office and date dd-MM-yyyy); the process stores or changes the proof's line
+-- (ST_TransferProofDetail) and its reference (ST_TransferProofReference)
+CREATE TABLE IF NOT EXISTS DataMassLoading_TransferProofDetail (
+  IdDataMassLoadingTransferProofDetail INT NOT NULL AUTO_INCREMENT PRIMARY KEY,
+  IdProcessingFile INT NOT NULL,
+  Folio VARCHAR(100) NULL,
+  Item VARCHAR(20) NULL,
+  Destination VARCHAR(20) NULL,
+  ModelNumber VARCHAR(50) NULL,
+  Quantity VARCHAR(30) NULL,
+  Document VARCHAR(100) NULL,
+  Patente VARCHAR(20) NULL,
+  Pedimento VARCHAR(20) NULL,
+  AduanaSeccion VARCHAR(20) NULL,
+  FechaPedimento VARCHAR(50) NULL,
+  IsValid TINYINT(1) NULL,
+  LogMessage TEXT NULL
+);
+
+-- The references of a transfer proof's line: the document or the pedimento (patent, number, customs office, date) that
+-- covers it
+CREATE TABLE IF NOT EXISTS ST_TransferProofReference (
+  IdTransferProofReference INT NOT NULL AUTO_INCREMENT PRIMARY KEY,
+  IdTransferProofDetail INT NOT NULL,
+  Document VARCHAR(50) NULL,
+  Patente VARCHAR(4) NULL,
+  Pedimento VARCHAR(7) NULL,
+  AduanaSeccion VARCHAR(3) NULL,
+  FechaPedimento DATETIME NULL
+);
+
+DELIMITER //
+-- Upload of a TransferProofDetail file (layout Folio, Item, Destination, ModelNumber, Quantity, Document, Patente,
+-- Pedimento, AduanaSeccion, FechaPedimento)
+CREATE OR REPLACE PROCEDURE ST_DataMassLoading_TransferProofDetail(IN Folio VARCHAR(100), IN Item VARCHAR(20),
+  IN Destination VARCHAR(20), IN ModelNumber VARCHAR(50), IN Quantity VARCHAR(30), IN Document VARCHAR(100),
+  IN Patente VARCHAR(20), IN Pedimento VARCHAR(20), IN AduanaSeccion VARCHAR(20), IN FechaPedimento VARCHAR(50),
+  IN IdProcessingFile INT)
+BEGIN
+  INSERT INTO DataMassLoading_TransferProofDetail (IdProcessingFile, Folio, Item, Destination, ModelNumber, Quantity,
+    Document, Patente, Pedimento, AduanaSeccion, FechaPedimento)
+  VALUES (IdProcessingFile, NULLIF(TRIM(Folio), ''), NULLIF(TRIM(Item), ''), NULLIF(TRIM(Destination), ''),
+    NULLIF(TRIM(ModelNumber), ''), NULLIF(TRIM(Quantity), ''), NULLIF(TRIM(Document), ''), NULLIF(TRIM(Patente), ''),
+    NULLIF(TRIM(Pedimento), ''), NULLIF(TRIM(AduanaSeccion), ''), NULLIF(TRIM(FechaPedimento), ''));
+END //
+DELIMITER ;
+
+-- Staging rows of the TransferProofSettling file (TransferProofSettlingProcessFile): a transfer proof's line (its folio
+-- and item) settled against the customer's sales invoices, by hand (Automatic N: the invoice, its item, order and
+-- reference and the quantity) or automatically (S); the settlings of the proofs' lines (ST_TransferProofSettling)
+CREATE TABLE IF NOT EXISTS DataMassLoading_TransferProofSettling (
+  IdDataMassLoadingTransferProofSettling INT NOT NULL AUTO_INCREMENT PRIMARY KEY,
+  IdProcessingFile INT NOT NULL,
+  Folio VARCHAR(100) NULL,
+  Item VARCHAR(20) NULL,
+  Quantity VARCHAR(30) NULL,
+  InvoiceNumber VARCHAR(50) NULL,
+  InvoiceItem VARCHAR(20) NULL,
+  OrderNumber VARCHAR(50) NULL,
+  ReferenceNumber VARCHAR(50) NULL,
+  Automatic VARCHAR(10) NULL,
+  IsValid TINYINT(1) NULL,
+  LogMessage TEXT NULL
+);
+CREATE TABLE IF NOT EXISTS ST_TransferProofSettling (
+  IdTransferProofSettling INT NOT NULL AUTO_INCREMENT PRIMARY KEY,
+  IdTransferProofDetail INT NOT NULL,
+  IdInvoiceDetail INT NOT NULL,
+  SettledQuantity DECIMAL(18,4) NOT NULL
+);
+
+-- A transfer proof of March 2026 to the customer CL901 with a line of part 902, and a line of that part on the
+-- customer's sales invoice FV-1202 of March, which the settling of the proof's line takes
+INSERT IGNORE INTO ST_TransferProof (IdTransferProof, IdCompany, IdCustomer, Number, AdministrationCode, IssueDate, PeriodStartDate, PeriodEndDate, IsComplementary) VALUES
+  (2430, 1, 901, 'CTM-2403-001', '080', '2026-04-05', '2026-03-01', '2026-03-31', 0);
+INSERT IGNORE INTO ST_TransferProofDetail (IdTransferProofDetail, IdTransferProof, Item, IdTransferProofDestination, IdPart, Quantity) VALUES
+  (2430, 2430, 1, 2, 902, 20);
+INSERT IGNORE INTO FacturaDetalle (IdDetalleFactura, IdFactura, Item, IdParte, CantidadUMC) VALUES (24301, 1202, 1, 902, 35);
+
+DELIMITER //
+-- Upload of a TransferProofSettling file (layout Folio, Item, Quantity, InvoiceNumber, InvoiceItem, OrderNumber,
+-- ReferenceNumber, Automatic)
+CREATE OR REPLACE PROCEDURE ST_DataMassLoading_TransferProofSettling(IN Folio VARCHAR(100), IN Item VARCHAR(20),
+  IN Quantity VARCHAR(30), IN InvoiceNumber VARCHAR(50), IN InvoiceItem VARCHAR(20), IN OrderNumber VARCHAR(50),
+  IN ReferenceNumber VARCHAR(50), IN Automatic VARCHAR(10), IN IdProcessingFile INT)
+BEGIN
+  INSERT INTO DataMassLoading_TransferProofSettling (IdProcessingFile, Folio, Item, Quantity, InvoiceNumber, InvoiceItem,
+    OrderNumber, ReferenceNumber, Automatic)
+  VALUES (IdProcessingFile, NULLIF(TRIM(Folio), ''), NULLIF(TRIM(Item), ''), NULLIF(TRIM(Quantity), ''),
+    NULLIF(TRIM(InvoiceNumber), ''), NULLIF(TRIM(InvoiceItem), ''), NULLIF(TRIM(OrderNumber), ''),
+    NULLIF(TRIM(ReferenceNumber), ''), NULLIF(TRIM(Automatic), ''));
+END //
+
+-- The automatic settling of a transfer proof's line: what the line still has unsettled is taken, in invoice date order,
+-- from the lines of the same part on the proof customer's sales invoices of the company (not cancelled, dated up to the
+-- proof's period end) that still have quantity not settled; the settlings made are returned (the invoice's number as
+-- ReferenceDocument, the quantity taken)
+CREATE OR REPLACE PROCEDURE ST_SettleTransferProof(IN pIdTransferProofDetail INT)
+BEGIN
+  DECLARE pending DECIMAL(18,4);
+  DECLARE done INT DEFAULT 0;
+  DECLARE vIdDetalle INT;
+  DECLARE vAvailable DECIMAL(18,4);
+  DECLARE vTake DECIMAL(18,4);
+  DECLARE cur CURSOR FOR
+    SELECT fd.IdDetalleFactura,
+           fd.CantidadUMC - COALESCE((SELECT SUM(s.SettledQuantity) FROM ST_TransferProofSettling s WHERE s.IdInvoiceDetail = fd.IdDetalleFactura), 0)
+    FROM ST_TransferProofDetail d
+      JOIN ST_TransferProof t ON t.IdTransferProof = d.IdTransferProof
+      JOIN Factura f ON f.IdCliente = t.IdCustomer AND f.IdCompania = t.IdCompany AND f.Compra = 0
+           AND COALESCE(f.IndicadorEstado, '') <> 'C' AND f.FechaFactura <= t.PeriodEndDate + INTERVAL 1 DAY
+      JOIN FacturaDetalle fd ON fd.IdFactura = f.IdFactura AND fd.IdParte = d.IdPart
+    WHERE d.IdTransferProofDetail = pIdTransferProofDetail
+    ORDER BY f.FechaFactura, fd.IdDetalleFactura;
+  DECLARE CONTINUE HANDLER FOR NOT FOUND SET done = 1;
+  CREATE TEMPORARY TABLE IF NOT EXISTS tmp_settled (IdTransferProofDetail INT, ReferenceDocument VARCHAR(50), Quantity DECIMAL(18,4));
+  DELETE FROM tmp_settled;
+  SELECT d.Quantity - COALESCE((SELECT SUM(s.SettledQuantity) FROM ST_TransferProofSettling s WHERE s.IdTransferProofDetail = d.IdTransferProofDetail), 0)
+    INTO pending FROM ST_TransferProofDetail d WHERE d.IdTransferProofDetail = pIdTransferProofDetail;
+  OPEN cur;
+  settle: LOOP
+    FETCH cur INTO vIdDetalle, vAvailable;
+    IF done = 1 OR pending IS NULL OR pending <= 0 THEN LEAVE settle; END IF;
+    IF vAvailable > 0 THEN
+      SET vTake = LEAST(vAvailable, pending);
+      INSERT INTO ST_TransferProofSettling (IdTransferProofDetail, IdInvoiceDetail, SettledQuantity)
+      VALUES (pIdTransferProofDetail, vIdDetalle, vTake);
+      INSERT INTO tmp_settled SELECT pIdTransferProofDetail, f.NumeroFactura, vTake
+        FROM FacturaDetalle fd JOIN Factura f ON f.IdFactura = fd.IdFactura WHERE fd.IdDetalleFactura = vIdDetalle;
+      SET pending = pending - vTake;
+    END IF;
+  END LOOP;
+  CLOSE cur;
+  SELECT IdTransferProofDetail, ReferenceDocument, Quantity FROM tmp_settled;
+  DROP TEMPORARY TABLE tmp_settled;
+END //
+DELIMITER ;
+
+-- Staging rows of the InfoLayoutSAAIM3FTP file (InfoLayoutSAAIM3FTPProcessFile): a pedimento (number, patent, customs
+-- office) and the amounts of its customs broker's account (advances, fees, national freight, proven expenses, VAT on
+-- fees, expenses abroad, carriage, total, the expenses account and the centralized supplier), as the file gives them;
+-- the process changes them on the pedimento's row of the brokers' SAAI M3 layouts (ST_InfoLayoutSAAIM3FTP)
+CREATE TABLE IF NOT EXISTS DataMassLoading_InfoLayoutSAAIM3FTP (
+  IdDataMassLoading_InfoLayoutSAAIM3FTP INT NOT NULL AUTO_INCREMENT PRIMARY KEY,
+  IdProcessingFile INT NOT NULL,
+  Pedimento VARCHAR(20) NULL,
+  Patente VARCHAR(10) NULL,
+  Aduana VARCHAR(10) NULL,
+  AnticipoMN VARCHAR(30) NULL,
+  AnticipoUSD VARCHAR(30) NULL,
+  HonorariosAgenteAduanal VARCHAR(30) NULL,
+  FacturaFletesNac VARCHAR(100) NULL,
+  MontoFletesNac VARCHAR(30) NULL,
+  GastosComprobados VARCHAR(30) NULL,
+  IVAHonorarios VARCHAR(30) NULL,
+  ErogacionesExtranjero VARCHAR(30) NULL,
+  Acarreos VARCHAR(30) NULL,
+  Total VARCHAR(30) NULL,
+  CuentaGastos VARCHAR(100) NULL,
+  ProveedorCentralizado VARCHAR(100) NULL,
+  IsValid TINYINT(1) NULL,
+  LogMessage TEXT NULL
+);
+
+-- The pedimentos the customs brokers' SAAI M3 layouts brought (by number, patent and customs office) with the amounts of
+-- the broker's account; the file that last changed them
+CREATE TABLE IF NOT EXISTS ST_InfoLayoutSAAIM3FTP (
+  IdInfoLayoutSAAIM3 INT NOT NULL AUTO_INCREMENT PRIMARY KEY,
+  NumeroPedimento VARCHAR(20) NOT NULL,
+  Patente VARCHAR(4) NOT NULL,
+  Aduana VARCHAR(3) NOT NULL,
+  AnticipoMN DECIMAL(18,4) NOT NULL DEFAULT 0,
+  AnticipoUSD DECIMAL(18,4) NOT NULL DEFAULT 0,
+  HonorariosAgenteAduanal DECIMAL(18,4) NOT NULL DEFAULT 0,
+  FacturaFletesNac VARCHAR(40) NULL,
+  MontoFletesNac DECIMAL(18,4) NOT NULL DEFAULT 0,
+  GastosComprobados DECIMAL(18,4) NOT NULL DEFAULT 0,
+  IVAHonorarios DECIMAL(18,4) NOT NULL DEFAULT 0,
+  ErogacionesExtranjero DECIMAL(18,4) NOT NULL DEFAULT 0,
+  AcarreosManiobras DECIMAL(18,4) NOT NULL DEFAULT 0,
+  Total DECIMAL(18,4) NOT NULL DEFAULT 0,
+  CuentaGastos VARCHAR(40) NULL,
+  ProveedorCentralizado VARCHAR(100) NULL,
+  IdProcessingFile INT NULL
+);
+-- The layout row of pedimento 6000901 of patent 3901 at customs office 240, whose amounts the file changes
+INSERT IGNORE INTO ST_InfoLayoutSAAIM3FTP (IdInfoLayoutSAAIM3, NumeroPedimento, Patente, Aduana) VALUES (2431, '6000901', '3901', '240');
+
+DELIMITER //
+-- Upload of an InfoLayoutSAAIM3FTP file (layout Pedimento, Patente, Aduana, AnticipoMN, AnticipoUSD,
+-- HonorariosAgenteAduanal, FacturaFletesNac, MontoFletesNac, GastosComprobados, IVAHonorarios, ErogacionesExtranjero,
+-- Acarreos, Total, CuentaGastos, ProveedorCentralizado)
+CREATE OR REPLACE PROCEDURE ST_DataMassLoading_InfoLayoutSAAIM3FTP(IN Pedimento VARCHAR(20), IN Patente VARCHAR(10),
+  IN Aduana VARCHAR(10), IN AnticipoMN VARCHAR(30), IN AnticipoUSD VARCHAR(30), IN HonorariosAgenteAduanal VARCHAR(30),
+  IN FacturaFletesNac VARCHAR(100), IN MontoFletesNac VARCHAR(30), IN GastosComprobados VARCHAR(30),
+  IN IVAHonorarios VARCHAR(30), IN ErogacionesExtranjero VARCHAR(30), IN Acarreos VARCHAR(30), IN Total VARCHAR(30),
+  IN CuentaGastos VARCHAR(100), IN ProveedorCentralizado VARCHAR(100), IN IdProcessingFile INT)
+BEGIN
+  INSERT INTO DataMassLoading_InfoLayoutSAAIM3FTP (IdProcessingFile, Pedimento, Patente, Aduana, AnticipoMN, AnticipoUSD,
+    HonorariosAgenteAduanal, FacturaFletesNac, MontoFletesNac, GastosComprobados, IVAHonorarios, ErogacionesExtranjero,
+    Acarreos, Total, CuentaGastos, ProveedorCentralizado)
+  VALUES (IdProcessingFile, NULLIF(TRIM(Pedimento), ''), NULLIF(TRIM(Patente), ''), NULLIF(TRIM(Aduana), ''),
+    NULLIF(TRIM(AnticipoMN), ''), NULLIF(TRIM(AnticipoUSD), ''), NULLIF(TRIM(HonorariosAgenteAduanal), ''),
+    NULLIF(TRIM(FacturaFletesNac), ''), NULLIF(TRIM(MontoFletesNac), ''), NULLIF(TRIM(GastosComprobados), ''),
+    NULLIF(TRIM(IVAHonorarios), ''), NULLIF(TRIM(ErogacionesExtranjero), ''), NULLIF(TRIM(Acarreos), ''),
+    NULLIF(TRIM(Total), ''), NULLIF(TRIM(CuentaGastos), ''), NULLIF(TRIM(ProveedorCentralizado), ''));
+END //
+DELIMITER ;
+
+-- Staging rows of the Partidas file (PartidasProcessFile): a partida of a pedimento of the company (its number, patent
+-- and customs office), its HTS code, description, subdivision, linkage, valuation method, units and quantities,
+-- countries, values, notes, suggested payment form, identifier with its complements and contribution (payment form,
+-- amount, rate type and rate), as the file gives them; the process checks them against the catalogues and stores or
+-- changes the pedimento's partida of that number (GT_PartidasXPedimentoSAAIM3, by ST_AplicarPartidasDML)
+CREATE TABLE IF NOT EXISTS DataMassLoading_Partidas (
+  IdDataMassLoadingPartidas INT NOT NULL AUTO_INCREMENT PRIMARY KEY,
+  IdProcessingFile INT NOT NULL,
+  NumeroPedimento VARCHAR(100) NULL,
+  Patente VARCHAR(100) NULL,
+  AduanaSeccion VARCHAR(100) NULL,
+  NumeroPartida VARCHAR(100) NULL,
+  Fraccion VARCHAR(100) NULL,
+  Descripcion VARCHAR(500) NULL,
+  Subdivision VARCHAR(100) NULL,
+  Vinculacion VARCHAR(100) NULL,
+  MetodoValoracion VARCHAR(100) NULL,
+  UMC VARCHAR(100) NULL,
+  CantidadUMC VARCHAR(100) NULL,
+  UMT VARCHAR(100) NULL,
+  CantidadUMT VARCHAR(100) NULL,
+  PaisVC VARCHAR(100) NULL,
+  PaisOD VARCHAR(100) NULL,
+  ValorUSDExpo_ValorAduanaImpo VARCHAR(100) NULL,
+  ValorComercial VARCHAR(100) NULL,
+  PrecioUnitario VARCHAR(100) NULL,
+  ValorAgregado VARCHAR(100) NULL,
+  Observaciones VARCHAR(1000) NULL,
+  FormaPagoSugerida VARCHAR(100) NULL,
+  Identificador VARCHAR(100) NULL,
+  Complemento1 VARCHAR(100) NULL,
+  Complemento2 VARCHAR(100) NULL,
+  Complemento3 VARCHAR(100) NULL,
+  Contribucion VARCHAR(100) NULL,
+  FormaPago VARCHAR(100) NULL,
+  Importe VARCHAR(100) NULL,
+  TipoTasa VARCHAR(100) NULL,
+  Tasa VARCHAR(100) NULL,
+  IsValid TINYINT(1) NULL,
+  LogMessage TEXT NULL
+);
+
+DELIMITER //
+-- Upload of a Partidas file (layout NumeroPedimento, Patente, AduanaSeccion, NumeroPartida, Fraccion, Descripcion,
+-- Subdivision, Vinculacion, MetodoValoracion, UMC, CantidadUMC, UMT, CantidadUMT, PaisVC, PaisOD, ValorUSDExpo_ValorAduanaImpo,
+-- ValorComercial, PrecioUnitario, ValorAgregado, Observaciones, FormaPagoSugerida, Identificador, Complemento1, Complemento2,
+-- Complemento3, Contribucion, FormaPago, Importe, TipoTasa, Tasa)
+CREATE OR REPLACE PROCEDURE ST_DataMassLoading_Partidas(IN NumeroPedimento VARCHAR(100), IN Patente VARCHAR(100), IN AduanaSeccion VARCHAR(100), IN NumeroPartida VARCHAR(100),
+  IN Fraccion VARCHAR(100), IN Descripcion VARCHAR(500), IN Subdivision VARCHAR(100), IN Vinculacion VARCHAR(100),
+  IN MetodoValoracion VARCHAR(100), IN UMC VARCHAR(100), IN CantidadUMC VARCHAR(100), IN UMT VARCHAR(100),
+  IN CantidadUMT VARCHAR(100), IN PaisVC VARCHAR(100), IN PaisOD VARCHAR(100), IN ValorUSDExpo_ValorAduanaImpo VARCHAR(100),
+  IN ValorComercial VARCHAR(100), IN PrecioUnitario VARCHAR(100), IN ValorAgregado VARCHAR(100), IN Observaciones VARCHAR(1000),
+  IN FormaPagoSugerida VARCHAR(100), IN Identificador VARCHAR(100), IN Complemento1 VARCHAR(100), IN Complemento2 VARCHAR(100),
+  IN Complemento3 VARCHAR(100), IN Contribucion VARCHAR(100), IN FormaPago VARCHAR(100), IN Importe VARCHAR(100),
+  IN TipoTasa VARCHAR(100), IN Tasa VARCHAR(100), IN IdProcessingFile INT)
+BEGIN
+  INSERT INTO DataMassLoading_Partidas (IdProcessingFile, NumeroPedimento, Patente, AduanaSeccion, NumeroPartida, Fraccion, Descripcion, Subdivision, Vinculacion,
+    MetodoValoracion, UMC, CantidadUMC, UMT, CantidadUMT, PaisVC, PaisOD, ValorUSDExpo_ValorAduanaImpo,
+    ValorComercial, PrecioUnitario, ValorAgregado, Observaciones, FormaPagoSugerida, Identificador, Complemento1, Complemento2,
+    Complemento3, Contribucion, FormaPago, Importe, TipoTasa, Tasa)
+  VALUES (IdProcessingFile, NULLIF(TRIM(NumeroPedimento), ''), NULLIF(TRIM(Patente), ''), NULLIF(TRIM(AduanaSeccion), ''), NULLIF(TRIM(NumeroPartida), ''), NULLIF(TRIM(Fraccion), ''),
+    NULLIF(TRIM(Descripcion), ''), NULLIF(TRIM(Subdivision), ''), NULLIF(TRIM(Vinculacion), ''), NULLIF(TRIM(MetodoValoracion), ''), NULLIF(TRIM(UMC), ''),
+    NULLIF(TRIM(CantidadUMC), ''), NULLIF(TRIM(UMT), ''), NULLIF(TRIM(CantidadUMT), ''), NULLIF(TRIM(PaisVC), ''), NULLIF(TRIM(PaisOD), ''),
+    NULLIF(TRIM(ValorUSDExpo_ValorAduanaImpo), ''), NULLIF(TRIM(ValorComercial), ''), NULLIF(TRIM(PrecioUnitario), ''), NULLIF(TRIM(ValorAgregado), ''), NULLIF(TRIM(Observaciones), ''),
+    NULLIF(TRIM(FormaPagoSugerida), ''), NULLIF(TRIM(Identificador), ''), NULLIF(TRIM(Complemento1), ''), NULLIF(TRIM(Complemento2), ''), NULLIF(TRIM(Complemento3), ''),
+    NULLIF(TRIM(Contribucion), ''), NULLIF(TRIM(FormaPago), ''), NULLIF(TRIM(Importe), ''), NULLIF(TRIM(TipoTasa), ''), NULLIF(TRIM(Tasa), ''));
+END //
+
+-- A partida of a mass loading stored on its pedimento (GT_PartidasXPedimentoSAAIM3): the one of that number changed,
+-- else a new one; the value in dollars is the customs value of an import and the dollar value of an export. Returns
+-- the partida's id.
+CREATE OR REPLACE PROCEDURE ST_AplicarPartidasDML(IN IdPrepedimento INT, IN NumeroPartida INT, IN IdFraccion INT,
+  IN Descripcion VARCHAR(500), IN Subdivision INT, IN Vinculacion INT, IN IdCatalogoMetVal INT, IN IdCatalogoUMC INT,
+  IN CantidadUMC DECIMAL(18,4), IN IdCatalogoUMT INT, IN CantidadUMT DECIMAL(18,4), IN IdCatalogoPaisVC INT,
+  IN IdCatalogoPaisOD INT, IN ValorAduana_USD DECIMAL(18,4), IN ValorComercial DECIMAL(18,4),
+  IN PrecioUnitario DECIMAL(18,6), IN ValorAgregado DECIMAL(18,4), IN Identificador VARCHAR(10), IN IdIdentificador INT,
+  IN Tasa DECIMAL(18,4), IN IdCatalogoFormaPagoSugerida INT, IN IdCatalogoFormaPago INT, IN Observaciones VARCHAR(1000),
+  IN Complemento1 VARCHAR(100), IN Complemento2 VARCHAR(100), IN Complemento3 VARCHAR(100), IN Importe DECIMAL(18,4),
+  IN IdCuotaContribucion INT, IN TipoTasa VARCHAR(2), IN IdEntidadOperacion INT, IN DividirObs INT)
+BEGIN
+  DECLARE vId INT;
+  DECLARE vImpo INT;
+  SELECT CASE WHEN p.TipoOperacion = 1 THEN 1 ELSE 0 END INTO vImpo FROM GT_Prepedimento p WHERE p.IdPrepedimento = IdPrepedimento;
+  SELECT MIN(x.IdPartida) INTO vId FROM GT_PartidasXPedimentoSAAIM3 x
+    WHERE x.IdPrepedimento = IdPrepedimento AND x.NumeroPartida = NumeroPartida;
+  IF vId IS NULL THEN
+    SELECT COALESCE(MAX(x.IdPartida), 0) + 1 INTO vId FROM GT_PartidasXPedimentoSAAIM3 x;
+    INSERT INTO GT_PartidasXPedimentoSAAIM3 (IdPartida, IdPrepedimento, NumeroPartida) VALUES (vId, IdPrepedimento, NumeroPartida);
+  END IF;
+  UPDATE GT_PartidasXPedimentoSAAIM3 x
+  SET x.IdFraccion = IdFraccion, x.Fraccion = (SELECT f.Fraccion FROM GT_Fracciones f WHERE f.IdFraccion = IdFraccion),
+      x.Descripcion = LEFT(Descripcion, 250), x.Subdivision = Subdivision, x.Vinculacion = Vinculacion,
+      x.IdMetodoValoracion = IdCatalogoMetVal, x.IdUMC = IdCatalogoUMC, x.CantidadUMC = COALESCE(CantidadUMC, 0),
+      x.IdUMT = IdCatalogoUMT, x.CantidadUMT = COALESCE(CantidadUMT, 0), x.IdPaisVendedorComprador = IdCatalogoPaisVC,
+      x.IdPaisOrigenDestino = IdCatalogoPaisOD,
+      x.ValorAduana = CASE WHEN vImpo = 1 THEN COALESCE(ValorAduana_USD, 0) ELSE x.ValorAduana END,
+      x.ValorUSD = CASE WHEN vImpo = 1 THEN x.ValorUSD ELSE COALESCE(ValorAduana_USD, 0) END,
+      x.ValorComercial = COALESCE(ValorComercial, 0), x.PrecioUnitario = COALESCE(PrecioUnitario, 0),
+      x.ValorAgregado = COALESCE(ValorAgregado, 0), x.IdFormaPago = COALESCE(IdCatalogoFormaPago, IdCatalogoFormaPagoSugerida),
+      x.Tasa = COALESCE(Tasa, x.Tasa), x.TipoTasa = COALESCE(TipoTasa, x.TipoTasa), x.Observaciones = Observaciones
+  WHERE x.IdPartida = vId;
+  SELECT vId;
+END //
+DELIMITER ;
+
+-- Staging rows of the PrepedimentoHeader file (PrepedimentoHeaderProcessFile): a pedimento's header (number, patent,
+-- customs office, clearing entity, reference, operation, key, regime, destination, exchange rate, transports, dates,
+-- values and increments, weight, marks, locations, notes, electronic payment key, the rectified pedimento's data,
+-- tracking number, packages and acknowledgement), as the file gives them; the process checks them against the
+-- catalogues and stores the company's pre-pedimento (GT_Prepedimento, by ST_AplicarPrepedimentoDML)
+CREATE TABLE IF NOT EXISTS DataMassLoading_PrepedimentoHeader (
+  IdDataMassLoading_PrepedimentoHeader INT NOT NULL AUTO_INCREMENT PRIMARY KEY,
+  IdProcessingFile INT NOT NULL,
+  NumeroPedimento VARCHAR(100) NULL,
+  Patente VARCHAR(100) NULL,
+  AduanaSeccion VARCHAR(100) NULL,
+  NumeroEntidadDespacho VARCHAR(100) NULL,
+  Referencia VARCHAR(100) NULL,
+  TipoOperacion VARCHAR(100) NULL,
+  ClavePedimento VARCHAR(100) NULL,
+  Regimen VARCHAR(100) NULL,
+  DestinoOrigen VARCHAR(100) NULL,
+  TipoCambio VARCHAR(100) NULL,
+  TransporteEntradaSalida VARCHAR(100) NULL,
+  TransporteArribo VARCHAR(100) NULL,
+  TransporteSalida VARCHAR(100) NULL,
+  FechaPresentacion VARCHAR(100) NULL,
+  FechaPago VARCHAR(100) NULL,
+  FechaVencimiento VARCHAR(100) NULL,
+  ValorComercial VARCHAR(100) NULL,
+  ValorAduana VARCHAR(100) NULL,
+  ValorDolares VARCHAR(100) NULL,
+  Incrementables VARCHAR(100) NULL,
+  Seguros VARCHAR(100) NULL,
+  Fletes VARCHAR(100) NULL,
+  Embalajes VARCHAR(100) NULL,
+  OtrosIncrementables VARCHAR(100) NULL,
+  PesoBruto VARCHAR(100) NULL,
+  MarcasBultos VARCHAR(500) NULL,
+  NumeroUbicacionMercancia VARCHAR(100) NULL,
+  Observaciones VARCHAR(500) NULL,
+  ClavePagoElectronico VARCHAR(100) NULL,
+  NumeroPedimentoOriginal VARCHAR(100) NULL,
+  PatenteAduanalOriginal VARCHAR(100) NULL,
+  AduanaSeccionOriginal VARCHAR(100) NULL,
+  ClaveDocumentoOriginal VARCHAR(100) NULL,
+  FechaOperacionOriginal VARCHAR(100) NULL,
+  FechaPagoRectificacion VARCHAR(100) NULL,
+  MotivoRectificacion VARCHAR(500) NULL,
+  NumeroUbicacionPedimento VARCHAR(100) NULL,
+  TrackingNumber VARCHAR(100) NULL,
+  Bulks VARCHAR(100) NULL,
+  FechaOriginalCambioRegimen_Regularizacion VARCHAR(100) NULL,
+  ElectronicAcknowledgePedComplete VARCHAR(100) NULL,
+  IsValid TINYINT(1) NULL,
+  LogMessage TEXT NULL
+);
+
+-- The goods' destinations a pre-pedimento names (domain 24101, by their SAT code)
+INSERT IGNORE INTO GT_CATALOGOS (IdCatalogo, IdDominio, Codigo, Nombre, StringVar1, Activo) VALUES
+  (24101, 24101, '1', 'Destino interior del país', '1', 1), (24102, 24101, '2', 'Franja o región fronteriza', '2', 1);
+
+DELIMITER //
+-- Upload of a PrepedimentoHeader file (layout NumeroPedimento, Patente, AduanaSeccion, NumeroEntidadDespacho, Referencia, TipoOperacion, ClavePedimento, Regimen,
+-- DestinoOrigen, TipoCambio, TransporteEntradaSalida, TransporteArribo, TransporteSalida, FechaPresentacion, FechaPago, FechaVencimiento,
+-- ValorComercial, ValorAduana, ValorDolares, Incrementables, Seguros, Fletes, Embalajes, OtrosIncrementables,
+-- PesoBruto, MarcasBultos, NumeroUbicacionMercancia, Observaciones, ClavePagoElectronico, NumeroPedimentoOriginal, PatenteAduanalOriginal,
+-- AduanaSeccionOriginal, ClaveDocumentoOriginal, FechaOperacionOriginal, FechaPagoRectificacion, MotivoRectificacion, NumeroUbicacionPedimento, TrackingNumber, Bulks, FechaOriginalCambioRegimen_Regularizacion, ElectronicAcknowledgePedComplete)
+CREATE OR REPLACE PROCEDURE ST_DataMassLoading_PrepedimentoHeader(IN NumeroPedimento VARCHAR(100), IN Patente VARCHAR(100), IN AduanaSeccion VARCHAR(100), IN NumeroEntidadDespacho VARCHAR(100),
+  IN Referencia VARCHAR(100), IN TipoOperacion VARCHAR(100), IN ClavePedimento VARCHAR(100), IN Regimen VARCHAR(100),
+  IN DestinoOrigen VARCHAR(100), IN TipoCambio VARCHAR(100), IN TransporteEntradaSalida VARCHAR(100), IN TransporteArribo VARCHAR(100),
+  IN TransporteSalida VARCHAR(100), IN FechaPresentacion VARCHAR(100), IN FechaPago VARCHAR(100), IN FechaVencimiento VARCHAR(100),
+  IN ValorComercial VARCHAR(100), IN ValorAduana VARCHAR(100), IN ValorDolares VARCHAR(100), IN Incrementables VARCHAR(100),
+  IN Seguros VARCHAR(100), IN Fletes VARCHAR(100), IN Embalajes VARCHAR(100), IN OtrosIncrementables VARCHAR(100),
+  IN PesoBruto VARCHAR(100), IN MarcasBultos VARCHAR(500), IN NumeroUbicacionMercancia VARCHAR(100), IN Observaciones VARCHAR(500),
+  IN ClavePagoElectronico VARCHAR(100), IN NumeroPedimentoOriginal VARCHAR(100), IN PatenteAduanalOriginal VARCHAR(100), IN AduanaSeccionOriginal VARCHAR(100),
+  IN ClaveDocumentoOriginal VARCHAR(100), IN FechaOperacionOriginal VARCHAR(100), IN FechaPagoRectificacion VARCHAR(100), IN MotivoRectificacion VARCHAR(500),
+  IN NumeroUbicacionPedimento VARCHAR(100), IN TrackingNumber VARCHAR(100), IN Bulks VARCHAR(100), IN FechaOriginalCambioRegimen_Regularizacion VARCHAR(100),
+  IN ElectronicAcknowledgePedComplete VARCHAR(100), IN IdProcessingFile INT)
+BEGIN
+  INSERT INTO DataMassLoading_PrepedimentoHeader (IdProcessingFile, NumeroPedimento, Patente, AduanaSeccion, NumeroEntidadDespacho, Referencia, TipoOperacion,
+    ClavePedimento, Regimen, DestinoOrigen, TipoCambio, TransporteEntradaSalida, TransporteArribo,
+    TransporteSalida, FechaPresentacion, FechaPago, FechaVencimiento, ValorComercial, ValorAduana,
+    ValorDolares, Incrementables, Seguros, Fletes, Embalajes, OtrosIncrementables,
+    PesoBruto, MarcasBultos, NumeroUbicacionMercancia, Observaciones, ClavePagoElectronico, NumeroPedimentoOriginal,
+    PatenteAduanalOriginal, AduanaSeccionOriginal, ClaveDocumentoOriginal, FechaOperacionOriginal, FechaPagoRectificacion, MotivoRectificacion,
+    NumeroUbicacionPedimento, TrackingNumber, Bulks, FechaOriginalCambioRegimen_Regularizacion, ElectronicAcknowledgePedComplete)
+  VALUES (IdProcessingFile, NULLIF(TRIM(NumeroPedimento), ''), NULLIF(TRIM(Patente), ''), NULLIF(TRIM(AduanaSeccion), ''), NULLIF(TRIM(NumeroEntidadDespacho), ''),
+    NULLIF(TRIM(Referencia), ''), NULLIF(TRIM(TipoOperacion), ''), NULLIF(TRIM(ClavePedimento), ''), NULLIF(TRIM(Regimen), ''),
+    NULLIF(TRIM(DestinoOrigen), ''), NULLIF(TRIM(TipoCambio), ''), NULLIF(TRIM(TransporteEntradaSalida), ''), NULLIF(TRIM(TransporteArribo), ''),
+    NULLIF(TRIM(TransporteSalida), ''), NULLIF(TRIM(FechaPresentacion), ''), NULLIF(TRIM(FechaPago), ''), NULLIF(TRIM(FechaVencimiento), ''),
+    NULLIF(TRIM(ValorComercial), ''), NULLIF(TRIM(ValorAduana), ''), NULLIF(TRIM(ValorDolares), ''), NULLIF(TRIM(Incrementables), ''),
+    NULLIF(TRIM(Seguros), ''), NULLIF(TRIM(Fletes), ''), NULLIF(TRIM(Embalajes), ''), NULLIF(TRIM(OtrosIncrementables), ''),
+    NULLIF(TRIM(PesoBruto), ''), NULLIF(TRIM(MarcasBultos), ''), NULLIF(TRIM(NumeroUbicacionMercancia), ''), NULLIF(TRIM(Observaciones), ''),
+    NULLIF(TRIM(ClavePagoElectronico), ''), NULLIF(TRIM(NumeroPedimentoOriginal), ''), NULLIF(TRIM(PatenteAduanalOriginal), ''), NULLIF(TRIM(AduanaSeccionOriginal), ''),
+    NULLIF(TRIM(ClaveDocumentoOriginal), ''), NULLIF(TRIM(FechaOperacionOriginal), ''), NULLIF(TRIM(FechaPagoRectificacion), ''), NULLIF(TRIM(MotivoRectificacion), ''),
+    NULLIF(TRIM(NumeroUbicacionPedimento), ''), NULLIF(TRIM(TrackingNumber), ''), NULLIF(TRIM(Bulks), ''), NULLIF(TRIM(FechaOriginalCambioRegimen_Regularizacion), ''),
+    NULLIF(TRIM(ElectronicAcknowledgePedComplete), ''));
+END //
+
+-- A pre-pedimento of a mass loading stored (PedimentoBLL.AplicarPrepedimentoDTML): the one of that id changed, else a
+-- new one of the company (status P, created by D); dates come as dd/MM/yyyy. The header's snapshots of the entities and
+-- locations (the parameters after the header's own columns) are taken and not kept. Returns the pre-pedimento's id.
+CREATE OR REPLACE PROCEDURE ST_AplicarPrepedimentoDML(IN idPrepedimento VARCHAR(500), IN tipoOperacion VARCHAR(500), IN referencia VARCHAR(500), IN idEntidadOperacion VARCHAR(500),
+  IN idEntidadDespacho VARCHAR(500), IN idUbicacion VARCHAR(500), IN tipoCambio VARCHAR(500), IN activo VARCHAR(500),
+  IN numeroPedimento VARCHAR(500), IN idClavePedimento VARCHAR(500), IN idRegimen VARCHAR(500), IN idPatente VARCHAR(500),
+  IN idAduanaDespacho VARCHAR(500), IN fechaPago VARCHAR(500), IN IdUbicacionPedimento VARCHAR(500), IN DateExtraction VARCHAR(500),
+  IN multiLocation VARCHAR(500), IN idDestinoOrigen VARCHAR(500), IN idTransporteEntrada VARCHAR(500), IN idTransporteArribo VARCHAR(500),
+  IN idTransporteSalida VARCHAR(500), IN idAduana VARCHAR(500), IN fechaPresentacion VARCHAR(500), IN pesoBruto VARCHAR(500),
+  IN valorUSD VARCHAR(500), IN fechaVencimiento VARCHAR(500), IN Observaciones VARCHAR(500), IN incrementables VARCHAR(500),
+  IN valorComercial VARCHAR(500), IN valorAduana VARCHAR(500), IN seguros VARCHAR(500), IN fletes VARCHAR(500),
+  IN embalajes VARCHAR(500), IN otrosIncrementables VARCHAR(500), IN marcasBultos VARCHAR(500), IN trackingNumber VARCHAR(500),
+  IN CreatedBy VARCHAR(500), IN IdPedimentoARectificar VARCHAR(500), IN FechaOriginal VARCHAR(500), IN Login VARCHAR(500),
+  IN bulks VARCHAR(500), IN ElectronicPayment VARCHAR(500), IN fechaPagoRectificacion VARCHAR(500), IN EntidadOperacionRazonSocial VARCHAR(500),
+  IN EntidadOperacionNumeroEntidad VARCHAR(500), IN EntidadOperacionRFC VARCHAR(500), IN EntidadOperacionTelefono VARCHAR(500), IN EntidadOperacionContacto VARCHAR(500),
+  IN EntidadOperacionEmail VARCHAR(500), IN EntidadOperacionIdPais VARCHAR(500), IN EntidadOperacionIdEstado VARCHAR(500), IN EntidadOperacionIdCiudad VARCHAR(500),
+  IN EntidadOperacionCurp VARCHAR(500), IN UbicacionMercanciaNumeroUbicacion VARCHAR(500), IN UbicacionMercanciaTipoUbicacion VARCHAR(500), IN UbicacionMercanciaDescripcion VARCHAR(500),
+  IN UbicacionMercanciaDireccion VARCHAR(500), IN UbicacionMercanciaCP VARCHAR(500), IN UbicacionMercanciaIdPais VARCHAR(500), IN UbicacionMercanciaIdEstado VARCHAR(500),
+  IN UbicacionMercanciaIdCiudad VARCHAR(500), IN UbicacionPedimentoNumeroUbicacion VARCHAR(500), IN UbicacionPedimentoTipoUbicacion VARCHAR(500), IN UbicacionPedimentoDescripcion VARCHAR(500),
+  IN UbicacionPedimentoDireccion VARCHAR(500), IN UbicacionPedimentoCP VARCHAR(500), IN UbicacionPedimentoIdPais VARCHAR(500), IN UbicacionPedimentoIdEstado VARCHAR(500),
+  IN UbicacionPedimentoIdCiudad VARCHAR(500), IN EntidadDespachoRazonSocial VARCHAR(500), IN EntidadDespachoNumeroEntidad VARCHAR(500), IN EntidadDespachoRFC VARCHAR(500),
+  IN EntidadDespachoDireccion VARCHAR(500), IN EntidadDespachoTelefono VARCHAR(500), IN EntidadDespachoContacto VARCHAR(500), IN EntidadDespachoEmail VARCHAR(500),
+  IN EntidadDespachoIdPais VARCHAR(500), IN EntidadDespachoIdEstado VARCHAR(500), IN EntidadDespachoIdCiudad VARCHAR(500), IN AgenteAduanalNombre VARCHAR(500),
+  IN AgenteAduanalRFC VARCHAR(500), IN AgenteAduanalCurp VARCHAR(500), IN EntidadOperacionStreet VARCHAR(500), IN EntidadOperacionExtNumber VARCHAR(500),
+  IN EntidadOperacionIntNumber VARCHAR(500), IN EntidadOperacionNeighborhood VARCHAR(500), IN IdPedimentoSat VARCHAR(500), IN DateSAAIM3 VARCHAR(500),
+  IN Transferencia VARCHAR(500), IN TransferenciaOBRILIO VARCHAR(500), IN ElectronicAcknowledgePedComplete VARCHAR(500), IN FechaOperacionOriginal VARCHAR(500),
+  IN IdRegimenReal VARCHAR(500), IN Electronico VARCHAR(500), IN MotivoRectificacion VARCHAR(500), IN NumeroPedimentoOriginal VARCHAR(500),
+  IN PatenteAduanalOriginal VARCHAR(500), IN AduanaSeccionOriginal VARCHAR(500), IN ClaveDocumentoOriginal VARCHAR(500), IN Rectificacion VARCHAR(500),
+  IN Estatus VARCHAR(500), IN Modulado VARCHAR(500), IN EntidadOperacionEstado VARCHAR(500), IN EntidadOperacionCiudad VARCHAR(500),
+  IN UbicacionMercanciaEstado VARCHAR(500), IN UbicacionMercanciaCiudad VARCHAR(500), IN UbicacionPedimentoEstado VARCHAR(500), IN UbicacionPedimentoCiudad VARCHAR(500),
+  IN EntidadDespachoEstado VARCHAR(500), IN EntidadDespachoCiudad VARCHAR(500), IN EntidadDespachoCodigoPostal VARCHAR(500), IN EntidadOperacionCodigoPostal VARCHAR(500))
+BEGIN
+  DECLARE vId INT;
+  SET vId = CASE WHEN idPrepedimento > 0 THEN CAST(idPrepedimento AS SIGNED) ELSE NULL END;
+  IF vId IS NULL OR NOT EXISTS (SELECT 1 FROM GT_Prepedimento g WHERE g.IdPrepedimento = vId) THEN
+    SELECT COALESCE(MAX(g.IdPrepedimento), 0) + 1 INTO vId FROM GT_Prepedimento g;
+    INSERT INTO GT_Prepedimento (IdPrepedimento, IdCompany, TipoOperacion, IdClavePedimento, FechaPresentacion, FechaPago,
+      CreatedBy, Estatus)
+    VALUES (vId, CAST(idEntidadOperacion AS SIGNED), CAST(tipoOperacion AS SIGNED), CAST(idClavePedimento AS SIGNED),
+      COALESCE(STR_TO_DATE(fechaPresentacion, '%d/%m/%Y'), STR_TO_DATE(fechaPago, '%d/%m/%Y')),
+      STR_TO_DATE(fechaPago, '%d/%m/%Y'), 'D', 'P');
+  END IF;
+  -- the parameters read through a derived row, since inside the UPDATE a name the table also has is its column
+  UPDATE GT_Prepedimento p JOIN (SELECT tipoOperacion AS v_tipoOperacion, referencia AS v_referencia, idEntidadOperacion AS v_idEntidadOperacion, idEntidadDespacho AS v_idEntidadDespacho,
+      idUbicacion AS v_idUbicacion, tipoCambio AS v_tipoCambio, activo AS v_activo, numeroPedimento AS v_numeroPedimento,
+      idClavePedimento AS v_idClavePedimento, idRegimen AS v_idRegimen, idPatente AS v_idPatente, idAduanaDespacho AS v_idAduanaDespacho,
+      fechaPago AS v_fechaPago, IdUbicacionPedimento AS v_IdUbicacionPedimento, idDestinoOrigen AS v_idDestinoOrigen, idTransporteEntrada AS v_idTransporteEntrada,
+      idTransporteArribo AS v_idTransporteArribo, idTransporteSalida AS v_idTransporteSalida, idAduana AS v_idAduana, fechaPresentacion AS v_fechaPresentacion,
+      pesoBruto AS v_pesoBruto, valorUSD AS v_valorUSD, fechaVencimiento AS v_fechaVencimiento, Observaciones AS v_Observaciones,
+      incrementables AS v_incrementables, valorComercial AS v_valorComercial, valorAduana AS v_valorAduana, seguros AS v_seguros,
+      fletes AS v_fletes, embalajes AS v_embalajes, otrosIncrementables AS v_otrosIncrementables, marcasBultos AS v_marcasBultos,
+      IdPedimentoARectificar AS v_IdPedimentoARectificar, FechaOriginal AS v_FechaOriginal, bulks AS v_bulks, Rectificacion AS v_Rectificacion) v
+  SET p.TipoOperacion = CAST(v.v_tipoOperacion AS SIGNED), p.Referencia = v.v_referencia,
+      p.IdEntidadOperacion = CAST(v.v_idEntidadOperacion AS SIGNED), p.IdEntidadDespacho = NULLIF(CAST(v.v_idEntidadDespacho AS SIGNED), 0),
+      p.IdUbicacion = NULLIF(CAST(v.v_idUbicacion AS SIGNED), 0), p.TipoCambio = CAST(v.v_tipoCambio AS DECIMAL(18,4)),
+      p.Activo = COALESCE(CAST(v.v_activo AS SIGNED), 1), p.NumeroPedimento = v.v_numeroPedimento,
+      p.IdClavePedimento = CAST(v.v_idClavePedimento AS SIGNED), p.IdRegimen = NULLIF(CAST(v.v_idRegimen AS SIGNED), 0),
+      p.IdPatente = NULLIF(CAST(v.v_idPatente AS SIGNED), 0),
+      p.Patente = (SELECT t.Numero FROM GT_Patentes t WHERE t.IdPatente = CAST(v.v_idPatente AS SIGNED)),
+      p.IdAduanaDespacho = NULLIF(CAST(v.v_idAduanaDespacho AS SIGNED), 0),
+      p.ClaveAduana = (SELECT COALESCE(c.StringVar1, c.Codigo) FROM GT_CATALOGOS c WHERE c.IdCatalogo = CAST(v.v_idAduanaDespacho AS SIGNED)),
+      p.FechaPago = STR_TO_DATE(v.v_fechaPago, '%d/%m/%Y'),
+      p.FechaPresentacion = COALESCE(STR_TO_DATE(v.v_fechaPresentacion, '%d/%m/%Y'), p.FechaPresentacion),
+      p.FechaVencimiento = STR_TO_DATE(v.v_fechaVencimiento, '%d/%m/%Y'),
+      p.IdUbicacionPedimento = NULLIF(CAST(v.v_IdUbicacionPedimento AS SIGNED), 0),
+      p.IdDestinoOrigen = NULLIF(CAST(v.v_idDestinoOrigen AS SIGNED), 0),
+      p.IdTransporteEntrada = NULLIF(CAST(v.v_idTransporteEntrada AS SIGNED), 0),
+      p.IdTransporteArribo = NULLIF(CAST(v.v_idTransporteArribo AS SIGNED), 0),
+      p.IdTransporteSalida = NULLIF(CAST(v.v_idTransporteSalida AS SIGNED), 0), p.IdAduanaES = NULLIF(CAST(v.v_idAduana AS SIGNED), 0),
+      p.PesoBruto = CAST(v.v_pesoBruto AS DECIMAL(18,4)), p.ValorDolares = CAST(v.v_valorUSD AS DECIMAL(18,4)),
+      p.ValorComercial = CAST(v.v_valorComercial AS DECIMAL(18,4)), p.ValorAduana = CAST(v.v_valorAduana AS DECIMAL(18,4)),
+      p.IncrementablesM3 = CAST(v.v_incrementables AS DECIMAL(18,4)), p.Seguros = CAST(v.v_seguros AS DECIMAL(18,2)),
+      p.Fletes = CAST(v.v_fletes AS DECIMAL(18,2)), p.Embalajes = CAST(v.v_embalajes AS DECIMAL(18,2)),
+      p.OtrosIncrementables = CAST(v.v_otrosIncrementables AS DECIMAL(18,2)), p.MarcasBultos = v.v_marcasBultos,
+      p.Observaciones = v.v_Observaciones, p.Bultos = CAST(v.v_bulks AS SIGNED),
+      p.Rectificacion = COALESCE(CAST(v.v_Rectificacion AS SIGNED), 0),
+      p.IdPrepedimentoRectificado = NULLIF(CAST(v.v_IdPedimentoARectificar AS SIGNED), 0),
+      p.FechaOriginal = STR_TO_DATE(v.v_FechaOriginal, '%d/%m/%Y')
+  WHERE p.IdPrepedimento = vId;
+  SELECT vId;
+END //
+DELIMITER ;
