@@ -38,12 +38,14 @@ namespace SupplyTrack.Tests.Modules
             user.Get("/WEB/Forms/Pag_Permissions.aspx");
             Assert.Contains("noacceso.aspx", user.Url);
 
-            // the administrator: Perfiles, the profile "Operaciones" (second row), the page "Permisos" (843), add
+            // the administrator: Perfiles, the profile "Operaciones" (its row), the page "Permisos" (843), add
             var admin = new SiteClient(site);
             admin.Get("/Forms/Accesos.aspx");
             admin.Post(new Dictionary<string, string> { { "rbList", "Grupos" } }, "rbList");
             Assert.Contains("Operaciones", admin.Html);
-            admin.Post(new Dictionary<string, string>(), "ctl00$ContentPlaceHolder1$grdItems$ctl03$ctl00");
+            string row = System.Text.RegularExpressions.Regex.Match(admin.Html, "<tr(?:(?!</tr>).)*>Operaciones<(?:(?!</tr>).)*</tr>",
+                System.Text.RegularExpressions.RegexOptions.Singleline).Value;
+            admin.Post(new Dictionary<string, string>(), System.Text.RegularExpressions.Regex.Match(row, "ctl00\\$ContentPlaceHolder1\\$grdItems\\$ctl\\d+\\$ctl00").Value);
             admin.Post(new Dictionary<string, string> { { "dropObjetos", "843" } }, "dropObjetos");
             admin.Post(new Dictionary<string, string> { { "dropObjetos", "843" }, { "lstObjetos", "843" }, { "btnAgregaObjeto", "+" } });
             Assert.Equal(1L, System.Convert.ToInt64(Scalar("SELECT COUNT(*) FROM GT_OBJECTSXGROUPS WHERE IdGroup = 2 AND IdObject = 843")));
