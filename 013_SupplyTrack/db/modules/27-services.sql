@@ -334,7 +334,7 @@ INSERT IGNORE INTO Factura (IdFactura, NumeroFactura, IdCompania, IdMoneda, Fech
 INSERT IGNORE INTO GT_CATALOGOS (IdCatalogo, IdDominio, Codigo, Nombre, Name, StringVar1, Activo) VALUES
   (27541, 7, '30', '30 días', '30 days', NULL, 1), (27542, 8, 'FCA', 'FCA', 'FCA', NULL, 1),
   (27543, 69, 'C', 'FACTURA', 'INVOICE', 'C', 1), (27544, 69, 'R', 'NOTA DE CREDITO', 'CREDIT MEMO', 'R', 1);
-UPDATE GT_UBICACIONES SET IdCiudad = 1931, IdEstado = 1921, IdPais = 1 WHERE IdUbicacion IN (1, 9001) AND IdCiudad IS NULL;
+UPDATE GT_UBICACIONES SET IdCiudad = 1931, IdEstado = 1921, IdPais = 1 WHERE IdUbicacion = 1 AND IdCiudad IS NULL;
 INSERT IGNORE INTO Factura (IdFactura, NumeroFactura, IdCompania, IdMoneda, FechaFactura, Tipo, Compra, IdProveedor, IdUbicacionProveedor,
   IdUbicacion, IdIncoterm, IdFormaPago, TipoCambio, FactorMoneda, ValorMateriales, Subtotal, Impuestos, Total, ValorDolar, NoControl, Login)
   VALUES (2754, 'AN-2754', 1, 2, '2026-10-15', 'C', 1, 9001, 9001, 1, 2, 10302, 1, 1, 1500, 1500, 240, 1740, 1740, 'CTRL-2754', 'admin');
