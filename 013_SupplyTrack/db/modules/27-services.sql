@@ -169,3 +169,11 @@ UPDATE Settings SET IdMovementNoticeType = 2103, MovementType = 1, IdOperationTy
 UPDATE GT_Patentes SET CURP = 'GOAM800101HNLRRN09' WHERE IdPatente = 1 AND CURP IS NULL;
 INSERT INTO ST_WebService (WebServiceName, Name, Xsd, Xslt, DisplayName, Active) SELECT 'MovementNotice', 'MovementNotice', '', '', 'Avisos de movimiento', 1 FROM DUAL
   WHERE NOT EXISTS (SELECT 1 FROM ST_WebService WHERE Name = 'MovementNotice');
+-- ShipmentTrafico.ApplyPEPOCabecera: the shipper references (who a shipment is of) that a trafic's PEPO leg names
+-- (ST_ShipmentTraficoPEPO.IdShipperReferences); a new name is added when a leg is applied with it
+CREATE TABLE IF NOT EXISTS ST_ShipperReference (
+  IdShipperReference INT NOT NULL AUTO_INCREMENT PRIMARY KEY,
+  ShipmentOf VARCHAR(200) NOT NULL,
+  Active TINYINT(1) NOT NULL DEFAULT 1
+);
+INSERT IGNORE INTO ST_ShipperReference (IdShipperReference, ShipmentOf, Active) VALUES (1, 'Aceros del Norte, S.A. de C.V.', 1), (2, 'Arneses de Juárez', 1);
