@@ -177,3 +177,28 @@ CREATE TABLE IF NOT EXISTS ST_ShipperReference (
   Active TINYINT(1) NOT NULL DEFAULT 1
 );
 INSERT IGNORE INTO ST_ShipperReference (IdShipperReference, ShipmentOf, Active) VALUES (1, 'Aceros del Norte, S.A. de C.V.', 1), (2, 'Arneses de Juárez', 1);
+-- DownloadReport.ashx (ShippingNoticeExcelReport, Pag_AddShippingNotice's Excel link; ImpresionDocumentos' shipping notice
+-- detail): a shipping notice's lines with its header (number, date, entry, customer, seal, trailer, transport type, driver),
+-- each line's customer PO, project, part, sales order, quantities, tracking number, weight and comment; Item is numbered
+-- by the caller
+DELIMITER //
+CREATE OR REPLACE PROCEDURE ST_ConsultarDatosShippingNoticeDetail(IN IdShippingNotice INT)
+BEGIN
+  SELECT n.Folio, '' AS Numero_Factura, d.Project, n.ShippingDate AS Date, n.EntryNumber, n.DriverName AS DriverNumber,
+         c.RazonSocial AS Customer, n.SealNumber, n.TrailerNumber, t.Nombre AS TransporType, 0 AS Item, d.CustomerPO,
+         '' AS CustomsInvoice, p.NumeroParteCompania AS PartNumbers, CAST(d.IdSalesOrder AS CHAR) AS SO_SV, d.LineNumber,
+         d.QuantityRequest, '' AS CarriersShippingInstructions, d.TrackingNumber, NULL AS QuantityOfBundles, d.QuantityShipped,
+         '' AS TypeBXS_SKID, NULL AS NumberOfSKID, '' AS PackingListNumber, NULL AS QtyBoxesPerSKID, NULL AS QtyOfPiecesPerBox,
+         d.Comments AS Comentario, NULL AS WeightPerBox, d.TotalWeight, NULL AS SKIDHeight, NULL AS SKIDWidth, NULL AS SKIDLength
+  FROM ST_ShippingNotice n JOIN ST_ShippingNoticeDetail d ON d.IdShippingNotice = n.IdShippingNotice
+    LEFT JOIN GT_ENTIDADES c ON c.IdEntidad = n.IdCustomer LEFT JOIN GT_CATALOGOS t ON t.IdCatalogo = n.IdTransportType
+    LEFT JOIN Parte p ON p.IdParte = d.IdParte
+  WHERE n.IdShippingNotice = IdShippingNotice
+  ORDER BY d.LineNumber, d.IdShippingNoticeDetail;
+END //
+DELIMITER ;
+-- a shipping notice with a line that its Excel report lists
+INSERT IGNORE INTO ST_ShippingNotice (IdShippingNotice, IdCompany, Folio, ShippingDate, IdCustomer, EntryNumber, SealNumber, DriverName,
+  TrailerNumber, Comment, Closed, CreatedDate) VALUES (2701, 1, '0000002701', '2026-12-01', 901, 'EN-2701', 'SL-2701', 'Luis Garza', 'TR-55', 'Aviso de reporte', 0, '2026-12-01');
+INSERT IGNORE INTO ST_ShippingNoticeDetail (IdShippingNoticeDetail, IdShippingNotice, IdParte, LineNumber, CustomerPO, Project, QuantityRequest,
+  QuantityShipped, TrackingNumber, Comments, TotalWeight) VALUES (2701, 2701, 903, 1, 'PO-CLI-77', 'Proyecto Norte', 50, 50, 'TRK-2701', 'Completo', 125.5);
