@@ -202,3 +202,36 @@ INSERT IGNORE INTO ST_ShippingNotice (IdShippingNotice, IdCompany, Folio, Shippi
   TrailerNumber, Comment, Closed, CreatedDate) VALUES (2701, 1, '0000002701', '2026-12-01', 901, 'EN-2701', 'SL-2701', 'Luis Garza', 'TR-55', 'Aviso de reporte', 0, '2026-12-01');
 INSERT IGNORE INTO ST_ShippingNoticeDetail (IdShippingNoticeDetail, IdShippingNotice, IdParte, LineNumber, CustomerPO, Project, QuantityRequest,
   QuantityShipped, TrackingNumber, Comments, TotalWeight) VALUES (2701, 2701, 903, 1, 'PO-CLI-77', 'Proyecto Norte', 50, 50, 'TRK-2701', 'Completo', 125.5);
+-- ReporteCoberturas.InsertReporteCoberturas: a part's coverage report of a supplier at a company's warehouse, as the partner
+-- sends it (inventory at the plant, received and in transit, daily requirement, the six requirements, the coverage it
+-- reckons) with what the company's data add (in the yard, rejected on the line and in the warehouse, the real quantity and
+-- coverage, the days to the next release); the rejections a report has counted (ST_WMSRejection.IdReporteCoberturas)
+CREATE TABLE IF NOT EXISTS ST_ReporteCoberturas (
+  IdReporteCoberturas INT NOT NULL AUTO_INCREMENT PRIMARY KEY,
+  IdCompania INT NOT NULL,
+  IdParte INT NOT NULL,
+  IdProveedor INT NOT NULL,
+  IdUbicacionAlmacen INT NULL,
+  Login VARCHAR(50) NULL,
+  InventarioExistentePlanta DECIMAL(18,4) NOT NULL DEFAULT 0,
+  InventarioExistenteRecibido DECIMAL(18,4) NOT NULL DEFAULT 0,
+  InventarioExistenteTransito DECIMAL(18,4) NOT NULL DEFAULT 0,
+  ReqDiarioPromedio DECIMAL(18,4) NOT NULL DEFAULT 0,
+  ETAestimado DATETIME NULL,
+  Req1 DECIMAL(18,4) NULL, Req2 DECIMAL(18,4) NULL, Req3 DECIMAL(18,4) NULL,
+  Req4 DECIMAL(18,4) NULL, Req5 DECIMAL(18,4) NULL, Req6 DECIMAL(18,4) NULL,
+  FechaCobertura DATETIME NULL,
+  DiasCubiertos INT NULL,
+  CantReciboProgramada INT NULL,
+  FechaEntregaProgramada DATETIME NULL,
+  YMS INT NOT NULL DEFAULT 0,
+  CantidadRechazoLP DECIMAL(18,4) NOT NULL DEFAULT 0,
+  CantidadRechazoWMS DECIMAL(18,4) NOT NULL DEFAULT 0,
+  CantidadReal DECIMAL(18,4) NOT NULL DEFAULT 0,
+  CoberturaReal DATETIME NULL,
+  DiasCoberturaReal INT NULL,
+  DiasEntregaReal INT NULL,
+  ConfEmbarqueLeadTime DATETIME NULL,
+  CreatedDate DATETIME NULL
+);
+ALTER TABLE ST_WMSRejection ADD COLUMN IF NOT EXISTS IdReporteCoberturas INT NULL;
