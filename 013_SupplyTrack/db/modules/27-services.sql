@@ -235,3 +235,40 @@ CREATE TABLE IF NOT EXISTS ST_ReporteCoberturas (
   CreatedDate DATETIME NULL
 );
 ALTER TABLE ST_WMSRejection ADD COLUMN IF NOT EXISTS IdReporteCoberturas INT NULL;
+-- OperationsAnalysis.GetOperations / GetExceptions (OperationsAnalysisDAL, the operations analysis of BrimelorD's dashboards):
+-- a company's operations in a window, by supplier (all, or the one asked): its purchase orders, purchase invoices and
+-- releases; and its exceptions raised in the window, one row each, then a count by cause
+DELIMITER //
+CREATE OR REPLACE PROCEDURE ST_GetOperationsDashboard(IN idcompany INT, IN dateini DATETIME, IN dateend DATETIME, IN idsupplier INT, IN culture VARCHAR(10))
+BEGIN
+  SELECT e.IdEntidad AS IdSupplier, e.NumeroEntidad AS SupplierNumber, e.RazonSocial AS SupplierName,
+         (SELECT COUNT(*) FROM ST_OrdenCompra o WHERE o.IdCompania = idcompany AND o.IdProveedor = e.IdEntidad AND o.Tipo = 'P'
+            AND o.FechaOrden >= dateini AND o.FechaOrden < DATE_ADD(dateend, INTERVAL 1 DAY)) AS PurchaseOrders,
+         (SELECT COUNT(*) FROM Factura f WHERE f.IdCompania = idcompany AND f.IdProveedor = e.IdEntidad AND f.Compra = 1
+            AND f.FechaFactura >= dateini AND f.FechaFactura < DATE_ADD(dateend, INTERVAL 1 DAY)) AS PurchaseInvoices,
+         (SELECT COUNT(*) FROM ST_Release r JOIN ST_PartesXOrdenCompra x ON x.IdPartesXOrdenCompra = r.IdOrderDetail
+            JOIN ST_OrdenCompra o ON o.IdOrden = x.IdOrden WHERE r.IdCompany = idcompany AND o.IdProveedor = e.IdEntidad
+            AND r.Date >= dateini AND r.Date < DATE_ADD(dateend, INTERVAL 1 DAY)) AS Releases
+  FROM GT_ENTIDADES e
+  WHERE e.Tipo = 'P' AND e.Activo = 1 AND e.IdEntidadP = idcompany AND (idsupplier IS NULL OR idsupplier <= 0 OR e.IdEntidad = idsupplier)
+  ORDER BY e.RazonSocial;
+END //
+CREATE OR REPLACE PROCEDURE ST_GetExceptionsDashboard(IN idcompany INT, IN dateini DATETIME, IN dateend DATETIME, IN idsupplier INT, IN culture VARCHAR(10))
+BEGIN
+  SELECT x.IdException, x.DocumentType, x.IdDocument, x.Fecha, x.Critico, x.Status, x.Observaciones,
+         CASE WHEN culture LIKE 'en%' THEN COALESCE(c.Name, c.Nombre) ELSE c.Nombre END AS Cause
+  FROM ST_ExceptionTrack x LEFT JOIN ST_Causa c ON c.IdCausa = x.IdCausa
+  WHERE x.Compania = idcompany AND x.Fecha >= dateini AND x.Fecha < DATE_ADD(dateend, INTERVAL 1 DAY)
+  ORDER BY x.Fecha;
+  SELECT CASE WHEN culture LIKE 'en%' THEN COALESCE(c.Name, c.Nombre) ELSE c.Nombre END AS Cause,
+         COUNT(*) AS Exceptions, SUM(x.Critico) AS Critical
+  FROM ST_ExceptionTrack x LEFT JOIN ST_Causa c ON c.IdCausa = x.IdCausa
+  WHERE x.Compania = idcompany AND x.Fecha >= dateini AND x.Fecha < DATE_ADD(dateend, INTERVAL 1 DAY)
+  GROUP BY 1 ORDER BY 2 DESC;
+END //
+DELIMITER ;
+-- UpdateMilestones and WSMilestone: a pending confirmation of supplier 9001's port arrival (milestone 1801) on purchase order
+-- 9001, which its responsibles confirm or reject
+INSERT IGNORE INTO ST_DocumentReference (IdDocumentReference, IdPurchaseOrder) VALUES (2701, 9001);
+INSERT IGNORE INTO ST_MilestoneConfirmation (IdMilestoneConfirmation, IdMilestoneConfig, IdDocumentReference, GuidMilestoneConfirmation, Status, CreatedDate, Active)
+  VALUES (2701, 1801, 2701, '2701c0de-0000-4000-8000-000000002701', 'Pending', '2026-12-01 09:00:00', 1);
