@@ -272,3 +272,14 @@ DELIMITER ;
 INSERT IGNORE INTO ST_DocumentReference (IdDocumentReference, IdPurchaseOrder) VALUES (2701, 9001);
 INSERT IGNORE INTO ST_MilestoneConfirmation (IdMilestoneConfirmation, IdMilestoneConfig, IdDocumentReference, GuidMilestoneConfirmation, Status, CreatedDate, Active)
   VALUES (2701, 1801, 2701, '2701c0de-0000-4000-8000-000000002701', 'Pending', '2026-12-01 09:00:00', 1);
+-- The milestones a milestone program schedules on a document once its source milestone is made (WSMilestone and
+-- UpdateMilestones confirm a milestone; MilestoneConfigProgramBLL.CreateMilestoneProgrammed): the program, the document
+-- reference, when its hours start, whether it is active and the milestone it made
+CREATE TABLE IF NOT EXISTS ST_MilestoneProgrammed (
+  IdMilestoneProgrammed INT NOT NULL AUTO_INCREMENT PRIMARY KEY,
+  IdMilestoneConfigProgram INT NOT NULL,
+  IdDocumentReference INT NOT NULL,
+  StartDate DATETIME NOT NULL,
+  Active TINYINT(1) NOT NULL DEFAULT 1,
+  IdGeneratedMilestone INT NULL
+);
