@@ -427,3 +427,117 @@ ALTER TABLE ResultReport
   ADD COLUMN IF NOT EXISTS ObjectVersion BIGINT NOT NULL DEFAULT 1,
   ADD COLUMN IF NOT EXISTS SyncNumber INT NULL;
 CREATE UNIQUE INDEX IF NOT EXISTS UX_ResultReport_ObjectGuid ON ResultReport (ObjectGuid);
+-- ShipmentTrafico.ApplyPEPOCabecera: the shipper references (who a shipment is of) that a trafic's PEPO leg names
+-- (ST_ShipmentTraficoPEPO.IdShipperReferences); a new name is added when a leg is applied with it
+CREATE TABLE IF NOT EXISTS ST_ShipperReference (
+  IdShipperReference INT NOT NULL AUTO_INCREMENT PRIMARY KEY,
+  ShipmentOf VARCHAR(200) NOT NULL,
+  Active TINYINT(1) NOT NULL DEFAULT 1
+);
+INSERT IGNORE INTO ST_ShipperReference (IdShipperReference, ShipmentOf, Active) VALUES (1, 'Aceros del Norte, S.A. de C.V.', 1), (2, 'Arneses de Juárez', 1);
+-- DownloadReport.ashx (ShippingNoticeExcelReport, Pag_AddShippingNotice's Excel link; ImpresionDocumentos' shipping notice
+-- detail): a shipping notice's lines with its header (number, date, entry, customer, seal, trailer, transport type, driver),
+-- each line's customer PO, project, part, sales order, quantities, tracking number, weight and comment; Item is numbered
+-- by the caller
+DELIMITER //
+CREATE OR REPLACE PROCEDURE ST_ConsultarDatosShippingNoticeDetail(IN IdShippingNotice INT)
+BEGIN
+  SELECT n.Folio, '' AS Numero_Factura, d.Project, n.ShippingDate AS Date, n.EntryNumber, n.DriverName AS DriverNumber,
+         c.RazonSocial AS Customer, n.SealNumber, n.TrailerNumber, t.Nombre AS TransporType, 0 AS Item, d.CustomerPO,
+         '' AS CustomsInvoice, p.NumeroParteCompania AS PartNumbers, CAST(d.IdSalesOrder AS CHAR) AS SO_SV, d.LineNumber,
+         d.QuantityRequest, '' AS CarriersShippingInstructions, d.TrackingNumber, NULL AS QuantityOfBundles, d.QuantityShipped,
+         '' AS TypeBXS_SKID, NULL AS NumberOfSKID, '' AS PackingListNumber, NULL AS QtyBoxesPerSKID, NULL AS QtyOfPiecesPerBox,
+         d.Comments AS Comentario, NULL AS WeightPerBox, d.TotalWeight, NULL AS SKIDHeight, NULL AS SKIDWidth, NULL AS SKIDLength
+  FROM ST_ShippingNotice n JOIN ST_ShippingNoticeDetail d ON d.IdShippingNotice = n.IdShippingNotice
+    LEFT JOIN GT_ENTIDADES c ON c.IdEntidad = n.IdCustomer LEFT JOIN GT_CATALOGOS t ON t.IdCatalogo = n.IdTransportType
+    LEFT JOIN Parte p ON p.IdParte = d.IdParte
+  WHERE n.IdShippingNotice = IdShippingNotice
+  ORDER BY d.LineNumber, d.IdShippingNoticeDetail;
+END //
+DELIMITER ;
+-- a shipping notice with a line that its Excel report lists
+INSERT IGNORE INTO ST_ShippingNotice (IdShippingNotice, IdCompany, Folio, ShippingDate, IdCustomer, EntryNumber, SealNumber, DriverName,
+  TrailerNumber, Comment, Closed, CreatedDate) VALUES (2701, 1, '0000002701', '2026-12-01', 901, 'EN-2701', 'SL-2701', 'Luis Garza', 'TR-55', 'Aviso de reporte', 0, '2026-12-01');
+INSERT IGNORE INTO ST_ShippingNoticeDetail (IdShippingNoticeDetail, IdShippingNotice, IdParte, LineNumber, CustomerPO, Project, QuantityRequest,
+  QuantityShipped, TrackingNumber, Comments, TotalWeight) VALUES (2701, 2701, 903, 1, 'PO-CLI-77', 'Proyecto Norte', 50, 50, 'TRK-2701', 'Completo', 125.5);
+-- ReporteCoberturas.InsertReporteCoberturas: a part's coverage report of a supplier at a company's warehouse, as the partner
+-- sends it (inventory at the plant, received and in transit, daily requirement, the six requirements, the coverage it
+-- reckons) with what the company's data add (in the yard, rejected on the line and in the warehouse, the real quantity and
+-- coverage, the days to the next release); the rejections a report has counted (ST_WMSRejection.IdReporteCoberturas)
+CREATE TABLE IF NOT EXISTS ST_ReporteCoberturas (
+  IdReporteCoberturas INT NOT NULL AUTO_INCREMENT PRIMARY KEY,
+  IdCompania INT NOT NULL,
+  IdParte INT NOT NULL,
+  IdProveedor INT NOT NULL,
+  IdUbicacionAlmacen INT NULL,
+  Login VARCHAR(50) NULL,
+  InventarioExistentePlanta DECIMAL(18,4) NOT NULL DEFAULT 0,
+  InventarioExistenteRecibido DECIMAL(18,4) NOT NULL DEFAULT 0,
+  InventarioExistenteTransito DECIMAL(18,4) NOT NULL DEFAULT 0,
+  ReqDiarioPromedio DECIMAL(18,4) NOT NULL DEFAULT 0,
+  ETAestimado DATETIME NULL,
+  Req1 DECIMAL(18,4) NULL, Req2 DECIMAL(18,4) NULL, Req3 DECIMAL(18,4) NULL,
+  Req4 DECIMAL(18,4) NULL, Req5 DECIMAL(18,4) NULL, Req6 DECIMAL(18,4) NULL,
+  FechaCobertura DATETIME NULL,
+  DiasCubiertos INT NULL,
+  CantReciboProgramada INT NULL,
+  FechaEntregaProgramada DATETIME NULL,
+  YMS INT NOT NULL DEFAULT 0,
+  CantidadRechazoLP DECIMAL(18,4) NOT NULL DEFAULT 0,
+  CantidadRechazoWMS DECIMAL(18,4) NOT NULL DEFAULT 0,
+  CantidadReal DECIMAL(18,4) NOT NULL DEFAULT 0,
+  CoberturaReal DATETIME NULL,
+  DiasCoberturaReal INT NULL,
+  DiasEntregaReal INT NULL,
+  ConfEmbarqueLeadTime DATETIME NULL,
+  CreatedDate DATETIME NULL
+);
+ALTER TABLE ST_WMSRejection ADD COLUMN IF NOT EXISTS IdReporteCoberturas INT NULL;
+-- OperationsAnalysis.GetOperations / GetExceptions (OperationsAnalysisDAL, the operations analysis of BrimelorD's dashboards):
+-- a company's operations in a window, by supplier (all, or the one asked): its purchase orders, purchase invoices and
+-- releases; and its exceptions raised in the window, one row each, then a count by cause
+DELIMITER //
+CREATE OR REPLACE PROCEDURE ST_GetOperationsDashboard(IN idcompany INT, IN dateini DATETIME, IN dateend DATETIME, IN idsupplier INT, IN culture VARCHAR(10))
+BEGIN
+  SELECT e.IdEntidad AS IdSupplier, e.NumeroEntidad AS SupplierNumber, e.RazonSocial AS SupplierName,
+         (SELECT COUNT(*) FROM ST_OrdenCompra o WHERE o.IdCompania = idcompany AND o.IdProveedor = e.IdEntidad AND o.Tipo = 'P'
+            AND o.FechaOrden >= dateini AND o.FechaOrden < DATE_ADD(dateend, INTERVAL 1 DAY)) AS PurchaseOrders,
+         (SELECT COUNT(*) FROM Factura f WHERE f.IdCompania = idcompany AND f.IdProveedor = e.IdEntidad AND f.Compra = 1
+            AND f.FechaFactura >= dateini AND f.FechaFactura < DATE_ADD(dateend, INTERVAL 1 DAY)) AS PurchaseInvoices,
+         (SELECT COUNT(*) FROM ST_Release r JOIN ST_PartesXOrdenCompra x ON x.IdPartesXOrdenCompra = r.IdOrderDetail
+            JOIN ST_OrdenCompra o ON o.IdOrden = x.IdOrden WHERE r.IdCompany = idcompany AND o.IdProveedor = e.IdEntidad
+            AND r.Date >= dateini AND r.Date < DATE_ADD(dateend, INTERVAL 1 DAY)) AS Releases
+  FROM GT_ENTIDADES e
+  WHERE e.Tipo = 'P' AND e.Activo = 1 AND e.IdEntidadP = idcompany AND (idsupplier IS NULL OR idsupplier <= 0 OR e.IdEntidad = idsupplier)
+  ORDER BY e.RazonSocial;
+END //
+CREATE OR REPLACE PROCEDURE ST_GetExceptionsDashboard(IN idcompany INT, IN dateini DATETIME, IN dateend DATETIME, IN idsupplier INT, IN culture VARCHAR(10))
+BEGIN
+  SELECT x.IdException, x.DocumentType, x.IdDocument, x.Fecha, x.Critico, x.Status, x.Observaciones,
+         CASE WHEN culture LIKE 'en%' THEN COALESCE(c.Name, c.Nombre) ELSE c.Nombre END AS Cause
+  FROM ST_ExceptionTrack x LEFT JOIN ST_Causa c ON c.IdCausa = x.IdCausa
+  WHERE x.Compania = idcompany AND x.Fecha >= dateini AND x.Fecha < DATE_ADD(dateend, INTERVAL 1 DAY)
+  ORDER BY x.Fecha;
+  SELECT CASE WHEN culture LIKE 'en%' THEN COALESCE(c.Name, c.Nombre) ELSE c.Nombre END AS Cause,
+         COUNT(*) AS Exceptions, SUM(x.Critico) AS Critical
+  FROM ST_ExceptionTrack x LEFT JOIN ST_Causa c ON c.IdCausa = x.IdCausa
+  WHERE x.Compania = idcompany AND x.Fecha >= dateini AND x.Fecha < DATE_ADD(dateend, INTERVAL 1 DAY)
+  GROUP BY 1 ORDER BY 2 DESC;
+END //
+DELIMITER ;
+-- UpdateMilestones and WSMilestone: a pending confirmation of supplier 9001's port arrival (milestone 1801) on purchase order
+-- 9001, which its responsibles confirm or reject
+INSERT IGNORE INTO ST_DocumentReference (IdDocumentReference, IdPurchaseOrder) VALUES (2701, 9001);
+INSERT IGNORE INTO ST_MilestoneConfirmation (IdMilestoneConfirmation, IdMilestoneConfig, IdDocumentReference, GuidMilestoneConfirmation, Status, CreatedDate, Active)
+  VALUES (2701, 1801, 2701, '2701c0de-0000-4000-8000-000000002701', 'Pending', '2026-12-01 09:00:00', 1);
+-- The milestones a milestone program schedules on a document once its source milestone is made (WSMilestone and
+-- UpdateMilestones confirm a milestone; MilestoneConfigProgramBLL.CreateMilestoneProgrammed): the program, the document
+-- reference, when its hours start, whether it is active and the milestone it made
+CREATE TABLE IF NOT EXISTS ST_MilestoneProgrammed (
+  IdMilestoneProgrammed INT NOT NULL AUTO_INCREMENT PRIMARY KEY,
+  IdMilestoneConfigProgram INT NOT NULL,
+  IdDocumentReference INT NOT NULL,
+  StartDate DATETIME NOT NULL,
+  Active TINYINT(1) NOT NULL DEFAULT 1,
+  IdGeneratedMilestone INT NULL
+);
