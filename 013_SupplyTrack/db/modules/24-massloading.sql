@@ -2268,3 +2268,87 @@ BEGIN
   SELECT vId;
 END //
 DELIMITER ;
+
+-- Staging rows of the FacturaPedimentoA24 file (FacturaPedimentoA24ProcessFile): an Annex 24 invoice's item (the
+-- layout's Factura; after its columns, in the order of the page's grid, the pedimento with its customs office and
+-- patent, the operation 1 purchase / 2 sale, the invoice's date, currency and its factor, incoterm, supplier or customer
+-- number, the part with its description, item, HTS code, quantities and units, price, identifier, rate and country of
+-- origin) put on its pedimento. The layout's A24 and FacturaPadre are kept as they came.
+CREATE TABLE IF NOT EXISTS DataMassLoading_FacturaPedimentoA24 (
+  IdDataMassLoadingFacturaPedimentoA24 INT NOT NULL AUTO_INCREMENT PRIMARY KEY,
+  IdProcessingFile INT NOT NULL,
+  NumeroFactura VARCHAR(50) NULL,
+  A24 VARCHAR(10) NULL,
+  FacturaPadre VARCHAR(50) NULL,
+  NumeroPedimento VARCHAR(50) NULL,
+  Aduana VARCHAR(10) NULL,
+  Patente VARCHAR(10) NULL,
+  TipoOperacion VARCHAR(10) NULL,
+  ClavePedimento VARCHAR(10) NULL,
+  FechaFactura DATETIME NULL,
+  Moneda VARCHAR(10) NULL,
+  FactorMoneda DECIMAL(18,6) NOT NULL DEFAULT 1,
+  Incoterm VARCHAR(10) NULL,
+  NumeroClienteProveedor VARCHAR(50) NULL,
+  NumeroParte VARCHAR(50) NULL,
+  Descripcion VARCHAR(500) NULL,
+  ItemFactura INT NOT NULL DEFAULT 0,
+  Fraccion VARCHAR(20) NULL,
+  CantUMCPedimento DECIMAL(18,6) NOT NULL DEFAULT 0,
+  UMC VARCHAR(10) NULL,
+  CantUMPFactura DECIMAL(18,6) NOT NULL DEFAULT 0,
+  CantUMPFacturaActual VARCHAR(30) NULL,
+  UMP VARCHAR(10) NULL,
+  PrecioUnitario DECIMAL(18,6) NOT NULL DEFAULT 0,
+  CantidadUMT DECIMAL(18,6) NOT NULL DEFAULT 0,
+  UMT VARCHAR(10) NULL,
+  Identificador VARCHAR(5) NULL,
+  Tasa DECIMAL(18,6) NOT NULL DEFAULT 0,
+  CodigoPaisOrigen VARCHAR(10) NULL,
+  IsValid TINYINT(1) NULL,
+  LogMessage TEXT NULL
+);
+
+-- What a FacturaPedimentoA24 file of the company loads on: the customs agency at Nuevo Laredo with its location (the
+-- company's port of entry and exit of its Annex 24 settings), an import pedimento of the company at that location, and
+-- part MP-A24 bought from supplier PR903 (its part PR903-A24, made in the United States)
+INSERT IGNORE INTO GT_ENTIDADES (IdEntidad, IdEntidadP, NumeroEntidad, Tipo, RazonSocial, NombreCorto, RFC, Dir1, Activo) VALUES
+  (24024, 1, 'AA3420-NLD', 'A', 'Agencia Aduanal Fronteriza, S.C. (Nuevo Laredo)', 'AA Fronteriza NLD', 'AAF970303CC3',
+   'Av. Puente Colombia 12', 1);
+INSERT IGNORE INTO GT_UBICACIONES (IdUbicacion, IdEntidad, NumeroUbicacion, Descripcion, Domicilio, Ciudad, Estado, CP, YMS, WMS,
+  LocationManager, Activo) VALUES
+  (24024, 24024, 'NLD-PUENTE', 'Puente Colombia', 'Av. Puente Colombia 12', 'Nuevo Laredo', 'Tamaulipas', '88000', 0, 0, NULL, 1);
+INSERT IGNORE INTO GT_Prepedimento (IdPrepedimento, IdCompany, TipoOperacion, IdClavePedimento, NumeroPedimento, Patente,
+  ClaveAduana, IdUbicacion, TipoCambio, FechaPresentacion, FechaPago, Estatus) VALUES
+  (24024, 1, 1, 1, '6002424', '3420', '240', 24024, 17.5, '2026-03-02', '2026-03-02', 'P');
+INSERT IGNORE INTO Parte (IdParte, IdCompania, NumeroParteCompania, Tipo, DescParte, Activo) VALUES
+  (24024, 1, 'MP-A24', 'P', 'Tornillo hexagonal de acero', 1);
+INSERT IGNORE INTO GT_PartesProveedor (IdParteProveedor, IdParte, IdEntidad, NumeroParteProveedor, IdPais, Activo) VALUES
+  (24024, 24024, 903, 'PR903-A24', 2, 1);
+
+DELIMITER //
+-- Upload of a FacturaPedimentoA24 file (layout Factura, A24, FacturaPadre, NumeroPedimento, Aduana, Patente,
+-- TipoOperacion, ClavePedimento, FechaFactura, Moneda, FactorMoneda, Incoterm, NumeroClienteProveedor, NumeroParte,
+-- Descripcion, ItemFactura, Fraccion, CantUMCPedimento, UMC, CantUMPFactura, CantUMPFacturaActual, UMP, PrecioUnitario,
+-- CantidadUMT, UMT, Identificador, Tasa, CodigoPaisOrigen)
+CREATE OR REPLACE PROCEDURE ST_DataMassLoading_FacturaPedimentoA24(IN Factura VARCHAR(50), IN A24 VARCHAR(10),
+  IN FacturaPadre VARCHAR(50), IN NumeroPedimento VARCHAR(50), IN Aduana VARCHAR(10), IN Patente VARCHAR(10),
+  IN TipoOperacion VARCHAR(10), IN ClavePedimento VARCHAR(10), IN FechaFactura DATETIME, IN Moneda VARCHAR(10),
+  IN FactorMoneda DECIMAL(18,6), IN Incoterm VARCHAR(10), IN NumeroClienteProveedor VARCHAR(50), IN NumeroParte VARCHAR(50),
+  IN Descripcion VARCHAR(500), IN ItemFactura INT, IN Fraccion VARCHAR(20), IN CantUMCPedimento DECIMAL(18,6),
+  IN UMC VARCHAR(10), IN CantUMPFactura DECIMAL(18,6), IN CantUMPFacturaActual VARCHAR(30), IN UMP VARCHAR(10),
+  IN PrecioUnitario DECIMAL(18,6), IN CantidadUMT DECIMAL(18,6), IN UMT VARCHAR(10), IN Identificador VARCHAR(5),
+  IN Tasa DECIMAL(18,6), IN CodigoPaisOrigen VARCHAR(10), IN IdProcessingFile INT)
+BEGIN
+  INSERT INTO DataMassLoading_FacturaPedimentoA24 (IdProcessingFile, NumeroFactura, A24, FacturaPadre, NumeroPedimento,
+    Aduana, Patente, TipoOperacion, ClavePedimento, FechaFactura, Moneda, FactorMoneda, Incoterm, NumeroClienteProveedor,
+    NumeroParte, Descripcion, ItemFactura, Fraccion, CantUMCPedimento, UMC, CantUMPFactura, CantUMPFacturaActual, UMP,
+    PrecioUnitario, CantidadUMT, UMT, Identificador, Tasa, CodigoPaisOrigen)
+  VALUES (IdProcessingFile, TRIM(Factura), A24, FacturaPadre, TRIM(NumeroPedimento), TRIM(Aduana), TRIM(Patente),
+    TRIM(TipoOperacion), ClavePedimento, FechaFactura, TRIM(Moneda), COALESCE(FactorMoneda, 1), TRIM(Incoterm),
+    TRIM(NumeroClienteProveedor), TRIM(NumeroParte), Descripcion, COALESCE(ItemFactura, 0), TRIM(Fraccion),
+    COALESCE(CantUMCPedimento, 0), TRIM(UMC), COALESCE(CantUMPFactura, 0), CantUMPFacturaActual, TRIM(UMP),
+    COALESCE(PrecioUnitario, 0), COALESCE(CantidadUMT, 0), TRIM(UMT), Identificador, COALESCE(Tasa, 0),
+    TRIM(CodigoPaisOrigen));
+END //
+DELIMITER ;
