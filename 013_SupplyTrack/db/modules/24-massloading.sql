@@ -2325,6 +2325,15 @@ INSERT IGNORE INTO Parte (IdParte, IdCompania, NumeroParteCompania, Tipo, DescPa
   (24024, 1, 'MP-A24', 'P', 'Tornillo hexagonal de acero', 1);
 INSERT IGNORE INTO GT_PartesProveedor (IdParteProveedor, IdParte, IdEntidad, NumeroParteProveedor, IdPais, Activo) VALUES
   (24024, 24024, 903, 'PR903-A24', 2, 1);
+-- and, for a sale, an export pedimento of the company at that location and model MOD-A24 sold to customer CL901 (its
+-- number CL901-A24, made in Mexico)
+INSERT IGNORE INTO GT_Prepedimento (IdPrepedimento, IdCompany, TipoOperacion, IdClavePedimento, NumeroPedimento, Patente,
+  ClaveAduana, IdUbicacion, TipoCambio, FechaPresentacion, FechaPago, Estatus) VALUES
+  (24025, 1, 2, 1, '6002425', '3420', '240', 24024, 17.5, '2026-03-03', '2026-03-03', 'P');
+INSERT IGNORE INTO Parte (IdParte, IdCompania, NumeroParteCompania, Tipo, DescParte, Activo) VALUES
+  (24025, 1, 'MOD-A24', 'M', 'Ensamble de tornillería', 1);
+INSERT IGNORE INTO GT_PartesProveedor (IdParteProveedor, IdParte, IdEntidad, NumeroParteProveedor, IdPais, Activo) VALUES
+  (24025, 24025, 901, 'CL901-A24', 1, 1);
 
 DELIMITER //
 -- Upload of a FacturaPedimentoA24 file (layout Factura, A24, FacturaPadre, NumeroPedimento, Aduana, Patente,
