@@ -2310,8 +2310,9 @@ CREATE TABLE IF NOT EXISTS DataMassLoading_FacturaPedimentoA24 (
 );
 
 -- What a FacturaPedimentoA24 file of the company loads on: the customs agency at Nuevo Laredo with its location (the
--- company's port of entry and exit of its Annex 24 settings), an import pedimento of the company at that location, and
--- part MP-A24 bought from supplier PR903 (its part PR903-A24, made in the United States)
+-- company's port of entry and exit of its Annex 24 settings), an import and an export pedimento of the company at that
+-- location, part MP-A24 bought from supplier PR903 (its part PR903-A24, made in the United States) and model MOD-A24
+-- sold to customer CL901 (its number CL901-A24, made in Mexico)
 INSERT IGNORE INTO GT_ENTIDADES (IdEntidad, IdEntidadP, NumeroEntidad, Tipo, RazonSocial, NombreCorto, RFC, Dir1, Activo) VALUES
   (24024, 1, 'AA3420-NLD', 'A', 'Agencia Aduanal Fronteriza, S.C. (Nuevo Laredo)', 'AA Fronteriza NLD', 'AAF970303CC3',
    'Av. Puente Colombia 12', 1);
@@ -2320,20 +2321,12 @@ INSERT IGNORE INTO GT_UBICACIONES (IdUbicacion, IdEntidad, NumeroUbicacion, Desc
   (24024, 24024, 'NLD-PUENTE', 'Puente Colombia', 'Av. Puente Colombia 12', 'Nuevo Laredo', 'Tamaulipas', '88000', 0, 0, NULL, 1);
 INSERT IGNORE INTO GT_Prepedimento (IdPrepedimento, IdCompany, TipoOperacion, IdClavePedimento, NumeroPedimento, Patente,
   ClaveAduana, IdUbicacion, TipoCambio, FechaPresentacion, FechaPago, Estatus) VALUES
-  (24024, 1, 1, 1, '6002424', '3420', '240', 24024, 17.5, '2026-03-02', '2026-03-02', 'P');
-INSERT IGNORE INTO Parte (IdParte, IdCompania, NumeroParteCompania, Tipo, DescParte, Activo) VALUES
-  (24024, 1, 'MP-A24', 'P', 'Tornillo hexagonal de acero', 1);
-INSERT IGNORE INTO GT_PartesProveedor (IdParteProveedor, IdParte, IdEntidad, NumeroParteProveedor, IdPais, Activo) VALUES
-  (24024, 24024, 903, 'PR903-A24', 2, 1);
--- and, for a sale, an export pedimento of the company at that location and model MOD-A24 sold to customer CL901 (its
--- number CL901-A24, made in Mexico)
-INSERT IGNORE INTO GT_Prepedimento (IdPrepedimento, IdCompany, TipoOperacion, IdClavePedimento, NumeroPedimento, Patente,
-  ClaveAduana, IdUbicacion, TipoCambio, FechaPresentacion, FechaPago, Estatus) VALUES
+  (24024, 1, 1, 1, '6002424', '3420', '240', 24024, 17.5, '2026-03-02', '2026-03-02', 'P'),
   (24025, 1, 2, 1, '6002425', '3420', '240', 24024, 17.5, '2026-03-03', '2026-03-03', 'P');
 INSERT IGNORE INTO Parte (IdParte, IdCompania, NumeroParteCompania, Tipo, DescParte, Activo) VALUES
-  (24025, 1, 'MOD-A24', 'M', 'Ensamble de tornillería', 1);
+  (24024, 1, 'MP-A24', 'P', 'Tornillo hexagonal de acero', 1), (24025, 1, 'MOD-A24', 'M', 'Ensamble de tornillería', 1);
 INSERT IGNORE INTO GT_PartesProveedor (IdParteProveedor, IdParte, IdEntidad, NumeroParteProveedor, IdPais, Activo) VALUES
-  (24025, 24025, 901, 'CL901-A24', 1, 1);
+  (24024, 24024, 903, 'PR903-A24', 2, 1), (24025, 24025, 901, 'CL901-A24', 1, 1);
 
 DELIMITER //
 -- Upload of a FacturaPedimentoA24 file (layout Factura, A24, FacturaPadre, NumeroPedimento, Aduana, Patente,
