@@ -2314,7 +2314,7 @@ CREATE TABLE IF NOT EXISTS DataMassLoading_FacturaPedimentoA24 (
 -- location, part MP-A24 bought from supplier PR903 (its part PR903-A24, made in the United States) and model MOD-A24
 -- sold to customer CL901 (its number CL901-A24, made in Mexico)
 INSERT IGNORE INTO GT_ENTIDADES (IdEntidad, IdEntidadP, NumeroEntidad, Tipo, RazonSocial, NombreCorto, RFC, Dir1, Activo) VALUES
-  (24024, 1, 'AA3420-NLD', 'A', 'Agencia Aduanal Fronteriza, S.C. (Nuevo Laredo)', 'AA Fronteriza NLD', 'AAF970303CC3',
+  (24024, 1, 'AGNLD01', 'A', 'Agencia Aduanal del Puente, S.C. (Nuevo Laredo)', 'AA Puente NLD', 'APU970303DD4',
    'Av. Puente Colombia 12', 1);
 INSERT IGNORE INTO GT_UBICACIONES (IdUbicacion, IdEntidad, NumeroUbicacion, Descripcion, Domicilio, Ciudad, Estado, CP, YMS, WMS,
   LocationManager, Activo) VALUES
