@@ -541,3 +541,46 @@ CREATE TABLE IF NOT EXISTS ST_MilestoneProgrammed (
   Active TINYINT(1) NOT NULL DEFAULT 1,
   IdGeneratedMilestone INT NULL
 );
+
+-- Documents.asmx GetSalesReleaseList, GetLogisticBillingList, GetLogisticBillingExtraChargesList: two sales releases on the
+-- sales order line 2401, and a logistic service invoice of supplier 9001 with extra charges
+INSERT IGNORE INTO ST_Release (IdRelease, IdCompany, Number, IdOrderDetail, IdSupplierLocation, IdCustomerLocation, IdOriginLocation,
+  IdDestinationLocation, Date, Type, Status, CreationMode, Closed, OrderQuantity, CreatedBy) VALUES
+  (52801, 1, 'RLV-52801', 2401, 1, 9003, 1, 9003, '2026-12-01', 'S', 'A', 'M', 0, 10, 'admin'),
+  (52802, 1, 'RLV-52802', 2401, 1, 9003, 1, 9003, '2026-12-08', 'S', 'A', 'M', 0, 10, 'admin');
+INSERT IGNORE INTO Factura (IdFactura, NumeroFactura, IdCompania, IdMoneda, FechaFactura, Tipo, Compra, IdProveedor, IdCliente, TipoCambio,
+  FactorMoneda, ValorServicios, Subtotal, Impuestos, Total, ValorDolar, ExtraCharges, Login) VALUES
+  (52801, 'SRV-52801', 1, 2, '2026-12-02', 'S', 1, 9001, 1, 1, 1, 800, 800, 128, 928, 928, 1, 'admin');
+-- Invoices.asmx SelectInvoiceRelationForAdenda (Pag_Adenda): two sales invoices of customer 901 in the invoice relation REL-52801
+INSERT IGNORE INTO Factura (IdFactura, NumeroFactura, IdCompania, IdMoneda, FechaFactura, Tipo, Compra, IdCliente, TipoCambio, FactorMoneda,
+  Subtotal, Total, NumeroRelacionFacturas, Login) VALUES
+  (52802, 'FV-52802', 1, 2, '2026-12-03', 'V', 0, 901, 1, 1, 500, 580, 'REL-52801', 'admin'),
+  (52803, 'FV-52803', 1, 2, '2026-12-03', 'V', 0, 901, 1, 1, 700, 812, 'REL-52801', 'admin');
+-- Catalogos.asmx GetConversionFactor: purchase order OC-52801 of supplier 901 with a line of part 70703 (the supplier's part
+-- 70701), whose pieces weigh 0.0125 kg each from that supplier
+INSERT IGNORE INTO ST_OrdenCompra (IdOrden, IdCompania, NumeroOrden, Tipo, IdProveedor, FechaOrden) VALUES (52801, 1, 'OC-52801', 'P', 901, '2026-12-01');
+INSERT IGNORE INTO ST_PartesXOrdenCompra (IdPartesXOrdenCompra, IdOrden, Item, IdParte, CantidadUMC) VALUES (52801, 52801, 1, 70703, 400);
+INSERT IGNORE INTO GT_ConversionesUnidadesMedida (IdConversion, IdUMOrigen, IdUMDestino, Factor, IdParteProveedor, IdParte, Activo)
+  VALUES (52801, 70703, 70701, 0.012500, 70701, NULL, 1);
+-- SsPKYK.asmx GetSolutionList, GetWasteList (Pop_6sPKYK's solutions of an exception's case): the solutions and the wastes
+-- (of a solution, or of none), named in Spanish and English
+CREATE TABLE IF NOT EXISTS ST_CaseSolution (
+  IDCaseSolution INT NOT NULL AUTO_INCREMENT PRIMARY KEY,
+  Code VARCHAR(20) NULL,
+  Nombre VARCHAR(200) NOT NULL,
+  Name VARCHAR(200) NOT NULL,
+  Active TINYINT(1) NOT NULL DEFAULT 1
+);
+CREATE TABLE IF NOT EXISTS ST_Waste (
+  IDWaste INT NOT NULL AUTO_INCREMENT PRIMARY KEY,
+  IDCaseSolution INT NULL,
+  Code VARCHAR(20) NULL,
+  Nombre VARCHAR(200) NOT NULL,
+  Name VARCHAR(200) NOT NULL,
+  Active TINYINT(1) NOT NULL DEFAULT 1
+);
+INSERT IGNORE INTO ST_CaseSolution (IDCaseSolution, Code, Nombre, Name) VALUES
+  (1, 'REPROG', 'Reprogramar el embarque', 'Reschedule the shipment'), (2, 'PROVALT', 'Proveedor alterno', 'Alternate supplier');
+INSERT IGNORE INTO ST_Waste (IDWaste, IDCaseSolution, Code, Nombre, Name) VALUES
+  (1, NULL, 'ESPERA', 'Tiempo de espera', 'Waiting time'), (2, NULL, 'TRANSP', 'Transporte innecesario', 'Unnecessary transport'),
+  (3, 1, 'INVENT', 'Inventario en exceso', 'Excess inventory');
