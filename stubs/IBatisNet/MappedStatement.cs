@@ -244,7 +244,7 @@ namespace IBatisNet.DataMapper.MappedStatements
         private static bool Holds(XElement tag, object parameterObject)
         {
             string property = (string)tag.Attribute("property");
-            object value = property == null ? parameterObject : Values.Get(parameterObject, property);
+            object value = property == null || tag.Name.LocalName.EndsWith("PropertyAvailable") ? parameterObject : Values.Get(parameterObject, property);
             string compare = (string)tag.Attribute("compareValue");
             string compareProperty = (string)tag.Attribute("compareProperty");
             if (compareProperty != null) compare = Convert.ToString(Values.Get(parameterObject, compareProperty), CultureInfo.InvariantCulture);
