@@ -329,17 +329,19 @@ INSERT IGNORE INTO Factura (IdFactura, NumeroFactura, IdCompania, IdMoneda, Fech
   'admin', 10302, 'CT-AAF-01');
 -- Invoice_Broker.GetInvoces: the catalogue entries an invoice is handed over with (a payment term, domain 7, and an incoterm,
 -- domain 8, under the names of the company's payment conditions and incoterms; the invoice types, domain 69, by their
--- letter); the city, state and country of the demo company's plant, and a billing location of its supplier with them; a supplier's invoice
--- of October with two lines
+-- letter); the city, state and country of the demo company's plant; a supplier's invoice of October with two lines, from
+-- its plant in Monterrey
 INSERT IGNORE INTO GT_CATALOGOS (IdCatalogo, IdDominio, Codigo, Nombre, Name, StringVar1, Activo) VALUES
   (27541, 7, '30', '30 días', '30 days', NULL, 1), (27542, 8, 'FCA', 'FCA', 'FCA', NULL, 1),
   (27543, 69, 'C', 'FACTURA', 'INVOICE', 'C', 1), (27544, 69, 'R', 'NOTA DE CREDITO', 'CREDIT MEMO', 'R', 1);
 UPDATE GT_UBICACIONES SET IdCiudad = 1931, IdEstado = 1921, IdPais = 1 WHERE IdUbicacion = 1 AND IdCiudad IS NULL;
+INSERT IGNORE INTO GT_ENTIDADES (IdEntidad, IdEntidadP, NumeroEntidad, Tipo, RazonSocial, NombreCorto, RFC, Activo)
+  VALUES (92754, 1, 'PROV2754', 'P', 'Laminados del Norte, S.A. de C.V.', 'Laminados Norte', 'LNO990101BB2', 1);
 INSERT IGNORE INTO GT_UBICACIONES (IdUbicacion, IdEntidad, NumeroUbicacion, Descripcion, Domicilio, Ciudad, Estado, CP, Activo, IdPais, IdEstado, IdCiudad)
-  VALUES (92754, 9001, 'UBPROV001-F', 'Oficina de facturación Aceros del Norte', 'Av. Constitución 100', 'Monterrey', 'Nuevo León', '64000', 1, 1, 1921, 1931);
+  VALUES (92754, 92754, 'UBPROV2754', 'Planta Laminados del Norte', 'Av. Constitución 100', 'Monterrey', 'Nuevo León', '64000', 1, 1, 1921, 1931);
 INSERT IGNORE INTO Factura (IdFactura, NumeroFactura, IdCompania, IdMoneda, FechaFactura, Tipo, Compra, IdProveedor, IdUbicacionProveedor,
   IdUbicacion, IdIncoterm, IdFormaPago, TipoCambio, FactorMoneda, ValorMateriales, Subtotal, Impuestos, Total, ValorDolar, NoControl, Login)
-  VALUES (2754, 'AN-2754', 1, 2, '2026-10-15', 'C', 1, 9001, 92754, 1, 2, 10302, 1, 1, 1500, 1500, 240, 1740, 1740, 'CTRL-2754', 'admin');
+  VALUES (2754, 'AN-2754', 1, 2, '2026-10-15', 'C', 1, 92754, 92754, 1, 2, 10302, 1, 1, 1500, 1500, 240, 1740, 1740, 'CTRL-2754', 'admin');
 INSERT IGNORE INTO FacturaDetalle (IdDetalleFactura, IdFactura, Item, IdParte, CantidadUMC, IdUMC, PrecioUnitario, Importe, Impuesto, Total, Descripcion) VALUES
   (2754, 2754, 1, 901, 100, 102, 12.5, 1250, 200, 1450, 'Lamina de acero'),
   (2755, 2754, 2, 902, 1000, 102, 0.25, 250, 40, 290, 'Tapon plastico');
