@@ -588,3 +588,35 @@ INSERT IGNORE INTO ST_CaseSolution (IDCaseSolution, Code, Nombre, Name) VALUES
 INSERT IGNORE INTO ST_Waste (IDWaste, IDCaseSolution, Code, Nombre, Name) VALUES
   (1, NULL, 'ESPERA', 'Tiempo de espera', 'Waiting time'), (2, NULL, 'TRANSP', 'Transporte innecesario', 'Unnecessary transport'),
   (3, 1, 'INVENT', 'Inventario en exceso', 'Excess inventory');
+-- Documents.asmx GetSalesOrderDetailList, GetSalesOrderWithDetail, GetSalesOrderWithDetailsList (Pag_AddShippingNotice's
+-- sales order and item): a sales order's shipment status (FlexField1, as OrdenVentaBLL.UpdateShipmentStatus sets it; none:
+-- not shipped); two sales orders of customer 901 with lines, SO-52602 shipped (status 30)
+ALTER TABLE ST_OrdenCompra ADD COLUMN IF NOT EXISTS FlexField1 VARCHAR(100) NULL;
+INSERT IGNORE INTO ST_OrdenCompra (IdOrden, IdCompania, NumeroOrden, Tipo, IdCliente, FechaOrden, Abierta, Activo, FlexField1) VALUES
+  (52601, 1, 'SO-52601', 'V', 901, '2026-12-01', 1, 1, NULL), (52602, 1, 'SO-52602', 'V', 901, '2026-12-02', 1, 1, '30');
+INSERT IGNORE INTO ST_PartesXOrdenCompra (IdPartesXOrdenCompra, IdOrden, Item, IdParte, CantidadUMC, PrecioUnitario) VALUES
+  (52601, 52601, 1, 70703, 100, 2.5), (52602, 52601, 2, 9001, 40, 12.5), (52603, 52602, 1, 70703, 60, 2.5);
+-- Documents.asmx GetITNList: the EEIs (electronic export information) the company filed, with the ITN AES gave them
+-- (InternalTransactionNumber) and the shipment's reference and entry numbers
+CREATE TABLE IF NOT EXISTS ST_EEI (
+  IdEEI INT NOT NULL AUTO_INCREMENT PRIMARY KEY,
+  IdCompany INT NOT NULL,
+  ShipmentReferenceNumber VARCHAR(50) NULL,
+  InternalTransactionNumber VARCHAR(30) NULL,
+  EntryNumber VARCHAR(30) NULL
+);
+INSERT IGNORE INTO ST_EEI (IdEEI, IdCompany, ShipmentReferenceNumber, InternalTransactionNumber, EntryNumber) VALUES
+  (52601, 1, 'SRN-52601', 'X20261201526010', 'ENT-52601'), (52602, 1, 'SRN-52602', 'X20261202526020', 'ENT-52602');
+-- Documents.asmx GetImportExportConsolidatedList, GetInvoiceByAFI: two consolidated pedimentos of the company (an import,
+-- an export); the import one carries invoice AFI-52601's fixed asset
+INSERT IGNORE INTO GT_Prepedimento (IdPrepedimento, IdCompany, TipoOperacion, IdClavePedimento, FechaPresentacion, FechaPago,
+  NumeroPedimento, IdAduanaDespacho, ClaveAduana, IdPatente, Patente, Referencia, Consolidated, Activo) VALUES
+  (52601, 1, 1, 1, '2026-12-01', '2026-12-01', '6052601', 240, '240', 9101, '3420', 'REF-52601', 1, 1),
+  (52602, 1, 2, 1, '2026-12-02', '2026-12-02', '6052602', 240, '240', 9101, '3420', 'REF-52602', 1, 1);
+INSERT IGNORE INTO Factura (IdFactura, NumeroFactura, IdCompania, IdMoneda, FechaFactura, Tipo, Compra, IdProveedor, Activo) VALUES
+  (52601, 'AFI-52601', 1, 2, '2026-11-28', 'F', 1, 9001, 1);
+INSERT IGNORE INTO GT_DetallePrepedimento (IdDetallePrepedimento, IdPrepedimento, NumeroPartida, NumeroFactura, FechaFactura,
+  Descripcion, Fraccion, Cantidad, CantidadUMT, PrecioUnitario, ValorDolares, ActivoFijo) VALUES
+  (52601, 52601, 1, 'AFI-52601', '2026-11-28', 'Montacargas electrico', '84271001', 1, 1, 24000, 24000, 1);
+-- Documents.asmx GetContainers: a container of cargo release CR-9001
+INSERT IGNORE INTO ST_Container (IdContainer, Container, IdCargoRelease, Active) VALUES (52601, 'TGHU5260117', 9001, 1);
