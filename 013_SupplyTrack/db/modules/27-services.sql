@@ -588,3 +588,9 @@ INSERT IGNORE INTO ST_CaseSolution (IDCaseSolution, Code, Nombre, Name) VALUES
 INSERT IGNORE INTO ST_Waste (IDWaste, IDCaseSolution, Code, Nombre, Name) VALUES
   (1, NULL, 'ESPERA', 'Tiempo de espera', 'Waiting time'), (2, NULL, 'TRANSP', 'Transporte innecesario', 'Unnecessary transport'),
   (3, 1, 'INVENT', 'Inventario en exceso', 'Excess inventory');
+-- SsPKYK.asmx GetWasteList (and the other autocompletes that sign in with appSettings WebServiceCN_User /
+-- WebServiceCN_Password when no session carries a user: WebServiceClass.GetLoginInfo compares the setting with the
+-- user's password hash): the service user of the demo company, password "wscn2026" with the seeded salt
+INSERT IGNORE INTO GT_USERS (Login, UserName, Email, IdiomaNotificacion, PasswordHash, Salt, FechaPassword, Active)
+  VALUES ('wscn', 'Servicios web SupplyTrack', 'wscn@127.0.0.1', 'es', 'D96291C86E65E2DFBC1468D7668D33BD479E2274', 'SupplyTrackSalt', NOW(), 1);
+INSERT IGNORE INTO GT_USUARIOSXENTIDADES (Login, IdEntidad) VALUES ('wscn', 1);
