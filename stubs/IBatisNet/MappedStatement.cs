@@ -58,8 +58,8 @@ namespace IBatisNet.DataMapper.MappedStatements
         private readonly XElement element;
         private readonly Dictionary<string, XElement> fragments;
         private readonly List<XElement> parameterMap;
-        private readonly Lazy<Type> resultClass;
-        private readonly ResultMap resultMap;
+        private readonly Lazy<Type>[] resultClass;   // one per result set: resultClass="A, B" (or resultMap="a, b") reads
+        private readonly ResultMap[] resultMap;       // the statement's result sets in turn, each as its own class
         private readonly XElement selectKey;
         private readonly Lazy<Type> selectKeyClass;
 
@@ -77,9 +77,9 @@ namespace IBatisNet.DataMapper.MappedStatements
                 parameterMap = parameterMaps[name].Elements().Where(e => e.Name.LocalName == "parameter").ToList();
             }
             name = (string)element.Attribute("resultMap");
-            if (name != null && !resultMaps.TryGetValue(name, out resultMap))
-                throw new ConfigurationException("Statement " + Id + ": no resultMap " + name);
-            resultClass = types.Lazy((string)element.Attribute("resultClass"));
+            if (name != null) resultMap = name.Split(',').Select(n => resultMaps.TryGetValue(n.Trim(), out var map) ? map
+                : throw new ConfigurationException("Statement " + Id + ": no resultMap " + n.Trim())).ToArray();
+            resultClass = ((string)element.Attribute("resultClass") ?? "").Split(',').Select(n => types.Lazy(n.Trim())).ToArray();
             selectKey = element.Elements().FirstOrDefault(e => e.Name.LocalName == "selectKey");
             if (selectKey != null) selectKeyClass = types.Lazy((string)selectKey.Attribute("resultClass"));
         }
@@ -105,13 +105,16 @@ namespace IBatisNet.DataMapper.MappedStatements
         internal IList Query(SqlMapSession session, object parameterObject, Type listType, int skip, int max)
         {
             var rows = new ArrayList();
-            Type type = resultMap != null ? resultMap.Class : resultClass.Value ?? listType ?? typeof(Hashtable);
             using (var command = Command(session, parameterObject, element))
             {
                 using (var reader = command.ExecuteReader())
                 {
-                    for (int i = 0; reader.Read() && (max < 0 || rows.Count < max); i++)
-                        if (i >= skip) rows.Add(Values.Row(reader, type, resultMap));
+                    for (int set = 0, sets = resultMap?.Length ?? resultClass.Length; set < sets && (set == 0 || reader.NextResult()); set++)
+                    {
+                        Type type = resultMap != null ? resultMap[set].Class : resultClass[set].Value ?? listType ?? typeof(Hashtable);
+                        for (int i = 0; reader.Read() && (max < 0 || rows.Count < max); i++)
+                            if (i >= skip) rows.Add(Values.Row(reader, type, resultMap?[set]));
+                    }
                 }
                 CopyOutputs(command, parameterObject);
             }

@@ -594,3 +594,10 @@ INSERT IGNORE INTO ST_Waste (IDWaste, IDCaseSolution, Code, Nombre, Name) VALUES
 INSERT IGNORE INTO GT_USERS (Login, UserName, Email, IdiomaNotificacion, PasswordHash, Salt, FechaPassword, Active)
   VALUES ('wscn', 'Servicios web SupplyTrack', 'wscn@127.0.0.1', 'es', 'D96291C86E65E2DFBC1468D7668D33BD479E2274', 'SupplyTrackSalt', NOW(), 1);
 INSERT IGNORE INTO GT_USUARIOSXENTIDADES (Login, IdEntidad) VALUES ('wscn', 1);
+-- CustomBrokerInvoice_OBRILIO getCustomBrokerInvoices: the service lines (maneuvers and five days of storage) and the VAT
+-- retention of the customs broker's invoice 2753
+INSERT IGNORE INTO InvoiceServiceDetail (IdInvoiceServiceDetail, IdInvoice, Item, IdService, IdAnnex, IdCurrency, Quantity, UnitaryPrice,
+  Amount, Tax, Total, TotalServiceCurrency, ExchangeRate, CurrencyConversion, Comments) VALUES
+  (2753, 2753, 10, 1101, 10301, 2, 1, 750, 750, 120, 870, 870, 1, 1, 'Maniobras del pedimento 6000901'),
+  (2754, 2753, 20, 1102, 10301, 2, 5, 100, 500, 80, 580, 580, 1, 1, 'Almacenaje, 5 días');
+INSERT IGNORE INTO ST_RelRetentionInvoice (IdRelRetentionInvoice, IdInvoice, IdRetention, Amount) VALUES (2753, 2753, 2, 25);
