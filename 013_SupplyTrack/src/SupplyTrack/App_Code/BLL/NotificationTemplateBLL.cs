@@ -657,7 +657,7 @@ namespace SupplyTrack.BLL
 
                 notInfo.IdsPadre = ObtenerDocumentoPadre(notInfo.IdDocument, notInfo, doc, eventRuntime);
 
-                if (eventRuntime.GetType() == new ShipmentCreatedHeader().GetType())
+                if (eventRuntime?.GetType() == new ShipmentCreatedHeader().GetType())
                 {
                     notInfo.IsShipmentHeader = true;
                 }
@@ -786,6 +786,7 @@ namespace SupplyTrack.BLL
                 }
                 nInfo.DocumentType = Brimelor.Shared.Enums.DocumentGeneralType.TRA;
             }
+            else if (eventRuntime == null) { } // a milestone's own notification (BusinessEventBLL.TriggerNotifications(Milestone)) comes from no event
             else if (eventRuntime.GetType() == new SupplyTrack.Events.ShipmentModified().GetType())
             {
                 AddIdsPadreShipment(eventRuntime, lstIdsPadre, nInfo);
