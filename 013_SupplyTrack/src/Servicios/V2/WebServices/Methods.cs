@@ -656,7 +656,7 @@ namespace SupplyTrack.Objects
 				StringBuilder _Transformation = clsNotificaciones.CompileTemplates(XSL, XmlDoc, argListTemplate);
 				XmlNode SMessage = clsNotificaciones.selectTemplateByCulture(_Transformation, objLoginInfo.Culture);
 
-				string _NumTicket = Subject.Split('-')[4] == null ? "" : Subject.Split('-')[4];
+				string _NumTicket = Subject.Split('-').ElementAtOrDefault(4) == null ? "" : Subject.Split('-')[4];
 				BuildSendNotificationTemplate(Subject, SMessage.InnerXml, true, eMails, "", "", null, 'H', "WSV1 " + _NumTicket);
 			}
 			catch (Exception ex)
@@ -680,7 +680,7 @@ namespace SupplyTrack.Objects
 					StringBuilder _Transformation = clsNotificaciones.CompileTemplates(XSL, XmlDoc, argListTemplate);
 					XmlNode SMessage = clsNotificaciones.selectTemplateByCulture(_Transformation, objLoginInfo.Culture);
 
-					string _NumTicket = Subject.Split('-')[4] == null ? "" : Subject.Split('-')[4];
+					string _NumTicket = Subject.Split('-').ElementAtOrDefault(4) == null ? "" : Subject.Split('-')[4];
 					BuildSendNotificationTemplate(Subject, SMessage.InnerXml, true, ConfigurationSettings.AppSettings["SupportEMail"].ToString(), "", "", null, 'H', "WSV1 " + _NumTicket);
 				}
 				catch (Exception exEmail)
