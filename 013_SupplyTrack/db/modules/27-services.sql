@@ -588,3 +588,48 @@ INSERT IGNORE INTO ST_CaseSolution (IDCaseSolution, Code, Nombre, Name) VALUES
 INSERT IGNORE INTO ST_Waste (IDWaste, IDCaseSolution, Code, Nombre, Name) VALUES
   (1, NULL, 'ESPERA', 'Tiempo de espera', 'Waiting time'), (2, NULL, 'TRANSP', 'Transporte innecesario', 'Unnecessary transport'),
   (3, 1, 'INVENT', 'Inventario en exceso', 'Excess inventory');
+-- ==== hg: the multi-company report searches of Documents.asmx (GetListtxtSearchAduana, GetListtxtSearchPuertoAduenero,
+-- GetListtxtSearchTipoTransporte: the companies' ids, comma separated, and the text typed; they answer the ids found)
+DELIMITER //
+-- the customs offices (catalogue domain 44) whose code or name holds the text, where the companies clear pedimentos or have
+-- a location
+CREATE OR REPLACE PROCEDURE GetListtxtSearchAduana(IN IdsCompanies TEXT, IN VALUE TEXT)
+BEGIN
+  SELECT a.IdCatalogo AS IdAduana FROM GT_CATALOGOS a
+  WHERE a.IdDominio = 44 AND a.Activo = 1
+    AND (a.Codigo LIKE CONCAT('%', VALUE, '%') OR a.Nombre LIKE CONCAT('%', VALUE, '%') OR a.Name LIKE CONCAT('%', VALUE, '%'))
+    AND (EXISTS (SELECT 1 FROM GT_Prepedimento p WHERE p.IdAduanaDespacho = a.IdCatalogo AND FIND_IN_SET(p.IdCompany, REPLACE(IdsCompanies, ' ', '')) > 0)
+      OR EXISTS (SELECT 1 FROM GT_UBICACIONES u WHERE u.IdAduana = a.IdCatalogo AND FIND_IN_SET(u.IdEntidad, REPLACE(IdsCompanies, ' ', '')) > 0))
+  ORDER BY a.Codigo, a.IdCatalogo;
+END //
+-- the companies' active locations at a customs office (customs ports) whose number or description holds the text
+CREATE OR REPLACE PROCEDURE GetListtxtSearchPuertoAduenero(IN IdsCompanies TEXT, IN VALUE TEXT)
+BEGIN
+  SELECT u.IdUbicacion FROM GT_UBICACIONES u
+  WHERE u.Activo = 1 AND u.IdAduana IS NOT NULL AND FIND_IN_SET(u.IdEntidad, REPLACE(IdsCompanies, ' ', '')) > 0
+    AND (u.NumeroUbicacion LIKE CONCAT('%', VALUE, '%') OR u.Descripcion LIKE CONCAT('%', VALUE, '%'))
+  ORDER BY u.NumeroUbicacion;
+END //
+-- the shipment transport types whose code or description holds the text
+CREATE OR REPLACE PROCEDURE GetListtxtSearchTipoTransporte(IN IdsCompanies TEXT, IN VALUE TEXT, IN CULTURE TEXT)
+BEGIN
+  SELECT t.IdShipmentTransportType FROM ST_ShipmentTransportType t
+  WHERE t.CODE LIKE CONCAT('%', VALUE, '%') OR t.Description LIKE CONCAT('%', VALUE, '%')
+  ORDER BY t.IdShipmentTransportType;
+END //
+-- Catalogos.asmx InsertUpdateFactor (clsPartes.ConsultarFactorConversion): the conversions from one unit to another of a
+-- supplier's part (NULL: the general ones, of no supplier's part nor part)
+CREATE OR REPLACE PROCEDURE GT_ConsultarFactorConversion(IN IdUMOrigen INT, IN IdUMDestino INT, IN IdParteProveedor INT)
+BEGIN
+  SELECT c.IdConversion, c.IdUMOrigen, c.IdUMDestino, c.Factor, c.IdParteProveedor, c.IdParte, c.Activo FROM GT_ConversionesUnidadesMedida c
+  WHERE c.IdUMOrigen = IdUMOrigen AND c.IdUMDestino = IdUMDestino
+    AND (c.IdParteProveedor = IdParteProveedor OR (IdParteProveedor IS NULL AND c.IdParteProveedor IS NULL AND c.IdParte IS NULL))
+  ORDER BY c.IdConversion;
+END //
+DELIMITER ;
+-- ShippingNotice.asmx GetListTrackingNumber: the tracking numbers of the demo cargo releases
+UPDATE CargoRelease SET TrackingNumber = CONCAT('TRK-', IdCargoRelease) WHERE IdCargoRelease IN (9001, 9002) AND TrackingNumber IS NULL;
+-- Users.asmx GetRecipients: a dynamic recipient of purchase orders' milestones (document type 1), the order's buyer
+INSERT IGNORE INTO ST_DynamicActors (IdDynamicActor, Code, DisplayName, DisplayNameEn, Description, IsDynamicRecipient) VALUES
+  (52951, 'BUYER', 'Comprador de la orden', 'Order buyer', 'Buyer of the purchase order', 1);
+INSERT IGNORE INTO ST_DynamicActorsXDocumentType (IdDynamicActor, IdDocumentType, IsDefault) VALUES (52951, 1, 0);
