@@ -633,3 +633,7 @@ UPDATE CargoRelease SET TrackingNumber = CONCAT('TRK-', IdCargoRelease) WHERE Id
 INSERT IGNORE INTO ST_DynamicActors (IdDynamicActor, Code, DisplayName, DisplayNameEn, Description, IsDynamicRecipient) VALUES
   (52951, 'BUYER', 'Comprador de la orden', 'Order buyer', 'Buyer of the purchase order', 1);
 INSERT IGNORE INTO ST_DynamicActorsXDocumentType (IdDynamicActor, IdDocumentType, IsDefault) VALUES (52951, 1, 0);
+-- CargoOrder.asmx GetListCargoOrderClose: two closed cargo orders of the demo company
+INSERT IGNORE INTO CargoOrder (IdCargoOrder, IdCompany, CargoOrderNumber, OperationType, CreationDate, OutDate, Status) VALUES
+  (52951, 1, 'CO-52951', '1', '2026-11-20 08:00:00', '2026-11-20 17:00:00', 'C'),
+  (52952, 1, 'CO-52952', '2', '2026-11-27 08:00:00', '2026-11-27 16:30:00', 'C');
