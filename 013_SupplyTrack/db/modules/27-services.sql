@@ -633,3 +633,52 @@ INSERT IGNORE INTO InvoiceServiceDetail (IdInvoiceServiceDetail, IdInvoice, Item
   (2753, 2753, 10, 1101, 10301, 2, 1, 750, 750, 120, 870, 870, 1, 1, 'Maniobras del pedimento 6000901'),
   (2754, 2753, 20, 1102, 10301, 2, 5, 100, 500, 80, 580, 580, 1, 1, 'Almacenaje, 5 días');
 INSERT IGNORE INTO ST_RelRetentionInvoice (IdRelRetentionInvoice, IdInvoice, IdRetention, Amount) VALUES (2753, 2753, 2, 25);
+-- ==== hg: the multi-company report searches of Documents.asmx (GetListtxtSearchAduana, GetListtxtSearchPuertoAduenero,
+-- GetListtxtSearchTipoTransporte: the companies' ids, comma separated, and the text typed; they answer the ids found)
+DELIMITER //
+-- the customs offices (catalogue domain 44) whose code or name holds the text, where the companies clear pedimentos or have
+-- a location
+CREATE OR REPLACE PROCEDURE GetListtxtSearchAduana(IN IdsCompanies TEXT, IN VALUE TEXT)
+BEGIN
+  SELECT a.IdCatalogo AS IdAduana FROM GT_CATALOGOS a
+  WHERE a.IdDominio = 44 AND a.Activo = 1
+    AND (a.Codigo LIKE CONCAT('%', VALUE, '%') OR a.Nombre LIKE CONCAT('%', VALUE, '%') OR a.Name LIKE CONCAT('%', VALUE, '%'))
+    AND (EXISTS (SELECT 1 FROM GT_Prepedimento p WHERE p.IdAduanaDespacho = a.IdCatalogo AND FIND_IN_SET(p.IdCompany, REPLACE(IdsCompanies, ' ', '')) > 0)
+      OR EXISTS (SELECT 1 FROM GT_UBICACIONES u WHERE u.IdAduana = a.IdCatalogo AND FIND_IN_SET(u.IdEntidad, REPLACE(IdsCompanies, ' ', '')) > 0))
+  ORDER BY a.Codigo, a.IdCatalogo;
+END //
+-- the companies' active locations at a customs office (customs ports) whose number or description holds the text
+CREATE OR REPLACE PROCEDURE GetListtxtSearchPuertoAduenero(IN IdsCompanies TEXT, IN VALUE TEXT)
+BEGIN
+  SELECT u.IdUbicacion FROM GT_UBICACIONES u
+  WHERE u.Activo = 1 AND u.IdAduana IS NOT NULL AND FIND_IN_SET(u.IdEntidad, REPLACE(IdsCompanies, ' ', '')) > 0
+    AND (u.NumeroUbicacion LIKE CONCAT('%', VALUE, '%') OR u.Descripcion LIKE CONCAT('%', VALUE, '%'))
+  ORDER BY u.NumeroUbicacion;
+END //
+-- the shipment transport types whose code or description holds the text
+CREATE OR REPLACE PROCEDURE GetListtxtSearchTipoTransporte(IN IdsCompanies TEXT, IN VALUE TEXT, IN CULTURE TEXT)
+BEGIN
+  SELECT t.IdShipmentTransportType FROM ST_ShipmentTransportType t
+  WHERE t.CODE LIKE CONCAT('%', VALUE, '%') OR t.Description LIKE CONCAT('%', VALUE, '%')
+  ORDER BY t.IdShipmentTransportType;
+END //
+-- Catalogos.asmx InsertUpdateFactor (clsPartes.ConsultarFactorConversion): the conversions from one unit to another of a
+-- supplier's part (NULL: the general ones, of no supplier's part nor part)
+CREATE OR REPLACE PROCEDURE GT_ConsultarFactorConversion(IN IdUMOrigen INT, IN IdUMDestino INT, IN IdParteProveedor INT)
+BEGIN
+  SELECT c.IdConversion, c.IdUMOrigen, c.IdUMDestino, c.Factor, c.IdParteProveedor, c.IdParte, c.Activo FROM GT_ConversionesUnidadesMedida c
+  WHERE c.IdUMOrigen = IdUMOrigen AND c.IdUMDestino = IdUMDestino
+    AND (c.IdParteProveedor = IdParteProveedor OR (IdParteProveedor IS NULL AND c.IdParteProveedor IS NULL AND c.IdParte IS NULL))
+  ORDER BY c.IdConversion;
+END //
+DELIMITER ;
+-- ShippingNotice.asmx GetListTrackingNumber: the tracking numbers of the demo cargo releases
+UPDATE CargoRelease SET TrackingNumber = CONCAT('TRK-', IdCargoRelease) WHERE IdCargoRelease IN (9001, 9002) AND TrackingNumber IS NULL;
+-- Users.asmx GetRecipients: a dynamic recipient of purchase orders' milestones (document type 1), the order's buyer
+INSERT IGNORE INTO ST_DynamicActors (IdDynamicActor, Code, DisplayName, DisplayNameEn, Description, IsDynamicRecipient) VALUES
+  (52951, 'BUYER', 'Comprador de la orden', 'Order buyer', 'Buyer of the purchase order', 1);
+INSERT IGNORE INTO ST_DynamicActorsXDocumentType (IdDynamicActor, IdDocumentType, IsDefault) VALUES (52951, 1, 0);
+-- CargoOrder.asmx GetListCargoOrderClose: two closed cargo orders of the demo company
+INSERT IGNORE INTO CargoOrder (IdCargoOrder, IdCompany, CargoOrderNumber, OperationType, CreationDate, OutDate, Status) VALUES
+  (52951, 1, 'CO-52951', '1', '2026-11-20 08:00:00', '2026-11-20 17:00:00', 'C'),
+  (52952, 1, 'CO-52952', '2', '2026-11-27 08:00:00', '2026-11-27 16:30:00', 'C');
