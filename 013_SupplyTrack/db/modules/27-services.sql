@@ -588,3 +588,11 @@ INSERT IGNORE INTO ST_CaseSolution (IDCaseSolution, Code, Nombre, Name) VALUES
 INSERT IGNORE INTO ST_Waste (IDWaste, IDCaseSolution, Code, Nombre, Name) VALUES
   (1, NULL, 'ESPERA', 'Tiempo de espera', 'Waiting time'), (2, NULL, 'TRANSP', 'Transporte innecesario', 'Unnecessary transport'),
   (3, 1, 'INVENT', 'Inventario en exceso', 'Excess inventory');
+-- SalesInvoice.AddSalesInvoices: a company's ERP invoice types (TipoFactura) and the invoice type each stands for
+CREATE TABLE IF NOT EXISTS ST_CatInvoiceERPType (
+  IdInvoiceERPType INT NOT NULL AUTO_INCREMENT PRIMARY KEY,
+  IdCompany INT NOT NULL,
+  ERPType VARCHAR(10) NOT NULL,
+  IdInvoiceType INT NOT NULL,
+  Description VARCHAR(100) NULL
+);

@@ -67,7 +67,7 @@ namespace SupplyTrack.Servicios
                     idLogWebService = WebServiceClass.InserLogWebService(objLoginInfo, HttpContext.Current.Request.Path);
                     try
                     {
-                        Validated = MELTEMEX.SupplyTrack.Clases.XMLUtilities.ValidateXML(Server.MapPath("~\\Servicios\\XSD\\SalesInvoice.xsd"), xmlDoc);
+                        Validated = MELTEMEX.SupplyTrack.Clases.XMLUtilities.ValidateXML(Server.MapPath("~/Servicios/XSD/SalesInvoice.xsd"), xmlDoc);
                         if (!Validated)
                             return ReturnXmlWithResult(LogDocument, Resources.LogMessages.InvalidXML, idLogWebService);
                     }
@@ -143,7 +143,7 @@ namespace SupplyTrack.Servicios
         {
             XmlDocument LogResult = MELTEMEX.SupplyTrack.Clases.XMLUtilities.ToXmlDocument(XDocumentLog);
             XmlDataDocument dataDocument = new XmlDataDocument();
-            dataDocument.DataSet.ReadXmlSchema(Server.MapPath("~\\Servicios\\XSD\\SalesInvoice.xsd"));
+            dataDocument.DataSet.ReadXmlSchema(Server.MapPath("~/Servicios/XSD/SalesInvoice.xsd"));
             dataDocument.LoadXml(LogResult.InnerXml);
 
             Settings objSettings = getSettingsObject();
