@@ -596,3 +596,15 @@ CREATE TABLE IF NOT EXISTS ST_CatInvoiceERPType (
   IdInvoiceType INT NOT NULL,
   Description VARCHAR(100) NULL
 );
+-- InvoiceDelivery.AddInvoice: the document type it takes (InvoiceDelivery) and its XSD
+INSERT INTO ST_WebService (WebServiceName, Name, Xsd, Xslt, DisplayName, Active) SELECT 'InvoiceDelivery', 'InvoiceDelivery', '~/Servicios/V2/XSD/InvoiceDelivery.xsd', '',
+  'Factura de entrega', 1 FROM DUAL WHERE NOT EXISTS (SELECT 1 FROM ST_WebService WHERE Name = 'InvoiceDelivery');
+-- InvoiceDelivery.AddInvoice: a delivery invoice's type is one of the invoice types (domain 67, the type's code in
+-- StringVar1); the sales invoice's
+INSERT IGNORE INTO GT_CATALOGOS (IdCatalogo, IdDominio, Codigo, Nombre, Name, StringVar1, Activo) VALUES (27571, 67, 'V', 'Factura de venta', 'Sales invoice', 'V', 1);
+-- InvoiceDelivery.AddInvoice: a sales order of the demo company to its customer CL901 with a line of its bracket assembly
+-- (the customer's CN-ENS-0703), which a delivery invoice bills
+INSERT IGNORE INTO ST_OrdenCompra (IdOrden, IdCompania, NumeroOrden, Tipo, IdProveedor, IdCliente, FechaOrden, Abierta, Activo) VALUES
+  (52771, 1, 'SO-52771', 'V', NULL, 901, '2026-12-01', 1, 1);
+INSERT IGNORE INTO ST_PartesXOrdenCompra (IdPartesXOrdenCompra, IdOrden, Item, IdParte, CantidadUMC, PrecioUnitario, NumeroParteXProveedor) VALUES
+  (52771, 52771, 10, 70703, 20, 100, 'CN-ENS-0703');

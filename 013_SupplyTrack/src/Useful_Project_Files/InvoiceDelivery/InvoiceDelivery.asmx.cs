@@ -73,7 +73,7 @@ namespace SupplyTrack.Servicios
                     idLogWebService = WebServiceClass.InserLogWebService(objLoginInfo, System.Web.HttpContext.Current.Request.Path, "InvoiceDelivery");
                     WebServiceClass.RegisterLogReceivedInformation(objLoginInfo, idLogWebService, xmlDoc.OuterXml, wsV.Name.ToString(), controlNumber);
                     string errors = "";//Errores del xsd
-                    errors = MELTEMEX.SupplyTrack.Clases.XMLUtilities.ValidateXML(Server.MapPath("~\\Servicios\\V2\\XSD\\InvoiceDelivery.xsd"), xmlDoc, errors);
+                    errors = MELTEMEX.SupplyTrack.Clases.XMLUtilities.ValidateXML(Server.MapPath("~/Servicios/V2/XSD/InvoiceDelivery.xsd"), xmlDoc, errors);
                     if (string.IsNullOrEmpty(errors))
                     {
                         System.Xml.Linq.XDocument xDoc = System.Xml.Linq.XDocument.Load(new System.Xml.XmlNodeReader(xmlDoc));
@@ -181,7 +181,7 @@ namespace SupplyTrack.Servicios
         {
             XmlDocument errDoc = MELTEMEX.SupplyTrack.Clases.XMLUtilities.ToXmlDocument(XDocumentLog);
             XmlDataDocument doc = new XmlDataDocument();
-            doc.DataSet.ReadXmlSchema(Server.MapPath("~\\Servicios\\V2\\XSD\\InvoiceDelivery.xsd"));
+            doc.DataSet.ReadXmlSchema(Server.MapPath("~/Servicios/V2/XSD/InvoiceDelivery.xsd"));
             doc.LoadXml(errDoc.InnerXml);
 
             Settings objSettings = getSettingsObject();
