@@ -602,9 +602,19 @@ INSERT INTO ST_WebService (WebServiceName, Name, Xsd, Xslt, DisplayName, Active)
 -- InvoiceDelivery.AddInvoice: a delivery invoice's type is one of the invoice types (domain 67, the type's code in
 -- StringVar1); the sales invoice's
 INSERT IGNORE INTO GT_CATALOGOS (IdCatalogo, IdDominio, Codigo, Nombre, Name, StringVar1, Activo) VALUES (27571, 67, 'V', 'Factura de venta', 'Sales invoice', 'V', 1);
--- InvoiceDelivery.AddInvoice: a sales order of the demo company to its customer CL901 with a line of its bracket assembly
--- (the customer's CN-ENS-0703), which a delivery invoice bills
+-- InvoiceDelivery.AddInvoice: a model of the demo company with its tariff item that its customer CL901 buys as CN-SOP-52,
+-- and a sales order to CL901 with a line of it, which a delivery invoice bills
+INSERT IGNORE INTO Parte (IdParte, IdCompania, NumeroParteCompania, Tipo, DescParte, DescParteIngles, IdUMP, IdTipoMaterial, Fraccion, Activo) VALUES
+  (52771, 1, 'M52-SOPORTE', 'M', 'Soporte de lamina', 'Sheet bracket', 70703, 6, '73181501', 1);
+INSERT IGNORE INTO GT_PARTESPROVEEDOR (IdParteProveedor, IdParte, IdEntidad, NumeroParteProveedor, Fraccion, Tipo, Activo) VALUES
+  (52771, 52771, 901, 'CN-SOP-52', '73181501', 'M', 1);
+INSERT IGNORE INTO GT_PARTESUMT (IdParte, IdUMT) VALUES (52771, 70703);
 INSERT IGNORE INTO ST_OrdenCompra (IdOrden, IdCompania, NumeroOrden, Tipo, IdProveedor, IdCliente, FechaOrden, Abierta, Activo) VALUES
   (52771, 1, 'SO-52771', 'V', NULL, 901, '2026-12-01', 1, 1);
 INSERT IGNORE INTO ST_PartesXOrdenCompra (IdPartesXOrdenCompra, IdOrden, Item, IdParte, CantidadUMC, PrecioUnitario, NumeroParteXProveedor) VALUES
-  (52771, 52771, 10, 70703, 20, 100, 'CN-ENS-0703');
+  (52771, 52771, 10, 52771, 20, 100, 'CN-SOP-52');
+-- InvoiceDelivery.AddInvoice: the demo company's delivery invoices are stored open (indicator O, status 0), so a partner
+-- sends one again to change it
+UPDATE Settings SET InvoiceDeliveryIndicadorEstado = 'O', InvoiceDeliveryStatus = '0' WHERE IdCompany = 1 AND InvoiceDeliveryIndicadorEstado IS NULL;
+-- InvoiceDelivery.AddInvoice: an invoice's material type (the type its lines' parts share, FacturaDAL.UpdateIdTipoMaterialFactura)
+ALTER TABLE Factura ADD COLUMN IF NOT EXISTS IdTipoMaterial INT NULL;
