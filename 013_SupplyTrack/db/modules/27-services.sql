@@ -602,17 +602,19 @@ INSERT INTO ST_WebService (WebServiceName, Name, Xsd, Xslt, DisplayName, Active)
 -- InvoiceDelivery.AddInvoice: a delivery invoice's type is one of the invoice types (domain 67, the type's code in
 -- StringVar1); the sales invoice's
 INSERT IGNORE INTO GT_CATALOGOS (IdCatalogo, IdDominio, Codigo, Nombre, Name, StringVar1, Activo) VALUES (27571, 67, 'V', 'Factura de venta', 'Sales invoice', 'V', 1);
--- InvoiceDelivery.AddInvoice: a model of the demo company with its tariff item that its customer CL901 buys as CN-SOP-52,
--- and a sales order to CL901 with a line of it, which a delivery invoice bills
+-- InvoiceDelivery.AddInvoice: a model and a part of the demo company with their tariff item and unit, the model bought by
+-- its customer CL901 as CN-SOP-52 and the part sold by its supplier PROV001 as AN-LAM-52, and a sales order to CL901 and a
+-- purchase order from PROV001 with a line of each, which delivery sales and purchase invoices bill
 INSERT IGNORE INTO Parte (IdParte, IdCompania, NumeroParteCompania, Tipo, DescParte, DescParteIngles, IdUMP, IdTipoMaterial, Fraccion, Activo) VALUES
-  (52771, 1, 'M52-SOPORTE', 'M', 'Soporte de lamina', 'Sheet bracket', 70703, 6, '73181501', 1);
+  (52771, 1, 'M52-SOPORTE', 'M', 'Soporte de lamina', 'Sheet bracket', 70703, 6, '73181501', 1),
+  (52772, 1, 'P52-LAMINA', 'P', 'Lamina rolada', 'Rolled sheet', 70703, 6, '72091601', 1);
 INSERT IGNORE INTO GT_PARTESPROVEEDOR (IdParteProveedor, IdParte, IdEntidad, NumeroParteProveedor, Fraccion, Tipo, Activo) VALUES
-  (52771, 52771, 901, 'CN-SOP-52', '73181501', 'M', 1);
-INSERT IGNORE INTO GT_PARTESUMT (IdParte, IdUMT) VALUES (52771, 70703);
+  (52771, 52771, 901, 'CN-SOP-52', '73181501', 'M', 1), (52772, 52772, 9001, 'AN-LAM-52', '72091601', 'P', 1);
+INSERT IGNORE INTO GT_PARTESUMT (IdParte, IdUMT) VALUES (52771, 70703), (52772, 70703);
 INSERT IGNORE INTO ST_OrdenCompra (IdOrden, IdCompania, NumeroOrden, Tipo, IdProveedor, IdCliente, FechaOrden, Abierta, Activo) VALUES
-  (52771, 1, 'SO-52771', 'V', NULL, 901, '2026-12-01', 1, 1);
+  (52771, 1, 'SO-52771', 'V', NULL, 901, '2026-12-01', 1, 1), (52772, 1, 'OC-52772', 'P', 9001, NULL, '2026-12-01', 1, 1);
 INSERT IGNORE INTO ST_PartesXOrdenCompra (IdPartesXOrdenCompra, IdOrden, Item, IdParte, CantidadUMC, PrecioUnitario, NumeroParteXProveedor) VALUES
-  (52771, 52771, 10, 52771, 20, 100, 'CN-SOP-52');
+  (52771, 52771, 10, 52771, 20, 100, 'CN-SOP-52'), (52772, 52772, 10, 52772, 50, 40, 'AN-LAM-52');
 -- InvoiceDelivery.AddInvoice: the demo company's delivery invoices are stored open (indicator O, status 0), so a partner
 -- sends one again to change it
 UPDATE Settings SET InvoiceDeliveryIndicadorEstado = 'O', InvoiceDeliveryStatus = '0' WHERE IdCompany = 1 AND InvoiceDeliveryIndicadorEstado IS NULL;
