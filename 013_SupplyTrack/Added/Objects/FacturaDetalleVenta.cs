@@ -14,7 +14,7 @@ namespace SupplyTrack.Objects
         public int? IdItemCategory { get; set; } = -1;
         public int IdProcessingFile { get; set; } = -1;
         public string ImportPedimento { get; set; }
-        public IList<SupplyTrack.Objects.Tax> Impuestos { get; set; }
+        public IList<SupplyTrack.Objects.Tax> Impuestos { get; set; } = new List<SupplyTrack.Objects.Tax>();
         public decimal ImpuestoSobreImpuesto { get; set; }
         public string InboundControlNumber { get; set; }
         public DateTime LastDateSendByImportPedimento { get; set; }
