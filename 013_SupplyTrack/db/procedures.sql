@@ -408,51 +408,87 @@ BEGIN
   FROM GT_ContenedoresXPedimento ct WHERE FIND_IN_SET(ct.IdContenedorXPedimento, IdContainers) > 0;
 END //
 
--- Module 00 (shared controls): ShipmentTraficoBLL.GetInfoTramosTrafico (DashboardTimeline, TarjetaTrafico): the legs of a
--- shipment, one result set each in the order they read them: 0 the shipment, 1 ship-from, 2 its address, 3 orders, 4-5
--- pick-up to port of shipment (guide, equipment: ST_ShipmentTraficoPEPO), 6 port of shipment, 7-8 to the port of arrival
--- (carrier, equipment: ST_ShipmentTraficoPOPD), 9 at the port of arrival (port entry), 10 its pedimentos, 11 its customs
--- events (ST_ShipmentTraficoPDADespacho), 12 (none), 13 to the final destination (ST_ShipmentTraficoPDADF), 14 customs
--- clearances, 15 final destination, 16 the shipper.
+-- Module 00 (shared controls): ShipmentTraficoBLL.GetInfoTramosTrafico: the legs of a shipment, one result set each.
+-- QUERY 'ALL' (DashboardTimeline, TarjetaTrafico) gives them all in the order they read them: 0 the shipment, 1
+-- ship-from, 2 its address, 3 orders, 4-5 pick-up to port of shipment (guide, equipment: ST_ShipmentTraficoPEPO), 6
+-- port of shipment, 7-8 to the port of arrival (carrier, equipment: ST_ShipmentTraficoPOPD), 9 at the port of arrival
+-- (port entry, the port), 10 its pedimentos, 11 its customs events (ST_ShipmentTraficoPDADespacho), 12 (none), 13 to
+-- the final destination (the cargo orders of ST_ShipmentTraficoPDADF, one row each), 14 customs clearances, 15 final
+-- destinations (the cargo orders' locations), 16 the shipper. The Dashboard service's Tramo* methods ask one leg each
+-- and read its sets from 0, in the same order: PE 0-3 and 16; PEPOS 4-5; POS 6; POSPDA 7-8; PDA 9-11 and 14; PDADF 0, 8
+-- and 13; DF 13 and 15. Any other QUERY: all.
 CREATE OR REPLACE PROCEDURE ST_GetInfoTramosTrafico(IN IDSHIPMENTTRAFICO INT, IN CULTURE VARCHAR(10), IN QUERY VARCHAR(20))
 BEGIN
-  SELECT s.IdShipmentTrafico, s.TrackingNumber, s.Status, s.OperationType FROM ST_ShipmentTrafico s WHERE s.IdShipmentTrafico = IDSHIPMENTTRAFICO;
-  SELECT e.NombreCorto AS ShipFrom FROM ST_ShipmentTrafico s JOIN GT_ENTIDADES e ON e.IdEntidad = s.IdShipmentOf
-    WHERE s.IdShipmentTrafico = IDSHIPMENTTRAFICO;
-  SELECT e.Dir1 AS UbicacionGeo FROM ST_ShipmentTrafico s JOIN GT_ENTIDADES e ON e.IdEntidad = s.IdShipmentOf
-    WHERE s.IdShipmentTrafico = IDSHIPMENTTRAFICO;
-  SELECT x.OrderNumber FROM ST_InvoiceXShipmentTrafico x WHERE x.IdShipmentTrafico = IDSHIPMENTTRAFICO AND x.OrderNumber IS NOT NULL;
-  SELECT p.ShipmentDate AS FECHAEMBARQUE, p.BLMasterGuide AS GUIA, p.BLHouseGuide AS GUIAHOUSE,
-         COALESCE(c.RazonSocial, p.CarrierName) AS PEPOSENTIDAD
-    FROM ST_ShipmentTraficoPEPO p LEFT JOIN GT_ENTIDADES c ON c.IdEntidad = p.IdCarrier WHERE p.IdShipmentTrafico = IDSHIPMENTTRAFICO;
-  SELECT se.EquipmentNumber AS EquipmentNumberPEPOS FROM ST_ShipmentEquipment se
-    WHERE se.IdShipmentTrafico = IDSHIPMENTTRAFICO AND se.IdShipmentTraficoPEPO IS NOT NULL;
-  SELECT '' AS UbiGeoPOS FROM ST_ShipmentTraficoPEPO p WHERE p.IdShipmentTrafico = IDSHIPMENTTRAFICO AND p.IdOriginPort IS NOT NULL;
-  SELECT p.ETA, p.DateArrivalPort AS FECHAARRIBO, p.Linea1 AS LINEATRASPORTE FROM ST_ShipmentTraficoPOPD p
-    WHERE p.IdShipmentTrafico = IDSHIPMENTTRAFICO;
-  SELECT se.EquipmentNumber AS EquipmentNumberPOSPDA FROM ST_ShipmentEquipment se
-    WHERE se.IdShipmentTrafico = IDSHIPMENTTRAFICO AND se.IdShipmentTraficoPOPD IS NOT NULL;
-  SELECT e.ArrivalDate AS FECHADFI, c.RazonSocial AS PDAENTIDAD, '' AS UbiGeO, '' AS UbiGeoPDA
-    FROM ST_PortEntry e LEFT JOIN GT_ENTIDADES c ON c.IdEntidad = e.IdCompany WHERE e.IdShipmentTrafico = IDSHIPMENTTRAFICO;
-  SELECT DISTINCT p.IdPrepedimento, CAST(p.IdPrepedimento AS CHAR) AS NumeroPedimento, p.TipoOperacion
-    FROM ST_InvoiceXShipmentTrafico x JOIN FacturaXPedimento fp ON fp.IdFactura = x.IdInvoice
-      JOIN GT_Prepedimento p ON p.IdPrepedimento = fp.IdPrepedimento
-    WHERE x.IdShipmentTrafico = IDSHIPMENTTRAFICO;
-  SELECT d.DispatchAppointment AS CITADESPACHO, d.DeconsolidationDate AS DESCONSOLIDACION,
-         (SELECT MAX(a.CreatedDate) FROM ST_AuditXDocumentType a WHERE a.IdShipmentTrafico = d.IdShipmentTrafico) AS DOCCOMPLETOS,
-         (SELECT MIN(e.ArrivalDate) FROM ST_PortEntry e WHERE e.IdShipmentTrafico = d.IdShipmentTrafico) AS LLEGADAMERCANCIA,
-         NULL AS PEDIMENTOPAGADO, d.PrevioDate AS PREVIO, d.WarehouseDate AS RECINTOFISCALIZADO, NULL AS REMESACONCLUIDA,
-         d.BLDate AS REVALIDACIONBL, d.ApplicationDateAdvance AS SOLICITUDANTICIPO, d.ApplicationDatePrevio AS SOLICITUDPREVIO
-    FROM ST_ShipmentTraficoPDADespacho d WHERE d.IdShipmentTrafico = IDSHIPMENTTRAFICO;
-  SELECT 1 AS Nothing FROM DUAL WHERE 1 = 0;
-  SELECT c.CargoOrderNumber AS ORDEN, p.IdCargoOrder, c.OperationType, NULL AS ETA, p.ReceiptDate AS FECHARECIBO, p.ReceivedBy,
-         c.GuideNumber AS GUIA, c.EquipmentNumber AS NOEQUIPO, '' AS TEQUIPO
-    FROM ST_ShipmentTraficoPDADF p JOIN CargoOrder c ON c.IdCargoOrder = p.IdCargoOrder WHERE p.IdShipmentTrafico = IDSHIPMENTTRAFICO;
-  SELECT NULL AS FechaModulacion FROM DUAL WHERE 1 = 0;
-  SELECT DISTINCT p.ReceivedBy AS ENTIDAD, '' AS UbiGeO FROM ST_ShipmentTraficoPDADF p
-    WHERE p.IdShipmentTrafico = IDSHIPMENTTRAFICO AND p.ReceiptDate IS NOT NULL;
-  SELECT e.RazonSocial AS ShipmentOf FROM ST_ShipmentTrafico s JOIN GT_ENTIDADES e ON e.IdEntidad = s.IdShipmentOf
-    WHERE s.IdShipmentTrafico = IDSHIPMENTTRAFICO;
+  DECLARE q VARCHAR(20) DEFAULT IF(QUERY IN ('PE', 'PEPOS', 'POS', 'POSPDA', 'PDA', 'PDADF', 'DF'), QUERY, 'ALL');
+  IF q IN ('ALL', 'PE', 'PDADF') THEN
+    SELECT s.IdShipmentTrafico, s.TrackingNumber, s.Status, s.OperationType FROM ST_ShipmentTrafico s WHERE s.IdShipmentTrafico = IDSHIPMENTTRAFICO;
+  END IF;
+  IF q IN ('ALL', 'PE') THEN
+    SELECT e.NombreCorto AS ShipFrom FROM ST_ShipmentTrafico s JOIN GT_ENTIDADES e ON e.IdEntidad = s.IdShipmentOf
+      WHERE s.IdShipmentTrafico = IDSHIPMENTTRAFICO;
+    SELECT e.Dir1 AS UbicacionGeo FROM ST_ShipmentTrafico s JOIN GT_ENTIDADES e ON e.IdEntidad = s.IdShipmentOf
+      WHERE s.IdShipmentTrafico = IDSHIPMENTTRAFICO;
+    SELECT x.OrderNumber FROM ST_InvoiceXShipmentTrafico x WHERE x.IdShipmentTrafico = IDSHIPMENTTRAFICO AND x.OrderNumber IS NOT NULL;
+  END IF;
+  IF q IN ('ALL', 'PEPOS') THEN
+    SELECT p.ShipmentDate AS FECHAEMBARQUE, p.BLMasterGuide AS GUIA, p.BLHouseGuide AS GUIAHOUSE,
+           COALESCE(c.RazonSocial, p.CarrierName) AS PEPOSENTIDAD
+      FROM ST_ShipmentTraficoPEPO p LEFT JOIN GT_ENTIDADES c ON c.IdEntidad = p.IdCarrier WHERE p.IdShipmentTrafico = IDSHIPMENTTRAFICO;
+    SELECT se.EquipmentNumber AS EquipmentNumberPEPOS FROM ST_ShipmentEquipment se
+      WHERE se.IdShipmentTrafico = IDSHIPMENTTRAFICO AND se.IdShipmentTraficoPEPO IS NOT NULL;
+  END IF;
+  IF q IN ('ALL', 'POS') THEN
+    SELECT CONCAT_WS(', ', o.Name, NULLIF(o.City, o.Name), o.State, o.Country) AS UbiGeoPOS
+      FROM ST_ShipmentTraficoPEPO p JOIN ST_Port o ON o.IdPort = p.IdOriginPort WHERE p.IdShipmentTrafico = IDSHIPMENTTRAFICO;
+  END IF;
+  IF q IN ('ALL', 'POSPDA') THEN
+    SELECT p.ETA, p.DateArrivalPort AS FECHAARRIBO, p.Linea1 AS LINEATRASPORTE FROM ST_ShipmentTraficoPOPD p
+      WHERE p.IdShipmentTrafico = IDSHIPMENTTRAFICO;
+  END IF;
+  IF q IN ('ALL', 'POSPDA', 'PDADF') THEN
+    SELECT se.EquipmentNumber AS EquipmentNumberPOSPDA FROM ST_ShipmentEquipment se
+      WHERE se.IdShipmentTrafico = IDSHIPMENTTRAFICO AND se.IdShipmentTraficoPOPD IS NOT NULL;
+  END IF;
+  IF q IN ('ALL', 'PDA') THEN
+    SELECT e.ArrivalDate AS FECHADFI, c.RazonSocial AS PDAENTIDAD, CONCAT_WS(', ', c.Ciudad, c.Estado, c.Pais) AS UbiGeO,
+           (SELECT CONCAT_WS(', ', o.Name, NULLIF(o.City, o.Name), o.State, o.Country) FROM ST_ShipmentTraficoPOPD pd JOIN ST_Port o ON o.IdPort = pd.IdDestinationPort
+             WHERE pd.IdShipmentTrafico = e.IdShipmentTrafico LIMIT 1) AS UbiGeoPDA
+      FROM ST_PortEntry e LEFT JOIN GT_ENTIDADES c ON c.IdEntidad = e.IdCompany WHERE e.IdShipmentTrafico = IDSHIPMENTTRAFICO;
+    SELECT DISTINCT p.IdPrepedimento, COALESCE(p.NumeroPedimento, CAST(p.IdPrepedimento AS CHAR)) AS NumeroPedimento, p.TipoOperacion
+      FROM ST_InvoiceXShipmentTrafico x JOIN FacturaXPedimento fp ON fp.IdFactura = x.IdInvoice
+        JOIN GT_Prepedimento p ON p.IdPrepedimento = fp.IdPrepedimento
+      WHERE x.IdShipmentTrafico = IDSHIPMENTTRAFICO;
+    SELECT d.DispatchAppointment AS CITADESPACHO, d.DeconsolidationDate AS DESCONSOLIDACION,
+           (SELECT MAX(a.CreatedDate) FROM ST_AuditXDocumentType a WHERE a.IdShipmentTrafico = d.IdShipmentTrafico) AS DOCCOMPLETOS,
+           (SELECT MIN(e.ArrivalDate) FROM ST_PortEntry e WHERE e.IdShipmentTrafico = d.IdShipmentTrafico) AS LLEGADAMERCANCIA,
+           NULL AS PEDIMENTOPAGADO, d.PrevioDate AS PREVIO, d.WarehouseDate AS RECINTOFISCALIZADO, NULL AS REMESACONCLUIDA,
+           d.BLDate AS REVALIDACIONBL, d.ApplicationDateAdvance AS SOLICITUDANTICIPO, d.ApplicationDatePrevio AS SOLICITUDPREVIO
+      FROM ST_ShipmentTraficoPDADespacho d WHERE d.IdShipmentTrafico = IDSHIPMENTTRAFICO;
+  END IF;
+  IF q = 'ALL' THEN
+    SELECT 1 AS Nothing FROM DUAL WHERE 1 = 0;
+  END IF;
+  IF q IN ('ALL', 'PDADF', 'DF') THEN
+    SELECT c.CargoOrderNumber AS ORDEN, c.IdCargoOrder, c.OperationType, NULL AS ETA, MAX(p.ReceiptDate) AS FECHARECIBO,
+           MAX(p.ReceivedBy) AS ReceivedBy, c.GuideNumber AS GUIA, c.EquipmentNumber AS NOEQUIPO,
+           COALESCE((SELECT t.Code FROM ST_ShipmentEquipment se JOIN ST_CatEquipmentType t ON t.IdCatalog = se.IdEquipmentType
+             WHERE se.IdShipmentTrafico = IDSHIPMENTTRAFICO AND se.EquipmentNumber = c.EquipmentNumber LIMIT 1), '') AS TEQUIPO
+      FROM ST_ShipmentTraficoPDADF p JOIN CargoOrder c ON c.IdCargoOrder = p.IdCargoOrder WHERE p.IdShipmentTrafico = IDSHIPMENTTRAFICO
+      GROUP BY c.IdCargoOrder, c.CargoOrderNumber, c.OperationType, c.GuideNumber, c.EquipmentNumber;
+  END IF;
+  IF q IN ('ALL', 'PDA') THEN
+    SELECT NULL AS FechaModulacion FROM DUAL WHERE 1 = 0;
+  END IF;
+  IF q IN ('ALL', 'DF') THEN
+    SELECT DISTINCT COALESCE(u.Descripcion, p.ReceivedBy) AS ENTIDAD, CONCAT_WS(', ', u.Domicilio, u.Ciudad, u.Estado) AS UbiGeO
+      FROM ST_ShipmentTraficoPDADF p JOIN CargoOrder c ON c.IdCargoOrder = p.IdCargoOrder
+        LEFT JOIN GT_UBICACIONES u ON u.IdUbicacion = c.IdDestinoFinal
+      WHERE p.IdShipmentTrafico = IDSHIPMENTTRAFICO AND (u.IdUbicacion IS NOT NULL OR p.ReceiptDate IS NOT NULL);
+  END IF;
+  IF q IN ('ALL', 'PE') THEN
+    SELECT e.RazonSocial AS ShipmentOf FROM ST_ShipmentTrafico s LEFT JOIN GT_ENTIDADES e ON e.IdEntidad = s.IdShipmentOf
+      WHERE s.IdShipmentTrafico = IDSHIPMENTTRAFICO;
+  END IF;
 END //
 
 DELIMITER ;

@@ -588,3 +588,77 @@ INSERT IGNORE INTO ST_CaseSolution (IDCaseSolution, Code, Nombre, Name) VALUES
 INSERT IGNORE INTO ST_Waste (IDWaste, IDCaseSolution, Code, Nombre, Name) VALUES
   (1, NULL, 'ESPERA', 'Tiempo de espera', 'Waiting time'), (2, NULL, 'TRANSP', 'Transporte innecesario', 'Unnecessary transport'),
   (3, 1, 'INVENT', 'Inventario en exceso', 'Excess inventory');
+-- Dashboard.asmx MapMarkers (DashboardMap): the places of the shipments it is given, as many as the setting NumItemsMap
+-- says, one marker each: ST_ObtenerUbicacionesMapa gives where a shipment is by its status (etapa 1 the origin while it
+-- waits or goes to the port of shipment, status 1-2: the pick-up's shipping point, else its shipper's address; 2 the
+-- port of shipment, 3-4; 3 the port of arrival, 5-6; 4 its final destinations, 7.a, 7.b and 8: the locations its cargo
+-- orders deliver to, one row each, the city or else the address), with the coordinates kept for a port
+-- (ST_PortDestino), the transport type of the leg and whether it is urgent; IdDestino is the port (0 for an address,
+-- whose coordinates are not kept)
+INSERT INTO AppSettings ([Key], Value, Description, Type, Category, Active) VALUES
+  ('NumItemsMap', '50', 'Shipments shown at most on the dashboard map', 'int', 'Dashboard', 1)
+ON DUPLICATE KEY UPDATE Active = 1;
+DELIMITER //
+CREATE OR REPLACE PROCEDURE ST_ObtenerUbicacionesMapa(IN IDSHIPMENTTRAFICO INT)
+BEGIN
+  DECLARE vEtapa INT;
+  SELECT CASE WHEN s.Status IN ('1', '2') THEN 1 WHEN s.Status IN ('3', '4') THEN 2 WHEN s.Status IN ('5', '6') THEN 3
+              WHEN s.Status IN ('7.a', '7.b', '8') THEN 4 END INTO vEtapa
+    FROM ST_ShipmentTrafico s WHERE s.IdShipmentTrafico = IDSHIPMENTTRAFICO;
+  IF vEtapa = 4 THEN
+    SELECT DISTINCT s.IdShipmentTrafico AS IdTrafico, 0 AS IdDestino, u.Descripcion AS Nombre, '' AS Latitude, '' AS Longitude,
+           COALESCE(u.Ciudad, u.Domicilio) AS ciudad, u.Estado AS estado, COALESCE(pa.Nombre, '') AS pais, 4 AS etapa,
+           c.IdShipmentTransportType AS TipoTransporte, IF(s.IsUrgent = 1, 'True', 'False') AS IsUrgent
+      FROM ST_ShipmentTrafico s JOIN ST_ShipmentTraficoPDADF p ON p.IdShipmentTrafico = s.IdShipmentTrafico
+        JOIN CargoOrder c ON c.IdCargoOrder = p.IdCargoOrder JOIN GT_UBICACIONES u ON u.IdUbicacion = c.IdDestinoFinal
+        LEFT JOIN GT_CATALOGOS pa ON pa.IdCatalogo = u.IdPais
+      WHERE s.IdShipmentTrafico = IDSHIPMENTTRAFICO;
+  ELSEIF vEtapa IS NOT NULL THEN
+    SELECT s.IdShipmentTrafico AS IdTrafico, COALESCE(o.IdPort, 0) AS IdDestino, COALESCE(o.Name, e.RazonSocial) AS Nombre,
+           COALESCE(d.Latitud, '') AS Latitude, COALESCE(d.Longitud, '') AS Longitude, COALESCE(o.City, e.Ciudad) AS ciudad,
+           COALESCE(o.State, e.Estado) AS estado, COALESCE(o.Country, e.Pais) AS pais, vEtapa AS etapa,
+           IF(vEtapa = 3, pd.IdShipmentTransportType, pe.IdShipmentTransportType) AS TipoTransporte,
+           IF(s.IsUrgent = 1, 'True', 'False') AS IsUrgent
+      FROM ST_ShipmentTrafico s
+        LEFT JOIN ST_ShipmentTraficoPEPO pe ON pe.IdShipmentTrafico = s.IdShipmentTrafico
+        LEFT JOIN ST_ShipmentTraficoPOPD pd ON pd.IdShipmentTrafico = s.IdShipmentTrafico
+        LEFT JOIN ST_Port o ON o.IdPort = CASE vEtapa WHEN 1 THEN pe.IdShippingPoint WHEN 2 THEN pe.IdOriginPort ELSE pd.IdDestinationPort END
+        LEFT JOIN ST_PortDestino d ON d.IdPort = o.IdPort
+        LEFT JOIN GT_ENTIDADES e ON e.IdEntidad = s.IdShipmentOf AND vEtapa = 1
+      WHERE s.IdShipmentTrafico = IDSHIPMENTTRAFICO AND (o.IdPort IS NOT NULL OR COALESCE(e.Ciudad, e.Dir1) IS NOT NULL)
+      LIMIT 1;
+  END IF;
+END //
+DELIMITER ;
+-- Dashboard.asmx Tramo* (a shipment's legs, ST_GetInfoTramosTrafico) and MapMarkers: shipment TR-61301 of supplier Aceros
+-- del Norte delivered (status 8) from Laredo by land through Nuevo Laredo (guide, trailer, ETA and arrival, port entry,
+-- customs events, its invoice's pedimento) to Planta Monterrey by cargo order CO-61301; TR-61302 at the port of arrival
+-- (status 5); the two ports' coordinates
+INSERT IGNORE INTO ST_PortDestino (IdPort, Nombre, Name, Latitud, Longitud) VALUES
+  (1501, 'Nuevo Laredo', 'Nuevo Laredo', '27.4779', '-99.5496'), (1503, 'Laredo', 'Laredo', '27.5306', '-99.4803');
+INSERT IGNORE INTO ST_ShipmentTrafico (IdShipmentTrafico, TrackingNumber, IdCompany, IdShipmentOf, Inbound, OperationType, Status,
+  IsUrgent, CreatedDate) VALUES
+  (61301, 'TR-61301', 1, 9001, 'I', 'I', '8', 0, '2026-11-02'), (61302, 'TR-61302', 1, 9001, 'I', 'I', '5', 1, '2026-11-20');
+INSERT IGNORE INTO ST_ShipmentTraficoPEPO (IdShipmentTraficoPEPO, IdShipmentTrafico, CarrierName, BLMasterGuide, BLHouseGuide,
+  IdShippingPoint, ShipmentDate, IdShipmentTransportType, IdOriginPort) VALUES
+  (61301, 61301, 'Transportes del Norte', 'BL-61301', 'HB-61301', 1503, '2026-11-03 10:00', 3, 1503),
+  (61302, 61302, 'Transportes del Norte', 'BL-61302', NULL, 1503, '2026-11-21 09:00', 3, 1503);
+INSERT IGNORE INTO ST_ShipmentTraficoPOPD (IdShipmentTraficoPOPD, IdShipmentTrafico, IdDestinationPort, ETA, DateArrivalPort,
+  IdShipmentTransportType, Linea1) VALUES
+  (61301, 61301, 1501, '2026-11-04 08:00', '2026-11-04 09:30', 3, 'Transportes del Norte'),
+  (61302, 61302, 1501, '2026-11-22 08:00', NULL, 3, 'Transportes del Norte');
+INSERT IGNORE INTO ST_ShipmentEquipment (IdShipmentEquipment, IdShipmentTrafico, IdShipmentTraficoPEPO, IdShipmentTraficoPOPD,
+  EquipmentNumber, IdEquipmentType) VALUES (61301, 61301, 61301, 61301, 'TRL-61301', 2);
+INSERT IGNORE INTO ST_PortEntry (IdPortEntry, IdCompany, IdShipmentTrafico, Number, Reference, ArrivalDate, IdReceivedBy) VALUES
+  (61301, 1, 61301, 'PE-61301', 'REF-61301', '2026-11-04 11:00', 'admin');
+INSERT IGNORE INTO ST_PortEntryDetail (IdPortEntryDetail, IdPortEntry, Item, OriginalItem, IdPackingType, Quantity) VALUES
+  (61301, 61301, 1, 1, 2702, 4);
+INSERT IGNORE INTO ST_ShipmentTraficoPDADespacho (IdShipmentTraficoPDADespacho, IdShipmentTrafico, PrevioDate, DispatchAppointment)
+  VALUES (61301, 61301, '2026-11-05 10:00', '2026-11-06 08:00');
+INSERT IGNORE INTO ST_InvoiceXShipmentTrafico (IdInvoiceXShipmentTrafico, IdShipmentTrafico, IdInvoice, OrderNumber) VALUES
+  (61301, 61301, 9001, 'OC-61301');
+INSERT IGNORE INTO CargoOrder (IdCargoOrder, IdCompany, CargoOrderNumber, OperationType, IdShipmentTransportType, Carrier,
+  EquipmentNumber, GuideNumber, IdDestinoFinal, CreationDate, OutDate) VALUES
+  (61301, 1, 'CO-61301', 'I', 3, 'Transportes del Norte', 'TRL-61301', 'G-61301', 1, '2026-11-06', '2026-11-06');
+INSERT IGNORE INTO ST_ShipmentTraficoPDADF (IdShipmentTraficoPDADF, IdShipmentTrafico, IdPortEntryDetail, IdCargoOrder,
+  ReceiptDate, ReceivedBy) VALUES (61301, 61301, 61301, 61301, '2026-11-07 12:00', 'Almacén Planta Monterrey');
