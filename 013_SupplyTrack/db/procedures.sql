@@ -412,14 +412,17 @@ END //
 -- QUERY 'ALL' (DashboardTimeline, TarjetaTrafico) gives them all in the order they read them: 0 the shipment, 1
 -- ship-from, 2 its address, 3 orders, 4-5 pick-up to port of shipment (guide, equipment: ST_ShipmentTraficoPEPO), 6
 -- port of shipment, 7-8 to the port of arrival (carrier, equipment: ST_ShipmentTraficoPOPD), 9 at the port of arrival
--- (port entry, the port), 10 its pedimentos, 11 its customs events (ST_ShipmentTraficoPDADespacho), 12 (none), 13 to
--- the final destination (the cargo orders of ST_ShipmentTraficoPDADF, one row each), 14 customs clearances, 15 final
--- destinations (the cargo orders' locations), 16 the shipper. The Dashboard service's Tramo* methods ask one leg each
--- and read its sets from 0, in the same order: PE 0-3 and 16; PEPOS 4-5; POS 6; POSPDA 7-8; PDA 9-11 and 14; PDADF 0, 8
--- and 13; DF 13 and 15. Any other QUERY: all.
+-- (port entry, the port), 10 its pedimentos, 11 its customs events (ST_ShipmentTraficoPDADespacho, its pedimentos
+-- paid), 12 (none), 13 to the final destination (the cargo orders of ST_ShipmentTraficoPDADF, one row each, scanned
+-- (ESTATUS 0) when closed), 14 customs clearances, 15 final destinations (each cargo order's location), 16 the shipper.
+-- The Dashboard service's Tramo* methods ask one leg each and read its sets from 0, in the same order: PE 0-3 and 16;
+-- PEPOS 4-5; POS 6; POSPDA 7-8; PDA 9-11 and 14; PDADF 0, 8 and 13; DF 13 and 15; so do the dashboard page's dialogs
+-- that their answers open: EQPEPOS 5, EQPOPDA and EQPDADF 8 (Equipo, Numero), PEDIPDA 10, EVENPDA 11 and 14, COPDADF
+-- 13, UBPDADF 15. Any other QUERY: all.
 CREATE OR REPLACE PROCEDURE ST_GetInfoTramosTrafico(IN IDSHIPMENTTRAFICO INT, IN CULTURE VARCHAR(10), IN QUERY VARCHAR(20))
 BEGIN
-  DECLARE q VARCHAR(20) DEFAULT IF(QUERY IN ('PE', 'PEPOS', 'POS', 'POSPDA', 'PDA', 'PDADF', 'DF'), QUERY, 'ALL');
+  DECLARE q VARCHAR(20) DEFAULT IF(QUERY IN ('PE', 'PEPOS', 'POS', 'POSPDA', 'PDA', 'PDADF', 'DF', 'EQPEPOS', 'EQPOPDA', 'EQPDADF',
+    'PEDIPDA', 'EVENPDA', 'COPDADF', 'UBPDADF'), QUERY, 'ALL');
   IF q IN ('ALL', 'PE', 'PDADF') THEN
     SELECT s.IdShipmentTrafico, s.TrackingNumber, s.Status, s.OperationType FROM ST_ShipmentTrafico s WHERE s.IdShipmentTrafico = IDSHIPMENTTRAFICO;
   END IF;
@@ -434,7 +437,10 @@ BEGIN
     SELECT p.ShipmentDate AS FECHAEMBARQUE, p.BLMasterGuide AS GUIA, p.BLHouseGuide AS GUIAHOUSE,
            COALESCE(c.RazonSocial, p.CarrierName) AS PEPOSENTIDAD
       FROM ST_ShipmentTraficoPEPO p LEFT JOIN GT_ENTIDADES c ON c.IdEntidad = p.IdCarrier WHERE p.IdShipmentTrafico = IDSHIPMENTTRAFICO;
-    SELECT se.EquipmentNumber AS EquipmentNumberPEPOS FROM ST_ShipmentEquipment se
+  END IF;
+  IF q IN ('ALL', 'PEPOS', 'EQPEPOS') THEN
+    SELECT se.EquipmentNumber AS EquipmentNumberPEPOS, COALESCE(t.Code, '') AS Equipo, se.EquipmentNumber AS Numero
+      FROM ST_ShipmentEquipment se LEFT JOIN ST_CatEquipmentType t ON t.IdCatalog = se.IdEquipmentType
       WHERE se.IdShipmentTrafico = IDSHIPMENTTRAFICO AND se.IdShipmentTraficoPEPO IS NOT NULL;
   END IF;
   IF q IN ('ALL', 'POS') THEN
@@ -445,45 +451,56 @@ BEGIN
     SELECT p.ETA, p.DateArrivalPort AS FECHAARRIBO, p.Linea1 AS LINEATRASPORTE FROM ST_ShipmentTraficoPOPD p
       WHERE p.IdShipmentTrafico = IDSHIPMENTTRAFICO;
   END IF;
-  IF q IN ('ALL', 'POSPDA', 'PDADF') THEN
-    SELECT se.EquipmentNumber AS EquipmentNumberPOSPDA FROM ST_ShipmentEquipment se
+  IF q IN ('ALL', 'POSPDA', 'PDADF', 'EQPOPDA', 'EQPDADF') THEN
+    SELECT se.EquipmentNumber AS EquipmentNumberPOSPDA, COALESCE(t.Code, '') AS Equipo, se.EquipmentNumber AS Numero
+      FROM ST_ShipmentEquipment se LEFT JOIN ST_CatEquipmentType t ON t.IdCatalog = se.IdEquipmentType
       WHERE se.IdShipmentTrafico = IDSHIPMENTTRAFICO AND se.IdShipmentTraficoPOPD IS NOT NULL;
   END IF;
   IF q IN ('ALL', 'PDA') THEN
     SELECT e.ArrivalDate AS FECHADFI, c.RazonSocial AS PDAENTIDAD, CONCAT_WS(', ', c.Ciudad, c.Estado, c.Pais) AS UbiGeO,
-           (SELECT CONCAT_WS(', ', o.Name, NULLIF(o.City, o.Name), o.State, o.Country) FROM ST_ShipmentTraficoPOPD pd JOIN ST_Port o ON o.IdPort = pd.IdDestinationPort
-             WHERE pd.IdShipmentTrafico = e.IdShipmentTrafico LIMIT 1) AS UbiGeoPDA
+           (SELECT CONCAT_WS(', ', o.Name, NULLIF(o.City, o.Name), o.State, o.Country) FROM ST_ShipmentTraficoPOPD pd
+             JOIN ST_Port o ON o.IdPort = pd.IdDestinationPort WHERE pd.IdShipmentTrafico = e.IdShipmentTrafico LIMIT 1) AS UbiGeoPDA
       FROM ST_PortEntry e LEFT JOIN GT_ENTIDADES c ON c.IdEntidad = e.IdCompany WHERE e.IdShipmentTrafico = IDSHIPMENTTRAFICO;
-    SELECT DISTINCT p.IdPrepedimento, COALESCE(p.NumeroPedimento, CAST(p.IdPrepedimento AS CHAR)) AS NumeroPedimento, p.TipoOperacion
+  END IF;
+  IF q IN ('ALL', 'PDA', 'PEDIPDA') THEN
+    SELECT DISTINCT p.IdPrepedimento, COALESCE(p.NumeroPedimento, CAST(p.IdPrepedimento AS CHAR)) AS NumeroPedimento, p.TipoOperacion,
+           p.ClaveAduana AS Aduana, p.Patente, k.Clave, p.FechaPago
       FROM ST_InvoiceXShipmentTrafico x JOIN FacturaXPedimento fp ON fp.IdFactura = x.IdInvoice
-        JOIN GT_Prepedimento p ON p.IdPrepedimento = fp.IdPrepedimento
+        JOIN GT_Prepedimento p ON p.IdPrepedimento = fp.IdPrepedimento LEFT JOIN GT_ClavesPedimento k ON k.IdClave = p.IdClavePedimento
       WHERE x.IdShipmentTrafico = IDSHIPMENTTRAFICO;
+  END IF;
+  IF q IN ('ALL', 'PDA', 'EVENPDA') THEN
     SELECT d.DispatchAppointment AS CITADESPACHO, d.DeconsolidationDate AS DESCONSOLIDACION,
            (SELECT MAX(a.CreatedDate) FROM ST_AuditXDocumentType a WHERE a.IdShipmentTrafico = d.IdShipmentTrafico) AS DOCCOMPLETOS,
            (SELECT MIN(e.ArrivalDate) FROM ST_PortEntry e WHERE e.IdShipmentTrafico = d.IdShipmentTrafico) AS LLEGADAMERCANCIA,
-           NULL AS PEDIMENTOPAGADO, d.PrevioDate AS PREVIO, d.WarehouseDate AS RECINTOFISCALIZADO, NULL AS REMESACONCLUIDA,
+           (SELECT MAX(pp.FechaPago) FROM ST_InvoiceXShipmentTrafico x JOIN FacturaXPedimento fp ON fp.IdFactura = x.IdInvoice
+             JOIN GT_Prepedimento pp ON pp.IdPrepedimento = fp.IdPrepedimento WHERE x.IdShipmentTrafico = d.IdShipmentTrafico) AS PEDIMENTOPAGADO,
+           d.PrevioDate AS PREVIO, d.WarehouseDate AS RECINTOFISCALIZADO, NULL AS REMESACONCLUIDA, NULL AS DESADUANAMIENTO,
            d.BLDate AS REVALIDACIONBL, d.ApplicationDateAdvance AS SOLICITUDANTICIPO, d.ApplicationDatePrevio AS SOLICITUDPREVIO
       FROM ST_ShipmentTraficoPDADespacho d WHERE d.IdShipmentTrafico = IDSHIPMENTTRAFICO;
   END IF;
   IF q = 'ALL' THEN
     SELECT 1 AS Nothing FROM DUAL WHERE 1 = 0;
   END IF;
-  IF q IN ('ALL', 'PDADF', 'DF') THEN
+  IF q IN ('ALL', 'PDADF', 'DF', 'COPDADF') THEN
     SELECT c.CargoOrderNumber AS ORDEN, c.IdCargoOrder, c.OperationType, NULL AS ETA, MAX(p.ReceiptDate) AS FECHARECIBO,
            MAX(p.ReceivedBy) AS ReceivedBy, c.GuideNumber AS GUIA, c.EquipmentNumber AS NOEQUIPO,
            COALESCE((SELECT t.Code FROM ST_ShipmentEquipment se JOIN ST_CatEquipmentType t ON t.IdCatalog = se.IdEquipmentType
-             WHERE se.IdShipmentTrafico = IDSHIPMENTTRAFICO AND se.EquipmentNumber = c.EquipmentNumber LIMIT 1), '') AS TEQUIPO
+             WHERE se.IdShipmentTrafico = IDSHIPMENTTRAFICO AND se.EquipmentNumber = c.EquipmentNumber LIMIT 1), '') AS TEQUIPO,
+           IF(c.Status = 'C', 0, 1) AS ESTATUS
       FROM ST_ShipmentTraficoPDADF p JOIN CargoOrder c ON c.IdCargoOrder = p.IdCargoOrder WHERE p.IdShipmentTrafico = IDSHIPMENTTRAFICO
-      GROUP BY c.IdCargoOrder, c.CargoOrderNumber, c.OperationType, c.GuideNumber, c.EquipmentNumber;
+      GROUP BY c.IdCargoOrder, c.CargoOrderNumber, c.OperationType, c.GuideNumber, c.EquipmentNumber, c.Status;
   END IF;
-  IF q IN ('ALL', 'PDA') THEN
-    SELECT NULL AS FechaModulacion FROM DUAL WHERE 1 = 0;
+  IF q IN ('ALL', 'PDA', 'EVENPDA') THEN
+    SELECT NULL AS FechaModulacion, '' AS DODA FROM DUAL WHERE 1 = 0;
   END IF;
-  IF q IN ('ALL', 'DF') THEN
-    SELECT DISTINCT COALESCE(u.Descripcion, p.ReceivedBy) AS ENTIDAD, CONCAT_WS(', ', u.Domicilio, u.Ciudad, u.Estado) AS UbiGeO
+  IF q IN ('ALL', 'DF', 'UBPDADF') THEN
+    SELECT c.IdCargoOrder, COALESCE(u.Descripcion, MAX(p.ReceivedBy)) AS ENTIDAD, CONCAT_WS(', ', u.Domicilio, u.Ciudad, u.Estado) AS UbiGeO
       FROM ST_ShipmentTraficoPDADF p JOIN CargoOrder c ON c.IdCargoOrder = p.IdCargoOrder
         LEFT JOIN GT_UBICACIONES u ON u.IdUbicacion = c.IdDestinoFinal
-      WHERE p.IdShipmentTrafico = IDSHIPMENTTRAFICO AND (u.IdUbicacion IS NOT NULL OR p.ReceiptDate IS NOT NULL);
+      WHERE p.IdShipmentTrafico = IDSHIPMENTTRAFICO
+      GROUP BY c.IdCargoOrder, u.IdUbicacion, u.Descripcion, u.Domicilio, u.Ciudad, u.Estado
+      HAVING u.IdUbicacion IS NOT NULL OR MAX(p.ReceiptDate) IS NOT NULL;
   END IF;
   IF q IN ('ALL', 'PE') THEN
     SELECT e.RazonSocial AS ShipmentOf FROM ST_ShipmentTrafico s LEFT JOIN GT_ENTIDADES e ON e.IdEntidad = s.IdShipmentOf
