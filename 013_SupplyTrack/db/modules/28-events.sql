@@ -1,0 +1,4 @@
+-- The business events (issue 53): each event of the catalogue (ST_BusinessEvent: the runtime class's full name, its code
+-- and document type, active), the placeholders its runtime fills, and for the demo company a notification template with
+-- its content and recipients (the traffic notices list 9301), so that the action that raises it sends its notification
+-- to the inbox of BRIMELORSite (stubs/NotificationCenter). One block per area of events.
