@@ -66,7 +66,7 @@ namespace SupplyTrack.Servicios
                             log.RemoveNodes();
 
                             int idCompany = int.Parse(pack.Element("Company").Value);
-                            findEntidad.NumeroEntidad = idCompany.ToString();
+                            findEntidad.IdCompania = idCompany;
                             findEntidad.TipoEntidad = "C";
                             listEntidad = bllEntidad.Select(findEntidad);
                             if (listEntidad.Count == 0)
@@ -97,6 +97,7 @@ namespace SupplyTrack.Servicios
                             objPackage.PackageWeight = Decimal.Parse(pack.Element("packageWeight").Value);
                             objPackage.Capacity = Decimal.Parse(pack.Element("Capacity").Value);
                             objPackage.Active = bool.Parse(pack.Element("active").Value);
+                            objPackage.InitialDate = DateTime.Now;
 
                             findParte.NumeroParteCompania = partModel;
 
