@@ -588,3 +588,13 @@ INSERT IGNORE INTO ST_CaseSolution (IDCaseSolution, Code, Nombre, Name) VALUES
 INSERT IGNORE INTO ST_Waste (IDWaste, IDCaseSolution, Code, Nombre, Name) VALUES
   (1, NULL, 'ESPERA', 'Tiempo de espera', 'Waiting time'), (2, NULL, 'TRANSP', 'Transporte innecesario', 'Unnecessary transport'),
   (3, 1, 'INVENT', 'Inventario en exceso', 'Excess inventory');
+-- ==== ha: ReleaseHeaderDetail.AddReleaseHeaderDetail for an order line that has no release yet: the service first makes
+-- the line's base release (ReleaseBLL.CreateReleseBase: numbered after the release sent, with the company's base prefix)
+-- with no events of its own, which the company's releases may then be (AllowInsertEmptyRelease), its one event of the
+-- cumulative quantity, and the base purchase invoice of that event in the order's currency (the demo orders' dollar,
+-- GT_CATALOGOS domain 2's 1902, under that id in CatCurrency, as module 12 gives the peso 1901) with the line's part in
+-- the line's unit (the pieces of OC-2701's lines)
+UPDATE Settings SET AllowInsertEmptyRelease = 1, PrefijoReleaseBase = COALESCE(PrefijoReleaseBase, 'BASE') WHERE IdCompany = 1;
+INSERT IGNORE INTO CatCurrency (IdCatalog, CodigoISO2, CodigoISO3, Name, Description, Culture, Active) VALUES
+  (1902, 'US', 'USD', 'US DOLLAR', 'US dollar', 'es-MX', 1);
+UPDATE ST_PartesXOrdenCompra SET IdUMC = 102, IdUMP = 102 WHERE IdOrden = 2701 AND IdUMC IS NULL;
