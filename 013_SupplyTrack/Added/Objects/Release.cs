@@ -7,9 +7,9 @@ namespace SupplyTrack.Objects
     [Serializable]
     public partial class Release : Generic
     {
-        public System.Collections.Generic.IList<ReleaseDetail> LstFirmDetails { get; set; }
+        public System.Collections.Generic.IList<ReleaseDetail> LstFirmDetails { get; set; } = new System.Collections.Generic.List<ReleaseDetail>();
         [KeyProperty] public int IdRelease { get; set; } = -1;
-        public System.Collections.Generic.IList<ReleaseDetail> LstForeCastDetails { get; set; }
+        public System.Collections.Generic.IList<ReleaseDetail> LstForeCastDetails { get; set; } = new System.Collections.Generic.List<ReleaseDetail>();
         public string Number { get; set; }
         public int IdCompany { get; set; } = -1;
         public int IdOrderDetail { get; set; } = -1;
