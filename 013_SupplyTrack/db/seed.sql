@@ -44,10 +44,11 @@ ON DUPLICATE KEY UPDATE Title = VALUES(Title), Content = VALUES(Content);
 INSERT IGNORE INTO WebForms (IdWebForm, WebFormName) VALUES
   (1, 'SignIn.aspx'), (2, 'Bienvenida.aspx'), (3, 'Tick.ashx'), (4, 'Pag_TaskSearch.aspx'), (5, 'Pag_TaskEdit.aspx');
 
--- One task, due when first seeded, every 5 minutes
+-- Two tasks, due when first seeded: the heartbeat every 5 minutes, the programmed milestones every minute (for admin)
 INSERT IGNORE INTO Tasks (IdTask, TaskCode, TaskData, Active, NextExecutionDateUTC, MaxBusyMinutes, MaxErrors, CountErrors,
                           AdditionAmount, AdditionUnit, HoursRangeUTC, RecoverySeconds, StatusText, StatusSemaphore)
-VALUES (1, 'Heartbeat', '', 1, UTC_TIMESTAMP() - INTERVAL 1 MINUTE, 5, 10, 0, 5, 'MIN', NULL, 60, 'Pending', 'GREEN');
+VALUES (1, 'Heartbeat', '', 1, UTC_TIMESTAMP() - INTERVAL 1 MINUTE, 5, 10, 0, 5, 'MIN', NULL, 60, 'Pending', 'GREEN'),
+       (2, 'MilestoneProgrammed', 'admin', 1, UTC_TIMESTAMP() - INTERVAL 1 MINUTE, 5, 10, 0, 1, 'MIN', NULL, 60, 'Pending', 'GREEN');
 
 -- Shared user controls (module 00): packing types (GT_CATALOGOS domain 27), a location's storehouses, a port entry with
 -- two package lines, the causes and dynamic actors of purchase-order exceptions (document type POR = 1), milestone

@@ -101,8 +101,8 @@ namespace SupplyTrack.BLL
             Dal.UpdateMilestoneByID(milestone);
         }
 
-        /// <summary>Creates the milestone of a programmed milestone once its date has come, and closes the program
-        /// (IdGeneratedMilestone, Active = false). Returns whether it was due.</summary>
+        /// <summary>Creates the milestone of a programmed milestone once its date has come, sends its notifications, and
+        /// closes the program (IdGeneratedMilestone, Active = false). Returns whether it was due.</summary>
         public bool TryCreateMilestone(MilestoneProgrammed programmed)
         {
             DateTime? date = programmed.getProgrammedDate();
@@ -114,7 +114,9 @@ namespace SupplyTrack.BLL
             {
                 try
                 {
-                    programmed.IdGeneratedMilestone = CreateMilestone(config, reference, li.Login, null, null, date, null, false).IdMilestone;
+                    Milestone milestone = CreateMilestone(config, reference, li.Login, null, null, date, null, false);
+                    programmed.IdGeneratedMilestone = milestone.IdMilestone;
+                    new BusinessEventBLL(li).TriggerNotifications(milestone); // as UpdateMilestones does for a milestone it makes
                 }
                 catch (SupplyTrackValidationException ex) // the document has the milestone already
                 {

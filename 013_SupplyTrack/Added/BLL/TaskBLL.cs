@@ -125,8 +125,9 @@ namespace SupplyTrack.BLL
         }
 
         /// <summary>
-        /// Runs one task by its TaskCode. Heartbeat: tells that the scheduler runs. An unknown code is an error of the run
-        /// (the task's errors count until MaxErrors).
+        /// Runs one task by its TaskCode. Heartbeat: tells that the scheduler runs. MilestoneProgrammed: makes the programmed
+        /// milestones whose time has come (MilestoneConfigProgramBLL.TickMilestoneProgrammed, TimerEngine's
+        /// Tick_MilestoneProgrammed). An unknown code is an error of the run (the task's errors count until MaxErrors).
         /// </summary>
         public ResultMessages Execute(Task task)
         {
@@ -137,6 +138,13 @@ namespace SupplyTrack.BLL
                 {
                     case "Heartbeat":
                         result.AddMessage("Heartbeat " + DateTime.UtcNow.ToString("yyyy-MM-dd HH:mm:ss") + " UTC");
+                        break;
+                    case "MilestoneProgrammed":
+                        // for the user TickAPI names, else the one the task's data names (the milestones' responsible and
+                        // the sender of their notifications)
+                        string user = !string.IsNullOrEmpty(Login) ? Login : task.TaskData;
+                        new MilestoneConfigProgramBLL(new LoginInfo { Login = user, IdCompany = li.IdCompany }).TickMilestoneProgrammed();
+                        result.AddMessage("Milestones programmed checked");
                         break;
                     default:
                         result.AddError("Unknown task code '" + task.TaskCode + "'");
