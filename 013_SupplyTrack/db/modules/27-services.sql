@@ -588,3 +588,187 @@ INSERT IGNORE INTO ST_CaseSolution (IDCaseSolution, Code, Nombre, Name) VALUES
 INSERT IGNORE INTO ST_Waste (IDWaste, IDCaseSolution, Code, Nombre, Name) VALUES
   (1, NULL, 'ESPERA', 'Tiempo de espera', 'Waiting time'), (2, NULL, 'TRANSP', 'Transporte innecesario', 'Unnecessary transport'),
   (3, 1, 'INVENT', 'Inventario en exceso', 'Excess inventory');
+-- ==== hb: InventoryEngineSynchronization.ashx DataSynchronization and SyncWindowClose with a result report (SyncObjectDAL's
+-- object type commands, SynchronizationDAL, ResultPositiveDAL, ResultNegativeDAL): each of the 30 object types the server
+-- sends the client's inventory engine is a row known by its guid with a version, which the tables keep as ObjectGuid (a new
+-- row takes a new guid) and ObjectVersion (the close of a window raises the version of what it changes)
+ALTER TABLE GT_CATALOGOS ADD COLUMN IF NOT EXISTS ObjectGuid CHAR(36) NULL DEFAULT (UUID()), ADD COLUMN IF NOT EXISTS ObjectVersion BIGINT NOT NULL DEFAULT 1;
+ALTER TABLE GT_ConversionesUnidadesMedida ADD COLUMN IF NOT EXISTS ObjectGuid CHAR(36) NULL DEFAULT (UUID()), ADD COLUMN IF NOT EXISTS ObjectVersion BIGINT NOT NULL DEFAULT 1;
+ALTER TABLE ST_TransferProofDestination ADD COLUMN IF NOT EXISTS ObjectGuid CHAR(36) NULL DEFAULT (UUID()), ADD COLUMN IF NOT EXISTS ObjectVersion BIGINT NOT NULL DEFAULT 1;
+ALTER TABLE GT_Patentes ADD COLUMN IF NOT EXISTS ObjectGuid CHAR(36) NULL DEFAULT (UUID()), ADD COLUMN IF NOT EXISTS ObjectVersion BIGINT NOT NULL DEFAULT 1;
+ALTER TABLE CatCurrency ADD COLUMN IF NOT EXISTS ObjectGuid CHAR(36) NULL DEFAULT (UUID()), ADD COLUMN IF NOT EXISTS ObjectVersion BIGINT NOT NULL DEFAULT 1;
+ALTER TABLE GT_FormasPago ADD COLUMN IF NOT EXISTS ObjectGuid CHAR(36) NULL DEFAULT (UUID()), ADD COLUMN IF NOT EXISTS ObjectVersion BIGINT NOT NULL DEFAULT 1;
+ALTER TABLE GT_ENTIDADES MODIFY ObjectGuid CHAR(36) NULL DEFAULT (UUID()), ADD COLUMN IF NOT EXISTS ObjectVersion BIGINT NOT NULL DEFAULT 1;
+ALTER TABLE GT_Fracciones ADD COLUMN IF NOT EXISTS ObjectGuid CHAR(36) NULL DEFAULT (UUID()), ADD COLUMN IF NOT EXISTS ObjectVersion BIGINT NOT NULL DEFAULT 1;
+ALTER TABLE GT_ClavesPedimento ADD COLUMN IF NOT EXISTS ObjectGuid CHAR(36) NULL DEFAULT (UUID()), ADD COLUMN IF NOT EXISTS ObjectVersion BIGINT NOT NULL DEFAULT 1;
+ALTER TABLE Parte ADD COLUMN IF NOT EXISTS ObjectGuid CHAR(36) NULL DEFAULT (UUID()), ADD COLUMN IF NOT EXISTS ObjectVersion BIGINT NOT NULL DEFAULT 1;
+ALTER TABLE MaterialStructure ADD COLUMN IF NOT EXISTS ObjectGuid CHAR(36) NULL DEFAULT (UUID()), ADD COLUMN IF NOT EXISTS ObjectVersion BIGINT NOT NULL DEFAULT 1;
+ALTER TABLE MaterialSubstitute ADD COLUMN IF NOT EXISTS ObjectGuid CHAR(36) NULL DEFAULT (UUID()), ADD COLUMN IF NOT EXISTS ObjectVersion BIGINT NOT NULL DEFAULT 1;
+ALTER TABLE InventoryReport ADD COLUMN IF NOT EXISTS ObjectGuid CHAR(36) NULL DEFAULT (UUID()), ADD COLUMN IF NOT EXISTS ObjectVersion BIGINT NOT NULL DEFAULT 1;
+ALTER TABLE Factura ADD COLUMN IF NOT EXISTS ObjectGuid CHAR(36) NULL DEFAULT (UUID()), ADD COLUMN IF NOT EXISTS ObjectVersion BIGINT NOT NULL DEFAULT 1;
+ALTER TABLE FacturaDetalle ADD COLUMN IF NOT EXISTS ObjectGuid CHAR(36) NULL DEFAULT (UUID()), ADD COLUMN IF NOT EXISTS ObjectVersion BIGINT NOT NULL DEFAULT 1;
+ALTER TABLE ST_ConsumptionsByScrap ADD COLUMN IF NOT EXISTS ObjectGuid CHAR(36) NULL DEFAULT (UUID()), ADD COLUMN IF NOT EXISTS ObjectVersion BIGINT NOT NULL DEFAULT 1;
+ALTER TABLE ST_TransferProof ADD COLUMN IF NOT EXISTS ObjectGuid CHAR(36) NULL DEFAULT (UUID()), ADD COLUMN IF NOT EXISTS ObjectVersion BIGINT NOT NULL DEFAULT 1;
+ALTER TABLE ST_TransferProofDetail ADD COLUMN IF NOT EXISTS ObjectGuid CHAR(36) NULL DEFAULT (UUID()), ADD COLUMN IF NOT EXISTS ObjectVersion BIGINT NOT NULL DEFAULT 1;
+ALTER TABLE ST_TransferProofSettling ADD COLUMN IF NOT EXISTS ObjectGuid CHAR(36) NULL DEFAULT (UUID()), ADD COLUMN IF NOT EXISTS ObjectVersion BIGINT NOT NULL DEFAULT 1;
+ALTER TABLE GT_Prepedimento ADD COLUMN IF NOT EXISTS ObjectGuid CHAR(36) NULL DEFAULT (UUID()), ADD COLUMN IF NOT EXISTS ObjectVersion BIGINT NOT NULL DEFAULT 1;
+ALTER TABLE GT_PartidasXPedimentoSAAIM3 ADD COLUMN IF NOT EXISTS ObjectGuid CHAR(36) NULL DEFAULT (UUID()), ADD COLUMN IF NOT EXISTS ObjectVersion BIGINT NOT NULL DEFAULT 1;
+ALTER TABLE GT_DetallePrepedimento ADD COLUMN IF NOT EXISTS ObjectGuid CHAR(36) NULL DEFAULT (UUID()), ADD COLUMN IF NOT EXISTS ObjectVersion BIGINT NOT NULL DEFAULT 1;
+ALTER TABLE ResultReport MODIFY ObjectGuid CHAR(36) NULL DEFAULT (UUID());
+ALTER TABLE ST_CompanyCertification ADD COLUMN IF NOT EXISTS ObjectGuid CHAR(36) NULL DEFAULT (UUID()), ADD COLUMN IF NOT EXISTS ObjectVersion BIGINT NOT NULL DEFAULT 1;
+ALTER TABLE ST_CompanyCertificationDetail ADD COLUMN IF NOT EXISTS ObjectGuid CHAR(36) NULL DEFAULT (UUID()), ADD COLUMN IF NOT EXISTS ObjectVersion BIGINT NOT NULL DEFAULT 1;
+UPDATE GT_ENTIDADES SET ObjectGuid = UUID() WHERE ObjectGuid IS NULL;
+UPDATE ResultReport SET ObjectGuid = UUID() WHERE ObjectGuid IS NULL;
+-- The engine's discharges (positive results) and what it could not discharge (negative results) a window's close stores:
+-- the lines, bill of materials, conversions and result report they name by guid, and their own guid and version
+ALTER TABLE ResultDischarge ADD COLUMN IF NOT EXISTS ObjectGuid CHAR(36) NULL DEFAULT (UUID()), ADD COLUMN IF NOT EXISTS ObjectVersion BIGINT NOT NULL DEFAULT 1,
+  ADD COLUMN IF NOT EXISTS IdOutputTransferProofSettling INT NULL, ADD COLUMN IF NOT EXISTS IdMaterialStructure INT NULL,
+  ADD COLUMN IF NOT EXISTS TotalQty DECIMAL(18,6) NULL, ADD COLUMN IF NOT EXISTS ModelQuantity DECIMAL(18,6) NULL,
+  ADD COLUMN IF NOT EXISTS IdConversionBOMtoModel INT NULL, ADD COLUMN IF NOT EXISTS FactorBOMtoModel DECIMAL(18,6) NULL,
+  ADD COLUMN IF NOT EXISTS IdConversionBOMtoPart INT NULL, ADD COLUMN IF NOT EXISTS FactorBOMtoPart DECIMAL(18,6) NULL,
+  ADD COLUMN IF NOT EXISTS DischargeType VARCHAR(10) NULL, ADD COLUMN IF NOT EXISTS IdResultReport INT NULL;
+ALTER TABLE ResultNotDischarge ADD COLUMN IF NOT EXISTS ObjectGuid CHAR(36) NULL DEFAULT (UUID()), ADD COLUMN IF NOT EXISTS ObjectVersion BIGINT NOT NULL DEFAULT 1,
+  ADD COLUMN IF NOT EXISTS IdCustomsFormDetail INT NULL, ADD COLUMN IF NOT EXISTS IdTransferProofSettling INT NULL,
+  ADD COLUMN IF NOT EXISTS IdMaterialStructure INT NULL, ADD COLUMN IF NOT EXISTS TotalQty DECIMAL(18,6) NULL,
+  ADD COLUMN IF NOT EXISTS IdResultReport INT NULL, ADD COLUMN IF NOT EXISTS IdSyncWindow INT NULL;
+CREATE UNIQUE INDEX IF NOT EXISTS UX_ResultDischarge_ObjectGuid ON ResultDischarge (ObjectGuid);
+CREATE UNIQUE INDEX IF NOT EXISTS UX_ResultNotDischarge_ObjectGuid ON ResultNotDischarge (ObjectGuid);
+CREATE INDEX IF NOT EXISTS IX_FacturaDetalle_ObjectGuid ON FacturaDetalle (ObjectGuid);
+CREATE INDEX IF NOT EXISTS IX_GT_DetallePrepedimento_ObjectGuid ON GT_DetallePrepedimento (ObjectGuid);
+-- The guids the demo engine knows the seeded lines by: export invoice EXP-601's line of model PT-903 (10 pieces) and
+-- the temporary import pedimento 901's line of MP-901, the materials, the piece, and the seeded result report
+UPDATE FacturaDetalle SET ObjectGuid = 'f0c7a601-0000-4000-8000-000000000601' WHERE IdDetalleFactura = 601;
+UPDATE GT_DetallePrepedimento SET ObjectGuid = 'e1d0a901-0000-4000-8000-000000000901' WHERE IdDetallePrepedimento = 901;
+UPDATE Parte SET ObjectGuid = CONCAT('a7e00000-0000-4000-8000-000000000', IdParte) WHERE IdParte IN (901, 902, 903);
+UPDATE GT_CATALOGOS SET ObjectGuid = 'c4a70000-0000-4000-8000-000000000102' WHERE IdCatalogo = 102;
+-- A scrap of MP-901 consumed by EXP-601's line, transfer proof CTM-2026-001's line of MP-902 settled by the sales
+-- invoice FV-1202, and the pedimento key IN under the company's certification, so every object type has rows to sync
+INSERT IGNORE INTO ST_ConsumptionsByScrap (IdConsumptionsByScrap, IdCompany, IdInvoiceDetail, IdMaterial, RequiredQty, ScrapQty, IdMeasureUnit, Discharged) VALUES
+  (52901, 1, 601, 901, 2.5, 0.05, 102, 0);
+INSERT IGNORE INTO ST_TransferProofSettling (IdTransferProofSettling, IdTransferProofDetail, IdInvoiceDetail, SettledQuantity) VALUES (52901, 12202, 24301, 35);
+INSERT IGNORE INTO ST_CompanyCertificationDetail (IdCompanyCertification, IdClave, Temporality) VALUES (2, 901, 18);
+-- A data synchronization of a client: the versions of objects its engine holds (ObjectExists: the server still has it)
+CREATE TABLE IF NOT EXISTS ST_Synchronization (
+  IdSynchronization INT NOT NULL AUTO_INCREMENT PRIMARY KEY,
+  IdCompany INT NOT NULL,
+  IdUser VARCHAR(50) NULL,
+  StartDate DATETIME NOT NULL DEFAULT CURRENT_TIMESTAMP
+);
+CREATE TABLE IF NOT EXISTS ST_SynchronizationVersion (
+  IdSynchronization INT NOT NULL,
+  ObjectType VARCHAR(50) NOT NULL,
+  ObjectGuid CHAR(36) NOT NULL,
+  ObjectVersion BIGINT NOT NULL,
+  ObjectExists TINYINT(1) NOT NULL DEFAULT 0,
+  PRIMARY KEY (IdSynchronization, ObjectType, ObjectGuid)
+);
+-- Every synced object of the server by its type: its company (NULL: a catalogue every company shares), guid, version,
+-- date, description and, of an invoice or pedimento line, what is left of it to discharge
+CREATE OR REPLACE VIEW SyncObjects AS
+  SELECT 'Country' AS ObjectType, NULL AS IdCompany, ObjectGuid, ObjectVersion, NULL AS ObjectDate, Nombre AS ObjectDescription, NULL AS AvailableQuantity FROM GT_CATALOGOS WHERE IdDominio = 1
+  UNION ALL SELECT 'MeasureUnit', NULL, ObjectGuid, ObjectVersion, NULL, CONCAT(Codigo, ' ', Nombre), NULL FROM GT_CATALOGOS WHERE IdDominio = 5
+  UNION ALL SELECT 'MeasureUnitConversion', p.IdCompania, c.ObjectGuid, c.ObjectVersion, c.Fecha, CONCAT(c.IdUMOrigen, '>', c.IdUMDestino, ' x ', c.Factor), NULL
+    FROM GT_ConversionesUnidadesMedida c LEFT JOIN Parte p ON p.IdParte = c.IdParte
+  UNION ALL SELECT 'CustomsPort', NULL, ObjectGuid, ObjectVersion, NULL, CONCAT(COALESCE(StringVar1, Codigo), ' ', Nombre), NULL FROM GT_CATALOGOS WHERE IdDominio = 44
+  UNION ALL SELECT 'Destination', NULL, ObjectGuid, ObjectVersion, NULL, CONCAT(Code, ' ', Description), NULL FROM ST_TransferProofDestination
+  UNION ALL SELECT 'Patent', IdCompany, ObjectGuid, ObjectVersion, NULL, CONCAT(Numero, ' ', COALESCE(Nombre, '')), NULL FROM GT_Patentes
+  UNION ALL SELECT 'Currency', NULL, ObjectGuid, ObjectVersion, NULL, CONCAT(CodigoISO3, ' ', COALESCE(Name, '')), NULL FROM CatCurrency
+  UNION ALL SELECT 'PaymentForm', NULL, ObjectGuid, ObjectVersion, NULL, CONCAT(Clave, ' ', Descripcion), NULL FROM GT_FormasPago
+  UNION ALL SELECT 'Entity', NULL, ObjectGuid, ObjectVersion, NULL, CONCAT(NumeroEntidad, ' ', RazonSocial), NULL FROM GT_ENTIDADES
+  UNION ALL SELECT 'TariffItem', NULL, ObjectGuid, ObjectVersion, NULL, CONCAT(Fraccion, ' ', COALESCE(Descripcion, '')), NULL FROM GT_Fracciones
+  UNION ALL SELECT 'CustomsCode', NULL, ObjectGuid, ObjectVersion, NULL, Clave, NULL FROM GT_ClavesPedimento
+  UNION ALL SELECT 'MaterialType', NULL, ObjectGuid, ObjectVersion, NULL, CONCAT(Codigo, ' ', Nombre), NULL FROM GT_CATALOGOS WHERE IdDominio = 21
+  UNION ALL SELECT 'Material', IdCompania, ObjectGuid, ObjectVersion, NULL, CONCAT(NumeroParteCompania, ' ', COALESCE(DescParte, '')), NULL FROM Parte
+  UNION ALL SELECT 'MaterialStructure', s.IdCompany, s.ObjectGuid, s.ObjectVersion, s.StartDate, CONCAT(pp.NumeroParteCompania, ' > ', pc.NumeroParteCompania, ' x ', s.RequiredQty), NULL
+    FROM MaterialStructure s LEFT JOIN Parte pp ON pp.IdParte = s.IdPartModelParent LEFT JOIN Parte pc ON pc.IdParte = s.IdPartModel
+  UNION ALL SELECT 'MaterialSubstitute', s.IdCompany, x.ObjectGuid, x.ObjectVersion, s.StartDate, CONCAT(p.NumeroParteCompania, ' #', x.Priority), NULL
+    FROM MaterialSubstitute x JOIN MaterialStructure s ON s.IdMaterialStructure = x.IdMaterialStructure LEFT JOIN Parte p ON p.IdParte = x.IdPartModel
+  UNION ALL SELECT 'PhysicalInventory', IdCompany, ObjectGuid, ObjectVersion, NULL, CONCAT(Year, '-', Month, ' ', COALESCE(MaterialNumber, ''), ' ', Quantity), NULL FROM InventoryReport
+  UNION ALL SELECT 'Invoice', IdCompania, ObjectGuid, ObjectVersion, FechaFactura, NumeroFactura, NULL FROM Factura
+  UNION ALL SELECT 'InvoiceDetail', f.IdCompania, d.ObjectGuid, d.ObjectVersion, f.FechaFactura, CONCAT(f.NumeroFactura, ' #', d.Item), COALESCE(d.CantidadActual, d.CantidadUMC)
+    FROM FacturaDetalle d JOIN Factura f ON f.IdFactura = d.IdFactura
+  UNION ALL SELECT 'ScrapByInvoice', IdCompany, ObjectGuid, ObjectVersion, NULL, CONCAT(IdInvoiceDetail, ' ', IdMaterial, ' ', ScrapQty), NULL FROM ST_ConsumptionsByScrap
+  UNION ALL SELECT 'TransferProof', IdCompany, ObjectGuid, ObjectVersion, IssueDate, Number, NULL FROM ST_TransferProof
+  UNION ALL SELECT 'TransferProofDetail', t.IdCompany, d.ObjectGuid, d.ObjectVersion, t.IssueDate, CONCAT(t.Number, ' #', d.Item), NULL
+    FROM ST_TransferProofDetail d JOIN ST_TransferProof t ON t.IdTransferProof = d.IdTransferProof
+  UNION ALL SELECT 'TransferProofReconciliation', t.IdCompany, s.ObjectGuid, s.ObjectVersion, t.IssueDate, CONCAT(t.Number, ' #', d.Item, ' ', s.SettledQuantity), NULL
+    FROM ST_TransferProofSettling s JOIN ST_TransferProofDetail d ON d.IdTransferProofDetail = s.IdTransferProofDetail JOIN ST_TransferProof t ON t.IdTransferProof = d.IdTransferProof
+  UNION ALL SELECT 'ImportExportForm', IdCompany, ObjectGuid, ObjectVersion, FechaPago, COALESCE(NumeroPedimento, CONCAT('#', IdPrepedimento)), NULL FROM GT_Prepedimento
+  UNION ALL SELECT 'Partida', p.IdCompany, x.ObjectGuid, x.ObjectVersion, p.FechaPago, CONCAT(COALESCE(p.NumeroPedimento, ''), ' #', x.NumeroPartida), NULL
+    FROM GT_PartidasXPedimentoSAAIM3 x JOIN GT_Prepedimento p ON p.IdPrepedimento = x.IdPrepedimento
+  UNION ALL SELECT 'ImportExportFormDetail', p.IdCompany, d.ObjectGuid, d.ObjectVersion, p.FechaPago, CONCAT(COALESCE(p.NumeroPedimento, ''), ' #', d.NumeroPartida), d.SaldoActual
+    FROM GT_DetallePrepedimento d JOIN GT_Prepedimento p ON p.IdPrepedimento = d.IdPrepedimento
+  UNION ALL SELECT 'ResultReport', IdCompania, ObjectGuid, ObjectVersion, ReportDate, ReportName, NULL FROM ResultReport
+  UNION ALL SELECT 'ResultPositive', IdCompany, ObjectGuid, ObjectVersion, ModifiedDate, CONCAT(IdOutputInvoiceDetail, ' < ', IdInputCustomsFormDetail, ' ', CurrentQuantity), NULL FROM ResultDischarge
+  UNION ALL SELECT 'ResultNegative', IdCompany, ObjectGuid, ObjectVersion, ModifiedDate, Reason, NULL FROM ResultNotDischarge
+  UNION ALL SELECT 'CompanyCertification', IdCompany, ObjectGuid, ObjectVersion, StartDate, CONCAT(IdCertification, ' ', StartDate), NULL FROM ST_CompanyCertification
+  UNION ALL SELECT 'CompanyCertificationDetail', c.IdCompany, d.ObjectGuid, d.ObjectVersion, c.StartDate, CONCAT(d.IdClave, ' ', d.Temporality), NULL
+    FROM ST_CompanyCertificationDetail d JOIN ST_CompanyCertification c ON c.IdCompanyCertification = d.IdCompanyCertification;
+DELIMITER //
+-- Whether a synced object of a company (NULL: shared) goes to the requested company, or to the companies of its RFC when
+-- the client's database is controlled by RFC (DischargeMode R)
+CREATE OR REPLACE FUNCTION ST_SyncCompanyMatch(IdObjectCompany INT, IdCompany INT, DischargeMode VARCHAR(1), TaxID VARCHAR(20))
+RETURNS TINYINT DETERMINISTIC READS SQL DATA
+BEGIN
+  RETURN IdObjectCompany IS NULL OR IdObjectCompany = IdCompany
+    OR (DischargeMode = 'R' AND EXISTS (SELECT 1 FROM GT_ENTIDADES e WHERE e.IdEntidad = IdObjectCompany AND e.RFC = TaxID));
+END //
+-- SyncObjectDAL.SelectSyncObjects (one command an object type): the company's objects of the type the client's engine
+-- does not hold at their version, with the guid of their company; a result report, positive or negative result with its
+-- own columns and the guids of what it names
+CREATE OR REPLACE PROCEDURE ST_SelectSyncObjects(IN IdSynchronization INT, IN ObjectType VARCHAR(50), IN IdCompany INT,
+  IN DischargeMode VARCHAR(1), IN TaxID VARCHAR(20))
+BEGIN
+  DROP TEMPORARY TABLE IF EXISTS tmp_SyncObjects;
+  CREATE TEMPORARY TABLE tmp_SyncObjects AS
+    SELECT o.ObjectType, o.ObjectGuid, o.ObjectVersion, o.ObjectDate, o.ObjectDescription, o.AvailableQuantity, c.ObjectGuid AS CompanyGuid
+    FROM SyncObjects o JOIN GT_ENTIDADES c ON c.IdEntidad = COALESCE(o.IdCompany, IdCompany)
+    WHERE o.ObjectType = ObjectType AND o.ObjectGuid IS NOT NULL AND ST_SyncCompanyMatch(o.IdCompany, IdCompany, DischargeMode, TaxID)
+      AND NOT EXISTS (SELECT 1 FROM ST_SynchronizationVersion v WHERE v.IdSynchronization = IdSynchronization
+                        AND v.ObjectType = o.ObjectType AND v.ObjectGuid = o.ObjectGuid AND v.ObjectVersion >= o.ObjectVersion);
+  IF ObjectType = 'ResultReport' THEN
+    SELECT t.ObjectVersion, t.ObjectDate, t.ObjectDescription, t.ObjectGuid, t.CompanyGuid AS IdCompany, r.ObjectGuid AS IdResultReport,
+           r.ReportName, r.ReportDate, t.CompanyGuid AS IdCompania, r.Active, r.BalanceValueBefore, r.BalanceQtyBefore, r.InventoryValue,
+           r.FrozenInventoryValue, r.NotFrozenInventoryValue, r.DischargeValue, r.BalanceValueAfter, r.BalanceQtyAfter, r.GAPValue,
+           r.TotalInventoryValue, COALESCE(r.SyncNumber, 0) AS SyncNumber
+    FROM tmp_SyncObjects t JOIN ResultReport r ON r.ObjectGuid = t.ObjectGuid;
+  ELSEIF ObjectType IN ('ResultPositive', 'ResultNegative') THEN
+    SELECT t.ObjectVersion, t.ObjectDate, t.ObjectDescription, t.ObjectGuid, t.CompanyGuid AS IdCompany,
+           fi.ObjectGuid AS IdInvoiceDetailInput, di.ObjectGuid AS IdImportExportFormDetailInput, fo.ObjectGuid AS IdInvoiceDetailOutput,
+           do_.ObjectGuid AS IdImportExportFormDetailOutput, ts.ObjectGuid AS IdTransferProofReconciliationOutput,
+           ms.ObjectGuid AS IdMaterialStructure, cm.ObjectGuid AS IdMeasureUnitConversionBOMtoModel, r.FactorBOMtoModel,
+           cp.ObjectGuid AS IdMeasureUnitConversionBOMtoPart, r.FactorBOMtoPart, rr.ObjectGuid AS IdResultReport,
+           m.ObjectGuid AS IdMaterial, u.ObjectGuid AS IdUnit, r.CurrentQuantity, r.PreviousQuantity, r.RequiredQty AS RequiredQuantity,
+           r.ScrapQty AS ScrapQuantity, r.TotalQty AS TotalQuantity, r.WasteQty AS WasteQuantity, r.ModelQuantity, r.OriginalQuantity,
+           COALESCE(fo.CantidadActual, fo.CantidadUMC) AS AvailableQuantity_InvoiceDetailOutput, r.Type, r.DischargeType, r.Reason, r.Active
+    FROM tmp_SyncObjects t
+      JOIN (SELECT ObjectGuid, IdInputInvoiceDetail, IdInputCustomsFormDetail, IdOutputInvoiceDetail, IdOutputCustomsFormDetail,
+                   IdOutputTransferProofSettling, IdMaterialStructure, IdConversionBOMtoModel, COALESCE(FactorBOMtoModel, 1) AS FactorBOMtoModel,
+                   IdConversionBOMtoPart, COALESCE(FactorBOMtoPart, 1) AS FactorBOMtoPart, IdResultReport, IdMaterial, IdUnit, CurrentQuantity,
+                   PreviousQuantity, RequiredQty, ScrapQty, WasteQty, COALESCE(TotalQty, RequiredQty + ScrapQty + WasteQty) AS TotalQty,
+                   COALESCE(ModelQuantity, 0) AS ModelQuantity, OriginalQuantity, COALESCE(Type, 'O') AS Type, DischargeType, NULL AS Reason,
+                   1 - Rollbacked AS Active
+            FROM ResultDischarge
+            UNION ALL
+            SELECT ObjectGuid, NULL, NULL, IdInvoiceDetail, IdCustomsFormDetail, IdTransferProofSettling, IdMaterialStructure, NULL, 1, NULL, 1,
+                   IdResultReport, IdMaterial, IdUnit, 0, 0, RequiredQty, ScrapQty, WasteQty, COALESCE(TotalQty, RequiredQty + ScrapQty + WasteQty),
+                   0, 0, COALESCE(Type, 'O'), NULL, Reason, 1 - Rollbacked
+            FROM ResultNotDischarge) r ON r.ObjectGuid = t.ObjectGuid
+      LEFT JOIN FacturaDetalle fi ON fi.IdDetalleFactura = r.IdInputInvoiceDetail
+      LEFT JOIN GT_DetallePrepedimento di ON di.IdDetallePrepedimento = r.IdInputCustomsFormDetail
+      LEFT JOIN FacturaDetalle fo ON fo.IdDetalleFactura = r.IdOutputInvoiceDetail
+      LEFT JOIN GT_DetallePrepedimento do_ ON do_.IdDetallePrepedimento = r.IdOutputCustomsFormDetail
+      LEFT JOIN ST_TransferProofSettling ts ON ts.IdTransferProofSettling = r.IdOutputTransferProofSettling
+      LEFT JOIN MaterialStructure ms ON ms.IdMaterialStructure = r.IdMaterialStructure
+      LEFT JOIN GT_ConversionesUnidadesMedida cm ON cm.IdConversion = r.IdConversionBOMtoModel
+      LEFT JOIN GT_ConversionesUnidadesMedida cp ON cp.IdConversion = r.IdConversionBOMtoPart
+      LEFT JOIN ResultReport rr ON rr.IdResultReport = r.IdResultReport
+      LEFT JOIN Parte m ON m.IdParte = r.IdMaterial LEFT JOIN GT_CATALOGOS u ON u.IdCatalogo = r.IdUnit;
+  ELSE
+    SELECT ObjectVersion, ObjectDate, ObjectDescription, ObjectGuid, CompanyGuid AS IdCompany, ObjectGuid AS IdInvoiceDetail,
+           ObjectGuid AS IdImportExportFormDetail, AvailableQuantity
+    FROM tmp_SyncObjects;
+  END IF;
+  DROP TEMPORARY TABLE tmp_SyncObjects;
+END //
+DELIMITER ;
