@@ -14,6 +14,8 @@ using SupplyTrack.Events;
 using SupplyTrack.Objects;
 using SupplyTrack.Tests.BLL;
 using SupplyTrack.Tests.Logic;
+using MySqlConnector;
+using SupplyTrack.Tests.Start;
 using Xunit;
 
 namespace SupplyTrack.Tests.Services
@@ -112,6 +114,85 @@ namespace SupplyTrack.Tests.Services
             Assert.Contains("<p>Sin saldo " + n + "</p>", field("body"));
             Assert.Equal("ventas" + n + "@example.com", field("recipients"));
             Assert.Equal(login, field("login"));
+        }
+    }
+
+    /// <summary>
+    /// A scheduled milestone run by the site's tick (/Servicios/Tick.ashx every 30 s): the task MilestoneProgrammed (seed.sql) takes the
+    /// programmed milestones whose time has come (MilestoneConfigProgramBLL.TickMilestoneProgrammed), makes each one's
+    /// milestone and sends the notification of its configuration to the inbox of BRIMELORSite, which this test stands in for.
+    /// </summary>
+    [Collection("Site")]
+    public class ScheduledMilestoneThroughTickTests
+    {
+        readonly SiteFixture site;
+
+        public ScheduledMilestoneThroughTickTests(SiteFixture site)
+        {
+            this.site = site;
+        }
+
+        static object Scalar(string sql)
+        {
+            using (var cn = new MySqlConnection(SiteFixture.Db))
+            {
+                cn.Open();
+                using (var cmd = new MySqlCommand(sql, cn)) return cmd.ExecuteScalar();
+            }
+        }
+
+        [Fact]
+        public void TheTick_MakesADueProgrammedMilestone_AndSendsItsNotification()
+        {
+            int n = BllData.UniqueNumber();
+            // a purchase order of the demo company with program 1 (final delivery, configuration 3) started two days ago
+            Scalar("INSERT INTO ST_OrdenCompra (IdOrden, IdCompania, NumeroOrden, Tipo, IdProveedor, FechaOrden) VALUES (" + n + ", 1, 'OC-T" + n + "', 'P', 9001, NOW())");
+            Scalar("INSERT INTO ST_DocumentReference (IdDocumentReference, IdPurchaseOrder) VALUES (" + n + ", " + n + ")");
+            Scalar("INSERT INTO ST_MilestoneProgrammed (IdMilestoneProgrammed, IdMilestoneConfigProgram, IdDocumentReference, StartDate, Active) VALUES ("
+                + n + ", 1, " + n + ", NOW() - INTERVAL 49 HOUR, 1)");
+
+            var inbox = new HttpListener();
+            inbox.Prefixes.Add("http://127.0.0.1:" + site.InboxPort + "/");
+            inbox.Start();
+            var sent = new System.Collections.Concurrent.ConcurrentQueue<string>();
+            Task.Run(() =>
+            {
+                while (inbox.IsListening)
+                {
+                    HttpListenerContext call;
+                    try { call = inbox.GetContext(); } catch (HttpListenerException) { return; } catch (ObjectDisposedException) { return; }
+                    sent.Enqueue(new StreamReader(call.Request.InputStream, Encoding.UTF8).ReadToEnd());
+                    byte[] reply = Encoding.UTF8.GetBytes("<s:Envelope xmlns:s=\"http://schemas.xmlsoap.org/soap/envelope/\"><s:Body>"
+                        + "<SendMessageResponse xmlns=\"http://tempuri.org/\" /></s:Body></s:Envelope>");
+                    call.Response.ContentType = "text/xml; charset=utf-8";
+                    call.Response.OutputStream.Write(reply, 0, reply.Length);
+                    call.Response.Close();
+                }
+            });
+            try
+            {
+                Scalar("UPDATE Tasks SET NextExecutionDateUTC = UTC_TIMESTAMP() - INTERVAL 1 MINUTE, BusyStartDateUTC = NULL, CountErrors = 0 WHERE TaskCode = 'MilestoneProgrammed'");
+                // the site's own tick (Global's AutoTick, every 30 s) runs it
+                for (int i = 0; i < 180 && Scalar("SELECT IdGeneratedMilestone FROM ST_MilestoneProgrammed WHERE IdMilestoneProgrammed = " + n) is DBNull; i++)
+                    System.Threading.Thread.Sleep(500);
+            }
+            finally
+            {
+                inbox.Close();
+            }
+
+            Assert.False(Scalar("SELECT IdGeneratedMilestone FROM ST_MilestoneProgrammed WHERE IdMilestoneProgrammed = " + n) is DBNull,
+                "the programmed milestone was not made; task: " + Scalar("SELECT LastExecutionMessage FROM Tasks WHERE TaskCode = 'MilestoneProgrammed'"));
+            Assert.NotEmpty(sent);
+            foreach (string text in sent)
+            {
+                XElement message = XDocument.Parse(text).Descendants().First(e => e.Name.LocalName == "SendMessage");
+                Func<string, string> field = name => message.Descendants().First(e => e.Name.LocalName == name).Value;
+                Assert.Equal("Entrega final programada", field("subject"));
+                Assert.Contains("avisos.trafico@127.0.0.1", field("recipients"));
+            }
+            Assert.Equal(0L, Convert.ToInt64(Scalar("SELECT Active FROM ST_MilestoneProgrammed WHERE IdMilestoneProgrammed = " + n)));
+            Assert.Equal(1L, Convert.ToInt64(Scalar("SELECT COUNT(*) FROM ST_Milestone WHERE IdMilestoneConfig = 3 AND IdDocumentReference = " + n)));
         }
     }
 }

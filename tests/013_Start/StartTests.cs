@@ -24,6 +24,8 @@ namespace SupplyTrack.Tests.Start
         public readonly string BaseUrl;
         /// <summary>Where the site's Tarifa client (TarifaWebService) looks for the tariff stand-in a test starts.</summary>
         public readonly int TariffPort;
+        /// <summary>Where the site looks for the portal (BRIMELORSite: the notification center's inbox) that a test starts.</summary>
+        public readonly int InboxPort;
         readonly string state, site;
 
         public SiteFixture()
@@ -36,6 +38,10 @@ namespace SupplyTrack.Tests.Start
             tariff.Start();
             TariffPort = ((IPEndPoint)tariff.LocalEndpoint).Port;
             tariff.Stop();
+            var inbox = new TcpListener(IPAddress.Loopback, 0);
+            inbox.Start();
+            InboxPort = ((IPEndPoint)inbox.LocalEndpoint).Port;
+            inbox.Stop();
             BaseUrl = "http://127.0.0.1:" + port;
             state = Path.Combine(Path.GetTempPath(), "supplytrack-013-host-" + port);
             site = Path.Combine(Path.GetTempPath(), "supplytrack-013-site-" + port);
@@ -45,7 +51,7 @@ namespace SupplyTrack.Tests.Start
             Run("cp", "-r " + Path.Combine(Root, "013_SupplyTrack/site") + " " + site, null);
             Run("bash", "-c \"mkdir -p '" + site + "/bin' && cp -rf '" + AppDomain.CurrentDomain.BaseDirectory + "'/. '" + site + "/bin/'\"", null);
             File.WriteAllText(Path.Combine(site, "start.config"), "<appSettings><add key=\"DirSitio\" value=\"" + BaseUrl
-                + "\" /><add key=\"BRIMELORSite\" value=\"" + BaseUrl + "\" /><add key=\"TarifaWebService\" value=\"http://127.0.0.1:" + TariffPort
+                + "\" /><add key=\"BRIMELORSite\" value=\"http://127.0.0.1:" + InboxPort + "\" /><add key=\"TarifaWebService\" value=\"http://127.0.0.1:" + TariffPort
                 + "/TarifaObrilio/Tarifa.asmx\" /></appSettings>");
             Run("bash", "scripts/start-host.sh " + site + " " + port + " " + state, null);
         }
