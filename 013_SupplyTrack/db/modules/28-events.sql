@@ -99,3 +99,27 @@ INSERT IGNORE INTO Factura (IdFactura, NumeroFactura, IdCompania, IdMoneda, Esta
   (53302, 'FV-53302', 1, 2, 0, 0, 901, 901, 901, 901, 1, '2026-12-01', 'C', 'admin');
 INSERT IGNORE INTO FacturaDetalle (IdDetalleFactura, IdFactura, Item, IdParte, CantidadUMC, PrecioUnitario, Importe, Total, Descripcion) VALUES
   (53302, 53302, 10, 902, 100, 2.5, 250, 250, 'Tornillo hexagonal 1/4');
+-- the partners' order response (WSTransfer.DataTransfer, document orderResponse: OrdenCompraBLL.UpdateLicenseRequirements)
+-- that blocks purchase order OC-9001 by export licenses (PurchaseOrderDetailBlockedExportLicenses for each of its lines):
+-- the service's address as the call logs it, and the document type without XSD or XSLT
+INSERT IGNORE INTO ST_WebService (IdWebService, WebServiceName, Name, Url, Xsd, Xslt, DisplayName, Active) VALUES
+  (53300, 'WSTransfer', NULL, 'http://Servicios/V2/WSTransfer.asmx', NULL, NULL, 'WSTransfer', 1),
+  (53301, 'WSTransfer', 'orderResponse', NULL, '', '', 'Respuesta de orden (licencias de exportación)', 1);
+-- OperationDataDAL.EnsureOperationDataOfOrder (OperationDataBLL.BlockOrderHeader): the lock row (ST_OperationData, POR)
+-- of each line of an order, made unlocked when it has none, and the order's lock rows
+DELIMITER //
+CREATE OR REPLACE PROCEDURE ST_EnsureOperationDataOfOrder(IN IdOrder INT, IN LoginModified VARCHAR(50))
+BEGIN
+  INSERT INTO ST_OperationData (DocumentType, IdDocument, DocumentNumber, IdDetail, IdParte, Blocked, LoginModified, ModifiedDate)
+  SELECT 'POR', d.IdOrden, o.NumeroOrden, d.IdPartesXOrdenCompra, d.IdParte, 0, LoginModified, NOW()
+  FROM ST_PartesXOrdenCompra d JOIN ST_OrdenCompra o ON o.IdOrden = d.IdOrden
+  WHERE d.IdOrden = IdOrder
+    AND NOT EXISTS (SELECT 1 FROM ST_OperationData x WHERE x.DocumentType = 'POR' AND x.IdDetail = d.IdPartesXOrdenCompra);
+  SELECT od.IdOperationData, od.DocumentType AS StringDocumentType, od.IdDocument, od.DocumentNumber, od.IdDetail, od.IdParte,
+         od.Blocked, od.IdExceptionBlocked, COALESCE(od.Remark, '') AS Remark, COALESCE(od.LoginModified, '') AS LoginModified,
+         COALESCE(od.ModifiedDate, NOW()) AS ModifiedDate
+  FROM ST_OperationData od
+  WHERE od.DocumentType = 'POR' AND od.IdDocument = IdOrder
+  ORDER BY od.IdOperationData;
+END //
+DELIMITER ;

@@ -29,7 +29,7 @@ namespace SupplyTrack.Events
 
             OrdenDetalle od = ordenDetalleBLL.Select(IdPurchaseOrderDetail.Value);
             OrdenCompra oc = ordenCompraBLL.Select(od.IdOrden);
-            ParteModelo pm = parteModeloBLL.Select(oc.IdParte);
+            ParteModelo pm = parteModeloBLL.Select(od.IdParte);
 
             PartHTSCodeFinder pHTSFinder = new PartHTSCodeFinder();
             pHTSFinder.IdParte = pm.IdParte;
