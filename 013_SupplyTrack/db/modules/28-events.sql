@@ -92,13 +92,14 @@ INSERT IGNORE INTO FacturaDetalle (IdDetalleFactura, IdFactura, Item, IdParte, C
 -- a purchase and a sales invoice to which Pop_AddEditItemLite (?IdFactura=53301&Compra=1&IdProveedor=9001, and
 -- ?IdFactura=53302&Compra=0) adds a line with missing data (ExceptionPurchaseInvoiceDetail, ExceptionSaleInvoiceDetail), or
 -- whose line it edits to a net weight other than its quantity in kilograms (ExceptionNetWeightPurchaseInvoiceDetail,
--- ExceptionNetWeigthSaleInvoiceDetail): the sales invoice's line 53302
+-- ExceptionNetWeigthSaleInvoiceDetail): the purchase invoice's line 53303, the sales invoice's line 53302
 INSERT IGNORE INTO Factura (IdFactura, NumeroFactura, IdCompania, IdMoneda, Estatus, Compra, IdProveedor, IdUbicacionProveedor, IdCliente,
   IdUbicacionCliente, IdUbicacion, FechaFactura, Tipo, Login) VALUES
   (53301, 'FC-53301', 1, 2, 0, 1, 9001, 9001, 1, 1, 1, '2026-12-01', 'C', 'admin'),
   (53302, 'FV-53302', 1, 2, 0, 0, 901, 901, 901, 901, 1, '2026-12-01', 'C', 'admin');
 INSERT IGNORE INTO FacturaDetalle (IdDetalleFactura, IdFactura, Item, IdParte, CantidadUMC, PrecioUnitario, Importe, Total, Descripcion) VALUES
-  (53302, 53302, 10, 902, 100, 2.5, 250, 250, 'Tornillo hexagonal 1/4');
+  (53302, 53302, 10, 902, 100, 2.5, 250, 250, 'Tornillo hexagonal 1/4'),
+  (53303, 53301, 10, 902, 100, 2.5, 250, 250, 'Tornillo hexagonal 1/4');
 -- the partners' order response (WSTransfer.DataTransfer, document orderResponse: OrdenCompraBLL.UpdateLicenseRequirements)
 -- that blocks purchase order OC-9001 by export licenses (PurchaseOrderDetailBlockedExportLicenses for each of its lines):
 -- the service's address as the call logs it, and the document type without XSD or XSLT
