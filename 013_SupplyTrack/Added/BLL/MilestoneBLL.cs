@@ -116,7 +116,9 @@ namespace SupplyTrack.BLL
                 {
                     Milestone milestone = CreateMilestone(config, reference, li.Login, null, null, date, null, false);
                     programmed.IdGeneratedMilestone = milestone.IdMilestone;
-                    new BusinessEventBLL(li).TriggerNotifications(milestone); // as UpdateMilestones does for a milestone it makes
+                    // its notifications, as UpdateMilestones sends those of a milestone it makes, for the document's company
+                    int? idCompany = li.IdCompany > 0 ? li.IdCompany : reference.DocumentInfo?.IdCompany;
+                    new BusinessEventBLL(new LoginInfo { Login = li.Login, IdCompany = idCompany ?? 0, Culture = li.Culture }).TriggerNotifications(milestone);
                 }
                 catch (SupplyTrackValidationException ex) // the document has the milestone already
                 {

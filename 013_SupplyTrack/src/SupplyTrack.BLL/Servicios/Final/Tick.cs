@@ -5,7 +5,7 @@ using SupplyTrack.Objects;
 
 namespace SupplyTrack.Servicios
 {
-    public class Tick : IHttpHandler
+    public class Tick : IHttpHandler, System.Web.SessionState.IRequiresSessionState
     {
 
         public void ProcessRequest(HttpContext context)
