@@ -6,28 +6,127 @@
 -- Area: shipments (trafico), port entries, cargo orders and cargo releases (helper hm, ids 53600-53699). Each event of the
 -- list below is configured from its one row: the catalogue row, its placeholders (Placeholders, a JSON list: those its
 -- runtime's FillReplacements sets), a template (IdNotificationTemplate = the event's id) with es-MX and en-US content
--- (53600+n and 53650+n) and its recipient, the traffic notices list 9301 of company 1.
+-- (the event's id and id + 50) and its recipient, the traffic notices list 9301 of company 1.
 CREATE TEMPORARY TABLE hm_Event (
   IdBusinessEvent INT PRIMARY KEY, ClassName VARCHAR(200), Description VARCHAR(200), EventCode VARCHAR(50),
   IdDocumentType INT NULL, SubjectEs VARCHAR(500), BodyEs TEXT, SubjectEn VARCHAR(500), BodyEn TEXT, Placeholders TEXT
 );
+-- what the runtimes of a shipment's status (ShipmentStatus*) fill, and what those of a shipment's stretch, equipment,
+-- invoice, port entry and cargo order fill
+SET @hm_status = '["#UserName#","#CreationDate#","#ShipmentOf#","#DocumentNumber#","#DocumentURL#","#ShipmentDate#","#ShippingPoint#","#Carrier#","#TransportTypePEPOS#","#Bulks#","#BLHouse#","#BLMaster#","#OriginPortDeparture#","#LineAirlineShipPEPOS#","#TractorShipPlanePEPOS#","#CargoTypePEPOS#","#EquipmentTypePEPOS#","#EquipmentNumberPEPOS#","#BoxTypePEPOS#","#ArrivalDatePOS#","#DepartureDatePOS#","#TransportTypePOSPDA#","#CargoTypePOSPDA#","#EquipmentTypePOSPDA#","#EquipmentNumberPOSPDA#","#BoxTypePOSPDA#","#ETA#","#DestArrivalPort#","#LineAirlineShipPOSPDA#","#TractorShipPlanePOSPDA#","#ArrivalDatePOSPDA#","#GoodsArrivalDate#","#ReceivedBy#","#ReceivedDate#","#FinalDestination#"]';
+SET @hm_shipment = '["#UserName#","#DocumentNumber#","#OfficeNumber#","#OperationType#","#Inbound#","#ReceivedBy#","#ShipmentOf#","#CreationDate#","#DocumentURL#"]';
+SET @hm_pepo = '["#UserName#","#DocumentNumber#","#DocumentURL#","#CarrierNumber1#","#BLHouse#","#BLMaster#","#ShippingPoint#","#FreightPaidUntil#","#LineAirline#","#TractorShipPlane#"]';
+SET @hm_popd = '["#UserName#","#DocumentNumber#","#DocumentURL#","#ETA#","#ArrivalDate#","#TransportType#","#DestArrivalPort#","#DepartureDate#","#LineAirline#","#TractorShipPlane#"]';
+SET @hm_equipment = '["#UserName#","#DocumentNumber#","#DocumentURL#","#EquipmentNumber#","#CargoType#","#EquipmentType#","#DryRefrigerated#"]';
+SET @hm_pdadespacho = '["#UserName#","#DocumentNumber#","#DocumentURL#","#ApplicationDateAdvance#","#ApplicationDatePrevio#","#WarehouseDate#","#PrevioDate#","#BLDate#"]';
+SET @hm_eir = '["#UserName#","#DocumentNumber#","#DocumentURL#","#EntryNumber#","#EntryURL#","#CargoOrderNumber#","#CargoOrderURL#","#EIRNumber#","#EIRDate#"]';
+SET @hm_portentry = '["#UserName#","#DocumentNumber#","#DocumentURL#","#EntryNumber#","#EntryURL#","#ReportURL#"]';
+SET @hm_cargoorder = '["#DocumentNumber#","#DocumentURL#","#UserName#"]';
 INSERT INTO hm_Event VALUES
   (53601, 'SupplyTrack.Events.ShipmentCreated', 'Trafico creado', 'SHIPMENT_CREATED', 64,
    'Trafico #DocumentNumber# creado', '<p>#UserName# creó el tráfico #DocumentNumber# (#OperationType#, #Inbound#) de #ShipmentOf# en la oficina #OfficeNumber# el #CreationDate#; lo recibe #ReceivedBy#. #DocumentURL#</p>',
-   'Shipment #DocumentNumber# created', '<p>#UserName# created shipment #DocumentNumber# (#OperationType#, #Inbound#) of #ShipmentOf# at office #OfficeNumber# on #CreationDate#; received by #ReceivedBy#. #DocumentURL#</p>',
-   '["#UserName#","#DocumentNumber#","#OfficeNumber#","#OperationType#","#Inbound#","#ReceivedBy#","#ShipmentOf#","#CreationDate#","#DocumentURL#"]'),
+   'Shipment #DocumentNumber# created', '<p>#UserName# created shipment #DocumentNumber# (#OperationType#, #Inbound#) of #ShipmentOf# at office #OfficeNumber# on #CreationDate#; received by #ReceivedBy#. #DocumentURL#</p>', @hm_shipment),
   (53602, 'SupplyTrack.Events.ShipmentCreatedHeader', 'Encabezado de trafico guardado', 'SHIPMENT_HEADER', 64,
    'Trafico #DocumentNumber#: encabezado', '<p>#UserName#: tráfico #DocumentNumber# (#OperationType#) de #ShipmentOf#, estatus #Status#, creado el #CreationDate#.#LineBreak#Origen #ShippingPoint#, puerto #OriginPortDeparture#, arribo #DestArrivalPort#, destino #FinalDestination#. #DocumentURL#</p>',
    'Shipment #DocumentNumber#: header', '<p>#UserName#: shipment #DocumentNumber# (#OperationType#) of #ShipmentOf#, status #Status#, created on #CreationDate#.#LineBreak#Origin #ShippingPoint#, port #OriginPortDeparture#, arrival #DestArrivalPort#, destination #FinalDestination#. #DocumentURL#</p>',
    '["#DocumentNumber#","#CreationDate#","#ShipmentOf#","#Status#","#UserName#","#OperationType#","#DocumentURL#","#ShippingPoint#","#OriginPortDeparture#","#DestArrivalPort#","#FinalDestination#","#LineBreak#"]'),
   (53603, 'SupplyTrack.Events.ShipmentModified', 'Trafico modificado', 'SHIPMENT_MODIFIED', 64,
    'Trafico #DocumentNumber# modificado', '<p>#UserName# modificó el tráfico #DocumentNumber# (#OperationType#, #Inbound#) de #ShipmentOf# en la oficina #OfficeNumber#, creado el #CreationDate#; lo recibe #ReceivedBy#. #DocumentURL#</p>',
-   'Shipment #DocumentNumber# modified', '<p>#UserName# modified shipment #DocumentNumber# (#OperationType#, #Inbound#) of #ShipmentOf# at office #OfficeNumber#, created on #CreationDate#; received by #ReceivedBy#. #DocumentURL#</p>',
-   '["#UserName#","#DocumentNumber#","#OfficeNumber#","#OperationType#","#Inbound#","#ReceivedBy#","#ShipmentOf#","#CreationDate#","#DocumentURL#"]'),
-  (53604, 'SupplyTrack.Events.ShipmentStatusPending', 'Trafico en estatus pendiente', 'SHIPMENT_PENDING', 64,
-   'Trafico #DocumentNumber# pendiente', '<p>#UserName#: el tráfico #DocumentNumber# de #ShipmentOf# (creado el #CreationDate#) está pendiente de embarque desde #ShippingPoint#; destino final #FinalDestination#. #DocumentURL#</p>',
-   'Shipment #DocumentNumber# pending', '<p>#UserName#: shipment #DocumentNumber# of #ShipmentOf# (created on #CreationDate#) is pending shipment from #ShippingPoint#; final destination #FinalDestination#. #DocumentURL#</p>',
-   '["#UserName#","#CreationDate#","#ShipmentOf#","#DocumentNumber#","#DocumentURL#","#ShipmentDate#","#ShippingPoint#","#Carrier#","#TransportTypePEPOS#","#Bulks#","#BLHouse#","#BLMaster#","#OriginPortDeparture#","#LineAirlineShipPEPOS#","#TractorShipPlanePEPOS#","#CargoTypePEPOS#","#EquipmentTypePEPOS#","#EquipmentNumberPEPOS#","#BoxTypePEPOS#","#ArrivalDatePOS#","#DepartureDatePOS#","#TransportTypePOSPDA#","#CargoTypePOSPDA#","#EquipmentTypePOSPDA#","#EquipmentNumberPOSPDA#","#BoxTypePOSPDA#","#ETA#","#DestArrivalPort#","#LineAirlineShipPOSPDA#","#TractorShipPlanePOSPDA#","#ArrivalDatePOSPDA#","#GoodsArrivalDate#","#ReceivedBy#","#ReceivedDate#","#FinalDestination#"]');
+   'Shipment #DocumentNumber# modified', '<p>#UserName# modified shipment #DocumentNumber# (#OperationType#, #Inbound#) of #ShipmentOf# at office #OfficeNumber#, created on #CreationDate#; received by #ReceivedBy#. #DocumentURL#</p>', @hm_shipment),
+  (53613, 'SupplyTrack.Events.PortEntryCreated', 'Entrada a puerto creada', 'PORT_ENTRY_CREATED', 62,
+   'Trafico #DocumentNumber#: entrada #EntryNumber# creada', '<p>#UserName# registró la entrada a puerto #EntryNumber# del tráfico #DocumentNumber#. #EntryURL# #ReportURL# #DocumentURL#</p>',
+   'Shipment #DocumentNumber#: entry #EntryNumber# created', '<p>#UserName# recorded port entry #EntryNumber# of shipment #DocumentNumber#. #EntryURL# #ReportURL# #DocumentURL#</p>', @hm_portentry),
+  (53614, 'SupplyTrack.Events.PortEntryModified', 'Entrada a puerto modificada', 'PORT_ENTRY_MODIFIED', 62,
+   'Trafico #DocumentNumber#: entrada #EntryNumber# modificada', '<p>#UserName# modificó la entrada a puerto #EntryNumber# del tráfico #DocumentNumber#. #EntryURL# #ReportURL# #DocumentURL#</p>',
+   'Shipment #DocumentNumber#: entry #EntryNumber# modified', '<p>#UserName# modified port entry #EntryNumber# of shipment #DocumentNumber#. #EntryURL# #ReportURL# #DocumentURL#</p>', @hm_portentry),
+  (53615, 'SupplyTrack.Events.PortEntryHazmat', 'Mercancia peligrosa en la entrada a puerto', 'PORT_ENTRY_HAZMAT', 62,
+   'Trafico #DocumentNumber#: material peligroso en la entrada #EntryNumber#', '<p>#UserName# marcó material peligroso en la entrada #EntryNumber# del tráfico #DocumentNumber#: #Comments#. #EntryURL# #ReportURL#</p>',
+   'Shipment #DocumentNumber#: hazardous material in entry #EntryNumber#', '<p>#UserName# marked hazardous material in entry #EntryNumber# of shipment #DocumentNumber#: #Comments#. #EntryURL# #ReportURL#</p>',
+   '["#UserName#","#DocumentNumber#","#DocumentURL#","#EntryNumber#","#EntryURL#","#ReportURL#","#Comments#"]'),
+  (53616, 'SupplyTrack.Events.PortEntryDamaged', 'Mercancia danada en la entrada a puerto', 'PORT_ENTRY_DAMAGED', 62,
+   'Trafico #DocumentNumber#: mercancía dañada en la entrada #EntryNumber#', '<p>#UserName# marcó mercancía dañada en la entrada #EntryNumber# del tráfico #DocumentNumber#: #Comments#. #EntryURL# #ReportURL#</p>',
+   'Shipment #DocumentNumber#: damaged goods in entry #EntryNumber#', '<p>#UserName# marked damaged goods in entry #EntryNumber# of shipment #DocumentNumber#: #Comments#. #EntryURL# #ReportURL#</p>',
+   '["#UserName#","#DocumentNumber#","#DocumentURL#","#EntryNumber#","#EntryURL#","#ReportURL#","#Comments#"]'),
+  (53617, 'SupplyTrack.Events.PEPOCreated', 'Tramo punto de embarque - puerto de origen creado', 'PEPO_CREATED', 64,
+   'Trafico #DocumentNumber#: salida del punto de embarque', '<p>#UserName# registró la salida de #ShippingPoint# del tráfico #DocumentNumber#: transportista #CarrierNumber1# (#LineAirline#, #TractorShipPlane#), BL #BLHouse# / #BLMaster#, flete pagado hasta #FreightPaidUntil#. #DocumentURL#</p>',
+   'Shipment #DocumentNumber#: departure from the shipping point', '<p>#UserName# recorded the departure from #ShippingPoint# of shipment #DocumentNumber#: carrier #CarrierNumber1# (#LineAirline#, #TractorShipPlane#), BL #BLHouse# / #BLMaster#, freight paid until #FreightPaidUntil#. #DocumentURL#</p>', @hm_pepo),
+  (53618, 'SupplyTrack.Events.PEPOModified', 'Tramo punto de embarque - puerto de origen modificado', 'PEPO_MODIFIED', 64,
+   'Trafico #DocumentNumber#: salida del punto de embarque modificada', '<p>#UserName# modificó la salida de #ShippingPoint# del tráfico #DocumentNumber#: transportista #CarrierNumber1# (#LineAirline#, #TractorShipPlane#), BL #BLHouse# / #BLMaster#, flete pagado hasta #FreightPaidUntil#. #DocumentURL#</p>',
+   'Shipment #DocumentNumber#: departure from the shipping point modified', '<p>#UserName# modified the departure from #ShippingPoint# of shipment #DocumentNumber#: carrier #CarrierNumber1# (#LineAirline#, #TractorShipPlane#), BL #BLHouse# / #BLMaster#, freight paid until #FreightPaidUntil#. #DocumentURL#</p>', @hm_pepo),
+  (53619, 'SupplyTrack.Events.POPDCreated', 'Tramo puerto de origen - puerto de destino creado', 'POPD_CREATED', 64,
+   'Trafico #DocumentNumber#: en camino a #DestArrivalPort#', '<p>#UserName# registró el tramo a #DestArrivalPort# del tráfico #DocumentNumber# (#TransportType#, #LineAirline#, #TractorShipPlane#): salida #DepartureDate#, ETA #ETA#, arribo #ArrivalDate#. #DocumentURL#</p>',
+   'Shipment #DocumentNumber#: on its way to #DestArrivalPort#', '<p>#UserName# recorded the stretch to #DestArrivalPort# of shipment #DocumentNumber# (#TransportType#, #LineAirline#, #TractorShipPlane#): departure #DepartureDate#, ETA #ETA#, arrival #ArrivalDate#. #DocumentURL#</p>', @hm_popd),
+  (53620, 'SupplyTrack.Events.POPDModified', 'Tramo puerto de origen - puerto de destino modificado', 'POPD_MODIFIED', 64,
+   'Trafico #DocumentNumber#: tramo a #DestArrivalPort# modificado', '<p>#UserName# modificó el tramo a #DestArrivalPort# del tráfico #DocumentNumber# (#TransportType#, #LineAirline#, #TractorShipPlane#): salida #DepartureDate#, ETA #ETA#, arribo #ArrivalDate#. #DocumentURL#</p>',
+   'Shipment #DocumentNumber#: stretch to #DestArrivalPort# modified', '<p>#UserName# modified the stretch to #DestArrivalPort# of shipment #DocumentNumber# (#TransportType#, #LineAirline#, #TractorShipPlane#): departure #DepartureDate#, ETA #ETA#, arrival #ArrivalDate#. #DocumentURL#</p>', @hm_popd),
+  (53621, 'SupplyTrack.Events.EquipmentAdded', 'Equipo agregado al trafico', 'EQUIPMENT_ADDED', 64,
+   'Trafico #DocumentNumber#: equipo #EquipmentNumber# agregado', '<p>#UserName# agregó el equipo #EquipmentNumber# (#EquipmentType#, #CargoType#, #DryRefrigerated#) al tráfico #DocumentNumber#. #DocumentURL#</p>',
+   'Shipment #DocumentNumber#: equipment #EquipmentNumber# added', '<p>#UserName# added equipment #EquipmentNumber# (#EquipmentType#, #CargoType#, #DryRefrigerated#) to shipment #DocumentNumber#. #DocumentURL#</p>', @hm_equipment),
+  (53622, 'SupplyTrack.Events.EquipmentModified', 'Equipo del trafico modificado', 'EQUIPMENT_MODIFIED', 64,
+   'Trafico #DocumentNumber#: equipo #EquipmentNumber# modificado', '<p>#UserName# modificó el equipo #EquipmentNumber# (#EquipmentType#, #CargoType#, #DryRefrigerated#) del tráfico #DocumentNumber#. #DocumentURL#</p>',
+   'Shipment #DocumentNumber#: equipment #EquipmentNumber# modified', '<p>#UserName# modified equipment #EquipmentNumber# (#EquipmentType#, #CargoType#, #DryRefrigerated#) of shipment #DocumentNumber#. #DocumentURL#</p>', @hm_equipment),
+  (53623, 'SupplyTrack.Events.InvoiceAddedToShipment', 'Factura agregada al trafico', 'INVOICE_ADDED_SHIPMENT', 64,
+   'Trafico #DocumentNumber#: factura #InvoiceNumber# agregada', '<p>#UserName# agregó la factura #InvoiceNumber# al tráfico #DocumentNumber#. #InvoiceURL# #DocumentURL#</p>',
+   'Shipment #DocumentNumber#: invoice #InvoiceNumber# added', '<p>#UserName# added invoice #InvoiceNumber# to shipment #DocumentNumber#. #InvoiceURL# #DocumentURL#</p>',
+   '["#UserName#","#DocumentNumber#","#DocumentURL#","#InvoiceNumber#","#InvoiceURL#"]'),
+  (53624, 'SupplyTrack.Events.PDADespachoCreated', 'Despacho en puerto de arribo creado', 'PDA_DESPACHO_CREATED', 64,
+   'Trafico #DocumentNumber#: despacho registrado', '<p>#UserName# registró el despacho del tráfico #DocumentNumber#: solicitud de anticipo #ApplicationDateAdvance#, de previo #ApplicationDatePrevio#, almacén #WarehouseDate#, previo #PrevioDate#, BL #BLDate#. #DocumentURL#</p>',
+   'Shipment #DocumentNumber#: clearance recorded', '<p>#UserName# recorded the clearance of shipment #DocumentNumber#: advance request #ApplicationDateAdvance#, inspection request #ApplicationDatePrevio#, warehouse #WarehouseDate#, inspection #PrevioDate#, BL #BLDate#. #DocumentURL#</p>', @hm_pdadespacho),
+  (53625, 'SupplyTrack.Events.PDADespachoModified', 'Despacho en puerto de arribo modificado', 'PDA_DESPACHO_MODIFIED', 64,
+   'Trafico #DocumentNumber#: despacho modificado', '<p>#UserName# modificó el despacho del tráfico #DocumentNumber#: solicitud de anticipo #ApplicationDateAdvance#, de previo #ApplicationDatePrevio#, almacén #WarehouseDate#, previo #PrevioDate#, BL #BLDate#. #DocumentURL#</p>',
+   'Shipment #DocumentNumber#: clearance modified', '<p>#UserName# modified the clearance of shipment #DocumentNumber#: advance request #ApplicationDateAdvance#, inspection request #ApplicationDatePrevio#, warehouse #WarehouseDate#, inspection #PrevioDate#, BL #BLDate#. #DocumentURL#</p>', @hm_pdadespacho),
+  (53626, 'SupplyTrack.Events.PDDFCreated', 'Tramo puerto de arribo - destino final creado', 'PDDF_CREATED', 64,
+   'Trafico #DocumentNumber#: orden de carga #CargoOrderNumber# al destino final', '<p>#UserName# registró la orden de carga #CargoOrderNumber# de la entrada #EntryNumber# del tráfico #DocumentNumber#. #CargoOrderURL# #EntryURL# #DocumentURL#</p>',
+   'Shipment #DocumentNumber#: cargo order #CargoOrderNumber# to the final destination', '<p>#UserName# recorded cargo order #CargoOrderNumber# of entry #EntryNumber# of shipment #DocumentNumber#. #CargoOrderURL# #EntryURL# #DocumentURL#</p>',
+   '["#UserName#","#DocumentNumber#","#DocumentURL#","#EntryNumber#","#EntryURL#","#CargoOrderNumber#","#CargoOrderURL#"]'),
+  (53627, 'SupplyTrack.Events.EIRAdded', 'EIR agregado', 'EIR_ADDED', 64,
+   'Trafico #DocumentNumber#: EIR #EIRNumber# agregado', '<p>#UserName# agregó el EIR #EIRNumber# del #EIRDate# a la orden de carga #CargoOrderNumber# (entrada #EntryNumber#) del tráfico #DocumentNumber#. #CargoOrderURL# #DocumentURL#</p>',
+   'Shipment #DocumentNumber#: EIR #EIRNumber# added', '<p>#UserName# added EIR #EIRNumber# of #EIRDate# to cargo order #CargoOrderNumber# (entry #EntryNumber#) of shipment #DocumentNumber#. #CargoOrderURL# #DocumentURL#</p>', @hm_eir),
+  (53628, 'SupplyTrack.Events.EIRModified', 'EIR modificado', 'EIR_MODIFIED', 64,
+   'Trafico #DocumentNumber#: EIR #EIRNumber# modificado', '<p>#UserName# modificó el EIR #EIRNumber# del #EIRDate# de la orden de carga #CargoOrderNumber# (entrada #EntryNumber#) del tráfico #DocumentNumber#. #CargoOrderURL# #DocumentURL#</p>',
+   'Shipment #DocumentNumber#: EIR #EIRNumber# modified', '<p>#UserName# modified EIR #EIRNumber# of #EIRDate# of cargo order #CargoOrderNumber# (entry #EntryNumber#) of shipment #DocumentNumber#. #CargoOrderURL# #DocumentURL#</p>', @hm_eir),
+  (53629, 'SupplyTrack.Events.CargoOrderModified', 'Orden de carga modificada', 'CARGO_ORDER_MODIFIED', NULL,
+   'Orden de carga #DocumentNumber# modificada', '<p>#UserName# modificó la orden de carga #DocumentNumber#. #DocumentURL#</p>',
+   'Cargo order #DocumentNumber# modified', '<p>#UserName# modified cargo order #DocumentNumber#. #DocumentURL#</p>', @hm_cargoorder),
+  (53630, 'SupplyTrack.Events.CargoOrderClosed', 'Orden de carga cerrada', 'CARGO_ORDER_CLOSED', NULL,
+   'Orden de carga #DocumentNumber# cerrada', '<p>#UserName# cerró la orden de carga #DocumentNumber#. #DocumentURL#</p>',
+   'Cargo order #DocumentNumber# closed', '<p>#UserName# closed cargo order #DocumentNumber#. #DocumentURL#</p>', @hm_cargoorder),
+  (53631, 'SupplyTrack.Events.CargoOrderDifCityFreight', 'Orden de carga con flete a otra ciudad', 'CARGO_ORDER_DIF_CITY', NULL,
+   'Orden de carga #DocumentNumber#: flete a otra ciudad', '<p>#UserName# registró la orden de carga #DocumentNumber# con flete a una ciudad distinta. #DocumentURL#</p>',
+   'Cargo order #DocumentNumber#: freight to another city', '<p>#UserName# recorded cargo order #DocumentNumber# with freight to a different city. #DocumentURL#</p>', @hm_cargoorder),
+  (53632, 'SupplyTrack.Events.CargoReleaseCreated', 'Liberacion de carga creada', 'CARGO_RELEASE_CREATED', NULL,
+   'Liberación de carga #DocumentNumber# creada', '<p>Se creó la liberación de carga #DocumentNumber#. #DocumentURL#</p>',
+   'Cargo release #DocumentNumber# created', '<p>Cargo release #DocumentNumber# was created. #DocumentURL#</p>', '["#DocumentNumber#","#DocumentURL#"]'),
+  (53633, 'SupplyTrack.Events.CargoReleaseAuthorized', 'Liberacion de carga autorizada', 'CARGO_RELEASE_AUTHORIZED', NULL,
+   'Liberación de carga #DocumentNumber# autorizada', '<p>Se autorizó la liberación de carga #DocumentNumber#. #DocumentURL#</p>',
+   'Cargo release #DocumentNumber# authorized', '<p>Cargo release #DocumentNumber# was authorized. #DocumentURL#</p>', '["#DocumentNumber#","#DocumentURL#"]'),
+  (53634, 'SupplyTrack.Events.CargoReleaseClosed', 'Liberacion de carga cerrada', 'CARGO_RELEASE_CLOSED', NULL,
+   'Liberación de carga #DocumentNumber# cerrada', '<p>Se cerró la liberación de carga #DocumentNumber#. #DocumentURL#</p>',
+   'Cargo release #DocumentNumber# closed', '<p>Cargo release #DocumentNumber# was closed. #DocumentURL#</p>', '["#DocumentNumber#","#DocumentURL#"]'),
+  (53635, 'SupplyTrack.Events.CargoReleaseInvoiceCreated', 'Factura de la liberacion de carga creada', 'CARGO_RELEASE_INVOICE', NULL,
+   'Liberación de carga #DocumentNumber#: factura #InvoiceNumber#', '<p>#UserName# facturó la liberación de carga #DocumentNumber# con la factura #InvoiceNumber#.</p>',
+   'Cargo release #DocumentNumber#: invoice #InvoiceNumber#', '<p>#UserName# invoiced cargo release #DocumentNumber# with invoice #InvoiceNumber#.</p>', '["#DocumentNumber#","#InvoiceNumber#","#UserName#"]'),
+  (53636, 'SupplyTrack.Events.CargoReleaseOpened', 'Liberacion de carga reabierta', 'CARGO_RELEASE_OPENED', NULL,
+   'Liberación de carga #DocumentNumber# reabierta', '<p>#UserName# reabrió la liberación de carga #DocumentNumber#. #DocumentURL#</p>',
+   'Cargo release #DocumentNumber# reopened', '<p>#UserName# reopened cargo release #DocumentNumber#. #DocumentURL#</p>', '["#DocumentNumber#","#DocumentURL#","#UserName#"]');
+-- a shipment's status events (ShipmentTraficoBLL.AsignarEstatusTrafico, Pag_Shipment's new shipment): one template
+-- each, the status named in its subject
+INSERT INTO hm_Event
+  SELECT Id, CONCAT('SupplyTrack.Events.', Class), CONCAT('Trafico ', StatusEs), Code, 64,
+    CONCAT('Trafico #DocumentNumber#: ', StatusEs),
+    CONCAT('<p>#UserName#: el tráfico #DocumentNumber# de #ShipmentOf# (creado el #CreationDate#) está ', StatusEs, '. Origen #ShippingPoint#, arribo #DestArrivalPort# (ETA #ETA#), destino final #FinalDestination#. #DocumentURL#</p>'),
+    CONCAT('Shipment #DocumentNumber#: ', StatusEn),
+    CONCAT('<p>#UserName#: shipment #DocumentNumber# of #ShipmentOf# (created on #CreationDate#) is ', StatusEn, '. Origin #ShippingPoint#, arrival #DestArrivalPort# (ETA #ETA#), final destination #FinalDestination#. #DocumentURL#</p>'),
+    @hm_status
+  FROM (SELECT 53604 Id, 'ShipmentStatusPending' Class, 'SHIPMENT_PENDING' Code, 'pendiente de embarque' StatusEs, 'pending shipment' StatusEn
+    UNION ALL SELECT 53605, 'ShipmentStatusInTransitPO', 'SHIPMENT_IN_TRANSIT_PO', 'en tránsito al puerto de origen', 'in transit to the port of origin'
+    UNION ALL SELECT 53606, 'ShipmentStatusInPOS', 'SHIPMENT_IN_POS', 'en el puerto de origen', 'at the port of origin'
+    UNION ALL SELECT 53607, 'ShipmentStatusInTransitPDA', 'SHIPMENT_IN_TRANSIT_PDA', 'en tránsito al puerto de arribo', 'in transit to the port of arrival'
+    UNION ALL SELECT 53608, 'ShipmentStatusInPDA', 'SHIPMENT_IN_PDA', 'en el puerto de arribo', 'at the port of arrival'
+    UNION ALL SELECT 53609, 'ShipmentStatusInDispatchProcess', 'SHIPMENT_IN_DISPATCH', 'en proceso de despacho', 'in the dispatch process'
+    UNION ALL SELECT 53610, 'ShipmentStatusPartiallyDispatched', 'SHIPMENT_PARTIALLY_DISPATCHED', 'despachado parcialmente', 'partially dispatched'
+    UNION ALL SELECT 53611, 'ShipmentStatusCompletelyDispatched', 'SHIPMENT_COMPLETELY_DISPATCHED', 'despachado por completo', 'completely dispatched'
+    UNION ALL SELECT 53612, 'ShipmentStatusShipmentsDelivered', 'SHIPMENT_DELIVERED', 'entregado', 'delivered') s;
 INSERT IGNORE INTO ST_BusinessEvent (IdBusinessEvent, ClassName, Description, Active, EventCode, IdDocumentType)
   SELECT IdBusinessEvent, ClassName, Description, 1, EventCode, IdDocumentType FROM hm_Event;
 INSERT INTO ST_BusinessEventReplacement (IdBusinessEvent, Placeholder)
