@@ -147,3 +147,7 @@ SET @hm_sql_mode = @@SESSION.sql_mode;
 SET SESSION sql_mode = CONCAT(@@SESSION.sql_mode, ',NO_AUTO_VALUE_ON_ZERO');
 INSERT IGNORE INTO ST_DocumentReference (IdDocumentReference, IdPedimento) VALUES (0, 901);
 SET SESSION sql_mode = @hm_sql_mode;
+-- NotificationTemplateBLL.AddIdsPadreShipment finds a cargo order event's shipments in ST_CargoOrder and
+-- ST_CargoOrderDetail: the cargo orders' tables CargoOrder and CargoOrderDetail under those names
+CREATE OR REPLACE VIEW ST_CargoOrder AS SELECT * FROM CargoOrder;
+CREATE OR REPLACE VIEW ST_CargoOrderDetail AS SELECT * FROM CargoOrderDetail;
