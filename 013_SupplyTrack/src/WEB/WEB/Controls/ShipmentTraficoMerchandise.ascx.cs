@@ -40,7 +40,7 @@ namespace SupplyTrack.WEB.Controls
 
         protected ResourceManager LocRM;
 
-        public static Dictionary<int, decimal> DetallesXFacturaXAgregar;
+        public static Dictionary<int, decimal> DetallesXFacturaXAgregar = new Dictionary<int, decimal>();
 
         public static Dictionary<int, decimal> DetallesXFacturaXEliminar;
 
@@ -2842,14 +2842,14 @@ namespace SupplyTrack.WEB.Controls
 
                     if (pedTemp.HazMat && pedTemp.HazMat != hazmat)
                     {
-                        using (PortEntryHazmat item = new PortEntryHazmat { idPortEntryDetail = pedTemp.idPortEntryDetail });
+                        using (PortEntryHazmat item = new PortEntryHazmat { idPortEntryDetail = pedTemp.IdPortEntryDetail });
                         
                         using(ShipmentCreatedHeader item2 = new ShipmentCreatedHeader {IdShipmentTrafico = IdShipmentTrafico});
                     }
 
                     if (pedTemp.DamagedMaterial && pedTemp.DamagedMaterial != damagedMat)
                     {
-                        using (PortEntryDamaged item = new PortEntryDamaged { idPortEntryDetail = pedTemp.idPortEntryDetail });
+                        using (PortEntryDamaged item = new PortEntryDamaged { idPortEntryDetail = pedTemp.IdPortEntryDetail });
 
                         using(ShipmentCreatedHeader item2 = new ShipmentCreatedHeader {IdShipmentTrafico = IdShipmentTrafico});
                     }
