@@ -203,16 +203,20 @@ INSERT IGNORE INTO ST_NotificationContent (IdNotificationContent, IdNotification
    '<p>#UserName# reabrió la factura de tránsito <a href="#DocumentURL#">#DocumentNumber#</a>.</p>', 1, 1, '2026-12-01 09:00:00'),
   (53474, 53424, 'en-US', 'Transit invoice #DocumentNumber# reopened',
    '<p>#UserName# reopened the transit invoice <a href="#DocumentURL#">#DocumentNumber#</a>.</p>', 0, 1, '2026-12-01 09:00:00');
--- two open purchase invoices of supplier 9001 with one line each, which Pag_AddPurchaseInvoice?IdInvoice=N closes,
--- authorizes, reopens and cancels (FAC-53400 fiscal, FAC-53401 miscellaneous)
+-- whether a purchase invoice is of goods in transit (FacturaCompra.TransitType: its events are the transit ones)
+ALTER TABLE Factura ADD COLUMN IF NOT EXISTS TransitType TINYINT(1) NULL;
+-- three open purchase invoices of supplier 9001 with one line each, which Pag_AddPurchaseInvoice?IdInvoice=N closes,
+-- authorizes, reopens and cancels (FAC-53400 fiscal, FAC-53401 miscellaneous, FAC-53402 of goods in transit)
 INSERT IGNORE INTO Factura (IdFactura, NumeroFactura, IdCompania, IdMoneda, Estatus, FechaFactura, Tipo, Compra, Activo,
   IdProveedor, IdUbicacionProveedor, IdCliente, IdUbicacionCliente, IdUbicacion, IdEntidadDestino, IdIncoterm, EmisorIdPais,
-  ReceptorIdPais, IndicadorEstado, ModoCreacion, Login, TypeMiscelaneous, ValorMateriales, Subtotal, Total) VALUES
-  (53400, 'FAC-53400', 1, 2, 0, '2026-12-01', 'F', 1, 1, 9001, 9001, 1, 1, 1, 1, 1, 1, 1, 'O', 'F', 'admin', NULL, 500, 500, 500),
-  (53401, 'FAC-53401', 1, 2, 0, '2026-12-02', 'F', 1, 1, 9001, 9001, 1, 1, 1, 1, 1, 1, 1, 'O', 'F', 'admin', 1, 300, 300, 300);
+  ReceptorIdPais, IndicadorEstado, ModoCreacion, Login, TypeMiscelaneous, TransitType, ValorMateriales, Subtotal, Total) VALUES
+  (53400, 'FAC-53400', 1, 2, 0, '2026-12-01', 'F', 1, 1, 9001, 9001, 1, 1, 1, 1, 1, 1, 1, 'O', 'F', 'admin', NULL, NULL, 500, 500, 500),
+  (53401, 'FAC-53401', 1, 2, 0, '2026-12-02', 'F', 1, 1, 9001, 9001, 1, 1, 1, 1, 1, 1, 1, 'O', 'F', 'admin', 1, NULL, 300, 300, 300),
+  (53402, 'FAC-53402', 1, 2, 0, '2026-12-03', 'F', 1, 1, 9001, 9001, 1, 1, 1, 1, 1, 1, 1, 'O', 'F', 'admin', NULL, 1, 400, 400, 400);
 INSERT IGNORE INTO FacturaDetalle (IdDetalleFactura, IdFactura, Item, IdParte, CantidadUMC, PrecioUnitario, Importe, Total, Descripcion) VALUES
   (53400, 53400, 10, 52772, 20, 25, 500, 500, 'Lamina rolada'),
-  (53401, 53401, 10, 52772, 10, 30, 300, 300, 'Lamina rolada');
+  (53401, 53401, 10, 52772, 10, 30, 300, 300, 'Lamina rolada'),
+  (53402, 53402, 10, 52772, 10, 40, 400, 400, 'Lamina rolada');
 -- the global insurance policy a purchase invoice is covered by (FacturaCompraBLL.GlobalInsuranceToRelate on its close)
 ALTER TABLE Factura ADD COLUMN IF NOT EXISTS IdInsurance INT NULL;
 -- Pag_AddPurchaseInvoice's reopening writes the action log (LogActionBLL reads the page's form by its file name)
