@@ -221,3 +221,26 @@ INSERT IGNORE INTO FacturaDetalle (IdDetalleFactura, IdFactura, Item, IdParte, C
 ALTER TABLE Factura ADD COLUMN IF NOT EXISTS IdInsurance INT NULL;
 -- Pag_AddPurchaseInvoice's reopening writes the action log (LogActionBLL reads the page's form by its file name)
 INSERT IGNORE INTO WebForms (IdWebForm, WebFormName) VALUES (53400, 'Pag_AddPurchaseInvoice.aspx');
+-- a purchase order OC-53400 of supplier 9001 with its line released by REL-53400 (20 pieces confirmed), and two open
+-- invoices billing the release line (FAC-53403 10 pieces: short; FAC-53404 30 pieces: over), which
+-- Pag_AddPurchaseInvoice?IdInvoice=N closes (PurchaseInvoiceDetailPartQuantityShort / Over)
+INSERT IGNORE INTO ST_OrdenCompra (IdOrden, IdCompania, NumeroOrden, Tipo, IdProveedor, IdCliente, FechaOrden, Abierta, Activo) VALUES
+  (53400, 1, 'OC-53400', 'P', 9001, NULL, '2026-12-01', 1, 1);
+INSERT IGNORE INTO ST_PartesXOrdenCompra (IdPartesXOrdenCompra, IdOrden, Item, IdParte, CantidadUMC, PrecioUnitario, NumeroParteXProveedor) VALUES
+  (53400, 53400, 10, 52772, 100, 40, 'AN-LAM-52');
+INSERT IGNORE INTO ST_Release (IdRelease, IdCompany, Number, IdOrderDetail, IdSupplierLocation, IdCustomerLocation, IdOriginLocation,
+  IdDestinationLocation, Date, Type, Status, CreationMode, Closed, Accumulated, OrderQuantity, CreatedBy) VALUES
+  (53400, 1, 'REL-53400', 53400, 9001, 1, 9001, 1, '2026-12-01', 'P', 'A', 'M', 0, 0, 100, 'admin');
+INSERT IGNORE INTO ST_ReleaseDetail (IdReleaseDetail, IdRelease, IdReleaseDetailP, Item, Date, Quantity, Accumulated, Firm, Status,
+  ConfirmedQuantity, CreatedBy) VALUES
+  (53400, 53400, -1, 1, '2026-12-05', 20, 20, 1, 'C', 20, 'admin');
+INSERT IGNORE INTO Factura (IdFactura, NumeroFactura, IdCompania, IdMoneda, Estatus, FechaFactura, Tipo, Compra, Activo,
+  IdProveedor, IdUbicacionProveedor, IdCliente, IdUbicacionCliente, IdUbicacion, IdEntidadDestino, IdIncoterm, EmisorIdPais,
+  ReceptorIdPais, IndicadorEstado, ModoCreacion, Login, ValorMateriales, Subtotal, Total) VALUES
+  (53403, 'FAC-53403', 1, 2, 0, '2026-12-06', 'F', 1, 1, 9001, 9001, 1, 1, 1, 1, 1, 1, 1, 'O', 'F', 'admin', 400, 400, 400),
+  (53404, 'FAC-53404', 1, 2, 0, '2026-12-06', 'F', 1, 1, 9001, 9001, 1, 1, 1, 1, 1, 1, 1, 'O', 'F', 'admin', 1200, 1200, 1200);
+INSERT IGNORE INTO FacturaDetalle (IdDetalleFactura, IdFactura, Item, IdParte, CantidadUMC, PrecioUnitario, Importe, Total, Descripcion) VALUES
+  (53403, 53403, 10, 52772, 10, 40, 400, 400, 'Lamina rolada'),
+  (53404, 53404, 10, 52772, 30, 40, 1200, 1200, 'Lamina rolada');
+INSERT IGNORE INTO ST_FacturaXOrdenCompra (IdFacturaXOrdenCompra, IdDetalleFactura, IdPartesXOrdenCompra, Cantidad, IdReleaseDetail) VALUES
+  (53403, 53403, 53400, 10, 53400), (53404, 53404, 53400, 30, 53400);
