@@ -226,8 +226,9 @@ INSERT IGNORE INTO WebForms (IdWebForm, WebFormName) VALUES (53400, 'Pag_AddPurc
 -- Pag_AddPurchaseInvoice?IdInvoice=N closes (PurchaseInvoiceDetailPartQuantityShort / Over)
 INSERT IGNORE INTO ST_OrdenCompra (IdOrden, IdCompania, NumeroOrden, Tipo, IdProveedor, IdCliente, FechaOrden, Abierta, Activo) VALUES
   (53400, 1, 'OC-53400', 'P', 9001, NULL, '2026-12-01', 1, 1);
-INSERT IGNORE INTO ST_PartesXOrdenCompra (IdPartesXOrdenCompra, IdOrden, Item, IdParte, CantidadUMC, PrecioUnitario, NumeroParteXProveedor) VALUES
-  (53400, 53400, 10, 52772, 100, 40, 'AN-LAM-52');
+INSERT IGNORE INTO ST_PartesXOrdenCompra (IdPartesXOrdenCompra, IdOrden, Item, IdParte, CantidadUMC, CantidadUMP, IdUMC, IdUMP,
+  PrecioUnitario, NumeroParteXProveedor) VALUES
+  (53400, 53400, 10, 52772, 100, 100, 70703, 70703, 40, 'AN-LAM-52');
 INSERT IGNORE INTO ST_Release (IdRelease, IdCompany, Number, IdOrderDetail, IdSupplierLocation, IdCustomerLocation, IdOriginLocation,
   IdDestinationLocation, Date, Type, Status, CreationMode, Closed, Accumulated, OrderQuantity, CreatedBy) VALUES
   (53400, 1, 'REL-53400', 53400, 9001, 1, 9001, 1, '2026-12-01', 'P', 'A', 'M', 0, 0, 100, 'admin');
@@ -244,3 +245,10 @@ INSERT IGNORE INTO FacturaDetalle (IdDetalleFactura, IdFactura, Item, IdParte, C
   (53404, 53404, 10, 52772, 30, 40, 1200, 1200, 'Lamina rolada');
 INSERT IGNORE INTO ST_FacturaXOrdenCompra (IdFacturaXOrdenCompra, IdDetalleFactura, IdPartesXOrdenCompra, Cantidad, IdReleaseDetail) VALUES
   (53403, 53403, 53400, 10, 53400), (53404, 53404, 53400, 30, 53400);
+-- an open invoice FAC-53405 of supplier 9001 without lines, to which Pag_AddPurchaseInvoice's item grid adds a line of
+-- OC-53400 (PurchaseInvoicePartUnitaryPriceDifferentToOrder at a price other than the order's; PurchaseInvoiceWithoutReleaseEvent
+-- without a release line)
+INSERT IGNORE INTO Factura (IdFactura, NumeroFactura, IdCompania, IdMoneda, Estatus, FechaFactura, Tipo, Compra, Activo,
+  IdProveedor, IdUbicacionProveedor, IdCliente, IdUbicacionCliente, IdUbicacion, IdEntidadDestino, IdIncoterm, EmisorIdPais,
+  ReceptorIdPais, IndicadorEstado, ModoCreacion, Login) VALUES
+  (53405, 'FAC-53405', 1, 2, 0, '2026-12-07', 'F', 1, 1, 9001, 9001, 1, 1, 1, 1, 1, 1, 1, 'O', 'F', 'admin');

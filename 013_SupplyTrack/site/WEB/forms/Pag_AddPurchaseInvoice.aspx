@@ -391,7 +391,7 @@
     <asp:ValidationSummary ID="valError" runat="server" />
     <asp:Label ID="lblMaterialDetails" runat="server" />
     <asp:CheckBox ID="chkDeleteAll" runat="server" />
-    <obougrid:Grid ID="grdPurchaseInvoiceItems" runat="server" AutoGenerateColumns="false" OnUpdate="grdPurchaseInvoiceItems_Update" OnDelete="grdPurchaseInvoiceItems_Delete" Onrebind="grdPurchaseInvoiceItems_rebind" OnRowDataBound="grdPurchaseInvoiceItems_RowDataBound">
+    <obougrid:Grid ID="grdPurchaseInvoiceItems" runat="server" AutoGenerateColumns="false" OnUpdateCommand="grdPurchaseInvoiceItems_Update" OnDelete="grdPurchaseInvoiceItems_Delete" Onrebind="grdPurchaseInvoiceItems_rebind" OnRowDataBound="grdPurchaseInvoiceItems_RowDataBound">
       <Columns>
         <obougrid:Column DataField="IdParte" Visible="false" />
         <obougrid:Column><TemplateSettings TemplateId="ExceptionTemplate" /></obougrid:Column>
