@@ -240,9 +240,9 @@ INSERT IGNORE INTO Factura (IdFactura, NumeroFactura, IdCompania, IdMoneda, Esta
   ReceptorIdPais, IndicadorEstado, ModoCreacion, Login, ValorMateriales, Subtotal, Total) VALUES
   (53403, 'FAC-53403', 1, 2, 0, '2026-12-06', 'F', 1, 1, 9001, 9001, 1, 1, 1, 1, 1, 1, 1, 'O', 'F', 'admin', 400, 400, 400),
   (53404, 'FAC-53404', 1, 2, 0, '2026-12-06', 'F', 1, 1, 9001, 9001, 1, 1, 1, 1, 1, 1, 1, 'O', 'F', 'admin', 1200, 1200, 1200);
-INSERT IGNORE INTO FacturaDetalle (IdDetalleFactura, IdFactura, Item, IdParte, CantidadUMC, PrecioUnitario, Importe, Total, Descripcion) VALUES
-  (53403, 53403, 10, 52772, 10, 40, 400, 400, 'Lamina rolada'),
-  (53404, 53404, 10, 52772, 30, 40, 1200, 1200, 'Lamina rolada');
+INSERT IGNORE INTO FacturaDetalle (IdDetalleFactura, IdFactura, Item, IdParte, CantidadUMC, IdUMC, PrecioUnitario, Importe, Total, Descripcion) VALUES
+  (53403, 53403, 10, 52772, 10, 70703, 40, 400, 400, 'Lamina rolada'),
+  (53404, 53404, 10, 52772, 30, 70703, 40, 1200, 1200, 'Lamina rolada');
 INSERT IGNORE INTO ST_FacturaXOrdenCompra (IdFacturaXOrdenCompra, IdDetalleFactura, IdPartesXOrdenCompra, Cantidad, IdReleaseDetail) VALUES
   (53403, 53403, 53400, 10, 53400), (53404, 53404, 53400, 30, 53400);
 -- an open invoice FAC-53405 of supplier 9001 without lines, to which Pag_AddPurchaseInvoice's item grid adds a line of
