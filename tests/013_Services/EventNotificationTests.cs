@@ -1,4 +1,5 @@
 using System;
+using System.Collections.Generic;
 using System.Configuration;
 using System.IO;
 using System.Linq;
@@ -118,16 +119,18 @@ namespace SupplyTrack.Tests.Services
     }
 
     /// <summary>
-    /// A scheduled milestone run by the site's tick (/Servicios/Tick.ashx every 30 s): the task MilestoneProgrammed (seed.sql) takes the
-    /// programmed milestones whose time has come (MilestoneConfigProgramBLL.TickMilestoneProgrammed), makes each one's
-    /// milestone and sends the notification of its configuration to the inbox of BRIMELORSite, which this test stands in for.
+    /// Business events as the running site raises them, their notifications sent to the inbox of BRIMELORSite (the
+    /// notification center's CN_SendNotificationInbox.asmx), which these tests stand in for on the test host's portal port:
+    /// a scheduled milestone made by the site's tick (/Servicios/Tick.ashx every 30 s: the task MilestoneProgrammed of
+    /// seed.sql, MilestoneConfigProgramBLL.TickMilestoneProgrammed), and the event an action raises (a partner's purchase
+    /// invoice delivered through InvoiceDelivery.asmx: PurchaseInvoiceFromDelivery, configured in 28-events.sql).
     /// </summary>
     [Collection("Site")]
-    public class ScheduledMilestoneThroughTickTests
+    public class EventsThroughHostTests
     {
         readonly SiteFixture site;
 
-        public ScheduledMilestoneThroughTickTests(SiteFixture site)
+        public EventsThroughHostTests(SiteFixture site)
         {
             this.site = site;
         }
@@ -141,16 +144,10 @@ namespace SupplyTrack.Tests.Services
             }
         }
 
-        [Fact]
-        public void TheTick_MakesADueProgrammedMilestone_AndSendsItsNotification()
+        /// <summary>Runs the action with the portal's inbox listening until done (given the requests got so far; or a minute
+        /// and a half) and returns the SendMessage elements it got.</summary>
+        IList<XElement> Inbox(Action action, Func<IEnumerable<string>, bool> done)
         {
-            int n = BllData.UniqueNumber();
-            // a purchase order of the demo company with program 1 (final delivery, configuration 3) started two days ago
-            Scalar("INSERT INTO ST_OrdenCompra (IdOrden, IdCompania, NumeroOrden, Tipo, IdProveedor, FechaOrden) VALUES (" + n + ", 1, 'OC-T" + n + "', 'P', 9001, NOW())");
-            Scalar("INSERT INTO ST_DocumentReference (IdDocumentReference, IdPurchaseOrder) VALUES (" + n + ", " + n + ")");
-            Scalar("INSERT INTO ST_MilestoneProgrammed (IdMilestoneProgrammed, IdMilestoneConfigProgram, IdDocumentReference, StartDate, Active) VALUES ("
-                + n + ", 1, " + n + ", NOW() - INTERVAL 49 HOUR, 1)");
-
             var inbox = new HttpListener();
             inbox.Prefixes.Add("http://127.0.0.1:" + site.InboxPort + "/");
             inbox.Start();
@@ -171,28 +168,69 @@ namespace SupplyTrack.Tests.Services
             });
             try
             {
-                Scalar("UPDATE Tasks SET NextExecutionDateUTC = UTC_TIMESTAMP() - INTERVAL 1 MINUTE, BusyStartDateUTC = NULL, CountErrors = 0 WHERE TaskCode = 'MilestoneProgrammed'");
-                // the site's own tick (Global's AutoTick, every 30 s) runs it
-                for (int i = 0; i < 180 && Scalar("SELECT IdGeneratedMilestone FROM ST_MilestoneProgrammed WHERE IdMilestoneProgrammed = " + n) is DBNull; i++)
+                action();
+                for (int i = 0; i < 180 && !done(sent); i++)
                     System.Threading.Thread.Sleep(500);
             }
             finally
             {
                 inbox.Close();
             }
+            return sent.Select(text => XDocument.Parse(text).Descendants().First(e => e.Name.LocalName == "SendMessage")).ToList();
+        }
 
-            Assert.False(Scalar("SELECT IdGeneratedMilestone FROM ST_MilestoneProgrammed WHERE IdMilestoneProgrammed = " + n) is DBNull,
-                "the programmed milestone was not made; task: " + Scalar("SELECT LastExecutionMessage FROM Tasks WHERE TaskCode = 'MilestoneProgrammed'"));
-            Assert.NotEmpty(sent);
-            foreach (string text in sent)
-            {
-                XElement message = XDocument.Parse(text).Descendants().First(e => e.Name.LocalName == "SendMessage");
-                Func<string, string> field = name => message.Descendants().First(e => e.Name.LocalName == name).Value;
-                Assert.Equal("Entrega final programada", field("subject"));
-                Assert.Contains("avisos.trafico@127.0.0.1", field("recipients"));
-            }
+        static string Field(XElement message, string name)
+        {
+            return message.Descendants().First(e => e.Name.LocalName == name).Value;
+        }
+
+        [Fact]
+        public void TheTick_MakesADueProgrammedMilestone_AndSendsItsNotification()
+        {
+            int n = BllData.UniqueNumber();
+            // a purchase order of the demo company with program 1 (final delivery, configuration 3) started 49 hours ago
+            Scalar("INSERT INTO ST_OrdenCompra (IdOrden, IdCompania, NumeroOrden, Tipo, IdProveedor, FechaOrden) VALUES (" + n + ", 1, 'OC-T" + n + "', 'P', 9001, NOW())");
+            Scalar("INSERT INTO ST_DocumentReference (IdDocumentReference, IdPurchaseOrder) VALUES (" + n + ", " + n + ")");
+            Scalar("INSERT INTO ST_MilestoneProgrammed (IdMilestoneProgrammed, IdMilestoneConfigProgram, IdDocumentReference, StartDate, Active) VALUES ("
+                + n + ", 1, " + n + ", NOW() - INTERVAL 49 HOUR, 1)");
+            Func<bool> made = () => !(Scalar("SELECT IdGeneratedMilestone FROM ST_MilestoneProgrammed WHERE IdMilestoneProgrammed = " + n) is DBNull);
+
+            IList<XElement> sent = Inbox(() => Scalar("UPDATE Tasks SET NextExecutionDateUTC = UTC_TIMESTAMP() - INTERVAL 1 MINUTE, BusyStartDateUTC = NULL, CountErrors = 0 WHERE TaskCode = 'MilestoneProgrammed'"), texts => made());
+
+            Assert.True(made(), "the programmed milestone was not made; task: " + Scalar("SELECT LastExecutionMessage FROM Tasks WHERE TaskCode = 'MilestoneProgrammed'"));
             Assert.Equal(0L, Convert.ToInt64(Scalar("SELECT Active FROM ST_MilestoneProgrammed WHERE IdMilestoneProgrammed = " + n)));
             Assert.Equal(1L, Convert.ToInt64(Scalar("SELECT COUNT(*) FROM ST_Milestone WHERE IdMilestoneConfig = 3 AND IdDocumentReference = " + n)));
+            Assert.NotEmpty(sent);
+            Assert.All(sent, m => Assert.Equal("Entrega final programada", Field(m, "subject")));
+            Assert.All(sent, m => Assert.Contains("avisos.trafico@127.0.0.1", Field(m, "recipients")));
+        }
+
+        [Fact]
+        public void APartnersDeliveredPurchaseInvoice_RaisesPurchaseInvoiceFromDelivery_WithItsControlNumber()
+        {
+            int n = BllData.UniqueNumber();
+            string invoice = "<Invoice xmlns=\"\"><Header OperationType=\"1\" InvoiceNumber=\"DLV-" + n + "\" InvoiceDate=\"2026-12-08\" ControlNumber=\"CTL-" + n
+                + "\" InvoiceToCancel=\"\" TypeOfInvoice=\"C\" Currency=\"US DOLLAR\" ExchangeRate=\"1\" PaymentType=\"30 days\" Incoterm=\"FCA\" Subtotal=\"80\" Total=\"80\" MUWeight=\"KG\">"
+                + "<BuyerSeller Email=\"admin@127.0.0.1\"/><Emisor Number=\"PROV001\"/><Receptor Number=\"MTY01\"/><DeliverTo/><CompanyShipper/><Carrier/></Header>"
+                + "<Items><Item ItemNumber=\"10\" MaterialNumber=\"AN-LAM-52\" Description=\"Lamina rolada\" UnitOfMeasurement=\"PZ\" Quantity=\"2\" UnitPrice=\"40\" Amount=\"80\">"
+                + "<Orders><OrderItem OrderNumber=\"OC-52772\" Item=\"10\"/></Orders></Item></Items></Invoice>";
+            const string ns = "urn:brimelor:MLD.WS.DataTransfer";
+            string body = "<?xml version=\"1.0\" encoding=\"utf-8\"?><soap:Envelope xmlns:soap=\"http://schemas.xmlsoap.org/soap/envelope/\"><soap:Body>"
+                + "<xmlDoc xmlns=\"" + ns + "\">" + invoice + "</xmlDoc><login xmlns=\"" + ns + "\">wscn</login>"
+                + "<password xmlns=\"" + ns + "\">D96291C86E65E2DFBC1468D7668D33BD479E2274</password><mails xmlns=\"" + ns + "\"></mails></soap:Body></soap:Envelope>";
+            string answer = null;
+            IList<XElement> sent = Inbox(() =>
+            {
+                var client = new WebClient();
+                client.Headers[HttpRequestHeader.ContentType] = "text/xml; charset=utf-8";
+                client.Headers["SOAPAction"] = "\"urn:brimelor:MLD.WS\"";
+                answer = client.UploadString(site.BaseUrl + "/Servicios/InvoiceDelivery.asmx", body);
+            }, texts => texts.Any(text => text.Contains("CTL-" + n)));
+
+            Assert.Contains("<Result>OK</Result>", answer);
+            XElement message = Assert.Single(sent, m => Field(m, "subject").EndsWith("CTL-" + n)); // the tick's may come too
+            Assert.Equal("Factura de compra recibida: control CTL-" + n, Field(message, "subject"));
+            Assert.Equal("avisos.trafico@127.0.0.1;jperez@127.0.0.1", Field(message, "recipients"));
         }
     }
 }
