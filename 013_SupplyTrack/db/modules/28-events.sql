@@ -293,3 +293,39 @@ SET @hi_sql_mode = @@SESSION.sql_mode;
 SET SESSION sql_mode = CONCAT(@@SESSION.sql_mode, ',NO_AUTO_VALUE_ON_ZERO');
 INSERT IGNORE INTO ST_DocumentReference (IdDocumentReference, IdPedimento) VALUES (0, 901);
 SET SESSION sql_mode = @hi_sql_mode;
+-- clsPrepedimento.ConsultarRptValidacion (the Prepedimento page's close, whose ImportExportFormMLValuesDifferentsToM3Values
+-- compares them; ImpresionDocumentos' validation report): a pedimento's values as its lines hold them (ML) and as its SAAI
+-- M3 partidas hold them (Real), then its partidas, invoices, lines, contributions and identifiers
+DELIMITER //
+CREATE OR REPLACE PROCEDURE GT_ReporteValidacionPedimento(IN idPrepedimento INT, IN culture VARCHAR(10))
+BEGIN
+  SELECT p.IdPrepedimento, p.NumeroPedimento, p.Patente, p.ClaveAduana,
+         (SELECT SUM(d.ValorDolares) FROM GT_DetallePrepedimento d WHERE d.IdPrepedimento = p.IdPrepedimento) AS ValorUSD,
+         (SELECT SUM(d.ValorAduana) FROM GT_DetallePrepedimento d WHERE d.IdPrepedimento = p.IdPrepedimento) AS ValorAduana,
+         (SELECT SUM(d.ValorComercial) FROM GT_DetallePrepedimento d WHERE d.IdPrepedimento = p.IdPrepedimento) AS ValorComercial,
+         (SELECT SUM(x.ValorUSD) FROM GT_PartidasXPedimentoSAAIM3 x WHERE x.IdPrepedimento = p.IdPrepedimento) AS ValorUSDReal,
+         (SELECT SUM(x.ValorAduana) FROM GT_PartidasXPedimentoSAAIM3 x WHERE x.IdPrepedimento = p.IdPrepedimento) AS ValorAduanaReal,
+         (SELECT SUM(x.ValorComercial) FROM GT_PartidasXPedimentoSAAIM3 x WHERE x.IdPrepedimento = p.IdPrepedimento) AS ValorComercialReal
+  FROM GT_Prepedimento p WHERE p.IdPrepedimento = idPrepedimento;
+  SELECT x.IdPartida, x.NumeroPartida, x.Fraccion, x.Descripcion, x.CantidadUMC, x.CantidadUMT, x.ValorUSD, x.ValorAduana, x.ValorComercial
+  FROM GT_PartidasXPedimentoSAAIM3 x WHERE x.IdPrepedimento = idPrepedimento ORDER BY x.NumeroPartida;
+  SELECT f.IdFactura, f.NumeroFactura FROM FacturaXPedimento x JOIN Factura f ON f.IdFactura = x.IdFactura
+  WHERE x.IdPrepedimento = idPrepedimento ORDER BY f.NumeroFactura;
+  SELECT d.IdDetallePrepedimento, d.NumeroPartida, d.NumeroFactura, d.Fraccion, d.Descripcion, d.Cantidad, d.ValorDolares,
+         d.ValorAduana, d.ValorComercial
+  FROM GT_DetallePrepedimento d WHERE d.IdPrepedimento = idPrepedimento ORDER BY d.NumeroPartida, d.IdDetallePrepedimento;
+  SELECT c.IdPartida, q.Clave, c.IdFormaPago, c.Importe FROM GT_ContribucionesXPedimentoSAAIM3 c
+  LEFT JOIN GT_Cuotas q ON q.IdCuota = c.IdCuota WHERE c.IdPrepedimento = idPrepedimento ORDER BY c.IdContribucionesXPedimento;
+  SELECT i.IdPartida, i.Identificador, i.Complemento1, i.Complemento2, i.Complemento3 FROM GT_IdentificadoresXPedimento i
+  WHERE i.IdPrepedimento = idPrepedimento ORDER BY i.IdIdentificadoresXPedimento;
+END //
+DELIMITER ;
+-- The company's active validation rule of a type (RuleValidationDAL.SelectRuleValidation: the Prepedimento page's close
+-- checks the pedimento's attached documentation, ImportExportFormDocumentation, when the company has one; none is seeded)
+CREATE TABLE IF NOT EXISTS ST_RuleValidation (
+  IdRuleValidation INT NOT NULL AUTO_INCREMENT PRIMARY KEY,
+  IdCompany INT NOT NULL,
+  ValidationTypeCode VARCHAR(100) NOT NULL,
+  IdRuleItem INT NOT NULL DEFAULT -1,
+  Active TINYINT(1) NOT NULL DEFAULT 1
+);

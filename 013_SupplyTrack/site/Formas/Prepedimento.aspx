@@ -652,7 +652,7 @@
     <asp:Button ID="btnRelacionDocumentos" runat="server" />
     <uc:SupplyTrackURLDocument ID="btnInegi" runat="server" />
     <input type="button" id="btnEliminarPrepedimento" runat="server" />
-    <asp:Button ID="btnClosePedimento" runat="server" />
+    <asp:Button ID="btnClosePedimento" runat="server" OnClick="CerrarPedimento_Click" />
     <asp:Button ID="btnOpenPedimento" runat="server" />
     <asp:Button ID="btnSTCBPedimentoCompleto" runat="server" OnClick="btnSTCBPedimentoCompleto_Click" />
     <asp:Button ID="btnSTCBPedimentoConsolidado" runat="server" OnClick="btnSTCBPedimentoConsolidado_Click" />
