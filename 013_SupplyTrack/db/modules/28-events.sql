@@ -329,3 +329,21 @@ CREATE TABLE IF NOT EXISTS ST_RuleValidation (
   IdRuleItem INT NOT NULL DEFAULT -1,
   Active TINYINT(1) NOT NULL DEFAULT 1
 );
+-- An open import pedimento of the demo company to close on the Prepedimento page (6053201): its partida 1 (steel screws,
+-- a fraction with restrictions, ImportExportFormControlDetected) declares 46,000 kg under rule 8 authorization
+-- R8-2026-5321, past its notice quantity (ImportExportFormWithHTSCodeAuthorizationOnTop); its partida 2 declares 1,200
+-- under R8-2026-5322, past the 1,000 authorized (ImportExportFormWithHTSCodeReachesAuthorizedValues: the close asks first)
+INSERT IGNORE INTO ST_FraccionAutorizada (IdFraccionAutorizada, IdCompania, NumeroAutorizacion, IdCountry, IdFraccion, HTSCode, Descripcion,
+  Cantidad, IdUMC, CUM, ValorDolaresFactura, FechaInicio, FechaFin, CantidadNotificacion, ValorDolaresNotificacion, FechaNotificacion, Activo) VALUES
+  (53201, 1, 'R8-2026-5321', 1, 70701, '73181599', 'Tornillos de acero', 50000, 70701, 'KG', 250000, '2026-01-01', '2026-12-31', 45000, NULL, '2026-12-01', 1),
+  (53202, 1, 'R8-2026-5322', 1, 70701, '73181599', 'Tornillos de acero', 1000, 70701, 'KG', 25000, '2026-01-01', '2026-12-31', NULL, NULL, NULL, 1);
+INSERT IGNORE INTO GT_Prepedimento (IdPrepedimento, IdCompany, TipoOperacion, IdClavePedimento, FechaPresentacion, FechaPago, NumeroPedimento,
+  IdAduanaDespacho, ClaveAduana, IdPatente, Patente, FechaEntrada, Referencia, IdEntidadDespacho, IdRegimen, IdEntidadOperacion, Activo, Estatus) VALUES
+  (53201, 1, 1, 901, '2026-12-01', '2026-12-01', '6053201', 240, '240', 3901, '3901', '2026-12-02', 'REF-53201', 9103, 7, 1, 1, 'P');
+INSERT IGNORE INTO GT_PartidasXPedimentoSAAIM3 (IdPartida, IdPrepedimento, NumeroPartida, IdFraccion, Fraccion, Descripcion, ValorAduana,
+  CantidadUMC, CantidadUMT, ValorComercial, ValorUSD) VALUES
+  (53201, 53201, 1, 70701, '73181599', 'Tornillo de acero', 19000, 46000, 46000, 19000, 1000),
+  (53202, 53201, 2, 70701, '73181599', 'Tornillo de acero', 9500, 1200, 1200, 9500, 500);
+INSERT IGNORE INTO GT_PermisosXPartida (IdPermisoXPartida, IdPartida, IdPermiso, NumeroPermiso, ValorComercialDolares, CantidadUMTUMC) VALUES
+  (53201, 53201, 70701, 'R8-2026-5321', 1000, 46000),
+  (53202, 53202, 70701, 'R8-2026-5322', 500, 1200);
