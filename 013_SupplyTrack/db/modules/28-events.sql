@@ -347,3 +347,12 @@ INSERT IGNORE INTO GT_PartidasXPedimentoSAAIM3 (IdPartida, IdPrepedimento, Numer
 INSERT IGNORE INTO GT_PermisosXPartida (IdPermisoXPartida, IdPartida, IdPermiso, NumeroPermiso, ValorComercialDolares, CantidadUMTUMC) VALUES
   (53201, 53201, 70701, 'R8-2026-5321', 1000, 46000),
   (53202, 53202, 70701, 'R8-2026-5322', 500, 1200);
+-- An affidavit of origin of the demo company to sign (AffidavitOrigen.aspx?IdAffidavitOrigen=53201, supplier 12302): its
+-- steel screw declared under 7419 at origin while the part's fraction is 7318 (AffidavitOrigenHTSDifferences); the
+-- administrator's authorized signature, which the signing asks for (ST_UserSign, Pag_UserSign)
+INSERT IGNORE INTO ST_AffidavitOrigin (IdAffidavitOrigin, IdCompany, Reference, Validity, StartDate, EndDate, IdOriginEntity, CreationDate, Active) VALUES
+  (53201, 1, 'AFF-2026-53201', 1, '2026-01-01', '2026-12-31', 12302, '2026-12-01', 1);
+INSERT IGNORE INTO ST_AffidavitOriginDetail (IdAffidavitOriginDetail, IdAffidavitOrigin, IdPart, PartDescription, PartDescriptionEng, HTSOrigin) VALUES
+  (53201, 53201, 70701, 'Tornillo de acero', 'Steel screw', '74199999');
+INSERT IGNORE INTO ST_UserSign (IdUserSign, Login, IdCompany, ImageExt, Authotized, AuthorizedDate, ChangeDate) VALUES
+  (53201, 'admin', 1, 'png', 1, '2026-12-01', '2026-12-01');

@@ -59,7 +59,7 @@
     <asp:Label ID="lblEstadoExportador" runat="server" />
     <asp:Label ID="lblPaisExportador" runat="server" />
     <asp:TextBox ID="txtFechaFirma" runat="server" />
-    <asp:Button ID="btnSign" runat="server" />
+    <asp:Button ID="btnSign" runat="server" OnClick="btSign_click_ok" />
     <asp:Label ID="lblImagen" runat="server" />
     <input type="button" id="btnImagen" runat="server" />
     <asp:ValidationSummary ID="valError" runat="server" />
