@@ -119,7 +119,7 @@
     <dramwind:Dialog ID="dlgConfirmarLiberarMercancia" runat="server" />
     <asp:Label ID="ModulateRemesaMsg" runat="server" />
     <asp:HiddenField ID="HiddenField1" runat="server" />
-    <asp:Button ID="btnYes" runat="server" />
+    <asp:Button ID="btnYes" runat="server" OnClick="btnConfirmarLiberarMercanciaYes_OnClick" />
     <input type="button" id="btnNo" runat="server" />
     <dramwind:Dialog ID="dlgConfirmarEliminarNumeroIntegracion" runat="server" />
     <asp:Label ID="lblNumeroIntegracionDelete" runat="server" />
