@@ -372,3 +372,10 @@ INSERT IGNORE INTO GT_Prepedimento (IdPrepedimento, IdCompany, TipoOperacion, Id
   (53210, 1, 1, 901, 1, '2026-12-01', '2026-12-01', '6053210', 240, '240', 3901, '3901', '2026-12-02', 'REF-53210', 9103, 7, 1, 1, 'P');
 INSERT IGNORE INTO GT_Remesa (IdRemesa, IdPrepedimento, Number, FechaRemesa, Bundles, UserCreated) VALUES
   (53210, 53210, 1, '2026-12-02 09:00:00', 4, 'admin');
+-- Invoice F-53202 of Aceros del Norte: 500 kg of cold-rolled steel sheet (7209.16.01), which a SAAI M3 file naming it takes
+-- as the line of its partida of that fraction (GT_AplicarDetallePrepedimentoSAAIM): a TL partida without an origin
+-- certificate of the line, the line's unit (kg) differing from the partida's and its quantity from the partida's
+INSERT IGNORE INTO Factura (IdFactura, NumeroFactura, IdCompania, IdMoneda, Estatus, FechaFactura, Tipo, Compra, IdProveedor) VALUES
+  (53202, 'F-53202', 1, 2, 0, '2026-12-05', 'I', 1, 9001);
+INSERT IGNORE INTO FacturaDetalle (IdDetalleFactura, IdFactura, Item, IdParte, CantidadUMC, IdUMC, IdFraccion, PrecioUnitario, Total) VALUES
+  (53202, 53202, 1, 52772, 500, 10325, 10301, 2.4, 1200);
