@@ -378,4 +378,13 @@ INSERT IGNORE INTO GT_Remesa (IdRemesa, IdPrepedimento, Number, FechaRemesa, Bun
 INSERT IGNORE INTO Factura (IdFactura, NumeroFactura, IdCompania, IdMoneda, Estatus, FechaFactura, Tipo, Compra, IdProveedor) VALUES
   (53202, 'F-53202', 1, 2, 0, '2026-12-05', 'I', 1, 9001);
 INSERT IGNORE INTO FacturaDetalle (IdDetalleFactura, IdFactura, Item, IdParte, CantidadUMC, IdUMC, IdFraccion, PrecioUnitario, Total) VALUES
-  (53202, 53202, 1, 52772, 500, 10325, 10301, 2.4, 1200);
+  (53202, 53202, 1, 52772, 500, 10325, 10301, 2.4, 1200),
+  (53203, 53202, 2, 52771, 1000, 10326, 10302, 0.1, 100);
+-- its screws' line (7318.15.01) has a NAFTA origin certificate that expired in 2025
+-- (ImportExportFormWithOriginCertificateExpiredVigency, for a TL partida of that fraction)
+INSERT IGNORE INTO ST_CertificadoOrigen (IdCertificadoOrigen, IdCompania, TipoCertificado, Referencia, Vigencia, FechaIni, FechaFin, NumHojas,
+  Activo, IsCertificate, FechaCreacion) VALUES
+  (53201, 1, 'TLC', 'CO-53201', 1, '2025-01-01', '2025-12-31', 1, 1, 1, '2025-01-01');
+INSERT IGNORE INTO ST_CertificadoOrigenDetalle (IdCertificadoOrigenDetalle, IdCertificadoOrigen, IdDetalleFactura, IdParte, IdFraccion,
+  FechaInicial, FechaFinal) VALUES
+  (53201, 53201, 53203, 52771, 10302, '2025-01-01', '2025-12-31');
