@@ -346,13 +346,16 @@ INSERT IGNORE INTO GT_PartidasXPedimentoSAAIM3 (IdPartida, IdPrepedimento, Numer
   (53202, 53201, 2, 70701, '73181599', 'Tornillo de acero', 9500, 1200, 1200, 9500, 500, 2, 2);
 -- its line of invoice F-53201 of Aceros del Norte (a Mexican supplier) for the steel screw, declared under 7318.16.99 while
 -- the part's fraction is 7318.15.99, sold and originating in the United States (the close's checks against the invoice:
--- material without annex classification, fraction and seller/origin countries differing)
+-- material without annex classification, fraction and seller/origin countries differing), and its line 2, in no partida
+-- yet, to link to partida 2 on Pop_LinkInvoiceImportExport (ImportExportFormItemHTSCodeDifferentToImportExportFormDetail)
 INSERT IGNORE INTO Factura (IdFactura, NumeroFactura, IdCompania, IdMoneda, Estatus, FechaFactura, Tipo, Compra, IdProveedor) VALUES
   (53201, 'F-53201', 1, 2, 0, '2026-11-28', 'I', 1, 9001);
-INSERT IGNORE INTO FacturaDetalle (IdDetalleFactura, IdFactura, Item, IdParte, CantidadUMC) VALUES (53201, 53201, 1, 70701, 46000);
+INSERT IGNORE INTO FacturaDetalle (IdDetalleFactura, IdFactura, Item, IdParte, CantidadUMC, IdFraccion) VALUES (53201, 53201, 1, 70701, 46000, NULL),
+  (53204, 53201, 2, 70701, 1200, 70702);
 INSERT IGNORE INTO GT_DetallePrepedimento (IdDetallePrepedimento, IdPrepedimento, NumeroPartida, NumeroFactura, IdParte, Descripcion, Fraccion,
   Cantidad, CantidadUMT, PrecioUnitario, ValorDolares, ValorComercial, ValorAduana, IdDetalleFactura, IdPartida) VALUES
-  (53201, 53201, 1, 'F-53201', 70701, 'Tornillo de acero', '73181699', 46000, 46000, 0.0217, 1000, 19000, 19000, 53201, 53201);
+  (53201, 53201, 1, 'F-53201', 70701, 'Tornillo de acero', '73181699', 46000, 46000, 0.0217, 1000, 19000, 19000, 53201, 53201),
+  (53202, 53201, 2, 'F-53201', 70701, 'Tornillo de acero', '73181599', 1200, 1200, 0.4167, 500, 9500, 9500, 53204, NULL);
 INSERT IGNORE INTO GT_PermisosXPartida (IdPermisoXPartida, IdPartida, IdPermiso, NumeroPermiso, ValorComercialDolares, CantidadUMTUMC) VALUES
   (53201, 53201, 70701, 'R8-2026-5321', 1000, 46000),
   (53202, 53202, 70701, 'R8-2026-5322', 500, 1200);
