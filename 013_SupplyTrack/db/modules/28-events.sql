@@ -287,12 +287,6 @@ BEGIN
   UPDATE GT_Prepedimento p SET p.Autorizado = IF(estatus = 'A', 1, 0) WHERE p.IdPrepedimento = idPrepedimento;
 END //
 DELIMITER ;
--- the document reference 0, which NotificationTemplateBLL.SendNotification reads for an event that brings neither a
--- milestone nor an exception (all of the above): the demo company's pedimento 6000901
-SET @hi_sql_mode = @@SESSION.sql_mode;
-SET SESSION sql_mode = CONCAT(@@SESSION.sql_mode, ',NO_AUTO_VALUE_ON_ZERO');
-INSERT IGNORE INTO ST_DocumentReference (IdDocumentReference, IdPedimento) VALUES (0, 901);
-SET SESSION sql_mode = @hi_sql_mode;
 -- clsPrepedimento.ConsultarRptValidacion (the Prepedimento page's close, whose ImportExportFormMLValuesDifferentsToM3Values
 -- compares them; ImpresionDocumentos' validation report): a pedimento's values as its lines hold them (ML) and as its SAAI
 -- M3 partidas hold them (Real), then its partidas, invoices, lines, contributions and identifiers
