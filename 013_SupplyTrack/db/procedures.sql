@@ -1028,7 +1028,7 @@ BEGIN
          CASE p.TipoOperacion WHEN 1 THEN 'IMP' ELSE 'EXP' END AS Operacion,
          '' AS Banco, '' AS CodigoBanco, '' AS Caja, '' AS Turno, '' AS LineaCaptura, '' AS NumeroTransaccionSAT,
          '' AS FechaPagoBanco, '' AS HoraPagoBanco, 0 AS ImportePagoPECE, 0 AS PagoEfectivo, 0 AS PagoTotal,
-         '' AS FechaAutorizacion, '' AS NombreAutorizo, '' AS MotiveAuthorize
+         '' AS FechaAutorizacion, '' AS NombreAutorizo, COALESCE(p.MotiveAuthorize, '') AS MotiveAuthorize
   FROM GT_Prepedimento p
     LEFT JOIN (SELECT d.IdPrepedimento, SUM(d.ValorDolares) AS Valor FROM GT_DetallePrepedimento d GROUP BY d.IdPrepedimento) v
       ON v.IdPrepedimento = p.IdPrepedimento

@@ -2892,3 +2892,6 @@ CREATE TABLE IF NOT EXISTS GT_IdentificadoresXFraccion (
   Origin CHAR(1) NULL,
   IdProcessingFile INT NULL
 );
+-- the comments a pedimento was authorized with (PedimentoDAL.UpdateMotiveAuthorizeReject, the Prepedimento page's
+-- authorization; GT_ConsultarPrepedimento reads it back)
+ALTER TABLE GT_Prepedimento ADD COLUMN IF NOT EXISTS MotiveAuthorize VARCHAR(500) NULL;

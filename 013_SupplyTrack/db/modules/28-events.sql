@@ -812,8 +812,6 @@ INSERT IGNORE INTO ST_NotificationContent (IdNotificationContent, IdNotification
   (53287, 53243, 'en-US', 'Document list #DocumentNumber# modulated', '<p>Document list #DocumentNumber# modulated</p><p><a href="#DocumentURL#">View document</a></p>', 0, 1, '2026-12-01 09:00:00'),
   (53288, 53244, 'es-MX', 'Remesa #DocumentNumber# modulada por #UserName#', '<p>Remesa #DocumentNumber# modulada por #UserName#</p><p><a href="#DocumentURL#">Ver documento</a></p>', 1, 1, '2026-12-01 09:00:00'),
   (53289, 53244, 'en-US', 'Remittance #DocumentNumber# modulated by #UserName#', '<p>Remittance #DocumentNumber# modulated by #UserName#</p><p><a href="#DocumentURL#">View document</a></p>', 0, 1, '2026-12-01 09:00:00');
--- the comments a pedimento was authorized with (PedimentoDAL.UpdateMotiveAuthorizeReject, the Prepedimento page's authorization)
-ALTER TABLE GT_Prepedimento ADD COLUMN IF NOT EXISTS MotiveAuthorize VARCHAR(500) NULL;
 -- clsPrepedimento.ActualizarEstatusPrepedimento (the Prepedimento page's authorization, A, and ObservacionesNoAutorizado's
 -- rejection, N, which raise ImportExportFormAuthorized/Rejected): the pedimento authorized or not
 DELIMITER //
