@@ -537,3 +537,34 @@ INSERT IGNORE INTO Factura (IdFactura, NumeroFactura, IdCompania, IdMoneda, Esta
   IdProveedor, IdUbicacionProveedor, IdCliente, IdUbicacionCliente, IdUbicacion, IdEntidadDestino, IdIncoterm, EmisorIdPais,
   ReceptorIdPais, IndicadorEstado, ModoCreacion, Login) VALUES
   (53405, 'FAC-53405', 1, 2, 0, '2026-12-07', 'F', 1, 1, 9001, 9001, 1, 1, 1, 1, 1, 1, 1, 'O', 'F', 'admin');
+
+-- Releases (helper hp, ids 53800-53899): the release events that Pag_AddRelease and ReleaseHeaderDetail.asmx raise (a
+-- purchase release created, confirmed, finally authorized; an event finally confirmed with another quantity or date than
+-- confirmed) use the catalogue rows, templates and recipients above (hj 53309-53313, hk 53416-53419). An event's first
+-- and final confirmation (ReleaseDetail: ReleaseBLL.AcceptFinal, the page's final confirmation grid)
+ALTER TABLE ST_ReleaseDetail ADD COLUMN IF NOT EXISTS ConfirmedDate DATETIME NULL;
+ALTER TABLE ST_ReleaseDetail ADD COLUMN IF NOT EXISTS FinalConfirmedDate DATETIME NULL;
+ALTER TABLE ST_ReleaseDetail ADD COLUMN IF NOT EXISTS FinalConfirmedQuantity DECIMAL(18,4) NOT NULL DEFAULT 0;
+ALTER TABLE ST_ReleaseDetail ADD COLUMN IF NOT EXISTS FinalConfirmationDate DATETIME NULL;
+ALTER TABLE ST_ReleaseDetail ADD COLUMN IF NOT EXISTS FinalConfirmedBy VARCHAR(50) NULL;
+ALTER TABLE ST_ReleaseDetail ADD COLUMN IF NOT EXISTS DockCloseTime DATETIME NULL;
+ALTER TABLE ST_ReleaseDetail ADD COLUMN IF NOT EXISTS FinalAuthorizedBy VARCHAR(50) NULL;
+-- two closed purchase releases of OC-53400's line, REL-53800 and REL-53802, whose firm event is confirmed and authorized
+-- (50 pieces on 2026-12-20; 30 pieces on 2026-12-21), waiting for its final confirmation on Pag_AddRelease?IdRelease=N
+INSERT IGNORE INTO ST_Release (IdRelease, IdCompany, Number, IdOrderDetail, IdSupplierLocation, IdCustomerLocation, IdOriginLocation,
+  IdDestinationLocation, Date, Type, Status, CreationMode, Closed, Accumulated, OrderQuantity, CreatedBy) VALUES
+  (53800, 1, 'REL-53800', 53400, 9001, 1, 9001, 1, '2026-12-10', 'P', 'A', 'M', 1, 0, 100, 'admin'),
+  (53802, 1, 'REL-53802', 53400, 9001, 1, 9001, 1, '2026-12-10', 'P', 'A', 'M', 1, 0, 100, 'admin');
+INSERT IGNORE INTO ST_ReleaseDetail (IdReleaseDetail, IdRelease, IdReleaseDetailP, Item, Date, Quantity, Accumulated, Firm, Status,
+  ConfirmedDate, ConfirmedQuantity, CreatedBy) VALUES
+  (53800, 53800, -1, 1, '2026-12-20 09:00:00', 50, 50, 1, 'A', '2026-12-20 09:00:00', 50, 'admin'),
+  (53803, 53802, -1, 1, '2026-12-21 09:00:00', 30, 30, 1, 'A', '2026-12-21 09:00:00', 30, 'admin');
+-- a closed purchase release REL-53801 whose event is finally confirmed (40 of 50 pieces on 2026-12-22), waiting for its
+-- final authorization on Pag_AddRelease?IdRelease=53801
+INSERT IGNORE INTO ST_Release (IdRelease, IdCompany, Number, IdOrderDetail, IdSupplierLocation, IdCustomerLocation, IdOriginLocation,
+  IdDestinationLocation, Date, Type, Status, CreationMode, Closed, Accumulated, OrderQuantity, CreatedBy) VALUES
+  (53801, 1, 'REL-53801', 53400, 9001, 1, 9001, 1, '2026-12-10', 'P', 'C', 'M', 1, 0, 100, 'admin');
+INSERT IGNORE INTO ST_ReleaseDetail (IdReleaseDetail, IdRelease, IdReleaseDetailP, Item, Date, Quantity, Accumulated, Firm, Status,
+  ConfirmedDate, ConfirmedQuantity, FinalConfirmedDate, FinalConfirmedQuantity, FinalConfirmationDate, FinalConfirmedBy, CreatedBy) VALUES
+  (53802, 53801, -1, 1, '2026-12-20 09:00:00', 50, 50, 1, 'C', '2026-12-20 09:00:00', 50, '2026-12-22 09:00:00', 40,
+   '2026-12-11 09:00:00', 'admin', 'admin');

@@ -165,22 +165,31 @@
     <asp:Label ID="lblPreviousReleaseNumber" runat="server" />
     <table><tr><td id="cellEventsLeft2" runat="server"></td></tr></table>
     <asp:UpdatePanel ID="udpGrdFirmEvents" runat="server" UpdateMode="Conditional"><ContentTemplate></ContentTemplate></asp:UpdatePanel>
-    <asp:GridView ID="grdFirmEvents" runat="server" AutoGenerateColumns="false" OnDataBinding="grdFirmEvents_DataBinding" OnRowDataBound="grdFirmEvents_RowDataBound" OnRowDeleting="grdFirmEvents_RowDeleting" OnRowEditing="grdFirmEvents_RowEditing" OnRowCancelingEdit="grdFirmEvents_CancelingEdit" OnRowUpdating="grdFirmEvents_RowUpdating" OnPageIndexChanging="grdFirmEvents_PageIndexChanging">
+    <asp:GridView ID="grdFirmEvents" runat="server" DataSource='<%# FirmEvents %>' AutoGenerateColumns="false" DataKeyNames="IdEvent" OnDataBinding="grdFirmEvents_DataBinding" OnRowDataBound="grdFirmEvents_RowDataBound" OnRowDeleting="grdFirmEvents_RowDeleting" OnRowEditing="grdFirmEvents_RowEditing" OnRowCancelingEdit="grdFirmEvents_CancelingEdit" OnRowUpdating="grdFirmEvents_RowUpdating" OnPageIndexChanging="grdFirmEvents_PageIndexChanging">
         <Columns>
             <asp:BoundField DataField="Item" ReadOnly="true" />
             <asp:TemplateField><ItemTemplate><asp:Label ID="lblDate" runat="server" Text='<%# Eval("Date") %>' /></ItemTemplate>
                 <EditItemTemplate><asp:Label ID="lblDate" runat="server" Text='<%# Eval("Date") %>' /><uc:SupplyTrackTimeZoneControl ID="stTimeZoneControl" runat="server" /></EditItemTemplate></asp:TemplateField>
             <asp:TemplateField><ItemTemplate><asp:Label ID="lblQuantity" runat="server" Text='<%# Eval("Quantity", "{0:N3}") %>' /></ItemTemplate>
                 <EditItemTemplate><asp:Label ID="lblQuantity" runat="server" Text='<%# Eval("Quantity", "{0:N3}") %>' /><table id="tblQuantity" runat="server"><tr><td><asp:TextBox ID="txtQuantity" runat="server" Text='<%# Eval("Quantity") %>' /></td></tr></table></EditItemTemplate></asp:TemplateField>
-            <asp:TemplateField><ItemTemplate><asp:GridView ID="grdConfirmedValues" runat="server" AutoGenerateColumns="false" ShowHeader="false">
+            <asp:TemplateField><ItemTemplate><asp:HiddenField ID="hdnEditingConfirmation" runat="server" Value="False" /><asp:GridView ID="grdConfirmedValues" runat="server" AutoGenerateColumns="false" ShowHeader="false">
                     <Columns><asp:BoundField DataField="ConfirmedDate" /><asp:BoundField DataField="ConfirmedQuantity" DataFormatString="{0:N3}" /></Columns>
                 </asp:GridView></ItemTemplate></asp:TemplateField>
-            <asp:TemplateField><ItemTemplate><asp:GridView ID="grdFinalConfirmedValues" runat="server" AutoGenerateColumns="false" ShowHeader="false">
-                    <Columns><asp:BoundField DataField="FinalConfirmedDate" /><asp:BoundField DataField="FinalConfirmedQuantity" DataFormatString="{0:N3}" /></Columns>
+            <asp:TemplateField><ItemTemplate><asp:HiddenField ID="hdnEditingFinalConfirmation" runat="server" Value="False" /><asp:Label ID="lblDifference" runat="server" />
+                <asp:GridView ID="grdFinalConfirmedValues" runat="server" AutoGenerateColumns="false" ShowHeader="false" DataKeyNames="IdReleaseDetail" OnRowDataBound="grdFinalConfirmedValues_RowDataBound" OnDataBound="grdFinalConfirmedValues_DataBound" OnRowCommand="grdFinalConfirmedValues_RowCommand">
+                    <Columns>
+                        <asp:TemplateField><ItemTemplate><asp:Label ID="lblConfirmedDate" runat="server" Text='<%# Eval("FinalConfirmedDate") %>' /><asp:Label ID="lblTo" runat="server" /><asp:Label ID="lblDockCloseTime" runat="server" Text='<%# Eval("DockCloseTime", "{0:t}") %>' />
+                            <table id="tblConfirmedDateTime" runat="server" visible="false"><tr><td><asp:TextBox ID="txtConfirmedDate" runat="server" /><dramcale:Calendar ID="calConfirmedDate" runat="server" /><asp:TextBox ID="txtConfirmedTime" runat="server" /><asp:TextBox ID="txtDockCloseTime" runat="server" /></td></tr></table></ItemTemplate></asp:TemplateField>
+                        <asp:TemplateField><ItemTemplate><asp:Label ID="lblConfirmedQuantity" runat="server" Text='<%# Eval("FinalConfirmedQuantity", "{0:N3}") %>' />
+                            <table id="tblConfirmedQuantity" runat="server" visible="false"><tr><td><asp:TextBox ID="txtConfirmedQuantity" runat="server" /></td></tr></table></ItemTemplate></asp:TemplateField>
+                        <asp:TemplateField><ItemTemplate><asp:Label ID="lblStatus" runat="server" /></ItemTemplate></asp:TemplateField>
+                        <asp:TemplateField><ItemTemplate><asp:Button ID="btnAddConfirmation" runat="server" CommandName="AddConfirmation" CommandArgument="true" CausesValidation="false" /><asp:Button ID="btnDeleteConfirmation" runat="server" CommandName="DeleteConfirmation" CommandArgument="true" CausesValidation="false" /></ItemTemplate></asp:TemplateField>
+                        <asp:TemplateField><ItemTemplate><asp:CheckBox ID="chkSelect" runat="server" /></ItemTemplate></asp:TemplateField>
+                    </Columns>
                 </asp:GridView></ItemTemplate></asp:TemplateField>
             <asp:BoundField DataField="Accumulated" DataFormatString="{0:N3}" ReadOnly="true" />
             <asp:BoundField DataField="Variation" DataFormatString="{0:N3}" ReadOnly="true" />
-            <asp:BoundField DataField="PreviousReleaseNumber" ReadOnly="true" />
+            <asp:TemplateField />
             <asp:TemplateField><ItemTemplate><asp:Button ID="btnEditFirmEvent" runat="server" CommandName="Edit" CausesValidation="false" /><asp:Button ID="btnDeleteFirmEvent" runat="server" CommandName="Delete" CausesValidation="false" /></ItemTemplate>
                 <EditItemTemplate><asp:Button ID="btnUpdateFirmEvent" runat="server" CommandName="Update" /><asp:Button ID="btnCancelFirmEvent" runat="server" CommandName="Cancel" CausesValidation="false" /></EditItemTemplate></asp:TemplateField>
             <asp:TemplateField><ItemTemplate><asp:CheckBox ID="chkSelect" runat="server" /></ItemTemplate></asp:TemplateField>
@@ -195,7 +204,7 @@
     <table><tr><td id="cellEventsRight3" runat="server"></td></tr></table>
     <table><tr><td id="cellEventsLeft4" runat="server"></td></tr></table>
     <asp:UpdatePanel ID="udpGrdForecastEvents" runat="server" UpdateMode="Conditional"><ContentTemplate></ContentTemplate></asp:UpdatePanel>
-    <asp:GridView ID="grdForecastEvents" runat="server" AutoGenerateColumns="false" OnDataBinding="grdForecastEvents_DataBinding" OnRowDataBound="grdForecastEvents_RowDataBound" OnRowDeleting="grdForecastEvents_RowDeleting" OnRowEditing="grdForecastEvents_RowEditing" OnRowCancelingEdit="grdForecastEvents_CancelingEdit" OnRowUpdating="grdForecastEvents_RowUpdating" OnPageIndexChanging="grdForecastEvents_PageIndexChanging">
+    <asp:GridView ID="grdForecastEvents" runat="server" DataSource='<%# ForecastEvents %>' AutoGenerateColumns="false" OnDataBinding="grdForecastEvents_DataBinding" OnRowDataBound="grdForecastEvents_RowDataBound" OnRowDeleting="grdForecastEvents_RowDeleting" OnRowEditing="grdForecastEvents_RowEditing" OnRowCancelingEdit="grdForecastEvents_CancelingEdit" OnRowUpdating="grdForecastEvents_RowUpdating" OnPageIndexChanging="grdForecastEvents_PageIndexChanging">
         <Columns>
             <asp:TemplateField><ItemTemplate><asp:Label ID="lblDate" runat="server" Text='<%# Eval("Date") %>' /></ItemTemplate>
                 <EditItemTemplate><asp:Label ID="lblDate" runat="server" Text='<%# Eval("Date") %>' /><uc:SupplyTrackTimeZoneControl ID="stTimeZoneControl" runat="server" /></EditItemTemplate></asp:TemplateField>
@@ -220,7 +229,7 @@
     <asp:Button ID="btnDelete" runat="server" OnClick="btnDelete_Click" />
     <asp:Button ID="btnCloseRelease" runat="server" />
     <asp:Button ID="btnConfirm" runat="server" OnClick="btnConfirm_Click" />
-    <input type="button" id="btnAuthorizeReject" runat="server" OnCommand="btnAuthorizeReject_Command" />
+    <input type="button" id="btnAuthorizeReject" runat="server" />
     <asp:Button ID="btnFinalConfirm" runat="server" OnClick="btnFinalConfirm_Click" />
     <input type="button" id="btnAuthorizeRejectFinal" runat="server" />
     <asp:Button ID="btnCancelShip" runat="server" OnClick="btnCancelShip_Click" />
@@ -230,13 +239,13 @@
     <dramflyo:Flyout ID="flyAuthorizeReject" runat="server" />
     <asp:TextBox ID="txtAuthorizeRejectRemarks" runat="server" />
     <asp:RequiredFieldValidator ID="rfvRejectRemarks" runat="server" ControlToValidate="txtAuthorizeRejectRemarks" ValidationGroup="reject" />
-    <asp:Button ID="btnAuthorize" runat="server" />
-    <asp:Button ID="btnReject" runat="server" />
+    <asp:Button ID="btnAuthorize" runat="server" OnCommand="btnAuthorizeReject_Command" CommandName="Authorize" CausesValidation="false" />
+    <asp:Button ID="btnReject" runat="server" OnCommand="btnAuthorizeReject_Command" CommandName="Reject" ValidationGroup="reject" />
     <dramflyo:Flyout ID="flyAuthorizeFinal" runat="server" />
     <asp:TextBox ID="txtFinalAuthorizationRemarks" runat="server" />
     <asp:RequiredFieldValidator ID="rfvFinalRejectRemarks" runat="server" ControlToValidate="txtFinalAuthorizationRemarks" ValidationGroup="rejectFinal" />
-    <asp:Button ID="btnAuthorizeFinal" runat="server" />
-    <asp:Button ID="btnRejectFinal" runat="server" />
+    <asp:Button ID="btnAuthorizeFinal" runat="server" OnCommand="btnAuthorizeReject_Command" CommandName="AuthorizeFinal" CausesValidation="false" />
+    <asp:Button ID="btnRejectFinal" runat="server" OnCommand="btnAuthorizeReject_Command" CommandName="RejectFinal" ValidationGroup="rejectFinal" />
     <asp:HiddenField ID="hdnReleaseStatus" runat="server" />
     <input type="hidden" id="HiddenStatusClosed" runat="server" />
     <ajaxToolkit:ModalPopupExtender ID="ModalProgress" runat="server" TargetControlID="pnlPopup" />
