@@ -550,15 +550,17 @@ ALTER TABLE ST_ReleaseDetail ADD COLUMN IF NOT EXISTS FinalConfirmedBy VARCHAR(5
 ALTER TABLE ST_ReleaseDetail ADD COLUMN IF NOT EXISTS DockCloseTime DATETIME NULL;
 ALTER TABLE ST_ReleaseDetail ADD COLUMN IF NOT EXISTS FinalAuthorizedBy VARCHAR(50) NULL;
 -- two closed purchase releases of OC-53400's line, REL-53800 and REL-53802, whose firm event is confirmed and authorized
--- (50 pieces on 2026-12-20; 30 pieces on 2026-12-21), waiting for its final confirmation on Pag_AddRelease?IdRelease=N
+-- (50 pieces on 2026-12-20; 30 pieces on 2026-12-21) and has the supplier's final date and quantity (40 pieces on
+-- 2026-12-22: less and later; 35 pieces on 2026-12-19: more and earlier), which Pag_AddRelease?IdRelease=N's final
+-- confirmation accepts
 INSERT IGNORE INTO ST_Release (IdRelease, IdCompany, Number, IdOrderDetail, IdSupplierLocation, IdCustomerLocation, IdOriginLocation,
   IdDestinationLocation, Date, Type, Status, CreationMode, Closed, Accumulated, OrderQuantity, CreatedBy) VALUES
   (53800, 1, 'REL-53800', 53400, 9001, 1, 9001, 1, '2026-12-10', 'P', 'A', 'M', 1, 0, 100, 'admin'),
   (53802, 1, 'REL-53802', 53400, 9001, 1, 9001, 1, '2026-12-10', 'P', 'A', 'M', 1, 0, 100, 'admin');
 INSERT IGNORE INTO ST_ReleaseDetail (IdReleaseDetail, IdRelease, IdReleaseDetailP, Item, Date, Quantity, Accumulated, Firm, Status,
-  ConfirmedDate, ConfirmedQuantity, CreatedBy) VALUES
-  (53800, 53800, -1, 1, '2026-12-20 09:00:00', 50, 50, 1, 'A', '2026-12-20 09:00:00', 50, 'admin'),
-  (53803, 53802, -1, 1, '2026-12-21 09:00:00', 30, 30, 1, 'A', '2026-12-21 09:00:00', 30, 'admin');
+  ConfirmedDate, ConfirmedQuantity, FinalConfirmedDate, FinalConfirmedQuantity, CreatedBy) VALUES
+  (53800, 53800, -1, 1, '2026-12-20 09:00:00', 50, 50, 1, 'A', '2026-12-20 09:00:00', 50, '2026-12-22 09:00:00', 40, 'admin'),
+  (53803, 53802, -1, 1, '2026-12-21 09:00:00', 30, 30, 1, 'A', '2026-12-21 09:00:00', 30, '2026-12-19 09:00:00', 35, 'admin');
 -- a closed purchase release REL-53801 whose event is finally confirmed (40 of 50 pieces on 2026-12-22), waiting for its
 -- final authorization on Pag_AddRelease?IdRelease=53801
 INSERT IGNORE INTO ST_Release (IdRelease, IdCompany, Number, IdOrderDetail, IdSupplierLocation, IdCustomerLocation, IdOriginLocation,
