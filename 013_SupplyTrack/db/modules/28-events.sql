@@ -570,3 +570,14 @@ INSERT IGNORE INTO ST_ReleaseDetail (IdReleaseDetail, IdRelease, IdReleaseDetail
   ConfirmedDate, ConfirmedQuantity, FinalConfirmedDate, FinalConfirmedQuantity, FinalConfirmationDate, FinalConfirmedBy, CreatedBy) VALUES
   (53802, 53801, -1, 1, '2026-12-20 09:00:00', 50, 50, 1, 'C', '2026-12-20 09:00:00', 50, '2026-12-22 09:00:00', 40,
    '2026-12-11 09:00:00', 'admin', 'admin');
+-- a purchase order OC-53800 of supplier 9001 whose line (the part of OC-53400, 100 pieces) is blocked by export licenses
+-- (its lock row): the first release of that line, made on Pag_AddRelease?Tipo=P&IdDetalleOrden=53800 (an event and
+-- btnApply), sends PurchaseReleaseCreated and PurchaseReleaseBlockedExportLicenses
+INSERT IGNORE INTO ST_OrdenCompra (IdOrden, IdCompania, NumeroOrden, Tipo, IdProveedor, IdCliente, FechaOrden, Abierta, Activo) VALUES
+  (53800, 1, 'OC-53800', 'P', 9001, NULL, '2026-12-01', 1, 1);
+INSERT IGNORE INTO ST_PartesXOrdenCompra (IdPartesXOrdenCompra, IdOrden, Item, IdParte, CantidadUMC, CantidadUMP, IdUMC, IdUMP,
+  PrecioUnitario, NumeroParteXProveedor) VALUES
+  (53800, 53800, 10, 52772, 100, 100, 70703, 70703, 40, 'AN-LAM-52');
+INSERT IGNORE INTO ST_OperationData (IdOperationData, DocumentType, IdDocument, DocumentNumber, IdDetail, IdParte, Blocked, Remark,
+  LoginModified, ModifiedDate) VALUES
+  (53800, 'POR', 53800, 'OC-53800', 53800, 52772, 1, 'Licencia de exportación pendiente', 'admin', '2026-12-01 09:00:00');
