@@ -220,13 +220,32 @@ ALTER TABLE Settings ADD COLUMN IF NOT EXISTS SelectContainerRBSystemFile TINYIN
 ALTER TABLE Settings ADD COLUMN IF NOT EXISTS SelectContainerIMXSOLFile TINYINT(1) NOT NULL DEFAULT 0;
 
 DELIMITER //
--- ShipmentTraficoBLL.AsignarEstatusTrafico (Pag_PortEntry's new entry): the shipment's status from its legs: '2' once
--- it has a port entry (arrived), else as it was
+-- ShipmentTraficoBLL.AsignarEstatusTrafico (a port entry, a POPD leg, a cargo order line, a receipt saved): the
+-- shipment's status from the furthest of its legs: '8' delivered (each package line of its port entries sent to the final
+-- destination and every one received), '7.b' completely dispatched (each package line in a cargo order, PDADF), '7.a'
+-- partially dispatched (some), '6' in the dispatch process (a PDA dispatch date), '5' at the port of arrival (POPD
+-- arrival date), '4' in transit to it (POPD departure date), '3' at the port of origin (PEPO arrival date), '2' in transit
+-- to it (a port entry); else as it was
 CREATE OR REPLACE PROCEDURE ActualizaEstatusShipmentTrafico(IN IdShipmentTrafico INT)
 BEGIN
-  UPDATE ST_ShipmentTrafico s SET s.Status = '2', s.ModifiedDate = NOW()
-  WHERE s.IdShipmentTrafico = IdShipmentTrafico
-    AND EXISTS (SELECT 1 FROM ST_PortEntry p WHERE p.IdShipmentTrafico = s.IdShipmentTrafico);
+  DECLARE vLines INT; DECLARE vSent INT; DECLARE vReceived INT; DECLARE vStatus VARCHAR(5) DEFAULT NULL;
+  SELECT COUNT(*) INTO vLines FROM ST_PortEntryDetail d JOIN ST_PortEntry p ON p.IdPortEntry = d.IdPortEntry
+    WHERE p.IdShipmentTrafico = IdShipmentTrafico;
+  SELECT COUNT(DISTINCT f.IdPortEntryDetail), COUNT(DISTINCT IF(f.ReceiptDate IS NULL, NULL, f.IdPortEntryDetail))
+    INTO vSent, vReceived FROM ST_ShipmentTraficoPDADF f WHERE f.IdShipmentTrafico = IdShipmentTrafico;
+  IF vSent > 0 AND vSent >= vLines AND vReceived >= vSent THEN SET vStatus = '8';
+  ELSEIF vSent > 0 AND vSent >= vLines THEN SET vStatus = '7.b';
+  ELSEIF vSent > 0 THEN SET vStatus = '7.a';
+  ELSEIF EXISTS (SELECT 1 FROM ST_ShipmentTraficoPDADespacho d WHERE d.IdShipmentTrafico = IdShipmentTrafico
+      AND COALESCE(d.BLDate, d.ApplicationDatePrevio, d.PrevioDate, d.ApplicationDateAdvance, d.WarehouseDate,
+                   d.DeconsolidationDate, d.DispatchAppointment, d.FileGLOSA, d.TransportRequirement) IS NOT NULL) THEN SET vStatus = '6';
+  ELSEIF EXISTS (SELECT 1 FROM ST_ShipmentTraficoPOPD o WHERE o.IdShipmentTrafico = IdShipmentTrafico AND o.DateArrivalPort IS NOT NULL) THEN SET vStatus = '5';
+  ELSEIF EXISTS (SELECT 1 FROM ST_ShipmentTraficoPOPD o WHERE o.IdShipmentTrafico = IdShipmentTrafico AND o.DepartureDate IS NOT NULL) THEN SET vStatus = '4';
+  ELSEIF EXISTS (SELECT 1 FROM ST_ShipmentTraficoPEPO e WHERE e.IdShipmentTrafico = IdShipmentTrafico AND e.ArrivalPOSDate IS NOT NULL) THEN SET vStatus = '3';
+  ELSEIF EXISTS (SELECT 1 FROM ST_PortEntry p WHERE p.IdShipmentTrafico = IdShipmentTrafico) THEN SET vStatus = '2';
+  END IF;
+  UPDATE ST_ShipmentTrafico s SET s.Status = vStatus, s.ModifiedDate = NOW()
+  WHERE s.IdShipmentTrafico = IdShipmentTrafico AND vStatus IS NOT NULL AND s.Status <> vStatus;
 END //
 DELIMITER ;
 
