@@ -722,12 +722,12 @@ namespace SupplyTrack.WEB.Forms
                     else
                     {
                         factura = new FacturaBLL(li).Select(objDetalleFacturaVenta.IdFactura);
-                        new FacturaDetalleBLL(li).CreateExceptionInvoiceDetail(objDetalleFacturaVenta, factura);
                         factura = new FacturaBLL(li).Select(objDetalleFacturaVenta.IdFactura);
                         new FacturaDetalleBLL(li).CreateExceptionNetWeightInvoiceDetail(objDetalleFacturaVenta, factura);
                         try
                         {
                             bllInvoice.InsertModelsDetails(objDetalleFacturaVenta, li);
+                            new FacturaDetalleBLL(li).CreateExceptionInvoiceDetail(objDetalleFacturaVenta, factura);
                             CleanFields();
                         }
                         catch (SupplyTrackValidationException ex)
