@@ -537,3 +537,31 @@ INSERT IGNORE INTO Factura (IdFactura, NumeroFactura, IdCompania, IdMoneda, Esta
   IdProveedor, IdUbicacionProveedor, IdCliente, IdUbicacionCliente, IdUbicacion, IdEntidadDestino, IdIncoterm, EmisorIdPais,
   ReceptorIdPais, IndicadorEstado, ModoCreacion, Login) VALUES
   (53405, 'FAC-53405', 1, 2, 0, '2026-12-07', 'F', 1, 1, 9001, 9001, 1, 1, 1, 1, 1, 1, 1, 'O', 'F', 'admin');
+
+-- Shipment status events (hr, ids 54000-54099): shipment TR-54000 in the dispatch process (status 6), whose
+-- port entry has two package lines, the first of them already on cargo order CO-54000 to Planta Monterrey: a save on
+-- its final destination grid (Pag_Shipment, ShipmentTraficoPDADF) finds it partially dispatched (ShipmentStatusPartiallyDispatched)
+INSERT IGNORE INTO ST_ShipmentTrafico (IdShipmentTrafico, TrackingNumber, IdCompany, IdShipmentOf, Inbound, OperationType, Status,
+  IsUrgent, CreatedDate) VALUES (54000, 'TR-54000', 1, 1, 'I', 'I', '6', 0, '2026-12-01');
+INSERT IGNORE INTO ST_ShipmentTraficoPEPO (IdShipmentTraficoPEPO, IdShipmentTrafico, CarrierName, ShipmentDate, ArrivalPOSDate)
+  VALUES (54000, 54000, 'Transportes del Norte', '2026-12-01 10:00', '2026-12-02 08:00');
+INSERT IGNORE INTO ST_ShipmentTraficoPOPD (IdShipmentTraficoPOPD, IdShipmentTrafico, ETA, DepartureDate, DateArrivalPort,
+  IdShipmentTransportType, Linea1) VALUES (54000, 54000, '2026-12-03 08:00', '2026-12-02 18:00', '2026-12-03 09:00', 3, 'Transportes del Norte');
+INSERT IGNORE INTO ST_ShipmentTraficoPDADespacho (IdShipmentTraficoPDADespacho, IdShipmentTrafico, PrevioDate, DispatchAppointment)
+  VALUES (54000, 54000, '2026-12-04 10:00', '2026-12-05 08:00');
+INSERT IGNORE INTO ST_PortEntry (IdPortEntry, IdCompany, IdShipmentTrafico, Number, Reference, ArrivalDate, IdReceivedBy) VALUES
+  (54000, 1, 54000, 'PE-54000', 'REF-54000', '2026-12-03 11:00', 'admin');
+INSERT IGNORE INTO ST_InvoiceXShipmentTrafico (IdInvoiceXShipmentTrafico, IdShipmentTrafico, IdInvoice, OrderNumber) VALUES
+  (54000, 54000, 9001, 'PO-1001');
+INSERT IGNORE INTO ST_ShipmentEquipment (IdShipmentEquipment, IdShipmentTrafico, EquipmentNumber, IdEquipmentType) VALUES
+  (54000, 54000, 'TRL-54000', 2);
+INSERT IGNORE INTO ST_InvoiceMerchandiseTrafico (IdInvoiceMerchandiseTrafico, IdShipmentTrafico, IdInvoiceXShipmentTrafico,
+  IdShipmentEquipment) VALUES (54000, 54000, 54000, 54000);
+INSERT IGNORE INTO ST_PortEntryDetail (IdPortEntryDetail, IdPortEntry, Item, OriginalItem, IdPackingType, Quantity, IdStoreLocation,
+  IdInvoiceMerchandiseTrafico, IdShipmentEquipment) VALUES
+  (54000, 54000, 1, 1, 2702, 4, 1, 54000, 54000), (54001, 54000, 2, 2, 2702, 6, 1, 54000, 54000);
+INSERT IGNORE INTO CargoOrder (IdCargoOrder, IdCompany, CargoOrderNumber, OperationType, IdShipmentTransportType, Carrier,
+  EquipmentNumber, GuideNumber, IdDestinoFinal, CreationDate, OutDate) VALUES
+  (54000, 1, 'CO-54000', 'I', 3, 'Transportes del Norte', 'TRL-54000', 'G-54000', 1, '2026-12-05', '2026-12-05');
+INSERT IGNORE INTO ST_ShipmentTraficoPDADF (IdShipmentTraficoPDADF, IdShipmentTrafico, IdPortEntryDetail, IdCargoOrder)
+  VALUES (54000, 54000, 54000, 54000);
