@@ -537,3 +537,41 @@ INSERT IGNORE INTO Factura (IdFactura, NumeroFactura, IdCompania, IdMoneda, Esta
   IdProveedor, IdUbicacionProveedor, IdCliente, IdUbicacionCliente, IdUbicacion, IdEntidadDestino, IdIncoterm, EmisorIdPais,
   ReceptorIdPais, IndicadorEstado, ModoCreacion, Login) VALUES
   (53405, 'FAC-53405', 1, 2, 0, '2026-12-07', 'F', 1, 1, 9001, 9001, 1, 1, 1, 1, 1, 1, 1, 'O', 'F', 'admin');
+
+-- Cargo releases (hq): the events of Pag_AddCargoRelease (CargoReleaseCreated, CargoReleaseAuthorized on its close,
+-- CargoReleaseClosed on its lines' authorization, CargoReleaseInvoiceCreated) and CargoReleaseOpened (a purchase invoice
+-- billed on a release cancelled on Pag_AddPurchaseInvoice) are configured in hm's block above (53632-53636). Ids 53900-53999.
+-- the cargo type a release's close reads from the company's settings (a name of the cargo types, domain 32)
+UPDATE Settings SET DefaultCargoType = 'General cargo' WHERE IdCompany = 1 AND DefaultCargoType IS NULL;
+-- an open cargo release CR-53900 of location 9001 to 9003 with one line shipped in full and not yet authorized, which
+-- Pag_AddCargoRelease?IdCargoRelease=53900 closes (CargoReleaseAuthorized) and whose line it then authorizes
+-- (CargoReleaseClosed)
+INSERT IGNORE INTO CargoRelease (IdCargoRelease, IdCompany, Number, Date, IdLocation, Login, TipoOperacion, DocumentStatus) VALUES
+  (53900, 1, 'CR-53900', '2026-12-08', 9001, 'admin', '1', 'O');
+INSERT IGNORE INTO RelCargoReleaseDestination (IdCargoRelease, IdDestinationLocation) VALUES (53900, 9003);
+INSERT IGNORE INTO CargoReleaseDetail (IdCargoReleaseDetail, IdCargoRelease, Item, IdPart, IdSupplier, IdDestinationLocation,
+  Description, RequiredQuantity, ShippedQuantity, Status) VALUES
+  (53900, 53900, 1, 52772, 9001, 9003, 'Lamina rolada', 10, 10, 'P');
+-- two open purchase invoices of supplier 9001 billed on the lines of two closed cargo releases (FAC-53900 on CR-53901,
+-- FAC-53901 on CR-53902): cancelling FAC-53900 on Pag_AddPurchaseInvoice?IdInvoice=53900 reopens CR-53901 only
+-- (CargoReleaseOpened)
+INSERT IGNORE INTO Factura (IdFactura, NumeroFactura, IdCompania, IdMoneda, Estatus, FechaFactura, Tipo, Compra, Activo,
+  IdProveedor, IdUbicacionProveedor, IdCliente, IdUbicacionCliente, IdUbicacion, IdEntidadDestino, IdIncoterm, EmisorIdPais,
+  ReceptorIdPais, IndicadorEstado, ModoCreacion, Login, ValorMateriales, Subtotal, Total) VALUES
+  (53900, 'FAC-53900', 1, 2, 0, '2026-12-08', 'F', 1, 1, 9001, 9001, 1, 1, 1, 1, 1, 1, 1, 'O', 'F', 'admin', 250, 250, 250),
+  (53901, 'FAC-53901', 1, 2, 0, '2026-12-08', 'F', 1, 1, 9001, 9001, 1, 1, 1, 1, 1, 1, 1, 'O', 'F', 'admin', 250, 250, 250);
+INSERT IGNORE INTO FacturaDetalle (IdDetalleFactura, IdFactura, Item, IdParte, CantidadUMC, PrecioUnitario, Importe, Total, Descripcion) VALUES
+  (53900, 53900, 10, 52772, 10, 25, 250, 250, 'Lamina rolada'),
+  (53901, 53901, 10, 52772, 10, 25, 250, 250, 'Lamina rolada');
+INSERT IGNORE INTO CargoRelease (IdCargoRelease, IdCompany, Number, Date, IdLocation, Login, TipoOperacion, DocumentStatus) VALUES
+  (53901, 1, 'CR-53901', '2026-12-08', 9001, 'admin', '1', 'F'),
+  (53902, 1, 'CR-53902', '2026-12-08', 9001, 'admin', '1', 'F');
+INSERT IGNORE INTO RelCargoReleaseDestination (IdCargoRelease, IdDestinationLocation) VALUES (53901, 9003), (53902, 9003);
+INSERT IGNORE INTO CargoReleaseDetail (IdCargoReleaseDetail, IdCargoRelease, Item, IdPart, IdSupplier, IdDestinationLocation,
+  IdInvoiceDetail, Description, RequiredQuantity, ShippedQuantity, Status) VALUES
+  (53901, 53901, 1, 52772, 9001, 9003, 53900, 'Lamina rolada', 10, 10, 'A'),
+  (53902, 53902, 1, 52772, 9001, 9003, 53901, 'Lamina rolada', 10, 10, 'A');
+-- the right Pag_AddPurchaseInvoice checks to show its cancel button (1348), granted to the seeded administrator's group
+INSERT IGNORE INTO GT_OBJECTS (IdObject, IdObjectP, Type, Nombre, Name, Url) VALUES
+  (1348, NULL, 'R', 'Factura de compra-Cancelar', 'Purchase invoice-Cancel', NULL);
+INSERT IGNORE INTO GT_OBJECTSXGROUPS (IdGroup, IdObject) VALUES (1, 1348);
