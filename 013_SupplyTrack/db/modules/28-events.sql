@@ -575,3 +575,5 @@ INSERT IGNORE INTO CargoReleaseDetail (IdCargoReleaseDetail, IdCargoRelease, Ite
 INSERT IGNORE INTO GT_OBJECTS (IdObject, IdObjectP, Type, Nombre, Name, Url) VALUES
   (1348, NULL, 'R', 'Factura de compra-Cancelar', 'Purchase invoice-Cancel', NULL);
 INSERT IGNORE INTO GT_OBJECTSXGROUPS (IdGroup, IdObject) VALUES (1, 1348);
+-- when and by whom a cargo release's line was authorized (CargoReleaseDetailsDAL.statusUpdateAutorize)
+ALTER TABLE CargoReleaseDetail ADD COLUMN IF NOT EXISTS DateAuthorized DATETIME NULL, ADD COLUMN IF NOT EXISTS Authorized VARCHAR(50) NULL;

@@ -147,13 +147,30 @@
     <table id="SecondTable" runat="server"><tr><td></td></tr></table>
     <asp:GridView ID="grdDetailsGroup" runat="server" AutoGenerateColumns="false" OnPreRender="grdDetailsGroup_PreRender" OnRowDataBound="grdDetailsGroup_RowDataBound">
         <Columns>
-            <asp:TemplateField><ItemTemplate><asp:CheckBox ID="chkDeleteDetail" runat="server" /></ItemTemplate></asp:TemplateField>
+            <asp:BoundField DataField="IdPackinglist" />
             <asp:TemplateField><ItemTemplate><asp:Button ID="btnEdit" runat="server" /><asp:Button ID="btnApply" runat="server" /><asp:Button ID="btnDelete" runat="server" /></ItemTemplate></asp:TemplateField>
+            <asp:BoundField DataField="IdDestinationLocation" />
             <asp:TemplateField />
-            <asp:TemplateField />
-            <asp:TemplateField><ItemTemplate><asp:GridView ID="grdDetails" runat="server" AutoGenerateColumns="true" /></ItemTemplate></asp:TemplateField>
-            <asp:TemplateField><ItemTemplate><asp:Button ID="btnSeeDetails" runat="server" /><asp:GridView ID="grdSee" runat="server" AutoGenerateColumns="true" /></ItemTemplate></asp:TemplateField>
-            <asp:TemplateField><ItemTemplate><asp:Label ID="lblComments" runat="server" /></ItemTemplate></asp:TemplateField>
+            <asp:TemplateField><ItemTemplate><asp:GridView ID="grdDetails" runat="server" AutoGenerateColumns="false" DataSource='<%# Eval("LstCargoReleaseDetails") %>' OnRowDataBound="grdDetails_RowDataBound">
+                <Columns>
+                    <asp:BoundField DataField="IdCargoReleaseDetail" />
+                    <asp:BoundField DataField="Item" />
+                    <asp:BoundField DataField="PartModelNumber" />
+                    <asp:BoundField DataField="PartModelDescription" />
+                    <asp:BoundField DataField="SupplierCustomer" />
+                    <asp:TemplateField><ItemTemplate><asp:Label ID="lblRequiredQuantity" runat="server" Text='<%# Eval("RequiredQuantity") %>' /><asp:TextBox ID="txtRequiredQuantity" runat="server" Visible="false" Text='<%# Eval("RequiredQuantity") %>' /></ItemTemplate></asp:TemplateField>
+                    <asp:BoundField DataField="ShippedQuantity" />
+                    <asp:TemplateField><ItemTemplate><asp:Label ID="lblPendingQuantity" runat="server" Text='<%# Eval("PendingQuantity") %>' /></ItemTemplate></asp:TemplateField>
+                    <asp:BoundField DataField="EquipmentNumber" />
+                    <asp:TemplateField><ItemTemplate><asp:HiddenField ID="hdnIdCargoReleaseDetail" runat="server" Value='<%# Eval("IdCargoReleaseDetail") %>' /><asp:Label ID="lblReleaseNumber" runat="server" Visible="false" /><asp:Label ID="lblMaxMinEvent" runat="server" Visible="false" /><asp:DropDownList ID="ddlMerchandiseRequest" runat="server" Visible="false" DataValueField="IdMaxMinEvent" AutoPostBack="true" OnSelectedIndexChanged="ddlMerchandiseRequest_SelectedIndexChanged" /></ItemTemplate></asp:TemplateField>
+                    <asp:BoundField DataField="Status" />
+                    <asp:TemplateField><ItemTemplate><asp:CheckBox ID="chkAuthorized" runat="server" /><asp:Label ID="lbStatus" runat="server" Visible="false" Text='<%# Eval("Status") %>' /></ItemTemplate></asp:TemplateField>
+                    <asp:BoundField DataField="Remarks" />
+                    <asp:TemplateField><ItemTemplate><asp:CheckBox ID="chkDeleteDetail" runat="server" /></ItemTemplate></asp:TemplateField>
+                </Columns>
+            </asp:GridView></ItemTemplate></asp:TemplateField>
+            <asp:TemplateField><ItemTemplate><asp:Button ID="btnSeeDetails" runat="server" /></ItemTemplate></asp:TemplateField>
+            <asp:TemplateField><ItemTemplate><asp:Label ID="lblComments" runat="server" /><asp:GridView ID="grdSee" runat="server" AutoGenerateColumns="false"><Columns><asp:BoundField /></Columns></asp:GridView></ItemTemplate></asp:TemplateField>
             <asp:TemplateField><ItemTemplate><asp:GridView ID="grdSeeComments" runat="server" AutoGenerateColumns="true" /></ItemTemplate></asp:TemplateField>
         </Columns>
     </asp:GridView>
