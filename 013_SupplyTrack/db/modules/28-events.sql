@@ -34,6 +34,21 @@ INSERT IGNORE INTO ST_BusinessEvent (IdBusinessEvent, ClassName, Description, Ac
   (53729, 'SupplyTrack.Events.WMSReceptionReceivedQuantityDifferencesOverCustomAgent', 'Cantidad recibida mayor en la recepcion del agente aduanal', 1, 'WMS_QTY_OVER_CUSTOMAGENT', 53701),
   (53730, 'SupplyTrack.Events.WMSReceptionReceivedQuantityDifferencesUnderCompany', 'Cantidad recibida menor en la recepcion de la compania', 1, 'WMS_QTY_UNDER_COMPANY', 53701),
   (53731, 'SupplyTrack.Events.WMSReceptionReceivedQuantityDifferencesUnderCustomAgent', 'Cantidad recibida menor en la recepcion del agente aduanal', 1, 'WMS_QTY_UNDER_CUSTOMAGENT', 53701);
+INSERT IGNORE INTO ST_BusinessEvent (IdBusinessEvent, ClassName, Description, Active, EventCode, IdDocumentType) VALUES
+  (53732, 'SupplyTrack.Events.YMSReceptionBadEquipment', 'Equipo en mal estado en la recepcion de patio', 1, 'YMS_BAD_EQUIPMENT', 53702),
+  (53733, 'SupplyTrack.Events.YMSReceptionCompany', 'Recepcion de patio de la compania creada', 1, 'YMS_COMPANY', 53702),
+  (53734, 'SupplyTrack.Events.YMSReceptionCompanyClosed', 'Recepcion de patio de la compania cerrada', 1, 'YMS_COMPANY_CLOSED', 53702),
+  (53735, 'SupplyTrack.Events.YMSReceptionCustomsAgentClosed', 'Recepcion de patio del agente aduanal cerrada', 1, 'YMS_CUSTOMSAGENT_CLOSED', 53702),
+  (53736, 'SupplyTrack.Events.YMSReceptionEarlyArrival', 'Llegada anticipada a la recepcion de patio', 1, 'YMS_EARLY', 53702),
+  (53737, 'SupplyTrack.Events.YMSReceptionLateArrival', 'Llegada tardia a la recepcion de patio', 1, 'YMS_LATE', 53702);
+-- Two yard receptions of the demo company at its plant to close (Pag_AddYMSReception?idreception=N, close): 53701 with its
+-- equipment in bad condition and the transport document BL-53701 due (ETA) the day before, 53702 with BL-53702 due after
+INSERT IGNORE INTO YMSReception (IdYMSReception, IdCompany, Date, IdLocation, Login, DriverName, Receiver, Remarks, `Condition`) VALUES
+  (53701, 1, '2026-12-05 09:00:00', 9003, 'admin', 'Pedro Ruiz', 'Vigilante 1', 'Caja con la puerta danada', 0),
+  (53702, 1, '2026-12-05 11:00:00', 9003, 'admin', 'Luis Soto', 'Vigilante 2', 'Caja de materia prima', 1);
+INSERT IGNORE INTO ST_DocumentoTransporte (IdDocumentoTransporte, IdCompania, Guia1, TipoTransporte, IdTransportista, FechaSalida, FechaETA, IdYMSReception, Activo) VALUES
+  (53701, 1, 'BL-53701', 'Terrestre', 9003, '2026-12-02 08:00:00', '2026-12-04 08:00:00', 53701, 1),
+  (53702, 1, 'BL-53702', 'Terrestre', 9003, '2026-12-03 08:00:00', '2026-12-07 08:00:00', 53702, 1);
 INSERT INTO ST_BusinessEventReplacement (IdBusinessEvent, Placeholder)
 SELECT r.IdBusinessEvent, r.Placeholder FROM (
   SELECT 53720 AS IdBusinessEvent, '#DocumentNumber#' AS Placeholder UNION ALL SELECT 53720, '#DocumentURL#' UNION ALL SELECT 53720, '#EntityType#'
@@ -48,12 +63,30 @@ SELECT r.IdBusinessEvent, r.Placeholder FROM (
   UNION ALL SELECT 53729, '#DocumentNumber#' UNION ALL SELECT 53729, '#DocumentURL#'
   UNION ALL SELECT 53730, '#DocumentNumber#' UNION ALL SELECT 53730, '#DocumentURL#'
   UNION ALL SELECT 53731, '#DocumentNumber#' UNION ALL SELECT 53731, '#DocumentURL#'
+  UNION ALL SELECT 53732, '#DocumentNumber#' UNION ALL SELECT 53732, '#DocumentURL#' UNION ALL SELECT 53732, '#CatalogueName#'
+  UNION ALL SELECT 53733, '#DocumentNumber#' UNION ALL SELECT 53733, '#DocumentURL#'
+  UNION ALL SELECT 53734, '#DocumentNumber#' UNION ALL SELECT 53734, '#DocumentURL#' UNION ALL SELECT 53734, '#UserName#'
+  UNION ALL SELECT 53735, '#DocumentNumber#' UNION ALL SELECT 53735, '#DocumentURL#' UNION ALL SELECT 53735, '#UserName#'
+  UNION ALL SELECT 53736, '#DocumentNumber#' UNION ALL SELECT 53736, '#DocumentURL#'
+  UNION ALL SELECT 53737, '#DocumentNumber#' UNION ALL SELECT 53737, '#DocumentURL#'
 ) r WHERE NOT EXISTS (SELECT 1 FROM ST_BusinessEventReplacement x WHERE x.IdBusinessEvent = r.IdBusinessEvent AND x.Placeholder = r.Placeholder);
 INSERT IGNORE INTO ST_NotificationTemplate (IdNotificationTemplate, TemplateCode, ModifiedDate, Active)
 SELECT IdBusinessEvent, EventCode, '2026-12-10 09:00:00', 1 FROM ST_BusinessEvent WHERE IdBusinessEvent BETWEEN 53700 AND 53799;
 INSERT IGNORE INTO ST_NotificationRecipient (IdNotificationRecipient, IdNotificationTemplate, IdDistributionList, IdBusinessEvent, SendEmail, SendInbox, SendUpdate, Active)
 SELECT IdBusinessEvent, IdBusinessEvent, 9301, IdBusinessEvent, 1, 1, 0, 1 FROM ST_BusinessEvent WHERE IdBusinessEvent BETWEEN 53700 AND 53799;
 INSERT IGNORE INTO ST_NotificationContent (IdNotificationContent, IdNotificationTemplate, Culture, Subject, Body, IsDefault, Active, ModifiedDate) VALUES
+  (53732, 53732, 'es-MX', 'Recepcion de patio #DocumentNumber#: equipo en mal estado', '<p>En la recepcion de patio <a href="#DocumentURL#">#DocumentNumber#</a> el equipo #CatalogueName# llego en mal estado.</p>', 1, 1, '2026-12-10 09:00:00'),
+  (53772, 53732, 'en-US', 'Yard reception #DocumentNumber#: equipment in bad condition', '<p>In yard reception <a href="#DocumentURL#">#DocumentNumber#</a> the equipment #CatalogueName# arrived in bad condition.</p>', 0, 1, '2026-12-10 09:00:00'),
+  (53733, 53733, 'es-MX', 'Recepcion de patio #DocumentNumber# creada', '<p>Se creo la recepcion de patio <a href="#DocumentURL#">#DocumentNumber#</a> de la compania.</p>', 1, 1, '2026-12-10 09:00:00'),
+  (53773, 53733, 'en-US', 'Yard reception #DocumentNumber# created', '<p>The company yard reception <a href="#DocumentURL#">#DocumentNumber#</a> was created.</p>', 0, 1, '2026-12-10 09:00:00'),
+  (53734, 53734, 'es-MX', 'Recepcion de patio #DocumentNumber# cerrada por #UserName#', '<p>#UserName# cerro la recepcion de patio <a href="#DocumentURL#">#DocumentNumber#</a> de la compania.</p>', 1, 1, '2026-12-10 09:00:00'),
+  (53774, 53734, 'en-US', 'Yard reception #DocumentNumber# closed by #UserName#', '<p>#UserName# closed the company yard reception <a href="#DocumentURL#">#DocumentNumber#</a>.</p>', 0, 1, '2026-12-10 09:00:00'),
+  (53735, 53735, 'es-MX', 'Recepcion de patio #DocumentNumber# cerrada por #UserName#', '<p>#UserName# cerro la recepcion de patio <a href="#DocumentURL#">#DocumentNumber#</a> del agente aduanal.</p>', 1, 1, '2026-12-10 09:00:00'),
+  (53775, 53735, 'en-US', 'Yard reception #DocumentNumber# closed by #UserName#', '<p>#UserName# closed the customs broker yard reception <a href="#DocumentURL#">#DocumentNumber#</a>.</p>', 0, 1, '2026-12-10 09:00:00'),
+  (53736, 53736, 'es-MX', 'Llegada anticipada a la recepcion de patio #DocumentNumber#', '<p>Un documento de transporte de la recepcion de patio <a href="#DocumentURL#">#DocumentNumber#</a> llego antes de su ETA.</p>', 1, 1, '2026-12-10 09:00:00'),
+  (53776, 53736, 'en-US', 'Early arrival at yard reception #DocumentNumber#', '<p>A transport document of yard reception <a href="#DocumentURL#">#DocumentNumber#</a> arrived before its ETA.</p>', 0, 1, '2026-12-10 09:00:00'),
+  (53737, 53737, 'es-MX', 'Llegada tardia a la recepcion de patio #DocumentNumber#', '<p>Un documento de transporte de la recepcion de patio <a href="#DocumentURL#">#DocumentNumber#</a> llego despues de su ETA.</p>', 1, 1, '2026-12-10 09:00:00'),
+  (53777, 53737, 'en-US', 'Late arrival at yard reception #DocumentNumber#', '<p>A transport document of yard reception <a href="#DocumentURL#">#DocumentNumber#</a> arrived after its ETA.</p>', 0, 1, '2026-12-10 09:00:00'),
   (53720, 53720, 'es-MX', 'Recepcion #DocumentNumber# cerrada (#EntityType#)', '<p>La recepcion de almacen <a href="#DocumentURL#">#DocumentNumber#</a> de la #EntityType# fue cerrada.</p>', 1, 1, '2026-12-10 09:00:00'),
   (53760, 53720, 'en-US', 'Reception #DocumentNumber# closed (#EntityType#)', '<p>The #EntityType# warehouse reception <a href="#DocumentURL#">#DocumentNumber#</a> was closed.</p>', 0, 1, '2026-12-10 09:00:00'),
   (53721, 53721, 'es-MX', 'Recepcion #DocumentNumber# cerrada (#EntityType#)', '<p>La recepcion de almacen <a href="#DocumentURL#">#DocumentNumber#</a> del #EntityType# fue cerrada.</p>', 1, 1, '2026-12-10 09:00:00'),
