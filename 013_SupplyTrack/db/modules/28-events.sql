@@ -33,8 +33,7 @@ INSERT IGNORE INTO ST_BusinessEvent (IdBusinessEvent, ClassName, Description, Ac
   (53728, 'SupplyTrack.Events.WMSReceptionReceivedQuantityDifferencesOverCompany', 'Cantidad recibida mayor en la recepcion de la compania', 1, 'WMS_QTY_OVER_COMPANY', 53701),
   (53729, 'SupplyTrack.Events.WMSReceptionReceivedQuantityDifferencesOverCustomAgent', 'Cantidad recibida mayor en la recepcion del agente aduanal', 1, 'WMS_QTY_OVER_CUSTOMAGENT', 53701),
   (53730, 'SupplyTrack.Events.WMSReceptionReceivedQuantityDifferencesUnderCompany', 'Cantidad recibida menor en la recepcion de la compania', 1, 'WMS_QTY_UNDER_COMPANY', 53701),
-  (53731, 'SupplyTrack.Events.WMSReceptionReceivedQuantityDifferencesUnderCustomAgent', 'Cantidad recibida menor en la recepcion del agente aduanal', 1, 'WMS_QTY_UNDER_CUSTOMAGENT', 53701);
-INSERT IGNORE INTO ST_BusinessEvent (IdBusinessEvent, ClassName, Description, Active, EventCode, IdDocumentType) VALUES
+  (53731, 'SupplyTrack.Events.WMSReceptionReceivedQuantityDifferencesUnderCustomAgent', 'Cantidad recibida menor en la recepcion del agente aduanal', 1, 'WMS_QTY_UNDER_CUSTOMAGENT', 53701),
   (53732, 'SupplyTrack.Events.YMSReceptionBadEquipment', 'Equipo en mal estado en la recepcion de patio', 1, 'YMS_BAD_EQUIPMENT', 53702),
   (53733, 'SupplyTrack.Events.YMSReceptionCompany', 'Recepcion de patio de la compania creada', 1, 'YMS_COMPANY', 53702),
   (53734, 'SupplyTrack.Events.YMSReceptionCompanyClosed', 'Recepcion de patio de la compania cerrada', 1, 'YMS_COMPANY_CLOSED', 53702),
