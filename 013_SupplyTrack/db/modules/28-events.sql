@@ -22,6 +22,25 @@ SET SESSION sql_mode = CONCAT(@@SESSION.sql_mode, ',NO_AUTO_VALUE_ON_ZERO');
 INSERT IGNORE INTO ST_DocumentReference (IdDocumentReference, IdPedimento) VALUES (0, 901);
 SET SESSION sql_mode = @hn_sql_mode;
 INSERT IGNORE INTO ST_BusinessEvent (IdBusinessEvent, ClassName, Description, Active, EventCode, IdDocumentType) VALUES
+  (53701, 'SupplyTrack.Events.LogisticBillingInternationalCanceled', 'Factura logistica internacional cancelada', 1, 'LB_INT_CANCELED', 53704),
+  (53702, 'SupplyTrack.Events.LogisticBillingNationalCanceled', 'Factura logistica nacional cancelada', 1, 'LB_NAT_CANCELED', 53704),
+  (53703, 'SupplyTrack.Events.LogisticBillingNationalClosed', 'Factura logistica nacional cerrada', 1, 'LB_NAT_CLOSED', 53704),
+  (53704, 'SupplyTrack.Events.LogisticBillingNotRelatedToServiceQuote', 'Factura logistica sin cotizacion de servicio', 1, 'LB_NO_QUOTE', 53704),
+  (53705, 'SupplyTrack.Events.LogisticBillingServiceDetailsCostDifferentToServiceQuote', 'Costo de servicios de la factura logistica distinto a la cotizacion', 1, 'LB_COST_DIFF', 53704),
+  (53706, 'SupplyTrack.Events.LogisticBillingWithPremiumFreight', 'Factura logistica con flete premium', 1, 'LB_PREMIUM', 53704),
+  (53707, 'SupplyTrack.Events.ReceivedModified', 'Datos de recibido del embarque modificados', 1, 'RECEIVED_MODIFIED', NULL),
+  (53708, 'SupplyTrack.Events.TransportDocumentCarrierDifferentToPartDefaultCarrier', 'Transportista del documento distinto al del numero de parte', 1, 'TD_CARRIER_DIFF', 53703),
+  (53709, 'SupplyTrack.Events.TransportDocumentCostsDifferentsToServiceQuote', 'Costos del documento de transporte distintos a la cotizacion', 1, 'TD_COST_DIFF', 53703),
+  (53710, 'SupplyTrack.Events.TransportDocumentEarlierShipment', 'Documento de transporte embarcado antes de lo previsto', 1, 'TD_EARLIER', 53703),
+  (53711, 'SupplyTrack.Events.TransportDocumentEquipmentDifferentToPartDefaultEquipment', 'Equipo del documento distinto al del numero de parte', 1, 'TD_EQUIPMENT_DIFF', 53703),
+  (53712, 'SupplyTrack.Events.TransportDocumentInternationalClosed', 'Documento de transporte internacional cerrado', 1, 'TD_INT_CLOSED', 53703),
+  (53713, 'SupplyTrack.Events.TransportDocumentInternationalCreated', 'Documento de transporte internacional creado', 1, 'TD_INT_CREATED', 53703),
+  (53714, 'SupplyTrack.Events.TransportDocumentLaterShipment', 'Documento de transporte embarcado despues de lo previsto', 1, 'TD_LATER', 53703),
+  (53715, 'SupplyTrack.Events.TransportDocumentNationalClosed', 'Documento de transporte nacional cerrado', 1, 'TD_NAT_CLOSED', 53703),
+  (53716, 'SupplyTrack.Events.TransportDocumentNationalCreated', 'Documento de transporte nacional creado', 1, 'TD_NAT_CREATED', 53703),
+  (53717, 'SupplyTrack.Events.TransportDocumentNotLinkedToServiceQuote', 'Documento de transporte sin cotizacion de servicio', 1, 'TD_NO_QUOTE', 53703),
+  (53718, 'SupplyTrack.Events.TransportDocumentTransportTypeDifferentToPartDefaultTransport', 'Tipo de transporte distinto al del numero de parte', 1, 'TD_TRANSPORT_DIFF', 53703),
+  (53719, 'SupplyTrack.Events.TransportDocumentWithPremiumFreight', 'Documento de transporte con flete premium', 1, 'TD_PREMIUM', 53703),
   (53720, 'SupplyTrack.Events.WMSCompanyReceptionClosed', 'Recepcion de almacen de la compania cerrada', 1, 'WMS_COMPANY_CLOSED', 53701),
   (53721, 'SupplyTrack.Events.WMSCustomAgentReceptionClosed', 'Recepcion de almacen del agente aduanal cerrada', 1, 'WMS_CUSTOMAGENT_CLOSED', 53701),
   (53722, 'SupplyTrack.Events.WMSReceptionCreated', 'Recepcion de almacen creada', 1, 'WMS_CREATED', 53701),
@@ -51,6 +70,51 @@ INSERT IGNORE INTO ST_DocumentoTransporte (IdDocumentoTransporte, IdCompania, Gu
 INSERT INTO ST_BusinessEventReplacement (IdBusinessEvent, Placeholder)
 SELECT r.IdBusinessEvent, r.Placeholder FROM (
   SELECT 53720 AS IdBusinessEvent, '#DocumentNumber#' AS Placeholder UNION ALL SELECT 53720, '#DocumentURL#' UNION ALL SELECT 53720, '#EntityType#'
+  UNION ALL SELECT 53701, '#DocumentNumber#'
+  UNION ALL SELECT 53701, '#DocumentURL#'
+  UNION ALL SELECT 53702, '#DocumentNumber#'
+  UNION ALL SELECT 53702, '#DocumentURL#'
+  UNION ALL SELECT 53703, '#DocumentNumber#'
+  UNION ALL SELECT 53703, '#DocumentURL#'
+  UNION ALL SELECT 53704, '#DocumentNumber#'
+  UNION ALL SELECT 53704, '#DocumentURL#'
+  UNION ALL SELECT 53705, '#DocumentNumber#'
+  UNION ALL SELECT 53705, '#DocumentURL#'
+  UNION ALL SELECT 53706, '#DocumentNumber#'
+  UNION ALL SELECT 53706, '#DocumentURL#'
+  UNION ALL SELECT 53707, '#CargoOrderNumber#'
+  UNION ALL SELECT 53707, '#CargoOrderURL#'
+  UNION ALL SELECT 53707, '#DocumentNumber#'
+  UNION ALL SELECT 53707, '#DocumentURL#'
+  UNION ALL SELECT 53707, '#EntryNumber#'
+  UNION ALL SELECT 53707, '#EntryURL#'
+  UNION ALL SELECT 53707, '#ReceivedBy#'
+  UNION ALL SELECT 53707, '#ReceivedDate#'
+  UNION ALL SELECT 53707, '#UserName#'
+  UNION ALL SELECT 53708, '#CarrierNumber1#'
+  UNION ALL SELECT 53708, '#CarrierNumber2#'
+  UNION ALL SELECT 53709, '#DocumentNumber#'
+  UNION ALL SELECT 53709, '#DocumentURL#'
+  UNION ALL SELECT 53710, '#DocumentNumber#'
+  UNION ALL SELECT 53710, '#DocumentURL#'
+  UNION ALL SELECT 53711, '#CatalogueName#'
+  UNION ALL SELECT 53712, '#DocumentNumber#'
+  UNION ALL SELECT 53712, '#DocumentURL#'
+  UNION ALL SELECT 53713, '#DocumentNumber#'
+  UNION ALL SELECT 53713, '#DocumentURL#'
+  UNION ALL SELECT 53714, '#DocumentNumber#'
+  UNION ALL SELECT 53714, '#DocumentURL#'
+  UNION ALL SELECT 53715, '#DocumentNumber#'
+  UNION ALL SELECT 53715, '#DocumentURL#'
+  UNION ALL SELECT 53716, '#DocumentNumber#'
+  UNION ALL SELECT 53716, '#DocumentURL#'
+  UNION ALL SELECT 53717, '#DocumentNumber#'
+  UNION ALL SELECT 53717, '#DocumentURL#'
+  UNION ALL SELECT 53718, '#CatalogueName#'
+  UNION ALL SELECT 53718, '#CompanyName#'
+  UNION ALL SELECT 53718, '#DocumentURL#'
+  UNION ALL SELECT 53719, '#DocumentNumber#'
+  UNION ALL SELECT 53719, '#DocumentURL#'
   UNION ALL SELECT 53721, '#DocumentNumber#' UNION ALL SELECT 53721, '#DocumentURL#' UNION ALL SELECT 53721, '#EntityType#'
   UNION ALL SELECT 53722, '#DocumentNumber#' UNION ALL SELECT 53722, '#DocumentURL#' UNION ALL SELECT 53722, '#EntityType#'
   UNION ALL SELECT 53723, '#DocumentNumber#' UNION ALL SELECT 53723, '#DocumentURL#' UNION ALL SELECT 53723, '#DocumentItem#'
@@ -74,6 +138,44 @@ SELECT IdBusinessEvent, EventCode, '2026-12-10 09:00:00', 1 FROM ST_BusinessEven
 INSERT IGNORE INTO ST_NotificationRecipient (IdNotificationRecipient, IdNotificationTemplate, IdDistributionList, IdBusinessEvent, SendEmail, SendInbox, SendUpdate, Active)
 SELECT IdBusinessEvent, IdBusinessEvent, 9301, IdBusinessEvent, 1, 1, 0, 1 FROM ST_BusinessEvent WHERE IdBusinessEvent BETWEEN 53700 AND 53799;
 INSERT IGNORE INTO ST_NotificationContent (IdNotificationContent, IdNotificationTemplate, Culture, Subject, Body, IsDefault, Active, ModifiedDate) VALUES
+  (53701, 53701, 'es-MX', 'Factura logistica #DocumentNumber# cancelada', '<p>La factura logistica internacional <a href="#DocumentURL#">#DocumentNumber#</a> fue cancelada.</p>', 1, 1, '2026-12-10 09:00:00'),
+  (53741, 53701, 'en-US', 'Logistic invoice #DocumentNumber# canceled', '<p>The international logistic invoice <a href="#DocumentURL#">#DocumentNumber#</a> was canceled.</p>', 0, 1, '2026-12-10 09:00:00'),
+  (53702, 53702, 'es-MX', 'Factura logistica #DocumentNumber# cancelada', '<p>La factura logistica nacional <a href="#DocumentURL#">#DocumentNumber#</a> fue cancelada.</p>', 1, 1, '2026-12-10 09:00:00'),
+  (53742, 53702, 'en-US', 'Logistic invoice #DocumentNumber# canceled', '<p>The national logistic invoice <a href="#DocumentURL#">#DocumentNumber#</a> was canceled.</p>', 0, 1, '2026-12-10 09:00:00'),
+  (53703, 53703, 'es-MX', 'Factura logistica #DocumentNumber# cerrada', '<p>La factura logistica nacional <a href="#DocumentURL#">#DocumentNumber#</a> fue cerrada.</p>', 1, 1, '2026-12-10 09:00:00'),
+  (53743, 53703, 'en-US', 'Logistic invoice #DocumentNumber# closed', '<p>The national logistic invoice <a href="#DocumentURL#">#DocumentNumber#</a> was closed.</p>', 0, 1, '2026-12-10 09:00:00'),
+  (53704, 53704, 'es-MX', 'Factura logistica #DocumentNumber# sin cotizacion', '<p>La factura logistica <a href="#DocumentURL#">#DocumentNumber#</a> no esta ligada a una cotizacion de servicio.</p>', 1, 1, '2026-12-10 09:00:00'),
+  (53744, 53704, 'en-US', 'Logistic invoice #DocumentNumber# without quote', '<p>The logistic invoice <a href="#DocumentURL#">#DocumentNumber#</a> is not related to a service quote.</p>', 0, 1, '2026-12-10 09:00:00'),
+  (53705, 53705, 'es-MX', 'Factura logistica #DocumentNumber#: costo distinto a la cotizacion', '<p>El costo de los servicios de la factura logistica <a href="#DocumentURL#">#DocumentNumber#</a> es distinto al de su cotizacion.</p>', 1, 1, '2026-12-10 09:00:00'),
+  (53745, 53705, 'en-US', 'Logistic invoice #DocumentNumber#: cost different to the quote', '<p>The service cost of logistic invoice <a href="#DocumentURL#">#DocumentNumber#</a> differs from its quote.</p>', 0, 1, '2026-12-10 09:00:00'),
+  (53706, 53706, 'es-MX', 'Factura logistica #DocumentNumber# con flete premium', '<p>La factura logistica <a href="#DocumentURL#">#DocumentNumber#</a> incluye flete premium.</p>', 1, 1, '2026-12-10 09:00:00'),
+  (53746, 53706, 'en-US', 'Logistic invoice #DocumentNumber# with premium freight', '<p>The logistic invoice <a href="#DocumentURL#">#DocumentNumber#</a> includes premium freight.</p>', 0, 1, '2026-12-10 09:00:00'),
+  (53707, 53707, 'es-MX', 'Recibido modificado: #DocumentNumber#', '<p>#UserName# modifico el recibido de <a href="#DocumentURL#">#DocumentNumber#</a> (orden de carga <a href="#CargoOrderURL#">#CargoOrderNumber#</a>, entrada <a href="#EntryURL#">#EntryNumber#</a>): recibido por #ReceivedBy# el #ReceivedDate#.</p>', 1, 1, '2026-12-10 09:00:00'),
+  (53747, 53707, 'en-US', 'Received data modified: #DocumentNumber#', '<p>#UserName# modified the received data of <a href="#DocumentURL#">#DocumentNumber#</a> (cargo order <a href="#CargoOrderURL#">#CargoOrderNumber#</a>, entry <a href="#EntryURL#">#EntryNumber#</a>): received by #ReceivedBy# on #ReceivedDate#.</p>', 0, 1, '2026-12-10 09:00:00'),
+  (53708, 53708, 'es-MX', 'Transportista #CarrierNumber1# distinto al de la parte (#CarrierNumber2#)', '<p>El documento de transporte viaja con el transportista #CarrierNumber1# y la parte lo tiene con #CarrierNumber2#.</p>', 1, 1, '2026-12-10 09:00:00'),
+  (53748, 53708, 'en-US', 'Carrier #CarrierNumber1# different to the part default (#CarrierNumber2#)', '<p>The transport document travels with carrier #CarrierNumber1# and the part default carrier is #CarrierNumber2#.</p>', 0, 1, '2026-12-10 09:00:00'),
+  (53709, 53709, 'es-MX', 'Documento de transporte #DocumentNumber#: costos distintos a la cotizacion', '<p>Los costos del documento de transporte <a href="#DocumentURL#">#DocumentNumber#</a> son distintos a los de su cotizacion.</p>', 1, 1, '2026-12-10 09:00:00'),
+  (53749, 53709, 'en-US', 'Transport document #DocumentNumber#: costs different to the quote', '<p>The costs of transport document <a href="#DocumentURL#">#DocumentNumber#</a> differ from its quote.</p>', 0, 1, '2026-12-10 09:00:00'),
+  (53710, 53710, 'es-MX', 'Documento de transporte #DocumentNumber# embarcado antes', '<p>El documento de transporte <a href="#DocumentURL#">#DocumentNumber#</a> salio antes de lo previsto.</p>', 1, 1, '2026-12-10 09:00:00'),
+  (53750, 53710, 'en-US', 'Transport document #DocumentNumber# shipped early', '<p>The transport document <a href="#DocumentURL#">#DocumentNumber#</a> left earlier than planned.</p>', 0, 1, '2026-12-10 09:00:00'),
+  (53711, 53711, 'es-MX', 'Equipo distinto al de la parte: #CatalogueName#', '<p>El documento de transporte usa un equipo distinto al de la parte (#CatalogueName#).</p>', 1, 1, '2026-12-10 09:00:00'),
+  (53751, 53711, 'en-US', 'Equipment different to the part default: #CatalogueName#', '<p>The transport document uses an equipment different to the part default (#CatalogueName#).</p>', 0, 1, '2026-12-10 09:00:00'),
+  (53712, 53712, 'es-MX', 'Documento de transporte #DocumentNumber# cerrado', '<p>El documento de transporte internacional <a href="#DocumentURL#">#DocumentNumber#</a> fue cerrado.</p>', 1, 1, '2026-12-10 09:00:00'),
+  (53752, 53712, 'en-US', 'Transport document #DocumentNumber# closed', '<p>The international transport document <a href="#DocumentURL#">#DocumentNumber#</a> was closed.</p>', 0, 1, '2026-12-10 09:00:00'),
+  (53713, 53713, 'es-MX', 'Documento de transporte #DocumentNumber# creado', '<p>Se creo el documento de transporte internacional <a href="#DocumentURL#">#DocumentNumber#</a>.</p>', 1, 1, '2026-12-10 09:00:00'),
+  (53753, 53713, 'en-US', 'Transport document #DocumentNumber# created', '<p>The international transport document <a href="#DocumentURL#">#DocumentNumber#</a> was created.</p>', 0, 1, '2026-12-10 09:00:00'),
+  (53714, 53714, 'es-MX', 'Documento de transporte #DocumentNumber# embarcado tarde', '<p>El documento de transporte <a href="#DocumentURL#">#DocumentNumber#</a> salio despues de lo previsto.</p>', 1, 1, '2026-12-10 09:00:00'),
+  (53754, 53714, 'en-US', 'Transport document #DocumentNumber# shipped late', '<p>The transport document <a href="#DocumentURL#">#DocumentNumber#</a> left later than planned.</p>', 0, 1, '2026-12-10 09:00:00'),
+  (53715, 53715, 'es-MX', 'Documento de transporte #DocumentNumber# cerrado', '<p>El documento de transporte nacional <a href="#DocumentURL#">#DocumentNumber#</a> fue cerrado.</p>', 1, 1, '2026-12-10 09:00:00'),
+  (53755, 53715, 'en-US', 'Transport document #DocumentNumber# closed', '<p>The national transport document <a href="#DocumentURL#">#DocumentNumber#</a> was closed.</p>', 0, 1, '2026-12-10 09:00:00'),
+  (53716, 53716, 'es-MX', 'Documento de transporte #DocumentNumber# creado', '<p>Se creo el documento de transporte nacional <a href="#DocumentURL#">#DocumentNumber#</a>.</p>', 1, 1, '2026-12-10 09:00:00'),
+  (53756, 53716, 'en-US', 'Transport document #DocumentNumber# created', '<p>The national transport document <a href="#DocumentURL#">#DocumentNumber#</a> was created.</p>', 0, 1, '2026-12-10 09:00:00'),
+  (53717, 53717, 'es-MX', 'Documento de transporte #DocumentNumber# sin cotizacion', '<p>El documento de transporte <a href="#DocumentURL#">#DocumentNumber#</a> no esta ligado a una cotizacion de servicio.</p>', 1, 1, '2026-12-10 09:00:00'),
+  (53757, 53717, 'en-US', 'Transport document #DocumentNumber# without quote', '<p>The transport document <a href="#DocumentURL#">#DocumentNumber#</a> is not linked to a service quote.</p>', 0, 1, '2026-12-10 09:00:00'),
+  (53718, 53718, 'es-MX', 'Tipo de transporte distinto al de la parte (#CatalogueName#)', '<p>El <a href="#DocumentURL#">documento de transporte</a> de #CompanyName# viaja en un tipo de transporte distinto al de la parte (#CatalogueName#).</p>', 1, 1, '2026-12-10 09:00:00'),
+  (53758, 53718, 'en-US', 'Transport type different to the part default (#CatalogueName#)', '<p>The <a href="#DocumentURL#">transport document</a> of #CompanyName# travels in a transport type different to the part default (#CatalogueName#).</p>', 0, 1, '2026-12-10 09:00:00'),
+  (53719, 53719, 'es-MX', 'Documento de transporte #DocumentNumber# con flete premium', '<p>El documento de transporte <a href="#DocumentURL#">#DocumentNumber#</a> viaja con flete premium.</p>', 1, 1, '2026-12-10 09:00:00'),
+  (53759, 53719, 'en-US', 'Transport document #DocumentNumber# with premium freight', '<p>The transport document <a href="#DocumentURL#">#DocumentNumber#</a> travels with premium freight.</p>', 0, 1, '2026-12-10 09:00:00'),
   (53732, 53732, 'es-MX', 'Recepcion de patio #DocumentNumber#: equipo en mal estado', '<p>En la recepcion de patio <a href="#DocumentURL#">#DocumentNumber#</a> el equipo #CatalogueName# llego en mal estado.</p>', 1, 1, '2026-12-10 09:00:00'),
   (53772, 53732, 'en-US', 'Yard reception #DocumentNumber#: equipment in bad condition', '<p>In yard reception <a href="#DocumentURL#">#DocumentNumber#</a> the equipment #CatalogueName# arrived in bad condition.</p>', 0, 1, '2026-12-10 09:00:00'),
   (53733, 53733, 'es-MX', 'Recepcion de patio #DocumentNumber# creada', '<p>Se creo la recepcion de patio <a href="#DocumentURL#">#DocumentNumber#</a> de la compania.</p>', 1, 1, '2026-12-10 09:00:00'),
