@@ -67,6 +67,23 @@ INSERT IGNORE INTO YMSReception (IdYMSReception, IdCompany, Date, IdLocation, Lo
 INSERT IGNORE INTO ST_DocumentoTransporte (IdDocumentoTransporte, IdCompania, Guia1, TipoTransporte, IdTransportista, FechaSalida, FechaETA, IdYMSReception, Activo) VALUES
   (53701, 1, 'BL-53701', 'Terrestre', 9003, '2026-12-02 08:00:00', '2026-12-04 08:00:00', 53701, 1),
   (53702, 1, 'BL-53702', 'Terrestre', 9003, '2026-12-03 08:00:00', '2026-12-07 08:00:00', 53702, 1);
+-- the acronym by which the close of a warehouse reception names an invoice line's ERP status (UpdateIdStatusInvoiceDetailERP)
+ALTER TABLE ST_StatusInvoiceDetailERP ADD COLUMN IF NOT EXISTS Acronym VARCHAR(10) NULL;
+-- A warehouse reception of the demo company at its plant to close (Pag_WMSReception?idReception=53701&idLocation=9003,
+-- close): its line 53701 came on BL-53703, due (ETA) the day before, 5 pieces short; its line 53702 on BL-53704, due two
+-- days after, 3 pieces over (packing lists of the invoice line 1911 of the seeded invoice)
+INSERT IGNORE INTO ST_DocumentoTransporte (IdDocumentoTransporte, IdCompania, Guia1, TipoTransporte, IdTransportista, FechaSalida, FechaETA, Activo) VALUES
+  (53703, 1, 'BL-53703', 'Terrestre', 9003, '2026-12-01 08:00:00', '2026-12-04 08:00:00', 1),
+  (53704, 1, 'BL-53704', 'Terrestre', 9003, '2026-12-02 08:00:00', '2026-12-07 08:00:00', 1);
+INSERT IGNORE INTO ST_PackingList (IdPackingList, IdCompany, IdTransportDocument, PackingListNumber, Active) VALUES
+  (53701, 1, 53703, 'PL-53701', 1), (53702, 1, 53704, 'PL-53702', 1);
+INSERT IGNORE INTO ST_PackingListDetail (IdPackingListDetail, IdPackingList, IdDetalleFactura, IdPart, Quantity, QtyWhitoutPackage) VALUES
+  (53701, 53701, 1911, 901, 20, 0), (53702, 53702, 1911, 901, 10, 0);
+INSERT IGNORE INTO Reception (IdReception, IdCompany, Number, Date, IdLocation, Login, Remarks, TipoOperacion, ImportExportFormNumber, Status) VALUES
+  (53701, 1, 'REC-53701', '2026-12-05 10:00:00', 9003, 'admin', 'Recibo con diferencias', 1, '6000901', 'O');
+INSERT IGNORE INTO ReceptionDetail (IdReceptionDetail, IdReception, IdPackingListDetail, QuantityCUM, Difference, QuantityWithoutStorage,
+  WithoutInspection, WithoutPackage, JustifiedQuantity) VALUES
+  (53701, 53701, 53701, 15, -5, 15, 1, 0, 0), (53702, 53701, 53702, 13, 3, 13, 1, 0, 0);
 INSERT INTO ST_BusinessEventReplacement (IdBusinessEvent, Placeholder)
 SELECT r.IdBusinessEvent, r.Placeholder FROM (
   SELECT 53720 AS IdBusinessEvent, '#DocumentNumber#' AS Placeholder UNION ALL SELECT 53720, '#DocumentURL#' UNION ALL SELECT 53720, '#EntityType#'
