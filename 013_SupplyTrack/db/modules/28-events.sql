@@ -84,6 +84,20 @@ INSERT IGNORE INTO Reception (IdReception, IdCompany, Number, Date, IdLocation, 
 INSERT IGNORE INTO ReceptionDetail (IdReceptionDetail, IdReception, IdPackingListDetail, QuantityCUM, Difference, QuantityWithoutStorage,
   WithoutInspection, WithoutPackage, JustifiedQuantity) VALUES
   (53701, 53701, 53701, 15, -5, 15, 1, 0, 0), (53702, 53701, 53702, 13, 3, 13, 1, 0, 0);
+-- The warehouse of the demo company's customs broker AA3420 (location 53701) with a warehouse reception and a yard
+-- reception of its own to close: REC-53702's line 53703 came on BL-53703 two pieces short, its line 53704 on BL-53704
+-- four pieces over; yard reception 53704 with no transport document
+INSERT IGNORE INTO GT_UBICACIONES (IdUbicacion, IdEntidad, NumeroUbicacion, Descripcion, Ciudad, Estado, YMS, WMS, LocationManager, Activo) VALUES
+  (53701, 9103, 'BOD-AA3420', 'Bodega del agente aduanal AA3420', 'Nuevo Laredo', 'Tamaulipas', 1, 1, 'admin', 1);
+INSERT IGNORE INTO ST_PackingListDetail (IdPackingListDetail, IdPackingList, IdDetalleFactura, IdPart, Quantity, QtyWhitoutPackage) VALUES
+  (53703, 53701, 1911, 901, 12, 0), (53704, 53702, 1911, 901, 6, 0);
+INSERT IGNORE INTO Reception (IdReception, IdCompany, Number, Date, IdLocation, Login, Remarks, TipoOperacion, ImportExportFormNumber, Status) VALUES
+  (53702, 1, 'REC-53702', '2026-12-05 12:00:00', 53701, 'admin', 'Recibo del agente aduanal', 1, '6000901', 'O');
+INSERT IGNORE INTO ReceptionDetail (IdReceptionDetail, IdReception, IdPackingListDetail, QuantityCUM, Difference, QuantityWithoutStorage,
+  WithoutInspection, WithoutPackage, JustifiedQuantity) VALUES
+  (53703, 53702, 53703, 10, -2, 10, 1, 0, 0), (53704, 53702, 53704, 10, 4, 10, 1, 0, 0);
+INSERT IGNORE INTO YMSReception (IdYMSReception, IdCompany, Date, IdLocation, Login, DriverName, Receiver, Remarks, `Condition`) VALUES
+  (53704, 1, '2026-12-05 13:00:00', 53701, 'admin', 'Jose Vela', 'Vigilante AA', 'Caja del agente aduanal', 1);
 INSERT INTO ST_BusinessEventReplacement (IdBusinessEvent, Placeholder)
 SELECT r.IdBusinessEvent, r.Placeholder FROM (
   SELECT 53720 AS IdBusinessEvent, '#DocumentNumber#' AS Placeholder UNION ALL SELECT 53720, '#DocumentURL#' UNION ALL SELECT 53720, '#EntityType#'
