@@ -59,45 +59,36 @@ INSERT IGNORE INTO ST_BusinessEvent (IdBusinessEvent, ClassName, Description, Ac
   (53735, 'SupplyTrack.Events.YMSReceptionCustomsAgentClosed', 'Recepcion de patio del agente aduanal cerrada', 1, 'YMS_CUSTOMSAGENT_CLOSED', 53702),
   (53736, 'SupplyTrack.Events.YMSReceptionEarlyArrival', 'Llegada anticipada a la recepcion de patio', 1, 'YMS_EARLY', 53702),
   (53737, 'SupplyTrack.Events.YMSReceptionLateArrival', 'Llegada tardia a la recepcion de patio', 1, 'YMS_LATE', 53702);
--- Two yard receptions of the demo company at its plant to close (Pag_AddYMSReception?idreception=N, close): 53701 with its
--- equipment in bad condition and the transport document BL-53701 due (ETA) the day before, 53702 with BL-53702 due after
-INSERT IGNORE INTO YMSReception (IdYMSReception, IdCompany, Date, IdLocation, Login, DriverName, Receiver, Remarks, `Condition`) VALUES
-  (53701, 1, '2026-12-05 09:00:00', 9003, 'admin', 'Pedro Ruiz', 'Vigilante 1', 'Caja con la puerta danada', 0),
-  (53702, 1, '2026-12-05 11:00:00', 9003, 'admin', 'Luis Soto', 'Vigilante 2', 'Caja de materia prima', 1);
-INSERT IGNORE INTO ST_DocumentoTransporte (IdDocumentoTransporte, IdCompania, Guia1, TipoTransporte, IdTransportista, FechaSalida, FechaETA, IdYMSReception, Activo) VALUES
-  (53701, 1, 'BL-53701', 'Terrestre', 9003, '2026-12-02 08:00:00', '2026-12-04 08:00:00', 53701, 1),
-  (53702, 1, 'BL-53702', 'Terrestre', 9003, '2026-12-03 08:00:00', '2026-12-07 08:00:00', 53702, 1);
 -- the acronym by which the close of a warehouse reception names an invoice line's ERP status (UpdateIdStatusInvoiceDetailERP)
 ALTER TABLE ST_StatusInvoiceDetailERP ADD COLUMN IF NOT EXISTS Acronym VARCHAR(10) NULL;
--- A warehouse reception of the demo company at its plant to close (Pag_WMSReception?idReception=53701&idLocation=9003,
--- close): its line 53701 came on BL-53703, due (ETA) the day before, 5 pieces short; its line 53702 on BL-53704, due two
--- days after, 3 pieces over (packing lists of the invoice line 1911 of the seeded invoice)
-INSERT IGNORE INTO ST_DocumentoTransporte (IdDocumentoTransporte, IdCompania, Guia1, TipoTransporte, IdTransportista, FechaSalida, FechaETA, Activo) VALUES
-  (53703, 1, 'BL-53703', 'Terrestre', 9003, '2026-12-01 08:00:00', '2026-12-04 08:00:00', 1),
-  (53704, 1, 'BL-53704', 'Terrestre', 9003, '2026-12-02 08:00:00', '2026-12-07 08:00:00', 1);
+-- Receptions to close, of the demo company at its plant (location 9003) and at the warehouse of its customs broker AA3420
+-- (location 53701). Yard (Pag_AddYMSReception?idreception=N, close): 53701 with its equipment in bad condition and the
+-- transport document BL-53701 due (ETA) the day before, 53702 with BL-53702 due after, 53704 at the broker's with none.
+-- Warehouse (Pag_WMSReception?idReception=N&idLocation=L, close): REC-53701 at the plant, its line 53701 on BL-53703 due
+-- the day before 5 pieces short, its line 53702 on BL-53704 due two days after 3 pieces over; REC-53702 at the broker's,
+-- 2 short on BL-53703 and 4 over on BL-53704 (packing lists of the invoice line 1911 of the seeded invoice)
+INSERT IGNORE INTO GT_UBICACIONES (IdUbicacion, IdEntidad, NumeroUbicacion, Descripcion, Ciudad, Estado, YMS, WMS, LocationManager, Activo) VALUES
+  (53701, 9103, 'BOD-AA3420', 'Bodega del agente aduanal AA3420', 'Nuevo Laredo', 'Tamaulipas', 1, 1, 'admin', 1);
+INSERT IGNORE INTO YMSReception (IdYMSReception, IdCompany, Date, IdLocation, Login, DriverName, Receiver, Remarks, `Condition`) VALUES
+  (53701, 1, '2026-12-05 09:00:00', 9003, 'admin', 'Pedro Ruiz', 'Vigilante 1', 'Caja con la puerta danada', 0),
+  (53702, 1, '2026-12-05 11:00:00', 9003, 'admin', 'Luis Soto', 'Vigilante 2', 'Caja de materia prima', 1),
+  (53704, 1, '2026-12-05 13:00:00', 53701, 'admin', 'Jose Vela', 'Vigilante AA', 'Caja del agente aduanal', 1);
+INSERT IGNORE INTO ST_DocumentoTransporte (IdDocumentoTransporte, IdCompania, Guia1, TipoTransporte, IdTransportista, FechaSalida, FechaETA, IdYMSReception, Activo) VALUES
+  (53701, 1, 'BL-53701', 'Terrestre', 9003, '2026-12-02 08:00:00', '2026-12-04 08:00:00', 53701, 1),
+  (53702, 1, 'BL-53702', 'Terrestre', 9003, '2026-12-03 08:00:00', '2026-12-07 08:00:00', 53702, 1),
+  (53703, 1, 'BL-53703', 'Terrestre', 9003, '2026-12-01 08:00:00', '2026-12-04 08:00:00', NULL, 1),
+  (53704, 1, 'BL-53704', 'Terrestre', 9003, '2026-12-02 08:00:00', '2026-12-07 08:00:00', NULL, 1);
 INSERT IGNORE INTO ST_PackingList (IdPackingList, IdCompany, IdTransportDocument, PackingListNumber, Active) VALUES
   (53701, 1, 53703, 'PL-53701', 1), (53702, 1, 53704, 'PL-53702', 1);
 INSERT IGNORE INTO ST_PackingListDetail (IdPackingListDetail, IdPackingList, IdDetalleFactura, IdPart, Quantity, QtyWhitoutPackage) VALUES
-  (53701, 53701, 1911, 901, 20, 0), (53702, 53702, 1911, 901, 10, 0);
+  (53701, 53701, 1911, 901, 20, 0), (53702, 53702, 1911, 901, 10, 0), (53703, 53701, 1911, 901, 12, 0), (53704, 53702, 1911, 901, 6, 0);
 INSERT IGNORE INTO Reception (IdReception, IdCompany, Number, Date, IdLocation, Login, Remarks, TipoOperacion, ImportExportFormNumber, Status) VALUES
-  (53701, 1, 'REC-53701', '2026-12-05 10:00:00', 9003, 'admin', 'Recibo con diferencias', 1, '6000901', 'O');
-INSERT IGNORE INTO ReceptionDetail (IdReceptionDetail, IdReception, IdPackingListDetail, QuantityCUM, Difference, QuantityWithoutStorage,
-  WithoutInspection, WithoutPackage, JustifiedQuantity) VALUES
-  (53701, 53701, 53701, 15, -5, 15, 1, 0, 0), (53702, 53701, 53702, 13, 3, 13, 1, 0, 0);
--- The warehouse of the demo company's customs broker AA3420 (location 53701) with a warehouse reception and a yard
--- reception of its own to close: REC-53702's line 53703 came on BL-53703 two pieces short, its line 53704 on BL-53704
--- four pieces over; yard reception 53704 with no transport document
-INSERT IGNORE INTO GT_UBICACIONES (IdUbicacion, IdEntidad, NumeroUbicacion, Descripcion, Ciudad, Estado, YMS, WMS, LocationManager, Activo) VALUES
-  (53701, 9103, 'BOD-AA3420', 'Bodega del agente aduanal AA3420', 'Nuevo Laredo', 'Tamaulipas', 1, 1, 'admin', 1);
-INSERT IGNORE INTO ST_PackingListDetail (IdPackingListDetail, IdPackingList, IdDetalleFactura, IdPart, Quantity, QtyWhitoutPackage) VALUES
-  (53703, 53701, 1911, 901, 12, 0), (53704, 53702, 1911, 901, 6, 0);
-INSERT IGNORE INTO Reception (IdReception, IdCompany, Number, Date, IdLocation, Login, Remarks, TipoOperacion, ImportExportFormNumber, Status) VALUES
+  (53701, 1, 'REC-53701', '2026-12-05 10:00:00', 9003, 'admin', 'Recibo con diferencias', 1, '6000901', 'O'),
   (53702, 1, 'REC-53702', '2026-12-05 12:00:00', 53701, 'admin', 'Recibo del agente aduanal', 1, '6000901', 'O');
 INSERT IGNORE INTO ReceptionDetail (IdReceptionDetail, IdReception, IdPackingListDetail, QuantityCUM, Difference, QuantityWithoutStorage,
   WithoutInspection, WithoutPackage, JustifiedQuantity) VALUES
+  (53701, 53701, 53701, 15, -5, 15, 1, 0, 0), (53702, 53701, 53702, 13, 3, 13, 1, 0, 0),
   (53703, 53702, 53703, 10, -2, 10, 1, 0, 0), (53704, 53702, 53704, 10, 4, 10, 1, 0, 0);
-INSERT IGNORE INTO YMSReception (IdYMSReception, IdCompany, Date, IdLocation, Login, DriverName, Receiver, Remarks, `Condition`) VALUES
-  (53704, 1, '2026-12-05 13:00:00', 53701, 'admin', 'Jose Vela', 'Vigilante AA', 'Caja del agente aduanal', 1);
 INSERT INTO ST_BusinessEventReplacement (IdBusinessEvent, Placeholder)
 SELECT r.IdBusinessEvent, r.Placeholder FROM (
   SELECT 53720 AS IdBusinessEvent, '#DocumentNumber#' AS Placeholder UNION ALL SELECT 53720, '#DocumentURL#' UNION ALL SELECT 53720, '#EntityType#'
