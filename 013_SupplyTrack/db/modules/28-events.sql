@@ -1042,13 +1042,6 @@ INSERT IGNORE INTO ST_DocumentType (IdDocumentType, Code, Nombre, Name) VALUES
   (53704, 'LBI', 'Factura logistica', 'Logistic invoice');
 -- the pages whose actions write the action log (LogActionBLL.InsertLogAction reads the page's form by its name)
 INSERT IGNORE INTO WebForms (IdWebForm, WebFormName) VALUES (53701, 'Pag_WMSReception.aspx');
--- the document reference 0, "no document": NotificationTemplateBLL.SendNotification reads it for an event that brings
--- neither a milestone nor an exception (ShipmentCreatedHeader alone makes its own reference): the demo company's
--- pedimento 901, as the pedimento events' block has it
-SET @hn_sql_mode = @@SESSION.sql_mode;
-SET SESSION sql_mode = CONCAT(@@SESSION.sql_mode, ',NO_AUTO_VALUE_ON_ZERO');
-INSERT IGNORE INTO ST_DocumentReference (IdDocumentReference, IdPedimento) VALUES (0, 901);
-SET SESSION sql_mode = @hn_sql_mode;
 INSERT IGNORE INTO ST_BusinessEvent (IdBusinessEvent, ClassName, Description, Active, EventCode, IdDocumentType) VALUES
   (53701, 'SupplyTrack.Events.LogisticBillingInternationalCanceled', 'Factura logistica internacional cancelada', 1, 'LB_INT_CANCELED', 53704),
   (53702, 'SupplyTrack.Events.LogisticBillingNationalCanceled', 'Factura logistica nacional cancelada', 1, 'LB_NAT_CANCELED', 53704),
