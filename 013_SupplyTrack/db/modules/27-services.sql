@@ -674,9 +674,10 @@ END //
 DELIMITER ;
 -- ShippingNotice.asmx GetListTrackingNumber: the tracking numbers of the demo cargo releases
 UPDATE CargoRelease SET TrackingNumber = CONCAT('TRK-', IdCargoRelease) WHERE IdCargoRelease IN (9001, 9002) AND TrackingNumber IS NULL;
--- Users.asmx GetRecipients: a dynamic recipient of purchase orders' milestones (document type 1), the order's buyer
+-- Users.asmx GetRecipients: a dynamic recipient of purchase orders' milestones (document type 1), the order's buyer (the
+-- company's buyer, CNYBUY, of DynamicActorsEngine's codes)
 INSERT IGNORE INTO ST_DynamicActors (IdDynamicActor, Code, DisplayName, DisplayNameEn, Description, IsDynamicRecipient) VALUES
-  (52951, 'BUYER', 'Comprador de la orden', 'Order buyer', 'Buyer of the purchase order', 1);
+  (52951, 'CNYBUY', 'Comprador de la orden', 'Order buyer', 'Buyer of the purchase order', 1);
 INSERT IGNORE INTO ST_DynamicActorsXDocumentType (IdDynamicActor, IdDocumentType, IsDefault) VALUES (52951, 1, 0);
 -- CargoOrder.asmx GetListCargoOrderClose: two closed cargo orders of the demo company
 INSERT IGNORE INTO CargoOrder (IdCargoOrder, IdCompany, CargoOrderNumber, OperationType, CreationDate, OutDate, Status) VALUES
