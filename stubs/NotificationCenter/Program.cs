@@ -31,6 +31,10 @@
 //   POST /WebService/ConsultMessagesForMLD.asmx  GetEmail: the message's sender and text;
 //   POST /WebService/ConsultMessagesForMLD.asmx  EmailToMLD: the message kept again for the address it is sent to;
 //   POST /WebService/ConsultMessagesForMLD.asmx  GetAbuseReport: the portal's path of the abuse report of the user.
+// and the notifications engine the site sends its mails through (WSNotificationsEngineURL; 007's NotificationsSoapClient):
+//   POST /NotificationsEngine/Notifications.asmx  SendEmail (SOAP 1.1, http://www.brimelor.com/NotificationsEngine/Services/
+//        Notifications.asmx): the mail (its email template's fields, the address lists joined by ';', the attachments'
+//        names) kept as one XML file in the store like the inbox's messages, and answered with SendEmailResponse.
 using System;
 using System.Collections.Generic;
 using System.Diagnostics;
@@ -113,6 +117,11 @@ namespace NotificationCenter
                     string body = new StreamReader(context.Request.InputStream, Encoding.UTF8).ReadToEnd();
                     Write(response, 200, "text/xml; charset=utf-8", Encoding.UTF8.GetBytes(Operation(path.Substring(path.LastIndexOf('/') + 1), body)));
                 }
+                else if (path.Equals("/NotificationsEngine/Notifications.asmx", StringComparison.OrdinalIgnoreCase) && context.Request.HttpMethod == "POST")
+                {
+                    string body = new StreamReader(context.Request.InputStream, Encoding.UTF8).ReadToEnd();
+                    Write(response, 200, "text/xml; charset=utf-8", Encoding.UTF8.GetBytes(Email(body)));
+                }
                 else if (path.Equals("/AppsAccess.aspx", StringComparison.OrdinalIgnoreCase))
                     response.Redirect(site + "/WEB/Public/SignIn.aspx");
                 else if (path.EndsWith(".css", StringComparison.OrdinalIgnoreCase))
@@ -140,6 +149,33 @@ namespace NotificationCenter
                 throw new InvalidOperationException("Only SendMessage is served by the inbox stand-in.");
             Keep(message.Elements().Select(e => new XElement(e.Name.LocalName, e.Value)));
             return Envelope(new XElement(XName.Get("SendMessageResponse", Tempuri)));
+        }
+
+        // SendEmail: publicKey, email (Config, ApplicationIdentifier, NotificationType, Subject, Body, IsHtml, Sender, ReplyTo,
+        // To, Cc, Bcc, Headers, Attachments, Priority, Importance); the mail's fields are kept, not the key
+        static string Email(string body)
+        {
+            const string Engine = "http://www.brimelor.com/NotificationsEngine/Services/Notifications.asmx";
+            XElement send = XDocument.Parse(body).Descendants(XName.Get("SendEmail", Engine)).FirstOrDefault();
+            if (send == null)
+                throw new InvalidOperationException("Only SendEmail is served by the notifications engine stand-in.");
+            XElement email = send.Elements().FirstOrDefault(e => e.Name.LocalName == "email");
+            var fields = new List<XElement> { new XElement("Operation", "SendEmail") };
+            if (email != null)
+                foreach (XElement field in email.Elements())
+                {
+                    string name = field.Name.LocalName;
+                    if (name == "Attachments")
+                        fields.Add(new XElement(name, string.Join(";", field.Elements().Select(a => a.Elements().Where(e => e.Name.LocalName == "FileName").Select(e => e.Value).FirstOrDefault()))));
+                    else if (name == "Headers")
+                        fields.Add(new XElement(name, string.Join(";", field.Elements().Select(h => string.Join("=", h.Elements().Select(e => e.Value))))));
+                    else if (field.HasElements)
+                        fields.Add(new XElement(name, string.Join(";", field.Elements().Select(e => e.Value))));
+                    else
+                        fields.Add(new XElement(name, field.Value));
+                }
+            Keep(fields);
+            return Envelope(new XElement(XName.Get("SendEmailResponse", Engine)));
         }
 
         // A message kept as one file, numbered in the order received: its fields, and the users' marks added later.
