@@ -73,6 +73,7 @@ cat >"$site/start.config" <<XML
   <add key="HTSWebService" value="http://127.0.0.1:$((PORT + 3))/HTSWebService" />
   <add key="TarifaWebService" value="http://127.0.0.1:$((PORT + 3))/TarifaObrilio/Tarifa.asmx" />
   <add key="MailPort" value="$((PORT + 4))" />
+  <add key="WSNotificationsEngineURL" value="http://127.0.0.1:$((PORT + 5))/NotificationsEngine/Notifications.asmx" />
 </appSettings>
 XML
 mkdir -p /tmp/supplytrack-site/temp /tmp/supplytrack-site/imports /tmp/supplytrack-site/log
