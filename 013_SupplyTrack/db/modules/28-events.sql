@@ -9,13 +9,6 @@
 -- Pag_AddShippingNotice), each with its template for the demo company sent to the traffic notices list 9301.
 -- SalesOrderCreated, SalesOrderDetailBlockedExportLicenses, SalesOrderDetailUnblockedExportLicenses and
 -- UnitOfMeasureCreated are raised nowhere in the program and have no row.
--- the document reference 0, which NotificationTemplateBLL.SendNotification reads for an event that brings neither a
--- milestone nor an exception: it must name a document (DocumentInfo of a blank one is null), the demo company's
--- pedimento 6000901 (the same row as the pedimento events' block: it belongs in db/seed.sql)
-SET @hl_sql_mode = @@SESSION.sql_mode;
-SET SESSION sql_mode = CONCAT(@@SESSION.sql_mode, ',NO_AUTO_VALUE_ON_ZERO');
-INSERT IGNORE INTO ST_DocumentReference (IdDocumentReference, IdPedimento) VALUES (0, 901);
-SET SESSION sql_mode = @hl_sql_mode;
 INSERT IGNORE INTO ST_DocumentType (IdDocumentType, Code, Nombre, Name) VALUES (53501, 'ShippingNotice', 'Aviso de embarque', 'Shipping notice');
 INSERT IGNORE INTO ST_BusinessEvent (IdBusinessEvent, ClassName, Description, Active, EventCode, IdDocumentType) VALUES
   (53500, 'SupplyTrack.Events.CurrencyCreated', 'Moneda creada', 1, 'CURRENCY_CREATED', NULL),
