@@ -102,15 +102,20 @@
     <table><tr id="trGridCargoRelease" runat="server"><td></td></tr></table>
     <asp:GridView ID="grdCarrierCargoRelease" runat="server" AutoGenerateColumns="true" OnRowCancelingEdit="grdCarrierCargoRelease_RowCancelingEdit" OnRowEditing="grdCarrierCargoRelease_RowEditing" OnRowUpdating="grdCarrierCargoRelease_RowUpdating" OnPageIndexChanging="grdCarrierCargoRelease_PageIndexChanging" OnRowCommand="grdCarrierCargoRelease_RowCommand" OnRowDataBound="grdCarrierCargoRelease_RowDataBound" />
     <table><tr id="trGridOrderClosed" runat="server"><td></td></tr></table>
-    <asp:GridView ID="grdCarrierOrderClosed" runat="server" AutoGenerateColumns="false" OnPageIndexChanging="grdCarrierOrderClosed_PageIndexChanging" OnRowDataBound="grdCarrierOrderClosed_RowDataBound" OnRowCancelingEdit="grdCarrierOrderClosed_RowCancelingEdit" OnRowEditing="grdCarrierOrderClosed_RowEditing" OnRowUpdating="grdCarrierOrderClosed_RowUpdating">
+    <asp:GridView ID="grdCarrierOrderClosed" runat="server" AutoGenerateColumns="false" DataKeyNames="IdInvoice" OnPageIndexChanging="grdCarrierOrderClosed_PageIndexChanging" OnRowDataBound="grdCarrierOrderClosed_RowDataBound" OnRowCancelingEdit="grdCarrierOrderClosed_RowCancelingEdit" OnRowEditing="grdCarrierOrderClosed_RowEditing" OnRowUpdating="grdCarrierOrderClosed_RowUpdating">
         <Columns>
+            <asp:TemplateField><ItemTemplate><%# Eval("IdInvoice") %></ItemTemplate></asp:TemplateField>
+            <asp:TemplateField><ItemTemplate><%# Eval("IdCarrier") %></ItemTemplate></asp:TemplateField>
+            <asp:TemplateField><ItemTemplate><asp:Button ID="BtnEx" runat="server" /></ItemTemplate></asp:TemplateField>
+            <asp:TemplateField><ItemTemplate><%# Eval("IdOrder") %></ItemTemplate></asp:TemplateField>
+            <asp:TemplateField><ItemTemplate><%# Eval("DeliveryDate") %></ItemTemplate></asp:TemplateField>
+            <asp:TemplateField><ItemTemplate><%# Eval("IdSupplier") %></ItemTemplate></asp:TemplateField>
+            <asp:TemplateField><ItemTemplate><asp:GridView ID="grdDetails" runat="server" AutoGenerateColumns="false" ShowHeader="false"><Columns><asp:TemplateField><ItemTemplate><%# Eval("IdInvoiceDetail") %></ItemTemplate></asp:TemplateField></Columns></asp:GridView></ItemTemplate></asp:TemplateField>
+            <asp:TemplateField><ItemTemplate><%# Eval("IdDestination") %></ItemTemplate></asp:TemplateField>
             <asp:TemplateField />
             <asp:TemplateField />
-            <asp:TemplateField />
-            <asp:TemplateField />
-            <asp:TemplateField />
-            <asp:TemplateField />
-            <asp:TemplateField />
+            <asp:TemplateField><ItemTemplate><asp:DropDownList ID="cmbSelectCarrier" runat="server" DataSource='<%# FillCarriers(false) %>' DataTextField="RazonSocial" DataValueField="IdEntidad" SelectedValue='<%# Eval("IdCarrier") %>' /></ItemTemplate></asp:TemplateField>
+            <asp:TemplateField><ItemTemplate><asp:Button ID="btnEdit" runat="server" CommandName="Edit" /><asp:Label ID="lblMessageEdit" runat="server" Visible="false" /></ItemTemplate><EditItemTemplate><asp:Button ID="btnUpdate" runat="server" CommandName="Update" /><asp:Button ID="btnCancelEdit" runat="server" CommandName="Cancel" /></EditItemTemplate></asp:TemplateField>
         </Columns>
     </asp:GridView>
     <asp:Button ID="ButtonApply" runat="server" OnClick="ButtonApply_Click" />
