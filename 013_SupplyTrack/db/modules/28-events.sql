@@ -1370,8 +1370,8 @@ INSERT IGNORE INTO ST_NotificationContent (IdNotificationContent, IdNotification
   (53563, 53513, 'en-US', 'Invoice #DocumentNumber# requires a COVE', 'Sales invoice <a href="#DocumentURL#">#DocumentNumber#</a> requires a COVE.', 0, 1, '2026-12-12 00:00:00'),
   (53514, 53514, 'es-MX', 'Factura de venta cancelada: #DocumentNumber#', '#UserName#: se cancelo la factura de venta <a href="#DocumentURL#">#DocumentNumber#</a>.', 1, 1, '2026-12-12 00:00:00'),
   (53564, 53514, 'en-US', 'Sales invoice canceled: #DocumentNumber#', '#UserName#: the sales invoice was canceled <a href="#DocumentURL#">#DocumentNumber#</a>.', 0, 1, '2026-12-12 00:00:00'),
-  (53515, 53515, 'es-MX', 'Factura de venta cerrada: #DocumentNumber# #PartNumber# #HTSNumber#', '#UserName#: se cerro la factura de venta <a href="#DocumentURL#">#DocumentNumber#</a>.', 1, 1, '2026-12-12 00:00:00'),
-  (53565, 53515, 'en-US', 'Sales invoice closed: #DocumentNumber# #PartNumber# #HTSNumber#', '#UserName#: the sales invoice was closed <a href="#DocumentURL#">#DocumentNumber#</a>.', 0, 1, '2026-12-12 00:00:00'),
+  (53515, 53515, 'es-MX', 'Factura de venta cerrada: #DocumentNumber#', '#UserName#: se cerro la factura de venta <a href="#DocumentURL#">#DocumentNumber#</a>.', 1, 1, '2026-12-12 00:00:00'),
+  (53565, 53515, 'en-US', 'Sales invoice closed: #DocumentNumber#', '#UserName#: the sales invoice was closed <a href="#DocumentURL#">#DocumentNumber#</a>.', 0, 1, '2026-12-12 00:00:00'),
   (53516, 53516, 'es-MX', 'Factura de venta creada: #DocumentNumber#', '#UserName#: se creo la factura de venta <a href="#DocumentURL#">#DocumentNumber#</a>.', 1, 1, '2026-12-12 00:00:00'),
   (53566, 53516, 'en-US', 'Sales invoice created: #DocumentNumber#', '#UserName#: the sales invoice was created <a href="#DocumentURL#">#DocumentNumber#</a>.', 0, 1, '2026-12-12 00:00:00'),
   (53517, 53517, 'es-MX', 'Factura de venta modulada: #DocumentNumber#', '#UserName#: se modulo la factura de venta <a href="#DocumentURL#">#DocumentNumber#</a>.', 1, 1, '2026-12-12 00:00:00'),
@@ -1398,3 +1398,22 @@ INSERT IGNORE INTO ST_NotificationContent (IdNotificationContent, IdNotification
   (53577, 53527, 'en-US', 'Shipping notice modified at closing: #DocumentNumber#', 'Shipping notice <a href="#DocumentURL#">#DocumentNumber#</a> was modified at closing.', 0, 1, '2026-12-12 00:00:00'),
   (53528, 53528, 'es-MX', 'Segunda confirmacion del aviso #DocumentNumber#', '#UserName# (#CompanyName#): hizo la segunda confirmacion del aviso de embarque <a href="#DocumentURL#">#DocumentNumber#</a>.', 1, 1, '2026-12-12 00:00:00'),
   (53578, 53528, 'en-US', 'Second confirmation of notice #DocumentNumber#', '#UserName# (#CompanyName#): made the second confirmation of the shipping notice <a href="#DocumentURL#">#DocumentNumber#</a>.', 0, 1, '2026-12-12 00:00:00');
+
+-- Sales invoice and shipping notice page actions (hu: 54100-54199): the events of Pag_AddSaleInvoice and
+-- Pag_AddShippingNotice reuse hl's rows above. The close of a shipping notice marks its lines valid
+-- (ShippingNoticeBLL.Update); notice 2701's line was changed after the notice was made, so its close is a change at closing.
+ALTER TABLE ST_ShippingNoticeDetail ADD COLUMN IF NOT EXISTS Valid TINYINT(1) NOT NULL DEFAULT 0;
+INSERT IGNORE INTO ST_ShippingNoticeHistory (IdShippingNoticeHistory, IdShippingNoticeDetail, Date, Description, Login) VALUES
+  (54100, 2701, '2026-12-02 09:00', 'Cantidad enviada: 50', 'admin');
+-- reopening a sales invoice writes the action log of its page
+INSERT IGNORE INTO WebForms (IdWebForm, WebFormName) VALUES (54100, 'Pag_AddSaleInvoice.aspx');
+-- the sales invoice FV-54100 of the demo company (a copy of FV-1201) with a line of the hazardous part HZ-54100: its close
+-- is also a hazmat sale closed (SelectObjectFactura's Hazmat)
+INSERT IGNORE INTO Parte (IdParte, IdCompania, NumeroParteCompania, Tipo, DescParte, Activo, Hazmat) VALUES
+  (54100, 1, 'HZ-54100', 'P', 'Solvente inflamable', 1, 1);
+CREATE TEMPORARY TABLE hu_factura AS SELECT * FROM Factura WHERE IdFactura = 1201;
+UPDATE hu_factura SET IdFactura = 54100, NumeroFactura = 'FV-54100', IndicadorEstado = 'O';
+INSERT IGNORE INTO Factura SELECT * FROM hu_factura;
+DROP TEMPORARY TABLE hu_factura;
+INSERT IGNORE INTO FacturaDetalle (IdDetalleFactura, IdFactura, Item, IdParte, CantidadUMC, IdUMC, PrecioUnitario, Importe, Total, IdFraccion)
+  VALUES (54100, 54100, 1, 54100, 10, 102, 100, 1000, 1000, 10301);

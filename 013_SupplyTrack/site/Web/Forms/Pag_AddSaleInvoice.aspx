@@ -449,7 +449,7 @@
     <input type="button" id="btnAuthorizeReject" runat="server" />
     <asp:Button ID="btnGoBackRU" runat="server" OnClick="btnGoBackRU_Click" />
     <asp:Button ID="btnSendNotification" runat="server" OnClick="btnSendNotification_Click" />
-    <asp:Button ID="btnOpenInvoice" runat="server" />
+    <asp:Button ID="btnOpenInvoice" runat="server" OnClick="btnOpenInvoice_Click" />
     <asp:Button ID="btnPrePacking" runat="server" OnClick="btnPrePacking_Click" />
     <asp:Button ID="ButtonCancelInvoice" runat="server" OnClick="ButtonCancelInvoice_Click" />
     <input type="button" id="btnInvoiceDetailsCC" runat="server" />
@@ -489,7 +489,21 @@
     <asp:CompareValidator ID="cvAmount" runat="server" ControlToValidate="txtAmountRetention" Operator="DataTypeCheck" Type="Double" ValidationGroup="Retention" />
     <asp:Button ID="btnAddRetention" runat="server" ValidationGroup="Retention" />
     <table id="tblGridDetalle" runat="server"><tr><td></td></tr></table>
-    <asp:GridView ID="grdRetentions" runat="server" AutoGenerateColumns="true" OnRowEditing="grdRetentions_RowEditing" OnRowCancelingEdit="grdRetentions_RowCancelingEdit" OnRowUpdating="grdRetentions_RowUpdating" OnRowDeleting="grdRetentions_RowDeleting" OnRowDataBound="grdRetentions_RowDataBound" />
+    <asp:GridView ID="grdRetentions" runat="server" AutoGenerateColumns="false" OnRowEditing="grdRetentions_RowEditing" OnRowCancelingEdit="grdRetentions_RowCancelingEdit" OnRowUpdating="grdRetentions_RowUpdating" OnRowDeleting="grdRetentions_RowDeleting" OnRowDataBound="grdRetentions_RowDataBound">
+      <Columns>
+        <asp:BoundField DataField="IdRetention" ReadOnly="true" />
+        <asp:TemplateField>
+          <ItemTemplate><%# Eval("RetentionName") %></ItemTemplate>
+          <EditItemTemplate><asp:DropDownList ID="ddlGrdRetention" runat="server" /></EditItemTemplate>
+        </asp:TemplateField>
+        <asp:TemplateField>
+          <ItemTemplate><%# Eval("Amount") %></ItemTemplate>
+          <EditItemTemplate><asp:TextBox ID="txtGrdAmountRetention" runat="server" Text='<%# Eval("Amount") %>' /></EditItemTemplate>
+        </asp:TemplateField>
+        <asp:CommandField ShowEditButton="true" />
+        <asp:CommandField ShowDeleteButton="true" />
+      </Columns>
+    </asp:GridView>
     <table><tr id="trRetentionMessage" runat="server"><td></td></tr></table>
     <dramwind:Dialog ID="dlgCreatePrePacking" runat="server" />
     <div id="divMessageCreatePrePacking" runat="server"></div>
