@@ -1405,6 +1405,8 @@ INSERT IGNORE INTO ST_NotificationContent (IdNotificationContent, IdNotification
 ALTER TABLE ST_ShippingNoticeDetail ADD COLUMN IF NOT EXISTS Valid TINYINT(1) NOT NULL DEFAULT 0;
 INSERT IGNORE INTO ST_ShippingNoticeHistory (IdShippingNoticeHistory, IdShippingNoticeDetail, Date, Description, Login) VALUES
   (54100, 2701, '2026-12-02 09:00', 'Cantidad enviada: 50', 'admin');
+-- notice 2701 goes to its customer's location CLN01 (1201), which the page shows once the notice is closed
+UPDATE ST_ShippingNotice SET IdDestinationLocation = 1201 WHERE IdShippingNotice = 2701 AND IdDestinationLocation IS NULL;
 -- reopening a sales invoice writes the action log of its page
 INSERT IGNORE INTO WebForms (IdWebForm, WebFormName) VALUES (54100, 'Pag_AddSaleInvoice.aspx');
 -- the sales invoice FV-54100 of the demo company (a copy of FV-1201) with a line of the hazardous part HZ-54100: its close
