@@ -1411,3 +1411,16 @@ INSERT IGNORE INTO Factura (IdFactura, NumeroFactura, IdCompania, Compra, IdMone
 INSERT IGNORE INTO InvoiceServiceDetail (IdInvoiceServiceDetail, IdInvoice, Item, IdService, IdAnnex, IdCurrency, Quantity, UnitaryPrice,
   Amount, Tax, Total, TotalServiceCurrency, ExchangeRate, CurrencyConversion, Comments) VALUES
   (54200, 54200, 10, 1101, 10301, 2, 2, 350.00, 700.00, 112.00, 812.00, 812.00, 1, 1, 'Maniobras de carga');
+-- an open logistic invoice SRV-54201 of supplier 9001 from its Laredo, Texas warehouse (location 54200, United States) to
+-- the plant MTY01 (location 1, Mexico): international, which Pag_AddPurchaseInvoice?SCM=1&IdInvoice=54201 cancels
+-- (LogisticBillingInternationalCanceled)
+INSERT IGNORE INTO GT_UBICACIONES (IdUbicacion, IdEntidad, NumeroUbicacion, Descripcion, Domicilio, Ciudad, Estado, CP, IdPais, Activo) VALUES
+  (54200, 9001, 'UBPROV001-LRD', 'Bodega Aceros del Norte Laredo', '1200 Industrial Blvd', 'Laredo', 'Texas', '78045', 2, 1);
+INSERT IGNORE INTO Factura (IdFactura, NumeroFactura, IdCompania, Compra, IdMoneda, Estatus, Tipo, Serie, FechaFactura, IdProveedor, IdCliente,
+  IdUbicacionProveedor, IdUbicacion, IdUbicacionCliente, IdEntidadDestino, IdIncoterm, IndicadorEstado, Activo, ExtraCharges, ValorServicios,
+  Subtotal, Impuestos, Total, TipoCambio, FactorMoneda, EmisorIdPais, ReceptorIdPais, Login) VALUES
+  (54201, 'SRV-54201', 1, 1, 2, 0, 'S', 'A', '2026-12-10', 9001, 1, 54200, 1, 1, 1, 1101, 'O', 1, 0, 1500.00, 1500.00, 0, 1500.00,
+   1, 1, 2, 1, 'admin');
+INSERT IGNORE INTO InvoiceServiceDetail (IdInvoiceServiceDetail, IdInvoice, Item, IdService, IdAnnex, IdCurrency, Quantity, UnitaryPrice,
+  Amount, Tax, Total, TotalServiceCurrency, ExchangeRate, CurrencyConversion, Comments) VALUES
+  (54201, 54201, 10, 1101, 10301, 2, 1, 1500.00, 1500.00, 0, 1500.00, 1500.00, 1, 1, 'Flete Laredo - Monterrey');
