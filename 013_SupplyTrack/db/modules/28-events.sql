@@ -1399,28 +1399,22 @@ INSERT IGNORE INTO ST_NotificationContent (IdNotificationContent, IdNotification
   (53528, 53528, 'es-MX', 'Segunda confirmacion del aviso #DocumentNumber#', '#UserName# (#CompanyName#): hizo la segunda confirmacion del aviso de embarque <a href="#DocumentURL#">#DocumentNumber#</a>.', 1, 1, '2026-12-12 00:00:00'),
   (53578, 53528, 'en-US', 'Second confirmation of notice #DocumentNumber#', '#UserName# (#CompanyName#): made the second confirmation of the shipping notice <a href="#DocumentURL#">#DocumentNumber#</a>.', 0, 1, '2026-12-12 00:00:00');
 
--- Logistic invoices' close (hv, ids 54200-54299): the events of the catalogue rows above (hn 53701-53706). A logistic
--- (service) invoice SRV-54200 of supplier 9001, from its location 9001 to the plant 9003 (the same country: national), open,
--- with one service line (maneuvers) related to no service quote, which Pag_AddPurchaseInvoice?SCM=1&IdInvoice=54200 closes
--- (LogisticBillingNationalClosed, LogisticBillingNotRelatedToServiceQuote) and cancels (LogisticBillingNationalCanceled)
-INSERT IGNORE INTO Factura (IdFactura, NumeroFactura, IdCompania, Compra, IdMoneda, Estatus, Tipo, Serie, FechaFactura, IdProveedor, IdCliente,
-  IdUbicacionProveedor, IdUbicacion, IdUbicacionCliente, IdEntidadDestino, IdIncoterm, IndicadorEstado, Activo, ExtraCharges, ValorServicios,
-  Subtotal, Impuestos, Total, TipoCambio, FactorMoneda, EmisorIdPais, ReceptorIdPais, Login) VALUES
-  (54200, 'SRV-54200', 1, 1, 2, 0, 'S', 'A', '2026-12-10', 9001, 1, 9001, 9003, 9003, 1, 1101, 'O', 1, 0, 700.00, 700.00, 112.00, 812.00,
-   1, 1, 1, 1, 'admin');
-INSERT IGNORE INTO InvoiceServiceDetail (IdInvoiceServiceDetail, IdInvoice, Item, IdService, IdAnnex, IdCurrency, Quantity, UnitaryPrice,
-  Amount, Tax, Total, TotalServiceCurrency, ExchangeRate, CurrencyConversion, Comments) VALUES
-  (54200, 54200, 10, 1101, 10301, 2, 2, 350.00, 700.00, 112.00, 812.00, 812.00, 1, 1, 'Maniobras de carga');
--- an open logistic invoice SRV-54201 of supplier 9001 from its Laredo, Texas warehouse (location 54200, United States) to
--- the plant MTY01 (location 1, Mexico): international, which Pag_AddPurchaseInvoice?SCM=1&IdInvoice=54201 cancels
--- (LogisticBillingInternationalCanceled)
+-- Logistic invoices' close and cancel (hv, ids 54200-54299): the events of the catalogue rows above (hn 53701-53706), raised
+-- on Pag_AddPurchaseInvoice?SCM=1&IdInvoice=N. Two open logistic (service) invoices of supplier 9001, each with one service
+-- line related to no service quote: SRV-54200 from its location 9001 to the plant 9003 (the same country: national), which
+-- the page closes (LogisticBillingNationalClosed, LogisticBillingNotRelatedToServiceQuote) or cancels
+-- (LogisticBillingNationalCanceled); SRV-54201 from its Laredo, Texas warehouse (location 54200, United States) to the plant
+-- MTY01 (location 1, Mexico): international, which the page cancels (LogisticBillingInternationalCanceled)
 INSERT IGNORE INTO GT_UBICACIONES (IdUbicacion, IdEntidad, NumeroUbicacion, Descripcion, Domicilio, Ciudad, Estado, CP, IdPais, Activo) VALUES
   (54200, 9001, 'UBPROV001-LRD', 'Bodega Aceros del Norte Laredo', '1200 Industrial Blvd', 'Laredo', 'Texas', '78045', 2, 1);
 INSERT IGNORE INTO Factura (IdFactura, NumeroFactura, IdCompania, Compra, IdMoneda, Estatus, Tipo, Serie, FechaFactura, IdProveedor, IdCliente,
   IdUbicacionProveedor, IdUbicacion, IdUbicacionCliente, IdEntidadDestino, IdIncoterm, IndicadorEstado, Activo, ExtraCharges, ValorServicios,
   Subtotal, Impuestos, Total, TipoCambio, FactorMoneda, EmisorIdPais, ReceptorIdPais, Login) VALUES
+  (54200, 'SRV-54200', 1, 1, 2, 0, 'S', 'A', '2026-12-10', 9001, 1, 9001, 9003, 9003, 1, 1101, 'O', 1, 0, 700.00, 700.00, 112.00, 812.00,
+   1, 1, 1, 1, 'admin'),
   (54201, 'SRV-54201', 1, 1, 2, 0, 'S', 'A', '2026-12-10', 9001, 1, 54200, 1, 1, 1, 1101, 'O', 1, 0, 1500.00, 1500.00, 0, 1500.00,
    1, 1, 2, 1, 'admin');
 INSERT IGNORE INTO InvoiceServiceDetail (IdInvoiceServiceDetail, IdInvoice, Item, IdService, IdAnnex, IdCurrency, Quantity, UnitaryPrice,
   Amount, Tax, Total, TotalServiceCurrency, ExchangeRate, CurrencyConversion, Comments) VALUES
+  (54200, 54200, 10, 1101, 10301, 2, 2, 350.00, 700.00, 112.00, 812.00, 812.00, 1, 1, 'Maniobras de carga'),
   (54201, 54201, 10, 1101, 10301, 2, 1, 1500.00, 1500.00, 0, 1500.00, 1500.00, 1, 1, 'Flete Laredo - Monterrey');
