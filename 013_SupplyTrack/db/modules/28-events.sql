@@ -1413,8 +1413,25 @@ INSERT IGNORE INTO Factura (IdFactura, NumeroFactura, IdCompania, Compra, IdMone
   (54200, 'SRV-54200', 1, 1, 2, 0, 'S', 'A', '2026-12-10', 9001, 1, 9001, 9003, 9003, 1, 1101, 'O', 1, 0, 700.00, 700.00, 112.00, 812.00,
    1, 1, 1, 1, 'admin'),
   (54201, 'SRV-54201', 1, 1, 2, 0, 'S', 'A', '2026-12-10', 9001, 1, 54200, 1, 1, 1, 1101, 'O', 1, 0, 1500.00, 1500.00, 0, 1500.00,
-   1, 1, 2, 1, 'admin');
+   1, 1, 2, 1, 'admin'),
+  (54202, 'SRV-54202', 1, 1, 2, 0, 'S', 'A', '2026-12-10', 9001, 1, 9001, 9003, 9003, 1, 1101, 'O', 1, 0, 800.00, 800.00, 128.00, 928.00,
+   1, 1, 1, 1, 'admin');
 INSERT IGNORE INTO InvoiceServiceDetail (IdInvoiceServiceDetail, IdInvoice, Item, IdService, IdAnnex, IdCurrency, Quantity, UnitaryPrice,
   Amount, Tax, Total, TotalServiceCurrency, ExchangeRate, CurrencyConversion, Comments) VALUES
   (54200, 54200, 10, 1101, 10301, 2, 2, 350.00, 700.00, 112.00, 812.00, 812.00, 1, 1, 'Maniobras de carga'),
-  (54201, 54201, 10, 1101, 10301, 2, 1, 1500.00, 1500.00, 0, 1500.00, 1500.00, 1, 1, 'Flete Laredo - Monterrey');
+  (54201, 54201, 10, 1101, 10301, 2, 1, 1500.00, 1500.00, 0, 1500.00, 1500.00, 1, 1, 'Flete Laredo - Monterrey'),
+  (54202, 54202, 10, 1101, 10301, 2, 2, 400.00, 800.00, 128.00, 928.00, 928.00, 1, 1, 'Maniobras con flete premium');
+-- SRV-54202 (national, 9001 to the plant 9003), whose maneuvers line bills the line of the service order OS-54200 (2 at 400)
+-- quoted in COT-54200 at 350 with premium freight: its close sends LogisticBillingNationalClosed,
+-- LogisticBillingServiceDetailsCostDifferentToServiceQuote (400 over the quote's 350) and LogisticBillingWithPremiumFreight.
+-- A service line's quote (FacturaDetalleServicio.IdQuotation) is that of the quote line of the order line it bills.
+INSERT IGNORE INTO ST_OrdenCompra (IdOrden, IdCompania, NumeroOrden, Tipo, IdProveedor, IdCliente, FechaOrden, Abierta, Activo) VALUES
+  (54200, 1, 'OS-54200', 'S', 9001, 1, '2026-12-01', 1, 1);
+INSERT IGNORE INTO ST_PartesXOrdenCompra (IdPartesXOrdenCompra, IdOrden, Item, IdParte, CantidadUMC, PrecioUnitario) VALUES
+  (54200, 54200, 10, 1101, 2, 400);
+INSERT IGNORE INTO ST_InvoiceServiceDetailXOrderDetail (IdInvoiceServiceDetailXOrderDetail, IdDetalleFacturaServicio, IdPartesXOrdenCompra, Cantidad)
+  VALUES (54200, 54202, 54200, 2);
+INSERT IGNORE INTO ST_ServiceQuote (IdQuote, IdCompany, QuoteNumber, IdSupplier, IdCurrency, Date, DateStart, DateEnd, DateAuthorized, IdOrder, Premium)
+  VALUES (54200, 1, 'COT-54200', 9001, 2, '2026-12-01', '2026-12-01', '2027-12-01', '2026-12-01', 54200, 'Y');
+INSERT IGNORE INTO ST_ServiceQuoteDetail (IdQuoteDetail, IdQuote, Item, IdService, Quantity, Cost, Premium, IdOrderDetail, IdCurrency) VALUES
+  (54200, 54200, 1, 1101, 2, 350, 1, 54200, 2);
