@@ -1425,9 +1425,10 @@ INSERT IGNORE INTO FacturaDetalle (IdDetalleFactura, IdFactura, Item, IdParte, C
 -- line related to no service quote: SRV-54200 from its location 9001 to the plant 9003 (the same country: national), which
 -- the page closes (LogisticBillingNationalClosed, LogisticBillingNotRelatedToServiceQuote) or cancels
 -- (LogisticBillingNationalCanceled); SRV-54201 from its Laredo, Texas warehouse (location 54200, United States) to the plant
--- MTY01 (location 1, Mexico): international, which the page cancels (LogisticBillingInternationalCanceled)
+-- MTY01 (location 1, Mexico): international, which the page cancels (LogisticBillingInternationalCanceled); its number of
+-- its own (module 14's pages find the supplier's UBPROV001 by the number's beginning)
 INSERT IGNORE INTO GT_UBICACIONES (IdUbicacion, IdEntidad, NumeroUbicacion, Descripcion, Domicilio, Ciudad, Estado, CP, IdPais, Activo) VALUES
-  (54200, 9001, 'UBPROV001-LRD', 'Bodega Aceros del Norte Laredo', '1200 Industrial Blvd', 'Laredo', 'Texas', '78045', 2, 1);
+  (54200, 9001, 'LRD-54200', 'Bodega Aceros del Norte Laredo', '1200 Industrial Blvd', 'Laredo', 'Texas', '78045', 2, 1);
 INSERT IGNORE INTO Factura (IdFactura, NumeroFactura, IdCompania, Compra, IdMoneda, Estatus, Tipo, Serie, FechaFactura, IdProveedor, IdCliente,
   IdUbicacionProveedor, IdUbicacion, IdUbicacionCliente, IdEntidadDestino, IdIncoterm, IndicadorEstado, Activo, ExtraCharges, ValorServicios,
   Subtotal, Impuestos, Total, TipoCambio, FactorMoneda, EmisorIdPais, ReceptorIdPais, Login) VALUES
