@@ -43,15 +43,15 @@ namespace SupplyTrack.Tests.Modules
         public void AnExportInvoiceIsDischargedThroughTheBillOfMaterialsAndRolledBack()
         {
             string number = "EXP-T" + DateTime.Now.ToString("HHmmssfff");
-            Scalar("INSERT INTO Factura (NumeroFactura, IdCompania, IdMoneda, Estatus, IdCliente, FechaFactura, Tipo) VALUES ('"
-                + number + "', 1, 2, 1, 901, '2026-03-30', 'V')");
+            Scalar("INSERT INTO Factura (NumeroFactura, IdCompania, IdMoneda, Estatus, IdCliente, FechaFactura, Tipo, FinalDestinationType) VALUES ('"
+                + number + "', 1, 2, 1, 901, '2026-03-30', 'V', 'F')");
             long invoice = Convert.ToInt64(Scalar("SELECT IdFactura FROM Factura WHERE NumeroFactura = '" + number + "'"));
             Scalar("INSERT INTO FacturaDetalle (IdFactura, Item, IdParte, CantidadUMC, IdUMC) VALUES (" + invoice + ", 1, 903, 10, 102)");
             decimal before = Convert.ToDecimal(Scalar("SELECT SUM(SaldoActual) FROM GT_DetallePrepedimento WHERE IdParte = 901"));
 
             var c = new SiteClient(site);
             c.Get("/WEB/Forms/Pag_DischargeOnline.aspx");
-            c.Post(new Dictionary<string, string> { { "btnSearch", "?" } });
+            c.Post(new Dictionary<string, string> { { "FinalDestination", "rdbFinalDestinationForeign" }, { "btnSearch", "?" } });
             Assert.Contains(number, c.Html);
             c.Post(new Dictionary<string, string>
             {
