@@ -1457,3 +1457,135 @@ INSERT IGNORE INTO ST_ServiceQuote (IdQuote, IdCompany, QuoteNumber, IdSupplier,
   VALUES (54200, 1, 'COT-54200', 9001, 2, '2026-12-01', '2026-12-01', '2027-12-01', '2026-12-01', 54200, 'Y');
 INSERT IGNORE INTO ST_ServiceQuoteDetail (IdQuoteDetail, IdQuote, Item, IdService, Quantity, Cost, Premium, IdOrderDetail, IdCurrency) VALUES
   (54200, 54200, 1, 1101, 2, 350, 1, 54200, 2);
+
+-- Invoice creation and COVE (hx, ids 54400-54499): PurchaseInvoiceCreated, PurchasetransitInvoiceCreated,
+-- CargoReleaseInvoiceCreated, SalesInvoiceCreated and the purchase and sales COVE events are configured in hk's, hm's and
+-- hl's blocks above (53405, 53406, 53409, 53423, 53635, 53512, 53513, 53516).
+-- The invoices a cargo release's close makes (FacturaBLL.CreateInvoicesFromCargoRelease, when the company's settings
+-- create an invoice on a cross dock): one invoice a supplier (purchase release) or customer (sales release) of the
+-- release's shipped lines not yet invoiced, each line billed at the price of the invoice line its goods came in on (the
+-- packing list line's) and on that line's order line, and each line of the release keeping its invoice line; the invoice is of goods in transit or
+-- miscellaneous as the invoices its goods came in on are. Its number is provisional: the company's invoice number pattern
+-- of its material type renumbers it. Returns the invoices made.
+DELIMITER //
+CREATE OR REPLACE PROCEDURE ST_CreateInvoicesFromCargoRelease(IN pIdCargoRelease INT, IN pLogin VARCHAR(50))
+BEGIN
+  DECLARE vPurchase TINYINT;
+  DECLARE vFirst INT;
+  DECLARE vCount INT;
+  SELECT CASE WHEN COALESCE(TipoOperacion, 1) = 1 THEN 1 ELSE 0 END INTO vPurchase FROM CargoRelease WHERE IdCargoRelease = pIdCargoRelease;
+  CREATE OR REPLACE TEMPORARY TABLE tmp_CRLines AS
+    SELECT d.IdCargoReleaseDetail, d.Item, d.IdPart, d.Description, d.ShippedQuantity,
+           CASE WHEN vPurchase = 1 THEN d.IdSupplier ELSE d.IdCustomer END AS IdPartner,
+           d.IdDestinationLocation, s.IdDetalleFactura AS IdSourceDetail, s.IdUMC, COALESCE(s.PrecioUnitario, 0) AS PrecioUnitario, s.IdFraccion,
+           sf.IdMoneda, sf.IdIncoterm, sf.TransitType, sf.TypeMiscelaneous
+    FROM CargoReleaseDetail d
+    LEFT JOIN ST_PackingListDetail p ON p.IdPackingListDetail = d.IdPackingListDetail
+    LEFT JOIN FacturaDetalle s ON s.IdDetalleFactura = p.IdDetalleFactura
+    LEFT JOIN Factura sf ON sf.IdFactura = s.IdFactura
+    WHERE d.IdCargoRelease = pIdCargoRelease AND d.IdInvoiceDetail <= 0 AND d.ShippedQuantity > 0
+      AND (CASE WHEN vPurchase = 1 THEN d.IdSupplier ELSE d.IdCustomer END) > 0;
+  CREATE OR REPLACE TEMPORARY TABLE tmp_CRInvoices (IdPartner INT PRIMARY KEY, IdFactura INT);
+  INSERT INTO Factura (NumeroFactura, IdCompania, IdMoneda, Estatus, FechaFactura, Tipo, Activo, Compra, IdProveedor,
+         IdUbicacionProveedor, IdCliente, IdUbicacionCliente, IdUbicacion, IdEntidadDestino, IdUbicacionCompania, IdIncoterm,
+         FactorMoneda, TipoCambio, IndicadorEstado, Status, ModoCreacion, Login, Elaboro, CreationDate, EmisorIdPais,
+         ReceptorIdPais, TransitType, TypeMiscelaneous, ValorMateriales, ValorServicios, Subtotal, Total)
+  SELECT CONCAT(c.Number, '-', l.IdPartner), c.IdCompany, COALESCE(MAX(l.IdMoneda), NULLIF(c.IdCurrency, -1), st.IdCurrency),
+         0, NOW(), 'C', 1, vPurchase,
+         CASE WHEN vPurchase = 1 THEN l.IdPartner ELSE c.IdCompany END,
+         CASE WHEN vPurchase = 1 THEN COALESCE((SELECT MIN(u.IdUbicacion) FROM GT_UBICACIONES u WHERE u.IdUbicacion = c.IdLocation AND u.IdEntidad = l.IdPartner),
+                                               (SELECT MIN(u.IdUbicacion) FROM GT_UBICACIONES u WHERE u.IdEntidad = l.IdPartner))
+              ELSE c.IdLocation END,
+         CASE WHEN vPurchase = 1 THEN c.IdCompany ELSE l.IdPartner END,
+         MIN(l.IdDestinationLocation), MIN(l.IdDestinationLocation),
+         (SELECT u.IdEntidad FROM GT_UBICACIONES u WHERE u.IdUbicacion = MIN(l.IdDestinationLocation)),
+         CASE WHEN vPurchase = 1 THEN MIN(l.IdDestinationLocation) ELSE c.IdLocation END,
+         COALESCE(MAX(l.IdIncoterm), st.IdIncoterm), 1, 1, 'O', '0', 'A', COALESCE(pLogin, c.Login), COALESCE(pLogin, c.Login), NOW(),
+         (SELECT COALESCE(e.IdPais, 1) FROM GT_ENTIDADES e WHERE e.IdEntidad = CASE WHEN vPurchase = 1 THEN l.IdPartner ELSE c.IdCompany END),
+         (SELECT COALESCE(e.IdPais, 1) FROM GT_ENTIDADES e WHERE e.IdEntidad = CASE WHEN vPurchase = 1 THEN c.IdCompany ELSE l.IdPartner END),
+         MAX(l.TransitType), MAX(l.TypeMiscelaneous),
+         SUM(l.ShippedQuantity * l.PrecioUnitario), 0, SUM(l.ShippedQuantity * l.PrecioUnitario), SUM(l.ShippedQuantity * l.PrecioUnitario)
+  FROM tmp_CRLines l JOIN CargoRelease c ON c.IdCargoRelease = pIdCargoRelease
+  LEFT JOIN Settings st ON st.IdCompany = c.IdCompany
+  GROUP BY l.IdPartner, c.Number, c.IdCompany, c.IdCurrency, c.IdLocation, c.Login, st.IdCurrency, st.IdIncoterm
+  ORDER BY l.IdPartner;
+  SET vCount = ROW_COUNT(), vFirst = LAST_INSERT_ID();
+  INSERT INTO tmp_CRInvoices (IdPartner, IdFactura)
+    SELECT CASE WHEN f.Compra = 1 THEN f.IdProveedor ELSE f.IdCliente END, f.IdFactura
+    FROM Factura f JOIN CargoRelease c ON c.IdCargoRelease = pIdCargoRelease
+    WHERE f.IdCompania = c.IdCompany AND f.Compra = vPurchase AND f.ModoCreacion = 'A' AND f.IndicadorEstado = 'O'
+      AND f.NumeroFactura = CONCAT(c.Number, '-', CASE WHEN f.Compra = 1 THEN f.IdProveedor ELSE f.IdCliente END)
+      AND vCount > 0 AND f.IdFactura >= vFirst;
+  INSERT INTO FacturaDetalle (IdFactura, Item, IdParte, CantidadUMC, IdUMC, PrecioUnitario, Importe, Total, Descripcion, IdFraccion)
+    SELECT i.IdFactura, l.Item, l.IdPart, l.ShippedQuantity, l.IdUMC, l.PrecioUnitario, l.ShippedQuantity * l.PrecioUnitario,
+           l.ShippedQuantity * l.PrecioUnitario, l.Description, l.IdFraccion
+    FROM tmp_CRLines l JOIN tmp_CRInvoices i ON i.IdPartner = l.IdPartner
+    ORDER BY l.IdCargoReleaseDetail;
+  INSERT INTO ST_FacturaXOrdenCompra (IdDetalleFactura, IdPartesXOrdenCompra, Cantidad, CantidadEmbarcadaUMP, FechaAplicacion)
+    SELECT fd.IdDetalleFactura, x.IdPartesXOrdenCompra, l.ShippedQuantity, l.ShippedQuantity, NOW()
+    FROM tmp_CRLines l JOIN tmp_CRInvoices i ON i.IdPartner = l.IdPartner
+    JOIN FacturaDetalle fd ON fd.IdFactura = i.IdFactura AND fd.Item = l.Item AND fd.IdParte = l.IdPart
+    JOIN (SELECT IdDetalleFactura, MIN(IdPartesXOrdenCompra) AS IdPartesXOrdenCompra FROM ST_FacturaXOrdenCompra GROUP BY IdDetalleFactura) x
+      ON x.IdDetalleFactura = l.IdSourceDetail;
+  UPDATE CargoReleaseDetail d
+    JOIN tmp_CRLines l ON l.IdCargoReleaseDetail = d.IdCargoReleaseDetail
+    JOIN tmp_CRInvoices i ON i.IdPartner = l.IdPartner
+    JOIN FacturaDetalle fd ON fd.IdFactura = i.IdFactura AND fd.Item = l.Item AND fd.IdParte = l.IdPart
+    SET d.IdInvoiceDetail = fd.IdDetalleFactura;
+  SELECT f.IdFactura, f.NumeroFactura, f.IdCompania, f.Compra, COALESCE(f.IdProveedor, 0) AS IdProveedor,
+         COALESCE(f.IdCliente, 0) AS IdCliente, f.IndicadorEstado, f.Login, COALESCE(f.IdTransportista, -1) AS IdTransportista,
+         COALESCE(f.IdMoneda, -1) AS IdMoneda, f.TypeMiscelaneous, f.TransitType
+  FROM tmp_CRInvoices i JOIN Factura f ON f.IdFactura = i.IdFactura
+  ORDER BY f.IdFactura;
+  DROP TEMPORARY TABLE tmp_CRLines;
+  DROP TEMPORARY TABLE tmp_CRInvoices;
+END //
+DELIMITER ;
+-- the demo company's number pattern of its purchase invoices of sheet steel (material type 6, part P52-LAMINA): the
+-- cargo releases' invoices below are numbered FCR-1, FCR-2, ... (the purchase invoice page's own numbering, any
+-- material type, is not set)
+INSERT IGNORE INTO ST_InvoiceNumberPattern (IdInvoiceNumberPattern, IdCompany, OperationType, IdMaterialType, Prefix, NextNumber, Active)
+  VALUES (54400, 1, '1', 6, 'FCR-', 1, 1);
+-- the purchase order OC-54400 of supplier 9001 for 50 sheets of steel at 40, and two closed invoices of the supplier
+-- billing 10 sheets of it each: FAC-54400 of goods in transit and FAC-54402 miscellaneous
+INSERT IGNORE INTO ST_OrdenCompra (IdOrden, IdCompania, NumeroOrden, Tipo, IdProveedor, IdCliente, FechaOrden, Abierta, Activo) VALUES
+  (54400, 1, 'OC-54400', 'P', 9001, NULL, '2026-12-01', 1, 1);
+INSERT IGNORE INTO ST_PartesXOrdenCompra (IdPartesXOrdenCompra, IdOrden, Item, IdParte, CantidadUMC, CantidadUMP, IdUMC, IdUMP,
+  PrecioUnitario, NumeroParteXProveedor) VALUES
+  (54400, 54400, 10, 52772, 50, 50, 70703, 70703, 40, 'AN-LAM-52');
+INSERT IGNORE INTO Factura (IdFactura, NumeroFactura, IdCompania, IdMoneda, Estatus, FechaFactura, Tipo, Compra, Activo,
+  IdProveedor, IdUbicacionProveedor, IdCliente, IdUbicacionCliente, IdUbicacion, IdEntidadDestino, IdIncoterm, EmisorIdPais,
+  ReceptorIdPais, IndicadorEstado, ModoCreacion, Login, TypeMiscelaneous, TransitType, ValorMateriales, Subtotal, Total) VALUES
+  (54400, 'FAC-54400', 1, 2, 0, '2026-12-05', 'F', 1, 1, 9001, 9001, 1, 1, 1, 1, 1, 1, 1, 'F', 'F', 'admin', NULL, 1, 400, 400, 400),
+  (54402, 'FAC-54402', 1, 2, 0, '2026-12-05', 'F', 1, 1, 9001, 9001, 1, 1, 1, 1, 1, 1, 1, 'F', 'F', 'admin', 1, NULL, 400, 400, 400);
+INSERT IGNORE INTO FacturaDetalle (IdDetalleFactura, IdFactura, Item, IdParte, CantidadUMC, IdUMC, PrecioUnitario, Importe, Total, Descripcion) VALUES
+  (54400, 54400, 10, 52772, 10, 70703, 40, 400, 400, 'Lamina rolada'),
+  (54402, 54402, 10, 52772, 10, 70703, 40, 400, 400, 'Lamina rolada');
+INSERT IGNORE INTO ST_FacturaXOrdenCompra (IdFacturaXOrdenCompra, IdDetalleFactura, IdPartesXOrdenCompra, Cantidad, CantidadEmbarcadaUMP) VALUES
+  (54400, 54400, 54400, 10, 10), (54402, 54402, 54400, 10, 10);
+-- the packing list PL-54400 whose lines brought those sheets, and two open cargo releases of them from the supplier's
+-- location 9001 to the plant 9003, shipped in full and not yet invoiced: Pag_AddCargoRelease?IdCargoRelease=54400 closes
+-- CR-54400 (its invoice of goods in transit: PurchasetransitInvoiceCreated, CargoReleaseInvoiceCreated) and
+-- ?IdCargoRelease=54401 CR-54401 (its miscellaneous invoice: PurchaseInvoiceCreated, CargoReleaseInvoiceCreated), when the
+-- company creates an invoice on a cross dock (Pag_CompanySettings: Settings.CreateInvoiceInCrossDock)
+INSERT IGNORE INTO ST_PackingList (IdPackingList, IdCompany, PackingListNumber, ReShipped, Active) VALUES (54400, 1, 'PL-54400', 0, 1);
+INSERT IGNORE INTO ST_PackingListDetail (IdPackingListDetail, IdPackingList, IdDetalleFactura, IdPart, Quantity, QtyWhitoutPackage) VALUES
+  (54400, 54400, 54400, 52772, 10, 0), (54401, 54400, 54402, 52772, 10, 0);
+INSERT IGNORE INTO CargoRelease (IdCargoRelease, IdCompany, Number, Date, IdLocation, Login, TipoOperacion, DocumentStatus) VALUES
+  (54400, 1, 'CR-54400', '2026-12-11', 9001, 'admin', '1', 'O'),
+  (54401, 1, 'CR-54401', '2026-12-11', 9001, 'admin', '1', 'O');
+INSERT IGNORE INTO RelCargoReleaseDestination (IdCargoRelease, IdDestinationLocation) VALUES (54400, 9003), (54401, 9003);
+INSERT IGNORE INTO CargoReleaseDetail (IdCargoReleaseDetail, IdCargoRelease, Item, IdPart, IdSupplier, IdDestinationLocation,
+  IdPackingListDetail, IdPackingList, Description, RequiredQuantity, ShippedQuantity, Status) VALUES
+  (54400, 54400, 1, 52772, 9001, 9003, 54400, 54400, 'Lamina rolada', 10, 10, 'P'),
+  (54401, 54401, 1, 52772, 9001, 9003, 54401, 54400, 'Lamina rolada', 10, 10, 'P');
+-- a closed export sales invoice FV-54401 of the demo company (issued in Mexico) to customer CL901's plant CLN01 (received
+-- in the United States), a copy of FV-1201 with a line of screws, whose COVE Pag_AsignarAgenteAduanal requests as
+-- exporter (SalesInvoiceCOVERequired, SalesInvoiceCOVEGenerated)
+CREATE TEMPORARY TABLE hx_factura AS SELECT * FROM Factura WHERE IdFactura = 1201;
+UPDATE hx_factura SET IdFactura = 54401, NumeroFactura = 'FV-54401', IndicadorEstado = 'F', EmisorIdPais = 1, ReceptorIdPais = 2,
+  ObjectGuid = UUID(), Subtotal = 200, Total = 200, ValorDolar = 200;
+INSERT IGNORE INTO Factura SELECT * FROM hx_factura;
+DROP TEMPORARY TABLE hx_factura;
+INSERT IGNORE INTO FacturaDetalle (IdDetalleFactura, IdFactura, Item, IdParte, CantidadUMC, PrecioUnitario, Importe, Total, Descripcion)
+  VALUES (54401, 54401, 1, 902, 100, 2, 200, 200, 'Tornillo hexagonal 1/4');
