@@ -1464,9 +1464,9 @@ INSERT IGNORE INTO ST_ServiceQuoteDetail (IdQuoteDetail, IdQuote, Item, IdServic
 -- The invoices a cargo release's close makes (FacturaBLL.CreateInvoicesFromCargoRelease, when the company's settings
 -- create an invoice on a cross dock): one invoice a supplier (purchase release) or customer (sales release) of the
 -- release's shipped lines not yet invoiced, each line billed at the price of the invoice line its goods came in on (the
--- packing list line's) and on that line's order line, and each line of the release keeping its invoice line; the invoice is of goods in transit or
--- miscellaneous as the invoices its goods came in on are. Its number is provisional: the company's invoice number pattern
--- of its material type renumbers it. Returns the invoices made.
+-- packing list line's) and on that line's order line, and each line of the release keeping its invoice line; the invoice
+-- is of goods in transit or miscellaneous as the invoices its goods came in on are. Its number is provisional: the
+-- company's invoice number pattern of its material type renumbers it. Returns the invoices made.
 DELIMITER //
 CREATE OR REPLACE PROCEDURE ST_CreateInvoicesFromCargoRelease(IN pIdCargoRelease INT, IN pLogin VARCHAR(50))
 BEGIN
