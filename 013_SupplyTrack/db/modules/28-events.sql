@@ -1457,3 +1457,22 @@ INSERT IGNORE INTO ST_ServiceQuote (IdQuote, IdCompany, QuoteNumber, IdSupplier,
   VALUES (54200, 1, 'COT-54200', 9001, 2, '2026-12-01', '2026-12-01', '2027-12-01', '2026-12-01', 54200, 'Y');
 INSERT IGNORE INTO ST_ServiceQuoteDetail (IdQuoteDetail, IdQuote, Item, IdService, Quantity, Cost, Premium, IdOrderDetail, IdCurrency) VALUES
   (54200, 54200, 1, 1101, 2, 350, 1, 54200, 2);
+
+-- Area hw: the transport documents' events (ids 54300-54399). Their events, placeholders, templates and recipients are
+-- area hn's (537NN above); here what their raisers need. A transport document saved in DocumentoTransporte.aspx sends
+-- TransportDocumentNationalCreated or ...InternationalCreated; its close (the page's btnCloseSend: CloseBL) marks it
+-- closed and sends TransportDocumentNationalClosed or ...InternationalClosed by its shipper's and consignee's countries,
+-- then the close's rules (TransportDocumentOnCloseBusinessEvents: without extra charges, TransportDocumentNotLinkedToServiceQuote).
+-- #CatalogueName2#: the second equipment TransportDocumentEquipmentDifferentToPartDefaultEquipment's runtime fills.
+ALTER TABLE ST_DocumentoTransporte ADD COLUMN IF NOT EXISTS Closed TINYINT(1) NOT NULL DEFAULT 0;
+INSERT IGNORE INTO ST_BusinessEventReplacement (IdBusinessEventReplacement, IdBusinessEvent, Placeholder) VALUES (54300, 53711, '#CatalogueName2#');
+-- Two open documents to close, carrier TRANS001: BL-54300 national (Aceros del Norte's UBPROV001 to the demo company's
+-- plant, both in Mexico), BL-54301 international (UBPROV001 to the Laredo warehouse of the US customer CL12301)
+INSERT IGNORE INTO GT_UBICACIONES (IdUbicacion, IdEntidad, NumeroUbicacion, Descripcion, Domicilio, Ciudad, Estado, CP, IdPais, Activo) VALUES
+  (54300, 12301, 'CL12301-LRD', 'Almacen del cliente CL12301 en Laredo', '500 Mines Rd', 'Laredo', 'Texas', '78045', 2, 1);
+INSERT IGNORE INTO ST_DocumentoTransporte (IdDocumentoTransporte, IdCompania, Guia1, TipoTransporte, IdTipoTransporte, TipoOperacion,
+  IdTransportista, FechaSalida, FechaETA, TotalCollect, TotalPrepaid, CreatedBy, DateCreated, Activo) VALUES
+  (54300, 1, 'BL-54300', 'Terrestre', 3, 1, 9003, '2026-12-10 08:00:00', '2026-12-11 08:00:00', 0, 0, 'admin', '2026-12-09 10:00:00', 1),
+  (54301, 1, 'BL-54301', 'Terrestre', 3, 2, 9003, '2026-12-10 09:00:00', '2026-12-12 09:00:00', 0, 0, 'admin', '2026-12-09 10:00:00', 1);
+INSERT IGNORE INTO ST_UbicacionesXDocumentoTransporte (IdDocumentoTransporte, Tipo, IdEntidad, IdUbicacion) VALUES
+  (54300, 'E', 9001, 9001), (54300, 'R', 1, 9003), (54301, 'E', 9001, 9001), (54301, 'R', 12301, 54300);
