@@ -1466,19 +1466,23 @@ INSERT IGNORE INTO ST_ServiceQuoteDetail (IdQuoteDetail, IdQuote, Item, IdServic
 -- #CatalogueName2#: the second equipment TransportDocumentEquipmentDifferentToPartDefaultEquipment's runtime fills.
 ALTER TABLE ST_DocumentoTransporte ADD COLUMN IF NOT EXISTS Closed TINYINT(1) NOT NULL DEFAULT 0;
 INSERT IGNORE INTO ST_BusinessEventReplacement (IdBusinessEventReplacement, IdBusinessEvent, Placeholder) VALUES (54300, 53711, '#CatalogueName2#');
--- Two open documents to close, carrier TRANS001: BL-54300 national (Aceros del Norte's UBPROV001 to the demo company's
--- plant, both in Mexico), BL-54301 international (UBPROV001 to the Laredo warehouse of the US customer CL12301)
+-- Open documents to close (the page offers the close of a document whose packing lists hold goods), carrier TRANS001:
+-- BL-54300 national (Aceros del Norte's UBPROV001 to the demo company's plant, both in Mexico) shipping a line of the
+-- seeded invoice AN-1911; BL-54301 international (UBPROV001 to the Laredo warehouse of the US customer CL12301), BL-54302
+-- and BL-54303 national, shipping the line of invoice AN-54300 (part MP-901) released by REL-54300, its pickup confirmed
+-- for 2026-12-15: BL-54301 and BL-54302 left on 2026-12-10, before it (their close sends TransportDocumentEarlierShipment),
+-- BL-54303 on 2026-12-20, after it (TransportDocumentLaterShipment)
 INSERT IGNORE INTO GT_UBICACIONES (IdUbicacion, IdEntidad, NumeroUbicacion, Descripcion, Domicilio, Ciudad, Estado, CP, IdPais, Activo) VALUES
   (54300, 12301, 'CL12301-LRD', 'Almacen del cliente CL12301 en Laredo', '500 Mines Rd', 'Laredo', 'Texas', '78045', 2, 1);
 INSERT IGNORE INTO ST_DocumentoTransporte (IdDocumentoTransporte, IdCompania, Guia1, TipoTransporte, IdTipoTransporte, TipoOperacion,
   IdTransportista, FechaSalida, FechaETA, TotalCollect, TotalPrepaid, CreatedBy, DateCreated, Activo) VALUES
   (54300, 1, 'BL-54300', 'Terrestre', 3, 1, 9003, '2026-12-10 08:00:00', '2026-12-11 08:00:00', 0, 0, 'admin', '2026-12-09 10:00:00', 1),
-  (54301, 1, 'BL-54301', 'Terrestre', 3, 2, 9003, '2026-12-10 09:00:00', '2026-12-12 09:00:00', 0, 0, 'admin', '2026-12-09 10:00:00', 1);
+  (54301, 1, 'BL-54301', 'Terrestre', 3, 2, 9003, '2026-12-10 09:00:00', '2026-12-12 09:00:00', 0, 0, 'admin', '2026-12-09 10:00:00', 1),
+  (54302, 1, 'BL-54302', 'Terrestre', 3, 1, 9003, '2026-12-10 08:00:00', '2026-12-11 08:00:00', 0, 0, 'admin', '2026-12-09 10:00:00', 1),
+  (54303, 1, 'BL-54303', 'Terrestre', 3, 1, 9003, '2026-12-20 08:00:00', '2026-12-21 08:00:00', 0, 0, 'admin', '2026-12-09 10:00:00', 1);
 INSERT IGNORE INTO ST_UbicacionesXDocumentoTransporte (IdDocumentoTransporte, Tipo, IdEntidad, IdUbicacion) VALUES
-  (54300, 'E', 9001, 9001), (54300, 'R', 1, 9003), (54301, 'E', 9001, 9001), (54301, 'R', 12301, 54300);
--- Two national documents whose packing list ships a line of invoice AN-54300 (Aceros del Norte, part MP-901) released
--- by REL-54300, its pickup confirmed for 2026-12-15: BL-54302 left on 2026-12-10, before it (its close sends
--- TransportDocumentEarlierShipment), BL-54303 on 2026-12-20, after it (TransportDocumentLaterShipment)
+  (54300, 'E', 9001, 9001), (54300, 'R', 1, 9003), (54301, 'E', 9001, 9001), (54301, 'R', 12301, 54300),
+  (54302, 'E', 9001, 9001), (54302, 'R', 1, 9003), (54303, 'E', 9001, 9001), (54303, 'R', 1, 9003);
 INSERT IGNORE INTO Factura (IdFactura, NumeroFactura, IdCompania, Compra, IdMoneda, Estatus, Tipo, FechaFactura, IdProveedor, IdCliente,
   IdUbicacionProveedor, IdUbicacion, Activo) VALUES (54300, 'AN-54300', 1, 1, 2, 0, 'F', '2026-12-08', 9001, 1, 9001, 9003, 1);
 INSERT IGNORE INTO FacturaDetalle (IdDetalleFactura, IdFactura, Item, IdParte, CantidadUMC, IdUMC, PrecioUnitario) VALUES
@@ -1490,13 +1494,7 @@ INSERT IGNORE INTO ST_ReleaseDetail (IdReleaseDetail, IdRelease, Item, Date, Qua
   (54300, 54300, 1, '2026-12-15 09:00:00', 10, 10, '2026-12-15 09:00:00');
 INSERT IGNORE INTO ST_FacturaXOrdenCompra (IdFacturaXOrdenCompra, IdDetalleFactura, IdPartesXOrdenCompra, Cantidad, IdReleaseDetail) VALUES
   (54300, 54300, -1, 10, 54300);
-INSERT IGNORE INTO ST_DocumentoTransporte (IdDocumentoTransporte, IdCompania, Guia1, TipoTransporte, IdTipoTransporte, TipoOperacion,
-  IdTransportista, FechaSalida, FechaETA, TotalCollect, TotalPrepaid, CreatedBy, DateCreated, Activo) VALUES
-  (54302, 1, 'BL-54302', 'Terrestre', 3, 1, 9003, '2026-12-10 08:00:00', '2026-12-11 08:00:00', 0, 0, 'admin', '2026-12-09 10:00:00', 1),
-  (54303, 1, 'BL-54303', 'Terrestre', 3, 1, 9003, '2026-12-20 08:00:00', '2026-12-21 08:00:00', 0, 0, 'admin', '2026-12-09 10:00:00', 1);
-INSERT IGNORE INTO ST_UbicacionesXDocumentoTransporte (IdDocumentoTransporte, Tipo, IdEntidad, IdUbicacion) VALUES
-  (54302, 'E', 9001, 9001), (54302, 'R', 1, 9003), (54303, 'E', 9001, 9001), (54303, 'R', 1, 9003);
 INSERT IGNORE INTO ST_PackingList (IdPackingList, IdCompany, IdTransportDocument, PackingListNumber, Active) VALUES
-  (54302, 1, 54302, 'PL-54302', 1), (54303, 1, 54303, 'PL-54303', 1);
+  (54300, 1, 54300, 'PL-54300', 1), (54301, 1, 54301, 'PL-54301', 1), (54302, 1, 54302, 'PL-54302', 1), (54303, 1, 54303, 'PL-54303', 1);
 INSERT IGNORE INTO ST_PackingListDetail (IdPackingListDetail, IdPackingList, IdDetalleFactura, IdPart, Quantity, QtyWhitoutPackage) VALUES
-  (54302, 54302, 54300, 901, 5, 5), (54303, 54303, 54300, 901, 5, 5);
+  (54300, 54300, 1911, 901, 5, 5), (54301, 54301, 54300, 901, 5, 5), (54302, 54302, 54300, 901, 5, 5), (54303, 54303, 54300, 901, 5, 5);
