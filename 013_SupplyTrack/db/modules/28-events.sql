@@ -1457,3 +1457,30 @@ INSERT IGNORE INTO ST_ServiceQuote (IdQuote, IdCompany, QuoteNumber, IdSupplier,
   VALUES (54200, 1, 'COT-54200', 9001, 2, '2026-12-01', '2026-12-01', '2027-12-01', '2026-12-01', 54200, 'Y');
 INSERT IGNORE INTO ST_ServiceQuoteDetail (IdQuoteDetail, IdQuote, Item, IdService, Quantity, Cost, Premium, IdOrderDetail, IdCurrency) VALUES
   (54200, 54200, 1, 1101, 2, 350, 1, 54200, 2);
+
+-- Purchase orders and the warehouse close (ja, ids 54700-54799): the close of an international logistic invoice
+-- (LogisticBillingInternationalClosed, document type LBI of hn's block) with its template to the traffic notices list 9301
+-- of the demo company. The order events (PurchaseOrderMissingHTSCode, PurchaseOrderDetailUnblockedExportLicenses,
+-- InsertedPurchaseOrderEvent) use hj's rows (53304, 53307, 53308) and ReceivedModified hn's (53707).
+INSERT IGNORE INTO ST_BusinessEvent (IdBusinessEvent, ClassName, Description, Active, EventCode, IdDocumentType) VALUES
+  (54700, 'SupplyTrack.Events.LogisticBillingInternationalClosed', 'Factura logística internacional cerrada', 1, 'LB_INT_CLOSED', 53704);
+INSERT IGNORE INTO ST_BusinessEventReplacement (IdBusinessEventReplacement, IdBusinessEvent, Placeholder) VALUES
+  (54700, 54700, '#DocumentNumber#'), (54701, 54700, '#DocumentURL#');
+INSERT IGNORE INTO ST_NotificationTemplate (IdNotificationTemplate, TemplateCode, ModifiedDate, Active) VALUES
+  (54700, 'LB_INT_CLOSED', '2026-12-12 09:00:00', 1);
+INSERT IGNORE INTO ST_NotificationRecipient (IdNotificationRecipient, IdNotificationTemplate, IdDistributionList, IdBusinessEvent, SendEmail, SendInbox, SendUpdate, Active) VALUES
+  (54700, 54700, 9301, 54700, 1, 1, 0, 1);
+INSERT IGNORE INTO ST_NotificationContent (IdNotificationContent, IdNotificationTemplate, Culture, Subject, Body, IsDefault, Active, ModifiedDate) VALUES
+  (54700, 54700, 'es-MX', 'Factura logística internacional #DocumentNumber# cerrada', 'Se cerró la factura logística internacional <a href="#DocumentURL#">#DocumentNumber#</a>.', 1, 1, '2026-12-12 09:00:00'),
+  (54701, 54700, 'en-US', 'International logistic invoice #DocumentNumber# closed', 'International logistic invoice <a href="#DocumentURL#">#DocumentNumber#</a> was closed.', 0, 1, '2026-12-12 09:00:00');
+-- an open logistic invoice SRV-54700 of supplier 9001 from its Laredo, Texas warehouse (location 54200) to the plant MTY01
+-- (location 1, Mexico), with one freight line related to no service quote, which Pag_AddPurchaseInvoice?SCM=1&IdInvoice=54700
+-- closes (LogisticBillingInternationalClosed)
+INSERT IGNORE INTO Factura (IdFactura, NumeroFactura, IdCompania, Compra, IdMoneda, Estatus, Tipo, Serie, FechaFactura, IdProveedor, IdCliente,
+  IdUbicacionProveedor, IdUbicacion, IdUbicacionCliente, IdEntidadDestino, IdIncoterm, IndicadorEstado, Activo, ExtraCharges, ValorServicios,
+  Subtotal, Impuestos, Total, TipoCambio, FactorMoneda, EmisorIdPais, ReceptorIdPais, Login) VALUES
+  (54700, 'SRV-54700', 1, 1, 2, 0, 'S', 'A', '2026-12-11', 9001, 1, 54200, 1, 1, 1, 1101, 'O', 1, 0, 1800.00, 1800.00, 0, 1800.00,
+   1, 1, 2, 1, 'admin');
+INSERT IGNORE INTO InvoiceServiceDetail (IdInvoiceServiceDetail, IdInvoice, Item, IdService, IdAnnex, IdCurrency, Quantity, UnitaryPrice,
+  Amount, Tax, Total, TotalServiceCurrency, ExchangeRate, CurrencyConversion, Comments) VALUES
+  (54700, 54700, 10, 1101, 10301, 2, 1, 1800.00, 1800.00, 0, 1800.00, 1800.00, 1, 1, 'Flete Laredo - Monterrey');
