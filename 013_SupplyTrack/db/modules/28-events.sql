@@ -1484,3 +1484,10 @@ INSERT IGNORE INTO Factura (IdFactura, NumeroFactura, IdCompania, Compra, IdMone
 INSERT IGNORE INTO InvoiceServiceDetail (IdInvoiceServiceDetail, IdInvoice, Item, IdService, IdAnnex, IdCurrency, Quantity, UnitaryPrice,
   Amount, Tax, Total, TotalServiceCurrency, ExchangeRate, CurrencyConversion, Comments) VALUES
   (54700, 54700, 10, 1101, 10301, 2, 1, 1800.00, 1800.00, 0, 1800.00, 1800.00, 1, 1, 'Flete Laredo - Monterrey');
+-- the causes by which the close of a warehouse reception scores its supplier (SupplierPunctuation.PunctuateWithReception:
+-- CausaBLL.SelectCausaByName of the cause's name, for the warehouse reception document type WRE)
+INSERT IGNORE INTO ST_Causa (IdCausa, IdDocumentType, Nombre, Name, IsDefault, Activo) VALUES
+  (54700, 53701, 'Envío incompleto en la recepción', 'Undershipment', 0, 1),
+  (54701, 53701, 'Envío excedente en la recepción', 'Overshipment', 0, 1),
+  (54702, 53701, 'Entrega tardía', 'LateDelivery', 0, 1),
+  (54703, 53701, 'Entrega anticipada', 'EarlyDelivery', 0, 1);

@@ -162,6 +162,9 @@ namespace SupplyTrack.BLL
                     case DocumentType.TransportDocument:
                         documentID.IdTransportDocument = idDocument;
                         break;
+                    case DocumentType.WMSReception:
+                        documentID.IdWMS = idDocument;
+                        break;
                 }
                 exception.TipoDocumento = Enum.GetName(typeof(DocumentGeneralType), docType);
                 exception.Critico = Critico;
