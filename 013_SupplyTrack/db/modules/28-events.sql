@@ -1491,3 +1491,16 @@ INSERT IGNORE INTO ST_Causa (IdCausa, IdDocumentType, Nombre, Name, IsDefault, A
   (54701, 53701, 'Envío excedente en la recepción', 'Overshipment', 0, 1),
   (54702, 53701, 'Entrega tardía', 'LateDelivery', 0, 1),
   (54703, 53701, 'Entrega anticipada', 'EarlyDelivery', 0, 1);
+-- a purchase order OC-54700 of supplier 9001 whose line is of a part without its tariff item (fraction) P54700: the
+-- first release of that line, made on Pag_AddRelease?Tipo=P&IdDetalleOrden=54700 (an event and btnApply), sends
+-- PurchaseOrderMissingHTSCode
+INSERT IGNORE INTO Parte (IdParte, IdCompania, NumeroParteCompania, Tipo, DescParte, DescParteIngles, IdUMP, IdTipoMaterial, Fraccion, Activo) VALUES
+  (54700, 1, 'P54700-BUJE', 'P', 'Buje de bronce sin clasificar', 'Unclassified bronze bushing', 70703, 6, NULL, 1);
+INSERT IGNORE INTO GT_PARTESPROVEEDOR (IdParteProveedor, IdParte, IdEntidad, NumeroParteProveedor, Fraccion, Tipo, Activo) VALUES
+  (54700, 54700, 9001, 'AN-BUJ-547', NULL, 'P', 1);
+INSERT IGNORE INTO GT_PARTESUMT (IdParte, IdUMT) VALUES (54700, 70703);
+INSERT IGNORE INTO ST_OrdenCompra (IdOrden, IdCompania, NumeroOrden, Tipo, IdProveedor, IdCliente, FechaOrden, Abierta, Activo) VALUES
+  (54700, 1, 'OC-54700', 'P', 9001, NULL, '2026-12-01', 1, 1);
+INSERT IGNORE INTO ST_PartesXOrdenCompra (IdPartesXOrdenCompra, IdOrden, Item, IdParte, CantidadUMC, CantidadUMP, IdUMC, IdUMP,
+  PrecioUnitario, NumeroParteXProveedor) VALUES
+  (54700, 54700, 10, 54700, 60, 60, 70703, 70703, 12, 'AN-BUJ-547');
