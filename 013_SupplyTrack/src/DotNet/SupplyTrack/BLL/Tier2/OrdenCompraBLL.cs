@@ -675,10 +675,10 @@ namespace SupplyTrack.BLL
                         strComments = xmlOrderComments != null ? xmlOrderComments.InnerText : string.Empty;
 
                         intIdOrderDetail = ordenDetalleBLL.SelectIdOrderDetailByItemAndOrdernumber(strPartNumber, strOrderNumber, strCompanyNumberGlobal);
-                        if (!operationDataBLL.IsBlockedOrderDetail(intIdOrderDetail))
+                        System.Xml.XmlNode xmlMaterialItemBlocked = xmlMaterialItem.SelectSingleNode("descendant::Blocked");
+                        bool xmlBlocked = (xmlMaterialItemBlocked != null && xmlMaterialItemBlocked.InnerText != string.Empty) ? xmlMaterialItemBlocked.InnerText == "1" ? true : false : false;
+                        if (!xmlBlocked || !operationDataBLL.IsBlockedOrderDetail(intIdOrderDetail))
                         {
-                            System.Xml.XmlNode xmlMaterialItemBlocked = xmlMaterialItem.SelectSingleNode("descendant::Blocked");
-                            bool xmlBlocked = (xmlMaterialItemBlocked != null && xmlMaterialItemBlocked.InnerText != string.Empty) ? xmlMaterialItemBlocked.InnerText == "1" ? true : false : false;
                             if (xmlBlocked)
                             {
                                 operationDataBLL.BlockOrderDetail(intIdOrderDetail, strComments);
