@@ -1504,3 +1504,50 @@ INSERT IGNORE INTO ST_OrdenCompra (IdOrden, IdCompania, NumeroOrden, Tipo, IdPro
 INSERT IGNORE INTO ST_PartesXOrdenCompra (IdPartesXOrdenCompra, IdOrden, Item, IdParte, CantidadUMC, CantidadUMP, IdUMC, IdUMP,
   PrecioUnitario, NumeroParteXProveedor) VALUES
   (54700, 54700, 10, 54700, 60, 60, 70703, 70703, 12, 'AN-BUJ-547');
+-- clsOrdenesCompra.Consultar / Aplicar (the partners' logistic invoices, WSTransfer LogisticInvoices: FacturaCompraBLL.LoadXML
+-- looks for the service order a line bills by its number and makes it when missing, InsertedPurchaseOrderEvent): the
+-- company's orders by number, supplier and kind; an order made (or changed when its id is given), its id answered
+DELIMITER //
+CREATE OR REPLACE PROCEDURE ST_OrdenCompraConsultar(IN IdOrdenCompra INT, IN Login VARCHAR(50), IN IdProveedor INT, IN IdCompania INT,
+  IN FechaCreacion VARCHAR(30), IN FechaEntrega VARCHAR(30), IN IdTipoOrden VARCHAR(10), IN NumeroOrdenCompra VARCHAR(50), IN IdMoneda INT,
+  IN IdFormaPago INT, IN IdUbicacion INT, IN IdIncoterm INT, IN Activo INT, IN Compra INT, IN Culture VARCHAR(10), IN Servicio INT)
+BEGIN
+  SELECT o.IdOrden AS IdOrdenCompra, o.NumeroOrden AS NumeroOrdenCompra, o.IdProveedor, o.IdCompania, o.FechaOrden, o.Tipo, o.Activo
+  FROM ST_OrdenCompra o
+  WHERE o.IdCompania = IdCompania
+    AND (IdOrdenCompra IS NULL OR IdOrdenCompra <= 0 OR o.IdOrden = IdOrdenCompra)
+    AND (IdProveedor IS NULL OR IdProveedor <= 0 OR o.IdProveedor = IdProveedor)
+    AND (NumeroOrdenCompra IS NULL OR NumeroOrdenCompra = '' OR o.NumeroOrden = NumeroOrdenCompra)
+    AND (Activo IS NULL OR o.Activo = Activo)
+    AND (Compra IS NULL OR (Compra = 1 AND o.Tipo IN ('P', 'S')) OR (Compra = 0 AND o.Tipo = 'V'))
+    AND (Servicio IS NULL OR (Servicio = 1 AND o.Tipo = 'S') OR (Servicio = 0 AND o.Tipo <> 'S'))
+  ORDER BY o.IdOrden;
+END //
+CREATE OR REPLACE PROCEDURE ST_OrdenCompraAplicar(IN IdOrdenCompra INT, IN Login VARCHAR(50), IN IdProveedor INT, IN IdCompania INT,
+  IN FechaCreacion VARCHAR(30), IN FechaEntrega VARCHAR(30), IN IdTipoOrden VARCHAR(10), IN NumeroOrdenCompra VARCHAR(50), IN IdMoneda INT,
+  IN IdFormaPago INT, IN IdUbicacion INT, IN IdIncoterm INT, IN Activo INT, IN Compra BIT, IN Observaciones VARCHAR(500),
+  IN Culture VARCHAR(10), IN ModoCreacion VARCHAR(1), IN IdUbicacionCompania INT, IN FechaInicial VARCHAR(30), IN FechaFinal VARCHAR(30),
+  IN FechaConfirmacion VARCHAR(30), IN IdUbicacionProveedor INT, IN SpotBuy BIT, IN IdCausaSpotBuy INT, IN IdPetitioner INT,
+  IN Requisition VARCHAR(50), IN Service BIT, IN IdCostCenter INT, IN IdLedgerAccount INT, IN IdSubLedgerAccount INT, IN IdContrato INT)
+BEGIN
+  DECLARE vOrden INT DEFAULT NULLIF(IdOrdenCompra, -1);
+  DECLARE vFecha DATETIME DEFAULT COALESCE(STR_TO_DATE(FechaCreacion, '%Y%m%d'), NOW());
+  IF vOrden IS NULL OR vOrden <= 0 THEN
+    INSERT INTO ST_OrdenCompra (IdCompania, NumeroOrden, Tipo, IdProveedor, IdIncoterm, FechaOrden, Abierta, Activo, IdUbicacionCompania,
+      IdUbicacionProveedor, IdUbicacion, IdMoneda, IdFormaPago, FechaEntrega, Login, Observaciones, ModoCreacion, NoRequisicion, SpotBuy,
+      IdCauseSpotBuy, FechaCreacion, Service, IdCostCenter, IdLedgerAccount, IdSubLedgerAccount)
+    VALUES (IdCompania, NumeroOrdenCompra, CASE WHEN Compra = 0 THEN 'V' WHEN Service = 1 THEN 'S' ELSE 'P' END, NULLIF(IdProveedor, -1),
+      NULLIF(IdIncoterm, -1), vFecha, 1, COALESCE(Activo, 1), NULLIF(IdUbicacionCompania, -1), NULLIF(IdUbicacionProveedor, -1),
+      NULLIF(IdUbicacion, -1), NULLIF(IdMoneda, -1), NULLIF(IdFormaPago, -1), vFecha, Login, Observaciones, ModoCreacion, Requisition,
+      COALESCE(SpotBuy, 0), IdCausaSpotBuy, NOW(), COALESCE(Service, 0), IdCostCenter, IdLedgerAccount, IdSubLedgerAccount);
+    SET vOrden = LAST_INSERT_ID();
+  ELSE
+    UPDATE ST_OrdenCompra o SET o.NumeroOrden = COALESCE(NumeroOrdenCompra, o.NumeroOrden), o.IdProveedor = COALESCE(NULLIF(IdProveedor, -1), o.IdProveedor),
+      o.IdMoneda = COALESCE(NULLIF(IdMoneda, -1), o.IdMoneda), o.IdFormaPago = COALESCE(NULLIF(IdFormaPago, -1), o.IdFormaPago),
+      o.IdUbicacion = COALESCE(NULLIF(IdUbicacion, -1), o.IdUbicacion), o.IdIncoterm = COALESCE(NULLIF(IdIncoterm, -1), o.IdIncoterm),
+      o.Activo = COALESCE(Activo, o.Activo), o.Observaciones = COALESCE(Observaciones, o.Observaciones), o.Login = COALESCE(Login, o.Login)
+    WHERE o.IdOrden = vOrden;
+  END IF;
+  SELECT vOrden;
+END //
+DELIMITER ;

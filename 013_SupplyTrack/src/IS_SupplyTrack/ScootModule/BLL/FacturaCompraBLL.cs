@@ -186,7 +186,7 @@ namespace SupplyTrack.BLL
                     }
                     
 
-                    objFacturaCompra.IdCompania = entidadBLL.ValidateCompany(objLogisticInvoiceHeader.Company.First.CompanyNumber.Value, objLogisticInvoiceHeader.Company.First.CompanyNumber.Value);
+                    objFacturaCompra.IdCompania = entidadBLL.ValidateCompany(objLogisticInvoiceHeader.Company.First.CompanyNumber.Value, null);
                     if (objFacturaCompra.IdCompania == -1)
                     {
                         char typeCompany = entidadBLL.Definedtype(objLogisticInvoiceHeader.Company.First.Type2.First.Value);
