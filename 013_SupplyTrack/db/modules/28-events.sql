@@ -1630,3 +1630,97 @@ INSERT IGNORE INTO ST_PackingList (IdPackingList, IdCompany, IdTransportDocument
   (54300, 1, 54300, 'PL-54300', 1), (54301, 1, 54301, 'PL-54301', 1), (54302, 1, 54302, 'PL-54302', 1), (54303, 1, 54303, 'PL-54303', 1);
 INSERT IGNORE INTO ST_PackingListDetail (IdPackingListDetail, IdPackingList, IdDetalleFactura, IdPart, Quantity, QtyWhitoutPackage) VALUES
   (54300, 54300, 1911, 901, 5, 5), (54301, 54301, 54300, 901, 5, 5), (54302, 54302, 54300, 901, 5, 5), (54303, 54303, 54300, 901, 5, 5);
+
+-- Purchase orders and the warehouse close (ja, ids 54700-54799): the close of an international logistic invoice
+-- (LogisticBillingInternationalClosed, document type LBI of hn's block) with its template to the traffic notices list 9301
+-- of the demo company. The order events (PurchaseOrderMissingHTSCode, PurchaseOrderDetailUnblockedExportLicenses,
+-- InsertedPurchaseOrderEvent) use hj's rows (53304, 53307, 53308) and ReceivedModified hn's (53707).
+INSERT IGNORE INTO ST_BusinessEvent (IdBusinessEvent, ClassName, Description, Active, EventCode, IdDocumentType) VALUES
+  (54700, 'SupplyTrack.Events.LogisticBillingInternationalClosed', 'Factura logística internacional cerrada', 1, 'LB_INT_CLOSED', 53704);
+INSERT IGNORE INTO ST_BusinessEventReplacement (IdBusinessEventReplacement, IdBusinessEvent, Placeholder) VALUES
+  (54700, 54700, '#DocumentNumber#'), (54701, 54700, '#DocumentURL#');
+INSERT IGNORE INTO ST_NotificationTemplate (IdNotificationTemplate, TemplateCode, ModifiedDate, Active) VALUES
+  (54700, 'LB_INT_CLOSED', '2026-12-12 09:00:00', 1);
+INSERT IGNORE INTO ST_NotificationRecipient (IdNotificationRecipient, IdNotificationTemplate, IdDistributionList, IdBusinessEvent, SendEmail, SendInbox, SendUpdate, Active) VALUES
+  (54700, 54700, 9301, 54700, 1, 1, 0, 1);
+INSERT IGNORE INTO ST_NotificationContent (IdNotificationContent, IdNotificationTemplate, Culture, Subject, Body, IsDefault, Active, ModifiedDate) VALUES
+  (54700, 54700, 'es-MX', 'Factura logística internacional #DocumentNumber# cerrada', 'Se cerró la factura logística internacional <a href="#DocumentURL#">#DocumentNumber#</a>.', 1, 1, '2026-12-12 09:00:00'),
+  (54701, 54700, 'en-US', 'International logistic invoice #DocumentNumber# closed', 'International logistic invoice <a href="#DocumentURL#">#DocumentNumber#</a> was closed.', 0, 1, '2026-12-12 09:00:00');
+-- an open logistic invoice SRV-54700 of supplier 9001 from its Laredo, Texas warehouse (location 54200) to the plant MTY01
+-- (location 1, Mexico), with one freight line related to no service quote, which Pag_AddPurchaseInvoice?SCM=1&IdInvoice=54700
+-- closes (LogisticBillingInternationalClosed)
+INSERT IGNORE INTO Factura (IdFactura, NumeroFactura, IdCompania, Compra, IdMoneda, Estatus, Tipo, Serie, FechaFactura, IdProveedor, IdCliente,
+  IdUbicacionProveedor, IdUbicacion, IdUbicacionCliente, IdEntidadDestino, IdIncoterm, IndicadorEstado, Activo, ExtraCharges, ValorServicios,
+  Subtotal, Impuestos, Total, TipoCambio, FactorMoneda, EmisorIdPais, ReceptorIdPais, Login) VALUES
+  (54700, 'SRV-54700', 1, 1, 2, 0, 'S', 'A', '2026-12-11', 9001, 1, 54200, 1, 1, 1, 1101, 'O', 1, 0, 1800.00, 1800.00, 0, 1800.00,
+   1, 1, 2, 1, 'admin');
+INSERT IGNORE INTO InvoiceServiceDetail (IdInvoiceServiceDetail, IdInvoice, Item, IdService, IdAnnex, IdCurrency, Quantity, UnitaryPrice,
+  Amount, Tax, Total, TotalServiceCurrency, ExchangeRate, CurrencyConversion, Comments) VALUES
+  (54700, 54700, 10, 1101, 10301, 2, 1, 1800.00, 1800.00, 0, 1800.00, 1800.00, 1, 1, 'Flete Laredo - Monterrey');
+-- the causes by which the close of a warehouse reception scores its supplier (SupplierPunctuation.PunctuateWithReception:
+-- CausaBLL.SelectCausaByName of the cause's name, for the warehouse reception document type WRE)
+INSERT IGNORE INTO ST_Causa (IdCausa, IdDocumentType, Nombre, Name, IsDefault, Activo) VALUES
+  (54700, 53701, 'Envío incompleto en la recepción', 'Undershipment', 0, 1),
+  (54701, 53701, 'Envío excedente en la recepción', 'Overshipment', 0, 1),
+  (54702, 53701, 'Entrega tardía', 'LateDelivery', 0, 1),
+  (54703, 53701, 'Entrega anticipada', 'EarlyDelivery', 0, 1);
+-- a purchase order OC-54700 of supplier 9001 whose line is of a part without its tariff item (fraction) P54700: the
+-- first release of that line, made on Pag_AddRelease?Tipo=P&IdDetalleOrden=54700 (an event and btnApply), sends
+-- PurchaseOrderMissingHTSCode
+INSERT IGNORE INTO Parte (IdParte, IdCompania, NumeroParteCompania, Tipo, DescParte, DescParteIngles, IdUMP, IdTipoMaterial, Fraccion, Activo) VALUES
+  (54700, 1, 'P54700-BUJE', 'P', 'Buje de bronce sin clasificar', 'Unclassified bronze bushing', 70703, 6, NULL, 1);
+INSERT IGNORE INTO GT_PARTESPROVEEDOR (IdParteProveedor, IdParte, IdEntidad, NumeroParteProveedor, Fraccion, Tipo, Activo) VALUES
+  (54700, 54700, 9001, 'AN-BUJ-547', NULL, 'P', 1);
+INSERT IGNORE INTO GT_PARTESUMT (IdParte, IdUMT) VALUES (54700, 70703);
+INSERT IGNORE INTO ST_OrdenCompra (IdOrden, IdCompania, NumeroOrden, Tipo, IdProveedor, IdCliente, FechaOrden, Abierta, Activo) VALUES
+  (54700, 1, 'OC-54700', 'P', 9001, NULL, '2026-12-01', 1, 1);
+INSERT IGNORE INTO ST_PartesXOrdenCompra (IdPartesXOrdenCompra, IdOrden, Item, IdParte, CantidadUMC, CantidadUMP, IdUMC, IdUMP,
+  PrecioUnitario, NumeroParteXProveedor) VALUES
+  (54700, 54700, 10, 54700, 60, 60, 70703, 70703, 12, 'AN-BUJ-547');
+-- clsOrdenesCompra.Consultar / Aplicar (the partners' logistic invoices, WSTransfer LogisticInvoices: FacturaCompraBLL.LoadXML
+-- looks for the service order a line bills by its number and makes it when missing, InsertedPurchaseOrderEvent): the
+-- company's orders by number, supplier and kind; an order made (or changed when its id is given), its id answered
+DELIMITER //
+CREATE OR REPLACE PROCEDURE ST_OrdenCompraConsultar(IN IdOrdenCompra INT, IN Login VARCHAR(50), IN IdProveedor INT, IN IdCompania INT,
+  IN FechaCreacion VARCHAR(30), IN FechaEntrega VARCHAR(30), IN IdTipoOrden VARCHAR(10), IN NumeroOrdenCompra VARCHAR(50), IN IdMoneda INT,
+  IN IdFormaPago INT, IN IdUbicacion INT, IN IdIncoterm INT, IN Activo INT, IN Compra INT, IN Culture VARCHAR(10), IN Servicio INT)
+BEGIN
+  SELECT o.IdOrden AS IdOrdenCompra, o.NumeroOrden AS NumeroOrdenCompra, o.IdProveedor, o.IdCompania, o.FechaOrden, o.Tipo, o.Activo
+  FROM ST_OrdenCompra o
+  WHERE o.IdCompania = IdCompania
+    AND (IdOrdenCompra IS NULL OR IdOrdenCompra <= 0 OR o.IdOrden = IdOrdenCompra)
+    AND (IdProveedor IS NULL OR IdProveedor <= 0 OR o.IdProveedor = IdProveedor)
+    AND (NumeroOrdenCompra IS NULL OR NumeroOrdenCompra = '' OR o.NumeroOrden = NumeroOrdenCompra)
+    AND (Activo IS NULL OR o.Activo = Activo)
+    AND (Compra IS NULL OR (Compra = 1 AND o.Tipo IN ('P', 'S')) OR (Compra = 0 AND o.Tipo = 'V'))
+    AND (Servicio IS NULL OR (Servicio = 1 AND o.Tipo = 'S') OR (Servicio = 0 AND o.Tipo <> 'S'))
+  ORDER BY o.IdOrden;
+END //
+CREATE OR REPLACE PROCEDURE ST_OrdenCompraAplicar(IN IdOrdenCompra INT, IN Login VARCHAR(50), IN IdProveedor INT, IN IdCompania INT,
+  IN FechaCreacion VARCHAR(30), IN FechaEntrega VARCHAR(30), IN IdTipoOrden VARCHAR(10), IN NumeroOrdenCompra VARCHAR(50), IN IdMoneda INT,
+  IN IdFormaPago INT, IN IdUbicacion INT, IN IdIncoterm INT, IN Activo INT, IN Compra BIT, IN Observaciones VARCHAR(500),
+  IN Culture VARCHAR(10), IN ModoCreacion VARCHAR(1), IN IdUbicacionCompania INT, IN FechaInicial VARCHAR(30), IN FechaFinal VARCHAR(30),
+  IN FechaConfirmacion VARCHAR(30), IN IdUbicacionProveedor INT, IN SpotBuy BIT, IN IdCausaSpotBuy INT, IN IdPetitioner INT,
+  IN Requisition VARCHAR(50), IN Service BIT, IN IdCostCenter INT, IN IdLedgerAccount INT, IN IdSubLedgerAccount INT, IN IdContrato INT)
+BEGIN
+  DECLARE vOrden INT DEFAULT NULLIF(IdOrdenCompra, -1);
+  DECLARE vFecha DATETIME DEFAULT COALESCE(STR_TO_DATE(FechaCreacion, '%Y%m%d'), NOW());
+  IF vOrden IS NULL OR vOrden <= 0 THEN
+    INSERT INTO ST_OrdenCompra (IdCompania, NumeroOrden, Tipo, IdProveedor, IdIncoterm, FechaOrden, Abierta, Activo, IdUbicacionCompania,
+      IdUbicacionProveedor, IdUbicacion, IdMoneda, IdFormaPago, FechaEntrega, Login, Observaciones, ModoCreacion, NoRequisicion, SpotBuy,
+      IdCauseSpotBuy, FechaCreacion, Service, IdCostCenter, IdLedgerAccount, IdSubLedgerAccount)
+    VALUES (IdCompania, NumeroOrdenCompra, CASE WHEN Compra = 0 THEN 'V' WHEN Service = 1 THEN 'S' ELSE 'P' END, NULLIF(IdProveedor, -1),
+      NULLIF(IdIncoterm, -1), vFecha, 1, COALESCE(Activo, 1), NULLIF(IdUbicacionCompania, -1), NULLIF(IdUbicacionProveedor, -1),
+      NULLIF(IdUbicacion, -1), NULLIF(IdMoneda, -1), NULLIF(IdFormaPago, -1), vFecha, Login, Observaciones, ModoCreacion, Requisition,
+      COALESCE(SpotBuy, 0), IdCausaSpotBuy, NOW(), COALESCE(Service, 0), IdCostCenter, IdLedgerAccount, IdSubLedgerAccount);
+    SET vOrden = LAST_INSERT_ID();
+  ELSE
+    UPDATE ST_OrdenCompra o SET o.NumeroOrden = COALESCE(NumeroOrdenCompra, o.NumeroOrden), o.IdProveedor = COALESCE(NULLIF(IdProveedor, -1), o.IdProveedor),
+      o.IdMoneda = COALESCE(NULLIF(IdMoneda, -1), o.IdMoneda), o.IdFormaPago = COALESCE(NULLIF(IdFormaPago, -1), o.IdFormaPago),
+      o.IdUbicacion = COALESCE(NULLIF(IdUbicacion, -1), o.IdUbicacion), o.IdIncoterm = COALESCE(NULLIF(IdIncoterm, -1), o.IdIncoterm),
+      o.Activo = COALESCE(Activo, o.Activo), o.Observaciones = COALESCE(Observaciones, o.Observaciones), o.Login = COALESCE(Login, o.Login)
+    WHERE o.IdOrden = vOrden;
+  END IF;
+  SELECT vOrden;
+END //
+DELIMITER ;
