@@ -357,7 +357,7 @@ CREATE OR REPLACE PROCEDURE GT_ConsultarPerfilesAduanerosXEntidad(IN idEntidad I
   IN Autorizacion VARCHAR(50), IN DateAutorization DATETIME)
 BEGIN
   SELECT x.IdPerfilXEntidad, x.IdPerfil, CASE WHEN culture LIKE 'en%' THEN COALESCE(p.Name, p.Nombre) ELSE p.Nombre END AS Perfil,
-         x.Autorizacion, x.FechaAutorizacion, x.IdSector, s.Nombre AS Sector
+         p.Nombre AS NombrePerfil, x.Autorizacion, x.FechaAutorizacion, x.IdSector, s.Nombre AS Sector
   FROM GT_PerfilesAduanerosXEntidad x JOIN GT_CATALOGOS p ON p.IdCatalogo = x.IdPerfil
   LEFT JOIN GT_CATALOGOS s ON s.IdCatalogo = x.IdSector
   WHERE x.IdEntidad = idEntidad AND (idPerfil IS NULL OR x.IdPerfil = idPerfil)

@@ -1457,3 +1457,55 @@ INSERT IGNORE INTO ST_ServiceQuote (IdQuote, IdCompany, QuoteNumber, IdSupplier,
   VALUES (54200, 1, 'COT-54200', 9001, 2, '2026-12-01', '2026-12-01', '2027-12-01', '2026-12-01', 54200, 'Y');
 INSERT IGNORE INTO ST_ServiceQuoteDetail (IdQuoteDetail, IdQuote, Item, IdService, Quantity, Cost, Premium, IdOrderDetail, IdCurrency) VALUES
   (54200, 54200, 1, 1101, 2, 350, 1, 54200, 2);
+
+-- Pedimento rules still not raised (hy, ids 54500-54599): the close of a pedimento (Prepedimento.aspx?IdPrepedimento=N
+-- &IdTipoOperacion=1, close) and the SAAI M3 file (TransferenciaSAAIM3) check it against its annexes, its importer's
+-- customs profiles and its invoices; the events use the catalogue rows, templates and recipients above (53200-53244).
+-- The annexes a part is classified under and the lists a pedimento key belongs to (GT_CATALOGOS domain 34, which also
+-- holds the Annex 22 units of measure: the annex rows are inactive so the unit lists do not offer them; PedimentoBLL
+-- finds them by name): annex I and annex IV, and the list of the keys for temporary imports of annex I goods (IT)
+INSERT IGNORE INTO GT_CATALOGOS (IdCatalogo, IdDominio, Codigo, Nombre, Name, Descripcion, Description, Activo) VALUES
+  (54500, 34, 'ANX-I', 'I', 'I', 'Anexo I: mercancías', 'Annex I: goods', 0),
+  (54501, 34, 'ANX-IV', 'IV', 'IV', 'Anexo IV: activo fijo', 'Annex IV: fixed assets', 0),
+  (54502, 34, 'ANX-IT', 'IT', 'IT', 'Claves de importación temporal de mercancías del anexo I', 'Temporary import keys of annex I goods', 0);
+-- the key AF (fixed assets) in the annex I list (IT) and the key BO in the annex IV list (IV)
+INSERT IGNORE INTO GT_ClavesPedimento (IdClave, Clave, IdPais, TipoOperacion, Descripcion, Description, FechaInicial, Activo) VALUES
+  (54500, 'AF', 1, 1, 'Importación temporal de activo fijo', 'Temporary import of fixed assets', '2020-01-01', 1),
+  (54501, 'BO', 1, 1, 'Importación temporal de mercancías del anexo IV', 'Temporary import of annex IV goods', '2020-01-01', 1);
+INSERT IGNORE INTO GT_CatalogosXClavePedimento (IdClave, IdCatalogo) VALUES (54500, 54502), (54501, 54501);
+-- an importer of the demo company certified AAA (customs profile, domain 46)
+INSERT IGNORE INTO GT_CATALOGOS (IdCatalogo, IdDominio, IdCatalogoP, Codigo, Nombre, Name, Descripcion, Description, Activo) VALUES
+  (54503, 46, 1, 'AAA', 'AAA', 'AAA', 'Empresa certificada en IVA e IEPS, rubro AAA', 'VAT and IEPS certified company, AAA', 1);
+INSERT IGNORE INTO GT_ENTIDADES (IdEntidad, IdEntidadP, NumeroEntidad, Tipo, RazonSocial, NombreCorto, RFC, IdPais, Activo) VALUES
+  (54500, 1, 'IMP54500', 'L', 'Importadora Certificada del Norte, S.A. de C.V.', 'Imp. Certificada', 'ICN010101AB5', 1, 1);
+INSERT IGNORE INTO GT_PerfilesAduanerosXEntidad (IdPerfilXEntidad, IdEntidad, IdPerfil, Autorizacion, FechaAutorizacion) VALUES
+  (54500, 54500, 54503, 'IVA-AAA-54500', '2026-01-15');
+-- a part of annex IV (MP-54500) and one of annex I (MP-54501), each billed by Aceros del Norte on its own invoice
+INSERT IGNORE INTO Parte (IdParte, IdCompania, NumeroParteCompania, Tipo, DescParte, Fraccion, IdAnexo, Activo) VALUES
+  (54500, 1, 'MP-54500', 'P', 'Lámina de acero rolada (activo fijo)', '72091601', 54501, 1),
+  (54501, 1, 'MP-54501', 'P', 'Lámina de acero rolada', '72091601', 54500, 1);
+INSERT IGNORE INTO Factura (IdFactura, NumeroFactura, IdCompania, IdMoneda, Estatus, FechaFactura, Tipo, Compra, IdProveedor) VALUES
+  (54500, 'F-54500', 1, 2, 0, '2026-12-03', 'I', 1, 9001),
+  (54501, 'F-54501', 1, 2, 0, '2026-12-03', 'I', 1, 9001);
+INSERT IGNORE INTO FacturaDetalle (IdDetalleFactura, IdFactura, Item, IdParte, CantidadUMC, IdUMC, IdFraccion, PrecioUnitario, Total) VALUES
+  (54500, 54500, 1, 54500, 100, 10325, 10301, 2.4, 240),
+  (54501, 54501, 1, 54501, 200, 10325, 10301, 2.4, 480);
+-- Open import pedimentos to close: 6054500 (key AF) of the certified importer, its IVA paid in cash (form 0), with the
+-- annex IV part without serial numbers (ImportExportFormRelatedInvoiceWithoutSerialNumber, ImportExportFormWrongCodeAnnexI,
+-- ImportExportFormCompanyCertificatedProfilePaymentTypeDifferenteToCredito); 6054501 (key BO) with the annex I part
+-- (ImportExportFormWrongCodeAnnexIV)
+INSERT IGNORE INTO GT_Prepedimento (IdPrepedimento, IdCompany, TipoOperacion, IdClavePedimento, FechaPresentacion, FechaPago, NumeroPedimento,
+  IdAduanaDespacho, ClaveAduana, IdPatente, Patente, FechaEntrada, Referencia, IdEntidadDespacho, IdRegimen, IdEntidadOperacion, Activo, Estatus) VALUES
+  (54500, 1, 1, 54500, '2026-12-04', '2026-12-04', '6054500', 240, '240', 3901, '3901', '2026-12-05', 'REF-54500', 9103, 7, 54500, 1, 'P'),
+  (54501, 1, 1, 54501, '2026-12-04', '2026-12-04', '6054501', 240, '240', 3901, '3901', '2026-12-05', 'REF-54501', 9103, 7, 1, 1, 'P');
+INSERT IGNORE INTO FacturaXPedimento (IdFacturaXPrepedimento, IdFactura, IdPrepedimento) VALUES (54500, 54500, 54500), (54501, 54501, 54501);
+INSERT IGNORE INTO GT_PartidasXPedimentoSAAIM3 (IdPartida, IdPrepedimento, NumeroPartida, IdFraccion, Fraccion, Descripcion, ValorAduana,
+  CantidadUMC, IdUMC, CantidadUMT, ValorComercial, ValorUSD, IdPaisVendedorComprador, IdPaisOrigenDestino) VALUES
+  (54500, 54500, 1, 10301, '72091601', 'Lámina de acero rolada', 4560, 100, 10325, 100, 4560, 240, 1, 1),
+  (54501, 54501, 1, 10301, '72091601', 'Lámina de acero rolada', 9120, 200, 10325, 200, 9120, 480, 1, 1);
+INSERT IGNORE INTO GT_DetallePrepedimento (IdDetallePrepedimento, IdPrepedimento, NumeroPartida, NumeroFactura, IdParte, Descripcion, Fraccion,
+  Cantidad, CantidadUMT, PrecioUnitario, ValorDolares, ValorComercial, ValorAduana, IdDetalleFactura, IdPartida) VALUES
+  (54500, 54500, 1, 'F-54500', 54500, 'Lámina de acero rolada', '72091601', 100, 100, 2.4, 240, 4560, 4560, 54500, 54500),
+  (54501, 54501, 1, 'F-54501', 54501, 'Lámina de acero rolada', '72091601', 200, 200, 2.4, 480, 9120, 9120, 54501, 54501);
+INSERT IGNORE INTO GT_ContribucionesXPedimentoSAAIM3 (IdContribucionesXPedimento, IdPrepedimento, IdPartida, IdCuota, IdFormaPago, Importe, TipoTasa, Tasa) VALUES
+  (54500, 54500, NULL, 10302, 0, 730, '1', 16);
