@@ -1509,3 +1509,29 @@ INSERT IGNORE INTO GT_DetallePrepedimento (IdDetallePrepedimento, IdPrepedimento
   (54501, 54501, 1, 'F-54501', 54501, 'Lámina de acero rolada', '72091601', 200, 200, 2.4, 480, 9120, 9120, 54501, 54501);
 INSERT IGNORE INTO GT_ContribucionesXPedimentoSAAIM3 (IdContribucionesXPedimento, IdPrepedimento, IdPartida, IdCuota, IdFormaPago, Importe, TipoTasa, Tasa) VALUES
   (54500, 54500, NULL, 10302, 0, 730, '1', 16);
+-- An open import pedimento 6054502 (key IN) whose partida 1 takes 250 kg of the 300 kg line of invoice F-54502 (the rest
+-- goes on another pedimento); the line has a T-MEC origin certificate (CO-54500). Its SAAI M3 file transferred again
+-- (TransferenciaSAAIM3) declares the partida IG with its IGI rate (556), above the fraction's tariff:
+-- ImportExportFormIGIRateGreatherThanTradeAgreement and ImportExportFormDetailUMCQuantityDifferentToInvoiceDetail
+INSERT IGNORE INTO Parte (IdParte, IdCompania, NumeroParteCompania, Tipo, DescParte, Fraccion, Activo) VALUES
+  (54502, 1, 'MP-54502', 'P', 'Lámina de acero rolada en caliente', '72091601', 1);
+INSERT IGNORE INTO Factura (IdFactura, NumeroFactura, IdCompania, IdMoneda, Estatus, FechaFactura, Tipo, Compra, IdProveedor) VALUES
+  (54502, 'F-54502', 1, 2, 0, '2026-12-03', 'I', 1, 9001);
+INSERT IGNORE INTO FacturaDetalle (IdDetalleFactura, IdFactura, Item, IdParte, CantidadUMC, IdUMC, IdFraccion, PrecioUnitario, Total) VALUES
+  (54502, 54502, 1, 54502, 300, 10325, 10301, 2.4, 720);
+INSERT IGNORE INTO ST_CertificadoOrigen (IdCertificadoOrigen, IdCompania, TipoCertificado, Referencia, Vigencia, FechaIni, FechaFin, NumHojas,
+  Activo, IsCertificate, FechaCreacion) VALUES
+  (54500, 1, 'TLC', 'CO-54500', 1, '2026-01-01', '2026-12-31', 1, 1, 1, '2026-01-01');
+INSERT IGNORE INTO ST_CertificadoOrigenDetalle (IdCertificadoOrigenDetalle, IdCertificadoOrigen, IdDetalleFactura, IdParte, IdFraccion,
+  FechaInicial, FechaFinal) VALUES
+  (54500, 54500, 54502, 54502, 10301, '2026-01-01', '2026-12-31');
+INSERT IGNORE INTO GT_Prepedimento (IdPrepedimento, IdCompany, TipoOperacion, IdClavePedimento, FechaPresentacion, FechaPago, NumeroPedimento,
+  IdAduanaDespacho, ClaveAduana, IdPatente, Patente, FechaEntrada, Referencia, IdEntidadDespacho, IdRegimen, IdEntidadOperacion, Activo, Estatus) VALUES
+  (54502, 1, 1, 901, '2026-12-04', '2026-12-04', '6054502', 240, '240', 3901, '3901', '2026-12-05', 'REF-54502', 9103, 7, 1, 1, 'P');
+INSERT IGNORE INTO FacturaXPedimento (IdFacturaXPrepedimento, IdFactura, IdPrepedimento) VALUES (54502, 54502, 54502);
+INSERT IGNORE INTO GT_PartidasXPedimentoSAAIM3 (IdPartida, IdPrepedimento, NumeroPartida, IdFraccion, Fraccion, Descripcion, ValorAduana,
+  CantidadUMC, IdUMC, CantidadUMT, ValorComercial, ValorUSD, IdPaisVendedorComprador, IdPaisOrigenDestino) VALUES
+  (54502, 54502, 1, 10301, '72091601', 'Lámina de acero rolada en caliente', 11400, 250, 10325, 250, 11400, 600, 1, 1);
+INSERT IGNORE INTO GT_DetallePrepedimento (IdDetallePrepedimento, IdPrepedimento, NumeroPartida, NumeroFactura, IdParte, Descripcion, Fraccion,
+  Cantidad, CantidadUMT, PrecioUnitario, ValorDolares, ValorComercial, ValorAduana, IdDetalleFactura, IdPartida) VALUES
+  (54502, 54502, 1, 'F-54502', 54502, 'Lámina de acero rolada en caliente', '72091601', 250, 250, 2.4, 600, 11400, 11400, 54502, 54502);
