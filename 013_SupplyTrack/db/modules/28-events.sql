@@ -911,13 +911,16 @@ INSERT IGNORE INTO FacturaDetalle (IdDetalleFactura, IdFactura, Item, IdParte, C
   (53202, 53202, 1, 52772, 500, 10325, 10301, 2.4, 1200),
   (53203, 53202, 2, 52771, 1000, 10326, 10302, 0.1, 100);
 -- its screws' line (7318.15.01) has a NAFTA origin certificate that expired in 2025
--- (ImportExportFormWithOriginCertificateExpiredVigency, for a TL partida of that fraction)
+-- (ImportExportFormWithOriginCertificateExpiredVigency, for a TL partida of that fraction); the line of F-54502 (below)
+-- has a T-MEC certificate of 2026 (ImportExportFormIGIRateGreatherThanTradeAgreement, for an IG partida)
 INSERT IGNORE INTO ST_CertificadoOrigen (IdCertificadoOrigen, IdCompania, TipoCertificado, Referencia, Vigencia, FechaIni, FechaFin, NumHojas,
   Activo, IsCertificate, FechaCreacion) VALUES
-  (53201, 1, 'TLC', 'CO-53201', 1, '2025-01-01', '2025-12-31', 1, 1, 1, '2025-01-01');
+  (53201, 1, 'TLC', 'CO-53201', 1, '2025-01-01', '2025-12-31', 1, 1, 1, '2025-01-01'),
+  (54500, 1, 'TLC', 'CO-54500', 1, '2026-01-01', '2026-12-31', 1, 1, 1, '2026-01-01');
 INSERT IGNORE INTO ST_CertificadoOrigenDetalle (IdCertificadoOrigenDetalle, IdCertificadoOrigen, IdDetalleFactura, IdParte, IdFraccion,
   FechaInicial, FechaFinal) VALUES
-  (53201, 53201, 53203, 52771, 10302, '2025-01-01', '2025-12-31');
+  (53201, 53201, 53203, 52771, 10302, '2025-01-01', '2025-12-31'),
+  (54500, 54500, 54502, 54502, 10301, '2026-01-01', '2026-12-31');
 
 -- Releases (helper hp, ids 53800-53899): the release events that Pag_AddRelease and ReleaseHeaderDetail.asmx raise (a
 -- purchase release created, confirmed, finally authorized; an event finally confirmed with another quantity or date than
@@ -1510,7 +1513,7 @@ INSERT IGNORE INTO GT_DetallePrepedimento (IdDetallePrepedimento, IdPrepedimento
 INSERT IGNORE INTO GT_ContribucionesXPedimentoSAAIM3 (IdContribucionesXPedimento, IdPrepedimento, IdPartida, IdCuota, IdFormaPago, Importe, TipoTasa, Tasa) VALUES
   (54500, 54500, NULL, 10302, 0, 730, '1', 16);
 -- An open import pedimento 6054502 (key IN) whose partida 1 takes 250 kg of the 300 kg line of invoice F-54502 (the rest
--- goes on another pedimento); the line has a T-MEC origin certificate (CO-54500). Its SAAI M3 file transferred again
+-- goes on another pedimento); the line has a T-MEC origin certificate (CO-54500, above). Its SAAI M3 file transferred again
 -- (TransferenciaSAAIM3) declares the partida IG with its IGI rate (556), above the fraction's tariff:
 -- ImportExportFormIGIRateGreatherThanTradeAgreement and ImportExportFormDetailUMCQuantityDifferentToInvoiceDetail
 INSERT IGNORE INTO Parte (IdParte, IdCompania, NumeroParteCompania, Tipo, DescParte, Fraccion, Activo) VALUES
@@ -1519,12 +1522,6 @@ INSERT IGNORE INTO Factura (IdFactura, NumeroFactura, IdCompania, IdMoneda, Esta
   (54502, 'F-54502', 1, 2, 0, '2026-12-03', 'I', 1, 9001);
 INSERT IGNORE INTO FacturaDetalle (IdDetalleFactura, IdFactura, Item, IdParte, CantidadUMC, IdUMC, IdFraccion, PrecioUnitario, Total) VALUES
   (54502, 54502, 1, 54502, 300, 10325, 10301, 2.4, 720);
-INSERT IGNORE INTO ST_CertificadoOrigen (IdCertificadoOrigen, IdCompania, TipoCertificado, Referencia, Vigencia, FechaIni, FechaFin, NumHojas,
-  Activo, IsCertificate, FechaCreacion) VALUES
-  (54500, 1, 'TLC', 'CO-54500', 1, '2026-01-01', '2026-12-31', 1, 1, 1, '2026-01-01');
-INSERT IGNORE INTO ST_CertificadoOrigenDetalle (IdCertificadoOrigenDetalle, IdCertificadoOrigen, IdDetalleFactura, IdParte, IdFraccion,
-  FechaInicial, FechaFinal) VALUES
-  (54500, 54500, 54502, 54502, 10301, '2026-01-01', '2026-12-31');
 INSERT IGNORE INTO GT_Prepedimento (IdPrepedimento, IdCompany, TipoOperacion, IdClavePedimento, FechaPresentacion, FechaPago, NumeroPedimento,
   IdAduanaDespacho, ClaveAduana, IdPatente, Patente, FechaEntrada, Referencia, IdEntidadDespacho, IdRegimen, IdEntidadOperacion, Activo, Estatus) VALUES
   (54502, 1, 1, 901, '2026-12-04', '2026-12-04', '6054502', 240, '240', 3901, '3901', '2026-12-05', 'REF-54502', 9103, 7, 1, 1, 'P');
