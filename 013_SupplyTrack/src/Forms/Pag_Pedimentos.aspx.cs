@@ -2907,6 +2907,7 @@ namespace SupplyTrack.Forms
                     else
                     {
                         bool htsActualizado = false;
+                        IList<PartHTSCode> htsCodesPrevios = new PartHTSCodeBLL(getLoginInfo()).Select(new PartHTSCodeFinder { IdParte = IdParte, IdCountry = int.Parse(cmbPaises.SelectedValue) });
 
                         // Actualiza la fracción de la parte seleccionada si no está bloqueada
                         if (grdPartes.SelectedIndex != -1)
@@ -2996,7 +2997,7 @@ namespace SupplyTrack.Forms
                             htsFinder.IdParte = IdParte;
                             htsFinder.IdCountry = int.Parse(cmbPaises.SelectedValue);
                             IList<PartHTSCode> htsCodes = new List<PartHTSCode>();
-                            htsCodes = htsBll.Select(htsFinder);
+                            htsCodes = htsCodesPrevios;
                             FraccionBLL fraccionActualBll = new FraccionBLL(getLoginInfo());
                             ParteModeloDAL parteModeloDal = new ParteModeloDAL();
 
