@@ -1532,3 +1532,9 @@ INSERT IGNORE INTO GT_PartidasXPedimentoSAAIM3 (IdPartida, IdPrepedimento, Numer
 INSERT IGNORE INTO GT_DetallePrepedimento (IdDetallePrepedimento, IdPrepedimento, NumeroPartida, NumeroFactura, IdParte, Descripcion, Fraccion,
   Cantidad, CantidadUMT, PrecioUnitario, ValorDolares, ValorComercial, ValorAduana, IdDetalleFactura, IdPartida) VALUES
   (54502, 54502, 1, 'F-54502', 54502, 'Lámina de acero rolada en caliente', '72091601', 250, 250, 2.4, 600, 11400, 11400, 54502, 54502);
+-- An export invoice EXP-54503 of ten gabinetes GM-1 (model 903) to Cliente Norte whose goods stay in Mexico (final
+-- destination N): its discharge on Pag_DischargeOnline (scenario "Temporales IMMEX") takes the materials of the seeded
+-- temporary import pedimentos to a national destination (ImportExportFormUrgentRegimeChangeDueDischarge)
+INSERT IGNORE INTO Factura (IdFactura, NumeroFactura, IdCompania, IdMoneda, Estatus, IdCliente, FechaFactura, Tipo, FinalDestinationType) VALUES
+  (54503, 'EXP-54503', 1, 2, 1, 901, '2026-03-30', 'V', 'N');
+INSERT IGNORE INTO FacturaDetalle (IdDetalleFactura, IdFactura, Item, IdParte, CantidadUMC, IdUMC) VALUES (54503, 54503, 1, 903, 10, 102);
