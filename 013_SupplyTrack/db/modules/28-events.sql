@@ -1538,3 +1538,25 @@ INSERT IGNORE INTO GT_DetallePrepedimento (IdDetallePrepedimento, IdPrepedimento
 INSERT IGNORE INTO Factura (IdFactura, NumeroFactura, IdCompania, IdMoneda, Estatus, IdCliente, FechaFactura, Tipo, FinalDestinationType) VALUES
   (54503, 'EXP-54503', 1, 2, 1, 901, '2026-03-30', 'V', 'N');
 INSERT IGNORE INTO FacturaDetalle (IdDetalleFactura, IdFactura, Item, IdParte, CantidadUMC, IdUMC) VALUES (54503, 54503, 1, 903, 10, 102);
+-- The demo company's documentation rule for its pedimentos (ST_RuleValidation ImportExportFormDocumentation, checked by
+-- the Prepedimento page's close: ImportExportFormIncompleteAttachedDocumentation): a tree of rule items (RuleItem.Validate:
+-- AND/OR/CASE/WHEN/THEN/ELSE of their items; EQUALS/CONTAINS of the pedimento's key, operation, transport, identifiers
+-- and attachment types). A pedimento of key AF must have its SAAI M3 file (attachment type 72); any other is complete.
+CREATE TABLE IF NOT EXISTS ST_RuleItem (
+  IdRuleItem INT NOT NULL AUTO_INCREMENT PRIMARY KEY,
+  IdParentItem INT NULL,
+  ConstraintCode VARCHAR(20) NOT NULL,
+  IdAttachmentType INT NULL,
+  IdImportExportFormCode INT NULL,
+  IdOperationType INT NULL,
+  IdTransportType INT NULL,
+  IdHeadIdentifier INT NULL,
+  IdItemIdentifier INT NULL
+);
+INSERT IGNORE INTO ST_RuleItem (IdRuleItem, IdParentItem, ConstraintCode, IdAttachmentType, IdImportExportFormCode) VALUES
+  (54500, NULL, 'CASE', NULL, NULL),
+  (54501, 54500, 'WHEN', NULL, NULL), (54502, 54501, 'EQUALS', NULL, 54500),
+  (54503, 54500, 'THEN', NULL, NULL), (54504, 54503, 'CONTAINS', 72, NULL),
+  (54505, 54500, 'ELSE', NULL, NULL), (54506, 54505, 'TRUE', NULL, NULL);
+INSERT IGNORE INTO ST_RuleValidation (IdRuleValidation, IdCompany, ValidationTypeCode, IdRuleItem, Active) VALUES
+  (54500, 1, 'ImportExportFormDocumentation', 54500, 1);
