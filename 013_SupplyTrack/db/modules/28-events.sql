@@ -1630,3 +1630,73 @@ INSERT IGNORE INTO ST_PackingList (IdPackingList, IdCompany, IdTransportDocument
   (54300, 1, 54300, 'PL-54300', 1), (54301, 1, 54301, 'PL-54301', 1), (54302, 1, 54302, 'PL-54302', 1), (54303, 1, 54303, 'PL-54303', 1);
 INSERT IGNORE INTO ST_PackingListDetail (IdPackingListDetail, IdPackingList, IdDetalleFactura, IdPart, Quantity, QtyWhitoutPackage) VALUES
   (54300, 54300, 1911, 901, 5, 5), (54301, 54301, 54300, 901, 5, 5), (54302, 54302, 54300, 901, 5, 5), (54303, 54303, 54300, 901, 5, 5);
+
+-- Area jd: the transport document a cargo release's close makes (ids 54900-54999). Its events (TransportDocumentNationalCreated,
+-- ...InternationalCreated) are area hn's (53716, 53713 above).
+-- DocumentoTransporteBLL.CreateTransportDocumentFromCargoRelease (Pag_AddCargoRelease's close, when the company's settings
+-- create a transport document on a cross dock): one document of the release's carrier (its tracking number, else its
+-- number), of the release's transport type (else the company's), shipped from the release's location to its destination,
+-- and one packing list of the company's default equipment and cargo type, with the release's shipped lines: each of the
+-- invoice line its goods came in on (a new packing list) or of the invoice line the close has just made for it. Returns
+-- the document made, -1 when there is no release.
+DELIMITER //
+CREATE OR REPLACE PROCEDURE ST_CreateTransportDocumentFromCargoRelease(IN pIdCargoRelease INT, IN pTransportType VARCHAR(50),
+  IN pCreatedBy VARCHAR(50), IN pEquipment VARCHAR(200), IN pCargoType VARCHAR(200), IN pNewPackingList TINYINT, IN pTipoOperacion INT)
+BEGIN
+  DECLARE vId INT DEFAULT -1;
+  DECLARE vIdPackingList INT;
+  DECLARE vDestination INT;
+  SELECT MIN(IdDestinationLocation) INTO vDestination FROM RelCargoReleaseDestination WHERE IdCargoRelease = pIdCargoRelease;
+  INSERT INTO ST_DocumentoTransporte (IdCompania, Guia1, TipoTransporte, IdTipoTransporte, TipoOperacion, IdTransportista, FechaSalida,
+         CreatedBy, DateCreated, IdUbicacionFinal, IdEntidadFinal, NameShip, Activo)
+  SELECT c.IdCompany, COALESCE(NULLIF(c.TrackingNumber, ''), c.Number), t.Nombre, t.IdCatalogo, pTipoOperacion,
+         NULLIF(c.IdTransportSupplier, -1), NOW(), COALESCE(pCreatedBy, c.Login), NOW(), vDestination,
+         (SELECT u.IdEntidad FROM GT_UBICACIONES u WHERE u.IdUbicacion = vDestination), COALESCE(NULLIF(c.IdentificadorTransporte, ''), c.Number), 1
+  FROM CargoRelease c
+  LEFT JOIN GT_CATALOGOS t ON t.IdCatalogo = COALESCE((SELECT k.IdCatalogo FROM GT_CATALOGOS k WHERE k.IdDominio = 3 AND k.IdCatalogo = c.IdTransportType),
+    (SELECT MIN(k.IdCatalogo) FROM GT_CATALOGOS k WHERE k.IdDominio = 3 AND pTransportType IN (k.Nombre, k.Name, k.Codigo)))
+  WHERE c.IdCargoRelease = pIdCargoRelease;
+  IF ROW_COUNT() > 0 THEN
+    SET vId = LAST_INSERT_ID();
+    INSERT INTO ST_UbicacionesXDocumentoTransporte (IdDocumentoTransporte, Tipo, IdEntidad, IdUbicacion)
+      SELECT vId, 'E', COALESCE(u.IdEntidad, c.IdCompany), c.IdLocation
+      FROM CargoRelease c LEFT JOIN GT_UBICACIONES u ON u.IdUbicacion = c.IdLocation
+      WHERE c.IdCargoRelease = pIdCargoRelease AND c.IdLocation IS NOT NULL
+      UNION ALL
+      SELECT vId, 'R', u.IdEntidad, u.IdUbicacion FROM GT_UBICACIONES u WHERE u.IdUbicacion = vDestination;
+    INSERT INTO ST_PackingList (IdCompany, IdTransportDocument, PackingListNumber, IdEquipmentType, EquipmentNumber, Bultos, IdTipoCarga,
+           TotalWeight, TotalVolume, ReShipped, ReceptionYMS, Active)
+    SELECT c.IdCompany, vId, c.Number,
+           (SELECT MIN(k.IdCatalogo) FROM GT_CATALOGOS k WHERE k.IdDominio = 13 AND pEquipment IN (k.Nombre, k.Name, k.Codigo)),
+           COALESCE(NULLIF(c.IdentificadorTransporte, ''), c.Number), COALESCE(c.Bundles, 0),
+           (SELECT MIN(k.IdCatalogo) FROM GT_CATALOGOS k WHERE k.IdDominio = 32 AND pCargoType IN (k.Nombre, k.Name, k.Codigo)),
+           COALESCE(c.Weight, 0), 0, 0, 0, 1
+    FROM CargoRelease c WHERE c.IdCargoRelease = pIdCargoRelease;
+    SET vIdPackingList = LAST_INSERT_ID();
+    INSERT INTO ST_PackingListDetail (IdPackingList, IdDetalleFactura, IdPart, Quantity, QtyWhitoutPackage, PackagesQuantity, GrossWeight,
+           IdPackageType, CountryOfOrigin)
+    SELECT vIdPackingList, CASE WHEN pNewPackingList = 0 AND d.IdInvoiceDetail > 0 THEN d.IdInvoiceDetail ELSE p.IdDetalleFactura END,
+           d.IdPart, d.ShippedQuantity, d.ShippedQuantity, p.PackagesQuantity, p.GrossWeight, p.IdPackageType, p.CountryOfOrigin
+    FROM CargoReleaseDetail d LEFT JOIN ST_PackingListDetail p ON p.IdPackingListDetail = d.IdPackingListDetail
+    WHERE d.IdCargoRelease = pIdCargoRelease AND d.ShippedQuantity > 0
+    ORDER BY d.IdCargoReleaseDetail;
+  END IF;
+  SELECT vId;
+END //
+DELIMITER ;
+-- two open cargo releases of the packing list PL-54400's sheets (its line 54400, of invoice FAC-54400) with the carrier
+-- TRANS001 (9003), shipped in full and not yet invoiced, to close in Pag_AddCargoRelease when the company creates a
+-- transport document on a cross dock (Pag_CompanySettings: Settings.CreateTransportDocumentOnCrossDock, and its transport
+-- type Settings.TransportType, e.g. Terrestre: type 3, as the releases name none):
+-- ?IdCargoRelease=54900 CR-54900 from the supplier's location 9001 to the plant 9003, both in Mexico (its document
+-- BL-54900: TransportDocumentNationalCreated); ?IdCargoRelease=54901 CR-54901 to the Laredo warehouse 54300 of the US
+-- customer CL12301 (BL-54901: TransportDocumentInternationalCreated)
+INSERT IGNORE INTO CargoRelease (IdCargoRelease, IdCompany, Number, Date, IdLocation, Login, IdTransportSupplier, TrackingNumber,
+  IdTransportType, IdentificadorTransporte, Weight, Bundles, TipoOperacion, DocumentStatus) VALUES
+  (54900, 1, 'CR-54900', '2026-12-11', 9001, 'admin', 9003, 'BL-54900', -1, 'CAJA-54900', 500, 2, '1', 'O'),
+  (54901, 1, 'CR-54901', '2026-12-11', 9001, 'admin', 9003, 'BL-54901', -1, 'CAJA-54901', 250, 1, '1', 'O');
+INSERT IGNORE INTO RelCargoReleaseDestination (IdCargoRelease, IdDestinationLocation) VALUES (54900, 9003), (54901, 54300);
+INSERT IGNORE INTO CargoReleaseDetail (IdCargoReleaseDetail, IdCargoRelease, Item, IdPart, IdSupplier, IdDestinationLocation,
+  IdPackingListDetail, IdPackingList, Description, RequiredQuantity, ShippedQuantity, Status) VALUES
+  (54900, 54900, 1, 52772, 9001, 9003, 54400, 54400, 'Lamina rolada', 6, 6, 'P'),
+  (54901, 54901, 1, 52772, 9001, 54300, 54400, 54400, 'Lamina rolada', 4, 4, 'P');
