@@ -6,7 +6,7 @@
 <asp:Content ID="Content1" ContentPlaceHolderID="ContentPlaceHolder1" runat="server">
     <asp:ScriptManager ID="scm1" runat="server" />
     <asp:UpdatePanel ID="pnlMilestone" runat="server"><ContentTemplate></ContentTemplate></asp:UpdatePanel>
-    <asp:DropDownList ID="ddlDocumentType" runat="server" OnSelectedIndexChange="ddlDocumentType_SelectedIndexChange" />
+    <asp:DropDownList ID="ddlDocumentType" runat="server" AutoPostBack="true" OnSelectedIndexChanged="ddlDocumentType_SelectedIndexChange" />
     <asp:CompareValidator ID="vldDocType" runat="server" ControlToValidate="ddlDocumentType" Operator="DataTypeCheck" Type="String" />
     <uc:SupplyTrackAutocompleteAdd ID="txtDocNumber" runat="server" OnSelect="txtDocNumber_Select" />
     <asp:Label ID="lblCodeMilestone" runat="server" />
