@@ -251,3 +251,7 @@ INSERT IGNORE INTO ST_ServiceQuoteDetailCostVariance (IdServiceQuoteDetailCostVa
 
 -- An exception's causative (Pop_ViewExceptions' row: the dynamic actor, user and entity it blames; ST_ExceptionTrack of
 -- schema.sql keeps the exception)
+
+-- The GUID of an exception (ST_ExceptionTrack of schema.sql) by which the portal's update page opens it
+-- (Pop_ExceptionUpdate?GUID=..., the exception's notification): given when an exception milestone raises it
+ALTER TABLE ST_ExceptionTrack ADD COLUMN IF NOT EXISTS GUIDMLUpdate VARCHAR(36) NULL;

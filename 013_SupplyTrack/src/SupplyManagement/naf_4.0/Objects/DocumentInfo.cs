@@ -211,6 +211,8 @@ namespace SupplyTrack.Objects
                     break;
                 case DocumentGeneralType.FacturaCompraDetalle:
                 case DocumentGeneralType.FacturaVentaDetalle:
+                case DocumentGeneralType.PurchaseInvoiceDetail:
+                case DocumentGeneralType.SalesInvoiceDetail:
                     {
                         SupplyTrack.BLL.FacturaDetalleBLL facturaDetalleBLL = new BLL.FacturaDetalleBLL(li);
                         FacturaDetalle facturaDetalle = facturaDetalleBLL.Select(IdDocument);
