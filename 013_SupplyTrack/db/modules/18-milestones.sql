@@ -255,3 +255,11 @@ INSERT IGNORE INTO ST_ServiceQuoteDetailCostVariance (IdServiceQuoteDetailCostVa
 -- The GUID of an exception (ST_ExceptionTrack of schema.sql) by which the portal's update page opens it
 -- (Pop_ExceptionUpdate?GUID=..., the exception's notification): given when an exception milestone raises it
 ALTER TABLE ST_ExceptionTrack ADD COLUMN IF NOT EXISTS GUIDMLUpdate VARCHAR(36) NULL;
+
+-- The causes and causatives a purchase invoice line's exception (DocumentType PID) may be given in its dispute
+-- (Pop_DisputeException&DocType=PID): missing data, or a wrong tariff item (the causes by the document type of code PID,
+-- 53300); the supplier (the default) or the carrier (the causatives by the document type's number, 33)
+INSERT IGNORE INTO ST_Causa (IdCausa, IdDocumentType, Nombre, Name, IsDefault, Activo) VALUES
+  (1801, 53300, 'Datos de la partida incompletos', 'Line data incomplete', 0, 1),
+  (1802, 53300, 'Fracción arancelaria equivocada', 'Wrong tariff item', 0, 1);
+INSERT IGNORE INTO ST_DynamicActorsXDocumentType (IdDynamicActor, IdDocumentType, IsDefault) VALUES (1, 33, 1), (2, 33, 0);

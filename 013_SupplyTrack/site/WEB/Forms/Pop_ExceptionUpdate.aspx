@@ -3,5 +3,5 @@
 <asp:Content ID="Content1" ContentPlaceHolderID="ContentPlaceHolder1" runat="server">
     <asp:ScriptManager ID="sm" runat="server" />
     <input type="button" id="btnClose" runat="server" />
-    <div id="frUpdate" runat="server"></div>
+    <iframe id="frUpdate" runat="server"></iframe>
 </asp:Content>
