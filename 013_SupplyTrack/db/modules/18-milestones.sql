@@ -263,3 +263,17 @@ INSERT IGNORE INTO ST_Causa (IdCausa, IdDocumentType, Nombre, Name, IsDefault, A
   (1801, 53300, 'Datos de la partida incompletos', 'Line data incomplete', 0, 1),
   (1802, 53300, 'Fracción arancelaria equivocada', 'Wrong tariff item', 0, 1);
 INSERT IGNORE INTO ST_DynamicActorsXDocumentType (IdDynamicActor, IdDocumentType, IsDefault) VALUES (1, 33, 1), (2, 33, 0);
+
+-- The service windows announced to the users (Pag_ServiceWindow): from when to when the service stops, and the further
+-- addresses told
+CREATE TABLE IF NOT EXISTS ST_ServiceWindow (
+  IdServiceWindow INT AUTO_INCREMENT PRIMARY KEY,
+  IdCompany INT NOT NULL,
+  StartDate DATETIME NOT NULL,
+  EndDate DATETIME NOT NULL,
+  AdditionalEMails VARCHAR(1000) NULL,
+  CreatedDate DATETIME NULL
+);
+INSERT IGNORE INTO ST_ServiceWindow (IdServiceWindow, IdCompany, StartDate, EndDate, AdditionalEMails, CreatedDate) VALUES
+  (1801, 1, '2026-11-14 22:00:00', '2026-11-15 02:00:00', NULL, '2026-11-10 09:00:00'),
+  (1802, 1, '2026-12-05 23:00:00', '2026-12-06 01:00:00', 'sistemas@supplytrack.example', '2026-12-01 09:00:00');

@@ -11,5 +11,6 @@
     <asp:DropDownList ID="ddlStatus" runat="server" />
     <asp:CompareValidator ID="cvStatus" runat="server" ControlToValidate="ddlStatus" Operator="DataTypeCheck" Type="String" />
     <asp:CheckBox ID="chkDefault" runat="server" />
+    <asp:Button ID="btnSendNotification" runat="server" OnClick="btnSendNotification_Click" />
     <asp:Label ID="lblError" runat="server" />
 </asp:Content>
