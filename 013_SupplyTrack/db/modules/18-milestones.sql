@@ -277,3 +277,19 @@ CREATE TABLE IF NOT EXISTS ST_ServiceWindow (
 INSERT IGNORE INTO ST_ServiceWindow (IdServiceWindow, IdCompany, StartDate, EndDate, AdditionalEMails, CreatedDate) VALUES
   (1801, 1, '2026-11-14 22:00:00', '2026-11-15 02:00:00', NULL, '2026-11-10 09:00:00'),
   (1802, 1, '2026-12-05 23:00:00', '2026-12-06 01:00:00', 'sistemas@supplytrack.example', '2026-12-01 09:00:00');
+
+-- The comments written on a document (Pag_Comment): by whom and when, the document's number, whether the packaging is
+-- outdated, and the document it is on
+CREATE TABLE IF NOT EXISTS ST_Comment (
+  IdComment INT AUTO_INCREMENT PRIMARY KEY,
+  Date DATETIME NULL,
+  Login VARCHAR(50) NULL,
+  CommentText VARCHAR(2000) NULL,
+  DocumentNumber VARCHAR(100) NULL,
+  OutdatedPackaging TINYINT(1) NOT NULL DEFAULT 0,
+  IdOrdenCompra INT NULL, IdFactura INT NULL, IdRelease INT NULL, IdDocumentoTransporte INT NULL, IdPrepedimento INT NULL,
+  IdYMSReception INT NULL, IdReception INT NULL, IdWWithdrawal INT NULL, IdCargoRelease INT NULL, IdBLMaster INT NULL
+);
+INSERT IGNORE INTO ST_Comment (IdComment, Date, Login, CommentText, DocumentNumber, OutdatedPackaging, IdOrdenCompra) VALUES
+  (1801, '2026-12-02 10:00:00', 'jperez', 'Orden confirmada por el proveedor', 'OC-9001', 0, 9001),
+  (1802, '2026-12-03 16:30:00', 'operador', 'Empaque dañado en la última entrega', 'OC-9001', 1, 9001);
