@@ -251,3 +251,45 @@ INSERT IGNORE INTO ST_ServiceQuoteDetailCostVariance (IdServiceQuoteDetailCostVa
 
 -- An exception's causative (Pop_ViewExceptions' row: the dynamic actor, user and entity it blames; ST_ExceptionTrack of
 -- schema.sql keeps the exception)
+
+-- The GUID of an exception (ST_ExceptionTrack of schema.sql) by which the portal's update page opens it
+-- (Pop_ExceptionUpdate?GUID=..., the exception's notification): given when an exception milestone raises it
+ALTER TABLE ST_ExceptionTrack ADD COLUMN IF NOT EXISTS GUIDMLUpdate VARCHAR(36) NULL;
+
+-- The causes and causatives a purchase invoice line's exception (DocumentType PID) may be given in its dispute
+-- (Pop_DisputeException&DocType=PID): missing data, or a wrong tariff item (the causes by the document type of code PID,
+-- 53300); the supplier (the default) or the carrier (the causatives by the document type's number, 33)
+INSERT IGNORE INTO ST_Causa (IdCausa, IdDocumentType, Nombre, Name, IsDefault, Activo) VALUES
+  (1801, 53300, 'Datos de la partida incompletos', 'Line data incomplete', 0, 1),
+  (1802, 53300, 'Fracción arancelaria equivocada', 'Wrong tariff item', 0, 1);
+INSERT IGNORE INTO ST_DynamicActorsXDocumentType (IdDynamicActor, IdDocumentType, IsDefault) VALUES (1, 33, 1), (2, 33, 0);
+
+-- The service windows announced to the users (Pag_ServiceWindow): from when to when the service stops, and the further
+-- addresses told
+CREATE TABLE IF NOT EXISTS ST_ServiceWindow (
+  IdServiceWindow INT AUTO_INCREMENT PRIMARY KEY,
+  IdCompany INT NOT NULL,
+  StartDate DATETIME NOT NULL,
+  EndDate DATETIME NOT NULL,
+  AdditionalEMails VARCHAR(1000) NULL,
+  CreatedDate DATETIME NULL
+);
+INSERT IGNORE INTO ST_ServiceWindow (IdServiceWindow, IdCompany, StartDate, EndDate, AdditionalEMails, CreatedDate) VALUES
+  (1801, 1, '2026-11-14 22:00:00', '2026-11-15 02:00:00', NULL, '2026-11-10 09:00:00'),
+  (1802, 1, '2026-12-05 23:00:00', '2026-12-06 01:00:00', 'sistemas@supplytrack.example', '2026-12-01 09:00:00');
+
+-- The comments written on a document (Pag_Comment): by whom and when, the document's number, whether the packaging is
+-- outdated, and the document it is on
+CREATE TABLE IF NOT EXISTS ST_Comment (
+  IdComment INT AUTO_INCREMENT PRIMARY KEY,
+  Date DATETIME NULL,
+  Login VARCHAR(50) NULL,
+  CommentText VARCHAR(2000) NULL,
+  DocumentNumber VARCHAR(100) NULL,
+  OutdatedPackaging TINYINT(1) NOT NULL DEFAULT 0,
+  IdOrdenCompra INT NULL, IdFactura INT NULL, IdRelease INT NULL, IdDocumentoTransporte INT NULL, IdPrepedimento INT NULL,
+  IdYMSReception INT NULL, IdReception INT NULL, IdWWithdrawal INT NULL, IdCargoRelease INT NULL, IdBLMaster INT NULL
+);
+INSERT IGNORE INTO ST_Comment (IdComment, Date, Login, CommentText, DocumentNumber, OutdatedPackaging, IdOrdenCompra) VALUES
+  (1801, '2026-12-02 10:00:00', 'jperez', 'Orden confirmada por el proveedor', 'OC-9001', 0, 9001),
+  (1802, '2026-12-03 16:30:00', 'operador', 'Empaque dañado en la última entrega', 'OC-9001', 1, 9001);
