@@ -1589,8 +1589,11 @@ INSERT IGNORE INTO Factura SELECT * FROM hx_factura;
 DROP TEMPORARY TABLE hx_factura;
 INSERT IGNORE INTO FacturaDetalle (IdDetalleFactura, IdFactura, Item, IdParte, CantidadUMC, PrecioUnitario, Importe, Total, Descripcion)
   VALUES (54401, 54401, 1, 902, 100, 2, 200, 200, 'Tornillo hexagonal 1/4');
--- jc (ids 54800-54899): an open exception (not critical) raised on line 16013 of the closed order OC-2701's purchase
--- invoice 16012 (as Pag_CarrierRelease's carrier change of a closed order raises it: 'DetalleFactura' of the invoice line);
--- the page's closed-order list marks that invoice's exception button, not 16011's
+-- jc (ids 54800-54899): the punctuation an exception gave (ExceptionsTrackDAL.UpdateExceptionPunctuation, Pag_CarrierRelease's
+-- carrier change of a release event when its cause factor names an actor)
+ALTER TABLE ST_ExceptionTrack ADD COLUMN IF NOT EXISTS IdPunctuation INT NULL;
+-- an open exception (not critical) raised on line 16013 of the closed order OC-2701's purchase invoice 16012 (as
+-- Pag_CarrierRelease's carrier change of a closed order raises it: 'DetalleFactura' of the invoice line); the page's
+-- closed-order list marks that invoice's exception button, not 16011's
 INSERT IGNORE INTO ST_ExceptionTrack (IdException, Compania, DocumentType, IdDocument, IdCausa, Critico, Status, Fecha, Observaciones, Login, CreatedBy) VALUES
   (54800, 1, 'DetalleFactura', 16013, 2, 0, 'A', '2026-12-11 10:00:00', 'Documentos incompletos de la partida', 'admin', 'admin');

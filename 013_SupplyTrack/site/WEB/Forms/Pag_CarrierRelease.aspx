@@ -16,7 +16,7 @@
     <asp:Label ID="lblErrors" runat="server" />
     <table><tr id="trRadioButtonRelease" runat="server"><td></td></tr></table>
     <asp:RadioButtonList ID="rblPickupType" runat="server" OnSelectedIndexChanged="rblPickupType_OnSelectedIndexChanged" />
-    <asp:HiddenField ID="hdnRelease_Cargo" runat="server" />
+    <asp:HiddenField ID="hdnRelease_Cargo" runat="server" Value="release" />
     <table><tr id="trOptions" runat="server"><td></td></tr></table>
     <asp:RadioButtonList ID="rblOptions" runat="server" OnSelectedIndexChanged="rblOptions_OnSelectedIndexChanged" />
     <table><tr id="trFilters" runat="server"><td></td></tr></table>

@@ -310,6 +310,7 @@ namespace SupplyTrack.WEB.Forms
                         IdPreviousCarrier = carrier;
                         hdnRelease_Cargo.Value = "release";
                         ShowException();
+                        return;
                     }
                 }
                 else
@@ -343,6 +344,7 @@ namespace SupplyTrack.WEB.Forms
                 IdPreviousCarrier = idOldCarrier;
                 hdnRelease_Cargo.Value = "release";
                 ShowException();
+                return;
             }
             else
             {
