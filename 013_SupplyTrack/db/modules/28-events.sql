@@ -1597,3 +1597,15 @@ ALTER TABLE ST_ExceptionTrack ADD COLUMN IF NOT EXISTS IdPunctuation INT NULL;
 -- closed-order list marks that invoice's exception button, not 16011's
 INSERT IGNORE INTO ST_ExceptionTrack (IdException, Compania, DocumentType, IdDocument, IdCausa, Critico, Status, Fecha, Observaciones, Login, CreatedBy) VALUES
   (54800, 1, 'DetalleFactura', 16013, 2, 0, 'A', '2026-12-11 10:00:00', 'Documentos incompletos de la partida', 'admin', 'admin');
+-- a sales cargo release CR-54800 (TipoOperacion 2) of the demo company from its plant MTY01 to customer CL901's plant CLN01:
+-- 10 sheets of steel that came in on PL-54400 (FAC-54400's line, at 40 on OC-54400), shipped and not yet invoiced, and the
+-- company's number pattern of its sales invoices of sheet steel (material type 6): Pag_AddCargoRelease?IdCargoRelease=54800
+-- closes it and makes the sales invoice FVCR-1 of CL901
+INSERT IGNORE INTO CargoRelease (IdCargoRelease, IdCompany, Number, Date, IdLocation, Login, TipoOperacion, DocumentStatus) VALUES
+  (54800, 1, 'CR-54800', '2026-12-11', 1, 'admin', '2', 'O');
+INSERT IGNORE INTO CargoReleaseDetail (IdCargoReleaseDetail, IdCargoRelease, Item, IdPart, IdCustomer, IdDestinationLocation,
+  IdPackingListDetail, IdPackingList, Description, RequiredQuantity, ShippedQuantity, Status)
+  VALUES (54800, 54800, 1, 52772, 901, 1201, 54400, 54400, 'Lamina rolada', 10, 10, 'P');
+INSERT IGNORE INTO RelCargoReleaseDestination (IdCargoRelease, IdDestinationLocation) VALUES (54800, 1201);
+INSERT IGNORE INTO ST_InvoiceNumberPattern (IdInvoiceNumberPattern, IdCompany, OperationType, IdMaterialType, Prefix, NextNumber, Active)
+  VALUES (54800, 1, '2', 6, 'FVCR-', 1, 1);

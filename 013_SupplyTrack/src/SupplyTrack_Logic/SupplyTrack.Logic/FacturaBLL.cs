@@ -581,7 +581,7 @@ namespace SupplyTrack.BLL
                         //se dispara el evento cuando se crea la factura de venta
                         using (Events.PurchaseInvoiceCreated purchaseInvoiceCreatedEvent = new Events.PurchaseInvoiceCreated())
                         {
-                            purchaseInvoiceCreatedEvent.IdPurchaseInvoice = invoice_purc_fiscal.IdFactura;
+                            purchaseInvoiceCreatedEvent.IdPurchaseInvoice = invoiceData.IdFactura;
                         }
                     }
                 }
