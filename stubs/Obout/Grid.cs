@@ -188,6 +188,9 @@ namespace Obout.Grid
             Controls.Clear();
             IEnumerable items = Resolve(DataSource);
             if (items == null) return;
+            // the grid keeps what it was bound to, as Obout's does, so that its pager turns pages without the page binding again
+            if (items is DataView bound && Page?.Session != null) Page.Session[SessionKey] = bound.ToTable();
+            recordCount = items is DataView view ? view.Count : -1;
             int i = 0, skip = PageSize > 0 ? CurrentPageIndex * PageSize : 0;
             foreach (object item in items)
             {
@@ -276,9 +279,23 @@ namespace Obout.Grid
             }
         }
 
+        private int recordCount = -1;
+        private string SessionKey => "Obout.Grid:" + Page.AppRelativeVirtualPath + ":" + UniqueID;
+
         protected override void Render(HtmlTextWriter writer)
         {
             base.Render(writer);
+            // the pager: each page's link posts "page|CurrentPageIndex=N" in the grid's field
+            for (int p = 0; PageSize > 0 && recordCount > PageSize && p * PageSize < recordCount; p++)
+            {
+                writer.AddAttribute(HtmlTextWriterAttribute.Href, "#");
+                writer.AddAttribute(HtmlTextWriterAttribute.Onclick, "var f=document.forms[0];f.elements['" + UniqueID
+                    + "'].value='page|CurrentPageIndex=" + p + "';f.submit();return false;");
+                writer.RenderBeginTag(HtmlTextWriterTag.A);
+                writer.Write(p == CurrentPageIndex ? "[" + (p + 1) + "]" : (p + 1).ToString());
+                writer.RenderEndTag();
+                writer.Write(" ");
+            }
             writer.AddAttribute(HtmlTextWriterAttribute.Type, "hidden");
             writer.AddAttribute(HtmlTextWriterAttribute.Name, UniqueID);
             writer.RenderBeginTag(HtmlTextWriterTag.Input);
@@ -314,6 +331,9 @@ namespace Obout.Grid
                 case "insert": InsertCommand?.Invoke(this, args); break;
                 case "delete": DeleteCommand?.Invoke(this, args); break;
                 case "select": Select?.Invoke(this, args); break;
+                case "page":
+                    if (Page.Session[SessionKey] is DataTable kept) { DataSource = kept; DataBind(); }
+                    break;
             }
         }
     }
