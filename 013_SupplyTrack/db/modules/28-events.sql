@@ -1457,3 +1457,26 @@ INSERT IGNORE INTO ST_ServiceQuote (IdQuote, IdCompany, QuoteNumber, IdSupplier,
   VALUES (54200, 1, 'COT-54200', 9001, 2, '2026-12-01', '2026-12-01', '2027-12-01', '2026-12-01', 54200, 'Y');
 INSERT IGNORE INTO ST_ServiceQuoteDetail (IdQuoteDetail, IdQuote, Item, IdService, Quantity, Cost, Premium, IdOrderDetail, IdCurrency) VALUES
   (54200, 54200, 1, 1101, 2, 350, 1, 54200, 2);
+
+-- Sales and parts events (hz, ids 54600-54699): the events of hl's rows above raised by the sales order lines, the sales
+-- and purchase invoices' hazardous lines, the max/min levels, the order services' new units, the final destination grid
+-- of Pag_Shipment, the milestone confirmations and the shipping notices' consumptions.
+-- FAC-54600, an open purchase invoice of supplier 9001 (as FAC-53400) with a line of the hazardous part HZ-54100, which
+-- Pag_AddPurchaseInvoice?IdInvoice=54600 closes (PartModelHazmatPurchaseClosed)
+INSERT IGNORE INTO Factura (IdFactura, NumeroFactura, IdCompania, IdMoneda, Estatus, FechaFactura, Tipo, Compra, Activo,
+  IdProveedor, IdUbicacionProveedor, IdCliente, IdUbicacionCliente, IdUbicacion, IdEntidadDestino, IdIncoterm, EmisorIdPais,
+  ReceptorIdPais, IndicadorEstado, ModoCreacion, Login, ValorMateriales, Subtotal, Total) VALUES
+  (54600, 'FAC-54600', 1, 2, 0, '2026-12-08', 'F', 1, 1, 9001, 9001, 1, 1, 1, 1, 1, 1, 1, 'O', 'F', 'admin', 500, 500, 500);
+INSERT IGNORE INTO FacturaDetalle (IdDetalleFactura, IdFactura, Item, IdParte, CantidadUMC, PrecioUnitario, Importe, Total, Descripcion) VALUES
+  (54600, 54600, 10, 54100, 20, 25, 500, 500, 'Solvente inflamable');
+-- FV-54600, an open sales invoice of customer 901 without lines (as FV-1201), to which Pag_AddSaleInvoice's item grid adds
+-- the line of sales order SO-54600 for the hazardous part HZ-54100 (10 at 100) at another price
+-- (PartModelHazmatSaleInvoice, SalesInvoicePartUnitaryPriceDifferentToOrder)
+INSERT IGNORE INTO ST_OrdenCompra (IdOrden, IdCompania, NumeroOrden, Tipo, IdCliente, FechaOrden, Abierta, Activo) VALUES
+  (54600, 1, 'SO-54600', 'V', 901, '2026-12-08', 1, 1);
+INSERT IGNORE INTO ST_PartesXOrdenCompra (IdPartesXOrdenCompra, IdOrden, Item, IdParte, CantidadUMC, CantidadUMP, IdUMC, IdUMP, PrecioUnitario) VALUES
+  (54600, 54600, 10, 54100, 10, 10, 102, 102, 100);
+INSERT IGNORE INTO Factura (IdFactura, NumeroFactura, IdCompania, IdMoneda, Estatus, IdCliente, FechaFactura, Tipo, Activo, Compra,
+  IdProveedor, IdUbicacionProveedor, IdUbicacionCliente, IdUbicacion, IdEntidadDestino, IdUbicacionCompania, IdIncoterm,
+  FactorMoneda, TipoCambio, IndicadorEstado, ModoCreacion, Login, Subtotal, Impuestos, Total, ValorDolar) VALUES
+  (54600, 'FV-54600', 1, 2, 0, 901, '2026-12-08', 'V', 1, 0, 901, 1201, 1201, 1201, 901, 1, 1, 1, 17.5, 'O', 'F', 'admin', 0, 0, 0, 0);
