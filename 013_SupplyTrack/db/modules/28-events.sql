@@ -1469,7 +1469,7 @@ INSERT IGNORE INTO Factura (IdFactura, NumeroFactura, IdCompania, IdMoneda, Esta
   (54600, 'FAC-54600', 1, 2, 0, '2026-12-08', 'F', 1, 1, 9001, 9001, 1, 1, 1, 1, 1, 1, 1, 'O', 'F', 'admin', 500, 500, 500);
 INSERT IGNORE INTO FacturaDetalle (IdDetalleFactura, IdFactura, Item, IdParte, CantidadUMC, PrecioUnitario, Importe, Total, Descripcion) VALUES
   (54600, 54600, 10, 54100, 20, 25, 500, 500, 'Solvente inflamable');
--- FV-54600, an open sales invoice of customer 901 without lines (as FV-1201), to which Pag_AddSaleInvoice's item grid adds
+-- FV-54601, an open sales invoice of customer 901 without lines (as FV-1201), to which Pag_AddSaleInvoice's item grid adds
 -- the line of sales order SO-54600 for the hazardous part HZ-54100 (10 at 100) at another price
 -- (PartModelHazmatSaleInvoice, SalesInvoicePartUnitaryPriceDifferentToOrder)
 INSERT IGNORE INTO ST_OrdenCompra (IdOrden, IdCompania, NumeroOrden, Tipo, IdCliente, FechaOrden, Abierta, Activo) VALUES
@@ -1479,4 +1479,4 @@ INSERT IGNORE INTO ST_PartesXOrdenCompra (IdPartesXOrdenCompra, IdOrden, Item, I
 INSERT IGNORE INTO Factura (IdFactura, NumeroFactura, IdCompania, IdMoneda, Estatus, IdCliente, FechaFactura, Tipo, Activo, Compra,
   IdProveedor, IdUbicacionProveedor, IdUbicacionCliente, IdUbicacion, IdEntidadDestino, IdUbicacionCompania, IdIncoterm,
   FactorMoneda, TipoCambio, IndicadorEstado, ModoCreacion, Login, Subtotal, Impuestos, Total, ValorDolar) VALUES
-  (54600, 'FV-54600', 1, 2, 0, 901, '2026-12-08', 'V', 1, 0, 901, 1201, 1201, 1201, 901, 1, 1, 1, 17.5, 'O', 'F', 'admin', 0, 0, 0, 0);
+  (54601, 'FV-54601', 1, 2, 0, 901, '2026-12-08', 'V', 1, 0, 901, 1201, 1201, 1201, 901, 1, 1, 1, 17.5, 'O', 'F', 'admin', 0, 0, 0, 0);
