@@ -1480,3 +1480,13 @@ INSERT IGNORE INTO Factura (IdFactura, NumeroFactura, IdCompania, IdMoneda, Esta
   IdProveedor, IdUbicacionProveedor, IdUbicacionCliente, IdUbicacion, IdEntidadDestino, IdUbicacionCompania, IdIncoterm,
   FactorMoneda, TipoCambio, IndicadorEstado, ModoCreacion, Login, Subtotal, Impuestos, Total, ValorDolar) VALUES
   (54601, 'FV-54601', 1, 2, 0, 901, '2026-12-08', 'V', 1, 0, 901, 1201, 1201, 1201, 901, 1, 1, 1, 17.5, 'O', 'F', 'admin', 0, 0, 0, 0);
+-- FAC-54602, an open purchase invoice of supplier 9001 without lines, to which Pag_AddPurchaseInvoice's item grid adds
+-- the line of purchase order OC-54600 for the hazardous part HZ-54100 (PartModelHazmatPurchaseInvoice)
+INSERT IGNORE INTO ST_OrdenCompra (IdOrden, IdCompania, NumeroOrden, Tipo, IdProveedor, FechaOrden, Abierta, Activo) VALUES
+  (54601, 1, 'OC-54600', 'P', 9001, '2026-12-08', 1, 1);
+INSERT IGNORE INTO ST_PartesXOrdenCompra (IdPartesXOrdenCompra, IdOrden, Item, IdParte, CantidadUMC, CantidadUMP, IdUMC, IdUMP, PrecioUnitario) VALUES
+  (54601, 54601, 10, 54100, 20, 20, 102, 102, 25);
+INSERT IGNORE INTO Factura (IdFactura, NumeroFactura, IdCompania, IdMoneda, Estatus, FechaFactura, Tipo, Compra, Activo,
+  IdProveedor, IdUbicacionProveedor, IdCliente, IdUbicacionCliente, IdUbicacion, IdEntidadDestino, IdIncoterm, EmisorIdPais,
+  ReceptorIdPais, IndicadorEstado, ModoCreacion, Login) VALUES
+  (54602, 'FAC-54602', 1, 2, 0, '2026-12-08', 'F', 1, 1, 9001, 9001, 1, 1, 1, 1, 1, 1, 1, 'O', 'F', 'admin');
