@@ -1490,3 +1490,6 @@ INSERT IGNORE INTO Factura (IdFactura, NumeroFactura, IdCompania, IdMoneda, Esta
   IdProveedor, IdUbicacionProveedor, IdCliente, IdUbicacionCliente, IdUbicacion, IdEntidadDestino, IdIncoterm, EmisorIdPais,
   ReceptorIdPais, IndicadorEstado, ModoCreacion, Login) VALUES
   (54602, 'FAC-54602', 1, 2, 0, '2026-12-08', 'F', 1, 1, 9001, 9001, 1, 1, 1, 1, 1, 1, 1, 'O', 'F', 'admin');
+-- the document type the Confirmation event names a purchase order's milestone confirmation by (its #DocumentName#: the
+-- document reference's DocumentGeneralType, PurchaseOrder), sent by Pag_MilestoneManagement's approvals
+INSERT IGNORE INTO ST_DocumentType (IdDocumentType, Code, Nombre, Name) VALUES (54600, 'PurchaseOrder', 'Orden de compra', 'Purchase order');
