@@ -1493,3 +1493,11 @@ INSERT IGNORE INTO Factura (IdFactura, NumeroFactura, IdCompania, IdMoneda, Esta
 -- the document type the Confirmation event names a purchase order's milestone confirmation by (its #DocumentName#: the
 -- document reference's DocumentGeneralType, PurchaseOrder), sent by Pag_MilestoneManagement's approvals
 INSERT IGNORE INTO ST_DocumentType (IdDocumentType, Code, Nombre, Name) VALUES (54600, 'PurchaseOrder', 'Orden de compra', 'Purchase order');
+-- shipping notice 0000054600 of customer 901 shipping 5 of SO-54600's line (HZ-54100), with no actual BOM: its close on
+-- Pag_AddShippingNotice?IdShippingNotice=54600, while the company creates consumptions on a notice's close (Pag_CompanySettings,
+-- shipping notice settings), is refused and sends ShippingNoticeActualBOMNotUpdated
+INSERT IGNORE INTO ST_ShippingNotice (IdShippingNotice, IdCompany, Folio, ShippingDate, IdCustomer, IdDestinationLocation, EntryNumber,
+  DriverName, Comment, Closed, CreatedDate) VALUES
+  (54600, 1, '0000054600', '2026-12-09', 901, 1201, 'EN-54600', 'Luis Garza', 'Solvente a CLN01', 0, '2026-12-09');
+INSERT IGNORE INTO ST_ShippingNoticeDetail (IdShippingNoticeDetail, IdShippingNotice, IdSalesOrder, IdSalesOrderDetail, IdParte, LineNumber,
+  QuantityRequest, QuantityShipped) VALUES (54600, 54600, 54600, 54600, 54100, 1, 5, 5);
