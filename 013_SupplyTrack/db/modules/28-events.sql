@@ -1501,3 +1501,23 @@ INSERT IGNORE INTO ST_ShippingNotice (IdShippingNotice, IdCompany, Folio, Shippi
   (54600, 1, '0000054600', '2026-12-09', 901, 1201, 'EN-54600', 'Luis Garza', 'Solvente a CLN01', 0, '2026-12-09');
 INSERT IGNORE INTO ST_ShippingNoticeDetail (IdShippingNoticeDetail, IdShippingNotice, IdSalesOrder, IdSalesOrderDetail, IdParte, LineNumber,
   QuantityRequest, QuantityShipped) VALUES (54600, 54600, 54600, 54600, 54100, 1, 5, 5);
+-- The max/min levels on a cargo release's close (CargoReleaseBLL.CloseCargoRelease): a release line's warehouse status (the
+-- inventory it leaves); CR-54600, an open cargo release of the plant 9003 (to the customer's CLN01) whose close on
+-- Pag_AddCargoRelease?IdCargoRelease=54600 finds the plant under the minimum of part 9001 of supplier 9001 (120 in stock, the
+-- seeded configuration's minimum 200: MaxMinEventPartMinimumLevel) and over the maximum of HZ-54100 (configured here at the
+-- plant, fed from 9091: maximum 10, 50 in stock: MaxMinEventPartMaximumLevel)
+ALTER TABLE CargoReleaseDetail ADD COLUMN IF NOT EXISTS IdStatusWMS INT NULL;
+INSERT IGNORE INTO ST_MaxMinConfig (IdMaxMinConfig, IdCompany, IdSupplierCustomer, IdPartModel, StartDate, IsPartSupplier) VALUES
+  (54600, 1, 9001, 54100, '2026-01-01', 1);
+INSERT IGNORE INTO ST_RelMaxMinConfigLocation (IdRelMaxMinConfigLocation, IdMaxMinConfig, IdLocation, Quantity, TotalLeadTime, MaximumQty,
+  MinimumQty, SafetyQty, IdPreviousLocation, Position) VALUES
+  (54600, 54600, 9091, 10, 24, 0, 0, 0, NULL, 'O'), (54601, 54600, 9003, 10, 24, 10, 2, 1, 9091, 'D');
+INSERT IGNORE INTO ST_Inventory (IdInventory, IdCompany, IdLocation, IdPart, IdSupplier, Stock, IdRelMaxMinConfigLocation, Date) VALUES
+  (54600, 1, 9003, 54100, 9001, 50, 54601, '2026-12-01');
+INSERT IGNORE INTO CargoRelease (IdCargoRelease, IdCompany, Number, Date, IdLocation, Login, TipoOperacion, DocumentStatus) VALUES
+  (54600, 1, 'CR-54600', '2026-12-09', 9003, 'admin', '1', 'O');
+INSERT IGNORE INTO RelCargoReleaseDestination (IdCargoRelease, IdDestinationLocation) VALUES (54600, 1201);
+INSERT IGNORE INTO CargoReleaseDetail (IdCargoReleaseDetail, IdCargoRelease, Item, IdPart, IdSupplier, IdDestinationLocation,
+  Description, RequiredQuantity, ShippedQuantity, Status, IdStatusWMS) VALUES
+  (54600, 54600, 1, 9001, 9001, 1201, 'Parte 9001', 30, 30, 'P', 1),
+  (54601, 54600, 2, 54100, 9001, 1201, 'Solvente inflamable', 5, 5, 'P', 1);
