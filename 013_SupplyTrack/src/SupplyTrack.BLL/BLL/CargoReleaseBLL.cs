@@ -3690,6 +3690,8 @@ namespace SupplyTrack.BLL
 										{
 											using (global::SupplyTrack.Events.MaxMinEventPartMaximumLevel ev = new SupplyTrack.Events.MaxMinEventPartMaximumLevel())
 											{
+												ev.IdSupplier = objMaxMinConfig.IdSupplierCustomer;
+												ev.IdPart = objCargoReleaseDetail.IdPart > 0 ? objCargoReleaseDetail.IdPart : objCargoReleaseDetail.IdModel;
 											}
 										}
 									}
