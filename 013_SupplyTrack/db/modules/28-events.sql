@@ -1918,3 +1918,67 @@ INSERT IGNORE INTO CargoReleaseDetail (IdCargoReleaseDetail, IdCargoRelease, Ite
 INSERT IGNORE INTO RelCargoReleaseDestination (IdCargoRelease, IdDestinationLocation) VALUES (54800, 1201);
 INSERT IGNORE INTO ST_InvoiceNumberPattern (IdInvoiceNumberPattern, IdCompany, OperationType, IdMaterialType, Prefix, NextNumber, Active)
   VALUES (54800, 1, '2', 6, 'FVCR-', 1, 1);
+
+-- Sales and parts events (hz, ids 54600-54699): the events of hl's rows above raised by the sales order lines, the sales
+-- and purchase invoices' hazardous lines, the max/min levels, the order services' new units, the final destination grid
+-- of Pag_Shipment, the milestone confirmations and the shipping notices' consumptions.
+-- FAC-54600, an open purchase invoice of supplier 9001 (as FAC-53400) with a line of the hazardous part HZ-54100, which
+-- Pag_AddPurchaseInvoice?IdInvoice=54600 closes (PartModelHazmatPurchaseClosed)
+INSERT IGNORE INTO Factura (IdFactura, NumeroFactura, IdCompania, IdMoneda, Estatus, FechaFactura, Tipo, Compra, Activo,
+  IdProveedor, IdUbicacionProveedor, IdCliente, IdUbicacionCliente, IdUbicacion, IdEntidadDestino, IdIncoterm, EmisorIdPais,
+  ReceptorIdPais, IndicadorEstado, ModoCreacion, Login, ValorMateriales, Subtotal, Total) VALUES
+  (54600, 'FAC-54600', 1, 2, 0, '2026-12-08', 'F', 1, 1, 9001, 9001, 1, 1, 1, 1, 1, 1, 1, 'O', 'F', 'admin', 500, 500, 500);
+INSERT IGNORE INTO FacturaDetalle (IdDetalleFactura, IdFactura, Item, IdParte, CantidadUMC, PrecioUnitario, Importe, Total, Descripcion) VALUES
+  (54600, 54600, 10, 54100, 20, 25, 500, 500, 'Solvente inflamable');
+-- FV-54601, an open sales invoice of customer 901 without lines (as FV-1201), to which Pag_AddSaleInvoice's item grid adds
+-- the line of sales order SO-54600 for the hazardous part HZ-54100 (10 at 100) at another price
+-- (PartModelHazmatSaleInvoice, SalesInvoicePartUnitaryPriceDifferentToOrder)
+INSERT IGNORE INTO ST_OrdenCompra (IdOrden, IdCompania, NumeroOrden, Tipo, IdCliente, FechaOrden, Abierta, Activo) VALUES
+  (54600, 1, 'SO-54600', 'V', 901, '2026-12-08', 1, 1);
+INSERT IGNORE INTO ST_PartesXOrdenCompra (IdPartesXOrdenCompra, IdOrden, Item, IdParte, CantidadUMC, CantidadUMP, IdUMC, IdUMP, PrecioUnitario) VALUES
+  (54600, 54600, 10, 54100, 10, 10, 102, 102, 100);
+INSERT IGNORE INTO Factura (IdFactura, NumeroFactura, IdCompania, IdMoneda, Estatus, IdCliente, FechaFactura, Tipo, Activo, Compra,
+  IdProveedor, IdUbicacionProveedor, IdUbicacionCliente, IdUbicacion, IdEntidadDestino, IdUbicacionCompania, IdIncoterm,
+  FactorMoneda, TipoCambio, IndicadorEstado, ModoCreacion, Login, Subtotal, Impuestos, Total, ValorDolar) VALUES
+  (54601, 'FV-54601', 1, 2, 0, 901, '2026-12-08', 'V', 1, 0, 901, 1201, 1201, 1201, 901, 1, 1, 1, 17.5, 'O', 'F', 'admin', 0, 0, 0, 0);
+-- FAC-54602, an open purchase invoice of supplier 9001 without lines, to which Pag_AddPurchaseInvoice's item grid adds
+-- the line of purchase order OC-54600 for the hazardous part HZ-54100 (PartModelHazmatPurchaseInvoice)
+INSERT IGNORE INTO ST_OrdenCompra (IdOrden, IdCompania, NumeroOrden, Tipo, IdProveedor, FechaOrden, Abierta, Activo) VALUES
+  (54601, 1, 'OC-54600', 'P', 9001, '2026-12-08', 1, 1);
+INSERT IGNORE INTO ST_PartesXOrdenCompra (IdPartesXOrdenCompra, IdOrden, Item, IdParte, CantidadUMC, CantidadUMP, IdUMC, IdUMP, PrecioUnitario) VALUES
+  (54601, 54601, 10, 54100, 20, 20, 102, 102, 25);
+INSERT IGNORE INTO Factura (IdFactura, NumeroFactura, IdCompania, IdMoneda, Estatus, FechaFactura, Tipo, Compra, Activo,
+  IdProveedor, IdUbicacionProveedor, IdCliente, IdUbicacionCliente, IdUbicacion, IdEntidadDestino, IdIncoterm, EmisorIdPais,
+  ReceptorIdPais, IndicadorEstado, ModoCreacion, Login) VALUES
+  (54602, 'FAC-54602', 1, 2, 0, '2026-12-08', 'F', 1, 1, 9001, 9001, 1, 1, 1, 1, 1, 1, 1, 'O', 'F', 'admin');
+-- the document type the Confirmation event names a purchase order's milestone confirmation by (its #DocumentName#: the
+-- document reference's DocumentGeneralType, PurchaseOrder), sent by Pag_MilestoneManagement's approvals
+INSERT IGNORE INTO ST_DocumentType (IdDocumentType, Code, Nombre, Name) VALUES (54600, 'PurchaseOrder', 'Orden de compra', 'Purchase order');
+-- shipping notice 0000054600 of customer 901 shipping 5 of SO-54600's line (HZ-54100), with no actual BOM: its close on
+-- Pag_AddShippingNotice?IdShippingNotice=54600, while the company creates consumptions on a notice's close (Pag_CompanySettings,
+-- shipping notice settings), is refused and sends ShippingNoticeActualBOMNotUpdated
+INSERT IGNORE INTO ST_ShippingNotice (IdShippingNotice, IdCompany, Folio, ShippingDate, IdCustomer, IdDestinationLocation, EntryNumber,
+  DriverName, Comment, Closed, CreatedDate) VALUES
+  (54600, 1, '0000054600', '2026-12-09', 901, 1201, 'EN-54600', 'Luis Garza', 'Solvente a CLN01', 0, '2026-12-09');
+INSERT IGNORE INTO ST_ShippingNoticeDetail (IdShippingNoticeDetail, IdShippingNotice, IdSalesOrder, IdSalesOrderDetail, IdParte, LineNumber,
+  QuantityRequest, QuantityShipped) VALUES (54600, 54600, 54600, 54600, 54100, 1, 5, 5);
+-- The max/min levels on a cargo release's close (CargoReleaseBLL.CloseCargoRelease): a release line's warehouse status (the
+-- inventory it leaves); CR-54600, an open cargo release of the plant 9003 (to the customer's CLN01) whose close on
+-- Pag_AddCargoRelease?IdCargoRelease=54600 finds the plant under the minimum of part 9001 of supplier 9001 (120 in stock, the
+-- seeded configuration's minimum 200: MaxMinEventPartMinimumLevel) and over the maximum of HZ-54100 (configured here at the
+-- plant, fed from 9091: maximum 10, 50 in stock: MaxMinEventPartMaximumLevel)
+ALTER TABLE CargoReleaseDetail ADD COLUMN IF NOT EXISTS IdStatusWMS INT NULL;
+INSERT IGNORE INTO ST_MaxMinConfig (IdMaxMinConfig, IdCompany, IdSupplierCustomer, IdPartModel, StartDate, IsPartSupplier) VALUES
+  (54600, 1, 9001, 54100, '2026-01-01', 1);
+INSERT IGNORE INTO ST_RelMaxMinConfigLocation (IdRelMaxMinConfigLocation, IdMaxMinConfig, IdLocation, Quantity, TotalLeadTime, MaximumQty,
+  MinimumQty, SafetyQty, IdPreviousLocation, Position) VALUES
+  (54600, 54600, 9091, 10, 24, 0, 0, 0, NULL, 'O'), (54601, 54600, 9003, 10, 24, 10, 2, 1, 9091, 'D');
+INSERT IGNORE INTO ST_Inventory (IdInventory, IdCompany, IdLocation, IdPart, IdSupplier, Stock, IdRelMaxMinConfigLocation, Date) VALUES
+  (54600, 1, 9003, 54100, 9001, 50, 54601, '2026-12-01');
+INSERT IGNORE INTO CargoRelease (IdCargoRelease, IdCompany, Number, Date, IdLocation, Login, TipoOperacion, DocumentStatus) VALUES
+  (54600, 1, 'CR-54600', '2026-12-09', 9003, 'admin', '1', 'O');
+INSERT IGNORE INTO RelCargoReleaseDestination (IdCargoRelease, IdDestinationLocation) VALUES (54600, 1201);
+INSERT IGNORE INTO CargoReleaseDetail (IdCargoReleaseDetail, IdCargoRelease, Item, IdPart, IdSupplier, IdDestinationLocation,
+  Description, RequiredQuantity, ShippedQuantity, Status, IdStatusWMS) VALUES
+  (54600, 54600, 1, 9001, 9001, 1201, 'Parte 9001', 30, 30, 'P', 1),
+  (54601, 54600, 2, 54100, 9001, 1201, 'Solvente inflamable', 5, 5, 'P', 1);
