@@ -1982,3 +1982,47 @@ INSERT IGNORE INTO CargoReleaseDetail (IdCargoReleaseDetail, IdCargoRelease, Ite
   Description, RequiredQuantity, ShippedQuantity, Status, IdStatusWMS) VALUES
   (54600, 54600, 1, 9001, 9001, 1201, 'Parte 9001', 30, 30, 'P', 1),
   (54601, 54600, 2, 54100, 9001, 1201, 'Solvente inflamable', 5, 5, 'P', 1);
+
+-- Area jf: the service quote rules of a transport document's close (ids 55000-55099). Their events, templates and
+-- recipients are area hn's (53709 TransportDocumentCostsDifferentsToServiceQuote, 53719 TransportDocumentWithPremiumFreight);
+-- here what the close's rules read (TransportDocumentOnCloseBusinessEvents): the document's extra charges
+-- (ST_CargoExtraDocumento), each of a line of service order OS-55000 of the carrier TRANS001 (9003), on which a line of the
+-- carrier's quote was ordered, and billed by a line of the carrier's service invoice, whose services' value is set
+-- against the quote's cost. Two open national documents of TRANS001 (UBPROV001 to the demo company's plant) shipping a
+-- line of invoice AN-1911, as hw's BL-54300: BL-55000, whose handling charge (quoted at 1000 on COT-55000) SRV-55000 bills
+-- at 1200 (its close sends TransportDocumentCostsDifferentsToServiceQuote), and BL-55001, whose freight charge was ordered
+-- on a premium freight line of COT-55001 (800) that SRV-55001 bills at 800 (TransportDocumentWithPremiumFreight)
+INSERT IGNORE INTO ST_DocumentoTransporte (IdDocumentoTransporte, IdCompania, Guia1, TipoTransporte, IdTipoTransporte, TipoOperacion,
+  IdTransportista, FechaSalida, FechaETA, TotalCollect, TotalPrepaid, CreatedBy, DateCreated, Activo) VALUES
+  (55000, 1, 'BL-55000', 'Terrestre', 3, 1, 9003, '2026-12-10 08:00:00', '2026-12-11 08:00:00', 0, 0, 'admin', '2026-12-09 10:00:00', 1),
+  (55001, 1, 'BL-55001', 'Terrestre', 3, 1, 9003, '2026-12-10 08:00:00', '2026-12-11 08:00:00', 0, 0, 'admin', '2026-12-09 10:00:00', 1);
+INSERT IGNORE INTO ST_UbicacionesXDocumentoTransporte (IdDocumentoTransporte, Tipo, IdEntidad, IdUbicacion) VALUES
+  (55000, 'E', 9001, 9001), (55000, 'R', 1, 9003), (55001, 'E', 9001, 9001), (55001, 'R', 1, 9003);
+INSERT IGNORE INTO ST_PackingList (IdPackingList, IdCompany, IdTransportDocument, PackingListNumber, Active) VALUES
+  (55000, 1, 55000, 'PL-55000', 1), (55001, 1, 55001, 'PL-55001', 1);
+INSERT IGNORE INTO ST_PackingListDetail (IdPackingListDetail, IdPackingList, IdDetalleFactura, IdPart, Quantity, QtyWhitoutPackage) VALUES
+  (55000, 55000, 1911, 901, 5, 5), (55001, 55001, 1911, 901, 5, 5);
+INSERT IGNORE INTO ST_OrdenCompra (IdOrden, IdCompania, NumeroOrden, Tipo, IdProveedor, IdCliente, FechaOrden, Abierta, Activo) VALUES
+  (55000, 1, 'OS-55000', 'S', 9003, 1, '2026-12-01', 1, 1);
+INSERT IGNORE INTO ST_PartesXOrdenCompra (IdPartesXOrdenCompra, IdOrden, Item, IdParte, CantidadUMC, PrecioUnitario) VALUES
+  (55000, 55000, 10, 1101, 1, 1000), (55001, 55000, 20, 1101, 1, 800);
+INSERT IGNORE INTO ST_ServiceQuote (IdQuote, IdCompany, QuoteNumber, IdSupplier, IdCurrency, Date, DateStart, DateEnd, DateAuthorized, IdOrder) VALUES
+  (55000, 1, 'COT-55000', 9003, 2, '2026-12-01', '2026-12-01', '2027-12-01', '2026-12-02', 55000),
+  (55001, 1, 'COT-55001', 9003, 2, '2026-12-01', '2026-12-01', '2027-12-01', '2026-12-02', 55000);
+INSERT IGNORE INTO ST_ServiceQuoteDetail (IdQuoteDetail, IdQuote, Item, IdService, IdOrigin, IdDestination, IdTransport, Quantity, Cost,
+  Premium, IdOrderDetail, AnnexType, TypeCost, IdCurrency) VALUES
+  (55000, 55000, 1, 1101, 1503, 1502, 3, 1, 1000, 0, 55000, '10301', 1, 2),
+  (55001, 55001, 1, 1101, 1503, 1502, 3, 1, 800, 1, 55001, '10301', 1, 2);
+INSERT IGNORE INTO Factura (IdFactura, NumeroFactura, IdCompania, Compra, IdMoneda, Estatus, Tipo, Serie, FechaFactura, IdProveedor, IdCliente,
+  IdUbicacionProveedor, IdUbicacion, IndicadorEstado, Activo, ExtraCharges, ValorServicios, Subtotal, Impuestos, Total, TipoCambio, FactorMoneda,
+  Login) VALUES
+  (55000, 'SRV-55000', 1, 1, 2, 0, 'S', 'A', '2026-12-11', 9003, 1, 1101, 1, 'O', 1, 0, 1200.00, 1200.00, 0, 1200.00, 1, 1, 'admin'),
+  (55001, 'SRV-55001', 1, 1, 2, 0, 'S', 'A', '2026-12-11', 9003, 1, 1101, 1, 'O', 1, 0, 800.00, 800.00, 0, 800.00, 1, 1, 'admin');
+INSERT IGNORE INTO InvoiceServiceDetail (IdInvoiceServiceDetail, IdInvoice, Item, IdService, IdAnnex, IdCurrency, Quantity, UnitaryPrice,
+  Amount, Tax, Total, TotalServiceCurrency, ExchangeRate, CurrencyConversion, Comments) VALUES
+  (55000, 55000, 10, 1101, 10301, 2, 1, 1200.00, 1200.00, 0, 1200.00, 1200.00, 1, 1, 'Maniobras BL-55000'),
+  (55001, 55001, 10, 1101, 10301, 2, 1, 800.00, 800.00, 0, 800.00, 800.00, 1, 1, 'Flete premium BL-55001');
+INSERT IGNORE INTO ST_CargoExtraDocumento (IdCargoExtraDocumento, IdDocumentoTransporte, IdPackingList, IdServicio, IdAnexo, IdMoneda, Monto,
+  MontoOriginal, Total, Quantity, OriginalQuantity, IdTypeCost, IdOrderDetail, IdInvoiceDetailService) VALUES
+  (55000, 55000, 55000, 1101, 10301, 2, 1200, 1000, 1200, 1, 1, 1, 55000, 55000),
+  (55001, 55001, 55001, 1101, 10301, 2, 800, 800, 800, 1, 1, 1, 55001, 55001);

@@ -333,7 +333,30 @@
     <asp:Button ID="btnAddServiceOrder" runat="server" />
     <asp:UpdatePanel ID="udpShipmentDataGrid" runat="server"><ContentTemplate></ContentTemplate></asp:UpdatePanel>
     <table id="tblSurcharges" runat="server"><tr><td></td></tr></table>
-    <asp:DataGrid ID="grdServices" runat="server" OnEditCommand="grdServices_EditCommand" OnCancelCommand="grdServices_CancelCommand" OnUpdateCommand="grdServices_UpdateCommand" OnDeleteCommand="grdServices_DeleteCommand" OnItemDataBound="grdServices_ItemDataBound" />
+    <asp:DataGrid ID="grdServices" runat="server" OnEditCommand="grdServices_EditCommand" OnCancelCommand="grdServices_CancelCommand" OnUpdateCommand="grdServices_UpdateCommand" OnDeleteCommand="grdServices_DeleteCommand" OnItemDataBound="grdServices_ItemDataBound"  AutoGenerateColumns="false">
+        <Columns>
+            <asp:BoundColumn ReadOnly="true" DataField="IdCargoExtraDocumento" />
+            <asp:BoundColumn ReadOnly="true" DataField="ServiceType" />
+            <asp:BoundColumn ReadOnly="true" DataField="EquipmentNumber" />
+            <asp:BoundColumn ReadOnly="true" DataField="IdQuote" />
+            <asp:BoundColumn ReadOnly="true" DataField="IdInvoiceNumber" />
+            <asp:BoundColumn ReadOnly="true" DataField="IdMoneda" />
+            <asp:EditCommandColumn EditText="Edit" UpdateText="Update" CancelText="Cancel" />
+            <asp:BoundColumn ReadOnly="true" DataField="OriginalQuantity" />
+            <asp:TemplateColumn><ItemTemplate><%# Eval("Quantity") %></ItemTemplate><EditItemTemplate><asp:TextBox ID="txtQuantity" runat="server" Text='<%# Eval("Quantity") %>' /></EditItemTemplate></asp:TemplateColumn>
+            <asp:TemplateColumn><ItemTemplate><%# Eval("Monto") %></ItemTemplate><EditItemTemplate><asp:TextBox ID="txtUnitaryPrice" runat="server" Text='<%# Eval("Monto") %>' /></EditItemTemplate></asp:TemplateColumn>
+            <asp:BoundColumn ReadOnly="true" DataField="Quantity" />
+            <asp:BoundColumn ReadOnly="true" DataField="Tipo" />
+            <asp:BoundColumn ReadOnly="true" DataField="IdPackingList" />
+            <asp:ButtonColumn CommandName="Delete" Text="Delete" />
+            <asp:BoundColumn ReadOnly="true" />
+            <asp:BoundColumn ReadOnly="true" />
+            <asp:BoundColumn ReadOnly="true" DataField="Quantity" />
+            <asp:BoundColumn ReadOnly="true" DataField="Total" />
+            <asp:BoundColumn ReadOnly="true" DataField="MontoOriginal" />
+            <asp:BoundColumn ReadOnly="true" DataField="OriginalQuantity" />
+        </Columns>
+    </asp:DataGrid>
     <asp:DataGrid ID="grdCargosExtra" runat="server" OnItemDataBound="grdCargosExtra_ItemDataBound" OnUpdateCommand="grdCargosExtra_UpdateCommand" OnEditCommand="grdCargosExtra_EditCommand" OnDeleteCommand="grdCargosExtra_DeleteCommand" OnCancelCommand="grdCargosExtra_CancelCommand" />
     <table id="Table1" runat="server"><tr><td></td></tr></table>
     <asp:UpdatePanel ID="udpInsurances" runat="server"><ContentTemplate></ContentTemplate></asp:UpdatePanel>
