@@ -1982,3 +1982,25 @@ INSERT IGNORE INTO CargoReleaseDetail (IdCargoReleaseDetail, IdCargoRelease, Ite
   Description, RequiredQuantity, ShippedQuantity, Status, IdStatusWMS) VALUES
   (54600, 54600, 1, 9001, 9001, 1201, 'Parte 9001', 30, 30, 'P', 1),
   (54601, 54600, 2, 54100, 9001, 1201, 'Solvente inflamable', 5, 5, 'P', 1);
+
+-- Shipment TR-61301's legs on Pag_Shipment (jh, ids 55100-55199): its shipping point and port of origin (Laredo, 1503)
+-- and port of destination (Nuevo Laredo, 1501) show as "city, state, country, LOCODE" (SelectOrigenDestino, the city's
+-- state and country by SelectCatalogoByCatalogoXCatalogo): the two ports' cities (domain 10) under their states (domain 23)
+-- under the seeded countries Mexico (1) and the United States (2)
+INSERT IGNORE INTO GT_CATALOGOS (IdCatalogo, IdDominio, IdCatalogoP, Codigo, Nombre, Name, StringVar1, Activo) VALUES
+  (55100, 23, 1, 'TAM', 'Tamaulipas', 'Tamaulipas', 'TAM', 1),
+  (55101, 23, 2, 'TX', 'Texas', 'Texas', 'TX', 1),
+  (55102, 10, 55100, 'NLD', 'Nuevo Laredo', 'Nuevo Laredo', 'NLD', 1),
+  (55103, 10, 55101, 'LRD', 'Laredo', 'Laredo', 'LRD', 1);
+UPDATE ST_Port SET IdCity = 55102 WHERE IdPort = 1501 AND IdCity IS NULL;
+UPDATE ST_Port SET IdCity = 55103 WHERE IdPort = 1503 AND IdCity IS NULL;
+-- TR-61301's package line came in trailer TRL-61301 with the merchandise of its invoice (FAC-9001, as TR-54000's lines), so
+-- the merchandise control lists it under that invoice with its total of packages received, in the general warehouse
+INSERT IGNORE INTO ST_InvoiceMerchandiseTrafico (IdInvoiceMerchandiseTrafico, IdShipmentTrafico, IdInvoiceXShipmentTrafico,
+  IdShipmentEquipment) VALUES (55100, 61301, 61301, 61301);
+UPDATE ST_PortEntryDetail SET IdInvoiceMerchandiseTrafico = 55100, IdShipmentEquipment = 61301, IdStoreLocation = COALESCE(IdStoreLocation, 1)
+  WHERE IdPortEntryDetail = 61301 AND IdInvoiceMerchandiseTrafico IS NULL;
+-- and the trailer kept from the port of destination on (the equipment leg, grdEquipment), without transhipment
+INSERT IGNORE INTO ST_ShipmentTraficoEquipment (IdShipmentTraficoEquipment, IdShipmentTrafico, Transbordo) VALUES (55100, 61301, 0);
+INSERT IGNORE INTO ST_ShipmentEquipment (IdShipmentEquipment, IdShipmentTrafico, IdShipmentTraficoEquipment, EquipmentNumber,
+  IdEquipmentType) VALUES (55100, 61301, 55100, 'TRL-61301', 2);
