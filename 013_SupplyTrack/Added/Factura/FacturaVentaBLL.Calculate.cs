@@ -30,7 +30,17 @@ namespace SupplyTrack.BLL
 
         public IList<FacturaDetalleVenta> SelectModelsDetails(int idInvoice)
         {
-            return SelectModelDetails(idInvoice);
+            IList<FacturaDetalleVenta> details = SelectModelDetails(idInvoice);
+            foreach (FacturaDetalleVenta detail in details) detail.DetallesOrdenes = SelectRelationsSaleOrdersDetails(detail.IdDetalleFactura, -1);
+            return details;
+        }
+
+        /// <summary>A sale invoice read by its id comes with its model lines, as the original map's nested list gave them.</summary>
+        public override FacturaVenta Select(int id)
+        {
+            FacturaVenta invoice = base.Select(id);
+            if (invoice != null) invoice.Detalles = SelectModelsDetails(id);
+            return invoice;
         }
 
         /// <summary>Service details of a sales invoice.</summary>

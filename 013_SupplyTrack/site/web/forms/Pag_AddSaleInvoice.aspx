@@ -341,17 +341,17 @@
     <obougrid:Grid ID="grdPurchaseInvoiceItems" runat="server" AutoGenerateColumns="false" OnUpdateCommand="grdPurchaseInvoiceItems_Update" OnDeleteCommand="grdPurchaseInvoiceItems_Delete" OnRowDataBound="grdPurchaseInvoiceItems_RowDataBound">
         <Columns>
             <obougrid:Column HeaderText="Hazmat" />
-            <obougrid:Column HeaderText="Exception" />
+            <obougrid:Column HeaderText="Exception"><TemplateSettings TemplateId="ExceptionTemplate" /></obougrid:Column>
             <obougrid:Column HeaderText="IdOrders" />
             <obougrid:Column HeaderText="IdFactura" DataField="IdFactura" />
             <obougrid:Column HeaderText="IdDetalleFactura" DataField="IdDetalleFactura" />
             <obougrid:Column HeaderText="Item" DataField="Item" />
             <obougrid:Column HeaderText="ReferenceNumber" DataField="ReferenceNumber" />
-            <obougrid:Column HeaderText="Order" DataField="NumeroOrden" />
+            <obougrid:Column HeaderText="Order" DataField="NumeroOrden"><TemplateSettings TemplateId="OrderTemplate" /></obougrid:Column>
             <obougrid:Column HeaderText="eDocument" />
-            <obougrid:Column HeaderText="ReleaseRequest" />
+            <obougrid:Column HeaderText="ReleaseRequest"><TemplateSettings TemplateId="lnkReleaseTemplate" /></obougrid:Column>
             <obougrid:Column HeaderText="Fraccion" DataField="Fraccion" />
-            <obougrid:Column HeaderText="USFraccion" DataField="USFraccion" />
+            <obougrid:Column HeaderText="USFraccion" />
             <obougrid:Column HeaderText="CantidadUMT" DataField="CantidadUMT" />
             <obougrid:Column HeaderText="UMT" DataField="UMT" />
             <obougrid:Column HeaderText="NumeroParteCompania" DataField="NumeroParteCompania" />
@@ -368,35 +368,35 @@
             <obougrid:Column HeaderText="Importe" DataField="Importe" />
             <obougrid:Column HeaderText="ValorAgregadoUnitario" DataField="ValorAgregadoUnitario" />
             <obougrid:Column HeaderText="Total" DataField="Total" />
-            <obougrid:Column HeaderText="PaisOrigen" DataField="PaisOrigen" />
-            <obougrid:Column HeaderText="CategoriaItem" DataField="CategoriaItem" />
-            <obougrid:Column HeaderText="Notes" />
-            <obougrid:Column HeaderText="EditMode" />
-            <obougrid:Column HeaderText="DeleteMode" />
-            <obougrid:Column HeaderText="See" />
+            <obougrid:Column HeaderText="PaisOrigen" />
+            <obougrid:Column HeaderText="CategoriaItem" />
+            <obougrid:Column HeaderText="Notes"><TemplateSettings TemplateId="NotesTemplate" /></obougrid:Column>
+            <obougrid:Column HeaderText="EditMode"><TemplateSettings TemplateId="EditMode" /></obougrid:Column>
+            <obougrid:Column HeaderText="DeleteMode"><TemplateSettings TemplateId="DeleteMode" /></obougrid:Column>
+            <obougrid:Column HeaderText="See"><TemplateSettings TemplateId="showDetailMode" /></obougrid:Column>
             <obougrid:Column HeaderText="BlockPTG" />
             <obougrid:Column HeaderText="BodyChkSelect" />
             <obougrid:Column HeaderText="CommentBlock" />
-            <obougrid:Column HeaderText="MultiDeleteMode" />
+            <obougrid:Column HeaderText="MultiDeleteMode"><TemplateSettings TemplateId="MultiDeleteMode" /></obougrid:Column>
         </Columns>
         <Templates>
-            <obougrid:GridTemplate ID="ExceptionTemplate" runat="server"><Template><%# Container.Value %></Template></obougrid:GridTemplate>
+            <obougrid:GridTemplate ID="ExceptionTemplate" runat="server"><Template><asp:Button ID="exceptionDetail" runat="server" /></Template></obougrid:GridTemplate>
             <obougrid:GridTemplate ID="FraccionTemplate" runat="server"><Template><%# Container.Value %></Template></obougrid:GridTemplate>
             <obougrid:GridTemplate ID="USFraccionTemplate" runat="server"><Template><%# Container.Value %></Template></obougrid:GridTemplate>
             <obougrid:GridTemplate ID="PartTemplate" runat="server"><Template><%# Container.Value %></Template></obougrid:GridTemplate>
-            <obougrid:GridTemplate ID="OrderTemplate" runat="server"><Template><%# Container.Value %></Template></obougrid:GridTemplate>
-            <obougrid:GridTemplate ID="EditMode" runat="server"><Template><%# Container.Value %></Template></obougrid:GridTemplate>
-            <obougrid:GridTemplate ID="DeleteMode" runat="server"><Template><%# Container.Value %></Template></obougrid:GridTemplate>
-            <obougrid:GridTemplate ID="showDetailMode" runat="server"><Template><%# Container.Value %></Template></obougrid:GridTemplate>
-            <obougrid:GridTemplate ID="lnkReleaseTemplate" runat="server"><Template><%# Container.Value %></Template></obougrid:GridTemplate>
+            <obougrid:GridTemplate ID="OrderTemplate" runat="server"><Template><input type="button" id="btnOrder" runat="server" /><input type="button" id="grid_link" runat="server" /></Template></obougrid:GridTemplate>
+            <obougrid:GridTemplate ID="EditMode" runat="server"><Template><asp:Button ID="btnEdit" runat="server" /></Template></obougrid:GridTemplate>
+            <obougrid:GridTemplate ID="DeleteMode" runat="server"><Template><asp:Button ID="btnDelete" runat="server" /></Template></obougrid:GridTemplate>
+            <obougrid:GridTemplate ID="showDetailMode" runat="server"><Template><asp:Button ID="btnDetailMode" runat="server" /></Template></obougrid:GridTemplate>
+            <obougrid:GridTemplate ID="lnkReleaseTemplate" runat="server"><Template><input type="button" id="lnkRelease" runat="server" /><asp:Button ID="btnRelease" runat="server" /><input type="button" id="lnkMaxMinEvent" runat="server" /><asp:Button ID="btnMaxMinEvent" runat="server" /><asp:Panel ID="pnlRelease" runat="server"><asp:GridView ID="grdRelease" runat="server" /><asp:GridView ID="grdMaxMinEvent" runat="server" /></asp:Panel></Template></obougrid:GridTemplate>
             <obougrid:GridTemplate ID="PaisOrigen" runat="server"><Template><%# Container.Value %></Template></obougrid:GridTemplate>
             <obougrid:GridTemplate ID="CategoriaItem" runat="server"><Template><%# Container.Value %></Template></obougrid:GridTemplate>
-            <obougrid:GridTemplate ID="NotesTemplate" runat="server"><Template><%# Container.Value %></Template></obougrid:GridTemplate>
+            <obougrid:GridTemplate ID="NotesTemplate" runat="server"><Template><asp:Button ID="lnkNotesDetail" runat="server" /></Template></obougrid:GridTemplate>
             <obougrid:GridTemplate ID="HeaderChkSelect" runat="server"><Template><%# Container.Value %></Template></obougrid:GridTemplate>
             <obougrid:GridTemplate ID="BodyChkSelect" runat="server"><Template><%# Container.Value %></Template></obougrid:GridTemplate>
             <obougrid:GridTemplate ID="TempDF" runat="server"><Template><%# Container.Value %></Template></obougrid:GridTemplate>
             <obougrid:GridTemplate ID="eDocumentTemplate" runat="server"><Template><%# Container.Value %></Template></obougrid:GridTemplate>
-            <obougrid:GridTemplate ID="MultiDeleteMode" runat="server"><Template><%# Container.Value %></Template></obougrid:GridTemplate>
+            <obougrid:GridTemplate ID="MultiDeleteMode" runat="server"><Template><asp:CheckBox ID="chkMultiDelete" runat="server" /></Template></obougrid:GridTemplate>
             <obougrid:GridTemplate ID="Hazmat" runat="server"><Template><%# Container.Value %></Template></obougrid:GridTemplate>
         </Templates>
     </obougrid:Grid>
