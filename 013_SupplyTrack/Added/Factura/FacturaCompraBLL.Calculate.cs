@@ -10,7 +10,7 @@ namespace SupplyTrack.BLL
 {
     public partial class FacturaCompraBLL
     {
-        /// <summary>Part details of a purchase invoice, with their taxes.</summary>
+        /// <summary>Part details of a purchase invoice, with their taxes and the order lines they bill (DetallesOrdenes, which the page's rows read).</summary>
         public IList<FacturaDetalleCompra> SelectPartsDetails(int idInvoice)
         {
             FacturaDetalleCompraDAL detailDAL = new FacturaDetalleCompraDAL();
@@ -18,14 +18,17 @@ namespace SupplyTrack.BLL
             FacturaDetalleFinder finder = new FacturaDetalleFinder();
             finder.IdFactura = idInvoice;
             finder.Culture = this.culture;
+            IList<FacturaDetalleCompra> details;
             try
             {
-                return detailDAL.Select(finder);
+                details = detailDAL.Select(finder);
             }
             catch (Exception ex)
             {
                 throw new Exception("Error - Tier:DAL; Location:FacturaCompraBLL.cs; Class:FacturaDetalleCompraDAL; Method:Select;\n" + ex.Message, ex);
             }
+            foreach (FacturaDetalleCompra detail in details) detail.DetallesOrdenes = SelectRelationsPurchaseOrdersDetails(detail.IdDetalleFactura, -1, false);
+            return details;
         }
 
         /// <summary>Reads the invoice and its details and recalculates its amounts.</summary>
