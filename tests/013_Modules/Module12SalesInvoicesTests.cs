@@ -3,7 +3,8 @@
 // its id and applied again; its foreign trade complement typed into Pop_CFDIComplementoComercioExterior is stored with its issuer and
 // receiver; a supplier's CFD folio range typed into Pag_AddFoliosCFD is stored and listed with its approval, and a range whose final
 // folio is below its initial one gets the page's own message; a loaded CFDI is completed on Pag_CompleteInvoiceCFDI as a purchase
-// invoice in the peso of the CFDIs and the page shows its lines again.
+// invoice in the peso of the CFDIs and the page shows its lines again; a sales order's line added to a sale invoice through its
+// items grid is stored with its order link and listed again when the invoice is opened.
 using System.Collections.Generic;
 using System.Text.RegularExpressions;
 using MySqlConnector;
@@ -67,6 +68,21 @@ namespace SupplyTrack.Tests.Modules
                 { "txtTipoCambio", "17.25" }, { "txtNumeroExportadorConfiable", "EXP-77" }, { "txtObservaciones", "Reubicacion" }, { "btnGuardar", "OK" } });
             Assert.Equal(1L, System.Convert.ToInt64(Scalar("SELECT COUNT(*) FROM ST_ComercioExterior c JOIN ST_ReceptorCFDI r ON r.IdComercioExterior = c.IdComercioExterior WHERE c.IdFactura = " + id + " AND c.MotivoTraslado = '02' AND c.NumeroExportadorConfiable = 'EXP-77' AND r.IdEntidad = 901")));
             Assert.Contains("value=\"EXP-77\"", c.Html);
+        }
+
+        [Fact]
+        public void AnOrdersLineAddedToASaleInvoiceIsListedWithItsOrder()
+        {
+            // SO-54600's line of HZ-54100 (order line 54600), 5 pieces at 120, added to FV-54601 through the items grid
+            var c = new SiteClient(site);
+            c.Get("/WEB/Forms/Pag_AddSaleInvoice.aspx?IdInvoice=54601");
+            c.Post(new Dictionary<string, string> { { "grdPurchaseInvoiceItems", "update|ItemType=Rel&LstOrderItems="
+                + System.Net.WebUtility.UrlEncode("54600|5|120|-1|\u00ac|0|-|0|") + "&IdFactura=54601" } });
+            Assert.Equal(5m, System.Convert.ToDecimal(Scalar("SELECT d.CantidadUMC FROM FacturaDetalle d JOIN ST_FacturaXOrdenCompra x ON x.IdDetalleFactura = d.IdDetalleFactura WHERE d.IdFactura = 54601 AND x.IdPartesXOrdenCompra = 54600 LIMIT 1")));
+            Assert.Contains("HZ-54100", c.Html);
+            c.Get("/WEB/Forms/Pag_AddSaleInvoice.aspx?IdInvoice=54601");
+            Assert.Contains("HZ-54100", c.Html);
+            Assert.Contains("SO-54600", c.Html);
         }
 
         [Fact]

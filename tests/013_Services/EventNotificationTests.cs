@@ -123,7 +123,10 @@ namespace SupplyTrack.Tests.Services
     /// notification center's CN_SendNotificationInbox.asmx), which these tests stand in for on the test host's portal port:
     /// a scheduled milestone made by the site's tick (/Servicios/Tick.ashx every 30 s: the task MilestoneProgrammed of
     /// seed.sql, MilestoneConfigProgramBLL.TickMilestoneProgrammed), and the event an action raises (a partner's purchase
-    /// invoice delivered through InvoiceDelivery.asmx: PurchaseInvoiceFromDelivery, configured in 28-events.sql).
+    /// invoice delivered through InvoiceDelivery.asmx: PurchaseInvoiceFromDelivery, configured in 28-events.sql); then the
+    /// rules that actions run before they notify: a cross-dock close making its invoice and transport document, the close of
+    /// a transport document and of a pedimento, an order line blocked and released by a partner's order response, a part's
+    /// new tariff item, a warehouse reception's close scoring its supplier.
     /// </summary>
     [Collection("Site")]
     public class EventsThroughHostTests
@@ -231,6 +234,107 @@ namespace SupplyTrack.Tests.Services
             XElement message = Assert.Single(sent, m => Field(m, "subject").EndsWith("CTL-" + n)); // the tick's may come too
             Assert.Equal("Factura de compra recibida: control CTL-" + n, Field(message, "subject"));
             Assert.Equal("avisos.trafico@127.0.0.1;jperez@127.0.0.1", Field(message, "recipients"));
+        }
+        /// <summary>The subjects of the messages the site sent while the action ran (until the one wanted came).</summary>
+        IList<string> Subjects(Action action, string wanted)
+        {
+            return Inbox(action, texts => texts.Any(text => text.Contains(wanted))).Select(m => Field(m, "subject")).ToList();
+        }
+
+        [Fact]
+        public void ACargoReleaseClosedOnACrossDock_MakesItsInvoiceAndItsTransportDocument()
+        {
+            // the company makes both on a cross dock (Pag_CompanySettings), then CR-54900 (supplier 9001 to plant 9003) is closed
+            object before = Scalar("SELECT CONCAT(CreateInvoiceInCrossDock, CreateTransportDocumentOnCrossDock, '|', COALESCE(TransportType, ''), '|', COALESCE(DefaultEquipment, '')) FROM Settings WHERE IdCompany = 1");
+            Scalar("UPDATE Settings SET CreateInvoiceInCrossDock = 1, CreateTransportDocumentOnCrossDock = 1, TransportType = 'Terrestre', DefaultEquipment = '53TR' WHERE IdCompany = 1");
+            try
+            {
+                var c = new Modules.SiteClient(site);
+                c.Get("/WEB/Forms/Pag_AddCargoRelease.aspx?IdCargoRelease=54900");
+                IList<string> subjects = Subjects(() => c.Post(new Dictionary<string, string> { { "btnCloseCargoRelease", "x" } }), "BL-54900");
+
+                Assert.Contains("Cross dock closed succesfully", c.Html);
+                string invoice = (string)Scalar("SELECT f.NumeroFactura FROM Factura f JOIN FacturaDetalle d ON d.IdFactura = f.IdFactura JOIN CargoReleaseDetail r ON r.IdInvoiceDetail = d.IdDetalleFactura WHERE r.IdCargoRelease = 54900 AND f.NumeroFactura LIKE 'FCR-%' LIMIT 1");
+                Assert.NotNull(invoice); // numbered by the company's pattern for the material
+                Assert.Equal(6m, Convert.ToDecimal(Scalar("SELECT SUM(l.Quantity) FROM ST_DocumentoTransporte t JOIN ST_PackingList p ON p.IdTransportDocument = t.IdDocumentoTransporte JOIN ST_PackingListDetail l ON l.IdPackingList = p.IdPackingList WHERE t.Guia1 = 'BL-54900'")));
+                Assert.Contains("Documento de transporte BL-54900 creado", subjects);
+                Assert.Contains("Liberación de carga CR-54900: factura " + invoice, subjects);
+            }
+            finally
+            {
+                string[] was = ((string)before).Split('|');
+                Scalar("UPDATE Settings SET CreateInvoiceInCrossDock = " + was[0][0] + ", CreateTransportDocumentOnCrossDock = " + was[0][1]
+                    + ", TransportType = NULLIF('" + was[1] + "', ''), DefaultEquipment = NULLIF('" + was[2] + "', '') WHERE IdCompany = 1");
+            }
+        }
+
+        [Fact]
+        public void ClosingTransportDocumentsAndPedimentos_SendsTheirRules()
+        {
+            var c = new Modules.SiteClient(site);
+            // BL-54302 left on 12-10, before the pickup confirmed for its release line (12-15), and no service quote
+            c.Get("/Formas/DocumentoTransporte.aspx?IdDocumentoTransporte=54302&IdTipoTransporte=3");
+            IList<string> subjects = Subjects(() => c.Post(new Dictionary<string, string> { { "btnCloseSend", "" } }), "embarcado antes");
+            Assert.Equal(1L, Convert.ToInt64(Scalar("SELECT Closed FROM ST_DocumentoTransporte WHERE IdDocumentoTransporte = 54302")));
+            Assert.Contains("Documento de transporte BL-54302 cerrado", subjects);
+            Assert.Contains("Documento de transporte BL-54302 embarcado antes", subjects);
+            // BL-55000's handling charge billed at 1200 on a quote line of 1000
+            c.Get("/Formas/DocumentoTransporte.aspx?IdDocumentoTransporte=55000&IdTipoTransporte=3");
+            subjects = Subjects(() => c.Post(new Dictionary<string, string> { { "btnCloseSend", "" } }), "costos distintos");
+            Assert.Contains("Documento de transporte BL-55000: costos distintos a la cotizacion", subjects);
+
+            // pedimento 6054500 (key AF): a part of annex I, an importer certified AAA paying IVA in cash, its M3 file missing
+            c.Get("/Formas/Prepedimento.aspx?IdPrepedimento=54500&IdTipoOperacion=1");
+            subjects = Subjects(() => c.Post(new Dictionary<string, string> { { "btnClosePedimento", "" } }), "documentacion incompleta");
+            Assert.Contains("Pedimento 6054500: clave incorrecta para la parte MP-54500 (anexo I)", subjects);
+            Assert.Contains("Pedimento 6054500: empresa certificada (AAA/) con forma de pago IVA", subjects);
+            Assert.Contains(subjects, m => m.StartsWith("Pedimento 6054500: documentacion incompleta"));
+        }
+
+        [Fact]
+        public void AnOrderResponse_BlocksAnOrderLineByExportLicenses_AndAnotherReleasesIt()
+        {
+            Func<string, string, string> send = (status, blocked) =>
+            {
+                string body = "<?xml version=\"1.0\" encoding=\"utf-8\"?><soap:Envelope xmlns:soap=\"http://schemas.xmlsoap.org/soap/envelope/\"><soap:Body>"
+                    + "<DataTransfer xmlns=\"http://localhost/\"><xmlDoc><orderResponse xmlns=\"\"><PurchaseOrderHeader><OrderNumber>OC-9001</OrderNumber>"
+                    + "<Company CompanyNumber=\"ST001\"><Name>SupplyTrack</Name></Company>" + status + "<MaterialItems><MaterialItem><OrderNumber>OC-9001</OrderNumber>"
+                    + "<CompanyPartNumber>PN-1001</CompanyPartNumber><Comments>licencia</Comments><Blocked>" + blocked + "</Blocked></MaterialItem></MaterialItems>"
+                    + "</PurchaseOrderHeader></orderResponse></xmlDoc><login>admin</login><password>C063C70BEB61708E9C54129EC4ED0762BDCA34B9</password><mails></mails>"
+                    + "</DataTransfer></soap:Body></soap:Envelope>";
+                var client = new WebClient();
+                client.Headers[HttpRequestHeader.ContentType] = "text/xml; charset=utf-8";
+                client.Headers["SOAPAction"] = "\"http://localhost/DataTransfer\"";
+                return client.UploadString(site.BaseUrl + "/Servicios/V2/WSTransfer.asmx", body);
+            };
+            const string locked = "SELECT Blocked FROM ST_OperationData WHERE DocumentType = 'POR' AND DocumentNumber = 'OC-9001' AND IdDetail = 9001";
+
+            Subjects(() => send("<expHeaderStatus>H</expHeaderStatus>", "1"), "bloqueada");
+            Assert.Equal(1L, Convert.ToInt64(Scalar(locked)));
+            IList<string> subjects = Subjects(() => send("", "0"), "desbloqueada");
+            Assert.Equal(0L, Convert.ToInt64(Scalar(locked)));
+            Assert.Contains("Partida de orden de compra desbloqueada", subjects);
+        }
+
+        [Fact]
+        public void APartsNewTariffItem_IsNotifiedWithThePedimentosItWasDeclaredOn()
+        {
+            var c = new Modules.SiteClient(site);
+            c.Get("/Formas/Partes.aspx?IdParte=70701&Tipo=P");
+            IList<string> subjects = Subjects(() => c.Post(new Dictionary<string, string> { { "txtFraccion", "73181699" }, { "cmbPaises", "1" }, { "btnAplicar", "" } }), "cambio a 73181699");
+            Assert.Contains("La fraccion de la parte P07-TORNILLO cambio a 73181699 (pedimentos 6053201)", subjects);
+        }
+
+        [Fact]
+        public void ClosingAWarehouseReception_ScoresItsSupplier_AndTheReceptionStaysClosed()
+        {
+            var c = new Modules.SiteClient(site);
+            c.Get("/WEB/Forms/Pag_WMSReception.aspx?idReception=53701&idLocation=9003");
+            IList<string> subjects = Subjects(() => c.Post(new Dictionary<string, string> { { "btnCloseReception", "x" } }), "se recibio de menos");
+            Assert.Contains(subjects, m => m.StartsWith("Recepcion REC-53701 cerrada"));
+            Assert.Equal("F", Scalar("SELECT Status FROM Reception WHERE IdReception = 53701"));
+            Assert.Equal(1L, Convert.ToInt64(Scalar("SELECT COUNT(*) FROM ST_ExceptionTrack WHERE DocumentType = 'WMSReception' AND IdDocument = 53701")));
+            Assert.Equal(1L, Convert.ToInt64(Scalar("SELECT COUNT(*) FROM ST_PunctuationEntidad WHERE IdEntidad = 9001 AND Evento = 'Reception Automatic'")));
         }
     }
 }

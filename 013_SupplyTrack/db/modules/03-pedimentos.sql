@@ -3,7 +3,8 @@
 -- list. Re-runnable.
 
 -- Pages (Type P, the menu's Role) and the rights inside them (Type R). The ids the pages check: ConsultarPrepedimentos
--- 835 (844 new, 845 search, 982/983/985/986 the columns of the result), ContribucionesPorPartida 1797/1798,
+-- 835 (844 new, 845 search, 982/983/985/986 the columns of the result; Prepedimento's 1539, 1550 close, 1551 authorize,
+-- 1638, 1641 delete, 1662 modulate, 1744), ContribucionesPorPartida 1797/1798,
 -- Pag_ReportePedimentos 1673, Pag_ReportePedimentosEliminados 1672, Pop_AddInvoicesToRemesas 1756, Pop_LinkInvoicePedimento
 -- 1623-1626, ReportePedimentos 987, ReportePedimentosBRINOVO 1761, Par 748 (757, 758, 897, 901-907, 1003, 1544, 1568,
 -- 1570, 1658), ConsultaObservaciones PermissionType 11/18/23; the pages that check none get ids of module 03 (10301-).
@@ -22,6 +23,13 @@ INSERT IGNORE INTO GT_OBJECTS (IdObject, IdObjectP, Type, Nombre, Name, Url) VAL
   (1624, 835, 'R', 'Desligar facturas de venta', 'Unlink sales invoices', NULL),
   (1625, 835, 'R', 'Ligar facturas de compra', 'Link purchase invoices', NULL),
   (1626, 835, 'R', 'Desligar facturas de compra', 'Unlink purchase invoices', NULL),
+  (1539, 835, 'R', 'Relación de documentos', 'Documents relation', NULL),
+  (1550, 835, 'R', 'Cerrar pedimento', 'Close pedimento', NULL),
+  (1551, 835, 'R', 'Autorizar pedimento', 'Authorize pedimento', NULL),
+  (1638, 835, 'R', 'Modificar firma de validación', 'Change the validation signature', NULL),
+  (1641, 835, 'R', 'Eliminar pedimento', 'Delete pedimento', NULL),
+  (1662, 835, 'R', 'Modular pedimento', 'Modulate pedimento', NULL),
+  (1744, 835, 'R', 'Editar valores del encabezado', 'Edit the header values', NULL),
   (1673, NULL, 'P', 'Reporte de pedimentos', 'Pedimentos report', '/WEB/Reports/Pag_ReportePedimentos.aspx'),
   (1672, NULL, 'P', 'Reporte de pedimentos eliminados', 'Deleted pedimentos report', '/WEB/Reports/Pag_ReportePedimentosEliminados.aspx'),
   (987, NULL, 'P', 'Reporte de pedimentos (clásico)', 'Pedimentos report (classic)', '/Formas/ReportePedimentos.aspx'),
@@ -53,7 +61,8 @@ INSERT IGNORE INTO GT_OBJECTSXGROUPS (IdGroup, IdObject) VALUES
   (1, 835), (1, 844), (1, 845), (1, 982), (1, 983), (1, 985), (1, 986), (1, 1797), (1, 1798), (1, 1756), (1, 1623),
   (1, 1624), (1, 1625), (1, 1626), (1, 1673), (1, 1672), (1, 987), (1, 1761), (1, 748), (1, 757), (1, 758), (1, 897),
   (1, 901), (1, 903), (1, 905), (1, 907), (1, 1003), (1, 1544), (1, 1568), (1, 1570), (1, 1658), (1, 11), (1, 18),
-  (1, 23), (1, 10301), (1, 10302), (1, 10303), (1, 10304), (1, 10305), (1, 10306), (1, 10307);
+  (1, 23), (1, 10301), (1, 10302), (1, 10303), (1, 10304), (1, 10305), (1, 10306), (1, 10307), (1, 1539), (1, 1550),
+  (1, 1551), (1, 1638), (1, 1641), (1, 1662), (1, 1744);
 
 -- What the search, the reports and the forms of the module read of a pedimento beside what db/schema.sql gives
 ALTER TABLE GT_Prepedimento
