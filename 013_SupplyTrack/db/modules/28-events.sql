@@ -2048,3 +2048,33 @@ UPDATE ST_PortEntryDetail SET IdInvoiceMerchandiseTrafico = 55100, IdShipmentEqu
 INSERT IGNORE INTO ST_ShipmentTraficoEquipment (IdShipmentTraficoEquipment, IdShipmentTrafico, Transbordo) VALUES (55100, 61301, 0);
 INSERT IGNORE INTO ST_ShipmentEquipment (IdShipmentEquipment, IdShipmentTrafico, IdShipmentTraficoEquipment, EquipmentNumber,
   IdEquipmentType) VALUES (55100, 61301, 55100, 'TRL-61301', 2);
+
+-- Area ji: a part's default carrier, transport type and equipment on a transport document's close (ids 55200-55299).
+-- Their events, templates and recipients are area hn's (53708 TransportDocumentCarrierDifferentToPartDefaultCarrier, 53711
+-- ...EquipmentDifferentToPartDefaultEquipment, 53718 ...TransportTypeDifferentToPartDefaultTransport). A partner's purchase
+-- order document stores them on the part/supplier (OrdenCompraBLL.ProcessesPartBySupplier: DefaultCarrier, TransportType,
+-- EquipmentType); the close's rules read them back (SelectValidPartXSupplier) for each packed line's part and supplier.
+ALTER TABLE GT_PartesProveedor ADD COLUMN IF NOT EXISTS IdCarrier INT NULL;
+ALTER TABLE GT_PartesProveedor ADD COLUMN IF NOT EXISTS TransportType INT NULL;
+ALTER TABLE GT_PartesProveedor ADD COLUMN IF NOT EXISTS IdEquipment INT NULL;
+-- part P55200-BRIDA of Aceros del Norte (9001), by default carried by TR902 (902) by sea (4) in a 40 ft high cube container
+-- (10311); BL-55200, an open national document of TRANS001 (9003), road (3), as hw's BL-54300, packs a line of its invoice
+-- AN-55200 in a 53 ft dry van (10312): its close on DocumentoTransporte.aspx?IdDocumentoTransporte=55200&IdTipoTransporte=3
+-- sends the three events
+INSERT IGNORE INTO Parte (IdParte, IdCompania, NumeroParteCompania, Tipo, DescParte, DescParteIngles, IdUMP, IdTipoMaterial, Fraccion, Activo) VALUES
+  (55200, 1, 'P55200-BRIDA', 'P', 'Brida de acero', 'Steel flange', 70703, 6, '73079199', 1);
+INSERT IGNORE INTO GT_PartesProveedor (IdParteProveedor, IdParte, IdEntidad, NumeroParteProveedor, Tipo, Activo, IdCarrier, TransportType, IdEquipment) VALUES
+  (55200, 55200, 9001, 'AN-BRI-552', 'P', 1, 902, 4, 10311);
+INSERT IGNORE INTO Factura (IdFactura, NumeroFactura, IdCompania, Compra, IdMoneda, Estatus, Tipo, FechaFactura, IdProveedor, IdCliente,
+  IdUbicacionProveedor, IdUbicacion, Activo) VALUES (55200, 'AN-55200', 1, 1, 2, 0, 'F', '2026-12-08', 9001, 1, 9001, 9003, 1);
+INSERT IGNORE INTO FacturaDetalle (IdDetalleFactura, IdFactura, Item, IdParte, CantidadUMC, IdUMC, PrecioUnitario) VALUES
+  (55200, 55200, 1, 55200, 10, 102, 30);
+INSERT IGNORE INTO ST_DocumentoTransporte (IdDocumentoTransporte, IdCompania, Guia1, TipoTransporte, IdTipoTransporte, TipoOperacion,
+  IdTransportista, FechaSalida, FechaETA, TotalCollect, TotalPrepaid, CreatedBy, DateCreated, Activo) VALUES
+  (55200, 1, 'BL-55200', 'Terrestre', 3, 1, 9003, '2026-12-10 08:00:00', '2026-12-11 08:00:00', 0, 0, 'admin', '2026-12-09 10:00:00', 1);
+INSERT IGNORE INTO ST_UbicacionesXDocumentoTransporte (IdDocumentoTransporte, Tipo, IdEntidad, IdUbicacion) VALUES
+  (55200, 'E', 9001, 9001), (55200, 'R', 1, 9003);
+INSERT IGNORE INTO ST_PackingList (IdPackingList, IdCompany, IdTransportDocument, PackingListNumber, IdEquipmentType, Active) VALUES
+  (55200, 1, 55200, 'PL-55200', 10312, 1);
+INSERT IGNORE INTO ST_PackingListDetail (IdPackingListDetail, IdPackingList, IdDetalleFactura, IdPart, Quantity, QtyWhitoutPackage) VALUES
+  (55200, 55200, 55200, 55200, 10, 10);

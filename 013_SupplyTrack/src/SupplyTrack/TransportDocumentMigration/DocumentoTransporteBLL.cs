@@ -279,6 +279,8 @@ namespace SupplyTrack.BLL
                             using (SupplyTrack.Events.TransportDocumentCarrierDifferentToPartDefaultCarrier e = new SupplyTrack.Events.TransportDocumentCarrierDifferentToPartDefaultCarrier())
                             {
                                 e.IdTransportDocument = IdDocumentoTransporte;
+                                e.IdCarrier1 = objectDocument.IdTransportista;
+                                e.IdCarrier2 = partsXSupplier.IdCarrier;
                             }
                         }
                         if (objectDocument.IdTipoTransporte != partsXSupplier.TransportType)
@@ -297,6 +299,8 @@ namespace SupplyTrack.BLL
                                 using (SupplyTrack.Events.TransportDocumentEquipmentDifferentToPartDefaultEquipment e = new SupplyTrack.Events.TransportDocumentEquipmentDifferentToPartDefaultEquipment())
                                 {
                                     e.IdTransportDocument = IdDocumentoTransporte;
+                                    e.IdEquipment1 = partsXSupplier.IdEquipment;
+                                    e.IdEquipment2 = pl.IdEquipmentType;
                                 }
                             }
                         }
