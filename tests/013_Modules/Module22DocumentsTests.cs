@@ -193,7 +193,10 @@ namespace SupplyTrack.Tests.Modules
                 request.ContentType = contentType;
                 using (Stream s = request.GetRequestStream()) s.Write(body, 0, body.Length);
             }
-            using (var response = (HttpWebResponse)request.GetResponse())
+            HttpWebResponse response; // an error page is read too: Http asks again when it is Mono's failure
+            try { response = (HttpWebResponse)request.GetResponse(); }
+            catch (WebException e) when (e.Response != null) { response = (HttpWebResponse)e.Response; }
+            using (response)
             using (var memory = new MemoryStream())
             {
                 response.GetResponseStream().CopyTo(memory);

@@ -282,6 +282,12 @@ namespace SupplyTrack.Tests.Services
             c.Get("/Formas/DocumentoTransporte.aspx?IdDocumentoTransporte=55000&IdTipoTransporte=3");
             subjects = Subjects(() => c.Post(new Dictionary<string, string> { { "btnCloseSend", "" } }), "costos distintos");
             Assert.Contains("Documento de transporte BL-55000: costos distintos a la cotizacion", subjects);
+            // BL-55200 travels with TRANS001 by road in a 53 ft van; its part's supplier defaults are TR902, sea, a 40 ft container
+            c.Get("/Formas/DocumentoTransporte.aspx?IdDocumentoTransporte=55200&IdTipoTransporte=3");
+            subjects = Subjects(() => c.Post(new Dictionary<string, string> { { "btnCloseSend", "" } }), "Equipo distinto");
+            Assert.Contains("Transportista TRANS001 distinto al de la parte (TR902)", subjects);
+            Assert.Contains("Tipo de transporte distinto al de la parte (SEA)", subjects);
+            Assert.Contains("Equipo distinto al de la parte: 40 ft high cube container", subjects);
 
             // pedimento 6054500 (key AF): a part of annex I, an importer certified AAA paying IVA in cash, its M3 file missing
             c.Get("/Formas/Prepedimento.aspx?IdPrepedimento=54500&IdTipoOperacion=1");
