@@ -848,7 +848,8 @@ BEGIN
 END //
 DELIMITER ;
 -- The company's active validation rule of a type (RuleValidationDAL.SelectRuleValidation: the Prepedimento page's close
--- checks the pedimento's attached documentation, ImportExportFormDocumentation, when the company has one; none is seeded)
+-- checks the pedimento's attached documentation, ImportExportFormDocumentation, when the company has one: the demo
+-- company's is seeded with the pedimento rules below)
 CREATE TABLE IF NOT EXISTS ST_RuleValidation (
   IdRuleValidation INT NOT NULL AUTO_INCREMENT PRIMARY KEY,
   IdCompany INT NOT NULL,
