@@ -93,9 +93,8 @@ namespace SupplyTrack.Tests.Modules
         string Send(string url, string post)
         {
             HttpStatusCode status = SendOnce(url, post);
-            foreach (string failure in MonoAbortFailures)
-                if (Html.Contains("<title>Error 500</title>") && Html.Contains(failure))
-                    status = SendOnce(url, post);
+            for (int again = 0; again < 3 && Html.Contains("<title>Error 500</title>") && Array.Exists(MonoAbortFailures, Html.Contains); again++)
+                status = SendOnce(url, post);
             Assert.True(status == HttpStatusCode.OK && !Html.Contains("<title>Error 500</title>"),
                 url + ": " + (int)status + " " + Regex.Match(Html, "<h2[^>]*>(.*?)</h2>", RegexOptions.Singleline).Groups[1].Value);
             return Html;

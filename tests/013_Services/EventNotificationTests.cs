@@ -235,6 +235,15 @@ namespace SupplyTrack.Tests.Services
             Assert.Equal("Factura de compra recibida: control CTL-" + n, Field(message, "subject"));
             Assert.Equal("avisos.trafico@127.0.0.1;jperez@127.0.0.1", Field(message, "recipients"));
         }
+        /// <summary>For a failure's message: the messages the page shows and the site's last three errors.</summary>
+        static string Said(Modules.SiteClient c)
+        {
+            var shown = System.Text.RegularExpressions.Regex.Matches(c.Html, "(?:ShowMessage|alert)\\('([^']*)'|id=\"[^\"]*lbl(?:Message|Mensaje|Exception|Error)\\w*\"[^>]*>([^<]+)<")
+                .Cast<System.Text.RegularExpressions.Match>().Select(m => m.Groups[1].Value + m.Groups[2].Value);
+            return c.Url + " shows: " + string.Join(" | ", shown) + "; last errors: " + Scalar("SELECT GROUP_CONCAT(CONCAT(URL, ': ', LEFT(Message, 300)) "
+                + "ORDER BY IdErrorLog DESC SEPARATOR ' | ') FROM (SELECT * FROM ErrorLog ORDER BY IdErrorLog DESC LIMIT 3) e");
+        }
+
         /// <summary>The subjects of the messages the site sent while the action ran (until the one wanted came).</summary>
         IList<string> Subjects(Action action, string wanted)
         {
@@ -253,7 +262,7 @@ namespace SupplyTrack.Tests.Services
                 c.Get("/WEB/Forms/Pag_AddCargoRelease.aspx?IdCargoRelease=54900");
                 IList<string> subjects = Subjects(() => c.Post(new Dictionary<string, string> { { "btnCloseCargoRelease", "x" } }), "BL-54900");
 
-                Assert.Contains("Cross dock closed succesfully", c.Html);
+                Assert.True(c.Html.Contains("Cross dock closed succesfully"), Said(c));
                 string invoice = (string)Scalar("SELECT f.NumeroFactura FROM Factura f JOIN FacturaDetalle d ON d.IdFactura = f.IdFactura JOIN CargoReleaseDetail r ON r.IdInvoiceDetail = d.IdDetalleFactura WHERE r.IdCargoRelease = 54900 AND f.NumeroFactura LIKE 'FCR-%' LIMIT 1");
                 Assert.NotNull(invoice); // numbered by the company's pattern for the material
                 Assert.Equal(6m, Convert.ToDecimal(Scalar("SELECT SUM(l.Quantity) FROM ST_DocumentoTransporte t JOIN ST_PackingList p ON p.IdTransportDocument = t.IdDocumentoTransporte JOIN ST_PackingListDetail l ON l.IdPackingList = p.IdPackingList WHERE t.Guia1 = 'BL-54900'")));
@@ -328,7 +337,7 @@ namespace SupplyTrack.Tests.Services
             var c = new Modules.SiteClient(site);
             c.Get("/Formas/Partes.aspx?IdParte=70701&Tipo=P");
             IList<string> subjects = Subjects(() => c.Post(new Dictionary<string, string> { { "txtFraccion", "73181699" }, { "cmbPaises", "1" }, { "btnAplicar", "" } }), "cambio a 73181699");
-            Assert.Contains("La fraccion de la parte P07-TORNILLO cambio a 73181699 (pedimentos 6053201)", subjects);
+            Assert.True(subjects.Contains("La fraccion de la parte P07-TORNILLO cambio a 73181699 (pedimentos 6053201)"), string.Join(" | ", subjects) + "; " + Said(c));
         }
 
         [Fact]
@@ -337,7 +346,7 @@ namespace SupplyTrack.Tests.Services
             var c = new Modules.SiteClient(site);
             c.Get("/WEB/Forms/Pag_WMSReception.aspx?idReception=53701&idLocation=9003");
             IList<string> subjects = Subjects(() => c.Post(new Dictionary<string, string> { { "btnCloseReception", "x" } }), "se recibio de menos");
-            Assert.Contains(subjects, m => m.StartsWith("Recepcion REC-53701 cerrada"));
+            Assert.True(subjects.Any(m => m.StartsWith("Recepcion REC-53701 cerrada")), string.Join(" | ", subjects) + "; " + Said(c));
             Assert.Equal("F", Scalar("SELECT Status FROM Reception WHERE IdReception = 53701"));
             Assert.Equal(1L, Convert.ToInt64(Scalar("SELECT COUNT(*) FROM ST_ExceptionTrack WHERE DocumentType = 'WMSReception' AND IdDocument = 53701")));
             Assert.Equal(1L, Convert.ToInt64(Scalar("SELECT COUNT(*) FROM ST_PunctuationEntidad WHERE IdEntidad = 9001 AND Evento = 'Reception Automatic'")));
