@@ -1,5 +1,6 @@
 <%@ Page Language="C#" AutoEventWireup="true" MasterPageFile="~/Masters/MasterDefault.master" Inherits="SupplyTrack.WEB.Forms.Pag_TransferProofDetail" %>
 <%-- Pag_TransferProofDetail (module 22): documents, images and record keeping page --%>
+<%@ Register TagPrefix="dramcale" Namespace="DrameTec.Calendar2" Assembly="DrameTec" %>
 <%@ Register TagPrefix="uc" TagName="SupplyTrackAutocompleteAdd" Src="~/WEB/UserControls/SupplyTrackAutocompleteAdd.ascx" %>
 <asp:Content ID="Content1" ContentPlaceHolderID="ContentPlaceHolder1" runat="server">
     <asp:ScriptManager ID="ScriptManager1" runat="server" />
@@ -25,9 +26,27 @@
     <asp:Button ID="btnApply" runat="server" OnClick="btnApply_Click" />
     <asp:Label ID="lblMessageError" runat="server" />
     <asp:Label ID="lblCountResults" runat="server" />
-    <asp:GridView ID="grdResult" runat="server" AutoGenerateColumns="true" OnRowDataBound="grdResult_RowDataBound" OnRowDeleting="grdResult_RowDeleting" OnPageIndexChanging="grdResult_PageIndexChanging" />
+    <asp:GridView ID="grdResult" runat="server" AutoGenerateColumns="false" AllowPaging="true" OnRowDataBound="grdResult_RowDataBound" OnRowDeleting="grdResult_RowDeleting" OnPageIndexChanging="grdResult_PageIndexChanging">
+        <Columns>
+            <asp:TemplateField><ItemTemplate><asp:Label ID="lblIdTransferProofSettling" runat="server" Text='<%# Eval("IdTransferProofSettling") %>' Visible="false" /><a id="tpInvoice" runat="server"><%# Eval("InvoiceNumber") %></a></ItemTemplate></asp:TemplateField>
+            <asp:BoundField DataField="InvoiceItem" />
+            <asp:BoundField DataField="SettledQuantity" />
+            <asp:CommandField ShowDeleteButton="true" />
+        </Columns>
+    </asp:GridView>
     <asp:Label ID="lblReferenceTitle" runat="server" />
     <asp:Label ID="lblCountReferences" runat="server" />
-    <asp:GridView ID="grdReferences" runat="server" AutoGenerateColumns="true" OnPageIndexChanging="grdReferences_PageIndexChanging" OnRowCommand="grdReferences_RowCommand" OnRowDeleting="grdReferences_RowDeleting" />
+    <asp:GridView ID="grdReferences" runat="server" AutoGenerateColumns="false" AllowPaging="true" ShowFooter="true" OnPageIndexChanging="grdReferences_PageIndexChanging" OnRowCommand="grdReferences_RowCommand" OnRowDeleting="grdReferences_RowDeleting">
+        <Columns>
+            <asp:TemplateField><ItemTemplate><asp:Label ID="lblIdTransferProofReference" runat="server" Text='<%# Eval("IdTransferProofReference") %>' /></ItemTemplate></asp:TemplateField>
+            <asp:TemplateField><ItemTemplate><%# Eval("Document") %></ItemTemplate><FooterTemplate><asp:TextBox ID="txtDocument" runat="server" /></FooterTemplate></asp:TemplateField>
+            <asp:TemplateField><ItemTemplate><%# Eval("Patente") %></ItemTemplate><FooterTemplate><asp:TextBox ID="txtPatent" runat="server" /></FooterTemplate></asp:TemplateField>
+            <asp:TemplateField><ItemTemplate><%# Eval("Pedimento") %></ItemTemplate><FooterTemplate><asp:TextBox ID="txtPedimento" runat="server" /></FooterTemplate></asp:TemplateField>
+            <asp:TemplateField><ItemTemplate><%# Eval("AduanaSeccion") %></ItemTemplate><FooterTemplate><asp:TextBox ID="txtAduanaSeccion" runat="server" /></FooterTemplate></asp:TemplateField>
+            <asp:TemplateField><ItemTemplate><%# Eval("FechaPedimento", "{0:d}") %></ItemTemplate><FooterTemplate><dramcale:Calendar ID="calPedDate" runat="server" /></FooterTemplate></asp:TemplateField>
+            <asp:TemplateField><ItemTemplate><asp:Button ID="btnDeleteReference" runat="server" CommandName="Delete" CausesValidation="false" Text="&#10007;" /></ItemTemplate>
+                <FooterTemplate><asp:Button ID="btnAddReference" runat="server" CommandName="Insert" CausesValidation="false" Text="+" /></FooterTemplate></asp:TemplateField>
+        </Columns>
+    </asp:GridView>
     <asp:Label ID="lblReferencesMessagesError" runat="server" />
 </asp:Content>
