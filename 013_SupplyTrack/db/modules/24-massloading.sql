@@ -414,6 +414,31 @@ BEGIN
       p.IdPais = CASE WHEN f.IdFraccion IS NULL THEN p.IdPais ELSE COALESCE(IdPais, p.IdPais) END
   WHERE p.IdGroup = IdMaterialGroup;
 END //
+-- MaterialGroupTarifaBLL.UpdateRelatedParts / UpdateRelatedInvoices (Pag_GroupMassUpdate's "update materials" and
+-- "update invoices"): the group's tariff data given to its materials (ActualizarPartes, as
+-- UpdateInformacionArancelariaMaterialGroup) or its HTS code to their invoice lines (ActualizarFacturas), a history row
+-- of the group kept for each material or line changed with its value before
+CREATE OR REPLACE PROCEDURE ST_InsertMaterialGroupHistoric(IN IdMaterialGroup INT, IN IdTipoMaterialNew INT,
+  IN IdFraccionNew INT, IN IdUMTNew INT, IN IdPais INT, IN UserLogin VARCHAR(50), IN `Option` VARCHAR(30),
+  IN IdPartType INT, IN IdTipoMaterialMLNew INT)
+BEGIN
+  IF `Option` = 'ActualizarPartes' THEN
+    INSERT INTO ST_MaterialGroupHistoric (IdMaterialGroup, IdMaterial, IdFraccionOld, IdFraccionNew, IdTipoMaterialOld,
+      IdTipoMaterialNew, IdUMTNew, IdPaisOld, IdPaisNew, IdTipoMaterialMLNew, UserLogin, ModifiedDate)
+    SELECT IdMaterialGroup, p.IdParte, fo.IdFraccion, IdFraccionNew, p.IdTipoMaterial, IdTipoMaterialNew, IdUMTNew, p.IdPais,
+           IdPais, IdTipoMaterialMLNew, UserLogin, NOW()
+    FROM Parte p LEFT JOIN GT_Fracciones fo ON fo.Fraccion = p.Fraccion AND fo.IdPais = p.IdPais
+    WHERE p.IdGroup = IdMaterialGroup;
+    CALL UpdateInformacionArancelariaMaterialGroup(IdMaterialGroup, IdTipoMaterialNew, IdFraccionNew, IdUMTNew, IdPais);
+  ELSEIF `Option` = 'ActualizarFacturas' AND IdFraccionNew IS NOT NULL THEN
+    INSERT INTO ST_MaterialGroupHistoric (IdMaterialGroup, IdMaterial, IdDetalleFactura, IdFraccionOld, IdFraccionNew,
+      IdPaisNew, UserLogin, ModifiedDate)
+    SELECT IdMaterialGroup, d.IdParte, d.IdDetalleFactura, d.IdFraccion, IdFraccionNew, IdPais, UserLogin, NOW()
+    FROM FacturaDetalle d JOIN Parte p ON p.IdParte = d.IdParte WHERE p.IdGroup = IdMaterialGroup;
+    UPDATE FacturaDetalle d JOIN Parte p ON p.IdParte = d.IdParte SET d.IdFraccion = IdFraccionNew
+    WHERE p.IdGroup = IdMaterialGroup;
+  END IF;
+END //
 -- GroupMassUpdateHistory (MaterialGroupHistoricBLL.GetMaterialGroupHistory): the changes of the group (NULL: all) made
 -- between the dates (text as the filter gives them: dd/MM/yyyy, MM/dd/yyyy in en-US), with the group, types of material, HTS codes, units and countries before and after by name
 CREATE OR REPLACE PROCEDURE ST_GetMaterialGroupHistory(IN StartDate VARCHAR(30), IN EndDate VARCHAR(30), IN IdGroupMaterial INT,
