@@ -226,6 +226,16 @@ BEGIN
   END IF;
 END //
 
+-- MaterialGroupBLL.UpdateDetalleOrdenDetalleFacturaMaterialNoCoded (Pag_AddSaleInvoice's not coded materials): the
+-- material chosen for a not coded order line given to the line and to the invoice's lines that bill it
+CREATE OR REPLACE PROCEDURE UpdateDetalleOrdenDetalleFacturaMaterialNoCoded(IN IdDetalleOrden INT,
+  IN IdDefaultMaterial INT, IN IdFactura INT)
+BEGIN
+  UPDATE ST_PartesXOrdenCompra SET IdParte = IdDefaultMaterial WHERE IdPartesXOrdenCompra = IdDetalleOrden;
+  UPDATE FacturaDetalle d JOIN ST_FacturaXOrdenCompra x ON x.IdDetalleFactura = d.IdDetalleFactura
+  SET d.IdParte = IdDefaultMaterial WHERE x.IdPartesXOrdenCompra = IdDetalleOrden AND d.IdFactura = IdFactura;
+END //
+
 DELIMITER ;
 
 -- The kinds of file a loaded CFDI comes as (ST_AttachmentType): its XML (IsCFDI) and its PDF (IsCFDIPDF), Pag_LoadCfdi's lists
