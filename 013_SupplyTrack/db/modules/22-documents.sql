@@ -225,6 +225,14 @@ CREATE OR REPLACE PROCEDURE ST_ConsultarImagen(IN IdImagen INT)
 BEGIN
   SELECT i.IdImagen, i.Descripcion, i.Archivo, i.Documento FROM ST_Imagenes i WHERE i.IdImagen = IdImagen;
 END //
+-- AcuseDigitalizacionBLL.ConsultarAcuseDigitalizacion (Pag_DocumentManager's receipt download, Pag_DownloadFile): a
+-- digitized file's VUCEM receipt (its eDocument, name and dates)
+CREATE OR REPLACE PROCEDURE ST_ConsultarAcuseDigitalizacion(IN IdAttachedFile INT)
+BEGIN
+  SELECT a.IdAttachedFile, a.eDocument, a.FileName AS NombreDocumento, a.Description AS Descripcion,
+         COALESCE(a.eDocumentDate, a.DigitalizationDate) AS FechaRegistro
+  FROM ST_AttachedFile a WHERE a.IdAttachedFile = IdAttachedFile AND a.eDocument IS NOT NULL;
+END //
 DELIMITER ;
 
 -- Letters of instructions (cartas de instrucciones: CartaInstrucciones, ConsultarCI, RegistrarAvancesCI): the letter
