@@ -250,6 +250,27 @@ BEGIN
   WHERE u.Tipo = 'R' AND d.Activo = 1 AND d.IdCompania = idCompania AND d.Guia1 LIKE CONCAT('%', Guia, '%');
 END //
 
+-- clsDocumentoTransporte.ConsultarMaster (the transport document and packing list searches, "by master"): as by guide,
+-- the company's transport documents under a BL master whose number holds the typed text
+CREATE OR REPLACE PROCEDURE ST_ConsultarDocumentosTransporteXMaster(IN Master VARCHAR(50), IN culture VARCHAR(10),
+  IN idCompania INT, IN idTransportista INT, IN IdProveedor INT)
+BEGIN
+  DROP TEMPORARY TABLE IF EXISTS tmpDocumentosTransporte;
+  CREATE TEMPORARY TABLE tmpDocumentosTransporte (IdDocumentoTransporte INT PRIMARY KEY);
+  INSERT IGNORE INTO tmpDocumentosTransporte
+  SELECT d.IdDocumentoTransporte FROM ST_DocumentoTransporte d
+    JOIN ST_RelBLMaster r ON r.IdDocumentoTransporte = d.IdDocumentoTransporte JOIN ST_BLMaster m ON m.IdBLMaster = r.IdBLMaster
+  WHERE d.Activo = 1 AND d.IdCompania = idCompania AND m.BLMasterNumber LIKE CONCAT('%', Master, '%')
+    AND (COALESCE(idTransportista, -1) <= 0 OR d.IdTransportista = idTransportista);
+  CALL ST_ConsultarDocumentosTransporteGrid(1);
+  SELECT u.IdDocumentoTransporte, e.RazonSocial AS Embarcador
+  FROM ST_UbicacionesXDocumentoTransporte u JOIN GT_ENTIDADES e ON e.IdEntidad = u.IdEntidad
+  JOIN tmpDocumentosTransporte x ON x.IdDocumentoTransporte = u.IdDocumentoTransporte WHERE u.Tipo = 'E';
+  SELECT u.IdDocumentoTransporte, e.RazonSocial AS Receptor
+  FROM ST_UbicacionesXDocumentoTransporte u JOIN GT_ENTIDADES e ON e.IdEntidad = u.IdEntidad
+  JOIN tmpDocumentosTransporte x ON x.IdDocumentoTransporte = u.IdDocumentoTransporte WHERE u.Tipo = 'R';
+END //
+
 -- clsDocumentoTransporte.PantallaEdicionDT (the transport document and packing list forms): the user's locations it
 -- administers (none kept), its entities, the service types (none kept), the cargo types (CatTypeOfLoad), the currencies
 -- (domain 2) and the equipment (domain 13)
