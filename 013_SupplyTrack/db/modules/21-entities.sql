@@ -222,6 +222,20 @@ BEGIN
   SELECT x.IdCatalogo, c.Nombre, c.Name FROM GT_CATALOGOSXENTIDAD x JOIN GT_CATALOGOS c ON c.IdCatalogo = x.IdCatalogo
   WHERE x.IdEntidad = IdEntidad AND x.IdDominio = IdDominio;
 END //
+
+-- clsEntidad.ConsultarPaisdEntidad (DocumentoTransporte's shipper and receiver, the certificate of origin): the entity's
+-- country (-1: none)
+CREATE OR REPLACE PROCEDURE GT_ConsultarPaisdEntidad(IN idEntidad INT)
+BEGIN
+  SELECT COALESCE(MAX(e.IdPais), -1) AS IdPais FROM GT_ENTIDADES e WHERE e.IdEntidad = idEntidad;
+END //
+-- clsEntidad.ConsultarPatentesXPais (DocumentoTransporte's and PackingList's import and export patents): the active
+-- customs broker patents of the country
+CREATE OR REPLACE PROCEDURE ST_ConsultarPatentesXPais(IN IdPais INT)
+BEGIN
+  SELECT p.IdPatente, CONCAT(p.Numero, ' - ', COALESCE(p.Nombre, '')) AS Nombre, p.Numero
+  FROM GT_PATENTES p WHERE p.IdPais = IdPais AND p.Activo = 1 ORDER BY p.Numero;
+END //
 DELIMITER ;
 
 -- Entities' DUNS numbers (DUNSXEntidadDAL)
