@@ -271,6 +271,17 @@ BEGIN
   JOIN tmpDocumentosTransporte x ON x.IdDocumentoTransporte = u.IdDocumentoTransporte WHERE u.Tipo = 'R';
 END //
 
+-- clsDocumentoTransporte.ConsultarGuiasXFactura (OldFacturas, an invoice whose lines are shipped): the active
+-- transport documents whose packing lists carry the invoice's lines, with their type of transport
+CREATE OR REPLACE PROCEDURE ST_ConsultarGuiasXFactura(IN IdFactura INT)
+BEGIN
+  SELECT DISTINCT d.IdDocumentoTransporte, d.Guia1, COALESCE(d.IdTipoTransporte, 3) AS IdTipoTransporte
+  FROM FacturaDetalle fd JOIN ST_PackingListDetail l ON l.IdDetalleFactura = fd.IdDetalleFactura
+    JOIN ST_PackingList p ON p.IdPackingList = l.IdPackingList AND p.Active = 1
+    JOIN ST_DocumentoTransporte d ON d.IdDocumentoTransporte = p.IdTransportDocument AND d.Activo = 1
+  WHERE fd.IdFactura = IdFactura ORDER BY d.IdDocumentoTransporte;
+END //
+
 -- clsDocumentoTransporte.PantallaEdicionDT (the transport document and packing list forms): the user's locations it
 -- administers (none kept), its entities, the service types (none kept), the cargo types (CatTypeOfLoad), the currencies
 -- (domain 2) and the equipment (domain 13)
