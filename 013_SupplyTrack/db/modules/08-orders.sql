@@ -177,6 +177,50 @@ BEGIN
   ORDER BY d.Item;
 END //
 
+-- clsOrdenesCompra.ConsultarIdOrden (OldFacturas' order of an invoice): the active orders of that number, purchase
+-- (tipoOrden 'C': purchase and service orders) or sales ('V')
+CREATE OR REPLACE PROCEDURE GT_ConsultarIdOrden(IN NumeroOrdenCompra VARCHAR(50), IN tipoOrden CHAR(1))
+BEGIN
+  SELECT o.IdOrden AS IdOrdenCompra, o.NumeroOrden AS NumeroOrdenCompra FROM ST_OrdenCompra o
+  WHERE o.NumeroOrden = NumeroOrdenCompra AND o.Activo = 1
+    AND (tipoOrden IS NULL OR (tipoOrden = 'V' AND o.Tipo = 'V') OR (tipoOrden <> 'V' AND o.Tipo <> 'V'));
+END //
+
+-- clsOrdenesCompra.Consultar by id (OldFacturas takes an order's header): the order (active ones when Activo) with its
+-- supplier or customer, terms, buyer and the entity of its delivery location
+CREATE OR REPLACE PROCEDURE ST_ConsultarOrdenCompraXId(IN IdOrdenCompra INT, IN Activo TINYINT)
+BEGIN
+  SELECT o.IdOrden AS IdOrdenCompra, o.NumeroOrden AS NumeroOrdenCompra, CASE WHEN o.Tipo = 'V' THEN 0 ELSE 1 END AS Compra,
+         CASE WHEN o.Tipo = 'V' THEN COALESCE(o.IdCliente, o.IdProveedor) ELSE o.IdProveedor END AS IdProveedor, o.IdIncoterm,
+         o.IdFormaPago, o.IdMoneda, o.Login, e.Tipo AS TipoEntidad, u.IdEntidad, o.IdUbicacion, o.IdUbicacionCompania,
+         o.FechaOrden, o.FechaEntrega, o.Tipo
+  FROM ST_OrdenCompra o LEFT JOIN GT_UBICACIONES u ON u.IdUbicacion = o.IdUbicacion LEFT JOIN GT_ENTIDADES e ON e.IdEntidad = u.IdEntidad
+  WHERE o.IdOrden = IdOrdenCompra AND (COALESCE(Activo, 0) = 0 OR o.Activo = 1);
+END //
+
+-- clsOrdenesCompra.ConsultarDetallesOrdenCompra (OldFacturas' lines of the order to invoice): the order's lines (one, or
+-- those of a part number) with what the invoices have not taken yet of each (CantidadPendiente) and their units
+CREATE OR REPLACE PROCEDURE ST_OrdenCompraConsultarDetalles(IN IdOrdenCompra INT, IN IdPartesXOrdenCompra INT,
+  IN NumeroParte VARCHAR(50))
+BEGIN
+  SELECT d.IdOrden AS IdOrdenCompra, o.NumeroOrden, d.Item, pa.NumeroParteCompania AS NumeroParte,
+         COALESCE(d.Descripcion, pa.DescParte) AS Descripcion, d.FechaEntrega, d.CantidadUMC AS CantidadOrdenada,
+         d.CantidadUMC - COALESCE(x.Facturada, 0) AS CantidadPendiente, d.CantidadUMC - COALESCE(x.Facturada, 0) AS CantidadPendienteUMC,
+         ump.Nombre AS UMP, umc.Nombre AS UMC, d.PrecioUnitario, NULL AS ReleaseNumber, d.IdPartesXOrdenCompra, d.IdParte,
+         d.IdUMP, d.IdUMC, CASE WHEN COALESCE(d.CantidadUMC, 0) = 0 OR COALESCE(d.CantidadUMP, 0) = 0 THEN 1
+                               ELSE d.CantidadUMP / d.CantidadUMC END AS FactorConversion,
+         d.CantidadUMC, d.CantidadUMP, d.Bloqueado
+  FROM ST_PartesXOrdenCompra d JOIN ST_OrdenCompra o ON o.IdOrden = d.IdOrden
+    LEFT JOIN Parte pa ON pa.IdParte = d.IdParte
+    LEFT JOIN GT_CATALOGOS ump ON ump.IdCatalogo = d.IdUMP LEFT JOIN GT_CATALOGOS umc ON umc.IdCatalogo = d.IdUMC
+    LEFT JOIN (SELECT f.IdPartesXOrdenCompra, SUM(f.Cantidad) AS Facturada FROM ST_FacturaXOrdenCompra f
+               GROUP BY f.IdPartesXOrdenCompra) x ON x.IdPartesXOrdenCompra = d.IdPartesXOrdenCompra
+  WHERE (IdOrdenCompra IS NULL OR d.IdOrden = IdOrdenCompra)
+    AND (IdPartesXOrdenCompra IS NULL OR d.IdPartesXOrdenCompra = IdPartesXOrdenCompra)
+    AND (COALESCE(NumeroParte, '') = '' OR pa.NumeroParteCompania = NumeroParte)
+  ORDER BY d.Item;
+END //
+
 -- clsOrdenesCompra.ConsultarOrdenCompraSinFacturar (ConsultaFacturaOC): the open orders of a supplier (or customer) that
 -- an invoice can take; the columns the picker's grid binds (Numero is what it hands back)
 CREATE OR REPLACE PROCEDURE ST_OrdenCompraSinFacturar(IN IdProveedor INT, IN IdCompania INT, IN Compra INT, IN Culture VARCHAR(10))
