@@ -221,6 +221,13 @@ BEGIN
   ORDER BY d.Item;
 END //
 
+-- clsOrdenesCompra.DeterminarSiguienteItemDetalleOrden (ConsultarParteOC's new provisional part): the item an order's
+-- next line takes, ten past its last (NULL: no line yet)
+CREATE OR REPLACE PROCEDURE ST_DeterminarSiguienteItemDetalleOrden(IN IdOrdenCompra INT)
+BEGIN
+  SELECT MAX(d.Item) + 10 AS Item FROM ST_PartesXOrdenCompra d WHERE d.IdOrden = IdOrdenCompra;
+END //
+
 -- clsOrdenesCompra.ConsultarOrdenCompraSinFacturar (ConsultaFacturaOC): the open orders of a supplier (or customer) that
 -- an invoice can take; the columns the picker's grid binds (Numero is what it hands back)
 CREATE OR REPLACE PROCEDURE ST_OrdenCompraSinFacturar(IN IdProveedor INT, IN IdCompania INT, IN Compra INT, IN Culture VARCHAR(10))
