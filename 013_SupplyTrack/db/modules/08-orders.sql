@@ -228,6 +228,32 @@ BEGIN
   SELECT MAX(d.Item) + 10 AS Item FROM ST_PartesXOrdenCompra d WHERE d.IdOrden = IdOrdenCompra;
 END //
 
+-- clsOrdenesCompra.AplicaDetalleOrdenCompra (OldFacturas' automatic order from an invoice's lines): an order line
+-- added (or the one given changed), with its part, quantities, price, units and block; its id
+CREATE OR REPLACE PROCEDURE ST_OrdenCompraAplicaDetalle(IN IdPartesXOrdenCompra INT, IN Item INT, IN IdParte INT,
+  IN IdOrdenCompra INT, IN CantidadRequeridaUMC FLOAT, IN CantidadRequeridaUMP FLOAT, IN PrecioUnitario FLOAT,
+  IN IdDepartamento INT, IN Incremento INT, IN IdUMP INT, IN IdUMC INT, IN bloqueado TINYINT, IN CantidadUMCOriginal FLOAT,
+  IN ActualizarExistente TINYINT)
+BEGIN
+  DECLARE vId INT DEFAULT IdPartesXOrdenCompra;
+  IF vId IS NULL THEN
+    INSERT INTO ST_PartesXOrdenCompra (IdOrden, Item, IdParte, CantidadUMC, CantidadUMP, PrecioUnitario, IdUMP, IdUMC, Bloqueado,
+      ModificationDate)
+    SELECT IdOrdenCompra, COALESCE(Item, MAX(d.Item) + 1, 1), IdParte, COALESCE(CantidadRequeridaUMC, 0),
+           COALESCE(CantidadRequeridaUMP, CantidadRequeridaUMC, 0), COALESCE(PrecioUnitario, 0), IdUMP, IdUMC, COALESCE(bloqueado, 0), NOW()
+    FROM ST_PartesXOrdenCompra d WHERE d.IdOrden = IdOrdenCompra;
+    SET vId = LAST_INSERT_ID();
+  ELSE
+    UPDATE ST_PartesXOrdenCompra d
+    SET d.IdParte = COALESCE(IdParte, d.IdParte), d.CantidadUMC = COALESCE(CantidadRequeridaUMC, d.CantidadUMC),
+        d.CantidadUMP = COALESCE(CantidadRequeridaUMP, d.CantidadUMP), d.PrecioUnitario = COALESCE(PrecioUnitario, d.PrecioUnitario),
+        d.IdUMP = COALESCE(IdUMP, d.IdUMP), d.IdUMC = COALESCE(IdUMC, d.IdUMC), d.Bloqueado = COALESCE(bloqueado, d.Bloqueado),
+        d.ModificationDate = NOW()
+    WHERE d.IdPartesXOrdenCompra = vId;
+  END IF;
+  SELECT vId;
+END //
+
 -- clsOrdenesCompra.ConsultarOrdenCompraSinFacturar (ConsultaFacturaOC): the open orders of a supplier (or customer) that
 -- an invoice can take; the columns the picker's grid binds (Numero is what it hands back)
 CREATE OR REPLACE PROCEDURE ST_OrdenCompraSinFacturar(IN IdProveedor INT, IN IdCompania INT, IN Compra INT, IN Culture VARCHAR(10))
