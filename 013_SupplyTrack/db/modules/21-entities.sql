@@ -229,6 +229,12 @@ CREATE OR REPLACE PROCEDURE GT_ConsultarPaisdEntidad(IN idEntidad INT)
 BEGIN
   SELECT COALESCE(MAX(e.IdPais), -1) AS IdPais FROM GT_ENTIDADES e WHERE e.IdEntidad = idEntidad;
 END //
+-- clsEntidad.ConsultarEntidadPadre (ConsultarTabuladores of a carrier): the entity the carrier belongs to, with its type
+CREATE OR REPLACE PROCEDURE GT_ConsultarEntidadPadre(IN IdEntidadH INT)
+BEGIN
+  SELECT p.IdEntidad, p.Tipo, p.NumeroEntidad, p.RazonSocial FROM GT_ENTIDADES h JOIN GT_ENTIDADES p ON p.IdEntidad = h.IdEntidadP
+  WHERE h.IdEntidad = IdEntidadH;
+END //
 -- clsEntidad.ConsultarPatentesXPais (DocumentoTransporte's and PackingList's import and export patents): the active
 -- customs broker patents of the country
 CREATE OR REPLACE PROCEDURE ST_ConsultarPatentesXPais(IN IdPais INT)
