@@ -235,6 +235,25 @@ BEGIN
   SELECT p.IdEntidad, p.Tipo, p.NumeroEntidad, p.RazonSocial FROM GT_ENTIDADES h JOIN GT_ENTIDADES p ON p.IdEntidad = h.IdEntidadP
   WHERE h.IdEntidad = IdEntidadH;
 END //
+-- clsEntidad.ConsultarProductores (Entidades of the producers, ProdExt): the producers (Productor) of the entity given,
+-- by the search's fields (patterns, as GT_ConsultarEntidad takes them), in GT_ConsultarEntidad's columns
+CREATE OR REPLACE PROCEDURE GT_ConsultarProductores(IN numeroEntidad VARCHAR(50), IN numeroCorporativo VARCHAR(50),
+  IN razonSocial VARCHAR(200), IN tipo CHAR(1), IN IdCompania INT, IN activo TINYINT, IN NombreCorto VARCHAR(50),
+  IN culture VARCHAR(10), IN RFC VARCHAR(20), IN isDummy VARCHAR(5))
+BEGIN
+  SELECT e.IdEntidad AS IDENTIDAD, e.IdEntidadP, e.NumeroEntidad, e.Tipo, e.RazonSocial, e.NombreCorto, e.RFC,
+         e.Dir1, e.Dir2, e.Telefono1, e.Contacto, e.Activo, e.Ciudad, e.Estado, e.Pais, e.CP, e.IdPais,
+         e.NumeroEntidad AS NumeroCorporativo, e.IdEstado, e.IdCiudad, e.Productor, e.IsDummy
+  FROM GT_ENTIDADES e
+  WHERE e.Productor = 1 AND (IdCompania IS NULL OR e.IdEntidadP = IdCompania)
+    AND (numeroEntidad IS NULL OR numeroEntidad IN ('', '%') OR e.NumeroEntidad LIKE numeroEntidad)
+    AND (numeroCorporativo IS NULL OR numeroCorporativo IN ('', '%') OR e.NumeroEntidad LIKE numeroCorporativo)
+    AND (razonSocial IS NULL OR razonSocial IN ('', '%', '%%', '%%%') OR e.RazonSocial LIKE razonSocial)
+    AND (NombreCorto IS NULL OR NombreCorto IN ('', '%', '%%') OR e.NombreCorto LIKE NombreCorto)
+    AND (RFC IS NULL OR RFC IN ('', '%', '%%') OR e.RFC LIKE RFC)
+    AND (tipo IS NULL OR tipo IN ('', 'X') OR e.Tipo = tipo) AND (activo IS NULL OR e.Activo = activo)
+  ORDER BY e.RazonSocial;
+END //
 -- clsEntidad.ConsultarPatentesXPais (DocumentoTransporte's and PackingList's import and export patents): the active
 -- customs broker patents of the country
 CREATE OR REPLACE PROCEDURE ST_ConsultarPatentesXPais(IN IdPais INT)
