@@ -282,6 +282,63 @@ BEGIN
   WHERE fd.IdFactura = IdFactura ORDER BY d.IdDocumentoTransporte;
 END //
 
+-- clsDocumentoTransporte.ConsultarEmbarcadores / ConsultarReceptores (the transport document's PDF, Pag_DocumentManager):
+-- its shippers' ('E') or receivers' ('R') locations with their entity
+CREATE OR REPLACE PROCEDURE ST_ConsultarUbicacionesXDocumentoTransporteTipo(IN idDocumentoTransporte INT, IN tipo CHAR(1))
+BEGIN
+  SELECT u.IdDocumentoTransporte, u.IdEntidad, u.IdUbicacion, e.NumeroEntidad, e.RazonSocial, l.NumeroUbicacion, l.Descripcion,
+         l.Domicilio, l.Ciudad, l.Estado, l.CP
+  FROM ST_UbicacionesXDocumentoTransporte u JOIN GT_ENTIDADES e ON e.IdEntidad = u.IdEntidad
+    LEFT JOIN GT_UBICACIONES l ON l.IdUbicacion = u.IdUbicacion
+  WHERE u.IdDocumentoTransporte = idDocumentoTransporte AND u.Tipo = tipo ORDER BY u.IdUbicacion;
+END //
+CREATE OR REPLACE PROCEDURE ST_ConsultarEmbarcadoresXDocumentoTransporte(IN idDocumentoTransporte INT)
+BEGIN
+  CALL ST_ConsultarUbicacionesXDocumentoTransporteTipo(idDocumentoTransporte, 'E');
+END //
+CREATE OR REPLACE PROCEDURE ST_ConsultarReceptoresXDocumentoTransporte(IN idDocumentoTransporte INT)
+BEGIN
+  CALL ST_ConsultarUbicacionesXDocumentoTransporteTipo(idDocumentoTransporte, 'R');
+END //
+
+-- clsDocumentoTransporte.ConsultarDatosImpresion (the transport document's PDF): the report by its type of transport
+-- (Reporte: Road, Ocean for sea (M), Air (A); its first letter picks the tables' roles), the header with the shipper's
+-- and receiver's locations given, the equipment (packing lists), the charges (none kept) and, for sea, the packages'
+-- lines or, for air, the route's ports
+CREATE OR REPLACE PROCEDURE ST_ConsultarDatosImpresionDocumentoTransporte(IN idDocumentoTransporte INT,
+  IN idUbicacionEmbarcador INT, IN idUbicacionReceptor INT, IN culture VARCHAR(10))
+BEGIN
+  DECLARE vTipo VARCHAR(10);
+  SELECT c.Codigo INTO vTipo FROM ST_DocumentoTransporte d LEFT JOIN GT_CATALOGOS c ON c.IdCatalogo = d.IdTipoTransporte
+  WHERE d.IdDocumentoTransporte = idDocumentoTransporte;
+  SELECT CONCAT(CASE vTipo WHEN 'M' THEN 'OceanBill' WHEN 'A' THEN 'AirBill' ELSE 'RoadBill' END,
+                CASE WHEN culture LIKE 'en%' THEN '_en' ELSE '_es' END, '.rpt') AS Reporte;
+  SELECT d.IdDocumentoTransporte, d.Guia1, d.Guia2, d.Guia3, d.TipoTransporte, COALESCE(d.FechaSalida, d.DateCreated, NOW()) AS FechaSalida,
+         d.FechaETA, t.RazonSocial AS Transportista, d.TotalCollect, d.TotalPrepaid,
+         ee.RazonSocial AS Embarcador, le.Domicilio AS DomicilioEmbarcador, le.Ciudad AS CiudadEmbarcador, le.Estado AS EstadoEmbarcador,
+         er.RazonSocial AS Receptor, lr.Domicilio AS DomicilioReceptor, lr.Ciudad AS CiudadReceptor, lr.Estado AS EstadoReceptor,
+         CAST(NULL AS CHAR(10)) AS IATADestino1, CAST(NULL AS CHAR(10)) AS IATADestino2, CAST(NULL AS CHAR(10)) AS IATADestino3
+  FROM ST_DocumentoTransporte d LEFT JOIN GT_ENTIDADES t ON t.IdEntidad = d.IdTransportista
+    LEFT JOIN GT_UBICACIONES le ON le.IdUbicacion = idUbicacionEmbarcador LEFT JOIN GT_ENTIDADES ee ON ee.IdEntidad = le.IdEntidad
+    LEFT JOIN GT_UBICACIONES lr ON lr.IdUbicacion = idUbicacionReceptor LEFT JOIN GT_ENTIDADES er ON er.IdEntidad = lr.IdEntidad
+  WHERE d.IdDocumentoTransporte = idDocumentoTransporte;
+  SELECT p.IdPackingList, p.PackingListNumber, p.EquipmentNumber, c.Nombre AS Equipo, p.SerialNumber, p.Plates,
+         CAST(NULL AS CHAR(50)) AS Volumen
+  FROM ST_PackingList p LEFT JOIN GT_CATALOGOS c ON c.IdCatalogo = p.IdEquipmentType
+  WHERE p.IdTransportDocument = idDocumentoTransporte AND p.Active = 1 ORDER BY p.IdPackingList;
+  SELECT 0 AS IdCargoXDocumento, CAST(NULL AS CHAR(100)) AS Servicio, 0 AS Monto FROM DUAL WHERE 1 = 0;
+  IF vTipo = 'A' THEN
+    SELECT v.Orden, o.Name AS Puerto, o.LOCODE AS IATA
+    FROM ST_DocumentoTransporte d JOIN ST_ViasXRutaLogistica v ON v.IdRutaLogistica = d.IdRutaLogistica
+      LEFT JOIN ST_Port o ON o.IdPort = v.IdPuerto
+    WHERE d.IdDocumentoTransporte = idDocumentoTransporte ORDER BY v.Orden;
+  ELSE
+    SELECT l.IdPackingList, pa.NumeroParteCompania AS NumeroParte, pa.DescParte AS Descripcion, l.Quantity AS Cantidad
+    FROM ST_PackingList p JOIN ST_PackingListDetail l ON l.IdPackingList = p.IdPackingList LEFT JOIN Parte pa ON pa.IdParte = l.IdPart
+    WHERE p.IdTransportDocument = idDocumentoTransporte AND p.Active = 1 ORDER BY l.IdPackingList, l.IdPackingListDetail;
+  END IF;
+END //
+
 -- clsDocumentoTransporte.PantallaEdicionDT (the transport document and packing list forms): the user's locations it
 -- administers (none kept), its entities, the service types (none kept), the cargo types (CatTypeOfLoad), the currencies
 -- (domain 2) and the equipment (domain 13)
