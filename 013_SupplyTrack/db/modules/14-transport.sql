@@ -339,6 +339,72 @@ BEGIN
   END IF;
 END //
 
+-- clsDocumentoTransporte.ValidarPackingRecibido (PackingList's line delete): whether the packing list line was received
+-- (Recibida), what of it crossed (none kept: 0), the packages of its packing list and whether its document was received
+-- in the yard (YMS) or any line of it in the warehouse (WMS)
+CREATE OR REPLACE PROCEDURE ST_ValidarPackingRecibido(IN IdDetallePackingList INT)
+BEGIN
+  DECLARE vYMS BOOLEAN DEFAULT FALSE;
+  DECLARE vWMS BOOLEAN DEFAULT FALSE;
+  SELECT COALESCE(MAX(d.IdYMSReception IS NOT NULL), 0), COALESCE(MAX(x.Recibida), 0) INTO vYMS, vWMS
+  FROM ST_PackingListDetail l JOIN ST_PackingList p ON p.IdPackingList = l.IdPackingList
+    LEFT JOIN ST_DocumentoTransporte d ON d.IdDocumentoTransporte = p.IdTransportDocument
+    LEFT JOIN ST_PackingListDetail x ON x.IdPackingList = p.IdPackingList
+  WHERE l.IdPackingListDetail = IdDetallePackingList;
+  SELECT l.Recibida, 0 AS CantCruzadaUMP,
+         (SELECT COUNT(*) FROM ST_PackageIdentifier i WHERE i.IdPackingList = l.IdPackingList AND i.Active = 1) AS EmpaquesRelacionados,
+         vYMS AS RecepcionYMS, vWMS AS RecepcionWMS
+  FROM ST_PackingListDetail l WHERE l.IdPackingListDetail = IdDetallePackingList;
+END //
+
+-- clsDocumentoTransporte.EliminarDetallePackingList (PackingList's line delete, once confirmed): the line taken off
+CREATE OR REPLACE PROCEDURE ST_EliminarDetallePackingList(IN IdDetallePackingList INT, IN IdPartesXOrdenCompra INT)
+BEGIN
+  DELETE FROM ST_PackingListDetail WHERE IdPackingListDetail = IdDetallePackingList;
+END //
+
+-- clsDocumentoTransporte.EliminarPackingList (PackingList's equipment delete, once confirmed): whether its document was
+-- received in the yard (YMS) or a line of it in the warehouse (WMS); when neither, the packing list is taken off
+CREATE OR REPLACE PROCEDURE ST_EliminarPackingList(IN IdPackingList INT)
+BEGIN
+  DECLARE vYMS BOOLEAN DEFAULT FALSE;
+  DECLARE vWMS BOOLEAN DEFAULT FALSE;
+  SELECT COALESCE(MAX(d.IdYMSReception IS NOT NULL), 0) INTO vYMS
+  FROM ST_PackingList p LEFT JOIN ST_DocumentoTransporte d ON d.IdDocumentoTransporte = p.IdTransportDocument
+  WHERE p.IdPackingList = IdPackingList;
+  SELECT COALESCE(MAX(l.Recibida), 0) INTO vWMS FROM ST_PackingListDetail l WHERE l.IdPackingList = IdPackingList;
+  IF NOT vYMS AND NOT vWMS THEN
+    UPDATE ST_PackingList p SET p.Active = 0 WHERE p.IdPackingList = IdPackingList;
+  END IF;
+  SELECT vYMS AS RecepcionYMS, vWMS AS RecepcionWMS;
+END //
+
+-- clsDocumentoTransporte.EliminiarCargosExtraXEquipo (PackingList's equipment delete): the document's charges of the
+-- packing list taken off
+CREATE OR REPLACE PROCEDURE ST_EliminiarCargosExtraXEquipo(IN IdDocumentoTransporte INT, IN IdPackingList INT)
+BEGIN
+  UPDATE ST_CargoExtraDocumento c SET c.Activo = 0
+  WHERE c.IdDocumentoTransporte = IdDocumentoTransporte AND c.IdPackingList = IdPackingList;
+END //
+
+-- clsDocumentoTransporte.ImportarCargosExtraXTabulador (DocumentoTransporte's freight rate of an equipment): the packing
+-- list's charges taken again from the rate table's costs and surcharges, in the document's currency (tipoCambio)
+CREATE OR REPLACE PROCEDURE ST_ImportarCargosExtraXTabuladorNew(IN IdQuotation INT, IN IdBL INT, IN IdEquipment INT,
+  IN BlDate DATETIME, IN IdPackingList INT, IN tipoCambio FLOAT, IN idMonedaTabulador INT)
+BEGIN
+  UPDATE ST_CargoExtraDocumento c SET c.Activo = 0 WHERE c.IdDocumentoTransporte = IdBL AND c.IdPackingList = IdPackingList;
+  INSERT INTO ST_CargoExtraDocumento (IdDocumentoTransporte, IdPackingList, IdServicio, IdAnexo, IdMoneda, Monto, MontoOriginal,
+    Total, Quantity, OriginalQuantity)
+  SELECT IdBL, IdPackingList, x.IdServicio, x.IdAnexo, COALESCE(d.IdMoneda, idMonedaTabulador), x.Costo * tipoCambio, x.Costo,
+         x.Costo * tipoCambio, 1, 1
+  FROM (SELECT t.IdServicio, t.IdAnexo, t.Costo FROM ST_CostoTabulador t WHERE t.IdTabulador = IdQuotation
+        UNION ALL SELECT e.IdServicio, e.IdAnexo, COALESCE(NULLIF(e.Total, 0), e.Costo) FROM ST_CargoExtraTabulador e
+        WHERE e.IdTabulador = IdQuotation) x
+  JOIN ST_DocumentoTransporte d ON d.IdDocumentoTransporte = IdBL;
+  SELECT c.IdCargoExtraDocumento, c.IdServicio, c.Monto FROM ST_CargoExtraDocumento c
+  WHERE c.IdDocumentoTransporte = IdBL AND c.IdPackingList = IdPackingList AND c.Activo = 1;
+END //
+
 -- clsDocumentoTransporte.PantallaEdicionDT (the transport document and packing list forms): the user's locations it
 -- administers (none kept), its entities, the service types (none kept), the cargo types (CatTypeOfLoad), the currencies
 -- (domain 2) and the equipment (domain 13)
