@@ -83,7 +83,8 @@ namespace Microsoft.ApplicationBlocks.Data
                     foreach (var p in commandParameters ?? new SqlParameter[0])
                     {
                         if (p == null || p.Direction == ParameterDirection.ReturnValue) continue;
-                        string name = p.ParameterName.StartsWith("@") ? p.ParameterName : "@" + p.ParameterName;
+                        // a name written with a space after it (clsDocumentoTransporte.ValidarPackingRecibido) is its trimmed name
+                        string name = "@" + p.ParameterName.Trim().TrimStart('@');
                         // a text given to a date parameter is read in the current culture, as SqlClient converts it
                         bool date = p.SqlDbType == SqlDbType.DateTime || p.SqlDbType == SqlDbType.Date || p.SqlDbType == SqlDbType.SmallDateTime;
                         command.Parameters.Add(new MySqlParameter(name, date && p.Value is string typed && typed.Length > 0
