@@ -254,6 +254,21 @@ BEGIN
   SELECT vId;
 END //
 
+-- clsOrdenesCompra.selectInfoPurchaseOrderByQuote (Pag_PurchaseOrderByQuote's add): a quote line as the order's next
+-- line (ten past its last item): the service's part (the company's part numbered as the service), its cost, quantity,
+-- name and the quote's start as delivery
+CREATE OR REPLACE PROCEDURE ST_SelectInfoPurchaseOrderByQuote(IN IdQuoteDetail INT, IN IdOrdenCompra INT, IN Culture VARCHAR(10))
+BEGIN
+  SELECT COALESCE((SELECT MAX(x.Item) FROM ST_PartesXOrdenCompra x WHERE x.IdOrden = IdOrdenCompra), 0) + 10 AS Item,
+         p.IdParte, d.Cost AS PrecioUnitario, d.Quantity AS CantidadUMP, d.Quantity AS CantidadUMC,
+         CASE WHEN Culture LIKE 'en%' THEN COALESCE(s.Description, s.Name) ELSE s.Name END AS Description,
+         p.IdUMC, p.IdUMP, COALESCE(q.DateStart, q.Date) AS FechaEntrega
+  FROM ST_ServiceQuoteDetail d JOIN ST_ServiceQuote q ON q.IdQuote = d.IdQuote
+    JOIN CatService s ON s.IdService = d.IdService
+    JOIN Parte p ON p.NumeroParteCompania = s.ServiceNumber AND p.IdCompania = q.IdCompany
+  WHERE d.IdQuoteDetail = IdQuoteDetail;
+END //
+
 -- clsOrdenesCompra.ConsultarOrdenCompraSinFacturar (ConsultaFacturaOC): the open orders of a supplier (or customer) that
 -- an invoice can take; the columns the picker's grid binds (Numero is what it hands back)
 CREATE OR REPLACE PROCEDURE ST_OrdenCompraSinFacturar(IN IdProveedor INT, IN IdCompania INT, IN Compra INT, IN Culture VARCHAR(10))

@@ -11,6 +11,7 @@
             <asp:BoundField DataField="Quantity" />
             <asp:BoundField DataField="Cost" />
             <asp:TemplateField><ItemTemplate><asp:Label ID="lblPremium" runat="server" Text='<%# Eval("Premium") %>' /></ItemTemplate></asp:TemplateField>
+            <asp:TemplateField><ItemTemplate><asp:Label ID="lblIdDetail" runat="server" Text='<%# Eval("IdQuoteDetail") %>' /></ItemTemplate></asp:TemplateField>
         </Columns>
     </asp:GridView>
     <asp:UpdatePanel ID="updateAdd" runat="server"><ContentTemplate></ContentTemplate></asp:UpdatePanel>
