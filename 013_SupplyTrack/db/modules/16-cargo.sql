@@ -131,6 +131,22 @@ BEGIN
   WHERE d.IdCargoOrder = IdCargoOrder
   ORDER BY d.IdPortEntryDetail, n.NoBulto;
 END //
+-- Pag_CargoOrder's port entry lines to add (EntryDetailAvailable): the lines no cargo order carries yet, of the shipment
+-- (NULL: any) of the order's type of operation and office
+CREATE OR REPLACE PROCEDURE ST_SelectEntryDetailToCargoOrder(IN OperationType CHAR(1), IN culture VARCHAR(10), IN IdOffice INT,
+  IN IdShipment INT)
+BEGIN
+  SELECT pd.IdPortEntryDetail, CONCAT(e.Number, '/', pd.Item) AS Entrada, s.TrackingNumber AS Trafico,
+         CASE WHEN culture LIKE 'en%' THEN c.Name ELSE c.Nombre END AS TipoEmpaque, pd.Quantity, pd.GrossWeightKg
+  FROM ST_PortEntryDetail pd JOIN ST_PortEntry e ON e.IdPortEntry = pd.IdPortEntry
+    LEFT JOIN ST_ShipmentTrafico s ON s.IdShipmentTrafico = e.IdShipmentTrafico
+    LEFT JOIN GT_CATALOGOS c ON c.IdCatalogo = pd.IdPackingType
+  WHERE NOT EXISTS (SELECT 1 FROM CargoOrderDetail d WHERE d.IdPortEntryDetail = pd.IdPortEntryDetail)
+    AND (IdShipment IS NULL OR e.IdShipmentTrafico = IdShipment)
+    AND (OperationType IS NULL OR s.OperationType = OperationType)
+    AND (IdOffice IS NULL OR IdOffice <= 0 OR s.IdOfficeLocation IS NULL OR s.IdOfficeLocation = IdOffice)
+  ORDER BY e.Number, pd.Item;
+END //
 -- Pag_ScanCargoOrder: a package of the cargo order scanned
 CREATE OR REPLACE PROCEDURE UpdateScannedItem(IN IdCargoOrder INT, IN Item INT, IN NoBulto INT, IN IdPortEntryDetail INT)
 BEGIN

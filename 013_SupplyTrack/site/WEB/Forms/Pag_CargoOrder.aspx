@@ -173,7 +173,19 @@
     <asp:Label ID="lblNumeroTraficoDetalles" runat="server" />
     <uc:SupplyTrackAutocompleteAdd ID="txtShipment" runat="server" />
     <table><tr id="Tr3" runat="server"><td></td></tr></table>
-    <asp:GridView ID="grdDetallesEntradas" runat="server" AutoGenerateColumns="true" OnPageIndexChanging="grdDetallesEntradas_OnPageIndexChanging" OnPageIndexChanged="grdDetallesEntradas_OnPageIndexChanged" />
+    <asp:GridView ID="grdDetallesEntradas" runat="server" AutoGenerateColumns="false" DataKeyNames="IdPortEntryDetail" AllowPaging="true" OnPageIndexChanging="grdDetallesEntradas_OnPageIndexChanging" OnPageIndexChanged="grdDetallesEntradas_OnPageIndexChanged">
+        <Columns>
+            <asp:TemplateField>
+                <HeaderTemplate><asp:CheckBox ID="chkSelTodos" runat="server" AutoPostBack="true" OnCheckedChanged="chkSelTodos_CheckedChanged" /></HeaderTemplate>
+                <ItemTemplate><asp:CheckBox ID="chkSeleccion" runat="server" OnCheckedChanged="chkSeleccion_CheckedChanged" /><asp:Label ID="lblIdCargoOrderDetail" runat="server" Text='<%# Eval("IdPortEntryDetail") %>' Visible="false" /></ItemTemplate>
+            </asp:TemplateField>
+            <asp:BoundField DataField="Entrada" />
+            <asp:BoundField DataField="Trafico" />
+            <asp:BoundField DataField="TipoEmpaque" />
+            <asp:BoundField DataField="Quantity" />
+            <asp:BoundField DataField="GrossWeightKg" />
+        </Columns>
+    </asp:GridView>
     <table><tr id="Tr2" runat="server"><td></td></tr></table>
     <asp:Button ID="btnApplyEntryDetail" runat="server" OnClick="btnApplyEntryDetail_Click" />
     <asp:UpdatePanel ID="updConfirmarCerrar" runat="server" UpdateMode="Conditional"><ContentTemplate></ContentTemplate></asp:UpdatePanel>
