@@ -177,6 +177,98 @@ BEGIN
   ORDER BY d.Item;
 END //
 
+-- clsOrdenesCompra.ConsultarIdOrden (OldFacturas' order of an invoice): the active orders of that number, purchase
+-- (tipoOrden 'C': purchase and service orders) or sales ('V')
+CREATE OR REPLACE PROCEDURE GT_ConsultarIdOrden(IN NumeroOrdenCompra VARCHAR(50), IN tipoOrden CHAR(1))
+BEGIN
+  SELECT o.IdOrden AS IdOrdenCompra, o.NumeroOrden AS NumeroOrdenCompra FROM ST_OrdenCompra o
+  WHERE o.NumeroOrden = NumeroOrdenCompra AND o.Activo = 1
+    AND (tipoOrden IS NULL OR (tipoOrden = 'V' AND o.Tipo = 'V') OR (tipoOrden <> 'V' AND o.Tipo <> 'V'));
+END //
+
+-- clsOrdenesCompra.Consultar by id (OldFacturas takes an order's header): the order (active ones when Activo) with its
+-- supplier or customer, terms, buyer and the entity of its delivery location
+CREATE OR REPLACE PROCEDURE ST_ConsultarOrdenCompraXId(IN IdOrdenCompra INT, IN Activo TINYINT)
+BEGIN
+  SELECT o.IdOrden AS IdOrdenCompra, o.NumeroOrden AS NumeroOrdenCompra, CASE WHEN o.Tipo = 'V' THEN 0 ELSE 1 END AS Compra,
+         CASE WHEN o.Tipo = 'V' THEN COALESCE(o.IdCliente, o.IdProveedor) ELSE o.IdProveedor END AS IdProveedor, o.IdIncoterm,
+         o.IdFormaPago, o.IdMoneda, o.Login, e.Tipo AS TipoEntidad, u.IdEntidad, o.IdUbicacion, o.IdUbicacionCompania,
+         o.FechaOrden, o.FechaEntrega, o.Tipo
+  FROM ST_OrdenCompra o LEFT JOIN GT_UBICACIONES u ON u.IdUbicacion = o.IdUbicacion LEFT JOIN GT_ENTIDADES e ON e.IdEntidad = u.IdEntidad
+  WHERE o.IdOrden = IdOrdenCompra AND (COALESCE(Activo, 0) = 0 OR o.Activo = 1);
+END //
+
+-- clsOrdenesCompra.ConsultarDetallesOrdenCompra (OldFacturas' lines of the order to invoice): the order's lines (one, or
+-- those of a part number) with what the invoices have not taken yet of each (CantidadPendiente) and their units
+CREATE OR REPLACE PROCEDURE ST_OrdenCompraConsultarDetalles(IN IdOrdenCompra INT, IN IdPartesXOrdenCompra INT,
+  IN NumeroParte VARCHAR(50))
+BEGIN
+  SELECT d.IdOrden AS IdOrdenCompra, o.NumeroOrden, d.Item, pa.NumeroParteCompania AS NumeroParte,
+         COALESCE(d.Descripcion, pa.DescParte) AS Descripcion, d.FechaEntrega, d.CantidadUMC AS CantidadOrdenada,
+         d.CantidadUMC - COALESCE(x.Facturada, 0) AS CantidadPendiente, d.CantidadUMC - COALESCE(x.Facturada, 0) AS CantidadPendienteUMC,
+         ump.Nombre AS UMP, umc.Nombre AS UMC, d.PrecioUnitario, NULL AS ReleaseNumber, d.IdPartesXOrdenCompra, d.IdParte,
+         d.IdUMP, d.IdUMC, CASE WHEN COALESCE(d.CantidadUMC, 0) = 0 OR COALESCE(d.CantidadUMP, 0) = 0 THEN 1
+                               ELSE d.CantidadUMP / d.CantidadUMC END AS FactorConversion,
+         d.CantidadUMC, d.CantidadUMP, d.Bloqueado
+  FROM ST_PartesXOrdenCompra d JOIN ST_OrdenCompra o ON o.IdOrden = d.IdOrden
+    LEFT JOIN Parte pa ON pa.IdParte = d.IdParte
+    LEFT JOIN GT_CATALOGOS ump ON ump.IdCatalogo = d.IdUMP LEFT JOIN GT_CATALOGOS umc ON umc.IdCatalogo = d.IdUMC
+    LEFT JOIN (SELECT f.IdPartesXOrdenCompra, SUM(f.Cantidad) AS Facturada FROM ST_FacturaXOrdenCompra f
+               GROUP BY f.IdPartesXOrdenCompra) x ON x.IdPartesXOrdenCompra = d.IdPartesXOrdenCompra
+  WHERE (IdOrdenCompra IS NULL OR d.IdOrden = IdOrdenCompra)
+    AND (IdPartesXOrdenCompra IS NULL OR d.IdPartesXOrdenCompra = IdPartesXOrdenCompra)
+    AND (COALESCE(NumeroParte, '') = '' OR pa.NumeroParteCompania = NumeroParte)
+  ORDER BY d.Item;
+END //
+
+-- clsOrdenesCompra.DeterminarSiguienteItemDetalleOrden (ConsultarParteOC's new provisional part): the item an order's
+-- next line takes, ten past its last (NULL: no line yet)
+CREATE OR REPLACE PROCEDURE ST_DeterminarSiguienteItemDetalleOrden(IN IdOrdenCompra INT)
+BEGIN
+  SELECT MAX(d.Item) + 10 AS Item FROM ST_PartesXOrdenCompra d WHERE d.IdOrden = IdOrdenCompra;
+END //
+
+-- clsOrdenesCompra.AplicaDetalleOrdenCompra (OldFacturas' automatic order from an invoice's lines): an order line
+-- added (or the one given changed), with its part, quantities, price, units and block; its id
+CREATE OR REPLACE PROCEDURE ST_OrdenCompraAplicaDetalle(IN IdPartesXOrdenCompra INT, IN Item INT, IN IdParte INT,
+  IN IdOrdenCompra INT, IN CantidadRequeridaUMC FLOAT, IN CantidadRequeridaUMP FLOAT, IN PrecioUnitario FLOAT,
+  IN IdDepartamento INT, IN Incremento INT, IN IdUMP INT, IN IdUMC INT, IN bloqueado TINYINT, IN CantidadUMCOriginal FLOAT,
+  IN ActualizarExistente TINYINT)
+BEGIN
+  DECLARE vId INT DEFAULT IdPartesXOrdenCompra;
+  IF vId IS NULL THEN
+    INSERT INTO ST_PartesXOrdenCompra (IdOrden, Item, IdParte, CantidadUMC, CantidadUMP, PrecioUnitario, IdUMP, IdUMC, Bloqueado,
+      ModificationDate)
+    SELECT IdOrdenCompra, COALESCE(Item, MAX(d.Item) + 1, 1), IdParte, COALESCE(CantidadRequeridaUMC, 0),
+           COALESCE(CantidadRequeridaUMP, CantidadRequeridaUMC, 0), COALESCE(PrecioUnitario, 0), IdUMP, IdUMC, COALESCE(bloqueado, 0), NOW()
+    FROM ST_PartesXOrdenCompra d WHERE d.IdOrden = IdOrdenCompra;
+    SET vId = LAST_INSERT_ID();
+  ELSE
+    UPDATE ST_PartesXOrdenCompra d
+    SET d.IdParte = COALESCE(IdParte, d.IdParte), d.CantidadUMC = COALESCE(CantidadRequeridaUMC, d.CantidadUMC),
+        d.CantidadUMP = COALESCE(CantidadRequeridaUMP, d.CantidadUMP), d.PrecioUnitario = COALESCE(PrecioUnitario, d.PrecioUnitario),
+        d.IdUMP = COALESCE(IdUMP, d.IdUMP), d.IdUMC = COALESCE(IdUMC, d.IdUMC), d.Bloqueado = COALESCE(bloqueado, d.Bloqueado),
+        d.ModificationDate = NOW()
+    WHERE d.IdPartesXOrdenCompra = vId;
+  END IF;
+  SELECT vId;
+END //
+
+-- clsOrdenesCompra.selectInfoPurchaseOrderByQuote (Pag_PurchaseOrderByQuote's add): a quote line as the order's next
+-- line (ten past its last item): the service's part (the company's part numbered as the service), its cost, quantity,
+-- name and the quote's start as delivery
+CREATE OR REPLACE PROCEDURE ST_SelectInfoPurchaseOrderByQuote(IN IdQuoteDetail INT, IN IdOrdenCompra INT, IN Culture VARCHAR(10))
+BEGIN
+  SELECT COALESCE((SELECT MAX(x.Item) FROM ST_PartesXOrdenCompra x WHERE x.IdOrden = IdOrdenCompra), 0) + 10 AS Item,
+         p.IdParte, d.Cost AS PrecioUnitario, d.Quantity AS CantidadUMP, d.Quantity AS CantidadUMC,
+         CASE WHEN Culture LIKE 'en%' THEN COALESCE(s.Description, s.Name) ELSE s.Name END AS Description,
+         p.IdUMC, p.IdUMP, COALESCE(q.DateStart, q.Date) AS FechaEntrega
+  FROM ST_ServiceQuoteDetail d JOIN ST_ServiceQuote q ON q.IdQuote = d.IdQuote
+    JOIN CatService s ON s.IdService = d.IdService
+    JOIN Parte p ON p.NumeroParteCompania = s.ServiceNumber AND p.IdCompania = q.IdCompany
+  WHERE d.IdQuoteDetail = IdQuoteDetail;
+END //
+
 -- clsOrdenesCompra.ConsultarOrdenCompraSinFacturar (ConsultaFacturaOC): the open orders of a supplier (or customer) that
 -- an invoice can take; the columns the picker's grid binds (Numero is what it hands back)
 CREATE OR REPLACE PROCEDURE ST_OrdenCompraSinFacturar(IN IdProveedor INT, IN IdCompania INT, IN Compra INT, IN Culture VARCHAR(10))

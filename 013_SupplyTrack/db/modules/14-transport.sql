@@ -250,6 +250,161 @@ BEGIN
   WHERE u.Tipo = 'R' AND d.Activo = 1 AND d.IdCompania = idCompania AND d.Guia1 LIKE CONCAT('%', Guia, '%');
 END //
 
+-- clsDocumentoTransporte.ConsultarMaster (the transport document and packing list searches, "by master"): as by guide,
+-- the company's transport documents under a BL master whose number holds the typed text
+CREATE OR REPLACE PROCEDURE ST_ConsultarDocumentosTransporteXMaster(IN Master VARCHAR(50), IN culture VARCHAR(10),
+  IN idCompania INT, IN idTransportista INT, IN IdProveedor INT)
+BEGIN
+  DROP TEMPORARY TABLE IF EXISTS tmpDocumentosTransporte;
+  CREATE TEMPORARY TABLE tmpDocumentosTransporte (IdDocumentoTransporte INT PRIMARY KEY);
+  INSERT IGNORE INTO tmpDocumentosTransporte
+  SELECT d.IdDocumentoTransporte FROM ST_DocumentoTransporte d
+    JOIN ST_RelBLMaster r ON r.IdDocumentoTransporte = d.IdDocumentoTransporte JOIN ST_BLMaster m ON m.IdBLMaster = r.IdBLMaster
+  WHERE d.Activo = 1 AND d.IdCompania = idCompania AND m.BLMasterNumber LIKE CONCAT('%', Master, '%')
+    AND (COALESCE(idTransportista, -1) <= 0 OR d.IdTransportista = idTransportista);
+  CALL ST_ConsultarDocumentosTransporteGrid(1);
+  SELECT u.IdDocumentoTransporte, e.RazonSocial AS Embarcador
+  FROM ST_UbicacionesXDocumentoTransporte u JOIN GT_ENTIDADES e ON e.IdEntidad = u.IdEntidad
+  JOIN tmpDocumentosTransporte x ON x.IdDocumentoTransporte = u.IdDocumentoTransporte WHERE u.Tipo = 'E';
+  SELECT u.IdDocumentoTransporte, e.RazonSocial AS Receptor
+  FROM ST_UbicacionesXDocumentoTransporte u JOIN GT_ENTIDADES e ON e.IdEntidad = u.IdEntidad
+  JOIN tmpDocumentosTransporte x ON x.IdDocumentoTransporte = u.IdDocumentoTransporte WHERE u.Tipo = 'R';
+END //
+
+-- clsDocumentoTransporte.ConsultarGuiasXFactura (OldFacturas, an invoice whose lines are shipped): the active
+-- transport documents whose packing lists carry the invoice's lines, with their type of transport
+CREATE OR REPLACE PROCEDURE ST_ConsultarGuiasXFactura(IN IdFactura INT)
+BEGIN
+  SELECT DISTINCT d.IdDocumentoTransporte, d.Guia1, COALESCE(d.IdTipoTransporte, 3) AS IdTipoTransporte
+  FROM FacturaDetalle fd JOIN ST_PackingListDetail l ON l.IdDetalleFactura = fd.IdDetalleFactura
+    JOIN ST_PackingList p ON p.IdPackingList = l.IdPackingList AND p.Active = 1
+    JOIN ST_DocumentoTransporte d ON d.IdDocumentoTransporte = p.IdTransportDocument AND d.Activo = 1
+  WHERE fd.IdFactura = IdFactura ORDER BY d.IdDocumentoTransporte;
+END //
+
+-- clsDocumentoTransporte.ConsultarEmbarcadores / ConsultarReceptores (the transport document's PDF, Pag_DocumentManager):
+-- its shippers' ('E') or receivers' ('R') locations with their entity
+CREATE OR REPLACE PROCEDURE ST_ConsultarUbicacionesXDocumentoTransporteTipo(IN idDocumentoTransporte INT, IN tipo CHAR(1))
+BEGIN
+  SELECT u.IdDocumentoTransporte, u.IdEntidad, u.IdUbicacion, e.NumeroEntidad, e.RazonSocial, l.NumeroUbicacion, l.Descripcion,
+         l.Domicilio, l.Ciudad, l.Estado, l.CP
+  FROM ST_UbicacionesXDocumentoTransporte u JOIN GT_ENTIDADES e ON e.IdEntidad = u.IdEntidad
+    LEFT JOIN GT_UBICACIONES l ON l.IdUbicacion = u.IdUbicacion
+  WHERE u.IdDocumentoTransporte = idDocumentoTransporte AND u.Tipo = tipo ORDER BY u.IdUbicacion;
+END //
+CREATE OR REPLACE PROCEDURE ST_ConsultarEmbarcadoresXDocumentoTransporte(IN idDocumentoTransporte INT)
+BEGIN
+  CALL ST_ConsultarUbicacionesXDocumentoTransporteTipo(idDocumentoTransporte, 'E');
+END //
+CREATE OR REPLACE PROCEDURE ST_ConsultarReceptoresXDocumentoTransporte(IN idDocumentoTransporte INT)
+BEGIN
+  CALL ST_ConsultarUbicacionesXDocumentoTransporteTipo(idDocumentoTransporte, 'R');
+END //
+
+-- clsDocumentoTransporte.ConsultarDatosImpresion (the transport document's PDF): the report by its type of transport
+-- (Reporte: Road, Ocean for sea (M), Air (A); its first letter picks the tables' roles), the header with the shipper's
+-- and receiver's locations given, the equipment (packing lists), the charges (none kept) and, for sea, the packages'
+-- lines or, for air, the route's ports
+CREATE OR REPLACE PROCEDURE ST_ConsultarDatosImpresionDocumentoTransporte(IN idDocumentoTransporte INT,
+  IN idUbicacionEmbarcador INT, IN idUbicacionReceptor INT, IN culture VARCHAR(10))
+BEGIN
+  DECLARE vTipo VARCHAR(10);
+  SELECT c.Codigo INTO vTipo FROM ST_DocumentoTransporte d LEFT JOIN GT_CATALOGOS c ON c.IdCatalogo = d.IdTipoTransporte
+  WHERE d.IdDocumentoTransporte = idDocumentoTransporte;
+  SELECT CONCAT(CASE vTipo WHEN 'M' THEN 'OceanBill' WHEN 'A' THEN 'AirBill' ELSE 'RoadBill' END,
+                CASE WHEN culture LIKE 'en%' THEN '_en' ELSE '_es' END, '.rpt') AS Reporte;
+  SELECT d.IdDocumentoTransporte, d.Guia1, d.Guia2, d.Guia3, d.TipoTransporte, COALESCE(d.FechaSalida, d.DateCreated, NOW()) AS FechaSalida,
+         d.FechaETA, t.RazonSocial AS Transportista, d.TotalCollect, d.TotalPrepaid,
+         ee.RazonSocial AS Embarcador, le.Domicilio AS DomicilioEmbarcador, le.Ciudad AS CiudadEmbarcador, le.Estado AS EstadoEmbarcador,
+         er.RazonSocial AS Receptor, lr.Domicilio AS DomicilioReceptor, lr.Ciudad AS CiudadReceptor, lr.Estado AS EstadoReceptor,
+         CAST(NULL AS CHAR(10)) AS IATADestino1, CAST(NULL AS CHAR(10)) AS IATADestino2, CAST(NULL AS CHAR(10)) AS IATADestino3
+  FROM ST_DocumentoTransporte d LEFT JOIN GT_ENTIDADES t ON t.IdEntidad = d.IdTransportista
+    LEFT JOIN GT_UBICACIONES le ON le.IdUbicacion = idUbicacionEmbarcador LEFT JOIN GT_ENTIDADES ee ON ee.IdEntidad = le.IdEntidad
+    LEFT JOIN GT_UBICACIONES lr ON lr.IdUbicacion = idUbicacionReceptor LEFT JOIN GT_ENTIDADES er ON er.IdEntidad = lr.IdEntidad
+  WHERE d.IdDocumentoTransporte = idDocumentoTransporte;
+  SELECT p.IdPackingList, p.PackingListNumber, p.EquipmentNumber, c.Nombre AS Equipo, p.SerialNumber, p.Plates,
+         CAST(NULL AS CHAR(50)) AS Volumen
+  FROM ST_PackingList p LEFT JOIN GT_CATALOGOS c ON c.IdCatalogo = p.IdEquipmentType
+  WHERE p.IdTransportDocument = idDocumentoTransporte AND p.Active = 1 ORDER BY p.IdPackingList;
+  SELECT 0 AS IdCargoXDocumento, CAST(NULL AS CHAR(100)) AS Servicio, 0 AS Monto FROM DUAL WHERE 1 = 0;
+  IF vTipo = 'A' THEN
+    SELECT v.Orden, o.Name AS Puerto, o.LOCODE AS IATA
+    FROM ST_DocumentoTransporte d JOIN ST_ViasXRutaLogistica v ON v.IdRutaLogistica = d.IdRutaLogistica
+      LEFT JOIN ST_Port o ON o.IdPort = v.IdPuerto
+    WHERE d.IdDocumentoTransporte = idDocumentoTransporte ORDER BY v.Orden;
+  ELSE
+    SELECT l.IdPackingList, pa.NumeroParteCompania AS NumeroParte, pa.DescParte AS Descripcion, l.Quantity AS Cantidad
+    FROM ST_PackingList p JOIN ST_PackingListDetail l ON l.IdPackingList = p.IdPackingList LEFT JOIN Parte pa ON pa.IdParte = l.IdPart
+    WHERE p.IdTransportDocument = idDocumentoTransporte AND p.Active = 1 ORDER BY l.IdPackingList, l.IdPackingListDetail;
+  END IF;
+END //
+
+-- clsDocumentoTransporte.ValidarPackingRecibido (PackingList's line delete): whether the packing list line was received
+-- (Recibida), what of it crossed (none kept: 0), the packages of its packing list and whether its document was received
+-- in the yard (YMS) or any line of it in the warehouse (WMS)
+CREATE OR REPLACE PROCEDURE ST_ValidarPackingRecibido(IN IdDetallePackingList INT)
+BEGIN
+  DECLARE vYMS BOOLEAN DEFAULT FALSE;
+  DECLARE vWMS BOOLEAN DEFAULT FALSE;
+  SELECT COALESCE(MAX(d.IdYMSReception IS NOT NULL), 0), COALESCE(MAX(x.Recibida), 0) INTO vYMS, vWMS
+  FROM ST_PackingListDetail l JOIN ST_PackingList p ON p.IdPackingList = l.IdPackingList
+    LEFT JOIN ST_DocumentoTransporte d ON d.IdDocumentoTransporte = p.IdTransportDocument
+    LEFT JOIN ST_PackingListDetail x ON x.IdPackingList = p.IdPackingList
+  WHERE l.IdPackingListDetail = IdDetallePackingList;
+  SELECT l.Recibida, 0 AS CantCruzadaUMP,
+         (SELECT COUNT(*) FROM ST_PackageIdentifier i WHERE i.IdPackingList = l.IdPackingList AND i.Active = 1) AS EmpaquesRelacionados,
+         vYMS AS RecepcionYMS, vWMS AS RecepcionWMS
+  FROM ST_PackingListDetail l WHERE l.IdPackingListDetail = IdDetallePackingList;
+END //
+
+-- clsDocumentoTransporte.EliminarDetallePackingList (PackingList's line delete, once confirmed): the line taken off
+CREATE OR REPLACE PROCEDURE ST_EliminarDetallePackingList(IN IdDetallePackingList INT, IN IdPartesXOrdenCompra INT)
+BEGIN
+  DELETE FROM ST_PackingListDetail WHERE IdPackingListDetail = IdDetallePackingList;
+END //
+
+-- clsDocumentoTransporte.EliminarPackingList (PackingList's equipment delete, once confirmed): whether its document was
+-- received in the yard (YMS) or a line of it in the warehouse (WMS); when neither, the packing list is taken off
+CREATE OR REPLACE PROCEDURE ST_EliminarPackingList(IN IdPackingList INT)
+BEGIN
+  DECLARE vYMS BOOLEAN DEFAULT FALSE;
+  DECLARE vWMS BOOLEAN DEFAULT FALSE;
+  SELECT COALESCE(MAX(d.IdYMSReception IS NOT NULL), 0) INTO vYMS
+  FROM ST_PackingList p LEFT JOIN ST_DocumentoTransporte d ON d.IdDocumentoTransporte = p.IdTransportDocument
+  WHERE p.IdPackingList = IdPackingList;
+  SELECT COALESCE(MAX(l.Recibida), 0) INTO vWMS FROM ST_PackingListDetail l WHERE l.IdPackingList = IdPackingList;
+  IF NOT vYMS AND NOT vWMS THEN
+    UPDATE ST_PackingList p SET p.Active = 0 WHERE p.IdPackingList = IdPackingList;
+  END IF;
+  SELECT vYMS AS RecepcionYMS, vWMS AS RecepcionWMS;
+END //
+
+-- clsDocumentoTransporte.EliminiarCargosExtraXEquipo (PackingList's equipment delete): the document's charges of the
+-- packing list taken off
+CREATE OR REPLACE PROCEDURE ST_EliminiarCargosExtraXEquipo(IN IdDocumentoTransporte INT, IN IdPackingList INT)
+BEGIN
+  UPDATE ST_CargoExtraDocumento c SET c.Activo = 0
+  WHERE c.IdDocumentoTransporte = IdDocumentoTransporte AND c.IdPackingList = IdPackingList;
+END //
+
+-- clsDocumentoTransporte.ImportarCargosExtraXTabulador (DocumentoTransporte's freight rate of an equipment): the packing
+-- list's charges taken again from the rate table's costs and surcharges, in the document's currency (tipoCambio)
+CREATE OR REPLACE PROCEDURE ST_ImportarCargosExtraXTabuladorNew(IN IdQuotation INT, IN IdBL INT, IN IdEquipment INT,
+  IN BlDate DATETIME, IN IdPackingList INT, IN tipoCambio FLOAT, IN idMonedaTabulador INT)
+BEGIN
+  UPDATE ST_CargoExtraDocumento c SET c.Activo = 0 WHERE c.IdDocumentoTransporte = IdBL AND c.IdPackingList = IdPackingList;
+  INSERT INTO ST_CargoExtraDocumento (IdDocumentoTransporte, IdPackingList, IdServicio, IdAnexo, IdMoneda, Monto, MontoOriginal,
+    Total, Quantity, OriginalQuantity)
+  SELECT IdBL, IdPackingList, x.IdServicio, x.IdAnexo, COALESCE(d.IdMoneda, idMonedaTabulador), x.Costo * tipoCambio, x.Costo,
+         x.Costo * tipoCambio, 1, 1
+  FROM (SELECT t.IdServicio, t.IdAnexo, t.Costo FROM ST_CostoTabulador t WHERE t.IdTabulador = IdQuotation
+        UNION ALL SELECT e.IdServicio, e.IdAnexo, COALESCE(NULLIF(e.Total, 0), e.Costo) FROM ST_CargoExtraTabulador e
+        WHERE e.IdTabulador = IdQuotation) x
+  JOIN ST_DocumentoTransporte d ON d.IdDocumentoTransporte = IdBL;
+  SELECT c.IdCargoExtraDocumento, c.IdServicio, c.Monto FROM ST_CargoExtraDocumento c
+  WHERE c.IdDocumentoTransporte = IdBL AND c.IdPackingList = IdPackingList AND c.Activo = 1;
+END //
+
 -- clsDocumentoTransporte.PantallaEdicionDT (the transport document and packing list forms): the user's locations it
 -- administers (none kept), its entities, the service types (none kept), the cargo types (CatTypeOfLoad), the currencies
 -- (domain 2) and the equipment (domain 13)
