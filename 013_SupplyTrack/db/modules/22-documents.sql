@@ -225,6 +225,16 @@ CREATE OR REPLACE PROCEDURE ST_ConsultarImagen(IN IdImagen INT)
 BEGIN
   SELECT i.IdImagen, i.Descripcion, i.Archivo, i.Documento FROM ST_Imagenes i WHERE i.IdImagen = IdImagen;
 END //
+-- MigrarDocumentos: the images whose file is still only in the Imagenes folder (Archivo its path there), and storing
+-- one's file zipped under its name
+CREATE OR REPLACE PROCEDURE ST_ConsultFilesDontLoad()
+BEGIN
+  SELECT i.IdImagen, i.Archivo FROM ST_Imagenes i WHERE i.Activo = 1 AND i.Documento IS NULL ORDER BY i.IdImagen;
+END //
+CREATE OR REPLACE PROCEDURE ST_UpdateDocument(IN IdImagen INT, IN FileName VARCHAR(260), IN Archivo LONGBLOB)
+BEGIN
+  UPDATE ST_Imagenes SET Documento = Archivo, Archivo = FileName WHERE ST_Imagenes.IdImagen = IdImagen;
+END //
 DELIMITER ;
 
 -- Letters of instructions (cartas de instrucciones: CartaInstrucciones, ConsultarCI, RegistrarAvancesCI): the letter
