@@ -283,6 +283,64 @@ CREATE OR REPLACE PROCEDURE gt_sp_Delete_UsersXGroups(IN login VARCHAR(50), IN i
 BEGIN
   DELETE FROM GT_USERSXGROUPS WHERE GT_USERSXGROUPS.Login = login AND GT_USERSXGROUPS.IdGroup = idGroup;
 END //
+-- clsAcceso.AplicaGrupos (Accesos' profiles): a profile added (no idGroup) or changed; its id
+CREATE OR REPLACE PROCEDURE gt_sp_Apply_Groups(IN idGroup INT, IN groupName VARCHAR(50), IN groupDescription VARCHAR(200),
+  IN groupNameEn VARCHAR(50), IN groupDescriptionEn VARCHAR(200), IN Code VARCHAR(20))
+BEGIN
+  IF idGroup IS NULL THEN
+    INSERT INTO GT_GROUPS (Nombre, Descripcion, Name, Description, Code) VALUES (groupName, groupDescription, groupNameEn, groupDescriptionEn, Code);
+    SELECT LAST_INSERT_ID();
+  ELSE
+    UPDATE GT_GROUPS g SET g.Nombre = groupName, g.Descripcion = groupDescription, g.Name = groupNameEn,
+      g.Description = groupDescriptionEn, g.Code = Code WHERE g.IdGroup = idGroup;
+    SELECT idGroup;
+  END IF;
+END //
+-- clsAcceso.EliminarGrupos (Accesos): a profile, its users and its rights removed
+CREATE OR REPLACE PROCEDURE GT_EliminarGrupos(IN IdGroup INT)
+BEGIN
+  DELETE FROM GT_USERSXGROUPS WHERE GT_USERSXGROUPS.IdGroup = IdGroup;
+  DELETE FROM GT_OBJECTSXGROUPS WHERE GT_OBJECTSXGROUPS.IdGroup = IdGroup;
+  DELETE FROM GT_GROUPS WHERE GT_GROUPS.IdGroup = IdGroup;
+END //
+-- a user added (action I) or changed: clsAcceso.GenerarPasswordAleatorio (Accesos' new user) gives the new password's
+-- hash and salt only; the web services and mass loadings add users
+CREATE OR REPLACE PROCEDURE GT_sp_Apply_Users(IN action CHAR(1), IN login VARCHAR(50), IN username VARCHAR(100),
+  IN passwordHash VARCHAR(200), IN salt VARCHAR(20), IN Email VARCHAR(100), IN idiomaNotificacion VARCHAR(5), IN active TINYINT)
+BEGIN
+  IF action = 'I' THEN
+    INSERT INTO GT_USERS (Login, UserName, Email, IdiomaNotificacion, PasswordHash, Salt, FechaPassword, Active)
+    VALUES (login, username, Email, idiomaNotificacion, passwordHash, salt, NOW(), COALESCE(active, 1));
+  ELSE
+    UPDATE GT_USERS u SET u.UserName = COALESCE(username, u.UserName), u.Email = COALESCE(Email, u.Email),
+      u.IdiomaNotificacion = COALESCE(idiomaNotificacion, u.IdiomaNotificacion), u.PasswordHash = COALESCE(passwordHash, u.PasswordHash),
+      u.Salt = CASE WHEN passwordHash IS NULL THEN u.Salt ELSE salt END,
+      u.FechaPassword = CASE WHEN passwordHash IS NULL THEN u.FechaPassword ELSE NOW() END, u.Active = COALESCE(active, u.Active)
+    WHERE u.Login = login;
+  END IF;
+END //
+-- the users of a location (Accesos?IdUbicacion=: clsAcceso.InsertarUbicacionXUsuario links one, DesligarUsuarioUbicacion
+-- unlinks it: Activo 0)
+CREATE TABLE IF NOT EXISTS GT_UbicacionesXUsuario (
+  IdUbicacion INT NOT NULL,
+  Login VARCHAR(50) NOT NULL,
+  Activo TINYINT(1) NOT NULL DEFAULT 1,
+  PRIMARY KEY (IdUbicacion, Login)
+) //
+CREATE OR REPLACE PROCEDURE GT_InsertarUbicacionXUsuario(IN IdUbicacion INT, IN Login VARCHAR(50))
+BEGIN
+  INSERT INTO GT_UbicacionesXUsuario (IdUbicacion, Login) VALUES (IdUbicacion, Login) ON DUPLICATE KEY UPDATE Activo = 1;
+END //
+CREATE OR REPLACE PROCEDURE GT_DesligarUsuarioUbicacion(IN IdUbicacion INT, IN Login VARCHAR(50))
+BEGIN
+  UPDATE GT_UbicacionesXUsuario x SET x.Activo = 0 WHERE x.IdUbicacion = IdUbicacion AND x.Login = Login;
+END //
+-- clsAcceso.DesbloqueaUsuario (Pag_CustomSettings' unlock): the user's signed-in sessions (every user's when none is
+-- given) removed, so the user may sign in again
+CREATE OR REPLACE PROCEDURE GT_DesbloqueaUsuarioDeLogueo(IN Login VARCHAR(50))
+BEGIN
+  DELETE FROM GT_USUARIOSLOGUEADOS WHERE Login IS NULL OR GT_USUARIOSLOGUEADOS.Login = Login;
+END //
 
 -- clsNotificaciones.ConsultarConfiguracionNotificaciones (CambiarPassword, Accesos): the notifications configured for
 -- a module and action of a company; none is configured here, so the pages send none

@@ -235,6 +235,30 @@ CREATE OR REPLACE PROCEDURE ST_UpdateDocument(IN IdImagen INT, IN FileName VARCH
 BEGIN
   UPDATE ST_Imagenes SET Documento = Archivo, Archivo = FileName WHERE ST_Imagenes.IdImagen = IdImagen;
 END //
+-- clsAcceso.ConsultarDocumento (ConsultarDocumento?doc=): the company's documents of a kind whose number holds the
+-- text typed: purchase (OC) and sales (OV) orders, purchase (FC) and sales (FV) invoices, transport documents (DT: the
+-- transport type goes with the id), pedimentos (PP), certificates of origin (CO)
+CREATE OR REPLACE PROCEDURE ST_ConsultarDocumento(IN tipoReferencia VARCHAR(5), IN referencia VARCHAR(50), IN idcompania INT,
+  IN login VARCHAR(50), IN identidad INT)
+BEGIN
+  SELECT x.IDREFERENCIA, x.REFERENCIA, x.DESCRIPCION, x.DESCRIPCION AS IdTipoTrans FROM (
+    SELECT o.IdOrden AS IDREFERENCIA, o.NumeroOrden AS REFERENCIA, DATE_FORMAT(o.FechaOrden, '%d/%m/%Y') AS DESCRIPCION
+    FROM ST_OrdenCompra o WHERE o.Activo = 1 AND o.IdCompania = idcompania AND o.Tipo = CASE tipoReferencia WHEN 'OC' THEN 'P' WHEN 'OV' THEN 'V' END
+    UNION ALL
+    SELECT f.IdFactura, f.NumeroFactura, DATE_FORMAT(f.FechaFactura, '%d/%m/%Y') FROM Factura f
+    WHERE f.Activo = 1 AND f.IdCompania = idcompania AND f.Compra = CASE tipoReferencia WHEN 'FC' THEN 1 WHEN 'FV' THEN 0 END
+    UNION ALL
+    SELECT d.IdDocumentoTransporte, d.Guia1, CAST(d.IdTipoTransporte AS CHAR) FROM ST_DocumentoTransporte d
+    WHERE tipoReferencia = 'DT' AND d.Activo = 1 AND d.IdCompania = idcompania
+    UNION ALL
+    SELECT p.IdPrepedimento, p.NumeroPedimento, DATE_FORMAT(p.FechaPago, '%d/%m/%Y') FROM GT_Prepedimento p
+    WHERE tipoReferencia = 'PP' AND p.IdCompany = idcompania
+    UNION ALL
+    SELECT c.IdCertificadoOrigen, c.Referencia, DATE_FORMAT(c.FechaIni, '%d/%m/%Y') FROM ST_CertificadoOrigen c
+    WHERE tipoReferencia = 'CO' AND c.Activo = 1 AND c.IdCompania = idcompania) x
+  WHERE referencia IS NULL OR x.REFERENCIA LIKE CONCAT('%', referencia, '%')
+  ORDER BY x.REFERENCIA;
+END //
 DELIMITER ;
 
 -- Letters of instructions (cartas de instrucciones: CartaInstrucciones, ConsultarCI, RegistrarAvancesCI): the letter
