@@ -361,6 +361,80 @@ BEGIN
   ORDER BY l.Orden, l.Cultura DESC;
 END //
 
+-- clsCertificadOrigen.ConsultarDatosImpresion (ImpresionDocumentos?Tipo=CO, CertificadOrigen's notification): the
+-- report file of the certificate (Reporte), its header (Encabezado: the signature of the user who signed it, authorized
+-- 'True' when signed, its number of producers) and its details (Detalle) with the tariff item cut to digitosFraccion
+CREATE OR REPLACE PROCEDURE ST_ConsultarDatosImpresionCertificadoOrigen(IN idCertificadoOrigen INT, IN culture VARCHAR(10),
+  IN digitosFraccion INT, IN productorConfidencial INT, IN importadorConfidencial TINYINT)
+BEGIN
+  SELECT CASE WHEN c.IsCertificate = 1 THEN 'CertificadoOrigen.rpt' ELSE 'AffidavitOrigen.rpt' END AS Reporte,
+    CASE WHEN culture LIKE 'en%' THEN COALESCE(t.Name, t.Nombre) ELSE t.Nombre END AS Tratado
+  FROM ST_CertificadoOrigen c LEFT JOIN GT_CATALOGOS t ON t.IdCatalogo = c.IdTratado WHERE c.IdCertificadoOrigen = idCertificadoOrigen;
+  SELECT c.IdCertificadoOrigen, c.Referencia, c.TipoCertificado, DATE_FORMAT(c.FechaIni, '%d/%m/%Y') AS FechaIni,
+    DATE_FORMAT(c.FechaFin, '%d/%m/%Y') AS FechaFin, ex.RazonSocial AS Exportador, ex.RFC AS ExportadorRFC,
+    CASE WHEN importadorConfidencial = 1 AND c.IdImportador IS NULL THEN NULL ELSE im.RazonSocial END AS Importador,
+    c.RepresLegal, c.RepresEmpresa, c.RepresCargo, c.RepresTelefono, c.RepresFax, DATE_FORMAT(c.FechaFirma, '%d/%m/%Y') AS FechaFirma,
+    c.Observaciones, s.Image AS sign, CASE WHEN c.LoginSignature IS NULL THEN 'False' ELSE 'True' END AS authorized,
+    (SELECT COUNT(*) FROM ST_ProductoresXCertificadoOrigen p WHERE p.IdCertificadoOrigen = c.IdCertificadoOrigen) AS Productores
+  FROM ST_CertificadoOrigen c
+    LEFT JOIN GT_ENTIDADES ex ON ex.IdEntidad = c.IdExportador
+    LEFT JOIN GT_ENTIDADES im ON im.IdEntidad = c.IdImportador
+    LEFT JOIN ST_UserSign s ON s.IdUserSign = (SELECT MAX(x.IdUserSign) FROM ST_UserSign x WHERE x.Login = c.LoginSignature)
+  WHERE c.IdCertificadoOrigen = idCertificadoOrigen;
+  SELECT d.IdCertificadoOrigenDetalle, pa.NumeroParteCompania AS NumeroParte,
+    CASE WHEN culture LIKE 'en%' THEN COALESCE(pa.DescParteIngles, pa.DescParte) ELSE pa.DescParte END AS Descripcion,
+    LEFT(REPLACE(COALESCE(fr.Fraccion, pa.Fraccion), '.', ''), digitosFraccion) AS Fraccion, cp.Nombre AS CriterioPreferencial,
+    pr.Nombre AS Productor, mc.Nombre AS MetodoCosteo, po.Nombre AS PaisOrigen
+  FROM ST_CertificadoOrigenDetalle d
+    LEFT JOIN Parte pa ON pa.IdParte = d.IdParte
+    LEFT JOIN GT_Fracciones fr ON fr.IdFraccion = d.IdFraccion
+    LEFT JOIN GT_CATALOGOS cp ON cp.IdCatalogo = d.IdCriterioPreferen
+    LEFT JOIN GT_CATALOGOS pr ON pr.IdCatalogo = d.IdProduce
+    LEFT JOIN GT_CATALOGOS mc ON mc.IdCatalogo = d.IdMetodoCosteo
+    LEFT JOIN GT_CATALOGOS po ON po.IdCatalogo = d.IdPaisOrigen
+  WHERE d.IdCertificadoOrigen = idCertificadoOrigen ORDER BY d.IdCertificadoOrigenDetalle;
+END //
+-- clsCertificadOrigen.ConsultarDatosImpresionProductores (ImpresionDocumentos?Tipo=CO with more than one producer): the
+-- treaty and title (Reporte), the certificate's producers (Productores) and the goods of each (Bienes)
+CREATE OR REPLACE PROCEDURE ST_ConsultarDatosImpresionListaProductores(IN idCertificadoOrigen INT, IN culture VARCHAR(10))
+BEGIN
+  SELECT CASE WHEN culture LIKE 'en%' THEN COALESCE(t.Name, t.Nombre) ELSE t.Nombre END AS Tratado, c.Referencia AS Titulo
+  FROM ST_CertificadoOrigen c LEFT JOIN GT_CATALOGOS t ON t.IdCatalogo = c.IdTratado WHERE c.IdCertificadoOrigen = idCertificadoOrigen;
+  SELECT e.IdEntidad, e.RazonSocial, e.RFC, e.Dir1, e.Ciudad, e.Estado, e.Pais FROM ST_ProductoresXCertificadoOrigen p
+    JOIN GT_ENTIDADES e ON e.IdEntidad = p.IdProductor WHERE p.IdCertificadoOrigen = idCertificadoOrigen ORDER BY e.RazonSocial;
+  SELECT d.IdProductor AS IdEntidad, pa.NumeroParteCompania AS NumeroParte,
+    CASE WHEN culture LIKE 'en%' THEN COALESCE(pa.DescParteIngles, pa.DescParte) ELSE pa.DescParte END AS Descripcion
+  FROM ST_CertificadoOrigenDetalle d LEFT JOIN Parte pa ON pa.IdParte = d.IdParte
+  WHERE d.IdCertificadoOrigen = idCertificadoOrigen ORDER BY d.IdCertificadoOrigenDetalle;
+END //
+-- clsCertificadOrigen.ReportAffidavitOfOrigin (ImpresionDocumentos?Tipo=AO): the affidavit (Header, with the user who
+-- prints it) and its parts (Detail) with their main country of origin
+CREATE OR REPLACE PROCEDURE ST_ReportAffidavitOfOrigin(IN idAffidavitOrigin INT, IN culture VARCHAR(10), IN login VARCHAR(50))
+BEGIN
+  SELECT a.IdAffidavitOrigin, a.Reference, DATE_FORMAT(a.StartDate, '%d/%m/%Y') AS StartDate, DATE_FORMAT(a.EndDate, '%d/%m/%Y') AS EndDate,
+    e.RazonSocial AS OriginEntity, e.RFC, e.Dir1 AS Address, a.Notes, DATE_FORMAT(a.SignDate, '%d/%m/%Y') AS SignDate,
+    a.LoginSignature, u.UserName AS PrintedBy
+  FROM ST_AffidavitOrigin a LEFT JOIN GT_ENTIDADES e ON e.IdEntidad = a.IdOriginEntity LEFT JOIN GT_USERS u ON u.Login = login
+  WHERE a.IdAffidavitOrigin = idAffidavitOrigin;
+  SELECT d.IdAffidavitOriginDetail, p.NumeroParteCompania AS PartNumber,
+    CASE WHEN culture LIKE 'en%' THEN COALESCE(d.PartDescriptionEng, d.PartDescription) ELSE d.PartDescription END AS PartDescription,
+    d.HTSOrigin, fr.Fraccion AS HTSDestiny,
+    (SELECT CASE WHEN culture LIKE 'en%' THEN COALESCE(c.Name, c.Nombre) ELSE c.Nombre END FROM ST_OriginXAffidavitDetail o
+       JOIN GT_CATALOGOS c ON c.IdCatalogo = o.IdCountryOrigin
+     WHERE o.IdAffidavitOriginDetail = d.IdAffidavitOriginDetail ORDER BY o.`Primary` DESC LIMIT 1) AS originCountryPrimary
+  FROM ST_AffidavitOriginDetail d LEFT JOIN Parte p ON p.IdParte = d.IdPart LEFT JOIN GT_Fracciones fr ON fr.IdFraccion = d.IdHTSDestiny
+  WHERE d.IdAffidavitOrigin = idAffidavitOrigin ORDER BY d.IdAffidavitOriginDetail;
+END //
+-- clsCertificadOrigen.ReportAffidavitOfOriginOtherCountries: a part's countries of origin with their percentages in
+-- one text (otherContry), empty when it has one country only
+CREATE OR REPLACE PROCEDURE ST_ReportAffidavitOfOriginOtherCountries(IN IdAffidavitOriginDetail INT)
+BEGIN
+  SELECT CASE WHEN COUNT(*) > 1 THEN GROUP_CONCAT(CONCAT(c.Nombre, ' ', o.Percentage + 0, '%') ORDER BY o.`Primary` DESC, c.Nombre SEPARATOR ', ')
+    ELSE '' END AS otherContry
+  FROM ST_OriginXAffidavitDetail o JOIN GT_CATALOGOS c ON c.IdCatalogo = o.IdCountryOrigin
+  WHERE o.IdAffidavitOriginDetail = IdAffidavitOriginDetail;
+END //
+
 -- CertificateOfOriginConfigBLL.CertificateOfOriginLogReport: the log rows of the company by the report filter's values
 CREATE OR REPLACE PROCEDURE ST_CertificateOfOriginConfigReport(IN FileName VARCHAR(200), IN PartNumber VARCHAR(50), IN StartDate DATETIME,
   IN EndDate DATETIME, IN CertificateOrigin VARCHAR(50), IN DUNSNumber VARCHAR(20), IN EffectiveDate DATE, IN TerminationDate DATE,
