@@ -410,6 +410,40 @@ CREATE OR REPLACE PROCEDURE ST_ConsultaDetalleFacturaPackinkList(IN IdDetalleFac
 BEGIN
   SELECT l.IdPackingListDetail, l.IdPackingList FROM ST_PackingListDetail l WHERE l.IdDetalleFactura = IdDetalleFactura;
 END //
+-- OldFacturas opened from an order (?NumeroOrden=&IdOrdenCompra=&IdProveedor=, clsFacturas.Consultar): the order's
+-- purchase (Compra 1) or sales invoices of its supplier or customer, in the search grid's columns
+CREATE OR REPLACE PROCEDURE ST_ConsultarFacturasXIdOrdenCompra(IN IdOrdenCompra INT, IN IdProveedor INT, IN Compra INT)
+BEGIN
+  SELECT f.IdFactura, f.NumeroFactura, f.IdCompania, e.IdEntidad AS IdProveedor, e.RazonSocial AS Proveedor,
+         e.NumeroEntidad AS NumeroProveedor, f.IdCliente, f.FechaFactura, f.IdMoneda, COALESCE(m.CodigoISO3, gm.Nombre) AS Moneda,
+         f.IdIncoterm, COALESCE(i.Name, gi.Nombre) AS Incoterm, f.Subtotal AS ValorFactura, f.Fletes AS FleteOtros,
+         f.Total AS ValorTotal, f.IdUbicacion AS IdUbicacionEnviara, f.IdBanco, f.IdFormaPago AS IdCondicionesPago, f.TipoCambio,
+         f.FactorMoneda, f.ValorDolar, f.Observaciones, d.Tipo AS IdTipoEntidad, u.IdEntidad, f.Login, f.Tipo, f.IdTransportista,
+         CASE WHEN f.Compra = 1 THEN f.IdUbicacionProveedor ELSE f.IdUbicacionCliente END AS IdUbicacionProveedor, f.Compra, f.Activo
+  FROM Factura f
+    LEFT JOIN GT_ENTIDADES e ON e.IdEntidad = CASE WHEN f.Compra = 1 THEN f.IdProveedor ELSE f.IdCliente END
+    LEFT JOIN CatCurrency m ON m.IdCatalog = f.IdMoneda
+    LEFT JOIN CatIncoterm i ON i.IdCatalog = f.IdIncoterm
+    LEFT JOIN GT_CATALOGOS gm ON gm.IdCatalogo = f.IdMoneda AND m.IdCatalog IS NULL
+    LEFT JOIN GT_CATALOGOS gi ON gi.IdCatalogo = f.IdIncoterm AND i.IdCatalog IS NULL
+    LEFT JOIN GT_UBICACIONES u ON u.IdUbicacion = f.IdUbicacion
+    LEFT JOIN GT_ENTIDADES d ON d.IdEntidad = u.IdEntidad
+  WHERE f.IdOrden = IdOrdenCompra AND f.Compra = Compra AND (IdProveedor IS NULL OR e.IdEntidad = IdProveedor)
+  ORDER BY f.NumeroFactura;
+END //
+-- OldFacturas' line removed (clsFacturas.BorraDetalleFactura): the line, and the invoice's totals without it
+CREATE OR REPLACE PROCEDURE ST_FacturaBorraDetalle(IN IdDetalleFactura INT, IN IdPartesXOrdenCompra INT)
+BEGIN
+  DECLARE vFactura INT DEFAULT (SELECT d.IdFactura FROM FacturaDetalle d WHERE d.IdDetalleFactura = IdDetalleFactura);
+  DELETE FROM FacturaDetalle WHERE FacturaDetalle.IdDetalleFactura = IdDetalleFactura;
+  UPDATE Factura f SET
+    f.ValorMateriales = (SELECT COALESCE(SUM(d.Importe), 0) FROM FacturaDetalle d WHERE d.IdFactura = vFactura),
+    f.Impuestos = (SELECT COALESCE(SUM(d.Impuesto), 0) FROM FacturaDetalle d WHERE d.IdFactura = vFactura),
+    f.Subtotal = f.ValorMateriales + f.ValorServicios,
+    f.Total = f.Subtotal + f.Impuestos + f.Fletes,
+    f.ValorDolar = f.Total * COALESCE(f.FactorMoneda, 1)
+  WHERE f.IdFactura = vFactura;
+END //
 DELIMITER ;
 
 -- OldFacturas' save (clsFacturas.Aplicar): a new invoice (no IdFactura) or the changes of one, the purchase (Compra 1)

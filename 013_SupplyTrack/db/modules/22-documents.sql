@@ -186,6 +186,105 @@ BEGIN
   FROM ST_PartesXOrdenCompra d LEFT JOIN Parte x ON x.IdParte = d.IdParte
   WHERE d.IdOrden = idOrden ORDER BY d.Item;
 END //
+
+-- The printed invoice (clsFacturas: ImpresionDocumentos Tipo F and AF, the invoice's notification from OldFacturas,
+-- DocumentoTransporte and the invoice services, Pag_AddPurchaseInvoice's export invoice): its header (Encabezado: the
+-- company, the supplier or customer and where it is delivered, with their cities and states, which a sales invoice's
+-- print may blank) and its lines; the two below give them to the procedures that follow
+CREATE OR REPLACE PROCEDURE ST_FacturaImpresionEncabezado(IN idFactura INT, IN culture VARCHAR(10))
+BEGIN
+  SELECT f.IdFactura, f.NumeroFactura, f.Serie, DATE_FORMAT(f.FechaFactura, '%d/%m/%Y') AS FechaFactura, f.Compra,
+    m.CodigoISO3 AS Moneda, COALESCE(i.Name, gi.Nombre) AS Incoterm, f.TipoCambio, f.ValorMateriales, f.ValorServicios, f.Subtotal,
+    f.Impuestos, f.Fletes, f.Total, f.ValorDolar, f.Observaciones, f.EDocument AS COVE,
+    c.RazonSocial AS Compania, c.RFC AS CompaniaRFC, c.Dir1 AS CompaniaDireccion,
+    p.RazonSocial AS Proveedor, p.RFC AS Proveedor_RFC, p.Dir1 AS Proveedor_Direccion, p.Ciudad AS Proveedor_Ciudad, p.Estado AS Proveedor_Estado,
+    p.Pais AS Proveedor_Pais, cl.RazonSocial AS Cliente, cl.RFC AS Cliente_RFC, cl.Dir1 AS Cliente_Direccion, cl.Ciudad AS Cliente_Ciudad,
+    cl.Estado AS Cliente_Estado, cl.Pais AS Cliente_Pais, u.Descripcion AS DeliverTo, u.Domicilio AS DeliverTo_Direccion,
+    u.Ciudad AS DeliverTo_Ciudad, u.Estado AS DeliverTo_Estado, culture AS culture
+  FROM Factura f
+    LEFT JOIN GT_ENTIDADES c ON c.IdEntidad = f.IdCompania
+    LEFT JOIN GT_ENTIDADES p ON p.IdEntidad = f.IdProveedor
+    LEFT JOIN GT_ENTIDADES cl ON cl.IdEntidad = f.IdCliente
+    LEFT JOIN GT_UBICACIONES u ON u.IdUbicacion = f.IdUbicacion
+    LEFT JOIN CatCurrency m ON m.IdCatalog = f.IdMoneda
+    LEFT JOIN CatIncoterm i ON i.IdCatalog = f.IdIncoterm
+    LEFT JOIN GT_CATALOGOS gi ON gi.IdCatalogo = f.IdIncoterm AND i.IdCatalog IS NULL
+  WHERE f.IdFactura = idFactura;
+END //
+CREATE OR REPLACE PROCEDURE ST_FacturaImpresionDetalle(IN idFactura INT, IN culture VARCHAR(10))
+BEGIN
+  SELECT d.IdDetalleFactura, d.Item, x.NumeroParteCompania AS NumeroParte,
+    CASE WHEN culture LIKE 'en%' THEN COALESCE(d.DescripcionEN, x.DescParteIngles, d.Descripcion, x.DescParte)
+         ELSE COALESCE(d.Descripcion, x.DescParte) END AS Descripcion,
+    COALESCE(fr.Fraccion, x.Fraccion) AS Fraccion, d.CantidadUMC, u.Nombre AS UMC, d.PrecioUnitario, d.Importe, d.Impuesto, d.Total,
+    d.NetWeight AS PesoNeto
+  FROM FacturaDetalle d LEFT JOIN Parte x ON x.IdParte = d.IdParte LEFT JOIN GT_Fracciones fr ON fr.IdFraccion = d.IdFraccion
+    LEFT JOIN GT_CATALOGOS u ON u.IdCatalogo = d.IdUMC
+  WHERE d.IdFactura = idFactura ORDER BY d.Item;
+END //
+-- clsFacturas.ConsultarDatosImpresion: header, extra charges, lines, serial numbers (none kept), the transport
+-- documents whose packing lists carry its lines, and its retentions
+CREATE OR REPLACE PROCEDURE ST_ConsultarDatosImpresionFactura(IN idFactura INT, IN culture VARCHAR(10), IN desgloseImpuestos TINYINT)
+BEGIN
+  CALL ST_FacturaImpresionEncabezado(idFactura, culture);
+  SELECT c.IdCargo, g.Nombre AS Cargo, c.Importe FROM GT_CargosAdicionales c LEFT JOIN GT_CATALOGOS g ON g.IdCatalogo = c.IdCargo
+  WHERE c.IdFactura = idFactura;
+  CALL ST_FacturaImpresionDetalle(idFactura, culture);
+  SELECT '' AS NumeroSerie, 0 AS IdDetalleFactura FROM DUAL WHERE 1 = 0;
+  SELECT DISTINCT t.IdDocumentoTransporte, t.Guia1 FROM ST_PackingListDetail l JOIN FacturaDetalle d ON d.IdDetalleFactura = l.IdDetalleFactura
+    JOIN ST_PackingList pl ON pl.IdPackingList = l.IdPackingList JOIN ST_DocumentoTransporte t ON t.IdDocumentoTransporte = pl.IdTransportDocument
+  WHERE d.IdFactura = idFactura;
+  SELECT r.Name AS Retencion, x.Amount FROM ST_RelRetentionInvoice x JOIN CatRetention r ON r.IdCatalog = x.IdRetention WHERE x.IdInvoice = idFactura;
+END //
+-- clsFacturas.ConsultarDatosImpresionAuditoria (Tipo AF): header, advances, service lines, the pedimentos that hold it,
+-- its documents (none kept), part lines, serial numbers, retentions, the quantities released and of max/min (none
+-- kept), its value against its order's, price variations and received quantities (none kept)
+CREATE OR REPLACE PROCEDURE ST_ConsultarDatosImpresionAuditoriaFactura(IN idFactura INT, IN culture VARCHAR(10))
+BEGIN
+  CALL ST_FacturaImpresionEncabezado(idFactura, culture);
+  SELECT f.Anticipos FROM Factura f WHERE f.IdFactura = idFactura;
+  SELECT d.Item, d.Descripcion, d.Total FROM FacturaDetalle d WHERE d.IdFactura = idFactura AND d.IdParte IS NULL ORDER BY d.Item;
+  SELECT p.IdPrepedimento, p.NumeroPedimento FROM FacturaXPedimento x JOIN GT_Prepedimento p ON p.IdPrepedimento = x.IdPrepedimento
+  WHERE x.IdFactura = idFactura;
+  SELECT '' AS Documento FROM DUAL WHERE 1 = 0;
+  CALL ST_FacturaImpresionDetalle(idFactura, culture);
+  SELECT '' AS NumeroSerie, 0 AS IdDetalleFactura FROM DUAL WHERE 1 = 0;
+  SELECT r.Name AS Retencion, x.Amount FROM ST_RelRetentionInvoice x JOIN CatRetention r ON r.IdCatalog = x.IdRetention WHERE x.IdInvoice = idFactura;
+  SELECT 0 AS Cantidad FROM DUAL WHERE 1 = 0;
+  SELECT 0 AS Cantidad FROM DUAL WHERE 1 = 0;
+  SELECT f.Total AS ValorFactura, (SELECT SUM(d.CantidadUMC * d.PrecioUnitario) FROM ST_PartesXOrdenCompra d WHERE d.IdOrden = f.IdOrden) AS ValorOrden
+  FROM Factura f WHERE f.IdFactura = idFactura;
+  SELECT 0 AS Variacion FROM DUAL WHERE 1 = 0;
+  SELECT 0 AS Cantidad FROM DUAL WHERE 1 = 0;
+END //
+-- clsFacturas.ConsultarFacturaVentaUSMX / ConsultarFacturaCompraUSMX (Tipo F in US format): header, lines, totals
+CREATE OR REPLACE PROCEDURE ST_ConsultarFacturaVentaUSMX(IN idFactura INT, IN _culture VARCHAR(10), IN _OriginalDestination TINYINT, IN nonDutiable TINYINT)
+BEGIN
+  CALL ST_FacturaImpresionEncabezado(idFactura, _culture);
+  CALL ST_FacturaImpresionDetalle(idFactura, _culture);
+  SELECT f.ValorMateriales, f.Fletes, f.Impuestos, f.Total FROM Factura f WHERE f.IdFactura = idFactura;
+END //
+CREATE OR REPLACE PROCEDURE ST_ConsultarFacturaCompraCombinada(IN idFactura INT, IN _culture VARCHAR(10), IN hideMXNCurrency TINYINT)
+BEGIN
+  CALL ST_FacturaImpresionEncabezado(idFactura, _culture);
+  CALL ST_FacturaImpresionDetalle(idFactura, _culture);
+  SELECT f.ValorMateriales, f.Fletes, f.Impuestos, f.Total FROM Factura f WHERE f.IdFactura = idFactura;
+END //
+-- clsFacturas.ConsultarFacturaVentaBrasil (Tipo F full format and packing list): header, lines, totals and the
+-- invoice's Brazilian data (none kept: empty)
+CREATE OR REPLACE PROCEDURE ST_ConsultarFacturaVentaBrasil(IN idfactura INT, IN culture VARCHAR(10), IN TipoFormato VARCHAR(50))
+BEGIN
+  CALL ST_FacturaImpresionEncabezado(idfactura, culture);
+  CALL ST_FacturaImpresionDetalle(idfactura, culture);
+  SELECT f.ValorMateriales, f.Fletes, f.Impuestos, f.Total FROM Factura f WHERE f.IdFactura = idfactura;
+  SELECT '' AS Dato FROM DUAL WHERE 1 = 0;
+END //
+-- clsFacturas.ConsultarFacturaExportacion (Pag_AddPurchaseInvoice's export invoice): header and lines
+CREATE OR REPLACE PROCEDURE ST_ConsultarFacturaExportacion(IN idFactura INT, IN culture VARCHAR(10))
+BEGIN
+  CALL ST_FacturaImpresionEncabezado(idFactura, culture);
+  CALL ST_FacturaImpresionDetalle(idFactura, culture);
+END //
 DELIMITER ;
 
 -- Images of documents (clsImagenes, the Imagenes popup: ?Tipo=origin table&Id=document): the file zipped, by origin
