@@ -390,6 +390,14 @@ BEGIN
   WHERE a.IdPrepedimento = idPrepedimento AND (padres IS NULL OR padres = 0 OR a.IdAuditoriaPadre IS NULL)
   ORDER BY COALESCE(a.IdAuditoriaPadre, a.IdAuditoria), a.IdAuditoria;
 END //
+-- Prepedimento's audit report (clsPrepedimento.ST_Auditoria_Pedimentos, an Excel of AuditoriaPedimentos.rdlc): the
+-- pedimento's audit observations and their answers
+CREATE OR REPLACE PROCEDURE ST_Auditoria_Pedimentos(IN IdPrepedimento INT)
+BEGIN
+  SELECT p.NumeroPedimento, a.IdAuditoria, a.IdAuditoriaPadre, a.Campo, a.Observaciones, a.Login, a.Fecha, a.Estatus
+  FROM GT_AuditoriaPrepedimento a JOIN GT_Prepedimento p ON p.IdPrepedimento = a.IdPrepedimento
+  WHERE a.IdPrepedimento = IdPrepedimento ORDER BY COALESCE(a.IdAuditoriaPadre, a.IdAuditoria), a.IdAuditoria;
+END //
 
 -- clsPrepedimento.AplicarAuditoriaPrepedimento: an observation (R) or a justification (J, under idAuditoriaPadre); its id
 CREATE OR REPLACE PROCEDURE GT_AplicarAuditoriaPrepedimento(IN idAuditoria INT, IN idAuditoriaPadre INT, IN idPrepedimento INT,

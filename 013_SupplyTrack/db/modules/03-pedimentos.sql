@@ -73,7 +73,9 @@ ALTER TABLE GT_Prepedimento
   ADD COLUMN IF NOT EXISTS Estatus CHAR(1) NOT NULL DEFAULT 'P',           -- P pending, C paid, S payment requested
   ADD COLUMN IF NOT EXISTS FechaEliminacion DATETIME NULL,
   ADD COLUMN IF NOT EXISTS UsuarioEliminacion VARCHAR(50) NULL,
-  ADD COLUMN IF NOT EXISTS MotivoEliminacion VARCHAR(250) NULL;
+  ADD COLUMN IF NOT EXISTS MotivoEliminacion VARCHAR(250) NULL,
+  ADD COLUMN IF NOT EXISTS MotivoRectificacion VARCHAR(500) NULL,        -- the rectification's reason and key (Prepedimento)
+  ADD COLUMN IF NOT EXISTS ClavePedimentoRectificacion VARCHAR(20) NULL;
 -- the seeded pedimentos: dispatched by the seeded customs broker, regime IMD; 9002 deleted
 UPDATE GT_Prepedimento SET IdEntidadDespacho = 9103, IdRegimen = 7 WHERE IdPrepedimento IN (901, 902, 9001, 9002) AND IdEntidadDespacho IS NULL;
 UPDATE GT_Prepedimento SET Estatus = 'C' WHERE IdPrepedimento IN (901, 902);
@@ -268,6 +270,69 @@ BEGIN
     LEFT JOIN GT_TasasXPedimentoSAAIM3 t ON t.IdPrepedimento = c.IdPrepedimento AND t.IdCuota = c.IdCuota AND t.IdPartida = c.IdPartida
   WHERE c.IdPrepedimento = idPrepedimento AND c.IdPartida IS NOT NULL
   ORDER BY c.IdPartida, cu.Clave;
+END //
+-- ContribucionesPorPartida's filter by tax (clsPrepedimento.ConsultarDesgloseContribucionesPartidaXTaxName): the items'
+-- contributions of one tax (GT_Cuotas)
+CREATE OR REPLACE PROCEDURE GT_ConsultarContribucionesPartidaXPrepedimentoYTaxName(IN idPrepedimento INT, IN idCuota INT)
+BEGIN
+  SELECT c.IdContribucionesXPedimento, c.IdPartida, c.IdCuota, IFNULL(t.IdTasasXPedimentoSAAIM3, -1) AS IdTasasXPedimentoSAAIM3,
+         cu.Clave AS Contribucion, CAST(c.IdFormaPago AS CHAR) AS FormaPago, c.Importe, c.TipoTasa, c.Tasa
+  FROM GT_ContribucionesXPedimentoSAAIM3 c JOIN GT_Cuotas cu ON cu.IdCuota = c.IdCuota
+    LEFT JOIN GT_TasasXPedimentoSAAIM3 t ON t.IdPrepedimento = c.IdPrepedimento AND t.IdCuota = c.IdCuota AND t.IdPartida = c.IdPartida
+  WHERE c.IdPrepedimento = idPrepedimento AND c.IdPartida IS NOT NULL AND c.IdCuota = idCuota
+  ORDER BY c.IdPartida;
+END //
+-- Prepedimento's actions on a pedimento: the reason and key of a rectification (AplicarMotivoRectificacion); the
+-- expiry of the pedimento's key from the payment date (yyyyMMdd) and its term in days (D) or months (M)
+-- (CalcularVencimientoPedimento); the factor from an invoice unit to a pedimento unit, of a supplier's part or general
+-- (ConsultarConversion); the treaty rate of a tariff item for a country (ConsultarTL); the payment form of an item
+-- (ActualizarFormaPagoSugerida); details removed (ids comma separated) with the header's values of those left
+-- (EliminarDetallesPrepedimento); the comments of all its items removed (EliminarTodoPedimentoDetailNote,
+-- ComentariosXPartida); its air waybills and guides (ConsultarGuiasXPrepedimento, GuiasPorPrepedimento)
+CREATE OR REPLACE PROCEDURE GT_AplicarMotivoRectificacion(IN idPrepedimento INT, IN motivoRectificacion VARCHAR(500), IN clavePedimento VARCHAR(20))
+BEGIN
+  UPDATE GT_Prepedimento p SET p.MotivoRectificacion = motivoRectificacion, p.ClavePedimentoRectificacion = clavePedimento
+  WHERE p.IdPrepedimento = idPrepedimento;
+END //
+CREATE OR REPLACE PROCEDURE GT_CalcularVencimientoPedimento(IN fechaPago VARCHAR(8), IN idClavePedimento VARCHAR(20), IN culture VARCHAR(10), IN IdCompany INT)
+BEGIN
+  SELECT DATE_FORMAT(CASE WHEN c.PeriodoTemporalidad = 'M' THEN STR_TO_DATE(fechaPago, '%Y%m%d') + INTERVAL c.CantidadTemporalidad MONTH
+                          ELSE STR_TO_DATE(fechaPago, '%Y%m%d') + INTERVAL c.CantidadTemporalidad DAY END, '%d/%m/%Y') AS FechaVencimiento,
+         c.CantidadTemporalidad, c.PeriodoTemporalidad
+  FROM GT_ClavesPedimento c WHERE c.IdClave = idClavePedimento;
+END //
+CREATE OR REPLACE PROCEDURE GT_ConsultarConversion(IN IdUMCFactura INT, IN IdUMCPedimento INT, IN IdParteProveedor INT)
+BEGIN
+  SELECT c.IdConversion, c.Factor FROM GT_ConversionesUnidadesMedida c
+  WHERE c.Activo = 1 AND c.IdUMOrigen = IdUMCFactura AND c.IdUMDestino = IdUMCPedimento AND c.IdParteProveedor <=> IdParteProveedor;
+END //
+CREATE OR REPLACE PROCEDURE GT_ConsultarTL(IN IdPais INT, IN IdFraccion INT)
+BEGIN
+  SELECT t.Tasa, t.ClaveTratado FROM GT_FraccionesTratados t JOIN GT_Fracciones f ON f.Fraccion = t.Fraccion AND f.IdPais = t.IdPais
+  WHERE f.IdFraccion = IdFraccion AND t.IdPaisTratado = IdPais AND t.Activo = 1
+    AND (t.VigenciaFin IS NULL OR t.VigenciaFin >= CURDATE()) ORDER BY t.Tasa LIMIT 1;
+END //
+CREATE OR REPLACE PROCEDURE GT_ActualizarFormaPagoSugerida(IN idPartida INT, IN idFormaPagoSugerida INT)
+BEGIN
+  UPDATE GT_PartidasXPedimentoSAAIM3 x SET x.IdFormaPago = idFormaPagoSugerida WHERE x.IdPartida = idPartida;
+END //
+CREATE OR REPLACE PROCEDURE GT_EliminarDetallePrepedimento_(IN detallesPrepedimento VARCHAR(4000), IN idPrepedimento INT, IN tipoCambio FLOAT)
+BEGIN
+  DELETE FROM GT_DetallePrepedimento WHERE GT_DetallePrepedimento.IdPrepedimento = idPrepedimento
+    AND FIND_IN_SET(GT_DetallePrepedimento.IdDetallePrepedimento, REPLACE(detallesPrepedimento, ' ', '')) > 0;
+  UPDATE GT_Prepedimento p SET
+    p.ValorComercial = (SELECT COALESCE(SUM(d.ValorComercial), 0) FROM GT_DetallePrepedimento d WHERE d.IdPrepedimento = idPrepedimento),
+    p.ValorAduana = (SELECT COALESCE(SUM(d.ValorAduana), 0) FROM GT_DetallePrepedimento d WHERE d.IdPrepedimento = idPrepedimento),
+    p.ValorDolares = (SELECT COALESCE(SUM(d.ValorDolares), 0) FROM GT_DetallePrepedimento d WHERE d.IdPrepedimento = idPrepedimento)
+  WHERE p.IdPrepedimento = idPrepedimento;
+END //
+CREATE OR REPLACE PROCEDURE ST_EliminarComentariosXPartida(IN IdPedimento INT)
+BEGIN
+  DELETE n FROM GT_PedimentoDetailNote n JOIN GT_PartidasXPedimentoSAAIM3 x ON x.IdPartida = n.IdReference WHERE x.IdPrepedimento = IdPedimento;
+END //
+CREATE OR REPLACE PROCEDURE GT_ConsultarGuiasXPrepedimento(IN idPrepedimento INT, IN culture VARCHAR(10))
+BEGIN
+  SELECT g.IdGuiaXPedimento, g.Guia, g.IdentificadorGuia FROM GT_GuiasXPedimento g WHERE g.IdPrepedimento = idPrepedimento ORDER BY g.Guia;
 END //
 DELIMITER ;
 

@@ -940,6 +940,19 @@ BEGIN
   VALUES (idPrepedimento, (SELECT MIN(q.IdCuota) FROM GT_Cuotas q WHERE q.CodigoNumerico = contribucion OR q.IdCuota = contribucion),
           contribucion, formaPago, importe);
 END //
+-- PedimentoBLL.CalcularContribuciones of an R1 rectification (clsPrepedimento.InsertaDiferenciasContribucionXPedimentoSAAIM3):
+-- by contribution and payment form, what the rectification pays beyond (or below) the pedimento it rectifies
+CREATE OR REPLACE PROCEDURE GT_InsertaDiferenciasContribucionesXPedimentoSAAIM3(IN IdPrepedimentoRectificacion INT, IN IdPrepedimentoOriginal INT)
+BEGIN
+  DELETE FROM GT_DiferenciasContribucionXPedimentoSAAIM3 WHERE IdPrepedimento = IdPrepedimentoRectificacion;
+  INSERT INTO GT_DiferenciasContribucionXPedimentoSAAIM3 (IdPrepedimento, IdCuota, Contribucion, FormaPago, Importe)
+  SELECT IdPrepedimentoRectificacion, x.IdCuota, MIN(q.Clave), CAST(x.IdFormaPago AS CHAR), SUM(x.Importe)
+  FROM (SELECT c.IdCuota, c.IdFormaPago, c.Importe FROM GT_ContribucionesXPedimentoSAAIM3 c WHERE c.IdPrepedimento = IdPrepedimentoRectificacion
+        UNION ALL
+        SELECT c.IdCuota, c.IdFormaPago, -c.Importe FROM GT_ContribucionesXPedimentoSAAIM3 c WHERE c.IdPrepedimento = IdPrepedimentoOriginal) x
+    LEFT JOIN GT_Cuotas q ON q.IdCuota = x.IdCuota
+  GROUP BY x.IdCuota, x.IdFormaPago HAVING SUM(x.Importe) <> 0;
+END //
 
 -- clsPrepedimento.InsertaPartidaSAAIM3: a 551 partida of the pedimento (a partida of that number is replaced): its
 -- fraction, valuation method, countries (catalogue 1 by their 3-letter code) and units (Annex 22, catalogue 34 by

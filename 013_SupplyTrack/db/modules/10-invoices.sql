@@ -198,6 +198,18 @@ BEGIN
   WHERE d.IdPrepedimento = idPrepedimento
   ORDER BY q.Clave;
 END //
+-- Pop_ViewTaxesDifferences' row added or changed (clsPrepedimento.InsertarDiferenciasContribucionXPedimento): the
+-- difference of a tax and payment form; the row of the old tax and form given is the one changed
+CREATE OR REPLACE PROCEDURE GT_InsertarDiferenciasContribucionXPedimento(IN idPrepedimento INT, IN idCuota INT, IN idFormaPago INT,
+  IN importe FLOAT, IN oldIdCuota INT, IN oldIdFormaPago INT)
+BEGIN
+  IF oldIdCuota IS NOT NULL THEN
+    UPDATE GT_DiferenciasContribucionesXPedimento d SET d.IdCuota = idCuota, d.IdFormaPago = idFormaPago, d.Importe = importe
+    WHERE d.IdPrepedimento = idPrepedimento AND d.IdCuota = oldIdCuota AND d.IdFormaPago <=> oldIdFormaPago;
+  ELSE
+    INSERT INTO GT_DiferenciasContribucionesXPedimento (IdPrepedimento, IdCuota, IdFormaPago, Importe) VALUES (idPrepedimento, idCuota, idFormaPago, importe);
+  END IF;
+END //
 DELIMITER ;
 
 -- Taxes (TaxDAL) and the taxes of an invoice's part or service lines (FacturaCompraBLL.CalculatePartsDetail)
