@@ -334,6 +334,69 @@ CREATE OR REPLACE PROCEDURE GT_ConsultarGuiasXPrepedimento(IN idPrepedimento INT
 BEGIN
   SELECT g.IdGuiaXPedimento, g.Guia, g.IdentificadorGuia FROM GT_GuiasXPedimento g WHERE g.IdPrepedimento = idPrepedimento ORDER BY g.Guia;
 END //
+-- ReportePedimentos' Excel (clsPrepedimento.ConsultarRptPedimentos): the company's pedimentos by the filters given
+-- (payment dates yyyyMMdd), those with (transferencia 1) or without their SAAI M3 items, one row a detail with its
+-- invoice, part, item and the item's contributions by tax; then their number (Pedimentos). ConsultarPedimentosConFacturas:
+-- the pedimentos by the same filters with the invoices linked to them.
+CREATE OR REPLACE PROCEDURE GT_ConsultarRptPedimentos(IN idCompania INT, IN tipoOperacion VARCHAR(5), IN patente VARCHAR(10),
+  IN aduanaDespacho VARCHAR(10), IN fechaPagoInicial VARCHAR(8), IN fechaPagoFinal VARCHAR(8), IN clavePedimento VARCHAR(5),
+  IN regimen VARCHAR(10), IN transferencia TINYINT, IN estatus VARCHAR(5), IN autorizado TINYINT, IN culture VARCHAR(10))
+BEGIN
+  CREATE OR REPLACE TEMPORARY TABLE tmpRptPedimentos AS
+  SELECT p.IdPrepedimento FROM GT_Prepedimento p LEFT JOIN GT_ClavesPedimento cp ON cp.IdClave = p.IdClavePedimento
+  WHERE p.Activo = 1 AND p.IdCompany = idCompania AND (tipoOperacion IS NULL OR p.TipoOperacion = tipoOperacion)
+    AND (patente IS NULL OR p.Patente = patente) AND (aduanaDespacho IS NULL OR p.ClaveAduana = aduanaDespacho)
+    AND (fechaPagoInicial IS NULL OR p.FechaPago >= fechaPagoInicial) AND (fechaPagoFinal IS NULL OR p.FechaPago < DATE_ADD(fechaPagoFinal, INTERVAL 1 DAY))
+    AND (clavePedimento IS NULL OR cp.Clave = clavePedimento) AND (estatus IS NULL OR p.Estatus = estatus)
+    AND (regimen IS NULL OR (SELECT r.Codigo FROM GT_CATALOGOS r WHERE r.IdCatalogo = p.IdRegimen) = regimen)
+    AND (autorizado IS NULL OR p.Autorizado = autorizado)
+    AND (transferencia IS NULL OR EXISTS (SELECT 1 FROM GT_PartidasXPedimentoSAAIM3 x WHERE x.IdPrepedimento = p.IdPrepedimento) = transferencia);
+  SELECT IF(p.TipoOperacion = 1, 'IMP', 'EXP') AS TipoOperacion, p.Patente, p.NumeroPedimento, p.ClaveAduana AS AduanaSeccion, p.Referencia,
+    cp.Clave, p.FechaEntrada, p.FechaPago, p.ValorDolares AS ValorUSD, p.ValorAduana, p.ValorComercial, p.TipoCambio,
+    COALESCE(p.Fletes, 0) + COALESCE(p.Seguros, 0) + COALESCE(p.Embalajes, 0) + COALESCE(p.OtrosIncrementables, 0) AS Incrementables,
+    p.Seguros, p.Fletes, p.Embalajes, p.OtrosIncrementables, e.NumeroEntidad, e.RazonSocial, d.NumeroFactura, m.CodigoISO3 AS Moneda,
+    f.FactorMoneda, pa.NumeroParteCompania, d.Fraccion, fd.CantidadUMC, u.Nombre AS UMC, d.Cantidad AS CantidadUMP, u.Nombre AS UMP,
+    d.CantidadUMT, ut.Nombre AS UMT, d.PrecioUnitario, fd.Total AS ValorFactura, x.TipoTasa AS Identificador, x.IdSector AS Sector, x.Tasa,
+    c.DTA, c.CC, c.IVA, c.ISAN, c.IEPS, c.IGI, c.REC, c.OTROS, c.MULT, c.TRESCIENTOSTRES, c.BSS, c.EUR, c.ITV, x.NumeroPartida
+  FROM tmpRptPedimentos t JOIN GT_Prepedimento p ON p.IdPrepedimento = t.IdPrepedimento
+    LEFT JOIN GT_ClavesPedimento cp ON cp.IdClave = p.IdClavePedimento
+    LEFT JOIN GT_ENTIDADES e ON e.IdEntidad = p.IdEntidadOperacion
+    LEFT JOIN GT_DetallePrepedimento d ON d.IdPrepedimento = p.IdPrepedimento
+    LEFT JOIN FacturaDetalle fd ON fd.IdDetalleFactura = d.IdDetalleFactura
+    LEFT JOIN Factura f ON f.IdFactura = fd.IdFactura
+    LEFT JOIN CatCurrency m ON m.IdCatalog = f.IdMoneda
+    LEFT JOIN GT_CATALOGOS u ON u.IdCatalogo = fd.IdUMC
+    LEFT JOIN Parte pa ON pa.IdParte = d.IdParte
+    LEFT JOIN GT_PartidasXPedimentoSAAIM3 x ON x.IdPartida = d.IdPartida
+    LEFT JOIN GT_CATALOGOS ut ON ut.IdCatalogo = x.IdUMT
+    LEFT JOIN (SELECT k.IdPartida, SUM(IF(q.Clave = 'DTA', k.Importe, 0)) AS DTA, SUM(IF(q.Clave = 'CC', k.Importe, 0)) AS CC,
+        SUM(IF(q.Clave = 'IVA', k.Importe, 0)) AS IVA, SUM(IF(q.Clave = 'ISAN', k.Importe, 0)) AS ISAN, SUM(IF(q.Clave = 'IEPS', k.Importe, 0)) AS IEPS,
+        SUM(IF(q.Clave IN ('IGI', 'IGE'), k.Importe, 0)) AS IGI, SUM(IF(q.Clave = 'REC', k.Importe, 0)) AS REC,
+        SUM(IF(q.Clave IN ('DTA', 'CC', 'IVA', 'ISAN', 'IEPS', 'IGI', 'IGE', 'REC', 'MULT', '303', 'BSS', 'EUR', 'ITV'), 0, k.Importe)) AS OTROS,
+        SUM(IF(q.Clave = 'MULT', k.Importe, 0)) AS MULT, SUM(IF(q.Clave = '303', k.Importe, 0)) AS TRESCIENTOSTRES,
+        SUM(IF(q.Clave = 'BSS', k.Importe, 0)) AS BSS, SUM(IF(q.Clave = 'EUR', k.Importe, 0)) AS EUR, SUM(IF(q.Clave = 'ITV', k.Importe, 0)) AS ITV
+      FROM GT_ContribucionesXPedimentoSAAIM3 k JOIN GT_Cuotas q ON q.IdCuota = k.IdCuota WHERE k.IdPartida IS NOT NULL GROUP BY k.IdPartida) c
+      ON c.IdPartida = x.IdPartida
+  ORDER BY p.NumeroPedimento, x.NumeroPartida, d.IdDetallePrepedimento;
+  SELECT COUNT(*) AS Pedimentos FROM tmpRptPedimentos;
+  DROP TEMPORARY TABLE tmpRptPedimentos;
+END //
+CREATE OR REPLACE PROCEDURE ST_ConsultarPedimentosConFacturas(IN idCompania INT, IN tipoOperacion VARCHAR(5), IN patente VARCHAR(10),
+  IN aduanaDespacho VARCHAR(10), IN fechaPagoInicial VARCHAR(8), IN fechaPagoFinal VARCHAR(8), IN clavePedimento VARCHAR(5),
+  IN regimen VARCHAR(10), IN transferencia TINYINT, IN estatus VARCHAR(5), IN autorizado TINYINT, IN culture VARCHAR(10))
+BEGIN
+  SELECT p.NumeroPedimento, p.Referencia, cp.Clave, p.FechaPago, f.NumeroFactura, f.FechaFactura, e.RazonSocial, f.Total AS ValorFactura
+  FROM GT_Prepedimento p LEFT JOIN GT_ClavesPedimento cp ON cp.IdClave = p.IdClavePedimento
+    JOIN FacturaXPedimento fx ON fx.IdPrepedimento = p.IdPrepedimento JOIN Factura f ON f.IdFactura = fx.IdFactura
+    LEFT JOIN GT_ENTIDADES e ON e.IdEntidad = CASE WHEN f.Compra = 1 THEN f.IdProveedor ELSE f.IdCliente END
+  WHERE p.Activo = 1 AND p.IdCompany = idCompania AND (tipoOperacion IS NULL OR p.TipoOperacion = tipoOperacion)
+    AND (patente IS NULL OR p.Patente = patente) AND (aduanaDespacho IS NULL OR p.ClaveAduana = aduanaDespacho)
+    AND (fechaPagoInicial IS NULL OR p.FechaPago >= fechaPagoInicial) AND (fechaPagoFinal IS NULL OR p.FechaPago < DATE_ADD(fechaPagoFinal, INTERVAL 1 DAY))
+    AND (clavePedimento IS NULL OR cp.Clave = clavePedimento) AND (estatus IS NULL OR p.Estatus = estatus)
+    AND (regimen IS NULL OR (SELECT r.Codigo FROM GT_CATALOGOS r WHERE r.IdCatalogo = p.IdRegimen) = regimen)
+    AND (autorizado IS NULL OR p.Autorizado = autorizado)
+  ORDER BY p.NumeroPedimento, f.NumeroFactura;
+END //
 DELIMITER ;
 
 -- A pedimento's remittances (remesas): number, date, seals, transport and the invoices each carries
