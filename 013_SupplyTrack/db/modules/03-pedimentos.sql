@@ -1247,6 +1247,15 @@ BEGIN
   CALL ST_ConsultarDetalleTraficoParaPrepedimento(idCompania, idEntidadOperacion, NULL, NULL, idFactura, factura, idUbicacion, NULL,
     tipoOperacion, NULL, culture, idPaisOperacion, code, multiLocation);
 END //
+-- clsPrepedimento.ConsultarDetalleParaPrepedimentoShipmentTrafico (Prepedimento's btnAddShipmentTrafico): the same, of
+-- the invoices of the shipment traffic picked
+CREATE OR REPLACE PROCEDURE ST_ConsultarDetalleParaPrepedimentoXTrafico(IN idCompania INT, IN idEntidadOperacion INT, IN idTrafico INT,
+  IN trafico VARCHAR(50), IN idFactura INT, IN factura VARCHAR(50), IN idUbicacion INT, IN login VARCHAR(50), IN tipoOperacion VARCHAR(10),
+  IN fechaPago VARCHAR(20), IN culture VARCHAR(10), IN idPaisOperacion INT, IN Code VARCHAR(10), IN multiLocation TINYINT, IN IdShipmentTrafico INT)
+BEGIN
+  CALL ST_ConsultarDetalleTraficoParaPrepedimento(idCompania, idEntidadOperacion, IFNULL(IdShipmentTrafico, idTrafico), trafico, idFactura,
+    factura, idUbicacion, login, tipoOperacion, fechaPago, culture, idPaisOperacion, Code, multiLocation);
+END //
 -- clsPedimentos.ObtenerTasaTratados / ObtenerTasaSector / ObtenerTasaIgiIge (Prepedimento's lines, the rates offered):
 -- no treaty rate (0) nor sector rate (none) is kept for a part; the IGI/IGE is the fraction's tariff
 CREATE OR REPLACE PROCEDURE GT_ObtenerTasaTratados(IN IdParte INT, IN Fraccion VARCHAR(20))
