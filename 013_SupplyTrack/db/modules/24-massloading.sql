@@ -1966,6 +1966,15 @@ CREATE TABLE IF NOT EXISTS ST_InfoLayoutSAAIM3FTP (
 INSERT IGNORE INTO ST_InfoLayoutSAAIM3FTP (IdInfoLayoutSAAIM3, NumeroPedimento, Patente, Aduana) VALUES (2431, '6000901', '3901', '240');
 
 DELIMITER //
+-- A pedimento paid on Prepedimento, when the company copies its pedimentos to the layouts (Settings.CopyToInfoLayoutM3,
+-- clsPrepedimento.DuplicarPedimentoMLtoInfoLayout): its row, if it has none, by number, patent and customs office
+CREATE OR REPLACE PROCEDURE DuplicarPedimentoMLtoInfoLayout(IN idPrepedimento INT, IN idCompania INT)
+BEGIN
+  INSERT INTO ST_InfoLayoutSAAIM3FTP (NumeroPedimento, Patente, Aduana)
+  SELECT p.NumeroPedimento, p.Patente, p.ClaveAduana FROM GT_Prepedimento p
+  WHERE p.IdPrepedimento = idPrepedimento AND p.IdCompany = idCompania AND p.NumeroPedimento IS NOT NULL
+    AND NOT EXISTS (SELECT 1 FROM ST_InfoLayoutSAAIM3FTP l WHERE l.NumeroPedimento = p.NumeroPedimento AND l.Patente = p.Patente AND l.Aduana = p.ClaveAduana);
+END //
 -- Upload of an InfoLayoutSAAIM3FTP file (layout Pedimento, Patente, Aduana, AnticipoMN, AnticipoUSD,
 -- HonorariosAgenteAduanal, FacturaFletesNac, MontoFletesNac, GastosComprobados, IVAHonorarios, ErogacionesExtranjero,
 -- Acarreos, Total, CuentaGastos, ProveedorCentralizado)
