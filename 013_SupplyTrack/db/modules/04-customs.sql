@@ -725,6 +725,24 @@ BEGIN
     AND (IdRegimen IS NULL OR IdRegimen <= 0 OR p.IdRegimen = IdRegimen)
   ORDER BY t.Numero;
 END //
+-- Pag_ManifestacionValorXPeriodo's annex report (clsPrepedimento.GetManifestacionValorAnexo): the invoices of the
+-- supplier on the company's pedimentos paid in the period under the regime and patent (-1: any)
+CREATE OR REPLACE PROCEDURE ST_ManifestacionValorAnexo(IN IdCompany INT, IN FechaInicial DATETIME, IN FechaFinal DATETIME,
+  IN IdRegimen INT, IN IdProveedor INT, IN IdPatente INT)
+BEGIN
+  SELECT p.NumeroPedimento AS Pedimento_Number, f.NumeroFactura AS InvoiceNumber, f.FechaFactura AS InvoiceDate, e.RazonSocial AS Proveedor,
+         f.Total, COALESCE(m.CodigoISO3, '') AS Moneda
+  FROM GT_Prepedimento p
+  JOIN FacturaXPedimento x ON x.IdPrepedimento = p.IdPrepedimento
+  JOIN Factura f ON f.IdFactura = x.IdFactura
+  LEFT JOIN GT_ENTIDADES e ON e.IdEntidad = f.IdProveedor
+  LEFT JOIN CatCurrency m ON m.IdCatalog = f.IdMoneda
+  WHERE p.IdCompany = IdCompany AND COALESCE(p.FechaPago, p.FechaEntrada) BETWEEN FechaInicial AND FechaFinal
+    AND (IdRegimen IS NULL OR IdRegimen <= 0 OR p.IdRegimen = IdRegimen)
+    AND (IdProveedor IS NULL OR IdProveedor <= 0 OR f.IdProveedor = IdProveedor)
+    AND (IdPatente IS NULL OR IdPatente <= 0 OR p.IdPatente = IdPatente)
+  ORDER BY p.NumeroPedimento, f.NumeroFactura;
+END //
 DELIMITER ;
 -- A value manifest by period saved (Pag_ManifestacionValorXPeriodo's accept): one manifest per pedimento of the period
 -- with its supplier, importer and answers, its invoices and its totals
