@@ -725,6 +725,46 @@ BEGIN
     AND (IdRegimen IS NULL OR IdRegimen <= 0 OR p.IdRegimen = IdRegimen)
   ORDER BY t.Numero;
 END //
+-- A pedimento's value manifest (clsPrepedimento.ConsultarManifestacionValor, AttachedFileBLL.GetManifestacionValor when
+-- it has none saved: Prepedimento's payment, the document pages): its suppliers with the importer, the customs broker
+-- and the valuation methods of its items (Group1), their invoices (Group1Detail), who signs (Firma), the price paid
+-- by supplier (PrecioPagado), and the taxable base, different values and annexed documents (none kept)
+CREATE OR REPLACE PROCEDURE GT_ManifestacionValor(IN idPrepedimento INT, IN fechaElaboracion VARCHAR(8), IN userLogin VARCHAR(100))
+BEGIN
+  SELECT DISTINCT s.IdEntidad AS IdProveedor, s.RazonSocial AS ProveedorRazonSocial, s.Dir1 AS ProveedorCalle, s.IdCiudad AS ProveedorIdCiudad,
+    s.CP AS ProveedorCP, s.IdEstado AS ProveedorIdEstado, s.IdPais AS ProveedorIdPais, s.Telefono1 AS ProveedorTelefono, s.Email AS ProveedorEmail,
+    0 AS Vinculacion_Existe, i.RazonSocial AS Importador_RazonSocial, i.RFC AS Importador_RFC, i.Dir1 AS ImportadorCalle,
+    i.CP AS Importador_CodigoPostal, i.IdCiudad AS Importador_IdCiudad, i.IdEstado AS Importador_IdEstado, i.IdPais AS ImportadorIdPais,
+    i.Telefono1 AS Importador_Telefono, i.Email AS Importador_Email, t.Nombre AS Agente_Nombre, t.Numero AS Agente_Numero,
+    (SELECT COUNT(DISTINCT x.IdMetodoValoracion) FROM GT_PartidasXPedimentoSAAIM3 x WHERE x.IdPrepedimento = p.IdPrepedimento) AS Metodo_Cantidad,
+    EXISTS (SELECT 1 FROM GT_PartidasXPedimentoSAAIM3 x JOIN GT_CATALOGOS c ON c.IdCatalogo = x.IdMetodoValoracion
+            WHERE x.IdPrepedimento = p.IdPrepedimento AND c.Codigo = '1') AS Metodo_Aplica1, '' AS Metodo_Descripcion1,
+    EXISTS (SELECT 1 FROM GT_PartidasXPedimentoSAAIM3 x JOIN GT_CATALOGOS c ON c.IdCatalogo = x.IdMetodoValoracion
+            WHERE x.IdPrepedimento = p.IdPrepedimento AND c.Codigo = '2') AS Metodo_Aplica2, '' AS Metodo_Descripcion2,
+    EXISTS (SELECT 1 FROM GT_PartidasXPedimentoSAAIM3 x JOIN GT_CATALOGOS c ON c.IdCatalogo = x.IdMetodoValoracion
+            WHERE x.IdPrepedimento = p.IdPrepedimento AND c.Codigo = '3') AS Metodo_Aplica3, '' AS Metodo_Descripcion3,
+    EXISTS (SELECT 1 FROM GT_PartidasXPedimentoSAAIM3 x JOIN GT_CATALOGOS c ON c.IdCatalogo = x.IdMetodoValoracion
+            WHERE x.IdPrepedimento = p.IdPrepedimento AND c.Codigo = '4') AS Metodo_Aplica4, '' AS Metodo_Descripcion4,
+    EXISTS (SELECT 1 FROM GT_PartidasXPedimentoSAAIM3 x JOIN GT_CATALOGOS c ON c.IdCatalogo = x.IdMetodoValoracion
+            WHERE x.IdPrepedimento = p.IdPrepedimento AND c.Codigo = '5') AS Metodo_Aplica5, '' AS Metodo_Descripcion5,
+    EXISTS (SELECT 1 FROM GT_PartidasXPedimentoSAAIM3 x JOIN GT_CATALOGOS c ON c.IdCatalogo = x.IdMetodoValoracion
+            WHERE x.IdPrepedimento = p.IdPrepedimento AND c.Codigo = '6') AS Metodo_Aplica6, '' AS Metodo_Descripcion6
+  FROM GT_Prepedimento p JOIN FacturaXPedimento fx ON fx.IdPrepedimento = p.IdPrepedimento JOIN Factura f ON f.IdFactura = fx.IdFactura
+    JOIN GT_ENTIDADES s ON s.IdEntidad = f.IdProveedor
+    LEFT JOIN GT_ENTIDADES i ON i.IdEntidad = COALESCE(p.IdEntidadOperacion, p.IdCompany)
+    LEFT JOIN GT_PATENTES t ON t.IdPatente = p.IdPatente
+  WHERE p.IdPrepedimento = idPrepedimento;
+  SELECT f.IdProveedor, f.IdFactura, f.NumeroFactura, f.FechaFactura FROM FacturaXPedimento fx JOIN Factura f ON f.IdFactura = fx.IdFactura
+  WHERE fx.IdPrepedimento = idPrepedimento AND f.IdProveedor IS NOT NULL ORDER BY f.IdProveedor, f.NumeroFactura;
+  SELECT userLogin AS Nombre, COALESCE(STR_TO_DATE(fechaElaboracion, '%Y%m%d'), CURDATE()) AS FechaElaboracion;
+  SELECT f.IdProveedor, SUM(f.Total) AS Total, CAST(SUM(f.Total) AS CHAR) AS TotalLetra, MIN(f.IdMoneda) AS IdMoneda,
+    MIN(s.RazonSocial) AS Total_ProveedorRazonSocial
+  FROM FacturaXPedimento fx JOIN Factura f ON f.IdFactura = fx.IdFactura JOIN GT_ENTIDADES s ON s.IdEntidad = f.IdProveedor
+  WHERE fx.IdPrepedimento = idPrepedimento GROUP BY f.IdProveedor;
+  SELECT 0 AS Importe FROM DUAL WHERE 1 = 0;
+  SELECT 0 AS Importe FROM DUAL WHERE 1 = 0;
+  SELECT '' AS Documento FROM DUAL WHERE 1 = 0;
+END //
 -- Pag_ManifestacionValorXPeriodo's annex report (clsPrepedimento.GetManifestacionValorAnexo): the invoices of the
 -- supplier on the company's pedimentos paid in the period under the regime and patent (-1: any)
 CREATE OR REPLACE PROCEDURE ST_ManifestacionValorAnexo(IN IdCompany INT, IN FechaInicial DATETIME, IN FechaFinal DATETIME,
