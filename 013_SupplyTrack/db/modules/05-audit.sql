@@ -113,6 +113,51 @@ BEGIN
   SELECT t.Patente, t.NumeroPedimento, t.Aduana, t.FechaPago FROM tmpPreDescarga t WHERE t.Rectificacion = 1;
   DROP TEMPORARY TABLE tmpPreDescarga;
 END //
+-- Pag_ReporteValidacionMLDTS (clsPrepedimento.GetValidacionMLDTSReport): the company's pedimentos paid in the period
+-- (by number, operation 1/2, 3 any, patent, customs office and key; 'N' any) against the SAT's data stage (SAT_Pedimento):
+-- 0 the pedimentos in both, each header value of the company's and the SAT's side by side with a flag where they differ
+-- (the values beyond ToleranceValor), 1 those the SAT does not have, 2 those only the SAT has, 3 the invoice lines whose
+-- value or quantity differ beyond the tolerances
+CREATE OR REPLACE PROCEDURE ST_ValidacionMLDTSReport(IN NumPedimento VARCHAR(30), IN TipoOperacion INT, IN StartDate DATETIME,
+  IN EndDate DATETIME, IN Patent VARCHAR(10), IN Aduan VARCHAR(10), IN ClaveDoc VARCHAR(10), IN ToleranceValor DECIMAL(18,4),
+  IN ToleranceCantidad DECIMAL(18,4), IN IdCompany INT)
+BEGIN
+  CREATE OR REPLACE TEMPORARY TABLE tmpMLDTS AS
+    SELECT p.IdPrepedimento, p.NumeroPedimento, p.Patente, p.ClaveAduana, c.Clave, p.TipoOperacion, p.FechaPago, p.TipoCambio, p.Fletes,
+           p.Seguros, p.Embalajes, p.OtrosIncrementables, p.PesoBruto, e.RFC,
+           (SELECT MIN(s.IdSATPedimento) FROM SAT_Pedimento s WHERE s.NumeroPedimento = p.NumeroPedimento AND s.PatenteAduanal = p.Patente
+              AND s.AduanaDespacho = p.ClaveAduana) AS IdSATPedimento
+    FROM GT_Prepedimento p LEFT JOIN GT_ClavesPedimento c ON c.IdClave = p.IdClavePedimento LEFT JOIN GT_ENTIDADES e ON e.IdEntidad = p.IdCompany
+    WHERE p.Activo = 1 AND p.IdCompany = IdCompany AND p.FechaPago >= StartDate AND p.FechaPago < EndDate + INTERVAL 1 DAY
+      AND (NumPedimento = 'N' OR p.NumeroPedimento = NumPedimento) AND (TipoOperacion = 3 OR p.TipoOperacion = TipoOperacion)
+      AND (Patent = 'N' OR p.Patente = Patent) AND (Aduan = 'N' OR p.ClaveAduana = Aduan) AND (ClaveDoc = 'N' OR c.Clave = ClaveDoc);
+  SELECT t.NumeroPedimento, t.Patente, t.ClaveAduana, t.Clave, s.ClaveDocumento, t.Clave <=> s.ClaveDocumento AS ClaveIgual,
+    t.TipoOperacion, s.ClaveTipoOperacion, t.RFC, s.RfcContribuyente, t.RFC <=> s.RfcContribuyente AS RFCIgual,
+    t.FechaPago, s.FechaPago AS FechaPagoSAT, DATE(t.FechaPago) <=> DATE(s.FechaPago) AS FechaPagoIgual,
+    t.TipoCambio, h.TipoCambio AS TipoCambioSAT, ABS(COALESCE(t.TipoCambio, 0) - COALESCE(h.TipoCambio, 0)) <= ToleranceValor AS TipoCambioIgual,
+    t.Fletes, h.TotalFletes, ABS(COALESCE(t.Fletes, 0) - COALESCE(h.TotalFletes, 0)) <= ToleranceValor AS FletesIgual,
+    t.Seguros, h.TotalSeguros, ABS(COALESCE(t.Seguros, 0) - COALESCE(h.TotalSeguros, 0)) <= ToleranceValor AS SegurosIgual,
+    t.Embalajes, h.TotalEmbalajes, ABS(COALESCE(t.Embalajes, 0) - COALESCE(h.TotalEmbalajes, 0)) <= ToleranceValor AS EmbalajesIgual,
+    t.OtrosIncrementables, h.TotalOtrosIncrementables,
+    ABS(COALESCE(t.OtrosIncrementables, 0) - COALESCE(h.TotalOtrosIncrementables, 0)) <= ToleranceValor AS OtrosIncrementablesIgual,
+    t.PesoBruto, h.PesoBrutoMercancia, ABS(COALESCE(t.PesoBruto, 0) - COALESCE(h.PesoBrutoMercancia, 0)) <= ToleranceCantidad AS PesoBrutoIgual
+  FROM tmpMLDTS t JOIN SAT_Pedimento s ON s.IdSATPedimento = t.IdSATPedimento LEFT JOIN SAT_PedimentoEncabezado h ON h.IdSATPedimento = s.IdSATPedimento
+  ORDER BY t.NumeroPedimento;
+  SELECT t.NumeroPedimento, t.Patente, t.ClaveAduana, t.Clave, t.FechaPago FROM tmpMLDTS t WHERE t.IdSATPedimento IS NULL ORDER BY t.NumeroPedimento;
+  SELECT s.NumeroPedimento, s.PatenteAduanal, s.AduanaDespacho, s.ClaveDocumento, s.FechaPago FROM SAT_Pedimento s
+  WHERE s.IdCompany = IdCompany AND s.FechaPago >= StartDate AND s.FechaPago < EndDate + INTERVAL 1 DAY
+    AND (NumPedimento = 'N' OR s.NumeroPedimento = NumPedimento) AND (Patent = 'N' OR s.PatenteAduanal = Patent)
+    AND (Aduan = 'N' OR s.AduanaDespacho = Aduan) AND (ClaveDoc = 'N' OR s.ClaveDocumento = ClaveDoc)
+    AND NOT EXISTS (SELECT 1 FROM GT_Prepedimento p WHERE p.NumeroPedimento = s.NumeroPedimento AND p.Patente = s.PatenteAduanal
+                    AND p.ClaveAduana = s.AduanaDespacho AND p.Activo = 1)
+  ORDER BY s.NumeroPedimento;
+  SELECT t.NumeroPedimento, sf.NumeroFactura, sf.NumeroParte, d.Cantidad, sf.Cantidad AS CantidadSAT, d.ValorDolares, sf.ValorDolares AS ValorDolaresSAT
+  FROM tmpMLDTS t JOIN SAT_PedimentoFactura sf ON sf.IdSATPedimento = t.IdSATPedimento
+    LEFT JOIN GT_DetallePrepedimento d ON d.IdPrepedimento = t.IdPrepedimento AND d.NumeroFactura = sf.NumeroFactura AND d.IdParte <=> sf.IdParte
+  WHERE d.IdDetallePrepedimento IS NULL OR ABS(d.Cantidad - sf.Cantidad) > ToleranceCantidad OR ABS(d.ValorDolares - sf.ValorDolares) > ToleranceValor
+  ORDER BY t.NumeroPedimento, sf.NumeroFactura;
+  DROP TEMPORARY TABLE tmpMLDTS;
+END //
 DELIMITER ;
 
 -- the help of the audit reports index (IndiceReportesAuditoria.MostrarAyuda): each report's description by culture
