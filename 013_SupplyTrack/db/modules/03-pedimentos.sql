@@ -73,7 +73,9 @@ ALTER TABLE GT_Prepedimento
   ADD COLUMN IF NOT EXISTS Estatus CHAR(1) NOT NULL DEFAULT 'P',           -- P pending, C paid, S payment requested
   ADD COLUMN IF NOT EXISTS FechaEliminacion DATETIME NULL,
   ADD COLUMN IF NOT EXISTS UsuarioEliminacion VARCHAR(50) NULL,
-  ADD COLUMN IF NOT EXISTS MotivoEliminacion VARCHAR(250) NULL;
+  ADD COLUMN IF NOT EXISTS MotivoEliminacion VARCHAR(250) NULL,
+  ADD COLUMN IF NOT EXISTS MotivoRectificacion VARCHAR(500) NULL,        -- the rectification's reason and key (Prepedimento)
+  ADD COLUMN IF NOT EXISTS ClavePedimentoRectificacion VARCHAR(20) NULL;
 -- the seeded pedimentos: dispatched by the seeded customs broker, regime IMD; 9002 deleted
 UPDATE GT_Prepedimento SET IdEntidadDespacho = 9103, IdRegimen = 7 WHERE IdPrepedimento IN (901, 902, 9001, 9002) AND IdEntidadDespacho IS NULL;
 UPDATE GT_Prepedimento SET Estatus = 'C' WHERE IdPrepedimento IN (901, 902);
@@ -268,6 +270,132 @@ BEGIN
     LEFT JOIN GT_TasasXPedimentoSAAIM3 t ON t.IdPrepedimento = c.IdPrepedimento AND t.IdCuota = c.IdCuota AND t.IdPartida = c.IdPartida
   WHERE c.IdPrepedimento = idPrepedimento AND c.IdPartida IS NOT NULL
   ORDER BY c.IdPartida, cu.Clave;
+END //
+-- ContribucionesPorPartida's filter by tax (clsPrepedimento.ConsultarDesgloseContribucionesPartidaXTaxName): the items'
+-- contributions of one tax (GT_Cuotas)
+CREATE OR REPLACE PROCEDURE GT_ConsultarContribucionesPartidaXPrepedimentoYTaxName(IN idPrepedimento INT, IN idCuota INT)
+BEGIN
+  SELECT c.IdContribucionesXPedimento, c.IdPartida, c.IdCuota, IFNULL(t.IdTasasXPedimentoSAAIM3, -1) AS IdTasasXPedimentoSAAIM3,
+         cu.Clave AS Contribucion, CAST(c.IdFormaPago AS CHAR) AS FormaPago, c.Importe, c.TipoTasa, c.Tasa
+  FROM GT_ContribucionesXPedimentoSAAIM3 c JOIN GT_Cuotas cu ON cu.IdCuota = c.IdCuota
+    LEFT JOIN GT_TasasXPedimentoSAAIM3 t ON t.IdPrepedimento = c.IdPrepedimento AND t.IdCuota = c.IdCuota AND t.IdPartida = c.IdPartida
+  WHERE c.IdPrepedimento = idPrepedimento AND c.IdPartida IS NOT NULL AND c.IdCuota = idCuota
+  ORDER BY c.IdPartida;
+END //
+-- Prepedimento's actions on a pedimento: the reason and key of a rectification (AplicarMotivoRectificacion); the
+-- expiry of the pedimento's key from the payment date (yyyyMMdd) and its term in days (D) or months (M)
+-- (CalcularVencimientoPedimento); the factor from an invoice unit to a pedimento unit, of a supplier's part or general
+-- (ConsultarConversion); the treaty rate of a tariff item for a country (ConsultarTL); the payment form of an item
+-- (ActualizarFormaPagoSugerida); details removed (ids comma separated) with the header's values of those left
+-- (EliminarDetallesPrepedimento); the comments of all its items removed (EliminarTodoPedimentoDetailNote,
+-- ComentariosXPartida); its air waybills and guides (ConsultarGuiasXPrepedimento, GuiasPorPrepedimento)
+CREATE OR REPLACE PROCEDURE GT_AplicarMotivoRectificacion(IN idPrepedimento INT, IN motivoRectificacion VARCHAR(500), IN clavePedimento VARCHAR(20))
+BEGIN
+  UPDATE GT_Prepedimento p SET p.MotivoRectificacion = motivoRectificacion, p.ClavePedimentoRectificacion = clavePedimento
+  WHERE p.IdPrepedimento = idPrepedimento;
+END //
+CREATE OR REPLACE PROCEDURE GT_CalcularVencimientoPedimento(IN fechaPago VARCHAR(8), IN idClavePedimento VARCHAR(20), IN culture VARCHAR(10), IN IdCompany INT)
+BEGIN
+  SELECT DATE_FORMAT(CASE WHEN c.PeriodoTemporalidad = 'M' THEN STR_TO_DATE(fechaPago, '%Y%m%d') + INTERVAL c.CantidadTemporalidad MONTH
+                          ELSE STR_TO_DATE(fechaPago, '%Y%m%d') + INTERVAL c.CantidadTemporalidad DAY END, '%d/%m/%Y') AS FechaVencimiento,
+         c.CantidadTemporalidad, c.PeriodoTemporalidad
+  FROM GT_ClavesPedimento c WHERE c.IdClave = idClavePedimento;
+END //
+CREATE OR REPLACE PROCEDURE GT_ConsultarConversion(IN IdUMCFactura INT, IN IdUMCPedimento INT, IN IdParteProveedor INT)
+BEGIN
+  SELECT c.IdConversion, c.Factor FROM GT_ConversionesUnidadesMedida c
+  WHERE c.Activo = 1 AND c.IdUMOrigen = IdUMCFactura AND c.IdUMDestino = IdUMCPedimento AND c.IdParteProveedor <=> IdParteProveedor;
+END //
+CREATE OR REPLACE PROCEDURE GT_ConsultarTL(IN IdPais INT, IN IdFraccion INT)
+BEGIN
+  SELECT t.Tasa, t.ClaveTratado FROM GT_FraccionesTratados t JOIN GT_Fracciones f ON f.Fraccion = t.Fraccion AND f.IdPais = t.IdPais
+  WHERE f.IdFraccion = IdFraccion AND t.IdPaisTratado = IdPais AND t.Activo = 1
+    AND (t.VigenciaFin IS NULL OR t.VigenciaFin >= CURDATE()) ORDER BY t.Tasa LIMIT 1;
+END //
+CREATE OR REPLACE PROCEDURE GT_ActualizarFormaPagoSugerida(IN idPartida INT, IN idFormaPagoSugerida INT)
+BEGIN
+  UPDATE GT_PartidasXPedimentoSAAIM3 x SET x.IdFormaPago = idFormaPagoSugerida WHERE x.IdPartida = idPartida;
+END //
+CREATE OR REPLACE PROCEDURE GT_EliminarDetallePrepedimento_(IN detallesPrepedimento VARCHAR(4000), IN idPrepedimento INT, IN tipoCambio FLOAT)
+BEGIN
+  DELETE FROM GT_DetallePrepedimento WHERE GT_DetallePrepedimento.IdPrepedimento = idPrepedimento
+    AND FIND_IN_SET(GT_DetallePrepedimento.IdDetallePrepedimento, REPLACE(detallesPrepedimento, ' ', '')) > 0;
+  UPDATE GT_Prepedimento p SET
+    p.ValorComercial = (SELECT COALESCE(SUM(d.ValorComercial), 0) FROM GT_DetallePrepedimento d WHERE d.IdPrepedimento = idPrepedimento),
+    p.ValorAduana = (SELECT COALESCE(SUM(d.ValorAduana), 0) FROM GT_DetallePrepedimento d WHERE d.IdPrepedimento = idPrepedimento),
+    p.ValorDolares = (SELECT COALESCE(SUM(d.ValorDolares), 0) FROM GT_DetallePrepedimento d WHERE d.IdPrepedimento = idPrepedimento)
+  WHERE p.IdPrepedimento = idPrepedimento;
+END //
+CREATE OR REPLACE PROCEDURE ST_EliminarComentariosXPartida(IN IdPedimento INT)
+BEGIN
+  DELETE n FROM GT_PedimentoDetailNote n JOIN GT_PartidasXPedimentoSAAIM3 x ON x.IdPartida = n.IdReference WHERE x.IdPrepedimento = IdPedimento;
+END //
+CREATE OR REPLACE PROCEDURE GT_ConsultarGuiasXPrepedimento(IN idPrepedimento INT, IN culture VARCHAR(10))
+BEGIN
+  SELECT g.IdGuiaXPedimento, g.Guia, g.IdentificadorGuia FROM GT_GuiasXPedimento g WHERE g.IdPrepedimento = idPrepedimento ORDER BY g.Guia;
+END //
+-- ReportePedimentos' Excel (clsPrepedimento.ConsultarRptPedimentos): the company's pedimentos by the filters given
+-- (payment dates yyyyMMdd), those with (transferencia 1) or without their SAAI M3 items, one row a detail with its
+-- invoice, part, item and the item's contributions by tax; then their number (Pedimentos). ConsultarPedimentosConFacturas:
+-- the pedimentos by the same filters with the invoices linked to them.
+CREATE OR REPLACE PROCEDURE GT_ConsultarRptPedimentos(IN idCompania INT, IN tipoOperacion VARCHAR(5), IN patente VARCHAR(10),
+  IN aduanaDespacho VARCHAR(10), IN fechaPagoInicial VARCHAR(8), IN fechaPagoFinal VARCHAR(8), IN clavePedimento VARCHAR(5),
+  IN regimen VARCHAR(10), IN transferencia TINYINT, IN estatus VARCHAR(5), IN autorizado TINYINT, IN culture VARCHAR(10))
+BEGIN
+  CREATE OR REPLACE TEMPORARY TABLE tmpRptPedimentos AS
+  SELECT p.IdPrepedimento FROM GT_Prepedimento p LEFT JOIN GT_ClavesPedimento cp ON cp.IdClave = p.IdClavePedimento
+  WHERE p.Activo = 1 AND p.IdCompany = idCompania AND (tipoOperacion IS NULL OR p.TipoOperacion = tipoOperacion)
+    AND (patente IS NULL OR p.Patente = patente) AND (aduanaDespacho IS NULL OR p.ClaveAduana = aduanaDespacho)
+    AND (fechaPagoInicial IS NULL OR p.FechaPago >= fechaPagoInicial) AND (fechaPagoFinal IS NULL OR p.FechaPago < DATE_ADD(fechaPagoFinal, INTERVAL 1 DAY))
+    AND (clavePedimento IS NULL OR cp.Clave = clavePedimento) AND (estatus IS NULL OR p.Estatus = estatus)
+    AND (regimen IS NULL OR (SELECT r.Codigo FROM GT_CATALOGOS r WHERE r.IdCatalogo = p.IdRegimen) = regimen)
+    AND (autorizado IS NULL OR p.Autorizado = autorizado)
+    AND (transferencia IS NULL OR EXISTS (SELECT 1 FROM GT_PartidasXPedimentoSAAIM3 x WHERE x.IdPrepedimento = p.IdPrepedimento) = transferencia);
+  SELECT IF(p.TipoOperacion = 1, 'IMP', 'EXP') AS TipoOperacion, p.Patente, p.NumeroPedimento, p.ClaveAduana AS AduanaSeccion, p.Referencia,
+    cp.Clave, p.FechaEntrada, p.FechaPago, p.ValorDolares AS ValorUSD, p.ValorAduana, p.ValorComercial, p.TipoCambio,
+    COALESCE(p.Fletes, 0) + COALESCE(p.Seguros, 0) + COALESCE(p.Embalajes, 0) + COALESCE(p.OtrosIncrementables, 0) AS Incrementables,
+    p.Seguros, p.Fletes, p.Embalajes, p.OtrosIncrementables, e.NumeroEntidad, e.RazonSocial, d.NumeroFactura, m.CodigoISO3 AS Moneda,
+    f.FactorMoneda, pa.NumeroParteCompania, d.Fraccion, fd.CantidadUMC, u.Nombre AS UMC, d.Cantidad AS CantidadUMP, u.Nombre AS UMP,
+    d.CantidadUMT, ut.Nombre AS UMT, d.PrecioUnitario, fd.Total AS ValorFactura, x.TipoTasa AS Identificador, x.IdSector AS Sector, x.Tasa,
+    c.DTA, c.CC, c.IVA, c.ISAN, c.IEPS, c.IGI, c.REC, c.OTROS, c.MULT, c.TRESCIENTOSTRES, c.BSS, c.EUR, c.ITV, x.NumeroPartida
+  FROM tmpRptPedimentos t JOIN GT_Prepedimento p ON p.IdPrepedimento = t.IdPrepedimento
+    LEFT JOIN GT_ClavesPedimento cp ON cp.IdClave = p.IdClavePedimento
+    LEFT JOIN GT_ENTIDADES e ON e.IdEntidad = p.IdEntidadOperacion
+    LEFT JOIN GT_DetallePrepedimento d ON d.IdPrepedimento = p.IdPrepedimento
+    LEFT JOIN FacturaDetalle fd ON fd.IdDetalleFactura = d.IdDetalleFactura
+    LEFT JOIN Factura f ON f.IdFactura = fd.IdFactura
+    LEFT JOIN CatCurrency m ON m.IdCatalog = f.IdMoneda
+    LEFT JOIN GT_CATALOGOS u ON u.IdCatalogo = fd.IdUMC
+    LEFT JOIN Parte pa ON pa.IdParte = d.IdParte
+    LEFT JOIN GT_PartidasXPedimentoSAAIM3 x ON x.IdPartida = d.IdPartida
+    LEFT JOIN GT_CATALOGOS ut ON ut.IdCatalogo = x.IdUMT
+    LEFT JOIN (SELECT k.IdPartida, SUM(IF(q.Clave = 'DTA', k.Importe, 0)) AS DTA, SUM(IF(q.Clave = 'CC', k.Importe, 0)) AS CC,
+        SUM(IF(q.Clave = 'IVA', k.Importe, 0)) AS IVA, SUM(IF(q.Clave = 'ISAN', k.Importe, 0)) AS ISAN, SUM(IF(q.Clave = 'IEPS', k.Importe, 0)) AS IEPS,
+        SUM(IF(q.Clave IN ('IGI', 'IGE'), k.Importe, 0)) AS IGI, SUM(IF(q.Clave = 'REC', k.Importe, 0)) AS REC,
+        SUM(IF(q.Clave IN ('DTA', 'CC', 'IVA', 'ISAN', 'IEPS', 'IGI', 'IGE', 'REC', 'MULT', '303', 'BSS', 'EUR', 'ITV'), 0, k.Importe)) AS OTROS,
+        SUM(IF(q.Clave = 'MULT', k.Importe, 0)) AS MULT, SUM(IF(q.Clave = '303', k.Importe, 0)) AS TRESCIENTOSTRES,
+        SUM(IF(q.Clave = 'BSS', k.Importe, 0)) AS BSS, SUM(IF(q.Clave = 'EUR', k.Importe, 0)) AS EUR, SUM(IF(q.Clave = 'ITV', k.Importe, 0)) AS ITV
+      FROM GT_ContribucionesXPedimentoSAAIM3 k JOIN GT_Cuotas q ON q.IdCuota = k.IdCuota WHERE k.IdPartida IS NOT NULL GROUP BY k.IdPartida) c
+      ON c.IdPartida = x.IdPartida
+  ORDER BY p.NumeroPedimento, x.NumeroPartida, d.IdDetallePrepedimento;
+  SELECT COUNT(*) AS Pedimentos FROM tmpRptPedimentos;
+  DROP TEMPORARY TABLE tmpRptPedimentos;
+END //
+CREATE OR REPLACE PROCEDURE ST_ConsultarPedimentosConFacturas(IN idCompania INT, IN tipoOperacion VARCHAR(5), IN patente VARCHAR(10),
+  IN aduanaDespacho VARCHAR(10), IN fechaPagoInicial VARCHAR(8), IN fechaPagoFinal VARCHAR(8), IN clavePedimento VARCHAR(5),
+  IN regimen VARCHAR(10), IN transferencia TINYINT, IN estatus VARCHAR(5), IN autorizado TINYINT, IN culture VARCHAR(10))
+BEGIN
+  SELECT p.NumeroPedimento, p.Referencia, cp.Clave, p.FechaPago, f.NumeroFactura, f.FechaFactura, e.RazonSocial, f.Total AS ValorFactura
+  FROM GT_Prepedimento p LEFT JOIN GT_ClavesPedimento cp ON cp.IdClave = p.IdClavePedimento
+    JOIN FacturaXPedimento fx ON fx.IdPrepedimento = p.IdPrepedimento JOIN Factura f ON f.IdFactura = fx.IdFactura
+    LEFT JOIN GT_ENTIDADES e ON e.IdEntidad = CASE WHEN f.Compra = 1 THEN f.IdProveedor ELSE f.IdCliente END
+  WHERE p.Activo = 1 AND p.IdCompany = idCompania AND (tipoOperacion IS NULL OR p.TipoOperacion = tipoOperacion)
+    AND (patente IS NULL OR p.Patente = patente) AND (aduanaDespacho IS NULL OR p.ClaveAduana = aduanaDespacho)
+    AND (fechaPagoInicial IS NULL OR p.FechaPago >= fechaPagoInicial) AND (fechaPagoFinal IS NULL OR p.FechaPago < DATE_ADD(fechaPagoFinal, INTERVAL 1 DAY))
+    AND (clavePedimento IS NULL OR cp.Clave = clavePedimento) AND (estatus IS NULL OR p.Estatus = estatus)
+    AND (regimen IS NULL OR (SELECT r.Codigo FROM GT_CATALOGOS r WHERE r.IdCatalogo = p.IdRegimen) = regimen)
+    AND (autorizado IS NULL OR p.Autorizado = autorizado)
+  ORDER BY p.NumeroPedimento, f.NumeroFactura;
 END //
 DELIMITER ;
 
@@ -1118,6 +1246,15 @@ CREATE OR REPLACE PROCEDURE ST_ConsultarDetalleParaPrepedimentoXFactura(IN idCom
 BEGIN
   CALL ST_ConsultarDetalleTraficoParaPrepedimento(idCompania, idEntidadOperacion, NULL, NULL, idFactura, factura, idUbicacion, NULL,
     tipoOperacion, NULL, culture, idPaisOperacion, code, multiLocation);
+END //
+-- clsPrepedimento.ConsultarDetalleParaPrepedimentoShipmentTrafico (Prepedimento's btnAddShipmentTrafico): the same, of
+-- the invoices of the shipment traffic picked
+CREATE OR REPLACE PROCEDURE ST_ConsultarDetalleParaPrepedimentoXTrafico(IN idCompania INT, IN idEntidadOperacion INT, IN idTrafico INT,
+  IN trafico VARCHAR(50), IN idFactura INT, IN factura VARCHAR(50), IN idUbicacion INT, IN login VARCHAR(50), IN tipoOperacion VARCHAR(10),
+  IN fechaPago VARCHAR(20), IN culture VARCHAR(10), IN idPaisOperacion INT, IN Code VARCHAR(10), IN multiLocation TINYINT, IN IdShipmentTrafico INT)
+BEGIN
+  CALL ST_ConsultarDetalleTraficoParaPrepedimento(idCompania, idEntidadOperacion, IFNULL(IdShipmentTrafico, idTrafico), trafico, idFactura,
+    factura, idUbicacion, login, tipoOperacion, fechaPago, culture, idPaisOperacion, Code, multiLocation);
 END //
 -- clsPedimentos.ObtenerTasaTratados / ObtenerTasaSector / ObtenerTasaIgiIge (Prepedimento's lines, the rates offered):
 -- no treaty rate (0) nor sector rate (none) is kept for a part; the IGI/IGE is the fraction's tariff
