@@ -44,6 +44,9 @@ INSERT IGNORE INTO GT_OBJECTSXGROUPS (IdGroup, IdObject) VALUES
 -- Profile 2 "Operaciones" and its user "operador": the welcome page and the password change only (no permits, 843)
 INSERT IGNORE INTO GT_GROUPS (IdGroup, Nombre, Descripcion, Name, Description, Code)
 VALUES (2, 'Operaciones', 'Usuarios de operaciones', 'Operations', 'Operations users', 'OPER');
+-- The profile Accesos gives each user it adds (code SysOper)
+INSERT IGNORE INTO GT_GROUPS (IdGroup, Nombre, Descripcion, Name, Description, Code)
+VALUES (10101, 'Operador del sistema', 'Usuarios nuevos', 'System operator', 'New users', 'SysOper');
 INSERT INTO GT_USERS (Login, UserName, Email, Telefono, IdiomaNotificacion, NumeroEmpleado, PasswordHash, Salt, FechaPassword, Active)
 VALUES ('operador', 'Operador de Trafico', 'operador@127.0.0.1', '81 8000 0003', 'es', '0003',
         '7D58EAD075C637387A83C1D6F3E95975AF4DA8E0', 'SupplyTrackSalt', NOW(), 1)
@@ -193,7 +196,7 @@ CREATE OR REPLACE PROCEDURE gt_sp_Select_Groups(IN idGroup INT, IN nombre VARCHA
   IN name VARCHAR(50), IN description VARCHAR(200), IN culture VARCHAR(10), IN Code VARCHAR(20))
 BEGIN
   SELECT g.IdGroup AS mId, g.Nombre AS Login, NULL AS Email, g.Descripcion AS UserName, g.Name, g.Description, g.Code,
-         NULL AS Telefono, NULL AS IdiomaNotificacion, NULL AS NumeroEmpleado, g.Nombre,
+         NULL AS Telefono, NULL AS IdiomaNotificacion, NULL AS NumeroEmpleado, g.Nombre, g.Descripcion,
          CASE WHEN g.IdGroup = 1 THEN 1 ELSE 0 END AS NoBorrable, 1 AS Active
   FROM GT_GROUPS g
   WHERE (idGroup IS NULL OR g.IdGroup = idGroup)
@@ -211,7 +214,7 @@ CREATE OR REPLACE PROCEDURE gt_sp_Select_Users(IN login VARCHAR(50), IN IdEntida
   IN nombre VARCHAR(100), IN descripcion VARCHAR(100), IN email VARCHAR(100), IN telefono VARCHAR(30), IN IdiomaNotificacion VARCHAR(5))
 BEGIN
   SELECT u.Login AS mId, u.Login, u.Email, u.UserName, u.Login AS Name, u.UserName AS Description, NULL AS Code,
-         u.Telefono, u.IdiomaNotificacion, u.NumeroEmpleado, u.UserName AS Nombre, 0 AS NoBorrable,
+         u.Telefono, u.IdiomaNotificacion, u.NumeroEmpleado, u.Login AS Nombre, u.UserName AS Descripcion, 0 AS NoBorrable,
          CASE WHEN u.Active = 1 THEN 'True' ELSE 'False' END AS Active
   FROM GT_USERS u
   WHERE (login IS NULL OR u.Login = login)
@@ -282,6 +285,31 @@ END //
 CREATE OR REPLACE PROCEDURE gt_sp_Delete_UsersXGroups(IN login VARCHAR(50), IN idGroup INT)
 BEGIN
   DELETE FROM GT_USERSXGROUPS WHERE GT_USERSXGROUPS.Login = login AND GT_USERSXGROUPS.IdGroup = idGroup;
+END //
+-- clsAcceso.AplicaGrupos (Accesos): a profile added (no idGroup) or changed; its id back
+CREATE OR REPLACE PROCEDURE gt_sp_Apply_Groups(IN idGroup INT, IN groupName VARCHAR(50), IN groupDescription VARCHAR(200),
+  IN groupNameEn VARCHAR(50), IN groupDescriptionEn VARCHAR(200), IN Code VARCHAR(20))
+BEGIN
+  IF idGroup IS NULL THEN
+    INSERT INTO GT_GROUPS (Nombre, Descripcion, Name, Description, Code) VALUES (groupName, groupDescription, groupNameEn, groupDescriptionEn, Code);
+    SELECT LAST_INSERT_ID();
+  ELSE
+    UPDATE GT_GROUPS g SET g.Nombre = groupName, g.Descripcion = groupDescription, g.Name = groupNameEn, g.Description = groupDescriptionEn,
+      g.Code = Code WHERE g.IdGroup = idGroup;
+    SELECT idGroup;
+  END IF;
+END //
+-- clsAcceso.GenerarPasswordAleatorio (a user added in Accesos gets a password: login, passwordHash and salt) and the mass
+-- loadings' users (action I: a user added with its name, email, language and whether active)
+CREATE OR REPLACE PROCEDURE GT_sp_Apply_Users(IN action CHAR(1), IN login VARCHAR(50), IN username VARCHAR(100), IN passwordHash VARCHAR(100),
+  IN salt VARCHAR(50), IN Email VARCHAR(100), IN idiomaNotificacion VARCHAR(5), IN active TINYINT)
+BEGIN
+  IF action = 'I' THEN
+    INSERT INTO GT_USERS (Login, UserName, Email, IdiomaNotificacion, PasswordHash, Salt, FechaPassword, Active)
+    VALUES (login, username, Email, idiomaNotificacion, passwordHash, salt, NOW(), COALESCE(active, 1));
+  ELSE
+    UPDATE GT_USERS SET GT_USERS.PasswordHash = passwordHash, GT_USERS.Salt = salt, GT_USERS.FechaPassword = NOW() WHERE GT_USERS.Login = login;
+  END IF;
 END //
 
 -- clsNotificaciones.ConsultarConfiguracionNotificaciones (CambiarPassword, Accesos): the notifications configured for

@@ -37,8 +37,8 @@
         <Columns>
             <asp:BoundColumn DataField="mId" Visible="false" />
             <asp:TemplateColumn>
-                <ItemTemplate><asp:Label ID="Label1" runat="server" Text='<%# Eval("Login") %>' /></ItemTemplate>
-                <EditItemTemplate><asp:TextBox ID="txtNombreGrid" runat="server" Text='<%# Eval("Login") %>' />
+                <ItemTemplate><asp:Label ID="Label1" runat="server" Text='<%# Eval("nombre") %>' /></ItemTemplate>
+                <EditItemTemplate><asp:TextBox ID="txtNombreGrid" runat="server" Text='<%# Eval("nombre") %>' />
                     <asp:RequiredFieldValidator ID="reqNombreGrid" runat="server" ControlToValidate="txtNombreGrid" ErrorMessage="*" /></EditItemTemplate>
                 <FooterTemplate><asp:TextBox ID="txtusername" runat="server" /></FooterTemplate>
             </asp:TemplateColumn>
@@ -53,8 +53,8 @@
                 <EditItemTemplate><asp:DropDownList ID="drpProfiles" runat="server" /></EditItemTemplate>
             </asp:TemplateColumn>
             <asp:TemplateColumn>
-                <ItemTemplate><%# Eval("UserName") %></ItemTemplate>
-                <EditItemTemplate><asp:TextBox ID="txtDescripcionGrid" runat="server" Text='<%# Eval("UserName") %>' /></EditItemTemplate>
+                <ItemTemplate><%# Eval("descripcion") %></ItemTemplate>
+                <EditItemTemplate><asp:TextBox ID="txtDescripcionGrid" runat="server" Text='<%# Eval("descripcion") %>' /></EditItemTemplate>
                 <FooterTemplate><asp:TextBox ID="txtnombre" runat="server" /></FooterTemplate>
             </asp:TemplateColumn>
             <asp:TemplateColumn>
