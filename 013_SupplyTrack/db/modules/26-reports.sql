@@ -252,4 +252,4 @@ INSERT IGNORE INTO ST_AttachedFile (IdAttachedFile, DocumentType, DocumentID, Id
 INSERT IGNORE INTO DischargeScenario (IdScenario, IdCompany, Name, PresetCode, Active) VALUES (2601, 1, 'Presente', 'Present', 1);
 UPDATE Parte SET IdUMP = 102 WHERE IdParte = 903 AND IdUMP IS NULL;
 INSERT IGNORE INTO MaterialStructure (IdMaterialStructure, IdCompany, IdPartModelParent, IdPartModel, Item, RequiredQty, ScrapQty, WasteQty, IdUM, StartDate) VALUES
-  (2601, 1, 903, 901, 10, 2.5, 0, 0, 102, '2026-01-01'), (2602, 1, 903, 902, 20, 12, 0, 0, 102, '2026-01-01');
+  (2601, 1, 903, 901, 10, 2.5, 0.05, 0.1, 102, '2026-01-01'), (2602, 1, 903, 902, 20, 12, 0.5, 0, 102, '2026-01-01');

@@ -188,7 +188,7 @@ namespace SupplyTrack.Objects.Discharge
                 foreach (DElement dElement in lst_elements)
                 { 
 
-                     double notDischarged = system_discharge(summary, output, (DMaterial)dElement, (double)quantity * dElement.RequiredQuantity, dElement.IdUnit);
+                     double notDischarged = system_discharge(summary, output, (DMaterial)dElement, (double)quantity, dElement.IdUnit);
                      if (notDischarged > 0 )
                      {
                          if (globalMessage == "")
