@@ -5,7 +5,7 @@
 <%-- Pag_SearchReleaseConfiguration (module 08) --%>
 <asp:Content ID="Content1" ContentPlaceHolderID="ContentPlaceHolder1" runat="server">
     <asp:ScriptManager ID="scriptManager1" runat="server" />
-    <input type="button" id="btnNew" runat="server" />
+    <input type="button" id="btnNew" runat="server" onclick="window.open('Pop_ReleaseConfiguration.aspx?Create=true&Type=' + (location.search.match(/[?&]Tipo=(\w)/) || [0, 'P'])[1])" />
     <asp:Button ID="btnClearFields" runat="server" OnClick="btnClearFields_Click" />
     <asp:UpdatePanel ID="udpSupplier" runat="server"><ContentTemplate></ContentTemplate></asp:UpdatePanel>
     <uc:SupplyTrackSearchLocation ID="slSupplierLocation" runat="server" />
@@ -29,6 +29,7 @@
     <asp:UpdatePanel ID="udpMessages" runat="server"><ContentTemplate></ContentTemplate></asp:UpdatePanel>
     <asp:Label ID="lblError" runat="server" />
     <asp:UpdatePanel ID="udpSearchResults" runat="server"><ContentTemplate></ContentTemplate></asp:UpdatePanel>
+    <table id="tblSearchResults"><tr><td>
     <asp:GridView ID="grdReleaseConfigurations" runat="server" AutoGenerateColumns="false" AllowPaging="true" PageSize="20" DataSource='<%# SearchResults %>' DataKeyNames="IdReleaseConfiguration" OnDataBound="grdReleaseConfigurations_DataBound" OnPageIndexChanging="grdReleaseConfigurations_PageIndexChanging">
         <Columns>
             <asp:HyperLinkField DataTextField="IdReleaseConfiguration" DataNavigateUrlFields="IdReleaseConfiguration,Type" DataNavigateUrlFormatString="Pop_ReleaseConfiguration.aspx?Id={0}&amp;Type={1}" />
@@ -43,6 +44,7 @@
             <asp:BoundField DataField="QuantityPerEvent" />
         </Columns>
     </asp:GridView>
+    </td></tr></table>
     <ajaxToolkit:ModalPopupExtender ID="ModalProgress" runat="server" TargetControlID="pnlPopup" />
     <asp:Panel ID="pnlPopup" runat="server" style="display: none" />
 </asp:Content>
