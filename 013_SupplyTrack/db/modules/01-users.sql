@@ -44,6 +44,9 @@ INSERT IGNORE INTO GT_OBJECTSXGROUPS (IdGroup, IdObject) VALUES
 -- Profile 2 "Operaciones" and its user "operador": the welcome page and the password change only (no permits, 843)
 INSERT IGNORE INTO GT_GROUPS (IdGroup, Nombre, Descripcion, Name, Description, Code)
 VALUES (2, 'Operaciones', 'Usuarios de operaciones', 'Operations', 'Operations users', 'OPER');
+-- The profile Accesos gives each user it adds (code SysOper)
+INSERT IGNORE INTO GT_GROUPS (IdGroup, Nombre, Descripcion, Name, Description, Code)
+VALUES (10101, 'Operador del sistema', 'Usuarios nuevos', 'System operator', 'New users', 'SysOper');
 INSERT INTO GT_USERS (Login, UserName, Email, Telefono, IdiomaNotificacion, NumeroEmpleado, PasswordHash, Salt, FechaPassword, Active)
 VALUES ('operador', 'Operador de Trafico', 'operador@127.0.0.1', '81 8000 0003', 'es', '0003',
         '7D58EAD075C637387A83C1D6F3E95975AF4DA8E0', 'SupplyTrackSalt', NOW(), 1)
@@ -193,7 +196,7 @@ CREATE OR REPLACE PROCEDURE gt_sp_Select_Groups(IN idGroup INT, IN nombre VARCHA
   IN name VARCHAR(50), IN description VARCHAR(200), IN culture VARCHAR(10), IN Code VARCHAR(20))
 BEGIN
   SELECT g.IdGroup AS mId, g.Nombre AS Login, NULL AS Email, g.Descripcion AS UserName, g.Name, g.Description, g.Code,
-         NULL AS Telefono, NULL AS IdiomaNotificacion, NULL AS NumeroEmpleado, g.Nombre,
+         NULL AS Telefono, NULL AS IdiomaNotificacion, NULL AS NumeroEmpleado, g.Nombre, g.Descripcion,
          CASE WHEN g.IdGroup = 1 THEN 1 ELSE 0 END AS NoBorrable, 1 AS Active
   FROM GT_GROUPS g
   WHERE (idGroup IS NULL OR g.IdGroup = idGroup)
@@ -211,7 +214,7 @@ CREATE OR REPLACE PROCEDURE gt_sp_Select_Users(IN login VARCHAR(50), IN IdEntida
   IN nombre VARCHAR(100), IN descripcion VARCHAR(100), IN email VARCHAR(100), IN telefono VARCHAR(30), IN IdiomaNotificacion VARCHAR(5))
 BEGIN
   SELECT u.Login AS mId, u.Login, u.Email, u.UserName, u.Login AS Name, u.UserName AS Description, NULL AS Code,
-         u.Telefono, u.IdiomaNotificacion, u.NumeroEmpleado, u.UserName AS Nombre, 0 AS NoBorrable,
+         u.Telefono, u.IdiomaNotificacion, u.NumeroEmpleado, u.Login AS Nombre, u.UserName AS Descripcion, 0 AS NoBorrable,
          CASE WHEN u.Active = 1 THEN 'True' ELSE 'False' END AS Active
   FROM GT_USERS u
   WHERE (login IS NULL OR u.Login = login)
