@@ -12,37 +12,37 @@
     <asp:Label ID="lblTitulo" runat="server" />
     <asp:Button ID="ButtonNuevo" runat="server" OnClick="ButtonNuevo_Click" CausesValidation="false" />
     <asp:Button ID="ButtonConsultar" runat="server" OnClick="ButtonConsultar_Click" />
-    <asp:Button ID="btnClearFields" runat="server" OnClick="btnClearFields_Click" />
-    <uc:SupplyTrackSearchQuotationNumber ID="ctrlQuote" runat="server" />
-    <uc:SupplyTrackSearchQuote ID="ctrlReference" runat="server" />
-    <uc:SupplyTrackSearchPartModel ID="sspService" runat="server" />
-    <asp:Label ID="lblAnnex" runat="server" />
-    <asp:DropDownList ID="ddlAnnex" runat="server" DataTextField="Name" DataValueField="IdCatalog" AppendDataBoundItems="true"><asp:ListItem Value="-1">(------)</asp:ListItem></asp:DropDownList>
-    <asp:Label ID="lblTransport" runat="server" />
-    <asp:DropDownList ID="ddlTransport" runat="server" DataTextField="Name" DataValueField="IdCatalog" AppendDataBoundItems="true"><asp:ListItem Value="-1">(------)</asp:ListItem></asp:DropDownList>
-    <asp:Label ID="lblLogisticRoute" runat="server" />
-    <uc:SupplyTrackAutoCompleteRoutes ID="ctrlRoute" runat="server" />
-    <asp:Label ID="lblValQuote" runat="server" />
-    <asp:Label ID="lblFrom" runat="server" />
-    <asp:TextBox ID="txtValFrom" runat="server" />
-    <dramcale:Calendar ID="calValFrom" runat="server" />
+    <asp:Button ID="btnClearFields" runat="server" Visible="false" OnClick="btnClearFields_Click" />
+    <uc:SupplyTrackSearchQuotationNumber ID="ctrlQuote" runat="server" Visible="false" />
+    <uc:SupplyTrackSearchQuote ID="ctrlReference" runat="server" Visible="false" />
+    <uc:SupplyTrackSearchPartModel ID="sspService" runat="server" Visible="false" />
+    <asp:Label ID="lblAnnex" runat="server" Visible="false" />
+    <asp:DropDownList ID="ddlAnnex" runat="server" Visible="false" DataTextField="Name" DataValueField="IdCatalog" AppendDataBoundItems="true"><asp:ListItem Value="-1">(------)</asp:ListItem></asp:DropDownList>
+    <asp:Label ID="lblTransport" runat="server" Visible="false" />
+    <asp:DropDownList ID="ddlTransport" runat="server" Visible="false" DataTextField="Name" DataValueField="IdCatalog" AppendDataBoundItems="true"><asp:ListItem Value="-1">(------)</asp:ListItem></asp:DropDownList>
+    <asp:Label ID="lblLogisticRoute" runat="server" Visible="false" />
+    <uc:SupplyTrackAutoCompleteRoutes ID="ctrlRoute" runat="server" Visible="false" />
+    <asp:Label ID="lblValQuote" runat="server" Visible="false" />
+    <asp:Label ID="lblFrom" runat="server" Visible="false" />
+    <asp:TextBox ID="txtValFrom" runat="server" Visible="false" />
+    <dramcale:Calendar ID="calValFrom" runat="server" Visible="false" />
     <asp:Label ID="lblReqValFrom" runat="server" />
     <ajax:MaskedEditExtender ID="meeFromDateQuote" runat="server" TargetControlID="txtValFrom" Mask="99/99/9999" MaskType="Date" />
     <ajax:MaskedEditValidator ID="mevFromDateQuote" runat="server" ControlExtender="meeFromDateQuote" ControlToValidate="txtValFrom" />
-    <asp:Label ID="lblFormatoFrom" runat="server" />
-    <asp:Label ID="lblTo" runat="server" />
-    <asp:TextBox ID="txtValTo" runat="server" />
-    <dramcale:Calendar ID="calValTo" runat="server" />
+    <asp:Label ID="lblFormatoFrom" runat="server" Visible="false" />
+    <asp:Label ID="lblTo" runat="server" Visible="false" />
+    <asp:TextBox ID="txtValTo" runat="server" Visible="false" />
+    <dramcale:Calendar ID="calValTo" runat="server" Visible="false" />
     <asp:Label ID="lblReqValTo" runat="server" />
     <ajax:MaskedEditExtender ID="meeToDateQuote" runat="server" TargetControlID="txtValTo" Mask="99/99/9999" MaskType="Date" />
     <ajax:MaskedEditValidator ID="mevToDateQuote" runat="server" ControlExtender="meeToDateQuote" ControlToValidate="txtValTo" />
-    <asp:Label ID="lblFormatoTo" runat="server" />
-    <uc:SupplyTrackSearchEntity ID="ctrlSupplier" runat="server" />
-    <asp:Label ID="lblQuoteStatus" runat="server" />
-    <asp:RadioButtonList ID="rblStatus" runat="server"><asp:ListItem Value="O">O</asp:ListItem><asp:ListItem Value="C">C</asp:ListItem><asp:ListItem Value="A">A</asp:ListItem></asp:RadioButtonList>
-    <asp:Label ID="lblPremium" runat="server" />
-    <asp:RadioButtonList ID="rblPremium" runat="server"><asp:ListItem Value="Y">Y</asp:ListItem><asp:ListItem Value="N">N</asp:ListItem><asp:ListItem Value="A">A</asp:ListItem></asp:RadioButtonList>
-    <asp:Button ID="btnSearch" runat="server" OnClick="btnSearch_Click" />
+    <asp:Label ID="lblFormatoTo" runat="server" Visible="false" />
+    <uc:SupplyTrackSearchEntity ID="ctrlSupplier" runat="server" Visible="false" />
+    <asp:Label ID="lblQuoteStatus" runat="server" Visible="false" />
+    <asp:RadioButtonList ID="rblStatus" runat="server" Visible="false"><asp:ListItem Value="O">O</asp:ListItem><asp:ListItem Value="C">C</asp:ListItem><asp:ListItem Value="A">A</asp:ListItem></asp:RadioButtonList>
+    <asp:Label ID="lblPremium" runat="server" Visible="false" />
+    <asp:RadioButtonList ID="rblPremium" runat="server" Visible="false"><asp:ListItem Value="Y">Y</asp:ListItem><asp:ListItem Value="N">N</asp:ListItem><asp:ListItem Value="A">A</asp:ListItem></asp:RadioButtonList>
+    <asp:Button ID="btnSearch" runat="server" Visible="false" OnClick="btnSearch_Click" />
     <asp:GridView ID="grdQuote" runat="server" AutoGenerateColumns="false" DataKeyNames="IdQuote" AllowPaging="true" OnPageIndexChanging="grdQuote_PageIndexChanging" OnSelectedIndexChanged="grdQuote_SelectedIndexChanged" OnRowDataBound="grdQuote_DataBound">
         <Columns>
             <asp:CommandField ShowSelectButton="true" />
