@@ -69,7 +69,7 @@
     <asp:GridView ID="grdTransportYMS" runat="server" AutoGenerateColumns="false" OnRowDataBound="grdTransportYMS_RowDataBound">
       <Columns>
         <asp:TemplateField><ItemTemplate><asp:Label ID="lblIdYMSInOut" runat="server" /></ItemTemplate></asp:TemplateField>
-        <asp:TemplateField><ItemTemplate><asp:DropDownList ID="ddlTypeTransport" runat="server" DataTextField="Description" DataValueField="IdEquipment" AppendDataBoundItems="true"><asp:ListItem Value="" Text="" /></asp:DropDownList></ItemTemplate></asp:TemplateField>
+        <asp:TemplateField><ItemTemplate><asp:DropDownList ID="ddlTypeTransport" runat="server" DataTextField="Description" DataValueField="IdEquipment" AppendDataBoundItems="true"><asp:ListItem Value="-1" Text="" /></asp:DropDownList></ItemTemplate></asp:TemplateField>
         <asp:TemplateField><ItemTemplate><asp:TextBox ID="txtTransportIdentifier" runat="server" /></ItemTemplate></asp:TemplateField>
         <asp:TemplateField><ItemTemplate><asp:CheckBox ID="chkTransportLoaded" runat="server" /></ItemTemplate></asp:TemplateField>
         <asp:TemplateField><ItemTemplate><asp:CheckBox ID="chkTransportOut" runat="server" /></ItemTemplate></asp:TemplateField>
