@@ -399,7 +399,7 @@ namespace SupplyTrack.BLL
 
             if (locGroup.Count > 0)
             {
-                InsertGroupPickupRequest(locGroup, "R", li.Login);
+                locGroup = InsertGroupPickupRequest(locGroup, "R", li.Login);
             }
 
             return locGroup;
