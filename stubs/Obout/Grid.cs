@@ -149,7 +149,6 @@ namespace Obout.Grid
         {
             Columns = new ColumnCollection();
             Templates = new GridTemplateCollection();
-            Rows = new GridRowCollection();
             ClientSideEvents = new GridClientSideEvents();
             PageSize = 10;
         }
@@ -160,7 +159,9 @@ namespace Obout.Grid
         public GridTemplateCollection Templates { get; private set; }
         [PersistenceMode(PersistenceMode.InnerProperty)]
         public GridClientSideEvents ClientSideEvents { get; private set; }
-        public GridRowCollection Rows { get; private set; }
+        private readonly GridRowCollection rows = new GridRowCollection();
+        /// <summary>The rows bound; null while the grid has never been bound, as Obout's (pages test Rows != null before Rows[0]).</summary>
+        public GridRowCollection Rows => ViewState["Bound"] == null ? null : rows;
         public ArrayList SelectedRecords { get; set; }
         public object DataSource { get; set; }
         public string FilterExpression { get; set; }
@@ -179,12 +180,13 @@ namespace Obout.Grid
         public event GridRecordEventHandler UpdateCommand, InsertCommand, DeleteCommand, Select;
         public event GridRowEventHandler RowDataBound;
 
-        public void ClearPreviousDataSource() { DataSource = null; Rows.Clear(); Controls.Clear(); }
+        public void ClearPreviousDataSource() { DataSource = null; rows.Clear(); Controls.Clear(); }
 
         public override void DataBind()
         {
             OnDataBinding(EventArgs.Empty);
-            Rows.Clear();
+            rows.Clear();
+            ViewState["Bound"] = true;
             Controls.Clear();
             IEnumerable items = Resolve(DataSource);
             if (items == null) return;
@@ -216,7 +218,7 @@ namespace Obout.Grid
                     row.Cells.Add(cell);
                 }
                 Controls.Add(row);
-                Rows.Add(row);
+                rows.Add(row);
                 row.DataBind();
                 RowDataBound?.Invoke(this, new GridRowEventArgs(row));
                 i++;
@@ -270,7 +272,7 @@ namespace Obout.Grid
                 writer.RenderEndTag();
             }
             writer.RenderEndTag();
-            foreach (GridRow row in Rows)
+            foreach (GridRow row in rows)
             {
                 writer.RenderBeginTag(HtmlTextWriterTag.Tr);
                 foreach (GridDataControlFieldCell cell in row.Cells)
