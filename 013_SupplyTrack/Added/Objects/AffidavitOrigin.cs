@@ -15,6 +15,7 @@ namespace SupplyTrack.Objects
         public DateTime? EndDate { get; set; }
         public int? IdAffidavitValid { get; set; }
         public int IdOriginEntity { get; set; }
+        public string OriginEntityName { get; set; }
         public string LoginSignature { get; set; }
         public string Notes { get; set; }
         public DateTime? SignDate { get; set; }

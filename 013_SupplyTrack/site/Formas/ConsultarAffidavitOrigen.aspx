@@ -63,7 +63,7 @@
             <asp:BoundField DataField="IdAffidavitOrigin" Visible="false" />
             <asp:HyperLinkField DataNavigateUrlFields="IdAffidavitOrigin" DataNavigateUrlFormatString="AffidavitOrigen.aspx?IdAffidavitOrigen={0}" DataTextField="IdAffidavitOrigin" />
             <asp:BoundField DataField="Reference" />
-            <asp:BoundField DataField="IdOriginEntity" />
+            <asp:BoundField DataField="OriginEntityName" />
             <asp:BoundField DataField="StartDate" DataFormatString="{0:d}" />
             <asp:BoundField DataField="EndDate" DataFormatString="{0:d}" />
         </Columns>
