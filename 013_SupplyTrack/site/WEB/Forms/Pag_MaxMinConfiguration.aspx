@@ -198,4 +198,32 @@
     <asp:HiddenField ID="hdnOriginalCycleTimeHours" runat="server" />
     <ajaxToolkit:ModalPopupExtender ID="ModalProgress" runat="server" TargetControlID="pnlPopup" />
     <asp:Panel ID="pnlPopup" runat="server" style="display: none" />
+<script type="text/javascript">
+function maxMinControl(id) { return document.querySelector('[id$="' + id + '"]'); }
+function maxMinHoursPerDay(is24) { var h = parseFloat(maxMinControl('hdnHoursPerDay').value); return is24 || !(h > 0) ? 24 : h; }
+function maxMinInHours() { return maxMinControl('rdbLeadTimeHours').checked; }
+function CollapseHeader() { maxMinControl('udpHeader').style.display = 'none'; }
+function changeTimeValue(hdnId, value) {
+    var v = parseFloat(value) || 0;
+    document.getElementById(hdnId).value = (maxMinInHours() ? v / maxMinHoursPerDay(false) : v).toFixed(3);
+}
+function changeTimeValue24(hdnId, value) {
+    var v = parseFloat(value) || 0;
+    document.getElementById(hdnId).value = (maxMinInHours() ? v / maxMinHoursPerDay(true) : v).toFixed(3);
+}
+function changeQtyTimeValue(hdnId, value) {
+    var v = parseFloat(value) || 0;
+    document.getElementById(hdnId).value = (maxMinInHours() ? v * maxMinHoursPerDay(false) : v).toFixed(3);
+}
+function timeToQuantity(time) { return ((parseFloat(time) || 0) * (parseFloat(maxMinControl('txtAverageConsumption').value) || 0)).toFixed(3); }
+function quantityToTime(qty) {
+    var avg = parseFloat(maxMinControl('txtAverageConsumption').value) || 0;
+    return (avg > 0 ? (parseFloat(qty) || 0) / avg : 0).toFixed(3);
+}
+function switchValidatorSafetyQuantity() {
+    var byQty = maxMinControl('txtSafetyStockQty').style.display != 'none';
+    ValidatorEnable(maxMinControl('CompareValidatorStockSafety'), byQty);
+    ValidatorEnable(maxMinControl('CompareValidatorStockSafetyTime'), !byQty);
+}
+</script>
 </asp:Content>

@@ -28,4 +28,11 @@
     <asp:TextBox ID="txtToleranciaUMC" runat="server" />
     <ajax:ModalPopupExtender ID="ModalProgress" runat="server" />
     <asp:Panel ID="pnlPopup" runat="server" />
+<script type="text/javascript">
+function BindEvents() {
+    var boxes = document.querySelectorAll('input[id$="txtToleranciaVal"], input[id$="txtToleranciaUMC"]');
+    for (var i = 0; i < boxes.length; i++)
+        boxes[i].onkeyup = function () { this.value = this.value.replace(/[^\d.]/g, ''); };
+}
+</script>
 </asp:Content>

@@ -72,3 +72,14 @@
 </ContentTemplate></asp:UpdatePanel>
 <asp:Panel ID="pnlPopup" runat="server" style="display:none" />
 <ajax:ModalPopupExtender ID="ModalProgress" runat="server" TargetControlID="pnlPopup" />
+<script type="text/javascript">
+function chkWithTPS_onclick(chk) {
+    if (!chk) return;
+    var prefix = chk.id.substring(0, chk.id.length - 'chkTPS'.length);
+    var ids = ['txtTPSInvoiceNumber', 'grdTPSInvoice'];
+    for (var i = 0; i < ids.length; i++) {
+        var c = document.getElementById(prefix + ids[i]);
+        if (c) c.style.display = chk.checked ? '' : 'none';
+    }
+}
+</script>
