@@ -162,4 +162,16 @@
     <asp:Button ID="btnLoadTree" runat="server" OnClick="btnLoadTree_Click" />
     <ajax:ModalPopupExtender ID="ModalProgress" runat="server" />
     <asp:Panel ID="pnlPopup" runat="server" />
+<script type="text/javascript">
+function TransformarPreviosPackagekg() { stConvert('txtPreviousPackagekg', 2.2046, 'txtPreviousPackagelb', 'lblPreviousPackagelb', 'lblPreviousPackagekg'); CalcularPesoNetoBruto(); }
+function TransformarPreviosPackagelb() { stConvert('txtPreviousPackagelb', 1 / 2.2046, 'txtPreviousPackagekg', 'lblPreviousPackagekg', 'lblPreviousPackagelb'); CalcularPesoNetoBruto(); }
+function CalcularPesoNetoBruto() {
+    var net = (parseFloat(stControl('txtCapacity').value) || 0) * (parseFloat(stControl('txtPreviousPackagekg').value) || 0);
+    var gross = net + (parseFloat(stControl('txtPackagekg').value) || 0);
+    stControl('hdnNetWeight').value = stControl('lbl_NetWeight').innerHTML = net.toFixed(5);
+    stControl('lbl_NetWeightlb').innerHTML = (net * 2.2046).toFixed(5);
+    stControl('hdnGrossWeight').value = stControl('lbl_GrossWeight').innerHTML = gross.toFixed(5);
+    stControl('lbl_GrossWeightlb').innerHTML = (gross * 2.2046).toFixed(5);
+}
+</script>
 </asp:Content>
