@@ -73,4 +73,30 @@
     <asp:HiddenField ID="hdnSendNotification" runat="server" />
     <asp:Panel ID="pnlPopup" runat="server" />
     <ajax:ModalPopupExtender ID="ModalProgressDashboard" runat="server" TargetControlID="pnlPopup" />
+<script type="text/javascript">
+function dashboardDialog(dialogId, method, args) {
+    var request = new XMLHttpRequest();
+    request.open('POST', 'Pag_Dashboard.aspx/' + method, true);
+    request.setRequestHeader('Content-Type', 'application/json; charset=utf-8');
+    request.onload = function () {
+        var data = JSON.parse(JSON.parse(request.responseText).d), html = '<table>';
+        for (var i = 0; i < data.rows.length; i++) html += '<tr><td>' + data.rows[i].cell.join('</td><td>') + '</td></tr>';
+        document.querySelector('[id$="' + dialogId + '"] .dtWindowContent').innerHTML = html + '</table>';
+        window[dialogId].Open();
+    };
+    request.send(JSON.stringify(args));
+}
+function AbrirDlgFacturas(idShipment) { dashboardDialog('dlgFacturas', 'GetInvoicesByIdShipment', { idShipment: idShipment }); }
+function AbrirDlgOrders(idShipment, operationType) { dashboardDialog('dlgOrders', 'GetOrdersByIdShipment', { idShipment: idShipment }); }
+function AbrirDlgCargoOrder(idShipment) { dashboardDialog('dlgOrdenCarga', 'GetCargoOrdersByIdShipment', { idShipment: idShipment }); }
+function AbrirDlgEventos(idShipment) { dashboardDialog('dlgEventos', 'GetEventsByIdShipment', { idShipment: idShipment }); }
+function AbrirDlgPedimentos(idShipment) { dashboardDialog('dlgPedimentos', 'GetPedimentosByIdShipment', { idShipment: idShipment }); }
+function AbrirDlgEquipos(idShipment, tramo) { dashboardDialog('dlgEquipos', 'GetEquiposByIdShipment', { idshipment: idShipment, Tramo: tramo }); }
+function AbrirDlgUrgente(idShipment, isUrgent, button, sendNotification) {
+    document.querySelector('[id$="hdnIdShipmentforUrgent"]').value = idShipment;
+    document.querySelector('[id$="hdnIsUrgentforugt"]').value = isUrgent;
+    document.querySelector('[id$="hdnSendNotification"]').value = sendNotification;
+    dlgTraficoUrgente.Open();
+}
+</script>
 </asp:Content>

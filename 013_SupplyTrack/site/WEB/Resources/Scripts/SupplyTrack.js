@@ -4,3 +4,81 @@
 function searchSupplyTrackObject(url, windowName, width, height) {
     window.open(url, windowName, 'location=0,status=0,scrollbars=1,menubar=0,resizable=1,toolbar=0,width=' + width + ',height=' + height);
 }
+
+// Functions the pages' own code calls from several pages (issue 65).
+function stControl(c) { return typeof c == 'string' ? document.getElementById(c) || document.querySelector('[id$="' + c + '"]') : c; }
+function stOpenWindow(url, width, height) { return window.open(url, '_blank', 'location=0,status=0,scrollbars=1,menubar=0,resizable=1,toolbar=0,width=' + (width || 800) + ',height=' + (height || 600)); }
+function stRefreshOpener() { if (window.opener && !window.opener.closed) window.opener.__doPostBack('', ''); window.close(); }
+function Formato() {
+    var grids = document.querySelectorAll('table[id*="grd"]');
+    for (var i = 0; i < grids.length; i++) {
+        grids[i].style.borderCollapse = 'collapse';
+        if (grids[i].rows.length) grids[i].rows[0].style.fontWeight = 'bold';
+    }
+}
+function Formato2() { Formato(); }
+function Mensaje(message) { window.status = message; document.body.style.cursor = 'wait'; }
+function Cargar() { window.status = ''; document.body.style.cursor = 'default'; }
+function mensaje(message) { alert(message); }
+function igualarows(j, grid1, grid2) {
+    grid1 = stControl(grid1); grid2 = stControl(grid2);
+    if (!grid1 || !grid2 || !grid1.rows[j] || !grid2.rows[j]) return;
+    var height = Math.max(grid1.rows[j].offsetHeight, grid2.rows[j].offsetHeight) + 'px';
+    grid1.rows[j].style.height = grid2.rows[j].style.height = height;
+}
+function cambia_hover(button, panel) {
+    button = stControl(button); panel = stControl(panel);
+    if (!button || !panel) return;
+    panel.style.display = 'block';
+    panel.style.visibility = 'visible';
+    button.onmouseout = function () { panel.style.display = 'none'; };
+}
+function Show(div, img, txt) { stShowHide(div, txt, true); }
+function Mostrar(div, btn, txt) { stShowHide(div, txt, true); }
+function Ocultar(div, btn, txt) { stShowHide(div, txt, false); }
+function Hide(div, btn, txt) { stShowHide(div, txt, false); }
+function stShowHide(div, txt, show) {
+    div = stControl(div); txt = stControl(txt);
+    if (div) div.style.display = show ? '' : 'none';
+    if (txt) txt.value = show ? '1' : '0';
+}
+function openWindowImages(id, documentType) { stOpenWindow('Pag_AttachFile.aspx?Id=' + id + '&DocType=' + documentType); }
+function OpenImageVisor(url) { stOpenWindow(url); }
+function OpenPopPedimentos(url) { stOpenWindow(url); }
+function OrigenesDestinos(query) { stOpenWindow('ConsultarOrigenesDestinos.aspx?' + query.replace(/&amp;/g, '&'), 700, 500); }
+function changeOboutCalendarSelectedDate(value, calendar, format) {
+    var parts = value.split(/\D+/), fields = format.split(/[^dMy]+/), date = {};
+    for (var i = 0; i < fields.length; i++) date[fields[i].charAt(0)] = parts[i];
+    var hidden = document.getElementById(stControl(calendar).id + '_value');
+    if (hidden && date.y && date.M && date.d)
+        hidden.value = date.y + '-' + ('0' + date.M).slice(-2) + '-' + ('0' + date.d).slice(-2);
+}
+function CleanValidators(txt, lbl, hdn) {
+    if (txt.value != '') return;
+    lbl.innerHTML = '';
+    hdn.value = '';
+}
+function RefreshCargoReleaseInvoices(idInvoice) { stRefreshOpener(); }
+function ReloadGLOSA() { stRefreshOpener(); }
+function stConvert(from, factor, to, toLabel, fromLabel) {
+    var value = parseFloat(stControl(from).value) || 0, converted = (value * factor).toFixed(5);
+    stControl(to).value = converted;
+    if (stControl(toLabel)) stControl(toLabel).innerHTML = converted;
+    if (stControl(fromLabel)) stControl(fromLabel).innerHTML = value.toFixed(5);
+}
+function TransformarLenghtcm() { stConvert('txtlenghtcm', 0.3937, 'txtlenghtin', 'lbllenghtin', 'lbllenghtcm'); }
+function TransformarLenghtin() { stConvert('txtlenghtin', 1 / 0.3937, 'txtlenghtcm', 'lbllenghtcm', 'lbllenghtin'); }
+function TransformarWidhtcm() { stConvert('txtWidhtcm', 0.3937, 'txtWidhtin', 'lblWidhtin', 'lblWidhtcm'); }
+function TransformarWidhtin() { stConvert('txtWidhtin', 1 / 0.3937, 'txtWidhtcm', 'lblWidhtcm', 'lblWidhtin'); }
+function TransformarHeightcm() { stConvert('txtHeightcm', 0.3937, 'txtHeightin', 'lblHeightin', 'lblHeightcm'); }
+function TransformarHeightin() { stConvert('txtHeightin', 1 / 0.3937, 'txtHeightcm', 'lblHeightcm', 'lblHeightin'); }
+function TransformarPackagekg() { stConvert('txtPackagekg', 2.2046, 'txtPackagelb', 'lblPackagelb', 'lblPackagekg'); if (window.CalcularPesoNetoBruto) CalcularPesoNetoBruto(); }
+function TransformarPackagelb() { stConvert('txtPackagelb', 1 / 2.2046, 'txtPackagekg', 'lblPackagekg', 'lblPackagelb'); if (window.CalcularPesoNetoBruto) CalcularPesoNetoBruto(); }
+function stShowUnit(shown, hidden) {
+    for (var i = 0; i < shown.length; i++) if (stControl(shown[i])) stControl(shown[i]).style.display = '';
+    for (var i = 0; i < hidden.length; i++) if (stControl(hidden[i])) stControl(hidden[i]).style.display = 'none';
+}
+function MuestraCentimetros() { stShowUnit(['txtlenghtcm', 'txtWidhtcm', 'txtHeightcm', 'lbllenghtin', 'lblWidhtin', 'lblHeightin'], ['txtlenghtin', 'txtWidhtin', 'txtHeightin', 'lbllenghtcm', 'lblWidhtcm', 'lblHeightcm']); }
+function MuestraPulgadas() { stShowUnit(['txtlenghtin', 'txtWidhtin', 'txtHeightin', 'lbllenghtcm', 'lblWidhtcm', 'lblHeightcm'], ['txtlenghtcm', 'txtWidhtcm', 'txtHeightcm', 'lbllenghtin', 'lblWidhtin', 'lblHeightin']); }
+function MuestraKilos() { stShowUnit(['txtPackagekg', 'txtPreviousPackagekg', 'lblPackagelb', 'lblPreviousPackagelb'], ['txtPackagelb', 'txtPreviousPackagelb', 'lblPackagekg', 'lblPreviousPackagekg']); }
+function MuestraLibras() { stShowUnit(['txtPackagelb', 'txtPreviousPackagelb', 'lblPackagekg', 'lblPreviousPackagekg'], ['txtPackagekg', 'txtPreviousPackagekg', 'lblPackagelb', 'lblPreviousPackagelb']); }
