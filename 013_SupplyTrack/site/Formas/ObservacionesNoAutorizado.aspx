@@ -38,4 +38,7 @@
     <asp:Button ID="btnApplyNotClosed" runat="server" OnClick="btnAplicar_Click" Visible="false" />
     <asp:CustomValidator ID="cust" runat="server" />
     <asp:ValidationSummary ID="ValidationSummary1" runat="server" />
+<script type="text/javascript">
+function ShowWSLogError(message) { alert(message); }
+</script>
 </asp:Content>

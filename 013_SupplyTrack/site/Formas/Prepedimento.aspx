@@ -873,4 +873,25 @@
     <asp:GridView ID="grdShipments" runat="server" AutoGenerateColumns="true" OnSelectedIndexChanged="grdShipments_SelectedIndexChanged" OnRowDataBound="grdShipments_RowDataBound" />
     <asp:CompareValidator ID="comFechaPago" runat="server" ControlToValidate="txtFechaPago" Operator="DataTypeCheck" Type="String" />
     <asp:Label ID="lblSeparacion" runat="server" />
+<script type="text/javascript">
+var prepedimentoSaved = {};
+function prepedimentoFraccion(index) { return document.querySelectorAll('input[id$="txtFraccion"]')[index]; }
+function GuardarValor(index) { prepedimentoSaved[index] = prepedimentoFraccion(index).value; }
+function CambiarFraccion(fraccion, index, idPartida, idPais) {
+    var box = prepedimentoFraccion(index);
+    if (!/^\d+$/.test(box.value)) box.value = prepedimentoSaved[index] || fraccion;
+}
+function ObtenerValDdl(combo) { prepedimentoSaved[combo.id] = combo.value; }
+function ValidateChangeCmb(combo, id, index, method) {
+    if (/cmbPaises$/.test(combo.id))
+        stPageMethod('cambiarPaisOrigen', { IdParte: id, IdPais: combo.value }, function () { });
+    else
+        stPageMethod('cambiarMetodoValoracion', { IdParteXProveedor: id, IdCatalogo: combo.value }, function () { });
+}
+function ValidateChangeHeaderValorationCmb() {
+    var combos = document.querySelectorAll('select[id$="cmbMetodoValoracion"]');
+    for (var i = 1; i < combos.length; i++) combos[i].value = combos[0].value;
+}
+function ValidateChangeHeaderNoPermision() { return false; }
+</script>
 </asp:Content>

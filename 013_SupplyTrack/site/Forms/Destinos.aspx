@@ -65,4 +65,10 @@
     <table><tr><td id="tdCeldaDer" runat="server"></td></tr></table>
     <asp:HiddenField ID="hdnIdPais" runat="server" />
     <asp:HiddenField ID="hdnPuerto" runat="server" />
+<script type="text/javascript">
+function ColspanError() {
+    var cell = document.querySelector('[id$="tdfuncionesvalidator"]'), row = document.querySelector('[id$="tdfunciones"]').parentNode;
+    cell.colSpan = row.cells.length;
+}
+</script>
 </asp:Content>

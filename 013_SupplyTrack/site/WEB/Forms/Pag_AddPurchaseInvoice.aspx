@@ -672,4 +672,14 @@
     <asp:HiddenField ID="IdsNoCoded" runat="server" />
     <dramflyo:Flyout ID="Flyout" runat="server" />
     <asp:Panel ID="Temp" runat="server" />
+<script type="text/javascript">
+function ConfirmSave() { if (confirm('<%= GetGlobalResourceObject("SupplyTrack", "InvoiceDateOutsideLimit") %>')) stControl('btnSaveAnyway').click(); }
+function showDialogFolios(message) { stControl('lblDialogFolios').innerHTML = message; DialogFolios.Open(); }
+function SelectPreformaInvoice(button) { dlgMessageProformas.Open(); }
+function SelectPreformaInvoiceSCM(button) { dlgMessageProformas.Open(); }
+</script>
+<script type="text/javascript">
+function ShowBlockFieldsMessage() { alert('<%= GetGlobalResourceObject("SupplyTrack", "DocumentRelatedToAnotherInvoice") %>'); }
+function ShowBlockFieldsMessageDisabled(button) { ShowBlockFieldsMessage(); return false; }
+</script>
 </asp:Content>

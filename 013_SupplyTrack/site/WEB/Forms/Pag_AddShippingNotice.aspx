@@ -200,4 +200,10 @@
     <asp:Button ID="btnApplySeal" runat="server" OnClick="btnApplySeal_Click" />
     <asp:HiddenField ID="hdnRegistroContenedor" runat="server" />
     <asp:HiddenField ID="hdnIdContainer" runat="server" />
+<script type="text/javascript">
+function ConfirmDeleteShippedDetail() { return false; }
+function ValidarCaracteres(textBox, maxLength) { if (textBox.value.length > maxLength) textBox.value = textBox.value.substring(0, maxLength); }
+function openCreatedInvoiceFromShippingNotice(idInvoice) { stOpenWindow('Pag_AddSaleInvoice.aspx?MasterType=pop&IdInvoice=' + idInvoice, 860, 600); }
+function openNotCreatedInvoiceFromShippingNotice(idShippingNotice) { stOpenWindow('Pag_AddSaleInvoice.aspx?MasterType=pop&IdShippingNotice=' + idShippingNotice, 860, 600); }
+</script>
 </asp:Content>

@@ -31,4 +31,11 @@
     <asp:Button ID="btnApply" runat="server" OnClick="btnApply_Click" />
     <ajax:ModalPopupExtender ID="ModalProgress" runat="server" />
     <asp:Panel ID="pnlPopup" runat="server" />
+<script type="text/javascript">
+function ChecarItems(checkBox, selectAllId, gridId) {
+    var boxes = document.getElementById(gridId).querySelectorAll('input[id$="cbSelect"]'), all = true;
+    for (var i = 0; i < boxes.length; i++) all = all && boxes[i].checked;
+    document.getElementById(selectAllId).checked = all;
+}
+</script>
 </asp:Content>

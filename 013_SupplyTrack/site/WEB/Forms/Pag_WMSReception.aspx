@@ -152,4 +152,7 @@
     <asp:TextBox ID="txtProcessDescription" runat="server" />
     <asp:Button ID="btnApplySubMaquila" runat="server" OnClick="btnApplySubMaquila_Click" />
     <input type="hidden" id="txtIdDocumento" runat="server" />
+<script type="text/javascript">
+function ShowBlockFieldsMessage() { alert('<%= GetGlobalResourceObject("SupplyTrack", "DocumentRelatedToAnotherInvoice") %>'); }
+</script>
 </asp:Content>

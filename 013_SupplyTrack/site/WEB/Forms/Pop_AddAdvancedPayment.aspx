@@ -42,4 +42,11 @@
     </asp:GridView>
     <asp:Label ID="lblTotalAdvancedPayment" runat="server" />
     <asp:Button ID="btnApply" runat="server" />
+<script type="text/javascript">
+function ApplyAdvancedPayment() {
+    var target = window.opener && window.opener.document.getElementById(new URLSearchParams(location.search).get('controlClientId'));
+    if (target) target.value = document.querySelector('[id$="lblTotalAdvancedPayment"]').innerHTML;
+    window.close();
+}
+</script>
 </asp:Content>

@@ -136,4 +136,18 @@
     <asp:Button ID="btnValidatePartServer" runat="server" OnClick="btnValidatePartServer_Click" />
     <asp:Button ID="btnValidateModelServer" runat="server" OnClick="btnValidateModelServer_Click" />
     <asp:HiddenField ID="hdnNewSerialNumbersLst" runat="server" />
+<script type="text/javascript">
+function ValidatePart(idPart) {
+    stPageMethod('validatePart', { txtPartModel: stControl('txtPartModel').value, idPart: idPart, idSupplier: stControl('hdnIdSupplier').value, idTipoMaterial: stControl('hdnIdTipoMaterial').value || -1 },
+        function (part) { stShowItem(part, 'NumeroParte', 'Descripcion'); });
+}
+function ValidateModel(idModel) {
+    stPageMethod('validateModel', { txtPartModel: stControl('txtPartModel').value, idModel: idModel, idCustomer: stControl('hdnIdCustomer').value || -1, idTipoMaterial: stControl('hdnIdTipoMaterial').value || -1 },
+        function (model) { stShowItem(model, 'NumeroModelo', 'Descripcion'); });
+}
+function BloquearModulado() {
+    var fields = document.querySelectorAll('input[type="text"], select, textarea');
+    for (var i = 0; i < fields.length; i++) if (fields[i].disabled) fields[i].style.backgroundColor = '#eee';
+}
+</script>
 </asp:Content>

@@ -60,4 +60,21 @@
     <asp:GridView ID="grdPackageTypeTemplate" runat="server" AutoGenerateColumns="true" OnSelectedIndexChanged="grdPackageTypeTemplate_SelectedIndexChanged" />
     <ajax:ModalPopupExtender ID="ModalProgress" runat="server" />
     <asp:Panel ID="pnlPopup" runat="server" />
+<script type="text/javascript">
+function Convert(txt, lbl, txtTo, lblTo, unitTo) {
+    var factors = { lb: 2.2046, kg: 1 / 2.2046, 'in': 0.3937, cm: 1 / 0.3937 };
+    var value = parseFloat(txt.value) || 0;
+    lbl.innerHTML = value.toFixed(5);
+    txtTo.value = lblTo.innerHTML = (value * factors[unitTo]).toFixed(5);
+}
+function ChangeWeightUM(unit) {
+    var kg = unit == 'kg';
+    stShowUnit(kg ? ['txtWeightKg', 'lblWeightLb'] : ['txtWeightLb', 'lblWeightKg'], kg ? ['txtWeightLb', 'lblWeightKg'] : ['txtWeightKg', 'lblWeightLb']);
+}
+function ChangeLenghtUM(unit) {
+    var cm = ['txtLenghtCm', 'txtWidthCm', 'txtHeightCm', 'lblLenghtIn', 'lblWidthIn', 'lblHeightIn'];
+    var inches = ['txtLenghtIn', 'txtWidthIn', 'txtHeightIn', 'lblLenghtCm', 'lblWidthCm', 'lblHeightCm'];
+    stShowUnit(unit == 'cm' ? cm : inches, unit == 'cm' ? inches : cm);
+}
+</script>
 </asp:Content>

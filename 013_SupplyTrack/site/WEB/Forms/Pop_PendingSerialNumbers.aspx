@@ -50,4 +50,14 @@
     <asp:UpdatePanel ID="udpButtons" runat="server"><ContentTemplate></ContentTemplate></asp:UpdatePanel>
     <asp:Button ID="btnValidatePartServer" runat="server" />
     <asp:Button ID="btnValidateModelServer" runat="server" />
+<script type="text/javascript">
+function ValidatePart(idPart) {
+    stPageMethod('validatePart', { txtPartModel: stControl('txtPartModel').value, idPart: idPart, idSupplier: stControl('hdnIdSupplier').value || -1 },
+        function (part) { stShowItem(part, 'NumeroParte', 'Descripcion'); });
+}
+function ValidateModel(idModel) {
+    stPageMethod('validateModel', { txtPartModel: stControl('txtPartModel').value, idModel: idModel, idCustomer: stControl('hdnIdCustomer').value || -1 },
+        function (model) { stShowItem(model, 'NumeroModelo', 'Descripcion'); });
+}
+</script>
 </asp:Content>

@@ -9,3 +9,9 @@
 </div>
 <asp:Panel ID="pnlPopup" runat="server" style="display:none" />
 <ajax:ModalPopupExtender ID="ModalProgress" runat="server" TargetControlID="pnlPopup" />
+<script type="text/javascript">
+function milestoneToggle(box) { if (box) box.style.display = box.style.display == 'none' ? 'block' : 'none'; }
+function AddNewItemList(button) { milestoneToggle(button.parentNode.parentNode.querySelector('div[id*="dvBox"]')); }
+function ShowFields(image, idMilestoneConfig) { milestoneToggle(document.querySelector('[id$="dvBox' + idMilestoneConfig + '"]')); }
+function ApplyNewMC(button, isEdit) { document.querySelector('[id$="btnReload"]').click(); }
+</script>

@@ -584,4 +584,17 @@
     <asp:Panel ID="Temp" runat="server" />
     <asp:HiddenField ID="vsMaterialesNoCoded" runat="server" />
     <asp:HiddenField ID="IdsNoCoded" runat="server" />
+<script type="text/javascript">
+function ShowBlockFieldsMessage() { alert('<%= GetGlobalResourceObject("SupplyTrack", "DocumentRelatedToAnotherInvoice") %>'); }
+function ShowBlockFieldsMessageDisabled(button) { ShowBlockFieldsMessage(); return false; }
+</script>
+<script type="text/javascript">
+function materialClass_change(combo, index) {
+    var hidden = stControl('vsMaterialesNoCoded'), values = hidden.value ? hidden.value.split(',') : [];
+    while (values.length <= index) values.push('0');
+    values[index] = combo.value;
+    hidden.value = values.join(',');
+}
+function openLandedCostWindow(idInvoice) { stOpenWindow('Pop_LandedCost.aspx?IdInvoice=' + idInvoice); }
+</script>
 </asp:Content>

@@ -82,3 +82,25 @@ function MuestraCentimetros() { stShowUnit(['txtlenghtcm', 'txtWidhtcm', 'txtHei
 function MuestraPulgadas() { stShowUnit(['txtlenghtin', 'txtWidhtin', 'txtHeightin', 'lbllenghtcm', 'lblWidhtcm', 'lblHeightcm'], ['txtlenghtcm', 'txtWidhtcm', 'txtHeightcm', 'lbllenghtin', 'lblWidhtin', 'lblHeightin']); }
 function MuestraKilos() { stShowUnit(['txtPackagekg', 'txtPreviousPackagekg', 'lblPackagelb', 'lblPreviousPackagelb'], ['txtPackagelb', 'txtPreviousPackagelb', 'lblPackagekg', 'lblPreviousPackagekg']); }
 function MuestraLibras() { stShowUnit(['txtPackagelb', 'txtPreviousPackagelb', 'lblPackagekg', 'lblPreviousPackagekg'], ['txtPackagekg', 'txtPreviousPackagekg', 'lblPackagelb', 'lblPreviousPackagelb']); }
+function stPageMethod(method, args, done) {
+    var request = new XMLHttpRequest();
+    request.open('POST', location.pathname + '/' + method, true);
+    request.setRequestHeader('Content-Type', 'application/json; charset=utf-8');
+    request.onload = function () { if (request.status == 200) done(JSON.parse(request.responseText).d); };
+    request.send(JSON.stringify(args));
+}
+function stShowItem(item, number, description) {
+    if (!item) return;
+    stControl('txtPartModel').value = item[number] || stControl('txtPartModel').value;
+    if (stControl('txtPartModelDescription')) stControl('txtPartModelDescription').value = item[description] || '';
+}
+function collapseHeader() {
+    var summary = document.querySelectorAll('[id$="HeaderData"]');
+    for (var i = 0; i < summary.length; i++) summary[i].style.display = '';
+}
+function ocultaColumnasEdicion() {
+    var buttons = document.querySelectorAll('table[id*="InvoiceItems"] [id*="Edit"], table[id*="InvoiceItems"] [id*="Delete"]');
+    for (var i = 0; i < buttons.length; i++) buttons[i].style.display = 'none';
+}
+function OpenQuotation(idQuote) { stOpenWindow('Pag_Quote.aspx?IdQuote=' + idQuote); }
+function OpenPop(idQuote) { stOpenWindow('Pag_PurchaseOrderByQuote.aspx?idQuote=' + idQuote); }
