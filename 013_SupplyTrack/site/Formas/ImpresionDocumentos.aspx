@@ -77,4 +77,7 @@
     <asp:Button ID="btnContinuar" runat="server" OnClick="btnContinuar_Click" />
     <asp:CustomValidator ID="cust" runat="server" />
     <asp:ValidationSummary ID="ValidationSummary" runat="server" />
+<script type="text/javascript">
+function ForzarPostB() { setTimeout(function () { __doPostBack('', ''); }, 1000); }
+</script>
 </asp:Content>

@@ -239,6 +239,12 @@
         function btnIdentifiers_onClick() { openPop('../WEB/Forms/Pop_IdentificadoresXMaterial.aspx?IdParte=' + idParte(), 'Identificadores'); }
         function btnFDA_onClick() { openPop('../WEB/Forms/Pop_FDAClassification.aspx?IdParte=' + idParte(), 'FDA'); }
     </script>
+<script type="text/javascript">
+function CostoEstandar() { openPop('../Forms/CostoEstandar.aspx?IdParte=' + idParte(), 'CostoEstandar'); }
+function CostoHistorico() { openPop('../Forms/CostosHistoricos.aspx?IdParte=' + idParte(), 'CostosHistoricos'); }
+function updatelbl_UMT(combo) { document.getElementById('<%= lblUMT.ClientID %>').innerHTML = combo.selectedIndex >= 0 ? combo.options[combo.selectedIndex].text : ''; }
+function updateParteRelacionada(numeroParte) { document.getElementById('<%= txtNumeroParte.ClientID %>').disabled = true; }
+</script>
 </form>
 </body>
 </html>

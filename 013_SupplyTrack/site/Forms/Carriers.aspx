@@ -50,4 +50,11 @@
     <input type="file" id="File1" runat="server" />
     <div id="lblProceso" runat="server"></div>
     <div id="Div2" runat="server"></div>
+<script type="text/javascript">
+function Enviar(idCarrier, control) {
+    var target = window.opener && window.opener.document.getElementById(control);
+    if (target) target.value = idCarrier;
+    window.close();
+}
+</script>
 </asp:Content>

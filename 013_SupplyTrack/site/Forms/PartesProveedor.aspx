@@ -247,4 +247,12 @@
     </asp:DataGrid>
     <input type="hidden" id="txtIdParteProveedor" runat="server" />
     <suppcont:ScriptSection ID="ScriptSection1" runat="server" />
+<script type="text/javascript">
+function updateParteRelacionada() { stControl('txtParteProveedor').disabled = true; }
+function parteRelacionada(idParteProveedor) {
+    var rows = stControl('grdPartesProveedores').rows;
+    for (var i = 0; i < rows.length; i++)
+        if (rows[i].cells.length > 14 && rows[i].cells[1].innerText.trim() == idParteProveedor) rows[i].cells[14].querySelector('input').checked = false;
+}
+</script>
 </asp:Content>

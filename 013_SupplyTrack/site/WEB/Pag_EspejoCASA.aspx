@@ -56,4 +56,7 @@
     <asp:Button ID="btnGenerate" runat="server" OnClick="btnGenerate_OnClick" />
     <asp:Label ID="lblErrorDowload" runat="server" />
     <asp:Button ID="btnDownload" runat="server" OnClick="btnDownload_OnClick" />
+<script type="text/javascript">
+function Descargar(zipName) { window.open(zipName); }
+</script>
 </asp:Content>

@@ -267,3 +267,9 @@
         <asp:Button ID="btnCompartirModal" runat="server" />
     </dramwind:Dialog>
 </ContentTemplate></asp:UpdatePanel>
+<script type="text/javascript">
+function GestionarEntrada(url) { stOpenWindow(url, 860, 600); }
+function UpdateInfo() { if (window.opener && !window.opener.closed) window.opener.__doPostBack('', ''); }
+function postbackPOPMerch() { UpdateInfo(); }
+function attachFlyoutOrderNumberM(button, orders) { button.title = orders; }
+</script>

@@ -123,4 +123,12 @@
     <asp:Button ID="btnObservacionesFromInvoices" runat="server" OnClick="btnObservacionesFromInvoices_Click" />
     <asp:Button ID="btnRatioInvoices" runat="server" OnClick="btnRatioInvoices_Click" />
     <uc:ModalProgress ID="ModalProgress1" runat="server" />
+<script type="text/javascript">
+function DisableValidators(selectAllId) {
+    var grid = stControl('grdAsignarAgenteAduanal');
+    for (var i = 0; i < Page_Validators.length; i++)
+        if (grid.contains(Page_Validators[i])) ValidatorEnable(Page_Validators[i], false);
+}
+function clickBtn() { stControl('btnRevalidarCampos').click(); }
+</script>
 </asp:Content>

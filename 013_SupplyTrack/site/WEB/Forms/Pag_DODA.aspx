@@ -129,4 +129,14 @@
     <asp:Panel ID="pnlPopup" runat="server" />
     <input type="hidden" id="hdnFlagFill" runat="server" />
     <input type="hidden" id="hdnFlagFill2" runat="server" />
+<script type="text/javascript">
+function Forzar() { __doPostBack('', ''); }
+function chlPedimentos_Click() { __doPostBack(stControl('chlPedimentos').id.replace(/_/g, '$'), ''); }
+function UpdateDetailRemesa(idDoda) { stPageMethod('DeleteOrAddDetailWS', { param: JSON.stringify([String(idDoda)]) }, function () { }); }
+function saveDODADetailRemesa(idDoda, isNew) {
+    var values = [String(idDoda)], boxes = stControl('chlPedimentos').querySelectorAll('input:checked');
+    for (var i = 0; i < boxes.length; i++) values.push(boxes[i].value + ';R');
+    stPageMethod('SaveDODADetailRemesaWS', { param: JSON.stringify(values) }, function () { });
+}
+</script>
 </asp:Content>

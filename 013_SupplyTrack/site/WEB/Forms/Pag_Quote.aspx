@@ -161,4 +161,12 @@
     <asp:Button ID="btnCancel" runat="server" OnClick="btnCancel_Click" />
     <ajax:ModalPopupExtender ID="ModalProgress" runat="server" TargetControlID="pnlPopup" />
     <asp:Panel ID="pnlPopup" runat="server" />
+<script type="text/javascript">
+function FillMap() {
+    var cell = stControl('grdQuote').rows[1].cells[0];
+    cell.appendChild(document.createTextNode(stControl('hdnInitialParameters').value.split('|').join(' - ')));
+}
+function setModalIE() { document.body.style.overflow = 'hidden'; }
+function showDialogCloseQuote() { DialogCloseQuote.Open(); }
+</script>
 </asp:Content>

@@ -124,4 +124,8 @@
     <dramflyo:Flyout ID="Flyout" runat="server" />
     <ajax:ModalPopupExtender ID="ModalProgress" runat="server" />
     <asp:Panel ID="pnlPopup" runat="server" />
+<script type="text/javascript">
+function removeSupplier() { stClearWhenEmpty('txtSupplier', ['hdnSupplier']); }
+function removeCustomer() { stClearWhenEmpty('txtCustomer', ['hdnCustomers']); }
+</script>
 </asp:Content>

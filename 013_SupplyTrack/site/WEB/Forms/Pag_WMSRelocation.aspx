@@ -153,4 +153,13 @@
     <asp:DropDownList ID="ddl" runat="server" />
     <ajax:ModalPopupExtender ID="ModalProgress" runat="server" />
     <asp:Panel ID="pnlPopup" runat="server" />
+<script type="text/javascript">
+function Habilita(enabled, locationCount) { stControl('ddlStorageLocation').disabled = !enabled || locationCount == 0; }
+function SelectNode(txtId, hdnId) {
+    var link = event.target.closest('a');
+    if (!link) return;
+    document.getElementById(txtId).value = link.innerText;
+    document.getElementById(hdnId).value = link.title;
+}
+</script>
 </asp:Content>

@@ -20,4 +20,27 @@
     <asp:Button ID="btnCancel" runat="server" />
     <ajax:ModalPopupExtender ID="ModalProgress" runat="server" />
     <asp:Panel ID="pnlPopup" runat="server" />
+<script type="text/javascript">
+function notificationElement(e) { return typeof e == 'object' ? e : document.getElementById(String(e)) || document.querySelector('[id$="' + e + '"]'); }
+function notificationRemove(list, id) { var h = stControl(list); if (id != null) h.value = h.value ? h.value + ',' + id : String(id); }
+function RemoveNotificationTab(li, div, idTemplate, confirmed) {
+    [li, div].forEach(function (e) { e = notificationElement(e); if (e) e.parentNode.removeChild(e); });
+    notificationRemove('hfNotificationsToDelete', idTemplate);
+}
+function RemoveLanguageTab(li, div, idContent, mainDiv, confirmed, addTab) {
+    [li, div].forEach(function (e) { e = notificationElement(e); if (e) e.parentNode.removeChild(e); });
+    notificationRemove('hfNotificationContentToDelete', idContent);
+    if (notificationElement(addTab)) notificationElement(addTab).style.display = '';
+}
+function EnableDisableCheckboxes(checkBox, single) {
+    if (!checkBox.checked || !single) return;
+    var group = checkBox.id.substring(0, checkBox.id.lastIndexOf('_')), boxes = document.querySelectorAll('input[id^="' + group + '_"]');
+    for (var i = 0; i < boxes.length; i++) if (boxes[i] != checkBox) boxes[i].checked = false;
+}
+function EnableDisableControls(list) {
+    var selected = list.querySelector('input:checked'), customized = selected && selected.value == '2';
+    var fields = list.closest('div').querySelectorAll('input, textarea, select');
+    for (var i = 0; i < fields.length; i++) if (!list.contains(fields[i])) fields[i].disabled = !customized;
+}
+</script>
 </asp:Content>

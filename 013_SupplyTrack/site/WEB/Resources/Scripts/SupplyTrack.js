@@ -104,3 +104,27 @@ function ocultaColumnasEdicion() {
 }
 function OpenQuotation(idQuote) { stOpenWindow('Pag_Quote.aspx?IdQuote=' + idQuote); }
 function OpenPop(idQuote) { stOpenWindow('Pag_PurchaseOrderByQuote.aspx?idQuote=' + idQuote); }
+function SelectAllCheckboxes(selectAll) {
+    var boxes = selectAll.closest('table').querySelectorAll('input[id$="grdChbItem"]');
+    for (var i = 0; i < boxes.length; i++) { boxes[i].checked = selectAll.checked; EnableDisableTextBoxes(boxes[i]); }
+}
+function EnableDisableTextBoxes(checkBox) {
+    var boxes = checkBox.closest('tr').querySelectorAll('input[type="text"]');
+    for (var i = 0; i < boxes.length; i++) boxes[i].disabled = !checkBox.checked;
+}
+function IsAllChecked(checkBox) {
+    var table = checkBox.closest('table'), boxes = table.querySelectorAll('input[id$="grdChbItem"]'), all = true;
+    for (var i = 0; i < boxes.length; i++) all = all && boxes[i].checked;
+    table.querySelector('input[id$="grdChbAll"]').checked = all;
+}
+function stClearWhenEmpty(txt, fields) {
+    if (!stControl(txt) || stControl(txt).value != '') return;
+    for (var i = 0; i < fields.length; i++) {
+        var field = stControl(fields[i]);
+        if (field && 'value' in field && field.tagName == 'INPUT') field.value = ''; else if (field) field.innerHTML = '';
+    }
+}
+function RemovePart() { stClearWhenEmpty('txtPart', ['hdnPartId']); }
+function RemoveModel() { stClearWhenEmpty('txtModel', ['hdnModelId']); }
+function RemoveReception() { stClearWhenEmpty('txtReception', ['hdnReceptionId']); }
+function removeLocation() { stClearWhenEmpty('txtLocationNumber', ['hdnLocationNumber', 'hdnDestinationId', 'lblLocationTypeData']); }
