@@ -25,4 +25,7 @@
     <asp:Button ID="Nuevo" runat="server" CausesValidation="false" OnClick="Nuevo_Click" />
     <asp:CustomValidator ID="custError" runat="server" />
     <asp:ValidationSummary ID="valError" runat="server" />
+<script type="text/javascript">
+function SetValue(idObservacion, nombre, descripcion) { window.returnValue = [idObservacion, nombre, descripcion]; window.close(); }
+</script>
 </asp:Content>

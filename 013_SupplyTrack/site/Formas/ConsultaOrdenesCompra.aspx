@@ -110,4 +110,10 @@
             <asp:ButtonColumn CommandName="Select" DataTextField="Numero" />
         </Columns>
     </asp:DataGrid>
+<script type="text/javascript">
+function radioButtonListOnClick() {
+    var materials = stControl('rblMaterials_Services').querySelector('input:checked');
+    stControl('rbPartes').style.display = !materials || materials.value == 'M' ? '' : 'none';
+}
+</script>
 </asp:Content>

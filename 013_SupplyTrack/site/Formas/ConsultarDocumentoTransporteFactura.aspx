@@ -115,6 +115,10 @@
     <input type="hidden" id="txtConectando" runat="server" />
     <input type="hidden" id="txtProcesando" runat="server" />
     <table><tr><td id="tdCeldaDer" runat="server"></td></tr></table>
+<script type="text/javascript">
+function OpenDetailsOrderServices(ids) { stOpenWindow('../WEB/Forms/Pop_DetailsOrderService.aspx?selectedIdsBL=' + ids, 900, 600); }
+function OpenDetailsOrderServicesExtraCharges(ids) { stOpenWindow('../WEB/Forms/Pop_DetailsOrderService.aspx?ExtraCharges=1&selectedIdsBL=' + ids, 900, 600); }
+</script>
 </form>
 </body>
 </html>

@@ -30,6 +30,9 @@
     <table id="Table3" runat="server"><tr><td></td></tr></table>
     <asp:CustomValidator ID="custError" runat="server" />
     <asp:Label ID="lblMensajes" runat="server" />
+<script type="text/javascript">
+function RequestCove(idFactura, request) { __doPostBack('RequestCove', idFactura + '|' + request); }
+</script>
 </form>
 </body>
 </html>

@@ -17,4 +17,13 @@
         </Columns>
     </asp:DataGrid>
     <asp:CustomValidator ID="cust" runat="server" />
+<script type="text/javascript">
+function SetValue(idDestino, pais, estado, ciudad, puerto, locode, transferencia) {
+    var query = new URLSearchParams(location.search), opener = window.opener ? window.opener.document : null;
+    if (opener && opener.getElementById(query.get('ctlDestino'))) opener.getElementById(query.get('ctlDestino')).value = idDestino;
+    if (opener && opener.getElementById(query.get('ctlNombreCompleto'))) opener.getElementById(query.get('ctlNombreCompleto')).value = puerto + ', ' + ciudad + ', ' + estado + ', ' + pais;
+    window.returnValue = idDestino;
+    window.close();
+}
+</script>
 </asp:Content>

@@ -395,6 +395,9 @@
     <asp:TextBox ID="txtObservations" runat="server" />
     <asp:Button ID="btnAddForums" runat="server" />
     <asp:Label ID="lblMessageCritical" runat="server" />
+<script type="text/javascript">
+function PackIssues(idProvider) { stOpenWindow('../WEB/Forms/Pag_PackIssues.aspx?IdProvider=' + idProvider, 900, 600); }
+</script>
 </form>
 </body>
 </html>

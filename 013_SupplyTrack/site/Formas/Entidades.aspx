@@ -221,4 +221,7 @@
     <asp:Image ID="Image4" runat="server" />
     <table id="tblEncabezado2" runat="server"><tr><td></td></tr></table>
     <table id="tblEncabezado1" runat="server"><tr><td></td></tr></table>
+<script type="text/javascript">
+function mensajeExiste(message) { alert(message); }
+</script>
 </asp:Content>

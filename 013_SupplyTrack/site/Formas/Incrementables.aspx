@@ -72,4 +72,10 @@
         </Columns>
     </asp:DataGrid>
     <asp:Label ID="lblModifiedWarning" runat="server" />
+<script type="text/javascript">
+function IncrementalChange(combo) {
+    var ids = ['txtInsuranceNumber', 'btnInsuranceValidation', 'lblInsuranceDescription', 'lblInsuranceSupplier', 'lblInsuranceType'];
+    for (var i = 0; i < ids.length; i++) if (stControl(ids[i])) stControl(ids[i]).style.display = combo.value == 'S' ? '' : 'none';
+}
+</script>
 </asp:Content>

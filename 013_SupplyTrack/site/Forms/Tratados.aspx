@@ -46,4 +46,7 @@
         </Columns>
     </asp:DataGrid>
     <table><tr><td id="tdCeldaDer" runat="server"></td></tr></table>
+<script type="text/javascript">
+function SetValue(idTratado) { window.returnValue = idTratado; window.close(); }
+</script>
 </asp:Content>

@@ -215,4 +215,8 @@
     <asp:Button ID="btnApplySeal" runat="server" OnClick="btnApplySeal_Click" />
     <asp:HiddenField ID="hdnRegistroContenedor" runat="server" />
     <asp:HiddenField ID="hdnIdContainer" runat="server" />
+<script type="text/javascript">
+function OpenPopViewInvoices(url) { stOpenWindow(url, 860, 600); }
+function ShowMessage(message) { alert(message); }
+</script>
 </asp:Content>

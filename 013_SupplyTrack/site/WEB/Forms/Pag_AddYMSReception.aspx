@@ -115,4 +115,10 @@
     <asp:Button ID="btnHidden" runat="server" OnClick="btnHidden_Click" />
     <ajax:ModalPopupExtender ID="ModalProgress" runat="server" />
     <asp:Panel ID="pnlPopup" runat="server" />
+<script type="text/javascript">
+function TimeLimitCheck() {
+    var limit = stControl('hfTimeLimit').value, initial = stControl('hfInitialTime').value;
+    if (initial > limit) stControl('lblExceptions').innerHTML = limit;
+}
+</script>
 </asp:Content>

@@ -116,4 +116,7 @@
     <asp:Button ID="btnDelete" runat="server" OnClick="btnDelete_Click" />
     <asp:Button ID="btnCancelAdd" runat="server" OnClick="btnCancelAdd_Click" />
     <asp:Button ID="btnClose" runat="server" OnClick="btnClose_Click" />
+<script type="text/javascript">
+function RepeatDetail() { var box = document.querySelector('table[id*="grd"] input[type="text"]'); if (box) box.focus(); }
+</script>
 </asp:Content>

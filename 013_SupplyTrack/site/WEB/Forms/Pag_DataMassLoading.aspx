@@ -102,4 +102,10 @@
     <asp:TextBox ID="txtSearchNorms" runat="server" />
     <asp:HiddenField ID="rutaSistemaClientes" runat="server" />
     <asp:HiddenField ID="tenant" runat="server" />
+<script type="text/javascript">
+function SelectAllChkBox() {
+    var all = document.getElementById('chkBoxSelectAll'), boxes = all.closest('table').querySelectorAll('input[type="checkbox"]');
+    for (var i = 0; i < boxes.length; i++) boxes[i].checked = all.checked;
+}
+</script>
 </asp:Content>

@@ -78,4 +78,10 @@
         </Columns>
     </asp:GridView>
     <asp:Button ID="btnAplicar" runat="server" Visible="false" OnClick="btnAplicar_Click" />
+<script type="text/javascript">
+function SelectAndVisible() {
+    var boxes = document.querySelectorAll('input[id$="ckdSeleccionado"]');
+    for (var i = 0; i < boxes.length; i++) boxes[i].checked = true;
+}
+</script>
 </asp:Content>

@@ -259,4 +259,12 @@
         </Columns>
     </asp:GridView>
     <uc:ModalProgress ID="ModalProgress1" runat="server" />
+<script type="text/javascript">
+function generalSettingsShow(id, show) { if (stControl(id)) stControl(id).style.display = show ? '' : 'none'; }
+function OcultarOpcion2() { generalSettingsShow('trPedimentoNum', false); }
+function OcultarOpcion3() { generalSettingsShow('trPedimentoRef', false); }
+function OcultarOpcion4() { generalSettingsShow('grdInvoiceSequenceResults', false); }
+function showMovementNoticePatternNumber() { generalSettingsShow('SequenceMovementNotice', true); stControl('txtMovementNotice').value = '1'; }
+function showTraficoPatternNumber() { generalSettingsShow('FoliosDoc', true); }
+</script>
 </asp:Content>

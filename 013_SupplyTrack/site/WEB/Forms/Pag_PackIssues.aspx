@@ -30,4 +30,10 @@
     <asp:Button ID="btnSend" runat="server" OnClick="btnSend_Click" />
     <ajax:ModalPopupExtender ID="ModalProgress" runat="server" />
     <asp:Panel ID="pnlPopup" runat="server" />
+<script type="text/javascript">
+function InvoiceWithoutDetail() { alert('<%= GetGlobalResourceObject("SupplyTrack", "InvoiceWithoutDetail") %>'); }
+function Sent() { alert('<%= GetGlobalResourceObject("SupplyTrack", "Sent") %>'); }
+function SelectDetail() { alert('<%= GetGlobalResourceObject("SupplyTrack", "PleaseSelectDetailsToRelate") %>'); }
+function SelectIssues() { stControl('rdbIssues').focus(); }
+</script>
 </asp:Content>

@@ -33,4 +33,7 @@
         <asp:BoundField DataField="Status" />
       </Columns>
     </asp:GridView>
+<script type="text/javascript">
+function Openpopup(url) { stOpenWindow(url, 800, 600); }
+</script>
 </asp:Content>

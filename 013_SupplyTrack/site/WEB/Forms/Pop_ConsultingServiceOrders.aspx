@@ -116,4 +116,10 @@
       </Columns>
     </asp:DataGrid>
     <asp:Button ID="btnApply" runat="server" OnClick="btnApply_Click" />
+<script type="text/javascript">
+function OpenSuppliers(values) {
+    var parts = values.split(',');
+    window.open('../../Formas/Entidades.aspx?Tipo=P&ActCatalogo=1&Funcion=ConsultarEntidad1&NumeroEntidad=' + parts[0] + '&OcultarCampos=Si&CtlRetorno=' + parts[1], null, 'width=800,height=400,location=no,menubar=no,status=yes,toolbar=no,scrollbars=yes,resizable=yes');
+}
+</script>
 </asp:Content>

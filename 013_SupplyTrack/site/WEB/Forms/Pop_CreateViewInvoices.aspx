@@ -19,4 +19,8 @@
         </Columns>
     </asp:GridView>
     </ContentTemplate></asp:UpdatePanel>
+<script type="text/javascript">
+function OpenPopInvoices(url) { stOpenWindow(url, 860, 600); }
+function RefreshCargoReleaseClosing() { stRefreshOpener(); }
+</script>
 </asp:Content>

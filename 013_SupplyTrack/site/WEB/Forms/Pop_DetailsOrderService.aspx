@@ -14,4 +14,9 @@
       </Columns>
     </asp:GridView>
     <asp:Button ID="btnApply" runat="server" OnClick="btnApply_Click" />
+<script type="text/javascript">
+function OpenPurchaseInvoiceIdsBL(ids) { stOpenWindow('Pag_PurchaseInvoiceFromBL.aspx?selectedIdsBL=' + ids, 900, 600); }
+function OpenPurchaseInvoiceExtraChargesIdsBL(ids) { stOpenWindow('Pag_PurchaseInvoiceFromBL.aspx?ExtraCharges=1&selectedIdsBL=' + ids, 900, 600); }
+function OpenPurchaseInvoiceExtraCharges(idBL) { stOpenWindow('Pag_PurchaseInvoiceFromBL.aspx?ExtraCharges=1&idBl=' + idBL, 900, 600); }
+</script>
 </asp:Content>

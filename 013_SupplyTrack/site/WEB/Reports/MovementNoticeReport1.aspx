@@ -16,4 +16,7 @@
     <ajax:MaskedEditExtender ID="meeEndDate" runat="server" TargetControlID="dtpFechaFinal" Mask="99/99/9999" MaskType="Date" />
     <ajax:MaskedEditValidator ID="mevEndDate" runat="server" ControlToValidate="dtpFechaFinal" ControlExtender="meeEndDate" />
     <asp:DropDownList ID="ddlTransferType" runat="server" />
+<script type="text/javascript">
+function MyFunction(title) { document.title = title; }
+</script>
 </asp:Content>
