@@ -320,7 +320,7 @@ BEGIN
     AND (IdClavePedimento IS NULL OR IdClavePedimento <= 0 OR p.IdClavePedimento = IdClavePedimento)
     AND (Remesa IS NULL OR Remesa <= 0 OR r.Number = Remesa)
     AND (Pedimento IS NULL OR Pedimento = '' OR p.NumeroPedimento LIKE CONCAT('%', Pedimento, '%'))
-    AND (Patente IS NULL OR Patente = '' OR p.Patente = Patente)
+    AND (Patente IS NULL OR Patente IN ('', '-1') OR p.Patente = Patente)
     AND (COVE IS NULL OR COVE = '' OR r.EDocument LIKE CONCAT('%', COVE, '%'))
     AND (Factura IS NULL OR Factura = '' OR EXISTS (SELECT 1 FROM (SELECT DISTINCT IdRemesa, IdInvoice AS IdFactura FROM GT_RemesaDetail) rf JOIN Factura f ON f.IdFactura = rf.IdFactura
          WHERE rf.IdRemesa = r.IdRemesa AND f.NumeroFactura LIKE CONCAT('%', Factura, '%')))
