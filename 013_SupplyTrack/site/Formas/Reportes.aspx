@@ -42,16 +42,17 @@
 <%@ Register TagPrefix="uc" TagName="RptProximosXVencer" Src="~/WEB/Controls/RptProximosXVencer.ascx" %>
 <%@ Register TagPrefix="uc" TagName="FormResultReport" Src="~/WEB/Controls/FormResultReport.ascx" %>
 <%@ Register TagPrefix="uc" TagName="PageLayout" Src="~/WEB/Sections/PageLayout.ascx" %>
+<%@ Register TagPrefix="st" Namespace="SupplyTrack.WEB.Controls" Assembly="SupplyTrack" %>
 <asp:Content ID="Content1" ContentPlaceHolderID="ContentPlaceHolder1" runat="server">
     <asp:ScriptManager ID="ScriptManager1" runat="server" />
-    <asp:RadioButtonList ID="rblFormatos" runat="server">
+    <st:ItemEnabledRadioButtonList ID="rblFormatos" runat="server">
         <asp:ListItem Value="0" Text="PDF" Selected="True" />
         <asp:ListItem Value="1" Text="Excel(2003-2007)" />
         <asp:ListItem Value="2" Text="Word" />
         <asp:ListItem Value="3" Text="Excel(97-2000)" />
         <asp:ListItem Value="4" Text="Pantalla" />
         <asp:ListItem Value="5" Text="Csv" />
-    </asp:RadioButtonList>
+    </st:ItemEnabledRadioButtonList>
     <asp:RadioButtonList ID="rblImporExportCO" runat="server" />
     <asp:RadioButtonList ID="rblTypeAff" runat="server" />
     <asp:RadioButtonList ID="rblTypeCO" runat="server" />
