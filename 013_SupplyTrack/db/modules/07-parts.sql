@@ -764,3 +764,35 @@ BEGIN
   ORDER BY r.MaterialNumber;
 END //
 DELIMITER ;
+
+-- MaterialReport (ST_SelectMaterial): the company's materials of a type (P part, M model; NULL both), their columns
+-- named after the report's parameters (GenerateParameters)
+DELIMITER //
+CREATE OR REPLACE PROCEDURE ST_SelectMaterial(IN idCompany INT, IN culture VARCHAR(10), IN Screen TINYINT, IN Type VARCHAR(1))
+BEGIN
+  SELECT p.NumeroParteCompania AS CompanyMaterial, p.DescParte AS Descripcion, p.DescParteIngles AS Description,
+         ump.Codigo AS UMP, p.Fraccion AS MexicanHTS, p.HTSNonDutiable AS AmericanHTS, umt.Codigo AS UMT,
+         IF(culture LIKE 'es%', umt.Nombre, umt.Name) AS UMTDescription, ax.Nombre AS ClasificationAnnex,
+         IF(culture LIKE 'es%', tm.Nombre, tm.Name) AS MaterialType, p.ECCN, p.Activo AS Active
+  FROM Parte p LEFT JOIN GT_CATALOGOS ump ON ump.IdCatalogo = p.IdUMP LEFT JOIN GT_CATALOGOS umt ON umt.IdCatalogo = p.IdUMC
+    LEFT JOIN GT_CATALOGOS ax ON ax.IdCatalogo = p.IdAnexo LEFT JOIN GT_CATALOGOS tm ON tm.IdCatalogo = p.IdTipoMaterial
+  WHERE p.IdCompania = idCompany AND (Type IS NULL OR Type = '' OR p.Tipo = Type)
+  ORDER BY p.Tipo, p.NumeroParteCompania;
+END //
+-- MissingConversionsReport (ST_SelectMissingConversionsUMPCatalogoBOM): the parts of the company's actual BOMs whose
+-- unit there is not the part's purchase unit (UMP) and no active conversion (the part's or a general one) goes from it
+-- to the UMP
+CREATE OR REPLACE PROCEDURE ST_SelectMissingConversionsUMPCatalogoBOM(IN idCompany INT, IN culture VARCHAR(10), IN Screen TINYINT)
+BEGIN
+  SELECT DISTINCT p.NumeroParteCompania AS NumeroParte, p.DescParte AS Descripcion,
+         COALESCE(bu.Codigo, a.UnitOfMeasure) AS UMActualBOM, ump.Codigo AS UMPCatalogo
+  FROM MaterialStructureActual a JOIN Parte p ON p.IdParte = a.IdPart
+    LEFT JOIN GT_CATALOGOS bu ON bu.IdCatalogo = a.IdUOM LEFT JOIN GT_CATALOGOS ump ON ump.IdCatalogo = p.IdUMP
+  WHERE a.IdCompany = idCompany
+    AND NOT (COALESCE(a.IdUOM, -1) = COALESCE(p.IdUMP, -2) OR COALESCE(a.UnitOfMeasure, '') = COALESCE(ump.Codigo, '-'))
+    AND NOT EXISTS (SELECT 1 FROM GT_ConversionesUnidadesMedida c
+                    WHERE c.Activo = 1 AND c.IdUMDestino = p.IdUMP AND (c.IdParte IS NULL OR c.IdParte = p.IdParte)
+                      AND (c.IdUMOrigen = a.IdUOM OR c.IdUMOrigen = (SELECT u.IdCatalogo FROM GT_CATALOGOS u WHERE u.Codigo = a.UnitOfMeasure LIMIT 1)))
+  ORDER BY p.NumeroParteCompania;
+END //
+DELIMITER ;
