@@ -1259,3 +1259,75 @@ CREATE TABLE IF NOT EXISTS GT_FraccionesXImpuesto (
   ObsImpo VARCHAR(1000) NULL,
   ObsExpo VARCHAR(1000) NULL
 );
+
+-- ReportePedimentosBRINOVO (ObtenerInformacionReportePedimentosBRINOVO): the company's pedimentos paid in the dates (NULL:
+-- open), imports (DataSet1) and exports (DataSet2), an invoice item a row, with the pedimento's contributions (IVA, DTA,
+-- IGI, IEPS, PRV) and their payment method; columns named after the report's parameters
+DELIMITER //
+CREATE OR REPLACE PROCEDURE ObtenerInformacionReportePedimentosBRINOVO(IN IdCompania INT, IN FechaPagoInicial DATETIME,
+  IN FechaPagoFinal DATETIME)
+BEGIN
+  CREATE OR REPLACE TEMPORARY TABLE tmpBRINOVO AS
+    SELECT p.TipoOperacion AS Op, p.NumeroPedimento, p.Patente, c.Clave AS ClavePedimento, o.NumeroPedimento AS PedimentoOriginal,
+           p.Observaciones, p.ClaveAduana AS Aduana, p.FechaPago, p.ValorAduana, p.ValorComercial,
+           (SELECT SUM(x.Importe) FROM GT_ContribucionesXPedimentoSAAIM3 x JOIN GT_Cuotas q ON q.IdCuota = x.IdCuota WHERE x.IdPrepedimento = p.IdPrepedimento AND q.Clave = 'IVA') AS IVA,
+           (SELECT MIN(x.IdFormaPago) FROM GT_ContribucionesXPedimentoSAAIM3 x JOIN GT_Cuotas q ON q.IdCuota = x.IdCuota WHERE x.IdPrepedimento = p.IdPrepedimento AND q.Clave = 'IVA') AS FormaPagoIVA,
+           (SELECT SUM(x.Importe) FROM GT_ContribucionesXPedimentoSAAIM3 x JOIN GT_Cuotas q ON q.IdCuota = x.IdCuota WHERE x.IdPrepedimento = p.IdPrepedimento AND q.Clave = 'DTA') AS DTA,
+           (SELECT MIN(x.IdFormaPago) FROM GT_ContribucionesXPedimentoSAAIM3 x JOIN GT_Cuotas q ON q.IdCuota = x.IdCuota WHERE x.IdPrepedimento = p.IdPrepedimento AND q.Clave = 'DTA') AS FormaPagoDTA,
+           (SELECT SUM(x.Importe) FROM GT_ContribucionesXPedimentoSAAIM3 x JOIN GT_Cuotas q ON q.IdCuota = x.IdCuota WHERE x.IdPrepedimento = p.IdPrepedimento AND q.Clave = 'IGI') AS IGI,
+           (SELECT MIN(x.IdFormaPago) FROM GT_ContribucionesXPedimentoSAAIM3 x JOIN GT_Cuotas q ON q.IdCuota = x.IdCuota WHERE x.IdPrepedimento = p.IdPrepedimento AND q.Clave = 'IGI') AS FormaPagoIGI,
+           (SELECT SUM(x.Importe) FROM GT_ContribucionesXPedimentoSAAIM3 x JOIN GT_Cuotas q ON q.IdCuota = x.IdCuota WHERE x.IdPrepedimento = p.IdPrepedimento AND q.Clave = 'IEPS') AS IEPS,
+           (SELECT MIN(x.IdFormaPago) FROM GT_ContribucionesXPedimentoSAAIM3 x JOIN GT_Cuotas q ON q.IdCuota = x.IdCuota WHERE x.IdPrepedimento = p.IdPrepedimento AND q.Clave = 'IEPS') AS FormaPagoIEPS,
+           (SELECT SUM(x.Importe) FROM GT_ContribucionesXPedimentoSAAIM3 x JOIN GT_Cuotas q ON q.IdCuota = x.IdCuota WHERE x.IdPrepedimento = p.IdPrepedimento AND q.Clave = 'PRV') AS Prevalid,
+           (SELECT MIN(x.IdFormaPago) FROM GT_ContribucionesXPedimentoSAAIM3 x JOIN GT_Cuotas q ON q.IdCuota = x.IdCuota WHERE x.IdPrepedimento = p.IdPrepedimento AND q.Clave = 'PRV') AS FormaPagoPrevalid,
+           f.EDocument AS COVE, d.NumeroFactura, d.FechaFactura, d.Descripcion AS DescripcionMercancia, e.RazonSocial AS ProveedorExportador,
+           CONCAT_WS(', ', e.Dir1, e.Ciudad, e.Estado) AS Domicilio, e.RFC AS IDFiscal, d.Fraccion AS FraccionArancelaria,
+           p.TipoCambio AS TipoCambioPedimento, p.Referencia AS ReferenciaAgenteAduanal, d.ValorDolares AS ImporteUSD,
+           d.Cantidad AS NumeroUnidades, d.NumeroPartida AS Num
+    FROM GT_Prepedimento p LEFT JOIN GT_ClavesPedimento c ON c.IdClave = p.IdClavePedimento
+      LEFT JOIN GT_Prepedimento o ON o.IdPrepedimento = p.IdPrepedimentoRectificado
+      LEFT JOIN GT_DetallePrepedimento d ON d.IdPrepedimento = p.IdPrepedimento
+      LEFT JOIN Factura f ON f.NumeroFactura = d.NumeroFactura AND f.IdCompania = p.IdCompany
+      LEFT JOIN GT_ENTIDADES e ON e.IdEntidad = IF(p.TipoOperacion = 1, f.IdProveedor, f.IdCliente)
+    WHERE p.IdCompany = IdCompania AND p.Activo = 1
+      AND (FechaPagoInicial IS NULL OR p.FechaPago >= FechaPagoInicial)
+      AND (FechaPagoFinal IS NULL OR p.FechaPago < FechaPagoFinal + INTERVAL 1 DAY);
+  SELECT * FROM tmpBRINOVO WHERE Op = 1 ORDER BY FechaPago, NumeroPedimento, Num;
+  SELECT * FROM tmpBRINOVO WHERE Op = 2 ORDER BY FechaPago, NumeroPedimento, Num;
+END //
+-- ImpresionDocumentos AP (clsPrepedimento.ConsultarRptAuditoria, GT_ReporteAuditoriaPedimento): the pedimento's audit:
+-- its head (Encabezado), items (Detalle) and identifiers (Identificadores)
+CREATE OR REPLACE PROCEDURE GT_ReporteAuditoriaPedimento(IN idPrepedimento INT, IN culture VARCHAR(10))
+BEGIN
+  SELECT p.IdPrepedimento, p.NumeroPedimento, p.Patente, p.ClaveAduana AS Aduana, c.Clave, IF(p.TipoOperacion = 1, 'IMP', 'EXP') AS TipoOperacion,
+         p.FechaPago, p.FechaPresentacion, p.TipoCambio, p.ValorDolares, p.ValorComercial, p.ValorAduana, p.PesoBruto, p.Bultos,
+         e.RazonSocial AS Compania, e.RFC
+  FROM GT_Prepedimento p LEFT JOIN GT_ClavesPedimento c ON c.IdClave = p.IdClavePedimento LEFT JOIN GT_ENTIDADES e ON e.IdEntidad = p.IdCompany
+  WHERE p.IdPrepedimento = idPrepedimento;
+  SELECT d.IdPrepedimento, d.NumeroPartida, d.NumeroFactura, d.FechaFactura, pa.NumeroParteCompania AS NumeroParte, d.Descripcion,
+         d.Fraccion, d.Cantidad, d.CantidadUMT, d.PrecioUnitario, d.ValorDolares, d.ValorComercial, d.ValorAduana
+  FROM GT_DetallePrepedimento d LEFT JOIN Parte pa ON pa.IdParte = d.IdParte
+  WHERE d.IdPrepedimento = idPrepedimento ORDER BY d.NumeroPartida;
+  SELECT i.IdPrepedimento, i.IdPartida, i.Identificador, i.Complemento1, i.Complemento2, i.Complemento3
+  FROM GT_IdentificadoresXPedimento i WHERE i.IdPrepedimento = idPrepedimento ORDER BY i.IdPartida, i.Identificador;
+END //
+-- Prepedimento's remittance print (clsPrepedimento.ST_ReporteRemesa, ReportRemesa): the remittance's seals one a row
+-- (RemesaSeals, from its comma-separated Seals), then the remittance with its pedimento and invoice lines (RemesaDS)
+CREATE OR REPLACE PROCEDURE ST_ReporteRemesa(IN IdRemesa INT)
+BEGIN
+  SELECT TRIM(s.Seal) AS Seal FROM (
+    SELECT SUBSTRING_INDEX(SUBSTRING_INDEX(r.Seals, ',', n.n), ',', -1) AS Seal
+    FROM GT_Remesa r JOIN (SELECT 1 AS n UNION ALL SELECT 2 UNION ALL SELECT 3 UNION ALL SELECT 4 UNION ALL SELECT 5 UNION ALL SELECT 6
+                           UNION ALL SELECT 7 UNION ALL SELECT 8 UNION ALL SELECT 9 UNION ALL SELECT 10) n
+      ON n.n <= 1 + LENGTH(r.Seals) - LENGTH(REPLACE(r.Seals, ',', ''))
+    WHERE r.IdRemesa = IdRemesa AND r.Seals IS NOT NULL AND r.Seals <> '') s;
+  SELECT r.IdRemesa, r.Number AS Remesa, r.FechaRemesa, r.IdentificadorTransporte, r.EDocument, r.PesoBruto, r.Bundles,
+         r.BrandsNumbersBulks, r.Vehicle, r.Comments, p.NumeroPedimento, p.Patente, p.ClaveAduana AS Aduana, c.Clave,
+         e.RazonSocial AS Compania, e.RFC, f.NumeroFactura, fd.Item, pa.NumeroParteCompania AS NumeroParte, fd.Descripcion, d.Quantity
+  FROM GT_Remesa r JOIN GT_Prepedimento p ON p.IdPrepedimento = r.IdPrepedimento
+    LEFT JOIN GT_ClavesPedimento c ON c.IdClave = p.IdClavePedimento LEFT JOIN GT_ENTIDADES e ON e.IdEntidad = p.IdCompany
+    LEFT JOIN GT_RemesaDetail d ON d.IdRemesa = r.IdRemesa LEFT JOIN Factura f ON f.IdFactura = d.IdInvoice
+    LEFT JOIN FacturaDetalle fd ON fd.IdDetalleFactura = d.IdInvoiceDetail LEFT JOIN Parte pa ON pa.IdParte = fd.IdParte
+  WHERE r.IdRemesa = IdRemesa ORDER BY d.IdRemesaDetail;
+END //
+DELIMITER ;
