@@ -158,6 +158,12 @@ CREATE TABLE IF NOT EXISTS ST_WMSLocation (
 INSERT IGNORE INTO ST_WMSLocation (IdWMSLocation, IdLocation, Code, Description, IdStatusWMS, Predeterminado, Rejected) VALUES
   (11701, 11702, 'R01-N1', 'Rack 1 nivel 1', 1, 1, 0), (11702, 11702, 'REJ-01', 'Rechazos', 2, 0, 1),
   (11703, 11702, 'R01-N2', 'Rack 1 nivel 2', 1, 0, 0);
+-- A storage place's code under its parents' (WMSLocationBLL: "parent / code", unique at the location)
+ALTER TABLE ST_WMSLocation ADD COLUMN IF NOT EXISTS STCode VARCHAR(500) NULL;
+UPDATE ST_WMSLocation SET STCode = Code WHERE STCode IS NULL AND IdWMSLocationP IS NULL;
+-- The statuses a storage place of ALM01 takes (Pag_AddWMSLocation's status list; of ST_InventoryStatusWMS)
+INSERT IGNORE INTO ST_RelStatusWMS (IdUbicacion, IdStatusWMS, Code, Description, Name) VALUES
+  (11702, 1, 'DISP', 'Disponible', 'Available'), (11702, 2, 'INSP', 'En inspección', 'In inspection'), (11702, 3, 'RES', 'Reservado', 'Reserved');
 
 -- Merchandise received into a warehouse reception (Pop_SearchReceptionMerchandise): a packing list line reaching its
 -- receiver location is pending until a reception takes it in; what the reception typed for it (tracking and control

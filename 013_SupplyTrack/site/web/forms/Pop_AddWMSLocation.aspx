@@ -13,17 +13,16 @@
     <asp:TextBox ID="txtParentLocation" runat="server" />
     <asp:RequiredFieldValidator ID="RequiredtxtLocation" runat="server" ControlToValidate="txtParentLocation" />
     <asp:Label ID="lblCanReceive" runat="server" />
-    <asp:CheckBox ID="chkCanReceive" runat="server" OnClick="chkCanReceive_Click" />
+    <asp:CheckBox ID="chkCanReceive" runat="server" AutoPostBack="true" OnCheckedChanged="chkCanReceive_Click" />
     <asp:Label ID="lblCode" runat="server" />
     <asp:TextBox ID="txtCode" runat="server" />
-    <asp:RequiredFieldValidator ID="RequiredtxtCode" runat="server" ControlToValidate="txtERPCode" />
+    <asp:RequiredFieldValidator ID="RequiredtxtCode" runat="server" ControlToValidate="txtCode" />
     <asp:Label ID="lblAutomaticGeneration" runat="server" />
-    <asp:CheckBox ID="chkAutomaticGeneration" runat="server" OnCheckedChanged="chkAutomaticGeneration_CheckedChanged" />
+    <asp:CheckBox ID="chkAutomaticGeneration" runat="server" AutoPostBack="true" OnCheckedChanged="chkAutomaticGeneration_CheckedChanged" />
     <asp:Label ID="lblERPCode" runat="server" />
     <asp:TextBox ID="txtERPCode" runat="server" />
-    <div id="divGenerationLabel" runat="server"></div>
-    <asp:Label ID="lblSubffix" runat="server" />
-    <div id="divGenerationText" runat="server"></div>
+    <div id="divGenerationLabel" runat="server"><asp:Label ID="lblSubffix" runat="server" /></div>
+    <div id="divGenerationText" runat="server">
     <asp:TextBox ID="txtRangeA" runat="server" />
     <asp:Label ID="lblTo" runat="server" />
     <asp:TextBox ID="txtRangeB" runat="server" />
@@ -31,15 +30,17 @@
     <ajax:MaskedEditExtender ID="vldRangeB" runat="server" TargetControlID="txtRangeB" />
     <asp:RequiredFieldValidator ID="rfvRangeA" runat="server" ControlToValidate="txtRangeA" />
     <asp:RequiredFieldValidator ID="rfvRangeB" runat="server" ControlToValidate="txtRangeB" />
+    </div>
     <asp:Label ID="lblDescription" runat="server" />
     <asp:TextBox ID="txtDescription" runat="server" />
     <asp:RequiredFieldValidator ID="RequiredtxtDescription" runat="server" ControlToValidate="txtDescription" />
     <asp:Label ID="lblDefault" runat="server" />
     <asp:CheckBox ID="chkDefault" runat="server" />
-    <table><tr id="trStatus" runat="server"><td></td></tr></table>
+    <table><tr id="trStatus" runat="server"><td>
     <asp:Label ID="lblStatus" runat="server" />
     <asp:RadioButtonList ID="rblStatus" runat="server" />
     <asp:RequiredFieldValidator ID="rfvStatus" runat="server" ControlToValidate="rblStatus" />
+    </td></tr></table>
     <asp:Button ID="btnApply" runat="server" OnClick="btnApply_Click" />
     <asp:Button ID="btnCreateCopy" runat="server" OnClick="btnCreateCopy_Click" />
     <asp:Button ID="btnDelete" runat="server" OnClick="btnDelete_Click" />
