@@ -1,9 +1,11 @@
 // Module 16 (cargo releases, pickups and cargo orders) through the running site: a cargo release typed into its page
 // (location, destination, container, carrier, number, PRO number, driver) is stored and found again by its number;
 // applying a new cargo release that has no container yet gets the page's own message; a cargo order typed into its page
-// (office, operator, guide, departure, freight) takes its number from the office's pattern and is found by its operator.
+// (office, operator, guide, departure, freight) takes its number from the office's pattern and is found by its operator;
+// the carrier page's pickup requests for two release events open in Pop_PickupRequest by their own ids.
 using System;
 using System.Collections.Generic;
+using System.Text.RegularExpressions;
 using MySqlConnector;
 using SupplyTrack.Tests.Start;
 using Xunit;
@@ -84,6 +86,30 @@ namespace SupplyTrack.Tests.Modules
             c.Get("/WEB/Forms/Pag_SearchCargoOrder.aspx?OperationType=1");
             c.Post(new Dictionary<string, string> { { "txtOperador", operador }, { "btnBuscar", "x" } });
             Assert.Contains(number, c.Html);
+        }
+
+        [Fact]
+        public void TheCarrierPagesPickupRequestsOpenInTheirPopup()
+        {
+            const string reset = "DELETE p, d FROM ST_PickupRequest p JOIN ST_PickupRequestDetail d ON d.IdPickupRequest = p.IdPickupRequest"
+                + " WHERE d.IdReleaseDetail IN (9001, 9002); UPDATE ST_ReleaseDetail SET IdCarrier = NULL WHERE IdReleaseDetail IN (9001, 9002)";
+            Scalar(reset);
+            var c = new SiteClient(site);
+            c.Get("/WEB/Forms/Pag_CarrierRelease.aspx");
+            var typed = new Dictionary<string, string> { { "ButtonApply", "Apply" } };
+            foreach (Match row in Regex.Matches(c.Html, "<tr>(?:(?!</tr>).)*>REL-900[12]<(?:(?!</tr>).)*</tr>", RegexOptions.Singleline))
+            {
+                string name = Regex.Match(row.Value, "name=\"([^\"]*\\$)cmbSelectCarrier\"").Groups[1].Value;
+                typed[name + "cmbSelectCarrier"] = "9003";
+                typed[name + "CheckBoxSelect"] = "on";
+            }
+            c.Post(typed);
+            string ids = Regex.Match(c.Html, "Pop_PickupRequest.aspx\\?lsturl=([0-9%C]+)&").Groups[1].Value.Replace("%2C", ",");
+            Assert.Equal((string)Scalar("SELECT GROUP_CONCAT(IdPickupRequest ORDER BY IdPickupRequest) FROM ST_PickupRequestDetail WHERE IdReleaseDetail IN (9001, 9002)"), ids);
+            c.Get("/WEB/Forms/Pop_PickupRequest.aspx?lsturl=" + ids + "&type=R");
+            foreach (string id in ids.Split(','))
+                Assert.Matches("lblPickupRequest[^>]*>" + id + "<", c.Html);
+            Scalar(reset);
         }
     }
 }

@@ -4,7 +4,8 @@
 // reception opened in Pag_WMSReception at ALM01 (11702) is stored, and the same number again at that location gets the
 // page's own message; the pending packing list line of MP-902 is received into a reception
 // (Pop_SearchReceptionMerchandise), placed at R01-N1 and part of it relocated to R01-N2 (Pag_WMSRelocation); the
-// cross-dock popup lists the equipments going to ALM01 with their freight payment.
+// cross-dock popup lists the equipments going to ALM01 with their freight payment; a storage place typed into ALM01's
+// WMS locations popup (where Ubicaciones opens it) with one of the location's statuses is stored.
 using System.Collections.Generic;
 using System.Text.RegularExpressions;
 using MySqlConnector;
@@ -128,6 +129,20 @@ namespace SupplyTrack.Tests.Modules
             c.Get("/WEB/Forms/Pop_AddCrossDocking.aspx?idCargoRelease=1&idLocation=11702");
             Assert.Contains("CAJA-53-118", c.Html);
             Assert.Matches("selected=\"selected\" value=\"[PC]\"", c.Html);
+        }
+
+        [Fact]
+        public void AStoragePlaceTypedInTheLocationsPopupIsStored()
+        {
+            Scalar("DELETE FROM ST_WMSLocation WHERE IdLocation = 11702 AND Code = 'T17-A'");
+            var c = new SiteClient(site);
+            c.Get("/web/forms/Pop_AddWMSLocation.aspx?IdLocation=11702");
+            c.Post(new Dictionary<string, string> { { "__EVENTARGUMENT", "11702" } }, "btnPostBack");   // the location's node of the tree
+            c.Post(new Dictionary<string, string> { { "btnNew", "New" } });
+            c.Post(new Dictionary<string, string> { { "chkCanReceive", "on" } }, "chkCanReceive");
+            Assert.Contains(">In inspection</label>", c.Html);
+            c.Post(new Dictionary<string, string> { { "txtCode", "T17-A" }, { "txtERPCode", "ERP-T17" }, { "txtDescription", "Anaquel T17" }, { "rblStatus", "2" }, { "btnApply", "Apply" } });
+            Assert.Equal(1L, System.Convert.ToInt64(Scalar("SELECT COUNT(*) FROM ST_WMSLocation WHERE IdLocation = 11702 AND Code = 'T17-A' AND ERPCode = 'ERP-T17' AND IdStatusWMS = 2 AND CanRecive = 1")));
         }
     }
 }

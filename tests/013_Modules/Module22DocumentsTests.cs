@@ -6,7 +6,8 @@
 // CartaInstrucciones is stored and found by ConsultarCI; the transfer proof report hands a proof's lines, what is pending
 // and the invoice that took a line to the report stand-in; an image attached to a purchase order through Pag_AttachFile is
 // stored zipped, its page opens and lists it, and it is downloaded; the images of a part are listed in Imagenes and shown
-// by VisorImagenes; a purchase order and a transport document's shipping instructions print through ImpresionDocumentos.
+// by VisorImagenes; a purchase order and a transport document's shipping instructions print through ImpresionDocumentos;
+// choosing the purchase order type in the document manager, then OC-9002, lists the order without an error.
 using System;
 using System.Collections.Generic;
 using System.IO;
@@ -278,6 +279,19 @@ namespace SupplyTrack.Tests.Modules
             Assert.StartsWith("%PDF", c.Html);
             c.Get("/Formas/ImpresionDocumentos.aspx?Tipo=IE&Id=9001");
             Assert.StartsWith("%PDF", c.Html);
+        }
+
+        [Fact]
+        public void TheDocumentManagerTakesATypeThenAnOrder()
+        {
+            var c = new SiteClient(site);
+            c.Get("/WEB/Forms/Pag_DocumentManager.aspx");
+            c.Post(new Dictionary<string, string> { { "ddlDocType", "POR" } }, "ddlDocType");
+            Assert.Equal("", Label(c, "lblMessage"));
+            c.Post(new Dictionary<string, string> { { "acPurchaseOrder$txtAutoCompleteAdd", "OC-9002" }, { "acPurchaseOrder$hfdId", "9002" },
+                { "acPurchaseOrder$hfdName", "OC-9002" }, { "__EVENTARGUMENT", "Select" } }, "ctl00$ContentPlaceHolder1$acPurchaseOrder");
+            Assert.Equal("", Label(c, "lblMessage"));
+            Assert.Contains("hdnIdDoc\" value=\"9002\"", c.Html);
         }
     }
 }
