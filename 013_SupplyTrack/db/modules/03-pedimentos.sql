@@ -288,7 +288,8 @@ END //
 -- (ConsultarConversion); the treaty rate of a tariff item for a country (ConsultarTL); the payment form of an item
 -- (ActualizarFormaPagoSugerida); details removed (ids comma separated) with the header's values of those left
 -- (EliminarDetallesPrepedimento); the comments of all its items removed (EliminarTodoPedimentoDetailNote,
--- ComentariosXPartida); its air waybills and guides (ConsultarGuiasXPrepedimento, GuiasPorPrepedimento)
+-- ComentariosXPartida); the transport documents that carry its invoices, with the traffic, supplier or customer and
+-- carrier (ConsultarGuiasXPrepedimento, GuiasPorPrepedimento)
 CREATE OR REPLACE PROCEDURE GT_AplicarMotivoRectificacion(IN idPrepedimento INT, IN motivoRectificacion VARCHAR(500), IN clavePedimento VARCHAR(20))
 BEGIN
   UPDATE GT_Prepedimento p SET p.MotivoRectificacion = motivoRectificacion, p.ClavePedimentoRectificacion = clavePedimento
@@ -332,7 +333,16 @@ BEGIN
 END //
 CREATE OR REPLACE PROCEDURE GT_ConsultarGuiasXPrepedimento(IN idPrepedimento INT, IN culture VARCHAR(10))
 BEGIN
-  SELECT g.IdGuiaXPedimento, g.Guia, g.IdentificadorGuia FROM GT_GuiasXPedimento g WHERE g.IdPrepedimento = idPrepedimento ORDER BY g.Guia;
+  SELECT DISTINCT (SELECT MIN(st.TrackingNumber) FROM ST_InvoiceXShipmentTrafico sx JOIN ST_ShipmentTrafico st ON st.IdShipmentTrafico = sx.IdShipmentTrafico
+                   WHERE sx.IdInvoice = f.IdFactura) AS Trafico, f.NumeroFactura AS Factura, e.RazonSocial AS Proveedor, t.Guia1 AS Guia,
+    t.TipoTransporte, c.NumeroEntidad AS Codigo, c.RazonSocial AS ProveedorTransporte
+  FROM FacturaXPedimento fx JOIN Factura f ON f.IdFactura = fx.IdFactura
+    JOIN FacturaDetalle d ON d.IdFactura = f.IdFactura JOIN ST_PackingListDetail l ON l.IdDetalleFactura = d.IdDetalleFactura
+    JOIN ST_PackingList pl ON pl.IdPackingList = l.IdPackingList JOIN ST_DocumentoTransporte t ON t.IdDocumentoTransporte = pl.IdTransportDocument
+    LEFT JOIN GT_ENTIDADES e ON e.IdEntidad = CASE WHEN f.Compra = 1 THEN f.IdProveedor ELSE f.IdCliente END
+    LEFT JOIN GT_ENTIDADES c ON c.IdEntidad = t.IdTransportista
+  WHERE fx.IdPrepedimento = idPrepedimento
+  ORDER BY Factura, Guia;
 END //
 -- ReportePedimentos' Excel (clsPrepedimento.ConsultarRptPedimentos): the company's pedimentos by the filters given
 -- (payment dates yyyyMMdd), those with (transferencia 1) or without their SAAI M3 items, one row a detail with its
