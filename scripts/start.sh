@@ -81,6 +81,8 @@ mkdir -p /tmp/supplytrack-site/temp /tmp/supplytrack-site/imports /tmp/supplytra
 mkdir -p "$site/SAAIM3"
 # and the conversion factor files Pag_LoadFactorConversion saves for its SSIS package
 mkdir -p "$site/SSIS/TempLoadConversionFactor/Excel_Files"
+# and the PDFs and workbooks the documents and reports write before sending them (Server.MapPath("../Reportes/Temp/"))
+mkdir -p "$site/Reportes/Temp"
 
 echo "== Starting the host"
 export SUPPLYTRACK_DB="${SUPPLYTRACK_DB:-Server=127.0.0.1;Port=$DB_PORT;Database=supplytrack;User Id=supplytrack;Password=supplytrack;}"
