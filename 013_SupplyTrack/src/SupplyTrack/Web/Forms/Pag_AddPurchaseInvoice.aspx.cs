@@ -321,6 +321,7 @@ namespace SupplyTrack.WEB.Forms
                 FileStream output1 = new FileStream(System.Configuration.ConfigurationSettings.AppSettings["ReportPath"] + filename1, FileMode.Create, FileAccess.Write, FileShare.None);
                 iTextSharp.text.pdf.PdfReader reader1 = new iTextSharp.text.pdf.PdfReader(pdf);
                 iTextSharp.text.pdf.PdfEncryptor.Encrypt(reader1, output1, true, string.Empty, System.Configuration.ConfigurationSettings.AppSettings["PDFEncryptPassword"], iTextSharp.text.pdf.PdfWriter.AllowPrinting);
+                output1.Close();
                 FileStream oSourceStream1 = System.IO.File.Open(System.Configuration.ConfigurationSettings.AppSettings["ReportPath"] + filename1, FileMode.Open);
                 byte[] buffer1 = new byte[oSourceStream1.Length];
                 oSourceStream1.Read(buffer1, 0, (int)oSourceStream1.Length);
