@@ -339,6 +339,38 @@ BEGIN
   END IF;
 END //
 
+-- clsDocumentoTransporte.ConsultarDatosImpresionPackingList (the packing list PDF of PackingList's notification): its
+-- document, its header (equipment, carrier), its lines, and the numbers of the orders, invoices and releases of its lines
+CREATE OR REPLACE PROCEDURE ST_ConsultarDatosImpresionPackingList(IN idPackingList INT, IN culture VARCHAR(10))
+BEGIN
+  SELECT d.IdDocumentoTransporte, d.Guia1, d.TipoTransporte, d.FechaSalida, d.FechaETA
+  FROM ST_PackingList p JOIN ST_DocumentoTransporte d ON d.IdDocumentoTransporte = p.IdTransportDocument
+  WHERE p.IdPackingList = idPackingList;
+  SELECT p.IdPackingList, p.PackingListNumber, p.EquipmentNumber, c.Nombre AS Equipo, p.SerialNumber, p.Brand, p.Plates,
+         p.Driver, t.RazonSocial AS Transportista
+  FROM ST_PackingList p LEFT JOIN GT_CATALOGOS c ON c.IdCatalogo = p.IdEquipmentType
+    LEFT JOIN ST_DocumentoTransporte d ON d.IdDocumentoTransporte = p.IdTransportDocument
+    LEFT JOIN GT_ENTIDADES t ON t.IdEntidad = d.IdTransportista
+  WHERE p.IdPackingList = idPackingList;
+  SELECT l.IdPackingListDetail, pa.NumeroParteCompania AS NumeroParte,
+         CASE WHEN culture LIKE 'en%' THEN COALESCE(pa.DescParteIngles, pa.DescParte) ELSE pa.DescParte END AS Descripcion,
+         l.Quantity AS Cantidad, f.NumeroFactura
+  FROM ST_PackingListDetail l LEFT JOIN Parte pa ON pa.IdParte = l.IdPart
+    LEFT JOIN FacturaDetalle fd ON fd.IdDetalleFactura = l.IdDetalleFactura LEFT JOIN Factura f ON f.IdFactura = fd.IdFactura
+  WHERE l.IdPackingList = idPackingList ORDER BY l.IdPackingListDetail;
+  SELECT DISTINCT o.NumeroOrden AS Number
+  FROM ST_PackingListDetail l JOIN ST_FacturaXOrdenCompra x ON x.IdDetalleFactura = l.IdDetalleFactura
+    JOIN ST_PartesXOrdenCompra od ON od.IdPartesXOrdenCompra = x.IdPartesXOrdenCompra JOIN ST_OrdenCompra o ON o.IdOrden = od.IdOrden
+  WHERE l.IdPackingList = idPackingList;
+  SELECT DISTINCT f.NumeroFactura AS Number
+  FROM ST_PackingListDetail l JOIN FacturaDetalle fd ON fd.IdDetalleFactura = l.IdDetalleFactura JOIN Factura f ON f.IdFactura = fd.IdFactura
+  WHERE l.IdPackingList = idPackingList;
+  SELECT DISTINCT r.Number
+  FROM ST_PackingListDetail l JOIN ST_FacturaXOrdenCompra x ON x.IdDetalleFactura = l.IdDetalleFactura
+    JOIN ST_ReleaseDetail rd ON rd.IdReleaseDetail = x.IdReleaseDetail JOIN ST_Release r ON r.IdRelease = rd.IdRelease
+  WHERE l.IdPackingList = idPackingList;
+END //
+
 -- clsDocumentoTransporte.ValidarPackingRecibido (PackingList's line delete): whether the packing list line was received
 -- (Recibida), what of it crossed (none kept: 0), the packages of its packing list and whether its document was received
 -- in the yard (YMS) or any line of it in the warehouse (WMS)
