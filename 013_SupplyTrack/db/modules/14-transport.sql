@@ -371,6 +371,17 @@ BEGIN
   WHERE l.IdPackingList = idPackingList;
 END //
 
+-- clsDocumentoTransporte.ConsultarOrdenesXDetallePacking (PackingList's line selected): the orders of the packing list
+-- line's invoice line, who made them and when
+CREATE OR REPLACE PROCEDURE SP_ConsultarOrdenesXDetallePacking(IN IdDetallePackingList INT)
+BEGIN
+  SELECT DISTINCT o.IdOrden AS IdOrdenCompra, o.NumeroOrden AS Orden, o.Login AS Genero,
+         COALESCE(o.FechaCreacion, o.FechaOrden) AS FechaCreacion
+  FROM ST_PackingListDetail l JOIN ST_FacturaXOrdenCompra x ON x.IdDetalleFactura = l.IdDetalleFactura
+    JOIN ST_PartesXOrdenCompra d ON d.IdPartesXOrdenCompra = x.IdPartesXOrdenCompra JOIN ST_OrdenCompra o ON o.IdOrden = d.IdOrden
+  WHERE l.IdPackingListDetail = IdDetallePackingList ORDER BY o.NumeroOrden;
+END //
+
 -- clsDocumentoTransporte.ValidarPackingRecibido (PackingList's line delete): whether the packing list line was received
 -- (Recibida), what of it crossed (none kept: 0), the packages of its packing list and whether its document was received
 -- in the yard (YMS) or any line of it in the warehouse (WMS)
