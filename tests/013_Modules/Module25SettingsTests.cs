@@ -114,12 +114,12 @@ namespace SupplyTrack.Tests.Modules
             Assert.Equal(0L, System.Convert.ToInt64(Scalar("SELECT COUNT(*) FROM ExternalApplication WHERE ApplicationID = 'TMS-SUR'")));
 
             c.Post(new Dictionary<string, string> { { "txtAppName", "TMS del Sur" }, { "txtAppSymKey", "c2VjcmV0by1zdXI=" },
-                { "dtpAppStart$txtDate", "01/02/2026" }, { "dtpAppEnd$txtDate", "31/12/2027" }, { "btnAppApply", "Apply" } });
+                { "dtpAppStart$txtDate", "02/01/2026" }, { "dtpAppEnd$txtDate", "12/31/2027" }, { "btnAppApply", "Apply" } });
             object id = Scalar("SELECT IdExternalApplication FROM ExternalApplication WHERE ApplicationID = 'TMS-SUR' AND ApplicationName = 'TMS del Sur'");
             Assert.NotNull(id);
             c.Post(new Dictionary<string, string> { { "btnUserNew", "New" } });
             c.Post(new Dictionary<string, string> { { "txtUserName", "tms.sur" }, { "txtUserCode", "sur2026" }, { "ddlUserOwner", "admin" },
-                { "dtpUserStart$txtDate", "01/02/2026" }, { "dtpUserEnd$txtDate", "30/06/2027" }, { "btnUserApply", "Apply" } });
+                { "dtpUserStart$txtDate", "02/01/2026" }, { "dtpUserEnd$txtDate", "06/30/2027" }, { "btnUserApply", "Apply" } });
             Assert.Equal(id, Scalar("SELECT IdExternalApplication FROM ExternalUser WHERE UserName = 'tms.sur' AND AccessCode = 'sur2026' AND IdUser = 'admin'"));
 
             c.Post(new Dictionary<string, string> { { "btnUserDelete", "Delete" } });

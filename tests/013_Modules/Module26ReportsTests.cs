@@ -70,7 +70,7 @@ namespace SupplyTrack.Tests.Modules
             c.Post(new Dictionary<string, string> { { "ddlModule", "2" } }, "ddlModule");
             c.Post(new Dictionary<string, string> { { "ddlReport", "3" } }, "ddlReport");
             c.Post(new Dictionary<string, string> { { "ddlHours", "6" }, { "ddlMinutes", "45" }, { "ddlTimeZone", "America/Mexico_City" },
-                { "dtpStartDate$txtDate", "15/12/2026" }, { "dtpEndDate$txtDate", "31/12/2027" }, { "fqReport$rblFrecuency", "1" },
+                { "dtpStartDate$txtDate", "12/15/2026" }, { "dtpEndDate$txtDate", "12/31/2027" }, { "fqReport$rblFrecuency", "1" },
                 { "fqReport$txtEachDays", "2" }, { "rblAttachment", "1" }, { "chkActive", "on" },
                 { "txtAdditionalEMails", "aduanas@supplytrack.test" }, { "btnSchedule", "OK" } });
             Assert.Equal("PDF", Scalar("SELECT AttachmentType FROM ST_ScheduledReportConfig WHERE IdReport = 3 AND ExecutionHour = 6 AND ExecutionMinute = 45 AND EachValue = 2"));

@@ -23,13 +23,19 @@ namespace SupplyTrack.WEB.UserControls
             {
                 EnsureChildControls();
                 DateTime date;
-                return DateTime.TryParse(txtDate.Text, CultureInfo.CurrentCulture, DateTimeStyles.None, out date) ? date : (DateTime?)null;
+                return DateTime.TryParse(txtDate.Text, UserCulture, DateTimeStyles.None, out date) ? date : (DateTime?)null;
             }
             set
             {
                 EnsureChildControls();
-                txtDate.Text = value.HasValue ? value.Value.ToString(value.Value.TimeOfDay == TimeSpan.Zero ? "d" : "g", CultureInfo.CurrentCulture) : string.Empty;
+                txtDate.Text = value.HasValue ? value.Value.ToString(value.Value.TimeOfDay == TimeSpan.Zero ? "d" : "g", UserCulture) : string.Empty;
             }
+        }
+
+        /// <summary>The signed-in user's culture, as the pages set it from Session["culture"].</summary>
+        private CultureInfo UserCulture
+        {
+            get { return CultureInfo.CreateSpecificCulture(Session["culture"].ToString()); }
         }
 
         public DateTime? Value
