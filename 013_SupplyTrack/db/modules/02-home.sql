@@ -134,3 +134,15 @@ INSERT IGNORE INTO ST_InventoryStock (IdInventory, IdCompany, IdLocation, IdPart
   (4, 1, 2, 9001, 9001, 3, 50, 'KG'),
   (5, 1, 9003, 9001, 9001, 1, 800, 'KG'),
   (6, 1, 1, 9002, 9002, 1, 2000, 'PZA');
+
+-- How many shipments Pag_Dashboard's list shows at a time (NumItemsDashboard; its + shows as many more)
+INSERT INTO AppSettings ([Key], Value, Description, Type, Category, Active) VALUES
+  ('NumItemsDashboard', '10', 'Shipments the dashboard lists at a time', 'int', 'Dashboard', 1)
+ON DUPLICATE KEY UPDATE Value = VALUES(Value), Active = 1;
+-- ShipmentTraficoBLL.SetFilterDashboard (FiltrosDashboard, Pag_Dashboard's OK): the company's shipments, the newest first
+DELIMITER //
+CREATE OR REPLACE PROCEDURE SetFilterDashboard(IN IdCompany INT)
+BEGIN
+  SELECT s.IdShipmentTrafico FROM ST_ShipmentTrafico s WHERE s.IdCompany = IdCompany ORDER BY s.CreatedDate DESC, s.IdShipmentTrafico DESC;
+END //
+DELIMITER ;
