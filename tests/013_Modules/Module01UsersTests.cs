@@ -59,6 +59,30 @@ namespace SupplyTrack.Tests.Modules
         }
 
         [Fact]
+        public void AUserAndAProfileTypedInAccesosAreStoredAndListed()
+        {
+            Scalar("DELETE FROM GT_USERSXGROUPS WHERE Login = 'usuario01'; DELETE FROM GT_USUARIOSXENTIDADES WHERE Login = 'usuario01'; "
+                + "DELETE FROM GT_USERS WHERE Login = 'usuario01'; DELETE FROM GT_GROUPS WHERE Code = 'AUD01'");
+            var admin = new SiteClient(site);
+            admin.Get("/Forms/Accesos.aspx");
+            admin.Post(new Dictionary<string, string> { { "btnAplicar", "Nuevo" } });
+            admin.Post(new Dictionary<string, string> { { "txtNombreGrid", "usuario01" }, { "txtEmailGrid", "usuario01@127.0.0.1" },
+                { "txtDescripcionGrid", "Usuario del modulo 01" }, { "cboIdiomaNotificacion", "es" }, { "Actualizar", "ok" } });
+            Assert.Equal(1L, System.Convert.ToInt64(Scalar("SELECT COUNT(*) FROM GT_USERS WHERE Login = 'usuario01' AND Active = 1")));
+            admin.Get("/Forms/Accesos.aspx");
+            Assert.Contains("usuario01@127.0.0.1", admin.Html);
+
+            admin.Post(new Dictionary<string, string> { { "rbList", "Grupos" } }, "rbList");
+            admin.Post(new Dictionary<string, string> { { "btnAplicar", "Nuevo" } });
+            admin.Post(new Dictionary<string, string> { { "txtNombreGrid", "Auditores" }, { "txtDescripcionGrid", "Perfil de auditoria" },
+                { "txtNombreGridEn", "Auditors" }, { "txtDescripcionGridEn", "Audit profile" }, { "txtCodeGrid", "AUD01" }, { "Actualizar", "ok" } });
+            Assert.Equal("Auditores", Scalar("SELECT Nombre FROM GT_GROUPS WHERE Code = 'AUD01'"));
+            admin.Get("/Forms/Accesos.aspx");
+            admin.Post(new Dictionary<string, string> { { "rbList", "Grupos" } }, "rbList");
+            Assert.Contains("Perfil de auditoria", admin.Html);
+        }
+
+        [Fact]
         public void ARecipientAlreadyInTheListIsRefused()
         {
             var admin = new SiteClient(site);

@@ -78,6 +78,31 @@ namespace SupplyTrack.Tests.Modules
             Assert.Equal(0L, Convert.ToInt64(Scalar("SELECT Discharged FROM Factura WHERE IdFactura = " + invoice)));
         }
 
+        [Fact]
+        public void EachMaterialOfTheBillOfMaterialsIsTakenOnce()
+        {
+            string number = "EXP-B" + DateTime.Now.ToString("HHmmssfff");
+            Scalar("INSERT INTO Factura (NumeroFactura, IdCompania, IdMoneda, Estatus, IdCliente, FechaFactura, Tipo, FinalDestinationType) VALUES ('"
+                + number + "', 1, 2, 1, 901, '2026-03-30', 'V', 'F')");
+            long invoice = Convert.ToInt64(Scalar("SELECT IdFactura FROM Factura WHERE NumeroFactura = '" + number + "'"));
+            Scalar("INSERT INTO FacturaDetalle (IdFactura, Item, IdParte, CantidadUMC, IdUMC) VALUES (" + invoice + ", 1, 903, 7, 102)");
+
+            var c = new SiteClient(site);
+            c.Get("/WEB/Forms/Pag_DischargeOnline.aspx");
+            c.Post(new Dictionary<string, string> { { "FinalDestination", "rdbFinalDestinationForeign" }, { "btnSearch", "?" } });
+            c.Post(new Dictionary<string, string>
+            {
+                { RowControl(c.Html, "grdDischargeInvoices", "lblInvoice", invoice.ToString(), "cbDischarge"), "on" },
+                { RowControl(c.Html, "grdDischargeInvoices", "lblInvoice", invoice.ToString(), "rblDestinyType"), "F" },
+                { "ddlDischargeScenario", "602" }, { "btnDischargeScenario", "OK" }
+            });
+
+            // 7 PT-903: MP-901 7 x (2.5 + 0.05 scrap + 0.1 waste), MP-902 7 x (12 + 0.5 scrap), as its bill of materials asks
+            string results = "FROM ResultDischarge r JOIN FacturaDetalle d ON d.IdDetalleFactura = r.IdOutputInvoiceDetail WHERE d.IdFactura = " + invoice;
+            Assert.Equal("17.500000 0.350000 0.700000", Scalar("SELECT CONCAT_WS(' ', SUM(r.RequiredQty), SUM(r.ScrapQty), SUM(r.WasteQty)) " + results + " AND r.IdMaterial = 901"));
+            Assert.Equal("84.000000 3.500000 0.000000", Scalar("SELECT CONCAT_WS(' ', SUM(r.RequiredQty), SUM(r.ScrapQty), SUM(r.WasteQty)) " + results + " AND r.IdMaterial = 902"));
+        }
+
         /// <summary>The rendered name of the grid row whose hidden field holds the value.</summary>
         static string RowOf(string html, string grid, string hidden, string value)
         {

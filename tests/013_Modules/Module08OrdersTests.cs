@@ -44,6 +44,17 @@ namespace SupplyTrack.Tests.Modules
         }
 
         [Fact]
+        public void AnOrderTypedAfterTheReleasesCustomerIsFound()
+        {
+            var c = new SiteClient(site);
+            c.Get("/WEB/Forms/Pag_AddRelease.aspx");
+            foreach (var pair in new[] { new[] { "slSupplier", "UBPROV001" }, new[] { "slCustomer", "MTY01" }, new[] { "slOriginLocation", "UBPROV001" },
+                                         new[] { "slDestinationLocation", "MTY01" }, new[] { "soOrder", "OC-10801" } })
+                c.Post(new Dictionary<string, string> { { pair[0] + "$txtReferenceNumber", pair[1] }, { pair[0] + "$ValidateButton", "Ok" } });
+            Assert.Matches("id=\"[^\"]*lblSummaryOrder\"[^>]*>OC-10801<", c.Html);
+        }
+
+        [Fact]
         public void AReleaseConfigurationIsStoredAndChanged()
         {
             var c = new SiteClient(site);
