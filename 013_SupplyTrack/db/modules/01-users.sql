@@ -228,19 +228,6 @@ BEGIN
   ORDER BY u.Login;
 END //
 
--- InvoiceDelivery.asmx and the order and invoice files' seller of an unknown e-mail (action 'I': a new user of that
--- e-mail, name, password, language and state), clsAcceso's new password of a user (no action: its hash and salt)
-CREATE OR REPLACE PROCEDURE GT_sp_Apply_Users(IN action CHAR(1), IN login VARCHAR(50), IN username VARCHAR(100),
-  IN passwordHash VARCHAR(200), IN Email VARCHAR(100), IN idiomaNotificacion VARCHAR(5), IN active TINYINT, IN salt VARCHAR(20))
-BEGIN
-  IF action = 'I' THEN
-    INSERT INTO GT_USERS (Login, UserName, Email, IdiomaNotificacion, PasswordHash, Salt, FechaPassword, Active)
-    VALUES (login, COALESCE(username, login), Email, idiomaNotificacion, passwordHash, salt, NOW(), COALESCE(active, 1));
-  ELSE
-    UPDATE GT_USERS u SET u.PasswordHash = passwordHash, u.Salt = salt, u.FechaPassword = NOW() WHERE u.Login = login;
-  END IF;
-END //
-
 -- clsAcceso.ConsultaUsuariosXGrupo: the profiles of a user (GroupName, IdGroup) or the users of a profile (UserName, Login)
 CREATE OR REPLACE PROCEDURE gt_sp_Select_UsersXGroups(IN login VARCHAR(50), IN idGroup INT, IN Active TINYINT, IN culture VARCHAR(10),
   IN nombre VARCHAR(100), IN descripcion VARCHAR(100), IN email VARCHAR(100), IN telefono VARCHAR(30),
@@ -320,13 +307,13 @@ BEGIN
   DELETE FROM GT_GROUPS WHERE GT_GROUPS.IdGroup = IdGroup;
 END //
 -- a user added (action I) or changed: clsAcceso.GenerarPasswordAleatorio (Accesos' new user) gives the new password's
--- hash and salt only; the web services and mass loadings add users
+-- hash and salt only; InvoiceDelivery.asmx and the order and invoice files add the seller of an unknown e-mail
 CREATE OR REPLACE PROCEDURE GT_sp_Apply_Users(IN action CHAR(1), IN login VARCHAR(50), IN username VARCHAR(100),
   IN passwordHash VARCHAR(200), IN salt VARCHAR(20), IN Email VARCHAR(100), IN idiomaNotificacion VARCHAR(5), IN active TINYINT)
 BEGIN
   IF action = 'I' THEN
     INSERT INTO GT_USERS (Login, UserName, Email, IdiomaNotificacion, PasswordHash, Salt, FechaPassword, Active)
-    VALUES (login, username, Email, idiomaNotificacion, passwordHash, salt, NOW(), COALESCE(active, 1));
+    VALUES (login, COALESCE(username, login), Email, idiomaNotificacion, passwordHash, salt, NOW(), COALESCE(active, 1));
   ELSE
     UPDATE GT_USERS u SET u.UserName = COALESCE(username, u.UserName), u.Email = COALESCE(Email, u.Email),
       u.IdiomaNotificacion = COALESCE(idiomaNotificacion, u.IdiomaNotificacion), u.PasswordHash = COALESCE(passwordHash, u.PasswordHash),
