@@ -30,7 +30,7 @@
     <asp:Label ID="lblDestinyLocationDesc" runat="server" />
     <asp:HiddenField ID="hdnIdUbicacionDestino" runat="server" Value="-1" />
     <asp:CheckBox ID="chkOnlyEditable" runat="server" />
-    <asp:Button ID="btnApplyFilter" runat="server" />
+    <asp:Button ID="btnApplyFilter" runat="server" OnClick="btnApllyFilter_OnClick" />
     <asp:Button ID="btnClearFilter" runat="server" OnClick="btnClearFilter_OnClick" />
     <table id="tbl_CargoRelease" runat="server"><tr><td></td></tr></table>
     <uc:SupplyTrackSearchCargoRelease ID="scCargoRelease" runat="server" />
