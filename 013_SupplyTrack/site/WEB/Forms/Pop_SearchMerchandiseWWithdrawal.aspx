@@ -115,7 +115,7 @@
       </Columns>
     </asp:GridView>
     <asp:Button ID="btnAdd" runat="server" OnClick="btnAdd_Click" />
-    <asp:Button ID="btnAddAndClose" runat="server" />
+    <asp:Button ID="btnAddAndClose" runat="server" OnClick="btnAdd_Click" />
     <asp:HiddenField ID="hdnMercanciaAgregada" runat="server" />
     <ajax:ModalPopupExtender ID="ModalProgress" runat="server" />
     <asp:Panel ID="pnlPopup" runat="server" />
