@@ -59,7 +59,7 @@
     <asp:Button ID="btnValImpoExpo" runat="server" OnClick="btnValImpoExpo_Click" />
     <input type="button" id="btnImporExpor" runat="server" />
     <input type="hidden" id="txtIdImpoExpo" runat="server" />
-    <asp:Button ID="btnEditarEntidadOperacion" runat="server" />
+    <asp:Button ID="btnEditarEntidadOperacion" runat="server" OnClick="btnEditEntidadOperacion_Click" />
     <asp:HiddenField ID="hdfTipo" runat="server" />
     <asp:HiddenField ID="hdfEntidadOperacionRazonSocial" runat="server" />
     <asp:HiddenField ID="hdfEntidadOperacionNumeroEntidad" runat="server" />
@@ -80,7 +80,7 @@
     <asp:HiddenField ID="hdfEntidadOperacionCodigoPostal" runat="server" />
     <asp:Label ID="lblUbicacionPedimento" runat="server" />
     <asp:DropDownList ID="cmbUbicacionPedimento" runat="server" OnSelectedIndexChanged="cmbUbicacionPedimento_SelectedIndexChanged" />
-    <asp:Button ID="btnEditarUbicacionPedimento" runat="server" />
+    <asp:Button ID="btnEditarUbicacionPedimento" runat="server" OnClick="btnEditUbicacionPedimento_Click" />
     <asp:HiddenField ID="hdfUbicacionPedimentoNumeroUbicacion" runat="server" />
     <asp:HiddenField ID="hdfUbicacionPedimentoTipoUbicacion" runat="server" />
     <asp:HiddenField ID="hdfUbicacionPedimentoDescripcion" runat="server" />
@@ -96,7 +96,7 @@
     <div id="lstUbicacionPedimento" runat="server"></div>
     <input type="text" id="txtNumUbicacionMerc" runat="server" />
     <asp:HiddenField ID="hdnNumUbicacionMerc" runat="server" />
-    <asp:Button ID="btnEditarUbicacionMercancia" runat="server" />
+    <asp:Button ID="btnEditarUbicacionMercancia" runat="server" OnClick="btnEditUbicacionMercancia_Click" />
     <asp:Button ID="btnValUbicacionMerc" runat="server" OnClick="btnValUbicacionMerc_Click" />
     <input type="hidden" id="txtIdUbicacionMerc" runat="server" />
     <asp:Button ID="btnhidenvalidation" runat="server" />
@@ -116,7 +116,7 @@
     <asp:HiddenField ID="hdnnumDespacho" runat="server" />
     <asp:Button ID="btnValEntidadDespacho" runat="server" OnClick="btnValEntidadDespacho_Click" />
     <input type="hidden" id="txtIdEntidadDespacho" runat="server" />
-    <asp:Button ID="btnEditarEntidadDespacho" runat="server" />
+    <asp:Button ID="btnEditarEntidadDespacho" runat="server" OnClick="btnEditEntidadDespacho_Click" />
     <asp:HiddenField ID="hdfEntidadDespachoRazonSocial" runat="server" />
     <asp:HiddenField ID="hdfEntidadDespachoNumeroEntidad" runat="server" />
     <asp:HiddenField ID="hdfEntidadDespachoRFC" runat="server" />
@@ -151,7 +151,7 @@
     <asp:CompareValidator ID="compAduana" runat="server" ControlToValidate="cmbAduanas" Operator="DataTypeCheck" Type="String" />
     <asp:DropDownList ID="cmbPatentes" runat="server" OnSelectedIndexChanged="cmbPatentes_SelectedIndexChanged" />
     <input type="button" id="btnPatente" runat="server" />
-    <asp:Button ID="btnEditarAgente" runat="server" />
+    <asp:Button ID="btnEditarAgente" runat="server" OnClick="btnEditAgente_Click" />
     <asp:HiddenField ID="hdfAgenteNombre" runat="server" />
     <asp:HiddenField ID="hdfAgenteRFC" runat="server" />
     <asp:HiddenField ID="hdfAgenteCurp" runat="server" />
@@ -396,7 +396,7 @@
         <asp:BoundColumn DataField="TipoFactura" />
         <asp:TemplateColumn><ItemTemplate><asp:Label ID="lblOriginalIdUnit" runat="server" /><asp:Label ID="lblOriginalQty" runat="server" /><asp:Label ID="lblUnitSuggested" runat="server" /><asp:Label ID="lblIdParte" runat="server" /><asp:Label ID="lblIdFacturaParaId" runat="server" /><asp:HiddenField ID="hdUpdateSuggested" runat="server" /></ItemTemplate></asp:TemplateColumn>
         <asp:TemplateColumn><HeaderTemplate><input type="button" id="btnMetodoValoracionAll" runat="server" /></HeaderTemplate><ItemTemplate><asp:DropDownList ID="cmbMetodoValoracion" runat="server" DataSource='<%# ConsultarMetodoValoracion() %>' DataValueField="IdMetodoValoracion" DataTextField="Nombre" /></ItemTemplate></asp:TemplateColumn>
-        <asp:TemplateColumn><ItemTemplate><asp:CheckBox ID="chkDetalleFactura" runat="server" /></ItemTemplate></asp:TemplateColumn>
+        <asp:TemplateColumn><ItemTemplate><asp:CheckBox ID="chkDetalleFactura" runat="server" AutoPostBack="true" OnCheckedChanged="chkDetalleFactura_CheckedChanged" /></ItemTemplate></asp:TemplateColumn>
         <asp:BoundColumn DataField="IdMetodoValoracion" />
         <asp:BoundColumn DataField="IdPartialShipmentDetail" />
       </Columns>
@@ -632,12 +632,12 @@
     <uc:SupplyTrackAutocompleteAdd ID="txtAutocomplete2" runat="server" />
     <asp:UpdatePanel ID="udpBotones" runat="server" UpdateMode="Conditional"><ContentTemplate></ContentTemplate></asp:UpdatePanel>
     <table><tr><td id="tdAutorizar" runat="server"></td></tr></table>
-    <input type="button" id="btnGenerateSAAIM3" runat="server" />
-    <asp:Button ID="btnEspejoSAAIM3" runat="server" />
+    <input type="button" id="btnGenerateSAAIM3" runat="server" OnServerClick="GenerateSAAIM3_Click" />
+    <asp:Button ID="btnEspejoSAAIM3" runat="server" OnClick="GenerateEspejoSAAIM3_Click" />
     <input type="button" id="btnSendSAAIM3" runat="server" />
-    <asp:Button ID="btnGenerateDesist" runat="server" />
+    <asp:Button ID="btnGenerateDesist" runat="server" OnClick="GenerateDesist_Click" />
     <input type="button" id="btnDesistPedimento" runat="server" />
-    <asp:Button ID="btnGenerateDeleteSignature" runat="server" />
+    <asp:Button ID="btnGenerateDeleteSignature" runat="server" OnClick="GenerateDeleteSignature_Click" />
     <input type="button" id="btnDeleteSignature" runat="server" />
     <input type="button" id="btnRectificate" runat="server" />
     <input type="button" id="btnAuthorizeOpenFlyout" runat="server" />
@@ -657,7 +657,7 @@
     <asp:Button ID="btnSTCBPedimentoCompleto" runat="server" OnClick="btnSTCBPedimentoCompleto_Click" />
     <asp:Button ID="btnSTCBPedimentoConsolidado" runat="server" OnClick="btnSTCBPedimentoConsolidado_Click" />
     <input type="button" id="btnPagarPedimento" runat="server" />
-    <input type="button" id="btnModularPedimento" runat="server" />
+    <input type="button" id="btnModularPedimento" runat="server" OnServerClick="btnModular_OnClick" />
     <asp:Button ID="btnEditarProveedorCompradorDestinatario" runat="server" />
     <asp:Label ID="lblError" runat="server" />
     <input type="hidden" id="txtIdPrepedimento" runat="server" />
@@ -708,7 +708,7 @@
     <input type="button" id="Button4" runat="server" />
     <dramwind:Dialog ID="dlgConfirmSignatureDelete" runat="server" />
     <asp:Label ID="Label3" runat="server" />
-    <asp:Button ID="Button7" runat="server" />
+    <asp:Button ID="Button7" runat="server" OnClick="btnConfirmSignatureDelete_Click" />
     <input type="button" id="Button8" runat="server" />
     <dramwind:Dialog ID="dlgConfirmPaymentRequisition" runat="server" />
     <asp:Label ID="dlgMsgConfirmPaymentRequisition" runat="server" />
@@ -779,9 +779,9 @@
     <asp:TextBox ID="txtEditarEntidadEmail" runat="server" />
     <asp:RequiredFieldValidator ID="RequiredFieldValidator8" runat="server" ControlToValidate="txtPrevalidatorCode" />
     <asp:Label ID="lblEditarEntidadIdPais" runat="server" />
-    <asp:DropDownList ID="dropEditarEntidadIdPais" runat="server" />
+    <asp:DropDownList ID="dropEditarEntidadIdPais" runat="server" AutoPostBack="true" OnSelectedIndexChanged="dropEntidadIdPais_SelectedIndexChanged" />
     <asp:Label ID="lblEditarEntidadIdEstado" runat="server" />
-    <asp:DropDownList ID="dropEditarEntidadIdEstado" runat="server" />
+    <asp:DropDownList ID="dropEditarEntidadIdEstado" runat="server" AutoPostBack="true" OnSelectedIndexChanged="dropEntidadIdEstado_SelectedIndexChanged" />
     <asp:Label ID="lblEditarEntidadIdCiudad" runat="server" />
     <asp:DropDownList ID="dropEditarEntidadIdCiudad" runat="server" />
     <asp:Button ID="btnEditarEntidadAceptar" runat="server" OnClick="btnEditarEntidadAceptar_OnClick" />
@@ -798,9 +798,9 @@
     <asp:Label ID="lblEditarUbicacionCP" runat="server" />
     <asp:TextBox ID="txtEditarUbicacionCP" runat="server" />
     <asp:Label ID="lblEditarUbicacionIdPais" runat="server" />
-    <asp:DropDownList ID="dropEditarUbicacionIdPais" runat="server" />
+    <asp:DropDownList ID="dropEditarUbicacionIdPais" runat="server" AutoPostBack="true" OnSelectedIndexChanged="dropUbicacionIdPais_SelectedIndexChanged" />
     <asp:Label ID="lblEditarUbicacionIdEstado" runat="server" />
-    <asp:DropDownList ID="dropEditarUbicacionIdEstado" runat="server" />
+    <asp:DropDownList ID="dropEditarUbicacionIdEstado" runat="server" AutoPostBack="true" OnSelectedIndexChanged="dropUbicacionIdEstado_SelectedIndexChanged" />
     <asp:Label ID="lblEditarUbicacionIdCiudad" runat="server" />
     <asp:DropDownList ID="dropEditarUbicacionIdCiudad" runat="server" />
     <asp:Button ID="btnEditarUbicacionAceptar" runat="server" OnClick="btnEditarUbicacionAceptar_OnClick" />
@@ -826,7 +826,7 @@
     <asp:Label ID="lblEditarAgenteCURP" runat="server" />
     <asp:TextBox ID="txtEditarAgenteCURP" runat="server" />
     <asp:Button ID="btnEditarAgenteAceptar" runat="server" OnClick="btnEditarAgenteAceptar_OnClick" />
-    <asp:Button ID="btnEditarAgenteCancelarr" runat="server" />
+    <asp:Button ID="btnEditarAgenteCancelarr" runat="server" OnClick="btnEditarAgenteCancelar_OnClick" />
     <dramwind:Dialog ID="dlgBrandsNumbersBulks" runat="server" />
     <asp:Label ID="lblNumeroRemesa_dlgBNB" runat="server" />
     <asp:TextBox ID="txtBrandsNumbersBulks" runat="server" />

@@ -65,7 +65,7 @@
     <obougrid:GridTemplate ID="DateTemplate" runat="server" />
     <obougrid:GridTemplate ID="txtPaymentTemplate" runat="server" />
     <obougrid:GridTemplate ID="cbSelect" runat="server" />
-    <asp:Button ID="btnUpdatePayment" runat="server" />
+    <asp:Button ID="btnUpdatePayment" runat="server" OnClick="btnUpdate_Click" />
     <ajax:ModalPopupExtender ID="ModalProgress" runat="server" />
     <asp:Panel ID="pnlPopup" runat="server" />
 </asp:Content>

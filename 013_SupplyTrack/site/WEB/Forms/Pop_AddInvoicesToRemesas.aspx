@@ -67,7 +67,7 @@
                 <asp:TextBox ID="txtCantidadUMC" runat="server" />
                 <asp:RequiredFieldValidator ID="rfvCantidadUMC" runat="server" ControlToValidate="txtCantidadUMC" Enabled="false" />
                 <asp:RequiredFieldValidator ID="rfv2CantidadUMC" runat="server" ControlToValidate="txtCantidadUMC" Enabled="false" />
-                <asp:DropDownList ID="ddlUMC" runat="server" />
+                <asp:DropDownList ID="ddlUMC" runat="server" AutoPostBack="true" OnSelectedIndexChanged="ddlUMC_SelectedIndexChanged" />
                 <asp:RequiredFieldValidator ID="rfvUMC" runat="server" ControlToValidate="ddlUMC" InitialValue="-1" Enabled="false" />
                 <asp:RequiredFieldValidator ID="rfv2UMC" runat="server" ControlToValidate="ddlUMC" InitialValue="-1" Enabled="false" />
                 <asp:Button ID="btnException" runat="server" />

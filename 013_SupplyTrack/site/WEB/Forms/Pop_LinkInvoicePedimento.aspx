@@ -22,7 +22,7 @@
     <asp:TextBox ID="txtTransportID" runat="server" />
     <asp:RegularExpressionValidator ID="revTransportID" runat="server" ControlToValidate="txtTransportID" ValidationExpression=".*" />
     <asp:Label ID="lblContainers" runat="server" />
-    <asp:Button ID="btnContainers" runat="server" />
+    <asp:Button ID="btnContainers" runat="server" OnClick="btnContainer_Click" />
     <asp:TextBox ID="txtSeals" runat="server" />
     <asp:Label ID="lblCarrier" runat="server" />
     <asp:HiddenField ID="hdnIdCarrier" runat="server" Value="-1" />
@@ -34,12 +34,12 @@
     <asp:TextBox ID="txtAduana" runat="server" />
     <table><tr id="trConsolidatedRemesa" runat="server"><td></td></tr></table>
     <asp:Label ID="lblConsolidated" runat="server" />
-    <asp:CheckBox ID="chkConsolidated" runat="server" />
+    <asp:CheckBox ID="chkConsolidated" runat="server" AutoPostBack="true" OnCheckedChanged="CheckConsolidated_Clicked" />
     <asp:Label ID="lblNumRemesa" runat="server" />
     <asp:TextBox ID="txtNumRemesa" runat="server" />
     <asp:Label ID="lblError" runat="server" />
     <asp:Button ID="btnApply" runat="server" OnClick="btnApply_OnClick" />
-    <asp:Button ID="btnNewlink" runat="server" />
+    <asp:Button ID="btnNewlink" runat="server" OnClick="btnNewLink_OnClick" />
     <asp:GridView ID="grdLinkedForms" runat="server" AutoGenerateColumns="false" DataKeyNames="IdFacturaXPrepedimento,IdPrepedimento">
         <Columns>
             <asp:BoundField DataField="NumeroPedimento" />
