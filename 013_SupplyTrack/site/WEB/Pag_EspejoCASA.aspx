@@ -29,7 +29,7 @@
     <asp:Label ID="lblTaxIdNumberTittle" runat="server" />
     <asp:Label ID="lblTaxIdNumber" runat="server" />
     <asp:UpdatePanel ID="udpGridPediments" runat="server" UpdateMode="Conditional"><ContentTemplate></ContentTemplate></asp:UpdatePanel>
-    <obougrid:Grid ID="grdSelectedPeds" runat="server" AutoGenerateColumns="false" OnRowDataBound="grdSelectedPeds_OnRowDataBound">
+    <obougrid:Grid ID="grdSelectedPeds" runat="server" AutoGenerateColumns="false" OnRowDataBound="grdSelectedPeds_OnRowDataBound" OnDeleteCommand="grdSelectedPeds_delete">
       <Columns>
         <obougrid:Column DataField="IdPrepedimento"><TemplateSettings TemplateId="IdPrepedimento" /></obougrid:Column>
         <obougrid:Column DataField="NumeroPedimento" />

@@ -95,7 +95,7 @@
     <asp:GridView ID="grdTransfer" runat="server" AutoGenerateColumns="true" />
     <asp:Label ID="lblIDTransaction" runat="server" />
     <asp:TextBox ID="txtIDTransaction" runat="server" />
-    <asp:Button ID="btnIDTransaction" runat="server" />
+    <asp:Button ID="btnIDTransaction" runat="server" OnClick="btnIdTransaction_OnClick" />
     <asp:Label ID="lblErrorSend" runat="server" />
     <asp:Button ID="btnReport" runat="server" />
     <ajax:ModalPopupExtender ID="MP" runat="server" TargetControlID="pnlPopup" />
