@@ -53,7 +53,7 @@
     <asp:RequiredFieldValidator ID="rfvWasteQty" runat="server" ControlToValidate="txtWasteQty" />
     <asp:Label ID="lblTotalQty" runat="server" />
     <div id="labelUnidadM4" runat="server"></div>
-    <asp:GridView ID="grdsubStitutes" runat="server" AutoGenerateColumns="true" OnRowDataBound="grdsubStitutes_RowDataBound" OnSelectedIndexChanged="grdsubStitutes_SelectedIndexChanged" />
+    <asp:GridView ID="grdsubStitutes" runat="server" AutoGenerateColumns="true" OnRowDataBound="grdsubStitutes_RowDataBound" OnSelectedIndexChanged="grdsubStitutes_SelectedIndexChanged"><Columns><asp:TemplateField><ItemTemplate><asp:Button ID="btnDeleteSubstitute" runat="server" OnClick="btnDeleteSubstitute_Click" /></ItemTemplate></asp:TemplateField></Columns></asp:GridView>
     <asp:Button ID="btnFirst" runat="server" OnClick="btnFirst_Click" />
     <asp:Button ID="btnMovUp" runat="server" OnClick="btnMovUp_Click" />
     <asp:Button ID="btnMovDow" runat="server" OnClick="btnMovDow_Click" />
