@@ -265,6 +265,6 @@
     <asp:UpdatePanel ID="UpdForumCreate" runat="server" UpdateMode="Conditional"><ContentTemplate></ContentTemplate></asp:UpdatePanel>
     <asp:CheckBox ID="chkForumCreate" runat="server" />
     <asp:TextBox ID="txtObservations" runat="server" />
-    <asp:Button ID="btnAddForums" runat="server" />
+    <asp:Button ID="btnAddForums" runat="server" OnClick="btnAddForum_Click" />
     <asp:Label ID="lblMessageCritical" runat="server" />
 </asp:Content>

@@ -5,7 +5,7 @@
 <asp:Content ID="Content1" ContentPlaceHolderID="ContentPlaceHolder1" runat="server">
     <asp:ScriptManager ID="ScriptManager1" runat="server" />
     <asp:Label ID="lblTitle" runat="server" />
-    <asp:Button ID="btnClearFields" runat="server" />
+    <asp:Button ID="btnClearFields" runat="server" OnClick="ClearFields_Click" />
     <asp:Label ID="lblCompany" runat="server" />
     <asp:Label ID="lblCompanyName" runat="server" />
     <asp:Label ID="lblOrderNumber" runat="server" />
@@ -27,7 +27,7 @@
     <asp:TextBox ID="txtShipmentstatus" runat="server" />
     <asp:Label ID="lblModel" runat="server" />
     <uc:SupplyTrackAutocompleteAdd ID="txtModel" runat="server" />
-    <asp:Button ID="btnSearch" runat="server" />
+    <asp:Button ID="btnSearch" runat="server" OnClick="Search_Click" />
     <asp:Label ID="lblError" runat="server" />
     <asp:Label ID="lblRecordsFound" runat="server" />
     <asp:GridView ID="grdOrders" runat="server" AutoGenerateColumns="true" OnRowUpdating="grdOrders_RowUpdating" OnRowEditing="grdOrders_RowEditing" OnRowCancelingEdit="grdOrders_RowCancelingEdit" OnRowDataBound="grdOrders_RowDataBound" OnPageIndexChanging="grdOrders_PageIndexChanging" />
