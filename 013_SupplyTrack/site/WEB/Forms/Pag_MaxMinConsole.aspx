@@ -84,7 +84,7 @@
     <asp:UpdatePanel ID="udpConsole" runat="server" UpdateMode="Conditional"><ContentTemplate>
         <table><tr><td>
             <asp:GridView ID="grdConsole1" runat="server" AutoGenerateColumns="false" DataKeyNames="IdRelMaxMinConfigLocation"
-                OnRowCommand="grdConsole1_RowCommand" OnRowDataBound="grdConsole1_RowDataBound" OnPreRender="grdConsole1_PreRender">
+                OnRowCommand="grdConsole1_RowCommand" OnRowDataBound="grdConsole1_RowDataBound" OnPreRender="grdConsole1_PreRender" OnPageIndexChanging="grdConsole_PageIndexChanging">
                 <Columns>
                     <asp:TemplateField><ItemTemplate><%# Eval("PartModelNumber") %> <%# Eval("PartModelDescription") %></ItemTemplate></asp:TemplateField>
                     <asp:BoundField DataField="SupplierCustomer" />
