@@ -175,7 +175,7 @@
         <obougrid:GridTemplate ID="tplImporte" runat="server"><Template><asp:HiddenField ID="hdnImporteDet" runat="server" Value='<%# Container.Value %>' /><%# Container.Value %></Template></obougrid:GridTemplate>
         <obougrid:GridTemplate ID="tplVA" runat="server"><Template><asp:HiddenField ID="hdnValorAgrDet" runat="server" Value='<%# Container.Value %>' /><%# Container.Value %></Template></obougrid:GridTemplate>
         <obougrid:GridTemplate ID="tplTotal" runat="server"><Template><asp:HiddenField ID="hdnTotalDet" runat="server" Value='<%# Container.Value %>' /><%# Container.Value %></Template></obougrid:GridTemplate>
-        <obougrid:GridTemplate ID="EditMode" runat="server"><Template><asp:Button ID="btnEdit" runat="server" /></Template></obougrid:GridTemplate>
+        <obougrid:GridTemplate ID="EditMode" runat="server"><Template><asp:Button ID="btnEdit" runat="server" OnCommand="btnEdit_Click" /></Template></obougrid:GridTemplate>
         <obougrid:GridTemplate ID="tplChkDetail" runat="server"><Template><asp:CheckBox ID="chkMultiDelete" runat="server" /></Template></obougrid:GridTemplate>
         <obougrid:GridTemplate ID="tplUMT" runat="server"><Template><asp:HiddenField ID="hdnUMTDet" runat="server" Value='<%# Container.Value %>' /></Template></obougrid:GridTemplate>
         <obougrid:GridTemplate ID="tplIdPart" runat="server"><Template><asp:HiddenField ID="hdnIdPartDet" runat="server" Value='<%# Container.Value %>' /></Template></obougrid:GridTemplate>
