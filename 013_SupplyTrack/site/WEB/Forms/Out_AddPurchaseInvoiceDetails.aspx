@@ -17,7 +17,7 @@
     <asp:UpdatePanel ID="updPart" runat="server"><ContentTemplate></ContentTemplate></asp:UpdatePanel>
     <asp:TextBox ID="txtSearchPart" runat="server" />
     <input type="button" id="btnOpenSearchPart" runat="server" />
-    <asp:Button ID="ButtonValidarPart" runat="server" />
+    <asp:Button ID="ButtonValidarPart" runat="server" OnClick="btnValidarPart_Click" />
     <input type="button" id="btnClose" runat="server" />
     <dramspli:HorizontalSplitter ID="splOrders" runat="server" />
     <div id="ordersTitle" runat="server"></div>

@@ -72,8 +72,8 @@
     <input type="button" id="btnPendingSerialNumbers" runat="server" />
     <div id="divAuthorized" runat="server"></div>
     <div id="divReject" runat="server"></div>
-    <asp:RadioButton ID="rdbFiscalInvoice" runat="server" />
-    <asp:RadioButton ID="rdbTemporaryInvoice" runat="server" />
+    <asp:RadioButton ID="rdbFiscalInvoice" runat="server" AutoPostBack="true" OnCheckedChanged="temporary_CheckedChanged" />
+    <asp:RadioButton ID="rdbTemporaryInvoice" runat="server" AutoPostBack="true" OnCheckedChanged="temporary_CheckedChanged" />
     <asp:RadioButton ID="rbdTransitType" runat="server" />
     <asp:RadioButton ID="rdbMiscelaneous" runat="server" OnCheckedChanged="rdbMiscelaneous_CheckedChanged" />
     <asp:Label ID="lblInvoiceTemplate" runat="server" />
@@ -137,7 +137,7 @@
     <asp:Button ID="btnValidateSupplierLocation" runat="server" CausesValidation="false" OnClick="btnValidateSupplierLocation_Click" />
     <input type="button" id="btnOpenSearchSupplierLocation" runat="server" />
     <asp:Button ID="btnEditSupplierLocation" runat="server" CausesValidation="false" />
-    <asp:Button ID="btnDeleteSupplier" runat="server" CausesValidation="false" />
+    <asp:Button ID="btnDeleteSupplier" runat="server" CausesValidation="false" OnClick="btnDeletesupplier_Click" />
     <asp:RequiredFieldValidator ID="rfvSupplierLocation" runat="server" ValidationGroup="Invoice" ControlToValidate="txtSupplierLocation" />
     <asp:TextBox ID="txtCustomerLocation" runat="server" />
     <asp:HiddenField ID="hdnCustomerLocationNumber" runat="server" />
@@ -206,7 +206,7 @@
     <asp:HiddenField ID="hdnReceptorIdPais" runat="server" Value="-1" />
     <table><tr id="trBehalfTo" runat="server"><td></td></tr></table>
     <asp:TextBox ID="txtAutoBehalfCompany" runat="server" />
-    <asp:HiddenField ID="hdnIdCompanyShipper" runat="server" Value="-1" />
+    <asp:HiddenField ID="hdnIdCompanyShipper" runat="server" Value="-1" OnValueChanged="hdnCompanyChange_event" />
     <asp:Button ID="btnEditCompanyShipperLocation" runat="server" CausesValidation="false" />
     <asp:TextBox ID="txtAutoDeliverTo" runat="server" />
     <asp:HiddenField ID="hdnDeliverTo" runat="server" Value="-1" />
@@ -461,7 +461,7 @@
         <obougrid:GridTemplate ID="showDetailMode" runat="server"><Template><asp:Button ID="btnDetailMode" runat="server" /></Template></obougrid:GridTemplate>
         <obougrid:GridTemplate ID="MultiDeleteMode" runat="server"><Template><asp:CheckBox ID="chkMultiDelete" runat="server" /></Template></obougrid:GridTemplate>
         <obougrid:GridTemplate ID="IdDetalleFacturaMultiDelete" runat="server"><Template><%# Container.Value %></Template></obougrid:GridTemplate>
-        <obougrid:GridTemplate ID="lnkReleaseTemplate" runat="server"><Template><%# Container.Value %><img id="imgWarning" runat="server" alt="" /><input type="button" id="lnkRelease" runat="server" /><asp:Button ID="btnRelease" runat="server" /><input type="button" id="lnkMaxMinEvent" runat="server" /><asp:Button ID="btnMaxMinEvent" runat="server" /><asp:Panel ID="pnlRelease" runat="server"><asp:GridView ID="grdRelease" runat="server" /><asp:GridView ID="grdMaxMinEvent" runat="server" /></asp:Panel></Template></obougrid:GridTemplate>
+        <obougrid:GridTemplate ID="lnkReleaseTemplate" runat="server"><Template><%# Container.Value %><img id="imgWarning" runat="server" alt="" /><input type="button" id="lnkRelease" runat="server" /><asp:Button ID="btnRelease" runat="server" /><input type="button" id="lnkMaxMinEvent" runat="server" /><asp:Button ID="btnMaxMinEvent" runat="server" /><asp:Panel ID="pnlRelease" runat="server"><asp:GridView ID="grdRelease" runat="server" OnRowDataBound="grdRelease_RowDataBound" /><asp:GridView ID="grdMaxMinEvent" runat="server" OnRowDataBound="grdMaxMinEvent_RowDataBound" /></asp:Panel></Template></obougrid:GridTemplate>
         <obougrid:GridTemplate ID="NotesTemplate" runat="server"><Template><asp:Button ID="lnkNotesDetail" runat="server" /></Template></obougrid:GridTemplate>
         <obougrid:GridTemplate ID="eDocumentTemplate" runat="server"><Template><%# Container.Value %></Template></obougrid:GridTemplate>
         <obougrid:GridTemplate ID="Hazmat" runat="server"><Template><%# Container.Value %></Template></obougrid:GridTemplate>

@@ -14,7 +14,7 @@
         <obougrid:Column DataField="Supplier" />
       </Columns>
     </obougrid:Grid>
-    <asp:GridView ID="grdDetails" runat="server" AutoGenerateColumns="true" OnOnRowDataBound="grdDetails_OnRowDataBound" />
+    <asp:GridView ID="grdDetails" runat="server" AutoGenerateColumns="true" OnOnRowDataBound="grdDetails_OnRowDataBound"><Columns><asp:TemplateField><ItemTemplate><asp:Button ID="btnCause" runat="server" OnClick="btnCause_Click" /></ItemTemplate></asp:TemplateField></Columns></asp:GridView>
     <asp:HiddenField ID="hdnInvoiceDate" runat="server" />
     <asp:HiddenField ID="hdnIdSupplier" runat="server" />
     <asp:Button ID="btnContract" runat="server" OnClick="btnContract_Click" />
