@@ -55,9 +55,9 @@
     <asp:Label ID="lblMessages" runat="server" />
     <div id="divAuthorized" runat="server"></div>
     <div id="divReject" runat="server"></div>
-    <asp:RadioButton ID="rdbFiscalInvoice" runat="server" />
-    <asp:RadioButton ID="rdbTemporaryInvoice" runat="server" />
-    <asp:RadioButton ID="rdbMiscelaneous" runat="server" />
+    <asp:RadioButton ID="rdbFiscalInvoice" runat="server" AutoPostBack="true" OnCheckedChanged="temporary_CheckedChanged" />
+    <asp:RadioButton ID="rdbTemporaryInvoice" runat="server" AutoPostBack="true" OnCheckedChanged="temporary_CheckedChanged" />
+    <asp:RadioButton ID="rdbMiscelaneous" runat="server" AutoPostBack="true" OnCheckedChanged="temporary_CheckedChanged" />
     <asp:Label ID="lblInvoiceTemplate" runat="server" />
     <asp:DropDownList ID="ddlInvoiceTemplate" runat="server" DataTextField="TemplateName" DataValueField="IdInvoiceTemplate" OnSelectedIndexChanged="ddlInvoiceTemplate_SelectedIndexChanged" />
     <asp:HiddenField ID="hdnIdInvoiceTemplate" runat="server" />
@@ -68,7 +68,7 @@
     <asp:RequiredFieldValidator ID="requiredtxtInvoiceNumber" runat="server" ControlToValidate="txtInvoiceNumber" />
     <asp:RegularExpressionValidator ID="revInvoiceNumber" runat="server" ControlToValidate="txtInvoiceNumber" ValidationExpression=".*" />
     <table><tr><td id="tdAutogenerate" runat="server"></td></tr></table>
-    <asp:CheckBox ID="chkAutogenerate" runat="server" />
+    <asp:CheckBox ID="chkAutogenerate" runat="server" AutoPostBack="true" OnCheckedChanged="AutogenerateInvoiceNumber_OnClick" />
     <asp:Label ID="lblInvoiceType" runat="server" />
     <asp:DropDownList ID="ddlInvoiceType" runat="server" />
     <asp:CompareValidator ID="cmvInvoiceType" runat="server" ControlToValidate="ddlInvoiceType" Operator="DataTypeCheck" Type="String" />
@@ -121,7 +121,7 @@
     <asp:HiddenField ID="hdnEmisorNeighborhood" runat="server" />
     <asp:Button ID="btnValidateSupplierLocation" runat="server" CausesValidation="false" OnClick="btnValidateSupplierLocation_Click" />
     <input type="button" id="btnOpenSearchSupplierLocation" runat="server" />
-    <asp:Button ID="btnDeleteSupplier" runat="server" />
+    <asp:Button ID="btnDeleteSupplier" runat="server" OnClick="btnDeletesupplier_Click" />
     <asp:RequiredFieldValidator ID="rfvSupplierLocation" runat="server" ControlToValidate="txtSupplierLocation" />
     <asp:TextBox ID="txtCustomerLocation" runat="server" />
     <asp:HiddenField ID="hdnCustomerLocationNumber" runat="server" />
@@ -139,7 +139,7 @@
     <asp:HiddenField ID="hdnReceptorNeighborhood" runat="server" />
     <asp:Button ID="btnValidateCustomerLocation" runat="server" CausesValidation="false" OnClick="btnValidateCustomerLocation_Click" />
     <input type="button" id="btnOpenSearchCustomerLocation" runat="server" />
-    <asp:Button ID="btnEditCustomerLocation" runat="server" />
+    <asp:Button ID="btnEditCustomerLocation" runat="server" OnClick="btnEditLocationCustomer_Click" />
     <asp:HiddenField ID="hdnCompanyShipperRazonSocial" runat="server" />
     <asp:HiddenField ID="hdnCompanyShipperTaxId" runat="server" />
     <asp:HiddenField ID="hdnCompanyShipperIdPais" runat="server" Value="-1" />
@@ -189,8 +189,8 @@
     <asp:TextBox ID="txtAutoBehalfCompany" runat="server" />
     <asp:HiddenField ID="hdnIdCompanyShipper" runat="server" Value="-1" />
     <asp:TextBox ID="txtDeliverTo" runat="server" />
-    <asp:HiddenField ID="hdnDeliverTo" runat="server" Value="-1" />
-    <asp:Button ID="btnEditDeliverToLocation" runat="server" />
+    <asp:HiddenField ID="hdnDeliverTo" runat="server" Value="-1" OnValueChanged="hdnDeliverToChange_event" />
+    <asp:Button ID="btnEditDeliverToLocation" runat="server" OnClick="btnEditLocationDeliverTo_Click" />
     <asp:HiddenField ID="hdnDeliverToRazonSocial" runat="server" />
     <asp:HiddenField ID="hdnDeliverToTaxId" runat="server" />
     <asp:HiddenField ID="hdnDeliverToIdPais" runat="server" Value="-1" />
@@ -234,7 +234,7 @@
     <asp:HiddenField ID="hdnCarrierLocationNumber" runat="server" />
     <asp:Button ID="btnValidateCarrier" runat="server" CausesValidation="false" OnClick="btnValidateCarrier_Click" />
     <input type="button" id="btnOpenSearchCarrier" runat="server" />
-    <asp:Button ID="btnEditCarrierLocation" runat="server" />
+    <asp:Button ID="btnEditCarrierLocation" runat="server" OnClick="btnEditLocationCarrier_Click" />
     <asp:HiddenField ID="hdnCarrierRazonSocial" runat="server" />
     <asp:HiddenField ID="hdnCarrierTaxId" runat="server" />
     <asp:HiddenField ID="hdnCarrierDireccion" runat="server" />
@@ -388,7 +388,7 @@
             <obougrid:GridTemplate ID="EditMode" runat="server"><Template><asp:Button ID="btnEdit" runat="server" /></Template></obougrid:GridTemplate>
             <obougrid:GridTemplate ID="DeleteMode" runat="server"><Template><asp:Button ID="btnDelete" runat="server" /></Template></obougrid:GridTemplate>
             <obougrid:GridTemplate ID="showDetailMode" runat="server"><Template><asp:Button ID="btnDetailMode" runat="server" /></Template></obougrid:GridTemplate>
-            <obougrid:GridTemplate ID="lnkReleaseTemplate" runat="server"><Template><input type="button" id="lnkRelease" runat="server" /><asp:Button ID="btnRelease" runat="server" /><input type="button" id="lnkMaxMinEvent" runat="server" /><asp:Button ID="btnMaxMinEvent" runat="server" /><asp:Panel ID="pnlRelease" runat="server"><asp:GridView ID="grdRelease" runat="server" /><asp:GridView ID="grdMaxMinEvent" runat="server" /></asp:Panel></Template></obougrid:GridTemplate>
+            <obougrid:GridTemplate ID="lnkReleaseTemplate" runat="server"><Template><input type="button" id="lnkRelease" runat="server" /><asp:Button ID="btnRelease" runat="server" /><input type="button" id="lnkMaxMinEvent" runat="server" /><asp:Button ID="btnMaxMinEvent" runat="server" /><asp:Panel ID="pnlRelease" runat="server"><asp:GridView ID="grdRelease" runat="server" OnRowDataBound="grdRelease_RowDataBound" /><asp:GridView ID="grdMaxMinEvent" runat="server" OnRowDataBound="grdMaxMinEvent_RowDataBound" /></asp:Panel></Template></obougrid:GridTemplate>
             <obougrid:GridTemplate ID="PaisOrigen" runat="server"><Template><%# Container.Value %></Template></obougrid:GridTemplate>
             <obougrid:GridTemplate ID="CategoriaItem" runat="server"><Template><%# Container.Value %></Template></obougrid:GridTemplate>
             <obougrid:GridTemplate ID="NotesTemplate" runat="server"><Template><asp:Button ID="lnkNotesDetail" runat="server" /></Template></obougrid:GridTemplate>
@@ -403,8 +403,8 @@
     <div id="tblPartDetail2" runat="server"></div>
     <asp:Button ID="btnAddNewItem" runat="server" />
     <asp:Button ID="btnAddDetailsFromOrderDetails" runat="server" />
-    <asp:Button ID="btnBlockPTG" runat="server" />
-    <asp:Button ID="btnUnblockPTG" runat="server" />
+    <asp:Button ID="btnBlockPTG" runat="server" OnClick="OnClick_btnBlockPTG" />
+    <asp:Button ID="btnUnblockPTG" runat="server" OnClick="OnClick_btnUnblockPTG" />
     <asp:Button ID="btnDeleteSelectedItems" runat="server" OnClick="btnDeleteSelectedItems_Click" />
     <asp:Button ID="btnDeleteAllDetails" runat="server" OnClick="btnDeleteAllDetails_Click" />
     <asp:UpdatePanel ID="udpTotales" runat="server" UpdateMode="Conditional"><ContentTemplate></ContentTemplate></asp:UpdatePanel>
@@ -534,7 +534,7 @@
     <asp:GridView ID="grdDischarges" runat="server" AutoGenerateColumns="true" />
     <asp:GridView ID="grdNoDischarges" runat="server" AutoGenerateColumns="true" />
     <asp:Label ID="lblAlert" runat="server" />
-    <input type="button" id="btnAccept" runat="server" />
+    <input type="button" id="btnAccept" runat="server" OnServerClick="dialogDischarges_Click" />
     <asp:Button ID="btnAcceptRollac" runat="server" />
     <dramwind:Dialog ID="dlgFirmarFactura" runat="server" />
     <asp:DropDownList ID="ddlCustomBrokerForRelatedInvoices" runat="server" />
@@ -577,7 +577,7 @@
     <asp:DropDownList ID="dropCity" runat="server" />
     <asp:Label ID="lblCP" runat="server" />
     <asp:TextBox ID="txtCP" runat="server" />
-    <asp:Button ID="btnCloseDialog" runat="server" />
+    <asp:Button ID="btnCloseDialog" runat="server" OnClick="btnEditLocationClose_OnClick" />
     <dramflyo:Flyout ID="flyOrder" runat="server" />
     <dramflyo:Flyout ID="flyReception" runat="server" />
     <dramflyo:Flyout ID="Flyout" runat="server" />

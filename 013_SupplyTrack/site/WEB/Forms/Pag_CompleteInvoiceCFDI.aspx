@@ -63,7 +63,7 @@
     <asp:HiddenField ID="hdnSupplierLocationNumber" runat="server" />
     <asp:Button ID="btnValidateSupplierLocation" runat="server" CausesValidation="false" OnClick="btnValidateSupplierLocation_Click" />
     <input type="button" id="btnOpenSearchSupplierLocation" runat="server" />
-    <asp:Button ID="btnDeleteSupplier" runat="server" />
+    <asp:Button ID="btnDeleteSupplier" runat="server" OnClick="btnDeletesupplier_Click" />
     <asp:RequiredFieldValidator ID="rfvSupplierLocation" runat="server" ControlToValidate="txtSupplierLocation" />
     <asp:TextBox ID="txtCustomerLocation" runat="server" />
     <asp:HiddenField ID="hdnCustomerLocationNumber" runat="server" />
@@ -223,9 +223,9 @@
         </Columns>
         <Templates>
             <obougrid:GridTemplate ID="PartTemplate" runat="server"><Template><input type="button" id="lnkPart" runat="server" /><asp:Image ID="imgWarningPart" runat="server" /></Template></obougrid:GridTemplate>
-            <obougrid:GridTemplate ID="ReleaseTemplate" runat="server"><Template><asp:Button ID="btnRelease" runat="server" /><input type="button" id="lnkRelease" runat="server" /><input type="button" id="btnSearchRelease" runat="server" /><asp:Button ID="btnDeleteRelease" runat="server" OnClick="btnDeleteRelease_Click" /></Template></obougrid:GridTemplate>
-            <obougrid:GridTemplate ID="MaxMinEventTemplate" runat="server"><Template><input type="button" id="lnkMaxMinEvent" runat="server" /><asp:Button ID="btnMaxMinEvent" runat="server" /><input type="button" id="btnSearchMaxMinEvent" runat="server" /><asp:Button ID="btnDeleteMaxMinEvent" runat="server" OnClick="btnDeleteMaxMinEvent_Click" /></Template></obougrid:GridTemplate>
-            <obougrid:GridTemplate ID="OrderTemplate2" runat="server"><Template><asp:Button ID="btnOrder" runat="server" /><input type="button" id="lnkOrder" runat="server" /><input type="button" id="btnSearchOrderDetail" runat="server" /><input type="button" id="btnSearchOrderServiceDetail" runat="server" /><asp:Button ID="btnDeleteOrder" runat="server" OnClick="btnDeleteOrder_Click" /><asp:Image ID="imgWarningOrder" runat="server" /></Template></obougrid:GridTemplate>
+            <obougrid:GridTemplate ID="ReleaseTemplate" runat="server"><Template><asp:Button ID="btnRelease" runat="server" /><input type="button" id="lnkRelease" runat="server" /><input type="button" id="btnSearchRelease" runat="server" /><asp:Button ID="btnDeleteRelease" runat="server" OnClick="btnDeleteRelease_Click" /><asp:Panel ID="pnlRelease" runat="server"><asp:GridView ID="grdRelease" runat="server" OnRowDataBound="grdRelease_RowDataBound" /></asp:Panel></Template></obougrid:GridTemplate>
+            <obougrid:GridTemplate ID="MaxMinEventTemplate" runat="server"><Template><input type="button" id="lnkMaxMinEvent" runat="server" /><asp:Button ID="btnMaxMinEvent" runat="server" /><input type="button" id="btnSearchMaxMinEvent" runat="server" /><asp:Button ID="btnDeleteMaxMinEvent" runat="server" OnClick="btnDeleteMaxMinEvent_Click" /><asp:Panel ID="pnlRelease" runat="server"><asp:GridView ID="grdMaxMinEvent" runat="server" OnRowDataBound="grdMaxMinEvent_RowDataBound" /></asp:Panel></Template></obougrid:GridTemplate>
+            <obougrid:GridTemplate ID="OrderTemplate2" runat="server"><Template><asp:Button ID="btnOrder" runat="server" /><input type="button" id="lnkOrder" runat="server" /><input type="button" id="btnSearchOrderDetail" runat="server" /><input type="button" id="btnSearchOrderServiceDetail" runat="server" /><asp:Button ID="btnDeleteOrder" runat="server" OnClick="btnDeleteOrder_Click" /><asp:Image ID="imgWarningOrder" runat="server" /><asp:Panel ID="pnlOrder" runat="server"><asp:GridView ID="grdOrder" runat="server" OnRowDataBound="grdOrder_RowDataBound" /></asp:Panel></Template></obougrid:GridTemplate>
             <obougrid:GridTemplate ID="EditTemplate" runat="server"><Template><input type="button" id="btnEdit2" runat="server" /><asp:Image ID="imgWarningEdit" runat="server" /></Template></obougrid:GridTemplate>
         </Templates>
     </obougrid:Grid>
