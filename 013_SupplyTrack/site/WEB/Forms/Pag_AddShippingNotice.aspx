@@ -12,7 +12,7 @@
     <asp:Button ID="btnImprime" runat="server" />
     <input type="button" id="btnClear" runat="server" />
     <table><tr><td id="tdCreateInvoice" runat="server"></td></tr></table>
-    <asp:Button ID="btnCreateInvoiceFromSNO" runat="server" />
+    <asp:Button ID="btnCreateInvoiceFromSNO" runat="server" OnClick="btnCreateInvoice_Click" />
     <asp:UpdatePanel ID="Mainupdate" runat="server" UpdateMode="Conditional"><ContentTemplate></ContentTemplate></asp:UpdatePanel>
     <uc:ModalProgress ID="ModalProgress1" runat="server" />
     <asp:Panel ID="PanelHeader" runat="server" />

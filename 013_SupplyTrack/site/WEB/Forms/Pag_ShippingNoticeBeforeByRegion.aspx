@@ -25,7 +25,7 @@
     <uc:SupplyTrackFilterControl ID="FilterDays" runat="server" />
     <asp:RegularExpressionValidator ID="rxvFilterDays" runat="server" ControlToValidate="txtDaysNotification" ValidationExpression=".*" />
     <asp:Label ID="lblMensajesFiltro" runat="server" />
-    <asp:Button ID="ButtonSearch" runat="server" />
+    <asp:Button ID="ButtonSearch" runat="server" OnClick="btnSearch_Click" />
     <asp:Label ID="lbRegisterFound" runat="server" />
     <asp:GridView ID="grdRegions" runat="server" AutoGenerateColumns="true" OnPageIndexChanging="grdRegions_PageIndexChanging" OnRowDataBound="grdRegions_RowDataBound" />
     <asp:Button ID="btnApply" runat="server" OnClick="btnApply_Click" />

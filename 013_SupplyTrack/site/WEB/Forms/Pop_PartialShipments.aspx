@@ -142,7 +142,7 @@
     <asp:Button ID="btnSentToOPTIMA" runat="server" />
     <asp:Button ID="btnComplementShipment" runat="server" OnClientClick="window.open('Pop_ComplementShipment.aspx?IdPartialShipment=' + document.getElementById('ctl00_ContentPlaceHolder1_hdnIdPartialShipment').value + (location.search.indexOf('Compra=1') &gt;= 0 ? '&amp;Compra=1' : ''),'ComplementShipment','width=800,height=600,scrollbars=yes,resizable=yes'); return false;" />
     <asp:Button ID="btnDescargarXMLITN" runat="server" OnClick="btnDescargarXMLITN_OnClick" />
-    <asp:Button ID="btnDescargarXMLRBS" runat="server" />
+    <asp:Button ID="btnDescargarXMLRBS" runat="server" OnClick="btnDescargarRBSXMLITN_OnClick" />
     <asp:Button ID="btnEnvioEmailXMLITN" runat="server" />
     <asp:UpdatePanel ID="UpdContainers" runat="server" UpdateMode="Conditional"><ContentTemplate></ContentTemplate></asp:UpdatePanel>
     <dramwind:Dialog ID="dlgContainer" runat="server" />
@@ -218,8 +218,8 @@
     <asp:Label ID="lblMissingInfo" runat="server" />
     <asp:TextBox ID="txtMsg" runat="server" />
     <asp:Label ID="lblGenerarXML" runat="server" />
-    <asp:Button ID="btnCancelar" runat="server" />
-    <asp:Button ID="btnContinuar" runat="server" />
+    <asp:Button ID="btnCancelar" runat="server" OnClick="btnClosedlgXMLDownload_OnClick" />
+    <asp:Button ID="btnContinuar" runat="server" OnClick="btnContinueXMLDownload_OnClick" />
     <asp:UpdatePanel ID="udpEnvioEmailXMLITN" runat="server" UpdateMode="Conditional"><ContentTemplate></ContentTemplate></asp:UpdatePanel>
     <dramwind:Dialog ID="dlgEnvioEmailXMLITN" runat="server" />
     <asp:Label ID="lblTipoXML" runat="server" />
