@@ -49,7 +49,7 @@
     <asp:Button ID="btnAddComment" runat="server" OnClick="btnAddComment_Click" />
     <asp:Button ID="btnBuscar" runat="server" OnClick="btnBuscar_Click" />
     <div id="divHere" runat="server"></div>
-    <asp:GridView ID="grdComments" runat="server" AutoGenerateColumns="true" OnRowCommand="grdComments_RowCommand" />
+    <asp:GridView ID="grdComments" runat="server" AutoGenerateColumns="true" OnRowCommand="grdComments_RowCommand" OnRowDataBound="grdComment_RowDataBound" />
     <dramflyo:Flyout ID="Flyout" runat="server" />
     <asp:UpdatePanel ID="udpMessages" runat="server"><ContentTemplate></ContentTemplate></asp:UpdatePanel>
     <asp:Label ID="lblErrors" runat="server" />
