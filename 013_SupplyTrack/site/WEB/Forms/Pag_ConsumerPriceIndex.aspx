@@ -4,9 +4,9 @@
 <%-- Pag_ConsumerPriceIndex (module 19): the plainest markup binding the controls and handlers its code-behind uses. --%>
 <asp:Content ID="Content1" ContentPlaceHolderID="ContentPlaceHolder1" runat="server">
     <asp:Label ID="lblTitle" runat="server" />
-    <asp:Button ID="btnNew" runat="server" CausesValidation="false" />
-    <asp:Button ID="btnGoSearch" runat="server" CausesValidation="false" />
-    <asp:Button ID="btnClear" runat="server" CausesValidation="false" />
+    <asp:Button ID="btnNew" runat="server" CausesValidation="false" OnClick="action_go_new" />
+    <asp:Button ID="btnGoSearch" runat="server" CausesValidation="false" OnClick="action_go_search" />
+    <asp:Button ID="btnClear" runat="server" CausesValidation="false" OnClick="action_clear" />
     <asp:Label ID="lblCountry" runat="server" />
     <asp:DropDownList ID="cmbCountry" runat="server" />
     <asp:RequiredFieldValidator ID="rfvCmbCountry" runat="server" ControlToValidate="cmbCountry" Text="*" />
@@ -18,9 +18,9 @@
     <uc:NumberField ID="ctlSurcharge" runat="server" />
     <asp:Label ID="lblExtension" runat="server" />
     <uc:NumberField ID="ctlExtension" runat="server" />
-    <asp:Button ID="btnSearch" runat="server" CausesValidation="false" />
-    <asp:Button ID="btnApply" runat="server" />
-    <asp:Button ID="btnApply2" runat="server" />
+    <asp:Button ID="btnSearch" runat="server" CausesValidation="false" OnClick="action_search" />
+    <asp:Button ID="btnApply" runat="server" OnClick="action_apply" />
+    <asp:Button ID="btnApply2" runat="server" OnClick="action_apply2" />
     <asp:Button ID="btnDelete" runat="server" CausesValidation="false" />
     <asp:Panel ID="pnlResults" runat="server" />
     <asp:Label ID="lblResultsCount" runat="server" />
