@@ -101,7 +101,7 @@
     <asp:Label ID="lblDriverLicense" runat="server" />
     <asp:TextBox ID="txtDriverLicense" runat="server" />
     <asp:Label ID="lblContainers" runat="server" />
-    <asp:Button ID="btnContainers" runat="server" />
+    <asp:Button ID="btnContainers" runat="server" OnClick="btnContainer_Click" />
     <asp:TextBox ID="txtTransportID" runat="server" />
     <asp:RequiredFieldValidator ID="rfvTransportID" runat="server" ControlToValidate="txtTransportID" />
     <asp:TextBox ID="txtWeight" runat="server" />
@@ -170,8 +170,8 @@
                 </Columns>
             </asp:GridView></ItemTemplate></asp:TemplateField>
             <asp:TemplateField><ItemTemplate><asp:Button ID="btnSeeDetails" runat="server" /></ItemTemplate></asp:TemplateField>
-            <asp:TemplateField><ItemTemplate><asp:Label ID="lblComments" runat="server" /><asp:GridView ID="grdSee" runat="server" AutoGenerateColumns="false"><Columns><asp:BoundField /></Columns></asp:GridView></ItemTemplate></asp:TemplateField>
-            <asp:TemplateField><ItemTemplate><asp:GridView ID="grdSeeComments" runat="server" AutoGenerateColumns="true" /></ItemTemplate></asp:TemplateField>
+            <asp:TemplateField><ItemTemplate><asp:Label ID="lblComments" runat="server" /><asp:GridView ID="grdSee" runat="server" AutoGenerateColumns="false" OnPreRender="grdSee_PreRender"><Columns><asp:BoundField /></Columns></asp:GridView></ItemTemplate></asp:TemplateField>
+            <asp:TemplateField><ItemTemplate><asp:GridView ID="grdSeeComments" runat="server" AutoGenerateColumns="true" OnPreRender="grdSeeComments_PreRender" /></ItemTemplate></asp:TemplateField>
         </Columns>
     </asp:GridView>
     <asp:Button ID="btnDeleteDetail" runat="server" OnClick="btnDeleteDetail_Click" />

@@ -10,7 +10,7 @@
     <asp:UpdatePanel ID="updCabecera" runat="server" UpdateMode="Conditional"><ContentTemplate></ContentTemplate></asp:UpdatePanel>
     <asp:Label ID="lblTitulo" runat="server" />
     <asp:Button ID="btnBuscar" runat="server" OnClick="btnBuscar_Click" />
-    <asp:Button ID="btnNuevo" runat="server" />
+    <asp:Button ID="btnNuevo" runat="server" OnClick="btnNew_Click" />
     <asp:Button ID="btnLimpiarCampos" runat="server" />
     <asp:Button ID="btnImprimir" runat="server" />
     <asp:HiddenField ID="hdnIdCargoOrder" runat="server" />
@@ -171,9 +171,9 @@
     <dramwind:Dialog ID="dlgAddEntryDetails" runat="server" />
     <table><tr id="Tr4" runat="server"><td></td></tr></table>
     <asp:Label ID="lblNumeroTraficoDetalles" runat="server" />
-    <uc:SupplyTrackAutocompleteAdd ID="txtShipment" runat="server" />
+    <uc:SupplyTrackAutocompleteAdd ID="txtShipment" runat="server" OnSelect="Shipment_Select" />
     <table><tr id="Tr3" runat="server"><td></td></tr></table>
-    <asp:GridView ID="grdDetallesEntradas" runat="server" AutoGenerateColumns="true" OnPageIndexChanging="grdDetallesEntradas_OnPageIndexChanging" OnPageIndexChanged="grdDetallesEntradas_OnPageIndexChanged" />
+    <asp:GridView ID="grdDetallesEntradas" runat="server" AutoGenerateColumns="true" OnPageIndexChanging="grdDetallesEntradas_OnPageIndexChanging" OnPageIndexChanged="grdDetallesEntradas_OnPageIndexChanged"><Columns><asp:TemplateField><HeaderTemplate><asp:CheckBox ID="chkSelTodos" runat="server" AutoPostBack="true" OnCheckedChanged="chkSelTodos_CheckedChanged" /></HeaderTemplate><ItemTemplate><asp:CheckBox ID="chkSeleccion" runat="server" AutoPostBack="true" OnCheckedChanged="chkSeleccion_CheckedChanged" /></ItemTemplate></asp:TemplateField></Columns></asp:GridView>
     <table><tr id="Tr2" runat="server"><td></td></tr></table>
     <asp:Button ID="btnApplyEntryDetail" runat="server" OnClick="btnApplyEntryDetail_Click" />
     <asp:UpdatePanel ID="updConfirmarCerrar" runat="server" UpdateMode="Conditional"><ContentTemplate></ContentTemplate></asp:UpdatePanel>

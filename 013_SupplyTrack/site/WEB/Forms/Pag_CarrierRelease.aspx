@@ -12,7 +12,7 @@
 <asp:Content ID="Content1" ContentPlaceHolderID="ContentPlaceHolder1" runat="server">
     <asp:ScriptManager ID="ScriptManager1" runat="server" />
     <div id="h1Title" runat="server"></div>
-    <asp:Button ID="btnClearFields" runat="server" />
+    <asp:Button ID="btnClearFields" runat="server" OnClick="btnClearAllFilters_Click" />
     <asp:Label ID="lblErrors" runat="server" />
     <table><tr id="trRadioButtonRelease" runat="server"><td></td></tr></table>
     <asp:RadioButtonList ID="rblPickupType" runat="server" OnSelectedIndexChanged="rblPickupType_OnSelectedIndexChanged" />
@@ -76,7 +76,7 @@
     <asp:CheckBox ID="chkCritical" runat="server" />
     <asp:TextBox ID="txtObservations" runat="server" />
     <asp:Button ID="btnApply" runat="server" OnClick="btnApply_Click" />
-    <asp:Button ID="btnCancel" runat="server" />
+    <asp:Button ID="btnCancel" runat="server" OnClick="btnCancelException_Click" />
     <asp:Label ID="lblMessageCritical" runat="server" />
     <table><tr id="trGrid" runat="server"><td></td></tr></table>
     <asp:GridView ID="grdCarrierRelease" runat="server" AutoGenerateColumns="false" OnRowEditing="grdCarrierRelease_RowEditing" OnRowUpdating="grdCarrierRelease_RowUpdating" OnRowCancelingEdit="grdCarrierRelease_RowCancelingEdit" OnPageIndexChanging="grdCarrierRelease_PageIndexChanging" OnRowDataBound="grdCarrierRelease_RowDataBound">

@@ -16,7 +16,7 @@
     <asp:TextBox ID="txtCargoReleaseNumber" runat="server" />
     <asp:Label ID="lblPart" runat="server" />
     <asp:TextBox ID="txtPart" runat="server" />
-    <asp:Button ID="btnPartNumber" runat="server" />
+    <asp:Button ID="btnPartNumber" runat="server" OnClick="btnPart_Click" />
     <input type="button" id="btnSearchPartNumber" runat="server" />
     <asp:RequiredFieldValidator ID="rfvPartNumber" runat="server" Enabled="false" ControlToValidate="txtPart" />
     <asp:Label ID="lblPartDescription" runat="server" />
@@ -43,7 +43,7 @@
     <asp:TextBox ID="txtPRONumber" runat="server" />
     <asp:Label ID="lblCarrier" runat="server" />
     <asp:TextBox ID="txtCarrier" runat="server" />
-    <asp:Button ID="btnCarrier" runat="server" />
+    <asp:Button ID="btnCarrier" runat="server" OnClick="btnValidateCarrier_Click" />
     <input type="button" id="btnSearchCarrier" runat="server" />
     <asp:RequiredFieldValidator ID="rfvCarrier" runat="server" Enabled="false" ControlToValidate="txtCarrier" />
     <asp:Label ID="lblCarrierDescription" runat="server" />
