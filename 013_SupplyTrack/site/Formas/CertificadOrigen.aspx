@@ -109,7 +109,7 @@
     <table><tr><td id="tdOriginCertificate_02" runat="server"></td></tr></table>
     <asp:TextBox ID="txtFax" runat="server" />
     <asp:TextBox ID="txtFechaFirma" runat="server" />
-    <asp:Button ID="btnSign" runat="server" />
+    <asp:Button ID="btnSign" runat="server" OnClick="btSign_click_ok" />
     <table><tr><td id="tdOriginCertificate_03" runat="server"></td></tr></table>
     <table><tr><td id="tdOriginCertificate_04" runat="server">
     <asp:TextBox ID="txtNumHojas" runat="server" />
