@@ -112,8 +112,8 @@
     <asp:Label ID="lblErrorIN" runat="server" />
     <asp:CustomValidator ID="CustomValidator1" runat="server" />
     <table><tr id="Tr8" runat="server"><td></td></tr></table>
-    <asp:Button ID="btnApplyInvoiceSequence" runat="server" ValidationGroup="IN" />
-    <asp:Button ID="btnNewInvoiceSequence" runat="server" />
+    <asp:Button ID="btnApplyInvoiceSequence" runat="server" ValidationGroup="IN" OnClick="btnApplyIN_OnClick" />
+    <asp:Button ID="btnNewInvoiceSequence" runat="server" OnClick="btnNewIN_OnClick" />
     <table><tr id="Tr9" runat="server"><td></td></tr></table>
     <obougrid:Grid ID="grdInvoiceSequenceResults" runat="server" />
     <obougrid:GridTemplate ID="tplSelect" runat="server" />
@@ -134,7 +134,7 @@
     <asp:Label ID="lblInitialValueMovN" runat="server" />
     <asp:TextBox ID="txtInitialValueMovN" runat="server" />
     <asp:RegularExpressionValidator ID="RegularExpressionValidator6" runat="server" ControlToValidate="txtInitialValueMovN" ValidationGroup="MovN" ValidationExpression="\d*" />
-    <asp:Button ID="btnMovementNotice" runat="server" ValidationGroup="MovN" />
+    <asp:Button ID="btnMovementNotice" runat="server" ValidationGroup="MovN" OnClick="btnApplyMovementNoticeNumberPattern_OnClick" />
     <table><tr id="FoliosDoc" runat="server"><td></td></tr></table>
     <table id="Table4" runat="server"><tr><td></td></tr></table>
     <table><tr id="tr13" runat="server"><td></td></tr></table>
