@@ -493,6 +493,8 @@
     <input type="radio" id="rdbTypePart" runat="server" />
     <input type="radio" id="rdbTypeModel" runat="server" />
     <asp:Button ID="btnGenerar" runat="server" OnClick="btnGenerar_Click" />
+    <asp:Button ID="btnClear" runat="server" OnClick="btnClear_Click" />
+    <asp:Button ID="btnConsultarCuenta" runat="server" OnClick="btnConsultarCuenta_Click" />
     <asp:UpdatePanel ID="udpFields" runat="server"><ContentTemplate></ContentTemplate></asp:UpdatePanel>
     <asp:RequiredFieldValidator ID="reqCuenta" runat="server" ControlToValidate="txtCuenta" />
     <asp:RadioButton ID="rdbHTSWithout" runat="server" />
