@@ -49,7 +49,7 @@
     <dramwind:Dialog ID="dlgMaterialsNoCodded" runat="server" />
     <asp:GridView ID="grdNoCodded" runat="server" AutoGenerateColumns="true" OnRowDataBound="grdNoCodded_RowDataBound" OnPageIndexChanging="grdNoCodded_PageIndexChanging" />
     <asp:Button ID="btnApplyMaterials" runat="server" OnClick="btnApplyMaterials_Click" />
-    <asp:Button ID="btnCancelMaterials" runat="server" />
+    <asp:Button ID="btnCancelMaterials" runat="server" OnClick="btncancelMaterials_Click" />
     <ajax:ModalPopupExtender ID="ModalProgress" runat="server" />
     <asp:Panel ID="pnlPopup" runat="server" />
     <uc:ModalProgress ID="ModalProgress1" runat="server" />
