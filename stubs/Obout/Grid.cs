@@ -1,6 +1,6 @@
 // Obout.Grid: a working replacement of the Obout Grid, written from what SupplyTrack (013) calls.
 // It binds to a data source (a list of objects as a table of their properties; filtered by FilterExpression), builds a row per record of the current page (templates
-// instantiated in their cells), raises RowDataBound, renders an HTML table, and reads back the record posted in its
+// instantiated in their cells), raises ColumnsCreated, RowCreated and RowDataBound, renders an HTML table, and reads back the record posted in its
 // hidden field ("update|insert|delete|select|page" + '|' + url-encoded fields) to raise the matching server event.
 using System;
 using System.Collections;
@@ -177,13 +177,15 @@ namespace Obout.Grid
         public string FolderLocalization { get; set; }
 
         public event GridRecordEventHandler UpdateCommand, InsertCommand, DeleteCommand, Select;
-        public event GridRowEventHandler RowDataBound;
+        public event GridRowEventHandler RowDataBound, RowCreated;
+        public event EventHandler ColumnsCreated, Rebind;
 
         public void ClearPreviousDataSource() { DataSource = null; Rows.Clear(); Controls.Clear(); }
 
         public override void DataBind()
         {
             OnDataBinding(EventArgs.Empty);
+            ColumnsCreated?.Invoke(this, EventArgs.Empty);
             Rows.Clear();
             Controls.Clear();
             IEnumerable items = Resolve(DataSource);
@@ -217,6 +219,7 @@ namespace Obout.Grid
                 }
                 Controls.Add(row);
                 Rows.Add(row);
+                RowCreated?.Invoke(this, new GridRowEventArgs(row));
                 row.DataBind();
                 RowDataBound?.Invoke(this, new GridRowEventArgs(row));
                 i++;
@@ -331,6 +334,7 @@ namespace Obout.Grid
                 case "insert": InsertCommand?.Invoke(this, args); break;
                 case "delete": DeleteCommand?.Invoke(this, args); break;
                 case "select": Select?.Invoke(this, args); break;
+                case "rebind": Rebind?.Invoke(this, EventArgs.Empty); break;
                 case "page":
                     if (Page.Session[SessionKey] is DataTable kept) { DataSource = kept; DataBind(); }
                     break;

@@ -338,7 +338,7 @@
     <asp:ValidationSummary ID="valError" runat="server" />
     <asp:Label ID="lblMaterialDetails" runat="server" />
     <asp:CheckBox ID="chkDeleteAll" runat="server" />
-    <obougrid:Grid ID="grdPurchaseInvoiceItems" runat="server" AutoGenerateColumns="false" OnUpdateCommand="grdPurchaseInvoiceItems_Update" OnDeleteCommand="grdPurchaseInvoiceItems_Delete" OnRowDataBound="grdPurchaseInvoiceItems_RowDataBound">
+    <obougrid:Grid ID="grdPurchaseInvoiceItems" runat="server" AutoGenerateColumns="false" OnUpdateCommand="grdPurchaseInvoiceItems_Update" OnDeleteCommand="grdPurchaseInvoiceItems_Delete" OnRowDataBound="grdPurchaseInvoiceItems_RowDataBound" OnColumnsCreated="grdPurchaseInvoiceItems_OnColumnsCreated" OnRowCreated="grdPurchaseInvoiceItems_OnRowCreated" OnRebind="grdPurchaseInvoiceItems_rebind">
         <Columns>
             <obougrid:Column HeaderText="Hazmat" />
             <obougrid:Column HeaderText="Exception"><TemplateSettings TemplateId="ExceptionTemplate" /></obougrid:Column>
