@@ -10,7 +10,7 @@
     <asp:UpdatePanel ID="updCabecera" runat="server" UpdateMode="Conditional"><ContentTemplate></ContentTemplate></asp:UpdatePanel>
     <asp:Label ID="lblTitulo" runat="server" />
     <asp:Button ID="btnBuscar" runat="server" OnClick="btnBuscar_Click" />
-    <asp:Button ID="btnNuevo" runat="server" />
+    <asp:Button ID="btnNuevo" runat="server" OnClick="btnNew_Click" />
     <asp:Button ID="btnLimpiarCampos" runat="server" />
     <asp:Button ID="btnImprimir" runat="server" />
     <asp:HiddenField ID="hdnIdCargoOrder" runat="server" />
@@ -171,13 +171,13 @@
     <dramwind:Dialog ID="dlgAddEntryDetails" runat="server" />
     <table><tr id="Tr4" runat="server"><td></td></tr></table>
     <asp:Label ID="lblNumeroTraficoDetalles" runat="server" />
-    <uc:SupplyTrackAutocompleteAdd ID="txtShipment" runat="server" />
+    <uc:SupplyTrackAutocompleteAdd ID="txtShipment" runat="server" OnSelect="Shipment_Select" />
     <table><tr id="Tr3" runat="server"><td></td></tr></table>
     <asp:GridView ID="grdDetallesEntradas" runat="server" AutoGenerateColumns="false" DataKeyNames="IdPortEntryDetail" AllowPaging="true" OnPageIndexChanging="grdDetallesEntradas_OnPageIndexChanging" OnPageIndexChanged="grdDetallesEntradas_OnPageIndexChanged">
         <Columns>
             <asp:TemplateField>
                 <HeaderTemplate><asp:CheckBox ID="chkSelTodos" runat="server" AutoPostBack="true" OnCheckedChanged="chkSelTodos_CheckedChanged" /></HeaderTemplate>
-                <ItemTemplate><asp:CheckBox ID="chkSeleccion" runat="server" OnCheckedChanged="chkSeleccion_CheckedChanged" /><asp:Label ID="lblIdCargoOrderDetail" runat="server" Text='<%# Eval("IdPortEntryDetail") %>' Visible="false" /></ItemTemplate>
+                <ItemTemplate><asp:CheckBox ID="chkSeleccion" runat="server" AutoPostBack="true" OnCheckedChanged="chkSeleccion_CheckedChanged" /><asp:Label ID="lblIdCargoOrderDetail" runat="server" Text='<%# Eval("IdPortEntryDetail") %>' Visible="false" /></ItemTemplate>
             </asp:TemplateField>
             <asp:BoundField DataField="Entrada" />
             <asp:BoundField DataField="Trafico" />
