@@ -284,3 +284,49 @@ INSERT IGNORE INTO CatCurrency (IdCatalog, CodigoISO2, CodigoISO3, Name, Descrip
 INSERT IGNORE INTO GT_CATALOGOS (IdCatalogo, IdDominio, Codigo, Nombre, Name, Descripcion, Description, Activo) VALUES
   (1201, 8, 'N/A', 'No Aplica', 'Not applicable', 'No aplica', 'Not applicable', 1);
 INSERT IGNORE INTO CatIncoterm (IdCatalog, Name, Description, Active) VALUES (1201, 'N/A', 'No Aplica', 1);
+
+-- ReporteVentasDesglose (ST_ReporteVentasDesglose, the sales report by period: the page reads DataSet1..DataSet13, its
+-- report control the first three): the company (1); its sales invoices of the dates (2), those an export pedimento
+-- took (3), those none took (4), those of V1 pedimentos, the transfer proofs (5); their value by customer (6), currency
+-- (7), destination (8), pedimento key (9), month (10), exported or not (11), invoice type (12) and in all (13).
+-- Values in the invoice's currency (ComercialValue) and in pesos (CurrencyConversion: by its exchange rate).
+DELIMITER //
+CREATE OR REPLACE PROCEDURE ST_ReporteVentasDesglose(IN IdCompany INT, IN FechaInicial DATETIME, IN FechaFinal DATETIME)
+BEGIN
+  CREATE OR REPLACE TEMPORARY TABLE tmpVentas AS
+    SELECT f.IdFactura, f.NumeroFactura AS Invoice, f.FechaFactura AS InvoiceDate, c.RazonSocial AS Client,
+           d.RazonSocial AS Destination, m.CodigoISO3 AS CurrencyType, f.TipoCambio AS ExchangeRate,
+           COALESCE(f.Subtotal, 0) AS ComercialValue, COALESCE(f.Subtotal, 0) * COALESCE(f.TipoCambio, 1) AS CurrencyConversion,
+           COALESCE(f.ValorMateriales, f.Subtotal, 0) AS MaterialsTotal, f.Tipo AS Expedition,
+           (SELECT p.NumeroPedimento FROM FacturaXPedimento x JOIN GT_Prepedimento p ON p.IdPrepedimento = x.IdPrepedimento
+            WHERE x.IdFactura = f.IdFactura AND p.TipoOperacion = 2 AND p.Activo = 1 LIMIT 1) AS PedimentNumberOnly,
+           (SELECT k.Clave FROM FacturaXPedimento x JOIN GT_Prepedimento p ON p.IdPrepedimento = x.IdPrepedimento
+              JOIN GT_ClavesPedimento k ON k.IdClave = p.IdClavePedimento
+            WHERE x.IdFactura = f.IdFactura AND p.TipoOperacion = 2 AND p.Activo = 1 LIMIT 1) AS Clave,
+           (SELECT p.FechaPresentacion FROM FacturaXPedimento x JOIN GT_Prepedimento p ON p.IdPrepedimento = x.IdPrepedimento
+            WHERE x.IdFactura = f.IdFactura AND p.TipoOperacion = 2 AND p.Activo = 1 LIMIT 1) AS PresentationDate
+    FROM Factura f LEFT JOIN GT_ENTIDADES c ON c.IdEntidad = f.IdCliente LEFT JOIN GT_ENTIDADES d ON d.IdEntidad = f.IdEntidadDestino
+      LEFT JOIN CatCurrency m ON m.IdCatalog = f.IdMoneda
+    WHERE f.IdCompania = IdCompany AND f.Compra = 0 AND f.Activo = 1
+      AND (FechaInicial IS NULL OR f.FechaFactura >= FechaInicial) AND (FechaFinal IS NULL OR f.FechaFactura < FechaFinal + INTERVAL 1 DAY);
+  SELECT e.RazonSocial AS Company, e.RFC, FechaInicial, FechaFinal AS ToDate FROM GT_ENTIDADES e WHERE e.IdEntidad = IdCompany;
+  SELECT Invoice, InvoiceDate, Client, Destination, CurrencyType, ExchangeRate, ComercialValue, CurrencyConversion, MaterialsTotal
+  FROM tmpVentas ORDER BY InvoiceDate, Invoice;
+  SELECT Invoice, InvoiceDate, Client, PedimentNumberOnly, Clave, PresentationDate, ComercialValue, CurrencyConversion
+  FROM tmpVentas WHERE PedimentNumberOnly IS NOT NULL ORDER BY InvoiceDate, Invoice;
+  SELECT Invoice, InvoiceDate, Client, ComercialValue, CurrencyConversion FROM tmpVentas WHERE PedimentNumberOnly IS NULL ORDER BY InvoiceDate, Invoice;
+  SELECT Invoice AS FolioCTM, Client AS ClientCTM, Destination AS CTMDestiny, InvoiceDate AS Date, ComercialValue, CurrencyConversion
+  FROM tmpVentas WHERE Clave = 'V1' ORDER BY InvoiceDate, Invoice;
+  SELECT Client, SUM(ComercialValue) AS ComercialValue, SUM(CurrencyConversion) AS CurrencyConversion FROM tmpVentas GROUP BY Client;
+  SELECT CurrencyType, SUM(ComercialValue) AS ComercialValue, SUM(CurrencyConversion) AS CurrencyConversion FROM tmpVentas GROUP BY CurrencyType;
+  SELECT Destination, SUM(ComercialValue) AS ComercialValue, SUM(CurrencyConversion) AS CurrencyConversion FROM tmpVentas GROUP BY Destination;
+  SELECT Clave, SUM(ComercialValue) AS ComercialValue, SUM(CurrencyConversion) AS CurrencyConversion FROM tmpVentas GROUP BY Clave;
+  SELECT DATE_FORMAT(InvoiceDate, '%Y-%m') AS Date, SUM(ComercialValue) AS ComercialValue, SUM(CurrencyConversion) AS CurrencyConversion
+  FROM tmpVentas GROUP BY DATE_FORMAT(InvoiceDate, '%Y-%m');
+  SELECT PedimentNumberOnly IS NOT NULL AS Export, SUM(ComercialValue) AS ComercialValue, SUM(CurrencyConversion) AS CurrencyConversion
+  FROM tmpVentas GROUP BY PedimentNumberOnly IS NOT NULL;
+  SELECT Expedition, SUM(ComercialValue) AS ComercialValue, SUM(CurrencyConversion) AS CurrencyConversion FROM tmpVentas GROUP BY Expedition;
+  SELECT COUNT(*) AS Invoices, SUM(MaterialsTotal) AS MaterialsTotal, SUM(ComercialValue) AS ComercialValue, SUM(CurrencyConversion) AS CurrencyConversion
+  FROM tmpVentas;
+END //
+DELIMITER ;
