@@ -304,3 +304,126 @@ INSERT IGNORE INTO ResultDischarge (IdRow, IdCompany, IdInputCustomsForm, IdInpu
   OriginalQuantity, IdOriginalUnit, Rollbacked, ModifiedDate, Type) VALUES
   (603, 1, 901, 901, 901, 603, 901, 102, 410.6, 10, 0.4, 0.2, 400, 10.6, 102, 0, '2026-03-20', 'O'),
   (604, 1, 902, 904, 901, 603, 902, 102, 1550, 48, 0, 2, 1500, 50, 102, 0, '2026-03-20', 'O');
+
+-- OperacionesSinBOM (GT_OperacionesSinBOM): the items of the company's pedimentos paid in the dates whose material has
+-- no bill of materials: imports ('1') whose part no BOM takes, exports ('2') whose model has none; the BOM is the
+-- engineering one (MaterialStructure) or, ActualBOM 1, the actual one (MaterialStructureActual). Columns named after
+-- the report's parameters.
+DELIMITER //
+CREATE OR REPLACE PROCEDURE GT_OperacionesSinBOM(IN IdCompany INT, IN FechaInicial DATETIME, IN FechaFinal DATETIME,
+  IN Operation VARCHAR(1), IN ActualBOM TINYINT)
+BEGIN
+  SELECT p.Patente AS Patent, p.NumeroPedimento AS VideoPedimento, p.ClaveAduana AS Customs, p.IdAduanaDespacho AS Section,
+         c.Clave AS Code, p.FechaPago AS PaymentDate, p.FechaPresentacion AS PresentationDate,
+         d.NumeroFactura AS FacturaCompraVenta, e.RazonSocial AS ProveedorCliente, d.FechaFactura AS InvoiceDate,
+         pa.NumeroParteCompania AS PartNumberModel, tm.Nombre AS MaterialType, d.Fraccion AS FraccionArancelaria,
+         d.Cantidad AS PMUQuantity, ump.Codigo AS PMU, d.Cantidad AS QuantityUMC, umc.Codigo AS CMU, d.CantidadUMT AS QtyUMT
+  FROM GT_Prepedimento p JOIN GT_DetallePrepedimento d ON d.IdPrepedimento = p.IdPrepedimento
+    LEFT JOIN GT_ClavesPedimento c ON c.IdClave = p.IdClavePedimento LEFT JOIN Parte pa ON pa.IdParte = d.IdParte
+    LEFT JOIN GT_CATALOGOS tm ON tm.IdCatalogo = pa.IdTipoMaterial LEFT JOIN GT_CATALOGOS ump ON ump.IdCatalogo = pa.IdUMP
+    LEFT JOIN GT_CATALOGOS umc ON umc.IdCatalogo = pa.IdUMC
+    LEFT JOIN Factura f ON f.NumeroFactura = d.NumeroFactura AND f.IdCompania = p.IdCompany
+    LEFT JOIN GT_ENTIDADES e ON e.IdEntidad = IF(p.TipoOperacion = 1, f.IdProveedor, f.IdCliente)
+  WHERE p.IdCompany = IdCompany AND p.Activo = 1 AND p.TipoOperacion = IF(Operation = '2', 2, 1)
+    AND (FechaInicial IS NULL OR p.FechaPago >= FechaInicial) AND (FechaFinal IS NULL OR p.FechaPago < FechaFinal + INTERVAL 1 DAY)
+    AND NOT (COALESCE(ActualBOM, 0) = 0 AND EXISTS (SELECT 1 FROM MaterialStructure m WHERE m.IdCompany = p.IdCompany
+               AND IF(p.TipoOperacion = 1, m.IdPartModel, m.IdPartModelParent) = d.IdParte))
+    AND NOT (COALESCE(ActualBOM, 0) = 1 AND EXISTS (SELECT 1 FROM MaterialStructureActual m WHERE m.IdCompany = p.IdCompany
+               AND IF(p.TipoOperacion = 1, m.IdPart, m.IdModel) = d.IdParte))
+  ORDER BY p.FechaPago, p.NumeroPedimento, d.NumeroPartida;
+END //
+-- PedimentosSinConsumos (ST_SelectPedimentosSinConsumos): the company's pedimentos of a type (1 imports, 2 exports)
+-- paid in the dates none of whose items a discharge took (ResultDischarge not rolled back: an import item as its input,
+-- an export's invoice as its output), then those pedimentos' items; columns named after the report's parameters
+CREATE OR REPLACE PROCEDURE ST_SelectPedimentosSinConsumos(IN idCompany INT, IN Screen TINYINT, IN Type INT, IN culture VARCHAR(10),
+  IN fechaPagoInicial DATE, IN fechaPagoFinal DATE)
+BEGIN
+  CREATE OR REPLACE TEMPORARY TABLE tmpPedSinConsumo AS
+    SELECT p.IdPrepedimento FROM GT_Prepedimento p
+    WHERE p.IdCompany = idCompany AND p.Activo = 1 AND p.TipoOperacion = COALESCE(Type, 2)
+      AND (fechaPagoInicial IS NULL OR p.FechaPago >= fechaPagoInicial)
+      AND (fechaPagoFinal IS NULL OR p.FechaPago < fechaPagoFinal + INTERVAL 1 DAY)
+      AND NOT EXISTS (SELECT 1 FROM GT_DetallePrepedimento d JOIN ResultDischarge r ON r.Rollbacked = 0
+                        AND (r.IdInputCustomsFormDetail = d.IdDetallePrepedimento
+                             OR r.IdOutputInvoiceDetail IN (SELECT fd.IdDetalleFactura FROM FacturaDetalle fd JOIN Factura f ON f.IdFactura = fd.IdFactura
+                                                            WHERE f.NumeroFactura = d.NumeroFactura AND f.IdCompania = p.IdCompany))
+                      WHERE d.IdPrepedimento = p.IdPrepedimento);
+  SELECT p.NumeroPedimento AS Pedimento, p.Patente, c.Descripcion AS Description, p.ClaveAduana AS Aduana,
+         p.IdAduanaDespacho AS Seccion, c.Clave, p.FechaPago, p.FechaPresentacion
+  FROM tmpPedSinConsumo t JOIN GT_Prepedimento p ON p.IdPrepedimento = t.IdPrepedimento
+    LEFT JOIN GT_ClavesPedimento c ON c.IdClave = p.IdClavePedimento
+  ORDER BY p.FechaPago, p.NumeroPedimento;
+  SELECT p.NumeroPedimento AS Pedimento, d.NumeroFactura, e.RazonSocial AS Proveedor, e.RazonSocial AS Cliente, d.FechaFactura,
+         pa.NumeroParteCompania AS NumerodeParte, pa.NumeroParteCompania AS Modelo, tm.Nombre AS TipoMaterial, d.Fraccion,
+         d.Cantidad AS CantidadUMP, ump.Codigo AS UMP, d.Cantidad AS CantidadUMC, umc.Codigo AS UMC, d.CantidadUMT AS CantidadUMT,
+         umc.Codigo AS UMT, NULL AS SO
+  FROM tmpPedSinConsumo t JOIN GT_Prepedimento p ON p.IdPrepedimento = t.IdPrepedimento
+    JOIN GT_DetallePrepedimento d ON d.IdPrepedimento = p.IdPrepedimento LEFT JOIN Parte pa ON pa.IdParte = d.IdParte
+    LEFT JOIN GT_CATALOGOS tm ON tm.IdCatalogo = pa.IdTipoMaterial LEFT JOIN GT_CATALOGOS ump ON ump.IdCatalogo = pa.IdUMP
+    LEFT JOIN GT_CATALOGOS umc ON umc.IdCatalogo = pa.IdUMC
+    LEFT JOIN Factura f ON f.NumeroFactura = d.NumeroFactura AND f.IdCompania = p.IdCompany
+    LEFT JOIN GT_ENTIDADES e ON e.IdEntidad = IF(p.TipoOperacion = 1, f.IdProveedor, f.IdCliente)
+  ORDER BY p.NumeroPedimento, d.NumeroPartida;
+END //
+-- Pag_DischargeForDestruction's print (ST_ReportDischargeForDestructions): the destruction with its company (DataSet1),
+-- then its invoices with what the discharge took of each pedimento item (DataSet2; none before the discharge)
+CREATE OR REPLACE PROCEDURE ST_ReportDischargeForDestructions(IN IdDestruction INT)
+BEGIN
+  SELECT e.RazonSocial AS Company, e.RFC, CONCAT_WS(', ', e.Dir1, e.Dir2, e.Ciudad, e.Estado, e.CP) AS CompanyAddress,
+         d.Folio, d.Date
+  FROM ST_Destruction d JOIN GT_ENTIDADES e ON e.IdEntidad = d.IdCompany
+  WHERE d.IdDestruction = IdDestruction;
+  SELECT f.NumeroFactura, f.FechaFactura, dd.Quantity, pa.NumeroParteCompania AS Material, p.NumeroPedimento AS Pedimento,
+         pd.NumeroPartida, r.RequiredQty, r.ScrapQty, r.WasteQty
+  FROM ST_DestructionDetail dd JOIN Factura f ON f.IdFactura = dd.IdInvoice
+    LEFT JOIN ResultDischarge r ON r.IdOutputDestruction = dd.IdDestruction AND r.Rollbacked = 0
+      AND r.IdOutputInvoiceDetail IN (SELECT fd.IdDetalleFactura FROM FacturaDetalle fd WHERE fd.IdFactura = f.IdFactura)
+    LEFT JOIN Parte pa ON pa.IdParte = r.IdMaterial
+    LEFT JOIN GT_DetallePrepedimento pd ON pd.IdDetallePrepedimento = r.IdInputCustomsFormDetail
+    LEFT JOIN GT_Prepedimento p ON p.IdPrepedimento = pd.IdPrepedimento
+  WHERE dd.IdDestruction = IdDestruction
+  ORDER BY f.NumeroFactura, r.IdRow;
+END //
+DELIMITER ;
+
+-- SummaryMovementsA31 (GT_SummaryMovementsA31, the annex 31 VAT and IEPS credit summary of a period): the company given
+-- (IdCompany > 0) or every company of the RFC. The pedimentos paid in the dates: the company (DataSet1); the credit
+-- charged by the imports (2) and discharged by the exports (3), by pedimento key; the balance (4); the movements, a
+-- pedimento a row (5); goods and fixed assets (6); the IVA and IEPS paid (not by credit, payment form 21) (7); the
+-- totals (8). Columns named after the report's parameters.
+DELIMITER //
+CREATE OR REPLACE PROCEDURE GT_SummaryMovementsA31(IN IdCompany INT, IN FechaInicial DATETIME, IN FechaFinal DATETIME,
+  IN Culture VARCHAR(10), IN RFC VARCHAR(20))
+BEGIN
+  CREATE OR REPLACE TEMPORARY TABLE tmpA31 AS
+    SELECT p.IdPrepedimento, p.TipoOperacion, p.NumeroPedimento AS Pedimento, c.Clave AS ClaveDocumento,
+           IF(Culture LIKE 'es%', c.Descripcion, c.Description) AS Descripcion, p.FechaPago, p.ClaveAduana AS CustomsDestination,
+           COALESCE(p.ValorComercial, (SELECT SUM(d.ValorComercial) FROM GT_DetallePrepedimento d WHERE d.IdPrepedimento = p.IdPrepedimento), 0) AS ValorComercialMXN,
+           EXISTS (SELECT 1 FROM GT_DetallePrepedimento d WHERE d.IdPrepedimento = p.IdPrepedimento AND d.ActivoFijo = 1) AS ActivoFijo,
+           COALESCE((SELECT SUM(x.Importe) FROM GT_ContribucionesXPedimentoSAAIM3 x JOIN GT_Cuotas q ON q.IdCuota = x.IdCuota
+                     WHERE x.IdPrepedimento = p.IdPrepedimento AND q.Clave = 'IVA' AND x.IdFormaPago = 21), 0) AS VatCredit,
+           COALESCE((SELECT SUM(x.Importe) FROM GT_ContribucionesXPedimentoSAAIM3 x JOIN GT_Cuotas q ON q.IdCuota = x.IdCuota
+                     WHERE x.IdPrepedimento = p.IdPrepedimento AND q.Clave = 'IEPS' AND x.IdFormaPago = 21), 0) AS IEPSCredit,
+           COALESCE((SELECT SUM(x.Importe) FROM GT_ContribucionesXPedimentoSAAIM3 x JOIN GT_Cuotas q ON q.IdCuota = x.IdCuota
+                     WHERE x.IdPrepedimento = p.IdPrepedimento AND q.Clave IN ('IVA', 'IEPS') AND COALESCE(x.IdFormaPago, 0) <> 21), 0) AS Payment
+    FROM GT_Prepedimento p LEFT JOIN GT_ClavesPedimento c ON c.IdClave = p.IdClavePedimento
+    WHERE p.Activo = 1 AND (p.IdCompany = IdCompany OR (COALESCE(IdCompany, -1) <= 0 AND p.IdCompany IN (SELECT e.IdEntidad FROM GT_ENTIDADES e WHERE e.RFC = RFC)))
+      AND (FechaInicial IS NULL OR p.FechaPago >= FechaInicial) AND (FechaFinal IS NULL OR p.FechaPago < FechaFinal + INTERVAL 1 DAY);
+  SELECT e.RazonSocial AS Company, e.RFC AS TaxId FROM GT_ENTIDADES e
+  WHERE e.IdEntidad = IdCompany OR (COALESCE(IdCompany, -1) <= 0 AND e.RFC = RFC) LIMIT 1;
+  SELECT ClaveDocumento, Descripcion, SUM(VatCredit) AS VatCredit, SUM(IEPSCredit) AS IEPSCredit, SUM(VatCredit + IEPSCredit) AS TaxCredit
+  FROM tmpA31 WHERE TipoOperacion = 1 GROUP BY ClaveDocumento, Descripcion;
+  SELECT ClaveDocumento, Descripcion, SUM(VatCredit) AS VatCredit, SUM(IEPSCredit) AS IEPSCredit, SUM(VatCredit + IEPSCredit) AS TaxCredit
+  FROM tmpA31 WHERE TipoOperacion = 2 GROUP BY ClaveDocumento, Descripcion;
+  SELECT SUM(IF(TipoOperacion = 1, VatCredit, -VatCredit)) AS VatCredit, SUM(IF(TipoOperacion = 1, IEPSCredit, -IEPSCredit)) AS IEPSCredit,
+         COALESCE(SUM(IF(TipoOperacion = 1, VatCredit + IEPSCredit, -(VatCredit + IEPSCredit))), 0) AS Balance
+  FROM tmpA31;
+  SELECT Pedimento, ClaveDocumento, FechaPago, CustomsDestination, ValorComercialMXN, VatCredit, IEPSCredit FROM tmpA31 ORDER BY FechaPago, Pedimento;
+  SELECT IF(ActivoFijo, 'ActivoFijo', 'Mercancia') AS Tipo, SUM(ValorComercialMXN) AS ValorComercialMXN, SUM(VatCredit) AS VatCredit,
+         SUM(IEPSCredit) AS IEPSCredit
+  FROM tmpA31 GROUP BY ActivoFijo;
+  SELECT Pedimento, FechaPago, Payment FROM tmpA31 WHERE Payment <> 0 ORDER BY FechaPago, Pedimento;
+  SELECT SUM(ValorComercialMXN) AS ValorComercialMXN, SUM(VatCredit) AS VatCredit, SUM(IEPSCredit) AS IEPSCredit, SUM(Payment) AS Payment
+  FROM tmpA31;
+END //
+DELIMITER ;
