@@ -348,3 +348,67 @@ ALTER TABLE ST_PartialShipment ADD COLUMN IF NOT EXISTS Login VARCHAR(50) NULL;
 ALTER TABLE ST_PartialShipmentDetail ADD COLUMN IF NOT EXISTS Item INT NOT NULL DEFAULT 0;
 ALTER TABLE ST_PartialShipmentDetail ADD COLUMN IF NOT EXISTS CantidadUMT DECIMAL(18,4) NOT NULL DEFAULT 0;
 ALTER TABLE ST_PartialShipmentDetail ADD COLUMN IF NOT EXISTS IdRemesaDetail INT NULL;
+
+-- ImpresionDocumentos ST (ReporteShipmentTrafico, ST_ReporteShipmentTrafico): the shipment's traffic sheet, 14 data sets
+-- in the report's order: page head, head, origin leg (PEPO), equipment, invoices, goods, destination leg (POPD: the
+-- report adds the origin's lines when it has none), the customs leg before and at clearance and its bundles, the
+-- equipment of each leg, the dispatch and the goods' head
+DELIMITER //
+CREATE OR REPLACE PROCEDURE ST_ReporteShipmentTrafico(IN IdShipmentTrafico INT, IN Culture VARCHAR(10))
+BEGIN
+  SELECT s.TrackingNumber AS NumeroTrafico, s.CreatedDate AS FechaFormato, e.RazonSocial AS Compania
+  FROM ST_ShipmentTrafico s LEFT JOIN GT_ENTIDADES e ON e.IdEntidad = s.IdCompany WHERE s.IdShipmentTrafico = IdShipmentTrafico;
+  SELECT s.TrackingNumber AS NumeroTrafico, b.RazonSocial AS AgenciaAduanal, s.IdOfficeLocation AS Oficina, s.IdShipmentOf AS EmbarqueDe,
+         s.OperationType AS TipoOperacion, s.Inbound AS Transito, s.ReceivedBy AS RecibidoYCapturado, s.Status, s.IsUrgent
+  FROM ST_ShipmentTrafico s LEFT JOIN GT_ENTIDADES b ON b.IdEntidad = s.IdCustomsBroker WHERE s.IdShipmentTrafico = IdShipmentTrafico;
+  SELECT p.CarrierName, p.BLMasterGuide, p.BLHouseGuide, p.AmountFreight, p.Bulks, p.GenericDescription, p.ShipmentDate,
+         p.IdShipmentTransportType AS TipoTransporte, p.Linea1, p.Linea2, p.ArrivalPOSDate
+  FROM ST_ShipmentTraficoPEPO p WHERE p.IdShipmentTrafico = IdShipmentTrafico;
+  SELECT q.IdShipmentTraficoEquipment, q.Transbordo FROM ST_ShipmentTraficoEquipment q WHERE q.IdShipmentTrafico = IdShipmentTrafico;
+  SELECT f.NumeroFactura, f.FechaFactura, x.OrderNumber, x.OrderDate
+  FROM ST_InvoiceXShipmentTrafico x JOIN Factura f ON f.IdFactura = x.IdInvoice WHERE x.IdShipmentTrafico = IdShipmentTrafico;
+  SELECT f.NumeroFactura, pa.NumeroParteCompania AS NumeroParte, d.Descripcion, d.CantidadUMC AS Cantidad, d.Total
+  FROM ST_InvoiceXShipmentTrafico x JOIN FacturaDetalle d ON d.IdFactura = x.IdInvoice JOIN Factura f ON f.IdFactura = x.IdInvoice
+    LEFT JOIN Parte pa ON pa.IdParte = d.IdParte
+  WHERE x.IdShipmentTrafico = IdShipmentTrafico;
+  SELECT o.Linea1 AS LAB, o.Linea2, o.IdShipmentTransportType AS TipoTransporte, IF(o.Transhipment = 1, 'Si', 'No') AS Transhipment,
+         o.ETA, o.DateArrivalPort, o.DepartureDate
+  FROM ST_ShipmentTraficoPOPD o WHERE o.IdShipmentTrafico = IdShipmentTrafico;
+  SELECT a.ReceiptDate, a.ReceivedBy, a.EIRNumber, a.EIRDate, a.SpecialInstructions FROM ST_ShipmentTraficoPDADF a
+  WHERE a.IdShipmentTrafico = IdShipmentTrafico AND a.IdCargoOrder IS NULL;
+  SELECT a.ReceiptDate, a.ReceivedBy, a.EIRNumber, a.EIRDate, a.SpecialInstructions FROM ST_ShipmentTraficoPDADF a
+  WHERE a.IdShipmentTrafico = IdShipmentTrafico AND a.IdCargoOrder IS NOT NULL;
+  SELECT a.QuantityBundlesScanned, a.ReceiptDate FROM ST_ShipmentTraficoPDADF a WHERE a.IdShipmentTrafico = IdShipmentTrafico;
+  SELECT q.IdShipmentTraficoEquipment, q.Transbordo FROM ST_ShipmentTraficoEquipment q WHERE q.IdShipmentTrafico = IdShipmentTrafico AND q.Transbordo = 0;
+  SELECT q.IdShipmentTraficoEquipment, q.Transbordo FROM ST_ShipmentTraficoEquipment q WHERE q.IdShipmentTrafico = IdShipmentTrafico AND q.Transbordo = 1;
+  SELECT d.BLDate, d.ApplicationDatePrevio, d.PrevioDate, d.WarehouseDate, d.DeconsolidationDate, d.DispatchAppointment, d.TransportRequirement
+  FROM ST_ShipmentTraficoPDADespacho d WHERE d.IdShipmentTrafico = IdShipmentTrafico;
+  SELECT COUNT(DISTINCT x.IdInvoice) AS Facturas, p.GenericDescription, p.Bulks
+  FROM ST_ShipmentTrafico s LEFT JOIN ST_ShipmentTraficoPEPO p ON p.IdShipmentTrafico = s.IdShipmentTrafico
+    LEFT JOIN ST_InvoiceXShipmentTrafico x ON x.IdShipmentTrafico = s.IdShipmentTrafico
+  WHERE s.IdShipmentTrafico = IdShipmentTrafico GROUP BY p.GenericDescription, p.Bulks;
+END //
+DELIMITER ;
+
+-- ReportPortEntry and PortEntryBLL.ConsultarPortEntry (ST_ConsultarDatosEntradaAlmacen): the warehouse entry's head
+-- (DataSet1: its Supplier the report fills in), the invoices of its shipment (DataSet2), its lines (DataSet3), their
+-- equipment (DataSet4) and the damaged or hazardous ones (DataSet5)
+DELIMITER //
+CREATE OR REPLACE PROCEDURE ST_ConsultarDatosEntradaAlmacen(IN culture VARCHAR(10), IN IdPortEntry INT)
+BEGIN
+  SELECT e.Number AS EntryNumber, e.Reference, e.ArrivalDate, e.IdReceivedBy AS ReceivedBy, e.MaterialDescription,
+         e.MaterialQtyDiscr, e.GeneralComments, e.CreationDate AS CreatedDate, e.ModifiedDate AS DateLastUpdate,
+         s.TrackingNumber, CAST('' AS CHAR(200)) AS Supplier
+  FROM ST_PortEntry e LEFT JOIN ST_ShipmentTrafico s ON s.IdShipmentTrafico = e.IdShipmentTrafico
+  WHERE e.IdPortEntry = IdPortEntry;
+  SELECT f.NumeroFactura, f.FechaFactura, x.OrderNumber
+  FROM ST_PortEntry e JOIN ST_InvoiceXShipmentTrafico x ON x.IdShipmentTrafico = e.IdShipmentTrafico JOIN Factura f ON f.IdFactura = x.IdInvoice
+  WHERE e.IdPortEntry = IdPortEntry;
+  SELECT d.Item, d.IdPackingType AS PackingType, d.Quantity, d.GrossWeightKg, d.GrossWeightLb, d.Brand, d.ShipmentsNumber
+  FROM ST_PortEntryDetail d WHERE d.IdPortEntry = IdPortEntry ORDER BY d.Item;
+  SELECT d.Item, q.EquipmentNumber FROM ST_PortEntryDetail d JOIN ST_ShipmentEquipment q ON q.IdShipmentEquipment = d.IdShipmentEquipment
+  WHERE d.IdPortEntry = IdPortEntry ORDER BY d.Item;
+  SELECT d.Item, d.DamagedMaterial, d.DamagedMaterialComments, d.HazMat, d.HazMatComments
+  FROM ST_PortEntryDetail d WHERE d.IdPortEntry = IdPortEntry AND (d.DamagedMaterial = 1 OR d.HazMat = 1) ORDER BY d.Item;
+END //
+DELIMITER ;

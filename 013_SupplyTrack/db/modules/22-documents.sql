@@ -558,3 +558,46 @@ BEGIN
   ORDER BY f.IdFactura;
 END //
 DELIMITER ;
+
+-- ImpresionDocumentos POET (ST_ReporteImpresionEtiquetas): the labels of a warehouse entry, a line a label, with the
+-- entry's and the line's numbers as barcodes (the page turns CodigoBarras and CodigoBarras2 into their images' URLs)
+DELIMITER //
+CREATE OR REPLACE PROCEDURE ST_ReporteImpresionEtiquetas(IN IdPortEntry INT, IN Culture VARCHAR(10))
+BEGIN
+  SELECT e.Number AS EntryNumber, e.Reference, e.ArrivalDate, d.Item, d.Quantity, d.Brand, d.GrossWeightKg, s.TrackingNumber,
+         CAST(e.Number AS CHAR(500)) AS CodigoBarras, CAST(CONCAT(e.Number, '-', d.Item) AS CHAR(500)) AS CodigoBarras2
+  FROM ST_PortEntry e JOIN ST_PortEntryDetail d ON d.IdPortEntry = e.IdPortEntry
+    LEFT JOIN ST_ShipmentTrafico s ON s.IdShipmentTrafico = e.IdShipmentTrafico
+  WHERE e.IdPortEntry = IdPortEntry ORDER BY d.Item;
+END //
+-- ImpresionDocumentos' simplified pedimento (ST_ReportePedimentoSimplificado, also AttachedFileBLL): 8 data sets in the
+-- report's order: the pedimento (Pedimento: its barcode texts, whose URLs the page fills in), its contributions paid in
+-- cash (contribuciones0) and otherwise (contribuciones2), the differences (DiferenciasContribuciones), the COVEs of its
+-- invoices (NumerosDeCove), its e-documents (EDocument), carriers (Transportista) and guides (Guias)
+CREATE OR REPLACE PROCEDURE ST_ReportePedimentoSimplificado(IN Param1 INT, IN LoginActual VARCHAR(50))
+BEGIN
+  SELECT p.IdPrepedimento, p.NumeroPedimento, p.Patente, p.ClaveAduana AS Aduana, c.Clave, IF(p.TipoOperacion = 1, 'IMP', 'EXP') AS TipoOperacion,
+         p.FechaPago, p.FechaPresentacion, p.TipoCambio, p.ValorDolares, p.ValorAduana, p.ValorComercial, p.PesoBruto, p.Bultos,
+         p.ElectronicAcknowledge AS AcuseElectronico, e.RazonSocial AS Importador, e.RFC, LoginActual AS Usuario,
+         CAST(CONCAT_WS(' ', p.Patente, p.NumeroPedimento, p.ClaveAduana) AS CHAR(500)) AS BarCODE, CAST('' AS CHAR(1000)) AS BarCODEURL,
+         CAST(p.NumeroPedimento AS CHAR(500)) AS BarCodeLineaCaptura, CAST('' AS CHAR(1000)) AS BarCodeLineaCapturaURL,
+         CAST(CONCAT_WS('|', p.Patente, p.NumeroPedimento, p.ClaveAduana) AS CHAR(1000)) AS UrlQRPedimento
+  FROM GT_Prepedimento p LEFT JOIN GT_ClavesPedimento c ON c.IdClave = p.IdClavePedimento LEFT JOIN GT_ENTIDADES e ON e.IdEntidad = p.IdCompany
+  WHERE p.IdPrepedimento = Param1;
+  SELECT q.Clave AS Concepto, x.IdFormaPago AS FormaPago, SUM(x.Importe) AS Importe
+  FROM GT_ContribucionesXPedimentoSAAIM3 x JOIN GT_Cuotas q ON q.IdCuota = x.IdCuota
+  WHERE x.IdPrepedimento = Param1 AND COALESCE(x.IdFormaPago, 0) = 0 GROUP BY q.Clave, x.IdFormaPago;
+  SELECT q.Clave AS Concepto, x.IdFormaPago AS FormaPago, SUM(x.Importe) AS Importe
+  FROM GT_ContribucionesXPedimentoSAAIM3 x JOIN GT_Cuotas q ON q.IdCuota = x.IdCuota
+  WHERE x.IdPrepedimento = Param1 AND COALESCE(x.IdFormaPago, 0) <> 0 GROUP BY q.Clave, x.IdFormaPago;
+  SELECT q.Clave AS Concepto, SUM(x.Importe) AS Importe, CAST(0 AS DECIMAL(18,2)) AS Diferencia
+  FROM GT_ContribucionesXPedimentoSAAIM3 x JOIN GT_Cuotas q ON q.IdCuota = x.IdCuota
+  WHERE x.IdPrepedimento = Param1 GROUP BY q.Clave;
+  SELECT DISTINCT f.NumeroFactura, CAST(f.EDocument AS CHAR(100)) AS NumeroCodigo
+  FROM GT_DetallePrepedimento d JOIN Factura f ON f.NumeroFactura = d.NumeroFactura
+  WHERE d.IdPrepedimento = Param1 AND f.EDocument IS NOT NULL;
+  SELECT r.EDocument FROM GT_Remesa r WHERE r.IdPrepedimento = Param1 AND r.EDocument IS NOT NULL;
+  SELECT DISTINCT r.IdentificadorTransporte AS Transportista FROM GT_Remesa r WHERE r.IdPrepedimento = Param1 AND r.IdentificadorTransporte IS NOT NULL;
+  SELECT DISTINCT r.Seals AS Guia FROM GT_Remesa r WHERE r.IdPrepedimento = Param1 AND r.Seals IS NOT NULL;
+END //
+DELIMITER ;
