@@ -2354,3 +2354,12 @@ BEGIN
     TRIM(CodigoPaisOrigen));
 END //
 DELIMITER ;
+
+-- Two sends of pedimento files to the customs agency (TransferGaldaRioFile lists them) and two changes of a group's
+-- material (GroupMassUpdateHistory lists them)
+INSERT IGNORE INTO ST_TransferGaldaRioFile (IdEnvio, IdPrepedimento, Fecha, Enviado, Intentos, Resultado, IDTransaccion) VALUES
+  (2401, 901, '2026-01-12 11:00:00', 1, 1, 'Recibido', 'TX-2401'),
+  (2402, 902, '2026-02-10 11:00:00', 0, 3, 'Error de conexion', NULL);
+INSERT IGNORE INTO ST_MaterialGroupHistoric (IdMaterialGroupHistoric, IdMaterialGroup, IdMaterial, UserLogin, ModifiedDate) VALUES
+  (2401, 1, 2401, 'admin', '2026-11-03 10:00:00'),
+  (2402, 1, 2401, 'admin', '2026-11-04 10:00:00');
