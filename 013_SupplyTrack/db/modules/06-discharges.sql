@@ -118,6 +118,8 @@ INSERT IGNORE INTO Factura (IdFactura, NumeroFactura, IdCompania, IdMoneda, Esta
 INSERT IGNORE INTO FacturaDetalle (IdDetalleFactura, IdFactura, Item, IdParte, CantidadUMC, IdUMC) VALUES
   (601, 601, 1, 903, 10, 102), (602, 602, 1, 903, 4, 102);
 INSERT IGNORE INTO DischargeScenarioItem (IdScenarioItem, IdScenario, IdCode) VALUES (603, 602, 901);
+-- The destruction DES-602 takes the second invoice (its print lists it)
+INSERT IGNORE INTO ST_DestructionDetail (IdDestructionDetail, IdDestruction, IdInvoice, Quantity) VALUES (602, 602, 602, 4);
 
 -- The discharge report's types of report (Annex 31 codes) and periods (1-12 the months, 13-18 the bimesters)
 CREATE TABLE IF NOT EXISTS ST_DischargeType (

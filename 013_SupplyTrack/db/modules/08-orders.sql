@@ -252,3 +252,12 @@ CREATE TABLE IF NOT EXISTS ST_ReleaseHistoricalStatus (
   Status VARCHAR(2) NULL,
   Date DATETIME NULL
 );
+
+-- ConsumptionOrderBatchCases: the consumption generation task (not active: the tick does not run it) and two of its
+-- runs whose messages the report sorts into cases
+INSERT IGNORE INTO Tasks (IdTask, TaskCode, TaskData, Active, NextExecutionDateUTC, MaxBusyMinutes, MaxErrors, CountErrors,
+                          AdditionAmount, AdditionUnit, HoursRangeUTC, RecoverySeconds, StatusText, StatusSemaphore)
+VALUES (801, 'GenerateConsumption', '', 0, '2026-12-01 06:00:00', 5, 10, 0, 1, 'DAY', NULL, 60, 'Done', 'GREEN');
+INSERT IGNORE INTO TaskLog (IdTaskLog, IdTask, ExecutionDateUTC, EndDateUTC, ResultMessage, Error) VALUES
+  (801, 801, '2026-12-01 06:00:00', '2026-12-01 06:01:00', 'Successful execution\nSales order SO-0801 has no actual BOM for model M07-ENSAMBLE', 0),
+  (802, 801, '2026-12-02 06:00:00', '2026-12-02 06:01:00', 'Sales order SO-0802 has no actual BOM for model M07-ENSAMBLE', 0);

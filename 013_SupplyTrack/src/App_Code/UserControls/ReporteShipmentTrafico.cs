@@ -436,6 +436,7 @@ namespace SupplyTrack.WEB.UserControls
                 case ReportFormat.Excel:
                     return "Excel";
                 case ReportFormat.PDF:
+                case ReportFormat.Pdf:
                     return "PDF";
                 case ReportFormat.PNG:
                     return "PNG";

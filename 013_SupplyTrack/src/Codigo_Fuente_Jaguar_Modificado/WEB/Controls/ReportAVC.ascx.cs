@@ -127,6 +127,7 @@ namespace SupplyTrack.WEB.Controls
                     result = "Excel";
                     break;
                 case ReportFormat.PDF:
+                case ReportFormat.Pdf:
                     result = "PDF";
                     break;
                 case ReportFormat.Image:

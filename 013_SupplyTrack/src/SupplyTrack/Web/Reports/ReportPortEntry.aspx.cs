@@ -304,6 +304,7 @@ namespace SupplyTrack.WEB.Controls
                     ret = "Excel";
                     break;
                 case ReportFormat.PDF:
+                case ReportFormat.Pdf:
 
                     ret = "PDF";
                     break;

@@ -157,6 +157,7 @@ namespace SupplyTrack.WEB.UserControls
             switch (format)
             {
                 case ReportFormat.PDF:
+                case ReportFormat.Pdf:
                     return "PDF";
                 default:
                     throw new Exception(string.Format("The report format '{0}' is not available.", format));

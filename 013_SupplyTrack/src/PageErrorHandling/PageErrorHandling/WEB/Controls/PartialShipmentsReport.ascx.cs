@@ -312,6 +312,7 @@ namespace SupplyTrack.WEB.Controls
                     result = "Excel";
                     break;
                 case Tools.ReportFormat.PDF:
+                case Tools.ReportFormat.Pdf:
                     result = "PDF";
                     break;
                 case Tools.ReportFormat.PNG:

@@ -153,6 +153,7 @@ namespace SupplyTrack.WEB.Controls
                 case ReportFormat.Excel:
                     return "Excel";
                 case ReportFormat.Pdf:
+                case ReportFormat.pdf:
                     return "PDF";
                 case ReportFormat.Png:
                     return "PNG";

@@ -283,6 +283,7 @@ namespace SupplyTrack.WEB.UserControls
                     reportFormat = "Excel";
                     break;
                 case ReportFormat.PDF:
+                case ReportFormat.Pdf:
                     reportFormat = "PDF";
                     break;
                 case ReportFormat.PNG:

@@ -323,12 +323,12 @@ namespace SupplyTrack.Controls
             string reportFormat;
             switch (format)
             {
-                case ReportFormat.DOC: reportFormat = "WORD"; break;
-                case ReportFormat.XLS: reportFormat = "Excel"; break;
-                case ReportFormat.PDF: reportFormat = "PDF"; break;
+                case ReportFormat.DOC: case ReportFormat.Word: reportFormat = "WORD"; break;
+                case ReportFormat.XLS: case ReportFormat.Excel: reportFormat = "Excel"; break;
+                case ReportFormat.PDF: case ReportFormat.Pdf: reportFormat = "PDF"; break;
                 case ReportFormat.Screen: reportFormat = "PNG"; break;
-                case ReportFormat.XLSX: reportFormat = "EXCELOPENXML"; break; // Reporte en formado excel de SQL reporting services
-                case ReportFormat.DOCX: reportFormat = "WORDOPENXML"; break; // Reporte en formado word de SQL reporting services
+                case ReportFormat.XLSX: case ReportFormat.ExcelOpenXml: reportFormat = "EXCELOPENXML"; break; // Reporte en formado excel de SQL reporting services
+                case ReportFormat.DOCX: case ReportFormat.WordOpenXml: reportFormat = "WORDOPENXML"; break; // Reporte en formado word de SQL reporting services
                 default: throw new Exception(string.Format("The report format '{0}' is not available.", format));
             }
 
