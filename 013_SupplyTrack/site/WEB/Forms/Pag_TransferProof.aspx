@@ -31,7 +31,7 @@
     <ajax:MaskedEditExtender ID="meeExpDate" runat="server" TargetControlID="txtExpeditionDate" Mask="99/99/9999" MaskType="Date" />
     <ajax:MaskedEditValidator ID="vldDate" runat="server" ControlToValidate="txtExpeditionDate" ControlExtender="meeExpDate" />
     <asp:Label ID="lblCustomer" runat="server" />
-    <uc:SupplyTrackAutocompleteAdd ID="acCustomerReq" runat="server" />
+    <uc:SupplyTrackAutocompleteAdd ID="acCustomerReq" runat="server" WebServiceType="Customer" />
     <asp:Label ID="lblType" runat="server" />
     <asp:RadioButtonList ID="rblType" runat="server"><asp:ListItem Value="O" Selected="True">O</asp:ListItem><asp:ListItem Value="C">C</asp:ListItem></asp:RadioButtonList>
     <asp:Label ID="lblImage" runat="server" />

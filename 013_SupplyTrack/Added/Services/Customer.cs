@@ -1,0 +1,26 @@
+// Written for the build: the customers' autocomplete service (Reportes/Autocomplete/Customer.asmx GetListCustomer) that
+// WebService.URLWS(WService.Customer) names and no first-commit file holds. It answers as Supplier.asmx's GetListSupplier
+// does: the company's active customers (entities of Tipo L) whose number or name holds the typed value.
+using System.Collections.Generic;
+using System.Configuration;
+using System.Linq;
+using Newtonsoft.Json;
+using SupplyTrack.BLL;
+using SupplyTrack.Objects;
+
+namespace SupplyTrack.Reportes.Autocomplete
+{
+    [System.Web.Services.WebService(Namespace = "urn:brimelor:MLD.WS.Customer")]
+    [System.Web.Script.Services.ScriptService]
+    public class Customer : System.Web.Services.WebService
+    {
+        [System.Web.Services.WebMethod(EnableSession = true)]
+        public List<ObjectWS> GetListCustomer(string value)
+        {
+            ObjectWS objCustomer = JsonConvert.DeserializeObject<ObjectWS>(value);
+            LoginInfo LI = WebServiceClass.GetLoginInfo(ConfigurationSettings.AppSettings["WebServiceCN_User"], ConfigurationSettings.AppSettings["WebServiceCN_Password"]);
+            EntidadFinder filtro = new EntidadFinder { IdCompania = LI.IdCompany, TipoEntidad = "L", NumeroEntidad = objCustomer.Value, RazonSocial = objCustomer.Value };
+            return new EntidadBLL(LI).GetAllEntitiesWS(filtro).Take(8).ToList();
+        }
+    }
+}
