@@ -1,7 +1,8 @@
 // Obout.Grid: a working replacement of the Obout Grid, written from what SupplyTrack (013) calls.
 // It binds to a data source (a list of objects as a table of their properties; filtered by FilterExpression), builds a row per record of the current page (templates
 // instantiated in their cells), raises RowDataBound, renders an HTML table, and reads back the record posted in its
-// hidden field ("update|insert|delete|select|page" + '|' + url-encoded fields) to raise the matching server event.
+// hidden field ("update|insert|delete|select|page" + '|' + url-encoded fields) to raise the matching server event. A row
+// clicked in the browser calls ClientSideEvents.OnClientSelect with its record.
 using System;
 using System.Collections;
 using System.Collections.Generic;
@@ -272,6 +273,14 @@ namespace Obout.Grid
             writer.RenderEndTag();
             foreach (GridRow row in Rows)
             {
+                // a row picked in the browser hands its record to the page's ClientSideEvents.OnClientSelect, as Obout's does
+                if (!string.IsNullOrEmpty(ClientSideEvents.OnClientSelect))
+                {
+                    var fields = new List<string>();
+                    foreach (DictionaryEntry v in row.Values)
+                        fields.Add(HttpUtility.JavaScriptStringEncode(v.Key.ToString(), true) + ":" + HttpUtility.JavaScriptStringEncode(v.Value.ToString(), true));
+                    writer.AddAttribute(HtmlTextWriterAttribute.Onclick, ClientSideEvents.OnClientSelect + "([{" + string.Join(",", fields) + "}]);");
+                }
                 writer.RenderBeginTag(HtmlTextWriterTag.Tr);
                 foreach (GridDataControlFieldCell cell in row.Cells)
                     if (cell.Column.Visible) cell.RenderControl(writer);

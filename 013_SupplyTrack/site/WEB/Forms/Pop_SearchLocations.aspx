@@ -4,8 +4,9 @@
 <asp:Content ID="Content1" ContentPlaceHolderID="ContentPlaceHolder1" runat="server">
     <div id="lblTitulo" runat="server"></div>
     <asp:Label ID="lblMessages" runat="server" />
-    <obougrid:Grid ID="grdLocations" runat="server" AutoGenerateColumns="false">
+    <obougrid:Grid ID="grdLocations" runat="server" AutoGenerateColumns="false" ClientSideEvents-OnClientSelect="onSelectRecordGridObout">
       <Columns>
+        <obougrid:Column DataField="IdUbicacion" Visible="false" />
         <obougrid:Column DataField="NumeroEntidad" />
         <obougrid:Column DataField="RazonSocial" />
         <obougrid:Column DataField="TipoEntidad" />
