@@ -57,6 +57,9 @@ namespace AjaxControlToolkit
         public string MaximumValue { get; set; }
         public string MaximumValueMessage { get; set; }
 
+        // it checks on the server only: no client evaluation function is written for the browser's validation to call
+        public MaskedEditValidator() { EnableClientScript = false; }
+
         protected override bool EvaluateIsValid()
         {
             string value = GetControlValidationValue(ControlToValidate);
