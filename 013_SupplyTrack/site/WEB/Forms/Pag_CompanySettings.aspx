@@ -843,7 +843,7 @@
     <table><tr id="Milestone" runat="server"><td>
         <asp:Label ID="lblTitleMilestones" runat="server" />
         <asp:Label ID="lblUserAutomaticEventTrigger" runat="server" />
-        <uc:SupplyTrackAutoCompleteUserName ID="txtUserAutomaticEventTrigger" runat="server" />
+        <uc:SupplyTrackAutoCompleteUserName ID="txtUserAutomaticEventTrigger" runat="server" WebServiceType="User" />
         <asp:Label ID="lblIdEntityAutomaticEventTrigger" runat="server" />
         <uc:SupplyTrackAutocompleteAdd ID="txtIdEntityAutomaticEventTrigger" runat="server" />
         <asp:Label ID="lblAutomaticEventTriggerEnabled" runat="server" />

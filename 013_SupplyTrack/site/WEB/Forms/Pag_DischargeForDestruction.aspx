@@ -32,7 +32,7 @@
                     <asp:HiddenField ID="hdIdInvoice" runat="server" Value='<%# Eval("IdInvoice") %>' />
                     <asp:Label ID="lblIdDestructionDetail" runat="server" Text='<%# Eval("IdDestructionDetail") %>' Visible="false" />
                 </ItemTemplate>
-                <EditItemTemplate><uc:SupplyTrackAutoCompleteInvoices ID="autoInvoice" runat="server" /></EditItemTemplate>
+                <EditItemTemplate><uc:SupplyTrackAutoCompleteInvoices ID="autoInvoice" runat="server" WebServiceType="PurchaseInvoice" /></EditItemTemplate>
             </asp:TemplateField>
             <asp:TemplateField><ItemTemplate><asp:Label ID="lblFechaFactura" runat="server" /></ItemTemplate></asp:TemplateField>
             <asp:TemplateField><ItemTemplate><asp:Label ID="lblQuantity" runat="server" /></ItemTemplate></asp:TemplateField>

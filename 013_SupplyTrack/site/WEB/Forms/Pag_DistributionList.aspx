@@ -67,8 +67,8 @@
                     <Columns>
                         <asp:TemplateField>
                             <ItemTemplate><asp:Label ID="lblRecipient" runat="server" /></ItemTemplate>
-                            <EditItemTemplate><uc:SupplyTrackAutoCompleteUserEmail ID="txtAutoCompEditRecipient" runat="server" /></EditItemTemplate>
-                            <FooterTemplate><uc:SupplyTrackAutoCompleteUserEmail ID="txtAutoCompAddRecipient" runat="server" /></FooterTemplate>
+                            <EditItemTemplate><uc:SupplyTrackAutoCompleteUserEmail ID="txtAutoCompEditRecipient" runat="server" WebServiceType="UserAndEmail" /></EditItemTemplate>
+                            <FooterTemplate><uc:SupplyTrackAutoCompleteUserEmail ID="txtAutoCompAddRecipient" runat="server" WebServiceType="UserAndEmail" /></FooterTemplate>
                         </asp:TemplateField>
                         <asp:TemplateField>
                             <ItemTemplate><asp:Label ID="lblActiveItem" runat="server" /></ItemTemplate>

@@ -35,7 +35,7 @@
     <asp:DropDownList ID="ddlAttachments" runat="server" />
     <asp:Label ID="lblInvoiceNumber" runat="server" />
     <uc:SupplyTrackAutocompleteAdd ID="aInv" runat="server" />
-    <uc:SupplyTrackAutocompleteInvoiceByPedimento ID="aInvPed" runat="server" />
+    <uc:SupplyTrackAutocompleteInvoiceByPedimento ID="aInvPed" runat="server" WebServiceType="SelectInvoiceByPedimentoWS" />
     <uc:SupplyTrackAutocompleteAdd ID="aInvAFI" runat="server" />
     <asp:RadioButtonList ID="rblAllDocs" runat="server"><asp:ListItem Value="N" Selected="True" /><asp:ListItem Value="S" /></asp:RadioButtonList>
     <asp:Label ID="lblInvoiceDate" runat="server" />

@@ -39,7 +39,7 @@
             <asp:DropDownList ID="ddpTradException" runat="server"><asp:ListItem Value="True" Text="<%$ Resources:SupplyTrack, Yes %>" /><asp:ListItem Value="False" Text="<%$ Resources:SupplyTrack, No %>" /></asp:DropDownList>
             <asp:DropDownList ID="ddpStatus" runat="server" />
             <asp:DropDownList ID="ddpDocumentType" runat="server" />
-            <uc:SupplyTrackAutoCompleteUserName ID="txtLoginResponsible" runat="server" />
+            <uc:SupplyTrackAutoCompleteUserName ID="txtLoginResponsible" runat="server" WebServiceType="User" />
         </asp:PlaceHolder>
         <asp:ImageButton ID="btnEdit" runat="server" OnClick="btnEdit_OnClick" CausesValidation="false" />
         <asp:ImageButton ID="btnUpdate" runat="server" OnClick="btnUpdate_OnClick" CausesValidation="false" />
@@ -152,7 +152,7 @@
     <asp:DropDownList ID="ddpInsertTradException" runat="server"><asp:ListItem Value="">---</asp:ListItem><asp:ListItem Value="True" Text="<%$ Resources:SupplyTrack, Yes %>" /><asp:ListItem Value="False" Text="<%$ Resources:SupplyTrack, No %>" /></asp:DropDownList>
     <asp:DropDownList ID="ddpInsertStatus" runat="server" />
     <asp:DropDownList ID="ddpInsertDocumentType" runat="server" />
-    <uc:SupplyTrackAutoCompleteUserName ID="txtInsertLoginResponsible" runat="server" />
+    <uc:SupplyTrackAutoCompleteUserName ID="txtInsertLoginResponsible" runat="server" WebServiceType="User" />
     <asp:ImageButton ID="btnInsert" runat="server" OnClick="btnInsert_OnClick" />
     <asp:Button ID="btnDownloadLayout" runat="server" OnClick="btnDownloadLayout_Click" />
     <asp:FileUpload ID="btnUploadFile" runat="server" />

@@ -10,7 +10,7 @@
         <Columns>
             <asp:TemplateField>
                 <ItemTemplate><asp:Label ID="lblIdMilestoneResponsible" runat="server" Text='<%# Eval("IdMilestoneResponsible") %>' /> <%# Eval("Login") %></ItemTemplate>
-                <FooterTemplate><uc:SupplyTrackAutoCompleteUserEmail ID="txtUser" runat="server" /></FooterTemplate>
+                <FooterTemplate><uc:SupplyTrackAutoCompleteUserEmail ID="txtUser" runat="server" WebServiceType="UserAndEmail" /></FooterTemplate>
             </asp:TemplateField>
             <asp:TemplateField>
                 <ItemTemplate><asp:Button ID="btnDelete" runat="server" CommandName="Delete" Text="X" /></ItemTemplate>
@@ -18,7 +18,7 @@
             </asp:TemplateField>
         </Columns>
         <EmptyDataTemplate>
-            <uc:SupplyTrackAutoCompleteUserEmail ID="txtFirstUser" runat="server" />
+            <uc:SupplyTrackAutoCompleteUserEmail ID="txtFirstUser" runat="server" WebServiceType="UserAndEmail" />
             <asp:Button ID="btnAddNewItem" runat="server" Text="+" OnClick="btnAddNewItem_Click" />
         </EmptyDataTemplate>
     </asp:GridView>

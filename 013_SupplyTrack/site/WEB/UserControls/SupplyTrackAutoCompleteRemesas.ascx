@@ -8,7 +8,23 @@
 <asp:RequiredFieldValidator ID="requiredtxtAutoCompleteAdd" runat="server" ControlToValidate="txtAutoCompleteAdd" Display="Dynamic" />
 <asp:CustomValidator ID="customtxtAutoCompleteAdd" runat="server" ControlToValidate="txtAutoCompleteAdd" EnableClientScript="false" Display="Dynamic" />
 </ContentTemplate></asp:UpdatePanel>
-<st:ScriptSection ID="ScriptSection1" runat="server" />
+<st:ScriptSection ID="ScriptSection1" runat="server"><script type="text/javascript">
+$('#<%= txtAutoCompleteAdd.ClientID %>').autocomplete({
+    source: function (request, response) {
+        $.ajax({ url: '<%= URLWebService %>', type: 'POST', contentType: 'application/json; charset=utf-8', dataType: 'json',
+            data: JSON.stringify({ value: request.term, idPedimento: '<%= IdPrepedimento %>' }),
+            success: function (data) { response($.map(data.d, function (item) { return { label: item.Value, value: item.Value, id: item.ID }; })); }
+        });
+    },
+    select: function (event, ui) {
+        $(this).val(ui.item.value);
+        $('#<%= hfdId.ClientID %>').val(ui.item.id);
+        $('#<%= hfdName.ClientID %>').val(ui.item.value);
+        <%= HasHandler ? Page.ClientScript.GetPostBackEventReference(this, "Select") + ";" : "" %>
+    }
+});
+var <%= ClientID %>valCustomValid = function (source, args) { args.IsValid = <%= AddValue ? "true" : "false" %> || $('#<%= hfdId.ClientID %>').val() != '0'; };
+</script></st:ScriptSection>
 <st:ScriptSection ID="ScriptSection2" runat="server" />
 <st:ScriptSection ID="ScriptSection3" runat="server" />
 <st:ScriptSection ID="ScriptSection4" runat="server" />

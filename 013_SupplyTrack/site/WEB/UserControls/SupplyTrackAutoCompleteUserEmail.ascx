@@ -7,5 +7,19 @@
 <asp:HiddenField ID="hfdloginUser" runat="server" />
 <asp:RequiredFieldValidator ID="requiredtxtAutoCompl" runat="server" ControlToValidate="txtAutoCompl" Display="Dynamic" />
 <asp:CustomValidator ID="customtxtAutoCompl" runat="server" ControlToValidate="txtAutoCompl" EnableClientScript="false" Display="Dynamic" />
-<st:ScriptSection ID="ScriptSection1" runat="server" />
+<st:ScriptSection ID="ScriptSection1" runat="server"><script type="text/javascript">
+$('#<%= txtAutoCompl.ClientID %>').autocomplete({
+    source: function (request, response) {
+        $.ajax({ url: '<%= URLWebService %>', type: 'POST', contentType: 'application/json; charset=utf-8', dataType: 'json',
+            data: JSON.stringify({ value: request.term }),
+            success: function (data) { response($.map(data.d, function (item) { return { label: item.Name + ' (' + (item.Email || '') + ')', value: item.Name + ' (' + (item.Email || '') + ')', login: item.Login }; })); }
+        });
+    },
+    select: function (event, ui) {
+        $('#<%= hfdNameUser.ClientID %>').val(ui.item.value);
+        $('#<%= hfdloginUser.ClientID %>').val(ui.item.login);
+    }
+});
+var <%= ClientID %>valCustomUserValid = function (source, args) { args.IsValid = $('#<%= hfdloginUser.ClientID %>').val() != ''; };
+</script></st:ScriptSection>
 <st:ScriptSection ID="ScriptSection2" runat="server" />

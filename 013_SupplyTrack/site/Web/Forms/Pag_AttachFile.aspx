@@ -53,7 +53,7 @@
         <Columns>
             <asp:TemplateField>
                 <ItemTemplate><asp:Label ID="lblAttFI" runat="server" /><asp:Button ID="btnDeleteAT" runat="server" CommandName="Delete" /></ItemTemplate>
-                <FooterTemplate><uc:SupplyTrackAutocompleteInvoiceByPedimento ID="idFacturaByPedimento" runat="server" /><asp:Button ID="btnAddAT" runat="server" OnClick="On_clickBtnAddAT" /><asp:Button ID="btnApplyAT" runat="server" OnClick="On_clickBtnApplyAT" /><asp:Button ID="btnCancelAT" runat="server" OnClick="On_clickBtnCancel" /></FooterTemplate>
+                <FooterTemplate><uc:SupplyTrackAutocompleteInvoiceByPedimento ID="idFacturaByPedimento" runat="server" WebServiceType="SelectInvoiceByPedimentoWS" /><asp:Button ID="btnAddAT" runat="server" OnClick="On_clickBtnAddAT" /><asp:Button ID="btnApplyAT" runat="server" OnClick="On_clickBtnApplyAT" /><asp:Button ID="btnCancelAT" runat="server" OnClick="On_clickBtnCancel" /></FooterTemplate>
             </asp:TemplateField>
         </Columns>
     </asp:GridView>
