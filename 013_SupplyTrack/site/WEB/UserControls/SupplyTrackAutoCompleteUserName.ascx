@@ -20,5 +20,5 @@ $('#<%= txtAutoCompl.ClientID %>').autocomplete({
         $('#<%= hfdloginUser.ClientID %>').val(ui.item.login);
     }
 });
-var <%= ClientID %>valCustomUserValid = function (source, args) { args.IsValid = $('#<%= hfdloginUser.ClientID %>').val() != ''; };
+window['<%= ClientID %>valCustomUserValid'] = function valCustomUserValid(source, args) { args.IsValid = $('#<%= hfdloginUser.ClientID %>').val() != ''; };
 </script></st:ScriptSection>

@@ -22,6 +22,6 @@ $('#<%= txtAutoCompleteAdd.ClientID %>').autocomplete({
         <%= HasHandler ? Page.ClientScript.GetPostBackEventReference(this, "Select") + ";" : "" %>
     }
 });
-var <%= ClientID %>valCustomValid = function (source, args) { args.IsValid = <%= AddValue ? "true" : "false" %> || $('#<%= hfdId.ClientID %>').val() != '0'; };
+window['<%= ClientID %>valCustomValid'] = function valCustomValid(source, args) { args.IsValid = <%= AddValue ? "true" : "false" %> || $('#<%= hfdId.ClientID %>').val() != '0'; };
 </script></st:ScriptSection>
 </ContentTemplate></asp:UpdatePanel>

@@ -23,7 +23,7 @@ $('#<%= txtAutoCompleteAdd.ClientID %>').autocomplete({
         <%= HasHandler ? Page.ClientScript.GetPostBackEventReference(this, "Select") + ";" : "" %>
     }
 });
-var <%= ClientID %>valCustomValid = function (source, args) { args.IsValid = <%= AddValue ? "true" : "false" %> || $('#<%= hfdId.ClientID %>').val() != '0'; };
+window['<%= ClientID %>valCustomValid'] = function valCustomValid(source, args) { args.IsValid = <%= AddValue ? "true" : "false" %> || $('#<%= hfdId.ClientID %>').val() != '0'; };
 </script></st:ScriptSection>
 <st:ScriptSection ID="ScriptSection2" runat="server" />
 <st:ScriptSection ID="ScriptSection3" runat="server" />
