@@ -20,7 +20,8 @@ namespace SupplyTrack.Controls
             {
                 StringWriter content = new StringWriter();
                 base.Render(new HtmlTextWriter(content));
-                ScriptManager.RegisterStartupScript(this, GetType(), UniqueID, content.ToString(), false);
+                if (content.ToString().Trim().Length > 0) // an empty section registers nothing (the manager refuses a blank script)
+                    ScriptManager.RegisterStartupScript(this, GetType(), UniqueID, content.ToString(), false);
                 registered = true;
             }
         }
