@@ -16,22 +16,22 @@
     <asp:Label ID="lblMessage" runat="server" />
     <asp:DropDownList ID="ddlDocType" runat="server" AutoPostBack="true" OnSelectedIndexChanged="ddlDocType_SelectedIndexChanged" />
     <div id="lblDocs" runat="server"></div>
-    <uc:SupplyTrackAutocompleteAdd ID="acPurchaseInvoice" runat="server" OnSelect="Document_Select" />
-    <uc:SupplyTrackAutocompleteAdd ID="acPurchaseOrder" runat="server" OnSelect="Document_Select" />
-    <uc:SupplyTrackAutocompleteAdd ID="acTransportDocument" runat="server" OnSelect="Document_Select" />
-    <uc:SupplyTrackAutocompleteAdd ID="acYMSReception" runat="server" OnSelect="Document_Select" />
-    <uc:SupplyTrackAutocompleteAdd ID="acWMSReception" runat="server" OnSelect="Document_Select" />
-    <uc:SupplyTrackAutocompleteAdd ID="acPurchaseQuote" runat="server" OnSelect="Document_Select" />
-    <uc:SupplyTrackAutocompleteAdd ID="acLogisticPurchaseOrder" runat="server" OnSelect="Document_Select" />
-    <uc:SupplyTrackAutocompleteAdd ID="acCargoRelease" runat="server" OnSelect="Document_Select" />
-    <uc:SupplyTrackAutocompleteAdd ID="acLogisticBilling" runat="server" OnSelect="Document_Select" />
-    <uc:SupplyTrackAutocompleteAdd ID="acImportExport" runat="server" OnSelect="Document_Select" />
-    <uc:SupplyTrackAutocompleteAdd ID="acOriginCertificate" runat="server" OnSelect="Document_Select" />
-    <uc:SupplyTrackAutocompleteAdd ID="acSaleOrder" runat="server" OnSelect="Document_Select" />
-    <uc:SupplyTrackAutocompleteAdd ID="acSaleInvoice" runat="server" OnSelect="Document_Select" />
-    <uc:SupplyTrackAutocompleteAdd ID="acAffidavitOrigin" runat="server" OnSelect="Document_Select" />
-    <uc:SupplyTrackAutocompleteAdd ID="acExtraCharges" runat="server" OnSelect="Document_Select" />
-    <uc:SupplyTrackAutocompleteAdd ID="acValueManifest" runat="server" OnSelect="Document_Select" />
+    <uc:SupplyTrackAutocompleteAdd ID="acPurchaseInvoice" runat="server" OnSelect="Document_Select" WebServiceType="PurchaseInvoice" />
+    <uc:SupplyTrackAutocompleteAdd ID="acPurchaseOrder" runat="server" OnSelect="Document_Select" WebServiceType="PurchaseOrder" />
+    <uc:SupplyTrackAutocompleteAdd ID="acTransportDocument" runat="server" OnSelect="Document_Select" WebServiceType="TransportDocument" />
+    <uc:SupplyTrackAutocompleteAdd ID="acYMSReception" runat="server" OnSelect="Document_Select" WebServiceType="YMSReception" />
+    <uc:SupplyTrackAutocompleteAdd ID="acWMSReception" runat="server" OnSelect="Document_Select" WebServiceType="WMSReception" />
+    <uc:SupplyTrackAutocompleteAdd ID="acPurchaseQuote" runat="server" OnSelect="Document_Select" WebServiceType="PurchaseQuotation" />
+    <uc:SupplyTrackAutocompleteAdd ID="acLogisticPurchaseOrder" runat="server" OnSelect="Document_Select" WebServiceType="LogisticPurchaseOrder" />
+    <uc:SupplyTrackAutocompleteAdd ID="acCargoRelease" runat="server" OnSelect="Document_Select" WebServiceType="CargoRelease" />
+    <uc:SupplyTrackAutocompleteAdd ID="acLogisticBilling" runat="server" OnSelect="Document_Select" WebServiceType="LogisticBilling" />
+    <uc:SupplyTrackAutocompleteAdd ID="acImportExport" runat="server" OnSelect="Document_Select" WebServiceType="ImportExport" />
+    <uc:SupplyTrackAutocompleteAdd ID="acOriginCertificate" runat="server" OnSelect="Document_Select" WebServiceType="CertificateOrigin" />
+    <uc:SupplyTrackAutocompleteAdd ID="acSaleOrder" runat="server" OnSelect="Document_Select" WebServiceType="SaleOrder" />
+    <uc:SupplyTrackAutocompleteAdd ID="acSaleInvoice" runat="server" OnSelect="Document_Select" WebServiceType="SaleInvoice" />
+    <uc:SupplyTrackAutocompleteAdd ID="acAffidavitOrigin" runat="server" OnSelect="Document_Select" WebServiceType="AffidavitOrigin" />
+    <uc:SupplyTrackAutocompleteAdd ID="acExtraCharges" runat="server" OnSelect="Document_Select" WebServiceType="LogisticBillingExtraCharges" />
+    <uc:SupplyTrackAutocompleteAdd ID="acValueManifest" runat="server" OnSelect="Document_Select" WebServiceType="ValueManifest" />
     <asp:DropDownList ID="ddlAttachments" runat="server" />
     <asp:Label ID="lblInvoiceNumber" runat="server" />
     <uc:SupplyTrackAutocompleteAdd ID="aInv" runat="server" />
