@@ -5,8 +5,13 @@
 <%-- Contratos (module 21). --%>
 <!DOCTYPE html>
 <html>
-<head runat="server"><title>SupplyTrack</title></head>
+<head runat="server"><title>SupplyTrack</title>
+    <link href="~/WEB/Resources/Autocomplete/jquery.ui.css" rel="stylesheet" type="text/css" />
+</head>
 <body>
+<script src="<%= ResolveUrl("~/WEB/Resources/Autocomplete/jquery.js") %>" type="text/javascript"></script>
+<script src="<%= ResolveUrl("~/WEB/Resources/Autocomplete/jquery.ui.js") %>" type="text/javascript"></script>
+<script src="<%= ResolveUrl("~/WEB/Resources/Scripts/SupplyTrack.js") %>" type="text/javascript"></script>
 <form id="Form1" runat="server">
     <asp:ScriptManager ID="scriptManager" runat="server" />
     <asp:CompareValidator ID="compFechaInicial" runat="server" ControlToValidate="txtFechaInicial" Operator="DataTypeCheck" Type="String" />

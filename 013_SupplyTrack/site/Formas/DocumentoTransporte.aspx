@@ -8,10 +8,14 @@
 <!DOCTYPE html>
 <html>
 <head runat="server"><title>SupplyTrack</title>
+    <link href="~/WEB/Resources/Autocomplete/jquery.ui.css" rel="stylesheet" type="text/css" />
     <%-- the BL's service orders (OpenOrdersServices, which the page's code calls with the document's id) --%>
     <script type="text/javascript">function OpenOrdersServices(id) { window.open('../WEB/Forms/Pop_OrdersServiceBL.aspx?IdDocumentoTransporte=' + id, 'OrdersServiceBL'); }</script>
 </head>
 <body>
+<script src="<%= ResolveUrl("~/WEB/Resources/Autocomplete/jquery.js") %>" type="text/javascript"></script>
+<script src="<%= ResolveUrl("~/WEB/Resources/Autocomplete/jquery.ui.js") %>" type="text/javascript"></script>
+<script src="<%= ResolveUrl("~/WEB/Resources/Scripts/SupplyTrack.js") %>" type="text/javascript"></script>
 <form id="DocumentoTransporte" runat="server">
     <asp:ScriptManager ID="scriptManager1" runat="server" />
     <uc:PageLayout ID="pageContent" runat="server" />

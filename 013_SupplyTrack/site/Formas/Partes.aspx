@@ -7,8 +7,13 @@
      the links to a part use, and Par itself ("Partes.aspx"). --%>
 <!DOCTYPE html>
 <html>
-<head runat="server"><title>SupplyTrack</title></head>
+<head runat="server"><title>SupplyTrack</title>
+    <link href="~/WEB/Resources/Autocomplete/jquery.ui.css" rel="stylesheet" type="text/css" />
+</head>
 <body>
+<script src="<%= ResolveUrl("~/WEB/Resources/Autocomplete/jquery.js") %>" type="text/javascript"></script>
+<script src="<%= ResolveUrl("~/WEB/Resources/Autocomplete/jquery.ui.js") %>" type="text/javascript"></script>
+<script src="<%= ResolveUrl("~/WEB/Resources/Scripts/SupplyTrack.js") %>" type="text/javascript"></script>
 <form id="Partes" runat="server">
     <asp:ScriptManager ID="ScriptManager1" runat="server" />
     <uc:PageLayout ID="pageContent" runat="server" />
