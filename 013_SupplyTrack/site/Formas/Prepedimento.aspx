@@ -396,7 +396,7 @@
         <asp:BoundColumn DataField="TipoFactura" />
         <asp:TemplateColumn><ItemTemplate><asp:Label ID="lblOriginalIdUnit" runat="server" /><asp:Label ID="lblOriginalQty" runat="server" /><asp:Label ID="lblUnitSuggested" runat="server" /><asp:Label ID="lblIdParte" runat="server" /><asp:Label ID="lblIdFacturaParaId" runat="server" /><asp:HiddenField ID="hdUpdateSuggested" runat="server" /></ItemTemplate></asp:TemplateColumn>
         <asp:TemplateColumn><HeaderTemplate><input type="button" id="btnMetodoValoracionAll" runat="server" /></HeaderTemplate><ItemTemplate><asp:DropDownList ID="cmbMetodoValoracion" runat="server" DataSource='<%# ConsultarMetodoValoracion() %>' DataValueField="IdMetodoValoracion" DataTextField="Nombre" /></ItemTemplate></asp:TemplateColumn>
-        <asp:TemplateColumn><ItemTemplate><asp:CheckBox ID="chkDetalleFactura" runat="server" AutoPostBack="true" OnCheckedChanged="chkDetalleFactura_CheckedChanged" /></ItemTemplate></asp:TemplateColumn>
+        <asp:TemplateColumn><ItemTemplate><asp:CheckBox ID="chkDetalleFactura" runat="server" /></ItemTemplate></asp:TemplateColumn>
         <asp:BoundColumn DataField="IdMetodoValoracion" />
         <asp:BoundColumn DataField="IdPartialShipmentDetail" />
       </Columns>
