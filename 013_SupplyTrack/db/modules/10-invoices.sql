@@ -563,3 +563,30 @@ DELIMITER ;
 -- supplier 9001's number and unit (pieces) of part MP-902, that the old invoice form's lines take
 INSERT IGNORE INTO GT_PartesProveedor (IdParteProveedor, IdParte, IdEntidad, NumeroParteProveedor, IdUnidadMedida) VALUES
   (11001, 902, 9001, 'AN-TH-14', 70703);
+
+-- FacturaDAL.CopyInvoice / CopyInvoiceDetail (Pop_GenerateDetailsDischarge's copy of a transfer's invoice, Pag_AddSaleInvoice's
+-- copy): the invoice copied whole as a child of the original (IdFacturaAscendente), made by that login in that mode, and
+-- a line copied onto the copy; each gives the new id
+DELIMITER //
+CREATE OR REPLACE PROCEDURE ST_CopyInvoice(IN IdFactura INT, IN Login VARCHAR(50), IN ModoCreacion CHAR(1))
+BEGIN
+  SELECT GROUP_CONCAT(COLUMN_NAME ORDER BY ORDINAL_POSITION) INTO @cols FROM information_schema.COLUMNS
+  WHERE TABLE_SCHEMA = DATABASE() AND LOWER(TABLE_NAME) = 'factura'
+    AND COLUMN_NAME NOT IN ('IdFactura', 'IdFacturaAscendente', 'Login', 'ModoCreacion', 'CreationDate', 'ObjectGuid', 'ObjectVersion');
+  SET @sql = CONCAT('INSERT INTO Factura (', @cols, ', IdFacturaAscendente, Login, ModoCreacion, CreationDate) SELECT ', @cols,
+                    ', IdFactura, ?, ?, NOW() FROM Factura WHERE IdFactura = ?');
+  SET @login = Login, @modo = COALESCE(NULLIF(ModoCreacion, ''), 'F'), @id = IdFactura;
+  PREPARE s FROM @sql; EXECUTE s USING @login, @modo, @id; DEALLOCATE PREPARE s;
+  SELECT LAST_INSERT_ID() AS IdFactura;
+END //
+CREATE OR REPLACE PROCEDURE ST_CopyInvoiceDetail(IN IdFactura INT, IN IdDetalleFactura INT)
+BEGIN
+  SELECT GROUP_CONCAT(COLUMN_NAME ORDER BY ORDINAL_POSITION) INTO @cols FROM information_schema.COLUMNS
+  WHERE TABLE_SCHEMA = DATABASE() AND LOWER(TABLE_NAME) = 'facturadetalle'
+    AND COLUMN_NAME NOT IN ('IdDetalleFactura', 'IdFactura', 'ObjectGuid', 'ObjectVersion');
+  SET @sql = CONCAT('INSERT INTO FacturaDetalle (', @cols, ', IdFactura) SELECT ', @cols, ', ? FROM FacturaDetalle WHERE IdDetalleFactura = ?');
+  SET @idf = IdFactura, @idd = IdDetalleFactura;
+  PREPARE s FROM @sql; EXECUTE s USING @idf, @idd; DEALLOCATE PREPARE s;
+  SELECT LAST_INSERT_ID() AS IdDetalleFactura;
+END //
+DELIMITER ;
