@@ -796,3 +796,5 @@ BEGIN
   ORDER BY p.NumeroParteCompania;
 END //
 DELIMITER ;
+-- whether an element of the bill of materials goes to the ERP (Pag_BillOfMaterials' EnableERP)
+ALTER TABLE MaterialStructure ADD COLUMN IF NOT EXISTS ERPEnable TINYINT(1) NOT NULL DEFAULT 0;
