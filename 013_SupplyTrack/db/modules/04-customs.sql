@@ -1437,3 +1437,7 @@ BEGIN
   WHERE NOT EXISTS (SELECT 1 FROM GT_USERS u WHERE u.Login = userLogin);
 END //
 DELIMITER ;
+
+-- the COVE of an invoice's line (Pag_AsignarAgenteAduanal): whether it goes in the tariff unit, and the times it was requested
+ALTER TABLE FacturaDetalle ADD COLUMN IF NOT EXISTS SendUMTtoCOVE TINYINT(1) NOT NULL DEFAULT 0;
+ALTER TABLE FacturaDetalle ADD COLUMN IF NOT EXISTS CoveReqQty INT NOT NULL DEFAULT 0;
