@@ -84,6 +84,7 @@
     <table id="WithoutPackageTable" runat="server"><tr><td></td></tr></table>
     <asp:GridView ID="grdWithoutMerchandise" runat="server" AutoGenerateColumns="false" OnRowDataBound="grdWithoutMerchandise_RowDataBound" OnPageIndexChanging="grdWithoutMerchandise_PageIndexChanging">
         <Columns>
+            <asp:TemplateField><ItemTemplate><asp:Label ID="lblIdReceptionDetail" runat="server" Text='<%# Eval("IdReceptionDetail") %>' /><asp:Label ID="lblIdStorageWMS" runat="server" Text='<%# Eval("IdStorageWMS") %>' /></ItemTemplate></asp:TemplateField>
             <asp:TemplateField />
             <asp:TemplateField />
             <asp:TemplateField />
@@ -91,14 +92,14 @@
             <asp:TemplateField />
             <asp:TemplateField />
             <asp:TemplateField />
+            <asp:TemplateField><ItemTemplate><asp:Button ID="btnSee" runat="server" /><asp:GridView ID="grdSerialNumbers" runat="server" AutoGenerateColumns="false" DataSource='<%# Eval("LstRPISerialNumber") %>' OnRowDataBound="grdSerialNumbers_RowDataBound"><Columns><asp:BoundField DataField="SerialNumber" /><asp:TemplateField><ItemTemplate><asp:CheckBox ID="ckbSerialNumber" runat="server" /><asp:Label ID="lblIdSerialNumber" runat="server" Text='<%# Eval("IdSerialNumber") %>' /></ItemTemplate></asp:TemplateField></Columns></asp:GridView></ItemTemplate></asp:TemplateField>
             <asp:TemplateField />
             <asp:TemplateField />
+            <asp:TemplateField><ItemTemplate><asp:Button ID="btnSeeImportExportForm" runat="server" /><asp:GridView ID="grdImportExportForm" runat="server" AutoGenerateColumns="false" DataSource='<%# Eval("LstPedimento") %>'><Columns><asp:BoundField DataField="NumeroPedimento" /></Columns></asp:GridView></ItemTemplate></asp:TemplateField>
+            <asp:TemplateField><ItemTemplate><asp:TextBox ID="txtQuantity" runat="server" /></ItemTemplate></asp:TemplateField>
+            <asp:TemplateField><ItemTemplate><uc:SupplyTrackAutocompleteAdd ID="AutoCustomer" runat="server" /></ItemTemplate></asp:TemplateField>
             <asp:TemplateField />
-            <asp:TemplateField />
-            <asp:TemplateField />
-            <asp:TemplateField />
-            <asp:TemplateField />
-            <asp:TemplateField />
+            <asp:TemplateField><HeaderTemplate><asp:CheckBox ID="chkAddAll" runat="server" AutoPostBack="true" OnCheckedChanged="chkAddAll_CheckedChanged" /></HeaderTemplate><ItemTemplate><asp:CheckBox ID="ckbAdd" runat="server" /></ItemTemplate></asp:TemplateField>
         </Columns>
     </asp:GridView>
     <asp:Label ID="lblPackagesTitle" runat="server" />
@@ -110,14 +111,14 @@
     </asp:GridView>
     <asp:GridView ID="grdPackages" runat="server" AutoGenerateColumns="false" OnRowDataBound="grdPackages_RowDataBound" OnRowCommand="grdPackages_RowCommand" OnPreRender="grdPackages_PreRender">
         <Columns>
+            <asp:TemplateField><ItemTemplate><asp:Label ID="lblIdBLPackage" runat="server" Text='<%# Eval("IdBLPackage") %>' /><asp:Label ID="lblIdReception" runat="server" Text='<%# Eval("IdReception") %>' /><asp:Label ID="lblIdWMSLocation" runat="server" Text='<%# Eval("IdWMSLocation") %>' /><asp:Label ID="lblIdStatusWMS" runat="server" Text='<%# Eval("IdStatusWMS") %>' /><asp:Label ID="lblIdYMSLocation" runat="server" Text='<%# Eval("IdYMSLocation") %>' /><asp:Label ID="lblInEquipment" runat="server" Text='<%# Eval("InEquipment") %>' /><asp:Label ID="lblIdPackageSetting" runat="server" Text='<%# Eval("IdPackageSetting") %>' /></ItemTemplate></asp:TemplateField>
+            <asp:TemplateField />
+            <asp:TemplateField><ItemTemplate><asp:Button ID="btnSee" runat="server" /><asp:Button ID="btnFilter" runat="server" CommandName="FilterIdentifier" /><asp:GridView ID="grdIdentifiers" runat="server" AutoGenerateColumns="false" AllowPaging="true" ShowFooter="true" OnRowDataBound="grdIdentifiers_RowDataBound" OnPageIndexChanging="grdIdentifiers_PageIndexChanging"><Columns><asp:TemplateField><ItemTemplate><%# Eval("Number") %></ItemTemplate><FooterTemplate><asp:TextBox ID="txtNumberFilter" runat="server" /></FooterTemplate></asp:TemplateField><asp:TemplateField><ItemTemplate><asp:CheckBox ID="ckbIdentifier" runat="server" /><asp:Label ID="lblIdPackageIdentifier" runat="server" Text='<%# Eval("IdPackageIdentifier") %>' /></ItemTemplate></asp:TemplateField></Columns></asp:GridView></ItemTemplate></asp:TemplateField>
+            <asp:TemplateField><ItemTemplate><asp:GridView ID="grdPackageContent" runat="server" AutoGenerateColumns="false" DataSource='<%# Eval("LstPackageContent") %>' OnRowDataBound="grdPackageContent_RowDataBound"><Columns><asp:BoundField DataField="PartModelDescription" /><asp:TemplateField><ItemTemplate><asp:GridView ID="grdOrders" runat="server" AutoGenerateColumns="false" DataSource='<%# Eval("LstOrder") %>' OnRowDataBound="grdOrders_RowDataBound"><Columns><asp:BoundField DataField="NumeroOrden" /></Columns></asp:GridView></ItemTemplate></asp:TemplateField><asp:TemplateField><ItemTemplate><asp:Button ID="btnRelease" runat="server" Visible="false" /><asp:GridView ID="grdRelease" runat="server" AutoGenerateColumns="false" DataSource='<%# Eval("LstRelease") %>'><Columns><asp:BoundField DataField="Number" /></Columns></asp:GridView></ItemTemplate></asp:TemplateField><asp:TemplateField><ItemTemplate><asp:Button ID="btnSeeInvoices" runat="server" Visible="false" /><asp:GridView ID="grdInvoices" runat="server" AutoGenerateColumns="false" DataSource='<%# Eval("LstInvoices") %>' OnRowDataBound="grdInvoices_RowDataBound"><Columns><asp:BoundField DataField="NumeroFactura" /></Columns></asp:GridView></ItemTemplate></asp:TemplateField><asp:TemplateField /><asp:TemplateField /><asp:TemplateField /><asp:TemplateField /><asp:TemplateField /><asp:TemplateField /><asp:TemplateField><ItemTemplate><asp:Button ID="btnSeeImportExportForm" runat="server" Visible="false" /><asp:GridView ID="grdImportExportForm" runat="server" AutoGenerateColumns="false" DataSource='<%# Eval("LstPedimento") %>'><Columns><asp:BoundField DataField="NumeroPedimento" /></Columns></asp:GridView></ItemTemplate></asp:TemplateField></Columns></asp:GridView></ItemTemplate></asp:TemplateField>
             <asp:TemplateField />
             <asp:TemplateField />
             <asp:TemplateField />
-            <asp:TemplateField />
-            <asp:TemplateField />
-            <asp:TemplateField />
-            <asp:TemplateField />
-            <asp:TemplateField />
+            <asp:TemplateField><ItemTemplate><asp:TextBox ID="txtQuantity" runat="server" /><asp:CheckBox ID="ckbAdd" runat="server" /></ItemTemplate></asp:TemplateField>
         </Columns>
     </asp:GridView>
     <asp:Button ID="btnAdd" runat="server" OnClick="btnAdd_Click" />
