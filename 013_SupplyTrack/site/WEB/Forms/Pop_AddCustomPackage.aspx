@@ -2,6 +2,7 @@
 <%@ Register TagPrefix="uc" TagName="SupplyTrackSearchPartModel" Src="~/WEB/UserControls/SupplyTrackSearchPartModel.ascx" %>
 <%@ Register TagPrefix="webc" Namespace="WebControlsEx" Assembly="WebControlsEx" %>
 <%@ Register TagPrefix="ajax" Namespace="AjaxControlToolkit" Assembly="AjaxControlToolkit" %>
+<%@ Register TagPrefix="dramflyo" Namespace="DrameTec.Flyout2" Assembly="DrameTec" %>
 <asp:Content ID="Content1" ContentPlaceHolderID="ContentPlaceHolder1" runat="server">
     <asp:ScriptManager ID="ScriptManager1" runat="server" />
     <asp:UpdatePanel ID="udpCustomPackage" runat="server"><ContentTemplate></ContentTemplate></asp:UpdatePanel>
@@ -84,7 +85,7 @@
     <asp:CheckBox ID="ckbDisaggregate" runat="server" OnCheckedChanged="ckbDisaggregate_CheckedChanged" />
     <table id="PackageTable" runat="server"><tr><td></td></tr></table>
     <asp:GridView ID="grdPackages" runat="server" AutoGenerateColumns="false" OnRowDataBound="grdPackages_RowDataBound" OnRowCommand="grdPackages_RowCommand">
-        <Columns><asp:BoundField /><asp:BoundField /><asp:BoundField /><asp:BoundField /><asp:BoundField /><asp:BoundField /><asp:BoundField /><asp:BoundField /><asp:BoundField /><asp:BoundField /><asp:BoundField /></Columns>
+        <Columns><asp:TemplateField><ItemTemplate><asp:Label ID="lblIdBLPackage" runat="server" Text='<%# Eval("IdBLPackage") %>' /></ItemTemplate></asp:TemplateField><asp:BoundField /><asp:BoundField /><asp:BoundField /><asp:BoundField /><asp:BoundField /><asp:BoundField /><asp:BoundField /><asp:TemplateField><ItemTemplate><asp:TextBox ID="txtPackingTemp" runat="server" /><asp:TextBox ID="txtPackageQuantityTemp" runat="server" /></ItemTemplate></asp:TemplateField><asp:BoundField /><asp:TemplateField><ItemTemplate><asp:Label ID="lblSee" runat="server" /><asp:Label ID="lblIdentifierSerial" runat="server" Visible="false" /><asp:Button ID="btnIdentifiers" runat="server" Visible="false" /><dramflyo:Flyout ID="FlyoutVer" runat="server" AttachTo="btnIdentifiers"><asp:Button ID="btnFilter" runat="server" CommandName="FilterIdentifier" /><asp:GridView ID="grdIdentifier" runat="server" AutoGenerateColumns="false" AllowPaging="true" ShowFooter="true" OnRowDataBound="grdIdentifier_RowDataBound" OnPageIndexChanging="grdIdentifier_PageIndexChanging"><Columns><asp:TemplateField><ItemTemplate><%# Eval("Number") %></ItemTemplate><FooterTemplate><asp:TextBox ID="txtNumber" runat="server" /></FooterTemplate></asp:TemplateField><asp:TemplateField><ItemTemplate><%# Eval("SerialNumber") %></ItemTemplate><FooterTemplate><asp:TextBox ID="txtSerialNumber" runat="server" /></FooterTemplate></asp:TemplateField></Columns></asp:GridView></dramflyo:Flyout></ItemTemplate></asp:TemplateField></Columns>
     </asp:GridView>
     <asp:Label ID="lblMessage" runat="server" />
     <asp:Button ID="btnCatalogs" runat="server" OnClick="btnCatalogs_Click" />
