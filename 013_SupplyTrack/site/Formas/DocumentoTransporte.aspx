@@ -357,7 +357,9 @@
             <asp:BoundColumn ReadOnly="true" DataField="OriginalQuantity" />
         </Columns>
     </asp:DataGrid>
-    <asp:DataGrid ID="grdCargosExtra" runat="server" OnItemDataBound="grdCargosExtra_ItemDataBound" OnUpdateCommand="grdCargosExtra_UpdateCommand" OnEditCommand="grdCargosExtra_EditCommand" OnDeleteCommand="grdCargosExtra_DeleteCommand" OnCancelCommand="grdCargosExtra_CancelCommand" />
+    <asp:DataGrid ID="grdCargosExtra" runat="server" OnItemDataBound="grdCargosExtra_ItemDataBound" OnUpdateCommand="grdCargosExtra_UpdateCommand" OnEditCommand="grdCargosExtra_EditCommand" OnDeleteCommand="grdCargosExtra_DeleteCommand" OnCancelCommand="grdCargosExtra_CancelCommand">
+        <Columns><asp:BoundColumn /><asp:TemplateColumn><EditItemTemplate><asp:DropDownList ID="ddlService" runat="server" AutoPostBack="true" OnSelectedIndexChanged="ddlService_SelectedIndexChanged" /></EditItemTemplate></asp:TemplateColumn><asp:TemplateColumn><EditItemTemplate><asp:DropDownList ID="ddlAnexo" runat="server" /></EditItemTemplate></asp:TemplateColumn></Columns>
+    </asp:DataGrid>
     <table id="Table1" runat="server"><tr><td></td></tr></table>
     <asp:UpdatePanel ID="udpInsurances" runat="server"><ContentTemplate></ContentTemplate></asp:UpdatePanel>
     <input type="button" id="btnAddInsurance" runat="server" />
