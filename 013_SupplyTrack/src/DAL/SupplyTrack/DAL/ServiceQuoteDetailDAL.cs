@@ -40,7 +40,7 @@ namespace SupplyTrack.DAL
             {
                 mapper = Mapper.Instance();
             }
-            Int32 retVal = (Int32)mapper.Insert("insertServiceQuoteDetail2", obj);
+            Int32 retVal = (Int32)mapper.Insert("insertServiceQuoteDetail", obj);
             return retVal;
         }
 
