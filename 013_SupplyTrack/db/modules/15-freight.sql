@@ -299,3 +299,6 @@ INSERT IGNORE INTO ST_CostoTabulador (Id, IdTabulador, IdServicio, IdAnexo, De, 
 -- The contract of transport supplier 9003 that its freight rate tables name (Tabuladores)
 INSERT IGNORE INTO ST_Contratos (IdContrato, IdEntidad, Numero, FechaInicial, FechaFinal, Activo) VALUES
   (1501, 9003, 'CT-1501', '2026-01-01', '2026-12-31', 1);
+
+-- When a quote last came in through the quotation web service (ServiceQuoteDAL.UpdateLastTransference)
+ALTER TABLE ST_ServiceQuote ADD COLUMN IF NOT EXISTS LastTransference DATETIME NULL;
