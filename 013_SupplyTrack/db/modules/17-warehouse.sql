@@ -268,3 +268,7 @@ INSERT IGNORE INTO GT_CATALOGOS (IdCatalogo, IdDominio, Codigo, Nombre, Name) VA
   (1170201, 11702, 'DAN', 'Material dañado', 'Damaged material'), (1170202, 11702, 'ESP', 'Fuera de especificación', 'Out of specification');
 INSERT IGNORE INTO LedgerAccount (IdLedgerAccount, IdCompany, Number) VALUES (11701, 1, '5101-001');
 INSERT IGNORE INTO SubLedgerAccount (IdSubLedgerAccount, IdLedgerAccount, IdCostCenter, IdCompany, Number) VALUES (11701, 11701, 11701, 1, '5101-001-01');
+
+-- The seeded administrator works at the yard PATIO01 (the yard locations ConsultarUbicaciones?SearchYMSLocations=true
+-- and Pag_AddYMSReception offer the user: UbicacionDAL.SelectAvailableUserLocationsForYMS)
+INSERT IGNORE INTO GT_UbicacionesXUsuario (IdUbicacion, Login) VALUES (11701, 'admin');
