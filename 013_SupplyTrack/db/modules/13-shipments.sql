@@ -377,3 +377,16 @@ ALTER TABLE ST_PartialShipment ADD COLUMN IF NOT EXISTS Login VARCHAR(50) NULL;
 ALTER TABLE ST_PartialShipmentDetail ADD COLUMN IF NOT EXISTS Item INT NOT NULL DEFAULT 0;
 ALTER TABLE ST_PartialShipmentDetail ADD COLUMN IF NOT EXISTS CantidadUMT DECIMAL(18,4) NOT NULL DEFAULT 0;
 ALTER TABLE ST_PartialShipmentDetail ADD COLUMN IF NOT EXISTS IdRemesaDetail INT NULL;
+
+-- How much of each invoice line a port entry line (ST_PortEntryDetail) carries when the invoice's merchandise comes
+-- divided (InvoiceSubdivisionTraficoDAL: ShipmentTraficoMerchandise)
+CREATE TABLE IF NOT EXISTS ST_InvoiceSubdivisionTrafico (
+  IdInvoiceSubdivisionTrafico INT NOT NULL AUTO_INCREMENT PRIMARY KEY,
+  IdInvoiceMerchandiseTrafico INT NULL,
+  IdInvoiceDetail INT NOT NULL,
+  IdPortEntryDetail INT NOT NULL,
+  QuantityRequired DECIMAL(18,4) NOT NULL DEFAULT 0,
+  CreationDate DATETIME NULL,
+  ModifiedDate DATETIME NULL,
+  ModifiedUser VARCHAR(50) NULL
+);

@@ -71,7 +71,7 @@ namespace SupplyTrack.DAL
         public IList<InvoiceSubdivisionTrafico> SelectISTByIdPED(Int32 idPED)
         {
             if (this.mapper == null) this.mapper = IBatisNet.DataMapper.Mapper.Instance();
-            return mapper.QueryForList<InvoiceSubdivisionTrafico>("SelectISTByIdPED", idPED);
+            return mapper.QueryForList<InvoiceSubdivisionTrafico>("SelectInvoiceSubdivisionTrafico", idPED);
 		}
     }
 }
