@@ -418,3 +418,10 @@ BEGIN
 END //
 
 DELIMITER ;
+
+-- The transport types a user supervises (Accesos?SupervisorTransporte=: TransportTypeDAL.SelectTransportTypeByUser)
+CREATE TABLE IF NOT EXISTS ST_UserXTransportType (
+  IdTransportType INT NOT NULL,
+  Login VARCHAR(50) NOT NULL,
+  PRIMARY KEY (IdTransportType, Login)
+);
