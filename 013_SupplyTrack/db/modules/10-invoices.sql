@@ -563,3 +563,12 @@ DELIMITER ;
 -- supplier 9001's number and unit (pieces) of part MP-902, that the old invoice form's lines take
 INSERT IGNORE INTO GT_PartesProveedor (IdParteProveedor, IdParte, IdEntidad, NumeroParteProveedor, IdUnidadMedida) VALUES
   (11001, 902, 9001, 'AN-TH-14', 70703);
+
+-- The categories of an invoice line (ItemCategoryDAL: Pop_AddEditInvoiceItem's list, InvoiceDelivery.asmx by name)
+CREATE TABLE IF NOT EXISTS ST_ItemCategory (
+  IdItemCategory INT NOT NULL AUTO_INCREMENT PRIMARY KEY,
+  Nombre VARCHAR(100) NOT NULL,
+  Name VARCHAR(100) NOT NULL
+);
+INSERT IGNORE INTO ST_ItemCategory (IdItemCategory, Nombre, Name) VALUES (1001, 'Materia prima', 'Raw material'),
+  (1002, 'Producto terminado', 'Finished product');
