@@ -390,3 +390,10 @@ CREATE TABLE IF NOT EXISTS ST_InvoiceSubdivisionTrafico (
   ModifiedDate DATETIME NULL,
   ModifiedUser VARCHAR(50) NULL
 );
+
+-- The shipment types a location takes (ShipmentTypeLocationDAL: Pop_ShipmentTypeConfiguration; GT_CATALOGOS entries)
+CREATE TABLE IF NOT EXISTS ST_ShipmentTypeLocation (
+  IdLocation INT NOT NULL,
+  IdShipmentType INT NOT NULL,
+  PRIMARY KEY (IdLocation, IdShipmentType)
+);
