@@ -699,3 +699,23 @@ BEGIN
   ORDER BY f.IdFactura;
 END //
 DELIMITER ;
+
+-- The value manifest's partidas valued by another method than the transaction value (ImpresionDocumentos, format MV:
+-- ValoracionDistintaDAL, ValoracionDistintaDetalleDAL): whether the taxable base includes them, and each partida's
+-- numbering, determined value, goods, method, reason and attached document
+CREATE TABLE IF NOT EXISTS ST_ValoracionDistinta (
+  IdValoracionDistinta INT NOT NULL AUTO_INCREMENT PRIMARY KEY,
+  IdPrepedimento INT NOT NULL,
+  BaseGravable TINYINT(1) NOT NULL DEFAULT 0
+);
+CREATE TABLE IF NOT EXISTS ST_ValoracionDistintaDetalle (
+  IdValoracionDistintaDetalle INT NOT NULL AUTO_INCREMENT PRIMARY KEY,
+  IdValoracionDistinta INT NOT NULL,
+  Numeracion VARCHAR(50) NULL,
+  ValorDeterminado DECIMAL(18,4) NOT NULL DEFAULT 0,
+  Mercancias VARCHAR(250) NULL,
+  MetodoValoracion VARCHAR(100) NULL,
+  Motivo VARCHAR(500) NULL,
+  Anexo TINYINT(1) NOT NULL DEFAULT 0,
+  NumeroAnexo VARCHAR(50) NULL
+);
