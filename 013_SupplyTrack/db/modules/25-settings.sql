@@ -545,3 +545,8 @@ ALTER TABLE Settings ADD COLUMN IF NOT EXISTS IndicadorEstadoA24 CHAR(1) NULL;
 ALTER TABLE Settings ADD COLUMN IF NOT EXISTS EstadoFacturaA24 CHAR(1) NULL;
 ALTER TABLE Settings ADD COLUMN IF NOT EXISTS PuertoEntradaSalida INT NULL;
 ALTER TABLE Settings ADD COLUMN IF NOT EXISTS UpdateRelationshipA24 TINYINT(1) NULL;
+
+-- The company's legal representative (ImpresionDocumentos' value sheets) and the documentary audits it keeps, a comma
+-- list of ids (Pag_CompanySettings): SettingsDAL
+ALTER TABLE Settings ADD COLUMN IF NOT EXISTS LegalRepresentative VARCHAR(200) NULL,
+  ADD COLUMN IF NOT EXISTS DocumentAudit VARCHAR(500) NULL;
