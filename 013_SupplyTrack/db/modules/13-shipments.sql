@@ -397,3 +397,6 @@ CREATE TABLE IF NOT EXISTS ST_ShipmentTypeLocation (
   IdShipmentType INT NOT NULL,
   PRIMARY KEY (IdLocation, IdShipmentType)
 );
+
+-- The icon (an img tag) Pag_PortEntry shows for a shipment's transport type (ShipmentTransportTypeDAL)
+ALTER TABLE ST_ShipmentTransportType ADD COLUMN IF NOT EXISTS Image VARCHAR(300) NULL;
