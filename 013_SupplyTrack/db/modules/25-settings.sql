@@ -550,3 +550,5 @@ ALTER TABLE Settings ADD COLUMN IF NOT EXISTS UpdateRelationshipA24 TINYINT(1) N
 -- list of ids (Pag_CompanySettings): SettingsDAL
 ALTER TABLE Settings ADD COLUMN IF NOT EXISTS LegalRepresentative VARCHAR(200) NULL,
   ADD COLUMN IF NOT EXISTS DocumentAudit VARCHAR(500) NULL;
+-- the legend the simplified pedimento prints (SettingsDAL.SelectImportExportLegend)
+ALTER TABLE Settings ADD COLUMN IF NOT EXISTS ImportExportLegend VARCHAR(500) NULL;
