@@ -590,3 +590,12 @@ BEGIN
   SELECT LAST_INSERT_ID() AS IdDetalleFactura;
 END //
 DELIMITER ;
+
+-- The categories of an invoice line (ItemCategoryDAL: Pop_AddEditInvoiceItem's list, InvoiceDelivery.asmx by name)
+CREATE TABLE IF NOT EXISTS ST_ItemCategory (
+  IdItemCategory INT NOT NULL AUTO_INCREMENT PRIMARY KEY,
+  Nombre VARCHAR(100) NOT NULL,
+  Name VARCHAR(100) NOT NULL
+);
+INSERT IGNORE INTO ST_ItemCategory (IdItemCategory, Nombre, Name) VALUES (1001, 'Materia prima', 'Raw material'),
+  (1002, 'Producto terminado', 'Finished product');

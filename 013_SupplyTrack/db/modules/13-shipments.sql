@@ -441,3 +441,26 @@ BEGIN
   FROM ST_PortEntryDetail d WHERE d.IdPortEntry = IdPortEntry AND (d.DamagedMaterial = 1 OR d.HazMat = 1) ORDER BY d.Item;
 END //
 DELIMITER ;
+
+-- How much of each invoice line a port entry line (ST_PortEntryDetail) carries when the invoice's merchandise comes
+-- divided (InvoiceSubdivisionTraficoDAL: ShipmentTraficoMerchandise)
+CREATE TABLE IF NOT EXISTS ST_InvoiceSubdivisionTrafico (
+  IdInvoiceSubdivisionTrafico INT NOT NULL AUTO_INCREMENT PRIMARY KEY,
+  IdInvoiceMerchandiseTrafico INT NULL,
+  IdInvoiceDetail INT NOT NULL,
+  IdPortEntryDetail INT NOT NULL,
+  QuantityRequired DECIMAL(18,4) NOT NULL DEFAULT 0,
+  CreationDate DATETIME NULL,
+  ModifiedDate DATETIME NULL,
+  ModifiedUser VARCHAR(50) NULL
+);
+
+-- The shipment types a location takes (ShipmentTypeLocationDAL: Pop_ShipmentTypeConfiguration; GT_CATALOGOS entries)
+CREATE TABLE IF NOT EXISTS ST_ShipmentTypeLocation (
+  IdLocation INT NOT NULL,
+  IdShipmentType INT NOT NULL,
+  PRIMARY KEY (IdLocation, IdShipmentType)
+);
+
+-- The icon (an img tag) Pag_PortEntry shows for a shipment's transport type (ShipmentTransportTypeDAL)
+ALTER TABLE ST_ShipmentTransportType ADD COLUMN IF NOT EXISTS Image VARCHAR(300) NULL;
