@@ -11,5 +11,6 @@ namespace SupplyTrack.Objects
         public int IdCompania { get; set; } = -1;
         public string Value { get; set; }
         public int? IdFactura { get; set; }
+        public int IdDetalleFactura { get; set; }
     }
 }

@@ -938,3 +938,32 @@ INSERT IGNORE INTO GT_DetallePrepedimento (IdDetallePrepedimento, IdPrepedimento
   ActivoFijo) VALUES
   (1901, 1901, 1, 'AN-1911', '2026-01-08', NULL, 'Prensa hidráulica de 50 toneladas', '84623901', 1, 1, 1, 18500, 18500,
    351500, 352000, 1);
+
+-- Pag_ActivosFijos (ActivosFijosDAL): the serial numbers of a fixed-asset invoice line (at most its quantity) and the TAG
+-- numbers given to a serial number or to the line alone, with where the asset stands; the line's brand and models
+CREATE TABLE IF NOT EXISTS ST_SerialNumberActivosFijos (
+  IdSerialNumber INT NOT NULL AUTO_INCREMENT PRIMARY KEY,
+  IdFactura INT NOT NULL,
+  IdDetalleFactura INT NOT NULL,
+  SerialNumber VARCHAR(100) NOT NULL
+);
+CREATE TABLE IF NOT EXISTS ST_TagNumberXSerialNumberActivosFijos (
+  IdTagNumberXSerialNumber INT NOT NULL AUTO_INCREMENT PRIMARY KEY,
+  IdSerialNumber INT NULL,
+  IdDetalleFactura INT NOT NULL,
+  TagNumber VARCHAR(100) NULL,
+  Location VARCHAR(200) NULL,
+  Comments VARCHAR(500) NULL
+);
+ALTER TABLE FacturaDetalle ADD COLUMN IF NOT EXISTS Marca VARCHAR(50) NULL, ADD COLUMN IF NOT EXISTS Modelo VARCHAR(50) NULL,
+  ADD COLUMN IF NOT EXISTS SubModelo VARCHAR(50) NULL;
+-- A purchase invoice of two presses (in no pedimento yet): one serial number with its TAG and one TAG alone
+INSERT IGNORE INTO Factura (IdFactura, NumeroFactura, IdCompania, IdMoneda, Estatus, FechaFactura, IdProveedor, Compra) VALUES
+  (1921, 'AN-1921', 1, 2, 1, '2026-03-01', 9001, 1);
+INSERT IGNORE INTO FacturaDetalle (IdDetalleFactura, IdFactura, Item, IdParte, CantidadUMC, PrecioUnitario, Descripcion, Marca, Modelo, SubModelo) VALUES
+  (1921, 1921, 1, NULL, 2, 18500, 'Prensa hidráulica de 50 toneladas', 'Hidropres', 'HP-50', 'HP-50T');
+INSERT IGNORE INTO ST_SerialNumberActivosFijos (IdSerialNumber, IdFactura, IdDetalleFactura, SerialNumber) VALUES
+  (1921, 1921, 1921, 'HP50-0001');
+INSERT IGNORE INTO ST_TagNumberXSerialNumberActivosFijos (IdTagNumberXSerialNumber, IdSerialNumber, IdDetalleFactura, TagNumber, Location, Comments) VALUES
+  (1921, 1921, 1921, 'AF-0001', 'Nave 1', NULL),
+  (1922, NULL, 1921, 'AF-0002', 'Nave 2', 'Sin número de serie');

@@ -40,7 +40,13 @@
     <asp:Label ID="lblSubModel" runat="server" />
     <asp:Label ID="lblinfSubModel" runat="server" />
     <asp:UpdatePanel ID="udpGrdSerialTagNumber" runat="server" UpdateMode="Conditional"><ContentTemplate></ContentTemplate></asp:UpdatePanel>
-    <obougrid:Grid ID="grdSerialTAGNumber" runat="server" Ondelete="grdSerialTAGNumber_delete" OnRowDataBound="grdSerialTAGNumber_OnRowDataBound" />
+    <obougrid:Grid ID="grdSerialTAGNumber" runat="server" Ondelete="grdSerialTAGNumber_delete" OnRowDataBound="grdSerialTAGNumber_OnRowDataBound">
+      <Columns>
+        <obougrid:Column DataField="IdFactura" /><obougrid:Column DataField="IdDetalleFactura" /><obougrid:Column DataField="IdSerialNumber" />
+        <obougrid:Column DataField="SerialNumber" /><obougrid:Column DataField="IdTagNumberXSerialNumber" /><obougrid:Column DataField="TagNumber" />
+        <obougrid:Column DataField="Location" /><obougrid:Column DataField="Comments" /><obougrid:Column /><obougrid:Column />
+      </Columns>
+    </obougrid:Grid>
     <obougrid:GridTemplate ID="IdFactura" runat="server" />
     <obougrid:GridTemplate ID="IdDetalleFactura" runat="server" />
     <obougrid:GridTemplate ID="IdSerialNumber" runat="server" />
