@@ -699,3 +699,15 @@ BEGIN
   ORDER BY f.IdFactura;
 END //
 DELIMITER ;
+
+-- Pag_AttachFile's related invoices: the invoices of the pedimento a file is related to (AttachedFileDAL.InsertAttFileInvoice)
+CREATE TABLE IF NOT EXISTS ST_AttachedFileInvoice (
+  IdAttachedFileInvoice INT NOT NULL AUTO_INCREMENT PRIMARY KEY,
+  IdAttachedFile INT NOT NULL,
+  IdInvoice INT NOT NULL,
+  IdPrepedimento INT NULL
+);
+-- A file's VUCEM digitalisation (VucemBLL: the operation number, then the eDocument and its original chain)
+ALTER TABLE ST_AttachedFile ADD COLUMN IF NOT EXISTS NumeroOperacion VARCHAR(50) NULL, ADD COLUMN IF NOT EXISTS StatusDigitalization INT NULL,
+  ADD COLUMN IF NOT EXISTS UserDigitalization VARCHAR(50) NULL, ADD COLUMN IF NOT EXISTS RFCDigitalizacionVUCEM VARCHAR(20) NULL,
+  ADD COLUMN IF NOT EXISTS TipoDigitalizacionVUCEM VARCHAR(20) NULL, ADD COLUMN IF NOT EXISTS CadenaOriginal TEXT NULL;

@@ -196,7 +196,7 @@ namespace SupplyTrack.DAL
         {
             if (mapper == null)
                 mapper = Mapper.Instance();
-            return mapper.QueryForObject<AttachedFile>("SelectObjectAttachedFileByGUID", param);
+            return mapper.QueryForObject<AttachedFile>("SelectAttachedFileByFileGUID", param);
         }
 
         /// <summary>
@@ -208,7 +208,7 @@ namespace SupplyTrack.DAL
         {
             if (mapper == null)
                 mapper = Mapper.Instance();
-            return mapper.QueryForObject<AttachedFile>("SelectDocTypeAttachedFileByGUID", param);
+            return mapper.QueryForObject<AttachedFile>("SelectAttachedFileByFileGUID", param);
         }
 
         /// <summary>
@@ -319,7 +319,7 @@ namespace SupplyTrack.DAL
         {
             if (mapper == null)
                 mapper = Mapper.Instance();
-            return mapper.QueryForObject<AttachedFile>("SelectAttachedFileByIdFacturaCodeEnumeratedKey", objAttachedFile);
+            return mapper.QueryForObject<AttachedFile>("SelectAttachedFileByIdFacturaCodeEnumeratedKeyForGenerateRKDocuments", objAttachedFile);
 
         }
         //Desarrollo Generacion Rk
