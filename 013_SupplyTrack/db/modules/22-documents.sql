@@ -711,3 +711,5 @@ CREATE TABLE IF NOT EXISTS ST_AttachedFileInvoice (
 ALTER TABLE ST_AttachedFile ADD COLUMN IF NOT EXISTS NumeroOperacion VARCHAR(50) NULL, ADD COLUMN IF NOT EXISTS StatusDigitalization INT NULL,
   ADD COLUMN IF NOT EXISTS UserDigitalization VARCHAR(50) NULL, ADD COLUMN IF NOT EXISTS RFCDigitalizacionVUCEM VARCHAR(20) NULL,
   ADD COLUMN IF NOT EXISTS TipoDigitalizacionVUCEM VARCHAR(20) NULL, ADD COLUMN IF NOT EXISTS CadenaOriginal TEXT NULL;
+-- An attachment type's VUCEM document type (digitalisation) and the prefix of the names of the files generated of it
+ALTER TABLE ST_AttachmentType ADD COLUMN IF NOT EXISTS IdTipoDocumentoVUCEM INT NULL, ADD COLUMN IF NOT EXISTS Prefix VARCHAR(20) NULL;
