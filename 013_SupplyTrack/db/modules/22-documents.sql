@@ -713,3 +713,11 @@ ALTER TABLE ST_AttachedFile ADD COLUMN IF NOT EXISTS NumeroOperacion VARCHAR(50)
   ADD COLUMN IF NOT EXISTS TipoDigitalizacionVUCEM VARCHAR(20) NULL, ADD COLUMN IF NOT EXISTS CadenaOriginal TEXT NULL;
 -- An attachment type's VUCEM document type (digitalisation) and the prefix of the names of the files generated of it
 ALTER TABLE ST_AttachmentType ADD COLUMN IF NOT EXISTS IdTipoDocumentoVUCEM INT NULL, ADD COLUMN IF NOT EXISTS Prefix VARCHAR(20) NULL;
+-- The VUCEM digitalisation of an attached file (DigitalizationFilesDAL): the request and response XML, and the file's pedimento
+CREATE TABLE IF NOT EXISTS ST_DigitalizationFiles (
+  IdDigitalizationFiles INT NOT NULL AUTO_INCREMENT PRIMARY KEY,
+  IdAttachedFile INT NOT NULL UNIQUE,
+  IdPrepedimento INT NULL,
+  XMLRequest MEDIUMTEXT NULL,
+  XMLResponse MEDIUMTEXT NULL
+);
