@@ -294,3 +294,49 @@ INSERT IGNORE INTO CatCurrency (IdCatalog, CodigoISO2, CodigoISO3, Name, Descrip
 INSERT IGNORE INTO GT_CATALOGOS (IdCatalogo, IdDominio, Codigo, Nombre, Name, Descripcion, Description, Activo) VALUES
   (1201, 8, 'N/A', 'No Aplica', 'Not applicable', 'No aplica', 'Not applicable', 1);
 INSERT IGNORE INTO CatIncoterm (IdCatalog, Name, Description, Active) VALUES (1201, 'N/A', 'No Aplica', 1);
+
+-- Pag_Adenda (AdendaDAL): a COVE addendum (adenda) sent to VUCEM for one invoice or a relation of invoices, the record of
+-- each invoice in it (issuer and receiver as sent) and of each invoice line
+CREATE TABLE IF NOT EXISTS ST_Adenda (
+  IdAdenda INT NOT NULL AUTO_INCREMENT PRIMARY KEY,
+  eDocument VARCHAR(50) NULL,
+  NumeroRelacion VARCHAR(50) NULL,
+  eMail VARCHAR(100) NULL,
+  OperationType VARCHAR(20) NULL,
+  RFCConsulta VARCHAR(20) NULL,
+  Observaciones VARCHAR(500) NULL,
+  NumeroAdenda VARCHAR(50) NULL,
+  NumeroOperacion INT NOT NULL DEFAULT 0,
+  Estatus INT NOT NULL DEFAULT 0,
+  DateRequest DATETIME NULL,
+  UserRequest VARCHAR(50) NULL
+);
+CREATE TABLE IF NOT EXISTS ST_AdendaInvoice (
+  IdAdendaInvoice INT NOT NULL AUTO_INCREMENT PRIMARY KEY,
+  IdAdenda INT NOT NULL,
+  IdFactura INT NOT NULL,
+  InvoiceNumber VARCHAR(50) NULL,
+  IdCurrency INT NULL,
+  EmisorIdUbicacion INT NULL, EmisorNombre VARCHAR(200) NULL, EmisorCalle VARCHAR(200) NULL, EmisorIdentificacion VARCHAR(50) NULL,
+  EmisorNumExt VARCHAR(20) NULL, EmisorNumInt VARCHAR(20) NULL, EmisorIdPais INT NULL, EmisorIdEstado INT NULL, EmisorIdCiudad INT NULL,
+  EmisorColonia VARCHAR(100) NULL, EmisorCodigoPostal VARCHAR(10) NULL,
+  ReceptorIdUbicacion INT NULL, ReceptorNombre VARCHAR(200) NULL, ReceptorCalle VARCHAR(200) NULL, ReceptorIdentificacion VARCHAR(50) NULL,
+  ReceptorNumExt VARCHAR(20) NULL, ReceptorNumInt VARCHAR(20) NULL, ReceptorIdPais INT NULL, ReceptorIdEstado INT NULL, ReceptorIdCiudad INT NULL,
+  ReceptorColonia VARCHAR(100) NULL, ReceptorCodigoPostal VARCHAR(10) NULL,
+  Subdivision TINYINT(1) NOT NULL DEFAULT 0,
+  FactorMoneda DECIMAL(18,6) NOT NULL DEFAULT 1
+);
+CREATE TABLE IF NOT EXISTS ST_AdendaInvoiceDetail (
+  IdAdendaInvoiceDetail INT NOT NULL AUTO_INCREMENT PRIMARY KEY,
+  IdAdendaInvoice INT NOT NULL,
+  IdDetalleFactura INT NULL,
+  Item INT NULL,
+  IdParte INT NULL,
+  Descripcion VARCHAR(250) NULL,
+  Cantidad DECIMAL(18,4) NOT NULL DEFAULT 0,
+  IdUnidadMedida INT NULL,
+  ValorUnitario DECIMAL(18,6) NOT NULL DEFAULT 0,
+  ValorTotal DECIMAL(18,4) NOT NULL DEFAULT 0,
+  ValorDolares DECIMAL(18,4) NOT NULL DEFAULT 0,
+  Accesorios VARCHAR(200) NULL, Marca VARCHAR(50) NULL, Modelo VARCHAR(50) NULL, Submodelo VARCHAR(50) NULL, SerialNumber VARCHAR(100) NULL
+);
