@@ -1468,3 +1468,9 @@ BEGIN
   WHERE r.IdRemesa = IdRemesa ORDER BY d.IdRemesaDetail;
 END //
 DELIMITER ;
+
+-- A pedimento item kept out of the discharges (Prepedimento's block), and the values of its partida it carries
+-- (Pop_PartidasXPedimento, IdentificadoresXPedimento: subdivision, link, valuation method, identifier, rate, sector)
+ALTER TABLE GT_DetallePrepedimento ADD COLUMN IF NOT EXISTS BlockDischarge TINYINT(1) NOT NULL DEFAULT 0,
+  ADD COLUMN IF NOT EXISTS Subdivision INT NULL, ADD COLUMN IF NOT EXISTS Vinculacion INT NULL, ADD COLUMN IF NOT EXISTS IdMetodoValoracion INT NULL,
+  ADD COLUMN IF NOT EXISTS Identificador CHAR(1) NULL, ADD COLUMN IF NOT EXISTS Tasa DECIMAL(18,6) NULL, ADD COLUMN IF NOT EXISTS IdSector INT NULL;
