@@ -101,7 +101,7 @@ namespace SupplyTrack.DAL
         public DistributionItem SelectItemInList(DistributionItem objDistributionListFinder)
         {
             if (mapper == null) mapper = IBatisNet.DataMapper.Mapper.Instance();
-            return mapper.QueryForObject<DistributionItem>("SelectItemInList", objDistributionListFinder);
+            return mapper.QueryForObject<DistributionItem>("SelectDistributionItem", objDistributionListFinder);
         }
         public IList<DistributionList> SearchItemListByEmail(string email)
         {
