@@ -55,7 +55,7 @@ namespace SupplyTrack.DAL
         public IList<Objects.BLMaster> SelectBLMasterForSearch(BLMasterFinder finder)
         {
             if (mapper == null) mapper = IBatisNet.DataMapper.Mapper.Instance();
-            return mapper.QueryForList<Objects.BLMaster>("SelectBLMasterForSearch", finder);
+            return mapper.QueryForList<Objects.BLMaster>("SelectBLMaster", finder);
         }
 
         public IList<Objects.BLMaster> SelectBLHouse_V2(SupplyTrack.Objects.BLMasterFinder obj)
