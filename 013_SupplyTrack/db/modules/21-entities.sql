@@ -852,3 +852,11 @@ CREATE TABLE IF NOT EXISTS ST_RelModelLocationCustomer (
   ReceptionCounter INT NOT NULL DEFAULT 0,
   PRIMARY KEY (IdLocation, IdModel, IdCustomer)
 );
+
+-- The errors the movement notices' validator answers with, by type and code, and their description (ErrorCatalogMovementNoticeDAL)
+CREATE TABLE IF NOT EXISTS ST_ErrorCatalogMovementNotice (
+  ErrorType INT NOT NULL,
+  ErrorCode VARCHAR(10) NOT NULL,
+  ErrorDescription VARCHAR(300) NOT NULL,
+  PRIMARY KEY (ErrorType, ErrorCode)
+);
