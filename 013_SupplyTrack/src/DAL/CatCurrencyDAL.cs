@@ -68,7 +68,7 @@ namespace SupplyTrack.DAL
             if (mapper == null)
                 mapper = Mapper.Instance();
 
-            return mapper.QueryForObject<CatCurrency>("SelectCurrencyFull", param);
+            return mapper.QueryForObject<CatCurrency>("SelectObjectCurrency", param);
         }
 
         public IList<CatCurrency> SelectCustomCurrency(CatalogFinder param)
