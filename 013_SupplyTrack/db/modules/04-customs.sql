@@ -1441,3 +1441,13 @@ DELIMITER ;
 -- the COVE of an invoice's line (Pag_AsignarAgenteAduanal): whether it goes in the tariff unit, and the times it was requested
 ALTER TABLE FacturaDetalle ADD COLUMN IF NOT EXISTS SendUMTtoCOVE TINYINT(1) NOT NULL DEFAULT 0;
 ALTER TABLE FacturaDetalle ADD COLUMN IF NOT EXISTS CoveReqQty INT NOT NULL DEFAULT 0;
+
+-- What the SAT answers a DODA with besides its integration number (DODABLL.SetIntegrationNumber), and who took the number out
+ALTER TABLE ST_DODA ADD COLUMN IF NOT EXISTS CertificateSAT VARCHAR(50) NULL, ADD COLUMN IF NOT EXISTS SealSAT TEXT NULL,
+  ADD COLUMN IF NOT EXISTS CadenaOriginalSAT TEXT NULL, ADD COLUMN IF NOT EXISTS UserDeletedIN VARCHAR(50) NULL,
+  ADD COLUMN IF NOT EXISTS DateDeletedIN DATETIME NULL;
+-- The PECE (electronic payment) error codes a bank's answer file may carry, with their description (CatalogoErrorPECEDAL)
+CREATE TABLE IF NOT EXISTS ST_CatalogoErrorPECE (
+  Code VARCHAR(10) NOT NULL PRIMARY KEY,
+  ErrorDescription VARCHAR(300) NOT NULL
+);

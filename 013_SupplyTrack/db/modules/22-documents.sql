@@ -762,3 +762,24 @@ CREATE TABLE IF NOT EXISTS ST_ValoracionDistintaDetalle (
   Anexo TINYINT(1) NOT NULL DEFAULT 0,
   NumeroAnexo VARCHAR(50) NULL
 );
+-- Pag_AttachFile's related invoices: the invoices of the pedimento a file is related to (AttachedFileDAL.InsertAttFileInvoice)
+CREATE TABLE IF NOT EXISTS ST_AttachedFileInvoice (
+  IdAttachedFileInvoice INT NOT NULL AUTO_INCREMENT PRIMARY KEY,
+  IdAttachedFile INT NOT NULL,
+  IdInvoice INT NOT NULL,
+  IdPrepedimento INT NULL
+);
+-- A file's VUCEM digitalisation (VucemBLL: the operation number, then the eDocument and its original chain)
+ALTER TABLE ST_AttachedFile ADD COLUMN IF NOT EXISTS NumeroOperacion VARCHAR(50) NULL, ADD COLUMN IF NOT EXISTS StatusDigitalization INT NULL,
+  ADD COLUMN IF NOT EXISTS UserDigitalization VARCHAR(50) NULL, ADD COLUMN IF NOT EXISTS RFCDigitalizacionVUCEM VARCHAR(20) NULL,
+  ADD COLUMN IF NOT EXISTS TipoDigitalizacionVUCEM VARCHAR(20) NULL, ADD COLUMN IF NOT EXISTS CadenaOriginal TEXT NULL;
+-- An attachment type's VUCEM document type (digitalisation) and the prefix of the names of the files generated of it
+ALTER TABLE ST_AttachmentType ADD COLUMN IF NOT EXISTS IdTipoDocumentoVUCEM INT NULL, ADD COLUMN IF NOT EXISTS Prefix VARCHAR(20) NULL;
+-- The VUCEM digitalisation of an attached file (DigitalizationFilesDAL): the request and response XML, and the file's pedimento
+CREATE TABLE IF NOT EXISTS ST_DigitalizationFiles (
+  IdDigitalizationFiles INT NOT NULL AUTO_INCREMENT PRIMARY KEY,
+  IdAttachedFile INT NOT NULL UNIQUE,
+  IdPrepedimento INT NULL,
+  XMLRequest MEDIUMTEXT NULL,
+  XMLResponse MEDIUMTEXT NULL
+);
