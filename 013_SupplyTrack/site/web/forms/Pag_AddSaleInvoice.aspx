@@ -535,7 +535,7 @@
     <asp:GridView ID="grdNoDischarges" runat="server" AutoGenerateColumns="true" />
     <asp:Label ID="lblAlert" runat="server" />
     <input type="button" id="btnAccept" runat="server" />
-    <asp:Button ID="btnAcceptRollac" runat="server" />
+    <asp:Button ID="btnAcceptRollac" runat="server" Visible="false" />
     <dramwind:Dialog ID="dlgFirmarFactura" runat="server" />
     <asp:DropDownList ID="ddlCustomBrokerForRelatedInvoices" runat="server" />
     <asp:RangeValidator ID="CompareValidatorCBForRelatedInvoices" runat="server" ControlToValidate="ddlCustomBrokerForRelatedInvoices" MinimumValue="0" MaximumValue="999999999" Type="Double" ValidationGroup="RelatedInvoices" />
