@@ -92,6 +92,8 @@ CREATE TABLE IF NOT EXISTS ResultNotDischarge (
   ModifiedDate DATETIME NOT NULL,
   Type CHAR(1) NULL
 );
+-- the pedimento item an invoice item's not-discharged row went out with (Prepedimento: ResultNotDischargeDAL.UpdateResultNotDischarge)
+ALTER TABLE ResultNotDischarge ADD COLUMN IF NOT EXISTS IdCustomsFormDetail INT NULL;
 
 -- Destructions of materials (Pag_DischargeForDestruction): folio, date, who, whether discharged; their invoices
 CREATE TABLE IF NOT EXISTS ST_Destruction (
