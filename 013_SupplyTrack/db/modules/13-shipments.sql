@@ -377,3 +377,5 @@ ALTER TABLE ST_PartialShipment ADD COLUMN IF NOT EXISTS Login VARCHAR(50) NULL;
 ALTER TABLE ST_PartialShipmentDetail ADD COLUMN IF NOT EXISTS Item INT NOT NULL DEFAULT 0;
 ALTER TABLE ST_PartialShipmentDetail ADD COLUMN IF NOT EXISTS CantidadUMT DECIMAL(18,4) NOT NULL DEFAULT 0;
 ALTER TABLE ST_PartialShipmentDetail ADD COLUMN IF NOT EXISTS IdRemesaDetail INT NULL;
+-- the customs broker the shipment's MAINX30 is sent to (Pop_PartialShipments: PartialShipmentDAL.UpdateShipmentCustomBroker)
+ALTER TABLE ST_PartialShipment ADD COLUMN IF NOT EXISTS IdCustomBroker INT NULL;
