@@ -127,6 +127,22 @@ INSERT IGNORE INTO ST_PackingListDetail (IdPackingListDetail, IdPackingList, IdD
   (9001, 9001, 1911, 901, 15, 0),
   (9002, 9001, 1912, 902, 5, 5);
 
+-- A delivery's issues reported on an invoice (Pag_PackIssues: PackageIssueDAL): failed collection (F) or package issues
+-- (P), when, who and the comment, and the invoice lines it names
+CREATE TABLE IF NOT EXISTS ST_PackageIssue (
+  IdPackageIssue INT NOT NULL AUTO_INCREMENT PRIMARY KEY,
+  IdInvoice INT NOT NULL,
+  Type CHAR(1) NOT NULL,
+  Date DATETIME NOT NULL,
+  Login VARCHAR(50) NULL,
+  Comment VARCHAR(1000) NULL
+);
+CREATE TABLE IF NOT EXISTS ST_PackageIssueDetail (
+  IdPackageIssueDetail INT NOT NULL AUTO_INCREMENT PRIMARY KEY,
+  IdPackageIssue INT NOT NULL,
+  IdInvoiceDetail INT NOT NULL
+);
+
 -- The packages of a packing list (PackageIdentifierDAL: a package's number, its type and the part it holds) and the
 -- serial numbers in each (RelPackageIdentifierSerialNumberDAL)
 CREATE TABLE IF NOT EXISTS ST_PackageIdentifier (
