@@ -238,6 +238,17 @@ CREATE TABLE IF NOT EXISTS ST_RelWWithdrawalDetailReceptionDetail (
   IdStorageWMS INT NULL,
   Quantity DECIMAL(18,4) NOT NULL DEFAULT 0
 );
+-- The storage place a package identifier, its serial numbers and a pre-package identifier are at (taken off when a WMS
+-- reception is reversed: Pag_WMSReception)
+ALTER TABLE ST_PackageIdentifier ADD COLUMN IF NOT EXISTS IdStorageWMS INT NULL;
+ALTER TABLE ST_RelPackageIdentifierSerialNumber ADD COLUMN IF NOT EXISTS IdStorageWMS INT NULL;
+CREATE TABLE IF NOT EXISTS ST_PrePackageIdentifier (
+  IdPrePackageIdentifier INT NOT NULL AUTO_INCREMENT PRIMARY KEY,
+  IdPreBLPackage INT NOT NULL,
+  Number VARCHAR(50) NOT NULL,
+  IdStorageWMS INT NULL,
+  Active TINYINT(1) NOT NULL DEFAULT 1
+);
 -- Rejected merchandise (WMSRejectionDAL, Pop_WmsRejection): of a reception line put at a rejects place of the warehouse
 -- (Type W) or found on a production line (Type L, with its area, observation and the cost center, sub account and account
 -- it is charged to)
