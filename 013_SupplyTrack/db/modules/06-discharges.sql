@@ -95,6 +95,22 @@ CREATE TABLE IF NOT EXISTS ResultNotDischarge (
 -- the pedimento item an invoice item's not-discharged row went out with (Prepedimento: ResultNotDischargeDAL.UpdateResultNotDischarge)
 ALTER TABLE ResultNotDischarge ADD COLUMN IF NOT EXISTS IdCustomsFormDetail INT NULL;
 
+-- The invoices waiting for their online discharge (PendingDischargeDAL: a sales invoice closed on Pag_AddSaleInvoice or
+-- sent to InvoiceDelivery with EnableDischargeOnline), its origin, the process status (1 pending, then finished or error)
+-- and its dates and message
+CREATE TABLE IF NOT EXISTS PendingDischarge (
+  IdPendingDischarge INT AUTO_INCREMENT PRIMARY KEY,
+  IdCompany INT NOT NULL,
+  IdInvoice INT NOT NULL,
+  IdProcessStatusType INT NOT NULL,
+  Origin CHAR(1) NULL,
+  CreateDate DATETIME NOT NULL,
+  StartDate DATETIME NULL,
+  FinishDate DATETIME NULL,
+  UpdateUser VARCHAR(50) NULL,
+  Message VARCHAR(4000) NULL
+);
+
 -- Destructions of materials (Pag_DischargeForDestruction): folio, date, who, whether discharged; their invoices
 CREATE TABLE IF NOT EXISTS ST_Destruction (
   IdDestruction INT AUTO_INCREMENT PRIMARY KEY,
