@@ -1177,11 +1177,6 @@ ALTER TABLE GT_Prepedimento ADD COLUMN IF NOT EXISTS NumeroRemesa INT NOT NULL D
 -- How the pedimento was made ('U': typed by the user, whose items' IVA and DTA Prepedimento computes again when it removes
 -- items: PedimentoDAL.GetModoCreacionPedimento)
 ALTER TABLE GT_Prepedimento ADD COLUMN IF NOT EXISTS ModoCreacion CHAR(1) NULL;
--- The bank account the pedimento's payment requisition is made for and the bank it is paid at (Prepedimento's payment
--- requisition: PedimentoDAL.UpdateCuentaBancariaPedimento, UpdateBanco)
-ALTER TABLE GT_Prepedimento ADD COLUMN IF NOT EXISTS IdCuentaBancaria INT NULL, ADD COLUMN IF NOT EXISTS IdBanco INT NULL;
--- The payment's electronic signature typed when the pedimento is paid (Prepedimento: PedimentoDAL.ActualizarFirmaPago)
-ALTER TABLE GT_Prepedimento ADD COLUMN IF NOT EXISTS Electronico VARCHAR(50) NULL;
 
 DELIMITER //
 -- clsPrepedimento.GT_UpdateRemesaNumber (Prepedimento, a remittance stored from the remesas grid's new row): the
