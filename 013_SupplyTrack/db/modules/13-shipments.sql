@@ -464,3 +464,5 @@ CREATE TABLE IF NOT EXISTS ST_ShipmentTypeLocation (
 
 -- The icon (an img tag) Pag_PortEntry shows for a shipment's transport type (ShipmentTransportTypeDAL)
 ALTER TABLE ST_ShipmentTransportType ADD COLUMN IF NOT EXISTS Image VARCHAR(300) NULL;
+-- the customs broker the shipment's MAINX30 is sent to (Pop_PartialShipments: PartialShipmentDAL.UpdateShipmentCustomBroker)
+ALTER TABLE ST_PartialShipment ADD COLUMN IF NOT EXISTS IdCustomBroker INT NULL;
