@@ -111,6 +111,12 @@
     <input type="button" id="btnImagen" runat="server" />
     <img id="imgFechaInicial" runat="server" alt="" />
     <img id="imgFechaFinal" runat="server" alt="" />
+<script type="text/javascript">
+function hideElementsAffidavit(radio) {
+    var ids = ['cmbTratados', 'divProductores', 'grdProductores'];
+    for (var i = 0; i < ids.length; i++) if (document.getElementById(ids[i])) document.getElementById(ids[i]).style.display = radio.value == 'Afi' ? 'none' : '';
+}
+</script>
 </form>
 </body>
 </html>

@@ -141,6 +141,9 @@
     <input type="button" id="btnConsultar" runat="server" />
     <asp:DropDownList ID="cmbCarriers" runat="server" />
     <input type="button" id="btnNuevoPlantilla" runat="server" />
+<script type="text/javascript">
+function Consultar() { document.getElementById('ButtonConsultar').click(); }
+</script>
 </form>
 </body>
 </html>

@@ -501,4 +501,7 @@
     <div id="divReportes" runat="server"></div>
     <div id="divModulos" runat="server"></div>
     <uc:PageLayout ID="PageContent" runat="server" />
+<script type="text/javascript">
+function isNumber(textBox) { textBox.value = textBox.value.replace(/\D/g, ''); }
+</script>
 </asp:Content>

@@ -121,4 +121,7 @@
     <table id="tblUbicaciones" runat="server"><tr><td></td></tr></table>
     <input type="text" id="txtFechaInicial" runat="server" />
     <input type="text" id="txtFechaFinal" runat="server" />
+<script type="text/javascript">
+function habilitatiempo() { document.querySelector('[id$="txtTimeLimit"]').disabled = !document.querySelector('[id$="chkActivateYMS"]').checked; }
+</script>
 </asp:Content>

@@ -78,4 +78,14 @@
       </Columns>
     </asp:GridView>
     <asp:Button ID="btnApply" runat="server" OnClick="btnApply_Click" />
+<script type="text/javascript">
+function equalColumnsWidthToMax() {
+    var grids = document.querySelectorAll('table[id*="grd"]');
+    for (var g = 0; g < grids.length; g++) {
+        var cells = grids[g].rows.length ? grids[g].rows[0].cells : [], max = 0;
+        for (var i = 0; i < cells.length; i++) max = Math.max(max, cells[i].offsetWidth);
+        for (var i = 0; i < cells.length; i++) cells[i].style.width = max + 'px';
+    }
+}
+</script>
 </asp:Content>

@@ -96,3 +96,6 @@
 </ContentTemplate></asp:UpdatePanel>
 <asp:Panel ID="pnlPopup" runat="server" style="display:none" />
 <ajax:ModalPopupExtender ID="ModalProgressPEPO" runat="server" TargetControlID="pnlPopup" />
+<script type="text/javascript">
+function updatelabels(idTransportType) { updatelabelss(idTransportType, false); }
+</script>

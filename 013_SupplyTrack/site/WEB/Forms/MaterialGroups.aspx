@@ -42,4 +42,10 @@
             </Columns>
         </asp:DataGrid>
     </ContentTemplate></asp:UpdatePanel>
+<script type="text/javascript">
+function changeSizeFooter(columns) {
+    var grid = stControl('grdResults'), footer = grid && grid.rows[grid.rows.length - 1];
+    if (footer && footer.cells.length == 1) footer.cells[0].colSpan = columns;
+}
+</script>
 </asp:Content>

@@ -9,4 +9,7 @@
     <asp:Button ID="btnGuardar" runat="server" OnClick="btnGuardar_Click" />
     <asp:Label ID="lbNumRegister" runat="server" />
     <asp:Label ID="LbNotFound" runat="server" />
+<script type="text/javascript">
+function callMigrationDocument() { stControl('btnGuardar').click(); }
+</script>
 </asp:Content>

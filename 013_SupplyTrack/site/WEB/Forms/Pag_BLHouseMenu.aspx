@@ -43,4 +43,7 @@
     <input type="button" id="btnCancel" runat="server" />
     <dramflyo:Flyout ID="Flyout" runat="server" />
     <asp:Panel ID="Temp" runat="server" />
+<script type="text/javascript">
+function attachFlyoutBls(button, flyout) { cambia_hover(button, flyout); }
+</script>
 </asp:Content>

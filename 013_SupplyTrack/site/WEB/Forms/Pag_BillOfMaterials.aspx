@@ -65,4 +65,7 @@
     <asp:Button ID="btnCancel" runat="server" OnClick="btnCancel_Click" />
     <asp:Button ID="btnDelete" runat="server" OnClick="btnDelete_Click" />
     <suppcont:ScriptSection ID="ScriptSection1" runat="server" />
+<script type="text/javascript">
+function openSubstitutes(url) { stOpenWindow(url, 800, 500); }
+</script>
 </asp:Content>

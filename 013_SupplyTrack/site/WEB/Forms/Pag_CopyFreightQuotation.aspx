@@ -28,4 +28,7 @@
     <asp:UpdatePanel ID="udpMessage" runat="server" UpdateMode="Conditional"><ContentTemplate></ContentTemplate></asp:UpdatePanel>
     <asp:Label ID="lblMessage" runat="server" />
     <asp:Button ID="btnCreateQuotations" runat="server" OnClick="btnCreateQuotations_Click" />
+<script type="text/javascript">
+function creationSuccessNotification() { alert('<%= GetGlobalResourceObject("SupplyTrack", "Created") %>'); }
+</script>
 </asp:Content>

@@ -260,4 +260,8 @@
         </Columns>
     </asp:GridView>
     <table><tr id="trRetentionMessage" runat="server"><td></td></tr></table>
+<script type="text/javascript">
+function URLSinIdFactura() { history.replaceState(null, '', location.pathname); }
+function updateURLWithNoPostBack() { history.replaceState(null, '', location.pathname + '?IdFactura=' + stControl('hdfIdFacturaAutoComplete').value); }
+</script>
 </asp:Content>

@@ -15,4 +15,7 @@
     </asp:DataList>
     <div id="ctrlVideos" runat="server"></div>
     <div id="sourcevideo" runat="server"></div>
+<script type="text/javascript">
+function showPage(url) { stOpenWindow(url, 900, 600); }
+</script>
 </asp:Content>

@@ -29,4 +29,12 @@
     </td></tr></table>
     <ajax:ModalPopupExtender ID="ModalProgress" runat="server" />
     <asp:Panel ID="pnlPopup" runat="server" />
+<script type="text/javascript">
+function GetBaseDescription(idMilestoneConfig, txtId, chkId) {
+    if (document.getElementById(chkId).checked)
+        stPageMethod('GetBaseDescription', { idMilestoneConfig: parseInt(idMilestoneConfig, 10) }, function (description) { document.getElementById(txtId).value = description; });
+    return true;
+}
+function SetCheckBox(txtId, chkId) { document.getElementById(chkId).checked = false; return true; }
+</script>
 </asp:Content>

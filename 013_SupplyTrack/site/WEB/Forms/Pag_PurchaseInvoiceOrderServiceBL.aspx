@@ -192,4 +192,7 @@
       </Columns>
     </asp:GridView>
     <asp:Button ID="btnApply" runat="server" OnClick="btnApply_Click" />
+<script type="text/javascript">
+function windowClose() { stRefreshOpener(); }
+</script>
 </asp:Content>

@@ -17,4 +17,7 @@
     <asp:Button ID="btnAdd" runat="server" OnClick="btnAdd_Click" />
     <asp:Button ID="btnCancel" runat="server" />
     <asp:Label ID="lblMessages" runat="server" />
+<script type="text/javascript">
+function closeReload() { stRefreshOpener(); }
+</script>
 </asp:Content>

@@ -64,4 +64,7 @@
     </asp:GridView>
     <asp:Button ID="btnSaldar" runat="server" OnClick="btnSaldar_Click" />
     <asp:Label ID="lblMessage" runat="server" />
+<script type="text/javascript">
+function ShowDropDown(list) { list.toggle(); return false; }
+</script>
 </asp:Content>

@@ -81,4 +81,7 @@
             <asp:CommandField ShowDeleteButton="true" />
         </Columns>
     </asp:GridView>
+<script type="text/javascript">
+function showDetail() { document.querySelector('[id$="trDetails"]').style.display = ''; }
+</script>
 </asp:Content>

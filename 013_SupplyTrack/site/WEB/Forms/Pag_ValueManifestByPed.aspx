@@ -174,4 +174,19 @@
     <dramwind:Dialog ID="dlgErrors" runat="server" />
     <asp:UpdatePanel ID="udpErrors" runat="server" UpdateMode="Conditional"><ContentTemplate></ContentTemplate></asp:UpdatePanel>
     <asp:GridView ID="grdErrors" runat="server" AutoGenerateColumns="true" OnPageIndexChanging="grdErrors_OnPageIndexChanging" />
+<script type="text/javascript">
+function cargarTablaCOVES() {
+    stPageMethod('GetCOVEData', { IdNManifestacionValor: stControl('hdnIdNManifestacionValor').value }, function (coves) {
+        var table = document.getElementById('tblCOVES') || document.createElement('table'), html = '';
+        table.id = 'tblCOVES';
+        for (var i = 0; i < coves.length; i++) {
+            html += '<tr>';
+            for (var field in coves[i]) if (field != '__type') html += '<td>' + coves[i][field] + '</td>';
+            html += '</tr>';
+        }
+        table.innerHTML = html;
+        stControl('hdnIdMVInformacionCove').parentNode.appendChild(table);
+    });
+}
+</script>
 </asp:Content>

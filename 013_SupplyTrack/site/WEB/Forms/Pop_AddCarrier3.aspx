@@ -17,4 +17,7 @@
         <obougrid:Column DataField="UrlPage" />
       </Columns>
     </obougrid:Grid>
+<script type="text/javascript">
+function txtValid(textBox) { textBox.value = textBox.value.trim(); }
+</script>
 </asp:Content>

@@ -197,4 +197,7 @@
     <input type="button" id="btnAddItem" runat="server" OnServerClick="btnAddItem_Click" />
     <input type="button" id="btnDeleteItemSelected" runat="server" OnServerClick="btnDeleteItemSelected_Click" />
     <uc:ModalProgress ID="ModalProgress1" runat="server" />
+<script type="text/javascript">
+function openOrden(url) { stOpenWindow(url, 900, 600); }
+</script>
 </asp:Content>

@@ -73,4 +73,10 @@
     <table><tr><td id="tdSearchService" runat="server"></td></tr></table>
     <asp:TextBox ID="txtSearchOrder" runat="server" />
     <asp:TextBox ID="txtSearchService" runat="server" />
+<script type="text/javascript">
+function cmbMethodType_OnClientChange(combo) {
+    var amount = combo.closest('tr').querySelector('input[id$="txtAmount"]');
+    if (amount) amount.disabled = combo.value != 'NotRelated';
+}
+</script>
 </asp:Content>

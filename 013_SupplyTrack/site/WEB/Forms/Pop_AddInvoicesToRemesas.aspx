@@ -93,4 +93,7 @@
       </Columns>
     </asp:GridView>
     <uc:ModalProgress ID="modal" runat="server" />
+<script type="text/javascript">
+function WindowCloseWithOutPostBack() { window.close(); }
+</script>
 </asp:Content>

@@ -41,4 +41,7 @@
         </Columns>
     </asp:GridView>
     <asp:Button ID="btnApply" runat="server" OnClick="btnApply_OnClick" />
+<script type="text/javascript">
+function cargar() { stRefreshOpener(); }
+</script>
 </asp:Content>

@@ -41,4 +41,14 @@
     <asp:GridView ID="grdReleaseForecastEvents" runat="server" AutoGenerateColumns="true" />
     <ajax:ModalPopupExtender ID="ModalProgress" runat="server" />
     <asp:Panel ID="pnlPopup" runat="server" />
+<script type="text/javascript">
+function setTime(id, culture, required) {
+    var box = document.getElementById(id);
+    if (box.value.indexOf('_') > -1 || box.value == '') box.value = required ? '00:00' : box.value.replace(/_/g, '0');
+}
+function changeOboutCalendarSelectedDateAndTime(value, calendar, format, timeId) {
+    changeOboutCalendarSelectedDate(value, calendar, format);
+    setTime(timeId, '', false);
+}
+</script>
 </asp:Content>

@@ -251,4 +251,7 @@
     <asp:HiddenField ID="hdnShowDlgShipments" runat="server" Value="0" />
     <asp:GridView ID="grdShipments" runat="server" AutoGenerateColumns="true" OnSelectedIndexChanged="grdShipments_SelectedIndexChanged" OnRowDataBound="grdShipments_RowDataBound" />
     <uc:ModalProgress ID="ModalProgress1" runat="server" />
+<script type="text/javascript">
+function checkClick(checkBox) { var all = stControl('chkAll'); if (all) all.checked = checkBox ? checkBox.checked : stControl('chkHeader').value == 'true'; }
+</script>
 </asp:Content>

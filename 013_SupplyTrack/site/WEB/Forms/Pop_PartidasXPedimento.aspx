@@ -44,4 +44,12 @@
       </Columns>
     </asp:DataGrid>
     <asp:Label ID="lblModifiedWarning" runat="server" />
+<script type="text/javascript">
+function partidasTotal(id, value) { if (stControl(id)) stControl(id).value = value; }
+function changeTextComercial(total) { partidasTotal('txtValorComercialFoot', total); }
+function changeTextAduana(total) { partidasTotal('txtValorAduanaFoot', total); }
+function changeTextADV(total) { partidasTotal('txtTotalADVFoot', total); }
+function changeTextUSD(total) { partidasTotal('txtUSDValueFoot', total); }
+function changeTextAgregado(total) { partidasTotal('txtValorAgregadoFoot', total); }
+</script>
 </asp:Content>

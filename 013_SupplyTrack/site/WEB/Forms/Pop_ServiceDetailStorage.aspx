@@ -48,4 +48,23 @@
     <asp:HiddenField ID="hdnCWP" runat="server" />
     <asp:HiddenField ID="hdnCP" runat="server" />
     <asp:HiddenField ID="hdnInitialNationality" runat="server" />
+<script type="text/javascript">
+function storageSet(hiddenId, key, value) {
+    var hidden = stControl(hiddenId), entries = hidden.value.split(';').filter(function (e) { return e && e.split('=')[0] != key; });
+    if (value != null) entries.push(value === true ? key : key + '=' + value);
+    hidden.value = entries.length ? entries.join(';') + ';' : '';
+}
+function valueChanged(id, stock, value, package) {
+    var quantity = Math.min(parseFloat(value) || 0, parseFloat(stock) || 0);
+    storageSet(package ? 'hdnP' : 'hdnWP', id, quantity);
+}
+function checkReceptionDetail(id, stock, idReception, checked, quantity) {
+    storageSet('hdnCWP', id, checked ? true : null);
+    valueChanged(id, stock, quantity, false);
+}
+function checkPackage(idPackageContent, idReception, packagesAmount, idsContent, checked, quantity) {
+    storageSet('hdnCP', idPackageContent, checked ? true : null);
+    valueChanged(idPackageContent, packagesAmount || quantity, quantity, true);
+}
+</script>
 </asp:Content>

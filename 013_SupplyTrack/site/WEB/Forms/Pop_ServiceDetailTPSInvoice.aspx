@@ -27,4 +27,12 @@
     <asp:Button ID="btnAddAndClose" runat="server" OnClick="btnAdd_Click" />
     <asp:Button ID="btnAddAndClearFields" runat="server" OnClick="btnAdd_Click" />
     <asp:Button ID="btnTPSNationality" runat="server" OnClick="btnTPSNationality_Click" />
+<script type="text/javascript">
+function adjustNationality(value) {
+    var national = stControl('rdbNational'), international = stControl('rdbInternational');
+    national.checked = value == 2;
+    international.checked = value == 3;
+    national.disabled = international.disabled = value != 1;
+}
+</script>
 </asp:Content>

@@ -47,4 +47,7 @@
     <asp:UpdatePanel ID="udpAuxiliar" runat="server"><ContentTemplate></ContentTemplate></asp:UpdatePanel>
     <asp:Button ID="btnValidateService" runat="server" OnClick="btnValidateService_Click" />
     <asp:Button ID="btnContract" runat="server" OnClick="btnContract_Click" />
+<script type="text/javascript">
+function ValidateService(idService) { stControl('hdnIdService').value = idService; }
+</script>
 </asp:Content>

@@ -43,4 +43,7 @@
     <asp:TextBox ID="txtComment" runat="server" />
     <asp:Label ID="lblMessages" runat="server" />
     <asp:Button ID="btnApply" runat="server" OnClick="btnApply_Click" />
+<script type="text/javascript">
+function ValidNum(e) { return /[\d.]/.test(String.fromCharCode(e.which || e.keyCode)); }
+</script>
 </asp:Content>

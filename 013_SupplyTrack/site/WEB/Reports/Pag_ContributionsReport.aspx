@@ -55,4 +55,9 @@
     <dundcharwebc:Chart ID="Chart2" runat="server"><ChartAreas><dundcharwebc:ChartArea Name="Default" /></ChartAreas></dundcharwebc:Chart>
     <dundcharwebc:Chart ID="Chart1" runat="server"><ChartAreas><dundcharwebc:ChartArea Name="Default" /></ChartAreas></dundcharwebc:Chart>
     <asp:GridView ID="grdContributionsReport" runat="server" AutoGenerateColumns="true" />
+<script type="text/javascript">
+var contributionsDates = ['txtPaymentDate', 'txtEndDate', 'txtOriginalPPaymentDate', 'txtToOriginalPPaymentDate'];
+function rdbIntervalo_OnClientClicking() { stEnable(['ddlPaymentDateIntervalo', 'ddlPDPOriginalIntervalo'], true); stEnable(contributionsDates, false); }
+function rdbRango_OnClientClicking() { stEnable(['ddlPaymentDateIntervalo', 'ddlPDPOriginalIntervalo'], false); stEnable(contributionsDates, true); }
+</script>
 </asp:Content>

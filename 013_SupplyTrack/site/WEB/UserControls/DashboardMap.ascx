@@ -11,3 +11,17 @@
 <dtw:Dialog ID="dlgTarjeta" runat="server">
     <st:TarjetaTrafico ID="TarjetaTrafico" runat="server" />
 </dtw:Dialog>
+<script type="text/javascript">
+function ShowMarks(ids, clear) {
+    var label = document.querySelector('[id$="lblErrorMapa"]'), marks = ids.split(',');
+    if (clear) while (label.nextSibling && label.nextSibling.className == 'dashboardMark') label.parentNode.removeChild(label.nextSibling);
+    for (var i = marks.length - 1; i >= 0; i--) {
+        if (!marks[i]) continue;
+        var link = document.createElement('a');
+        link.className = 'dashboardMark';
+        link.href = 'Pag_Dashboard.aspx?Msg=1&Id=' + marks[i];
+        link.innerHTML = marks[i] + ' ';
+        label.parentNode.insertBefore(link, label.nextSibling);
+    }
+}
+</script>

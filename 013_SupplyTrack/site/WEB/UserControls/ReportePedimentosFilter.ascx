@@ -78,3 +78,8 @@
 <asp:CompareValidator ID="compFecFinPresentacion" runat="server" ControlToValidate="tbFechaFinPresentacion" Operator="DataTypeCheck" Type="Date" />
 <ajax:MaskedEditExtender ID="meeFecFinPresentacion" runat="server" TargetControlID="tbFechaFinPresentacion" Mask="99/99/9999" MaskType="Date" />
 <ajax:MaskedEditValidator ID="mevFecFinPresentacion" runat="server" ControlExtender="meeFecFinPresentacion" ControlToValidate="tbFechaFinPresentacion" />
+<script type="text/javascript">
+var pedimentosFilterDates = ['tbFechaIniValidacion', 'tbFechaFinValidacion', 'tbFechaIniConsolidado', 'tbFechaFinConsolidado', 'tbFechaIniOriginal', 'tbFechaFinOriginal', 'tbFechaIniPago', 'tbFechaFinPago', 'tbFechaIniPresentacion', 'tbFechaFinPresentacion'];
+function rbVisibilidad_OnClientClicking() { stEnable(['ddlIntervalo'], true); stEnable(pedimentosFilterDates, false); }
+function rbRango_OnClientClicking() { stEnable(['ddlIntervalo'], false); stEnable(pedimentosFilterDates, true); }
+</script>

@@ -29,3 +29,10 @@
     </td>
   </tr>
 </table>
+<script type="text/javascript">
+function txtChange() {
+    var prefix = event.target.id.substring(0, event.target.id.length - 'txtReferenceNumber'.length);
+    document.getElementById(prefix + 'hdnObjectId').value = '';
+    document.getElementById(prefix + 'lblNameCarrier').innerHTML = '';
+}
+</script>

@@ -128,3 +128,18 @@ function RemovePart() { stClearWhenEmpty('txtPart', ['hdnPartId']); }
 function RemoveModel() { stClearWhenEmpty('txtModel', ['hdnModelId']); }
 function RemoveReception() { stClearWhenEmpty('txtReception', ['hdnReceptionId']); }
 function removeLocation() { stClearWhenEmpty('txtLocationNumber', ['hdnLocationNumber', 'hdnDestinationId', 'lblLocationTypeData']); }
+function ShowButton() {
+    var buttons = document.querySelectorAll('[id$="btnSearchGLOSA"], [id$="btnSearchReference"]');
+    for (var i = 0; i < buttons.length; i++) buttons[i].style.display = '';
+}
+function ValidateContract(idContract) { stControl('hdnAddIdContract').value = idContract; }
+function stEnable(ids, enabled) {
+    for (var i = 0; i < ids.length; i++) {
+        var fields = document.querySelectorAll('[id$="' + ids[i] + '"]');
+        for (var j = 0; j < fields.length; j++) fields[j].disabled = !enabled;
+    }
+}
+function updatelabelss(idTransportType, refresh) {
+    var types = document.querySelectorAll('select[id*="TipoTransporte"], select[id*="TransportType"]');
+    for (var i = 0; i < types.length; i++) types[i].value = idTransportType;
+}
