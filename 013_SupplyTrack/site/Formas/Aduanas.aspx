@@ -6,6 +6,7 @@
 <head runat="server"><title>SupplyTrack</title></head>
 <body>
 <form id="frmAduanas" runat="server">
+<script src="../WEB/Resources/Scripts/SupplyTrack.js" type="text/javascript"></script>
     <asp:ScriptManager ID="ScriptManager1" runat="server" />
     <uc:PageLayout ID="pageContent" runat="server" />
     <table><tr><td id="tdCeldaIzq" runat="server"></td></tr></table>

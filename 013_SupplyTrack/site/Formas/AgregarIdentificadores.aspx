@@ -5,6 +5,7 @@
 <head runat="server"><title>SupplyTrack</title></head>
 <body>
 <form id="Form1" runat="server">
+<script src="../WEB/Resources/Scripts/SupplyTrack.js" type="text/javascript"></script>
     <input type="button" id="btnClose" runat="server" />
     <asp:DataGrid ID="grdIdentificadores" runat="server" DataKeyField="IdIdentificador" AutoGenerateColumns="false">
         <Columns>

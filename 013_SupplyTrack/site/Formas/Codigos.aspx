@@ -5,6 +5,7 @@
 <head runat="server"><title>SupplyTrack</title></head>
 <body>
 <form id="Form1" runat="server">
+<script src="../WEB/Resources/Scripts/SupplyTrack.js" type="text/javascript"></script>
     <asp:ScriptManager ID="scriptManager1" runat="server" />
     <asp:Label ID="lblCodigos" runat="server" />
     <asp:Button ID="btnNuevo" runat="server" OnClick="btnNuevo_Click" />

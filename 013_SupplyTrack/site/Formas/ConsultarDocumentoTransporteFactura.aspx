@@ -6,6 +6,7 @@
 <head runat="server"><title>SupplyTrack</title></head>
 <body>
 <form id="CDocumentoTransporte" runat="server">
+<script src="../WEB/Resources/Scripts/SupplyTrack.js" type="text/javascript"></script>
     <asp:ScriptManager ID="ScriptManager1" runat="server" />
     <table><tr><td id="tdCeldaIzq" runat="server"></td></tr></table>
     <asp:Label ID="lblTitulo" runat="server" />

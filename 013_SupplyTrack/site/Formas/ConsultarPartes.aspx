@@ -8,6 +8,7 @@
 <body>
 <%-- the page finds its update panels with Page.FindControl, so it holds its form itself (no master page) --%>
 <form id="ConsultarPartes" runat="server">
+<script src="../WEB/Resources/Scripts/SupplyTrack.js" type="text/javascript"></script>
     <asp:ScriptManager ID="scriptManager" runat="server" />
     <uc:PageLayout ID="pageContent" runat="server" />
     <asp:LinkButton ID="lnkNuevo" runat="server" />

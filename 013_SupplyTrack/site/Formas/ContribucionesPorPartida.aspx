@@ -5,6 +5,7 @@
 <head runat="server"><title>SupplyTrack</title></head>
 <body>
 <form id="ContribucionesPorPrepedimento" runat="server">
+<script src="../WEB/Resources/Scripts/SupplyTrack.js" type="text/javascript"></script>
     <asp:Button ID="btnNew" runat="server" OnClick="New_Contribucion" />
     <input type="button" id="btnCerrar" runat="server" />
     <div id="EncabezadoGrid" runat="server"></div>

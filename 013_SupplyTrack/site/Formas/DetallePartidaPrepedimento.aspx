@@ -5,6 +5,7 @@
 <head runat="server"><title>SupplyTrack</title></head>
 <body>
 <form id="Form1" runat="server">
+<script src="../WEB/Resources/Scripts/SupplyTrack.js" type="text/javascript"></script>
     <input type="button" id="btnCerrar" runat="server" />
     <div id="EncabezadoGrid" runat="server"></div>
     <asp:DataGrid ID="grdDetalles" runat="server" AutoGenerateColumns="false" ShowFooter="true" OnItemDataBound="grdDetalles_ItemDataBound">

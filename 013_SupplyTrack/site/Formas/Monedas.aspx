@@ -53,4 +53,7 @@
         </Columns>
     </asp:DataGrid>
     <table><tr><td id="tdCeldaDer" runat="server"></td></tr></table>
+<script type="text/javascript">
+function closePage(idDominio) { stRefreshOpener(); }
+</script>
 </asp:Content>

@@ -5,6 +5,7 @@
 <head runat="server"><title>SupplyTrack</title></head>
 <body>
 <form id="DocumentoTransporte" runat="server">
+<script src="../WEB/Resources/Scripts/SupplyTrack.js" type="text/javascript"></script>
     <asp:DropDownList ID="cmbEmbarcadoresTransporte" runat="server" />
     <div id="lblTipoEntidadER" runat="server"></div>
     <table><tr id="trUbiciones" runat="server"><td></td></tr></table>
