@@ -94,16 +94,4 @@
     </obougrid:Grid>
     <ajax:ModalPopupExtender ID="ModalProgress" runat="server" />
     <asp:Panel ID="pnlPopup" runat="server" />
-<script type="text/javascript">
-var grdPurchaseInvoice = {
-    getRecordsIds: function () {
-        var rows = document.querySelector('table[id$="grdPurchaseInvoice"]').rows, ids = [];
-        for (var i = 0; i < rows.length; i++) {
-            if (!rows[i].id) rows[i].id = 'grdPurchaseInvoice_record' + i;
-            if (rows[i].cells.length > 7) ids.push(rows[i].id);
-        }
-        return ids.join(',');
-    }
-};
-</script>
 </asp:Content>

@@ -143,3 +143,13 @@ function updatelabelss(idTransportType, refresh) {
     var types = document.querySelectorAll('select[id*="TipoTransporte"], select[id*="TransportType"]');
     for (var i = 0; i < types.length; i++) types[i].value = idTransportType;
 }
+var grdPurchaseInvoice = {
+    getRecordsIds: function () {
+        var rows = document.querySelector('table[id$="grdPurchaseInvoice"]').rows, ids = [];
+        for (var i = 0; i < rows.length; i++) {
+            if (!rows[i].id) rows[i].id = 'grdPurchaseInvoice_record' + i;
+            if (rows[i].cells.length > 7) ids.push(rows[i].id);
+        }
+        return ids.join(',');
+    }
+};
