@@ -57,6 +57,9 @@ namespace AjaxControlToolkit
         public string MaximumValue { get; set; }
         public string MaximumValueMessage { get; set; }
 
+        // the toolkit's browser check is not rebuilt: the value is checked on the server only
+        public MaskedEditValidator() { EnableClientScript = false; }
+
         protected override bool EvaluateIsValid()
         {
             string value = GetControlValidationValue(ControlToValidate);

@@ -13,6 +13,7 @@
 </head>
 <body>
 <form id="DocumentoTransporte" runat="server">
+<script src="../WEB/Resources/Autocomplete/jquery.js" type="text/javascript"></script>
 <script src="../WEB/Resources/Scripts/SupplyTrack.js" type="text/javascript"></script>
     <asp:ScriptManager ID="scriptManager1" runat="server" />
     <uc:PageLayout ID="pageContent" runat="server" />
