@@ -200,7 +200,7 @@ namespace SupplyTrack.WEB.UserControls
 
 					arguments.IsValid = (value ? valueValid : !required);
 				}
-			})";
+			})".Replace("\n", " "); // Mono writes the expando as it is: a line break would end its script string
 
             this.textbox.Style[HtmlTextWriterStyle.TextAlign] = "right";
         }

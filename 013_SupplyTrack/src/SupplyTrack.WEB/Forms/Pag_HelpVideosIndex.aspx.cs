@@ -61,7 +61,7 @@ namespace SupplyTrack.WEB.Forms
                 if (identifier.Text != null)
                 {
                     var url = identifier.Text;
-                    ScriptManager.RegisterStartupScript(this, this.GetType(), "myscript", "showPage(" + url + ");", true);
+                    ScriptManager.RegisterStartupScript(this, this.GetType(), "myscript", "showPage('" + url + "');", true);
                     
                 }
             }

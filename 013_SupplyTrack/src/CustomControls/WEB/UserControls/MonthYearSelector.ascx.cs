@@ -210,7 +210,7 @@ namespace SupplyTrack.WEB.UserControls
 
 					arguments.IsValid = (monthValue || yearValue) ? (monthValid && yearValid) : (!required);
 				}
-			})";
+			})".Replace("\n", " "); // Mono writes the expando as it is: a line break would end its script string
             ddlMonth.Attributes["onchange"] = "if(ValidatorValidate) { ValidatorValidate(document.getElementById('" + validator.ClientID + "'), '" + validator.ValidationGroup + "', null) }";
         }
 
