@@ -57,7 +57,7 @@ namespace AjaxControlToolkit
         public string MaximumValue { get; set; }
         public string MaximumValueMessage { get; set; }
 
-        // the toolkit's browser check is not rebuilt: the value is checked on the server only
+        // it checks on the server only: no client evaluation function is written for the browser's validation to call
         public MaskedEditValidator() { EnableClientScript = false; }
 
         protected override bool EvaluateIsValid()
