@@ -187,7 +187,7 @@ namespace SupplyTrack.WEB.UserControls
             base.OnPreRender(e);
             this.validator.ErrorMessage = "<img src=\"" + Urls.Image_Required() + "\" class=\"ImagenError\">";
             this.validator.ToolTip = (this.Required ? Resources.SupplyTrack.RequiredField : Resources.SupplyTrack.InvalidValue);
-            this.validator.ClientValidationFunction = @"(function(source,arguments) {
+            this.validator.ClientValidationFunction = (@"(function(source,arguments) {
 				var textbox = document.getElementById('" + this.textbox.ClientID + @"');
 				var required = " + (this.Required ? "true" : "false") + @";
 				var min = " + MinimumValue.ToString() + @";
@@ -200,7 +200,7 @@ namespace SupplyTrack.WEB.UserControls
 
 					arguments.IsValid = (value ? valueValid : !required);
 				}
-			})".Replace("\n", " "); // Mono writes the expando as it is: a line break would end its script string
+			})").Replace("\n", " "); // Mono writes the expando as it is: a line break would end its script string
 
             this.textbox.Style[HtmlTextWriterStyle.TextAlign] = "right";
         }

@@ -196,7 +196,7 @@ namespace SupplyTrack.WEB.UserControls
 
             validator.ErrorMessage = "<img src=\"" + Urls.Image_Required() + "\" class=\"ImagenError\">";
             validator.ToolTip = Required ? Resources.SupplyTrack.RequiredField : Resources.SupplyTrack.InvalidValue;
-            validator.ClientValidationFunction = @"(function(source,arguments) {
+            validator.ClientValidationFunction = (@"(function(source,arguments) {
 				var month = document.getElementById('" + ddlMonth.ClientID + @"');
 				var year = document.getElementById('" + txtYear.ClientID + @"');
 				var required = " + (Required ? "true" : "false") + @";
@@ -210,7 +210,7 @@ namespace SupplyTrack.WEB.UserControls
 
 					arguments.IsValid = (monthValue || yearValue) ? (monthValid && yearValid) : (!required);
 				}
-			})".Replace("\n", " "); // Mono writes the expando as it is: a line break would end its script string
+			})").Replace("\n", " "); // Mono writes the expando as it is: a line break would end its script string
             ddlMonth.Attributes["onchange"] = "if(ValidatorValidate) { ValidatorValidate(document.getElementById('" + validator.ClientID + "'), '" + validator.ValidationGroup + "', null) }";
         }
 

@@ -38,7 +38,7 @@ namespace SupplyTrack.WEB.Reports
 
         protected void Page_LoadComplete(object sender, EventArgs e)
         {
-            Page.ClientScript.RegisterStartupScript(this.GetType(), "CallMyFunction", "MyFunction('" + Resources.SupplyTrack.MovementNotice + "')", true);
+            Page.ClientScript.RegisterStartupScript(this.GetType(), "CallMyFunction", "MyFunction('" + Resources.SupplyTrack.MovementNotice + "');", true);
         }
 
         protected void loadDropDownList()
