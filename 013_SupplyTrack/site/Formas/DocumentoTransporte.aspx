@@ -17,6 +17,8 @@
 <script src="<%= ResolveUrl("~/WEB/Resources/Autocomplete/jquery.ui.js") %>" type="text/javascript"></script>
 <script src="<%= ResolveUrl("~/WEB/Resources/Scripts/SupplyTrack.js") %>" type="text/javascript"></script>
 <form id="DocumentoTransporte" runat="server">
+<script src="../WEB/Resources/Autocomplete/jquery.js" type="text/javascript"></script>
+<script src="../WEB/Resources/Scripts/SupplyTrack.js" type="text/javascript"></script>
     <asp:ScriptManager ID="scriptManager1" runat="server" />
     <uc:PageLayout ID="pageContent" runat="server" />
     <asp:Label ID="lbllnkEntidades" runat="server" />
