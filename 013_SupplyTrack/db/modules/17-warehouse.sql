@@ -268,3 +268,11 @@ INSERT IGNORE INTO GT_CATALOGOS (IdCatalogo, IdDominio, Codigo, Nombre, Name) VA
   (1170201, 11702, 'DAN', 'Material dañado', 'Damaged material'), (1170202, 11702, 'ESP', 'Fuera de especificación', 'Out of specification');
 INSERT IGNORE INTO LedgerAccount (IdLedgerAccount, IdCompany, Number) VALUES (11701, 1, '5101-001');
 INSERT IGNORE INTO SubLedgerAccount (IdSubLedgerAccount, IdLedgerAccount, IdCostCenter, IdCompany, Number) VALUES (11701, 11701, 11701, 1, '5101-001-01');
+-- A line of withdrawal SAL-9101 that took package PKG-9001-1 of reception line 2701 out of its storage at PLANTA01
+-- (Pop_WWithdrawalDetails?IdWWithdrawalDetail=9101&IdLocation=9003)
+INSERT IGNORE INTO ST_WWithdrawalDetails (IdWWithdrawalDetail, IdWWithdrawal, Item, IdPackingList, IdPart, IdSupplier, RequiredQuantity,
+  ShippedQuantity) VALUES (9101, 9101, 1, 9001, 901, 9001, 10, 10);
+INSERT IGNORE INTO ST_StorageWMS (IdStorageWMS, IdReceptionDetail, IdPackingListDetail, IdBLPackage, IdPackageIdentifier, IdLocation, Quantity,
+  InStock, Date, Login) VALUES (9101, 2701, 9001, 9001, 9001, 9003, 10, 0, '2026-01-26 12:00:00', 'admin');
+INSERT IGNORE INTO ST_RelWWithdrawalDetailReceptionDetail (IdRelWWithdrawalDetailReceptionDetail, IdWWithdrawalDetail, IdReceptionDetail,
+  IdStorageWMS, Quantity) VALUES (9101, 9101, 2701, 9101, 10);
