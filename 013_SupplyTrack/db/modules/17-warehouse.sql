@@ -283,3 +283,12 @@ INSERT IGNORE INTO SubLedgerAccount (IdSubLedgerAccount, IdLedgerAccount, IdCost
 -- The seeded administrator works at the yard PATIO01 (the yard locations ConsultarUbicaciones?SearchYMSLocations=true
 -- and Pag_AddYMSReception offer the user: UbicacionDAL.SelectAvailableUserLocationsForYMS)
 INSERT IGNORE INTO GT_UbicacionesXUsuario (IdUbicacion, Login) VALUES (11701, 'admin');
+
+-- A line of withdrawal SAL-9101 that took package PKG-9001-1 of reception line 2701 out of its storage at PLANTA01
+-- (Pop_WWithdrawalDetails?IdWWithdrawalDetail=9101&IdLocation=9003)
+INSERT IGNORE INTO ST_WWithdrawalDetails (IdWWithdrawalDetail, IdWWithdrawal, Item, IdPackingList, IdPart, IdSupplier, RequiredQuantity,
+  ShippedQuantity) VALUES (9101, 9101, 1, 9001, 901, 9001, 10, 10);
+INSERT IGNORE INTO ST_StorageWMS (IdStorageWMS, IdReceptionDetail, IdPackingListDetail, IdBLPackage, IdPackageIdentifier, IdLocation, Quantity,
+  InStock, Date, Login) VALUES (9101, 2701, 9001, 9001, 9001, 9003, 10, 0, '2026-01-26 12:00:00', 'admin');
+INSERT IGNORE INTO ST_RelWWithdrawalDetailReceptionDetail (IdRelWWithdrawalDetailReceptionDetail, IdWWithdrawalDetail, IdReceptionDetail,
+  IdStorageWMS, Quantity) VALUES (9101, 9101, 2701, 9101, 10);
