@@ -263,3 +263,26 @@ ALTER TABLE ST_TaxXInvoiceDetail ADD COLUMN IF NOT EXISTS Importe DECIMAL(18,4) 
 ALTER TABLE GT_Annexe ADD COLUMN IF NOT EXISTS Clasificacion CHAR(2) NULL;
 UPDATE GT_Annexe SET Clasificacion = 'PN' WHERE IdAnnexe = 10301 AND Clasificacion IS NULL;
 UPDATE GT_Annexe SET Clasificacion = 'TN' WHERE IdAnnexe = 10302 AND Clasificacion IS NULL;
+
+-- Pag_AddPurchaseInvoice's rebilling (FacturaCompraDAL.InsertPurchaseInvoiceRebilling): a copy of the purchase invoice and
+-- its lines, the copy holding the rebilled invoice as its ascendant; its id back
+DELIMITER //
+CREATE OR REPLACE PROCEDURE ST_RebillPurchaseInvoice(IN IdFactura INT)
+BEGIN
+  SELECT GROUP_CONCAT(COLUMN_NAME ORDER BY ORDINAL_POSITION) INTO @cols FROM information_schema.COLUMNS
+  WHERE TABLE_SCHEMA = DATABASE() AND LOWER(TABLE_NAME) = 'factura'
+    AND COLUMN_NAME NOT IN ('IdFactura', 'IdFacturaAscendente', 'CreationDate', 'ObjectGuid', 'ObjectVersion');
+  SET @sql = CONCAT('INSERT INTO Factura (', @cols, ', IdFacturaAscendente, CreationDate) SELECT ', @cols,
+                    ', IdFactura, NOW() FROM Factura WHERE IdFactura = ?');
+  SET @id = IdFactura;
+  PREPARE s FROM @sql; EXECUTE s USING @id; DEALLOCATE PREPARE s;
+  SET @new = LAST_INSERT_ID();
+  SELECT GROUP_CONCAT(COLUMN_NAME ORDER BY ORDINAL_POSITION) INTO @cols FROM information_schema.COLUMNS
+  WHERE TABLE_SCHEMA = DATABASE() AND LOWER(TABLE_NAME) = 'facturadetalle'
+    AND COLUMN_NAME NOT IN ('IdDetalleFactura', 'IdFactura', 'ObjectGuid', 'ObjectVersion');
+  SET @sql = CONCAT('INSERT INTO FacturaDetalle (', @cols, ', IdFactura) SELECT ', @cols,
+                    ', ? FROM FacturaDetalle WHERE IdFactura = ? ORDER BY IdDetalleFactura');
+  PREPARE s FROM @sql; EXECUTE s USING @new, @id; DEALLOCATE PREPARE s;
+  SELECT @new AS IdFactura;
+END //
+DELIMITER ;
