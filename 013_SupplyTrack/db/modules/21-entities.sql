@@ -413,6 +413,8 @@ CREATE TABLE IF NOT EXISTS ST_MovementNotice (
   NameElaborate VARCHAR(200) NULL,
   CURP VARCHAR(20) NULL
 );
+-- the notice's file signature and its certificate's serial number (MovementNoticeDAL.UpdateFirmaElectronicaSerie)
+ALTER TABLE ST_MovementNotice ADD COLUMN IF NOT EXISTS FirmaElectronica TEXT NULL, ADD COLUMN IF NOT EXISTS NumeroSerie VARCHAR(50) NULL;
 INSERT IGNORE INTO ST_MovementNotice (IdMovementNotice, IdCompany, Folio, ControlNumber, CreationDate, IdOperationType,
   IdMovementNoticeType, IdMovementType, IdOriginLocation, IdDestinationLocation, NameElaborate) VALUES
   (2101, 1, 'AT-2101', 'CN2101', '2026-02-10', 2102, 2103, 2105, 1, 2, 'admin'),
