@@ -509,7 +509,7 @@ namespace SupplyTrack.DAL
         public OrdenDetalle SelectOrdenCompraByItemAndIdOrdenDataMassLoading(OrdenDetalleFinder param)
         {
             if (mapper == null) mapper = Mapper.Instance();
-            return mapper.QueryForObject<OrdenDetalle>("SelectOrdenCompraByItemAndIdOrdenDataMassLoading", param);
+            return mapper.QueryForObject<OrdenDetalle>("SelectOrdenCompraByItemAndIdOrden", param);
         }
     }
 
