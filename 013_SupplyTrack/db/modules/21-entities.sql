@@ -353,6 +353,8 @@ CREATE TABLE IF NOT EXISTS ST_MovementNoticeLocation (
   ClavePlanta VARCHAR(20) NULL
 );
 
+-- the location notice file's signature and its certificate's serial number (UpdateFirmaElectronicaSerieMNL)
+ALTER TABLE ST_MovementNoticeLocation ADD COLUMN IF NOT EXISTS FirmaElectronica TEXT NULL, ADD COLUMN IF NOT EXISTS NumeroSerie VARCHAR(50) NULL;
 -- The incoterms a global insurance covers (IncotermXInsuranceDAL, Pag_AddInsurance)
 CREATE TABLE IF NOT EXISTS ST_IncotermXInsurance (
   IdInsurance INT NOT NULL,
