@@ -140,6 +140,8 @@ ALTER TABLE Factura ADD COLUMN IF NOT EXISTS IdFacturaAscendente INT NULL;
 ALTER TABLE Factura ADD COLUMN IF NOT EXISTS Serie VARCHAR(20) NULL;
 ALTER TABLE Factura ADD COLUMN IF NOT EXISTS ExtraCharges TINYINT(1) NOT NULL DEFAULT 0;
 ALTER TABLE Factura ADD COLUMN IF NOT EXISTS IdTransportista INT NULL;
+-- a sale invoice line blocked (FacturaDetalleVentaDAL.BlockUnblockCTM, Pag_AddSaleInvoice)
+ALTER TABLE FacturaDetalle ADD COLUMN IF NOT EXISTS BlockCTM TINYINT(1) NOT NULL DEFAULT 0;
 
 -- The foreign trade complement of a sale invoice's CFDI (Pop_CFDIComplementoComercioExterior): the header
 -- (ComercioExteriorOBJ: version, reason for transfer, operation, clave de pedimento, certificate of origin, reliable
