@@ -742,3 +742,7 @@ BEGIN
   SELECT DISTINCT r.Seals AS Guia FROM GT_Remesa r WHERE r.IdPrepedimento = Param1 AND r.Seals IS NOT NULL;
 END //
 DELIMITER ;
+
+-- A document relation's line holds a container or, for a pedimento without remittances, an invoice (ListDocumentDetailDAL,
+-- ReportRelacionDocumentos): db/schema.sql's ST_ListDocumentDetail.IdContainer may be empty
+ALTER TABLE ST_ListDocumentDetail MODIFY IdContainer INT NULL;
