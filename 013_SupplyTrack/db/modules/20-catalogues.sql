@@ -879,3 +879,18 @@ INSERT IGNORE INTO GT_IdentificadoresXFraccion (IdIdentificadorXFraccion, IdIden
   Complemento1, Complemento2, Complemento3, Origin) VALUES
   (2001, 10304, 10301, NULL, NULL, 'TLCAN', NULL, NULL, 'M'),
   (2002, 10302, 10302, NULL, '1', NULL, NULL, NULL, 'M');
+
+-- The COVEs of invoice relations sent (LogCOVERelacionFacturasDAL, Pag_AsignarAgenteAduanal): who sent one and when, its
+-- remarks, and the COVE data of each of its invoices
+CREATE TABLE IF NOT EXISTS ST_LogCOVERelacionFacturas (
+  IdLogCoveRelacionFacturas INT NOT NULL AUTO_INCREMENT PRIMARY KEY,
+  Login VARCHAR(50) NULL,
+  DateLog DATETIME NULL,
+  Comments TEXT NULL
+);
+CREATE TABLE IF NOT EXISTS ST_LogCOVERelacionFacturasDetails (
+  IdLogCOVERelacionFacturasDetails INT NOT NULL AUTO_INCREMENT PRIMARY KEY,
+  IdLogCoveRelacionFacturas INT NOT NULL,
+  IdCoveInfo INT NULL,
+  IdFactura INT NULL
+);
