@@ -271,3 +271,26 @@ CREATE TABLE IF NOT EXISTS ST_RelPartService (
   IdPart INT NOT NULL,
   PRIMARY KEY (IdService, IdPart)
 );
+
+-- Pag_AddPurchaseInvoice's rebilling (FacturaCompraDAL.InsertPurchaseInvoiceRebilling): a copy of the purchase invoice and
+-- its lines, the copy holding the rebilled invoice as its ascendant; its id back
+DELIMITER //
+CREATE OR REPLACE PROCEDURE ST_RebillPurchaseInvoice(IN IdFactura INT)
+BEGIN
+  SELECT GROUP_CONCAT(COLUMN_NAME ORDER BY ORDINAL_POSITION) INTO @cols FROM information_schema.COLUMNS
+  WHERE TABLE_SCHEMA = DATABASE() AND LOWER(TABLE_NAME) = 'factura'
+    AND COLUMN_NAME NOT IN ('IdFactura', 'IdFacturaAscendente', 'CreationDate', 'ObjectGuid', 'ObjectVersion');
+  SET @sql = CONCAT('INSERT INTO Factura (', @cols, ', IdFacturaAscendente, CreationDate) SELECT ', @cols,
+                    ', IdFactura, NOW() FROM Factura WHERE IdFactura = ?');
+  SET @id = IdFactura;
+  PREPARE s FROM @sql; EXECUTE s USING @id; DEALLOCATE PREPARE s;
+  SET @new = LAST_INSERT_ID();
+  SELECT GROUP_CONCAT(COLUMN_NAME ORDER BY ORDINAL_POSITION) INTO @cols FROM information_schema.COLUMNS
+  WHERE TABLE_SCHEMA = DATABASE() AND LOWER(TABLE_NAME) = 'facturadetalle'
+    AND COLUMN_NAME NOT IN ('IdDetalleFactura', 'IdFactura', 'ObjectGuid', 'ObjectVersion');
+  SET @sql = CONCAT('INSERT INTO FacturaDetalle (', @cols, ', IdFactura) SELECT ', @cols,
+                    ', ? FROM FacturaDetalle WHERE IdFactura = ? ORDER BY IdDetalleFactura');
+  PREPARE s FROM @sql; EXECUTE s USING @new, @id; DEALLOCATE PREPARE s;
+  SELECT @new AS IdFactura;
+END //
+DELIMITER ;

@@ -783,3 +783,7 @@ CREATE TABLE IF NOT EXISTS ST_DigitalizationFiles (
   XMLRequest MEDIUMTEXT NULL,
   XMLResponse MEDIUMTEXT NULL
 );
+
+-- A document relation's line holds a container or, for a pedimento without remittances, an invoice (ListDocumentDetailDAL,
+-- ReportRelacionDocumentos): db/schema.sql's ST_ListDocumentDetail.IdContainer may be empty
+ALTER TABLE ST_ListDocumentDetail MODIFY IdContainer INT NULL;
