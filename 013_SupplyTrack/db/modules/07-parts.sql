@@ -798,3 +798,49 @@ END //
 DELIMITER ;
 -- whether an element of the bill of materials goes to the ERP (Pag_BillOfMaterials' EnableERP)
 ALTER TABLE MaterialStructure ADD COLUMN IF NOT EXISTS ERPEnable TINYINT(1) NOT NULL DEFAULT 0;
+
+-- The HTS configuration log (MaterialHTSConfigDetail): a line of each loaded parts' HTS file, with its message, read by
+-- Pag_HTSConfigReportLog (ST_HTSConfigurationReport: the company's lines of the filters given, NULL all; the dates as
+-- the page hands them over, text)
+CREATE TABLE IF NOT EXISTS MaterialHTSConfigDetail (
+  IdMaterialHTSConfigDetail INT AUTO_INCREMENT PRIMARY KEY,
+  IdCompany INT NOT NULL,
+  FileName VARCHAR(255) NULL,
+  LoadDate DATETIME NOT NULL,
+  PartNum VARCHAR(50) NULL,
+  PartDescSpanish VARCHAR(500) NULL,
+  PartDescEnglish VARCHAR(500) NULL,
+  UM VARCHAR(20) NULL,
+  USHTSCode VARCHAR(20) NULL,
+  CanHTS VARCHAR(20) NULL,
+  HTSMexImp VARCHAR(20) NULL,
+  HTSMexExp VARCHAR(20) NULL,
+  ValidRegister TINYINT(1) NOT NULL DEFAULT 1,
+  LogMessage VARCHAR(1000) NULL
+);
+INSERT IGNORE INTO MaterialHTSConfigDetail (IdMaterialHTSConfigDetail, IdCompany, FileName, LoadDate, PartNum, PartDescSpanish,
+  PartDescEnglish, UM, USHTSCode, CanHTS, HTSMexImp, HTSMexExp, ValidRegister, LogMessage) VALUES
+  (1, 1, 'FraccionesMateriales.xlsx', '2026-11-16 10:00:00', 'P-1001', 'Tornillo de acero', 'Steel screw', 'PZA', '7318.15.20', '7318.15.00', '73181504', '73181504', 1, NULL),
+  (2, 1, 'FraccionesMateriales.xlsx', '2026-11-16 10:00:00', 'P-1002', 'Arnés eléctrico', 'Wire harness', 'PZA', '8544.30.00', '8544.30.00', '85443099', NULL, 0, 'Fracción de exportación no encontrada');
+DELIMITER //
+CREATE OR REPLACE PROCEDURE ST_HTSConfigurationReport(IN FileName VARCHAR(255), IN PartNumber VARCHAR(50), IN StartDate VARCHAR(40),
+  IN EndDate VARCHAR(40), IN PartDescSpanish VARCHAR(500), IN PartDescEnglish VARCHAR(500), IN UM VARCHAR(20), IN USHTSCode VARCHAR(20),
+  IN ImpMexHTSCode VARCHAR(20), IN ExpMexHTSCode VARCHAR(20), IN CanHTSCode VARCHAR(20), IN ValidRegister VARCHAR(5), IN IdCompany INT)
+BEGIN
+  SELECT d.FileName, d.LoadDate, d.PartNum, d.PartDescSpanish, d.PartDescEnglish, d.UM, d.USHTSCode, d.CanHTS, d.HTSMexImp,
+         d.HTSMexExp, d.ValidRegister, d.LogMessage
+  FROM MaterialHTSConfigDetail d
+  WHERE d.IdCompany = IdCompany AND (FileName IS NULL OR d.FileName LIKE CONCAT('%', FileName, '%'))
+    AND (PartNumber IS NULL OR d.PartNum LIKE CONCAT('%', PartNumber, '%'))
+    AND (StartDate IS NULL OR d.LoadDate >= ST_FechaTexto(LEFT(StartDate, 10)))
+    AND (EndDate IS NULL OR d.LoadDate < ST_FechaTexto(LEFT(EndDate, 10)) + INTERVAL 1 DAY)
+    AND (PartDescSpanish IS NULL OR d.PartDescSpanish LIKE CONCAT('%', PartDescSpanish, '%'))
+    AND (PartDescEnglish IS NULL OR d.PartDescEnglish LIKE CONCAT('%', PartDescEnglish, '%'))
+    AND (UM IS NULL OR d.UM = UM) AND (USHTSCode IS NULL OR d.USHTSCode LIKE CONCAT('%', USHTSCode, '%'))
+    AND (ImpMexHTSCode IS NULL OR d.HTSMexImp LIKE CONCAT('%', ImpMexHTSCode, '%'))
+    AND (ExpMexHTSCode IS NULL OR d.HTSMexExp LIKE CONCAT('%', ExpMexHTSCode, '%'))
+    AND (CanHTSCode IS NULL OR d.CanHTS LIKE CONCAT('%', CanHTSCode, '%'))
+    AND (ValidRegister IS NULL OR d.ValidRegister = (ValidRegister IN ('True', '1')))
+  ORDER BY d.LoadDate, d.IdMaterialHTSConfigDetail;
+END //
+DELIMITER ;
