@@ -447,3 +447,24 @@ BEGIN
   FROM tmpA31;
 END //
 DELIMITER ;
+
+-- Pag_RAOCE (PedimentoBLL.GetRAOCE, ST_GetRAOCE): the company's pedimentos paid in the dates (NULL: open), a row each with
+-- its items' dollar and commercial values, its partidas' added value and the contributions paid (the yearly foreign trade
+-- operations report)
+DELIMITER //
+CREATE OR REPLACE PROCEDURE ST_GetRAOCE(IN StartDate DATETIME, IN EndDate DATETIME, IN IdCompany INT, IN Culture VARCHAR(10))
+BEGIN
+  SELECT e.RazonSocial AS Company, p.Patente AS Patent, p.NumeroPedimento AS PedimentoNumber, p.ClaveAduana AS Custom,
+         c.Clave AS PedimentoCode, p.FechaPago AS PedimentoPaymentDate,
+         IF(p.TipoOperacion = 1, IF(Culture = 'es-MX', 'Importación', 'Import'), IF(Culture = 'es-MX', 'Exportación', 'Export')) AS PedimentoType,
+         COALESCE((SELECT SUM(x.ValorAgregado) FROM GT_PartidasXPedimentoSAAIM3 x WHERE x.IdPrepedimento = p.IdPrepedimento), 0) AS AddedValue,
+         COALESCE((SELECT SUM(d.ValorDolares) FROM GT_DetallePrepedimento d WHERE d.IdPrepedimento = p.IdPrepedimento), 0) AS DollarValue,
+         COALESCE((SELECT SUM(d.ValorComercial) FROM GT_DetallePrepedimento d WHERE d.IdPrepedimento = p.IdPrepedimento), 0) AS CommercialValue,
+         COALESCE((SELECT SUM(x.Importe) FROM GT_ContribucionesXPedimentoSAAIM3 x WHERE x.IdPrepedimento = p.IdPrepedimento), 0) AS TaxesPaid,
+         p.TipoCambio AS ExchangeRate
+  FROM GT_Prepedimento p LEFT JOIN GT_ClavesPedimento c ON c.IdClave = p.IdClavePedimento LEFT JOIN GT_ENTIDADES e ON e.IdEntidad = p.IdCompany
+  WHERE p.IdCompany = IdCompany AND p.Activo = 1 AND (StartDate IS NULL OR p.FechaPago >= StartDate)
+    AND (EndDate IS NULL OR p.FechaPago < EndDate + INTERVAL 1 DAY)
+  ORDER BY p.FechaPago, p.NumeroPedimento;
+END //
+DELIMITER ;
