@@ -894,3 +894,33 @@ CREATE TABLE IF NOT EXISTS ST_LogCOVERelacionFacturasDetails (
   IdCoveInfo INT NULL,
   IdFactura INT NULL
 );
+
+-- ValoresTipoOperacion (PrepedimentoDescargoBLL.GenerateValoresTipoOperacionReport, ST_ValoresTipoOperacion): the company's
+-- pedimentos of the operation (1 import, 2 export) paid in the dates (text as the page gives them; NULL open), a row each
+-- with their dollar, commercial and customs values as the pedimento's partidas (ML), its items (Details) and the SAT's
+-- data stage (SAT) give them
+DELIMITER //
+CREATE OR REPLACE PROCEDURE ST_ValoresTipoOperacion(IN IdCompany INT, IN TipoOperacion VARCHAR(5), IN FechaInicio VARCHAR(40),
+  IN FechaFinal VARCHAR(40), IN Screen TINYINT)
+BEGIN
+  SELECT e.RFC AS ContributorRFC, p.Patente, p.NumeroPedimento AS PedimentNumber, p.ClaveAduana AS AduanaDespacho,
+         c.Clave AS KeyPediment, p.TipoOperacion AS OperationTypeCode, p.FechaPago AS PaymentDate, p.FechaEntrada AS ArrivingDate,
+         (SELECT SUM(x.ValorUSD) FROM GT_PartidasXPedimentoSAAIM3 x WHERE x.IdPrepedimento = p.IdPrepedimento) AS USDValueML,
+         (SELECT SUM(d.ValorDolares) FROM GT_DetallePrepedimento d WHERE d.IdPrepedimento = p.IdPrepedimento) AS USDValueDetails,
+         (SELECT SUM(f.ValorDolares) FROM SAT_PedimentoFactura f WHERE f.IdSATPedimento = s.IdSATPedimento) AS USDValueSAT,
+         (SELECT SUM(x.ValorComercial) FROM GT_PartidasXPedimentoSAAIM3 x WHERE x.IdPrepedimento = p.IdPrepedimento) AS CommercialValueML,
+         (SELECT SUM(d.ValorComercial) FROM GT_DetallePrepedimento d WHERE d.IdPrepedimento = p.IdPrepedimento) AS CommercialValueDetails,
+         (SELECT SUM(f.PrecioUnitario * f.Cantidad) FROM SAT_PedimentoFactura f WHERE f.IdSATPedimento = s.IdSATPedimento) AS CommercialValueSAT,
+         (SELECT SUM(x.ValorAduana) FROM GT_PartidasXPedimentoSAAIM3 x WHERE x.IdPrepedimento = p.IdPrepedimento) AS CustomsValueML,
+         (SELECT SUM(d.ValorAduana) FROM GT_DetallePrepedimento d WHERE d.IdPrepedimento = p.IdPrepedimento) AS CustomsValueDetails,
+         (SELECT SUM(f.ValorAduana) FROM SAT_PedimentoFactura f WHERE f.IdSATPedimento = s.IdSATPedimento) AS CustomsValueSAT
+  FROM GT_Prepedimento p LEFT JOIN GT_ClavesPedimento c ON c.IdClave = p.IdClavePedimento LEFT JOIN GT_ENTIDADES e ON e.IdEntidad = p.IdCompany
+    LEFT JOIN SAT_Pedimento s ON s.IdSATPedimento = (SELECT MIN(y.IdSATPedimento) FROM SAT_Pedimento y WHERE y.NumeroPedimento = p.NumeroPedimento
+      AND y.PatenteAduanal = p.Patente AND y.AduanaDespacho = p.ClaveAduana)
+  WHERE p.IdCompany = IdCompany AND p.Activo = 1 AND (TipoOperacion IS NULL OR TipoOperacion = '' OR p.TipoOperacion = TipoOperacion)
+    AND (FechaInicio IS NULL OR FechaInicio = '' OR p.FechaPago >= ST_FechaTexto(FechaInicio))
+    AND (FechaFinal IS NULL OR FechaFinal = '' OR p.FechaPago < ST_FechaTexto(FechaFinal) + INTERVAL 1 DAY)
+  ORDER BY p.FechaPago, p.NumeroPedimento;
+END //
+DELIMITER ;
+
