@@ -924,3 +924,36 @@ BEGIN
 END //
 DELIMITER ;
 
+-- The COVE acknowledgment's print (AcuseCOVEBLL.GenerarAcuseCOVE, Pag_DownloadFile?Tipo=AcknowledgmentCOVE&Id=IdFactura;
+-- clsCOVE.ConsultarAcuseCOVE): the invoice's latest acknowledgment with the invoice's number and date
+DELIMITER //
+CREATE OR REPLACE PROCEDURE ConsultarAcuseCOVE(IN IdFactura INT, IN IdCompania INT)
+BEGIN
+  SELECT a.IdAcuseCOVE, a.IdFactura, f.NumeroFactura, f.FechaFactura, a.NumeroCOVE, a.Adenda, a.FechaRegistro, a.SelloDigital,
+         a.CadenaOriginal, a.RFCsolicitante, a.Solicitante, a.Leyenda
+  FROM ST_AcuseCOVE a JOIN Factura f ON f.IdFactura = a.IdFactura
+  WHERE a.IdFactura = IdFactura AND f.IdCompania = IdCompania ORDER BY a.IdAcuseCOVE DESC LIMIT 1;
+END //
+-- The COVE's detail print (COVEInfoBLL.GenerarCOVEInfo, Pag_DownloadFile?Tipo=DownloadCOVEInfo&Id=IdFactura;
+-- clsCOVE.ConsultarCOVEInfo): the invoice's COVE (DataSet1), its goods (DataSet2) and its issuer and addressee (DataSet3)
+CREATE OR REPLACE PROCEDURE ConsultarCOVEInfo(IN IdFactura INT)
+BEGIN
+  SELECT c.IdCOVEInfo, c.COVE, c.TipoOperacion, c.NumeroFactura, c.TipoFigura, c.FechaExpedicion, c.Observaciones, c.RFCConsulta,
+         c.Patente, c.RelacionFacturas, c.Subdivision
+  FROM ST_COVEInfo c WHERE c.IdFactura = IdFactura ORDER BY c.IdCOVEInfo DESC LIMIT 1;
+  SELECT d.DescripcionMercancia, d.UMC, d.CantidadUMC, d.Moneda, d.ValorUnitario, d.Total, d.TotalDolares
+  FROM ST_COVEInfoDetail d WHERE d.IdCOVEInfo = (SELECT MAX(c.IdCOVEInfo) FROM ST_COVEInfo c WHERE c.IdFactura = IdFactura)
+  ORDER BY d.IdCOVEInfoDetail;
+  SELECT c.IdentificadorProveedor, c.RazonSocialProveedor, c.IdentificadorDestinatario, c.RazonSocialDestinatario
+  FROM ST_COVEInfo c WHERE c.IdFactura = IdFactura ORDER BY c.IdCOVEInfo DESC LIMIT 1;
+END //
+DELIMITER ;
+-- invoice AN-1911's COVE (ST_COVEInfo 10401, module 04): its acknowledgment, two goods and its issuer and addressee
+INSERT IGNORE INTO ST_AcuseCOVE (IdAcuseCOVE, IdFactura, NumeroCOVE, FechaRegistro, SelloDigital, CadenaOriginal, RFCsolicitante, Solicitante)
+VALUES (10401, 1911, 'COVE260001911', '2026-01-10 10:00:00', 'c2VsbG8gZGlnaXRhbA==', '|COVE260001911|AN-1911|', 'CNO010101AB1', 'CLIENTE NORTE SA DE CV');
+INSERT IGNORE INTO ST_COVEInfoDetail (IdCOVEInfoDetail, IdCOVEInfo, DescripcionMercancia, UMC, CantidadUMC, Moneda, ValorUnitario, Total, TotalDolares) VALUES
+  (10401, 10401, 'Tornillo de acero', '6', 1000, 'USD', 0.25, 250, 250),
+  (10402, 10401, 'Arnés eléctrico', '6', 50, 'USD', 12.5, 625, 625);
+UPDATE ST_COVEInfo SET IdentificadorProveedor = 'ANO990101XY1', RazonSocialProveedor = 'ACEROS DEL NORTE SA DE CV',
+  IdentificadorDestinatario = 'CNO010101AB1', RazonSocialDestinatario = 'CLIENTE NORTE SA DE CV'
+WHERE IdCOVEInfo = 10401 AND IdentificadorProveedor IS NULL;
