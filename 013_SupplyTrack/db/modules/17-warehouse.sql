@@ -292,3 +292,44 @@ INSERT IGNORE INTO ST_StorageWMS (IdStorageWMS, IdReceptionDetail, IdPackingList
   InStock, Date, Login) VALUES (9101, 2701, 9001, 9001, 9001, 9003, 10, 0, '2026-01-26 12:00:00', 'admin');
 INSERT IGNORE INTO ST_RelWWithdrawalDetailReceptionDetail (IdRelWWithdrawalDetailReceptionDetail, IdWWithdrawalDetail, IdReceptionDetail,
   IdStorageWMS, Quantity) VALUES (9101, 9101, 2701, 9101, 10);
+
+-- WMSCrossDockReport (ReasonBLL.GenerateWMSCrossDockReport, ST_WMSCrossDockReport): the company's WMS reception lines with
+-- their packing list line (shipped quantity, packages, vehicle), transport document, invoice, part, supplier and the
+-- reception's pedimento, by the filter's searches (ids NULL or not above 0: any) and dates (text as the page gives them)
+DELIMITER //
+CREATE OR REPLACE PROCEDURE ST_WMSCrossDockReport(IN IdCompany INT, IN IdOrdenCompra INT, IN IdRelease INT, IN IdInvoice INT,
+  IN IdPart INT, IN IdTransportD INT, IN IdReception INT, IN Serie VARCHAR(50), IN InvoiceDate VARCHAR(40), IN StartDate VARCHAR(40),
+  IN EndDate VARCHAR(40), IN IdInvoiceTemp INT, IN Status VARCHAR(10), IN Vehicle VARCHAR(50), IN IdSupplier INT, IN CDNumber VARCHAR(50),
+  IN Custom VARCHAR(10), IN Patent VARCHAR(10), IN Code VARCHAR(10), IN GALDARIONumber VARCHAR(50), IN DispatchDate VARCHAR(40),
+  IN Culture VARCHAR(10))
+BEGIN
+  SELECT r.Number AS ReceptionNumber, u.Descripcion AS Location, r.Date AS ReceptionDate, r.Login AS Received,
+         dt.Guia1 AS TransportDocument, rd.QuantityCUM AS QuantityReceived, pl.Bultos AS Packages, s.RazonSocial AS Supplier,
+         o.NumeroOrden AS `Order`, NULL AS `Release`, NULL AS CrossDockNumber, f.NumeroFactura AS Invoice,
+         pa.NumeroParteCompania AS PartNumber, pa.DescParte AS DescriptionMaterial, um.Codigo AS CUM, pld.Quantity AS QuantityShipped,
+         rd.Difference, r.Status, pl.EquipmentNumber AS Vehicle, ped.ClaveAduana AS Custom, ped.Patente AS Patent,
+         c.Clave AS ClavePedimento, r.ImportExportFormNumber AS Pedimento, dt.FechaSalida AS DispatchDate, pld.PackagesQuantity AS PackagesQS
+  FROM Reception r JOIN ReceptionDetail rd ON rd.IdReception = r.IdReception
+    JOIN ST_PackingListDetail pld ON pld.IdPackingListDetail = rd.IdPackingListDetail
+    LEFT JOIN ST_PackingList pl ON pl.IdPackingList = pld.IdPackingList
+    LEFT JOIN ST_DocumentoTransporte dt ON dt.IdDocumentoTransporte = pl.IdTransportDocument
+    LEFT JOIN FacturaDetalle fd ON fd.IdDetalleFactura = pld.IdDetalleFactura LEFT JOIN Factura f ON f.IdFactura = fd.IdFactura
+    LEFT JOIN ST_OrdenCompra o ON o.IdOrden = f.IdOrden LEFT JOIN Parte pa ON pa.IdParte = pld.IdPart
+    LEFT JOIN GT_CATALOGOS um ON um.IdCatalogo = fd.IdUMC LEFT JOIN GT_ENTIDADES s ON s.IdEntidad = f.IdProveedor
+    LEFT JOIN GT_UBICACIONES u ON u.IdUbicacion = r.IdLocation
+    LEFT JOIN GT_Prepedimento ped ON ped.IdPrepedimento = (SELECT MIN(x.IdPrepedimento) FROM GT_Prepedimento x
+      WHERE x.IdCompany = r.IdCompany AND x.NumeroPedimento = r.ImportExportFormNumber)
+    LEFT JOIN GT_ClavesPedimento c ON c.IdClave = ped.IdClavePedimento
+  WHERE r.IdCompany = IdCompany AND (COALESCE(IdOrdenCompra, 0) <= 0 OR f.IdOrden = IdOrdenCompra)
+    AND (COALESCE(IdInvoice, 0) <= 0 OR f.IdFactura = IdInvoice) AND (COALESCE(IdInvoiceTemp, 0) <= 0 OR f.IdFactura = IdInvoiceTemp)
+    AND (COALESCE(IdPart, 0) <= 0 OR pld.IdPart = IdPart) AND (COALESCE(IdTransportD, 0) <= 0 OR pl.IdTransportDocument = IdTransportD)
+    AND (COALESCE(IdReception, 0) <= 0 OR r.IdReception = IdReception) AND (Serie IS NULL OR f.Serie = Serie)
+    AND (InvoiceDate IS NULL OR DATE(f.FechaFactura) = DATE(ST_FechaTexto(InvoiceDate)))
+    AND (StartDate IS NULL OR r.Date >= ST_FechaTexto(StartDate)) AND (EndDate IS NULL OR r.Date < ST_FechaTexto(EndDate) + INTERVAL 1 DAY)
+    AND (Status IS NULL OR r.Status = Status) AND (Vehicle IS NULL OR pl.EquipmentNumber LIKE CONCAT('%', Vehicle, '%'))
+    AND (COALESCE(IdSupplier, 0) <= 0 OR f.IdProveedor = IdSupplier) AND (Custom IS NULL OR ped.ClaveAduana = Custom)
+    AND (Patent IS NULL OR ped.Patente = Patent) AND (Code IS NULL OR c.Clave = Code)
+    AND (DispatchDate IS NULL OR DATE(dt.FechaSalida) = DATE(ST_FechaTexto(DispatchDate)))
+  ORDER BY r.Date, r.Number, rd.IdReceptionDetail;
+END //
+DELIMITER ;
