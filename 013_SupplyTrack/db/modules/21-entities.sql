@@ -864,3 +864,33 @@ CREATE TABLE IF NOT EXISTS ST_ErrorCatalogMovementNotice (
   ErrorDescription VARCHAR(300) NOT NULL,
   PRIMARY KEY (ErrorType, ErrorCode)
 );
+
+-- The movement notice's print (ImpresionDocumentos Tipo ATR, MovementNoticeBLL.Report, ST_MovementNoticeReport): the notice's
+-- header (Header: operation '1' entry / '2' exit, as its catalogue entry's sequence, the origin's and destination's
+-- locations and RFCs; Barcode the space the print's PDF417 code goes in) and its lines (Details)
+DELIMITER //
+CREATE OR REPLACE PROCEDURE ST_MovementNoticeReport(IN IdMovementNotice INT)
+BEGIN
+  SELECT n.IdMovementNotice, n.Folio, n.ControlNumber, n.CreationDate, n.MovementDate, op.Sequence AS TipoOperacion,
+         op.Descripcion AS Operacion, tt.Descripcion AS TipoTraslado, tm.Descripcion AS TipoMovimiento,
+         o.NumeroUbicacion AS UbicacionOrigen, o.Domicilio AS DomicilioOrigen, eo.RazonSocial AS EntidadOrigen, eo.RFC AS RFCEntidadOrigen,
+         d.NumeroUbicacion AS UbicacionDestino, d.Domicilio AS DomicilioDestino, ed.RazonSocial AS EntidadDestino, ed.RFC AS RFCEntidadDestino,
+         n.Acknowledgement, n.NameElaborate, n.CURP, CAST(NULL AS BINARY) AS Barcode
+  FROM ST_MovementNotice n
+    LEFT JOIN ST_MovementNoticeLng op ON op.IdMovementNoticeLng = n.IdOperationType
+    LEFT JOIN ST_MovementNoticeLng tt ON tt.IdMovementNoticeLng = n.IdMovementNoticeType
+    LEFT JOIN ST_MovementNoticeLng tm ON tm.IdMovementNoticeLng = n.IdMovementType
+    LEFT JOIN GT_UBICACIONES o ON o.IdUbicacion = n.IdOriginLocation LEFT JOIN GT_ENTIDADES eo ON eo.IdEntidad = o.IdEntidad
+    LEFT JOIN GT_UBICACIONES d ON d.IdUbicacion = n.IdDestinationLocation LEFT JOIN GT_ENTIDADES ed ON ed.IdEntidad = d.IdEntidad
+  WHERE n.IdMovementNotice = IdMovementNotice;
+  SELECT m.Sequence, p.NumeroParteCompania AS NumeroParte, p.DescParte AS Descripcion, u.Codigo AS UnidadMedida, m.Quantity AS Cantidad,
+         m.DollarValue AS ValorDolares
+  FROM ST_MovementNoticeDetail m LEFT JOIN Parte p ON p.IdParte = m.IdPart LEFT JOIN GT_CATALOGOS u ON u.IdCatalogo = m.IdMeasurementUnit
+  WHERE m.IdMovementNotice = IdMovementNotice ORDER BY m.Sequence, m.IdMovementNoticeDetail;
+END //
+DELIMITER ;
+-- the lines of notice AT-2101 (two parts that leave the plant)
+INSERT IGNORE INTO ST_MovementNoticeDetail (IdMovementNoticeDetail, IdMovementNotice, Sequence, IdPart, IdMeasurementUnit, Quantity, DollarValue)
+SELECT 2101, 2101, 1, MIN(IdParte), NULL, 100, 1250 FROM Parte WHERE IdCompania = 1 HAVING MIN(IdParte) IS NOT NULL;
+INSERT IGNORE INTO ST_MovementNoticeDetail (IdMovementNoticeDetail, IdMovementNotice, Sequence, IdPart, IdMeasurementUnit, Quantity, DollarValue)
+SELECT 2102, 2101, 2, MAX(IdParte), NULL, 40, 860 FROM Parte WHERE IdCompania = 1 HAVING MAX(IdParte) IS NOT NULL;
