@@ -333,3 +333,19 @@ BEGIN
   ORDER BY r.Date, r.Number, rd.IdReceptionDetail;
 END //
 DELIMITER ;
+
+-- ImpresionDocumentos WW (Pag_AddWWithdrawal's print: clsWWithdrawal.ConsultarDatosImpresionWWithdrawal): the withdrawal's
+-- location (Ubicacion), its header (Encabezado) and its lines with their part (Detalles)
+DELIMITER //
+CREATE OR REPLACE PROCEDURE ST_ConsultarDatosImpresionWWithdrawal(IN IdWWithdrawal INT, IN culture VARCHAR(10))
+BEGIN
+  SELECT u.IdUbicacion, u.NumeroUbicacion, u.Descripcion, u.Domicilio, u.Ciudad, u.Estado, u.CP, e.RazonSocial
+  FROM ST_WWithdrawal w JOIN GT_UBICACIONES u ON u.IdUbicacion = w.IdLocation LEFT JOIN GT_ENTIDADES e ON e.IdEntidad = u.IdEntidad
+  WHERE w.IdWWithdrawal = IdWWithdrawal;
+  SELECT w.IdWWithdrawal, w.Number, w.Date, w.Login, w.Remarks FROM ST_WWithdrawal w WHERE w.IdWWithdrawal = IdWWithdrawal;
+  SELECT d.Item, p.NumeroParteCompania AS NumeroParte, p.DescParte AS Descripcion, d.RequiredQuantity, d.ShippedQuantity,
+         d.PendingQuantity, d.MissingQuantity, d.Remarks
+  FROM ST_WWithdrawalDetails d LEFT JOIN Parte p ON p.IdParte = COALESCE(d.IdPart, d.IdModel)
+  WHERE d.IdWWithdrawal = IdWWithdrawal ORDER BY d.Item;
+END //
+DELIMITER ;
