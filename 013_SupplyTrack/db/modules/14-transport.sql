@@ -386,6 +386,15 @@ BEGIN
     JOIN ST_ReleaseDetail rd ON rd.IdReleaseDetail = x.IdReleaseDetail JOIN ST_Release r ON r.IdRelease = rd.IdRelease
   WHERE l.IdPackingList = idPackingList;
 END //
+-- ... and with the identifiers ticked (ImpresionDocumentos PL): the same data sets, then the packing list's package
+-- identifiers (Identificadores)
+CREATE OR REPLACE PROCEDURE ST_ConsultarDatosImpresionPackingListPackageIdentifier(IN idPackingList INT, IN culture VARCHAR(10))
+BEGIN
+  CALL ST_ConsultarDatosImpresionPackingList(idPackingList, culture);
+  SELECT i.IdPackageIdentifier, i.Number, i.SerialNumber, i.Quantity, p.NumeroParteCompania AS NumeroParte
+  FROM ST_PackageIdentifier i LEFT JOIN Parte p ON p.IdParte = i.IdPart
+  WHERE i.IdPackingList = idPackingList AND i.Active = 1 ORDER BY i.Number;
+END //
 
 -- clsDocumentoTransporte.ConsultarOrdenesXDetallePacking (PackingList's line selected): the orders of the packing list
 -- line's invoice line, who made them and when
