@@ -379,6 +379,26 @@ CREATE TABLE IF NOT EXISTS ST_LayoutDetail (
   SQLTypeFK VARCHAR(30) NULL,
   ValidateUniqueSerieValue TINYINT(1) NOT NULL DEFAULT 0
 );
+-- The rules a layout's rows are checked with on upload (Pag_UploadPedimentoFromLayout, LayoutBLL): a condition on the
+-- row's values (@Variable replaced by the value of its field), or a trigger/update run after the load; and their variables
+CREATE TABLE IF NOT EXISTS ST_BusinessRule (
+  IdBusinessRule INT NOT NULL AUTO_INCREMENT PRIMARY KEY,
+  IdLayout INT NOT NULL,
+  SheetName VARCHAR(100) NOT NULL,
+  `Table` VARCHAR(100) NOT NULL,
+  IdSerie INT NULL,
+  BusinesRule TEXT NOT NULL,
+  RuleErrorMessage VARCHAR(500) NULL,
+  IsTrigger TINYINT(1) NOT NULL DEFAULT 0,
+  IsUpdate TINYINT(1) NOT NULL DEFAULT 0,
+  IsTableRule TINYINT(1) NOT NULL DEFAULT 0
+);
+CREATE TABLE IF NOT EXISTS ST_BusinessRuleVariables (
+  IdBusinessRuleVariable INT NOT NULL AUTO_INCREMENT PRIMARY KEY,
+  IdBusinessRule INT NOT NULL,
+  Variable VARCHAR(100) NOT NULL,
+  Field VARCHAR(100) NULL
+);
 
 DELIMITER //
 -- Upload (Pag_DataMassLoading's saveFile, Bulk.BulkInsert) of a PartsByProductionLine file: one staging row
