@@ -202,6 +202,8 @@ CREATE TABLE IF NOT EXISTS MensajeCorreo (
 -- Whether an SCM invoice was made for the transport document (the "by invoice" search, ConsultarDocumentoTransporteFactura,
 -- leaves out what is invoiced already); a flag of the document, as its searches return it
 ALTER TABLE ST_DocumentoTransporte ADD COLUMN IF NOT EXISTS Invoiced TINYINT(1) NOT NULL DEFAULT 0;
+-- When a transport document last came in through WSTransfer's XML load (DocumentoTransporteDAL.UpdateLastTransference)
+ALTER TABLE ST_DocumentoTransporte ADD COLUMN IF NOT EXISTS LastTransference DATETIME NULL;
 DELIMITER //
 -- clsDocumentoTransporte.PantallaConsultaDT (the search pages of transport documents and packing lists): the
 -- transport types (domain 3), the company's entities, the carriers (entities of type T) and the equipment (domain 13)
