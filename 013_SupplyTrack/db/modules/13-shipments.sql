@@ -466,3 +466,5 @@ CREATE TABLE IF NOT EXISTS ST_ShipmentTypeLocation (
 ALTER TABLE ST_ShipmentTransportType ADD COLUMN IF NOT EXISTS Image VARCHAR(300) NULL;
 -- the customs broker the shipment's MAINX30 is sent to (Pop_PartialShipments: PartialShipmentDAL.UpdateShipmentCustomBroker)
 ALTER TABLE ST_PartialShipment ADD COLUMN IF NOT EXISTS IdCustomBroker INT NULL;
+-- the days before shipping a supplier's part is noticed (Pag_ShippingNoticeBeforeByRegion; none: NULL)
+ALTER TABLE GT_PartesProveedor ADD COLUMN IF NOT EXISTS DaysNotification INT NULL;
