@@ -1269,6 +1269,67 @@ BEGIN
   CALL ST_ConsultarDetalleTraficoParaPrepedimento(idCompania, idEntidadOperacion, IFNULL(IdShipmentTrafico, idTrafico), trafico, idFactura,
     factura, idUbicacion, login, tipoOperacion, fechaPago, culture, idPaisOperacion, Code, multiLocation);
 END //
+-- PedimentoBLL.ConsultarDetalleParaPrepedimentoXFacturaRemesa (Prepedimento of a consolidated pedimento with remittances):
+-- the same result sets as ST_ConsultarDetalleTraficoParaPrepedimento, of the invoices the pedimento carries (FacturaXPedimento)
+CREATE OR REPLACE PROCEDURE ST_ConsultarDetalleParaPrepedimentoXFacturaRemesa(IN idCompania INT, IN idPrepedimento INT,
+  IN idUbicacion INT, IN culture VARCHAR(10))
+BEGIN
+  CREATE OR REPLACE TEMPORARY TABLE tmpDetTraf AS
+    SELECT f.IdFactura, f.NumeroFactura, f.EDocument, f.Tipo, f.IdUbicacion, f.IdProveedor, f.FactorMoneda,
+           (SELECT MIN(t.TrackingNumber) FROM ST_InvoiceXShipmentTrafico x JOIN ST_ShipmentTrafico t ON t.IdShipmentTrafico = x.IdShipmentTrafico
+            WHERE x.IdInvoice = f.IdFactura) AS Trafico
+    FROM Factura f WHERE f.IdCompania = idCompania AND f.Activo = 1 AND f.IdFactura IN (SELECT x.IdFactura FROM FacturaXPedimento x WHERE x.IdPrepedimento = idPrepedimento);
+  SELECT DISTINCT IFNULL(t.IdUbicacion, IF(idUbicacion > 0, idUbicacion, NULL)) AS IdUbicacion FROM tmpDetTraf t;
+  SELECT IFNULL(t.Trafico, t.NumeroFactura) AS Trafico, d.Item, t.IdFactura, t.NumeroFactura,
+         t.EDocument, t.Tipo AS TipoFactura, COALESCE(fr.Fraccion, p.Fraccion) AS Fraccion, d.IdDetalleFactura,
+         p.NumeroParteCompania AS NumeroParte,
+         CASE WHEN culture LIKE 'en%' THEN COALESCE(d.DescripcionEN, d.Descripcion, p.DescParteIngles, p.DescParte)
+              ELSE COALESCE(d.Descripcion, p.DescParte) END AS Descripcion,
+         d.CantidadUMC AS CantidadUMC, d.IdUMC, IFNULL(fr.IdUMT, d.IdUMC) AS IdUMT,
+         CASE WHEN fr.IdUMT IS NULL OR fr.IdUMT = d.IdUMC THEN d.CantidadUMC ELSE d.NetWeight END AS CantidadUMT,
+         NULL AS CertificadoOrigen, p.IdPais AS IdPaisOrigen, d.IdDetalleFactura AS IdDetFactConsol,
+         IFNULL(d.IdParte, 0) AS IdParte, IFNULL(d.IdParte, 0) AS IdParteProveedor, NULL AS IdDocumento,
+         1 AS FactorUMCaUMP, t.FactorMoneda, NULL AS IdPaisVendedor, NULL AS IdTratado, NULL AS IdSector, NULL AS IdCertificadoOrigen,
+         NULL AS NumeroPartida, d.PrecioUnitario, t.IdProveedor, d.ValorAgregadoUnitario,
+         (SELECT MIN(c.IdCatalogo) FROM GT_CATALOGOS c WHERE c.IdDominio = 10303 AND c.Codigo = '1') AS IdMetodoValoracion
+  FROM tmpDetTraf t JOIN FacturaDetalle d ON d.IdFactura = t.IdFactura
+  LEFT JOIN Parte p ON p.IdParte = d.IdParte LEFT JOIN GT_Fracciones fr ON fr.IdFraccion = d.IdFraccion
+  ORDER BY t.NumeroFactura, d.Item;
+  SELECT 'FacturaInexistente' AS Mistake FROM DUAL WHERE 1 = 0;
+  DROP TEMPORARY TABLE tmpDetTraf;
+END //
+-- PedimentoBLL.ConsultarDetalleParaPrepedimentoXEmbarque (Prepedimento, a shipment picked): the same, of the shipment's
+-- items (their invoice line and the quantity shipped), with the shipment and item each comes from
+CREATE OR REPLACE PROCEDURE ST_ConsultarDetalleParaPrepedimentoXEmbarque(IN idCompania INT, IN idPartialShipment INT,
+  IN idUbicacion INT, IN culture VARCHAR(10))
+BEGIN
+  CREATE OR REPLACE TEMPORARY TABLE tmpDetTraf AS
+    SELECT f.IdFactura, f.NumeroFactura, f.EDocument, f.Tipo, f.IdUbicacion, f.IdProveedor, f.FactorMoneda,
+           (SELECT MIN(t.TrackingNumber) FROM ST_InvoiceXShipmentTrafico x JOIN ST_ShipmentTrafico t ON t.IdShipmentTrafico = x.IdShipmentTrafico
+            WHERE x.IdInvoice = f.IdFactura) AS Trafico
+    FROM Factura f WHERE f.IdCompania = idCompania AND f.Activo = 1 AND f.IdFactura IN (SELECT fd.IdFactura FROM ST_PartialShipmentDetail s JOIN FacturaDetalle fd ON fd.IdDetalleFactura = s.IdDetalleFactura
+                                          WHERE s.IdPartialShipment = idPartialShipment AND s.Active = 1);
+  SELECT DISTINCT IFNULL(t.IdUbicacion, IF(idUbicacion > 0, idUbicacion, NULL)) AS IdUbicacion FROM tmpDetTraf t;
+  SELECT IFNULL(t.Trafico, t.NumeroFactura) AS Trafico, d.Item, t.IdFactura, t.NumeroFactura,
+         t.EDocument, t.Tipo AS TipoFactura, COALESCE(fr.Fraccion, p.Fraccion) AS Fraccion, d.IdDetalleFactura,
+         p.NumeroParteCompania AS NumeroParte,
+         CASE WHEN culture LIKE 'en%' THEN COALESCE(d.DescripcionEN, d.Descripcion, p.DescParteIngles, p.DescParte)
+              ELSE COALESCE(d.Descripcion, p.DescParte) END AS Descripcion,
+         s.CantidadUMC AS CantidadUMC, d.IdUMC, IFNULL(fr.IdUMT, d.IdUMC) AS IdUMT,
+         CASE WHEN fr.IdUMT IS NULL OR fr.IdUMT = d.IdUMC THEN s.CantidadUMC ELSE d.NetWeight END AS CantidadUMT,
+         NULL AS CertificadoOrigen, p.IdPais AS IdPaisOrigen, d.IdDetalleFactura AS IdDetFactConsol,
+         IFNULL(d.IdParte, 0) AS IdParte, IFNULL(d.IdParte, 0) AS IdParteProveedor, NULL AS IdDocumento,
+         1 AS FactorUMCaUMP, t.FactorMoneda, NULL AS IdPaisVendedor, NULL AS IdTratado, NULL AS IdSector, NULL AS IdCertificadoOrigen,
+         NULL AS NumeroPartida, d.PrecioUnitario, t.IdProveedor, d.ValorAgregadoUnitario,
+         (SELECT MIN(c.IdCatalogo) FROM GT_CATALOGOS c WHERE c.IdDominio = 10303 AND c.Codigo = '1') AS IdMetodoValoracion,
+         CAST(s.IdPartialShipment AS CHAR) AS IdPartialShipment, s.IdPartialShipmentDetail
+  FROM tmpDetTraf t JOIN FacturaDetalle d ON d.IdFactura = t.IdFactura
+  JOIN ST_PartialShipmentDetail s ON s.IdDetalleFactura = d.IdDetalleFactura AND s.IdPartialShipment = idPartialShipment AND s.Active = 1
+  LEFT JOIN Parte p ON p.IdParte = d.IdParte LEFT JOIN GT_Fracciones fr ON fr.IdFraccion = d.IdFraccion
+  ORDER BY t.NumeroFactura, d.Item;
+  SELECT 'FacturaInexistente' AS Mistake FROM DUAL WHERE 1 = 0;
+  DROP TEMPORARY TABLE tmpDetTraf;
+END //
 -- clsPedimentos.ObtenerTasaTratados / ObtenerTasaSector / ObtenerTasaIgiIge (Prepedimento's lines, the rates offered):
 -- no treaty rate (0) nor sector rate (none) is kept for a part; the IGI/IGE is the fraction's tariff
 CREATE OR REPLACE PROCEDURE GT_ObtenerTasaTratados(IN IdParte INT, IN Fraccion VARCHAR(20))
