@@ -1550,3 +1550,37 @@ ALTER TABLE GT_DetallePrepedimento ADD COLUMN IF NOT EXISTS BlockDischarge TINYI
   ADD COLUMN IF NOT EXISTS Identificador CHAR(1) NULL, ADD COLUMN IF NOT EXISTS Tasa DECIMAL(18,6) NULL, ADD COLUMN IF NOT EXISTS IdSector INT NULL;
 -- the header values were typed on Prepedimento's header edit (PedimentoDAL.UpdateHeaderValues; 0: the items' sum)
 ALTER TABLE GT_Prepedimento ADD COLUMN IF NOT EXISTS ValoresManuales TINYINT(1) NOT NULL DEFAULT 0;
+
+DELIMITER //
+-- PedimentoDAL.AgruparPartidasXPedimento (Pop_GroupPedimentoItems' Continue): the pedimento's partidas of the same
+-- fraction, units, valuation method, country of origin, rate and sector become the first of them (their items with it;
+-- the others' rates, contributions and identifiers go), numbered again from 1 and totalled from their items
+CREATE OR REPLACE PROCEDURE ST_AgruparPartidasXPedimento(IN idPrepedimento INT)
+BEGIN
+  CREATE OR REPLACE TEMPORARY TABLE tmpGrupo AS
+    SELECT x.IdPartida, (SELECT MIN(y.IdPartida) FROM GT_PartidasXPedimentoSAAIM3 y WHERE y.IdPrepedimento = x.IdPrepedimento
+             AND y.IdFraccion <=> x.IdFraccion AND y.IdUMC <=> x.IdUMC AND y.IdUMT <=> x.IdUMT AND y.IdMetodoValoracion <=> x.IdMetodoValoracion
+             AND y.IdPaisOrigenDestino <=> x.IdPaisOrigenDestino AND y.TipoTasa <=> x.TipoTasa AND y.Tasa <=> x.Tasa
+             AND y.IdSector <=> x.IdSector) AS IdGrupo
+    FROM GT_PartidasXPedimentoSAAIM3 x WHERE x.IdPrepedimento = idPrepedimento;
+  DELETE FROM tmpGrupo WHERE IdGrupo = IdPartida;
+  UPDATE GT_DetallePrepedimento d JOIN tmpGrupo g ON g.IdPartida = d.IdPartida SET d.IdPartida = g.IdGrupo;
+  DELETE c FROM GT_ContribucionesXPedimentoSAAIM3 c JOIN tmpGrupo g ON g.IdPartida = c.IdPartida;
+  DELETE t FROM GT_TasasXPedimentoSAAIM3 t JOIN tmpGrupo g ON g.IdPartida = t.IdPartida;
+  DELETE i FROM GT_IdentificadoresXPedimento i JOIN tmpGrupo g ON g.IdPartida = i.IdPartida;
+  DELETE x FROM GT_PartidasXPedimentoSAAIM3 x JOIN tmpGrupo g ON g.IdPartida = x.IdPartida;
+  DROP TEMPORARY TABLE tmpGrupo;
+  SET @numero := 0;
+  UPDATE GT_PartidasXPedimentoSAAIM3 x SET x.NumeroPartida = (@numero := @numero + 1)
+  WHERE x.IdPrepedimento = idPrepedimento ORDER BY x.NumeroPartida, x.IdPartida;
+  UPDATE GT_PartidasXPedimentoSAAIM3 x
+    JOIN (SELECT p.IdPartida, SUM(p.Cantidad) AS Cantidad, SUM(p.CantidadUMT) AS CantidadUMT, SUM(p.ValorDolares) AS USD,
+                 SUM(p.ValorComercial) AS Comercial, SUM(p.ValorAduana) AS Aduana
+          FROM GT_DetallePrepedimento p WHERE p.IdPrepedimento = idPrepedimento GROUP BY p.IdPartida) s ON s.IdPartida = x.IdPartida
+    SET x.CantidadUMC = s.Cantidad, x.CantidadUMT = s.CantidadUMT, x.ValorUSD = s.USD, x.ValorComercial = s.Comercial,
+        x.ValorAduana = s.Aduana, x.PrecioUnitario = IF(s.Cantidad > 0, s.Comercial / s.Cantidad, 0);
+  UPDATE GT_DetallePrepedimento d JOIN GT_PartidasXPedimentoSAAIM3 x ON x.IdPartida = d.IdPartida SET d.NumeroPartida = x.NumeroPartida
+  WHERE d.IdPrepedimento = idPrepedimento;
+  SELECT COUNT(*) FROM GT_PartidasXPedimentoSAAIM3 x WHERE x.IdPrepedimento = idPrepedimento;
+END //
+DELIMITER ;
