@@ -247,35 +247,6 @@ BEGIN
   UPDATE ST_ShipmentTrafico s SET s.Status = vStatus, s.ModifiedDate = NOW()
   WHERE s.IdShipmentTrafico = IdShipmentTrafico AND vStatus IS NOT NULL AND s.Status <> vStatus;
 END //
--- PortEntryBLL.ConsultarPortEntry (the port entry PDF attached when the shipment's merchandise notice is sent): the
--- entry's header (Supplier filled by its caller), its shipment's invoices, its package lines, its shipment's equipment
--- and the invoices' orders
-CREATE OR REPLACE PROCEDURE ST_ConsultarDatosEntradaAlmacen(IN culture VARCHAR(10), IN IdPortEntry INT)
-BEGIN
-  SELECT p.IdPortEntry, p.Number AS EntryNumber, p.Reference, p.ArrivalDate, p.IdReceivedBy AS RecAndCaptBy,
-         p.CreationDate AS CreatedDate, p.ModifiedDate AS DateLastUpdate, s.TrackingNumber, s.OperationType,
-         p.MaterialDescription AS MerchandiseDesc, p.MaterialQtyDiscr AS DiscrepanciaMaterial, p.GeneralComments,
-         l.NumeroUbicacion AS Office, CAST('' AS CHAR(200)) AS Supplier, NOW() AS PrintingDate
-  FROM ST_PortEntry p LEFT JOIN ST_ShipmentTrafico s ON s.IdShipmentTrafico = p.IdShipmentTrafico
-    LEFT JOIN GT_UBICACIONES l ON l.IdUbicacion = s.IdOfficeLocation
-  WHERE p.IdPortEntry = IdPortEntry;
-  SELECT f.IdFactura, f.NumeroFactura, x.OrderNumber AS PurchaseOrder
-  FROM ST_PortEntry p JOIN ST_InvoiceXShipmentTrafico x ON x.IdShipmentTrafico = p.IdShipmentTrafico
-    JOIN Factura f ON f.IdFactura = x.IdInvoice
-  WHERE p.IdPortEntry = IdPortEntry ORDER BY f.NumeroFactura;
-  SELECT d.Item, CASE WHEN culture LIKE 'en%' THEN c.Name ELSE c.Nombre END AS PackageType, d.Quantity,
-         d.GrossWeightKg AS WeightKg, d.GrossWeightLb AS WeightLb, d.Brand AS Brands, h.StorehouseName AS StorehouseLocation,
-         d.HazMat, d.HazMatComments, d.DamagedMaterial AS DamagedMat, d.DamagedMaterialComments AS DamagedMatComments
-  FROM ST_PortEntryDetail d LEFT JOIN GT_CATALOGOS c ON c.IdCatalogo = d.IdPackingType
-    LEFT JOIN ST_Storehouse h ON h.IdStorehouse = d.IdStoreLocation
-  WHERE d.IdPortEntry = IdPortEntry ORDER BY d.Item;
-  SELECT DISTINCT e.EquipmentNumber
-  FROM ST_PortEntry p JOIN ST_ShipmentEquipment e ON e.IdShipmentTrafico = p.IdShipmentTrafico
-  WHERE p.IdPortEntry = IdPortEntry ORDER BY e.EquipmentNumber;
-  SELECT x.OrderNumber AS PurchaseOrder, x.OrderDate
-  FROM ST_PortEntry p JOIN ST_InvoiceXShipmentTrafico x ON x.IdShipmentTrafico = p.IdShipmentTrafico
-  WHERE p.IdPortEntry = IdPortEntry;
-END //
 DELIMITER ;
 
 -- The customs clearances (desaduanamientos) of a shipment's pedimentos: by remittance (IdRemesa, consolidated
