@@ -611,9 +611,9 @@
         <asp:TemplateColumn><ItemTemplate><asp:HiddenField ID="hdIdRemesa" runat="server" Value='<%# Eval("IdRemesa") %>' /></ItemTemplate>
           <EditItemTemplate><asp:HiddenField ID="hdIdRemesa" runat="server" Value='<%# Eval("IdRemesa") %>' /></EditItemTemplate></asp:TemplateColumn>
         <asp:TemplateColumn><ItemTemplate><asp:Label ID="lblRemesaDetailNumber" runat="server" Text='<%# Eval("Number") %>' /></ItemTemplate>
-          <EditItemTemplate><uc:SupplyTrackAutoCompleteRemesas ID="txtRemesasNumber" runat="server" /></EditItemTemplate></asp:TemplateColumn>
+          <EditItemTemplate><uc:SupplyTrackAutoCompleteRemesas ID="txtRemesasNumber" runat="server" WebServiceType="RemesasNumber" /></EditItemTemplate></asp:TemplateColumn>
         <asp:TemplateColumn><ItemTemplate><asp:LinkButton ID="lkbInvoiceRemesa" runat="server" Text='<%# Eval("NumeroFactura") %>' /></ItemTemplate>
-          <EditItemTemplate><uc:SupplyTrackAutoCompleteRemesas ID="txtInvoiceRemesa" runat="server" /></EditItemTemplate></asp:TemplateColumn>
+          <EditItemTemplate><uc:SupplyTrackAutoCompleteRemesas ID="txtInvoiceRemesa" runat="server" WebServiceType="RemesaInvoiceNumber" /></EditItemTemplate></asp:TemplateColumn>
         <asp:BoundColumn DataField="eDocument" ReadOnly="true" />
         <asp:BoundColumn DataField="FechaFactura" ReadOnly="true" />
         <asp:BoundColumn DataField="Name" ReadOnly="true" />

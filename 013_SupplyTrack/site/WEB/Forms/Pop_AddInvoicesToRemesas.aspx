@@ -12,7 +12,7 @@
     <asp:Label ID="lblBusqueda" runat="server" />
     <asp:RadioButtonList ID="rblTipoBusqueda" runat="server" AutoPostBack="true" RepeatDirection="Horizontal" OnSelectedIndexChanged="rblTipoBusqueda_SelectedIndexChanged"><asp:ListItem Value="F" Selected="True" Text="<%$ Resources:SupplyTrack, Invoice %>" /><asp:ListItem Value="T" Text="<%$ Resources:SupplyTrack, Traffic %>" /><asp:ListItem Value="E" Text="<%$ Resources:SupplyTrack, Shipment %>" /></asp:RadioButtonList>
     <div id="BuscarPorFactura" runat="server"></div>
-    <uc:SupplyTrackAutoCompleteRemesasWebFormFolder ID="txtRemesasNumber" runat="server" />
+    <uc:SupplyTrackAutoCompleteRemesasWebFormFolder ID="txtRemesasNumber" runat="server" WebServiceType="RemesasNumber" />
     <asp:TextBox ID="txtInvoiceNumber" runat="server" />
     <asp:TextBox ID="txtSupplierCustomer" runat="server" />
     <asp:TextBox ID="txteDocument" runat="server" />
