@@ -1,7 +1,8 @@
 // Written for the build: the order search popup that ~/WEB/Forms/Pop_SearchOrders.aspx answers and no first-commit file
 // holds. Its openers (the SupplyTrackSearchOrder control, Pag_SearchPortEntry) pass controlClientId, the order type (Type:
-// P purchase, S sales, A all) and filterParam (the number typed so far); the chosen row hands back its IdOrden to the
-// opener, which posts back with it (onSelectRecordGridObout), as Pop_SearchEntity does.
+// P purchase, S sales, A all), filterParam (the number typed so far) and the control's FilterParameters (OrdenFinder
+// properties by name, as the control's GetFinder sets them); the chosen row hands back its IdOrden to the opener, which
+// posts back with it (onSelectRecordGridObout), as Pop_SearchEntity does.
 using System;
 using System.Collections.Generic;
 using SupplyTrack.BLL;
@@ -28,6 +29,12 @@ namespace SupplyTrack.WEB.Forms
                 {
                     LoginInfo v_LoginInfo = getLoginInfo();
                     OrdenFinder v_Finder = new OrdenFinder();
+                    foreach (string v_Key in Request.QueryString.AllKeys)
+                    {
+                        System.Reflection.PropertyInfo v_Property = v_Key == null ? null : typeof(OrdenFinder).GetProperty(v_Key);
+                        if (v_Property != null)
+                            v_Property.SetValue(v_Finder, System.ComponentModel.TypeDescriptor.GetConverter(v_Property.PropertyType).ConvertFromInvariantString(Request.QueryString[v_Key]), null);
+                    }
                     v_Finder.IdCompania = v_LoginInfo.IdCompany;
                     v_Finder.Culture = v_LoginInfo.Culture;
                     v_Finder.Activo = true;
