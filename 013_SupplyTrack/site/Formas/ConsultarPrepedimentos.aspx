@@ -144,4 +144,7 @@
     <asp:Label ID="lblMessageStatusRectificacion" runat="server" />
     <asp:Button ID="btnAcceptRectificacion" runat="server" OnClick="btnAcceptRectificacion_OnClick" />
     <asp:Button ID="btnCancelRectificacion" runat="server" OnClick="btnCancelRectificacion_OnClick" />
+<script type="text/javascript">
+var ConsultarPrepedimentos = { txtNumUbicacionMerc: document.getElementById('<%= txtNumUbicacionMerc.ClientID %>'), txtAreaVisible: document.getElementById('<%= txtAreaVisible.ClientID %>') };
+</script>
 </asp:Content>
