@@ -38,4 +38,7 @@
     <div id="dvPartidasAmbiguas" runat="server"></div>
     <div id="lblFiles" runat="server"></div>
     <table><tr><td id="tdCeldaDer" runat="server"></td></tr></table>
+<script type="text/javascript">
+var TransferenciaSAAIM3 = { txtNumEntidadDespacho: document.getElementById('<%= txtNumEntidadDespacho.ClientID %>') };
+</script>
 </asp:Content>
