@@ -112,8 +112,11 @@
     </asp:DataGrid>
 <script type="text/javascript">
 function radioButtonListOnClick() {
-    var materials = stControl('rblMaterials_Services').querySelector('input:checked');
+    var list = stControl('rblMaterials_Services'), materials = list && list.querySelector('input:checked');
     stControl('rbPartes').style.display = !materials || materials.value == 'M' ? '' : 'none';
 }
+</script>
+<script type="text/javascript">
+var ConsultaOrdenesCompra = { txtProveedor: document.getElementById('<%= txtProveedor.ClientID %>') };
 </script>
 </asp:Content>
