@@ -6,3 +6,6 @@
         <span id="TextLabel" runat="server"></span>
     </ContentTemplate></asp:UpdatePanel>
 </div>
+<script type="text/javascript">
+window['openException_<%= ClientID %>'] = function () { window.open('<%= URLViewException %>?DocType=<%= DocType %>&Id=<%= IdDocument %>&IdException=<%= IdException %>', 'Exceptions', 'width=800,height=500,scrollbars=yes,resizable=yes'); };
+</script>
