@@ -222,7 +222,7 @@ namespace SupplyTrack.WEB.Forms
         {
             try
             {
-                ScriptManager.RegisterStartupScript((System.Web.UI.Page)this.Page, this.GetType(), DateTime.Now.ToString(), "wdwInvalidFinalDates.Close()", true);
+                ScriptManager.RegisterStartupScript((System.Web.UI.Page)this.Page, this.GetType(), DateTime.Now.ToString(), "wdwInvalidFinalDates.Close();", true);
                 confirmReleaseFinal(false);
             }
             catch (SupplyTrackValidationException ex) { lblErrors.Text = getSupplyTrackErrorMessage(ex.Message); }
