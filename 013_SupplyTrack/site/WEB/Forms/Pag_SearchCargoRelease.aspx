@@ -9,7 +9,7 @@
     <div id="lblTitle" runat="server"></div>
     <asp:Button ID="btnNew" runat="server" OnClick="btnNew_Click" />
     <asp:Button ID="btnNewSearch" runat="server" OnClick="btnNewSearch_Click" />
-    <input type="button" id="btnClose" runat="server" />
+    <input type="button" id="btnClose" runat="server" visible="false" />
     <asp:Label ID="lblEntity" runat="server" />
     <asp:Label ID="lblEntityData" runat="server" />
     <asp:Label ID="lblCargoReleaseNumber" runat="server" />
@@ -138,7 +138,7 @@
             <asp:TemplateField Visible="false"><ItemTemplate><asp:CheckBox ID="chkSelect" runat="server" /></ItemTemplate></asp:TemplateField>
         </Columns>
     </asp:GridView>
-    <asp:Button ID="btnLinkCargoRelease" runat="server" OnClick="btnLinkCargoRelease_Click" />
+    <asp:Button ID="btnLinkCargoRelease" runat="server" Visible="false" OnClick="btnLinkCargoRelease_Click" />
     <asp:Label ID="lblExceptions" runat="server" />
     <dramflyo:Flyout ID="Flyout" runat="server" />
     <asp:Panel ID="Temp" runat="server" />
