@@ -14,8 +14,8 @@
     <asp:Label ID="lblBLL" runat="server" />
     <asp:HiddenField ID="idCargoRelease" runat="server" />
     <asp:HiddenField ID="lstDestination" runat="server" />
-    <asp:RadioButton ID="rdbMissingMaterial" runat="server" OnClick="rdbMissingMaterial_Click" />
-    <asp:RadioButton ID="rdbFullMaterial" runat="server" OnClick="rdbFullMaterial_Click" />
+    <asp:RadioButton ID="rdbMissingMaterial" runat="server" GroupName="Material" AutoPostBack="true" OnCheckedChanged="rdbMissingMaterial_Click" />
+    <asp:RadioButton ID="rdbFullMaterial" runat="server" GroupName="Material" AutoPostBack="true" OnCheckedChanged="rdbFullMaterial_Click" />
     <asp:Label ID="lblAmountRequired" runat="server" />
     <asp:Label ID="lblAmountRequiredData" runat="server" />
     <asp:Label ID="lblAmountShipped" runat="server" />
