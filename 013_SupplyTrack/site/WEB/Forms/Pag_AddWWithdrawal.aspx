@@ -11,8 +11,8 @@
     <dramwind:Window ID="wdwApply" runat="server" />
     <asp:UpdatePanel ID="udpApply" runat="server"><ContentTemplate></ContentTemplate></asp:UpdatePanel>
     <asp:Label ID="lblBLL" runat="server" />
-    <asp:RadioButton ID="rdbMissingMaterial" runat="server" OnClick="rdbMissingMaterial_Click" />
-    <asp:RadioButton ID="rdbFullMaterial" runat="server" OnClick="rdbFullMaterial_Click" />
+    <asp:RadioButton ID="rdbMissingMaterial" runat="server" GroupName="Material" AutoPostBack="true" OnCheckedChanged="rdbMissingMaterial_Click" />
+    <asp:RadioButton ID="rdbFullMaterial" runat="server" GroupName="Material" AutoPostBack="true" OnCheckedChanged="rdbFullMaterial_Click" />
     <asp:Label ID="lblAmountRequired" runat="server" />
     <asp:Label ID="lblAmountRequiredData" runat="server" />
     <asp:Label ID="lblAmountShipped" runat="server" />
