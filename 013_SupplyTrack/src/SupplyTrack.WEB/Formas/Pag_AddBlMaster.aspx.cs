@@ -98,7 +98,7 @@ namespace SupplyTrack.WEB.Forms
 					if (ReadOnly)
 						enableControls(false);
 
-					btnBL.Attributes.Add("onclick", "javascript:var w =window.open('Pop_SearchBL.aspx,null,'width=800,height=400,location=no,menubar=no,status=yes,toolbar=no,scrollbars=yes,resizable=yes')");
+					btnBL.Attributes.Add("onclick", "javascript:var w =window.open('Pop_SearchBL.aspx',null,'width=800,height=400,location=no,menubar=no,status=yes,toolbar=no,scrollbars=yes,resizable=yes')");
 					string shipToFilter = Session["Tipo"].ToString();
 					if (shipToFilter.Equals("T"))
 					{
