@@ -54,7 +54,7 @@ namespace SupplyTrack.WEB.Forms
                         lblExceptions.Text = getSupplyTrackErrorMessage(ex.Message);
                     }
                     loadEquipmentTypes();
-                    ScriptManager.RegisterStartupScript(Page, Page.GetType(), DateTime.Now.ToString(), "document.getElementById('" + trGridYMSReception.ClientID + "').style.display = 'none'", true);
+                    ScriptManager.RegisterStartupScript(Page, Page.GetType(), DateTime.Now.ToString(), "document.getElementById('" + trGridYMSReception.ClientID + "').style.display = 'none';", true);
                     txtEndDate.Text = DateTime.Now.ToShortDateString();
                     txtFinalShipmentDate.Text = DateTime.Now.ToShortDateString();
                 }
@@ -208,7 +208,7 @@ namespace SupplyTrack.WEB.Forms
                 IList<YMSReception> firstReception = new List<YMSReception>();
                 if (receptions.Count > 0)
                     firstReception.Add(receptions[0]);
-                ScriptManager.RegisterStartupScript(Page, Page.GetType(), DateTime.Now.ToString(), "document.getElementById('" + trGridYMSReception.ClientID + "').style.display = ''", true);
+                ScriptManager.RegisterStartupScript(Page, Page.GetType(), DateTime.Now.ToString(), "document.getElementById('" + trGridYMSReception.ClientID + "').style.display = '';", true);
                 grdReceptionFC.DataSource = receptions;
                 grdReception.DataSource = receptions;
                 grdReceptionFC.DataBind();
@@ -230,7 +230,7 @@ namespace SupplyTrack.WEB.Forms
         {
             try
             {
-                ScriptManager.RegisterStartupScript(Page, Page.GetType(), DateTime.Now.ToString(), "document.getElementById('" + trGridYMSReception.ClientID + "').style.display = ''", true);
+                ScriptManager.RegisterStartupScript(Page, Page.GetType(), DateTime.Now.ToString(), "document.getElementById('" + trGridYMSReception.ClientID + "').style.display = '';", true);
                 loadGridReceptions();
             }
             catch (SupplyTrackValidationException ex)
