@@ -117,7 +117,12 @@ END //
 -- (by number, operation 1/2, 3 any, patent, customs office and key; 'N' any) against the SAT's data stage (SAT_Pedimento):
 -- 0 the pedimentos in both, each header value of the company's and the SAT's side by side with a flag where they differ
 -- (the values beyond ToleranceValor), 1 those the SAT does not have, 2 those only the SAT has, 3 the invoice lines whose
--- value or quantity differ beyond the tolerances
+-- value or quantity differ beyond the tolerances; 4 to 23 what the sheets of those numbers (ReportTool.NombreHoja 5 to 24)
+-- name, over the same tables: pedimentos whose payment date, values, key or exchange rate differ, items (matched to the
+-- SAT's lines as in 3) whose values, tariff fraction or description differ, the SAT's lines without origin country, seller
+-- or unit, the SAT's taxes, the items' identifiers, the SAT's lines of more quantity than the item, items without SAT line,
+-- items with balance, items without part, pedimentos without invoice, items' UMT quantities, items charged to a Regla 8a permit; 24 to 41,
+-- which nothing names (no sheet, no field), the pedimento number without rows
 CREATE OR REPLACE PROCEDURE ST_ValidacionMLDTSReport(IN NumPedimento VARCHAR(30), IN TipoOperacion INT, IN StartDate DATETIME,
   IN EndDate DATETIME, IN Patent VARCHAR(10), IN Aduan VARCHAR(10), IN ClaveDoc VARCHAR(10), IN ToleranceValor DECIMAL(18,4),
   IN ToleranceCantidad DECIMAL(18,4), IN IdCompany INT)
@@ -156,6 +161,62 @@ BEGIN
     LEFT JOIN GT_DetallePrepedimento d ON d.IdPrepedimento = t.IdPrepedimento AND d.NumeroFactura = sf.NumeroFactura AND d.IdParte <=> sf.IdParte
   WHERE d.IdDetallePrepedimento IS NULL OR ABS(d.Cantidad - sf.Cantidad) > ToleranceCantidad OR ABS(d.ValorDolares - sf.ValorDolares) > ToleranceValor
   ORDER BY t.NumeroPedimento, sf.NumeroFactura;
+  SELECT t.NumeroPedimento, t.FechaPago, s.FechaPago AS FechaPagoSAT FROM tmpMLDTS t JOIN SAT_Pedimento s ON s.IdSATPedimento = t.IdSATPedimento
+  WHERE NOT DATE(t.FechaPago) <=> DATE(s.FechaPago) ORDER BY t.NumeroPedimento;
+  SELECT t.NumeroPedimento, SUM(d.ValorComercial) AS ValorComercial, SUM(d.ValorAduana) AS ValorAduana, SUM(d.ValorDolares) AS ValorDolares,
+    (SELECT SUM(sf.ValorAduana) FROM SAT_PedimentoFactura sf WHERE sf.IdSATPedimento = t.IdSATPedimento) AS ValorAduanaSAT,
+    (SELECT SUM(sf.ValorDolares) FROM SAT_PedimentoFactura sf WHERE sf.IdSATPedimento = t.IdSATPedimento) AS ValorDolaresSAT
+  FROM tmpMLDTS t JOIN GT_DetallePrepedimento d ON d.IdPrepedimento = t.IdPrepedimento WHERE t.IdSATPedimento IS NOT NULL
+  GROUP BY t.IdPrepedimento, t.NumeroPedimento, t.IdSATPedimento
+  HAVING ABS(ValorAduana - COALESCE(ValorAduanaSAT, 0)) > ToleranceValor OR ABS(ValorDolares - COALESCE(ValorDolaresSAT, 0)) > ToleranceValor
+  ORDER BY t.NumeroPedimento;
+  CREATE OR REPLACE TEMPORARY TABLE tmpMLDTSPartidas AS
+    SELECT t.NumeroPedimento, d.NumeroPartida, d.NumeroFactura, d.IdParte, d.Fraccion, d.Descripcion, d.Cantidad, d.CantidadUMT, d.SaldoActual,
+           d.ValorComercial, d.ValorAduana, d.ValorDolares, d.Identificador, d.NumeroPermiso, d.ValorDolaresPermiso, d.CantidadPermiso,
+           sf.IdSATPedimentoFactura, sf.Fraccion AS FraccionSAT, sf.Descripcion AS DescripcionSAT, sf.Cantidad AS CantidadSAT,
+           sf.ValorAduana AS ValorAduanaSAT, sf.ValorDolares AS ValorDolaresSAT, sf.PaisOrigen AS PaisOrigenSAT, sf.Proveedor AS ProveedorSAT, sf.UMC AS UMCSAT
+    FROM tmpMLDTS t JOIN GT_DetallePrepedimento d ON d.IdPrepedimento = t.IdPrepedimento
+      LEFT JOIN SAT_PedimentoFactura sf ON sf.IdSATPedimento = t.IdSATPedimento AND sf.NumeroFactura = d.NumeroFactura AND sf.IdParte <=> d.IdParte;
+  SELECT NumeroPedimento, NumeroPartida, NumeroFactura, ValorComercial, ValorAduana, ValorAduanaSAT, ValorDolares, ValorDolaresSAT FROM tmpMLDTSPartidas
+  WHERE IdSATPedimentoFactura IS NOT NULL AND (ABS(ValorAduana - ValorAduanaSAT) > ToleranceValor OR ABS(ValorDolares - ValorDolaresSAT) > ToleranceValor)
+  ORDER BY NumeroPedimento, NumeroPartida;
+  SELECT NumeroPedimento, NumeroPartida, NumeroFactura, Fraccion, FraccionSAT FROM tmpMLDTSPartidas
+  WHERE IdSATPedimentoFactura IS NOT NULL AND NOT Fraccion <=> FraccionSAT ORDER BY NumeroPedimento, NumeroPartida;
+  SELECT NumeroPedimento, NumeroPartida, NumeroFactura, PaisOrigenSAT FROM tmpMLDTSPartidas
+  WHERE IdSATPedimentoFactura IS NOT NULL AND COALESCE(PaisOrigenSAT, '') = '' ORDER BY NumeroPedimento, NumeroPartida;
+  SELECT NumeroPedimento, NumeroPartida, NumeroFactura, ProveedorSAT FROM tmpMLDTSPartidas
+  WHERE IdSATPedimentoFactura IS NOT NULL AND COALESCE(ProveedorSAT, '') = '' ORDER BY NumeroPedimento, NumeroPartida;
+  SELECT t.NumeroPedimento, t.Clave, s.ClaveDocumento FROM tmpMLDTS t JOIN SAT_Pedimento s ON s.IdSATPedimento = t.IdSATPedimento
+  WHERE NOT t.Clave <=> s.ClaveDocumento ORDER BY t.NumeroPedimento;
+  SELECT NumeroPedimento, NumeroPartida, NumeroFactura, UMCSAT FROM tmpMLDTSPartidas
+  WHERE IdSATPedimentoFactura IS NOT NULL AND COALESCE(UMCSAT, '') = '' ORDER BY NumeroPedimento, NumeroPartida;
+  SELECT t.NumeroPedimento, s.Impuestos FROM tmpMLDTS t JOIN SAT_Pedimento s ON s.IdSATPedimento = t.IdSATPedimento ORDER BY t.NumeroPedimento;
+  SELECT s.NumeroPedimento, s.PatenteAduanal, s.AduanaDespacho, s.Impuestos FROM SAT_Pedimento s
+  WHERE s.IdCompany = IdCompany AND s.FechaPago >= StartDate AND s.FechaPago < EndDate + INTERVAL 1 DAY AND s.Impuestos IS NOT NULL
+  ORDER BY s.NumeroPedimento;
+  SELECT NumeroPedimento, NumeroPartida, NumeroFactura, Identificador FROM tmpMLDTSPartidas WHERE COALESCE(Identificador, '') <> ''
+  ORDER BY NumeroPedimento, NumeroPartida;
+  SELECT NumeroPedimento, NumeroPartida, NumeroFactura, Cantidad, CantidadSAT FROM tmpMLDTSPartidas
+  WHERE CantidadSAT - Cantidad > ToleranceCantidad ORDER BY NumeroPedimento, NumeroPartida;
+  SELECT NumeroPedimento, NumeroPartida, NumeroFactura, Descripcion, Cantidad FROM tmpMLDTSPartidas WHERE IdSATPedimentoFactura IS NULL
+  ORDER BY NumeroPedimento, NumeroPartida;
+  SELECT NumeroPedimento, NumeroFactura, SUM(SaldoActual) AS SaldoActual FROM tmpMLDTSPartidas WHERE SaldoActual > 0
+  GROUP BY NumeroPedimento, NumeroFactura ORDER BY NumeroPedimento, NumeroFactura;
+  SELECT NumeroPedimento, NumeroPartida, Descripcion FROM tmpMLDTSPartidas WHERE IdParte IS NULL ORDER BY NumeroPedimento, NumeroPartida;
+  SELECT t.NumeroPedimento, t.Patente, t.ClaveAduana, t.FechaPago FROM tmpMLDTS t
+  WHERE NOT EXISTS (SELECT 1 FROM GT_DetallePrepedimento d WHERE d.IdPrepedimento = t.IdPrepedimento AND COALESCE(d.NumeroFactura, '') <> '')
+  ORDER BY t.NumeroPedimento;
+  SELECT t.NumeroPedimento, t.TipoCambio, h.TipoCambio AS TipoCambioSAT FROM tmpMLDTS t JOIN SAT_PedimentoEncabezado h ON h.IdSATPedimento = t.IdSATPedimento
+  WHERE ABS(COALESCE(t.TipoCambio, 0) - COALESCE(h.TipoCambio, 0)) > ToleranceValor ORDER BY t.NumeroPedimento;
+  SELECT NumeroPedimento, NumeroPartida, NumeroFactura, Descripcion, DescripcionSAT FROM tmpMLDTSPartidas
+  WHERE IdSATPedimentoFactura IS NOT NULL AND NOT Descripcion <=> DescripcionSAT ORDER BY NumeroPedimento, NumeroPartida;
+  SELECT NumeroPedimento, NumeroPartida, NumeroFactura, Cantidad, CantidadUMT FROM tmpMLDTSPartidas ORDER BY NumeroPedimento, NumeroPartida;
+  SELECT NumeroPedimento, NumeroPartida, NumeroFactura, NumeroPermiso, ValorDolares, ValorDolaresPermiso, Cantidad, CantidadPermiso
+  FROM tmpMLDTSPartidas WHERE COALESCE(NumeroPermiso, '') <> '' ORDER BY NumeroPedimento, NumeroPartida;
+  FOR i IN 25 .. 42 DO
+    SELECT t.NumeroPedimento FROM tmpMLDTS t WHERE FALSE;
+  END FOR;
+  DROP TEMPORARY TABLE tmpMLDTSPartidas;
   DROP TEMPORARY TABLE tmpMLDTS;
 END //
 DELIMITER ;
