@@ -87,6 +87,9 @@ INSERT IGNORE INTO Parte (IdParte, IdCompania, NumeroParteCompania, Tipo, DescPa
 UPDATE Parte SET DescParteIngles = 'Steel screw 1/4', IdUMP = 70703, Fraccion = '73181599', IdPais = 1 WHERE IdParte = 70701 AND DescParteIngles IS NULL;
 UPDATE Parte SET DescParteIngles = 'Hex nut 1/4', IdUMP = 70703, Fraccion = '73181699', IdPais = 1 WHERE IdParte = 70702 AND DescParteIngles IS NULL;
 UPDATE Parte SET DescParteIngles = 'Bracket assembly', IdUMP = 70703 WHERE IdParte = 70703 AND DescParteIngles IS NULL;
+-- the seed's raw materials are used by the piece (102), the unit of the pedimento items the discharge engine draws on, so
+-- the forecast simulator (SimulatorForecastPiecesPartsReport) discharges a quantity of them
+UPDATE Parte SET IdUMP = 102 WHERE IdParte IN (901, 902) AND IdUMP IS NULL;
 
 -- Tariff fractions of a country (GT_CATALOGOS domain 1)
 -- GT_Fracciones is in schema.sql (modules 03 and 07)
