@@ -1626,6 +1626,10 @@ CREATE TABLE IF NOT EXISTS DataMassLoading_InvoiceXImportExportForm (
   LogMessage TEXT NULL
 );
 
+-- The default location of an entity the file adds as a customer (EntidadDAL.UpdateDefaultLocation) or a location loaded
+-- by WSTransfer names (UpdateIdEntidadP)
+ALTER TABLE GT_ENTIDADES ADD COLUMN IF NOT EXISTS IdDefaultLocation INT NULL;
+
 -- The invoices related to their pedimento by the InvoiceXImportExportForm file (Origin D: from a mass loading)
 CREATE TABLE IF NOT EXISTS InvoiceXImportExportForm (
   IdInvoiceXImportExportForm INT NOT NULL AUTO_INCREMENT PRIMARY KEY,
