@@ -302,3 +302,7 @@ INSERT IGNORE INTO ST_Contratos (IdContrato, IdEntidad, Numero, FechaInicial, Fe
 
 -- When a quote last came in through the quotation web service (ServiceQuoteDAL.UpdateLastTransference)
 ALTER TABLE ST_ServiceQuote ADD COLUMN IF NOT EXISTS LastTransference DATETIME NULL;
+
+-- The units of an equipment type's weight and volume capacities (EquipmentDAL.InsertEquipment, an order's equipment loaded
+-- by WSTransfer), which Pag_Quote's line shows beside the capacities
+ALTER TABLE ST_CatEquipmentType ADD COLUMN IF NOT EXISTS IdUnitWeight INT NULL, ADD COLUMN IF NOT EXISTS IdUnitVolume INT NULL;
