@@ -782,7 +782,7 @@ namespace SupplyTrack.DAL
             if (mapper == null)
                 mapper = Mapper.Instance();
 
-            return mapper.QueryForObject<Catalogo>("SelectRegimenByStringVar1", obj);
+            return mapper.QueryForObject<Catalogo>("SelectRegimenPedimentoID", obj);
         }
 
         public int? SelectIdCatalogoUnidadMedidaByNombre(string Nombre)
