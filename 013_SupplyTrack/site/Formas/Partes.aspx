@@ -49,7 +49,7 @@
     <asp:RangeValidator ID="ranUMP" runat="server" ControlToValidate="cmbUMP" MinimumValue="0" MaximumValue="999999999" Type="Double" />
     <table><tr id="tr2" runat="server"><td></td></tr></table>
     <asp:DropDownList ID="cmbPaises" runat="server" AutoPostBack="true" OnSelectedIndexChanged="cmbPaises_SelectedIndexChanged" />
-    <input type="button" id="btnPaises" runat="server" OnClick="btnPaises_Click" />
+    <input type="button" id="btnPaises" runat="server" CausesValidation="false" OnServerClick="btnPaises_Click" />
     <table><tr id="tr3" runat="server"><td></td></tr></table>
     <input type="text" id="txtFraccion" runat="server" />
     <a id="lnkSummaryHTS" runat="server"></a>
@@ -82,7 +82,7 @@
     <asp:RangeValidator ID="rngDutiableUnitValue" runat="server" ControlToValidate="txtDutiableUnitValue" MinimumValue="0" MaximumValue="999999999" Type="Double" />
     <table><tr id="tr7" runat="server"><td></td></tr></table>
     <asp:DropDownList ID="cmbAnexo" runat="server" />
-    <input type="button" id="btnAnexos" runat="server" OnClick="btnAnexos_Click" />
+    <input type="button" id="btnAnexos" runat="server" CausesValidation="false" OnServerClick="btnAnexos_Click" />
     <table><tr id="tr8" runat="server"><td></td></tr></table>
     <asp:DropDownList ID="cmbTiposMateriales" runat="server" OnSelectedIndexChanged="cmbTiposMateriales_SelectedIndexChanged" />
     <input type="button" id="btnTiposMaterial" runat="server" />
@@ -95,7 +95,7 @@
     <asp:CheckBox ID="chkVehiculo" runat="server" />
     <table><tr id="tr11" runat="server"><td></td></tr></table>
     <asp:DropDownList ID="cmbProyectos" runat="server" />
-    <input type="button" id="btnProyectos" runat="server" OnClick="btnProyectos_Click" />
+    <input type="button" id="btnProyectos" runat="server" CausesValidation="false" OnServerClick="btnProyectos_Click" />
     <input type="hidden" id="txtModelo" runat="server" />
     <table><tr id="tr12" runat="server"><td></td></tr></table>
     <asp:CheckBoxList ID="chklLineasProduccion" runat="server" />

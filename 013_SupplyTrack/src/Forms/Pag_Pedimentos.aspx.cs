@@ -2112,12 +2112,12 @@ namespace SupplyTrack.Forms
             VentanaCatalogos(cmbUMP, "15", LocRM.GetString("UnidadesMedida"), 60, 200);
         }
 
-        private void btnPaises_Click(object sender, System.EventArgs e)
+        protected void btnPaises_Click(object sender, System.EventArgs e)
         {
             VentanaCatalogos(cmbPaises, "1", LocRM.GetString("Paises"), 60, 200);
         }
 
-        private void btnAnexos_Click(object sender, System.EventArgs e)
+        protected void btnAnexos_Click(object sender, System.EventArgs e)
         {
             VentanaCatalogos(cmbAnexo, "34", LocRM.GetString("Anexos"), 80, 200);
         }
@@ -2126,7 +2126,7 @@ namespace SupplyTrack.Forms
         {
         }
 
-        private void btnProyectos_Click(object sender, System.EventArgs e)
+        protected void btnProyectos_Click(object sender, System.EventArgs e)
         {
             VentanaCatalogos(cmbProyectos, "30", LocRM.GetString("Proyectos"), 100, 300);
         }
