@@ -28,7 +28,7 @@
         </Columns>
     </asp:DataGrid>
     <table id="Table3" runat="server"><tr><td></td></tr></table>
-    <asp:CustomValidator ID="custError" runat="server" />
+    <asp:CustomValidator ID="custError" runat="server" EnableClientScript="false" />
     <asp:Label ID="lblMensajes" runat="server" />
 <script type="text/javascript">
 function RequestCove(idFactura, request) { __doPostBack('RequestCove', idFactura + '|' + request); }
