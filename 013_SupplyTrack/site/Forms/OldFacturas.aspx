@@ -152,6 +152,7 @@
     <table><tr id="trImagen" runat="server"><td></td></tr></table>
     <input type="button" id="btnImagen" runat="server" />
     <asp:ValidationSummary ID="valErrores" runat="server" />
+    <div id="divAgregarParte"></div>
     <asp:Label ID="lblVentanaBuscarPartOrdenes" runat="server" />
     <table><tr id="trOrdenBuscar" runat="server"><td></td></tr></table>
     <asp:TextBox ID="txtOrdenBuscar" runat="server" />
@@ -216,6 +217,7 @@
     </asp:DataGrid>
     <asp:Label ID="lblNumeroParteModeloCompania" runat="server" />
     <asp:Label ID="lblParteProveedorCliente" runat="server" />
+    <table><tr id="trNuevoDetalle"><td></td></tr></table>
     <table><tr><td id="tdValorAgregadoEncabezado" runat="server"></td></tr></table>
     <table><tr><td id="tdReleaseNumberHeader" runat="server"></td></tr></table>
     <asp:TextBox ID="txtItem" runat="server" />
