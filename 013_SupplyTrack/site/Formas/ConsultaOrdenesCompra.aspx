@@ -31,7 +31,7 @@
     <uc:SupplyTrackAutocompleteAdd ID="txtAutoCompBuyer" runat="server" />
     <table><tr id="tdRangoOrdenD" runat="server"><td></td></tr></table>
     <asp:TextBox ID="txtOrdenCompra" runat="server" />
-    <input type="button" id="btnOrdenCompra" runat="server" OnServerClick="btnOrdenCompra_ServerClick" />
+    <input type="button" id="btnOrdenCompra" runat="server" CausesValidation="false" OnServerClick="btnOrdenCompra_ServerClick" />
     <input type="hidden" id="txtIdOrdenCompra" runat="server" />
     <asp:DropDownList ID="cmbModCreacion" runat="server"><asp:ListItem Value="-1" /></asp:DropDownList>
     <table><tr id="tdFecOrdenIni" runat="server"><td></td></tr></table>
@@ -56,12 +56,12 @@
     <table><tr id="tdOptParteProv" runat="server"><td></td></tr></table>
     <asp:Label ID="lblPartServiceModel" runat="server" />
     <asp:TextBox ID="txtNumParte" runat="server" />
-    <input type="button" id="btnPartes" runat="server" OnServerClick="btnPartes_ServerClick" />
+    <input type="button" id="btnPartes" runat="server" CausesValidation="false" OnServerClick="btnPartes_ServerClick" />
     <asp:Label ID="lblRequisition" runat="server" />
     <asp:TextBox ID="txtRequisition" runat="server" />
     <table><tr id="tdUnidadN" runat="server"><td></td></tr></table>
     <asp:TextBox ID="txtUnidadN" runat="server" />
-    <input type="button" id="btnUnidadN" runat="server" OnServerClick="btnUnidadN_ServerClick" />
+    <input type="button" id="btnUnidadN" runat="server" CausesValidation="false" OnServerClick="btnUnidadN_ServerClick" />
     <input type="hidden" id="txtIdUnidadN" runat="server" />
     <asp:DropDownList ID="ddlCostCenter" runat="server" AutoPostBack="true" OnSelectedIndexChanged="ddlCostCenter_SelectedIndexChanged"><asp:ListItem Value="-1" /></asp:DropDownList>
     <table><tr id="tdFecEntIni" runat="server"><td></td></tr></table>

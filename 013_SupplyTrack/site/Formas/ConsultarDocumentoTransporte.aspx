@@ -52,7 +52,7 @@
     <input type="hidden" id="txtDesplegarEntidadE" runat="server" />
     <input type="hidden" id="txtIdProveedorCliente" runat="server" />
     <input type="text" id="txtEntidad" runat="server" />
-    <input type="button" id="btnEntidades" runat="server" OnServerClick="btnEntidades_ServerClick" />
+    <input type="button" id="btnEntidades" runat="server" CausesValidation="false" OnServerClick="btnEntidades_ServerClick" />
     <asp:DropDownList ID="cmbProveedoresTrans" runat="server" />
     <table><tr id="Consulta4" runat="server"><td></td></tr></table>
     <div id="lblParte" runat="server"></div>

@@ -27,7 +27,7 @@
     <input type="hidden" id="txtDesplegarEntidadE" runat="server" />
     <input type="hidden" id="txtIdProveedorCliente" runat="server" value="-1" />
     <input type="text" id="txtEntidad" runat="server" />
-    <input type="button" id="btnEntidades" runat="server" OnServerClick="btnEntidades_ServerClick" />
+    <input type="button" id="btnEntidades" runat="server" CausesValidation="false" OnServerClick="btnEntidades_ServerClick" />
     <asp:DropDownList ID="cmbProveedoresTrans" runat="server" />
     <div id="lblParte" runat="server"></div>
     <asp:TextBox ID="txtParte" runat="server" />

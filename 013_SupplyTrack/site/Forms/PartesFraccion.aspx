@@ -18,7 +18,7 @@
             <asp:ListItem Value="Pr" /><asp:ListItem Value="Pl" Selected="True" />
         </asp:RadioButtonList>
         <asp:TextBox ID="txtNumParte" runat="server" />
-        <input type="button" id="btnPartes" runat="server" onserverclick="btnPartes_ServerClick" />
+        <input type="button" id="btnPartes" runat="server" CausesValidation="false" onserverclick="btnPartes_ServerClick" />
         <asp:TextBox ID="txtFraccion" runat="server" />
         <asp:DropDownList ID="cmbVer" runat="server">
             <asp:ListItem Value="1" /><asp:ListItem Value="2" /><asp:ListItem Value="3" />

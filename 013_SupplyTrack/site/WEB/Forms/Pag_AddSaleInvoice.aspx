@@ -534,7 +534,7 @@
     <asp:GridView ID="grdDischarges" runat="server" AutoGenerateColumns="true" />
     <asp:GridView ID="grdNoDischarges" runat="server" AutoGenerateColumns="true" />
     <asp:Label ID="lblAlert" runat="server" />
-    <input type="button" id="btnAccept" runat="server" OnServerClick="dialogDischarges_Click" />
+    <input type="button" id="btnAccept" runat="server" CausesValidation="false" OnServerClick="dialogDischarges_Click" />
     <asp:Button ID="btnAcceptRollac" runat="server" Visible="false" />
     <dramwind:Dialog ID="dlgFirmarFactura" runat="server" />
     <asp:DropDownList ID="ddlCustomBrokerForRelatedInvoices" runat="server" />

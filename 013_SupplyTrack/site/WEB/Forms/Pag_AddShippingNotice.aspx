@@ -8,7 +8,7 @@
 <asp:Content ID="Content1" ContentPlaceHolderID="ContentPlaceHolder1" runat="server">
     <asp:ScriptManager ID="scm1" runat="server" />
     <input type="button" id="btnNew" runat="server" />
-    <input type="button" id="btnSearch" runat="server" onserverclick="Search" />
+    <input type="button" id="btnSearch" runat="server" CausesValidation="false" onserverclick="Search" />
     <asp:Button ID="btnImprime" runat="server" />
     <input type="button" id="btnClear" runat="server" />
     <table><tr><td id="tdCreateInvoice" runat="server"></td></tr></table>

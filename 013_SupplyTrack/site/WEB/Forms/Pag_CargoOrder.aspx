@@ -154,7 +154,7 @@
     <input type="hidden" id="txtRazonSocialEditarDestino" runat="server" />
     <asp:Label ID="lblCPEditarDestino" runat="server" />
     <asp:TextBox ID="txtCPEditarDestino" runat="server" />
-    <input type="button" id="btnAplicarEditarDestino" runat="server" OnServerClick="btnAplicarEditarDestino_Click" />
+    <input type="button" id="btnAplicarEditarDestino" runat="server" CausesValidation="false" OnServerClick="btnAplicarEditarDestino_Click" />
     <input type="button" id="btnCancelarEditarDestino" runat="server" />
     <asp:UpdatePanel ID="udpSeals" runat="server" UpdateMode="Conditional"><ContentTemplate></ContentTemplate></asp:UpdatePanel>
     <dramwind:Dialog ID="dlgSeals" runat="server" />
