@@ -1584,3 +1584,62 @@ BEGIN
   SELECT COUNT(*) FROM GT_PartidasXPedimentoSAAIM3 x WHERE x.IdPrepedimento = idPrepedimento;
 END //
 DELIMITER ;
+
+DELIMITER //
+-- PedimentoDAL.GenerarPartidasXPedimento (Prepedimento's Create partidas): the pedimento's partidas (with their rates,
+-- contributions, identifiers and notes) are made again from its items, one for each fraction, subdivision, link,
+-- valuation method, rate and sector, numbered in the items' order and totalled from them
+CREATE OR REPLACE PROCEDURE ST_CrearPartidasXPedimento(IN idPrepedimento INT)
+BEGIN
+  DELETE FROM GT_ContribucionesXPedimentoSAAIM3 WHERE GT_ContribucionesXPedimentoSAAIM3.IdPrepedimento = idPrepedimento AND IdPartida IS NOT NULL;
+  DELETE FROM GT_TasasXPedimentoSAAIM3 WHERE GT_TasasXPedimentoSAAIM3.IdPrepedimento = idPrepedimento AND IdPartida IS NOT NULL;
+  DELETE FROM GT_IdentificadoresXPedimento WHERE GT_IdentificadoresXPedimento.IdPrepedimento = idPrepedimento AND IdPartida IS NOT NULL;
+  DELETE FROM GT_ObservacionesXPedimento WHERE GT_ObservacionesXPedimento.IdPrepedimento = idPrepedimento AND IdPartida IS NOT NULL;
+  DELETE FROM GT_PartidasXPedimentoSAAIM3 WHERE GT_PartidasXPedimentoSAAIM3.IdPrepedimento = idPrepedimento;
+  UPDATE GT_DetallePrepedimento d
+    JOIN (SELECT g.IdDetallePrepedimento, DENSE_RANK() OVER (ORDER BY g.Primero) AS Numero
+          FROM (SELECT i.IdDetallePrepedimento, MIN(i.IdDetallePrepedimento) OVER (PARTITION BY i.Fraccion, i.Subdivision, i.Vinculacion,
+                       i.IdMetodoValoracion, i.Tasa, i.IdSector) AS Primero
+                FROM GT_DetallePrepedimento i WHERE i.IdPrepedimento = idPrepedimento) g) n ON n.IdDetallePrepedimento = d.IdDetallePrepedimento
+    SET d.NumeroPartida = n.Numero;
+  INSERT INTO GT_PartidasXPedimentoSAAIM3 (IdPrepedimento, NumeroPartida, IdFraccion, Fraccion, Descripcion, Subdivision, Vinculacion,
+      IdMetodoValoracion, Tasa, IdSector, CantidadUMC, CantidadUMT, ValorUSD, ValorComercial, ValorAduana, PrecioUnitario)
+    SELECT idPrepedimento, d.NumeroPartida, (SELECT MIN(f.IdFraccion) FROM GT_Fracciones f WHERE f.Fraccion = MIN(d.Fraccion)),
+           MIN(d.Fraccion), MIN(d.Descripcion), MIN(d.Subdivision), MIN(d.Vinculacion), MIN(d.IdMetodoValoracion), COALESCE(MIN(d.Tasa), 0),
+           MIN(d.IdSector), SUM(d.Cantidad), SUM(d.CantidadUMT), SUM(d.ValorDolares), COALESCE(SUM(d.ValorComercial), 0),
+           COALESCE(SUM(d.ValorAduana), 0), IF(SUM(d.Cantidad) > 0, SUM(d.ValorComercial) / SUM(d.Cantidad), 0)
+    FROM GT_DetallePrepedimento d WHERE d.IdPrepedimento = idPrepedimento GROUP BY d.NumeroPartida;
+  UPDATE GT_DetallePrepedimento d JOIN GT_PartidasXPedimentoSAAIM3 x ON x.IdPrepedimento = d.IdPrepedimento AND x.NumeroPartida = d.NumeroPartida
+    SET d.IdPartida = x.IdPartida
+  WHERE d.IdPrepedimento = idPrepedimento;
+  SELECT COUNT(*) FROM GT_PartidasXPedimentoSAAIM3 x WHERE x.IdPrepedimento = idPrepedimento;
+END //
+
+-- PedimentoDAL.LigarPartidasXPedimento (Prepedimento's Link invoices): each item of the pedimento not in a partida goes to
+-- the partida of its fraction, and the partidas are totalled again; an item with none (error 1) or several (error 2, their
+-- numbers) stays out and is listed with its part and invoice
+CREATE OR REPLACE PROCEDURE ST_LigarPartidasXPedimento(IN idPrepedimento INT)
+BEGIN
+  CREATE OR REPLACE TEMPORARY TABLE tmpLiga AS
+    SELECT d.IdDetallePrepedimento, COALESCE(pt.NumeroParteCompania, d.Descripcion) AS Item, d.NumeroFactura AS Factura,
+           COUNT(x.IdPartida) AS Partidas, MIN(x.IdPartida) AS IdPartida,
+           GROUP_CONCAT(x.NumeroPartida ORDER BY x.NumeroPartida SEPARATOR ',') AS Secciones
+    FROM GT_DetallePrepedimento d LEFT JOIN Parte pt ON pt.IdParte = d.IdParte
+      LEFT JOIN GT_PartidasXPedimentoSAAIM3 x ON x.IdPrepedimento = d.IdPrepedimento AND x.Fraccion = d.Fraccion
+    WHERE d.IdPrepedimento = idPrepedimento AND d.IdPartida IS NULL
+    GROUP BY d.IdDetallePrepedimento, pt.NumeroParteCompania, d.Descripcion, d.NumeroFactura;
+  UPDATE GT_DetallePrepedimento d JOIN tmpLiga l ON l.IdDetallePrepedimento = d.IdDetallePrepedimento AND l.Partidas = 1
+    JOIN GT_PartidasXPedimentoSAAIM3 x ON x.IdPartida = l.IdPartida
+    SET d.IdPartida = x.IdPartida, d.NumeroPartida = x.NumeroPartida;
+  UPDATE GT_PartidasXPedimentoSAAIM3 x
+    JOIN (SELECT p.IdPartida, SUM(p.Cantidad) AS Cantidad, SUM(p.CantidadUMT) AS CantidadUMT, SUM(p.ValorDolares) AS USD,
+                 SUM(p.ValorComercial) AS Comercial, SUM(p.ValorAduana) AS Aduana
+          FROM GT_DetallePrepedimento p WHERE p.IdPrepedimento = idPrepedimento AND p.IdPartida IS NOT NULL GROUP BY p.IdPartida) s
+      ON s.IdPartida = x.IdPartida
+    SET x.CantidadUMC = s.Cantidad, x.CantidadUMT = s.CantidadUMT, x.ValorUSD = s.USD, x.ValorComercial = s.Comercial,
+        x.ValorAduana = s.Aduana, x.PrecioUnitario = IF(s.Cantidad > 0, s.Comercial / s.Cantidad, 0);
+  SELECT IF(l.Partidas = 0, 1, 2) AS ErrorCode, l.Item, l.Factura, l.Secciones FROM tmpLiga l WHERE l.Partidas <> 1
+  ORDER BY l.IdDetallePrepedimento;
+  DROP TEMPORARY TABLE tmpLiga;
+END //
+DELIMITER ;

@@ -460,8 +460,8 @@
     <asp:Button ID="btnApplyLink" runat="server" OnClick="btnApplyLink_Click" />
     <input type="hidden" id="hiddenSave" runat="server" />
     <asp:Button ID="btnAplicarPartida" runat="server" OnClick="btnAplicarPartida_Click" />
-    <asp:Button ID="btnCreatePartidas" runat="server" />
-    <asp:Button ID="btnLigarFacturas" runat="server" />
+    <asp:Button ID="btnCreatePartidas" runat="server" OnClick="btnCreatePartidas_Click" />
+    <asp:Button ID="btnLigarFacturas" runat="server" OnClick="btnLigarFacturas_Click" />
     <asp:Button ID="btnShowGridPartidas" runat="server" OnClick="btnShowGridPartidas_OnClick" />
     <asp:HiddenField ID="hdnResults" runat="server" />
     <asp:HiddenField ID="hdnPedimentoDataStatus" runat="server" />
