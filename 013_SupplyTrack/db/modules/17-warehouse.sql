@@ -178,6 +178,8 @@ ALTER TABLE ST_PackingListDetail ADD COLUMN IF NOT EXISTS PackagePercentWeight D
 ALTER TABLE ST_PackingListDetail ADD COLUMN IF NOT EXISTS IdPackageType INT NULL;
 ALTER TABLE ST_PackingListDetail ADD COLUMN IF NOT EXISTS CountryOfOrigin INT NULL;
 -- ReceptionDetail: in schema.sql
+-- a reception line's quantity on pedimentos (ReceptionDetailDAL.updateImpoExpoQty: 0 once a reverse rebilling undoes it)
+ALTER TABLE ReceptionDetail ADD COLUMN IF NOT EXISTS QtyImpoExpo DECIMAL(18,4) NULL;
 -- The packages of a transport document (BLPackageDAL): none are seeded, the seeded merchandise comes as packing list lines
 -- Two storehouses of ALM01, and a packing list (BL-11701 to ALM01) of the seeded invoice AN-1911 with two lines pending
 INSERT IGNORE INTO ST_Storehouse (IdStorehouse, IdLocation, StorehouseName, IdStatusWMS, IsDefault) VALUES
