@@ -1643,3 +1643,21 @@ BEGIN
   DROP TEMPORARY TABLE tmpLiga;
 END //
 DELIMITER ;
+
+-- Prepedimento's payment requisition file (PedimentoBLL.UpdateFilePaymentRequisition): the consecutive number of a patent's
+-- files of the day (ConsecutiveNumberXPaymentRequisitionBLL), and the file made for each pedimento
+CREATE TABLE IF NOT EXISTS ST_ConsecutiveNumberXPaymentRequisition (
+  IdConsecutiveNumberXPaymentRequisition INT AUTO_INCREMENT PRIMARY KEY,
+  PatentNumber INT NOT NULL,
+  ConsecutiveNumber INT NOT NULL DEFAULT 1,
+  JustinianoDay INT NOT NULL,
+  ConsecutiveNumberStarting INT NULL,
+  ConsecutiveNumberEnding INT NULL
+);
+CREATE TABLE IF NOT EXISTS GT_RelatedFilesPaymentRequisitionToPedimento (
+  IdRelatedFilesPaymentRequisitionToPedimento INT AUTO_INCREMENT PRIMARY KEY,
+  IdPrepedimento INT NOT NULL,
+  FileNameGenerated VARCHAR(100) NOT NULL,
+  SendDate DATETIME NOT NULL,
+  Error TINYINT(1) NOT NULL DEFAULT 0
+);
