@@ -894,3 +894,11 @@ INSERT IGNORE INTO ST_MovementNoticeDetail (IdMovementNoticeDetail, IdMovementNo
 SELECT 2101, 2101, 1, MIN(IdParte), NULL, 100, 1250 FROM Parte WHERE IdCompania = 1 HAVING MIN(IdParte) IS NOT NULL;
 INSERT IGNORE INTO ST_MovementNoticeDetail (IdMovementNoticeDetail, IdMovementNotice, Sequence, IdPart, IdMeasurementUnit, Quantity, DollarValue)
 SELECT 2102, 2101, 2, MAX(IdParte), NULL, 40, 860 FROM Parte WHERE IdCompania = 1 HAVING MAX(IdParte) IS NOT NULL;
+-- the movement notice file generated for a location's data (RelatedFileMovementNoticeLocationBLL, Pag_MovementNoticeLocation)
+CREATE TABLE IF NOT EXISTS ST_RelatedFileMovementNoticeLocation (
+  IdRelatedFileMovementNoticeLocation INT AUTO_INCREMENT PRIMARY KEY,
+  IdMovementNoticeLocation INT NOT NULL,
+  FileNameGenerated VARCHAR(100) NOT NULL,
+  SendDate DATETIME NOT NULL,
+  Error TINYINT(1) NOT NULL DEFAULT 0
+);
