@@ -68,6 +68,17 @@ INSERT IGNORE INTO ST_FIEL (IdFIEL, IdCompany, RFC, Name, Code, Password, Passwo
 INSERT IGNORE INTO ST_ReportFrecuencyType (IdReportFrecuencyType, Culture, FrecuencyName, FrecuencyDescription) VALUES
   (1, 'es-MX', 'Diario', 'Cada n días'), (2, 'es-MX', 'Semanal', 'Cada n semanas'), (3, 'es-MX', 'Mensual', 'Cada n meses'),
   (1, 'en-US', 'Daily', 'Every n days'), (2, 'en-US', 'Weekly', 'Every n weeks'), (3, 'en-US', 'Monthly', 'Every n months');
+-- The NAD files' scheduled sends (Pag_SendNADFileFTP): Schedule carries no company, so a send is stored without one;
+-- the pedimento filters of each send (ScheduleParametersDAL: name, value, "Date" for the dates, as yyyyMMdd)
+ALTER TABLE ST_Schedule MODIFY IdCompany INT NULL;
+CREATE TABLE IF NOT EXISTS ST_ScheduleParameters (
+  IdScheduleParameter INT AUTO_INCREMENT PRIMARY KEY,
+  IdSchedule INT NOT NULL,
+  ParameterName VARCHAR(50) NOT NULL,
+  ParameterValue VARCHAR(250) NULL,
+  ParameterType VARCHAR(20) NULL,
+  KEY (IdSchedule)
+);
 
 -- Value manifests (manifestación de valor): the valuation methods (MVMetodoValoracion)
 CREATE TABLE IF NOT EXISTS ST_MVMetodoValoracion (
