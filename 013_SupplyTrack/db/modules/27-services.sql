@@ -983,3 +983,25 @@ BEGIN
   DROP TEMPORARY TABLE tmp_SyncObjects;
 END //
 DELIMITER ;
+
+-- The calls WSTalmero.Send makes to the eHub gateway (WebServiceCallDAL: a release's confirmation sent, its answer or error)
+CREATE TABLE IF NOT EXISTS ST_WebServiceCall (
+  IdWebServiceCall INT AUTO_INCREMENT PRIMARY KEY,
+  EventDate DATETIME NOT NULL,
+  WebServiceURL VARCHAR(500) NULL,
+  Success TINYINT(1) NOT NULL DEFAULT 0,
+  ApplicationCode VARCHAR(50) NULL,
+  EmailSubject VARCHAR(250) NULL,
+  Filename VARCHAR(250) NULL,
+  InputMessage LONGTEXT NULL,
+  RecipientID VARCHAR(100) NULL,
+  SchemaName VARCHAR(250) NULL,
+  SchemaType VARCHAR(50) NULL,
+  SenderID VARCHAR(100) NULL,
+  TrackingID CHAR(36) NULL,
+  InboxCount INT NOT NULL DEFAULT 0,
+  OutboxCount INT NOT NULL DEFAULT 0,
+  OutputData LONGTEXT NULL,
+  ErrorMessage TEXT NULL,
+  ErrorData LONGTEXT NULL
+);
