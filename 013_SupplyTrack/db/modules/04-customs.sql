@@ -374,6 +374,30 @@ INSERT IGNORE INTO ST_SCMProcess (IDSCMProcess, Nombre, Name, Actor) VALUES
   (1, 'Despacho aduanal', 'Customs clearance', 'Agente aduanal'), (2, 'Transporte', 'Transportation', 'Transportista');
 INSERT IGNORE INTO ST_OcurrenceProbability (IDOcurrenceProbability, Nombre, Name) VALUES (1, 'Baja', 'Low'), (2, 'Alta', 'High');
 INSERT IGNORE INTO ST_Impact (IDImpact, Nombre, Name) VALUES (1, 'Menor', 'Minor'), (2, 'Mayor', 'Major');
+-- a case's processes (the supply chain process at risk, its probability, impact and owner, and whether it happened
+-- when the case closed) and each process's solutions (the solution, its waste, who it is charged to, its owner, its cost
+-- once applied) (Pop_6sPKYK: SsPKYKProcessDAL, SsPKYKSolutionDAL)
+CREATE TABLE IF NOT EXISTS ST_SsPKYKProcess (
+  IDCaseProcess INT AUTO_INCREMENT PRIMARY KEY,
+  IDCase INT NOT NULL,
+  IDSCMProcess INT NOT NULL,
+  IDOcurrenceProbability INT NOT NULL,
+  IDImpact INT NOT NULL,
+  UserOwner VARCHAR(50) NULL,
+  Date DATETIME NOT NULL DEFAULT CURRENT_TIMESTAMP,
+  Happened TINYINT(1) NOT NULL DEFAULT 0
+);
+CREATE TABLE IF NOT EXISTS ST_SsPKYKSolution (
+  IDCaseProcessSolution INT AUTO_INCREMENT PRIMARY KEY,
+  IDCaseProcess INT NOT NULL,
+  IDCaseSolution INT NOT NULL,
+  IDWaste INT NULL,
+  ChargeToUser VARCHAR(50) NULL,
+  OwnerUser VARCHAR(50) NULL,
+  Cost DECIMAL(18,4) NOT NULL DEFAULT 0,
+  Currency INT NULL,
+  IsSolution TINYINT(1) NOT NULL DEFAULT 0
+);
 -- Value manifests by pedimento (Pag_ValueManifestByPed, NManifestacionValorBLL): the manifest, its totals, the RFCs
 -- that may consult it, its COVEs with their invoices, its VUCEM files (request, answer, acuse), the send confirmations
 -- and VUCEM's messages. The acuse goes to ST_MVDatosAcuse (schema.sql).
