@@ -68,6 +68,17 @@ INSERT IGNORE INTO ST_FIEL (IdFIEL, IdCompany, RFC, Name, Code, Password, Passwo
 INSERT IGNORE INTO ST_ReportFrecuencyType (IdReportFrecuencyType, Culture, FrecuencyName, FrecuencyDescription) VALUES
   (1, 'es-MX', 'Diario', 'Cada n días'), (2, 'es-MX', 'Semanal', 'Cada n semanas'), (3, 'es-MX', 'Mensual', 'Cada n meses'),
   (1, 'en-US', 'Daily', 'Every n days'), (2, 'en-US', 'Weekly', 'Every n weeks'), (3, 'en-US', 'Monthly', 'Every n months');
+-- The NAD files' scheduled sends (Pag_SendNADFileFTP): Schedule carries no company, so a send is stored without one;
+-- the pedimento filters of each send (ScheduleParametersDAL: name, value, "Date" for the dates, as yyyyMMdd)
+ALTER TABLE ST_Schedule MODIFY IdCompany INT NULL;
+CREATE TABLE IF NOT EXISTS ST_ScheduleParameters (
+  IdScheduleParameter INT AUTO_INCREMENT PRIMARY KEY,
+  IdSchedule INT NOT NULL,
+  ParameterName VARCHAR(50) NOT NULL,
+  ParameterValue VARCHAR(250) NULL,
+  ParameterType VARCHAR(20) NULL,
+  KEY (IdSchedule)
+);
 
 -- Value manifests (manifestación de valor): the valuation methods (MVMetodoValoracion)
 CREATE TABLE IF NOT EXISTS ST_MVMetodoValoracion (
@@ -363,6 +374,30 @@ INSERT IGNORE INTO ST_SCMProcess (IDSCMProcess, Nombre, Name, Actor) VALUES
   (1, 'Despacho aduanal', 'Customs clearance', 'Agente aduanal'), (2, 'Transporte', 'Transportation', 'Transportista');
 INSERT IGNORE INTO ST_OcurrenceProbability (IDOcurrenceProbability, Nombre, Name) VALUES (1, 'Baja', 'Low'), (2, 'Alta', 'High');
 INSERT IGNORE INTO ST_Impact (IDImpact, Nombre, Name) VALUES (1, 'Menor', 'Minor'), (2, 'Mayor', 'Major');
+-- a case's processes (the supply chain process at risk, its probability, impact and owner, and whether it happened
+-- when the case closed) and each process's solutions (the solution, its waste, who it is charged to, its owner, its cost
+-- once applied) (Pop_6sPKYK: SsPKYKProcessDAL, SsPKYKSolutionDAL)
+CREATE TABLE IF NOT EXISTS ST_SsPKYKProcess (
+  IDCaseProcess INT AUTO_INCREMENT PRIMARY KEY,
+  IDCase INT NOT NULL,
+  IDSCMProcess INT NOT NULL,
+  IDOcurrenceProbability INT NOT NULL,
+  IDImpact INT NOT NULL,
+  UserOwner VARCHAR(50) NULL,
+  Date DATETIME NOT NULL DEFAULT CURRENT_TIMESTAMP,
+  Happened TINYINT(1) NOT NULL DEFAULT 0
+);
+CREATE TABLE IF NOT EXISTS ST_SsPKYKSolution (
+  IDCaseProcessSolution INT AUTO_INCREMENT PRIMARY KEY,
+  IDCaseProcess INT NOT NULL,
+  IDCaseSolution INT NOT NULL,
+  IDWaste INT NULL,
+  ChargeToUser VARCHAR(50) NULL,
+  OwnerUser VARCHAR(50) NULL,
+  Cost DECIMAL(18,4) NOT NULL DEFAULT 0,
+  Currency INT NULL,
+  IsSolution TINYINT(1) NOT NULL DEFAULT 0
+);
 -- Value manifests by pedimento (Pag_ValueManifestByPed, NManifestacionValorBLL): the manifest, its totals, the RFCs
 -- that may consult it, its COVEs with their invoices, its VUCEM files (request, answer, acuse), the send confirmations
 -- and VUCEM's messages. The acuse goes to ST_MVDatosAcuse (schema.sql).
