@@ -36,6 +36,10 @@ INSERT IGNORE INTO GT_OBJECTSXGROUPS (IdGroup, IdObject)
 -- Settings read back where they are used: the modified date of the database settings (Pag_AppSettings' grid)
 ALTER TABLE AppSettings ADD COLUMN IF NOT EXISTS ModifiedDateUTC DATETIME NULL;
 
+-- Pag_GeneralSettings' invoice sequences keep the number's length and the invoices' legends (InvoiceNumberPattern.xml)
+ALTER TABLE ST_InvoiceNumberPattern ADD COLUMN IF NOT EXISTS Length INT NOT NULL DEFAULT 0,
+  ADD COLUMN IF NOT EXISTS LeyendaAmericana VARCHAR(500) NULL, ADD COLUMN IF NOT EXISTS LeyendaMexicana VARCHAR(500) NULL;
+
 -- The web service's settings of each company (ConfigurarServicioWeb: clsPrepedimento.ConsultarConfiguracionServicioWeb
 -- and AplicarConfiguracionServicioWeb): whether the web service hands over only the paid pedimentos
 CREATE TABLE IF NOT EXISTS GT_ConfiguracionServicioWeb (
