@@ -7,5 +7,7 @@ namespace SupplyTrack.Objects
     [Serializable]
     public class MVDecrementableML
     {
+        public int IdMVDecrementableML { get; set; }
+        public string DescripcionDefault { get; set; }
     }
 }

@@ -7,5 +7,7 @@ namespace SupplyTrack.Objects
     [Serializable]
     public class MVIncrementableML
     {
+        public int IdMVIncrementableML { get; set; }
+        public string DescripcionDefault { get; set; }
     }
 }

@@ -610,6 +610,32 @@ CREATE TABLE IF NOT EXISTS ST_MVDecrementables (
   CreatedDateML DATETIME NOT NULL DEFAULT CURRENT_TIMESTAMP,
   ModifiedDateML DATETIME NOT NULL DEFAULT CURRENT_TIMESTAMP
 );
+-- The kinds of increments and decrements of a COVE line (Pag_ValueManifestByPed's dialogs pick one; the manifest's
+-- cadena original writes its key)
+CREATE TABLE IF NOT EXISTS ST_MVIncrementable (
+  IdMVIncrementable INT NOT NULL PRIMARY KEY,
+  Clave VARCHAR(10) NOT NULL,
+  DescripcionDefault VARCHAR(200) NOT NULL,
+  Description VARCHAR(200) NULL,
+  Active TINYINT(1) NOT NULL DEFAULT 1
+);
+INSERT IGNORE INTO ST_MVIncrementable (IdMVIncrementable, Clave, DescripcionDefault, Description) VALUES
+  (1, 'CCG', 'Comisiones y gastos de corretaje', 'Commissions and brokerage'),
+  (2, 'GEE', 'Gastos de envases y embalajes', 'Containers and packing'),
+  (3, 'GTS', 'Gastos de transporte, seguros y conexos', 'Transport, insurance and related charges');
+CREATE TABLE IF NOT EXISTS ST_MVDecrementable (
+  IdMVDecrementable INT NOT NULL PRIMARY KEY,
+  Clave VARCHAR(10) NOT NULL,
+  DescripcionDefault VARCHAR(200) NOT NULL,
+  Description VARCHAR(200) NULL,
+  Active TINYINT(1) NOT NULL DEFAULT 1,
+  CreatedDateML DATETIME NOT NULL DEFAULT CURRENT_TIMESTAMP,
+  ModifiedDateML DATETIME NOT NULL DEFAULT CURRENT_TIMESTAMP
+);
+INSERT IGNORE INTO ST_MVDecrementable (IdMVDecrementable, Clave, DescripcionDefault, Description) VALUES
+  (1, 'GCM', 'Gastos de construcción, instalación, armado o montaje', 'Construction, installation or assembly'),
+  (2, 'GTR', 'Gastos de transporte después de la importación', 'Transport after importation'),
+  (3, 'CIM', 'Contribuciones e impuestos pagados en México', 'Duties and taxes paid in Mexico');
 -- the COVE that VUCEM gave invoice AN-1911 of pedimento 6000901 (as the COVE job leaves it in ST_COVEInfo, module 20's
 -- table): a value manifest of that pedimento takes it as its COVE line
 INSERT IGNORE INTO ST_COVEInfo (IdCOVEInfo, IdFactura, COVE, TipoOperacion, NumeroFactura, TipoFigura, FechaExpedicion, Patente)
