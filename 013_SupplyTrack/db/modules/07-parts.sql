@@ -355,6 +355,13 @@ CREATE TABLE IF NOT EXISTS FDAClassification (
   IdFDAStorageStatus INT NULL,
   IdPaisFDA INT NULL
 );
+-- The affirmations of compliance (code and qualifier) of an FDA classification (Pop_FDAClassification)
+CREATE TABLE IF NOT EXISTS FDAAffirmation (
+  IdFDAAffirmation INT NOT NULL AUTO_INCREMENT PRIMARY KEY,
+  IdFDAClassification INT NOT NULL,
+  Code VARCHAR(20) NULL,
+  Qualifier VARCHAR(100) NULL
+);
 
 DELIMITER //
 -- The part form's grid (Partes.aspx): a part with the columns the grid shows and reads back
