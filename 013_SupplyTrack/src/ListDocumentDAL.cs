@@ -126,7 +126,7 @@ namespace SupplyTrack.DAL
         public SupplyTrack.Objects.ListDocument SelectListDocumentByIdListDocument(int param)
         {
             if (mapper == null) mapper = Mapper.Instance();
-            return mapper.QueryForObject<SupplyTrack.Objects.ListDocument>("SelectListDocumentByIdListDocument", param);
+            return mapper.QueryForObject<SupplyTrack.Objects.ListDocument>("SelectObjectListDocument", param);
         }
 
         public void UpdateReleaseDate(SupplyTrack.Objects.ListDocument objListDocument)
