@@ -531,7 +531,10 @@ INSERT IGNORE INTO GT_Identificadores (IdIdentificador, Clave, Descripcion, Desc
   (10302, 'EB', 'Empaques y embalajes', 'Packing'),
   (10303, 'PO', 'Pedimento con orden de compra', 'Purchase order'),
   (10304, 'TL', 'Tratado de libre comercio', 'Free trade agreement'),
-  (10305, 'IM', 'Programa IMMEX', 'IMMEX programme');
+  (10305, 'IM', 'Programa IMMEX', 'IMMEX programme'),
+  (10306, 'CR', 'Recinto fiscalizado', 'Bonded warehouse'),
+  (10307, 'PC', 'Pedimento consolidado', 'Consolidated pedimento'),
+  (10308, 'RC', 'Remesas del pedimento consolidado', 'Consolidated pedimento remittances');
 UPDATE GT_IdentificadoresXPedimento SET IdIdentificador = (SELECT i.IdIdentificador FROM GT_Identificadores i
   WHERE i.Clave = GT_IdentificadoresXPedimento.Identificador LIMIT 1) WHERE IdIdentificador IS NULL;
 INSERT IGNORE INTO GT_IdentificadoresXPedimento (IdIdentificadoresXPedimento, IdPrepedimento, IdPartida, Identificador,
