@@ -38,6 +38,19 @@ INSERT IGNORE INTO GT_OBJECTSXGROUPS (IdGroup, IdObject) VALUES
   (1, 1749), (1, 1751), (1, 1788), (1, 1648), (1, 1649), (1, 11303), (1, 11304), (1, 1774), (1, 1775),
   (1, 1727);
 
+-- The purchase orders of a shipment's invoice (ShipmentTraficoInvoices: taken from the invoice when it is added, typed
+-- again in its grid; IdOrder -1 for a number no order holds)
+CREATE TABLE IF NOT EXISTS ST_OrderXInvoiceXTrafico (
+  IdOrderXInvoiceXTrafico INT AUTO_INCREMENT PRIMARY KEY,
+  IdInvoiceXShipmentTrafico INT NOT NULL,
+  IdOrder INT NOT NULL,
+  OrderNumber VARCHAR(50) NULL,
+  OrderDate VARCHAR(50) NULL,
+  CreationDate DATETIME NULL,
+  ModifiedDate DATETIME NULL,
+  ModifiedUser VARCHAR(50) NULL
+);
+
 -- A shipping notice: what a company ships to a destination location (Ubicacion) of a customer, with its folio
 CREATE TABLE IF NOT EXISTS ST_ShippingNotice (
   IdShippingNotice INT NOT NULL AUTO_INCREMENT PRIMARY KEY,
