@@ -355,6 +355,14 @@ CREATE TABLE IF NOT EXISTS FDAClassification (
   IdFDAStorageStatus INT NULL,
   IdPaisFDA INT NULL
 );
+-- A company's own description of a tariff fraction and whether it uses it (Pag_FraccionesXEntidad)
+CREATE TABLE IF NOT EXISTS FraccionesXEntidad (
+  IdFraccionesXEntidad INT NOT NULL AUTO_INCREMENT PRIMARY KEY,
+  IdFraccion INT NOT NULL,
+  IdEntidad INT NOT NULL,
+  Descripcion VARCHAR(500) NULL,
+  Active TINYINT(1) NOT NULL DEFAULT 1
+);
 -- The affirmations of compliance (code and qualifier) of an FDA classification (Pop_FDAClassification)
 CREATE TABLE IF NOT EXISTS FDAAffirmation (
   IdFDAAffirmation INT NOT NULL AUTO_INCREMENT PRIMARY KEY,

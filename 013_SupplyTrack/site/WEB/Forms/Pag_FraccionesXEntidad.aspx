@@ -10,5 +10,5 @@
     <asp:Label ID="lblPais" runat="server" />
     <asp:DropDownList ID="ddlPais" runat="server" />
     <asp:Button ID="btnSearch" runat="server" OnClick="btnSearch_Click" />
-    <asp:GridView ID="grdFraccionesXEntidad" runat="server" AutoGenerateColumns="true" OnPageIndexChanging="grdFraccionesXEntidad_PageIndexChanging" OnRowEditing="grdFraccionesXEntidad_RowEditing" OnRowUpdating="grdFraccionesXEntidad_RowUpdating" OnRowCancelingEdit="grdFraccionesXEntidad_RowCancelingEdit" OnRowDeleting="grdFraccionesXEntidad_RowDeleting" />
+    <asp:GridView ID="grdFraccionesXEntidad" runat="server" AutoGenerateColumns="true" DataKeyNames="IdFraccionesXEntidad,IdFraccion" OnPageIndexChanging="grdFraccionesXEntidad_PageIndexChanging" OnRowEditing="grdFraccionesXEntidad_RowEditing" OnRowUpdating="grdFraccionesXEntidad_RowUpdating" OnRowCancelingEdit="grdFraccionesXEntidad_RowCancelingEdit" OnRowDeleting="grdFraccionesXEntidad_RowDeleting" />
 </asp:Content>
