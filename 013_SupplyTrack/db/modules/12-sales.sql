@@ -388,3 +388,17 @@ CREATE TABLE IF NOT EXISTS ST_AdendaInvoiceDetail (
   ValorDolares DECIMAL(18,4) NOT NULL DEFAULT 0,
   Accesorios VARCHAR(200) NULL, Marca VARCHAR(50) NULL, Modelo VARCHAR(50) NULL, Submodelo VARCHAR(50) NULL, SerialNumber VARCHAR(100) NULL
 );
+
+-- The log of a sale invoice's CFDI uploaded again (Pop_SearchSaleInvoiceCFDI: who, when, the UUID and number before and
+-- after, the XML uploaded)
+CREATE TABLE IF NOT EXISTS ST_LogCfdiUpdate (
+  IdLogCfdiUpdate INT NOT NULL AUTO_INCREMENT PRIMARY KEY,
+  Login VARCHAR(50) NULL,
+  DateOfUpdate DATETIME NULL,
+  IdFactura INT NOT NULL,
+  PreviousUUID VARCHAR(50) NULL,
+  NewUUID VARCHAR(50) NULL,
+  XMLUploaded LONGTEXT NULL,
+  PreviousInvoiceNumber VARCHAR(50) NULL,
+  NewInvoiceNumber VARCHAR(50) NULL
+);
