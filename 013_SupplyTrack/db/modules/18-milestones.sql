@@ -293,3 +293,19 @@ CREATE TABLE IF NOT EXISTS ST_Comment (
 INSERT IGNORE INTO ST_Comment (IdComment, Date, Login, CommentText, DocumentNumber, OutdatedPackaging, IdOrdenCompra) VALUES
   (1801, '2026-12-02 10:00:00', 'jperez', 'Orden confirmada por el proveedor', 'OC-9001', 0, 9001),
   (1802, '2026-12-03 16:30:00', 'operador', 'Empaque dañado en la última entrega', 'OC-9001', 1, 9001);
+
+-- MilestoneConfigDAL.DeleteConfigurationBase (Pag_MilestoneConfiguration's delete): a base milestone configuration and its
+-- suppliers' customizations deleted when no milestone was made of it; 1 when deleted, 0 when kept
+DELIMITER //
+CREATE OR REPLACE PROCEDURE ST_DeleteConfigurationBase(IN pIdMilestoneConfig INT)
+BEGIN
+  IF EXISTS (SELECT 1 FROM ST_Milestone m WHERE m.IdMilestoneConfig = pIdMilestoneConfig
+             OR m.IdMilestoneConfig IN (SELECT c.IdMilestoneConfig FROM ST_MilestoneConfig c WHERE c.IdMilestoneConfigCustom = pIdMilestoneConfig)) THEN
+    SELECT 0;
+  ELSE
+    DELETE FROM ST_MilestoneConfig WHERE IdMilestoneConfigCustom = pIdMilestoneConfig;
+    DELETE FROM ST_MilestoneConfig WHERE IdMilestoneConfig = pIdMilestoneConfig;
+    SELECT 1;
+  END IF;
+END //
+DELIMITER ;
