@@ -124,6 +124,8 @@ ALTER TABLE Factura ADD COLUMN IF NOT EXISTS Contrato VARCHAR(50) NULL;
 ALTER TABLE Factura ADD COLUMN IF NOT EXISTS FechaEstimadaPago DATETIME NULL;
 ALTER TABLE Factura ADD COLUMN IF NOT EXISTS Elaboro VARCHAR(50) NULL;
 ALTER TABLE Factura ADD COLUMN IF NOT EXISTS DeliveryNumber VARCHAR(50) NULL;
+-- when the ImportPedimento service last gave a sale invoice's import pedimentos (FacturaDetalleVentaDAL.UpdateSendByImportPedimento)
+ALTER TABLE Factura ADD COLUMN IF NOT EXISTS LastDateSendByImportPedimento DATETIME NULL;
 ALTER TABLE Factura ADD COLUMN IF NOT EXISTS Temporary TINYINT(1) NOT NULL DEFAULT 0;
 ALTER TABLE Factura ADD COLUMN IF NOT EXISTS TypeMiscelaneous TINYINT(1) NULL;
 ALTER TABLE Factura ADD COLUMN IF NOT EXISTS IdShippingNotice INT NULL;
