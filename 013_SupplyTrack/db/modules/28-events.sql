@@ -137,6 +137,22 @@ BEGIN
   WHERE od.DocumentType = 'POR' AND od.IdDocument = IdOrder
   ORDER BY od.IdOperationData;
 END //
+-- OperationDataDAL.EnsureOperationDataOfOrderDetail (OperationDataBLL.BlockOrderDetail): the lock of one order line, made when
+-- missing
+CREATE OR REPLACE PROCEDURE ST_EnsureOperationDataOfOrderDetail(IN IdPurchaseOrderDetail INT, IN LoginModified VARCHAR(50))
+BEGIN
+  INSERT INTO ST_OperationData (DocumentType, IdDocument, DocumentNumber, IdDetail, IdParte, Blocked, LoginModified, ModifiedDate)
+  SELECT 'POR', d.IdOrden, o.NumeroOrden, d.IdPartesXOrdenCompra, d.IdParte, 0, LoginModified, NOW()
+  FROM ST_PartesXOrdenCompra d JOIN ST_OrdenCompra o ON o.IdOrden = d.IdOrden
+  WHERE d.IdPartesXOrdenCompra = IdPurchaseOrderDetail
+    AND NOT EXISTS (SELECT 1 FROM ST_OperationData x WHERE x.DocumentType = 'POR' AND x.IdDetail = d.IdPartesXOrdenCompra);
+  SELECT od.IdOperationData, od.DocumentType AS StringDocumentType, od.IdDocument, od.DocumentNumber, od.IdDetail, od.IdParte,
+         od.Blocked, od.IdExceptionBlocked, COALESCE(od.Remark, '') AS Remark, COALESCE(od.LoginModified, '') AS LoginModified,
+         COALESCE(od.ModifiedDate, NOW()) AS ModifiedDate
+  FROM ST_OperationData od
+  WHERE od.DocumentType = 'POR' AND od.IdDetail = IdPurchaseOrderDetail
+  ORDER BY od.IdOperationData;
+END //
 DELIMITER ;
 
 -- Area: shipments (trafico), port entries, cargo orders and cargo releases (helper hm, ids 53600-53699). Each event of the
