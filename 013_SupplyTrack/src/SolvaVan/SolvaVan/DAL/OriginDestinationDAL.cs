@@ -38,7 +38,7 @@ namespace SupplyTrack.DAL
             if (mapper == null)
                 mapper = Mapper.Instance();
 
-            return mapper.QueryForObject<OriginDestination>("SelectOriginNameCountry", id);
+            return mapper.QueryForObject<OriginDestination>("SelectOriginName", id);
         }
 
         public int SelectOrigenDestinoByLOCODE(OriginDestination param)
