@@ -31,7 +31,7 @@ namespace SupplyTrack.DAL
         {
             if (mapper == null)
                 mapper = Mapper.Instance();
-            IList<FacturaDetalleOrdenDetalle> objList = mapper.QueryForList<FacturaDetalleOrdenDetalle>("SelectFacturaDetalleByOrdenDetalle", param);
+            IList<FacturaDetalleOrdenDetalle> objList = mapper.QueryForList<FacturaDetalleOrdenDetalle>("SelectFacturaDetalleOrdenDetalle", param);
 
             return objList;
         }
