@@ -124,6 +124,8 @@ ALTER TABLE Factura ADD COLUMN IF NOT EXISTS Contrato VARCHAR(50) NULL;
 ALTER TABLE Factura ADD COLUMN IF NOT EXISTS FechaEstimadaPago DATETIME NULL;
 ALTER TABLE Factura ADD COLUMN IF NOT EXISTS Elaboro VARCHAR(50) NULL;
 ALTER TABLE Factura ADD COLUMN IF NOT EXISTS DeliveryNumber VARCHAR(50) NULL;
+-- when the ImportPedimento service last gave a sale invoice's import pedimentos (FacturaDetalleVentaDAL.UpdateSendByImportPedimento)
+ALTER TABLE Factura ADD COLUMN IF NOT EXISTS LastDateSendByImportPedimento DATETIME NULL;
 ALTER TABLE Factura ADD COLUMN IF NOT EXISTS Temporary TINYINT(1) NOT NULL DEFAULT 0;
 ALTER TABLE Factura ADD COLUMN IF NOT EXISTS TypeMiscelaneous TINYINT(1) NULL;
 ALTER TABLE Factura ADD COLUMN IF NOT EXISTS IdShippingNotice INT NULL;
@@ -387,4 +389,18 @@ CREATE TABLE IF NOT EXISTS ST_AdendaInvoiceDetail (
   ValorTotal DECIMAL(18,4) NOT NULL DEFAULT 0,
   ValorDolares DECIMAL(18,4) NOT NULL DEFAULT 0,
   Accesorios VARCHAR(200) NULL, Marca VARCHAR(50) NULL, Modelo VARCHAR(50) NULL, Submodelo VARCHAR(50) NULL, SerialNumber VARCHAR(100) NULL
+);
+
+-- The log of a sale invoice's CFDI uploaded again (Pop_SearchSaleInvoiceCFDI: who, when, the UUID and number before and
+-- after, the XML uploaded)
+CREATE TABLE IF NOT EXISTS ST_LogCfdiUpdate (
+  IdLogCfdiUpdate INT NOT NULL AUTO_INCREMENT PRIMARY KEY,
+  Login VARCHAR(50) NULL,
+  DateOfUpdate DATETIME NULL,
+  IdFactura INT NOT NULL,
+  PreviousUUID VARCHAR(50) NULL,
+  NewUUID VARCHAR(50) NULL,
+  XMLUploaded LONGTEXT NULL,
+  PreviousInvoiceNumber VARCHAR(50) NULL,
+  NewInvoiceNumber VARCHAR(50) NULL
 );
