@@ -302,7 +302,7 @@
     <asp:CheckBox ID="chkElectronicPayment" runat="server" />
     <asp:Label ID="lblUseElectronicPayment" runat="server" />
     <asp:UpdatePanel ID="UpdatePanel2" runat="server" UpdateMode="Conditional"><ContentTemplate></ContentTemplate></asp:UpdatePanel>
-    <input type="button" id="btnCalcularContribuciones" runat="server" OnServerClick="btnCalcularContribuciones_Click" />
+    <input type="button" id="btnCalcularContribuciones" runat="server" OnServerClick="btnCalcularContribuciones_Click" CausesValidation="false" />
     <table id="Table6" runat="server"><tr><td></td></tr></table>
     <img id="btnRectificacion" runat="server" alt="" />
     <input type="hidden" id="txtDesplegarRectificacion" runat="server" />
@@ -632,7 +632,7 @@
     <uc:SupplyTrackAutocompleteAdd ID="txtAutocomplete2" runat="server" />
     <asp:UpdatePanel ID="udpBotones" runat="server" UpdateMode="Conditional"><ContentTemplate></ContentTemplate></asp:UpdatePanel>
     <table><tr><td id="tdAutorizar" runat="server"></td></tr></table>
-    <input type="button" id="btnGenerateSAAIM3" runat="server" OnServerClick="GenerateSAAIM3_Click" />
+    <input type="button" id="btnGenerateSAAIM3" runat="server" OnServerClick="GenerateSAAIM3_Click" CausesValidation="false" />
     <asp:Button ID="btnEspejoSAAIM3" runat="server" OnClick="GenerateEspejoSAAIM3_Click" />
     <input type="button" id="btnSendSAAIM3" runat="server" />
     <asp:Button ID="btnGenerateDesist" runat="server" OnClick="GenerateDesist_Click" />
@@ -657,7 +657,7 @@
     <asp:Button ID="btnSTCBPedimentoCompleto" runat="server" OnClick="btnSTCBPedimentoCompleto_Click" />
     <asp:Button ID="btnSTCBPedimentoConsolidado" runat="server" OnClick="btnSTCBPedimentoConsolidado_Click" />
     <input type="button" id="btnPagarPedimento" runat="server" />
-    <input type="button" id="btnModularPedimento" runat="server" OnServerClick="btnModular_OnClick" />
+    <input type="button" id="btnModularPedimento" runat="server" OnServerClick="btnModular_OnClick" CausesValidation="false" />
     <asp:Button ID="btnEditarProveedorCompradorDestinatario" runat="server" />
     <asp:Label ID="lblError" runat="server" />
     <input type="hidden" id="txtIdPrepedimento" runat="server" />
@@ -734,7 +734,7 @@
     <ajax:MaskedEditExtender ID="meeModulacionDate2" runat="server" TargetControlID="txtFechaModulacion2" Mask="99/99/9999" MaskType="Date" />
     <ajax:MaskedEditValidator ID="mevModulacionDate2" runat="server" ControlExtender="meeModulacionDate2" ControlToValidate="txtFechaModulacion2" />
     <asp:Button ID="btnYesPedimento" runat="server" OnClick="btnYesPedimento_Click" />
-    <input type="button" id="btnNoPedimento" runat="server" OnServerClick="btnNoPedimento_Click" />
+    <input type="button" id="btnNoPedimento" runat="server" OnServerClick="btnNoPedimento_Click" CausesValidation="false" />
     <dramwind:Dialog ID="dlgGeneratePaymentRequesition" runat="server" />
     <asp:Label ID="lblCuentasBancarias" runat="server" />
     <asp:DropDownList ID="ddlCuentasBancarias" runat="server" />

@@ -11,12 +11,12 @@
     <asp:Label ID="lblProveedorCliente" runat="server" />
     <input type="hidden" id="txtIdProveedorCliente" runat="server" />
     <input type="text" id="txtProveedor" runat="server" />
-    <input type="button" id="btnProveedores" runat="server" OnServerClick="btnProveedores_ServerClick" />
+    <input type="button" id="btnProveedores" runat="server" OnServerClick="btnProveedores_ServerClick" CausesValidation="false" />
     <asp:Label ID="lblCompradorVendedor" runat="server" />
     <uc:SupplyTrackAutocompleteAdd ID="txtAutoCompBuyer" runat="server" />
     <table><tr id="tdRangoOrdenD" runat="server"><td></td></tr></table>
     <asp:TextBox ID="txtOrdenCompra" runat="server" />
-    <input type="button" id="btnOrdenCompra" runat="server" OnServerClick="btnOrdenCompra_ServerClick" />
+    <input type="button" id="btnOrdenCompra" runat="server" OnServerClick="btnOrdenCompra_ServerClick" CausesValidation="false" />
     <input type="hidden" id="txtIdOrdenCompra" runat="server" />
     <asp:DropDownList ID="cmbModCreacion" runat="server"><asp:ListItem Value="" /></asp:DropDownList>
     <table><tr id="tdFecOrdenIni" runat="server"><td></td></tr></table>
@@ -38,12 +38,12 @@
     <asp:RadioButtonList ID="rbPartes" runat="server" />
     <table><tr id="tdOptParteProv" runat="server"><td></td></tr></table>
     <asp:TextBox ID="txtNumParte" runat="server" />
-    <input type="button" id="btnPartes" runat="server" OnServerClick="btnPartes_ServerClick" />
+    <input type="button" id="btnPartes" runat="server" OnServerClick="btnPartes_ServerClick" CausesValidation="false" />
     <asp:Label ID="lblRequisition" runat="server" />
     <asp:TextBox ID="txtRequisition" runat="server" />
     <table><tr id="tdUnidadN" runat="server"><td></td></tr></table>
     <asp:TextBox ID="txtUnidadN" runat="server" />
-    <input type="button" id="btnUnidadN" runat="server" OnServerClick="btnUnidadN_ServerClick" />
+    <input type="button" id="btnUnidadN" runat="server" OnServerClick="btnUnidadN_ServerClick" CausesValidation="false" />
     <input type="hidden" id="txtIdUnidadN" runat="server" />
     <asp:DropDownList ID="ddlCostCenter" runat="server" OnSelectedIndexChanged="ddlCostCenter_SelectedIndexChanged" />
     <table><tr id="tdFecEntIni" runat="server"><td></td></tr></table>

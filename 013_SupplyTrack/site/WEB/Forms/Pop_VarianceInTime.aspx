@@ -6,7 +6,7 @@
 <asp:Content ID="Content1" ContentPlaceHolderID="ContentPlaceHolder1" runat="server">
     <asp:ScriptManager ID="scm1" runat="server" />
     <div id="lblTitle" runat="server"></div>
-    <input type="button" id="btnNew" runat="server" OnServerClick="btnNew_Click" />
+    <input type="button" id="btnNew" runat="server" OnServerClick="btnNew_Click" CausesValidation="false" />
     <table><tr id="trControls" runat="server"><td></td></tr></table>
     <asp:TextBox ID="txtDateStart" runat="server" />
     <dramcale:Calendar ID="calStart" runat="server" />
