@@ -158,6 +158,14 @@ CREATE TABLE IF NOT EXISTS ST_WMSLocation (
 INSERT IGNORE INTO ST_WMSLocation (IdWMSLocation, IdLocation, Code, Description, IdStatusWMS, Predeterminado, Rejected) VALUES
   (11701, 11702, 'R01-N1', 'Rack 1 nivel 1', 1, 1, 0), (11702, 11702, 'REJ-01', 'Rechazos', 2, 0, 1),
   (11703, 11702, 'R01-N2', 'Rack 1 nivel 2', 1, 0, 0);
+-- Received lines sent to a submaquila supplier with the process they undergo (Pag_WMSReception's submaquila dialog:
+-- SubMaquilaDAL; dropped with the reception's line)
+CREATE TABLE IF NOT EXISTS ST_SubMaquilaMovement (
+  IdSubMaquilaMovement INT NOT NULL AUTO_INCREMENT PRIMARY KEY,
+  IdReceptionDetail INT NOT NULL,
+  IdSupplier INT NOT NULL,
+  ProcessDescription VARCHAR(500) NULL
+);
 -- A storage place's code under its parents' (WMSLocationBLL: "parent / code", unique at the location)
 ALTER TABLE ST_WMSLocation ADD COLUMN IF NOT EXISTS STCode VARCHAR(500) NULL;
 UPDATE ST_WMSLocation SET STCode = Code WHERE STCode IS NULL AND IdWMSLocationP IS NULL;
