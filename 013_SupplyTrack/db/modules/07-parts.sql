@@ -847,3 +847,6 @@ BEGIN
   ORDER BY d.LoadDate, d.IdMaterialHTSConfigDetail;
 END //
 DELIMITER ;
+
+-- Pop_IdentificadoresXMaterial's add, edit and delete write the action log (LogActionBLL reads the page's form by its file name)
+INSERT IGNORE INTO WebForms (IdWebForm, WebFormName) VALUES (10701, 'Pop_IdentificadoresXMaterial.aspx');

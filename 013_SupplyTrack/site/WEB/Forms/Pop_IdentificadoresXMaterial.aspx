@@ -3,13 +3,15 @@
 <asp:Content ID="Content1" ContentPlaceHolderID="ContentPlaceHolder1" runat="server">
     <asp:HiddenField ID="hdnTipoOperacion" runat="server" />
     <asp:Label ID="lblTitle" runat="server" />
-    <asp:Button ID="btnNew" runat="server" />
+    <asp:Button ID="btnNew" runat="server" OnClick="New_IdentificadoresXMaterial" />
     <asp:Button ID="btnClose" runat="server" />
     <asp:Label ID="lblMsg" runat="server" />
     <asp:GridView ID="grdIdentificadores" runat="server" AutoGenerateColumns="false" ShowFooter="true" OnPageIndexChanging="grdIdentificadores_PageIndexChanging" OnRowUpdating="grdIdentificadores_RowUpdating" OnRowEditing="grdIdentificadores_RowEditing" OnRowCancelingEdit="grdIdentificadores_RowCancelingEdit" OnRowCommand="grdIdentificadores_RowCommand" OnRowDeleting="grdIdentificadores_RowDeleting" OnRowDataBound="grdIdentificadores_RowDataBound">
         <Columns>
-            <asp:TemplateField><ItemTemplate><asp:Label ID="lblIdentificador" runat="server" Text='<%# Eval("Identificador") %>' /></ItemTemplate>
-                <FooterTemplate><asp:DropDownList ID="ddlIdentificadorN" runat="server" /></FooterTemplate></asp:TemplateField>
+            <asp:TemplateField><ItemTemplate><asp:Label ID="lblIdentificador" runat="server" Text='<%# Eval("Identificador") %>' />
+                <asp:Label ID="lblClavePedimento" runat="server" /><asp:HiddenField ID="hdnIdClavePedimento" runat="server" Value='<%# Eval("IdClavePedimento") %>' /></ItemTemplate>
+                <FooterTemplate><asp:DropDownList ID="ddlIdentificadorN" runat="server" DataSource='<%# identificadores() %>' DataTextField="Identificador" DataValueField="IdIdentificador" />
+                <asp:DropDownList ID="ddlAddClavePedimento" runat="server" /></FooterTemplate></asp:TemplateField>
             <asp:TemplateField><ItemTemplate><asp:Label ID="lblDescripcion" runat="server" Text='<%# Eval("Descripcion") %>' /></ItemTemplate>
                 <FooterTemplate><asp:Label ID="lblDescripcionN" runat="server" /></FooterTemplate></asp:TemplateField>
             <asp:TemplateField><ItemTemplate><asp:TextBox ID="txtComplemento1" runat="server" Text='<%# Eval("Complemento1") %>' /></ItemTemplate>
@@ -19,7 +21,7 @@
             <asp:TemplateField><ItemTemplate><asp:TextBox ID="txtComplemento3" runat="server" Text='<%# Eval("Complemento3") %>' /></ItemTemplate>
                 <FooterTemplate><asp:TextBox ID="txtComplemento3N" runat="server" /></FooterTemplate></asp:TemplateField>
             <asp:TemplateField><ItemTemplate><asp:Button ID="btnEdit" runat="server" CommandName="Edit" /><asp:Button ID="btnDelete" runat="server" CommandName="Delete" /></ItemTemplate>
-                <FooterTemplate><asp:Button ID="btnAdd" runat="server" CommandName="New" /></FooterTemplate></asp:TemplateField>
+                <FooterTemplate><asp:Button ID="btnAdd" runat="server" CommandName="AddNew" /></FooterTemplate></asp:TemplateField>
         </Columns>
     </asp:GridView>
 </asp:Content>
