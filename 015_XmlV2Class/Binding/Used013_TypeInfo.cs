@@ -360,21 +360,6 @@ namespace XmlV2Class.InventoryAdjustment
 		public static readonly int _altova_mi_altova_PartNumberType_altova_Value;
 	}
 }
-namespace XmlV2Class.Logistic_Route
-{
-	public partial class Logistic_Route_TypeInfo
-	{
-		public static readonly int _altova_mi_altova_Destination_altova_LOCODE, _altova_mi_altova_Destination_altova_Name;
-		public static readonly int _altova_mi_altova_Destination_altova_ZIPCode, _altova_mi_altova_Distance_altova_MeasureUnit2;
-		public static readonly int _altova_mi_altova_Distance_altova_Quantity, _altova_mi_altova_Origin_altova_LOCODE;
-		public static readonly int _altova_mi_altova_Origin_altova_Name, _altova_mi_altova_Origin_altova_ZIPCode;
-		public static readonly int _altova_mi_altova_Port_altova_LOCODE, _altova_mi_altova_Port_altova_Name;
-		public static readonly int _altova_mi_altova_Port_altova_ZIPCode, _altova_mi_altova_TransitTime_altova_MeasureUnit2;
-		public static readonly int _altova_mi_altova_TransitTime_altova_Quantity, _altova_ti_altova_Destination;
-		public static readonly int _altova_ti_altova_Distance, _altova_ti_altova_Origin;
-		public static readonly int _altova_ti_altova_Port, _altova_ti_altova_TransitTime;
-	}
-}
 namespace XmlV2Class.Package
 {
 	public partial class Package_TypeInfo

@@ -639,35 +639,35 @@ namespace XmlV2Class.Logistic_Route
 	public partial class Distance : TypeBase<Distance>
 	{
 		public Distance(XmlNode init) : base(init) { }
-		public MemberElement<MeasureUnit> MeasureUnit2 { get { return new MemberElement<MeasureUnit>(this, T.binder.Members[T._altova_mi_altova_Distance_altova_MeasureUnit2], n => new MeasureUnit(n)); } }
-		public MemberAttribute<string> Quantity { get { return new MemberAttribute<string>(this, T.binder.Members[T._altova_mi_altova_Distance_altova_Quantity]); } }
+		public MemberElement<MeasureUnit> MeasureUnit2 { get { return new MemberElement<MeasureUnit>(this, T.binder.Members[T._altova_mi_altova_Measure_altova_MeasureUnit2], n => new MeasureUnit(n)); } }
+		public MemberAttribute<string> Quantity { get { return new MemberAttribute<string>(this, T.binder.Members[T._altova_mi_altova_Measure_altova_Quantity]); } }
 	}
 	public partial class Port : TypeBase<Port>
 	{
 		public Port(XmlNode init) : base(init) { }
-		public MemberAttribute<string> LOCODE { get { return new MemberAttribute<string>(this, T.binder.Members[T._altova_mi_altova_Port_altova_LOCODE]); } }
-		public MemberAttribute<string> Name { get { return new MemberAttribute<string>(this, T.binder.Members[T._altova_mi_altova_Port_altova_Name]); } }
-		public MemberAttribute<string> ZIPCode { get { return new MemberAttribute<string>(this, T.binder.Members[T._altova_mi_altova_Port_altova_ZIPCode]); } }
+		public MemberAttribute<string> LOCODE { get { return new MemberAttribute<string>(this, T.binder.Members[T._altova_mi_altova_LocationPort_altova_LOCODE]); } }
+		public MemberAttribute<string> Name { get { return new MemberAttribute<string>(this, T.binder.Members[T._altova_mi_altova_LocationPort_altova_Name]); } }
+		public MemberAttribute<string> ZIPCode { get { return new MemberAttribute<string>(this, T.binder.Members[T._altova_mi_altova_LocationPort_altova_ZIPCode]); } }
 	}
 	public partial class Destination : TypeBase<Destination>
 	{
 		public Destination(XmlNode init) : base(init) { }
-		public MemberAttribute<string> LOCODE { get { return new MemberAttribute<string>(this, T.binder.Members[T._altova_mi_altova_Destination_altova_LOCODE]); } }
-		public MemberAttribute<string> Name { get { return new MemberAttribute<string>(this, T.binder.Members[T._altova_mi_altova_Destination_altova_Name]); } }
-		public MemberAttribute<string> ZIPCode { get { return new MemberAttribute<string>(this, T.binder.Members[T._altova_mi_altova_Destination_altova_ZIPCode]); } }
+		public MemberAttribute<string> LOCODE { get { return new MemberAttribute<string>(this, T.binder.Members[T._altova_mi_altova_LocationPort_altova_LOCODE]); } }
+		public MemberAttribute<string> Name { get { return new MemberAttribute<string>(this, T.binder.Members[T._altova_mi_altova_LocationPort_altova_Name]); } }
+		public MemberAttribute<string> ZIPCode { get { return new MemberAttribute<string>(this, T.binder.Members[T._altova_mi_altova_LocationPort_altova_ZIPCode]); } }
 	}
 	public partial class Origin : TypeBase<Origin>
 	{
 		public Origin(XmlNode init) : base(init) { }
-		public MemberAttribute<string> LOCODE { get { return new MemberAttribute<string>(this, T.binder.Members[T._altova_mi_altova_Origin_altova_LOCODE]); } }
-		public MemberAttribute<string> Name { get { return new MemberAttribute<string>(this, T.binder.Members[T._altova_mi_altova_Origin_altova_Name]); } }
-		public MemberAttribute<string> ZIPCode { get { return new MemberAttribute<string>(this, T.binder.Members[T._altova_mi_altova_Origin_altova_ZIPCode]); } }
+		public MemberAttribute<string> LOCODE { get { return new MemberAttribute<string>(this, T.binder.Members[T._altova_mi_altova_LocationPort_altova_LOCODE]); } }
+		public MemberAttribute<string> Name { get { return new MemberAttribute<string>(this, T.binder.Members[T._altova_mi_altova_LocationPort_altova_Name]); } }
+		public MemberAttribute<string> ZIPCode { get { return new MemberAttribute<string>(this, T.binder.Members[T._altova_mi_altova_LocationPort_altova_ZIPCode]); } }
 	}
 	public partial class TransitTime : TypeBase<TransitTime>
 	{
 		public TransitTime(XmlNode init) : base(init) { }
-		public MemberElement<MeasureUnit> MeasureUnit2 { get { return new MemberElement<MeasureUnit>(this, T.binder.Members[T._altova_mi_altova_TransitTime_altova_MeasureUnit2], n => new MeasureUnit(n)); } }
-		public MemberAttribute<string> Quantity { get { return new MemberAttribute<string>(this, T.binder.Members[T._altova_mi_altova_TransitTime_altova_Quantity]); } }
+		public MemberElement<MeasureUnit> MeasureUnit2 { get { return new MemberElement<MeasureUnit>(this, T.binder.Members[T._altova_mi_altova_Measure_altova_MeasureUnit2], n => new MeasureUnit(n)); } }
+		public MemberAttribute<string> Quantity { get { return new MemberAttribute<string>(this, T.binder.Members[T._altova_mi_altova_Measure_altova_Quantity]); } }
 	}
 }
 namespace XmlV2Class.MaterialVariances

@@ -306,3 +306,10 @@ ALTER TABLE ST_ServiceQuote ADD COLUMN IF NOT EXISTS LastTransference DATETIME N
 -- The units of an equipment type's weight and volume capacities (EquipmentDAL.InsertEquipment, an order's equipment loaded
 -- by WSTransfer), which Pag_Quote's line shows beside the capacities
 ALTER TABLE ST_CatEquipmentType ADD COLUMN IF NOT EXISTS IdUnitWeight INT NULL, ADD COLUMN IF NOT EXISTS IdUnitVolume INT NULL;
+
+-- A via's distance from the port before (ViasXRutaLogisticaDAL.InsertViasXRutaLogistica)
+ALTER TABLE ST_ViasXRutaLogistica ADD COLUMN IF NOT EXISTS DistanciaTramo DOUBLE NULL;
+-- The logistic routes' document type of the transfer web service (WSTransfer.DataTransfer, document LogisticRoutes:
+-- RutaLogisticaBLL.LoadXML), without XSD or XSLT
+INSERT IGNORE INTO ST_WebService (IdWebService, WebServiceName, Name, Url, Xsd, Xslt, DisplayName, Active) VALUES
+  (1501, 'WSTransfer', 'LogisticRoutes', NULL, '', '', 'Rutas logísticas', 1);
