@@ -360,21 +360,6 @@ namespace XmlV2Class.InventoryAdjustment
 		public static readonly int _altova_mi_altova_PartNumberType_altova_Value;
 	}
 }
-namespace XmlV2Class.Package
-{
-	public partial class Package_TypeInfo
-	{
-		public static readonly int _altova_mi_altova_Height_altova_Quantity, _altova_mi_altova_Length_altova_Quantity;
-		public static readonly int _altova_mi_altova_Name_altova_Culture, _altova_mi_altova_Name_altova_DisplayDescription;
-		public static readonly int _altova_mi_altova_SupplierCustomer_altova_CompanyNumber, _altova_mi_altova_Type_altova_Active;
-		public static readonly int _altova_mi_altova_Type_altova_Code, _altova_mi_altova_Type_altova_Name;
-		public static readonly int _altova_mi_altova_Weight_altova_Quantity, _altova_mi_altova_Width_altova_Quantity;
-		public static readonly int _altova_ti_altova_Height, _altova_ti_altova_Length;
-		public static readonly int _altova_ti_altova_Name, _altova_ti_altova_SupplierCustomer;
-		public static readonly int _altova_ti_altova_Type, _altova_ti_altova_Weight;
-		public static readonly int _altova_ti_altova_Width;
-	}
-}
 namespace XmlV2Class.PartUnitMeasureConversion
 {
 	public partial class PartUnitMeasureConversion_TypeInfo

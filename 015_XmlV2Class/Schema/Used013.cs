@@ -731,40 +731,40 @@ namespace XmlV2Class.Package
 	public partial class SupplierCustomer : TypeBase<SupplierCustomer>
 	{
 		public SupplierCustomer(XmlNode init) : base(init) { }
-		public MemberAttribute<string> CompanyNumber { get { return new MemberAttribute<string>(this, T.binder.Members[T._altova_mi_altova_SupplierCustomer_altova_CompanyNumber]); } }
+		public MemberAttribute<string> CompanyNumber { get { return new MemberAttribute<string>(this, T.binder.Members[T._altova_mi_altova_Entity_altova_CompanyNumber]); } }
 	}
 	public partial class Type : TypeBase<Type>
 	{
 		public Type(XmlNode init) : base(init) { }
-		public MemberAttribute<bool> Active { get { return new MemberAttribute<bool>(this, T.binder.Members[T._altova_mi_altova_Type_altova_Active]); } }
-		public MemberAttribute<string> Code { get { return new MemberAttribute<string>(this, T.binder.Members[T._altova_mi_altova_Type_altova_Code]); } }
-		public MemberElement<Name> Name { get { return new MemberElement<Name>(this, T.binder.Members[T._altova_mi_altova_Type_altova_Name], n => new Name(n)); } }
+		public MemberAttribute<bool> Active { get { return new MemberAttribute<bool>(this, T.binder.Members[T._altova_mi_altova_PackageType_altova_Active]); } }
+		public MemberAttribute<string> Code { get { return new MemberAttribute<string>(this, T.binder.Members[T._altova_mi_altova_PackageType_altova_Code]); } }
+		public MemberElement<Name> Name { get { return new MemberElement<Name>(this, T.binder.Members[T._altova_mi_altova_PackageType_altova_Name], n => new Name(n)); } }
 	}
 	public partial class Weight : TypeBase<Weight>
 	{
 		public Weight(XmlNode init) : base(init) { }
-		public MemberAttribute<decimal> Quantity { get { return new MemberAttribute<decimal>(this, T.binder.Members[T._altova_mi_altova_Weight_altova_Quantity]); } }
+		public MemberAttribute<decimal> Quantity { get { return new MemberAttribute<decimal>(this, T.binder.Members[T._altova_mi_altova_Measure_altova_Quantity]); } }
 	}
 	public partial class Height : TypeBase<Height>
 	{
 		public Height(XmlNode init) : base(init) { }
-		public MemberAttribute<decimal> Quantity { get { return new MemberAttribute<decimal>(this, T.binder.Members[T._altova_mi_altova_Height_altova_Quantity]); } }
+		public MemberAttribute<decimal> Quantity { get { return new MemberAttribute<decimal>(this, T.binder.Members[T._altova_mi_altova_Measure_altova_Quantity]); } }
 	}
 	public partial class Length : TypeBase<Length>
 	{
 		public Length(XmlNode init) : base(init) { }
-		public MemberAttribute<decimal> Quantity { get { return new MemberAttribute<decimal>(this, T.binder.Members[T._altova_mi_altova_Length_altova_Quantity]); } }
+		public MemberAttribute<decimal> Quantity { get { return new MemberAttribute<decimal>(this, T.binder.Members[T._altova_mi_altova_Measure_altova_Quantity]); } }
 	}
 	public partial class Width : TypeBase<Width>
 	{
 		public Width(XmlNode init) : base(init) { }
-		public MemberAttribute<decimal> Quantity { get { return new MemberAttribute<decimal>(this, T.binder.Members[T._altova_mi_altova_Width_altova_Quantity]); } }
+		public MemberAttribute<decimal> Quantity { get { return new MemberAttribute<decimal>(this, T.binder.Members[T._altova_mi_altova_Measure_altova_Quantity]); } }
 	}
 	public partial class Name : TypeBase<Name>
 	{
 		public Name(XmlNode init) : base(init) { }
-		public MemberAttribute<string> Culture { get { return new MemberAttribute<string>(this, T.binder.Members[T._altova_mi_altova_Name_altova_Culture]); } }
-		public MemberAttribute<string> DisplayDescription { get { return new MemberAttribute<string>(this, T.binder.Members[T._altova_mi_altova_Name_altova_DisplayDescription]); } }
+		public MemberAttribute<string> Culture { get { return new MemberAttribute<string>(this, T.binder.Members[T._altova_mi_altova_Description_altova_Culture]); } }
+		public MemberAttribute<string> DisplayDescription { get { return new MemberAttribute<string>(this, T.binder.Members[T._altova_mi_altova_Description_altova_DisplayDescription]); } }
 	}
 }
 namespace XmlV2Class.Pre_Packing_List

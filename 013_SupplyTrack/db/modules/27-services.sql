@@ -983,3 +983,11 @@ BEGIN
   DROP TEMPORARY TABLE tmp_SyncObjects;
 END //
 DELIMITER ;
+-- WSTransfer's PackageSettings document (PackageSettingsBLL.LoadXML): its type without XSD or XSLT, and when a package
+-- setting last came in (PackageSettingsDAL.UpdateLastTransference)
+INSERT IGNORE INTO ST_WebService (IdWebService, WebServiceName, Name, Url, Xsd, Xslt, DisplayName, Active) VALUES
+  (2701, 'WSTransfer', 'PackageSettings', NULL, '', '', 'Configuración de empaques', 1);
+ALTER TABLE ST_PackageSettings ADD COLUMN IF NOT EXISTS LastTransference DATETIME NULL;
+-- the package use types (GT_CATALOGOS domain 60) a package setting names
+INSERT IGNORE INTO GT_CATALOGOS (IdCatalogo, IdDominio, Codigo, Nombre, Name, Activo) VALUES
+  (2761, 60, 'RET', 'Retornable', 'Returnable', 1), (2762, 60, 'EXP', 'Expendable', 'Expendable', 1);
