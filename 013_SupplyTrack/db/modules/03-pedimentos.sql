@@ -1661,3 +1661,9 @@ CREATE TABLE IF NOT EXISTS GT_RelatedFilesPaymentRequisitionToPedimento (
   SendDate DATETIME NOT NULL,
   Error TINYINT(1) NOT NULL DEFAULT 0
 );
+-- WSTransfer's Pedimentos document (PedimentoBLL.LoadXML): its type without XSD or XSLT, and the numeric codes of the
+-- fees its contributions name (the SAT's fee codes: DTA 1, IVA 3, IGI 6)
+INSERT IGNORE INTO ST_WebService (IdWebService, WebServiceName, Name, Url, Xsd, Xslt, DisplayName, Active) VALUES
+  (301, 'WSTransfer', 'Pedimentos', NULL, '', '', 'Pedimentos', 1);
+UPDATE GT_Cuotas SET CodigoNumerico = CASE Clave WHEN 'DTA' THEN '1' WHEN 'IVA' THEN '3' ELSE '6' END
+WHERE IdCuota IN (10301, 10302, 10303) AND CodigoNumerico IS NULL;
