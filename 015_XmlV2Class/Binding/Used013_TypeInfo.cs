@@ -300,7 +300,7 @@ namespace XmlV2Class.Release_Order
 		public static readonly int _altova_mi_altova_Entity_altova_Type2, _altova_mi_altova_Entity_altova_Url;
 		public static readonly int _altova_mi_altova_Entity_altova_Urllogo, _altova_mi_altova_Entity_altova_ZIPCode;
 		public static readonly int _altova_mi_altova_Events_altova_Log2, _altova_mi_altova_Location_altova_Active;
-		public static readonly int _altova_mi_altova_EventsType_altova_Event2, _altova_mi_altova_EventsType_altova_Log2;
+		public static readonly int _altova_mi_altova_EventsType_altova_Event2, _altova_mi_altova_EventsType_altova_Log2, _altova_ti_altova_Event; // Event: the type that names Event2 "Event"
 		public static readonly int _altova_mi_altova_Location_altova_Address, _altova_mi_altova_Location_altova_Default2;
 		public static readonly int _altova_mi_altova_Location_altova_Description2, _altova_mi_altova_Location_altova_ISOCity;
 		public static readonly int _altova_mi_altova_Location_altova_ISOCountry, _altova_mi_altova_Location_altova_ISOState;

@@ -353,3 +353,10 @@ VALUES (801, 'GenerateConsumption', '', 0, '2026-12-01 06:00:00', 5, 10, 0, 1, '
 INSERT IGNORE INTO TaskLog (IdTaskLog, IdTask, ExecutionDateUTC, EndDateUTC, ResultMessage, Error) VALUES
   (801, 801, '2026-12-01 06:00:00', '2026-12-01 06:01:00', 'Successful execution\nSales order SO-0801 has no actual BOM for model M07-ENSAMBLE', 0),
   (802, 801, '2026-12-02 06:00:00', '2026-12-02 06:01:00', 'Sales order SO-0802 has no actual BOM for model M07-ENSAMBLE', 0);
+-- WSTransfer's ReleaseOrders document (ReleaseBLL.LoadXML): its type without XSD or XSLT
+INSERT IGNORE INTO ST_WebService (IdWebService, WebServiceName, Name, Url, Xsd, Xslt, DisplayName, Active) VALUES
+  (801, 'WSTransfer', 'ReleaseOrders', NULL, '', '', 'Liberaciones', 1);
+-- when a release last came in (ReleaseDAL.UpdateLastTransference), and a supplier location that confirms its releases
+-- finally by itself (UbicacionDAL.SelectAutoReleaseFinalConfirmation)
+ALTER TABLE ST_Release ADD COLUMN IF NOT EXISTS LastTransference DATETIME NULL;
+ALTER TABLE GT_UBICACIONES ADD COLUMN IF NOT EXISTS AutoReleaseFinalConfirmation TINYINT(1) NOT NULL DEFAULT 0;
