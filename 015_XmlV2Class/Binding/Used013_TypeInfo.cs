@@ -300,7 +300,7 @@ namespace XmlV2Class.Release_Order
 		public static readonly int _altova_mi_altova_Entity_altova_Type2, _altova_mi_altova_Entity_altova_Url;
 		public static readonly int _altova_mi_altova_Entity_altova_Urllogo, _altova_mi_altova_Entity_altova_ZIPCode;
 		public static readonly int _altova_mi_altova_Events_altova_Log2, _altova_mi_altova_Location_altova_Active;
-		public static readonly int _altova_mi_altova_EventsType_altova_Event2, _altova_mi_altova_EventsType_altova_Log2;
+		public static readonly int _altova_mi_altova_EventsType_altova_Event2, _altova_mi_altova_EventsType_altova_Log2, _altova_ti_altova_Event; // Event: the type that names Event2 "Event"
 		public static readonly int _altova_mi_altova_Location_altova_Address, _altova_mi_altova_Location_altova_Default2;
 		public static readonly int _altova_mi_altova_Location_altova_Description2, _altova_mi_altova_Location_altova_ISOCity;
 		public static readonly int _altova_mi_altova_Location_altova_ISOCountry, _altova_mi_altova_Location_altova_ISOState;
@@ -358,36 +358,6 @@ namespace XmlV2Class.InventoryAdjustment
 	public partial class InventoryAdjustment_TypeInfo
 	{
 		public static readonly int _altova_mi_altova_PartNumberType_altova_Value;
-	}
-}
-namespace XmlV2Class.Logistic_Route
-{
-	public partial class Logistic_Route_TypeInfo
-	{
-		public static readonly int _altova_mi_altova_Destination_altova_LOCODE, _altova_mi_altova_Destination_altova_Name;
-		public static readonly int _altova_mi_altova_Destination_altova_ZIPCode, _altova_mi_altova_Distance_altova_MeasureUnit2;
-		public static readonly int _altova_mi_altova_Distance_altova_Quantity, _altova_mi_altova_Origin_altova_LOCODE;
-		public static readonly int _altova_mi_altova_Origin_altova_Name, _altova_mi_altova_Origin_altova_ZIPCode;
-		public static readonly int _altova_mi_altova_Port_altova_LOCODE, _altova_mi_altova_Port_altova_Name;
-		public static readonly int _altova_mi_altova_Port_altova_ZIPCode, _altova_mi_altova_TransitTime_altova_MeasureUnit2;
-		public static readonly int _altova_mi_altova_TransitTime_altova_Quantity, _altova_ti_altova_Destination;
-		public static readonly int _altova_ti_altova_Distance, _altova_ti_altova_Origin;
-		public static readonly int _altova_ti_altova_Port, _altova_ti_altova_TransitTime;
-	}
-}
-namespace XmlV2Class.Package
-{
-	public partial class Package_TypeInfo
-	{
-		public static readonly int _altova_mi_altova_Height_altova_Quantity, _altova_mi_altova_Length_altova_Quantity;
-		public static readonly int _altova_mi_altova_Name_altova_Culture, _altova_mi_altova_Name_altova_DisplayDescription;
-		public static readonly int _altova_mi_altova_SupplierCustomer_altova_CompanyNumber, _altova_mi_altova_Type_altova_Active;
-		public static readonly int _altova_mi_altova_Type_altova_Code, _altova_mi_altova_Type_altova_Name;
-		public static readonly int _altova_mi_altova_Weight_altova_Quantity, _altova_mi_altova_Width_altova_Quantity;
-		public static readonly int _altova_ti_altova_Height, _altova_ti_altova_Length;
-		public static readonly int _altova_ti_altova_Name, _altova_ti_altova_SupplierCustomer;
-		public static readonly int _altova_ti_altova_Type, _altova_ti_altova_Weight;
-		public static readonly int _altova_ti_altova_Width;
 	}
 }
 namespace XmlV2Class.PartUnitMeasureConversion
