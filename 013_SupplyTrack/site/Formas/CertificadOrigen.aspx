@@ -86,7 +86,7 @@
     <asp:Label ID="lblParticipant" runat="server" />
     <div id="divProductores" runat="server"></div>
     <asp:CheckBoxList ID="ChkListProducers" runat="server" />
-    <input type="button" id="btnProductores" runat="server" OnServerClick="btnProductores_ServerClick" />
+    <input type="button" id="btnProductores" runat="server" OnServerClick="btnProductores_ServerClick" CausesValidation="false" />
     <asp:CustomValidator ID="custProductores" runat="server" />
     <textarea id="txtObserv" runat="server"></textarea>
     <input type="button" id="btnObserv" runat="server" />

@@ -5,7 +5,7 @@
 <%@ Register TagPrefix="dramwind" Namespace="DrameTec.Window" Assembly="DrameTec" %>
 <div id="lblTitulo" runat="server"></div>
 <asp:Button ID="btnPrint" runat="server" OnClick="btnPrint_Click" CausesValidation="false" />
-<input type="button" id="btnSearch" runat="server" onserverclick="btnSearch_Click" />
+<input type="button" id="btnSearch" runat="server" onserverclick="btnSearch_Click" CausesValidation="false" />
 <asp:Button ID="btnNew" runat="server" OnClick="btnNew_Click" CausesValidation="false" />
 <asp:Button ID="btnNewSearch" runat="server" OnClick="btnNewSearch_Click" CausesValidation="false" />
 <table>
