@@ -19,7 +19,7 @@
     <asp:TextBox ID="txtHTSCode" runat="server" />
     <asp:Label ID="lblHTSCodeValue" runat="server" />
     <a id="lnkFraccion" runat="server"></a>
-    <input type="button" id="btnTarifa" runat="server" onserverclick="btnTarifa_ServerClick" />
+    <input type="button" id="btnTarifa" runat="server" onserverclick="btnTarifa_ServerClick" CausesValidation="false" />
     <a id="lnkSummaryHTS" runat="server"></a>
     <asp:Label ID="lblTypeOfMaterial" runat="server" />
     <asp:DropDownList ID="ddlTypeOfMaterial" runat="server" />
