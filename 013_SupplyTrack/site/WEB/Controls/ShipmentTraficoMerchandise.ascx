@@ -200,7 +200,7 @@
     </dramwind:Dialog>
     <dramwind:Dialog ID="dlgSubdivisionInvoice" runat="server">
         <asp:RadioButtonList ID="rblInvoiceSubdivision" runat="server"><asp:ListItem Value="IC" Selected="True" /><asp:ListItem Value="PI" /></asp:RadioButtonList>
-        <input type="button" id="btnCancelSubdivision" runat="server" onserverclick="btnCancelSubdivision_Click" />
+        <input type="button" id="btnCancelSubdivision" runat="server" onserverclick="btnCancelSubdivision_Click" CausesValidation="false" />
         <asp:Button ID="btnContinueSubdivision" runat="server" OnClick="btnContinueSubdivision_Click" />
     </dramwind:Dialog>
 </ContentTemplate></asp:UpdatePanel>
