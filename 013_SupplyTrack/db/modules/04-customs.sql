@@ -398,6 +398,18 @@ CREATE TABLE IF NOT EXISTS ST_SsPKYKSolution (
   Currency INT NULL,
   IsSolution TINYINT(1) NOT NULL DEFAULT 0
 );
+-- the users involved in a case's process and in a process's solution (IDCaseSolution: ST_SsPKYKSolution.IDCaseProcessSolution),
+-- told of the case (Pop_6sPKYK: PartyInvolvedSsPKYKDAL)
+CREATE TABLE IF NOT EXISTS ST_SsPKYKPartyInvolvedProcess (
+  IDCaseProcess INT NOT NULL,
+  UserInvolved VARCHAR(50) NOT NULL,
+  PRIMARY KEY (IDCaseProcess, UserInvolved)
+);
+CREATE TABLE IF NOT EXISTS ST_SsPKYKPartyInvolvedSolution (
+  IDCaseSolution INT NOT NULL,
+  UserInvolved VARCHAR(50) NOT NULL,
+  PRIMARY KEY (IDCaseSolution, UserInvolved)
+);
 -- Value manifests by pedimento (Pag_ValueManifestByPed, NManifestacionValorBLL): the manifest, its totals, the RFCs
 -- that may consult it, its COVEs with their invoices, its VUCEM files (request, answer, acuse), the send confirmations
 -- and VUCEM's messages. The acuse goes to ST_MVDatosAcuse (schema.sql).
