@@ -31,7 +31,7 @@ namespace SupplyTrack.WS
             LoginInfo _info = WebServiceClass.GetLoginInfo(log,pwd);
             CaseSolutionBLL bll = new CaseSolutionBLL(_info);
             CaseSolution finder = new CaseSolution();
-            finder.strSearch = value;
+            finder.strSearch = JsonConvert.DeserializeObject<ObjectWS>(value).Value;
             finder.Culture = _info.Culture;
 
             IList<ObjectWS> list = bll.SelectCaseSolutionWS(finder);

@@ -2538,7 +2538,7 @@ namespace SupplyTrack.WEB.Forms
             WasteBLL wasteBLL = new WasteBLL(oLoginInfo);
             Waste waste = new Waste();
 
-            waste.strSearch = value;
+            waste.strSearch = Newtonsoft.Json.JsonConvert.DeserializeObject<ObjectWS>(value).Value;
             waste.Culture = oLoginInfo.Culture;
             waste.IDCaseSolution = idSolution;
             IList<ObjectWS> list = wasteBLL.SelectWasteWS(waste);
