@@ -376,6 +376,8 @@ CREATE TABLE IF NOT EXISTS ST_CustomBrokerbyCustomer (
   IdShipToLocation INT NOT NULL,
   ModifiedDate DATETIME NOT NULL DEFAULT CURRENT_TIMESTAMP
 );
+-- The customs broker a customer's part is sent through (PartsXSupplierDAL.UpdateCustomBroker)
+ALTER TABLE GT_PartesProveedor ADD COLUMN IF NOT EXISTS IdCustomBroker INT NULL;
 -- SalesOrder.AddSalesOrders: an order line's purchase unit and quantity, its unit of measure, the quantity confirmed, its
 -- description, delivery date, whether it is blocked, its comments and when the ERP last changed it
 ALTER TABLE ST_PartesXOrdenCompra ADD COLUMN IF NOT EXISTS IdUMC INT NULL, ADD COLUMN IF NOT EXISTS IdUMP INT NULL,
