@@ -1235,10 +1235,12 @@ BEGIN
 END //
 DELIMITER ;
 -- the document type a SAAI M3 file is attached to its pedimentos under (AttachedFileBLL.AttachFile, AttachmentsPedimento)
--- and the one the payment files are attached under (TransferenciaPagos, GALDARIO: the pedimento)
+-- and the one the payment files are attached under (TransferenciaPagos, GALDARIO: the pedimento) and the validator's
+-- answer (ERR/CLA) under (RelatedFilesSAAIM3ToPedimentoBLL.ProcesarArchivoERR, Prepedimentos)
 INSERT IGNORE INTO ST_DocumentType (IdDocumentType, Code, Nombre, Name) VALUES
   (401, 'AttachmentsPedimento', 'Anexos del pedimento', 'Import/export form attachments'),
-  (402, 'GALDARIO', 'Pedimento (archivos de pago)', 'Import/export form (payment files)');
+  (402, 'GALDARIO', 'Pedimento (archivos de pago)', 'Import/export form (payment files)'),
+  (403, 'Prepedimentos', 'Pedimento (respuestas del validador)', 'Import/export form (validator answers)');
 
 -- The status of a pedimento against the SAT's (Pop_GeneralPedimentoStatus: SATPedimentoBLL.GeneraStatusPedimento runs
 -- ST_CreatePedimentoFromSAT, GLOSABLL reads the status and its checks): one status per patent, number and section
