@@ -73,16 +73,55 @@
     </asp:GridView>
     <dramwind:Dialog ID="dlgPrecioPorPagar" runat="server" />
     <asp:UpdatePanel ID="UpdatePanelPrecioPorPagar" runat="server" UpdateMode="Conditional"><ContentTemplate></ContentTemplate></asp:UpdatePanel>
-    <asp:GridView ID="grddlgPrecioPorPagar" runat="server" AutoGenerateColumns="true" OnPageIndexChanging="grddlgPrecioPorPagar_OnPageIndexChanging" OnRowCommand="grddlgPrecioPorPagar_RowCommand" OnRowDeleting="grddlgPrecioPorPagar_OnRowDeleting" />
+    <asp:GridView ID="grddlgPrecioPorPagar" runat="server" AutoGenerateColumns="false" ShowFooter="true" DataKeyNames="IdMVPrecioPorPagar" OnPageIndexChanging="grddlgPrecioPorPagar_OnPageIndexChanging" OnRowCommand="grddlgPrecioPorPagar_RowCommand" OnRowDeleting="grddlgPrecioPorPagar_OnRowDeleting">
+      <Columns>
+        <asp:TemplateField><ItemTemplate><%# Eval("FechaPago") %></ItemTemplate><FooterTemplate><asp:TextBox ID="txtdlgPrecioPorPagarFechaPago" runat="server" /></FooterTemplate></asp:TemplateField>
+        <asp:TemplateField><ItemTemplate><%# Eval("Total") %></ItemTemplate><FooterTemplate><asp:TextBox ID="txtdlgPrecioPorPagarTotal" runat="server" /></FooterTemplate></asp:TemplateField>
+        <asp:TemplateField><ItemTemplate><%# Eval("TipoPago") %></ItemTemplate><FooterTemplate><asp:DropDownList ID="ddldlgPrecioPorPagarTipoPago" runat="server" /></FooterTemplate></asp:TemplateField>
+        <asp:TemplateField><ItemTemplate><%# Eval("SituacionNoFechaPago") %></ItemTemplate><FooterTemplate><asp:TextBox ID="txtdlgPrecioPorPagarSituacion" runat="server" /></FooterTemplate></asp:TemplateField>
+        <asp:TemplateField><ItemTemplate><%# Eval("Especifique") %></ItemTemplate><FooterTemplate><asp:TextBox ID="txtdlgPrecioPorPagarEspecifique" runat="server" /></FooterTemplate></asp:TemplateField>
+        <asp:TemplateField><ItemTemplate><%# Eval("TipoMoneda") %></ItemTemplate><FooterTemplate><asp:DropDownList ID="ddldlgPrecioPorPagarTipoMoneda" runat="server" /></FooterTemplate></asp:TemplateField>
+        <asp:TemplateField><ItemTemplate><%# Eval("TipoCambio") %></ItemTemplate><FooterTemplate><asp:TextBox ID="txtdlgPrecioPorPagarTipoCambio" runat="server" /></FooterTemplate></asp:TemplateField>
+        <asp:TemplateField><ItemTemplate><asp:LinkButton ID="lkbDelete" runat="server" CommandName="Delete" /></ItemTemplate><FooterTemplate><asp:Button ID="btnAddPrecioPorPagar" runat="server" CommandName="AddPrecioPorPagar" /></FooterTemplate></asp:TemplateField>
+      </Columns>
+    </asp:GridView>
     <dramwind:Dialog ID="dlgCompensoPago" runat="server" />
     <asp:UpdatePanel ID="UpdatePanelCompensoPago" runat="server" UpdateMode="Conditional"><ContentTemplate></ContentTemplate></asp:UpdatePanel>
-    <asp:GridView ID="grddlgCompensoPago" runat="server" AutoGenerateColumns="true" OnPageIndexChanging="grddlgCompensoPago_OnPageIndexChanging" OnRowCommand="grddlgCompensoPago_RowCommand" OnRowDeleting="grddlgCompensoPago_OnRowDeleting" />
+    <asp:GridView ID="grddlgCompensoPago" runat="server" AutoGenerateColumns="false" ShowFooter="true" DataKeyNames="IdMVCompensoPago" OnPageIndexChanging="grddlgCompensoPago_OnPageIndexChanging" OnRowCommand="grddlgCompensoPago_RowCommand" OnRowDeleting="grddlgCompensoPago_OnRowDeleting">
+      <Columns>
+        <asp:TemplateField><ItemTemplate><%# Eval("Fecha") %></ItemTemplate><FooterTemplate><asp:TextBox ID="txtdlgCompensoPagoFechaPago" runat="server" /></FooterTemplate></asp:TemplateField>
+        <asp:TemplateField><ItemTemplate><%# Eval("Motivo") %></ItemTemplate><FooterTemplate><asp:TextBox ID="txtdlgCompensoPagoMotivo" runat="server" /></FooterTemplate></asp:TemplateField>
+        <asp:TemplateField><ItemTemplate><%# Eval("PrestacionMercancia") %></ItemTemplate><FooterTemplate><asp:TextBox ID="txtdlgCompensoPagoPrestacionMercancia" runat="server" /></FooterTemplate></asp:TemplateField>
+        <asp:TemplateField><ItemTemplate><%# Eval("TipoPago") %></ItemTemplate><FooterTemplate><asp:DropDownList ID="ddldlgCompensoPagoTipoPago" runat="server" /></FooterTemplate></asp:TemplateField>
+        <asp:TemplateField><ItemTemplate><%# Eval("Especifique") %></ItemTemplate><FooterTemplate><asp:TextBox ID="txtdlgCompensoPagoEspecifique" runat="server" /></FooterTemplate></asp:TemplateField>
+        <asp:TemplateField><ItemTemplate><asp:LinkButton ID="lkbDelete" runat="server" CommandName="Delete" /></ItemTemplate><FooterTemplate><asp:Button ID="btnAddCompensoPago" runat="server" CommandName="AddCompensoPago" /></FooterTemplate></asp:TemplateField>
+      </Columns>
+    </asp:GridView>
     <dramwind:Dialog ID="dlgIncrementables" runat="server" />
     <asp:UpdatePanel ID="UpdatePanelIncrementables" runat="server" UpdateMode="Conditional"><ContentTemplate></ContentTemplate></asp:UpdatePanel>
-    <asp:GridView ID="grddlgIncrementables" runat="server" AutoGenerateColumns="true" OnPageIndexChanging="grddlgIncrementables_OnPageIndexChanging" OnRowCommand="grddlgIncrementables_RowCommand" OnRowDeleting="grddlgIncrementables_OnRowDeleting" />
+    <asp:GridView ID="grddlgIncrementables" runat="server" AutoGenerateColumns="false" ShowFooter="true" DataKeyNames="IdMVIncrementables" OnPageIndexChanging="grddlgIncrementables_OnPageIndexChanging" OnRowCommand="grddlgIncrementables_RowCommand" OnRowDeleting="grddlgIncrementables_OnRowDeleting">
+      <Columns>
+        <asp:TemplateField><ItemTemplate><%# Eval("IdTipoIncrementableML") %></ItemTemplate><FooterTemplate><asp:DropDownList ID="ddldlgIncrementablesTipoInc" runat="server" /></FooterTemplate></asp:TemplateField>
+        <asp:TemplateField><ItemTemplate><%# Eval("FechaErogacion") %></ItemTemplate><FooterTemplate><asp:TextBox ID="txtdlgIncrementablesFechaPago" runat="server" /></FooterTemplate></asp:TemplateField>
+        <asp:TemplateField><ItemTemplate><%# Eval("Importe") %></ItemTemplate><FooterTemplate><asp:TextBox ID="txtdlgIncrementablesTotal" runat="server" /></FooterTemplate></asp:TemplateField>
+        <asp:TemplateField><ItemTemplate><%# Eval("TipoMoneda") %></ItemTemplate><FooterTemplate><asp:DropDownList ID="ddldlgIncrementablesTipoMoneda" runat="server" /></FooterTemplate></asp:TemplateField>
+        <asp:TemplateField><ItemTemplate><%# Eval("TipoCambio") %></ItemTemplate><FooterTemplate><asp:TextBox ID="txtdlgIncrementablesTipoCambio" runat="server" /></FooterTemplate></asp:TemplateField>
+        <asp:TemplateField><ItemTemplate><%# Eval("aCargoImportador") %></ItemTemplate><FooterTemplate><asp:DropDownList ID="ddldlgIncrementablesaCargoImp" runat="server" /></FooterTemplate></asp:TemplateField>
+        <asp:TemplateField><ItemTemplate><asp:LinkButton ID="lkbDelete" runat="server" CommandName="Delete" /></ItemTemplate><FooterTemplate><asp:Button ID="btnAddIncrementables" runat="server" CommandName="AddIncrementables" /></FooterTemplate></asp:TemplateField>
+      </Columns>
+    </asp:GridView>
     <dramwind:Dialog ID="dlgDecrementables" runat="server" />
     <asp:UpdatePanel ID="UpdatePanelDecrementables" runat="server" UpdateMode="Conditional"><ContentTemplate></ContentTemplate></asp:UpdatePanel>
-    <asp:GridView ID="grddlgDecrementables" runat="server" AutoGenerateColumns="true" OnPageIndexChanging="grddlgDecrementables_OnPageIndexChanging" OnRowCommand="grddlgDecrementables_RowCommand" OnRowDeleting="grddlgDecrementables_OnRowDeleting" />
+    <asp:GridView ID="grddlgDecrementables" runat="server" AutoGenerateColumns="false" ShowFooter="true" DataKeyNames="IdMVDecrementables" OnPageIndexChanging="grddlgDecrementables_OnPageIndexChanging" OnRowCommand="grddlgDecrementables_RowCommand" OnRowDeleting="grddlgDecrementables_OnRowDeleting">
+      <Columns>
+        <asp:TemplateField><ItemTemplate><%# Eval("IdTipoDecrementableML") %></ItemTemplate><FooterTemplate><asp:DropDownList ID="ddldlgDecrementablesTipoDec" runat="server" /></FooterTemplate></asp:TemplateField>
+        <asp:TemplateField><ItemTemplate><%# Eval("FechaErogacion") %></ItemTemplate><FooterTemplate><asp:TextBox ID="txtdlgDecrementablesFechaPago" runat="server" /></FooterTemplate></asp:TemplateField>
+        <asp:TemplateField><ItemTemplate><%# Eval("Importe") %></ItemTemplate><FooterTemplate><asp:TextBox ID="txtdlgDecrementablesTotal" runat="server" /></FooterTemplate></asp:TemplateField>
+        <asp:TemplateField><ItemTemplate><%# Eval("TipoMoneda") %></ItemTemplate><FooterTemplate><asp:DropDownList ID="ddldlgDecrementablesTipoMoneda" runat="server" /></FooterTemplate></asp:TemplateField>
+        <asp:TemplateField><ItemTemplate><%# Eval("TipoCambio") %></ItemTemplate><FooterTemplate><asp:TextBox ID="txtdlgDecrementablesTipoCambio" runat="server" /></FooterTemplate></asp:TemplateField>
+        <asp:TemplateField><ItemTemplate><asp:LinkButton ID="lkbDelete" runat="server" CommandName="Delete" /></ItemTemplate><FooterTemplate><asp:Button ID="btnAddDecrementables" runat="server" CommandName="AddDecrementables" /></FooterTemplate></asp:TemplateField>
+      </Columns>
+    </asp:GridView>
     <dramwind:Dialog ID="dlgConfirmationHistory" runat="server" />
     <asp:UpdatePanel ID="UpdatePanelConfirmationHistory" runat="server" UpdateMode="Conditional"><ContentTemplate></ContentTemplate></asp:UpdatePanel>
     <asp:GridView ID="grddlgConfirmationHistory" runat="server" AutoGenerateColumns="true" OnPageIndexChanging="grddlgConfirmationHistory_OnPageIndexChanging" />
