@@ -39,6 +39,8 @@ ALTER TABLE AppSettings ADD COLUMN IF NOT EXISTS ModifiedDateUTC DATETIME NULL;
 -- Pag_GeneralSettings' invoice sequences keep the number's length and the invoices' legends (InvoiceNumberPattern.xml)
 ALTER TABLE ST_InvoiceNumberPattern ADD COLUMN IF NOT EXISTS Length INT NOT NULL DEFAULT 0,
   ADD COLUMN IF NOT EXISTS LeyendaAmericana VARCHAR(500) NULL, ADD COLUMN IF NOT EXISTS LeyendaMexicana VARCHAR(500) NULL;
+-- their material type list is the company's material types (Settings.MaterialType ERP: catalogue domain 21)
+UPDATE Settings SET MaterialType = 'ERP' WHERE IdCompany = 1 AND MaterialType IS NULL;
 
 -- The web service's settings of each company (ConfigurarServicioWeb: clsPrepedimento.ConsultarConfiguracionServicioWeb
 -- and AplicarConfiguracionServicioWeb): whether the web service hands over only the paid pedimentos
