@@ -294,3 +294,6 @@ BEGIN
   SELECT @new AS IdFactura;
 END //
 DELIMITER ;
+
+-- The seed's purchase invoices FAC-9301 and FAC-9302 (of pedimento 9301) have their invoice date (Pag_AddPurchaseInvoice)
+UPDATE Factura SET FechaFactura = '2026-01-05' WHERE IdFactura IN (9301, 9302) AND FechaFactura IS NULL;

@@ -1639,13 +1639,18 @@ INSERT IGNORE INTO Factura (IdFactura, NumeroFactura, IdCompania, Compra, IdMone
   IdUbicacionProveedor, IdUbicacion, Activo) VALUES (54300, 'AN-54300', 1, 1, 2, 0, 'F', '2026-12-08', 9001, 1, 9001, 9003, 1);
 INSERT IGNORE INTO FacturaDetalle (IdDetalleFactura, IdFactura, Item, IdParte, CantidadUMC, IdUMC, PrecioUnitario) VALUES
   (54300, 54300, 1, 901, 10, 102, 12.5);
+-- the purchase order line it invoices (OC-54300; Pag_AddPurchaseInvoice reads the order of each invoiced order line)
+INSERT IGNORE INTO ST_OrdenCompra (IdOrden, IdCompania, NumeroOrden, Tipo, IdProveedor, IdCliente, FechaOrden, Abierta, Activo) VALUES
+  (54300, 1, 'OC-54300', 'P', 9001, NULL, '2026-12-01', 1, 1);
+INSERT IGNORE INTO ST_PartesXOrdenCompra (IdPartesXOrdenCompra, IdOrden, Item, IdParte, CantidadUMC, CantidadUMP, IdUMC, IdUMP,
+  PrecioUnitario) VALUES (54300, 54300, 1, 901, 10, 10, 102, 102, 12.5);
 INSERT IGNORE INTO ST_Release (IdRelease, IdCompany, Number, IdOrderDetail, IdSupplierLocation, IdCustomerLocation, IdOriginLocation,
   IdDestinationLocation, Date, Type, Status, CreationMode, Closed, OrderQuantity, CreatedBy) VALUES
   (54300, 1, 'REL-54300', -1, 9001, 9003, 9001, 9003, '2026-12-08', 'P', 'A', 'M', 0, 10, 'admin');
 INSERT IGNORE INTO ST_ReleaseDetail (IdReleaseDetail, IdRelease, Item, Date, Quantity, ConfirmedQuantity, ConfirmedDate) VALUES
   (54300, 54300, 1, '2026-12-15 09:00:00', 10, 10, '2026-12-15 09:00:00');
 INSERT IGNORE INTO ST_FacturaXOrdenCompra (IdFacturaXOrdenCompra, IdDetalleFactura, IdPartesXOrdenCompra, Cantidad, IdReleaseDetail) VALUES
-  (54300, 54300, -1, 10, 54300);
+  (54300, 54300, 54300, 10, 54300);
 INSERT IGNORE INTO ST_PackingList (IdPackingList, IdCompany, IdTransportDocument, PackingListNumber, Active) VALUES
   (54300, 1, 54300, 'PL-54300', 1), (54301, 1, 54301, 'PL-54301', 1), (54302, 1, 54302, 'PL-54302', 1), (54303, 1, 54303, 'PL-54303', 1);
 INSERT IGNORE INTO ST_PackingListDetail (IdPackingListDetail, IdPackingList, IdDetalleFactura, IdPart, Quantity, QtyWhitoutPackage) VALUES
