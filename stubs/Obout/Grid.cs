@@ -230,6 +230,18 @@ namespace Obout.Grid
             ChildControlsCreated = true;
         }
 
+        // A control of a row's template that posted back (a LinkButton's command): the rows are built again from the records
+        // kept, as ASP.NET's grids rebuild theirs, so that the control is found and raises its event.
+        protected override void CreateChildControls()
+        {
+            string target = Page?.Request.Form["__EVENTTARGET"];
+            if (rows.Count == 0 && target != null && target.StartsWith(UniqueID + "$") && Page.Session?[SessionKey] is DataTable kept)
+            {
+                DataSource = kept;
+                DataBind();
+            }
+        }
+
         private IEnumerable Resolve(object source)
         {
             if (source is DataSet ds) source = ds.Tables.Count > 0 ? ds.Tables[0] : null;

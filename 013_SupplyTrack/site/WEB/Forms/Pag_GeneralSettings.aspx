@@ -115,9 +115,20 @@
     <asp:Button ID="btnApplyInvoiceSequence" runat="server" ValidationGroup="IN" OnClick="btnApplyIN_OnClick" />
     <asp:Button ID="btnNewInvoiceSequence" runat="server" OnClick="btnNewIN_OnClick" />
     <table><tr id="Tr9" runat="server"><td></td></tr></table>
-    <obougrid:Grid ID="grdInvoiceSequenceResults" runat="server" />
-    <obougrid:GridTemplate ID="tplSelect" runat="server" />
-    <obougrid:GridTemplate ID="tplActive" runat="server" />
+    <obougrid:Grid ID="grdInvoiceSequenceResults" runat="server">
+      <Columns>
+        <obougrid:Column DataField="IdInvoiceNumberPattern"><TemplateSettings TemplateId="tplSelect" /></obougrid:Column>
+        <obougrid:Column DataField="PatternPrefix" />
+        <obougrid:Column DataField="Length" />
+        <obougrid:Column DataField="StartNumber" />
+        <obougrid:Column DataField="OperationType" />
+        <obougrid:Column DataField="Active"><TemplateSettings TemplateId="tplActive" /></obougrid:Column>
+      </Columns>
+      <Templates>
+        <obougrid:GridTemplate ID="tplSelect" runat="server"><Template><asp:LinkButton ID="lkbSelectIN" runat="server" CommandArgument='<%# Container.Value %>' OnCommand="grdInvoiceSequence_SelectRow" /><asp:LinkButton ID="lkbDeleteIN" runat="server" CommandArgument='<%# Container.Value %>' OnCommand="grdInvoiceSequence_DeleteRow" /></Template></obougrid:GridTemplate>
+        <obougrid:GridTemplate ID="tplActive" runat="server"><Template><%# Container.Value %></Template></obougrid:GridTemplate>
+      </Templates>
+    </obougrid:Grid>
     <obougrid:GridTemplate ID="tplDelete" runat="server" />
     <table><tr id="SequenceMovementNotice" runat="server"><td></td></tr></table>
     <table id="Table3" runat="server"><tr><td></td></tr></table>
