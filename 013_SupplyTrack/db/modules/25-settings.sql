@@ -39,8 +39,6 @@ ALTER TABLE AppSettings ADD COLUMN IF NOT EXISTS ModifiedDateUTC DATETIME NULL;
 -- Pag_GeneralSettings' invoice sequences keep the number's length and the invoices' legends (InvoiceNumberPattern.xml)
 ALTER TABLE ST_InvoiceNumberPattern ADD COLUMN IF NOT EXISTS Length INT NOT NULL DEFAULT 0,
   ADD COLUMN IF NOT EXISTS LeyendaAmericana VARCHAR(500) NULL, ADD COLUMN IF NOT EXISTS LeyendaMexicana VARCHAR(500) NULL;
--- their material type list is the company's material types (Settings.MaterialType ERP: catalogue domain 21)
-UPDATE Settings SET MaterialType = 'ERP' WHERE IdCompany = 1 AND MaterialType IS NULL;
 
 -- The web service's settings of each company (ConfigurarServicioWeb: clsPrepedimento.ConsultarConfiguracionServicioWeb
 -- and AplicarConfiguracionServicioWeb): whether the web service hands over only the paid pedimentos
@@ -551,6 +549,8 @@ ALTER TABLE Settings ADD COLUMN IF NOT EXISTS IndicadorEstadoA24 CHAR(1) NULL;
 ALTER TABLE Settings ADD COLUMN IF NOT EXISTS EstadoFacturaA24 CHAR(1) NULL;
 ALTER TABLE Settings ADD COLUMN IF NOT EXISTS PuertoEntradaSalida INT NULL;
 ALTER TABLE Settings ADD COLUMN IF NOT EXISTS UpdateRelationshipA24 TINYINT(1) NULL;
+-- Pag_GeneralSettings' invoice sequences list the company's material types (Settings.MaterialType ERP: catalogue domain 21)
+UPDATE Settings SET MaterialType = 'ERP' WHERE IdCompany = 1 AND MaterialType IS NULL;
 
 -- The company's legal representative (ImpresionDocumentos' value sheets) and the documentary audits it keeps, a comma
 -- list of ids (Pag_CompanySettings): SettingsDAL
