@@ -549,6 +549,8 @@ ALTER TABLE Settings ADD COLUMN IF NOT EXISTS IndicadorEstadoA24 CHAR(1) NULL;
 ALTER TABLE Settings ADD COLUMN IF NOT EXISTS EstadoFacturaA24 CHAR(1) NULL;
 ALTER TABLE Settings ADD COLUMN IF NOT EXISTS PuertoEntradaSalida INT NULL;
 ALTER TABLE Settings ADD COLUMN IF NOT EXISTS UpdateRelationshipA24 TINYINT(1) NULL;
+-- Pag_GeneralSettings' invoice sequences list the company's material types (Settings.MaterialType ERP: catalogue domain 21)
+UPDATE Settings SET MaterialType = 'ERP' WHERE IdCompany = 1 AND MaterialType IS NULL;
 
 -- The company's legal representative (ImpresionDocumentos' value sheets) and the documentary audits it keeps, a comma
 -- list of ids (Pag_CompanySettings): SettingsDAL
