@@ -271,6 +271,14 @@ CREATE TABLE IF NOT EXISTS ST_RelPartService (
   IdPart INT NOT NULL,
   PRIMARY KEY (IdService, IdPart)
 );
+-- A service's name and description in each culture of CatLanguage (ServiceDAL: WSTransfer's Services document)
+CREATE TABLE IF NOT EXISTS CatServiceLanguage (
+  IdService INT NOT NULL,
+  Culture VARCHAR(10) NOT NULL,
+  Name VARCHAR(100) NULL,
+  Description VARCHAR(200) NULL,
+  PRIMARY KEY (IdService, Culture)
+);
 
 -- Pag_AddPurchaseInvoice's rebilling (FacturaCompraDAL.InsertPurchaseInvoiceRebilling): a copy of the purchase invoice and
 -- its lines, the copy holding the rebilled invoice as its ascendant; its id back

@@ -169,6 +169,8 @@ UPDATE Settings SET IdMovementNoticeType = 2103, MovementType = 1, IdOperationTy
 UPDATE GT_Patentes SET CURP = 'GOAM800101HNLRRN09' WHERE IdPatente = 1 AND CURP IS NULL;
 INSERT INTO ST_WebService (WebServiceName, Name, Xsd, Xslt, DisplayName, Active) SELECT 'MovementNotice', 'MovementNotice', '', '', 'Avisos de movimiento', 1 FROM DUAL
   WHERE NOT EXISTS (SELECT 1 FROM ST_WebService WHERE Name = 'MovementNotice');
+INSERT INTO ST_WebService (WebServiceName, Name, Xsd, Xslt, DisplayName, Active) SELECT 'Services', 'Services', '', '', 'Servicios', 1 FROM DUAL
+  WHERE NOT EXISTS (SELECT 1 FROM ST_WebService WHERE Name = 'Services');
 -- BrimelorLicense.GetLicenseServiceNumber (LicenceBLL.SelectByLevel; CompanyTransaction, PFacturacionBLL.GetLicence): the
 -- licences by level (BASIC, ADVANCED, PREMIER, ELITE) and the service number each is sold under
 CREATE TABLE IF NOT EXISTS ST_Licence (
