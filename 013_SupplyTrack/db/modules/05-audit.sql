@@ -192,6 +192,37 @@ CREATE TABLE IF NOT EXISTS SAT_PedimentoEncabezado (
   ClaveTipoPedimento VARCHAR(3) NULL,
   FechaPresentacion DATETIME NULL
 );
+-- the partidas a GLOSA 551 record gives the SAT pedimento (SATPartida)
+CREATE TABLE IF NOT EXISTS SAT_PedimentoPartida (
+  IdSATPartida INT NOT NULL AUTO_INCREMENT PRIMARY KEY,
+  IdSATPedimento INT NOT NULL,
+  NumeroPartida INT NULL,
+  CantidadUMC DECIMAL(18,3) NULL,
+  CantidadUMT DECIMAL(18,3) NULL,
+  CodigoMercancia VARCHAR(20) NULL,
+  DescriptionMercancia VARCHAR(250) NULL,
+  FraccionArancelaria VARCHAR(10) NULL,
+  MarcaMercancia VARCHAR(80) NULL,
+  ClaveMetodoValoracion VARCHAR(2) NULL,
+  ModeloMercancia VARCHAR(80) NULL,
+  Observaciones VARCHAR(1000) NULL,
+  ClavePaisOrigenDestino VARCHAR(3) NULL,
+  ClavePaisVendedorComprador VARCHAR(3) NULL,
+  PrecioUnitario DECIMAL(18,5) NULL,
+  SubdivisionFraccion VARCHAR(10) NULL,
+  ClaveUMC VARCHAR(3) NULL,
+  ClaveUMT VARCHAR(3) NULL,
+  ValorAduana DECIMAL(18,2) NULL,
+  ValorAgregado DECIMAL(18,2) NULL,
+  ValorComercial DECIMAL(18,2) NULL,
+  ValorDolares DECIMAL(18,2) NULL,
+  ClaveVinculacion VARCHAR(2) NULL,
+  ClaveEntidadFederativaOrigen VARCHAR(3) NULL,
+  ClaveEntidadFederativaDestino VARCHAR(3) NULL,
+  ClaveEntidadFederativaComprador VARCHAR(3) NULL,
+  ClaveEntidadFederativaVendedor VARCHAR(3) NULL,
+  SecuenciaObservacion VARCHAR(10) NULL
+);
 
 -- two pedimentos of the company (patente 3420, aduana 240) with one invoice each and their incrementables, for the GLOSA
 -- and incrementables audits
