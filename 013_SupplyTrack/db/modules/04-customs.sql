@@ -288,6 +288,27 @@ CREATE TABLE IF NOT EXISTS DODAFiles (
   XMLRequest LONGTEXT NULL,
   XMLResponse LONGTEXT NULL
 );
+-- what each send of a DODA to the SAT carried (DODABLL.InsertDODAHistory): its numbers then, and per line the pedimento
+-- and its dollar amounts (DODAHistoryDetail)
+CREATE TABLE IF NOT EXISTS DODAHistory (
+  IdDODAHistory INT AUTO_INCREMENT PRIMARY KEY,
+  IdDoda INT NOT NULL,
+  Date DATETIME NOT NULL,
+  TransactionNumber VARCHAR(50) NULL,
+  NumeroIntegracion VARCHAR(50) NULL,
+  CAAT VARCHAR(50) NULL,
+  IdTransporte VARCHAR(50) NULL,
+  FastID VARCHAR(50) NULL,
+  TipoOperacion INT NOT NULL DEFAULT 0
+);
+CREATE TABLE IF NOT EXISTS DODAHistoryDetail (
+  IdDODAHistoryDetail INT AUTO_INCREMENT PRIMARY KEY,
+  IdDODAHistory INT NOT NULL,
+  IdDODADetail INT NOT NULL,
+  Documento VARCHAR(30) NULL,
+  ImporteDifDolares DECIMAL(18,2) NOT NULL DEFAULT 0,
+  ImporteEfectivoDolares DECIMAL(18,2) NOT NULL DEFAULT 0
+);
 -- the containers of a crossing notice's lines (ST_Container, module 03)
 ALTER TABLE ST_Container ADD COLUMN IF NOT EXISTS IdAVCDetail INT NULL;
 -- the patent 3901 of the seeded pedimentos clears at Nuevo Laredo (Pag_DODA lists it for the aduana)
