@@ -288,6 +288,27 @@ CREATE TABLE IF NOT EXISTS DODAFiles (
   XMLRequest LONGTEXT NULL,
   XMLResponse LONGTEXT NULL
 );
+-- what each send of a DODA to the SAT carried (DODABLL.InsertDODAHistory): its numbers then, and per line the pedimento
+-- and its dollar amounts (DODAHistoryDetail)
+CREATE TABLE IF NOT EXISTS DODAHistory (
+  IdDODAHistory INT AUTO_INCREMENT PRIMARY KEY,
+  IdDoda INT NOT NULL,
+  Date DATETIME NOT NULL,
+  TransactionNumber VARCHAR(50) NULL,
+  NumeroIntegracion VARCHAR(50) NULL,
+  CAAT VARCHAR(50) NULL,
+  IdTransporte VARCHAR(50) NULL,
+  FastID VARCHAR(50) NULL,
+  TipoOperacion INT NOT NULL DEFAULT 0
+);
+CREATE TABLE IF NOT EXISTS DODAHistoryDetail (
+  IdDODAHistoryDetail INT AUTO_INCREMENT PRIMARY KEY,
+  IdDODAHistory INT NOT NULL,
+  IdDODADetail INT NOT NULL,
+  Documento VARCHAR(30) NULL,
+  ImporteDifDolares DECIMAL(18,2) NOT NULL DEFAULT 0,
+  ImporteEfectivoDolares DECIMAL(18,2) NOT NULL DEFAULT 0
+);
 -- the containers of a crossing notice's lines (ST_Container, module 03)
 ALTER TABLE ST_Container ADD COLUMN IF NOT EXISTS IdAVCDetail INT NULL;
 -- the patent 3901 of the seeded pedimentos clears at Nuevo Laredo (Pag_DODA lists it for the aduana)
@@ -298,6 +319,8 @@ INSERT IGNORE INTO ST_DODA (IdDoda, IdCompany, IntegrationNumber, TransactionNum
   NumeroGafeteUnico, OperationType, IdStatusML, IdStatusSAT, IdPatent, IdCustoms, IdSection, IdCarrier, NumeroPedimento, CreatedBy, FechaEmision) VALUES
   (401, 1, 'IN2600000401', 'TX-DODA-401', 401, 'TX-4F52A1', 'CAAT902', 'FAST401', 'GAF401', 1, 2, 11, 1, 9, 1, 902, '6000901', 'admin', '2026-01-14'),
   (402, 1, NULL, 'TX-DODA-402', 401, 'TX-7H21B9', 'CAAT902', 'FAST402', 'GAF402', 1, 1, NULL, 1, 9, 1, 902, '6000902', 'admin', '2026-02-12');
+-- the new DODA 402's line: the whole pedimento 6000902, to add at the SAT (Pag_DODA's send)
+INSERT IGNORE INTO DODADetail (IdDODADetail, IdDODA, IdPrepedimento, PedimentNumber, Active, OperacionARealizar) VALUES (40201, 402, 902, '6000902', 1, 'A');
 
 -- The prevalidator's FTP of the demo company: the FTP server started on 127.0.0.1:2121 (python3-pyftpdlib, user
 -- "validador"), answers in /respuestas; two of the validator's error descriptions; the SAAI M3 file of pedimento 901
