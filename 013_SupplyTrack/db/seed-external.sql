@@ -87,3 +87,16 @@ UPDATE Settings SET FTPValidatorURL_Upload = REPLACE(FTPValidatorURL_Upload, '12
   FTPValidatorURL_Download = REPLACE(FTPValidatorURL_Download, '127.0.0.1:2121', '127.0.0.1:__FTP_PORT__');
 UPDATE ST_SAAIM3ConfigFTP SET URLServerFTP = REPLACE(URLServerFTP, '127.0.0.1:2121', '127.0.0.1:__FTP_PORT__');
 UPDATE ST_CustomBrokerConfigFTP SET URLServerFTP = REPLACE(URLServerFTP, '127.0.0.1:2121', '127.0.0.1:__FTP_PORT__');
+
+-- The SAT's DODA services (DODABLL.SentDODASAT, ConsultStatusDODASAT): their stand-in in this site, Test/DODAQRWS/DODAQR.asmx
+-- (a ticket and the date for a DODA sent or changed, an integration number for its status)
+INSERT INTO AppSettings ([Key], Value, Description, Type, Category, Active) VALUES
+  ('WSSENTDODA', 'WSSENTDODA', 'WebServiceExternal row: SAT DODA (alta)', 'string', 'WebServiceExternal', 1),
+  ('WSUPDATEDODA', 'WSUPDATEDODA', 'WebServiceExternal row: SAT DODA (modificación)', 'string', 'WebServiceExternal', 1),
+  ('WSSTATUSDODA', 'WSSTATUSDODA', 'WebServiceExternal row: SAT DODA (estatus)', 'string', 'WebServiceExternal', 1)
+ON DUPLICATE KEY UPDATE Active = 1;
+INSERT INTO WebServiceExternal (Name, URL, SoapAction, XsdPath, XsltPath) VALUES
+  ('WSSENTDODA', 'http://127.0.0.1:__SITE_PORT__/Test/DODAQRWS/DODAQR.asmx', 'urn:brimelor:MLD.WS.DODAQR/WSSENDDODA', '~/Test/DODAQRWS/DODAQR.xsd', '~/Test/DODAQRWS/DODAQR.xslt'),
+  ('WSUPDATEDODA', 'http://127.0.0.1:__SITE_PORT__/Test/DODAQRWS/DODAQR.asmx', 'urn:brimelor:MLD.WS.DODAQR/WSUPDATEDODA', '~/Test/DODAQRWS/DODAQR.xsd', '~/Test/DODAQRWS/DODAQR.xslt'),
+  ('WSSTATUSDODA', 'http://127.0.0.1:__SITE_PORT__/Test/DODAQRWS/DODAQR.asmx', 'urn:brimelor:MLD.WS.DODAQR/WSSTATUSDODA', '~/Test/DODAQRWS/DODAQR.xsd', '~/Test/DODAQRWS/DODAQR.xslt')
+ON DUPLICATE KEY UPDATE URL = VALUES(URL), SoapAction = VALUES(SoapAction), XsdPath = VALUES(XsdPath), XsltPath = VALUES(XsltPath);
