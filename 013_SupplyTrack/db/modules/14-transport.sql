@@ -1079,3 +1079,9 @@ BEGIN
   FROM CargoRelease c WHERE c.IdCargoRelease = idCargoRelease;
 END //
 DELIMITER ;
+-- when an equipment's packing list last came in through WSTransfer's TransportDocuments document
+-- (PackingListDAL.UpdateLastTransference)
+ALTER TABLE ST_PackingList ADD COLUMN IF NOT EXISTS LastTransference DATETIME NULL;
+-- WSTransfer's TransportDocuments document (DocumentoTransporteBLL.LoadXML): its type without XSD or XSLT
+INSERT IGNORE INTO ST_WebService (IdWebService, WebServiceName, Name, Url, Xsd, Xslt, DisplayName, Active) VALUES
+  (1401, 'WSTransfer', 'TransportDocuments', NULL, '', '', 'Documentos de transporte', 1);
