@@ -192,6 +192,102 @@ CREATE TABLE IF NOT EXISTS SAT_PedimentoEncabezado (
   ClaveTipoPedimento VARCHAR(3) NULL,
   FechaPresentacion DATETIME NULL
 );
+-- the carriers a GLOSA 502 record gives the SAT pedimento (SATPedimentoTransporte)
+CREATE TABLE IF NOT EXISTS SAT_PedimentoTransporte (
+  IdSATPedimentoTransporte INT NOT NULL AUTO_INCREMENT PRIMARY KEY,
+  IdSATPedimento INT NOT NULL,
+  RfcTransportista VARCHAR(13) NULL,
+  CurpTransportista VARCHAR(18) NULL,
+  NombreTransportista VARCHAR(120) NULL,
+  ClavePaisTransporte VARCHAR(3) NULL,
+  IdentificadorTransporte VARCHAR(17) NULL
+);
+-- the guias a GLOSA 503 record gives the SAT pedimento (SATPedimentoGuia)
+CREATE TABLE IF NOT EXISTS SAT_PedimentoGuia (
+  IdSATPedimentoGuia INT NOT NULL AUTO_INCREMENT PRIMARY KEY,
+  IdSATPedimento INT NOT NULL,
+  NumeroGuiaManifiesto VARCHAR(20) NULL,
+  ClaveTipoGuia VARCHAR(1) NULL
+);
+-- the other registers of a GLOSA load (SATPedimentoDAL.SetPedimento*/SetPartida*), one table a register
+CREATE TABLE IF NOT EXISTS SAT_PedimentoFecha (
+  IdSATPedimentoFecha INT NOT NULL AUTO_INCREMENT PRIMARY KEY,
+  IdSATPedimento INT NOT NULL,
+  ClaveTipoFecha VARCHAR(2) NULL,
+  FechaOperacion DATETIME NULL
+);
+CREATE TABLE IF NOT EXISTS SAT_PedimentoTasa (
+  IdSATPedimentoTasa INT NOT NULL AUTO_INCREMENT PRIMARY KEY,
+  IdSATPedimento INT NOT NULL,
+  ClaveContribucion VARCHAR(2) NULL,
+  ClaveTipoTasa VARCHAR(2) NULL,
+  TasaAplicable DECIMAL(18,5) NULL,
+  Importe DECIMAL(18,2) NULL,
+  ClaveFormaPago VARCHAR(2) NULL
+);
+CREATE TABLE IF NOT EXISTS SAT_PedimentoContribucion (
+  IdSATPedimentoContribucion INT NOT NULL AUTO_INCREMENT PRIMARY KEY,
+  IdSATPedimento INT NOT NULL,
+  ClaveContribucion VARCHAR(2) NULL,
+  ClaveFormaPago VARCHAR(2) NULL,
+  Importe DECIMAL(18,2) NULL
+);
+CREATE TABLE IF NOT EXISTS SAT_PedimentoIdentificador (
+  IdSATPedimentoIdentificador INT NOT NULL AUTO_INCREMENT PRIMARY KEY,
+  IdSATPedimento INT NOT NULL,
+  ClaveIdentificador VARCHAR(3) NULL
+);
+CREATE TABLE IF NOT EXISTS SAT_PedimentoDescargo (
+  IdSATPedimentoDescargo INT NOT NULL AUTO_INCREMENT PRIMARY KEY,
+  IdSATPedimento INT NOT NULL,
+  PatenteAduanalOriginal VARCHAR(4) NULL,
+  NumeroPedimentoOriginal VARCHAR(7) NULL,
+  AduanaOriginal VARCHAR(3) NULL,
+  ClaveDocumentoOriginal VARCHAR(3) NULL,
+  FechaOperacionOriginal DATETIME NULL,
+  FraccionOriginal VARCHAR(10) NULL,
+  ClaveUnidadMedidaOriginal VARCHAR(3) NULL,
+  CantidadDescargada DECIMAL(18,3) NULL,
+  TipoPedimento INT NULL
+);
+CREATE TABLE IF NOT EXISTS SAT_PedimentoDiferenciaContribucion (
+  IdSATPedimentoDiferenciaContribucion INT NOT NULL AUTO_INCREMENT PRIMARY KEY,
+  IdSATPedimento INT NOT NULL,
+  ClaveGravamen VARCHAR(2) NULL,
+  ClaveFormaPago VARCHAR(2) NULL,
+  Importe DECIMAL(18,2) NULL
+);
+CREATE TABLE IF NOT EXISTS SAT_PartidaIdentificador (
+  IdSATPartidaIdentificador INT NOT NULL AUTO_INCREMENT PRIMARY KEY,
+  IdSATPartida INT NOT NULL,
+  ClaveIdentificador VARCHAR(3) NULL
+);
+CREATE TABLE IF NOT EXISTS SAT_PartidaTasa (
+  IdSATPartidaTasa INT NOT NULL AUTO_INCREMENT PRIMARY KEY,
+  IdSATPartida INT NOT NULL,
+  ClaveContribucion VARCHAR(2) NULL,
+  ClaveTipoTasa VARCHAR(2) NULL,
+  TasaAplicable DECIMAL(18,5) NULL,
+  Importe DECIMAL(18,2) NULL,
+  ClaveFormaPago VARCHAR(2) NULL
+);
+CREATE TABLE IF NOT EXISTS SAT_PartidaContribucion (
+  IdSATPartidaContribucion INT NOT NULL AUTO_INCREMENT PRIMARY KEY,
+  IdSATPartida INT NOT NULL,
+  ClaveContribucion VARCHAR(2) NULL,
+  ClaveFormaPago VARCHAR(2) NULL,
+  Importe DECIMAL(18,2) NULL
+);
+CREATE TABLE IF NOT EXISTS SAT_PedimentoRectificacion (
+  IdSATPedimentoRectificacion INT NOT NULL AUTO_INCREMENT PRIMARY KEY,
+  IdSATPedimento INT NOT NULL,
+  NumeroPedimentoOriginal VARCHAR(7) NULL,
+  PatenteAduanalOriginal VARCHAR(4) NULL,
+  SeccionAduaneraDespachoOriginal VARCHAR(3) NULL,
+  ClaveDocumentoOriginal VARCHAR(3) NULL,
+  FechaPagoOriginal DATETIME NULL,
+  PedimentoActual VARCHAR(21) NULL
+);
 -- the partidas a GLOSA 551 record gives the SAT pedimento (SATPartida)
 CREATE TABLE IF NOT EXISTS SAT_PedimentoPartida (
   IdSATPartida INT NOT NULL AUTO_INCREMENT PRIMARY KEY,
