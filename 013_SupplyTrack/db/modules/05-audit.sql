@@ -257,11 +257,6 @@ CREATE TABLE IF NOT EXISTS SAT_PedimentoDiferenciaContribucion (
   ClaveFormaPago VARCHAR(2) NULL,
   Importe DECIMAL(18,2) NULL
 );
-CREATE TABLE IF NOT EXISTS SAT_PartidaIdentificador (
-  IdSATPartidaIdentificador INT NOT NULL AUTO_INCREMENT PRIMARY KEY,
-  IdSATPartida INT NOT NULL,
-  ClaveIdentificador VARCHAR(3) NULL
-);
 CREATE TABLE IF NOT EXISTS SAT_PartidaTasa (
   IdSATPartidaTasa INT NOT NULL AUTO_INCREMENT PRIMARY KEY,
   IdSATPartida INT NOT NULL,
