@@ -190,7 +190,8 @@ CREATE TABLE IF NOT EXISTS SAT_PedimentoEncabezado (
   TotalOtrosIncrementables DECIMAL(18,2) NULL,
   PesoBrutoMercancia DECIMAL(18,3) NULL,
   ClaveTipoPedimento VARCHAR(3) NULL,
-  FechaPresentacion DATETIME NULL
+  FechaPresentacion DATETIME NULL,
+  Observaciones VARCHAR(1000) NULL
 );
 -- the carriers a GLOSA 502 record gives the SAT pedimento (SATPedimentoTransporte)
 CREATE TABLE IF NOT EXISTS SAT_PedimentoTransporte (
@@ -272,6 +273,34 @@ CREATE TABLE IF NOT EXISTS SAT_PartidaContribucion (
   ClaveContribucion VARCHAR(2) NULL,
   ClaveFormaPago VARCHAR(2) NULL,
   Importe DECIMAL(18,2) NULL
+);
+CREATE TABLE IF NOT EXISTS SAT_PedimentoContenedor (
+  IdSATPedimentoContenedor INT NOT NULL AUTO_INCREMENT PRIMARY KEY,
+  IdSATPedimento INT NOT NULL,
+  NumeroContenedor VARCHAR(12) NULL,
+  ClaveTipoContenedor VARCHAR(2) NULL
+);
+CREATE TABLE IF NOT EXISTS SAT_PedimentoCuentaAduanera (
+  IdSATPedimentoCuentaAduanera INT NOT NULL AUTO_INCREMENT PRIMARY KEY,
+  IdSATPedimento INT NOT NULL,
+  ClaveInstitucionEmisora VARCHAR(2) NULL,
+  NumeroCuenta VARCHAR(20) NULL,
+  FolioConstancia VARCHAR(20) NULL,
+  FechaConstancia DATETIME NULL,
+  ClaveTipoCuenta VARCHAR(2) NULL,
+  ClaveGarantia VARCHAR(2) NULL
+);
+CREATE TABLE IF NOT EXISTS SAT_PedimentoDestinatario (
+  IdSATPedimentoDestinatario INT NOT NULL AUTO_INCREMENT PRIMARY KEY,
+  IdSATPedimento INT NOT NULL,
+  IdentificadorFiscal VARCHAR(17) NULL,
+  Nombre VARCHAR(120) NULL,
+  Calle VARCHAR(80) NULL,
+  NumeroInterior VARCHAR(10) NULL,
+  NumeroExterior VARCHAR(10) NULL,
+  CodigoPostal VARCHAR(10) NULL,
+  CiudadMunicipio VARCHAR(80) NULL,
+  ClavePais VARCHAR(3) NULL
 );
 CREATE TABLE IF NOT EXISTS SAT_PedimentoRectificacion (
   IdSATPedimentoRectificacion INT NOT NULL AUTO_INCREMENT PRIMARY KEY,
