@@ -302,6 +302,14 @@ CREATE TABLE IF NOT EXISTS SAT_PedimentoDestinatario (
   CiudadMunicipio VARCHAR(80) NULL,
   ClavePais VARCHAR(3) NULL
 );
+CREATE TABLE IF NOT EXISTS SAT_PedimentoSeleccion (
+  IdSATPedimentoSeleccion INT NOT NULL AUTO_INCREMENT PRIMARY KEY,
+  IdSATPedimento INT NOT NULL,
+  ConsecutivoRemesa INT NULL,
+  NumeroSeleccionAutomatizada VARCHAR(10) NULL,
+  FechaHoraSeleccionAutomatizada DATETIME NULL,
+  SemaforoFiscal VARCHAR(1) NULL
+);
 CREATE TABLE IF NOT EXISTS SAT_PedimentoRectificacion (
   IdSATPedimentoRectificacion INT NOT NULL AUTO_INCREMENT PRIMARY KEY,
   IdSATPedimento INT NOT NULL,
