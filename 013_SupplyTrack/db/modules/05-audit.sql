@@ -190,7 +190,135 @@ CREATE TABLE IF NOT EXISTS SAT_PedimentoEncabezado (
   TotalOtrosIncrementables DECIMAL(18,2) NULL,
   PesoBrutoMercancia DECIMAL(18,3) NULL,
   ClaveTipoPedimento VARCHAR(3) NULL,
-  FechaPresentacion DATETIME NULL
+  FechaPresentacion DATETIME NULL,
+  Observaciones VARCHAR(1000) NULL
+);
+-- the carriers a GLOSA 502 record gives the SAT pedimento (SATPedimentoTransporte)
+CREATE TABLE IF NOT EXISTS SAT_PedimentoTransporte (
+  IdSATPedimentoTransporte INT NOT NULL AUTO_INCREMENT PRIMARY KEY,
+  IdSATPedimento INT NOT NULL,
+  RfcTransportista VARCHAR(13) NULL,
+  CurpTransportista VARCHAR(18) NULL,
+  NombreTransportista VARCHAR(120) NULL,
+  ClavePaisTransporte VARCHAR(3) NULL,
+  IdentificadorTransporte VARCHAR(17) NULL
+);
+-- the guias a GLOSA 503 record gives the SAT pedimento (SATPedimentoGuia)
+CREATE TABLE IF NOT EXISTS SAT_PedimentoGuia (
+  IdSATPedimentoGuia INT NOT NULL AUTO_INCREMENT PRIMARY KEY,
+  IdSATPedimento INT NOT NULL,
+  NumeroGuiaManifiesto VARCHAR(20) NULL,
+  ClaveTipoGuia VARCHAR(1) NULL
+);
+-- the other registers of a GLOSA load (SATPedimentoDAL.SetPedimento*/SetPartida*), one table a register
+CREATE TABLE IF NOT EXISTS SAT_PedimentoFecha (
+  IdSATPedimentoFecha INT NOT NULL AUTO_INCREMENT PRIMARY KEY,
+  IdSATPedimento INT NOT NULL,
+  ClaveTipoFecha VARCHAR(2) NULL,
+  FechaOperacion DATETIME NULL
+);
+CREATE TABLE IF NOT EXISTS SAT_PedimentoTasa (
+  IdSATPedimentoTasa INT NOT NULL AUTO_INCREMENT PRIMARY KEY,
+  IdSATPedimento INT NOT NULL,
+  ClaveContribucion VARCHAR(2) NULL,
+  ClaveTipoTasa VARCHAR(2) NULL,
+  TasaAplicable DECIMAL(18,5) NULL,
+  Importe DECIMAL(18,2) NULL,
+  ClaveFormaPago VARCHAR(2) NULL
+);
+CREATE TABLE IF NOT EXISTS SAT_PedimentoContribucion (
+  IdSATPedimentoContribucion INT NOT NULL AUTO_INCREMENT PRIMARY KEY,
+  IdSATPedimento INT NOT NULL,
+  ClaveContribucion VARCHAR(2) NULL,
+  ClaveFormaPago VARCHAR(2) NULL,
+  Importe DECIMAL(18,2) NULL
+);
+CREATE TABLE IF NOT EXISTS SAT_PedimentoIdentificador (
+  IdSATPedimentoIdentificador INT NOT NULL AUTO_INCREMENT PRIMARY KEY,
+  IdSATPedimento INT NOT NULL,
+  ClaveIdentificador VARCHAR(3) NULL
+);
+CREATE TABLE IF NOT EXISTS SAT_PedimentoDescargo (
+  IdSATPedimentoDescargo INT NOT NULL AUTO_INCREMENT PRIMARY KEY,
+  IdSATPedimento INT NOT NULL,
+  PatenteAduanalOriginal VARCHAR(4) NULL,
+  NumeroPedimentoOriginal VARCHAR(7) NULL,
+  AduanaOriginal VARCHAR(3) NULL,
+  ClaveDocumentoOriginal VARCHAR(3) NULL,
+  FechaOperacionOriginal DATETIME NULL,
+  FraccionOriginal VARCHAR(10) NULL,
+  ClaveUnidadMedidaOriginal VARCHAR(3) NULL,
+  CantidadDescargada DECIMAL(18,3) NULL,
+  TipoPedimento INT NULL
+);
+CREATE TABLE IF NOT EXISTS SAT_PedimentoDiferenciaContribucion (
+  IdSATPedimentoDiferenciaContribucion INT NOT NULL AUTO_INCREMENT PRIMARY KEY,
+  IdSATPedimento INT NOT NULL,
+  ClaveGravamen VARCHAR(2) NULL,
+  ClaveFormaPago VARCHAR(2) NULL,
+  Importe DECIMAL(18,2) NULL
+);
+CREATE TABLE IF NOT EXISTS SAT_PartidaTasa (
+  IdSATPartidaTasa INT NOT NULL AUTO_INCREMENT PRIMARY KEY,
+  IdSATPartida INT NOT NULL,
+  ClaveContribucion VARCHAR(2) NULL,
+  ClaveTipoTasa VARCHAR(2) NULL,
+  TasaAplicable DECIMAL(18,5) NULL,
+  Importe DECIMAL(18,2) NULL,
+  ClaveFormaPago VARCHAR(2) NULL
+);
+CREATE TABLE IF NOT EXISTS SAT_PartidaContribucion (
+  IdSATPartidaContribucion INT NOT NULL AUTO_INCREMENT PRIMARY KEY,
+  IdSATPartida INT NOT NULL,
+  ClaveContribucion VARCHAR(2) NULL,
+  ClaveFormaPago VARCHAR(2) NULL,
+  Importe DECIMAL(18,2) NULL
+);
+CREATE TABLE IF NOT EXISTS SAT_PedimentoContenedor (
+  IdSATPedimentoContenedor INT NOT NULL AUTO_INCREMENT PRIMARY KEY,
+  IdSATPedimento INT NOT NULL,
+  NumeroContenedor VARCHAR(12) NULL,
+  ClaveTipoContenedor VARCHAR(2) NULL
+);
+CREATE TABLE IF NOT EXISTS SAT_PedimentoCuentaAduanera (
+  IdSATPedimentoCuentaAduanera INT NOT NULL AUTO_INCREMENT PRIMARY KEY,
+  IdSATPedimento INT NOT NULL,
+  ClaveInstitucionEmisora VARCHAR(2) NULL,
+  NumeroCuenta VARCHAR(20) NULL,
+  FolioConstancia VARCHAR(20) NULL,
+  FechaConstancia DATETIME NULL,
+  ClaveTipoCuenta VARCHAR(2) NULL,
+  ClaveGarantia VARCHAR(2) NULL
+);
+CREATE TABLE IF NOT EXISTS SAT_PedimentoDestinatario (
+  IdSATPedimentoDestinatario INT NOT NULL AUTO_INCREMENT PRIMARY KEY,
+  IdSATPedimento INT NOT NULL,
+  IdentificadorFiscal VARCHAR(17) NULL,
+  Nombre VARCHAR(120) NULL,
+  Calle VARCHAR(80) NULL,
+  NumeroInterior VARCHAR(10) NULL,
+  NumeroExterior VARCHAR(10) NULL,
+  CodigoPostal VARCHAR(10) NULL,
+  CiudadMunicipio VARCHAR(80) NULL,
+  ClavePais VARCHAR(3) NULL
+);
+CREATE TABLE IF NOT EXISTS SAT_PedimentoSeleccion (
+  IdSATPedimentoSeleccion INT NOT NULL AUTO_INCREMENT PRIMARY KEY,
+  IdSATPedimento INT NOT NULL,
+  ConsecutivoRemesa INT NULL,
+  NumeroSeleccionAutomatizada VARCHAR(10) NULL,
+  FechaHoraSeleccionAutomatizada DATETIME NULL,
+  SemaforoFiscal VARCHAR(1) NULL
+);
+CREATE TABLE IF NOT EXISTS SAT_PedimentoRectificacion (
+  IdSATPedimentoRectificacion INT NOT NULL AUTO_INCREMENT PRIMARY KEY,
+  IdSATPedimento INT NOT NULL,
+  NumeroPedimentoOriginal VARCHAR(7) NULL,
+  PatenteAduanalOriginal VARCHAR(4) NULL,
+  SeccionAduaneraDespachoOriginal VARCHAR(3) NULL,
+  ClaveDocumentoOriginal VARCHAR(3) NULL,
+  FechaPagoOriginal DATETIME NULL,
+  PedimentoActual VARCHAR(21) NULL
 );
 -- the partidas a GLOSA 551 record gives the SAT pedimento (SATPartida)
 CREATE TABLE IF NOT EXISTS SAT_PedimentoPartida (
