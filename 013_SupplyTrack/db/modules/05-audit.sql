@@ -190,9 +190,10 @@ CREATE TABLE IF NOT EXISTS SAT_PedimentoEncabezado (
   TotalOtrosIncrementables DECIMAL(18,2) NULL,
   PesoBrutoMercancia DECIMAL(18,3) NULL,
   ClaveTipoPedimento VARCHAR(3) NULL,
-  FechaPresentacion DATETIME NULL,
-  Observaciones VARCHAR(1000) NULL
+  FechaPresentacion DATETIME NULL
 );
+-- the observations a GLOSA 511 record gives the SAT pedimento (SetPedimentoObservaciones)
+ALTER TABLE SAT_PedimentoEncabezado ADD COLUMN IF NOT EXISTS Observaciones VARCHAR(1000) NULL;
 -- the carriers a GLOSA 502 record gives the SAT pedimento (SATPedimentoTransporte)
 CREATE TABLE IF NOT EXISTS SAT_PedimentoTransporte (
   IdSATPedimentoTransporte INT NOT NULL AUTO_INCREMENT PRIMARY KEY,
