@@ -7,7 +7,7 @@
 // dates, and a new one of January to March for supplier 9001 and patent 3901 is saved with pedimento 6000901; a SAAI M3
 // file of a new pedimento 6000921, uploaded in TransferenciaSAAIM3 for the customs broker AA3420, is imported (its partidas,
 // identifiers, contributions and invoice stored) and the pedimento opens in Prepedimento; DODA 401 is found in
-// Pag_SearchDODA and prints with its QR and its e.firma's certificate number.
+// Pag_SearchDODA and prints with its QR and its e.firma's certificate number; DODA 402 sent gets the SAT's ticket.
 using System;
 using System.Collections.Generic;
 using System.IO;
@@ -245,6 +245,25 @@ namespace SupplyTrack.Tests.Modules
             Assert.Contains("M%7CIN2600000401%7C", c.Html); // the QR of its integration number
             Assert.Contains("f=QR_CODE", c.Html);
             Assert.Contains("30001000000500003401", c.Html); // its e.firma's certificate number
+        }
+
+        [Fact]
+        public void ADodaSentToTheSatGetsItsTicketAndKeepsItsRequest()
+        {
+            foreach (string name in new[] { "WSSENTDODA", "WSUPDATEDODA", "WSSTATUSDODA" }) // the rows scripts/start.sh loads from db/seed-external.sql
+            {
+                Scalar("INSERT INTO AppSettings (`Key`, Value, Description, Type, Category, Active) VALUES ('" + name + "', '" + name
+                    + "', 'SAT DODA', 'string', 'WebServiceExternal', 1) ON DUPLICATE KEY UPDATE Active = 1");
+                Scalar("INSERT INTO WebServiceExternal (Name, URL, SoapAction, XsdPath, XsltPath) VALUES ('" + name + "', '" + site.BaseUrl
+                    + "/Test/DODAQRWS/DODAQR.asmx', 'urn:brimelor:MLD.WS.DODAQR/" + (name == "WSSENTDODA" ? "WSSENDDODA" : name)
+                    + "', '~/Test/DODAQRWS/DODAQR.xsd', '~/Test/DODAQRWS/DODAQR.xslt') ON DUPLICATE KEY UPDATE URL = VALUES(URL)");
+            }
+            var c = new SiteClient(site);
+            c.Get("/WEB/Forms/Pag_DODA.aspx?IdDODA=402");
+            c.Post(new Dictionary<string, string> { { "btnSend", "" } });
+            c.Post(new Dictionary<string, string> { { "btnConfirmSentDoda", "" } });
+            Assert.Matches("^[0-9]{9}$", Scalar("SELECT TransactionNumber FROM ST_DODA WHERE IdDoda = 402 AND Sent = 1").ToString()); // the SAT's ticket
+            Assert.Contains("<documento>6000902<", (string)Scalar("SELECT XMLRequest FROM DODAFiles WHERE IdDODA = 402 ORDER BY IdDODAFile DESC LIMIT 1"));
         }
 
         // the page's form as rendered (its inputs and the selected options), with the fields typed (by the end of their names)
