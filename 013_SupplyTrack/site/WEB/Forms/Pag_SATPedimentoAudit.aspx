@@ -47,7 +47,7 @@
     <asp:Label ID="Label9" runat="server" />
     <asp:HyperLink ID="HyperLink1" runat="server" />
     <asp:Label ID="Label10" runat="server" />
-    <uc:TableTreeControl ID="ttcResults" runat="server" />
+    <uc:TableTreeControl ID="ttcResults" runat="server" OnRequestChild="request_child" />
     <ajax:ModalPopupExtender ID="ModalProgress" runat="server" />
     <asp:Panel ID="pnlPopup" runat="server" />
 </asp:Content>

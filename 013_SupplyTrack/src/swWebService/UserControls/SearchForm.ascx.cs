@@ -140,8 +140,6 @@ namespace SupplyTrack.WEB.UserControls
         CustomAgent
     }
 
-#if false // declared by src/WEB/UserControls/General/TableTreeControl.ascx.cs
     public delegate TableModel TableTreeHandler(TableTreeControl sender, TableModel table, object key);
-#endif
 
 }

@@ -11,7 +11,9 @@ using System.Text;
 
 namespace SupplyTrack.WEB.UserControls
 {
+#if false // declared by src/swWebService/UserControls/SearchForm.ascx.cs, whose sender is the TableTreeControl Pag_SATPedimentoAudit's request_child takes
     public delegate TableModel TableTreeHandler(object sender, TableModel parentTable, object key);
+#endif
 
     public partial class TableTreeControl : System.Web.UI.UserControl
     {
