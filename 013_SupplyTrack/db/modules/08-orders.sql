@@ -356,6 +356,10 @@ INSERT IGNORE INTO TaskLog (IdTaskLog, IdTask, ExecutionDateUTC, EndDateUTC, Res
 -- WSTransfer's ReleaseOrders document (ReleaseBLL.LoadXML): its type without XSD or XSLT
 INSERT IGNORE INTO ST_WebService (IdWebService, WebServiceName, Name, Url, Xsd, Xslt, DisplayName, Active) VALUES
   (801, 'WSTransfer', 'ReleaseOrders', NULL, '', '', 'Liberaciones', 1);
+-- WSTransfer's OperationDataList document (OperationDataBLL.LoadOperationXML: a document's lock set or lifted, the
+-- document found by its type and number, e.g. a release, PRE): its type without XSD or XSLT
+INSERT IGNORE INTO ST_WebService (IdWebService, WebServiceName, Name, Url, Xsd, Xslt, DisplayName, Active) VALUES
+  (802, 'WSTransfer', 'OperationDataList', NULL, '', '', 'OperationDataList', 1);
 -- when a release last came in (ReleaseDAL.UpdateLastTransference), and a supplier location that confirms its releases
 -- finally by itself (UbicacionDAL.SelectAutoReleaseFinalConfirmation)
 ALTER TABLE ST_Release ADD COLUMN IF NOT EXISTS LastTransference DATETIME NULL;
