@@ -56,7 +56,8 @@ namespace Obout.Grid
     {
         public Column GetColumnByDataField(string dataField) => Find(c => c.DataField == dataField);
         public int GetColumnIndexByDataField(string dataField) => FindIndex(c => c.DataField == dataField);
-        public Column this[string name] => Find(c => c.DataField == name || c.HeaderText == name);
+        // the column of that field or header, its Index its place (as Obout's, before the grid binds)
+        public Column this[string name] { get { int i = FindIndex(c => c.DataField == name || c.HeaderText == name); if (i < 0) return null; this[i].Index = i; return this[i]; } }
     }
 
     /// <summary>The template a column names by TemplateId; its content is instantiated in each data cell.</summary>

@@ -620,3 +620,35 @@ DELIMITER ;
 
 -- SATPedimentoBLL.GetPedimentos_SAT_ML: whether the SAT audit takes the company's alternative addresses (1) or its RFC (0)
 ALTER TABLE Settings ADD COLUMN IF NOT EXISTS SATAuditUseAlternativeAddress TINYINT(1) NOT NULL DEFAULT 0;
+-- Pag_TransferGLOSSA: a GLOSA partidas file sent (GlosaFileDAL: its name, when, the company, and how many of the
+-- period's pedimentos it lacks or gives differently) and its partidas, one per line (PartidasGLOSADAL)
+CREATE TABLE IF NOT EXISTS ST_GlosaFile (
+  IdFile INT NOT NULL AUTO_INCREMENT PRIMARY KEY,
+  FileName VARCHAR(260) NOT NULL,
+  TransferDate DATETIME NOT NULL,
+  IdCompany INT NOT NULL,
+  NotFound INT NOT NULL DEFAULT 0,
+  Different INT NOT NULL DEFAULT 0
+);
+CREATE TABLE IF NOT EXISTS ST_PartidasGLOSA (
+  IdPartidaGLOSA INT NOT NULL AUTO_INCREMENT PRIMARY KEY,
+  IdFile INT NOT NULL,
+  IdCompany INT NOT NULL,
+  Patente VARCHAR(10) NULL,
+  Pedimento VARCHAR(20) NULL,
+  SAdu VARCHAR(10) NULL,
+  TOper VARCHAR(2) NULL,
+  CveDocto VARCHAR(5) NULL,
+  RFC VARCHAR(20) NULL,
+  Contribuyente VARCHAR(250) NULL,
+  FechaPagoReal DATETIME NULL,
+  TipoPed INT NULL,
+  Fraccion VARCHAR(20) NULL,
+  Sec INT NULL,
+  Descripcion VARCHAR(500) NULL,
+  PaisOD VARCHAR(5) NULL,
+  PaisCV VARCHAR(5) NULL,
+  ValorAduana DECIMAL(18,2) NULL,
+  ValorComercial DECIMAL(18,2) NULL,
+  CantidadUMT DECIMAL(18,4) NULL
+);

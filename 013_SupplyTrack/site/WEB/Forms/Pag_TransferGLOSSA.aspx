@@ -30,6 +30,44 @@
     <asp:Literal ID="lblExpInc" runat="server" />
     <asp:Literal ID="lblExpNot" runat="server" />
     <dundcharwebc:Chart ID="chartExps" runat="server" />
-    <obougrid:Grid ID="grdPedimentosST" runat="server" OnRowDataBound="grdPedimentosST_OnRowDataBound" />
-    <obougrid:Grid ID="grdPartidasGlosa" runat="server" OnRowDataBound="grdPartidasGlosa_OnRowDataBound" />
+    <obougrid:Grid ID="grdPedimentosST" runat="server" OnRowDataBound="grdPedimentosST_OnRowDataBound">
+      <Columns>
+        <obougrid:Column DataField="Patente" HeaderText="<%$ Resources:SupplyTrack, Patent %>" />
+        <obougrid:Column DataField="Pedimento" HeaderText="<%$ Resources:SupplyTrack, ImportExportForm %>" />
+        <obougrid:Column DataField="SAdu" HeaderText="<%$ Resources:SupplyTrack, CustomsSection %>" />
+        <obougrid:Column DataField="TOper" HeaderText="<%$ Resources:SupplyTrack, TypeOperation %>" />
+        <obougrid:Column DataField="CveDocto" HeaderText="<%$ Resources:SupplyTrack, KeyDocument %>" />
+        <obougrid:Column DataField="RFC" HeaderText="<%$ Resources:SupplyTrack, RFC %>" />
+        <obougrid:Column DataField="Contribuyente" HeaderText="<%$ Resources:SupplyTrack, Contributor %>" />
+        <obougrid:Column DataField="FechaPagoReal" HeaderText="<%$ Resources:SupplyTrack, RealPaymentDate %>" />
+        <obougrid:Column DataField="TipoPed" HeaderText="<%$ Resources:SupplyTrack, ImpoExpoFormType %>" />
+        <obougrid:Column DataField="Fraccion" HeaderText="<%$ Resources:SupplyTrack, Fraction %>" />
+        <obougrid:Column DataField="Descripcion" HeaderText="<%$ Resources:SupplyTrack, Description %>" />
+        <obougrid:Column DataField="PaisOD" HeaderText="<%$ Resources:SupplyTrack, OriginDestinyCountry %>" />
+        <obougrid:Column DataField="PaisCV" HeaderText="<%$ Resources:SupplyTrack, BuyerSellerCountry %>" />
+        <obougrid:Column DataField="ValorAduana" HeaderText="<%$ Resources:SupplyTrack, CustomValue %>" />
+        <obougrid:Column DataField="ValorComercial" HeaderText="<%$ Resources:SupplyTrack, ComercialValue %>" />
+        <obougrid:Column DataField="CantidadUMT" HeaderText="<%$ Resources:SupplyTrack, QtyUMT %>" />
+      </Columns>
+    </obougrid:Grid>
+    <obougrid:Grid ID="grdPartidasGlosa" runat="server" OnRowDataBound="grdPartidasGlosa_OnRowDataBound">
+      <Columns>
+        <obougrid:Column DataField="Patente" HeaderText="<%$ Resources:SupplyTrack, Patent %>" />
+        <obougrid:Column DataField="Pedimento" HeaderText="<%$ Resources:SupplyTrack, ImportExportForm %>" />
+        <obougrid:Column DataField="SAdu" HeaderText="<%$ Resources:SupplyTrack, CustomsSection %>" />
+        <obougrid:Column DataField="TOper" HeaderText="<%$ Resources:SupplyTrack, TypeOperation %>" />
+        <obougrid:Column DataField="CveDocto" HeaderText="<%$ Resources:SupplyTrack, KeyDocument %>" />
+        <obougrid:Column DataField="RFC" HeaderText="<%$ Resources:SupplyTrack, RFC %>" />
+        <obougrid:Column DataField="Contribuyente" HeaderText="<%$ Resources:SupplyTrack, Contributor %>" />
+        <obougrid:Column DataField="FechaPagoReal" HeaderText="<%$ Resources:SupplyTrack, RealPaymentDate %>" />
+        <obougrid:Column DataField="TipoPed" HeaderText="<%$ Resources:SupplyTrack, ImpoExpoFormType %>" />
+        <obougrid:Column DataField="Fraccion" HeaderText="<%$ Resources:SupplyTrack, Fraction %>" />
+        <obougrid:Column DataField="Descripcion" HeaderText="<%$ Resources:SupplyTrack, Description %>" />
+        <obougrid:Column DataField="PaisOD" HeaderText="<%$ Resources:SupplyTrack, OriginDestinyCountry %>" />
+        <obougrid:Column DataField="PaisCV" HeaderText="<%$ Resources:SupplyTrack, BuyerSellerCountry %>" />
+        <obougrid:Column DataField="ValorAduana" HeaderText="<%$ Resources:SupplyTrack, CustomValue %>" />
+        <obougrid:Column DataField="ValorComercial" HeaderText="<%$ Resources:SupplyTrack, ComercialValue %>" />
+        <obougrid:Column DataField="CantidadUMT" HeaderText="<%$ Resources:SupplyTrack, QtyUMT %>" />
+      </Columns>
+    </obougrid:Grid>
 </asp:Content>
