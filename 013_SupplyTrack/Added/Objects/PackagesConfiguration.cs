@@ -9,6 +9,7 @@ namespace SupplyTrack.Objects
     {
         public decimal CantidadsinEmpaque { get; set; }
         public decimal Capacity { get; set; }
+        public bool Closed { get; set; }
         public string Culture { get; set; }
         public string CUM { get; set; }
         public string Description { get; set; }

@@ -1085,3 +1085,50 @@ ALTER TABLE ST_PackingList ADD COLUMN IF NOT EXISTS LastTransference DATETIME NU
 -- WSTransfer's TransportDocuments document (DocumentoTransporteBLL.LoadXML): its type without XSD or XSLT
 INSERT IGNORE INTO ST_WebService (IdWebService, WebServiceName, Name, Url, Xsd, Xslt, DisplayName, Active) VALUES
   (1401, 'WSTransfer', 'TransportDocuments', NULL, '', '', 'Documentos de transporte', 1);
+-- The pre-packing model (Pop_PackagesConfiguration, opened from Pag_AddPurchaseInvoice): the lines of a pre-packing list
+-- (PrePackingListDetail: an invoice line or release line and how much of it no pre-package holds yet), its pre-packages
+-- (PreBLPackage: a package setting, how many and their weights), what each holds (PrePackageContent) and the invoice,
+-- order and release each content comes from (RelPrePackageContentInvoiceOrder); a list replaced by a new one keeps the new
+-- one's id (SetPrePackingListHistory) and when it last came in through WSTransfer
+CREATE TABLE IF NOT EXISTS ST_PrePackingListDetail (
+  IdPrePackingListDetail INT NOT NULL AUTO_INCREMENT PRIMARY KEY,
+  IdPrePackingList INT NULL,
+  IdInvoiceDetail INT NULL,
+  IdReleaseDetail INT NULL,
+  IdDetalleOrden INT NULL,
+  CantidadUMP DECIMAL(18,5) NOT NULL DEFAULT 0,
+  CantidadsinEmpaque DECIMAL(18,5) NOT NULL DEFAULT 0
+);
+CREATE TABLE IF NOT EXISTS ST_PreBLPackage (
+  IdPreBLPackage INT NOT NULL AUTO_INCREMENT PRIMARY KEY,
+  IdPrePackingList INT NULL,
+  IdPackageSetting INT NULL,
+  PackageQuantity INT NOT NULL DEFAULT 0,
+  NetWeight DECIMAL(18,5) NOT NULL DEFAULT 0,
+  GrossWeight DECIMAL(18,5) NOT NULL DEFAULT 0
+);
+CREATE TABLE IF NOT EXISTS ST_PrePackageContent (
+  IdPrePackageContent INT NOT NULL AUTO_INCREMENT PRIMARY KEY,
+  IdPreBLPackage INT NOT NULL,
+  IdPrePackingListDetail INT NULL,
+  IdPart INT NULL,
+  IdSupplier INT NULL,
+  IdModel INT NULL,
+  IdCustomer INT NULL,
+  Description VARCHAR(500) NULL,
+  QtyCUM DECIMAL(18,5) NOT NULL DEFAULT 0,
+  IdCUM INT NULL
+);
+CREATE TABLE IF NOT EXISTS ST_RelPrePackageContentInvoiceOrder (
+  IdPrePackageContent INT NOT NULL,
+  IdInvoice INT NULL,
+  IdOrder INT NULL,
+  IdRelease INT NULL,
+  IdReleaseDetail INT NULL
+);
+ALTER TABLE ST_PrePackingList ADD COLUMN IF NOT EXISTS IdPrePackingListNew INT NULL,
+  ADD COLUMN IF NOT EXISTS LastTransference DATETIME NULL;
+-- A box of 5 pieces of part 52772 from supplier 9001 (invoice FAC-53403's line, module 28): what Pop_PackagesConfiguration
+-- offers to pack it in
+INSERT IGNORE INTO ST_PackageSettings (IdPackageSetting, SettingNumber, IdSupplier, IdPart, IdPackageType, Total, IdUMC) VALUES
+  (1403, 1, 9001, 52772, 1, 5, 70703);
