@@ -1132,3 +1132,15 @@ ALTER TABLE ST_PrePackingList ADD COLUMN IF NOT EXISTS IdPrePackingListNew INT N
 -- offers to pack it in
 INSERT IGNORE INTO ST_PackageSettings (IdPackageSetting, SettingNumber, IdSupplier, IdPart, IdPackageType, Total, IdUMC) VALUES
   (1403, 1, 9001, 52772, 1, 5, 70703);
+-- clsNotificaciones.ConsultarDestinatariosCarrierSelection (PrePackingListBLL.SendNotification, Pop_PackagesConfiguration's
+-- close of a pre-packing list): who the list's notification goes to: the user who closed it, when the company's
+-- notification settings name recipients for it (actores: their actors, comma separated)
+DELIMITER //
+CREATE OR REPLACE PROCEDURE GT_ConsultarDestinatariosCarrierSelection(IN id INT, IN actores VARCHAR(500), IN login VARCHAR(50),
+  IN idCompany INT)
+BEGIN
+  SELECT u.Email, COALESCE(u.IdiomaNotificacion, 'es') AS IdiomaNotificacion
+  FROM GT_USERS u
+  WHERE u.Login = login AND u.Email IS NOT NULL AND REPLACE(COALESCE(actores, ''), ',', '') <> '';
+END //
+DELIMITER ;
