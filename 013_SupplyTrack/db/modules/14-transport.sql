@@ -1128,6 +1128,11 @@ CREATE TABLE IF NOT EXISTS ST_RelPrePackageContentInvoiceOrder (
 );
 ALTER TABLE ST_PrePackingList ADD COLUMN IF NOT EXISTS IdPrePackingListNew INT NULL,
   ADD COLUMN IF NOT EXISTS LastTransference DATETIME NULL;
+-- The right Pag_AddPurchaseInvoice checks before it shows the button that opens Pop_PackagesConfiguration for the invoice
+-- (1350, under the purchase invoices' 775), granted to the seeded administrator's group
+INSERT IGNORE INTO GT_OBJECTS (IdObject, IdObjectP, Type, Nombre, Name, Url) VALUES
+  (1350, 775, 'R', 'Configurar paquetes de la factura', 'Configure the invoice packages', NULL);
+INSERT IGNORE INTO GT_OBJECTSXGROUPS (IdGroup, IdObject) VALUES (1, 1350);
 -- A box of 5 pieces of part 52772 from supplier 9001 (invoice FAC-53403's line, module 28): what Pop_PackagesConfiguration
 -- offers to pack it in
 INSERT IGNORE INTO ST_PackageSettings (IdPackageSetting, SettingNumber, IdSupplier, IdPart, IdPackageType, Total, IdUMC) VALUES
