@@ -25,9 +25,9 @@
             <asp:BoundField DataField="Destiny" /><asp:BoundField DataField="InvoiceNumber" /><asp:BoundField DataField="Item" />
             <asp:BoundField DataField="ReleaseNumber" /><asp:BoundField DataField="FinalConfirmedReleaseDate" /><asp:BoundField DataField="PartModel" />
             <asp:BoundField /><asp:BoundField DataField="Description" /><asp:BoundField DataField="NetWeight" />
-            <asp:BoundField DataField="CantidadsinEmpaque" /><asp:BoundField DataField="CUM" />
+            <asp:BoundField DataField="Quantity" /><asp:BoundField DataField="CUM" />
             <asp:TemplateField><ItemTemplate><asp:DropDownList ID="ddlPackage" runat="server" DataTextField="Description" DataValueField="IdPackage" /></ItemTemplate></asp:TemplateField>
-            <asp:TemplateField><ItemTemplate><asp:TextBox ID="txtAdjust" runat="server" Text='<%# Eval("CantidadsinEmpaque", "{0:0.#####}") %>' /></ItemTemplate></asp:TemplateField>
+            <asp:TemplateField><ItemTemplate><asp:TextBox ID="txtAdjust" runat="server" Text='<%# Eval("Quantity", "{0:0.#####}") %>' /></ItemTemplate></asp:TemplateField>
             <asp:TemplateField><ItemTemplate><asp:CheckBox ID="cbPack" runat="server" /></ItemTemplate></asp:TemplateField>
         </Columns>
     </asp:GridView>
