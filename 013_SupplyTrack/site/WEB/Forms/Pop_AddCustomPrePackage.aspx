@@ -77,8 +77,14 @@
     <asp:RegularExpressionValidator ID="revHeightin" runat="server" ControlToValidate="txtHeightin" ValidationExpression=".*" />
     <asp:Label ID="lblPackagelessMercancy" runat="server" />
     <table id="PackagelessTable" runat="server"><tr><td></td></tr></table>
-    <asp:GridView ID="grdPackageMercancy" runat="server" AutoGenerateColumns="false">
-        <Columns><asp:BoundField /><asp:BoundField /><asp:BoundField /><asp:BoundField /><asp:BoundField /></Columns>
+    <asp:GridView ID="grdPackageMercancy" runat="server" AutoGenerateColumns="false" DataKeyNames="IdSupplier,IdInvoiceDetail,IdReleaseDetail,IdPrePackageDetail">
+        <Columns>
+            <asp:BoundField DataField="Destiny" /><asp:BoundField DataField="InvoiceNumber" /><asp:BoundField DataField="Item" />
+            <asp:BoundField DataField="ReleaseNumber" /><asp:BoundField DataField="FinalConfirmedReleaseDate" /><asp:BoundField DataField="PartModel" />
+            <asp:BoundField DataField="Description" /><asp:BoundField DataField="NetWeight" /><asp:BoundField DataField="Quantity" />
+            <asp:TemplateField><ItemTemplate><asp:TextBox ID="txtPackingTemplate" runat="server" /></ItemTemplate></asp:TemplateField>
+            <asp:TemplateField><ItemTemplate><asp:TextBox ID="txtPackageQuantityTemplate" runat="server" /></ItemTemplate></asp:TemplateField>
+        </Columns>
     </asp:GridView>
     <asp:Label ID="lblMessage" runat="server" />
     <asp:Button ID="btnApply" runat="server" OnClick="btnApply_Click" />
