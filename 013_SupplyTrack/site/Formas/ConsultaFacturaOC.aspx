@@ -22,6 +22,16 @@
         </Columns>
     </asp:DataGrid>
     <asp:Label ID="lblMensajes" runat="server" />
+<script type="text/javascript">
+// The chosen order back in the opener's boxes named by the query: its number in Ctl's, its id in Ctl2's
+function SetValue(idOrden, numero, ventana) {
+    var query = new URLSearchParams(location.search), opener = window.opener.document;
+    function box(id) { return id && (opener.getElementById(id) || opener.querySelector('[id$="' + id + '"]')); }
+    if (box(query.get('Ctl'))) box(query.get('Ctl')).value = numero;
+    if (box(query.get('Ctl2'))) box(query.get('Ctl2')).value = idOrden;
+    window.close();
+}
+</script>
 </form>
 </body>
 </html>

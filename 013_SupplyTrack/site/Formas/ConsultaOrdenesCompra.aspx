@@ -24,7 +24,7 @@
     <asp:CheckBox ID="chkActivo" runat="server" Checked="true" />
     <table><tr id="tdProveedor" runat="server"><td></td></tr></table>
     <asp:Label ID="lblProveedorCliente" runat="server" />
-    <input type="hidden" id="txtIdProveedorCliente" runat="server" />
+    <input type="hidden" id="txtIdProveedorCliente" runat="server" value="-1" />
     <input type="text" id="txtProveedor" runat="server" />
     <input type="button" id="btnProveedores" runat="server" />
     <asp:Label ID="lblCompradorVendedor" runat="server" />
@@ -118,5 +118,7 @@ function radioButtonListOnClick() {
 </script>
 <script type="text/javascript">
 var ConsultaOrdenesCompra = { txtProveedor: document.getElementById('<%= txtProveedor.ClientID %>') };
+function PopwinPartes(query, width, height) { window.open('ConsultarParteOC.aspx?' + query, 'Partes', 'width=' + width + ',height=' + height + ',scrollbars=yes,resizable=yes'); }
+function PopwinOC(query, width, height) { window.open('ConsultaFacturaOC.aspx?' + query, 'OrdenCompra', 'width=' + width + ',height=' + height + ',scrollbars=yes,resizable=yes'); }
 </script>
 </asp:Content>

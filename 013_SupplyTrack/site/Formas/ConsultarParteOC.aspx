@@ -22,6 +22,17 @@
         </Columns>
     </asp:DataGrid>
     <asp:Button ID="btnNueva" runat="server" OnClick="btnNueva_Click" />
+<script type="text/javascript">
+// The chosen part back in the opener's box named by the query's Ctl (the supplier's number for Pr, the plant's for Pl, as its row shows them) and its id in Ctl2's
+function SetValue(idParte, descParte, fraccion, numParteProveedor, idUMC, idUMP, vacio, tipoParte) {
+    var query = new URLSearchParams(location.search), opener = window.opener.document, rows = document.getElementById('grdParte').rows;
+    function box(id) { return id && (opener.getElementById(id) || opener.querySelector('[id$="' + id + '"]')); }
+    for (var i = 1; i < rows.length; i++)
+        if (rows[i].cells[1].textContent.trim() == idParte && box(query.get('Ctl'))) box(query.get('Ctl')).value = rows[i].cells[tipoParte == 'Pr' ? 4 : 0].textContent.trim();
+    if (box(query.get('Ctl2'))) box(query.get('Ctl2')).value = idParte;
+    window.close();
+}
+</script>
 </form>
 </body>
 </html>

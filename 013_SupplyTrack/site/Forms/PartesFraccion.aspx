@@ -4,7 +4,11 @@
      with their fraction of the export country, its description, unit and duty; a row shows its treaties and PROSEC. --%>
 <!DOCTYPE html>
 <html>
-<head runat="server"><title></title></head>
+<head runat="server"><title></title>
+<script type="text/javascript">
+function PopwinPartes(query, width, height) { window.open('../Formas/ConsultarParteOC.aspx?' + query, 'Partes', 'width=' + width + ',height=' + height + ',scrollbars=yes,resizable=yes'); }
+</script>
+</head>
 <body>
 <form id="Form1" runat="server">
     <uc:PageLayout ID="pageContent" runat="server" />

@@ -35,7 +35,7 @@
     <asp:RadioButtonList ID="rbTipoOrden" runat="server" OnChanged="rbTipoOrden_Changed" />
     <asp:RadioButtonList ID="rblSaldo" runat="server" />
     <table><tr id="Tr1" runat="server"><td></td></tr></table>
-    <asp:RadioButtonList ID="rbPartes" runat="server" />
+    <asp:RadioButtonList ID="rbPartes" runat="server"><asp:ListItem Value="Pr" Selected="True" /><asp:ListItem Value="Pl" /></asp:RadioButtonList>
     <table><tr id="tdOptParteProv" runat="server"><td></td></tr></table>
     <asp:TextBox ID="txtNumParte" runat="server" />
     <input type="button" id="btnPartes" runat="server" OnServerClick="btnPartes_ServerClick" CausesValidation="false" />
@@ -117,6 +117,7 @@
     </asp:DataGrid>
     <asp:Button ID="btnApply" runat="server" OnClick="btnApply_Click" />
 <script type="text/javascript">
+function PopwinPartes(query, width, height) { window.open('../../Formas/ConsultarParteOC.aspx?' + query, 'Partes', 'width=' + width + ',height=' + height + ',scrollbars=yes,resizable=yes'); }
 function OpenSuppliers(values) {
     var parts = values.split(',');
     window.open('../../Formas/Entidades.aspx?Tipo=P&ActCatalogo=1&Funcion=ConsultarEntidad1&NumeroEntidad=' + parts[0] + '&OcultarCampos=Si&CtlRetorno=' + parts[1], null, 'width=800,height=400,location=no,menubar=no,status=yes,toolbar=no,scrollbars=yes,resizable=yes');
