@@ -1549,3 +1549,20 @@ CREATE TABLE IF NOT EXISTS ST_CatalogoErrorPECE (
   Code VARCHAR(10) NOT NULL PRIMARY KEY,
   ErrorDescription VARCHAR(300) NOT NULL
 );
+
+-- Pag_DODA's CAAT and containers of a DODA's remittances, partial shipments and invoice links (its web methods SelectCAAT
+-- and SelectContainers; Pedimentos03.xml): a carrier's CAAT (Entidades' txtCAAT); the carriers of the seeded partial
+-- shipment 1 and of invoice AN-1911's link to pedimento 6000901 have one. Remittance 1 of 6000901 has its own container
+-- with two seals, remittance 2 goes in partial shipment 1 (its container MSKU1234565), and a third carries AN-1911, whose
+-- link to the pedimento has a container
+ALTER TABLE GT_ENTIDADES ADD COLUMN IF NOT EXISTS CAAT VARCHAR(20) NULL;
+UPDATE GT_ENTIDADES SET CAAT = CONCAT('CAAT', IdEntidad) WHERE IdEntidad IN (902, 9003) AND CAAT IS NULL;
+UPDATE ST_PartialShipment SET IdTransportista = 902, IdPrepedimento = 901 WHERE IdPartialShipment = 1 AND IdTransportista IS NULL;
+UPDATE FacturaXPedimento SET IdTransportista = 9003, Seals = 'SEAL-1911' WHERE IdFacturaXPrepedimento = 1911 AND IdTransportista IS NULL;
+INSERT IGNORE INTO GT_Remesa (IdRemesa, IdPrepedimento, Number, FechaRemesa, EDocument, UserCreated) VALUES
+  (10303, 901, 3, '2026-01-13 09:00:00', 'COVE26A10303', 'admin');
+INSERT IGNORE INTO GT_RemesaDetail (IdRemesaDetail, IdRemesa, IdInvoice, IdInvoiceDetail, Quantity) VALUES (10303, 10303, 1911, 1911, 10);
+INSERT IGNORE INTO GT_PartialShipmentSubdivision (IdPartialShipmentSubdivision, IdPartialShipment, IdRemesa, Origen) VALUES (10302, 1, 10302, 'R');
+INSERT IGNORE INTO ST_Container (IdContainer, Container, IdContainerType, IdRemesa, IdFacturaXPrepedimento) VALUES
+  (10311, 'TCNU4030112', 10311, 10301, NULL), (10312, 'MRKU1911006', 10312, NULL, 1911);
+INSERT IGNORE INTO ST_SealXContainer (IdSealXContainer, IdContainer, Seal) VALUES (10311, 10311, 'SEAL-301'), (10312, 10311, 'SEAL-301B');
