@@ -1085,3 +1085,8 @@ ALTER TABLE ST_PackingList ADD COLUMN IF NOT EXISTS LastTransference DATETIME NU
 -- WSTransfer's TransportDocuments document (DocumentoTransporteBLL.LoadXML): its type without XSD or XSLT
 INSERT IGNORE INTO ST_WebService (IdWebService, WebServiceName, Name, Url, Xsd, Xslt, DisplayName, Active) VALUES
   (1401, 'WSTransfer', 'TransportDocuments', NULL, '', '', 'Documentos de transporte', 1);
+-- Pop_PackingListSettings' packages and packageless merchandise grids: the final location (a receiver's location of the
+-- transport document) of a packing list line's packed merchandise and of its merchandise left out of packages; the
+-- document of PL-9003 delivers to a second location of the company (NLD01), to choose from
+ALTER TABLE ST_PackingListDetail ADD COLUMN IF NOT EXISTS IdLocation INT NULL, ADD COLUMN IF NOT EXISTS IdLocationUnpack INT NULL;
+INSERT IGNORE INTO ST_UbicacionesXDocumentoTransporte (IdDocumentoTransporte, Tipo, IdEntidad, IdUbicacion) VALUES (9002, 'R', 1, 2);

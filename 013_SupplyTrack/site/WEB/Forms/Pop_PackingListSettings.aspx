@@ -28,7 +28,7 @@
             <asp:BoundField DataField="QtyWhitoutPackage" />
             <asp:BoundField />
             <asp:TemplateField><ItemTemplate><webc:DropDownListEx ID="ddlPack" runat="server" /></ItemTemplate></asp:TemplateField>
-            <asp:TemplateField><ItemTemplate><asp:DropDownList ID="ddlFinalLocation" runat="server" DataTextField="FullDescription" DataValueField="IdUbicacion" /><asp:Label ID="lblIdLocation" runat="server" /></ItemTemplate></asp:TemplateField>
+            <asp:TemplateField><ItemTemplate><asp:DropDownList ID="ddlFinalLocation" runat="server" DataTextField="FullDescription" DataValueField="IdUbicacion" /><asp:Label ID="lblIdLocation" runat="server" Text='<%# Eval("IdLocationUnpack") %>' /><asp:Button ID="btnUpdateRow" runat="server" CommandName="Update" /></ItemTemplate></asp:TemplateField>
             <asp:TemplateField><ItemTemplate><asp:CheckBox ID="chkPack" runat="server" /><asp:TextBox ID="txtPack" runat="server" Text='<%# Eval("QtyWhitoutPackage") %>' /><asp:Label ID="lblIdPackingListDetail" runat="server" Text='<%# Eval("IdPackingListDetail") %>' /></ItemTemplate></asp:TemplateField>
         </Columns>
     </asp:GridView>
@@ -53,7 +53,7 @@
             <asp:BoundField DataField="NetWeight" />
             <asp:BoundField DataField="GrossWeight" />
             <asp:BoundField />
-            <asp:TemplateField><ItemTemplate><asp:DropDownList ID="ddlFinalLocation" runat="server" DataTextField="FullDescription" DataValueField="IdUbicacion" /><asp:Label ID="lblIdFinalLocation" runat="server" Text='<%# Eval("IdFinalLocation") %>' /></ItemTemplate></asp:TemplateField>
+            <asp:TemplateField><ItemTemplate><asp:DropDownList ID="ddlFinalLocation" runat="server" DataTextField="FullDescription" DataValueField="IdUbicacion" /><asp:Label ID="lblIdFinalLocation" runat="server" Text='<%# Eval("IdFinalLocation") %>' /><asp:Label ID="lblIdPackingListDetail" runat="server" Text='<%# Eval("IdPackingListDetail") %>' /><asp:Button ID="btnUpdateRow" runat="server" CommandName="Update" /></ItemTemplate></asp:TemplateField>
             <asp:TemplateField><ItemTemplate><asp:Label ID="lblBLPackage" runat="server" Text='<%# Eval("IdBLPackage") %>' /></ItemTemplate></asp:TemplateField>
             <asp:TemplateField><ItemTemplate><asp:CheckBox ID="chkDelete" runat="server" /><asp:Button ID="btnDeleteIdentifier" runat="server" CommandName="DeleteIdentifier" /></ItemTemplate></asp:TemplateField>
             <asp:TemplateField><ItemTemplate><asp:Button ID="btnUndoSearch" runat="server" CommandName="UndoSearch" Visible="false" /></ItemTemplate></asp:TemplateField>
