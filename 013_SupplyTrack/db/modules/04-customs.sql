@@ -1552,12 +1552,13 @@ CREATE TABLE IF NOT EXISTS ST_CatalogoErrorPECE (
 
 -- Pag_DODA's CAAT and containers of a DODA's remittances, partial shipments and invoice links (its web methods SelectCAAT
 -- and SelectContainers; Pedimentos03.xml): a carrier's CAAT (Entidades' txtCAAT); the carriers of the seeded partial
--- shipment 1 and of invoice AN-1911's link to pedimento 6000901 have one. Remittance 1 of 6000901 has its own container
--- with two seals, remittance 2 goes in partial shipment 1 (its container MSKU1234565), and a third carries AN-1911, whose
--- link to the pedimento has a container
+-- shipment 1 (db/modules/13-shipments.sql) and of invoice AN-1911's link to pedimento 6000901 have one. Remittance 1 of
+-- 6000901 has its own container with two seals, remittance 2 goes in partial shipment 1 (its container MSKU1234565), and
+-- a third carries AN-1911, whose link to the pedimento has a container
 ALTER TABLE GT_ENTIDADES ADD COLUMN IF NOT EXISTS CAAT VARCHAR(20) NULL;
 UPDATE GT_ENTIDADES SET CAAT = CONCAT('CAAT', IdEntidad) WHERE IdEntidad IN (902, 9003) AND CAAT IS NULL;
-UPDATE ST_PartialShipment SET IdTransportista = 902, IdPrepedimento = 901 WHERE IdPartialShipment = 1 AND IdTransportista IS NULL;
+INSERT IGNORE INTO FacturaXPedimento (IdFacturaXPrepedimento, IdFactura, IdPrepedimento, IdTransportista, Seals) VALUES
+  (1911, 1911, 901, 9003, 'SEAL-1911');
 UPDATE FacturaXPedimento SET IdTransportista = 9003, Seals = 'SEAL-1911' WHERE IdFacturaXPrepedimento = 1911 AND IdTransportista IS NULL;
 INSERT IGNORE INTO GT_Remesa (IdRemesa, IdPrepedimento, Number, FechaRemesa, EDocument, UserCreated) VALUES
   (10303, 901, 3, '2026-01-13 09:00:00', 'COVE26A10303', 'admin');

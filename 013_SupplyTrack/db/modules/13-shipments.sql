@@ -452,3 +452,5 @@ ALTER TABLE ST_ShipmentTransportType ADD COLUMN IF NOT EXISTS Image VARCHAR(300)
 ALTER TABLE ST_PartialShipment ADD COLUMN IF NOT EXISTS IdCustomBroker INT NULL;
 -- the days before shipping a supplier's part is noticed (Pag_ShippingNoticeBeforeByRegion; none: NULL)
 ALTER TABLE GT_PartesProveedor ADD COLUMN IF NOT EXISTS DaysNotification INT NULL;
+-- the seeded partial shipment 1 goes out with pedimento 6000901 by carrier 902, whose CAAT Pag_DODA gives its DODA line
+UPDATE ST_PartialShipment SET IdTransportista = 902, IdPrepedimento = 901 WHERE IdPartialShipment = 1 AND IdTransportista IS NULL;
