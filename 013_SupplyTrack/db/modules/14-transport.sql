@@ -1149,3 +1149,8 @@ BEGIN
   WHERE u.Login = login AND u.Email IS NOT NULL AND REPLACE(COALESCE(actores, ''), ',', '') <> '';
 END //
 DELIMITER ;
+-- Pop_PackingListSettings' packages and packageless merchandise grids: the final location (a receiver's location of the
+-- transport document) of a packing list line's packed merchandise and of its merchandise left out of packages; the
+-- document of PL-9003 delivers to a second location of the company (NLD01), to choose from
+ALTER TABLE ST_PackingListDetail ADD COLUMN IF NOT EXISTS IdLocation INT NULL, ADD COLUMN IF NOT EXISTS IdLocationUnpack INT NULL;
+INSERT IGNORE INTO ST_UbicacionesXDocumentoTransporte (IdDocumentoTransporte, Tipo, IdEntidad, IdUbicacion) VALUES (9002, 'R', 1, 2);
