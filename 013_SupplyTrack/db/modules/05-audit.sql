@@ -352,6 +352,96 @@ CREATE TABLE IF NOT EXISTS SAT_PedimentoPartida (
   ClaveEntidadFederativaVendedor VARCHAR(3) NULL,
   SecuenciaObservacion VARCHAR(10) NULL
 );
+-- the registers of each SAT partida (552 vehiculos, 553 permisos, 554 identificadores, 555 cuentas aduaneras, incidencias),
+-- read by Pag_SATPedimentoAudit's opened partidas (SATPedimentoDAL.SelectPartida*)
+CREATE TABLE IF NOT EXISTS SAT_PartidaVehiculo (
+  IdSATPartidaVehiculo INT NOT NULL AUTO_INCREMENT PRIMARY KEY,
+  IdSATPartida INT NOT NULL,
+  VIN VARCHAR(17) NULL,
+  Kilometraje BIGINT NULL
+);
+CREATE TABLE IF NOT EXISTS SAT_PartidaPermiso (
+  IdSATPartidaPermiso INT NOT NULL AUTO_INCREMENT PRIMARY KEY,
+  IdSATPartida INT NOT NULL,
+  ClavePermiso VARCHAR(3) NULL,
+  FirmaDescargo VARCHAR(50) NULL,
+  NumeroPermiso VARCHAR(50) NULL,
+  ValorComercialDolares DECIMAL(18,2) NULL,
+  CantidadUMT DECIMAL(18,3) NOT NULL DEFAULT 0
+);
+CREATE TABLE IF NOT EXISTS SAT_PartidaIdentificador (
+  IdSATPartidaIdentificador INT NOT NULL AUTO_INCREMENT PRIMARY KEY,
+  IdSATPartida INT NOT NULL,
+  ClaveIdentificador VARCHAR(3) NULL,
+  Complemento1 VARCHAR(40) NULL,
+  Complemento2 VARCHAR(40) NULL,
+  Complemento3 VARCHAR(40) NULL
+);
+CREATE TABLE IF NOT EXISTS SAT_PartidaCuentaAduanera (
+  IdSATPartidaCuentaAduanera INT NOT NULL AUTO_INCREMENT PRIMARY KEY,
+  IdSATPartida INT NOT NULL,
+  ClaveInstitucionEmisora VARCHAR(2) NULL,
+  NumeroCuenta VARCHAR(20) NULL,
+  FolioConstancia VARCHAR(20) NULL,
+  FechaConstancia DATETIME NULL,
+  ClaveTipoCuenta VARCHAR(2) NULL,
+  ClaveGarantia VARCHAR(2) NULL,
+  ValorUnitarioTitulo DECIMAL(18,2) NULL,
+  TotalGarantia DECIMAL(18,2) NULL,
+  CantidadUMC DECIMAL(18,3) NULL,
+  TitulosAsignados DECIMAL(18,3) NULL
+);
+CREATE TABLE IF NOT EXISTS SAT_PartidaIncidencia (
+  IdSATPartidaIncidencia INT NOT NULL AUTO_INCREMENT PRIMARY KEY,
+  IdSATPartida INT NOT NULL,
+  ConsecutivoRemesa INT NULL,
+  NumeroSeleccionAutomatizada VARCHAR(10) NULL,
+  FechaHoraInicioReconocimiento DATETIME NULL,
+  FechaHoraFinReconocimiento DATETIME NULL,
+  GradoIncidencia VARCHAR(2) NULL,
+  FechaSeleccionAutomatizada DATETIME NULL
+);
+-- SupplyTrack's side of the registers no other table keeps: a pedimento's (IdPartida NULL) or partida's cuentas aduaneras,
+-- its automated selections, a partida's vehicles and incidents (SATPedimentoDAL.Select*Brimelor)
+CREATE TABLE IF NOT EXISTS GT_CuentasAduanerasXPedimento (
+  IdCuentaAduaneraXPedimento INT NOT NULL AUTO_INCREMENT PRIMARY KEY,
+  IdPrepedimento INT NOT NULL,
+  IdPartida INT NULL,
+  ClaveInstitucionEmisora VARCHAR(2) NULL,
+  NumeroCuenta VARCHAR(20) NULL,
+  FolioConstancia VARCHAR(20) NULL,
+  FechaConstancia DATETIME NULL,
+  ClaveTipoCuenta VARCHAR(2) NULL,
+  ClaveGarantia VARCHAR(2) NULL,
+  ValorUnitarioTitulo DECIMAL(18,2) NULL,
+  TotalGarantia DECIMAL(18,2) NULL,
+  CantidadUMC DECIMAL(18,3) NULL,
+  TitulosAsignados DECIMAL(18,3) NULL
+);
+CREATE TABLE IF NOT EXISTS GT_SeleccionesXPedimento (
+  IdSeleccionXPedimento INT NOT NULL AUTO_INCREMENT PRIMARY KEY,
+  IdPrepedimento INT NOT NULL,
+  ConsecutivoRemesa INT NULL,
+  NumeroSeleccionAutomatizada VARCHAR(10) NULL,
+  FechaHoraSeleccionAutomatizada DATETIME NULL,
+  SemaforoFiscal VARCHAR(1) NULL
+);
+CREATE TABLE IF NOT EXISTS GT_VehiculosXPartida (
+  IdVehiculoXPartida INT NOT NULL AUTO_INCREMENT PRIMARY KEY,
+  IdPartida INT NOT NULL,
+  VIN VARCHAR(17) NULL,
+  Kilometraje BIGINT NULL
+);
+CREATE TABLE IF NOT EXISTS GT_IncidenciasXPartida (
+  IdIncidenciaXPartida INT NOT NULL AUTO_INCREMENT PRIMARY KEY,
+  IdPartida INT NOT NULL,
+  ConsecutivoRemesa INT NULL,
+  NumeroSeleccionAutomatizada VARCHAR(10) NULL,
+  FechaHoraInicioReconocimiento DATETIME NULL,
+  FechaHoraFinReconocimiento DATETIME NULL,
+  GradoIncidencia VARCHAR(2) NULL,
+  FechaSeleccionAutomatizada DATETIME NULL
+);
 
 -- two pedimentos of the company (patente 3420, aduana 240) with one invoice each and their incrementables, for the GLOSA
 -- and incrementables audits
