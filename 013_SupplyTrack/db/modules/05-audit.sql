@@ -239,6 +239,9 @@ CREATE TABLE IF NOT EXISTS SAT_PedimentoIdentificador (
   IdSATPedimento INT NOT NULL,
   ClaveIdentificador VARCHAR(3) NULL
 );
+-- its complements as the 507 record gives them (Pag_SATPedimentoAudit's opened case)
+ALTER TABLE SAT_PedimentoIdentificador ADD COLUMN IF NOT EXISTS Complemento1 VARCHAR(20) NULL,
+  ADD COLUMN IF NOT EXISTS Complemento2 VARCHAR(30) NULL;
 CREATE TABLE IF NOT EXISTS SAT_PedimentoDescargo (
   IdSATPedimentoDescargo INT NOT NULL AUTO_INCREMENT PRIMARY KEY,
   IdSATPedimento INT NOT NULL,
