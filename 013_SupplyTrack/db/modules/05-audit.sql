@@ -321,6 +321,55 @@ CREATE TABLE IF NOT EXISTS SAT_PedimentoRectificacion (
   FechaPagoOriginal DATETIME NULL,
   PedimentoActual VARCHAR(21) NULL
 );
+-- the registers of each SAT partida (552 vehiculos, 553 permisos, 554 identificadores, 555 cuentas aduaneras, incidencias),
+-- read by Pag_SATPedimentoAudit's opened partidas (SATPedimentoDAL.SelectPartida*)
+CREATE TABLE IF NOT EXISTS SAT_PartidaVehiculo (
+  IdSATPartidaVehiculo INT NOT NULL AUTO_INCREMENT PRIMARY KEY,
+  IdSATPartida INT NOT NULL,
+  VIN VARCHAR(17) NULL,
+  Kilometraje BIGINT NULL
+);
+CREATE TABLE IF NOT EXISTS SAT_PartidaPermiso (
+  IdSATPartidaPermiso INT NOT NULL AUTO_INCREMENT PRIMARY KEY,
+  IdSATPartida INT NOT NULL,
+  ClavePermiso VARCHAR(3) NULL,
+  FirmaDescargo VARCHAR(50) NULL,
+  NumeroPermiso VARCHAR(50) NULL,
+  ValorComercialDolares DECIMAL(18,2) NULL,
+  CantidadUMT DECIMAL(18,3) NOT NULL DEFAULT 0
+);
+CREATE TABLE IF NOT EXISTS SAT_PartidaIdentificador (
+  IdSATPartidaIdentificador INT NOT NULL AUTO_INCREMENT PRIMARY KEY,
+  IdSATPartida INT NOT NULL,
+  ClaveIdentificador VARCHAR(3) NULL,
+  Complemento1 VARCHAR(40) NULL,
+  Complemento2 VARCHAR(40) NULL,
+  Complemento3 VARCHAR(40) NULL
+);
+CREATE TABLE IF NOT EXISTS SAT_PartidaCuentaAduanera (
+  IdSATPartidaCuentaAduanera INT NOT NULL AUTO_INCREMENT PRIMARY KEY,
+  IdSATPartida INT NOT NULL,
+  ClaveInstitucionEmisora VARCHAR(2) NULL,
+  NumeroCuenta VARCHAR(20) NULL,
+  FolioConstancia VARCHAR(20) NULL,
+  FechaConstancia DATETIME NULL,
+  ClaveTipoCuenta VARCHAR(2) NULL,
+  ClaveGarantia VARCHAR(2) NULL,
+  ValorUnitarioTitulo DECIMAL(18,2) NULL,
+  TotalGarantia DECIMAL(18,2) NULL,
+  CantidadUMC DECIMAL(18,3) NULL,
+  TitulosAsignados DECIMAL(18,3) NULL
+);
+CREATE TABLE IF NOT EXISTS SAT_PartidaIncidencia (
+  IdSATPartidaIncidencia INT NOT NULL AUTO_INCREMENT PRIMARY KEY,
+  IdSATPartida INT NOT NULL,
+  ConsecutivoRemesa INT NULL,
+  NumeroSeleccionAutomatizada VARCHAR(10) NULL,
+  FechaHoraInicioReconocimiento DATETIME NULL,
+  FechaHoraFinReconocimiento DATETIME NULL,
+  GradoIncidencia VARCHAR(2) NULL,
+  FechaSeleccionAutomatizada DATETIME NULL
+);
 -- the partidas a GLOSA 551 record gives the SAT pedimento (SATPartida)
 CREATE TABLE IF NOT EXISTS SAT_PedimentoPartida (
   IdSATPartida INT NOT NULL AUTO_INCREMENT PRIMARY KEY,

@@ -154,7 +154,7 @@ namespace SupplyTrack.BLL
 
                                 //Buscando la partida que pertence a la cuenta aduanera  
                                 Dictionary<string, int> SATPedimentoPartida = new Dictionary<string, int>();
-                                SATPedimentoPartida = SATPedimentoPartidaMap.Where(p => p.Key.StartsWith(idPedimento.ToString() + ",")).ToDictionary(p => p.Key, p => p.Value); ;
+                                SATPedimentoPartida = SATPedimentoPartidaMap.Where(p => p.Value == idPedimento).ToDictionary(p => p.Key, p => p.Value); ;
                                 foreach (KeyValuePair<string, int> kp1 in SATPedimentoPartida)
                                 {
                                     string key1 = kp1.Key;

@@ -177,7 +177,7 @@ namespace SupplyTrack.BLL
                                 flagpedimento = true;
                                 //..sat_partida
                                 var cpartidas = new Dictionary<string, int>();
-                                cpartidas = SATPedimentoPartidaMap.Where(p => p.Key.Split(',')[0] == idpedimento.ToString()).ToDictionary(p => p.Key, p => p.Value);
+                                cpartidas = SATPedimentoPartidaMap.Where(p => p.Value == idpedimento).ToDictionary(p => p.Key, p => p.Value);
 
                                 foreach (var pt in cpartidas)
                                 {
@@ -401,7 +401,7 @@ namespace SupplyTrack.BLL
                                 flagpedimento = true;
                                 //..sat_partida
                                 var cpartidas = new Dictionary<string, int>();
-                                cpartidas = SATPedimentoPartidaMap.Where(p => p.Key.Split(',')[0] == idpedimento.ToString()).ToDictionary(p => p.Key, p => p.Value);
+                                cpartidas = SATPedimentoPartidaMap.Where(p => p.Value == idpedimento).ToDictionary(p => p.Key, p => p.Value);
 
                                 foreach (var pt in cpartidas)
                                 {

@@ -156,7 +156,7 @@ namespace SupplyTrack.BLL
                                 idSATPedimento = item.Value;
                                 identifier = true;
                                 Dictionary<String, int> localMap = new Dictionary<string, int>();
-                                localMap = SATPedimentoPartidaMap.Where(p => p.Key.Split(',')[0].Equals(Convert.ToString(item.Value))).ToDictionary(p => p.Key, p => p.Value);
+                                localMap = SATPedimentoPartidaMap.Where(p => p.Value == item.Value).ToDictionary(p => p.Key, p => p.Value);
                                 foreach (KeyValuePair<String, int> newItem in localMap)
                                 {
                                     String keyLocal = newItem.Key;

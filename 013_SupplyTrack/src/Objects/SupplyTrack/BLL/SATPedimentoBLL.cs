@@ -363,7 +363,7 @@ namespace SupplyTrack.BLL
                                 idpedimento = value;
                                 foundpedimento = true;
                                 System.Collections.Generic.Dictionary<string, int> _partidas = new System.Collections.Generic.Dictionary<string, int>();
-                                _partidas = SATPedimentoPartidaMap.Where(p => p.Key.Split(',')[0] == value.ToString()).ToDictionary(p => p.Key, p => p.Value);
+                                _partidas = SATPedimentoPartidaMap.Where(p => p.Value == value).ToDictionary(p => p.Key, p => p.Value);
                                 foreach (System.Collections.Generic.KeyValuePair<string, int> pitem in _partidas)
                                 {
                                     string pkey = pitem.Key;

@@ -128,7 +128,7 @@ namespace SupplyTrack.BLL
                                     SATPedimentoID = value;
                                     found = true;
                                     Dictionary<string, int> t3 = new Dictionary<string, int>();
-                                    t3 = SATPedimentoPartidaMap.Where(p => p.Key.Contains(key))
+                                    t3 = SATPedimentoPartidaMap.Where(p => p.Value == value)
                                     .ToDictionary(p => p.Key, p => p.Value);
                                     foreach (KeyValuePair<string, int> t4 in t3)
                                     {
