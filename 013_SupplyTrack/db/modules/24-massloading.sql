@@ -379,6 +379,14 @@ CREATE TABLE IF NOT EXISTS ST_LayoutDetail (
   SQLTypeFK VARCHAR(30) NULL,
   ValidateUniqueSerieValue TINYINT(1) NOT NULL DEFAULT 0
 );
+-- Each load of a layout's file (LayoutBLL.LoadValues: Pag_UploadPedimentoFromLayout's Import-Export Form): who, when, the file
+CREATE TABLE IF NOT EXISTS ST_LayoutLoad (
+  IdLayoutLoad INT NOT NULL AUTO_INCREMENT PRIMARY KEY,
+  IdLayout INT NOT NULL,
+  LoadedBy VARCHAR(50) NULL,
+  LoadedDate DATETIME NULL,
+  FileName VARCHAR(250) NULL
+);
 -- The rules a layout's rows are checked with on upload (Pag_UploadPedimentoFromLayout, LayoutBLL): a condition on the
 -- row's values (@Variable replaced by the value of its field), or a trigger/update run after the load; and their variables
 CREATE TABLE IF NOT EXISTS ST_BusinessRule (
