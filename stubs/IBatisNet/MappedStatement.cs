@@ -381,12 +381,13 @@ namespace IBatisNet.DataMapper.MappedStatements
             return Convert.ChangeType(value, target, CultureInfo.InvariantCulture);
         }
 
-        /// <summary>One row as the result type: a scalar from the first column, a Hashtable of the columns,
+        /// <summary>One row as the result type: a scalar from the first column, a Hashtable or an object[] of the columns,
         /// or an object whose properties take the columns of the same name (or those of the result map).</summary>
         public static object Row(IDataRecord record, Type type, ResultMap resultMap)
         {
             if (IsScalar(type)) return ConvertTo(record.GetValue(0), type);
             if (type == typeof(object)) return record.GetValue(0) is DBNull ? null : record.GetValue(0);
+            if (type == typeof(object[])) return Enumerable.Range(0, record.FieldCount).Select(i => record.IsDBNull(i) ? null : record.GetValue(i)).ToArray();
             object row = Activator.CreateInstance(type);
             var dictionary = row as IDictionary;
             if (resultMap != null)
@@ -423,7 +424,7 @@ namespace IBatisNet.DataMapper.MappedStatements
             { "double", typeof(double) }, { "float", typeof(float) }, { "single", typeof(float) }, { "string", typeof(string) },
             { "bool", typeof(bool) }, { "boolean", typeof(bool) }, { "date", typeof(DateTime) }, { "datetime", typeof(DateTime) },
             { "guid", typeof(Guid) }, { "object", typeof(object) }, { "map", typeof(Hashtable) }, { "hashtable", typeof(Hashtable) },
-            { "byte[]", typeof(byte[]) }, { "char", typeof(char) },
+            { "byte[]", typeof(byte[]) }, { "object[]", typeof(object[]) }, { "char", typeof(char) },
         };
 
         private readonly Dictionary<string, string> aliasNames = new Dictionary<string, string>(StringComparer.OrdinalIgnoreCase);

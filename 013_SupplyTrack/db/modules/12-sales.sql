@@ -404,3 +404,39 @@ CREATE TABLE IF NOT EXISTS ST_LogCfdiUpdate (
   PreviousInvoiceNumber VARCHAR(50) NULL,
   NewInvoiceNumber VARCHAR(50) NULL
 );
+
+-- The data-separated structures (DataSeparatedStructureBLL.GetStructure): a structure of a name, the size of each value
+-- of its record types, and each record type's commands (SelectCommand gives the values, val0#, val1#, ... in UpdateCommand
+-- take them; @IdFactura and @IdCompany are replaced first). Seed: MAINX30, the file Pag_AddSaleInvoice sends the customs
+-- broker for a sale invoice: its header (AMainx30) and the invoice's record (IV01)
+CREATE TABLE IF NOT EXISTS ST_DataSeparatedStructure (
+  IdDataSeparatedStructure INT NOT NULL AUTO_INCREMENT PRIMARY KEY,
+  StructureName VARCHAR(100) NOT NULL,
+  `Separator` CHAR(1) NULL
+);
+CREATE TABLE IF NOT EXISTS ST_DataSeparatedType (
+  IdDataSeparatedType INT NOT NULL AUTO_INCREMENT PRIMARY KEY,
+  IdDataSeparatedStructure INT NOT NULL,
+  Type VARCHAR(20) NOT NULL,
+  `Index` INT NOT NULL,
+  Size INT NOT NULL,
+  SQLTypeValue VARCHAR(20) NULL
+);
+CREATE TABLE IF NOT EXISTS ST_DataSeparatedSQLCommand (
+  IdDataSeparatedSQLCommand INT NOT NULL AUTO_INCREMENT PRIMARY KEY,
+  IdDataSeparatedStructure INT NOT NULL,
+  IdCompany INT NOT NULL DEFAULT -1,
+  Type VARCHAR(20) NOT NULL,
+  TypeFK VARCHAR(20) NULL,
+  IsMultiple TINYINT(1) NOT NULL DEFAULT 0,
+  SelectCommand TEXT NULL,
+  InsertCommand TEXT NULL,
+  UpdateCommand TEXT NULL
+);
+INSERT IGNORE INTO ST_DataSeparatedStructure (IdDataSeparatedStructure, StructureName, `Separator`) VALUES (1201, 'MAINX30', NULL);
+INSERT IGNORE INTO ST_DataSeparatedType (IdDataSeparatedType, IdDataSeparatedStructure, Type, `Index`, Size, SQLTypeValue) VALUES
+  (1201, 1201, 'AMainx30', 0, 13, 'varchar'), (1202, 1201, 'AMainx30', 1, 8, 'varchar'),
+  (1203, 1201, 'IV01', 0, 20, 'varchar'), (1204, 1201, 'IV01', 1, 8, 'varchar'), (1205, 1201, 'IV01', 2, 15, 'varchar');
+INSERT IGNORE INTO ST_DataSeparatedSQLCommand (IdDataSeparatedSQLCommand, IdDataSeparatedStructure, Type, SelectCommand, UpdateCommand) VALUES
+  (1201, 1201, 'AMainx30', 'SELECT e.RFC, DATE_FORMAT(f.FechaFactura, ''%Y%m%d'') FROM Factura f JOIN GT_ENTIDADES e ON e.IdEntidad = @IdCompany WHERE f.IdFactura = @IdFactura', 'Aval0#val1#'),
+  (1202, 1201, 'IV01', 'SELECT f.NumeroFactura, DATE_FORMAT(f.FechaFactura, ''%Y%m%d''), CAST(f.Total AS CHAR) FROM Factura f WHERE f.IdFactura = @IdFactura', 'IV01val0#val1#val2#');
