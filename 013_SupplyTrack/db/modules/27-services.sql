@@ -1014,6 +1014,30 @@ CREATE TABLE IF NOT EXISTS ST_WebServiceCall (
 INSERT IGNORE INTO ST_WebService (IdWebService, WebServiceName, Name, Url, Xsd, Xslt, DisplayName, Active) VALUES
   (2701, 'WSTransfer', 'PackageSettings', NULL, '', '', 'Configuración de empaques', 1);
 ALTER TABLE ST_PackageSettings ADD COLUMN IF NOT EXISTS LastTransference DATETIME NULL;
+-- WSTransfer's SAAIValues document (PedimentoBLL.LoadSaaiXML): its type without XSD or XSLT; the document kept for its
+-- pedimento (PedimentoSaaiBLL.SaveXML); the data-separated structure SAAIM_DSV_NAME names (DefaultStructure) by which
+-- DataSeparatedStructureBLL stores each record type (valN is the record's field N, @IdPedimento the pedimento found):
+-- 503, the pedimento's guides (number, M master or H house; cleared before the first is stored), and 551, its partidas
+-- (number, description)
+INSERT IGNORE INTO ST_WebService (IdWebService, WebServiceName, Name, Url, Xsd, Xslt, DisplayName, Active) VALUES
+  (2702, 'WSTransfer', 'SAAIValues', NULL, '', '', 'SAAIValues', 1);
+CREATE TABLE IF NOT EXISTS GT_PedimentoSaai (
+  IdPedimentoSaai INT NOT NULL AUTO_INCREMENT PRIMARY KEY,
+  IdPedimento INT NOT NULL,
+  XMLSAAI LONGTEXT NULL
+);
+INSERT IGNORE INTO ST_DataSeparatedStructure (IdDataSeparatedStructure, StructureName, `Separator`) VALUES (2701, 'DefaultStructure', NULL);
+INSERT IGNORE INTO ST_DataSeparatedType (IdDataSeparatedType, IdDataSeparatedStructure, Type, `Index`, Size, SQLTypeValue) VALUES
+  (2701, 2701, '503', 3, 50, 'string'), (2702, 2701, '503', 4, 1, 'string'), (2703, 2701, '551', 4, 4, 'int'),
+  (2704, 2701, '551', 6, 250, 'string');
+INSERT IGNORE INTO ST_DataSeparatedSQLCommand (IdDataSeparatedSQLCommand, IdDataSeparatedStructure, Type, IsMultiple, SelectCommand,
+  InsertCommand, UpdateCommand) VALUES
+  (2701, 2701, '503', 1, 'SELECT IdGuiaXPedimento FROM GT_GuiasXPedimento WHERE IdPrepedimento = @IdPedimento AND Guia = ''val3''',
+   'INSERT INTO GT_GuiasXPedimento (IdPrepedimento, Guia, IdentificadorGuia) VALUES (@IdPedimento, ''val3'', ''val4'')',
+   'UPDATE GT_GuiasXPedimento SET IdentificadorGuia = ''val4'' WHERE IdPrepedimento = @IdPedimento AND Guia = ''val3'''),
+  (2702, 2701, '551', 1, 'SELECT IdPartida FROM GT_PartidasXPedimentoSAAIM3 WHERE IdPrepedimento = @IdPedimento AND NumeroPartida = val4',
+   'INSERT INTO GT_PartidasXPedimentoSAAIM3 (IdPrepedimento, NumeroPartida, Descripcion) VALUES (@IdPedimento, val4, ''val6'')',
+   'UPDATE GT_PartidasXPedimentoSAAIM3 SET Descripcion = ''val6'' WHERE IdPrepedimento = @IdPedimento AND NumeroPartida = val4');
 -- the package use types (GT_CATALOGOS domain 60) a package setting names
 INSERT IGNORE INTO GT_CATALOGOS (IdCatalogo, IdDominio, Codigo, Nombre, Name, Activo) VALUES
   (2761, 60, 'RET', 'Retornable', 'Returnable', 1), (2762, 60, 'EXP', 'Expendable', 'Expendable', 1);
