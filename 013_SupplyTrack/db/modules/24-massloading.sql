@@ -1780,6 +1780,15 @@ CREATE TABLE IF NOT EXISTS DataMassLoading_InvoiceDetail (
   IsValid TINYINT(1) NULL,
   LogMessage TEXT NULL
 );
+-- the line's serial numbers, comma-separated, as the file gives them (stored one a row in FacturaDetalleNumerosSerie)
+ALTER TABLE DataMassLoading_InvoiceDetail ADD COLUMN IF NOT EXISTS NumerosSerie TEXT NULL;
+-- The serial numbers of an invoice line (PartModelSerialNumberDAL.InsertSerialNumberFromDML: an InvoiceDetail file's line)
+CREATE TABLE IF NOT EXISTS FacturaDetalleNumerosSerie (
+  IdSerialNumber INT NOT NULL AUTO_INCREMENT PRIMARY KEY,
+  IdDetalleFactura INT NOT NULL,
+  IdParte INT NOT NULL,
+  SerialNumber VARCHAR(100) NOT NULL
+);
 
 -- Part P07-TORNILLO bought from supplier PR903 (its part PR903-TORN), which the InvoiceDetail file puts on invoice
 -- REL-2490
@@ -1787,16 +1796,17 @@ INSERT IGNORE INTO GT_PartesProveedor (IdParteProveedor, IdParte, IdEntidad, Num
   (2491, 70701, 903, 'PR903-TORN');
 
 DELIMITER //
--- Upload of an InvoiceDetail file (layout Invoice, PartNumber, MaterialNumber, CustomerLine, Cantidad, Price, Unidad)
+-- Upload of an InvoiceDetail file (layout Invoice, PartNumber, MaterialNumber, CustomerLine, Cantidad, Price, Unidad,
+-- NumerosSerie)
 CREATE OR REPLACE PROCEDURE ST_DataMassLoading_InvoiceDetail(IN Invoice VARCHAR(50), IN PartNumber VARCHAR(50),
   IN MaterialNumber VARCHAR(50), IN CustomerLine DECIMAL(18,6), IN Cantidad DECIMAL(18,6), IN Price DECIMAL(18,6),
-  IN Unidad VARCHAR(20), IN IdProcessingFile INT)
+  IN Unidad VARCHAR(20), IN NumerosSerie TEXT, IN IdProcessingFile INT)
 BEGIN
   INSERT INTO DataMassLoading_InvoiceDetail (IdProcessingFile, NumeroFactura, PartNumber, MaterialNumber, NumeroMaterial,
-    Item, CantidadUMC, CantidadUMP, PrecioUnitario, UMC, UMP)
+    Item, CantidadUMC, CantidadUMP, PrecioUnitario, UMC, UMP, NumerosSerie)
   VALUES (IdProcessingFile, TRIM(Invoice), PartNumber, MaterialNumber,
     COALESCE(NULLIF(TRIM(PartNumber), ''), TRIM(MaterialNumber)), COALESCE(CustomerLine, 0), COALESCE(Cantidad, 0),
-    COALESCE(Cantidad, 0), COALESCE(Price, 0), TRIM(Unidad), TRIM(Unidad));
+    COALESCE(Cantidad, 0), COALESCE(Price, 0), TRIM(Unidad), TRIM(Unidad), NumerosSerie);
 END //
 DELIMITER ;
 

@@ -522,6 +522,7 @@ namespace SupplyTrack.WEB.Forms
                                         records_bulk.Add(new Tuple<string, string>("Cantidad", "decimal"));
                                         records_bulk.Add(new Tuple<string, string>("Price", "decimal"));
                                         records_bulk.Add(new Tuple<string, string>("Unidad", "CHAR"));
+                                        records_bulk.Add(new Tuple<string, string>("NumerosSerie", "VARCHAR"));
                                         break;
                                     case "UpdateMaterialDescriptionSpanish":
                                         sqlCommand = "ST_DataMassLoading_UpdateMaterialDescriptionSpanish";
