@@ -1551,6 +1551,8 @@ DELIMITER ;
 ALTER TABLE GT_DetallePrepedimento ADD COLUMN IF NOT EXISTS BlockDischarge TINYINT(1) NOT NULL DEFAULT 0,
   ADD COLUMN IF NOT EXISTS Subdivision INT NULL, ADD COLUMN IF NOT EXISTS Vinculacion INT NULL, ADD COLUMN IF NOT EXISTS IdMetodoValoracion INT NULL,
   ADD COLUMN IF NOT EXISTS Identificador CHAR(1) NULL, ADD COLUMN IF NOT EXISTS Tasa DECIMAL(18,6) NULL, ADD COLUMN IF NOT EXISTS IdSector INT NULL;
+-- the warehouse reception line a pedimento item came in by (Pag_AddPurchaseInvoice's reverse rebilling clears it)
+ALTER TABLE GT_DetallePrepedimento ADD COLUMN IF NOT EXISTS IdReceptionDetail INT NULL;
 -- the header values were typed on Prepedimento's header edit (PedimentoDAL.UpdateHeaderValues; 0: the items' sum)
 ALTER TABLE GT_Prepedimento ADD COLUMN IF NOT EXISTS ValoresManuales TINYINT(1) NOT NULL DEFAULT 0;
 
