@@ -1670,3 +1670,24 @@ INSERT IGNORE INTO ST_WebService (IdWebService, WebServiceName, Name, Url, Xsd, 
   (301, 'WSTransfer', 'Pedimentos', NULL, '', '', 'Pedimentos', 1);
 UPDATE GT_Cuotas SET CodigoNumerico = CASE Clave WHEN 'DTA' THEN '1' WHEN 'IVA' THEN '3' ELSE '6' END
 WHERE IdCuota IN (10301, 10302, 10303) AND CodigoNumerico IS NULL;
+-- clsNotificaciones.ConsultarDestinatariosNotificacionPrepedimento (Prepedimento's, ObservacionesNoAutorizado's and
+-- Pop_6sPKYK's notices; PedimentoBLL's GLOSA and layout loads): who a prepedimento's notification goes to: the user who
+-- acted, when the company's notification settings name recipients for it (actores: their actors, comma separated)
+DELIMITER //
+CREATE OR REPLACE PROCEDURE GT_ConsultarDestinatariosNotificacionPrepedimento(IN id INT, IN actores VARCHAR(500),
+  IN login VARCHAR(50), IN idCompany INT)
+BEGIN
+  SELECT u.Email, COALESCE(u.IdiomaNotificacion, 'es') AS IdiomaNotificacion
+  FROM GT_USERS u
+  WHERE u.Login = login AND u.Email IS NOT NULL AND REPLACE(COALESCE(actores, ''), ',', '') <> '';
+END //
+-- clsNotificaciones.ConsultarDatosNotificacionPrepedimento: the prepedimento's data merged into its notification
+-- (Referencia for the subject) and the acting user's (URG_Email, the sender)
+CREATE OR REPLACE PROCEDURE GT_ConsultarDatosNotificacionPrepedimento(IN id INT, IN login VARCHAR(50), IN culture VARCHAR(10))
+BEGIN
+  SELECT p.IdPrepedimento, p.Referencia, p.NumeroPedimento, p.FechaPago, u.Login AS URG_Login, u.UserName AS URG_Nombre,
+         u.Email AS URG_Email
+  FROM GT_Prepedimento p LEFT JOIN GT_USERS u ON u.Login = login
+  WHERE p.IdPrepedimento = id;
+END //
+DELIMITER ;

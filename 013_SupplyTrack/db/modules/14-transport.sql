@@ -1154,3 +1154,76 @@ DELIMITER ;
 -- document of PL-9003 delivers to a second location of the company (NLD01), to choose from
 ALTER TABLE ST_PackingListDetail ADD COLUMN IF NOT EXISTS IdLocation INT NULL, ADD COLUMN IF NOT EXISTS IdLocationUnpack INT NULL;
 INSERT IGNORE INTO ST_UbicacionesXDocumentoTransporte (IdDocumentoTransporte, Tipo, IdEntidad, IdUbicacion) VALUES (9002, 'R', 1, 2);
+-- clsNotificaciones.ConsultarDestinatariosNotificacionDocumentoTransporte and ...PackingList (DocumentoTransporte's,
+-- PackingList's and Pop_6sPKYK's notices): who a transport document's notification goes to: the user who acted, when
+-- the company's notification settings name recipients for it (actores: their actors, comma separated)
+DELIMITER //
+CREATE OR REPLACE PROCEDURE GT_ConsultarDestinatariosNotificacionDocumentoTransporte(IN id INT, IN actores VARCHAR(500),
+  IN login VARCHAR(50), IN idCompany INT)
+BEGIN
+  SELECT u.Email, COALESCE(u.IdiomaNotificacion, 'es') AS IdiomaNotificacion
+  FROM GT_USERS u
+  WHERE u.Login = login AND u.Email IS NOT NULL AND REPLACE(COALESCE(actores, ''), ',', '') <> '';
+END //
+CREATE OR REPLACE PROCEDURE GT_ConsultarDestinatariosNotificacionPackingList(IN id INT, IN actores VARCHAR(500),
+  IN login VARCHAR(50), IN idCompany INT)
+BEGIN
+  SELECT u.Email, COALESCE(u.IdiomaNotificacion, 'es') AS IdiomaNotificacion
+  FROM GT_USERS u
+  WHERE u.Login = login AND u.Email IS NOT NULL AND REPLACE(COALESCE(actores, ''), ',', '') <> '';
+END //
+-- clsNotificaciones.ConsultarDatosNotificacionDocumentoTransporte: the document (Guia1 for the subject and the
+-- attachments' names, URG_Email the acting user's, the sender), then its shippers, receivers, final location and
+-- equipment (its packing lists)
+CREATE OR REPLACE PROCEDURE GT_ConsultarDatosNotificacionDocumentoTransporte(IN id INT, IN login VARCHAR(50), IN culture VARCHAR(10))
+BEGIN
+  SELECT d.IdDocumentoTransporte, d.Guia1, d.TipoTransporte, d.FechaSalida, d.FechaETA, t.RazonSocial AS Transportista,
+         u.UserName AS URG_Nombre, u.Email AS URG_Email
+  FROM ST_DocumentoTransporte d
+  LEFT JOIN GT_ENTIDADES t ON t.IdEntidad = d.IdTransportista
+  LEFT JOIN GT_USERS u ON u.Login = login
+  WHERE d.IdDocumentoTransporte = id;
+  SELECT x.IdDocumentoTransporte, e.RazonSocial AS Embarcador, l.NumeroUbicacion AS Ubicacion
+  FROM ST_UbicacionesXDocumentoTransporte x JOIN GT_ENTIDADES e ON e.IdEntidad = x.IdEntidad
+  LEFT JOIN GT_UBICACIONES l ON l.IdUbicacion = x.IdUbicacion
+  WHERE x.IdDocumentoTransporte = id AND x.Tipo = 'E';
+  SELECT x.IdDocumentoTransporte, e.RazonSocial AS Receptor, l.NumeroUbicacion AS Ubicacion
+  FROM ST_UbicacionesXDocumentoTransporte x JOIN GT_ENTIDADES e ON e.IdEntidad = x.IdEntidad
+  LEFT JOIN GT_UBICACIONES l ON l.IdUbicacion = x.IdUbicacion
+  WHERE x.IdDocumentoTransporte = id AND x.Tipo = 'R';
+  SELECT d.IdDocumentoTransporte, l.NumeroUbicacion AS UbicacionDestino, l.Domicilio
+  FROM ST_DocumentoTransporte d JOIN GT_UBICACIONES l ON l.IdUbicacion = d.IdUbicacionFinal
+  WHERE d.IdDocumentoTransporte = id;
+  SELECT p.IdTransportDocument AS IdDocumentoTransporte, p.IdPackingList, p.EquipmentNumber AS NumeroEquipo, p.Plates
+  FROM ST_PackingList p WHERE p.IdTransportDocument = id AND p.Active = 1;
+END //
+-- clsNotificaciones.ConsultarDatosNotificacionPackingList: the document (Guia1, URG_Email as above), then its equipment
+CREATE OR REPLACE PROCEDURE GT_ConsultarDatosNotificacionPackingList(IN id INT, IN login VARCHAR(50), IN culture VARCHAR(10))
+BEGIN
+  SELECT d.IdDocumentoTransporte, d.Guia1, d.FechaSalida, u.UserName AS URG_Nombre, u.Email AS URG_Email
+  FROM ST_DocumentoTransporte d LEFT JOIN GT_USERS u ON u.Login = login
+  WHERE d.IdDocumentoTransporte = id;
+  SELECT p.IdTransportDocument AS IdDocumentoTransporte, p.IdPackingList, p.PackingListNumber, p.EquipmentNumber AS NumeroEquipo
+  FROM ST_PackingList p WHERE p.IdTransportDocument = id AND p.Active = 1;
+END //
+-- clsNotificaciones.ConsultarDatosNotificacionIssues (Pag_PackIssues' send): the supplier of the invoice whose packages
+-- have issues, and the address the notice goes to (its contact user's)
+CREATE OR REPLACE PROCEDURE GT_ConsultarDatosNotificacionIssues(IN idProveedor INT, IN idFactura INT)
+BEGIN
+  SELECT e.IdEntidad AS IdProveedor, e.RazonSocial AS Proveedor, u.UserName AS Contacto, u.Email
+  FROM GT_ENTIDADES e LEFT JOIN GT_USERS u ON u.Login = e.Contacto
+  WHERE e.IdEntidad = idProveedor;
+END //
+-- clsNotificaciones.ConsultarDatosNotificacionPackageSettings (PackageSettingsBLL's notice): the supplier's package
+-- setting of the part (Number for the subject)
+CREATE OR REPLACE PROCEDURE GT_ConsultarDatosNotificacionPackageSettings(IN idSupplier INT, IN idPart INT)
+BEGIN
+  SELECT s.IdPackageSetting, s.SettingNumber AS Number, e.RazonSocial AS Supplier, p.NumeroParteCompania AS PartNumber,
+         p.DescParte AS Description, s.Total
+  FROM ST_PackageSettings s
+  LEFT JOIN GT_ENTIDADES e ON e.IdEntidad = s.IdSupplier
+  LEFT JOIN Parte p ON p.IdParte = s.IdPart
+  WHERE s.IdSupplier = idSupplier AND s.IdPart = idPart
+  ORDER BY s.SettingNumber DESC LIMIT 1;
+END //
+DELIMITER ;

@@ -787,3 +787,28 @@ CREATE TABLE IF NOT EXISTS ST_DigitalizationFiles (
 -- A document relation's line holds a container or, for a pedimento without remittances, an invoice (ListDocumentDetailDAL,
 -- ReportRelacionDocumentos): db/schema.sql's ST_ListDocumentDetail.IdContainer may be empty
 ALTER TABLE ST_ListDocumentDetail MODIFY IdContainer INT NULL;
+-- clsNotificaciones.ConsultarDestinatariosNotificacionCartaInstrucciones (CartaInstrucciones' notice): who a letter of
+-- instructions' notification goes to: the user who acted, when the company's notification settings name recipients
+-- for it (actores: their actors, comma separated)
+DELIMITER //
+CREATE OR REPLACE PROCEDURE GT_ConsultarDestinatariosNotificacionCartaInstrucciones(IN id INT, IN actores VARCHAR(500),
+  IN login VARCHAR(50), IN idCompany INT)
+BEGIN
+  SELECT u.Email, COALESCE(u.IdiomaNotificacion, 'es') AS IdiomaNotificacion
+  FROM GT_USERS u
+  WHERE u.Login = login AND u.Email IS NOT NULL AND REPLACE(COALESCE(actores, ''), ',', '') <> '';
+END //
+-- clsNotificaciones.ConsultarDatosNotificacionCartaInstrucciones: the letter (Numero for the subject, URG_Email the
+-- acting user's, the sender), then its instructions
+CREATE OR REPLACE PROCEDURE GT_ConsultarDatosNotificacionCartaInstrucciones(IN id INT, IN login VARCHAR(50), IN culture VARCHAR(10))
+BEGIN
+  SELECT c.IdCartaInstrucciones, c.Numero, c.FechaHora, c.Tipo, l.NumeroUbicacion AS Ubicacion, c.Elaboro,
+         u.UserName AS URG_Nombre, u.Email AS URG_Email
+  FROM GT_CartaInstrucciones c
+  LEFT JOIN GT_UBICACIONES l ON l.IdUbicacion = c.IdUbicacion
+  LEFT JOIN GT_USERS u ON u.Login = login
+  WHERE c.IdCartaInstrucciones = id;
+  SELECT i.IdCartaInstrucciones, i.Numero, i.Instruccion, i.Estatus
+  FROM GT_Instrucciones i WHERE i.IdCartaInstrucciones = id ORDER BY i.Numero;
+END //
+DELIMITER ;

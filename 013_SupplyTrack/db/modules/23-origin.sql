@@ -458,3 +458,30 @@ BEGIN
   ORDER BY l.LoadDate DESC, l.IdLog;
 END //
 DELIMITER ;
+-- clsNotificaciones.ConsultarDestinatariosNotificacionCertificadoOrigen (CertificadOrigen's notice): who a certificate
+-- of origin's notification goes to: the user who acted, when the company's notification settings name recipients for
+-- it (actores: their actors, comma separated)
+DELIMITER //
+CREATE OR REPLACE PROCEDURE GT_ConsultarDestinatariosNotificacionCertificadoOrigen(IN id INT, IN actores VARCHAR(500),
+  IN login VARCHAR(50), IN idCompany INT)
+BEGIN
+  SELECT u.Email, COALESCE(u.IdiomaNotificacion, 'es') AS IdiomaNotificacion
+  FROM GT_USERS u
+  WHERE u.Login = login AND u.Email IS NOT NULL AND REPLACE(COALESCE(actores, ''), ',', '') <> '';
+END //
+-- clsNotificaciones.ConsultarDatosNotificacionCertificadoOrigen: the certificate (Referencia for the subject, URG_Email
+-- the acting user's, the sender), then its producers
+CREATE OR REPLACE PROCEDURE GT_ConsultarDatosNotificacionCertificadoOrigen(IN id INT, IN login VARCHAR(50), IN culture VARCHAR(10))
+BEGIN
+  SELECT c.IdCertificadoOrigen, c.Referencia, c.TipoCertificado, c.FechaIni, c.FechaFin, x.RazonSocial AS Exportador,
+         i.RazonSocial AS Importador, u.UserName AS URG_Nombre, u.Email AS URG_Email
+  FROM ST_CertificadoOrigen c
+  LEFT JOIN GT_ENTIDADES x ON x.IdEntidad = c.IdExportador
+  LEFT JOIN GT_ENTIDADES i ON i.IdEntidad = c.IdImportador
+  LEFT JOIN GT_USERS u ON u.Login = login
+  WHERE c.IdCertificadoOrigen = id;
+  SELECT DISTINCT d.IdCertificadoOrigen, e.RazonSocial AS Productor
+  FROM ST_CertificadoOrigenDetalle d JOIN GT_ENTIDADES e ON e.IdEntidad = d.IdProductor
+  WHERE d.IdCertificadoOrigen = id;
+END //
+DELIMITER ;
