@@ -599,3 +599,32 @@ CREATE TABLE IF NOT EXISTS ST_ItemCategory (
 );
 INSERT IGNORE INTO ST_ItemCategory (IdItemCategory, Nombre, Name) VALUES (1001, 'Materia prima', 'Raw material'),
   (1002, 'Producto terminado', 'Finished product');
+-- clsNotificaciones.ConsultarDatosNotificacionFacturas (the invoice notices of FacturaVentaBLL, Pag_AddSaleInvoice's send,
+-- and of FacturaCompraBLL, FacturaBLL, ComplementoPrepedimentoBLL, Pop_6sPKYK, InvoiceFromKentico): the invoice (Numero for
+-- the subject, Fecha written out in the recipients' language) and the users its notification may go to by actor: URG the
+-- acting user (the sender), PC the supplier's contact, CV the customer's; UD (the destination's), COM (the buyer) and TR
+-- (the carrier) none here
+DELIMITER //
+CREATE OR REPLACE PROCEDURE GT_ConsultarDatosNotificacionFacturas(IN id INT, IN login VARCHAR(50), IN culture VARCHAR(10))
+BEGIN
+  SELECT f.IdFactura, f.NumeroFactura AS Numero, COALESCE(f.FechaFactura, f.CreationDate, NOW()) AS Fecha, f.Temporary,
+         COALESCE(f.IdUbicacionCompania, 0) AS IdUbicacionDestino,
+         p.RazonSocial AS Proveedor, c.RazonSocial AS Cliente,
+         u.Login AS URG_Login, u.UserName AS URG_Nombre, u.Email AS URG_Email, u.IdiomaNotificacion AS URG_IdiomaNotificacion,
+         pc.Login AS PC_Login, pc.Email AS PC_Email, pc.IdiomaNotificacion AS PC_IdiomaNotificacion,
+         CASE WHEN pc.Active = 1 THEN 'True' ELSE 'False' END AS PC_Activo,
+         cv.Login AS CV_Login, cv.Email AS CV_Email, cv.IdiomaNotificacion AS CV_IdiomaNotificacion,
+         CASE WHEN cv.Active = 1 THEN 'True' ELSE 'False' END AS CV_Activo,
+         CAST(NULL AS CHAR(50)) AS UD_Login, CAST(NULL AS CHAR(100)) AS UD_Email, CAST(NULL AS CHAR(5)) AS UD_IdiomaNotificacion,
+         'False' AS UD_Activo, CAST(NULL AS CHAR(50)) AS COM_Login, CAST(NULL AS CHAR(100)) AS COM_Email,
+         CAST(NULL AS CHAR(5)) AS COM_IdiomaNotificacion, CAST(NULL AS CHAR(50)) AS TR_Login, CAST(NULL AS CHAR(100)) AS TR_Nombre,
+         CAST(NULL AS CHAR(30)) AS TR_Telefono, CAST(NULL AS CHAR(100)) AS TR_Email, CAST(NULL AS CHAR(5)) AS TR_IdiomaNotificacion
+  FROM Factura f
+  LEFT JOIN GT_ENTIDADES p ON p.IdEntidad = f.IdProveedor
+  LEFT JOIN GT_USERS pc ON pc.Login = p.Contacto
+  LEFT JOIN GT_ENTIDADES c ON c.IdEntidad = f.IdCliente
+  LEFT JOIN GT_USERS cv ON cv.Login = c.Contacto
+  LEFT JOIN GT_USERS u ON u.Login = login
+  WHERE f.IdFactura = id;
+END //
+DELIMITER ;
