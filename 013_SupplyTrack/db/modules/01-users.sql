@@ -440,3 +440,24 @@ BEGIN
   UPDATE GT_USERS u SET u.Active = Active WHERE u.Login = Login;
 END //
 DELIMITER ;
+-- clsNotificaciones.ConsultarDatosNotificacionCreacionUsuarios (CambiarPassword's notice): the users a user's notice may
+-- go to by actor: U the user (U_Password, filled by the page), EU the contact of the user's entity (id), COM the
+-- company's contact, URG the acting user (usuario)
+DELIMITER //
+CREATE OR REPLACE PROCEDURE GT_ConsultarDatosNotificacionCreacionUsuarios(IN login VARCHAR(50), IN usuario VARCHAR(50),
+  IN idCompany INT, IN id INT)
+BEGIN
+  SELECT u.Login AS U_Login, u.UserName AS U_Nombre, u.Email AS U_Email, u.IdiomaNotificacion AS U_IdiomaNotificacion,
+         CAST(NULL AS CHAR(100)) AS U_Password,
+         eu.Login AS EU_Login, eu.Email AS EU_Email, eu.IdiomaNotificacion AS EU_IdiomaNotificacion,
+         com.Login AS COM_Login, com.Email AS COM_Email, com.IdiomaNotificacion AS COM_IdiomaNotificacion,
+         r.Login AS URG_Login, r.UserName AS URG_Nombre, r.Email AS URG_Email, r.IdiomaNotificacion AS URG_IdiomaNotificacion
+  FROM (SELECT 1 AS x) one
+  LEFT JOIN GT_USERS u ON u.Login = login
+  LEFT JOIN GT_ENTIDADES e ON e.IdEntidad = id
+  LEFT JOIN GT_USERS eu ON eu.Login = e.Contacto
+  LEFT JOIN GT_ENTIDADES c ON c.IdEntidad = idCompany
+  LEFT JOIN GT_USERS com ON com.Login = c.Contacto
+  LEFT JOIN GT_USERS r ON r.Login = usuario;
+END //
+DELIMITER ;
