@@ -19,11 +19,30 @@
     <asp:Label ID="lblInvoiceDate" runat="server" />
     <asp:Label ID="lblMensaje" runat="server" />
     <asp:UpdatePanel ID="upGrdInvoice" runat="server"><ContentTemplate></ContentTemplate></asp:UpdatePanel>
-    <asp:GridView ID="grdInvoice" runat="server" AutoGenerateColumns="true" OnSelectedIndexChanged="grdInvoice_SelectedIndexChanged" />
+    <asp:GridView ID="grdInvoice" runat="server" AutoGenerateColumns="false" DataKeyNames="NumeroFactura" OnSelectedIndexChanged="grdInvoice_SelectedIndexChanged">
+        <Columns>
+            <asp:BoundField DataField="NumeroFactura" />
+            <asp:BoundField DataField="Supplier" />
+            <asp:BoundField DataField="RazonSocial" />
+            <asp:BoundField DataField="FechaFactura" />
+            <asp:BoundField DataField="Total" />
+        </Columns>
+    </asp:GridView>
     <asp:UpdatePanel ID="upLblDetail" runat="server"><ContentTemplate></ContentTemplate></asp:UpdatePanel>
     <asp:Label ID="lblDetail" runat="server" />
     <asp:UpdatePanel ID="upDetails" runat="server"><ContentTemplate></ContentTemplate></asp:UpdatePanel>
-    <asp:GridView ID="grdInvoiceDetail" runat="server" AutoGenerateColumns="true" OnRowDataBound="grdInvoiceDetail_RowDataBound" />
+    <asp:GridView ID="grdInvoiceDetail" runat="server" AutoGenerateColumns="false" OnRowDataBound="grdInvoiceDetail_RowDataBound">
+        <Columns>
+            <asp:BoundField DataField="Item" />
+            <asp:BoundField DataField="IdParte" />
+            <asp:BoundField DataField="NumeroParteCompania" />
+            <asp:BoundField DataField="Descripcion" />
+            <asp:BoundField DataField="CantidadUMC" />
+            <asp:BoundField DataField="IdFactura" />
+            <asp:TemplateField><ItemTemplate><asp:CheckBox ID="NotifiedColum" runat="server" /></ItemTemplate></asp:TemplateField>
+            <asp:BoundField DataField="IdDetalleFactura" />
+        </Columns>
+    </asp:GridView>
     <asp:Label ID="lblComments" runat="server" />
     <asp:TextBox ID="txtComments" runat="server" />
     <asp:UpdatePanel ID="UpdatePanel1" runat="server"><ContentTemplate></ContentTemplate></asp:UpdatePanel>
