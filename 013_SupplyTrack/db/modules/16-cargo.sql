@@ -280,3 +280,43 @@ INSERT IGNORE INTO Factura (IdFactura, NumeroFactura, IdCompania, IdMoneda, Esta
 INSERT IGNORE INTO FacturaDetalle (IdDetalleFactura, IdFactura, Item, IdParte, CantidadUMC, IdUMC, PrecioUnitario, Importe, Total) VALUES
   (16011, 16011, 1, 9001, 200, 102, 12.5, 2500, 2500), (16012, 16011, 2, 9002, 1000, 102, 0.75, 750, 750),
   (16013, 16012, 1, 9001, 200, 102, 12.5, 2500, 2500);
+-- clsNotificaciones.ConsultarDatosNotificacionCargoRelease (CargoReleaseBLL.EnviarNotificacion: Pag_AddCargoRelease's send
+-- notification, authorize and cancel): the cargo release with the user who acts (URG_) and its lines
+DELIMITER //
+CREATE OR REPLACE PROCEDURE GT_ConsultarDatosNotificacionCargoRelease(IN id INT, IN login VARCHAR(50), IN culture VARCHAR(10))
+BEGIN
+  SELECT c.IdCargoRelease, c.Number AS Numero, c.Date AS Fecha, c.PRONumber, c.TrackingNumber, c.Driver, c.Remarks,
+         u.Login AS URG_Login, u.Email AS URG_Email, u.IdiomaNotificacion AS URG_IdiomaNotificacion
+  FROM CargoRelease c LEFT JOIN GT_USERS u ON u.Login = login
+  WHERE c.IdCargoRelease = id;
+  SELECT d.IdCargoRelease, d.Item, d.EquipmentNumber, d.Description, d.RequiredQuantity, d.ShippedQuantity, d.MissingQuantity, d.Remarks
+  FROM CargoReleaseDetail d WHERE d.IdCargoRelease = id ORDER BY d.Item;
+END //
+-- clsNotificaciones.ConsultarDestinatariosCargoRelease: who the cargo release's notification goes to: the user who acts,
+-- when the company's notification settings name recipients for it (actores: their actors, comma separated)
+CREATE OR REPLACE PROCEDURE GT_ConsultarDestinatariosCargoRelease(IN id INT, IN actores VARCHAR(500), IN login VARCHAR(50),
+  IN idCompany INT)
+BEGIN
+  SELECT u.Email, COALESCE(u.IdiomaNotificacion, 'es') AS IdiomaNotificacion
+  FROM GT_USERS u
+  WHERE u.Login = login AND u.Email IS NOT NULL AND REPLACE(COALESCE(actores, ''), ',', '') <> '';
+END //
+-- clsCargoRelease.ConsultarDatosImpresionCargoRelase (ImpresionDocumentos?Tipo=CR, AttachedFileBLL.GetCargoRelease): the
+-- cargo release's print-out: its header with the location it leaves from, and its lines
+CREATE OR REPLACE PROCEDURE ST_ConsultarDatosImpresionCargoRelease(IN IdCargoRelease INT, IN Culture VARCHAR(10))
+BEGIN
+  SELECT c.IdCargoRelease, c.Number, c.Date, c.PRONumber, c.TrackingNumber, c.Driver, c.DriverLicense, c.Weight, c.Bundles,
+         c.Remarks, c.Login, u.NumeroUbicacion, u.Descripcion AS Ubicacion, u.Domicilio
+  FROM CargoRelease c LEFT JOIN GT_UBICACIONES u ON u.IdUbicacion = c.IdLocation
+  WHERE c.IdCargoRelease = IdCargoRelease;
+  SELECT d.IdCargoRelease, d.Item, d.EquipmentNumber, d.Description, d.RequiredQuantity, d.ShippedQuantity, d.MissingQuantity, d.Remarks
+  FROM CargoReleaseDetail d WHERE d.IdCargoRelease = IdCargoRelease ORDER BY d.Item;
+END //
+-- clsCargoRelease.DeterminaCargoReleaseCrossDocking (the transport document made from cargo releases): 1 when any of the
+-- cargo releases (ids, comma separated) ships packing list lines straight on (cross dock), 0 otherwise
+CREATE OR REPLACE PROCEDURE ST_DeterminaCargoReleaseCrossDocking(IN IdsCargoRelease VARCHAR(1000))
+BEGIN
+  SELECT EXISTS (SELECT 1 FROM CargoReleaseDetail d
+                 WHERE FIND_IN_SET(d.IdCargoRelease, REPLACE(IdsCargoRelease, ' ', '')) AND d.IdPackingListDetail > 0);
+END //
+DELIMITER ;
