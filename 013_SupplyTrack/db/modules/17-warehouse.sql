@@ -359,3 +359,66 @@ BEGIN
   WHERE d.IdWWithdrawal = IdWWithdrawal ORDER BY d.Item;
 END //
 DELIMITER ;
+-- clsNotificaciones.ConsultarDatosNotificacionRecepcionUbicacion (ReceptionBLL.EnviarNotificacion: a reception at a
+-- location, Pag_WMSReception, Pop_SearchReceptionMerchandise): the reception with the user who acts (URG_) and its
+-- documents (the packing lists of its lines)
+DELIMITER //
+CREATE OR REPLACE PROCEDURE GT_ConsultarDatosNotificacionRecepcionUbicacion(IN id INT, IN login VARCHAR(50), IN culture VARCHAR(10))
+BEGIN
+  SELECT r.IdReception AS IdRecepcion, r.Number AS Numero, r.Date AS Fecha, l.NumeroUbicacion, l.Descripcion AS Ubicacion, r.Remarks,
+         u.Login AS URG_Login, u.Email AS URG_Email, u.IdiomaNotificacion AS URG_IdiomaNotificacion
+  FROM Reception r LEFT JOIN GT_UBICACIONES l ON l.IdUbicacion = r.IdLocation LEFT JOIN GT_USERS u ON u.Login = login
+  WHERE r.IdReception = id;
+  SELECT DISTINCT d.IdReception AS IdRecepcion, p.IdPackingList, p.PackingListNumber, p.EquipmentNumber
+  FROM ReceptionDetail d JOIN ST_PackingListDetail pd ON pd.IdPackingListDetail = d.IdPackingListDetail
+    JOIN ST_PackingList p ON p.IdPackingList = pd.IdPackingList
+  WHERE d.IdReception = id;
+END //
+-- clsNotificaciones.ConsultarDatosNotificacionRecepcionUbicacionYMS (YMSReceptionBLL.EnviarNotificacion, Pag_AddYMSReception):
+-- the yard reception (its number is its id) with the user who acts and its documents (its lines)
+CREATE OR REPLACE PROCEDURE GT_ConsultarDatosNotificacionRecepcionUbicacionYMS(IN id INT, IN login VARCHAR(50), IN culture VARCHAR(10))
+BEGIN
+  SELECT r.IdYMSReception, r.IdYMSReception AS Numero, r.Date AS Fecha, l.NumeroUbicacion, l.Descripcion AS Ubicacion,
+         r.DriverName, r.Receiver, r.Remarks, u.Login AS URG_Login, u.Email AS URG_Email, u.IdiomaNotificacion AS URG_IdiomaNotificacion
+  FROM YMSReception r LEFT JOIN GT_UBICACIONES l ON l.IdUbicacion = r.IdLocation LEFT JOIN GT_USERS u ON u.Login = login
+  WHERE r.IdYMSReception = id;
+  SELECT d.IdYMSReception, d.TransportType, d.TransportSupplier, d.TrackingNumber, d.EquipmentNumber, d.EquipmentDescription
+  FROM ST_YMSReceptionDetail d WHERE d.IdYMSReception = id AND d.Active = 1;
+END //
+-- clsNotificaciones.ConsultarDatosNotificacionWWithdrawal (WWithdrawalBLL.EnviarNotificacion, Pag_AddWWithdrawal): the
+-- withdrawal with the user who acts and its lines
+CREATE OR REPLACE PROCEDURE GT_ConsultarDatosNotificacionWWithdrawal(IN id INT, IN login VARCHAR(50), IN culture VARCHAR(10))
+BEGIN
+  SELECT w.IdWWithdrawal, w.Number AS Numero, w.Date AS Fecha, l.NumeroUbicacion, l.Descripcion AS Ubicacion, w.Remarks,
+         u.Login AS URG_Login, u.Email AS URG_Email, u.IdiomaNotificacion AS URG_IdiomaNotificacion
+  FROM ST_WWithdrawal w LEFT JOIN GT_UBICACIONES l ON l.IdUbicacion = w.IdLocation LEFT JOIN GT_USERS u ON u.Login = login
+  WHERE w.IdWWithdrawal = id;
+  SELECT d.IdWWithdrawal, d.Item, p.NumeroParteCompania AS NumeroParte, p.DescParte AS Descripcion, d.RequiredQuantity, d.ShippedQuantity
+  FROM ST_WWithdrawalDetails d LEFT JOIN Parte p ON p.IdParte = COALESCE(d.IdPart, d.IdModel)
+  WHERE d.IdWWithdrawal = id ORDER BY d.Item;
+END //
+-- clsNotificaciones.ConsultarDestinatariosRecepcionUbicacion, ...RecepcionUbicacionYMS and ...WWithdrawal: who the
+-- document's notification goes to: the user who acts, when the company's notification settings name recipients for it
+-- (actores: their actors, comma separated; Pop_6sPKYK reads the Login too)
+CREATE OR REPLACE PROCEDURE GT_ConsultarDestinatariosRecepcionUbicacion(IN id INT, IN actores VARCHAR(500), IN login VARCHAR(50),
+  IN idCompany INT)
+BEGIN
+  SELECT u.Login, u.Email, COALESCE(u.IdiomaNotificacion, 'es') AS IdiomaNotificacion
+  FROM GT_USERS u
+  WHERE u.Login = login AND u.Email IS NOT NULL AND REPLACE(COALESCE(actores, ''), ',', '') <> '';
+END //
+CREATE OR REPLACE PROCEDURE GT_ConsultarDestinatariosRecepcionUbicacionYMS(IN id INT, IN actores VARCHAR(500), IN login VARCHAR(50),
+  IN idCompany INT)
+BEGIN
+  SELECT u.Email, COALESCE(u.IdiomaNotificacion, 'es') AS IdiomaNotificacion
+  FROM GT_USERS u
+  WHERE u.Login = login AND u.Email IS NOT NULL AND REPLACE(COALESCE(actores, ''), ',', '') <> '';
+END //
+CREATE OR REPLACE PROCEDURE GT_ConsultarDestinatariosWWithdrawal(IN id INT, IN actores VARCHAR(500), IN login VARCHAR(50),
+  IN idCompany INT)
+BEGIN
+  SELECT u.Email, COALESCE(u.IdiomaNotificacion, 'es') AS IdiomaNotificacion
+  FROM GT_USERS u
+  WHERE u.Login = login AND u.Email IS NOT NULL AND REPLACE(COALESCE(actores, ''), ',', '') <> '';
+END //
+DELIMITER ;
