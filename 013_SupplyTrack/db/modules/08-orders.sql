@@ -364,3 +364,18 @@ INSERT IGNORE INTO ST_WebService (IdWebService, WebServiceName, Name, Url, Xsd, 
 -- finally by itself (UbicacionDAL.SelectAutoReleaseFinalConfirmation)
 ALTER TABLE ST_Release ADD COLUMN IF NOT EXISTS LastTransference DATETIME NULL;
 ALTER TABLE GT_UBICACIONES ADD COLUMN IF NOT EXISTS AutoReleaseFinalConfirmation TINYINT(1) NOT NULL DEFAULT 0;
+-- clsNotificaciones.SelectReleaseNotificationRecipients (ReleaseBLL.SendNotification, Pop_6sPKYK): who the release's
+-- notification goes to (the user who acts, when the company's notification settings name recipients for it: actores,
+-- comma separated) and, second, their notification languages
+DELIMITER //
+CREATE OR REPLACE PROCEDURE ST_SelectReleaseNotificationRecipients(IN idRelease INT, IN actores VARCHAR(500), IN login VARCHAR(50),
+  IN idCompany INT, IN eventName VARCHAR(100))
+BEGIN
+  SELECT u.Login, u.Email, COALESCE(u.IdiomaNotificacion, 'es') AS NotificationLanguage
+  FROM GT_USERS u
+  WHERE u.Login = login AND u.Email IS NOT NULL AND REPLACE(COALESCE(actores, ''), ',', '') <> '';
+  SELECT DISTINCT COALESCE(u.IdiomaNotificacion, 'es') AS NotificationLanguage
+  FROM GT_USERS u
+  WHERE u.Login = login AND u.Email IS NOT NULL AND REPLACE(COALESCE(actores, ''), ',', '') <> '';
+END //
+DELIMITER ;
