@@ -902,3 +902,13 @@ CREATE TABLE IF NOT EXISTS ST_RelatedFileMovementNoticeLocation (
   SendDate DATETIME NOT NULL,
   Error TINYINT(1) NOT NULL DEFAULT 0
 );
+-- clsUbicacion.ConsultarAdministradores (the AUD actor of the invoice, order and transport document notifications): the
+-- users who administer a location, those linked to it (Accesos?IdUbicacion=)
+DELIMITER //
+CREATE OR REPLACE PROCEDURE GT_ConsultarAdministradoresXUbicacion(IN IdUbicacion INT)
+BEGIN
+  SELECT u.Login, u.Email, COALESCE(u.IdiomaNotificacion, 'es') AS IdiomaNotificacion
+  FROM GT_UbicacionesXUsuario x JOIN GT_USERS u ON u.Login = x.Login
+  WHERE x.IdUbicacion = IdUbicacion AND x.Activo = 1 AND u.Active = 1;
+END //
+DELIMITER ;
