@@ -737,6 +737,14 @@ BEGIN
               THEN 1 ELSE 0 END AS Resultado;
 END //
 
+-- clsDocumentoTransporte.EliminarBL (DeleteBLL: Pag_AddPurchaseInvoice's confirmed delete of its carrier document,
+-- WSTransfer's TransportDocuments rollback), once no reception took it in and its packing lists are taken off: the
+-- document is taken off
+CREATE OR REPLACE PROCEDURE ST_EliminarInfoBL(IN IdBL INT)
+BEGIN
+  UPDATE ST_DocumentoTransporte d SET d.Activo = 0 WHERE d.IdDocumentoTransporte = IdBL;
+END //
+
 -- clsDocumentoTransporte.Consultar(id) (opening a document in PackingList): the document, its shippers, its receivers (in
 -- the columns of the form's location grids) and its final location (with its route)
 CREATE OR REPLACE PROCEDURE ST_ConsultarDocumentoTransporteXId(IN IdDocumentoTransporte INT, IN culture VARCHAR(10))
