@@ -454,3 +454,21 @@ ALTER TABLE ST_PartialShipment ADD COLUMN IF NOT EXISTS IdCustomBroker INT NULL;
 ALTER TABLE GT_PartesProveedor ADD COLUMN IF NOT EXISTS DaysNotification INT NULL;
 -- the seeded partial shipment 1 goes out with pedimento 6000901 by carrier 902, whose CAAT Pag_DODA gives its DODA line
 UPDATE ST_PartialShipment SET IdTransportista = 902, IdPrepedimento = 901 WHERE IdPartialShipment = 1 AND IdTransportista IS NULL;
+
+DELIMITER //
+-- ShipmentTraficoBLL.GetInformationMerchandiseAuxiliar (Pag_PortEntry's web method ConsultarInfoEncabezadoDetalles, as
+-- XML): the merchandise that arrived with the shipment (its invoices' merchandise) with the invoice and the equipment
+-- it came in, named in the culture
+CREATE OR REPLACE PROCEDURE GetInformationMerchandiseAuxiliar(IN IdShipmentTrafico INT, IN Culture TEXT)
+BEGIN
+  SELECT m.IdInvoiceMerchandiseTrafico, f.IdFactura, f.NumeroFactura, se.IdShipmentEquipment, se.EquipmentNumber AS NumeroEquipo,
+         CASE WHEN Culture LIKE 'en%' THEN et.Description ELSE et.Descripcion END AS TipoEquipo
+  FROM ST_InvoiceMerchandiseTrafico m
+    JOIN ST_InvoiceXShipmentTrafico x ON x.IdInvoiceXShipmentTrafico = m.IdInvoiceXShipmentTrafico
+    LEFT JOIN Factura f ON f.IdFactura = x.IdInvoice
+    LEFT JOIN ST_ShipmentEquipment se ON se.IdShipmentEquipment = m.IdShipmentEquipment
+    LEFT JOIN ST_CatEquipmentType et ON et.IdCatalog = se.IdEquipmentType
+  WHERE m.IdShipmentTrafico = IdShipmentTrafico
+  ORDER BY f.NumeroFactura, m.IdInvoiceMerchandiseTrafico;
+END //
+DELIMITER ;
