@@ -865,3 +865,24 @@ DELIMITER ;
 
 -- Pop_IdentificadoresXMaterial's add, edit and delete write the action log (LogActionBLL reads the page's form by its file name)
 INSERT IGNORE INTO WebForms (IdWebForm, WebFormName) VALUES (10701, 'Pop_IdentificadoresXMaterial.aspx');
+
+DELIMITER //
+-- clsPartes.ConsultarTipoXIDParte (Partes.aspx's load: a service part 'S' hides its material fields): the part's type
+CREATE OR REPLACE PROCEDURE GT_ConsultarTipoXIdParte(IN IdParte INT)
+BEGIN
+  SELECT p.Tipo FROM Parte p WHERE p.IdParte = IdParte;
+END //
+-- clsPartes.ValidarInsert (PartesProveedor's save, for each production line ticked): how many times the supplier part's
+-- part is already on the line (PartsByProductionLines)
+CREATE OR REPLACE PROCEDURE GT_ValidarUbicacionXParte(IN IdParteProveedor INT, IN IdUbicacion INT)
+BEGIN
+  SELECT COUNT(*) FROM PartsByProductionLines l JOIN GT_PartesProveedor pp ON pp.IdParte = l.IdParte
+  WHERE pp.IdParteProveedor = IdParteProveedor AND l.IdLine = IdUbicacion;
+END //
+-- clsPartes.GuardarUbicacionXParte (the same, when it is not yet there): puts the supplier part's part on the line
+CREATE OR REPLACE PROCEDURE GT_GuardarUbicacionXParte(IN IdParteProveedor INT, IN IdUbicacion INT)
+BEGIN
+  INSERT INTO PartsByProductionLines (IdLine, IdParte) SELECT IdUbicacion, pp.IdParte FROM GT_PartesProveedor pp
+  WHERE pp.IdParteProveedor = IdParteProveedor;
+END //
+DELIMITER ;
