@@ -174,6 +174,17 @@ BEGIN
 END //
 DELIMITER ;
 DELIMITER //
+-- clsUbicacion.BuscarUbicacionesFromTrafico (Pag_CargoOrder opened from a shipment: the cargo order's office): the
+-- shipment's office location with its entity's name, RFC and country
+CREATE OR REPLACE PROCEDURE GT_BuscarUbicacionesFromTrafico(IN IdShipment INT, IN Culture VARCHAR(10))
+BEGIN
+  SELECT u.IdUbicacion, u.NumeroUbicacion, u.Descripcion, COALESCE(u.Domicilio, '') AS Domicilio, COALESCE(u.Ciudad, '') AS Ciudad,
+         COALESCE(u.CP, '') AS CP, COALESCE(u.Estado, '') AS Estado, COALESCE(e.Pais, '') AS Pais, e.RazonSocial, e.RFC
+  FROM ST_ShipmentTrafico s JOIN GT_UBICACIONES u ON u.IdUbicacion = s.IdOfficeLocation JOIN GT_ENTIDADES e ON e.IdEntidad = u.IdEntidad
+  WHERE s.IdShipmentTrafico = IdShipment;
+END //
+DELIMITER ;
+DELIMITER //
 -- Pag_CargoOrder: a cargo order's lines (the port entry lines it carries) with their entry number, invoice, packages,
 -- gross weight and value
 CREATE OR REPLACE PROCEDURE ST_SelectCargoOrderDetail(IN IdCargoOrder INT, IN OperationType VARCHAR(1))
