@@ -468,3 +468,23 @@ BEGIN
   ORDER BY p.FechaPago, p.NumeroPedimento;
 END //
 DELIMITER ;
+
+DELIMITER //
+-- clsRecepcionUbicacion.ConsultarSubmaquilaReport (Pag_SubMaquilaReport's report, the SubMaquila.rpt): what was received
+-- of the part from the supplier (its invoice's supplier), at the storehouse (-1: any), under the IMMEX program given
+CREATE OR REPLACE PROCEDURE ST_ConsultarSubmaquilaReport(IN IdParte INT, IN IdProveedor INT, IN IdAlmacen INT, IN NumeroIMMEX VARCHAR(50))
+BEGIN
+  SELECT NumeroIMMEX AS NumeroIMMEX, r.Number AS Recepcion, r.Date AS Fecha, p.NumeroParteCompania AS NumeroParte, p.DescParte AS Descripcion,
+         e.RazonSocial AS Proveedor, f.NumeroFactura, s.StorehouseName AS Almacen, rd.QuantityCUM AS Cantidad
+  FROM ReceptionDetail rd
+    JOIN Reception r ON r.IdReception = rd.IdReception
+    JOIN ST_PackingListDetail d ON d.IdPackingListDetail = rd.IdPackingListDetail
+    JOIN Parte p ON p.IdParte = d.IdPart
+    LEFT JOIN FacturaDetalle fd ON fd.IdDetalleFactura = d.IdDetalleFactura
+    LEFT JOIN Factura f ON f.IdFactura = fd.IdFactura
+    LEFT JOIN GT_ENTIDADES e ON e.IdEntidad = f.IdProveedor
+    LEFT JOIN ST_Storehouse s ON s.IdStorehouse = rd.IdStorehouse
+  WHERE d.IdPart = IdParte AND f.IdProveedor = IdProveedor AND (IdAlmacen = -1 OR rd.IdStorehouse = IdAlmacen)
+  ORDER BY r.Date, r.Number;
+END //
+DELIMITER ;
