@@ -1358,10 +1358,11 @@ DELIMITER ;
 
 DELIMITER //
 -- clsPartes.ConsultarIdFraccion (Prepedimento, the lines made partidas): the fraction typed, of the operation's country
--- first (the seeded Mexican fractions carry 193 or 1)
+-- first (the seeded Mexican fractions carry 193 or 1); "update rates" reads its import rate (TIGI, whole) and export rate
+-- (TIGE: none kept)
 CREATE OR REPLACE PROCEDURE GT_ConsultarIdFraccion(IN Fraccion VARCHAR(20), IN IdPais INT)
 BEGIN
-  SELECT f.IdFraccion, f.Fraccion, f.Descripcion, f.IdUMT, f.Arancel FROM GT_Fracciones f
+  SELECT f.IdFraccion, f.Fraccion, f.Descripcion, f.IdUMT, f.Arancel, CAST(f.Arancel AS SIGNED) AS TIGI, NULL AS TIGE FROM GT_Fracciones f
   WHERE f.Fraccion = Fraccion AND f.Activo = 1 ORDER BY (f.IdPais = IdPais) DESC, f.IdFraccion LIMIT 1;
 END //
 DELIMITER ;
@@ -1670,3 +1671,16 @@ INSERT IGNORE INTO ST_WebService (IdWebService, WebServiceName, Name, Url, Xsd, 
   (301, 'WSTransfer', 'Pedimentos', NULL, '', '', 'Pedimentos', 1);
 UPDATE GT_Cuotas SET CodigoNumerico = CASE Clave WHEN 'DTA' THEN '1' WHEN 'IVA' THEN '3' ELSE '6' END
 WHERE IdCuota IN (10301, 10302, 10303) AND CodigoNumerico IS NULL;
+
+DELIMITER //
+-- clsPartes.ConsultarProsec (Prepedimento's "update rates", for each line with a sector chosen): the PROSEC rate of the
+-- line's fraction in the sector (a GT_CATALOGOS entry of domain 16, whose code or key is the PROSEC sector number)
+CREATE OR REPLACE PROCEDURE GT_ConsultarProsec(IN IdFraccion INT, IN IdSector INT)
+BEGIN
+  SELECT p.IdProsec, p.Fraccion, p.Numero, p.Tasa
+  FROM GT_Fracciones f JOIN GT_Prosec p ON p.Fraccion = f.Fraccion AND p.Activo = 1
+    JOIN GT_CATALOGOS c ON c.IdCatalogo = IdSector AND p.Numero IN (c.Codigo, c.StringVar1)
+  WHERE f.IdFraccion = IdFraccion
+  ORDER BY p.FechaOficial DESC;
+END //
+DELIMITER ;
