@@ -745,6 +745,13 @@ BEGIN
   UPDATE ST_DocumentoTransporte d SET d.Activo = 0 WHERE d.IdDocumentoTransporte = IdBL;
 END //
 
+-- clsDocumentoTransporte.EliminarCargosExtra (DocumentoTransporte's services and extra charges grids, a row's delete):
+-- the document's extra charge (ST_CargoExtraDocumento, of module 11) is taken off
+CREATE OR REPLACE PROCEDURE ST_EliminarCargosExtraDT(IN IdCargoXDocumento INT)
+BEGIN
+  UPDATE ST_CargoExtraDocumento c SET c.Activo = 0 WHERE c.IdCargoExtraDocumento = IdCargoXDocumento;
+END //
+
 -- clsDocumentoTransporte.Consultar(id) (opening a document in PackingList): the document, its shippers, its receivers (in
 -- the columns of the form's location grids) and its final location (with its route)
 CREATE OR REPLACE PROCEDURE ST_ConsultarDocumentoTransporteXId(IN IdDocumentoTransporte INT, IN culture VARCHAR(10))
