@@ -1067,6 +1067,62 @@ BEGIN
 END //
 DELIMITER ;
 DELIMITER //
+-- clsDocumentoTransporte.ConsultarPlantillas (ConsultarDocumentoTransporte's and ConsultarPackingList's templates search,
+-- txtAreaVisible 3): the company's documents of the transport type, carrier and shipper given, in the grid's columns and
+-- the columns a template is told by (transport type, route's ports, final location, carrier, its number, shipper; the
+-- caller keeps the first of each run of equal ones), then their shippers and receivers
+CREATE OR REPLACE PROCEDURE ST_ConsultarPlantillasDocumentosTransporte(IN IdTipoTransporte INT, IN IdEmbarcador INT,
+  IN IdReceptor INT, IN IdTransportista INT, IN IdOrigen INT, IN IdDestino INT, IN Parte VARCHAR(100), IN ArribanHoy TINYINT,
+  IN Estatus INT, IN culture VARCHAR(10), IN IdEquipo INT, IN TipoOperacion INT, IN Factura VARCHAR(100), IN Activo TINYINT,
+  IN IdCarrier INT, IN idCompania INT, IN Orden VARCHAR(100), IN FechaSalidaIni VARCHAR(30), IN FechaSalidaFin VARCHAR(30),
+  IN FechaETAIni VARCHAR(30), IN FechaETAFin VARCHAR(30), IN `Release` VARCHAR(100))
+BEGIN
+  DROP TEMPORARY TABLE IF EXISTS tmpPlantillas;
+  CREATE TEMPORARY TABLE tmpPlantillas AS
+  SELECT d.IdDocumentoTransporte, CONCAT(d.IdDocumentoTransporte, '&IdTipoTransporte=', COALESCE(d.IdTipoTransporte, 3)) AS Liga,
+         d.TipoTransporte, d.Guia1,
+         (SELECT MIN(u.IdEntidad) FROM ST_UbicacionesXDocumentoTransporte u WHERE u.IdDocumentoTransporte = d.IdDocumentoTransporte
+          AND u.Tipo = 'E') AS IdEmbarcador,
+         (SELECT GROUP_CONCAT(e.RazonSocial) FROM ST_UbicacionesXDocumentoTransporte u JOIN GT_ENTIDADES e ON e.IdEntidad = u.IdEntidad
+          WHERE u.IdDocumentoTransporte = d.IdDocumentoTransporte AND u.Tipo = 'E') AS Embarcador, NULL AS Operacion,
+         DATE_FORMAT(d.FechaSalida, '%d/%m/%Y') AS FechaSalida, t.RazonSocial AS Transportista, t.RazonSocial AS ProveedorTransporte,
+         t.NumeroEntidad AS Carrier, o.Name AS Origen, ds.Name AS Destino, DATE_FORMAT(d.FechaETA, '%d/%m/%Y %H:%i') AS FechaETA,
+         NULL AS FechaRTA, l.NumeroUbicacion AS UbicacionDestino, l.NumeroUbicacion AS UbicacionFinal,
+         (SELECT GROUP_CONCAT(e.RazonSocial) FROM ST_UbicacionesXDocumentoTransporte u JOIN GT_ENTIDADES e ON e.IdEntidad = u.IdEntidad
+          WHERE u.IdDocumentoTransporte = d.IdDocumentoTransporte AND u.Tipo = 'R') AS Receptor,
+         COALESCE(d.TotalCollect, 0) AS TotalCollect, COALESCE(d.TotalPrepaid, 0) AS TotalPrepaid, NULL AS Equipo, NULL AS UMC,
+         NULL AS Plantilla, NULL AS BLMasterNumber, d.Invoiced
+  FROM ST_DocumentoTransporte d
+    LEFT JOIN GT_ENTIDADES t ON t.IdEntidad = d.IdTransportista
+    LEFT JOIN ST_RutaLogistica r ON r.IdRutaLogistica = d.IdRutaLogistica
+    LEFT JOIN ST_Port o ON o.IdPort = r.IdOrigen
+    LEFT JOIN ST_Port ds ON ds.IdPort = r.IdDestinoFinal
+    LEFT JOIN GT_UBICACIONES l ON l.IdUbicacion = d.IdUbicacionFinal
+  WHERE d.IdCompania = idCompania AND d.Activo = COALESCE(Activo, 1)
+    AND (IdTipoTransporte IS NULL OR d.IdTipoTransporte = IdTipoTransporte)
+    AND (IdTransportista IS NULL OR d.IdTransportista = IdTransportista)
+    AND (IdEmbarcador IS NULL OR EXISTS (SELECT 1 FROM ST_UbicacionesXDocumentoTransporte u
+         WHERE u.IdDocumentoTransporte = d.IdDocumentoTransporte AND u.IdEntidad = IdEmbarcador));
+  SELECT * FROM tmpPlantillas
+  ORDER BY TipoTransporte, Origen, Destino, UbicacionFinal, ProveedorTransporte, Carrier, IdEmbarcador, IdDocumentoTransporte;
+  SELECT u.IdDocumentoTransporte, e.RazonSocial AS Embarcador
+  FROM tmpPlantillas x JOIN ST_UbicacionesXDocumentoTransporte u ON u.IdDocumentoTransporte = x.IdDocumentoTransporte
+  JOIN GT_ENTIDADES e ON e.IdEntidad = u.IdEntidad WHERE u.Tipo = 'E';
+  SELECT u.IdDocumentoTransporte, e.RazonSocial AS Receptor
+  FROM tmpPlantillas x JOIN ST_UbicacionesXDocumentoTransporte u ON u.IdDocumentoTransporte = x.IdDocumentoTransporte
+  JOIN GT_ENTIDADES e ON e.IdEntidad = u.IdEntidad WHERE u.Tipo = 'R';
+  DROP TEMPORARY TABLE IF EXISTS tmpPlantillas;
+END //
+-- clsDocumentoTransporte.ConsultarEquiposXDocumento (the templates search's rows): the document's equipment numbers
+-- (its active packing lists') and their unit (none kept)
+CREATE OR REPLACE PROCEDURE ST_ConsultarEquiposXDocumento(IN IdDocumentoTransporte INT)
+BEGIN
+  SELECT GROUP_CONCAT(p.EquipmentNumber) AS Equipo, NULL AS UMC
+  FROM ST_PackingList p WHERE p.IdTransportDocument = IdDocumentoTransporte AND p.Active = 1
+  HAVING COUNT(*) > 0;
+END //
+DELIMITER ;
+DELIMITER //
 -- clsDocumentoTransporte.ConsultarDatosBLCargoRelease (a cargo release opens the transport document searches and forms
 -- with IdCargoRelease): its pickup location as the shipper, its destinations as the receivers and the first as the
 -- final location (in the columns of the forms' location grids), its carrier, and the cargo release itself
