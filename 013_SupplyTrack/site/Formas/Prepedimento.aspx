@@ -854,7 +854,17 @@
     <asp:Button ID="btnResetHeader" runat="server" OnClick="btnResetHeader_Click" />
     <asp:UpdatePanel ID="UpdTrackingNumber" runat="server" UpdateMode="Conditional"><ContentTemplate></ContentTemplate></asp:UpdatePanel>
     <dramwind:Dialog ID="dlgTrackingNumber" runat="server" />
-    <asp:GridView ID="grdTrackingNumber" runat="server" AutoGenerateColumns="true" OnRowDeleting="grdTrackingNumber_RowDeleting" OnRowEditing="grdTrackingNumber_RowEditing" OnRowCancelingEdit="grdTrackingNumber_RowCancelingEdit" OnRowUpdating="grdTrackingNumber_RowUpdating" />
+    <asp:GridView ID="grdTrackingNumber" runat="server" AutoGenerateColumns="false" ShowFooter="true" DataKeyNames="IdTrackingNumberXPedimento" OnRowDeleting="grdTrackingNumber_RowDeleting" OnRowEditing="grdTrackingNumber_RowEditing" OnRowCancelingEdit="grdTrackingNumber_RowCancelingEdit" OnRowUpdating="grdTrackingNumber_RowUpdating">
+      <Columns>
+        <asp:TemplateField><ItemTemplate><asp:Label ID="grdlblTrackingType" runat="server" Text='<%# Eval("TrackingType") %>' /></ItemTemplate>
+          <EditItemTemplate><asp:DropDownList ID="ddlTrackingTypeDlgE" runat="server" /></EditItemTemplate><FooterTemplate><asp:DropDownList ID="ddlTrackingTypeDlg" runat="server" /></FooterTemplate></asp:TemplateField>
+        <asp:TemplateField><ItemTemplate><asp:Label ID="grdlblTrackingNumber" runat="server" Text='<%# Eval("TrackingNumber") %>' /></ItemTemplate>
+          <EditItemTemplate><asp:TextBox ID="grdtxtTrackingNumberE" runat="server" /></EditItemTemplate><FooterTemplate><asp:TextBox ID="grdtxtTrackingNumber" runat="server" /></FooterTemplate></asp:TemplateField>
+        <asp:TemplateField><ItemTemplate><asp:Button ID="btnEditTrackingNumber" runat="server" CommandName="Edit" /><asp:Button ID="btnDeleteTrackingNumber" runat="server" CommandName="Delete" /></ItemTemplate>
+          <EditItemTemplate><asp:Button ID="btnUpdateTrackingNumber" runat="server" CommandName="Update" /><asp:Button ID="btnCancelTrackingNumber" runat="server" CommandName="Cancel" /></EditItemTemplate>
+          <FooterTemplate><asp:Button ID="btnAddTrackingNumber" runat="server" OnClick="btnAddTrackingNumber_Click" /></FooterTemplate></asp:TemplateField>
+      </Columns>
+    </asp:GridView>
     <asp:UpdatePanel ID="UpdEmbarques" runat="server" UpdateMode="Conditional"><ContentTemplate></ContentTemplate></asp:UpdatePanel>
     <dramwind:Dialog ID="dlgEmbarques" runat="server" />
     <asp:HiddenField ID="hdnGrdIdDetallePrepedimento" runat="server" />
