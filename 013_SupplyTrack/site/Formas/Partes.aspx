@@ -134,7 +134,7 @@
     <asp:RequiredFieldValidator ID="rfvName" runat="server" ControlToValidate="txtName" />
     <asp:DropDownList ID="cmbAnexoServicio" runat="server" />
     <asp:CompareValidator ID="compAnexoServicio" runat="server" ControlToValidate="cmbAnexoServicio" Operator="DataTypeCheck" Type="String" />
-    <asp:DropDownList ID="cmbClasificacion" runat="server" />
+    <asp:DropDownList ID="cmbClasificacion" runat="server"><asp:ListItem Value="0" Text="<%$ Resources:SupplyTrack, OtherCharges %>" /><asp:ListItem Value="1" Text="<%$ Resources:SupplyTrack, Fees %>" /><asp:ListItem Value="2" Text="<%$ Resources:SupplyTrack, Taxes %>" /></asp:DropDownList>
     <asp:DropDownList ID="cmbTipoTransporte" runat="server" />
     <asp:CheckBoxList ID="chkDocConciliar" runat="server" />
     </td></tr></table>
