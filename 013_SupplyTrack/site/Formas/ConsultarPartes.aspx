@@ -50,7 +50,7 @@
         <asp:CustomValidator ID="custValidator" runat="server" />
         <asp:CustomValidator ID="cusError" runat="server" />
         <asp:ValidationSummary ID="valError" runat="server" />
-        <asp:UpdatePanel ID="udpGrid" runat="server" OnLoad="udpGrid_Load"><ContentTemplate>
+        <asp:UpdatePanel ID="udpGrid" runat="server" UpdateMode="Conditional" OnLoad="udpGrid_Load"><ContentTemplate>
             <asp:Label ID="lblMensajes2" runat="server" />
             <asp:DataGrid ID="grdPartes" runat="server" AutoGenerateColumns="false" DataKeyField="IdParte" OnSelectedIndexChanged="grdPartes_SelectedIndexChanged">
                 <Columns>
