@@ -45,7 +45,7 @@ namespace SupplyTrack.Enums
     {
         INCORRECTO,
         CORRECTO,
-        None, FatalError, EsperarSAT, Complete,
+        None, FatalError, EsperarSAT = None, Complete = None,
     }
 
     public enum EnumSqlErrors
