@@ -435,6 +435,9 @@ INSERT IGNORE INTO GT_Remesa (IdRemesa, IdPrepedimento, Number, FechaRemesa, Sea
   (10301, 901, 1, '2026-01-12 10:00:00', 'SEAL-301', 'TRK-7781', 'COVE26A10301', 1250.500, 12, 'admin'),
   (10302, 901, 2, '2026-01-12 15:30:00', 'SEAL-302', 'TRK-7790', 'COVE26A10302', 830.000, 8, 'admin');
 INSERT IGNORE INTO GT_RemesaDetail (IdRemesaDetail, IdRemesa, IdInvoice, IdInvoiceDetail, Quantity) VALUES (10301, 10301, 9001, 9001, 500), (10302, 10302, 9002, 9002, 40);
+-- their invoices' COVEs and currency, the dollar (not the country 2), as the remittance carries them to the customs broker's system
+UPDATE Factura SET EDocument = CASE IdFactura WHEN 9001 THEN 'COVE26A10301' ELSE 'COVE26A10302' END WHERE IdFactura IN (9001, 9002) AND EDocument IS NULL;
+UPDATE Factura SET IdMoneda = 1902 WHERE IdFactura IN (9001, 9002) AND IdMoneda = 2;
 
 DELIMITER //
 -- clsPedimentos.GetRemesas (Pag_ReporteRemesas): the company's remittances with their pedimento and invoices, by
@@ -901,6 +904,8 @@ ALTER TABLE GT_Prepedimento
   ADD COLUMN IF NOT EXISTS Login VARCHAR(50) NULL,
   ADD COLUMN IF NOT EXISTS ElectronicAcknowledgePedComplete VARCHAR(50) NULL,
   ADD COLUMN IF NOT EXISTS CreationDate DATETIME NULL;
+-- 901's reference and its goods' arrival by road (as sent with its remittances to the customs broker's system)
+UPDATE GT_Prepedimento SET IdTransporteArribo = 3, Referencia = 'REF-901' WHERE IdPrepedimento = 901 AND IdTransporteArribo IS NULL;
 
 DELIMITER //
 -- clsPrepedimento.AplicarPrepedimento (Prepedimento's btnAplicarEncabezado): adds the pedimento's header (idPrepedimento
@@ -1449,12 +1454,14 @@ BEGIN
 END //
 DELIMITER ;
 
--- The customs broker's system Prepedimento sends a pedimento (its remittances, its status) to: none ('', not SIS's web
--- service), so its buttons for it stay hidden. Module 25 adds the columns too (both IF NOT EXISTS).
+-- The customs broker's system Prepedimento sends a pedimento to: SIS's web service for the full pedimento and its
+-- remittances (the patent's rows, ST_PatenteSettings in module 20), none ('') for its status. Module 25 adds the columns
+-- too (both IF NOT EXISTS).
 ALTER TABLE Settings ADD COLUMN IF NOT EXISTS CustomBrokerWebService TEXT NULL;
 ALTER TABLE Settings ADD COLUMN IF NOT EXISTS CustomBrokerWebServiceRemesa TEXT NULL;
 ALTER TABLE Settings ADD COLUMN IF NOT EXISTS CustomBrokerWebServiceStatusPedimento TEXT NULL;
-UPDATE Settings SET CustomBrokerWebService = IFNULL(CustomBrokerWebService, ''), CustomBrokerWebServiceRemesa = IFNULL(CustomBrokerWebServiceRemesa, ''),
+UPDATE Settings SET CustomBrokerWebService = IFNULL(CustomBrokerWebService, 'SISWebService'),
+  CustomBrokerWebServiceRemesa = IFNULL(CustomBrokerWebServiceRemesa, 'SISWebServiceRemesa'),
   CustomBrokerWebServiceStatusPedimento = IFNULL(CustomBrokerWebServiceStatusPedimento, '') WHERE IdCompany = 1;
 
 -- The taxes a fraction pays (FraccionesXImpuesto; PedimentoBLL.fraccionexcenta reads whether its imports are exempt of IVA

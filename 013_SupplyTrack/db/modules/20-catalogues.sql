@@ -65,6 +65,16 @@ CREATE TABLE IF NOT EXISTS ST_PatenteSettings (
   IdWebServicePedimentoConsolidado INT NOT NULL DEFAULT 0,
   Active TINYINT(1) NOT NULL DEFAULT 0
 );
+-- Patent 3901 sends its pedimentos and remittances to the customs broker's system (SIS): its stand-in
+-- stubs/CustomsBrokerSystem on the site's seventh port (seed-external.sql sets the port)
+INSERT INTO WebServiceExternal (Name, URL, XsdPath, XsltPath, RootElement) VALUES
+  ('SISWebService', 'http://127.0.0.1:8087/SIS', '~/Recursos/Plantillas/CustomBrokerSystem.xsd', '~/Recursos/Plantillas/CustomBrokerSystem.xsl', 'Pedimentos'),
+  ('SISWebServiceRemesa', 'http://127.0.0.1:8087/SIS', '~/Recursos/Plantillas/CustomBrokerSystem.xsd', '~/Recursos/Plantillas/CustomBrokerSystem.xsl', 'PedimentosRemesas')
+ON DUPLICATE KEY UPDATE XsdPath = VALUES(XsdPath), XsltPath = VALUES(XsltPath), RootElement = VALUES(RootElement);
+INSERT INTO ST_PatenteSettings (IdPatente, IdWebServicePedimento, IdWebServicePedimentoRemesas, Active)
+SELECT 3901, (SELECT IdWebServiceExternal FROM WebServiceExternal WHERE Name = 'SISWebService'),
+       (SELECT IdWebServiceExternal FROM WebServiceExternal WHERE Name = 'SISWebServiceRemesa'), 1
+WHERE NOT EXISTS (SELECT 1 FROM ST_PatenteSettings WHERE IdPatente = 3901);
 -- A patent's consecutive numbers of each kind (SAAIM3, AvisoTraslado, ArchivoPago)
 CREATE TABLE IF NOT EXISTS ST_ConsecutiveNumbersXPatente (
   IdPatente INT NOT NULL,
