@@ -514,6 +514,9 @@ ALTER TABLE GT_PartidasXPedimentoSAAIM3
   ADD COLUMN IF NOT EXISTS IdSector INT NULL;
 UPDATE GT_PartidasXPedimentoSAAIM3 x SET x.Fraccion = (SELECT MIN(d.Fraccion) FROM GT_DetallePrepedimento d
   WHERE d.IdPrepedimento = x.IdPrepedimento AND d.NumeroPartida = x.NumeroPartida) WHERE x.Fraccion IS NULL;
+-- 901's partidas: pieces weighed in kilograms, from and sold by the United States (its full data sent to the customs broker's system)
+UPDATE GT_PartidasXPedimentoSAAIM3 SET IdUMC = 70703, IdUMT = 70701, IdPaisOrigenDestino = 2, IdPaisVendedorComprador = 2
+WHERE IdPartida IN (10301, 10302) AND IdUMC IS NULL;
 
 -- The identifiers of a pedimento (header, IdPartida NULL, or of a partida) with their three complements, and the
 -- catalogue of identifiers (SAT's Annex 22 appendix 8) the pages pick them from (IdentificadoresXPedimento)
@@ -1671,9 +1674,10 @@ CREATE TABLE IF NOT EXISTS GT_RelatedFilesPaymentRequisitionToPedimento (
   SendDate DATETIME NOT NULL,
   Error TINYINT(1) NOT NULL DEFAULT 0
 );
--- WSTransfer's Pedimentos document (PedimentoBLL.LoadXML): its type without XSD or XSLT, and the numeric codes of the
+-- WSTransfer's Pedimentos document (PedimentoBLL.LoadXML) and GenericOutbound request (a pedimento's or its remittances'
+-- XML asked for by number: WebServiceClassBLL.getXML): their types without XSD or XSLT, and the numeric codes of the
 -- fees its contributions name (the SAT's fee codes: DTA 1, IVA 3, IGI 6)
 INSERT IGNORE INTO ST_WebService (IdWebService, WebServiceName, Name, Url, Xsd, Xslt, DisplayName, Active) VALUES
-  (301, 'WSTransfer', 'Pedimentos', NULL, '', '', 'Pedimentos', 1);
+  (301, 'WSTransfer', 'Pedimentos', NULL, '', '', 'Pedimentos', 1), (302, 'WSTransfer', 'GenericOutbound', NULL, '', '', 'GenericOutbound', 1);
 UPDATE GT_Cuotas SET CodigoNumerico = CASE Clave WHEN 'DTA' THEN '1' WHEN 'IVA' THEN '3' ELSE '6' END
 WHERE IdCuota IN (10301, 10302, 10303) AND CodigoNumerico IS NULL;
