@@ -230,12 +230,15 @@ namespace Obout.Grid
             ChildControlsCreated = true;
         }
 
-        // A control of a row's template that posted back (a LinkButton's command): the rows are built again from the records
-        // kept, as ASP.NET's grids rebuild theirs, so that the control is found and raises its event.
+        // A control of a row's template that posted back (a LinkButton's command) or posted its value (a check box, a hidden
+        // field): the rows are built again from the records kept, as ASP.NET's grids rebuild theirs, so that the control is
+        // found, raises its event and keeps the value posted.
         protected override void CreateChildControls()
         {
             string target = Page?.Request.Form["__EVENTTARGET"];
-            if (rows.Count == 0 && target != null && target.StartsWith(UniqueID + "$") && Page.Session?[SessionKey] is DataTable kept)
+            bool posted = target != null && target.StartsWith(UniqueID + "$")
+                || Page != null && Page.IsPostBack && Array.Exists(Page.Request.Form.AllKeys, k => k != null && k.StartsWith(UniqueID + "$"));
+            if (rows.Count == 0 && posted && Page.Session?[SessionKey] is DataTable kept)
             {
                 DataSource = kept;
                 DataBind();

@@ -154,7 +154,20 @@ CREATE TABLE IF NOT EXISTS ST_RecordKeepingConfigFTP (
 );
 INSERT IGNORE INTO ST_RecordKeepingConfigFTP (IdRecordKeepingConfigFTP, IdEntidadDespacho, IdCompany, URLServerFTP, UserFTP, PasswordFTP, Protocolo) VALUES
   (12201, 1, 1, 'ftp://127.0.0.1/expediente', 'expediente', 'expediente1', 1),
-  (12202, 9103, 1, 'ftp://127.0.0.1/agencia', 'agencia', 'agencia1', 1);
+  (12202, 9103, 1, '127.0.0.1:2121/expediente', 'aafronteriza', 'aaf2026', 1);
+-- whether a pedimento's files went to its customs broker's FTP (PedimentoDAL.UpdateSendToCustomsBroker, Pag_DocumentManager,
+-- which logs the sending: LogActionBLL looks the page up by its file name)
+ALTER TABLE GT_Prepedimento ADD COLUMN IF NOT EXISTS EnviadoAA TINYINT(1) NOT NULL DEFAULT 0;
+INSERT IGNORE INTO WebForms (IdWebForm, WebFormName) VALUES (12201, 'Pag_DocumentManager.aspx');
+-- the pedimento's files (GALDARIO: the payment files) and pedimento 6000901's payment confirmation, zipped as
+-- BinaryFileBLL.UploadFile stores it (Pag_DocumentManager?IdImportExportForm=901 lists it to send to its customs broker)
+INSERT IGNORE INTO ST_AttachmentTypeXDocument (IdAttachmentType, DocCode, IdCompany, Mandatory, NotificationDefault) VALUES
+  (76, 'GALDARIO', NULL, 0, 0), (77, 'GALDARIO', NULL, 0, 0);
+INSERT INTO ST_BinaryFile (FileGUID, FileName, FileType, FileLength, FileData) VALUES
+  ('c2200000-0000-0000-0000-000000000003', 'pago-6000901.txt', 'text/plain', 12, 0x504B030414000000080000002C5C85D982A40E0000000C000000100000007061676F2D363030303930312E7478740B484CCF5730333030B034300400504B0102140314000000080000002C5C85D982A40E0000000C0000001000000000000000000000008001000000007061676F2D363030303930312E747874504B050600000000010001003E0000003C0000000000)
+  ON DUPLICATE KEY UPDATE FileLength = VALUES(FileLength), FileData = VALUES(FileData);
+INSERT IGNORE INTO ST_AttachedFile (IdAttachedFile, DocumentType, DocumentID, IdAttachmentType, FileName, FileGUID, Description) VALUES
+  (12203, 'GALDARIO', 901, 77, 'pago-6000901.txt', 'c2200000-0000-0000-0000-000000000003', 'Pago');
 
 -- The reports and pages a document is shown in (URLDocumentBLL, Pop_DocumentReports?type=X&id=N): by document type and
 -- report code, {0} standing for the document's id
