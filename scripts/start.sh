@@ -25,7 +25,7 @@ for f in 013_SupplyTrack/db/{schema,procedures,seed}.sql 013_SupplyTrack/db/modu
   [ -f "$f" ] && mariadb --socket="$DB_DIR/sock" supplytrack <"$f"
 done
 # the outside services' rows, pointed at the stand-ins started below (VUCEM on PORT+1, ANAM on PORT+2, the manuals in this site)
-sed -e "s/__VUCEM_PORT__/$((PORT + 1))/g" -e "s/__ANAM_PORT__/$((PORT + 2))/g" -e "s/__SITE_PORT__/$PORT/g" -e "s/__FTP_PORT__/$((PORT + 6))/g" 013_SupplyTrack/db/seed-external.sql \
+sed -e "s/__VUCEM_PORT__/$((PORT + 1))/g" -e "s/__ANAM_PORT__/$((PORT + 2))/g" -e "s/__SITE_PORT__/$PORT/g" -e "s/__FTP_PORT__/$((PORT + 6))/g" -e "s/__SIS_PORT__/$((PORT + 7))/g" 013_SupplyTrack/db/seed-external.sql \
   | mariadb --socket="$DB_DIR/sock" supplytrack
 
 echo "== Filling $site/bin from 013's build output"
@@ -35,7 +35,7 @@ cp -f 013_SupplyTrack/bin/Debug/*.pdb "$site/bin/" 2>/dev/null || true
 # satellite assemblies (the pages' English strings: bin/en/SupplyTrack.resources.dll)
 for d in 013_SupplyTrack/bin/Debug/*/; do [ -f "$d/SupplyTrack.resources.dll" ] && cp -rf "$d" "$site/bin/"; done
 
-echo "== Starting the stand-ins of the outside services on 127.0.0.1 (VUCEM :$((PORT + 1)), ANAM :$((PORT + 2)), tariffs :$((PORT + 3)), mail :$((PORT + 4)), portal :$((PORT + 5)), FTP :$((PORT + 6)))"
+echo "== Starting the stand-ins of the outside services on 127.0.0.1 (VUCEM :$((PORT + 1)), ANAM :$((PORT + 2)), tariffs :$((PORT + 3)), mail :$((PORT + 4)), portal :$((PORT + 5)), FTP :$((PORT + 6)), customs broker system :$((PORT + 7)))"
 services=$STATE-services
 mkdir -p "$services"
 "$root/scripts/stop-services.sh" "$services"
@@ -55,9 +55,14 @@ echo $! >"$services/NotificationCenter.pid"
 # the SAAI M3 prevalidator's FTP and the customs brokers' FTP folders (the company settings' FTPValidatorURL_*, Pag_ConfigFTPSAAIM3,
 # Pag_CustomBrokerConfigFTP rows): stubs/SaaiValidator on Debian's python3-pyftpdlib, on the sixth port
 nohup /usr/bin/python3 stubs/SaaiValidator/saai_validator.py --port $((PORT + 6)) --root "$services/ftp" \
-  --user validador:valida2026:envios,respuestas --user aafronteriza:aaf2026:saaim3,x30,respuestas \
+  --user validador:valida2026:envios,respuestas --user aafronteriza:aaf2026:saaim3,x30,respuestas,expediente \
   --validator validador:envios:respuestas >"$services/saai_validator.log" 2>&1 &
 echo $! >"$services/saai_validator.pid"
+# the customs broker's system (SIS) the pedimento page sends pedimentos and remittances to (WebServiceExternal SISWebService,
+# SISWebServiceRemesa): stubs/CustomsBrokerSystem on the seventh port, each request kept in $services/sis
+nohup /usr/bin/python3 stubs/CustomsBrokerSystem/customs_broker_system.py --port $((PORT + 7)) --store "$services/sis" \
+  >"$services/customs_broker_system.log" 2>&1 &
+echo $! >"$services/customs_broker_system.pid"
 
 # The site's own address (the tick's URL, the portal's sign-in redirect) and those of the stand-ins, for this port,
 # over Web.config's values.

@@ -81,12 +81,13 @@ INSERT INTO AppSettings ([Key], Value, Description, Type, Category, Active) VALU
   ('URLBarCodeService', 'http://127.0.0.1:__SITE_PORT__/Servicios/BarCode.ashx', 'Barcode/QR image service', 'string', 'WebService', 1)
 ON DUPLICATE KEY UPDATE Value = VALUES(Value), Active = 1;
 
--- The prevalidator's and the customs brokers' FTP (module 04's rows, at 127.0.0.1:2121): the FTP stand-in that
+-- The prevalidator's and the customs brokers' FTP (module 04's and 22's rows, at 127.0.0.1:2121): the FTP stand-in that
 -- scripts/start.sh starts (stubs/SaaiValidator); __FTP_PORT__ is its port.
 UPDATE Settings SET FTPValidatorURL_Upload = REPLACE(FTPValidatorURL_Upload, '127.0.0.1:2121', '127.0.0.1:__FTP_PORT__'),
   FTPValidatorURL_Download = REPLACE(FTPValidatorURL_Download, '127.0.0.1:2121', '127.0.0.1:__FTP_PORT__');
 UPDATE ST_SAAIM3ConfigFTP SET URLServerFTP = REPLACE(URLServerFTP, '127.0.0.1:2121', '127.0.0.1:__FTP_PORT__');
 UPDATE ST_CustomBrokerConfigFTP SET URLServerFTP = REPLACE(URLServerFTP, '127.0.0.1:2121', '127.0.0.1:__FTP_PORT__');
+UPDATE ST_RecordKeepingConfigFTP SET URLServerFTP = REPLACE(URLServerFTP, '127.0.0.1:2121', '127.0.0.1:__FTP_PORT__');
 
 -- The SAT's DODA services (DODABLL.SentDODASAT, ConsultStatusDODASAT): their stand-in in this site, Test/DODAQRWS/DODAQR.asmx
 -- (a ticket and the date for a DODA sent or changed, an integration number for its status)
@@ -100,3 +101,6 @@ INSERT INTO WebServiceExternal (Name, URL, SoapAction, XsdPath, XsltPath) VALUES
   ('WSUPDATEDODA', 'http://127.0.0.1:__SITE_PORT__/Test/DODAQRWS/DODAQR.asmx', 'urn:brimelor:MLD.WS.DODAQR/WSUPDATEDODA', '~/Test/DODAQRWS/DODAQR.xsd', '~/Test/DODAQRWS/DODAQR.xslt'),
   ('WSSTATUSDODA', 'http://127.0.0.1:__SITE_PORT__/Test/DODAQRWS/DODAQR.asmx', 'urn:brimelor:MLD.WS.DODAQR/WSSTATUSDODA', '~/Test/DODAQRWS/DODAQR.xsd', '~/Test/DODAQRWS/DODAQR.xslt')
 ON DUPLICATE KEY UPDATE URL = VALUES(URL), SoapAction = VALUES(SoapAction), XsdPath = VALUES(XsdPath), XsltPath = VALUES(XsltPath);
+
+-- The customs broker's system (SIS) of patent 3901 (module 20's rows): its stand-in stubs/CustomsBrokerSystem; __SIS_PORT__ is its port
+UPDATE WebServiceExternal SET URL = 'http://127.0.0.1:__SIS_PORT__/SIS' WHERE Name IN ('SISWebService', 'SISWebServiceRemesa');
