@@ -294,6 +294,9 @@ INSERT IGNORE INTO SubLedgerAccount (IdSubLedgerAccount, IdLedgerAccount, IdCost
 -- and Pag_AddYMSReception offer the user: UbicacionDAL.SelectAvailableUserLocationsForYMS)
 INSERT IGNORE INTO GT_UbicacionesXUsuario (IdUbicacion, Login) VALUES (11701, 'admin');
 
+-- A withdrawal's status (WWithdrawal.StatusValue): O open, F closed (WWithdrawalBLL.CloseWWithdrawal)
+ALTER TABLE ST_WWithdrawal ADD COLUMN IF NOT EXISTS Status CHAR(1) NOT NULL DEFAULT 'O';
+
 -- A line of withdrawal SAL-9101 that took package PKG-9001-1 of reception line 2701 out of its storage at PLANTA01
 -- (Pop_WWithdrawalDetails?IdWWithdrawalDetail=9101&IdLocation=9003)
 INSERT IGNORE INTO ST_WWithdrawalDetails (IdWWithdrawalDetail, IdWWithdrawal, Item, IdPackingList, IdPart, IdSupplier, RequiredQuantity,
