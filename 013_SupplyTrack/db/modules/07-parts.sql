@@ -116,6 +116,12 @@ CREATE TABLE IF NOT EXISTS GT_PartesProveedor (
 );
 INSERT IGNORE INTO GT_PartesProveedor (IdParteProveedor, IdParte, IdEntidad, NumeroParteProveedor, Fraccion, IdPais, Tipo) VALUES
   (70701, 70703, 901, 'CN-ENS-0703', '73269099', 1, 'M');
+-- The planner (login) of a supplier's part (PartXPlanner: PartesProveedor's planner; PartsXSupplier.IdPlanner, whom
+-- ReleaseBLL.SelectLoginToSendMail sends the release notification from)
+CREATE TABLE IF NOT EXISTS ST_PartXPlanner (
+  IdParteProveedor INT NOT NULL PRIMARY KEY,
+  Login VARCHAR(50) NOT NULL
+);
 
 -- Unit of measure conversions, general or of a part / a supplier's part
 CREATE TABLE IF NOT EXISTS GT_ConversionesUnidadesMedida (
