@@ -364,6 +364,20 @@ INSERT IGNORE INTO ST_WebService (IdWebService, WebServiceName, Name, Url, Xsd, 
 -- finally by itself (UbicacionDAL.SelectAutoReleaseFinalConfirmation)
 ALTER TABLE ST_Release ADD COLUMN IF NOT EXISTS LastTransference DATETIME NULL;
 ALTER TABLE GT_UBICACIONES ADD COLUMN IF NOT EXISTS AutoReleaseFinalConfirmation TINYINT(1) NOT NULL DEFAULT 0;
+-- clsNotificaciones.SelectReleaseNotificationData (ReleaseBLL.SendMail): the release, its order, part and supplier, and the
+-- user it is sent from (User_Email: the planner or the company's contact, ReleaseBLL.SelectLoginToSendMail)
+DELIMITER //
+CREATE OR REPLACE PROCEDURE ST_SelectReleaseNotificationData(IN idRelease INT, IN login VARCHAR(50), IN culture VARCHAR(10))
+BEGIN
+  SELECT r.IdRelease, r.Number, r.Date, r.DateMax, o.NumeroOrden AS OrderNumber, p.NumeroParteCompania AS PartNumber,
+         p.DescParte AS PartDescription, e.NumeroEntidad AS SupplierNumber, e.RazonSocial AS Supplier, u.Login AS User_Login,
+         u.UserName AS User_Name, u.Email AS User_Email
+  FROM ST_Release r LEFT JOIN ST_PartesXOrdenCompra d ON d.IdPartesXOrdenCompra = r.IdOrderDetail
+       LEFT JOIN ST_OrdenCompra o ON o.IdOrden = d.IdOrden LEFT JOIN Parte p ON p.IdParte = d.IdParte
+       LEFT JOIN GT_ENTIDADES e ON e.IdEntidad = COALESCE(o.IdProveedor, o.IdCliente) LEFT JOIN GT_USERS u ON u.Login = login
+  WHERE r.IdRelease = idRelease;
+END //
+DELIMITER ;
 -- clsNotificaciones.SelectReleaseNotificationRecipients (ReleaseBLL.SendNotification, Pop_6sPKYK): who the release's
 -- notification goes to (the user who acts, when the company's notification settings name recipients for it: actores,
 -- comma separated) and, second, their notification languages
