@@ -378,6 +378,26 @@ BEGIN
   WHERE r.IdRelease = idRelease;
 END //
 DELIMITER ;
+-- ReleaseBLL.ReleasePrintData (the release's PDF its notification carries): the release (Header) with its order, part,
+-- supplier and locations, its events (Details) and those of the release it follows (PreviousReleaseDetails)
+DELIMITER //
+CREATE OR REPLACE PROCEDURE ST_SelectReleasePrintData(IN idRelease INT, IN culture VARCHAR(10))
+BEGIN
+  SELECT r.IdRelease, r.Number, r.Date, r.DateMax, r.Type, o.NumeroOrden AS OrderNumber, p.NumeroParteCompania AS PartNumber,
+         p.DescParte AS PartDescription, e.NumeroEntidad AS SupplierNumber, e.RazonSocial AS Supplier,
+         ls.NumeroUbicacion AS SupplierLocation, lc.NumeroUbicacion AS CustomerLocation
+  FROM ST_Release r LEFT JOIN ST_PartesXOrdenCompra d ON d.IdPartesXOrdenCompra = r.IdOrderDetail
+       LEFT JOIN ST_OrdenCompra o ON o.IdOrden = d.IdOrden LEFT JOIN Parte p ON p.IdParte = d.IdParte
+       LEFT JOIN GT_ENTIDADES e ON e.IdEntidad = COALESCE(o.IdProveedor, o.IdCliente)
+       LEFT JOIN GT_UBICACIONES ls ON ls.IdUbicacion = r.IdSupplierLocation LEFT JOIN GT_UBICACIONES lc ON lc.IdUbicacion = r.IdCustomerLocation
+  WHERE r.IdRelease = idRelease;
+  SELECT d.IdRelease, d.Item, d.Date, d.Quantity, d.Firm, d.ConfirmedQuantity FROM ST_ReleaseDetail d
+  WHERE d.IdRelease = idRelease AND d.IdReleaseDetailP = -1 ORDER BY d.Date;
+  SELECT d.IdRelease, d.Item, d.Date, d.Quantity, d.Firm, d.ConfirmedQuantity FROM ST_ReleaseDetail d
+  JOIN ST_Release r ON r.IdPreviousRelease = d.IdRelease
+  WHERE r.IdRelease = idRelease AND d.IdReleaseDetailP = -1 ORDER BY d.Date;
+END //
+DELIMITER ;
 -- clsNotificaciones.SelectReleaseNotificationRecipients (ReleaseBLL.SendNotification, Pop_6sPKYK): who the release's
 -- notification goes to (the user who acts, when the company's notification settings name recipients for it: actores,
 -- comma separated) and, second, their notification languages
