@@ -196,14 +196,8 @@ namespace SupplyTrack.BLL
 
         private DataSet ReleasePrintData(int idRelease, string language)
         {
-            var param = new ArrayList
-                        {
-                            idRelease.ToString(),
-                            language
-                        };
-
-            clsObtenDS Releaseinfo = new clsObtenDS();
-            DataSet ds = Releaseinfo.LeerSPEnDataSet("ST_SelectReleasePrintData", Connection, (object[])param.ToArray(typeof(Object)));
+            DataSet ds = Microsoft.ApplicationBlocks.Data.SqlHelper.ExecuteDataset(Connection, CommandType.StoredProcedure, "ST_SelectReleasePrintData",
+                new System.Data.SqlClient.SqlParameter("@idRelease", idRelease), new System.Data.SqlClient.SqlParameter("@culture", language));
 
             ds.Tables[0].TableName = "Header";
             ds.Tables[1].TableName = "Details";
