@@ -1718,3 +1718,6 @@ BEGIN
   ORDER BY p.FechaOficial DESC;
 END //
 DELIMITER ;
+-- who authorized or rejected a pedimento and when (GT_ActualizaEstatusPrepedimento; PedimentoBLL.GetStatusPedimento reads a
+-- rejection from them)
+ALTER TABLE GT_Prepedimento ADD COLUMN IF NOT EXISTS FechaAutorizacion DATETIME NULL, ADD COLUMN IF NOT EXISTS Autorizo VARCHAR(50) NULL;

@@ -833,7 +833,7 @@ INSERT IGNORE INTO ST_NotificationContent (IdNotificationContent, IdNotification
 DELIMITER //
 CREATE OR REPLACE PROCEDURE GT_ActualizaEstatusPrepedimento(IN idPrepedimento INT, IN estatus VARCHAR(1), IN login VARCHAR(50))
 BEGIN
-  UPDATE GT_Prepedimento p SET p.Autorizado = IF(estatus = 'A', 1, 0) WHERE p.IdPrepedimento = idPrepedimento;
+  UPDATE GT_Prepedimento p SET p.Autorizado = IF(estatus = 'A', 1, 0), p.FechaAutorizacion = NOW(), p.Autorizo = login WHERE p.IdPrepedimento = idPrepedimento;
 END //
 DELIMITER ;
 -- clsPrepedimento.ConsultarRptValidacion (the Prepedimento page's close, whose ImportExportFormMLValuesDifferentsToM3Values
