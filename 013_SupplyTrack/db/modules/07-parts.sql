@@ -379,6 +379,13 @@ CREATE TABLE IF NOT EXISTS FDAAffirmation (
   Code VARCHAR(20) NULL,
   Qualifier VARCHAR(100) NULL
 );
+-- The service a part stands for (ServiceDAL: SalesInvoice.asmx and PurchaseInvoice bill a part's line as its service,
+-- Pop_AddInvoiceDetailFromOrderService takes the part of a service)
+CREATE TABLE IF NOT EXISTS ST_RelPartService (
+  IdService INT NOT NULL,
+  IdPart INT NOT NULL,
+  PRIMARY KEY (IdService, IdPart)
+);
 
 DELIMITER //
 -- The part form's grid (Partes.aspx): a part with the columns the grid shows and reads back
@@ -390,13 +397,15 @@ CREATE OR REPLACE VIEW GT_vPartesGrid AS
          COALESCE(p.IdProyecto, -1) AS IdProyecto, COALESCE(p.IdTipoMaterial, -1) AS IdTipoMaterial, tm.Nombre AS DescripcionMaterial,
          COALESCE(p.IdPais, -1) AS IdPais, p.DescripcionFraccion, p.TIGI, p.TIGE, p.Peso, p.IdModeloEquivalente, p.NumerosSerie,
          p.Vehiculo, p.AGranel, p.Commodity, p.Alto, p.Ancho, p.Largo, COALESCE(p.NivelCritico, -1) AS NivelCritico, p.LineStopper,
-         COALESCE(p.Grupo, -1) AS Grupo, COALESCE(p.Familia, -1) AS Familia, p.DescParte AS Nombre, NULL AS Clasificacion,
-         NULL AS TipoTransporte, NULL AS IdServicio, p.SensitiveMaterial, p.ECCN, COALESCE(p.TipoLicencia, -1) AS TipoLicencia,
+         COALESCE(p.Grupo, -1) AS Grupo, COALESCE(p.Familia, -1) AS Familia, p.DescParte AS Nombre, cs.Classification AS Clasificacion,
+         cs.IdTransportMode AS TipoTransporte, rps.IdService AS IdServicio, p.SensitiveMaterial, p.ECCN, COALESCE(p.TipoLicencia, -1) AS TipoLicencia,
          p.HTSNonDutiable, p.ValorNonDutiable, p.ValorDutiable, p.Hazmat, p.PesoNeto
   FROM Parte p
   LEFT JOIN GT_CATALOGOS um ON um.IdCatalogo = p.IdUMP
   LEFT JOIN GT_CATALOGOS an ON an.IdCatalogo = p.IdAnexo
-  LEFT JOIN GT_CATALOGOS tm ON tm.IdCatalogo = p.IdTipoMaterial;
+  LEFT JOIN GT_CATALOGOS tm ON tm.IdCatalogo = p.IdTipoMaterial
+  LEFT JOIN ST_RelPartService rps ON rps.IdPart = p.IdParte
+  LEFT JOIN CatService cs ON cs.IdService = rps.IdService;
 DELIMITER //
 -- clsPartes.ConsultarXIdParte: the part, with the grid's columns
 CREATE OR REPLACE PROCEDURE GT_ConsultarPartesXIdParte(IN IdParte INT)

@@ -264,13 +264,6 @@ ALTER TABLE GT_Annexe ADD COLUMN IF NOT EXISTS Clasificacion CHAR(2) NULL;
 UPDATE GT_Annexe SET Clasificacion = 'PN' WHERE IdAnnexe = 10301 AND Clasificacion IS NULL;
 UPDATE GT_Annexe SET Clasificacion = 'TN' WHERE IdAnnexe = 10302 AND Clasificacion IS NULL;
 
--- The service a part stands for (ServiceDAL: SalesInvoice.asmx and PurchaseInvoice bill a part's line as its service,
--- Pop_AddInvoiceDetailFromOrderService takes the part of a service)
-CREATE TABLE IF NOT EXISTS ST_RelPartService (
-  IdService INT NOT NULL,
-  IdPart INT NOT NULL,
-  PRIMARY KEY (IdService, IdPart)
-);
 -- A service's name and description in each culture of CatLanguage (ServiceDAL: WSTransfer's Services document)
 CREATE TABLE IF NOT EXISTS CatServiceLanguage (
   IdService INT NOT NULL,
