@@ -1,8 +1,9 @@
 // Module 07 (parts, BOM, tariff classification and units) through the running site: a supplier's part typed into the
 // part's suppliers page is kept with its fraction and listed by the parts-by-fraction report; an element added to a
 // model's bill of materials is kept and shown in its tree; a part added through the part form (ConsultarPartes' "New") is
-// found by the part search; a fraction changed on the part form is listed by the part's HTS history; an empty part search
-// gives the page's own message; the parts and models report, picked on the reports page, lists the seeded parts as filtered.
+// found by the part search; a service added through it keeps its annex and transport mode; a fraction changed on the part
+// form is listed by the part's HTS history; an empty part search gives the page's own message; the parts and models
+// report, picked on the reports page, lists the seeded parts as filtered.
 using System.Collections.Generic;
 using MySqlConnector;
 using SupplyTrack.Tests.Start;
@@ -81,6 +82,20 @@ namespace SupplyTrack.Tests.Modules
             c.Get("/Formas/ConsultarPartes.aspx");
             c.Post(new Dictionary<string, string> { { "txtNumeroParte", "P07-BUJE" }, { "btnBusqueda", "x" } });
             Assert.Contains("Buje de bronce 1/2", c.Html);
+        }
+
+        [Fact]
+        public void ServiceAddedThroughThePartFormKeepsItsAnnexAndTransportMode()
+        {
+            Scalar("DELETE FROM CatService WHERE ServiceNumber = 'S07-FLETE'");
+            Scalar("DELETE FROM Parte WHERE NumeroParteCompania = 'S07-FLETE'");
+            var c = new SiteClient(site);
+            c.Get("/Formas/Partes.aspx?IdParte=-1&Tipo=S"); // as ConsultarPartes' "New" opens a service
+            c.Post(new Dictionary<string, string> { { "txtNumeroParte", "S07-FLETE" }, { "txtDescripcionEspanol", "Flete aereo" },
+                { "txtDescripcionIngles", "Air freight" }, { "txtName", "Flete" }, { "cmbAnexoServicio", "10302" }, { "cmbClasificacion", "1" },
+                { "cmbTipoTransporte", "70706002" }, { "chkActivo", "on" }, { "btnAplicar", "Aplicar" } });
+            Assert.Equal("10302/70706002", Scalar("SELECT CONCAT(s.IdAnnex, '/', s.IdTransportMode) FROM CatService s WHERE s.ServiceNumber = 'S07-FLETE'"));
+            Assert.Equal(10302, Scalar("SELECT IdAnexo FROM Parte WHERE NumeroParteCompania = 'S07-FLETE' AND Tipo = 'S'"));
         }
 
         [Fact]

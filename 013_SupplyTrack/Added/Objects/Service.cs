@@ -18,6 +18,6 @@ namespace SupplyTrack.Objects
         public string Nombre { get; set; }
         public string NumeroServicio { get; set; }
         public string TipoAnexo { get; set; }
-        public int IdTipoTransporte { get; set; }
+        public int IdTipoTransporte { get; set; } = -1;
     }
 }

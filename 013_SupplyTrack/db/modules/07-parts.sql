@@ -397,7 +397,7 @@ CREATE OR REPLACE VIEW GT_vPartesGrid AS
          COALESCE(p.IdProyecto, -1) AS IdProyecto, COALESCE(p.IdTipoMaterial, -1) AS IdTipoMaterial, tm.Nombre AS DescripcionMaterial,
          COALESCE(p.IdPais, -1) AS IdPais, p.DescripcionFraccion, p.TIGI, p.TIGE, p.Peso, p.IdModeloEquivalente, p.NumerosSerie,
          p.Vehiculo, p.AGranel, p.Commodity, p.Alto, p.Ancho, p.Largo, COALESCE(p.NivelCritico, -1) AS NivelCritico, p.LineStopper,
-         COALESCE(p.Grupo, -1) AS Grupo, COALESCE(p.Familia, -1) AS Familia, p.DescParte AS Nombre, cs.Classification AS Clasificacion,
+         COALESCE(p.Grupo, -1) AS Grupo, COALESCE(p.Familia, -1) AS Familia, COALESCE(cs.Name, p.DescParte) AS Nombre, cs.Classification AS Clasificacion,
          cs.IdTransportMode AS TipoTransporte, rps.IdService AS IdServicio, p.SensitiveMaterial, p.ECCN, COALESCE(p.TipoLicencia, -1) AS TipoLicencia,
          p.HTSNonDutiable, p.ValorNonDutiable, p.ValorDutiable, p.Hazmat, p.PesoNeto
   FROM Parte p

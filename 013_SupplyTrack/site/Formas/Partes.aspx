@@ -43,10 +43,11 @@
     <asp:RequiredFieldValidator ID="reqDesEs" runat="server" ControlToValidate="txtDescripcionEspanol" />
     <asp:TextBox ID="txtDescripcionIngles" runat="server" />
     <asp:RequiredFieldValidator ID="reqDesIngles" runat="server" ControlToValidate="txtDescripcionIngles" />
-    <table><tr id="tr1" runat="server"><td></td></tr></table>
+    <table><tr id="tr1" runat="server"><td>
     <asp:DropDownList ID="cmbUMP" runat="server" />
     <input type="button" id="btnUMPS" runat="server" />
     <asp:RangeValidator ID="ranUMP" runat="server" ControlToValidate="cmbUMP" MinimumValue="0" MaximumValue="999999999" Type="Double" />
+    </td></tr></table>
     <table><tr id="tr2" runat="server"><td></td></tr></table>
     <asp:DropDownList ID="cmbPaises" runat="server" AutoPostBack="true" OnSelectedIndexChanged="cmbPaises_SelectedIndexChanged" />
     <input type="button" id="btnPaises" runat="server" CausesValidation="false" OnServerClick="btnPaises_Click" />
