@@ -117,7 +117,7 @@ INSERT IGNORE INTO GT_OBJECTSXGROUPS (IdGroup, IdObject) VALUES
 
 DELIMITER //
 
--- clsOrdenesCompra.ConsultaOrdenCompra: the orders of the company by number, supplier, dates, part and state
+-- clsOrdenesCompra.ConsultaOrdenCompra: the orders of the company by number, supplier, dates, part, business unit and state
 -- (Compra 1: purchase orders, those with a supplier; 0: sales orders, with a customer). Columns as the grid binds them;
 -- UrlFacturas is the page the row's invoices button opens.
 CREATE OR REPLACE PROCEDURE ST_MotorBusquedaOrdenCompra(IN IdProveedor INT, IN IdComprador VARCHAR(50), IN TipoOrden VARCHAR(5),
@@ -146,6 +146,8 @@ BEGIN
                                         AND d.NumeroParteXProveedor LIKE CONCAT('%', NumParteProv, '%')))
     AND (ReleaseNumber IS NULL OR EXISTS (SELECT 1 FROM ST_PartesXOrdenCompra d JOIN ST_Release r ON r.IdOrderDetail = d.IdPartesXOrdenCompra
                                          WHERE d.IdOrden = o.IdOrden AND r.Number LIKE CONCAT('%', ReleaseNumber, '%')))
+    AND (COALESCE(IdUnidadN, 0) <= 0 OR EXISTS (SELECT 1 FROM ST_PartesXOrdenCompra d JOIN GT_CatalogosXParte x ON x.IdParte = d.IdParte
+                                               WHERE d.IdOrden = o.IdOrden AND x.IdCatalogo = IdUnidadN))
   ORDER BY o.FechaOrden DESC, o.NumeroOrden;
 END //
 
