@@ -117,6 +117,7 @@
     </asp:DataGrid>
     <asp:Button ID="btnApply" runat="server" OnClick="btnApply_Click" />
 <script type="text/javascript">
+var ConsultaOrdenesCompra = { txtProveedor: document.getElementById('<%= txtProveedor.ClientID %>') };
 function PopwinPartes(query, width, height) { window.open('../../Formas/ConsultarParteOC.aspx?' + query, 'Partes', 'width=' + width + ',height=' + height + ',scrollbars=yes,resizable=yes'); }
 function PopwinUnidadN(query, width, height) { window.open('../../Formas/ConsultarUnidadN.aspx?' + query, 'UnidadN', 'width=' + width + ',height=' + height + ',scrollbars=yes,resizable=yes'); }
 function OpenSuppliers(values) {
