@@ -40,5 +40,7 @@
     <asp:ValidationSummary ID="ValidationSummary1" runat="server" />
 <script type="text/javascript">
 function ShowWSLogError(message) { alert(message); }
+// The rejection sent on to the customs broker's system once confirmed (the page's own ConfirmedSendPedimentoStatusToCustomBroker postback, as Prepedimento asks it)
+function CallWSCustomBrokerSystem() { if (confirm('<%= GetGlobalResourceObject("SupplyTrack", "WantSendToCustomBroker") %>')) __doPostBack('ConfirmedSendPedimentoStatusToCustomBroker', ''); }
 </script>
 </asp:Content>
