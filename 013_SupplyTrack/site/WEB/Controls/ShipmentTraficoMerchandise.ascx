@@ -87,19 +87,20 @@
     <asp:Label ID="lblInvoiceValue" runat="server" />
     <asp:Label ID="lblInvoiceValueV" runat="server" />
     <asp:Label ID="lblSubdivisionError" runat="server" />
-    <div id="divSubdivison" runat="server"></div>
-    <asp:Panel ID="panelFacturaSubdivision" runat="server" />
-    <asp:Repeater ID="repeaterFacturaSubdivion" runat="server">
-            <HeaderTemplate><table><tr><th><asp:CheckBox ID="chkAllHeader" runat="server" /></th><th></th><th></th><th></th></tr></HeaderTemplate>
-            <ItemTemplate><tr>
-                <td><asp:CheckBox ID="chkItemFactura" runat="server" Checked="true" /><asp:HiddenField ID="hdnIdDetalleFactura" runat="server" Value='<%# Eval("IdInvoiceDetail") %>' /></td>
-                <td><%# Eval("Item") %></td>
-                <td><asp:TextBox ID="txtCantidadItem" runat="server" Text='<%# Eval("CantidadActual") %>' /><asp:HiddenField ID="hdnCantidadDisponible" runat="server" Value='<%# Eval("Cantidad") %>' /><asp:HiddenField ID="hdnCantidadAnterior" runat="server" Value='<%# Eval("CantidadActual") %>' /><asp:HiddenField ID="hdnCantidadOriginal" runat="server" Value='<%# ((System.Data.DataRowView)Container.DataItem).Row.Table.Columns.Contains("CantidadOriginal") ? Eval("CantidadOriginal") : Eval("Cantidad") %>' /></td>
-                <td><asp:Label ID="lblCantidadNuevaVal" runat="server" /></td>
-            </tr></ItemTemplate>
-            <FooterTemplate></table></FooterTemplate>
-        </asp:Repeater>
-    <asp:Button ID="btnApplyItemsMerch" runat="server" OnClick="btnApplyItemsMerch_Click" />
+    <div id="divSubdivison" runat="server">
+        <asp:Panel ID="panelFacturaSubdivision" runat="server" />
+        <asp:Repeater ID="repeaterFacturaSubdivion" runat="server">
+                <HeaderTemplate><table><tr><th><asp:CheckBox ID="chkAllHeader" runat="server" /></th><th></th><th></th><th></th></tr></HeaderTemplate>
+                <ItemTemplate><tr>
+                    <td><asp:CheckBox ID="chkItemFactura" runat="server" Checked="true" /><asp:HiddenField ID="hdnIdDetalleFactura" runat="server" Value='<%# Eval("IdInvoiceDetail") %>' /></td>
+                    <td><%# Eval("Item") %></td>
+                    <td><asp:TextBox ID="txtCantidadItem" runat="server" Text='<%# Eval("CantidadActual") %>' /><asp:HiddenField ID="hdnCantidadDisponible" runat="server" Value='<%# Eval("Cantidad") %>' /><asp:HiddenField ID="hdnCantidadAnterior" runat="server" Value='<%# Eval("CantidadActual") %>' /><asp:HiddenField ID="hdnCantidadOriginal" runat="server" Value='<%# ((System.Data.DataRowView)Container.DataItem).Row.Table.Columns.Contains("CantidadOriginal") ? Eval("CantidadOriginal") : Eval("Cantidad") %>' /></td>
+                    <td><asp:Label ID="lblCantidadNuevaVal" runat="server" /></td>
+                </tr></ItemTemplate>
+                <FooterTemplate></table></FooterTemplate>
+            </asp:Repeater>
+        <asp:Button ID="btnApplyItemsMerch" runat="server" OnClick="btnApplyItemsMerch_Click" />
+    </div>
     <asp:Label ID="lblDetallesHeader" runat="server" />
     <asp:Label ID="lblBulkType" runat="server" />
     <asp:Label ID="lblBulkTypeV" runat="server" />
