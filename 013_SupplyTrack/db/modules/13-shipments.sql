@@ -472,3 +472,5 @@ BEGIN
   ORDER BY f.NumeroFactura, m.IdInvoiceMerchandiseTrafico;
 END //
 DELIMITER ;
+-- the supplier and incoterm of shipment 1's invoices, which ShipmentTraficoMerchandise shows when one is subdivided
+UPDATE Factura SET IdProveedor = IdFactura, IdIncoterm = IdFactura - 9000 WHERE IdFactura IN (9001, 9002) AND IdProveedor IS NULL;

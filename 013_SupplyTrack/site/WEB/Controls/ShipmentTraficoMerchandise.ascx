@@ -87,6 +87,11 @@
     <asp:Label ID="lblInvoiceValue" runat="server" />
     <asp:Label ID="lblInvoiceValueV" runat="server" />
     <asp:Label ID="lblSubdivisionError" runat="server" />
+    <dramwind:Dialog ID="dlgSubdivisionInvoice" runat="server">
+        <asp:RadioButtonList ID="rblInvoiceSubdivision" runat="server"><asp:ListItem Value="FC" Selected="True" /><asp:ListItem Value="IC" /><asp:ListItem Value="PI" /></asp:RadioButtonList>
+        <input type="button" id="btnCancelSubdivision" runat="server" onserverclick="btnCancelSubdivision_Click" CausesValidation="false" />
+        <asp:Button ID="btnContinueSubdivision" runat="server" OnClick="btnContinueSubdivision_Click" />
+    </dramwind:Dialog>
     <div id="divSubdivison" runat="server">
         <asp:Panel ID="panelFacturaSubdivision" runat="server" />
         <asp:Repeater ID="repeaterFacturaSubdivion" runat="server">
@@ -198,11 +203,6 @@
     </dramwind:Dialog>
     <dramwind:Dialog ID="dlgMostrarTexto" runat="server">
         <textarea id="txaTexto" runat="server"></textarea>
-    </dramwind:Dialog>
-    <dramwind:Dialog ID="dlgSubdivisionInvoice" runat="server">
-        <asp:RadioButtonList ID="rblInvoiceSubdivision" runat="server"><asp:ListItem Value="IC" Selected="True" /><asp:ListItem Value="PI" /></asp:RadioButtonList>
-        <input type="button" id="btnCancelSubdivision" runat="server" onserverclick="btnCancelSubdivision_Click" CausesValidation="false" />
-        <asp:Button ID="btnContinueSubdivision" runat="server" OnClick="btnContinueSubdivision_Click" />
     </dramwind:Dialog>
 </ContentTemplate></asp:UpdatePanel>
 <asp:UpdatePanel ID="UpdDividir" runat="server" UpdateMode="Conditional"><ContentTemplate>
