@@ -474,3 +474,5 @@ END //
 DELIMITER ;
 -- the supplier and incoterm of shipment 1's invoices, which ShipmentTraficoMerchandise shows when one is subdivided
 UPDATE Factura SET IdProveedor = IdFactura, IdIncoterm = IdFactura - 9000 WHERE IdFactura IN (9001, 9002) AND IdProveedor IS NULL;
+-- how the invoice's merchandise a package line carries was taken (ShipmentTraficoMerchandise: FC whole, IC/PI by items)
+ALTER TABLE ST_InvoiceMerchandiseTrafico ADD COLUMN IF NOT EXISTS InvoiceSubdivision CHAR(2) NULL;
