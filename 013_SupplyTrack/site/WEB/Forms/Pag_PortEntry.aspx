@@ -6,7 +6,12 @@
     <asp:ScriptManager ID="ScriptManager1" runat="server" EnablePageMethods="true" />
     <div id="EntradaFull" runat="server"></div>
     <uc:ShipmentTraficoMerchandise ID="STM" runat="server" />
-    <div id="SearchTrafico" runat="server"></div>
+    <div id="SearchTrafico" runat="server">
+        <uc:SupplyTrackAutocompleteAdd ID="txtNumeroBusqueda" runat="server" WebServiceType="ShipmentWPE" />
+        <asp:Button ID="btnContinueCreation" runat="server" OnClick="btnContinueCreation_Click" />
+        <asp:Label ID="lblErrorCreation" runat="server" />
+    </div>
+    <asp:Button ID="btnNew" runat="server" OnClick="btnNew_Click" />
     <asp:Button ID="btnApplyCabecera" runat="server" OnClick="btnApplyCabecera_Click" />
     <asp:Button ID="btnEtiquetas" runat="server" />
     <input type="button" id="btnImagen" runat="server" />
@@ -37,7 +42,6 @@
     <asp:Label ID="lblDRazonSocialOficina" runat="server" />
     <asp:Label ID="lblDRazonSocialProveedor" runat="server" />
     <asp:Label ID="lblDireccionProveedor" runat="server" />
-    <asp:Label ID="lblErrorCreation" runat="server" />
     <asp:Label ID="lblErrorWE" runat="server" />
     <asp:Label ID="lblEstadoProveedor" runat="server" />
     <asp:Label ID="lblGuiaHouseV" runat="server" />
@@ -58,6 +62,5 @@
     <uc:SupplyTrackAutocompleteAdd ID="txtAutoRecibidoPor" runat="server" />
     <input type="hidden" id="txtDesplegarDetalles" runat="server" />
     <asp:TextBox ID="txtFecha" runat="server" />
-    <uc:SupplyTrackAutocompleteAdd ID="txtNumeroBusqueda" runat="server" />
     <asp:TextBox ID="txtReferencia" runat="server" />
 </asp:Content>
