@@ -476,3 +476,11 @@ DELIMITER ;
 UPDATE Factura SET IdProveedor = IdFactura, IdIncoterm = IdFactura - 9000 WHERE IdFactura IN (9001, 9002) AND IdProveedor IS NULL;
 -- how the invoice's merchandise a package line carries was taken (ShipmentTraficoMerchandise: FC whole, IC/PI by items)
 ALTER TABLE ST_InvoiceMerchandiseTrafico ADD COLUMN IF NOT EXISTS InvoiceSubdivision CHAR(2) NULL;
+-- an inbound shipment of invoice FAC-9002 in trailer TRL-13001 with no port entry yet, which Pag_PortEntry's new entry
+-- finds and receives
+INSERT IGNORE INTO ST_ShipmentTrafico (IdShipmentTrafico, TrackingNumber, IdCompany, IdShipmentOf, Inbound, OperationType, Status, CreatedDate) VALUES
+  (13001, 'TR-13001', 1, 1, 'I', 'I', 1, '2026-12-01');
+INSERT IGNORE INTO ST_InvoiceXShipmentTrafico (IdInvoiceXShipmentTrafico, IdShipmentTrafico, IdInvoice, OrderNumber) VALUES (13001, 13001, 9002, 'PO-1002');
+INSERT IGNORE INTO ST_ShipmentTraficoEquipment (IdShipmentTraficoEquipment, IdShipmentTrafico, Transbordo) VALUES (13001, 13001, 0);
+INSERT IGNORE INTO ST_ShipmentEquipment (IdShipmentEquipment, IdShipmentTrafico, IdShipmentTraficoEquipment, EquipmentNumber, IdEquipmentType) VALUES
+  (13001, 13001, 13001, 'TRL-13001', 1);
