@@ -59,7 +59,9 @@ namespace obout_ASPTreeView_2_NET
         {
             sb.AppendFormat("<ul><li id=\"{0}\"{1}>", HttpUtility.HtmlAttributeEncode(node.Id), node.Id == SelectedId ? " class=\"ob_selected\"" : "");
             if (ShowIcons && !string.IsNullOrEmpty(node.Icon)) sb.AppendFormat("<img src=\"{0}/{1}\" alt=\"\"/>", FolderIcons, node.Icon);
-            sb.Append(node.Html);
+            // the tree's node-select event calls the page's ob_OnNodeSelect(id), as Obout's own script does (Pop_AddPackingSettings)
+            if (node != root && (EventList ?? "").Contains("OnNodeSelect")) sb.AppendFormat("<span onclick=\"ob_OnNodeSelect('{0}')\">{1}</span>", HttpUtility.JavaScriptStringEncode(node.Id), node.Html);
+            else sb.Append(node.Html);
             foreach (Node child in node.Children) Write(sb, child);
             sb.Append("</li></ul>");
         }

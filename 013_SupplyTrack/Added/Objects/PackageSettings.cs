@@ -7,7 +7,7 @@ namespace SupplyTrack.Objects
     [Serializable]
     public class PackageSettings
     {
-        public bool Active { get; set; }
+        public bool Active { get; set; } = true; // a level the packing settings page adds is active (WSTransfer sets its own)
         public decimal AirWeight { get; set; }
         public decimal Capacity { get; set; }
         public DateTime? EndDate { get; set; }

@@ -970,6 +970,10 @@ CREATE TABLE IF NOT EXISTS ST_LORMETO (
 -- MP-902 and of 10 of MP-901 from supplier PROV001 (Pop_PackingListSettings' packages, Pop_AddPackages)
 INSERT IGNORE INTO ST_PackageSettings (IdPackageSetting, SettingNumber, IdSupplier, IdPart, IdPackageType, Total, IdUMC) VALUES
   (1401, 1, 9001, 902, 1, 5, 102), (1402, 1, 9001, 901, 1, 10, 102);
+-- A package level's net and gross weights (PackageSettingsBLL.Insert works them out; Pop_AddPackingSettings' tree shows them)
+-- and MP-902's unit weight (the first level of its package settings takes it)
+ALTER TABLE ST_PackageSettings ADD COLUMN IF NOT EXISTS NetWeight DECIMAL(18,5) NULL, ADD COLUMN IF NOT EXISTS GrossWeight DECIMAL(18,5) NULL;
+UPDATE Parte SET Peso = 0.25 WHERE IdParte = 902 AND Peso IS NULL;
 -- A packing list's totals (PackingListBLL.UpdateTotals) and the invoice and order each package content comes from
 -- (RelPackageContentInvoiceOrderDAL)
 ALTER TABLE ST_PackingList ADD COLUMN IF NOT EXISTS TotalWeight DECIMAL(18,4) NOT NULL DEFAULT 0,

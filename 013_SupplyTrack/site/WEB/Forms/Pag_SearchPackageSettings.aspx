@@ -5,11 +5,15 @@
     <asp:ScriptManager ID="scriptManager1" runat="server" />
     <asp:UpdatePanel ID="upd" runat="server"><ContentTemplate></ContentTemplate></asp:UpdatePanel>
     <div id="lblTitle" runat="server"></div>
-    <asp:RadioButtonList ID="rblOptions" runat="server" OnSelectedIndexChanged="rblOptions_SelectedIndexChanged" />
-    <uc:SupplyTrackSearchPartModel ID="searchPartModel" runat="server" />
+    <asp:RadioButtonList ID="rblOptions" runat="server" AutoPostBack="true" OnSelectedIndexChanged="rblOptions_SelectedIndexChanged" />
+    <uc:SupplyTrackSearchPartModel ID="searchPartModel" runat="server" OnValidated="searchPartModel_Validated" />
     <table id="tblGrid" runat="server"><tr><td></td></tr></table>
     <asp:GridView ID="grdCustomerSupplier" runat="server" AutoGenerateColumns="false" OnPageIndexChanging="grdCustomerSupplier_PageIndexChanging" OnRowDataBound="grdCustomerSupplier_RowDataBound">
-        <Columns><asp:BoundField /><asp:BoundField /><asp:BoundField /></Columns>
+        <Columns>
+            <asp:TemplateField><ItemTemplate><asp:Button ID="btnSelect" runat="server" Text="<%$ Resources:SupplyTrack, Select %>" /><asp:Label ID="lblIdEntidad" runat="server" Text='<%# Eval("IdEntidad") %>' style="display: none" /></ItemTemplate></asp:TemplateField>
+            <asp:BoundField DataField="NumeroEntidad" />
+            <asp:BoundField DataField="RazonSocial" />
+        </Columns>
     </asp:GridView>
     <asp:Label ID="lblErrors" runat="server" />
     <ajax:ModalPopupExtender ID="ModalProgress" runat="server" />

@@ -17,7 +17,7 @@
     <asp:Label ID="lbl_PartModel" runat="server" />
     <asp:Label ID="lblSupplierCustomer" runat="server" />
     <asp:Label ID="lbl_SupplierCustomer" runat="server" />
-    <asp:Panel ID="pnlInfo" runat="server" />
+    <asp:Panel ID="pnlInfo" runat="server">
     <asp:Label ID="lblConfiguration" runat="server" />
     <asp:Label ID="lbl_Configuration" runat="server" />
     <asp:RadioButtonList ID="rblPartModel" runat="server" OnSelectedIndexChanged="rblPartModel_SelectedIndexChanged" />
@@ -132,16 +132,17 @@
     <asp:Label ID="lblValidity" runat="server" />
     <asp:Label ID="lblStartDate" runat="server" />
     <asp:TextBox ID="txtStartDate" runat="server" />
-    <dramcale:Calendar ID="dteStartDate" runat="server" />
+    <dramcale:Calendar ID="dteStartDate" runat="server" DatePickerMode="true" TextBoxId="txtStartDate" />
     <asp:Label ID="lblStartDateFormat" runat="server" />
     <ajax:MaskedEditExtender ID="meeStartDate" runat="server" TargetControlID="txtStartDate" />
     <ajax:MaskedEditValidator ID="mevStartDate" runat="server" ControlToValidate="txtStartDate" ControlExtender="meeStartDate" />
     <asp:Label ID="lblEndDate" runat="server" />
     <asp:TextBox ID="txtEndDate" runat="server" />
-    <dramcale:Calendar ID="dteEndDate" runat="server" />
+    <dramcale:Calendar ID="dteEndDate" runat="server" DatePickerMode="true" TextBoxId="txtEndDate" />
     <asp:Label ID="lblEndDateFormat" runat="server" />
     <ajax:MaskedEditExtender ID="meeEndDate" runat="server" TargetControlID="txtEndDate" />
     <ajax:MaskedEditValidator ID="mevEndDate" runat="server" ControlToValidate="txtEndDate" ControlExtender="meeEndDate" />
+    </asp:Panel>
     <asp:Label ID="lblMessage" runat="server" />
     <ajax:ConfirmButtonExtender ID="cbeDelete" runat="server" />
     <asp:Button ID="btnNew" runat="server" OnClick="btnNew_Click" />
@@ -152,9 +153,9 @@
     <input type="button" id="btnAuthorize" runat="server" />
     <dramflyo:Flyout ID="Flyout1" runat="server" />
     <asp:TextBox ID="txtComments" runat="server" />
-    <asp:RequiredFieldValidator ID="vldTxtComents" runat="server" ControlToValidate="txtComments" />
-    <asp:Button ID="btnAuthorizePackage" runat="server" OnClick="btnAuthorizePackage_Click" />
-    <asp:Button ID="btnRejectPackage" runat="server" OnClick="btnRejectPackage_Click" />
+    <asp:RequiredFieldValidator ID="vldTxtComents" runat="server" ControlToValidate="txtComments" ValidationGroup="Authorize" />
+    <asp:Button ID="btnAuthorizePackage" runat="server" OnClick="btnAuthorizePackage_Click" ValidationGroup="Authorize" />
+    <asp:Button ID="btnRejectPackage" runat="server" OnClick="btnRejectPackage_Click" ValidationGroup="Authorize" />
     <asp:Panel ID="pnlTrvLocation" runat="server" />
     <asp:Literal ID="ctrlTreeView" runat="server" />
     <asp:HiddenField ID="children" runat="server" />
@@ -163,6 +164,11 @@
     <ajax:ModalPopupExtender ID="ModalProgress" runat="server" />
     <asp:Panel ID="pnlPopup" runat="server" />
 <script type="text/javascript">
+function ob_OnNodeSelect(id) {
+    var li = document.getElementById(id), conf = li.parentNode.parentNode.id == 'root';
+    stControl('children').value = conf ? id + ',' + $(li).children('ul').length : id;
+    if (!conf) __doPostBack('LoadLevel', id);
+}
 function TransformarPreviosPackagekg() { stConvert('txtPreviousPackagekg', 2.2046, 'txtPreviousPackagelb', 'lblPreviousPackagelb', 'lblPreviousPackagekg'); CalcularPesoNetoBruto(); }
 function TransformarPreviosPackagelb() { stConvert('txtPreviousPackagelb', 1 / 2.2046, 'txtPreviousPackagekg', 'lblPreviousPackagekg', 'lblPreviousPackagelb'); CalcularPesoNetoBruto(); }
 function CalcularPesoNetoBruto() {
