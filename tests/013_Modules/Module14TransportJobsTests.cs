@@ -1,0 +1,79 @@
+// Module 14's menu pages through the running site, the jobs Module14TransportTests leaves: the transport documents by
+// invoice (ConsultarDocumentoTransporteFactura) lists the documents whose packing lists carry invoice AN-1911; the package
+// settings search (Pag_SearchPackageSettings) lists part MP-902's supplier and opens its packing settings, where a new
+// configuration's first level is added; a pack issue typed for a line of invoice AN-1911 (Pag_PackIssues) is stored.
+using System.Collections.Generic;
+using MySqlConnector;
+using SupplyTrack.Tests.Start;
+using Xunit;
+
+namespace SupplyTrack.Tests.Modules
+{
+    [Collection("Site")]
+    public class Module14TransportJobsTests
+    {
+        readonly SiteFixture site;
+
+        public Module14TransportJobsTests(SiteFixture site)
+        {
+            this.site = site;
+        }
+
+        static object Scalar(string sql)
+        {
+            using (var cn = new MySqlConnection(SiteFixture.Db))
+            {
+                cn.Open();
+                using (var cmd = new MySqlCommand(sql, cn)) return cmd.ExecuteScalar();
+            }
+        }
+
+        [Fact]
+        public void TheTransportDocumentsOfAnInvoiceAreListed()
+        {
+            var c = new SiteClient(site);
+            c.Get("/Formas/ConsultarDocumentoTransporteFactura.aspx");
+            c.Post(new Dictionary<string, string> { { "txtFactura", "AN-1911" }, { "txtFecSalidaFin", "" }, { "btnBuscar", "OK" } });
+            Assert.Contains(">BL-9001<", c.Html);
+            Assert.Contains(">BL-9002<", c.Html);
+            Assert.DoesNotContain(">BL-55200<", c.Html);
+        }
+
+        [Fact]
+        public void APartsPackageSettingTakesANewConfiguration()
+        {
+            Scalar("DELETE FROM ST_PackageSettings WHERE IdPart = 902 AND IdPackageSetting <> 1401");
+            var c = new SiteClient(site);
+            c.Get("/WEB/Forms/Pag_SearchPackageSettings.aspx");
+            c.Post(new Dictionary<string, string> { { "txtReferenceNumber", "MP-902" }, { "ValidateButton", "Ok" } });
+            Assert.Contains(">PROV001<", c.Html);
+            Assert.Contains("Pop_AddPackingSettings.aspx?IdPart=902&amp;IdSupplier=9001", c.Html);
+
+            var p = new SiteClient(site);
+            p.Get("/WEB/Forms/Pop_AddPackingSettings.aspx?IdPart=902&IdSupplier=9001&MasterType=pop");
+            p.Post(new Dictionary<string, string> { { "btnAddConfiguration", "OK" } });
+            Assert.Contains("ob_OnNodeSelect('2')", p.Html);
+            p.Post(new Dictionary<string, string> { { "children", "2,0" }, { "btnNew", "OK" } });
+            Assert.Contains("value=\"0.25000\"", p.Html);
+            p.Post(new Dictionary<string, string> { { "txtPrefix", "PAL-T14-" }, { "ddlPackageType", "2" }, { "ddlUseType", "11401001" },
+                { "txtCapacity", "100" }, { "txtlenghtcm", "120" }, { "txtWidhtcm", "100" }, { "txtHeightcm", "90" }, { "txtPackagekg", "20" },
+                { "hdnNetWeight", "25" }, { "hdnGrossWeight", "45" }, { "dteStartDate", "2026-12-15" }, { "dteEndDate", "2026-12-31" }, { "btnApply", "OK" } });
+            Assert.Equal(1L, System.Convert.ToInt64(Scalar("SELECT COUNT(*) FROM ST_PackageSettings WHERE IdPart = 902 AND IdSupplier = 9001 AND SettingNumber = 2 " +
+                "AND IdPackageType = 2 AND IdUseType = 11401001 AND Total = 100 AND IdUMC = 102 AND UnitWeight = 0.25 AND GrossWeight = 45 AND Active = 1")));
+            Assert.Contains("Pallet, Returnable", p.Html);
+        }
+
+        [Fact]
+        public void APackIssueIsSentForAnInvoiceLine()
+        {
+            Scalar("DELETE FROM ST_PackageIssueDetail WHERE IdPackageIssue IN (SELECT IdPackageIssue FROM ST_PackageIssue WHERE IdInvoice = 1911); DELETE FROM ST_PackageIssue WHERE IdInvoice = 1911");
+            var c = new SiteClient(site);
+            c.Get("/WEB/Forms/Pag_PackIssues.aspx");
+            c.Post(new Dictionary<string, string> { { "txtInvoiceNumber", "AN-1911" }, { "btnValidateInvoice", "OK" } });
+            Assert.Contains(">MP-902<", c.Html);
+            c.Post(new Dictionary<string, string> { { "rdbIssues", "rdbIssues" }, { "ctl03$NotifiedColum", "on" }, { "txtComments", "Caja T14 golpeada" }, { "btnSend", "OK" } });
+            Assert.Equal(1L, System.Convert.ToInt64(Scalar("SELECT COUNT(*) FROM ST_PackageIssue i JOIN ST_PackageIssueDetail d ON d.IdPackageIssue = i.IdPackageIssue " +
+                "WHERE i.IdInvoice = 1911 AND i.Type = 'P' AND i.Comment = 'Caja T14 golpeada' AND d.IdInvoiceDetail = 1912")));
+        }
+    }
+}
