@@ -1,23 +1,49 @@
 <%@ Page Language="C#" AutoEventWireup="true" MasterPageFile="~/Masters/MasterDefault.master" Inherits="SupplyTrack.WEB.Forms.Pag_UpdateBL" %>
 <%@ Register TagPrefix="uc" TagName="SupplyTrackSearchEntity" Src="~/WEB/UserControls/SupplyTrackSearchEntity.ascx" %>
+<%@ Register TagPrefix="dramwind" Namespace="DrameTec.Window" Assembly="DrameTec" %>
 <asp:Content ID="Content1" ContentPlaceHolderID="ContentPlaceHolder1" runat="server">
     <asp:ScriptManager ID="ScriptManager1" runat="server" />
-    <asp:DropDownList ID="ddlTransportType" runat="server" />
-    <asp:GridView ID="grdBLMaster" runat="server" AutoGenerateColumns="true" OnRowDataBound="grdBLMaster_RowDataBound" />
-    <asp:GridView ID="grdEquipments" runat="server" AutoGenerateColumns="true" OnRowDataBound="grdEquipments_RowDataBound" />
-    <asp:GridView ID="grdSurcharges" runat="server" AutoGenerateColumns="true" OnRowDataBound="grdSurcharges_RowDataBound" />
-    <asp:GridView ID="grdTransportDocuments" runat="server" AutoGenerateColumns="true" OnRowDataBound="grdTransportDocuments_RowDataBound" />
-    <asp:HiddenField ID="hdnIdBLCurrency" runat="server" />
-    <asp:HiddenField ID="hdnIdLogisticRoute" runat="server" />
-    <asp:HiddenField ID="hdnIdTransportDocument" runat="server" />
-    <asp:Label ID="lblMessages" runat="server" />
+    <asp:RadioButtonList ID="rblDocumentSearchType" runat="server" AutoPostBack="true" OnSelectedIndexChanged="rblDocumentSearchType_SelectedIndexChanged">
+        <asp:ListItem Value="0" Text="<%$ Resources:SupplyTrack, BLNumber %>" /><asp:ListItem Value="1" Text="<%$ Resources:SupplyTrack, BLMasterNumber %>" />
+    </asp:RadioButtonList>
     <asp:Label ID="lblNumber" runat="server" />
-    <asp:Label ID="lblWindowMessages" runat="server" />
-    <asp:RadioButtonList ID="rblDocumentSearchType" runat="server" OnSelectedIndexChanged="rblDocumentSearchType_SelectedIndexChanged" />
-    <uc:SupplyTrackSearchEntity ID="seNewTransportSupplier" runat="server" OnCleared="seNewTransportSupplier_Cleared" />
-    <uc:SupplyTrackSearchEntity ID="seTransportSupplier" runat="server" />
-    <table id="tblResultGrids" runat="server"><tr><td></td></tr></table>
     <asp:TextBox ID="txtNumber" runat="server" />
-    <asp:UpdatePanel ID="udpResults" runat="server"><ContentTemplate></ContentTemplate></asp:UpdatePanel>
-    <asp:UpdatePanel ID="udpSurcharges" runat="server"><ContentTemplate></ContentTemplate></asp:UpdatePanel>
+    <uc:SupplyTrackSearchEntity ID="seTransportSupplier" runat="server" Type="TransportSupplier" />
+    <asp:DropDownList ID="ddlTransportType" runat="server" AppendDataBoundItems="true"><asp:ListItem Value="-1" Text="" /></asp:DropDownList>
+    <asp:Button ID="btnSearch" runat="server" Text="<%$ Resources:SupplyTrack, Search %>" OnClick="btnSearch_Click" />
+    <asp:Button ID="btnClearFields" runat="server" OnClick="btnClearFields_Click" />
+    <asp:Label ID="lblMessages" runat="server" />
+    <asp:UpdatePanel ID="udpResults" runat="server" UpdateMode="Conditional"><ContentTemplate>
+    <table id="tblResultGrids" runat="server"><tr><td></td></tr></table>
+    <asp:GridView ID="grdTransportDocuments" runat="server" AutoGenerateColumns="false" DataSource="<%# TransportDocuments %>" OnRowCommand="grdResults_RowCommand" OnRowDataBound="grdTransportDocuments_RowDataBound">
+        <Columns>
+            <asp:TemplateField><ItemTemplate><a id="aNumber" runat="server" href="#"><%# Eval("Guia1") %></a></ItemTemplate></asp:TemplateField>
+            <asp:BoundField DataField="ProveedorTransporte" />
+            <asp:TemplateField><ItemTemplate><asp:Button ID="btnUpdateBL" runat="server" Text="<%$ Resources:SupplyTrack, Update %>" CommandName="UpdateBL" CommandArgument='<%# Eval("IdDocumentoTransporte") %>' /></ItemTemplate></asp:TemplateField>
+        </Columns>
+    </asp:GridView>
+    <asp:GridView ID="grdBLMaster" runat="server" AutoGenerateColumns="false" DataSource="<%# BLMasters %>" Visible="false" OnRowCommand="grdResults_RowCommand" OnRowDataBound="grdBLMaster_RowDataBound">
+        <Columns>
+            <asp:TemplateField><ItemTemplate><a id="aNumber" runat="server" href="#"><%# Eval("BLMasterNumber") %></a><asp:Button ID="btnBL" runat="server" OnClientClick="return false;" /><asp:Panel ID="pnlBL" runat="server" /></ItemTemplate></asp:TemplateField>
+            <asp:TemplateField><ItemTemplate><asp:Button ID="btnUpdateBLMaster" runat="server" Text="<%$ Resources:SupplyTrack, Update %>" CommandName="UpdateBLMaster" CommandArgument='<%# Eval("IdBLMaster") %>' /></ItemTemplate></asp:TemplateField>
+        </Columns>
+    </asp:GridView>
+    </ContentTemplate></asp:UpdatePanel>
+    <dramwind:Window ID="wdwUpdateBL" runat="server">
+        <asp:UpdatePanel ID="udpTransportDocumentData" runat="server"><ContentTemplate>
+        <asp:HiddenField ID="hdnIdBLCurrency" runat="server" />
+        <asp:HiddenField ID="hdnIdLogisticRoute" runat="server" />
+        <asp:HiddenField ID="hdnIdTransportDocument" runat="server" />
+        <uc:SupplyTrackSearchEntity ID="seNewTransportSupplier" runat="server" Type="TransportSupplier" OnValidated="seNewTransportSupplier_Validated" OnCleared="seNewTransportSupplier_Cleared" />
+        <asp:Label ID="lblWindowMessages" runat="server" />
+        <asp:GridView ID="grdEquipments" runat="server" AutoGenerateColumns="true" DataSource="<%# EditingEquipments %>" OnRowDataBound="grdEquipments_RowDataBound">
+            <Columns>
+                <asp:TemplateField><ItemTemplate><asp:DropDownList ID="ddlQuotation" runat="server" AutoPostBack="true" AppendDataBoundItems="true" DataSource='<%# Eval("LstTabulador") %>' DataTextField="NumReferencia" DataValueField="IdTabulador" OnSelectedIndexChanged="ddlQuotation_SelectedIndexChanged"><asp:ListItem Value="-1" Text="" /></asp:DropDownList><input type="button" id="btnSearchQuotation" runat="server" value="..." /></ItemTemplate></asp:TemplateField>
+            </Columns>
+        </asp:GridView>
+        <asp:UpdatePanel ID="udpSurcharges" runat="server" UpdateMode="Conditional"><ContentTemplate></ContentTemplate></asp:UpdatePanel>
+        <asp:GridView ID="grdSurcharges" runat="server" AutoGenerateColumns="true" DataSource="<%# EditingSurcharges %>" OnRowDataBound="grdSurcharges_RowDataBound" />
+        <asp:Button ID="btnApply" runat="server" Text="<%$ Resources:SupplyTrack, Apply %>" OnClick="btnApply_Click" />
+        </ContentTemplate></asp:UpdatePanel>
+    </dramwind:Window>
 </asp:Content>
