@@ -1,7 +1,8 @@
 // Module 14's menu pages through the running site, the jobs Module14TransportTests leaves: the transport documents by
 // invoice (ConsultarDocumentoTransporteFactura) lists the documents whose packing lists carry invoice AN-1911; the package
 // settings search (Pag_SearchPackageSettings) lists part MP-902's supplier and opens its packing settings, where a new
-// configuration's first level is added; a pack issue typed for a line of invoice AN-1911 (Pag_PackIssues) is stored.
+// configuration's first level is added; a pack issue typed for a line of invoice AN-1911 (Pag_PackIssues) is stored; the
+// carrier of BL-9002, and of BL master MBL-9001 with its house, is changed in Pag_UpdateBL's window.
 using System.Collections.Generic;
 using MySqlConnector;
 using SupplyTrack.Tests.Start;
@@ -74,6 +75,39 @@ namespace SupplyTrack.Tests.Modules
             c.Post(new Dictionary<string, string> { { "rdbIssues", "rdbIssues" }, { "ctl03$NotifiedColum", "on" }, { "txtComments", "Caja T14 golpeada" }, { "btnSend", "OK" } });
             Assert.Equal(1L, System.Convert.ToInt64(Scalar("SELECT COUNT(*) FROM ST_PackageIssue i JOIN ST_PackageIssueDetail d ON d.IdPackageIssue = i.IdPackageIssue " +
                 "WHERE i.IdInvoice = 1911 AND i.Type = 'P' AND i.Comment = 'Caja T14 golpeada' AND d.IdInvoiceDetail = 1912")));
+        }
+
+        [Fact]
+        public void ABLsCarrierIsChanged()
+        {
+            Scalar("UPDATE ST_DocumentoTransporte SET IdTransportista = 9003 WHERE IdDocumentoTransporte = 9002");
+            var c = new SiteClient(site);
+            c.Get("/WEB/Forms/Pag_UpdateBL.aspx");
+            c.Post(new Dictionary<string, string> { { "txtNumber", "BL-9002" }, { "btnSearch", "OK" } });
+            Assert.Contains(">BL-9002<", c.Html);
+            c.Post(new Dictionary<string, string> { { "ctl02$btnUpdateBL", "OK" } });
+            Assert.Contains("value=\"TRANS001\"", c.Html);
+            c.Post(new Dictionary<string, string> { { "seNewTransportSupplier$txtReferenceNumber", "TR902" }, { "seNewTransportSupplier$ValidateButton", "Ok" } });
+            c.Post(new Dictionary<string, string> { { "btnApply", "OK" } });
+            Assert.Equal(902, System.Convert.ToInt32(Scalar("SELECT IdTransportista FROM ST_DocumentoTransporte WHERE IdDocumentoTransporte = 9002")));
+            Assert.Contains("Transportes del Bajío", System.Net.WebUtility.HtmlDecode(c.Html));
+            Scalar("UPDATE ST_DocumentoTransporte SET IdTransportista = 9003 WHERE IdDocumentoTransporte = 9002");
+        }
+
+        [Fact]
+        public void ABLMastersCarrierIsChangedWithItsHouses()
+        {
+            Scalar("UPDATE ST_BLMaster SET IdCarrier = 9003 WHERE IdBLMaster = 9001; UPDATE ST_DocumentoTransporte SET IdTransportista = 9003 WHERE IdDocumentoTransporte = 9001");
+            var c = new SiteClient(site);
+            c.Get("/WEB/Forms/Pag_UpdateBL.aspx");
+            c.Post(new Dictionary<string, string> { { "rblDocumentSearchType", "1" }, { "txtNumber", "MBL-9001" }, { "btnSearch", "OK" } });
+            Assert.Contains(">MBL-9001<", c.Html);
+            c.Post(new Dictionary<string, string> { { "ctl02$btnUpdateBLMaster", "OK" } });
+            c.Post(new Dictionary<string, string> { { "seNewTransportSupplier$txtReferenceNumber", "TR902" }, { "seNewTransportSupplier$ValidateButton", "Ok" } });
+            c.Post(new Dictionary<string, string> { { "btnApply", "OK" } });
+            Assert.Equal(902, System.Convert.ToInt32(Scalar("SELECT IdCarrier FROM ST_BLMaster WHERE IdBLMaster = 9001")));
+            Assert.Equal(902, System.Convert.ToInt32(Scalar("SELECT IdTransportista FROM ST_DocumentoTransporte WHERE IdDocumentoTransporte = 9001")));
+            Scalar("UPDATE ST_BLMaster SET IdCarrier = 9003 WHERE IdBLMaster = 9001; UPDATE ST_DocumentoTransporte SET IdTransportista = 9003 WHERE IdDocumentoTransporte = 9001");
         }
     }
 }
