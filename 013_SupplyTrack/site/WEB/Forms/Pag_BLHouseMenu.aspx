@@ -9,7 +9,9 @@
     <asp:Button ID="btnClearFields" runat="server" OnClick="btnClearFields_Click" />
     <asp:UpdatePanel ID="udpSearchControls" runat="server"><ContentTemplate></ContentTemplate></asp:UpdatePanel>
     <asp:UpdatePanel ID="udpDocumentSearchType" runat="server"><ContentTemplate></ContentTemplate></asp:UpdatePanel>
-    <asp:RadioButtonList ID="rblDocumentSearchType" runat="server" OnSelectedIndexChanged="rblDocumentSearchType_SelectedIndexChanged" />
+    <asp:RadioButtonList ID="rblDocumentSearchType" runat="server" OnSelectedIndexChanged="rblDocumentSearchType_SelectedIndexChanged">
+        <asp:ListItem Value="0" Text="<%$ Resources:SupplyTrack, BLNumber %>" /><asp:ListItem Value="1" Text="<%$ Resources:SupplyTrack, BLMasterNumber %>" />
+    </asp:RadioButtonList>
     <asp:UpdatePanel ID="udpNumberText" runat="server"><ContentTemplate></ContentTemplate></asp:UpdatePanel>
     <asp:Label ID="lblNumber" runat="server" />
     <asp:TextBox ID="txtNumber" runat="server" />
@@ -22,8 +24,16 @@
     <asp:UpdatePanel ID="udpResults" runat="server"><ContentTemplate></ContentTemplate></asp:UpdatePanel>
     <table id="tblResultGrids" runat="server"><tr><td></td></tr></table>
     <asp:GridView ID="grdTransportDocuments" runat="server" AutoGenerateColumns="true" OnRowDataBound="grdTransportDocuments_RowDataBound" />
-    <asp:GridView ID="grdBLMaster" runat="server" AutoGenerateColumns="false" OnRowDataBound="grdBLMaster_RowDataBound">
-        <Columns><asp:BoundField /></Columns>
+    <asp:GridView ID="grdBLMaster" runat="server" AutoGenerateColumns="false" DataSource="<%# BLMasters %>" OnRowCommand="grdResults_RowCommand" OnRowDataBound="grdBLMaster_RowDataBound">
+        <Columns>
+            <asp:TemplateField Visible="false"><ItemTemplate><asp:LinkButton ID="lkbSelect" runat="server" Text="<%$ Resources:SupplyTrack, Select %>" CommandName="SelectBLMaster" CommandArgument='<%# Eval("IdBLMaster") %>' /></ItemTemplate></asp:TemplateField>
+            <asp:TemplateField><ItemTemplate><a id="aNumber" runat="server"><%# Eval("BLMasterNumber") %></a></ItemTemplate></asp:TemplateField>
+            <asp:BoundField DataField="CarrierName" />
+            <asp:TemplateField><ItemTemplate><asp:Button ID="btnBL" runat="server" OnClientClick="return false;" /><dramflyo:Flyout ID="flyoutLstBls" runat="server">
+                <asp:GridView ID="grdFlyOutBL" runat="server" AutoGenerateColumns="false" DataSource='<%# Eval("LstBL") %>' OnRowDataBound="grdFlyOutBL_RowDataBound">
+                    <Columns><asp:TemplateField><ItemTemplate><asp:LinkButton ID="lkbDocument" runat="server" Text='<%# Eval("Guia1") %>' /></ItemTemplate></asp:TemplateField></Columns>
+                </asp:GridView></dramflyo:Flyout></ItemTemplate></asp:TemplateField>
+        </Columns>
     </asp:GridView>
     <dramwind:Window ID="wdwUpdateBL" runat="server" />
     <asp:UpdatePanel ID="udpTransportDocumentData" runat="server"><ContentTemplate></ContentTemplate></asp:UpdatePanel>
