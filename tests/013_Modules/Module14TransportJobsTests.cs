@@ -2,7 +2,8 @@
 // invoice (ConsultarDocumentoTransporteFactura) lists the documents whose packing lists carry invoice AN-1911; the package
 // settings search (Pag_SearchPackageSettings) lists part MP-902's supplier and opens its packing settings, where a new
 // configuration's first level is added; a pack issue typed for a line of invoice AN-1911 (Pag_PackIssues) is stored; the
-// carrier of BL-9002, and of BL master MBL-9001 with its house, is changed in Pag_UpdateBL's window.
+// carrier of BL-9002, and of BL master MBL-9001 with its house, is changed in Pag_UpdateBL's window; the BL house menu
+// (Pag_BLHouseMenu) finds the BL masters of a number with their houses.
 using System.Collections.Generic;
 using MySqlConnector;
 using SupplyTrack.Tests.Start;
@@ -108,6 +109,17 @@ namespace SupplyTrack.Tests.Modules
             Assert.Equal(902, System.Convert.ToInt32(Scalar("SELECT IdCarrier FROM ST_BLMaster WHERE IdBLMaster = 9001")));
             Assert.Equal(902, System.Convert.ToInt32(Scalar("SELECT IdTransportista FROM ST_DocumentoTransporte WHERE IdDocumentoTransporte = 9001")));
             Scalar("UPDATE ST_BLMaster SET IdCarrier = 9003 WHERE IdBLMaster = 9001; UPDATE ST_DocumentoTransporte SET IdTransportista = 9003 WHERE IdDocumentoTransporte = 9001");
+        }
+
+        [Fact]
+        public void TheBLHouseMenuFindsBLMastersWithTheirHouses()
+        {
+            var c = new SiteClient(site);
+            c.Get("/WEB/Forms/Pag_BLHouseMenu.aspx");
+            c.Post(new Dictionary<string, string> { { "txtNumber", "MBL-90" }, { "btnSearch", "OK" } });
+            Assert.Contains("Pag_AddBLMaster.aspx?IdBlMaster=9001\">MBL-9001<", c.Html);
+            Assert.Contains("Pag_AddBLMaster.aspx?IdBlMaster=9002\">MBL-9002<", c.Html);
+            Assert.Matches("IdDocumentoTransporte=9001&amp;Menu=0[^>]*>BL-9001<", c.Html);
         }
     }
 }
