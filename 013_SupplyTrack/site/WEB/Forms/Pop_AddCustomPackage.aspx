@@ -79,7 +79,9 @@
     <asp:Label ID="lblPackagelessMercancy" runat="server" />
     <table id="PackagelessTable" runat="server"><tr><td></td></tr></table>
     <asp:GridView ID="grdPackageMercancy" runat="server" AutoGenerateColumns="false">
-        <Columns><asp:BoundField /><asp:BoundField /><asp:BoundField /><asp:BoundField /><asp:BoundField /><asp:BoundField /><asp:BoundField /><asp:BoundField /><asp:BoundField /><asp:BoundField /></Columns>
+        <Columns><asp:BoundField /><asp:BoundField DataField="InvoiceNumber" /><asp:BoundField /><asp:BoundField DataField="PartModelNumber" /><asp:BoundField DataField="PartModelDescription" /><asp:BoundField /><asp:BoundField DataField="QtyWhitoutPackage" /><asp:BoundField />
+            <asp:TemplateField><ItemTemplate><asp:Label ID="lblIdPackingListDetail" runat="server" Text='<%# Eval("IdPackingListDetail") %>' style="display: none" /><asp:TextBox ID="txtPackingTemplate" runat="server" /></ItemTemplate></asp:TemplateField>
+            <asp:TemplateField><ItemTemplate><asp:TextBox ID="txtPackageQuantityTemplate" runat="server" /></ItemTemplate></asp:TemplateField></Columns>
     </asp:GridView>
     <asp:Label ID="lblDefineIdentifier" runat="server" />
     <asp:CheckBox ID="ckbDisaggregate" runat="server" OnCheckedChanged="ckbDisaggregate_CheckedChanged" />
