@@ -63,6 +63,7 @@ namespace SupplyTrack.Tests.Modules
             Assert.Equal(1L, System.Convert.ToInt64(Scalar("SELECT COUNT(*) FROM ST_PackageSettings WHERE IdPart = 902 AND IdSupplier = 9001 AND SettingNumber = 2 " +
                 "AND IdPackageType = 2 AND IdUseType = 11401001 AND Total = 100 AND IdUMC = 102 AND UnitWeight = 0.25 AND GrossWeight = 45 AND Active = 1")));
             Assert.Contains("Pallet, Returnable", p.Html);
+            Scalar("DELETE FROM ST_PackageSettings WHERE IdPart = 902 AND IdPackageSetting <> 1401");
         }
 
         [Fact]
