@@ -10,6 +10,17 @@
     <asp:TextBox ID="txtSearchCargoOrderAutoComplete" runat="server" />
     <asp:HiddenField ID="hdfIdcargoOrderAutoComplete" runat="server" />
     <asp:Button ID="btnSelectCargoOrder" runat="server" OnClick="btnSelectCargoOrder_OnClick" />
+    <script type="text/javascript">
+    $('#<%= txtSearchCargoOrderAutoComplete.ClientID %>').autocomplete({
+        source: function (request, response) {
+            $.ajax({ url: '<%= URLWSCargoOrder %>', type: 'POST', contentType: 'application/json; charset=utf-8', dataType: 'json',
+                data: JSON.stringify({ value: request.term }),
+                success: function (data) { response($.map(data.d, function (item) { return { label: item.Value, value: item.Value, id: item.ID }; })); }
+            });
+        },
+        select: function (event, ui) { $('#<%= hdfIdcargoOrderAutoComplete.ClientID %>').val(ui.item.id); }
+    });
+    </script>
     <asp:UpdatePanel ID="UpdatePanel1" runat="server"><ContentTemplate>
     <asp:Label ID="lblScannedItem" runat="server" />
     <asp:TextBox ID="txtScannedItem" runat="server" />
