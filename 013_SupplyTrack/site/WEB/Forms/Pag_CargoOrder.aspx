@@ -12,7 +12,7 @@
     <asp:Button ID="btnBuscar" runat="server" OnClick="btnBuscar_Click" />
     <asp:Button ID="btnNuevo" runat="server" OnClick="btnNew_Click" />
     <asp:Button ID="btnLimpiarCampos" runat="server" />
-    <asp:Button ID="btnImprimir" runat="server" />
+    <asp:Button ID="btnImprimir" runat="server" CausesValidation="false" OnClick="btnPrint_Click" />
     <asp:HiddenField ID="hdnIdCargoOrder" runat="server" />
     <asp:HiddenField ID="hdnLineaTransporte" runat="server" />
     <asp:HiddenField ID="hdnPlacas" runat="server" />
@@ -135,8 +135,8 @@
     <asp:Button ID="btnAddEntryDetail" runat="server" OnClick="btnAddEntryDetail_Click" />
     <asp:Label ID="lblAddEntryDetail" runat="server" />
     <table><tr id="Tr1" runat="server"><td></td></tr></table>
-    <asp:Button ID="btnCerrar" runat="server" OnClick="btnCerrar_Click" />
-    <asp:Button ID="btnAbrir" runat="server" OnClick="btnAbrir_Click" />
+    <asp:Button ID="btnCerrar" runat="server" CausesValidation="false" OnClick="btnCerrar_Click" />
+    <asp:Button ID="btnAbrir" runat="server" CausesValidation="false" OnClick="btnAbrir_Click" />
     <asp:Button ID="btnCloseWindow" runat="server" OnClick="btnCloseWindow_Click" />
     <asp:UpdatePanel ID="UpdEditarDestinoFinal" runat="server" UpdateMode="Conditional"><ContentTemplate></ContentTemplate></asp:UpdatePanel>
     <dramwind:Dialog ID="dlgEditarDestinoFinal" runat="server" />
