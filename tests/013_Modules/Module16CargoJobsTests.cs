@@ -1,0 +1,109 @@
+// Module 16's jobs through the running site, besides Module16CargoTests: a pickup confirmed on Pag_PickupConfirmation
+// (quantity and package type typed in the event's row) is stored; a pickup request's special instructions typed on
+// Pag_PickupRequest are kept and the request is sent; a package of a cargo order scanned on Pag_ScanCargoOrder is kept
+// and shown scanned; a cargo order's print button opens Pop_GenerateCargoOrderReport, which prints the cargo order; a
+// new cargo order closed on its page is closed.
+using System;
+using System.Collections.Generic;
+using System.Text.RegularExpressions;
+using MySqlConnector;
+using SupplyTrack.Tests.Start;
+using Xunit;
+
+namespace SupplyTrack.Tests.Modules
+{
+    [Collection("Site")]
+    public class Module16CargoJobsTests
+    {
+        readonly SiteFixture site;
+
+        public Module16CargoJobsTests(SiteFixture site)
+        {
+            this.site = site;
+        }
+
+        static object Scalar(string sql)
+        {
+            using (var cn = new MySqlConnection(SiteFixture.Db))
+            {
+                cn.Open();
+                using (var cmd = new MySqlCommand(sql, cn)) return cmd.ExecuteScalar();
+            }
+        }
+
+        static string PostBackTarget(string html, string id)
+        {
+            return Regex.Match(html, "__doPostBack\\(&#39;([^&]*\\$" + id + ")&#39;").Groups[1].Value;
+        }
+
+        [Fact]
+        public void APickupIsConfirmed()
+        {
+            Scalar("DELETE FROM ST_PickupConfirmation WHERE IdPreBLPackage IN (9003, 9004)");
+            var c = new SiteClient(site);
+            c.Get("/WEB/Forms/Pag_PickupConfirmation.aspx");
+            c.Post(new Dictionary<string, string> { { "btnEdit", "" } });
+            string box = Regex.Match(c.Html, "<option value=\"(\\d+)\">Box<").Groups[1].Value;
+            c.Post(new Dictionary<string, string> { { "txtConfirmation", "2026-12-15" }, { "txtQtyPackConfirmation", "80" }, { "ddlPackageType", box }, { "btnUpdate", "" } });
+            c.Post(new Dictionary<string, string> { { "btnConfirm", "" } });
+            Assert.Equal(80, Convert.ToInt32(Scalar("SELECT ConfirmedQty FROM ST_PickupConfirmation WHERE IdPreBLPackage = 9003 AND IdPickupRequest = 9101")));
+            Assert.Equal(box, Scalar("SELECT IdPackTypeConfirmed FROM ST_PickupConfirmation WHERE IdPreBLPackage = 9003").ToString());
+        }
+
+        [Fact]
+        public void APickupRequestsInstructionsAreKeptAndItIsSent()
+        {
+            Scalar("UPDATE ST_PickupRequest SET SpecialInstructions = NULL, Sent = 0 WHERE IdPickupRequest = 9102");
+            var c = new SiteClient(site);
+            c.Get("/WEB/Forms/Pag_PickupRequest.aspx");
+            c.Post(new Dictionary<string, string>(), PostBackTarget(c.Html, "btnAddInstructions"));
+            c.Post(new Dictionary<string, string> { { "txtInstructions", "Recoger en puerta 5" } }, PostBackTarget(c.Html, "btnUpdate"));
+            Assert.Equal("Recoger en puerta 5", Scalar("SELECT SpecialInstructions FROM ST_PickupRequest WHERE IdPickupRequest = 9102"));
+            Assert.Contains("Recoger en puerta 5", c.Html);
+            c.Post(new Dictionary<string, string> { { "btnSend", "" } });
+            Assert.True(Convert.ToBoolean(Scalar("SELECT Sent FROM ST_PickupRequest WHERE IdPickupRequest = 9102")));
+        }
+
+        [Fact]
+        public void ACargoOrdersPackageIsScanned()
+        {
+            Scalar("DELETE FROM ST_CargoOrderScan WHERE IdCargoOrder = 1 AND IdPortEntryDetail = 2 AND NoBulto = 1");
+            var c = new SiteClient(site);
+            c.Get("/WEB/Forms/Pag_ScanCargoOrder.aspx");
+            c.Post(new Dictionary<string, string> { { "hdfIdcargoOrderAutoComplete", "1" }, { "btnSelectCargoOrder", "" } });
+            Assert.Contains("EXP-7002", c.Html);
+            c.Post(new Dictionary<string, string> { { "txtScannedItem", "2-2-1" }, { "btnScannedItem", "" } });
+            Assert.Equal(1, Convert.ToInt32(Scalar("SELECT COUNT(*) FROM ST_CargoOrderScan WHERE IdCargoOrder = 1 AND IdPortEntryDetail = 2 AND Item = 2 AND NoBulto = 1")));
+            Assert.Matches("lblBultoEsc[^>]*>True<", c.Html);
+        }
+
+        [Fact]
+        public void ACargoOrderIsPrinted()
+        {
+            var c = new SiteClient(site);
+            c.Get("/WEB/Forms/Pag_CargoOrder.aspx?OperationType=E&Id=1");
+            c.Post(new Dictionary<string, string> { { "btnImprimir", "" } });
+            Assert.Contains("Pop_GenerateCargoOrderReport.aspx?Id=1&OT=E", c.Html);
+            c.Get("/WEB/Forms/Pop_GenerateCargoOrderReport.aspx?Id=1&OT=E");
+            c.Post(new Dictionary<string, string> { { "cblTiposDocumentos$0", "CO" }, { "btnContinuar", "" } });
+            Assert.Matches("ImpresionDocumentos.aspx\\?Tipo(=|\\\\u003d)COR", c.Html);
+            Assert.StartsWith("%PDF", c.Get("/Formas/ImpresionDocumentos.aspx?Tipo=COR&Format=1&Id=1&OT=E"));
+        }
+
+        [Fact]
+        public void ANewCargoOrderIsClosed()
+        {
+            string operador = "Operador C" + DateTime.Now.Ticks % 100000000;
+            var c = new SiteClient(site);
+            c.Get("/WEB/Forms/Pag_CargoOrder.aspx?OperationType=1");
+            c.Post(new Dictionary<string, string> { { "txtOficina", "PLANTA01" }, { "txtIdOficina", "9003" }, { "btnOficina", "x" } });
+            c.Post(new Dictionary<string, string> { { "txtOperador", operador }, { "txtNumeroTalonGuia", "G-C16" }, { "txtFecha", "15/12/2026" },
+                                                         { "ddlTipoFlete", "1" }, { "ddlTipoTransporte", "1" }, { "ddlMonedaFlete", "1" }, { "txtCostoFlete", "1500" },
+                                                         { "rdlFacturarA", "C" }, { "rdlEntregarA", "A" }, { "btnAplicar", "x" } });
+            int id = Convert.ToInt32(Scalar("SELECT IdCargoOrder FROM CargoOrder WHERE Operator = '" + operador + "'"));
+            c.Get("/WEB/Forms/Pag_CargoOrder.aspx?OperationType=1&Id=" + id);
+            c.Post(new Dictionary<string, string> { { "btnCerrar", "" } });
+            Assert.Equal("C", Scalar("SELECT Status FROM CargoOrder WHERE IdCargoOrder = " + id));
+        }
+    }
+}
