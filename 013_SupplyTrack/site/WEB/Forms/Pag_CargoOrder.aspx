@@ -27,7 +27,7 @@
     <asp:TextBox ID="txtOficina" runat="server" />
     <input type="hidden" id="txtIdOficina" runat="server" />
     <asp:RequiredFieldValidator ID="RequiredOficina" runat="server" ControlToValidate="txtOficina" />
-    <asp:Button ID="btnOficina" runat="server" OnChange="btnOficina_Change" OnClick="btnOficina_Click" />
+    <asp:Button ID="btnOficina" runat="server" CausesValidation="false" OnChange="btnOficina_Change" OnClick="btnOficina_Click" />
     <asp:Label ID="lblTipoOperacion" runat="server" />
     <asp:RadioButtonList ID="rblOperacion" runat="server"><asp:ListItem Value="I" Text="I" /><asp:ListItem Value="O" Text="O" /></asp:RadioButtonList>
     <asp:Label ID="lblOficinaRazonSocial" runat="server" />
@@ -67,7 +67,7 @@
     <asp:TextBox ID="txtCarrier" runat="server" />
     <asp:Label ID="lblTipoTransporte" runat="server" />
     <asp:DropDownList ID="ddlTipoTransporte" runat="server" />
-    <asp:RequiredFieldValidator ID="RequiredFieldValidator1" runat="server" ControlToValidate="txtCPEditarDestino" />
+    <asp:RequiredFieldValidator ID="RequiredFieldValidator1" runat="server" ControlToValidate="txtCPEditarDestino" ValidationGroup="EditarDestino" />
     <asp:Label ID="lblPlacasVehiculo" runat="server" />
     <asp:TextBox ID="txtPlacasVehiculo" runat="server" />
     <asp:Label ID="lblFleteGuiaPagadoHasta" runat="server" />
