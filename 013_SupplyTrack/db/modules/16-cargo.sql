@@ -132,7 +132,7 @@ BEGIN
   ORDER BY d.IdPortEntryDetail, n.NoBulto;
 END //
 -- Pag_CargoOrder's port entry lines to add (EntryDetailAvailable): the lines no cargo order carries yet, of the shipment
--- (NULL: any) of the order's type of operation and office
+-- (NULL: any) of the order's type of operation (the page's 1 import, 2 export: the shipment's I, E) and office
 CREATE OR REPLACE PROCEDURE ST_SelectEntryDetailToCargoOrder(IN OperationType CHAR(1), IN culture VARCHAR(10), IN IdOffice INT,
   IN IdShipment INT)
 BEGIN
@@ -143,7 +143,7 @@ BEGIN
     LEFT JOIN GT_CATALOGOS c ON c.IdCatalogo = pd.IdPackingType
   WHERE NOT EXISTS (SELECT 1 FROM CargoOrderDetail d WHERE d.IdPortEntryDetail = pd.IdPortEntryDetail)
     AND (IdShipment IS NULL OR e.IdShipmentTrafico = IdShipment)
-    AND (OperationType IS NULL OR s.OperationType = OperationType)
+    AND (OperationType IS NULL OR s.OperationType IN (OperationType, CASE OperationType WHEN '1' THEN 'I' WHEN '2' THEN 'E' END))
     AND (IdOffice IS NULL OR IdOffice <= 0 OR s.IdOfficeLocation IS NULL OR s.IdOfficeLocation = IdOffice)
   ORDER BY e.Number, pd.Item;
 END //
