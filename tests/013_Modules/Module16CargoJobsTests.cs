@@ -2,7 +2,7 @@
 // (quantity and package type typed in the event's row) is stored; a pickup request's special instructions typed on
 // Pag_PickupRequest are kept and the request is sent; a package of a cargo order scanned on Pag_ScanCargoOrder is kept
 // and shown scanned; a cargo order's print button opens Pop_GenerateCargoOrderReport, which prints the cargo order; a
-// new cargo order closed on its page is closed.
+// new cargo order closed on its page is closed; a port entry line picked for a new cargo order is added to it.
 using System;
 using System.Collections.Generic;
 using System.Text.RegularExpressions;
@@ -90,11 +90,8 @@ namespace SupplyTrack.Tests.Modules
             Assert.StartsWith("%PDF", c.Get("/Formas/ImpresionDocumentos.aspx?Tipo=COR&Format=1&Id=1&OT=E"));
         }
 
-        [Fact]
-        public void ANewCargoOrderIsClosed()
+        static int NewCargoOrder(SiteClient c, string operador)
         {
-            string operador = "Operador C" + DateTime.Now.Ticks % 100000000;
-            var c = new SiteClient(site);
             c.Get("/WEB/Forms/Pag_CargoOrder.aspx?OperationType=1");
             c.Post(new Dictionary<string, string> { { "txtOficina", "PLANTA01" }, { "txtIdOficina", "9003" }, { "btnOficina", "x" } });
             c.Post(new Dictionary<string, string> { { "txtOperador", operador }, { "txtNumeroTalonGuia", "G-C16" }, { "txtFecha", "15/12/2026" },
@@ -102,8 +99,30 @@ namespace SupplyTrack.Tests.Modules
                                                          { "rdlFacturarA", "C" }, { "rdlEntregarA", "A" }, { "btnAplicar", "x" } });
             int id = Convert.ToInt32(Scalar("SELECT IdCargoOrder FROM CargoOrder WHERE Operator = '" + operador + "'"));
             c.Get("/WEB/Forms/Pag_CargoOrder.aspx?OperationType=1&Id=" + id);
+            return id;
+        }
+
+        [Fact]
+        public void ANewCargoOrderIsClosed()
+        {
+            var c = new SiteClient(site);
+            int id = NewCargoOrder(c, "Operador C" + DateTime.Now.Ticks % 100000000);
             c.Post(new Dictionary<string, string> { { "btnCerrar", "" } });
             Assert.Equal("C", Scalar("SELECT Status FROM CargoOrder WHERE IdCargoOrder = " + id));
+        }
+
+        [Fact]
+        public void APortEntryLineIsAddedToACargoOrder()
+        {
+            Scalar("DELETE FROM CargoOrderDetail WHERE IdPortEntryDetail = 1601");
+            var c = new SiteClient(site);
+            int id = NewCargoOrder(c, "Operador L" + DateTime.Now.Ticks % 100000000);
+            c.Post(new Dictionary<string, string> { { "btnAddEntryDetail", "" } });
+            string row = Regex.Match(c.Html, "<tr>(?:(?!</tr>).)*PE-1601/1(?:(?!</tr>).)*</tr>", RegexOptions.Singleline).Value;
+            string check = Regex.Match(row, "name=\"([^\"]*chkSeleccion)\"").Groups[1].Value;
+            c.Post(new Dictionary<string, string> { { check, "on" }, { "btnApplyEntryDetail", "" } });
+            Assert.Equal(3, Convert.ToInt32(Scalar("SELECT Bultos FROM CargoOrderDetail WHERE IdCargoOrder = " + id + " AND IdPortEntryDetail = 1601")));
+            Assert.Contains("PE-1601", c.Html);
         }
     }
 }

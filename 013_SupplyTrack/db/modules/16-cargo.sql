@@ -331,3 +331,10 @@ BEGIN
                  WHERE FIND_IN_SET(d.IdCargoRelease, REPLACE(IdsCargoRelease, ' ', '')) AND d.IdPackingListDetail > 0);
 END //
 DELIMITER ;
+-- An import shipment's port entry whose two lines no cargo order carries yet (Pag_CargoOrder's port entry lines to add)
+INSERT IGNORE INTO ST_ShipmentTrafico (IdShipmentTrafico, TrackingNumber, IdCompany, OperationType, CreatedDate) VALUES
+  (1601, 'TR-1601', 1, 'I', '2026-12-01 09:00');
+INSERT IGNORE INTO ST_PortEntry (IdPortEntry, IdCompany, IdShipmentTrafico, Number, Reference, ArrivalDate, IdReceivedBy) VALUES
+  (1601, 1, 1601, 'PE-1601', 'REF-1601', '2026-12-02 10:00', 'admin');
+INSERT IGNORE INTO ST_PortEntryDetail (IdPortEntryDetail, IdPortEntry, Item, OriginalItem, IdPackingType, Quantity, GrossWeightKg) VALUES
+  (1601, 1601, 1, 1, 2702, 3, 450), (1602, 1601, 2, 2, 2701, 5, 120);
