@@ -8,11 +8,11 @@
     <asp:ScriptManager ID="ScriptManager1" runat="server" />
     <asp:Button ID="btnNuevo" runat="server" OnClick="btnNuevo_Click" CausesValidation="false" />
     <asp:Label ID="lblCarrier" runat="server" />
-    <uc:SupplyTrackAutocompleteNoRequired ID="autoCarrier" runat="server" />
+    <uc:SupplyTrackAutocompleteNoRequired ID="autoCarrier" runat="server" WebServiceType="Carrier" />
     <asp:Label ID="lblPickUpRequest" runat="server" />
-    <uc:SupplyTrackAutocompleteNoRequired ID="autoPickUp" runat="server" />
+    <uc:SupplyTrackAutocompleteNoRequired ID="autoPickUp" runat="server" WebServiceType="PickupRequest" />
     <asp:Label ID="lblSupplier" runat="server" />
-    <uc:SupplyTrackAutocompleteNoRequired ID="autoSupplier" runat="server" />
+    <uc:SupplyTrackAutocompleteNoRequired ID="autoSupplier" runat="server" WebServiceType="Supplier" />
     <asp:Label ID="lblEventsD" runat="server" />
     <asp:TextBox ID="txtFrom" runat="server" />
     <dramcale:Calendar ID="CalendarFrom" runat="server" />
