@@ -76,7 +76,7 @@
     <asp:Label ID="lblCargoReleaseNumber" runat="server" />
     <asp:TextBox ID="txtCargoReleaseNumber" runat="server" />
     <uc:SupplyTrackTimeZoneControl ID="stTimeZoneControl" runat="server" />
-    <uc:SupplyTrackAutocompleteAdd ID="AutoCustomer" runat="server" />
+    <uc:SupplyTrackAutocompleteAdd ID="AutoCustomer" runat="server" WebServiceType="Customer" />
     <asp:Label ID="lblCreatedBy" runat="server" />
     <asp:Label ID="lblCreatedByData" runat="server" />
     <asp:Label ID="lblStatus" runat="server" />
@@ -94,7 +94,7 @@
     <asp:Label ID="lblPRONumber" runat="server" />
     <asp:TextBox ID="txtPRONumber" runat="server" />
     <asp:Label ID="lblCarrier" runat="server" />
-    <uc:SupplyTrackAutocompleteAdd ID="txtCarrier" runat="server" />
+    <uc:SupplyTrackAutocompleteAdd ID="txtCarrier" runat="server" WebServiceType="Carrier" />
     <asp:HiddenField ID="hdnCarrier" runat="server" />
     <asp:Label ID="lblDriver" runat="server" />
     <asp:TextBox ID="txtDriver" runat="server" />
