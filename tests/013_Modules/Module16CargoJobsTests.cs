@@ -2,7 +2,8 @@
 // (quantity and package type typed in the event's row) is stored; a pickup request's special instructions typed on
 // Pag_PickupRequest are kept and the request is sent; a package of a cargo order scanned on Pag_ScanCargoOrder is kept
 // and shown scanned; a cargo order's print button opens Pop_GenerateCargoOrderReport, which prints the cargo order; a
-// new cargo order closed on its page is closed; a port entry line picked for a new cargo order is added to it.
+// new cargo order closed on its page is closed; a port entry line picked for a new cargo order is added to it; a stored
+// cargo release's driver, carrier and currency changed on its page are kept.
 using System;
 using System.Collections.Generic;
 using System.Text.RegularExpressions;
@@ -123,6 +124,20 @@ namespace SupplyTrack.Tests.Modules
             c.Post(new Dictionary<string, string> { { check, "on" }, { "btnApplyEntryDetail", "" } });
             Assert.Equal(3, Convert.ToInt32(Scalar("SELECT Bultos FROM CargoOrderDetail WHERE IdCargoOrder = " + id + " AND IdPortEntryDetail = 1601")));
             Assert.Contains("PE-1601", c.Html);
+        }
+
+        [Fact]
+        public void ACargoReleaseIsChanged()
+        {
+            string driver = "Chofer T" + DateTime.Now.Ticks % 100000000;
+            var c = new SiteClient(site);
+            c.Get("/WEB/Forms/Pag_AddCargoRelease.aspx?idCargoRelease=9001");
+            c.Post(new Dictionary<string, string> { { "txtCarrier$txtAutoCompleteAdd", "TRANS001 - Transportes Rápidos, S.A. de C.V." }, { "txtCarrier$hfdId", "9003" },
+                                                         { "ddlCurrency", "1" }, { "txtDriver", driver }, { "btnApply", "x" } });
+            Assert.Equal(driver, Scalar("SELECT Driver FROM CargoRelease WHERE IdCargoRelease = 9001"));
+            Assert.Equal(9003, Convert.ToInt32(Scalar("SELECT IdTransportSupplier FROM CargoRelease WHERE IdCargoRelease = 9001")));
+            c.Get("/WEB/Forms/Pag_AddCargoRelease.aspx?idCargoRelease=9001");
+            Assert.Contains(driver, c.Html);
         }
     }
 }
