@@ -331,10 +331,15 @@ BEGIN
                  WHERE FIND_IN_SET(d.IdCargoRelease, REPLACE(IdsCargoRelease, ' ', '')) AND d.IdPackingListDetail > 0);
 END //
 DELIMITER ;
--- An import shipment's port entry whose two lines no cargo order carries yet (Pag_CargoOrder's port entry lines to add)
+-- An import shipment (arrived by land) with a port entry whose two lines (on one trailer) no cargo order carries yet
+-- (Pag_CargoOrder's port entry lines to add; the order then shows the shipment's carrier and its close reads the trailer)
 INSERT IGNORE INTO ST_ShipmentTrafico (IdShipmentTrafico, TrackingNumber, IdCompany, OperationType, CreatedDate) VALUES
   (1601, 'TR-1601', 1, 'I', '2026-12-01 09:00');
+INSERT IGNORE INTO ST_ShipmentTraficoPOPD (IdShipmentTraficoPOPD, IdShipmentTrafico, IdShipmentTransportType, Linea1) VALUES
+  (1601, 1601, 3, 'Transportes del Norte');
+INSERT IGNORE INTO ST_ShipmentEquipment (IdShipmentEquipment, IdShipmentTrafico, EquipmentNumber, IdEquipmentType) VALUES
+  (1601, 1601, 'TRLR1601', 1);
 INSERT IGNORE INTO ST_PortEntry (IdPortEntry, IdCompany, IdShipmentTrafico, Number, Reference, ArrivalDate, IdReceivedBy) VALUES
   (1601, 1, 1601, 'PE-1601', 'REF-1601', '2026-12-02 10:00', 'admin');
-INSERT IGNORE INTO ST_PortEntryDetail (IdPortEntryDetail, IdPortEntry, Item, OriginalItem, IdPackingType, Quantity, GrossWeightKg) VALUES
-  (1601, 1601, 1, 1, 2702, 3, 450), (1602, 1601, 2, 2, 2701, 5, 120);
+INSERT IGNORE INTO ST_PortEntryDetail (IdPortEntryDetail, IdPortEntry, Item, OriginalItem, IdPackingType, Quantity, GrossWeightKg,
+  IdShipmentEquipment) VALUES (1601, 1601, 1, 1, 2702, 3, 450, 1601), (1602, 1601, 2, 2, 2701, 5, 120, 1601);
