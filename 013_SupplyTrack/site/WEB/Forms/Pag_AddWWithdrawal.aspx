@@ -48,9 +48,9 @@
     <asp:Label ID="lblLocationNumber" runat="server" />
     <asp:TextBox ID="txtLocationNumber" runat="server" />
     <asp:HiddenField ID="hdnLocationNumber" runat="server" />
-    <asp:Button ID="btnLocationNumber" runat="server" OnClick="btnLocationNumber_Click" />
+    <asp:Button ID="btnLocationNumber" runat="server" OnClick="btnLocationNumber_Click" ValidationGroup="Location" />
     <input type="button" id="btnSearchLocationNumber" runat="server" />
-    <asp:RequiredFieldValidator ID="rfvLocationNumber" runat="server" ControlToValidate="txtLocationNumber" />
+    <asp:RequiredFieldValidator ID="rfvLocationNumber" runat="server" ControlToValidate="txtLocationNumber" ValidationGroup="Location" />
     <asp:RequiredFieldValidator ID="rfvLocation" runat="server" ControlToValidate="txtLocationNumber" />
     <asp:Label ID="lblType" runat="server" />
     <asp:Label ID="lblTypeData" runat="server" />
