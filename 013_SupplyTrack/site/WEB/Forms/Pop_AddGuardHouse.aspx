@@ -10,16 +10,18 @@
     <asp:Button ID="btnClose" runat="server" />
     <asp:Label ID="lblDescriptionEspanish" runat="server" />
     <asp:TextBox ID="txtDescriptionEspanish" runat="server" />
-    <asp:RequiredFieldValidator ID="rfvDescriptionEspanish" runat="server" ControlToValidate="txtDescriptionEspanish" />
+    <asp:RequiredFieldValidator ID="rfvDescriptionEspanish" runat="server" ControlToValidate="txtDescriptionEspanish" ValidationGroup="Apply" />
     <asp:Label ID="lblDescriptionEnglish" runat="server" />
     <asp:TextBox ID="txtDescriptionEnglish" runat="server" />
-    <asp:RequiredFieldValidator ID="rfvDescriptionEnglish" runat="server" ControlToValidate="txtDescriptionEnglish" />
+    <asp:RequiredFieldValidator ID="rfvDescriptionEnglish" runat="server" ControlToValidate="txtDescriptionEnglish" ValidationGroup="Apply" />
     <asp:Button ID="btnSearch" runat="server" OnClick="btnSearch_Click" />
-    <asp:Button ID="btnApply" runat="server" OnClick="btnApply_Click" />
+    <asp:Button ID="btnApply" runat="server" OnClick="btnApply_Click" ValidationGroup="Apply" />
     <asp:Button ID="btnDelete" runat="server" OnClick="btnDelete_Click" />
     <table><tr id="trGridStatus" runat="server"><td></td></tr></table>
     <asp:Label ID="lblTransportEquipment" runat="server" />
-    <asp:GridView ID="grdGuardHouse" runat="server" AutoGenerateColumns="true" />
+    <asp:GridView ID="grdGuardHouse" runat="server" AutoGenerateColumns="false" OnSelectedIndexChanging="grdGuardHouse_SelectedIndexChanging">
+      <Columns><asp:BoundField DataField="IdCatalog" /><asp:CommandField ShowSelectButton="true" /><asp:BoundField DataField="Description" /></Columns>
+    </asp:GridView>
     <asp:Label ID="lblHeaderMessages" runat="server" />
     <asp:HiddenField ID="hdnIdCatalog" runat="server" />
     <ajax:ModalPopupExtender ID="ModalProgress" runat="server" />
