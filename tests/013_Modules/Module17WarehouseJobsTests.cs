@@ -1,0 +1,109 @@
+// Module 17 (warehouse and yard) jobs through the running site, beside Module17WarehouseTests: a warehouse withdrawal opened
+// at PLANTA01 (9003) in Pag_AddWWithdrawal takes placed merchandise (Pop_SearchMerchandiseWWithdrawal) and is closed; the
+// withdrawal search finds the withdrawals holding a line of the part typed; a guard house typed in the yard location's
+// popup is stored in both languages and changed; a storehouse typed in the location's popup (web/forms, where Ubicaciones
+// opens it) is stored, changed in its row and deleted.
+using System.Collections.Generic;
+using System.Text.RegularExpressions;
+using MySqlConnector;
+using SupplyTrack.Tests.Start;
+using Xunit;
+
+namespace SupplyTrack.Tests.Modules
+{
+    [Collection("Site")]
+    public class Module17WarehouseJobsTests
+    {
+        readonly SiteFixture site;
+
+        public Module17WarehouseJobsTests(SiteFixture site)
+        {
+            this.site = site;
+        }
+
+        static object Scalar(string sql)
+        {
+            using (var cn = new MySqlConnection(SiteFixture.Db))
+            {
+                cn.Open();
+                using (var cmd = new MySqlCommand(sql, cn)) return cmd.ExecuteScalar();
+            }
+        }
+
+        [Fact]
+        public void AWithdrawalTakesPlacedMerchandiseAndIsClosed()
+        {
+            Scalar("DELETE FROM ST_WWithdrawal WHERE Number = 'SAL-T17J'");
+            decimal before = (decimal)Scalar("SELECT InStock FROM ST_StorageWMS WHERE IdStorageWMS = 2701");
+            var c = new SiteClient(site);
+            c.Get("/WEB/Forms/Pag_AddWWithdrawal.aspx");
+            c.Post(new Dictionary<string, string> { { "txtLocationNumber", "PLANTA01" }, { "btnLocationNumber", "" } });
+            c.Post(new Dictionary<string, string> { { "txtWWithdrawalNumber", "SAL-T17J" }, { "btnApply", "Apply" } });
+            object id = Scalar("SELECT IdWWithdrawal FROM ST_WWithdrawal WHERE Number = 'SAL-T17J' AND IdLocation = 9003");
+            Assert.NotNull(id);
+
+            var p = new SiteClient(site);
+            p.Get("/WEB/Forms/Pop_SearchMerchandiseWWithdrawal.aspx?IdLocation=9003&IdWWithdrawal=" + id);
+            p.Post(new Dictionary<string, string> { { "btnSearch", "Search" } });
+            string row = "ctl00$ContentPlaceHolder1$grdWithoutMerchandise$" + Regex.Match(p.Html, "grdWithoutMerchandise_(ctl\\d+)_lblIdStorageWMS[^\"]*\">2701<").Groups[1].Value + "$";
+            p.Post(new Dictionary<string, string> { { row + "ckbAdd", "on" }, { row + "txtQuantity", "1" }, { "btnAdd", "Add" } });
+            Assert.Equal(1m, System.Convert.ToDecimal(Scalar("SELECT ShippedQuantity FROM ST_WWithdrawalDetails WHERE IdPart = 901 AND IdWWithdrawal = " + id)));
+            Assert.Equal(before - 1, (decimal)Scalar("SELECT InStock FROM ST_StorageWMS WHERE IdStorageWMS = 2701"));
+
+            c.Get("/WEB/Forms/Pag_AddWWithdrawal.aspx?idWWithdrawal=" + id);
+            Assert.Contains("MP-901", c.Html);
+            c.Post(new Dictionary<string, string> { { "btnCloseWWithdrawal", "Close" } });
+            Assert.Equal("F", Scalar("SELECT Status FROM ST_WWithdrawal WHERE IdWWithdrawal = " + id));
+        }
+
+        [Fact]
+        public void TheWithdrawalSearchFindsThoseHoldingThePartTyped()
+        {
+            var c = new SiteClient(site);
+            c.Get("/WEB/Forms/Pag_SearchWWithdrawal.aspx");
+            c.Post(new Dictionary<string, string> { { "txtPart", "MP-901" }, { "btnPartNumber", "" } });
+            c.Post(new Dictionary<string, string> { { "btnSearch", "Search" } });
+            Assert.Contains("SAL-9101", c.Html);
+            Assert.DoesNotContain("SAL-9102", c.Html);
+        }
+
+        [Fact]
+        public void AGuardHouseIsStoredInBothLanguagesAndChanged()
+        {
+            Scalar("DELETE FROM ST_CatGuardHouse WHERE Descripcion LIKE 'Caseta T17%'");
+            var c = new SiteClient(site);
+            c.Get("/WEB/Forms/Pop_AddGuardHouse.aspx?idLocation=11701");
+            c.Post(new Dictionary<string, string> { { "txtDescriptionEspanish", "Caseta T17" }, { "txtDescriptionEnglish", "Gate T17" }, { "btnApply", "Apply" } });
+            object id = Scalar("SELECT IdCatalog FROM ST_CatGuardHouse WHERE IdLocation = 11701 AND Descripcion = 'Caseta T17' AND Description = 'Gate T17' AND Active = 1");
+            Assert.NotNull(id);
+            Assert.Contains("Gate T17", c.Html);
+
+            string row = Regex.Match(c.Html, "(Select\\$\\d+)[^)]*\\)\">[^<]*</a></td><td>Gate T17</td>").Groups[1].Value;
+            c.Post(new Dictionary<string, string> { { "__EVENTARGUMENT", row } }, "ctl00$ContentPlaceHolder1$grdGuardHouse");
+            Assert.Contains("value=\"Caseta T17\"", c.Html);
+            c.Post(new Dictionary<string, string> { { "txtDescriptionEspanish", "Caseta T17 B" }, { "txtDescriptionEnglish", "Gate T17 B" }, { "btnApply", "Apply" } });
+            Assert.Equal(1L, System.Convert.ToInt64(Scalar("SELECT COUNT(*) FROM ST_CatGuardHouse WHERE IdCatalog = " + id + " AND Descripcion = 'Caseta T17 B' AND Description = 'Gate T17 B'")));
+        }
+
+        [Fact]
+        public void AStorehouseIsStoredChangedAndDeleted()
+        {
+            Scalar("DELETE FROM ST_Storehouse WHERE StorehouseName LIKE 'Almacen T17%'");
+            var c = new SiteClient(site);
+            c.Get("/web/forms/Pop_AddStorehouse.aspx?IdLocation=11702");
+            c.Post(new Dictionary<string, string> { { "txbName", "Almacen T17" }, { "ddlStatus", "2" }, { "btnApply", "Apply" } });
+            object id = Scalar("SELECT IdStorehouse FROM ST_Storehouse WHERE IdLocation = 11702 AND StorehouseName = 'Almacen T17' AND IdStatusWMS = 2");
+            Assert.NotNull(id);
+
+            string edit = Regex.Match(c.Html, "<td>Almacen T17</td><td>[^<]*</td><td><a href=\"[^\"]*(Edit\\$\\d+)").Groups[1].Value;
+            c.Post(new Dictionary<string, string> { { "__EVENTARGUMENT", edit } }, "ctl00$ContentPlaceHolder1$grdStorehouses");
+            string line = Regex.Match(c.Html, "name=\"([^\"]*\\$)txbStoreHouseNameEdit\"").Groups[1].Value;
+            c.Post(new Dictionary<string, string> { { line + "txbStoreHouseNameEdit", "Almacen T17 B" }, { line + "ddlStatusEdit", "3" } }, line + "ctl00");
+            Assert.Equal(1L, System.Convert.ToInt64(Scalar("SELECT COUNT(*) FROM ST_Storehouse WHERE IdStorehouse = " + id + " AND StorehouseName = 'Almacen T17 B' AND IdStatusWMS = 3")));
+
+            string delete = Regex.Match(c.Html, "<td>Almacen T17 B</td><td>[^<]*</td><td>.*?(Delete\\$\\d+)").Groups[1].Value;
+            c.Post(new Dictionary<string, string> { { "__EVENTARGUMENT", delete } }, "ctl00$ContentPlaceHolder1$grdStorehouses");
+            Assert.Equal(0L, System.Convert.ToInt64(Scalar("SELECT COUNT(*) FROM ST_Storehouse WHERE IdStorehouse = " + id)));
+        }
+    }
+}
