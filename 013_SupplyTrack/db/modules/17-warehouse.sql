@@ -57,6 +57,8 @@ CREATE TABLE IF NOT EXISTS ST_YMSLocation (
   ERPCode VARCHAR(50) NULL,
   CanRecive TINYINT(1) NOT NULL DEFAULT 1
 );
+-- a place's full code, its parents' codes before its own (YMSLocationBLL.Insert / Update)
+ALTER TABLE ST_YMSLocation ADD COLUMN IF NOT EXISTS STCode VARCHAR(200) NULL;
 -- The transports (tractor, box, container) that came in with a yard reception (YMSInOutDAL): IdEquipment the type
 -- (ST_CatEquipmentType), Identifier its plates or number, Loaded, and when it went out
 CREATE TABLE IF NOT EXISTS ST_YMSInOut (

@@ -11,12 +11,12 @@
     <asp:Button ID="btnClose" runat="server" />
     <asp:Label ID="lblParentLocation" runat="server" />
     <asp:TextBox ID="txtParentLocation" runat="server" />
-    <asp:RequiredFieldValidator ID="RequiredtxtLocation" runat="server" ControlToValidate="txtParentLocation" />
+    <asp:RequiredFieldValidator ID="RequiredtxtLocation" runat="server" ControlToValidate="txtParentLocation" ValidationGroup="Apply" />
     <asp:Label ID="lblCanReceive" runat="server" />
     <asp:CheckBox ID="chkCanReceive" runat="server" AutoPostBack="true" OnCheckedChanged="chkCanReceive_Click" />
     <asp:Label ID="lblCode" runat="server" />
     <asp:TextBox ID="txtCode" runat="server" />
-    <asp:RequiredFieldValidator ID="RequiredtxtCode" runat="server" ControlToValidate="txtCode" />
+    <asp:RequiredFieldValidator ID="RequiredtxtCode" runat="server" ControlToValidate="txtCode" ValidationGroup="Apply" />
     <asp:Label ID="lblAutomaticGeneration" runat="server" />
     <asp:CheckBox ID="chkAutomaticGeneration" runat="server" AutoPostBack="true" OnCheckedChanged="chkAutomaticGeneration_CheckedChanged" />
     <asp:Label ID="lblERPCode" runat="server" />
@@ -28,23 +28,25 @@
     <asp:TextBox ID="txtRangeB" runat="server" />
     <ajax:MaskedEditExtender ID="vldRangeA" runat="server" TargetControlID="txtRangeA" />
     <ajax:MaskedEditExtender ID="vldRangeB" runat="server" TargetControlID="txtRangeB" />
-    <asp:RequiredFieldValidator ID="rfvRangeA" runat="server" ControlToValidate="txtRangeA" />
-    <asp:RequiredFieldValidator ID="rfvRangeB" runat="server" ControlToValidate="txtRangeB" />
+    <asp:RequiredFieldValidator ID="rfvRangeA" runat="server" ControlToValidate="txtRangeA" ValidationGroup="Copy" />
+    <asp:RequiredFieldValidator ID="rfvRangeB" runat="server" ControlToValidate="txtRangeB" ValidationGroup="Copy" />
     </div>
     <asp:Label ID="lblDescription" runat="server" />
     <asp:TextBox ID="txtDescription" runat="server" />
-    <asp:RequiredFieldValidator ID="RequiredtxtDescription" runat="server" ControlToValidate="txtDescription" />
+    <asp:RequiredFieldValidator ID="RequiredtxtDescription" runat="server" ControlToValidate="txtDescription" ValidationGroup="Apply" />
     <asp:Label ID="lblDefault" runat="server" />
     <asp:CheckBox ID="chkDefault" runat="server" />
     <table><tr id="trStatus" runat="server"><td>
     <asp:Label ID="lblStatus" runat="server" />
     <asp:RadioButtonList ID="rblStatus" runat="server" />
-    <asp:RequiredFieldValidator ID="rfvStatus" runat="server" ControlToValidate="rblStatus" />
+    <asp:RequiredFieldValidator ID="rfvStatus" runat="server" ControlToValidate="rblStatus" ValidationGroup="Apply" />
     </td></tr></table>
-    <asp:Button ID="btnApply" runat="server" OnClick="btnApply_Click" />
-    <asp:Button ID="btnCreateCopy" runat="server" OnClick="btnCreateCopy_Click" />
+    <asp:Button ID="btnApply" runat="server" OnClick="btnApply_Click" ValidationGroup="Apply" />
+    <asp:Button ID="btnCreateCopy" runat="server" OnClick="btnCreateCopy_Click" ValidationGroup="Copy" />
     <asp:Button ID="btnDelete" runat="server" OnClick="btnDelete_Click" />
     <asp:Button ID="btnPostBack" runat="server" OnClick="btnPostBack_Click" />
+    <%-- a node of the tree picked: btnPostBack_Click takes its id --%>
+    <script type="text/javascript">$(document).on('click', '.ob_tree li', function (e) { e.stopPropagation(); __doPostBack('ctl00$ContentPlaceHolder1$btnPostBack', this.id); });</script>
     <asp:Panel ID="pnlTrvLocation" runat="server" />
     <asp:Literal ID="treYMSLocation" runat="server" />
     <table id="tblPartModel" runat="server"><tr><td></td></tr></table>
@@ -59,9 +61,13 @@
     <asp:Label ID="lblHorrors" runat="server" />
     <asp:Label ID="lblTitle1" runat="server" />
     <table><tr id="trModel" runat="server"><td></td></tr></table>
-    <asp:GridView ID="grdModel" runat="server" AutoGenerateColumns="true" />
+    <asp:GridView ID="grdModel" runat="server" AutoGenerateColumns="false">
+      <Columns><asp:BoundField DataField="IdParte" /><asp:BoundField DataField="NumeroParteCompania" /><asp:BoundField DataField="DescParte" /><asp:TemplateField><ItemTemplate><asp:CheckBox ID="chk" runat="server" /></ItemTemplate></asp:TemplateField></Columns>
+    </asp:GridView>
     <table><tr id="trParts" runat="server"><td></td></tr></table>
-    <asp:GridView ID="grdPart" runat="server" AutoGenerateColumns="true" />
+    <asp:GridView ID="grdPart" runat="server" AutoGenerateColumns="false">
+      <Columns><asp:BoundField DataField="IdParte" /><asp:BoundField DataField="NumeroParteCompania" /><asp:BoundField DataField="DescParte" /><asp:TemplateField><ItemTemplate><asp:CheckBox ID="chk" runat="server" /></ItemTemplate></asp:TemplateField></Columns>
+    </asp:GridView>
     <asp:Button ID="btnApplyRel" runat="server" OnClick="btnApplyRel_Click" />
     <asp:Button ID="btnDeleteRel" runat="server" OnClick="btnDeleteRel_Click" />
     <asp:Label ID="lblExceptions" runat="server" />

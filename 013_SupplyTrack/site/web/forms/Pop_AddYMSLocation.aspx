@@ -13,12 +13,12 @@
     <asp:Button ID="btnClose" runat="server" />
     <asp:Label ID="lblParentLocation" runat="server" />
     <asp:TextBox ID="txtParentLocation" runat="server" />
-    <asp:RequiredFieldValidator ID="RequiredtxtLocation" runat="server" ControlToValidate="txtParentLocation" />
+    <asp:RequiredFieldValidator ID="RequiredtxtLocation" runat="server" ControlToValidate="txtParentLocation" ValidationGroup="Apply" />
     <asp:Label ID="lblCanReceive" runat="server" />
     <asp:CheckBox ID="chkCanReceive" runat="server" />
     <asp:Label ID="lblCode" runat="server" />
     <asp:TextBox ID="txtCode" runat="server" />
-    <asp:RequiredFieldValidator ID="RequiredtxtCode" runat="server" ControlToValidate="txtERPCode" />
+    <asp:RequiredFieldValidator ID="RequiredtxtCode" runat="server" ControlToValidate="txtERPCode" ValidationGroup="Apply" />
     <asp:Label ID="lblAutomaticGeneration" runat="server" />
     <asp:Label ID="lblERPCode" runat="server" />
     <asp:TextBox ID="txtERPCode" runat="server" />
@@ -30,18 +30,20 @@
     <asp:TextBox ID="txtRangeB" runat="server" />
     <ajax:MaskedEditExtender ID="vldRangeA" runat="server" TargetControlID="txtRangeA" />
     <ajax:MaskedEditExtender ID="vldRangeB" runat="server" TargetControlID="txtRangeB" />
-    <asp:RequiredFieldValidator ID="rfvRangeA" runat="server" ControlToValidate="txtRangeA" />
-    <asp:RequiredFieldValidator ID="rfvRangeB" runat="server" ControlToValidate="txtRangeB" />
+    <asp:RequiredFieldValidator ID="rfvRangeA" runat="server" ControlToValidate="txtRangeA" ValidationGroup="Copy" />
+    <asp:RequiredFieldValidator ID="rfvRangeB" runat="server" ControlToValidate="txtRangeB" ValidationGroup="Copy" />
     <asp:Label ID="lblDescription" runat="server" />
     <asp:TextBox ID="txtDescription" runat="server" />
-    <asp:RequiredFieldValidator ID="RequiredtxtDescription" runat="server" ControlToValidate="txtDescription" />
-    <asp:Button ID="btnApply" runat="server" OnClick="btnApply_Click" />
-    <asp:Button ID="btnCreateCopy" runat="server" OnClick="btnCreateCopy_Click" />
+    <asp:RequiredFieldValidator ID="RequiredtxtDescription" runat="server" ControlToValidate="txtDescription" ValidationGroup="Apply" />
+    <asp:Button ID="btnApply" runat="server" OnClick="btnApply_Click" ValidationGroup="Apply" />
+    <asp:Button ID="btnCreateCopy" runat="server" OnClick="btnCreateCopy_Click" ValidationGroup="Copy" />
     <asp:Button ID="btnDelete" runat="server" OnClick="btnDelete_Click" />
     <asp:Panel ID="pnlTrvLocation" runat="server" />
     <asp:Literal ID="treYMSLocation" runat="server" />
     <asp:Label ID="lblHeaderMessages" runat="server" />
     <asp:Button ID="btnPostBack" runat="server" OnClick="btnPostBack_Click" />
+    <%-- a node of the tree picked: btnPostBack_Click takes its id --%>
+    <script type="text/javascript">$(document).on('click', '.ob_tree li', function (e) { e.stopPropagation(); __doPostBack('ctl00$ContentPlaceHolder1$btnPostBack', this.id); });</script>
     <asp:HiddenField ID="hdnIdYMSLocation" runat="server" />
     <asp:HiddenField ID="hdnIdYMSCode" runat="server" />
     <asp:HiddenField ID="hdnIsUpdate" runat="server" />
