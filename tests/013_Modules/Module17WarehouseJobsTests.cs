@@ -2,7 +2,8 @@
 // at PLANTA01 (9003) in Pag_AddWWithdrawal takes placed merchandise (Pop_SearchMerchandiseWWithdrawal) and is closed; the
 // withdrawal search finds the withdrawals holding a line of the part typed; a guard house typed in the yard location's
 // popup is stored in both languages and changed; a storehouse typed in the location's popup (web/forms, where Ubicaciones
-// opens it) is stored, changed in its row and deleted.
+// opens it) is stored, changed in its row and deleted; a yard place typed under PATIO01 in its popup is stored with its full
+// code, and a warehouse place picked in ALM01's tree is shown.
 using System.Collections.Generic;
 using System.Text.RegularExpressions;
 using MySqlConnector;
@@ -104,6 +105,28 @@ namespace SupplyTrack.Tests.Modules
             string delete = Regex.Match(c.Html, "<td>Almacen T17 B</td><td>[^<]*</td><td>.*?(Delete\\$\\d+)").Groups[1].Value;
             c.Post(new Dictionary<string, string> { { "__EVENTARGUMENT", delete } }, "ctl00$ContentPlaceHolder1$grdStorehouses");
             Assert.Equal(0L, System.Convert.ToInt64(Scalar("SELECT COUNT(*) FROM ST_Storehouse WHERE IdStorehouse = " + id)));
+        }
+
+        [Fact]
+        public void AYardPlaceTypedUnderTheLocationIsStored()
+        {
+            Scalar("DELETE FROM ST_YMSLocation WHERE Code = 'T17-Y'");
+            var c = new SiteClient(site);
+            c.Get("/web/forms/Pop_AddYMSLocation.aspx?IdLocation=11701");
+            c.Post(new Dictionary<string, string> { { "__EVENTARGUMENT", "11701" } }, "btnPostBack");   // the location's node of the tree
+            c.Post(new Dictionary<string, string> { { "btnNew", "New" } });
+            c.Post(new Dictionary<string, string> { { "chkCanReceive", "on" }, { "txtCode", "T17-Y" }, { "txtERPCode", "ERP-T17Y" }, { "txtDescription", "Cajon T17" }, { "btnApply", "Apply" } });
+            Assert.Equal(1L, System.Convert.ToInt64(Scalar("SELECT COUNT(*) FROM ST_YMSLocation WHERE IdLocation = 11701 AND IdYMSLocationP IS NULL AND Code = 'T17-Y' AND STCode = 'T17-Y' AND ERPCode = 'ERP-T17Y' AND CanRecive = 1")));
+            Assert.Contains("T17-Y", c.Html);
+        }
+
+        [Fact]
+        public void AWarehousePlacePickedInTheTreeIsShown()
+        {
+            var c = new SiteClient(site);
+            c.Get("/web/forms/Pop_AddWMSLocation.aspx?IdLocation=11702");
+            c.Post(new Dictionary<string, string> { { "__EVENTARGUMENT", "11701" } }, "btnPostBack");   // R01-N1's node
+            Assert.Contains("value=\"R01-N1\"", c.Html);
         }
     }
 }
