@@ -32,7 +32,7 @@
     <asp:Label ID="lblReception" runat="server" />
     <asp:TextBox ID="txtReception" runat="server" />
     <asp:Button ID="btnValidateReception" runat="server" OnClick="btnValidateReception_Click" />
-    <input type="button" id="btnSearchReception" runat="server" />
+    <input type="button" id="btnSearchReception" runat="server" onclick="OpenWindowSearchReception()" />
     <asp:HiddenField ID="hdnReceptionId" runat="server" />
     <asp:Label ID="lblType" runat="server" />
     <asp:Label ID="lbl_Type" runat="server" />

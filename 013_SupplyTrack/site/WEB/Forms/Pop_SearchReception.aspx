@@ -5,9 +5,9 @@
 <asp:Content ID="Content1" ContentPlaceHolderID="ContentPlaceHolder1" runat="server">
     <div id="lblTitulo" runat="server"></div>
     <asp:Label ID="lblMessages" runat="server" />
-    <obougrid:Grid ID="grdReception" runat="server" AutoGenerateColumns="false">
+    <obougrid:Grid ID="grdReception" runat="server" AutoGenerateColumns="false" ClientSideEvents-OnClientSelect="onSelectRecordGridObout">
       <Columns>
-        <obougrid:Column DataField="IdReception" />
+        <obougrid:Column DataField="IdReception" Visible="false" />
         <obougrid:Column DataField="Number" />
         <obougrid:Column DataField="Entity" />
         <obougrid:Column DataField="LocationNumber" />
