@@ -49,7 +49,7 @@
     <asp:TextBox ID="txtLocationNumber" runat="server" />
     <asp:HiddenField ID="hdnLocationNumber" runat="server" />
     <asp:Button ID="btnLocationNumber" runat="server" OnClick="btnLocationNumber_Click" ValidationGroup="Location" />
-    <input type="button" id="btnSearchLocationNumber" runat="server" />
+    <input type="button" id="btnSearchLocationNumber" runat="server" onclick="OpenWindowSearchLocationNumber()" />
     <asp:RequiredFieldValidator ID="rfvLocationNumber" runat="server" ControlToValidate="txtLocationNumber" ValidationGroup="Location" />
     <asp:RequiredFieldValidator ID="rfvLocation" runat="server" ControlToValidate="txtLocationNumber" />
     <asp:Label ID="lblType" runat="server" />
@@ -70,7 +70,7 @@
     <asp:Label ID="lblCostCenter" runat="server" />
     <webc:DropDownListEx ID="ddlCostCenter" runat="server" />
     <asp:Button ID="btnValidateCostCenter" runat="server" OnClick="btnValidateCostCenter_Click" />
-    <input type="button" id="btnSearchCostCenter" runat="server" />
+    <input type="button" id="btnSearchCostCenter" runat="server" onclick="OpenWindowCostCenter()" />
     <asp:Label ID="lblCreatedBy" runat="server" />
     <asp:Label ID="lblCreatedByData" runat="server" />
     <asp:Label ID="lblStatus" runat="server" />

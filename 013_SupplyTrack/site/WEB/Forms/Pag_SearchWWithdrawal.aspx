@@ -16,7 +16,7 @@
     <asp:Label ID="lblPart" runat="server" />
     <asp:TextBox ID="txtPart" runat="server" />
     <asp:Button ID="btnPartNumber" runat="server" OnClick="btnPart_Click" ValidationGroup="Part" />
-    <input type="button" id="btnSearchPartNumber" runat="server" />
+    <input type="button" id="btnSearchPartNumber" runat="server" onclick="OpenWindowSearchPart()" />
     <asp:RequiredFieldValidator ID="rfvPartNumber" runat="server" ControlToValidate="txtPart" ValidationGroup="Part" />
     <asp:Label ID="lblPartDescription" runat="server" />
     <asp:HiddenField ID="hdnPart" runat="server" />
@@ -27,14 +27,14 @@
     <asp:Label ID="lblModel" runat="server" />
     <asp:TextBox ID="txtModel" runat="server" />
     <asp:Button ID="btnModel" runat="server" OnClick="btnModel_Click" ValidationGroup="Model" />
-    <input type="button" id="btnSearchModel" runat="server" />
+    <input type="button" id="btnSearchModel" runat="server" onclick="OpenWindowSearchModel()" />
     <asp:RequiredFieldValidator ID="rfvModel" runat="server" ControlToValidate="txtModel" ValidationGroup="Model" />
     <asp:Label ID="lblModelDescription" runat="server" />
     <asp:HiddenField ID="hdnModel" runat="server" />
     <asp:Label ID="lblLocationNumber" runat="server" />
     <asp:TextBox ID="txtLocationNumber" runat="server" />
     <asp:Button ID="btnLocationNumber" runat="server" OnClick="btnLocationNumber_Click" ValidationGroup="Location" />
-    <input type="button" id="btnSearchLocationNumber" runat="server" />
+    <input type="button" id="btnSearchLocationNumber" runat="server" onclick="OpenWindowSearchLocationNumber()" />
     <asp:RequiredFieldValidator ID="rfvLocation" runat="server" ControlToValidate="txtLocationNumber" ValidationGroup="Location" />
     <asp:RequiredFieldValidator ID="rfvLocationNumber" runat="server" ControlToValidate="txtLocationNumber" ValidationGroup="Location" />
     <asp:HiddenField ID="hdnLocationNumber" runat="server" />
@@ -43,7 +43,7 @@
     <asp:Label ID="lblSupplier" runat="server" />
     <asp:TextBox ID="txtSupplier" runat="server" />
     <asp:Button ID="btnSupplier" runat="server" OnClick="btnSupplier_Click" ValidationGroup="Supplier" />
-    <input type="button" id="btnSearchSupplier" runat="server" />
+    <input type="button" id="btnSearchSupplier" runat="server" onclick="OpenWindowSearchSupplier()" />
     <asp:RequiredFieldValidator ID="rfvSupplier" runat="server" ControlToValidate="txtSupplier" ValidationGroup="Supplier" />
     <asp:Label ID="lblSupplierDescription" runat="server" />
     <asp:HiddenField ID="hdnSupplier" runat="server" />
@@ -54,7 +54,7 @@
     <asp:Label ID="lblCustomer" runat="server" />
     <asp:TextBox ID="txtCustomer" runat="server" />
     <asp:Button ID="btnCustomer" runat="server" OnClick="btnCustomer_Click" ValidationGroup="Customer" />
-    <input type="button" id="btnSearchCustomer" runat="server" />
+    <input type="button" id="btnSearchCustomer" runat="server" onclick="OpenWindowSearchCustomer()" />
     <asp:RequiredFieldValidator ID="RrfvCustomer" runat="server" ControlToValidate="txtCustomer" ValidationGroup="Customer" />
     <asp:Label ID="lblCustomerDescription" runat="server" />
     <asp:HiddenField ID="hdnCustomer" runat="server" />

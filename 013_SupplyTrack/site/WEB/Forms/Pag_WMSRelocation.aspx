@@ -15,19 +15,19 @@
     <asp:Label ID="lblPart" runat="server" />
     <asp:TextBox ID="txtPart" runat="server" />
     <asp:Button ID="btnValidatePart" runat="server" OnClick="btnValidatePart_Click" />
-    <input type="button" id="btnSearchPart" runat="server" />
+    <input type="button" id="btnSearchPart" runat="server" onclick="OpenWindowSearchPart()" />
     <asp:HiddenField ID="hdnPartId" runat="server" />
     <asp:Label ID="lblCompanyName" runat="server" />
     <asp:Label ID="lbl_CompanyName" runat="server" />
     <asp:Label ID="lblModel" runat="server" />
     <asp:TextBox ID="txtModel" runat="server" />
     <asp:Button ID="btnValidateModel" runat="server" OnClick="btnValidateModel_Click" />
-    <input type="button" id="btnSearchModel" runat="server" />
+    <input type="button" id="btnSearchModel" runat="server" onclick="OpenWindowSearchModel()" />
     <asp:HiddenField ID="hdnModelId" runat="server" />
     <asp:Label ID="lblLocationNumber" runat="server" />
     <asp:TextBox ID="txtLocationNumber" runat="server" />
     <asp:Button ID="btnValidateLocation" runat="server" OnClick="btnValidateLocation_Click" />
-    <input type="button" id="btnSearchLocation" runat="server" />
+    <input type="button" id="btnSearchLocation" runat="server" onclick="OpenWindowSearchLocation()" />
     <asp:HiddenField ID="hdnDestinationId" runat="server" />
     <asp:Label ID="lblReception" runat="server" />
     <asp:TextBox ID="txtReception" runat="server" />

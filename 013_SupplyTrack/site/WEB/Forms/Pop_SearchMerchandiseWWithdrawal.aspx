@@ -15,9 +15,9 @@
     <div id="divValidateModel" runat="server"></div>
     <asp:Button ID="btnValidateModel" runat="server" OnClick="btnValidateModel_Click" />
     <div id="divSearchPart" runat="server"></div>
-    <input type="button" id="btnSearchPart" runat="server" />
+    <input type="button" id="btnSearchPart" runat="server" onclick="OpenWindowSearchPart()" />
     <div id="divSearchModel" runat="server"></div>
-    <input type="button" id="btnSearchModel" runat="server" />
+    <input type="button" id="btnSearchModel" runat="server" onclick="OpenWindowSearchModel()" />
     <asp:Label ID="lblPartModelDescription" runat="server" />
     <asp:Label ID="lblReception" runat="server" />
     <asp:TextBox ID="txtReception" runat="server" />
@@ -33,9 +33,9 @@
     <div id="divValidateCustomer" runat="server"></div>
     <asp:Button ID="btnValidateCustomer" runat="server" OnClick="btnValidateCustomer_Click" />
     <div id="divSearchSupplier" runat="server"></div>
-    <input type="button" id="btnSearchSupplier" runat="server" />
+    <input type="button" id="btnSearchSupplier" runat="server" onclick="OpenWindowSearchSupplier()" />
     <div id="divSearchCustomer" runat="server"></div>
-    <input type="button" id="btnSearchCustomer" runat="server" />
+    <input type="button" id="btnSearchCustomer" runat="server" onclick="OpenWindowSearchCustomer()" />
     <asp:Label ID="lblSupplierCustomerDescription" runat="server" />
     <asp:Label ID="lblDate" runat="server" />
     <asp:TextBox ID="txtDate" runat="server" />
