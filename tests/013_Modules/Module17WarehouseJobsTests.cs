@@ -3,7 +3,9 @@
 // withdrawal search finds the withdrawals holding a line of the part typed; a guard house typed in the yard location's
 // popup is stored in both languages and changed; a storehouse typed in the location's popup (web/forms, where Ubicaciones
 // opens it) is stored, changed in its row and deleted; a yard place typed under PATIO01 in its popup is stored with its full
-// code, and a warehouse place picked in ALM01's tree is shown.
+// code, and a warehouse place picked in ALM01's tree is shown; the reception search popup (Pag_WMSRelocation's) lists
+// PLANTA01's receptions with their location and who received them, to pick one; the cost center popup answers where
+// Pag_AddWWithdrawal opens it and a cost center picked there is the withdrawal's.
 using System.Collections.Generic;
 using System.Text.RegularExpressions;
 using MySqlConnector;
@@ -127,6 +129,29 @@ namespace SupplyTrack.Tests.Modules
             c.Get("/web/forms/Pop_AddWMSLocation.aspx?IdLocation=11702");
             c.Post(new Dictionary<string, string> { { "__EVENTARGUMENT", "11701" } }, "btnPostBack");   // R01-N1's node
             Assert.Contains("value=\"R01-N1\"", c.Html);
+        }
+
+        [Fact]
+        public void TheReceptionSearchPopupListsTheLocationsReceptions()
+        {
+            var c = new SiteClient(site);
+            c.Get("/WEB/Forms/Pop_SearchReception.aspx?controlClientId=ctl00_ContentPlaceHolder1_btnValidateReception&idLocation=9003");
+            Assert.Matches("REC-2701.*PLANTA01.*admin", c.Html);
+            Assert.Contains("onSelectRecordGridObout", c.Html);
+        }
+
+        [Fact]
+        public void ACostCenterPickedInItsPopupIsTheWithdrawals()
+        {
+            var p = new SiteClient(site);
+            p.Get("/WEB/Forms/Pop_SearchCostCenter.aspx?controlClientId=ctl00_ContentPlaceHolder1_btnValidateCostCenter");
+            Assert.Contains("CC-PROD", p.Html);
+            Assert.Contains("onSelectRecordGridObout", p.Html);
+
+            var c = new SiteClient(site);
+            c.Get("/WEB/Forms/Pag_AddWWithdrawal.aspx");
+            c.Post(new Dictionary<string, string> { { "__EVENTARGUMENT", "11701" } }, "btnValidateCostCenter");
+            Assert.Contains("selected=\"selected\" value=\"11701\"", c.Html);
         }
     }
 }
