@@ -5,7 +5,8 @@
 // opens it) is stored, changed in its row and deleted; a yard place typed under PATIO01 in its popup is stored with its full
 // code, and a warehouse place picked in ALM01's tree is shown; the reception search popup (Pag_WMSRelocation's) lists
 // PLANTA01's receptions with their location and who received them, to pick one; the cost center popup answers where
-// Pag_AddWWithdrawal opens it and a cost center picked there is the withdrawal's.
+// Pag_AddWWithdrawal opens it and a cost center picked there is the withdrawal's; a withdrawal's line and then the
+// withdrawal are deleted, giving the merchandise back to its storage.
 using System.Collections.Generic;
 using System.Text.RegularExpressions;
 using MySqlConnector;
@@ -152,6 +153,34 @@ namespace SupplyTrack.Tests.Modules
             c.Get("/WEB/Forms/Pag_AddWWithdrawal.aspx");
             c.Post(new Dictionary<string, string> { { "__EVENTARGUMENT", "11701" } }, "btnValidateCostCenter");
             Assert.Contains("selected=\"selected\" value=\"11701\"", c.Html);
+        }
+
+        [Fact]
+        public void AWithdrawalsLineAndTheWithdrawalAreDeleted()
+        {
+            Scalar("DELETE FROM ST_WWithdrawal WHERE Number = 'SAL-T17D'");
+            var c = new SiteClient(site);
+            c.Get("/WEB/Forms/Pag_AddWWithdrawal.aspx");
+            c.Post(new Dictionary<string, string> { { "txtLocationNumber", "PLANTA01" }, { "btnLocationNumber", "" } });
+            c.Post(new Dictionary<string, string> { { "txtWWithdrawalNumber", "SAL-T17D" }, { "btnApply", "Apply" } });
+            object id = Scalar("SELECT IdWWithdrawal FROM ST_WWithdrawal WHERE Number = 'SAL-T17D'");
+            decimal before = (decimal)Scalar("SELECT InStock FROM ST_StorageWMS WHERE IdStorageWMS = 2701");
+            var p = new SiteClient(site);
+            p.Get("/WEB/Forms/Pop_SearchMerchandiseWWithdrawal.aspx?IdLocation=9003&IdWWithdrawal=" + id);
+            p.Post(new Dictionary<string, string> { { "btnSearch", "Search" } });
+            string row = "ctl00$ContentPlaceHolder1$grdWithoutMerchandise$" + Regex.Match(p.Html, "grdWithoutMerchandise_(ctl\\d+)_lblIdStorageWMS[^\"]*\">2701<").Groups[1].Value + "$";
+            p.Post(new Dictionary<string, string> { { row + "ckbAdd", "on" }, { row + "txtQuantity", "2" }, { "btnAdd", "Add" } });
+            Assert.Equal(before - 2, (decimal)Scalar("SELECT InStock FROM ST_StorageWMS WHERE IdStorageWMS = 2701"));
+
+            c.Get("/WEB/Forms/Pag_AddWWithdrawal.aspx?idWWithdrawal=" + id);
+            string check = Regex.Match(c.Html, "name=\"([^\"]*grdDelete[^\"]*chkDelete)\"").Groups[1].Value;
+            c.Post(new Dictionary<string, string> { { check, "on" }, { "btnDeleteDetail", "Delete" } });
+            Assert.Equal(0L, System.Convert.ToInt64(Scalar("SELECT COUNT(*) FROM ST_WWithdrawalDetails WHERE IdWWithdrawal = " + id)));
+            Assert.Equal(before, (decimal)Scalar("SELECT InStock FROM ST_StorageWMS WHERE IdStorageWMS = 2701"));
+
+            c.Get("/WEB/Forms/Pag_AddWWithdrawal.aspx?idWWithdrawal=" + id);
+            c.Post(new Dictionary<string, string> { { "btnDeleteWWithdrawal", "Delete" } });
+            Assert.Equal(0L, System.Convert.ToInt64(Scalar("SELECT COUNT(*) FROM ST_WWithdrawal WHERE IdWWithdrawal = " + id)));
         }
     }
 }
