@@ -48,9 +48,9 @@
     <asp:Label ID="lblLocationNumber" runat="server" />
     <asp:TextBox ID="txtLocationNumber" runat="server" />
     <asp:HiddenField ID="hdnLocationNumber" runat="server" />
-    <asp:Button ID="btnLocationNumber" runat="server" OnClick="btnLocationNumber_Click" />
-    <input type="button" id="btnSearchLocationNumber" runat="server" />
-    <asp:RequiredFieldValidator ID="rfvLocationNumber" runat="server" ControlToValidate="txtLocationNumber" />
+    <asp:Button ID="btnLocationNumber" runat="server" OnClick="btnLocationNumber_Click" ValidationGroup="Location" />
+    <input type="button" id="btnSearchLocationNumber" runat="server" onclick="OpenWindowSearchLocationNumber()" />
+    <asp:RequiredFieldValidator ID="rfvLocationNumber" runat="server" ControlToValidate="txtLocationNumber" ValidationGroup="Location" />
     <asp:RequiredFieldValidator ID="rfvLocation" runat="server" ControlToValidate="txtLocationNumber" />
     <asp:Label ID="lblType" runat="server" />
     <asp:Label ID="lblTypeData" runat="server" />
@@ -70,7 +70,7 @@
     <asp:Label ID="lblCostCenter" runat="server" />
     <webc:DropDownListEx ID="ddlCostCenter" runat="server" />
     <asp:Button ID="btnValidateCostCenter" runat="server" OnClick="btnValidateCostCenter_Click" />
-    <input type="button" id="btnSearchCostCenter" runat="server" />
+    <input type="button" id="btnSearchCostCenter" runat="server" onclick="OpenWindowCostCenter()" />
     <asp:Label ID="lblCreatedBy" runat="server" />
     <asp:Label ID="lblCreatedByData" runat="server" />
     <asp:Label ID="lblStatus" runat="server" />
@@ -87,7 +87,7 @@
         <asp:BoundField DataField="IdPackinglist" />
         <asp:BoundField DataField="EquipmentNumber" />
         <asp:TemplateField><ItemTemplate><asp:GridView ID="grdDetails" runat="server" AutoGenerateColumns="false" DataSource='<%# Eval("LstWWithdrawalDetails") %>' OnRowDataBound="grdDetails_RowDataBound"><Columns><asp:BoundField DataField="Item" /><asp:BoundField DataField="PartModelNumber" /><asp:BoundField DataField="PartModelDescription" /><asp:BoundField DataField="SupplierCustomer" /><asp:BoundField DataField="RequiredQuantity" /><asp:BoundField DataField="ShippedQuantity" /><asp:TemplateField><ItemTemplate><asp:Label ID="lblPendingQuantity" runat="server" Text='<%# Eval("PendingQuantity") %>' /></ItemTemplate></asp:TemplateField></Columns></asp:GridView></ItemTemplate></asp:TemplateField>
-        <asp:TemplateField><ItemTemplate><asp:CheckBox ID="chkDelete" runat="server" /><asp:Button ID="btnSeeDetails" runat="server" /><asp:Label ID="lblContentComments" runat="server" /><asp:Label ID="lblComments" runat="server" /><asp:Button ID="btnComments" runat="server" /><asp:Panel ID="pnlComments" runat="server" /><asp:Label ID="lblPendingQuantity" runat="server" /><asp:Label ID="lblRequiredQuantity" runat="server" /><asp:TextBox ID="txtRequiredQuantity" runat="server" /><asp:GridView ID="grdDelete" runat="server" AutoGenerateColumns="false"><Columns><asp:TemplateField><ItemTemplate></ItemTemplate></asp:TemplateField></Columns></asp:GridView></ItemTemplate></asp:TemplateField>
+        <asp:TemplateField><ItemTemplate><asp:CheckBox ID="chkDelete" runat="server" /><asp:Button ID="btnSeeDetails" runat="server" /><asp:Label ID="lblContentComments" runat="server" /><asp:Label ID="lblComments" runat="server" /><asp:Button ID="btnComments" runat="server" /><asp:Panel ID="pnlComments" runat="server" /><asp:Label ID="lblPendingQuantity" runat="server" /><asp:Label ID="lblRequiredQuantity" runat="server" /><asp:TextBox ID="txtRequiredQuantity" runat="server" /><asp:GridView ID="grdDelete" runat="server" AutoGenerateColumns="false" DataSource='<%# Eval("LstWWithdrawalDetails") %>'><Columns><asp:BoundField DataField="IdWWithdrawalDetail" /><asp:TemplateField><ItemTemplate><asp:CheckBox ID="chkDelete" runat="server" /></ItemTemplate></asp:TemplateField></Columns></asp:GridView></ItemTemplate></asp:TemplateField>
         <asp:TemplateField />
         <asp:TemplateField><ItemTemplate><asp:GridView ID="grdSeeComments" runat="server" AutoGenerateColumns="false" OnRowDataBound="grdSeeComments_RowDataBound"><Columns><asp:TemplateField><ItemTemplate></ItemTemplate></asp:TemplateField></Columns></asp:GridView></ItemTemplate></asp:TemplateField>
         <asp:TemplateField><ItemTemplate><asp:GridView ID="grdSee" runat="server" AutoGenerateColumns="false"><Columns><asp:TemplateField><ItemTemplate></ItemTemplate></asp:TemplateField></Columns></asp:GridView><asp:GridView ID="grdEditar" runat="server" AutoGenerateColumns="false" OnRowDataBound="grdEditar_RowDataBound"><Columns><asp:TemplateField><ItemTemplate></ItemTemplate></asp:TemplateField></Columns></asp:GridView></ItemTemplate></asp:TemplateField>
