@@ -305,7 +305,7 @@ namespace SupplyTrack.WEB.Forms
                             objBLLPackIssue.InsertPackageIssueDetail(objPackIssue);
 
                             ScriptManager.RegisterStartupScript(this.Page, this.Page.ClientScript.GetType(), "SelectDetail"
-                            , "javascript:Sent()", true);
+                            , "javascript:Sent();", true);
                         }
 
 
@@ -315,7 +315,7 @@ namespace SupplyTrack.WEB.Forms
                     else
                     {
                         ScriptManager.RegisterStartupScript(this.Page, this.Page.ClientScript.GetType(), "SelectDetail"
-                        , "javascript:SelectDetail()", true);
+                        , "javascript:SelectDetail();", true);
                     }
 
 
@@ -326,7 +326,7 @@ namespace SupplyTrack.WEB.Forms
             }
             else
             {
-                ScriptManager.RegisterStartupScript(this.Page, this.Page.ClientScript.GetType(), "selectIssue", "javascript:SelectIssues()", true);
+                ScriptManager.RegisterStartupScript(this.Page, this.Page.ClientScript.GetType(), "selectIssue", "javascript:SelectIssues();", true);
             }
             
         }
