@@ -15,14 +15,14 @@
     <asp:Label ID="lblPart" runat="server" />
     <asp:TextBox ID="txtPart" runat="server" />
     <asp:Button ID="btnValidatePart" runat="server" OnClick="btnValidatePart_Click" />
-    <input type="button" id="btnSearchPart" runat="server" onclick="OpenWindowSearchPart()" />
+    <input type="button" id="btnSearchPart" runat="server" disabled="disabled" onclick="OpenWindowSearchPart()" />
     <asp:HiddenField ID="hdnPartId" runat="server" />
     <asp:Label ID="lblCompanyName" runat="server" />
     <asp:Label ID="lbl_CompanyName" runat="server" />
     <asp:Label ID="lblModel" runat="server" />
     <asp:TextBox ID="txtModel" runat="server" />
     <asp:Button ID="btnValidateModel" runat="server" OnClick="btnValidateModel_Click" />
-    <input type="button" id="btnSearchModel" runat="server" onclick="OpenWindowSearchModel()" />
+    <input type="button" id="btnSearchModel" runat="server" disabled="disabled" onclick="OpenWindowSearchModel()" />
     <asp:HiddenField ID="hdnModelId" runat="server" />
     <asp:Label ID="lblLocationNumber" runat="server" />
     <asp:TextBox ID="txtLocationNumber" runat="server" />
@@ -32,7 +32,7 @@
     <asp:Label ID="lblReception" runat="server" />
     <asp:TextBox ID="txtReception" runat="server" />
     <asp:Button ID="btnValidateReception" runat="server" OnClick="btnValidateReception_Click" />
-    <input type="button" id="btnSearchReception" runat="server" onclick="OpenWindowSearchReception()" />
+    <input type="button" id="btnSearchReception" runat="server" disabled="disabled" onclick="OpenWindowSearchReception()" />
     <asp:HiddenField ID="hdnReceptionId" runat="server" />
     <asp:Label ID="lblType" runat="server" />
     <asp:Label ID="lbl_Type" runat="server" />
