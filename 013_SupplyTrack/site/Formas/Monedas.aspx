@@ -39,7 +39,7 @@
     <div id="EncabezadoGrid" runat="server"></div>
     <asp:DataGrid ID="grdMonedas" runat="server" AutoGenerateColumns="false" DataKeyField="IdCatalogo" OnSelectedIndexChanged="grdMonedas_SelectedIndexChanged" OnItemCreated="grdMonedas_ItemCreated">
         <Columns>
-            <asp:ButtonColumn CommandName="Select" />
+            <asp:TemplateColumn><ItemTemplate><asp:LinkButton runat="server" CommandName="Select" CausesValidation="false" /></ItemTemplate></asp:TemplateColumn>
             <asp:BoundColumn DataField="Nombre" />
             <asp:BoundColumn DataField="Name" />
             <asp:BoundColumn DataField="Descripcion" />
