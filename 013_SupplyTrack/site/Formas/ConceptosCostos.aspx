@@ -28,11 +28,11 @@
     <asp:Label ID="lblResultado" runat="server" />
     <div id="lblProceso" runat="server"></div>
     <table id="tblEncabezado" runat="server"><tr><td></td></tr></table>
-    <asp:DataGrid ID="grdConceptos" runat="server" AutoGenerateColumns="false" DataKeyField="Id" OnSelectedIndexChanged="grdConceptos_SelectedIndexChanged">
+    <asp:DataGrid ID="grdConceptos" runat="server" AutoGenerateColumns="false" DataKeyField="IdCatalogo" OnSelectedIndexChanged="grdConceptos_SelectedIndexChanged">
         <Columns>
-            <asp:ButtonColumn CommandName="Select" />
-            <asp:BoundColumn DataField="Tipo" />
-            <asp:BoundColumn DataField="Tipo" />
+            <asp:TemplateColumn><ItemTemplate><asp:LinkButton runat="server" CommandName="Select" CausesValidation="false" /></ItemTemplate></asp:TemplateColumn>
+            <asp:BoundColumn DataField="StringVar1" />
+            <asp:TemplateColumn><ItemTemplate><%# DescripcionTipo(Eval("StringVar1")) %></ItemTemplate></asp:TemplateColumn>
             <asp:BoundColumn DataField="Nombre" />
             <asp:BoundColumn DataField="Name" />
             <asp:BoundColumn DataField="Descripcion" />
