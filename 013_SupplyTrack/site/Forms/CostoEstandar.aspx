@@ -44,7 +44,7 @@
     <div id="EncabezadoGrid" runat="server"></div>
     <asp:DataGrid ID="grdCostosEstandar" runat="server" AutoGenerateColumns="false" OnSelectedIndexChanged="grdCostosEstandar_SelectedIndexChanged">
         <Columns>
-            <asp:ButtonColumn CommandName="Select" />
+            <asp:TemplateColumn><ItemTemplate><asp:LinkButton runat="server" CommandName="Select" CausesValidation="false" /></ItemTemplate></asp:TemplateColumn>
             <asp:BoundColumn DataField="IdCostoEstandar" />
             <asp:BoundColumn DataField="CostoEstandar" />
             <asp:BoundColumn DataField="VigenciaIni" />
