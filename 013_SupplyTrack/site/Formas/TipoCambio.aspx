@@ -44,7 +44,7 @@
     <asp:DataGrid ID="grdTipoCambio" runat="server" AutoGenerateColumns="false" DataKeyField="IdTipoCambio" AllowPaging="true" PageSize="10"
         OnSelectedIndexChanged="grdTipoCambio_SelectedIndexChanged" OnItemCreated="grdTipoCambio_ItemCreated">
         <Columns>
-            <asp:ButtonColumn CommandName="Select" />
+            <asp:TemplateColumn><ItemTemplate><asp:LinkButton runat="server" CommandName="Select" CausesValidation="false" /></ItemTemplate></asp:TemplateColumn>
             <asp:BoundColumn DataField="IdMonedaOrigen" Visible="false" />
             <asp:BoundColumn DataField="MonedaOrigen" />
             <asp:BoundColumn DataField="IdMonedaDestino" Visible="false" />

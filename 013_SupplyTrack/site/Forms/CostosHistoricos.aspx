@@ -39,7 +39,7 @@
     <div id="EncabezadoGrid" runat="server"></div>
     <asp:DataGrid ID="grdCostosHistoricos" runat="server" AutoGenerateColumns="false" OnSelectedIndexChanged="grdCostosHistoricos_SelectedIndexChanged">
         <Columns>
-            <asp:ButtonColumn CommandName="Select" />
+            <asp:TemplateColumn><ItemTemplate><asp:LinkButton runat="server" CommandName="Select" CausesValidation="false" /></ItemTemplate></asp:TemplateColumn>
             <asp:BoundColumn DataField="IdCostoHistorico" />
             <asp:BoundColumn DataField="Entidad" />
             <asp:BoundColumn DataField="VigenciaIni" />

@@ -62,7 +62,7 @@
         <asp:DataGrid ID="grdCuentas" runat="server" AutoGenerateColumns="false" DataKeyField="IdCuenta"
             OnSelectedIndexChanged="grdCuentas_SelectedIndexChanged" OnItemCreated="grdCuentas_ItemCreated">
             <Columns>
-                <asp:ButtonColumn CommandName="Select" Text="&gt;" />
+                <asp:TemplateColumn><ItemTemplate><asp:LinkButton runat="server" CommandName="Select" Text="&gt;" CausesValidation="false" /></ItemTemplate></asp:TemplateColumn>
                 <asp:BoundColumn DataField="IdBanco" Visible="false" />
                 <asp:BoundColumn DataField="Banco" />
                 <asp:BoundColumn DataField="Sucursal" />
@@ -87,7 +87,7 @@
             </Columns>
         </asp:DataGrid>
     </td></tr></table>
-    </ContentTemplate></asp:UpdatePanel>
+    </ContentTemplate><Triggers><asp:PostBackTrigger ControlID="grdCuentas" /></Triggers></asp:UpdatePanel>
 </form>
 </body>
 </html>
