@@ -967,3 +967,18 @@ INSERT IGNORE INTO ST_SerialNumberActivosFijos (IdSerialNumber, IdFactura, IdDet
 INSERT IGNORE INTO ST_TagNumberXSerialNumberActivosFijos (IdTagNumberXSerialNumber, IdSerialNumber, IdDetalleFactura, TagNumber, Location, Comments) VALUES
   (1921, 1921, 1921, 'AF-0001', 'Nave 1', NULL),
   (1922, NULL, 1921, 'AF-0002', 'Nave 2', 'Sin número de serie');
+
+-- Pag_ConsumerPriceIndex (ConsumerPriceIndexDAL): a country's consumer price index of a month, with its surcharge and
+-- extension; one a country and month
+CREATE TABLE IF NOT EXISTS ST_ConsumerPriceIndex (
+  IdConsumerPriceIndex INT NOT NULL AUTO_INCREMENT PRIMARY KEY,
+  IdCountry INT NOT NULL,               -- GT_CATALOGOS domain 1
+  Month INT NOT NULL,
+  Year INT NOT NULL,
+  Value DECIMAL(18,6) NOT NULL,
+  Surcharge DECIMAL(18,6) NOT NULL,
+  Extension DECIMAL(18,6) NULL,
+  UNIQUE KEY UQ_ConsumerPriceIndex (IdCountry, Year, Month)
+);
+INSERT IGNORE INTO ST_ConsumerPriceIndex (IdConsumerPriceIndex, IdCountry, Month, Year, Value, Surcharge, Extension) VALUES
+  (1901, 1, 1, 2026, 140.405000, 0.550000, NULL), (1902, 1, 2, 2026, 140.913000, 0.550000, NULL);

@@ -21,9 +21,11 @@
     <asp:Button ID="btnSearch" runat="server" CausesValidation="false" OnClick="action_search" />
     <asp:Button ID="btnApply" runat="server" OnClick="action_apply" />
     <asp:Button ID="btnApply2" runat="server" OnClick="action_apply2" />
-    <asp:Button ID="btnDelete" runat="server" CausesValidation="false" />
+    <asp:Button ID="btnDelete" runat="server" CausesValidation="false" OnClientClick="__doPostBack('', 'action_delete'); return false;" />
     <asp:Panel ID="pnlResults" runat="server" />
     <asp:Label ID="lblResultsCount" runat="server" />
-    <asp:GridView ID="grdResults" runat="server" AutoGenerateColumns="true" OnRowCommand="grdResults_RowCommand" />
+    <asp:GridView ID="grdResults" runat="server" AutoGenerateColumns="true" OnRowCommand="grdResults_RowCommand">
+        <Columns><asp:TemplateField><ItemTemplate><asp:LinkButton runat="server" CommandName="action_edit" CommandArgument='<%# Eval("IdConsumerPriceIndex") %>' CausesValidation="false" Text="<%$ Resources:SupplyTrack, Edit %>" /></ItemTemplate></asp:TemplateField></Columns>
+    </asp:GridView>
     <asp:Label ID="lblErrorMessage" runat="server" />
 </asp:Content>
