@@ -1,0 +1,142 @@
+// Module 19's jobs through the running site, beyond Module19AccountingTests: a currency picked in Monedas is changed and
+// given a country; a cost concept typed into ConceptosCostos is listed and picked; a standard cost picked in
+// CostoEstandar is changed; an account picked in CuentasBancarias fills its fields; a consumer price index is added,
+// picked, changed and deleted in Pag_ConsumerPriceIndex.
+using System;
+using System.Collections.Generic;
+using System.Text.RegularExpressions;
+using MySqlConnector;
+using SupplyTrack.Tests.Start;
+using Xunit;
+
+namespace SupplyTrack.Tests.Modules
+{
+    [Collection("Site")]
+    public class Module19AccountingJobsTests
+    {
+        readonly SiteFixture site;
+
+        public Module19AccountingJobsTests(SiteFixture site)
+        {
+            this.site = site;
+        }
+
+        static object Scalar(string sql)
+        {
+            using (var cn = new MySqlConnection(SiteFixture.Db))
+            {
+                cn.Open();
+                using (var cmd = new MySqlCommand(sql, cn)) return cmd.ExecuteScalar();
+            }
+        }
+
+        /// <summary>The event target of the first postback link in the grid (its rows' pick links).</summary>
+        static string Link(string html, string grid)
+        {
+            return Regex.Match(html, "__doPostBack\\((?:&#39;|')([^&']*" + grid + "[^&']*)(?:&#39;|')").Groups[1].Value;
+        }
+
+        [Fact]
+        public void ACurrencyPickedInMonedasIsChangedAndGivenACountry()
+        {
+            string name = "Moneda " + DateTime.Now.Ticks % 1000000;
+            var c = new SiteClient(site);
+            c.Get("/Formas/Monedas.aspx");
+            c.Post(new Dictionary<string, string> { { "txtNombre", name }, { "txtDescripcion", "Moneda de prueba" }, { "txtName", name },
+                { "txtDescription", "Test currency" }, { "txtISO3", "XTQ" }, { "chkActivo", "on" }, { "btnAplicar", "x" } });
+            object id = Scalar("SELECT IdCatalogo FROM GT_Catalogos WHERE IdDominio = 2 AND Nombre = '" + name + "'");
+            Assert.NotNull(id);
+            try
+            {
+                c.Get("/Formas/Monedas.aspx");
+                c.Post(new Dictionary<string, string> { { "txtNombre", name }, { "btnBuscar", "x" } });
+                c.Post(new Dictionary<string, string>(), Link(c.Html, "grdMonedas"));
+                Assert.Contains("value=\"XTQ\"", c.Html);
+                c.Post(new Dictionary<string, string> { { "lstPaises", "1" }, { "btnAgregarPais", "x" } });
+                c.Post(new Dictionary<string, string> { { "txtDescripcion", "Moneda cambiada" }, { "btnAplicar", "x" } });
+                Assert.Equal("Moneda cambiada", Scalar("SELECT Descripcion FROM GT_Catalogos WHERE IdCatalogo = " + id));
+                Assert.Equal(1L, Convert.ToInt64(Scalar("SELECT COUNT(*) FROM GT_RelacionCatalogos WHERE IdCatalogoP = " + id + " AND IdCatalogoH = 1")));
+            }
+            finally
+            {
+                Scalar("DELETE FROM GT_RelacionCatalogos WHERE IdCatalogoP = " + id + "; DELETE FROM GT_Catalogos WHERE IdCatalogo = " + id);
+            }
+        }
+
+        [Fact]
+        public void ACostConceptTypedIsListedAndPicked()
+        {
+            string name = "Concepto " + DateTime.Now.Ticks % 1000000;
+            var c = new SiteClient(site);
+            c.Get("/Formas/ConceptosCostos.aspx");
+            c.Post(new Dictionary<string, string> { { "cboTipo", "VA" }, { "txtNombre", name }, { "txtName", name }, { "txtDescripcion", "Flete de prueba" },
+                { "txtDescription", "Test freight" }, { "btnAplicar", "x" } });
+            try
+            {
+                Assert.Equal("VA", Scalar("SELECT StringVar1 FROM GT_Catalogos WHERE IdDominio = 62 AND Nombre = '" + name + "'"));
+                Assert.Contains("Test freight", c.Html);
+                c.Post(new Dictionary<string, string> { { "txtName", "" }, { "txtDescripcion", "" }, { "txtDescription", "" } }, Link(c.Html, "grdConceptos"));
+                Assert.Contains("value=\"Flete de prueba\"", c.Html);
+            }
+            finally
+            {
+                Scalar("DELETE FROM GT_Catalogos WHERE IdDominio = 62 AND Nombre = '" + name + "'");
+            }
+        }
+
+        [Fact]
+        public void AStandardCostPickedIsChanged()
+        {
+            var c = new SiteClient(site);
+            c.Get("/Forms/CostoEstandar.aspx?IdParte=901");
+            c.Post(new Dictionary<string, string>(), Regex.Match(c.Html, "__doPostBack\\((?:&#39;|')([^&']*grdCostosEstandar\\$ctl02[^&']*)").Groups[1].Value);
+            Assert.Contains("value=\"1902\"", c.Html);
+            try
+            {
+                c.Post(new Dictionary<string, string> { { "txtCostoEstandar", "12.80" }, { "btnAplicar", "x" } });
+                Assert.Equal(12.8m, Convert.ToDecimal(Scalar("SELECT Costo FROM GT_CostoEstandar WHERE IdCostoEstandar = 1902")));
+            }
+            finally
+            {
+                Scalar("UPDATE GT_CostoEstandar SET Costo = 12.75 WHERE IdCostoEstandar = 1902");
+            }
+        }
+
+        [Fact]
+        public void ABankAccountPickedFillsItsFields()
+        {
+            var c = new SiteClient(site);
+            c.Get("/Forms/CuentasBancarias.aspx?IdEntidad=1&Master=normal");
+            c.Post(new Dictionary<string, string>(), Regex.Match(c.Html, "__doPostBack\\((?:&#39;|')([^&']*grdCuentas[^&']*)(?:&#39;|')(?:(?!</tr>).)*9876543210",
+                RegexOptions.Singleline).Groups[1].Value);
+            Assert.Contains("value=\"9876543210\"", c.Html);
+            Assert.Contains("Autorizaciones.aspx?IdCuenta=1902", c.Html);
+        }
+
+        [Fact]
+        public void AConsumerPriceIndexIsAddedPickedChangedAndDeleted()
+        {
+            int year = 2100 + (int)(DateTime.Now.Ticks % 800);
+            const string kept = "SELECT IdConsumerPriceIndex FROM ST_ConsumerPriceIndex WHERE IdCountry = 1 AND Month = 3 AND Year = ";
+            var c = new SiteClient(site);
+            c.Get("/WEB/Forms/Pag_ConsumerPriceIndex.aspx");
+            c.Post(new Dictionary<string, string> { { "btnNew", "x" } });
+            c.Post(new Dictionary<string, string> { { "cmbCountry", "1" }, { "ctlMonthYear$ddlMonth", "3" }, { "ctlMonthYear$txtYear", year.ToString() },
+                { "ctlValue$textbox", "141.25" }, { "ctlSurcharge$textbox", "0.55" }, { "btnApply2", "x" } });
+            object id = Scalar(kept + year);
+            Assert.NotNull(id);
+            try
+            {
+                c.Post(new Dictionary<string, string>(), Link(c.Html, "grdResults"));
+                c.Post(new Dictionary<string, string> { { "ctlValue$textbox", "141.75" }, { "btnApply", "x" } });
+                Assert.Equal(141.75m, Convert.ToDecimal(Scalar("SELECT Value FROM ST_ConsumerPriceIndex WHERE IdConsumerPriceIndex = " + id)));
+                c.Post(new Dictionary<string, string> { { "__EVENTARGUMENT", "action_delete" } });
+                Assert.Null(Scalar(kept + year));
+            }
+            finally
+            {
+                Scalar("DELETE FROM ST_ConsumerPriceIndex WHERE Year = " + year);
+            }
+        }
+    }
+}
