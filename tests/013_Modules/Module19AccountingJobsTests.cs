@@ -1,7 +1,8 @@
 // Module 19's jobs through the running site, beyond Module19AccountingTests: a currency picked in Monedas is changed and
 // given a country; a cost concept typed into ConceptosCostos is listed and picked; a standard cost picked in
 // CostoEstandar is changed; an account picked in CuentasBancarias fills its fields; a consumer price index is added,
-// picked, changed and deleted in Pag_ConsumerPriceIndex.
+// picked, changed and deleted in Pag_ConsumerPriceIndex; the cost structure of a historic cost (EstructuraCostos) offers
+// the cost concepts of the type picked and keeps one added.
 using System;
 using System.Collections.Generic;
 using System.Text.RegularExpressions;
@@ -136,6 +137,27 @@ namespace SupplyTrack.Tests.Modules
             finally
             {
                 Scalar("DELETE FROM ST_ConsumerPriceIndex WHERE Year = " + year);
+            }
+        }
+
+        [Fact]
+        public void TheCostStructureOffersTheConceptsOfTheTypePickedAndKeepsOne()
+        {
+            var c = new SiteClient(site);
+            c.Get("/Forms/EstructuraCostos.aspx?IdCostoHistorico=1901&Parte=MP-901&Vigencia=01/01/2026-03/31/2026&ValorModelo=12.5");
+            c.Post(new Dictionary<string, string> { { "cboTipo", "VA" } }, "cboTipo");
+            string offered = Regex.Match(c.Html, "name=\"cboConcepto\".*?</select>", RegexOptions.Singleline).Value;
+            Assert.Contains("value=\"1953\"", offered);
+            Assert.DoesNotContain("value=\"1951\"", offered);   // a material value concept
+            Assert.DoesNotContain("value=\"102\"", offered);    // a unit of measure
+            try
+            {
+                c.Post(new Dictionary<string, string> { { "cboConcepto", "1954" }, { "txtImporte", "1.25" }, { "btnAplicar", "x" } });
+                Assert.Equal(1.25m, Convert.ToDecimal(Scalar("SELECT Importe FROM GT_EstructuraCostos WHERE IdCostoHistorico = 1901 AND IdConcepto = 1954")));
+            }
+            finally
+            {
+                Scalar("DELETE FROM GT_EstructuraCostos WHERE IdCostoHistorico = 1901 AND IdConcepto = 1954");
             }
         }
     }

@@ -17,15 +17,15 @@ namespace SupplyTrack.Objects
     /// <summary>The origin tables (IdDetalleTablaOrigen, the "Tipo" of Imagenes.aspx) that images are attached to, in the
     /// order of the roles that guard them (1278..1293: purchase order, invoice, part, transaction, [1285], documents,
     /// taxes, credit request, returns, credit notes, SupplyTrack invoice and its detail). CatalogoEstructuraCostos, the
-    /// cost-structure concepts catalog EstructuraCostos.aspx lists by its domain, takes the free place 5. No file gives
-    /// the numbers: they are chosen in this order.</summary>
+    /// cost-structure concepts catalog EstructuraCostos.aspx lists by its domain, is the domain ConceptosCostos keeps
+    /// them in (62). No file gives the other numbers: they are chosen in this order.</summary>
     public enum DetallesTablasOrigen
     {
         OrdenCompra = 1,
         Factura = 2,
         Parte = 3,
         Transaccion = 4,
-        CatalogoEstructuraCostos = 5,
+        CatalogoEstructuraCostos = 62,
         Documentos = 6,
         Impuestos = 7,
         SolicitudCredito = 8,

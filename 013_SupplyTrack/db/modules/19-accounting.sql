@@ -505,14 +505,14 @@ CREATE TABLE IF NOT EXISTS GT_CostoHistorico (
 CREATE TABLE IF NOT EXISTS GT_EstructuraCostos (
   IdEstructuraCostos INT AUTO_INCREMENT PRIMARY KEY,
   IdCostoHistorico INT NOT NULL,        -- GT_CostoHistorico
-  IdConcepto INT NOT NULL,              -- GT_CATALOGOS domain 5
+  IdConcepto INT NOT NULL,              -- GT_CATALOGOS domain 62
   Importe DECIMAL(18,5) NOT NULL
 );
 INSERT IGNORE INTO GT_CATALOGOS (IdCatalogo, IdDominio, Codigo, Nombre, Name, StringVar1, Activo) VALUES
-  (1951, 5, 'MP', 'Materia prima', 'Raw material', 'VM', 1),
-  (1952, 5, 'EMP', 'Empaque', 'Packing', 'VM', 1),
-  (1953, 5, 'MO', 'Mano de obra', 'Labor', 'VA', 1),
-  (1954, 5, 'GI', 'Gastos indirectos', 'Overhead', 'VA', 1);
+  (1951, 62, 'MP', 'Materia prima', 'Raw material', 'VM', 1),
+  (1952, 62, 'EMP', 'Empaque', 'Packing', 'VM', 1),
+  (1953, 62, 'MO', 'Mano de obra', 'Labor', 'VA', 1),
+  (1954, 62, 'GI', 'Gastos indirectos', 'Overhead', 'VA', 1);
 INSERT IGNORE INTO GT_CostoEstandar (IdCostoEstandar, IdParte, Costo, VigenciaIni, VigenciaFin, IdMoneda) VALUES
   (1901, 901, 12.40, '2026-01-01', '2026-06-30', 1902),
   (1902, 901, 12.75, '2026-07-01', '2026-12-31', 1902);
