@@ -505,14 +505,14 @@ CREATE TABLE IF NOT EXISTS GT_CostoHistorico (
 CREATE TABLE IF NOT EXISTS GT_EstructuraCostos (
   IdEstructuraCostos INT AUTO_INCREMENT PRIMARY KEY,
   IdCostoHistorico INT NOT NULL,        -- GT_CostoHistorico
-  IdConcepto INT NOT NULL,              -- GT_CATALOGOS domain 5
+  IdConcepto INT NOT NULL,              -- GT_CATALOGOS domain 62
   Importe DECIMAL(18,5) NOT NULL
 );
 INSERT IGNORE INTO GT_CATALOGOS (IdCatalogo, IdDominio, Codigo, Nombre, Name, StringVar1, Activo) VALUES
-  (1951, 5, 'MP', 'Materia prima', 'Raw material', 'VM', 1),
-  (1952, 5, 'EMP', 'Empaque', 'Packing', 'VM', 1),
-  (1953, 5, 'MO', 'Mano de obra', 'Labor', 'VA', 1),
-  (1954, 5, 'GI', 'Gastos indirectos', 'Overhead', 'VA', 1);
+  (1951, 62, 'MP', 'Materia prima', 'Raw material', 'VM', 1),
+  (1952, 62, 'EMP', 'Empaque', 'Packing', 'VM', 1),
+  (1953, 62, 'MO', 'Mano de obra', 'Labor', 'VA', 1),
+  (1954, 62, 'GI', 'Gastos indirectos', 'Overhead', 'VA', 1);
 INSERT IGNORE INTO GT_CostoEstandar (IdCostoEstandar, IdParte, Costo, VigenciaIni, VigenciaFin, IdMoneda) VALUES
   (1901, 901, 12.40, '2026-01-01', '2026-06-30', 1902),
   (1902, 901, 12.75, '2026-07-01', '2026-12-31', 1902);
@@ -967,3 +967,18 @@ INSERT IGNORE INTO ST_SerialNumberActivosFijos (IdSerialNumber, IdFactura, IdDet
 INSERT IGNORE INTO ST_TagNumberXSerialNumberActivosFijos (IdTagNumberXSerialNumber, IdSerialNumber, IdDetalleFactura, TagNumber, Location, Comments) VALUES
   (1921, 1921, 1921, 'AF-0001', 'Nave 1', NULL),
   (1922, NULL, 1921, 'AF-0002', 'Nave 2', 'Sin número de serie');
+
+-- Pag_ConsumerPriceIndex (ConsumerPriceIndexDAL): a country's consumer price index of a month, with its surcharge and
+-- extension; one a country and month
+CREATE TABLE IF NOT EXISTS ST_ConsumerPriceIndex (
+  IdConsumerPriceIndex INT NOT NULL AUTO_INCREMENT PRIMARY KEY,
+  IdCountry INT NOT NULL,               -- GT_CATALOGOS domain 1
+  Month INT NOT NULL,
+  Year INT NOT NULL,
+  Value DECIMAL(18,6) NOT NULL,
+  Surcharge DECIMAL(18,6) NOT NULL,
+  Extension DECIMAL(18,6) NULL,
+  UNIQUE KEY UQ_ConsumerPriceIndex (IdCountry, Year, Month)
+);
+INSERT IGNORE INTO ST_ConsumerPriceIndex (IdConsumerPriceIndex, IdCountry, Month, Year, Value, Surcharge, Extension) VALUES
+  (1901, 1, 1, 2026, 140.405000, 0.550000, NULL), (1902, 1, 2, 2026, 140.913000, 0.550000, NULL);
