@@ -556,7 +556,7 @@ END //
 -- clsCatalogos.ConsultaCatalogo: the entries of a domain (or one entry), Nombre in the culture given; the kinds of unit of
 -- a module (stringVar2) and the units of a kind (stringVar3) that clsCatalogos' unit lookups give
 CREATE OR REPLACE PROCEDURE GT_ConsultaCatalogo(IN idCatalogo INT, IN idDominio INT, IN activo TINYINT, IN culture VARCHAR(10),
-  IN stringVar2 VARCHAR(200), IN stringVar3 VARCHAR(200))
+  IN stringVar2 VARCHAR(200), IN stringVar3 VARCHAR(200), IN stringVar1 VARCHAR(200))
 BEGIN
   SELECT c.IdCatalogo, c.IdDominio, c.Codigo,
          CASE WHEN culture = 'en-US' THEN COALESCE(c.Name, c.Nombre) ELSE c.Nombre END AS Nombre,
@@ -567,6 +567,7 @@ BEGIN
     AND (idDominio IS NULL OR c.IdDominio = idDominio)
     AND (activo IS NULL OR activo = 0 OR c.Activo = 1)
     AND (stringVar2 IS NULL OR c.StringVar2 = stringVar2) AND (stringVar3 IS NULL OR c.StringVar3 = stringVar3)
+    AND (stringVar1 IS NULL OR c.StringVar1 = stringVar1)
   ORDER BY 4;
 END //
 
