@@ -167,7 +167,7 @@ namespace SupplyTrack.Formas
 
                 intIdCapo													= clsCatalogos.Aplicar(ApplicationSettings.ConnectionString, intIdCapo, 62, txtNombre.Text, txtName.Text, txtDescripcion.Text, txtDescription.Text, true, cboTipo.SelectedValue, String.Empty, String.Empty, String.Empty);
 					
-				this.ViewState["intIdCatalogo"]								= intIdCapo;
+				this.ViewState["IdCatalogo"]								= intIdCapo;
 
 				if(grdConceptos.SelectedIndex == -1)				
 				{
