@@ -8,9 +8,9 @@
     <asp:Button ID="btnNew" runat="server" OnClick="btnNew_Click" />
     <asp:Button ID="btnClearFields" runat="server" OnClick="btnClearFields_Click" />
     <input type="button" id="btnClose" runat="server" />
-    <asp:DropDownList ID="cboPais" runat="server" OnSelectedIndexChanged="cboPais_SelectedIndexChanged" />
+    <asp:DropDownList ID="cboPais" runat="server" AutoPostBack="true" OnSelectedIndexChanged="cboPais_SelectedIndexChanged" />
     <asp:CompareValidator ID="compPais" runat="server" ControlToValidate="cboPais" Operator="DataTypeCheck" Type="String" />
-    <asp:DropDownList ID="cboEstado" runat="server" OnSelectedIndexChanged="cboEstado_SelectedIndexChanged" />
+    <asp:DropDownList ID="cboEstado" runat="server" AutoPostBack="true" OnSelectedIndexChanged="cboEstado_SelectedIndexChanged" />
     <asp:CompareValidator ID="compEstado" runat="server" ControlToValidate="cboEstado" Operator="DataTypeCheck" Type="String" />
     <asp:DropDownList ID="cboCiudad" runat="server" />
     <asp:CompareValidator ID="compCiudad" runat="server" ControlToValidate="cboCiudad" Operator="DataTypeCheck" Type="String" />
@@ -39,7 +39,7 @@
     <asp:ValidationSummary ID="valTabulador" runat="server" />
     <asp:CustomValidator ID="cust" runat="server" />
     <asp:Button ID="btnAplicar" runat="server" OnClick="btnAplicar_Click" />
-    <asp:Button ID="btnBuscar" runat="server" OnClick="btnBuscar_Click" />
+    <asp:Button ID="btnBuscar" runat="server" CausesValidation="false" OnClick="btnBuscar_Click" />
     <asp:Label ID="lblResultado" runat="server" />
     <div id="lblProceso" runat="server"></div>
     <div id="EncabezadoGrid" runat="server"></div>
