@@ -7,12 +7,12 @@
     <asp:ScriptManager ID="scriptManager1" runat="server" />
     <table><tr><td id="tdCeldaIzq" runat="server"></td></tr></table>
     <asp:UpdatePanel ID="udpFields" runat="server" UpdateMode="Conditional" OnLoad="udpFields_Load"><ContentTemplate></ContentTemplate></asp:UpdatePanel>
-    <asp:Button ID="btnNuevo" runat="server" OnClick="btnNuevo_Click" />
+    <asp:Button ID="btnNuevo" runat="server" CausesValidation="false" OnClick="btnNuevo_Click" />
     <asp:Button ID="ButtonConsultar" runat="server" OnClick="ButtonConsultar_Click" />
     <asp:Button ID="btnClearFields" runat="server" OnClick="btnClearFields_Click" />
     <input type="hidden" id="txtIdCuenta" runat="server" />
     <input type="text" id="txtCuenta" runat="server" />
-    <asp:Button ID="btnConsultarCuenta" runat="server" OnClick="btnConsultarCuenta_Click" />
+    <asp:Button ID="btnConsultarCuenta" runat="server" CausesValidation="false" OnClick="btnConsultarCuenta_Click" />
     <input type="button" id="btnConsultarCuentas" runat="server" />
     <asp:RequiredFieldValidator ID="reqCuenta" runat="server" ControlToValidate="txtCuenta" />
     <asp:DropDownList ID="cboTipo" runat="server" />
@@ -21,13 +21,18 @@
     <asp:TextBox ID="txtReferencia" runat="server" />
     <asp:RequiredFieldValidator ID="reqReferencia" runat="server" ControlToValidate="txtReferencia" />
     <asp:Label ID="lblSucursal" runat="server" />
-    <table id="tblFechaHora" runat="server"><tr><td></td></tr></table>
+    <table id="tblFechaHora" runat="server"><tr><td>
     <asp:TextBox ID="txtFecha" runat="server" />
     <dramcale:Calendar ID="calFecha" runat="server" />
     <ajax:MaskedEditExtender ID="meeDate" runat="server" TargetControlID="txtFecha" Mask="99/99/9999" MaskType="Date" />
     <ajax:MaskedEditValidator ID="mevDate" runat="server" ControlToValidate="txtFecha" ControlExtender="meeDate" />
     <asp:TextBox ID="txtHora" runat="server" />
-    <table id="tblRangoFechas" runat="server"><tr><td></td></tr></table>
+    <asp:RequiredFieldValidator ID="reqFecha" runat="server" ControlToValidate="txtFecha" />
+    <asp:CompareValidator ID="compFecha" runat="server" ControlToValidate="txtFecha" Operator="DataTypeCheck" Type="String" />
+    <asp:RequiredFieldValidator ID="reqHora" runat="server" ControlToValidate="txtHora" />
+    <asp:RegularExpressionValidator ID="regHora" runat="server" ControlToValidate="txtHora" ValidationExpression=".*" />
+    </td></tr></table>
+    <table id="tblRangoFechas" runat="server"><tr><td>
     <asp:TextBox ID="txtFromDate" runat="server" />
     <dramcale:Calendar ID="CalendarFromDate" runat="server" />
     <asp:CompareValidator ID="CompareFromDate" runat="server" ControlToValidate="txtFromDate" Operator="DataTypeCheck" Type="String" />
@@ -38,10 +43,7 @@
     <asp:CompareValidator ID="CompareToDate" runat="server" ControlToValidate="txtToDate" Operator="DataTypeCheck" Type="String" />
     <ajax:MaskedEditExtender ID="MaskedEditToDate" runat="server" TargetControlID="txtToDate" Mask="99/99/9999" MaskType="Date" />
     <ajax:MaskedEditValidator ID="MaskedEditValidToDate" runat="server" ControlToValidate="txtToDate" ControlExtender="MaskedEditToDate" />
-    <asp:RequiredFieldValidator ID="reqFecha" runat="server" ControlToValidate="txtFecha" />
-    <asp:CompareValidator ID="compFecha" runat="server" ControlToValidate="txtFecha" Operator="DataTypeCheck" Type="String" />
-    <asp:RequiredFieldValidator ID="reqHora" runat="server" ControlToValidate="txtHora" />
-    <asp:RegularExpressionValidator ID="regHora" runat="server" ControlToValidate="txtHora" ValidationExpression=".*" />
+    </td></tr></table>
     <asp:Label ID="lblRazonSocial" runat="server" />
     <asp:TextBox ID="txtImporte" runat="server" />
     <asp:Label ID="lblMoneda" runat="server" />
