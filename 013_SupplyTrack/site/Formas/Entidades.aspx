@@ -148,7 +148,7 @@
     <asp:CustomValidator ID="cust" runat="server" />
     <input type="hidden" id="txtIdEntidad" runat="server" />
     <asp:Button ID="btnAplicar" runat="server" OnClick="btnAplicar_Click" />
-    <asp:Button ID="btnBuscar" runat="server" OnClick="btnBuscar_Click" />
+    <asp:Button ID="btnBuscar" runat="server" CausesValidation="false" OnClick="btnBuscar_Click" />
     <input type="button" id="btnCerrar" runat="server" />
     <asp:UpdatePanel ID="udpMensajes" runat="server"><ContentTemplate></ContentTemplate></asp:UpdatePanel>
     <asp:Label ID="lblMensajes" runat="server" />
