@@ -1,0 +1,101 @@
+// Module 21's other jobs through the running site: a destination typed in a state's city (the country and state chosen
+// post back their states and cities) is kept with its names and functions and found by part of its name; a deposit typed
+// on a bank account found by its number is kept with the account's balance after it and listed; a supplier found by its
+// number is punctuated by hand for a cause; the movement notice transfer report lists the notices of the operation type
+// chosen created between the dates given.
+using System;
+using System.Collections.Generic;
+using MySqlConnector;
+using SupplyTrack.Tests.Start;
+using Xunit;
+
+namespace SupplyTrack.Tests.Modules
+{
+    [Collection("Site")]
+    public class Module21EntitiesJobsTests
+    {
+        readonly SiteFixture site;
+
+        public Module21EntitiesJobsTests(SiteFixture site)
+        {
+            this.site = site;
+        }
+
+        static object Scalar(string sql)
+        {
+            using (var db = new MySqlConnection(SiteFixture.Db))
+            {
+                db.Open();
+                return new MySqlCommand(sql, db).ExecuteScalar();
+            }
+        }
+
+        [Fact]
+        public void DestinationIsKeptInACityAndFound()
+        {
+            Scalar("DELETE f FROM ST_FuncionesLOCODEXOrigenDestino f JOIN ST_Port p ON p.IdPort = f.IdDestino WHERE p.LOCODE = 'MXT21'");
+            Scalar("DELETE d FROM ST_PortDestino d JOIN ST_Port p ON p.IdPort = d.IdPort WHERE p.LOCODE = 'MXT21'");
+            Scalar("DELETE FROM ST_Port WHERE LOCODE = 'MXT21'");
+            var c = new SiteClient(site);
+            c.Get("/Forms/Destinos.aspx");
+            c.Post(new Dictionary<string, string> { { "cboPais", "1" } }, "cboPais");
+            Assert.Contains("Tamaulipas", c.Html);
+            c.Post(new Dictionary<string, string> { { "cboEstado", "1921" } }, "cboEstado");
+            c.Post(new Dictionary<string, string> { { "cboCiudad", "1931" }, { "txtLOCODE", "MXT21" }, { "txtIATA", "T21" },
+                { "txtNombre", "Puerto Prueba T21" }, { "txtName", "Test Port T21" }, { "txtLatitud", "25.5" }, { "txtLongitud", "-100.3" },
+                { "chklFuncionesOficiales$0", "1" }, { "chkActivo", "on" }, { "btnAplicar", "x" } });
+            Assert.Equal(1L, Convert.ToInt64(Scalar("SELECT COUNT(*) FROM ST_Port p JOIN ST_PortDestino d ON d.IdPort = p.IdPort" +
+                " JOIN ST_FuncionesLOCODEXOrigenDestino f ON f.IdDestino = p.IdPort WHERE p.LOCODE = 'MXT21' AND p.IdCity = 1931" +
+                " AND d.IATA = 'T21' AND d.Nombre = 'Puerto Prueba T21' AND f.Codigo = '1' AND f.Oficial = 1")));
+            c.Get("/Forms/Destinos.aspx");
+            c.Post(new Dictionary<string, string> { { "txtNombre", "Prueba T21" }, { "chkActivo", "on" }, { "btnBuscar", "x" } });
+            Assert.Contains("MXT21", c.Html);
+            Assert.Contains("Monterrey", c.Html);
+            Scalar("DELETE f FROM ST_FuncionesLOCODEXOrigenDestino f JOIN ST_Port p ON p.IdPort = f.IdDestino WHERE p.LOCODE = 'MXT21'");
+            Scalar("DELETE d FROM ST_PortDestino d JOIN ST_Port p ON p.IdPort = d.IdPort WHERE p.LOCODE = 'MXT21'");
+            Scalar("DELETE FROM ST_Port WHERE LOCODE = 'MXT21'");
+        }
+
+        [Fact]
+        public void DepositIsKeptOnAnAccountAndListed()
+        {
+            Scalar("DELETE FROM ST_Movimiento WHERE Referencia = 'DEP-T21'");
+            var c = new SiteClient(site);
+            c.Get("/Formas/Depositos.aspx");
+            c.Post(new Dictionary<string, string> { { "btnNuevo", "x" } });
+            c.Post(new Dictionary<string, string> { { "txtCuenta", "0123456789" }, { "btnConsultarCuenta", "x" } });
+            Assert.Contains("Banamex", c.Html);
+            c.Post(new Dictionary<string, string> { { "cboTipo", "D" }, { "txtReferencia", "DEP-T21" }, { "txtFecha", "03/05/2026" },
+                { "txtHora", "10:30" }, { "txtImporte", "1500.50" }, { "txtConcepto", "Deposito de prueba T21" }, { "btnAplicar", "x" } });
+            Assert.Equal("1901/2026-03-05 10:30:00/1500.50", Scalar("SELECT CONCAT(IdCuenta, '/', Fecha, '/', Importe) FROM ST_Movimiento" +
+                " WHERE Referencia = 'DEP-T21' AND Tipo = 'D'"));
+            Assert.Contains("DEP-T21", c.Html);
+            Scalar("DELETE FROM ST_Movimiento WHERE Referencia = 'DEP-T21'");
+        }
+
+        [Fact]
+        public void SupplierIsPunctuatedByHand()
+        {
+            long last = Convert.ToInt64(Scalar("SELECT COALESCE(MAX(IdPunctuation), 0) FROM ST_PunctuationEntidad"));
+            var c = new SiteClient(site);
+            c.Get("/WEB/Forms/Pag_PunctuateSupplier.aspx");
+            c.Post(new Dictionary<string, string> { { "txtReferenceNumber", "PROV001" }, { "ValidateButton", "Ok" } });
+            Assert.Contains("Aceros del Norte", c.Html);
+            c.Post(new Dictionary<string, string> { { "ddlCause", "1" }, { "txtComments", "Entrega tardia T21" }, { "btnAddPunctuation", "x" } });
+            Assert.Equal(1L, Convert.ToInt64(Scalar("SELECT COUNT(*) FROM ST_PunctuationEntidad WHERE IdPunctuation > " + last +
+                " AND IdEntidad = 9001 AND Evento = 'ManualPunctuation' AND ManualCreation = 1")));
+            Scalar("DELETE FROM ST_PunctuationEntidad WHERE IdPunctuation > " + last);
+        }
+
+        [Fact]
+        public void TransferReportListsTheNoticesOfTheOperationChosen()
+        {
+            var c = new SiteClient(site);
+            c.Get("/WEB/Reports/MovementNoticeReport1.aspx");
+            c.Post(new Dictionary<string, string> { { "ddlFormat", "PDF" }, { "dtpFechaInicio", "01/01/2026" }, { "dtpFechaFinal", "12/31/2026" },
+                { "ddlOperationType", "2101" }, { "btnGenerate", "x" } });
+            Assert.Contains("<field name=\"Folio\">AT-2102</field>", c.Html);
+            Assert.DoesNotContain("AT-2101", c.Html);
+        }
+    }
+}
