@@ -2,7 +2,8 @@
 // post back their states and cities) is kept with its names and functions and found by part of its name; a deposit typed
 // on a bank account found by its number is kept with the account's balance after it and listed; a supplier found by its
 // number is punctuated by hand for a cause; the movement notice transfer report lists the notices of the operation type
-// chosen created between the dates given.
+// chosen created between the dates given; a location's movement notice data (patent, address type, validity picked in
+// its calendars, who prepares it) is kept, shown again and changed.
 using System;
 using System.Collections.Generic;
 using MySqlConnector;
@@ -96,6 +97,26 @@ namespace SupplyTrack.Tests.Modules
                 { "ddlOperationType", "2101" }, { "btnGenerate", "x" } });
             Assert.Contains("<field name=\"Folio\">AT-2102</field>", c.Html);
             Assert.DoesNotContain("AT-2101", c.Html);
+        }
+
+        [Fact]
+        public void LocationMovementNoticeDataIsKeptAndChanged()
+        {
+            Scalar("DELETE FROM ST_MovementNoticeLocation WHERE IdUbicacion = 2");
+            var c = new SiteClient(site);
+            c.Get("/WEB/Forms/Pag_MovementNoticeLocation.aspx?IdLocation=2");
+            var data = new Dictionary<string, string> { { "ddlPatente", "9102" }, { "ddlAddressType", "1" }, { "CalCalendarStartDate", "2026-12-01" },
+                { "CalendarEndDate", "2026-12-28" }, { "txtName", "Elaboro T21" }, { "txtCURP", "RUMM800101MNLZRR09" }, { "txtClavePlanta", "PL-T21" },
+                { "btnApply", "x" } };
+            c.Post(data);
+            Assert.Equal("9102/1/2026-12-01/2026-12-28/PL-T21", Scalar("SELECT CONCAT(IdPatente, '/', IdAddressType, '/', DATE(StartDateValidity), '/'," +
+                " DATE(EndDateValidity), '/', ClavePlanta) FROM ST_MovementNoticeLocation WHERE IdUbicacion = 2 AND NameElaborate = 'Elaboro T21'"));
+            c.Get("/WEB/Forms/Pag_MovementNoticeLocation.aspx?IdLocation=2");
+            Assert.Contains("Elaboro T21", c.Html);
+            data["txtName"] = "Elaboro T21 B";
+            c.Post(data);
+            Assert.Equal("Elaboro T21 B", Scalar("SELECT GROUP_CONCAT(NameElaborate) FROM ST_MovementNoticeLocation WHERE IdUbicacion = 2"));
+            Scalar("DELETE FROM ST_MovementNoticeLocation WHERE IdUbicacion = 2");
         }
     }
 }
