@@ -33,8 +33,8 @@
     <asp:HiddenField ID="hdnDestinationId" runat="server" />
     <asp:HiddenField ID="hdnDestinationLocationNumber" runat="server" />
     <asp:HiddenField ID="hdnDestinationLocationId" runat="server" />
-    <asp:RadioButton ID="rdbParte" runat="server" OnCheckedChanged="rdbParte_CheckedChanged" />
-    <asp:RadioButton ID="rdbModelo" runat="server" OnCheckedChanged="rdbModelo_CheckedChanged" />
+    <asp:RadioButton ID="rdbParte" runat="server" GroupName="rdbParteModelo" AutoPostBack="true" OnCheckedChanged="rdbParte_CheckedChanged" />
+    <asp:RadioButton ID="rdbModelo" runat="server" GroupName="rdbParteModelo" AutoPostBack="true" OnCheckedChanged="rdbModelo_CheckedChanged" />
     <asp:TextBox ID="txtNumParteModelo" runat="server" />
     <asp:Button ID="btnValidatePartClient" runat="server" OnClick="btnValidatePartClient_Click" />
     <input type="button" id="btnSearchPart" runat="server" />
