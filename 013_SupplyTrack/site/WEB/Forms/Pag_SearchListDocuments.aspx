@@ -21,5 +21,7 @@
     <asp:DropDownList ID="ddlOperationType" runat="server" />
     <asp:Button ID="btnSearch" runat="server" OnClick="btnSearch_Click" />
     <table><tr id="Tr20" runat="server"><td></td></tr></table>
-    <asp:GridView ID="grdListDocument" runat="server" AutoGenerateColumns="true" OnRowDataBound="grdListDocument_RowDataBound" OnRowCommand="grdListDocument_RowCommand" OnPageIndexChanging="grdListDocument_PageIndexChanging" />
+    <asp:GridView ID="grdListDocument" runat="server" AutoGenerateColumns="true" OnRowDataBound="grdListDocument_RowDataBound" OnRowCommand="grdListDocument_RowCommand" OnPageIndexChanging="grdListDocument_PageIndexChanging">
+        <Columns><asp:TemplateField><ItemTemplate><asp:LinkButton ID="grdlblSelectFD" runat="server" CommandName="SelectLD" CommandArgument='<%# Eval("IdListDocument") %>' Text='<%# Eval("Folio") %>' CausesValidation="false" /></ItemTemplate></asp:TemplateField></Columns>
+    </asp:GridView>
 </asp:Content>
