@@ -5,7 +5,8 @@
 
 -- Pages (Type P, the menu's Role) and the rights inside them (Type R). The ids the pages check: CartaInstrucciones and
 -- ConsultarCI 785 (805 apply, 806 search), ImpresionDocumentos 977 and 1515, Pag_DocumentManager's buttons 1613, 1614,
--- 1622 and 1661, Pag_GenerateRKDocumentsForHistoricOperations 1690, Pag_RecordKeepingConfigFTP 1725, the attach-file
+-- 1622 and 1661, Pag_GenerateRKDocumentsForHistoricOperations 1690, Pag_RecordKeepingConfigFTP 1725, the list of
+-- documents' apply 1653 and delete 1654, the attach-file
 -- rights by document 1278-1293; the pages that check none get ids of module 22 (12201-12207).
 INSERT IGNORE INTO GT_OBJECTS (IdObject, IdObjectP, Type, Nombre, Name, Url) VALUES
   (785, NULL, 'P', 'Cartas de instrucciones', 'Instruction letters', '/Formas/CartaInstrucciones.aspx'),
@@ -22,6 +23,8 @@ INSERT IGNORE INTO GT_OBJECTS (IdObject, IdObjectP, Type, Nombre, Name, Url) VAL
   (1725, NULL, 'P', 'Configuración FTP de expediente', 'Record keeping FTP settings', '/WEB/Forms/Pag_RecordKeepingConfigFTP.aspx'),
   (12202, NULL, 'P', 'Migrar documentos', 'Migrate documents', '/WEB/Forms/MigrarDocumentos.aspx'),
   (12203, NULL, 'P', 'Relación de documentos', 'List of documents', '/WEB/Forms/Pag_RelacionDocumentos.aspx'),
+  (1653, 12203, 'R', 'Aplicar relaciones de documentos', 'Apply lists of documents', NULL),
+  (1654, 12203, 'R', 'Borrar relaciones de documentos', 'Delete lists of documents', NULL),
   (12204, NULL, 'P', 'Buscar relaciones de documentos', 'Search lists of documents', '/WEB/Forms/Pag_SearchListDocuments.aspx'),
   (12205, NULL, 'P', 'Constancia de transferencia', 'Transfer proof', '/WEB/Forms/Pag_TransferProof.aspx'),
   (12206, NULL, 'P', 'Buscar constancias de transferencia', 'Search transfer proofs', '/WEB/Forms/Pag_TransferProofSearch.aspx'),
@@ -36,7 +39,7 @@ INSERT IGNORE INTO GT_OBJECTS (IdObject, IdObjectP, Type, Nombre, Name, Url) VAL
   (1292, NULL, 'R', 'Adjuntar archivos 15', 'Attach files 15', NULL), (1293, NULL, 'R', 'Adjuntar archivos 16', 'Attach files 16', NULL);
 INSERT IGNORE INTO GT_OBJECTSXGROUPS (IdGroup, IdObject) VALUES
   (1, 785), (1, 805), (1, 806), (1, 977), (1, 1515), (1, 12201), (1, 1613), (1, 1614), (1, 1622), (1, 1661), (1, 1690),
-  (1, 1725), (1, 12202), (1, 12203), (1, 12204), (1, 12205), (1, 12206), (1, 12207), (1, 1278), (1, 1279), (1, 1280),
+  (1, 1725), (1, 12202), (1, 12203), (1, 1653), (1, 1654), (1, 12204), (1, 12205), (1, 12206), (1, 12207), (1, 1278), (1, 1279), (1, 1280),
   (1, 1281), (1, 1282), (1, 1283), (1, 1284), (1, 1285), (1, 1286), (1, 1287), (1, 1288), (1, 1289), (1, 1290),
   (1, 1291), (1, 1292), (1, 1293);
 
