@@ -1,0 +1,111 @@
+// Module 22's jobs through the running site, beside Module22DocumentsTests: a line typed on a transfer proof shows its
+// proof and takes a reference; record keeping FTP settings are stored, chosen and deleted; a list of documents found by
+// Pag_SearchListDocuments opens; a list of documents is applied on a pedimento's container and deleted.
+using System.Collections.Generic;
+using System.Text.RegularExpressions;
+using MySqlConnector;
+using SupplyTrack.Tests.Start;
+using Xunit;
+
+namespace SupplyTrack.Tests.Modules
+{
+    [Collection("Site")]
+    public class Module22DocumentsJobsTests
+    {
+        readonly SiteFixture site;
+
+        public Module22DocumentsJobsTests(SiteFixture site)
+        {
+            this.site = site;
+        }
+
+        static object Scalar(string sql)
+        {
+            using (var cn = new MySqlConnection(SiteFixture.Db))
+            {
+                cn.Open();
+                using (var cmd = new MySqlCommand(sql, cn)) return cmd.ExecuteScalar();
+            }
+        }
+
+        [Fact]
+        public void ATransferProofLineShowsItsProofAndTakesAReference()
+        {
+            var c = new SiteClient(site);
+            c.Get("/WEB/Forms/Pag_TransferProofDetail.aspx?IdTransferProof=12202");
+            Assert.Contains(">CTM-2026-002</a>", c.Html);
+            c.Post(new Dictionary<string, string> { { "ddlDestiny", "2" }, { "txtQuantity", "15" }, { "acPart$txtAutoCompleteAdd", "MP-901" },
+                { "acPart$hfdId", "901" }, { "btnApply", "OK" } });
+            string line = Regex.Match(c.Url, "IdTransferProofDetail=(\\d+)").Groups[1].Value;
+            try
+            {
+                Assert.Equal(1L, System.Convert.ToInt64(Scalar("SELECT COUNT(*) FROM ST_TransferProofDetail WHERE IdTransferProofDetail = " + line + " AND IdTransferProof = 12202 AND IdTransferProofDestination = 2 AND IdPart = 901 AND Quantity = 15")));
+                Assert.Contains(">CTM-2026-002</a>", c.Html);
+                c.Post(new Dictionary<string, string> { { "txtDocument", "DOC-T22-1" }, { "btnAddReference", "+" } });
+                Assert.Equal(1L, System.Convert.ToInt64(Scalar("SELECT COUNT(*) FROM ST_TransferProofReference WHERE IdTransferProofDetail = " + line + " AND Document = 'DOC-T22-1'")));
+                Assert.Contains("DOC-T22-1", c.Html);
+            }
+            finally
+            {
+                if (line != "") Scalar("DELETE FROM ST_TransferProofReference WHERE IdTransferProofDetail = " + line + "; DELETE FROM ST_TransferProofDetail WHERE IdTransferProofDetail = " + line);
+            }
+        }
+
+        [Fact]
+        public void RecordKeepingFtpSettingsAreStoredChosenAndDeleted()
+        {
+            Scalar("DELETE FROM ST_RecordKeepingConfigFTP WHERE UserFTP = 'usr-t22'");
+            var c = new SiteClient(site);
+            c.Get("/WEB/Forms/Pag_RecordKeepingConfigFTP.aspx");
+            c.Post(new Dictionary<string, string> { { "txtAutoCompEntidadDespacho$txtAutoCompleteAdd", "Logística" }, { "txtAutoCompEntidadDespacho$hfdId", "9101" },
+                { "txtUserFTP", "usr-t22" }, { "txtPasswordFTP", "pw-t22" }, { "ddlProtocolo", "2" }, { "txtURLFTP", "127.0.0.1:8186/t22" }, { "btnApply", "OK" } });
+            object id = Scalar("SELECT IdRecordKeepingConfigFTP FROM ST_RecordKeepingConfigFTP WHERE IdEntidadDespacho = 9101 AND UserFTP = 'usr-t22' AND PasswordFTP = 'pw-t22' AND Protocolo = 2 AND URLServerFTP = '127.0.0.1:8186/t22'");
+            Assert.NotNull(id);
+
+            string row = Regex.Match(c.Html, "Select\\$(\\d+)(?:'|&#39;)\\)\"[^>]*>Select</a></td><td>" + id + "</td>").Groups[1].Value;
+            c.Post(new Dictionary<string, string> { { "__EVENTARGUMENT", "Select$" + row } }, "ctl00$ContentPlaceHolder1$grdRKConfigFTP");
+            Assert.Contains("value=\"usr-t22\"", c.Html);
+            Assert.Contains("Logística Global del Bajío", System.Net.WebUtility.HtmlDecode(c.Html));
+            Assert.Matches("<option selected=\"selected\" value=\"2\">", c.Html);
+
+            c.Post(new Dictionary<string, string> { { "__EVENTARGUMENT", "Delete$" + row } }, "ctl00$ContentPlaceHolder1$grdRKConfigFTP");
+            Assert.Equal(0L, System.Convert.ToInt64(Scalar("SELECT COUNT(*) FROM ST_RecordKeepingConfigFTP WHERE IdRecordKeepingConfigFTP = " + id)));
+        }
+
+        [Fact]
+        public void AListOfDocumentsFoundOpens()
+        {
+            var c = new SiteClient(site);
+            c.Get("/WEB/Forms/Pag_SearchListDocuments.aspx");
+            c.Post(new Dictionary<string, string> { { "txtFolio", "RD-902" }, { "btnSearch", "OK" } });
+            string link = Regex.Match(c.Html, "__doPostBack\\((?:'|&#39;)([^'&]*grdlblSelectFD)(?:'|&#39;)").Groups[1].Value;
+            Assert.NotEqual("", link);
+            c.Post(new Dictionary<string, string>(), link);
+            Assert.Contains("Pag_RelacionDocumentos.aspx?idListDoc=902", c.Url);
+            Assert.Contains("value=\"RD-902\"", c.Html);
+        }
+
+        [Fact]
+        public void AListOfDocumentsIsAppliedAndDeleted()
+        {
+            Scalar("DELETE d, l FROM ST_ListDocument l LEFT JOIN ST_ListDocumentDetail d ON d.IdListDocument = l.IdListDocument WHERE l.Folio = 'RD-T22'");
+            var c = new SiteClient(site);
+            c.Get("/WEB/Forms/Pag_RelacionDocumentos.aspx");
+            c.Post(new Dictionary<string, string> { { "ddlPatente", "3901" } }, "ddlPatente");
+            c.Post(new Dictionary<string, string> { { "ddlAduanaDespacho", "240" } }, "ddlAduanaDespacho");
+            string pedimento = Regex.Match(c.Html, "name=\"([^\"]*chlPedimentos\\$\\d+)\"[^>]*value=\"901\"").Groups[1].Value;
+            c.Post(new Dictionary<string, string> { { pedimento, "901" }, { "btnChangeVehiclesNumbers", "OK" } });
+            string container = Regex.Match(c.Html, "name=\"([^\"]*chlRemesas\\$\\d+)\"[^>]*value=\"901\"").Groups[1].Value;
+            c.Post(new Dictionary<string, string> { { container, "901" }, { "txtFolio", "RD-T22" }, { "dtpFechaEmision$txtDate", "12/12/2026" }, { "btnApply", "OK" } });
+            object list = Scalar("SELECT IdListDocument FROM ST_ListDocument WHERE Folio = 'RD-T22' AND IdPatente = 3901 AND IdAduana = 240 AND OperationType = '1'");
+            Assert.NotNull(list);
+            Assert.Equal(1L, System.Convert.ToInt64(Scalar("SELECT COUNT(*) FROM ST_ListDocumentDetail WHERE IdListDocument = " + list + " AND IdPrepedimento = 901 AND IdContainer = 901")));
+
+            c.Get("/WEB/Forms/Pag_RelacionDocumentos.aspx?idListDoc=" + list);
+            c.Post(new Dictionary<string, string> { { "btnDelete", "OK" } });
+            c.Post(new Dictionary<string, string> { { "btnDeleteDoda", "OK" } });
+            Assert.Equal(0L, System.Convert.ToInt64(Scalar("SELECT COUNT(*) FROM ST_ListDocument WHERE IdListDocument = " + list)));
+            Assert.Equal(0L, System.Convert.ToInt64(Scalar("SELECT COUNT(*) FROM ST_ListDocumentDetail WHERE IdListDocument = " + list)));
+        }
+    }
+}
