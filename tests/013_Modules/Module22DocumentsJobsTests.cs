@@ -39,7 +39,7 @@ namespace SupplyTrack.Tests.Modules
             string line = Regex.Match(c.Url, "IdTransferProofDetail=(\\d+)").Groups[1].Value;
             try
             {
-                Assert.Equal(1L, System.Convert.ToInt64(Scalar("SELECT COUNT(*) FROM ST_TransferProofDetail WHERE IdTransferProofDetail = " + line + " AND IdTransferProof = 12202 AND IdTransferProofDestination = 2 AND IdPart = 901 AND Quantity = 15")));
+                Assert.Equal(1L, System.Convert.ToInt64(Scalar("SELECT COUNT(*) FROM ST_TransferProofDetail WHERE IdTransferProofDetail = " + line + " AND IdTransferProof = 12202 AND Item > 0 AND IdTransferProofDestination = 2 AND IdPart = 901 AND Quantity = 15")));
                 Assert.Contains(">CTM-2026-002</a>", c.Html);
                 c.Post(new Dictionary<string, string> { { "txtDocument", "DOC-T22-1" }, { "btnAddReference", "+" } });
                 Assert.Equal(1L, System.Convert.ToInt64(Scalar("SELECT COUNT(*) FROM ST_TransferProofReference WHERE IdTransferProofDetail = " + line + " AND Document = 'DOC-T22-1'")));
