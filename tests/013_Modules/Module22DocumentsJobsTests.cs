@@ -1,5 +1,5 @@
 // Module 22's jobs through the running site, beside Module22DocumentsTests: a line typed on a transfer proof shows its
-// proof and takes a reference; record keeping FTP settings are stored, chosen and deleted; a list of documents found by
+// proof and takes a reference, which is then removed; record keeping FTP settings are stored, chosen and deleted; a list of documents found by
 // Pag_SearchListDocuments opens; a list of documents is applied on a pedimento's container and deleted.
 using System.Collections.Generic;
 using System.Text.RegularExpressions;
@@ -29,7 +29,7 @@ namespace SupplyTrack.Tests.Modules
         }
 
         [Fact]
-        public void ATransferProofLineShowsItsProofAndTakesAReference()
+        public void ATransferProofLineShowsItsProofAndTakesAndRemovesAReference()
         {
             var c = new SiteClient(site);
             c.Get("/WEB/Forms/Pag_TransferProofDetail.aspx?IdTransferProof=12202");
@@ -44,6 +44,8 @@ namespace SupplyTrack.Tests.Modules
                 c.Post(new Dictionary<string, string> { { "txtDocument", "DOC-T22-1" }, { "btnAddReference", "+" } });
                 Assert.Equal(1L, System.Convert.ToInt64(Scalar("SELECT COUNT(*) FROM ST_TransferProofReference WHERE IdTransferProofDetail = " + line + " AND Document = 'DOC-T22-1'")));
                 Assert.Contains("DOC-T22-1", c.Html);
+                c.Post(new Dictionary<string, string> { { "btnDeleteReference", "\u2717" } });
+                Assert.Equal(0L, System.Convert.ToInt64(Scalar("SELECT COUNT(*) FROM ST_TransferProofReference WHERE IdTransferProofDetail = " + line)));
             }
             finally
             {
