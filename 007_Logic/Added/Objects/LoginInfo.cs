@@ -24,10 +24,11 @@ namespace SupplyTrack.Objects
 
         public static string DefaultCulture { get { return ApplicationSettings.Culture; } }
 
-        /// <summary>The user of processes that run with nobody signed in (the tick, the web services).</summary>
+        /// <summary>The user of processes that run with nobody signed in (the tick, the web services): no company (-1), which
+        /// the mass loading processes replace with their file's (MaterialStructureActualProcessFile, ActualBOMByInvoiceProccesFile).</summary>
         public static LoginInfo Anonymous
         {
-            get { return new LoginInfo { Login = string.Empty, IdCompany = 0 }; }
+            get { return new LoginInfo { Login = string.Empty, IdCompany = -1 }; }
         }
 
         /// <summary>The LoginInfo of the current session, or Anonymous when nobody is signed in.</summary>
