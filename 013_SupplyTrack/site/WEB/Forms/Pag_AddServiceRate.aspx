@@ -6,7 +6,7 @@
     <asp:ScriptManager ID="scriptManager" runat="server" />
     <asp:Button ID="btnNew" runat="server" OnClick="btnNew_Click" CausesValidation="false" />
     <asp:Button ID="btnClearFields" runat="server" OnClick="btnClearFields_Click" CausesValidation="false" />
-    <asp:UpdatePanel ID="udpServices" runat="server" UpdateMode="Conditional"><ContentTemplate>
+    <asp:UpdatePanel ID="udpServices" runat="server"><ContentTemplate>
     <asp:Label ID="lblService" runat="server" />
     <asp:DropDownList ID="ddlServices" runat="server" DataSourceID="odsServices" DataTextField="Name" DataValueField="IdCatalog" AppendDataBoundItems="true">
         <asp:ListItem Value="-1">(---)</asp:ListItem>
@@ -55,7 +55,7 @@
     <asp:Button ID="btnApply" runat="server" OnClick="btnApply_Click" />
     <asp:Button ID="btnSearch" runat="server" OnClick="btnSearch_Click" CausesValidation="false" />
     </ContentTemplate></asp:UpdatePanel>
-    <asp:UpdatePanel ID="udpHistoricServices" runat="server" UpdateMode="Conditional"><ContentTemplate>
+    <asp:UpdatePanel ID="udpHistoricServices" runat="server"><ContentTemplate>
     <table id="tblHistoricServiceRates" runat="server"><tr><td>
     <asp:GridView ID="grdHistoricServiceRates" runat="server" AutoGenerateColumns="false" DataKeyNames="IdServiceRate" AllowPaging="true"
         OnRowDataBound="grdHistoricServiceRates_RowDataBound" OnSelectedIndexChanged="grdHistoricServiceRates_SelectedIndexChanged" OnPageIndexChanging="grdHistoricServiceRates_PageIndexChanging">
