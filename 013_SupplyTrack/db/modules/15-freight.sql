@@ -313,3 +313,7 @@ ALTER TABLE ST_ViasXRutaLogistica ADD COLUMN IF NOT EXISTS DistanciaTramo DOUBLE
 -- RutaLogisticaBLL.LoadXML), without XSD or XSLT
 INSERT IGNORE INTO ST_WebService (IdWebService, WebServiceName, Name, Url, Xsd, Xslt, DisplayName, Active) VALUES
   (1501, 'WSTransfer', 'LogisticRoutes', NULL, '', '', 'Rutas logísticas', 1);
+-- Two lines of COT-9101 over the seeded routes, which Pag_QuoteLogisticRoute lists by route and equipment
+INSERT IGNORE INTO ST_ServiceQuoteDetail (IdQuoteDetail, IdQuote, Item, IdService, IdLogisticRoute, IdEquipment, IdTransport,
+  Quantity, Cost, Premium) VALUES
+  (1501, 9101, 1, 1101, 1501, 10311, 3, 1, 1200, 0), (1502, 9101, 2, 1101, 1502, 10312, 4, 1, 1450, 0);
