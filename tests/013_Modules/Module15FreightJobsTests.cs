@@ -1,0 +1,83 @@
+// Module 15 (freight quotes, routes and rates) jobs through the running site: a service rate typed into
+// Pag_AddServiceRate is stored, found in its history and changed; Pag_QuoteMenu's search filters the quotes; a quote's
+// validity and line price are changed in Pag_QuoteLogisticRoute and the quote is copied there.
+using System.Collections.Generic;
+using MySqlConnector;
+using SupplyTrack.Tests.Start;
+using Xunit;
+
+namespace SupplyTrack.Tests.Modules
+{
+    [Collection("Site")]
+    public class Module15FreightJobsTests
+    {
+        readonly SiteFixture site;
+
+        public Module15FreightJobsTests(SiteFixture site)
+        {
+            this.site = site;
+        }
+
+        static object Scalar(string sql)
+        {
+            using (var cn = new MySqlConnection(SiteFixture.Db))
+            {
+                cn.Open();
+                using (var cmd = new MySqlCommand(sql, cn)) return cmd.ExecuteScalar();
+            }
+        }
+
+        [Fact]
+        public void AServiceRateIsStoredFoundAndChanged()
+        {
+            const string rate = "FROM ST_ServiceRate WHERE IdService = 1102 AND IdEquipment = 1 AND IdCountry = 1";
+            Scalar("DELETE " + rate);
+            var c = new SiteClient(site);
+            c.Get("/WEB/Forms/Pag_AddServiceRate.aspx");
+            c.Post(new Dictionary<string, string> {
+                { "ddlServices", "1102" }, { "txtCost", "12.5" }, { "ddlType", "F" }, { "ddlCountries", "1" },
+                { "ddlEquipmentType", "1" }, { "txtInitialDate", "01/02/2026" }, { "btnApply", "OK" } });
+            Assert.Equal(12.5m, System.Convert.ToDecimal(Scalar("SELECT Cost " + rate + " AND InitialDate = '2026-02-01'")));
+
+            c.Post(new Dictionary<string, string> { { "btnSearch", "OK" } });
+            Assert.Contains(">12.50000<", c.Html);
+            c.Post(new Dictionary<string, string> { { "__EVENTARGUMENT", "Select$0" } }, "ctl00$ContentPlaceHolder1$grdHistoricServiceRates");
+            Assert.Contains("value=\"12.50000\"", c.Html);
+            c.Post(new Dictionary<string, string> { { "txtCost", "13.75" }, { "txtInitialDate", "01/02/2026" }, { "btnApply", "OK" } });
+            Assert.Equal(13.75m, System.Convert.ToDecimal(Scalar("SELECT Cost " + rate)));
+            Scalar("DELETE " + rate);
+        }
+
+        [Fact]
+        public void TheQuoteSearchFiltersByPremium()
+        {
+            var c = new SiteClient(site);
+            c.Get("/WEB/Forms/Pag_QuoteMenu.aspx");
+            c.Post(new Dictionary<string, string> { { "ButtonConsultar", "OK" } });
+            c.Post(new Dictionary<string, string> { { "rblPremium", "Y" }, { "btnSearch", "OK" } });
+            Assert.Contains(">COT-54200<", c.Html); // its maneuvers line is premium freight
+            Assert.DoesNotContain(">COT-9101<", c.Html);
+        }
+
+        [Fact]
+        public void AQuoteByLogisticRouteIsChangedAndCopied()
+        {
+            var c = new SiteClient(site);
+            c.Get("/WEB/Forms/Pag_QuoteLogisticRoute.aspx");
+            c.Post(new Dictionary<string, string> { { "btnSearch", "OK" } });
+            Assert.Contains("RL-1502", c.Html); // the seeded lines of COT-9101
+            c.Post(new Dictionary<string, string> { { "btnEdit", "Edit" } });
+            c.Post(new Dictionary<string, string> { { "txtQuoteEndDate", "30/11/2026" }, { "txtUnitPrice", "1250" }, { "btnUpdate", "Update" } });
+            Assert.Equal(1L, System.Convert.ToInt64(Scalar("SELECT COUNT(*) FROM ST_ServiceQuoteDetail WHERE IdQuote = 9101 AND Cost = 1250")));
+            Assert.Equal(1L, System.Convert.ToInt64(Scalar("SELECT COUNT(*) FROM ST_ServiceQuote WHERE IdQuote = 9101 AND DateEnd = '2026-11-30'")));
+
+            c.Post(new Dictionary<string, string> { { "btnCopy", "Copy" } });
+            object copy = Scalar("SELECT MAX(IdQuote) FROM ST_ServiceQuote WHERE QuoteNumber = 'COT-9101' AND IdQuote <> 9101");
+            Assert.Equal(2L, System.Convert.ToInt64(Scalar("SELECT COUNT(*) FROM ST_ServiceQuoteDetail WHERE IdQuote = " + copy)));
+            Scalar("DELETE FROM ST_ServiceQuoteDetail WHERE IdQuote = " + copy);
+            Scalar("DELETE FROM ST_ServiceQuote WHERE IdQuote = " + copy);
+            Scalar("UPDATE ST_ServiceQuote SET DateEnd = '2026-12-31' WHERE IdQuote = 9101");
+            Scalar("UPDATE ST_ServiceQuoteDetail SET Cost = CASE IdQuoteDetail WHEN 1501 THEN 1200 ELSE 1450 END WHERE IdQuoteDetail IN (1501, 1502)");
+        }
+    }
+}
