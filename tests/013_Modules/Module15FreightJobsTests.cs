@@ -1,6 +1,7 @@
 // Module 15 (freight quotes, routes and rates) jobs through the running site: a service rate typed into
 // Pag_AddServiceRate is stored, found in its history and changed; Pag_QuoteMenu's search filters the quotes; a quote's
-// validity and line price are changed in Pag_QuoteLogisticRoute and the quote is copied there.
+// validity and line price are changed in Pag_QuoteLogisticRoute and the quote is copied there; a rate table is copied
+// with a new cost in Pag_CopyFreightQuotation.
 using System.Collections.Generic;
 using MySqlConnector;
 using SupplyTrack.Tests.Start;
@@ -78,6 +79,22 @@ namespace SupplyTrack.Tests.Modules
             Scalar("DELETE FROM ST_ServiceQuote WHERE IdQuote = " + copy);
             Scalar("UPDATE ST_ServiceQuote SET DateEnd = '2026-12-31' WHERE IdQuote = 9101");
             Scalar("UPDATE ST_ServiceQuoteDetail SET Cost = CASE IdQuoteDetail WHEN 1501 THEN 1200 ELSE 1450 END WHERE IdQuoteDetail IN (1501, 1502)");
+        }
+
+        [Fact]
+        public void ARateTableIsCopiedWithANewCost()
+        {
+            var c = new SiteClient(site);
+            c.Get("/WEB/Forms/Pag_CopyFreightQuotation.aspx");
+            c.Post(new Dictionary<string, string> { { "btnSearch", "OK" } });
+            Assert.Contains("TAB-1501", c.Html);
+            c.Post(new Dictionary<string, string> { { "chkSelect", "on" }, { "txtCost", "1300" }, { "btnCreateQuotations", "OK" } }); // TAB-1501's first cost
+            object copy = Scalar("SELECT MAX(IdTabulador) FROM GT_Tabulador WHERE NumReferencia = 'TAB-1501' AND IdTabulador <> 1501 AND Activo = 1");
+            Assert.Equal(1300m, System.Convert.ToDecimal(Scalar("SELECT Costo FROM ST_CostoTabulador WHERE IdTabulador = " + copy)));
+            Assert.Equal(0L, System.Convert.ToInt64(Scalar("SELECT Activo FROM GT_Tabulador WHERE IdTabulador = 1501")));
+            Scalar("DELETE FROM ST_CostoTabulador WHERE IdTabulador = " + copy);
+            Scalar("DELETE FROM GT_Tabulador WHERE IdTabulador = " + copy);
+            Scalar("UPDATE GT_Tabulador SET Activo = 1 WHERE IdTabulador = 1501");
         }
     }
 }
