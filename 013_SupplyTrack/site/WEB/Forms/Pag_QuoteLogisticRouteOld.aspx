@@ -37,7 +37,7 @@
                     <asp:Label ID="lblTotalHeader" runat="server" />
                     <asp:LinkButton ID="lbViewMore" runat="server" OnClientClick="return false;" Text="..." />
                     <asp:Button ID="btnEdit" runat="server" CommandName="Edit" CausesValidation="false" Text="Edit" />
-                    <asp:Button ID="btnCopy" runat="server" OnClick="btnCopy_Click" CausesValidation="false" Text="Copy" />
+                    <asp:Button ID="btnCopy" runat="server" OnClick="btnCopy_Click" CausesValidation="false" Text="Copy" CommandArgument='<%# Eval("IdQuote") %>' />
                     <asp:GridView ID="grdServices" runat="server" AutoGenerateColumns="false">
                         <Columns>
                             <asp:BoundField DataField="Service" />
@@ -48,6 +48,25 @@
                         </Columns>
                     </asp:GridView>
                 </ItemTemplate>
+                <EditItemTemplate>
+                    <asp:HiddenField ID="hdnIdQuote" runat="server" Value='<%# Eval("IdQuote") %>' />
+                    <%# Eval("QuoteNumber") %> <%# Eval("Supplier") %> <%# Eval("LogisticRoute") %> <%# Eval("Equipment") %>
+                    <asp:TextBox ID="txtQuoteStartDate" runat="server" Text='<%# Eval("StartQuoteDate", "{0:d}") %>' />
+                    <asp:TextBox ID="txtQuoteEndDate" runat="server" Text='<%# Eval("EndQuoteDate", "{0:d}") %>' />
+                    <asp:Label ID="lblTotalHeader" runat="server" />
+                    <asp:Button ID="btnUpdate" runat="server" CommandName="Update" CausesValidation="false" Text="Update" />
+                    <asp:Button ID="btnCancel" runat="server" CommandName="Cancel" CausesValidation="false" Text="Cancel" />
+                    <asp:Button ID="btnCopy" runat="server" OnClick="btnCopy_Click" CausesValidation="false" Text="Copy" CommandArgument='<%# Eval("IdQuote") %>' />
+                    <asp:GridView ID="grdServices" runat="server" AutoGenerateColumns="false">
+                        <Columns>
+                            <asp:BoundField DataField="Service" />
+                            <asp:BoundField DataField="Range" />
+                            <asp:TemplateField><ItemTemplate><asp:Label ID="hdnIdQuoteDetail" runat="server" Visible="false" Text='<%# Eval("IdQuoteDetail") %>' /><asp:TextBox ID="txtUnitPrice" runat="server" Text='<%# Eval("UnitPrice") %>' /></ItemTemplate></asp:TemplateField>
+                            <asp:BoundField DataField="Minimum" />
+                            <asp:BoundField DataField="SubTotal" />
+                        </Columns>
+                    </asp:GridView>
+                </EditItemTemplate>
             </asp:TemplateField>
         </Columns>
     </asp:GridView>
