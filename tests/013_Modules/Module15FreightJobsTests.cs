@@ -1,7 +1,7 @@
 // Module 15 (freight quotes, routes and rates) jobs through the running site: a service rate typed into
 // Pag_AddServiceRate is stored, found in its history and changed; Pag_QuoteMenu's search filters the quotes; a quote's
-// validity and line price are changed in Pag_QuoteLogisticRoute and the quote is copied there; a rate table is copied
-// with a new cost in Pag_CopyFreightQuotation; Pag_QuoteLogisticRouteOld's search lists the quotes by route.
+// validity and line price are changed in Pag_QuoteLogisticRoute and the quote is copied there, and so in
+// Pag_QuoteLogisticRouteOld; a rate table is copied with a new cost in Pag_CopyFreightQuotation.
 using System.Collections.Generic;
 using MySqlConnector;
 using SupplyTrack.Tests.Start;
@@ -63,8 +63,19 @@ namespace SupplyTrack.Tests.Modules
         [Fact]
         public void AQuoteByLogisticRouteIsChangedAndCopied()
         {
+            ChangeAndCopy("/WEB/Forms/Pag_QuoteLogisticRoute.aspx");
+        }
+
+        [Fact]
+        public void AQuoteByLogisticRouteIsChangedAndCopiedInTheOldPage()
+        {
+            ChangeAndCopy("/WEB/Forms/Pag_QuoteLogisticRouteOld.aspx");
+        }
+
+        void ChangeAndCopy(string page)
+        {
             var c = new SiteClient(site);
-            c.Get("/WEB/Forms/Pag_QuoteLogisticRoute.aspx");
+            c.Get(page);
             c.Post(new Dictionary<string, string> { { "btnSearch", "OK" } });
             Assert.Contains("RL-1502", c.Html); // the seeded lines of COT-9101
             c.Post(new Dictionary<string, string> { { "btnEdit", "Edit" } });
@@ -95,15 +106,6 @@ namespace SupplyTrack.Tests.Modules
             Scalar("DELETE FROM ST_CostoTabulador WHERE IdTabulador = " + copy);
             Scalar("DELETE FROM GT_Tabulador WHERE IdTabulador = " + copy);
             Scalar("UPDATE GT_Tabulador SET Activo = 1 WHERE IdTabulador = 1501");
-        }
-
-        [Fact]
-        public void TheOldQuotesByRouteAreListed()
-        {
-            var c = new SiteClient(site);
-            c.Get("/WEB/Forms/Pag_QuoteLogisticRouteOld.aspx");
-            c.Post(new Dictionary<string, string> { { "btnSearch", "OK" } });
-            Assert.Contains("RL-1502", c.Html); // the seeded lines of COT-9101
         }
     }
 }
