@@ -132,6 +132,18 @@ namespace SupplyTrack.Tests.Modules
                 + c.Url.Substring(c.Url.LastIndexOf('=') + 1))));
         }
 
+        [Fact]
+        public void TheValueManifestAnnexOfASupplierIsProducedInExcel()
+        {
+            var c = new SiteClient(site);
+            c.Get("/WEB/Reports/Pag_ManifestacionValorXPeriodo.aspx?Modo=generarAnexo");
+            c.Post(new Dictionary<string, string> { { "txtFechaInicialAnexo", "01/01/2026" }, { "txtFechaFinalAnexo", "03/31/2026" }, { "ddlRegimenAnexo", "7" } }, "ddlRegimenAnexo");
+            Assert.Contains("Aceros del Norte", c.Html); // the suppliers of the period's pedimentos
+            c.Post(new Dictionary<string, string> { { "ddlProveedorAnexo", "9001" }, { "ddlPatenteAnexo", "3901" }, { "btnGenerate", "Generate report" } });
+            Assert.Contains("format=Excel", c.Url); // the page's only format, its list hidden
+            Assert.StartsWith("PK", c.Html);
+        }
+
         static object Scalar(string sql)
         {
             using (var db = new MySqlConnection(SiteFixture.Db))

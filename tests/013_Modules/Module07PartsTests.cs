@@ -124,7 +124,7 @@ namespace SupplyTrack.Tests.Modules
             c.Post(new Dictionary<string, string> { { "cmbModulos", "25" } }, "cmbModulos");
             c.Post(new Dictionary<string, string> { { "cmbReportes", "75" } }, "cmbReportes"); // to WEB/Reports/PartsModelsReport.aspx
             c.Post(new Dictionary<string, string> { { "rblMaterial", "P" }, { "txtMaterialNumber", "P07-T" }, { "ddlTUM", "70701" },
-                { "txtAmericanHTS", "7318" }, { "ddlFormat", "PDF" }, { "btnGenerate", "Generate report" } });
+                { "txtAmericanHTS", "7318" }, { "rblFormats", "PDF" }, { "btnGenerate", "Generate report" } });
             Assert.Contains("PartsModelsReport.rdlc", c.Html);
             Assert.Contains("<field name=\"MaterialNumber\">P07-TORNILLO</field>", c.Html);
             Assert.Contains("<field name=\"AmericanHTSCode\">7318152065</field>", c.Html);

@@ -93,7 +93,7 @@ namespace SupplyTrack.Tests.Modules
         {
             var c = new SiteClient(site);
             c.Get("/WEB/Reports/MovementNoticeReport1.aspx");
-            c.Post(new Dictionary<string, string> { { "ddlFormat", "PDF" }, { "dtpFechaInicio", "01/01/2026" }, { "dtpFechaFinal", "12/31/2026" },
+            c.Post(new Dictionary<string, string> { { "rblFormats", "PDF" }, { "dtpFechaInicio", "01/01/2026" }, { "dtpFechaFinal", "12/31/2026" },
                 { "ddlOperationType", "2101" }, { "btnGenerate", "x" } });
             Assert.Contains("<field name=\"Folio\">AT-2102</field>", c.Html);
             Assert.DoesNotContain("AT-2101", c.Html);

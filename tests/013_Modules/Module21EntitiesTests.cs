@@ -297,7 +297,7 @@ namespace SupplyTrack.Tests.Modules
             c.Post(new Dictionary<string, string> { { "txtFolioOfNotice", "AT-T21-02" }, { "btnSearch", "x" } });
             Assert.Contains("AT-T21-02", c.Html);
             c.Get("/WEB/Reports/MovementNoticeReport.aspx");
-            c.Post(new Dictionary<string, string> { { "ddlFormat", "PDF" }, { "txtFolioAviso", "AT-T21-01" }, { "btnGenerate", "x" } });
+            c.Post(new Dictionary<string, string> { { "rblFormats", "PDF" }, { "txtFolioAviso", "AT-T21-01" }, { "btnGenerate", "x" } });
             Assert.Contains("<field name=\"Folio\">AT-T21-01</field>", c.Html);
             Assert.Contains("<field name=\"UbicacionDestino\">NLD01</field>", c.Html);
         }

@@ -99,7 +99,7 @@ namespace SupplyTrack.Tests.Modules
         {
             var c = new SiteClient(site);
             c.Get("/WEB/Reports/Pag_CertificateOfOriginReportLog.aspx");
-            c.Post(new Dictionary<string, string> { { "txtFileName", "co_enero" }, { "ddlFormat", "PDF" }, { "btnGenerate", "x" } });
+            c.Post(new Dictionary<string, string> { { "txtFileName", "co_enero" }, { "rblFormats", "PDF" }, { "btnGenerate", "x" } });
             Assert.StartsWith("%PDF", c.Html);
             Assert.Contains("<field name=\"PartNumber\">ARN-200</field>", c.Html);
             Assert.Contains("<field name=\"LogMessage\">Parte no encontrada</field>", c.Html);

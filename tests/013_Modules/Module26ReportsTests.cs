@@ -117,7 +117,7 @@ namespace SupplyTrack.Tests.Modules
             var c = new SiteClient(site);
             c.Get("/WEB/Reports/AnualReport.aspx");
             c.Post(new Dictionary<string, string> { { "txtFromStatusDate", "01/01/2026" }, { "txtToStatusDate", "12/12/2026" },
-                { "ddlFormat", "PDF" }, { "btnGenerate", "Generate report" } });
+                { "rblFormats", "PDF" }, { "btnGenerate", "Generate report" } });
             Assert.Contains("AnualReport.rdlc", c.Html);
             Assert.Contains("<table name=\"DataSet24\">", c.Html);
             Assert.Contains("<field name=\"Pediment\">6001002</field>", c.Html);

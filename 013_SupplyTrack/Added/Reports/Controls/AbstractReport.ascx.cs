@@ -14,7 +14,7 @@ namespace SupplyTrack.WEB.Controls
     {
         protected global::System.Web.UI.WebControls.Label lblReportStatic;
         protected global::System.Web.UI.WebControls.Button btnClear;
-        protected global::System.Web.UI.WebControls.DropDownList ddlFormat;
+        protected global::System.Web.UI.WebControls.RadioButtonList rblFormats;
         protected global::System.Web.UI.WebControls.PlaceHolder phFields;
         protected global::System.Web.UI.WebControls.Button btnGenerate;
         protected global::System.Web.UI.WebControls.Label lblError;
@@ -29,10 +29,10 @@ namespace SupplyTrack.WEB.Controls
             get
             {
                 ReportFormat format;
-                if (Enum.TryParse<ReportFormat>(ddlFormat.SelectedValue, out format)) return format;
+                if (Enum.TryParse<ReportFormat>(rblFormats.SelectedValue, out format)) return format;
                 throw new Exception("Please select a report format.");
             }
-            set { ddlFormat.SelectedValue = value.ToString(); }
+            set { rblFormats.SelectedValue = value.ToString(); }
         }
 
         public string ErrorMessage
@@ -51,10 +51,10 @@ namespace SupplyTrack.WEB.Controls
             ReportFormat[] formats = reportPage.Information.AvailableFormats;
             ReportFormat defaultFormat = reportPage.Information.DefaultFormat;
             AddFormat("PDF", ReportFormat.PDF, defaultFormat, formats);
-            AddFormat("Excel 2007-2010", ReportFormat.XLSX, defaultFormat, formats);
-            AddFormat("Excel", ReportFormat.XLS, defaultFormat, formats);
-            AddFormat("Word 2007-2010", ReportFormat.DOCX, defaultFormat, formats);
-            AddFormat("Word", ReportFormat.DOC, defaultFormat, formats);
+            AddFormat("Excel 2007-2010", ReportFormat.ExcelOpenXml, defaultFormat, formats);
+            AddFormat("Excel", ReportFormat.Excel, defaultFormat, formats);
+            AddFormat("Word 2007-2010", ReportFormat.WordOpenXml, defaultFormat, formats);
+            AddFormat("Word", ReportFormat.Word, defaultFormat, formats);
             AddFormat(Resources.SupplyTrack.Text, ReportFormat.Text, defaultFormat, formats);
             AddFormat(Resources.SupplyTrack.Screen, ReportFormat.Screen, defaultFormat, formats);
 
@@ -73,7 +73,7 @@ namespace SupplyTrack.WEB.Controls
             ListItem item = new ListItem(label, format.ToString());
             item.Selected = format == defaultFormat;
             item.Enabled = availableFormats == null || Array.IndexOf(availableFormats, format) >= 0;
-            ddlFormat.Items.Add(item);
+            rblFormats.Items.Add(item);
         }
 
         protected void btnClear_Click(object sender, System.EventArgs e)

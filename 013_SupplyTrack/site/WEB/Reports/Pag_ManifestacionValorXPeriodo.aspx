@@ -13,23 +13,23 @@
     <asp:Button ID="btnNew" runat="server" OnClick="btnNew_OnClick" />
     <asp:Button ID="btnClean" runat="server" OnClick="btnClean_OnClick" />
     <asp:RadioButtonList ID="rblOpcion" runat="server" AutoPostBack="true" RepeatDirection="Horizontal" OnSelectedIndexChanged="rblOpcion_OnSelectedIndexChanged"><asp:ListItem Value="0" /><asp:ListItem Value="1" /></asp:RadioButtonList>
-    <asp:UpdatePanel ID="udpFiltros" runat="server" UpdateMode="Conditional"><ContentTemplate></ContentTemplate></asp:UpdatePanel>
+    <asp:UpdatePanel ID="udpFiltros" runat="server" UpdateMode="Conditional"><ContentTemplate>
     <asp:TextBox ID="txtFechaInicial" runat="server" AutoPostBack="true" OnTextChanged="BuscarProveedorPatente" />
     <dramcale:Calendar ID="cldtxtFechaInicial" runat="server" DatePickerMode="true" TextBoxId="txtFechaInicial" />
     <ajax:MaskedEditExtender ID="msktxtFechaInicial" runat="server" TargetControlID="txtFechaInicial" Mask="99/99/9999" MaskType="Date" />
     <ajax:MaskedEditValidator ID="vldtxtFechaInicial" runat="server" ControlExtender="msktxtFechaInicial" ControlToValidate="txtFechaInicial" />
-    <asp:RequiredFieldValidator ID="RequiredFieldValidator5" runat="server" ControlToValidate="txtNumeroPedimento" />
+    <asp:RequiredFieldValidator ID="RequiredFieldValidator5" runat="server" ControlToValidate="txtFechaInicial" />
     <asp:TextBox ID="txtFechaFinal" runat="server" AutoPostBack="true" OnTextChanged="BuscarProveedorPatente" />
     <dramcale:Calendar ID="cldtxtFechaFinal" runat="server" DatePickerMode="true" TextBoxId="txtFechaFinal" />
     <ajax:MaskedEditExtender ID="msktxtFechaFinal" runat="server" TargetControlID="txtFechaFinal" Mask="99/99/9999" MaskType="Date" />
     <ajax:MaskedEditValidator ID="vldtxtFechaFinal" runat="server" ControlExtender="msktxtFechaFinal" ControlToValidate="txtFechaFinal" />
-    <asp:RequiredFieldValidator ID="RequiredFieldValidator6" runat="server" ControlToValidate="txtNumeroPedimento" />
+    <asp:RequiredFieldValidator ID="RequiredFieldValidator6" runat="server" ControlToValidate="txtFechaFinal" />
     <asp:Label ID="lblRegimen" runat="server" />
     <asp:DropDownList ID="ddlRegimen" runat="server" AutoPostBack="true" OnSelectedIndexChanged="BuscarProveedorPatente" />
-    <asp:RequiredFieldValidator ID="RFVddlRegimen" runat="server" ControlToValidate="ddlRegimen" />
+    <asp:RequiredFieldValidator ID="RFVddlRegimen" runat="server" ControlToValidate="ddlRegimen" InitialValue="-1" />
     <asp:Label ID="lblProveedor" runat="server" />
     <asp:DropDownList ID="ddlProveedor" runat="server" />
-    <asp:RequiredFieldValidator ID="RFVddlProveedor" runat="server" ControlToValidate="ddlProveedor" />
+    <asp:RequiredFieldValidator ID="RFVddlProveedor" runat="server" ControlToValidate="ddlProveedor" InitialValue="-1" />
     <asp:Label ID="lblNumeroPedimento" runat="server" />
     <asp:TextBox ID="txtNumeroPedimento" runat="server" />
     <asp:Label ID="lblNumeroFactura" runat="server" />
@@ -38,25 +38,27 @@
     <asp:DropDownList ID="ddlPatente" runat="server" />
     <asp:Button ID="btnBuscar" runat="server" OnClick="btnBuscar_OnClick" />
     <asp:Button ID="btnBuscarInformacion" runat="server" OnClick="btnBuscarInformacion_OnClick" />
-    <uc:AbstractReport ID="AbstractReport1" runat="server" />
+    </ContentTemplate></asp:UpdatePanel>
+    <uc:AbstractReport ID="AbstractReport1" runat="server"><Fields>
     <asp:TextBox ID="txtFechaInicialAnexo" runat="server" AutoPostBack="true" OnTextChanged="BuscarProveedores" />
     <dramcale:Calendar ID="cldtxtFechaInicialAnexo" runat="server" DatePickerMode="true" TextBoxId="txtFechaInicialAnexo" />
     <ajax:MaskedEditExtender ID="msktxtFechaInicialAnexo" runat="server" TargetControlID="txtFechaInicialAnexo" Mask="99/99/9999" MaskType="Date" />
     <ajax:MaskedEditValidator ID="vldtxtFechaInicialAnexo" runat="server" ControlExtender="msktxtFechaInicialAnexo" ControlToValidate="txtFechaInicialAnexo" />
-    <asp:RequiredFieldValidator ID="RequiredFieldValidator4" runat="server" ControlToValidate="txtNumeroPedimento" />
+    <asp:RequiredFieldValidator ID="RequiredFieldValidator4" runat="server" ControlToValidate="txtFechaInicialAnexo" />
     <asp:TextBox ID="txtFechaFinalAnexo" runat="server" AutoPostBack="true" OnTextChanged="BuscarProveedores" />
     <dramcale:Calendar ID="cldtxtFechaFinalAnexo" runat="server" DatePickerMode="true" TextBoxId="txtFechaFinalAnexo" />
     <ajax:MaskedEditExtender ID="msktxtFechaFinalAnexo" runat="server" TargetControlID="txtFechaFinalAnexo" Mask="99/99/9999" MaskType="Date" />
     <ajax:MaskedEditValidator ID="vldtxtFechaFinalAnexo" runat="server" ControlExtender="msktxtFechaFinalAnexo" ControlToValidate="txtFechaFinalAnexo" />
-    <asp:RequiredFieldValidator ID="RequiredFieldValidator3" runat="server" ControlToValidate="txtNumeroPedimento" />
+    <asp:RequiredFieldValidator ID="RequiredFieldValidator3" runat="server" ControlToValidate="txtFechaFinalAnexo" />
     <asp:Label ID="Label1" runat="server" />
     <asp:DropDownList ID="ddlRegimenAnexo" runat="server" AutoPostBack="true" OnSelectedIndexChanged="BuscarProveedores" />
-    <asp:RequiredFieldValidator ID="RequiredFieldValidator2" runat="server" ControlToValidate="txtNumeroPedimento" />
+    <asp:RequiredFieldValidator ID="RequiredFieldValidator2" runat="server" ControlToValidate="ddlRegimenAnexo" InitialValue="-1" />
     <asp:Label ID="Label2" runat="server" />
     <asp:DropDownList ID="ddlProveedorAnexo" runat="server" />
-    <asp:RequiredFieldValidator ID="RequiredFieldValidator1" runat="server" ControlToValidate="txtNumeroPedimento" />
+    <asp:RequiredFieldValidator ID="RequiredFieldValidator1" runat="server" ControlToValidate="ddlProveedorAnexo" InitialValue="-1" />
     <asp:Label ID="lblPatenteAnexo" runat="server" />
     <asp:DropDownList ID="ddlPatenteAnexo" runat="server" />
+    </Fields></uc:AbstractReport>
     <asp:UpdatePanel ID="UdpSecciones" runat="server" UpdateMode="Conditional"><ContentTemplate></ContentTemplate></asp:UpdatePanel>
     <div id="divSecciones" runat="server"></div>
     <table id="tblInformacionGeneral" runat="server"><tr><td></td></tr></table>
