@@ -217,7 +217,7 @@ namespace SupplyTrack.Tests.Modules
             var c = new SiteClient(site);
             c.Get("/WEB/Reports/Pag_ReporteFacturas.aspx?Compra=1");
             // the advanced search opened (its filters are cleared while it is closed) and the invoice number typed
-            c.Post(new Dictionary<string, string> { { "hdnBusquedaAvanzada", "1" }, { "txtNumeroFactura", "INV-10913" }, { "btnGenerate", "OK" } });
+            c.Post(new Dictionary<string, string> { { "hdnBusquedaAvanzada", "1" }, { "txtNumeroFactura", "INV-10913" }, { "rblFormats", "PDF" }, { "btnGenerate", "OK" } });
             Assert.Contains(">INV-10913<", c.Html);
             Assert.Contains(">800.0000<", c.Html);
             Assert.DoesNotContain(">PRO-10911<", c.Html);

@@ -40,7 +40,7 @@ namespace SupplyTrack.WEB.Forms
                     this.searchPartModel.ReferenceNumberLabelText = Resources.SupplyTrack.Part;
                     this.searchSupplierCustomer.ReferenceNumberLabelText = Resources.SupplyTrack.Supplier;
                     
-                    this.txtEndDate.Text = DateTime.Now.ToShortDateString();
+                    this.txtEndDate.Text = DateTime.Now.ToString("d", System.Globalization.CultureInfo.CreateSpecificCulture(Session["culture"].ToString()));
                 }
             }
             catch (SupplyTrackValidationException ex)

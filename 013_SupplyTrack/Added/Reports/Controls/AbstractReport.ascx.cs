@@ -14,7 +14,7 @@ namespace SupplyTrack.WEB.Controls
     {
         protected global::System.Web.UI.WebControls.Label lblReportStatic;
         protected global::System.Web.UI.WebControls.Button btnClear;
-        protected global::System.Web.UI.WebControls.RadioButtonList rblFormats;
+        protected global::System.Web.UI.WebControls.DropDownList rblFormats;
         protected global::System.Web.UI.WebControls.PlaceHolder phFields;
         protected global::System.Web.UI.WebControls.Button btnGenerate;
         protected global::System.Web.UI.WebControls.Label lblError;

@@ -3,6 +3,6 @@
 <asp:Label ID="lblReportStatic" runat="server" />
 <asp:Button ID="btnClear" runat="server" OnClick="btnClear_Click" CausesValidation="false" />
 <asp:PlaceHolder ID="phFields" runat="server" />
-<asp:RadioButtonList ID="rblFormats" runat="server" RepeatDirection="Horizontal" />
+<asp:DropDownList ID="rblFormats" runat="server" />
 <asp:Button ID="btnGenerate" runat="server" OnClick="btnGenerate_Click" />
 <asp:Label ID="lblError" runat="server" />
