@@ -415,3 +415,14 @@ BEGIN
   WHERE u.Login = login AND u.Email IS NOT NULL AND REPLACE(COALESCE(actores, ''), ',', '') <> '';
 END //
 DELIMITER ;
+
+-- Pag_OrderShipmentStatus (OrdenVentaDAL.SelectShipmentStatusOfSalesOrder, UpdateFlexField1): a sales order's shipment
+-- status (FlexField1); the company's statuses taken as shipped / not shipped (the row edit's choices); two sales orders of
+-- customer CL901, SO-10811 shipped (status 30) and SO-10812 not shipped yet (status 10)
+ALTER TABLE ST_OrdenCompra ADD COLUMN IF NOT EXISTS FlexField1 VARCHAR(100) NULL;
+UPDATE Settings SET ShippedOrderStatusValues = '30,40' WHERE IdCompany = 1 AND ShippedOrderStatusValues IS NULL;
+UPDATE Settings SET NotShippedOrderStatusValues = '10,20' WHERE IdCompany = 1 AND NotShippedOrderStatusValues IS NULL;
+INSERT IGNORE INTO ST_OrdenCompra (IdOrden, IdCompania, NumeroOrden, Tipo, IdCliente, FechaOrden, Abierta, Activo, FlexField1) VALUES
+  (10811, 1, 'SO-10811', 'V', 901, '2026-03-05', 1, 1, '30'), (10812, 1, 'SO-10812', 'V', 901, '2026-03-06', 1, 1, '10');
+INSERT IGNORE INTO ST_PartesXOrdenCompra (IdPartesXOrdenCompra, IdOrden, Item, IdParte, CantidadUMC, PrecioUnitario) VALUES
+  (10811, 10811, 1, 901, 120, 8.5), (10812, 10811, 2, 902, 500, 0.3), (10813, 10812, 1, 901, 75, 8.5);

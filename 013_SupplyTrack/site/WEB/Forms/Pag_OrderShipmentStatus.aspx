@@ -30,5 +30,16 @@
     <asp:Button ID="btnSearch" runat="server" OnClick="Search_Click" />
     <asp:Label ID="lblError" runat="server" />
     <asp:Label ID="lblRecordsFound" runat="server" />
-    <asp:GridView ID="grdOrders" runat="server" AutoGenerateColumns="true" OnRowUpdating="grdOrders_RowUpdating" OnRowEditing="grdOrders_RowEditing" OnRowCancelingEdit="grdOrders_RowCancelingEdit" OnRowDataBound="grdOrders_RowDataBound" OnPageIndexChanging="grdOrders_PageIndexChanging" />
+    <asp:GridView ID="grdOrders" runat="server" AutoGenerateColumns="false" AllowPaging="true" PageSize="20" OnRowUpdating="grdOrders_RowUpdating" OnRowEditing="grdOrders_RowEditing" OnRowCancelingEdit="grdOrders_RowCancelingEdit" OnRowDataBound="grdOrders_RowDataBound" OnPageIndexChanging="grdOrders_PageIndexChanging">
+        <Columns>
+            <asp:TemplateField HeaderText="<%$ Resources:SupplyTrack, OrderNumber %>"><ItemTemplate><asp:Label ID="lblIdOrderDetail" runat="server" Text='<%# Eval("IdOrderDetail") %>' Style="display:none" /><asp:LinkButton ID="lkbOrden" runat="server" Text='<%# Eval("NumeroOrden") %>' /></ItemTemplate></asp:TemplateField>
+            <asp:TemplateField HeaderText="<%$ Resources:SupplyTrack, Customer %>"><ItemTemplate><asp:LinkButton ID="lkbCustom" runat="server" Text='<%# Eval("NumEntidad") + " / " + Eval("RazonSocialEnt") %>' /></ItemTemplate></asp:TemplateField>
+            <asp:TemplateField HeaderText="<%$ Resources:SupplyTrack, Status %>"><ItemTemplate><asp:Label ID="lblShipment" runat="server" Text='<%# Eval("FlexField1") %>' /></ItemTemplate><EditItemTemplate><asp:DropDownList ID="lstShipment" runat="server" /></EditItemTemplate></asp:TemplateField>
+            <asp:TemplateField HeaderText="<%$ Resources:SupplyTrack, PartNumber %>"><ItemTemplate><asp:LinkButton ID="lkbNumParte" runat="server" Text='<%# Eval("NumParte") %>' /></ItemTemplate></asp:TemplateField>
+            <asp:BoundField DataField="DescParte" HeaderText="<%$ Resources:SupplyTrack, Description %>" ReadOnly="true" />
+            <asp:TemplateField HeaderText="<%$ Resources:SupplyTrack, Quantity %>"><ItemTemplate><asp:Label ID="lblOrderedQ" runat="server" Text='<%# Eval("CantidadOrden") %>' /></ItemTemplate><EditItemTemplate><asp:TextBox ID="txtOrderedQ" runat="server" Text='<%# Eval("CantidadOrden") %>' /></EditItemTemplate></asp:TemplateField>
+            <asp:BoundField DataField="NombreUM" HeaderText="<%$ Resources:SupplyTrack, UnitOfMeasure %>" ReadOnly="true" />
+            <asp:CommandField ShowEditButton="true" EditText="<%$ Resources:SupplyTrack, Edit %>" UpdateText="<%$ Resources:SupplyTrack, Update %>" CancelText="<%$ Resources:SupplyTrack, Cancel %>" />
+        </Columns>
+    </asp:GridView>
 </asp:Content>
