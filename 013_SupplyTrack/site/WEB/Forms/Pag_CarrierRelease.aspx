@@ -100,7 +100,25 @@
         </Columns>
     </asp:GridView>
     <table><tr id="trGridCargoRelease" runat="server"><td></td></tr></table>
-    <asp:GridView ID="grdCarrierCargoRelease" runat="server" AutoGenerateColumns="true" OnRowCancelingEdit="grdCarrierCargoRelease_RowCancelingEdit" OnRowEditing="grdCarrierCargoRelease_RowEditing" OnRowUpdating="grdCarrierCargoRelease_RowUpdating" OnPageIndexChanging="grdCarrierCargoRelease_PageIndexChanging" OnRowCommand="grdCarrierCargoRelease_RowCommand" OnRowDataBound="grdCarrierCargoRelease_RowDataBound" />
+    <asp:GridView ID="grdCarrierCargoRelease" runat="server" AutoGenerateColumns="false" OnRowCancelingEdit="grdCarrierCargoRelease_RowCancelingEdit" OnRowEditing="grdCarrierCargoRelease_RowEditing" OnRowUpdating="grdCarrierCargoRelease_RowUpdating" OnPageIndexChanging="grdCarrierCargoRelease_PageIndexChanging" OnRowCommand="grdCarrierCargoRelease_RowCommand" OnRowDataBound="grdCarrierCargoRelease_RowDataBound">
+        <Columns>
+            <asp:TemplateField><ItemTemplate><%# Eval("IdCargoReleaseDetail") %></ItemTemplate></asp:TemplateField>
+            <asp:TemplateField><ItemTemplate><%# Eval("IdCargoRelease") %></ItemTemplate></asp:TemplateField>
+            <asp:TemplateField><ItemTemplate><%# Eval("IdCarrier") ?? -1 %><asp:Label ID="lblIdCarrier" runat="server" Visible="false" Text='<%# Eval("IdCarrier") %>' /></ItemTemplate></asp:TemplateField>
+            <asp:TemplateField><ItemTemplate><asp:Button ID="BtnEx" runat="server" /></ItemTemplate></asp:TemplateField>
+            <asp:TemplateField><ItemTemplate><%# Eval("Item") %></ItemTemplate></asp:TemplateField>
+            <asp:TemplateField><ItemTemplate><%# Eval("EquipmentNumber") %></ItemTemplate></asp:TemplateField>
+            <asp:TemplateField><ItemTemplate><%# Eval("PartModelNumber") %></ItemTemplate></asp:TemplateField>
+            <asp:TemplateField><ItemTemplate><%# Eval("PartModelDescription") %></ItemTemplate></asp:TemplateField>
+            <asp:TemplateField><ItemTemplate><%# Eval("SupplierCustomer") %></ItemTemplate></asp:TemplateField>
+            <asp:TemplateField><ItemTemplate><%# Eval("IdDestinationLocation") %></ItemTemplate></asp:TemplateField>
+            <asp:TemplateField><ItemTemplate><%# Eval("RequiredQuantity") %></ItemTemplate></asp:TemplateField>
+            <asp:TemplateField><ItemTemplate><asp:Label ID="lblCarrierName" runat="server" /><asp:DropDownList ID="cmbSelectCarrierCargoRelease" runat="server" DataSource='<%# FillCarriers(false) %>' DataTextField="RazonSocial" DataValueField="IdEntidad" /></ItemTemplate></asp:TemplateField>
+            <asp:TemplateField><ItemTemplate><asp:Button ID="btnEdit" runat="server" CommandName="Edit" /><asp:Label ID="lblMessageEdit" runat="server" Visible="false" /></ItemTemplate><EditItemTemplate><asp:Button ID="btnUpdate" runat="server" CommandName="Update" /><asp:Button ID="btnCancelEdit" runat="server" CommandName="Cancel" /></EditItemTemplate></asp:TemplateField>
+            <asp:TemplateField><ItemTemplate><asp:Label ID="lblPickupRequest" runat="server" Text='<%# Eval("IdPickupRequest") %>' /></ItemTemplate></asp:TemplateField>
+            <asp:TemplateField><ItemTemplate><asp:CheckBox ID="CheckBoxSelect" runat="server" /></ItemTemplate></asp:TemplateField>
+        </Columns>
+    </asp:GridView>
     <table><tr id="trGridOrderClosed" runat="server"><td></td></tr></table>
     <asp:GridView ID="grdCarrierOrderClosed" runat="server" AutoGenerateColumns="false" DataKeyNames="IdInvoice" OnPageIndexChanging="grdCarrierOrderClosed_PageIndexChanging" OnRowDataBound="grdCarrierOrderClosed_RowDataBound" OnRowCancelingEdit="grdCarrierOrderClosed_RowCancelingEdit" OnRowEditing="grdCarrierOrderClosed_RowEditing" OnRowUpdating="grdCarrierOrderClosed_RowUpdating">
         <Columns>
