@@ -21,13 +21,14 @@
     <asp:Button ID="btnSearch" runat="server" OnClick="btnSearch_Click" />
     <asp:UpdatePanel ID="udpMessages" runat="server"><ContentTemplate></ContentTemplate></asp:UpdatePanel>
     <asp:Label ID="lblMessages" runat="server" />
-    <asp:UpdatePanel ID="udpResults" runat="server"><ContentTemplate></ContentTemplate></asp:UpdatePanel>
+    <asp:UpdatePanel ID="udpResults" runat="server" UpdateMode="Conditional"><ContentTemplate></ContentTemplate></asp:UpdatePanel>
     <table id="tblResultGrids" runat="server"><tr><td></td></tr></table>
     <asp:GridView ID="grdTransportDocuments" runat="server" AutoGenerateColumns="true" OnRowDataBound="grdTransportDocuments_RowDataBound" />
     <asp:GridView ID="grdBLMaster" runat="server" AutoGenerateColumns="false" DataSource="<%# BLMasters %>" OnRowCommand="grdResults_RowCommand" OnRowDataBound="grdBLMaster_RowDataBound">
         <Columns>
             <asp:TemplateField Visible="false"><ItemTemplate><asp:LinkButton ID="lkbSelect" runat="server" Text="<%$ Resources:SupplyTrack, Select %>" CommandName="SelectBLMaster" CommandArgument='<%# Eval("IdBLMaster") %>' /></ItemTemplate></asp:TemplateField>
             <asp:TemplateField><ItemTemplate><a id="aNumber" runat="server"><%# Eval("BLMasterNumber") %></a></ItemTemplate></asp:TemplateField>
+            <asp:TemplateField><ItemTemplate><asp:LinkButton ID="lkbUpdate" runat="server" Text="<%$ Resources:SupplyTrack, Edit %>" CommandName="UpdateBLMaster" CommandArgument='<%# Eval("IdBLMaster") %>' /></ItemTemplate></asp:TemplateField>
             <asp:BoundField DataField="CarrierName" />
             <asp:TemplateField><ItemTemplate><asp:Button ID="btnBL" runat="server" OnClientClick="return false;" /><dramflyo:Flyout ID="flyoutLstBls" runat="server">
                 <asp:GridView ID="grdFlyOutBL" runat="server" AutoGenerateColumns="false" DataSource='<%# Eval("LstBL") %>' OnRowDataBound="grdFlyOutBL_RowDataBound">
@@ -37,7 +38,7 @@
     </asp:GridView>
     <dramwind:Window ID="wdwUpdateBL" runat="server" />
     <asp:UpdatePanel ID="udpTransportDocumentData" runat="server"><ContentTemplate></ContentTemplate></asp:UpdatePanel>
-    <uc:SupplyTrackSearchEntity ID="seNewTransportSupplier" runat="server" OnCleared="seNewTransportSupplier_Cleared" />
+    <uc:SupplyTrackSearchEntity ID="seNewTransportSupplier" runat="server" OnValidated="seNewTransportSupplier_Validated" OnCleared="seNewTransportSupplier_Cleared" />
     <asp:HiddenField ID="hdnIdLogisticRoute" runat="server" />
     <asp:HiddenField ID="hdnIdTransportDocument" runat="server" />
     <asp:HiddenField ID="hdnIdBLCurrency" runat="server" />
@@ -46,7 +47,7 @@
     <asp:Label ID="lblWindowMessages" runat="server" />
     <asp:UpdatePanel ID="udpEquipments" runat="server"><ContentTemplate></ContentTemplate></asp:UpdatePanel>
     <asp:GridView ID="grdEquipments" runat="server" AutoGenerateColumns="true" OnRowDataBound="grdEquipments_RowDataBound" />
-    <asp:UpdatePanel ID="udpSurcharges" runat="server"><ContentTemplate></ContentTemplate></asp:UpdatePanel>
+    <asp:UpdatePanel ID="udpSurcharges" runat="server" UpdateMode="Conditional"><ContentTemplate></ContentTemplate></asp:UpdatePanel>
     <asp:GridView ID="grdSurcharges" runat="server" AutoGenerateColumns="true" OnRowDataBound="grdSurcharges_RowDataBound" />
     <asp:UpdatePanel ID="udpApply" runat="server"><ContentTemplate></ContentTemplate></asp:UpdatePanel>
     <asp:Button ID="btnApply" runat="server" OnClick="btnApply_Click" />

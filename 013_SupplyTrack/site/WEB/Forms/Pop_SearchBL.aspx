@@ -2,7 +2,7 @@
 <%@ Register TagPrefix="obougrid" Namespace="Obout.Grid" Assembly="Obout" %>
 <asp:Content ID="Content1" ContentPlaceHolderID="ContentPlaceHolder1" runat="server">
     <asp:Label ID="lblMessages" runat="server" />
-    <obougrid:Grid ID="grdBLs" runat="server" AutoGenerateColumns="false">
+    <obougrid:Grid ID="grdBLs" runat="server" AutoGenerateColumns="false" ClientSideEvents-OnClientSelect="onSelectRecordGridObout">
       <Columns>
         <obougrid:Column DataField="IdDocumentoTransporte" Visible="false" />
         <obougrid:Column DataField="Guia1" />
