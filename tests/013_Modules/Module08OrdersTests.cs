@@ -1,6 +1,7 @@
 // Module 08 (purchase orders and releases) through the running site: a purchase order is found by its typed number
 // and shown with its lines; a release configuration typed into its page (locations, part, start, events, quantity) is
-// stored and shown again, then changed; an order number that no order has gets the search page's own message.
+// stored and shown again, then changed; an order number that no order has gets the search page's own message; the order
+// shipment status page lists the sales orders with a shipment status of the one typed.
 using System;
 using System.Collections.Generic;
 using MySqlConnector;
@@ -72,6 +73,17 @@ namespace SupplyTrack.Tests.Modules
             Assert.Contains("value=\"4\"", c.Html);
             c.Post(new Dictionary<string, string> { { "txtInitialDate", "01/12/2026" }, { "txtFirmEvents", "5" }, { "btnApply", "x" } });
             Assert.Equal(5, Convert.ToInt32(Scalar("SELECT NumberFirmEvents FROM EC_CONFIGURACION_ENTREGA WHERE IdReleaseConfiguration = " + id)));
+        }
+
+        [Fact]
+        public void TheShipmentStatusSearchListsTheSalesOrdersWithTheStatusTyped()
+        {
+            var c = new SiteClient(site);
+            c.Get("/WEB/Forms/Pag_OrderShipmentStatus.aspx");
+            c.Post(new Dictionary<string, string> { { "txtShipmentstatus", "30" }, { "btnSearch", "x" } });
+            Assert.Contains(">SO-10811<", c.Html);
+            Assert.Matches("lblShipment[^\"]*\"[^>]*>30<", c.Html);
+            Assert.DoesNotContain(">SO-10812<", c.Html);
         }
 
         [Fact]
