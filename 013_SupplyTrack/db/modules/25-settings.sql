@@ -225,6 +225,8 @@ CREATE TABLE IF NOT EXISTS ST_ListDocNumberPattern (
   StartNumber BIGINT NOT NULL DEFAULT 1,
   Active TINYINT(1) NOT NULL DEFAULT 1
 );
+-- a list of documents' pattern may name no customs office (Pag_GeneralSettings' list of documents: none chosen)
+ALTER TABLE ST_ListDocNumberPattern MODIFY IdAduana INT NULL;
 CREATE TABLE IF NOT EXISTS ST_MovementNoticeNumberPattern (
   IdMovementNoticeNumberPattern INT NOT NULL AUTO_INCREMENT PRIMARY KEY,
   IdCompany INT NOT NULL,

@@ -9,7 +9,7 @@
     <asp:Label ID="lblTitle" runat="server" />
     <input type="hidden" id="hdnValuePN" runat="server" />
     <input type="hidden" id="hdnValuePR" runat="server" />
-    <input type="hidden" id="hdnValueFD" runat="server" />
+    <input type="hidden" id="hdnValueFD" runat="server" value="0" />
     <table><tr id="PedimentoNum" runat="server"><td></td></tr></table>
     <table id="Table1" runat="server"><tr><td></td></tr></table>
     <table><tr id="trPedimentoNum" runat="server"><td></td></tr></table>
