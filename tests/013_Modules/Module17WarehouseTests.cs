@@ -2,7 +2,7 @@
 // Pag_AddYMSReception at the yard location PATIO01 (11701) is stored with its transport and found by its receiver in
 // Pag_SearchYMSReception, and an equipment in transit to it put at the yard's place A-01 is found there; a warehouse
 // reception opened in Pag_WMSReception at ALM01 (11702) is stored, and the same number again at that location gets the
-// page's own message; the pending packing list line of MP-902 is received into a reception
+// page's own message; one is found by its number in Pag_SearchWMSReception (the menu's Consult) and opened from there; the pending packing list line of MP-902 is received into a reception
 // (Pop_SearchReceptionMerchandise), placed at R01-N1 and part of it relocated to R01-N2 (Pag_WMSRelocation); the
 // cross-dock popup lists the equipments going to ALM01 with their freight payment; a storage place typed into ALM01's
 // WMS locations popup (where Ubicaciones opens it) with one of the location's statuses is stored.
@@ -89,6 +89,29 @@ namespace SupplyTrack.Tests.Modules
             c.Post(new Dictionary<string, string> { { "txtReceptionNumber", "REC-T17" }, { "btnApply", "Apply" } });
             Assert.Contains("WMS reception number already exists", c.Html);
             Assert.Equal(1L, System.Convert.ToInt64(Scalar("SELECT COUNT(*) FROM Reception WHERE Number = 'REC-T17'")));
+        }
+
+        [Fact]
+        public void AWarehouseReceptionIsFoundByItsNumberFromTheMenuAndOpened()
+        {
+            Scalar("DELETE FROM Reception WHERE Number = 'REC-T17C'");
+            var c = new SiteClient(site);
+            c.Get("/WEB/Forms/Pag_WMSReception.aspx?TipoOperacion=1&idLocation=11702");
+            c.Post(new Dictionary<string, string> { { "txtReceptionNumber", "REC-T17C" }, { "txtComments", "Busqueda" }, { "btnApply", "Apply" } });
+            object id = Scalar("SELECT IdReception FROM Reception WHERE Number = 'REC-T17C'");
+            Assert.NotNull(id);
+
+            var s = new SiteClient(site);
+            s.Get("/WEB/Forms/Pag_WMSReceptionMenu.aspx");
+            s.Post(new Dictionary<string, string> { { "ButtonConsultar", "Consult" } });
+            Assert.Contains("Pag_SearchWMSReception.aspx", s.Url);
+            s.Post(new Dictionary<string, string> { { "txtReceptionNumber", "REC-T17C" }, { "btnSearch", "Search" } });
+            Assert.Contains("Pag_WMSReception.aspx?idLocation=11702&amp;idReception=" + id + "\">REC-T17C<", s.Html);
+            Assert.DoesNotContain("REC-T17B<", s.Html);
+
+            s.Get("/WEB/Forms/Pag_WMSReception.aspx?idLocation=11702&idReception=" + id);
+            Assert.Contains("REC-T17C", s.Html);
+            Assert.Contains("Busqueda", s.Html);
         }
 
         [Fact]
