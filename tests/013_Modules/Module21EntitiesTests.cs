@@ -7,7 +7,8 @@
 // with that type and listed by the search popup, and the same short name again gives the popup's own message; a contract
 // typed for an entity is kept with its dates and listed; a corporate typed is kept with a company added to it and found; a
 // carrier typed with its transport type is kept and found by name; the entity search popup lists the entities of the type
-// its opener asks for; a movement notices file uploaded is recorded (its notices and lines) and a notice is reported.
+// its opener asks for; a movement notices file uploaded is recorded (its notices and lines) and a notice is reported; a
+// movement notice typed from the search page's New (Pag_MovementNotice) is kept and found by its folio.
 using System;
 using System.Collections.Generic;
 using System.IO;
@@ -300,6 +301,35 @@ namespace SupplyTrack.Tests.Modules
             c.Post(new Dictionary<string, string> { { "rblFormats", "PDF" }, { "txtFolioAviso", "AT-T21-01" }, { "btnGenerate", "x" } });
             Assert.Contains("<field name=\"Folio\">AT-T21-01</field>", c.Html);
             Assert.Contains("<field name=\"UbicacionDestino\">NLD01</field>", c.Html);
+        }
+
+        [Fact]
+        public void AMovementNoticeTypedFromTheSearchPageIsKeptAndFound()
+        {
+            Scalar("DELETE FROM ST_MovementNotice WHERE Folio = 'AT-T21-NEW'");
+            var c = new SiteClient(site);
+            c.Get("/WEB/Forms/Pag_SearchMovementNotice.aspx");
+            c.Post(new Dictionary<string, string> { { "btnNew", "New" } });
+            Assert.Contains("Pag_MovementNotice.aspx", c.Url);
+            c.Post(new Dictionary<string, string> { { "ddlPatente", "9101" } }, "ddlPatente");
+            Assert.Contains("value=\"240\"", c.Html);
+            c.Post(new Dictionary<string, string> {
+                { "txtFolio", "AT-T21-NEW" }, { "txtControlNumber", "CN-T21" }, { "txtCreationDate", "3/15/2026" }, { "txtMovementDate", "3/16/2026" },
+                { "ddlOperationType", "2102" }, { "ddlTransferType", "2103" }, { "ddlMovementType", "2105" }, { "ddlOriginLocation", "1" },
+                { "ddlDestinationLocation", "11702" }, { "ddlPatente", "9101" }, { "ddlCustoms", "240" }, { "txtNameElaborate", "Elaboro T21" },
+                { "txtCURP", "CURP800101HNLXXX01" }, { "btnSave", "Apply" } });
+            object id = Scalar("SELECT IdMovementNotice FROM ST_MovementNotice WHERE Folio = 'AT-T21-NEW' AND IdCompany = 1 AND ControlNumber = 'CN-T21'"
+                + " AND DATE(CreationDate) = '2026-03-15' AND DATE(MovementDate) = '2026-03-16' AND IdOperationType = 2102 AND IdMovementNoticeType = 2103"
+                + " AND IdMovementType = 2105 AND IdOriginLocation = 1 AND IdDestinationLocation = 11702 AND IdPatente = 9101 AND IdCustoms = 240"
+                + " AND NameElaborate = 'Elaboro T21' AND CURP = 'CURP800101HNLXXX01'");
+            Assert.NotNull(id);
+            Assert.Contains("Pag_MovementNotice.aspx?IdMovementNotice=" + id, c.Url);
+            Assert.Contains("value=\"AT-T21-NEW\"", c.Html);
+
+            c.Get("/WEB/Forms/Pag_SearchMovementNotice.aspx");
+            c.Post(new Dictionary<string, string> { { "txtFolioOfNotice", "AT-T21-NEW" }, { "btnSearch", "x" } });
+            Assert.Contains("CN-T21", c.Html);
+            Assert.Contains("ALM01", c.Html);
         }
     }
 }
