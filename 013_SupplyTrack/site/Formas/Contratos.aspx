@@ -22,7 +22,7 @@
     <asp:Label ID="lblRazonSocial" runat="server" />
     <asp:TextBox ID="txtNumero" runat="server" />
     <asp:RequiredFieldValidator ID="reqNumero" runat="server" ControlToValidate="txtNumero" />
-    <uc:SupplyTrackAutocompleteAdd ID="txtAutoCompBuyer" runat="server" />
+    <uc:SupplyTrackAutocompleteAdd ID="txtAutoCompBuyer" runat="server" WebServiceType="UsersUserName" />
     <asp:DropDownList ID="cmbIncoterm" runat="server" />
     <table><tr id="trEntregado" runat="server"><td></td></tr></table>
     <table><tr id="trTipoEntidad" runat="server"><td></td></tr></table>

@@ -15,9 +15,9 @@
         <asp:TextBox ID="txtFactor" runat="server" />
         <asp:RequiredFieldValidator ID="reqFactor" runat="server" ControlToValidate="txtFactor" />
         <asp:CompareValidator ID="compFactor" runat="server" ControlToValidate="txtFactor" Operator="DataTypeCheck" Type="Double" />
-        <uc:SupplyTrackAutocompleteAdd ID="acNumParteProveedor" runat="server" />
+        <uc:SupplyTrackAutocompleteAdd ID="acNumParteProveedor" runat="server" WebServiceType="NumeroParteProveedor" />
         <input type="hidden" id="txtIdParteProveedor" runat="server" />
-        <uc:SupplyTrackAutocompleteAdd ID="acPart" runat="server" />
+        <uc:SupplyTrackAutocompleteAdd ID="acPart" runat="server" WebServiceType="Part" />
         <input type="hidden" id="txtIdParte" runat="server" />
         <asp:CheckBox ID="chkActivo" runat="server" Checked="true" />
         <asp:TextBox ID="txtDescripcion" runat="server" />

@@ -72,7 +72,7 @@
     <asp:RequiredFieldValidator ID="reqRFC" runat="server" ControlToValidate="txtRFC" />
     <asp:RegularExpressionValidator ID="RegularExpressionValidator1" runat="server" ControlToValidate="txtRepresentanteLegal" ValidationExpression=".*" />
     <table><tr id="tr7" runat="server"><td></td></tr></table>
-    <uc:SupplyTrackAutocompleteAdd ID="txtAutoCompContacto" runat="server" />
+    <uc:SupplyTrackAutocompleteAdd ID="txtAutoCompContacto" runat="server" WebServiceType="UsersUserName" />
     <asp:TextBox ID="txtContacto" runat="server" />
     <asp:RequiredFieldValidator ID="reqContacto" runat="server" ControlToValidate="txtContacto" />
     <asp:TextBox ID="txtEmail" runat="server" />

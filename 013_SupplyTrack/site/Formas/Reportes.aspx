@@ -301,13 +301,13 @@
     <uc:SupplyTrackSearchShip ID="sshShipNameBLIncomming" runat="server" />
     <uc:SupplyTrackSearchShip ID="CtrlSearchShip" runat="server" />
     <uc:SupplyTrackSearchCargoRelease ID="scrCargoReleaseRejected" runat="server" />
-    <uc:SupplyTrackAutocompleteAdd ID="ddlSpotBuyOrderBuyer" runat="server" />
-    <uc:SupplyTrackAutocompleteAdd ID="ddlPlannerQtyDifference" runat="server" />
-    <uc:SupplyTrackAutocompleteAdd ID="ddlPedAuthorizedBy" runat="server" />
-    <uc:SupplyTrackAutocompleteAdd ID="cmbSearchPlanner" runat="server" />
-    <uc:SupplyTrackAutocompleteAdd ID="cmbPlannerDailyBack" runat="server" />
-    <uc:SupplyTrackAutocompleteAdd ID="txtSupplier" runat="server" />
-    <uc:SupplyTrackAutocompleteAdd ID="txtInvoiceNumber" runat="server" />
+    <uc:SupplyTrackAutocompleteAdd ID="ddlSpotBuyOrderBuyer" runat="server" WebServiceType="UsersUserName" />
+    <uc:SupplyTrackAutocompleteAdd ID="ddlPlannerQtyDifference" runat="server" WebServiceType="UsersUserName" />
+    <uc:SupplyTrackAutocompleteAdd ID="ddlPedAuthorizedBy" runat="server" WebServiceType="UsersUserName" />
+    <uc:SupplyTrackAutocompleteAdd ID="cmbSearchPlanner" runat="server" WebServiceType="UsersUserName" />
+    <uc:SupplyTrackAutocompleteAdd ID="cmbPlannerDailyBack" runat="server" WebServiceType="UsersUserName" />
+    <uc:SupplyTrackAutocompleteAdd ID="txtSupplier" runat="server" WebServiceType="Supplier" />
+    <uc:SupplyTrackAutocompleteAdd ID="txtInvoiceNumber" runat="server" WebServiceType="PurchaseInvoice" />
     <uc:SupplyTrackSearchPickupRequest ID="CtrlCarrierTrafficPickupRequest" runat="server" />
     <uc:SupplyTrackSearchRelease ID="ssrReleaseBLIncomming" runat="server" />
     <uc:SupplyTrackSearchRelease ID="CtrlSearchReleaseUpcomingDeliveries" runat="server" />

@@ -84,7 +84,7 @@
     <table><tr id="trSeller" runat="server"><td></td></tr></table>
     <asp:Label ID="lblSeller" runat="server" />
     <asp:Literal ID="Literal11" runat="server" />
-    <uc:SupplyTrackAutocompleteAdd ID="txtAutoCompSeller" runat="server" />
+    <uc:SupplyTrackAutocompleteAdd ID="txtAutoCompSeller" runat="server" WebServiceType="UsersUserName" />
     <asp:Label ID="Label12" runat="server" />
     <table><tr id="trAssignedPercentage" runat="server"><td></td></tr></table>
     <asp:Label ID="lblAssignedPercentage" runat="server" />
@@ -133,11 +133,11 @@
     <table><tr id="tr24" runat="server"><td></td></tr></table>
     <asp:Label ID="lblPlanner" runat="server" />
     <asp:Literal ID="Literal5" runat="server" />
-    <uc:SupplyTrackAutocompleteAdd ID="txtAutoCompPlanner" runat="server" />
+    <uc:SupplyTrackAutocompleteAdd ID="txtAutoCompPlanner" runat="server" WebServiceType="UsersUserName" />
     <asp:Label ID="lblRequiredPlanner" runat="server" />
     <table><tr id="tr25" runat="server"><td></td></tr></table>
     <asp:Label ID="lblPurchaser" runat="server" />
-    <uc:SupplyTrackAutocompleteAdd ID="txtAutoCompBuyer" runat="server" />
+    <uc:SupplyTrackAutocompleteAdd ID="txtAutoCompBuyer" runat="server" WebServiceType="UsersUserName" />
     <asp:Label ID="Label2" runat="server" />
     <table><tr id="tr34" runat="server"><td></td></tr></table>
     <asp:Label ID="lblProgramManager" runat="server" />

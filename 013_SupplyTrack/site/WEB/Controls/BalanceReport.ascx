@@ -24,10 +24,10 @@
 <asp:Label ID="lblAduana" runat="server" />
 <asp:DropDownList ID="DDLAduana" runat="server" />
 <asp:Label ID="lblPartNumber" runat="server" />
-<uc:SupplyTrackAutocompleteAdd ID="acPartNumber" runat="server" />
+<uc:SupplyTrackAutocompleteAdd ID="acPartNumber" runat="server" WebServiceType="Part" />
 <asp:Label ID="lblInvoiceNumber" runat="server" />
 <asp:TextBox ID="txtInvoiceNumber" runat="server" />
 <asp:Label ID="lblSupplier" runat="server" />
-<uc:SupplyTrackAutocompleteAdd ID="SupplyTrackAutocompleteAdd1" runat="server" />
+<uc:SupplyTrackAutocompleteAdd ID="SupplyTrackAutocompleteAdd1" runat="server" WebServiceType="Supplier" />
 <asp:Label ID="lblSupplierCountry" runat="server" />
 <asp:DropDownList ID="ddlSupplierCountry" runat="server" />

@@ -24,11 +24,11 @@
 <ajax:MaskedEditExtender ID="txtEndDateMaskedEdit" runat="server" TargetControlID="txtEndDate" Mask="99/99/9999" MaskType="Date" />
 <ajax:MaskedEditValidator ID="txtEndDateMaskedEdit_Validator" runat="server" ControlToValidate="txtEndDate" ControlExtender="txtEndDateMaskedEdit" />
 <asp:Label ID="Label3" runat="server" />
-<uc:SupplyTrackAutocompleteAdd ID="acPart" runat="server" />
+<uc:SupplyTrackAutocompleteAdd ID="acPart" runat="server" WebServiceType="Part" />
 </asp:Panel>
 <asp:Panel ID="pnlModel" runat="server" Visible="false">
 <asp:Label ID="lblModel" runat="server" />
-<uc:SupplyTrackAutocompleteAdd ID="acModel" runat="server" />
+<uc:SupplyTrackAutocompleteAdd ID="acModel" runat="server" WebServiceType="Modelo" />
 <asp:Label ID="lblModelDate" runat="server" />
 <asp:TextBox ID="txtModelDate" runat="server" />
 <asp:RequiredFieldValidator ID="RequiredFieldValidator1" runat="server" ControlToValidate="txtModelDate" />

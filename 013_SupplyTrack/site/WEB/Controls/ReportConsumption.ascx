@@ -8,7 +8,7 @@
 <uc:SupplyTrackAutocompleteNoRequired ID="acPart" runat="server" />
 <uc:SupplyTrackAutocompleteNoRequired ID="AutoSalesOrder" runat="server" />
 <asp:TextBox ID="txtWorkOrderNumber" runat="server" />
-<uc:SupplyTrackAutocompleteAdd ID="txtShippingNotice" runat="server" />
+<uc:SupplyTrackAutocompleteAdd ID="txtShippingNotice" runat="server" WebServiceType="ShippingNotice" />
 <asp:TextBox ID="txtDate" runat="server" />
 <ajax:MaskedEditExtender ID="mskDate" runat="server" TargetControlID="txtDate" Mask="99/99/9999" MaskType="Date" />
 <dramcale:Calendar ID="dateCal" runat="server" DatePickerMode="true" TextBoxId="txtDate" />

@@ -5,7 +5,7 @@
 <asp:Label ID="lblAdjustmentType" runat="server" />
 <asp:TextBox ID="TextBoxAdjustmentType" runat="server" />
 <asp:Label ID="lblPart" runat="server" />
-<uc:SupplyTrackAutocompleteAdd ID="txtIdPart" runat="server" />
+<uc:SupplyTrackAutocompleteAdd ID="txtIdPart" runat="server" WebServiceType="Part" />
 <asp:Label ID="LblReferencia" runat="server" />
 <asp:TextBox ID="TextBoxReference" runat="server" />
 <asp:Label ID="LblClass" runat="server" />

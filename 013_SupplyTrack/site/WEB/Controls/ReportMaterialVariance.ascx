@@ -4,7 +4,7 @@
 <%@ Register TagPrefix="dramcale" Namespace="DrameTec.Calendar2" Assembly="DrameTec" %>
 <%@ Register TagPrefix="ajax" Namespace="AjaxControlToolkit" Assembly="AjaxControlToolkit" %>
 <asp:Label ID="lblPart" runat="server" />
-<uc:SupplyTrackAutocompleteAdd ID="acPart" runat="server" />
+<uc:SupplyTrackAutocompleteAdd ID="acPart" runat="server" WebServiceType="Part" />
 <asp:Label ID="lblWorkOrder" runat="server" />
 <asp:TextBox ID="txtWorkOrder" runat="server" />
 <asp:Label ID="lblModificationDate" runat="server" />

@@ -6,7 +6,7 @@
 <asp:Label ID="lblScenarioMsj" runat="server" />
 <asp:Label ID="lblScenario" runat="server" />
 <asp:Label ID="txtModelMsj" runat="server" />
-<uc:SupplyTrackAutocompleteAdd ID="txtModel" runat="server" OnSelect="txtModel_Select" />
+<uc:SupplyTrackAutocompleteAdd ID="txtModel" runat="server" OnSelect="txtModel_Select" WebServiceType="Modelo" />
 <asp:Label ID="txtQuantityMsj" runat="server" />
 <asp:TextBox ID="txtQuantity" runat="server" />
 <asp:Label ID="labelUMP" runat="server" />

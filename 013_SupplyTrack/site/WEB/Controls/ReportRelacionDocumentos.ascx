@@ -19,7 +19,7 @@
 <asp:DropDownList ID="ddlPatente" runat="server" AutoPostBack="true" OnSelectedIndexChanged="ddlPatente_SelectedIndexChanged" />
 <asp:CompareValidator ID="cmpddlPatente" runat="server" ControlToValidate="ddlPatente" Operator="NotEqual" ValueToCompare="-1" />
 <asp:Label ID="Label2" runat="server" />
-<uc:SupplyTrackAutocompleteAdd ID="aTxtCarrier" runat="server" OnSelect="Carrier_Select" />
+<uc:SupplyTrackAutocompleteAdd ID="aTxtCarrier" runat="server" OnSelect="Carrier_Select" WebServiceType="Carrier" />
 <asp:DropDownList ID="ddlAduanaDespacho" runat="server" AutoPostBack="true" OnSelectedIndexChanged="ddlAduanaDespacho_SelectedIndexChanged" />
 <asp:CompareValidator ID="cmpddlAduanaDespacho" runat="server" ControlToValidate="ddlAduanaDespacho" Operator="NotEqual" ValueToCompare="-1" />
 <asp:Label ID="Label3" runat="server" />

@@ -19,9 +19,9 @@
 <asp:Label ID="lblCove" runat="server" />
 <asp:TextBox ID="txtCove" runat="server" />
 <asp:Label ID="lblProveedor" runat="server" />
-<uc:SupplyTrackAutocompleteAdd ID="txtAutoCompProveedor" runat="server" />
+<uc:SupplyTrackAutocompleteAdd ID="txtAutoCompProveedor" runat="server" WebServiceType="Supplier" />
 <asp:Label ID="lblCliente" runat="server" />
-<uc:SupplyTrackAutocompleteAdd ID="txtAutoComCliente" runat="server" />
+<uc:SupplyTrackAutocompleteAdd ID="txtAutoComCliente" runat="server" WebServiceType="Customer" />
 <asp:Label ID="lblEnviadoPor" runat="server" />
 <asp:TextBox ID="txtAutoCompEnviadoPor" runat="server" />
 <asp:HiddenField ID="hdnEnviadoPor" runat="server" Value="-1" />
@@ -70,7 +70,7 @@
 <asp:Label ID="lblAduanaES" runat="server" />
 <asp:DropDownList ID="ddlAduanaES" runat="server" />
 <asp:Label ID="lblTransportista" runat="server" />
-<uc:SupplyTrackAutocompleteAdd ID="txtAutoCompTransportista" runat="server" />
+<uc:SupplyTrackAutocompleteAdd ID="txtAutoCompTransportista" runat="server" WebServiceType="Carrier" />
 <asp:Label ID="lblContenedor" runat="server" />
 <asp:TextBox ID="txtContenedor" runat="server" />
 <asp:Label ID="lblTransporteEntrada" runat="server" />

@@ -13,7 +13,7 @@
     <asp:Label ID="lblCargoType" runat="server" />
     <asp:DropDownList ID="ddlCargoType" runat="server" />
     <asp:Label ID="lblEquipmentType" runat="server" />
-    <uc:SupplyTrackAutocompleteAdd ID="txtEquipmentType" runat="server" OnSelect="ddlEquipmentType_OnSelectedIndexChanged" />
+    <uc:SupplyTrackAutocompleteAdd ID="txtEquipmentType" runat="server" OnSelect="ddlEquipmentType_OnSelectedIndexChanged" WebServiceType="Equipment" />
     <asp:Label ID="lblEquipmentNumber" runat="server" />
     <asp:TextBox ID="txtEquipmentNumber" runat="server" />
     <asp:RequiredFieldValidator ID="rfvTxtEquipmentNumber" runat="server" ValidationGroup="Equipment" ControlToValidate="txtEquipmentNumber" Text="*" />

@@ -45,7 +45,7 @@
     <asp:Label ID="lblFechaCreacion" runat="server" />
     <asp:Label ID="lblFechaCreacionV" runat="server" />
     <asp:Label ID="lblRecibidoPor" runat="server" />
-    <uc:SupplyTrackAutocompleteAdd ID="txtAutoUser" runat="server" />
+    <uc:SupplyTrackAutocompleteAdd ID="txtAutoUser" runat="server" WebServiceType="UsersUserName" />
     <asp:Label ID="lblFecha" runat="server" />
     <asp:TextBox ID="txtFecha" runat="server" />
     <dramcale:Calendar ID="calStartDate" runat="server" DatePickerMode="true" TextBoxId="txtFecha" DateFormat="dd/MM/yyyy" />

@@ -9,13 +9,13 @@
     <asp:HiddenField ID="hdnIdST" runat="server" />
     <asp:Label ID="lblEjecutivo" runat="server" />
     <asp:Label ID="lblCarrier" runat="server" />
-    <uc:SupplyTrackAutocompleteAdd ID="txtCarrier" runat="server" />
+    <uc:SupplyTrackAutocompleteAdd ID="txtCarrier" runat="server" WebServiceType="Carrier" />
     <asp:Label ID="lblBLMasterGuide" runat="server" />
     <asp:TextBox ID="txtMasterGuide" runat="server" />
     <asp:Label ID="lblBLHouseGuide" runat="server" />
     <asp:TextBox ID="txtBLHouseGuide" runat="server" />
     <asp:Label ID="lblFreightPaidUntil" runat="server" />
-    <uc:SupplyTrackAutocompleteAdd ID="txtFreightPaidUntil" runat="server" />
+    <uc:SupplyTrackAutocompleteAdd ID="txtFreightPaidUntil" runat="server" WebServiceType="OriginDestination" />
     <asp:Label ID="lblFreightCost" runat="server" />
     <asp:TextBox ID="txtFreightCost" runat="server" />
     <asp:Label ID="lblCurrency" runat="server" />
@@ -33,14 +33,14 @@
     <asp:TextBox ID="txtGenericDescription" runat="server" />
     <asp:Label ID="lblSubtitule3" runat="server" />
     <asp:Label ID="lblShippingPoint" runat="server" />
-    <uc:SupplyTrackAutocompleteAdd ID="txtShippingPoint" runat="server" />
+    <uc:SupplyTrackAutocompleteAdd ID="txtShippingPoint" runat="server" WebServiceType="OriginDestination" />
     <asp:Label ID="lblShipmentDate" runat="server" />
     <asp:TextBox ID="txtShipmentDate" runat="server" />
     <dramcale:Calendar ID="calShipmentDate" runat="server" DatePickerMode="true" TextBoxId="txtShipmentDate" DateFormat="dd/MM/yyyy" />
     <ajax:MaskedEditExtender ID="meeShipmentDate" runat="server" TargetControlID="txtShipmentDate" Mask="99/99/9999" MaskType="Date" />
     <ajax:MaskedEditValidator ID="mevShipmentDate" runat="server" ValidationGroup="PEPO" ControlExtender="meeShipmentDate" ControlToValidate="txtShipmentDate" />
     <asp:Label ID="lblOriginPort" runat="server" />
-    <uc:SupplyTrackAutocompleteAdd ID="txtOriginPort" runat="server" />
+    <uc:SupplyTrackAutocompleteAdd ID="txtOriginPort" runat="server" WebServiceType="OriginDestination" />
     <asp:Label ID="lblLinea1" runat="server" />
     <asp:TextBox ID="txtLinea1" runat="server" />
     <asp:Label ID="lblPOSArrivalDate" runat="server" />
@@ -67,7 +67,7 @@
     <asp:Label ID="lblCargoTypePEPO" runat="server" />
     <asp:DropDownList ID="ddlCargoTypePEPO" runat="server" />
     <asp:Label ID="lblEquipmentTypePEPO" runat="server" />
-    <uc:SupplyTrackAutocompleteAdd ID="txtEquipmentPEPO" runat="server" OnSelect="ddlEquipmentTypePEPO_OnSelectedIndexChanged" />
+    <uc:SupplyTrackAutocompleteAdd ID="txtEquipmentPEPO" runat="server" OnSelect="ddlEquipmentTypePEPO_OnSelectedIndexChanged" WebServiceType="Equipment" />
     <asp:Label ID="lblEquipmentNumberPEPO" runat="server" />
     <asp:TextBox ID="txtEquipmentNumberPEPO" runat="server" />
     <asp:RequiredFieldValidator ID="rfvTxtEquipmentNumberPEPO" runat="server" ValidationGroup="EquipmentPEPO" ControlToValidate="txtEquipmentNumberPEPO" Text="*" />

@@ -8,7 +8,7 @@
 <asp:UpdatePanel ID="updPOPD" runat="server" UpdateMode="Conditional"><ContentTemplate>
     <asp:HiddenField ID="hdnIdShipmentTrafico" runat="server" />
     <asp:Label ID="lblDestinationPort" runat="server" />
-    <uc:SupplyTrackAutocompleteAdd ID="txtDestinationPort" runat="server" />
+    <uc:SupplyTrackAutocompleteAdd ID="txtDestinationPort" runat="server" WebServiceType="OriginDestination" />
     <asp:Label ID="lblETA" runat="server" />
     <asp:TextBox ID="txtETA" runat="server" />
     <dramcale:Calendar ID="calETA" runat="server" DatePickerMode="true" TextBoxId="txtETA" DateFormat="dd/MM/yyyy" />
@@ -65,7 +65,7 @@
     <asp:Label ID="lblCargoTypePOPD" runat="server" />
     <asp:DropDownList ID="ddlCargoTypePOPD" runat="server" />
     <asp:Label ID="lblEquipmentTypePOPD" runat="server" />
-    <uc:SupplyTrackAutocompleteAdd ID="txtEquipmentTypePOPD" runat="server" OnSelect="ddlEquipmentTypePOPD_OnSelectedIndexChanged" />
+    <uc:SupplyTrackAutocompleteAdd ID="txtEquipmentTypePOPD" runat="server" OnSelect="ddlEquipmentTypePOPD_OnSelectedIndexChanged" WebServiceType="Equipment" />
     <asp:Label ID="lblEquipmentNumberPOPD" runat="server" />
     <asp:TextBox ID="txtEquipmentNumberPOPD" runat="server" />
     <asp:RequiredFieldValidator ID="rfvTxtEquipmentNumberPOPD" runat="server" ValidationGroup="EquipmentPOPD" ControlToValidate="txtEquipmentNumberPOPD" Text="*" />

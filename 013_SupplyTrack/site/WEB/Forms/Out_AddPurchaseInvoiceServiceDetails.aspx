@@ -42,7 +42,7 @@
     <asp:Button ID="btnValidateContractClient" runat="server" OnClick="btnValidateContractClient_Click" />
     <asp:Button ID="btnValidateContractServer" runat="server" OnClick="btnValidateContractServer_Click" />
     <asp:HiddenField ID="hdnAddIdContract" runat="server" />
-    <uc:SupplyTrackAutocompleteAdd ID="txtAutoCompBuyer" runat="server" />
+    <uc:SupplyTrackAutocompleteAdd ID="txtAutoCompBuyer" runat="server" WebServiceType="UsersUserName" />
     <webc:DropDownListEx ID="ddlTransportType" runat="server" />
     <obougrid:Grid ID="grdBL" runat="server" AutoGenerateColumns="false" OnUpdateCommand="grdBL_update">
       <Columns>

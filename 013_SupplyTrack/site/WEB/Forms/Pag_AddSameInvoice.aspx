@@ -173,7 +173,7 @@
     <asp:Button ID="btnValidateOrder" runat="server" OnClick="btnValidateOrder_Click" />
     <input type="button" id="btnOpenSearchOrder" runat="server" />
     <asp:Label ID="lblPurchaser" runat="server" />
-    <uc:SupplyTrackAutocompleteAdd ID="txtAutoCompBuyer" runat="server" />
+    <uc:SupplyTrackAutocompleteAdd ID="txtAutoCompBuyer" runat="server" WebServiceType="UsersUserName" />
     <asp:Label ID="lblCurrency" runat="server" />
     <webc:DropDownListEx ID="cmbCurrency" runat="server" OnSelectedIndexChanged="cmbCurrency_SelectedIndexChanged" />
     <asp:Button ID="btnValidateCurrency" runat="server" OnClick="btnValidateCurrency_Click" />

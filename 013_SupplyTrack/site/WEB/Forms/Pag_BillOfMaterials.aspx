@@ -11,7 +11,7 @@
     <asp:UpdatePanel ID="pnlGeneral" runat="server"><ContentTemplate></ContentTemplate></asp:UpdatePanel>
     <input type="button" id="btnImprimir" runat="server" />
     <asp:Button ID="btnConsultar" runat="server" OnClick="btnConsultar_Click" />
-    <uc:SupplyTrackAutocompleteAdd ID="txtModel" runat="server" OnSelect="txtModel_Select" />
+    <uc:SupplyTrackAutocompleteAdd ID="txtModel" runat="server" OnSelect="txtModel_Select" WebServiceType="Modelo" />
     <asp:TextBox ID="txtDate" runat="server" />
     <dramcale:Calendar ID="CalendarDate" runat="server" DatePickerMode="true" TextBoxId="txtDate" />
     <asp:CompareValidator ID="CompareDate" runat="server" ControlToValidate="txtDate" Operator="DataTypeCheck" Type="Date" />
@@ -25,7 +25,7 @@
     <uc:SupplyTrackTreeView ID="trvPartModel" runat="server" />
     <asp:UpdatePanel ID="pnlControls" runat="server"><ContentTemplate></ContentTemplate></asp:UpdatePanel>
     <asp:TextBox ID="txtMaterialV" runat="server" />
-    <uc:SupplyTrackAutocompleteAdd ID="txtMaterial" runat="server" OnSelect="txtMaterial_Select" />
+    <uc:SupplyTrackAutocompleteAdd ID="txtMaterial" runat="server" OnSelect="txtMaterial_Select" WebServiceType="PartModel" />
     <asp:HiddenField ID="hdfIdMaterialS" runat="server" />
     <asp:Label ID="lbldescription" runat="server" />
     <asp:TextBox ID="txtStartDate" runat="server" />

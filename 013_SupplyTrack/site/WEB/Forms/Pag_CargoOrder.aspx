@@ -89,7 +89,7 @@
     <asp:DropDownList ID="ddlTipoFlete" runat="server" />
     <asp:RequiredFieldValidator ID="RequiredTipoFlete" runat="server" ControlToValidate="ddlTipoFlete" />
     <asp:Label ID="lblEquipo" runat="server" />
-    <uc:SupplyTrackAutocompleteAdd ID="txtEquipment" runat="server" />
+    <uc:SupplyTrackAutocompleteAdd ID="txtEquipment" runat="server" WebServiceType="Equipment" />
     <asp:Label ID="lblFacturarA" runat="server" />
     <asp:RadioButtonList ID="rdlFacturarA" runat="server"><asp:ListItem Value="C" Text="C" /><asp:ListItem Value="A" Text="A" /></asp:RadioButtonList>
     <asp:Label ID="lblNumeroEquipo" runat="server" />
@@ -143,11 +143,11 @@
     <asp:Panel ID="panelEditarDestinoFinal" runat="server" />
     <asp:RadioButtonList ID="rdlListaDestinoFinal" runat="server" OnSelectedIndexChanged="rdlListaDestinoFinal_SelectedIndexChanged" />
     <asp:Label ID="lblPaisEditarDestino" runat="server" />
-    <uc:SupplyTrackAutocompleteAdd ID="txtPaisEditarDestino" runat="server" />
+    <uc:SupplyTrackAutocompleteAdd ID="txtPaisEditarDestino" runat="server" WebServiceType="Country" />
     <asp:Label ID="lblEstadoEditarDestino" runat="server" />
-    <uc:SupplyTrackAutocompleteAdd ID="txtEstadoEditarDestino" runat="server" />
+    <uc:SupplyTrackAutocompleteAdd ID="txtEstadoEditarDestino" runat="server" WebServiceType="Estados" />
     <asp:Label ID="lblCiudadEditarDestino" runat="server" />
-    <uc:SupplyTrackAutocompleteAdd ID="txtCiudadEditarDestino" runat="server" />
+    <uc:SupplyTrackAutocompleteAdd ID="txtCiudadEditarDestino" runat="server" WebServiceType="Ciudades" />
     <asp:Label ID="lblDomicilioEditarDestino" runat="server" />
     <asp:TextBox ID="txtDomicilioEditarDestino" runat="server" />
     <input type="hidden" id="txtRFCEditarDestino" runat="server" />

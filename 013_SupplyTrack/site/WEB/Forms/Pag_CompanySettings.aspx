@@ -217,7 +217,7 @@
         <asp:Label ID="lblIdCurrency" runat="server" />
         <asp:DropDownList ID="ddlCurrencyInvoice" runat="server" />
         <asp:Label ID="lblDefaultCarrier" runat="server" />
-        <uc:SupplyTrackAutocompleteAdd ID="txtDefaultCarrierInvoice" runat="server" />
+        <uc:SupplyTrackAutocompleteAdd ID="txtDefaultCarrierInvoice" runat="server" WebServiceType="Carrier" />
         <asp:Label ID="lblIdIncoterm" runat="server" />
         <asp:DropDownList ID="ddlIdIncoterm" runat="server" />
         <asp:Label ID="lblExchangeRateCurrency" runat="server" />
@@ -291,13 +291,13 @@
     <table><tr id="trNorthbound" runat="server"><td>
         <asp:Label ID="lblNorthbound" runat="server" />
         <asp:Label ID="lblDefaultSeller" runat="server" />
-        <uc:SupplyTrackAutocompleteAdd ID="txtAutoCompSeller" runat="server" />
+        <uc:SupplyTrackAutocompleteAdd ID="txtAutoCompSeller" runat="server" WebServiceType="UsersUserName" />
         <asp:Label ID="lblIdCustomerLocationDefault" runat="server" />
         <uc:SupplyTrackAutocompleteAdd ID="txtCustomerLocationDefault" runat="server" />
         <asp:Label ID="lblIdCurrencyNorthbound" runat="server" />
         <asp:DropDownList ID="ddlIdCurrencyNorthbound" runat="server" />
         <asp:Label ID="lblIdPortLocationSalesInvoiceDefault" runat="server" />
-        <uc:SupplyTrackAutocompleteAdd ID="txtIdPortLocationSalesInvoiceDefault" runat="server" />
+        <uc:SupplyTrackAutocompleteAdd ID="txtIdPortLocationSalesInvoiceDefault" runat="server" WebServiceType="GetPortListAutocomplete" />
         <asp:Label ID="lblSetOriginalDestination" runat="server" />
         <asp:CheckBox ID="chkSetOriginalDestination" runat="server" />
         <asp:Label ID="lblFullSalesInvoiceFormatDefault" runat="server" />
@@ -305,7 +305,7 @@
         <asp:Label ID="lblUSMEXSalesInvoiceDefault" runat="server" />
         <asp:CheckBox ID="chkUSMEXSalesInvoiceDefault" runat="server" />
         <asp:Label ID="lblDefaultCustomerOrder" runat="server" />
-        <uc:SupplyTrackAutocompleteAdd ID="txtIdDefaultCustomerOrder" runat="server" />
+        <uc:SupplyTrackAutocompleteAdd ID="txtIdDefaultCustomerOrder" runat="server" WebServiceType="Customer" />
         <asp:Label ID="lblAuthorizeAutomaticallySalesInvoicesIgnoreException" runat="server" />
         <asp:CheckBox ID="chkAuthorizeAutomaticallySalesInvoicesIgnoreException" runat="server" />
         <asp:Label ID="lblShowDialogCreatePrePackingSalesInvoices" runat="server" />
@@ -340,15 +340,15 @@
     <table><tr id="trSouthbound" runat="server"><td>
         <asp:Label ID="lblSouthbound" runat="server" />
         <asp:Label ID="lblDefaultBuyer" runat="server" />
-        <uc:SupplyTrackAutocompleteAdd ID="txtAutoCompBuyer" runat="server" />
+        <uc:SupplyTrackAutocompleteAdd ID="txtAutoCompBuyer" runat="server" WebServiceType="UsersUserName" />
         <asp:Label ID="lblIdSupplierLocationDefault" runat="server" />
-        <uc:SupplyTrackAutocompleteAdd ID="txtIdSupplierLocationDefault" runat="server" />
+        <uc:SupplyTrackAutocompleteAdd ID="txtIdSupplierLocationDefault" runat="server" WebServiceType="SupplierLocations" />
         <asp:Label ID="lblUbicacionDefaultCrossDock" runat="server" />
-        <uc:SupplyTrackAutocompleteAdd ID="txtUbicacionDefaultCrossDock" runat="server" />
+        <uc:SupplyTrackAutocompleteAdd ID="txtUbicacionDefaultCrossDock" runat="server" WebServiceType="Locations" />
         <asp:Label ID="lblIdPortLocationPurchaseInvoiceDefault" runat="server" />
-        <uc:SupplyTrackAutocompleteAdd ID="txtIdPortLocationPurchaseInvoiceDefault" runat="server" />
+        <uc:SupplyTrackAutocompleteAdd ID="txtIdPortLocationPurchaseInvoiceDefault" runat="server" WebServiceType="GetPortListAutocomplete" />
         <asp:Label ID="lblCrossDockCustomer" runat="server" />
-        <uc:SupplyTrackAutocompleteAdd ID="txtCrossDockCustomer" runat="server" />
+        <uc:SupplyTrackAutocompleteAdd ID="txtCrossDockCustomer" runat="server" WebServiceType="Customer" />
         <asp:Label ID="lblPackagePercentWeight" runat="server" />
         <asp:TextBox ID="txtPackagePercentWeight" runat="server" />
         <asp:Label ID="lblEventCancellationTime" runat="server" />
@@ -362,7 +362,7 @@
         <asp:Label ID="lblAuthorizeAutomaticallyPurchasesInvoicesIgnoreException" runat="server" />
         <asp:CheckBox ID="chkAuthorizeAutomaticallyPurchasesInvoicesIgnoreException" runat="server" />
         <asp:Label ID="lblDefaultSupplierOrder" runat="server" />
-        <uc:SupplyTrackAutocompleteAdd ID="txtIdDefaultSupplierOrder" runat="server" />
+        <uc:SupplyTrackAutocompleteAdd ID="txtIdDefaultSupplierOrder" runat="server" WebServiceType="Supplier" />
         <asp:Label ID="lblShowDialogFolios" runat="server" />
         <asp:CheckBox ID="chkShowDialogFolios" runat="server" />
         <asp:Label ID="lblShowDialogCreatePrePackingPurchasesInvoices" runat="server" />
@@ -845,7 +845,7 @@
         <asp:Label ID="lblUserAutomaticEventTrigger" runat="server" />
         <uc:SupplyTrackAutoCompleteUserName ID="txtUserAutomaticEventTrigger" runat="server" WebServiceType="User" />
         <asp:Label ID="lblIdEntityAutomaticEventTrigger" runat="server" />
-        <uc:SupplyTrackAutocompleteAdd ID="txtIdEntityAutomaticEventTrigger" runat="server" />
+        <uc:SupplyTrackAutocompleteAdd ID="txtIdEntityAutomaticEventTrigger" runat="server" WebServiceType="AllEntities" />
         <asp:Label ID="lblAutomaticEventTriggerEnabled" runat="server" />
         <asp:CheckBox ID="ckbAutomaticEventTriggerEnabled" runat="server" />
         <asp:Label ID="lblPORequiredPOSent" runat="server" />
@@ -971,7 +971,7 @@
         <asp:Label ID="lblEstatusA24" runat="server" />
         <asp:RadioButtonList ID="rblEstatusA24" runat="server"><asp:ListItem Value="1" /><asp:ListItem Value="2" /><asp:ListItem Value="3" /></asp:RadioButtonList>
         <asp:Label ID="lblEntradaSalidaA24" runat="server" />
-        <uc:SupplyTrackAutocompleteAdd ID="txtEntradaSalidaA24" runat="server" />
+        <uc:SupplyTrackAutocompleteAdd ID="txtEntradaSalidaA24" runat="server" WebServiceType="AllEntities" />
         <asp:Label ID="lblSubtituloFacturaPedimentoA242" runat="server" />
         <asp:Label ID="lblRelationshipA24" runat="server" />
         <asp:RadioButtonList ID="rblRelationshipA24" runat="server"><asp:ListItem Value="1" /><asp:ListItem Value="0" /></asp:RadioButtonList>

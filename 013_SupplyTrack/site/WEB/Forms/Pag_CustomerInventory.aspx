@@ -24,7 +24,7 @@
             <asp:Label ID="lblIssueDateError" runat="server" Visible="false" />
         </td></tr>
         <tr><td><asp:Label ID="lblCustomer" runat="server" /></td><td>
-            <uc:SupplyTrackAutocompleteAdd ID="txtCustomer" runat="server" OnSelect="txtCustomerSelected_Click" />
+            <uc:SupplyTrackAutocompleteAdd ID="txtCustomer" runat="server" OnSelect="txtCustomerSelected_Click" WebServiceType="Customer" />
             <asp:Label ID="lblCustomerInfo" runat="server" /><asp:Label ID="lblCustomerError" runat="server" Visible="false" />
         </td></tr>
     </table>
@@ -38,7 +38,7 @@
                 <asp:TemplateField>
                     <ItemTemplate><asp:Label ID="guid" runat="server" Text='<%# Eval("ObjectGuid") %>' style="display: none" />
                         <asp:LinkButton ID="lnkModel" runat="server" CommandName="Edit" CommandArgument='<%# Container.DataItemIndex %>' Text='<%# Eval("ModelNumber") %>' /></ItemTemplate>
-                    <FooterTemplate><uc:SupplyTrackAutocompleteAdd ID="txtModelFooter" runat="server" /></FooterTemplate>
+                    <FooterTemplate><uc:SupplyTrackAutocompleteAdd ID="txtModelFooter" runat="server" WebServiceType="Modelo" /></FooterTemplate>
                 </asp:TemplateField>
                 <asp:BoundField DataField="ModelDescription" />
                 <asp:TemplateField>
@@ -52,7 +52,7 @@
                 <asp:TemplateField><ItemTemplate><asp:LinkButton ID="lnkView" runat="server" CommandName="View" CommandArgument='<%# Container.DataItemIndex %>' Text="..." /></ItemTemplate></asp:TemplateField>
             </Columns>
             <EmptyDataTemplate>
-                <uc:SupplyTrackAutocompleteAdd ID="txtModelFooter" runat="server" />
+                <uc:SupplyTrackAutocompleteAdd ID="txtModelFooter" runat="server" WebServiceType="Modelo" />
                 <asp:TextBox ID="txtQuantityFooter" runat="server" />
                 <asp:Button ID="btnAddNew" runat="server" Text="+" OnClick="btnAddNew_Click" />
             </EmptyDataTemplate>

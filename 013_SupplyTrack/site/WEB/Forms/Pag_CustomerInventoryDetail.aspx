@@ -16,7 +16,7 @@
     <table>
         <tr><td><asp:Label ID="lblNumber" runat="server" /></td><td><asp:LinkButton ID="lnkNumberValue" runat="server" OnClick="lnkNumberValue_Click" /></td></tr>
         <tr><td><asp:Label ID="lblIssueDate" runat="server" /></td><td><asp:Label ID="lblIssueDateValue" runat="server" /></td></tr>
-        <tr><td><asp:Label ID="lblModel" runat="server" /></td><td><uc:SupplyTrackAutocompleteAdd ID="txtModel" runat="server" OnSelect="txtCustomerSelected_Click" /><asp:Label ID="lblModelError" runat="server" Visible="false" /></td></tr>
+        <tr><td><asp:Label ID="lblModel" runat="server" /></td><td><uc:SupplyTrackAutocompleteAdd ID="txtModel" runat="server" OnSelect="txtCustomerSelected_Click" WebServiceType="Modelo" /><asp:Label ID="lblModelError" runat="server" Visible="false" /></td></tr>
         <tr><td><asp:Label ID="lblQuantity" runat="server" /></td><td><asp:TextBox ID="txtQuantity" runat="server" /><asp:Label ID="lblUnitQuantity" runat="server" /></td></tr>
         <tr><td><asp:Label ID="lblCurrentQuantity" runat="server" /></td><td><asp:Label ID="lblCurrentQuantityValue" runat="server" /><asp:Label ID="lblUnitCurrentQuantity" runat="server" />
             <asp:Label ID="lblQuantityError" runat="server" Visible="false" /></td></tr>

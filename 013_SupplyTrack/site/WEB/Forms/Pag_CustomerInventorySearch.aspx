@@ -24,8 +24,8 @@
             <ajaxToolkit:MaskedEditValidator ID="mevFechaFinal" runat="server" ControlExtender="meeFechaFinal" ControlToValidate="txtIssueDateEnd" />
             <asp:Label ID="lblIssueDateError" runat="server" Visible="false" />
         </td></tr>
-        <tr><td><asp:Label ID="lblCustomer" runat="server" /></td><td><uc:SupplyTrackAutocompleteAdd ID="txtCustomer" runat="server" /></td></tr>
-        <tr><td><asp:Label ID="lblModel" runat="server" /></td><td><uc:SupplyTrackAutocompleteAdd ID="txtModel" runat="server" /></td></tr>
+        <tr><td><asp:Label ID="lblCustomer" runat="server" /></td><td><uc:SupplyTrackAutocompleteAdd ID="txtCustomer" runat="server" WebServiceType="Customer" /></td></tr>
+        <tr><td><asp:Label ID="lblModel" runat="server" /></td><td><uc:SupplyTrackAutocompleteAdd ID="txtModel" runat="server" WebServiceType="Modelo" /></td></tr>
         <tr><td><asp:Label ID="lblStatus" runat="server" /></td><td>
             <asp:RadioButton ID="rdbStatusAll" runat="server" GroupName="status" Checked="true" />
             <asp:RadioButton ID="rdbStatusOpen" runat="server" GroupName="status" />

@@ -35,7 +35,7 @@
     <asp:Label ID="lblDocumentType" runat="server" />
     <asp:RadioButtonList ID="rdbDocumentType" runat="server" AutoPostBack="true" OnSelectedIndexChanged="rdbDocumentType_SelectedIndexChanged"><asp:ListItem Value="DODA" Selected="True" /><asp:ListItem Value="PITA" /></asp:RadioButtonList>
     <asp:Label ID="lblCarrier" runat="server" />
-    <uc:SupplyTrackAutocompleteAdd ID="txtCarrier" runat="server" OnSelect="txtCarrier_Select" />
+    <uc:SupplyTrackAutocompleteAdd ID="txtCarrier" runat="server" OnSelect="txtCarrier_Select" WebServiceType="Carrier" />
     <asp:Label ID="lblCustoms" runat="server" />
     <asp:DropDownList ID="ddlCustoms" runat="server" AutoPostBack="true" OnSelectedIndexChanged="ddlCustoms_SelectedIndexChanged" />
     <asp:RequiredFieldValidator ID="requiredDdlCustoms" runat="server" ControlToValidate="ddlCustoms" />

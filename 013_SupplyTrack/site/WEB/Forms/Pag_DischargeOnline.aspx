@@ -7,7 +7,7 @@
     <asp:ScriptManager ID="ScriptManager1" runat="server" />
     <h1 id="lblTitle" runat="server"></h1>
     <table>
-        <tr><td><asp:Label ID="lblCustomer" runat="server" /></td><td><uc:SupplyTrackAutocompleteAdd ID="acCustomerReq" runat="server" /></td></tr>
+        <tr><td><asp:Label ID="lblCustomer" runat="server" /></td><td><uc:SupplyTrackAutocompleteAdd ID="acCustomerReq" runat="server" WebServiceType="Customer" /></td></tr>
         <tr><td><asp:Label ID="lblFinalDestination" runat="server" /></td><td>
             <asp:RadioButton ID="rdbFinalDestinationAll" runat="server" GroupName="FinalDestination" Checked="true" Text="*" />
             <asp:RadioButton ID="rdbFinalDestinationNational" runat="server" GroupName="FinalDestination" Text="N" />

@@ -23,7 +23,7 @@
             <ajaxToolkit:MaskedEditExtender ID="MaskedEditToDate" runat="server" TargetControlID="txtToDate" Mask="99/99/9999" MaskType="Date" />
             <ajaxToolkit:MaskedEditValidator ID="MaskedEditValidToDate" runat="server" ControlExtender="MaskedEditToDate" ControlToValidate="txtToDate" /></td></tr>
         <tr><td><uc:SupplyTrackAutocompleteAdd ID="txtCustomer" runat="server" OnSelect="txtCustomer_Select" /></td>
-            <td><uc:SupplyTrackAutocompleteAdd ID="txtSupplier" runat="server" OnSelect="txtSupplier_Select" /></td></tr>
+            <td><uc:SupplyTrackAutocompleteAdd ID="txtSupplier" runat="server" OnSelect="txtSupplier_Select" WebServiceType="SupplierLocations" /></td></tr>
         <tr><td><asp:Label ID="lblNameCustomer" runat="server" /></td><td><asp:Label ID="lblNameSupplier" runat="server" /></td></tr>
         <tr><td><asp:Label ID="lblAddressCustomer" runat="server" /></td><td><asp:Label ID="lblAddressSupplier" runat="server" /></td></tr>
         <tr><td><asp:Label ID="lblLocationCustomer" runat="server" /></td><td><asp:Label ID="lblLocationSupplier" runat="server" /></td></tr>

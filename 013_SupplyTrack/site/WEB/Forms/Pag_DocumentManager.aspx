@@ -36,7 +36,7 @@
     <asp:Label ID="lblInvoiceNumber" runat="server" />
     <uc:SupplyTrackAutocompleteAdd ID="aInv" runat="server" />
     <uc:SupplyTrackAutocompleteInvoiceByPedimento ID="aInvPed" runat="server" WebServiceType="SelectInvoiceByPedimentoWS" />
-    <uc:SupplyTrackAutocompleteAdd ID="aInvAFI" runat="server" />
+    <uc:SupplyTrackAutocompleteAdd ID="aInvAFI" runat="server" WebServiceType="SelectInvoiceByAFIWS" />
     <asp:RadioButtonList ID="rblAllDocs" runat="server"><asp:ListItem Value="N" Selected="True" /><asp:ListItem Value="S" /></asp:RadioButtonList>
     <asp:Label ID="lblInvoiceDate" runat="server" />
     <asp:TextBox ID="txtFechaInicial" runat="server" />
@@ -44,7 +44,7 @@
         <dramcale:Calendar ID="CalendarFecSalidaIni" runat="server" />
     <ajax:MaskedEditValidator ID="MaskedEditValidator1" runat="server" ControlToValidate="txtFechaInicial" ControlExtender="MaskedEditExtender1" />
     <asp:Label ID="lblContainer" runat="server" />
-    <uc:SupplyTrackAutocompleteAdd ID="aContainers" runat="server" />
+    <uc:SupplyTrackAutocompleteAdd ID="aContainers" runat="server" WebServiceType="SelectContainerWS" />
     <table><tr id="trCheckBoxFilter" runat="server"><td></td></tr></table>
     <asp:Label ID="lblGetAttachments" runat="server" />
     <asp:CheckBoxList ID="cblFilters" runat="server" OnSelectedIndexChanged="cblFilters_SelectedIndexChanged" />

@@ -132,7 +132,7 @@
     <asp:RegularExpressionValidator ID="revCurrencyChange" runat="server" ControlToValidate="txtExchangeRate" ValidationExpression=".*" />
     <asp:RequiredFieldValidator ID="rfvCurrencyChange" runat="server" ControlToValidate="txtExchangeRate" />
     <table id="tblOtherData" runat="server"><tr><td></td></tr></table>
-    <uc:SupplyTrackAutocompleteAdd ID="txtAutoCompBuyer" runat="server" />
+    <uc:SupplyTrackAutocompleteAdd ID="txtAutoCompBuyer" runat="server" WebServiceType="UsersUserName" />
     <webc:DropDownListEx ID="cmbIncoterm" runat="server" />
     <asp:CompareValidator ID="CompareValidator1" runat="server" ControlToValidate="txtInvoiceDate" Operator="DataTypeCheck" Type="String" />
     <asp:TextBox ID="txtObservations" runat="server" />

@@ -35,7 +35,7 @@
             <asp:TemplateField>
                 <ItemTemplate><%# Eval("NumeroParteCompania") %></ItemTemplate>
                 <FooterTemplate>
-                    <uc:SupplyTrackAutocompleteAdd ID="txtAutoMaterialNumber" runat="server" />
+                    <uc:SupplyTrackAutocompleteAdd ID="txtAutoMaterialNumber" runat="server" WebServiceType="Part" />
                     <asp:Button ID="btnAddMaterial" runat="server" OnClick="btnAddMaterial_Click" CausesValidation="false" />
                 </FooterTemplate>
             </asp:TemplateField>

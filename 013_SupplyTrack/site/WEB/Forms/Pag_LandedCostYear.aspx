@@ -9,7 +9,7 @@
     <div id="lblTitle" runat="server"></div>
     <asp:Button ID="btnClearFields" runat="server" CausesValidation="false" OnClick="btnClearFields_Click" />
     <asp:Label ID="lblPart" runat="server" />
-    <uc:SupplyTrackAutocompleteAdd ID="acPart" runat="server" />
+    <uc:SupplyTrackAutocompleteAdd ID="acPart" runat="server" WebServiceType="Part" />
     <asp:Label ID="lblVendor" runat="server" />
     <uc:SupplyTrackAutocompleteNoRequired ID="acSupplier" runat="server" />
     <asp:Label ID="lblOrigin" runat="server" />

@@ -24,10 +24,10 @@
         <tr><td><asp:Label ID="lblCustoms" runat="server" /></td><td>
             <asp:DropDownList ID="ddlCustoms" runat="server" AutoPostBack="true" OnSelectedIndexChanged="ddlCustoms_SelectedIndexChanged" />
             <asp:RequiredFieldValidator ID="requiredDdlCustoms" runat="server" ControlToValidate="ddlCustoms" InitialValue="-1" Text="*" /></td></tr>
-        <tr><td><asp:Label ID="lblNumber" runat="server" /></td><td><uc:SupplyTrackAutocompleteAdd ID="txtNumber" runat="server" /></td></tr>
+        <tr><td><asp:Label ID="lblNumber" runat="server" /></td><td><uc:SupplyTrackAutocompleteAdd ID="txtNumber" runat="server" WebServiceType="ImportExportFilter" /></td></tr>
     </table>
     <table id="tableDestruction" runat="server" visible="false">
-        <tr><td><asp:Label ID="lblFolio" runat="server" /></td><td><uc:SupplyTrackAutocompleteAdd ID="txtFolio" runat="server" /></td></tr>
+        <tr><td><asp:Label ID="lblFolio" runat="server" /></td><td><uc:SupplyTrackAutocompleteAdd ID="txtFolio" runat="server" WebServiceType="DestructionFolio" /></td></tr>
     </table>
     <table id="tableSystemFilters" runat="server" visible="false">
         <tr><td><asp:RadioButtonList ID="rbRollbackType" runat="server" RepeatDirection="Horizontal">

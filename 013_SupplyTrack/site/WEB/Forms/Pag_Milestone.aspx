@@ -10,7 +10,7 @@
     <asp:CompareValidator ID="vldDocType" runat="server" ControlToValidate="ddlDocumentType" Operator="DataTypeCheck" Type="String" />
     <uc:SupplyTrackAutocompleteAdd ID="txtDocNumber" runat="server" OnSelect="txtDocNumber_Select" />
     <asp:Label ID="lblCodeMilestone" runat="server" />
-    <uc:SupplyTrackAutocompleteAdd ID="txtLocation" runat="server" />
+    <uc:SupplyTrackAutocompleteAdd ID="txtLocation" runat="server" WebServiceType="Ciudades" />
     <asp:TextBox ID="txtNotes" runat="server" />
     <asp:Label ID="lblCountCharacters" runat="server" />
     <asp:Label ID="lblMessage" runat="server" />

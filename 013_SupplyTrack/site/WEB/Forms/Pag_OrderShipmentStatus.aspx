@@ -9,9 +9,9 @@
     <asp:Label ID="lblCompany" runat="server" />
     <asp:Label ID="lblCompanyName" runat="server" />
     <asp:Label ID="lblOrderNumber" runat="server" />
-    <uc:SupplyTrackAutocompleteAdd ID="txtOrdenNumber" runat="server" />
+    <uc:SupplyTrackAutocompleteAdd ID="txtOrdenNumber" runat="server" WebServiceType="SaleOrder" />
     <asp:Label ID="lblCustomer" runat="server" />
-    <uc:SupplyTrackAutocompleteAdd ID="txtCustomers" runat="server" />
+    <uc:SupplyTrackAutocompleteAdd ID="txtCustomers" runat="server" WebServiceType="Customer" />
     <asp:Label ID="lblOrderDate" runat="server" />
     <asp:TextBox ID="dtpOrderDateFrom" runat="server" />
     <dramcale:Calendar ID="calOrderDateFrom" runat="server" DatePickerMode="true" TextBoxId="dtpOrderDateFrom" />
@@ -26,7 +26,7 @@
     <asp:Label ID="lblShipmentStatus" runat="server" />
     <asp:TextBox ID="txtShipmentstatus" runat="server" />
     <asp:Label ID="lblModel" runat="server" />
-    <uc:SupplyTrackAutocompleteAdd ID="txtModel" runat="server" />
+    <uc:SupplyTrackAutocompleteAdd ID="txtModel" runat="server" WebServiceType="PartModel" />
     <asp:Button ID="btnSearch" runat="server" OnClick="Search_Click" />
     <asp:Label ID="lblError" runat="server" />
     <asp:Label ID="lblRecordsFound" runat="server" />

@@ -59,7 +59,7 @@
     <asp:RadioButtonList ID="rblMaterialQtyDiscr" runat="server" />
     <textarea id="txaComentariosGenerales" runat="server"></textarea>
     <textarea id="txaDescripcionMercancia" runat="server"></textarea>
-    <uc:SupplyTrackAutocompleteAdd ID="txtAutoRecibidoPor" runat="server" />
+    <uc:SupplyTrackAutocompleteAdd ID="txtAutoRecibidoPor" runat="server" WebServiceType="UsersUserName" />
     <input type="hidden" id="txtDesplegarDetalles" runat="server" />
     <asp:TextBox ID="txtFecha" runat="server" />
     <asp:TextBox ID="txtReferencia" runat="server" />

@@ -7,7 +7,7 @@
     <asp:Button ID="btnNew" runat="server" OnClick="btnNew_Click" CausesValidation="false" />
     <asp:Button ID="btnClear" runat="server" OnClick="btnClear_Click" CausesValidation="false" />
     <asp:Label ID="lblEntidadDespacho" runat="server" />
-    <uc:SupplyTrackAutocompleteAdd ID="txtAutoCompEntidadDespacho" runat="server" />
+    <uc:SupplyTrackAutocompleteAdd ID="txtAutoCompEntidadDespacho" runat="server" WebServiceType="AgenciaAduanal" />
     <asp:Label ID="lblUserFTP" runat="server" />
     <asp:TextBox ID="txtUserFTP" runat="server" />
     <asp:RequiredFieldValidator ID="rfvUserFTP" runat="server" ControlToValidate="txtUserFTP" />

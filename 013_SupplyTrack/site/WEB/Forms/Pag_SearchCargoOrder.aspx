@@ -24,7 +24,7 @@
     <asp:Label ID="lblTransportista" runat="server" />
     <asp:TextBox ID="txtCarrier" runat="server" />
     <asp:Label ID="lblFleteGuiaPagadoHasta" runat="server" />
-    <uc:SupplyTrackAutocompleteAdd ID="txtFleteGuiaPagadoHasta" runat="server" />
+    <uc:SupplyTrackAutocompleteAdd ID="txtFleteGuiaPagadoHasta" runat="server" WebServiceType="OriginDestination" />
     <asp:Label ID="lblNumeroEquipo" runat="server" />
     <asp:TextBox ID="txtNumeroEquipo" runat="server" />
     <asp:Label ID="lblCostoFlete" runat="server" />
@@ -32,7 +32,7 @@
     <asp:Label ID="lblHasta" runat="server" />
     <asp:TextBox ID="txtCostoLimiteSuperior" runat="server" />
     <asp:Label ID="lblEquipo" runat="server" />
-    <uc:SupplyTrackAutocompleteAdd ID="txtEquipment" runat="server" />
+    <uc:SupplyTrackAutocompleteAdd ID="txtEquipment" runat="server" WebServiceType="Equipment" />
     <asp:Label ID="lblMonedaFlete" runat="server" />
     <asp:DropDownList ID="ddlMonedaFlete" runat="server" />
     <asp:Label ID="lblPlacasVehiculo" runat="server" />

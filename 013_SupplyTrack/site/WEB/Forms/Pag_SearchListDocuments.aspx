@@ -17,7 +17,7 @@
     <asp:DropDownList ID="ddlBroker" runat="server" />
     <asp:TextBox ID="txtClearance" runat="server" />
     <asp:DropDownList ID="ddlDispatch" runat="server" />
-    <uc:SupplyTrackAutocompleteAdd ID="txtCarrier" runat="server" />
+    <uc:SupplyTrackAutocompleteAdd ID="txtCarrier" runat="server" WebServiceType="Carrier" />
     <asp:DropDownList ID="ddlOperationType" runat="server" />
     <asp:Button ID="btnSearch" runat="server" OnClick="btnSearch_Click" />
     <table><tr id="Tr20" runat="server"><td></td></tr></table>

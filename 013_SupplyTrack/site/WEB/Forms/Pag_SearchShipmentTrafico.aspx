@@ -29,10 +29,10 @@
     <dramcale:Calendar ID="calEndDate" runat="server" />
     <ajax:MaskedEditExtender ID="meeEndDate" runat="server" />
     <asp:Label ID="lblReceivedBy" runat="server" />
-    <uc:SupplyTrackAutocompleteAdd ID="txtAutoCompBuyer" runat="server" />
+    <uc:SupplyTrackAutocompleteAdd ID="txtAutoCompBuyer" runat="server" WebServiceType="UsersUserName" />
     <asp:Label ID="lblDatosPEPO" runat="server" />
     <asp:Label ID="lblCarrier" runat="server" />
-    <uc:SupplyTrackAutocompleteAdd ID="txtCarrier" runat="server" />
+    <uc:SupplyTrackAutocompleteAdd ID="txtCarrier" runat="server" WebServiceType="Carrier" />
     <asp:Label ID="lblTransportTypePEPO" runat="server" />
     <asp:DropDownList ID="ddlTransportTypePEPO" runat="server" />
     <asp:Label ID="lblBLHouseGuide" runat="server" />
@@ -49,9 +49,9 @@
     <asp:DropDownList ID="ddlBoxType" runat="server" />
     <asp:Label ID="lblRutaPEPO" runat="server" />
     <asp:Label ID="lblShippingPoint" runat="server" />
-    <uc:SupplyTrackAutocompleteAdd ID="txtShippingPoint" runat="server" />
+    <uc:SupplyTrackAutocompleteAdd ID="txtShippingPoint" runat="server" WebServiceType="OriginDestination" />
     <asp:Label ID="lblOriginPort" runat="server" />
-    <uc:SupplyTrackAutocompleteAdd ID="txtOriginPort" runat="server" />
+    <uc:SupplyTrackAutocompleteAdd ID="txtOriginPort" runat="server" WebServiceType="OriginDestination" />
     <asp:Label ID="lblDepartureDate" runat="server" />
     <asp:TextBox ID="txtDepertureDate" runat="server" />
     <dramcale:Calendar ID="Calendar1" runat="server" />
@@ -72,7 +72,7 @@
     <asp:Label ID="lblTransportTypePOPD" runat="server" />
     <asp:DropDownList ID="ddlTransportTypePOPD" runat="server" />
     <asp:Label ID="lblDestinationPort" runat="server" />
-    <uc:SupplyTrackAutocompleteAdd ID="txtDestinationPort" runat="server" />
+    <uc:SupplyTrackAutocompleteAdd ID="txtDestinationPort" runat="server" WebServiceType="OriginDestination" />
     <asp:Label ID="lblDateArrivalPort" runat="server" />
     <asp:TextBox ID="txtDateArrivalPort" runat="server" />
     <dramcale:Calendar ID="Calendar5" runat="server" />
@@ -100,13 +100,13 @@
     <uc:SupplyTrackAutocompleteAdd ID="txtSearchInvoice" runat="server" />
     <asp:Label ID="lblProveedor" runat="server" />
     <asp:UpdatePanel ID="updProveedor" runat="server" UpdateMode="Conditional"><ContentTemplate></ContentTemplate></asp:UpdatePanel>
-    <uc:SupplyTrackAutocompleteAdd ID="txtAutoProveedor" runat="server" />
+    <uc:SupplyTrackAutocompleteAdd ID="txtAutoProveedor" runat="server" WebServiceType="Supplier" />
     <asp:Label ID="lblNumeroParte" runat="server" />
     <asp:UpdatePanel ID="updNumeroParte" runat="server" UpdateMode="Conditional"><ContentTemplate></ContentTemplate></asp:UpdatePanel>
     <uc:SupplyTrackAutocompleteAdd ID="txtAutoNumeroParte" runat="server" />
     <asp:Label ID="lblCliente" runat="server" />
     <asp:UpdatePanel ID="updCliente" runat="server" UpdateMode="Conditional"><ContentTemplate></ContentTemplate></asp:UpdatePanel>
-    <uc:SupplyTrackAutocompleteAdd ID="txtAutoCliente" runat="server" />
+    <uc:SupplyTrackAutocompleteAdd ID="txtAutoCliente" runat="server" WebServiceType="Customer" />
     <asp:Label ID="lblShipmentOf" runat="server" />
     <asp:TextBox ID="txtShipmentOf" runat="server" />
     <input type="hidden" id="hdnIdShipmentOf" runat="server" />

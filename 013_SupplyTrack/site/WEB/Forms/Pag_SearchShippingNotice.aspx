@@ -21,7 +21,7 @@
     <asp:TextBox ID="txtTrailerNumber" runat="server" />
     <asp:TextBox ID="txtSealNumber" runat="server" />
     <div id="lblSalesOrder" runat="server"></div>
-    <uc:SupplyTrackAutocompleteAdd ID="txtSalesOrder" runat="server" />
+    <uc:SupplyTrackAutocompleteAdd ID="txtSalesOrder" runat="server" WebServiceType="SaleOrder" />
     <div id="lblTransportType" runat="server"></div>
     <asp:DropDownList ID="txtTransportType" runat="server" />
     <asp:RadioButtonList ID="radStatus" runat="server"><asp:ListItem Value="Open" Selected="True" /><asp:ListItem Value="Closed" /><asp:ListItem Value="All" /></asp:RadioButtonList>

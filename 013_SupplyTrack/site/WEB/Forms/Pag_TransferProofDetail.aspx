@@ -20,7 +20,7 @@
     <asp:TextBox ID="txtQuantity" runat="server" />
     <asp:RequiredFieldValidator ID="rfvQty" runat="server" ControlToValidate="txtQuantity" />
     <asp:Label ID="lblPartModel" runat="server" />
-    <uc:SupplyTrackAutocompleteAdd ID="acPart" runat="server" />
+    <uc:SupplyTrackAutocompleteAdd ID="acPart" runat="server" WebServiceType="Part" />
     <asp:Label ID="lblQuantity" runat="server" />
     <asp:Label ID="lblQuantityResult" runat="server" />
     <asp:Button ID="btnApply" runat="server" OnClick="btnApply_Click" />

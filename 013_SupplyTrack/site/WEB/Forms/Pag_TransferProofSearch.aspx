@@ -40,7 +40,7 @@
     <asp:Label ID="lblToQuantity" runat="server" />
     <asp:TextBox ID="txtQuantityEnd" runat="server" />
     <asp:Label ID="lblPartModel" runat="server" />
-    <uc:SupplyTrackAutocompleteAdd ID="acPart" runat="server" />
+    <uc:SupplyTrackAutocompleteAdd ID="acPart" runat="server" WebServiceType="Part" />
     <asp:RadioButtonList ID="rblQuantity" runat="server" />
     <asp:Label ID="lblDocument" runat="server" />
     <asp:TextBox ID="txtDocument" runat="server" />

@@ -34,7 +34,7 @@
     <asp:Label ID="lblInfoCustomerAdress" runat="server" />
     <asp:Label ID="lblInfoSupplierLocation" runat="server" />
     <asp:Label ID="lblInfoCustomerLocation" runat="server" />
-    <uc:SupplyTrackAutocompleteAdd ID="txtAutoCompSeller" runat="server" />
+    <uc:SupplyTrackAutocompleteAdd ID="txtAutoCompSeller" runat="server" WebServiceType="UsersUserName" />
     <asp:TextBox ID="txtCotrolNumber" runat="server" />
     <webc:DropDownListEx ID="cmbCurrency" runat="server" />
     <asp:Label ID="lblIncoterm" runat="server" />

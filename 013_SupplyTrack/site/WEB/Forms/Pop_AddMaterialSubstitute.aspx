@@ -7,7 +7,7 @@
     <input type="button" id="btnClose" runat="server" />
     <asp:UpdatePanel ID="pnlControlsSub" runat="server"><ContentTemplate></ContentTemplate></asp:UpdatePanel>
     <asp:Label ID="lblMaterial" runat="server" />
-    <uc:SupplyTrackAutocompleteAdd ID="txtMaterialSubstitute" runat="server" OnSelect="txtMaterialSubstitute_Select" />
+    <uc:SupplyTrackAutocompleteAdd ID="txtMaterialSubstitute" runat="server" OnSelect="txtMaterialSubstitute_Select" WebServiceType="PartModel" />
     <asp:Label ID="lblDescriptionMaterial" runat="server" />
     <asp:Label ID="lblDescriptionSubstitute" runat="server" />
     <asp:TextBox ID="txtRequiredQty" runat="server" />

@@ -49,7 +49,7 @@
     <asp:Label ID="lblIncoterm" runat="server" />
     <webc:DropDownListEx ID="cmbIncoterm" runat="server" />
     <asp:Label ID="lblPurchaser" runat="server" />
-    <uc:SupplyTrackAutocompleteAdd ID="txtAutoCompBuyer" runat="server" />
+    <uc:SupplyTrackAutocompleteAdd ID="txtAutoCompBuyer" runat="server" WebServiceType="UsersUserName" />
     <asp:Label ID="lblCreationMode" runat="server" />
     <webc:DropDownListEx ID="cmbCreationMode" runat="server" />
     <asp:Label ID="lblCurrency" runat="server" />

@@ -10,7 +10,7 @@
     <asp:Button ID="btnCerrar" runat="server" />
     <asp:HiddenField ID="hdnIdComplementShipment" runat="server" />
     <asp:Label ID="lblExportador" runat="server" />
-    <uc:SupplyTrackAutocompleteAdd ID="txtAutoCompExportador" runat="server" />
+    <uc:SupplyTrackAutocompleteAdd ID="txtAutoCompExportador" runat="server" WebServiceType="AllEntities" />
     <asp:Label ID="lblUSPPI" runat="server" />
     <asp:TextBox ID="txtUSPPI" runat="server" />
     <asp:Label ID="lblConsignatario" runat="server" />

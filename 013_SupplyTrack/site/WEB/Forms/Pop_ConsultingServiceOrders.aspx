@@ -13,7 +13,7 @@
     <input type="text" id="txtProveedor" runat="server" />
     <input type="button" id="btnProveedores" runat="server" OnServerClick="btnProveedores_ServerClick" CausesValidation="false" />
     <asp:Label ID="lblCompradorVendedor" runat="server" />
-    <uc:SupplyTrackAutocompleteAdd ID="txtAutoCompBuyer" runat="server" />
+    <uc:SupplyTrackAutocompleteAdd ID="txtAutoCompBuyer" runat="server" WebServiceType="UsersUserName" />
     <table><tr id="tdRangoOrdenD" runat="server"><td></td></tr></table>
     <asp:TextBox ID="txtOrdenCompra" runat="server" />
     <input type="button" id="btnOrdenCompra" runat="server" OnServerClick="btnOrdenCompra_ServerClick" CausesValidation="false" />

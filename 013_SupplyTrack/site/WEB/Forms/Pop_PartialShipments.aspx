@@ -44,7 +44,7 @@
     <asp:Label ID="lblContainers" runat="server" />
     <asp:Button ID="btnContainers" runat="server" />
     <asp:Label ID="lblCarrier" runat="server" />
-    <uc:SupplyTrackAutocompleteAdd ID="txtCarrier" runat="server" />
+    <uc:SupplyTrackAutocompleteAdd ID="txtCarrier" runat="server" WebServiceType="Carrier" />
     <asp:HiddenField ID="hdfIdTransportista" runat="server" />
     <asp:HiddenField ID="hdfTransportistaRazonSocial" runat="server" />
     <asp:HiddenField ID="hdfTransportistaDireccion" runat="server" />

@@ -97,7 +97,7 @@
             <asp:TemplateField />
             <asp:TemplateField><ItemTemplate><asp:Button ID="btnSeeImportExportForm" runat="server" /><asp:GridView ID="grdImportExportForm" runat="server" AutoGenerateColumns="false" DataSource='<%# Eval("LstPedimento") %>'><Columns><asp:BoundField DataField="NumeroPedimento" /></Columns></asp:GridView></ItemTemplate></asp:TemplateField>
             <asp:TemplateField><ItemTemplate><asp:TextBox ID="txtQuantity" runat="server" /></ItemTemplate></asp:TemplateField>
-            <asp:TemplateField><ItemTemplate><uc:SupplyTrackAutocompleteAdd ID="AutoCustomer" runat="server" /></ItemTemplate></asp:TemplateField>
+            <asp:TemplateField><ItemTemplate><uc:SupplyTrackAutocompleteAdd ID="AutoCustomer" runat="server" WebServiceType="Customer" /></ItemTemplate></asp:TemplateField>
             <asp:TemplateField />
             <asp:TemplateField><HeaderTemplate><asp:CheckBox ID="chkAddAll" runat="server" AutoPostBack="true" OnCheckedChanged="chkAddAll_CheckedChanged" /></HeaderTemplate><ItemTemplate><asp:CheckBox ID="ckbAdd" runat="server" /></ItemTemplate></asp:TemplateField>
         </Columns>

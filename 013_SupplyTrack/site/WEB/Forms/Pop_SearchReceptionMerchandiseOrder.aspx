@@ -28,11 +28,11 @@
     <asp:Label ID="lbl_Country" runat="server" />
     <asp:Label ID="lblReceiveBy" runat="server" />
     <asp:Label ID="lblBuyOrder" runat="server" />
-    <uc:SupplyTrackAutocompleteAdd ID="SupplyTrackAutocomplePurchaseOrder" runat="server" />
+    <uc:SupplyTrackAutocompleteAdd ID="SupplyTrackAutocomplePurchaseOrder" runat="server" WebServiceType="PurchaseOrder" />
     <asp:Label ID="lblPart" runat="server" />
-    <uc:SupplyTrackAutocompleteAdd ID="SupplyTrackAutocomplePart" runat="server" />
+    <uc:SupplyTrackAutocompleteAdd ID="SupplyTrackAutocomplePart" runat="server" WebServiceType="PartModel" />
     <asp:Label ID="lblSupplier" runat="server" />
-    <uc:SupplyTrackAutocompleteAdd ID="SupplyTrackAutocompleteSupplier" runat="server" />
+    <uc:SupplyTrackAutocompleteAdd ID="SupplyTrackAutocompleteSupplier" runat="server" WebServiceType="Supplier" />
     <input type="hidden" id="hdnStateReceived" runat="server" />
     <asp:Button ID="btnSearch" runat="server" OnClick="btnSearch_Click" />
     <asp:UpdatePanel ID="udpFirst" runat="server"><ContentTemplate></ContentTemplate></asp:UpdatePanel>

@@ -15,7 +15,7 @@
     <asp:TextBox ID="txtIdContract" runat="server" Text="-1" />
     <asp:CustomValidator ID="customValidatorIdContract" runat="server" />
     <asp:HiddenField ID="hdnAddIdContract" runat="server" Value="-1" />
-    <uc:SupplyTrackAutocompleteAdd ID="txtAutoCompBuyer" runat="server" />
+    <uc:SupplyTrackAutocompleteAdd ID="txtAutoCompBuyer" runat="server" WebServiceType="UsersUserName" />
     <asp:UpdatePanel ID="udpApply" runat="server"><ContentTemplate></ContentTemplate></asp:UpdatePanel>
     <asp:Button ID="btnAddAndClose" runat="server" OnClick="btnAdd_Click" />
     <asp:Button ID="btnAddAndClearFields" runat="server" OnClick="btnAdd_Click" />

@@ -33,7 +33,7 @@
     <div id="divContract" runat="server"></div>
     <asp:TextBox ID="txtAddContract" runat="server" />
     <asp:HiddenField ID="hdnAddIdContract" runat="server" />
-    <uc:SupplyTrackAutocompleteAdd ID="txtAutoCompBuyer" runat="server" />
+    <uc:SupplyTrackAutocompleteAdd ID="txtAutoCompBuyer" runat="server" WebServiceType="UsersUserName" />
     <obougrid:Grid ID="grdTaxes" runat="server" AutoGenerateColumns="false" Onupdate="grdTaxes_update">
       <Columns>
       </Columns>

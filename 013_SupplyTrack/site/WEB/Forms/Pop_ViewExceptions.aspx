@@ -21,7 +21,7 @@
             <asp:TemplateField><ItemTemplate><%# Eval("Description") %></ItemTemplate>
                 <EditItemTemplate><asp:HiddenField ID="hdfIdCausa" runat="server" Value='<%# Eval("IdCausa") %>' /><asp:DropDownList ID="ddlCausa" runat="server" />
                     <asp:HiddenField ID="hdfIdFactorActor" runat="server" Value='<%# Eval("IdFactorActor") %>' /><asp:DropDownList ID="ddlCausaFactor" runat="server" AutoPostBack="true" OnSelectedIndexChanged="OnSelectedIndexChanged_ddlCausaFactor" />
-                    <asp:HiddenField ID="hdfIdFactorUser" runat="server" Value='<%# Eval("IdFactorUser") %>' /><uc:SupplyTrackAutocompleteAdd ID="txtUserFactor" runat="server" OnSelect="txtUserFactor_SelectedIndexChanged" />
+                    <asp:HiddenField ID="hdfIdFactorUser" runat="server" Value='<%# Eval("IdFactorUser") %>' /><uc:SupplyTrackAutocompleteAdd ID="txtUserFactor" runat="server" OnSelect="txtUserFactor_SelectedIndexChanged" WebServiceType="UsersUserName" />
                     <asp:HiddenField ID="hdfIdFactorEntity" runat="server" Value='<%# Eval("IdFactorEntity") %>' /><asp:DropDownList ID="ddlEntityFactor" runat="server" /></EditItemTemplate></asp:TemplateField>
             <asp:BoundField DataField="Observaciones" ReadOnly="true" />
             <asp:BoundField DataField="Status" ReadOnly="true" />

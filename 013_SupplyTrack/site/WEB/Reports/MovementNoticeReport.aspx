@@ -9,8 +9,8 @@
     <uc:AbstractReport ID="AbstractReport1" runat="server" />
     <asp:TextBox ID="txtFolioAviso" runat="server" />
     <asp:TextBox ID="txtNoControl" runat="server" />
-    <uc:SupplyTrackAutocompleteAdd ID="txtUbicacionOrigen" runat="server" />
-    <uc:SupplyTrackAutocompleteAdd ID="txtUbicacionDestino" runat="server" />
+    <uc:SupplyTrackAutocompleteAdd ID="txtUbicacionOrigen" runat="server" WebServiceType="Locations" />
+    <uc:SupplyTrackAutocompleteAdd ID="txtUbicacionDestino" runat="server" WebServiceType="Locations" />
     <asp:TextBox ID="dtpFechaInicioN" runat="server" />
     <dramcale:Calendar ID="calInitialDateN" runat="server" />
     <ajax:MaskedEditExtender ID="meeInitialDateN" runat="server" TargetControlID="dtpFechaInicioN" Mask="99/99/9999" MaskType="Date" />

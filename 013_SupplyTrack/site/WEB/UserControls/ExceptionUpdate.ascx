@@ -8,7 +8,7 @@
         <asp:RequiredFieldValidator ID="RequiredFieldValidator" runat="server" ControlToValidate="ddlCause" InitialValue="-1" ValidationGroup="Exception" Text="*" />
         <asp:DropDownList ID="ddlFactor" runat="server" AutoPostBack="true" OnSelectedIndexChanged="OnSelectedIndexChanged_ddlFactor" />
         <asp:RequiredFieldValidator ID="RequiredFieldValidator1" runat="server" ControlToValidate="ddlFactor" InitialValue="-1" ValidationGroup="Exception" Text="*" />
-        <uc:SupplyTrackAutocompleteAdd ID="txtUserFactor" runat="server" OnSelect="txtUserFactor_SelectedIndexChanged" />
+        <uc:SupplyTrackAutocompleteAdd ID="txtUserFactor" runat="server" OnSelect="txtUserFactor_SelectedIndexChanged" WebServiceType="UsersUserName" />
         <asp:Label ID="lblMsgUser" runat="server" />
         <span id="lblEntity" runat="server"></span>
         <asp:DropDownList ID="ddlEntity" runat="server" />

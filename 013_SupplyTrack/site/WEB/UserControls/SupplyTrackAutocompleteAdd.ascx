@@ -12,7 +12,7 @@ $('#<%= txtAutoCompleteAdd.ClientID %>').autocomplete({
     source: function (request, response) {
         $.ajax({ url: '<%= URLWebService %>', type: 'POST', contentType: 'application/json; charset=utf-8', dataType: 'json',
             data: JSON.stringify({ value: JSON.stringify({ Value: request.term, idFilter: <%= idFilter.HasValue ? idFilter.ToString() : "null" %>, KeysValues: <%= KeysValuesSerialize ?? "null" %> }) }),
-            success: function (data) { response($.map(data.d, function (item) { return { label: item.Value, value: item.Value, id: item.ID }; })); }
+            success: function (data) { response($.map(data.d, function (item) { return { label: item.Value, value: item.Value, id: item.ID || item.sID }; })); }
         });
     },
     select: function (event, ui) {

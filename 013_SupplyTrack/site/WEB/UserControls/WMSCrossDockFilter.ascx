@@ -39,7 +39,7 @@
 <asp:Label ID="lblVehicle" runat="server" />
 <asp:TextBox ID="txtVehicle" runat="server" />
 <asp:Label ID="lblSupplier" runat="server" />
-<uc:SupplyTrackAutocompleteAdd ID="txtSupplier" runat="server" />
+<uc:SupplyTrackAutocompleteAdd ID="txtSupplier" runat="server" WebServiceType="Supplier" />
 <asp:Label ID="lblCDNumber" runat="server" />
 <asp:TextBox ID="txtCDNumber" runat="server" />
 <asp:Label ID="lblGALDARIONumber" runat="server" />

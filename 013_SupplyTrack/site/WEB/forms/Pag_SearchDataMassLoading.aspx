@@ -24,7 +24,7 @@
         <asp:Label ID="lblTo" runat="server" />
         <asp:TextBox ID="txtDataLengthTo" runat="server" />
         <asp:Label ID="lblUploaderUser" runat="server" />
-        <uc:SupplyTrackAutocompleteAdd ID="txtUploaderUser" runat="server" />
+        <uc:SupplyTrackAutocompleteAdd ID="txtUploaderUser" runat="server" WebServiceType="UsersUserName" />
         <asp:Label ID="lblStatus" runat="server" />
         <asp:CheckBox ID="chkCompleted" runat="server" Checked="true" />
         <asp:CheckBox ID="chkProcessing" runat="server" Checked="true" />

@@ -32,7 +32,7 @@
     <asp:Label ID="lblContainerNumber" runat="server" />
     <asp:TextBox ID="txtContainerNumber" runat="server" />
     <asp:Label ID="lblCarrier" runat="server" />
-    <uc:SupplyTrackAutocompleteAdd ID="txtCarrier" runat="server" />
+    <uc:SupplyTrackAutocompleteAdd ID="txtCarrier" runat="server" WebServiceType="Carrier" />
     <asp:Label ID="lblTransportIdentifier" runat="server" />
     <asp:TextBox ID="txtTransportIdentifier" runat="server" />
     <asp:Label ID="lblCountryOrigin" runat="server" />

@@ -49,7 +49,7 @@
     <asp:Label ID="lblInfoCustomerLocation" runat="server" />
     <asp:TextBox ID="txtTPS" runat="server" />
     <asp:Label ID="lblPurchaser" runat="server" />
-    <uc:SupplyTrackAutocompleteAdd ID="txtAutoCompBuyer" runat="server" />
+    <uc:SupplyTrackAutocompleteAdd ID="txtAutoCompBuyer" runat="server" WebServiceType="UsersUserName" />
     <asp:Label ID="lblControlNumber" runat="server" />
     <asp:TextBox ID="txtCotrolNumber" runat="server" />
     <asp:TextBox ID="txtReception" runat="server" />

@@ -39,7 +39,7 @@
     <asp:TextBox ID="txtDeliveryNumber" runat="server" />
     <asp:Label ID="lblCorporativeNumber" runat="server" />
     <asp:TextBox ID="txtCorpNumber" runat="server" />
-    <uc:SupplyTrackAutocompleteAdd ID="txtAutoCompSeller" runat="server" />
+    <uc:SupplyTrackAutocompleteAdd ID="txtAutoCompSeller" runat="server" WebServiceType="UsersUserName" />
     <uc:SupplyTrackInvoiceUUID ID="txtUUID" runat="server" />
     <webc:DropDownListEx ID="cmbCurrency" runat="server" />
     <asp:TextBox ID="txtCotrolNumber" runat="server" />

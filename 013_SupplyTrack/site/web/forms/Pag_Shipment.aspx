@@ -48,7 +48,7 @@
     <asp:RadioButtonList ID="rblInbound" runat="server"><asp:ListItem Value="I" Selected="True" /><asp:ListItem Value="E" /></asp:RadioButtonList>
     <asp:Label ID="lblEjecutivo" runat="server" />
     <asp:Label ID="lblReceivedBy" runat="server" />
-    <uc:SupplyTrackAutocompleteAdd ID="txtAutoCompBuyer" runat="server" />
+    <uc:SupplyTrackAutocompleteAdd ID="txtAutoCompBuyer" runat="server" WebServiceType="UsersUserName" />
     <asp:Label ID="lblCreatedDate" runat="server" />
     <asp:TextBox ID="txtFecha" runat="server" />
     <dramcale:Calendar ID="calCreatedDate" runat="server" />
