@@ -297,7 +297,7 @@
         <asp:Label ID="lblIdCurrencyNorthbound" runat="server" />
         <asp:DropDownList ID="ddlIdCurrencyNorthbound" runat="server" />
         <asp:Label ID="lblIdPortLocationSalesInvoiceDefault" runat="server" />
-        <uc:SupplyTrackAutocompleteAdd ID="txtIdPortLocationSalesInvoiceDefault" runat="server" WebServiceType="GetPortListAutocomplete" />
+        <uc:SupplyTrackAutocompleteAdd ID="txtIdPortLocationSalesInvoiceDefault" runat="server" WebServiceType="Locations" />
         <asp:Label ID="lblSetOriginalDestination" runat="server" />
         <asp:CheckBox ID="chkSetOriginalDestination" runat="server" />
         <asp:Label ID="lblFullSalesInvoiceFormatDefault" runat="server" />
@@ -346,7 +346,7 @@
         <asp:Label ID="lblUbicacionDefaultCrossDock" runat="server" />
         <uc:SupplyTrackAutocompleteAdd ID="txtUbicacionDefaultCrossDock" runat="server" WebServiceType="Locations" />
         <asp:Label ID="lblIdPortLocationPurchaseInvoiceDefault" runat="server" />
-        <uc:SupplyTrackAutocompleteAdd ID="txtIdPortLocationPurchaseInvoiceDefault" runat="server" WebServiceType="GetPortListAutocomplete" />
+        <uc:SupplyTrackAutocompleteAdd ID="txtIdPortLocationPurchaseInvoiceDefault" runat="server" WebServiceType="Locations" />
         <asp:Label ID="lblCrossDockCustomer" runat="server" />
         <uc:SupplyTrackAutocompleteAdd ID="txtCrossDockCustomer" runat="server" WebServiceType="Customer" />
         <asp:Label ID="lblPackagePercentWeight" runat="server" />
