@@ -35,7 +35,7 @@
     <asp:DataGrid ID="grdItems" runat="server" AutoGenerateColumns="false" AllowPaging="true" PageSize="15"
         OnSelectedIndexChanged="grdItems_SelectedIndexChanged">
         <Columns>
-            <asp:BoundColumn DataField="mId" Visible="false" />
+            <asp:BoundColumn DataField="mId" Visible="false" ReadOnly="true" />
             <asp:TemplateColumn>
                 <ItemTemplate><asp:Label ID="Label1" runat="server" Text='<%# Eval("nombre") %>' /></ItemTemplate>
                 <EditItemTemplate><asp:TextBox ID="txtNombreGrid" runat="server" Text='<%# Eval("nombre") %>' />
