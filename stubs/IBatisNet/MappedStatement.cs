@@ -233,6 +233,26 @@ namespace IBatisNet.DataMapper.MappedStatements
                     Render(fragment, parameterObject, sql, false);
                     continue;
                 }
+                if (tag == "iterate")
+                {
+                    // <iterate property="List" conjunction="," open="" close="">(#List[].Field#)</iterate>: the body once per item,
+                    // its List[] written List[i]
+                    string property = (string)child.Attribute("property");
+                    var items = (Values.Get(parameterObject, property) as IEnumerable ?? new object[0]).Cast<object>().ToList();
+                    if (items.Count == 0) continue;
+                    var parts = new List<string>();
+                    for (int i = 0; i < items.Count; i++)
+                    {
+                        var item = new StringBuilder();
+                        Render(child, parameterObject, item, false);
+                        parts.Add(item.ToString().Replace(property + "[]", property + "[" + i + "]"));
+                    }
+                    string iteratePrepend = (string)child.Attribute("prepend");
+                    if (iteratePrepend != null && !dropFirstPrepend) sql.Append(' ').Append(iteratePrepend).Append(' ');
+                    dropFirstPrepend = false;
+                    sql.Append((string)child.Attribute("open")).Append(string.Join((string)child.Attribute("conjunction") ?? "", parts)).Append((string)child.Attribute("close"));
+                    continue;
+                }
                 if (tag != "dynamic" && !Holds(child, parameterObject)) continue;
                 var body = new StringBuilder();
                 Render(child, parameterObject, body, tag == "dynamic");
@@ -316,9 +336,18 @@ namespace IBatisNet.DataMapper.MappedStatements
         public static object Get(object obj, string path)
         {
             if (obj == null || IsScalar(obj.GetType())) return obj;
-            foreach (string name in path.Split('.'))
+            foreach (string segment in path.Split('.'))
             {
                 if (obj == null) return null;
+                // an item of a list property: Name[i]
+                Match indexed = Regex.Match(segment, @"^(\w+)\[(\d+)\]$");
+                string name = indexed.Success ? indexed.Groups[1].Value : segment;
+                if (indexed.Success)
+                {
+                    obj = Get(obj, name);
+                    obj = obj == null ? null : ((IList)obj)[int.Parse(indexed.Groups[2].Value)];
+                    continue;
+                }
                 var dictionary = obj as IDictionary;
                 if (dictionary != null)
                 {
