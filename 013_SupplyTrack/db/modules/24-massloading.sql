@@ -625,13 +625,32 @@ INSERT IGNORE INTO Parte (IdParte, IdCompania, NumeroParteCompania, Tipo, DescPa
 INSERT IGNORE INTO GT_BitacoraTransferencias (IdBitacora, IdCompania, Fecha, Usuario, Archivo, Tipo, Pedimento) VALUES
   (2401, 1, '2026-11-03 10:15:00', 'admin', 'M3924001.001', 'SAAIM3', '26 24 3924 6000001'),
   (2402, 1, '2026-11-04 12:30:00', 'admin', 'PAGO24002.txt', 'PAGO', '26 24 3924 6000002');
--- Two generic layouts and the cells of the first
+-- Two generic layouts and their cells. Production lines: one line a row of its sheet Lines (A number, B description), of
+-- the company loading it. Import-Export Form (Pag_UploadPedimentoFromLayout, PedimentoBLL.ValidarRectificacion): its
+-- third sheet, Pedimento, one pedimento a row: A number, C patent, D customs office and E section (the SAT pedimento's
+-- AduanaDespacho is D and E), which the page lists back as patent, customs office, section and number (ViewDocuments);
+-- its first two sheets (Facturas, Detalle Facturas) load nothing here.
 INSERT IGNORE INTO ST_Layout (IdLayout, Description, Descripcion, PathFileLayout) VALUES
   (2401, 'Import-Export Form', 'Pedimento', '~/Layout/ImportExportForm.xlsx'),
   (2402, 'Production lines', 'Líneas de producción', '~/Layout/ProductionLines.xlsx');
-INSERT IGNORE INTO ST_LayoutDetail (IdLayoutDetail, IdLayout, SheetName, Cell, `Table`, Field, SQLType, OrderField) VALUES
-  (2401, 2402, 'Lines', 'A', 'Line', 'Number', 'varchar', 1),
-  (2402, 2402, 'Lines', 'B', 'Line', 'Description', 'varchar', 2);
+INSERT IGNORE INTO ST_LayoutDetail (IdLayoutDetail, IdLayout, SheetName, Cell, `Table`, Field, SQLType, OrderField, IsDataSerie, DefaultValue) VALUES
+  (2401, 2402, 'Lines', 'A', 'Line', 'Number', 'varchar', 1, 1, NULL),
+  (2402, 2402, 'Lines', 'B', 'Line', 'Description', 'varchar', 2, 1, NULL),
+  (2403, 2402, 'Lines', '', 'Line', 'IdCompany', 'int', 3, 1, '@Company'),
+  (2404, 2401, 'Pedimento', 'C', 'ST_ImportExportFormLayout', 'Patente', 'varchar', 1, 1, NULL),
+  (2405, 2401, 'Pedimento', 'D', 'ST_ImportExportFormLayout', 'NumeroAduana', 'varchar', 2, 1, NULL),
+  (2406, 2401, 'Pedimento', 'E', 'ST_ImportExportFormLayout', 'Seccion', 'varchar', 3, 1, NULL),
+  (2407, 2401, 'Pedimento', 'A', 'ST_ImportExportFormLayout', 'NumeroPedimento', 'varchar', 4, 1, NULL),
+  (2408, 2401, 'Pedimento', '', 'ST_ImportExportFormLayout', 'IdCompany', 'int', 5, 1, '@Company');
+-- The pedimentos an Import-Export Form layout loaded (its Pedimento sheet's rows)
+CREATE TABLE IF NOT EXISTS ST_ImportExportFormLayout (
+  IdImportExportFormLayout INT NOT NULL AUTO_INCREMENT PRIMARY KEY,
+  IdCompany INT NOT NULL,
+  Patente VARCHAR(4) NOT NULL,
+  NumeroAduana VARCHAR(2) NOT NULL,
+  Seccion VARCHAR(1) NOT NULL,
+  NumeroPedimento VARCHAR(7) NOT NULL
+);
 -- Two processing files of the seeded company: a parts-by-line file processed (its good row and its bad one) and a
 -- target quantities file not started
 INSERT IGNORE INTO ProcessingFiles (IdProcessingFile, ProcessStatusType, IdCompany, IdTableByProcessType, IdProcessParent,
