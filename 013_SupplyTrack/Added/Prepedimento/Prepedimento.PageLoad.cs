@@ -14,7 +14,8 @@
 //   property reads: "False" unless the query string asks for a consolidated one); the title (ConfiguracionImpoExpo, EsPedimento); the key,
 //   regime, patent and customs lists empty ("(---)") until the importer and the customs broker are validated; the
 //   pedimento's locations (llenarcmbUbicacionPedimento) and the destination, transport and entry customs lists
-//   (CargarCombosHeader); for a stored one its header (ConsultarPrepedimento) and the popups' links (atributosBotones);
+//   (CargarCombosHeader), and the traffic and invoice popups' links (llenalstUbicacionPedimento, as a load, not the combo's
+//   event, calls it: the header's query then changes them for the pedimento's location); for a stored one its header (ConsultarPrepedimento) and the popups' links (atributosBotones);
 //   then the user's rights (VerifyUserRights). The operation country is Mexico (1, the countries catalogue's id the
 //   seeded customs brokers and patents carry).
 using System;
@@ -70,6 +71,7 @@ namespace SupplyTrack.Formas
             ConsultarPatentes();
             llenarcmbUbicacionPedimento();
             CargarCombosHeader(nuevo);
+            llenalstUbicacionPedimento(false);
             if (!nuevo)
             {
                 txtIdPrepedimento.Value = IdPrepedimento.ToString();
