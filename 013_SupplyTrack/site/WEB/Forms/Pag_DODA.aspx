@@ -134,9 +134,12 @@ function Forzar() { __doPostBack('', ''); }
 function chlPedimentos_Click() { __doPostBack(stControl('chlPedimentos').id.replace(/_/g, '$'), ''); }
 function UpdateDetailRemesa(idDoda) { stPageMethod('DeleteOrAddDetailWS', { param: JSON.stringify([String(idDoda)]) }, function () { }); }
 function saveDODADetailRemesa(idDoda, isNew) {
-    var values = [String(idDoda)], boxes = stControl('chlPedimentos').querySelectorAll('input:checked');
-    for (var i = 0; i < boxes.length; i++) values.push(boxes[i].value + ';R');
-    stPageMethod('SaveDODADetailRemesaWS', { param: JSON.stringify(values) }, function () { });
+    var pedimentos = [String(idDoda)], remesas = [String(idDoda)], boxes = stControl('chlPedimentos').querySelectorAll('input:checked');
+    for (var i = 0; i < boxes.length; i++) pedimentos.push(boxes[i].value);
+    var picked = stControl('hdnSelectedId').value.split(',');
+    for (var i = 0; i < picked.length; i++) if (picked[i].indexOf(';') > 0) remesas.push(picked[i]);
+    stPageMethod('SaveDODADetailWS', { param: JSON.stringify(pedimentos) }, function () { });
+    if (remesas.length > 1) stPageMethod('SaveDODADetailRemesaWS', { param: JSON.stringify(remesas) }, function () { });
 }
 </script>
 </asp:Content>

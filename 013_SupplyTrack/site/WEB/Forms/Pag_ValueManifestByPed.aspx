@@ -26,6 +26,17 @@
     <asp:Label ID="lblPedimento" runat="server" />
     <asp:TextBox ID="txtPedimento" runat="server" />
     <input type="hidden" id="hdnIdPedimento" runat="server" />
+    <script type="text/javascript">
+    $('#<%= txtPedimento.ClientID %>').autocomplete({
+        source: function (request, response) {
+            $.ajax({ url: '<%= URLWSGetListPedimentoByOperationType %>', type: 'POST', contentType: 'application/json; charset=utf-8', dataType: 'json',
+                data: JSON.stringify({ value: request.term, idCompania: '<%= IdCompania %>', type: '1' }),
+                success: function (data) { response($.map(data.d, function (item) { return { label: item.Value, value: item.Value, id: item.ID }; })); }
+            });
+        },
+        select: function (event, ui) { $('#<%= hdnIdPedimento.ClientID %>').val(ui.item.id); }
+    });
+    </script>
     <asp:RequiredFieldValidator ID="rfvPedimento" runat="server" ControlToValidate="txtPedimento" />
     <asp:Label ID="lbleDocument" runat="server" />
     <asp:UpdatePanel ID="UpdatePanel2" runat="server" UpdateMode="Conditional"><ContentTemplate></ContentTemplate></asp:UpdatePanel>
