@@ -602,7 +602,7 @@ BEGIN
 END //
 DELIMITER ;
 
--- the help of the audit reports index (IndiceReportesAuditoria.MostrarAyuda): each report's description by culture
+-- the help of the audit reports index (IndiceReportesAuditoria.MostrarAyuda): each of its 17 reports' description by culture
 CREATE TABLE IF NOT EXISTS ST_ReportsIndex (
   IdReportsIndex INT NOT NULL AUTO_INCREMENT PRIMARY KEY,
   Name VARCHAR(100) NOT NULL,
@@ -613,7 +613,37 @@ INSERT IGNORE INTO ST_ReportsIndex (IdReportsIndex, Name, Culture, Description) 
   (10501, 'Pre-Inventory reconciliation audit', 'es-MX', 'Revisa los pedimentos del periodo antes de la descarga: partidas sin parte, sin fraccion, sin cantidad o sin valor.'),
   (10502, 'Pre-Inventory reconciliation audit', 'en-US', 'Checks the period''s pedimentos before the discharge: items without part, fraction, quantity or value.'),
   (10503, 'SAT Audit - ML', 'es-MX', 'Compara los pedimentos de la GLOSA del SAT con los pedimentos y facturas de la empresa.'),
-  (10504, 'SAT Audit - ML', 'en-US', 'Compares the SAT''s GLOSA pedimentos with the company''s pedimentos and invoices.');
+  (10504, 'SAT Audit - ML', 'en-US', 'Compares the SAT''s GLOSA pedimentos with the company''s pedimentos and invoices.'),
+  (10505, 'Transfer proof report', 'es-MX', 'Los comprobantes de transferencia de la empresa y sus partidas, con lo ya descargado de cada una.'),
+  (10506, 'Transfer proof report', 'en-US', 'The company''s transfer proofs and their lines, with what each line has discharged.'),
+  (10507, 'Import-Export Operations Report Manager', 'es-MX', 'Los pedimentos de la empresa por periodo, clave, aduana y patente.'),
+  (10508, 'Import-Export Operations Report Manager', 'en-US', 'The company''s pedimentos by period, key, customs office and patent.'),
+  (10509, 'Operations without BOM', 'es-MX', 'Las operaciones de exportación cuyos productos no tienen lista de materiales.'),
+  (10510, 'Operations without BOM', 'en-US', 'The export operations whose products have no bill of materials.'),
+  (10511, 'Valor deuda fiscal por año', 'es-MX', 'El valor de la deuda fiscal de las importaciones temporales pendientes de descargo, por año.'),
+  (10512, 'Valor deuda fiscal por año', 'en-US', 'The tax debt of the temporary imports still to discharge, by year.'),
+  (10513, 'Saldos de Importacion', 'es-MX', 'Los saldos de las partidas de importación temporal por descargar.'),
+  (10514, 'Saldos de Importacion', 'en-US', 'The balances of the temporary import items still to discharge.'),
+  (10515, 'Cuadro comparativo de saldos, antes y despues de descarga', 'es-MX', 'Los saldos de importación antes y después de la descarga del periodo.'),
+  (10516, 'Cuadro comparativo de saldos, antes y despues de descarga', 'en-US', 'The import balances before and after the period''s discharge.'),
+  (10517, 'Resumen de descarga (solo empresa comercializadora)', 'es-MX', 'El resumen de la descarga del periodo de una empresa comercializadora.'),
+  (10518, 'Resumen de descarga (solo empresa comercializadora)', 'en-US', 'The summary of a trading company''s discharge of the period.'),
+  (10519, 'Descarga de exportacion/CTM/Venta nacional', 'es-MX', 'Lo descargado por las exportaciones, constancias de transferencia y ventas nacionales.'),
+  (10520, 'Descarga de exportacion/CTM/Venta nacional', 'en-US', 'What the exports, transfer proofs and domestic sales discharged.'),
+  (10521, 'Descarga de Constancias de Transferencia', 'es-MX', 'Lo descargado por las constancias de transferencia.'),
+  (10522, 'Descarga de Constancias de Transferencia', 'en-US', 'What the transfer proofs discharged.'),
+  (10523, 'Descarga de Venta Nacional', 'es-MX', 'Lo descargado por las ventas nacionales.'),
+  (10524, 'Descarga de Venta Nacional', 'en-US', 'What the domestic sales discharged.'),
+  (10525, 'Resultados no descarga', 'es-MX', 'Las partidas que la descarga no pudo descargar y el motivo.'),
+  (10526, 'Resultados no descarga', 'en-US', 'The items the discharge could not discharge and why.'),
+  (10527, 'Inventario fisico', 'es-MX', 'El inventario físico capturado contra los saldos del sistema.'),
+  (10528, 'Inventario fisico', 'en-US', 'The physical inventory taken against the system''s balances.'),
+  (10529, 'Resumen de movimientos', 'es-MX', 'El resumen de movimientos del anexo 31: entradas, salidas y saldos.'),
+  (10530, 'Resumen de movimientos', 'en-US', 'The Annex 31 summary of movements: entries, exits and balances.'),
+  (10531, 'Informe de descargo', 'es-MX', 'El informe de descargo de las exportaciones contra las importaciones temporales.'),
+  (10532, 'Informe de descargo', 'en-US', 'The discharge report of the exports against the temporary imports.'),
+  (10533, 'Saldos iniciales', 'es-MX', 'Los saldos iniciales de las importaciones temporales.'),
+  (10534, 'Saldos iniciales', 'en-US', 'The initial balances of the temporary imports.');
 
 -- The documentary audit (Pop_DocumentaryAudit) of a port entry (POE, 62) or a shipment (TRA, 64): ST_AuditXDocumentType
 -- (schema.sql, where the shipment controls read when a shipment's file was completed) gets the columns the popup's
