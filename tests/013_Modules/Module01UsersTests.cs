@@ -1,5 +1,6 @@
 // Module 01 (users, rights and sign-in) through the running site: an administrator grants a profile a right in
 // Accesos and a user of that profile then finds its menu option and opens the page (before, the no-access page); a
+// stored user edited in Accesos takes the new description and language (before, refused as a duplicate email); a
 // recipient already in a distribution list is refused with the page's own message; a user changes his password and
 // signs in with the new one.
 using System.Collections.Generic;
@@ -80,6 +81,25 @@ namespace SupplyTrack.Tests.Modules
             admin.Get("/Forms/Accesos.aspx");
             admin.Post(new Dictionary<string, string> { { "rbList", "Grupos" } }, "rbList");
             Assert.Contains("Perfil de auditoria", admin.Html);
+        }
+
+        [Fact]
+        public void AStoredUserEditedInAccesosKeepsItsLoginAndTakesTheChange()
+        {
+            Scalar("UPDATE GT_USERS SET UserName = 'Juan Perez Operaciones', IdiomaNotificacion = 'es' WHERE Login = 'jperez'");
+            var admin = new SiteClient(site);
+            admin.Get("/Forms/Accesos.aspx");
+            string row = System.Text.RegularExpressions.Regex.Match(admin.Html, "<tr(?:(?!</tr>).)*>jperez@127.0.0.1<(?:(?!</tr>).)*</tr>",
+                System.Text.RegularExpressions.RegexOptions.Singleline).Value;
+            admin.Post(new Dictionary<string, string> { { System.Text.RegularExpressions.Regex.Match(row, "name=\"([^\"]*\\$btnEdit)\"").Groups[1].Value, "..." } });
+            admin.Post(new Dictionary<string, string> { { "txtDescripcionGrid", "Juan Perez Aduanas" }, { "cboIdiomaNotificacion", "en" }, { "Actualizar", "ok" } });
+            Assert.DoesNotContain("Email duplicate", admin.Html);
+            Assert.Equal("Juan Perez Aduanas", Scalar("SELECT UserName FROM GT_USERS WHERE Login = 'jperez'"));
+            Assert.Equal("en", Scalar("SELECT IdiomaNotificacion FROM GT_USERS WHERE Login = 'jperez'"));
+            Assert.Equal(1L, System.Convert.ToInt64(Scalar("SELECT COUNT(*) FROM GT_USERS WHERE Email = 'jperez@127.0.0.1'")));
+            admin.Get("/Forms/Accesos.aspx");
+            Assert.Contains("Juan Perez Aduanas", admin.Html);
+            Scalar("UPDATE GT_USERS SET UserName = 'Juan Perez Operaciones', IdiomaNotificacion = 'es' WHERE Login = 'jperez'");
         }
 
         [Fact]

@@ -1,7 +1,8 @@
 // Module 06 (IMMEX / Annex 24 discharges) through the running site: an export invoice of ten gabinetes GM-1 (model
 // 903, whose bill of materials takes MP-901 and MP-902) is discharged on Pag_DischargeOnline with the scenario
 // "Temporales IMMEX" against the seeded temporary import pedimentos, and Pag_DischargesRollback undoes it; a
-// destruction whose folio the company already has is refused with the page's own message; a manual discharge of the
+// destruction whose folio the company already has is refused with the page's own message, and the invoices added to a
+// new one are stored with their totals (before, 0); a manual discharge of the
 // regularization 6000603 (A3) takes part of a domestic sale's result and is found again.
 using System;
 using System.Collections.Generic;
@@ -152,6 +153,24 @@ namespace SupplyTrack.Tests.Modules
             c.Post(new Dictionary<string, string> { { "txtFolio", folio }, { "btnSearch", "?" } });
             Assert.Contains(folio, c.Html);
             Assert.DoesNotContain("DES-601", c.Html);
+        }
+
+        [Fact]
+        public void AnInvoiceAddedToADestructionIsStoredWithItsTotal()
+        {
+            var c = new SiteClient(site);
+            c.Get("/WEB/Forms/Pag_DischargeForDestruction.aspx");
+            string folio = "DES-Q" + DateTime.Now.ToString("HHmmssfff");
+            c.Post(new Dictionary<string, string> { { "txtFolio", folio }, { "txtDate", "15/03/2026" }, { "btnApply", "OK" } });
+            long destruction = Convert.ToInt64(Scalar("SELECT IdDestruction FROM ST_Destruction WHERE IdCompany = 1 AND Folio = '" + folio + "'"));
+            // the seeded purchase invoices SCM-1101 (total 1740) and 1203, numbered 1260 (total 1160), picked in the edit row's box
+            c.Post(new Dictionary<string, string> { { "txtAutoCompleteAdd", "SCM-1101" }, { "hfdId", "1101" }, { "hfdName", "SCM-1101" }, { "btnAddInvoice", "+" } });
+            c.Post(new Dictionary<string, string> { { "txtAutoCompleteAdd", "1260" }, { "hfdId", "1203" }, { "hfdName", "1260" }, { "btnAddInvoice", "+" } });
+            string stored = "SELECT Quantity FROM ST_DestructionDetail WHERE IdDestruction = " + destruction + " AND IdInvoice = ";
+            Assert.Equal(1740m, Convert.ToDecimal(Scalar(stored + 1101)));
+            Assert.Equal(1160m, Convert.ToDecimal(Scalar(stored + 1203)));
+            Assert.Matches("1,?740\\.0000", c.Html);
+            Assert.Matches("1,?160\\.0000", c.Html);
         }
     }
 }
