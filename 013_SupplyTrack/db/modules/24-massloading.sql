@@ -387,6 +387,13 @@ CREATE TABLE IF NOT EXISTS ST_LayoutLoad (
   LoadedDate DATETIME NULL,
   FileName VARCHAR(250) NULL
 );
+-- What a load left (LayoutLoadDetail): an error of a field or of a row (DetailTypeCode), or a pedimento it stands for
+CREATE TABLE IF NOT EXISTS ST_LayoutLoadDetail (
+  IdLayoutLoadDetail INT NOT NULL AUTO_INCREMENT PRIMARY KEY,
+  IdLayoutLoad INT NOT NULL,
+  DetailTypeCode VARCHAR(20) NULL,
+  IdImportExportForm INT NULL
+);
 -- The rules a layout's rows are checked with on upload (Pag_UploadPedimentoFromLayout, LayoutBLL): a condition on the
 -- row's values (@Variable replaced by the value of its field), or a trigger/update run after the load; and their variables
 CREATE TABLE IF NOT EXISTS ST_BusinessRule (
