@@ -83,6 +83,11 @@ CREATE TABLE IF NOT EXISTS ST_ConsecutiveNumbersXPatente (
   ConsecutiveNumberEnding INT NULL,
   PRIMARY KEY (IdPatente, Kind)
 );
+-- its id (the page tells a kind it has from one to add by it)
+ALTER TABLE ST_ConsecutiveNumbersXPatente ADD COLUMN IF NOT EXISTS IdConsecutiveNumbersXPatente INT NOT NULL AUTO_INCREMENT UNIQUE;
+-- Patent 3901's SAAI M3 file numbers (Patentes1's range of consecutive numbers)
+INSERT IGNORE INTO ST_ConsecutiveNumbersXPatente (IdPatente, Kind, ConsecutiveNumberStarting, ConsecutiveNumberEnding) VALUES
+  (3901, 'SAAIM3', 1, 500);
 
 -- The ports of an aduana (the ports are GT_CATALOGOS entries too, domain 47)
 CREATE TABLE IF NOT EXISTS GT_PuertosXAduana (
