@@ -269,6 +269,15 @@ INSERT IGNORE INTO ST_InvoiceDetailCFD (IdInvoiceDetailCFD, IdInvoiceCFD, Item, 
   (1201, 1203, 1, 'Tornillo hexagonal 1/4', 10, 'Pieza', 150, 1500),
   (1202, 1203, 2, 'Tornillo hexagonal 1/2', 4, 'Pieza', 250, 1000);
 
+-- The documents a CFDI line was related to on Pag_CompleteInvoiceCFDI (InvoiceDetailCFDBLL.relateWithDocuments): a purchase
+-- order or service line, a release or a max/min event, by its id and type
+CREATE TABLE IF NOT EXISTS ST_InvoiceDetailCFDDocument (
+  IdInvoiceDetailCFD INT NOT NULL,
+  IdDocument INT NOT NULL,
+  DocumentType VARCHAR(30) NOT NULL,
+  PRIMARY KEY (IdInvoiceDetailCFD, IdDocument, DocumentType)
+);
+
 -- Seed: the fiscal address of the supplier whose CFDIs are loaded (Proveedora del Norte, RFC PNO010101AA1), the
 -- location Pag_LoadCfdi's purchase invoice takes from the CFDI's DomicilioFiscal (street and postal code)
 INSERT IGNORE INTO GT_UBICACIONES (IdUbicacion, IdEntidad, NumeroUbicacion, Descripcion, Domicilio, Ciudad, Estado, CP, Activo) VALUES
