@@ -132,6 +132,12 @@ CREATE TABLE IF NOT EXISTS ST_MilestoneConfigProgram (
 INSERT IGNORE INTO ST_MilestoneConfigProgram (IdMilestoneConfigProgram, IdMilestoneConfigSource, IdMilestoneConfigTarget, HoursAfterAmount, Active, Description) VALUES
   (1, 1, 3, 48, 1, 'Entrega 48 h después del arribo'),
   (2, 1, 2, 24, 0, 'Retraso si no hay arribo en 24 h');
+-- A program due before the document's delivery date (MilestoneBLL.GetDeliveryDate): the final delivery 24 h before the
+-- date purchase order 9001 is due
+INSERT IGNORE INTO ST_MilestoneConfigProgram (IdMilestoneConfigProgram, IdMilestoneConfigSource, IdMilestoneConfigTarget, HoursBeforeDeliveryDate, Active, Description) VALUES
+  (3, 1, 3, 24, 1, 'Entrega final 24 h antes de la fecha de entrega');
+ALTER TABLE ST_OrdenCompra ADD COLUMN IF NOT EXISTS FechaEntrega DATETIME NULL;
+UPDATE ST_OrdenCompra SET FechaEntrega = '2026-12-20 12:00' WHERE IdOrden = 9001 AND FechaEntrega IS NULL;
 
 -- The users responsible of a milestone of the company (IdMilestoneConfig) or of its customisation (IdMilestoneConfigCustom)
 CREATE TABLE IF NOT EXISTS ST_MilestoneResponsible (
