@@ -33,7 +33,7 @@ namespace SupplyTrack.DAL
 
         public int? SelectIdCuotaContribucionByCodigoAduana(string codigoAduana)
         {
-            return Map.QueryForObject<int?>("SelectIdCuotaContribucionByCodigoAduana", codigoAduana);
+            return SelectXCodigoAduana(codigoAduana)?.IdCuota;
         }
     }
 }
