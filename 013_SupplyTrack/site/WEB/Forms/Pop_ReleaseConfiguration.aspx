@@ -7,8 +7,8 @@
     <asp:ScriptManager ID="ScriptManager1" runat="server" />
     <asp:Button ID="btnApply" runat="server" OnClick="btnApply_Click" />
     <asp:Button ID="btnGenerateRelease" runat="server" />
-    <asp:Button ID="btnNew" runat="server" />
-    <asp:Button ID="btnSearch" runat="server" />
+    <input type="button" id="btnNew" runat="server" />
+    <input type="button" id="btnSearch" runat="server" />
     <dramcale:Calendar ID="calEndDate" runat="server" DatePickerMode="true" TextBoxId="txtEndDate" />
     <dramcale:Calendar ID="calInitialDate" runat="server" DatePickerMode="true" TextBoxId="txtInitialDate" />
     <asp:CheckBox ID="ckbGenerateAutomatically" runat="server" />

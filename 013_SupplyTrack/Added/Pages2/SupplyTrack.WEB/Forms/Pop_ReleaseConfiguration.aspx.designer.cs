@@ -6,8 +6,8 @@ namespace SupplyTrack.WEB.Forms
     {
         protected global::System.Web.UI.WebControls.Button btnApply;
         protected global::System.Web.UI.WebControls.Button btnGenerateRelease;
-        protected global::System.Web.UI.WebControls.Button btnNew;
-        protected global::System.Web.UI.WebControls.Button btnSearch;
+        protected global::System.Web.UI.HtmlControls.HtmlInputButton btnNew;
+        protected global::System.Web.UI.HtmlControls.HtmlInputButton btnSearch;
         protected global::DrameTec.Calendar2.Calendar calEndDate;
         protected global::DrameTec.Calendar2.Calendar calInitialDate;
         protected global::System.Web.UI.WebControls.CheckBox ckbGenerateAutomatically;
