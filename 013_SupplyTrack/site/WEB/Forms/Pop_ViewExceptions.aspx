@@ -37,4 +37,6 @@
             <asp:CommandField ShowEditButton="true" />
         </Columns>
     </asp:GridView>
+    <%-- ReloadGrid: the dispute form (Pag_ExceptionDispute) calls it on its opener once a dispute is saved: the list is read again. --%>
+    <script type="text/javascript">function ReloadGrid() { window.location.href = window.location.href; }</script>
 </asp:Content>
