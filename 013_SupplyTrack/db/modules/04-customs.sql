@@ -1567,3 +1567,11 @@ INSERT IGNORE INTO GT_PartialShipmentSubdivision (IdPartialShipmentSubdivision, 
 INSERT IGNORE INTO ST_Container (IdContainer, Container, IdContainerType, IdRemesa, IdFacturaXPrepedimento) VALUES
   (10311, 'TCNU4030112', 10311, 10301, NULL), (10312, 'MRKU1911006', 10312, NULL, 1911);
 INSERT IGNORE INTO ST_SealXContainer (IdSealXContainer, IdContainer, Seal) VALUES (10311, 10311, 'SEAL-301'), (10312, 10311, 'SEAL-301B');
+
+-- The value manifest's documents (DocumentGeneralType.MOV, 68): Pag_ValueManifestByPed's attach and view buttons open
+-- Pag_AttachFile and Pag_DocumentManager with DocType=MOV, whose value manifest box (ValueManifest.asmx) and files go
+-- under the attachment type ValueManifest (Pag_DocumentManager's EnumeratedKey).
+INSERT IGNORE INTO ST_DocumentType (IdDocumentType, Code, Nombre, Name) VALUES (68, 'MOV', 'Manifestación de valor', 'Value manifest');
+INSERT IGNORE INTO ST_AttachmentType (IdAttachmentType, TypeKey, DisplayName, DisplayNameEn, MaximumCount) VALUES
+  (6801, 'ValueManifest', 'Manifestación de valor', 'Value manifest', 0);
+INSERT IGNORE INTO ST_AttachmentTypeXDocument (IdAttachmentType, DocCode, IdCompany, Mandatory, NotificationDefault) VALUES (6801, 'MOV', NULL, 0, 0);
