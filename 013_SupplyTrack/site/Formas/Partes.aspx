@@ -3,8 +3,8 @@
 <%@ Register TagPrefix="uc" TagName="SupplyTrackAutoCompleteRoutes" Src="~/WEB/UserControls/SupplyTrackAutoCompleteRoutes.ascx" %>
 <%@ Register TagPrefix="uc" TagName="SupplyTrackSearchPartModel" Src="~/WEB/UserControls/SupplyTrackSearchPartModel.ascx" %>
 <%@ Register TagPrefix="oboulist" Namespace="Obout.ListBox" Assembly="Obout" %>
-<%-- Partes: the part form (class Par, src/Forms/Pag_Pedimentos.aspx.cs; a copy of Forms/Par.aspx) at the path ConsultarPartes and
-     the links to a part use, and Par itself ("Partes.aspx"). --%>
+<%-- Partes: the part form (class Par, src/Forms/Pag_Pedimentos.aspx.cs) at the path ConsultarPartes and the links to a part
+     use, and Par itself ("Partes.aspx"). --%>
 <!DOCTYPE html>
 <html>
 <head runat="server"><title>SupplyTrack</title>

@@ -1,0 +1,54 @@
+<%@ Page Language="C#" AutoEventWireup="true" Inherits="SupplyTrack.Formas.Patentes" %>
+<%-- PatentesEntidad: the patents of a customs agent (class Patentes, whose form is PatentesEntidad; IdEntidad) at the path Entidades
+     opens them by after an agent is added; a copy of Formas/Patentes.aspx. --%>
+<!DOCTYPE html>
+<html>
+<head runat="server"><title>SupplyTrack</title></head>
+<body>
+<form id="PatentesEntidad" runat="server">
+    <asp:ScriptManager ID="scriptManagr" runat="server" />
+    <asp:TextBox ID="TextBox1" runat="server" />
+    <asp:Button ID="btnClearFields" runat="server" OnClick="btnClearFields_Click" />
+    <input type="button" id="btnCerrar" runat="server" />
+    <asp:UpdatePanel ID="updData" runat="server"><ContentTemplate></ContentTemplate></asp:UpdatePanel>
+    <asp:Label ID="lblEntidad" runat="server" />
+    <input type="hidden" id="txtIdEntidad" runat="server" />
+    <input type="hidden" id="txtIdPatente" runat="server" />
+    <asp:TextBox ID="txtNumero" runat="server" />
+    <asp:TextBox ID="txtNombre" runat="server" />
+    <asp:TextBox ID="txtRFC" runat="server" />
+    <asp:TextBox ID="txtCURP" runat="server" />
+    <asp:DropDownList ID="cboTipo" runat="server" />
+    <asp:DropDownList ID="cboPais" runat="server" />
+    <input type="hidden" id="txtIdCatalogo" runat="server" />
+    <asp:CheckBox ID="chkActivo" runat="server" />
+    <asp:Label ID="lblSendToCustomBroker" runat="server" />
+    <asp:CheckBox ID="chkSendToCustomBroker" runat="server" />
+    <asp:UpdatePanel ID="udpMessages" runat="server"><ContentTemplate></ContentTemplate></asp:UpdatePanel>
+    <asp:ValidationSummary ID="valError" runat="server" />
+    <asp:CustomValidator ID="cust" runat="server" />
+    <asp:Button ID="btnBuscar" runat="server" OnClick="btnBuscar_Click" />
+    <asp:UpdatePanel ID="updGrid" runat="server"><ContentTemplate></ContentTemplate></asp:UpdatePanel>
+    <asp:Label ID="lblResultado" runat="server" />
+    <table id="tblPatentes" runat="server"><tr><td></td></tr></table>
+    <asp:DataGrid ID="grdPatentes" runat="server" OnSelectedIndexChanged="grdPatentes_SelectedIndexChanged" OnItemCreated="grdPatentes_ItemCreated" AutoGenerateColumns="false" DataKeyField="IdPatente">
+        <Columns>
+            <asp:ButtonColumn CommandName="Select" Text="&gt;" />
+            <asp:BoundColumn DataField="IdPais" Visible="false" />
+            <asp:BoundColumn DataField="Pais" />
+            <asp:BoundColumn DataField="Numero" />
+            <asp:BoundColumn DataField="Nombre" />
+            <asp:BoundColumn DataField="Tipo" Visible="false" />
+            <asp:TemplateColumn><ItemTemplate><%# DescripcionTipo(Eval("Tipo")) %></ItemTemplate></asp:TemplateColumn>
+            <asp:BoundColumn DataField="IdPatente" Visible="false" />
+            <asp:BoundColumn DataField="RFC" />
+            <asp:BoundColumn DataField="CURP" />
+            <asp:TemplateColumn><ItemTemplate><asp:CheckBox ID="chkEliminar" runat="server" /></ItemTemplate></asp:TemplateColumn>
+        </Columns>
+    </asp:DataGrid>
+    <asp:Button ID="btnPatentes" runat="server" OnClientClick="window.open('AgregarPatentes.aspx?IdEntidad=' + document.getElementById('ctl00_ContentPlaceHolder1_txtIdEntidad').value, '_blank', 'width=800,height=600,scrollbars=yes,resizable=yes'); return false;" />
+    <asp:Button ID="btnDeletePat" runat="server" OnClick="btnDelete_Click" />
+    <asp:Label ID="lblMensaje" runat="server" />
+</form>
+</body>
+</html>
