@@ -511,7 +511,7 @@
     <asp:Button ID="btnExportInvoice" runat="server" OnClick="btnExportInvoice_Click" />
     <input type="button" id="btnAudit" runat="server" />
     <input type="button" id="btnAuthorizeReject" runat="server" />
-    <asp:Button ID="btnGoBackRU" runat="server" OnClick="btnGoBackRU_Click" />
+    <asp:Button ID="btnGoBackRU" runat="server" OnClick="btnGoBackRU_Click" Visible="false" />
     <asp:Button ID="btnSendNotification" runat="server" OnClick="btnSendNotification_Click" />
     <asp:Button ID="btnOpenInvoice" runat="server" OnClick="btnOpenInvoice_Click" />
     <asp:Button ID="ButtonCancelInvoice" runat="server" OnClick="ButtonCancelInvoice_Click" />

@@ -447,7 +447,7 @@
     <asp:Button ID="btnCFDI" runat="server" />
     <input type="button" id="btnAudit" runat="server" />
     <input type="button" id="btnAuthorizeReject" runat="server" />
-    <asp:Button ID="btnGoBackRU" runat="server" OnClick="btnGoBackRU_Click" />
+    <asp:Button ID="btnGoBackRU" runat="server" OnClick="btnGoBackRU_Click" Visible="false" />
     <asp:Button ID="btnSendNotification" runat="server" OnClick="btnSendNotification_Click" />
     <asp:Button ID="btnOpenInvoice" runat="server" OnClick="btnOpenInvoice_Click" />
     <asp:Button ID="btnPrePacking" runat="server" OnClick="btnPrePacking_Click" />
