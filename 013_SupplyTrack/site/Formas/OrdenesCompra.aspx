@@ -1,0 +1,42 @@
+<%@ Page Language="C#" AutoEventWireup="true" Inherits="SupplyTrack.Forms.DetalleOrdenCompra1" %>
+<%-- OrdenesCompra: an order's header and lines (class DetalleOrdenCompra1: IdOrden, a purchase or a sales order) at the path the
+     pages' links to an order open (TipoOrden=C|V&IdOrden=N); a copy of DetalleOrdenCompra.aspx. --%>
+<!DOCTYPE html>
+<html>
+<head runat="server"><title>SupplyTrack</title></head>
+<body>
+<form id="Form1" runat="server">
+    <asp:Label ID="lblNumeroOrden" runat="server" />
+    <input type="button" id="btnCerrar" runat="server" />
+    <asp:Label ID="lblProveedor" runat="server" />
+    <asp:Label ID="lblCliente" runat="server" />
+    <asp:Label ID="lblFechaCreacion" runat="server" />
+    <asp:Label ID="lblFechaEntrega" runat="server" />
+    <asp:Label ID="lblMoneda" runat="server" />
+    <asp:Label ID="lblFormaPago" runat="server" />
+    <asp:Label ID="lblIncoterm" runat="server" />
+    <asp:Label ID="lblTipo" runat="server" />
+    <asp:Label ID="lblUbicacion" runat="server" />
+    <asp:Label ID="lblObservaciones" runat="server" />
+    <div id="lblProceso" runat="server"></div>
+    <div id="EncabezadoGrid" runat="server"></div>
+    <asp:DataGrid ID="grdDetalle" runat="server" AutoGenerateColumns="false">
+        <Columns>
+            <asp:BoundColumn DataField="Item" />
+            <asp:BoundColumn DataField="NumeroParteCompania" />
+            <asp:BoundColumn DataField="FraccionPlanta" />
+            <asp:BoundColumn DataField="FraccionProveedor" />
+            <asp:BoundColumn DataField="Descripcion" />
+            <asp:BoundColumn DataField="CantidadUMP" />
+            <asp:BoundColumn DataField="CantidadUMC" />
+            <asp:BoundColumn DataField="PrecioUnitario" />
+            <asp:BoundColumn DataField="UnidadM" />
+            <asp:BoundColumn DataField="Departamento" />
+            <asp:BoundColumn DataField="Proveedor" />
+            <asp:BoundColumn DataField="ParteProv" />
+        </Columns>
+    </asp:DataGrid>
+    <asp:Label ID="lblError" runat="server" />
+</form>
+</body>
+</html>

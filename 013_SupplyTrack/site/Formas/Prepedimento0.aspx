@@ -1,0 +1,908 @@
+<%@ Page Language="C#" AutoEventWireup="true" MasterPageFile="~/Masters/MasterDefault.master" Inherits="SupplyTrack.Formas.Prepedimento" %>
+<%@ Register TagPrefix="uc" TagName="PageLayout" Src="~/WEB/Sections/PageLayout.ascx" %>
+<%@ Register TagPrefix="ajax" Namespace="AjaxControlToolkit" Assembly="AjaxControlToolkit" %>
+<%@ Register TagPrefix="uc" TagName="ManualException" Src="~/WEB/UserControls/ManualException.ascx" %>
+<%@ Register TagPrefix="dramcale" Namespace="DrameTec.Calendar2" Assembly="DrameTec" %>
+<%@ Register TagPrefix="dramwind" Namespace="DrameTec.Window" Assembly="DrameTec" %>
+<%@ Register TagPrefix="uc" TagName="SupplyTrackAutocompleteAdd" Src="~/WEB/UserControls/SupplyTrackAutocompleteAdd.ascx" %>
+<%@ Register TagPrefix="uc" TagName="SupplyTrackAutoCompleteRemesas" Src="~/WEB/UserControls/SupplyTrackAutoCompleteRemesas.ascx" %>
+<%@ Register TagPrefix="uc" TagName="SupplyTrackURLDocument" Src="~/WEB/UserControls/SupplyTrackURLDocument.ascx" %>
+<%@ Register TagPrefix="dramflyo" Namespace="DrameTec.Flyout2" Assembly="DrameTec" %>
+<%-- Prepedimento0: the pedimento form (class Prepedimento: IdPrepedimento) at the path ConsultarCI's links to an advance's pedimento
+     open; a copy of Prepedimento.aspx. --%>
+<asp:Content ID="Content1" ContentPlaceHolderID="ContentPlaceHolder1" runat="server">
+    <asp:ScriptManager ID="ScriptManager1" runat="server" />
+    <uc:PageLayout ID="pageContent" runat="server" />
+    <table><tr><td id="tdCeldaIzq" runat="server"></td></tr></table>
+    <asp:Label ID="lblTitulo" runat="server" />
+    <asp:Button ID="lnkNuevo" runat="server" OnClick="lnkNuevo_Click" />
+    <asp:Button ID="lnkConsultar" runat="server" OnClick="lnkConsultar_Click" />
+    <asp:Button ID="btnSendNotification" runat="server" OnClick="btnSendNotification_Click" />
+    <asp:Button ID="btnCreateSCM" runat="server" OnClick="btnCreateSCM_Click" />
+    <asp:Button ID="btnEventManagement" runat="server" />
+    <asp:Button ID="btnSCMInvoice" runat="server" />
+    <ajax:HoverMenuExtender ID="hmeSCMInvoice" runat="server" />
+    <asp:Panel ID="pnlSCMInvoice" runat="server" />
+    <asp:GridView ID="grdSCMInvoice" runat="server" AutoGenerateColumns="true" OnRowDataBound="grdSCMInvoice_RowDataBound" />
+    <input type="button" id="btnClose" runat="server" />
+    <uc:ManualException ID="exception" runat="server" />
+    <table><tr id="trMsgeErrorGLOSA" runat="server"><td></td></tr></table>
+    <asp:Label ID="lblMsgErrorFromGLOSA" runat="server" />
+    <asp:ValidationSummary ID="valError" runat="server" />
+    <asp:UpdatePanel ID="UdpCustError" runat="server" UpdateMode="Conditional"><ContentTemplate></ContentTemplate></asp:UpdatePanel>
+    <asp:CustomValidator ID="custError" runat="server" />
+    <asp:PlaceHolder ID="placeError" runat="server" />
+    <asp:Label ID="LabelMessage" runat="server" />
+    <asp:Repeater ID="errorMessages" runat="server" />
+    <asp:UpdatePanel ID="UpdatetxtReferencia" runat="server" UpdateMode="Conditional"><ContentTemplate></ContentTemplate></asp:UpdatePanel>
+    <asp:TextBox ID="txtReferencia" runat="server" />
+    <asp:RegularExpressionValidator ID="revReferencia" runat="server" ControlToValidate="txtReferencia" ValidationExpression=".*" />
+    <table id="tblDatosAutorizacion" runat="server"><tr><td></td></tr></table>
+    <asp:Label ID="lblEstatus" runat="server" />
+    <asp:UpdatePanel ID="UpdatePaneLink" runat="server" UpdateMode="Conditional"><ContentTemplate></ContentTemplate></asp:UpdatePanel>
+    <input type="button" id="lnkAutorizadoONo" runat="server" />
+    <input type="button" id="btnImagen" runat="server" />
+    <asp:Label ID="lblDatosAutorizacion" runat="server" />
+    <table id="tblDatosRectificacion" runat="server"><tr><td></td></tr></table>
+    <asp:HyperLink ID="lnkRectificadoPor" runat="server" />
+    <asp:HyperLink ID="lnkPedimentoActual" runat="server" />
+    <asp:CheckBox ID="chkMultiLocation" runat="server" />
+    <input type="button" id="btnViewAttachedDocs" runat="server" />
+    <asp:Label ID="lblConsolidado" runat="server" />
+    <input type="button" id="btnViewViewDocumentaryAuditReport" runat="server" />
+    <input type="button" id="btnOpenViewResponseValidator" runat="server" />
+    <asp:UpdatePanel ID="updImportadorExportador" runat="server" UpdateMode="Conditional"><ContentTemplate></ContentTemplate></asp:UpdatePanel>
+    <table id="Table1" runat="server"><tr><td></td></tr></table>
+    <div id="lblImportadorExportador" runat="server"></div>
+    <input type="hidden" id="txtDesplegarDatosImportadorExportador" runat="server" />
+    <asp:Label ID="lblEntidadOperacion" runat="server" />
+    <input type="text" id="txtNumImpoExpo" runat="server" />
+    <asp:Button ID="btnValImpoExpo" runat="server" OnClick="btnValImpoExpo_Click" />
+    <input type="button" id="btnImporExpor" runat="server" />
+    <input type="hidden" id="txtIdImpoExpo" runat="server" />
+    <asp:Button ID="btnEditarEntidadOperacion" runat="server" OnClick="btnEditEntidadOperacion_Click" />
+    <asp:HiddenField ID="hdfTipo" runat="server" />
+    <asp:HiddenField ID="hdfEntidadOperacionRazonSocial" runat="server" />
+    <asp:HiddenField ID="hdfEntidadOperacionNumeroEntidad" runat="server" />
+    <asp:HiddenField ID="hdfEntidadOperacionRFC" runat="server" />
+    <asp:HiddenField ID="hdfEntidadOperacionStreet" runat="server" />
+    <asp:HiddenField ID="hdfEntidadOperacionExtNumber" runat="server" />
+    <asp:HiddenField ID="hdfEntidadOperacionIntNumber" runat="server" />
+    <asp:HiddenField ID="hdfEntidadOperacionNeighborhood" runat="server" />
+    <asp:HiddenField ID="hdfEntidadOperacionTelefono" runat="server" />
+    <asp:HiddenField ID="hdfEntidadOperacionContacto" runat="server" />
+    <asp:HiddenField ID="hdfEntidadOperacionEmail" runat="server" />
+    <asp:HiddenField ID="hdfEntidadOperacionIdPais" runat="server" />
+    <asp:HiddenField ID="hdfEntidadOperacionIdEstado" runat="server" />
+    <asp:HiddenField ID="hdfEntidadOperacionEstado" runat="server" />
+    <asp:HiddenField ID="hdfEntidadOperacionIdCiudad" runat="server" />
+    <asp:HiddenField ID="hdfEntidadOperacionCiudad" runat="server" />
+    <asp:HiddenField ID="hdfEntidadOperacionCurp" runat="server" />
+    <asp:HiddenField ID="hdfEntidadOperacionCodigoPostal" runat="server" />
+    <asp:Label ID="lblUbicacionPedimento" runat="server" />
+    <asp:DropDownList ID="cmbUbicacionPedimento" runat="server" OnSelectedIndexChanged="cmbUbicacionPedimento_SelectedIndexChanged" />
+    <asp:Button ID="btnEditarUbicacionPedimento" runat="server" OnClick="btnEditUbicacionPedimento_Click" />
+    <asp:HiddenField ID="hdfUbicacionPedimentoNumeroUbicacion" runat="server" />
+    <asp:HiddenField ID="hdfUbicacionPedimentoTipoUbicacion" runat="server" />
+    <asp:HiddenField ID="hdfUbicacionPedimentoDescripcion" runat="server" />
+    <asp:HiddenField ID="hdfUbicacionPedimentoDireccion" runat="server" />
+    <asp:HiddenField ID="hdfUbicacionPedimentoCP" runat="server" />
+    <asp:HiddenField ID="hdfUbicacionPedimentoIdPais" runat="server" />
+    <asp:HiddenField ID="hdfUbicacionPedimentoIdEstado" runat="server" />
+    <asp:HiddenField ID="hdfUbicacionPedimentoEstado" runat="server" />
+    <asp:HiddenField ID="hdfUbicacionPedimentoIdCiudad" runat="server" />
+    <asp:HiddenField ID="hdfUbicacionPedimentoCiudad" runat="server" />
+    <asp:CompareValidator ID="cmpUbicacionPedimento" runat="server" ControlToValidate="cmbUbicacionPedimento" Operator="DataTypeCheck" Type="String" />
+    <div id="lblDatosImpoExpo" runat="server"></div>
+    <div id="lstUbicacionPedimento" runat="server"></div>
+    <input type="text" id="txtNumUbicacionMerc" runat="server" />
+    <asp:HiddenField ID="hdnNumUbicacionMerc" runat="server" />
+    <asp:Button ID="btnEditarUbicacionMercancia" runat="server" OnClick="btnEditUbicacionMercancia_Click" />
+    <asp:Button ID="btnValUbicacionMerc" runat="server" OnClick="btnValUbicacionMerc_Click" />
+    <input type="hidden" id="txtIdUbicacionMerc" runat="server" />
+    <asp:Button ID="btnhidenvalidation" runat="server" />
+    <asp:RequiredFieldValidator ID="reqTxtNumUbicacionMerc" runat="server" ControlToValidate="txtNumUbicacionMerc" />
+    <asp:HiddenField ID="hdfUbicacionMercanciaNumeroUbicacion" runat="server" />
+    <asp:HiddenField ID="hdfUbicacionMercanciaTipoUbicacion" runat="server" />
+    <asp:HiddenField ID="hdfUbicacionMercanciaDescripcion" runat="server" />
+    <asp:HiddenField ID="hdfUbicacionMercanciaDireccion" runat="server" />
+    <asp:HiddenField ID="hdfUbicacionMercanciaCP" runat="server" />
+    <asp:HiddenField ID="hdfUbicacionMercanciaIdPais" runat="server" />
+    <asp:HiddenField ID="hdfUbicacionMercanciaIdEstado" runat="server" />
+    <asp:HiddenField ID="hdfUbicacionMercanciaEstado" runat="server" />
+    <asp:HiddenField ID="hdfUbicacionMercanciaIdCiudad" runat="server" />
+    <asp:HiddenField ID="hdfUbicacionMercanciaCiudad" runat="server" />
+    <input type="text" id="txtNumEntidadDespacho" runat="server" />
+    <asp:Button ID="hdnBtnDespacho" runat="server" />
+    <asp:HiddenField ID="hdnnumDespacho" runat="server" />
+    <asp:Button ID="btnValEntidadDespacho" runat="server" OnClick="btnValEntidadDespacho_Click" />
+    <input type="hidden" id="txtIdEntidadDespacho" runat="server" />
+    <asp:Button ID="btnEditarEntidadDespacho" runat="server" OnClick="btnEditEntidadDespacho_Click" />
+    <asp:HiddenField ID="hdfEntidadDespachoRazonSocial" runat="server" />
+    <asp:HiddenField ID="hdfEntidadDespachoNumeroEntidad" runat="server" />
+    <asp:HiddenField ID="hdfEntidadDespachoRFC" runat="server" />
+    <asp:HiddenField ID="hdfEntidadDespachoDireccion" runat="server" />
+    <asp:HiddenField ID="hdfEntidadDespachoTelefono" runat="server" />
+    <asp:HiddenField ID="hdfEntidadDespachoContacto" runat="server" />
+    <asp:HiddenField ID="hdfEntidadDespachoEmail" runat="server" />
+    <asp:HiddenField ID="hdfEntidadDespachoIdPais" runat="server" />
+    <asp:HiddenField ID="hdfEntidadDespachoIdEstado" runat="server" />
+    <asp:HiddenField ID="hdfEntidadDespachoEstado" runat="server" />
+    <asp:HiddenField ID="hdfEntidadDespachoIdCiudad" runat="server" />
+    <asp:HiddenField ID="hdfEntidadDespachoCiudad" runat="server" />
+    <asp:HiddenField ID="hdfEntidadDespachoCodigoPostal" runat="server" />
+    <div id="lblDatosUbicacion" runat="server"></div>
+    <div id="lblDatosEntidadDespacho" runat="server"></div>
+    <asp:Label ID="lblRFCFacturacion" runat="server" />
+    <asp:DropDownList ID="ddlRFCFacturacion" runat="server" />
+    <asp:CompareValidator ID="cvRFCFacturacion" runat="server" ControlToValidate="ddlRFCFacturacion" Operator="DataTypeCheck" Type="String" />
+    <div id="Div4" runat="server"></div>
+    <table id="Table3" runat="server"><tr><td></td></tr></table>
+    <asp:UpdatePanel ID="UpdatePanelCode" runat="server" UpdateMode="Conditional"><ContentTemplate></ContentTemplate></asp:UpdatePanel>
+    <asp:CustomValidator ID="custErrorPanelCode" runat="server" />
+    <input type="hidden" id="txtDesplegarDatosEncabezado" runat="server" />
+    <asp:HiddenField ID="hdDestino" runat="server" />
+    <asp:HiddenField ID="hdTransporteEntrada" runat="server" />
+    <asp:HiddenField ID="hdTransporteArribo" runat="server" />
+    <asp:HiddenField ID="hdTransporteSalida" runat="server" />
+    <asp:HiddenField ID="hdAduanaES" runat="server" />
+    <asp:HiddenField ID="hdnCopyContainer" runat="server" />
+    <asp:DropDownList ID="cmbAduanas" runat="server" OnSelectedIndexChanged="cmbAduanas_SelectedIndexChanged" />
+    <input type="button" id="btnAduanaDespacho" runat="server" />
+    <asp:CompareValidator ID="compAduana" runat="server" ControlToValidate="cmbAduanas" Operator="DataTypeCheck" Type="String" />
+    <asp:DropDownList ID="cmbPatentes" runat="server" OnSelectedIndexChanged="cmbPatentes_SelectedIndexChanged" />
+    <input type="button" id="btnPatente" runat="server" />
+    <asp:Button ID="btnEditarAgente" runat="server" OnClick="btnEditAgente_Click" />
+    <asp:HiddenField ID="hdfAgenteNombre" runat="server" />
+    <asp:HiddenField ID="hdfAgenteRFC" runat="server" />
+    <asp:HiddenField ID="hdfAgenteCurp" runat="server" />
+    <asp:CompareValidator ID="compPatente" runat="server" ControlToValidate="cmbPatentes" Operator="DataTypeCheck" Type="String" />
+    <div id="lblNumero" runat="server"></div>
+    <asp:TextBox ID="txtNumero" runat="server" />
+    <asp:RequiredFieldValidator ID="reqNumero" runat="server" ControlToValidate="txtNumero" />
+    <asp:RegularExpressionValidator ID="regNumeroPedimento" runat="server" ControlToValidate="txtNumeroShipmentTrafico" ValidationExpression=".*" />
+    <asp:DropDownList ID="cmbClavesPedimentos" runat="server" OnSelectedIndexChanged="cmbClavesPedimentos_SelectedIndexChanged" />
+    <asp:CompareValidator ID="compClave" runat="server" ControlToValidate="txtEditCommercialValue" Operator="DataTypeCheck" Type="String" />
+    <asp:Label ID="lblRecintoFiscalizado" runat="server" />
+    <asp:DropDownList ID="ddlRecintoFiscalizado" runat="server" />
+    <asp:TextBox ID="txtDestino" runat="server" />
+    <asp:DropDownList ID="ddlComDestino" runat="server" />
+    <input type="button" id="btnDestinoA" runat="server" />
+    <asp:CompareValidator ID="compddlComDestino" runat="server" ControlToValidate="ddlComDestino" Operator="DataTypeCheck" Type="String" />
+    <asp:Label ID="lblExchangeRate" runat="server" />
+    <asp:TextBox ID="txtTipoCambio" runat="server" />
+    <asp:RequiredFieldValidator ID="reqTipoCambio" runat="server" ControlToValidate="txtTipoCambio" />
+    <asp:CompareValidator ID="compTxtTipoCambio" runat="server" ControlToValidate="txtTipoCambio" Operator="DataTypeCheck" Type="String" />
+    <asp:Label ID="lblPesoBruto" runat="server" />
+    <asp:TextBox ID="txtPesoBrutoTxt" runat="server" />
+    <asp:Label ID="lblRegimen" runat="server" />
+    <asp:DropDownList ID="cmbRegimenes" runat="server" />
+    <input type="button" id="btnRegimen" runat="server" />
+    <asp:Label ID="lblBulks" runat="server" />
+    <asp:TextBox ID="txtBulksTxt" runat="server" />
+    <asp:Label ID="lblAduanas" runat="server" />
+    <asp:TextBox ID="txtAduanaES" runat="server" />
+    <asp:DropDownList ID="cmbClavesAduanaES" runat="server" />
+    <input type="button" id="btnAduanaES" runat="server" />
+    <asp:Label ID="lblIncrementables" runat="server" />
+    <asp:Label ID="lblValoresSAAI" runat="server" />
+    <input type="button" id="btnFacturasXPrepedimento" runat="server" />
+    <asp:Label ID="lblEntradaSalida" runat="server" />
+    <asp:TextBox ID="txtTransporteEntrada" runat="server" />
+    <asp:DropDownList ID="cmbClavesTransporteEntrada" runat="server" />
+    <asp:Button ID="btnEntradaSalida" runat="server" OnClick="btnEntradaSalida_Click" />
+    <input type="button" id="btnGuias" runat="server" />
+    <asp:Label ID="lblFechas" runat="server" />
+    <div id="lblSeguros" runat="server"></div>
+    <asp:Label ID="lblSegurosTxt" runat="server" />
+    <div id="lblValorDolar" runat="server"></div>
+    <asp:UpdatePanel ID="updValorDolar" runat="server" UpdateMode="Conditional"><ContentTemplate></ContentTemplate></asp:UpdatePanel>
+    <asp:Label ID="lblValorDolarTxt" runat="server" />
+    <asp:TextBox ID="txtTransporteArribo" runat="server" />
+    <asp:DropDownList ID="cmbClavesTransporteArribo" runat="server" />
+    <asp:Button ID="btnArribo" runat="server" OnClick="btnArribo_Click" />
+    <asp:CompareValidator ID="compClaTransArribo" runat="server" ControlToValidate="cmbClavesTransporteArribo" Operator="DataTypeCheck" Type="String" />
+    <asp:Label ID="lblEntrada" runat="server" />
+    <asp:TextBox ID="txtFechaEntrada" runat="server" />
+    <dramcale:Calendar ID="calFechaEntrada" runat="server" DatePickerMode="true" TextBoxId="txtFechaEntrada" />
+    <ajax:MaskedEditExtender ID="meeFechaEntrada" runat="server" TargetControlID="txtFechaEntrada" Mask="99/99/9999" MaskType="Date" />
+    <ajax:MaskedEditValidator ID="mevFechaEntrada" runat="server" ControlExtender="meeFechaEntrada" ControlToValidate="txtFechaEntrada" />
+    <div id="lblFletes" runat="server"></div>
+    <asp:Label ID="lblFletesTxt" runat="server" />
+    <div id="lblValorComercial" runat="server"></div>
+    <asp:UpdatePanel ID="updValorComercial" runat="server" UpdateMode="Conditional"><ContentTemplate></ContentTemplate></asp:UpdatePanel>
+    <asp:Label ID="lblValorComercialTxt" runat="server" />
+    <asp:HiddenField ID="lblValorComercialhidden" runat="server" />
+    <asp:Label ID="lblSalida" runat="server" />
+    <asp:TextBox ID="txtTransporteSalida" runat="server" />
+    <asp:DropDownList ID="cmbClavesTransporteSalida" runat="server" />
+    <asp:Button ID="btnSalida" runat="server" OnClick="btnSalida_Click" />
+    <asp:Label ID="lblFPago" runat="server" />
+    <asp:TextBox ID="txtFechaPago" runat="server" />
+    <dramcale:Calendar ID="CalendarFecSalidaIni" runat="server" DatePickerMode="true" TextBoxId="txtFechaPago" />
+    <ajax:MaskedEditExtender ID="MaskedEditExtender1" runat="server" TargetControlID="txtFechaPago" Mask="99/99/9999" MaskType="Date" />
+    <ajax:MaskedEditValidator ID="MaskedEditValidator1" runat="server" ControlExtender="MaskedEditExtender1" ControlToValidate="txtFechaPago" />
+    <asp:RequiredFieldValidator ID="rfvFechaPago" runat="server" ControlToValidate="txtFechaPago" />
+    <asp:CompareValidator ID="compFechaPago" runat="server" ControlToValidate="txtFechaPago" Operator="DataTypeCheck" Type="String" />
+    <div id="lblEmbalajes" runat="server"></div>
+    <asp:Label ID="lblEmbalajesTxt" runat="server" />
+    <div id="lblIncrementablesM3_" runat="server"></div>
+    <asp:Label ID="lblIncrementablesM3_Txt" runat="server" />
+    <asp:Label ID="lblExpiration" runat="server" />
+    <asp:Label ID="lblFechaVencimientoTxt" runat="server" />
+    <asp:Label ID="lblTemporalidad" runat="server" />
+    <div id="lblOtrosIncrementables" runat="server"></div>
+    <asp:Label ID="lblOtrosIncrementablesTxt" runat="server" />
+    <div id="lblValorAduana" runat="server"></div>
+    <asp:UpdatePanel ID="updValorAduana" runat="server" UpdateMode="Conditional"><ContentTemplate></ContentTemplate></asp:UpdatePanel>
+    <asp:Label ID="lblValorAduanaTxt" runat="server" />
+    <div id="lblDateOriginal" runat="server"></div>
+    <table id="tblDateOrignal" runat="server"><tr><td></td></tr></table>
+    <asp:TextBox ID="txtDateOriginal" runat="server" />
+    <dramcale:Calendar ID="cldDateOriginal" runat="server" DatePickerMode="true" TextBoxId="txtDateOriginal" />
+    <ajax:MaskedEditExtender ID="mskDateOriginal" runat="server" TargetControlID="txtDateOriginal" Mask="99/99/9999" MaskType="Date" />
+    <ajax:MaskedEditValidator ID="validatorDateOriginal" runat="server" ControlExtender="mskDateOriginal" ControlToValidate="txtDateOriginal" />
+    <asp:Label ID="lblValorSeguros" runat="server" />
+    <asp:TextBox ID="txtValorSegurosValue" runat="server" />
+    <asp:LinkButton ID="lnkEditHeaderValues" runat="server" />
+    <asp:Image ID="imgWarningCurrency" runat="server" />
+    <asp:Label ID="lblFechaPagoPedimentoOriginal" runat="server" />
+    <table id="tbFechaPagoPedimentoOriginal" runat="server"><tr><td></td></tr></table>
+    <asp:TextBox ID="txtFechaPagoPedimentoOriginal" runat="server" />
+    <dramcale:Calendar ID="cldFechaPagoPedimentoOriginal" runat="server" DatePickerMode="true" TextBoxId="txtFechaPagoPedimentoOriginal" />
+    <ajax:MaskedEditExtender ID="mskFechaPagoPedimentoOriginal" runat="server" TargetControlID="txtFechaPagoPedimentoOriginal" Mask="99/99/9999" MaskType="Date" />
+    <ajax:MaskedEditValidator ID="validatorFechaPagoPedimentoOriginal" runat="server" ControlExtender="mskFechaPagoPedimentoOriginal" ControlToValidate="txtFechaPagoPedimentoOriginal" />
+    <asp:RequiredFieldValidator ID="rfvFechaPagoPedimentoOriginal" runat="server" ControlToValidate="txtFechaPagoPedimentoOriginal" />
+    <div id="lblAuditoria" runat="server"></div>
+    <div id="hrBarra" runat="server"></div>
+    <div id="lblDateExtraction" runat="server"></div>
+    <table id="tblDateExtraction" runat="server"><tr><td></td></tr></table>
+    <asp:TextBox ID="txtDateExtraction" runat="server" />
+    <dramcale:Calendar ID="CalendarExtraction" runat="server" DatePickerMode="true" TextBoxId="txtDateExtraction" />
+    <ajax:MaskedEditExtender ID="MaskedEditExtender2" runat="server" TargetControlID="txtDateExtraction" Mask="99/99/9999" MaskType="Date" />
+    <ajax:MaskedEditValidator ID="MaskedEditValidator2" runat="server" ControlExtender="MaskedEditExtender2" ControlToValidate="txtDateExtraction" />
+    <div id="lblTotalesIncrementables" runat="server"></div>
+    <asp:Label ID="lblIncrementablesM3Txt" runat="server" />
+    <div id="lblTotalesIncrementablesML" runat="server"></div>
+    <asp:Label ID="lblIncrementablesSTTxt" runat="server" />
+    <input type="button" id="btnIncrementables" runat="server" />
+    <table><tr id="DecrementalsSection" runat="server"><td></td></tr></table>
+    <asp:Label ID="lblTotalDecrementablesM3Value" runat="server" />
+    <asp:Label ID="lblTotalDecrementablesMLValue" runat="server" />
+    <input type="button" id="btnDecrementables" runat="server" />
+    <div id="lblFactorIncM3_lbl" runat="server"></div>
+    <asp:Label ID="lblFactorIncM3" runat="server" />
+    <div id="lblFactorIncML" runat="server"></div>
+    <asp:Label ID="lblFactorIncST" runat="server" />
+    <asp:HiddenField ID="hdCreatedBy" runat="server" />
+    <asp:Button ID="btnTrackingNumber" runat="server" />
+    <table><tr id="trNumeroAcuse" runat="server"><td></td></tr></table>
+    <asp:TextBox ID="txtNumAcuseValor" runat="server" />
+    <asp:RequiredFieldValidator ID="reqTxtNumAcuseValor" runat="server" ControlToValidate="txtNumAcuseValor" />
+    <table><tr id="trElectronicAcknowledgePedComplete" runat="server"><td></td></tr></table>
+    <asp:TextBox ID="tbxElectronicAcknowledgePedComplete" runat="server" />
+    <div id="lblMarcBult" runat="server"></div>
+    <asp:TextBox ID="txtMarcBult" runat="server" />
+    <asp:Label ID="lblPartnerPedimentoNumber" runat="server" />
+    <asp:TextBox ID="txtPartnerPedimentoNumber" runat="server" />
+    <asp:CheckBox ID="cheActivo" runat="server" />
+    <input type="button" id="btnHeaderIdentifiers" runat="server" />
+    <input type="button" id="btnContribucionesEncabezado" runat="server" />
+    <table id="Table7" runat="server"><tr><td></td></tr></table>
+    <div id="divComentarios" runat="server"></div>
+    <asp:TextBox ID="txtObservaciones" runat="server" />
+    <input type="hidden" id="txtDesplegarComentarios" runat="server" />
+    <div id="div7" runat="server"></div>
+    <asp:Button ID="btnAplicarEncabezado" runat="server" OnClick="btnAplicarEncabezado_Click" />
+    <table id="Table4" runat="server"><tr><td></td></tr></table>
+    <input type="hidden" id="txtDesplegarContribuciones" runat="server" />
+    <table id="tblGrdTasasContribuciones" runat="server"><tr><td></td></tr></table>
+    <asp:DataGrid ID="grdTasasContribuciones" runat="server" />
+    <table id="tblGrdTotalesContribuciones" runat="server"><tr><td></td></tr></table>
+    <asp:DataGrid ID="grdTotalesContribuciones" runat="server" />
+    <asp:CheckBox ID="chkElectronicPayment" runat="server" />
+    <asp:Label ID="lblUseElectronicPayment" runat="server" />
+    <asp:UpdatePanel ID="UpdatePanel2" runat="server" UpdateMode="Conditional"><ContentTemplate></ContentTemplate></asp:UpdatePanel>
+    <input type="button" id="btnCalcularContribuciones" runat="server" OnServerClick="btnCalcularContribuciones_Click" CausesValidation="false" />
+    <table id="Table6" runat="server"><tr><td></td></tr></table>
+    <img id="btnRectificacion" runat="server" alt="" />
+    <input type="hidden" id="txtDesplegarRectificacion" runat="server" />
+    <input type="button" id="btnViewTaxesDifferences" runat="server" />
+    <table id="tblGrdHistorialRectification" runat="server"><tr><td></td></tr></table>
+    <asp:DataGrid ID="grdHistorialRectificacion" runat="server" AutoGenerateColumns="false">
+      <Columns>
+        <asp:HyperLinkColumn DataTextField="Pedimento1" DataNavigateUrlField="IdPedimento1" DataNavigateUrlFormatString="Prepedimento.aspx?IdPrepedimento={0}" />
+        <asp:BoundColumn DataField="ClavePedimento1" />
+        <asp:HyperLinkColumn DataTextField="Pedimento2" DataNavigateUrlField="IdPedimento2" DataNavigateUrlFormatString="Prepedimento.aspx?IdPrepedimento={0}" />
+        <asp:BoundColumn DataField="FechaPago2" />
+        <asp:TemplateColumn><ItemTemplate><asp:DropDownList ID="cmbClavesPedimentosRectificado" runat="server" /></ItemTemplate></asp:TemplateColumn>
+        <asp:BoundColumn DataField="IdPedimento1" Visible="false" />
+        <asp:BoundColumn DataField="IdPedimento2" Visible="false" />
+      </Columns>
+    </asp:DataGrid>
+    <table id="tblGrdDiferencias" runat="server"><tr><td></td></tr></table>
+    <asp:DataGrid ID="grdDiferencias" runat="server" />
+    <table><tr id="trMotivoRectificacion" runat="server"><td></td></tr></table>
+    <asp:TextBox ID="txtMotivoRectificacion" runat="server" />
+    <asp:Button ID="btnAplicarRectificacion" runat="server" OnClick="btnAplicarRectificacion_Click" />
+    <table id="tblDescargos" runat="server"><tr><td></td></tr></table>
+    <input type="hidden" id="txtDesplegarDescargos" runat="server" />
+    <asp:Label ID="txtsinDescargos" runat="server" />
+    <table id="tblDescargosInfo" runat="server"><tr><td></td></tr></table>
+    <asp:DataGrid ID="grdDescargos" runat="server" />
+    <input type="button" id="btnAddRecord512" runat="server" />
+    <table id="Table2" runat="server"><tr><td></td></tr></table>
+    <asp:UpdatePanel ID="updPartidasResumen" runat="server" UpdateMode="Conditional"><ContentTemplate></ContentTemplate></asp:UpdatePanel>
+    <input type="hidden" id="txtDesplegarPartidas" runat="server" />
+    <table id="Table9" runat="server"><tr><td></td></tr></table>
+    <div id="lblNumeroTrafico" runat="server"></div>
+    <asp:TextBox ID="txtNumeroShipmentTrafico" runat="server" />
+    <input type="text" id="txtNumeroTrafico" runat="server" />
+    <asp:Button ID="btnAddShipmentTrafico" runat="server" OnClick="btnAddShipmentTrafico_Click" />
+    <asp:Button ID="btnValNumeroTrafico" runat="server" OnClick="btnValNumeroTrafico_Click" />
+    <input type="button" id="btnNumeroTrafico" runat="server" />
+    <input type="hidden" id="txtIdRecepcion" runat="server" />
+    <input type="hidden" id="txtIdNumeroTrafico" runat="server" />
+    <asp:HiddenField ID="hdnIdPrepedimento" runat="server" />
+    <div id="lblFacturas" runat="server"></div>
+    <input type="text" id="txtNumeroFactura" runat="server" />
+    <asp:Button ID="btnValFactura" runat="server" OnClick="btnValFactura_Click" />
+    <input type="button" id="btnFactura" runat="server" />
+    <input type="hidden" id="txtIdFactura" runat="server" />
+    <div id="lblNumeroEmbarque" runat="server"></div>
+    <asp:TextBox ID="txtNumeroEmbarque" runat="server" />
+    <asp:Button ID="btnAddEmbarque" runat="server" OnClick="btnAddEmbarque_Click" />
+    <asp:HiddenField ID="hdnIdEmbarque" runat="server" Value="-1" />
+    <asp:HiddenField ID="hdnIdParteMetodoVal" runat="server" />
+    <asp:UpdatePanel ID="upDetails" runat="server" UpdateMode="Conditional"><ContentTemplate></ContentTemplate></asp:UpdatePanel>
+    <table id="tblGrdDetalleTrafico" runat="server"><tr><td></td></tr></table>
+    <asp:DataGrid ID="grdDetalleTrafico" runat="server" AutoGenerateColumns="false">
+      <Columns>
+        <asp:BoundColumn DataField="Trafico" />
+        <asp:BoundColumn DataField="Item" />
+        <asp:TemplateColumn><ItemTemplate><asp:LinkButton ID="lkbInvoiceTrafico" runat="server" Text='<%# Eval("NumeroFactura") %>' /><asp:Label ID="lblIdFacturaTrafico" runat="server" Visible="false" Text='<%# Eval("IdFactura") %>' /><asp:Label ID="lbleDocumentTrafico" runat="server" Visible="false" Text='<%# Eval("EDocument") %>' /><asp:Label ID="lblShowEDocumentTrafico" runat="server" /></ItemTemplate></asp:TemplateColumn>
+        <asp:TemplateColumn><ItemTemplate><asp:LinkButton ID="lkbShipmentTrafico" runat="server" Text='<%# Eval("IdPartialShipment") %>' /><asp:Label ID="lblIdShipmentTrafico" runat="server" Visible="false" Text='<%# Eval("IdPartialShipment") %>' /></ItemTemplate></asp:TemplateColumn>
+        <asp:HyperLinkColumn DataTextField="Fraccion" />
+        <asp:TemplateColumn><ItemTemplate><asp:TextBox ID="txtFraccion" runat="server" Text='<%# Eval("Fraccion") %>' /></ItemTemplate></asp:TemplateColumn>
+        <asp:BoundColumn DataField="IdDetalleFactura" />
+        <asp:HyperLinkColumn DataTextField="NumeroParte" />
+        <asp:TemplateColumn><ItemTemplate><asp:TextBox ID="txtCantidadUMC" runat="server" Text='<%# Eval("CantidadUMC") %>' /></ItemTemplate></asp:TemplateColumn>
+        <asp:BoundColumn DataField="Descripcion" />
+        <asp:TemplateColumn><ItemTemplate><asp:TextBox ID="txtCantidadUMCPedimento" runat="server" /></ItemTemplate></asp:TemplateColumn>
+        <asp:TemplateColumn><ItemTemplate><asp:DropDownList ID="cmbUMCPredimento" runat="server" DataSource='<%# ConsultarUnidadesMedida() %>' DataValueField="IdCatalogo" DataTextField="Nombre" /></ItemTemplate></asp:TemplateColumn>
+        <asp:TemplateColumn><ItemTemplate><asp:TextBox ID="txtCantidadUMT" runat="server" Text='<%# Eval("CantidadUMT") %>' /></ItemTemplate></asp:TemplateColumn>
+        <asp:TemplateColumn><HeaderTemplate><asp:DropDownList ID="ddlUMTAll" runat="server" Enabled="false" DataSource='<%# ConsultarUnidadesMedida() %>' DataValueField="IdCatalogo" DataTextField="Nombre" /></HeaderTemplate><ItemTemplate><asp:DropDownList ID="cmbUnidadesMedida" runat="server" DataSource='<%# ConsultarUnidadesMedida() %>' DataValueField="IdCatalogo" DataTextField="Nombre" /></ItemTemplate></asp:TemplateColumn>
+        <asp:TemplateColumn><ItemTemplate><asp:DropDownList ID="cmbPaises" runat="server" DataSource='<%# ConsultarPaises() %>' DataValueField="IdCatalogo" DataTextField="StringVar2" /></ItemTemplate></asp:TemplateColumn>
+        <asp:HyperLinkColumn DataTextField="CertificadoOrigen" />
+        <asp:TemplateColumn><ItemTemplate><asp:Label ID="lblIGI_IGE" runat="server" /><input type="radio" id="radIGI_IGE" runat="server" name="radTasa" /><input type="text" id="txtIGI" runat="server" /><input type="radio" id="radTL" runat="server" name="radTasa" /><input type="text" id="txtTL" runat="server" /><input type="radio" id="radAL" runat="server" name="radTasa" /><input type="text" id="txtAL" runat="server" /><input type="radio" id="radPS" runat="server" name="radTasa" /><input type="text" id="txtPS" runat="server" /><asp:DropDownList ID="cmbSectores" runat="server" DataSource='<%# ConsultarSectores() %>' DataValueField="IdCatalogo" DataTextField="StringVar1" /></ItemTemplate></asp:TemplateColumn>
+        <asp:BoundColumn DataField="IdUMT" />
+        <asp:BoundColumn DataField="IdPaisOrigen" />
+        <asp:BoundColumn DataField="IdFactura" />
+        <asp:BoundColumn DataField="IdDetFactConsol" />
+        <asp:BoundColumn DataField="IdParte" />
+        <asp:BoundColumn DataField="IdDocumento" />
+        <asp:BoundColumn DataField="FactorUMCaUMP" />
+        <asp:BoundColumn DataField="FactorMoneda" />
+        <asp:BoundColumn DataField="IdPaisVendedor" />
+        <asp:BoundColumn DataField="IdTratado" />
+        <asp:BoundColumn DataField="IdSector" />
+        <asp:BoundColumn DataField="IdCertificadoOrigen" />
+        <asp:BoundColumn DataField="IdParteProveedor" />
+        <asp:BoundColumn DataField="NumeroPartida" />
+        <asp:BoundColumn DataField="IdUMC" />
+        <asp:BoundColumn DataField="PrecioUnitario" />
+        <asp:BoundColumn DataField="IdProveedor" />
+        <asp:BoundColumn DataField="ValorAgregadoUnitario" />
+        <asp:BoundColumn DataField="NumeroFactura" />
+        <asp:BoundColumn DataField="TipoFactura" />
+        <asp:TemplateColumn><ItemTemplate><asp:Label ID="lblOriginalIdUnit" runat="server" /><asp:Label ID="lblOriginalQty" runat="server" /><asp:Label ID="lblUnitSuggested" runat="server" /><asp:Label ID="lblIdParte" runat="server" /><asp:Label ID="lblIdFacturaParaId" runat="server" /><asp:HiddenField ID="hdUpdateSuggested" runat="server" /></ItemTemplate></asp:TemplateColumn>
+        <asp:TemplateColumn><HeaderTemplate><input type="button" id="btnMetodoValoracionAll" runat="server" /></HeaderTemplate><ItemTemplate><asp:DropDownList ID="cmbMetodoValoracion" runat="server" DataSource='<%# ConsultarMetodoValoracion() %>' DataValueField="IdMetodoValoracion" DataTextField="Nombre" /></ItemTemplate></asp:TemplateColumn>
+        <asp:TemplateColumn><ItemTemplate><asp:CheckBox ID="chkDetalleFactura" runat="server" /></ItemTemplate></asp:TemplateColumn>
+        <asp:BoundColumn DataField="IdMetodoValoracion" />
+        <asp:BoundColumn DataField="IdPartialShipmentDetail" />
+      </Columns>
+    </asp:DataGrid>
+    <asp:Label ID="lblerrorMessagesGrid" runat="server" />
+    <asp:Label ID="lblLeyendaPS" runat="server" />
+    <asp:Button ID="btnActualizarTasas" runat="server" OnClick="btnActualizarTasas_Click" />
+    <asp:Button ID="btnActualizarUMCPedimento" runat="server" OnClick="btnActualizarUMCPedimento_Click" />
+    <asp:Label ID="lblMessageConversion" runat="server" />
+    <table><tr><td id="tdPartidas" runat="server"></td></tr></table>
+    <table id="tblGrdPartidas" runat="server"><tr><td></td></tr></table>
+    <asp:DataGrid ID="grdPartidasResumen" runat="server" />
+    <asp:DataGrid ID="grdPartidas" runat="server" OnItemCommand="grdPartidas_ItemCommand" OnDeleteCommand="grdPartidas_DeleteCommand" OnEditCommand="grdPartidas_EditCommand" OnCancelCommand="grdPartidas_CancelCommand" OnUpdateCommand="grdPartidas_UpdateCommand" AutoGenerateColumns="false">
+      <Columns>
+        <asp:TemplateColumn><ItemTemplate></ItemTemplate></asp:TemplateColumn>
+        <asp:TemplateColumn><ItemTemplate></ItemTemplate></asp:TemplateColumn>
+        <asp:TemplateColumn><ItemTemplate><asp:LinkButton ID="lnkFraccion" runat="server" /></ItemTemplate></asp:TemplateColumn>
+        <asp:TemplateColumn><ItemTemplate></ItemTemplate></asp:TemplateColumn>
+        <asp:TemplateColumn><ItemTemplate></ItemTemplate></asp:TemplateColumn>
+        <asp:TemplateColumn><ItemTemplate></ItemTemplate></asp:TemplateColumn>
+        <asp:TemplateColumn><ItemTemplate></ItemTemplate></asp:TemplateColumn>
+        <asp:TemplateColumn><ItemTemplate></ItemTemplate></asp:TemplateColumn>
+        <asp:TemplateColumn><ItemTemplate></ItemTemplate></asp:TemplateColumn>
+        <asp:TemplateColumn><ItemTemplate></ItemTemplate></asp:TemplateColumn>
+        <asp:TemplateColumn><ItemTemplate></ItemTemplate></asp:TemplateColumn>
+        <asp:TemplateColumn><ItemTemplate></ItemTemplate></asp:TemplateColumn>
+        <asp:TemplateColumn><ItemTemplate></ItemTemplate></asp:TemplateColumn>
+        <asp:TemplateColumn><ItemTemplate></ItemTemplate></asp:TemplateColumn>
+        <asp:TemplateColumn><ItemTemplate></ItemTemplate></asp:TemplateColumn>
+        <asp:TemplateColumn><ItemTemplate></ItemTemplate></asp:TemplateColumn>
+        <asp:TemplateColumn><ItemTemplate></ItemTemplate></asp:TemplateColumn>
+        <asp:TemplateColumn><ItemTemplate></ItemTemplate></asp:TemplateColumn>
+        <asp:TemplateColumn><ItemTemplate></ItemTemplate></asp:TemplateColumn>
+        <asp:TemplateColumn><ItemTemplate></ItemTemplate></asp:TemplateColumn>
+        <asp:TemplateColumn><ItemTemplate><asp:DropDownList ID="cmbFormasPago" runat="server" /></ItemTemplate></asp:TemplateColumn>
+        <asp:TemplateColumn><ItemTemplate></ItemTemplate></asp:TemplateColumn>
+        <asp:TemplateColumn><ItemTemplate></ItemTemplate></asp:TemplateColumn>
+        <asp:TemplateColumn><ItemTemplate></ItemTemplate></asp:TemplateColumn>
+        <asp:TemplateColumn><ItemTemplate></ItemTemplate></asp:TemplateColumn>
+        <asp:TemplateColumn><ItemTemplate><asp:ImageButton ID="btnEditPartida" runat="server" CommandName="Edit" /><asp:ImageButton ID="btnDeleteGrd" runat="server" CommandName="Delete" /></ItemTemplate></asp:TemplateColumn>
+        <asp:EditCommandColumn />
+        <asp:TemplateColumn><ItemTemplate></ItemTemplate></asp:TemplateColumn>
+        <asp:TemplateColumn><ItemTemplate></ItemTemplate></asp:TemplateColumn>
+        <asp:TemplateColumn><ItemTemplate></ItemTemplate></asp:TemplateColumn>
+        <asp:TemplateColumn><ItemTemplate></ItemTemplate></asp:TemplateColumn>
+        <asp:TemplateColumn><ItemTemplate></ItemTemplate></asp:TemplateColumn>
+        <asp:TemplateColumn><ItemTemplate></ItemTemplate></asp:TemplateColumn>
+      </Columns>
+    </asp:DataGrid>
+    <input type="button" id="btnVerPartidas" runat="server" />
+    <input type="button" id="btnDetallesContribuciones" runat="server" />
+    <input type="button" id="btnAddIdentificadoresXFraccion" runat="server" />
+    <input type="button" id="btnItemIdentifier" runat="server" />
+    <input type="button" id="Button9" runat="server" />
+    <input type="button" id="btnItemPermissions" runat="server" />
+    <input type="button" id="btnComentariosXPartida" runat="server" />
+    <asp:Label ID="lblErrorPartida" runat="server" />
+    <asp:Button ID="btnVerDetalles" runat="server" OnClick="btnVerDetalles_Click" />
+    <asp:Button ID="btnGroupItems" runat="server" />
+    <asp:Button ID="btnAgregarDetalle" runat="server" OnClick="btnAgregarDetalle_Click" />
+    <asp:Button ID="btnApplyLink" runat="server" OnClick="btnApplyLink_Click" />
+    <input type="hidden" id="hiddenSave" runat="server" />
+    <asp:Button ID="btnAplicarPartida" runat="server" OnClick="btnAplicarPartida_Click" />
+    <asp:Button ID="btnCreatePartidas" runat="server" OnClick="btnCreatePartidas_Click" />
+    <asp:Button ID="btnLigarFacturas" runat="server" OnClick="btnLigarFacturas_Click" />
+    <asp:Button ID="btnShowGridPartidas" runat="server" OnClick="btnShowGridPartidas_OnClick" />
+    <asp:HiddenField ID="hdnResults" runat="server" />
+    <asp:HiddenField ID="hdnPedimentoDataStatus" runat="server" />
+    <asp:HiddenField ID="hdnXMLResultSIS" runat="server" />
+    <table id="tblGrdDetalles" runat="server"><tr><td></td></tr></table>
+    <asp:DataGrid ID="grdDetalles" runat="server" AutoGenerateColumns="false" ShowFooter="true">
+      <Columns>
+        <asp:BoundColumn DataField="IdDetallePrepedimento" />
+        <asp:BoundColumn DataField="IdFactura" />
+        <asp:TemplateColumn><ItemTemplate><asp:LinkButton ID="lkbInvoice" runat="server" Text='<%# Eval("NumeroFactura") %>' /><asp:Label ID="lblIdFactura" runat="server" Visible="false" Text='<%# Eval("IdFactura") %>' /><asp:Label ID="lbleDocument" runat="server" Visible="false" Text='<%# Eval("EDocument") %>' /><asp:Label ID="lblShowEDocument" runat="server" /></ItemTemplate></asp:TemplateColumn>
+        <asp:BoundColumn DataField="Item" />
+        <asp:BoundColumn DataField="Fraccion" />
+        <asp:HyperLinkColumn DataTextField="Parte" />
+        <asp:BoundColumn DataField="Descripcion" />
+        <asp:BoundColumn DataField="PaisOrigen" />
+        <asp:HyperLinkColumn DataTextField="CertificadoOrigen" />
+        <asp:BoundColumn DataField="CantidadUMC" />
+        <asp:BoundColumn DataField="UMC" />
+        <asp:BoundColumn DataField="CantidadUMCPedimento" />
+        <asp:BoundColumn DataField="UMCPedimento" />
+        <asp:BoundColumn DataField="CantidadUMT" />
+        <asp:BoundColumn DataField="UMT" />
+        <asp:BoundColumn DataField="PrecioUnitario" />
+        <asp:BoundColumn DataField="ImporteUSD" />
+        <asp:BoundColumn DataField="ValorComercial" />
+        <asp:BoundColumn DataField="ValorAduana" />
+        <asp:BoundColumn DataField="ValorAgregado" />
+        <asp:BoundColumn DataField="Tasa" />
+        <asp:BoundColumn DataField="Seccion" />
+        <asp:BoundColumn DataField="BlockDischarge" />
+        <asp:TemplateColumn><ItemTemplate><asp:Button ID="btnEmbarques" runat="server" OnClick="btnEmbarques_Click" CommandArgument='<%# Eval("IdDetallePrepedimento") %>' /></ItemTemplate></asp:TemplateColumn>
+        <asp:BoundColumn DataField="FraccionFactura" />
+        <asp:BoundColumn DataField="FraccionPartida" />
+        <asp:BoundColumn DataField="IdProveedor" />
+        <asp:BoundColumn DataField="TipoFactura" />
+        <asp:TemplateColumn><ItemTemplate><asp:CheckBox ID="cheEliminar" runat="server" /></ItemTemplate></asp:TemplateColumn>
+      </Columns>
+    </asp:DataGrid>
+    <asp:Label ID="lblErrorDischarge" runat="server" />
+    <asp:Button ID="btnEliminar" runat="server" OnClick="btnEliminar_Click" />
+    <asp:Button ID="btnLinkInvoices" runat="server" />
+    <asp:Button ID="btnUnLinkInvoices" runat="server" />
+    <asp:Button ID="btnBlockDischarge" runat="server" OnClick="btnBlockDischarge_Click" />
+    <asp:Button ID="btnUnblockDischarge" runat="server" OnClick="btnUnblockDischarge_Click" />
+    <asp:UpdatePanel ID="updAuditoriaBrimelor" runat="server" UpdateMode="Conditional"><ContentTemplate></ContentTemplate></asp:UpdatePanel>
+    <table id="tblAuditoria" runat="server"><tr><td></td></tr></table>
+    <div id="Div1" runat="server"></div>
+    <input type="hidden" id="txtDesplegarAuditoria" runat="server" />
+    <asp:Label ID="lblMensajeAuditoría" runat="server" />
+    <div id="divTotalesAuditoria" runat="server"></div>
+    <asp:Label ID="lblValorUSDST" runat="server" />
+    <asp:Label ID="lblValorComercialST" runat="server" />
+    <asp:Label ID="lblIncrementablesST" runat="server" />
+    <input type="button" id="btnAuditoriaIncrementables" runat="server" />
+    <asp:Label ID="lblValorAduanaST" runat="server" />
+    <asp:Label ID="lblAdaValoremST" runat="server" />
+    <asp:Button ID="btnReporteAuditoria" runat="server" OnClick="btnReporteAuditoria_Click" />
+    <asp:Label ID="lblValorUSDM3" runat="server" />
+    <asp:Label ID="lblValorComercialM3" runat="server" />
+    <asp:Label ID="lblIncrementablesM3" runat="server" />
+    <asp:Label ID="lblValorAduanaM3" runat="server" />
+    <asp:Label ID="lblAdaValoremM3" runat="server" />
+    <input type="button" id="btnAuditoriaTotal" runat="server" />
+    <input type="button" id="btnAuditoriaPartidas" runat="server" />
+    <table id="Table5" runat="server"><tr><td></td></tr></table>
+    <div id="Div2" runat="server"></div>
+    <input type="hidden" id="txtDesplegarCertificaciones" runat="server" />
+    <asp:Label ID="lblBanco" runat="server" />
+    <asp:Label ID="lblCodBanco" runat="server" />
+    <asp:Label ID="lblAduanPrincipal" runat="server" />
+    <asp:Label ID="lblCaja" runat="server" />
+    <input type="button" id="btnPaymentRequsition" runat="server" />
+    <asp:Button ID="btnGeneratePaymentRequsition" runat="server" OnClick="btnGeneratePaymentRequsition_Click" />
+    <asp:Button ID="btnPaymentResponse" runat="server" OnClick="btnPaymentResponse_Click" />
+    <asp:Label ID="lblOperacion" runat="server" />
+    <asp:Label ID="lblRFC" runat="server" />
+    <asp:Label ID="lblFechaPBanco" runat="server" />
+    <asp:Label ID="lblHoraPBanco" runat="server" />
+    <asp:Label ID="lblTurno" runat="server" />
+    <asp:Label ID="lblElectron" runat="server" />
+    <asp:Label ID="lblPagoEfectivo" runat="server" />
+    <asp:Label ID="lblPagoTotal" runat="server" />
+    <asp:Label ID="lblSatTransactionStr" runat="server" />
+    <asp:Label ID="lblLineaCaptura" runat="server" />
+    <asp:TextBox ID="txtLineaCaptura" runat="server" />
+    <asp:RegularExpressionValidator ID="revLineaCaptura" runat="server" ControlToValidate="txtLineaCaptura" ValidationExpression=".*" />
+    <asp:Label ID="lblImportePago" runat="server" />
+    <asp:TextBox ID="txtImportePago" runat="server" />
+    <asp:RegularExpressionValidator ID="revImportePago" runat="server" ControlToValidate="txtImportePago" ValidationExpression=".*" />
+    <asp:Button ID="btnSaveBankFields" runat="server" OnClick="btnSaveBankFields_Click" />
+    <dramwind:Dialog ID="dlgSaveBankFields" runat="server" />
+    <asp:Button ID="btnContinueBankFields" runat="server" OnClick="btnContinueBankFields_Click" />
+    <asp:Button ID="btnCancelBankFields" runat="server" OnClick="btnCancelBankFields_Click" />
+    <asp:UpdatePanel ID="updatePanelRemesas" runat="server" UpdateMode="Conditional"><ContentTemplate></ContentTemplate></asp:UpdatePanel>
+    <asp:CustomValidator ID="cusErrorRemesas" runat="server" />
+    <table id="TableRemesas" runat="server"><tr><td></td></tr></table>
+    <div id="DivRemesas" runat="server"></div>
+    <asp:DataGrid ID="grdRemesas" runat="server" AutoGenerateColumns="false" OnItemCommand="grdRemesas_Command" OnItemDataBound="grdRemesa_ItemDataBound"
+        OnEditCommand="grdRemesa_Edit" OnCancelCommand="grdRemesa_CancelCommand" OnDeleteCommand="grdRemesa_DeleteCommand" OnUpdateCommand="grdRemesa_UpdateCommand">
+      <Columns>
+        <asp:TemplateColumn><ItemTemplate><asp:HiddenField ID="IdRemesaHidden" runat="server" Value='<%# Eval("IdRemesa") %>' /></ItemTemplate>
+          <EditItemTemplate><asp:HiddenField ID="IdRemesaHidden" runat="server" Value='<%# Eval("IdRemesa") %>' /></EditItemTemplate></asp:TemplateColumn>
+        <asp:BoundColumn DataField="IdRemesa" ReadOnly="true" Visible="false" />
+        <asp:BoundColumn DataField="IdPrepedimento" ReadOnly="true" Visible="false" />
+        <asp:TemplateColumn><ItemTemplate><asp:Label ID="lblRemesaNumber" runat="server" Text='<%# Eval("Number") %>' /></ItemTemplate>
+          <EditItemTemplate><asp:TextBox ID="txtRemesaNumber" runat="server" Text='<%# Eval("Number") %>' /></EditItemTemplate></asp:TemplateColumn>
+        <asp:BoundColumn DataField="DateCreation" ReadOnly="true" />
+        <asp:TemplateColumn><ItemTemplate><asp:Label ID="lblContainerRemesa" runat="server" Text='<%# Eval("Containers") %>' /></ItemTemplate></asp:TemplateColumn>
+        <asp:TemplateColumn><ItemTemplate><asp:Label ID="lblTransportIDRemesa" runat="server" Text='<%# Eval("IdentificadorTransporte") %>' /></ItemTemplate>
+          <EditItemTemplate><asp:Label ID="lblTransportIDRemesaEdit" runat="server" Text='<%# Eval("IdentificadorTransporte") %>' /></EditItemTemplate></asp:TemplateColumn>
+        <asp:TemplateColumn><ItemTemplate><asp:Label ID="lblBundles" runat="server" Text='<%# Eval("Bundles") %>' /></ItemTemplate>
+          <EditItemTemplate><asp:TextBox ID="txtBundles" runat="server" Text='<%# Eval("Bundles") %>' /></EditItemTemplate></asp:TemplateColumn>
+        <asp:TemplateColumn><ItemTemplate><asp:Label ID="lblGrossWeight" runat="server" Text='<%# Eval("PesoBruto") %>' /></ItemTemplate>
+          <EditItemTemplate><asp:TextBox ID="txtGrossWeight" runat="server" Text='<%# Eval("PesoBruto") %>' /></EditItemTemplate></asp:TemplateColumn>
+        <asp:TemplateColumn><ItemTemplate><asp:Label ID="lblRecintoFiscalizado" runat="server" Text='<%# Eval("RecintoFiscalizado") %>' /></ItemTemplate>
+          <EditItemTemplate><asp:DropDownList ID="ddlRecintoFiscalizadoRemesa" runat="server" /></EditItemTemplate></asp:TemplateColumn>
+        <asp:BoundColumn DataField="SentCustomBroker" ReadOnly="true" />
+        <asp:BoundColumn DataField="EDocument" ReadOnly="true" />
+        <asp:TemplateColumn><ItemTemplate><asp:Button ID="btnRequestCOVERemesa" runat="server" /></ItemTemplate></asp:TemplateColumn>
+        <asp:TemplateColumn><ItemTemplate><asp:CheckBox ID="chBoxSelectRemesa" runat="server" /><asp:CheckBox ID="chBoxSelectComentarioFactura" runat="server" Enabled="false" Checked='<%# Eval("AgregarComentarioFactura").Equals(true) %>' /></ItemTemplate>
+          <EditItemTemplate><asp:CheckBox ID="chBoxSelectRemesa" runat="server" /><asp:CheckBox ID="chBoxSelectComentarioFactura" runat="server" Checked='<%# Eval("AgregarComentarioFactura").Equals(true) %>' /></EditItemTemplate></asp:TemplateColumn>
+        <asp:BoundColumn DataField="Comments" ReadOnly="true" />
+        <asp:TemplateColumn><ItemTemplate><asp:Button ID="btnPrintRemesa" runat="server" /><asp:Button ID="btnRemesaComments" runat="server" /><asp:HiddenField ID="hdnRemesaComment" runat="server" Value='<%# Eval("Comments") %>' />
+            <asp:Button ID="btnBrandsNumbersBulks" runat="server" /><asp:HiddenField ID="hdnBrandsNumbersBulks" runat="server" Value='<%# Eval("BrandsNumbersBulks") %>' />
+            <asp:Button ID="btnEmbarquesRemesas" runat="server" CommandName="Embarques" CommandArgument='<%# Eval("IdRemesa") %>' /></ItemTemplate>
+          <EditItemTemplate><asp:Button ID="btnPrintRemesa" runat="server" /><asp:Button ID="btnRemesaComments" runat="server" /><asp:HiddenField ID="hdnRemesaComment" runat="server" Value='<%# Eval("Comments") %>' />
+            <asp:Button ID="btnBrandsNumbersBulks" runat="server" /><asp:HiddenField ID="hdnBrandsNumbersBulks" runat="server" Value='<%# Eval("BrandsNumbersBulks") %>' /></EditItemTemplate></asp:TemplateColumn>
+        <asp:TemplateColumn><ItemTemplate><asp:Button ID="btnEditRemesa" runat="server" CommandName="Edit" /></ItemTemplate>
+          <EditItemTemplate><asp:Button ID="btnUpdateRemesa" runat="server" CommandName="Update" /><asp:Button ID="btnCancelRemesa" runat="server" CommandName="Cancel" /><asp:Button ID="btnEmbarquesRemesasEdit" runat="server" CommandName="Embarques" /></EditItemTemplate></asp:TemplateColumn>
+        <asp:TemplateColumn><ItemTemplate><asp:Button ID="btnDeleteRemesa" runat="server" CommandName="Delete" /></ItemTemplate>
+          <EditItemTemplate><asp:Button ID="btnDeleteRemesa" runat="server" CommandName="Delete" /></EditItemTemplate></asp:TemplateColumn>
+        <asp:TemplateColumn><ItemTemplate><asp:CheckBox ID="chBoxSelectModuleRemesa" runat="server" /></ItemTemplate></asp:TemplateColumn>
+      </Columns>
+    </asp:DataGrid>
+    <asp:Label ID="lblNoDataRemesas" runat="server" />
+    <asp:Label ID="lblMjeError" runat="server" />
+    <asp:Button ID="btnNewRemesa" runat="server" OnClick="btnNewRemesa_Click" />
+    <asp:Button ID="btnSTCBRemesas" runat="server" OnClick="btnSTCBRemesas_Click" />
+    <asp:Button ID="btnCloseRemesa" runat="server" />
+    <asp:Button ID="btnOpenRemesas" runat="server" />
+    <asp:Label ID="lblInvoiceRemesaDetail" runat="server" />
+    <asp:DataGrid ID="grdRemesasDetail" runat="server" AutoGenerateColumns="false" OnItemDataBound="grdRemesaDetail_ItemDataBound"
+        OnEditCommand="grdRemesaDetail_Edit" OnCancelCommand="grdRemesaDetail_CancelCommand" OnDeleteCommand="grdRemesaDetail_DeleteCommand" OnUpdateCommand="grdRemesaDetail_UpdateCommand">
+      <Columns>
+        <asp:TemplateColumn><ItemTemplate><asp:HiddenField ID="hdIdRemesaDetail" runat="server" Value='<%# Eval("IdRemesaDetail") %>' /></ItemTemplate>
+          <EditItemTemplate><asp:HiddenField ID="hdIdRemesaDetail" runat="server" Value='<%# Eval("IdRemesaDetail") %>' /></EditItemTemplate></asp:TemplateColumn>
+        <asp:TemplateColumn><ItemTemplate><asp:HiddenField ID="hdIdRemesa" runat="server" Value='<%# Eval("IdRemesa") %>' /></ItemTemplate>
+          <EditItemTemplate><asp:HiddenField ID="hdIdRemesa" runat="server" Value='<%# Eval("IdRemesa") %>' /></EditItemTemplate></asp:TemplateColumn>
+        <asp:TemplateColumn><ItemTemplate><asp:Label ID="lblRemesaDetailNumber" runat="server" Text='<%# Eval("Number") %>' /></ItemTemplate>
+          <EditItemTemplate><uc:SupplyTrackAutoCompleteRemesas ID="txtRemesasNumber" runat="server" WebServiceType="RemesasNumber" /></EditItemTemplate></asp:TemplateColumn>
+        <asp:TemplateColumn><ItemTemplate><asp:LinkButton ID="lkbInvoiceRemesa" runat="server" Text='<%# Eval("NumeroFactura") %>' /></ItemTemplate>
+          <EditItemTemplate><uc:SupplyTrackAutoCompleteRemesas ID="txtInvoiceRemesa" runat="server" WebServiceType="RemesaInvoiceNumber" /></EditItemTemplate></asp:TemplateColumn>
+        <asp:BoundColumn DataField="eDocument" ReadOnly="true" />
+        <asp:BoundColumn DataField="FechaFactura" ReadOnly="true" />
+        <asp:BoundColumn DataField="Name" ReadOnly="true" />
+        <asp:BoundColumn DataField="FactorMoneda" ReadOnly="true" />
+        <asp:BoundColumn DataField="Vinculo" ReadOnly="true" />
+        <asp:BoundColumn DataField="ComercialValue" ReadOnly="true" />
+        <asp:BoundColumn DataField="CurrencyName" ReadOnly="true" />
+        <asp:TemplateColumn><ItemTemplate><asp:Button ID="btnEditRemesaDetail" runat="server" CommandName="Edit" Visible="false" /></ItemTemplate>
+          <EditItemTemplate><asp:Button ID="btnUpdateRemesaDetail" runat="server" CommandName="Update" /><asp:Button ID="btnCancelRemesaDetail" runat="server" CommandName="Cancel" /></EditItemTemplate></asp:TemplateColumn>
+        <asp:TemplateColumn><ItemTemplate><asp:Button ID="btnDeleteRemesaDetail" runat="server" CommandName="Delete" Visible="false" /></ItemTemplate></asp:TemplateColumn>
+        <asp:TemplateColumn><ItemTemplate><asp:Button ID="btnOpenPopAddInvoicesToRemesas" runat="server" Visible="false" /></ItemTemplate></asp:TemplateColumn>
+      </Columns>
+    </asp:DataGrid>
+    <asp:Label ID="lblNoDataRemesasDetail" runat="server" />
+    <asp:Button ID="btnAddInvoice" runat="server" OnClick="btnAddInvoice_Click" />
+    <uc:SupplyTrackAutocompleteAdd ID="txtAutocomplete2" runat="server" />
+    <asp:UpdatePanel ID="udpBotones" runat="server" UpdateMode="Conditional"><ContentTemplate></ContentTemplate></asp:UpdatePanel>
+    <table><tr><td id="tdAutorizar" runat="server"></td></tr></table>
+    <input type="button" id="btnGenerateSAAIM3" runat="server" OnServerClick="GenerateSAAIM3_Click" CausesValidation="false" />
+    <asp:Button ID="btnEspejoSAAIM3" runat="server" OnClick="GenerateEspejoSAAIM3_Click" />
+    <input type="button" id="btnSendSAAIM3" runat="server" />
+    <asp:Button ID="btnGenerateDesist" runat="server" OnClick="GenerateDesist_Click" />
+    <input type="button" id="btnDesistPedimento" runat="server" />
+    <asp:Button ID="btnGenerateDeleteSignature" runat="server" OnClick="GenerateDeleteSignature_Click" />
+    <input type="button" id="btnDeleteSignature" runat="server" />
+    <input type="button" id="btnRectificate" runat="server" />
+    <input type="button" id="btnAuthorizeOpenFlyout" runat="server" />
+    <input type="button" id="btnRechazar" runat="server" />
+    <input type="button" id="btnHojaCalculo" runat="server" />
+    <input type="button" id="btnManifestacionValor" runat="server" />
+    <input type="button" id="btnComplemento" runat="server" />
+    <input type="button" id="btnDocument" runat="server" />
+    <input type="button" id="btnRemesaSimplificada" runat="server" />
+    <input type="button" id="btnSimplified" runat="server" />
+    <input type="button" id="btnPAA" runat="server" />
+    <asp:Button ID="btnRelacionDocumentos" runat="server" />
+    <uc:SupplyTrackURLDocument ID="btnInegi" runat="server" />
+    <input type="button" id="btnEliminarPrepedimento" runat="server" />
+    <asp:Button ID="btnClosePedimento" runat="server" OnClick="CerrarPedimento_Click" />
+    <asp:Button ID="btnOpenPedimento" runat="server" />
+    <asp:Button ID="btnSTCBPedimentoCompleto" runat="server" OnClick="btnSTCBPedimentoCompleto_Click" />
+    <asp:Button ID="btnSTCBPedimentoConsolidado" runat="server" OnClick="btnSTCBPedimentoConsolidado_Click" />
+    <input type="button" id="btnPagarPedimento" runat="server" />
+    <input type="button" id="btnModularPedimento" runat="server" OnServerClick="btnModular_OnClick" CausesValidation="false" />
+    <asp:Button ID="btnEditarProveedorCompradorDestinatario" runat="server" />
+    <asp:Label ID="lblError" runat="server" />
+    <input type="hidden" id="txtIdPrepedimento" runat="server" />
+    <input type="hidden" id="hdConsolidado" runat="server" />
+    <input type="hidden" id="hdnOldFrac" runat="server" />
+    <table><tr><td id="tdCeldaDer" runat="server"></td></tr></table>
+    <dramflyo:Flyout ID="foComments" runat="server" />
+    <asp:TextBox ID="txtAuthorizedComments" runat="server" />
+    <dramflyo:Flyout ID="Flyout1" runat="server" />
+    <asp:TextBox ID="txtComments" runat="server" />
+    <asp:RequiredFieldValidator ID="vldTxtComents" runat="server" ControlToValidate="txtComments" />
+    <asp:Button ID="btnAuthorizeNotClosed" runat="server" />
+    <asp:Button ID="btnAutorizar" runat="server" OnClick="btnAutorizar_Click" />
+    <dramwind:Dialog ID="dlgPagoPedimento" runat="server" />
+    <asp:TextBox ID="txtFirmaPago" runat="server" />
+    <asp:RegularExpressionValidator ID="REGEXFirmaPago" runat="server" ControlToValidate="txtFirmaPago" ValidationExpression=".*" />
+    <asp:TextBox ID="txtFechaModulacion" runat="server" />
+    <dramcale:Calendar ID="calModulacionDate" runat="server" DatePickerMode="true" TextBoxId="txtFechaModulacion" />
+    <ajax:MaskedEditExtender ID="meeModulacionDate" runat="server" TargetControlID="txtFechaModulacion" Mask="99/99/9999" MaskType="Date" />
+    <ajax:MaskedEditValidator ID="mevModulacionDate" runat="server" ControlExtender="meeModulacionDate" ControlToValidate="txtFechaModulacion" />
+    <asp:Button ID="btnContinuarFP" runat="server" OnClick="btnContinuarFP_Click" />
+    <dramwind:Dialog ID="dlgIncompleteDocumentation" runat="server" />
+    <asp:UpdatePanel ID="upnlIncompleteDocumentation" runat="server" UpdateMode="Conditional"><ContentTemplate></ContentTemplate></asp:UpdatePanel>
+    <asp:Button ID="btnAcceptToClose" runat="server" />
+    <asp:Button ID="btnCancelToClose" runat="server" />
+    <dramwind:Dialog ID="dlgTopeFraccionAutorizada" runat="server" />
+    <asp:UpdatePanel ID="UpdatePanel1" runat="server" UpdateMode="Conditional"><ContentTemplate></ContentTemplate></asp:UpdatePanel>
+    <asp:Button ID="Button1" runat="server" />
+    <asp:Button ID="Button2" runat="server" />
+    <dramwind:Dialog ID="rectificarPanel" runat="server" />
+    <asp:Label ID="lblMessageStatusRectificacion" runat="server" />
+    <asp:Button ID="btnUpdateRectificacion" runat="server" />
+    <input type="button" id="btnCancelRectificacion" runat="server" />
+    <dramwind:Dialog ID="dlgCalcularContribucion" runat="server" />
+    <asp:Label ID="Label1" runat="server" />
+    <asp:Button ID="Button3" runat="server" />
+    <dramwind:Dialog ID="dlgAvisoCalculoMayorUnDia" runat="server" />
+    <asp:Label ID="Label2" runat="server" />
+    <asp:Button ID="Button5" runat="server" />
+    <input type="button" id="Button6" runat="server" />
+    <dramwind:Dialog ID="dlgConfirmSendSAAIM3" runat="server" />
+    <asp:Label ID="lblMessageConfirmSendSAAIM3" runat="server" />
+    <asp:Button ID="btnConfirmSendSAAIM3" runat="server" OnClick="btnConfirmSendSAAIM3_Click" />
+    <input type="button" id="btnCancelSendSAAIM3" runat="server" />
+    <dramwind:Dialog ID="dlgConfirmDesistPedimento" runat="server" />
+    <asp:Label ID="lblMessageConfirmDesistPedimento" runat="server" />
+    <asp:Button ID="btnConfirmDesistPedimento" runat="server" OnClick="btnConfirmDesistPedimento_Click" />
+    <input type="button" id="Button4" runat="server" />
+    <dramwind:Dialog ID="dlgConfirmSignatureDelete" runat="server" />
+    <asp:Label ID="Label3" runat="server" />
+    <asp:Button ID="Button7" runat="server" OnClick="btnConfirmSignatureDelete_Click" />
+    <input type="button" id="Button8" runat="server" />
+    <dramwind:Dialog ID="dlgConfirmPaymentRequisition" runat="server" />
+    <asp:Label ID="dlgMsgConfirmPaymentRequisition" runat="server" />
+    <asp:Button ID="btnConfirmPaymentRequisition" runat="server" OnClick="btnConfirmPaymentRequisition_Click" />
+    <input type="button" id="btnCancelPaymentRequsition" runat="server" />
+    <dramwind:Dialog ID="dlgRemesaComments" runat="server" />
+    <asp:Label ID="lblNumeroRemesa_dlg" runat="server" />
+    <asp:TextBox ID="txtCommentRemesa" runat="server" />
+    <asp:HiddenField ID="hdnIdRemesaComment" runat="server" />
+    <asp:Button ID="btnAplyRemesaComment" runat="server" OnClick="btnAplyRemesaComment_Click" />
+    <input type="button" id="btnCancelRemesaComment" runat="server" />
+    <dramwind:Dialog ID="dlgPrevalidatorCode" runat="server" />
+    <asp:Label ID="Label4" runat="server" />
+    <asp:TextBox ID="txtPrevalidatorCode" runat="server" />
+    <asp:RequiredFieldValidator ID="reqtxtPrevalidatorCode" runat="server" ControlToValidate="txtPrevalidatorCode" />
+    <asp:Button ID="btnGeneratePrevalidatorCode" runat="server" />
+    <asp:Button ID="btnClosedlgPrevalidatorCode" runat="server" />
+    <dramwind:Dialog ID="dlgConfirmModulatePedimento" runat="server" />
+    <asp:Label ID="ModulatePedimentoMsg" runat="server" />
+    <asp:HiddenField ID="hdnIdInvoiceTemplateDlg" runat="server" />
+    <asp:TextBox ID="txtFechaModulacion2" runat="server" />
+    <dramcale:Calendar ID="calFechaModulacion2" runat="server" DatePickerMode="true" TextBoxId="txtFechaModulacion2" />
+    <ajax:MaskedEditExtender ID="meeModulacionDate2" runat="server" TargetControlID="txtFechaModulacion2" Mask="99/99/9999" MaskType="Date" />
+    <ajax:MaskedEditValidator ID="mevModulacionDate2" runat="server" ControlExtender="meeModulacionDate2" ControlToValidate="txtFechaModulacion2" />
+    <asp:Button ID="btnYesPedimento" runat="server" OnClick="btnYesPedimento_Click" />
+    <input type="button" id="btnNoPedimento" runat="server" OnServerClick="btnNoPedimento_Click" CausesValidation="false" />
+    <dramwind:Dialog ID="dlgGeneratePaymentRequesition" runat="server" />
+    <asp:Label ID="lblCuentasBancarias" runat="server" />
+    <asp:DropDownList ID="ddlCuentasBancarias" runat="server" />
+    <asp:CompareValidator ID="compDdlCuentasBancarias" runat="server" ControlToValidate="ddlCuentasBancarias" Operator="DataTypeCheck" Type="String" />
+    <asp:Button ID="btnAceptarPaymentRequisition" runat="server" />
+    <asp:Button ID="btnCancelarPaymentRequisition" runat="server" />
+    <dramwind:Dialog ID="dlgEditarEntidad" runat="server" />
+    <asp:Label ID="lblEditarEntidadRazonSocial" runat="server" />
+    <asp:TextBox ID="txtEditarEntidadRazonSocial" runat="server" />
+    <asp:RequiredFieldValidator ID="RequiredFieldValidator1" runat="server" ControlToValidate="txtPrevalidatorCode" />
+    <asp:Label ID="lblEditarEntidadNumeroEntidad" runat="server" />
+    <asp:TextBox ID="txtEditarEntidadNumeroEntidad" runat="server" />
+    <asp:RequiredFieldValidator ID="RequiredFieldValidator7" runat="server" ControlToValidate="txtPrevalidatorCode" />
+    <asp:Label ID="lblEditarEntidadRFC" runat="server" />
+    <asp:TextBox ID="txtEditarEntidadRFC" runat="server" />
+    <table><tr id="trEditarEntidadCurp" runat="server"><td></td></tr></table>
+    <asp:Label ID="lblEditarEntidadCurp" runat="server" />
+    <asp:TextBox ID="txtEditarEntidadCurp" runat="server" />
+    <table><tr id="trEditarEntidadDomicilio" runat="server"><td></td></tr></table>
+    <asp:Label ID="lblEditarEntidadDireccion" runat="server" />
+    <asp:TextBox ID="txtEditarEntidadDireccion" runat="server" />
+    <asp:RequiredFieldValidator ID="RequiredFieldValidator2" runat="server" ControlToValidate="txtPrevalidatorCode" />
+    <table><tr id="trEditarEntidadStreet" runat="server"><td></td></tr></table>
+    <asp:Label ID="lblEditarEntidadStreet" runat="server" />
+    <asp:TextBox ID="txtEditarEntidadStreet" runat="server" />
+    <asp:RequiredFieldValidator ID="RequiredFieldValidator3" runat="server" ControlToValidate="txtPrevalidatorCode" />
+    <table><tr id="trEditarEntidadExtNumber" runat="server"><td></td></tr></table>
+    <asp:Label ID="lblEditarEntidadExtNumber" runat="server" />
+    <asp:TextBox ID="txtEditarEntidadExtNumber" runat="server" />
+    <table><tr id="trEditarEntidadIntNumber" runat="server"><td></td></tr></table>
+    <asp:Label ID="lblEditarEntidadIntNumber" runat="server" />
+    <asp:TextBox ID="txtEditarEntidadIntNumber" runat="server" />
+    <table><tr id="trEditarEntidadNeighborhood" runat="server"><td></td></tr></table>
+    <asp:Label ID="lblEditarEntidadNeighborhood" runat="server" />
+    <asp:TextBox ID="txtEditarEntidadNeighborhood" runat="server" />
+    <asp:Label ID="lblEditarEntidadTelefono" runat="server" />
+    <asp:TextBox ID="txtEditarEntidadTelefono" runat="server" />
+    <asp:RequiredFieldValidator ID="RequiredFieldValidator6" runat="server" ControlToValidate="txtPrevalidatorCode" />
+    <asp:Label ID="lblEditarEntidadContacto" runat="server" />
+    <asp:TextBox ID="txtEditarEntidadContacto" runat="server" />
+    <asp:Label ID="lblEditarEntidadEmail" runat="server" />
+    <asp:TextBox ID="txtEditarEntidadEmail" runat="server" />
+    <asp:RequiredFieldValidator ID="RequiredFieldValidator8" runat="server" ControlToValidate="txtPrevalidatorCode" />
+    <asp:Label ID="lblEditarEntidadIdPais" runat="server" />
+    <asp:DropDownList ID="dropEditarEntidadIdPais" runat="server" AutoPostBack="true" OnSelectedIndexChanged="dropEntidadIdPais_SelectedIndexChanged" />
+    <asp:Label ID="lblEditarEntidadIdEstado" runat="server" />
+    <asp:DropDownList ID="dropEditarEntidadIdEstado" runat="server" AutoPostBack="true" OnSelectedIndexChanged="dropEntidadIdEstado_SelectedIndexChanged" />
+    <asp:Label ID="lblEditarEntidadIdCiudad" runat="server" />
+    <asp:DropDownList ID="dropEditarEntidadIdCiudad" runat="server" />
+    <asp:Button ID="btnEditarEntidadAceptar" runat="server" OnClick="btnEditarEntidadAceptar_OnClick" />
+    <asp:Button ID="btnEditarEntidadCancelar" runat="server" OnClick="btnEditarEntidadCancelar_OnClick" />
+    <dramwind:Dialog ID="dlgEditarUbicacion" runat="server" />
+    <asp:Label ID="lblEditarUbicacionNumeroUbicacion" runat="server" />
+    <asp:TextBox ID="txtEditarUbicacionNumeroUbicacion" runat="server" />
+    <asp:Label ID="lblEditarUbicacionTipoUbicacion" runat="server" />
+    <asp:TextBox ID="txtEditarUbicacionTipoUbicacion" runat="server" />
+    <asp:Label ID="lblEditarUbicacionDescripcion" runat="server" />
+    <asp:TextBox ID="txtEditarUbicacionDescripcion" runat="server" />
+    <asp:Label ID="lblEditarUbicacionDireccion" runat="server" />
+    <asp:TextBox ID="txtEditarUbicacionDireccion" runat="server" />
+    <asp:Label ID="lblEditarUbicacionCP" runat="server" />
+    <asp:TextBox ID="txtEditarUbicacionCP" runat="server" />
+    <asp:Label ID="lblEditarUbicacionIdPais" runat="server" />
+    <asp:DropDownList ID="dropEditarUbicacionIdPais" runat="server" AutoPostBack="true" OnSelectedIndexChanged="dropUbicacionIdPais_SelectedIndexChanged" />
+    <asp:Label ID="lblEditarUbicacionIdEstado" runat="server" />
+    <asp:DropDownList ID="dropEditarUbicacionIdEstado" runat="server" AutoPostBack="true" OnSelectedIndexChanged="dropUbicacionIdEstado_SelectedIndexChanged" />
+    <asp:Label ID="lblEditarUbicacionIdCiudad" runat="server" />
+    <asp:DropDownList ID="dropEditarUbicacionIdCiudad" runat="server" />
+    <asp:Button ID="btnEditarUbicacionAceptar" runat="server" OnClick="btnEditarUbicacionAceptar_OnClick" />
+    <asp:Button ID="btnEditarUbicacionCancelar" runat="server" OnClick="btnEditarUbicacionCancelar_OnClick" />
+    <dramwind:Dialog ID="PrevalidatorCodeDesist" runat="server" />
+    <asp:Label ID="lblPVDCD" runat="server" />
+    <asp:TextBox ID="txtPVDCDDesist" runat="server" />
+    <asp:RequiredFieldValidator ID="RequiredFieldValidator4" runat="server" ControlToValidate="txtPrevalidatorCode" />
+    <asp:Button ID="btnGenPVDCD" runat="server" />
+    <asp:Button ID="btnClosePV" runat="server" />
+    <dramwind:Dialog ID="dlgElectSigDel" runat="server" />
+    <asp:Label ID="lblPrevCod" runat="server" />
+    <asp:TextBox ID="txtPrevCod" runat="server" />
+    <asp:RequiredFieldValidator ID="RequiredFieldValidator5" runat="server" ControlToValidate="txtPrevalidatorCode" />
+    <asp:Button ID="Button11" runat="server" />
+    <asp:Button ID="Button12" runat="server" />
+    <asp:UpdatePanel ID="udpDlgAgente" runat="server" UpdateMode="Conditional"><ContentTemplate></ContentTemplate></asp:UpdatePanel>
+    <dramwind:Dialog ID="dlgEditarAgente" runat="server" />
+    <asp:Label ID="lblEditarAgenteNombre" runat="server" />
+    <asp:TextBox ID="txtEditarAgenteNombre" runat="server" />
+    <asp:Label ID="lblEditarAgenteRFC" runat="server" />
+    <asp:TextBox ID="txtEditarAgenteRFC" runat="server" />
+    <asp:Label ID="lblEditarAgenteCURP" runat="server" />
+    <asp:TextBox ID="txtEditarAgenteCURP" runat="server" />
+    <asp:Button ID="btnEditarAgenteAceptar" runat="server" OnClick="btnEditarAgenteAceptar_OnClick" />
+    <asp:Button ID="btnEditarAgenteCancelarr" runat="server" OnClick="btnEditarAgenteCancelar_OnClick" />
+    <dramwind:Dialog ID="dlgBrandsNumbersBulks" runat="server" />
+    <asp:Label ID="lblNumeroRemesa_dlgBNB" runat="server" />
+    <asp:TextBox ID="txtBrandsNumbersBulks" runat="server" />
+    <asp:HiddenField ID="hdnIdRemesaBNB" runat="server" />
+    <asp:Button ID="btnAplyRemesaBNB" runat="server" OnClick="btnAplyRemesaBNB_Click" />
+    <input type="button" id="btnCancelRemesaBNB" runat="server" />
+    <dramwind:Dialog ID="dlgEditHeaderValues" runat="server" />
+    <asp:Label ID="lblEditCommercialValue" runat="server" />
+    <asp:TextBox ID="txtEditCommercialValue" runat="server" />
+    <asp:HiddenField ID="hdnEditCommercialValue" runat="server" />
+    <asp:RequiredFieldValidator ID="rfvEditCommercialValue" runat="server" ControlToValidate="txtEditCommercialValue" />
+    <asp:CompareValidator ID="cvEditCommercialValue" runat="server" ControlToValidate="txtEditCommercialValue" Operator="DataTypeCheck" Type="String" />
+    <asp:Label ID="lblEditCustomsValue" runat="server" />
+    <asp:TextBox ID="txtEditCustomsValue" runat="server" />
+    <asp:HiddenField ID="hdnEditCustomsValue" runat="server" />
+    <asp:RequiredFieldValidator ID="rfvEditCustomsValue" runat="server" ControlToValidate="txtEditCustomsValue" />
+    <asp:CompareValidator ID="cvEditCustomsValue" runat="server" ControlToValidate="txtEditCustomsValue" Operator="DataTypeCheck" Type="String" />
+    <asp:Label ID="lblEditUSDValue" runat="server" />
+    <asp:TextBox ID="txtEditUSDValue" runat="server" />
+    <asp:HiddenField ID="hdnEditUSDValue" runat="server" />
+    <asp:RequiredFieldValidator ID="rfvEditUSDValue" runat="server" ControlToValidate="txtEditUSDValue" />
+    <asp:CompareValidator ID="cvEditUSDValue" runat="server" ControlToValidate="txtEditUSDValue" Operator="DataTypeCheck" Type="String" />
+    <asp:Button ID="btnAcceptEditHeader" runat="server" OnClick="btnAcceptEditHeader_Click" />
+    <asp:Button ID="btnCancelEditHeader" runat="server" />
+    <asp:Button ID="btnResetHeader" runat="server" OnClick="btnResetHeader_Click" />
+    <asp:UpdatePanel ID="UpdTrackingNumber" runat="server" UpdateMode="Conditional"><ContentTemplate></ContentTemplate></asp:UpdatePanel>
+    <dramwind:Dialog ID="dlgTrackingNumber" runat="server" />
+    <asp:GridView ID="grdTrackingNumber" runat="server" AutoGenerateColumns="false" ShowFooter="true" DataKeyNames="IdTrackingNumberXPedimento" OnRowDeleting="grdTrackingNumber_RowDeleting" OnRowEditing="grdTrackingNumber_RowEditing" OnRowCancelingEdit="grdTrackingNumber_RowCancelingEdit" OnRowUpdating="grdTrackingNumber_RowUpdating">
+      <Columns>
+        <asp:TemplateField><ItemTemplate><asp:Label ID="grdlblTrackingType" runat="server" Text='<%# Eval("TrackingType") %>' /></ItemTemplate>
+          <EditItemTemplate><asp:DropDownList ID="ddlTrackingTypeDlgE" runat="server" /></EditItemTemplate><FooterTemplate><asp:DropDownList ID="ddlTrackingTypeDlg" runat="server" /></FooterTemplate></asp:TemplateField>
+        <asp:TemplateField><ItemTemplate><asp:Label ID="grdlblTrackingNumber" runat="server" Text='<%# Eval("TrackingNumber") %>' /></ItemTemplate>
+          <EditItemTemplate><asp:TextBox ID="grdtxtTrackingNumberE" runat="server" /></EditItemTemplate><FooterTemplate><asp:TextBox ID="grdtxtTrackingNumber" runat="server" /></FooterTemplate></asp:TemplateField>
+        <asp:TemplateField><ItemTemplate><asp:Button ID="btnEditTrackingNumber" runat="server" CommandName="Edit" /><asp:Button ID="btnDeleteTrackingNumber" runat="server" CommandName="Delete" /></ItemTemplate>
+          <EditItemTemplate><asp:Button ID="btnUpdateTrackingNumber" runat="server" CommandName="Update" /><asp:Button ID="btnCancelTrackingNumber" runat="server" CommandName="Cancel" /></EditItemTemplate>
+          <FooterTemplate><asp:Button ID="btnAddTrackingNumber" runat="server" OnClick="btnAddTrackingNumber_Click" /></FooterTemplate></asp:TemplateField>
+      </Columns>
+    </asp:GridView>
+    <asp:UpdatePanel ID="UpdEmbarques" runat="server" UpdateMode="Conditional"><ContentTemplate></ContentTemplate></asp:UpdatePanel>
+    <dramwind:Dialog ID="dlgEmbarques" runat="server" />
+    <asp:HiddenField ID="hdnGrdIdDetallePrepedimento" runat="server" />
+    <asp:HiddenField ID="hdnShowDlgEmbarque" runat="server" />
+    <asp:GridView ID="grdEmbarques" runat="server" AutoGenerateColumns="true" />
+    <asp:Button ID="btnAplicarEmbarques" runat="server" OnClick="btnAplicarEmbarques_OnClick" />
+    <dramwind:Dialog ID="dlgEmbarquesRemesas" runat="server" />
+    <asp:UpdatePanel ID="UpdEmbarquesRemesas" runat="server" UpdateMode="Conditional"><ContentTemplate></ContentTemplate></asp:UpdatePanel>
+    <asp:HiddenField ID="hdnIdRemesaEmbarques" runat="server" />
+    <asp:GridView ID="grdEmbarquesRemesas" runat="server" AutoGenerateColumns="true" />
+    <asp:Button ID="btnAplicarEmbarquesRemesas" runat="server" OnClick="btnAplicarEmbarquesRemesas_OnClick" />
+    <asp:UpdatePanel ID="UpdShipments" runat="server" UpdateMode="Conditional"><ContentTemplate></ContentTemplate></asp:UpdatePanel>
+    <dramwind:Dialog ID="dlgShipments" runat="server" />
+    <asp:Label ID="Label5" runat="server" />
+    <asp:HiddenField ID="hdnShowDlgShipments" runat="server" />
+    <asp:GridView ID="grdShipments" runat="server" AutoGenerateColumns="true" OnSelectedIndexChanged="grdShipments_SelectedIndexChanged" OnRowDataBound="grdShipments_RowDataBound" />
+    <asp:CompareValidator ID="comFechaPago" runat="server" ControlToValidate="txtFechaPago" Operator="DataTypeCheck" Type="String" />
+    <asp:Label ID="lblSeparacion" runat="server" />
+<script type="text/javascript">
+var prepedimentoSaved = {};
+function prepedimentoFraccion(index) { return document.querySelectorAll('input[id$="txtFraccion"]')[index]; }
+function GuardarValor(index) { prepedimentoSaved[index] = prepedimentoFraccion(index).value; }
+function CambiarFraccion(fraccion, index, idPartida, idPais) {
+    var box = prepedimentoFraccion(index);
+    if (!/^\d+$/.test(box.value)) box.value = prepedimentoSaved[index] || fraccion;
+}
+function ObtenerValDdl(combo) { prepedimentoSaved[combo.id] = combo.value; }
+function ValidateChangeCmb(combo, id, index, method) {
+    if (/cmbPaises$/.test(combo.id))
+        stPageMethod('cambiarPaisOrigen', { IdParte: id, IdPais: combo.value }, function () { });
+    else
+        stPageMethod('cambiarMetodoValoracion', { IdParteXProveedor: id, IdCatalogo: combo.value }, function () { });
+}
+function ValidateChangeHeaderValorationCmb() {
+    var combos = document.querySelectorAll('select[id$="cmbMetodoValoracion"]');
+    for (var i = 1; i < combos.length; i++) combos[i].value = combos[0].value;
+}
+function ValidateChangeHeaderNoPermision() { return false; }
+</script>
+</asp:Content>
