@@ -45,7 +45,7 @@
             <asp:TemplateColumn><ItemTemplate><asp:CheckBox ID="chkEliminar" runat="server" /></ItemTemplate></asp:TemplateColumn>
         </Columns>
     </asp:DataGrid>
-    <asp:Button ID="btnPatentes" runat="server" OnClientClick="window.open('AgregarPatentes.aspx?IdEntidad=' + document.getElementById('ctl00_ContentPlaceHolder1_txtIdEntidad').value, '_blank', 'width=800,height=600,scrollbars=yes,resizable=yes'); return false;" />
+    <asp:Button ID="btnPatentes" runat="server" OnClientClick="window.open('AgregarPatentes.aspx?IdEntidad=' + document.getElementById('txtIdEntidad').value, '_blank', 'width=800,height=600,scrollbars=yes,resizable=yes'); return false;" />
     <asp:Button ID="btnDeletePat" runat="server" OnClick="btnDelete_Click" />
     <asp:Label ID="lblMensaje" runat="server" />
 </form>
