@@ -276,6 +276,13 @@ INSERT IGNORE INTO GT_FraccionesXSectoresEsp (IdFraccionesXSectoresEsp, IdFracci
 INSERT IGNORE INTO DODADetail (IdDODADetail, IdDODA, DTANIU, PedimentNumber, RemesaNumber) VALUES
   (70701, 70701, NULL, '26 24 3421 6000101', '1'),
   (70702, 70701, NULL, '26 24 3421 6000101', '2');
+-- their DODA, by rail (transport type 225, which with 311 is the one Pag_DODA offers the NIU of its lines for: its NIU
+-- link opens Pop_AddNIU, Pag_AddNIU's markup)
+INSERT IGNORE INTO GT_Catalogos (IdCatalogo, IdDominio, Codigo, Nombre, Name, Descripcion, Description) VALUES
+  (225, 3, 'F', 'Ferroviario', 'Rail', 'Transporte ferroviario', 'Rail freight');
+INSERT IGNORE INTO ST_DODA (IdDoda, IdCompany, TransactionNumber, IdRFCFirma, TransporteID, CAAT, FastID, NumeroGafeteUnico,
+  OperationType, IdStatusML, IdPatent, IdCustoms, IdSection, IdCarrier, NumeroPedimento, CreatedBy, FechaEmision, IdTransportType) VALUES
+  (70701, 1, 'TX-DODA-70701', 401, 'TX-RAIL01', 'CAAT902', 'FAST70701', 'GAF70701', 1, 1, 1, 9, 1, 902, '6000101', 'admin', '2026-03-02', 225);
 
 DELIMITER //
 -- clsPartes.ConsultarPartesFraccion (PartesFraccion): the company's parts with their fraction of the country (NULL:

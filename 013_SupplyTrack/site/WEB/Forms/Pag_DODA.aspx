@@ -92,7 +92,7 @@
     <asp:UpdatePanel ID="udpButtons" runat="server" UpdateMode="Conditional"><ContentTemplate></ContentTemplate></asp:UpdatePanel>
     <asp:Panel ID="Panel3" runat="server" />
     <asp:LinkButton ID="alinkPedimentosUSA" runat="server" OnClick="alinkPedimentosUSA_Click" />
-    <asp:LinkButton ID="aLinkNIU" runat="server" OnClick="aLinkNIU_Click" />
+    <asp:LinkButton ID="aLinkNIU" runat="server" Text="NIU" OnClick="aLinkNIU_Click" />
     <asp:Panel ID="Panel4" runat="server" />
     <asp:Button ID="btnDownloadLayout" runat="server" OnClick="btnDownloadLayout_Click" />
     <asp:Button ID="btnSave" runat="server" OnClick="btnSave_Click" />
