@@ -211,7 +211,7 @@
     <input type="button" id="Button4" runat="server" />
     <asp:Label ID="lblAnticipos" runat="server" />
     <asp:TextBox ID="txtAdvances" runat="server" />
-    <input type="button" id="btnAnticipo" runat="server" />
+    <input type="button" id="btnAnticipo" runat="server" onclick="OpenWindowAddAdvances()" />
     <asp:Label ID="lblValorSeguros" runat="server" />
     <asp:TextBox ID="txtValorSeguros" runat="server" />
     <asp:Label ID="lblMonedaValorSeguros" runat="server" />

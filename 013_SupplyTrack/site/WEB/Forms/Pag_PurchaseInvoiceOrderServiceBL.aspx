@@ -167,7 +167,7 @@
     <input type="button" id="btnRetentions" runat="server" />
     <asp:Label ID="lblAdvances" runat="server" />
     <asp:TextBox ID="txtAdvances" runat="server" />
-    <input type="button" id="btnAddAdvances" runat="server" />
+    <input type="button" id="btnAddAdvances" runat="server" onclick="OpenWindowAddAdvances()" />
     <asp:RequiredFieldValidator ID="vldAdvances" runat="server" ControlToValidate="txtAdvances" />
     <asp:RegularExpressionValidator ID="revAdvances" runat="server" ControlToValidate="txtAdvances" ValidationExpression=".*" />
     <asp:Label ID="lblInfoTotalValue" runat="server" />

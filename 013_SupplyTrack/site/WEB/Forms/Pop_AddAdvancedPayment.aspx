@@ -44,7 +44,8 @@
     <asp:Button ID="btnApply" runat="server" />
 <script type="text/javascript">
 function ApplyAdvancedPayment() {
-    var target = window.opener && window.opener.document.getElementById(new URLSearchParams(location.search).get('controlClientId'));
+    var doc = window.opener && window.opener.document;
+    var target = doc && (doc.getElementById(new URLSearchParams(location.search).get('controlClientId')) || doc.querySelector('[id$="txtAdvances"]'));
     if (target) target.value = document.querySelector('[id$="lblTotalAdvancedPayment"]').innerHTML;
     window.close();
 }
