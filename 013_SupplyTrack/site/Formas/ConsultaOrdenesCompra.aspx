@@ -118,8 +118,5 @@ function radioButtonListOnClick() {
 </script>
 <script type="text/javascript">
 var ConsultaOrdenesCompra = { txtProveedor: document.getElementById('<%= txtProveedor.ClientID %>') };
-function PopwinPartes(query, width, height) { window.open('ConsultarParteOC.aspx?' + query, 'Partes', 'width=' + width + ',height=' + height + ',scrollbars=yes,resizable=yes'); }
-function PopwinUnidadN(query, width, height) { window.open('ConsultarUnidadN.aspx?' + query, 'UnidadN', 'width=' + width + ',height=' + height + ',scrollbars=yes,resizable=yes'); }
-function PopwinOC(query, width, height) { window.open('ConsultaFacturaOC.aspx?' + query, 'OrdenCompra', 'width=' + width + ',height=' + height + ',scrollbars=yes,resizable=yes'); }
 </script>
 </asp:Content>

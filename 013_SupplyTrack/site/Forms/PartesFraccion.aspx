@@ -5,9 +5,7 @@
 <!DOCTYPE html>
 <html>
 <head runat="server"><title></title>
-<script type="text/javascript">
-function PopwinPartes(query, width, height) { window.open('../Formas/ConsultarParteOC.aspx?' + query, 'Partes', 'width=' + width + ',height=' + height + ',scrollbars=yes,resizable=yes'); }
-</script>
+<script src="../WEB/Resources/Scripts/SupplyTrack.js" type="text/javascript"></script>
 </head>
 <body>
 <form id="Form1" runat="server">

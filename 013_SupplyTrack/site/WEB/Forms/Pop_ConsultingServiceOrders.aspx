@@ -118,8 +118,6 @@
     <asp:Button ID="btnApply" runat="server" OnClick="btnApply_Click" />
 <script type="text/javascript">
 var ConsultaOrdenesCompra = { txtProveedor: document.getElementById('<%= txtProveedor.ClientID %>') };
-function PopwinPartes(query, width, height) { window.open('../../Formas/ConsultarParteOC.aspx?' + query, 'Partes', 'width=' + width + ',height=' + height + ',scrollbars=yes,resizable=yes'); }
-function PopwinUnidadN(query, width, height) { window.open('../../Formas/ConsultarUnidadN.aspx?' + query, 'UnidadN', 'width=' + width + ',height=' + height + ',scrollbars=yes,resizable=yes'); }
 function OpenSuppliers(values) {
     var parts = values.split(',');
     window.open('../../Formas/Entidades.aspx?Tipo=P&ActCatalogo=1&Funcion=ConsultarEntidad1&NumeroEntidad=' + parts[0] + '&OcultarCampos=Si&CtlRetorno=' + parts[1], null, 'width=800,height=400,location=no,menubar=no,status=yes,toolbar=no,scrollbars=yes,resizable=yes');

@@ -9,6 +9,14 @@ function searchSupplyTrackObject(url, windowName, width, height) {
 function stControl(c) { return typeof c == 'string' ? document.getElementById(c) || document.querySelector('[id$="' + c + '"]') : c; }
 function stOpenWindow(url, width, height) { return window.open(url, '_blank', 'location=0,status=0,scrollbars=1,menubar=0,resizable=1,toolbar=0,width=' + (width || 800) + ',height=' + (height || 600)); }
 function stRefreshOpener() { if (window.opener && !window.opener.closed) window.opener.__doPostBack('', ''); window.close(); }
+// The searches that take the opener's boxes named by the query (Ctl, Ctl2) and the filters typed there: parts, units and
+// purchase orders (ConsultaOrdenesCompra, PartesFraccion, Pop_ConsultingServiceOrders), under Formas/ of the site, whose
+// root is the folder above WEB/Resources/Scripts, where this file stands.
+var stSiteRoot = (function () { var s = document.currentScript; return s ? s.src.replace(/WEB\/Resources\/Scripts\/SupplyTrack\.js.*$/i, '') : '/'; })();
+function stPopwin(page, name, query, width, height) { window.open(stSiteRoot + 'Formas/' + page + '?' + query, name, 'width=' + width + ',height=' + height + ',scrollbars=yes,resizable=yes'); }
+function PopwinPartes(query, width, height) { stPopwin('ConsultarParteOC.aspx', 'Partes', query, width, height); }
+function PopwinUnidadN(query, width, height) { stPopwin('ConsultarUnidadN.aspx', 'UnidadN', query, width, height); }
+function PopwinOC(query, width, height) { stPopwin('ConsultaFacturaOC.aspx', 'OrdenCompra', query, width, height); }
 function Formato() {
     var grids = document.querySelectorAll('table[id*="grd"]');
     for (var i = 0; i < grids.length; i++) {
