@@ -1,0 +1,83 @@
+<%@ Page Language="C#" AutoEventWireup="true" MasterPageFile="~/Masters/MasterDefault.master" Inherits="SupplyTrack.WEB.Forms.Pag_FIELXUsuario" %>
+<%@ Register TagPrefix="dtwin" Namespace="DrameTec.Window" Assembly="DrameTec" %>
+<%-- Pop_ConfigurarArchivosSAT: the SAT settings button of the customs broker assignment (Pag_AsignarAgenteAduanal,
+     ?PopUp=Pop) opens the SAT files of the signed-in user, the job of Pag_FIELXUsuario, whose class this markup binds: the
+     user's FIELs (RFC, name, key and certificate files, their passwords) and the RFCs each consults (right 1765), in the
+     popup master. --%>
+<asp:Content ID="Content1" ContentPlaceHolderID="ContentPlaceHolder1" runat="server">
+    <asp:ScriptManager ID="ScriptManager1" runat="server" />
+    <asp:HiddenField ID="hdfIdFIEL" runat="server" />
+    <asp:HiddenField ID="hdfPassword" runat="server" />
+    <asp:HiddenField ID="hdfPasswordCeic" runat="server" />
+    <input type="hidden" id="hdnCleared" runat="server" />
+    <asp:Label ID="lblTitle" runat="server" />
+    <asp:Button ID="btnNew" runat="server" OnClick="btnNew_OnClick" CausesValidation="false" />
+    <asp:Button ID="btnClearFields" runat="server" OnClick="btnClearFields_OnClick" CausesValidation="false" />
+    <table>
+        <tr><td><asp:Label ID="lblRFC" runat="server" AssociatedControlID="txtRFC" /></td>
+            <td><asp:TextBox ID="txtRFC" runat="server" /><asp:RequiredFieldValidator ID="rfvRFC" runat="server" ControlToValidate="txtRFC" Text="*" /></td></tr>
+        <tr><td><asp:Label ID="lblName" runat="server" AssociatedControlID="txtName" /></td>
+            <td><asp:TextBox ID="txtName" runat="server" /><asp:RequiredFieldValidator ID="rfvName" runat="server" ControlToValidate="txtName" Text="*" /></td></tr>
+        <tr><td><asp:Label ID="lblPrivateKey" runat="server" /></td>
+            <td><asp:FileUpload ID="UploadKeyFile" runat="server" />
+                <asp:RegularExpressionValidator ID="RegularExpressionValidator1" runat="server" ControlToValidate="UploadKeyFile" ValidationExpression="^.+\.(key|KEY)$" Text="*" />
+                <asp:RequiredFieldValidator ID="rfvKeyFile" runat="server" ControlToValidate="UploadKeyFile" Text="*" />
+                <asp:Label ID="lblKeyFile" runat="server" /><asp:Label ID="lblVKeyFile" runat="server" /></td></tr>
+        <tr><td><asp:Label ID="lblCertificate" runat="server" /></td>
+            <td><asp:FileUpload ID="UploadCertificateFile" runat="server" />
+                <asp:RegularExpressionValidator ID="RegularExpressionValidator2" runat="server" ControlToValidate="UploadCertificateFile" ValidationExpression="^.+\.(cer|CER)$" Text="*" />
+                <asp:RequiredFieldValidator ID="rfvCertificateFile" runat="server" ControlToValidate="UploadCertificateFile" Text="*" />
+                <asp:Label ID="lblCertificateFile" runat="server" /><asp:Label ID="lblVCertificateFile" runat="server" /></td></tr>
+        <tr><td><asp:Label ID="lblPasswordFIEL" runat="server" AssociatedControlID="txtPasswordFIEL" /></td>
+            <td><asp:TextBox ID="txtPasswordFIEL" runat="server" TextMode="Password" /><asp:RequiredFieldValidator ID="rfvPasswordFIEL" runat="server" ControlToValidate="txtPasswordFIEL" Text="*" /></td></tr>
+        <tr><td><asp:Label ID="lblPasswordWS" runat="server" AssociatedControlID="txtPasswordWS" /></td>
+            <td><asp:TextBox ID="txtPasswordWS" runat="server" TextMode="Password" /><asp:RequiredFieldValidator ID="rfvPasswordWS" runat="server" ControlToValidate="txtPasswordWS" Text="*" /></td></tr>
+        <tr><td><asp:Label ID="lblActive" runat="server" AssociatedControlID="chkActive" /></td><td><asp:CheckBox ID="chkActive" runat="server" Checked="true" /></td></tr>
+        <tr><td><asp:Label ID="lblRFCsConsulta" runat="server" /></td>
+            <td><asp:UpdatePanel ID="udpRFCsConsulta" runat="server"><ContentTemplate>
+                <asp:Button ID="btnRFCsConsulta" runat="server" CausesValidation="false" OnClientClick="return false;" />
+            </ContentTemplate></asp:UpdatePanel></td></tr>
+    </table>
+    <asp:Label ID="lblError" runat="server" />
+    <asp:Button ID="btnApply" runat="server" OnClick="btnApply_OnClick" />
+    <table><tr id="Tr1" runat="server"><td>
+        <asp:GridView ID="grdResult" runat="server" AutoGenerateColumns="false" DataKeyNames="IdFIELXUser"
+            OnSelectedIndexChanged="grdResult_SelectedIndexChanged" OnRowDeleting="grdResult_OnRowDeleting">
+            <Columns>
+                <asp:CommandField ShowSelectButton="true" />
+                <asp:BoundField DataField="RFC" />
+                <asp:BoundField DataField="Name" />
+                <asp:BoundField DataField="KeyFileName" />
+                <asp:BoundField DataField="CertificateFileName" />
+                <asp:CheckBoxField DataField="Active" />
+                <asp:CommandField ShowDeleteButton="true" />
+            </Columns>
+        </asp:GridView>
+    </td></tr></table>
+    <dtwin:Dialog ID="dlgRFCs" runat="server" VisibleOnLoad="false">
+        <asp:UpdatePanel ID="UpdatePanelRFCs" runat="server"><ContentTemplate>
+            <asp:GridView ID="grddlgRFC" runat="server" AutoGenerateColumns="false" ShowFooter="true" DataKeyNames="IdFIELXUserRFCConsult"
+                OnRowCommand="grddlgRFC_RowCommand" OnRowDeleting="grddlgRFC_OnRowDeleting" OnRowDataBound="grddlgRFC_RowDataBound">
+                <Columns>
+                    <asp:TemplateField>
+                        <ItemTemplate><%# Eval("RFC") %></ItemTemplate>
+                        <FooterTemplate><asp:TextBox ID="txtdlggrdRFC" runat="server" /></FooterTemplate>
+                    </asp:TemplateField>
+                    <asp:TemplateField>
+                        <ItemTemplate><%# Eval("Nombre") %></ItemTemplate>
+                        <FooterTemplate><asp:TextBox ID="txtdlggrdNombre" runat="server" /></FooterTemplate>
+                    </asp:TemplateField>
+                    <asp:TemplateField>
+                        <FooterTemplate><asp:DropDownList ID="ddldlgRFCsTipoFigura" runat="server" /></FooterTemplate>
+                    </asp:TemplateField>
+                    <asp:TemplateField>
+                        <ItemTemplate><asp:Button ID="btnDeleteRFCConsulta" runat="server" CommandName="Delete" CausesValidation="false" Text="&#10007;" /></ItemTemplate>
+                        <FooterTemplate><asp:Button ID="btnEditRFCConsulta" runat="server" CausesValidation="false" Text="+" OnClientClick="return false;" />
+                            <asp:Button ID="btnCancelRFCConsulta" runat="server" CausesValidation="false" Text="&#8617;" OnClientClick="return false;" />
+                            <asp:Button ID="btnAddRFCConsulta" runat="server" CommandName="AddRFC" CausesValidation="false" Text="&#10003;" /></FooterTemplate>
+                    </asp:TemplateField>
+                </Columns>
+            </asp:GridView>
+        </ContentTemplate></asp:UpdatePanel>
+    </dtwin:Dialog>
+</asp:Content>
