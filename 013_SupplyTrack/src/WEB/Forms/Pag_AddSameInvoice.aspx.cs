@@ -791,7 +791,7 @@ namespace SupplyTrack.WEB.Forms
                 if (!ClientScript.IsClientScriptBlockRegistered("OpenWindowSearchCarrierLocation"))
                     ClientScript.RegisterClientScriptBlock(GetType(), "OpenWindowSearchCarrierLocation", script.OpenPopUpWindow("OpenWindowSearchCarrierLocation", "Pop_SearchCarriers.aspx", btnValidateCarrier.ClientID, txtCarrierLocation.ClientID, 700, 550), true);
                 if (!ClientScript.IsClientScriptBlockRegistered("OpenWindowAddAdvances"))
-                    ClientScript.RegisterClientScriptBlock(GetType(), "OpenWindowAddAdvances", script.OpenPopUpWindowWithRequiredValue("OpenWindowAddAdvances", "Pop_AddAdvance.aspx", hdnSupplierId.ClientID, LocRM.GetString("NeedSupplierFirst"), 800, 550), true);
+                    ClientScript.RegisterClientScriptBlock(GetType(), "OpenWindowAddAdvances", script.OpenPopUpWindowWithRequiredValue("OpenWindowAddAdvances", "Pop_AddAdvance.aspx", hdnInvoiceId.ClientID, LocRM.GetString("NeedSupplierFirst"), 800, 550), true);
                 if (!ClientScript.IsClientScriptBlockRegistered("OpenWindowAddPurchaseInvoiceDetails"))
                     ClientScript.RegisterClientScriptBlock(GetType(), "OpenWindowAddPurchaseInvoiceDetails()", script.OpenPopUpWindow("OpenWindowAddPurchaseInvoiceDetails", "Out_AddPurchaseInvoiceDetails.aspx", 800, 600), true);
                 if (!ClientScript.IsClientScriptBlockRegistered("OpenPrintInvoice"))

@@ -1100,7 +1100,7 @@ namespace SupplyTrack.WEB.Forms {
                 }
                 if (!ClientScript.IsClientScriptBlockRegistered("OpenWindowAddAdvances")) {
                     this.ClientScript.RegisterClientScriptBlock(this.GetType(), "OpenWindowAddAdvances", script.OpenPopUpWindowWithRequiredValue("OpenWindowAddAdvances", "Pop_AddAdvance.aspx",
-                        this.hdnSupplierId.ClientID, LocRM.GetString("NeedSupplierFirst"), 800, 550), true);
+                        this.hdnInvoiceId.ClientID, LocRM.GetString("NeedSupplierFirst"), 800, 550), true);
                 }
                 if (!ClientScript.IsClientScriptBlockRegistered("OpenWindowAddPurchaseInvoiceDetails")) {
                     ClientScript.RegisterClientScriptBlock(this.GetType(), "OpenWindowAddPurchaseInvoiceDetails()", script.OpenPopUpWindow(

@@ -97,7 +97,7 @@ namespace SupplyTrack.WEB.Forms
 
             if (!ClientScript.IsClientScriptBlockRegistered("OpenWindowAddAdvances"))
                 ClientScript.RegisterClientScriptBlock(GetType(), "OpenWindowAddAdvances",
-                                                       pagescript.OpenPopUpWindowWithRequiredValue("OpenWindowAddAdvances", "Pop_AddAdvance.aspx", this.hdnSupplierId.ClientID, LocRM.GetString("NeedSupplierFirst"), 800, 550), true);
+                                                       pagescript.OpenPopUpWindowWithRequiredValue("OpenWindowAddAdvances", "Pop_AddAdvance.aspx", this.hdnInvoiceId.ClientID, LocRM.GetString("NeedSupplierFirst"), 800, 550), true);
 
             if (!ClientScript.IsClientScriptBlockRegistered("OpenWindowAddPurchaseInvoiceDetails"))
                 ClientScript.RegisterClientScriptBlock(GetType(), "OpenWindowAddPurchaseInvoiceDetails()",
