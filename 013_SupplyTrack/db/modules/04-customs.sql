@@ -583,6 +583,15 @@ INSERT IGNORE INTO ST_NManifestacionValor (IdNManifestacionValor, IdImportadorEx
   (10411, 1, 1, 10401, 901, '6000901', '3901', '240', '2026-01-12', 17.5, 0, '90411', 'MNVA0400010411', 'Aceptado', 'V'),
   (10412, 1, 1, 10401, 902, '6000902', '3901', '240', '2026-02-10', 17.2, 0, NULL, NULL, NULL, 'V');
 INSERT IGNORE INTO ST_MVValorAduana (IdMVValorAduana, IdNManifestacionValor) VALUES (401, 401), (402, 402), (10411, 10411), (10412, 10412);
+-- the accepted manifest 401's acknowledgment and its COVE's values, which its print (Pag_ValueManifestByPed's Print:
+-- ImpresionDocumentos Tipo MVD, ST_ReportmanifestacionValorDetalle) shows
+INSERT IGNORE INTO ST_MVDatosAcuse (IdMVDatosAcuse, IdNManifestacionValor, nombreORazonSocialSolicitante, rfcSolicitante, fechaYHoraRecepcion,
+  rfcImportador, nombreORazonSocialImportador, operacion, eDocument, coves, selloDigitalSolicitante, selloDigitalVentanilla, cadenaOriginal, Mensaje) VALUES
+  (40101, 401, 'SupplyTrack Demo, S.A. de C.V.', 'SDE010101AB1', '2026-01-13 10:00', 'SDE010101AB1', 'SupplyTrack Demo, S.A. de C.V.', 'Importación',
+   'MNVA0400000401', 'COVE260001911', 'sello-s-401', 'sello-v-401', '||401||', 'Recibida');
+INSERT IGNORE INTO ST_MVCove (IdMVCove, IdNManifestacionValor, COVE, Incoterm, Vinculacion, MetodoValoracion, NumeroPedimento, Patente, ClaveAduana,
+  Incrementables, Decrementables, PrecioPagado, PrecioPorPagar, CompensoPago, FechaPago, FormaPago, Moneda, TipoCambio, EDocument) VALUES
+  (40101, 401, 'COVE260001911', 'FCA', 'No', 'Valor de transacción', '6000901', '3901', '240', 0, 0, 1500.5, 0, 0, '2026-01-10', 'Transferencia', 'USD', 17.5, 'MNVA0400000401');
 INSERT IGNORE INTO ST_FIELXUserRFCConsult (IdFIELXUserRFCConsult, IdFIELXUser, RFC, Nombre, IdMVTipoFigura) VALUES
   (10401, 10401, 'SDE010101AB1', 'SupplyTrack Demo, S.A. de C.V.', 2);
 -- Value manifests are sent to VUCEM (NManifestacionValorBLL.RegistroManifestacionSAT asks AutomateRequestMVStatus); the

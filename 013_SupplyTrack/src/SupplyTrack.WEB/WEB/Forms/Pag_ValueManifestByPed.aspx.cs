@@ -655,7 +655,7 @@ namespace SupplyTrack.WEB.Forms
         {
             if (IdNManifestacionValor > 0)
             {
-                string url = "./Pop_GenerateMVReport.aspx?Id=" + IdNManifestacionValor;
+                string url = "../../Formas/ImpresionDocumentos.aspx?Tipo=MVD&Id=" + IdNManifestacionValor;
                 string script = "window.open('" + url + "', '', 'width=800,height=300,location=no,menubar=no,status=no,toolbar=no,scrollbars=no,resizable=no');";
                 ScriptManager.RegisterStartupScript(this.Page, this.Page.ClientScript.GetType(), "scriptImprimir", script, true);
             }
