@@ -1,0 +1,22 @@
+<%@ Page Language="C#" AutoEventWireup="true" MasterPageFile="~/Masters/MasterDefault.master" Inherits="SupplyTrack.WEB.Forms.Pop_GLOSALoadDetails" %>
+<%-- Pop_GLOSALoadDetails: a GLOSA load's files (?IdFile=N, from the load summary of Pag_AuditGLOSA and Pag_UploadGLOSADataStage)
+     with their registers, and the field errors found in them. --%>
+<asp:Content ID="Content1" ContentPlaceHolderID="ContentPlaceHolder1" runat="server">
+    <asp:GridView ID="grdFiles" runat="server" AutoGenerateColumns="false">
+        <Columns>
+            <asp:BoundField DataField="FileName" />
+            <asp:BoundField DataField="UploadDate" />
+            <asp:BoundField DataField="FileRegisters" />
+            <asp:BoundField DataField="ProcessedRegisters" />
+        </Columns>
+    </asp:GridView>
+    <asp:GridView ID="grdErrors" runat="server" AutoGenerateColumns="false">
+        <Columns>
+            <asp:BoundField DataField="DetailTypeCode" />
+            <asp:BoundField DataField="RegisterIndex" />
+            <asp:BoundField DataField="FieldName" />
+            <asp:BoundField DataField="FieldValue" />
+            <asp:BoundField DataField="ErrorMessage" />
+        </Columns>
+    </asp:GridView>
+</asp:Content>
