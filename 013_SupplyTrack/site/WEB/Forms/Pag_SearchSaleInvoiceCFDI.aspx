@@ -37,7 +37,15 @@
     <asp:Button ID="btnUpload" runat="server" OnClick="btnUpload_OnClick" />
     <asp:UpdatePanel ID="udpGeneral" runat="server" UpdateMode="Conditional"><ContentTemplate></ContentTemplate></asp:UpdatePanel>
     <asp:Label ID="lblMessages" runat="server" />
-    <obougrid:Grid ID="grdFacturasVenta" runat="server" OnSelect="grdFacturasVenta_Select" />
+    <obougrid:Grid ID="grdFacturasVenta" runat="server" AutoGenerateColumns="false" OnSelect="grdFacturasVenta_Select">
+      <Columns>
+        <obougrid:Column DataField="IdFactura" Visible="false" />
+        <obougrid:Column DataField="NumeroFactura" />
+        <obougrid:Column DataField="NoControl" />
+        <obougrid:Column DataField="FechaFactura" />
+        <obougrid:Column DataField="UUID" />
+      </Columns>
+    </obougrid:Grid>
     <obougrid:GridTemplate ID="IdFacturaVenta" runat="server" />
     <dramwind:Dialog ID="dlgConfirmUpgrade" runat="server" />
     <asp:Label ID="lblSuccess" runat="server" />
