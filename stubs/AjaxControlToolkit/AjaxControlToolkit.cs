@@ -1,8 +1,9 @@
 // AjaxControlToolkit: a working replacement of the toolkit's server side, written from what SupplyTrack (013) calls.
 // Extenders keep their settings for the control they extend (their browser script is not rebuilt; ConfirmButton
-// adds its confirm to the target's onclick); MaskedEditValidator checks on the server that a value fits its extender's mask, type and range.
+// adds its confirm to the target's onclick, MaskedEdit gives a date or time in its box the mask's form); MaskedEditValidator checks on the server that a value fits its extender's mask, type and range.
 using System;
 using System.Globalization;
+using System.Linq;
 using System.Web.UI;
 using System.Web.UI.WebControls;
 
@@ -22,6 +23,24 @@ namespace AjaxControlToolkit
         public string Mask { get; set; }
         public MaskedEditType MaskType { get; set; }
         public string CultureName { get; set; }
+
+        /// <summary>As the toolkit's script did in the browser, a date or time that the box holds in another form (with
+        /// its time, without leading zeros) is shown in the mask's form: the culture's day, month and year order, two digits
+        /// for day and month, four for the year, and the hours and minutes (and seconds) the mask has.</summary>
+        protected override void OnPreRender(EventArgs e)
+        {
+            base.OnPreRender(e);
+            if (!Enabled || MaskType == MaskedEditType.None || MaskType == MaskedEditType.Number) return;
+            if (!(NamingContainer?.FindControl(TargetControlID ?? "") is TextBox box) || string.IsNullOrEmpty(box.Text)) return;
+            var culture = string.IsNullOrEmpty(CultureName) ? CultureInfo.CurrentCulture : CultureInfo.GetCultureInfo(CultureName);
+            if (!DateTime.TryParse(box.Text.Trim(), culture, DateTimeStyles.None, out DateTime value)) return;
+            string mask = Mask ?? "", pattern = culture.DateTimeFormat.ShortDatePattern;
+            string date = string.Join("/", new[] { "dd", "MM", "yyyy" }.OrderBy(part => pattern.IndexOf(part[0])));
+            string timeMask = MaskType == MaskedEditType.Time ? mask : mask.Substring(mask.IndexOf(' ') + 1);
+            string time = timeMask.Count(c => c == ':') > 1 ? "HH:mm:ss" : "HH:mm";
+            string format = MaskType == MaskedEditType.Date ? date : MaskType == MaskedEditType.Time ? time : date + " " + time;
+            box.Text = value.ToString(format, culture);
+        }
     }
 
     public class ModalPopupExtender : ExtenderControlBase { }
