@@ -16,7 +16,6 @@
     <uc:SupplyTrackSearchLocation ID="slDestinationLocation" runat="server" OnValidated="slDestinationLocation_Validated" OnCleared="slDestinationLocation_Cleared" />
     <uc:SupplyTrackSearchOrder ID="soOrder" runat="server" OnValidated="soOrder_Validated" OnCleared="soOrder_Cleared" />
     <uc:SupplyTrackSearchOrderItem ID="soiOrderItem" runat="server" OnValidated="soiOrderItem_Validated" OnCleared="soiOrderItem_Cleared" />
-    <uc:SupplyTrackTimeZoneControl ID="tzcDate" runat="server" />
     <uc:ManualException ID="exception" runat="server" />
     <dramwind:Window ID="wdwInvalidDates" runat="server" />
     <asp:UpdatePanel ID="udpDates" runat="server" UpdateMode="Conditional"><ContentTemplate></ContentTemplate></asp:UpdatePanel>
@@ -141,17 +140,18 @@
     <asp:Label ID="lblErrors" runat="server" />
     <input type="hidden" id="hdnIdLoad" runat="server" />
     <asp:UpdatePanel ID="udpAddEventControls" runat="server" UpdateMode="Conditional"><ContentTemplate></ContentTemplate></asp:UpdatePanel>
-    <table id="tblAddEventControls" runat="server"><tr><td></td></tr></table>
-    <%-- UNKNOWN TYPE UserControls.SupplyTrackTimeZoneControl tzcDate --%>
-    <asp:TextBox ID="txtScheduledQuantity" runat="server" />
-    <asp:RequiredFieldValidator ID="rfvScheduledQuantity" runat="server" ControlToValidate="txtScheduledQuantity" ValidationGroup="quantity" />
-    <asp:CompareValidator ID="cmvScheduledQuantity" runat="server" ControlToValidate="txtScheduledQuantity" Operator="DataTypeCheck" Type="Double" ValidationGroup="quantity" />
-    <asp:Label ID="lblQuantityPerPackage" runat="server" />
-    <asp:UpdatePanel ID="udpChangeConfiguration" runat="server" UpdateMode="Conditional"><ContentTemplate></ContentTemplate></asp:UpdatePanel>
-    <a id="aViewChangeConfiguration" runat="server"></a>
-    <asp:Button ID="btnChangeConfiguration" runat="server" OnClick="btnChangeConfiguration_Click" />
-    <asp:Button ID="btnAddScheduledQuantity" runat="server" OnClick="btnAddScheduledQuantity_Click" ValidationGroup="quantity" />
-    <asp:Button ID="btnAddScheduleNEvents" runat="server" />
+    <table id="tblAddEventControls" runat="server"><tr><td>
+        <uc:SupplyTrackTimeZoneControl ID="tzcDate" runat="server" />
+        <asp:TextBox ID="txtScheduledQuantity" runat="server" />
+        <asp:RequiredFieldValidator ID="rfvScheduledQuantity" runat="server" ControlToValidate="txtScheduledQuantity" ValidationGroup="quantity" />
+        <asp:CompareValidator ID="cmvScheduledQuantity" runat="server" ControlToValidate="txtScheduledQuantity" Operator="DataTypeCheck" Type="Double" ValidationGroup="quantity" />
+        <asp:Label ID="lblQuantityPerPackage" runat="server" />
+        <asp:UpdatePanel ID="udpChangeConfiguration" runat="server" UpdateMode="Conditional"><ContentTemplate></ContentTemplate></asp:UpdatePanel>
+        <a id="aViewChangeConfiguration" runat="server"></a>
+        <asp:Button ID="btnChangeConfiguration" runat="server" OnClick="btnChangeConfiguration_Click" />
+        <asp:Button ID="btnAddScheduledQuantity" runat="server" OnClick="btnAddScheduledQuantity_Click" ValidationGroup="quantity" />
+        <asp:Button ID="btnAddScheduleNEvents" runat="server" />
+    </td></tr></table>
     <table id="tableLoadLayout" runat="server"><tr><td></td></tr></table>
     <asp:UpdatePanel ID="udpReleaseEvents" runat="server" UpdateMode="Conditional"><ContentTemplate></ContentTemplate></asp:UpdatePanel>
     <table><tr id="trFilters" runat="server"><td></td></tr></table>

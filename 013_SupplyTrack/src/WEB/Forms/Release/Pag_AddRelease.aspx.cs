@@ -559,9 +559,7 @@ namespace SupplyTrack.WEB.Forms
 
             LoginInfo user = getLoginInfo();
 
-            clsRelease = clsReleaseBLL.Select(IdRelease);
-
-            if (user.Login.Trim() != clsRelease.CreatedBy.Trim())
+            if (IdRelease > 0 && user.Login.Trim() != clsReleaseBLL.Select(IdRelease).CreatedBy.Trim())
                 btnSendNotification.Visible = false;
 
             if (show && IdRelease > 0 && IdNextRelease < 0)
