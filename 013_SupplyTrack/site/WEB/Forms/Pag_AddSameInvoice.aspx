@@ -276,12 +276,12 @@
     <dramwind:Dialog ID="dlgRetention" runat="server" />
     <asp:UpdatePanel ID="updRetentions" runat="server"><ContentTemplate></ContentTemplate></asp:UpdatePanel>
     <webc:DropDownListEx ID="ddlRetention" runat="server" />
-    <asp:CompareValidator ID="cvRetention" runat="server" ControlToValidate="txtAmountRetention" Operator="DataTypeCheck" Type="String" />
-    <asp:CustomValidator ID="cuvRepeatedRetention" runat="server" OnServerValidate="cuvRepeatedRetention_ServerValidate" />
+    <asp:CompareValidator ID="cvRetention" runat="server" ControlToValidate="txtAmountRetention" Operator="DataTypeCheck" Type="String" ValidationGroup="Retention" />
+    <asp:CustomValidator ID="cuvRepeatedRetention" runat="server" OnServerValidate="cuvRepeatedRetention_ServerValidate" ValidationGroup="Retention" />
     <asp:TextBox ID="txtAmountRetention" runat="server" />
-    <asp:RequiredFieldValidator ID="rfvAmount" runat="server" ControlToValidate="txtAmountRetention" />
-    <asp:CompareValidator ID="cvAmount" runat="server" ControlToValidate="txtAmountRetention" Operator="DataTypeCheck" Type="String" />
-    <asp:Button ID="btnAddRetention" runat="server" OnClick="btnAddRetention_Click" />
+    <asp:RequiredFieldValidator ID="rfvAmount" runat="server" ControlToValidate="txtAmountRetention" ValidationGroup="Retention" />
+    <asp:CompareValidator ID="cvAmount" runat="server" ControlToValidate="txtAmountRetention" Operator="DataTypeCheck" Type="String" ValidationGroup="Retention" />
+    <asp:Button ID="btnAddRetention" runat="server" OnClick="btnAddRetention_Click" ValidationGroup="Retention" />
     <table id="tblGridDetalle" runat="server"><tr><td></td></tr></table>
     <asp:GridView ID="grdRetentions" runat="server" AutoGenerateColumns="false" OnRowDataBound="grdRetentions_RowDataBound" OnRowEditing="grdRetentions_RowEditing" OnRowCancelingEdit="grdRetentions_RowCancelingEdit" OnRowUpdating="grdRetentions_RowUpdating" OnRowDeleting="grdRetentions_RowDeleting">
         <Columns>
