@@ -192,8 +192,8 @@
     </obougrid:Grid>
     <asp:UpdatePanel ID="udpButtonsAdd" runat="server"><ContentTemplate></ContentTemplate></asp:UpdatePanel>
     <table id="tblButtonsAdd" runat="server"><tr><td></td></tr></table>
-    <asp:Button ID="btnAddEditItems" runat="server" />
-    <asp:Button ID="btnAdd" runat="server" />
+    <asp:Button ID="btnAddEditItems" runat="server" OnClientClick="return openItemsLite();" />
+    <asp:Button ID="btnAdd" runat="server" OnClientClick="return openItemsLite();" />
     <asp:UpdatePanel ID="udpTotales" runat="server" UpdateMode="Conditional"><ContentTemplate></ContentTemplate></asp:UpdatePanel>
     <table id="tblTotalesTitle" runat="server"><tr><td></td></tr></table>
     <asp:Label ID="Label1" runat="server" />
@@ -263,5 +263,11 @@
 <script type="text/javascript">
 function URLSinIdFactura() { history.replaceState(null, '', location.pathname); }
 function updateURLWithNoPostBack() { history.replaceState(null, '', location.pathname + '?IdFactura=' + stControl('hdfIdFacturaAutoComplete').value); }
+function openItemsLite() {
+    var id = stControl('hdfIdFacturaAutoComplete').value;
+    if (id != '' && id != '-1')
+        window.open('Pop_AddEditItemLite.aspx?IdFactura=' + id + '&Compra=<%= Request.QueryString["Compra"] == "1" ? "1" : "0" %>', 'AddEditItemLite', 'location=0,status=0,scrollbars=1,menubar=0,resizable=1,toolbar=0,width=960,height=600');
+    return false;
+}
 </script>
 </asp:Content>
