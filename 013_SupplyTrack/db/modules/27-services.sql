@@ -790,7 +790,7 @@ INSERT IGNORE INTO ST_InvoiceXShipmentTrafico (IdInvoiceXShipmentTrafico, IdShip
   (61301, 61301, 9001, 'OC-61301');
 INSERT IGNORE INTO CargoOrder (IdCargoOrder, IdCompany, CargoOrderNumber, OperationType, IdShipmentTransportType, Carrier,
   EquipmentNumber, GuideNumber, IdDestinoFinal, CreationDate, OutDate) VALUES
-  (61301, 1, 'CO-61301', 'I', 3, 'Transportes del Norte', 'TRL-61301', 'G-61301', 1, '2026-11-06', '2026-11-06');
+  (61301, 1, 'CO-61301', '1', 3, 'Transportes del Norte', 'TRL-61301', 'G-61301', 1, '2026-11-06', '2026-11-06');
 INSERT IGNORE INTO ST_ShipmentTraficoPDADF (IdShipmentTraficoPDADF, IdShipmentTrafico, IdPortEntryDetail, IdCargoOrder,
   ReceiptDate, ReceivedBy) VALUES (61301, 61301, 61301, 61301, '2026-11-07 12:00', 'Almacén Planta Monterrey');
 -- ==== ha: ReleaseHeaderDetail.AddReleaseHeaderDetail for an order line that has no release yet: the service first makes

@@ -1007,7 +1007,7 @@ INSERT IGNORE INTO ST_PortEntryDetail (IdPortEntryDetail, IdPortEntry, Item, Ori
   (54000, 54000, 1, 1, 2702, 4, 1, 54000, 54000), (54001, 54000, 2, 2, 2702, 6, 1, 54000, 54000);
 INSERT IGNORE INTO CargoOrder (IdCargoOrder, IdCompany, CargoOrderNumber, OperationType, IdShipmentTransportType, Carrier,
   EquipmentNumber, GuideNumber, IdDestinoFinal, CreationDate, OutDate) VALUES
-  (54000, 1, 'CO-54000', 'I', 3, 'Transportes del Norte', 'TRL-54000', 'G-54000', 1, '2026-12-05', '2026-12-05');
+  (54000, 1, 'CO-54000', '1', 3, 'Transportes del Norte', 'TRL-54000', 'G-54000', 1, '2026-12-05', '2026-12-05');
 INSERT IGNORE INTO ST_ShipmentTraficoPDADF (IdShipmentTraficoPDADF, IdShipmentTrafico, IdPortEntryDetail, IdCargoOrder)
   VALUES (54000, 54000, 54000, 54000);
 
