@@ -591,11 +591,13 @@ INSERT INTO AppSettings ([Key], Value, Description, Type, Category, Active) VALU
   ('AutomateRequestMVStatus', 'true', 'Send value manifests to VUCEM', 'bool', 'WebServiceExternal', 1),
   ('URLRutaTemporalCFDI', 'Temp', 'Temporary folder of certificates', 'string', 'General', 1)
 ON DUPLICATE KEY UPDATE Active = 1;
-INSERT INTO WebServiceExternal (Name, XsltPath, XsdPath) VALUES
-  ('WSSENTMV', '~/Recursos/Plantillas/ManifestacionValorSoap.xsl', '~/Recursos/Plantillas/ManifestacionValorSoap.xsd'),
-  ('WSSTATUSMV', '~/Recursos/Plantillas/ManifestacionValorSoap.xsl', '~/Recursos/Plantillas/ManifestacionValorSoap.xsd'),
-  ('WSACUSEMV', '~/Recursos/Plantillas/ManifestacionValorSoap.xsl', '~/Recursos/Plantillas/ManifestacionValorSoap.xsd')
-ON DUPLICATE KEY UPDATE XsltPath = VALUES(XsltPath), XsdPath = VALUES(XsdPath);
+-- (WebServiceExternalBLL.getXML, WebServiceExternalTest's btnSO: the status query's parameters go in an element named
+-- RootElement; the envelope the template makes of them, its ElementDataName, takes the content of the request posted)
+INSERT INTO WebServiceExternal (Name, XsltPath, XsdPath, RootElement, ElementDataName) VALUES
+  ('WSSENTMV', '~/Recursos/Plantillas/ManifestacionValorSoap.xsl', '~/Recursos/Plantillas/ManifestacionValorSoap.xsd', NULL, NULL),
+  ('WSSTATUSMV', '~/Recursos/Plantillas/ManifestacionValorSoap.xsl', '~/Recursos/Plantillas/ManifestacionValorSoap.xsd', 'consultaManifestacion', 'soapenv:Envelope'),
+  ('WSACUSEMV', '~/Recursos/Plantillas/ManifestacionValorSoap.xsl', '~/Recursos/Plantillas/ManifestacionValorSoap.xsd', NULL, NULL)
+ON DUPLICATE KEY UPDATE XsltPath = VALUES(XsltPath), XsdPath = VALUES(XsdPath), RootElement = VALUES(RootElement), ElementDataName = VALUES(ElementDataName);
 -- A value manifest's COVE lines (Pag_ValueManifestByPed): the pedimentos of each COVE (MVPedimentos, written when the
 -- COVE is added), the prices paid typed in its dialog (MVPrecioPagado, with VUCEM's payment kinds ST_MVTipoPago and
 -- their names ST_MVTipoPagoLng), prices to pay, compensations, increments and decrements (read for the cadena original)
