@@ -13,7 +13,7 @@ namespace DrameTec.Calendar2
 
     /// <summary>
     /// A month calendar, or a date picker (DatePickerMode) that opens it from an image and writes the picked
-    /// date into the text box TextBoxId. The selected dates post back in a hidden field (yyyy-MM-dd, comma
+    /// date, or the one the page's code selects, into the text box TextBoxId. The selected dates post back in a hidden field (yyyy-MM-dd, comma
     /// separated); a change raises DateChanged. The arrows and the year selector move the months by postback.
     /// </summary>
     public class Calendar : WebControl, IPostBackDataHandler, IPostBackEventHandler
@@ -40,8 +40,12 @@ namespace DrameTec.Calendar2
             {
                 selectedDates.Clear();
                 if (value != DateTime.MinValue) selectedDates.Add(value);
+                selectedByCode = true;
             }
         }
+
+        // a date the page's code selects is shown in the date picker's text box, as a picked one is
+        private bool selectedByCode;
 
         public SelectedDatesList SelectedDates
         {
@@ -195,6 +199,9 @@ namespace DrameTec.Calendar2
         {
             base.OnPreRender(e);
             WebResources.Register(this, null, null, false);
+            if (selectedByCode && DatePickerMode && TextBoxId.Length > 0 && NamingContainer?.FindControl(TextBoxId) is TextBox box)
+                box.Text = SelectedDate == DateTime.MinValue ? string.Empty
+                    : SelectedDate.ToString(DateFormat.Length > 0 ? DateFormat : Culture.DateTimeFormat.ShortDatePattern, Culture);
         }
 
         protected override void RenderContents(HtmlTextWriter writer)

@@ -43,13 +43,13 @@
     </asp:ObjectDataSource>
     <asp:TextBox ID="txtInitialDate" runat="server" />
     <ajax:MaskedEditExtender ID="meeInitialDate" runat="server" TargetControlID="txtInitialDate" Mask="99/99/9999" MaskType="Date" />
-    <dramcale:Calendar ID="calInitialDate" runat="server" />
+    <dramcale:Calendar ID="calInitialDate" runat="server" DatePickerMode="true" TextBoxId="txtInitialDate" />
     <asp:RequiredFieldValidator ID="rfvInitialDate" runat="server" ControlToValidate="txtInitialDate" ErrorMessage="*" />
     <ajax:MaskedEditValidator ID="mevDate" runat="server" ControlExtender="meeInitialDate" ControlToValidate="txtInitialDate" />
     <asp:Label ID="lblToDate" runat="server" />
     <asp:TextBox ID="txtEndDate" runat="server" />
     <ajax:MaskedEditExtender ID="meeEndDate" runat="server" TargetControlID="txtEndDate" Mask="99/99/9999" MaskType="Date" />
-    <dramcale:Calendar ID="calEndDate" runat="server" />
+    <dramcale:Calendar ID="calEndDate" runat="server" DatePickerMode="true" TextBoxId="txtEndDate" />
     <ajax:MaskedEditValidator ID="mevEndDate" runat="server" ControlExtender="meeEndDate" ControlToValidate="txtEndDate" />
     <asp:Label ID="lblExceptions" runat="server" />
     <asp:Button ID="btnApply" runat="server" OnClick="btnApply_Click" />

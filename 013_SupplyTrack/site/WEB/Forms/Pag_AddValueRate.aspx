@@ -12,12 +12,12 @@
     <asp:HiddenField ID="hdnRate" runat="server" Value="-1" />
     <asp:Label ID="startDate" runat="server" />
     <asp:TextBox ID="txtStartDate" runat="server" />
-    <dramcale:Calendar ID="dteStartDate" runat="server" />
+    <dramcale:Calendar ID="dteStartDate" runat="server" DatePickerMode="true" TextBoxId="txtStartDate" />
     <ajax:MaskedEditExtender ID="mskStartDate" runat="server" TargetControlID="txtStartDate" Mask="99/99/9999" MaskType="Date" />
     <ajax:MaskedEditValidator ID="vldStartDate" runat="server" ControlToValidate="txtStartDate" ControlExtender="mskStartDate" />
     <asp:Label ID="lblEndDate" runat="server" />
     <asp:TextBox ID="txtEndDate" runat="server" />
-    <dramcale:Calendar ID="dteEndDate" runat="server" />
+    <dramcale:Calendar ID="dteEndDate" runat="server" DatePickerMode="true" TextBoxId="txtEndDate" />
     <ajax:MaskedEditExtender ID="mskEndDate" runat="server" TargetControlID="txtEndDate" Mask="99/99/9999" MaskType="Date" />
     <ajax:MaskedEditValidator ID="vldEndDate" runat="server" ControlToValidate="txtEndDate" ControlExtender="mskEndDate" />
     <asp:Label ID="lblRate" runat="server" />
