@@ -4,7 +4,8 @@
 // receiver; a supplier's CFD folio range typed into Pag_AddFoliosCFD is stored and listed with its approval, and a range whose final
 // folio is below its initial one gets the page's own message; a loaded CFDI is completed on Pag_CompleteInvoiceCFDI as a purchase
 // invoice in the peso of the CFDIs and the page shows its lines again; a sales order's line added to a sale invoice through its
-// items grid is stored with its order link and listed again when the invoice is opened.
+// items grid is stored with its order link and listed again when the invoice is opened; the sale invoices whose CFDI is
+// loaded are found on Pag_SearchSaleInvoiceCFDI by their number and by their dates.
 using System.Collections.Generic;
 using System.Text.RegularExpressions;
 using MySqlConnector;
@@ -105,6 +106,26 @@ namespace SupplyTrack.Tests.Modules
             Assert.Equal(1L, System.Convert.ToInt64(Scalar("SELECT COUNT(*) FROM ST_InvoiceCFD c JOIN Factura f ON f.IdFactura = c.IdInvoice WHERE c.IdInvoiceCFD = 1203 AND f.NumeroFactura = '120' AND f.Serie = 'A' AND f.Compra = 1 AND f.IdProveedor = 9301 AND f.IdMoneda = 1901 AND f.IdIncoterm = 1201 AND f.NoControl = 'CN-120'")));
             // the page it opens again shows the CFDI's lines
             Assert.Contains("Tornillo hexagonal 1/2", c.Html);
+        }
+
+        [Fact]
+        public void SaleInvoicesAreFoundForTheirCFDIByNumberAndDates()
+        {
+            // FV-1201 of 5 March and FV-1202 of 6 March 2026, sale invoices of the demo company
+            var c = new SiteClient(site);
+            c.Get("/WEB/Forms/Pag_SearchSaleInvoiceCFDI.aspx");
+            c.Post(new Dictionary<string, string> { { "txtNumeroFactura", "FV-1201" }, { "btnSearch", "OK" } });
+            Assert.Contains(">FV-1201<", c.Html);
+            Assert.DoesNotContain(">FV-1202<", c.Html);
+            c.Get("/WEB/Forms/Pag_SearchSaleInvoiceCFDI.aspx");
+            c.Post(new Dictionary<string, string> { { "txtInitDate", "01/03/2026" }, { "txtEndDate", "31/03/2026" }, { "btnSearch", "OK" } });
+            Assert.Contains(">FV-1201<", c.Html);
+            Assert.Contains(">FV-1202<", c.Html);
+            // the end date is the whole day: FV-1202 of the 6th is left out of a search to the 5th
+            c.Get("/WEB/Forms/Pag_SearchSaleInvoiceCFDI.aspx");
+            c.Post(new Dictionary<string, string> { { "txtInitDate", "01/03/2026" }, { "txtEndDate", "05/03/2026" }, { "btnSearch", "OK" } });
+            Assert.Contains(">FV-1201<", c.Html);
+            Assert.DoesNotContain(">FV-1202<", c.Html);
         }
 
         static SiteClient ApplyFolios(SiteFixture site, string initial, string final, string serie)
