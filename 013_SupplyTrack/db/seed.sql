@@ -495,8 +495,8 @@ INSERT IGNORE INTO MaterialStructureActual (IdMaterialStructureActual, IdCompany
   (2, 1, 1001, 1, 'SO-9001', '20', 1003, 'B', 4.000000, 0.000000, 0.000000, 'PZA', '2026-11-01', NULL);
 INSERT IGNORE INTO CargoOrder (IdCargoOrder, IdCompany, CargoOrderNumber, OperationType, IdShipmentTransportType, Carrier, Operator,
   PlatesVehicle, EquipmentNumber, GuideNumber, BillTo, DeliverTo, DeliverInstructions, CreationDate, OutDate) VALUES
-  (1, 1, 'CO-0001', 'E', 1, 'Transportes del Norte', 'Juan Perez', 'NL-1234', 'TRL-55', 'G-0001', 'C', 'A', 'Entregar en aduana 240', '2026-11-19', '2026-11-20'),
-  (2, 1, 'CO-0002', 'I', 1, 'Transportes del Norte', 'Luis Garza', 'NL-5678', 'TRL-56', 'G-0002', 'A', 'C', 'Entregar en planta', '2026-11-09', '2026-11-10');
+  (1, 1, 'CO-0001', '2', 1, 'Transportes del Norte', 'Juan Perez', 'NL-1234', 'TRL-55', 'G-0001', 'C', 'A', 'Entregar en aduana 240', '2026-11-19', '2026-11-20'),
+  (2, 1, 'CO-0002', '1', 1, 'Transportes del Norte', 'Luis Garza', 'NL-5678', 'TRL-56', 'G-0002', 'A', 'C', 'Entregar en planta', '2026-11-09', '2026-11-10');
 INSERT IGNORE INTO CargoOrderDetail (IdCargoOrderDetail, IdCargoOrder, NumeroFactura, Bultos, PesoBruto, Valor) VALUES
   (1, 1, 'EXP-7001', 5, 60.0000, 1250.00),
   (2, 1, 'EXP-7002', 2, 20.0000, 400.00),
