@@ -248,6 +248,8 @@ UPDATE GT_DetallePrepedimento d JOIN GT_PartidasXPedimentoSAAIM3 p
   WHERE d.IdPartida IS NULL AND d.NumeroPartida > 0;
 -- the link popup writes the action log (LogActionBLL looks the page up by its file name)
 INSERT IGNORE INTO WebForms (IdWebForm, WebFormName) VALUES (11001, 'Pop_LinkInvoiceImportExport.aspx');
+-- Pag_FacturasLite's close and authorize logs its action under the page's name
+INSERT IGNORE INTO WebForms (IdWebForm, WebFormName) VALUES (11002, 'Pag_FacturasLite.aspx');
 -- whether the company checks an item against its partida before it links them
 ALTER TABLE Settings ADD COLUMN IF NOT EXISTS ValidarLigadoFacturasManual TINYINT(1) NOT NULL DEFAULT 0;
 -- invoice INV-10901 of pedimento 901 with two items still without a partida
