@@ -23,7 +23,7 @@
     <table id="tblgriddetalle" runat="server"><tr><td></td></tr></table>
     <obougrid:Grid ID="grdOrderItems" runat="server" AutoGenerateColumns="false">
       <Columns>
-        <obougrid:Column DataField="IdPartesXOrdenCompra" />
+        <obougrid:Column DataField="IdDetaileOrderLite" />
         <obougrid:Column DataField="NumeroOrden" />
         <obougrid:Column DataField="Item" />
         <obougrid:Column DataField="NumeroParteCompania" />
