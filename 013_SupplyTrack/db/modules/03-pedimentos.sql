@@ -1721,3 +1721,14 @@ DELIMITER ;
 -- who authorized or rejected a pedimento and when (GT_ActualizaEstatusPrepedimento; PedimentoBLL.GetStatusPedimento reads a
 -- rejection from them)
 ALTER TABLE GT_Prepedimento ADD COLUMN IF NOT EXISTS FechaAutorizacion DATETIME NULL, ADD COLUMN IF NOT EXISTS Autorizo VARCHAR(50) NULL;
+
+-- The invoice files made for a pedimento when it is paid (FacturasLiteBLL.ArchivosCompra / ArchivosVenta, from Prepedimento's
+-- payment signature and TransferenciaPagos): one row per invoice and pedimento
+CREATE TABLE IF NOT EXISTS ST_FacturasLogRK (
+  IdFactura INT NOT NULL,
+  IdPrepedimento INT NOT NULL,
+  Login VARCHAR(50) NULL,
+  RKCreated TINYINT(1) NOT NULL DEFAULT 0,
+  CreatedDate DATETIME NULL,
+  PRIMARY KEY (IdFactura, IdPrepedimento)
+);

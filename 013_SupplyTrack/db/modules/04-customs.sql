@@ -1567,3 +1567,14 @@ INSERT IGNORE INTO GT_PartialShipmentSubdivision (IdPartialShipmentSubdivision, 
 INSERT IGNORE INTO ST_Container (IdContainer, Container, IdContainerType, IdRemesa, IdFacturaXPrepedimento) VALUES
   (10311, 'TCNU4030112', 10311, 10301, NULL), (10312, 'MRKU1911006', 10312, NULL, 1911);
 INSERT IGNORE INTO ST_SealXContainer (IdSealXContainer, IdContainer, Seal) VALUES (10311, 10311, 'SEAL-301'), (10312, 10311, 'SEAL-301B');
+
+-- The bank's payment error codes (TransferenciaPagos' register 40, Prepedimento's payment answer: PaymentErrorCatalogDAL)
+CREATE TABLE IF NOT EXISTS ST_PaymentErrorCatalog (
+  IdPaymentErrorCatalog INT NOT NULL AUTO_INCREMENT PRIMARY KEY,
+  ErrorCode VARCHAR(10) NOT NULL,
+  ErrorDescription VARCHAR(250) NOT NULL,
+  ErrorDescriptionEn VARCHAR(250) NOT NULL
+);
+INSERT IGNORE INTO ST_PaymentErrorCatalog (IdPaymentErrorCatalog, ErrorCode, ErrorDescription, ErrorDescriptionEn) VALUES
+  (1, '001', 'Fondos insuficientes en la cuenta', 'Insufficient funds in the account'),
+  (2, '002', 'La línea de captura no es válida', 'The capture line is not valid');

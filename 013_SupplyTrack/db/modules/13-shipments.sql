@@ -361,6 +361,8 @@ ALTER TABLE ST_PartialShipment ADD COLUMN IF NOT EXISTS Login VARCHAR(50) NULL;
 ALTER TABLE ST_PartialShipmentDetail ADD COLUMN IF NOT EXISTS Item INT NOT NULL DEFAULT 0;
 ALTER TABLE ST_PartialShipmentDetail ADD COLUMN IF NOT EXISTS CantidadUMT DECIMAL(18,4) NOT NULL DEFAULT 0;
 ALTER TABLE ST_PartialShipmentDetail ADD COLUMN IF NOT EXISTS IdRemesaDetail INT NULL;
+-- an item's quantity in a second tariff unit (Pop_ComplementShipment's export complement)
+ALTER TABLE ST_PartialShipmentDetail ADD COLUMN IF NOT EXISTS CantidadUMT2 DECIMAL(18,4) NOT NULL DEFAULT 0, ADD COLUMN IF NOT EXISTS IdUMT2 INT NULL;
 
 -- ImpresionDocumentos ST (ReporteShipmentTrafico, ST_ReporteShipmentTrafico): the shipment's traffic sheet, 14 data sets
 -- in the report's order: page head, head, origin leg (PEPO), equipment, invoices, goods, destination leg (POPD: the
