@@ -41,22 +41,33 @@
     <table id="tblGridPurcharseOrderItems" runat="server"><tr><td></td></tr></table>
     <obougrid:Grid ID="grdPurchaseOrderItems" runat="server" AutoGenerateColumns="false" OnUpdateCommand="grdPurchaseOrderItems_update" OnRebindGrid="grdPurchaseOrderItems_RebindGrid" OnRowDataBound="grdPurchaseOrderItems_RowDataBound">
       <Columns>
-        <obougrid:Column DataField="NumeroParteXProveedor" />
+        <obougrid:Column><TemplateSettings TemplateId="Hazmat" /></obougrid:Column>
+        <obougrid:Column><TemplateSettings TemplateId="SelectTemplate" /></obougrid:Column>
+        <obougrid:Column DataField="IdOrden" Visible="false" />
+        <obougrid:Column DataField="IdPartesXOrdenCompra" Visible="false" />
         <obougrid:Column DataField="NumeroOrden" />
         <obougrid:Column DataField="ReleaseNumber" />
-        <obougrid:Column DataField="LstReleaseDetail" />
+        <obougrid:Column DataField="LstReleaseDetail"><TemplateSettings TemplateId="SelectEventTemplate" /></obougrid:Column>
         <obougrid:Column DataField="Item" />
         <obougrid:Column DataField="NumeroParte" />
+        <obougrid:Column DataField="NumeroParteXProveedor" />
         <obougrid:Column DataField="Descripcion" />
+        <obougrid:Column DataField="FechaEntrega" />
         <obougrid:Column DataField="CantidadUMC" />
         <obougrid:Column DataField="CantidadPorFacturarUMC" />
+        <obougrid:Column DataField="ReleaseQuantity" />
         <obougrid:Column DataField="UMC" />
         <obougrid:Column DataField="PrecioUnitario" />
+        <obougrid:Column DataField="CantidadUMP" Visible="false" />
+        <obougrid:Column><TemplateSettings TemplateId="MaxMinEvent" /></obougrid:Column>
+        <obougrid:Column DataField="MaxMinEvent" Visible="false" />
+        <obougrid:Column DataField="IdMaxMinEvent" Visible="false" />
+        <obougrid:Column Visible="false" />
       </Columns>
       <Templates>
-        <obougrid:GridTemplate ID="SelectTemplate" runat="server"><Template><%# Container.Value %></Template></obougrid:GridTemplate>
-        <obougrid:GridTemplate ID="MaxMinEvent" runat="server"><Template><%# Container.Value %></Template></obougrid:GridTemplate>
-        <obougrid:GridTemplate ID="SelectEventTemplate" runat="server"><Template><%# Container.Value %></Template></obougrid:GridTemplate>
+        <obougrid:GridTemplate ID="SelectTemplate" runat="server"><Template><asp:HiddenField ID="hdnEnableSelection" runat="server" Value="true" /></Template></obougrid:GridTemplate>
+        <obougrid:GridTemplate ID="MaxMinEvent" runat="server"><Template><asp:DropDownList ID="cmbMaxMinEvent" runat="server" /></Template></obougrid:GridTemplate>
+        <obougrid:GridTemplate ID="SelectEventTemplate" runat="server"><Template><asp:DropDownList ID="cmbReleaseEvent" runat="server" /><asp:Label ID="lblMaxMinEventDate" runat="server" /></Template></obougrid:GridTemplate>
         <obougrid:GridTemplate ID="Hazmat" runat="server"><Template><%# Container.Value %></Template></obougrid:GridTemplate>
       </Templates>
     </obougrid:Grid>
@@ -95,7 +106,7 @@
     <asp:HiddenField ID="hdnOrderDetailStatus" runat="server" />
     <asp:HiddenField ID="hdnSearchStatus" runat="server" />
     <asp:HiddenField ID="hdnCompanyOrSupplier" runat="server" />
-    <asp:HiddenField ID="hdnIdTipoMaterial" runat="server" />
+    <asp:HiddenField ID="hdnIdTipoMaterial" runat="server" Value="-1" />
     <asp:HiddenField ID="hdnIdFactura" runat="server" />
     <asp:HiddenField ID="hddnAllowZeroUP" runat="server" />
     <asp:HiddenField ID="hdnServices" runat="server" />
