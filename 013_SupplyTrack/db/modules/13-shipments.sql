@@ -486,3 +486,10 @@ INSERT IGNORE INTO ST_InvoiceXShipmentTrafico (IdInvoiceXShipmentTrafico, IdShip
 INSERT IGNORE INTO ST_ShipmentTraficoEquipment (IdShipmentTraficoEquipment, IdShipmentTrafico, Transbordo) VALUES (13001, 13001, 0);
 INSERT IGNORE INTO ST_ShipmentEquipment (IdShipmentEquipment, IdShipmentTrafico, IdShipmentTraficoEquipment, EquipmentNumber, IdEquipmentType) VALUES
   (13001, 13001, 13001, 'TRL-13001', 1);
+-- a consolidated import pedimento (6001310) whose remittance 1 carries two lines of invoice AN-1911, which
+-- Pop_PartialShipments lists when the remittance is picked (DetailsWithoutShipmentConsolidated)
+INSERT IGNORE INTO GT_Prepedimento (IdPrepedimento, IdCompany, TipoOperacion, IdClavePedimento, Consolidated, FechaPresentacion, FechaPago,
+  NumeroPedimento, IdAduanaDespacho, ClaveAduana, IdPatente, Patente, FechaEntrada, Referencia, IdEntidadDespacho, IdRegimen, IdEntidadOperacion, Activo, Estatus) VALUES
+  (1310, 1, 1, 901, 1, '2026-12-01', '2026-12-01', '6001310', 240, '240', 3901, '3901', '2026-12-02', 'REF-1310', 9103, 7, 1, 1, 'P');
+INSERT IGNORE INTO GT_Remesa (IdRemesa, IdPrepedimento, Number, FechaRemesa, Bundles, UserCreated) VALUES (1310, 1310, 1, '2026-12-02 09:00:00', 3, 'admin');
+INSERT IGNORE INTO GT_RemesaDetail (IdRemesaDetail, IdRemesa, IdInvoice, IdInvoiceDetail, Quantity) VALUES (1310, 1310, 1911, 1911, 60), (1311, 1310, 1911, 1912, 400);

@@ -78,7 +78,7 @@
     <asp:HiddenField ID="hdIsParteII" runat="server" />
     <asp:Button ID="btnPedimento" runat="server" OnClick="btnPedimento_OnClick" />
     <asp:Label ID="lblRemesa" runat="server" />
-    <asp:DropDownList ID="ddlRemesa" runat="server" OnSelectedIndexChanged="ddlRemesa_SelectedIndexChanged" />
+    <asp:DropDownList ID="ddlRemesa" runat="server" AutoPostBack="true" OnSelectedIndexChanged="ddlRemesa_SelectedIndexChanged" />
     <asp:HiddenField ID="hdnIdRemesaSelected" runat="server" Value="-1" />
     <asp:CompareValidator ID="cvDdlRemesa" runat="server" ControlToValidate="ddlRemesa" Operator="DataTypeCheck" Type="String" />
     <asp:HiddenField ID="hdnIdPartialShipment" runat="server" Value="-1" />
