@@ -2100,3 +2100,6 @@ INSERT IGNORE INTO ST_PackingList (IdPackingList, IdCompany, IdTransportDocument
   (55200, 1, 55200, 'PL-55200', 10312, 1);
 INSERT IGNORE INTO ST_PackingListDetail (IdPackingListDetail, IdPackingList, IdDetalleFactura, IdPart, Quantity, QtyWhitoutPackage) VALUES
   (55200, 55200, 55200, 55200, 10, 10);
+-- every invoice has the login of who made it (Pag_FacturasLite's header shows it: FillCustomerSupplierLogin): the seeded
+-- invoices that name none were made by admin
+UPDATE Factura SET Login = 'admin' WHERE Login IS NULL;
