@@ -34,6 +34,16 @@
     <asp:Label ID="lblSEDLabel" runat="server" />
     <asp:TextBox ID="txtSEDLabel" runat="server" />
     <asp:RegularExpressionValidator ID="revSEDLabel" runat="server" ControlToValidate="txtSEDLabel" ValidationExpression=".*" />
-    <asp:GridView ID="grdMerchandise" runat="server" AutoGenerateColumns="true" OnPageIndexChanging="grdMerchandise_PageIndexChanging" OnRowDataBound="grdMerchandise_RowDataBound" />
+    <asp:GridView ID="grdMerchandise" runat="server" AutoGenerateColumns="false" AllowPaging="true" DataKeyNames="IdPartialShipmentDetail" OnPageIndexChanging="grdMerchandise_PageIndexChanging" OnRowDataBound="grdMerchandise_RowDataBound">
+      <Columns>
+        <asp:TemplateField><ItemTemplate><asp:CheckBox ID="grdchkActive" runat="server" /></ItemTemplate></asp:TemplateField>
+        <asp:BoundField DataField="Item" />
+        <asp:BoundField DataField="NumeroParte" />
+        <asp:BoundField DataField="Descripcion" />
+        <asp:BoundField DataField="CantidadUMC" />
+        <asp:TemplateField><ItemTemplate><asp:TextBox ID="grdtxtTUMQuantity" runat="server" Text='<%# Eval("CantidadUMT2") %>' /></ItemTemplate></asp:TemplateField>
+        <asp:TemplateField><ItemTemplate><asp:DropDownList ID="ddlUMT" runat="server" DataSource='<%# unidadesMedida() %>' DataTextField="Nombre" DataValueField="IdCatalogo" /><asp:Label ID="lblIdUMT2" runat="server" Visible="false" Text='<%# Eval("IdUMT2") %>' /></ItemTemplate></asp:TemplateField>
+      </Columns>
+    </asp:GridView>
     <asp:Button ID="btnApply" runat="server" OnClick="btnApply_OnClick" />
 </asp:Content>
