@@ -2895,3 +2895,13 @@ CREATE TABLE IF NOT EXISTS GT_IdentificadoresXFraccion (
 -- the comments a pedimento was authorized with (PedimentoDAL.UpdateMotiveAuthorizeReject, the Prepedimento page's
 -- authorization; GT_ConsultarPrepedimento reads it back)
 ALTER TABLE GT_Prepedimento ADD COLUMN IF NOT EXISTS MotiveAuthorize VARCHAR(500) NULL;
+-- The invoice files made for a pedimento when it is paid (FacturasLiteBLL.ArchivosCompra / ArchivosVenta, from Prepedimento's
+-- payment signature and TransferenciaPagos): one row per invoice and pedimento
+CREATE TABLE IF NOT EXISTS ST_FacturasLogRK (
+  IdFactura INT NOT NULL,
+  IdPrepedimento INT NOT NULL,
+  Login VARCHAR(50) NULL,
+  RKCreated TINYINT(1) NOT NULL DEFAULT 0,
+  CreatedDate DATETIME NULL,
+  PRIMARY KEY (IdFactura, IdPrepedimento)
+);

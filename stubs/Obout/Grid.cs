@@ -216,6 +216,7 @@ namespace Obout.Grid
                     {
                         var container = new GridTemplateContainer(item, value, i, row.Values);
                         tpl.Template.InstantiateIn(container);
+                        cell.Text = HttpUtility.HtmlEncode(value); // a templated cell keeps its value as Text too (Cells[i].Text), its controls render
                         cell.Controls.Add(container);
                     }
                     else cell.Text = HttpUtility.HtmlEncode(value);

@@ -1586,3 +1586,13 @@ INSERT IGNORE INTO ST_DocumentType (IdDocumentType, Code, Nombre, Name) VALUES (
 INSERT IGNORE INTO ST_AttachmentType (IdAttachmentType, TypeKey, DisplayName, DisplayNameEn, MaximumCount) VALUES
   (6801, 'ValueManifest', 'Manifestación de valor', 'Value manifest', 0);
 INSERT IGNORE INTO ST_AttachmentTypeXDocument (IdAttachmentType, DocCode, IdCompany, Mandatory, NotificationDefault) VALUES (6801, 'MOV', NULL, 0, 0);
+-- The bank's payment error codes (TransferenciaPagos' register 40, Prepedimento's payment answer: PaymentErrorCatalogDAL)
+CREATE TABLE IF NOT EXISTS ST_PaymentErrorCatalog (
+  IdPaymentErrorCatalog INT NOT NULL AUTO_INCREMENT PRIMARY KEY,
+  ErrorCode VARCHAR(10) NOT NULL,
+  ErrorDescription VARCHAR(250) NOT NULL,
+  ErrorDescriptionEn VARCHAR(250) NOT NULL
+);
+INSERT IGNORE INTO ST_PaymentErrorCatalog (IdPaymentErrorCatalog, ErrorCode, ErrorDescription, ErrorDescriptionEn) VALUES
+  (1, '001', 'Fondos insuficientes en la cuenta', 'Insufficient funds in the account'),
+  (2, '002', 'La línea de captura no es válida', 'The capture line is not valid');
