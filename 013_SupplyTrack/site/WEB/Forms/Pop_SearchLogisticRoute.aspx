@@ -1,0 +1,76 @@
+<%@ Page Language="C#" AutoEventWireup="true" MasterPageFile="~/Masters/MasterDefault.master" Inherits="SupplyTrack.Formas.ConsultarRutaLogistica" %>
+<%-- Pop_SearchLogisticRoute: ConsultarRutaLogistica at the path Pag_MaxMinConfiguration opens it (controlClientId: the route picked is posted back to it) --%>
+<%@ Register TagPrefix="uc" TagName="PageLayout" Src="~/WEB/Sections/PageLayout.ascx" %>
+<%@ Register TagPrefix="uc" TagName="SupplyTrackSearchPort" Src="~/WEB/UserControls/SupplyTrackSearchPort.ascx" %>
+<asp:Content ID="Content1" ContentPlaceHolderID="ContentPlaceHolder1" runat="server">
+    <asp:ScriptManager ID="ScriptManager1" runat="server" />
+    <uc:PageLayout ID="pageContent" runat="server" />
+    <table><tr><td id="tdCeldaIzq" runat="server"></td></tr></table>
+    <asp:Label ID="lblTitulo" runat="server" />
+    <input type="button" id="ButtonNuevo" runat="server" />
+    <input type="button" id="ButtonConsultar" runat="server" />
+    <asp:DropDownList ID="cboTipoTransporte" runat="server" />
+    <input type="button" id="btnContinuar" runat="server" onclick="var c = document.querySelector('select[id$=cboTipoTransporte]'); location.href = '../../Formas/RutasLogisticas.aspx?IdTipoTransporte=' + c.value + '&amp;TipoTransporte=' + encodeURIComponent(c.options[c.selectedIndex].text);" />
+    <input type="button" id="btnCancelarNuevo" runat="server" />
+    <input type="button" id="btnNuevaRuta" runat="server" />
+    <asp:Button ID="btnNuevaBusqueda" runat="server" OnClick="btnNuevaBusqueda_Click" CausesValidation="false" />
+    <input type="button" id="btnClose" runat="server" visible="false" />
+    <asp:UpdatePanel ID="udpPage" runat="server" UpdateMode="Conditional"><ContentTemplate></ContentTemplate></asp:UpdatePanel>
+    <asp:DropDownList ID="cboTiposTransporte" runat="server" />
+    <asp:TextBox ID="txtNumero" runat="server" />
+    <table><tr id="trPaises" runat="server"><td></td></tr></table>
+    <input type="hidden" id="txtIdPaisOrigen" runat="server" />
+    <asp:Label ID="lblPaisOrigen" runat="server" />
+    <input type="hidden" id="txtIdPaisDestino" runat="server" />
+    <asp:Label ID="lblPaisDestino" runat="server" />
+    <table><tr id="trCiudades" runat="server"><td></td></tr></table>
+    <input type="hidden" id="txtIdCdOrigen" runat="server" />
+    <asp:TextBox ID="txtCdOrigen" runat="server" />
+    <input type="hidden" id="txtIdCdDestino" runat="server" />
+    <asp:TextBox ID="txtCdDestino" runat="server" />
+    <uc:SupplyTrackSearchPort ID="spOrigin" runat="server" OnValidated="ports_Validated" />
+    <uc:SupplyTrackSearchPort ID="spDestination" runat="server" OnValidated="ports_Validated" />
+    <asp:TextBox ID="txtCPOrigen" runat="server" />
+    <asp:TextBox ID="txtCPDestino" runat="server" />
+    <asp:CustomValidator ID="cust" runat="server" />
+    <asp:ValidationSummary ID="valError" runat="server" />
+    <input type="hidden" id="txtAreaVisible" runat="server" />
+    <asp:Button ID="btnBuscar" runat="server" OnClick="btnBuscar_Click" />
+    <input type="button" id="btnCerrar" runat="server" />
+    <asp:Label ID="lblResultado" runat="server" />
+    <asp:DataGrid ID="grdRutas" runat="server" AutoGenerateColumns="false" DataKeyField="IdRutaLogistica" AllowPaging="true" OnSelectedIndexChanged="grdRutas_SelectedIndexChanged">
+        <Columns>
+            <asp:ButtonColumn CommandName="Select" Text="&gt;" />
+            <asp:BoundColumn DataField="Numero" />
+            <asp:BoundColumn DataField="TipoTransporte" />
+            <asp:BoundColumn DataField="Origen" />
+            <asp:BoundColumn DataField="Via" />
+            <asp:BoundColumn DataField="Destino" />
+            <asp:TemplateColumn><ItemTemplate> <asp:Button ID="btnQuotation" runat="server" CommandName="Quotation" CausesValidation="false" /></ItemTemplate></asp:TemplateColumn>
+            <asp:BoundColumn DataField="IdRutaLogistica" />
+            <asp:BoundColumn DataField="Tabuladores" />
+            <asp:BoundColumn DataField="Tabuladores" />
+            <asp:BoundColumn DataField="IdRutaLogistica" />
+        </Columns>
+    </asp:DataGrid>
+    <table><tr><td id="tdCeldaDer" runat="server"></td></tr></table>
+    <asp:Label ID="lblTipoTransporte" runat="server" />
+    <asp:DataGrid ID="grdRuta" runat="server" Visible="false" />
+    <asp:DropDownList ID="cboTipoEntidad" runat="server" />
+    <asp:DropDownList ID="cboEntidad" runat="server" />
+    <asp:CustomValidator ID="custEntidad" runat="server" />
+    <asp:TextBox ID="txtNumeroReferencia" runat="server" />
+    <asp:DropDownList ID="cboTiposEntidad" runat="server" />
+    <asp:DropDownList ID="cboEntidades" runat="server" />
+    <asp:DropDownList ID="cboProveedoresTransporte" runat="server" />
+    <asp:DropDownList ID="cboEquipos" runat="server" />
+    <asp:DropDownList ID="cboTipoCarga" runat="server" />
+    <asp:DropDownList ID="cboServicio" runat="server" />
+    <asp:DataGrid ID="grdTabuladores" runat="server" Visible="false" />
+    <table id="tblEncabezado" runat="server"><tr><td></td></tr></table>
+    <input type="radio" id="radReferencia" runat="server" />
+    <input type="button" id="btnNuevoTabulador" runat="server" />
+    <input type="hidden" id="txtTipoConsulta" runat="server" />
+    <input type="button" id="btnNuevo" runat="server" />
+    <input type="button" id="btnConsultar" runat="server" />
+</asp:Content>
