@@ -62,7 +62,7 @@
     <asp:TextBox ID="txtCustomerLocation" runat="server" />
     <asp:HiddenField ID="hdnCustomerLocationNumber" runat="server" />
     <asp:Button ID="btnValidateCustomerLocation" runat="server" OnClick="btnValidateCustomerLocation_Click1" />
-    <input type="button" id="btnOpenSearchCustomerLocation" runat="server" />
+    <input type="button" id="btnOpenSearchCustomerLocation" runat="server" value="..." onclick="OpenWindowSearchCustomerLocation()" />
     <asp:RequiredFieldValidator ID="rfvCustomerLocation" runat="server" ControlToValidate="txtCustomerLocation" />
     <asp:Label ID="lblSupplierEntityNumber" runat="server" />
     <asp:Label ID="lblInfoSupplierEntityNumber" runat="server" />
@@ -277,7 +277,7 @@
     <asp:UpdatePanel ID="updRetentions" runat="server"><ContentTemplate></ContentTemplate></asp:UpdatePanel>
     <webc:DropDownListEx ID="ddlRetention" runat="server" />
     <asp:CompareValidator ID="cvRetention" runat="server" ControlToValidate="txtAmountRetention" Operator="DataTypeCheck" Type="String" />
-    <asp:CustomValidator ID="cuvRepeatedRetention" runat="server" OnServerValidate="cuvRepeatedRetention_ServerValidate" />
+    <asp:CustomValidator ID="cuvRepeatedRetention" runat="server" ControlToValidate="ddlRetention" OnServerValidate="cuvRepeatedRetention_ServerValidate" />
     <asp:TextBox ID="txtAmountRetention" runat="server" />
     <asp:RequiredFieldValidator ID="rfvAmount" runat="server" ControlToValidate="txtAmountRetention" />
     <asp:CompareValidator ID="cvAmount" runat="server" ControlToValidate="txtAmountRetention" Operator="DataTypeCheck" Type="String" />

@@ -68,7 +68,7 @@
     <asp:TextBox ID="txtCustomerLocation" runat="server" />
     <asp:HiddenField ID="hdnCustomerLocationNumber" runat="server" />
     <asp:Button ID="btnValidateCustomerLocation" runat="server" CausesValidation="false" OnClick="btnValidateCustomerLocation_Click1" />
-    <input type="button" id="btnOpenSearchCustomerLocation" runat="server" />
+    <input type="button" id="btnOpenSearchCustomerLocation" runat="server" value="..." onclick="OpenWindowSearchCustomerLocation()" />
     <asp:RequiredFieldValidator ID="rfvCustomerLocation" runat="server" ControlToValidate="txtCustomerLocation" />
     <asp:Label ID="lblInfoSupplierEntityNumber" runat="server" />
     <asp:Label ID="lblInfoCustomerEntityNumber" runat="server" />

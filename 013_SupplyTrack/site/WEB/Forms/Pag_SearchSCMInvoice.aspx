@@ -32,6 +32,7 @@
     <asp:HiddenField ID="hdnIdCustomer" runat="server" />
     <asp:HiddenField ID="hdnIdCustomerLocation" runat="server" />
     <asp:Button ID="btnValidateCustomer" runat="server" OnClick="btnValidateCustomer_Click" />
+    <input type="button" id="btnSearchCustomer" value="..." onclick="OpenWindowSearchCustomer()" />
     <asp:TextBox ID="txtBLMaster" runat="server" />
     <asp:Label ID="lblSupplierName" runat="server" />
     <asp:Label ID="lblInfoSupplierName" runat="server" />
