@@ -62,7 +62,7 @@
     <asp:TextBox ID="txtCustomerLocation" runat="server" />
     <asp:HiddenField ID="hdnCustomerLocationNumber" runat="server" />
     <asp:Button ID="btnValidateCustomerLocation" runat="server" OnClick="btnValidateCustomerLocation_Click1" />
-    <input type="button" id="btnOpenSearchCustomerLocation" runat="server" />
+    <input type="button" id="btnOpenSearchCustomerLocation" runat="server" value="..." onclick="OpenWindowSearchCustomerLocation()" />
     <asp:RequiredFieldValidator ID="rfvCustomerLocation" runat="server" ControlToValidate="txtCustomerLocation" />
     <asp:Label ID="lblSupplierEntityNumber" runat="server" />
     <asp:Label ID="lblInfoSupplierEntityNumber" runat="server" />
@@ -276,8 +276,13 @@
     <dramwind:Dialog ID="dlgRetention" runat="server" />
     <asp:UpdatePanel ID="updRetentions" runat="server"><ContentTemplate></ContentTemplate></asp:UpdatePanel>
     <webc:DropDownListEx ID="ddlRetention" runat="server" />
+<<<<<<< HEAD
     <asp:CompareValidator ID="cvRetention" runat="server" ControlToValidate="txtAmountRetention" Operator="DataTypeCheck" Type="String" ValidationGroup="Retention" />
     <asp:CustomValidator ID="cuvRepeatedRetention" runat="server" OnServerValidate="cuvRepeatedRetention_ServerValidate" ValidationGroup="Retention" />
+=======
+    <asp:CompareValidator ID="cvRetention" runat="server" ControlToValidate="txtAmountRetention" Operator="DataTypeCheck" Type="String" />
+    <asp:CustomValidator ID="cuvRepeatedRetention" runat="server" ControlToValidate="ddlRetention" OnServerValidate="cuvRepeatedRetention_ServerValidate" />
+>>>>>>> h10e
     <asp:TextBox ID="txtAmountRetention" runat="server" />
     <asp:RequiredFieldValidator ID="rfvAmount" runat="server" ControlToValidate="txtAmountRetention" ValidationGroup="Retention" />
     <asp:CompareValidator ID="cvAmount" runat="server" ControlToValidate="txtAmountRetention" Operator="DataTypeCheck" Type="String" ValidationGroup="Retention" />
