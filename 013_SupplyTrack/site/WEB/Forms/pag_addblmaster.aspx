@@ -23,7 +23,7 @@
     <asp:TextBox ID="txtBL" runat="server" />
     <asp:HiddenField ID="hdnBL" runat="server" Value="-1" />
     <asp:Button ID="btnBL" runat="server" OnClick="btnValidateBL_Click" CausesValidation="false" />
-    <input type="button" id="btnSearchBL" runat="server" />
+    <input type="button" id="btnSearchBL" runat="server" value="..." onclick="OpenWindowSearchBL();" />
     <asp:Label ID="lblBLDescription" runat="server" />
     <asp:Button ID="btnAddBL" runat="server" OnClick="btnAddBL_OnClick" CausesValidation="false" />
     <table><tr id="trGrdBL" runat="server"><td></td></tr></table>

@@ -146,7 +146,7 @@
     <asp:HiddenField ID="hdnInvoiceType" runat="server" />
     <asp:HiddenField ID="hdnIdInvoiceForRedirect" runat="server" Value="-1" />
     <asp:Button ID="btnValidateCustomerLocation" runat="server" CausesValidation="false" OnClick="btnValidateCustomerLocation_Click1" />
-    <input type="button" id="btnOpenSearchCustomerLocation" runat="server" />
+    <input type="button" id="btnOpenSearchCustomerLocation" runat="server" value="..." onclick="OpenWindowSearchCustomerLocation()" />
     <asp:RequiredFieldValidator ID="rfvCustomerLocation" runat="server" ValidationGroup="Invoice" ControlToValidate="txtCustomerLocation" />
     <asp:Label ID="lblInfoSupplierEntityNumber" runat="server" />
     <asp:Label ID="lblInfoCustomerEntityNumber" runat="server" />
