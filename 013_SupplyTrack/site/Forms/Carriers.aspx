@@ -7,7 +7,7 @@
     <table><tr><td id="tdCeldaIzq" runat="server"></td></tr></table>
     <asp:Button ID="btnNuevo" runat="server" OnClick="btnNuevo_Click" />
     <asp:Button ID="btnClearFields" runat="server" OnClick="btnClearFields_Click" />
-    <input type="button" id="btnCerrar" runat="server" OnServerClick="btnCerrar_ServerClick" />
+    <input type="button" id="btnCerrar" runat="server" CausesValidation="false" OnServerClick="btnCerrar_ServerClick" />
     <asp:UpdatePanel ID="udpData" runat="server"><ContentTemplate></ContentTemplate></asp:UpdatePanel>
     <asp:TextBox ID="txtCarrier" runat="server" />
     <asp:RequiredFieldValidator ID="RequiredFieldValidator1" runat="server" ControlToValidate="txtCarrier" />

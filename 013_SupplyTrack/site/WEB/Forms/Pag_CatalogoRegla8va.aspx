@@ -31,7 +31,7 @@
     <asp:TextBox ID="txtHTSCode" runat="server" />
     <asp:Label ID="lblHTSCodeValue" runat="server" />
     <a id="lnkFraccion" runat="server"></a>
-    <input type="button" id="btnTarifa" runat="server" OnServerClick="btnTarifa_ServerClick" />
+    <input type="button" id="btnTarifa" runat="server" CausesValidation="false" OnServerClick="btnTarifa_ServerClick" />
     <asp:RequiredFieldValidator ID="reqtxtHTSCode" runat="server" ControlToValidate="txtHTSCode" />
     <asp:Label ID="lblCUM" runat="server" />
     <asp:DropDownList ID="ddlCUM" runat="server" />

@@ -109,8 +109,8 @@
     <asp:RegularExpressionValidator ID="RegExImpuestos" runat="server" ControlToValidate="txtImpuestos" ValidationExpression=".*" />
     <asp:TextBox ID="txtAccesorios" runat="server" />
     <asp:UpdatePanel ID="botonesGuardado" runat="server" UpdateMode="Conditional"><ContentTemplate></ContentTemplate></asp:UpdatePanel>
-    <input type="button" id="btnSave" runat="server" OnServerClick="btnSave_Click" />
-    <input type="button" id="btnSaveClose" runat="server" OnServerClick="btnSaveClose_OnClick" />
+    <input type="button" id="btnSave" runat="server" CausesValidation="false" OnServerClick="btnSave_Click" />
+    <input type="button" id="btnSaveClose" runat="server" CausesValidation="false" OnServerClick="btnSaveClose_OnClick" />
     <asp:UpdatePanel ID="gridDet" runat="server" UpdateMode="Conditional"><ContentTemplate></ContentTemplate></asp:UpdatePanel>
     <asp:CheckBox ID="chkDeleteAll" runat="server" />
     <obougrid:Grid ID="grdInvoiceDetails" runat="server" AutoGenerateColumns="false" OnRowDataBound="grdInvoiceDetails_OnRowDataBound" OnDataBound="grdInvoiceDetails_OnDataBound">
@@ -194,10 +194,12 @@
         <obougrid:GridTemplate ID="tplRate" runat="server"><Template><asp:HiddenField ID="hdnRateDet" runat="server" Value='<%# Container.Value %>' /></Template></obougrid:GridTemplate>
       </Templates>
     </obougrid:Grid>
-    <input type="button" id="btnAddItem" runat="server" OnServerClick="btnAddItem_Click" />
-    <input type="button" id="btnDeleteItemSelected" runat="server" OnServerClick="btnDeleteItemSelected_Click" />
+    <input type="button" id="btnAddItem" runat="server" CausesValidation="false" OnServerClick="btnAddItem_Click" />
+    <input type="button" id="btnDeleteItemSelected" runat="server" CausesValidation="false" OnServerClick="btnDeleteItemSelected_Click" />
     <uc:ModalProgress ID="ModalProgress1" runat="server" />
 <script type="text/javascript">
 function openOrden(url) { stOpenWindow(url, 900, 600); }
+function ShowModalProgress() { document.getElementById('<%= ModalProgress1.ClientID %>_pnlPopup').style.display = ''; }
+function HideModalProgress() { document.getElementById('<%= ModalProgress1.ClientID %>_pnlPopup').style.display = 'none'; }
 </script>
 </asp:Content>

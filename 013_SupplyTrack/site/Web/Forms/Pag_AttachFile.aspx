@@ -9,7 +9,7 @@
     <asp:HiddenField ID="hdnMessageId" runat="server" />
     <asp:HiddenField ID="hdnImageUpload" runat="server" />
     <div id="lblTitulo" runat="server"></div>
-    <input type="button" id="btnNew" runat="server" onserverclick="btnNew_Click" />
+    <input type="button" id="btnNew" runat="server" CausesValidation="false" onserverclick="btnNew_Click" />
     <asp:Label ID="lblError" runat="server" />
     <table><tr id="trLoad" runat="server"><td>
     <div id="divLoad" runat="server" visible="false">
@@ -21,7 +21,7 @@
         <asp:Label ID="lblFormato" runat="server" />
     <asp:Label ID="lblDescription" runat="server" />
     <asp:TextBox ID="txtDescription" runat="server" />
-    <input type="button" id="btnViewViewDocumentaryAuditReport" runat="server" onserverclick="btnViewViewDocumentaryAuditReport_Click" />
+    <input type="button" id="btnViewViewDocumentaryAuditReport" runat="server" CausesValidation="false" onserverclick="btnViewViewDocumentaryAuditReport_Click" />
     <asp:Label ID="lblDocumentType" runat="server" />
     <asp:DropDownList ID="ddlDocumentType" runat="server" />
     <asp:CompareValidator ID="cvDocumentType" runat="server" ControlToValidate="ddlDocumentType" Operator="NotEqual" ValueToCompare="-1" />
