@@ -12,6 +12,11 @@
     <asp:UpdatePanel ID="udpInvoices" runat="server"><ContentTemplate></ContentTemplate></asp:UpdatePanel>
     <obougrid:Grid ID="grdRelatedTPSInvoice" runat="server" AutoGenerateColumns="false" OnUpdateCommand="grdRelatedTPSInvoice_update" OnDeleteCommand="grdRelatedTPSInvoice_delete">
       <Columns>
+        <obougrid:Column DataField="IdTPSInvoice" Visible="false" />
+        <obougrid:Column DataField="NumeroFactura" HeaderText="Factura" />
+        <obougrid:Column DataField="FechaFactura" HeaderText="Fecha" />
+        <obougrid:Column DataField="ProveedorNombre" HeaderText="Proveedor" />
+        <obougrid:Column DataField="ValorServicios" HeaderText="Valor servicios" />
       </Columns>
       <Templates>
         <obougrid:GridTemplate ID="tplInvoiceNumber" runat="server"><Template><%# Container.Value %></Template></obougrid:GridTemplate>
