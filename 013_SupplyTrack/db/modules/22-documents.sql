@@ -567,18 +567,20 @@ BEGIN
   DROP TEMPORARY TABLE tmpCI;
 END //
 -- the progress of the instructions in tmpCI (received ones, or those the user made): Referencia is what the search's
--- links show (an order's and invoice's number end in 1, a purchase; a transport document's ends in ",its transport type")
+-- links show (an order's and invoice's number end in 1, a purchase; a transport document's ends in ",its transport type";
+-- a reception at a location, RU, is a warehouse reception by its number)
 CREATE OR REPLACE PROCEDURE GT_AvancesDeInstrucciones(IN Recibidas TINYINT)
 BEGIN
   SELECT a.IdAvance, a.IdInstruccion, DATE_FORMAT(a.Fecha, '%d/%m/%Y %H:%i') AS Fecha, COALESCE(us.UserName, a.Login) AS Registro,
          a.Avance, COALESCE(a.Nota, '') AS Nota, COALESCE(a.TipoReferencia, '') AS TipoReferencia, a.IdReferencia,
          COALESCE(CASE a.TipoReferencia WHEN 'O' THEN CONCAT(o.NumeroOrden, '1') WHEN 'F' THEN CONCAT(f.NumeroFactura, '1')
-           WHEN 'DT' THEN CONCAT(dt.Guia1, ',', COALESCE(dt.IdTipoTransporte, '')) END, '') AS Referencia
+           WHEN 'DT' THEN CONCAT(dt.Guia1, ',', COALESCE(dt.IdTipoTransporte, '')) WHEN 'RU' THEN r.Number END, '') AS Referencia
   FROM GT_AvancesXInstruccion a
     LEFT JOIN GT_USERS us ON us.Login = a.Login
     LEFT JOIN ST_OrdenCompra o ON a.TipoReferencia = 'O' AND o.IdOrden = a.IdReferencia
     LEFT JOIN Factura f ON a.TipoReferencia = 'F' AND f.IdFactura = a.IdReferencia
     LEFT JOIN ST_DocumentoTransporte dt ON a.TipoReferencia = 'DT' AND dt.IdDocumentoTransporte = a.IdReferencia
+    LEFT JOIN Reception r ON a.TipoReferencia = 'RU' AND r.IdReception = a.IdReferencia
   WHERE a.IdInstruccion IN (SELECT t.IdInstruccion FROM tmpCI t WHERE (Recibidas = 1 AND t.Recibida = 1) OR (Recibidas = 0))
   ORDER BY a.IdInstruccion, a.Fecha;
 END //
@@ -610,12 +612,14 @@ BEGIN
          DATE_FORMAT(a.Fecha, CASE WHEN Culture LIKE 'en%' THEN '%m/%d/%Y' ELSE '%d/%m/%Y' END) AS FechaCorta,
          DATE_FORMAT(a.Fecha, '%H:%i') AS Hora, COALESCE(us.UserName, a.Login) AS Registro, a.Avance, COALESCE(a.Nota, '') AS Nota,
          COALESCE(a.TipoReferencia, '') AS TipoReferencia, a.IdReferencia,
-         COALESCE(CASE a.TipoReferencia WHEN 'O' THEN o.NumeroOrden WHEN 'F' THEN f.NumeroFactura WHEN 'DT' THEN dt.Guia1 END, '') AS Referencia
+         COALESCE(CASE a.TipoReferencia WHEN 'O' THEN o.NumeroOrden WHEN 'F' THEN f.NumeroFactura WHEN 'DT' THEN dt.Guia1
+           WHEN 'RU' THEN r.Number END, '') AS Referencia
   FROM GT_AvancesXInstruccion a
     LEFT JOIN GT_USERS us ON us.Login = a.Login
     LEFT JOIN ST_OrdenCompra o ON a.TipoReferencia = 'O' AND o.IdOrden = a.IdReferencia
     LEFT JOIN Factura f ON a.TipoReferencia = 'F' AND f.IdFactura = a.IdReferencia
     LEFT JOIN ST_DocumentoTransporte dt ON a.TipoReferencia = 'DT' AND dt.IdDocumentoTransporte = a.IdReferencia
+    LEFT JOIN Reception r ON a.TipoReferencia = 'RU' AND r.IdReception = a.IdReferencia
   WHERE a.IdInstruccion = IdInstruccion ORDER BY a.Fecha, a.IdAvance;
 END //
 CREATE OR REPLACE PROCEDURE GT_ConsultarAvancesXInstruccion(IN IdInstruccion INT, IN Culture VARCHAR(10))
@@ -657,7 +661,8 @@ CREATE OR REPLACE PROCEDURE GT_ConsultarIDReferencia(IN TipoReferencia VARCHAR(2
 BEGIN
   SELECT o.IdOrden AS IdReferencia, o.NumeroOrden AS Referencia FROM ST_OrdenCompra o WHERE TipoReferencia = 'O' AND o.NumeroOrden = Referencia
   UNION ALL SELECT f.IdFactura, f.NumeroFactura FROM Factura f WHERE TipoReferencia = 'F' AND f.NumeroFactura = Referencia
-  UNION ALL SELECT dt.IdDocumentoTransporte, dt.Guia1 FROM ST_DocumentoTransporte dt WHERE TipoReferencia = 'DT' AND dt.Guia1 = Referencia;
+  UNION ALL SELECT dt.IdDocumentoTransporte, dt.Guia1 FROM ST_DocumentoTransporte dt WHERE TipoReferencia = 'DT' AND dt.Guia1 = Referencia
+  UNION ALL SELECT r.IdReception, r.Number FROM Reception r WHERE TipoReferencia = 'RU' AND r.Number = Referencia;
 END //
 DELIMITER ;
 
