@@ -104,6 +104,8 @@ INSERT IGNORE INTO StatusAVCML (IdStatusAVCML, Code, Description, Active) VALUES
 UPDATE AVC SET IdAduana = 9, IdPatente = 1, IdRFCFirma = 401, IdModalidadCruce = 1, IdLastStatusAVCML = 3,
   IdLastStatusANAMAVC = -1, FechaVigencia = '2026-12-31', FastID = CONCAT('FAST', IdAVC)
 WHERE IdAVC IN (901, 902) AND IdAduana IS NULL;
+-- the customs brokers' patents of a consolidated load (AVC.IdPatente2, IdPatente3: Pag_AVC, ANAM's consolidacion_carga)
+ALTER TABLE AVC ADD COLUMN IF NOT EXISTS IdPatente2 INT NULL, ADD COLUMN IF NOT EXISTS IdPatente3 INT NULL;
 -- a third notice, new and not yet sent to ANAM (AVC.asmx SendAVCAPIM registers it and gets its number)
 INSERT IGNORE INTO AVC (IdAVC, IdCompany, NumeroAVC, FechaEmision, ClaveAduana, TipoOperacion, TipoDocumento, ModalidadCruce, TAG,
   NumeroGafete, Contenedor, Candados, NumeroPedimento, CartaPorte, DatosAdicionales, ValidacionAgencia, IdAduana, IdPatente,
