@@ -321,8 +321,8 @@ INSERT IGNORE INTO ST_Release (IdRelease, IdCompany, Number, IdOrderDetail, IdSu
                                IdDestinationLocation, Date, Type, Status, CreationMode, Closed, Accumulated, OrderQuantity, CreatedBy) VALUES
   (9001, 1, 'REL-9001', 9001, 9001, 9003, 9001, 9003, '2026-01-20', 'P', 'A', 'M', 0, 0, 500, 'admin'),
   (9002, 1, 'REL-9002', 9002, 9002, 9003, 9002, 9003, '2026-02-15', 'P', 'A', 'M', 0, 0, 1000, 'admin');
-INSERT IGNORE INTO Reception (IdReception, IdCompany, Number, Date, IdLocation) VALUES
-  (9001, 1, 'REC-9001', '2026-01-22', 9003), (9002, 1, 'REC-9002', '2026-02-17', 9003);
+INSERT IGNORE INTO Reception (IdReception, IdCompany, Number, Date, IdLocation, Login) VALUES
+  (9001, 1, 'REC-9001', '2026-01-22', 9003, 'admin'), (9002, 1, 'REC-9002', '2026-02-17', 9003, 'admin');
 INSERT IGNORE INTO YMSReception (IdYMSReception, IdCompany, Date, IdLocation) VALUES
   (9001, 1, '2026-01-21', 9003), (9002, 1, '2026-02-16', 9003);
 INSERT IGNORE INTO CargoRelease (IdCargoRelease, IdCompany, Number, Date, IdLocation) VALUES
