@@ -44,7 +44,8 @@ namespace DrameTec.Calendar2
             }
         }
 
-        // a date the page's code selects is shown in the date picker's text box, as a picked one is
+        // a date the page's code selects is shown in the date picker's text box, as a picked one is (a box already showing
+        // that day, with its time, keeps it)
         private bool selectedByCode;
 
         public SelectedDatesList SelectedDates
@@ -199,7 +200,8 @@ namespace DrameTec.Calendar2
         {
             base.OnPreRender(e);
             WebResources.Register(this, null, null, false);
-            if (selectedByCode && DatePickerMode && TextBoxId.Length > 0 && NamingContainer?.FindControl(TextBoxId) is TextBox box)
+            if (selectedByCode && DatePickerMode && TextBoxId.Length > 0 && NamingContainer?.FindControl(TextBoxId) is TextBox box
+                && !(DateTime.TryParse(box.Text, Culture, System.Globalization.DateTimeStyles.None, out DateTime shown) && shown.Date == SelectedDate.Date))
                 box.Text = SelectedDate == DateTime.MinValue ? string.Empty
                     : SelectedDate.ToString(DateFormat.Length > 0 ? DateFormat : Culture.DateTimeFormat.ShortDatePattern, Culture);
         }
