@@ -78,14 +78,14 @@
                 </asp:RadioButtonList>
             </td></tr>
             <tr><td></td><td>
-                <asp:UpdatePanel ID="udpDestination" runat="server"><ContentTemplate>
+                <asp:UpdatePanel ID="udpDestination" runat="server" UpdateMode="Conditional"><ContentTemplate>
                     <uc:SupplyTrackSearchLocation ID="slDestination" runat="server" OnValidated="slDestination_Validated" OnCleared="slDestination_Cleared" />
                     <asp:CompareValidator ID="cmvLocation" runat="server" ControlToValidate="slDestination$hdnObjectId" Operator="NotEqual" ValueToCompare="-1" Text="*" ValidationGroup="Location" />
                 </ContentTemplate></asp:UpdatePanel>
             </td></tr>
             <tr><td></td><td><asp:Label ID="lblOrigin" runat="server" /> <asp:Label ID="lblDestination" runat="server" /></td></tr>
             <tr><td></td><td>
-                <asp:UpdatePanel ID="udpLocationContacts" runat="server"><ContentTemplate>
+                <asp:UpdatePanel ID="udpLocationContacts" runat="server" UpdateMode="Conditional"><ContentTemplate>
                     <asp:GridView ID="grdLocationContacts" runat="server" AutoGenerateColumns="false" DataSource='<%# LocationContacts %>' OnRowDataBound="grdLocationContacts_RowDataBound">
                         <Columns>
                             <asp:TemplateField><ItemTemplate><asp:CheckBox ID="ckbSelectContact" runat="server" /></ItemTemplate></asp:TemplateField>
@@ -99,7 +99,7 @@
                 </ContentTemplate></asp:UpdatePanel>
             </td></tr>
             <tr><td></td><td>
-                <asp:UpdatePanel ID="udpTransportSuppliers" runat="server"><ContentTemplate>
+                <asp:UpdatePanel ID="udpTransportSuppliers" runat="server" UpdateMode="Conditional"><ContentTemplate>
                     <uc:SupplyTrackSearchEntity ID="seTransportSupplier" runat="server" OnValidated="seTransportSupplier_Validated" />
                     <asp:GridView ID="grdTransportSuppliers" runat="server" AutoGenerateColumns="false" DataSource='<%# LocationTransportSuppliers %>' OnRowDeleting="grdTransportSuppliers_RowDeleting">
                         <Columns>
@@ -112,7 +112,7 @@
                 </ContentTemplate></asp:UpdatePanel>
             </td></tr>
             <tr><td></td><td>
-                <asp:UpdatePanel ID="udpPackingLot" runat="server"><ContentTemplate>
+                <asp:UpdatePanel ID="udpPackingLot" runat="server" UpdateMode="Conditional"><ContentTemplate>
                     <asp:TextBox ID="txtPackingLot" runat="server" />
                     <asp:DropDownList ID="ddlPackageSettings" runat="server" AppendDataBoundItems="true" DataTextField="PackageType" DataValueField="IdPackageSetting"><asp:ListItem Value="-1" /></asp:DropDownList>
                     <asp:HiddenField ID="hdnIdCUM" runat="server" Value="-1" />
@@ -123,7 +123,7 @@
             <tr id="trInventoryLevels1" runat="server"><td></td><td>
                 <input type="radio" id="rdbLeadTimeHours" runat="server" name="leadTime" />
                 <input type="radio" id="rdbLeadTimeDays" runat="server" name="leadTime" checked="true" />
-                <asp:UpdatePanel ID="udpHoursPerDay" runat="server"><ContentTemplate><asp:Label ID="lblHoursPerDay" runat="server" /></ContentTemplate></asp:UpdatePanel>
+                <asp:UpdatePanel ID="udpHoursPerDay" runat="server" UpdateMode="Conditional"><ContentTemplate><asp:Label ID="lblHoursPerDay" runat="server" /></ContentTemplate></asp:UpdatePanel>
                 <asp:CheckBox ID="ckbUpdateConsumptionFromRelease" runat="server" />
             </td></tr>
             <tr id="trInventoryLevels2" runat="server"><td></td><td>
@@ -190,12 +190,12 @@
         </table>
         </ContentTemplate></asp:UpdatePanel>
     </div>
-    </ContentTemplate></asp:UpdatePanel>
     <asp:HiddenField ID="hdnParentIndex" runat="server" Value="-1" />
     <asp:HiddenField ID="hdnLocationIndex" runat="server" Value="-1" />
     <asp:HiddenField ID="hdnIdRelMaxMinConfigLocation" runat="server" Value="-1" />
     <asp:HiddenField ID="hdnHoursPerDay" runat="server" Value="24" />
     <asp:HiddenField ID="hdnOriginalCycleTimeHours" runat="server" />
+    </ContentTemplate></asp:UpdatePanel>
     <ajaxToolkit:ModalPopupExtender ID="ModalProgress" runat="server" TargetControlID="pnlPopup" />
     <asp:Panel ID="pnlPopup" runat="server" style="display: none" />
 <script type="text/javascript">
@@ -220,10 +220,11 @@ function quantityToTime(qty) {
     var avg = parseFloat(maxMinControl('txtAverageConsumption').value) || 0;
     return (avg > 0 ? (parseFloat(qty) || 0) / avg : 0).toFixed(3);
 }
+function maxMinValidatorEnable(v, on) { if (typeof ValidatorEnable == 'function') ValidatorEnable(v, on); else if (v) v._enabled = on; }
 function switchValidatorSafetyQuantity() {
     var byQty = maxMinControl('txtSafetyStockQty').style.display != 'none';
-    ValidatorEnable(maxMinControl('CompareValidatorStockSafety'), byQty);
-    ValidatorEnable(maxMinControl('CompareValidatorStockSafetyTime'), !byQty);
+    maxMinValidatorEnable(maxMinControl('CompareValidatorStockSafety'), byQty);
+    maxMinValidatorEnable(maxMinControl('CompareValidatorStockSafetyTime'), !byQty);
 }
 </script>
 </asp:Content>
