@@ -22,5 +22,16 @@ namespace SupplyTrack.Reportes.Autocomplete
             EntidadFinder filtro = new EntidadFinder { IdCompania = LI.IdCompany, TipoEntidad = "L", NumeroEntidad = objCustomer.Value, RazonSocial = objCustomer.Value };
             return new EntidadBLL(LI).GetAllEntitiesWS(filtro).Take(8).ToList();
         }
+
+        // WService.CustomerLocation: the locations of the company's customers whose number, name or location number holds
+        // the typed value (ID the location, as the pages read it)
+        [System.Web.Services.WebMethod(EnableSession = true)]
+        public List<ObjectWS> GetListCustomerLocation(string value)
+        {
+            ObjectWS objCustomer = JsonConvert.DeserializeObject<ObjectWS>(value);
+            LoginInfo LI = WebServiceClass.GetLoginInfo(ConfigurationSettings.AppSettings["WebServiceCN_User"], ConfigurationSettings.AppSettings["WebServiceCN_Password"]);
+            EntidadFinder filtro = new EntidadFinder { IdCompania = LI.IdCompany, NumeroEntidad = objCustomer.Value, RazonSocial = objCustomer.Value, NumeroUbicacion = objCustomer.Value };
+            return new ClienteBLL(LI).selectCustomerLocationWS(filtro).Take(8).ToList();
+        }
     }
 }

@@ -29,7 +29,7 @@
     <div id="lblTransportType" runat="server"></div>
     <asp:HiddenField ID="hdnIdTransportType" runat="server" />
     <asp:DropDownList ID="txtTransportType" runat="server" OnSelectedIndexChanged="txtTransportType_SelectedIndexChanged" />
-    <uc:SupplyTrackAutocompleteAdd ID="txtDestination" runat="server" />
+    <uc:SupplyTrackAutocompleteAdd ID="txtDestination" runat="server" WebServiceType="CustomerLocation" />
     <div id="lblContainer" runat="server"></div>
     <asp:Button ID="btnContainers" runat="server" OnClick="btnContainer_Click" />
     <asp:Label ID="lblTransportID" runat="server" />

@@ -103,9 +103,9 @@
         <asp:Label ID="lblDefaultEntryTypeEXP" runat="server" />
         <asp:DropDownList ID="ddlDefaultEntryTypeEXP" runat="server" />
         <asp:Label ID="lblConsigneeIdEntidad_Imp" runat="server" />
-        <uc:SupplyTrackAutocompleteAdd ID="txtConsigneeIdEntidad_Imp" runat="server" />
+        <uc:SupplyTrackAutocompleteAdd ID="txtConsigneeIdEntidad_Imp" runat="server" WebServiceType="Consignee" />
         <asp:Label ID="lblConsigneeIdEntidad_Exp" runat="server" />
-        <uc:SupplyTrackAutocompleteAdd ID="txtConsigneeIdEntidad_Exp" runat="server" />
+        <uc:SupplyTrackAutocompleteAdd ID="txtConsigneeIdEntidad_Exp" runat="server" WebServiceType="Consignee" />
         <asp:Label ID="lblDefaultPersonInChargeIMP" runat="server" />
         <asp:TextBox ID="txtPersonInChargeIMP" runat="server" />
         <asp:Label ID="lblDefaultPersonInChargeEXP" runat="server" />
@@ -293,7 +293,7 @@
         <asp:Label ID="lblDefaultSeller" runat="server" />
         <uc:SupplyTrackAutocompleteAdd ID="txtAutoCompSeller" runat="server" WebServiceType="UsersUserName" />
         <asp:Label ID="lblIdCustomerLocationDefault" runat="server" />
-        <uc:SupplyTrackAutocompleteAdd ID="txtCustomerLocationDefault" runat="server" />
+        <uc:SupplyTrackAutocompleteAdd ID="txtCustomerLocationDefault" runat="server" WebServiceType="CustomerLocation" />
         <asp:Label ID="lblIdCurrencyNorthbound" runat="server" />
         <asp:DropDownList ID="ddlIdCurrencyNorthbound" runat="server" />
         <asp:Label ID="lblIdPortLocationSalesInvoiceDefault" runat="server" />

@@ -22,7 +22,7 @@
             <asp:CompareValidator ID="CompareToDate" runat="server" ControlToValidate="txtToDate" ControlToCompare="txtFromDate" Operator="GreaterThanEqual" Type="Date" Text="*" />
             <ajaxToolkit:MaskedEditExtender ID="MaskedEditToDate" runat="server" TargetControlID="txtToDate" Mask="99/99/9999" MaskType="Date" />
             <ajaxToolkit:MaskedEditValidator ID="MaskedEditValidToDate" runat="server" ControlExtender="MaskedEditToDate" ControlToValidate="txtToDate" /></td></tr>
-        <tr><td><uc:SupplyTrackAutocompleteAdd ID="txtCustomer" runat="server" OnSelect="txtCustomer_Select" /></td>
+        <tr><td><uc:SupplyTrackAutocompleteAdd ID="txtCustomer" runat="server" WebServiceType="CustomerLocation" OnSelect="txtCustomer_Select" /></td>
             <td><uc:SupplyTrackAutocompleteAdd ID="txtSupplier" runat="server" OnSelect="txtSupplier_Select" WebServiceType="SupplierLocations" /></td></tr>
         <tr><td><asp:Label ID="lblNameCustomer" runat="server" /></td><td><asp:Label ID="lblNameSupplier" runat="server" /></td></tr>
         <tr><td><asp:Label ID="lblAddressCustomer" runat="server" /></td><td><asp:Label ID="lblAddressSupplier" runat="server" /></td></tr>

@@ -14,7 +14,7 @@
     <asp:Label ID="lblUSPPI" runat="server" />
     <asp:TextBox ID="txtUSPPI" runat="server" />
     <asp:Label ID="lblConsignatario" runat="server" />
-    <uc:SupplyTrackAutocompleteAdd ID="txtAutoCompConsignatario" runat="server" />
+    <uc:SupplyTrackAutocompleteAdd ID="txtAutoCompConsignatario" runat="server" WebServiceType="Consignee" />
     <asp:Label ID="lblPuertoExpo" runat="server" />
     <asp:DropDownList ID="ddlPuertoExpo" runat="server" />
     <asp:Label ID="lblFechaExpo" runat="server" />

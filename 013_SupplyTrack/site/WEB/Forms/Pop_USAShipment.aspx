@@ -34,7 +34,7 @@
     <asp:Label ID="lblInvoiceType" runat="server" />
     <asp:DropDownList ID="ddlInvoiceType" runat="server" />
     <asp:Label ID="lblConsignee" runat="server" />
-    <uc:SupplyTrackAutocompleteAdd ID="txtConsignee" runat="server" />
+    <uc:SupplyTrackAutocompleteAdd ID="txtConsignee" runat="server" WebServiceType="Consignee" />
     <asp:Label ID="lblPersonInCharge" runat="server" />
     <asp:TextBox ID="txtPersonInCharge" runat="server" />
     <asp:Button ID="btnApply" runat="server" OnClick="btnApply_OnClick" />
