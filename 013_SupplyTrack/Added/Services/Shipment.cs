@@ -23,5 +23,16 @@ namespace SupplyTrack.Reportes.Autocomplete
             return new ShipmentTraficoBLL(LI).GetListShipmentWithoutPortEntry(query.Value, query.KeysValues["OperationType"].ToString() == "2" ? 'E' : 'I',
                 int.Parse(query.KeysValues["IdCompany"].ToString())).Take(8).ToList();
         }
+
+        // WService.Shipment (Pag_CargoOrder's shipment, whose port entry details the order takes): the company's shipments of
+        // the page's operation type and office (KeysValues) that have a port entry
+        [System.Web.Services.WebMethod(EnableSession = true)]
+        public List<ObjectWS> GetListShipmentRPortEntry(string value)
+        {
+            ObjectWS query = JsonConvert.DeserializeObject<ObjectWS>(value);
+            LoginInfo LI = WebServiceClass.GetLoginInfo(ConfigurationSettings.AppSettings["WebServiceCN_User"], ConfigurationSettings.AppSettings["WebServiceCN_Password"]);
+            return new ShipmentTraficoBLL(LI).GetListShipmentRPortEntry(query.Value, query.KeysValues["OperationType"].ToString() == "2" ? 'E' : 'I',
+                int.Parse(query.KeysValues["IdOfficeLocation"].ToString()), int.Parse(query.KeysValues["IdCompany"].ToString())).Take(8).ToList();
+        }
     }
 }

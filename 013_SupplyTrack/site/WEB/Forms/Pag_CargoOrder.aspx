@@ -171,7 +171,7 @@
     <dramwind:Dialog ID="dlgAddEntryDetails" runat="server" />
     <table><tr id="Tr4" runat="server"><td></td></tr></table>
     <asp:Label ID="lblNumeroTraficoDetalles" runat="server" />
-    <uc:SupplyTrackAutocompleteAdd ID="txtShipment" runat="server" OnSelect="Shipment_Select" />
+    <uc:SupplyTrackAutocompleteAdd ID="txtShipment" runat="server" WebServiceType="Shipment" OnSelect="Shipment_Select" />
     <table><tr id="Tr3" runat="server"><td></td></tr></table>
     <asp:GridView ID="grdDetallesEntradas" runat="server" AutoGenerateColumns="false" DataKeyNames="IdPortEntryDetail" AllowPaging="true" OnPageIndexChanging="grdDetallesEntradas_OnPageIndexChanging" OnPageIndexChanged="grdDetallesEntradas_OnPageIndexChanged">
         <Columns>

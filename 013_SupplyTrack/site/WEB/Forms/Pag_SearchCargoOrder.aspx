@@ -63,7 +63,7 @@
     <asp:Label ID="lblTransbordo" runat="server" />
     <asp:RadioButtonList ID="rblTransbordo" runat="server"><asp:ListItem Value="Y" /><asp:ListItem Value="N" /><asp:ListItem Value="T" Selected="True" /></asp:RadioButtonList>
     <asp:Label ID="lblSearchInvioceFormat" runat="server" />
-    <uc:SupplyTrackAutocompleteAdd ID="txtSearchInvoice" runat="server" />
+    <uc:SupplyTrackAutocompleteAdd ID="txtSearchInvoice" runat="server" WebServiceType="InvoicesSearchTrafico" />
     <asp:Label ID="lblInstruccionesEntrega" runat="server" />
     <textarea id="txaInstruccionesEntrega" runat="server"></textarea>
     <asp:Label ID="lblErrorOC" runat="server" />

@@ -97,7 +97,7 @@
     <asp:Label ID="lblOrdenCompraVenta" runat="server" />
     <asp:TextBox ID="txtOrdenCompraVenta" runat="server" />
     <asp:Label ID="lblSearchInvioceFormat" runat="server" />
-    <uc:SupplyTrackAutocompleteAdd ID="txtSearchInvoice" runat="server" />
+    <uc:SupplyTrackAutocompleteAdd ID="txtSearchInvoice" runat="server" WebServiceType="InvoicesSearchTrafico" />
     <asp:Label ID="lblProveedor" runat="server" />
     <asp:UpdatePanel ID="updProveedor" runat="server" UpdateMode="Conditional"><ContentTemplate></ContentTemplate></asp:UpdatePanel>
     <uc:SupplyTrackAutocompleteAdd ID="txtAutoProveedor" runat="server" WebServiceType="Supplier" />

@@ -1,0 +1,25 @@
+// Written for the build: the invoices' autocomplete service of the traffic searches (Reportes/Autocomplete/FacturasLite.asmx
+// GetInvoicesAutocompleteSearchTrafico) that WebService.URLWS(WService.InvoicesSearchTrafico) names (the invoice box of
+// Pag_SearchCargoOrder and Pag_SearchShipmentTrafico, whose id they search by) and no first-commit file holds. It answers
+// as Customer.asmx's GetListCustomer does, through FacturasLiteBLL.SelectFacturasFullForTraficoWS: the signed-in company's
+// active invoices, purchase or sale, whose number holds the typed value.
+using System.Collections.Generic;
+using System.Linq;
+using Newtonsoft.Json;
+using SupplyTrack.BLL;
+using SupplyTrack.Objects;
+
+namespace SupplyTrack.Reportes.Autocomplete
+{
+    [System.Web.Services.WebService(Namespace = "urn:brimelor:MLD.WS.FacturasLite")]
+    [System.Web.Script.Services.ScriptService]
+    public class FacturasLite : System.Web.Services.WebService
+    {
+        [System.Web.Services.WebMethod(EnableSession = true)]
+        public List<FacturasLiteWS> GetInvoicesAutocompleteSearchTrafico(string value)
+        {
+            ObjectWS query = JsonConvert.DeserializeObject<ObjectWS>(value);
+            return new FacturasLiteBLL().SelectFacturasFullForTraficoWS(query.Value).Take(8).ToList();
+        }
+    }
+}
