@@ -17,7 +17,7 @@
         <asp:TemplateField>
           <ItemTemplate><asp:LinkButton ID="lnkDelete" runat="server" CommandName="Delete" Text="X" /></ItemTemplate>
           <FooterTemplate>
-            <uc:SupplyTrackAutocompleteAdd ID="txtFraccionXAgregar" runat="server" />
+            <uc:SupplyTrackAutocompleteAdd ID="txtFraccionXAgregar" runat="server" WebServiceType="Fraccion" />
             <asp:Button ID="btnAddMaterial" runat="server" Text="+" OnClick="btnAddMaterial_OnClick" />
             <asp:Button ID="btnCancelAddMaterial" runat="server" Text="X" OnClick="btnCancelAddMaterial_OnClick" />
           </FooterTemplate>
