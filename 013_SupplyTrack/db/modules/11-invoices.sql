@@ -32,11 +32,12 @@ INSERT IGNORE INTO GT_OBJECTS (IdObject, IdObjectP, Type, Nombre, Name, Url) VAL
   (11103, NULL, 'P', 'Nueva TPS factura', 'New TPS invoice', '/WEB/Forms/Pag_AddTPSInvoice.aspx'),
   (11104, NULL, 'P', 'Buscar TPS facturas', 'Search TPS invoices', '/WEB/Forms/Pag_SearchTPSInvoice.aspx'),
   (11105, NULL, 'P', 'Factura de compra desde BL', 'Purchase invoice from a BL', '/WEB/Forms/Pag_PurchaseInvoiceFromBL.aspx'),
-  (11106, NULL, 'P', 'Factura de compra de órdenes de servicio de BL', 'Purchase invoice of BL service orders', '/WEB/Forms/Pag_PurchaseInvoiceOrderServiceBL.aspx');
+  (11106, NULL, 'P', 'Factura de compra de órdenes de servicio de BL', 'Purchase invoice of BL service orders', '/WEB/Forms/Pag_PurchaseInvoiceOrderServiceBL.aspx'),
+  (1308, 775, 'R', 'Nueva factura de compra desde proformas', 'New purchase invoice from proformas', NULL);
 INSERT IGNORE INTO GT_OBJECTSXGROUPS (IdGroup, IdObject) VALUES
   (1, 1000), (1, 1001), (1, 1301), (1, 1174), (1, 1175), (1, 1171), (1, 1172), (1, 1167), (1, 1176), (1, 1173),
   (1, 1002), (1, 1003), (1, 1300), (1, 1093), (1, 1091), (1, 1102), (1, 1103), (1, 1104), (1, 11101), (1, 11102), (1, 11103), (1, 11104), (1, 11105),
-  (1, 11106);
+  (1, 11106), (1, 1308);
 
 -- The service lines of a TPS invoice (TPSInvoiceDetail): service, annex, quantity, unit price, total and its taxes
 CREATE TABLE IF NOT EXISTS ST_TPSInvoiceDetail (

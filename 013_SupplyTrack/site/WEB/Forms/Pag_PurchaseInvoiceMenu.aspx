@@ -5,5 +5,5 @@
     <asp:Button ID="ButtonConsultar" runat="server" OnClick="ButtonConsultar_Click" />
     <asp:Button ID="ButtonNewFromBL" runat="server" OnClick="ButtonNewFromBL_Click" />
     <asp:Button ID="btnNewFromPedimento" runat="server" OnClick="btnNewFromPedimento_Click" />
-    <asp:Button ID="btnNewFromPreforma" runat="server" />
+    <asp:Button ID="btnNewFromPreforma" runat="server" OnClientClick="OpenWindowSearchProformas(); return false;" />
 </asp:Content>

@@ -33,7 +33,7 @@
     <asp:HiddenField ID="hdnIdSupplierLocation" runat="server" />
     <asp:Button ID="btnValidateSupplier" runat="server" OnClick="btnValidateSupplier_Click" />
     <input type="button" id="btnOpenSearchSupplier" runat="server" />
-    <asp:RequiredFieldValidator ID="rfvSupplierLocation" runat="server" ControlToValidate="txtSupplierPartNumber" />
+    <asp:RequiredFieldValidator ID="rfvSupplierLocation" runat="server" ControlToValidate="txtSupplierNumber" />
     <asp:Label ID="lblCustomerAdress" runat="server" />
     <asp:Label ID="lblInfoCustomerAdress" runat="server" />
     <asp:Label ID="lblSupplierName" runat="server" />

@@ -1,0 +1,107 @@
+<%@ Page Language="C#" AutoEventWireup="true" MasterPageFile="~/Masters/MasterDefault.master" Inherits="SupplyTrack.WEB.Forms.Pop_AddPreformaInvoices" %>
+<%@ Register TagPrefix="dramcale" Namespace="DrameTec.Calendar2" Assembly="DrameTec" %>
+<%@ Register TagPrefix="ajax" Namespace="AjaxControlToolkit" Assembly="AjaxControlToolkit" %>
+<%@ Register TagPrefix="webc" Namespace="WebControlsEx" Assembly="WebControlsEx" %>
+<%@ Register TagPrefix="uc" TagName="SupplyTrackAutocompleteAdd" Src="~/WEB/UserControls/SupplyTrackAutocompleteAdd.ascx" %>
+<%-- Pop_ProformaInvoices: the purchase invoice menu's "new from proforma" button (OpenWindowSearchProformas) opens the
+     proforma search, the job of Pop_AddPreformaInvoices (module 10), whose class this markup binds: proformas searched by
+     supplier, customer and dates, picked into the selected list; Create sends the opener to
+     Pag_AddPurchaseInvoice.aspx?NewFromProforma=the picked ids. --%>
+<asp:Content ID="Content1" ContentPlaceHolderID="ContentPlaceHolder1" runat="server">
+    <asp:ScriptManager ID="ScriptManager1" runat="server" />
+    <div id="h1Title" runat="server"></div>
+    <asp:Button ID="btnClearFields" runat="server" OnClick="btnClearFields_Click" />
+    <input type="button" id="btnClose" runat="server" />
+    <asp:Label ID="lblTemporaryNumber" runat="server" />
+    <asp:TextBox ID="txbTemporaryNumber" runat="server" />
+    <asp:Label ID="lblInvoiceDate" runat="server" />
+    <asp:TextBox ID="txtInvoiceDate" runat="server" />
+    <dramcale:Calendar ID="dteInvoiceDate" runat="server" />
+    <ajax:MaskedEditExtender ID="mskInvoiceDate" runat="server" TargetControlID="txtInvoiceDate" Mask="99/99/9999" MaskType="Date" />
+    <ajax:MaskedEditValidator ID="vldInvoiceDate" runat="server" ControlExtender="mskInvoiceDate" ControlToValidate="txtInvoiceDate" />
+    <asp:Label ID="lblInvoiceSerie" runat="server" />
+    <asp:TextBox ID="txtInvoiceSerie" runat="server" />
+    <asp:Label ID="lblCustomer" runat="server" />
+    <asp:TextBox ID="txtCustomerNumber" runat="server" />
+    <asp:HiddenField ID="hdnIdCustomer" runat="server" />
+    <asp:HiddenField ID="hdnIdCustomerLocation" runat="server" />
+    <asp:Button ID="btnValidateCustomer" runat="server" OnClick="btnValidateCustomer_Click" />
+    <asp:Label ID="lblInvoiceNumber" runat="server" />
+    <asp:TextBox ID="txtInvoiceNumber" runat="server" />
+    <asp:Label ID="lblCustomerName" runat="server" />
+    <asp:Label ID="lblInfoCustomerName" runat="server" />
+    <asp:Label ID="lblSupplier" runat="server" />
+    <asp:TextBox ID="txtSupplierNumber" runat="server" />
+    <asp:HiddenField ID="hdnIdSupplier" runat="server" />
+    <asp:HiddenField ID="hdnIdSupplierLocation" runat="server" />
+    <asp:Button ID="btnValidateSupplier" runat="server" OnClick="btnValidateSupplier_Click" />
+    <input type="button" id="btnOpenSearchSupplier" runat="server" />
+    <asp:RequiredFieldValidator ID="rfvSupplierLocation" runat="server" ControlToValidate="txtSupplierNumber" />
+    <asp:Label ID="lblCustomerAdress" runat="server" />
+    <asp:Label ID="lblInfoCustomerAdress" runat="server" />
+    <asp:Label ID="lblSupplierName" runat="server" />
+    <asp:Label ID="lblInfoSupplierName" runat="server" />
+    <asp:Label ID="lblCustomerLocation" runat="server" />
+    <asp:Label ID="lblInfoCustomerLocation" runat="server" />
+    <asp:Label ID="lblSupplierAdress" runat="server" />
+    <asp:Label ID="lblInfoSupplierAdress" runat="server" />
+    <asp:Label ID="lblControlNumber" runat="server" />
+    <asp:TextBox ID="txtCotrolNumber" runat="server" />
+    <asp:Label ID="lblSupplierLocation" runat="server" />
+    <asp:Label ID="lblInfoSupplierLocation" runat="server" />
+    <asp:Label ID="lblIncoterm" runat="server" />
+    <webc:DropDownListEx ID="cmbIncoterm" runat="server" />
+    <asp:Label ID="lblPurchaser" runat="server" />
+    <uc:SupplyTrackAutocompleteAdd ID="txtAutoCompBuyer" runat="server" WebServiceType="UsersUserName" />
+    <asp:Label ID="lblCreationMode" runat="server" />
+    <webc:DropDownListEx ID="cmbCreationMode" runat="server" />
+    <asp:Label ID="lblCurrency" runat="server" />
+    <webc:DropDownListEx ID="cmbCurrency" runat="server" />
+    <asp:Label ID="lblRelease" runat="server" />
+    <asp:TextBox ID="txtRelease" runat="server" />
+    <asp:Label ID="lblPaymentTerms" runat="server" />
+    <webc:DropDownListEx ID="cmbPaymentTerms" runat="server" />
+    <asp:Label ID="lblSupplierPartNumber" runat="server" />
+    <asp:TextBox ID="txtSupplierPartNumber" runat="server" />
+    <asp:Label ID="lblOrder" runat="server" />
+    <asp:TextBox ID="txtOrder" runat="server" />
+    <asp:Label ID="lblServiceNumber" runat="server" />
+    <asp:TextBox ID="txtServiceNumber" runat="server" />
+    <asp:Label ID="lblCompanyPartNumber" runat="server" />
+    <asp:TextBox ID="txtCompanyPartNumber" runat="server" />
+    <asp:Label ID="lblSerieNumber" runat="server" />
+    <asp:TextBox ID="txtSerieNumber" runat="server" />
+    <asp:Label ID="lblService" runat="server" />
+    <webc:DropDownListEx ID="cmbService" runat="server" />
+    <asp:Button ID="btnSearch" runat="server" OnClick="btnSearch_Click" />
+    <asp:Label ID="lblMessages" runat="server" />
+    <asp:UpdatePanel ID="udpGrdDocs" runat="server"><ContentTemplate></ContentTemplate></asp:UpdatePanel>
+    <asp:Label ID="lbltitleGrdInvoices" runat="server" />
+    <asp:GridView ID="grdInvoices" runat="server" AutoGenerateColumns="false" AllowPaging="true" OnPageIndexChanging="grdInvoices_PageIndexChanging" OnRowCommand="grdInvoices_ItemCommand" OnRowDataBound="grdInvoices_RowDataBound">
+        <Columns>
+            <asp:TemplateField><ItemTemplate><asp:LinkButton ID="lnkAddInvoice" runat="server" CommandName="AddInvoice" CommandArgument='<%# Eval("IdFactura") %>' Text='<%# Eval("NumeroFactura") %>' /></ItemTemplate></asp:TemplateField>
+            <asp:BoundField DataField="Serie" />
+            <asp:BoundField DataField="NumeroFactura" />
+            <asp:BoundField DataField="DProveedor" />
+            <asp:BoundField DataField="DCliente" />
+            <asp:BoundField DataField="FechaFactura" DataFormatString="{0:d}" />
+            <asp:BoundField DataField="ValorMateriales" />
+            <asp:BoundField DataField="ValorServicios" />
+            <asp:BoundField DataField="Total" />
+        </Columns>
+    </asp:GridView>
+    <asp:Label ID="lblMessageGrid" runat="server" />
+    <asp:Label ID="lbltitleGrdInvSel" runat="server" />
+    <asp:GridView ID="grdInvoiceSelected" runat="server" AutoGenerateColumns="false" OnRowDeleting="grdInvoiceSelected_RowDeleting" OnRowDataBound="grdInvoiceSelected_RowDataBound">
+        <Columns>
+            <asp:TemplateField><ItemTemplate><asp:Label ID="lblIdInvoice" runat="server" Text='<%# Eval("IdFactura") %>' Visible="false" /></ItemTemplate></asp:TemplateField>
+            <asp:BoundField DataField="NumeroFactura" />
+            <asp:BoundField DataField="ValorMateriales" />
+            <asp:BoundField DataField="ValorServicios" />
+            <asp:BoundField DataField="Total" />
+            <asp:CommandField ShowDeleteButton="true" />
+        </Columns>
+    </asp:GridView>
+    <asp:CheckBox ID="checkGroupDetails" runat="server" />
+    <asp:Button ID="btnCreateFromBLs" runat="server" OnClick="btnCreateFromInvoices_Click" />
+</asp:Content>
