@@ -775,3 +775,27 @@ CREATE TABLE IF NOT EXISTS ST_PartidasGLOSA (
   ValorComercial DECIMAL(18,2) NULL,
   CantidadUMT DECIMAL(18,4) NULL
 );
+
+DELIMITER //
+-- GLOSADAL.ST_CreatePedimentoFromGLOSAData (GLOSABLL.CreatePedimentoAutomatically, GeneraStatusPedimento): a pedimento
+-- of a GLOSA load (IdField: the load; its data stand in SAT_Pedimento) set beside SupplyTrack's and its status written,
+-- as ST_CreatePedimentoFromSAT does; with CommitChanges one SupplyTrack lacks is created from the load's data
+CREATE OR REPLACE PROCEDURE ST_CreatePedimentoFromGLOSAData(IN IdField INT, IN Pedimento VARCHAR(7), IN Patente VARCHAR(4),
+  IN CustomSection VARCHAR(3), IN IdPrepedimento INT, IN IdEntidadOperacion INT, IN IdUbicacionPedimento INT, IN CommitChanges TINYINT)
+BEGIN
+  CALL ST_CreatePedimentoFromSAT(IdField, Pedimento, Patente, CustomSection, IdPrepedimento, IdEntidadOperacion,
+    IdUbicacionPedimento, CommitChanges, 0);
+END //
+DELIMITER ;
+
+-- a GLOSA load of two pedimentos of the company (its RFC) that SupplyTrack lacks, which Pop_AddPedimentosFromGLOSA creates
+INSERT IGNORE INTO GLOSAFilesLoaded (IdFile, FileName, LoadDate, Login, RFCContribuyente, StartDate, EndDate, UploadComplete) VALUES
+  (5001, 'GLOSA-0501', '2026-03-20', 'admin', 'SDE010101AB1', '2026-03-16', '2026-03-17', 1);
+INSERT IGNORE INTO SAT_Pedimento (IdSATPedimento, PatenteAduanal, NumeroPedimento, AduanaDespacho, ClaveDocumento,
+  ClaveTipoOperacion, RfcContribuyente, DataSource, IdCompany, IdGLOSAFilesLoaded, FechaPago) VALUES
+  (5011, '3901', '6000905', '240', 'A1', '1', 'SDE010101AB1', 'G', 1, 5001, '2026-03-16'),
+  (5012, '3901', '6000906', '240', 'A1', '2', 'SDE010101AB1', 'G', 1, 5001, '2026-03-17');
+INSERT IGNORE INTO SAT_PedimentoEncabezado (IdSATPedimentoEncabezado, IdSATPedimento, RfcContribuyente, NombreContribuyente,
+  CalleContribuyente, CodigoPostalContribuyente) VALUES
+  (5011, 5011, 'SDE010101AB1', 'SupplyTrack Demo, S.A. de C.V.', 'Av. Industrial 100', '64000'),
+  (5012, 5012, 'SDE010101AB1', 'SupplyTrack Demo, S.A. de C.V.', 'Av. Industrial 100', '64000');

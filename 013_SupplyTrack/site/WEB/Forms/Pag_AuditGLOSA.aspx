@@ -66,7 +66,7 @@
         <asp:Image ID="imgSearchIncompletos" runat="server" Visible="false" /><asp:Label ID="lblSearchIncompletos" runat="server" />
         <asp:Image ID="imgSearchNoCreados" runat="server" Visible="false" /><asp:Label ID="lblSearchNoCreados" runat="server" />
         <asp:Label ID="lblSearchMsgCreated" runat="server" Visible="false" />
-        <asp:HyperLink ID="hlSearchViewCreated" runat="server" Visible="false" />
+        <asp:HyperLink ID="hlSearchViewCreated" runat="server" Visible="false" Text="<%$ Resources:SupplyTrack, ClickHere %>" />
         <asp:Label ID="Label6" runat="server" Visible="false" />
         <asp:HyperLink ID="HyperLink1" runat="server" Visible="false" />
         <asp:Label ID="Label7" runat="server" Visible="false" />

@@ -9,5 +9,5 @@
     <asp:Label ID="lblCount" runat="server" />
     <asp:Label ID="lblUpdated" runat="server" />
     <asp:Label ID="lblViewUpdated" runat="server" />
-    <asp:HyperLink ID="hlViewUpdated" runat="server" />
+    <asp:HyperLink ID="hlViewUpdated" runat="server" Text="<%$ Resources:SupplyTrack, ClickHere %>" />
 </asp:Content>
