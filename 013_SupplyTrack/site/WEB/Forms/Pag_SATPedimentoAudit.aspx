@@ -43,7 +43,7 @@
     <asp:Image ID="imgSearchNoCreados" runat="server" />
     <asp:Label ID="lblSearchNoCreados" runat="server" />
     <asp:Label ID="lblSearchMsgCreated" runat="server" />
-    <asp:HyperLink ID="hlSearchViewCreated" runat="server" />
+    <asp:HyperLink ID="hlSearchViewCreated" runat="server" Text="<%$ Resources:SupplyTrack, ClickHere %>" />
     <asp:Label ID="Label9" runat="server" />
     <asp:HyperLink ID="HyperLink1" runat="server" />
     <asp:Label ID="Label10" runat="server" />
