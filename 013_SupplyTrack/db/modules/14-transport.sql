@@ -1302,3 +1302,9 @@ BEGIN
   ORDER BY s.SettingNumber DESC LIMIT 1;
 END //
 DELIMITER ;
+
+-- The weight (kg) and volume (m3) an equipment type holds (EquipmentDAL.SelectOrderedByVolume: the equipment
+-- Pop_SuggestedEquipment suggests for a pre-packing list's packages), given for the seeded 40 ft container and 53 ft trailer
+ALTER TABLE ST_CatEquipmentType ADD COLUMN IF NOT EXISTS EquipmentWeight DECIMAL(18,4) NULL, ADD COLUMN IF NOT EXISTS VolumeCapacity DECIMAL(18,4) NULL;
+UPDATE ST_CatEquipmentType SET EquipmentWeight = 26500, VolumeCapacity = 76 WHERE IdCatalog = 1 AND EquipmentWeight IS NULL;
+UPDATE ST_CatEquipmentType SET EquipmentWeight = 20000, VolumeCapacity = 110 WHERE IdCatalog = 2 AND EquipmentWeight IS NULL;
