@@ -5,6 +5,28 @@
 <%@ Register TagPrefix="uc" TagName="ModalProgress" Src="~/WEB/Sections/ModalProgress.ascx" %>
 <asp:Content ID="Content1" ContentPlaceHolderID="ContentPlaceHolder1" runat="server">
     <asp:ScriptManager ID="scriptManager" runat="server" EnablePageMethods="true" />
+<script type="text/javascript">
+// the tables' upload boxes come in by a partial postback, which leaves the form without the encoding a file needs
+document.forms[0].enctype = 'multipart/form-data';
+// the rows checked are deleted by the page's DeleteProcessingFile (each row's status cell: its light and line id; the
+// processing file of its check box), then the grid is shown again
+function DeleteCheckedRows(btn) {
+    var files = [], statuses = [], boxes = document.querySelectorAll('input[type="checkbox"][id*="chkCanDeleted"]:checked');
+    for (var i = 0; i < boxes.length; i++) {
+        var cells = boxes[i].closest('tr').cells, file = boxes[i].parentNode.querySelector('input[type="hidden"]');
+        files.push('<input type="hidden" id="' + file.id + '" value="' + file.value + '">');
+        statuses.push(cells[cells.length - 3].innerHTML);
+    }
+    if (boxes.length == 0) return false;
+    var table = (/[?&]IdTableXProcessType=(\d+)/i.exec(location.search) || [0, '0'])[1];
+    PageMethods.DeleteProcessingFile(files.join('|'), statuses.join('|'), table, function () { __doPostBack(btn.name, ''); });
+    return false;
+}
+function SelectAllChkBox() {
+    var all = document.getElementById('chkBoxSelectAll'), boxes = all.closest('table').querySelectorAll('input[type="checkbox"]');
+    for (var i = 0; i < boxes.length; i++) boxes[i].checked = all.checked;
+}
+</script>
     <asp:Label ID="lblTitle" runat="server" />
     <asp:Button ID="btnNuevo" runat="server" OnClick="BtnNew_Onclick" />
     <asp:Button ID="btnSearch" runat="server" OnClick="BtnSearch_OnClick" />
@@ -54,7 +76,7 @@
     </ContentTemplate></asp:UpdatePanel>
     <asp:UpdatePanel ID="UpdatePanelGrdDataMassLoading" runat="server"><ContentTemplate>
         <asp:GridView ID="grdDataMassLoading" runat="server" AutoGenerateColumns="false" AllowPaging="true" OnPageIndexChanging="grdDataMassLoading_PageIndexChanging" />
-        <asp:Button ID="btnDelete" runat="server" OnClick="btnDelete_onClick" />
+        <asp:Button ID="btnDelete" runat="server" OnClick="btnDelete_onClick" OnClientClick="return DeleteCheckedRows(this);" />
     </ContentTemplate></asp:UpdatePanel>
     <uc:ModalProgress ID="ModalProgress1" runat="server" />
     <asp:DropDownList ID="ddl_Session" runat="server" />
@@ -102,10 +124,4 @@
     <asp:TextBox ID="txtSearchNorms" runat="server" />
     <asp:HiddenField ID="rutaSistemaClientes" runat="server" />
     <asp:HiddenField ID="tenant" runat="server" />
-<script type="text/javascript">
-function SelectAllChkBox() {
-    var all = document.getElementById('chkBoxSelectAll'), boxes = all.closest('table').querySelectorAll('input[type="checkbox"]');
-    for (var i = 0; i < boxes.length; i++) boxes[i].checked = all.checked;
-}
-</script>
 </asp:Content>
