@@ -2158,7 +2158,7 @@ END //
 
 -- A partida of a mass loading stored on its pedimento (GT_PartidasXPedimentoSAAIM3): the one of that number changed,
 -- else a new one; the value in dollars is the customs value of an import and the dollar value of an export. Returns
--- the partida's id.
+-- the partida's number (PartidaXPedimentoBLL.AplicarPartidasDTML reads it as a short).
 CREATE OR REPLACE PROCEDURE ST_AplicarPartidasDML(IN IdPrepedimento INT, IN NumeroPartida INT, IN IdFraccion INT,
   IN Descripcion VARCHAR(500), IN Subdivision INT, IN Vinculacion INT, IN IdCatalogoMetVal INT, IN IdCatalogoUMC INT,
   IN CantidadUMC DECIMAL(18,4), IN IdCatalogoUMT INT, IN CantidadUMT DECIMAL(18,4), IN IdCatalogoPaisVC INT,
@@ -2189,7 +2189,7 @@ BEGIN
       x.ValorAgregado = COALESCE(ValorAgregado, 0), x.IdFormaPago = COALESCE(IdCatalogoFormaPago, IdCatalogoFormaPagoSugerida),
       x.Tasa = COALESCE(Tasa, x.Tasa), x.TipoTasa = COALESCE(TipoTasa, x.TipoTasa), x.Observaciones = Observaciones
   WHERE x.IdPartida = vId;
-  SELECT vId;
+  SELECT NumeroPartida;
 END //
 DELIMITER ;
 
