@@ -384,8 +384,10 @@ namespace IBatisNet.DataMapper.MappedStatements
             MemberInfo member;
             if (obj == null || !Members(obj.GetType()).TryGetValue(name, out member)) return;
             var property = member as PropertyInfo;
-            if (property != null) { if (property.CanWrite) property.SetValue(obj, ConvertTo(value, property.PropertyType), null); }
-            else ((FieldInfo)member).SetValue(obj, ConvertTo(value, ((FieldInfo)member).FieldType));
+            // a property with no setter takes the value in the field of its name, as IBatisNet sets fields (ParteModelo.materialType)
+            if (property != null && !property.CanWrite) member = obj.GetType().GetField(name, BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic | BindingFlags.IgnoreCase);
+            if (member is PropertyInfo) property.SetValue(obj, ConvertTo(value, property.PropertyType), null);
+            else if (member != null) ((FieldInfo)member).SetValue(obj, ConvertTo(value, ((FieldInfo)member).FieldType));
         }
 
         public static object ToDb(object value)

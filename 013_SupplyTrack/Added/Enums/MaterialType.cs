@@ -9,8 +9,8 @@ namespace SupplyTrack.Enums
         FG_NA,
         FG_SEMITERMINADO,
         FG_TERMINADO,
-        RawMaterial,
         RM_MATERIA_PRIMA,
+        RawMaterial = RM_MATERIA_PRIMA,
         RM_MISCELANEOUS,
         RM_SPARE_PARTS,
         RM_TOOLS

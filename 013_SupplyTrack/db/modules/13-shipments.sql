@@ -112,6 +112,21 @@ INSERT IGNORE INTO ST_ShippingSchedule (IdShippingSchedule, IdRelMaxMinConfigLoc
   (1, 9001, '2026-01-01 08:00', '2026-01-01 14:00', 1, 1, 1),
   (2, 9001, '2026-01-01 15:00', '2026-01-01 18:00', 1, 0, 1);
 
+-- Shipping notice 0000013901 of customer 901 shipping 8 of SO-13901's line of the raw material P13-RESINA (material type
+-- ROH): its close on Pag_AddShippingNotice, while the company creates consumptions on a notice's close and for a raw
+-- material shipped (Pag_CompanySettings), makes the line's consumption (CreateConsumptionByShippingNoticeDetail)
+INSERT IGNORE INTO Parte (IdParte, IdCompania, NumeroParteCompania, Tipo, DescParte, DescParteIngles, IdTipoMaterial, Activo) VALUES
+  (13901, 1, 'P13-RESINA', 'P', 'Resina epóxica', 'Epoxy resin', 24621, 1);
+INSERT IGNORE INTO ST_OrdenCompra (IdOrden, IdCompania, NumeroOrden, Tipo, IdCliente, FechaOrden, Abierta, Activo) VALUES
+  (13901, 1, 'SO-13901', 'V', 901, '2026-12-08', 1, 1);
+INSERT IGNORE INTO ST_PartesXOrdenCompra (IdPartesXOrdenCompra, IdOrden, Item, IdParte, CantidadUMC, CantidadUMP, IdUMP, IdUMC, PrecioUnitario) VALUES
+  (13901, 13901, 10, 13901, 8, 8, 102, 102, 40);
+INSERT IGNORE INTO ST_ShippingNotice (IdShippingNotice, IdCompany, Folio, ShippingDate, IdCustomer, IdDestinationLocation, EntryNumber,
+  DriverName, Comment, Closed, CreatedDate) VALUES
+  (13901, 1, '0000013901', '2026-12-10', 901, 1201, 'EN-13901', 'Luis Garza', 'Resina a CLN01', 0, '2026-12-10');
+INSERT IGNORE INTO ST_ShippingNoticeDetail (IdShippingNoticeDetail, IdShippingNotice, IdSalesOrder, IdSalesOrderDetail, IdParte, LineNumber,
+  QuantityRequest, QuantityShipped, IdUnitOfMeasure) VALUES (13901, 13901, 13901, 13901, 13901, 1, 8, 8, 102);
+
 -- The company's setting Pag_AddShippingNotice reads when a notice's lines change: send the sales order to the notice
 ALTER TABLE Settings ADD COLUMN IF NOT EXISTS TransmitSalesOrderToShippingNotice TINYINT(1) NOT NULL DEFAULT 0;
 
