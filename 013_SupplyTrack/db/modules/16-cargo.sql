@@ -343,3 +343,17 @@ INSERT IGNORE INTO ST_PortEntry (IdPortEntry, IdCompany, IdShipmentTrafico, Numb
   (1601, 1, 1601, 'PE-1601', 'REF-1601', '2026-12-02 10:00', 'admin');
 INSERT IGNORE INTO ST_PortEntryDetail (IdPortEntryDetail, IdPortEntry, Item, OriginalItem, IdPackingType, Quantity, GrossWeightKg,
   IdShipmentEquipment) VALUES (1601, 1601, 1, 1, 2702, 3, 450, 1601), (1602, 1601, 2, 2, 2701, 5, 120, 1601);
+-- A purchase invoice made of a cargo release's lines (Pag_AddPurchaseInvoice?IdCargoRelease=16901&IdProveedor=9001&IdCliente=1
+-- &IdCompania=1, FacturaCompraBLL.GetInvoiceDetail): a packing list line not invoiced yet knows its purchase order line, a
+-- release line its unit; CR-16901 releases 10 of part 901 received (REC-9001) on such a line of PL-9001 (OC-54300's line),
+-- which the invoice saved bills and takes as its line (CargoReleaseDAL.LinkInvoicesToCargoRelease); its reception line's
+-- relation is in 27-services.sql, beside its table
+ALTER TABLE ST_PackingListDetail ADD COLUMN IF NOT EXISTS IdOrderDetail INT NULL;
+ALTER TABLE CargoReleaseDetail ADD COLUMN IF NOT EXISTS IdCUM INT NULL;
+INSERT IGNORE INTO ST_PackingListDetail (IdPackingListDetail, IdPackingList, IdPart, Quantity, IdOrderDetail) VALUES (16901, 9001, 901, 10, 54300);
+INSERT IGNORE INTO ReceptionDetail (IdReceptionDetail, IdReception, IdPackingListDetail, QuantityCUM, Difference, QuantityWithoutStorage) VALUES
+  (16901, 9001, 16901, 10, 0, 10);
+INSERT IGNORE INTO CargoRelease (IdCargoRelease, IdCompany, Number, Date, IdLocation, Login, TrackingNumber, TipoOperacion, DocumentStatus) VALUES
+  (16901, 1, 'CR-16901', '2026-12-10', 9003, 'admin', 'BL-16901', '1', 'O');
+INSERT IGNORE INTO CargoReleaseDetail (IdCargoReleaseDetail, IdCargoRelease, Item, IdPart, IdSupplier, IdPackingListDetail, IdCUM, Description,
+  RequiredQuantity, ShippedQuantity, Status) VALUES (16901, 16901, 1, 901, 9001, 16901, 102, 'Parte 901 de PL-9001', 10, 10, 'A');

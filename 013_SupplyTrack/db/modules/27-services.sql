@@ -160,6 +160,9 @@ CREATE TABLE IF NOT EXISTS ST_RelCargoReleaseDetailReceptionDetail (
   Quantity DECIMAL(18,4) NOT NULL DEFAULT 0,
   QuantityReShipped DECIMAL(18,4) NOT NULL DEFAULT 0
 );
+-- CR-16901's line (16-cargo.sql) took REC-9001's line 16901 whole
+INSERT IGNORE INTO ST_RelCargoReleaseDetailReceptionDetail (IdRelCargoReleaseDetailReceptionDetail, IdCargoReleaseDetail, IdReceptionDetail,
+  Quantity, QuantityReShipped) VALUES (16901, 16901, 16901, 10, 0);
 -- The demo company lets the web services change its inventory (InventoryLevel.UpdateInventoryLevel)
 UPDATE Settings SET AlterInventoryWS = 1 WHERE IdCompany = 1;
 -- The demo company's movement notice settings (MovementNotice.AddMovementNotice): transfer between plants, movement New,
