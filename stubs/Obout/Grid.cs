@@ -239,11 +239,23 @@ namespace Obout.Grid
             string target = Page?.Request.Form["__EVENTTARGET"];
             bool posted = target != null && target.StartsWith(UniqueID + "$")
                 || Page != null && Page.IsPostBack && Array.Exists(Page.Request.Form.AllKeys, k => k != null && k.StartsWith(UniqueID + "$"));
-            if (rows.Count == 0 && posted && Page.Session?[SessionKey] is DataTable kept)
+            // before the page's Load (the first reading of the posted values) they are built on the grid's Load instead, after
+            // the page's Page_Load, whose fields the page's row handler reads (Pag_CompleteInvoiceCFDI's LocRM); ASP.NET finds
+            // the controls posted then, in its second reading
+            if (rows.Count == 0 && posted && Page.Session?[SessionKey] is DataTable kept && !(buildOnLoad = !loaded))
             {
                 DataSource = kept;
                 DataBind();
             }
+        }
+
+        private bool loaded, buildOnLoad;
+
+        protected override void OnLoad(EventArgs e)
+        {
+            base.OnLoad(e);
+            loaded = true;
+            if (buildOnLoad && rows.Count == 0 && Page.Session?[SessionKey] is DataTable kept) { DataSource = kept; DataBind(); }
         }
 
         private IEnumerable Resolve(object source)
@@ -301,6 +313,16 @@ namespace Obout.Grid
                     foreach (DictionaryEntry v in row.Values)
                         fields.Add(HttpUtility.JavaScriptStringEncode(v.Key.ToString(), true) + ":" + HttpUtility.JavaScriptStringEncode(v.Value.ToString(), true));
                     writer.AddAttribute(HtmlTextWriterAttribute.Onclick, ClientSideEvents.OnClientSelect + "([{" + string.Join(",", fields) + "}]);");
+                }
+                // else a row clicked (or a button of the row) is the record selected, which the grid's field sends with the next
+                // postback to the page's Select handler, as Obout's keeps its selected records
+                else if (Select != null)
+                {
+                    var fields = new List<string>();
+                    foreach (DictionaryEntry v in row.Values)
+                        fields.Add(HttpUtility.UrlEncode(v.Key.ToString()) + "=" + HttpUtility.UrlEncode(v.Value.ToString()));
+                    writer.AddAttribute(HtmlTextWriterAttribute.Onclick, "document.forms[0].elements['" + UniqueID + "'].value="
+                        + HttpUtility.JavaScriptStringEncode("select|" + string.Join("&", fields), true) + ";");
                 }
                 writer.RenderBeginTag(HtmlTextWriterTag.Tr);
                 foreach (GridDataControlFieldCell cell in row.Cells)
